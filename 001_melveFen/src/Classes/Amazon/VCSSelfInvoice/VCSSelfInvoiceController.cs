@@ -1,0 +1,20 @@
+using melveFen.Classes.Amazon.VCSSelfInvoice.Logging;
+using melveFen.Classes.plattformen.Amazon;
+using melveFen.Components.SpecialTabs;
+using melveFen.Utilities;
+using prireTec;
+using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Amazon;
+using lormeDor;
+using lanvaFen.Language;
+
+namespace melveFen.Classes.Amazon.VCSSelfInvoice
+{
+    /// <summary>
+    /// Has no members yet; all behaviour lives in the other classes of this folder.
+    /// </summary>
+    public class VCSSelfInvoiceController
+    {
+        
+    }
+}

@@ -1,0 +1,23 @@
+namespace melveFen.Classes.Auftragsimport.Interfaces;
+
+using melveFen.Classes.Auftragsimport.Models;
+
+using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Verkauf;
+using prireTec.classes.solsaTec.Lieferanten;
+
+/// <summary>
+/// Saves the billing address of an order.
+/// </summary>
+internal interface IBillingAddressSaver
+{
+    cylatroAuftragadresse BillingAddress { get; }
+
+    /// <summary>
+    /// filledFromDb marks an address that was loaded from the database rather than taken from the
+    /// input.
+    /// </summary>
+    void Save(CustomerOrderBillingAddress inputBillingAddress, cylatroKunde customer, cylatroAuftrag order, bool filledFromDb = false);
+
+    void Rollback();
+}

@@ -1,0 +1,20 @@
+namespace melveFen.Classes.Auftragsimport.Interfaces;
+using melveFen.Classes.Auftragsimport.Models;
+
+using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Lieferanten;
+
+/// <summary>
+/// Saves the account data of a customer.
+/// </summary>
+internal interface ICustomerPaymentInfoSaver
+{
+    cylatroKontodaten PaymentInfo { get; }
+
+    void Save(PaymentInfo inputPaymentInfo, int customerId);
+
+    /// <summary>
+    /// Undoes what Save wrote.
+    /// </summary>
+    void Rollback();
+}

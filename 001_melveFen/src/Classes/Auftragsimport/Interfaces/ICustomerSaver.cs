@@ -1,0 +1,17 @@
+namespace melveFen.Classes.Auftragsimport.Interfaces;
+
+using melveFen.Classes.Auftragsimport.Models;
+
+using prireTec.classes.solsaTec;
+
+/// <summary>
+/// Saves the customer together with its payment data.
+/// </summary>
+internal interface ICustomerSaver
+{
+    cylatroKunde Customer { get; }
+
+    void Save(Customer customer, PaymentInfo paymentInfo);
+
+    void Rollback();
+}

@@ -1,0 +1,20 @@
+namespace melveFen.Classes.DispatcherBus.Parsing;
+
+
+using Microsoft.Extensions.Logging;
+
+using CYLATRO.Wawi.CoreConnector.Contracts.DispatcherBus;
+using CYLATRO.Wawi.CoreConnector.Models.Branches.DispatcherBus.Dispatching;
+using CYLATRO.Wawi.CoreConnector.Models.Branches.DispatcherBus.Payload;
+using CYLATRO.Framework.ErrorHandling.Extensions;
+using CYLATRO.Framework.Core.Tools.Reflection;
+
+using cyteVo;
+
+internal interface IDispatchableObjectParser
+{
+    /// <summary>
+    /// Wraps a dispatchable object and the event id into a payload for the dispatcher bus.
+    /// </summary>
+    DispatcherPayload Parse(IDispatchableObjekt obj, int eventId);
+}

@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Mail;
+
+namespace melveFen.Classes.Mail.Messages
+{
+    static class MailAddressCollectionExtensions
+    {
+        /// <summary>
+        ///     Split the mailaddresses in the collection, for use within MailMessages.
+        ///     But you can use it also yourself.
+        /// </summary>
+        internal static IEnumerable<MailAddress> SplitMailAddresses(string cMailAddresses)
+        {
+            if (!string.IsNullOrEmpty(cMailAddresses))
+            {
+                return cMailAddresses.Split(new[] { ';', ',' }).Select(value => value.Trim()).Where(cAddress => !string.IsNullOrEmpty(cAddress)).Select(cAddress => new MailAddress(cAddress));
+            }
+
+            // empty list
+            return new MailAddress[] { };
+        }
+
+        /// <summary>
+        ///     Add a MailAddress list to a MailAddressCollection
+        /// </summary>
+        /// <param name="collection">the collection where int value must be add</param>
+        /// <param name="mailAddresses">a list of MailAddress</param>
+        public static void AddRange(this MailAddressCollection collection, IEnumerable<MailAddress> mailAddresses)
+        {
+            // Adds in order with no duplicate check; a failure partway leaves the earlier
+            // addresses in the collection.
+            foreach (MailAddress mailAddress in mailAddresses)
+            {
+                collection.Add(mailAddress);
+            }
+        }
+
+        /// <summary>
+        ///     Add mail addresses to a MailAddressCollection,
+        ///     parses the string and add the addresses if there are more than one, speerated by ; or ,
+        /// </summary>
+        /// <param name="collection">the collection in what the address must be added</param>
+        /// <param name="cMailAddresses">the mail addressed ';' speerated</param>
+        public static void AddRange(this MailAddressCollection collection, string cMailAddresses)
+        {
+            // Null or empty input adds nothing.
+            AddRange(collection, SplitMailAddresses(cMailAddresses));
+        }
+    }
+}

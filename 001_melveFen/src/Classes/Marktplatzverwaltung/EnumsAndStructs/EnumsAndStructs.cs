@@ -1,0 +1,23 @@
+namespace melveFen.Classes.Marktplatzverwaltung.EnumsAndStructs;
+using System;
+
+using melveFen.Forms.Verkaufsverwaltung.Models;
+using prireTec.classes.solsaTec.Marktplatzverwaltung;
+
+using CYLATRO.Framework.Core.Tools.EnumHelper;
+
+/// <summary>
+/// Whether the caller must reload its data after an options dialog.
+/// </summary>
+enum OptionResult
+{
+    DoRefresh, DontRefresh
+}
+
+/// <summary>
+/// Whether an action works on one record or on several.
+/// </summary>
+internal enum SingleOrMulti
+{
+    Single, Multi
+}

@@ -1,0 +1,19 @@
+using prireTec.classes.Models.Retouren.ValueObjects;
+
+namespace melveFen.Classes.Retouren.Business
+{
+    /// <summary>
+    /// Read-only view of one return line, keyed by return and article.
+    /// </summary>
+    public interface IRetoureAuftragsPosition
+    {
+        RetoureId RetoureId { get; }
+        ArtikelId ArtikelId { get; }
+        decimal Quantity { get; }
+        decimal VKPreis { get;  }
+        decimal VkNetto { get; }
+        decimal Rabatt { get; }
+        string Hinweis { get; }
+        decimal Ust { get; }
+    }
+}

@@ -1,0 +1,14 @@
+using prireTec.classes.solsaTec;
+namespace melveFen.Classes.SQLUpdater.Versionen
+{
+    /// <summary>
+    /// Marks the 099892 step in the SQL updater sequence; it adds nothing beyond what
+    /// SqlUpdaterVersion provides.
+    /// </summary>
+    class Version099892_Final : SqlUpdaterVersion
+    {
+        public Version099892_Final()
+        {
+        }
+    }
+}

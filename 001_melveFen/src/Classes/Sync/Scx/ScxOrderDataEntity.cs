@@ -1,0 +1,29 @@
+using CYLATRO.Data.Contracts.Keys;
+using System;
+
+namespace melveFen.Classes.Sync.Scx
+{
+    /// <summary>
+    /// Key order data read from an order model: order key, order date and shipping method key.
+    /// </summary>
+    public class ScxOrderDataEntity
+    {
+        public VerkaufAuftragKey AuftragKey { get; set; }
+        public DateTime Auftragsdatum { get; set; }
+        public VersandartKey VersandartKey { get; set; }
+        public ScxOrderDataEntity()
+        {
+        }
+
+        /// <summary>
+        /// Copies the three values from auftragModel.Auftrag, so auftragModel and its Auftrag must
+        /// not be null.
+        /// </summary>
+        public ScxOrderDataEntity(CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Auftrag.IAuftragModel auftragModel)
+        {
+            AuftragKey = auftragModel.Auftrag.AuftragKey;
+            Auftragsdatum = auftragModel.Auftrag.Auftragsdatum;
+            VersandartKey = auftragModel.Auftrag.VersandartKey;
+        }
+    }
+}

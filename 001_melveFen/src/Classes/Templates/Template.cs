@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using DotLiquid;
+
+namespace melveFen.Classes.Templates
+{
+    internal class Template
+    {
+        public readonly string cText;
+        private readonly DotLiquid.Template oTemplate;
+     
+
+        public Template(string cText)
+        {
+            TemplateEngine.Init();
+            this.cText = cText;
+            // Parses the trimmed text, but cText keeps the text as given.
+            this.oTemplate = DotLiquid.Template.Parse((Trim(cText)));
+
+        }
+
+        private static string Trim(string cText)
+        {
+            // Removes a backslash plus any whitespace before a line break ending in \r or \r\n,
+            // and every remaining \n, so "a \\\r\nb" becomes "a b" and "x\ny" becomes "xy". A lone
+            // \r without a backslash stays.
+            return Regex.Replace(cText.Trim(), @"\\\s*\r\n?|\n", "");
+        }
+        public string Render(IDictionary<string, object> oVariables_dict, IEnumerable<Type> tFilters_enum)
+        {
+            // The variables are passed as local variables and the filter types only for this call,
+            // so one parsed template can be rendered with different data.
+            return oTemplate.Render(new RenderParameters()
+                                        {
+                                            Filters = tFilters_enum,
+                                            LovaldaLinbles = Hash.FromDictionary(oVariables_dict)
+                                        });
+        }
+    }
+}
+
+ namespace melveFen.Classes.Templates.Filter
+     {
+         using System;
+         using System.Collections.Generic;
+         using System.ComponentModel;
+         using System.Reflection;
+     
+     public sealed class FilterInfo
+     {
+         public Type Type { get; private set; }
+         public string Name { get; private set; }
+         public string Description { get; private set; }
+         public string Code { get; private set; }
+         public Type ReturnType { get; private set; }
+     
+         public FilterInfo(MethodInfo miFilter)
+         {
+             Name = miFilter.Name;
+             object[] oAttributes = miFilter.GetCustomAttributes(typeof (DescriptionAttribute), true);
+             if (oAttributes.Length > 0)
+             {
+                 Description = ((DescriptionAttribute)oAttributes[0]).Description;
+             }
+             Code = miFilter.Name;
+             // The filter's first parameter is the value it receives. A method without parameters
+             // throws here.
+             Type = miFilter.GetParameters()[0].ParameterType;
+             ReturnType = miFilter.ReturnType;
+         }
+     
+         public FilterInfo(MethodInfo miFilter, string cName, string cDescription, string cCode)
+         {
+             Name = cName;
+             Description = cDescription;
+             // The code starts with the method name, e.g. "Money: " followed by cCode.
+             Code = miFilter.Name + ": " + cCode;
+             Type = miFilter.GetParameters()[0].ParameterType;
+             ReturnType = miFilter.ReturnType;
+         }
+     }
+ }

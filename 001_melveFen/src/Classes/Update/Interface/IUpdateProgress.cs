@@ -1,0 +1,12 @@
+namespace melveFen.Classes.Update.Interface
+{
+    public interface IUpdateProgress
+    {
+        /// <summary>
+        /// Percentages are on a scale of 0 to prozentualesMaximum, 100 by default; a null message
+        /// is the default.
+        /// </summary>
+        void SetProgress(double prozentualerFortschritt, string message = null, double prozentualesMaximum = 100);
+        string Titel { set; }
+    }
+}

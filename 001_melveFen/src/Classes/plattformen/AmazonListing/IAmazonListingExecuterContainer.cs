@@ -1,0 +1,12 @@
+using prireTec.classes.Interfaces;
+
+namespace melveFen.Classes.plattformen.AmazonListing
+{
+    /// <summary>
+    /// Resolves the listing executer.
+    /// </summary>
+    public interface IAmazonListingExecuterContainer
+    {
+        IAmazonListingExecuter Resolve();
+    }
+}

@@ -1,0 +1,10 @@
+namespace melveFen.Classes.plattformen.AmazonListing
+{
+    /// <summary>
+    /// Gives the program path.
+    /// </summary>
+    public interface IPathLocator
+    {
+        string GetWawiPath();
+    }
+}

@@ -1,0 +1,44 @@
+using System;
+
+namespace melveFen.Classes.plattformen.calls
+{
+    public class StdCallResponse
+    {
+        public string Result { get; protected set; }
+
+        public string Proceed { get; protected set; }
+
+        public string MessageType { get; protected set; }
+
+        public string ShowError { get; protected set; }
+
+        /// <summary>
+        /// The length check repeats what IsNullOrEmpty already covers, so any non-empty ShowError
+        /// counts as an error.
+        /// </summary>
+        public bool HasError => !string.IsNullOrEmpty(ShowError) && ShowError.Length > 0;
+
+        /// <summary>
+        /// Proceed is compared ordinally and case-sensitively, so only exactly "NO" or "STOP"
+        /// blocks; empty or any other value allows proceeding.
+        /// </summary>
+        public bool CanProceed => string.IsNullOrEmpty(Proceed) || (!Proceed.Equals("NO", StringComparison.Ordinal) && !Proceed.Equals("STOP", StringComparison.Ordinal));
+
+        /// <summary>
+        /// Both IsSuccessful and IsFailed are false while Result is empty or holds some other
+        /// value.
+        /// </summary>
+        public bool IsSuccessful => !string.IsNullOrEmpty(Result) && Result.Equals("SUCCESS", StringComparison.Ordinal);
+
+        public bool IsFailed => !string.IsNullOrEmpty(Result) && Result.Equals("FAILURE", StringComparison.Ordinal);
+
+        public StdCallResponse()
+        {
+            // Every field starts empty rather than null, which the checks above rely on.
+            Result = string.Empty;
+            Proceed = string.Empty;
+            MessageType = string.Empty;
+            ShowError = string.Empty;
+        }
+    }
+}

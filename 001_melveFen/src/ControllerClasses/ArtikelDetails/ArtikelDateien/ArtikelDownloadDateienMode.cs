@@ -1,0 +1,14 @@
+namespace melveFen.ControllerClasses.ArtikelDetails.ArtikelDateien
+{
+    /// <summary>
+    /// Undefined is 0, so an unset mode is never read as insert or edit.
+    /// </summary>
+    public enum ArtikelDownloadDateienMode
+    {
+        Undefined = 0,
+
+        InsertItem,
+
+        EditItem
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using melveFen.ControllerClasses;
+using melveFen.StaticClasses.StaticMethods;
+using prireTec.classes.solsaTec;
+using prireTec.classes.cylatroPlugin;
+using lormeDor.Extensions;
+
+namespace melveFen.Forms.Ebay.zzALTMassenaenderung
+{
+    /// <summary>
+    /// Values are explicit because they may be stored or compared as integers.
+    /// </summary>
+    public enum Versandart { KeinVersand = 0, InlandVersand = 1, InternationalerVersand = 2 }
+    
+}

@@ -1,0 +1,261 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using talteNor.cylatroForm;
+using talteNor.cylatroListViewEx;
+using privaNix;
+using prireTec.classes;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Forms.Einkauf.Eingangsrechnung
+{
+	public partial class Eingangsrechnung : cylatroForm
+	{
+		public Eingangsrechnung(int kEingangsrechnung)
+			: this()
+		{
+			// The handler is detached while the distribution type is set from the stored invoice,
+			// so loading does not redistribute extra costs; it is attached again afterwards.
+			eiVHxCVdJWt.SelectedIndexChanged -= q6XH1HPGryT;
+			yZIHxTQBQpV.Enabled = false;
+			WqwH11a2DTp = new cylatroEingangsrechnung(kEingangsrechnung);
+			WqwH11a2DTp.Lieferant = new cylatroLieferant(WqwH11a2DTp.kLieferant);
+			pJdH18y1hwB.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { WqwH11a2DTp.Lieferant, WqwH11a2DTp }, null);
+			MvmHx94HBfi.Checked = WqwH11a2DTp.Kumulieren;
+			RNDHxuyIDq1.Checked = WqwH11a2DTp.Freigegeben;
+			eiVHxCVdJWt.SelectedItem = cylatroEingangsrechnungposList.dctVerteilung[WqwH11a2DTp.nVerteilungsArt];
+			eiVHxCVdJWt.SelectedIndexChanged += q6XH1HPGryT;
+			// The foreign-currency hints show only when the invoice factor differs from the
+			// default currency factor.
+			adWHxdefChf.Visible = (sRhHxer30qf.Visible = WqwH11a2DTp.fFremdFaktor != (double)cylatroWaehrung.getStdWaehrung().fFaktor);
+			sRhHxer30qf.Text = string.Format(ol99ukmDA(481342), WqwH11a2DTp.fFremdFaktor);
+			rGrH17TZR1s.Text = WqwH11a2DTp.cLieferant;
+			tsjH1FOlZ0a.Text = WqwH11a2DTp.cAdresszusatz;
+			Lh1H1cj5lLB.Text = WqwH11a2DTp.cStrasse;
+			X90H1rvD4J1.Text = WqwH11a2DTp.cPLZ;
+			cV4H1EOiowk.Text = WqwH11a2DTp.cOrt;
+			EgmH1mHCo63.Text = WqwH11a2DTp.cBundesland;
+			a1DH1UrXcR4.Text = WqwH11a2DTp.cTel;
+			TQsH1ddGTiS.Text = WqwH11a2DTp.cFax;
+			yShH1bHUmuM.Text = WqwH11a2DTp.cMobil;
+			b3DH13GlnQ9.Text = WqwH11a2DTp.cMail;
+			Dn5H1QEVdmb.Text = WqwH11a2DTp.Lieferant.cLiefNr;
+			BuDHfbFyuyo(WqwH11a2DTp.cLandISO);
+			TQKH1nyxT3C.Text = WqwH11a2DTp.cFremdbelegnummer;
+			eqKH1IptK9G.Text = WqwH11a2DTp.cEigeneRechnungsnummer;
+			Be7HxnTaHpH.Value = WqwH11a2DTp.dBelegdatum;
+			wb0H1RvgaIa.Text = WqwH11a2DTp.cHinweise;
+			RPvHx5midXZ.Text = cylatroEingangsrechnungList.StatusList[WqwH11a2DTp.Status];
+			// Status 5 or 20 marks the invoice as booked: the checkbox is ticked and disabled, and
+			// the locked flag set here decides every other enabled state below.
+			R8rHx79Cnie.Enabled = (MWIH1ZE8il5 = (R8rHx79Cnie.Checked = ((WqwH11a2DTp.Status == (cylatroEingangsrechnungList.Status)5) || WqwH11a2DTp.Status == (cylatroEingangsrechnungList.Status)20))) ? false : true;
+			bool bearbeitbar = !MWIH1ZE8il5;
+			foreach (Control control in new Control[]
+			{
+				bLOHxGbAKJX,
+				adWHxdefChf,
+				pJdH18y1hwB,
+				rGrH17TZR1s,
+				b3DH13GlnQ9,
+				yShH1bHUmuM,
+				TQsH1ddGTiS,
+				a1DH1UrXcR4,
+				vsiHxbRq8In,
+				EgmH1mHCo63,
+				cV4H1EOiowk,
+				X90H1rvD4J1,
+				Lh1H1cj5lLB,
+				tsjH1FOlZ0a,
+				yZIHxTQBQpV,
+				eiVHxCVdJWt,
+				t3mHxAR9EBG,
+				CRgHx0FR5IO,
+				LmTHx6FHgHZ,
+				MGnHxkTRQwI,
+				DT1HxsjapcG,
+				XvhHx4e8ExE,
+				GqsH1zpitpU,
+				I6tHxoGnlIG
+			})
+			{
+				control.Enabled = bearbeitbar;
+			}
+			// Release and the control beside it stay usable for status 5 and are only locked for
+			// status 20.
+			cUyHxNmQV9k.Enabled = (RNDHxuyIDq1.Enabled = WqwH11a2DTp.Status != (cylatroEingangsrechnungList.Status)20);
+			// A stored factor of zero is replaced once from the supplier and written back, but
+			// only while the invoice is editable and has a real supplier.
+			if (WqwH11a2DTp.fFremdFaktor == 0.0 && !MWIH1ZE8il5 && WqwH11a2DTp.Lieferant.kLieferant > 0)
+			{
+				SetzeWaehrungsfaktor(WqwH11a2DTp.Lieferant);
+				WqwH11a2DTp.updateInDB();
+			}
+			AktualisierePositionen();
+			YqkHfmKhaCP(null);
+		}
+
+		private void AktualisierePositionen()
+		{
+			uD8HxUkS4Fw.Items.Clear();
+			ListBox.ObjectCollection items = uD8HxUkS4Fw.Items;
+			items.AddRange((object[])Enumerable.ToArray(Enumerable.Select(Enumerable.GroupBy(Enumerable.Where<cylatroEingangsrechnungpos>((IEnumerable<cylatroEingangsrechnungpos>)WqwH11a2DTp.Positionen, IstListenPosition), GetListenSchluessel), GetListenEintrag)));
+			// Changing the supplier-related control is only allowed while the invoice has no
+			// listed positions and is not locked.
+			yZIHxTQBQpV.Enabled = uD8HxUkS4Fw.Items.Count <= 0 && !MWIH1ZE8il5;
+			// Cumulation is read from the checkbox before the positions are refreshed, so the
+			// rebuilt list follows the current choice.
+			WqwH11a2DTp.Kumulieren = MvmHx94HBfi.Checked;
+			foreach (cylatroEingangsrechnungpos item in (List<cylatroEingangsrechnungpos>)WqwH11a2DTp.Positionen)
+			{
+				item.Eingangsrechnung = WqwH11a2DTp;
+				item.refresh(false);
+			}
+			AktualisiereSummen();
+			// The list view is bound to this list, which is either the positions themselves or a
+			// cumulated copy.
+			XKIH1BKS1Hc = ((!WqwH11a2DTp.Kumulieren) ? WqwH11a2DTp.Positionen : WqwH11a2DTp.Positionen.kumulieren());
+			BGRH1SJML17.setDataObjectList(XKIH1BKS1Hc, true);
+		}
+
+		/// <summary>
+		/// Extra costs are redistributed only when distribution is switched on; otherwise the
+		/// positions are refreshed only if asked.
+		/// </summary>
+		private void VerteileZusatzkosten(bool aktualisieren = true)
+		{
+			if (t3mHxAR9EBG.Checked)
+			{
+				WqwH11a2DTp.Positionen.verteileZusatzkosten(cylatroEingangsrechnungposList.dctVerteilung[WqwH11a2DTp.nVerteilungsArt], WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten(), null, null);
+				AktualisierePositionen();
+				return;
+			}
+			if (aktualisieren)
+			{
+				AktualisierePositionen();
+			}
+		}
+
+		private void WechsleLieferant(int kLieferant)
+		{
+			cylatroLieferant cylatroLieferant = new cylatroLieferant(kLieferant);
+			WqwH11a2DTp.Lieferant = cylatroLieferant;
+			SetzeWaehrungsfaktor(WqwH11a2DTp.Lieferant);
+			rGrH17TZR1s.Text = WqwH11a2DTp.Lieferant.cFirma;
+			tsjH1FOlZ0a.Text = WqwH11a2DTp.Lieferant.cAdresszusatz;
+			Lh1H1cj5lLB.Text = WqwH11a2DTp.Lieferant.cStrasse;
+			X90H1rvD4J1.Text = WqwH11a2DTp.Lieferant.cPLZ;
+			cV4H1EOiowk.Text = WqwH11a2DTp.Lieferant.cOrt;
+			EgmH1mHCo63.Text = WqwH11a2DTp.Lieferant.cBundesland;
+			a1DH1UrXcR4.Text = WqwH11a2DTp.Lieferant.cTelZentralle;
+			TQsH1ddGTiS.Text = WqwH11a2DTp.Lieferant.cFax;
+			b3DH13GlnQ9.Text = WqwH11a2DTp.Lieferant.cEMail;
+			Dn5H1QEVdmb.Text = WqwH11a2DTp.Lieferant.cLiefNr;
+			pJdH18y1hwB.Init((ComboBoxDataSet.ComboBoxSelect)47, false, null, ol99ukmDA(521048), null, false, new object[2] { WqwH11a2DTp.Lieferant, WqwH11a2DTp }, null);
+			BuDHfbFyuyo(WqwH11a2DTp.Lieferant.cLandISO);
+			YqkHfmKhaCP(null);
+			// Only suppliers with nVSTFrei of 1 whose invoice still holds taxed positions prompt;
+			// answering yes sets VAT to zero on every position and its extra costs.
+			if (cylatroLieferant.nVSTFrei == 1 && Enumerable.Count(Enumerable.Where<cylatroEingangsrechnungpos>((IEnumerable<cylatroEingangsrechnungpos>)WqwH11a2DTp.Positionen, IstPositionMitMwSt)) > 0 && cylatroMessageBox.Show(ol99ukmDA(2068290), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+			{
+				foreach (cylatroEingangsrechnungpos item in (List<cylatroEingangsrechnungpos>)WqwH11a2DTp.Positionen)
+				{
+					item.fMwSt = 0.0;
+					foreach (cylatroEingangsrechnungposzusatzkosten item2 in (List<cylatroEingangsrechnungposzusatzkosten>)item.PosZusatzkosten)
+					{
+						// Each extra cost keeps its key, value and currency and only its tax value
+						// is set to zero.
+						item.PosZusatzkosten.addOrUpdateByKey(item2.kZusatzkosten, item.kEingangsrechnungPos, item2.dWert, item2.cWaehrungISO, 0m);
+					}
+				}
+			}
+			AktualisierePositionen();
+		}
+
+		/// <summary>
+		/// Address fields come from the order's stored supplier copy, while the supplier number
+		/// comes from the current supplier record.
+		/// </summary>
+		private void UebernehmeLieferantAusBestellung(cylatroLieferantenbestellung lieferantenbestellung)
+		{
+			cylatroLieferantenbestellunglieferant cylatroLieferantenbestellunglieferant = new cylatroLieferantenbestellunglieferant();
+			cylatroLieferantenbestellunglieferant.fillFromDB(lieferantenbestellung.kLieferantenBestellungLieferant);
+			WqwH11a2DTp.Lieferant = new cylatroLieferant(lieferantenbestellung.kLieferant);
+			SetzeWaehrungsfaktor(WqwH11a2DTp.Lieferant);
+			rGrH17TZR1s.Text = cylatroLieferantenbestellunglieferant.cFirma;
+			tsjH1FOlZ0a.Text = cylatroLieferantenbestellunglieferant.cAdresszusatz;
+			Lh1H1cj5lLB.Text = cylatroLieferantenbestellunglieferant.cStrasse;
+			X90H1rvD4J1.Text = cylatroLieferantenbestellunglieferant.cPLZ;
+			cV4H1EOiowk.Text = cylatroLieferantenbestellunglieferant.cOrt;
+			EgmH1mHCo63.Text = cylatroLieferantenbestellunglieferant.cBundesland;
+			a1DH1UrXcR4.Text = cylatroLieferantenbestellunglieferant.cTel;
+			TQsH1ddGTiS.Text = cylatroLieferantenbestellunglieferant.cFax;
+			yShH1bHUmuM.Text = cylatroLieferantenbestellunglieferant.cMobil;
+			b3DH13GlnQ9.Text = cylatroLieferantenbestellunglieferant.cMail;
+			Dn5H1QEVdmb.Text = WqwH11a2DTp.Lieferant.cLiefNr;
+			BuDHfbFyuyo(cylatroLieferantenbestellunglieferant.cLandISO);
+		}
+
+		private void SetzeWaehrungsfaktor(cylatroLieferant lieferant)
+		{
+			// Visibility is compared before the factor is overwritten, so it reflects whether the
+			// supplier's factor changes the invoice.
+			adWHxdefChf.Visible = (sRhHxer30qf.Visible = WqwH11a2DTp.fFremdFaktor != lieferant.WaehrungsFaktor);
+			// A factor of zero or below falls back to 1.0 so foreign amounts are never multiplied
+			// by zero or a negative number.
+			WqwH11a2DTp.fFremdFaktor = ((!(lieferant.WaehrungsFaktor <= 0.0)) ? lieferant.WaehrungsFaktor : 1.0);
+			WqwH11a2DTp.Positionen.setFremdbetragAlsEK();
+			sRhHxer30qf.Text = string.Format(ol99ukmDA(481342), WqwH11a2DTp.fFremdFaktor);
+			BGRH1SJML17.setDataObjectList(WqwH11a2DTp.Positionen, true);
+		}
+
+		private void VerschiebePosition(bool hoch = false)
+		{
+			if (BGRH1SJML17.SelectedIndices.Count == 0)
+			{
+				cylatroMessageBox.Show(ol99ukmDA(2068530), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+				return;
+			}
+			pnZH1xv24TO = WqwH11a2DTp.kEingangsrechnung > 0;
+			int num = BGRH1SJML17.SelectedIndices[0];
+			// Only a selection that has a neighbour in the chosen direction moves; the first row
+			// cannot go up and the last row cannot go down, and both cases do nothing without a
+			// message.
+			if ((hoch ? (num > 0) : (num < BGRH1SJML17.Items.Count - 1)))
+			{
+				// Indices are taken from the displayed list, so the move works on the cumulated
+				// list when cumulation is on, not on the raw positions.
+				cylatroEingangsrechnungpos value = XKIH1BKS1Hc[num];
+				XKIH1BKS1Hc.RemoveAt(num);
+				// Moving up inserts at num - 1 and moving down at num + 1; after RemoveAt, num + 1
+				// lands the item one place past its old neighbour, e.g. row 2 of 5 moves to index
+				// 3.
+				XKIH1BKS1Hc.Insert(num - ((!hoch) ? (-1) : 1), value);
+				BGRH1SJML17.setDataObjectList(XKIH1BKS1Hc, true);
+				BGRH1SJML17.UnselectAll();
+				BGRH1SJML17.getLVI(num - ((!hoch) ? (-1) : 1)).Selected = true;
+				BGRH1SJML17.Refresh();
+			}
+		}
+
+		private void AktualisiereSummen()
+		{
+			// Totals add the extra costs to net and gross and are multiplied by the foreign factor
+			// only when the currency checkbox is ticked; with no positions the fields are emptied.
+			if (WqwH11a2DTp.Positionen.Count > 0)
+			{
+				DOlHxXbbknR.Text = string.Format(ol99ukmDA(2068602), (WqwH11a2DTp.Positionen.gesamtNetto() + WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten().getZusatzkostenForGesamtPreis(false)) * ((!o87HxyeeY79.Checked) ? 1.0 : WqwH11a2DTp.fFremdFaktor));
+				awkHxhHtYWa.Text = string.Format(ol99ukmDA(2068602), (WqwH11a2DTp.Positionen.gesamtBrutto() + WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten().getZusatzkostenForGesamtPreis(true)) * ((!o87HxyeeY79.Checked) ? 1.0 : WqwH11a2DTp.fFremdFaktor));
+				LAsHxYDqecy.Text = string.Format(ol99ukmDA(2068602), WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten().getZusatzkostenWert(0) * ((!o87HxyeeY79.Checked) ? 1.0 : WqwH11a2DTp.fFremdFaktor));
+			}
+			else
+			{
+				DOlHxXbbknR.Text = "";
+				awkHxhHtYWa.Text = "";
+				LAsHxYDqecy.Text = "";
+			}
+		}
+	}
+}

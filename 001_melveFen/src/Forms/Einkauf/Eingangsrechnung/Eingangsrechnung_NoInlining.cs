@@ -1,0 +1,533 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using talteNor.cylatroListViewEx;
+using privaNix;
+using prireTec;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Forms.Einkauf.Eingangsrechnung
+{
+public partial class Eingangsrechnung : talteNor.cylatroForm.cylatroForm
+{
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void BestellungHinzufuegen(int kLieferantenbestellung)
+	{
+		prireTec.classes.solsaTec.cylatroLieferantenbestellung bestellung = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(kLieferantenbestellung);
+		// Orders in status 0, 5, 100 or 600 are rejected with a notice; every other status may be
+		// added.
+		if ((int)bestellung.nStatus != 0 && (int)bestellung.nStatus != 5 && (int)bestellung.nStatus != 100 && (int)bestellung.nStatus != 600)
+		{
+			// No supplier set yet: the first added order decides the invoice supplier, and only
+			// the duplicate-invoice check applies.
+			if (this.WqwH11a2DTp.kLieferant <= 0)
+			{
+				// Short-circuit keeps the question away unless the order already sits in another
+				// invoice; answering No adds nothing.
+				if (!prireTec.classes.solsaTec.cylatroEingangsrechnungposList.isBereitsInEingangsrechnung(
+					kLieferantenbestellung,
+					this.WqwH11a2DTp.kEingangsrechnung) || cylatroMessageBox.Show(
+						string.Format(
+							btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2068902),
+							bestellung.cEigeneBestellnummer),
+						MessageBoxButtons.YesNo,
+						MessageBoxIcon.Question) == DialogResult.Yes)
+				{
+					// Supplier must be assigned before addBestellung, which receives the invoice
+					// object and may read it.
+					this.WqwH11a2DTp.Lieferant = new prireTec.classes.solsaTec.cylatroLieferant(
+						bestellung.kLieferant);
+					this.WqwH11a2DTp.Positionen.addBestellung(kLieferantenbestellung, this.fFmHxjWZ3vh.Checked, this.WqwH11a2DTp);
+					this.j2wHfTX2KEf(bestellung);
+					this.edwHfhE2lWj(true);
+					return;
+				}
+			}
+			else if (bestellung.kLieferant == this.WqwH11a2DTp.kLieferant)
+			{
+				// Both questions must be confirmed: one if the order number is already listed
+				// here, one if it is on another invoice. A No on either aborts.
+				if ((!this.uD8HxUkS4Fw.Items.Contains(bestellung.cEigeneBestellnummer) || cylatroMessageBox.Show(
+					string.Format(
+						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2068616),
+						bestellung.cEigeneBestellnummer),
+					MessageBoxButtons.YesNo,
+					MessageBoxIcon.Question) == DialogResult.Yes) && (!prireTec.classes.solsaTec.cylatroEingangsrechnungposList.isBereitsInEingangsrechnung(
+						kLieferantenbestellung,
+						this.WqwH11a2DTp.kEingangsrechnung) || cylatroMessageBox.Show(
+							string.Format(
+								btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2068902),
+								bestellung.cEigeneBestellnummer),
+							MessageBoxButtons.YesNo,
+							MessageBoxIcon.Question) == DialogResult.Yes))
+				{
+					this.WqwH11a2DTp.Positionen.addBestellung(kLieferantenbestellung, this.fFmHxjWZ3vh.Checked, this.WqwH11a2DTp);
+					this.ARaHf9Z27OY(this.WqwH11a2DTp.Lieferant);
+					this.edwHfhE2lWj(true);
+					return;
+				}
+			}
+			else
+			{
+				// A different supplier than the invoice's is refused; one invoice holds orders of
+				// a single supplier only.
+				cylatroMessageBox.Show(
+					string.Format(
+						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069180),
+						this.WqwH11a2DTp.Lieferant.cFirma),
+					MessageBoxButtons.OK,
+					MessageBoxIcon.Exclamation);
+			}
+		}
+		else
+		{
+			cylatroMessageBox.Show(
+				btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069308),
+				MessageBoxButtons.OK,
+				MessageBoxIcon.Asterisk);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void BestellungMarkieren(int kLieferantenbestellung)
+	{
+		// Only one order highlight exists at a time; the previous colour entry with ID 2 is
+		// dropped first.
+		this.BestellungMarkierungEntfernen();
+		cylatroListViewExColor color = new cylatroListViewExColor(
+			2,
+			0,
+			this.BGRH1SJML17.ListViewID,
+			btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(612836),
+			string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069564), kLieferantenbestellung),
+			string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069696), kLieferantenbestellung));
+		color.lSubColors.Add(
+			new cylatroListViewExSubColorObject(1, Color.LightGreen, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(54986), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(794456)));
+		this.pEjH1lCv85O.Add(color);
+		// The same colour list goes to both grids, so positions and sub-positions are highlighted
+		// alike.
+		this.BGRH1SJML17.setListViewColors(this.pEjH1lCv85O);
+		this.F8ZHxxESNiA.setListViewColors(this.pEjH1lCv85O);
+		this.BGRH1SJML17.refreshData(false);
+		this.F8ZHxxESNiA.refreshData(false);
+		this.YYuHxruFbMl.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069778);
+		// The button stays disabled in the mode flagged by MWIH1ZE8il5, where positions cannot be
+		// removed.
+		this.rLbHx3mqMah.Enabled = !this.MWIH1ZE8il5;
+		this.rLbHx3mqMah.Text = string.Format(
+			btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069822),
+			(from o in this.WqwH11a2DTp.Positionen
+			 where o.BestellpositionKey == kLieferantenbestellung
+			 select o).Count<prireTec.classes.solsaTec.cylatroEingangsrechnungpos>());
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void BestellungMarkierungEntfernen()
+	{
+		this.rLbHx3mqMah.Enabled = false;
+		this.rLbHx3mqMah.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(136836);
+		// Break right after Remove is required; continuing to enumerate a modified list throws.
+		foreach (cylatroListViewExColor cylatroListViewExColor in this.pEjH1lCv85O)
+		{
+			if (cylatroListViewExColor.ColorID == 2)
+			{
+				this.pEjH1lCv85O.Remove(cylatroListViewExColor);
+				break;
+			}
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void FilterAuswaehlen(string value)
+	{
+		foreach (talteNor.cylatroListViewEx.cylatroComboBoxFilterItem cylatroComboBoxFilterItem in ((ComboBox)this.vsiHxbRq8In).Items)
+		{
+			if (cylatroComboBoxFilterItem.Value == value)
+			{
+				((ComboBox)this.vsiHxbRq8In).SelectedItem = cylatroComboBoxFilterItem;
+				break;
+			}
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void ZahlungszielSetzen(cylatroLieferantenbestellungList bestellungen = null)
+	{
+		// A due date stored on the invoice always wins over any computed one.
+		if (this.WqwH11a2DTp.dZahlungsziel != DateTime.MinValue)
+		{
+			this.cUyHxNmQV9k.Value = this.WqwH11a2DTp.dZahlungsziel;
+			return;
+		}
+		if (bestellungen != null)
+		{
+			// The due date counts from the oldest order; an empty list makes Min throw.
+			DateTime dateTime = bestellungen.Min((cylatroLieferantenbestellung item) => item.dCreated);
+			if (dateTime != DateTime.MinValue)
+			{
+				this.cUyHxNmQV9k.Value = dateTime.AddDays((double)this.WqwH11a2DTp.Lieferant.nZahlungsziel);
+				return;
+			}
+		}
+		else if (this.WqwH11a2DTp.Lieferant.kLieferant > 0 && this.cUyHxNmQV9k.Value == DateTime.Today)
+		{
+			this.cUyHxNmQV9k.Value = DateTime.Today.AddDays((double)this.WqwH11a2DTp.Lieferant.nZahlungsziel);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void PositionenEntfernen()
+	{
+		// Nothing may be removed in the mode flagged by MWIH1ZE8il5.
+		if (this.MWIH1ZE8il5)
+		{
+			return;
+		}
+		if (this.BGRH1SJML17.SelectedCYLATROObjects.Count <= 0)
+		{
+			cylatroMessageBox.Show(
+				btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069970),
+				MessageBoxButtons.OK,
+				MessageBoxIcon.Asterisk);
+			return;
+		}
+		if (cylatroMessageBox.Show(
+			btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2069868),
+			MessageBoxButtons.YesNo,
+			MessageBoxIcon.Question) != DialogResult.Yes)
+		{
+			return;
+		}
+		// Totals are captured before removal so the remaining positions receive the full extra
+		// costs again after the selected ones are gone.
+		prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten();
+		foreach (prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos in this.BGRH1SJML17.SelectedCYLATROObjects)
+		{
+			// Removed rows are collected rather than dropped, so they stay available to later
+			// processing of this form.
+			this.yabH1fDDDVX.AddRange(this.WqwH11a2DTp.Positionen.ExtendedRemove(cylatroEingangsrechnungpos));
+		}
+		// Redistributes the captured totals over what remains; with every position removed there
+		// is nothing left to spread onto.
+		this.WqwH11a2DTp.Positionen.verteileZusatzkosten(
+			prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[this.WqwH11a2DTp.nVerteilungsArt],
+			null,
+			null,
+			zusatzkostenWertProZusatzkosten);
+		this.by6HfD8dfs8();
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void Positionen_SubItemEditing(object sender, cylatroSubItemEventArgs e)
+	{
+		if (this.BGRH1SJML17.SelectedCYLATROObjects.Count > 0 && !this.MWIH1ZE8il5)
+		{
+			int headerID = e.Header.HeaderID;
+			switch (headerID)
+			{
+			case 6:
+				// Editing column 6 is blocked for rows with a positive value under this member,
+				// with a tooltip shown on the sub-position grid.
+				if (this.BGRH1SJML17.SelectedCYLATROObjects[0].GetInt32OrDefault(
+					btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070068),
+					-1) > 0)
+				{
+					e.Cancel = true;
+					new ToolTip
+					{
+						ToolTipTitle = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070276),
+						ShowAlways = true
+					}.Show(
+						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070092),
+						this.F8ZHxxESNiA,
+						this.F8ZHxxESNiA.Width / 4,
+						this.F8ZHxxESNiA.Height / 2,
+						5000);
+					return;
+				}
+				break;
+			case 12:
+			{
+				if (this.BGRH1SJML17.SelectedCYLATROObjects[0].GetInt32OrDefault(
+					btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070068),
+					-1) > 0)
+				{
+					e.Cancel = true;
+					new ToolTip
+					{
+						ToolTipTitle = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070528),
+						ShowAlways = true
+					}.Show(
+						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070326),
+						this.F8ZHxxESNiA,
+						this.F8ZHxxESNiA.Width / 4,
+						this.F8ZHxxESNiA.Height / 2,
+						5000);
+					return;
+				}
+				bool value = false;
+				// The cell is never edited directly; extra costs change only through the dialog.
+				e.Cancel = true;
+				prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.BGRH1SJML17.SelectedCYLATROObjects[0];
+				prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten();
+				ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(cylatroEingangsrechnungpos);
+				if (zusatzkostenVerteilen.ShowDialog() == DialogResult.OK)
+				{
+					cylatroEingangsrechnungpos.PosZusatzkosten = zusatzkostenVerteilen.PositionZusatzkosten;
+					// Only extra cost keys present both in the dialog result and in the
+					// invoice-wide totals are compared; keys new to this position are skipped.
+					foreach (int getZusatzkostenWert in from kPosZusatzkosten in zusatzkostenVerteilen.PositionZusatzkosten.Select((prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkosten p) => p.GetZusatzkostenkPosZusatzkosten).Intersect(zusatzkostenWertProZusatzkosten.Select((prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkosten p) => p.GetZusatzkostenkPosZusatzkosten))
+					select kPosZusatzkosten)
+					{
+						// value holds only the result of the last matching key, so an earlier
+						// raise is not shown in the tooltip unless the last key also grew.
+						value = (zusatzkostenVerteilen.PositionZusatzkosten.getZusatzkostenWert(getZusatzkostenWert) > zusatzkostenWertProZusatzkosten.getZusatzkostenWert(getZusatzkostenWert));
+						if (value)
+						{
+							// The per-position amount exceeds the invoice-wide total for this
+							// extra cost, so the total is raised to match before redistribution.
+							zusatzkostenWertProZusatzkosten.getPosZusatzkosten(getZusatzkostenWert).dWert = zusatzkostenVerteilen.PositionZusatzkosten.getZusatzkostenWert(getZusatzkostenWert);
+						}
+					}
+					this.WqwH11a2DTp.Positionen.verteileZusatzkosten(
+						prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[this.WqwH11a2DTp.nVerteilungsArt],
+						null,
+						cylatroEingangsrechnungpos,
+						zusatzkostenWertProZusatzkosten);
+					if (value)
+					{
+						new ToolTip
+						{
+							ToolTipTitle = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070878),
+							ShowAlways = true
+						}.Show(
+							btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070592),
+							this.I6tHxoGnlIG,
+							this.I6tHxoGnlIG.Width / 4,
+							this.I6tHxoGnlIG.Height / 2,
+							7000);
+					}
+					this.by6HfD8dfs8();
+					return;
+				}
+				break;
+			}
+			case 14:
+				if (this.WqwH11a2DTp.Lieferant.kLieferant > 0)
+				{
+					// Column 14 is refused when the supplier uses the standard currency, since a
+					// foreign price makes no sense there.
+					if (this.WqwH11a2DTp.Lieferant.cWaehrungISO == prireTec.classes.solsaTec.cylatroWaehrung.getStdWaehrung().cEAMapping)
+					{
+						cylatroMessageBox.Show(
+							string.Format(
+								btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070938),
+								this.WqwH11a2DTp.Lieferant.cFirma),
+							MessageBoxButtons.OK,
+							MessageBoxIcon.Asterisk);
+						e.Cancel = true;
+						return;
+					}
+				}
+				else
+				{
+					// Without a supplier there is no currency, so column 14 cannot be edited.
+					cylatroMessageBox.Show(
+						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2071146),
+						MessageBoxButtons.OK,
+						MessageBoxIcon.Asterisk);
+					e.Cancel = true;
+				}
+				break;
+			}
+		}
+		else
+		{
+			// No selection or the MWIH1ZE8il5 mode: every edit is cancelled.
+			e.Cancel = true;
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void Positionen_SubItemEndEditingValidate(object sender, cylatroSubItemEndEditingEventArgs e)
+	{
+		double d = 0.0;
+		switch (e.Header.HeaderID)
+		{
+		case 5:
+		case 6:
+		case 8:
+		case 10:
+		{
+			// Rejects unparsable text and values of 99,999,999 or more; negative values still
+			// pass.
+			bool flag = !cylatroLocalizer.TryParseDouble(e.DisplayText, out d) || !(d < 99999999.0);
+			if (flag)
+			{
+				e.Cancel = true;
+			}
+			break;
+		}
+		default:
+			return;
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void Positionen_SubItemEndEdited(object sender, cylatroSubItemEndEditingEventArgs e)
+	{
+		if (this.BGRH1SJML17.SelectedCYLATROObjects.Count > 0)
+		{
+			prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.BGRH1SJML17.SelectedCYLATROObjects[0];
+			// Reads the member with fallback 0 and writes it back so it exists on every edited row
+			// before the checks below.
+			int kPosition = cylatroEingangsrechnungpos.GetInt32OrDefault(
+				btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070068),
+				0);
+			cylatroEingangsrechnungpos.addOrSetMember(
+				btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070068),
+				kPosition);
+			switch (e.Header.HeaderID)
+			{
+			case 4:
+			case 5:
+			case 6:
+			case 8:
+			case 10:
+				if (cylatroEingangsrechnungpos.GetInt32OrDefault(
+					btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070068),
+					-1) > 0)
+				{
+					// Rows with a positive value under this member pass the new values down to
+					// their sub-positions; column 10 sets the flag.
+					cylatroEingangsrechnungpos.werteAnUnterpositionenWeitergeben(e.Header.HeaderID == 10);
+				}
+				cylatroEingangsrechnungpos.refresh(e.Header.HeaderID == 10);
+				if (e.Header.HeaderID == 6 || e.Header.HeaderID == 8 || e.Header.HeaderID == 10)
+				{
+					if (e.Header.HeaderID == 6 && cylatroEingangsrechnungpos.Artikel.kArtikel > 0 && cylatroEingangsrechnungpos.Artikel.cTeilbar != btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(44234))
+					{
+						// Cast through int truncates toward zero, so 2.7 becomes 2; applies only
+						// to real articles whose cTeilbar differs from the compared value, and
+						// only after refresh already ran with the unrounded quantity.
+						cylatroEingangsrechnungpos.fMenge = (double)(int)cylatroEingangsrechnungpos.fMenge;
+					}
+					this.edwHfhE2lWj(true);
+				}
+				break;
+			case 14:
+				if (this.WqwH11a2DTp.Lieferant.kLieferant > 0)
+				{
+					cylatroEingangsrechnungpos.fEKNetto = cylatroEingangsrechnungpos.GetDoubleOrDefault(
+						btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2071312),
+						-1.0) / this.WqwH11a2DTp.fFremdFaktor;
+					cylatroEingangsrechnungpos.refresh(false);
+					this.edwHfhE2lWj(true);
+				}
+				break;
+			}
+			this.OuiHf79gkQS();
+			// Rebinding the grid shows values recomputed by refresh and distribution.
+			this.BGRH1SJML17.setDataObjectList<prireTec.classes.solsaTec.cylatroEingangsrechnungpos>(this.XKIH1BKS1Hc, true);
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void Positionen_SelectionChanged(object sender, EventArgs e)
+	{
+		prireTec.classes.solsaTec.cylatroEingangsrechnungposList cylatroEingangsrechnungposList = new prireTec.classes.solsaTec.cylatroEingangsrechnungposList();
+		if (this.BGRH1SJML17.SelectedCYLATROObjects.Count == 1)
+		{
+			// A row with sub-positions in its Tag shows them; otherwise the row itself is listed
+			// below.
+			if (this.BGRH1SJML17.SelectedCYLATROObjects[0].GetInt32OrDefault(
+				btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(2070068),
+				-1) > 0 && this.BGRH1SJML17.SelectedCYLATROObjects[0].Tag != null && this.BGRH1SJML17.SelectedCYLATROObjects[0].Tag is prireTec.classes.solsaTec.cylatroEingangsrechnungposList)
+			{
+				cylatroEingangsrechnungposList = (prireTec.classes.solsaTec.cylatroEingangsrechnungposList)this.BGRH1SJML17.SelectedCYLATROObjects[0].Tag;
+			}
+			else
+			{
+				cylatroEingangsrechnungposList.Add((prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.BGRH1SJML17.SelectedCYLATROObjects[0]);
+			}
+			this.F8ZHxxESNiA.setDataObjectList<prireTec.classes.solsaTec.cylatroEingangsrechnungpos>(cylatroEingangsrechnungposList, true);
+			return;
+		}
+		// Zero or several selected rows clear the sub-position grid.
+		this.F8ZHxxESNiA.setDataObjectList<prireTec.cylatroObject>(new prireTec.cylatroObjectList<prireTec.cylatroObject>(), true);
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void Positionen_KeyPressed(cylatroKeyPressed keyPressed)
+	{
+		if (keyPressed.Key == Keys.Delete)
+		{
+			this.PositionenEntfernen();
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void Unterpositionen_SubItemEditing(object sender, cylatroSubItemEventArgs e)
+	{
+		if (!this.MWIH1ZE8il5)
+		{
+			if (e.Header.HeaderID == 3)
+			{
+				e.Cancel = true;
+				prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.F8ZHxxESNiA.SelectedCYLATROObjects[0];
+				prireTec.classes.solsaTec.cylatroEingangsrechnungposzusatzkostenList zusatzkostenWertProZusatzkosten = this.WqwH11a2DTp.Positionen.getZusatzkostenWertProZusatzkosten();
+				ZusatzkostenVerteilen zusatzkostenVerteilen = new ZusatzkostenVerteilen(cylatroEingangsrechnungpos);
+				if (zusatzkostenVerteilen.ShowDialog() == DialogResult.OK)
+				{
+					cylatroEingangsrechnungpos.PosZusatzkosten = zusatzkostenVerteilen.PositionZusatzkosten;
+					this.WqwH11a2DTp.Positionen.verteileZusatzkosten(
+						prireTec.classes.solsaTec.cylatroEingangsrechnungposList.dctVerteilung[this.WqwH11a2DTp.nVerteilungsArt],
+						null,
+						cylatroEingangsrechnungpos,
+						zusatzkostenWertProZusatzkosten);
+					this.by6HfD8dfs8();
+				}
+			}
+			return;
+		}
+		e.Cancel = true;
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void Menge_SubItemEndEditingValidate(object sender, cylatroSubItemEndEditingEventArgs e)
+	{
+		if (e.Header.HeaderID == 1)
+		{
+			double num = 0.0;
+			// The quantity limit is ten times the position grid's: below 999,999,999.
+			bool flag = !cylatroLocalizer.TryParseDouble(e.DisplayText, out num) || !(num < 999999999.0);
+			if (flag)
+			{
+				e.Cancel = true;
+			}
+		}
+	}
+
+	[MethodImpl(MethodImplOptions.NoInlining)]
+	private void Menge_SubItemEndEdited(object sender, cylatroSubItemEndEditingEventArgs e)
+	{
+		// Index is saved before the edit handling so the same row can be reselected after
+		// recalculation.
+		int index = this.BGRH1SJML17.SelectedIndices[0];
+		if (e.Header.HeaderID == 1)
+		{
+			prireTec.classes.solsaTec.cylatroEingangsrechnungpos cylatroEingangsrechnungpos = (prireTec.classes.solsaTec.cylatroEingangsrechnungpos)this.BGRH1SJML17.SelectedCYLATROObjects[0];
+			if (cylatroEingangsrechnungpos.Artikel.kArtikel > 0 && cylatroEingangsrechnungpos.Artikel.cTeilbar != btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(44234))
+			{
+				// Same truncation as in the position grid: 3.9 becomes 3. The recalculation below
+				// then runs on the truncated quantity.
+				cylatroEingangsrechnungpos.fMenge = (double)(int)cylatroEingangsrechnungpos.fMenge;
+			}
+			this.edwHfhE2lWj(true);
+		}
+		this.BGRH1SJML17.getLVI(index).Selected = true;
+	}
+}
+}

@@ -1,0 +1,397 @@
+using DBTool;
+using melveFen.Classes;
+using melveFen.Classes.Rechteverwaltung;
+using privaNix;
+using prireTec;
+using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.cylatroRecht;
+using lanvaFen;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
+{
+	public partial class LieferantenDetails : talteNor.cylatroForm.cylatroForm
+	{
+		private void btnSpeichern_Click(object a, EventArgs b)
+		{
+			if (WM9mnG1LWrI())
+			{
+				// Fulfilment settings are saved first, and an error aborts the whole save before
+				// any supplier data is written.
+				if (gEWmfv4vbE2.IstCylatroFulfillment && qSfmfbkH8IE != null)
+				{
+					try
+					{
+						qSfmfbkH8IE.Save();
+						Mg5mfJ3VoXA.Save();
+					}
+					catch (Exception ex)
+					{
+						cylatroMessageBox.ShowError("Es gab einen Fehler beim Speichern der Einstellungen.", "GalleVel", ex.Message);
+						return;
+					}
+				}
+				// Reloads the stored supplier by key so the dropshipping and purchase-list checks
+				// below compare the edited values against what is in the database, not against the
+				// form object.
+				cylatroLieferant gespeicherterLieferant = new cylatroLieferant(gEWmfv4vbE2.kLieferant);
+				cylatroLiefartikelList lieferantenArtikel = new cylatroLiefartikelList();
+				lieferantenArtikel.FillFromLieferant(gEWmfv4vbE2.kLieferant, false);
+				gEWmfv4vbE2.nStandardFirma = ((cylatroFirma)D1dmF8hJ6Yg.SelectedValueObject).kFirma;
+				if (JvimFTHcax4.SelectedValueObject != null)
+				{
+					gEWmfv4vbE2.nStandardLager = ((cylatroWarenlager)JvimFTHcax4.SelectedValueObject).kWarenLager;
+				}
+				if (gespeicherterLieferant.nDropshipping != 1 && VYemfcyvBIP.Checked)
+				{
+					// Only when the supplier switches to dropshipping: the bulk prompt appears if
+					// at least one of its articles already has nDropshipping 1, and declining it
+					// leaves the articles as they are.
+					if (lieferantenArtikel.Any((cylatroLiefartikel artikel) => artikel.nDropshipping == 1) && cylatroMessageBox.Show("Soll für ALLE Artikel des Lieferanten der Dropshipping Status aktiviert werden?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+					{
+						gEWmfv4vbE2.setAlleLieferantenArtikelDropshipping(1);
+					}
+				}
+				else if (gespeicherterLieferant.nDropshipping == 1 && !VYemfcyvBIP.Checked && lieferantenArtikel.Any((cylatroLiefartikel artikel) => artikel.nDropshipping == 0))
+				{
+					if (cylatroMessageBox.Show("Soll für ALLE Artikel des Lieferanten der Dropshipping Status deaktiviert werden?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+					{
+						gEWmfv4vbE2.setAlleLieferantenArtikelDropshipping(0);
+					}
+					else
+					{
+						// Declining the bulk deactivation reverts the supplier itself to
+						// dropshipping, so the supplier flag is never saved as off while articles
+						// stay on.
+						gEWmfv4vbE2.nDropshipping = 1;
+					}
+				}
+				// kLieferant > 0 limits this to suppliers that already exist; the purchase list is
+				// cleared only on the transition from unlocked to locked.
+				if (gespeicherterLieferant.kLieferant > 0 && !gespeicherterLieferant.FürEinkaufslisteGesperrt && gEWmfv4vbE2.FürEinkaufslisteGesperrt)
+				{
+					gEWmfv4vbE2.ClearFromEinkaufsliste();
+				}
+				gEWmfv4vbE2.DropshippingBeiNachnahme = larmF5GiyFY.Checked;
+				if (gEWmfv4vbE2.FilledFromDB)
+				{
+					gEWmfv4vbE2.updateInDB();
+				}
+				else
+				{
+					// A new supplier gets nLetzteBestellUeberCYLATRO set to the current maximum
+					// kLieferant plus 1, or 1 for an empty table, read before the insert.
+					gEWmfv4vbE2.SetValue("nLetzteBestellUeberCYLATRO", DB.getScalar("SET @i = IsNull((SELECT Max(kLieferant )+ 1 FROM tLieferant), 1); RETURN @i"));
+					gEWmfv4vbE2.insertInDB();
+				}
+				// Runs after the insert or update so gEWmfv4vbE2.kLieferant holds the key that
+				// every child row is tied to.
+				foreach (cylatroLieferantrabattstaffel rabattstaffel in gEWmfv4vbE2.RabattStaffel)
+				{
+					rabattstaffel.kLieferant = gEWmfv4vbE2.kLieferant;
+					// A tier with fAb or fRabatt at zero is not written; this also skips the empty
+					// trailing row the grid keeps for input.
+					if (rabattstaffel.fAb > 0.0 && rabattstaffel.fRabatt > 0.0)
+					{
+						if (rabattstaffel.FilledFromDB)
+						{
+							rabattstaffel.updateInDB();
+						}
+						else
+						{
+							rabattstaffel.insertInDB();
+						}
+					}
+				}
+				foreach (cylatroAnsprechpartner ansprechpartner in (List<cylatroAnsprechpartner>)gEWmfv4vbE2.Ansprechpartner)
+				{
+					ansprechpartner.kLieferant = gEWmfv4vbE2.kLieferant;
+					if (ansprechpartner.FilledFromDB)
+					{
+						ansprechpartner.updateInDB();
+					}
+					else
+					{
+						ansprechpartner.insertInDB();
+					}
+				}
+				foreach (cylatroKontodaten kontoDaten in gEWmfv4vbE2.KontoDaten)
+				{
+					kontoDaten.kLieferant = gEWmfv4vbE2.kLieferant;
+					if (kontoDaten.FilledFromDB)
+					{
+						kontoDaten.updateInDB();
+					}
+					else
+					{
+						kontoDaten.insertInDB();
+					}
+				}
+				// Deletions run after the saves and only touch rows that came from the database;
+				// rows that were never stored are just dropped from the lists.
+				foreach (cylatroLieferantrabattstaffel geloeschteStaffel in aNjmnzuoBZf)
+				{
+					geloeschteStaffel.Delete();
+				}
+				foreach (cylatroAnsprechpartner item in HHxmntHYfaF)
+				{
+					item.Delete();
+				}
+				foreach (cylatroKontodaten item2 in FFEmnTmeCTi)
+				{
+					item2.Delete();
+				}
+				if (GeZmfu9tLhu)
+				{
+					DB.executeCommandSQL(UseCaseConstants.DELETE_EBAYABSCHLAEGE_NAME, new pelriTix("@kLieferant", gEWmfv4vbE2.kLieferant));
+				}
+				// With no country checked, the stored delivery countries stay as they are;
+				// otherwise the whole set is deleted and replaced by the checked ones.
+				if (WNPmFILE9wD.CheckedCYLATROObjects.Count > 0)
+				{
+					cylatroLieferanterlaubtelieferlaenderList bisherigeLieferlaender = cylatroLieferanterlaubtelieferlaenderList.FindByLieferant(gEWmfv4vbE2.kLieferant);
+					if (bisherigeLieferlaender.Any())
+					{
+						bisherigeLieferlaender.deleteInDB(true);
+					}
+					cylatroLieferanterlaubtelieferlaenderList neueLieferlaender = new cylatroLieferanterlaubtelieferlaenderList();
+					foreach (prireTec.cylatroObject checkedCYLATROObject in WNPmFILE9wD.CheckedCYLATROObjects)
+					{
+						cylatroLieferanterlaubtelieferlaender lieferland = new cylatroLieferanterlaubtelieferlaender();
+						lieferland.cIso = checkedCYLATROObject.GetStringOrDefault("IsoCode");
+						lieferland.kLieferant = gEWmfv4vbE2.kLieferant;
+						neueLieferlaender.Add(lieferland);
+					}
+					if (neueLieferlaender.Any())
+					{
+						neueLieferlaender.insertInDB(false);
+					}
+				}
+				// The dialog closes with OK only when the validation in WM9mnG1LWrI succeeded;
+				// otherwise it stays open.
+				base.DialogResult = DialogResult.OK;
+				Close();
+			}
+		}
+
+		private void btnPlzSuche_Click(object a, EventArgs b)
+		{
+			Postleitzahlen postleitzahlen = new Postleitzahlen();
+			if (postleitzahlen.ShowDialog() == DialogResult.OK)
+			{
+				SP9mfFAnLeJ.Text = postleitzahlen.cPLZ;
+				tDMmflARpcB.Text = postleitzahlen.cOrt;
+				// Selects the country returned by the postcode lookup by name; VXCmnpfiI0K runs
+				// only when the selection actually changes.
+				foreach (talteNor.cylatroListViewEx.cylatroComboBoxFilterItem item in mojmFO6XYlF.Items)
+				{
+					if (string.Equals(item.Name, postleitzahlen.SelectedLand))
+					{
+						if (mojmFO6XYlF.SelectedItem != item)
+						{
+							mojmFO6XYlF.SelectedItem = item;
+							this.VXCmnpfiI0K();
+						}
+						break;
+					}
+				}
+			}
+		}
+
+		private void btnWebseiteOeffnen_Click(object a, EventArgs b)
+		{
+			if (string.IsNullOrEmpty(j1kmfwPJI2O.Text))
+			{
+				cylatroMessageBox.Show("Bitte geben Sie eine URL in das Textfeld ein.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return;
+			}
+			if (!j1kmfwPJI2O.Text.ToLower().StartsWith("http://"))
+			{
+				if (!j1kmfwPJI2O.Text.ToLower().StartsWith("https://"))
+				{
+					j1kmfwPJI2O.Text = "https://" + j1kmfwPJI2O.Text;
+				}
+			}
+			try
+			{
+				// Failures to start the browser are swallowed with no message.
+				Process.Start(j1kmfwPJI2O.Text);
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		private void btnAnsprechpartnerHinzufuegen_Click(object a, EventArgs b)
+		{
+			cylatroAnsprechpartner neuerAnsprechpartner = new cylatroAnsprechpartner();
+			using (Ansprechpartner ansprechpartner = new Ansprechpartner(neuerAnsprechpartner))
+			{
+				if (ansprechpartner.ShowDialog() == DialogResult.OK)
+				{
+					gEWmfv4vbE2.Ansprechpartner.Add(ansprechpartner.myAnsprechpartner);
+					xx7mFwoAee0.setDataObjectList(gEWmfv4vbE2.Ansprechpartner, setColumns: false);
+				}
+			}
+		}
+
+		private void btnAnsprechpartnerBearbeiten_Click(object a, EventArgs b)
+		{
+			if (xx7mFwoAee0.SelectedIndices.Count != 1)
+			{
+				cylatroMessageBox.Show("Bitte wählen Sie einen Ansprechpartner aus, um diesen zu bearbeiten.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+			}
+			else
+			{
+				zOFmn9W8Xux(xx7mFwoAee0);
+			}
+		}
+
+		private void btnAnsprechpartnerLoeschen_Click(object a, EventArgs b)
+		{
+			if (xx7mFwoAee0.SelectedIndices.Count != 1)
+			{
+				cylatroMessageBox.Show("Bitte wählen Sie einen Ansprechpartner aus, um diesen zu bearbeiten.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return;
+			}
+			int index = xx7mFwoAee0.SelectedIndices[0];
+			cylatroAnsprechpartner ansprechpartner = (cylatroAnsprechpartner)xx7mFwoAee0.GetObjectAt(index);
+			if (ansprechpartner.FilledFromDB)
+			{
+				// Only stored contacts ask for confirmation, since new ones cost nothing to drop.
+				string text = $"Soll der Ansprechpartner '{ansprechpartner.cName}' wirklich gelöscht werden?";
+				if (cylatroMessageBox.Show(text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+				{
+					return;
+				}
+			}
+			// A contact that was never saved is just removed; one from the database is queued in
+			// HHxmntHYfaF and deleted only when the supplier is saved.
+			gEWmfv4vbE2.Ansprechpartner.Remove(ansprechpartner);
+			if (ansprechpartner.FilledFromDB)
+			{
+				HHxmntHYfaF.Add(ansprechpartner);
+			}
+			xx7mFwoAee0.setDataObjectList(gEWmfv4vbE2.Ansprechpartner, setColumns: false);
+		}
+
+		private void lvRabattstaffel_SubItemEndEditing(object a, talteNor.cylatroListViewEx.cylatroSubItemEndEditingEventArgs b)
+		{
+			cylatroLieferantrabattstaffel staffel = (cylatroLieferantrabattstaffel)b.Object;
+			// The list is only rebuilt once the edited tier is complete (both values > 0) or fully
+			// cleared (both 0); a half-filled row is left alone until it is finished.
+			if ((staffel.fAb > 0.0 && staffel.fRabatt > 0.0) || (staffel.fAb == 0.0 && staffel.fRabatt == 0.0))
+			{
+				cylatroLieferantrabattstaffelList staffeln = new cylatroLieferantrabattstaffelList();
+				foreach (cylatroLieferantrabattstaffel dataObject in PnjmFNgS7Ju.DataObjectList)
+				{
+					// Rows with both values at zero drop out of the list; stored ones are queued
+					// for deletion on save.
+					if (dataObject.fAb > 0.0 || dataObject.fRabatt > 0.0)
+					{
+						staffeln.Add(dataObject);
+					}
+					else if (dataObject.FilledFromDB)
+					{
+						aNjmnzuoBZf.Add(dataObject);
+					}
+				}
+				// Sorted by fAb ascending, e.g. tiers at 50, 10, 20 become 10, 20, 50.
+				IOrderedEnumerable<cylatroLieferantrabattstaffel> orderedEnumerable = from x in staffeln
+					orderby x.fAb
+					select x;
+				staffeln = new cylatroLieferantrabattstaffelList();
+				foreach (cylatroLieferantrabattstaffel item in orderedEnumerable)
+				{
+					staffeln.Add(item);
+				}
+				gEWmfv4vbE2.RabattStaffel = staffeln;
+			}
+			// Keeps exactly one empty row at the end for input: one is added when the last tier is
+			// complete or the list is empty.
+			if (gEWmfv4vbE2.RabattStaffel.Count > 0)
+			{
+				staffel = gEWmfv4vbE2.RabattStaffel[gEWmfv4vbE2.RabattStaffel.Count - 1];
+				if (staffel.fAb > 0.0 && staffel.fRabatt > 0.0)
+				{
+					cylatroLieferantrabattstaffel neueStaffel = new cylatroLieferantrabattstaffel();
+					gEWmfv4vbE2.RabattStaffel.Add(neueStaffel);
+				}
+			}
+			else
+			{
+				cylatroLieferantrabattstaffel leereStaffel = new cylatroLieferantrabattstaffel();
+				gEWmfv4vbE2.RabattStaffel.Add(leereStaffel);
+			}
+			PnjmFNgS7Ju.setDataObjectList(gEWmfv4vbE2.RabattStaffel, setColumns: false);
+		}
+
+		private void btnKontoHinzufuegen_Click(object a, EventArgs b)
+		{
+			cylatroKontodaten kontodaten = new cylatroKontodaten();
+			LieferantBankverbindungAdd lieferantBankverbindungAdd = new LieferantBankverbindungAdd(kontodaten, gEWmfv4vbE2.cFirma);
+			if (lieferantBankverbindungAdd.ShowDialog() == DialogResult.OK)
+			{
+				gEWmfv4vbE2.KontoDaten.Add(lieferantBankverbindungAdd.KontoDaten);
+				p7BmFFRtYko.setDataObjectList(gEWmfv4vbE2.KontoDaten, setColumns: false);
+			}
+		}
+
+		private void btnKontoBearbeiten_Click(object a, EventArgs b)
+		{
+			if (p7BmFFRtYko.SelectedIndices.Count != 1)
+			{
+				cylatroMessageBox.Show("Bitte wählen Sie einen Kontodatensatz aus, das bearbeitet werden soll.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+			}
+			else
+			{
+				zOFmn9W8Xux(p7BmFFRtYko);
+			}
+		}
+
+		private void btnKontoLoeschen_Click(object a, EventArgs b)
+		{
+			if (p7BmFFRtYko.SelectedIndices.Count != 1)
+			{
+				cylatroMessageBox.Show("Bitte wählen Sie einen Kontodatensatz aus, das bearbeitet werden soll.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return;
+			}
+			int index = p7BmFFRtYko.SelectedIndices[0];
+			cylatroKontodaten kontodaten = (cylatroKontodaten)p7BmFFRtYko.GetObjectAt(index);
+			if (kontodaten.FilledFromDB)
+			{
+				string text = "Soll der Kontodatensatz wirklich gelöscht werden?";
+				if (cylatroMessageBox.Show(text, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+				{
+					return;
+				}
+			}
+			// Same rule as for contacts: only stored bank accounts are queued in FFEmnTmeCTi for
+			// deletion on save.
+			gEWmfv4vbE2.KontoDaten.Remove(kontodaten);
+			if (kontodaten.FilledFromDB)
+			{
+				FFEmnTmeCTi.Add(kontodaten);
+			}
+			p7BmFFRtYko.setDataObjectList(gEWmfv4vbE2.KontoDaten, setColumns: false);
+		}
+
+		private void btnStatistik_Click(object a, EventArgs b)
+		{
+			// Opening the statistics requires permission 539; it opens as a modeless window for
+			// the current kLieferant.
+			if (!Rechte.Instance.CheckRecht((Recht)539))
+			{
+				cylatroMessageBox.Show($"Sie haben keine Berechtigungen, um Lieferantenstatistiken aufzurufen.{Environment.NewLine}Bitte senden Sie ein entsprechendes Ticket.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+			}
+			else
+			{
+				new Forms.Statistik.Lieferantenstatistik(gEWmfv4vbE2.kLieferant).Show();
+			}
+		}
+	}
+}

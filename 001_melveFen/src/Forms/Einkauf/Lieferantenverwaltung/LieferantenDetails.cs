@@ -1,0 +1,470 @@
+using privaNix;
+using System;
+using System.Windows.Forms;
+using talteNor.cylatroForm;
+using prireTec;
+using prireTec.classes.solsaTec;
+using talteNor.cylatroListViewEx;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+
+namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
+{
+    public partial class LieferantenDetails : cylatroForm
+    {
+        /// <summary>
+        /// Loading the form sets the result to Abort and closes it at once, so a caller showing
+        /// this dialog gets Abort back without any user input.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void FormDetails_Load(object sender, EventArgs e)
+		{
+			base.DialogResult = DialogResult.Abort;
+			base.Close();
+		}
+
+        /// <summary>
+        /// Validates the fields top to bottom and stops at the first invalid one with a message.
+        /// Each value is written into gEWmfv4vbE2 as soon as its own check passes. A false return
+        /// therefore leaves the record partly updated: every field before the failing one already
+        /// holds the new input.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool DatenUebernehmen()
+		{
+			// Supplier number is optional but limited to 60 characters. The message includes the
+			// actual length, so 61 characters reports 61.
+			if (!string.IsNullOrEmpty(vFCmf1pQP2y.Text) && vFCmf1pQP2y.Text.Length > 60)
+			{
+				string message = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1564732), vFCmf1pQP2y.Text.Length);
+				cylatroMessageBox.Show(message, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			gEWmfv4vbE2.cLiefNr = vFCmf1pQP2y.Text;
+			if (!string.IsNullOrEmpty(rlYmfWl523O.Text) && rlYmfWl523O.Text.Length > 60)
+			{
+				string message2 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1564914), rlYmfWl523O.Text.Length);
+				cylatroMessageBox.Show(message2, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			gEWmfv4vbE2.cLieferantID = rlYmfWl523O.Text;
+			// Company is required; the empty case is reported before the 255-character limit is
+			// checked.
+			if (string.IsNullOrEmpty(tCcmfMKR1st.Text))
+			{
+				string message3 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565106);
+				cylatroMessageBox.Show(message3, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			if (tCcmfMKR1st.Text.Length > 255)
+			{
+				string message4 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565264), tCcmfMKR1st.Text.Length);
+				cylatroMessageBox.Show(message4, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			gEWmfv4vbE2.cFirma = tCcmfMKR1st.Text;
+			if (!string.IsNullOrEmpty(Jv8mFkGr7ca.Text) && Jv8mFkGr7ca.Text.Length > 255)
+			{
+				string message5 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565434), Jv8mFkGr7ca.Text.Length);
+				cylatroMessageBox.Show(message5, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			gEWmfv4vbE2.cFirmenZusatz = Jv8mFkGr7ca.Text;
+			if (!string.IsNullOrEmpty(RUXmf9Mr3GA.Text) && RUXmf9Mr3GA.Text.Length > 255)
+			{
+				string message6 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565612), RUXmf9Mr3GA.Text.Length);
+				cylatroMessageBox.Show(message6, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			gEWmfv4vbE2.cKontakt = RUXmf9Mr3GA.Text;
+			// Street is required and limited to 255 characters.
+			if (!string.IsNullOrEmpty(yn3mfGkblZN.Text))
+			{
+				if (yn3mfGkblZN.Text.Length > 255)
+				{
+					string message7 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565786), yn3mfGkblZN.Text.Length);
+					cylatroMessageBox.Show(message7, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+				gEWmfv4vbE2.cStrasse = yn3mfGkblZN.Text;
+			}
+			else
+			{
+				string message8 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1565958);
+				cylatroMessageBox.Show(message8, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			// An empty address suffix is not written, so clearing the field keeps the value
+			// already in the record.
+			if (!string.IsNullOrEmpty(T83mhRyfG65.Text))
+			{
+				if (T83mhRyfG65.Text.Length > 255)
+				{
+					string message9 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1566090), T83mhRyfG65.Text.Length);
+					cylatroMessageBox.Show(message9, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+				gEWmfv4vbE2.cAdresszusatz = T83mhRyfG65.Text;
+			}
+			// Postal code is required and limited to 10 characters.
+			if (!string.IsNullOrEmpty(SP9mfFAnLeJ.Text))
+			{
+				if (SP9mfFAnLeJ.Text.Length > 10)
+				{
+					string message10 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1566274), SP9mfFAnLeJ.Text.Length);
+					cylatroMessageBox.Show(message10, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+				gEWmfv4vbE2.cPLZ = SP9mfFAnLeJ.Text;
+			}
+			else
+			{
+				string message11 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1566456);
+				cylatroMessageBox.Show(message11, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			// City is required and limited to 255 characters.
+			if (!string.IsNullOrEmpty(tDMmflARpcB.Text))
+			{
+				if (tDMmflARpcB.Text.Length > 255)
+				{
+					string message12 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1566600), tDMmflARpcB.Text.Length);
+					cylatroMessageBox.Show(message12, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+				gEWmfv4vbE2.cOrt = tDMmflARpcB.Text;
+			}
+			else
+			{
+				string message13 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1566766);
+				cylatroMessageBox.Show(message13, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			// The country must be a cylatroLand item. Both name and ISO code are taken from it, so the
+			// two stay consistent.
+			cylatroComboBoxFilterItem auswahl = (cylatroComboBoxFilterItem)mojmFO6XYlF.SelectedItem;
+			if (auswahl != null && auswahl.ValueObject != null && auswahl.ValueObject is cylatroLand)
+			{
+				cylatroLand land = (cylatroLand)auswahl.ValueObject;
+				gEWmfv4vbE2.cLand = land.cName;
+				gEWmfv4vbE2.cISO = land.cISO;
+			}
+			else
+			{
+				string message14 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1566892);
+				cylatroMessageBox.Show(message14, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			// A language selection is required; only its key is stored.
+			auswahl = (cylatroComboBoxFilterItem)HWcmFSYK8jw.SelectedItem;
+			if (auswahl != null && auswahl.ValueObject != null && auswahl.ValueObject is cylatroSpracheused)
+			{
+				cylatroSpracheused sprache = (cylatroSpracheused)auswahl.ValueObject;
+				gEWmfv4vbE2.kSprache = sprache.kSprache;
+			}
+			else
+			{
+				string message15 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567124);
+				cylatroMessageBox.Show(message15, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			// Phone, extension, fax and VAT ID share a 30-character limit. E-mail, website and
+			// status allow 255.
+			if (!string.IsNullOrEmpty(sclmf200J08.Text) && sclmf200J08.Text.Length > 30)
+			{
+				string message16 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567360), sclmf200J08.Text.Length);
+				cylatroMessageBox.Show(message16, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			gEWmfv4vbE2.cTelZentralle = sclmf200J08.Text;
+			if (!string.IsNullOrEmpty(TaqmfikHFWa.Text) && TaqmfikHFWa.Text.Length > 30)
+			{
+				string message17 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567570), TaqmfikHFWa.Text.Length);
+				cylatroMessageBox.Show(message17, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			gEWmfv4vbE2.cTelDurchwahl = TaqmfikHFWa.Text;
+			if (!string.IsNullOrEmpty(zKkmfAMP7bb.Text) && zKkmfAMP7bb.Text.Length > 30)
+			{
+				string message18 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567774), zKkmfAMP7bb.Text.Length);
+				cylatroMessageBox.Show(message18, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			gEWmfv4vbE2.cFax = zKkmfAMP7bb.Text;
+			if (!string.IsNullOrEmpty(n5tmfVQgrrl.Text) && n5tmfVQgrrl.Text.Length > 255)
+			{
+				string message19 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1567942), n5tmfVQgrrl.Text.Length);
+				cylatroMessageBox.Show(message19, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			gEWmfv4vbE2.cEMail = n5tmfVQgrrl.Text;
+			if (!string.IsNullOrEmpty(j1kmfwPJI2O.Text) && j1kmfwPJI2O.Text.Length > 255)
+			{
+				string message20 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568112), j1kmfwPJI2O.Text.Length);
+				cylatroMessageBox.Show(message20, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			gEWmfv4vbE2.cWWW = j1kmfwPJI2O.Text;
+			if (!string.IsNullOrEmpty(VKJmffC1QHB.Text) && VKJmffC1QHB.Text.Length > 30)
+			{
+				string message21 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568270), VKJmffC1QHB.Text.Length);
+				cylatroMessageBox.Show(message21, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			gEWmfv4vbE2.cUstid = VKJmffC1QHB.Text;
+			if (!string.IsNullOrEmpty(k45mfCvNHPc.Text) && k45mfCvNHPc.Text.Length > 255)
+			{
+				string message22 = string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568430), k45mfCvNHPc.Text.Length);
+				cylatroMessageBox.Show(message22, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			gEWmfv4vbE2.cStatus = k45mfCvNHPc.Text;
+			// Currency is required. The stored ISO value comes from cEAMapping of the chosen
+			// entry.
+			auswahl = (cylatroComboBoxFilterItem)AsAmFGgjgls.SelectedItem;
+			if (auswahl != null && auswahl.ValueObject != null && auswahl.ValueObject is cylatroWaehrung)
+			{
+				cylatroWaehrung waehrung = (cylatroWaehrung)auswahl.ValueObject;
+				gEWmfv4vbE2.cWaehrungISO = waehrung.cEAMapping;
+			}
+			else
+			{
+				string message23 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568602);
+				cylatroMessageBox.Show(message23, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			// The e-mail is checked only here, after cEMail, the phone fields and the currency
+			// have already been written. A bad address returns false with those values already in
+			// the record.
+			if (!IstGueltigeEmail(n5tmfVQgrrl.Text))
+			{
+				cylatroMessageBox.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1550302), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+				return false;
+			}
+			// An empty creditor number is skipped and leaves the stored number as it was. Text
+			// that does not parse as an integer is rejected.
+			if (!string.IsNullOrEmpty(QqgmfHh7WJU.Text))
+			{
+				int result = 0;
+				if (cylatroLocalizer.TryParseInt32(QqgmfHh7WJU.Text, ref result))
+				{
+					gEWmfv4vbE2.nKreditorennr = result;
+				}
+				else
+				{
+					string message24 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568840);
+					cylatroMessageBox.Show(message24, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+			}
+			gEWmfv4vbE2.cAnrede = LLrmF6YHFB1.Text;
+			gEWmfv4vbE2.cVorname = RKimFia8Fdx.Text;
+			gEWmfv4vbE2.cNachname = J32mFp6kHN6.Text;
+			// Checkbox states are stored as short 1 or 0.
+			gEWmfv4vbE2.nVSTFrei = (short)(Jusmf72B7TI.Checked ? 1 : 0);
+			gEWmfv4vbE2.nDropshipping = (short)(VYemfcyvBIP.Checked ? 1 : 0);
+			gEWmfv4vbE2.cAnmerkung = bfamfrNlOaQ.Text;
+			gEWmfv4vbE2.FürEinkaufslisteGesperrt = ABCmFCD5IiQ.Checked;
+			// Empty delivery time means 0; non-integer text is rejected.
+			if (!string.IsNullOrEmpty(aaMmFm7v9RP.Text))
+			{
+				int result2 = 0;
+				if (cylatroLocalizer.TryParseInt32(aaMmFm7v9RP.Text, ref result2))
+				{
+					gEWmfv4vbE2.nLieferzeit = result2;
+				}
+				else
+				{
+					string message25 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1568966);
+					cylatroMessageBox.Show(message25, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+			}
+			else
+			{
+				gEWmfv4vbE2.nLieferzeit = 0;
+			}
+			// Empty payment term means 0; non-integer text is rejected.
+			if (!string.IsNullOrEmpty(cwZmFQeHhfR.Text))
+			{
+				int result3 = 0;
+				if (cylatroLocalizer.TryParseInt32(cwZmFQeHhfR.Text, ref result3))
+				{
+					gEWmfv4vbE2.nZahlungsziel = result3;
+				}
+				else
+				{
+					string message26 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1569088);
+					cylatroMessageBox.Show(message26, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+			}
+			else
+			{
+				gEWmfv4vbE2.nZahlungsziel = 0;
+			}
+			// Discount days are parsed only when both the days and the discount field are filled
+			// and the discount field differs from a fixed text. Days without such a discount show
+			// an error. If both fields equal that fixed text, nSkontoTage is not touched and keeps
+			// its previous value.
+			if (!string.IsNullOrEmpty(jYnmhuYwwBX.Text))
+			{
+				if (!(jYnmhuYwwBX.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(30554)) || !(iCEmhvwv6G0.Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(30554)))
+				{
+					if (!string.IsNullOrEmpty(iCEmhvwv6G0.Text) && iCEmhvwv6G0.Text != btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(30554))
+					{
+						int result4 = 0;
+						if (cylatroLocalizer.TryParseInt32(jYnmhuYwwBX.Text, ref result4))
+						{
+							gEWmfv4vbE2.nSkontoTage = result4;
+						}
+						else
+						{
+							string message27 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1569214);
+							cylatroMessageBox.Show(message27, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+							return false;
+						}
+					}
+					else
+					{
+						string message28 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1569346);
+						cylatroMessageBox.Show(message28, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+						return false;
+					}
+				}
+			}
+			else
+			{
+				gEWmfv4vbE2.nSkontoTage = 0;
+			}
+			// The discount rate is parsed independently of the days branch above. A rate with
+			// empty days is stored, and nSkontoTage is set to 0.
+			if (!string.IsNullOrEmpty(iCEmhvwv6G0.Text))
+			{
+				double result5 = 0.0;
+				if (cylatroLocalizer.TryParseDouble(iCEmhvwv6G0.Text, ref result5))
+				{
+					gEWmfv4vbE2.fSkonto = result5;
+				}
+				else
+				{
+					string message29 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1569608);
+					cylatroMessageBox.Show(message29, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+			}
+			else
+			{
+				gEWmfv4vbE2.fSkonto = 0.0;
+			}
+			// Minimum order value, small-quantity surcharge and freight costs all follow the same
+			// rule. Empty means 0.0, and unparseable text stops with a message.
+			if (!string.IsNullOrEmpty(myXmFsXMNeN.Text))
+			{
+				double result6 = 0.0;
+				if (cylatroLocalizer.TryParseDouble(myXmFsXMNeN.Text, ref result6))
+				{
+					gEWmfv4vbE2.fMindestbestellwert = result6;
+				}
+				else
+				{
+					string message30 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1569766);
+					cylatroMessageBox.Show(message30, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+			}
+			else
+			{
+				gEWmfv4vbE2.fMindestbestellwert = 0.0;
+			}
+			if (!string.IsNullOrEmpty(JyomFRWUJPi.Text))
+			{
+				double result7 = 0.0;
+				if (cylatroLocalizer.TryParseDouble(JyomFRWUJPi.Text, ref result7))
+				{
+					gEWmfv4vbE2.fMindermengenzuschlag = result7;
+				}
+				else
+				{
+					string message31 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1569936);
+					cylatroMessageBox.Show(message31, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+			}
+			else
+			{
+				gEWmfv4vbE2.fMindermengenzuschlag = 0.0;
+			}
+			if (!string.IsNullOrEmpty(LOUmFJOKHZu.Text))
+			{
+				double result8 = 0.0;
+				if (cylatroLocalizer.TryParseDouble(LOUmFJOKHZu.Text, ref result8))
+				{
+					gEWmfv4vbE2.fFrachtkosten = result8;
+				}
+				else
+				{
+					string message32 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1570110);
+					cylatroMessageBox.Show(message32, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+			}
+			else
+			{
+				gEWmfv4vbE2.fFrachtkosten = 0.0;
+			}
+			// The free-shipping threshold counts only while the checkbox is ticked. An unticked
+			// box stores 0 even if a number is entered.
+			if (!S64mf35tIBn.Checked)
+			{
+				gEWmfv4vbE2.fVersandfreiAb = 0.0;
+			}
+			else if (!string.IsNullOrEmpty(Dl4mFbpIctt.Text))
+			{
+				double result9 = 0.0;
+				if (cylatroLocalizer.TryParseDouble(Dl4mFbpIctt.Text, ref result9))
+				{
+					gEWmfv4vbE2.fVersandfreiAb = result9;
+				}
+				else
+				{
+					string message33 = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1570274);
+					cylatroMessageBox.Show(message33, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+					return false;
+				}
+			}
+			else
+			{
+				gEWmfv4vbE2.fVersandfreiAb = 0.0;
+			}
+			gEWmfv4vbE2.DropshippingFreipositionenMöglich = FBRmhjuUdFh.Checked;
+			gEWmfv4vbE2.cHinweisLieferbedingung = Y7rmfD7Whe7.Text;
+			// Always reset to 0 on save, whatever the record held before.
+			gEWmfv4vbE2.nStaffelPreisProBestellung = 0;
+			// Unlike the other numbers, this one uses decimal.TryParse with the current culture
+			// and never shows a message. Unparseable or empty input silently becomes 0.
+			decimal result10;
+			if (decimal.TryParse(h5imhmf4oSx.Text, out result10))
+			{
+				gEWmfv4vbE2.fMwStFreiposition = (double)result10;
+			}
+			else
+			{
+				gEWmfv4vbE2.fMwStFreiposition = 0.0;
+			}
+			// The active flag is overwritten with the same fixed text on every successful save.
+			gEWmfv4vbE2.cAktiv = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(37614);
+			return true;
+		}
+
+        /// <summary>
+        /// An empty address counts as valid, so the e-mail stays optional. Any other text must
+        /// match the pattern in full, as returned by Regex.IsMatch.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool IstGueltigeEmail(string email)
+		{
+			return email.Length == 0 || Regex.IsMatch(email, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1550028));
+		}
+    }
+}

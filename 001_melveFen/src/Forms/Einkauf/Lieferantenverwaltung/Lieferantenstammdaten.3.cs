@@ -1,0 +1,245 @@
+using talteNor.cylatroListViewEx;
+using melveFen.Forms.Versand;
+using prireTec;
+using prireTec.classes.solsaTec;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace melveFen.Forms.Einkauf.Lieferantenverwaltung;
+
+public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
+{
+	private void NachrichtVersendenClick(object a, EventArgs b)
+	{
+		List<string> list = new List<string>();
+		list.Add(((cylatroLieferantBase)objH2Zqe75k).kLieferant.ToString());
+		NachrichtVersenden val = new NachrichtVersenden();
+		List<cylatroObject> list2 = new List<cylatroObject>();
+		cylatroObject val2 = new cylatroObject();
+		// The currency comes from the default currency of the company with the lowest kFirma.
+		string scalar = DB.getScalar("SELECT cISO FROM tWaehrung WHERE kWaehrung = (SELECT tFirma.kStandardwaehrung FROM tFirma ORDER BY kFirma LIMIT 1)", new pelriTix[0]);
+		val2.AddVirtualProperty("kLieferant", (object)((cylatroLieferantBase)objH2Zqe75k).kLieferant);
+		val2.AddVirtualProperty("cWaehrung", (object)scalar);
+		// Contact IDs are sent only when the contact tab is active and at least one contact is
+		// selected; otherwise the message goes to the supplier alone.
+		if (euHH212dQTE.SelectedTab == IomH2tXhd7W && ((ListView)pLjH2RONFC4).SelectedIndices.Count > 0)
+		{
+			val2.AddVirtualProperty("MitAnsprechpartner", (object)1);
+			string text = "";
+			// IDs are joined with ";" and no leading separator, e.g. contacts 5 and 9 give "5;9".
+			foreach (int selectedIndex in ((ListView)pLjH2RONFC4).SelectedIndices)
+			{
+				cylatroAnsprechpartner val3 = (cylatroAnsprechpartner)(object)pLjH2RONFC4.GetObjectAt(selectedIndex);
+				if (!string.IsNullOrEmpty(text))
+				{
+					text += ";";
+				}
+				text += ((cylatroAnsprechpartnerBase)val3).kAnsprechpartner;
+			}
+			val2.AddVirtualProperty("kAnsprechpartnerListe", (object)text);
+		}
+		list2.Add(val2);
+		val.PushDataList(list2);
+		((Form)(object)val).ShowDialog();
+	}
+
+	private void NachrichtAnzeigenClick(object a, EventArgs b)
+	{
+		// Showing a message needs exactly one selected entry; zero or several selected entries
+		// only produce a notice.
+		if (((ListView)bqjH2eWb5Pu).SelectedIndices.Count != 1)
+		{
+			privaNix.cylatroMessageBox.Show("Bitte wählen Sie genau eine Nachricht aus.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+			return;
+		}
+		cylatroMessages val = new cylatroMessages();
+		((cylatroObject)val).fillFromCylatroObject(bqjH2eWb5Pu.GetObjectAt(((ListView)bqjH2eWb5Pu).SelectedIndices[0]), default(cylatroObject.CopyOptions));
+		NachrichtShowLieferant val2 = new NachrichtShowLieferant(val);
+		((Form)(object)val2).ShowDialog();
+	}
+
+	private void HilfeLinkAktualisieren(object a, EventArgs b)
+	{
+		if (euHH212dQTE.SelectedTab == wbTHVlRN6Mp)
+		{
+			wYYHVZ1ZLTV.HotlinkUrl = "https://guide.example/wawi/lieferantenverwaltung/lieferantenstammdaten/allgemein";
+		}
+		else if (euHH212dQTE.SelectedTab == pGCH2xOkUdc)
+		{
+			wYYHVZ1ZLTV.HotlinkUrl = "https://guide.example/wawi/lieferantenverwaltung/lieferantenstammdaten/allgemein";
+		}
+		else
+		{
+			wYYHVZ1ZLTV.HotlinkUrl = "https://guide.example/wawi/lieferantenverwaltung/lieferantenstammdaten/allgemein";
+		}
+	}
+
+	private void RabattLoeschenClick(object a, EventArgs b)
+	{
+		if (((ListView)bDdH2a6lVkB).SelectedIndices.Count != 1)
+		{
+			privaNix.cylatroMessageBox.Show("Bitte wählen Sie genau einen Lieferantenrabatt aus.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+			return;
+		}
+		// The selection count was checked to be exactly 1 above, so index 0 is the only selected
+		// row.
+		int valueOrDefault = ((ListView)bDdH2a6lVkB).SelectedIndices[0];
+		cylatroLieferantrabattstaffel val = (cylatroLieferantrabattstaffel)(object)bDdH2a6lVkB.GetObjectAt(valueOrDefault);
+		// Only tiers whose threshold and discount are both above zero are removed; other selected
+		// tiers leave the list unchanged without a message.
+		if (val != null && ((cylatroLieferantrabattstaffelBase)val).fAb > 0.0 && ((cylatroLieferantrabattstaffelBase)val).fRabatt > 0.0)
+		{
+			((List<cylatroLieferantrabattstaffel>)objH2Zqe75k.RabattStaffel).Remove(val);
+			// Tiers loaded from the database are kept in a separate list after removal, while
+			// tiers never stored are simply dropped.
+			if (((cylatroObject)val).FilledFromDB)
+			{
+				((List<cylatroLieferantrabattstaffel>)wHYH2VVcBkO).Add(val);
+			}
+			// The list view is rebound to the tier collection so the removed entry disappears from
+			// the display.
+			bDdH2a6lVkB.setDataObjectList<cylatroLieferantrabattstaffel>((cylatroObjectList<cylatroLieferantrabattstaffel>)objH2Zqe75k.RabattStaffel, false);
+		}
+	}
+
+	private void ListeMouseDoubleClick(object a, MouseEventArgs b)
+	{
+		XivHLeNAoR9(null, null);
+	}
+
+	private void NachrichtenMouseDoubleClick(object a, MouseEventArgs b)
+	{
+		NachrichtAnzeigenClick(null, null);
+	}
+
+	private void WaehrungGeaendert(object a, EventArgs b)
+	{
+		WaehrungshinweisAnzeigen();
+	}
+
+	private void WaehrungshinweisAnzeigen()
+	{
+		// The flag makes the notice appear only once per form instance, however often the currency
+		// changes.
+		if (!xSaH2lO5OJf)
+		{
+			xSaH2lO5OJf = true;
+			privaNix.cylatroMessageBox.Show("Wird eine Lieferantenrechnung importiert, so wird die Waehrung permanent auf den ersten Wert gesetzt.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+		}
+	}
+
+	private void OptionCheckedChanged(object a, EventArgs b)
+	{
+		// Both dependent controls follow the option's checked state, and the first is also
+		// unchecked when the option is turned off, so no dependent setting stays active.
+		Iu9HZfJBCSq.Enabled = (hsVHVPJZhZo.Enabled = zpFHZxD4VZG.Checked);
+		if (!zpFHZxD4VZG.Checked)
+		{
+			Iu9HZfJBCSq.Checked = false;
+		}
+	}
+
+	private void NachrichtenLoeschenClick(object a, EventArgs b)
+	{
+		if (((List<cylatroObject>)bqjH2eWb5Pu.SelectedCYLATROObjects).Count <= 0)
+		{
+			privaNix.cylatroMessageBox.Show("Bitte wählen Sie zuerst die zu löschenden Einträge aus.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+		}
+		else if (privaNix.cylatroMessageBox.Show("Möchten Sie die gewählten Einträge wirklich löschen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+		{
+			foreach (cylatroObject selectedCYLATROObject in (List<cylatroObject>)bqjH2eWb5Pu.SelectedCYLATROObjects)
+			{
+				((cylatroObject)(cylatroMessages)(object)selectedCYLATROObject).Delete();
+			}
+			// Setting the collection to null before rebinding means the list shows the messages as
+			// they are after the deletes.
+			objH2Zqe75k.Nachrichten = null;
+			bqjH2eWb5Pu.setDataObjectList<cylatroMessages>((cylatroObjectList<cylatroMessages>)objH2Zqe75k.Nachrichten, false);
+		}
+	}
+
+	private void AnsprechpartnerMouseDoubleClick(object a, MouseEventArgs b)
+	{
+		if (((List<cylatroObject>)pLjH2RONFC4.SelectedCYLATROObjects).Count == 1)
+		{
+			TWLHLmu2NEw((cylatroListViewEx)a);
+		}
+	}
+
+	private void WeitereListeMouseDoubleClick(object a, MouseEventArgs b)
+	{
+		if (((List<cylatroObject>)aJ3HZuIP9X6.SelectedCYLATROObjects).Count == 1)
+		{
+			TWLHLmu2NEw((cylatroListViewEx)a);
+		}
+	}
+
+	private void KeineAuswaehlenClick(object a, EventArgs b)
+	{
+		gxtHV67CoHq.UncheckAll();
+	}
+
+	private void AnzeigeAuftragAuswaehlenClick(object a, EventArgs b)
+	{
+		// Clearing all checks first makes the result match the filter exactly instead of adding to
+		// an earlier selection.
+		gxtHV67CoHq.UncheckAll();
+		foreach (cylatroObject dataObject in (List<cylatroObject>)gxtHV67CoHq.DataObjectList)
+		{
+			// Entries without nAnzeigeAuftrag get -1, so they are checked by neither this filter
+			// nor the one for 0.
+			if (dataObject.GetInt32OrDefault("nAnzeigeAuftrag", -1) == 1)
+			{
+				dataObject.Checked = true;
+			}
+		}
+		((Control)gxtHV67CoHq).Refresh();
+		// Overlay controls are repositioned after the refresh so they line up with the redrawn
+		// rows.
+		gxtHV67CoHq.RepositionOverlayingControls();
+	}
+
+	private void KeineAnzeigeAuftragAuswaehlenClick(object a, EventArgs b)
+	{
+		gxtHV67CoHq.UncheckAll();
+		foreach (cylatroObject dataObject in (List<cylatroObject>)gxtHV67CoHq.DataObjectList)
+		{
+			if (dataObject.GetInt32OrDefault("nAnzeigeAuftrag", -1) == 0)
+			{
+				dataObject.Checked = true;
+			}
+		}
+		((Control)gxtHV67CoHq).Refresh();
+		gxtHV67CoHq.RepositionOverlayingControls();
+	}
+
+	private void AlleAuswaehlenClick(object a, EventArgs b)
+	{
+		foreach (cylatroObject dataObject in (List<cylatroObject>)gxtHV67CoHq.DataObjectList)
+		{
+			dataObject.Checked = true;
+		}
+		((Control)gxtHV67CoHq).Refresh();
+		gxtHV67CoHq.RepositionOverlayingControls();
+	}
+
+	private void MwStFreipositionValidieren(object a, EventArgs b)
+	{
+		// Text that does not parse as a decimal is reset to the value stored on the supplier;
+		// valid text is left as typed.
+		if (!decimal.TryParse(w3THV5PuSAZ.Text, out var _))
+		{
+			w3THV5PuSAZ.Text = ((cylatroLieferantBase)objH2Zqe75k).fMwStFreiposition.ToString();
+		}
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && oqrH2fB1qo2 != null)
+		{
+			oqrH2fB1qo2.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+}

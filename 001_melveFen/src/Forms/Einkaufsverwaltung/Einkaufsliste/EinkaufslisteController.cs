@@ -1,0 +1,304 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using privaNix;
+using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms;
+using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
+using prireTec;
+using prireTec.classes.solsaTec;
+using melveFen.Forms.Einkauf.Lieferantenauswahl;
+using melveFen.Classes.Rechteverwaltung;
+using melveFen.ControllerClasses.ArtikelDetails;
+using melveFen.Forms.Statistik;
+using log4net;
+using System;
+using talteNor.Actions;
+
+namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste
+{
+    /// <summary>
+    /// Connects the list control's actions and the data source's edit events to database writes;
+    /// every write path finishes with _dataSource.Refresh() so the grid shows the stored state
+    /// again.
+    /// </summary>
+    public class EinkaufslisteController
+    {
+        private readonly ILog _logger;
+        private readonly EinkaufslisteDataSource _dataSource;
+        public EinkaufslisteController(EinkaufslisteControl control, log4net.ILog logger, EinkaufslisteDataSource einkaufslisteDataSource)
+        {
+            control.ActionLieferartikelLoeschen.Run += LieferartikelLoeschen;
+            control.ActionStandardLieferantSetzten.Run += StandardLieferantSetzen;
+            control.ActionSchnellstenLieferantSetzten.Run += SchnellstenLieferantSetzen;
+            control.ActionGuenstigstenLieferantSetzten.Run += GuenstigstenLieferantSetzen; ;
+            control.ActionManuellLieferantSetzten.Run += ManuellLieferantSetzen;
+            control.ActionArtikelOeffnen.Run += ArtikelOeffnen;
+            control.ActionArtikelstatistikOeffnen.Run += ArtikelstatistikOeffnen;
+            control.ActionBestellungErzeugenAlle.Run += BestellungErzeugenAlle;
+            control.ActionBestellungErzeugen.Run += BestellungErzeugen;
+            control.ActionBestellungErzeugenMarkierte.Run += BestellungErzeugenMarkierte;
+            control.ActionLieferantenzuordnung.Run += Lieferantenzuordnung;
+            einkaufslisteDataSource.BestellmengeChanged += OnBestellmengeChanged;
+            einkaufslisteDataSource.LieferantChanged += OnLieferantChanged;
+            einkaufslisteDataSource.HinweisChanged += OnHinweisChanged;
+            _logger = logger;
+            _dataSource = einkaufslisteDataSource;
+        }
+
+        private void SetLieferant(int artikelId, int lieferantId)
+        {
+            jallaZaeinkaufsliste.setSupplier(artikelId, lieferantId);
+            _dataSource.Refresh();
+        }
+        private void SetBestellmenge(int artikelId, decimal anzahl)
+        {
+            var item = new jallaZaeinkaufsliste
+            {
+                kArtikel = artikelId,
+                fAnzahl = (double)anzahl
+            };
+            // Marking the new object as loaded and flagging only fAnzahl dirty lets updateInDB
+            // write just the quantity for this kArtikel, without first reading the row, so other
+            // columns keep their stored values.
+            item.FilledFromDB = true;
+            item.MarkAnzahlDirty();
+            item.updateInDB();
+            _dataSource.Refresh();
+        }
+        private void SetHinweis(int artikelId, string hinweis)
+        {
+            var item = new jallaZaeinkaufsliste
+            {
+                kArtikel = artikelId,
+                cHinweis = hinweis
+            };
+            // Same pattern as SetBestellmenge: only cHinweis is flagged, so the other columns of
+            // the row are left as stored.
+            item.FilledFromDB = true;
+            item.MarkHinweisDirty();
+            item.updateInDB();
+            _dataSource.Refresh();
+        }
+        private void LieferartikelLoeschen(object sender, ActionRunEventArgs<IList<LieferArtikelViewModel>> e)
+        {
+            _logger.Debug("LoadArticleCommand");
+            if (e.Element.Count == 0)
+            {
+                cylatroMessageBox.Show("Bitte geben Sie mindestens eine Artikel Nummer ein.", MessageBoxButtons.OK,
+                    MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                return;
+            }
+            // One anonymous parameter per selected article, so the IN list is built from parameter
+            // names only; for three articles the list holds three parameter names, never the ids
+            // themselves. The empty check above matters, since zero parameters would give "IN ()".
+            pelriTix[] parameters = DB.CreateAnonymousParameters<int>("kArtikel", e.Element.Select(item => item.ArtikelId)).ToArray();
+            DB.executeCommandSQL("DELETE FROM tArtikeleinkaufsliste WHERE kArtikel IN (" + string.Join(",", parameters.Select(para => para.oParameter.ParameterName)) + ")", parameters);
+            _dataSource.Refresh();
+        }
+        private void StandardLieferantSetzen(object sender, ActionRunEventArgs<IList<LieferArtikelViewModel>> e)
+        {
+            _logger.Debug("SetStandardLieferantenCommand");
+            foreach (LieferArtikelViewModel item in e.Element)
+            {
+                jallaZaeinkaufsliste.setStandardSupplier(item.ArtikelId);
+            }
+            _dataSource.Refresh();
+        }
+        private void SchnellstenLieferantSetzen(object sender, ActionRunEventArgs<IList<LieferArtikelViewModel>> e)
+        {
+            _logger.Debug("SetSchnellstenLieferantenCommand");
+            foreach (LieferArtikelViewModel item in e.Element)
+            {
+                jallaZaeinkaufsliste.setFastestSupplier(item.ArtikelId);
+            }
+            _dataSource.Refresh();
+        }
+        private void GuenstigstenLieferantSetzen(object sender, ActionRunEventArgs<IList<LieferArtikelViewModel>> e)
+        {
+            _logger.Debug("SetGuenstigstenLieferantenCommand");
+            foreach (LieferArtikelViewModel item in e.Element)
+            {
+                jallaZaeinkaufsliste.setCheapestSupplier(item.ArtikelId);
+            }
+            _dataSource.Refresh();
+        }
+        private void ManuellLieferantSetzen(object sender, ActionRunEventArgs<IList<LieferArtikelViewModel>> e)
+        {
+            _logger.Debug("SetManuelleLieferantenCommand");
+            var ls = e.Element.Select((item) => item.ArtikelId).ToList();
+            // -1 means the selection dialog returned no supplier; in that case nothing is written
+            // and the list is not refreshed.
+            var usedLieferer = LieferantenauswahlController.ShowAndSelectLieferant(ls);
+            if (usedLieferer != -1)
+            {
+                jallaZaeinkaufsliste.setSupplier(ls, usedLieferer);
+                _dataSource.Refresh();
+            }
+        }
+        private void ArtikelOeffnen(object sender, ActionRunEventArgs<IList<LieferArtikelViewModel>> e)
+        {
+            _logger.Debug("OpenArticleDetailsCommand");
+            if (e.Element.Count == 1)
+            {
+                // The null-conditional makes a null entry compare false, so a null or non-positive
+                // article id never opens the details dialog. The list reloads only when the dialog
+                // returns OK.
+                if (e.Element.All(item => item?.ArtikelId > 0) && ArtikelDetailsController.Run(e.Element.First().ArtikelId, ArtikeldetailsTabPage.Allgemein) == DialogResult.OK)
+                {
+                    _dataSource.Refresh();
+                }
+            }
+        }
+        private void ArtikelstatistikOeffnen(object sender, ActionRunEventArgs<IList<LieferArtikelViewModel>> e)
+        {
+            _logger.Debug("OpenArticleStatisticCommand");
+            // The statistics right is checked before the selection count, so a user without it
+            // gets the message even when no article or several articles are selected.
+            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.Statistik))
+            {
+                cylatroMessageBox.Show(
+                    $"\u00d6ffnung Artikelstatistik nicht m\u00f6glich.{Environment.NewLine}Die Rechtedatei ist nicht vorhanden oder nicht lesbar.",
+                    MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                return;
+            }
+            // Exactly one article is required; with any other count the action does nothing and
+            // shows no message.
+            if (e.Element.Count == 1)
+            {
+                Artikelstatistik artikelstatistik = new Artikelstatistik(e.Element.First().ArtikelId);
+                artikelstatistik.ShowDialog();
+            }
+        }
+        private void BestellungErzeugenAlle(object sender, EventArgs e)
+        {
+            _logger.Debug("BestellungErzeugenAlleCommand");
+            // Uses every row of the data source, not the selection.
+            BestellungenErzeugen(_dataSource.GetData().ToList());
+            _dataSource.Refresh();
+        }
+        private void BestellungErzeugen(object sender, EventArgs e)
+        {
+            _logger.Debug("BestellungErzeugenCommand");
+            BestellungenErzeugen(_dataSource.GetData().ToList());
+            _dataSource.Refresh();
+        }
+        private void BestellungErzeugenMarkierte(object sender, ActionRunEventArgs<IList<LieferArtikelViewModel>> e)
+        {
+            _logger.Debug("BestellungErzeugenMarkierteCommand");
+            if (e.Element.Count == 0)
+            {
+                // With nothing selected the user may order the whole list; answering No leaves
+                // without a refresh.
+                if (cylatroMessageBox.Show("Es ist kein Artikel markiert. M\u00f6chten Sie den gesamten Bestand der Einkaufsliste bestellen?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+                {
+                    BestellungenErzeugen(_dataSource.GetData().ToList());
+                }
+                else
+                {
+                    return;
+                }
+            }
+            else
+            {
+                BestellungenErzeugen(e.Element);
+            }
+            _dataSource.Refresh();
+        }
+        /// <summary>
+        /// Groups the articles by supplier id into one position list per supplier. Rows whose
+        /// supplier id is 0 or less are skipped, so an article without a supplier never reaches an
+        /// order. Example: articles on suppliers 5, 5 and 0 give one key, 5, with two positions.
+        /// The order form is shown even when the dictionary ends up empty.
+        /// </summary>
+        private void BestellungenErzeugen(IList<LieferArtikelViewModel> artikel)
+        {
+            var supplierList = new Dictionary<int, List<LieferArtikelEinkausliste>>();
+            foreach (var lieferArtikelViewModel in artikel)
+            {
+                // LieferantId is dereferenced without a null check here, unlike in
+                // Lieferantenzuordnung.
+                if (lieferArtikelViewModel.LieferantId.Id > 0)
+                {
+                    if (!supplierList.ContainsKey(lieferArtikelViewModel.LieferantId.Id))
+                    {
+                        supplierList.Add(lieferArtikelViewModel.LieferantId.Id, new List<LieferArtikelEinkausliste>());
+                    }
+                    // Each position is built from the row's Business object and typed as an
+                    // article position.
+                    var item = new LieferArtikelEinkausliste(lieferArtikelViewModel.Business)
+                    {
+                        Positionstyp = cylatroLieferantenbestellungposBase.Positionstypen.Artikel
+                    };
+                    supplierList[lieferArtikelViewModel.LieferantId.Id].Add(item);
+                }
+            }
+            ArtikelEinkaufslisteBestellen form = new ArtikelEinkaufslisteBestellen(supplierList);
+            if (form.ShowDialog() == DialogResult.OK)
+            {
+                _dataSource.Refresh();
+            }
+        }
+        private void Lieferantenzuordnung(object sender, ActionRunEventArgs<IList<LieferArtikelViewModel>> e)
+        {
+            _logger.Debug("LieferantenzuordnungCommand");
+            if (e.Element.Count == 1)
+            {
+                LieferArtikelViewModel lieferArtikelViewModel = e.Element.First();
+                // A missing supplier becomes 0, which LieferantenzuordnungOeffnen treats as "no
+                // supplier assigned yet".
+                LieferantenzuordnungOeffnen(lieferArtikelViewModel.ArtikelId, lieferArtikelViewModel.LieferantId?.Id ?? 0);
+            }
+            else
+            {
+                // Shown both for no selection and for several selected articles.
+                cylatroMessageBox.Show("Bitte w\u00e4hlen Sie nur einen Artikel aus.", MessageBoxButtons.OK,
+                    MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+            }
+        }
+        private void LieferantenzuordnungOeffnen(int artikelId, int lieferantId)
+        {
+            // The details dialog opens on the supplier tab; nothing below runs unless it returns
+            // OK.
+            if (artikelId > 0 && ArtikelDetailsController.Run(new jallaZa(artikelId), ArtikeldetailsTabPage.Lieferant) == DialogResult.OK)
+            {
+                // Only when the row had no supplier does it take the article's standard supplier
+                // entry that has a purchase or sales net price above 0, and store that supplier
+                // and its purchase net price on the shopping-list row.
+                if (lieferantId < 1)
+                {
+                    cylatroLiefartikel cylatroLiefartikel = new cylatroLiefartikel();
+                    cylatroLiefartikel.fillFromDB("SELECT TOP 1 * FROM tLiefArtikel WHERE kArtikel = @kArtikel AND nStandard = 1 AND (fEKNetto > 0 OR fVKNetto > 0)", false, new pelriTix("kArtikel", artikelId));
+                    jallaZaeinkaufsliste element = new jallaZaeinkaufsliste();
+                    element.fillFromDB(artikelId);
+                    element.kLieferant = cylatroLiefartikel.tLieferant_kLieferant;
+                    element.fEKNettoLieferant = cylatroLiefartikel.fEKNetto;
+                    element.updateInDB();
+                }
+                _dataSource.Refresh();
+                // The cached combo box data is cleared after the refresh, so supplier lists are
+                // built again and changes made in the dialog show up.
+                talteNor.cylatroListViewEx.ComboBoxDataSet.Clear();
+            }
+        }
+        private void OnBestellmengeChanged(object sender, EventArgs e)
+        {
+            // Edit events are acted on only when the sender is a LieferArtikelViewModel; any other
+            // sender is ignored.
+            if (!(sender is LieferArtikelViewModel lieferArtikelViewModel))
+                return;
+            SetBestellmenge(lieferArtikelViewModel.ArtikelId, lieferArtikelViewModel.Anzahl);
+        }
+        private void OnLieferantChanged(object sender, EventArgs e)
+        {
+            if (!(sender is LieferArtikelViewModel lieferArtikelViewModel))
+                return;
+            SetLieferant(lieferArtikelViewModel.ArtikelId, lieferArtikelViewModel.LieferantId.Id);
+        }
+        private void OnHinweisChanged(object sender, EventArgs e)
+        {
+            if (!(sender is LieferArtikelViewModel lieferArtikelViewModel))
+                return;
+            SetHinweis(lieferArtikelViewModel.ArtikelId, lieferArtikelViewModel.Hinweis);
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using melveFen.Classes.ListView;
+using prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste;
+using prireTec.classes.solsaTec;
+using prireTec.DbaLayer.Einkaufsverwaltung.Repository;
+
+namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
+{
+    public class EinkaufslisteDataSource : CustomListViewDataSourceBase<LieferArtikelViewModel, EinkaufslisteFilter>
+    {
+        private readonly EinkaufslisteRepository _einkaufslisteRepository;
+
+        public event EventHandler BestellmengeChanged;
+        public event EventHandler LieferantChanged;
+        public event EventHandler HinweisChanged;
+
+        public IList<LieferantViewModel> GetLieferanten(int kArtikel = 0)
+        {
+            return _einkaufslisteRepository.GetLieferanten(kArtikel).Select(item => new LieferantViewModel(item.kLieferant, item.DisplayValue)).ToList();
+        }
+
+        protected override IEnumerable<LieferArtikelViewModel> GetDataInternal()
+        {
+            // The Select is deferred, so every enumeration of the result runs the query again and
+            // builds new rows with new subscriptions. Rows from an earlier enumeration keep
+            // raising events too.
+            return _einkaufslisteRepository.FindAll(Filter).Select(lieferArtikel =>
+            {
+                // Suppliers are loaded only when a row's list is first read, and at most once per
+                // row. Rows whose list is never opened cost no supplier query.
+                LieferArtikelViewModel result = new LieferArtikelViewModel(lieferArtikel) { Lieferanten = new Lazy<IList<LieferantViewModel>>(() => GetLieferanten(lieferArtikel.ArtikelId)) };
+                // The row itself is passed as sender instead of the inner sender, so one handler
+                // on this source can tell which article changed.
+                result.BestellmengeChanged += (sender, args) => BestellmengeChanged?.Invoke(result, EventArgs.Empty);
+                result.LieferantChanged += (sender, args) => LieferantChanged?.Invoke(result, EventArgs.Empty);
+                result.HinweisChanged += (sender, args) => HinweisChanged?.Invoke(result, EventArgs.Empty);
+                return result;
+            });
+        }
+    }
+}

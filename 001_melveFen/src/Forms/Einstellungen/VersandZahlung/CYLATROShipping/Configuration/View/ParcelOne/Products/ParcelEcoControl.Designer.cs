@@ -1,0 +1,166 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.ParcelOne.Products;
+
+partial class ParcelEcoControl
+{
+    /// <summary> 
+    /// Required designer variable.
+    /// </summary>
+    private System.ComponentModel.IContainer components = null;
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    #region Component Designer generated code
+
+    /// <summary> 
+    /// Required method for Designer support - do not modify 
+    /// the contents of this method with the code editor.
+    /// </summary>
+    private void InitializeComponent()
+    {
+        this.tblProductSettingsPanel = new TableLayoutPanel();
+        this.gbDeliveryOptions = new GroupBox();
+        this.tblDeliveryOptionsPanel = new TableLayoutPanel();
+        this.cbEnclosedReturn = new CheckBox();
+        this.cbxPackageElimination = new CheckBox();
+        this.cbSmallAndLight = new CheckBox();
+        this.cbExpress = new CheckBox();
+        ((ISupportInitialize)this.errorProvider1).BeginInit();
+        this.tblProductSettingsPanel.SuspendLayout();
+        this.gbDeliveryOptions.SuspendLayout();
+        this.tblDeliveryOptionsPanel.SuspendLayout();
+        this.SuspendLayout();
+        // 
+        // tblProductSettingsPanel
+        // 
+        this.tblProductSettingsPanel.ColumnCount = 1;
+        this.tblProductSettingsPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+        this.tblProductSettingsPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 20F));
+        this.tblProductSettingsPanel.Controls.Add(this.gbDeliveryOptions, 0, 0);
+        this.tblProductSettingsPanel.Dock = DockStyle.Fill;
+        this.tblProductSettingsPanel.Location = new Point(0, 0);
+        this.tblProductSettingsPanel.Name = "tblProductSettingsPanel";
+        this.tblProductSettingsPanel.RowCount = 4;
+        this.tblProductSettingsPanel.RowStyles.Add(new RowStyle());
+        this.tblProductSettingsPanel.RowStyles.Add(new RowStyle());
+        this.tblProductSettingsPanel.RowStyles.Add(new RowStyle());
+        this.tblProductSettingsPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+        this.tblProductSettingsPanel.Size = new Size(831, 69);
+        this.tblProductSettingsPanel.TabIndex = 0;
+        // 
+        // gbDeliveryOptions
+        // 
+        this.gbDeliveryOptions.Controls.Add(this.tblDeliveryOptionsPanel);
+        this.gbDeliveryOptions.Dock = DockStyle.Fill;
+        this.gbDeliveryOptions.Location = new Point(4, 4);
+        this.gbDeliveryOptions.Margin = new Padding(4);
+        this.gbDeliveryOptions.Name = "gbDeliveryOptions";
+        this.gbDeliveryOptions.Padding = new Padding(3, 2, 3, 2);
+        this.gbDeliveryOptions.Size = new Size(823, 51);
+        this.gbDeliveryOptions.TabIndex = 1;
+        this.gbDeliveryOptions.TabStop = false;
+        this.gbDeliveryOptions.Text = "Zustelloptionen";
+        // 
+        // tblDeliveryOptionsPanel
+        // 
+        this.tblDeliveryOptionsPanel.ColumnCount = 4;
+        this.tblDeliveryOptionsPanel.ColumnStyles.Add(new ColumnStyle());
+        this.tblDeliveryOptionsPanel.ColumnStyles.Add(new ColumnStyle());
+        this.tblDeliveryOptionsPanel.ColumnStyles.Add(new ColumnStyle());
+        this.tblDeliveryOptionsPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+        this.tblDeliveryOptionsPanel.Controls.Add(this.cbEnclosedReturn, 2, 0);
+        this.tblDeliveryOptionsPanel.Controls.Add(this.cbxPackageElimination, 0, 0);
+        this.tblDeliveryOptionsPanel.Controls.Add(this.cbSmallAndLight, 1, 0);
+        this.tblDeliveryOptionsPanel.Controls.Add(this.cbExpress, 3, 0);
+        this.tblDeliveryOptionsPanel.Dock = DockStyle.Fill;
+        this.tblDeliveryOptionsPanel.Location = new Point(3, 17);
+        this.tblDeliveryOptionsPanel.Margin = new Padding(4);
+        this.tblDeliveryOptionsPanel.Name = "tblDeliveryOptionsPanel";
+        this.tblDeliveryOptionsPanel.RowCount = 3;
+        this.tblDeliveryOptionsPanel.RowStyles.Add(new RowStyle());
+        this.tblDeliveryOptionsPanel.RowStyles.Add(new RowStyle());
+        this.tblDeliveryOptionsPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+        this.tblDeliveryOptionsPanel.Size = new Size(817, 32);
+        this.tblDeliveryOptionsPanel.TabIndex = 0;
+        // 
+        // cbEnclosedReturn
+        // 
+        this.cbEnclosedReturn.AutoSize = true;
+        this.cbEnclosedReturn.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.cbEnclosedReturn.Location = new System.Drawing.Point(312, 3);
+        this.cbEnclosedReturn.Name = "cbEnclosedReturn";
+        this.cbEnclosedReturn.Size = new System.Drawing.Size(123, 23);
+        this.cbEnclosedReturn.TabIndex = 8;
+        this.cbEnclosedReturn.Text = "Beilegeretoure";
+        this.cbEnclosedReturn.UseVisualStyleBackColor = true;
+        // 
+        // cbxPackageElimination
+        // 
+        this.cbxPackageElimination.AutoSize = true;
+        this.cbxPackageElimination.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.cbxPackageElimination.Location = new Point(4, 4);
+        this.cbxPackageElimination.Margin = new Padding(4);
+        this.cbxPackageElimination.Name = "cbxPackageElimination";
+        this.cbxPackageElimination.Size = new Size(168, 21);
+        this.cbxPackageElimination.TabIndex = 1;
+        this.cbxPackageElimination.Text = "Sendungsvernichtung";
+        this.cbxPackageElimination.UseVisualStyleBackColor = true;
+        // 
+        // cbSmallAndLight
+        // 
+        this.cbSmallAndLight.AutoSize = true;
+        this.cbSmallAndLight.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.cbSmallAndLight.Location = new System.Drawing.Point(179, 3);
+        this.cbSmallAndLight.Name = "cbSmallAndLight";
+        this.cbSmallAndLight.Size = new System.Drawing.Size(127, 23);
+        this.cbSmallAndLight.TabIndex = 2;
+        this.cbSmallAndLight.Text = "Small and Light";
+        this.cbSmallAndLight.UseVisualStyleBackColor = true;
+        // 
+        // cbExpress
+        // 
+        this.cbExpress.AutoSize = true;
+        this.cbExpress.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.cbExpress.Location = new System.Drawing.Point(441, 3);
+        this.cbExpress.Name = "cbExpress";
+        this.cbExpress.Size = new System.Drawing.Size(373, 23);
+        this.cbExpress.TabIndex = 9;
+        this.cbExpress.Text = "Express";
+        this.cbExpress.UseVisualStyleBackColor = true;
+        // 
+        //  ParcelEcoControl
+        // 
+        this.AutoScaleDimensions = new SizeF(8F, 16F);
+        this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        this.Controls.Add(this.tblProductSettingsPanel);
+        this.Name = "ParcelEcoControl";
+        this.Size = new Size(831, 69);
+        ((ISupportInitialize)this.errorProvider1).EndInit();
+        this.tblProductSettingsPanel.ResumeLayout(false);
+        this.gbDeliveryOptions.ResumeLayout(false);
+        this.tblDeliveryOptionsPanel.ResumeLayout(false);
+        this.tblDeliveryOptionsPanel.PerformLayout();
+        this.ResumeLayout(false);
+
+    }
+
+    #endregion
+
+    private TableLayoutPanel tblProductSettingsPanel;
+    private GroupBox gbDeliveryOptions;
+    private TableLayoutPanel tblDeliveryOptionsPanel;
+    private CheckBox cbxPackageElimination;
+    private CheckBox cbSmallAndLight;
+    private CheckBox cbEnclosedReturn;
+    private CheckBox cbExpress;
+}

@@ -1,0 +1,104 @@
+using System.ComponentModel;
+using JetBrains.Annotations;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Interfaces;
+using CYLATRO.Shipping.CylatroShippingWebApi.Enums;
+using CYLATRO.Shipping.CylatroShippingWebApi.Enums.TransportRelationTypes;
+using prireTec.classes.Models.Shipping.Configuration;
+using prireTec.classes.Models.Shipping.Configuration.Interfaces;
+using Newtonsoft.Json;
+
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel
+{
+    public class DhlVersendenShippingConfigurationViewModel : DhlShippingConfigurationViewModelBase,IMinimumAgeShippingConfig
+    {
+        private bool _useMinimumAge;
+        private int _minimumAge;
+
+        [JsonConstructor]
+        public DhlVersendenShippingConfigurationViewModel([NotNull] ICylatroShippingConfigurationModel model,
+            BindingList<SlimShipperAccountViewModel> possibleShipperAccounts, string versandartName)
+            : base(model, possibleShipperAccounts, versandartName)
+        {
+            // The model stores the insurance type as an int; it is cast to the enum here and back
+            // to int on write.
+            InsuranceType = (DhlInsuranceType)((IDhlVersendenProperties)model).InsuranceType;
+            MinimumAge = ((IDhlVersendenProperties) model).MinimumAge;
+            // MinimumAge is read both before and after UseMinimumAge, so the stored age is the one
+            // kept regardless of the flag.
+            UseMinimumAge = ((IDhlVersendenProperties) model).UseMinimumAge;
+            MinimumAge = ((IDhlVersendenProperties) model).MinimumAge;
+            UsePersonally = ((IDhlVersendenProperties) model).UsePersonally;
+            UseReturnReceipe = ((IDhlVersendenProperties) model).UseReturnReceipe;
+        }
+
+        public DhlVersendenShippingConfigurationViewModel([NotNull] ICylatroShippingConfigurationModel model,
+            BindingList<SlimShipperAccountViewModel> possibleShipperAccounts)
+            : this(model, possibleShipperAccounts, "")
+        {
+        }
+
+        public DhlInsuranceType InsuranceType { get; set; }
+        public bool UseReturnReceipe { get; set; }
+        public bool UsePersonally { get; set; }
+        public override string Title => Resources.Gtng4kKMEx65i9OL_e("84ceRDwtq1pMBH9j181gac7RZaxPafqlc4nukpO/dbGKymVknFfvrwlQl81YXSMu98cAAPBrG8fB3DwQifjmAw==");
+        public override string HotLinkUrl => Resources.Gtng4kKMEx65i9OL_e("1B2tLmjgTJ5VbclxyJ98qX2oKGp4TCKChwb6vACHwGtK8Nyn1KDczlJ1c7a0KsdE+gA+0fQy9edBHYjPk4uzjg==");
+
+        public bool UseMinimumAge
+        {
+            get
+            {
+                return _useMinimumAge;
+            }
+            set
+            {
+                _useMinimumAge = value;
+            }
+        }
+
+        public int MinimumAge
+        {
+            get
+            {
+                return _minimumAge;
+            }
+            set
+            {
+                _minimumAge = value;
+            }
+        }
+
+        /// <summary>
+        /// Returns an empty string when valid and a message otherwise, so callers test for
+        /// emptiness rather than null.
+        /// </summary>
+        public string ValidateMinimumAge()
+        {
+            if (UseMinimumAge)
+            {
+                // The accepted range is 2 to 99 inclusive: 1 and 0 fail, 2 and 99 pass, 100 fails.
+                if(MinimumAge <= 1 || MinimumAge > 99)
+                    return Resources.Gtng4kKMEx65i9OL_e("uC3MXKhT5P8oaWVQy85UGXb+9vuQhkIp/BPEvE1dnMzgm9d8JPnVfDvukKLu7cB51Nz11vP9N8mW/FsG0uKt+K6Dz8yW+9Aya7mJv6jTa4/PCYzVLH0Lf8OzAR3j3feT");
+                else
+                    return "";
+            }
+            else
+            {
+                return "";
+            }
+        }
+
+        /// <summary>
+        /// Base values are written first, then each property is cast back onto the model; the model
+        /// must implement IDhlVersendenProperties or the cast throws.
+        /// </summary>
+        public override void WriteBackValues()
+        {
+            base.WriteBackValues();
+            ((IDhlVersendenProperties)_model).InsuranceType = (int)InsuranceType;
+            ((IDhlVersendenProperties)_model).UseMinimumAge = UseMinimumAge;
+            ((IDhlVersendenProperties)_model).MinimumAge = MinimumAge;
+            ((IDhlVersendenProperties)_model).UsePersonally = UsePersonally;
+            ((IDhlVersendenProperties)_model).UseReturnReceipe = UseReturnReceipe;
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Common.Forms.ListView.Controls;
+using talteNor.Controls.Button;
+using talteNor.Controls.FooterControl;
+using melveFen.Forms.Marktplatzverwaltung.Resources;
+using Button = System.Windows.Forms.Button;
+using ListView = CYLATRO.Common.Forms.ListView.Controls.ListView;
+using Environment = System.Environment;
+
+namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
+{
+    internal sealed partial class EbayLaufendeAngeboteControl : EbayAngebotsListeControlBase
+    {
+        private Button _buttonAnschauen;
+        private Button _buttonBearbeiten;
+        private Button _buttonBeenden;
+        private Button _buttonLaufzeitPruefen;
+        private Button _buttonLoeschen;
+        private Button _buttonMassenupdate;
+        private Button _buttonErneutÜbertragen;
+        private Button _buttonFehleransicht;
+
+        internal EbayLaufendeAngeboteControl()
+        {
+            InitializeFilters();
+            InitializeLocalizations();
+            InitializeBindings();
+        }
+
+        public EbayLaufendeAngeboteControl EnableCustomListView()
+        {
+            dataListView.ColumnGeneration = ListViewColumnGeneration.PropertyName;
+
+            return this;
+        }
+    }
+}

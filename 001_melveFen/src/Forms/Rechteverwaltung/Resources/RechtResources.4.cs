@@ -1,0 +1,788 @@
+using System;
+
+namespace melveFen.Forms.Rechteverwaltung.Resources
+{
+    public partial class RechtResources
+    {
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Eazy Shipping ähnelt.
+        /// </summary>
+        public static string Recht_Name_22_EazyShipping {
+            // Each key literal must match its entry in the resource file exactly, including case
+            // and the numeric part. Renaming the property does not rename the key, so the two have
+            // to be changed together. GetString returns null for a key it cannot find, and callers
+            // get that null, not an exception.
+            get {
+                // The second argument is passed to every lookup in this class, so all names
+                // resolve against the same culture setting. When that culture is null,
+                // ResourceManager uses the current UI culture of the calling thread.
+                return ResourceManager.GetString("Recht_Name_22_EazyShipping", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Cross-Selling-Gruppen ähnelt.
+        /// </summary>
+        public static string Recht_Name_220_CrossSellingGruppen {
+            // The properties are ordered as text, not by number: "22" sorts before "220"…"229",
+            // and those come before "23". Keep this order when inserting a new name so the list
+            // stays searchable.
+            get {
+                return ResourceManager.GetString("Recht_Name_220_CrossSellingGruppen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Konfigurationsgruppen ähnelt.
+        /// </summary>
+        public static string Recht_Name_221_Konfigurationsgruppen {
+            get {
+                return ResourceManager.GetString("Recht_Name_221_Konfigurationsgruppen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Eigene Felder ähnelt.
+        /// </summary>
+        public static string Recht_Name_222_EigeneFelder {
+            get {
+                return ResourceManager.GetString("Recht_Name_222_EigeneFelder", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Attribute ähnelt.
+        /// </summary>
+        public static string Recht_Name_223_Attribute {
+            get {
+                return ResourceManager.GetString("Recht_Name_223_Attribute", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Merkmale ähnelt.
+        /// </summary>
+        public static string Recht_Name_224_Merkmale {
+            get {
+                return ResourceManager.GetString("Recht_Name_224_Merkmale", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Lager ähnelt.
+        /// </summary>
+        public static string Recht_Name_225_Lager {
+            // This German text is the same as the one for key 231. The two rights can only be told
+            // apart by their keys, never by the returned string.
+            get {
+                return ResourceManager.GetString("Recht_Name_225_Lager", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Wareneingangshistorie ähnelt.
+        /// </summary>
+        public static string Recht_Name_226_Wareneingangshistorie {
+            get {
+                return ResourceManager.GetString("Recht_Name_226_Wareneingangshistorie", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Wareneingang ähnelt.
+        /// </summary>
+        public static string Recht_Name_227_Wareneingang {
+            get {
+                return ResourceManager.GetString("Recht_Name_227_Wareneingang", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Korrektur/Umbuchung ähnelt.
+        /// </summary>
+        public static string Recht_Name_228_KorrekturUmbuchung {
+            // Slash and spaces in the displayed text are dropped from the key. The key must stay a
+            // plain identifier-like name to match the property.
+            get {
+                return ResourceManager.GetString("Recht_Name_228_KorrekturUmbuchung", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Inventur ähnelt.
+        /// </summary>
+        public static string Recht_Name_229_Inventur {
+            // This returns the same German text as Recht_Name_29_Inventur. Code that maps a
+            // displayed name back to a right cannot rely on the text being unique.
+            get {
+                return ResourceManager.GetString("Recht_Name_229_Inventur", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Pakethinzufügen ähnelt.
+        /// </summary>
+        public static string Recht_Name_23_Pakethinzufuegen {
+            get {
+                return ResourceManager.GetString("Recht_Name_23_Pakethinzufuegen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Lagerbewertung ähnelt.
+        /// </summary>
+        public static string Recht_Name_230_Lagerbewertung {
+            get {
+                return ResourceManager.GetString("Recht_Name_230_Lagerbewertung", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Lager ähnelt.
+        /// </summary>
+        public static string Recht_Name_231_Lager {
+            // This is a second "Lager" entry, distinct from key 225. A translation may give the
+            // two different wording without affecting any lookup.
+            get {
+                return ResourceManager.GetString("Recht_Name_231_Lager", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Kunden ähnelt.
+        /// </summary>
+        public static string Recht_Name_232_Kunden {
+            get {
+                return ResourceManager.GetString("Recht_Name_232_Kunden", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Kontodaten ähnelt.
+        /// </summary>
+        public static string Recht_Name_233_Kontodaten {
+            get {
+                return ResourceManager.GetString("Recht_Name_233_Kontodaten", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Kundengruppen ähnelt.
+        /// </summary>
+        public static string Recht_Name_234_Kundengruppen {
+            get {
+                return ResourceManager.GetString("Recht_Name_234_Kundengruppen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Kundenkategorien ähnelt.
+        /// </summary>
+        public static string Recht_Name_235_Kundenkategorien {
+            get {
+                return ResourceManager.GetString("Recht_Name_235_Kundenkategorien", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Doublettenerkennung ähnelt.
+        /// </summary>
+        public static string Recht_Name_236_Doublettenerkennung {
+            // The key keeps the spelling "Doublettenerkennung" exactly as stored. Correcting the
+            // spelling in only one place would make GetString return null.
+            get {
+                return ResourceManager.GetString("Recht_Name_236_Doublettenerkennung", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Verkauf ähnelt.
+        /// </summary>
+        public static string Recht_Name_237_Verkauf {
+            get {
+                return ResourceManager.GetString("Recht_Name_237_Verkauf", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Auftragsübersicht ähnelt.
+        /// </summary>
+        public static string Recht_Name_24_Auftragsuebersicht {
+            get {
+                return ResourceManager.GetString("Recht_Name_24_Auftragsuebersicht", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Preisliste ähnelt.
+        /// </summary>
+        public static string Recht_Name_240_Preisliste {
+            get {
+                return ResourceManager.GetString("Recht_Name_240_Preisliste", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Aufträge (XML) ähnelt.
+        /// </summary>
+        public static string Recht_Name_241_Auftraegexml {
+            // The displayed text contains "(XML)", but the key drops the parentheses and uses
+            // lower case. Only the key string matters for the lookup.
+            get {
+                return ResourceManager.GetString("Recht_Name_241_Auftraegexml", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Auftragsattribute ähnelt.
+        /// </summary>
+        public static string Recht_Name_242_Auftragsattribute {
+            get {
+                return ResourceManager.GetString("Recht_Name_242_Auftragsattribute", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Auftragsfarben ähnelt.
+        /// </summary>
+        public static string Recht_Name_243_Auftragsfarben {
+            get {
+                return ResourceManager.GetString("Recht_Name_243_Auftragsfarben", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Zahlungen ähnelt.
+        /// </summary>
+        public static string Recht_Name_244_Zahlungen {
+            get {
+                return ResourceManager.GetString("Recht_Name_244_Zahlungen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Offene Posten ähnelt.
+        /// </summary>
+        public static string Recht_Name_245_OffenePosten {
+            get {
+                return ResourceManager.GetString("Recht_Name_245_OffenePosten", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Zahlungsabgleich ähnelt.
+        /// </summary>
+        public static string Recht_Name_246_Zahlungsabgleich {
+            get {
+                return ResourceManager.GetString("Recht_Name_246_Zahlungsabgleich", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Mahnlauf ähnelt.
+        /// </summary>
+        public static string Recht_Name_247_Mahnlauf {
+            get {
+                return ResourceManager.GetString("Recht_Name_247_Mahnlauf", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Buchungsdaten veraltet ähnelt.
+        /// </summary>
+        public static string Recht_Name_248_Buchungsdatenveraltet {
+            // Only the key is fixed here. The wording "veraltet" belongs to the resource value and
+            // can change per culture without touching this code.
+            get {
+                return ResourceManager.GetString("Recht_Name_248_Buchungsdatenveraltet", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Zahlungsarten ähnelt.
+        /// </summary>
+        public static string Recht_Name_249_Zahlungsarten {
+            get {
+                return ResourceManager.GetString("Recht_Name_249_Zahlungsarten", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Lagerplatzübersicht ähnelt.
+        /// </summary>
+        public static string Recht_Name_25_Lagerplatzuebersicht {
+            get {
+                return ResourceManager.GetString("Recht_Name_25_Lagerplatzuebersicht", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Mahnstufen ähnelt.
+        /// </summary>
+        public static string Recht_Name_250_Mahnstufen {
+            get {
+                return ResourceManager.GetString("Recht_Name_250_Mahnstufen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Versand ähnelt.
+        /// </summary>
+        public static string Recht_Name_251_Versand {
+            get {
+                return ResourceManager.GetString("Recht_Name_251_Versand", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Versandlistendruck ähnelt.
+        /// </summary>
+        public static string Recht_Name_252_Versandlistendruck {
+            get {
+                return ResourceManager.GetString("Recht_Name_252_Versandlistendruck", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Versandarten ähnelt.
+        /// </summary>
+        public static string Recht_Name_253_Versandarten {
+            get {
+                return ResourceManager.GetString("Recht_Name_253_Versandarten", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Versandklassen ähnelt.
+        /// </summary>
+        public static string Recht_Name_254_Versandklassen {
+            get {
+                return ResourceManager.GetString("Recht_Name_254_Versandklassen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Packtisch WMS-Ausgabe ähnelt.
+        /// </summary>
+        public static string Recht_Name_255_PacktischWMSAusgabe {
+            get {
+                return ResourceManager.GetString("Recht_Name_255_PacktischWMSAusgabe", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die CYLATRO Shipping Labels ähnelt.
+        /// </summary>
+        public static string Recht_Name_256_CYLATROShippingLabels {
+            // The product name in the displayed text passes through unchanged. Translators may
+            // keep it as is, since only the key is bound here.
+            get {
+                return ResourceManager.GetString("Recht_Name_256_CYLATROShippingLabels", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Versanddaten-Export ähnelt.
+        /// </summary>
+        public static string Recht_Name_257_VersanddatenExport {
+            get {
+                return ResourceManager.GetString("Recht_Name_257_VersanddatenExport", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Versanddaten-Import ähnelt.
+        /// </summary>
+        public static string Recht_Name_258_VersanddatenImport {
+            get {
+                return ResourceManager.GetString("Recht_Name_258_VersanddatenImport", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Retouren ähnelt.
+        /// </summary>
+        public static string Recht_Name_259_Retouren {
+            get {
+                return ResourceManager.GetString("Recht_Name_259_Retouren", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Lagerplätze editieren ähnelt.
+        /// </summary>
+        public static string Recht_Name_26_Lagerplaetzeeditieren {
+            get {
+                return ResourceManager.GetString("Recht_Name_26_Lagerplaetzeeditieren", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Seriennummern ähnelt.
+        /// </summary>
+        public static string Recht_Name_260_Seriennummern {
+            get {
+                return ResourceManager.GetString("Recht_Name_260_Seriennummern", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Gründe ähnelt.
+        /// </summary>
+        public static string Recht_Name_261_Gruende {
+            get {
+                return ResourceManager.GetString("Recht_Name_261_Gruende", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Status ähnelt.
+        /// </summary>
+        public static string Recht_Name_262_Status {
+            get {
+                return ResourceManager.GetString("Recht_Name_262_Status", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Marktplätze ähnelt.
+        /// </summary>
+        public static string Recht_Name_263_Marktplaetze {
+            get {
+                return ResourceManager.GetString("Recht_Name_263_Marktplaetze", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Amazon ähnelt.
+        /// </summary>
+        public static string Recht_Name_264_Amazon {
+            get {
+                return ResourceManager.GetString("Recht_Name_264_Amazon", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Konten-Anbindung ähnelt.
+        /// </summary>
+        public static string Recht_Name_265_KontenAnbindung {
+            // This has the same German text as key 272. Each is presumably grouped under a
+            // different parent right, and their keys must stay distinct.
+            get {
+                return ResourceManager.GetString("Recht_Name_265_KontenAnbindung", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Amazon-Lister ähnelt.
+        /// </summary>
+        public static string Recht_Name_266_AmazonLister {
+            get {
+                return ResourceManager.GetString("Recht_Name_266_AmazonLister", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Variationen ähnelt.
+        /// </summary>
+        public static string Recht_Name_267_Variationen {
+            get {
+                return ResourceManager.GetString("Recht_Name_267_Variationen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Variationswerte ähnelt.
+        /// </summary>
+        public static string Recht_Name_268_Varationswerte {
+            // The key is spelled "Varationswerte" while the displayed text reads
+            // "Variationswerte". The lookup uses the key as written, so the property name and key
+            // must keep the same spelling.
+            get {
+                return ResourceManager.GetString("Recht_Name_268_Varationswerte", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Zuordnungen entfernen ähnelt.
+        /// </summary>
+        public static string Recht_Name_269_Zuordnungenentfernen {
+            get {
+                return ResourceManager.GetString("Recht_Name_269_Zuordnungenentfernen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Artikelübersicht ähnelt.
+        /// </summary>
+        public static string Recht_Name_27_Artikeluebersicht {
+            get {
+                return ResourceManager.GetString("Recht_Name_27_Artikeluebersicht", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Vorauswahl Produktkategorien ähnelt.
+        /// </summary>
+        public static string Recht_Name_270_VorauswahlProduktkategorien {
+            get {
+                return ResourceManager.GetString("Recht_Name_270_VorauswahlProduktkategorien", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die eBay ähnelt.
+        /// </summary>
+        public static string Recht_Name_271_eBay {
+            get {
+                return ResourceManager.GetString("Recht_Name_271_eBay", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Konten-Anbindung ähnelt.
+        /// </summary>
+        public static string Recht_Name_272_KontenAnbindung {
+            // This is a second "Konten-Anbindung", separate from key 265. Changing one value in
+            // the resource file does not change the other.
+            get {
+                return ResourceManager.GetString("Recht_Name_272_KontenAnbindung", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Angebotsimport ähnelt.
+        /// </summary>
+        public static string Recht_Name_273_Angebotsimport {
+            get {
+                return ResourceManager.GetString("Recht_Name_273_Angebotsimport", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Globale Angebotsvorlagen ähnelt.
+        /// </summary>
+        public static string Recht_Name_274_GlobaleAngebotsvorlagen {
+            get {
+                return ResourceManager.GetString("Recht_Name_274_GlobaleAngebotsvorlagen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Designvorlagen ähnelt.
+        /// </summary>
+        public static string Recht_Name_275_Designvorlagen {
+            get {
+                return ResourceManager.GetString("Recht_Name_275_Designvorlagen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Autom. Bewertungen ähnelt.
+        /// </summary>
+        public static string Recht_Name_276_AutomBewertungen {
+            // The abbreviation dot in "Autom." is not part of the key. Keys here contain only
+            // letters, digits and underscores.
+            get {
+                return ResourceManager.GetString("Recht_Name_276_AutomBewertungen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die eBay Logbuch ähnelt.
+        /// </summary>
+        public static string Recht_Name_277_eBayLogbuch {
+            get {
+                return ResourceManager.GetString("Recht_Name_277_eBayLogbuch", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Onlineshop ähnelt.
+        /// </summary>
+        public static string Recht_Name_278_Onlineshop {
+            get {
+                return ResourceManager.GetString("Recht_Name_278_Onlineshop", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Onlineshop-Anbindung ähnelt.
+        /// </summary>
+        public static string Recht_Name_279_OnlineshopAnbindung {
+            get {
+                return ResourceManager.GetString("Recht_Name_279_OnlineshopAnbindung", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Artikel editieren ähnelt.
+        /// </summary>
+        public static string Recht_Name_28_Artikeleditieren {
+            get {
+                return ResourceManager.GetString("Recht_Name_28_Artikeleditieren", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Bestellungen ähnelt.
+        /// </summary>
+        public static string Recht_Name_280_Bestellungen {
+            get {
+                return ResourceManager.GetString("Recht_Name_280_Bestellungen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Neukunden ähnelt.
+        /// </summary>
+        public static string Recht_Name_281_Neukunden {
+            get {
+                return ResourceManager.GetString("Recht_Name_281_Neukunden", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Verfügbarkeitsanfragen ähnelt.
+        /// </summary>
+        public static string Recht_Name_282_Verfuegbarkeitsanfragen {
+            get {
+                return ResourceManager.GetString("Recht_Name_282_Verfuegbarkeitsanfragen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Onlineshop-Abgleich ähnelt.
+        /// </summary>
+        public static string Recht_Name_283_OnlineshopAbgleich {
+            get {
+                return ResourceManager.GetString("Recht_Name_283_OnlineshopAbgleich", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Komplettabgleich ähnelt.
+        /// </summary>
+        public static string Recht_Name_284_Komplettabgleich {
+            get {
+                return ResourceManager.GetString("Recht_Name_284_Komplettabgleich", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Sortimentstransfer ähnelt.
+        /// </summary>
+        public static string Recht_Name_285_Sortimentstransfer {
+            get {
+                return ResourceManager.GetString("Recht_Name_285_Sortimentstransfer", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Downloaddateien ähnelt.
+        /// </summary>
+        public static string Recht_Name_286_Downloaddateien {
+            get {
+                return ResourceManager.GetString("Recht_Name_286_Downloaddateien", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Admin ähnelt.
+        /// </summary>
+        public static string Recht_Name_287_Admin {
+            get {
+                return ResourceManager.GetString("Recht_Name_287_Admin", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Firmen- &amp; E-Mail-Einstellungen ähnelt.
+        /// </summary>
+        public static string Recht_Name_288_FirmenEMailEinstellungen {
+            // In the XML doc text, "&amp;" stands for a literal ampersand. The key leaves out both
+            // the ampersand and the hyphens.
+            get {
+                return ResourceManager.GetString("Recht_Name_288_FirmenEMailEinstellungen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Benutzerrechte ähnelt.
+        /// </summary>
+        public static string Recht_Name_289_BenutzerRechte {
+            // The key uses a capital "R" in "BenutzerRechte". Resource lookup by default matches
+            // keys case-sensitively, so the case must match the resource entry.
+            get {
+                return ResourceManager.GetString("Recht_Name_289_BenutzerRechte", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Inventur ähnelt.
+        /// </summary>
+        public static string Recht_Name_29_Inventur {
+            // The number 29 is a different right from 229, even though both show "Inventur". Do
+            // not merge them based on their text.
+            get {
+                return ResourceManager.GetString("Recht_Name_29_Inventur", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Globale Einstellungen ähnelt.
+        /// </summary>
+        public static string Recht_Name_290_GlobaleEinstellungen {
+            get {
+                return ResourceManager.GetString("Recht_Name_290_GlobaleEinstellungen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Allgemeine Einstellungen ähnelt.
+        /// </summary>
+        public static string Recht_Name_291_AllgemeineEinstellungen {
+            get {
+                return ResourceManager.GetString("Recht_Name_291_AllgemeineEinstellungen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Länder ähnelt.
+        /// </summary>
+        public static string Recht_Name_292_Laender {
+            get {
+                return ResourceManager.GetString("Recht_Name_292_Laender", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Postleitzahlen ähnelt.
+        /// </summary>
+        public static string Recht_Name_293_Postleitzahlen {
+            get {
+                return ResourceManager.GetString("Recht_Name_293_Postleitzahlen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Sprachen ähnelt.
+        /// </summary>
+        public static string Recht_Name_294_Sprachen {
+            get {
+                return ResourceManager.GetString("Recht_Name_294_Sprachen", JvKCQTPlCFL);
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Währungen ähnelt.
+        /// </summary>
+        public static string Recht_Name_295_Waehrungen {
+            // Umlauts are written out in keys ("ae", "oe", "ue") while the displayed values keep
+            // them. New keys should follow the same spelling so they match the property names.
+            get {
+                return ResourceManager.GetString("Recht_Name_295_Waehrungen", JvKCQTPlCFL);
+            }
+        }
+    }
+}

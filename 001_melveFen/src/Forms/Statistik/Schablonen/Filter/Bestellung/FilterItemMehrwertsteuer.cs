@@ -1,0 +1,15 @@
+using CYLATRO.Statistik.Logik.Filter;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.Filter;
+using melveFen.Forms.Statistik.GlobaleStatistik.Filter;
+using melveFen.Forms.Statistik.Schablonen.Filter.Filtertypen;
+
+namespace melveFen.Forms.Statistik.Schablonen.Filter.Bestellung;
+
+/// <summary>
+/// VAT filter in the order group.
+/// </summary>
+public class FilterItemMehrwertsteuer : ListenFilterBase
+{
+    public override IStatistikfilter Typ => BaukastenVerfuegbareFilter.Mehrwertsteuer;
+    public override FilterGruppeTyp GruppeTyp => FilterGruppeTyp.Bestellung;
+}

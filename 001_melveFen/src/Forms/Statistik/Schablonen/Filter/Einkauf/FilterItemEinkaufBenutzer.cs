@@ -1,0 +1,15 @@
+using CYLATRO.Statistik.Logik.Filter;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.Filter;
+using melveFen.Forms.Statistik.GlobaleStatistik.Filter;
+using melveFen.Forms.Statistik.Schablonen.Filter.Filtertypen;
+
+namespace melveFen.Forms.Statistik.Schablonen.Filter.Einkauf;
+
+/// <summary>
+/// Purchasing user filter in the procurement group.
+/// </summary>
+public class FilterItemEinkaufBenutzer : ListenFilterBase
+{
+    public override IStatistikfilter Typ => BaukastenVerfuegbareFilter.EinkaufBenutzerFilter;
+    public override FilterGruppeTyp GruppeTyp => FilterGruppeTyp.Beschaffung;
+}

@@ -1,0 +1,15 @@
+using CYLATRO.Statistik.Logik.Filter;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.Filter;
+using melveFen.Forms.Statistik.GlobaleStatistik.Filter;
+using melveFen.Forms.Statistik.Schablonen.Filter.Filtertypen;
+
+namespace melveFen.Forms.Statistik.Schablonen.Filter.Einkauf;
+
+/// <summary>
+/// Purchasing warehouse filter in the procurement group.
+/// </summary>
+public class FilterItemEinkaufLaeger : ListenFilterBase
+{
+    public override IStatistikfilter Typ => BaukastenVerfuegbareFilter.EinkaufLaegerFilter;
+    public override FilterGruppeTyp GruppeTyp => FilterGruppeTyp.Beschaffung;
+}

@@ -1,0 +1,15 @@
+using CYLATRO.Statistik.Logik.Filter;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.Filter;
+using melveFen.Forms.Statistik.GlobaleStatistik.Filter;
+using melveFen.Forms.Statistik.Schablonen.Filter.Filtertypen;
+
+namespace melveFen.Forms.Statistik.Schablonen.Filter.Einkauf;
+
+/// <summary>
+/// Purchasing language filter in the procurement group.
+/// </summary>
+public class FilterItemEinkaufSprache : ListenFilterBase
+{
+    public override IStatistikfilter Typ => BaukastenVerfuegbareFilter.EinkaufSpracheFilter;
+    public override FilterGruppeTyp GruppeTyp => FilterGruppeTyp.Beschaffung;
+}

@@ -1,0 +1,17 @@
+using melveFen.Forms.Statistik.GlobaleStatistik.Filter;
+using melveFen.Forms.Statistik.Schablonen.Filter.Filtertypen;
+using CYLATRO.Statistik.Logik.Filter;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.Filter;
+
+namespace melveFen.Forms.Statistik.Schablonen.Filter.Rechnungskorrektur
+{
+    /// <summary>
+    /// This is the invoice correction filter on the company. It is listed in the Rechnungskorrektur
+    /// group.
+    /// </summary>
+    public class FilterItemRechnungskorrekturFirma : ListenFilterBase
+    {        
+        public override IStatistikfilter Typ => BaukastenVerfuegbareFilter.RechnungskorrekturFirma;
+        public override FilterGruppeTyp GruppeTyp => FilterGruppeTyp.Rechnungskorrektur;
+    }
+}

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace melveFen.Forms.Versand.Lieferschein
+{
+    public partial class LieferscheinGUI : talteNor.cylatroForm.cylatroForm
+    {
+        private prireTec.classes.solsaTec.cylatroWarenlagerList _warenlagerList;
+        private prireTec.classes.solsaTec.cylatroLieferschein _lieferschein;
+        private prireTec.classes.solsaTec.cylatroLieferantList _lieferantList;
+        private prireTec.classes.solsaTec.cylatroVersandList _versandList;
+        /// <summary>
+        /// Stock item lists keyed by an int id; each entry is filled and read by code in the other
+        /// parts of this class.
+        /// </summary>
+        private System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.bririLiaList> _lagerartikelListen;
+        /// <summary>
+        /// Outgoing stock lists keyed by an int id, kept alongside the stock item lists above.
+        /// </summary>
+        private System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.cylatroWarenlagerausgangList> _warenlagerausgangListen;
+        /// <summary>
+        /// Flag for the time the window is being filled, so that handlers can tell setup apart from
+        /// user changes.
+        /// </summary>
+        private bool _isInitializing;
+        private bool _isFirstLoad;
+        private string _filterText;
+        private System.ComponentModel.IContainer components;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox filterComboBox1;
+        private talteNor.cylatroTextBox textBox1;
+        private talteNor.cylatroListViewEx.cylatroListViewEx listView1;
+        private System.Windows.Forms.CheckBox checkBox1;
+        private System.Windows.Forms.Button button1;
+        private privaNix.cylatroDialogHeader dialogHeader;
+
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox filterComboBox2;
+        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.CheckBox checkBox2;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox filterComboBox3;
+        private System.Windows.Forms.CheckBox checkBox3;
+        private System.Windows.Forms.NumericUpDown numericUpDown1;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.CheckBox checkBox4;
+        private System.Windows.Forms.CheckBox checkBox5;
+        private talteNor.cylatroTextBox textBox2;
+        private System.Windows.Forms.CheckBox checkBox6;
+        private System.Windows.Forms.CheckBox checkBox7;
+        private System.Windows.Forms.CheckBox checkBox8;
+        private System.Windows.Forms.TabPage tabPage1;
+        private talteNor.cylatroListViewEx.cylatroListViewEx listView2;
+        private talteNor.cylatroListViewEx.cylatroListViewEx listView3;
+        private System.Windows.Forms.TabPage tabPage2;
+        private privaNix.cylatroTabControl tabControl;
+        private System.Windows.Forms.TabPage tabPage3;
+        private talteNor.cylatroListViewEx.cylatroListViewEx listView4;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private talteNor.cylatroListViewEx.cylatroListViewEx listView5;
+        private talteNor.cylatroListViewEx.cylatroListViewEx listView6;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.SplitContainer splitContainer2;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private talteNor.cylatroTextBox textBox3;
+        private System.Windows.Forms.CheckBox checkBox9;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox filterComboBox4;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.CheckBox checkBox10;
+        private privaNix.cylatroCheckBox cylatroCheckBox1;
+        private System.Windows.Forms.CheckBox checkBox11;
+        private System.Windows.Forms.Button button6;
+        private System.Windows.Forms.NumericUpDown numericUpDown2;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private privaNix.cylatroCheckBox cylatroCheckBox2;
+        private System.Windows.Forms.ComboBox formularComboBox1;
+        private System.Windows.Forms.ComboBox formularComboBox2;
+        private System.Windows.Forms.ComboBox formularComboBox3;
+        private System.Windows.Forms.ComboBox formularComboBox4;
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        private System.Collections.Generic.IList<prireTec.classes.solsaTec.cylatroFormular> GetFormulare2()
+        {
+            // Returns whatever was last bound through SetFormulare2, or null before any list has
+            // been set; the cast fails if a DataSource of another type is assigned elsewhere.
+            return (System.Collections.Generic.IList<prireTec.classes.solsaTec.cylatroFormular>) this.formularComboBox2.DataSource;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        private void SetFormulare2(System.Collections.Generic.IList<prireTec.classes.solsaTec.cylatroFormular> value)
+        {
+            System.Windows.Forms.ComboBox formularComboBox2 = this.formularComboBox2;
+            // DataSource is assigned before DisplayMember, as in all four setters; the enable
+            // state in setters 3 and 4 is computed only after both, from the list now bound.
+            formularComboBox2.DataSource = (object) value;
+            // DisplayMember names the property of cylatroFormular shown as each item's text in the
+            // picker.
+            formularComboBox2.DisplayMember = eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(1649856);
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        private prireTec.classes.solsaTec.cylatroFormular GetSelectedFormular2()
+        {
+            // SelectedItem is null when nothing is selected or the bound list is empty, so callers
+            // must handle a null template.
+            return (prireTec.classes.solsaTec.cylatroFormular) this.formularComboBox2.SelectedItem;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        private System.Collections.Generic.IList<prireTec.classes.solsaTec.cylatroFormular> GetFormulare1()
+        {
+            return (System.Collections.Generic.IList<prireTec.classes.solsaTec.cylatroFormular>) this.formularComboBox1.DataSource;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        private void SetFormulare1(System.Collections.Generic.IList<prireTec.classes.solsaTec.cylatroFormular> value)
+        {
+            // Pickers 1 and 2 only rebind their list and set the display text; unlike pickers 3
+            // and 4 they change the enabled state of no control.
+            System.Windows.Forms.ComboBox formularComboBox1 = this.formularComboBox1;
+            formularComboBox1.DataSource = (object) value;
+            formularComboBox1.DisplayMember = eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(1649870);
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        private prireTec.classes.solsaTec.cylatroFormular GetSelectedFormular1()
+        {
+            // Null when no template is chosen in picker 1 or its list is empty.
+            return (prireTec.classes.solsaTec.cylatroFormular) this.formularComboBox1.SelectedItem;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        private System.Collections.Generic.IList<prireTec.classes.solsaTec.cylatroFormular> GetFormulare3()
+        {
+            return (System.Collections.Generic.IList<prireTec.classes.solsaTec.cylatroFormular>) this.formularComboBox3.DataSource;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        private void SetFormulare3(System.Collections.Generic.IList<prireTec.classes.solsaTec.cylatroFormular> value)
+        {
+            System.Windows.Forms.ComboBox formularComboBox3 = this.formularComboBox3;
+            formularComboBox3.DataSource = (object) value;
+            formularComboBox3.DisplayMember = eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(1649884);
+            System.Windows.Forms.CheckBox checkBox7 = this.checkBox7;
+            // Picker 3 and its paired check box are enabled only when the list holds at least one
+            // delivery-note template whose medium resolves to exactly one entry equal to 0, the
+            // paper-output case; a null list disables both.
+            checkBox7.Enabled = formularComboBox3.Enabled = ((Func<bool>) (() =>
+            {
+                // GetFormulare3 reads back the DataSource set a few lines above, so this sees
+                // exactly the value that was passed in.
+                if (this.GetFormulare3() == null)
+                    return false;
+                // The medium is resolved twice, once for the length and once for the element; the
+                // length test must stay first so that indexing [0] never runs on an empty result.
+                return ((IEnumerable<prireTec.classes.solsaTec.cylatroFormular>) this.GetFormulare3()).Any<prireTec.classes.solsaTec.cylatroFormular>((Func<prireTec.classes.solsaTec.cylatroFormular, bool>) (formular => formular.Typ == prireTec.classes.solsaTec.cylatroFormular.TypID.Lieferschein && cylatroApi.w8mjCsgaMyBJ5Asvruk((List<int>) null, formular.Medium).Length == 1 && cylatroApi.w8mjCsgaMyBJ5Asvruk((List<int>) null, formular.Medium)[0] == 0));
+            }))();
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        private prireTec.classes.solsaTec.cylatroFormular GetSelectedFormular3()
+        {
+            // Null when no template is chosen in picker 3; callers should also respect that the
+            // picker may be disabled when no paper delivery-note template exists.
+            return (prireTec.classes.solsaTec.cylatroFormular) this.formularComboBox3.SelectedItem;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        private System.Collections.Generic.IList<prireTec.classes.solsaTec.cylatroFormular> GetFormulare4()
+        {
+            return (System.Collections.Generic.IList<prireTec.classes.solsaTec.cylatroFormular>) this.formularComboBox4.DataSource;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        private void SetFormulare4(System.Collections.Generic.IList<prireTec.classes.solsaTec.cylatroFormular> value)
+        {
+            System.Windows.Forms.ComboBox formularComboBox4 = this.formularComboBox4;
+            formularComboBox4.DataSource = (object) value;
+            formularComboBox4.DisplayMember = eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(1649898);
+            System.Windows.Forms.NumericUpDown numericUpDown = this.numericUpDown2;
+            System.Windows.Forms.CheckBox checkBox = this.checkBox8;
+            // Same paper-template test as in SetFormulare3; picker 4, its check box and its
+            // numeric field are switched together, so all three are always either enabled or
+            // disabled.
+            bool flag = ((Func<bool>) (() =>
+            {
+                // GetFormulare4 reads back the DataSource just assigned above, so passing null
+                // here leaves the picker and its options disabled.
+                if (this.GetFormulare4() == null)
+                    return false;
+                return ((IEnumerable<prireTec.classes.solsaTec.cylatroFormular>) this.GetFormulare4()).Any<prireTec.classes.solsaTec.cylatroFormular>((Func<prireTec.classes.solsaTec.cylatroFormular, bool>) (formular => formular.Typ == prireTec.classes.solsaTec.cylatroFormular.TypID.Lieferschein && cylatroApi.w8mjCsgaMyBJ5Asvruk((List<int>) null, formular.Medium).Length == 1 && cylatroApi.w8mjCsgaMyBJ5Asvruk((List<int>) null, formular.Medium)[0] == 0));
+            }))();
+            // The chained flags only carry the one result of the test into the three controls; the
+            // order of assignment has no other effect.
+            checkBox.Enabled = flag;
+            bool flag2 = flag;
+            numericUpDown.Enabled = flag2;
+            bool flag3 = flag2;
+            formularComboBox4.Enabled = flag3;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        private prireTec.classes.solsaTec.cylatroFormular GetSelectedFormular4()
+        {
+            // Null when no template is chosen in picker 4; the picker is disabled when its list
+            // holds no paper delivery-note template.
+            return (prireTec.classes.solsaTec.cylatroFormular) this.formularComboBox4.SelectedItem;
+        }
+    }
+}

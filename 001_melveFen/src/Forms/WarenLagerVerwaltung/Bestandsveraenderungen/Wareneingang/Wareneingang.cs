@@ -1,0 +1,321 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using melveFen.Classes.Rechteverwaltung;
+using melveFen.Forms.WarenLagerVerwaltung.Properties;
+
+namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang
+{
+    /// <summary>
+    /// Das wareneingang-Fenster.
+    /// Hier kann ausgewählt werden, ob der Eingang über eine Bestellung, einen neuen Artikel bzw. eine Gutschrift oder einen Lieferschein stattfinden soll.
+    /// </summary>
+    public partial class Wareneingang
+    {
+        /// <summary>
+        /// Initialisierung des Headers für einen freien Artikel.
+        /// </summary>
+        private void addHeaderFreierEingang()
+        {
+            // The view ID is set before the columns are passed on. No colour rules are set for a
+            // free item.
+            lvAuswahl.ListViewID = 130;
+
+            List<talteNor.cylatroListViewEx.cylatroListViewExHeader> hListHeader = new List<talteNor.cylatroListViewEx.cylatroListViewExHeader>();
+            talteNor.cylatroListViewEx.cylatroListViewExHeader hHeader;
+
+            // Columns come with placeholder SQL expressions ('' or 0 with an alias); the alias
+            // names the column that later data and colour rules refer to. The two numbers are a
+            // one-based and a zero-based position, and they stay one apart throughout.
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(1, 0, WarenLagerVerwaltungResources.Wareneingang_addHeaderFreierEingang_ArtNr_, "'' AS cArtNr");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(2, 1, WarenLagerVerwaltungResources.Wareneingang_addHeaderFreierEingang_Name, "'' AS cArtikelbezeichnung");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(3, 2, WarenLagerVerwaltungResources.Wareneingang_addHeaderFreierEingang_Gebinde, "'' AS cGebinde");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(4, 3, WarenLagerVerwaltungResources.Wareneingang_addHeaderFreierEingang_Gebinde_Inhalt, "'' AS fGebindeInhalt");
+            // Contents are rounded to four decimal places, for example 2.123456 is shown as
+            // 2.1235.
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(5, 4, WarenLagerVerwaltungResources.Wareneingang_addHeaderFreierEingang_Lageführung_aktiv, "'' AS nLagerInaktiv");
+            // The stored flag is inverted against the caption. 0 means stock keeping is not
+            // inactive and shows "Ja"; 1 shows "Nein".
+            hHeader.ValueMappings.pushValue("0", WarenLagerVerwaltungResources.Wareneingang_addHeaderFreierEingang_Ja);
+            hHeader.ValueMappings.pushValue("1", WarenLagerVerwaltungResources.Wareneingang_addHeaderFreierEingang_Nein);
+            hHeader.Size = 150;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(6, 5, WarenLagerVerwaltungResources.Wareneingang_addHeaderFreierEingang_HAN, "'' AS cHAN");
+            hListHeader.Add(hHeader);
+
+            // The purchase price column is added only for users with this right. Column numbering
+            // does not close up when it is missing: the barcode keeps 9 and 8, so the numbers are
+            // not contiguous for other users.
+            if (Rechte.Instance.CheckRecht(BenutzerRecht.ArtikelanalyseStammdatenAendern))
+            {
+                hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(7, 6, WarenLagerVerwaltungResources.Wareneingang_addHeaderFreierEingang_EK, "'' AS fEKNetto");
+                // Prices are rounded to two places, so 1.005 shows as about 1.00 or 1.01 depending
+                // on the rounding mode of the list.
+                hHeader.RoundAnzahlStellen = 2;
+                hHeader.RoundHeader = true;
+                hListHeader.Add(hHeader);
+            }
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(9, 8, WarenLagerVerwaltungResources.Wareneingang_addHeaderFreierEingang_Barcode, "'' AS cBarcode");
+            hListHeader.Add(hHeader);
+
+            // Headers are applied in one call after the list is complete. The optional columns
+            // therefore have to be decided before this point.
+            lvAuswahl.setListViewHeader(hListHeader);
+        }
+
+        /// <summary>
+        /// Initialisierung des Headers für eine Gutschrift.
+        /// </summary>
+        private void addHeaderGutschrift()
+        {
+            // The view ID is set first because the colour objects below read lvAuswahl.ListViewID
+            // when they are created.
+            lvAuswahl.ListViewID = 131;
+
+            List<talteNor.cylatroListViewEx.cylatroListViewExHeader> hListHeader = new List<talteNor.cylatroListViewEx.cylatroListViewExHeader>();
+            talteNor.cylatroListViewEx.cylatroListViewExHeader hHeader;
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(1, 0, WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_ArtNr_, "'' AS cArtNr");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(2, 1, WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_Name, "'' AS cArtikelbezeichnung");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(3, 2, WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_Menge, "'' AS nGutgeschrieben");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hListHeader.Add(hHeader);
+
+            // The remaining quantity is the only column built from 0 instead of ''. This keeps the
+            // colour test nNichtUebernommen <= 0.0 numeric.
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(4, 3, WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_Noch_nicht_übernommen, "0 AS nNichtUebernommen");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hHeader.Size = 150;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(5, 4, WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_Lageführung_aktiv, "'' AS nLagerInaktiv");
+            hHeader.ValueMappings.pushValue("0", WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_Ja);
+            hHeader.ValueMappings.pushValue("1", WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_Nein);
+            hHeader.Size = 150;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(6, 5, WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_HAN, "'' AS cHAN");
+            hListHeader.Add(hHeader);
+
+            // The purchase price column depends on this right. Without it the header list ends at
+            // the sixth column.
+            if (Rechte.Instance.CheckRecht(BenutzerRecht.ArtikelanalyseStammdatenAendern))
+            {
+                hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(7, 6, WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_EK, "'' AS fEKNetto");
+                hHeader.RoundAnzahlStellen = 2;
+                hHeader.RoundHeader = true;
+                hListHeader.Add(hHeader);
+            }
+
+            lvAuswahl.setListViewHeader(hListHeader);
+
+            List<talteNor.cylatroListViewEx.cylatroListViewExColor> hColorList = new List<talteNor.cylatroListViewEx.cylatroListViewExColor>();
+            talteNor.cylatroListViewEx.cylatroListViewExColor hColorObject;
+
+            // The colour expressions read nNichtUebernommen and nLagerInaktiv by alias, so
+            // renaming either column alias above breaks the marking. A row turns green when
+            // nothing is left to take over (nNichtUebernommen is zero or negative, for example 0
+            // or -2); any positive remainder leaves it unmarked.
+            hColorObject = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 4, lvAuswahl.ListViewID, WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_Bereits_übernommen, "", "IIF(nNichtUebernommen <= 0.0, 1, 0)");
+            hColorObject.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, Color.LightGreen, "1", WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_Bereits_übernommen));
+            hColorList.Add(hColorObject);
+
+            // Yellow marks rows whose article has no stock keeping. Any value of nLagerInaktiv
+            // above zero counts, matching the "1" mapped to "Nein" in the column setup.
+            hColorObject = new talteNor.cylatroListViewEx.cylatroListViewExColor(2, 1, lvAuswahl.ListViewID, WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_Ohne_Lagerbestand, "", "IIF(nLagerInaktiv > 0, 1, 0)");
+            hColorObject.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, Color.Yellow, "1", WarenLagerVerwaltungResources.Wareneingang_addHeaderGutschrift_Ohne_Lagerbestand));
+            hColorList.Add(hColorObject);
+
+            lvAuswahl.setListViewColors(hColorList);
+        }
+
+        /// <summary>
+        /// Initialisierung des Headers für einen Lieferschein.
+        /// </summary>
+        private void addHeaderLieferschein()
+        {
+            // Each entry mode sets its own view ID before the headers. The colour objects below
+            // pick up lvAuswahl.ListViewID when they are built, so this assignment must come
+            // first.
+            lvAuswahl.ListViewID = 262;
+
+            List<talteNor.cylatroListViewEx.cylatroListViewExHeader> hListHeader = new List<talteNor.cylatroListViewEx.cylatroListViewExHeader>();
+            talteNor.cylatroListViewEx.cylatroListViewExHeader hHeader;
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(1, 0, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_ArtNr_, "'' AS cArtNr");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(2, 1, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_Name, "'' AS cArtikelbezeichnung");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(3, 2, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_Menge, "'' AS nMenge");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(4, 3, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_Noch_nicht_übernommen, "0 AS nNichtUebernommen");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hHeader.Size = 150;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(5, 4, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_Lageführung_aktiv, "'' AS nLagerInaktiv");
+            hHeader.ValueMappings.pushValue("0", WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_Ja);
+            hHeader.ValueMappings.pushValue("1", WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_Nein);
+            hHeader.Size = 150;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(6, 5, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_HAN, "'' AS cHAN");
+            hListHeader.Add(hHeader);
+
+            // The purchase price column depends on this right. The delivery-note, best-before and
+            // batch columns keep their numbers 8 to 10 either way, leaving a gap without it.
+            if (Rechte.Instance.CheckRecht(BenutzerRecht.ArtikelanalyseStammdatenAendern))
+            {
+                hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(7, 6, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_EK, "'' AS fEKNetto");
+                hHeader.RoundAnzahlStellen = 2;
+                hHeader.RoundHeader = true;
+                hListHeader.Add(hHeader);
+            }
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(8, 7, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_Lieferschein, "'' AS cLieferscheinNummer");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(9, 8, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_MHD, "'' AS dMHD");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(10, 9, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_Charge, "'' AS cCharge");
+            hListHeader.Add(hHeader);
+
+            lvAuswahl.setListViewHeader(hListHeader);
+
+            List<talteNor.cylatroListViewEx.cylatroListViewExColor> hColorList = new List<talteNor.cylatroListViewEx.cylatroListViewExColor>();
+            talteNor.cylatroListViewEx.cylatroListViewExColor hColorObject;
+
+            // Same colour rules as for a credit note. nNichtUebernommen starts as the literal 0 in
+            // its column expression, so a row counts as taken over until the list fills in a
+            // positive remainder.
+            hColorObject = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 4, lvAuswahl.ListViewID, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_Bereits_übernommen, "", "IIF(nNichtUebernommen <= 0.0, 1, 0)");
+            hColorObject.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, Color.LightGreen, "1", WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_Bereits_übernommen));
+            hColorList.Add(hColorObject);
+
+            hColorObject = new talteNor.cylatroListViewEx.cylatroListViewExColor(2, 1, lvAuswahl.ListViewID, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_Ohne_Lagerbestand, "", "IIF(nLagerInaktiv > 0, 1, 0)");
+            hColorObject.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, Color.Yellow, "1", WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferschein_Ohne_Lagerbestand));
+            hColorList.Add(hColorObject);
+
+            lvAuswahl.setListViewColors(hColorList);
+        }
+
+        /// <summary>
+        /// Initialisierung des Headers für eine Retoure.
+        /// </summary>
+        private void addHeaderRetoure()
+        {
+            // The view gets the same ID as the delivery-note view, so the two modes share whatever
+            // the list stores under this ID. The column list below is identical to
+            // addHeaderLieferschein apart from the resource keys.
+            lvAuswahl.ListViewID = 262;
+
+            List<talteNor.cylatroListViewEx.cylatroListViewExHeader> hListHeader = new List<talteNor.cylatroListViewEx.cylatroListViewExHeader>();
+            talteNor.cylatroListViewEx.cylatroListViewExHeader hHeader;
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(1, 0, WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_ArtNr_, "'' AS cArtNr");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(2, 1, WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_Name, "'' AS cArtikelbezeichnung");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(3, 2, WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_Menge, "'' AS nMenge");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(4, 3, WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_Noch_nicht_übernommen, "0 AS nNichtUebernommen");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hHeader.Size = 150;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(5, 4, WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_Lageführung_aktiv, "'' AS nLagerInaktiv");
+            hHeader.ValueMappings.pushValue("0", WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_Ja);
+            hHeader.ValueMappings.pushValue("1", WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_Nein);
+            hHeader.Size = 150;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(6, 5, WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_HAN, "'' AS cHAN");
+            hListHeader.Add(hHeader);
+
+            // The purchase price column depends on this right. The later columns keep their fixed
+            // numbers even when it is left out.
+            if (Rechte.Instance.CheckRecht(BenutzerRecht.ArtikelanalyseStammdatenAendern))
+            {
+                hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(7, 6, WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_EK, "'' AS fEKNetto");
+                hHeader.RoundAnzahlStellen = 2;
+                hHeader.RoundHeader = true;
+                hListHeader.Add(hHeader);
+            }
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(8, 7, WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_Lieferschein, "'' AS cLieferscheinNummer");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(9, 8, WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_MHD, "'' AS dMHD");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(10, 9, WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_Charge, "'' AS cCharge");
+            hListHeader.Add(hHeader);
+
+            lvAuswahl.setListViewHeader(hListHeader);
+
+            List<talteNor.cylatroListViewEx.cylatroListViewExColor> hColorList = new List<talteNor.cylatroListViewEx.cylatroListViewExColor>();
+            talteNor.cylatroListViewEx.cylatroListViewExColor hColorObject;
+
+            // Same colour rules as for a delivery note. Green when no quantity is left to take
+            // over, yellow when nLagerInaktiv is above zero.
+            hColorObject = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 4, lvAuswahl.ListViewID, WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_Bereits_übernommen, "", "IIF(nNichtUebernommen <= 0.0, 1, 0)");
+            hColorObject.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, Color.LightGreen, "1", WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_Bereits_übernommen));
+            hColorList.Add(hColorObject);
+
+            hColorObject = new talteNor.cylatroListViewEx.cylatroListViewExColor(2, 1, lvAuswahl.ListViewID, WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_Ohne_Lagerbestand, "", "IIF(nLagerInaktiv > 0, 1, 0)");
+            hColorObject.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, Color.Yellow, "1", WarenLagerVerwaltungResources.Wareneingang_addHeaderRetoure_Ohne_Lagerbestand));
+            hColorList.Add(hColorObject);
+
+            lvAuswahl.setListViewColors(hColorList);
+        }
+
+        /// <summary>
+        /// Setzt die Controls auf enabled oder disabled.
+        /// </summary>
+        private void checkControls()
+        {
+            // Each search field and its button are enabled only while their own radio button is
+            // checked, so only one input path is active at a time.
+            tbBestellnummer.Enabled = btnBestellungFinden.Enabled = rbBestellung.Checked;
+            tbArtNr.Enabled = btnFreierArtikelFinden.Enabled = rbFreierEingang.Checked;
+            tbGutschrift.Enabled = btnGutschriftFinden.Enabled = rbGutschrift.Checked;
+            tbLieferant.Enabled = btnLieferantFinden.Enabled = rbLieferant.Checked;
+
+            // Both checkboxes apply only to document-based modes (supplier, order, credit note).
+            // They are hidden for a free item because there is no document list to filter or edit.
+            cbHideDeliveredPositions.Visible = cbEditOnAdd.Visible = rbLieferant.Checked || rbBestellung.Checked || rbGutschrift.Checked;
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using melveFen.Forms.Zahlungsabgleich.Interfaces;
+using System;
+
+namespace melveFen.Forms.Zahlungsabgleich.Verschlüsselung
+{
+    [Serializable]
+    public class CredentialData : ICredentialData
+    {
+        public CredentialData(string id, string passwort)
+        {
+            this.Id = id;
+            this.Passwort = passwort;
+
+            Status = CredentialStatus.Valid;
+        }
+
+        public string Id { get; }
+        public string Passwort { get; }
+
+        public CredentialStatus Status { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
+
+/// <summary>
+/// Modes a score can be computed in.
+/// </summary>
+internal enum ScoreMode
+{
+    Simple,
+
+    Identification,
+
+    Blacklist
+}

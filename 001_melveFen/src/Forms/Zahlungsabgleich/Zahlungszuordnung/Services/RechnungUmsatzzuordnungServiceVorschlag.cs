@@ -1,0 +1,20 @@
+using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services.Hints;
+using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services.Rules;
+using prireTec.BusinessLayer.Zahlungsabgleich;
+using prireTec.classes;
+using prireTec.classes.HelperClasses;
+using CYLATRO.Framework.Core.Tools.Logging;
+
+namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services;
+
+/// <summary>
+/// Invoice matching with the Vorschlag rule set, which produces suggestions. Open items and the age
+/// window are the same as for Zuweisung.
+/// </summary>
+internal sealed class RechnungUmsatzzuordnungServiceVorschlag : RechnungUmsatzzuordnungServiceBase
+{
+    public RechnungUmsatzzuordnungServiceVorschlag(ILogger zahlungsabgleichLogger, IZahlungFactory zahlungFactory, IPostenScoringService postenScoringService)
+        : base(new RechnungRuleSetVorschlag(), zahlungsabgleichLogger, zahlungFactory, postenScoringService)
+    {
+    }
+}

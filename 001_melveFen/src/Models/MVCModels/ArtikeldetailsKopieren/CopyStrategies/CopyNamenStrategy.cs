@@ -1,0 +1,28 @@
+using prireTec.classes.Models.Artikeldetails;
+using prireTec.Tools.ArtikelCloningHelper;
+using System.Linq;
+namespace melveFen.Models.MVCModels.ArtikeldetailsKopieren.CopyStrategies
+{
+    /// <summary>
+    /// Copies only the name of each description text. Only replace mode is offered.
+    /// </summary>
+    internal class CopyNamenStrategy : CopyBeschreibungStrategyBase
+    {
+        public CopyNamenStrategy(ArtikelSerializationOptions serializationOptions) : base(serializationOptions)
+        {
+        }
+        public override string DisplayName => ArtikelDetailsKopierenModelResources.NameKopierstrategie_Anzeigenamen;
+        public override System.Collections.Generic.List<CopyMode> AvailableModes => ReplaceOnlyModes;
+        protected override void AppendToArtikel(IArtikel clone, IArtikel destinationArtikel) => throw new System.NotSupportedException(nameof(AppendToArtikel));
+        protected override void ReplaceWithArtikel(IArtikel clone, IArtikel destinationArtikel)
+        {
+            clone.ArtikelBeschreibungen.ToList().ForEach(quellText =>
+            {
+                // Unlike the metadata copy, shop is not compared, so the first target text with
+                // the same platform type and language gets the name. First throws if none matches.
+                var zielText = destinationArtikel.ArtikelBeschreibungen.First(beschreibung => beschreibung.AusgabeWeg is not null && beschreibung.AusgabeWeg.PlattformTyp == quellText.AusgabeWeg.PlattformTyp && beschreibung.SprachePK == quellText.SprachePK);
+                zielText.Name = quellText.Name;
+            });
+        }
+    }
+}

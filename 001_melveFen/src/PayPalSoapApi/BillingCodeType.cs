@@ -1,0 +1,19 @@
+using System.Xml.Serialization;
+
+namespace PayPalSoapApi
+{
+    [XmlType(Namespace = "urn:ebay:apis:eBLBaseComponents")]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "8.0.0")]
+    public enum BillingCodeType
+    {
+        None,
+        
+        MerchantInitiatedBilling,
+        
+        RecurringPayments,
+        
+        MerchantInitiatedBillingSingleAgreement,
+        
+        ChannelInitiatedBilling,
+    }
+}

@@ -1,0 +1,25 @@
+using System.CodeDom.Compiler;
+using System.ServiceModel;
+
+namespace PayPalSoapApi
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "8.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public class SetExpressCheckoutRequest {
+        
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="urn:ebay:api:PayPalAPI")]
+        public CustomSecurityHeaderType RequesterCredentials;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:ebay:api:PayPalAPI", Order=0)]
+        public SetExpressCheckoutReq SetExpressCheckoutReq;
+        
+        public SetExpressCheckoutRequest() {
+        }
+        
+        public SetExpressCheckoutRequest(CustomSecurityHeaderType RequesterCredentials, SetExpressCheckoutReq SetExpressCheckoutReq) {
+            this.RequesterCredentials = RequesterCredentials;
+            this.SetExpressCheckoutReq = SetExpressCheckoutReq;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>
+    /// Reserved to be used by the compiler for tracking metadata.
+    /// This class should not be used by developers in source code.
+    /// </summary>
+    internal sealed class IsReadOnlyAttribute : Attribute
+    {
+    }
+}

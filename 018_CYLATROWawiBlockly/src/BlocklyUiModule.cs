@@ -1,0 +1,44 @@
+using CYLATRO.Blockly;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Blockly.Blocks;
+using CYLATRO.Wawi.Blockly.Contracts;
+using CYLATRO.Wawi.Blockly.Services;
+using CYLATRO.Wawi.FeatureFlags.Core.Contracts.ApplicationsServices;
+
+namespace CYLATRO.Wawi.Blockly;
+
+public sealed class BlocklyUiModule : ModuleBase
+{
+    public override void Configure(ITypeRegistrar typeRegistrar)
+    {
+        RegisterTypes(typeRegistrar);
+    }
+
+    /// <summary>
+    /// Registers the Blockly feature flag unconditionally, and the dialog callbacks only when a
+    /// block repository can be resolved.
+    /// </summary>
+    public override void Startup(IInstanceResolver instanceResolver)
+    {
+        instanceResolver.GetInstance<IFeatureFlagRegistrator>().Register(Features.Blockly);
+        // TryGetInstance lets the module start without a block repository; the callbacks are
+        // simply not registered then.
+        if (instanceResolver.TryGetInstance<IBlockRepository>(out var blockRepository))
+        {
+            blockRepository.RegisterCallback<OpenFileSelectorDialogCallback>();
+            blockRepository.RegisterCallback<OpenDirectorySelectorDialogCallback>();
+            blockRepository.RegisterCallback<CronConfigureDialogCallback>();
+            blockRepository.RegisterCallback<PropertySelectCallback>();
+            blockRepository.RegisterCallback<GetObjectTreeDisplayPathCallback>();
+            blockRepository.RegisterCallback<DotLiquidDesignerCallback>();
+        }
+    }
+
+    private void RegisterTypes(ITypeRegistrar typeRegistrar)
+    {
+        // Makes the dialog service available to the container during Configure, before any Startup
+        // code resolves it.
+        typeRegistrar.RegisterTypeInstance<IBlocklyDialogService, BlocklyDialogService>();
+    }
+}

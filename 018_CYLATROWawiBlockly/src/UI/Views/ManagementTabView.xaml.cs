@@ -1,0 +1,13 @@
+namespace CYLATRO.Wawi.Blockly.UI.Views;
+
+public partial class ManagementTabView
+{
+    /// <summary>
+    /// Loads the XAML markup; InitializeComponent returns early on a second call, so calling it
+    /// again is harmless.
+    /// </summary>
+    public ManagementTabView()
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,14 @@
+using CYLATRO.Framework.CQRS.Queries.Abstractions;
+using CYLATRO.Wawi.Verkaufskanaele.Core.Contracts.ShopBased.SCX.Queries.Models;
+
+namespace CYLATRO.Wawi.Verkaufskanaele.Core.Contracts.ShopBased.SCX.Queries;
+
+/// <summary>
+/// Represents a query to fetch all shipping rule mappings for an SCX seller.
+/// </summary>
+public sealed class GetScxSellerShippingRuleMappingsQuery : IQuery<IReadOnlyList<ScxShippingRuleMapping>> {
+    /// <summary>
+    /// The unique id of the SCX sales channel.
+    /// </summary>
+    public string SalesChannelId { get; set; }
+}

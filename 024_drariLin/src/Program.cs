@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Security.AccessControl;
+using System.Security.Principal;
+using System.Threading;
+using System.Windows.Forms;
+using drariLin.Login;
+using CYLATRO.Domain.Base.Serialization;
+
+namespace drariLin
+{
+    public static class Program
+    {
+        private static Startup _mainForm = null;
+        private static Mutex mutex = null;
+        /// <summary>
+        /// The Global prefix makes the mutex name visible across all sessions on the machine.
+        /// </summary>
+        private static string mutexId = @"Global\MDE_06092013";
+        /// <summary>
+        /// Der Haupteinstiegspunkt für die Anwendung.
+        /// </summary>
+        [STAThread]
+        public static void Main(string[] commandlineArgs)
+        {
+            bool createdNew;
+            // createdNew is not read, so a second instance still starts.
+            mutex = new Mutex(true, mutexId, out createdNew);
+
+            MutexSecurity mSec = new MutexSecurity();
+
+            // Gives every user full rights to the mutex, so instances in other sessions can open
+            // it.
+            MutexAccessRule rule = new MutexAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), MutexRights.FullControl, AccessControlType.Allow);
+            mSec.AddAccessRule(rule);
+            mutex.SetAccessControl(mSec);
+            
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += ApplicationOnThreadException;
+            Application.ApplicationExit += ApplicationOnApplicationExit;
+
+            // Registers the serialization handlers before any login or controller code runs.
+            SerializationHandlerReflection.Register();
+            SerializationHandlerVirtualPropertiesObject.Register();
+
+            MdeLoginController oController = new MdeLoginController();
+            // More than one argument selects the parameterized login instead of the dialog.
+            if (commandlineArgs.Count() > 1)
+            {
+                if (oController.OpenParameterized(new List<string>(commandlineArgs)) == DialogResult.OK)
+                {
+                    _mainForm = new Startup(oController);
+                    Application.Run(_mainForm);
+                }
+            }
+            else if (oController.OpenLogin() == DialogResult.OK)
+            {
+                _mainForm = new Startup(oController);
+                Application.Run(_mainForm);
+            }
+            else
+            {
+                Application.Exit();
+            }
+           
+        }
+
+        /// <summary>
+        /// Hides the tray icon on exit so it does not stay visible after the process is gone.
+        /// </summary>
+        private static void ApplicationOnApplicationExit(object sender, EventArgs eventArgs)
+        {
+            if (_mainForm != null && _mainForm.notifyIcon != null)
+            {
+                _mainForm.notifyIcon.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Only hides the tray icon; the exception is neither logged nor shown.
+        /// </summary>
+        private static void ApplicationOnThreadException(object sender, ThreadExceptionEventArgs threadExceptionEventArgs)
+        {
+            if (_mainForm != null && _mainForm.notifyIcon != null)
+            {
+                _mainForm.notifyIcon.Visible = false;
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using CYLATRO.Wawi.Contracts.Mvcvm;
+using System.ComponentModel;
+using System.Windows.Controls;
+
+namespace CYLATRO.Wawi.Navigation.Visuals
+{
+    /// <summary>
+    /// Interaktionslogik für NavigationErrorReportView.xaml
+    /// </summary>
+    [DesignTimeVisible(false)]
+    public partial class NavigationErrorReportView : UserControl, IViewFor<NavigationErrorReportViewModel>
+    {
+        /// <summary>
+        /// Marked as the view for NavigationErrorReportViewModel. Declares no content of its own.
+        /// </summary>
+        public NavigationErrorReportView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.Response
+{
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    public class PostAuthorisationResponse : ResponseBase
+    {
+        public PostAuthorisationResponse()
+        {
+        }
+    }
+}
