@@ -1,0 +1,33 @@
+#!/usr/bin/env bash
+# Builds every project of Wawi.sln and runs every test: the net48 test projects under mono with
+# NUnit.ConsoleRunner, the net10.0 ones with `dotnet test`. Ends with the line "N passed, N failed".
+set -uo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build Wawi.sln -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
+console=$(ls ~/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe 2>/dev/null)
+passed=0; failed=0; out=$(mktemp -d)
+# A test project references NUnit; its target framework says how it runs.
+for proj in $(git ls-files '*.csproj' | xargs grep -l '"NUnit"'); do
+  dir=$(dirname "$proj"); name=$(basename "$proj" .csproj)
+  asm=$(sed -n 's:.*<AssemblyName>\(.*\)</AssemblyName>.*:\1:p' "$proj"); asm=${asm:-$name}
+  if grep -q '<TargetFramework>net48<' "$proj"; then
+    dll="$dir/bin/Debug/net48/$asm.dll"
+    [ -f "$dll" ] || continue
+    [ -n "$console" ] || { echo "NUnit.ConsoleRunner 3.16.3 is not restored"; failed=$((failed+1)); continue; }
+    xml="$out/$name.xml"
+    (cd "$dir/bin/Debug/net48" && mono "$console" "$asm.dll" --noheader --result="$xml" --work="$out") | grep -E "^(Test Count|  Failed|[0-9]+\) )" || true
+    p=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*'); f=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*')
+    [ -n "$p" ] || { echo "$name: no result"; f=1; p=0; }
+  else
+    log="$out/$name.log"
+    dotnet test "$proj" --no-build -nologo -v:q > "$log" 2>&1
+    grep -E "^(Passed!|Failed!)|^\s+Failed " "$log" || true
+    p=$(grep -oE "Passed: +[0-9]+" "$log" | grep -oE "[0-9]+" | paste -sd+ | bc); f=$(grep -oE "Failed: +[0-9]+" "$log" | grep -oE "[0-9]+" | paste -sd+ | bc)
+    [ -n "$p" ] || { cat "$log" | tail -20; p=0; f=1; }
+  fi
+  echo "$name: ${p:-0} passed, ${f:-0} failed"
+  passed=$((passed+${p:-0})); failed=$((failed+${f:-0}))
+done
+echo "$passed passed, $failed failed"
+[ "$failed" -eq 0 ]
