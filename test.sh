@@ -8,7 +8,7 @@ dotnet build Wawi.sln -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed
 console=$(ls ~/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe 2>/dev/null)
 passed=0; failed=0; out=$(mktemp -d)
 # A test project references NUnit; its target framework says how it runs.
-for proj in $(git ls-files '*.csproj' | xargs grep -l '"NUnit"'); do
+for proj in $(git ls-files --cached --others --exclude-standard '*.csproj' | xargs grep -l '"NUnit"'); do
   dir=$(dirname "$proj"); name=$(basename "$proj" .csproj)
   asm=$(sed -n 's:.*<AssemblyName>\(.*\)</AssemblyName>.*:\1:p' "$proj"); asm=${asm:-$name}
   if grep -q '<TargetFramework>net48<' "$proj"; then
