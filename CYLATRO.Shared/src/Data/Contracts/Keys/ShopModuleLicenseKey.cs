@@ -1,0 +1,27 @@
+using System.ComponentModel.DataAnnotations;
+using System.Runtime.Serialization;
+using CYLATRO.Shared.TransferObject.Identity;
+
+namespace CYLATRO.Data.Contracts.Keys
+{
+    /// <summary>
+    /// Key of a shop module licence.
+    /// </summary>
+    [DataContract]
+    public class ShopModuleLicenseKey : SimpleIdentityKey
+    {
+        public ShopModuleLicenseKey(int kShopModuleLicense)
+        {
+            this.kShopModuleLicense = kShopModuleLicense;
+        }
+
+        [Key]
+        [DataMember]
+        public int kShopModuleLicense { get; protected set; }
+
+        public override int GetIdentifier()
+        {
+            return this.kShopModuleLicense;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.ComponentModel.DataAnnotations;
+using System.Runtime.Serialization;
+using CYLATRO.Shared.TransferObject.Identity;
+
+namespace CYLATRO.Data.Contracts.Keys
+{
+    /// <summary>
+    /// Key of a tax rate.
+    /// </summary>
+    [DataContract]
+    public class SteuersatzKey : SimpleIdentityKey
+    {
+        public SteuersatzKey(int kSteuersatz)
+        {
+            this.kSteuersatz = kSteuersatz;
+        }
+
+        [Key]
+        [DataMember]
+        public int kSteuersatz { get; protected set; }
+
+        public override int GetIdentifier()
+        {
+            return this.kSteuersatz;
+        }
+    }
+}
