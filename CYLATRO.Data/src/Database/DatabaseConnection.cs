@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Dapper;
+using Microsoft.Data.SqlClient;
+
+namespace CYLATRO.Database
+{
+    /// <summary>
+    /// <see cref="IDatabaseConnection"/> on a <see cref="Microsoft.Data.SqlClient.SqlConnection"/>.
+    /// </summary>
+    public class DatabaseConnection : IDatabaseConnection
+    {
+        private readonly Shared _shared;
+        private readonly bool _ownsConnection;
+        private readonly bool _isBatch;
+        private readonly SqlTransaction _batchTransaction;
+        private bool _disposed;
+
+        /// <summary>What all views of one connection share.</summary>
+        private sealed class Shared
+        {
+            public SqlConnection Connection;
+            public SqlTransaction Transaction;
+            public bool Failed;
+
+            public SqlTransaction ActiveTransaction => Transaction?.Connection != null ? Transaction : null;
+        }
+
+        /// <param name="connection">The SQL Server connection; opened when first needed.</param>
+        /// <param name="ownsConnection">True: disposing this closes and disposes <paramref name="connection"/>.</param>
+        public DatabaseConnection(SqlConnection connection, bool ownsConnection)
+            : this(new Shared { Connection = connection ?? throw new ArgumentNullException(nameof(connection)) }, ownsConnection, false)
+        {
+        }
+
+        private DatabaseConnection(Shared shared, bool ownsConnection, bool isBatch)
+        {
+            _shared = shared;
+            _ownsConnection = ownsConnection;
+            _isBatch = isBatch;
+            if (isBatch && shared.ActiveTransaction == null)
+            {
+                Open();
+                _batchTransaction = shared.Transaction = shared.Connection.BeginTransaction();
+                shared.Failed = false;
+            }
+        }
+
+        public string ConnectionString => _shared.Connection.ConnectionString;
+
+        public SqlConnection SqlConnection
+        {
+            get
+            {
+                Open();
+                return _shared.Connection;
+            }
+        }
+
+        public void Open()
+        {
+            if (_shared.Connection.State != ConnectionState.Open)
+            {
+                _shared.Connection.Open();
+            }
+        }
+
+        public IEnumerable<T> Query<T>(string sql, object parameters = null, int? commandTimeout = null)
+        {
+            EntityMap.Register(typeof(T));
+            return Run(() => SqlConnection.Query<T>(sql, DatabaseParameters.From(parameters), _shared.ActiveTransaction, true, commandTimeout).ToList());
+        }
+
+        public IEnumerable<T> Query<T>(string sql, params object[] parameters) => Query<T>(sql, (object)parameters);
+
+        public int ExecuteNonQuery(string sql, object parameters = null, int? commandTimeout = null) =>
+            Run(() => SqlConnection.Execute(sql, DatabaseParameters.From(parameters), _shared.ActiveTransaction, commandTimeout));
+
+        public int ExecuteNonQuery(string sql, params object[] parameters) => ExecuteNonQuery(sql, (object)parameters);
+
+        public T ExecuteScalar<T>(string sql, object parameters = null, int? commandTimeout = null) =>
+            Run(() => SqlConnection.ExecuteScalar<T>(sql, DatabaseParameters.From(parameters), _shared.ActiveTransaction, commandTimeout));
+
+        public T ExecuteScalar<T>(string sql, params object[] parameters) => ExecuteScalar<T>(sql, (object)parameters);
+
+        public IDbTransaction BeginTransaction()
+        {
+            Open();
+            return _shared.Transaction = _shared.Connection.BeginTransaction();
+        }
+
+        public void ExecuteTransaction(Action action)
+        {
+            using (var batch = BeginBatch())
+            {
+                try
+                {
+                    action();
+                }
+                catch
+                {
+                    _shared.Failed = true;
+                    throw;
+                }
+            }
+        }
+
+        public IDatabaseConnection BeginBatch() => new DatabaseConnection(_shared, false, true);
+
+        public IDatabaseConnection GetBatch() => _shared.ActiveTransaction != null ? BeginSession() : BeginBatch();
+
+        public IDatabaseConnection BeginSession()
+        {
+            Open();
+            return new DatabaseConnection(_shared, false, false);
+        }
+
+        public SelectQuery<T> Select<T>() => new SelectQuery<T>(this);
+
+        public IList<T> FindAll<T>() => Select<T>().FindAll();
+
+        public IList<T> FindAllWhere<T>(string where, object parameters = null)
+        {
+            where = where.TrimStart();
+            if (where.StartsWith("WHERE ", StringComparison.OrdinalIgnoreCase))
+            {
+                where = where.Substring(6);
+            }
+
+            return Select<T>().Where(where, parameters).FindAll();
+        }
+
+        public void Create<T>(IEnumerable<T> entities)
+        {
+            var map = EntityMap.Get(typeof(T));
+            foreach (var entity in entities)
+            {
+                if (map.KeyIsGenerated)
+                {
+                    var key = ExecuteScalar<object>(map.InsertSql, entity);
+                    map.Key.SetValue(entity, Convert.ChangeType(key, Nullable.GetUnderlyingType(map.Key.PropertyType) ?? map.Key.PropertyType));
+                }
+                else
+                {
+                    ExecuteNonQuery(map.InsertSql, entity);
+                }
+            }
+        }
+
+        public void Update<T>(IEnumerable<T> entities)
+        {
+            var map = EntityMap.Get(typeof(T));
+            foreach (var entity in entities)
+            {
+                ExecuteNonQuery(map.UpdateSql, entity);
+            }
+        }
+
+        public void Delete<T>(IEnumerable<T> entities)
+        {
+            var map = EntityMap.Get(typeof(T));
+            foreach (var entity in entities)
+            {
+                ExecuteNonQuery(map.DeleteSql, entity);
+            }
+        }
+
+        public void CreateOrUpdate<T>(IEnumerable<T> entities)
+        {
+            var map = EntityMap.Get(typeof(T));
+            var list = entities.ToList();
+            Create(list.Where(e => map.IsNew(e)));
+            Update(list.Where(e => !map.IsNew(e)));
+        }
+
+        private TResult Run<TResult>(Func<TResult> statement)
+        {
+            try
+            {
+                return statement();
+            }
+            catch
+            {
+                _shared.Failed = true;
+                throw;
+            }
+        }
+
+        public void Dispose()
+        {
+            if (_disposed)
+            {
+                return;
+            }
+
+            _disposed = true;
+            if (_batchTransaction?.Connection != null)
+            {
+                if (_shared.Failed)
+                {
+                    _batchTransaction.Rollback();
+                }
+                else
+                {
+                    _batchTransaction.Commit();
+                }
+            }
+
+            _batchTransaction?.Dispose();
+            if (_ownsConnection)
+            {
+                _shared.Transaction?.Dispose();
+                _shared.Connection.Dispose();
+            }
+        }
+    }
+}
