@@ -3,7 +3,7 @@ namespace CYLATRO.Wawi.Delivery.Contracts.Exceptions.ContactPerson;
 /// <summary>
 /// Base for contact person errors. Its constants are the error codes and the keys of ErrorMessages.
 /// </summary>
-public class DeliveryContactPersonException : DeliveryException
+public partial class DeliveryContactPersonException : DeliveryException
 {
     public const string ContactPersonsDoNotExist = "CONTACTPERSONS_DO_NOT_EXIST";
     public const string ContactPersonsInvalid = "CONTACTPERSONS_INVALID";

@@ -4,7 +4,7 @@ namespace CYLATRO.Wawi.Delivery.Contracts.Exceptions.Package;
 /// Base for package errors. The constants are the error codes passed to the base constructor and
 /// the keys of ErrorMessages.
 /// </summary>
-public class DeliveryPackageException : DeliveryException
+public partial class DeliveryPackageException : DeliveryException
 {
     public const string PackagesDoNotExist = "PACKAGES_DO_NOT_EXIST";
     public const string PackagesNotIncluded = "PACKAGES_NOT_INCLUDED";

@@ -10,13 +10,4 @@ public interface IFreightShipmentConfig
     public string Product { get; }
 
     public string AdditionalServices { get; }
-
-    /// <summary>
-    /// True when at least one of the three texts holds a non-whitespace character; null, empty and
-    /// blank values all count as absent.
-    /// </summary>
-    public bool HasAnyValue()
-        => !string.IsNullOrWhiteSpace(this.Note)
-        || !string.IsNullOrWhiteSpace(this.Product)
-        || !string.IsNullOrWhiteSpace(this.AdditionalServices);
 }

@@ -1,0 +1,14 @@
+using System;
+
+namespace CYLATRO.Wawi.Delivery.Contracts.Exceptions.Picklist;
+
+public partial class DeliveryPicklistException
+{
+    /// <summary>
+    /// The text is the ErrorMessages entry of the code, or DefaultErrorMessage for a code without one.
+    /// </summary>
+    public DeliveryPicklistException(string errorCode, Exception? innerException = null)
+        : base(ErrorMessages.TryGetValue(errorCode, out var text) ? text : DefaultErrorMessage, errorCode, innerException: innerException)
+    {
+    }
+}
