@@ -10,16 +10,18 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts
     public enum CallResult
     {
         Success,
-        Failure
+        Failed,
+        ErrorInfoB2BNetwork
     }
 
     /// <summary>
-    /// Go is the default, so an unset Proceed lets the caller continue.
+    /// Proceed is the default, so an unset Proceed lets the caller continue.
     /// </summary>
     public enum CallProceed
     {
-        Go,
-        No
+        Proceed,
+        Stop,
+        Break
     }
 
 

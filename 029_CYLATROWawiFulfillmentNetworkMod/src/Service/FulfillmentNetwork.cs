@@ -122,7 +122,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
                         {
                             if (!t.IsFaulted)
                             {
-                                if (t.Result != null && t.Result.Result == CallResult.Ok)
+                                if (t.Result != null && t.Result.Result == CallResult.Success)
                                 {
                                     while (!_log4Jfn.IsEmpty)
                                     {
@@ -258,14 +258,14 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
             UpdateLog(task, fulfillmentNetworkApi);
             // The API's Online flag is set from the result of fetching tasks. Any result other
             // than Ok ends the method with false.
-            fulfillmentNetworkApi.Online = task.Result == CallResult.Ok;
+            fulfillmentNetworkApi.Online = task.Result == CallResult.Success;
 
             if (!fulfillmentNetworkApi.Online)
             {
                 return false;
             }
 
-            if (task.Result == CallResult.Ok)
+            if (task.Result == CallResult.Success)
             {
                 if (task.MerchantTasks != null)
                 {

@@ -5,8 +5,8 @@ using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.Response;
 namespace CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols
 {
     /// <summary>
-    /// Result and Proceed are independent, so a Failure can still say Go. Because of the enum
-    /// defaults, a fresh response reads as Success and Go.
+    /// Result and Proceed are independent, so a Failed can still say Proceed. Because of the enum
+    /// defaults, a fresh response reads as Success and Proceed.
     /// </summary>
     public interface IResponseBase
     {

@@ -21,7 +21,7 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols
     public class BusyWorkerResponse : WorkerResponse
     {
         /// <summary>
-        /// Result stays Success and Proceed stays Go; only the shown error text marks the worker as
+        /// Result stays Success and Proceed stays Proceed; only the shown error text marks the worker as
         /// busy.
         /// </summary>
         public BusyWorkerResponse()

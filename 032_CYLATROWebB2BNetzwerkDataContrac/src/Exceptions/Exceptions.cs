@@ -35,7 +35,9 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.Exceptions
         public enum ExceptionType
         {
             NoWMSProduct,
-            ProductsNotFound
+            ProductsNotFound,
+            NoStockProduct,
+            SubItemCouldNotUpload
         }
 
         public NoValidFulfillmentProductException(ExceptionType exceptionType)

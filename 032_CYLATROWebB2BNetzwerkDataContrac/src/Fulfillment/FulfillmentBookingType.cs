@@ -12,6 +12,6 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment
         Adjustment,
         Inventory,
         ConditionChange,
-        FullAdjustment
+        Zielbestandssetzung
     }
 }

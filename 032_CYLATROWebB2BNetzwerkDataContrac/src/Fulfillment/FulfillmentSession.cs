@@ -82,8 +82,6 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment
         {
             var logTranslation = new LogTranslation();
 
-            // A stored translation is returned as the same instance, so the formatting below
-            // writes into the shared dictionary entry.
             if (_translations.ContainsKey(logId))
             {
                 logTranslation = _translations[logId];
@@ -95,7 +93,11 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment
                 logTranslation.Title = "CYLATRO-Fulfillment Network";
                 OnMissingLogTranslationAction(logTranslation);
             }
-            
+
+            // The formatting below works on a copy, so a stored or recorded translation keeps its
+            // template.
+            logTranslation = new LogTranslation { Id = logTranslation.Id, LogId = logTranslation.LogId, Locale = logTranslation.Locale, Title = logTranslation.Title, Description = logTranslation.Description, IsNew = logTranslation.IsNew };
+
             // Formatting failures, such as placeholders without a matching parameter, are caught.
             // The parameters are then appended as plain text instead.
             try
@@ -118,11 +120,15 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment
 
         public Log.FulfillmentLogModelBase Log(Log.FulfillmentLogModelBase fulfillmentLogModel)
         {
+            if (fulfillmentLogModel == null)
+            {
+                return null;
+            }
+
             // Without a translation, the fallback text is the log id followed by one placeholder
-            // per parameter. For example, two parameters give "Id Parameter:{0},{1}". IndexOf
-            // returns the first match, so a repeated value repeats its index.
+            // per parameter. For example, two parameters give "Id Parameter:{0},{1}".
             var messageTemplate = fulfillmentLogModel.Parameter != null && fulfillmentLogModel.Parameter.Any() 
-                ? $"{fulfillmentLogModel.LogId} Parameter:{string.Join(",", fulfillmentLogModel.Parameter.Select(e => $"{{{fulfillmentLogModel.Parameter.IndexOf(e)}}}"))}" 
+                ? $"{fulfillmentLogModel.LogId} Parameter:{string.Join(",", fulfillmentLogModel.Parameter.Select((e, i) => $"{{{i}}}"))}" 
                 : fulfillmentLogModel.LogId;
             var parameter = new string[] { };
             if (fulfillmentLogModel.Parameter != null) { parameter = fulfillmentLogModel.Parameter.ToArray(); }
@@ -144,7 +150,7 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment
             // LogAction sees every entry, including debug ones. Only non-debug entries reach
             // Log4User.
             LogAction?.Invoke(fulfillmentLogModel);
-            if (fulfillmentLogModel != null && fulfillmentLogModel.LogLevel != CYLATRO.Shared.Logging.LogLevel.Debug)
+            if (fulfillmentLogModel.LogLevel != CYLATRO.Shared.Logging.LogLevel.Debug)
             {
                 Log4User.Add(fulfillmentLogModel);
             }

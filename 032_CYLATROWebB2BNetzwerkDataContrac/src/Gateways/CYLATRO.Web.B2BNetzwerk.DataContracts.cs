@@ -491,7 +491,7 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts
         /// This works like FulfillmentProductChunk.Chunks. The size is only checked when
         /// enumeration starts, and chunks must be read in order from the shared enumerator.
         /// </summary>
-        public static IEnumerable<IEnumerable<Product.Product>> Chunks(this IEnumerable<Product.Product> enumerable, int chunkSize)
+        public static IEnumerable<IEnumerable<TransferObjects.Product.B2BProductDto>> Chunks(this IEnumerable<TransferObjects.Product.B2BProductDto> enumerable, int chunkSize)
         {
             if (chunkSize < 1)
             {
@@ -517,7 +517,7 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts
             }
         }
 
-        static IEnumerable<Product.Product> GetChunk(this IEnumerator<Product.Product> e, Func<bool> innerMoveNext)
+        static IEnumerable<TransferObjects.Product.B2BProductDto> GetChunk(this IEnumerator<TransferObjects.Product.B2BProductDto> e, Func<bool> innerMoveNext)
         {
             do
             {

@@ -15,7 +15,7 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.Gateways
         /// Numbering starts at 1, so 0 is not a named member. A default value matches none of these
         /// tasks.
         /// </summary>
-        Task = 1,
+        QueryFulfillmentTasks = 1,
         SupplierOrder,
         StockAdjustment
     }

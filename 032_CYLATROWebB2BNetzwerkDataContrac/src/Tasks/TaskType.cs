@@ -9,39 +9,72 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.Tasks
     public enum TaskType
     {
         [Description("Lieferant und Kunde anlegen")]
-        Authorisation = 1,
+        NewFulfillmentSupplier = 1,
 
         [Description("CYLATRO-Fulfillment-Lager anlegen")]
-        SendWarehouse = 2,
+        NewWarehouse = 2,
 
         [Description("Bestände aktualisieren")]
         StockUpdate = 3,
 
         [Description("Lieferantenbestellung anlegen")]
-        Inbound = 4,
+        InboundCreated = 4,
 
         [Description("Bestellung anlegen")]
-        Outbound = 5,
+        FulfillmentWorkOrder = 5,
 
         [Description("Versanddaten importieren")]
-        DeliveryNote = 6,
+        DraderioDeliveryNotification = 6,
 
         [Description("Nachricht empfangen")]
-        Message = 7,
+        DraderioMessage = 7,
 
         [Description("Artikel anlegen")]
         Products = 8,
 
         [Description("Bestellung stornieren (Händler)")]
-        OutboundCanceled = 9,
+        DraderioCancelOrderByMerchant = 9,
 
         [Description("Bestellung stornieren (Fulfillment-Dienstleister)")]
-        OutboundCanceledByFulfiller = 10,
+        DraderioCancelOrderByFulfiller = 10,
+
+        [Description("Bestände abgleichen")]
+        MerchantStockAdjustment = 11,
+
+        [Description("Artikel abrufen")]
+        FulfillmentProductDetail = 12,
+
+        [Description("Bestellung senden")]
+        FulfillmentSendOrder = 13,
+
+        [Description("Lieferscheine senden")]
+        FulfillmentSendDeliveryNote = 14,
+
+        [Description("Bestellung stornieren")]
+        FulfillmentCancelOrder = 15,
+
+        [Description("Bestellung über die Nummer stornieren")]
+        FulfillmentCancelOrderNumber = 16,
+
+        [Description("Lager senden")]
+        FulfillmentSendWarehouse = 17,
+
+        [Description("Lieferantenbestellungen senden")]
+        FulfillmentSendSupplierOrder = 18,
+
+        [Description("Bestände senden")]
+        FulfillmentSendStockUpdate = 19,
+
+        [Description("Bestandsabgleich je Lieferant senden")]
+        FulfillmentSendFullStockUpdatePerSupplier = 20,
+
+        [Description("Lieferantenfreigabe entfernen")]
+        RemoveSupplierAuthorisation = 21,
 
         /// <summary>
-        /// Append new task kinds after the highest value, here 11.
+        /// Append new task kinds after the highest value, here 22.
         /// </summary>
-        [Description("Bestände abgleichen")]
-        StockAdjustment = 11
+        [Description("Ausgang bestätigen")]
+        ConfirmOutbound = 22
     }
 }

@@ -435,7 +435,7 @@ namespace CYLATRO.Domain.Wawi.Services.B2BNetzwerk
                     // Overwrites BookingType on the DTOs in place, so each one is sent as a
                     // merchant stock adjustment. No queue update follows, so the same current
                     // stock levels are sent on every call.
-                    fufillments.ForEach(f => f.BookingType = FulfillmentBookingType.MerchantStockAdjustment);
+                    fufillments.ForEach(f => f.BookingType = FulfillmentBookingType.Zielbestandssetzung);
                     stockUpdateList.Add(new StockUpdate
                     {
                         MerchantId = dtoItem.Key,
@@ -639,7 +639,7 @@ namespace CYLATRO.Domain.Wawi.Services.B2BNetzwerk
             // mapped bill of materials.
             if (newPartItemList.Count != newJfpids.Count)
             {
-                var logModelBase = new DbLogItem(LogLevel.Error, DbLogItem.MessageFromEnum.Api,
+                var logModelBase = new DbLogItem(LogLevel.Error, DbLogItem.MessageFromEnum.B2BAPI,
                                                          webApi2Client.SessionId);
                         logModelBase.AddMessage("Es konnten nicht alle Stücklisten-Komponenten angelegt werden.", true);
                 throw new NoValidFulfillmentProductException(NoValidFulfillmentProductException.ExceptionType.SubItemCouldNotUpload);
@@ -688,7 +688,7 @@ namespace CYLATRO.Domain.Wawi.Services.B2BNetzwerk
 
             if (newPartItemList.Count != newJfpids.Count)
             {
-                var logModelBase = new DbLogItem(LogLevel.Error, DbLogItem.MessageFromEnum.Api,
+                var logModelBase = new DbLogItem(LogLevel.Error, DbLogItem.MessageFromEnum.B2BAPI,
                                                  webApi2Client.SessionId);
                 logModelBase.AddMessage("Es konnten nicht alle Stücklisten-Komponenten angelegt werden.", true);
                 throw new NoValidFulfillmentProductException(NoValidFulfillmentProductException.ExceptionType.SubItemCouldNotUpload);

@@ -23,8 +23,11 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.Response
 
         public enum MessageFromEnum
         {
-            Server,
-            Wawi
+            Draderio,
+            Wawi,
+            B2BAPI,
+            Fulfiller,
+            QuadeDor
         }
 
         public MessageFromEnum MessageFrom { get; set; }

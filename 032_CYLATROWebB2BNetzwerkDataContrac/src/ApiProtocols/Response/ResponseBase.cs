@@ -19,7 +19,7 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.Response
         /// </summary>
         protected ResponseBase()
         {
-            this.Proceed = CallProceed.Go;
+            this.Proceed = CallProceed.Proceed;
             this.Result = CallResult.Success;
             this.ShowError = string.Empty;
             // Never null after construction, so entries can be added without a check.
