@@ -1,0 +1,6 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.KundenVerwaltung.ErweiterteSuche
+{
+    public class KundeErweiterteSucheFilterDto
+    {
+    }
+}

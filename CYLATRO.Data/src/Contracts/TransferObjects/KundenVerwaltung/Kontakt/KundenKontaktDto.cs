@@ -1,0 +1,6 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.KundenVerwaltung.Kontakt
+{
+    public class KundenKontaktDto
+    {
+    }
+}

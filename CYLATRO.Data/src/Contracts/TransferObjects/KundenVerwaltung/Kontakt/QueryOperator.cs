@@ -1,0 +1,8 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.KundenVerwaltung.Kontakt
+{
+    public enum QueryOperator
+    {
+        StringEquals,
+        StringContains
+    }
+}

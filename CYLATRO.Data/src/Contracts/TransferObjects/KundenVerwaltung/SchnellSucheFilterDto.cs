@@ -1,0 +1,6 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.KundenVerwaltung
+{
+    public class SchnellSucheFilterDto
+    {
+    }
+}
