@@ -851,7 +851,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
             {
                 // The status is raised before the request is sent. The returned task is not logged
                 // through UpdateLog.
-                ChangeStatus(FulfillmentNetworkStatus.NetworkSend);
+                ChangeStatus(FulfillmentNetworkStatus.CheckNetworkConnection);
                 return  _draderioSyncService.CheckNetworkConnection(factory.NetworkApi); 
             }
         }

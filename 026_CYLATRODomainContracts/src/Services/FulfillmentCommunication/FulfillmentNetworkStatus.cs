@@ -1,23 +1,23 @@
 namespace CYLATRO.Domain.Contracts.Services.FulfillmentCommunication
 {
     /// <summary>
-    /// Status values a sync run reports through StatusChanged; NoStatus is the default when nothing
+    /// Status values a sync run reports through StatusChanged; None is the default when nothing
     /// is running.
     /// </summary>
     public enum FulfillmentNetworkStatus
     {
-        NoStatus,
-        Ping,
+        None,
+        CheckNetworkConnection,
         GetTasks,
-        SearchProducts,
+        SearchProduct,
         CreateProducts,
-        SearchPartItems,
-        CreatePartItems,
+        DownloadItems,
+        DownloadSubItems,
         SendDeliveryNotes,
         SendStockUpdate,
         SendAllUnknownProducts,
         SendOpenInbounds,
-        SendProduct,
+        AddProduct,
         GetStock,
     }
 }

@@ -60,64 +60,64 @@ namespace CYLATRO.Domain.Wawi.Services.Artikel
 
             if (_artikelInfoDto.IstVarkombiKind)
             {
-                this.ArtikelTyp |= ArtikelTypFlag.IstVarKombiKind;
+                this.ArtikelTyp |= ArtikelTypFlag.VarkombiKind;
             }
 
             if (_artikelInfoDto.IstStuecklistenKomponente)
             {
-                this.ArtikelTyp |= ArtikelTypFlag.IstStuecklistenKomponente;
+                this.ArtikelTyp |= ArtikelTypFlag.StuecklistenKind;
             }
 
             if (_artikelInfoDto.HatTeilbarenBestand)
             {
-                this.ArtikelTyp |= ArtikelTypFlag.HatTeilbarenBestand;
+                this.ArtikelTyp |= ArtikelTypFlag.StueckzahlTeilbar;
             }
 
             if (_artikelInfoDto.IstKonfigurationsArtikel)
             {
-                this.ArtikelTyp |= ArtikelTypFlag.IstKonfigurationsArtikel;
+                this.ArtikelTyp |= ArtikelTypFlag.KonfigArtikelVater;
             }
 
             if (_artikelInfoDto.IstInKonfigurationEnthalten)
             {
-                this.ArtikelTyp |= ArtikelTypFlag.IstInKonfigurationEnthalten;
+                this.ArtikelTyp |= ArtikelTypFlag.KonfigArtikelKind;
             }
 
             if (_artikelInfoDto.IstVariationsKombiVater)
             {
-                this.ArtikelTyp |= ArtikelTypFlag.IstVarkombiVater;
+                this.ArtikelTyp |= ArtikelTypFlag.VarkombiVater;
             }
             
             // Only a strictly positive stock sets the flag; zero or negative stock leaves
-            // HatLagerbestand unset.
+            // MitLagerbestand unset.
             if (_artikelInfoDto.Lagerbestand > 0)
             {
-                this.ArtikelTyp |= ArtikelTypFlag.HatLagerbestand;
+                this.ArtikelTyp |= ArtikelTypFlag.MitLagerbestand;
             }
 
             if (_artikelInfoDto.IstSeriennummernArtikel)
             {
-                this.ArtikelTyp |= ArtikelTypFlag.IstSeriennummernArtikel;
+                this.ArtikelTyp |= ArtikelTypFlag.SeriennummerArtikel;
             }
 
             if (_artikelInfoDto.IstMhdArtikel)
             {
-                this.ArtikelTyp |= ArtikelTypFlag.IstMhdArtikel;
+                this.ArtikelTyp |= ArtikelTypFlag.Mhd;
             }
 
             if (_artikelInfoDto.IstChargenArtikel)
             {
-                this.ArtikelTyp |= ArtikelTypFlag.IstChargenArtikel;
+                this.ArtikelTyp |= ArtikelTypFlag.Charge;
             }
 
             if (_artikelInfoDto.HatVariationen)
             {
-                this.ArtikelTyp |= ArtikelTypFlag.IstVariationsArtikel;
+                this.ArtikelTyp |= ArtikelTypFlag.EinfacheVariation;
             }
 
             if (_artikelInfoDto.HatLagerbestandInVariationen)
             {
-                this.ArtikelTyp |= ArtikelTypFlag.HatLagerbestandInVariationen;
+                this.ArtikelTyp |= ArtikelTypFlag.LagerbestandInVariationen;
             }
         }
 

@@ -66,26 +66,26 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service.Artikeldetails
         {
             switch (fulfillmentNetworkStatus)
             {
-                case FulfillmentNetworkStatus.NoState:
+                case FulfillmentNetworkStatus.None:
                     DataSource.FulfillmentNetworkStatus = string.Empty;
                     break;
                 case FulfillmentNetworkStatus.CheckNetworkConnection:
                     DataSource.FulfillmentNetworkStatus = "Verbinde...";
                     break;
-                case FulfillmentNetworkStatus.FindFulfillmentProduct:
+                case FulfillmentNetworkStatus.SearchProduct:
                     DataSource.FulfillmentNetworkStatus = "Suche Artikel im CYLATRO-Fulfillment Network...";
                     break;
-                case FulfillmentNetworkStatus.AddFulfillmentProducts:
+                case FulfillmentNetworkStatus.AddProduct:
                     DataSource.FulfillmentNetworkStatus = "Erstelle Artikel...";
                     break;
-                case FulfillmentNetworkStatus.FindFulfillmentProductPartItems:
+                case FulfillmentNetworkStatus.DownloadItems:
                     DataSource.FulfillmentNetworkStatus = "Suche Stücklisten-Komponenten...";
                     break;
-                case FulfillmentNetworkStatus.AddFulfillmentProductPartItems:
+                case FulfillmentNetworkStatus.DownloadSubItems:
                     DataSource.FulfillmentNetworkStatus =
                         "Erstelle Stücklisten-Komponenten. Dieser Vorgang kann je nach Anzahl der Komponenten einige Minuten dauern.";
                     break;
-                case FulfillmentNetworkStatus.LoadCurrentStockResults:
+                case FulfillmentNetworkStatus.GetStock:
                     DataSource.FulfillmentNetworkStatus = "Übertrage Artikeldaten...";
                     break;
                 // Defined states without a case keep the current text. Only values outside the

@@ -9,9 +9,6 @@ namespace CYLATRO.Data.Contracts.Exceptions
     {
         public EntityNotFoundException(TKey key, string message) : base(message)
         {
-            Key = key;
         }
-
-        public TKey Key { get; }
     }
 }

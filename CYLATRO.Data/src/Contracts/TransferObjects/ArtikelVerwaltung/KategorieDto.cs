@@ -1,0 +1,6 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.ArtikelVerwaltung
+{
+    public class KategorieDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.ArtikelVerwaltung.Preis
+{
+    public class ArtikelAmazonPreisDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.Auftragsdetails
+{
+    public class LieferprioritaetDto
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.BenutzerEinstellungen
+{
+    public enum SuchfilterModus
+    {
+        Benutzer,
+        Application
+    }
+}

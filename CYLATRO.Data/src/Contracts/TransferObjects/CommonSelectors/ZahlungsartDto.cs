@@ -1,0 +1,6 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.CommonSelectors
+{
+    public class ZahlungsartDto
+    {
+    }
+}

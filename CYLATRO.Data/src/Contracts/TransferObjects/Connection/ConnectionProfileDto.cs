@@ -1,0 +1,6 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.Connection
+{
+    public class ConnectionProfileDto
+    {
+    }
+}

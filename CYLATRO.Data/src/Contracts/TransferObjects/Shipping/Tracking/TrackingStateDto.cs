@@ -1,0 +1,6 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.Shipping.Tracking
+{
+    public class TrackingStateDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.WMS.Mobile.Artikel
+{
+    public class MobileArtikelInventurDto
+    {
+    }
+}
