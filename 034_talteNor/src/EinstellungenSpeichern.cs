@@ -150,17 +150,17 @@ namespace talteNor
         private System.Windows.Forms.RichTextBox richTextBox1;
         #endregion
 
-        List<midaRioHeader> lEnabledHeaders = new List<midaRioHeader>();
+        List<cylatroListViewHeader> lEnabledHeaders = new List<cylatroListViewHeader>();
 
         private int nListViewID;
         private int nUserID;
         private string cRechnerName;
 
         #region Ctor.
-        public EinstellungenSpeichern(List<midaRioHeader> midaRioHeaders, int ListViewID, int UserID)
+        public EinstellungenSpeichern(List<cylatroListViewHeader> cylatroListViewHeaders, int ListViewID, int UserID)
         {
             this.InitializeComponent();
-            this.lEnabledHeaders = midaRioHeaders;
+            this.lEnabledHeaders = cylatroListViewHeaders;
             this.nUserID = UserID;
             this.nListViewID = ListViewID;
             // The machine name separates the "this user, this machine" layout from the other
@@ -254,11 +254,11 @@ namespace talteNor
                     "AND kBenutzer=" + nUserID.ToString() + " " +
                     "AND cRechnername='" + this.cRechnerName.Replace("'", "''") + "'");
 
-            midaRioHeaderCustom oCustomHeader;
+            cylatroListViewHeaderCustom oCustomHeader;
 
-            foreach (midaRioHeader oHeader in this.lEnabledHeaders)
+            foreach (cylatroListViewHeader oHeader in this.lEnabledHeaders)
             {
-                oCustomHeader = new midaRioHeaderCustom();
+                oCustomHeader = new cylatroListViewHeaderCustom();
                 oCustomHeader.set("nSort", oHeader.Sort);
                 oCustomHeader.set("nSize", oHeader.Size);
                 oCustomHeader.set("nHeaderID", oHeader.HeaderID);
@@ -284,11 +284,11 @@ namespace talteNor
                     "AND kBenutzer=" + nUserID.ToString() + " " +
                     "AND cRechnername='" + this.cRechnerName.Replace("'", "''") + "'");
 
-            midaRioHeaderCustom oCustomHeader;
+            cylatroListViewHeaderCustom oCustomHeader;
 
-            foreach (midaRioHeader oHeader in this.lEnabledHeaders)
+            foreach (cylatroListViewHeader oHeader in this.lEnabledHeaders)
             {
-                oCustomHeader = new midaRioHeaderCustom();
+                oCustomHeader = new cylatroListViewHeaderCustom();
                 oCustomHeader.set("nSort", oHeader.Sort);
                 oCustomHeader.set("nSize", oHeader.Size);
                 oCustomHeader.set("nHeaderID", oHeader.HeaderID);
@@ -309,11 +309,11 @@ namespace talteNor
                 "WHERE nListViewID=" + nListViewID.ToString() + " " +
                     "AND kBenutzer=" + nUserID.ToString() + " " +
                     "AND cRechnername='" + this.cRechnerName.Replace("'", "''") + "'");
-            midaRioHeaderCustom oCustomHeader;
+            cylatroListViewHeaderCustom oCustomHeader;
 
-            foreach (midaRioHeader oHeader in this.lEnabledHeaders)
+            foreach (cylatroListViewHeader oHeader in this.lEnabledHeaders)
             {
-                oCustomHeader = new midaRioHeaderCustom();
+                oCustomHeader = new cylatroListViewHeaderCustom();
                 oCustomHeader.set("nSort", oHeader.Sort);
                 oCustomHeader.set("nSize", oHeader.Size);
                 oCustomHeader.set("nHeaderID", oHeader.HeaderID);

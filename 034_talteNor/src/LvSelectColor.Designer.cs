@@ -20,8 +20,8 @@ namespace talteNor
             this.btnStandard = new System.Windows.Forms.Button();
             this.btnHelp = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
-            this.lvSubColors = new talteNor.midaRio();
-            this.lvSelectColors = new talteNor.midaRio();
+            this.lvSubColors = new talteNor.cylatroListView();
+            this.lvSelectColors = new talteNor.cylatroListView();
             this.SuspendLayout();
             // 
             // btnAbbrechen
@@ -159,10 +159,10 @@ namespace talteNor
             this.PerformLayout();
         }
 
-        private midaRio lvSelectColors;
+        private cylatroListView lvSelectColors;
         private System.Windows.Forms.Button btnAbbrechen;
         private System.Windows.Forms.Button btnOK;
-        private midaRio lvSubColors;
+        private cylatroListView lvSubColors;
         private System.Windows.Forms.Button btnStandard;
         private System.Windows.Forms.Button btnHelp;
         private System.Windows.Forms.Label label1;

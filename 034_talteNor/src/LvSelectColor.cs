@@ -12,12 +12,12 @@ namespace talteNor
     public partial class LvSelectColor : Form
     {
         private Color chosenColor;
-        private midaRio incListView;
+        private cylatroListView incListView;
         private ListViewItem editLVI;
 
-        private List<midaRioColor> lEnabledColors = new List<midaRioColor>();
-        private List<midaRioColor> lAvailableColors = new List<midaRioColor>();
-        private List<midaRioHeader> incHeaders = new List<midaRioHeader>();
+        private List<cylatroListViewColor> lEnabledColors = new List<cylatroListViewColor>();
+        private List<cylatroListViewColor> lAvailableColors = new List<cylatroListViewColor>();
+        private List<cylatroListViewHeader> incHeaders = new List<cylatroListViewHeader>();
 
         private List<StructsAndEnums.SaveForDBUpdate> lSaveDB = new List<StructsAndEnums.SaveForDBUpdate>();
         private int nListViewId = -1;
@@ -40,7 +40,7 @@ namespace talteNor
             }
         }
 
-        public LvSelectColor(midaRio incListView)
+        public LvSelectColor(cylatroListView incListView)
         {
             InitializeComponent();
             lvSelectColors.SubItemClicked += new SubItemEventHandler(lvSelectColors_SubItemClicked);
@@ -56,7 +56,7 @@ namespace talteNor
 
             lvSelectColors.ListViewID = 14;
             lvSelectColors.URLtoHelp = "http://wiki.vendor.example/index.php?title=1_Einrichtung_Amazon#Farben_einstellen";
-            List<midaRioHeader> lHeaders = new List<midaRioHeader>();
+            List<cylatroListViewHeader> lHeaders = new List<cylatroListViewHeader>();
             lvSelectColors.SettingsColumnAvailable = StructsAndEnums.SettingsColumn.Width;
             lvSelectColors.UseDatabase = false;
             lvSelectColors.addSQLPK("nHeaderId");
@@ -67,12 +67,12 @@ namespace talteNor
                                         #WHERE#
                                         #GROUPBY#");
             
-            midaRioHeader oHeader = new midaRioHeader(1, 0, "Spaltenname", "", 150);
+            cylatroListViewHeader oHeader = new cylatroListViewHeader(1, 0, "Spaltenname", "", 150);
             oHeader.Removable = false;
             oHeader.Sortable = false;
             oHeader.TextAlign = HorizontalAlignment.Left;
             lHeaders.Add(oHeader);
-            oHeader = new midaRioHeader(2, 1, "Farbname", "", 475);
+            oHeader = new cylatroListViewHeader(2, 1, "Farbname", "", 475);
             oHeader.Removable = false;
             oHeader.Sortable = false;
             oHeader.TextAlign = HorizontalAlignment.Left;
@@ -84,9 +84,9 @@ namespace talteNor
             cylatroDataRow oDataRow;
             cylatroDataCell oDataCell = new cylatroDataCell("");
             
-            List<midaRioHeader> lActiveHeaders = incListView.getEnabledHeaders();
+            List<cylatroListViewHeader> lActiveHeaders = incListView.getEnabledHeaders();
 
-            foreach (midaRioColor oColor in lEnabledColors)
+            foreach (cylatroListViewColor oColor in lEnabledColors)
             {
                 oDataRow = new cylatroDataRow();
 
@@ -98,7 +98,7 @@ namespace talteNor
                 {
                     String kolumnname = "";
 
-                    foreach (midaRioHeader header in lActiveHeaders)
+                    foreach (cylatroListViewHeader header in lActiveHeaders)
                     {
                         if (header.HeaderID == oColor.HeaderID)
                         {
@@ -121,7 +121,7 @@ namespace talteNor
             lvSelectColors.showHeaders();
             lvSubColors.ListViewID = 15;
             lvSelectColors.URLtoHelp = "http://wiki.vendor.example/index.php?title=1_Einrichtung_Amazon#Farben_einstellen";
-            lHeaders = new List<midaRioHeader>();
+            lHeaders = new List<cylatroListViewHeader>();
             lvSubColors.SettingsColumnAvailable = StructsAndEnums.SettingsColumn.Width;
             lvSubColors.UseDatabase = false;
             lvSubColors.addSQLPK("nHeaderId");
@@ -132,19 +132,19 @@ namespace talteNor
                                         #WHERE#
                                         #GROUPBY#");
 
-            oHeader = new midaRioHeader(1, 0, "Bedeutung", "", 450);
+            oHeader = new cylatroListViewHeader(1, 0, "Bedeutung", "", 450);
             oHeader.Removable = false;
             oHeader.Sortable = false;
             oHeader.TextAlign = HorizontalAlignment.Left;
             lHeaders.Add(oHeader);
-            oHeader = new midaRioHeader(2, 0, "Farbe", "", 175);
+            oHeader = new cylatroListViewHeader(2, 0, "Farbe", "", 175);
             oHeader.Removable = false;
             oHeader.Sortable = false;
             oHeader.TextAlign = HorizontalAlignment.Left;
             lHeaders.Add(oHeader);
 
             lvSubColors.setListViewHeader(lHeaders, 15);
-            lvSubColors.setListViewColors(new List<midaRioColor>());
+            lvSubColors.setListViewColors(new List<cylatroListViewColor>());
             lvSubColors.generateEnabledHeaders();
             lvSubColors.showHeaders();
         }
@@ -159,12 +159,12 @@ namespace talteNor
         {
             Debug.WriteLine("Item Clicked: " + e.Item + "SubITem: " + e.SubItem);
             this.editItemInListEnabledColors = lvSelectColors.SelectedIndices[0];
-            midaRioColor aktuelleFarbe = lEnabledColors[e.Item.Index];
+            cylatroListViewColor aktuelleFarbe = lEnabledColors[e.Item.Index];
             lvSubColors.clearDataRows();
             cylatroDataRow dataRow;
             cylatroDataCell dataCell;
 
-            foreach (midaRioSubColorObject oObject in aktuelleFarbe.lSubColors)
+            foreach (cylatroListViewSubColorObject oObject in aktuelleFarbe.lSubColors)
             {
                 dataRow = new cylatroDataRow();
                 dataCell = new cylatroDataCell(oObject.Beschreibung); //Bedeutung wird immer gezeigt
@@ -240,7 +240,7 @@ namespace talteNor
             SubItemEndEditingEventArgs args = new SubItemEndEditingEventArgs(editLVI, editSubItem, lvSubColors.ToString(), false);
 
             lvSelectColors.setSaveSubItemEventArgsWhileEditing(args);
-            midaRioHeader header = (midaRioHeader)lvSubColors.Columns[editSubItem].Tag;
+            cylatroListViewHeader header = (cylatroListViewHeader)lvSubColors.Columns[editSubItem].Tag;
 
             if(editItem == lvSubColors.SelectedIndices[0])
             {

@@ -162,9 +162,9 @@ namespace talteNor
                 {
                     // Filter items are checked first, and their ValueObject must be a
                     // cylatroObject.
-                    if (this.SelectedItem is midaRioEx.cylatroComboBoxFilterItem)
+                    if (this.SelectedItem is cylatroListViewEx.cylatroComboBoxFilterItem)
                     {
-                        return (cylatroObject)((midaRioEx.cylatroComboBoxFilterItem)this.SelectedItem).ValueObject;
+                        return (cylatroObject)((cylatroListViewEx.cylatroComboBoxFilterItem)this.SelectedItem).ValueObject;
                     }
                     else if(this.SelectedItem is cylatroComboBoxExtItem)
                     {

@@ -10,7 +10,7 @@ using System.IO;
 using lanvaFen.NET;
 using prireTec.classes.solsaTec;
 using lanvaFen.NET.TMS;
-using talteNor.midaRioEx;
+using talteNor.cylatroListViewEx;
 
 
 namespace talteNor
@@ -61,8 +61,8 @@ namespace talteNor
         private DataTable dtPreisAltKundengruppe;
         private DataTable dtShop;
 
-        midaRio lv;
-        midaRioEx.midaRioEx lvEx;
+        cylatroListView lv;
+        cylatroListViewEx.cylatroListViewEx lvEx;
 
         /// <summary>
         /// Amazon
@@ -288,7 +288,7 @@ namespace talteNor
             }
         }
 
-        public void init(cylatroComboBoxSelect select, midaRio lv, string cTable, string cColumn)
+        public void init(cylatroComboBoxSelect select, cylatroListView lv, string cTable, string cColumn)
         {
             init(select);
             PushSQLWhereIntoItems(cTable, cColumn, lv);
@@ -306,7 +306,7 @@ namespace talteNor
             }
         }
 
-        public void PushSQLWhereIntoItems(string cTable, string cColumn, midaRio lv)
+        public void PushSQLWhereIntoItems(string cTable, string cColumn, cylatroListView lv)
         {
             this.lv = lv;
             foreach (cylatroComboBoxItemAmazon item in Items)
@@ -371,7 +371,7 @@ namespace talteNor
             lv.addFilter(new cylatroFilter(this));
         }
 
-        public void PushSQLWhereIntoItems(string cTable, string cColumn, talteNor.midaRioEx.midaRioEx lvEx)
+        public void PushSQLWhereIntoItems(string cTable, string cColumn, talteNor.cylatroListViewEx.cylatroListViewEx lvEx)
         {
             this.lvEx = lvEx;
             foreach (cylatroComboBoxItemAmazon item in Items)
@@ -383,7 +383,7 @@ namespace talteNor
                     item.AddSQLWhere(cTable + "." + cColumn + "='" + (item.Value ?? "").Replace("'", "''") + "'");
                 }
             }
-            lvEx.addFilter(new talteNor.midaRioEx.midaRioExFilter("ComboBox Filter", this));
+            lvEx.addFilter(new talteNor.cylatroListViewEx.cylatroListViewExFilter("ComboBox Filter", this));
             // Each call attaches another handler, so repeated calls refresh lvEx once for each
             // attachment.
             this.SelectedIndexChanged += new System.EventHandler(this.cylatroComboBoxAmazon_SelectedIndexChanged);
@@ -1371,7 +1371,7 @@ WHERE nAktiv = 1");
 
         private void cylatroComboBoxAmazon_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Throws if no midaRioEx has been set, which only PushSQLWhereIntoItems with lvEx
+            // Throws if no cylatroListViewEx has been set, which only PushSQLWhereIntoItems with lvEx
             // does. That method is also the only place the handler is attached.
             lvEx.refreshData(false);
         }

@@ -62,11 +62,11 @@ namespace talteNor
                 foreColor = System.Drawing.Color.Black;
             }
 
-            if (this.Items[e.Index] is talteNor.midaRioEx.cylatroComboBoxFilterItem)
+            if (this.Items[e.Index] is talteNor.cylatroListViewEx.cylatroComboBoxFilterItem)
             {
                 try
                 {
-                    talteNor.midaRioEx.cylatroComboBoxFilterItem item = (talteNor.midaRioEx.cylatroComboBoxFilterItem)this.Items[e.Index];
+                    talteNor.cylatroListViewEx.cylatroComboBoxFilterItem item = (talteNor.cylatroListViewEx.cylatroComboBoxFilterItem)this.Items[e.Index];
                     e.Graphics.FillRectangle(new System.Drawing.SolidBrush(backColor), e.Bounds);
                     e.DrawFocusRectangle();
 

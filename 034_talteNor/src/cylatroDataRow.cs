@@ -71,11 +71,11 @@ namespace talteNor
         /// Erzeugt eine DataRow anhand einzelner Cells
         /// </summary>
         /// <param name="dbo">einzelne Felder</param>
-        public cylatroDataRow(DBObjekt dbo, List<midaRioHeader> lHeader)
+        public cylatroDataRow(DBObjekt dbo, List<cylatroListViewHeader> lHeader)
         {
             // One cell is added per header even when the field is missing. Empty strings keep the
             // columns aligned instead of shifting them.
-            foreach (midaRioHeader wth in lHeader)
+            foreach (cylatroListViewHeader wth in lHeader)
             {
                 string cValue = "";
 
@@ -93,10 +93,10 @@ namespace talteNor
         /// Erzeugt eine DataRow anhand eines cylatroObjects
         /// </summary>
         /// <param name="o"></param>
-        public cylatroDataRow(cylatroObject o, List<midaRioHeader> lHeader, List<midaRioColor> lColors)
+        public cylatroDataRow(cylatroObject o, List<cylatroListViewHeader> lHeader, List<cylatroListViewColor> lColors)
         {
             // Für jeden Header das Objekt "parsen", also den SQL String anhand des Objektes auflösen
-            foreach (midaRioHeader oHead in lHeader)
+            foreach (cylatroListViewHeader oHead in lHeader)
             {
                 // A null result becomes "" for the same column-alignment reason.
                 string cValue = o.get(oHead.SQL, true);
@@ -110,7 +110,7 @@ namespace talteNor
                 // Hier werden die Cells gefärbt
                 if (lColors != null)
                 {
-                    foreach (midaRioColor wtc in lColors)
+                    foreach (cylatroListViewColor wtc in lColors)
                     {
                         // Nur färben wenn der Color Eintrag nicht für die Zeile ist sondern für einen SubColoritem
                         if (wtc.HeaderID != oHead.HeaderID)
@@ -122,7 +122,7 @@ namespace talteNor
                         // not "03".
                         int nSelectID = o.evaluate(wtc.SQLSelect);
 
-                        foreach (midaRioSubColorObject wc in wtc.lSubColors)
+                        foreach (cylatroListViewSubColorObject wc in wtc.lSubColors)
                         {
                             if (nSelectID.ToString() == wc.Wert)
                             {
@@ -144,7 +144,7 @@ namespace talteNor
             // Loope alle ListViewColors durch (hauptsächlich für den einfachen Fall, wenn die Farbe für die ganze Zeile gilt)
             if (lColors != null)
             {
-                foreach (midaRioColor wtc in lColors)
+                foreach (cylatroListViewColor wtc in lColors)
                 {
                     // Nur färben wenn der Color Eintrag für die Zeile ist und nicht für einen SubColoritem
                     if (wtc.HeaderID != 0)
@@ -154,7 +154,7 @@ namespace talteNor
 
                     int nSelectID = o.evaluate(wtc.SQLSelect);
 
-                    foreach (midaRioSubColorObject wc in wtc.lSubColors)
+                    foreach (cylatroListViewSubColorObject wc in wtc.lSubColors)
                     {
                         if (nSelectID.ToString() == wc.Wert)
                         {
@@ -301,7 +301,7 @@ namespace talteNor
                 return oEnum.Value.ToString();
             }
 
-            // Passiert in der Regel wenn midaRio anstatt ein midaRioEx verwendet wird.
+            // Passiert in der Regel wenn cylatroListView anstatt ein cylatroListViewEx verwendet wird.
             return "";
         }
 

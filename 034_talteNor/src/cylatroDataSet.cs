@@ -20,7 +20,7 @@ namespace talteNor
         /// Keys follow list order from 0. The table is not cleared first, so entries with keys at
         /// or above lObject.Count keep their old rows.
         /// </summary>
-        public void fill(System.Collections.Generic.List<prireTec.cylatroObject> lObject, System.Collections.Generic.List<midaRioHeader> lHeader, System.Collections.Generic.List<midaRioColor> lColors)
+        public void fill(System.Collections.Generic.List<prireTec.cylatroObject> lObject, System.Collections.Generic.List<cylatroListViewHeader> lHeader, System.Collections.Generic.List<cylatroListViewColor> lColors)
         {
             int nRowNum = 0;
             foreach (prireTec.cylatroObject o in lObject)

@@ -252,9 +252,9 @@ namespace talteNor
                             DateTimePicker dtPick = (DateTimePicker)this.ctrl;
                             cValue = dtPick.Value.ToShortDateString();
                         }
-                        else if (this.ctrl is midaRio)
+                        else if (this.ctrl is cylatroListView)
                         {
-                            midaRio lv = (midaRio)this.ctrl;
+                            cylatroListView lv = (cylatroListView)this.ctrl;
 
                             if (lv.SelectedIndices.Count > 0)
                             {

@@ -39,7 +39,7 @@ namespace talteNor
         /// with 3 gives "nStatus = 3". oValue must not be null. The item is already in oComboBox
         /// when it is returned.
         /// </summary>
-        public static cylatroFilterComboBoxItem createFilterItem(String cName, object oValue, String cWhere, midaRioEx.midaRioExFilterComboBox oComboBox)
+        public static cylatroFilterComboBoxItem createFilterItem(String cName, object oValue, String cWhere, cylatroListViewEx.cylatroListViewExFilterComboBox oComboBox)
         {
             cylatroFilterComboBoxItem oItem = new cylatroFilterComboBoxItem(cName, oValue.ToString());
             oItem.AddSQLWhere(String.Format(cWhere, oValue.ToString()));

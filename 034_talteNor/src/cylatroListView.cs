@@ -19,28 +19,28 @@ namespace talteNor
     /// This class represents a customized ListView element, it has methods to handle with Database and to sort it.
     /// </summary>
     [ToolboxItem(false)]
-    public class midaRio : ListViewEx
+    public class cylatroListView : ListViewEx
     {
         /// <summary>
         /// All available headers for the listview.
         /// </summary>
-        private List<midaRioHeader> lAvailableHeaders = new List<midaRioHeader>();
+        private List<cylatroListViewHeader> lAvailableHeaders = new List<cylatroListViewHeader>();
         /// <summary>
         /// All enabled headers for the sqlhandler.
         /// </summary>
-        private List<midaRioHeader> lEnabledHeaders = new List<midaRioHeader>();
+        private List<cylatroListViewHeader> lEnabledHeaders = new List<cylatroListViewHeader>();
         /// <summary>
         /// All available ListViewColors for the listview.
         /// </summary>
-        private List<midaRioColor> lAvailableColors;
+        private List<cylatroListViewColor> lAvailableColors;
         /// <summary>
         /// All colors enabled for the sqlhandler.
         /// </summary>
-        private List<midaRioColor> lEnabledColors;
+        private List<cylatroListViewColor> lEnabledColors;
         /// <summary>
         /// All headers from the database.
         /// </summary>
-        private List<midaRioHeaderCustom> lHeaderCustoms = new List<midaRioHeaderCustom>();
+        private List<cylatroListViewHeaderCustom> lHeaderCustoms = new List<cylatroListViewHeaderCustom>();
         /// <summary>
         /// List of all cylatroObjects for the items in this ListView.
         /// </summary>
@@ -52,11 +52,11 @@ namespace talteNor
         /// <summary>
         /// All available summaries for the listview.
         /// </summary>
-        private List<midaRioSummary> lAvailableSummaries = new List<midaRioSummary>();
+        private List<cylatroListViewSummary> lAvailableSummaries = new List<cylatroListViewSummary>();
         /// <summary>
         /// All Summaries that will be shown at the bottom of the listview.
         /// </summary>
-        private List<midaRioSummary> lEnabledSummaries = new List<midaRioSummary>();
+        private List<cylatroListViewSummary> lEnabledSummaries = new List<cylatroListViewSummary>();
         /// <summary>
         /// Indices of the items that can not be edited.
         /// </summary>
@@ -118,7 +118,7 @@ namespace talteNor
         /// <summary>
         /// A contextmenu appearing for every listviewitem.
         /// </summary>
-        private ContextMenuStrip cmsMidaRio = new ContextMenuStrip();//one event handler is for all items
+        private ContextMenuStrip cmsCylatroListView = new ContextMenuStrip();//one event handler is for all items
         private Control ctrlSummaryControl;
         const int nSettingsColumnsWidth = 25;
         private bool ShiftKey = false;
@@ -165,7 +165,7 @@ namespace talteNor
         /// <summary>
         /// Creates the listview and wires up the editor controls.
         /// </summary>
-        public midaRio()
+        public cylatroListView()
         {
             this.oDataSet = new cylatroDataSet();
             this.DoubleBuffered = true;
@@ -177,7 +177,7 @@ namespace talteNor
             this.btnEditCell.DoubleClick += new EventHandler(this.btnEditCell_DoubleClick);
             this.cmsColumnSettings.ItemClicked += new ToolStripItemClickedEventHandler(this.cmsColumnSettings_ItemClicked);
             this.SubItemEndEditing += new SubItemEndEditingEventHandler(this.OnSubItemEndEditing);
-            this.MouseClick += new MouseEventHandler(this.midaRio_MouseClick);
+            this.MouseClick += new MouseEventHandler(this.cylatroListView_MouseClick);
             // Virtual mode means rows are never held in Items; OnRetrieveVirtualItem supplies them
             // through getLVI.
             this.VirtualMode = true;
@@ -191,7 +191,7 @@ namespace talteNor
         }
 
         public ContextMenuStrip GetContextMenuStrip()
-        { return this.cmsMidaRio; }
+        { return this.cmsCylatroListView; }
 
         public bool EditierbareTextBoxOhneEvent
         {
@@ -252,7 +252,7 @@ namespace talteNor
 
             if (STRG_Key && e.KeyCode == Keys.A)
             {
-                var lvSA = new midaRioSelectAll(this);
+                var lvSA = new cylatroListViewSelectAll(this);
                 lvSA.ShowDialog();
                 this.refreshData();
             }
@@ -403,7 +403,7 @@ namespace talteNor
                                         {
                                             if (this.lEnabledHeaders[i].EditableCell != null)
                                             {
-                                                if (this.lEnabledHeaders[i].EditableCell.ToString() == "talteNor.midaRioEditableCellTextBox")
+                                                if (this.lEnabledHeaders[i].EditableCell.ToString() == "talteNor.cylatroListViewEditableCellTextBox")
                                                     nextSubItem = i;
                                                 break;
                                             }
@@ -445,7 +445,7 @@ namespace talteNor
                                         {
                                             if (this.lEnabledHeaders[i].EditableCell != null)
                                             {
-                                                if (this.lEnabledHeaders[i].EditableCell.ToString() == "talteNor.midaRioEditableCellTextBox")
+                                                if (this.lEnabledHeaders[i].EditableCell.ToString() == "talteNor.cylatroListViewEditableCellTextBox")
                                                     nextSubItem = i;
                                                 break;
                                             }
@@ -481,7 +481,7 @@ namespace talteNor
             e.Handled = true;
         }
 
-        private void cmsMidaRio_Closed(object sender, ToolStripDropDownClosedEventArgs e)
+        private void cmsCylatroListView_Closed(object sender, ToolStripDropDownClosedEventArgs e)
         {
             if (this.ContextMenuStrip.Items.Count == 0) return;
             // The copy entry added on right-click is removed when the menu closes. It is
@@ -505,26 +505,26 @@ namespace talteNor
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            cmsMidaRio = new ContextMenuStrip(components);
+            cmsCylatroListView = new ContextMenuStrip(components);
             if (this.ContextMenuStrip == null)
-                this.ContextMenuStrip = this.cmsMidaRio;
+                this.ContextMenuStrip = this.cmsCylatroListView;
             else
-                this.cmsMidaRio = this.ContextMenuStrip;
+                this.cmsCylatroListView = this.ContextMenuStrip;
             base.SuspendLayout();
             //  
-            // cmsMidaRio  
+            // cmsCylatroListView  
             //  
-            this.cmsMidaRio.Name = "contextMenuStrip1";
-            cmsMidaRio.Size = new Size(61, 4);
-            this.cmsMidaRio.Closed += new ToolStripDropDownClosedEventHandler(this.cmsMidaRio_Closed);
-            this.cmsMidaRio.ItemClicked += new ToolStripItemClickedEventHandler(this.contextMenuStrip1_ItemClicked);
+            this.cmsCylatroListView.Name = "contextMenuStrip1";
+            cmsCylatroListView.Size = new Size(61, 4);
+            this.cmsCylatroListView.Closed += new ToolStripDropDownClosedEventHandler(this.cmsCylatroListView_Closed);
+            this.cmsCylatroListView.ItemClicked += new ToolStripItemClickedEventHandler(this.contextMenuStrip1_ItemClicked);
             //  
-            // midaRio  
+            // cylatroListView  
             //  
-            this.SubItemClicked += new SubItemEventHandler(this.midaRio_SubItemClicked);
+            this.SubItemClicked += new SubItemEventHandler(this.cylatroListView_SubItemClicked);
 
-            this.KeyPress += new KeyPressEventHandler(this.midaRio_KeyPress);
-            this.Leave += new EventHandler(this.midaRio_Leave);
+            this.KeyPress += new KeyPressEventHandler(this.cylatroListView_KeyPress);
+            this.Leave += new EventHandler(this.cylatroListView_Leave);
             base.ResumeLayout(false);
         }
 
@@ -548,14 +548,14 @@ namespace talteNor
         /// </summary>
         /// <param name="sender">Object out of the sender.</param>
         /// <param name="e">Special eventinformations about this event.</param>
-        private void midaRio_MouseClick(object sender, MouseEventArgs e)
+        private void cylatroListView_MouseClick(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)//Kontextmenü falls Rechtsklick auf ListViewItem.
             {
                 if (this.ContextMenuStrip == null)
                 {
                     this.ContextMenuStrip = new ContextMenuStrip();
-                    this.ContextMenuStrip.Closed += new ToolStripDropDownClosedEventHandler(this.cmsMidaRio_Closed);
+                    this.ContextMenuStrip.Closed += new ToolStripDropDownClosedEventHandler(this.cmsCylatroListView_Closed);
                 }
                 if (this.ContextMenuStrip.Enabled)
                 {
@@ -573,7 +573,7 @@ namespace talteNor
                             this.ContextMenuStrip.Items.Add(tsmiCopy);
                             // The handlers are added on every right-click, so the handlers run
                             // several times after repeated use.
-                            this.ContextMenuStrip.Closed += new ToolStripDropDownClosedEventHandler(this.cmsMidaRio_Closed);
+                            this.ContextMenuStrip.Closed += new ToolStripDropDownClosedEventHandler(this.cmsCylatroListView_Closed);
                             this.ContextMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(this.contextMenuStrip1_ItemClicked);
                         }
                     }
@@ -756,7 +756,7 @@ namespace talteNor
         /// Put additional data into the comboBox.
         /// </summary>
         /// <param name="oHeader">HeaderData.</param>
-        public void tagCbEditCell(midaRioHeader oHeader)
+        public void tagCbEditCell(cylatroListViewHeader oHeader)
         {
             this.cbEditCell.Tag = oHeader;
         }
@@ -791,7 +791,7 @@ namespace talteNor
         /// Add a possible column that can be selected out of the ListView Header.
         /// </summary>
         /// <param name="oHeader">Description for the additional column.</param>
-        public void add2Available(midaRioHeader oHeader)
+        public void add2Available(cylatroListViewHeader oHeader)
         {
             this.lAvailableHeaders.Add(oHeader);
         }
@@ -837,7 +837,7 @@ namespace talteNor
         /// Generates (in a list) the available colors that can be set in the ListView.
         /// </summary>
         /// <param name="lListViewColor">List of available listview colors.</param>
-        public void setListViewColors(List<midaRioColor> lListViewColor)
+        public void setListViewColors(List<cylatroListViewColor> lListViewColor)
         {
             this.lAvailableColors = lListViewColor;
             this.setListViewColors();
@@ -850,10 +850,10 @@ namespace talteNor
         { 
             if (this.lAvailableColors != null)
             {
-                this.lEnabledColors = new List<midaRioColor>();
-                foreach (var oLvColor in this.lAvailableColors) //midaRioColor
+                this.lEnabledColors = new List<cylatroListViewColor>();
+                foreach (var oLvColor in this.lAvailableColors) //cylatroListViewColor
                 {
-                    var oCopyColor = (midaRioColor)oLvColor.Clone();
+                    var oCopyColor = (cylatroListViewColor)oLvColor.Clone();
                     this.lEnabledColors.Add(oCopyColor); 
                 }
                 // Colours start as clones of the available ones. Saved RGB values then override
@@ -907,7 +907,7 @@ namespace talteNor
         /// </summary>
         /// <value>List of the enabled listview colors.</value>
         /// <returns>List of the enabled listview colors.</returns>
-        public List<midaRioColor> ColorsEnabled
+        public List<cylatroListViewColor> ColorsEnabled
         {
             get{ return this.lEnabledColors; }
             set{ this.lEnabledColors = value; }
@@ -936,7 +936,7 @@ namespace talteNor
         /// </summary>
         /// <param name="lListViewHeader">List of available ListViewHeader.</param>
         /// <param name="nListViewID">The listviewID of the current listview, that will be shown.</param>
-        public void setListViewHeader(List<midaRioHeader> lListViewHeader, int nListViewID)
+        public void setListViewHeader(List<cylatroListViewHeader> lListViewHeader, int nListViewID)
         {
             this.lAvailableHeaders = lListViewHeader;
             this.nListViewID = nListViewID;
@@ -946,7 +946,7 @@ namespace talteNor
         /// Sets the available summaries in our listview.
         /// </summary>
         /// <param name="lListViewSummary">List of informations pulled for the summary.</param>
-        public void setListViewSummary(List<midaRioSummary> lListViewSummary)
+        public void setListViewSummary(List<cylatroListViewSummary> lListViewSummary)
         {
             this.lAvailableSummaries = lListViewSummary;
             this.generateEnabledSummaries();
@@ -1004,7 +1004,7 @@ namespace talteNor
                     {
                         if (oHeaderAv.HeaderID == oHeaderCu.getInt("nHeaderID"))
                         {
-                            var oHeaderCopy = (midaRioHeader)oHeaderAv.Clone();
+                            var oHeaderCopy = (cylatroListViewHeader)oHeaderAv.Clone();
                             oHeaderCopy.orderBy = oHeaderCu.getOrderBy();
                             oHeaderCopy.Sort = oHeaderCu.getInt("nSort");
                             oHeaderCopy.Size = oHeaderCu.getInt("nSize");
@@ -1134,7 +1134,7 @@ namespace talteNor
         /// <summary>
         /// Shows the setting options in the listview. Values like Column visibility, width, ...
         /// </summary>
-        public void showColumnSettings(midaRio lvBestellungen)
+        public void showColumnSettings(cylatroListView lvBestellungen)
         {
             var iWidth = 0;
             foreach (ColumnHeader ch in this.Columns)
@@ -1182,22 +1182,22 @@ namespace talteNor
                                 WHERE nListViewID=" + nListViewID + @" 
                                     AND kBenutzer=" + nUserID + @" 
                                     AND cRechnername='" + Dns.GetHostName().Replace("'", "''") + @"'
-                                ORDER BY nSort", typeof(midaRioHeaderCustom));
+                                ORDER BY nSort", typeof(cylatroListViewHeaderCustom));
             if (oHeaderList.Count == 0)
             {
                 oHeaderList = DB.getAllObjects(@"SELECT * FROM pf_LVEinstellungen 
                                 WHERE nListViewID=" + nListViewID + @" 
                                     AND kBenutzer=" + nUserID + @"
                                     AND cRechnername =''
-                                ORDER BY nSort", typeof(midaRioHeaderCustom));
+                                ORDER BY nSort", typeof(cylatroListViewHeaderCustom));
                 if (oHeaderList.Count == 0)
                     oHeaderList = DB.getAllObjects(@"SELECT * FROM pf_LVEinstellungen 
                                 WHERE nListViewID=" + nListViewID + @" 
                                     AND kBenutzer=0 
                                     AND cRechnername =''
-                                ORDER BY nSort", typeof(midaRioHeaderCustom));
+                                ORDER BY nSort", typeof(cylatroListViewHeaderCustom));
             }
-            foreach (midaRioHeaderCustom oHeaderCustom in oHeaderList)
+            foreach (cylatroListViewHeaderCustom oHeaderCustom in oHeaderList)
             {
                 this.lHeaderCustoms.Add(oHeaderCustom);
             }
@@ -1227,7 +1227,7 @@ namespace talteNor
                     {
                         if (header.HeaderID == headercustom.getHeaderID())
                         {
-                            var header2 = (midaRioHeader)header.Clone();
+                            var header2 = (cylatroListViewHeader)header.Clone();
                             header2.Size = headercustom.getSize();
                             header2.Sort = headercustom.getSort();
                             header2.orderBy = headercustom.getOrderBy();
@@ -1355,7 +1355,7 @@ namespace talteNor
             this.lHeaderCustoms.Clear();
             foreach (var oHeader in this.lEnabledHeaders)
             {
-                var oHeaderCustom = new midaRioHeaderCustom();
+                var oHeaderCustom = new cylatroListViewHeaderCustom();
                 oHeaderCustom.set("nSort", oHeader.Sort);
                 oHeaderCustom.set("nSize", oHeader.Size);
                 oHeaderCustom.set("nHeaderID", oHeader.HeaderID);
@@ -1385,7 +1385,7 @@ namespace talteNor
                 {
                     if (header.StdOrderBy != OrderBy.SortierungNone)
                         header.orderBy = header.StdOrderBy;
-                    this.lEnabledHeaders.Add((midaRioHeader)header.Clone());
+                    this.lEnabledHeaders.Add((cylatroListViewHeader)header.Clone());
                 }
             }
         }
@@ -1520,7 +1520,7 @@ namespace talteNor
         private void setSQLSelect()
         {
             if (this.lEnabledColors == null)
-                this.lEnabledColors = new List<midaRioColor>();
+                this.lEnabledColors = new List<cylatroListViewColor>();
             this.oSQLHandler.setSelectSQL(this.getSQLSelect(), this.lEnabledHeaders.Count, this.lEnabledColors.Count);
         }
 
@@ -1664,24 +1664,24 @@ namespace talteNor
             this.oSQLHandler.fillDataSet(this.oDataSet, nIndexN, nIndexM);
         }
 
-        public List<midaRioHeader> getAvailableHeaders()
+        public List<cylatroListViewHeader> getAvailableHeaders()
         {
             return this.lAvailableHeaders;
         }
 
-        public List<midaRioHeader> getEnabledHeaders()
+        public List<cylatroListViewHeader> getEnabledHeaders()
         {
             return this.lEnabledHeaders;
         }
 
-        public List<midaRioHeaderCustom> getCustomHeaders()
+        public List<cylatroListViewHeaderCustom> getCustomHeaders()
         {
             return this.lHeaderCustoms;
         }
 
         private void sortEnabledHeaders()
         {
-            var lListViewHeader = new List<midaRioHeader>();
+            var lListViewHeader = new List<cylatroListViewHeader>();
             int iCount = this.lEnabledHeaders.Count;
             for (int i2 = 0; i2 < iCount; i2++)
             {
@@ -1859,7 +1859,7 @@ namespace talteNor
                         if (!bAdded)
                         {
                             //Falls Color.HeaderID auf einen Header geht, der nicht eingeschaltet ist, muss trotzdem ein DefaultMapping angelegt werden, damit keine andere Farbe angezeigt wird.
-                            this.oSQLHandler.addColorMapping(-1, new List<midaRioSubColorObject>());
+                            this.oSQLHandler.addColorMapping(-1, new List<cylatroListViewSubColorObject>());
                         }
                     }
                 }
@@ -2125,7 +2125,7 @@ namespace talteNor
 
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public List<midaRioHeader> HeadersAvailable
+        public List<cylatroListViewHeader> HeadersAvailable
         {
             get
             { return this.lAvailableHeaders; }
@@ -2179,7 +2179,7 @@ namespace talteNor
             set { this.bUseDatabase = value; }
         }
 
-        public List<midaRioColor> ColorsAvailable
+        public List<cylatroListViewColor> ColorsAvailable
         {
             get { return this.lAvailableColors; }
             set { this.lAvailableColors = value; }
@@ -2318,7 +2318,7 @@ namespace talteNor
                     // showHeaders renumbers it. The original is changed too, not only the clone.
                     oHeader.Sort = lEnabledHeaders.Count - 1;
                     oHeader.orderBy = OrderBy.SortierungNone;
-                    lEnabledHeaders.Add((midaRioHeader)oHeader.Clone());
+                    lEnabledHeaders.Add((cylatroListViewHeader)oHeader.Clone());
                 }
                 this.showHeaders();
                 this.oDataSet.clearDataRows();
@@ -2367,7 +2367,7 @@ namespace talteNor
                 this.STRG_Key = true;
             if (this.STRG_Key && e.KeyCode == Keys.A)
             {
-                var lvSA = new midaRioSelectAll(this);
+                var lvSA = new cylatroListViewSelectAll(this);
                 lvSA.ShowDialog();
                 this.refreshData();
             }
@@ -2416,7 +2416,7 @@ namespace talteNor
                 return;
             }
             base.OnColumnReordered(e);
-            var oHeader = (midaRioHeader)e.Header.Tag;
+            var oHeader = (cylatroListViewHeader)e.Header.Tag;
             // When a column moves left, every header between the new and old positions shifts one
             // place right. When it moves right, those headers shift one place left. The moved
             // header then takes the new index, so Sort stays a contiguous permutation.
@@ -2448,7 +2448,7 @@ namespace talteNor
                         }
                     }
                 }
-                var oHeaderx = (midaRioHeader)e.Header.Tag;
+                var oHeaderx = (cylatroListViewHeader)e.Header.Tag;
                 oHeaderx.Sort = e.NewDisplayIndex;
             }
         }
@@ -2469,7 +2469,7 @@ namespace talteNor
                 this.Sorting = (this.Sorting == SortOrder.Ascending) ? SortOrder.Descending : SortOrder.Ascending;
 
                 // Call the sort method to manually sort.
-                midaRioSort.SetSortIcons(this, ref prevSortedColumn, e.Column);
+                cylatroListViewSort.SetSortIcons(this, ref prevSortedColumn, e.Column);
             }
             base.OnColumnClick(e);
             int colDisplayIndex = base.Columns[e.Column].DisplayIndex;
@@ -2525,7 +2525,7 @@ namespace talteNor
             base.OnColumnWidthChanged(e);
             foreach (ColumnHeader ch in Columns)
             {
-                var myHeader = (midaRioHeader)ch.Tag;
+                var myHeader = (cylatroListViewHeader)ch.Tag;
                 if (myHeader != null)
                 {
                     myHeader.Size = ch.Width;
@@ -2561,7 +2561,7 @@ namespace talteNor
                 }
                 if (oHeader.Sort == iSort)
                 {
-                    if (oHeader.EditableCell is midaRioEditableCellTextBox)
+                    if (oHeader.EditableCell is cylatroListViewEditableCellTextBox)
                     {
                         cNewValue = this.getTbEditCell().Text;
                         cylatroDataRow oDataRow = (cylatroDataRow)lvi.Tag;
@@ -2580,11 +2580,11 @@ namespace talteNor
                         this.Refresh();
                         break;
                     }
-                    else if (oHeader.EditableCell is midaRioEditableCellTextBoxOhneSQL)
+                    else if (oHeader.EditableCell is cylatroListViewEditableCellTextBoxOhneSQL)
                     {
                         cNewValue = oHeader.EditableCell.validate(this.getTbEditCell().Text);
                     }
-                    else if (oHeader.EditableCell is midaRioEditableCellComboBox)
+                    else if (oHeader.EditableCell is cylatroListViewEditableCellComboBox)
                     {
                         var item = (cylatroComboBoxItem)this.cbEditCell.SelectedItem;
                         // With no combo selection, nothing is saved and the cell text is cleared.
@@ -2683,14 +2683,14 @@ namespace talteNor
                 if (oHeader.Sort == iSort && oHeader.EditableCell != null)
                 {
                     this.setEditing(true);
-                    if (oHeader.EditableCell is midaRioEditableCellTextBox || oHeader.EditableCell is midaRioEditableCellTextBoxOhneSQL)
+                    if (oHeader.EditableCell is cylatroListViewEditableCellTextBox || oHeader.EditableCell is cylatroListViewEditableCellTextBoxOhneSQL)
                     {
                         base.StartEditing(this.tbEditCell, e.Item, e.SubItem, false);
                     }
-                    else if (oHeader.EditableCell is midaRioEditableCellComboBox)
+                    else if (oHeader.EditableCell is cylatroListViewEditableCellComboBox)
                     {
                         this.clearEditCellComboBox();
-                        var editableCell = (midaRioEditableCellComboBox)oHeader.EditableCell;
+                        var editableCell = (cylatroListViewEditableCellComboBox)oHeader.EditableCell;
                         var cb = editableCell.getComboBox();
                         foreach (var cbi in cb.Items)
                         {
@@ -2699,7 +2699,7 @@ namespace talteNor
                         this.cbEditCell.DropDownStyle = ComboBoxStyle.DropDownList;
                         base.StartEditing(this.cbEditCell, e.Item, e.SubItem, false);
                     }
-                    else if (oHeader.EditableCell is midaRioEditableCellButton)
+                    else if (oHeader.EditableCell is cylatroListViewEditableCellButton)
                     {
                         base.StartEditing(this.btnEditCell, e.Item, e.SubItem, false);
                     }
@@ -2709,7 +2709,7 @@ namespace talteNor
             return false;
         }
 
-        private void midaRio_Leave(object sender, EventArgs e)
+        private void cylatroListView_Leave(object sender, EventArgs e)
         {
         }
 
@@ -2740,7 +2740,7 @@ namespace talteNor
             return lRows;
         }
 
-        private void midaRio_KeyPress(object sender, KeyPressEventArgs e)
+        private void cylatroListView_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Escape closes the whole top-level form.
             if (e.KeyChar == Convert.ToChar(Keys.Escape))
@@ -2773,7 +2773,7 @@ namespace talteNor
             base.WndProc(ref message);
         }
 
-        private void midaRio_SubItemClicked(object sender, SubItemEventArgs e)
+        private void cylatroListView_SubItemClicked(object sender, SubItemEventArgs e)
         {
             var oSubItemEndEditingEA = new SubItemEndEditingEventArgs(e.Item, e.SubItem, this.ToString(), false);
             this.setSaveSubItemEventArgsWhileEditing(oSubItemEndEditingEA);

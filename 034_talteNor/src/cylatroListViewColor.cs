@@ -7,16 +7,16 @@ namespace talteNor
     /// Colouring rule for a list header, holding the sub-colours that apply to it.
     /// </summary>
     [Serializable]
-    public class midaRioColor : ICloneable
+    public class cylatroListViewColor : ICloneable
     {
-        private List<midaRioSubColorObject> lSubColorObjects = new List<midaRioSubColorObject>();
+        private List<cylatroListViewSubColorObject> lSubColorObjects = new List<cylatroListViewSubColorObject>();
         private int nHeaderID = -1;
         private int nColorID = -1;
         private int nListViewID = -1;
         private string cSQLSelect = "";
         private string cName = "";
 
-        public midaRioColor(int nColorId, int nHeaderID, int nListViewID, string cName, string cSQLSelect)
+        public cylatroListViewColor(int nColorId, int nHeaderID, int nListViewID, string cName, string cSQLSelect)
         {
             this.nColorID = nColorId;
             this.nHeaderID = nHeaderID;
@@ -28,7 +28,7 @@ namespace talteNor
         /// <summary>
         /// This constructor leaves ColorID and the dravidor id at -1 and Name empty.
         /// </summary>
-        public midaRioColor(int nHeaderID, string cSQLSelect)
+        public cylatroListViewColor(int nHeaderID, string cSQLSelect)
         {
             this.nHeaderID = nHeaderID;
             this.cSQLSelect = cSQLSelect;
@@ -41,13 +41,13 @@ namespace talteNor
         /// </summary>
         public object Clone()
         {
-            midaRioColor oTempSelRowFormat = (midaRioColor)this.MemberwiseClone();
+            cylatroListViewColor oTempSelRowFormat = (cylatroListViewColor)this.MemberwiseClone();
             if (this.lSubColorObjects != null)
             {
-                oTempSelRowFormat.lSubColorObjects = new List<midaRioSubColorObject>(this.lSubColorObjects.Count);
-                foreach (midaRioSubColorObject oSubColor in this.lSubColorObjects)
+                oTempSelRowFormat.lSubColorObjects = new List<cylatroListViewSubColorObject>(this.lSubColorObjects.Count);
+                foreach (cylatroListViewSubColorObject oSubColor in this.lSubColorObjects)
                 {
-                    oTempSelRowFormat.lSubColorObjects.Add(oSubColor != null ? (midaRioSubColorObject)oSubColor.Clone() : null);
+                    oTempSelRowFormat.lSubColorObjects.Add(oSubColor != null ? (cylatroListViewSubColorObject)oSubColor.Clone() : null);
                 }
             }
 
@@ -104,7 +104,7 @@ namespace talteNor
             }
         }
 
-        public List<midaRioSubColorObject> lSubColors
+        public List<cylatroListViewSubColorObject> lSubColors
         {
             get
             {
@@ -123,7 +123,7 @@ namespace talteNor
         /// Entries are appended in order with no duplicate check, so the same sub-colour may appear
         /// twice.
         /// </summary>
-        public void addColor(midaRioSubColorObject oSubColor)
+        public void addColor(cylatroListViewSubColorObject oSubColor)
         {
             this.lSubColorObjects.Add(oSubColor);
         }

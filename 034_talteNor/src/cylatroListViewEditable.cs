@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace talteNor
 {
     [Serializable()]
-    public abstract class midaRioEditableCell : ICloneable
+    public abstract class cylatroListViewEditableCell : ICloneable
     {
         #region Felder
 
@@ -89,12 +89,12 @@ namespace talteNor
     }
 
     [Serializable()]
-    public class midaRioEditableCellTextBox : midaRioEditableCell
+    public class cylatroListViewEditableCellTextBox : cylatroListViewEditableCell
     {
 
         #region Konstruktoren
 
-        public midaRioEditableCellTextBox(string cTyp, string cValidation, int nMaxStringLength, Color cCellColor)
+        public cylatroListViewEditableCellTextBox(string cTyp, string cValidation, int nMaxStringLength, Color cCellColor)
         {
             this.CellColor = cCellColor;
             this.cTyp = cTyp;
@@ -189,12 +189,12 @@ namespace talteNor
     }
 
     [Serializable()]
-    public class midaRioEditableCellTextBoxOhneSQL : midaRioEditableCell
+    public class cylatroListViewEditableCellTextBoxOhneSQL : cylatroListViewEditableCell
     {
 
         #region Konstruktoren
 
-        public midaRioEditableCellTextBoxOhneSQL(string cTyp, string cValidation, int nMaxStringLength, Color cCellColor)
+        public cylatroListViewEditableCellTextBoxOhneSQL(string cTyp, string cValidation, int nMaxStringLength, Color cCellColor)
         {
             this.CellColor = cCellColor;
             this.cTyp = cTyp;
@@ -240,14 +240,14 @@ namespace talteNor
     }
 
     [Serializable()]
-    public class midaRioEditableCellButton : midaRioEditableCell
+    public class cylatroListViewEditableCellButton : cylatroListViewEditableCell
     {
         private Button btnEdit = new Button();
         private string cTyp;
         private int ListViewId;
         private int HeaderId;
       
-        public midaRioEditableCellButton(string cTyp, Color color, int ListViewId, int HeaderId)
+        public cylatroListViewEditableCellButton(string cTyp, Color color, int ListViewId, int HeaderId)
         {
             this.cTyp = cTyp;
             this.CellColor = color;
@@ -286,7 +286,7 @@ namespace talteNor
     }
 
     [Serializable()]
-    public class midaRioEditableCellComboBox : midaRioEditableCell
+    public class cylatroListViewEditableCellComboBox : cylatroListViewEditableCell
     {
         private SerializableComboBox cbEditable = new SerializableComboBox();
         private string cTyp;
@@ -297,7 +297,7 @@ namespace talteNor
 
         #region Konstruktoren
 
-        public midaRioEditableCellComboBox(string cTyp, string cValidation, int nMaxStringLength, Color cCellColor)
+        public cylatroListViewEditableCellComboBox(string cTyp, string cValidation, int nMaxStringLength, Color cCellColor)
         {
             this.CellColor = cCellColor;
             this.cTyp = cTyp;

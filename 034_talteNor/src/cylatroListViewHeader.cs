@@ -8,12 +8,12 @@ using mellaRel;
 namespace talteNor
 {
     /// <summary>
-    /// Column definition for midaRio lists: id, display order, width, SQL expression, visibility,
+    /// Column definition for cylatroListView lists: id, display order, width, SQL expression, visibility,
     /// default and current sort, alignment, rounding and an optional editable cell. [Serializable]
     /// lets Clone copy it through DataContractSerializer.
     /// </summary>
     [Serializable]
-    public class midaRioHeader : ICloneable
+    public class cylatroListViewHeader : ICloneable
     {
         private int             nHeaderID;
         /// <summary>
@@ -25,7 +25,7 @@ namespace talteNor
         private string          cName;
         private string          cSQL        = "";
         private HorizontalAlignment cTextAlign;
-        private midaRioHeaderValueMapping oListViewHeaderValueMapping;
+        private cylatroListViewHeaderValueMapping oListViewHeaderValueMapping;
         private bool            bStdVisible = true;
         /// <summary>
         /// nOrderBy is the current sort direction; nStdOrderBy is the default the column starts
@@ -42,7 +42,7 @@ namespace talteNor
         /// </summary>
         public bool             EditDataGridViewCell;
 
-        private midaRioEditableCell oListViewEditableCell;
+        private cylatroListViewEditableCell oListViewEditableCell;
         private bool sqlAggregation;
 
         /// <summary>
@@ -55,7 +55,7 @@ namespace talteNor
         /// Field initializers supply the defaults here: width 100, visible, sortable, removable, no
         /// sort.
         /// </summary>
-        public midaRioHeader()
+        public cylatroListViewHeader()
         {
             this.sRoundHeader.Round = false;
             this.sRoundHeader.AnzahlStellen = 0;
@@ -65,7 +65,7 @@ namespace talteNor
         /// Like the four-argument form, but it also sets EditDataGridViewCell. The column stays
         /// removable and sortable, with centered text.
         /// </summary>
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bDataGridEdit)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bDataGridEdit)
         {
             this.nHeaderID      = nHeaderID;
             this.nSort          = nSort;
@@ -81,7 +81,7 @@ namespace talteNor
             this.sRoundHeader.AnzahlStellen = 0;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL)
         {
             this.nHeaderID      = nHeaderID;
             this.nSort          = nSort;
@@ -100,7 +100,7 @@ namespace talteNor
         /// Rule across constructors: passing an explicit size without explicit flags makes the
         /// column neither removable nor sortable.
         /// </summary>
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, int nSize)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, int nSize)
         {
             this.nHeaderID      = nHeaderID;
             this.nSort          = nSort;
@@ -116,7 +116,7 @@ namespace talteNor
             this.sRoundHeader.AnzahlStellen = 0;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, int nSize, mellaRel.StructsAndEnums.RoundHeader sRoundHeader)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, int nSize, mellaRel.StructsAndEnums.RoundHeader sRoundHeader)
         {
             this.nHeaderID = nHeaderID;
             this.nSort = nSort;
@@ -131,7 +131,7 @@ namespace talteNor
             this.sRoundHeader = sRoundHeader;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, int nSize, OrderBy bStdOrderBy)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, int nSize, OrderBy bStdOrderBy)
         {
             this.nHeaderID      = nHeaderID;
             this.nSort          = nSort;
@@ -147,7 +147,7 @@ namespace talteNor
             this.sRoundHeader.AnzahlStellen = 0;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, int nSize, Boolean bRemovable, Boolean bSortable)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, int nSize, Boolean bRemovable, Boolean bSortable)
         {
             this.nHeaderID      = nHeaderID;
             this.nSort          = nSort;
@@ -163,7 +163,7 @@ namespace talteNor
             this.sRoundHeader.AnzahlStellen = 0;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, int nSize, Boolean bRemovable, Boolean bSortable, mellaRel.StructsAndEnums.RoundHeader incRoundHeader)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, int nSize, Boolean bRemovable, Boolean bSortable, mellaRel.StructsAndEnums.RoundHeader incRoundHeader)
         {
             this.nHeaderID      = nHeaderID;
             this.nSort          = nSort;
@@ -182,7 +182,7 @@ namespace talteNor
         /// Editable-cell columns built this way are fixed, neither removable nor sortable, unless
         /// the overload below receives the flags.
         /// </summary>
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, midaRioEditableCell oListViewEditableCell, int nSize) 
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, cylatroListViewEditableCell oListViewEditableCell, int nSize) 
         {
             this.nHeaderID      = nHeaderID;
             this.nSort          = nSort;
@@ -199,7 +199,7 @@ namespace talteNor
             this.sRoundHeader.AnzahlStellen = 0;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, midaRioEditableCell oListViewEditableCell, int nSize, Boolean bRemovable, Boolean bSortable)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, cylatroListViewEditableCell oListViewEditableCell, int nSize, Boolean bRemovable, Boolean bSortable)
         {
             this.nHeaderID      = nHeaderID;
             this.nSort          = nSort;
@@ -216,7 +216,7 @@ namespace talteNor
             this.sRoundHeader.AnzahlStellen = 0;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, midaRioEditableCell oListViewEditableCell, int nSize, Boolean bRemovable, Boolean bSortable, mellaRel.StructsAndEnums.RoundHeader incRoundHeader)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, cylatroListViewEditableCell oListViewEditableCell, int nSize, Boolean bRemovable, Boolean bSortable, mellaRel.StructsAndEnums.RoundHeader incRoundHeader)
         {
             this.nHeaderID = nHeaderID;
             this.nSort = nSort;
@@ -236,7 +236,7 @@ namespace talteNor
         /// Central constructor: every flag is explicit. The shorter overloads below chain here with
         /// removable and sortable true, width 100 and centered text.
         /// </summary>
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, Boolean bRemoveable, Boolean bSortable, int nSize, HorizontalAlignment cTextAlign)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, Boolean bRemoveable, Boolean bSortable, int nSize, HorizontalAlignment cTextAlign)
         {
             this.nHeaderID      = nHeaderID;
             this.nSort          = nSort;
@@ -252,7 +252,7 @@ namespace talteNor
             this.sRoundHeader.AnzahlStellen = 0;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, Boolean bRemoveable, Boolean bSortable, int nSize, HorizontalAlignment cTextAlign, mellaRel.StructsAndEnums.RoundHeader incRoundHeader)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, Boolean bRemoveable, Boolean bSortable, int nSize, HorizontalAlignment cTextAlign, mellaRel.StructsAndEnums.RoundHeader incRoundHeader)
         {
             this.nHeaderID = nHeaderID;
             this.nSort = nSort;
@@ -267,18 +267,18 @@ namespace talteNor
             this.sRoundHeader = incRoundHeader;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, true, true, 100, HorizontalAlignment.Center)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, true, true, 100, HorizontalAlignment.Center)
         {
             this.sRoundHeader.Round = false;
             this.sRoundHeader.AnzahlStellen = 0;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, mellaRel.StructsAndEnums.RoundHeader incRoundHeader) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, true, true, 100, HorizontalAlignment.Center)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, mellaRel.StructsAndEnums.RoundHeader incRoundHeader) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, true, true, 100, HorizontalAlignment.Center)
         {
             this.sRoundHeader = incRoundHeader;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, midaRioEditableCell oListViewEditableCell) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, true, true, 100, HorizontalAlignment.Center)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, cylatroListViewEditableCell oListViewEditableCell) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, true, true, 100, HorizontalAlignment.Center)
         {
             this.EditableCell = oListViewEditableCell;
             this.sRoundHeader.Round = false;
@@ -289,7 +289,7 @@ namespace talteNor
         /// Chains with removable false, then overwrites it with bRemovable, so only removability is
         /// caller-controlled; sortable stays true.
         /// </summary>
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, midaRioEditableCell oListViewEditableCell, Boolean bRemovable) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, false, true, 100, HorizontalAlignment.Center)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, cylatroListViewEditableCell oListViewEditableCell, Boolean bRemovable) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, false, true, 100, HorizontalAlignment.Center)
         {
             this.EditableCell = oListViewEditableCell;
             this.sRoundHeader.Round = false;
@@ -297,7 +297,7 @@ namespace talteNor
             this.bRemoveable = bRemovable;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, midaRioEditableCell oListViewEditableCell, mellaRel.StructsAndEnums.RoundHeader incRoundHeader) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, true, true, 100, HorizontalAlignment.Center)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, cylatroListViewEditableCell oListViewEditableCell, mellaRel.StructsAndEnums.RoundHeader incRoundHeader) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, true, true, 100, HorizontalAlignment.Center)
         {
             this.EditableCell = oListViewEditableCell;
             this.sRoundHeader = incRoundHeader;
@@ -307,20 +307,20 @@ namespace talteNor
         /// Marks the column's SQL as an aggregate expression; all other settings match the
         /// six-argument overload.
         /// </summary>
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, Boolean bAggregation) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, true, true, 100, HorizontalAlignment.Center)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, Boolean bAggregation) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, true, true, 100, HorizontalAlignment.Center)
         {
             this.SqlAggregation = bAggregation;
             this.sRoundHeader.Round = false;
             this.sRoundHeader.AnzahlStellen = 0;
         }
 
-        public midaRioHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, Boolean bAggregation, mellaRel.StructsAndEnums.RoundHeader incRoundHeader) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, true, true, 100, HorizontalAlignment.Center)
+        public cylatroListViewHeader(int nHeaderID, int nSort, String cName, string cSQL, Boolean bStdVisible, OrderBy bStdOrderBy, Boolean bAggregation, mellaRel.StructsAndEnums.RoundHeader incRoundHeader) : this(nHeaderID, nSort, cName, cSQL, bStdVisible, bStdOrderBy, true, true, 100, HorizontalAlignment.Center)
         {
             this.SqlAggregation = bAggregation;
             this.sRoundHeader = incRoundHeader;
         }
 
-        public midaRioEditableCell EditableCell
+        public cylatroListViewEditableCell EditableCell
         {
             get
             {
@@ -432,7 +432,7 @@ namespace talteNor
             }
         }
 
-        public midaRioHeaderValueMapping ValueMappings    
+        public cylatroListViewHeaderValueMapping ValueMappings    
         {
             get
             {
@@ -537,7 +537,7 @@ namespace talteNor
         {
             Object Kopie = null;
             MemoryStream MH_Stream = new MemoryStream();
-            DataContractSerializer bF = new DataContractSerializer(typeof(midaRioHeader));
+            DataContractSerializer bF = new DataContractSerializer(typeof(cylatroListViewHeader));
             try
             {
                 bF.WriteObject(MH_Stream, this);

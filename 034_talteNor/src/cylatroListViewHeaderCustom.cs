@@ -6,9 +6,9 @@ using prireTec.classes.Models;
 namespace talteNor
 {
   /// <summary>
-  /// Tabelle midaRioHeaderCustom
+  /// Tabelle cylatroListViewHeaderCustom
   /// </summary>
-  public class midaRioHeaderCustom : DBObjekt
+  public class cylatroListViewHeaderCustom : DBObjekt
 	{
 		
 		#region Konstruktor
@@ -16,7 +16,7 @@ namespace talteNor
 		/// <summary>
 		/// Konstruktor direkt mit Tabellen anlegen
 		/// </summary>
-		public midaRioHeaderCustom() : base()
+		public cylatroListViewHeaderCustom() : base()
 		{
       // Columns are added in this order with their SQL types; getInt and set reach them by name.
       this.Table = "pf_LVEinstellungen";

@@ -4,7 +4,7 @@ using System.Collections;
 namespace talteNor
 {
     [Serializable]
-    public class midaRioHeaderValueMapping : ICloneable
+    public class cylatroListViewHeaderValueMapping : ICloneable
     {
         #region private Member
         private Hashtable htValues = new Hashtable();
@@ -44,7 +44,7 @@ namespace talteNor
         #region Clone Methods
         public object Clone()
         {
-            midaRioHeaderValueMapping obj = (midaRioHeaderValueMapping)this.MemberwiseClone();
+            cylatroListViewHeaderValueMapping obj = (cylatroListViewHeaderValueMapping)this.MemberwiseClone();
             // The clone gets its own table, so keys added to either copy do not show up in the
             // other.
             obj.htValues = (this.htValues != null) ? (Hashtable)this.htValues.Clone() : null;

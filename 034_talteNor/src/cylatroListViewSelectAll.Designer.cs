@@ -1,6 +1,6 @@
 namespace talteNor
 {
-    partial class midaRioSelectAll
+    partial class cylatroListViewSelectAll
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -46,7 +46,7 @@ namespace talteNor
             this.btnAbbrechen.UseVisualStyleBackColor = true;
             this.btnAbbrechen.Click += new System.EventHandler(this.btnAbbrechen_Click);
             // 
-            // midaRioSelectAll
+            // cylatroListViewSelectAll
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -56,11 +56,11 @@ namespace talteNor
             this.Controls.Add(this.lblUeberschrift);
             this.MaximumSize = new System.Drawing.Size(332, 126);
             this.MinimumSize = new System.Drawing.Size(332, 126);
-            this.Name = "midaRioSelectAll";
+            this.Name = "cylatroListViewSelectAll";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Hole Datensätze aus DB";
-            this.Shown += new System.EventHandler(this.midaRioSelectAll_Shown);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.midaRioSelectAll_KeyPress);
+            this.Shown += new System.EventHandler(this.cylatroListViewSelectAll_Shown);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cylatroListViewSelectAll_KeyPress);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

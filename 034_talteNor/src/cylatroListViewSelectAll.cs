@@ -3,16 +3,16 @@ using System.Windows.Forms;
 
 namespace talteNor
 {
-    public partial class midaRioSelectAll : privaNix.cylatroDialog
+    public partial class cylatroListViewSelectAll : privaNix.cylatroDialog
     {
-        midaRio oListView;
+        cylatroListView oListView;
         System.ComponentModel.BackgroundWorker oBgWorker;
 
         /// <summary>
         /// Sets VisibleRows to the full item count while the dialog runs; the completion handler
         /// resets it to 60.
         /// </summary>
-        public midaRioSelectAll(midaRio incListView)
+        public cylatroListViewSelectAll(cylatroListView incListView)
         {
             InitializeComponent();
 
@@ -72,7 +72,7 @@ namespace talteNor
         /// thread selects it. Cancellation is checked before every row, so at most the row in
         /// progress finishes after a cancel.
         /// </summary>
-        void selectiereAlleDatensätze(midaRio oListView, System.ComponentModel.DoWorkEventArgs e)
+        void selectiereAlleDatensätze(cylatroListView oListView, System.ComponentModel.DoWorkEventArgs e)
         {
             for (int nI = 0; nI < oListView.Items.Count; nI++)
             {
@@ -91,7 +91,7 @@ namespace talteNor
         /// The worker starts only once the dialog is visible, so progress updates have a shown form
         /// to draw on.
         /// </summary>
-        void midaRioSelectAll_Shown(object sender, System.EventArgs e)
+        void cylatroListViewSelectAll_Shown(object sender, System.EventArgs e)
         {
             oBgWorker.RunWorkerAsync();
         }
@@ -106,7 +106,7 @@ namespace talteNor
             this.Close();
         }
 
-        void midaRioSelectAll_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
+        void cylatroListViewSelectAll_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             if (e.KeyChar == Convert.ToChar(Keys.Escape))
             {

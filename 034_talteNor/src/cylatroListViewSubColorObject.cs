@@ -7,7 +7,7 @@ namespace talteNor
     /// One colour of a colouring rule, paired with a value and a description.
     /// </summary>
     [Serializable]
-    public class midaRioSubColorObject : ICloneable
+    public class cylatroListViewSubColorObject : ICloneable
     {
         private Color oColor;
         private int nSubColorId;
@@ -17,7 +17,7 @@ namespace talteNor
         /// <summary>
         /// Constructor For Designer
         /// </summary>
-        public midaRioSubColorObject()
+        public cylatroListViewSubColorObject()
         {
         }
 
@@ -28,7 +28,7 @@ namespace talteNor
         /// <param name="color"></param>
         /// <param name="Wert"></param>
         /// <param name="Beschreibung"></param>
-        public midaRioSubColorObject(int SubColorID, Color color, string Wert, string Beschreibung)
+        public cylatroListViewSubColorObject(int SubColorID, Color color, string Wert, string Beschreibung)
         {
             this.nSubColorId = SubColorID;
             this.oColor = color;

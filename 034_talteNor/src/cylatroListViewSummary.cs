@@ -5,7 +5,7 @@ namespace talteNor
     /// <summary>
     /// Klasse zur Abbildung von eigenen Synthesespalten im ListView
     /// </summary>
-    public class midaRioSummary : DBObjekt
+    public class cylatroListViewSummary : DBObjekt
     {
         /// <summary>
         /// The display text, both selects and both flags live only in these fields, not in the
@@ -29,7 +29,7 @@ namespace talteNor
         /// <param name="cSQLInnerSelect">Der SQL-Select? der abfragt welche Werte Abgefragt werden sollen</param>
         /// <param name="cSQLOuterSelect">Der SQL-Select? der dann in der Rechnung weiterverarbeitet wird</param>
         /// <param name="bStdVisible">Bool ob das Summenfeld Standartmäßig angezeigt wird</param>
-        public midaRioSummary(int nSummaryID,string cAnzeige, string cSQLInnerSelect, string cSQLOuterSelect, bool bStdVisible)
+        public cylatroListViewSummary(int nSummaryID,string cAnzeige, string cSQLInnerSelect, string cSQLOuterSelect, bool bStdVisible)
             :this(nSummaryID, cAnzeige, cSQLInnerSelect, cSQLOuterSelect, bStdVisible, true)
         {
         }
@@ -43,7 +43,7 @@ namespace talteNor
         /// <param name="cSQLOuterSelect">Der SQL-Select? der dann in der Rechnung weiterverarbeitet wird</param>
         /// <param name="bStdVisible">Bool ob das Summenfeld Standartmäßig angezeigt wird</param>
         /// <param name="bAggregation">Bool ob eine Aggregation für die Spalte durchgeführt wird</param>
-        public midaRioSummary(int nSummaryID, string cAnzeige, string cSQLInnerSelect, string cSQLOuterSelect, bool bStdVisible, bool bAggregation)
+        public cylatroListViewSummary(int nSummaryID, string cAnzeige, string cSQLInnerSelect, string cSQLOuterSelect, bool bStdVisible, bool bAggregation)
         {
             // This declares the four pf_LVSummary columns. kBenutzer, nListViewID and cRechnername
             // get no value in this class.

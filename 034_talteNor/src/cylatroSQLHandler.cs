@@ -420,10 +420,10 @@ namespace talteNor
         /// </summary>
         /// <param name="nSort"></param>
         /// <param name="lSubColors"></param>
-        public void addColorMapping(int nSort, List<midaRioSubColorObject> lSubColors)
+        public void addColorMapping(int nSort, List<cylatroListViewSubColorObject> lSubColors)
         {
             Dictionary<string, Color> dSubColors = new Dictionary<string, Color>();
-            foreach(midaRioSubColorObject obj in lSubColors)
+            foreach(cylatroListViewSubColorObject obj in lSubColors)
             {
                 dSubColors.Add(obj.Wert, obj.color);
             }

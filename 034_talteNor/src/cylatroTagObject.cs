@@ -8,7 +8,7 @@ namespace talteNor
     public class cylatroTagObject
     {
         private string cName;
-        private midaRioHeader oHeader;
+        private cylatroListViewHeader oHeader;
 
         /// <summary>
         /// Erstellt ein neues cylatroTagObject
@@ -29,7 +29,7 @@ namespace talteNor
         /// <summary>
         /// Gibt den Header der Tag-Anzeige zurück / setzt diesen
         /// </summary>
-        public midaRioHeader Header
+        public cylatroListViewHeader Header
         {
             get { return oHeader; }
             set { oHeader = value; }

@@ -4,14 +4,14 @@ using System.Windows.Forms;
 using privaNix;
 using System.Drawing;
 using lanvaFen;
-using talteNor.midaRioEx;
+using talteNor.cylatroListViewEx;
 
 namespace talteNor
 {
     /// <summary>
     /// Search box for list screens. The initial value doubles as a gray placeholder, the right-hand
     /// button switches between search and clear icons, and Enter or leaving the field refreshes the
-    /// linked midaRioEx list.
+    /// linked cylatroListViewEx list.
     /// </summary>
     public class cylatroTextBox  : TextBox
     {
@@ -26,7 +26,7 @@ namespace talteNor
         private Button          btnClear;
         private bool            bNumeric;
         private cylatroFilter       oFilter;
-        private midaRioEx.midaRioEx lvEx;
+        private cylatroListViewEx.cylatroListViewEx lvEx;
         private Boolean         bValidationSuccessful;
         public string           cParsedValue { get; private set; }
         private string          cLetzteSuche;
@@ -116,7 +116,7 @@ namespace talteNor
             }
         }
 
-        public midaRioEx.midaRioEx midaRioEx
+        public cylatroListViewEx.cylatroListViewEx cylatroListViewEx
         {
             get
             {
@@ -495,18 +495,18 @@ namespace talteNor
                     // control order ends up focused.
                     foreach (Control c in NextControl.Controls)
                     {
-                        if (c is midaRio)
+                        if (c is cylatroListView)
                         {
-                            midaRio x = (midaRio)c;
+                            cylatroListView x = (cylatroListView)c;
                             x.Select();
                         }
-                        else if (c is midaRioEx.midaRioEx)
+                        else if (c is cylatroListViewEx.cylatroListViewEx)
                         {
-                            midaRioEx.midaRioEx x = (midaRioEx.midaRioEx)c;
+                            cylatroListViewEx.cylatroListViewEx x = (cylatroListViewEx.cylatroListViewEx)c;
                             x.Select();
 
                             // ValueChanged records the text on its first true read, so with
-                            // several midaRioEx siblings only the first refreshes, unless the
+                            // several cylatroListViewEx siblings only the first refreshes, unless the
                             // empty-enter rule applies.
                             if (ValueChanged || (bExecuteSQLOnEmptyEnter && string.IsNullOrWhiteSpace(this.Text)))
                             {

@@ -5,12 +5,12 @@ namespace talteNor
         private int nListViewID;
         private string cRechnerName;
         private int nUserID;
-        private System.Collections.Generic.List<midaRioSummary> lListViewSummary;
+        private System.Collections.Generic.List<cylatroListViewSummary> lListViewSummary;
         /// <summary>
         /// Lists every summary of the dravidor as a checkbox. The checks show what was saved
         /// before, or the defaults when nothing is saved yet.
         /// </summary>
-        public LvZusammenfassung(System.Collections.Generic.List<midaRioSummary> lListViewSummary, int nListViewID)
+        public LvZusammenfassung(System.Collections.Generic.List<cylatroListViewSummary> lListViewSummary, int nListViewID)
         {
             this.InitializeComponent();
             this.nListViewID = nListViewID;
@@ -32,7 +32,7 @@ namespace talteNor
                 summaryids.Add(_id);
             }
 
-            foreach (midaRioSummary s in lListViewSummary)
+            foreach (cylatroListViewSummary s in lListViewSummary)
             {
                 System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(s.Anzeige);
                 // Once any row is saved for the dravidor, only the saved IDs are checked and
@@ -52,7 +52,7 @@ namespace talteNor
                     }
                 }
 
-                // The save handler casts Tag back to midaRioSummary, so Tag must always hold one.
+                // The save handler casts Tag back to cylatroListViewSummary, so Tag must always hold one.
                 item.Tag = s;
                 this.lvSummary.Items.Add(item);
             }
@@ -89,7 +89,7 @@ namespace talteNor
 
                 foreach (System.Windows.Forms.ListViewItem item in lvSummary.CheckedItems)
                 {
-                    midaRioSummary s = (midaRioSummary)item.Tag;
+                    cylatroListViewSummary s = (cylatroListViewSummary)item.Tag;
                     // The same summary object is refilled with the scope's key values before each
                     // insert.
                     s.set("nListViewID", this.nListViewID.ToString());
@@ -109,7 +109,7 @@ namespace talteNor
 
                 foreach (System.Windows.Forms.ListViewItem item in lvSummary.CheckedItems)
                 {
-                    midaRioSummary s = (midaRioSummary)item.Tag;
+                    cylatroListViewSummary s = (cylatroListViewSummary)item.Tag;
                     s.set("nListViewID", this.nListViewID.ToString());
                     s.set("kBenutzer", this.nUserID.ToString());
                     s.set("cRechnername", "");
@@ -127,7 +127,7 @@ namespace talteNor
 
                 foreach (System.Windows.Forms.ListViewItem item in lvSummary.CheckedItems)
                 {
-                    midaRioSummary s = (midaRioSummary)item.Tag;
+                    cylatroListViewSummary s = (cylatroListViewSummary)item.Tag;
                     s.set("nListViewID", this.nListViewID.ToString());
                     s.set("kBenutzer", this.nUserID.ToString());
                     s.set("cRechnername", this.cRechnerName);

@@ -16,9 +16,9 @@ namespace talteNor.Amazon
         private List<cylatroObject> lObject = new List<cylatroObject>();
         private cylatroDataSet oDataSet = new cylatroDataSet();
         private cylatroSQLHandler oSQLHandler = new cylatroSQLHandler();
-        private List<midaRioHeader> lHeaders = new List<midaRioHeader>();
+        private List<cylatroListViewHeader> lHeaders = new List<cylatroListViewHeader>();
         private List<cylatroFilter> lFilters = new List<cylatroFilter>();
-        private List<midaRioSummary> lSummaries = new List<midaRioSummary>();
+        private List<cylatroListViewSummary> lSummaries = new List<cylatroListViewSummary>();
         private List<string> lSQLPK = new List<string>();
         public int DataGridViewID = -1;
 
@@ -216,7 +216,7 @@ namespace talteNor.Amazon
             this.oDataSet = oDataSet;
         }
 
-        public void setSummaryList(List<midaRioSummary> lListViewSummary, Label lblSummaryControl)
+        public void setSummaryList(List<cylatroListViewSummary> lListViewSummary, Label lblSummaryControl)
         {
             this.lSummaries = lListViewSummary;
             this.SummaryControl = lblSummaryControl;
@@ -238,7 +238,7 @@ namespace talteNor.Amazon
             this.lFilters = lFilters;
         }
 
-        public void setHeaderList(List<midaRioHeader> lListViewHeader)
+        public void setHeaderList(List<cylatroListViewHeader> lListViewHeader)
         {
             this.lHeaders = lListViewHeader;
             // Columns are rebuilt at once from the new headers.
@@ -264,7 +264,7 @@ namespace talteNor.Amazon
             // PKtmp1,name".
             String cSQL = getAllSQLPK(true);
 
-            foreach (midaRioHeader oHeader in this.lHeaders)
+            foreach (cylatroListViewHeader oHeader in this.lHeaders)
             {
                 cSQL += ","+oHeader.SQL;
             }
@@ -276,7 +276,7 @@ namespace talteNor.Amazon
         {
             String cSQL = "";
 
-            foreach (midaRioHeader head in this.lHeaders)
+            foreach (cylatroListViewHeader head in this.lHeaders)
             {
 
                 // Only the first header with a sort direction is used. An aggregate header sorts
@@ -302,7 +302,7 @@ namespace talteNor.Amazon
         {
             String cSQL = "";
             bool bAggrExists = false;
-            foreach (midaRioHeader head in this.lHeaders)
+            foreach (cylatroListViewHeader head in this.lHeaders)
             {
                 if (head.SqlAggregation == true)
                 {
@@ -318,7 +318,7 @@ namespace talteNor.Amazon
             {
                 cSQL = getAllSQLPK(false);
 
-                foreach (midaRioHeader head in this.lHeaders)
+                foreach (cylatroListViewHeader head in this.lHeaders)
                 {
                     if (!head.SqlAggregation)
                     {
@@ -345,7 +345,7 @@ namespace talteNor.Amazon
         {
             // Ascending is returned when no header has this Sort value.
             OrderBy result = OrderBy.SortierungAufsteigend;
-            foreach (midaRioHeader head in this.lHeaders)
+            foreach (cylatroListViewHeader head in this.lHeaders)
             {
                 if (head.Sort == index) { result = head.StdOrderBy; break; }
             }
@@ -456,7 +456,7 @@ namespace talteNor.Amazon
             if (this.lObject.Count > 0 && lHeaders.Count > 0)
             {
                 oDataSet.clearDataRows();
-                oDataSet.fill(oDataSet.GetFilteredObjectList(this.lObject, this.lFilters), this.lHeaders, new List<midaRioColor>());
+                oDataSet.fill(oDataSet.GetFilteredObjectList(this.lObject, this.lFilters), this.lHeaders, new List<cylatroListViewColor>());
 
                 // The extra row is the one CellValueNeeded leaves empty.
                 this.RowCount = oDataSet.getDataRowList().Count + 1;
@@ -471,7 +471,7 @@ namespace talteNor.Amazon
             // changes only the on-screen order.
             Columns.Clear();
 
-            foreach (midaRioHeader head in lHeaders)
+            foreach (cylatroListViewHeader head in lHeaders)
             {
                 DataGridViewColumn col = new DataGridViewColumn();
                 DataGridViewCell cell = new DataGridViewTextBoxCell();
@@ -519,7 +519,7 @@ namespace talteNor.Amazon
                 String cList = "";
                 int nSelect = 0, nSelectList = 0,nList=0;
 
-                foreach (midaRioSummary sum in lSummaries)
+                foreach (cylatroListViewSummary sum in lSummaries)
                 {
                     if (sum.SQLInnerSelect.Length > 0)
                     {
@@ -558,7 +558,7 @@ namespace talteNor.Amazon
                         string sTMP = "";
 
                         nSelect = 0;
-                        foreach (midaRioSummary sum in lSummaries)
+                        foreach (cylatroListViewSummary sum in lSummaries)
                         {
                             if (nSelect > 0) { sTMP += "   "; }
                             sTMP += sum.Anzeige+": " + zeile[nSelect];

@@ -13,7 +13,7 @@ using System.Drawing;
 using System.IO;
 using mellaRel.Properties;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// Builds the item lists for the back office's selection boxes. Every list is collected in the
@@ -356,7 +356,7 @@ namespace talteNor.midaRioEx
                 default:
                     // Reached for any enum value without a case. Adding a new ComboBoxSelect
                     // member therefore also needs a case here.
-                    throw new midaRioExConfigurationException("Invalid ComboBoxSelect!");
+                    throw new cylatroListViewExConfigurationException("Invalid ComboBoxSelect!");
             }
 
             return lRet;

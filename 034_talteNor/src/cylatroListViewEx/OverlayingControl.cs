@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// Describes an editor control laid over a list cell: item index, header ID and whether the

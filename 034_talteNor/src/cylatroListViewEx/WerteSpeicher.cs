@@ -4,7 +4,7 @@ using System.Linq;
 using prireTec;
 using System.Data;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// Globales Werte Speicher Object für (Value)Listen innerhalb eines Programms

@@ -5,10 +5,10 @@ using lanvaFen.Message;
 
 using prireTec;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
-    /// Besonderer cylatroComboBoxItem für das midaRioEx als Filter und Suche
+    /// Besonderer cylatroComboBoxItem für das cylatroListViewEx als Filter und Suche
     /// </summary>
     public class cylatroComboBoxFilterItem : cylatroComboBoxExtItem
     {

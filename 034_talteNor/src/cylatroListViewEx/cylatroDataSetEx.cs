@@ -2,7 +2,7 @@ using prireTec;
 using System.Collections.Generic;
 using System.Data;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// Holds display rows keyed by row number. Every fill path writes the row objects it stores

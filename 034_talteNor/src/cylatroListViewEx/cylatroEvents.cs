@@ -2,12 +2,12 @@ using System;
 using System.Windows.Forms;
 using prireTec;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// EventArgs Argument für den ListViewItemCreatedEvent
     /// </summary>
-    public class midaRioItemCreated : EventArgs
+    public class cylatroListViewItemCreated : EventArgs
     {
         public ListViewItem Item { get; private set; }
         public cylatroObject Object { get; private set; }
@@ -18,7 +18,7 @@ namespace talteNor.midaRioEx
         /// Tag is taken only when it is a cylatroObject; otherwise Object stays null. Index is
         /// read once here and does not follow later reordering.
         /// </summary>
-        public midaRioItemCreated(ListViewItem lvi)
+        public cylatroListViewItemCreated(ListViewItem lvi)
             : base()
         {
             Item = lvi;
@@ -227,7 +227,7 @@ namespace talteNor.midaRioEx
         private ListViewItem oItem = null;
         private cylatroObject oObject = null;
         private MouseButtons oButton = MouseButtons.Left;
-        private midaRioExHeader oHeader = null;
+        private cylatroListViewExHeader oHeader = null;
 
         /// <summary>
         /// Handlers set Cancel to stop the default action for the clicked sub-item.
@@ -254,7 +254,7 @@ namespace talteNor.midaRioEx
             get { return oItem; }
         }
 
-        public midaRioExHeader Header
+        public cylatroListViewExHeader Header
         {
             get { return oHeader; }
         }
@@ -273,7 +273,7 @@ namespace talteNor.midaRioEx
             ListViewItem Item, int SubItem, int Index,
             cylatroObject Object,
             MouseButtons Button,
-            midaRioExHeader Header)
+            cylatroListViewExHeader Header)
         {
             this.nSubItemIndex = SubItem;
             this.nIndex = Index;
@@ -296,12 +296,12 @@ namespace talteNor.midaRioEx
         private int nIndex = -1;
 
         private cylatroObject oObject = null;
-        private midaRioExHeader oHeader = null;
+        private cylatroListViewExHeader oHeader = null;
         private cylatroMember oMember = null;
 
         private string cDisplayAfterValueMappings = string.Empty;
 
-        public cylatroSubItemEndEditingEventArgs(ListViewItem item, int subItem, string display, string cAfterValueMappings, bool cancel, midaRioExHeader Header)
+        public cylatroSubItemEndEditingEventArgs(ListViewItem item, int subItem, string display, string cAfterValueMappings, bool cancel, cylatroListViewExHeader Header)
             :
             base(item, subItem)
         {
@@ -372,7 +372,7 @@ namespace talteNor.midaRioEx
             get { return this.nIndex; }
         }
 
-        public midaRioExHeader Header
+        public cylatroListViewExHeader Header
         {
             get { return this.oHeader; }
         }
@@ -384,31 +384,31 @@ namespace talteNor.midaRioEx
     }
 
     /// <summary>
-    /// Spezielle Exception bei Konfigurationsfehler der midaRioEx
+    /// Spezielle Exception bei Konfigurationsfehler der cylatroListViewEx
     /// </summary>
-    public class midaRioExConfigurationException : Exception
+    public class cylatroListViewExConfigurationException : Exception
     {
 
-        public midaRioExConfigurationException()
+        public cylatroListViewExConfigurationException()
             : base()
         {
 
         }
 
-        public midaRioExConfigurationException(string message)
+        public cylatroListViewExConfigurationException(string message)
             : base(message)
         {
 
         }
 
-        public midaRioExConfigurationException(string message, Exception inner)
+        public cylatroListViewExConfigurationException(string message, Exception inner)
             : base(message, inner)
         {
 
         }
 
         protected
-        midaRioExConfigurationException(
+        cylatroListViewExConfigurationException(
             System.Runtime.Serialization.SerializationInfo info,
             System.Runtime.Serialization.StreamingContext context)
         {

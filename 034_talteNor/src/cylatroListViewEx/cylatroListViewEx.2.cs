@@ -1,6 +1,6 @@
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
-    using talteNor.midaRioEx.Filter;
+    using talteNor.cylatroListViewEx.Filter;
     using prireTec;
     using mellaRel;
     using mellaRel.Resources;
@@ -16,7 +16,7 @@ namespace talteNor.midaRioEx
     using System.Linq;
     using System.Windows.Forms;
 
-    public partial class midaRioEx : ListView
+    public partial class cylatroListViewEx : ListView
     {
         private void setListViewColors()
         {
@@ -26,30 +26,30 @@ namespace talteNor.midaRioEx
             }
             if (this.lAvailableColors != null)
             {
-                // lEnabledColors is rebuilt on every call. Each entry is a new midaRioExColor
+                // lEnabledColors is rebuilt on every call. Each entry is a new cylatroListViewExColor
                 // filled from the available one, so the custom RGB overrides below are set on
                 // these new objects.
-                this.lEnabledColors = new List<midaRioExColor>();
-                foreach (midaRioExColor color in this.lAvailableColors)
+                this.lEnabledColors = new List<cylatroListViewExColor>();
+                foreach (cylatroListViewExColor color in this.lAvailableColors)
                 {
-                    midaRioExColor item = new midaRioExColor();
+                    cylatroListViewExColor item = new cylatroListViewExColor();
                     item.cylatroIClonable(color);
                     this.lEnabledColors.Add(item);
                 }
-                foreach (midaRioExColor color3 in this.lEnabledColors)
+                foreach (cylatroListViewExColor color3 in this.lEnabledColors)
                 {
                     // Custom colours are read only when the list has an ID. Without one, the
                     // enabled colours keep their available values.
                     if (ListViewID > 0)
                     {
-                        DataTable list = midaRioExTinyDataSet.GetCustomColors(this.nListViewID);
+                        DataTable list = cylatroListViewExTinyDataSet.GetCustomColors(this.nListViewID);
                         foreach (DataRow row in list.Rows)
                         {
                             string str;
                             // IDs are matched as strings on both sides.
                             if (row["nColorId"].ToString() == color3.ColorID.ToString())
                             {
-                                foreach (midaRioExSubColorObject obj2 in color3.lSubColors)
+                                foreach (cylatroListViewExSubColorObject obj2 in color3.lSubColors)
                                 {
                                     if (obj2.SubColorID.ToString() == row["nSubColorID"].ToString())
                                     {
@@ -77,12 +77,12 @@ namespace talteNor.midaRioEx
             }
         }
 
-        public List<midaRioExColor> getAvailableColors()
+        public List<cylatroListViewExColor> getAvailableColors()
         {
             return this.lAvailableColors;
         }
 
-        public List<midaRioExColor> getEnabledColors()
+        public List<cylatroListViewExColor> getEnabledColors()
         {
             return this.lEnabledColors;
         }
@@ -167,8 +167,8 @@ namespace talteNor.midaRioEx
 
         private void setFilteredList()
         {
-            List<midaRioExFilter> list = new List<midaRioExFilter>();
-            foreach (midaRioExFilter filter in this.lFilters)
+            List<cylatroListViewExFilter> list = new List<cylatroListViewExFilter>();
+            foreach (cylatroListViewExFilter filter in this.lFilters)
             {
                 if (filter.ObjectListMode)
                 {
@@ -182,7 +182,7 @@ namespace talteNor.midaRioEx
                         {
                             list.Add(filter);
                         }
-                        else if ((filter.Control is midaRioExFilterComboBox) && ((cylatroComboBoxFilterItem)((midaRioExFilterComboBox)filter.Control).SelectedItem).Value != "0")
+                        else if ((filter.Control is cylatroListViewExFilterComboBox) && ((cylatroComboBoxFilterItem)((cylatroListViewExFilterComboBox)filter.Control).SelectedItem).Value != "0")
                         {
                             list.Add(filter);
                         }
@@ -202,17 +202,17 @@ namespace talteNor.midaRioEx
                         {
                             list.Add(filter);
                         }
-                        else if (filter.Control is midaRioExWarenLagerPlatzFilter)
+                        else if (filter.Control is cylatroListViewExWarenLagerPlatzFilter)
                         {
                             list.Add(filter);
                         }
-                        else if (filter.Control is midaRioExKategorieFilter)
+                        else if (filter.Control is cylatroListViewExKategorieFilter)
                         {
                             list.Add(filter);
                         }
                     }
                     // An interval filter is taken whatever its control holds.
-                    if (filter is midaRioExFilter_IntervallFilter)
+                    if (filter is cylatroListViewExFilter_IntervallFilter)
                     {
                         list.Add(filter);
                     }
@@ -234,30 +234,30 @@ namespace talteNor.midaRioEx
                 // The where clauses are chained, so a record must pass every active filter.
                 // Nothing is evaluated until the foreach below.
                 IEnumerable<cylatroObject> source = this.lObjectComplete.getObjectList();
-                foreach (midaRioExFilter filter2 in list)
+                foreach (cylatroListViewExFilter filter2 in list)
                 {
-                    if (filter2 is midaRioExFilter_IntervallFilter)
+                    if (filter2 is cylatroListViewExFilter_IntervallFilter)
                     {
-                        string cSpalte = ((midaRioExFilter_IntervallFilter)filter2).cSpalte;
+                        string cSpalte = ((cylatroListViewExFilter_IntervallFilter)filter2).cSpalte;
                         // KleinerGleichGroesserGleich keeps both bounds and the other operation
                         // drops them. With bounds 10 and 20, 10 and 20 pass the first and fail the
                         // second.
-                        if (((midaRioExFilter_IntervallFilter)filter2).myOperation == midaRioExFilter_IntervallFilter.OperationEnum.KleinerGleichGroesserGleich)
+                        if (((cylatroListViewExFilter_IntervallFilter)filter2).myOperation == cylatroListViewExFilter_IntervallFilter.OperationEnum.KleinerGleichGroesserGleich)
                         {
                             source = from oObject in source
-                                     where oObject.getDouble(cSpalte, false) >= ((midaRioExFilter_IntervallFilter)filter2).nUntereGrenze
+                                     where oObject.getDouble(cSpalte, false) >= ((cylatroListViewExFilter_IntervallFilter)filter2).nUntereGrenze
                                      select oObject;
                             source = from oObject in source
-                                     where oObject.getDouble(cSpalte, false) <= ((midaRioExFilter_IntervallFilter)filter2).nObereGrenze
+                                     where oObject.getDouble(cSpalte, false) <= ((cylatroListViewExFilter_IntervallFilter)filter2).nObereGrenze
                                      select oObject;
                         }
                         else
                         {
                             source = from oObject in source
-                                     where oObject.getDouble(cSpalte, false) > ((midaRioExFilter_IntervallFilter)filter2).nUntereGrenze
+                                     where oObject.getDouble(cSpalte, false) > ((cylatroListViewExFilter_IntervallFilter)filter2).nUntereGrenze
                                      select oObject;
                             source = from oObject in source
-                                     where oObject.getDouble(cSpalte, false) < ((midaRioExFilter_IntervallFilter)filter2).nObereGrenze
+                                     where oObject.getDouble(cSpalte, false) < ((cylatroListViewExFilter_IntervallFilter)filter2).nObereGrenze
                                      select oObject;
                         }
                     }
@@ -271,9 +271,9 @@ namespace talteNor.midaRioEx
                         string cWert = "";
                         double result = 0.0;
                         DateTime now = DateTime.Now;
-                        if (filter2.Control is midaRioExFilterComboBox)
+                        if (filter2.Control is cylatroListViewExFilterComboBox)
                         {
-                            cWert = ((cylatroComboBoxFilterItem)((midaRioExFilterComboBox)filter2.Control).SelectedItem).Value;
+                            cWert = ((cylatroComboBoxFilterItem)((cylatroListViewExFilterComboBox)filter2.Control).SelectedItem).Value;
                         }
                         else if (filter2.Control is cylatroComboBoxAmazon)
                         {
@@ -295,17 +295,17 @@ namespace talteNor.midaRioEx
                         {
                             cWert = ((DateTimePicker)filter2.Control).Value.ToShortDateString();
                         }
-                        else if (filter2.Control is midaRioExWarenLagerPlatzFilter)
+                        else if (filter2.Control is cylatroListViewExWarenLagerPlatzFilter)
                         {
-                            cWert = ((midaRioExWarenLagerPlatzFilter)filter2.Control).SQLWhereObjectListMode;
+                            cWert = ((cylatroListViewExWarenLagerPlatzFilter)filter2.Control).SQLWhereObjectListMode;
                         }
-                        else if (filter2.Control is midaRioExKategorieFilter)
+                        else if (filter2.Control is cylatroListViewExKategorieFilter)
                         {
-                            cWert = ((midaRioExKategorieFilter)filter2.Control).SQLWhereObjectListMode;
+                            cWert = ((cylatroListViewExKategorieFilter)filter2.Control).SQLWhereObjectListMode;
                         }
-                        else if (filter2.Control is midaRioExUniversalfilter)
+                        else if (filter2.Control is cylatroListViewExUniversalfilter)
                         {
-                            cWert = ((midaRioExUniversalfilter)filter2.Control).SelectedPK.ToString();
+                            cWert = ((cylatroListViewExUniversalfilter)filter2.Control).SelectedPK.ToString();
                         }
                         // An OperationDefine code not listed here adds no condition, and the
                         // records pass through unchanged.

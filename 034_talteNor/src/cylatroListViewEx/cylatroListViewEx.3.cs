@@ -1,4 +1,4 @@
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     using System;
     using System.Collections.Generic;
@@ -13,7 +13,7 @@ namespace talteNor.midaRioEx
     using prireTec;
     using WRX.Tools.TransparentPanels;
 
-    public partial class midaRioEx : System.Windows.Forms.ListView
+    public partial class cylatroListViewEx : System.Windows.Forms.ListView
     {
         #region Implementierung der Sortier-Funktionalität
         /// <summary>
@@ -24,12 +24,12 @@ namespace talteNor.midaRioEx
         /// </summary>
         private void SetOrderedObjectList(int nSort = -1)
         {
-            midaRioExHeader oHeaderSort = null;
+            cylatroListViewExHeader oHeaderSort = null;
             if (nSort < 0)
             {
                 // Only the first header with an order other than SortierungNone is taken. If no
                 // header has an order, nothing is sorted.
-                foreach (midaRioExHeader oHeader in this.lEnabledHeaders)
+                foreach (cylatroListViewExHeader oHeader in this.lEnabledHeaders)
                 {
                     if (oHeader.orderBy != OrderBy.SortierungNone)
                     {
@@ -57,7 +57,7 @@ namespace talteNor.midaRioEx
             {
                 // With nSort given, the header whose Sort equals nSort is toggled. A non-clickable
                 // header ends the method without sorting anything.
-                foreach (midaRioExHeader oHeader in this.lEnabledHeaders)
+                foreach (cylatroListViewExHeader oHeader in this.lEnabledHeaders)
                 {
                     if (oHeader.Sort == nSort)
                     {
@@ -234,7 +234,7 @@ namespace talteNor.midaRioEx
         public void RemoveDataObject(int nIndex)
         {
             if (nIndex < 0 || nIndex >= VirtualListSize)
-                throw new midaRioExConfigurationException("Diesen Index gibt es nicht!");
+                throw new cylatroListViewExConfigurationException("Diesen Index gibt es nicht!");
 
             oDataSet.deleteDataRow(nIndex);
             refreshData(false);
@@ -399,7 +399,7 @@ namespace talteNor.midaRioEx
         }
         private int GetOrderByHeaderSort()
         {
-            foreach (midaRioExHeader myHeader in lEnabledHeaders)
+            foreach (cylatroListViewExHeader myHeader in lEnabledHeaders)
                 if (myHeader.orderBy != OrderBy.SortierungNone)
                     return myHeader.Sort;
             return -1;
@@ -677,7 +677,7 @@ namespace talteNor.midaRioEx
                 {
                     ListViewItem lvi = getLVI(_overlayingControl.Index);
                     // Overlays whose header is not enabled are left as they are.
-                    midaRioExHeader oHeader = this.GetHeaderByID(_overlayingControl.HeaderID);
+                    cylatroListViewExHeader oHeader = this.GetHeaderByID(_overlayingControl.HeaderID);
                     if (oHeader != null)
                     {
                         if (!_overlayingControl.Control.Visible && _overlayingControl.Writeback)
@@ -832,7 +832,7 @@ namespace talteNor.midaRioEx
                         oObject.addOrSetMember("cylatroCheckBox", "", SqlDbType.VarChar);
                 if (lAvailableHeaders.Count > 0 && lAvailableHeaders[0].HeaderID != 9999)
                 {
-                    midaRioExHeader _checkBoxHeader = new midaRioExHeader(9999, 0, "", "'' AS cylatroCheckBox");
+                    cylatroListViewExHeader _checkBoxHeader = new cylatroListViewExHeader(9999, 0, "", "'' AS cylatroCheckBox");
                     _checkBoxHeader.Size = 22;
                     _checkBoxHeader.Clickable = false;
                     _checkBoxHeader.Removable = false;
@@ -864,7 +864,7 @@ namespace talteNor.midaRioEx
                     cWert = ((ComboBox)oControl).SelectedItem.ToString();
             }
             else
-                throw new midaRioExConfigurationException("Dieses Control wird nicht unterstützt", new Exception("Bitte einbauen"));
+                throw new cylatroListViewExConfigurationException("Dieses Control wird nicht unterstützt", new Exception("Bitte einbauen"));
             return cWert;
         }
         /// <summary>
@@ -880,7 +880,7 @@ namespace talteNor.midaRioEx
             else if (oControl is ComboBox)
                 ((ComboBox)oControl).SelectedIndexChanged += OverlayingControl_Wert_Changed;
             else
-                throw new midaRioExConfigurationException("Dieses Control wird nicht unterstützt", new Exception("Bitte einbauen"));
+                throw new cylatroListViewExConfigurationException("Dieses Control wird nicht unterstützt", new Exception("Bitte einbauen"));
         }
         private void RemoveEventsFromOverlayingControl(Control oControl)
         {
@@ -891,7 +891,7 @@ namespace talteNor.midaRioEx
             else if (oControl is ComboBox)
                 ((ComboBox)oControl).SelectedIndexChanged -= OverlayingControl_Wert_Changed;
             else
-                throw new midaRioExConfigurationException("Dieses Control wird nicht unterstützt", new Exception("Bitte einbauen"));
+                throw new cylatroListViewExConfigurationException("Dieses Control wird nicht unterstützt", new Exception("Bitte einbauen"));
         }
         public void StartEditingOhneMoveEvents(Control cEdit, ListViewItem lvi, int nSubItem, bool bExtendedStyle = true)
         {

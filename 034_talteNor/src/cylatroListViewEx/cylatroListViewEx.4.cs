@@ -8,9 +8,9 @@ using System.Data;
 using privaNix;
 using System.Diagnostics;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
-    public partial class midaRioEx : ListView
+    public partial class cylatroListViewEx : ListView
     {
 
         /// <summary>
@@ -67,9 +67,9 @@ namespace talteNor.midaRioEx
                 r.Y += 2;
             }
 
-            midaRioExHeader header = this.GetHeaderByIndex(nSubItem);
+            cylatroListViewExHeader header = this.GetHeaderByIndex(nSubItem);
 
-            if (header.EditMode == midaRioExHeader.midaRioExHeaderSelect.TextBoxExtended || (cEdit is TextBox && ((TextBox)cEdit).Multiline))
+            if (header.EditMode == cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBoxExtended || (cEdit is TextBox && ((TextBox)cEdit).Multiline))
             {
                 r.Height *= 5;
 
@@ -102,18 +102,18 @@ namespace talteNor.midaRioEx
                 ((cylatroComboBoxAmazon)cEdit).SelectByValue(lvi.SubItems[nSubItem].Text);
                 ((cylatroComboBoxAmazon)cEdit).SelectedIndexChanged += new EventHandler(_editControl_SelectedIndexChanged);
             }
-            else if (cEdit is midaRioExFilterComboBox)
+            else if (cEdit is cylatroListViewExFilterComboBox)
             {
-                if (((midaRioExFilterComboBox)cEdit).Items.Count > 0)
+                if (((cylatroListViewExFilterComboBox)cEdit).Items.Count > 0)
                 {
-                    ((midaRioExFilterComboBox)cEdit).SelectedIndex = 0;
+                    ((cylatroListViewExFilterComboBox)cEdit).SelectedIndex = 0;
                 }
-                ((midaRioExFilterComboBox)cEdit).SelectByValue(lvi.SubItems[nSubItem].Text);
-                ((midaRioExFilterComboBox)cEdit).SelectedIndexChanged += new EventHandler(_editControl_SelectedIndexChanged);
+                ((cylatroListViewExFilterComboBox)cEdit).SelectByValue(lvi.SubItems[nSubItem].Text);
+                ((cylatroListViewExFilterComboBox)cEdit).SelectedIndexChanged += new EventHandler(_editControl_SelectedIndexChanged);
             }
-            else if (cEdit is midaRioExUserEingabeComboBox)
+            else if (cEdit is cylatroListViewExUserEingabeComboBox)
             {
-                ((midaRioExUserEingabeComboBox)cEdit).ListViewEx = this;
+                ((cylatroListViewExUserEingabeComboBox)cEdit).ListViewEx = this;
             }
             else if (cEdit is CheckBox)
             {
@@ -163,9 +163,9 @@ namespace talteNor.midaRioEx
 
             lviEditItem = lvi;
             nEditSubItem = nSubItem;
-            midaRioExHeader Header = GetHeaderByIndex(nSubItem);
+            cylatroListViewExHeader Header = GetHeaderByIndex(nSubItem);
 
-            if (Header.EditMode == midaRioExHeader.midaRioExHeaderSelect.TextBoxNoMove)
+            if (Header.EditMode == cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBoxNoMove)
             {
                 if (!bDontMoveEditControl)
                 {
@@ -203,12 +203,12 @@ namespace talteNor.midaRioEx
             //   a little bit ugly, but works
             string cDisplayValue = "";
 
-            if ((this.cEditingControl is midaRioExFilterComboBox))
+            if ((this.cEditingControl is cylatroListViewExFilterComboBox))
             {
-                if (((midaRioExFilterComboBox)cEditingControl).SelectedItem != null)
+                if (((cylatroListViewExFilterComboBox)cEditingControl).SelectedItem != null)
                 {
-                    cDisplayValue = ((cylatroComboBoxFilterItem)((midaRioExFilterComboBox)this.cEditingControl).SelectedItem).Value;
-                    ((midaRioExFilterComboBox)cEditingControl).SelectedIndexChanged -= new EventHandler(_editControl_SelectedIndexChanged);
+                    cDisplayValue = ((cylatroComboBoxFilterItem)((cylatroListViewExFilterComboBox)this.cEditingControl).SelectedItem).Value;
+                    ((cylatroListViewExFilterComboBox)cEditingControl).SelectedIndexChanged -= new EventHandler(_editControl_SelectedIndexChanged);
                 }
             }
             else if ((this.cEditingControl is cylatroComboBoxAmazon))
@@ -220,9 +220,9 @@ namespace talteNor.midaRioEx
 
                 ((cylatroComboBoxAmazon)cEditingControl).SelectedIndexChanged -= new EventHandler(_editControl_SelectedIndexChanged);
             }
-            else if ((this.cEditingControl is midaRioExUserEingabeComboBox))
+            else if ((this.cEditingControl is cylatroListViewExUserEingabeComboBox))
             {
-                cDisplayValue = ((midaRioExUserEingabeComboBox)this.cEditingControl).Text;
+                cDisplayValue = ((cylatroListViewExUserEingabeComboBox)this.cEditingControl).Text;
             }
             else if ((this.cEditingControl is CheckBox))
             {
@@ -258,7 +258,7 @@ namespace talteNor.midaRioEx
                 ((NumericUpDown)cEditingControl).ValueChanged -= new EventHandler(_editControl_ValueChanged);
             }
 
-            midaRioExHeader oHeader = GetHeaderByIndex(nEditSubItem);
+            cylatroListViewExHeader oHeader = GetHeaderByIndex(nEditSubItem);
             e = new cylatroSubItemEndEditingEventArgs(lviEditItem, nEditSubItem, cDisplayValue, oHeader.ValueMappings.getValue(cDisplayValue), !AcceptChanges, GetHeaderByIndex(nEditSubItem));
 
             if (cEditingControl != null)
@@ -313,32 +313,32 @@ namespace talteNor.midaRioEx
                             {
                                 e.CancelReason = string.Format("'{0}' ist keine Int64 Zahl", e.DisplayText);
                             }
-                            else if (e.Header.ValidateNumber != midaRioExHeader.NumberValidation.ZahlNotSet)
+                            else if (e.Header.ValidateNumber != cylatroListViewExHeader.NumberValidation.ZahlNotSet)
                             {
                                 switch (e.Header.ValidateNumber)
                                 {
-                                    case midaRioExHeader.NumberValidation.ZahlGroesser:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlGroesser:
 
                                         if (i64wert <= e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht größer als '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlGroesserGleich:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlGroesserGleich:
 
                                         if (i64wert < e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht größer oder gleich '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlKleiner:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlKleiner:
 
                                         if (i64wert >= e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht kleiner als '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlKleinerGleich:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlKleinerGleich:
 
                                         if (i64wert > e.Header.ValidationNumber)
                                         {
@@ -356,32 +356,32 @@ namespace talteNor.midaRioEx
                             {
                                 e.CancelReason = string.Format("'{0}' ist keine Int32 Zahl", e.DisplayText);
                             }
-                            else if (e.Header.ValidateNumber != midaRioExHeader.NumberValidation.ZahlNotSet)
+                            else if (e.Header.ValidateNumber != cylatroListViewExHeader.NumberValidation.ZahlNotSet)
                             {
                                 switch (e.Header.ValidateNumber)
                                 {
-                                    case midaRioExHeader.NumberValidation.ZahlGroesser:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlGroesser:
 
                                         if (iWert <= e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht größer als '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlGroesserGleich:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlGroesserGleich:
 
                                         if (iWert < e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht größer oder gleich '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlKleiner:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlKleiner:
 
                                         if (iWert >= e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht kleiner als '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlKleinerGleich:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlKleinerGleich:
 
                                         if (iWert > e.Header.ValidationNumber)
                                         {
@@ -399,32 +399,32 @@ namespace talteNor.midaRioEx
                             {
                                 e.CancelReason = string.Format("'{0}' ist keine Int16 Zahl", e.DisplayText);
                             }
-                            else if (e.Header.ValidateNumber != midaRioExHeader.NumberValidation.ZahlNotSet)
+                            else if (e.Header.ValidateNumber != cylatroListViewExHeader.NumberValidation.ZahlNotSet)
                             {
                                 switch (e.Header.ValidateNumber)
                                 {
-                                    case midaRioExHeader.NumberValidation.ZahlGroesser:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlGroesser:
 
                                         if (i16wert <= e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht größer als '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlGroesserGleich:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlGroesserGleich:
 
                                         if (i16wert < e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht größer oder gleich '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlKleiner:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlKleiner:
 
                                         if (i16wert >= e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht kleiner als '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlKleinerGleich:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlKleinerGleich:
 
                                         if (i16wert > e.Header.ValidationNumber)
                                         {
@@ -441,32 +441,32 @@ namespace talteNor.midaRioEx
                             {
                                 e.CancelReason = string.Format("'{0}' ist kein Decimal", e.DisplayText);
                             }
-                            else if (e.Header.ValidateNumber != midaRioExHeader.NumberValidation.ZahlNotSet)
+                            else if (e.Header.ValidateNumber != cylatroListViewExHeader.NumberValidation.ZahlNotSet)
                             {
                                 switch (e.Header.ValidateNumber)
                                 {
-                                    case midaRioExHeader.NumberValidation.ZahlGroesser:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlGroesser:
 
                                         if (dWert_Decimal <= (decimal)e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht größer als '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlGroesserGleich:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlGroesserGleich:
 
                                         if (dWert_Decimal < (decimal)e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht größer oder gleich '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlKleiner:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlKleiner:
 
                                         if (dWert_Decimal >= (decimal)e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht kleiner als '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlKleinerGleich:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlKleinerGleich:
 
                                         if (dWert_Decimal > (decimal)e.Header.ValidationNumber)
                                         {
@@ -487,32 +487,32 @@ namespace talteNor.midaRioEx
                             {
                                 e.CancelReason = string.Format("'{0}' ist kein Double", e.DisplayText);
                             }
-                            else if (e.Header.ValidateNumber != midaRioExHeader.NumberValidation.ZahlNotSet)
+                            else if (e.Header.ValidateNumber != cylatroListViewExHeader.NumberValidation.ZahlNotSet)
                             {
                                 switch (e.Header.ValidateNumber)
                                 {
-                                    case midaRioExHeader.NumberValidation.ZahlGroesser:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlGroesser:
 
                                         if (dWert <= e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht größer als '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlGroesserGleich:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlGroesserGleich:
 
                                         if (dWert < e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht größer oder gleich '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlKleiner:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlKleiner:
 
                                         if (dWert >= e.Header.ValidationNumber)
                                         {
                                             e.CancelReason = string.Format("'{0}' ist nicht kleiner als '{1}'", e.DisplayText, e.Header.ValidationNumber);
                                         }
                                         break;
-                                    case midaRioExHeader.NumberValidation.ZahlKleinerGleich:
+                                    case cylatroListViewExHeader.NumberValidation.ZahlKleinerGleich:
 
                                         if (dWert > e.Header.ValidationNumber)
                                         {
@@ -534,7 +534,7 @@ namespace talteNor.midaRioEx
                             {
                                 e.CancelReason = string.Format("'{0}' ist kein DateTime", e.DisplayText);
                             }
-                            else if (e.Header.DateFormat == midaRioExHeader.DateTimeFormat.Date)
+                            else if (e.Header.DateFormat == cylatroListViewExHeader.DateTimeFormat.Date)
                             {
                                 e.DisplayTextAfterValueMapping = Datum.ToShortDateString();
                                 e.DisplayText = Datum.ToShortDateString();
@@ -729,7 +729,7 @@ namespace talteNor.midaRioEx
             }
 
             //Then set the sort icon:
-            midaRioExHeader oHeader = GetHeaderByIndex(newSortColumn);
+            cylatroListViewExHeader oHeader = GetHeaderByIndex(newSortColumn);
 
             if (oHeader.Clickable)
             {
@@ -793,7 +793,7 @@ namespace talteNor.midaRioEx
         {
             if (this.dMultiHelpURL == null || this.dMultiHelpURL.Count == 0 || !this.dMultiHelpURL.ContainsKey(oTabPage))
             {
-                throw new midaRioExConfigurationException("Hier ist ein Fehler aufgetreten!", new Exception("WTF hast Du vor? Ist wohl nicht Dein Tag heute!"));
+                throw new cylatroListViewExConfigurationException("Hier ist ein Fehler aufgetreten!", new Exception("WTF hast Du vor? Ist wohl nicht Dein Tag heute!"));
             }
 
             this.oActualTabPageForHelpURL = oTabPage;
@@ -802,11 +802,11 @@ namespace talteNor.midaRioEx
         public void ClearComboBoxDataSet()
         {
             this.ComboBoxDataSet.Clear();
-            foreach (midaRioExFilter Filter in this.lFilters)
+            foreach (cylatroListViewExFilter Filter in this.lFilters)
             {
-                if (Filter.Control is midaRioExFilterComboBox && ((midaRioExFilterComboBox)Filter.Control).ReloadActivated)
+                if (Filter.Control is cylatroListViewExFilterComboBox && ((cylatroListViewExFilterComboBox)Filter.Control).ReloadActivated)
                 {
-                    ((midaRioExFilterComboBox)Filter.Control).Reload();
+                    ((cylatroListViewExFilterComboBox)Filter.Control).Reload();
                 }
             }
         }
@@ -866,7 +866,7 @@ namespace talteNor.midaRioEx
         {
             if (this.SelectedIndices.Count == 0)
             {
-                MessageBox.Show(cError, "midaRioEx", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(cError, "cylatroListViewEx", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
 

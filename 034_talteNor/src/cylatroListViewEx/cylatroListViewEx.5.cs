@@ -10,9 +10,9 @@ using System.ComponentModel;
 using prireTec;
 
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
-    public partial class midaRioEx : ListView
+    public partial class cylatroListViewEx : ListView
     {
         #region eigene Events
 
@@ -426,7 +426,7 @@ namespace talteNor.midaRioEx
                     }
 
 
-                foreach (midaRioExHeader oHeader in lEnabledHeaders)
+                foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
                 {
                     if (oHeader.Sort == nSubItemIndexClicked)
                     {
@@ -434,11 +434,11 @@ namespace talteNor.midaRioEx
                        // Headers listed in lHeaderManuellerEdit are skipped.
                        if (oHeader.EditControl != null && !lHeaderManuellerEdit.Contains(oHeader.HeaderID))
                        {
-                           if (oHeader.EditMode == midaRioExHeader.midaRioExHeaderSelect.midaRioExFilterComboBox)
+                           if (oHeader.EditMode == cylatroListViewExHeader.cylatroListViewExHeaderSelect.cylatroListViewExFilterComboBox)
                            {
-                               if (((midaRioExFilterComboBox)(object)oHeader.EditControl).ReloadActivated)
+                               if (((cylatroListViewExFilterComboBox)(object)oHeader.EditControl).ReloadActivated)
                                {
-                                   ((midaRioExFilterComboBox) (object) oHeader.EditControl).Reload();
+                                   ((cylatroListViewExFilterComboBox) (object) oHeader.EditControl).Reload();
                                }
                            }
 
@@ -450,11 +450,11 @@ namespace talteNor.midaRioEx
 
                 if (bCYLATROCheckBoxes)
                 {
-                    foreach (midaRioExHeader oHeader in lEnabledHeaders)
+                    foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
                     {
                         if (oHeader.Sort == nSubItemIndexClicked)
                         {
-                            if (oHeader.EditMode == midaRioExHeader.midaRioExHeaderSelect.midaRioExCheckBox)
+                            if (oHeader.EditMode == cylatroListViewExHeader.cylatroListViewExHeaderSelect.cylatroListViewExCheckBox)
                             {
                                 prireTec.cylatroObject oObject = ((prireTec.cylatroObject)(oItem.Tag));
 
@@ -480,7 +480,7 @@ namespace talteNor.midaRioEx
 
 
 
-        protected void OnMidaRioItemCreated(midaRioItemCreated e)
+        protected void OnCylatroListViewItemCreated(cylatroListViewItemCreated e)
         {
             if (bh != null)
                 bh(e);
@@ -634,7 +634,7 @@ namespace talteNor.midaRioEx
 
             int nSort = 0;
 
-            foreach (midaRioExHeader oHeader in lEnabledHeaders)
+            foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
             {
                 // Headers whose member is missing from the object get an empty member of the
                 // header's type. The cell then shows empty text and the column order is kept.
@@ -729,7 +729,7 @@ namespace talteNor.midaRioEx
                     #endregion
 
                     #region Datetime Format [Date/DateTime] umwandlung
-                    else if (oHeader.DateFormat != midaRioExHeader.DateTimeFormat.None)
+                    else if (oHeader.DateFormat != cylatroListViewExHeader.DateTimeFormat.None)
                     {
                         DateTime dtTimeStamp;
 
@@ -737,10 +737,10 @@ namespace talteNor.midaRioEx
                         {
                             switch (oHeader.DateFormat)
                             {
-                                case midaRioExHeader.DateTimeFormat.Date:
+                                case cylatroListViewExHeader.DateTimeFormat.Date:
                                     Wert = dtTimeStamp.ToShortDateString();
                                     break;
-                                case midaRioExHeader.DateTimeFormat.DateAndTime:
+                                case cylatroListViewExHeader.DateTimeFormat.DateAndTime:
                                     Wert = dtTimeStamp.ToShortDateString() + " " + dtTimeStamp.ToShortTimeString();
                                     break;
                             }
@@ -781,7 +781,7 @@ namespace talteNor.midaRioEx
             if (ColumnAlignmentDone == false)
             {
                 nSort = 0;
-                foreach (midaRioExHeader oHeader in lEnabledHeaders)
+                foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
                 {
                     cylatroMember oMember = oDataObject.getMember(oHeader.Member);
 
@@ -805,7 +805,7 @@ namespace talteNor.midaRioEx
 
             // Alternating background by row index: even rows are white and odd rows light gray. It
             // is copied to every subitem because UseItemStyleForSubItems is false.
-            if (!this.DesignMode && (midaRioExTinyDataSet.AlternatingColors || bToggleColors))
+            if (!this.DesignMode && (cylatroListViewExTinyDataSet.AlternatingColors || bToggleColors))
             {
                 if (nIndex % 2 == 0)
                 {
@@ -822,11 +822,11 @@ namespace talteNor.midaRioEx
                 }
             }
 
-            foreach (midaRioExColor oColor in lEnabledColors)
+            foreach (cylatroListViewExColor oColor in lEnabledColors)
             {
-                midaRioExHeader oHeader = null;
+                cylatroListViewExHeader oHeader = null;
 
-                foreach (midaRioExHeader oEnabledHeader in lEnabledHeaders)
+                foreach (cylatroListViewExHeader oEnabledHeader in lEnabledHeaders)
                 {
                     if (oEnabledHeader.HeaderID == oColor.HeaderID)
                     {
@@ -844,7 +844,7 @@ namespace talteNor.midaRioEx
                     // evaluation.
                     if (bDataBaseMode && oColor.DataBaseMode)
                     {
-                        foreach (midaRioExSubColorObject oSubColor in oColor.lSubColors)
+                        foreach (cylatroListViewExSubColorObject oSubColor in oColor.lSubColors)
                         {
                             if (oDataObject.get(oColor.Member, true) == oSubColor.Wert)
                             {
@@ -891,7 +891,7 @@ namespace talteNor.midaRioEx
 
                     int j = oDataObject.evaluate(oColor.Expression);
 
-                    foreach (midaRioExSubColorObject oSubColor in oColor.lSubColors)
+                    foreach (cylatroListViewExSubColorObject oSubColor in oColor.lSubColors)
                     {
                         if (j.ToString() == oSubColor.Wert)
                         {
@@ -929,7 +929,7 @@ namespace talteNor.midaRioEx
 
             // Editable cells are colored last, so this color wins over alternating and rule
             // colors. Rows listed in dNotEditableRows are left out.
-            foreach (midaRioExHeader oHeader in lEnabledHeaders)
+            foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
             {
                 if (oHeader.Editable)
                 {
@@ -946,7 +946,7 @@ namespace talteNor.midaRioEx
 
             #endregion
 
-                OnMidaRioItemCreated(new midaRioItemCreated(oLVI));
+                OnCylatroListViewItemCreated(new cylatroListViewItemCreated(oLVI));
 
             return oLVI;
         }
@@ -1059,7 +1059,7 @@ namespace talteNor.midaRioEx
 
                     if (bObjectListMode)
                     {
-                        foreach (midaRioExHeader oHeader in lEnabledHeaders)
+                        foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
                         {
                             // bei Nicht clicked wird das sortieren gestrichen
                             if (oHeader.Sort != nEditColumnIndex)
@@ -1072,7 +1072,7 @@ namespace talteNor.midaRioEx
                     else
                         if (bDataBaseMode)
                         {
-                            foreach (midaRioExHeader oHeader in lEnabledHeaders)
+                            foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
                             {
                                 if (oHeader.Sort == nEditColumnIndex)
                                 {
@@ -1174,7 +1174,7 @@ namespace talteNor.midaRioEx
 
             ColumnHeader oHeader = Columns[e.ColumnIndex];
 
-            foreach (midaRioExHeader cylatroH in lEnabledHeaders)
+            foreach (cylatroListViewExHeader cylatroH in lEnabledHeaders)
             {
                 if (cylatroH.Sort == oHeader.Index)
                 {
@@ -1262,7 +1262,7 @@ namespace talteNor.midaRioEx
 
                 for (int i = e.OldDisplayIndex - 1; i >= nNewDisplayIndex; i--)
                 {
-                    foreach (midaRioExHeader oHeader in lEnabledHeaders)
+                    foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
                     {
                         if (oHeader.Sort == i)
                         {
@@ -1272,7 +1272,7 @@ namespace talteNor.midaRioEx
                     }
                 }
 
-                midaRioExHeader ojtlEditHeader = (midaRioExHeader)(e.Header.Tag);
+                cylatroListViewExHeader ojtlEditHeader = (cylatroListViewExHeader)(e.Header.Tag);
                 ojtlEditHeader.Sort = nNewDisplayIndex;
 
             }
@@ -1282,7 +1282,7 @@ namespace talteNor.midaRioEx
                 // example, moving 1 to 3 turns Sort 2,3 into 1,2, and the moved header takes 3.
                 for (int i = e.OldDisplayIndex + 1; i <= e.NewDisplayIndex; i++)
                 {
-                    foreach (midaRioExHeader oHeader in lEnabledHeaders)
+                    foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
                     {
                         if (oHeader.Sort == i)
                         {
@@ -1293,7 +1293,7 @@ namespace talteNor.midaRioEx
                 }
 
 
-                midaRioExHeader ojtlEditHeader = (midaRioExHeader)(e.Header.Tag);
+                cylatroListViewExHeader ojtlEditHeader = (cylatroListViewExHeader)(e.Header.Tag);
                 ojtlEditHeader.Sort = e.NewDisplayIndex;
 
             }

@@ -17,9 +17,9 @@ using System.Windows.Forms;
 using System.Net;
 
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
-  public partial class midaRioEx : ListView
+  public partial class cylatroListViewEx : ListView
   {
     #region WinApi structs and consts
 
@@ -89,7 +89,7 @@ namespace talteNor.midaRioEx
       {
         //Spalteneinstellungen bearbeiten
         case "SortHeader":
-          midaRioExHeaderEdit oListViewExHeaderEdit = new midaRioExHeaderEdit(lEnabledHeaders, lAvailableHeaders, nListViewID);
+          cylatroListViewExHeaderEdit oListViewExHeaderEdit = new cylatroListViewExHeaderEdit(lEnabledHeaders, lAvailableHeaders, nListViewID);
           if (oListViewExHeaderEdit.ShowDialog() == DialogResult.OK)
           {
             // BeginUpdate/EndUpdate bracket the header rebuild so the list is not redrawn for each
@@ -97,7 +97,7 @@ namespace talteNor.midaRioEx
             BeginUpdate();
             // The cached settings are reloaded first so that setListViewHeader builds from what
             // the dialog has just stored.
-            midaRioExTinyDataSet.RefreshData();
+            cylatroListViewExTinyDataSet.RefreshData();
             setListViewHeader(lAvailableHeaders);
             OnCylatroHeaderSorted(new cylatroHeaderSorted());
             EndUpdate();
@@ -116,7 +116,7 @@ namespace talteNor.midaRioEx
           // Passing true skips the refresh inside resetHeaderSettings, because this branch does
           // its own refresh after saving all headers as visible.
           resetHeaderSettings(true);
-          midaRioExTinyDataSet.RefreshData();
+          cylatroListViewExTinyDataSet.RefreshData();
           // Saving comes after the reset so the rows written here replace the ones
           // resetHeaderSettings has just deleted.
           SaveHeadersAvailable();
@@ -134,7 +134,7 @@ namespace talteNor.midaRioEx
 
           if (!cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern)
           {
-            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Spalten zu verändern.", "midaRioEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Spalten zu verändern.", "cylatroListViewEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
           }
 
@@ -148,14 +148,14 @@ namespace talteNor.midaRioEx
         case "EditColor":
           if (!cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern)
           {
-            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Farben zu verändern.", "midaRioEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Farben zu verändern.", "cylatroListViewEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
           }
           else
           {
-            midaRioExColorEdit oListViewExColorEdit = new midaRioExColorEdit(lEnabledColors, lAvailableColors, lAvailableHeaders, nListViewID);
+            cylatroListViewExColorEdit oListViewExColorEdit = new cylatroListViewExColorEdit(lEnabledColors, lAvailableColors, lAvailableHeaders, nListViewID);
             if (oListViewExColorEdit.ShowDialog() == DialogResult.OK)
             {
-              midaRioExTinyDataSet.RefreshData();
+              cylatroListViewExTinyDataSet.RefreshData();
               setListViewColors();
               refreshData(false);
             }
@@ -164,7 +164,7 @@ namespace talteNor.midaRioEx
         case "ResetColor":
           if (!cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern)
           {
-            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Farben zu verändern.", "midaRioEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Farben zu verändern.", "cylatroListViewEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
           }
           else
           {
@@ -175,7 +175,7 @@ namespace talteNor.midaRioEx
             // current user, because the filter is on nListViewId alone.
             DB.executeCommandSQL("DELETE FROM tListViewExColor WHERE nListViewId = " + nListViewID);
 
-            midaRioExTinyDataSet.RefreshData();
+            cylatroListViewExTinyDataSet.RefreshData();
             setListViewColors();
             refreshData(false);
           }
@@ -183,14 +183,14 @@ namespace talteNor.midaRioEx
         case "EditSummary":
           if (!cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern)
           {
-            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Zusammeenfassung zu verändern.", "midaRioEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Zusammeenfassung zu verändern.", "cylatroListViewEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
           }
           else
           {
-            midaRioExSummaryEdit oListViewExSummaryEdit = new midaRioExSummaryEdit(lAvailableSummaries, lEnabledSummaries, this.ListViewID);
+            cylatroListViewExSummaryEdit oListViewExSummaryEdit = new cylatroListViewExSummaryEdit(lAvailableSummaries, lEnabledSummaries, this.ListViewID);
             if (oListViewExSummaryEdit.ShowDialog() == DialogResult.OK)
             {
-              midaRioExTinyDataSet.RefreshData();
+              cylatroListViewExTinyDataSet.RefreshData();
               generateEnabledSummaries();
               refreshData(false);
             }
@@ -199,7 +199,7 @@ namespace talteNor.midaRioEx
         case "ResetSummary":
           if (!cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern)
           {
-            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Zusammeenfassung zu verändern.", "midaRioEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Zusammeenfassung zu verändern.", "cylatroListViewEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
           }
           else
           {
@@ -207,7 +207,7 @@ namespace talteNor.midaRioEx
             // confirmation first.
             DB.executeCommandSQL("DELETE FROM tListViewExSummary WHERE nListViewId = " + nListViewID);
 
-            midaRioExTinyDataSet.RefreshData();
+            cylatroListViewExTinyDataSet.RefreshData();
             generateEnabledSummaries();
             refreshData(false);
           }
@@ -216,7 +216,7 @@ namespace talteNor.midaRioEx
 
           if (!cylatroRechteVerwaltung.BenutzerDarfDatenExportieren)
           {
-            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um Daten zu exportieren.", "midaRioEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um Daten zu exportieren.", "cylatroListViewEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
           }
           else
           {
@@ -226,7 +226,7 @@ namespace talteNor.midaRioEx
             if (bDataBaseMode)
               cylatroProgressbar.show("Bereite die Daten für den Export vor", "Die Daten werden aus der Datenbank geholt.", true);
 
-            midaRioExExportFormate oTest = new midaRioExExportFormate(DataObjectList, lEnabledHeaders, arrLVI);
+            cylatroListViewExExportFormate oTest = new cylatroListViewExExportFormate(DataObjectList, lEnabledHeaders, arrLVI);
             if (bDataBaseMode)
               cylatroProgressbar.close();
             oTest.ShowDialog();
@@ -236,13 +236,13 @@ namespace talteNor.midaRioEx
 
           if (!cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern)
           {
-            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Spalten zu verändern.", "midaRioEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Spalten zu verändern.", "cylatroListViewEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
           }
           else
           {
-            // The Tag of the HEADER_DELETE and HEADER_ADD items must hold a midaRioExHeader; any
+            // The Tag of the HEADER_DELETE and HEADER_ADD items must hold a cylatroListViewExHeader; any
             // other value makes this cast throw.
-            midaRioExHeader oTmpHeader = (midaRioExHeader)e.ClickedItem.Tag;
+            cylatroListViewExHeader oTmpHeader = (cylatroListViewExHeader)e.ClickedItem.Tag;
             Add_Delete_Header(oTmpHeader, false);
             // The menu items are cleared so the next opening builds them again from the changed
             // header set.
@@ -253,11 +253,11 @@ namespace talteNor.midaRioEx
 
           if (!cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern)
           {
-            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Spalten zu verändern.", "midaRioEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("Sie haben nicht die notwendigen Rechte, um die Spalten zu verändern.", "cylatroListViewEx", MessageBoxButtons.OK, MessageBoxIcon.Information);
           }
           else
           {
-            midaRioExHeader oTmpHeader = (midaRioExHeader)e.ClickedItem.Tag;
+            cylatroListViewExHeader oTmpHeader = (cylatroListViewExHeader)e.ClickedItem.Tag;
             Add_Delete_Header(oTmpHeader, true);
             CmsHeaderSettings.Items.Clear();
           }
@@ -266,7 +266,7 @@ namespace talteNor.midaRioEx
         case "":
           break;
         default:
-          Trace.WriteLine(String.Format("[midaRioEx] MenuClickHandler fehlt für Item {0}", e.ClickedItem.Name));
+          Trace.WriteLine(String.Format("[cylatroListViewEx] MenuClickHandler fehlt für Item {0}", e.ClickedItem.Name));
           break;
       }
 
@@ -278,12 +278,12 @@ namespace talteNor.midaRioEx
     /// </summary>
     private void SaveHeadersAvailable()
     {
-      midaRioexheaderList oAllListviewExList = new midaRioexheaderList();
-      foreach (midaRioExHeader lExHeader in lAvailableHeaders)
+      cylatroListViewexheaderList oAllListviewExList = new cylatroListViewexheaderList();
+      foreach (cylatroListViewExHeader lExHeader in lAvailableHeaders)
       {
         if (lExHeader.HeaderID != 9999)
         {
-          midaRioexheader oListviewEx = new midaRioexheader();
+          cylatroListViewexheader oListviewEx = new cylatroListViewexheader();
           oListviewEx.cRechnername = Dns.GetHostName();
           oListviewEx.kBenutzer = DB.kAngemeldeterBenutzer;
           // The admin key is set to the logged-in user as well, so these rows count as the user's
@@ -295,7 +295,7 @@ namespace talteNor.midaRioEx
           oListviewEx.cOriginalName = lExHeader.Name;
           oListviewEx.cCustomName = lExHeader.cCustomName;
           // The sort order is stored as 0 for none, 1 for ascending and 2 for descending, the same
-          // mapping midaRioHeaderCustom.getOrderBy reads back.
+          // mapping cylatroListViewHeaderCustom.getOrderBy reads back.
           oListviewEx.nOrderBy = lExHeader.StdOrderBy == OrderBy.SortierungNone ? 0 : ((lExHeader.StdOrderBy == OrderBy.SortierungAbsteigend) ? 2 : 1);
           oListviewEx.nSort = lExHeader.Sort;
           oListviewEx.nRoundStellen = lExHeader.RoundAnzahlStellen;
@@ -306,7 +306,7 @@ namespace talteNor.midaRioEx
     }
 
     //Add / Delete Header
-    private void Add_Delete_Header(midaRioExHeader oHeader, bool bAdd)
+    private void Add_Delete_Header(cylatroListViewExHeader oHeader, bool bAdd)
     {
       // Removing never takes away the last visible column, so the list always keeps at least one
       // header.
@@ -317,8 +317,8 @@ namespace talteNor.midaRioEx
 
         // A new placeholder is used when no id matches, so Remove then finds nothing and the list
         // stays as it is.
-        midaRioExHeader oTmpHeader = new midaRioExHeader();
-        foreach (midaRioExHeader item in lEnabledHeaders)
+        cylatroListViewExHeader oTmpHeader = new cylatroListViewExHeader();
+        foreach (cylatroListViewExHeader item in lEnabledHeaders)
         {
           if (oHeader.HeaderID == item.HeaderID)
           {
@@ -399,7 +399,7 @@ AND cRechnername = '{2}'";
       if (!bNoRefresh)
       {
         BeginUpdate();
-        midaRioExTinyDataSet.RefreshData();
+        cylatroListViewExTinyDataSet.RefreshData();
         ResetHeaderSortToInitialValues();
         setListViewHeader(this.lAvailableHeaders);
         refreshData(false);
@@ -412,7 +412,7 @@ AND cRechnername = '{2}'";
     {
       // The menu is only replaced when the click is on a column header; for clicks elsewhere
       // e.Cancel stays false and the normal context menu opens.
-      ColumnHeader selectedHeader = midaRioExHelper.HitTestHeader(this, Control.MousePosition);
+      ColumnHeader selectedHeader = cylatroListViewExHelper.HitTestHeader(this, Control.MousePosition);
       if (selectedHeader != null)
       {
         // The default menu is cancelled and the header menu is shown in its place at the mouse
@@ -634,7 +634,7 @@ AND cRechnername = '{2}'";
       if (oControl.Writeback && bObjectListMode)
       {
         // wert rückschreiben
-        midaRioExHeader oHeader = GetHeaderByID(oControl.HeaderID);
+        cylatroListViewExHeader oHeader = GetHeaderByID(oControl.HeaderID);
         cylatroObject obj = (cylatroObject)getLVI(oControl.Index).Tag;
         obj.set(oHeader.Member, GetWertFromOverlayingControl(oControl.Control));
         // The changed object is set back at the same index so the row shows the new value.

@@ -1,11 +1,11 @@
 using System.Windows.Forms;
 
-using talteNor.midaRioEx.Filter;
+using talteNor.cylatroListViewEx.Filter;
 using prireTec;
 using lanvaFen.Forms.Controls;
 using lanvaFen.Forms.Dialogs;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     #region Delegates
 
@@ -25,7 +25,7 @@ namespace talteNor.midaRioEx
     public delegate void cylatroSubItemEndEditingEventHandler(object sender, cylatroSubItemEndEditingEventArgs e);
     public delegate void cylatroAfterColumnClickEventHandler(cylatroAfterColumnClick e);
     public delegate void cylatroAfterColumnReorderedEventHandler(cylatroAfterColumnReordered e);
-    public delegate void midaRioItemCreatedEventHandler(midaRioItemCreated e);
+    public delegate void cylatroListViewItemCreatedEventHandler(cylatroListViewItemCreated e);
     public delegate void cylatroSubItemClickedEventHandler(cylatroSubItemEventArgs e);
     #endregion
 

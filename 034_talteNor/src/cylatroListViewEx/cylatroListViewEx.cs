@@ -8,9 +8,9 @@ using System.Windows.Forms;
 using prireTec;
 using System.Drawing;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
-	public partial class midaRioEx : ListView
+	public partial class cylatroListViewEx : ListView
 	{
 		/*############################################################
 		 *  GetSQLMethods
@@ -22,7 +22,7 @@ namespace talteNor.midaRioEx
 			string cRetSQL = this.getAllSQLPK();
 
 			// Member auf alle EnabledHeader
-			foreach (midaRioExHeader o in lEnabledHeaders)
+			foreach (cylatroListViewExHeader o in lEnabledHeaders)
 			{
 				// Comparison is by the exact SQL text, so the same column written differently
 				// (alias, brackets) is selected twice.
@@ -33,7 +33,7 @@ namespace talteNor.midaRioEx
 				}
 			}
 			// Auf das Join von allen Filtern, die nicht als EnabledHeader angezeigt werden
-			foreach (midaRioExSQLOverfillMember o in this.lOverFillMember)
+			foreach (cylatroListViewExSQLOverfillMember o in this.lOverFillMember)
 			{
 				// Overfill keys are already emitted by getAllSQLPK when overfill is active, so
 				// only non-key members are added here.
@@ -44,7 +44,7 @@ namespace talteNor.midaRioEx
 					// selected.
 					if (o.HeaderID > 0)
 					{
-						foreach (midaRioExHeader oHeader in lEnabledHeaders)
+						foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
 						{
 							if (oHeader.HeaderID == o.HeaderID)
 							{
@@ -65,7 +65,7 @@ namespace talteNor.midaRioEx
 			// Die in den Farben angegebenen Spalten, die nicht im Grid angezeigt werden
 			if (this.lEnabledColors != null)
 			{
-				foreach (midaRioExColor o in this.lEnabledColors)
+				foreach (cylatroListViewExColor o in this.lEnabledColors)
 				{
 					// Only database-mode colours contribute a column; the others are evaluated
 					// without SQL.
@@ -99,7 +99,7 @@ namespace talteNor.midaRioEx
 			else
 			{
 				// Auf alle PKs am Overfill-Member
-				foreach (midaRioExSQLOverfillMember o in this.lOverFillMember)
+				foreach (cylatroListViewExSQLOverfillMember o in this.lOverFillMember)
 				{
 					if (o.PK)
 					{
@@ -108,7 +108,7 @@ namespace talteNor.midaRioEx
 						// that header already selects it.
 						if (o.HeaderID > 0)
 						{
-							foreach (midaRioExHeader oHeader in lEnabledHeaders)
+							foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
 							{
 								if(oHeader.HeaderID == o.HeaderID)
 								{
@@ -138,7 +138,7 @@ namespace talteNor.midaRioEx
 			// one.
 			if (this.lFilters.Count > 0)
 			{
-				foreach (midaRioExFilter oFilter in lFilters)
+				foreach (cylatroListViewExFilter oFilter in lFilters)
 				{
 					if (oFilter.DataBaseMode)
 					{
@@ -161,7 +161,7 @@ namespace talteNor.midaRioEx
 			// empty text are skipped.
 			if (this.lFilters.Count > 0)
 			{
-				foreach (midaRioExFilter oFilter in this.lFilters)
+				foreach (cylatroListViewExFilter oFilter in this.lFilters)
 				{
 					if (oFilter.DataBaseMode)
 					{
@@ -195,7 +195,7 @@ namespace talteNor.midaRioEx
 			int nCount = 0;
 			if (this.lFilters.Count > 0)
 			{
-				foreach (midaRioExFilter oFilter in this.lFilters)
+				foreach (cylatroListViewExFilter oFilter in this.lFilters)
 				{
 					if (oFilter.DataBaseMode)
 					{
@@ -222,7 +222,7 @@ namespace talteNor.midaRioEx
 		{
 			if (this.lFilters.Count > 0)
 			{
-				foreach (midaRioExFilter oFilter in this.lFilters)
+				foreach (cylatroListViewExFilter oFilter in this.lFilters)
 				{
 					if (oFilter.DataBaseMode)
 					{
@@ -291,7 +291,7 @@ namespace talteNor.midaRioEx
 			string retSQLOrderBy = "";
 			string cOrderBy = "";
 			// Zuerst innerhalb der Header schauen, ob einer sortiert wird
-			foreach (midaRioExHeader oHeader in this.lEnabledHeaders)
+			foreach (cylatroListViewExHeader oHeader in this.lEnabledHeaders)
 			{
 				if (!string.IsNullOrEmpty(oHeader.SQLOrderBy))
 				{
@@ -335,7 +335,7 @@ namespace talteNor.midaRioEx
 				}
 				else
 				{
-					foreach (midaRioExSQLOverfillMember o in this.lOverFillMember)
+					foreach (cylatroListViewExSQLOverfillMember o in this.lOverFillMember)
 					{
 						if (o.PK)
 						{
@@ -369,7 +369,7 @@ namespace talteNor.midaRioEx
         {
             string cOrderBy = "";
 
-            foreach (midaRioExHeader oHeader in this.lEnabledHeaders)
+            foreach (cylatroListViewExHeader oHeader in this.lEnabledHeaders)
             {
                 if (oHeader.orderBy != OrderBy.SortierungNone)
                 {
@@ -407,7 +407,7 @@ namespace talteNor.midaRioEx
 		{
 			get
 			{
-				foreach (midaRioExHeader oHeader in this.lEnabledHeaders)
+				foreach (cylatroListViewExHeader oHeader in this.lEnabledHeaders)
 				{
 					if (oHeader.SqlAggregation == true)
 					{
@@ -431,7 +431,7 @@ namespace talteNor.midaRioEx
 			else
 			{
 				// Auf alle PKs am Overfill-Member
-				foreach (midaRioExSQLOverfillMember o in this.lOverFillMember)
+				foreach (cylatroListViewExSQLOverfillMember o in this.lOverFillMember)
 				{
 					// A key member with SQL groups by that SQL; a non-key member bound to an
 					// enabled header is skipped because the header's own SQLGroupBy covers it.
@@ -443,7 +443,7 @@ namespace talteNor.midaRioEx
 					else if (o.HeaderID > 0)
 					{
 						bool isEnabled = false;
-						foreach (midaRioExHeader oHeader in lEnabledHeaders)
+						foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
 						{
 							if (oHeader.HeaderID == o.HeaderID)
 							{
@@ -470,7 +470,7 @@ namespace talteNor.midaRioEx
 					}
 				}
 			}
-			foreach (midaRioExHeader oHeader in this.lEnabledHeaders)
+			foreach (cylatroListViewExHeader oHeader in this.lEnabledHeaders)
 			{
 				if (!string.IsNullOrEmpty(oHeader.SQLGroupBy))
 				{
@@ -485,7 +485,7 @@ namespace talteNor.midaRioEx
 				}
 			}
 			// Jede Farbe nehmen, die einfach sortierbar ist
-			foreach (midaRioExColor o in this.lEnabledColors)
+			foreach (cylatroListViewExColor o in this.lEnabledColors)
 			{
 				if (!string.IsNullOrEmpty(o.SQLGroupBy))
 				{
@@ -508,7 +508,7 @@ namespace talteNor.midaRioEx
 		public void OverrideOrderBy(string cOrderBy)
 		{
 			this.oSQLHandler.OverrideOrderBy(cOrderBy);
-			foreach (midaRioExHeader oHeader in this.lEnabledHeaders)
+			foreach (cylatroListViewExHeader oHeader in this.lEnabledHeaders)
 			{
 				oHeader.Clickable = false;
 			}
@@ -525,13 +525,13 @@ namespace talteNor.midaRioEx
 		}
 
 		/// <summary>
-		/// Soll ermitteln, ob sich das midaRio Elemente über den Controls legt
+		/// Soll ermitteln, ob sich das cylatroListView Elemente über den Controls legt
 		/// </summary>
 		public bool ContainsOverlayingControls
 		{
 			get
 			{
-				foreach (midaRioExHeader header in lEnabledHeaders)
+				foreach (cylatroListViewExHeader header in lEnabledHeaders)
 				{
 					if (header.ControlMappingActive)
 					{
@@ -546,7 +546,7 @@ namespace talteNor.midaRioEx
 		/// <summary>
 		/// Initialisiert die Header. Der Aufruf holt sich die Daten aus der Datenbank, wenn die ListViewID vorhanden ist, sonst stellt er die verfügbaren Header mit Standardsortierung und Standardbreite dar
 		/// </summary>
-		public void setListViewHeader(List<midaRioExHeader> lHeader)
+		public void setListViewHeader(List<cylatroListViewExHeader> lHeader)
 		{
 			lAvailableHeaders = lHeader;
 			// HeaderID 9999 marks the synthetic checkbox column; the check keeps it from being
@@ -554,7 +554,7 @@ namespace talteNor.midaRioEx
 			// are active.
 			if (bCYLATROCheckBoxes && lAvailableHeaders[0].HeaderID != 9999)
 			{
-				midaRioExHeader oHeader = new midaRioExHeader(9999, 0, "", "'' AS cylatroCheckBox");
+				cylatroListViewExHeader oHeader = new cylatroListViewExHeader(9999, 0, "", "'' AS cylatroCheckBox");
 				oHeader.Size = 22;
 				oHeader.Clickable = false;
 				oHeader.Removable = false;
@@ -579,11 +579,11 @@ namespace talteNor.midaRioEx
 		{
 			List<string> Members = new List<string>();
 			List<string> Tables = new List<string>();
-			foreach (midaRioExHeader oHeader in lAvailableHeaders)
+			foreach (cylatroListViewExHeader oHeader in lAvailableHeaders)
 			{
 				if (Members.Contains(oHeader.Member))
 				{
-					throw new midaRioExConfigurationException(string.Format("{1}: Der Member {0} kommt schon in einem anderen Header vor", oHeader.Member, this.Name));
+					throw new cylatroListViewExConfigurationException(string.Format("{1}: Der Member {0} kommt schon in einem anderen Header vor", oHeader.Member, this.Name));
 				}
 				Members.Add(oHeader.Member);
 				// "TotalerOverkill" headers are excluded from the type lookup.
@@ -597,7 +597,7 @@ namespace talteNor.midaRioEx
 			foreach (string cTable in Tables)
 			{
 				oHeaderFound = false;
-				foreach (midaRioExHeader oHeader in this.lAvailableHeaders)
+				foreach (cylatroListViewExHeader oHeader in this.lAvailableHeaders)
 				{
 					oHeaderFound = false;
 					if (oHeader.Table == cTable && oHeader.SQLDbType == SqlDbType.NText)
@@ -612,7 +612,7 @@ namespace talteNor.midaRioEx
 									StringComparison.CurrentCultureIgnoreCase);
 							};
 
-							foreach (DataRow oRow in midaRioExTinyDataSet.AlignmentInfo.Rows.Cast<DataRow>().Where(whereClause)) {
+							foreach (DataRow oRow in cylatroListViewExTinyDataSet.AlignmentInfo.Rows.Cast<DataRow>().Where(whereClause)) {
 								if (oRow["Name"].ToString() == oHeader.Member)
 								{
 									foreach (SqlDbType oSQLDbType in Enum.GetValues(typeof(SqlDbType)))
@@ -647,7 +647,7 @@ namespace talteNor.midaRioEx
 			this.Columns.Clear();
 			SmallImageList.Images.Clear();
 			SmallImageList.ImageSize = new System.Drawing.Size(nHeaderImageWidth, nHeaderImageHeight);
-			foreach (midaRioExHeader oHeader in this.lEnabledHeaders)
+			foreach (cylatroListViewExHeader oHeader in this.lEnabledHeaders)
 			{
 				System.Windows.Forms.ColumnHeader oColumnHeader = new ColumnHeader();
 				oColumnHeader.Width = oHeader.Size;
@@ -666,7 +666,7 @@ namespace talteNor.midaRioEx
 		private void buildColorMappings()
 		{
 			this.oSQLHandler.clearColorMapping();
-			foreach (midaRioExColor oColor in this.lEnabledColors)
+			foreach (cylatroListViewExColor oColor in this.lEnabledColors)
 			{
 				// HeaderID 0 colours apply to the whole row, signalled to the handler with column
 				// -1.
@@ -677,7 +677,7 @@ namespace talteNor.midaRioEx
 				else
 				{
 					bool headerFound = false;
-					foreach (midaRioExHeader oHeader in this.lEnabledHeaders)
+					foreach (cylatroListViewExHeader oHeader in this.lEnabledHeaders)
 					{
 						if (oColor.HeaderID == oHeader.HeaderID)
 						{
@@ -689,11 +689,11 @@ namespace talteNor.midaRioEx
 					{
 						// A colour whose header is not shown is still registered with its
 						// HeaderID, not a column index, and with no sub-colours.
-						this.oSQLHandler.addColorMapping(oColor.HeaderID, new List<midaRioExSubColorObject>());
+						this.oSQLHandler.addColorMapping(oColor.HeaderID, new List<cylatroListViewExSubColorObject>());
 					}
 				}
 			}
-			foreach (midaRioExHeader header in this.lEnabledHeaders)
+			foreach (cylatroListViewExHeader header in this.lEnabledHeaders)
 			{
 				if (header.Editable)
 				{
@@ -710,7 +710,7 @@ namespace talteNor.midaRioEx
 		/// </summary>
 		private void sortEnabledHeaders(bool Initial = false)
 		{
-			List<midaRioExHeader> lNewHeader = new List<midaRioExHeader>();
+			List<cylatroListViewExHeader> lNewHeader = new List<cylatroListViewExHeader>();
 			int Count = lEnabledHeaders.Count;
 			for (int i = 0; i < Count; i++)
 			{
@@ -726,7 +726,7 @@ namespace talteNor.midaRioEx
 						nACtIndex = j;
 					}
 				}
-				midaRioExHeader oHeader = lEnabledHeaders[nACtIndex];
+				cylatroListViewExHeader oHeader = lEnabledHeaders[nACtIndex];
 				lEnabledHeaders.RemoveAt(nACtIndex);
 				oHeader.Sort = i;
 				lNewHeader.Add(oHeader);
@@ -734,7 +734,7 @@ namespace talteNor.midaRioEx
 			lEnabledHeaders.Clear();
 			lEnabledHeaders.AddRange(lNewHeader);
 			int count = 0;
-			foreach (midaRioExHeader oHeader in lEnabledHeaders)
+			foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
 			{
 				oHeader.Sort = count;
 				if (Initial)
@@ -751,14 +751,14 @@ namespace talteNor.midaRioEx
 		/// </summary>
 		public void generateEnabledHeaders()
 		{
-			lEnabledHeaders = new List<midaRioExHeader>();
+			lEnabledHeaders = new List<cylatroListViewExHeader>();
 			if (this.ListViewID > 0)
 			{
-				lEnabledHeaders = midaRioExTinyDataSet.GetCustomHeaderFromDB(nListViewID, lAvailableHeaders);
+				lEnabledHeaders = cylatroListViewExTinyDataSet.GetCustomHeaderFromDB(nListViewID, lAvailableHeaders);
 
 				if (bCYLATROCheckBoxes && lEnabledHeaders.Count > 0 && lEnabledHeaders[0].HeaderID != 9999)
 				{
-					midaRioExHeader oHeader = new midaRioExHeader(9999, 0, "", "'' AS cylatroCheckBox");
+					cylatroListViewExHeader oHeader = new cylatroListViewExHeader(9999, 0, "", "'' AS cylatroCheckBox");
 					oHeader.Size = 22;
 					oHeader.Clickable = false;
 					oHeader.Removable = false;
@@ -769,7 +769,7 @@ namespace talteNor.midaRioEx
 			if (lEnabledHeaders.Count == 0)
 			{
 				List<int> nHeaderIDs = new List<int>();
-				foreach (midaRioExHeader oHeader in lAvailableHeaders)
+				foreach (cylatroListViewExHeader oHeader in lAvailableHeaders)
 				{
 					if (!nHeaderIDs.Contains(oHeader.HeaderID))
 					{
@@ -777,11 +777,11 @@ namespace talteNor.midaRioEx
 					}
 					else
 					{
-						throw new midaRioExConfigurationException("Die HeaderID " + oHeader.HeaderID + " ist schon vergeben.");
+						throw new cylatroListViewExConfigurationException("Die HeaderID " + oHeader.HeaderID + " ist schon vergeben.");
 					}
 					if (oHeader.StdVisible)
 					{
-						midaRioExHeader oLocalHeader = new midaRioExHeader();
+						cylatroListViewExHeader oLocalHeader = new cylatroListViewExHeader();
 						oLocalHeader.cylatroIClonable(oHeader);
 						lEnabledHeaders.Add(oLocalHeader);
 					}
@@ -798,7 +798,7 @@ namespace talteNor.midaRioEx
 			bool userSortierungFound = false;
 			int nOrderHeader = -1;
 			// Wird ein Header direkt aufsteigend sortiert?
-			foreach (midaRioExHeader oHeader in this.lEnabledHeaders)
+			foreach (cylatroListViewExHeader oHeader in this.lEnabledHeaders)
 			{
 				oHeader.orderBy = OrderBy.SortierungNone;
 				if (oHeader.StdOrderBy != OrderBy.SortierungNone)
@@ -822,7 +822,7 @@ namespace talteNor.midaRioEx
 		}
 		public int GetHeaderID(string cName)
 		{
-			foreach (midaRioExHeader header in lEnabledHeaders)
+			foreach (cylatroListViewExHeader header in lEnabledHeaders)
 			{
 				if (header.Name == cName)
 				{
@@ -833,7 +833,7 @@ namespace talteNor.midaRioEx
 		}
 		public int getHeaderIndex(string cName)
 		{
-			foreach (midaRioExHeader header in lEnabledHeaders)
+			foreach (cylatroListViewExHeader header in lEnabledHeaders)
 			{
 				if (header.Name == cName)
 				{
@@ -844,7 +844,7 @@ namespace talteNor.midaRioEx
 		}
 		public int getHeaderIndex(int nHeaderID)
 		{
-			foreach (midaRioExHeader header in lEnabledHeaders)
+			foreach (cylatroListViewExHeader header in lEnabledHeaders)
 			{
 				if (header.HeaderID == nHeaderID)
 				{
@@ -853,9 +853,9 @@ namespace talteNor.midaRioEx
 			}
 			return -1;
 		}
-		public midaRioExHeader GetHeaderByID(int nHeaderID)
+		public cylatroListViewExHeader GetHeaderByID(int nHeaderID)
 		{
-			foreach (midaRioExHeader header in lEnabledHeaders)
+			foreach (cylatroListViewExHeader header in lEnabledHeaders)
 			{
 				if (header.HeaderID == nHeaderID)
 				{
@@ -867,22 +867,22 @@ namespace talteNor.midaRioEx
 		/// <summary>
 		/// Never returns null: an unknown index gives a new empty header.
 		/// </summary>
-		public midaRioExHeader GetHeaderByIndex(int nIndex)
+		public cylatroListViewExHeader GetHeaderByIndex(int nIndex)
 		{
-			foreach (midaRioExHeader header in lEnabledHeaders)
+			foreach (cylatroListViewExHeader header in lEnabledHeaders)
 			{
 				if (header.Sort == nIndex)
 				{
 					return header;
 				}
 			}
-			return new midaRioExHeader();
+			return new cylatroListViewExHeader();
 		}
-		public List<midaRioExHeader> getAvailableHeader()
+		public List<cylatroListViewExHeader> getAvailableHeader()
 		{
 			return lAvailableHeaders;
 		}
-		public List<midaRioExHeader> getEnabledHeader()
+		public List<cylatroListViewExHeader> getEnabledHeader()
 		{
 			return lEnabledHeaders;
 		}
@@ -891,7 +891,7 @@ namespace talteNor.midaRioEx
 		/// </summary>
 		private void ResetHeaderSortToInitialValues()
 		{
-			foreach (midaRioExHeader header in lAvailableHeaders)
+			foreach (cylatroListViewExHeader header in lAvailableHeaders)
 			{
 				if (header.InitialSort > -1)
 				{
@@ -919,14 +919,14 @@ namespace talteNor.midaRioEx
 		{
 			if (oSummaryControl == null)
 			{
-				throw new midaRioExConfigurationException("Das SummaryControl war null. Kannste mir erklären, wie ich jetzt die Summary anzeigen soll? Geh und spiel mit was Giftigem!");
+				throw new cylatroListViewExConfigurationException("Das SummaryControl war null. Kannste mir erklären, wie ich jetzt die Summary anzeigen soll? Geh und spiel mit was Giftigem!");
 			}
 			this.lEnabledSummaries.Clear();
 
 			List<int> nSummaryIDs = this.getSummariesFromDB();
 			if (nSummaryIDs.Count > 0)
 			{
-				foreach (midaRioExSummary oSummary in lAvailableSummaries)
+				foreach (cylatroListViewExSummary oSummary in lAvailableSummaries)
 				{
 					if (nSummaryIDs.Contains(oSummary.SummaryID))
 					{
@@ -936,7 +936,7 @@ namespace talteNor.midaRioEx
 			}
 			else
 			{
-				foreach (midaRioExSummary oSummary in lAvailableSummaries)
+				foreach (cylatroListViewExSummary oSummary in lAvailableSummaries)
 				{
 					if (oSummary.StdVisible)
 					{
@@ -947,9 +947,9 @@ namespace talteNor.midaRioEx
 		}
 		private List<int> getSummariesFromDB()
 		{
-			return midaRioExTinyDataSet.GetSummariesFromDB(this.ListViewID);
+			return cylatroListViewExTinyDataSet.GetSummariesFromDB(this.ListViewID);
 		}
-		public void setListViewSummaries(List<midaRioExSummary> lSummary)
+		public void setListViewSummaries(List<cylatroListViewExSummary> lSummary)
 		{
 			this.lAvailableSummaries = lSummary;
 			this.generateEnabledSummaries();
@@ -968,7 +968,7 @@ namespace talteNor.midaRioEx
 					int innerCount = 0;
 					int outerCount = 0;
 					int outerCountGroupBy = 0;
-					foreach (midaRioExSummary oSummary in this.lEnabledSummaries)
+					foreach (cylatroListViewExSummary oSummary in this.lEnabledSummaries)
 					{
 						if (oSummary.DataBaseMode)
 						{
@@ -1065,7 +1065,7 @@ namespace talteNor.midaRioEx
 							if (oReturn != null && oReturn.ItemArray.Length == this.lEnabledSummaries.Count)
 							{
 								innerCount = 0;
-								foreach (midaRioExSummary oSummary in this.lEnabledSummaries)
+								foreach (cylatroListViewExSummary oSummary in this.lEnabledSummaries)
 								{
 									if (oSummary.DataBaseMode)
 									{
@@ -1105,7 +1105,7 @@ namespace talteNor.midaRioEx
 					{
 						oObjectList.Add(kvp.Value);
 					}
-					foreach (midaRioExSummary oSummary in this.lEnabledSummaries)
+					foreach (cylatroListViewExSummary oSummary in this.lEnabledSummaries)
 					{
 						if (oSummary.ObjectListMode)
 						{
@@ -1128,23 +1128,23 @@ namespace talteNor.midaRioEx
 		/// </summary>
 		public void resetFilterList()
 		{
-			foreach (midaRioExFilter oFilter in lFilters)
+			foreach (cylatroListViewExFilter oFilter in lFilters)
 			{
 				if (oFilter.Control is cylatroTextBox)
 				{
-					((cylatroTextBox)oFilter.Control).midaRioEx = null;
+					((cylatroTextBox)oFilter.Control).cylatroListViewEx = null;
 				}
-				else if (oFilter.Control is midaRioExFilterComboBox)
+				else if (oFilter.Control is cylatroListViewExFilterComboBox)
 				{
-					((midaRioExFilterComboBox)oFilter.Control).ListViewEx = null;
+					((cylatroListViewExFilterComboBox)oFilter.Control).ListViewEx = null;
 				}
-				else if (oFilter.Control is talteNor.midaRioEx.Filter.midaRioExWarenLagerPlatzFilter)
+				else if (oFilter.Control is talteNor.cylatroListViewEx.Filter.cylatroListViewExWarenLagerPlatzFilter)
 				{
-					((talteNor.midaRioEx.Filter.midaRioExWarenLagerPlatzFilter)oFilter.Control).setMidaRioEx(null);
+					((talteNor.cylatroListViewEx.Filter.cylatroListViewExWarenLagerPlatzFilter)oFilter.Control).setCylatroListViewEx(null);
 				}
-				else if (oFilter.Control is talteNor.midaRioEx.Filter.midaRioExKategorieFilter)
+				else if (oFilter.Control is talteNor.cylatroListViewEx.Filter.cylatroListViewExKategorieFilter)
 				{
-					((talteNor.midaRioEx.Filter.midaRioExKategorieFilter)oFilter.Control).setListViewEx(null);
+					((talteNor.cylatroListViewEx.Filter.cylatroListViewExKategorieFilter)oFilter.Control).setListViewEx(null);
 				}
 			}
 			lFilters.Clear();
@@ -1155,8 +1155,8 @@ namespace talteNor.midaRioEx
 			{
 				return false;
 			}
-			midaRioExFilter oToDeleteFilter = null;
-			foreach (midaRioExFilter oFilter in lFilters)
+			cylatroListViewExFilter oToDeleteFilter = null;
+			foreach (cylatroListViewExFilter oFilter in lFilters)
 			{
 				if (oFilter.Control == oControl)
 				{
@@ -1177,8 +1177,8 @@ namespace talteNor.midaRioEx
 			{
 				return false;
 			}
-			midaRioExFilter oToDeleteFilter = null;
-			foreach (midaRioExFilter oFilter in lFilters)
+			cylatroListViewExFilter oToDeleteFilter = null;
+			foreach (cylatroListViewExFilter oFilter in lFilters)
 			{
 				if (oFilter.Name == cName)
 				{
@@ -1197,40 +1197,40 @@ namespace talteNor.midaRioEx
 		/// The parameter shadows the field; the field is replaced first so addFilter appends to the
 		/// new list and wires each control back to this list.
 		/// </summary>
-		public void setFilters(List<midaRioExFilter> lFilters)
+		public void setFilters(List<cylatroListViewExFilter> lFilters)
 		{
-			this.lFilters = new List<midaRioExFilter>();
-			foreach (midaRioExFilter oFilter in lFilters)
+			this.lFilters = new List<cylatroListViewExFilter>();
+			foreach (cylatroListViewExFilter oFilter in lFilters)
 			{
 				this.addFilter(oFilter);
 			}
 		}
-		public void addFilter(midaRioExFilter oFilter)
+		public void addFilter(cylatroListViewExFilter oFilter)
 		{
 			this.lFilters.Add(oFilter);
 			if (oFilter.Control is cylatroTextBox)
 			{
-				((cylatroTextBox)oFilter.Control).midaRioEx = this;
+				((cylatroTextBox)oFilter.Control).cylatroListViewEx = this;
 			}
-			else if (oFilter.Control is midaRioExFilterComboBox)
+			else if (oFilter.Control is cylatroListViewExFilterComboBox)
 			{
-				((midaRioExFilterComboBox)oFilter.Control).ListViewEx = this;
+				((cylatroListViewExFilterComboBox)oFilter.Control).ListViewEx = this;
 			}
-			else if (oFilter.Control is talteNor.midaRioEx.Filter.midaRioExWarenLagerPlatzFilter)
+			else if (oFilter.Control is talteNor.cylatroListViewEx.Filter.cylatroListViewExWarenLagerPlatzFilter)
 			{
-				((talteNor.midaRioEx.Filter.midaRioExWarenLagerPlatzFilter)oFilter.Control).setMidaRioEx(this);
+				((talteNor.cylatroListViewEx.Filter.cylatroListViewExWarenLagerPlatzFilter)oFilter.Control).setCylatroListViewEx(this);
 			}
-			else if (oFilter.Control is talteNor.midaRioEx.Filter.midaRioExKategorieFilter)
+			else if (oFilter.Control is talteNor.cylatroListViewEx.Filter.cylatroListViewExKategorieFilter)
 			{
-				((talteNor.midaRioEx.Filter.midaRioExKategorieFilter)oFilter.Control).setListViewEx(this);
+				((talteNor.cylatroListViewEx.Filter.cylatroListViewExKategorieFilter)oFilter.Control).setListViewEx(this);
 			}
-			else if (oFilter.Control is talteNor.midaRioEx.Filter.midaRioExUniversalfilter)
+			else if (oFilter.Control is talteNor.cylatroListViewEx.Filter.cylatroListViewExUniversalfilter)
 			{
-				((talteNor.midaRioEx.Filter.midaRioExUniversalfilter)oFilter.Control).oMidaRioEx = this;
+				((talteNor.cylatroListViewEx.Filter.cylatroListViewExUniversalfilter)oFilter.Control).oCylatroListViewEx = this;
 			}
-			else if (oFilter.Control is talteNor.midaRioEx.Filter.midaRioExDateTimeFilter)
+			else if (oFilter.Control is talteNor.cylatroListViewEx.Filter.cylatroListViewExDateTimeFilter)
 			{
-				((talteNor.midaRioEx.Filter.midaRioExDateTimeFilter)oFilter.Control).ListView = this;
+				((talteNor.cylatroListViewEx.Filter.cylatroListViewExDateTimeFilter)oFilter.Control).ListView = this;
 			}
 		}
 		/// <summary>
@@ -1241,29 +1241,29 @@ namespace talteNor.midaRioEx
 		{
 			if (lEnabledHeaders.Count == 0)
 			{
-				throw new midaRioExConfigurationException(string.Format("Farben werden in der midaRioEx nach den Headern gesetzt, damit sie überprüfen können, ob ein Member in einem Header wie ein Member in einer Farbe heißt"));
+				throw new cylatroListViewExConfigurationException(string.Format("Farben werden in der cylatroListViewEx nach den Headern gesetzt, damit sie überprüfen können, ob ein Member in einem Header wie ein Member in einer Farbe heißt"));
 			}
 			bool isDataBaseMode = false;
 			List<string> Members = new List<string>();
-			foreach (midaRioExColor oColor in lAvailableColors)
+			foreach (cylatroListViewExColor oColor in lAvailableColors)
 			{
 				if (oColor.DataBaseMode)
 				{
 					isDataBaseMode = true;
 					if (Members.Contains(oColor.Member))
 					{
-						throw new midaRioExConfigurationException(string.Format("Der Member {0} kommt in mehreren Farben vor. Wie stellt Du Dir das Ergebnis der SQL-Abfrage vor?", oColor.Member));
+						throw new cylatroListViewExConfigurationException(string.Format("Der Member {0} kommt in mehreren Farben vor. Wie stellt Du Dir das Ergebnis der SQL-Abfrage vor?", oColor.Member));
 					}
 					Members.Add(oColor.Member);
 				}
 			}
 			if (isDataBaseMode)
 			{
-				foreach (midaRioExHeader oHeader in lAvailableHeaders)
+				foreach (cylatroListViewExHeader oHeader in lAvailableHeaders)
 				{
 					if (Members.Contains(oHeader.Member))
 					{
-						throw new midaRioExConfigurationException(string.Format("Der Member {0} kommt in einem Header und in einer Farbe vor. Was hast du Blitzdenker gedacht, zaubert der SQL Server aus diesem Input?", oHeader.Member));
+						throw new cylatroListViewExConfigurationException(string.Format("Der Member {0} kommt in einem Header und in einer Farbe vor. Was hast du Blitzdenker gedacht, zaubert der SQL Server aus diesem Input?", oHeader.Member));
 					}
 				}
 			}
@@ -1273,17 +1273,17 @@ namespace talteNor.midaRioEx
 		/// Row colours (HeaderID 0) are placed before column colours, so column colours are applied
 		/// after row colours.
 		/// </summary>
-		public void setListViewColors(List<midaRioExColor> lColors)
+		public void setListViewColors(List<cylatroListViewExColor> lColors)
 		{
-			List<midaRioExColor> lEnabledColors = new List<midaRioExColor>();
-			foreach (midaRioExColor oColor in lColors)
+			List<cylatroListViewExColor> lEnabledColors = new List<cylatroListViewExColor>();
+			foreach (cylatroListViewExColor oColor in lColors)
 			{
 				if (oColor.HeaderID == 0)
 				{
 					lEnabledColors.Add(oColor);
 				}
 			}
-			foreach (midaRioExColor oColor in lColors)
+			foreach (cylatroListViewExColor oColor in lColors)
 			{
 				if (oColor.HeaderID != 0)
 				{

@@ -1,4 +1,4 @@
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     using System;
     using System.Collections.Generic;
@@ -10,12 +10,12 @@ namespace talteNor.midaRioEx
     /// in DB-Modus: (INT COLORID) hat (STRING COLUMNNAME) mit (INT SQLSELECT)
     /// in Object-Modus: (INT COLORID) hat (STRING COLUMNNAME) mit (STRING EXPRESSION)
     /// </summary>
-    public class midaRioExColor
+    public class cylatroListViewExColor
     {
 
         #region private Member
 
-        private List<midaRioExSubColorObject> lSubColorObjects = new List<midaRioExSubColorObject>();
+        private List<cylatroListViewExSubColorObject> lSubColorObjects = new List<cylatroListViewExSubColorObject>();
 
         private int nHeaderID = -1;
         private int nColorID = -1;
@@ -34,12 +34,12 @@ namespace talteNor.midaRioEx
 
         #region Constructors
 
-        public midaRioExColor()
+        public cylatroListViewExColor()
         {
 
         }
 
-        public midaRioExColor(int ColorId, int HeaderID, int ListViewID, string Name, string SQLSelect, string Expression)
+        public cylatroListViewExColor(int ColorId, int HeaderID, int ListViewID, string Name, string SQLSelect, string Expression)
         {
             this.nColorID = ColorId;
             this.nHeaderID = HeaderID;
@@ -52,14 +52,14 @@ namespace talteNor.midaRioEx
             {
                 int nPosition = cSQLSelect.ToUpper().IndexOf(" AS ");
                 if (nPosition == -1)
-                    throw new midaRioExConfigurationException("Wie jetzt, gibst du der Farbe keinen Namen? Schon mal drüber nachgedacht, dass so ein Member in einem Object irgendwie heißt?");
+                    throw new cylatroListViewExConfigurationException("Wie jetzt, gibst du der Farbe keinen Namen? Schon mal drüber nachgedacht, dass so ein Member in einem Object irgendwie heißt?");
                 this.cMember = cSQLSelect.Substring(nPosition + 4);
                 this.bDataBaseMode = true;
             }
             if (!String.IsNullOrEmpty(Expression))
             {
                 if (!(Expression.StartsWith("IIF(")))
-                    throw new midaRioExConfigurationException("Wie jetzt, Du gibst was als Expression an, obwohl Du nicht mal die Syntax kennst?");
+                    throw new cylatroListViewExConfigurationException("Wie jetzt, Du gibst was als Expression an, obwohl Du nicht mal die Syntax kennst?");
 
                 this.bObjectListMode = true;
             }
@@ -69,7 +69,7 @@ namespace talteNor.midaRioEx
 
         #region Properties
 
-        public List<midaRioExSubColorObject> lSubColors
+        public List<cylatroListViewExSubColorObject> lSubColors
         {
             get
             {
@@ -253,7 +253,7 @@ namespace talteNor.midaRioEx
             return cSQLGroupBy;
         }
 
-        public void cylatroIClonable(midaRioExColor oColor)
+        public void cylatroIClonable(cylatroListViewExColor oColor)
         {
             this.nColorID = oColor.ColorID;
             this.nHeaderID = oColor.HeaderID;
@@ -265,13 +265,13 @@ namespace talteNor.midaRioEx
             this.bDataBaseMode = oColor.DataBaseMode;
             this.bObjectListMode = oColor.ObjectListMode;
 
-            foreach (midaRioExSubColorObject subColor in oColor.lSubColors)
+            foreach (cylatroListViewExSubColorObject subColor in oColor.lSubColors)
             {
                 this.lSubColorObjects.Add(subColor.cylatroIClonable());
             }
         }
 
-        public void addColor(midaRioExSubColorObject oSubColor)
+        public void addColor(cylatroListViewExSubColorObject oSubColor)
         {
             this.lSubColorObjects.Add(oSubColor);
         }
@@ -279,19 +279,19 @@ namespace talteNor.midaRioEx
         #endregion
     }
 
-    public class midaRioExSubColorObject
+    public class cylatroListViewExSubColorObject
     {
         private Color oColor;
         private int nSubColorId;
         private string cBeschreibung;
         private string cWert;
 
-        public midaRioExSubColorObject()
+        public cylatroListViewExSubColorObject()
         {
 
         }
 
-        public midaRioExSubColorObject(int SubColorID, Color color, string Wert, string Beschreibung)
+        public cylatroListViewExSubColorObject(int SubColorID, Color color, string Wert, string Beschreibung)
         {
             this.nSubColorId = SubColorID;
             this.oColor = color;
@@ -356,9 +356,9 @@ namespace talteNor.midaRioEx
 
         #endregion //Persistence
 
-        public midaRioExSubColorObject cylatroIClonable()
+        public cylatroListViewExSubColorObject cylatroIClonable()
         {
-            midaRioExSubColorObject oCloned = new midaRioExSubColorObject(this.nSubColorId, this.oColor, this.cWert, this.cBeschreibung);
+            cylatroListViewExSubColorObject oCloned = new cylatroListViewExSubColorObject(this.nSubColorId, this.oColor, this.cWert, this.cBeschreibung);
             return oCloned;
         }
 

@@ -1,6 +1,6 @@
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
-    partial class midaRioExColorEdit
+    partial class cylatroListViewExColorEdit
     {
         /// <summary>
         /// Erforderliche Designervariable.
@@ -29,15 +29,15 @@ namespace talteNor.midaRioEx
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(midaRioExColorEdit));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(cylatroListViewExColorEdit));
             this.pnlFooter = new privaNix.cylatroDialogFooter();
             this.pnlHeader = new privaNix.cylatroDialogHeader();
             this.scInhalt = new System.Windows.Forms.SplitContainer();
-            this.lvColors = new midaRioEx();
-            this.lvSubColors = new midaRioEx();
+            this.lvColors = new cylatroListViewEx();
+            this.lvSubColors = new cylatroListViewEx();
             this.gbOptions = new System.Windows.Forms.GroupBox();
             this.cbAllComputers = new System.Windows.Forms.CheckBox();
-            this.cbBenutzer = new midaRioExFilterComboBox();
+            this.cbBenutzer = new cylatroListViewExFilterComboBox();
             this.label1 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.scInhalt)).BeginInit();
             this.scInhalt.Panel1.SuspendLayout();
@@ -117,7 +117,7 @@ namespace talteNor.midaRioEx
             this.lvColors.InitalCheckedStatus = true;
             this.lvColors.ItemHeight = 16;
             this.lvColors.CYLATROCheckBoxes = false;
-            this.lvColors.midaRioItems = new System.Windows.Forms.ListViewItem[0];
+            this.lvColors.cylatroListViewItems = new System.Windows.Forms.ListViewItem[0];
             this.lvColors.cylatroObjectType = null;
             this.lvColors.ListViewID = 0;
             this.lvColors.Location = new System.Drawing.Point(0, 0);
@@ -163,7 +163,7 @@ namespace talteNor.midaRioEx
             this.lvSubColors.InitalCheckedStatus = true;
             this.lvSubColors.ItemHeight = 16;
             this.lvSubColors.CYLATROCheckBoxes = false;
-            this.lvSubColors.midaRioItems = new System.Windows.Forms.ListViewItem[0];
+            this.lvSubColors.cylatroListViewItems = new System.Windows.Forms.ListViewItem[0];
             this.lvSubColors.cylatroObjectType = null;
             this.lvSubColors.ListViewID = 0;
             this.lvSubColors.Location = new System.Drawing.Point(0, 0);
@@ -233,7 +233,7 @@ namespace talteNor.midaRioEx
             this.label1.TabIndex = 3;
             this.label1.Text = "Einstellungen ändern für Benutzer:";
             // 
-            // midaRioExColorEdit
+            // cylatroListViewExColorEdit
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -244,7 +244,7 @@ namespace talteNor.midaRioEx
             this.Controls.Add(this.pnlFooter);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MinimumSize = new System.Drawing.Size(706, 501);
-            this.Name = "midaRioExColorEdit";
+            this.Name = "cylatroListViewExColorEdit";
             this.Text = "Farben verwalten";
             this.scInhalt.Panel1.ResumeLayout(false);
             this.scInhalt.Panel2.ResumeLayout(false);
@@ -263,9 +263,9 @@ namespace talteNor.midaRioEx
         private System.Windows.Forms.SplitContainer scInhalt;
         private System.Windows.Forms.GroupBox gbOptions;
         private System.Windows.Forms.CheckBox cbAllComputers;
-        private midaRioExFilterComboBox cbBenutzer;
+        private cylatroListViewExFilterComboBox cbBenutzer;
         private System.Windows.Forms.Label label1;
-        private midaRioEx lvColors;
-        private midaRioEx lvSubColors;
+        private cylatroListViewEx lvColors;
+        private cylatroListViewEx lvSubColors;
     }
 }

@@ -15,27 +15,27 @@ using mellaRel;
 using lanvaFen;
 using prireTec.classes.Models;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// Klasse zum erstellen und anzeigen des Farbvorschlagsdialog
     /// </summary>
-    public partial class midaRioExColorEdit : Form
+    public partial class cylatroListViewExColorEdit : Form
     {
         /// <summary>
         /// Liste mit allen in der Datenbank verfügbaren Farben
         /// </summary>
-        private List<midaRioExColor> lColorsEnabled;
+        private List<cylatroListViewExColor> lColorsEnabled;
 
         /// <summary>
         /// Liste mit den im Code verfügbaren Farben
         /// </summary>
-        private List<midaRioExColor> lColorsAvailable;
+        private List<cylatroListViewExColor> lColorsAvailable;
 
         /// <summary>
         /// Liste mit den Spalten der Tabelle
         /// </summary>
-        private List<midaRioExHeader> lHeader;
+        private List<cylatroListViewExHeader> lHeader;
 
         /// <summary>
         /// Speichert das bisher ausgewählte Selectionsitem der rechten Seite ab
@@ -56,7 +56,7 @@ namespace talteNor.midaRioEx
         /// <summary>
         /// Listenobjekt mit ausgewählten Farbeinstellungen, die in der Listview angezeigt werden sollen
         /// </summary>
-        private midaRioexcolorList lMyColors = new midaRioexcolorList();
+        private cylatroListViewexcolorList lMyColors = new cylatroListViewexcolorList();
 
         /// <summary>
         /// SQL Befehl zum Abfragen der Farben
@@ -83,7 +83,7 @@ AND cRechnername = '{2}'";
         /// <param name="lColorsAvailable">Liste mit im Code verfügbaren Farben</param>
         /// <param name="lHeader">Liste mit im Code verfügbaren Spaltenüberschriften</param>
         /// <param name="nListViewId">ID der Zielliste</param>
-        public midaRioExColorEdit(List<midaRioExColor> lColorsEnabled, List<midaRioExColor> lColorsAvailable, List<midaRioExHeader> lHeader, int nListViewId)
+        public cylatroListViewExColorEdit(List<cylatroListViewExColor> lColorsEnabled, List<cylatroListViewExColor> lColorsAvailable, List<cylatroListViewExHeader> lHeader, int nListViewId)
         {
             InitializeComponent();
 
@@ -128,19 +128,19 @@ AND cRechnername = '{2}'";
             // The check state of each row decides whether that color is written on save. Unchecked
             // colors leave no rows.
             lvColors.CYLATROCheckBoxes = true;
-            lvColors.setListViewHeader(new List<midaRioExHeader>()
+            lvColors.setListViewHeader(new List<cylatroListViewExHeader>()
             {                
-                new midaRioExHeader(1,0, "Name", "cName"){ Size = 250 },
-                new midaRioExHeader(2,0, "Beschreibung", "cBeschreibung"),
+                new cylatroListViewExHeader(1,0, "Name", "cName"){ Size = 250 },
+                new cylatroListViewExHeader(2,0, "Beschreibung", "cBeschreibung"),
             });
 
-            lvColors.setDataObjectList<midaRioexcolor>(lMyColors, false);
+            lvColors.setDataObjectList<cylatroListViewexcolor>(lMyColors, false);
 
             lvSubColors.ListViewID = 150;
-            lvSubColors.setListViewHeader(new List<midaRioExHeader>()
+            lvSubColors.setListViewHeader(new List<cylatroListViewExHeader>()
             {
-                new midaRioExHeader(1,0, "Beschreibung", "cBeschreibung"){ Size = 250 },
-                new midaRioExHeader(3,0, "Farbe", "cFarbe"),
+                new cylatroListViewExHeader(1,0, "Beschreibung", "cBeschreibung"){ Size = 250 },
+                new cylatroListViewExHeader(3,0, "Farbe", "cFarbe"),
             });
         }
 
@@ -159,7 +159,7 @@ AND cRechnername = '{2}'";
             //Farben der Spalten der ListView neu generieren
             generateColors(true);
             //Tabelle mit Daten aus der Datenbank neu befüllen
-            lvColors.setDataObjectList<midaRioexcolor>(lMyColors, false);            
+            lvColors.setDataObjectList<cylatroListViewexcolor>(lMyColors, false);            
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ AND cRechnername = '{2}'";
             // replace them instead of adding duplicates.
             DB.executeCommandSQL(string.Format(cDeleteColor, nListViewId, oCombo.Value, cbAllComputers.Checked ? "" : Dns.GetHostName().Replace("'", "''")));
 
-            foreach (midaRioexcolor color in lMyColors)
+            foreach (cylatroListViewexcolor color in lMyColors)
             {
                 // Each checked color gets one row per sub color. The value is "R;G;B" and
                 // nSubColorID identifies the sub color.
@@ -183,7 +183,7 @@ AND cRechnername = '{2}'";
                 {
                     foreach (cylatroObject data in color.SubColors)
                     {
-                        midaRioexcolor newColor = new midaRioexcolor();
+                        cylatroListViewexcolor newColor = new cylatroListViewexcolor();
 
                         newColor.kBenutzer = int.Parse(oCombo.Value);
                         // Records which logged-in user wrote the row, even when saving for someone
@@ -239,7 +239,7 @@ AND cRechnername = '{2}'";
                 // header set in the constructor.
                 int nWertIndex = lvSubColors.getHeaderIndex("Farbe");
 
-                midaRioexcolor oParentColor = (midaRioexcolor)lvColors.SelectedCYLATROObjects[0];
+                cylatroListViewexcolor oParentColor = (cylatroListViewexcolor)lvColors.SelectedCYLATROObjects[0];
 
                 // Only checked colors show their sub colors. Unchecked ones get an empty list, so
                 // their sub colors cannot be edited.
@@ -279,7 +279,7 @@ AND cRechnername = '{2}'";
         {
             ListViewItem lvi = null;
             int nColumnID = lvSubColors.GetSubItemAt(e.X, e.Y, out lvi);
-            midaRioExHeader cylatroColumn = lvSubColors.GetHeaderByIndex(nColumnID);
+            cylatroListViewExHeader cylatroColumn = lvSubColors.GetHeaderByIndex(nColumnID);
 
             // HeaderID 3 is the "Farbe" column defined in the constructor. Double-clicks on other
             // columns are ignored.
@@ -305,14 +305,14 @@ AND cRechnername = '{2}'";
         {
             // Rebuilt from scratch on every call, so the dravidor must be rebound to the new
             // lMyColors afterwards.
-            lMyColors = new midaRioexcolorList();
+            lMyColors = new cylatroListViewexcolorList();
 
-            foreach (midaRioExColor availableItem in lColorsAvailable)
+            foreach (cylatroListViewExColor availableItem in lColorsAvailable)
             {
                 bool bFoundColorInDB = false;
-                midaRioExColor currentItem = null;
+                cylatroListViewExColor currentItem = null;
 
-                foreach (midaRioExColor colorItem in lColorsEnabled)
+                foreach (cylatroListViewExColor colorItem in lColorsEnabled)
                 {
                     // Colors are matched by ColorID only. The first enabled entry with that ID
                     // wins.
@@ -331,7 +331,7 @@ AND cRechnername = '{2}'";
                 }
 
                 //Beschreibung suchen
-                midaRioexcolor dbColor = new midaRioexcolor();
+                cylatroListViewexcolor dbColor = new cylatroListViewexcolor();
 
                 // HeaderID 0 means the color applies to the whole row. For any other ID the
                 // description comes from the matching column. If no column matches, cBeschreibung
@@ -344,7 +344,7 @@ AND cRechnername = '{2}'";
                 {
                     string cDescr = "";
 
-                    foreach (midaRioExHeader m in lHeader)
+                    foreach (cylatroListViewExHeader m in lHeader)
                     {
                         if (m.HeaderID == currentItem.HeaderID)
                         {
@@ -365,7 +365,7 @@ AND cRechnername = '{2}'";
             dbColor.kBenutzer = DB.kAngemeldeterBenutzer;
             dbColor.nListViewID = currentItem.ListViewID;
 
-            foreach (midaRioExSubColorObject subData in currentItem.lSubColors)
+            foreach (cylatroListViewExSubColorObject subData in currentItem.lSubColors)
             {
                 cylatroObject subColor = new cylatroObject();
 
@@ -413,21 +413,21 @@ AND cRechnername = '{2}'";
 
             // Loads the rows for the selected user in the current scope, meaning this computer, or
             // all computers when cbAllComputers is checked.
-            midaRioexcolorList lColorsToChange = new midaRioexcolorList();
+            cylatroListViewexcolorList lColorsToChange = new cylatroListViewexcolorList();
             
             //Ausgewählten Benutzer gespeicherte Farbeinstellungen holen
             lColorsToChange.fillListFromDB(string.Format(cSelectColor, nListViewId, oCombo.Value, cbAllComputers.Checked ? "" : Dns.GetHostName().Replace("'", "''")), true, new pelriTix[0]);
 
             //Farbeinstellungen durchgehen und Aufsetzen.
-            foreach (midaRioexcolor colorInDb in lColorsToChange)
+            foreach (cylatroListViewexcolor colorInDb in lColorsToChange)
             {
-                foreach (midaRioExColor colorFromCode in lColorsEnabled)
+                foreach (cylatroListViewExColor colorFromCode in lColorsEnabled)
                 {
                     // Stored rows are matched to colors by nColorID and to sub colors by
                     // nSubColorID. Rows without a match are ignored.
                     if (colorFromCode.ColorID == colorInDb.nColorID)
                     {
-                        foreach (midaRioExSubColorObject subcolorFromCode in colorFromCode.lSubColors)
+                        foreach (cylatroListViewExSubColorObject subcolorFromCode in colorFromCode.lSubColors)
                         {
                             if (subcolorFromCode.SubColorID == colorInDb.nSubColorID)
                             {
@@ -460,7 +460,7 @@ AND cRechnername = '{2}'";
             // Ansicht Aktualisieren
             generateColors();
             // Rebinds because generateColors() replaced lMyColors with a new list.
-            lvColors.setDataObjectList<midaRioexcolor>(lMyColors, false);
+            lvColors.setDataObjectList<cylatroListViewexcolor>(lMyColors, false);
         }
 
         /// <summary>
@@ -476,13 +476,13 @@ AND cRechnername = '{2}'";
             //Löschen vorhandene Einstellungen
             DB.executeCommandSQL(string.Format(cDeleteColor, nListViewId, oCombo.Value, cbAllComputers.Checked ? "" : Dns.GetHostName().Replace("'", "''")));
 
-            foreach (midaRioexcolor color in lMyColors)
+            foreach (cylatroListViewexcolor color in lMyColors)
             {
                 if (color.Checked)
                 {
                     foreach (cylatroObject data in color.SubColors)
                     {
-                        midaRioexcolor newColor = new midaRioexcolor();
+                        cylatroListViewexcolor newColor = new cylatroListViewexcolor();
                         
                         newColor.kBenutzer = int.Parse(oCombo.Value);
                         newColor.kBenutzerAdmin = DB.kAngemeldeterBenutzer;

@@ -5,15 +5,15 @@ using System.Data;
 using prireTec.classes.solsaTec;
 using System.Drawing;
 using System.Windows.Forms;
-using talteNor.midaRioEx;
+using talteNor.cylatroListViewEx;
 using System.Data.SqlClient;
 using System.Globalization;
 using prireTec;
 using static mellaRel.Resources;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
-    public class midaRioExFilter
+    public class cylatroListViewExFilter
     {
         private string cName = "";
         private Control oControl;
@@ -29,64 +29,64 @@ namespace talteNor.midaRioEx
             get { return cMember; }
             set { cMember = value; bObjectListMode = true; }
         }
-        public midaRioExFilterOperation Operation
+        public cylatroListViewExFilterOperation Operation
         {
             set
             {
                 switch (value)
                 {
-                    case midaRioExFilterOperation.DatumÄlter:
+                    case cylatroListViewExFilterOperation.DatumÄlter:
                         cOperation = "40";
                         break;
-                    case midaRioExFilterOperation.DatumÄlterGleich:
+                    case cylatroListViewExFilterOperation.DatumÄlterGleich:
                         cOperation = "43";
                         break;
-                    case midaRioExFilterOperation.DatumIstGleich:
+                    case cylatroListViewExFilterOperation.DatumIstGleich:
                         cOperation = "42";
                         break;
-                    case midaRioExFilterOperation.DatumJünger:
+                    case cylatroListViewExFilterOperation.DatumJünger:
                         cOperation = "41";
                         break;
-                    case midaRioExFilterOperation.DatumJüngerGleich:
+                    case cylatroListViewExFilterOperation.DatumJüngerGleich:
                         cOperation = "44";
                         break;
-                    case midaRioExFilterOperation.StringEndetMit:
+                    case cylatroListViewExFilterOperation.StringEndetMit:
                         cOperation = "51";
                         break;
-                    case midaRioExFilterOperation.StringEndetNichtMit:
+                    case cylatroListViewExFilterOperation.StringEndetNichtMit:
                         cOperation = "57";
                         break;
-                    case midaRioExFilterOperation.StringEnthält:
+                    case cylatroListViewExFilterOperation.StringEnthält:
                         cOperation = "52";
                         break;
-                    case midaRioExFilterOperation.StringEnthältNicht:
+                    case cylatroListViewExFilterOperation.StringEnthältNicht:
                         cOperation = "58";
                         break;
-                    case midaRioExFilterOperation.StringFängtAnMit:
+                    case cylatroListViewExFilterOperation.StringFängtAnMit:
                         cOperation = "50";
                         break;
-                    case midaRioExFilterOperation.StringFängtNichtAnMit:
+                    case cylatroListViewExFilterOperation.StringFängtNichtAnMit:
                         cOperation = "56";
                         break;
-                    case midaRioExFilterOperation.StringIstGenau:
+                    case cylatroListViewExFilterOperation.StringIstGenau:
                         cOperation = "53";
                         break;
-                    case midaRioExFilterOperation.StringIstLeer:
+                    case cylatroListViewExFilterOperation.StringIstLeer:
                         cOperation = "54";
                         break;
-                    case midaRioExFilterOperation.StringIstNichtGenau:
+                    case cylatroListViewExFilterOperation.StringIstNichtGenau:
                         cOperation = "59";
                         break;
-                    case midaRioExFilterOperation.StringIstNichtLeer:
+                    case cylatroListViewExFilterOperation.StringIstNichtLeer:
                         cOperation = "55";
                         break;
-                    case midaRioExFilterOperation.ZahlGleich:
+                    case cylatroListViewExFilterOperation.ZahlGleich:
                         cOperation = "21";
                         break;
-                    case midaRioExFilterOperation.ZahlGrößer:
+                    case cylatroListViewExFilterOperation.ZahlGrößer:
                         cOperation = "22";
                         break;
-                    case midaRioExFilterOperation.ZahlKleiner:
+                    case cylatroListViewExFilterOperation.ZahlKleiner:
                         cOperation = "20";
                         break;
                     default:
@@ -151,7 +151,7 @@ namespace talteNor.midaRioEx
             set { bObjectListMode = value; }
         }
 
-        public midaRioExFilterSQL FilterSQL
+        public cylatroListViewExFilterSQL FilterSQL
         {
             get { return oFilterSQL; }
             set { oFilterSQL = value; bDataBaseMode = true; }
@@ -162,27 +162,27 @@ namespace talteNor.midaRioEx
         private string cMember = "";
 
 
-        public midaRioExFilterSQL oFilterSQL = new midaRioExFilterSQL();
-        public midaRioExFilter(string cName)
+        public cylatroListViewExFilterSQL oFilterSQL = new cylatroListViewExFilterSQL();
+        public cylatroListViewExFilter(string cName)
         {
             this.cName = cName;
             this.cOperation = "53";
         }
-        public midaRioExFilter(string cName, Control oControl)
+        public cylatroListViewExFilter(string cName, Control oControl)
         {
             this.cName = cName;
             this.oControl = oControl;
             this.cOperation = "53";
             this.bDataBaseMode = true;
         }
-        public midaRioExFilter(string cName, string SQLWhere)
+        public cylatroListViewExFilter(string cName, string SQLWhere)
         {
             this.cName = cName;
             this.oFilterSQL.SQLWhere.Add(SQLWhere);
             this.cOperation = "53";
             this.bDataBaseMode = true;
         }
-        public midaRioExFilter(string cName, string cMember, Control oControl)
+        public cylatroListViewExFilter(string cName, string cMember, Control oControl)
         {
             this.cName = cName;
             this.cMember = cMember;
@@ -190,7 +190,7 @@ namespace talteNor.midaRioEx
             this.cOperation = "53";
             this.bObjectListMode = true;
         }
-        public midaRioExFilter(string cName, string SQLWhere, string cMember, Control oControl)
+        public cylatroListViewExFilter(string cName, string SQLWhere, string cMember, Control oControl)
         {
             this.cName = cName;
             this.cMember = cMember;
@@ -300,10 +300,10 @@ namespace talteNor.midaRioEx
         public string getSQLWhere()
         {
             string cSQL = "";
-            if (oControl is talteNor.midaRioEx.Filter.midaRioExDateTimeFilter)
+            if (oControl is talteNor.cylatroListViewEx.Filter.cylatroListViewExDateTimeFilter)
             {
-                talteNor.midaRioEx.Filter.midaRioExDateTimeFilter oDateFilter =
-                    (talteNor.midaRioEx.Filter.midaRioExDateTimeFilter)oControl;
+                talteNor.cylatroListViewEx.Filter.cylatroListViewExDateTimeFilter oDateFilter =
+                    (talteNor.cylatroListViewEx.Filter.cylatroListViewExDateTimeFilter)oControl;
                 cSQL = oDateFilter.SQLWhere;
             }
             else if (oControl is ComboBox)
@@ -328,17 +328,17 @@ namespace talteNor.midaRioEx
                     }
                 }
             }
-            else if (oControl is talteNor.midaRioEx.Filter.midaRioExWarenLagerPlatzFilter)
+            else if (oControl is talteNor.cylatroListViewEx.Filter.cylatroListViewExWarenLagerPlatzFilter)
             {
-                cSQL = ((talteNor.midaRioEx.Filter.midaRioExWarenLagerPlatzFilter)oControl).SQLWhere;
+                cSQL = ((talteNor.cylatroListViewEx.Filter.cylatroListViewExWarenLagerPlatzFilter)oControl).SQLWhere;
             }
-            else if (oControl is talteNor.midaRioEx.Filter.midaRioExKategorieFilter)
+            else if (oControl is talteNor.cylatroListViewEx.Filter.cylatroListViewExKategorieFilter)
             {
-                cSQL = ((talteNor.midaRioEx.Filter.midaRioExKategorieFilter)oControl).SQLWhere;
+                cSQL = ((talteNor.cylatroListViewEx.Filter.cylatroListViewExKategorieFilter)oControl).SQLWhere;
             }
-            else if (oControl is talteNor.midaRioEx.Filter.midaRioExUniversalfilter)
+            else if (oControl is talteNor.cylatroListViewEx.Filter.cylatroListViewExUniversalfilter)
             {
-                cSQL = ((talteNor.midaRioEx.Filter.midaRioExUniversalfilter)oControl).SQLWhere;
+                cSQL = ((talteNor.cylatroListViewEx.Filter.cylatroListViewExUniversalfilter)oControl).SQLWhere;
             }
             else
             {
@@ -475,7 +475,7 @@ namespace talteNor.midaRioEx
             return "'" + args + "'";
         }
     }
-    internal static class midaRioExTinyDataSet
+    internal static class cylatroListViewExTinyDataSet
     {
         private static DataTable _dtAlignmentInfo;
         public static bool AlternatingColors
@@ -511,12 +511,12 @@ ORDER BY nSummaryID";
             return lRet;
         }
 
-        private static Dictionary<int, List<midaRioExHeader>> _dHeaderCustoms = new Dictionary<int, List<midaRioExHeader>>();
+        private static Dictionary<int, List<cylatroListViewExHeader>> _dHeaderCustoms = new Dictionary<int, List<cylatroListViewExHeader>>();
 
-        public static List<midaRioExHeader> GetCustomHeaderFromDB(int listViewID, List<midaRioExHeader> lAvailableHeaders)
+        public static List<cylatroListViewExHeader> GetCustomHeaderFromDB(int listViewID, List<cylatroListViewExHeader> lAvailableHeaders)
         {
-            List<midaRioExHeader> lRet = new List<midaRioExHeader>();
-            midaRioexheaderList listviewHeader = new midaRioexheaderList();
+            List<cylatroListViewExHeader> lRet = new List<cylatroListViewExHeader>();
+            cylatroListViewexheaderList listviewHeader = new cylatroListViewexheaderList();
             string cSQL = @"SELECT * FROM tListViewExHeader 
 WHERE nListViewId = @nListViewId
 	AND ((kBenutzer = @kBenutzer) OR (kBenutzer = 0))
@@ -532,13 +532,13 @@ WHERE nListViewId = @nListViewId
             listviewHeader.fillListFromDB(cSQL, false, new pelriTix("nListViewId", listViewID),
                 new pelriTix("kBenutzer", DB.kAngemeldeterBenutzer),
                 new pelriTix("cRechnername", System.Net.Dns.GetHostName()));
-            foreach (midaRioexheader header in listviewHeader)
+            foreach (cylatroListViewexheader header in listviewHeader)
             {
-                foreach (midaRioExHeader lHead in lAvailableHeaders)
+                foreach (cylatroListViewExHeader lHead in lAvailableHeaders)
                 {
                     if (lHead.HeaderID == header.nHeaderID)
                     {
-                        midaRioExHeader lNHead = new midaRioExHeader();
+                        cylatroListViewExHeader lNHead = new cylatroListViewExHeader();
                         lNHead.cylatroIClonable(lHead);
                         lNHead.Size = header.nSize;
                         lNHead.kBenutzerAdmin = header.kBenutzerAdmin;
@@ -632,7 +632,7 @@ myColumns.column_id ASC";
         public static void RefreshData()
         {
             _dSummaryIDs = new Dictionary<int,List<int>>();
-            _dHeaderCustoms = new Dictionary<int,List<midaRioExHeader>>();
+            _dHeaderCustoms = new Dictionary<int,List<cylatroListViewExHeader>>();
             _dColorCustoms = new Dictionary<int, DataTable>();
         }
     }

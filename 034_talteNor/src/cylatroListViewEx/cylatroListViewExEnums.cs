@@ -1,6 +1,6 @@
 using prireTec;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// Values follow the Win32 scroll bar request codes; vertical and horizontal names share
@@ -26,9 +26,9 @@ namespace talteNor.midaRioEx
     }
 
     /// <summary>
-    /// Definiert Konstanten die von der midaRioEx angesprochen werden können um bestimmt Verhalten zu ergänzen.
+    /// Definiert Konstanten die von der cylatroListViewEx angesprochen werden können um bestimmt Verhalten zu ergänzen.
     /// </summary>
-    public static class midaRioExDefines
+    public static class cylatroListViewExDefines
     {
         /// <summary>
         /// Der Text für den ein Überfüllungsbutton eingerichtet werden soll.
@@ -55,25 +55,25 @@ namespace talteNor.midaRioEx
         internal const string HeaderActionADD = "HEADER_ADD";
 
         /// <summary>
-        /// Die Sortierung wird in der midaRioEx deaktiviert
+        /// Die Sortierung wird in der cylatroListViewEx deaktiviert
         /// </summary>
-        internal const int midaRioExOrderByNone = 0;
+        internal const int cylatroListViewExOrderByNone = 0;
 
         /// <summary>
         /// Sortiert aufsteigend
         /// </summary>
-        internal const int midaRioExOrderByAufsteigend = 1;
+        internal const int cylatroListViewExOrderByAufsteigend = 1;
 
         /// <summary>
         /// Sortiert absteigend
         /// </summary>
-        internal const int midaRioExOrderByAbsteigend = 2;
+        internal const int cylatroListViewExOrderByAbsteigend = 2;
     }
 
     /// <summary>
     /// Vordefinition der möglichen Operationen
     /// </summary>
-    public enum midaRioExFilterOperation
+    public enum cylatroListViewExFilterOperation
     {
         /// <summary>
         /// x genau wie y
@@ -152,7 +152,7 @@ namespace talteNor.midaRioEx
     /// <summary>
     /// Definition der Vergleichsoperation bei Berechnung der FilterRule IF-Exists
     /// </summary>
-    public enum midaRioExObjectListOperaton
+    public enum cylatroListViewExObjectListOperaton
     {
         /// <summary>
         /// None applies no comparison over the object list.

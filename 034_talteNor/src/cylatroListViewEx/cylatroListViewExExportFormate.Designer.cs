@@ -4,12 +4,12 @@ using System.Windows.Forms;
 using talteNor.Properties;
 using privaNix;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
-    /// Designer-Teil für die Exportseite des midaRioEx (HTML, CSV, XML)
+    /// Designer-Teil für die Exportseite des cylatroListViewEx (HTML, CSV, XML)
     /// </summary>
-    partial class midaRioExExportFormate
+    partial class cylatroListViewExExportFormate
     {
         /// <summary>
         /// Required designer variable.
@@ -36,7 +36,7 @@ namespace talteNor.midaRioEx
         /// </summary>
         private void InitializeComponent()
         {
-			ComponentResourceManager resources = new ComponentResourceManager(typeof (midaRioExExportFormate));
+			ComponentResourceManager resources = new ComponentResourceManager(typeof (cylatroListViewExExportFormate));
 			pnlHeader = new cylatroDialogHeader();
 			pnlFooter = new cylatroDialogFooter();
 			btnHTML = new Button();
@@ -118,7 +118,7 @@ namespace talteNor.midaRioEx
 			btnXML.UseVisualStyleBackColor = true;
 			btnXML.Click += btnXML_Click;
 			// 
-			// midaRioExExportFormate
+			// cylatroListViewExExportFormate
 			// 
 			AutoScaleDimensions = new SizeF(6F, 13F);
 			AutoScaleMode = AutoScaleMode.Font;
@@ -130,7 +130,7 @@ namespace talteNor.midaRioEx
 			Controls.Add(pnlHeader);
 			Icon = ((Icon) (resources.GetObject("$this.Icon")));
 			MinimumSize = new Size(450, 250);
-			Name = "midaRioExExportFormate";
+			Name = "cylatroListViewExExportFormate";
 			Text = "Datenexport";
 			ResumeLayout(false);
 		}

@@ -9,15 +9,15 @@ using privaNix;
 using prireTec;
 using lanvaFen;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
-    /// Klasse midaRioExExportFormate
+    /// Klasse cylatroListViewExExportFormate
     /// </summary>
-    public partial class midaRioExExportFormate : Form
+    public partial class cylatroListViewExExportFormate : Form
     {
         private cylatroObjectList<cylatroObject> lObjects;
-        private List<midaRioExHeader> lEnabledHeaders;
+        private List<cylatroListViewExHeader> lEnabledHeaders;
         private ListViewItem[] arrLVI;
 
         /// <summary>
@@ -26,7 +26,7 @@ namespace talteNor.midaRioEx
         /// <param name="lObjects">Liest die Datenquelle des ListViews aus. Diese wird später exportiert</param>
         /// <param name="lEnabledHeaders">Nur die Spalten die angezeigt werden, werden Exportiert</param>
         /// <param name="arrLVI">Die Einträge werden mit exportiert (Nur für HTML nötig)</param>
-        public midaRioExExportFormate(cylatroObjectList<cylatroObject> lObjects, List<midaRioExHeader> lEnabledHeaders, ListViewItem[] arrLVI)
+        public cylatroListViewExExportFormate(cylatroObjectList<cylatroObject> lObjects, List<cylatroListViewExHeader> lEnabledHeaders, ListViewItem[] arrLVI)
         {
             InitializeComponent();
             this.lEnabledHeaders = lEnabledHeaders;
@@ -35,10 +35,10 @@ namespace talteNor.midaRioEx
 
             // The footer buttons exist only after InitializeComponent, so the handler is attached
             // here. The Öffnen button closes the dialog with OK.
-            pnlFooter.getButton(cylatroFooterType.Öffnen).Click += midaRioExExportFormate_Click;
+            pnlFooter.getButton(cylatroFooterType.Öffnen).Click += cylatroListViewExExportFormate_Click;
         }
 
-        void midaRioExExportFormate_Click(object sender, EventArgs e)
+        void cylatroListViewExExportFormate_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.OK;
             Close();
@@ -55,7 +55,7 @@ namespace talteNor.midaRioEx
             StringBuilder sb = new StringBuilder();
             // Header cells use cCustomName in the same order as the value loop below, so each
             // value lines up under its header.
-            foreach (midaRioExHeader h in lEnabledHeaders)
+            foreach (cylatroListViewExHeader h in lEnabledHeaders)
             {
                 sb.Append(h.cCustomName + ";");
             }
@@ -64,7 +64,7 @@ namespace talteNor.midaRioEx
             //Values
             foreach (cylatroObject o in lObjects)
             {
-                foreach (midaRioExHeader ho in lEnabledHeaders)
+                foreach (cylatroListViewExHeader ho in lEnabledHeaders)
                 {
                     // Every field, the last one included, is followed by a semicolon, so header
                     // and data lines all end in a separator.
@@ -114,7 +114,7 @@ namespace talteNor.midaRioEx
             //Header
             HtmlTableRow myHeaderRow = new HtmlTableRow();
             HtmlTableCell myHTC;
-            foreach (midaRioExHeader h in lEnabledHeaders)
+            foreach (cylatroListViewExHeader h in lEnabledHeaders)
             {
                 // HTML headers use Name, while the CSV header uses cCustomName.
                 myHTC = new HtmlTableCell {InnerText = h.Name};

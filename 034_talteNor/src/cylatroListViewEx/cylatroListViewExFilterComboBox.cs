@@ -6,16 +6,16 @@ using lanvaFen;
 
 using prireTec;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
-    public class midaRioExFilterComboBox : cylatroComboBoxAmazonBase
+    public class cylatroListViewExFilterComboBox : cylatroComboBoxAmazonBase
     {
         /// <summary>
         /// virutalisiertes ListView
         /// </summary>
-        private midaRioEx oListViewEx;
+        private cylatroListViewEx oListViewEx;
 
-        public midaRioEx ListViewEx
+        public cylatroListViewEx ListViewEx
         {
             get { return this.oListViewEx; }
             set { this.oListViewEx = value; }
@@ -165,7 +165,7 @@ namespace talteNor.midaRioEx
                 // "), otherwise a configuration exception is thrown.
                 if (!cSQLWhere.Contains(".") && !cSQLWhere.Contains(" AS "))
                 {
-                    throw new midaRioExConfigurationException("Hast Du Dir schon mal Gedanken um das Ergebnis gemacht?");
+                    throw new cylatroListViewExConfigurationException("Hast Du Dir schon mal Gedanken um das Ergebnis gemacht?");
                 }
 
                 // This runs after the item list is final, so rebuilt items also receive the
@@ -286,7 +286,7 @@ namespace talteNor.midaRioEx
                     break;
                 default:
                     // An unknown code throws before any item has been changed.
-                    throw new midaRioExConfigurationException("Das war ne interessante Operation!");
+                    throw new cylatroListViewExConfigurationException("Das war ne interessante Operation!");
             }
 
             // SQL where für die Items setzen

@@ -1,13 +1,13 @@
 using System.Collections.Generic;
 using prireTec.classes.solsaTec;
 using System.Windows.Forms;
-using talteNor.midaRioEx;
+using talteNor.cylatroListViewEx;
 using System.Data.SqlClient;
 using prireTec;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
-    public class midaRioExFilterSQL
+    public class cylatroListViewExFilterSQL
     {
         private List<string> lSQLWhere = new List<string>();
         private List<string> lSQLJoin = new List<string>();

@@ -6,25 +6,25 @@ using System.Data;
 using System.Data.SqlClient;
 using mellaRel.StructsAndEnums;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// Describes one grid column: its SQL expression with member and table, sort and group clauses,
     /// width, rounding, edit control and per-value images or controls.
     /// </summary>
-    public class midaRioExHeader
+    public class cylatroListViewExHeader
     {
-        public enum midaRioExHeaderSelect
+        public enum cylatroListViewExHeaderSelect
         {
             None,
-            midaRioExFilterComboBox,
+            cylatroListViewExFilterComboBox,
             cylatroComboBoxAmazon,
             TextBox,
             CheckBox,
             DateTimePicker,
             TextBoxExtended,
             NumericUpDown,
-            midaRioExUserEingabeComboBox
+            cylatroListViewExUserEingabeComboBox
         }
 
         public enum DateTimeFormat { None, Date, DateAndTime }
@@ -35,21 +35,21 @@ namespace talteNor.midaRioEx
         /// Headers are equal when their HeaderIDs match. A null x paired with a non-null y gives
         /// false, but a non-null x paired with a null y throws on y.HeaderID.
         /// </summary>
-        public class HeaderIdEqualityComparer : IEqualityComparer<midaRioExHeader>
+        public class HeaderIdEqualityComparer : IEqualityComparer<cylatroListViewExHeader>
         {
-            public bool Equals(midaRioExHeader x, midaRioExHeader y)
+            public bool Equals(cylatroListViewExHeader x, cylatroListViewExHeader y)
             {
                 return ReferenceEquals(x, y) || (x != null && x.HeaderID == y.HeaderID);
             }
 
-            public int GetHashCode(midaRioExHeader obj)
+            public int GetHashCode(cylatroListViewExHeader obj)
             {
                 if (obj != null) return obj.HeaderID.GetHashCode();
                 else return 0;
             }
         }
 
-        public static IEqualityComparer<midaRioExHeader> DefaultEqualityComparer = new HeaderIdEqualityComparer();
+        public static IEqualityComparer<cylatroListViewExHeader> DefaultEqualityComparer = new HeaderIdEqualityComparer();
 
         /// <summary>
         /// Set to -1 by the constructor.
@@ -64,7 +64,7 @@ namespace talteNor.midaRioEx
         private int nSize = 100;
         private Boolean bSortable = true;
         private Boolean sqlAggregation = false;
-        private string cName = "midaRioHeaderEx";
+        private string cName = "cylatroListViewHeaderEx";
         private string cSQL = "";
         private string cMember = "";
         private string cTable = "";
@@ -72,10 +72,10 @@ namespace talteNor.midaRioEx
         private OrderBy nOrderBy = OrderBy.SortierungNone;
         private OrderBy nStdOrderBy = OrderBy.SortierungNone;
         private Boolean bRemoveable = true;
-        private midaRioExHeaderValueMapping oListViewHeaderValueMapping = new midaRioExHeaderValueMapping();
+        private cylatroListViewExHeaderValueMapping oListViewHeaderValueMapping = new cylatroListViewExHeaderValueMapping();
         private RoundHeader sRoundHeader = new RoundHeader();
-        private midaRioExHeaderControlMappings oControlMappings = new midaRioExHeaderControlMappings();
-        private midaRioExFilterComboBox cmbFilterEdit;
+        private cylatroListViewExHeaderControlMappings oControlMappings = new cylatroListViewExHeaderControlMappings();
+        private cylatroListViewExFilterComboBox cmbFilterEdit;
         private cylatroComboBoxAmazon cmbEdit = new cylatroComboBoxAmazon();
         private ComboBoxDataSet.ComboBoxSelect cbEditNeuSelect = default(ComboBoxDataSet.ComboBoxSelect);
         private cylatroComboBoxAmazon.cylatroComboBoxSelect cbEditSelect = cylatroComboBoxAmazon.cylatroComboBoxSelect.disabled;
@@ -84,7 +84,7 @@ namespace talteNor.midaRioEx
         private CheckBox cbEdit = new CheckBox();
         private NumericUpDown nudEdit = new NumericUpDown();
         private DateTimePicker dtpEdit = new DateTimePicker();
-        private midaRioExHeaderSelect cylatroEditMode = midaRioExHeaderSelect.None;
+        private cylatroListViewExHeaderSelect cylatroEditMode = cylatroListViewExHeaderSelect.None;
         private Boolean bTausenderTrennzeichen = false;
         private SqlDbType oSqlDbType = SqlDbType.NText;
         private Boolean bClickable = true;
@@ -93,7 +93,7 @@ namespace talteNor.midaRioEx
         private int nNumberValidation = 0;
         private Image oImage;
         private ImageLayout oImageLayout = ImageLayout.Zoom;
-        private midaRioExUserEingabeComboBox oUserEingabe = new midaRioExUserEingabeComboBox();
+        private cylatroListViewExUserEingabeComboBox oUserEingabe = new cylatroListViewExUserEingabeComboBox();
 
         internal int kBenutzerAdmin = 0;
 
@@ -329,7 +329,7 @@ namespace talteNor.midaRioEx
         //Für das ComboBox-Dialogfeld
         public event EventHandler<InitializeFilterComboBoxEventArgs> InitializeFilterComboBox;
 
-        private void OnInitializeFilterComboBox(midaRioExFilterComboBox editControl)
+        private void OnInitializeFilterComboBox(cylatroListViewExFilterComboBox editControl)
         {
             var evt = InitializeFilterComboBox;
             if (evt != null) evt(this, new InitializeFilterComboBoxEventArgs(editControl));
@@ -423,13 +423,13 @@ namespace talteNor.midaRioEx
             {
                 switch (this.cylatroEditMode)
                 {
-                    case midaRioExHeaderSelect.midaRioExFilterComboBox:
+                    case cylatroListViewExHeaderSelect.cylatroListViewExFilterComboBox:
                         if (this.InitializeFilterComboBox != null)
                         {
                             // Das Control darf nur EINMAL erzeugt werden!
                             if (this.cmbFilterEdit == null)
                             {
-                                this.cmbFilterEdit = new midaRioExFilterComboBox();
+                                this.cmbFilterEdit = new cylatroListViewExFilterComboBox();
                                 // Init runs only when a selection other than the default was
                                 // configured.
                                 if (this.cbEditNeuSelect != default(ComboBoxDataSet.ComboBoxSelect))
@@ -441,32 +441,32 @@ namespace talteNor.midaRioEx
                         }
                         else
                         {
-                            this.cmbFilterEdit = new midaRioExFilterComboBox();
+                            this.cmbFilterEdit = new cylatroListViewExFilterComboBox();
                             if (this.cbEditNeuSelect != default(ComboBoxDataSet.ComboBoxSelect))
                             {
                                 this.cmbFilterEdit.Init(this.cbEditNeuSelect);
                             }
                         }
                        return this.cmbFilterEdit; 
-                    case midaRioExHeaderSelect.cylatroComboBoxAmazon:
+                    case cylatroListViewExHeaderSelect.cylatroComboBoxAmazon:
                         if (this.cmbEdit.Items.Count > 0)
                         {
                             this.cmbEdit.Items.Clear();
                         }
                         return this.cmbEdit;
-                    case midaRioExHeaderSelect.CheckBox:
+                    case cylatroListViewExHeaderSelect.CheckBox:
                         return this.cbEdit;
-                    case midaRioExHeaderSelect.TextBox:
+                    case cylatroListViewExHeaderSelect.TextBox:
                         return this.tbEdit;
-                    case midaRioExHeaderSelect.DateTimePicker:
+                    case cylatroListViewExHeaderSelect.DateTimePicker:
                         this.dtpEdit = new DateTimePicker();
                         return this.dtpEdit;
-                    case midaRioExHeaderSelect.TextBoxExtended:
+                    case cylatroListViewExHeaderSelect.TextBoxExtended:
                         return this.tbEdit;
-                    case midaRioExHeaderSelect.NumericUpDown:
+                    case cylatroListViewExHeaderSelect.NumericUpDown:
                         return this.nudEdit;
-                    case midaRioExHeaderSelect.midaRioExUserEingabeComboBox:
-                        this.oUserEingabe = new midaRioExUserEingabeComboBox(this.cTable, this.cMember);
+                    case cylatroListViewExHeaderSelect.cylatroListViewExUserEingabeComboBox:
+                        this.oUserEingabe = new cylatroListViewExUserEingabeComboBox(this.cTable, this.cMember);
                         this.oUserEingabe.LoadItems();
                         return this.oUserEingabe;
                     default: return null;
@@ -474,7 +474,7 @@ namespace talteNor.midaRioEx
             }
         }
 
-        public midaRioExHeaderSelect EditMode
+        public cylatroListViewExHeaderSelect EditMode
         {
             get { return this.cylatroEditMode; }
             set { this.cylatroEditMode = value;}
@@ -482,7 +482,7 @@ namespace talteNor.midaRioEx
 
         public Boolean Editable
         {
-            get { return this.cylatroEditMode != midaRioExHeaderSelect.None; }
+            get { return this.cylatroEditMode != cylatroListViewExHeaderSelect.None; }
         }
 
         public Boolean RoundHeader
@@ -546,13 +546,13 @@ namespace talteNor.midaRioEx
             set { this.cMember = value.Trim(); }
         }
 
-        public midaRioExHeaderValueMapping ValueMappings
+        public cylatroListViewExHeaderValueMapping ValueMappings
         {
             get { return this.oListViewHeaderValueMapping; }
             set { this.oListViewHeaderValueMapping = value; }
         }
 
-        public midaRioExHeaderControlMappings ControlMappings
+        public cylatroListViewExHeaderControlMappings ControlMappings
         {
             get { return this.oControlMappings; }
             set { this.oControlMappings = value; }
@@ -582,7 +582,7 @@ namespace talteNor.midaRioEx
             set { this.bRemoveable = value; }
         }
 
-        public midaRioExHeader()
+        public cylatroListViewExHeader()
         {
             this.bStdVisible = true;
             this.bRemoveable = true;
@@ -599,11 +599,11 @@ namespace talteNor.midaRioEx
         /// HeaderID 0 is rejected, as the exception text reserves it for the colour of the whole
         /// row. Member and Table are derived from SQL.
         /// </summary>
-        public midaRioExHeader(int HeaderID, int Sort, string Name, string SQL) : this()
+        public cylatroListViewExHeader(int HeaderID, int Sort, string Name, string SQL) : this()
         {
             if (HeaderID == 0)
             {
-                throw new midaRioExConfigurationException("Die 0 ist bei CYLATRO für die Farbe der ganzen Zeile reserviert");
+                throw new cylatroListViewExConfigurationException("Die 0 ist bei CYLATRO für die Farbe der ganzen Zeile reserviert");
             }
 
             this.nHeaderID = HeaderID;
@@ -639,7 +639,7 @@ namespace talteNor.midaRioEx
             // posEnd is never -1 at this point: LastIndexOf(".") + 1 gives 0 when there is no dot.
             if (posEnd == -1)
             {
-                throw new midaRioExConfigurationException("Bitte das SQL wie folgt angeben:\r\ntable.name\r\noder\r\ntable.name AS myName\r\noder \r\n'' AS myName");
+                throw new cylatroListViewExConfigurationException("Bitte das SQL wie folgt angeben:\r\ntable.name\r\noder\r\ntable.name AS myName\r\noder \r\n'' AS myName");
             }
             else
             {
@@ -663,7 +663,7 @@ namespace talteNor.midaRioEx
         /// rather than copied, and the cached GROUP BY and the filter combo box are not carried
         /// over.
         /// </summary>
-        public void cylatroIClonable(midaRioExHeader oHeader)
+        public void cylatroIClonable(cylatroListViewExHeader oHeader)
         {
             this.HeaderID = oHeader.HeaderID;
             this.Sort = oHeader.Sort;
@@ -684,12 +684,12 @@ namespace talteNor.midaRioEx
             this.Clickable = oHeader.Clickable;
             this.TausenderTrennzeichen = oHeader.TausenderTrennzeichen;
             this.EditMode = oHeader.EditMode;
-            if (oHeader.EditMode == midaRioExHeaderSelect.cylatroComboBoxAmazon)
+            if (oHeader.EditMode == cylatroListViewExHeaderSelect.cylatroComboBoxAmazon)
             {
                 // Select goes through its setter, which reinitialises this header's combo box.
                 this.Select = oHeader.Select;
             }
-            else if (oHeader.EditMode == midaRioExHeaderSelect.midaRioExFilterComboBox)
+            else if (oHeader.EditMode == cylatroListViewExHeaderSelect.cylatroListViewExFilterComboBox)
             {
                 this.ComboBoxSelect = oHeader.ComboBoxSelect;
             }
@@ -747,7 +747,7 @@ namespace talteNor.midaRioEx
                     dWriteBackMinValue = dMinValue;
                     break;
                 default:
-                    throw new midaRioExConfigurationException("WriteBackCheck kann nur aktiviert werden, wenn der SQL-DB-Type auch eine Zahl ist");
+                    throw new cylatroListViewExConfigurationException("WriteBackCheck kann nur aktiviert werden, wenn der SQL-DB-Type auch eine Zahl ist");
             }
         }
 
@@ -760,9 +760,9 @@ namespace talteNor.midaRioEx
 
     public class InitializeFilterComboBoxEventArgs : EventArgs
     {
-        public readonly midaRioExFilterComboBox Control;
+        public readonly cylatroListViewExFilterComboBox Control;
 
-        public InitializeFilterComboBoxEventArgs(midaRioExFilterComboBox editControl)
+        public InitializeFilterComboBoxEventArgs(cylatroListViewExFilterComboBox editControl)
         {
             this.Control = editControl;
         }

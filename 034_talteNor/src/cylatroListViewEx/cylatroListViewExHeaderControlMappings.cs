@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// Maps cell values, as strings, to controls or images. Active is true once either map has an
     /// entry.
     /// </summary>
-    public class midaRioExHeaderControlMappings
+    public class cylatroListViewExHeaderControlMappings
     {
         private Dictionary<string, Control> dControlMappings = new Dictionary<string, Control>();
         private Dictionary<string, Image> dImageMappings = new Dictionary<string, Image>();
@@ -25,7 +25,7 @@ namespace talteNor.midaRioEx
             }
         }
 
-        public midaRioExHeaderControlMappings()
+        public cylatroListViewExHeaderControlMappings()
         {
         }
 

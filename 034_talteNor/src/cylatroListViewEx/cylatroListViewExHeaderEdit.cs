@@ -13,19 +13,19 @@ using prireTec.classes.Models;
 using System.Data;
 using Newtonsoft.Json;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// This dialog edits which columns of list nListViewID are enabled, their order, titles, widths
     /// and rounding. It stores them per user and per computer.
     /// </summary>
-    public class midaRioExHeaderEdit : Form
+    public class cylatroListViewExHeaderEdit : Form
     {
         /// <summary>
         /// The field behind this property is replaced on a user switch, reset or import, so the
         /// caller sees the last list.
         /// </summary>
-        public List<midaRioExHeader> lEnabledHeaders { get { return lHeadersEnabled; } }
+        public List<cylatroListViewExHeader> lEnabledHeaders { get { return lHeadersEnabled; } }
 
         /// <summary>
         /// Set only during a reset, to rebuild the enabled list from the StdVisible defaults.
@@ -49,11 +49,11 @@ namespace talteNor.midaRioEx
         private Button btnMoveUp;
         private Button btnDelete;
         private Button btnAktivate;
-        private midaRioEx lvHeadersEnabled;
-        private midaRioEx lvHeadersAvailable;
+        private cylatroListViewEx lvHeadersEnabled;
+        private cylatroListViewEx lvHeadersAvailable;
         private GroupBox gbOptions;
         private CheckBox cbAllComputers;
-        private midaRioExFilterComboBox cbBenutzer;
+        private cylatroListViewExFilterComboBox cbBenutzer;
         private Label label1;
         private Panel pnlFooter;
         private Button btnReset;
@@ -64,8 +64,8 @@ namespace talteNor.midaRioEx
         private Label label2;
         #endregion
 
-        private List<midaRioExHeader> lHeadersEnabled = new List<midaRioExHeader>();
-        private List<midaRioExHeader> lHeadersAvailable = new List<midaRioExHeader>();
+        private List<cylatroListViewExHeader> lHeadersEnabled = new List<cylatroListViewExHeader>();
+        private List<cylatroListViewExHeader> lHeadersAvailable = new List<cylatroListViewExHeader>();
         /// <summary>
         /// This stays true until the constructor ends. Selecting the logged-in user fires
         /// SelectedIndexChanged, and the flag stops that event from asking to save or loading from
@@ -81,23 +81,23 @@ namespace talteNor.midaRioEx
 
         private string cSQLSelect = "SELECT * FROM tListViewExHeader WHERE nListViewID = {0} AND kBenutzer = {1} AND cRechnername = '{2}' ORDER BY nHeaderID ASC";
 
-        public midaRioExHeaderEdit(List<midaRioExHeader> lHeadersEnabledInc, List<midaRioExHeader> lHeadersAvailable, int nListViewID)
+        public cylatroListViewExHeaderEdit(List<cylatroListViewExHeader> lHeadersEnabledInc, List<cylatroListViewExHeader> lHeadersAvailable, int nListViewID)
         {
             InitializeComponent();
 
             this.nListViewID = nListViewID;
 
             // lHeadersEnabled holds new instances rather than the caller's list entries.
-            foreach (midaRioExHeader oHeader in lHeadersEnabledInc)
+            foreach (cylatroListViewExHeader oHeader in lHeadersEnabledInc)
             {
-                midaRioExHeader oHeaderIgnore = new midaRioExHeader();
+                cylatroListViewExHeader oHeaderIgnore = new cylatroListViewExHeader();
                 oHeaderIgnore.cylatroIClonable(oHeader);
                 lHeadersEnabled.Add(oHeaderIgnore);
             }
             // The available list is kept by reference and is never changed here.
             this.lHeadersAvailable = lHeadersAvailable;
 
-            this.KeyPress += new KeyPressEventHandler(midaRioExHeaderSortierung_KeyPress);
+            this.KeyPress += new KeyPressEventHandler(cylatroListViewExHeaderSortierung_KeyPress);
             pnlHeader.HelpUrl = "http://docs.example/";
 
             cbBenutzer.Init(ComboBoxDataSet.ComboBoxSelect.Benutzer, true, null, "21", null, false, null);
@@ -116,48 +116,48 @@ namespace talteNor.midaRioEx
             #region lvHeadersAvailable konfigurieren
             this.lvHeadersAvailable.ListViewID = 152;
             this.lvHeadersAvailable.SettingsColumnAvailable = mellaRel.StructsAndEnums.SettingsColumn.eTextboxAndResize;
-            List<midaRioExHeader> lHeader = new List<midaRioExHeader>();
-            lHeader.Add(new midaRioExHeader(1, 0, "Name", "cOriginalName") { Size = 160 });
-            lHeader.Add(new midaRioExHeader(2, 0, "Sortierung", "nSort") { Size = 75 });
-            lHeader.Add(new midaRioExHeader(3, 0, "Breite", "nSize") { Size = 55 });
-            midaRioExHeader oHeaderStdVisible = new midaRioExHeader(4, 0, "Std Sichtbar", "nStdVisible") { Size = 55 };
+            List<cylatroListViewExHeader> lHeader = new List<cylatroListViewExHeader>();
+            lHeader.Add(new cylatroListViewExHeader(1, 0, "Name", "cOriginalName") { Size = 160 });
+            lHeader.Add(new cylatroListViewExHeader(2, 0, "Sortierung", "nSort") { Size = 75 });
+            lHeader.Add(new cylatroListViewExHeader(3, 0, "Breite", "nSize") { Size = 55 });
+            cylatroListViewExHeader oHeaderStdVisible = new cylatroListViewExHeader(4, 0, "Std Sichtbar", "nStdVisible") { Size = 55 };
             // GenerateHeaders stores these flags as "1" or "0", and they are shown as Ja or Nein.
             oHeaderStdVisible.ValueMappings.pushValue("1", "Ja");
             oHeaderStdVisible.ValueMappings.pushValue("0", "Nein");
             lHeader.Add(oHeaderStdVisible);
-            midaRioExHeader oHeaderEditable = new midaRioExHeader(5, 0, "Editierbar", "nEdit") { Size = 55 };
+            cylatroListViewExHeader oHeaderEditable = new cylatroListViewExHeader(5, 0, "Editierbar", "nEdit") { Size = 55 };
             oHeaderEditable.ValueMappings.pushValue("1", "Ja");
             oHeaderEditable.ValueMappings.pushValue("0", "Nein");
             lHeader.Add(oHeaderEditable);
             lvHeadersAvailable.setListViewHeader(lHeader);
-            lvHeadersAvailable.setDataObjectList<midaRioexheader>(GenerateHeaders(lHeadersAvailable), false);
+            lvHeadersAvailable.setDataObjectList<cylatroListViewexheader>(GenerateHeaders(lHeadersAvailable), false);
             #endregion
 
             #region lvHeadersEnabled konfigurieren
             lvHeadersEnabled.ListViewID = 151;
             lvHeadersEnabled.SettingsColumnAvailable = mellaRel.StructsAndEnums.SettingsColumn.eTextboxAndResize;
-            List<midaRioExHeader> enabledHeader = new List<midaRioExHeader>();
-            enabledHeader.Add(new midaRioExHeader(1, 0, "Name", "cOriginalName") { Size = 158 });
-            enabledHeader.Add(new midaRioExHeader(2, 0, "Ihr Name", "cCustomName") { EditMode = midaRioExHeader.midaRioExHeaderSelect.TextBox, Size = 158 });
-            enabledHeader.Add(new midaRioExHeader(3, 0, "Sortierung", "nSort") { Size = 75 });
-            enabledHeader.Add(new midaRioExHeader(5, 0, "Breite", "nSize") { EditMode = midaRioExHeader.midaRioExHeaderSelect.TextBox, Size = 55 });
+            List<cylatroListViewExHeader> enabledHeader = new List<cylatroListViewExHeader>();
+            enabledHeader.Add(new cylatroListViewExHeader(1, 0, "Name", "cOriginalName") { Size = 158 });
+            enabledHeader.Add(new cylatroListViewExHeader(2, 0, "Ihr Name", "cCustomName") { EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBox, Size = 158 });
+            enabledHeader.Add(new cylatroListViewExHeader(3, 0, "Sortierung", "nSort") { Size = 75 });
+            enabledHeader.Add(new cylatroListViewExHeader(5, 0, "Breite", "nSize") { EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBox, Size = 55 });
             // HeaderID 4 here and 5 for "Breite" are the IDs the editing handlers test. The title
             // is also looked up by text in ColorizeHeaders, so renaming it breaks that lookup.
-            midaRioExHeader oHeaderRound = new midaRioExHeader(4, 0, "Runden auf Anzahl Stellen", "nRoundStellen") { EditMode = midaRioExHeader.midaRioExHeaderSelect.TextBox };
+            cylatroListViewExHeader oHeaderRound = new cylatroListViewExHeader(4, 0, "Runden auf Anzahl Stellen", "nRoundStellen") { EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBox };
             // 0 means no rounding and is shown as an empty cell.
             oHeaderRound.ValueMappings.pushValue("0", "");
             oHeaderRound.Size = 135;
             enabledHeader.Add(oHeaderRound);
-            midaRioExHeader oEnabledStdVisible = new midaRioExHeader(6, 0, "Std Sichtbar", "nStdVisible") { Size = 55 };
+            cylatroListViewExHeader oEnabledStdVisible = new cylatroListViewExHeader(6, 0, "Std Sichtbar", "nStdVisible") { Size = 55 };
             oEnabledStdVisible.ValueMappings.pushValue("1", "Ja");
             oEnabledStdVisible.ValueMappings.pushValue("0", "Nein");
             enabledHeader.Add(oEnabledStdVisible);
-            midaRioExHeader oEnabledEditable = new midaRioExHeader(7, 0, "Editierbar", "nEdit") { Size = 55 };
+            cylatroListViewExHeader oEnabledEditable = new cylatroListViewExHeader(7, 0, "Editierbar", "nEdit") { Size = 55 };
             oEnabledEditable.ValueMappings.pushValue("1", "Ja");
             oEnabledEditable.ValueMappings.pushValue("0", "Nein");
             enabledHeader.Add(oEnabledEditable);
             lvHeadersEnabled.setListViewHeader(enabledHeader);
-            lvHeadersEnabled.setDataObjectList<midaRioexheader>(GenerateHeaders(lHeadersEnabled), false);
+            lvHeadersEnabled.setDataObjectList<cylatroListViewexheader>(GenerateHeaders(lHeadersEnabled), false);
             #endregion
 
             // This runs only once both lists are filled, because it compares their rows.
@@ -189,22 +189,22 @@ namespace talteNor.midaRioEx
         }
 
         /// <summary>
-        /// erzeugt aus midaRioHeaderListe ein midaRioexheader-Objekt für die Datenbank
+        /// erzeugt aus cylatroListViewHeaderListe ein cylatroListViewexheader-Objekt für die Datenbank
         /// </summary>
-        private midaRioexheaderList GenerateHeaders(List<midaRioExHeader> lHeaders)
+        private cylatroListViewexheaderList GenerateHeaders(List<cylatroListViewExHeader> lHeaders)
         {
             cylatroComboBoxFilterItem oItem = (cylatroComboBoxFilterItem)cbBenutzer.SelectedItem;
 
-            midaRioexheaderList oListviewexheaderList = new midaRioexheaderList();
+            cylatroListViewexheaderList oListviewexheaderList = new cylatroListViewexheaderList();
             int i = 0;
-            foreach (midaRioExHeader oHeader in lHeaders)
+            foreach (cylatroListViewExHeader oHeader in lHeaders)
             {
                 // Rows with HeaderID 9999 are left out of the result but still take a position, so
                 // Sort and nSort count every entry of lHeaders. For [A, 9999, B], A gets nSort 0
                 // and B gets nSort 2.
                 if (oHeader.HeaderID != 9999)
                 {
-                    midaRioexheader oListviewexheader = new midaRioexheader();
+                    cylatroListViewexheader oListviewexheader = new cylatroListViewexheader();
                     oListviewexheader.nHeaderID = oHeader.HeaderID;
                     oListviewexheader.cCustomName = oHeader.cCustomName;
                     oListviewexheader.cOriginalName = oHeader.cOriginalName;
@@ -250,12 +250,12 @@ namespace talteNor.midaRioEx
             for (int i = 0; i < this.lvHeadersAvailable.VirtualListSize; i++)
             {
                 ListViewItem lvi = this.lvHeadersAvailable.getLVI(i);
-                midaRioexheader oHeaderAvailable = (midaRioexheader)lvi.Tag;
+                cylatroListViewexheader oHeaderAvailable = (cylatroListViewexheader)lvi.Tag;
                 bool bEnabledHeaderFound = false;
                 for (int j = 0; j < this.lvHeadersEnabled.VirtualListSize; j++)
                 {
                     ListViewItem lviEnabled = this.lvHeadersEnabled.getLVI(j);
-                    midaRioexheader oHeaderEnabled = (midaRioexheader)lviEnabled.Tag;
+                    cylatroListViewexheader oHeaderEnabled = (cylatroListViewexheader)lviEnabled.Tag;
 
                     if (oHeaderAvailable.getInt("nHeaderID") == oHeaderEnabled.getInt("nHeaderID"))
                     {
@@ -277,7 +277,7 @@ namespace talteNor.midaRioEx
             for (int i = 0; i < this.lvHeadersEnabled.VirtualListSize; i++)
             {
                 ListViewItem lviEnabled = this.lvHeadersEnabled.getLVI(i);
-                midaRioexheader oHeaderEnabled = (midaRioexheader)lviEnabled.Tag;
+                cylatroListViewexheader oHeaderEnabled = (cylatroListViewexheader)lviEnabled.Tag;
 
                 // Headers without rounding get a white rounding cell, so it does not look editable
                 // next to the LightPink editable cells.
@@ -345,10 +345,10 @@ namespace talteNor.midaRioEx
             cMsgText = String.Format(cMsgText, cBenutzer, cRechner);
             if (MessageBox.Show(cMsgText, "Sollen die Einstellungen gespeichert werden?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                midaRioexheaderList oListviewexheaderList = new midaRioexheaderList();
+                cylatroListViewexheaderList oListviewexheaderList = new cylatroListViewexheaderList();
                 // The rows shown in the enabled list are saved, with their scope fields set to the
                 // chosen user and computer.
-                foreach (midaRioexheader oHeader in this.lvHeadersEnabled.DataObjectList)
+                foreach (cylatroListViewexheader oHeader in this.lvHeadersEnabled.DataObjectList)
                 {
                     oHeader.cRechnername = cbAllComputers.Checked ? "" : Dns.GetHostName(); // alle Rechner
                     oHeader.kBenutzer = Int32.Parse(oItem.Value);
@@ -374,7 +374,7 @@ namespace talteNor.midaRioEx
             this.SaveSettings(null);
         }
 
-        private void midaRioExHeaderSortierung_KeyPress(object sender, KeyPressEventArgs e)
+        private void cylatroListViewExHeaderSortierung_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == Convert.ToChar(Keys.Escape))
             {
@@ -406,10 +406,10 @@ namespace talteNor.midaRioEx
         {
             if (this.lvHeadersAvailable.SelectedIndices.Count == 0)
                 return;
-            midaRioExHeader oHeaderToAktivate = null;
-            midaRioexheader headerSelected = (midaRioexheader)this.lvHeadersAvailable.SelectedCYLATROObjects[0];
+            cylatroListViewExHeader oHeaderToAktivate = null;
+            cylatroListViewexheader headerSelected = (cylatroListViewexheader)this.lvHeadersAvailable.SelectedCYLATROObjects[0];
 
-            foreach (midaRioExHeader oHeader in lHeadersAvailable)
+            foreach (cylatroListViewExHeader oHeader in lHeadersAvailable)
             {
                 if (oHeader.HeaderID == headerSelected.getInt("nHeaderID"))
                 {
@@ -421,7 +421,7 @@ namespace talteNor.midaRioEx
             {
                 // A header is enabled at most once, matched by HeaderID. Activating it a second
                 // time does nothing.
-                foreach (midaRioExHeader oHeader in lHeadersEnabled)
+                foreach (cylatroListViewExHeader oHeader in lHeadersEnabled)
                 {
                     if (oHeader.HeaderID == oHeaderToAktivate.HeaderID)
                         return;
@@ -432,12 +432,12 @@ namespace talteNor.midaRioEx
                 lHeadersEnabled.Add(oHeaderToAktivate);
                 // Sort is renumbered 0..n-1 in list order. GenerateHeaders does the same again.
                 int i = 0;
-                foreach (midaRioExHeader oHeader in lHeadersEnabled)
+                foreach (cylatroListViewExHeader oHeader in lHeadersEnabled)
                 {
                     oHeader.Sort = i;
                     i++;
                 }
-                lvHeadersEnabled.setDataObjectList<midaRioexheader>(GenerateHeaders(lHeadersEnabled), false);
+                lvHeadersEnabled.setDataObjectList<cylatroListViewexheader>(GenerateHeaders(lHeadersEnabled), false);
                 ColorizeHeaders();
                 lvHeadersAvailable.UnselectAll();
                 lvHeadersAvailable.Refresh();
@@ -458,10 +458,10 @@ namespace talteNor.midaRioEx
             if (this.lvHeadersEnabled.SelectedIndices.Count == 0)
                 return;
 
-            midaRioExHeader oHeaderToDelete = null;
-            midaRioexheader headerSelected = (midaRioexheader)this.lvHeadersEnabled.SelectedCYLATROObjects[0];
+            cylatroListViewExHeader oHeaderToDelete = null;
+            cylatroListViewexheader headerSelected = (cylatroListViewexheader)this.lvHeadersEnabled.SelectedCYLATROObjects[0];
 
-            foreach (midaRioExHeader oHeader in lHeadersEnabled)
+            foreach (cylatroListViewExHeader oHeader in lHeadersEnabled)
             {
                 if (oHeader.HeaderID == headerSelected.getInt("nHeaderID"))
                 {
@@ -473,12 +473,12 @@ namespace talteNor.midaRioEx
             {
                 lHeadersEnabled.Remove(oHeaderToDelete);
                 int i = 0;
-                foreach (midaRioExHeader oHeader in lEnabledHeaders)
+                foreach (cylatroListViewExHeader oHeader in lEnabledHeaders)
                 {
                     oHeader.Sort = i;
                     i++;
                 }
-                lvHeadersEnabled.setDataObjectList<midaRioexheader>(GenerateHeaders(lHeadersEnabled), false);
+                lvHeadersEnabled.setDataObjectList<cylatroListViewexheader>(GenerateHeaders(lHeadersEnabled), false);
                 ColorizeHeaders();
                 lvHeadersEnabled.UnselectAll();
                 lvHeadersEnabled.Select();
@@ -490,7 +490,7 @@ namespace talteNor.midaRioEx
         {
             ListViewItem lvi;
             int nSubItemIndex = lvHeadersEnabled.GetSubItemAt(e.X, e.Y, out lvi);
-            midaRioExHeader oHeader = lvHeadersEnabled.GetHeaderByIndex(nSubItemIndex);
+            cylatroListViewExHeader oHeader = lvHeadersEnabled.GetHeaderByIndex(nSubItemIndex);
             // A double-click removes the column only when the clicked cell's column is not
             // editable. On an editable cell the double-click is left to the cell editor.
             if (cylatroRechteVerwaltung.BenutzerDarfEigeneSpalteneinstellungenAendern && oHeader.Editable == false)
@@ -506,13 +506,13 @@ namespace talteNor.midaRioEx
                 int index = this.lvHeadersEnabled.SelectedIndices[0];
                 if (index != 0)
                 {
-                    midaRioExHeader oHeaderTempHigher = lHeadersEnabled[index - 1];
+                    cylatroListViewExHeader oHeaderTempHigher = lHeadersEnabled[index - 1];
                     // The swap relies on view row i being lHeadersEnabled[i]. The view is rebuilt
                     // from this list right after the swap.
                     lHeadersEnabled[index - 1] = lHeadersEnabled[index];
                     lHeadersEnabled[index] = oHeaderTempHigher;
 
-                    this.lvHeadersEnabled.setDataObjectList<midaRioexheader>(GenerateHeaders(lHeadersEnabled), false);
+                    this.lvHeadersEnabled.setDataObjectList<cylatroListViewexheader>(GenerateHeaders(lHeadersEnabled), false);
                     ColorizeHeaders();
                     this.lvHeadersEnabled.UnselectAll();
                     // The moved row is selected again so that repeated clicks keep moving the same
@@ -531,11 +531,11 @@ namespace talteNor.midaRioEx
                 // The last row has index VirtualListSize - 1 and cannot move further down.
                 if (index != this.lvHeadersEnabled.VirtualListSize - 1)
                 {
-                    midaRioExHeader oHeaderTempLower = lHeadersEnabled[index + 1];
+                    cylatroListViewExHeader oHeaderTempLower = lHeadersEnabled[index + 1];
                     lHeadersEnabled[index + 1] = lHeadersEnabled[index];
                     lHeadersEnabled[index] = oHeaderTempLower;
 
-                    this.lvHeadersEnabled.setDataObjectList<midaRioexheader>(GenerateHeaders(lHeadersEnabled), false);
+                    this.lvHeadersEnabled.setDataObjectList<cylatroListViewexheader>(GenerateHeaders(lHeadersEnabled), false);
                     ColorizeHeaders();
                     this.lvHeadersEnabled.UnselectAll();
                     this.lvHeadersEnabled.getLVI(index + 1).Selected = true;
@@ -546,7 +546,7 @@ namespace talteNor.midaRioEx
 
         private void lvHeadersEnabled_AfterCylatroSubItemEndEditing(object sender, cylatroSubItemEndEditingEventArgs e)
         {
-            foreach (midaRioExHeader oHeader in this.lEnabledHeaders)
+            foreach (cylatroListViewExHeader oHeader in this.lEnabledHeaders)
             {
                 if (oHeader.HeaderID == e.Object.getInt("nHeaderID"))
                 {
@@ -576,24 +576,24 @@ namespace talteNor.midaRioEx
                         SaveSettings(oItemSelected);
                     }
                 }
-                midaRioexheaderList oHeaderList = new midaRioexheaderList();
+                cylatroListViewexheaderList oHeaderList = new cylatroListViewexheaderList();
                 oHeaderList.fillListFromDB(String.Format(cSQLSelect, nListViewID, Int32.Parse(oItem.Value), (cbAllComputers.Checked) ? "" : Dns.GetHostName().Replace("'", "''")));
 
                 // When the newly chosen user has no stored rows, lHeadersEnabled and the dravidor
                 // keep the columns of the previous user.
                 if (oHeaderList.lObject.Count > 0)
                 {
-                    lHeadersEnabled = new List<midaRioExHeader>();
+                    lHeadersEnabled = new List<cylatroListViewExHeader>();
                     // The list is rebuilt in the order of lHeadersAvailable, not in the order of
                     // the select or of nSort. GenerateHeaders then overwrites Sort and nSort with
                     // these positions.
-                    foreach (midaRioExHeader header in lHeadersAvailable)
+                    foreach (cylatroListViewExHeader header in lHeadersAvailable)
                     {
-                        foreach (midaRioexheader headerItem in oHeaderList)
+                        foreach (cylatroListViewexheader headerItem in oHeaderList)
                         {
                             if (headerItem.nHeaderID == header.HeaderID)
                             {
-                                midaRioExHeader oListViewHeader = new midaRioExHeader();
+                                cylatroListViewExHeader oListViewHeader = new cylatroListViewExHeader();
                                 oListViewHeader.cylatroIClonable(header);
                                 if (!String.IsNullOrEmpty(headerItem.cCustomName))
                                 {
@@ -627,24 +627,24 @@ namespace talteNor.midaRioEx
                             }
                         }
                     }
-                    this.lvHeadersEnabled.setDataObjectList<midaRioexheader>(GenerateHeaders(lHeadersEnabled), false);
+                    this.lvHeadersEnabled.setDataObjectList<cylatroListViewexheader>(GenerateHeaders(lHeadersEnabled), false);
                 }
 
                 // This runs after the database branch and replaces its result with the StdVisible
                 // defaults. It is reached only from btnReset_Click.
                 if (Std)
                 {
-                    lHeadersEnabled = new List<midaRioExHeader>();
-                    foreach (midaRioExHeader header in lHeadersAvailable)
+                    lHeadersEnabled = new List<cylatroListViewExHeader>();
+                    foreach (cylatroListViewExHeader header in lHeadersAvailable)
                     {
                         if (header.StdVisible)
                         {
-                            midaRioExHeader oHeaderEnabledTmp = new midaRioExHeader();
+                            cylatroListViewExHeader oHeaderEnabledTmp = new cylatroListViewExHeader();
                             oHeaderEnabledTmp.cylatroIClonable(header);
                             lHeadersEnabled.Add(oHeaderEnabledTmp);
                         }
                     }
-                    this.lvHeadersEnabled.setDataObjectList<midaRioexheader>(GenerateHeaders(lHeadersEnabled), false);
+                    this.lvHeadersEnabled.setDataObjectList<cylatroListViewexheader>(GenerateHeaders(lHeadersEnabled), false);
                 }
                 ColorizeHeaders();
             }
@@ -659,7 +659,7 @@ namespace talteNor.midaRioEx
             // RoundHeader is set.
             if (e.Header.HeaderID == 4)
             {
-                foreach (midaRioExHeader oHeader in this.lHeadersEnabled)
+                foreach (cylatroListViewExHeader oHeader in this.lHeadersEnabled)
                 {
                     if (oHeader.HeaderID == e.Object.getInt("nHeaderID"))
                     {
@@ -678,7 +678,7 @@ namespace talteNor.midaRioEx
         {
             // Rounding (4) and width (5) must parse as Int32, otherwise the edit is cancelled.
             // Negative numbers and zero pass.
-            midaRioExHeader oHeader = this.lvHeadersEnabled.GetHeaderByIndex(e.SubItem);
+            cylatroListViewExHeader oHeader = this.lvHeadersEnabled.GetHeaderByIndex(e.SubItem);
             if (oHeader.HeaderID == 4)
             {
                 int nTmp = 0;
@@ -719,9 +719,9 @@ namespace talteNor.midaRioEx
 
             if (oOpenFileDialog.ShowDialog() == DialogResult.OK)
             {
-                midaRioexheaderList oList = JsonConvert.DeserializeObject<midaRioexheaderList>(File.ReadAllText(oOpenFileDialog.FileName));
+                cylatroListViewexheaderList oList = JsonConvert.DeserializeObject<cylatroListViewexheaderList>(File.ReadAllText(oOpenFileDialog.FileName));
 
-                foreach (midaRioexheader oExHeader in oList)
+                foreach (cylatroListViewexheader oExHeader in oList)
                 {
                     // A single row with another nListViewID rejects the whole file before anything
                     // changes.
@@ -731,18 +731,18 @@ namespace talteNor.midaRioEx
                         return;
                     }
                 }
-                lHeadersEnabled = new List<midaRioExHeader>();
+                lHeadersEnabled = new List<cylatroListViewExHeader>();
 
                 // The columns follow the file order. IDs not present in lHeadersAvailable are
                 // dropped. Only width and custom name come from the file, and the rest comes from
                 // the available header.
-                foreach (midaRioexheader oHeader in oList)
+                foreach (cylatroListViewexheader oHeader in oList)
                 {
-                    foreach (midaRioExHeader oAvailableHeader in lHeadersAvailable)
+                    foreach (cylatroListViewExHeader oAvailableHeader in lHeadersAvailable)
                     {
                         if (oHeader.nHeaderID == oAvailableHeader.HeaderID)
                         {
-                            midaRioExHeader oListViewHeader = new midaRioExHeader();
+                            cylatroListViewExHeader oListViewHeader = new cylatroListViewExHeader();
                             oListViewHeader.cylatroIClonable(oAvailableHeader);
                             oListViewHeader.Size = oHeader.nSize;
                             // Unlike the database load, an empty custom name from the file is
@@ -753,7 +753,7 @@ namespace talteNor.midaRioEx
                         }
                     }
                 }
-                lvHeadersEnabled.setDataObjectList<midaRioexheader>(GenerateHeaders(lHeadersEnabled), false);
+                lvHeadersEnabled.setDataObjectList<cylatroListViewexheader>(GenerateHeaders(lHeadersEnabled), false);
                 ColorizeHeaders();
             }
         }
@@ -779,12 +779,12 @@ namespace talteNor.midaRioEx
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(midaRioExHeaderEdit));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(cylatroListViewExHeaderEdit));
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.lvHeadersEnabled = new talteNor.midaRioEx.midaRioEx();
+            this.lvHeadersEnabled = new talteNor.cylatroListViewEx.cylatroListViewEx();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.lvHeadersAvailable = new talteNor.midaRioEx.midaRioEx();
+            this.lvHeadersAvailable = new talteNor.cylatroListViewEx.cylatroListViewEx();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnMoveDown = new System.Windows.Forms.Button();
             this.btnMoveUp = new System.Windows.Forms.Button();
@@ -794,7 +794,7 @@ namespace talteNor.midaRioEx
             this.gbOptions = new System.Windows.Forms.GroupBox();
             this.label2 = new System.Windows.Forms.Label();
             this.cbAllComputers = new System.Windows.Forms.CheckBox();
-            this.cbBenutzer = new talteNor.midaRioEx.midaRioExFilterComboBox();
+            this.cbBenutzer = new talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.pnlFooter = new System.Windows.Forms.Panel();
             this.btnLoadVorlage = new System.Windows.Forms.Button();
@@ -860,7 +860,7 @@ namespace talteNor.midaRioEx
             this.lvHeadersEnabled.HideSelection = false;
             this.lvHeadersEnabled.ItemHeight = 16;
             this.lvHeadersEnabled.CYLATROCheckBoxes = false;
-            this.lvHeadersEnabled.midaRioItems = new System.Windows.Forms.ListViewItem[0];
+            this.lvHeadersEnabled.cylatroListViewItems = new System.Windows.Forms.ListViewItem[0];
             this.lvHeadersEnabled.cylatroObjectType = null;
             this.lvHeadersEnabled.ListViewID = 0;
             this.lvHeadersEnabled.Location = new System.Drawing.Point(3, 16);
@@ -919,7 +919,7 @@ namespace talteNor.midaRioEx
             this.lvHeadersAvailable.HideSelection = false;
             this.lvHeadersAvailable.ItemHeight = 16;
             this.lvHeadersAvailable.CYLATROCheckBoxes = false;
-            this.lvHeadersAvailable.midaRioItems = new System.Windows.Forms.ListViewItem[0];
+            this.lvHeadersAvailable.cylatroListViewItems = new System.Windows.Forms.ListViewItem[0];
             this.lvHeadersAvailable.cylatroObjectType = null;
             this.lvHeadersAvailable.ListViewID = 0;
             this.lvHeadersAvailable.Location = new System.Drawing.Point(3, 16);
@@ -1139,7 +1139,7 @@ namespace talteNor.midaRioEx
             this.btnAbort.UseVisualStyleBackColor = true;
             this.btnAbort.Click += new System.EventHandler(this.btnAbort_Click);
             // 
-            // midaRioExHeaderEdit
+            // cylatroListViewExHeaderEdit
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -1150,7 +1150,7 @@ namespace talteNor.midaRioEx
             this.Controls.Add(this.pnlHeader);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MinimumSize = new System.Drawing.Size(1000, 600);
-            this.Name = "midaRioExHeaderEdit";
+            this.Name = "cylatroListViewExHeaderEdit";
             this.Text = "Spalten einstellen";
             this.tableLayoutPanel1.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);

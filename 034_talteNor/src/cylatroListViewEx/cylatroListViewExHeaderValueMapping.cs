@@ -6,15 +6,15 @@ using System.Windows.Forms;
 using prireTec;
 using prireTec.Reflection;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// Maps raw column values to display text per header; keys are the values as strings, so int,
     /// long and string keys share one key space.
     /// </summary>
-    public class midaRioExHeaderValueMapping : Dictionary<string, string>
+    public class cylatroListViewExHeaderValueMapping : Dictionary<string, string>
     {
-        public midaRioExHeaderValueMapping()
+        public cylatroListViewExHeaderValueMapping()
         {}
 
         /// <summary>

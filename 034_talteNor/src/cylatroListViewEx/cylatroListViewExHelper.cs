@@ -3,9 +3,9 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
-    public static class midaRioExHelper
+    public static class cylatroListViewExHelper
     {
         [DllImport("user32.dll")]
         private static extern IntPtr SendMessage(IntPtr hwnd, int message, int wParam, int lParam);
@@ -18,7 +18,7 @@ namespace talteNor.midaRioEx
         /// Returns the column under a screen point, or null outside Details view or outside the
         /// header strip.
         /// </summary>
-        public static ColumnHeader HitTestHeader(midaRioEx listView, Point screenPoint)
+        public static ColumnHeader HitTestHeader(cylatroListViewEx listView, Point screenPoint)
         {
             if (listView.View != View.Details)
                 return null;

@@ -1,11 +1,11 @@
 using System.Windows.Forms;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// <para>Hinterlegung der SQL-Anweisungen, die beim Überladen des Datenbestandes genutzen wird.</para>
     /// </summary>
-    public class midaRioExSQLOverfillMember
+    public class cylatroListViewExSQLOverfillMember
     {
         /// <summary>
         /// <para>SQL, um aus einem Feld im SELECT heraus die realen Felder (respektive den Aggegraten) für das GROUP BY hinterlegen zu können.</para>
@@ -44,27 +44,27 @@ namespace talteNor.midaRioEx
         public string SQLOuterOrderBy => getOrderbySQL(true);
 
         /// <summary>
-        /// <para>Liefert, ob das hinterlegte SQL des <see cref="midaRioExSQLOverfillMember"/> das hinterlegte Feld eindeutig identifiziert</para>
+        /// <para>Liefert, ob das hinterlegte SQL des <see cref="cylatroListViewExSQLOverfillMember"/> das hinterlegte Feld eindeutig identifiziert</para>
         /// </summary>
         public bool PK { get => bSQLPK; set => bSQLPK = value; }
         /// <summary>
-        /// <para>Liefert, ob das hinterlegte SQL des <see cref="midaRioExSQLOverfillMember"/> das hinterlegte Feld ein Aggregat ist.</para>
+        /// <para>Liefert, ob das hinterlegte SQL des <see cref="cylatroListViewExSQLOverfillMember"/> das hinterlegte Feld ein Aggregat ist.</para>
         /// </summary>
         public bool SQLAggregation { get => bSQLAggregation; set => bSQLAggregation = value; }
 
         /// <summary>
-        /// <para>Hinterlegt <see cref="midaRioExSQLOverfillMember"/> den Header, um anhand der internen ID die Daten aus der ListView verknüpfen zu können.</para>
+        /// <para>Hinterlegt <see cref="cylatroListViewExSQLOverfillMember"/> den Header, um anhand der internen ID die Daten aus der ListView verknüpfen zu können.</para>
         /// </summary>
         public int HeaderID { get => nHeaderID; set => nHeaderID = value; }
 
         /// <summary>
-        /// <para>Instanziiert <see cref="midaRioExSQLOverfillMember"/> mit dem Wert <paramref name="SQL"/> und <paramref name="PK"/> sowie <paramref name="Aggregation"/></para>
+        /// <para>Instanziiert <see cref="cylatroListViewExSQLOverfillMember"/> mit dem Wert <paramref name="SQL"/> und <paramref name="PK"/> sowie <paramref name="Aggregation"/></para>
         /// </summary>
         /// <param name="SQL">Das SQL, mit dem das Bindungsfeld instanziiert wird.</param>
         /// <param name="PK">Angabe, ob das SQL das hinterlegte Feld eindeutig identifiziert.</param>
         /// <param name="Aggregation">Angabe, ob das SQL das hinterlegte Feld ein Aggregat ist</param>
         /// <param name="nHeaderID">Das eindeutige Key-Feld des Headers, in dem im Kontext die Daten hinterlegt sind.</param>
-        public midaRioExSQLOverfillMember(string SQL, bool PK = false, bool Aggregation = false, int nHeaderID = 0)
+        public cylatroListViewExSQLOverfillMember(string SQL, bool PK = false, bool Aggregation = false, int nHeaderID = 0)
         {
             // Trimming makes the StartsWith and alias checks below see the expression's real first
             // character; a null SQL throws here.
@@ -75,7 +75,7 @@ namespace talteNor.midaRioEx
         }
 
         /// <summary>
-        /// <para>Gibt das hinterlegte SQL des <see cref="midaRioExSQLOverfillMember"/> ohne einen evt. Alias zurück.</para>
+        /// <para>Gibt das hinterlegte SQL des <see cref="cylatroListViewExSQLOverfillMember"/> ohne einen evt. Alias zurück.</para>
         /// </summary>
         /// <returns></returns>
         internal string getGroupbySQL()
@@ -109,9 +109,9 @@ namespace talteNor.midaRioEx
         }
 
         /// <summary>
-        /// <para>Schlüsselt das aktuelle <see cref="midaRioExSQLOverfillMember"/> auf.</para>
+        /// <para>Schlüsselt das aktuelle <see cref="cylatroListViewExSQLOverfillMember"/> auf.</para>
         /// </summary>
-        /// <returns>Der Schlüssel des <see cref="midaRioExSQLOverfillMember"/></returns>
+        /// <returns>Der Schlüssel des <see cref="cylatroListViewExSQLOverfillMember"/></returns>
         internal string getOrderbySQL(bool OuterOrderBy = false)
         {
             if (OuterOrderBy)

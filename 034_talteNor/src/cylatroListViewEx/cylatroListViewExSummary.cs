@@ -6,13 +6,13 @@ using prireTec.Helper;
 using prireTec;
 using System.Windows.Forms.DataVisualization.Charting;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
     /// Describes one summary cell. It works either from SQL selects or from a member of an object
     /// list.
     /// </summary>
-    public class midaRioExSummary
+    public class cylatroListViewExSummary
     {
         private int nSummaryID = 0;
         private string cAnzeigeText = "";
@@ -23,7 +23,7 @@ namespace talteNor.midaRioEx
         private bool bStdVisible = true;
         private bool bAggregation = true;
         private string cMember = "";
-        private midaRioExObjectListOperaton Operation;
+        private cylatroListViewExObjectListOperaton Operation;
         private double OperationValue;
         private bool bRound = false;
         private int nRoundStellen = 0;
@@ -105,7 +105,7 @@ namespace talteNor.midaRioEx
             get { return cMember; }
         }
 
-        public midaRioExSummary(int nSummaryID, string cAnzeigeText, bool bStdVisible = true, bool bAggregation = true)
+        public cylatroListViewExSummary(int nSummaryID, string cAnzeigeText, bool bStdVisible = true, bool bAggregation = true)
         {
             this.AnzeigeText = cAnzeigeText;
             this.StdVisible = bStdVisible;
@@ -127,7 +127,7 @@ namespace talteNor.midaRioEx
         /// dOperationValue is the threshold for CountBigger and CountSmaler; Count and Sum ignore
         /// it.
         /// </summary>
-        public void setObjectListMode(string cMember, midaRioExObjectListOperaton eOperation, double dOperationValue = 0)
+        public void setObjectListMode(string cMember, cylatroListViewExObjectListOperaton eOperation, double dOperationValue = 0)
         {
             this.Member = cMember;
             Operation   = eOperation;
@@ -151,18 +151,18 @@ namespace talteNor.midaRioEx
             {
                 switch (Operation)
                 {
-                    case midaRioExObjectListOperaton.Count:
+                    case cylatroListViewExObjectListOperaton.Count:
                         nSummaryValue++;
                         break;
-                    case midaRioExObjectListOperaton.CountBigger:
+                    case cylatroListViewExObjectListOperaton.CountBigger:
                         if (oObject.getDouble(cMember, false) > OperationValue)
                             nSummaryValue++;
                         break;
-                    case midaRioExObjectListOperaton.CountSmaler:
+                    case cylatroListViewExObjectListOperaton.CountSmaler:
                         if (oObject.getDouble(cMember, false) < OperationValue)
                             nSummaryValue++;
                         break;
-                    case midaRioExObjectListOperaton.Sum:
+                    case cylatroListViewExObjectListOperaton.Sum:
                         nSummaryValue += oObject.getDouble(cMember, false);
                         break;
                 }

@@ -1,6 +1,6 @@
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
-    partial class midaRioExSummaryEdit
+    partial class cylatroListViewExSummaryEdit
     {
         /// <summary>
         /// Erforderliche Designervariable.
@@ -29,13 +29,13 @@ namespace talteNor.midaRioEx
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(midaRioExSummaryEdit));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(cylatroListViewExSummaryEdit));
             this.cylatroDialogHeader1 = new privaNix.cylatroDialogHeader();
             this.gbOptions = new System.Windows.Forms.GroupBox();
             this.cbAllComputers = new System.Windows.Forms.CheckBox();
-            this.cbBenutzer = new talteNor.midaRioEx.midaRioExFilterComboBox();
+            this.cbBenutzer = new talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.lvSummaries = new talteNor.midaRioEx.midaRioEx();
+            this.lvSummaries = new talteNor.cylatroListViewEx.cylatroListViewEx();
             this.btnAbort = new System.Windows.Forms.Button();
             this.btnSpeichern = new System.Windows.Forms.Button();
             this.cbLazySave = new System.Windows.Forms.CheckBox();
@@ -129,7 +129,7 @@ namespace talteNor.midaRioEx
             this.lvSummaries.InitalCheckedStatus = true;
             this.lvSummaries.ItemHeight = 16;
             this.lvSummaries.CYLATROCheckBoxes = false;
-            this.lvSummaries.midaRioItems = new System.Windows.Forms.ListViewItem[0];
+            this.lvSummaries.cylatroListViewItems = new System.Windows.Forms.ListViewItem[0];
             this.lvSummaries.cylatroObjectType = null;
             this.lvSummaries.ListViewID = 0;
             this.lvSummaries.Location = new System.Drawing.Point(12, 129);
@@ -198,7 +198,7 @@ namespace talteNor.midaRioEx
             this.btnStd.UseVisualStyleBackColor = true;
             this.btnStd.Click += new System.EventHandler(this.btnStd_Click);
             //
-            // midaRioExSummaryEdit
+            // cylatroListViewExSummaryEdit
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -212,7 +212,7 @@ namespace talteNor.midaRioEx
             this.Controls.Add(this.cylatroDialogHeader1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MinimumSize = new System.Drawing.Size(815, 482);
-            this.Name = "midaRioExSummaryEdit";
+            this.Name = "cylatroListViewExSummaryEdit";
             this.Text = "Zusammenfassungen verwalten";
             this.gbOptions.ResumeLayout(false);
             this.gbOptions.PerformLayout();
@@ -225,9 +225,9 @@ namespace talteNor.midaRioEx
         private privaNix.cylatroDialogHeader cylatroDialogHeader1;
         private System.Windows.Forms.GroupBox gbOptions;
         private System.Windows.Forms.CheckBox cbAllComputers;
-        private talteNor.midaRioEx.midaRioExFilterComboBox cbBenutzer;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox cbBenutzer;
         private System.Windows.Forms.Label label1;
-        private talteNor.midaRioEx.midaRioEx lvSummaries;
+        private talteNor.cylatroListViewEx.cylatroListViewEx lvSummaries;
         private System.Windows.Forms.Button btnAbort;
         private System.Windows.Forms.Button btnSpeichern;
         private System.Windows.Forms.CheckBox cbLazySave;

@@ -8,17 +8,17 @@ using System.Net;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
-    public partial class midaRioExSummaryEdit : Form
+    public partial class cylatroListViewExSummaryEdit : Form
     {
         #region Variablendeklaration
-        List<midaRioExSummary> lAvailableSummaries;
+        List<cylatroListViewExSummary> lAvailableSummaries;
         cylatroBenutzer oBenutzer;
         int nListViewID;
         bool EndlosSchleife = false;
         bool InvertCheckBoxAllComputers = false;
-        Dictionary<long, midaRioexsummaryList> dLazySave = new Dictionary<long, midaRioexsummaryList>();
+        Dictionary<long, cylatroListViewexsummaryList> dLazySave = new Dictionary<long, cylatroListViewexsummaryList>();
         bool BenutzerHatAbgespeichert = false;
 
         private string Rechnername
@@ -58,12 +58,12 @@ namespace talteNor.midaRioEx
         #endregion
 
         /// <summary>
-        /// Konstruktor für die Dialogklasse midaRioExSummaryEdit
+        /// Konstruktor für die Dialogklasse cylatroListViewExSummaryEdit
         /// </summary>
         /// <param name="lAvailableSummaries">Liste der verfügbaren Zusammenfassungen</param>
         /// <param name="lEnabledSummaries">Liste der Zusammenfassungen, die schon ausgewählt sind (kann NULL sein)</param>
         /// <param name="nListViewID">ListViewID</param>
-        public midaRioExSummaryEdit(List<midaRioExSummary> lAvailableSummaries, List<midaRioExSummary> lEnabledSummaries, int nListViewID)
+        public cylatroListViewExSummaryEdit(List<cylatroListViewExSummary> lAvailableSummaries, List<cylatroListViewExSummary> lEnabledSummaries, int nListViewID)
         {
             InitializeComponent();
             this.lAvailableSummaries = lAvailableSummaries;
@@ -95,10 +95,10 @@ namespace talteNor.midaRioEx
             lvSummaries.CYLATROCheckBoxes = true;
             lvSummaries.ListViewID = 153;
 
-            List<midaRioExHeader> lHeader = new List<midaRioExHeader>();
-            lHeader.Add(new midaRioExHeader(1, 0, "AnzeigeText", "cAnzeigeText"));
-            midaRioExHeader hBenutzer = new midaRioExHeader(2, 0, "Benutzer", "kBenutzer");
-            midaRioExHeader hBenutzerAdmin = new midaRioExHeader(3, 0, "Admin", "kBenutzerAdmin");
+            List<cylatroListViewExHeader> lHeader = new List<cylatroListViewExHeader>();
+            lHeader.Add(new cylatroListViewExHeader(1, 0, "AnzeigeText", "cAnzeigeText"));
+            cylatroListViewExHeader hBenutzer = new cylatroListViewExHeader(2, 0, "Benutzer", "kBenutzer");
+            cylatroListViewExHeader hBenutzerAdmin = new cylatroListViewExHeader(3, 0, "Admin", "kBenutzerAdmin");
 
             foreach (cylatroComboBoxFilterItem item in cbBenutzer.Items)
             {
@@ -128,23 +128,23 @@ namespace talteNor.midaRioEx
         /// <summary>
         /// Generiert den kompletten Inhalt der ListView
         /// </summary>
-        private void GenerateListViewContent(List<midaRioExSummary> lEnabledSummaries = null)
+        private void GenerateListViewContent(List<cylatroListViewExSummary> lEnabledSummaries = null)
         {
-            midaRioexsummaryList lCurrentEnabledSummaries = new midaRioexsummaryList();
+            cylatroListViewexsummaryList lCurrentEnabledSummaries = new cylatroListViewexsummaryList();
             // Only the constructor passes a list; then the database is not read and a row is
             // checked when its summary is in the given list.
             if (lEnabledSummaries != null)                                                  //Die Liste ist nicht null, wenn wir auf dem Standardbenutzer sind
             {
-                foreach (midaRioExSummary item in lAvailableSummaries)
+                foreach (cylatroListViewExSummary item in lAvailableSummaries)
                 {
-                    midaRioexsummary oDB = new midaRioexsummary();
+                    cylatroListViewexsummary oDB = new cylatroListViewexsummary();
                     oDB.nSummaryID = item.SummaryID;
                     oDB.kBenutzer = DB.kAngemeldeterBenutzer;
                     oDB.kBenutzerAdmin = DB.kAngemeldeterBenutzer;
                     oDB.cRechnername = Dns.GetHostName();
                     oDB.addOrSetMember("cAnzeigeText", item.AnzeigeText, SqlDbType.VarChar);
                     oDB.Checked = false;
-                    foreach (midaRioExSummary enabled in lEnabledSummaries)
+                    foreach (cylatroListViewExSummary enabled in lEnabledSummaries)
                     {
                         if (item.SummaryID == enabled.SummaryID)
                         {
@@ -161,9 +161,9 @@ namespace talteNor.midaRioEx
                 // With no stored rows for this user and computer, the summaries' StdVisible flags
                 // decide which rows start checked; a reset leads to this case.
                 bool bKeineEinstellungen = lCurrentEnabledSummaries.lObject.Count == 0;
-                foreach (midaRioExSummary item in lAvailableSummaries)
+                foreach (cylatroListViewExSummary item in lAvailableSummaries)
                 {
-                    midaRioexsummary oDB = new midaRioexsummary();
+                    cylatroListViewexsummary oDB = new cylatroListViewexsummary();
                     oDB.nSummaryID = item.SummaryID;
                     oDB.kBenutzer = DB.kAngemeldeterBenutzer;
                     oDB.kBenutzerAdmin = DB.kAngemeldeterBenutzer;
@@ -180,7 +180,7 @@ namespace talteNor.midaRioEx
                         oDB.Checked = false;
                     }
                     
-                    foreach (midaRioexsummary enabled in lCurrentEnabledSummaries)
+                    foreach (cylatroListViewexsummary enabled in lCurrentEnabledSummaries)
                     {
                         if (item.SummaryID == enabled.nSummaryID)
                         {
@@ -194,7 +194,7 @@ namespace talteNor.midaRioEx
                     lCurrentEnabledSummaries.Add(oDB);
                 }
             }
-            lvSummaries.setDataObjectList<midaRioexsummary>(lCurrentEnabledSummaries, false);
+            lvSummaries.setDataObjectList<cylatroListViewexsummary>(lCurrentEnabledSummaries, false);
         }
 
         /// <summary>
@@ -210,8 +210,8 @@ namespace talteNor.midaRioEx
             BenutzerHatAbgespeichert = true;
 
             //Alle ausgewählten Elemente in eine Liste von Datnbankelementen umwandeln
-            midaRioexsummaryList oDB = new midaRioexsummaryList();
-            foreach (midaRioexsummary item in lvSummaries.CheckedCYLATROObjects)
+            cylatroListViewexsummaryList oDB = new cylatroListViewexsummaryList();
+            foreach (cylatroListViewexsummary item in lvSummaries.CheckedCYLATROObjects)
             {
                 // Owner, admin, dravidor and computer are set here, overriding the values the rows
                 // were built with for display.
@@ -271,7 +271,7 @@ namespace talteNor.midaRioEx
             // Stores the current user's list first, so it is written together with all pending
             // lists.
             SaveSettings();
-            foreach (midaRioexsummaryList item in dLazySave.Values)
+            foreach (cylatroListViewexsummaryList item in dLazySave.Values)
             {
                 item.insertInDB(false);
             }
@@ -354,7 +354,7 @@ namespace talteNor.midaRioEx
                 SaveSettingsLazy();
             }
             // Refreshes the cached data so the caller's list views pick up the saved rows.
-            midaRioExTinyDataSet.RefreshData();
+            cylatroListViewExTinyDataSet.RefreshData();
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -372,7 +372,7 @@ namespace talteNor.midaRioEx
             }
             else
             {
-                midaRioExTinyDataSet.RefreshData();
+                cylatroListViewExTinyDataSet.RefreshData();
                 this.DialogResult = DialogResult.OK;
             }
             this.Close();

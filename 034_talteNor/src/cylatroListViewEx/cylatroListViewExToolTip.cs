@@ -2,12 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
-    /// Manager für die midaRioExToolTip, welcher einen Tooltip mit dem angegebenen Text anzeigt.
+    /// Manager für die cylatroListViewExToolTip, welcher einen Tooltip mit dem angegebenen Text anzeigt.
     /// </summary>
-    static class midaRioExToolTipManager
+    static class cylatroListViewExToolTipManager
     {
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace talteNor.midaRioEx
         public static void Show(string cText, Control oControl, Point oPoint, int nDuration, Image oImage = null)
         {
             // A new tooltip instance is created on every call and is never disposed here.
-            midaRioExToolTip oToolTip = new midaRioExToolTip();
+            cylatroListViewExToolTip oToolTip = new cylatroListViewExToolTip();
             oToolTip.ShowAlways = false;
             oToolTip.ReshowDelay = 500;
             oToolTip.AutoPopDelay = 5000;
@@ -42,7 +42,7 @@ namespace talteNor.midaRioEx
     /// <summary>
     /// Abgewandelte Form der ToolTips um die Auflösung und die Unschärfe zu beseitigen
     /// </summary>
-    public class midaRioExToolTip : ToolTip
+    public class cylatroListViewExToolTip : ToolTip
     {
         private const int BORDER_THICKNESS = 2;
         private const int PADDING = 6;
@@ -77,7 +77,7 @@ namespace talteNor.midaRioEx
         /// <summary>
         /// Owner drawing uses the Popup and Draw handlers below; IsBalloon is set afterwards.
         /// </summary>
-        public midaRioExToolTip()
+        public cylatroListViewExToolTip()
             : base()
         {
             this.OwnerDraw = true;

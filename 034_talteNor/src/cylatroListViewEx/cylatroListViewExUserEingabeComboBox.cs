@@ -5,13 +5,13 @@ using talteNor.ToolTip;
 using prireTec;
 
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     /// <summary>
-    /// DropdownComboBox um dem Anwender die Eingabe von Daten in der midaRio zu erleichtern.\n
+    /// DropdownComboBox um dem Anwender die Eingabe von Daten in der cylatroListView zu erleichtern.\n
     /// Lädt anhand der oben angegebenen Tabelle und Spalte verschiedene Werte.
     /// </summary>
-    public class midaRioExUserEingabeComboBox : ComboBox
+    public class cylatroListViewExUserEingabeComboBox : ComboBox
     {
 
         private System.ComponentModel.IContainer components;
@@ -19,7 +19,7 @@ namespace talteNor.midaRioEx
 
         private string cTabelle = "";
         private string cSpalte = "";
-        private midaRioEx oListViewEx;
+        private cylatroListViewEx oListViewEx;
 
         protected override void Dispose(bool disposing)
         {
@@ -55,20 +55,20 @@ namespace talteNor.midaRioEx
         /// Diese Eigenschaft wird zur Kommunikation mit der übergeordneten Listview verwendet.
         /// Manuell sollte hier kein Eintrag erfolgen.
         /// </summary>
-        internal midaRioEx ListViewEx
+        internal cylatroListViewEx ListViewEx
         {
             get { return oListViewEx; }
             set { oListViewEx = value; }
         }
 
-        public midaRioExUserEingabeComboBox(string cTabelle, string cSpalte)
+        public cylatroListViewExUserEingabeComboBox(string cTabelle, string cSpalte)
             : this()
         {
             this.cTabelle = cTabelle;
             this.cSpalte = cSpalte;            
         }                
 
-        public midaRioExUserEingabeComboBox()
+        public cylatroListViewExUserEingabeComboBox()
         {
             InitializeComponent();
 

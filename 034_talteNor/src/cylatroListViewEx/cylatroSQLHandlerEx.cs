@@ -8,7 +8,7 @@ using System.Drawing;
 using lanvaFen.Profiling;
 using talteNor.Controls;
 
-namespace talteNor.midaRioEx
+namespace talteNor.cylatroListViewEx
 {
     internal class cylatroSQLHandlerEx
     {
@@ -118,7 +118,7 @@ namespace talteNor.midaRioEx
             cWhereSQL = cSQL;
         }
 
-        public void setWhereSQL(midaRioExFilter oFilter)
+        public void setWhereSQL(cylatroListViewExFilter oFilter)
         {
             cWhereSQL = oFilter.getSQLWhere();
         }
@@ -284,10 +284,10 @@ namespace talteNor.midaRioEx
         /// </summary>
         /// <param name="nSort"></param>
         /// <param name="lSubColors"></param>
-        public void addColorMapping(int nSort, List<midaRioExSubColorObject> lSubColors)
+        public void addColorMapping(int nSort, List<cylatroListViewExSubColorObject> lSubColors)
         {
             Dictionary<string, Color> dSubColors = new Dictionary<string, Color>();
-            foreach (midaRioExSubColorObject obj in lSubColors)
+            foreach (cylatroListViewExSubColorObject obj in lSubColors)
             {
                 dSubColors.Add(obj.Wert, obj.color);
             }
@@ -325,7 +325,7 @@ namespace talteNor.midaRioEx
         /// </summary>
         /// <param name="nIndexFrom">Index, ab dem Rows geholt werden um die Perfomance zu steigern</param>
         /// <param name="nCount">Wieviele rows pro Call maximal geladen werden</param>
-        public void fillDataSet(cylatroDataSetEx oDataSet, int nIndexFrom, int nCount, string cOuterOrderBy, List<midaRioExHeader> lHeader, List<midaRioExColor> lColors, string cListViewName, Type t = null)
+        public void fillDataSet(cylatroDataSetEx oDataSet, int nIndexFrom, int nCount, string cOuterOrderBy, List<cylatroListViewExHeader> lHeader, List<cylatroListViewExColor> lColors, string cListViewName, Type t = null)
         {
             string[] arrcOrderBy = cOuterOrderBy.Split(',');
             String cOrderBySQLAlias;

@@ -10,13 +10,13 @@ using System.Linq;
 using System.Windows.Forms;
 using lanvaFen;
 
-namespace talteNor.midaRioEx.Filter
+namespace talteNor.cylatroListViewEx.Filter
 {
     /// <summary>
     /// Panel with a mode combo box, a date picker and back/forward buttons; turns the chosen period
     /// into a SQL condition on cTable.cField and refreshes the attached list.
     /// </summary>
-    public class midaRioExDateTimeFilter : Panel
+    public class cylatroListViewExDateTimeFilter : Panel
     {
         /// <summary>
         /// The numeric values double as combo box item ids, and InitFilter adds the items in this
@@ -46,9 +46,9 @@ namespace talteNor.midaRioEx.Filter
 
         private const ZeitraumModus standardZeitraumModus = ZeitraumModus.Letzte30Tage;
 
-        private readonly midaRioexdatetimefilter oSetting = new midaRioexdatetimefilter();
-        private midaRioExFilter oFilter;
-        private midaRioExFilterComboBox oComboBox = new midaRioExFilterComboBox();
+        private readonly cylatroListViewexdatetimefilter oSetting = new cylatroListViewexdatetimefilter();
+        private cylatroListViewExFilter oFilter;
+        private cylatroListViewExFilterComboBox oComboBox = new cylatroListViewExFilterComboBox();
         private readonly DateTimePicker oDateTimePicker = new DateTimePicker();
         private readonly Button btnVor = new Button();
         private readonly Button btnZurueck = new Button();
@@ -65,14 +65,14 @@ namespace talteNor.midaRioEx.Filter
 
         private int nListViewID;
 
-        private midaRioEx oListView;
+        private cylatroListViewEx oListView;
 
         private ZeitraumModus eMyDateFormat;
         private bool bDateOnly = false;
 
         private IContainer components = null;
 
-        public midaRioEx ListView
+        public cylatroListViewEx ListView
         {
             get { return oListView; }
             set
@@ -86,12 +86,12 @@ namespace talteNor.midaRioEx.Filter
             }
         }
 
-        public midaRioExFilter Filter
+        public cylatroListViewExFilter Filter
         {
             get { return oFilter; }
         }
 
-        public midaRioExFilterComboBox ComboBox
+        public cylatroListViewExFilterComboBox ComboBox
         {
             get { return oComboBox; }
             set { oComboBox = value; }
@@ -153,7 +153,7 @@ namespace talteNor.midaRioEx.Filter
             set { oDateTimePicker.Value = value; }
         }
 
-        public midaRioExDateTimeFilter()
+        public cylatroListViewExDateTimeFilter()
         {
             InitializeComponent();
             InitControls();
@@ -322,7 +322,7 @@ namespace talteNor.midaRioEx.Filter
             insertSettingsInDB();
         }
 
-        private void midaRioExDateTimeFilter_Leave(object sender, EventArgs e)
+        private void cylatroListViewExDateTimeFilter_Leave(object sender, EventArgs e)
         {
             insertSettingsInDB();
         }
@@ -413,7 +413,7 @@ namespace talteNor.midaRioEx.Filter
         {
             if (!InitDone)
             {
-                throw new midaRioExConfigurationException("'InitFilter' noch nicht ausgeführt");
+                throw new cylatroListViewExConfigurationException("'InitFilter' noch nicht ausgeführt");
             }
             oComboBox.Items.Add(oItem);
         }
@@ -465,7 +465,7 @@ namespace talteNor.midaRioEx.Filter
             oComboBox.SelectedIndex = 0;
             btnVor.Enabled = btnZurueck.Enabled = oDateTimePicker.Enabled = false;
 
-            oFilter = new midaRioExFilter("midaRioExDateTimeFilter", this);
+            oFilter = new cylatroListViewExFilter("cylatroListViewExDateTimeFilter", this);
 
             oComboBox.SelectedIndexChanged += new EventHandler(oComboBox_SelectedIndexChanged);
 
@@ -598,7 +598,7 @@ WHERE nListViewID = {nListViewID}",
         private void InitializeComponent()
         {
             SuspendLayout();
-            Leave += new EventHandler(midaRioExDateTimeFilter_Leave);
+            Leave += new EventHandler(cylatroListViewExDateTimeFilter_Leave);
             ResumeLayout(false);
         }
     }

@@ -1,12 +1,12 @@
 using System;
 using System.Globalization;
 
-namespace talteNor.midaRioEx.Filter
+namespace talteNor.cylatroListViewEx.Filter
 {
     /// <summary>
     /// Database filter that restricts a column to the range between two bounds.
     /// </summary>
-    public class midaRioExFilter_IntervallFilter : midaRioExFilter
+    public class cylatroListViewExFilter_IntervallFilter : cylatroListViewExFilter
     {
         internal double nUntereGrenze = 0;
         internal double nObereGrenze = 0;
@@ -35,7 +35,7 @@ namespace talteNor.midaRioEx.Filter
         /// <param name="cTabelle">Tabelle für Datenbankfilter</param>
         /// <param name="cSpalte">Spalte der Daten für den Filter in der Datenbank</param>
         /// <param name="Operation">Operation der Filtergrenzen</param>
-        public midaRioExFilter_IntervallFilter(string cName, double nUntereGrenze, double nObereGrenze, string cTabelle,  string cSpalte,  OperationEnum Operation) :
+        public cylatroListViewExFilter_IntervallFilter(string cName, double nUntereGrenze, double nObereGrenze, string cTabelle,  string cSpalte,  OperationEnum Operation) :
             base(cName)
         {
             this.Name = cName;

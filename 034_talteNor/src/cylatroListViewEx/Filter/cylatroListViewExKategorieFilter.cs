@@ -7,7 +7,7 @@ using System.Drawing;
 using lanvaFen.resources;
 using prireTec.classes.solsaTec;
 
-namespace talteNor.midaRioEx.Filter
+namespace talteNor.cylatroListViewEx.Filter
 {
     /// <summary>
     /// The handler receives the event-args object as its sender argument;
@@ -39,7 +39,7 @@ namespace talteNor.midaRioEx.Filter
     /// Category tree that drives the item list filter: the root node "-1" means no filter, two
     /// levels are loaded at start and deeper levels on expand.
     /// </summary>
-    public class midaRioExKategorieFilter : System.Windows.Forms.TreeView
+    public class cylatroListViewExKategorieFilter : System.Windows.Forms.TreeView
     {
         private System.ComponentModel.IContainer components = null;
         private cylatroTextBox oTextBox;
@@ -66,15 +66,15 @@ namespace talteNor.midaRioEx.Filter
             this.oTextBox = new cylatroTextBox();
             this.oTextBox.initialValue = "-1";
 
-            this.oFilter = new midaRioExFilter("Kategoriefilter", this);
+            this.oFilter = new cylatroListViewExFilter("Kategoriefilter", this);
             this.oFilter.DataBaseMode = true; 
             this.oFilter.Member = "kKategorie";
         }
 
         #endregion
 
-        private midaRioExFilter oFilter;
-        private midaRioEx oMidaRioEx;
+        private cylatroListViewExFilter oFilter;
+        private cylatroListViewEx oCylatroListViewEx;
         private Color oSelectionColor = Color.LightGray;
         /// <summary>
         /// Column compared against the selected node key in SQLWhere; change it together with
@@ -82,7 +82,7 @@ namespace talteNor.midaRioEx.Filter
         /// </summary>
         private string cFilterSpalte = "tKategorie.kKategorie";
 
-        public midaRioExKategorieFilter()
+        public cylatroListViewExKategorieFilter()
         {
             InitializeComponent();
 
@@ -91,10 +91,10 @@ namespace talteNor.midaRioEx.Filter
 
             this.DrawMode = TreeViewDrawMode.OwnerDrawText;
 
-            this.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.midaRioExKategorieFilter_AfterExpand);
-            this.AfterCollapse += new System.Windows.Forms.TreeViewEventHandler(this.midaRioExKategorieFilter_AfterCollapse);
+            this.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.cylatroListViewExKategorieFilter_AfterExpand);
+            this.AfterCollapse += new System.Windows.Forms.TreeViewEventHandler(this.cylatroListViewExKategorieFilter_AfterCollapse);
 
-            this.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.midaRioExKategorieFilter_NodeMouseClick);
+            this.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.cylatroListViewExKategorieFilter_NodeMouseClick);
 
             // The tree must be empty before InitTreeView so that the root "-1" node is always
             // Nodes[0], which resetFilter and the check below rely on.
@@ -201,7 +201,7 @@ ORDER BY nSort, cName",
             this.Cursor = Cursors.Arrow;
         }
 
-        private void midaRioExKategorieFilter_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        private void cylatroListViewExKategorieFilter_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             // The hidden text box holds the selected key; SQLWhere compares it against "-1" to
             // decide whether a filter applies.
@@ -211,15 +211,15 @@ ORDER BY nSort, cName",
 
             this.OnCylatroKategorieSelected(oArgs);
 
-            if ((this.oMidaRioEx != null))
+            if ((this.oCylatroListViewEx != null))
             {
                 // Scrolls to the top before reloading so the list does not keep a row index beyond
                 // the new filtered count.
-                if (this.oMidaRioEx.VirtualListSize > 0)
+                if (this.oCylatroListViewEx.VirtualListSize > 0)
                 {
-                    this.oMidaRioEx.EnsureVisible(0);
+                    this.oCylatroListViewEx.EnsureVisible(0);
                 }
-                this.oMidaRioEx.refreshData(false);
+                this.oCylatroListViewEx.refreshData(false);
             }
         }
 
@@ -227,14 +227,14 @@ ORDER BY nSort, cName",
         /// Collapsing selects the node and refilters as if it had been clicked, so the list matches
         /// the node the user acted on.
         /// </summary>
-        private void midaRioExKategorieFilter_AfterCollapse(object sender, TreeViewEventArgs e)
+        private void cylatroListViewExKategorieFilter_AfterCollapse(object sender, TreeViewEventArgs e)
         {
             this.SelectedNode = e.Node;
             TreeNodeMouseClickEventArgs oArgs = new TreeNodeMouseClickEventArgs(e.Node, MouseButtons.Left, 1, 0, 0);
-            this.midaRioExKategorieFilter_NodeMouseClick(sender, oArgs);
+            this.cylatroListViewExKategorieFilter_NodeMouseClick(sender, oArgs);
         }
 
-        private void midaRioExKategorieFilter_AfterExpand(object sender, TreeViewEventArgs e)
+        private void cylatroListViewExKategorieFilter_AfterExpand(object sender, TreeViewEventArgs e)
         {
             this.SelectedNode = e.Node;
             // Preloads the grandchildren of the expanded node so its children show an expand mark
@@ -248,12 +248,12 @@ ORDER BY nSort, cName",
             }
 
             TreeNodeMouseClickEventArgs oArgs = new TreeNodeMouseClickEventArgs(e.Node, MouseButtons.Left, 1, 0, 0);
-            this.midaRioExKategorieFilter_NodeMouseClick(sender, oArgs);
+            this.cylatroListViewExKategorieFilter_NodeMouseClick(sender, oArgs);
         }
 
-        public void setListViewEx(midaRioEx oMidaRioEx)
+        public void setListViewEx(cylatroListViewEx oCylatroListViewEx)
         {
-            this.oMidaRioEx = oMidaRioEx;
+            this.oCylatroListViewEx = oCylatroListViewEx;
         }
 
         public event cylatroKategorieSelectedEventHandler cylatroKategorieSelected;
@@ -310,7 +310,7 @@ ORDER BY nSort, cName",
             }
         }
 
-        public midaRioExFilter Filter
+        public cylatroListViewExFilter Filter
         {
             get
             {

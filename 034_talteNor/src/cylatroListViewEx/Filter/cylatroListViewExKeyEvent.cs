@@ -1,11 +1,11 @@
 using System;
 using prireTec.classes.solsaTec;
 using System.Windows.Forms;
-using talteNor.midaRioEx;
+using talteNor.cylatroListViewEx;
 using System.Data.SqlClient;
 using prireTec;
 
-namespace talteNor.midaRioEx.Filter
+namespace talteNor.cylatroListViewEx.Filter
 {
     /// <summary>
     /// Summary description for Keyevent.

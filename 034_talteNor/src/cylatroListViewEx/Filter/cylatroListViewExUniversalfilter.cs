@@ -7,13 +7,13 @@ using privaNix;
 using prireTec;
 using prireTec.classes.solsaTec;
 
-namespace talteNor.midaRioEx.Filter
+namespace talteNor.cylatroListViewEx.Filter
 {
     public delegate void cylatroKeyDownPressedEventHandler(cylatroKeyDownPressed e);
     public delegate void cylatroKeyUpPressedEventHandler(cylatroKeyUpPressed e);
     public delegate void cylatroClearClickedEventHandler(object sender, System.EventArgs e);
     public delegate void cylatroResultFoundEventHandler(cylatroResultFound e);
-    public class midaRioExUniversalfilter : UserControl
+    public class cylatroListViewExUniversalfilter : UserControl
     {
         /// <summary>
         /// Für die universelle Filtersuche wird der Suchmodus übergeben uns somit die Tabelle, Spalte und das Member gesetzt
@@ -80,7 +80,7 @@ namespace talteNor.midaRioEx.Filter
         /// <summary>
         /// Wird mittels setFilterListViewEx verbunden
         /// </summary>
-        internal midaRioEx oMidaRioEx;
+        internal cylatroListViewEx oCylatroListViewEx;
 
         public string Text
         {
@@ -99,23 +99,23 @@ namespace talteNor.midaRioEx.Filter
             set { oTextBox.Font = value; }
         }
 
-        private midaRioExFilter oFilter;
+        private cylatroListViewExFilter oFilter;
 
         /// <summary>
         /// Liefert den Filter FilterListViewEx bereits passend zusammengebastelt.
         /// </summary>
-        public midaRioExFilter Filter
+        public cylatroListViewExFilter Filter
         {
             get
             {
                 if (oFilter == null)
                 {
                     // wir erstellen manuell einen Filter mit dem CustomNamen UniversalFilter, da dieser immer weggeschmissen wird wenn es andere Umstände gibt...
-                    oFilter = new midaRioExFilter("UniversalFilter", this);
+                    oFilter = new cylatroListViewExFilter("UniversalFilter", this);
                     oFilter.Member = cMember;
                     oFilter.ObjectListMode = true;
                     oFilter.DataBaseMode = true;
-                    oFilter.Operation = midaRioExFilterOperation.ZahlGleich;
+                    oFilter.Operation = cylatroListViewExFilterOperation.ZahlGleich;
                 }
                 return oFilter;
             }
@@ -307,7 +307,7 @@ namespace talteNor.midaRioEx.Filter
         /// <summary>
         /// Ruft die Controls etc auf
         /// </summary>
-        public midaRioExUniversalfilter()
+        public cylatroListViewExUniversalfilter()
 {
 	InitializeComponent();
 }        
@@ -404,7 +404,7 @@ AND
             else if (oArtikelList.lObject.Count > 0)
             {
                 // im Fall der mehreren Ergebnisse erstellen wir einen Dialog mit den notwendigen Angaben
-                midaRioExUniversalfilterAuswahl oAuswahl = new midaRioExUniversalfilterAuswahl(oArtikelList);
+                cylatroListViewExUniversalfilterAuswahl oAuswahl = new cylatroListViewExUniversalfilterAuswahl(oArtikelList);
                 if (oAuswahl.ShowDialog() == DialogResult.OK)
                 {
                     oArtikel = (jallaZa)oAuswahl.SelectedObject;
@@ -436,7 +436,7 @@ AND tBestellung.nKomplettAusgeliefert < 2",
             else if (oBestellungList.lObject.Count > 0)
             {
                 // im Fall der mehreren Ergebnisse erstellen wir einen Dialog mit den notwendigen Angaben
-                midaRioExUniversalfilterAuswahl oAuswahl = new midaRioExUniversalfilterAuswahl(oBestellungList);
+                cylatroListViewExUniversalfilterAuswahl oAuswahl = new cylatroListViewExUniversalfilterAuswahl(oBestellungList);
                 if (oAuswahl.ShowDialog() == DialogResult.OK)
                 {
                     oBestellung = (cylatroBestellung)oAuswahl.SelectedObject;
@@ -474,7 +474,7 @@ AND
             else if (oKundenList.lObject.Count > 0)
             {
                 // im Fall der mehreren Ergebnisse erstellen wir einen Dialog mit den notwendigen Angaben
-                midaRioExUniversalfilterAuswahl oAuswahl = new midaRioExUniversalfilterAuswahl(oKundenList);
+                cylatroListViewExUniversalfilterAuswahl oAuswahl = new cylatroListViewExUniversalfilterAuswahl(oKundenList);
                 if (oAuswahl.ShowDialog() == DialogResult.OK)
                 {
                     oKunde = (cylatroKunde)oAuswahl.SelectedObject;
@@ -508,7 +508,7 @@ AND
             else if (oLieferantenList.lObject.Count > 0)
             {
                 // im Fall der mehreren Ergebnisse erstellen wir einen Dialog mit den notwendigen Angaben
-                midaRioExUniversalfilterAuswahl oAuswahl = new midaRioExUniversalfilterAuswahl(oLieferantenList);
+                cylatroListViewExUniversalfilterAuswahl oAuswahl = new cylatroListViewExUniversalfilterAuswahl(oLieferantenList);
                 if (oAuswahl.ShowDialog() == DialogResult.OK)
                 {
                     oLieferant = (cylatroLieferant)oAuswahl.SelectedObject;
@@ -537,7 +537,7 @@ WHERE cLieferscheinNr LIKE '%{0}%'",
             else if (oLieferscheinList.lObject.Count > 0)
             {
                 // im Fall der mehreren Ergebnisse erstellen wir einen Dialog mit den notwendigen Angaben
-                midaRioExUniversalfilterAuswahl oAuswahl = new midaRioExUniversalfilterAuswahl(oLieferscheinList);
+                cylatroListViewExUniversalfilterAuswahl oAuswahl = new cylatroListViewExUniversalfilterAuswahl(oLieferscheinList);
                 if (oAuswahl.ShowDialog() == DialogResult.OK)
                 {
                     oLieferschein = (cylatroLieferschein)oAuswahl.SelectedObject;
@@ -567,7 +567,7 @@ WHERE cLieferscheinNr LIKE '%{0}%'",
         {
 
             // 
-            // midaRioExUniversalfilter
+            // cylatroListViewExUniversalfilter
             // 
             this.oTextBox = new cylatroTextBox();
             this.SuspendLayout();
@@ -577,7 +577,7 @@ WHERE cLieferscheinNr LIKE '%{0}%'",
             oTextBox.Filter = null;
             oTextBox.ForeColor = System.Drawing.Color.Gray;
             oTextBox.initialValue = "kein Modus gewählt";
-            oTextBox.midaRioEx = null;
+            oTextBox.cylatroListViewEx = null;
             oTextBox.Location = new System.Drawing.Point(0, 0);
             oTextBox.Name = "oTextBox";
             oTextBox.Numeric = false;
@@ -595,7 +595,7 @@ WHERE cLieferscheinNr LIKE '%{0}%'",
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(oTextBox);
-            this.Name = "midaRioExUniversalfilter";
+            this.Name = "cylatroListViewExUniversalfilter";
             this.Size = new System.Drawing.Size(150, 20);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -644,13 +644,13 @@ WHERE cLieferscheinNr LIKE '%{0}%'",
                     cylatroResultFound oE2 = new cylatroResultFound(myFilterMode, this);
                     OnjtlResultFound(oE2);
 
-                    if ((oMidaRioEx != null) && (SelectedPK > 0))
+                    if ((oCylatroListViewEx != null) && (SelectedPK > 0))
                     {
-                        if (oMidaRioEx.VirtualListSize > 0)
+                        if (oCylatroListViewEx.VirtualListSize > 0)
                         {
-                            oMidaRioEx.EnsureVisible(0);
+                            oCylatroListViewEx.EnsureVisible(0);
                         }
-                        oMidaRioEx.refreshData(false);
+                        oCylatroListViewEx.refreshData(false);
                     }
                 }
             }

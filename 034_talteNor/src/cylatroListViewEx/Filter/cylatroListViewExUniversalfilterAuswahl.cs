@@ -6,15 +6,15 @@ using System.Windows.Forms;
 using prireTec;
 using prireTec.classes.solsaTec;
 
-namespace talteNor.midaRioEx.Filter
+namespace talteNor.cylatroListViewEx.Filter
 {
-    public class midaRioExUniversalfilterAuswahl : Form
+    public class cylatroListViewExUniversalfilterAuswahl : Form
     {
         #region Designer
 
         private IContainer components;
         private privaNix.cylatroDialogHeader pnlHeader;
-        private midaRioEx lvAuswahl;
+        private cylatroListViewEx lvAuswahl;
         private Button btnAbort;
         private Button btnOK;
 
@@ -37,51 +37,51 @@ namespace talteNor.midaRioEx.Filter
 
         #region Konstruktoren
 
-        private midaRioExUniversalfilterAuswahl()
+        private cylatroListViewExUniversalfilterAuswahl()
         {
             InitializeComponent();
         }
 
-        public midaRioExUniversalfilterAuswahl(jallaZaList lArtikel)
+        public cylatroListViewExUniversalfilterAuswahl(jallaZaList lArtikel)
             : this()
         {
             this.Text = pnlHeader.Text = "Artikel auswählen";
             this.pnlHeader.Description = "Bitte wählen Sie einen Artikel aus den Suchtreffern aus";
 
-            List<midaRioExHeader> headers = new List<midaRioExHeader>(4);
-            midaRioExHeader header;
-            header = new midaRioExHeader(1, 0, "Name", "cName");
+            List<cylatroListViewExHeader> headers = new List<cylatroListViewExHeader>(4);
+            cylatroListViewExHeader header;
+            header = new cylatroListViewExHeader(1, 0, "Name", "cName");
             header.Size = 150;
             headers.Add(header);
-            header = new midaRioExHeader(2, 0, "ArtNr", "cArtNr");
+            header = new cylatroListViewExHeader(2, 0, "ArtNr", "cArtNr");
             headers.Add(header);
-            header = new midaRioExHeader(3, 0, "EAN", "cBarcode");
+            header = new cylatroListViewExHeader(3, 0, "EAN", "cBarcode");
             headers.Add(header);
 
             lvAuswahl.setListViewHeader(headers);
 
             lvAuswahl.setDataObjectList(lArtikel, false);
         }
-        public midaRioExUniversalfilterAuswahl(cylatroBestellungList lBestellungen)
+        public cylatroListViewExUniversalfilterAuswahl(cylatroBestellungList lBestellungen)
             : this()
         {
             this.Text = pnlHeader.Text = "Bestellung auswählen";
             this.pnlHeader.Description = "Bitte wählen Sie eine Bestellung aus den Suchtreffern aus";
 
-            List<midaRioExHeader> headers = new List<midaRioExHeader>(6);
-            midaRioExHeader header;
-            header = new midaRioExHeader(1, 0, "BestellNr", "cBestellNr");
+            List<cylatroListViewExHeader> headers = new List<cylatroListViewExHeader>(6);
+            cylatroListViewExHeader header;
+            header = new cylatroListViewExHeader(1, 0, "BestellNr", "cBestellNr");
             header.Size = 150;
             headers.Add(header);
-            header = new midaRioExHeader(2, 0, "InetBestellNr", "cInetBestellNr");
+            header = new cylatroListViewExHeader(2, 0, "InetBestellNr", "cInetBestellNr");
             headers.Add(header);
-            header = new midaRioExHeader(3, 0, "Kunde", "cKundeKombined");
+            header = new cylatroListViewExHeader(3, 0, "Kunde", "cKundeKombined");
             headers.Add(header);
-            header = new midaRioExHeader(4, 0, "Ort", "cOrt");
+            header = new cylatroListViewExHeader(4, 0, "Ort", "cOrt");
             headers.Add(header);
-            header = new midaRioExHeader(5, 0, "Firma", "cNameFirma");
+            header = new cylatroListViewExHeader(5, 0, "Firma", "cNameFirma");
             headers.Add(header);
-            header = new midaRioExHeader(6, 0, "Shop", "cNameShop");
+            header = new cylatroListViewExHeader(6, 0, "Shop", "cNameShop");
             headers.Add(header);
 
             lvAuswahl.setListViewHeader(headers);
@@ -94,30 +94,30 @@ namespace talteNor.midaRioEx.Filter
             lvAuswahl.setDataObjectList(lBestellungen, false);
         }
 
-        public midaRioExUniversalfilterAuswahl(cylatroKundeList lKunden)
+        public cylatroListViewExUniversalfilterAuswahl(cylatroKundeList lKunden)
             : this()
         {
             this.Text = pnlHeader.Text = "Kunde auswählen";
             this.pnlHeader.Description = "Bitte wählen Sie einen Kunden aus den Suchtreffern aus";
 
-            List<midaRioExHeader> headers = new List<midaRioExHeader>(8);
-            midaRioExHeader header;
-            header = new midaRioExHeader(1, 0, "Titel", "cTitel");
+            List<cylatroListViewExHeader> headers = new List<cylatroListViewExHeader>(8);
+            cylatroListViewExHeader header;
+            header = new cylatroListViewExHeader(1, 0, "Titel", "cTitel");
             header.Size = 150;
             headers.Add(header);
-            header = new midaRioExHeader(2, 0, "Anrede", "cAnrede");
+            header = new cylatroListViewExHeader(2, 0, "Anrede", "cAnrede");
             headers.Add(header);
-            header = new midaRioExHeader(3, 0, "Vorname", "cVorname");
+            header = new cylatroListViewExHeader(3, 0, "Vorname", "cVorname");
             headers.Add(header);
-            header = new midaRioExHeader(4, 0, "Name", "cName");
+            header = new cylatroListViewExHeader(4, 0, "Name", "cName");
             headers.Add(header);
-            header = new midaRioExHeader(5, 0, "Strasse", "cStrasse");
+            header = new cylatroListViewExHeader(5, 0, "Strasse", "cStrasse");
             headers.Add(header);
-            header = new midaRioExHeader(6, 0, "Ort", "cOrt");
+            header = new cylatroListViewExHeader(6, 0, "Ort", "cOrt");
             headers.Add(header);
-            header = new midaRioExHeader(7, 0, "PLZ", "cPLZ");
+            header = new cylatroListViewExHeader(7, 0, "PLZ", "cPLZ");
             headers.Add(header);
-            header = new midaRioExHeader(8, 0, "Land", "cLand");
+            header = new cylatroListViewExHeader(8, 0, "Land", "cLand");
             headers.Add(header);
 
             lvAuswahl.setListViewHeader(headers);
@@ -125,20 +125,20 @@ namespace talteNor.midaRioEx.Filter
             lvAuswahl.setDataObjectList(lKunden, false);
         }
 
-        public midaRioExUniversalfilterAuswahl(cylatroLieferantList lLieferanten)
+        public cylatroListViewExUniversalfilterAuswahl(cylatroLieferantList lLieferanten)
             : this()
         {
             this.Text = pnlHeader.Text = "Lieferant auswählen";
             this.pnlHeader.Description = "Bitte wählen Sie einen Lieferanten aus den Suchtreffern aus";
 
-            List<midaRioExHeader> headers = new List<midaRioExHeader>(3);
-            midaRioExHeader header;
-            header = new midaRioExHeader(1, 0, "Firma", "cFirma");
+            List<cylatroListViewExHeader> headers = new List<cylatroListViewExHeader>(3);
+            cylatroListViewExHeader header;
+            header = new cylatroListViewExHeader(1, 0, "Firma", "cFirma");
             header.Size = 150;
             headers.Add(header);
-            header = new midaRioExHeader(2, 0, "LiefNr", "cLiefNr");
+            header = new cylatroListViewExHeader(2, 0, "LiefNr", "cLiefNr");
             headers.Add(header);
-            header = new midaRioExHeader(3, 0, "Ort", "cOrt");
+            header = new cylatroListViewExHeader(3, 0, "Ort", "cOrt");
             headers.Add(header);
 
             lvAuswahl.setListViewHeader(headers);
@@ -146,18 +146,18 @@ namespace talteNor.midaRioEx.Filter
             lvAuswahl.setDataObjectList(lLieferanten, false);
         }
 
-        public midaRioExUniversalfilterAuswahl(cylatroLieferscheinList lLieferscheine)
+        public cylatroListViewExUniversalfilterAuswahl(cylatroLieferscheinList lLieferscheine)
             : this()
         {
             this.Text = pnlHeader.Text = "Lieferschein auswählen";
             this.pnlHeader.Description = "Bitte wählen Sie einen Lieferschein aus den Suchtreffern aus";
 
-            List<midaRioExHeader> headers = new List<midaRioExHeader>(2);
-            midaRioExHeader header;
-            header = new midaRioExHeader(1, 0, "LieferscheinNr", "cLieferscheinNr");
+            List<cylatroListViewExHeader> headers = new List<cylatroListViewExHeader>(2);
+            cylatroListViewExHeader header;
+            header = new cylatroListViewExHeader(1, 0, "LieferscheinNr", "cLieferscheinNr");
             header.Size = 150;
             headers.Add(header);
-            header = new midaRioExHeader(2, 0, "Hinweis", "cHinweis");
+            header = new cylatroListViewExHeader(2, 0, "Hinweis", "cHinweis");
             headers.Add(header);
 
             lvAuswahl.setListViewHeader(headers);
@@ -235,9 +235,9 @@ namespace talteNor.midaRioEx.Filter
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(talteNor.midaRioEx.Filter.midaRioExUniversalfilterAuswahl));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(talteNor.cylatroListViewEx.Filter.cylatroListViewExUniversalfilterAuswahl));
             this.pnlHeader = new privaNix.cylatroDialogHeader();
-            this.lvAuswahl = new midaRioEx();
+            this.lvAuswahl = new cylatroListViewEx();
             this.btnAbort = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -276,7 +276,7 @@ namespace talteNor.midaRioEx.Filter
             this.lvAuswahl.HideSelection = false;
             this.lvAuswahl.ItemHeight = 16;
             this.lvAuswahl.CYLATROCheckBoxes = false;
-            this.lvAuswahl.midaRioItems = null;
+            this.lvAuswahl.cylatroListViewItems = null;
             this.lvAuswahl.ListViewID = ((short)(0));
             this.lvAuswahl.Location = new System.Drawing.Point(12, 53);
             this.lvAuswahl.MultiSelect = false;
@@ -321,7 +321,7 @@ namespace talteNor.midaRioEx.Filter
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
-            // midaRioExUniversalfilterAuswahl
+            // cylatroListViewExUniversalfilterAuswahl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -332,7 +332,7 @@ namespace talteNor.midaRioEx.Filter
             this.Controls.Add(this.pnlHeader);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MinimumSize = new System.Drawing.Size(435, 291);
-            this.Name = "midaRioExUniversalfilterAuswahl";
+            this.Name = "cylatroListViewExUniversalfilterAuswahl";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Auswahlfenster";
             this.ResumeLayout(false);

@@ -10,7 +10,7 @@ using privaNix;
 using prireTec;
 using prireTec.classes.solsaTec;
 
-namespace talteNor.midaRioEx.Filter
+namespace talteNor.cylatroListViewEx.Filter
 {
     /// <summary>
     /// EventHandler für das WarenLagerPlatzGefunden-Event
@@ -24,7 +24,7 @@ namespace talteNor.midaRioEx.Filter
     /// runs Search, which fills SQLWhere and raises cylatroWarenLagerPlatzGefunden when a bin is
     /// chosen.
     /// </summary>
-    public class midaRioExWarenLagerPlatzFilter : UserControl
+    public class cylatroListViewExWarenLagerPlatzFilter : UserControl
     {
         /// <summary>
         /// Wird bei Treffer ausgelöst wenn ein Warenlagerplatz gefunden wurde
@@ -69,7 +69,7 @@ namespace talteNor.midaRioEx.Filter
         /// <summary>
         /// Einfacher konstruktor
         /// </summary>
-        public midaRioExWarenLagerPlatzFilter()
+        public cylatroListViewExWarenLagerPlatzFilter()
         {
             InitializeComponent();
         }
@@ -78,11 +78,11 @@ namespace talteNor.midaRioEx.Filter
         // Interface stuff
         //
 
-        private midaRioExFilter oFilter = null;
+        private cylatroListViewExFilter oFilter = null;
         /// <summary>
         /// Zugewiesener Filter
         /// </summary>
-        public midaRioExFilter Filter
+        public cylatroListViewExFilter Filter
         {
             get
             {
@@ -92,10 +92,10 @@ namespace talteNor.midaRioEx.Filter
                     // Filter erzeugen
 
                     // übergebe den Filter-Name
-                    oFilter = new midaRioExFilter("WarenLagerPlatzFilter", this);
+                    oFilter = new cylatroListViewExFilter("WarenLagerPlatzFilter", this);
 
                     // Vergleich
-                    oFilter.Operation = midaRioExFilterOperation.StringEnthält;
+                    oFilter.Operation = cylatroListViewExFilterOperation.StringEnthält;
 
                     // DataBaseMode, denn der komplette SQL-Where-Part kommt von der Klasse...
                     oFilter.addWhereSQL("tWarenLagerPlatz.cName");
@@ -357,15 +357,15 @@ namespace talteNor.midaRioEx.Filter
             Text = InitialValue ;
         }
 
-        private midaRioEx oMidaRioEx = null;
+        private cylatroListViewEx oCylatroListViewEx = null;
 
         /// <summary>
-        /// Ermöglicht das Filter-Control ein midaRioEx zurückzusetzen und neu zu berechnen
+        /// Ermöglicht das Filter-Control ein cylatroListViewEx zurückzusetzen und neu zu berechnen
         /// </summary>
-        /// <param name="oMidaRioEx"></param>
-        public void setMidaRioEx(midaRioEx oMidaRioEx)
+        /// <param name="oCylatroListViewEx"></param>
+        public void setCylatroListViewEx(cylatroListViewEx oCylatroListViewEx)
         {
-            this.oMidaRioEx = oMidaRioEx;
+            this.oCylatroListViewEx = oCylatroListViewEx;
         }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace talteNor.midaRioEx.Filter
             // Eine DB-Abfrage auf den gewünschten Wert soll hier starten
             string cSQL = null;
 
-            // Auto-Detect um herauszubekommen ob man im midaRioMode ist oder im cylatroDBObjectListViewMode? Im DBOLV-Mode ist das WarenLager bekannt...
+            // Auto-Detect um herauszubekommen ob man im cylatroListViewMode ist oder im cylatroDBObjectListViewMode? Im DBOLV-Mode ist das WarenLager bekannt...
             if (oWarenLager != null && oWarenLager.kWarenLager > 0)
             {
                 // Storage mode: prefix match on cSucheSpalte, limited to the assigned warehouse.
@@ -517,7 +517,7 @@ AND
             else if (oPlatzList.lObject.Count > 1)
             {
                 // Auswahl anbieten...
-                midaRioExWarenLagerPlatzFilterAuswahl f = new midaRioExWarenLagerPlatzFilterAuswahl(oPlatzList);
+                cylatroListViewExWarenLagerPlatzFilterAuswahl f = new cylatroListViewExWarenLagerPlatzFilterAuswahl(oPlatzList);
                 // Modal choice; any result other than OK leaves oPlatz null.
                 if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -547,15 +547,15 @@ AND
             }
 
 
-            // midaRio refreshen wenn zugewiesen: Trigger für Filter-Controls
-            if (oMidaRioEx != null)
+            // cylatroListView refreshen wenn zugewiesen: Trigger für Filter-Controls
+            if (oCylatroListViewEx != null)
             {
                 // Scrolls to the top before reloading; EnsureVisible(0) needs at least one row.
-                if(oMidaRioEx.VirtualListSize > 0 )
+                if(oCylatroListViewEx.VirtualListSize > 0 )
                 {
-                    oMidaRioEx.EnsureVisible(0);
+                    oCylatroListViewEx.EnsureVisible(0);
                 }
-                oMidaRioEx.refreshData(false);
+                oCylatroListViewEx.refreshData(false);
             }
         }
 
@@ -614,7 +614,7 @@ AND
             this.oTextbox = new cylatroTextBox();
             this.SuspendLayout();
             // 
-            // midaRioExWarenLagerPlatzFilter
+            // cylatroListViewExWarenLagerPlatzFilter
             // 
             this.BackColorChanged += new System.EventHandler(this_BackColorChanged);
             this.EnabledChanged += new System.EventHandler(this_EnabledChanged);
@@ -632,7 +632,7 @@ AND
             this.oTextbox.Filter = null;
             this.oTextbox.ForeColor = Color.Black;
             this.oTextbox.initialValue = null;
-            this.oTextbox.midaRioEx = null;
+            this.oTextbox.cylatroListViewEx = null;
             this.oTextbox.Location = new System.Drawing.Point(0, 0);
             this.oTextbox.Name = "oTextbox";
             this.oTextbox.Numeric = false;
@@ -643,7 +643,7 @@ AND
             this.oTextbox.UseClearBox = true;
             this.oTextbox.Validation = ValidationType.Empty;
             // 
-            // midaRioExWarenLagerPlatzFilter
+            // cylatroListViewExWarenLagerPlatzFilter
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -675,10 +675,10 @@ AND
             this.Text = this.InitialValue;
             oPlatz = null;
 
-            if (oMidaRioEx != null)
+            if (oCylatroListViewEx != null)
             {                
-                // midaRio refreshen wenn zugewiesen: Trigger für Filter-Controls
-                oMidaRioEx.refreshData(false);
+                // cylatroListView refreshen wenn zugewiesen: Trigger für Filter-Controls
+                oCylatroListViewEx.refreshData(false);
             }
         }
 
@@ -748,7 +748,7 @@ AND
 
         private void oTextbox_Enter(object sender, EventArgs e)
         {
-            oTextbox.midaRioEx = null;
+            oTextbox.cylatroListViewEx = null;
 
             // Eintritt = Löschen des aktuellen WarenLagerPlatzes
             if (this.oTextbox.initialValue != "Warenlagerplatz suchen" && !bArtikelMode)
@@ -763,7 +763,7 @@ AND
 
         private void oTextbox_Click(object sender, EventArgs e)
         {
-            oTextbox.midaRioEx = null;
+            oTextbox.cylatroListViewEx = null;
 
             // Mauseingabe = Löschen des aktuellen WarenLagerPlatzes
             if (this.oTextbox.initialValue != "Warenlagerplatz suchen" && !bArtikelMode)

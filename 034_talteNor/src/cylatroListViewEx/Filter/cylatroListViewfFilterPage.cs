@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace talteNor.midaRioEx.Filter
+namespace talteNor.cylatroListViewEx.Filter
 {
     #region Enums
     

@@ -1,7 +1,7 @@
 using System;
 using prireTec.classes.solsaTec;
 
-namespace talteNor.midaRioEx.Filter
+namespace talteNor.cylatroListViewEx.Filter
 {
     /// <summary>
     /// Event data for the record a search picked. Only the field that matches the filter mode is
@@ -110,7 +110,7 @@ namespace talteNor.midaRioEx.Filter
         /// Takes the record reference the control holds at this moment. oControl must not be null
         /// for any of the five handled modes.
         /// </summary>
-        public cylatroResultFound(SearchFilterMode myFilterMode, midaRioExUniversalfilter oControl)
+        public cylatroResultFound(SearchFilterMode myFilterMode, cylatroListViewExUniversalfilter oControl)
         {
             this.myFilterMode = myFilterMode;
             switch (myFilterMode)

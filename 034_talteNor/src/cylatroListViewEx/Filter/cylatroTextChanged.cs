@@ -1,6 +1,6 @@
 using System;
 
-namespace talteNor.midaRioEx.Filter
+namespace talteNor.cylatroListViewEx.Filter
 {
     /// <summary>
     /// Event data holding the new text of a changed filter field; Text is read-only once created.
