@@ -1,0 +1,9 @@
+namespace CYLATRO.Wawi.Contracts.Windows.Dialog
+{
+    /// <summary>
+    /// A button of a dialog.
+    /// </summary>
+    public class DialogCommandViewModel : IDialogCommandViewModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYLATRO.Wawi.Contracts.Windows.Dialog
+{
+    /// <summary>
+    /// How a dialog window is shown.
+    /// </summary>
+    public class WindowSettings
+    {
+    }
+}
