@@ -138,12 +138,13 @@ namespace Shoprechnungen
         }
 		// Constructor End
 
-		private DataTable Abfrage(string sql, SqlConnection conn, string cMandant, DataTable dt)
+		private DataTable Abfrage(string sql, SqlConnection conn, string cMandant, DataTable dt, params SqlParameter[] parameter)
         {
             try
             {
                 using (SqlCommand cmd = new SqlCommand(sql, conn))
                 {
+                    cmd.Parameters.AddRange(parameter);
 
                     if (conn.State == ConnectionState.Open)
                     {
@@ -311,7 +312,7 @@ namespace Shoprechnungen
             return dt;
         }
 
-        public DataTable Abfrage(string sql, string cMandant, dblogin login)
+        public DataTable Abfrage(string sql, string cMandant, dblogin login, params SqlParameter[] parameter)
         {
 			DataTable dt = new DataTable();
 			if (login == null) { return dt; }
@@ -325,7 +326,7 @@ namespace Shoprechnungen
 
                     if (conn.State == ConnectionState.Open)
                     {
-                        dt = Abfrage(sql, conn, cMandant, dt);
+                        dt = Abfrage(sql, conn, cMandant, dt, parameter);
                     }
 
                     conn.Close();
