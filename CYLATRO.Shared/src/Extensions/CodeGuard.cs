@@ -1,4 +1,5 @@
 using System;
+using System.Linq.Expressions;
 
 namespace CYLATRO.Shared.Extensions
 {
@@ -10,11 +11,23 @@ namespace CYLATRO.Shared.Extensions
         /// <summary>
         /// Throws <see cref="ArgumentNullException"/> when the value is null.
         /// </summary>
-        public static void ArgumentNotNull(object value, string parameterName)
+        public static void ArgumentNotNull(object value, string parameterName = null)
         {
             if (value == null)
             {
                 throw new ArgumentNullException(parameterName);
+            }
+        }
+
+        /// <summary>
+        /// Throws <see cref="ArgumentNullException"/>, named after the member that the expression
+        /// reads, when the expression yields null.
+        /// </summary>
+        public static void ArgumentNotNull<T>(Expression<Func<T>> argument)
+        {
+            if (argument.Compile()() == null)
+            {
+                throw new ArgumentNullException((argument.Body as MemberExpression)?.Member.Name);
             }
         }
 

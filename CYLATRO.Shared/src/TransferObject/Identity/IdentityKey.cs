@@ -22,6 +22,14 @@ namespace CYLATRO.Shared.TransferObject.Identity
         public abstract bool IsNew();
 
         /// <summary>
+        /// True while the key names no stored entity yet, as <see cref="IsNew"/>.
+        /// </summary>
+        public bool IsEmpty()
+        {
+            return this.IsNew();
+        }
+
+        /// <summary>
         /// True for a missing key and for a new one.
         /// </summary>
         public static bool IsNullOrNew(IdentityKey key)

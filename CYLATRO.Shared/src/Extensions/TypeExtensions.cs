@@ -1,0 +1,15 @@
+using System;
+
+namespace CYLATRO.Shared.Extensions
+{
+    public static class TypeExtensions
+    {
+        /// <summary>
+        /// The default value of the type: a zeroed instance of a value type, else null.
+        /// </summary>
+        public static object CreateDefault(this Type type)
+        {
+            return type.IsValueType ? Activator.CreateInstance(type) : null;
+        }
+    }
+}
