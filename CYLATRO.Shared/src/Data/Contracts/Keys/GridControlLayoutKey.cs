@@ -1,0 +1,27 @@
+using System.ComponentModel.DataAnnotations;
+using System.Runtime.Serialization;
+using CYLATRO.Shared.TransferObject.Identity;
+
+namespace CYLATRO.Data.Contracts.Keys
+{
+    /// <summary>
+    /// Key of a grid layout.
+    /// </summary>
+    [DataContract]
+    public class GridControlLayoutKey : SimpleIdentityKey
+    {
+        public GridControlLayoutKey(int kGridControlLayout)
+        {
+            this.kGridControlLayout = kGridControlLayout;
+        }
+
+        [Key]
+        [DataMember]
+        public int kGridControlLayout { get; protected set; }
+
+        public override int GetIdentifier()
+        {
+            return this.kGridControlLayout;
+        }
+    }
+}
