@@ -6,11 +6,11 @@ namespace CYLATRO.Wawi.Kundenverwaltung.Contracts.Docking;
 /// </summary>
 public class TabLayoutItem
 {
-    public TabLayoutItem(string containerId, string contentId, int index, bool isActive)
+    public TabLayoutItem(string containerId, string contentId, int displayIndex, bool isActive)
     {
         ContainerId = containerId;
         ContentId = contentId;
-        DisplayIndex = index;
+        DisplayIndex = displayIndex;
         IsActive = isActive;
     }
 

@@ -1,5 +1,5 @@
 using CYLATRO.Data.Contracts.Keys;
-using CYLATRO.Wawi.Editors.Contracts.TransferObjects;
+using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 
 namespace CYLATRO.Wawi.Kundenverwaltung.Contracts.TransferObjects
 {

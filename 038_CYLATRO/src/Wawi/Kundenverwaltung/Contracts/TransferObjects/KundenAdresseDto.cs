@@ -1,6 +1,6 @@
 using System.Runtime.Serialization;
 using CYLATRO.Data.Contracts.Keys;
-using CYLATRO.Wawi.Editors.Contracts.TransferObjects;
+using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 
 namespace CYLATRO.Wawi.Kundenverwaltung.Contracts.TransferObjects
 {

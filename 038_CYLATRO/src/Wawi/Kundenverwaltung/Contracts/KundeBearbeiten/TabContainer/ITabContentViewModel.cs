@@ -1,5 +1,5 @@
 using DevExpress.Xpf.Docking;
-using CYLATRO.Mvvm.ViewModel;
+using CYLATRO.Mvvm.ViewModels;
 using CYLATRO.Wawi.Mvvm.ViewModels;
 using CYLATRO.Wawi.Mvvm.ViewModels.Common;
 

@@ -1,7 +1,7 @@
 using System.Threading.Tasks;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.CommonSelectors;
-using CYLATRO.Wawi.Editors.Contracts.TransferObjects;
+using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 
 namespace CYLATRO.Wawi.Kundenverwaltung.Contracts.VatCheck.Dialog
 {

@@ -1,0 +1,9 @@
+namespace CYLATRO.Wawi.Warenlagerverwaltung.Core.Contracts.Domain.Models
+{
+    /// <summary>
+    /// A warehouse.
+    /// </summary>
+    public interface IWarehouse
+    {
+    }
+}
