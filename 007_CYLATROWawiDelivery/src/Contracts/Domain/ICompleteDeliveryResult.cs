@@ -1,4 +1,3 @@
-using CYLATRO.Wawi.Sales.Types.Query.ViewModels.Auftrag;
 
 namespace CYLATRO.Wawi.Delivery.Contracts.Domain;
 

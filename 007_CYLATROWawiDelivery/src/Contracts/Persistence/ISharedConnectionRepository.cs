@@ -1,5 +1,5 @@
 using CYLATRO.Database;
-using CYLATRO.Identity.Abstractions;
+using CYLATRO.Data.Contracts.Keys;
 
 namespace CYLATRO.Wawi.Delivery.Contracts.Persistence;
 

@@ -1,7 +1,6 @@
 using CYLATRO.Wawi.Delivery.Contracts.Domain;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Core.Contracts.Context;
-using CYLATRO.Wawi.Sales.Types.Query.ViewModels.Auftrag;
 
 namespace CYLATRO.Wawi.Delivery.Contracts.Services;
 

@@ -20,7 +20,7 @@ public sealed class PackageAlreadyShippedException : Exception
     private static string BuildMessage(VersandKey packageId, DateTime shippedAt)
     {
         // The null check comes first because packageId.kVersand is read when building the message.
-        ArgumentNullException.ThrowIfNull(packageId);
+        if (packageId is null) throw new ArgumentNullException(nameof(packageId));
         return string.Format(
             CultureInfo.InvariantCulture,
             "The package with the ID {0} has already been shipped on {1:yyyy-MM-dd HH:mm:ss}. Set Overwrite to true to replace its shipping information.",

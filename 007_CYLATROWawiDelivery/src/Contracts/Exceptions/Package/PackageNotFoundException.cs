@@ -19,7 +19,7 @@ public sealed class PackageNotFoundException : EntityNotFoundException<VersandKe
     /// </summary>
     private static string BuildMessage(VersandKey packageId)
     {
-        ArgumentNullException.ThrowIfNull(packageId);
+        if (packageId is null) throw new ArgumentNullException(nameof(packageId));
         return string.Format(
             CultureInfo.InvariantCulture,
             "No package with the ID {0} was found.",
