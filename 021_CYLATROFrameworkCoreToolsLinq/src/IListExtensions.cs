@@ -162,16 +162,15 @@ namespace CYLATRO.Framework.Core.Tools.Linq
             CodeGuard.ArgumentNotNull(comparison, nameof(comparison));
 
             using var suspendableLocker = new SuspendableLocker(list);
-            // A List<T> is sorted directly. Any other list goes through an ArrayList adapter,
-            // which requires it to implement the non-generic IList, otherwise the cast throws
-            // InvalidCastException.
+            // A List<T> is sorted directly. Any other list goes through an ArrayList adapter when
+            // it implements the non-generic IList, else through a sorted copy written back.
             if (list is List<T> mylist)
             {
                 mylist.Sort(comparison);
                 return;
             }
 
-            ArrayList.Adapter((IList)list).Sort(new ComparisonComparer<T>(comparison));
+            SortNonGeneric(list, new ComparisonComparer<T>(comparison));
         }
 
         /// <summary>
@@ -192,9 +191,25 @@ namespace CYLATRO.Framework.Core.Tools.Linq
                 return;
             }
 
-            // Same two paths as the Comparison overload; the comparer is wrapped so the
+            // Same paths as the Comparison overload; the comparer is wrapped so the
             // non-generic adapter can use it.
-            ArrayList.Adapter((IList)list).Sort(new ComparisonComparer<T>(comparer.Compare));
+            SortNonGeneric(list, new ComparisonComparer<T>(comparer.Compare));
+        }
+
+        private static void SortNonGeneric<T>(IList<T> list, ComparisonComparer<T> comparer)
+        {
+            if (list is IList nonGenericList)
+            {
+                ArrayList.Adapter(nonGenericList).Sort(comparer);
+                return;
+            }
+
+            var sorted = list.ToList();
+            sorted.Sort(comparer);
+            for (var index = 0; index < sorted.Count; index++)
+            {
+                list[index] = sorted[index];
+            }
         }
 
         #endregion Sort
@@ -213,14 +228,12 @@ namespace CYLATRO.Framework.Core.Tools.Linq
             CodeGuard.ArgumentNotNull(list, nameof(list));
 
             // IndexOf finds first occurrences only; if either value is absent the index is -1 and
-            // the indexer throws.
+            // the indexer throws while both slots are read, before anything is written. If both
+            // values are equal, both indices are the same and the list ends up unchanged.
             var firstIndex = list.IndexOf(first);
             var secondIndex = list.IndexOf(second);
 
-            // The second slot is written first. If both values are equal, both indices are the
-            // same and the list ends up unchanged.
-            list[secondIndex] = first;
-            list[firstIndex] = second;
+            (list[secondIndex], list[firstIndex]) = (list[firstIndex], list[secondIndex]);
         }
 
         /// <summary>
