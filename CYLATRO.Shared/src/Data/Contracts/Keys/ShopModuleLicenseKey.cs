@@ -10,6 +10,13 @@ namespace CYLATRO.Data.Contracts.Keys
     [DataContract]
     public class ShopModuleLicenseKey : SimpleIdentityKey
     {
+        /// <summary>
+        /// A new key: its identifier is 0.
+        /// </summary>
+        public ShopModuleLicenseKey() : this(0)
+        {
+        }
+
         public ShopModuleLicenseKey(int kShopModuleLicense)
         {
             this.kShopModuleLicense = kShopModuleLicense;

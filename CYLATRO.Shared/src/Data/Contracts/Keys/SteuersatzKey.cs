@@ -10,6 +10,13 @@ namespace CYLATRO.Data.Contracts.Keys
     [DataContract]
     public class SteuersatzKey : SimpleIdentityKey
     {
+        /// <summary>
+        /// A new key: its identifier is 0.
+        /// </summary>
+        public SteuersatzKey() : this(0)
+        {
+        }
+
         public SteuersatzKey(int kSteuersatz)
         {
             this.kSteuersatz = kSteuersatz;
