@@ -1,0 +1,3 @@
+// Namespaces of CYLATRO.Data.Contracts that files import but whose types none of them uses. Another assembly sees a
+// namespace only through a type in it, so each holds one internal marker.
+namespace CYLATRO.Data.Contracts.Const { internal static class ImportedNamespace { } }
