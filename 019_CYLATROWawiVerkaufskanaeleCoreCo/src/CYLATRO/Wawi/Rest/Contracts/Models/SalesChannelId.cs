@@ -119,10 +119,11 @@ public sealed class SalesChannelId : IEquatable<SalesChannelId>, IDeepCloneable<
         if (kKeys.Any())
         {
             // The check that every key is greater than 0 covers only these types. For types 1, 3,
-            // 5, 6 and 7, zero or negative keys are accepted as they stand.
+            // 5, 6 and 7, zero or negative keys are accepted as they stand. The subshop of a
+            // point-of-sale id may be 0, as FromPos writes it for a shop without subshop.
             if (nTyp is 2 or 8 or 9 or 11)
             {
-                var invalid = kKeys.Where(key => key <= 0).ToList();
+                var invalid = kKeys.Where((key, index) => key <= 0 && !(nTyp == 9 && index == 1 && key == 0)).ToList();
                 if (invalid.Any())
                 {
                     throw new FormatException($"Invalid keys found: {string.Join(", ", invalid)}. All given keys must be greater than 0.");
