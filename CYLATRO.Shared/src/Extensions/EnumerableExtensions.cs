@@ -12,5 +12,13 @@ namespace CYLATRO.Shared.Extensions
         {
             return source.Where(item => !(item is TExclude));
         }
+
+        /// <summary>
+        /// A sequence that holds only the item.
+        /// </summary>
+        public static IEnumerable<T> Yield<T>(this T item)
+        {
+            yield return item;
+        }
     }
 }

@@ -15,6 +15,11 @@ namespace CYLATRO.Data.Contracts.Keys
             this.kArtikel = kArtikel;
         }
 
+        /// <summary>
+        /// No item, for example no parent item.
+        /// </summary>
+        public static ArtikelKey Empty => new ArtikelKey(0);
+
         [Key]
         [DataMember]
         public int kArtikel { get; protected set; }

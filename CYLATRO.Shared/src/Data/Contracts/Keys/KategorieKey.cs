@@ -15,6 +15,11 @@ namespace CYLATRO.Data.Contracts.Keys
             this.kKategorie = kKategorie;
         }
 
+        /// <summary>
+        /// The root of the Wawi's category tree: the top categories name 0 as their parent.
+        /// </summary>
+        public static KategorieKey WawiWurzelKategorie => new KategorieKey(0);
+
         [Key]
         [DataMember]
         public int kKategorie { get; protected set; }

@@ -15,6 +15,11 @@ namespace CYLATRO.Data.Contracts.Keys
             this.kShop = kShop;
         }
 
+        /// <summary>
+        /// The Wawi itself, held as shop 0.
+        /// </summary>
+        public static ShopKey QuadeDorShopKey => new ShopKey(0);
+
         [Key]
         [DataMember]
         public int kShop { get; protected set; }

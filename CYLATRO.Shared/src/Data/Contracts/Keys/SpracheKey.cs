@@ -15,6 +15,11 @@ namespace CYLATRO.Data.Contracts.Keys
             this.kSprache = kSprache;
         }
 
+        /// <summary>
+        /// The language 0 that stands for all languages ("Global").
+        /// </summary>
+        public static SpracheKey GlobalValid => new SpracheKey(0);
+
         [Key]
         [DataMember]
         public int kSprache { get; protected set; }
