@@ -3,11 +3,15 @@ using System;
 namespace CYLATRO.Data.Contracts.Exceptions
 {
     /// <summary>
-    /// An entity looked up by its key does not exist.
+    /// An entity that was looked up does not exist.
     /// </summary>
-    public class EntityNotFoundException<TKey> : Exception
+    public class EntityNotFoundException : Exception
     {
-        public EntityNotFoundException(TKey key, string message) : base(message)
+        public EntityNotFoundException(string message) : base(message)
+        {
+        }
+
+        public EntityNotFoundException(string message, Exception innerException) : base(message, innerException)
         {
         }
     }

@@ -1,0 +1,11 @@
+namespace CYLATRO.Data.Contracts.Enums
+{
+    /// <summary>
+    /// Type of a tax class.
+    /// </summary>
+    public enum TaxClassType
+    {
+        Standard,
+        Reduced
+    }
+}
