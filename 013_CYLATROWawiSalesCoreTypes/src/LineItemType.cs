@@ -1,4 +1,4 @@
-namespace CYLATRO.Wawi.Sales.Core.Types;
+namespace CYLATRO.Wawi.Sales.Types.Shared;
 
 /// <summary>
 /// Values are stored or exchanged as integers, so each number must stay fixed; new kinds take the
@@ -6,7 +6,7 @@ namespace CYLATRO.Wawi.Sales.Core.Types;
 /// </summary>
 public enum LineItemType
 {
-    Blank = 0,
+    Custom = 0,
     Item = 1,
     Shipping = 2,
     Coupon = 3,

@@ -1,7 +1,8 @@
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
+using CYLATRO.Wawi.Sales.Core.Types;
 
-namespace CYLATRO.Wawi.Sales.Core.Types.SalesInvoiceDomain
+namespace CYLATRO.Wawi.Sales.Types.Shared
 {
     /// <summary>
     /// Values are explicit (0 to 3), so members may be reordered safely, but numbers must not be

@@ -1,0 +1,10 @@
+namespace CYLATRO.Wawi.Sales.Types.Shared;
+
+/// <summary>
+/// The address whose country decides the taxes of a sales document.
+/// </summary>
+public enum TaxReference
+{
+    Shipping = 0,
+    Billing = 1
+}
