@@ -1,4 +1,5 @@
 // Stand-in for FastEndpoints.AspVersioning: joins an endpoint to a named version set.
+using Asp.Versioning;
 using Asp.Versioning.Builder;
 using Microsoft.AspNetCore.Builder;
 
@@ -14,4 +15,10 @@ public static class RouteHandlerBuilderExtensions
     /// </summary>
     public static RouteHandlerBuilder WithVersionSet(this RouteHandlerBuilder builder, string name)
         => builder.WithApiVersionSet(VersionSets.Get(name));
+
+    /// <summary>
+    /// Maps the endpoint to the API version of its version set.
+    /// </summary>
+    public static RouteHandlerBuilder MapToApiVersion(this RouteHandlerBuilder builder, ApiVersion apiVersion)
+        => IEndpointConventionBuilderExtensions.MapToApiVersion(builder, apiVersion);
 }

@@ -176,7 +176,7 @@ internal class KeyTypeInterceptor : TypeInterceptor
 
         fieldConfiguration.FormatterConfigurations.Add(new ResultFormatterConfiguration(
             NullIfKeyHasNoGuid,
-            isPostProcessor: false,
+            isRepeatable: false,
             key: KeyWithoutGuidGuardKey));
     }
 

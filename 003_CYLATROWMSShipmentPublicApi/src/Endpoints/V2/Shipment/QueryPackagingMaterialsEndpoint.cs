@@ -37,7 +37,7 @@ internal sealed class QueryPackagingMaterialsEndpoint(
         Description(b => b.WithTags("WMS").WithName("Shipment_QueryPackagingMaterials")
             .WithDescription("Delivers a queryable of all packaging materials of the system.\n\nPaged query. Query parameters: pageNumber (default 1), pageSize (default 100). Sorting via sortBy (comma-separated fields, applied as OrderBy then ThenBy) and sortDescending (default false).")
             .Produces<PagedList<PackagingMaterial>>(200).ProducesProblemDetails(400).ProducesProblemDetails(401)
-            .ProducesProblemDetails(403).ProducesProblemDetails(500), dontAutoTag: false);
+            .ProducesProblemDetails(403).ProducesProblemDetails(500), clearDefaults: false);
 
         Summary(s =>
         {
