@@ -3,7 +3,6 @@ using CYLATRO.Framework.Api.Abstraction.Controllers;
 using CYLATRO.Framework.Api.Attributes;
 using CYLATRO.Framework.Api.Swashbuckle.Attributes;
 using CYLATRO.Framework.CQRS.Queries.Abstractions;
-using CYLATRO.Shared.Types.Commerce;
 using CYLATRO.Wawi.Sales.Types.Shared;
 using CYLATRO.Wawi.Steuern.Core.Contracts.TaxDomain.Queries;
 using CYLATRO.Wawi.Taxes.PublicApi.DataTransferObjects.V2.TaxDomain;
@@ -16,7 +15,6 @@ using NSwag.Annotations;
 using System.Net;
 using Mapster;
 using MapsterMapper;
-using Route = Microsoft.AspNetCore.Mvc.RouteAttribute;
 
 namespace CYLATRO.Wawi.Taxes.PublicApi.Controllers.V2.TaxDomain;
 

@@ -36,6 +36,6 @@ public class CreateTaxClassCommandRequest : IGeneratedModel
     [JsonProperty(PropertyName = @"TaxType")]
     [Required]
     [ValidateEnumValue]
-    [ExampleValue(TaxType.Reduced)]
+    [ExampleValue(global::CYLATRO.Wawi.Taxes.PublicApi.DataTransferObjects.V2.TaxDomain.TaxType.Reduced)]
     public TaxType? TaxType { get; set; }
 }

@@ -51,9 +51,9 @@ public sealed class QueryTaxCodesRequest
 internal sealed class QueryTaxCodesEndpoint : Endpoint<QueryTaxCodesRequest, PagedList<TaxCode>>
 {
     private readonly IQueriesMediator _queriesMediator;
-    private readonly IMapper _mapper;
+    private readonly MapsterMapper.IMapper _mapper;
 
-    public QueryTaxCodesEndpoint(IQueriesMediator queriesMediator, IMapper mapper)
+    public QueryTaxCodesEndpoint(IQueriesMediator queriesMediator, MapsterMapper.IMapper mapper)
     {
         _queriesMediator = queriesMediator;
         _mapper = mapper;

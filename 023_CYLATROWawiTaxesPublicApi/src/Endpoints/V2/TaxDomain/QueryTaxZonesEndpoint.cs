@@ -51,9 +51,9 @@ public sealed class QueryTaxZonesRequest
 internal sealed class QueryTaxZonesEndpoint : Endpoint<QueryTaxZonesRequest, PagedList<TaxZone>>
 {
     private readonly IQueriesMediator _queriesMediator;
-    private readonly IMapper _mapper;
+    private readonly MapsterMapper.IMapper _mapper;
 
-    public QueryTaxZonesEndpoint(IQueriesMediator queriesMediator, IMapper mapper)
+    public QueryTaxZonesEndpoint(IQueriesMediator queriesMediator, MapsterMapper.IMapper mapper)
     {
         _queriesMediator = queriesMediator;
         _mapper = mapper;
