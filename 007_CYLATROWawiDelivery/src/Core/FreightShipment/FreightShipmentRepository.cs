@@ -30,7 +30,7 @@ public class FreightShipmentRepository : IFreightShipmentRepository
     {
     }
 
-    internal FreightShipmentRepository(Func<IDatabaseConnection> connectionFactory)
+    public FreightShipmentRepository(Func<IDatabaseConnection> connectionFactory)
     {
         this._connectionFactory = connectionFactory;
     }
