@@ -1,5 +1,7 @@
 using CYLATRO.Framework.CQRS.Commands.Abstractions;
 using CYLATRO.Framework.CQRS.Queries.Abstractions;
+using CYLATRO.Wawi.Delivery.Core.ApplicationServices;
+using CYLATRO.Wawi.Delivery.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Delivery.Core.Contracts.FreightShipment;
 using CYLATRO.Wawi.Delivery.Core.Contracts.FreightShipment.Commands;
 using CYLATRO.Wawi.Delivery.Core.Contracts.FreightShipment.Queries;
@@ -12,11 +14,12 @@ namespace CYLATRO.Wawi.Delivery;
 public static class DeliveryServiceCollectionExtensions
 {
     /// <summary>
-    /// Registers the freight-shipment repository and the handlers that the command and query
-    /// mediators (AddCQRS) hand the freight-shipment commands and query to.
+    /// Registers the freight-shipment dialog service, the repository and the handlers that the
+    /// command and query mediators (AddCQRS) hand the freight-shipment commands and query to.
     /// </summary>
     public static IServiceCollection AddDelivery(this IServiceCollection services)
     {
+        services.AddSingleton<IFreightShipmentUiService, FreightShipmentUiService>();
         services.AddSingleton<IFreightShipmentRepository, FreightShipmentRepository>();
         services.AddTransient<ICommandHandler<SaveFreightShipmentConfigCommand, bool>, SaveFreightShipmentConfigCommandHandler>();
         services.AddTransient<ICommandHandler<DeleteFreightShipmentConfigCommand, bool>, DeleteFreightShipmentConfigCommandHandler>();
