@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using CYLATRO.Infrastructure.Modularity;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace CYLATRO.Infrastructure.Ioc
+{
+    /// <summary>
+    /// The container of the desktop program. Its host hands the modules to <see cref="LoadModules" />:
+    /// every module registers its types, then the container is built and each module started.
+    /// </summary>
+    public sealed class DiContainer : IInstanceResolver
+    {
+        private readonly TypeRegistrar _typeRegistrar = new TypeRegistrar();
+
+        private IServiceProvider _serviceProvider;
+
+        public static DiContainer Instance { get; } = new DiContainer();
+
+        public void LoadModules(IEnumerable<ModuleBase> modules)
+        {
+            var geladen = new List<ModuleBase>(modules);
+            foreach (var module in geladen)
+            {
+                module.Configure(_typeRegistrar);
+            }
+
+            _serviceProvider = _typeRegistrar.BuildServiceProvider();
+
+            foreach (var module in geladen)
+            {
+                module.Startup(this);
+            }
+        }
+
+        public T GetInstance<T>()
+        {
+            return ServiceProvider.GetRequiredService<T>();
+        }
+
+        public bool TryGetInstance<T>(out T instance)
+        {
+            instance = ServiceProvider.GetService<T>();
+            return instance != null;
+        }
+
+        private IServiceProvider ServiceProvider
+        {
+            get
+            {
+                if (_serviceProvider == null)
+                {
+                    throw new InvalidOperationException("The modules are not loaded yet.");
+                }
+
+                return _serviceProvider;
+            }
+        }
+    }
+}

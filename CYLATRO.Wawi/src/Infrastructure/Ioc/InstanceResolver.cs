@@ -1,0 +1,18 @@
+namespace CYLATRO.Infrastructure.Ioc
+{
+    /// <summary>
+    /// Resolves from the container of the desktop program.
+    /// </summary>
+    public class InstanceResolver : IInstanceResolver
+    {
+        public T GetInstance<T>()
+        {
+            return DiContainer.Instance.GetInstance<T>();
+        }
+
+        public bool TryGetInstance<T>(out T instance)
+        {
+            return DiContainer.Instance.TryGetInstance(out instance);
+        }
+    }
+}
