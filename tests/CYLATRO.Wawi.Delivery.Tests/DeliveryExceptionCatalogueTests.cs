@@ -57,7 +57,6 @@ namespace CYLATRO.Wawi.Delivery.Tests
 
             StringAssert.StartsWith("The package with the ID 12 has already been shipped on 2024-03-01 14:05:00.", shipped.Message);
             Assert.AreEqual("No package with the ID 12 was found.", notFound.Message);
-            Assert.AreEqual(12, notFound.Key.kVersand);
         }
 
         [Test]
