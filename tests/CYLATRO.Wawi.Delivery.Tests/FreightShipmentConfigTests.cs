@@ -3,9 +3,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
-using CYLATRO.Framework.CQRS;
 using CYLATRO.Framework.CQRS.Commands.Abstractions;
 using CYLATRO.Framework.CQRS.Queries.Abstractions;
+using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Delivery.Core.Contracts.FreightShipment;
 using CYLATRO.Wawi.Delivery.Core.Contracts.FreightShipment.Commands;
 using CYLATRO.Wawi.Delivery.Core.Contracts.FreightShipment.Queries;
@@ -19,7 +19,8 @@ namespace CYLATRO.Wawi.Delivery.Tests
 {
     /// <summary>
     /// The freight-shipment settings as VersandartenEdit runs them: commands and query through the
-    /// mediators, the handlers of AddDelivery and the repository on a fake IDatabaseConnection.
+    /// mediators, the handlers that DeliveryModule registers and the repository on a fake
+    /// IDatabaseConnection.
     /// </summary>
     [TestFixture]
     public class FreightShipmentConfigTests
@@ -31,9 +32,10 @@ namespace CYLATRO.Wawi.Delivery.Tests
         public void SetUp()
         {
             _connection = Substitute.For<IDatabaseConnection>();
-            var services = new ServiceCollection().AddCQRS().AddDelivery();
-            services.AddSingleton<IFreightShipmentRepository>(new FreightShipmentRepository(() => _connection));
-            _provider = services.BuildServiceProvider();
+            var registrar = new TypeRegistrar();
+            new DeliveryModule().Configure(registrar);
+            registrar.AddSingleton<IFreightShipmentRepository>(new FreightShipmentRepository(() => _connection));
+            _provider = registrar.BuildServiceProvider();
         }
 
         [TearDown]
