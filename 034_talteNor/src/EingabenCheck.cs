@@ -6,7 +6,6 @@ namespace talteNor
     using System.Text;
     using System.Windows.Forms;
     using ValueSort = System.Collections.Generic.KeyValuePair<int, decimal>;
-    using cylatroDB;
 
     #region Class EingabenCheck
     public class EingabenCheck

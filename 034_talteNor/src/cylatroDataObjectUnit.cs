@@ -4,10 +4,7 @@ using System.Resources;
 
 using mellaRel;
 
-using WelvoVo.Library.Common;
-using WelvoVo.Library.Tools;
 
-using static talteNor.cylatroPublic;
 
 namespace talteNor
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using lanvaFen;
-using lanvaFen.Message;
 
 using prireTec;
 using System.Data.OleDb;

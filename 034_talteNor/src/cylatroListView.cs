@@ -9,9 +9,8 @@ using System.Net;
 using System.Runtime.InteropServices;
 using privaNix;
 using prireTec;
-using mellaRel.StructsAndEnums;
+using static mellaRel.StructsAndEnums;
 using talteNor.Properties;
-using lanvaFen;
 
 namespace talteNor
 {

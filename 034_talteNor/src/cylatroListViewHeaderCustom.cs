@@ -1,7 +1,6 @@
 #define TRACE
 
 using prireTec;
-using prireTec.classes.Models;
 
 namespace talteNor
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using privaNix;
 using System.Drawing;
-using lanvaFen;
 using talteNor.cylatroListViewEx;
 
 namespace talteNor

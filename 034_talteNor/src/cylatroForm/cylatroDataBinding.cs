@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 
 using prireTec;
-using prireTec.DBAccess;
-using prireTec.DBAccess.Syntax;
 
 namespace talteNor.cylatroForm
 {

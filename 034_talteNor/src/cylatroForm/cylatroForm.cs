@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using privaNix;
 using prireTec;
 using mellaRel;
-using talteNor.Controls;
 
 namespace talteNor.cylatroForm
 {

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using prireTec.cylatroReflectionTable;
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 using System.Windows.Forms;
-using lanvaFen;
-using lanvaFen.FormCollections;
 using System.Data;
 using System.Drawing;
 using System.IO;

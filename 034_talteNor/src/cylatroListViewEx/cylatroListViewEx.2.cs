@@ -3,9 +3,6 @@ namespace talteNor.cylatroListViewEx
     using talteNor.cylatroListViewEx.Filter;
     using prireTec;
     using mellaRel;
-    using mellaRel.Resources;
-    using lanvaFen;
-    using lanvaFen.Handler;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

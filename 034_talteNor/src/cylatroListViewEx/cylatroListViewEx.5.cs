@@ -482,70 +482,70 @@ namespace talteNor.cylatroListViewEx
 
         protected void OnCylatroListViewItemCreated(cylatroListViewItemCreated e)
         {
-            if (bh != null)
-                bh(e);
+            if (cylatroListViewItemCreated != null)
+                cylatroListViewItemCreated(e);
         }
         protected void OnCylatroDataRefreshed(cylatroDataRefreshed e)
         {
-            if (bg != null)
-                bg(e);
+            if (cylatroDataRefreshed != null)
+                cylatroDataRefreshed(e);
         }
         protected void OnCylatroHeaderSorted(cylatroHeaderSorted e)
         {
-            if (bf != null)
-                bf(e);
+            if (cylatroHeaderSorted != null)
+                cylatroHeaderSorted(e);
         }
         protected void OnjtlAfterColumnClick(cylatroAfterColumnClick e)
         {
-            if (be != null)
-                be(e);
+            if (cylatroAfterColumnClick != null)
+                cylatroAfterColumnClick(e);
         }
         protected void OnjtlAfterColumnReordered(cylatroAfterColumnReordered e)
         {
-            if (bd != null)
-                bd(e);
+            if (cylatroAfterColumnReordered != null)
+                cylatroAfterColumnReordered(e);
         }
         protected void OnSubItemBeginEditing(cylatroSubItemEventArgs e)
         {
-            if (ba != null)
-                ba(this, e);
+            if (SubItemBeginEditing != null)
+                SubItemBeginEditing(this, e);
 
         }
         protected void OnSubItemEndEditing(cylatroSubItemEndEditingEventArgs e)
         {
-            if (bb != null)
-                bb(this, e);
+            if (SubItemEndEditing != null)
+                SubItemEndEditing(this, e);
         }
         protected virtual void OnAfterCylatroSubItemEndEditing(cylatroSubItemEndEditingEventArgs e)
         {
-            if (bc != null)
-                bc(this, e);
+            if (AfterCylatroSubItemEndEditing != null)
+                AfterCylatroSubItemEndEditing(this, e);
         }
 
         protected void OnSubItemClicked(cylatroSubItemEventArgs e)
         {
-            if (az != null)
-                az(this, e);
+            if (SubItemClicked != null)
+                SubItemClicked(this, e);
         }
 
          
 
         protected virtual void OnCylatroSubItemEvent(cylatroSubItemEventArgs e)
         {
-            if (aw != null)
-                aw(e);
+            if (cylatroSubItemEvent != null)
+                cylatroSubItemEvent(e);
         }
 
         protected  virtual void OnCylatroCheckedChangedEvent(cylatroItemCheckedEventArgs e)
         {
-            if (ax != null)
-                ax(e);
+            if (cylatroCheckedChangedEvent != null)
+                cylatroCheckedChangedEvent(e);
         }
 
         protected virtual void OnCylatroKeyPressed(cylatroKeyPressed e)
         {
-            if (ay != null)
-                ay(e);
+            if (cylatroKeysPressedEvent != null)
+                cylatroKeysPressedEvent(e);
         }
 
         #endregion

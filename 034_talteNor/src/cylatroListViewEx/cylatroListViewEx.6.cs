@@ -3,9 +3,8 @@
 using talteNor;
 using prireTec;
 using prireTec.classes;
-using prireTec.classes.Models;
 using prireTec.classes.solsaTec;
-using mellaRel.StructsAndEnums;
+using static mellaRel.StructsAndEnums;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -10,10 +10,7 @@ using prireTec;
 using prireTec.classes;
 using privaNix;
 using prireTec.classes.solsaTec;
-using lanvaFen.cylatroTranslate;
 using mellaRel;
-using lanvaFen;
-using prireTec.classes.Models;
 
 namespace talteNor.cylatroListViewEx
 {

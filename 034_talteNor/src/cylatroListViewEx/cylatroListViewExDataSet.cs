@@ -9,7 +9,6 @@ using talteNor.cylatroListViewEx;
 using System.Data.SqlClient;
 using System.Globalization;
 using prireTec;
-using static mellaRel.Resources;
 
 namespace talteNor.cylatroListViewEx
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Web.UI.HtmlControls;
 using privaNix;
 using prireTec;
-using lanvaFen;
 
 namespace talteNor.cylatroListViewEx
 {

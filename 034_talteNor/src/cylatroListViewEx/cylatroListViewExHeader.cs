@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
 using System.Data.SqlClient;
-using mellaRel.StructsAndEnums;
+using static mellaRel.StructsAndEnums;
 
 namespace talteNor.cylatroListViewEx
 {

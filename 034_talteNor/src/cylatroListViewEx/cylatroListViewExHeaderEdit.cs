@@ -9,7 +9,6 @@ using System.IO;
 using prireTec.classes.solsaTec;
 using mellaRel;
 using prireTec;
-using prireTec.classes.Models;
 using System.Data;
 using Newtonsoft.Json;
 

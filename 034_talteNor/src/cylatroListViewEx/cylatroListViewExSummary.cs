@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using prireTec.Helper;
 using prireTec;
 using System.Windows.Forms.DataVisualization.Charting;
 

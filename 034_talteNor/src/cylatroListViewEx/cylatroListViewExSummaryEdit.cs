@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using prireTec;
 using System.Data;
-using lanvaFen;
 using System.Net;
 using prireTec.classes.solsaTec;
-using prireTec.classes.Models;
 
 namespace talteNor.cylatroListViewEx
 {

@@ -5,8 +5,6 @@ using prireTec;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using lanvaFen.Profiling;
-using talteNor.Controls;
 
 namespace talteNor.cylatroListViewEx
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using System.ComponentModel;
 
-using lanvaFen;
-using lanvaFen.Message;
 using prireTec;
 using System.Drawing;
 using talteNor.Properties;

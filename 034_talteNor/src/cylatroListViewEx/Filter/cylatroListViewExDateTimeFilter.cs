@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using lanvaFen;
 
 namespace talteNor.cylatroListViewEx.Filter
 {

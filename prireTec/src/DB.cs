@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Microsoft.Data.SqlClient;
+
+namespace prireTec
+{
+    /// <summary>
+    /// Zugriff auf die Datenbank (SQL Server). Jede Verbindung kommt aus <see cref="ConnectionFactory"/>.
+    /// </summary>
+    public static class DB
+    {
+        /// <summary>Verbindungszeichenfolge der angemeldeten Datenbank.</summary>
+        public static string conString = "";
+
+        /// <summary>Schlüssel des angemeldeten Benutzers.</summary>
+        public static int kAngemeldeterBenutzer;
+
+        /// <summary>Baut die Verbindungszeichenfolge aus Server, Datenbank, Benutzer und Passwort.</summary>
+        public static string baueConString(string cServer, string cDatenbank, string cBenutzer, string cPasswort)
+        {
+            var oBuilder = new SqlConnectionStringBuilder
+            {
+                DataSource = cServer,
+                InitialCatalog = cDatenbank,
+                UserID = cBenutzer,
+                Password = cPasswort,
+                TrustServerCertificate = true
+            };
+            return oBuilder.ConnectionString;
+        }
+
+        /// <summary>Neue, noch geschlossene Verbindung zur angemeldeten Datenbank.</summary>
+        public static SqlConnection ConnectionFactory()
+        {
+            if (string.IsNullOrEmpty(conString))
+                throw new InvalidOperationException("Keine Datenbankverbindung eingerichtet (DB.conString ist leer).");
+            return new SqlConnection(conString);
+        }
+
+        private static SqlCommand CreateCommand(SqlConnection oConnection, string cSQL, pelriTix[] aParameter)
+        {
+            var oCommand = new SqlCommand(cSQL, oConnection);
+            if (aParameter != null)
+            {
+                foreach (pelriTix oParameter in aParameter)
+                    oCommand.Parameters.AddWithValue(oParameter.ParameterName, oParameter.Wert ?? DBNull.Value);
+            }
+            return oCommand;
+        }
+
+        /// <summary>Liest alle Zeilen einer Abfrage.</summary>
+        public static DataTable getDataRows(string cSQL, params pelriTix[] aParameter)
+        {
+            using (SqlConnection oConnection = ConnectionFactory())
+            using (SqlCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
+            using (var oAdapter = new SqlDataAdapter(oCommand))
+            {
+                var oTable = new DataTable();
+                oAdapter.Fill(oTable);
+                return oTable;
+            }
+        }
+
+        /// <summary>Die erste Zeile einer Abfrage oder null.</summary>
+        public static DataRow getSingleDataRow(string cSQL, params pelriTix[] aParameter)
+        {
+            DataTable oTable = getDataRows(cSQL, aParameter);
+            return oTable.Rows.Count > 0 ? oTable.Rows[0] : null;
+        }
+
+        /// <summary>Der erste Wert der ersten Zeile als Text; leer, wenn es keinen gibt.</summary>
+        public static string getScalar(string cSQL, params pelriTix[] aParameter)
+        {
+            using (SqlConnection oConnection = ConnectionFactory())
+            using (SqlCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
+            {
+                oConnection.Open();
+                object oWert = oCommand.ExecuteScalar();
+                return oWert == null || oWert == DBNull.Value ? "" : Convert.ToString(oWert);
+            }
+        }
+
+        /// <summary>Führt einen Befehl aus und gibt die Zahl der betroffenen Zeilen zurück.</summary>
+        public static int executeCommandSQL(string cSQL, params pelriTix[] aParameter)
+        {
+            using (SqlConnection oConnection = ConnectionFactory())
+            using (SqlCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
+            {
+                oConnection.Open();
+                return oCommand.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Wie <see cref="executeCommandSQL"/>.</summary>
+        public static int executeNonQuery(string cSQL, params pelriTix[] aParameter)
+        {
+            return executeCommandSQL(cSQL, aParameter);
+        }
+
+        /// <summary>Liest alle Zeilen einer Abfrage als Objekte des angegebenen Typs (ein <see cref="DBObjekt"/>).</summary>
+        public static List<DBObjekt> getAllObjects(string cSQL, Type tObjekt)
+        {
+            var lObjekte = new List<DBObjekt>();
+            foreach (DataRow oRow in getDataRows(cSQL).Rows)
+            {
+                var oObjekt = (DBObjekt)Activator.CreateInstance(tObjekt);
+                oObjekt.fillFromDataRow(oRow);
+                lObjekte.Add(oObjekt);
+            }
+            return lObjekte;
+        }
+    }
+}

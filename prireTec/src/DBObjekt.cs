@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace prireTec
+{
+    /// <summary>
+    /// Ein Datensatz einer Tabelle, beschrieben durch seine Spalten (<see cref="DBSpalte"/>).
+    /// </summary>
+    public class DBObjekt
+    {
+        public DBObjekt()
+        {
+            Rows = new List<DBSpalte>();
+        }
+
+        /// <summary>Name der Tabelle.</summary>
+        public string Table { get; set; }
+
+        /// <summary>Die Spalten in der Reihenfolge, in der sie angelegt wurden.</summary>
+        public List<DBSpalte> Rows { get; }
+
+        protected DBSpalte getSpalte(string cName)
+        {
+            DBSpalte oSpalte = Rows.FirstOrDefault(s => string.Equals(s.getName(), cName, StringComparison.OrdinalIgnoreCase));
+            if (oSpalte == null)
+                throw new ArgumentException("Die Spalte " + cName + " gibt es in " + Table + " nicht.", nameof(cName));
+            return oSpalte;
+        }
+
+        public void set(string cName, object oWert)
+        {
+            getSpalte(cName).setWert(oWert);
+        }
+
+        public object get(string cName)
+        {
+            return getSpalte(cName).getWert();
+        }
+
+        public int getInt(string cName)
+        {
+            object oWert = get(cName);
+            return oWert == null || oWert == DBNull.Value ? 0 : Convert.ToInt32(oWert);
+        }
+
+        public string getString(string cName)
+        {
+            object oWert = get(cName);
+            return oWert == null || oWert == DBNull.Value ? "" : Convert.ToString(oWert);
+        }
+
+        /// <summary>Übernimmt die Werte der Spalten, die die Zeile enthält.</summary>
+        public void fillFromDataRow(DataRow oRow)
+        {
+            foreach (DBSpalte oSpalte in Rows)
+            {
+                if (oRow.Table.Columns.Contains(oSpalte.getName()))
+                    oSpalte.setWert(oRow[oSpalte.getName()]);
+            }
+        }
+
+        /// <summary>
+        /// Schreibt die gesetzten Spalten als neue Zeile. Gibt die Zahl der geschriebenen Zeilen zurück,
+        /// mit <paramref name="bIdentityZurueck"/> den neuen Identity-Wert der Tabelle.
+        /// </summary>
+        public int insert(bool bIdentityZurueck)
+        {
+            List<DBSpalte> lSpalten = Rows.Where(s => s.WertGesetzt).ToList();
+            string cSQL = "INSERT INTO " + Table + " (" + string.Join(", ", lSpalten.Select(s => "[" + s.getName() + "]")) + ") VALUES ("
+                + string.Join(", ", lSpalten.Select((s, i) => "@p" + i)) + ")";
+            pelriTix[] aParameter = lSpalten.Select((s, i) => new pelriTix("@p" + i, s.getWert())).ToArray();
+            if (!bIdentityZurueck)
+                return DB.executeCommandSQL(cSQL, aParameter);
+            string cId = DB.getScalar(cSQL + "; SELECT SCOPE_IDENTITY()", aParameter);
+            return string.IsNullOrEmpty(cId) ? 0 : Convert.ToInt32(Convert.ToDecimal(cId));
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus ebay_de_waehrung.
+    /// </summary>
+    public class cylatroEbay_de_waehrungList : cylatroObjectList<cylatroEbay_de_waehrung>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus tFirma.
+    /// </summary>
+    public class cylatroFirmaList : cylatroObjectList<cylatroFirma>
+    {
+    }
+}

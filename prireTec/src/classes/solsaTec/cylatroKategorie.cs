@@ -1,0 +1,37 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tKategorie.
+    /// </summary>
+    public partial class cylatroKategorie : cylatroObject
+    {
+        public cylatroKategorie()
+            : base("tKategorie", "kKategorie")
+        {
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        public bool istAktiv
+        {
+            get { return getInt("istAktiv") == 1; }
+            set { set("istAktiv", value ? 1 : 0); }
+        }
+
+        public int kKategorie
+        {
+            get { return getInt("kKategorie"); }
+            set { set("kKategorie", value); }
+        }
+
+        public int kOberKategorie
+        {
+            get { return getInt("kOberKategorie"); }
+            set { set("kOberKategorie", value); }
+        }
+    }
+}

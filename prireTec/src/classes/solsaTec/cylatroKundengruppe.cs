@@ -1,0 +1,25 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tKundenGruppe.
+    /// </summary>
+    public partial class cylatroKundengruppe : cylatroObject
+    {
+        public cylatroKundengruppe()
+            : base("tKundenGruppe", "kKundenGruppe")
+        {
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        public int kKundenGruppe
+        {
+            get { return getInt("kKundenGruppe"); }
+            set { set("kKundenGruppe", value); }
+        }
+    }
+}

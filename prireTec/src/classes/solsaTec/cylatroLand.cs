@@ -1,0 +1,25 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tLand.
+    /// </summary>
+    public partial class cylatroLand : cylatroObject
+    {
+        public cylatroLand()
+            : base("tLand", "cISO")
+        {
+        }
+
+        public string cISO
+        {
+            get { return get("cISO", true); }
+            set { set("cISO", value); }
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+    }
+}

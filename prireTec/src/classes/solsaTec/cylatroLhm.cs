@@ -1,0 +1,25 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tLHM.
+    /// </summary>
+    public partial class cylatroLhm : cylatroObject
+    {
+        public cylatroLhm()
+            : base("tLHM", "kLHM")
+        {
+        }
+
+        public string cLHMId
+        {
+            get { return get("cLHMId", true); }
+            set { set("cLHMId", value); }
+        }
+
+        public int kLHM
+        {
+            get { return getInt("kLHM"); }
+            set { set("kLHM", value); }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus tListViewExColor.
+    /// </summary>
+    public class cylatroListViewexcolorList : cylatroObjectList<cylatroListViewexcolor>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus tLogistik.
+    /// </summary>
+    public class cylatroLogistikList : cylatroObjectList<cylatroLogistik>
+    {
+    }
+}

@@ -1,0 +1,19 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus pf_amazon_combobox_image.
+    /// </summary>
+    public partial class cylatroPf_amazon_combobox_image : cylatroObject
+    {
+        public cylatroPf_amazon_combobox_image()
+            : base("pf_amazon_combobox_image", "cPK")
+        {
+        }
+
+        public string cPK
+        {
+            get { return get("cPK", true); }
+            set { set("cPK", value); }
+        }
+    }
+}

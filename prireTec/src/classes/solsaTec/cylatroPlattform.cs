@@ -1,0 +1,25 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tPlattform.
+    /// </summary>
+    public partial class cylatroPlattform : cylatroObject
+    {
+        public cylatroPlattform()
+            : base("tPlattform", "nPlattform")
+        {
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        public int nPlattform
+        {
+            get { return getInt("nPlattform"); }
+            set { set("nPlattform", value); }
+        }
+    }
+}

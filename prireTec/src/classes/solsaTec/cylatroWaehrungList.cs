@@ -1,0 +1,9 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus tWaehrung.
+    /// </summary>
+    public class cylatroWaehrungList : cylatroObjectList<cylatroWaehrung>
+    {
+    }
+}

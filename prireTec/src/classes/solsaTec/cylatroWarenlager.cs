@@ -1,0 +1,103 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tWarenLager.
+    /// </summary>
+    public partial class cylatroWarenlager : cylatroObject
+    {
+        public cylatroWarenlager()
+            : base("tWarenLager", "kWarenLager")
+        {
+        }
+
+        public string cDimension1Name
+        {
+            get { return get("cDimension1Name", true); }
+            set { set("cDimension1Name", value); }
+        }
+
+        public string cDimension1Trennzeichen
+        {
+            get { return get("cDimension1Trennzeichen", true); }
+            set { set("cDimension1Trennzeichen", value); }
+        }
+
+        public string cDimension2Name
+        {
+            get { return get("cDimension2Name", true); }
+            set { set("cDimension2Name", value); }
+        }
+
+        public string cDimension2Trennzeichen
+        {
+            get { return get("cDimension2Trennzeichen", true); }
+            set { set("cDimension2Trennzeichen", value); }
+        }
+
+        public string cDimension3Name
+        {
+            get { return get("cDimension3Name", true); }
+            set { set("cDimension3Name", value); }
+        }
+
+        public string cDimension3Trennzeichen
+        {
+            get { return get("cDimension3Trennzeichen", true); }
+            set { set("cDimension3Trennzeichen", value); }
+        }
+
+        public string cDimension4Name
+        {
+            get { return get("cDimension4Name", true); }
+            set { set("cDimension4Name", value); }
+        }
+
+        public string cDimension4Trennzeichen
+        {
+            get { return get("cDimension4Trennzeichen", true); }
+            set { set("cDimension4Trennzeichen", value); }
+        }
+
+        public string cDimension5Name
+        {
+            get { return get("cDimension5Name", true); }
+            set { set("cDimension5Name", value); }
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        public int kWarenLager
+        {
+            get { return getInt("kWarenLager"); }
+            set { set("kWarenLager", value); }
+        }
+
+        public int kWarenLagerPlatzOhneLagerVerwaltung
+        {
+            get { return getInt("kWarenLagerPlatzOhneLagerVerwaltung"); }
+            set { set("kWarenLagerPlatzOhneLagerVerwaltung", value); }
+        }
+
+        public int nFulfillment
+        {
+            get { return getInt("nFulfillment"); }
+            set { set("nFulfillment", value); }
+        }
+
+        public int nLagerplatzVerwaltung
+        {
+            get { return getInt("nLagerplatzVerwaltung"); }
+            set { set("nLagerplatzVerwaltung", value); }
+        }
+
+        public int nPackStationAktiv
+        {
+            get { return getInt("nPackStationAktiv"); }
+            set { set("nPackStationAktiv", value); }
+        }
+    }
+}

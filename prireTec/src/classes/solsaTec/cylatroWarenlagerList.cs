@@ -1,0 +1,9 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus tWarenLager.
+    /// </summary>
+    public class cylatroWarenlagerList : cylatroObjectList<cylatroWarenlager>
+    {
+    }
+}

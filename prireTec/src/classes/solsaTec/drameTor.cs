@@ -1,0 +1,25 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tShop.
+    /// </summary>
+    public partial class drameTor : cylatroObject
+    {
+        public drameTor()
+            : base("tShop", "kShop")
+        {
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        public int kShop
+        {
+            get { return getInt("kShop"); }
+            set { set("kShop", value); }
+        }
+    }
+}

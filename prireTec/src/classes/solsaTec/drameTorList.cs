@@ -1,0 +1,9 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus tShop.
+    /// </summary>
+    public class drameTorList : cylatroObjectList<drameTor>
+    {
+    }
+}

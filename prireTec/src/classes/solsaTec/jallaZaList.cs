@@ -1,0 +1,9 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus tArtikel.
+    /// </summary>
+    public class jallaZaList : cylatroObjectList<jallaZa>
+    {
+    }
+}

@@ -1,0 +1,37 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus pf_user.
+    /// </summary>
+    public partial class miroDex : cylatroObject
+    {
+        public miroDex()
+            : base("pf_user", "kUser")
+        {
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        public int kUser
+        {
+            get { return getInt("kUser"); }
+            set { set("kUser", value); }
+        }
+
+        public int nEU
+        {
+            get { return getInt("nEU"); }
+            set { set("nEU", value); }
+        }
+
+        public int nPlattform
+        {
+            get { return getInt("nPlattform"); }
+            set { set("nPlattform", value); }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Data;
+
+namespace prireTec
+{
+    /// <summary>
+    /// Ein Wert eines <see cref="cylatroObject"/>.
+    /// </summary>
+    public class cylatroMember : cylatroMemberBase
+    {
+        public cylatroMember(string cName, string cWert)
+            : base(cName, cWert, SqlDbType.VarChar)
+        {
+        }
+
+        public cylatroMember(string cName, string cWert, SqlDbType oSqlDbTyp)
+            : base(cName, cWert, oSqlDbTyp)
+        {
+        }
+    }
+}

@@ -1,0 +1,316 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+
+namespace prireTec
+{
+    /// <summary>
+    /// Ein Datensatz mit benannten Werten (<see cref="cylatroMember"/>). Abgeleitete Klassen nennen ihre
+    /// Tabelle und ihren Primärschlüssel und werden darüber gelesen und gespeichert.
+    /// </summary>
+    public class cylatroObject
+    {
+        private readonly Dictionary<string, cylatroMember> dMembers = new Dictionary<string, cylatroMember>(StringComparer.OrdinalIgnoreCase);
+        private readonly string cTabelle;
+        private readonly string[] aPrimaerschluessel;
+
+        public cylatroObject()
+            : this(null)
+        {
+        }
+
+        /// <param name="cTabelle">Tabelle des Datensatzes (null für Abfrageergebnisse)</param>
+        /// <param name="aPrimaerschluessel">Spalten des Primärschlüssels; die erste ist ein Identity-Wert, wenn es nur eine gibt</param>
+        protected cylatroObject(string cTabelle, params string[] aPrimaerschluessel)
+        {
+            this.cTabelle = cTabelle;
+            this.aPrimaerschluessel = aPrimaerschluessel ?? new string[0];
+        }
+
+        /// <summary>Frei verwendbare Zusatzinformation der Oberfläche.</summary>
+        public object Tag { get; set; }
+
+        /// <summary>Haken in einer Liste mit Checkboxen.</summary>
+        public bool Checked { get; set; }
+
+        public string Tabelle => cTabelle;
+
+        /// <summary>Wahr, nachdem der Datensatz aus der Datenbank geladen wurde.</summary>
+        public bool FilledFromDB { get; private set; }
+
+        /// <summary>Wahr, wenn der Datensatz in der Datenbank steht (geladen oder geschrieben).</summary>
+        public bool ExistsInDB { get; private set; }
+
+        /// <summary>Alle Werte nach Name.</summary>
+        public Dictionary<string, cylatroMember> Members => dMembers;
+
+        #region Werte
+
+        /// <summary>Der Wert des Namens oder null, wenn es ihn nicht gibt.</summary>
+        public cylatroMember getMember(string cName)
+        {
+            cylatroMember oMember;
+            return cName != null && dMembers.TryGetValue(cName, out oMember) ? oMember : null;
+        }
+
+        public void addMember(cylatroMember oMember)
+        {
+            dMembers[oMember.getName()] = oMember;
+            if (aPrimaerschluessel.Contains(oMember.getName(), StringComparer.OrdinalIgnoreCase))
+                oMember.IstPrimaerschluessel = true;
+        }
+
+        public void addOrSetMember(string cName, string cWert, SqlDbType oSqlDbTyp)
+        {
+            cylatroMember oMember = getMember(cName);
+            if (oMember == null)
+            {
+                addMember(new cylatroMember(cName, cWert, oSqlDbTyp));
+            }
+            else
+            {
+                oMember.setSQLDbType(oSqlDbTyp);
+                oMember.setWert(cWert);
+            }
+        }
+
+        /// <summary>
+        /// Der Wert als Text. Fehlt der Name, gibt es mit <paramref name="bSafe"/> einen leeren Text, sonst eine Ausnahme.
+        /// </summary>
+        public string get(string cName, bool bSafe = false)
+        {
+            cylatroMember oMember = getMember(cName);
+            if (oMember == null)
+            {
+                if (bSafe)
+                    return "";
+                throw new ArgumentException("Der Wert " + cName + " ist nicht vorhanden.", nameof(cName));
+            }
+            return bSafe ? oMember.getWertSafe() : oMember.getWert();
+        }
+
+        /// <summary>Der Wert als Text, fehlend oder NULL als leerer Text.</summary>
+        public string getSafe(string cName)
+        {
+            return get(cName, true);
+        }
+
+        public int getInt(string cName, bool bSafe = true)
+        {
+            string cWert = get(cName, bSafe);
+            decimal dWert;
+            if (string.IsNullOrEmpty(cWert) || !decimal.TryParse(cWert, NumberStyles.Any, CultureInfo.InvariantCulture, out dWert))
+                return 0;
+            return (int)dWert;
+        }
+
+        public double getDouble(string cName, bool bSafe = true)
+        {
+            string cWert = get(cName, bSafe);
+            double dWert;
+            if (string.IsNullOrEmpty(cWert) || !double.TryParse(cWert, NumberStyles.Any, CultureInfo.InvariantCulture, out dWert))
+                return 0;
+            return dWert;
+        }
+
+        public DateTime getDate(string cName)
+        {
+            DateTime tWert;
+            return DateTime.TryParse(get(cName, true), CultureInfo.InvariantCulture, DateTimeStyles.None, out tWert) ? tWert : DateTime.MinValue;
+        }
+
+        /// <summary>Setzt einen Wert; Zahlen und Datum werden kulturunabhängig abgelegt.</summary>
+        public void set(string cName, object oWert)
+        {
+            string cWert = ToText(oWert);
+            cylatroMember oMember = getMember(cName);
+            if (oMember == null)
+                addMember(new cylatroMember(cName, cWert, SqlTypVon(oWert)));
+            else
+                oMember.setWert(cWert);
+        }
+
+        internal static string ToText(object oWert)
+        {
+            if (oWert == null || oWert == DBNull.Value)
+                return null;
+            if (oWert is bool)
+                return (bool)oWert ? "1" : "0";
+            if (oWert is DateTime)
+                return ((DateTime)oWert).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+            return Convert.ToString(oWert, CultureInfo.InvariantCulture);
+        }
+
+        internal static SqlDbType SqlTypVon(object oWert)
+        {
+            if (oWert is int || oWert is short || oWert is byte) return SqlDbType.Int;
+            if (oWert is long) return SqlDbType.BigInt;
+            if (oWert is decimal || oWert is double || oWert is float) return SqlDbType.Decimal;
+            if (oWert is DateTime) return SqlDbType.DateTime;
+            if (oWert is bool) return SqlDbType.Bit;
+            return SqlDbType.NVarChar;
+        }
+
+        internal static SqlDbType SqlTypVon(Type tSpalte)
+        {
+            if (tSpalte == typeof(int) || tSpalte == typeof(short) || tSpalte == typeof(byte)) return SqlDbType.Int;
+            if (tSpalte == typeof(long)) return SqlDbType.BigInt;
+            if (tSpalte == typeof(decimal) || tSpalte == typeof(double) || tSpalte == typeof(float)) return SqlDbType.Decimal;
+            if (tSpalte == typeof(DateTime)) return SqlDbType.DateTime;
+            if (tSpalte == typeof(bool)) return SqlDbType.Bit;
+            return SqlDbType.NVarChar;
+        }
+
+        #endregion
+
+        #region Primärschlüssel
+
+        /// <summary>Die Werte des Primärschlüssels.</summary>
+        public List<cylatroMember> getPKs()
+        {
+            return aPrimaerschluessel.Select(getMember).Where(m => m != null).ToList();
+        }
+
+        /// <summary>Die Werte des Primärschlüssels als Text, durch Komma getrennt.</summary>
+        public string getPKValues()
+        {
+            return string.Join(", ", getPKs().Select(m => m.getWertSafe()));
+        }
+
+        #endregion
+
+        #region Füllen
+
+        /// <summary>Übernimmt alle Spalten einer Zeile.</summary>
+        public void fillFromDataRow(DataRow oRow)
+        {
+            foreach (DataColumn oSpalte in oRow.Table.Columns)
+                addOrSetMember(oSpalte.ColumnName, ToText(oRow[oSpalte]), SqlTypVon(oSpalte.DataType));
+            foreach (cylatroMember oMember in dMembers.Values)
+                oMember.Geaendert = false;
+        }
+
+        /// <summary>Übernimmt alle Werte eines anderen Objekts.</summary>
+        public void fillFromCylatroObject(cylatroObject oQuelle)
+        {
+            foreach (cylatroMember oMember in oQuelle.Members.Values)
+                addOrSetMember(oMember.getName(), oMember.getWert(), oMember.getSqlDbTyp());
+            Tag = oQuelle.Tag;
+            Checked = oQuelle.Checked;
+        }
+
+        /// <summary>Lädt den Datensatz mit dem Primärschlüssel; wahr, wenn es ihn gibt.</summary>
+        public bool fillFromDB(params object[] aSchluessel)
+        {
+            PruefeTabelle();
+            if (aSchluessel.Length != aPrimaerschluessel.Length)
+                throw new ArgumentException("Der Primärschlüssel von " + cTabelle + " hat " + aPrimaerschluessel.Length + " Teile.", nameof(aSchluessel));
+            string cWhere = string.Join(" AND ", aPrimaerschluessel.Select((c, i) => "[" + c + "] = @pk" + i));
+            DataRow oRow = DB.getSingleDataRow("SELECT * FROM " + cTabelle + " WHERE " + cWhere,
+                aSchluessel.Select((o, i) => new pelriTix("@pk" + i, o)).ToArray());
+            if (oRow == null)
+                return false;
+            fillFromDataRow(oRow);
+            FilledFromDB = ExistsInDB = true;
+            return true;
+        }
+
+        /// <summary>Lädt die erste Zeile einer Abfrage; wahr, wenn es eine gibt.</summary>
+        public bool fillFromDB(string cSQL, params pelriTix[] aParameter)
+        {
+            DataRow oRow = DB.getSingleDataRow(cSQL, aParameter);
+            if (oRow == null)
+                return false;
+            fillFromDataRow(oRow);
+            FilledFromDB = ExistsInDB = true;
+            return true;
+        }
+
+        #endregion
+
+        #region Speichern
+
+        private void PruefeTabelle()
+        {
+            if (string.IsNullOrEmpty(cTabelle) || aPrimaerschluessel.Length == 0)
+                throw new InvalidOperationException(GetType().Name + " hat keine Tabelle mit Primärschlüssel.");
+        }
+
+        /// <summary>Wahr, wenn nur ein Schlüssel vom Server vergeben wird (Identity).</summary>
+        private bool HatIdentity => aPrimaerschluessel.Length == 1 && aPrimaerschluessel[0].StartsWith("k");
+
+        /// <summary>
+        /// Schreibt den Datensatz als neue Zeile und gibt den neuen Schlüssel zurück (bei einem Schlüssel
+        /// aus einer Spalte), sonst 0.
+        /// </summary>
+        public int insertInDB()
+        {
+            PruefeTabelle();
+            List<cylatroMember> lSpalten = dMembers.Values
+                .Where(m => !(HatIdentity && m.IstPrimaerschluessel) && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase))
+                .ToList();
+            string cSQL = "INSERT INTO " + cTabelle + " (" + string.Join(", ", lSpalten.Select(m => "[" + m.getName() + "]")) + ")"
+                + (HatIdentity ? " OUTPUT INSERTED.[" + aPrimaerschluessel[0] + "]" : "")
+                + " VALUES (" + string.Join(", ", lSpalten.Select((m, i) => "@p" + i)) + ")";
+            pelriTix[] aParameter = lSpalten.Select((m, i) => new pelriTix("@p" + i, m.getDbWert())).ToArray();
+            ExistsInDB = true;
+            if (!HatIdentity)
+            {
+                DB.executeCommandSQL(cSQL, aParameter);
+                return 0;
+            }
+            int nSchluessel = Convert.ToInt32(DB.getScalar(cSQL, aParameter), CultureInfo.InvariantCulture);
+            addOrSetMember(aPrimaerschluessel[0], nSchluessel.ToString(CultureInfo.InvariantCulture), SqlDbType.Int);
+            return nSchluessel;
+        }
+
+        /// <summary>Schreibt alle Werte außer dem Primärschlüssel in die vorhandene Zeile.</summary>
+        public int updateInDB()
+        {
+            PruefeTabelle();
+            List<cylatroMember> lSpalten = dMembers.Values
+                .Where(m => !m.IstPrimaerschluessel && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase))
+                .ToList();
+            List<cylatroMember> lSchluessel = getPKs();
+            if (lSpalten.Count == 0)
+                return 0;
+            string cSQL = "UPDATE " + cTabelle + " SET " + string.Join(", ", lSpalten.Select((m, i) => "[" + m.getName() + "] = @p" + i))
+                + " WHERE " + string.Join(" AND ", lSchluessel.Select((m, i) => "[" + m.getName() + "] = @pk" + i));
+            var lParameter = lSpalten.Select((m, i) => new pelriTix("@p" + i, m.getDbWert()))
+                .Concat(lSchluessel.Select((m, i) => new pelriTix("@pk" + i, m.getDbWert())));
+            return DB.executeCommandSQL(cSQL, lParameter.ToArray());
+        }
+
+        /// <summary>Neu anlegen, wenn der Schlüssel fehlt oder es die Zeile noch nicht gibt, sonst ändern.</summary>
+        public void saveInDB()
+        {
+            PruefeTabelle();
+            List<cylatroMember> lSchluessel = getPKs();
+            bool bNeu = lSchluessel.Count < aPrimaerschluessel.Length || lSchluessel.Any(m => string.IsNullOrEmpty(m.getWert()) || m.getWert() == "0");
+            if (!bNeu)
+            {
+                string cWhere = string.Join(" AND ", lSchluessel.Select((m, i) => "[" + m.getName() + "] = @pk" + i));
+                bNeu = DB.getScalar("SELECT COUNT(*) FROM " + cTabelle + " WHERE " + cWhere,
+                    lSchluessel.Select((m, i) => new pelriTix("@pk" + i, m.getDbWert())).ToArray()) == "0";
+            }
+            if (bNeu)
+                insertInDB();
+            else
+                updateInDB();
+        }
+
+        /// <summary>Löscht die Zeile mit dem Primärschlüssel.</summary>
+        public int deleteInDB()
+        {
+            PruefeTabelle();
+            List<cylatroMember> lSchluessel = getPKs();
+            string cWhere = string.Join(" AND ", lSchluessel.Select((m, i) => "[" + m.getName() + "] = @pk" + i));
+            return DB.executeCommandSQL("DELETE FROM " + cTabelle + " WHERE " + cWhere,
+                lSchluessel.Select((m, i) => new pelriTix("@pk" + i, m.getDbWert())).ToArray());
+        }
+
+        #endregion
+    }
+}
