@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using prireTec;
 using privaNix;
-using lanvaFen.resources;
 
 namespace talteNor
 {

@@ -7,9 +7,7 @@ using System.Data;
 using prireTec;
 using System.Drawing;
 using System.IO;
-using lanvaFen.NET;
 using prireTec.classes.solsaTec;
-using lanvaFen.NET.TMS;
 using talteNor.cylatroListViewEx;
 
 

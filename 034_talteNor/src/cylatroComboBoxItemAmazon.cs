@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using lanvaFen.resources;
 using prireTec.classes.solsaTec;
 
 namespace talteNor
@@ -334,8 +333,8 @@ namespace talteNor
             , object bitmap = null)
         {
             this.cText = text;
-            // The display text is also stored in val, which ToString returns.
-            val = cText;
+            // The display text is also stored in strDisplayStaticName, which ToString returns.
+            strDisplayStaticName = cText;
             oData = data;
 
             if (bitmap is Bitmap)
@@ -352,9 +351,9 @@ namespace talteNor
         public cylatroComboBoxItemAmazon(prireTec.cylatroObject oObject, String cNameMember, object bitmap = null)
             : base(oObject, cNameMember)
         {
-            // Text is taken from val, which the base constructor fills from the named member of
+            // Text is taken from strDisplayStaticName, which the base constructor fills from the named member of
             // the database object.
-            this.cText = val;
+            this.cText = strDisplayStaticName;
             if (bitmap is Bitmap)
             {
                 this.oBitmap = (Bitmap)bitmap;
@@ -371,9 +370,9 @@ namespace talteNor
         public override string ToString()
         {
             String cReturn = "";
-            if (!String.IsNullOrEmpty(val))
+            if (!String.IsNullOrEmpty(strDisplayStaticName))
             {
-                cReturn = val;
+                cReturn = strDisplayStaticName;
             }
 
             return cReturn;

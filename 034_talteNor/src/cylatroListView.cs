@@ -340,9 +340,7 @@ namespace talteNor
                                 {
                                     if (!this.lNotEditableIndices.Contains(this.saveSubItemEventArgsWhileEditing.Item.Index + i) && this.saveSubItemEventArgsWhileEditing.Item.Index + i < this.VirtualListSize)
                                     {
-                                        // This bound compares the offset i, not the target index,
-                                        // with the list size.
-                                        if (i >= this.VirtualListSize || i >= this.Items.Count)
+                                        if (this.saveSubItemEventArgsWhileEditing.Item.Index + i >= this.VirtualListSize || this.saveSubItemEventArgsWhileEditing.Item.Index + i >= this.Items.Count)
                                             return;
                                         else
                                         {

@@ -34,21 +34,17 @@ namespace prireTec
             getSpalte(cName).setWert(oWert);
         }
 
-        public object get(string cName)
+        /// <summary>Der Wert als Text; null, wenn er nicht gesetzt oder NULL ist.</summary>
+        public string get(string cName)
         {
-            return getSpalte(cName).getWert();
+            object oWert = getSpalte(cName).getWert();
+            return oWert == null || oWert == DBNull.Value ? null : Convert.ToString(oWert, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public int getInt(string cName)
         {
-            object oWert = get(cName);
-            return oWert == null || oWert == DBNull.Value ? 0 : Convert.ToInt32(oWert);
-        }
-
-        public string getString(string cName)
-        {
-            object oWert = get(cName);
-            return oWert == null || oWert == DBNull.Value ? "" : Convert.ToString(oWert);
+            string cWert = get(cName);
+            return string.IsNullOrEmpty(cWert) ? 0 : Convert.ToInt32(cWert, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>Übernimmt die Werte der Spalten, die die Zeile enthält.</summary>

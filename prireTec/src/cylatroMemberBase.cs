@@ -42,11 +42,18 @@ namespace prireTec
 
         public void setWert(string cWert)
         {
+            setWert(cWert, true);
+        }
+
+        /// <summary>Setzt den Wert; mit <paramref name="bMelden"/> wird PropertyChanged ausgelöst.</summary>
+        public void setWert(string cWert, bool bMelden)
+        {
             if (this.cWert == cWert)
                 return;
             this.cWert = cWert;
             Geaendert = true;
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(cName));
+            if (bMelden)
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(cName));
         }
 
         /// <summary>Wahr, sobald der Wert nach dem Laden gesetzt wurde.</summary>
@@ -91,6 +98,10 @@ namespace prireTec
                 case SqlDbType.Date:
                 case SqlDbType.SmallDateTime:
                     return cWert == "" ? (object)DBNull.Value : DateTime.Parse(cWert, CultureInfo.InvariantCulture);
+                case SqlDbType.VarBinary:
+                case SqlDbType.Binary:
+                case SqlDbType.Image:
+                    return Convert.FromBase64String(cWert);
                 default:
                     return cWert;
             }

@@ -38,10 +38,7 @@ namespace prireTec
         public string Tabelle => cTabelle;
 
         /// <summary>Wahr, nachdem der Datensatz aus der Datenbank geladen wurde.</summary>
-        public bool FilledFromDB { get; private set; }
-
-        /// <summary>Wahr, wenn der Datensatz in der Datenbank steht (geladen oder geschrieben).</summary>
-        public bool ExistsInDB { get; private set; }
+        public bool FilledFromDB { get; set; }
 
         /// <summary>Alle Werte nach Name.</summary>
         public Dictionary<string, cylatroMember> Members => dMembers;
@@ -60,6 +57,17 @@ namespace prireTec
             dMembers[oMember.getName()] = oMember;
             if (aPrimaerschluessel.Contains(oMember.getName(), StringComparer.OrdinalIgnoreCase))
                 oMember.IstPrimaerschluessel = true;
+        }
+
+        public bool memberExists(string cName)
+        {
+            return getMember(cName) != null;
+        }
+
+        /// <summary>Entfernt den Wert, so dass er weder gelesen noch gespeichert wird.</summary>
+        public void unset(string cName)
+        {
+            dMembers.Remove(cName);
         }
 
         public void addOrSetMember(string cName, string cWert, SqlDbType oSqlDbTyp)
@@ -124,12 +132,66 @@ namespace prireTec
         /// <summary>Setzt einen Wert; Zahlen und Datum werden kulturunabhängig abgelegt.</summary>
         public void set(string cName, object oWert)
         {
+            set(cName, oWert, true);
+        }
+
+        /// <summary>Setzt einen Wert; ohne <paramref name="bMelden"/> erfährt die gebundene Oberfläche nichts davon.</summary>
+        public void set(string cName, object oWert, bool bMelden)
+        {
             string cWert = ToText(oWert);
             cylatroMember oMember = getMember(cName);
             if (oMember == null)
                 addMember(new cylatroMember(cName, cWert, SqlTypVon(oWert)));
             else
-                oMember.setWert(cWert);
+                oMember.setWert(cWert, bMelden);
+        }
+
+        /// <summary>
+        /// Wertet einen Ausdruck über die Werte aus (Syntax der DataColumn-Ausdrücke, Werte mit ihrem
+        /// Namen, z.B. "IIF(nStatus > 2, 1, 0)") und gibt das Ergebnis als Zahl zurück.
+        /// </summary>
+        public int evaluate(string cAusdruck)
+        {
+            var oTabelle = new DataTable();
+            DataRow oZeile = oTabelle.NewRow();
+            oTabelle.Rows.Add(oZeile);
+            foreach (cylatroMember oMember in dMembers.Values)
+            {
+                Type tSpalte = ClrTypVon(oMember.getSqlDbTyp());
+                oTabelle.Columns.Add(oMember.getName(), tSpalte);
+                object oWert = oMember.getDbWert();
+                oZeile[oMember.getName()] = oWert is string && tSpalte != typeof(string) ? DBNull.Value : oWert;
+            }
+            object oErgebnis = oTabelle.Compute(cAusdruck, null);
+            return oErgebnis == null || oErgebnis == DBNull.Value ? 0 : Convert.ToInt32(oErgebnis, CultureInfo.InvariantCulture);
+        }
+
+        private static Type ClrTypVon(SqlDbType oTyp)
+        {
+            switch (oTyp)
+            {
+                case SqlDbType.Int:
+                case SqlDbType.SmallInt:
+                case SqlDbType.TinyInt:
+                    return typeof(int);
+                case SqlDbType.BigInt:
+                    return typeof(long);
+                case SqlDbType.Decimal:
+                case SqlDbType.Money:
+                case SqlDbType.SmallMoney:
+                case SqlDbType.Float:
+                case SqlDbType.Real:
+                    return typeof(decimal);
+                case SqlDbType.Bit:
+                    return typeof(bool);
+                case SqlDbType.DateTime:
+                case SqlDbType.DateTime2:
+                case SqlDbType.Date:
+                case SqlDbType.SmallDateTime:
+                    return typeof(DateTime);
+                default:
+                    return typeof(string);
+            }
         }
 
         internal static string ToText(object oWert)
@@ -140,6 +202,8 @@ namespace prireTec
                 return (bool)oWert ? "1" : "0";
             if (oWert is DateTime)
                 return ((DateTime)oWert).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+            if (oWert is byte[])
+                return Convert.ToBase64String((byte[])oWert);
             return Convert.ToString(oWert, CultureInfo.InvariantCulture);
         }
 
@@ -150,6 +214,7 @@ namespace prireTec
             if (oWert is decimal || oWert is double || oWert is float) return SqlDbType.Decimal;
             if (oWert is DateTime) return SqlDbType.DateTime;
             if (oWert is bool) return SqlDbType.Bit;
+            if (oWert is byte[]) return SqlDbType.VarBinary;
             return SqlDbType.NVarChar;
         }
 
@@ -160,6 +225,7 @@ namespace prireTec
             if (tSpalte == typeof(decimal) || tSpalte == typeof(double) || tSpalte == typeof(float)) return SqlDbType.Decimal;
             if (tSpalte == typeof(DateTime)) return SqlDbType.DateTime;
             if (tSpalte == typeof(bool)) return SqlDbType.Bit;
+            if (tSpalte == typeof(byte[])) return SqlDbType.VarBinary;
             return SqlDbType.NVarChar;
         }
 
@@ -213,8 +279,20 @@ namespace prireTec
             if (oRow == null)
                 return false;
             fillFromDataRow(oRow);
-            FilledFromDB = ExistsInDB = true;
+            FilledFromDB = true;
             return true;
+        }
+
+        /// <summary>Wahr, wenn es die Zeile mit dem Primärschlüssel in der Datenbank gibt.</summary>
+        public bool ExistsInDB()
+        {
+            PruefeTabelle();
+            List<cylatroMember> lSchluessel = getPKs();
+            if (lSchluessel.Count < aPrimaerschluessel.Length)
+                return false;
+            string cWhere = string.Join(" AND ", lSchluessel.Select((m, i) => "[" + m.getName() + "] = @pk" + i));
+            return DB.getScalar("SELECT COUNT(*) FROM " + cTabelle + " WHERE " + cWhere,
+                lSchluessel.Select((m, i) => new pelriTix("@pk" + i, m.getDbWert())).ToArray()) != "0";
         }
 
         /// <summary>Lädt die erste Zeile einer Abfrage; wahr, wenn es eine gibt.</summary>
@@ -224,7 +302,7 @@ namespace prireTec
             if (oRow == null)
                 return false;
             fillFromDataRow(oRow);
-            FilledFromDB = ExistsInDB = true;
+            FilledFromDB = true;
             return true;
         }
 
@@ -255,7 +333,6 @@ namespace prireTec
                 + (HatIdentity ? " OUTPUT INSERTED.[" + aPrimaerschluessel[0] + "]" : "")
                 + " VALUES (" + string.Join(", ", lSpalten.Select((m, i) => "@p" + i)) + ")";
             pelriTix[] aParameter = lSpalten.Select((m, i) => new pelriTix("@p" + i, m.getDbWert())).ToArray();
-            ExistsInDB = true;
             if (!HatIdentity)
             {
                 DB.executeCommandSQL(cSQL, aParameter);

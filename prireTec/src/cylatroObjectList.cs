@@ -1,6 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Xml;
+using System.Xml.Linq;
 
 namespace prireTec
 {
@@ -25,9 +28,50 @@ namespace prireTec
             return lObject.Count;
         }
 
-        public List<T> getObjectList()
+        /// <summary>Die Objekte als neue Liste des Grundtyps.</summary>
+        public List<cylatroObject> getObjectList()
         {
-            return lObject;
+            return lObject.ConvertAll(o => (cylatroObject)o);
+        }
+
+        /// <summary>Das erste Objekt, dessen Werte zu allen angegebenen passen, oder null.</summary>
+        public T getObject(List<cylatroMember> lWerte)
+        {
+            return lObject.FirstOrDefault(o => lWerte.All(w => o.get(w.getName(), true) == w.getWertSafe()));
+        }
+
+        /// <summary>Das erste Objekt, dessen Werte zu allen angegebenen (Name, Wert) passen, oder null.</summary>
+        public T getObject(Dictionary<string, string> dWerte)
+        {
+            return lObject.FirstOrDefault(o => dWerte.All(w => o.get(w.Key, true) == (w.Value ?? "")));
+        }
+
+        /// <summary>Hängt Kopien der Objekte an.</summary>
+        public void fillFromListOfCylatroObject<TQuelle>(IEnumerable<TQuelle> lQuelle) where TQuelle : cylatroObject
+        {
+            foreach (TQuelle oQuelle in lQuelle)
+            {
+                var oObject = new T();
+                oObject.fillFromCylatroObject(oQuelle);
+                lObject.Add(oObject);
+            }
+        }
+
+        /// <summary>Die Objekte als XML: je Objekt ein Element, je Wert ein Unterelement.</summary>
+        public XElement convert2XML(bool bLeereWerte)
+        {
+            var oListe = new XElement(typeof(T).Name + "List");
+            foreach (T oObject in lObject)
+            {
+                var oElement = new XElement(typeof(T).Name);
+                foreach (cylatroMember oMember in oObject.Members.Values)
+                {
+                    if (bLeereWerte || !string.IsNullOrEmpty(oMember.getWert()))
+                        oElement.Add(new XElement(XmlConvert.EncodeLocalName(oMember.getName()), oMember.getWertSafe()));
+                }
+                oListe.Add(oElement);
+            }
+            return oListe;
         }
 
         public void Add(T oObject)
@@ -66,6 +110,22 @@ namespace prireTec
         {
             foreach (T oObject in lObject)
                 oObject.insertInDB();
+        }
+
+        /// <summary>Schreibt jedes Objekt als neue Zeile; mit <paramref name="bAlleSpeichern"/> wie <see cref="saveInDB"/>.</summary>
+        public void insertInDB(bool bAlleSpeichern)
+        {
+            if (bAlleSpeichern)
+                saveInDB();
+            else
+                insertInDB();
+        }
+
+        /// <summary>Speichert jedes Objekt (neu oder geändert).</summary>
+        public void saveInDB()
+        {
+            foreach (T oObject in lObject)
+                oObject.saveInDB();
         }
 
         public IEnumerator<T> GetEnumerator()

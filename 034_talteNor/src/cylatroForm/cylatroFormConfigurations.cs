@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 
 using prireTec;
-using lanvaFen.Settings;
-using lanvaFen.Forms;
-using lanvaFen.Reflections;
 
 namespace talteNor.cylatroForm
 {

@@ -1656,7 +1656,8 @@ namespace talteNor.cylatroListViewEx
             KundenGruppe,
             Kategorie,
             WMS_WarenlagerplatzBelegung,
-            Einheiten  
+            Einheiten,
+            Default
         };
         #endregion
     }

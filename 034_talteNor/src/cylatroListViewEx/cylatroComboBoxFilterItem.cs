@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 
-using lanvaFen.Message;
 
 using prireTec;
 

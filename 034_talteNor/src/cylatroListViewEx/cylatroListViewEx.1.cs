@@ -121,7 +121,7 @@ namespace talteNor.cylatroListViewEx
 
         public event cylatroSubItemEndEditingEventHandler SubItemEndEditing;
 
-        public event cylatroAfterSubItemEndEditingEventHandler AfterCylatroSubItemEndEditing;
+        public event cylatroSubItemEndEditingEventHandler AfterCylatroSubItemEndEditing;
 
         public event cylatroSubItemEventHandler SubItemClicked;
 

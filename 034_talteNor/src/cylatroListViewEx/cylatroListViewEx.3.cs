@@ -11,7 +11,6 @@ namespace talteNor.cylatroListViewEx
     using System.Xml.XPath;
     using System.Xml.Xsl;
     using prireTec;
-    using WRX.Tools.TransparentPanels;
 
     public partial class cylatroListViewEx : System.Windows.Forms.ListView
     {

@@ -801,7 +801,7 @@ namespace talteNor.cylatroListViewEx
 
         public void ClearComboBoxDataSet()
         {
-            this.ComboBoxDataSet.Clear();
+            ComboBoxDataSet.Clear();
             foreach (cylatroListViewExFilter Filter in this.lFilters)
             {
                 if (Filter.Control is cylatroListViewExFilterComboBox && ((cylatroListViewExFilterComboBox)Filter.Control).ReloadActivated)

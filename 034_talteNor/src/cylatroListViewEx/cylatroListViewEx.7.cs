@@ -2,8 +2,6 @@ using System.Windows.Forms;
 
 using talteNor.cylatroListViewEx.Filter;
 using prireTec;
-using lanvaFen.Forms.Controls;
-using lanvaFen.Forms.Dialogs;
 
 namespace talteNor.cylatroListViewEx
 {

@@ -91,7 +91,7 @@ AND cRechnername = '{2}'";
 
             pnlHeader.HelpUrl = "http://wiki.example/";
 
-            cbBenutzer.Init(mellaRel.StructsAndEnums.ComboBoxDataSet.ComboBoxSelect.Benutzer, true, null, "21", null, false, null);
+            cbBenutzer.Init(ComboBoxDataSet.ComboBoxSelect.Benutzer, true, null, "21", null, false, null);
 
             foreach (cylatroComboBoxFilterItem item in cbBenutzer.Items)
             {

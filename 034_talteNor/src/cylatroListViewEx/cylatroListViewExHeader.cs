@@ -24,12 +24,14 @@ namespace talteNor.cylatroListViewEx
             DateTimePicker,
             TextBoxExtended,
             NumericUpDown,
-            cylatroListViewExUserEingabeComboBox
+            cylatroListViewExUserEingabeComboBox,
+            TextBoxNoMove,
+            cylatroListViewExCheckBox
         }
 
         public enum DateTimeFormat { None, Date, DateAndTime }
 
-        public enum NumberValidation  { None, ZahlGroesserGleich, ZahlGroesser, ZahlKleinerGleich, ZahlKleiner}
+        public enum NumberValidation  { None, ZahlGroesserGleich, ZahlGroesser, ZahlKleinerGleich, ZahlKleiner, ZahlNotSet}
 
         /// <summary>
         /// Headers are equal when their HeaderIDs match. A null x paired with a non-null y gives

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using System.ComponentModel;
 
+using lanvaFen;
 using prireTec;
 using System.Drawing;
 using talteNor.Properties;

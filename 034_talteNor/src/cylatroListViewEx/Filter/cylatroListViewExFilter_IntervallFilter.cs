@@ -69,8 +69,11 @@ namespace talteNor.cylatroListViewEx.Filter
             string cVergleichOperator1 = "";
             string cVergleichOperator2 = "";
 
-            // This reads the stored fields, not the method parameters, so values passed to
-            // ResetSQL do not change the condition.
+            this.nUntereGrenze = nUntereGrenze;
+            this.nObereGrenze = nObereGrenze;
+            this.cTable = cTabelle;
+            this.cSpalte = cSpalte;
+            this.myOperation = Operation;
             if (this.myOperation == OperationEnum.KleinerGleichGroesserGleich)
             {
                 cVergleichOperator1 = ">=";

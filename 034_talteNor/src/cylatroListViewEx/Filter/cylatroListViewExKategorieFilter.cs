@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Drawing;
 
-using lanvaFen.resources;
 using prireTec.classes.solsaTec;
 
 namespace talteNor.cylatroListViewEx.Filter

@@ -39,5 +39,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kAnsprechpartner"); }
             set { set("kAnsprechpartner", value); }
         }
+
+        /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
+        public cylatroAnsprechpartner(long kAnsprechpartner)
+            : this()
+        {
+            fillFromDB((int)kAnsprechpartner);
+        }
     }
 }

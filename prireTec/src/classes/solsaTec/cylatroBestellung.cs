@@ -21,5 +21,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kBestellung"); }
             set { set("kBestellung", value); }
         }
+
+        /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
+        public cylatroBestellung(long kBestellung)
+            : this()
+        {
+            fillFromDB((int)kBestellung);
+        }
     }
 }

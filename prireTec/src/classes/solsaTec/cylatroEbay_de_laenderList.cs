@@ -5,5 +5,10 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroEbay_de_laenderList : cylatroObjectList<cylatroEbay_de_laender>
     {
+
+        public void getAllObjectsSortedByDescription()
+        {
+            fillListFromDB("SELECT * FROM ebay_de_laender ORDER BY Description", true);
+        }
     }
 }

@@ -5,5 +5,10 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroEbay_shippingprofilesList : cylatroObjectList<cylatroEbay_shippingprofiles>
     {
+
+        public void getAllForEbayUserOrderByName(int kEbayUser)
+        {
+            fillListFromDB("SELECT * FROM ebay_shippingprofiles WHERE kEbayUser = @kEbayUser ORDER BY DiscountProfileName", true, new pelriTix("@kEbayUser", kEbayUser));
+        }
     }
 }

@@ -5,5 +5,10 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroEbay_userList : cylatroObjectList<cylatroEbay_user>
     {
+
+        public void getAllObjectsSortedByName()
+        {
+            fillListFromDB("SELECT * FROM ebay_user ORDER BY Name", true);
+        }
     }
 }

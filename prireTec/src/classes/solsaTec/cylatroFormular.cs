@@ -21,5 +21,11 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kFormular"); }
             set { set("kFormular", value); }
         }
+
+        /// <summary>Art eines Formulars (nTyp).</summary>
+        public enum cFormulare
+        {
+            cArtikelEtikett = 1
+        }
     }
 }

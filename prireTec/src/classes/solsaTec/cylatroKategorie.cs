@@ -1,3 +1,5 @@
+using System;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -33,5 +35,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kOberKategorie"); }
             set { set("kOberKategorie", value); }
         }
+
+        /// <summary>Sortiert nach nSort, dann nach Name.</summary>
+        public static readonly Comparison<cylatroKategorie> Comparison = (a, b) =>
+        {
+            int nVergleich = a.getInt("nSort").CompareTo(b.getInt("nSort"));
+            return nVergleich != 0 ? nVergleich : string.Compare(a.cName, b.cName, StringComparison.CurrentCulture);
+        };
     }
 }

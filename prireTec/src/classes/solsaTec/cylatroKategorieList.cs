@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -5,5 +7,19 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroKategorieList : cylatroObjectList<cylatroKategorie>
     {
+
+        /// <summary>Die Unterkategorien der Kategorie (0 für die oberste Ebene).</summary>
+        public static IEnumerable<cylatroKategorie> FindByOberKategorie(int kOberKategorie)
+        {
+            var lKategorien = new cylatroKategorieList();
+            lKategorien.fillListFromDB("SELECT * FROM tKategorie WHERE kOberKategorie = @kOberKategorie", true, new pelriTix("@kOberKategorie", kOberKategorie));
+            return lKategorien.lObject;
+        }
+
+        /// <summary>Die Unterkategorien der Kategorie.</summary>
+        public static IEnumerable<cylatroKategorie> FindByOberKategorie(cylatroKategorie oOberKategorie)
+        {
+            return FindByOberKategorie(oOberKategorie.kKategorie);
+        }
     }
 }

@@ -27,5 +27,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kKunde"); }
             set { set("kKunde", value); }
         }
+
+        /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
+        public cylatroKunde(long kKunde)
+            : this()
+        {
+            fillFromDB((int)kKunde);
+        }
     }
 }

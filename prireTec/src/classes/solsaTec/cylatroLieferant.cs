@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -26,6 +28,24 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("kLieferant"); }
             set { set("kLieferant", value); }
+        }
+
+        /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
+        public cylatroLieferant(long kLieferant)
+            : this()
+        {
+            fillFromDB((int)kLieferant);
+        }
+
+        /// <summary>Die Ansprechpartner des Lieferanten.</summary>
+        public List<cylatroAnsprechpartner> Ansprechpartner
+        {
+            get
+            {
+                var lAnsprechpartner = new cylatroObjectList<cylatroAnsprechpartner>();
+                lAnsprechpartner.fillListFromDB("SELECT * FROM tAnsprechpartner WHERE kLieferant = @kLieferant", true, new pelriTix("@kLieferant", kLieferant));
+                return lAnsprechpartner.lObject;
+            }
         }
     }
 }

@@ -57,5 +57,8 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nSubColorID"); }
             set { set("nSubColorID", value); }
         }
+
+        /// <summary>Die Unterfarben, die beim Speichern je eine Zeile werden.</summary>
+        public cylatroObjectList<cylatroObject> SubColors { get; } = new cylatroObjectList<cylatroObject>();
     }
 }

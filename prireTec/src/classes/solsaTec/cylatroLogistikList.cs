@@ -5,5 +5,10 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroLogistikList : cylatroObjectList<cylatroLogistik>
     {
+
+        public void fillAlleLogistiker()
+        {
+            fillListFromDB("SELECT * FROM tLogistik ORDER BY cName", true);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -14,6 +15,17 @@ namespace prireTec.classes.solsaTec
         {
             get { return get("cPK", true); }
             set { set("cPK", value); }
+        }
+
+        /// <summary>Das Bild als Bytes.</summary>
+        public byte[] oImage
+        {
+            get
+            {
+                string cWert = get("oImage", true);
+                return string.IsNullOrEmpty(cWert) ? new byte[0] : Convert.FromBase64String(cWert);
+            }
+            set { set("oImage", value == null ? null : Convert.ToBase64String(value)); }
         }
     }
 }

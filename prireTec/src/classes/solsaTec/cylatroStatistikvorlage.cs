@@ -1,3 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using System.Text.RegularExpressions;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -5,9 +12,86 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public partial class cylatroStatistikvorlage : cylatroObject
     {
+        /// <summary>Art der Auswertung (Schlüssel in tStatistikAuswertungstyp).</summary>
+        public enum Auswertungstyp
+        {
+            AnzahlUmsatzPosten = 1,
+            AnzahlVerkaufskanalUmsatzPosten = 2,
+            AnzahlUmsatzNachrichtenArt = 3
+        }
+
         public cylatroStatistikvorlage()
             : base("tStatistikvorlage", "kStatistikvorlage")
         {
+        }
+
+        /// <summary>Lädt die Vorlage mit dem Schlüssel.</summary>
+        public cylatroStatistikvorlage(int kStatistikVorlage)
+            : this()
+        {
+            fillFromDB(kStatistikVorlage);
+        }
+
+        /// <summary>Macht aus einem Wert einen Namen für eine Datenreihe: alles außer Buchstaben, Ziffern, Leerzeichen, - und _ wird zu _.</summary>
+        public static string ersetzeSonderzeichen(string cName)
+        {
+            return cName == null ? null : Regex.Replace(cName, @"[^\w \-]", "_");
+        }
+
+        /// <summary>Die Art der Auswertung der Vorlage.</summary>
+        public cylatroStatistikauswertungstyp StatistikAuswertungstyp => new cylatroStatistikauswertungstyp((int)kStatistikAuswertungstyp);
+
+        /// <summary>Die gespeicherten Einstellungen des Diagramms der Vorlage.</summary>
+        public List<cylatroStatistikvorlagecharteinstellung> ChartEinstellungen
+        {
+            get
+            {
+                var lEinstellungen = new cylatroObjectList<cylatroStatistikvorlagecharteinstellung>();
+                lEinstellungen.fillListFromDB("SELECT * FROM tStatistikvorlageCharteinstellung WHERE kStatistikVorlage = @kStatistikVorlage",
+                    false, new pelriTix("@kStatistikVorlage", kStatistikVorlage));
+                return lEinstellungen.lObject;
+            }
+        }
+
+        /// <summary>
+        /// Führt cSQL aus und dreht das Ergebnis: je Wert der Spalte cSpaltennameX eine Zeile, je Wert der
+        /// Spalte cSpaltennameSeries eine Spalte mit der Summe der ersten übrigen Spalte.
+        /// </summary>
+        public cylatroObjectList<cylatroObject> getPivotRows()
+        {
+            var lZeilen = new cylatroObjectList<cylatroObject>();
+            DataTable oTabelle = DB.getDataRows(cSQL);
+            DataColumn oWertSpalte = oTabelle.Columns.Cast<DataColumn>()
+                .FirstOrDefault(c => c.ColumnName != cSpaltennameX && c.ColumnName != cSpaltennameSeries);
+            if (oWertSpalte == null || !oTabelle.Columns.Contains(cSpaltennameX))
+                return lZeilen;
+            var dZeilen = new Dictionary<string, cylatroObject>();
+            var lReihen = new List<string>();
+            foreach (DataRow oRow in oTabelle.Rows)
+            {
+                string cReihe = oTabelle.Columns.Contains(cSpaltennameSeries) ? Convert.ToString(oRow[cSpaltennameSeries], CultureInfo.InvariantCulture) : oWertSpalte.ColumnName;
+                if (!lReihen.Contains(cReihe))
+                    lReihen.Add(cReihe);
+            }
+            foreach (DataRow oRow in oTabelle.Rows)
+            {
+                string cX = Convert.ToString(oRow[cSpaltennameX], CultureInfo.InvariantCulture);
+                cylatroObject oZeile;
+                if (!dZeilen.TryGetValue(cX, out oZeile))
+                {
+                    oZeile = new cylatroObject();
+                    oZeile.addOrSetMember(cSpaltennameX, cX, SqlDbType.NVarChar);
+                    foreach (string cReihe in lReihen)
+                        oZeile.addOrSetMember(cReihe, "0", SqlDbType.Decimal);
+                    dZeilen.Add(cX, oZeile);
+                    lZeilen.Add(oZeile);
+                }
+                string cSpalte = oTabelle.Columns.Contains(cSpaltennameSeries) ? Convert.ToString(oRow[cSpaltennameSeries], CultureInfo.InvariantCulture) : oWertSpalte.ColumnName;
+                decimal dWert = oRow[oWertSpalte] == DBNull.Value ? 0 : Convert.ToDecimal(oRow[oWertSpalte], CultureInfo.InvariantCulture);
+                decimal dSumme = Convert.ToDecimal(oZeile.get(cSpalte, true), CultureInfo.InvariantCulture) + dWert;
+                oZeile.addOrSetMember(cSpalte, dSumme.ToString(CultureInfo.InvariantCulture), SqlDbType.Decimal);
+            }
+            return lZeilen;
         }
 
         public string BruttoFormel
@@ -52,10 +136,10 @@ namespace prireTec.classes.solsaTec
             set { set("cZeitraum", value); }
         }
 
-        public int kStatistikAuswertungstyp
+        public Auswertungstyp kStatistikAuswertungstyp
         {
-            get { return getInt("kStatistikAuswertungstyp"); }
-            set { set("kStatistikAuswertungstyp", value); }
+            get { return (Auswertungstyp)getInt("kStatistikAuswertungstyp"); }
+            set { set("kStatistikAuswertungstyp", (int)value); }
         }
 
         public int kStatistikVorlage

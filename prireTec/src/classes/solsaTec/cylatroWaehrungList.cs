@@ -5,5 +5,10 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroWaehrungList : cylatroObjectList<cylatroWaehrung>
     {
+
+        public void fillAllObjectsOrderByStandard()
+        {
+            fillListFromDB("SELECT * FROM tWaehrung ORDER BY nStandard DESC, cName", true);
+        }
     }
 }

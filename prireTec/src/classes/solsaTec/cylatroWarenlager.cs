@@ -99,5 +99,11 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nPackStationAktiv"); }
             set { set("nPackStationAktiv", value); }
         }
+
+        /// <summary>Art eines Lagerhilfsmittels im WMS-Lager.</summary>
+        public enum WMSLhmTyp
+        {
+            Einlagerwagen = 1
+        }
     }
 }

@@ -21,5 +21,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kArtikel"); }
             set { set("kArtikel", value); }
         }
+
+        /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
+        public jallaZa(long kArtikel)
+            : this()
+        {
+            fillFromDB((int)kArtikel);
+        }
     }
 }

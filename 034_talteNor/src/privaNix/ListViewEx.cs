@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace mellaRel
+namespace privaNix
 {
     /// <summary>
     /// Eine ListView, deren Zellen mit einem aufgelegten Steuerelement bearbeitet werden.

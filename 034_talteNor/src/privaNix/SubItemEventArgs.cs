@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace mellaRel
+namespace privaNix
 {
     public delegate void SubItemEventHandler(object sender, SubItemEventArgs e);
 

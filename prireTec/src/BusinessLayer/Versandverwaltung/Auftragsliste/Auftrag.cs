@@ -1,0 +1,9 @@
+namespace prireTec.BusinessLayer.Versandverwaltung.Auftragsliste
+{
+    /// <summary>
+    /// Ein Auftrag der Auftragsliste der Versandverwaltung.
+    /// </summary>
+    public class Auftrag
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+
+namespace prireTec.classes
+{
+    /// <summary>
+    /// Ein Fenster, das eine laufende Arbeit anzeigt (Laufband), bis <see cref="close"/> gerufen wird.
+    /// </summary>
+    public static class cylatroProgressbar
+    {
+        private static Form oFenster;
+
+        public static void show(string cTitel, string cText, bool bLaufband)
+        {
+            close();
+            oFenster = new Form { Text = cTitel, Width = 420, Height = 110, FormBorderStyle = FormBorderStyle.FixedToolWindow, StartPosition = FormStartPosition.CenterScreen, ControlBox = false, TopMost = true };
+            oFenster.Controls.Add(new ProgressBar { Dock = DockStyle.Bottom, Style = bLaufband ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks });
+            oFenster.Controls.Add(new Label { Dock = DockStyle.Fill, Text = cText });
+            oFenster.Show();
+            Application.DoEvents();
+        }
+
+        public static void close()
+        {
+            oFenster?.Close();
+            oFenster = null;
+        }
+    }
+}

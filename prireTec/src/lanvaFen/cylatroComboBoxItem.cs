@@ -1,0 +1,32 @@
+using System.Drawing;
+
+namespace lanvaFen
+{
+    /// <summary>
+    /// Eintrag einer <see cref="cylatroComboBox"/>: Text, Schlüssel und ein Bild davor.
+    /// </summary>
+    public class cylatroComboBoxItem
+    {
+        public cylatroComboBoxItem(string cText, int nId, Bitmap oBitmap, bool bFett)
+        {
+            Text = cText;
+            Id = nId;
+            Bitmap = oBitmap;
+            Fett = bFett;
+        }
+
+        public string Text { get; set; }
+
+        public int Id { get; set; }
+
+        public Bitmap Bitmap { get; set; }
+
+        /// <summary>Der Text wird fett gezeichnet.</summary>
+        public bool Fett { get; set; }
+
+        public override string ToString()
+        {
+            return Text;
+        }
+    }
+}
