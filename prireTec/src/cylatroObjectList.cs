@@ -1,0 +1,141 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Xml;
+using System.Xml.Linq;
+
+namespace prireTec
+{
+    /// <summary>
+    /// Eine Liste von <see cref="cylatroObject"/>en, gefüllt aus einer Abfrage oder ihrer Tabelle.
+    /// </summary>
+    public class cylatroObjectList<T> : IEnumerable<T> where T : cylatroObject, new()
+    {
+        /// <summary>Die Objekte der Liste.</summary>
+        public List<T> lObject = new List<T>();
+
+        public T this[int nIndex]
+        {
+            get { return lObject[nIndex]; }
+            set { lObject[nIndex] = value; }
+        }
+
+        public int Count => lObject.Count;
+
+        public int getCount()
+        {
+            return lObject.Count;
+        }
+
+        /// <summary>Die Objekte als neue Liste des Grundtyps.</summary>
+        public List<cylatroObject> getObjectList()
+        {
+            return lObject.ConvertAll(o => (cylatroObject)o);
+        }
+
+        /// <summary>Das erste Objekt, dessen Werte zu allen angegebenen passen, oder null.</summary>
+        public T getObject(List<cylatroMember> lWerte)
+        {
+            return lObject.FirstOrDefault(o => lWerte.All(w => o.get(w.getName(), true) == w.getWertSafe()));
+        }
+
+        /// <summary>Das erste Objekt, dessen Werte zu allen angegebenen (Name, Wert) passen, oder null.</summary>
+        public T getObject(Dictionary<string, string> dWerte)
+        {
+            return lObject.FirstOrDefault(o => dWerte.All(w => o.get(w.Key, true) == (w.Value ?? "")));
+        }
+
+        /// <summary>Hängt Kopien der Objekte an.</summary>
+        public void fillFromListOfCylatroObject<TQuelle>(IEnumerable<TQuelle> lQuelle) where TQuelle : cylatroObject
+        {
+            foreach (TQuelle oQuelle in lQuelle)
+            {
+                var oObject = new T();
+                oObject.fillFromCylatroObject(oQuelle);
+                lObject.Add(oObject);
+            }
+        }
+
+        /// <summary>Die Objekte als XML: je Objekt ein Element, je Wert ein Unterelement.</summary>
+        public XElement convert2XML(bool bLeereWerte)
+        {
+            var oListe = new XElement(typeof(T).Name + "List");
+            foreach (T oObject in lObject)
+            {
+                var oElement = new XElement(typeof(T).Name);
+                foreach (cylatroMember oMember in oObject.Members.Values)
+                {
+                    if (bLeereWerte || !string.IsNullOrEmpty(oMember.getWert()))
+                        oElement.Add(new XElement(XmlConvert.EncodeLocalName(oMember.getName()), oMember.getWertSafe()));
+                }
+                oListe.Add(oElement);
+            }
+            return oListe;
+        }
+
+        public void Add(T oObject)
+        {
+            lObject.Add(oObject);
+        }
+
+        public void Clear()
+        {
+            lObject.Clear();
+        }
+
+        /// <summary>
+        /// Hängt für jede Zeile der Abfrage ein Objekt an; mit <paramref name="bLeeren"/> wird die Liste vorher geleert.
+        /// </summary>
+        public void fillListFromDB(string cSQL, bool bLeeren = false, params pelriTix[] aParameter)
+        {
+            if (bLeeren)
+                lObject.Clear();
+            foreach (DataRow oRow in DB.getDataRows(cSQL, aParameter).Rows)
+            {
+                var oObject = new T();
+                oObject.fillFromDataRow(oRow);
+                lObject.Add(oObject);
+            }
+        }
+
+        /// <summary>Lädt alle Zeilen der Tabelle der Objekte.</summary>
+        public void getAllObjects()
+        {
+            fillListFromDB("SELECT * FROM " + new T().Tabelle, true);
+        }
+
+        /// <summary>Schreibt jedes Objekt als neue Zeile.</summary>
+        public void insertInDB()
+        {
+            foreach (T oObject in lObject)
+                oObject.insertInDB();
+        }
+
+        /// <summary>Schreibt jedes Objekt als neue Zeile; mit <paramref name="bAlleSpeichern"/> wie <see cref="saveInDB"/>.</summary>
+        public void insertInDB(bool bAlleSpeichern)
+        {
+            if (bAlleSpeichern)
+                saveInDB();
+            else
+                insertInDB();
+        }
+
+        /// <summary>Speichert jedes Objekt (neu oder geändert).</summary>
+        public void saveInDB()
+        {
+            foreach (T oObject in lObject)
+                oObject.saveInDB();
+        }
+
+        public IEnumerator<T> GetEnumerator()
+        {
+            return lObject.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+    }
+}
