@@ -141,7 +141,7 @@ namespace Shoprechnungen
             {
                 // holeLogin never returns null, so when no name matches, Login runs with a new,
                 // empty dblogin.
-                this.AktuellerLogin = this.holeLogin(this.txt_db_address.Text);            
+                this.AktuellerLogin = this.holeLogin(this.txt_db_user.Text + "- " + this.txt_db_address.Text);            
             }
 
             if (this.AktuellerLogin != null)

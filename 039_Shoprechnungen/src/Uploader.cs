@@ -1048,7 +1048,6 @@ namespace Shoprechnungen
             {
                 Fehlermeldungen.Add(ex);
             }
-            if (Fehlermeldungen.Count == 0) { bSuccess = true; }
             return bSuccess;
         }
 

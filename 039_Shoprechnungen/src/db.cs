@@ -168,7 +168,6 @@ namespace Shoprechnungen
                                     }
                                 }
 
-                                for (int rows = 0; rows <= dtr1.FieldCount - 1; rows++)
                                 {
                                     DataRow dr = dt.Rows.Add();
                                     for (int col = 0; col < dt.Columns.Count; col++)

@@ -55,7 +55,8 @@ namespace ShopUpload
         private int Beantworte(HttpListenerRequest request)
         {
             if (request.HttpMethod != "POST" || request.Url.AbsolutePath != PLUGIN_PFAD) { return 404; }
-            string cKey = request.QueryString["cKey"], bData = request.QueryString["bData"];
+            // Read raw: the uploader puts base64 into the query unescaped, so a '+' must not become a space.
+            string cKey = Parameter(request.RawUrl, "cKey"), bData = Parameter(request.RawUrl, "bData");
             if (cKey == null || Encoding.UTF8.GetString(Convert.FromBase64String(cKey)) != Schluessel) { return 403; }
             if (string.IsNullOrEmpty(bData)) { return 400; }
             byte[] body;
@@ -78,6 +79,17 @@ namespace ShopUpload
                 return 200;
             }
             return 400;
+        }
+
+        private static string Parameter(string rawUrl, string name)
+        {
+            int q = rawUrl.IndexOf('?');
+            if (q < 0) { return null; }
+            foreach (string paar in rawUrl.Substring(q + 1).Split('&'))
+            {
+                if (paar.StartsWith(name + "=")) { return Uri.UnescapeDataString(paar.Substring(name.Length + 1)); }
+            }
+            return null;
         }
 
         public void Dispose()
