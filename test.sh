@@ -3,6 +3,8 @@
 # NUnit.ConsoleRunner, the net10.0 ones with `dotnet test`. Ends with the line "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")"
+# The WinForms tests need a display: without one, run under Xvfb.
+if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then exec xvfb-run -a "$0" "$@"; fi
 export MONO_IOMAP=all
 dotnet build Wawi.sln -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 console=$(ls ~/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe 2>/dev/null)
