@@ -14,6 +14,14 @@ namespace CYLATRO.Shared.Extensions
         }
 
         /// <summary>
+        /// True for a missing sequence and for one without elements.
+        /// </summary>
+        public static bool IsNullOrEmpty<T>(this IEnumerable<T> source)
+        {
+            return source == null || !source.Any();
+        }
+
+        /// <summary>
         /// A sequence that holds only the item.
         /// </summary>
         public static IEnumerable<T> Yield<T>(this T item)
