@@ -23,6 +23,11 @@ public sealed class SaveTaxConfigurationCommandHandler : ICommandHandler<SaveTax
 
     private readonly IDatabaseConnection _connection;
 
+    static SaveTaxConfigurationCommandHandler()
+    {
+        KeyTypeHandlers.Register();
+    }
+
     public SaveTaxConfigurationCommandHandler(IDatabaseConnection connection)
     {
         _connection = connection;

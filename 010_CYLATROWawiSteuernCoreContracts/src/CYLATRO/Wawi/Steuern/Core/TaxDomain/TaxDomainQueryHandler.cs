@@ -47,6 +47,11 @@ public sealed class TaxDomainQueryHandler :
 
     private readonly IDatabaseConnection _connection;
 
+    static TaxDomainQueryHandler()
+    {
+        KeyTypeHandlers.Register();
+    }
+
     public TaxDomainQueryHandler(IDatabaseConnection connection)
     {
         _connection = connection;
