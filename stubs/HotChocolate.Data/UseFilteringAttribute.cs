@@ -24,27 +24,28 @@ public sealed class UseFilteringAttribute<TFilterType> : ObjectFieldDescriptorAt
         {
             await next(resolverContext).ConfigureAwait(false);
             if (resolverContext.Result is IQueryable query
-                && resolverContext.ArgumentValue<IDictionary<string, object?>?>("where") is { } where)
+                && resolverContext.ArgumentValue<Dictionary<string, object?>?>("where") is { } where)
             {
                 resolverContext.Result = Apply(query, where, resolverContext.Service<ITypeConverter>());
             }
         });
     }
 
-    internal static IQueryable Apply(IQueryable query, IDictionary<string, object?> where, ITypeConverter converter)
+    internal static IQueryable Apply(IQueryable query, IEnumerable<KeyValuePair<string, object?>> where, ITypeConverter converter)
     {
         var parameter = Expression.Parameter(query.ElementType, "x");
         Expression? body = null;
         foreach (var (fieldName, operations) in where)
         {
-            if (operations is not IDictionary<string, object?> fieldOperations)
+            if (operations is not IEnumerable<KeyValuePair<string, object?>> fieldOperations)
             {
                 continue;
             }
 
             var property = DataExpressions.Property(query.ElementType, fieldName);
             var value = Expression.Property(parameter, property);
-            foreach (var (operation, operand) in fieldOperations)
+            // The input object lists every operation; those not given are null.
+            foreach (var (operation, operand) in fieldOperations.Where(o => o.Value is not null))
             {
                 var condition = Condition(operation, value, operand, converter);
                 body = body is null ? condition : Expression.AndAlso(body, condition);
@@ -124,7 +125,16 @@ public sealed class UseFilteringAttribute<TFilterType> : ObjectFieldDescriptorAt
     }
 
     private static object? Convert(object? operand, Type type, ITypeConverter converter)
-        => operand is null || type.IsInstanceOfType(operand)
-            ? operand
+    {
+        if (operand is null || type.IsInstanceOfType(operand))
+        {
+            return operand;
+        }
+
+        // Numbers are parsed in the literal's own type (e.g. 1 as int for a decimal field).
+        var valueType = System.Nullable.GetUnderlyingType(type) ?? type;
+        return operand is IConvertible && (valueType.IsPrimitive || valueType == typeof(decimal))
+            ? System.Convert.ChangeType(operand, valueType, System.Globalization.CultureInfo.InvariantCulture)
             : converter.Convert(operand.GetType(), type, operand);
+    }
 }

@@ -22,14 +22,14 @@ public sealed class UseSortingAttribute<TSortType> : ObjectFieldDescriptorAttrib
         {
             await next(resolverContext).ConfigureAwait(false);
             if (resolverContext.Result is IQueryable query
-                && resolverContext.ArgumentValue<IReadOnlyList<IDictionary<string, object?>>?>("order") is { } order)
+                && resolverContext.ArgumentValue<List<Dictionary<string, object?>>?>("order") is { } order)
             {
                 resolverContext.Result = Apply(query, order);
             }
         });
     }
 
-    internal static IQueryable Apply(IQueryable query, IEnumerable<IDictionary<string, object?>> order)
+    internal static IQueryable Apply(IQueryable query, IEnumerable<IEnumerable<KeyValuePair<string, object?>>> order)
     {
         var ordered = false;
         foreach (var (fieldName, direction) in order.SelectMany(o => o))
