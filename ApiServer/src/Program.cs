@@ -74,15 +74,18 @@ var modules = builder.Services
     .Distinct()
     .ToArray();
 
-// The command and query handlers of the CYLATRO assemblies the modules brought in.
+// The command and query handlers of the modules and of the CYLATRO assemblies they use.
 Type[] handlerTypes =
 [
     typeof(CYLATRO.Framework.CQRS.Commands.Abstractions.ICommandHandler<>),
     typeof(CYLATRO.Framework.CQRS.Commands.Abstractions.ICommandHandler<,>),
     typeof(IQueryHandler<,>),
 ];
-foreach (var handler in AppDomain.CurrentDomain.GetAssemblies()
-             .Where(assembly => assembly.GetName().Name!.StartsWith("CYLATRO.", StringComparison.Ordinal))
+foreach (var handler in modules
+             .Concat(modules.SelectMany(module => module.GetReferencedAssemblies())
+                 .Where(name => name.Name!.StartsWith("CYLATRO.", StringComparison.Ordinal))
+                 .Select(System.Reflection.Assembly.Load))
+             .Distinct()
              .SelectMany(assembly => assembly.GetTypes())
              .Where(type => type is { IsClass: true, IsAbstract: false }))
 {

@@ -1,4 +1,5 @@
 using CYLATRO.Framework.CQRS.Commands.Abstractions;
+using CYLATRO.Framework.CQRS.Queries.Abstractions;
 
 namespace CYLATRO.Framework.Api.Abstraction.Modules;
 
@@ -12,9 +13,19 @@ public static class FeatureHandlerLookup
     /// the module was configured with.
     /// </summary>
     public static bool IsCommandHandlerRegistered(IApiModule module, Type commandType)
+        => IsHandlerRegistered(module, commandType, typeof(ICommandHandler<>), typeof(ICommandHandler<,>));
+
+    /// <summary>
+    /// Returns <c>True</c> when a query handler for <paramref name="queryType"/> is registered in the services the
+    /// module was configured with.
+    /// </summary>
+    public static bool IsQueryHandlerRegistered(IApiModule module, Type queryType)
+        => IsHandlerRegistered(module, queryType, typeof(IQueryHandler<,>));
+
+    private static bool IsHandlerRegistered(IApiModule module, Type requestType, params Type[] handlerTypes)
     {
         ArgumentNullException.ThrowIfNull(module);
-        ArgumentNullException.ThrowIfNull(commandType);
+        ArgumentNullException.ThrowIfNull(requestType);
 
         if (module is not ApiModuleBase { Services: { } services })
         {
@@ -22,8 +33,7 @@ public static class FeatureHandlerLookup
         }
 
         return services.Any(descriptor => descriptor.ServiceType.IsGenericType
-            && (descriptor.ServiceType.GetGenericTypeDefinition() == typeof(ICommandHandler<>)
-                || descriptor.ServiceType.GetGenericTypeDefinition() == typeof(ICommandHandler<,>))
-            && descriptor.ServiceType.GetGenericArguments()[0] == commandType);
+            && handlerTypes.Contains(descriptor.ServiceType.GetGenericTypeDefinition())
+            && descriptor.ServiceType.GetGenericArguments()[0] == requestType);
     }
 }
