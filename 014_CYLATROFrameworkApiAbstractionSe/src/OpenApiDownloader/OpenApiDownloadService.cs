@@ -74,8 +74,8 @@ internal class OpenApiDownloadService : BackgroundService
             {
                 try
                 {
-                    // If GetValues finds no such header it throws InvalidOperationException, which
-                    // this catch does not handle.
+                    // If GetValues finds no such header it throws InvalidOperationException: no
+                    // version is reported, so the loop ends without one.
                     var httpResult = await httpClient.SendAsync(new HttpRequestMessage(HttpMethod.Head, iface), stoppingToken).ConfigureAwait(false);
 
                     // A header value such as "1.0, 2.0" is split on commas and each part is
@@ -93,6 +93,11 @@ internal class OpenApiDownloadService : BackgroundService
                 {
                     //ignored
                 }
+                catch (InvalidOperationException e)
+                {
+                    _logger.LogError(e, "No supported versions reported by {0}", iface);
+                    break;
+                }
 
                 // The delay also runs after a failed request. A successful one leaves the loop
                 // through break first.
@@ -105,7 +110,8 @@ internal class OpenApiDownloadService : BackgroundService
             versions = [parser.Parse(_applicationSettings.Value.ApiVersion.ToString()!.AsSpan())];
         }
 
-        var success = true;
+        // Without any version nothing is downloaded, which counts as a failure.
+        var success = versions.Length > 0;
         foreach (var version in versions)
         {
             try
