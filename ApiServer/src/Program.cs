@@ -20,6 +20,7 @@ using FastEndpoints.AspVersioning;
 using Mapster;
 using IMapper = MapsterMapper.IMapper;
 using Mapper = MapsterMapper.Mapper;
+using Microsoft.AspNetCore.Http.Metadata;
 using Microsoft.OpenApi.Models;
 
 const string StartupCategory = "Startup";
@@ -113,11 +114,19 @@ graphQl.Version(apiVersion)
 builder.Services.AddGraphQLFromModules(graphQl);
 
 builder.Services.AddEndpointsApiExplorer();
-builder.Services.AddSwaggerGen(options => options.SwaggerDoc($"v{apiVersion.MajorVersion}", new OpenApiInfo
+builder.Services.AddSwaggerGen(options =>
 {
-    Title = "Wawi API",
-    Version = apiVersion.ToString(),
-}));
+    options.SwaggerDoc($"v{apiVersion.MajorVersion}", new OpenApiInfo
+    {
+        Title = "Wawi API",
+        Version = apiVersion.ToString(),
+    });
+
+    // Every tag an endpoint was given (e.g. its release status), else its controller's name.
+    options.TagActionsBy(api => api.ActionDescriptor.EndpointMetadata?.OfType<ITagsMetadata>().SelectMany(metadata => metadata.Tags).Distinct().ToList() is { Count: > 0 } tags
+        ? tags
+        : [api.ActionDescriptor.RouteValues["controller"]]);
+});
 builder.Services.Configure<VersionRegistry>(registry => registry.AddVersion(apiVersion.MajorVersion!.Value, new Version(1, 0)));
 
 // Download mode: --OpenApiOutput <folder> writes the OpenAPI description of each version there, then exits.
