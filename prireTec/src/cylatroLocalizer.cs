@@ -4,33 +4,38 @@ using System.Globalization;
 namespace prireTec
 {
     /// <summary>
-    /// Liest Zahlen, die mit Komma oder Punkt eingegeben wurden.
+    /// Liest Zahlen, die mit Komma oder Punkt als Dezimaltrennzeichen eingegeben wurden.
     /// </summary>
     public static class cylatroLocalizer
     {
-        /// <summary>Macht aus einer Eingabe mit Komma als Dezimaltrennzeichen eine mit Punkt (Tausenderpunkte fallen weg).</summary>
+        /// <summary>
+        /// Schreibt eine Zahl mit dem Dezimaltrennzeichen der Oberfläche: das letzte Komma oder der letzte
+        /// Punkt trennt die Nachkommastellen, alle übrigen fallen weg ("1.234,5" und "1,234.5" werden 1234,5).
+        /// </summary>
         public static string LocalizeString(string cWert)
         {
             if (string.IsNullOrEmpty(cWert))
                 return cWert;
             string c = cWert.Trim();
-            if (c.Contains(","))
-                c = c.Replace(".", "").Replace(",", ".");
-            return c;
+            int nTrenner = Math.Max(c.LastIndexOf('.'), c.LastIndexOf(','));
+            if (nTrenner < 0)
+                return c;
+            string cGanz = c.Substring(0, nTrenner).Replace(".", "").Replace(",", "");
+            return cGanz + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + c.Substring(nTrenner + 1);
         }
 
         /// <summary>Die Zahl der Eingabe; <paramref name="bOk"/> sagt, ob sie lesbar war (sonst 0).</summary>
         public static double LocalizeDouble(string cWert, out bool bOk)
         {
             double dWert;
-            bOk = double.TryParse(LocalizeString(cWert), NumberStyles.Any, CultureInfo.InvariantCulture, out dWert);
+            bOk = double.TryParse(LocalizeString(cWert), NumberStyles.Any, CultureInfo.CurrentCulture, out dWert);
             return bOk ? dWert : 0;
         }
 
         public static double LocalizeDouble(object oWert)
         {
             bool bOk;
-            return LocalizeDouble(Convert.ToString(oWert, CultureInfo.InvariantCulture), out bOk);
+            return LocalizeDouble(Convert.ToString(oWert, CultureInfo.CurrentCulture), out bOk);
         }
     }
 }

@@ -6,7 +6,8 @@ using System.Globalization;
 namespace prireTec
 {
     /// <summary>
-    /// Ein benannter Wert eines <see cref="cylatroObject"/> mit seinem SQL-Typ. Der Wert wird als Text gehalten.
+    /// Ein benannter Wert eines <see cref="cylatroObject"/> mit seinem SQL-Typ. Der Wert wird als Text gehalten,
+    /// Zahlen in der Kultur der Oberfläche.
     /// </summary>
     public class cylatroMemberBase : INotifyPropertyChanged, IComparable
     {
@@ -82,15 +83,15 @@ namespace prireTec
                 case SqlDbType.Int:
                 case SqlDbType.SmallInt:
                 case SqlDbType.TinyInt:
-                    return cWert == "" ? (object)DBNull.Value : Convert.ToInt32(Convert.ToDecimal(cWert, CultureInfo.InvariantCulture));
+                    return cWert == "" ? (object)DBNull.Value : Convert.ToInt32(Convert.ToDecimal(cWert, CultureInfo.CurrentCulture));
                 case SqlDbType.BigInt:
-                    return cWert == "" ? (object)DBNull.Value : Convert.ToInt64(Convert.ToDecimal(cWert, CultureInfo.InvariantCulture));
+                    return cWert == "" ? (object)DBNull.Value : Convert.ToInt64(Convert.ToDecimal(cWert, CultureInfo.CurrentCulture));
                 case SqlDbType.Decimal:
                 case SqlDbType.Money:
                 case SqlDbType.SmallMoney:
                 case SqlDbType.Float:
                 case SqlDbType.Real:
-                    return cWert == "" ? (object)DBNull.Value : Convert.ToDecimal(cWert, CultureInfo.InvariantCulture);
+                    return cWert == "" ? (object)DBNull.Value : Convert.ToDecimal(cWert, CultureInfo.CurrentCulture);
                 case SqlDbType.Bit:
                     return cWert == "1" || string.Equals(cWert, "true", StringComparison.OrdinalIgnoreCase);
                 case SqlDbType.DateTime:
@@ -114,8 +115,8 @@ namespace prireTec
             if (oAnderer == null)
                 return 1;
             decimal dA, dB;
-            if (decimal.TryParse(getWertSafe(), NumberStyles.Any, CultureInfo.InvariantCulture, out dA)
-                && decimal.TryParse(oAnderer.getWertSafe(), NumberStyles.Any, CultureInfo.InvariantCulture, out dB))
+            if (decimal.TryParse(getWertSafe(), NumberStyles.Any, CultureInfo.CurrentCulture, out dA)
+                && decimal.TryParse(oAnderer.getWertSafe(), NumberStyles.Any, CultureInfo.CurrentCulture, out dB))
                 return dA.CompareTo(dB);
             DateTime tA, tB;
             if (DateTime.TryParse(getWertSafe(), CultureInfo.InvariantCulture, DateTimeStyles.None, out tA)

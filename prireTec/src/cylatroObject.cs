@@ -109,7 +109,7 @@ namespace prireTec
         {
             string cWert = get(cName, bSafe);
             decimal dWert;
-            if (string.IsNullOrEmpty(cWert) || !decimal.TryParse(cWert, NumberStyles.Any, CultureInfo.InvariantCulture, out dWert))
+            if (string.IsNullOrEmpty(cWert) || !decimal.TryParse(cWert, NumberStyles.Any, CultureInfo.CurrentCulture, out dWert))
                 return 0;
             return (int)dWert;
         }
@@ -118,7 +118,7 @@ namespace prireTec
         {
             string cWert = get(cName, bSafe);
             double dWert;
-            if (string.IsNullOrEmpty(cWert) || !double.TryParse(cWert, NumberStyles.Any, CultureInfo.InvariantCulture, out dWert))
+            if (string.IsNullOrEmpty(cWert) || !double.TryParse(cWert, NumberStyles.Any, CultureInfo.CurrentCulture, out dWert))
                 return 0;
             return dWert;
         }
@@ -129,7 +129,7 @@ namespace prireTec
             return DateTime.TryParse(get(cName, true), CultureInfo.InvariantCulture, DateTimeStyles.None, out tWert) ? tWert : DateTime.MinValue;
         }
 
-        /// <summary>Setzt einen Wert; Zahlen und Datum werden kulturunabhängig abgelegt.</summary>
+        /// <summary>Setzt einen Wert; Zahlen werden in der Kultur der Oberfläche abgelegt, Datum als yyyy-MM-dd HH:mm:ss.fff.</summary>
         public void set(string cName, object oWert)
         {
             set(cName, oWert, true);
@@ -163,7 +163,7 @@ namespace prireTec
                 oZeile[oMember.getName()] = oWert is string && tSpalte != typeof(string) ? DBNull.Value : oWert;
             }
             object oErgebnis = oTabelle.Compute(cAusdruck, null);
-            return oErgebnis == null || oErgebnis == DBNull.Value ? 0 : Convert.ToInt32(oErgebnis, CultureInfo.InvariantCulture);
+            return oErgebnis == null || oErgebnis == DBNull.Value ? 0 : Convert.ToInt32(oErgebnis, CultureInfo.CurrentCulture);
         }
 
         private static Type ClrTypVon(SqlDbType oTyp)
@@ -204,7 +204,7 @@ namespace prireTec
                 return ((DateTime)oWert).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
             if (oWert is byte[])
                 return Convert.ToBase64String((byte[])oWert);
-            return Convert.ToString(oWert, CultureInfo.InvariantCulture);
+            return Convert.ToString(oWert, CultureInfo.CurrentCulture);
         }
 
         internal static SqlDbType SqlTypVon(object oWert)
@@ -338,8 +338,8 @@ namespace prireTec
                 DB.executeCommandSQL(cSQL, aParameter);
                 return 0;
             }
-            int nSchluessel = Convert.ToInt32(DB.getScalar(cSQL, aParameter), CultureInfo.InvariantCulture);
-            addOrSetMember(aPrimaerschluessel[0], nSchluessel.ToString(CultureInfo.InvariantCulture), SqlDbType.Int);
+            int nSchluessel = Convert.ToInt32(DB.getScalar(cSQL, aParameter), CultureInfo.CurrentCulture);
+            addOrSetMember(aPrimaerschluessel[0], nSchluessel.ToString(CultureInfo.CurrentCulture), SqlDbType.Int);
             return nSchluessel;
         }
 

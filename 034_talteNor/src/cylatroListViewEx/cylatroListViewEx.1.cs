@@ -105,6 +105,17 @@ namespace talteNor.cylatroListViewEx
 
         #endregion
 
+        public cylatroListViewEx()
+        {
+            View = View.Details;
+            FullRowSelect = true;
+            VirtualMode = true;
+            DoubleBuffered = true;
+            SmallImageList = new ImageList();
+            ContextMenuStrip = new ContextMenuStrip();
+            CmsHeaderSettings.ItemClicked += CmsHeaderSettings_ItemClicked;
+        }
+
         #region Ereignisse
 
         public event cylatroListViewItemCreatedEventHandler cylatroListViewItemCreated;

@@ -30,14 +30,24 @@ namespace prireTec.classes.solsaTec
         /// <summary>Basisadresse der Dateien (cName = 'BaseUrl').</summary>
         public static string BaseUrl => DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", "BaseUrl"));
 
-        /// <summary>Listen abwechselnd weiß und grau hinterlegen (cName = 'AlternierendeFarbenListviews').</summary>
+        private static bool? bAlternierendeFarbenListviews;
+
+        /// <summary>
+        /// Listen abwechselnd weiß und grau hinterlegen (cName = 'AlternierendeFarbenListviews'); beim ersten
+        /// Lesen aus der Datenbank geladen, bis die Anmeldung oder die Einstellungen ihn setzen.
+        /// </summary>
         public static bool AlternierendeFarbenListviews
         {
             get
             {
-                string cWert = DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", "AlternierendeFarbenListviews"));
-                return cWert == "1" || cWert == "Y";
+                if (bAlternierendeFarbenListviews == null)
+                {
+                    string cWert = DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", "AlternierendeFarbenListviews"));
+                    bAlternierendeFarbenListviews = cWert == "1" || cWert == "Y";
+                }
+                return bAlternierendeFarbenListviews.Value;
             }
+            set { bAlternierendeFarbenListviews = value; }
         }
     }
 }

@@ -88,8 +88,8 @@ namespace prireTec.classes.solsaTec
                 }
                 string cSpalte = oTabelle.Columns.Contains(cSpaltennameSeries) ? Convert.ToString(oRow[cSpaltennameSeries], CultureInfo.InvariantCulture) : oWertSpalte.ColumnName;
                 decimal dWert = oRow[oWertSpalte] == DBNull.Value ? 0 : Convert.ToDecimal(oRow[oWertSpalte], CultureInfo.InvariantCulture);
-                decimal dSumme = Convert.ToDecimal(oZeile.get(cSpalte, true), CultureInfo.InvariantCulture) + dWert;
-                oZeile.addOrSetMember(cSpalte, dSumme.ToString(CultureInfo.InvariantCulture), SqlDbType.Decimal);
+                decimal dSumme = Convert.ToDecimal(oZeile.get(cSpalte, true), CultureInfo.CurrentCulture) + dWert;
+                oZeile.addOrSetMember(cSpalte, dSumme.ToString(CultureInfo.CurrentCulture), SqlDbType.Decimal);
             }
             return lZeilen;
         }

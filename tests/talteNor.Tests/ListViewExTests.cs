@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using NUnit.Framework;
+using prireTec;
+using talteNor.cylatroListViewEx;
+using talteNor.cylatroListViewEx.Filter;
+
+namespace talteNor.Tests
+{
+    [TestFixture]
+    public class ListViewExTests
+    {
+        [SetUp]
+        public void KeineDatenbank()
+        {
+            DB.conString = "";
+            prireTec.classes.solsaTec.cylatroOptions.AlternierendeFarbenListviews = false;
+        }
+
+        private static cylatroObject Artikel(string cArtNr, string cPreis)
+        {
+            var oArtikel = new cylatroObject();
+            oArtikel.addOrSetMember("cArtNr", cArtNr, SqlDbType.NVarChar);
+            oArtikel.addOrSetMember("fPreis", cPreis, SqlDbType.Decimal);
+            return oArtikel;
+        }
+
+        private static cylatroListViewEx.cylatroListViewEx Liste()
+        {
+            var lv = new cylatroListViewEx.cylatroListViewEx();
+            lv.setListViewHeader(new List<cylatroListViewExHeader>
+            {
+                new cylatroListViewExHeader(1, 0, "Artikelnummer", "cArtNr"),
+                new cylatroListViewExHeader(2, 1, "Preis", "fPreis")
+            });
+            return lv;
+        }
+
+        [Test]
+        public void ObjectList_IsShownAndFilteredByInterval()
+        {
+            using (var lv = Liste())
+            {
+                lv.addFilter(new cylatroListViewExFilter_IntervallFilter("Preis", 5, 20, "tArtikel", "fPreis",
+                    cylatroListViewExFilter_IntervallFilter.OperationEnum.KleinerGleichGroesserGleich));
+                lv.setDataObjectList(new List<cylatroObject> { Artikel("A1", "4"), Artikel("A2", "5"), Artikel("A3", "12"), Artikel("A4", "21") });
+
+                Assert.That(lv.VirtualListSize, Is.EqualTo(2));
+                Assert.That(lv.GetObjectAt(0).get("cArtNr"), Is.EqualTo("A2"));
+            }
+        }
+
+        [Test]
+        public void IntervallFilter_ResetSQL_UsesTheNewBounds()
+        {
+            var oFilter = new cylatroListViewExFilter_IntervallFilter("Preis", 1, 2, "tArtikel", "fPreis",
+                cylatroListViewExFilter_IntervallFilter.OperationEnum.KleinerGroesser);
+
+            oFilter.ResetSQL(5, 8, "tPreis", "fNetto", cylatroListViewExFilter_IntervallFilter.OperationEnum.KleinerGleichGroesserGleich);
+
+            Assert.That(oFilter.getSQLWhere(), Is.EqualTo("tPreis.fNetto >= 5 AND tPreis.fNetto <= 8"));
+        }
+
+        [Test]
+        public void DatabaseList_WithoutConnection_SaysSo()
+        {
+            using (var lv = Liste())
+            {
+                lv.addSQLPK("cArtNr");
+                lv.SQLFrame = "#SELECT# FROM tArtikel #WHERE#";
+                var oFehler = Assert.Throws<InvalidOperationException>(() => lv.refreshData());
+                Assert.That(oFehler.Message, Does.Contain("Datenbankverbindung"));
+            }
+        }
+    }
+}
