@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using System.ComponentModel;
 
 using lanvaFen;
-using lanvaFen.Message;
 using prireTec;
 using System.Drawing;
 using talteNor.Properties;

@@ -1,6 +1,6 @@
 using System.Drawing;
-
 using lanvaFen;
+
 
 namespace privaNix
 {

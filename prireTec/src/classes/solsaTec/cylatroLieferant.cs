@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tLieferant.
+    /// </summary>
+    public partial class cylatroLieferant : cylatroObject
+    {
+        public cylatroLieferant()
+            : base("tLieferant", "kLieferant")
+        {
+        }
+
+        public string cEMail
+        {
+            get { return get("cEMail", true); }
+            set { set("cEMail", value); }
+        }
+
+        public string cFirma
+        {
+            get { return get("cFirma", true); }
+            set { set("cFirma", value); }
+        }
+
+        public int kLieferant
+        {
+            get { return getInt("kLieferant"); }
+            set { set("kLieferant", value); }
+        }
+
+        /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
+        public cylatroLieferant(long kLieferant)
+            : this()
+        {
+            fillFromDB((int)kLieferant);
+        }
+
+        /// <summary>Die Ansprechpartner des Lieferanten.</summary>
+        public List<cylatroAnsprechpartner> Ansprechpartner
+        {
+            get
+            {
+                var lAnsprechpartner = new cylatroObjectList<cylatroAnsprechpartner>();
+                lAnsprechpartner.fillListFromDB("SELECT * FROM tAnsprechpartner WHERE kLieferant = @kLieferant", true, new pelriTix("@kLieferant", kLieferant));
+                return lAnsprechpartner.lObject;
+            }
+        }
+    }
+}

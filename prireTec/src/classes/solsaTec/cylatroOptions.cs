@@ -1,0 +1,53 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tOptions.
+    /// </summary>
+    public partial class cylatroOptions : cylatroObject
+    {
+        public cylatroOptions()
+            : base("tOptions", "kOption")
+        {
+        }
+
+        public string cValue
+        {
+            get { return get("cValue", true); }
+            set { set("cValue", value); }
+        }
+
+        /// <summary>Die eingetragenen CSS-Dateien (cName = 'CSSFile').</summary>
+        public static cylatroOptionsList CSSFiles
+        {
+            get
+            {
+                var lOptionen = new cylatroOptionsList();
+                lOptionen.fillListFromDB("SELECT * FROM tOptions WHERE cName = @cName", true, new pelriTix("@cName", "CSSFile"));
+                return lOptionen;
+            }
+        }
+
+        /// <summary>Basisadresse der Dateien (cName = 'BaseUrl').</summary>
+        public static string BaseUrl => DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", "BaseUrl"));
+
+        private static bool? bAlternierendeFarbenListviews;
+
+        /// <summary>
+        /// Listen abwechselnd weiß und grau hinterlegen (cName = 'AlternierendeFarbenListviews'); beim ersten
+        /// Lesen aus der Datenbank geladen, bis die Anmeldung oder die Einstellungen ihn setzen.
+        /// </summary>
+        public static bool AlternierendeFarbenListviews
+        {
+            get
+            {
+                if (bAlternierendeFarbenListviews == null)
+                {
+                    string cWert = DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", "AlternierendeFarbenListviews"));
+                    bAlternierendeFarbenListviews = cWert == "1" || cWert == "Y";
+                }
+                return bAlternierendeFarbenListviews.Value;
+            }
+            set { bAlternierendeFarbenListviews = value; }
+        }
+    }
+}
