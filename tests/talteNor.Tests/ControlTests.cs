@@ -1,0 +1,116 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using NUnit.Framework;
+using privaNix;
+using prireTec;
+using talteNor.Amazon;
+using talteNor.cylatroForm;
+using talteNor.cylatroListViewEx;
+
+namespace talteNor.Tests
+{
+    [TestFixture]
+    public class ControlTests
+    {
+        private class EingabeBox : cylatroListViewExUserEingabeComboBox
+        {
+            public EingabeBox(string cTabelle, string cSpalte) : base(cTabelle, cSpalte) { }
+
+            public void Eingeben(string cText)
+            {
+                Text = cText;
+                OnKeyDown(new KeyEventArgs(Keys.Return));
+            }
+        }
+
+        [SetUp]
+        public void KeineDatenbank()
+        {
+            DB.conString = "";
+        }
+
+        [Test]
+        public void TextBox_RejectsANegativeNumber_WhereOnlyPositiveAreAllowed()
+        {
+            using (var oForm = new Form())
+            {
+                var tb = new cylatroTextBox { Validation = ValidationType.GreaterZero };
+                oForm.Controls.Add(tb);
+                oForm.Show();
+                tb.Text = "-3";
+                Assert.That(tb.validate(), Is.False);
+                tb.Text = "7";
+                Assert.That(tb.validate(), Is.True);
+                Assert.That(tb.cParsedValue, Is.EqualTo("7"));
+            }
+        }
+
+        [Test]
+        public void EingabenCheck_FlagsANegativeValueForAPositiveOnlyField()
+        {
+            EingabenCheck oCheck = EingabenCheck.checkeEingabe("-5", "real", 0, "++", false);
+
+            Assert.That(oCheck.EingabeKorrekt(), Is.False);
+            Assert.That(oCheck.getError(), Is.EqualTo("Nur positive Zahlen möglich!"));
+        }
+
+        [Test]
+        public void DataBinding_LoadsTheActiveObjectIntoTheBoundTextBox()
+        {
+            var oKunde = new cylatroObject();
+            oKunde.addOrSetMember("cName", "Muster GmbH", SqlDbType.NVarChar);
+            var oBinding = new cylatroDataBinding();
+            var tbName = new TextBox();
+            oBinding.addBoundObject(oKunde);
+            oBinding.bindControl(tbName, "cName");
+
+            oBinding.loadIntoControls();
+
+            Assert.That(tbName.Text, Is.EqualTo("Muster GmbH"));
+        }
+
+        [Test]
+        public void ComboBoxItemAmazon_ShowsTheNamedMemberOfItsObject()
+        {
+            var oPlattform = new cylatroObject();
+            oPlattform.addOrSetMember("cName", "Amazon.de", SqlDbType.NVarChar);
+
+            var oItem = new cylatroComboBoxItemAmazon(oPlattform, "cName");
+
+            Assert.That(oItem.ToString(), Is.EqualTo("Amazon.de"));
+        }
+
+        [Test]
+        public void ValueCache_KeepsEnteredValuesOnceAndSorted()
+        {
+            using (var cb = new EingabeBox("tWertCacheTest", "cFarbe"))
+            {
+                cb.Eingeben("Rot");
+                cb.Eingeben("Blau");
+                cb.Eingeben("Rot");
+
+                cb.LoadItems();
+
+                Assert.That(cb.Items, Is.EqualTo(new[] { "Blau", "Rot" }));
+            }
+        }
+
+        [Test]
+        public void AmazonGrid_ShowsOneRowPerObjectPlusTheNewRow()
+        {
+            var oA = new cylatroObject();
+            oA.addOrSetMember("cSKU", "SKU-1", SqlDbType.NVarChar);
+            var oB = new cylatroObject();
+            oB.addOrSetMember("cSKU", "SKU-2", SqlDbType.NVarChar);
+            using (var grid = new cylatroDataGridView())
+            {
+                grid.setHeaderList(new List<cylatroListViewHeader> { new cylatroListViewHeader(1, 0, "SKU", "cSKU") });
+
+                grid.setDataObjectList(new List<cylatroObject> { oA, oB });
+
+                Assert.That(grid.RowCount, Is.EqualTo(3));
+            }
+        }
+    }
+}
