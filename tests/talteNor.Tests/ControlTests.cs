@@ -56,6 +56,23 @@ namespace talteNor.Tests
         }
 
         [Test]
+        public void EingabenCheck_ReportsTextInAnIntegerField()
+        {
+            EingabenCheck oCheck = EingabenCheck.checkeEingabe("zwölf", "int", 0, "", false);
+
+            Assert.That(oCheck.EingabeKorrekt(), Is.False);
+        }
+
+        [Test]
+        public void DataValidationInt_CorrectsAValueOutsideItsRange()
+        {
+            cylatroDataValidationResult oErgebnis = new cylatroDataValidationInt(1, 10).validate("15");
+
+            Assert.That(oErgebnis.Result, Is.False);
+            Assert.That(oErgebnis.CorrectedValue, Is.EqualTo("10"));
+        }
+
+        [Test]
         public void DataBinding_LoadsTheActiveObjectIntoTheBoundTextBox()
         {
             var oKunde = new cylatroObject();

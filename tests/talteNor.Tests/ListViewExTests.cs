@@ -52,6 +52,38 @@ namespace talteNor.Tests
         }
 
         [Test]
+        public void ObjectList_ExclusiveIntervalDropsTheBounds()
+        {
+            using (var lv = Liste())
+            {
+                lv.addFilter(new cylatroListViewExFilter_IntervallFilter("Preis", 5, 12, "tArtikel", "fPreis",
+                    cylatroListViewExFilter_IntervallFilter.OperationEnum.KleinerGroesser));
+                lv.setDataObjectList(new List<cylatroObject> { Artikel("A1", "5"), Artikel("A2", "6"), Artikel("A3", "12") });
+
+                Assert.That(lv.VirtualListSize, Is.EqualTo(1));
+                Assert.That(lv.GetObjectAt(0).get("cArtNr"), Is.EqualTo("A2"));
+            }
+        }
+
+        [Test]
+        public void ObjectList_IntervalReset_RefiltersWithTheNewBounds()
+        {
+            using (var lv = Liste())
+            {
+                var oFilter = new cylatroListViewExFilter_IntervallFilter("Preis", 0, 100, "tArtikel", "fPreis",
+                    cylatroListViewExFilter_IntervallFilter.OperationEnum.KleinerGleichGroesserGleich);
+                lv.addFilter(oFilter);
+                lv.setDataObjectList(new List<cylatroObject> { Artikel("A1", "4"), Artikel("A2", "12"), Artikel("A3", "40") });
+
+                oFilter.ResetSQL(10, 20, "tArtikel", "fPreis", cylatroListViewExFilter_IntervallFilter.OperationEnum.KleinerGleichGroesserGleich);
+                lv.refreshData();
+
+                Assert.That(lv.VirtualListSize, Is.EqualTo(1));
+                Assert.That(lv.GetObjectAt(0).get("cArtNr"), Is.EqualTo("A2"));
+            }
+        }
+
+        [Test]
         public void IntervallFilter_ResetSQL_UsesTheNewBounds()
         {
             var oFilter = new cylatroListViewExFilter_IntervallFilter("Preis", 1, 2, "tArtikel", "fPreis",
