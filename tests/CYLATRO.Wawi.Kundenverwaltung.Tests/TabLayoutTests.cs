@@ -1,4 +1,6 @@
+using CYLATRO.Data.DataGateway.Gateways.Benutzer;
 using CYLATRO.Wawi.Kundenverwaltung.Contracts.Docking;
+using CYLATRO.Wawi.Kundenverwaltung.Contracts.KundeBearbeiten.TabContainer;
 using NUnit.Framework;
 
 namespace CYLATRO.Wawi.Kundenverwaltung.Tests
@@ -15,6 +17,26 @@ namespace CYLATRO.Wawi.Kundenverwaltung.Tests
             }
 
             return new TabLayout(items);
+        }
+
+        [Test]
+        public void LayoutSerializer_RoundTrip_KeepsPlacement()
+        {
+            var layout = StoredLayouts.Default;
+
+            var gelesen = LayoutSerializer.Deserialize(LayoutSerializer.Serialize(layout), new TabLayout());
+
+            Assert.That(gelesen.Items[4].ContainerId, Is.EqualTo(KundeBearbeitenContainerIds.RightContainer));
+            Assert.That(gelesen.Items[5].DisplayIndex, Is.EqualTo(4));
+            Assert.That(gelesen.Items[5].IsActive, Is.True);
+        }
+
+        [Test]
+        public void LayoutSerializer_WithoutStoredValue_GivesFallback()
+        {
+            var fallback = StoredLayouts.Default;
+
+            Assert.That(LayoutSerializer.Deserialize(null, fallback), Is.SameAs(fallback));
         }
 
         [Test]
