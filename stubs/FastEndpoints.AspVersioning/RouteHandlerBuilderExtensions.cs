@@ -21,10 +21,4 @@ public static class RouteHandlerBuilderExtensions
     /// </summary>
     public static RouteHandlerBuilder MapToApiVersion(this RouteHandlerBuilder builder, ApiVersion apiVersion)
         => IEndpointConventionBuilderExtensions.MapToApiVersion(builder, apiVersion);
-
-    /// <summary>
-    /// Maps the endpoint to the API version (major, and minor where given) of its version set.
-    /// </summary>
-    public static RouteHandlerBuilder MapToApiVersion(this RouteHandlerBuilder builder, int majorVersion, int? minorVersion = null)
-        => builder.MapToApiVersion(new ApiVersion(majorVersion, minorVersion));
 }
