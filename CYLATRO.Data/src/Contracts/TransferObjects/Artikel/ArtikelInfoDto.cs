@@ -7,7 +7,10 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Artikel
     /// </summary>
     public class ArtikelInfoDto
     {
-        public ArtikelKey ArtikelKey { get; set; }
+        /// <summary>
+        /// A new, empty dto names no item yet: its key is the new key.
+        /// </summary>
+        public ArtikelKey ArtikelKey { get; set; } = ArtikelKey.Empty;
 
         public decimal Lagerbestand { get; set; }
 
