@@ -2,7 +2,9 @@ using System;
 using CYLATRO.Domain.Contracts.Services.Base;
 using CYLATRO.Shared.Logging;
 using CYLATRO.Web.B2BNetzwerk.DataContracts;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.FulfillmentResponse;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.Response;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.Gateways;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Tasks;
 using Newtonsoft.Json;
 using NUnit.Framework;
@@ -49,6 +51,24 @@ namespace CYLATRO.B2BNetzwerk.Tests
             var failed = new ServiceResponse<int>(1, new InvalidOperationException("kaputt"));
             Assert.That(failed.IsFaulted, Is.True);
             Assert.That(failed.ErrorMessage, Is.EqualTo("kaputt"));
+        }
+
+        [Test]
+        public void DraderioGatewayResult_IsFaultedByMessageAndBuildsTheExceptionFromIt()
+        {
+            Assert.That(new DraderioGatewayResult<int>(2).IsFaulted, Is.False);
+            var failed = new DraderioGatewayResult<int>(0, "keine Verbindung");
+            Assert.That(failed.IsFaulted, Is.True);
+            Assert.That(failed.Exception.Message, Is.EqualTo("keine Verbindung"));
+        }
+
+        [Test]
+        public void OutboundPosResult_ErrorTextComesFromTheCodesDescription()
+        {
+            Assert.That(new OutboundPosResult().ErrorMessage, Is.Empty);
+            var result = new OutboundPosResult { ErrorCode = OutboundPosResult.PosErrorCode.NotEnoughStock };
+            Assert.That(result.ErrorType, Is.EqualTo("NotEnoughStock"));
+            Assert.That(result.ErrorMessage, Is.EqualTo("There is not enough inventory for this product"));
         }
     }
 }
