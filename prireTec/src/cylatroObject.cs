@@ -295,6 +295,20 @@ namespace prireTec
                 lSchluessel.Select((m, i) => new pelriTix("@pk" + i, m.getDbWert())).ToArray()) != "0";
         }
 
+        /// <summary>
+        /// Mit <paramref name="bSQL"/> lädt es die erste Zeile einer Abfrage: {0} steht für die Tabelle, und ein
+        /// Text, der mit WHERE beginnt, wird an SELECT * FROM Tabelle gehängt. Sonst ist der Text der Schlüssel.
+        /// </summary>
+        public bool fillFromDB(string cSQL, bool bSQL, params pelriTix[] aParameter)
+        {
+            if (!bSQL)
+                return fillFromDB((object)cSQL);
+            string cAbfrage = cSQL.Replace("{0}", cTabelle);
+            if (cAbfrage.TrimStart().StartsWith("WHERE", StringComparison.OrdinalIgnoreCase))
+                cAbfrage = "SELECT * FROM " + cTabelle + " " + cAbfrage;
+            return fillFromDB(cAbfrage, aParameter);
+        }
+
         /// <summary>Lädt die erste Zeile einer Abfrage; wahr, wenn es eine gibt.</summary>
         public bool fillFromDB(string cSQL, params pelriTix[] aParameter)
         {
