@@ -24,6 +24,19 @@ namespace talteNor.Tests
             }
         }
 
+        private class KundeForm : cylatroForm.cylatroForm
+        {
+            public KundeForm(cylatroDataBinding oBinding)
+            {
+                oDataBindingHandler.addDataBinding(oBinding);
+            }
+
+            public void Uebernehmen()
+            {
+                oDataBindingHandler.loadIntoObjects();
+            }
+        }
+
         [SetUp]
         public void KeineDatenbank()
         {
@@ -73,18 +86,25 @@ namespace talteNor.Tests
         }
 
         [Test]
-        public void DataBinding_LoadsTheActiveObjectIntoTheBoundTextBox()
+        public void Form_LoadsBoundObjectsWhenShownAndWritesEditsBack()
         {
             var oKunde = new cylatroObject();
             oKunde.addOrSetMember("cName", "Muster GmbH", SqlDbType.NVarChar);
             var oBinding = new cylatroDataBinding();
-            var tbName = new TextBox();
             oBinding.addBoundObject(oKunde);
-            oBinding.bindControl(tbName, "cName");
+            using (var oForm = new KundeForm(oBinding))
+            {
+                var tbName = new TextBox();
+                oForm.Controls.Add(tbName);
+                oBinding.bindControl(tbName, "cName");
 
-            oBinding.loadIntoControls();
+                oForm.Show();
+                Assert.That(tbName.Text, Is.EqualTo("Muster GmbH"));
 
-            Assert.That(tbName.Text, Is.EqualTo("Muster GmbH"));
+                tbName.Text = "Beispiel AG";
+                oForm.Uebernehmen();
+                Assert.That(oKunde.get("cName"), Is.EqualTo("Beispiel AG"));
+            }
         }
 
         [Test]

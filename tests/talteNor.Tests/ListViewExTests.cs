@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 using NUnit.Framework;
 using prireTec;
 using talteNor.cylatroListViewEx;
@@ -80,6 +81,35 @@ namespace talteNor.Tests
 
                 Assert.That(lv.VirtualListSize, Is.EqualTo(1));
                 Assert.That(lv.GetObjectAt(0).get("cArtNr"), Is.EqualTo("A2"));
+            }
+        }
+
+        [Test]
+        public void InPlaceEdit_WritesAValidNumberAndRejectsOneOutsideTheRule()
+        {
+            using (var oForm = new Form())
+            using (var lv = Liste())
+            {
+                lv.GetHeaderByID(2).ValidateNumber = cylatroListViewExHeader.NumberValidation.ZahlGroesser;
+                lv.GetHeaderByID(2).ValidationNumber = 0;
+                cylatroObject oArtikel = Artikel("A1", "4");
+                oForm.Controls.Add(lv);
+                oForm.Show();
+                lv.setDataObjectList(new List<cylatroObject> { oArtikel });
+                int nGeschrieben = 0;
+                lv.AfterCylatroSubItemEndEditing += (sender, e) => nGeschrieben++;
+
+                var tbEdit = new TextBox();
+                lv.StartEditing(tbEdit, lv.Items[0], 1);
+                tbEdit.Text = "-3";
+                lv.EndEditing(true);
+                Assert.That(oArtikel.get("fPreis"), Is.EqualTo("4"));
+
+                lv.StartEditing(tbEdit, lv.Items[0], 1);
+                tbEdit.Text = "7";
+                lv.EndEditing(true);
+                Assert.That(oArtikel.get("fPreis"), Is.EqualTo("7"));
+                Assert.That(nGeschrieben, Is.EqualTo(1));
             }
         }
 
