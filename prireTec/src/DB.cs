@@ -35,7 +35,15 @@ namespace prireTec
         {
             if (string.IsNullOrEmpty(conString))
                 throw new InvalidOperationException("Keine Datenbankverbindung eingerichtet (DB.conString ist leer).");
-            return new SqlConnection(conString);
+            try
+            {
+                return new SqlConnection(conString);
+            }
+            catch (TypeInitializationException ex)
+            {
+                // Microsoft.Data.SqlClient für .NET Framework braucht Windows (unter mono auf Linux fehlen ihm Windows-Funktionen).
+                throw new InvalidOperationException("Der SQL-Server-Client (Microsoft.Data.SqlClient) lässt sich auf diesem System nicht laden: " + ex.GetBaseException().Message, ex);
+            }
         }
 
         private static SqlCommand CreateCommand(SqlConnection oConnection, string cSQL, pelriTix[] aParameter)
