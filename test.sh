@@ -3,12 +3,14 @@
 # NUnit.ConsoleRunner, the net10.0 ones with `dotnet test`. Ends with the line "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")"
+# The WinForms tests need a display: without one, run under Xvfb.
+if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then exec xvfb-run -a "$0" "$@"; fi
 export MONO_IOMAP=all
 dotnet build Wawi.sln -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 console=$(ls ~/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe 2>/dev/null)
 passed=0; failed=0; out=$(mktemp -d)
 # A test project references NUnit; its target framework says how it runs.
-for proj in $(git ls-files '*.csproj' | xargs grep -l '"NUnit"'); do
+for proj in $(git ls-files --cached --others --exclude-standard '*.csproj' | xargs grep -l '"NUnit"'); do
   dir=$(dirname "$proj"); name=$(basename "$proj" .csproj)
   asm=$(sed -n 's:.*<AssemblyName>\(.*\)</AssemblyName>.*:\1:p' "$proj"); asm=${asm:-$name}
   if grep -q '<TargetFramework>net48<' "$proj"; then

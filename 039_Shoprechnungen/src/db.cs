@@ -138,12 +138,13 @@ namespace Shoprechnungen
         }
 		// Constructor End
 
-		private DataTable Abfrage(string sql, SqlConnection conn, string cMandant, DataTable dt)
+		private DataTable Abfrage(string sql, SqlConnection conn, string cMandant, DataTable dt, params SqlParameter[] parameter)
         {
             try
             {
                 using (SqlCommand cmd = new SqlCommand(sql, conn))
                 {
+                    cmd.Parameters.AddRange(parameter);
 
                     if (conn.State == ConnectionState.Open)
                     {
@@ -167,7 +168,6 @@ namespace Shoprechnungen
                                     }
                                 }
 
-                                for (int rows = 0; rows <= dtr1.FieldCount - 1; rows++)
                                 {
                                     DataRow dr = dt.Rows.Add();
                                     for (int col = 0; col < dt.Columns.Count; col++)
@@ -311,7 +311,7 @@ namespace Shoprechnungen
             return dt;
         }
 
-        public DataTable Abfrage(string sql, string cMandant, dblogin login)
+        public DataTable Abfrage(string sql, string cMandant, dblogin login, params SqlParameter[] parameter)
         {
 			DataTable dt = new DataTable();
 			if (login == null) { return dt; }
@@ -325,7 +325,7 @@ namespace Shoprechnungen
 
                     if (conn.State == ConnectionState.Open)
                     {
-                        dt = Abfrage(sql, conn, cMandant, dt);
+                        dt = Abfrage(sql, conn, cMandant, dt, parameter);
                     }
 
                     conn.Close();
