@@ -1,7 +1,8 @@
 namespace prireTec
 {
     /// <summary>
-    /// Eine Spalte eines <see cref="DBObjekt"/>: Name, SQL-Typ, Länge und ihr Wert.
+    /// Eine Spalte eines <see cref="DBObjekt"/>: Name, SQL-Typ, Länge und ihr Wert. Schlüssel, Index und NULL
+    /// beschreiben die Spalte der Tabelle und werden hier nicht gebraucht.
     /// </summary>
     public class DBSpalte
     {
@@ -15,16 +16,7 @@ namespace prireTec
             this.cName = cName;
             this.cTyp = cTyp;
             this.nLaenge = nLaenge;
-            Primaerschluessel = bPrimaerschluessel;
-            Index = bIndex;
-            NullErlaubt = bNullErlaubt;
         }
-
-        public bool Primaerschluessel { get; }
-
-        public bool Index { get; }
-
-        public bool NullErlaubt { get; }
 
         public bool WertGesetzt { get; private set; }
 

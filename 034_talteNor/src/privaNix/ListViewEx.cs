@@ -28,9 +28,6 @@ namespace privaNix
         /// <summary>Bearbeitung erst auf Doppelklick statt auf einfachen Klick.</summary>
         public bool DoubleClickActivation { get; set; }
 
-        /// <summary>Wahr, solange eine Zelle bearbeitet wird.</summary>
-        public bool IsEditing => oEditingControl != null;
-
         /// <summary>Die Spalte unter dem Punkt oder -1; <paramref name="item"/> ist die Zeile.</summary>
         public int GetSubItemAt(int x, int y, out ListViewItem item)
         {
