@@ -1,0 +1,19 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Reflection;
+
+namespace CYLATRO.Shared.Extensions
+{
+    public static class EnumExtensions
+    {
+        /// <summary>
+        /// The display text of the enum member: the name of its <see cref="DisplayAttribute"/>
+        /// where it has one, else the member's name.
+        /// </summary>
+        public static string GetDisplayValue(this Enum value)
+        {
+            var member = value.GetType().GetField(value.ToString());
+            return member?.GetCustomAttribute<DisplayAttribute>()?.GetName() ?? value.ToString();
+        }
+    }
+}
