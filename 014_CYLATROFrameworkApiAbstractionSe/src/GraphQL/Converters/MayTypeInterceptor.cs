@@ -47,6 +47,11 @@ internal sealed class MayTypeInterceptor : TypeInterceptor
                     foreach (var fieldConfiguration in objectTypeConfiguration.Fields)
                     {
                         UnwrapMayType(context, fieldConfiguration);
+
+                        foreach (var argument in fieldConfiguration.Arguments)
+                        {
+                            UnwrapMayType(context, argument);
+                        }
                     }
 
                     break;
