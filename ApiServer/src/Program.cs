@@ -14,7 +14,10 @@ using CYLATRO.Framework.Api.FastEndpoints;
 using CYLATRO.Framework.Core.Hosting.Abstractions;
 using CYLATRO.Framework.CQRS;
 using CYLATRO.Framework.CQRS.Queries.Abstractions;
+using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Keys;
+using CYLATRO.Wawi.License.Core.ApplicationServices;
+using CYLATRO.WawiApi.Core.Contracts.ApplicationServices;
 using FastEndpoints;
 using FastEndpoints.AspVersioning;
 using Mapster;
@@ -97,6 +100,16 @@ foreach (var handler in modules
     }
 }
 
+// The modules' core modules configure the server's services and start on them.
+var coreModules = modules.SelectMany(assembly => assembly.GetTypes())
+    .Where(type => typeof(CoreModuleBase).IsAssignableFrom(type) && !type.IsAbstract)
+    .Select(type => (CoreModuleBase)Activator.CreateInstance(type)!)
+    .ToList();
+builder.Services.AddSingleton<IScopeRegistrar, ScopeRegistrar>();
+builder.Services.AddSingleton<LicenseRegistrar>();
+var typeRegistrar = new TypeRegistrar(builder.Services);
+coreModules.ForEach(module => module.Configure(typeRegistrar));
+
 builder.Services.AddFastEndpoints(options =>
 {
     options.DisableAutoDiscovery = true;
@@ -144,6 +157,8 @@ if (builder.Configuration["OpenApiOutput"] is { } openApiOutput)
 }
 
 var app = builder.Build();
+var instanceResolver = new InstanceResolver(app.Services);
+coreModules.ForEach(module => module.Startup(instanceResolver));
 app.Lifetime.ApplicationStarted.Register(() => readiness.SetReady(StartupCategory));
 
 app.UseAuthentication();

@@ -1,8 +1,10 @@
 using Asp.Versioning;
+using CYLATRO.Framework.Api.Abstraction.Mapster;
 using CYLATRO.Framework.Api.Abstraction.Models;
 using CYLATRO.Framework.Api.Abstraction.Services.OpenApiDownloader;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Shared.Patterns.Maybe;
+using Mapster;
 using NUnit.Framework;
 
 namespace ApiServer.Tests;
@@ -23,6 +25,19 @@ public class ApiFrameworkTests
         Assert.That((defaults.GetOffset(), defaults.GetPageSizeOrDefault()), Is.EqualTo((0, 100)));
         var page = new PagedList<int>(Enumerable.Range(51, 25), 76, third);
         Assert.That((page.TotalPages, page.HasPreviousPage, page.HasNextPage), Is.EqualTo((4, true, true)));
+    }
+
+    [Test]
+    public void MayConverters_WrapAndUnwrapValues()
+    {
+        var config = new TypeAdapterConfig().AddMayConverters();
+
+        Assert.That("x".Adapt<string, May<string>>(config).Value, Is.EqualTo("x"));
+        Assert.That(((string)null).Adapt<string, May<string>>(config).HasValue, Is.False);
+        Assert.That(DayOfWeek.Monday.Adapt<DayOfWeek, May<DayOfWeek?>>(config).Value, Is.EqualTo(DayOfWeek.Monday));
+        Assert.That(new May<int>(5).Adapt<May<int>, int?>(config), Is.EqualTo(5));
+        Assert.That(May<int>.NoValue.Adapt<May<int>, int?>(config), Is.Null);
+        Assert.That(new May<int>(5).Adapt<May<int>, May<long>>(config).Value, Is.EqualTo(5L));
     }
 
     [Test]

@@ -110,6 +110,12 @@ public class ApiServerRouteTests
         Assert.That(tags, Does.Contain("stability:Stable").And.Contain("WMS"));
     }
 
+    [Test]
+    public void ShipmentScopes_AreRegisteredAtStart()
+    {
+        Assert.That(_server.Output, Does.Contain("API scope inventory.write (v2): Scope_inventory_write_Description"));
+    }
+
     private async Task<HttpResponseMessage> SendAsync(HttpMethod method, string path, string body, params string[] roles)
     {
         using var request = new HttpRequestMessage(method, path);

@@ -11,10 +11,11 @@ public class ComparableOperationFilterInputType<T> : InputObjectType
     /// <inheritdoc />
     protected override void Configure(IInputObjectTypeDescriptor descriptor)
     {
-        var type = typeof(T).IsValueType && Nullable.GetUnderlyingType(typeof(T)) is null
+        var underlyingType = Nullable.GetUnderlyingType(typeof(T));
+        var type = typeof(T).IsValueType && underlyingType is null
             ? typeof(Nullable<>).MakeGenericType(typeof(T))
             : typeof(T);
-        descriptor.Name("ComparableOperationFilterInput" + typeof(T).Name);
+        descriptor.Name("Comparable" + (underlyingType is null ? string.Empty : "Nullable") + (underlyingType ?? typeof(T)).Name + "OperationFilterInput");
         foreach (var operation in new[] { "eq", "neq", "gt", "gte", "lt", "lte" })
         {
             descriptor.Field(operation).Type(type);

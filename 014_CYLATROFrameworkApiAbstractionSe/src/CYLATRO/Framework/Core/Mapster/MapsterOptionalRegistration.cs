@@ -20,7 +20,7 @@ public static class MapsterOptionalRegistration
 
         config.Rules.Add(new TypeAdapterRule
         {
-            Priority = arg => IsOptional(arg.SourceType) && MapsterMayRegistration.IsMay(arg.DestinationType) ? 100 : null,
+            Priority = arg => MapsterMayRegistration.IsOptional(arg.SourceType) && MapsterMayRegistration.IsMay(arg.DestinationType) ? 100 : null,
             Settings = new TypeAdapterSettings
             {
                 ConverterFactory = arg => MapsterMayRegistration.CreateConverter(nameof(ConvertOptional), arg, typeof(MapsterOptionalRegistration)),
@@ -29,9 +29,6 @@ public static class MapsterOptionalRegistration
 
         return config;
     }
-
-    private static bool IsOptional(Type type)
-        => type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Optional<>);
 
     private static May<TDestination> ConvertOptional<TSource, TDestination>(Optional<TSource> source, TypeAdapterConfig config)
         => source.HasValue && source.Value is { } value
