@@ -93,6 +93,14 @@ public class ApiServerRouteTests
     }
 
     [Test]
+    public async Task PackagingMaterials_GraphQl_PagesAtMost500()
+    {
+        var error = await GraphQlErrorAsync("{ QueryPackagingMaterials(first: 501) { nodes { id } } }", "inventory.read");
+
+        Assert.That(error, Does.Contain("\"maxAllowedItems\":500"));
+    }
+
+    [Test]
     public async Task PackagingMaterials_GraphQl_NeedsASignIn()
     {
         using var response = await _client.PostAsJsonAsync("v2/graphql", new { query = "{ QueryPackagingMaterials { nodes { id } } }" });
