@@ -188,8 +188,3 @@ static void AddJsonConverters(System.Text.Json.JsonSerializerOptions options)
     options.Converters.Add(new SimpleIdentityKeyJsonConverter(new SimpleIdentityKeyConverter()));
     options.Converters.Add(new MayJsonConverter());
 }
-
-/// <summary>
-/// The API server's entry point, public for the tests' host.
-/// </summary>
-public partial class Program;
