@@ -29,9 +29,9 @@ namespace CYLATRO.Database
         }
 
         /// <param name="connection">The SQL Server connection; opened when first needed.</param>
-        /// <param name="ownsConnection">True: disposing this closes and disposes <paramref name="connection"/>.</param>
-        public DatabaseConnection(SqlConnection connection, bool ownsConnection)
-            : this(new Shared { Connection = connection ?? throw new ArgumentNullException(nameof(connection)) }, ownsConnection, false)
+        /// <param name="autoClose">True: disposing this closes and disposes <paramref name="connection"/>.</param>
+        public DatabaseConnection(SqlConnection connection, bool autoClose)
+            : this(new Shared { Connection = connection ?? throw new ArgumentNullException(nameof(connection)) }, autoClose, false)
         {
         }
 
@@ -48,7 +48,17 @@ namespace CYLATRO.Database
             }
         }
 
-        public string ConnectionString => _shared.Connection.ConnectionString;
+        public string ConnectionString
+        {
+            get => _shared.Connection.ConnectionString;
+            set => _shared.Connection.ConnectionString = value;
+        }
+
+        public int ConnectionTimeout => _shared.Connection.ConnectionTimeout;
+
+        public string Database => _shared.Connection.Database;
+
+        public ConnectionState State => _shared.Connection.State;
 
         public SqlConnection SqlConnection
         {
@@ -65,6 +75,18 @@ namespace CYLATRO.Database
             {
                 _shared.Connection.Open();
             }
+        }
+
+        public void Close() => _shared.Connection.Close();
+
+        public void ChangeDatabase(string databaseName) => _shared.Connection.ChangeDatabase(databaseName);
+
+        /// <summary>A command on the connection, in its running transaction.</summary>
+        public IDbCommand CreateCommand()
+        {
+            var command = SqlConnection.CreateCommand();
+            command.Transaction = _shared.ActiveTransaction;
+            return command;
         }
 
         public IEnumerable<T> Query<T>(string sql, object parameters = null, int? commandTimeout = null)
@@ -85,10 +107,13 @@ namespace CYLATRO.Database
 
         public T ExecuteScalar<T>(string sql, params object[] parameters) => ExecuteScalar<T>(sql, (object)parameters);
 
-        public IDbTransaction BeginTransaction()
+        /// <summary>Starts a transaction on the connection; statements of this connection and its views run in it until it ends.</summary>
+        public IDbTransaction BeginTransaction() => BeginTransaction(IsolationLevel.Unspecified);
+
+        public IDbTransaction BeginTransaction(IsolationLevel il)
         {
             Open();
-            return _shared.Transaction = _shared.Connection.BeginTransaction();
+            return _shared.Transaction = _shared.Connection.BeginTransaction(il);
         }
 
         public void ExecuteTransaction(Action action)

@@ -9,18 +9,13 @@ namespace CYLATRO.Database
     /// A connection to the Wawi database (SQL Server). Values go in as parameters: an anonymous object whose
     /// properties name the parameters, or <see cref="IDbDataParameter"/>s (single, several, or as an array).
     /// Views made by <see cref="BeginBatch"/>, <see cref="BeginSession"/> and <see cref="GetBatch"/> share the
-    /// underlying <see cref="Microsoft.Data.SqlClient.SqlConnection"/> and its transaction.
+    /// underlying <see cref="Microsoft.Data.SqlClient.SqlConnection"/> and its transaction. It is an
+    /// <see cref="IDbConnection"/> too, so callers hand it to code that takes one.
     /// </summary>
-    public interface IDatabaseConnection : IDisposable
+    public interface IDatabaseConnection : IDbConnection
     {
-        /// <summary>The connection string of the underlying connection.</summary>
-        string ConnectionString { get; }
-
         /// <summary>The underlying SQL Server connection, opened on first use.</summary>
         SqlConnection SqlConnection { get; }
-
-        /// <summary>Opens the underlying connection if it is closed.</summary>
-        void Open();
 
         /// <summary>Runs a query and maps each row to <typeparamref name="T"/> by column name.</summary>
         IEnumerable<T> Query<T>(string sql, object parameters = null, int? commandTimeout = null);
@@ -39,9 +34,6 @@ namespace CYLATRO.Database
 
         /// <inheritdoc cref="ExecuteScalar{T}(string, object, int?)"/>
         T ExecuteScalar<T>(string sql, params object[] parameters);
-
-        /// <summary>Starts a transaction on the connection; statements of this connection and its views run in it until it ends.</summary>
-        IDbTransaction BeginTransaction();
 
         /// <summary>Runs <paramref name="action"/> in a transaction: committed when it returns, rolled back when it throws.</summary>
         void ExecuteTransaction(Action action);
