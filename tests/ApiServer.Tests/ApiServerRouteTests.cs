@@ -93,6 +93,14 @@ public class ApiServerRouteTests
     }
 
     [Test]
+    public async Task PackagingMaterials_GraphQl_PagesAtMost500()
+    {
+        var error = await GraphQlErrorAsync("{ QueryPackagingMaterials(first: 501) { nodes { id } } }", "inventory.read");
+
+        Assert.That(error, Does.Contain("\"maxAllowedItems\":500"));
+    }
+
+    [Test]
     public async Task PackagingMaterials_GraphQl_NeedsASignIn()
     {
         using var response = await _client.PostAsJsonAsync("v2/graphql", new { query = "{ QueryPackagingMaterials { nodes { id } } }" });
@@ -108,6 +116,12 @@ public class ApiServerRouteTests
         var tags = description.RootElement.GetProperty("paths").GetProperty("/v{version}/wms/packaging-materials")
             .GetProperty("get").GetProperty("tags").EnumerateArray().Select(tag => tag.GetString());
         Assert.That(tags, Does.Contain("stability:Stable").And.Contain("WMS"));
+    }
+
+    [Test]
+    public void ShipmentScopes_AreRegisteredAtStart()
+    {
+        Assert.That(_server.Output, Does.Contain("API scope inventory.write (v2): Scope_inventory_write_Description"));
     }
 
     private async Task<HttpResponseMessage> SendAsync(HttpMethod method, string path, string body, params string[] roles)
