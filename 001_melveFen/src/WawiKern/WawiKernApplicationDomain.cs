@@ -7,11 +7,11 @@ namespace melveFen.WawiKern
 {
     public sealed class WawiKernApplicationDomain
     {
-        private readonly Application application;
+        private readonly System.Windows.Application application;
 
         private readonly AppDomain appDomain;
 
-        public WawiKernApplicationDomain(Application applicationDomain, AppDomain appDomain, Dispatcher dispatcher)
+        public WawiKernApplicationDomain(System.Windows.Application applicationDomain, AppDomain appDomain, Dispatcher dispatcher)
         {
             Dispatcher = dispatcher;
             // Unlike dispatcher and appDomain, this argument is dereferenced in the constructor,

@@ -1,0 +1,45 @@
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Delivery;
+using CYLATRO.Wawi.Kundenverwaltung;
+
+namespace melveFen.WawiKern
+{
+    /// <summary>
+    /// Start of the core of the desktop program, called by CYLATRO_TestDLL before anything else: loads the
+    /// modules of the program into <see cref="DiContainer.Instance" />, once per process.
+    /// </summary>
+    public static class WawiKernStartup
+    {
+        private static readonly object Sperre = new object();
+
+        private static bool _gestartet;
+
+        /// <summary>
+        /// Loads the modules; a second call does nothing. The main window handle and the worker mode are
+        /// taken as the caller hands them over.
+        /// </summary>
+        public static void Run(int mainFormHandle, bool istWorker)
+        {
+            lock (Sperre)
+            {
+                if (_gestartet)
+                {
+                    return;
+                }
+
+                DiContainer.Instance.LoadModules(Module());
+                _gestartet = true;
+            }
+        }
+
+        private static ModuleBase[] Module()
+        {
+            return new ModuleBase[]
+            {
+                new DeliveryModule(),
+                new KundenverwaltungModule(),
+            };
+        }
+    }
+}
