@@ -45,6 +45,11 @@ namespace talteNor
         /// </summary>
         private bool            bValidateOnBlur = false;
 
+        /// <summary>
+        /// Nachkommastellen einer Zahleneingabe.
+        /// </summary>
+        public int CountDecimalPlaces { get; set; }
+
         public bool ValidateOnBlur
         {
             get

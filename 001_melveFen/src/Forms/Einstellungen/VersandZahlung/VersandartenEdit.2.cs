@@ -27,7 +27,7 @@ public partial class VersandartenEdit : cylatroForm
     private static readonly Regex VersandartRegex = new("(.+?) \\((.+)\\)$", RegexOptions.Compiled);
 
     #region Event-Handling
-    private async void btnShippingCloudConfig_Click(object sender, EventArgs e)
+    private async void btConfigureFreightShipment_Click(object sender, EventArgs e)
     {
         // An empty key means the shipping method is not saved yet, so no key is passed and the
         // dialog receives an empty May instead.

@@ -8,7 +8,7 @@ using System.Drawing.Drawing2D;
 using System.Runtime.Serialization;
 
 
-namespace talteNor
+namespace privaNix
 {
     [ToolboxItem(false)]
     public class cylatroGroupBox : GroupBox, ISerializable
@@ -20,6 +20,7 @@ namespace talteNor
         private int nBorderWidth;
         private Pen linePen;
         private SizeF sizeOfText;
+        private bool bOverlayVisible;
         #endregion
 
         #region clean up 
@@ -73,6 +74,26 @@ namespace talteNor
             set { this.nBorderWidth = value; }
         }
 
+        /// <summary>
+        /// Farbe der Abdeckung, die bei <see cref="OverlayVisible"/> über der Gruppe liegt.
+        /// </summary>
+        public Color OverlayBackColor { get; set; } = Color.Black;
+
+        /// <summary>
+        /// Deckkraft der Abdeckung in Prozent.
+        /// </summary>
+        public float OverlayOpacity { get; set; } = 50;
+
+        public bool OverlayVisible
+        {
+            get { return bOverlayVisible; }
+            set
+            {
+                bOverlayVisible = value;
+                Invalidate();
+            }
+        }
+
         #endregion
         #region ctors
         public cylatroGroupBox()
@@ -102,6 +123,15 @@ namespace talteNor
                 g.DrawLine(p, rect.Width - 2, 5, rect.Width - 2, rect.Height - 2);
                 g.DrawLine(p, rect.Width - 2, rect.Height - 2, 0, rect.Height - 2);
 
+            }
+
+            if (bOverlayVisible)
+            {
+                int alpha = (int)(255 * Math.Max(0f, Math.Min(100f, OverlayOpacity)) / 100);
+                using (var brush = new SolidBrush(Color.FromArgb(alpha, OverlayBackColor)))
+                {
+                    e.Graphics.FillRectangle(brush, ClientRectangle);
+                }
             }
         }
 
