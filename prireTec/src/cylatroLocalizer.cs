@@ -37,5 +37,12 @@ namespace prireTec
             bool bOk;
             return LocalizeDouble(Convert.ToString(oWert, CultureInfo.CurrentCulture), out bOk);
         }
+
+        /// <summary>Die Zahl der Eingabe als decimal, 0 wenn sie nicht lesbar ist.</summary>
+        public static decimal LocalizeDecimal(string cWert)
+        {
+            decimal dWert;
+            return decimal.TryParse(LocalizeString(cWert), NumberStyles.Any, CultureInfo.CurrentCulture, out dWert) ? dWert : 0;
+        }
     }
 }
