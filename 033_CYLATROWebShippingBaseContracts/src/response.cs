@@ -75,12 +75,8 @@ namespace CYLATRO.Web.Shipping.BaseContracts
             // list throws here.
             if (messages.Count > 0)
             {
-                // Raise the status to the highest severity of the list; it never lowers the status.
-                var highest = messages.Max(c => c.Status);
-                if (highest > this.Status)
-                {
-                    this.Status = highest;
-                }
+                // Get status with the highest severity.
+                this.Status = messages.Max(c => c.Status);
             }
 
             this.Messages.AddRange(messages);

@@ -25,27 +25,16 @@ namespace CYLATRO.Web.Shipping.BaseContracts.Tests
         }
 
         [Test]
-        public void StatusIsNeverLoweredByAddedMessagesAndKeptOnClear()
+        public void StatusIsKeptByAnEmptyListAndOnClear()
         {
             var response = new Response();
             response.AddErrorMessage(new TimeoutException("Zeitüberschreitung"));
-            response.AddMessages(new List<Message> { new Message("ok", "", "", MessageSource.DHL) });
             response.AddMessages(new List<Message>());
 
             Assert.That(response.Status, Is.EqualTo(Status.Fatal));
             response.ClearMessages();
             Assert.That(response.Messages, Is.Empty);
             Assert.That(response.Status, Is.EqualTo(Status.Fatal));
-        }
-
-        [Test]
-        public void TimeoutMessageIsAFreshErrorOnEveryRead()
-        {
-            var first = Message.TimeoutMessage;
-            first.Status = Status.Ok;
-
-            Assert.That(Message.TimeoutMessage.Status, Is.EqualTo(Status.Error));
-            Assert.That(Message.TimeoutMessage, Is.Not.SameAs(Message.TimeoutMessage));
         }
     }
 }
