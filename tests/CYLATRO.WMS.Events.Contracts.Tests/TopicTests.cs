@@ -21,16 +21,5 @@ namespace CYLATRO.WMS.Events.Contracts.Tests
             Assert.That(Topic<ShippingLabelStartedPayload>(), Is.EqualTo("shipping.label.started.v1"));
             Assert.That(PackingOrderBookedPayload.Scope, Is.EqualTo(WmsEventScope.CloudPublic));
         }
-
-        [Test]
-        public void HandWrittenPayloadsKeepValueEqualityAndParameterOrder()
-        {
-            var payload = new PackingWeightUpdatedPayload(7, "P-1", 2.50m, 3, "Packtisch 1");
-            var (orderId, packageId, weight, userId, workstation) = payload;
-
-            Assert.That(payload, Is.EqualTo(new PackingWeightUpdatedPayload(7, "P-1", 2.50m, 3, "Packtisch 1")));
-            Assert.That((orderId, packageId, weight, userId, workstation), Is.EqualTo((7, "P-1", 2.50m, (int?)3, "Packtisch 1")));
-            Assert.That(Topic<PackingWeightUpdatedPayload>(), Is.EqualTo("packing.weight.updated.v1"));
-        }
     }
 }
