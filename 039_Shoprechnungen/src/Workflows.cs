@@ -52,7 +52,7 @@ namespace Shoprechnungen
         {
             if (profil == null || Datenbank == null || Login == null) { return; }
 
-            Datenbank.Abfrage("use [" + (Mandant ?? string.Empty).Replace("]", "]]") + "] INSERT INTO tWorkflow (cName) VALUES (@cName);"
+            Datenbank.Abfrage("use " + dbcore.DatenbankName(Mandant) + " INSERT INTO tWorkflow (cName) VALUES (@cName);"
                 + " INSERT INTO tWorkflowAktion (kWorkflow, cProgramm, cParameter) OUTPUT CAST(inserted.kWorkflow AS int) VALUES (SCOPE_IDENTITY(), @cProgramm, @cParameter);",
                 Mandant, Login,
                 new SqlParameter("@cName", Profilname ?? profil.cName),

@@ -352,7 +352,7 @@ namespace Shoprechnungen
 			return Verbindungszeichenfolge;
         }
 
-        private static string DatenbankName(string cMandant)
+        internal static string DatenbankName(string cMandant)
         {
             return "[" + (cMandant ?? string.Empty).Replace("]", "]]") + "]";
         }
