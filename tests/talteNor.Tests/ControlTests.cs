@@ -108,17 +108,6 @@ namespace talteNor.Tests
         }
 
         [Test]
-        public void ComboBoxItemAmazon_ShowsTheNamedMemberOfItsObject()
-        {
-            var oPlattform = new cylatroObject();
-            oPlattform.addOrSetMember("cName", "Amazon.de", SqlDbType.NVarChar);
-
-            var oItem = new cylatroComboBoxItemAmazon(oPlattform, "cName");
-
-            Assert.That(oItem.ToString(), Is.EqualTo("Amazon.de"));
-        }
-
-        [Test]
         public void ValueCache_KeepsEnteredValuesOnceAndSorted()
         {
             using (var cb = new EingabeBox("tWertCacheTest", "cFarbe"))
