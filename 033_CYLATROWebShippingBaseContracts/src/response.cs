@@ -75,8 +75,12 @@ namespace CYLATRO.Web.Shipping.BaseContracts
             // list throws here.
             if (messages.Count > 0)
             {
-                // Get status with the highest severity.
-                this.Status = messages.Max(c => c.Status);
+                // Raise the status to the highest severity of the list; it never lowers the status.
+                var highest = messages.Max(c => c.Status);
+                if (highest > this.Status)
+                {
+                    this.Status = highest;
+                }
             }
 
             this.Messages.AddRange(messages);

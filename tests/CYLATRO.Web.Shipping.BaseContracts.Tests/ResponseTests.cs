@@ -25,10 +25,11 @@ namespace CYLATRO.Web.Shipping.BaseContracts.Tests
         }
 
         [Test]
-        public void StatusIsKeptByAnEmptyListAndOnClear()
+        public void StatusIsNeverLoweredByAddedMessagesAndKeptOnClear()
         {
             var response = new Response();
             response.AddErrorMessage(new TimeoutException("Zeitüberschreitung"));
+            response.AddMessages(new List<Message> { new Message("ok", "", "", MessageSource.DHL) });
             response.AddMessages(new List<Message>());
 
             Assert.That(response.Status, Is.EqualTo(Status.Fatal));
