@@ -7,8 +7,13 @@ cd "$(dirname "$0")"
 if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then exec xvfb-run -a "$0" "$@"; fi
 export MONO_IOMAP=all
 dotnet build Wawi.sln -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
-console=$(ls ~/.nuget/packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe 2>/dev/null)
-passed=0; failed=0; out=$(mktemp -d)
+passed=0; failed=0; out=$(mktemp -d); trap 'rm -rf "$out"' EXIT
+# A private copy of the runner: programs under test that keep files beside their exe write them there, not into the
+# shared NuGet folder that other runs use at the same time.
+console=""
+if [ -d ~/.nuget/packages/nunit.consolerunner/3.16.3/tools ]; then
+  cp -r ~/.nuget/packages/nunit.consolerunner/3.16.3/tools "$out/runner" && console="$out/runner/nunit3-console.exe"
+fi
 # A test project references NUnit; its target framework says how it runs.
 for proj in $(git ls-files --cached --others --exclude-standard '*.csproj' | xargs grep -l '"NUnit"'); do
   dir=$(dirname "$proj"); name=$(basename "$proj" .csproj)
