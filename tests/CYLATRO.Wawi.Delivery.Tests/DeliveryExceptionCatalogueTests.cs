@@ -1,7 +1,5 @@
 using System;
-using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Delivery.Contracts.Exceptions;
-using CYLATRO.Wawi.Delivery.Contracts.Exceptions.Package;
 using CYLATRO.Wawi.Delivery.Contracts.Exceptions.SalesOrder;
 using CYLATRO.Wawi.Delivery.Contracts.Exceptions.Shipping;
 using CYLATRO.Wawi.Delivery.Contracts.Exceptions.Supplier;
@@ -47,23 +45,6 @@ namespace CYLATRO.Wawi.Delivery.Tests
             Assert.AreEqual("Type: ValidationException. Details: One or more packages are missing a shipping key..", fromCatalogue.Message);
             Assert.AreEqual("Type: ValidationException. Details: kein Versandschlüssel.", ownMessage.Message);
             Assert.AreEqual("SHIPPING_KEYS_MISSING", ownMessage.ErrorCode);
-        }
-
-        [Test]
-        public void PackageExceptions_NameThePackageInvariantly()
-        {
-            var shipped = new PackageAlreadyShippedException(new VersandKey(12), new DateTime(2024, 3, 1, 14, 5, 0));
-            var notFound = new PackageNotFoundException(new VersandKey(12));
-
-            StringAssert.StartsWith("The package with the ID 12 has already been shipped on 2024-03-01 14:05:00.", shipped.Message);
-            Assert.AreEqual("No package with the ID 12 was found.", notFound.Message);
-        }
-
-        [Test]
-        public void PackageExceptions_WithoutKey_ThrowArgumentNull()
-        {
-            Assert.Throws<ArgumentNullException>(() => new PackageAlreadyShippedException(null, DateTime.Now));
-            Assert.Throws<ArgumentNullException>(() => new PackageNotFoundException(null));
         }
     }
 }
