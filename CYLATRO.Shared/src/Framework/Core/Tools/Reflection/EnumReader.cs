@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CYLATRO.Shared.Extensions;
+
+namespace CYLATRO.Framework.Core.Tools.Reflection
+{
+    /// <summary>
+    /// Reads the members of enums with their display names: the name of a member's
+    /// <see cref="System.ComponentModel.DataAnnotations.DisplayAttribute"/>, else the member's name.
+    /// </summary>
+    public static class EnumReader
+    {
+        public static EnumValue GetEnumValue(Enum member)
+        {
+            return new EnumValue(Convert.ToInt32(member), member.GetDisplayValue());
+        }
+
+        /// <summary>
+        /// Every member of the enum, in the order of their numbers.
+        /// </summary>
+        public static List<EnumValue> GetValues<T>()
+            where T : struct, Enum
+        {
+            return Enum.GetValues(typeof(T)).Cast<Enum>().Select(GetEnumValue).ToList();
+        }
+
+        /// <summary>
+        /// Every member of the enum with its display name, in the order of their numbers.
+        /// </summary>
+        public static List<KeyValuePair<T, string>> GetEnumItems<T>()
+            where T : struct, Enum
+        {
+            return Enum.GetValues(typeof(T)).Cast<T>().Select(member => new KeyValuePair<T, string>(member, member.GetDisplayValue())).ToList();
+        }
+
+        /// <summary>
+        /// The number and display name of every member of the enum type, in the order of their numbers.
+        /// </summary>
+        public static List<KeyValuePair<int, string>> GetDisplayNames(Type enumType)
+        {
+            return Enum.GetValues(enumType).Cast<Enum>().Select(member => new KeyValuePair<int, string>(Convert.ToInt32(member), member.GetDisplayValue())).ToList();
+        }
+
+        public static string GetDisplayName(Enum member)
+        {
+            return member.GetDisplayValue();
+        }
+
+        /// <summary>
+        /// The display name of the member of <typeparamref name="T"/> with the number.
+        /// </summary>
+        public static string GetDisplayName<T>(int value)
+            where T : struct, Enum
+        {
+            return ((Enum)Enum.ToObject(typeof(T), value)).GetDisplayValue();
+        }
+    }
+}
