@@ -1,0 +1,14 @@
+namespace CYLATRO.Wawi.Contracts.Windows.Dialog
+{
+    /// <summary>
+    /// The button that closed a message window.
+    /// </summary>
+    public enum DialogResult
+    {
+        None,
+        OK,
+        Cancel,
+        Yes,
+        No
+    }
+}

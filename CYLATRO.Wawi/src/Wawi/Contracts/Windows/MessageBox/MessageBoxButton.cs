@@ -1,0 +1,14 @@
+namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
+{
+    /// <summary>
+    /// The buttons of a message window.
+    /// </summary>
+    public enum MessageBoxButton
+    {
+        OK,
+        Ok = OK,
+        YesNo,
+        YesNoCancel,
+        None
+    }
+}

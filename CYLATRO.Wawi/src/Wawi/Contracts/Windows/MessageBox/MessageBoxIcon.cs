@@ -1,0 +1,14 @@
+namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
+{
+    /// <summary>
+    /// The icon of a message window.
+    /// </summary>
+    public enum MessageBoxIcon
+    {
+        None,
+        Error,
+        Exclamation,
+        Information,
+        Question
+    }
+}

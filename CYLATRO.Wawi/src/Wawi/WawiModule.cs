@@ -1,0 +1,21 @@
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.License.Core.ApplicationServices;
+using CYLATRO.Wawi.License.Core.Contracts;
+using CYLATRO.Wawi.Windows;
+
+namespace CYLATRO.Wawi
+{
+    /// <summary>
+    /// Registers the services of the desktop program's framework with the container.
+    /// </summary>
+    public class WawiModule : ModuleBase
+    {
+        public override void Configure(ITypeRegistrar typeRegistrar)
+        {
+            typeRegistrar.RegisterTypeInstance<IMessageWindowService, MessageWindowService>();
+            typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
+        }
+    }
+}

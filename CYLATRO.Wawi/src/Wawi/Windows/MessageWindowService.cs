@@ -1,0 +1,45 @@
+using System;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using Forms = System.Windows.Forms;
+using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
+
+namespace CYLATRO.Wawi.Windows
+{
+    /// <summary>
+    /// Shows the messages of the desktop program in WinForms message boxes.
+    /// </summary>
+    public class MessageWindowService : IMessageWindowService
+    {
+        public DialogResult ShowMessage(string message, string caption, MessageBoxButton button = MessageBoxButton.OK, MessageBoxIcon icon = MessageBoxIcon.None)
+        {
+            var buttons = button == MessageBoxButton.YesNo ? Forms.MessageBoxButtons.YesNo
+                : button == MessageBoxButton.YesNoCancel ? Forms.MessageBoxButtons.YesNoCancel
+                : Forms.MessageBoxButtons.OK;
+            var formsIcon = icon == MessageBoxIcon.Error ? Forms.MessageBoxIcon.Error
+                : icon == MessageBoxIcon.Exclamation ? Forms.MessageBoxIcon.Exclamation
+                : icon == MessageBoxIcon.Information ? Forms.MessageBoxIcon.Information
+                : icon == MessageBoxIcon.Question ? Forms.MessageBoxIcon.Question
+                : Forms.MessageBoxIcon.None;
+
+            switch (Forms.MessageBox.Show(message, caption, buttons, formsIcon))
+            {
+                case Forms.DialogResult.OK:
+                    return DialogResult.OK;
+                case Forms.DialogResult.Cancel:
+                    return DialogResult.Cancel;
+                case Forms.DialogResult.Yes:
+                    return DialogResult.Yes;
+                case Forms.DialogResult.No:
+                    return DialogResult.No;
+                default:
+                    return DialogResult.None;
+            }
+        }
+
+        public void ShowError(Exception exception)
+        {
+            ShowMessage(exception.Message, exception.GetType().Name, MessageBoxButton.OK, MessageBoxIcon.Error);
+        }
+    }
+}
