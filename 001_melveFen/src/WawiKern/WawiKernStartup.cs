@@ -1,5 +1,6 @@
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi;
 using CYLATRO.Wawi.Delivery;
 using CYLATRO.Wawi.Kundenverwaltung;
 
@@ -37,6 +38,7 @@ namespace melveFen.WawiKern
         {
             return new ModuleBase[]
             {
+                new WawiModule(),
                 new DeliveryModule(),
                 new KundenverwaltungModule(),
             };
