@@ -23,7 +23,7 @@ for proj in $(git ls-files --cached --others --exclude-standard '*.csproj' | xar
     [ -f "$dll" ] || continue
     [ -n "$console" ] || { echo "NUnit.ConsoleRunner 3.16.3 is not restored"; failed=$((failed+1)); continue; }
     xml="$out/$name.xml"
-    (cd "$dir/bin/Debug/net48" && mono "$console" "$asm.dll" --noheader --result="$xml" --work="$out") | grep -E "^(Test Count|  Failed|[0-9]+\) )" || true
+    (cd "$dir/bin/Debug/net48" && mono "$console" "$asm.dll" --noheader --inprocess --result="$xml" --work="$out") | grep -E "^(Test Count|  Failed|[0-9]+\) )" || true
     p=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*'); f=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*')
     [ -n "$p" ] || { echo "$name: no result"; f=1; p=0; }
   else
