@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
 using prireTec;
@@ -122,6 +124,55 @@ namespace talteNor.Tests
             oFilter.ResetSQL(5, 8, "tPreis", "fNetto", cylatroListViewExFilter_IntervallFilter.OperationEnum.KleinerGleichGroesserGleich);
 
             Assert.That(oFilter.getSQLWhere(), Is.EqualTo("tPreis.fNetto >= 5 AND tPreis.fNetto <= 8"));
+        }
+
+        [Test]
+        public void Export_WritesTheListAsCsvHtmlAndXml()
+        {
+            using (var oForm = new Form())
+            using (var lv = Liste())
+            {
+                oForm.Controls.Add(lv);
+                oForm.Show();
+                lv.setDataObjectList(new List<cylatroObject> { Artikel("A1", "4"), Artikel("A2", "12") });
+                Assert.That(new[] { lv.Items[0].Text, lv.Items[1].Text }, Is.EqualTo(new[] { "A1", "A2" }));
+                using (var oExport = new cylatroListViewExExportFormate(lv.DataObjectList, lv.getEnabledHeader(), lv.cylatroListViewItems))
+                {
+                    oExport.Show();
+
+                    Assert.That(Exportiere(oExport, "btnCSV", "csv"), Is.EqualTo("Artikelnummer;Preis;" + Environment.NewLine + "A1;4;" + Environment.NewLine + "A2;12;" + Environment.NewLine));
+                    string cHtml = Exportiere(oExport, "btnHTML", "html");
+                    Assert.That(cHtml, Does.StartWith("<html><body><table").And.Contain("<td>Artikelnummer</td>").And.Contain("<td>A1</td>").And.Contain("<td bgcolor=\"LightGrey\">A2</td>"));
+                    Assert.That(Exportiere(oExport, "btnXML", "xml"), Does.Contain("<cArtNr>A1</cArtNr>").And.Contain("<fPreis>12</fPreis>"));
+                }
+            }
+        }
+
+        /// <summary>Klickt den Knopf des Exports und bestätigt den Speichern-Dialog mit einer neuen Datei; gibt ihren Inhalt zurück.</summary>
+        private static string Exportiere(cylatroListViewExExportFormate oExport, string cKnopf, string cEndung)
+        {
+            string cDatei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "." + cEndung);
+            var sfd = (SaveFileDialog)typeof(cylatroListViewExExportFormate).GetField("sfd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oExport);
+            sfd.FileName = cDatei;
+            var oTimer = new Timer { Interval = 100 };
+            oTimer.Tick += (sender, e) =>
+            {
+                foreach (Form oOffen in Application.OpenForms)
+                {
+                    if (oOffen != oExport && oOffen.Modal && oOffen.AcceptButton != null)
+                    {
+                        oTimer.Stop();
+                        oOffen.AcceptButton.PerformClick();
+                        return;
+                    }
+                }
+            };
+            oTimer.Start();
+            ((Button)typeof(cylatroListViewExExportFormate).GetField(cKnopf, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oExport)).PerformClick();
+            oTimer.Dispose();
+            string cInhalt = File.ReadAllText(cDatei);
+            File.Delete(cDatei);
+            return cInhalt;
         }
 
         [Test]
