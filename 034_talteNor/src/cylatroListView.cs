@@ -185,8 +185,14 @@ namespace talteNor
             this.HideSelection = false;
             this.InitializeComponent();
             // The explorer theme gives the list the Explorer style. It needs the handle, so it
-            // runs after construction.
-            SetWindowTheme(this.Handle, "explorer", null);
+            // runs after construction. Where uxtheme is missing (mono) the list keeps its plain look.
+            try
+            {
+                SetWindowTheme(this.Handle, "explorer", null);
+            }
+            catch (DllNotFoundException)
+            {
+            }
         }
 
         public ContextMenuStrip GetContextMenuStrip()

@@ -27,6 +27,17 @@ namespace talteNor.Tests
         }
 
         [Test]
+        public void EditableList_LoadsTheSavedColumnLayoutFromTheDatabase()
+        {
+            using (var lv = new cylatroListView())
+            {
+                lv.setListViewHeader(new List<cylatroListViewHeader> { new cylatroListViewHeader(1, 0, "Name", "cName") }, 3);
+
+                SagtKeineVerbindung(() => lv.generateEnabledHeaders());
+            }
+        }
+
+        [Test]
         public void ColumnEditor_LoadsTheUsersFromTheDatabase()
         {
             var lHeader = new List<cylatroListViewExHeader> { new cylatroListViewExHeader(1, 0, "Name", "cName") };
