@@ -16,6 +16,15 @@ namespace prireTec
         /// <summary>Schlüssel des angemeldeten Benutzers.</summary>
         public static int kAngemeldeterBenutzer;
 
+        /// <summary>Meldet, dass eine Verbindung zur Datenbank nicht (mehr) zustande kam.</summary>
+        public static event EventHandler ConnectionLost;
+
+        /// <summary>Name der angemeldeten Datenbank; leer, wenn nur der Server angemeldet ist.</summary>
+        public static string Datenbank
+        {
+            get { return string.IsNullOrEmpty(conString) ? "" : new SqlConnectionStringBuilder(conString).InitialCatalog; }
+        }
+
         /// <summary>Baut die Verbindungszeichenfolge aus Server, Datenbank, Benutzer und Passwort.</summary>
         public static string baueConString(string cServer, string cDatenbank, string cBenutzer, string cPasswort)
         {
@@ -27,7 +36,55 @@ namespace prireTec
                 Password = cPasswort,
                 TrustServerCertificate = true
             };
-            return oBuilder.ConnectionString;
+            conString = oBuilder.ConnectionString;
+            return conString;
+        }
+
+        /// <summary>Wie <see cref="baueConString(string, string, string, string)"/>; nReserviert geben alle Aufrufer als 0 mit, es wirkt nicht.</summary>
+        public static string baueConString(string cServer, string cDatenbank, string cBenutzer, string cPasswort, int nReserviert)
+        {
+            return baueConString(cServer, cDatenbank, cBenutzer, cPasswort);
+        }
+
+        /// <summary>Richtet die Verbindung zur Datenbank ein und merkt sich den angemeldeten Benutzer.</summary>
+        public static void SetupConnection(string cServer, string cDatenbank, string cBenutzer, string cPasswort, int kBenutzer = 0)
+        {
+            baueConString(cServer, cDatenbank, cBenutzer, cPasswort);
+            kAngemeldeterBenutzer = kBenutzer;
+        }
+
+        /// <summary>Wie <see cref="SetupConnection(string, string, string, string, int)"/>; nReserviert geben alle Aufrufer als 0 mit, es wirkt nicht.</summary>
+        public static void SetupConnection(string cServer, string cDatenbank, string cBenutzer, string cPasswort, int kBenutzer, int nReserviert)
+        {
+            SetupConnection(cServer, cDatenbank, cBenutzer, cPasswort, kBenutzer);
+        }
+
+        /// <summary>Richtet eine Verbindung nur zum Server ein (ohne Datenbank, z. B. für <see cref="Maintenance.DBServer"/>).</summary>
+        public static void SetupConnection(string cServer, string cBenutzer, string cPasswort, int kBenutzer = 0)
+        {
+            SetupConnection(cServer, "", cBenutzer, cPasswort, kBenutzer);
+        }
+
+        /// <summary>Öffnet eine Verbindung zur eingerichteten Datenbank und schließt sie wieder; wirft, wenn das nicht geht.</summary>
+        public static void TestConnection()
+        {
+            using (SqlConnection oConnection = ConnectionFactory())
+            {
+                Open(oConnection);
+            }
+        }
+
+        private static void Open(SqlConnection oConnection)
+        {
+            try
+            {
+                oConnection.Open();
+            }
+            catch (SqlException)
+            {
+                ConnectionLost?.Invoke(null, EventArgs.Empty);
+                throw;
+            }
         }
 
         /// <summary>Neue, noch geschlossene Verbindung zur angemeldeten Datenbank.</summary>
@@ -65,6 +122,7 @@ namespace prireTec
             using (var oAdapter = new SqlDataAdapter(oCommand))
             {
                 var oTable = new DataTable();
+                Open(oConnection);
                 oAdapter.Fill(oTable);
                 return oTable;
             }
@@ -83,7 +141,7 @@ namespace prireTec
             using (SqlConnection oConnection = ConnectionFactory())
             using (SqlCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
             {
-                oConnection.Open();
+                Open(oConnection);
                 object oWert = oCommand.ExecuteScalar();
                 return oWert == null || oWert == DBNull.Value ? "" : Convert.ToString(oWert);
             }
@@ -95,7 +153,7 @@ namespace prireTec
             using (SqlConnection oConnection = ConnectionFactory())
             using (SqlCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
             {
-                oConnection.Open();
+                Open(oConnection);
                 return oCommand.ExecuteNonQuery();
             }
         }
@@ -104,6 +162,31 @@ namespace prireTec
         public static int executeNonQuery(string cSQL, params pelriTix[] aParameter)
         {
             return executeCommandSQL(cSQL, aParameter);
+        }
+
+        /// <summary>Führt einen fertigen Befehl (Text, Art und Parameter) auf der angemeldeten Datenbank aus.</summary>
+        public static int executeNonQuery(System.Data.SqlClient.SqlCommand oBefehl)
+        {
+            using (SqlConnection oConnection = ConnectionFactory())
+            using (var oCommand = new SqlCommand(oBefehl.CommandText, oConnection) { CommandType = oBefehl.CommandType, CommandTimeout = oBefehl.CommandTimeout })
+            {
+                foreach (System.Data.SqlClient.SqlParameter oParameter in oBefehl.Parameters)
+                    oCommand.Parameters.AddWithValue(oParameter.ParameterName, oParameter.Value ?? DBNull.Value);
+                Open(oConnection);
+                return oCommand.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Führt einen Befehl ohne Zeitlimit aus (Umbauten, Prozeduren über viele Daten).</summary>
+        public static int executeLongRunningCommandSQL(string cSQL, params pelriTix[] aParameter)
+        {
+            using (SqlConnection oConnection = ConnectionFactory())
+            using (SqlCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
+            {
+                oCommand.CommandTimeout = 0;
+                Open(oConnection);
+                return oCommand.ExecuteNonQuery();
+            }
         }
 
         /// <summary>Liest alle Zeilen einer Abfrage als Objekte des angegebenen Typs (ein <see cref="DBObjekt"/>).</summary>

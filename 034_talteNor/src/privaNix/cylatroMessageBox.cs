@@ -12,5 +12,11 @@ namespace privaNix
         {
             return MessageBox.Show(cText, cTitel, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
+
+        /// <summary>Zeigt eine Meldung mit den angegebenen Schaltflächen und gibt die gewählte zurück.</summary>
+        public static DialogResult Show(string cText, MessageBoxButtons eButtons = MessageBoxButtons.OK, MessageBoxIcon eIcon = MessageBoxIcon.None, MessageBoxDefaultButton eDefaultButton = MessageBoxDefaultButton.Button1)
+        {
+            return MessageBox.Show(cText, Application.ProductName, eButtons, eIcon, eDefaultButton);
+        }
     }
 }

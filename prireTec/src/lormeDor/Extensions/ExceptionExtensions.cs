@@ -1,0 +1,24 @@
+using System;
+using System.Text;
+
+namespace lormeDor.Extensions
+{
+    public static class ExceptionExtensions
+    {
+        /// <summary>
+        /// Typ, Meldung und Aufrufliste des Fehlers und jedes inneren Fehlers, für das Protokoll.
+        /// </summary>
+        public static string ToDebugString(this Exception exception)
+        {
+            var oText = new StringBuilder();
+            for (Exception oFehler = exception; oFehler != null; oFehler = oFehler.InnerException)
+            {
+                if (oText.Length > 0)
+                    oText.AppendLine("--- innerer Fehler ---");
+                oText.AppendLine(oFehler.GetType().FullName + ": " + oFehler.Message);
+                oText.AppendLine(oFehler.StackTrace);
+            }
+            return oText.ToString();
+        }
+    }
+}
