@@ -15,7 +15,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 // The connection must be set up before any repository or controller is created,
                 // because they read from the database this call configures. The trailing 0 is
                 // passed unchanged by every entry point.
@@ -40,7 +40,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 melveFen.Forms.Mahnwesen.Mahnhistorie.MahnhistorieControler.Run(kRechnung);
 			}
@@ -56,7 +56,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 melveFen.Forms.Buchhaltung.Versandliste.VersandListeController.Run();
 			}
@@ -75,7 +75,7 @@ namespace QuadeDor
 			int num;
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
 				List<int> nums = new List<int>();
 				// Entries that do not parse as integers are skipped silently, so "12;;x;7" yields
@@ -104,7 +104,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 melveFen.Classes.CppConnector.CppConnector.Instance.XSellinggruppenverwaltung();
 			}
@@ -120,7 +120,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 melveFen.Classes.CppConnector.CppConnector.Instance.EbayMarktplatzSprachverwaltung();
 			}
@@ -140,7 +140,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 // Reading Handle hands the window to the host, which then owns its display.
                 hWnd = melveFen.Classes.CppConnector.CppConnector.Instance.Verkaufsverwaltung.Handle;
@@ -157,7 +157,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 // Without the statistics right, the user sees a message and the method returns 0,
                 // the same code as success. hWnd is left unchanged, so the host has to check it to
@@ -184,7 +184,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 hWnd = melveFen.Classes.CppConnector.CppConnector.Instance.Lagerverwaltung.Handle;
 			}
@@ -200,7 +200,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 melveFen.Classes.Retouren.Einstellungen.RetoureRueckgabegrundController.Run();
 			}
@@ -216,7 +216,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 melveFen.Classes.Retouren.Einstellungen.RetoureStatusController.Run();
 			}
@@ -232,7 +232,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 melveFen.Classes.Retouren.Einstellungen.ArtikelZustandController.Run();
 			}
@@ -248,7 +248,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 melveFen.Classes.CppConnector.CppConnector.Instance.Warengruppenverwaltung();
 			}
@@ -264,7 +264,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 melveFen.Classes.Versand.Rueckhaltegruende.RueckhaltegrundController.Run();
 			}
@@ -282,7 +282,7 @@ namespace QuadeDor
 			int num = 0;
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 melveFen.Classes.CppConnector.CppConnector.Instance.ZahlungSetzenDialog(kBestellung);
 			}
@@ -298,7 +298,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 // This passes the handle of the marketplace controller shared through the
                 // connector instance. The Focus entry point below refreshes that same instance.
@@ -320,7 +320,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 melveFen.Classes.CppConnector.CppConnector.Instance.MarktplatzVerwaltungController.RefreshView();
 			}
@@ -336,7 +336,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 melveFen.ControllerClasses.Ebay.ActivatePicturesForEbayUserController.Run(kEbayUser);
 			}
@@ -352,7 +352,7 @@ namespace QuadeDor
 		{
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
 				VerfuegbarkeitsanfragenController.Run();
 			}
@@ -369,7 +369,7 @@ namespace QuadeDor
 			canStart = 0;
 			try
 			{
-				this.DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
+				DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 prireTec.DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
                 // canStart is passed by ref so the connector can report whether a sync may start.
                 // Its value is only meaningful when 0 is returned.

@@ -27,7 +27,7 @@ namespace QuadeDor
     /// arguments before it does any work. Errors are caught, shown through cylatroErrorHandler and
     /// reported as return value 1. Nothing is thrown back across the boundary to the host.
     /// </summary>
-    public class CQuadeDor : IQuadeDor
+    public partial class CQuadeDor : IQuadeDor
     {
         public int CYLATRO_AmazonAbgleich(string SRV, string DBN, string DBU, string DBP, int nBestellungenUebernehmen, int kBenutzer, int nRetourGutschriftenErstellen)
         {

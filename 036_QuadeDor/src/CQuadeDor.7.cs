@@ -342,7 +342,7 @@ namespace QuadeDor
         }
 
         public int CYLATRO_EbayVorlageAngebotErstellenBearbeiten(string SRV, string DBN, string DBU, string DBP,
-            int kBenutzer, int kItem, int kArtikel, int kCategory, int kEbayUser, int nTyp, int nAktion)
+            int kBenutzer, int kArtikel, int kItem, int kCategory, int kEbayUser, int nTyp, int nAktion)
         {
             try
             {

@@ -65,7 +65,7 @@ namespace QuadeDor
         /// The password parameter here is named DBP0, not DBP. Named-argument callers must use that
         /// exact spelling.
         /// </summary>
-        int CYLATRO_KonfigGroup(string SRV, string DBN, string DBU, string DBP0, int kArtikel, int kKonfiggruppe, int kBenutzer);
+        int CYLATRO_KonfigGroup(string SRV, string DBN, string DBU, string DBP, int kArtikel, int kKonfiggruppe, int kBenutzer);
         int CYLATRO_KonfigGroupsToShop(string SRV, string DBN, string DBU, string DBP, int kShop, int kBenutzer);
         int CYLATRO_KonfigItemList(string SRV, string DBN, string DBU, string DBP, int kKonfiggruppe, int kBenutzer);
         int CYLATRO_ImageConverter(string SRV, string DBN, string DBU, string DBP, int kBenutzer);
@@ -148,7 +148,7 @@ namespace QuadeDor
         /// Has no out quantity, unlike the matching decrease call above. Only the int result
         /// reports the outcome.
         /// </summary>
-        int CYLATRO_WarenLagerBestandErhoehen(string SRV, string DBN, string DBU, string DBP, int kBenutzer, int kArtikel, double dAnzahl, int kWarenLagerPlatz, int kPlattform);
+        int CYLATRO_WarenLagerBestandErhoehen(string SRV, string DBN, string DBU, string DBP, int kBenutzer, int kArtikel, double dAnzahl, int kWarenLager, int kPlattform);
         int CYLATRO_ArtikelHistory(string SRV, string DBN, string DBU, string DBP, int kBenutzer, int kArtikel);
         int CYLATRO_WarenLagerEingangHistory(string SRV, string DBN, string DBU, string DBP, int kBenutzer);
         int CYLATRO_NachrichtVerschicken(string SRV, string DBN, string DBU, string DBP, int kBenutzer, string cData);
@@ -187,7 +187,7 @@ namespace QuadeDor
         int CYLATRO_WarenlagerFuerNeuenTorsatorn(string SRV, string DBN, string DBU, string DBP, int kBenutzer);
         int CYLATRO_ArtikelInStuecklisten(string SRV, string DBN, string DBU, string DBP, int kBenutzer, long kArtikel);
         int CYLATRO_VERSIONPRUEFEN();
-        int CYLATRO_ArtikelKontoDrucken(string SRV, string DBN, string DBU, string DBP, int kBenutzer, string cArtikel);
+        int CYLATRO_ArtikelKontoDrucken(string SRV, string DBN, string DBU, string DBP, int kBenutzer, string cKArtikel);
         int CYLATRO_LaenderVerwaltung(string SRV, string DBN, string DBU, string DBP, int kBenutzer);
         int CYLATRO_BestellLieferInfos(string SRV, string DBN, string DBU, string DBP, int kBenutzer, int kBestellung);
         /// <summary>
@@ -227,7 +227,7 @@ namespace QuadeDor
         /// <summary>
         /// The window handle is passed as a plain int by value here.
         /// </summary>
-        int CYLATRO_SQLUpdater(string SRV, string DBN, string DBU, string DBP, int kBenutzer, int hWnd);
+        int CYLATRO_SQLUpdater(string SRV, string DBN, string DBU, string DBP, int kBenutzer, int nFormHandle);
         int CYLATRO_VersandkonfigurationUebersicht(string SRV, string DBN, string DBU, string DBP, int kBenutzer);
         int CYLATRO_VersanddatenImportVorlagenVerwaltung(string SRV, string DBN, string DBU, string DBP, int kBenutzer);
         int CYLATRO_VersanddatenExportVorlagenVerwaltung(string SRV, string DBN, string DBU, string DBP, int kBenutzer);
@@ -405,7 +405,7 @@ namespace QuadeDor
         /// kBestellpos. nType and nDropshipping are bytes, so values above 255 cannot be passed.
         /// </summary>
         int CYLATRO_BestellposAnlegen(string SRV, string DBN, string DBU, string DBP, int kBenutzer, int kArtikel, int kBestellung, double fVKPreis, double fMwSt, double nAnzahl, double fRabatt, string cstring, double fVKNetto, string cArtNr, byte nType, string cHinweis, int nHatUpload, string cUnique, int kKonfigitem, byte nDropshipping, double fEkNetto, string cOrderItemId, string cItemId, string cTransactionID, int kAmazonBestellungPos, int nSort, int kBestellStueckliste, ref int kBestellpos);
-        int CYLATRO_BestellPosLoeschen(string SRV, string DBN, string DBU, string DBP, int kBenutzer, int kBestellpos, int kGutschriftStueckliste);
+        int CYLATRO_BestellPosLoeschen(string SRV, string DBN, string DBU, string DBP, int kBenutzer, int kBestellpos, int kBestellStueckliste);
         int CYLATRO_ShopAuftragLoeschen(string SRV, string DBN, string DBU, string DBP, int kBenutzer, int kInetbestellung, int kShop);
         /// <summary>
         /// Mirrors the create call but adds kBestellpos first and cstringStandard last. It has no

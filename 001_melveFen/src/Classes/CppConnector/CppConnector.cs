@@ -1,0 +1,674 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Data.SqlClient;
+using Microsoft.Win32;
+using melveFen.Forms;
+using melveFen.WawiKern;
+using prireTec;
+
+namespace melveFen.Classes.CppConnector;
+
+/// <summary>
+/// The managed side of the native main program: holds its main window as owner of every dialog, hands out the
+/// main areas that it embeds, and does the order, credit and eBay transaction writes that it asks for.
+/// What only asks the main program to open one of its own windows opens a plain window titled with its name
+/// (stand-in: the native main program is not part of this build).
+/// </summary>
+public class CppConnector
+{
+    private static readonly Lazy<CppConnector> _instance = new Lazy<CppConnector>(() => new CppConnector());
+
+    private IWin32Window _mainWindow;
+    private System.Windows.Forms.Timer _watchdog;
+    private bool _abgleichGestoppt;
+
+    private IVerwaltung _verkaufsverwaltung;
+    private IVerwaltung _versandverwaltung;
+    private IVerwaltung _zahlungsabgleich;
+    private IVerwaltung _lagerverwaltung;
+    private IVerwaltung _retourenverwaltung;
+    private IVerwaltung _statistik;
+    private IVerwaltung _marktplatzVerwaltungController;
+
+    private CppConnector()
+    {
+    }
+
+    public static CppConnector Instance => _instance.Value;
+
+    /// <summary>
+    /// The main program's window, owner of the dialogs; before the main program has handed it over, the last
+    /// open form.
+    /// </summary>
+    public IWin32Window MainWindow => _mainWindow ?? Application.OpenForms.Cast<Form>().LastOrDefault();
+
+    /// <summary>Takes over the main program's window handle (CYLATRO_TestDLL's core start).</summary>
+    public void SetMainWindowHandle(int nMainFormHandle)
+    {
+        _mainWindow = new CppWindow(new IntPtr(nMainFormHandle));
+    }
+
+    public IVerwaltung Verkaufsverwaltung => Bereich(ref _verkaufsverwaltung, "melveFen.Forms.Verkaufsverwaltung.VerkaufsverwaltungController");
+
+    public IVerwaltung Versandverwaltung => Bereich(ref _versandverwaltung, "melveFen.Forms.Versandverwaltung.Versandverwaltung");
+
+    public IVerwaltung Zahlungsabgleich => Bereich(ref _zahlungsabgleich, "melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.ZahlungsverwaltungController");
+
+    public IVerwaltung Lagerverwaltung => Bereich(ref _lagerverwaltung, "melveFen.Forms.Umlagerung.Controller.LagerverwaltungController");
+
+    public IVerwaltung Retourenverwaltung => Bereich(ref _retourenverwaltung, "melveFen.Forms.Retouren.RetourenVerwaltung.Retourenverwaltung");
+
+    public IVerwaltung Statistik => Bereich(ref _statistik, "melveFen.Forms.Statistik.StatistikController");
+
+    public IVerwaltung MarktplatzVerwaltungController => Bereich(ref _marktplatzVerwaltungController, "melveFen.ControllerClasses.MarktplatzVerwaltungController");
+
+    /// <summary>
+    /// Creates an area on first use and keeps it. The areas are found by name, as they come into the build one
+    /// by one; an area that is not in the build yet is reported.
+    /// </summary>
+    private static IVerwaltung Bereich(ref IVerwaltung oBereich, string cTyp)
+    {
+        if (oBereich == null)
+        {
+            Type tBereich = typeof(CppConnector).Assembly.GetType(cTyp);
+            if (tBereich == null || !typeof(IVerwaltung).IsAssignableFrom(tBereich))
+            {
+                throw new CppException(cTyp + " ist nicht im Build.");
+            }
+            oBereich = (IVerwaltung)Activator.CreateInstance(tBereich);
+        }
+        return oBereich;
+    }
+
+    public void WawiActivationChanged(int nState)
+    {
+        // Only the inactive state (0) concerns the new shell, which is not part of this build.
+    }
+
+    public void ArtikelVerwaltungV2(ref IntPtr hWnd)
+    {
+        if (WawiCoreConnector.IsAvailable)
+        {
+            hWnd = WawiCoreConnector.GetWawiCoreWindowHandle();
+        }
+    }
+
+    public void MarktplatzVerwaltung(ref IntPtr hWnd)
+    {
+        hWnd = MarktplatzVerwaltungController.Handle;
+    }
+
+    public void RefreshEbayMarktplatz()
+    {
+        _marktplatzVerwaltungController?.RefreshView();
+    }
+
+    /// <summary>
+    /// .NET Framework 4.8 or later (its release number in the registry is at least 528040).
+    /// </summary>
+    public bool CheckNetVersion()
+    {
+        using (RegistryKey oKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v4\Full"))
+        {
+            return oKey?.GetValue("Release") is int nRelease && nRelease >= 528040;
+        }
+    }
+
+    /// <summary>
+    /// Starts or stops the eBay, Amazon or shop synchronisation; canStart is 1 when a start may go ahead.
+    /// A stop makes <see cref="AbgleichSollWeiterlaufen"/> answer false until the next start.
+    /// </summary>
+    public void StartStopEbayAmazonShopSync(int ebayAmazonShop, int startStop, string info, ref int canStart)
+    {
+        _abgleichGestoppt = startStop == 0;
+        canStart = _abgleichGestoppt ? 0 : 1;
+    }
+
+    /// <summary>Whether a running synchronisation should go on (no stop was asked for).</summary>
+    public bool AbgleichSollWeiterlaufen()
+    {
+        return !_abgleichGestoppt;
+    }
+
+    /// <summary>Arms the watchdog with its interval in seconds.</summary>
+    public void WatchdogInit(int sekunden)
+    {
+        _watchdog?.Dispose();
+        _watchdog = new System.Windows.Forms.Timer { Interval = Math.Max(1, sekunden) * 1000 };
+        _watchdog.Tick += (sender, args) => WorkerUtils.CheckForHangingWorker();
+    }
+
+    public void WatchdogStart()
+    {
+        _watchdog?.Start();
+    }
+
+    public void WatchdogStop()
+    {
+        _watchdog?.Stop();
+    }
+
+    /// <summary>The password of the server's sa login, as the database tool keeps it for the current user.</summary>
+    public string ReadSAFromRegistry()
+    {
+        using (RegistryKey oKey = Registry.CurrentUser.OpenSubKey(@"Software\CYLATRO\Datenbankverwaltung"))
+        {
+            return oKey?.GetValue("SA") as string ?? string.Empty;
+        }
+    }
+
+    public void ShowError(string cMessage)
+    {
+        MessageBox.Show(MainWindow, cMessage, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+    }
+
+    public bool DoUpdate(int nFormHandle) => HauptprogrammFenster(nameof(DoUpdate)) == DialogResult.OK;
+
+    public void XSellinggruppenverwaltung() => HauptprogrammFenster(nameof(XSellinggruppenverwaltung));
+
+    public void EbayMarktplatzSprachverwaltung() => HauptprogrammFenster(nameof(EbayMarktplatzSprachverwaltung));
+
+    public void Warengruppenverwaltung() => HauptprogrammFenster(nameof(Warengruppenverwaltung));
+
+    public void ZahlungSetzenDialog(int kBestellung) => HauptprogrammFenster(nameof(ZahlungSetzenDialog));
+
+    public void OpenLieferschein(string kBestellung) => HauptprogrammFenster(nameof(OpenLieferschein));
+
+    public void ZahlungsabgleichZahlungsanbieterShow() => HauptprogrammFenster(nameof(ZahlungsabgleichZahlungsanbieterShow));
+
+    public void StartInventur() => HauptprogrammFenster(nameof(StartInventur));
+
+    public void XMLImportvorlagenVerwaltung() => HauptprogrammFenster(nameof(XMLImportvorlagenVerwaltung));
+
+    public void XMLImport() => HauptprogrammFenster(nameof(XMLImport));
+
+    public void SteuerverwaltungShow() => HauptprogrammFenster(nameof(SteuerverwaltungShow));
+
+    public void SteuerklassenverwaltungShow() => HauptprogrammFenster(nameof(SteuerklassenverwaltungShow));
+
+    public void SteuerschluesselverwaltungShow() => HauptprogrammFenster(nameof(SteuerschluesselverwaltungShow));
+
+    public void EbayLeecher() => HauptprogrammFenster(nameof(EbayLeecher));
+
+    public void EbayGetCategorySpecifics(int kEbayUser, int CategoryId) => EbayDienst(nameof(EbayGetCategorySpecifics));
+
+    public void EbayKategorienSetzen(string cEbayItemPks, int siteId, int nLaufend) => EbayDienst(nameof(EbayKategorienSetzen));
+
+    public void EbayVorlageAngebotErstellenBearbeiten(int kItem, int kArtikel, int kCategory, int kEbayUser, int nTyp, int nAktion) => HauptprogrammFenster(nameof(EbayVorlageAngebotErstellenBearbeiten));
+
+    public void EbayXxMetadatenUpdate() => EbayDienst(nameof(EbayXxMetadatenUpdate));
+
+    public void EbaySellerProfilesUpdate() => EbayDienst(nameof(EbaySellerProfilesUpdate));
+
+    public void EbayShippingDiscountProfilesUpdate() => EbayDienst(nameof(EbayShippingDiscountProfilesUpdate));
+
+    public int EbayErstelleAuftragAusCheckout(int kEbayCheckout)
+    {
+        EbayDienst(nameof(EbayErstelleAuftragAusCheckout));
+        return 0;
+    }
+
+    public void CopyEbayItem(int kItemOld, int kArtikelNew) => EbayDienst(nameof(CopyEbayItem));
+
+    public void EbayDesignVorlagenSync() => EbayDienst(nameof(EbayDesignVorlagenSync));
+
+    public void EbayBilderSync() => EbayDienst(nameof(EbayBilderSync));
+
+    public string EbayRenderAngebot(int kEbay_item)
+    {
+        EbayDienst(nameof(EbayRenderAngebot));
+        return string.Empty;
+    }
+
+    /// <summary>Stand-in: opens a plain window titled with the name of the main program's window.</summary>
+    private DialogResult HauptprogrammFenster(string cName)
+    {
+        using (var oFenster = new Form { Text = cName })
+        {
+            return oFenster.ShowDialog(MainWindow);
+        }
+    }
+
+    /// <summary>The eBay service that these calls need cannot be reached from this build.</summary>
+    private static void EbayDienst(string cName)
+    {
+        throw new CppException(cName + ": der eBay-Dienst ist nicht erreichbar.");
+    }
+
+    /// <summary>Legt eine Zeile von dbo.tbestellpos an.</summary>
+    public void BestellPosAnlegen(int kArtikel, int kBestellung, decimal fVKPreis, decimal fMwSt, decimal nAnzahl, decimal fRabatt, string cstring, decimal fVKNetto, string cArtNr, byte nType, string cHinweis, int nHatUpload, string cUnique, int kKonfigitem, byte nDropshipping, decimal fEkNetto, string cOrderItemId, string cItemId, string cTransactionID, int kAmazonBestellungPos, int nSort, int kBestellStueckliste, ref int kBestellpos, bool istWorker)
+    {
+        var aWerte = new[]
+        {
+            new pelriTix("tArtikel_kArtikel", kArtikel),
+            new pelriTix("tBestellung_kBestellung", kBestellung),
+            new pelriTix("fVKPreis", fVKPreis),
+            new pelriTix("fMwSt", fMwSt),
+            new pelriTix("nAnzahl", nAnzahl),
+            new pelriTix("fRabatt", fRabatt),
+            new pelriTix("cString", cstring),
+            new pelriTix("fVKNetto", fVKNetto),
+            new pelriTix("cArtNr", cArtNr),
+            new pelriTix("nType", nType),
+            new pelriTix("cHinweis", cHinweis),
+            new pelriTix("nHatUpload", nHatUpload),
+            new pelriTix("cUnique", cUnique),
+            new pelriTix("kKonfigitem", kKonfigitem),
+            new pelriTix("nDropshipping", nDropshipping),
+            new pelriTix("fEkNetto", fEkNetto),
+            new pelriTix("cOrderItemId", cOrderItemId),
+            new pelriTix("cItemId", cItemId),
+            new pelriTix("cTransactionID", cTransactionID),
+            new pelriTix("kAmazonBestellungPos", kAmazonBestellungPos),
+            new pelriTix("nSort", nSort),
+            new pelriTix("kBestellStueckliste", kBestellStueckliste),
+        };
+        kBestellpos = Einfuegen("dbo.tbestellpos", "kBestellPos", aWerte);
+    }
+
+    /// <summary>Ändert eine Zeile von dbo.tbestellpos anhand ihres Schlüssels.</summary>
+    public void BestellPosAendern(int kBestellpos, int kArtikel, int kBestellung, decimal fVKPreis, decimal fMwSt, decimal nAnzahl, decimal fRabatt, string cstring, decimal fVKNetto, string cArtNr, byte nType, string cHinweis, int nHatUpload, string cUnique, int kKonfigitem, byte nDropshipping, decimal fEkNetto, string cOrderItemId, string cItemId, string cTransactionID, int kAmazonBestellungPos, int nSort, int kBestellStueckliste, string cstringStandard)
+    {
+        var aWerte = new[]
+        {
+            new pelriTix("tArtikel_kArtikel", kArtikel),
+            new pelriTix("tBestellung_kBestellung", kBestellung),
+            new pelriTix("fVKPreis", fVKPreis),
+            new pelriTix("fMwSt", fMwSt),
+            new pelriTix("nAnzahl", nAnzahl),
+            new pelriTix("fRabatt", fRabatt),
+            new pelriTix("cString", cstring),
+            new pelriTix("fVKNetto", fVKNetto),
+            new pelriTix("cArtNr", cArtNr),
+            new pelriTix("nType", nType),
+            new pelriTix("cHinweis", cHinweis),
+            new pelriTix("nHatUpload", nHatUpload),
+            new pelriTix("cUnique", cUnique),
+            new pelriTix("kKonfigitem", kKonfigitem),
+            new pelriTix("nDropshipping", nDropshipping),
+            new pelriTix("fEkNetto", fEkNetto),
+            new pelriTix("cOrderItemId", cOrderItemId),
+            new pelriTix("cItemId", cItemId),
+            new pelriTix("cTransactionID", cTransactionID),
+            new pelriTix("kAmazonBestellungPos", kAmazonBestellungPos),
+            new pelriTix("nSort", nSort),
+            new pelriTix("kBestellStueckliste", kBestellStueckliste),
+            new pelriTix("cstringStandard", cstringStandard),
+        };
+        Aendern("dbo.tbestellpos", "kBestellPos", kBestellpos, aWerte);
+    }
+
+    /// <summary>Legt eine Zeile von dbo.tBestellung an.</summary>
+    public void BestellungAnlegen(int kRechnung, DateTime dErstellt, int kBestellBenutzer, int kAdresse, int kText, int kKunde, string cBestellNr, string cType, string cAnmerkung, int nZahlungsziel, int kVersandArt, double fVersandBruttoPreis, double fRabatt, int kInetBestellung, string cVersandInfo, string cIdentCode, string cBeschreibung, string cInet, DateTime dLieferdatum, int kBestellHinweis, string cErloeskonto, string cWaehrung, double fFaktor, int kShop, int kFirma, int kLogistik, int nPlatform, int kSprache, double fGutschein, string cInetBestellnr, int kZahlungsArt, int kLieferAdresse, int kRechnungsAdresse, int nIGL, int nUStFrei, string cStatus, string cUserName, string cVerwendungszweck, double fSkonto, int kColor, int nStorno, string cModulID, int nZahlungsTyp, int nHatUpload, double fZusatzGewicht, int nKomplettAusgeliefert, int kSplitBestellung, int nGesperrt, string cPUIZahlungsdaten, int nPrio, string cVersandlandIso, string cUstId, ref int kBestellung)
+    {
+        var aWerte = new[]
+        {
+            new pelriTix("kRechnung", kRechnung),
+            new pelriTix("dErstellt", dErstellt),
+            new pelriTix("kBestellBenutzer", kBestellBenutzer),
+            new pelriTix("kAdresse", kAdresse),
+            new pelriTix("kText", kText),
+            new pelriTix("kKunde", kKunde),
+            new pelriTix("cBestellNr", cBestellNr),
+            new pelriTix("cType", cType),
+            new pelriTix("cAnmerkung", cAnmerkung),
+            new pelriTix("nZahlungsziel", nZahlungsziel),
+            new pelriTix("kVersandArt", kVersandArt),
+            new pelriTix("fVersandBruttoPreis", fVersandBruttoPreis),
+            new pelriTix("fRabatt", fRabatt),
+            new pelriTix("kInetBestellung", kInetBestellung),
+            new pelriTix("cVersandInfo", cVersandInfo),
+            new pelriTix("cIdentCode", cIdentCode),
+            new pelriTix("cBeschreibung", cBeschreibung),
+            new pelriTix("cInet", cInet),
+            new pelriTix("dLieferdatum", dLieferdatum),
+            new pelriTix("kBestellHinweis", kBestellHinweis),
+            new pelriTix("cErloeskonto", cErloeskonto),
+            new pelriTix("cWaehrung", cWaehrung),
+            new pelriTix("fFaktor", fFaktor),
+            new pelriTix("kShop", kShop),
+            new pelriTix("kFirma", kFirma),
+            new pelriTix("kLogistik", kLogistik),
+            new pelriTix("nPlatform", nPlatform),
+            new pelriTix("kSprache", kSprache),
+            new pelriTix("fGutschein", fGutschein),
+            new pelriTix("cInetBestellnr", cInetBestellnr),
+            new pelriTix("kZahlungsArt", kZahlungsArt),
+            new pelriTix("kLieferAdresse", kLieferAdresse),
+            new pelriTix("kRechnungsAdresse", kRechnungsAdresse),
+            new pelriTix("nIGL", nIGL),
+            new pelriTix("nUStFrei", nUStFrei),
+            new pelriTix("cStatus", cStatus),
+            new pelriTix("cUserName", cUserName),
+            new pelriTix("cVerwendungszweck", cVerwendungszweck),
+            new pelriTix("fSkonto", fSkonto),
+            new pelriTix("kColor", kColor),
+            new pelriTix("nStorno", nStorno),
+            new pelriTix("cModulID", cModulID),
+            new pelriTix("nZahlungsTyp", nZahlungsTyp),
+            new pelriTix("nHatUpload", nHatUpload),
+            new pelriTix("fZusatzGewicht", fZusatzGewicht),
+            new pelriTix("nKomplettAusgeliefert", nKomplettAusgeliefert),
+            new pelriTix("kSplitBestellung", kSplitBestellung),
+            new pelriTix("nGesperrt", nGesperrt),
+            new pelriTix("cPUIZahlungsdaten", cPUIZahlungsdaten),
+            new pelriTix("nPrio", nPrio),
+            new pelriTix("cVersandlandIso", cVersandlandIso),
+            new pelriTix("cUstId", cUstId),
+        };
+        kBestellung = Einfuegen("dbo.tBestellung", "kBestellung", aWerte);
+    }
+
+    /// <summary>Ändert eine Zeile von dbo.tBestellung anhand ihres Schlüssels.</summary>
+    public void BestellungAendern(int kBestellung, int kRechnung, DateTime dErstellt, int kBestellBenutzer, int kAdresse, int kText, int kKunde, string cBestellNr, string cType, string cAnmerkung, int nZahlungsziel, int kVersandArt, double fVersandBruttoPreis, double fRabatt, int kInetBestellung, string cVersandInfo, string cIdentCode, string cBeschreibung, string cInet, DateTime dLieferdatum, int kBestellHinweis, string cErloeskonto, string cWaehrung, double fFaktor, int kShop, int kFirma, int kLogistik, int nPlatform, int kSprache, double fGutschein, string cInetBestellnr, int kZahlungsArt, int kLieferAdresse, int kRechnungsAdresse, int nIGL, int nUStFrei, string cStatus, string cUserName, string cVerwendungszweck, double fSkonto, int kColor, int nStorno, string cModulID, int nZahlungsTyp, int nHatUpload, double fZusatzGewicht, int nKomplettAusgeliefert, string cPUIZahlungsdaten, string cVersandlandIso, string cUstId)
+    {
+        var aWerte = new[]
+        {
+            new pelriTix("kRechnung", kRechnung),
+            new pelriTix("dErstellt", dErstellt),
+            new pelriTix("kBestellBenutzer", kBestellBenutzer),
+            new pelriTix("kAdresse", kAdresse),
+            new pelriTix("kText", kText),
+            new pelriTix("kKunde", kKunde),
+            new pelriTix("cBestellNr", cBestellNr),
+            new pelriTix("cType", cType),
+            new pelriTix("cAnmerkung", cAnmerkung),
+            new pelriTix("nZahlungsziel", nZahlungsziel),
+            new pelriTix("kVersandArt", kVersandArt),
+            new pelriTix("fVersandBruttoPreis", fVersandBruttoPreis),
+            new pelriTix("fRabatt", fRabatt),
+            new pelriTix("kInetBestellung", kInetBestellung),
+            new pelriTix("cVersandInfo", cVersandInfo),
+            new pelriTix("cIdentCode", cIdentCode),
+            new pelriTix("cBeschreibung", cBeschreibung),
+            new pelriTix("cInet", cInet),
+            new pelriTix("dLieferdatum", dLieferdatum),
+            new pelriTix("kBestellHinweis", kBestellHinweis),
+            new pelriTix("cErloeskonto", cErloeskonto),
+            new pelriTix("cWaehrung", cWaehrung),
+            new pelriTix("fFaktor", fFaktor),
+            new pelriTix("kShop", kShop),
+            new pelriTix("kFirma", kFirma),
+            new pelriTix("kLogistik", kLogistik),
+            new pelriTix("nPlatform", nPlatform),
+            new pelriTix("kSprache", kSprache),
+            new pelriTix("fGutschein", fGutschein),
+            new pelriTix("cInetBestellnr", cInetBestellnr),
+            new pelriTix("kZahlungsArt", kZahlungsArt),
+            new pelriTix("kLieferAdresse", kLieferAdresse),
+            new pelriTix("kRechnungsAdresse", kRechnungsAdresse),
+            new pelriTix("nIGL", nIGL),
+            new pelriTix("nUStFrei", nUStFrei),
+            new pelriTix("cStatus", cStatus),
+            new pelriTix("cUserName", cUserName),
+            new pelriTix("cVerwendungszweck", cVerwendungszweck),
+            new pelriTix("fSkonto", fSkonto),
+            new pelriTix("kColor", kColor),
+            new pelriTix("nStorno", nStorno),
+            new pelriTix("cModulID", cModulID),
+            new pelriTix("nZahlungsTyp", nZahlungsTyp),
+            new pelriTix("nHatUpload", nHatUpload),
+            new pelriTix("fZusatzGewicht", fZusatzGewicht),
+            new pelriTix("nKomplettAusgeliefert", nKomplettAusgeliefert),
+            new pelriTix("cPUIZahlungsdaten", cPUIZahlungsdaten),
+            new pelriTix("cVersandlandIso", cVersandlandIso),
+            new pelriTix("cUstId", cUstId),
+        };
+        Aendern("dbo.tBestellung", "kBestellung", kBestellung, aWerte);
+    }
+
+    /// <summary>Legt eine Zeile von dbo.tGutschriftPos an.</summary>
+    public void SpGutschriftposAnlegen(int kArtikel, int kGutschrift, decimal fVKPreis, decimal fMwSt, decimal nAnzahl, decimal fRabatt, string cstring, decimal fVKNetto, string cArtNr, byte nLager, int kBestellpos, int kGutschriftStueckliste, ref int kGutschriftpos)
+    {
+        var aWerte = new[]
+        {
+            new pelriTix("tArtikel_kArtikel", kArtikel),
+            new pelriTix("tGutschrift_kGutschrift", kGutschrift),
+            new pelriTix("fVKPreis", fVKPreis),
+            new pelriTix("fMwSt", fMwSt),
+            new pelriTix("nAnzahl", nAnzahl),
+            new pelriTix("fRabatt", fRabatt),
+            new pelriTix("cString", cstring),
+            new pelriTix("fVKNetto", fVKNetto),
+            new pelriTix("cArtNr", cArtNr),
+            new pelriTix("nLager", nLager),
+            new pelriTix("kBestellpos", kBestellpos),
+            new pelriTix("kGutschriftStueckliste", kGutschriftStueckliste),
+        };
+        kGutschriftpos = Einfuegen("dbo.tGutschriftPos", "kGutschriftPos", aWerte);
+    }
+
+    /// <summary>Ändert eine Zeile von dbo.tGutschriftPos anhand ihres Schlüssels.</summary>
+    public void SpGutschriftposAendern(SqlTransaction transaction, int kGutschriftpos, int kArtikel, int kGutschrift, decimal fVKPreis, decimal fMwSt, decimal nAnzahl, decimal fRabatt, string cstring, decimal fVkNetto, string cArtNr, byte nLager, int kGutschriftStueckliste, int kBestellpos)
+    {
+        var aWerte = new[]
+        {
+            new pelriTix("tArtikel_kArtikel", kArtikel),
+            new pelriTix("tGutschrift_kGutschrift", kGutschrift),
+            new pelriTix("fVKPreis", fVKPreis),
+            new pelriTix("fMwSt", fMwSt),
+            new pelriTix("nAnzahl", nAnzahl),
+            new pelriTix("fRabatt", fRabatt),
+            new pelriTix("cString", cstring),
+            new pelriTix("fVkNetto", fVkNetto),
+            new pelriTix("cArtNr", cArtNr),
+            new pelriTix("nLager", nLager),
+            new pelriTix("kGutschriftStueckliste", kGutschriftStueckliste),
+            new pelriTix("kBestellpos", kBestellpos),
+        };
+        Aendern(transaction, "dbo.tGutschriftPos", "kGutschriftPos", kGutschriftpos, aWerte);
+    }
+
+    /// <summary>Legt eine Zeile von dbo.ebay_transaction an.</summary>
+    public void EbayTransactionAnlegen(int kBuyer, decimal AdjustmentAmount, decimal AmountPaid, byte BestOfferSale, string BuyerPaidStatus, decimal ConvertedAdjustmentAmount, decimal ConvertedAmountPaid, decimal ConvertedTransactionPrice, DateTime CreateDate, string FL_CommentText, string FL_CommentType, string FL_TargetUser, string FR_CommentText, string FR_CommentType, string FR_TargetUser, decimal FinalValueFee, DateTime PaidTime, int QuantityPurchased, DateTime ShippedTime, byte SSS_ExpeditedService, decimal SSS_ShippingInsuranceCost, string SSS_ShippingService, decimal SSS_ShippingServiceAdditionalCost, decimal SSS_ShippingServiceCost, byte Status_BuyerSelectedShipping, string Status_CheckoutStatus, string Status_CompleteStatus, string Stauts_eBayPaymentStatus, DateTime Status_LastTimeModified, string Status_PaymentMethodUsed, string TransactionID, decimal TransactionPrice, byte Status, string ItemID, DateTime dZahlungsdatum, int kBestellung, byte kAlien, decimal VAT, byte nCheckout, string cDispute, string cDisputeInfo, int kEigenschaftKombi, string VariationTitle, string SKU, int SiteID, byte nKonflikt, string Currency, ref int kTransaction, bool istWorker)
+    {
+        var aWerte = new[]
+        {
+            new pelriTix("kBuyer", kBuyer),
+            new pelriTix("AdjustmentAmount", AdjustmentAmount),
+            new pelriTix("AmountPaid", AmountPaid),
+            new pelriTix("BestOfferSale", BestOfferSale),
+            new pelriTix("BuyerPaidStatus", BuyerPaidStatus),
+            new pelriTix("ConvertedAdjustmentAmount", ConvertedAdjustmentAmount),
+            new pelriTix("ConvertedAmountPaid", ConvertedAmountPaid),
+            new pelriTix("ConvertedTransactionPrice", ConvertedTransactionPrice),
+            new pelriTix("CreateDate", CreateDate),
+            new pelriTix("FL_CommentText", FL_CommentText),
+            new pelriTix("FL_CommentType", FL_CommentType),
+            new pelriTix("FL_TargetUser", FL_TargetUser),
+            new pelriTix("FR_CommentText", FR_CommentText),
+            new pelriTix("FR_CommentType", FR_CommentType),
+            new pelriTix("FR_TargetUser", FR_TargetUser),
+            new pelriTix("FinalValueFee", FinalValueFee),
+            new pelriTix("PaidTime", PaidTime),
+            new pelriTix("QuantityPurchased", QuantityPurchased),
+            new pelriTix("ShippedTime", ShippedTime),
+            new pelriTix("SSS_ExpeditedService", SSS_ExpeditedService),
+            new pelriTix("SSS_ShippingInsuranceCost", SSS_ShippingInsuranceCost),
+            new pelriTix("SSS_ShippingService", SSS_ShippingService),
+            new pelriTix("SSS_ShippingServiceAdditionalCost", SSS_ShippingServiceAdditionalCost),
+            new pelriTix("SSS_ShippingServiceCost", SSS_ShippingServiceCost),
+            new pelriTix("Status_BuyerSelectedShipping", Status_BuyerSelectedShipping),
+            new pelriTix("Status_CheckoutStatus", Status_CheckoutStatus),
+            new pelriTix("Status_CompleteStatus", Status_CompleteStatus),
+            new pelriTix("Stauts_eBayPaymentStatus", Stauts_eBayPaymentStatus),
+            new pelriTix("Status_LastTimeModified", Status_LastTimeModified),
+            new pelriTix("Status_PaymentMethodUsed", Status_PaymentMethodUsed),
+            new pelriTix("TransactionID", TransactionID),
+            new pelriTix("TransactionPrice", TransactionPrice),
+            new pelriTix("Status", Status),
+            new pelriTix("ItemID", ItemID),
+            new pelriTix("dZahlungsdatum", dZahlungsdatum),
+            new pelriTix("kBestellung", kBestellung),
+            new pelriTix("kAlien", kAlien),
+            new pelriTix("VAT", VAT),
+            new pelriTix("nCheckout", nCheckout),
+            new pelriTix("cDispute", cDispute),
+            new pelriTix("cDisputeInfo", cDisputeInfo),
+            new pelriTix("kEigenschaftKombi", kEigenschaftKombi),
+            new pelriTix("VariationTitle", VariationTitle),
+            new pelriTix("SKU", SKU),
+            new pelriTix("SiteID", SiteID),
+            new pelriTix("nKonflikt", nKonflikt),
+            new pelriTix("Currency", Currency),
+        };
+        kTransaction = Einfuegen("dbo.ebay_transaction", "kTransaction", aWerte);
+    }
+
+    /// <summary>Ändert eine Zeile von dbo.ebay_transaction anhand ihres Schlüssels.</summary>
+    public void EbayTransactionAendern(int kTransaction, int kBuyer, double AdjustmentAmount, double AmountPaid, byte BestOfferSale, string BuyerPaidStatus, double ConvertedAdjustmentAmount, double ConvertedAmountPaid, double ConvertedTransactionPrice, DateTime CreateDate, string FL_CommentText, string FL_CommentType, string FL_TargetUser, string FR_CommentText, string FR_CommentType, string FR_TargetUser, double FinalValueFee, DateTime PaidTime, int QuantityPurchased, DateTime ShippedTime, byte SSS_ExpeditedService, double SSS_ShippingInsuranceCost, string SSS_ShippingService, double SSS_ShippingServiceAdditionalCost, double SSS_ShippingServiceCost, byte Status_BuyerSelectedShipping, string Status_CheckoutStatus, string Status_CompleteStatus, string Stauts_eBayPaymentStatus, DateTime Status_LastTimeModified, string Status_PaymentMethodUsed, string TransactionID, double TransactionPrice, byte Status, string ItemID, DateTime dZahlungsdatum, int kBestellung, byte kAlien, double VAT, byte nCheckout, string cDispute, string cDisputeInfo, int kEigenschaftKombi, string VariationTitle, string SKU, int SiteID)
+    {
+        var aWerte = new[]
+        {
+            new pelriTix("kBuyer", kBuyer),
+            new pelriTix("AdjustmentAmount", AdjustmentAmount),
+            new pelriTix("AmountPaid", AmountPaid),
+            new pelriTix("BestOfferSale", BestOfferSale),
+            new pelriTix("BuyerPaidStatus", BuyerPaidStatus),
+            new pelriTix("ConvertedAdjustmentAmount", ConvertedAdjustmentAmount),
+            new pelriTix("ConvertedAmountPaid", ConvertedAmountPaid),
+            new pelriTix("ConvertedTransactionPrice", ConvertedTransactionPrice),
+            new pelriTix("CreateDate", CreateDate),
+            new pelriTix("FL_CommentText", FL_CommentText),
+            new pelriTix("FL_CommentType", FL_CommentType),
+            new pelriTix("FL_TargetUser", FL_TargetUser),
+            new pelriTix("FR_CommentText", FR_CommentText),
+            new pelriTix("FR_CommentType", FR_CommentType),
+            new pelriTix("FR_TargetUser", FR_TargetUser),
+            new pelriTix("FinalValueFee", FinalValueFee),
+            new pelriTix("PaidTime", PaidTime),
+            new pelriTix("QuantityPurchased", QuantityPurchased),
+            new pelriTix("ShippedTime", ShippedTime),
+            new pelriTix("SSS_ExpeditedService", SSS_ExpeditedService),
+            new pelriTix("SSS_ShippingInsuranceCost", SSS_ShippingInsuranceCost),
+            new pelriTix("SSS_ShippingService", SSS_ShippingService),
+            new pelriTix("SSS_ShippingServiceAdditionalCost", SSS_ShippingServiceAdditionalCost),
+            new pelriTix("SSS_ShippingServiceCost", SSS_ShippingServiceCost),
+            new pelriTix("Status_BuyerSelectedShipping", Status_BuyerSelectedShipping),
+            new pelriTix("Status_CheckoutStatus", Status_CheckoutStatus),
+            new pelriTix("Status_CompleteStatus", Status_CompleteStatus),
+            new pelriTix("Stauts_eBayPaymentStatus", Stauts_eBayPaymentStatus),
+            new pelriTix("Status_LastTimeModified", Status_LastTimeModified),
+            new pelriTix("Status_PaymentMethodUsed", Status_PaymentMethodUsed),
+            new pelriTix("TransactionID", TransactionID),
+            new pelriTix("TransactionPrice", TransactionPrice),
+            new pelriTix("Status", Status),
+            new pelriTix("ItemID", ItemID),
+            new pelriTix("dZahlungsdatum", dZahlungsdatum),
+            new pelriTix("kBestellung", kBestellung),
+            new pelriTix("kAlien", kAlien),
+            new pelriTix("VAT", VAT),
+            new pelriTix("nCheckout", nCheckout),
+            new pelriTix("cDispute", cDispute),
+            new pelriTix("cDisputeInfo", cDisputeInfo),
+            new pelriTix("kEigenschaftKombi", kEigenschaftKombi),
+            new pelriTix("VariationTitle", VariationTitle),
+            new pelriTix("SKU", SKU),
+            new pelriTix("SiteID", SiteID),
+        };
+        Aendern("dbo.ebay_transaction", "kTransaction", kTransaction, aWerte);
+    }
+
+    public void BestellPosLoeschen(int kBestellpos, int kBestellStueckliste)
+    {
+        DB.executeNonQuery("DELETE FROM dbo.tbestellpos WHERE kBestellPos = @kBestellPos OR (@kBestellStueckliste > 0 AND kBestellStueckliste = @kBestellStueckliste)",
+            new pelriTix("kBestellPos", kBestellpos), new pelriTix("kBestellStueckliste", kBestellStueckliste));
+    }
+
+    public void BestellposVonBestellungLoeschen(int kBestellung)
+    {
+        DB.executeNonQuery("DELETE FROM dbo.tbestellpos WHERE tBestellung_kBestellung = @kBestellung", new pelriTix("kBestellung", kBestellung));
+    }
+
+    public void BestellungLoeschen(int kBestellung)
+    {
+        BestellposVonBestellungLoeschen(kBestellung);
+        DB.executeNonQuery("DELETE FROM dbo.tBestellung WHERE kBestellung = @kBestellung", new pelriTix("kBestellung", kBestellung));
+    }
+
+    public void BestellungStorno(int kBestellung, int nStorno)
+    {
+        DB.executeNonQuery("UPDATE dbo.tBestellung SET nStorno = @nStorno WHERE kBestellung = @kBestellung",
+            new pelriTix("nStorno", nStorno), new pelriTix("kBestellung", kBestellung));
+    }
+
+    public void BestellungKomplettausgeliefert(int kBestellung, int nKomplettausgeliefert)
+    {
+        DB.executeNonQuery("UPDATE dbo.tBestellung SET nKomplettAusgeliefert = @nKomplettAusgeliefert WHERE kBestellung = @kBestellung",
+            new pelriTix("nKomplettAusgeliefert", nKomplettausgeliefert), new pelriTix("kBestellung", kBestellung));
+    }
+
+    public void SpGutschriftposLoeschen(SqlTransaction transaction, int kGutschriftpos, int kGutschriftStueckliste)
+    {
+        Ausfuehren(transaction, "DELETE FROM dbo.tGutschriftPos WHERE kGutschriftPos = @kGutschriftPos OR (@kGutschriftStueckliste > 0 AND kGutschriftStueckliste = @kGutschriftStueckliste)",
+            new pelriTix("kGutschriftPos", kGutschriftpos), new pelriTix("kGutschriftStueckliste", kGutschriftStueckliste));
+    }
+
+    public void GutschriftposVonGutschriftLoeschen(int kGutschrift)
+    {
+        DB.executeNonQuery("DELETE FROM dbo.tGutschriftPos WHERE tGutschrift_kGutschrift = @kGutschrift", new pelriTix("kGutschrift", kGutschrift));
+    }
+
+    /// <summary>Deletes an order of a shop that was taken over (tInetBestellung).</summary>
+    public void ShopAuftragLoeschen(int kInetbestellung, int kShop)
+    {
+        DB.executeNonQuery("DELETE FROM dbo.tInetBestellung WHERE kInetBestellung = @kInetBestellung AND kShop = @kShop",
+            new pelriTix("kInetBestellung", kInetbestellung), new pelriTix("kShop", kShop));
+    }
+
+    /// <summary>
+    /// The weights of an order: the articles' weight times their quantity, and for shipping the articles'
+    /// shipping weight plus the order's extra weight.
+    /// </summary>
+    public void GetGewichte(int kBestellung, out double versandgewicht, out double artikelgewicht)
+    {
+        DataRow oZeile = DB.getSingleDataRow(
+            "SELECT ISNULL(SUM(p.nAnzahl * a.fArtGewicht), 0) AS fArtikelgewicht, ISNULL(SUM(p.nAnzahl * a.fGewicht), 0) + ISNULL(MAX(b.fZusatzGewicht), 0) AS fVersandgewicht"
+            + " FROM dbo.tBestellung b LEFT JOIN dbo.tbestellpos p ON p.tBestellung_kBestellung = b.kBestellung LEFT JOIN dbo.tArtikel a ON a.kArtikel = p.tArtikel_kArtikel"
+            + " WHERE b.kBestellung = @kBestellung",
+            new pelriTix("kBestellung", kBestellung));
+        artikelgewicht = oZeile == null ? 0 : Convert.ToDouble(oZeile["fArtikelgewicht"]);
+        versandgewicht = oZeile == null ? 0 : Convert.ToDouble(oZeile["fVersandgewicht"]);
+    }
+
+    /// <summary>Inserts a row whose columns are named as the values, and gives back its new key.</summary>
+    private static int Einfuegen(string cTabelle, string cSchluessel, pelriTix[] aWerte)
+    {
+        string cSpalten = string.Join(", ", aWerte.Select(oWert => oWert.Name));
+        string cParameter = string.Join(", ", aWerte.Select(oWert => oWert.ParameterName));
+        return Convert.ToInt32(DB.getScalar($"INSERT INTO {cTabelle} ({cSpalten}) OUTPUT INSERTED.{cSchluessel} VALUES ({cParameter})", aWerte));
+    }
+
+    /// <summary>Sets the columns named as the values in the row with the given key.</summary>
+    private static void Aendern(string cTabelle, string cSchluessel, int kSchluessel, pelriTix[] aWerte)
+    {
+        Aendern(null, cTabelle, cSchluessel, kSchluessel, aWerte);
+    }
+
+    private static void Aendern(SqlTransaction transaction, string cTabelle, string cSchluessel, int kSchluessel, pelriTix[] aWerte)
+    {
+        string cSetzen = string.Join(", ", aWerte.Select(oWert => oWert.Name + " = " + oWert.ParameterName));
+        Ausfuehren(transaction, $"UPDATE {cTabelle} SET {cSetzen} WHERE {cSchluessel} = @kSchluessel",
+            aWerte.Concat(new[] { new pelriTix("kSchluessel", kSchluessel) }).ToArray());
+    }
+
+    /// <summary>Runs a command inside the caller's transaction, or on its own connection when there is none.</summary>
+    private static void Ausfuehren(SqlTransaction transaction, string cSQL, params pelriTix[] aParameter)
+    {
+        if (transaction == null)
+        {
+            DB.executeNonQuery(cSQL, aParameter);
+            return;
+        }
+        using (var oCommand = new SqlCommand(cSQL, transaction.Connection, transaction))
+        {
+            foreach (pelriTix oParameter in aParameter)
+            {
+                oCommand.Parameters.AddWithValue(oParameter.ParameterName, oParameter.Wert ?? DBNull.Value);
+            }
+            oCommand.ExecuteNonQuery();
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.License.Core.Contracts;
+using melveFen.Classes.License.Config;
+
+namespace melveFen.Classes.License
+{
+    /// <summary>
+    /// Answers licence questions of the program from the licence service.
+    /// </summary>
+    public static class Handler
+    {
+        /// <summary>
+        /// Whether the licence service reports a valid licence for the application.
+        /// </summary>
+        public static bool HasLicense(Applications application)
+        {
+            return DiContainer.Instance.GetInstance<ILicenseServiceV2>().GetLicenseByKey<Applications>().IsValid();
+        }
+    }
+}
