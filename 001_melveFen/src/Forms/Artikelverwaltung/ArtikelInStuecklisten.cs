@@ -1,0 +1,13 @@
+// Stand-in: the bills of materials that hold an article; the first commit does not hold this screen.
+using System.Windows.Forms;
+
+namespace melveFen.Forms.Artikelverwaltung
+{
+    public class ArtikelInStuecklisten : Form
+    {
+        public ArtikelInStuecklisten(int kArtikel)
+        {
+            Text = nameof(ArtikelInStuecklisten);
+        }
+    }
+}

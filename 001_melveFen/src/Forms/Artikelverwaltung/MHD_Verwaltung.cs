@@ -1,0 +1,13 @@
+// Stand-in: the best-before date management; the first commit does not hold this screen.
+using System.Windows.Forms;
+
+namespace melveFen.Forms.Artikelverwaltung
+{
+    public class MHD_Verwaltung : Form
+    {
+        public MHD_Verwaltung()
+        {
+            Text = nameof(MHD_Verwaltung);
+        }
+    }
+}

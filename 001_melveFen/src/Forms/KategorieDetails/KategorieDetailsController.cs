@@ -1,0 +1,16 @@
+// Stand-in: the controller that opens the category details; the first commit does not hold this controller.
+using System.Windows.Forms;
+
+namespace melveFen.Forms.KategorieDetails
+{
+    public class KategorieDetailsController
+    {
+        public static void Run(int kKategorie, int kOberKategorie)
+        {
+            using (var oForm = new Form { Text = nameof(KategorieDetailsController) })
+            {
+                oForm.ShowDialog();
+            }
+        }
+    }
+}
