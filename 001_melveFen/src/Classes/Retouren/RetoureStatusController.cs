@@ -9,7 +9,7 @@ using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Part;
 using prireTec.Collections;
 
-namespace melveFen.Classes.Retouren
+namespace melveFen.Classes.Retouren.Einstellungen
 {
 	public class RetoureStatusController : BaseVerwaltungController<cylatroRtmstatus>
 	{

@@ -1,0 +1,16 @@
+// Stand-in: the article condition settings of returns; the first commit does not hold this screen.
+using System.Windows.Forms;
+
+namespace melveFen.Classes.Retouren.Einstellungen
+{
+    public static class ArtikelZustandController
+    {
+        public static void Run()
+        {
+            using (var form = new Form { Text = nameof(ArtikelZustandController) })
+            {
+                form.ShowDialog();
+            }
+        }
+    }
+}
