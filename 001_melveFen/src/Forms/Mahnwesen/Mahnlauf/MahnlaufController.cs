@@ -1,5 +1,6 @@
-// Stand-in: the dunning run; the first commit does not hold this screen.
+// Stand-in: the dunning run and the creation of dunning letters; the first commit does not hold this screen.
 using System.Windows.Forms;
+using melveFen.Forms.Mahnwesen.OffenePosten;
 
 namespace melveFen.Forms.Mahnwesen.Mahnlauf
 {
@@ -11,6 +12,14 @@ namespace melveFen.Forms.Mahnwesen.Mahnlauf
             {
                 form.ShowDialog();
             }
+        }
+
+        /// <summary>
+        /// True when a dunning letter was created for the invoice; none is created here.
+        /// </summary>
+        public static bool CreateMahnung(int kRechnung, OffenePostenListView.ExportTyp exportTyp)
+        {
+            return false;
         }
     }
 }

@@ -1,0 +1,16 @@
+// Stand-in: the controller of the warehouse management (its dialog, Forms/WarenLagerVerwaltung/WarenLagerVerwaltung/WarenLagerVerwaltung.cs, is not in the build yet); the first commit does not hold this controller.
+using System.Windows.Forms;
+
+namespace melveFen.Classes.Einstellungen.Lager
+{
+    public class WarenLagerVerwaltungController
+    {
+        public static void Run()
+        {
+            using (var oForm = new Form { Text = nameof(WarenLagerVerwaltungController) })
+            {
+                oForm.ShowDialog();
+            }
+        }
+    }
+}

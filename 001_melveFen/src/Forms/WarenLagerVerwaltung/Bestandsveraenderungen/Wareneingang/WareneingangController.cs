@@ -1,0 +1,40 @@
+// Stand-in: the controller of the goods receipt (its form, Wareneingang, is not in the build yet); the first commit does not hold this controller.
+using System.Windows.Forms;
+
+namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang
+{
+    public static class WareneingangController
+    {
+        public static void RunWareneingang()
+        {
+            Show();
+        }
+
+        /// <summary>
+        /// True when goods were booked in for the article; nothing is booked here.
+        /// </summary>
+        public static bool RunWareneingangEdit(int kArtikel)
+        {
+            Show();
+            return false;
+        }
+
+        /// <summary>
+        /// cArtikel holds kArtikel values joined by commas, e.g. 12,15,20. True when goods were
+        /// booked in; nothing is booked here.
+        /// </summary>
+        public static bool RunWareneingangEdit(string cArtikel)
+        {
+            Show();
+            return false;
+        }
+
+        private static void Show()
+        {
+            using (var oForm = new Form { Text = nameof(WareneingangController) })
+            {
+                oForm.ShowDialog();
+            }
+        }
+    }
+}
