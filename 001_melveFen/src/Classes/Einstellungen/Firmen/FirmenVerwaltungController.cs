@@ -1,7 +1,7 @@
 // Stand-in: the company management dialog; the first commit does not hold this screen.
 using System.Windows.Forms;
 
-namespace melveFen.Classes.Firmenmanagement
+namespace melveFen.Classes.Einstellungen.Firmen
 {
     /// <summary>
     /// The company management dialog.
