@@ -63,6 +63,9 @@ namespace prireTec
         /// <summary>Wahr für einen Teil des Primärschlüssels.</summary>
         public bool IstPrimaerschluessel { get; set; }
 
+        /// <summary>Ein Wert nur im Speicher, der nicht in die Tabelle geschrieben wird.</summary>
+        public bool IstVirtuell { get; set; }
+
         public SqlDbType getSqlDbTyp()
         {
             return oSqlDbTyp;

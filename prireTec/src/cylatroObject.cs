@@ -146,6 +146,13 @@ namespace prireTec
                 oMember.setWert(cWert, bMelden);
         }
 
+        /// <summary>Setzt einen Wert, der nur im Speicher steht und nicht in die Tabelle geschrieben wird.</summary>
+        public void AddVirtualProperty(string cName, object oWert)
+        {
+            set(cName, oWert);
+            getMember(cName).IstVirtuell = true;
+        }
+
         /// <summary>
         /// Wertet einen Ausdruck über die Werte aus (Syntax der DataColumn-Ausdrücke, Werte mit ihrem
         /// Namen, z.B. "IIF(nStatus > 2, 1, 0)") und gibt das Ergebnis als Zahl zurück.
@@ -341,7 +348,7 @@ namespace prireTec
         {
             PruefeTabelle();
             List<cylatroMember> lSpalten = dMembers.Values
-                .Where(m => !(HatIdentity && m.IstPrimaerschluessel) && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase))
+                .Where(m => !(HatIdentity && m.IstPrimaerschluessel) && !m.IstVirtuell && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase))
                 .ToList();
             string cSQL = "INSERT INTO " + cTabelle + " (" + string.Join(", ", lSpalten.Select(m => "[" + m.getName() + "]")) + ")"
                 + (HatIdentity ? " OUTPUT INSERTED.[" + aPrimaerschluessel[0] + "]" : "")
@@ -362,7 +369,7 @@ namespace prireTec
         {
             PruefeTabelle();
             List<cylatroMember> lSpalten = dMembers.Values
-                .Where(m => !m.IstPrimaerschluessel && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase))
+                .Where(m => !m.IstPrimaerschluessel && !m.IstVirtuell && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase))
                 .ToList();
             List<cylatroMember> lSchluessel = getPKs();
             if (lSpalten.Count == 0)

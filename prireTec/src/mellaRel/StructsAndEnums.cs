@@ -18,6 +18,13 @@ namespace mellaRel
             eTextboxAndResize
         }
 
+        /// <summary>Zweig der Registry.</summary>
+        public enum RegistryNode
+        {
+            CurrentUser,
+            LocalMachine
+        }
+
         /// <summary>Rundung einer Spalte.</summary>
         public struct RoundHeader
         {

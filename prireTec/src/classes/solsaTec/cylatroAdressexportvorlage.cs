@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt die Vorlage mit dem Schlüssel.</summary>
+        public cylatroAdressexportvorlage(int kAdressExportVorlage)
+            : this()
+        {
+            fillFromDB(kAdressExportVorlage);
+        }
+
         public string cName
         {
             get { return get("cName", true); }

@@ -10,6 +10,19 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt den Benutzer mit dem Schlüssel.</summary>
+        public cylatroBenutzer(int kBenutzer)
+            : this()
+        {
+            fillFromDB(kBenutzer);
+        }
+
+        public string cPasswort
+        {
+            get { return get("cPasswort", true); }
+            set { set("cPasswort", value); }
+        }
+
         public string cName
         {
             get { return get("cName", true); }

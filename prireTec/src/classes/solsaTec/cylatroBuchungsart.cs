@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tBuchungsart.
     /// </summary>
-    public partial class cylatroBuchungsart : cylatroObject
+    public partial class cylatroBuchungsart : cylatroBuchungsartBase
     {
         public cylatroBuchungsart()
             : base("tBuchungsart", "kBuchungsart")

@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt das Lager mit dem Schlüssel.</summary>
+        public cylatroWarenlager(int kWarenLager)
+            : this()
+        {
+            fillFromDB(kWarenLager);
+        }
+
         public string cDimension1Name
         {
             get { return get("cDimension1Name", true); }

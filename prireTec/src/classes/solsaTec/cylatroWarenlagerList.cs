@@ -11,5 +11,11 @@ namespace prireTec.classes.solsaTec
         {
             fillListFromDB("SELECT * FROM tWarenLager WHERE nLagerplatzVerwaltung = 0", true);
         }
+
+        /// <summary>Lädt das erste aktive Standardlager (ohne Lagerplatzverwaltung, kein Fulfillment-Lager).</summary>
+        public void GetFirstAktivStandardWarenlager()
+        {
+            fillListFromDB("SELECT TOP 1 * FROM tWarenLager WHERE nAktiv = 1 AND nLagerplatzVerwaltung = 0 AND nFulfillment = 0 ORDER BY kWarenLager", true);
+        }
     }
 }

@@ -1,0 +1,210 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using Microsoft.Data.SqlClient;
+using prireTec.classes.solsaTec;
+
+namespace prireTec.classes
+{
+    /// <summary>
+    /// Bucht Bestand ein (ein Wareneingang je Buchung) und aus (aus den Wareneingängen eines Lagerplatzes, der älteste
+    /// zuerst: FIFO). Jede Ausbuchung schreibt je berührtem Wareneingang einen Warenausgang.
+    /// </summary>
+    public static class WarenLagerBestandsBuchung
+    {
+        /// <summary>Welche Wareneingänge eine Ausbuchung nimmt.</summary>
+        public enum WarenLagerBestandsBuchungAusbuchungsTyp
+        {
+            /// <summary>Die ältesten Wareneingänge des Platzes zuerst.</summary>
+            FiFo,
+            /// <summary>Wie <see cref="FiFo"/>, ohne Vorgabe durch den Benutzer.</summary>
+            AUTOMATISCH,
+            /// <summary>Nur Wareneingänge der angegebenen Charge.</summary>
+            Charge,
+            /// <summary>Nur Wareneingänge mit dem angegebenen Mindesthaltbarkeitsdatum.</summary>
+            MHD,
+            /// <summary>Nur Wareneingänge der Charge mit dem Mindesthaltbarkeitsdatum.</summary>
+            Charge_MHD,
+            /// <summary>Der ganze Bestand des Platzes, z. B. beim Löschen eines Lagers.</summary>
+            Lager,
+            /// <summary>Ein bestimmter Wareneingang, ohne dass Ware bewegt wird.</summary>
+            AbbuchungLogisch,
+            /// <summary>Ausbuchung für einen Lieferschein.</summary>
+            Ausbuchung
+        }
+
+        /// <summary>
+        /// Bucht <paramref name="fAnzahl"/> des Artikels vom Lagerplatz aus, aus den passenden Wareneingängen, den ältesten
+        /// zuerst; mehr als ihr Bestand wird nicht gebucht. Gibt die geschriebenen Warenausgänge zurück.
+        /// </summary>
+        /// <param name="cChargeOderMHD">die Charge (Typ Charge, Charge_MHD) oder das Mindesthaltbarkeitsdatum (Typ MHD)</param>
+        /// <param name="cMHD">das Mindesthaltbarkeitsdatum beim Typ Charge_MHD</param>
+        /// <param name="kWarenLagerEingang">größer 0: nur aus diesem Wareneingang</param>
+        /// <param name="kLieferscheinPos">Lieferscheinposition, für die ausgebucht wird (0: keine)</param>
+        public static List<cylatroWarenlagerausgang> ausbuchenFiFo(int kArtikel, int kWarenLagerPlatz, string cChargeOderMHD, double fAnzahl,
+            WarenLagerBestandsBuchungAusbuchungsTyp eTyp, string cKommentar, cylatroBuchungsartBase.Buchungsart eBuchungsart, string cMHD,
+            int kWarenLagerEingang = 0, int kLieferscheinPos = 0)
+        {
+            var lAusgaenge = new List<cylatroWarenlagerausgang>();
+            using (SqlConnection oConnection = DB.ConnectionFactory())
+            {
+                oConnection.Open();
+                using (SqlTransaction oTransaktion = oConnection.BeginTransaction())
+                {
+                    var lEingaenge = new List<cylatroWarenlagereingang>();
+                    using (SqlCommand oAbfrage = BaueEingangsAbfrage(oConnection, oTransaktion, kArtikel, kWarenLagerPlatz, cChargeOderMHD, eTyp, cMHD, kWarenLagerEingang))
+                    using (var oAdapter = new SqlDataAdapter(oAbfrage))
+                    {
+                        var oTabelle = new DataTable();
+                        oAdapter.Fill(oTabelle);
+                        foreach (DataRow oZeile in oTabelle.Rows)
+                        {
+                            var oEingang = new cylatroWarenlagereingang();
+                            oEingang.fillFromDataRow(oZeile);
+                            lEingaenge.Add(oEingang);
+                        }
+                    }
+
+                    foreach (KeyValuePair<cylatroWarenlagereingang, double> oTeil in verteileFiFo(lEingaenge, fAnzahl))
+                    {
+                        var oAusgang = new cylatroWarenlagerausgang
+                        {
+                            kWarenLagerEingang = oTeil.Key.kWarenLagerEingang,
+                            kArtikel = kArtikel,
+                            kWarenLagerPlatz = oTeil.Key.kWarenLagerPlatz,
+                            kLieferscheinPos = kLieferscheinPos,
+                            fAnzahl = oTeil.Value,
+                            cKommentar = cKommentar ?? ""
+                        };
+                        using (var oBefehl = new SqlCommand(
+                            "UPDATE tWarenLagerEingang SET fAnzahlAktuell = fAnzahlAktuell - @fAnzahl WHERE kWarenLagerEingang = @kWarenLagerEingang; " +
+                            "INSERT INTO tWarenLagerAusgang (kWarenLagerEingang, kArtikel, kWarenLagerPlatz, kLieferscheinPos, fAnzahl, cKommentar, kBuchungsart, kBenutzer, dErstellt) " +
+                            "OUTPUT INSERTED.kWarenLagerAusgang " +
+                            "VALUES (@kWarenLagerEingang, @kArtikel, @kWarenLagerPlatz, @kLieferscheinPos, @fAnzahl, @cKommentar, @kBuchungsart, @kBenutzer, GETDATE())",
+                            oConnection, oTransaktion))
+                        {
+                            oBefehl.Parameters.AddWithValue("@fAnzahl", oTeil.Value);
+                            oBefehl.Parameters.AddWithValue("@kWarenLagerEingang", oAusgang.kWarenLagerEingang);
+                            oBefehl.Parameters.AddWithValue("@kArtikel", kArtikel);
+                            oBefehl.Parameters.AddWithValue("@kWarenLagerPlatz", oAusgang.kWarenLagerPlatz);
+                            oBefehl.Parameters.AddWithValue("@kLieferscheinPos", kLieferscheinPos);
+                            oBefehl.Parameters.AddWithValue("@cKommentar", oAusgang.cKommentar);
+                            oBefehl.Parameters.AddWithValue("@kBuchungsart", (int)eBuchungsart);
+                            oBefehl.Parameters.AddWithValue("@kBenutzer", DB.kAngemeldeterBenutzer);
+                            oAusgang.kWarenLagerAusgang = Convert.ToInt32(oBefehl.ExecuteScalar(), CultureInfo.InvariantCulture);
+                        }
+                        lAusgaenge.Add(oAusgang);
+                    }
+                    oTransaktion.Commit();
+                }
+            }
+            return lAusgaenge;
+        }
+
+        /// <summary>
+        /// Teilt die Menge auf die Wareneingänge in ihrer Reihenfolge auf: jeder gibt bis zu seinem aktuellen Bestand her,
+        /// bis die Menge gedeckt ist. Was die Eingänge nicht decken, wird nicht verteilt.
+        /// </summary>
+        internal static List<KeyValuePair<cylatroWarenlagereingang, double>> verteileFiFo(IEnumerable<cylatroWarenlagereingang> lEingaenge, double fAnzahl)
+        {
+            var lTeile = new List<KeyValuePair<cylatroWarenlagereingang, double>>();
+            double fOffen = fAnzahl;
+            foreach (cylatroWarenlagereingang oEingang in lEingaenge)
+            {
+                if (fOffen <= 0)
+                    break;
+                double fTeil = Math.Min(fOffen, oEingang.fAnzahlAktuell);
+                if (fTeil <= 0)
+                    continue;
+                lTeile.Add(new KeyValuePair<cylatroWarenlagereingang, double>(oEingang, fTeil));
+                fOffen -= fTeil;
+            }
+            return lTeile;
+        }
+
+        private static SqlCommand BaueEingangsAbfrage(SqlConnection oConnection, SqlTransaction oTransaktion, int kArtikel, int kWarenLagerPlatz,
+            string cChargeOderMHD, WarenLagerBestandsBuchungAusbuchungsTyp eTyp, string cMHD, int kWarenLagerEingang)
+        {
+            string cSQL = "SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang WITH (UPDLOCK, ROWLOCK) " +
+                "WHERE kArtikel = @kArtikel AND kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0";
+            var oAbfrage = new SqlCommand { Connection = oConnection, Transaction = oTransaktion };
+            oAbfrage.Parameters.AddWithValue("@kArtikel", kArtikel);
+            oAbfrage.Parameters.AddWithValue("@kWarenLagerPlatz", kWarenLagerPlatz);
+            if (kWarenLagerEingang > 0)
+            {
+                cSQL += " AND kWarenLagerEingang = @kWarenLagerEingang";
+                oAbfrage.Parameters.AddWithValue("@kWarenLagerEingang", kWarenLagerEingang);
+            }
+            if (eTyp == WarenLagerBestandsBuchungAusbuchungsTyp.Charge || eTyp == WarenLagerBestandsBuchungAusbuchungsTyp.Charge_MHD)
+            {
+                cSQL += " AND cChargenNr = @cChargenNr";
+                oAbfrage.Parameters.AddWithValue("@cChargenNr", cChargeOderMHD ?? "");
+            }
+            string cDatum = eTyp == WarenLagerBestandsBuchungAusbuchungsTyp.MHD ? cChargeOderMHD
+                : eTyp == WarenLagerBestandsBuchungAusbuchungsTyp.Charge_MHD ? cMHD : null;
+            if (cDatum != null)
+            {
+                cSQL += " AND CONVERT(DATE, dMHD) = @dMHD";
+                oAbfrage.Parameters.AddWithValue("@dMHD", (object)AlsDatum(cDatum)?.Date ?? DBNull.Value);
+            }
+            oAbfrage.CommandText = cSQL + " ORDER BY dErstellt, kWarenLagerEingang";
+            return oAbfrage;
+        }
+
+        /// <summary>
+        /// Bucht die Menge des Artikels als neuen Wareneingang auf den Lagerplatz ein und gibt ihn zurück. Mit
+        /// <paramref name="bucheInitialEinkaufspreis"/> bekommt ein Artikel ohne Einkaufspreis den der Buchung. Stückliste, Plattform,
+        /// Wareneingangsbeleg und Gutschrift-, Lieferartikel- und Retourenbezug nimmt sie an, bucht sie aber nicht mit.
+        /// </summary>
+        /// <param name="dMHD">Mindesthaltbarkeitsdatum als Text (leer: keins)</param>
+        /// <param name="kSessionID">Sitzung, die mehrere Eingänge zusammenfasst (aus spGetAndUpdatePK tWarenLagerEingangSessionID)</param>
+        /// <param name="dLieferdatum">Lieferdatum als Text (leer: keins)</param>
+        public static cylatroWarenlagereingang erzeugeWareneingang(int kArtikel, double fAnzahl, int kWarenLagerPlatz, string dMHD, string cChargenNr,
+            string cKommentar, int kSessionID, int kLieferantenBestellungPos, int kGutschriftPos, int kBenutzer, double fEKEinzel, string cLieferscheinNr,
+            string dLieferdatum, bool bucheKompletteStueckliste, bool bucheInitialEinkaufspreis, int kPlattform = 1,
+            cylatroBuchungsartBase.Buchungsart eBuchungsart = cylatroBuchungsartBase.Buchungsart.Wareneingang, bool createWeWa = false,
+            int kGutschriftsArt = 0, int kLieferartikelNummer = 0, int kRetoure = 0)
+        {
+            var oEingang = new cylatroWarenlagereingang
+            {
+                kArtikel = kArtikel,
+                kWarenLagerPlatz = kWarenLagerPlatz,
+                fAnzahl = fAnzahl,
+                fAnzahlAktuell = fAnzahl
+            };
+            oEingang.kWarenLagerEingang = Convert.ToInt32(DB.getScalar(
+                "INSERT INTO tWarenLagerEingang (kArtikel, kWarenLagerPlatz, fAnzahl, fAnzahlAktuell, dMHD, cChargenNr, cKommentar, kSessionID, " +
+                "kLieferantenBestellungPos, kGutschriftPos, kBenutzer, fEKEinzel, cLieferscheinNr, dLieferdatum, kBuchungsart, dErstellt) " +
+                "OUTPUT INSERTED.kWarenLagerEingang " +
+                "VALUES (@kArtikel, @kWarenLagerPlatz, @fAnzahl, @fAnzahl, @dMHD, @cChargenNr, @cKommentar, @kSessionID, " +
+                "@kLieferantenBestellungPos, @kGutschriftPos, @kBenutzer, @fEKEinzel, @cLieferscheinNr, @dLieferdatum, @kBuchungsart, GETDATE())",
+                new pelriTix("@kArtikel", kArtikel),
+                new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz),
+                new pelriTix("@fAnzahl", fAnzahl),
+                new pelriTix("@dMHD", AlsDatum(dMHD)),
+                new pelriTix("@cChargenNr", cChargenNr ?? ""),
+                new pelriTix("@cKommentar", cKommentar ?? ""),
+                new pelriTix("@kSessionID", kSessionID),
+                new pelriTix("@kLieferantenBestellungPos", kLieferantenBestellungPos),
+                new pelriTix("@kGutschriftPos", kGutschriftPos),
+                new pelriTix("@kBenutzer", kBenutzer),
+                new pelriTix("@fEKEinzel", fEKEinzel),
+                new pelriTix("@cLieferscheinNr", cLieferscheinNr ?? ""),
+                new pelriTix("@dLieferdatum", AlsDatum(dLieferdatum)),
+                new pelriTix("@kBuchungsart", (int)eBuchungsart)), CultureInfo.InvariantCulture);
+            if (bucheInitialEinkaufspreis)
+            {
+                DB.executeCommandSQL("UPDATE tArtikel SET fEKNetto = @fEKNetto WHERE kArtikel = @kArtikel AND ISNULL(fEKNetto, 0) = 0",
+                    new pelriTix("@fEKNetto", fEKEinzel), new pelriTix("@kArtikel", kArtikel));
+            }
+            return oEingang;
+        }
+
+        private static DateTime? AlsDatum(string cDatum)
+        {
+            DateTime dDatum;
+            return !string.IsNullOrEmpty(cDatum) && DateTime.TryParse(cDatum, CultureInfo.CurrentCulture, DateTimeStyles.None, out dDatum) ? dDatum : (DateTime?)null;
+        }
+    }
+}

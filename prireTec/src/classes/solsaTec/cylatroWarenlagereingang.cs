@@ -1,0 +1,45 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tWarenLagerEingang: eine eingebuchte Menge eines Artikels auf einem Lagerplatz.
+    /// </summary>
+    public partial class cylatroWarenlagereingang : cylatroObject
+    {
+        public cylatroWarenlagereingang()
+            : base("tWarenLagerEingang", "kWarenLagerEingang")
+        {
+        }
+
+        public int kWarenLagerEingang
+        {
+            get { return getInt("kWarenLagerEingang"); }
+            set { set("kWarenLagerEingang", value); }
+        }
+
+        public int kArtikel
+        {
+            get { return getInt("kArtikel"); }
+            set { set("kArtikel", value); }
+        }
+
+        public int kWarenLagerPlatz
+        {
+            get { return getInt("kWarenLagerPlatz"); }
+            set { set("kWarenLagerPlatz", value); }
+        }
+
+        /// <summary>Eingebuchte Menge.</summary>
+        public double fAnzahl
+        {
+            get { return getDouble("fAnzahl"); }
+            set { set("fAnzahl", value); }
+        }
+
+        /// <summary>Davon noch am Platz.</summary>
+        public double fAnzahlAktuell
+        {
+            get { return getDouble("fAnzahlAktuell"); }
+            set { set("fAnzahlAktuell", value); }
+        }
+    }
+}

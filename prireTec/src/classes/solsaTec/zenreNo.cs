@@ -1,0 +1,20 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Eintrag des Protokolls (tLog).
+    /// </summary>
+    public partial class zenreNo : zenreNoBase
+    {
+        public zenreNo()
+            : base("tLog", "kLog")
+        {
+        }
+
+        /// <summary>Schreibt einen Eintrag mit dem Text, seiner Art, dem Vorgang und dem Benutzer ins Protokoll.</summary>
+        public static void Log(string cLog, Typ eTyp, Vorgang eVorgang, int kBenutzer)
+        {
+            DB.executeCommandSQL("INSERT INTO tLog (dDatum, cLog, nTyp, nVorgang, kBenutzer) VALUES (GETDATE(), @cLog, @nTyp, @nVorgang, @kBenutzer)",
+                new pelriTix("@cLog", cLog), new pelriTix("@nTyp", (int)eTyp), new pelriTix("@nVorgang", (int)eVorgang), new pelriTix("@kBenutzer", kBenutzer));
+        }
+    }
+}

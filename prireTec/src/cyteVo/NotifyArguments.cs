@@ -1,0 +1,41 @@
+namespace cyteVo
+{
+    /// <summary>Was an einem Objekt geschehen ist, das an die Empfänger der Ereignisse (<see cref="cyteVo.NotifyReceiver"/>) geht.</summary>
+    public enum NotifyArguments
+    {
+        Added,
+        AdminMode,
+        CHANGED,
+        Change,
+        ChangeState,
+        Changed,
+        Created,
+        DashboardEntryChanged,
+        Default,
+        Deleted,
+        Empty,
+        Geaendert,
+        HasNotifyContainer,
+        InputAndOutput,
+        Insert,
+        Kunde_KundenGeworben,
+        Live,
+        ModalConfirmed,
+        ModifiedDetail,
+        NOTIFYARGS,
+        NavigationRefresh,
+        None,
+        OnlyActive,
+        PropertyChanged,
+        RechnungErstellt,
+        Refresh,
+        ReportChanges,
+        ShowExceptionMessageOnHooks,
+        SinglePosChanged,
+        Standard,
+        Update,
+        WMSMDE,
+        aktionErstellen,
+        eSenderValueType
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace lanvaFen.Linq
+{
+    public static class EnumerableExtensions
+    {
+        /// <summary>Das erste Element, oder ein neues leeres, wenn es keins gibt.</summary>
+        public static T FirstOrEmpty<T>(this IEnumerable<T> source) where T : class, new()
+        {
+            return source.FirstOrDefault() ?? new T();
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace lanvaFen.Registry
+{
+    /// <summary>Bereich der Einstellungsdatei.</summary>
+    public enum NodePath
+    {
+        Settings
+    }
+}
