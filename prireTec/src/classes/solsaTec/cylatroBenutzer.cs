@@ -23,6 +23,38 @@ namespace prireTec.classes.solsaTec
             set { set("cPasswort", value); }
         }
 
+        public string cLogin
+        {
+            get { return get("cLogin", true); }
+            set { set("cLogin", value); }
+        }
+
+        /// <summary>Der Benutzer mit dem Login und dem Passwort, oder null.</summary>
+        public static cylatroBenutzer Login(string cLogin, string cPasswort)
+        {
+            var oBenutzer = new cylatroBenutzer();
+            return oBenutzer.fillFromDB("SELECT * FROM tBenutzer WHERE cLogin = @cLogin AND cPasswort = @cPasswort",
+                new pelriTix("@cLogin", cLogin), new pelriTix("@cPasswort", cPasswort)) ? oBenutzer : null;
+        }
+
+        /// <summary>
+        /// Die Rechte des Benutzers unter dem MDE-Recht (<see cref="cylatroRecht.Recht.rcMDE"/>), je mit ihrer Ebene im Baum
+        /// (1: direkt darunter).
+        /// </summary>
+        public System.Collections.Generic.List<cylatroRecht> AktiveMdeRechte
+        {
+            get
+            {
+                var lRechte = new cylatroObjectList<cylatroRecht>();
+                lRechte.fillListFromDB("WITH r AS (SELECT kRecht, 1 AS Ebene FROM tRecht WHERE kRechtVater = @kMDE " +
+                    "UNION ALL SELECT t.kRecht, r.Ebene + 1 FROM tRecht t JOIN r ON t.kRechtVater = r.kRecht) " +
+                    "SELECT t.*, r.Ebene FROM r JOIN tRecht t ON t.kRecht = r.kRecht " +
+                    "JOIN tBenutzerRecht b ON b.kRecht = t.kRecht AND b.kBenutzer = @kBenutzer ORDER BY t.nSort", true,
+                    new pelriTix("@kMDE", (int)cylatroRecht.Recht.rcMDE), new pelriTix("@kBenutzer", kBenutzer));
+                return lRechte.lObject;
+            }
+        }
+
         public string cName
         {
             get { return get("cName", true); }

@@ -5,5 +5,11 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroBenutzerList : cylatroObjectList<cylatroBenutzer>
     {
+        /// <summary>Lädt die Benutzer, die das MDE-Recht haben.</summary>
+        public void fillWithMobileAppBenutzer()
+        {
+            fillListFromDB("SELECT b.* FROM tBenutzer b WHERE EXISTS (SELECT 1 FROM tBenutzerRecht r WHERE r.kBenutzer = b.kBenutzer AND r.kRecht = @kMDE)", true,
+                new pelriTix("@kMDE", (int)cylatroRecht.Recht.rcMDE));
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -5,5 +7,12 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroLieferscheinList : cylatroObjectList<cylatroLieferschein>
     {
+        /// <summary>Die letzten <paramref name="nAnzahl"/> Lieferscheine, ohne ihre Positionen.</summary>
+        public static IEnumerable<cylatroLieferschein> GetLastXWithoutLsPos(int nAnzahl)
+        {
+            var lLieferscheine = new cylatroLieferscheinList();
+            lLieferscheine.fillListFromDB("SELECT TOP (@nAnzahl) * FROM tLieferschein ORDER BY kLieferschein DESC", true, new pelriTix("@nAnzahl", nAnzahl));
+            return lLieferscheine.lObject;
+        }
     }
 }

@@ -10,6 +10,23 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        public int kMandant
+        {
+            get { return getInt("kMandant"); }
+            set { set("kMandant", value); }
+        }
+
+        /// <summary>Der Mandant der angemeldeten Datenbank, aus der Hauptdatenbank eazybusiness.</summary>
+        public static cylatroMandant AktuellerMandant
+        {
+            get
+            {
+                var oMandant = new cylatroMandant();
+                oMandant.fillFromDB("SELECT * FROM eazybusiness.dbo.tMandant WHERE cDB = @cDB", new pelriTix("@cDB", DB.Datenbank));
+                return oMandant;
+            }
+        }
+
         public string cDB
         {
             get { return get("cDB", true); }

@@ -16,6 +16,30 @@ namespace prireTec.classes.solsaTec
             set { set("kRecht", value); }
         }
 
+        public int kRechtVater
+        {
+            get { return getInt("kRechtVater"); }
+            set { set("kRechtVater", value); }
+        }
+
+        public string cAnzeigeName
+        {
+            get { return get("cAnzeigeName", true); }
+            set { set("cAnzeigeName", value); }
+        }
+
+        public string cBeschreibung
+        {
+            get { return get("cBeschreibung", true); }
+            set { set("cBeschreibung", value); }
+        }
+
+        public int nSort
+        {
+            get { return getInt("nSort"); }
+            set { set("nSort", value); }
+        }
+
         /// <summary>Die Rechte nach ihrem Schlüssel (kRecht).</summary>
         public enum Recht
         {

@@ -107,6 +107,31 @@ namespace prireTec.classes.solsaTec
             set { set("nPackStationAktiv", value); }
         }
 
+        public int kQuellLager
+        {
+            get { return getInt("kQuellLager"); }
+            set { set("kQuellLager", value); }
+        }
+
+        public int kZielLager
+        {
+            get { return getInt("kZielLager"); }
+            set { set("kZielLager", value); }
+        }
+
+        /// <summary>Wahr, wenn das Lager aktiv ist (nAktiv = 1).</summary>
+        public bool Aktiv
+        {
+            get { return getInt("nAktiv") == 1; }
+            set { set("nAktiv", value ? 1 : 0); }
+        }
+
+        /// <summary>Wahr bei einem WMS-Lager (mit Lagerplatzverwaltung).</summary>
+        public bool IstWMSLager
+        {
+            get { return nLagerplatzVerwaltung == 1; }
+        }
+
         /// <summary>Art eines Lagerhilfsmittels im WMS-Lager.</summary>
         public enum WMSLhmTyp
         {

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -10,6 +12,23 @@ namespace prireTec.classes.solsaTec
         public void getAlleNormalenLagerOhneWms()
         {
             fillListFromDB("SELECT * FROM tWarenLager WHERE nLagerplatzVerwaltung = 0", true);
+        }
+
+        /// <summary>Alle Lager.</summary>
+        public static IEnumerable<cylatroWarenlager> FindAll()
+        {
+            var lLager = new cylatroWarenlagerList();
+            lLager.fillListFromDB("SELECT * FROM tWarenLager", true);
+            return lLager.lObject;
+        }
+
+        /// <summary>Die aktiven Lager mit (wahr) oder ohne (falsch) Lagerplatzverwaltung.</summary>
+        public static IEnumerable<cylatroWarenlager> FindByLagerplatzVerwaltung(bool bLagerplatzVerwaltung)
+        {
+            var lLager = new cylatroWarenlagerList();
+            lLager.fillListFromDB("SELECT * FROM tWarenLager WHERE nAktiv = 1 AND nLagerplatzVerwaltung = @nLagerplatzVerwaltung", true,
+                new pelriTix("@nLagerplatzVerwaltung", bLagerplatzVerwaltung ? 1 : 0));
+            return lLager.lObject;
         }
 
         /// <summary>Lädt das erste aktive Standardlager (ohne Lagerplatzverwaltung, kein Fulfillment-Lager).</summary>
