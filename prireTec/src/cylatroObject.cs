@@ -129,6 +129,40 @@ namespace prireTec
             return DateTime.TryParse(get(cName, true), CultureInfo.InvariantCulture, DateTimeStyles.None, out tWert) ? tWert : DateTime.MinValue;
         }
 
+        /// <summary>Der Wert als Text, oder <paramref name="cStandard"/>, wenn es ihn nicht gibt oder er NULL ist.</summary>
+        public string GetStringOrDefault(string cName, string cStandard)
+        {
+            cylatroMember oMember = getMember(cName);
+            return oMember == null || oMember.getWert() == null ? cStandard : oMember.getWert();
+        }
+
+        /// <summary>Der Wert als Zahl, oder <paramref name="nStandard"/>, wenn es ihn nicht gibt, er NULL ist oder keine Zahl.</summary>
+        public int GetInt32OrDefault(string cName, int nStandard)
+        {
+            decimal dWert;
+            return decimal.TryParse(GetStringOrDefault(cName, null), NumberStyles.Any, CultureInfo.CurrentCulture, out dWert) ? (int)dWert : nStandard;
+        }
+
+        /// <summary>Der Wert als Zahl, oder <paramref name="fStandard"/>, wenn es ihn nicht gibt, er NULL ist oder keine Zahl.</summary>
+        public double GetDoubleOrDefault(string cName, double fStandard)
+        {
+            double fWert;
+            return double.TryParse(GetStringOrDefault(cName, null), NumberStyles.Any, CultureInfo.CurrentCulture, out fWert) ? fWert : fStandard;
+        }
+
+        /// <summary>Der Wert als Datum, oder <paramref name="dStandard"/>, wenn es ihn nicht gibt, er NULL ist oder kein Datum.</summary>
+        public DateTime GetDateTimeOrDefault(string cName, DateTime dStandard)
+        {
+            DateTime dWert;
+            return DateTime.TryParse(GetStringOrDefault(cName, null), CultureInfo.InvariantCulture, DateTimeStyles.None, out dWert) ? dWert : dStandard;
+        }
+
+        /// <summary>Die Eigenschaften, die die abgeleitete Klasse selbst für ihre Spalten erklärt.</summary>
+        public System.Reflection.PropertyInfo[] GetProperties()
+        {
+            return GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+        }
+
         /// <summary>Setzt einen Wert; Zahlen werden in der Kultur der Oberfläche abgelegt, Datum als yyyy-MM-dd HH:mm:ss.fff.</summary>
         public void set(string cName, object oWert)
         {
