@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using mellaRel;
+using StructsAndEnums = mellaRel.StructsAndEnums;
 using prireTec;
 using System.Diagnostics;
 using privaNix;

@@ -9,7 +9,7 @@ using System.Net;
 using System.Runtime.InteropServices;
 using privaNix;
 using prireTec;
-using static mellaRel.StructsAndEnums;
+using mellaRel.StructsAndEnums;
 using talteNor.Properties;
 
 namespace talteNor

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using prireTec;
-using static mellaRel.StructsAndEnums;
+using mellaRel.StructsAndEnums;
 
 namespace talteNor.cylatroListViewEx
 {

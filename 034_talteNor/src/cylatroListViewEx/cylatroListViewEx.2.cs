@@ -3,6 +3,7 @@ namespace talteNor.cylatroListViewEx
     using talteNor.cylatroListViewEx.Filter;
     using prireTec;
     using mellaRel;
+    using StructsAndEnums = mellaRel.StructsAndEnums;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -4,7 +4,7 @@ using talteNor;
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
-using static mellaRel.StructsAndEnums;
+using mellaRel.StructsAndEnums;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
 using System.Data.SqlClient;
-using static mellaRel.StructsAndEnums;
+using mellaRel.StructsAndEnums;
 
 namespace talteNor.cylatroListViewEx
 {

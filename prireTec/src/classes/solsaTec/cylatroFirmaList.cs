@@ -5,5 +5,10 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroFirmaList : cylatroObjectList<cylatroFirma>
     {
+        /// <summary>Lädt die aktiven Firmen.</summary>
+        public void getAktiveFirmen()
+        {
+            fillListFromDB("SELECT * FROM tFirma WHERE cAktiv = 'Y'", true);
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -5,5 +7,12 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroVersandartList : cylatroObjectList<cylatroVersandart>
     {
+        /// <summary>Die Versandarten mit dem Amazon-Prime-Kennzeichen (nAmazonPrime).</summary>
+        public static IEnumerable<cylatroVersandart> FindByAmazonPrime(int nAmazonPrime)
+        {
+            var lVersandarten = new cylatroVersandartList();
+            lVersandarten.fillListFromDB("SELECT * FROM tVersandArt WHERE nAmazonPrime = @nAmazonPrime", true, new pelriTix("@nAmazonPrime", nAmazonPrime));
+            return lVersandarten.lObject;
+        }
     }
 }

@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt den Lagerplatz mit dem Schlüssel.</summary>
+        public cylatroWarenlagerplatz(int kWarenLagerPlatz)
+            : this()
+        {
+            fillFromDB(kWarenLagerPlatz);
+        }
+
         public string cName
         {
             get { return get("cName", true); }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-namespace lanvaFen.Registry
+namespace lanvaFen
 {
     /// <summary>
     /// Einstellungen in einer Datei je Bereich (Zeilen "Name=Wert") im Anwendungsdatenordner des Benutzers.
@@ -30,6 +30,18 @@ namespace lanvaFen.Registry
         {
             string cWert;
             return Lies(eBereich).TryGetValue(cName, out cWert) ? cWert : "";
+        }
+
+        /// <summary>Alle Werte des Bereichs nach Name.</summary>
+        public static Dictionary<string, string> ReadAll(NodePath eBereich)
+        {
+            return Lies(eBereich);
+        }
+
+        /// <summary>Löscht alle Werte des Bereichs.</summary>
+        public static void ClearAll(NodePath eBereich)
+        {
+            File.Delete(Datei(eBereich));
         }
 
         /// <summary>Speichert den Wert unter dem Namen.</summary>

@@ -1,0 +1,11 @@
+namespace lanvaFen
+{
+    /// <summary>Bereich der Einstellungsdatei.</summary>
+    public enum NodePath
+    {
+        Settings,
+        ShortKeys,
+        CylatroShippingPrinter,
+        CylatroAmazonPrimePrinter
+    }
+}

@@ -1,8 +1,0 @@
-namespace lanvaFen.Registry
-{
-    /// <summary>Bereich der Einstellungsdatei.</summary>
-    public enum NodePath
-    {
-        Settings
-    }
-}

@@ -1,0 +1,15 @@
+namespace mellaRel.StructsAndEnums
+{
+    /// <summary>Welche Spalteneinstellungen eine Liste anbietet.</summary>
+    public enum SettingsColumn
+    {
+        None,
+        Simple,
+        WithoutHeaders,
+        Read,
+        Width,
+        Ausgeblendet,
+        eNothingAvailable,
+        eTextboxAndResize
+    }
+}
