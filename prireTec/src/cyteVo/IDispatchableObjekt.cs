@@ -1,0 +1,9 @@
+namespace cyteVo
+{
+    /// <summary>
+    /// Ein Objekt, an dem Workflow-Ereignisse ausgelöst werden können (Auftrag, Artikel, Kunde, …).
+    /// </summary>
+    public interface IDispatchableObjekt
+    {
+    }
+}
