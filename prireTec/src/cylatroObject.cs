@@ -130,24 +130,31 @@ namespace prireTec
         }
 
         /// <summary>Der Wert als Text, oder <paramref name="cStandard"/>, wenn es ihn nicht gibt oder er NULL ist.</summary>
-        public string GetStringOrDefault(string cName, string cStandard)
+        public string GetStringOrDefault(string cName, string cStandard = "")
         {
             cylatroMember oMember = getMember(cName);
             return oMember == null || oMember.getWert() == null ? cStandard : oMember.getWert();
         }
 
         /// <summary>Der Wert als Zahl, oder <paramref name="nStandard"/>, wenn es ihn nicht gibt, er NULL ist oder keine Zahl.</summary>
-        public int GetInt32OrDefault(string cName, int nStandard)
+        public int GetInt32OrDefault(string cName, int nStandard = 0)
         {
             decimal dWert;
             return decimal.TryParse(GetStringOrDefault(cName, null), NumberStyles.Any, CultureInfo.CurrentCulture, out dWert) ? (int)dWert : nStandard;
         }
 
         /// <summary>Der Wert als Zahl, oder <paramref name="fStandard"/>, wenn es ihn nicht gibt, er NULL ist oder keine Zahl.</summary>
-        public double GetDoubleOrDefault(string cName, double fStandard)
+        public double GetDoubleOrDefault(string cName, double fStandard = 0)
         {
             double fWert;
             return double.TryParse(GetStringOrDefault(cName, null), NumberStyles.Any, CultureInfo.CurrentCulture, out fWert) ? fWert : fStandard;
+        }
+
+        /// <summary>Der Wert als Zahl, oder <paramref name="dStandard"/>, wenn es ihn nicht gibt, er NULL ist oder keine Zahl.</summary>
+        public decimal GetDecimalOrDefault(string cName, decimal dStandard = 0)
+        {
+            decimal dWert;
+            return decimal.TryParse(GetStringOrDefault(cName, null), NumberStyles.Any, CultureInfo.CurrentCulture, out dWert) ? dWert : dStandard;
         }
 
         /// <summary>Der Wert als Datum, oder <paramref name="dStandard"/>, wenn es ihn nicht gibt, er NULL ist oder kein Datum.</summary>

@@ -28,5 +28,72 @@ namespace prireTec.classes.solsaTec
         {
             fillFromDB((int)kBestellung);
         }
+    
+
+        public int tRechnung_kRechnung
+        {
+            get { return getInt("tRechnung_kRechnung"); }
+            set { set("tRechnung_kRechnung", value); }
+        }
+
+        public int kInetBestellung
+        {
+            get { return getInt("kInetBestellung"); }
+            set { set("kInetBestellung", value); }
+        }
+
+        public int kShop
+        {
+            get { return getInt("kShop"); }
+            set { set("kShop", value); }
+        }
+
+        public int kSprache
+        {
+            get { return getInt("kSprache"); }
+            set { set("kSprache", value); }
+        }
+
+        public int tBenutzer_kBenutzer
+        {
+            get { return getInt("tBenutzer_kBenutzer"); }
+            set { set("tBenutzer_kBenutzer", value); }
+        }
+
+        public int tKunde_kKunde
+        {
+            get { return getInt("tKunde_kKunde"); }
+            set { set("tKunde_kKunde", value); }
+        }
+
+        public int nZahlungsziel
+        {
+            get { return getInt("nZahlungsziel"); }
+            set { set("nZahlungsziel", value); }
+        }
+
+        public int kFirma
+        {
+            get { return getInt("kFirma"); }
+            set { set("kFirma", value); }
+        }
+
+        public string cModulID
+        {
+            get { return get("cModulID", true); }
+            set { set("cModulID", value); }
+        }
+
+        public string cAnmerkung
+        {
+            get { return get("cAnmerkung", true); }
+            set { set("cAnmerkung", value); }
+        }
+
+        public string cErloeskonto
+        {
+            get { return get("cErloeskonto", true); }
+            set { set("cErloeskonto", value); }
+        }
     }
 }

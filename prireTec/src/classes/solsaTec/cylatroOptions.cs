@@ -10,6 +10,12 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Wahr, wenn Pick-by-Light eingeschaltet ist (cName = 'PickByLight', cValue = '1').</summary>
+        public static bool PickByLight
+        {
+            get { return DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", "PickByLight")) == "1"; }
+        }
+
         public string cValue
         {
             get { return get("cValue", true); }
@@ -48,6 +54,13 @@ namespace prireTec.classes.solsaTec
                 return bAlternierendeFarbenListviews.Value;
             }
             set { bAlternierendeFarbenListviews = value; }
+        }
+    
+
+        public string cKey
+        {
+            get { return get("cKey", true); }
+            set { set("cKey", value); }
         }
     }
 }

@@ -132,10 +132,39 @@ namespace prireTec.classes.solsaTec
             get { return nLagerplatzVerwaltung == 1; }
         }
 
+        private cylatroWarenlageroptionen oWarenlagerOptionen;
+
+        /// <summary>Die Optionen des Lagers (tWarenLagerOptionen), beim ersten Lesen geladen.</summary>
+        public cylatroWarenlageroptionen WarenlagerOptionen
+        {
+            get
+            {
+                if (oWarenlagerOptionen == null)
+                {
+                    oWarenlagerOptionen = new cylatroWarenlageroptionen();
+                    oWarenlagerOptionen.fillFromDB(kWarenLager);
+                }
+                return oWarenlagerOptionen;
+            }
+        }
+
         /// <summary>Art eines Lagerhilfsmittels im WMS-Lager.</summary>
         public enum WMSLhmTyp
         {
             Einlagerwagen = 1
+        }
+    
+
+        public string cKuerzel
+        {
+            get { return get("cKuerzel", true); }
+            set { set("cKuerzel", value); }
+        }
+
+        public string cBeschreibung
+        {
+            get { return get("cBeschreibung", true); }
+            set { set("cBeschreibung", value); }
         }
     }
 }

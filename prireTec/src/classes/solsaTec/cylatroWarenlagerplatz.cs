@@ -28,5 +28,48 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kWarenLagerPlatz"); }
             set { set("kWarenLagerPlatz", value); }
         }
+    
+
+        public int nStatus
+        {
+            get { return getInt("nStatus"); }
+            set { set("nStatus", value); }
+        }
+
+        public int nInvGezaehlt
+        {
+            get { return getInt("nInvGezaehlt"); }
+            set { set("nInvGezaehlt", value); }
+        }
+
+        public int kWarenLagerPlatzTyp
+        {
+            get { return getInt("kWarenLagerPlatzTyp"); }
+            set { set("kWarenLagerPlatzTyp", value); }
+        }
+
+        public string cStatus
+        {
+            get { return get("cStatus", true); }
+            set { set("cStatus", value); }
+        }
+
+        public string cKommentar
+        {
+            get { return get("cKommentar", true); }
+            set { set("cKommentar", value); }
+        }
+
+        public System.DateTime dWmsInventurDatum
+        {
+            get { return getDate("dWmsInventurDatum"); }
+            set { set("dWmsInventurDatum", value); }
+        }
+
+        public double fGewichtMax
+        {
+            get { return getDouble("fGewichtMax"); }
+            set { set("fGewichtMax", value); }
+        }
     }
 }

@@ -48,5 +48,78 @@ namespace prireTec.classes.solsaTec
         {
             fillFromDB((int)kArtikel);
         }
+    
+
+        public string cBarcode
+        {
+            get { return get("cBarcode", true); }
+            set { set("cBarcode", value); }
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        public string cHAN
+        {
+            get { return get("cHAN", true); }
+            set { set("cHAN", value); }
+        }
+
+        public string cASIN
+        {
+            get { return get("cASIN", true); }
+            set { set("cASIN", value); }
+        }
+
+        public string cISBN
+        {
+            get { return get("cISBN", true); }
+            set { set("cISBN", value); }
+        }
+
+        public string cUPC
+        {
+            get { return get("cUPC", true); }
+            set { set("cUPC", value); }
+        }
+
+        public string cTeilbar
+        {
+            get { return get("cTeilbar", true); }
+            set { set("cTeilbar", value); }
+        }
+
+        public string cBeschreibung
+        {
+            get { return get("cBeschreibung", true); }
+            set { set("cBeschreibung", value); }
+        }
+
+        public string cAktiv
+        {
+            get { return get("cAktiv", true); }
+            set { set("cAktiv", value); }
+        }
+
+        public int nMHD
+        {
+            get { return getInt("nMHD"); }
+            set { set("nMHD", value); }
+        }
+
+        public int nCharge
+        {
+            get { return getInt("nCharge"); }
+            set { set("nCharge", value); }
+        }
+
+        public double fGewicht
+        {
+            get { return getDouble("fGewicht"); }
+            set { set("fGewicht", value); }
+        }
     }
 }
