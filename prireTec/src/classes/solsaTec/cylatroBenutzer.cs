@@ -29,12 +29,15 @@ namespace prireTec.classes.solsaTec
             set { set("cLogin", value); }
         }
 
-        /// <summary>Der Benutzer mit dem Login und dem Passwort, oder null.</summary>
+        /// <summary>
+        /// Der Benutzer mit dem Login und dem Passwort, oder null. Gespeichert ist das Passwort als Prüfsumme
+        /// (<see cref="lanvaFen.HashFactory.GetHash"/>); die Aufrufer mit schon verschlüsseltem Passwort (Startparameter) vergleichen cPasswort selbst.
+        /// </summary>
         public static cylatroBenutzer Login(string cLogin, string cPasswort)
         {
             var oBenutzer = new cylatroBenutzer();
             return oBenutzer.fillFromDB("SELECT * FROM tBenutzer WHERE cLogin = @cLogin AND cPasswort = @cPasswort",
-                new pelriTix("@cLogin", cLogin), new pelriTix("@cPasswort", cPasswort)) ? oBenutzer : null;
+                new pelriTix("@cLogin", cLogin), new pelriTix("@cPasswort", lanvaFen.HashFactory.GetHash(cPasswort))) ? oBenutzer : null;
         }
 
         /// <summary>

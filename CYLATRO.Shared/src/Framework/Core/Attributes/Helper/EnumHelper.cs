@@ -1,0 +1,21 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.Reflection;
+
+namespace CYLATRO.Framework.Core.Attributes.Helper
+{
+    public static class EnumHelper
+    {
+        /// <summary>
+        /// The display name of an enum member: the Name of its [Display] attribute (looked up in its ResourceType when one is
+        /// given), else the member's name.
+        /// </summary>
+        public static string GetEnumDisplayValue(Enum value)
+        {
+            string name = value.ToString();
+            FieldInfo field = value.GetType().GetField(name);
+            DisplayAttribute display = field?.GetCustomAttribute<DisplayAttribute>();
+            return display?.GetName() ?? name;
+        }
+    }
+}
