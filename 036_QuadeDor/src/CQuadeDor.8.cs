@@ -252,9 +252,9 @@ namespace QuadeDor
 
         public int CYLATRO_DatenbankVerwaltung(string cProfil)
         {
-            // The result of StartProcess goes straight to the host. There is no try block here, so
-            // an exception reaches the caller unshown.
-            return StartDBTool.StartProcess(cProfil);
+            // 0 when the database tool started, else 1. There is no try block here, so an exception
+            // reaches the caller unshown.
+            return StartDBTool.StartDbVerwaltungFromWawi(cProfil) != null ? 0 : 1;
         }
 
         public int CYLATRO_ConnectorArtikelImport(string SRV, string DBN, string DBU, string DBP, int kBenutzer, string cCSV, out string cImported)

@@ -222,6 +222,54 @@ public class CppConnector
         return string.Empty;
     }
 
+    public void SetAuftragsPrio(int kBestellung) => HauptprogrammFenster(nameof(SetAuftragsPrio));
+
+    public void ErstelleEbayVorlageAusGlobal(int kKategorie) => HauptprogrammFenster(nameof(ErstelleEbayVorlageAusGlobal));
+
+    public void ErstelleEbayVorlageAusGlobal(string kArtikelList) => HauptprogrammFenster(nameof(ErstelleEbayVorlageAusGlobal));
+
+    /// <summary>The main program has finished updating the media files; no area here waits for it.</summary>
+    public void MediendateienAktualisierenBeendet()
+    {
+    }
+
+    /// <summary>The main program has finished editing an export template of shipping data; no area here waits for it.</summary>
+    public void VersanddatenexportVorlagenBearbeitungBeendet(int kAdressexportVorlage)
+    {
+    }
+
+    /// <summary>Whether the user holds the right.</summary>
+    public bool PruefeRecht(int kBenutzer, int nRecht)
+    {
+        return DB.getScalar("SELECT COUNT(*) FROM dbo.tBenutzerRecht WHERE kBenutzer = @kBenutzer AND kRecht = @kRecht",
+            new pelriTix("kBenutzer", kBenutzer), new pelriTix("kRecht", nRecht)) != "0";
+    }
+
+    public void ConnectorInit(string cShopUrl, string token, out string cShopTyp, out string cError)
+    {
+        cShopTyp = string.Empty;
+        cError = ShopDienst(nameof(ConnectorInit)).Message;
+    }
+
+    public void ConnectorKundenPush(int kShop, int kKunde) => throw ShopDienst(nameof(ConnectorKundenPush));
+
+    public void ConnectorKundenAktivieren(string xml, int kShop) => throw ShopDienst(nameof(ConnectorKundenAktivieren));
+
+    public bool ConnectorKonfiguration(int kShop, int nFormHandle) => throw ShopDienst(nameof(ConnectorKonfiguration));
+
+    public string ConnectorAbgleichWithDialog(int kShop, int nFormHandle) => throw ShopDienst(nameof(ConnectorAbgleichWithDialog));
+
+    public string ConnectorAbgleich(int kShop) => throw ShopDienst(nameof(ConnectorAbgleich));
+
+    public void SetGlobalData(int kShop) => throw ShopDienst(nameof(SetGlobalData));
+
+    public void DBProtocolCleanUp() => HauptprogrammFenster(nameof(DBProtocolCleanUp));
+
+    public void GetSteuersatz(int kFirma, string cVersandlandIso, int kKunde, string cLandIso, string cBundeslandKuerzel, int kSteuerklasse, out double dSteuersatz, out int steuerkennzeichen, out string cUstId)
+    {
+        throw new CppException(nameof(GetSteuersatz) + ": die Steuerermittlung ist nicht im Build.");
+    }
+
     /// <summary>Stand-in: opens a plain window titled with the name of the main program's window.</summary>
     private DialogResult HauptprogrammFenster(string cName)
     {
@@ -229,6 +277,12 @@ public class CppConnector
         {
             return oFenster.ShowDialog(MainWindow);
         }
+    }
+
+    /// <summary>The shop that these calls need cannot be reached from this build.</summary>
+    private static CppException ShopDienst(string cName)
+    {
+        return new CppException(cName + ": der Shop ist nicht erreichbar.");
     }
 
     /// <summary>The eBay service that these calls need cannot be reached from this build.</summary>
