@@ -1,6 +1,6 @@
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.License.Core.Contracts;
-using melveFen.Classes.License.Config;
+using static melveFen.Classes.License.Config;
 
 namespace melveFen.Classes.License
 {

@@ -14,7 +14,7 @@ namespace melveFen.Forms.Versand
     using System.Windows.Forms;
 
     using melveFen.Classes.License;
-    using melveFen.Classes.License.Config;
+    using static melveFen.Classes.License.Config;
     using privaNix;
     using talteNor;
     using talteNor.cylatroForm;

@@ -1,5 +1,5 @@
 using melveFen.Classes.License;
-using melveFen.Classes.License.Config;
+using static melveFen.Classes.License.Config;
 using melveFen.Classes.License.Template;
 using melveFen.Properties;
 using prireTec.classes.solsaTec.Shipping;
