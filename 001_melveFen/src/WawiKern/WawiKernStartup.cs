@@ -3,6 +3,7 @@ using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Delivery;
 using CYLATRO.Wawi.Kundenverwaltung;
+using melveFen.Classes.CppConnector;
 
 namespace melveFen.WawiKern
 {
@@ -17,8 +18,8 @@ namespace melveFen.WawiKern
         private static bool _gestartet;
 
         /// <summary>
-        /// Loads the modules; a second call does nothing. The main window handle and the worker mode are
-        /// taken as the caller hands them over.
+        /// Hands the main program's window and the worker mode to the connector, then loads the modules; a second
+        /// call does nothing.
         /// </summary>
         public static void Run(int mainFormHandle, bool istWorker)
         {
@@ -29,6 +30,8 @@ namespace melveFen.WawiKern
                     return;
                 }
 
+                CppConnector.Instance.SetMainWindowHandle(mainFormHandle);
+                CppHooks.Instance.IstWorker = istWorker;
                 DiContainer.Instance.LoadModules(Module());
                 _gestartet = true;
             }
