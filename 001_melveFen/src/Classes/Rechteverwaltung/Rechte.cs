@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using prireTec;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Classes.Rechteverwaltung
+{
+    /// <summary>
+    /// The rights of the logged-in user, read once from the database and kept until <see cref="ClearRechte"/>.
+    /// </summary>
+    public class Rechte
+    {
+        private static readonly Lazy<Rechte> _instance = new Lazy<Rechte>(() => new Rechte());
+
+        private Dictionary<cylatroRecht.Recht, bool> _dctRechte;
+        private int _kBenutzer;
+
+        private Rechte()
+        {
+        }
+
+        public static Rechte Instance => _instance.Value;
+
+        /// <summary>The rights that the logged-in user holds.</summary>
+        public Dictionary<cylatroRecht.Recht, bool> DctRechte
+        {
+            get
+            {
+                if (_dctRechte == null || _kBenutzer != DB.kAngemeldeterBenutzer)
+                {
+                    _kBenutzer = DB.kAngemeldeterBenutzer;
+                    _dctRechte = new Dictionary<cylatroRecht.Recht, bool>();
+                    foreach (DataRow oZeile in DB.getDataRows("SELECT kRecht FROM dbo.tBenutzerRecht WHERE kBenutzer = @kBenutzer",
+                        new pelriTix("kBenutzer", _kBenutzer)).Rows)
+                    {
+                        _dctRechte[(cylatroRecht.Recht)Convert.ToInt32(oZeile["kRecht"])] = true;
+                    }
+                }
+                return _dctRechte;
+            }
+        }
+
+        /// <summary>Whether the logged-in user holds the right.</summary>
+        public bool CheckRecht(cylatroRecht.Recht recht)
+        {
+            return DctRechte.ContainsKey(recht);
+        }
+
+        /// <summary>Forgets the rights read, so that they are read again (after a change of user or of rights).</summary>
+        public void ClearRechte()
+        {
+            _dctRechte = null;
+        }
+    }
+}
