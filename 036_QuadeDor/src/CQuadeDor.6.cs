@@ -830,7 +830,7 @@ namespace QuadeDor
 
                 // Recipients and Bcc are passed through unchanged as the caller's strings, and no
                 // splitting is done here.
-                GenericMailFactory factory = new GenericMailFactory()
+                GenericMailFactory factory = new GenericMailFactory(new CYLATRO.Mailing.DefaultMailingOptions())
                 {
                     Recipients = to,
                     FirmaId = kFirma,

@@ -14,6 +14,7 @@ using melveFen.WawiKern;
 using valbeRex.Forms;
 using cyteVo;
 using prireTec.classes.solsaTec;
+using CYLATRO.Framework.Core.Tools.Linq;
 
 
 namespace QuadeDor
@@ -590,7 +591,7 @@ namespace QuadeDor
                 catch (Exception ex)
                 {
                     Trace.WriteLine(ex.Message);
-                    Trace.WriteLine(ex.AllMessages());
+                    Trace.WriteLine(ex.GetAllMessages());
                     // The exception is rethrown so that the outer bare catch turns any connection
                     // failure into a return value of 1 without showing a dialog.
                     throw;

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+
+namespace lanvaFen.Linq
+{
+    public static class ListExtensions
+    {
+        /// <summary>Fügt die Elemente an, die noch nicht in der Liste stehen.</summary>
+        public static void AddNewRange<T>(this IList<T> list, IEnumerable<T> items)
+        {
+            foreach (T item in items)
+            {
+                if (!list.Contains(item))
+                {
+                    list.Add(item);
+                }
+            }
+        }
+    }
+}
