@@ -539,7 +539,7 @@ namespace QuadeDor
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer);
                 // The supplier dialog takes the article key as a string, so the int is converted
                 // here. For example, 42 is passed as "42".
-                var frm = new melveFen.Forms.Einkauf.Lieferantenverwaltung.LieferantenArtikelZuordnung(kArtikel.ToString());
+                var frm = new melveFen.Forms.Beschaffung.Lieferantenverwaltung.LieferantenArtikelZuordnung(kArtikel.ToString());
                 frm.ShowDialog(CppConnector.Instance.MainWindow);
             }
             catch (Exception ex)

@@ -11,7 +11,6 @@ using melveFen.Classes.Einstellungen.Kundengruppen;
 using melveFen.Classes.Einstellungen.KundenDrucktexte;
 using melveFen.Classes.IBANVerwaltung;
 using melveFen.Classes.plattformen.AmazonListing;
-using melveFen.Classes.Universal;
 using melveFen.ControllerClasses.Amazon.AmazonListing;
 using melveFen.ControllerClasses.Ebay;
 using melveFen.Forms.Einstellungen.Globale;

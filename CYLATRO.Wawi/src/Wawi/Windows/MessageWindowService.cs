@@ -11,18 +11,36 @@ namespace CYLATRO.Wawi.Windows
     /// </summary>
     public class MessageWindowService : IMessageWindowService
     {
-        public DialogResult ShowMessage(string message, string caption, MessageBoxButton button = MessageBoxButton.OK, MessageBoxIcon icon = MessageBoxIcon.None)
+        public DialogResult ShowMessage(string message, bool throwException)
+        {
+            return ShowMessage(message, null, MessageBoxButton.OK, MessageBoxIcon.None, throwException);
+        }
+
+        public DialogResult ShowMessage(string message, string caption = null, MessageBoxButton button = MessageBoxButton.OK, MessageBoxIcon icon = MessageBoxIcon.None, bool throwException = true)
+        {
+            try
+            {
+                return Show(message, caption, button, icon);
+            }
+            catch (Exception) when (!throwException)
+            {
+                return DialogResult.None;
+            }
+        }
+
+        private static DialogResult Show(string message, string caption, MessageBoxButton button, MessageBoxIcon icon)
         {
             var buttons = button == MessageBoxButton.YesNo ? Forms.MessageBoxButtons.YesNo
                 : button == MessageBoxButton.YesNoCancel ? Forms.MessageBoxButtons.YesNoCancel
                 : Forms.MessageBoxButtons.OK;
             var formsIcon = icon == MessageBoxIcon.Error ? Forms.MessageBoxIcon.Error
                 : icon == MessageBoxIcon.Exclamation ? Forms.MessageBoxIcon.Exclamation
+                : icon == MessageBoxIcon.Warning ? Forms.MessageBoxIcon.Warning
                 : icon == MessageBoxIcon.Information ? Forms.MessageBoxIcon.Information
                 : icon == MessageBoxIcon.Question ? Forms.MessageBoxIcon.Question
                 : Forms.MessageBoxIcon.None;
 
-            switch (Forms.MessageBox.Show(message, caption, buttons, formsIcon))
+            switch (Forms.MessageBox.Show(message, caption ?? string.Empty, buttons, formsIcon))
             {
                 case Forms.DialogResult.OK:
                     return DialogResult.OK;

@@ -9,7 +9,14 @@ namespace CYLATRO.Wawi.Contracts.Windows
     /// </summary>
     public interface IMessageWindowService
     {
-        DialogResult ShowMessage(string message, string caption, MessageBoxButton button = MessageBoxButton.OK, MessageBoxIcon icon = MessageBoxIcon.None);
+        /// <summary>
+        /// Shows the message; with <paramref name="throwException" /> false, a message that cannot be shown
+        /// gives <see cref="DialogResult.None" /> instead of the exception.
+        /// </summary>
+        DialogResult ShowMessage(string message, string caption = null, MessageBoxButton button = MessageBoxButton.OK, MessageBoxIcon icon = MessageBoxIcon.None, bool throwException = true);
+
+        /// <summary>Shows the message with an OK button, as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />.</summary>
+        DialogResult ShowMessage(string message, bool throwException);
 
         void ShowError(Exception exception);
     }

@@ -9,6 +9,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         Error,
         Exclamation,
         Information,
-        Question
+        Question,
+        Warning
     }
 }

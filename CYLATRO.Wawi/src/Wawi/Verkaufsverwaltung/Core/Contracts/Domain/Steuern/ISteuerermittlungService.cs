@@ -1,0 +1,10 @@
+namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
+{
+    /// <summary>
+    /// Hands out the tax determination of the logged-in user's company.
+    /// </summary>
+    public interface ISteuerermittlungService
+    {
+        ISteuerermittlung CreateSteuerermittlungForCurrentUser();
+    }
+}
