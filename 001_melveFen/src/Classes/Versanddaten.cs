@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using Microsoft.Data.SqlClient;
 using prireTec;
@@ -21,9 +22,9 @@ namespace melveFen.Classes
         /// so an, wie sie ist: als neue Zeile in tAdressExportVorlage mit ihren Zeilen in
         /// tAdressExportFelder und tAdressExportFelderErweitert, in einer Transaktion. Jedes andere
         /// Element ohne Unterelemente ist eine Spalte gleichen Namens. Gibt den Schlüssel der neuen
-        /// Vorlage zurück.
+        /// Vorlage zurück; mit <paramref name="bMeldung"/> meldet es dem Benutzer die übernommene Vorlage.
         /// </summary>
-        public static int ImportOhneKonvertierung(string cXml)
+        public static int ImportOhneKonvertierung(string cXml, bool bMeldung)
         {
             XElement oVorlage = XDocument.Parse(cXml).Root;
             if (oVorlage == null || oVorlage.Name.LocalName != "tAdressExportVorlage")
@@ -44,6 +45,8 @@ namespace melveFen.Classes
                             Einfuegen(oConnection, oTransaction, "tAdressExportFelderErweitert", oErweiterung, null, oSchluessel);
                     }
                     oTransaction.Commit();
+                    if (bMeldung)
+                        MessageBox.Show("Die Vorlage \"" + (string)oVorlage.Element("cName") + "\" wurde importiert.", "Versanddaten Import");
                     return kAdressExportVorlage;
                 }
             }
