@@ -1,0 +1,130 @@
+using System;
+
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tLiefArtikel.
+    /// </summary>
+    public partial class cylatroLiefartikel : cylatroObject
+    {
+        public cylatroLiefartikel()
+            : base("tLiefArtikel", "kLiefArtikel")
+        {
+        }
+
+        public string cLiefArtNr
+        {
+            get { return get("cLiefArtNr", true); }
+            set { set("cLiefArtNr", value); }
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        public string cSonstiges
+        {
+            get { return get("cSonstiges", true); }
+            set { set("cSonstiges", value); }
+        }
+
+        public DateTime dLBGeaendert
+        {
+            get { return getDate("dLBGeaendert"); }
+            set { set("dLBGeaendert", value); }
+        }
+
+        public double fEKBrutto
+        {
+            get { return getDouble("fEKBrutto"); }
+            set { set("fEKBrutto", value); }
+        }
+
+        public double fEKNetto
+        {
+            get { return getDouble("fEKNetto"); }
+            set { set("fEKNetto", value); }
+        }
+
+        public double fLagerbestand
+        {
+            get { return getDouble("fLagerbestand"); }
+            set { set("fLagerbestand", value); }
+        }
+
+        public int kLiefArtikel
+        {
+            get { return getInt("kLiefArtikel"); }
+            set { set("kLiefArtikel", value); }
+        }
+
+        public double nAbnahmeIntervall
+        {
+            get { return getDouble("nAbnahmeIntervall"); }
+            set { set("nAbnahmeIntervall", value); }
+        }
+
+        public short nDropShipping
+        {
+            get { return (short)getInt("nDropShipping"); }
+            set { set("nDropShipping", value); }
+        }
+
+        public int nDropShippingStandard
+        {
+            get { return getInt("nDropShippingStandard"); }
+            set { set("nDropShippingStandard", value); }
+        }
+
+        public short nLagerBeachten
+        {
+            get { return (short)getInt("nLagerBeachten"); }
+            set { set("nLagerBeachten", value); }
+        }
+
+        public int nLieferzeit
+        {
+            get { return getInt("nLieferzeit"); }
+            set { set("nLieferzeit", value); }
+        }
+
+        public int nMindestAbnahme
+        {
+            get { return getInt("nMindestAbnahme"); }
+            set { set("nMindestAbnahme", value); }
+        }
+
+        public int nStandard
+        {
+            get { return getInt("nStandard"); }
+            set { set("nStandard", value); }
+        }
+
+        public int tArtikel_kArtikel
+        {
+            get { return getInt("tArtikel_kArtikel"); }
+            set { set("tArtikel_kArtikel", value); }
+        }
+
+        public int tLieferant_kLieferant
+        {
+            get { return getInt("tLieferant_kLieferant"); }
+            set { set("tLieferant_kLieferant", value); }
+        }
+
+        /// <summary>Der Lieferant (tLieferant_kLieferant).</summary>
+        public cylatroLieferant Lieferant
+        {
+            get { return new cylatroLieferant(tLieferant_kLieferant); }
+        }
+
+        /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
+        public cylatroLiefartikel(long kLiefArtikel)
+            : this()
+        {
+            fillFromDB((int)kLiefArtikel);
+        }
+    }
+}
