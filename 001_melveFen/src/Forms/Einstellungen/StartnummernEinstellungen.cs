@@ -1,4 +1,4 @@
-// Stand-in: the settings dialog for start numbers (number ranges); the first commit does not hold this screen.
+// Stand-in: the start-number settings dialog, until 001's Nummerneinstellungen (the same screen) compiles and 036 calls it.
 using System.Windows.Forms;
 
 namespace melveFen.Forms.Einstellungen

@@ -1,4 +1,4 @@
-// Stand-in: the dialog that copies the configuration groups of an article; the first commit does not hold this screen.
+// Stand-in: the dialog that copies configuration groups, until 001's KonfigurationsGruppen.CopyKonfigurationsGruppeView (the same screen) compiles and 036 calls it.
 using System.Windows.Forms;
 using prireTec.classes.solsaTec;
 
