@@ -59,21 +59,21 @@ namespace melveFen.Forms.Einstellungen
       List<cylatroListViewExHeader> lHeaders = new List<cylatroListViewExHeader>();
       cylatroListViewExHeader lHeader = new cylatroListViewExHeader(1, 0, "Name", "tLaufendeNummern.cName");
       lHeader.Size = 130;
-      lHeader.StdOrderBy = OrderBy.ASC;
+      lHeader.StdOrderBy = OrderBy.SortierungAufsteigend;
       lHeaders.Add(lHeader);
       lHeader = new cylatroListViewExHeader(2, 1, "Präfix", "tLaufendeNummern.cPrefix");
-      lHeader.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.Yes;      lHeader.SQLDbType = SqlDbType.VarChar; lHeader.Size = 50;
+      lHeader.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBox;      lHeader.SQLDbType = SqlDbType.VarChar; lHeader.Size = 50;
       lHeaders.Add(lHeader);
       lHeader = new cylatroListViewExHeader(3, 2, "Laufende Nummer", "tLaufendeNummern.nNummer");
-      lHeader.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.Yes;      lHeader.SQLDbType = SqlDbType.BigInt;
+      lHeader.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBox;      lHeader.SQLDbType = SqlDbType.BigInt;
       lHeaders.Add(lHeader);
       lHeader = new cylatroListViewExHeader(4, 3, "Suffix", "tLaufendeNummern.cSuffix");
-      lHeader.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.Yes;      lHeader.SQLDbType = SqlDbType.VarChar; lHeader.Size = 50;
+      lHeader.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBox;      lHeader.SQLDbType = SqlDbType.VarChar; lHeader.Size = 50;
       lHeaders.Add(lHeader);
       lHeader = new cylatroListViewExHeader(5, 4, "Firma", "tfirma.kFirma");
       lHeader.SQLDbType = SqlDbType.VarChar;
-      lHeader.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.ComboBox;
-      lHeader.ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.tfirmaName;
+      lHeader.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.cylatroListViewExFilterComboBox;
+      lHeader.ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.Firma;
       cylatroFirmaList lFirmaList = new cylatroFirmaList();
       lFirmaList.getAktiveFirmen();
       // 0 stands for the <Standard> entry and -1 for an entry that has no company chosen yet. Real
