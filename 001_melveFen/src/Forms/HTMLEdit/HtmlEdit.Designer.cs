@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 
 namespace melveFen.Forms.HTMLEdit {
-    partial class HtmlEdit {
+    partial class HTMLEdit {
         /// <summary>
         /// Erforderliche Designervariable.
         /// </summary>
@@ -25,7 +25,7 @@ namespace melveFen.Forms.HTMLEdit {
         /// </summary>
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HtmlEdit));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HTMLEdit));
             this.tlpMain = new System.Windows.Forms.TableLayoutPanel();
             this.components.Add(this.tlpMain);
             this.cylatroDialogHeader1 = new privaNix.cylatroDialogHeader();
@@ -124,7 +124,7 @@ namespace melveFen.Forms.HTMLEdit {
             this.cylatroDialogFooter1.ClickedOK += new System.EventHandler(this.cylatroDialogFooter1_ClickedOK);
             this.cylatroDialogFooter1.ClickedCancel += new System.EventHandler(this.cylatroDialogFooter1_ClickedCancel);
             // 
-            // HtmlEdit
+            // HTMLEdit
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

@@ -9,15 +9,15 @@ using SpiceLogic.WinHTMLEditor.WinForm;
 
 namespace melveFen.Forms.HTMLEdit
 {
-    public partial class HtmlEdit : talteNor.cylatroForm.cylatroForm
+    public partial class HTMLEdit : talteNor.cylatroForm.cylatroForm
     {
-        public enum HtmlEditReturnType
+        public enum HTMLEditReturnType
         {
-            DocumentHtml,
+            AsHTMLCode,
             BodyHtml,
         }
         #region "Felder"
-        private readonly HtmlEditReturnType _eReturnType;
+        private readonly HTMLEditReturnType _eReturnType;
         private string _html = "";
         private readonly string[] _buttonsToRemoveArr = {
             "_factoryBtnSpellCheck", 
@@ -52,14 +52,14 @@ namespace melveFen.Forms.HTMLEdit
         };
         #endregion
         #region "Eigenschaften"
-        public string Html => _html;
+        public string HTML => _html;
         #endregion
         #region "Konstruktor"
         /// <summary>
-        /// Defaults to body HTML; DocumentHtml also returns the head, including any stylesheet link
+        /// Defaults to body HTML; AsHTMLCode also returns the head, including any stylesheet link
         /// set by SetCss.
         /// </summary>
-        public HtmlEdit(HtmlEditReturnType eReturnType = HtmlEditReturnType.BodyHtml)
+        public HTMLEdit(HTMLEditReturnType eReturnType = HTMLEditReturnType.BodyHtml)
         {
             InitializeComponent();
             _eReturnType = eReturnType;
@@ -89,7 +89,7 @@ namespace melveFen.Forms.HTMLEdit
         }
         #endregion
         #region "Methoden"
-        public void SetHtml(string html)
+        public void SetHTML(string html)
         {
             // Switching to WYSIWYG first puts the body HTML into the visual view instead of the
             // source view.
@@ -146,7 +146,7 @@ namespace melveFen.Forms.HTMLEdit
             // Forces WYSIWYG so the HTML is read from the visual view even if the user was in
             // source mode.
             oWinFormHtmlEditor.EditorMode = EditorModes.WYSIWYG_MODE;
-            _html = _eReturnType == HtmlEditReturnType.BodyHtml ? oWinFormHtmlEditor.BodyHtml : oWinFormHtmlEditor.DocumentHtml;
+            _html = _eReturnType == HTMLEditReturnType.BodyHtml ? oWinFormHtmlEditor.BodyHtml : oWinFormHtmlEditor.DocumentHtml;
             // Example: "Größe&nbsp;€" becomes "Gr&ouml;&szlig;e&nbsp;&euro;".
             _html = _html.Replace("&nbsp;", LeerzeichenErsatz);
             foreach (var oKeyValuePair in _dctUmlaute)

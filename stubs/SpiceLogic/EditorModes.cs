@@ -1,0 +1,8 @@
+// Stand-in for SpiceLogic's HTML editor control: the view the editor shows.
+namespace SpiceLogic.HtmlEditorControl.Domain.BOs
+{
+    public enum EditorModes
+    {
+        WYSIWYG_MODE
+    }
+}

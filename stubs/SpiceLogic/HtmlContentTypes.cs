@@ -1,0 +1,9 @@
+// Stand-in for SpiceLogic's HTML editor control: whether the editor keeps a fragment or a whole document.
+namespace SpiceLogic.HtmlEditorControl.Domain.BOs
+{
+    public enum HtmlContentTypes
+    {
+        FragmentHtml,
+        HtmlDocument
+    }
+}
