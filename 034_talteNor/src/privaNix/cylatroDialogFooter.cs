@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,6 +24,12 @@ namespace privaNix
         /// <summary>Die Schaltflächen des Dialogs (aus dem Designer).</summary>
         public List<cylatroFooterItem> Buttons { get; }
 
+        /// <summary>Die OK-Schaltfläche wurde geklickt.</summary>
+        public event EventHandler ClickedOK;
+
+        /// <summary>Die Abbrechen-Schaltfläche wurde geklickt.</summary>
+        public event EventHandler ClickedCancel;
+
         /// <summary>Die Schaltfläche der Art; sie wird beim ersten Abruf angelegt.</summary>
         public Button getButton(cylatroFooterType eTyp)
         {
@@ -31,10 +38,33 @@ namespace privaNix
             {
                 cylatroFooterItem oItem = Buttons.FirstOrDefault(b => b != null && b.Typ == eTyp);
                 oButton = new Button { Text = oItem?.Text ?? eTyp.ToString(), AutoSize = true, Name = "btn" + eTyp };
+                oButton.Click += (sender, e) => OnButtonClicked(eTyp, e);
                 dButtons.Add(eTyp, oButton);
                 oFlow.Controls.Add(oButton);
             }
             return oButton;
+        }
+
+        /// <summary>Die Schaltflächen aus dem Designer erscheinen, sobald die Fußleiste angelegt wird.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            foreach (cylatroFooterItem oItem in Buttons.Where(b => b != null))
+            {
+                getButton(oItem.Typ);
+            }
+        }
+
+        private void OnButtonClicked(cylatroFooterType eTyp, EventArgs e)
+        {
+            if (eTyp == cylatroFooterType.Ok || eTyp == cylatroFooterType.OK)
+            {
+                ClickedOK?.Invoke(this, e);
+            }
+            else if (eTyp == cylatroFooterType.Cancel || eTyp == cylatroFooterType.CANCEL)
+            {
+                ClickedCancel?.Invoke(this, e);
+            }
         }
     }
 }

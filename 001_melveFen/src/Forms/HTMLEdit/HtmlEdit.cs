@@ -76,8 +76,8 @@ namespace melveFen.Forms.HTMLEdit
             oWinFormHtmlEditor.Toolbar1.Items.Find("_factoryBtnSpellCheck", false)[0].ToolTipText = "Rechtschreibüberprüfung starten";
             // Init must run before SelectedItem is read on the next line, which needs a selected
             // item to exist.
-            cbCSS.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.cbCSSArtikel, true, null, "21", null, false, null,null);
-            SetCss(cbCSS.SelectedItem.Value);
+            cbCSS.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.CSSDateien, true, null, "21", null, false, null);
+            SetCss(((cylatroComboBoxFilterItem)cbCSS.SelectedItem).Value);
             pnMain.Controls.Add(oWinFormHtmlEditor);
             // A key missing from one toolbar is skipped by RemoveByKey, so each name can be tried
             // on both toolbars.
@@ -165,7 +165,7 @@ namespace melveFen.Forms.HTMLEdit
 
         private void cbCSS_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SetCss(cbCSS.SelectedItem.Value);
+            SetCss(((cylatroComboBoxFilterItem)cbCSS.SelectedItem).Value);
         }
 
         private void ToolbarItemOverrider_SpellCheckButtonClicked(object sender, EventArgs e)
