@@ -22,6 +22,19 @@ namespace WMS.Login
     public class WMSLoginController : LoginController
     {
         /// <summary>
+        /// Login of the running application (GlobalWMS.AktivApplication).
+        /// </summary>
+        public WMSLoginController()
+            : this(new WMSLoginViewModel(GlobalWMS.Instance.AktivApplication))
+        {
+        }
+
+        public WMSLoginController(WMSLoginViewModel loginViewModel)
+            : base(loginViewModel)
+        {
+        }
+
+        /// <summary>
         /// Checks if the given username and password match to the password of the wawi.
         /// Also the DB profil and mandant will be checked if they match to any existing one.
         /// Shows the login window if any parameter does not match or couldn't be set.
@@ -38,7 +51,7 @@ namespace WMS.Login
         /// </param>
         /// <returns>Dialog result</returns>
         [UsedImplicitly]
-        public DialogResult OpenParameterized(List<string> commandLineArguments)
+        public virtual DialogResult OpenParameterized(List<string> commandLineArguments)
         {
             var mandant = string.Empty;
             var profil = string.Empty;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using privaNix;
 using melveFen.Classes.Ausgabe.ListLabel;
-using melveFen.Classes.License.Config;
+using static melveFen.Classes.License.Config;
 using melveFen.Core.Interfaces;
 using melveFen.WPF.Login;
 using prireTec.classes.solsaTec;
@@ -25,6 +25,13 @@ namespace WMS.Login
         public event EventHandler<ShowActiveUsersEventArgs> RequestShowActiveUsers;
 
         #endregion Events
+
+        public WMSLoginViewModel(Applikation activeApplication)
+            : base(activeApplication)
+        {
+            this.LoginValidator = new WMSLoginValidator(this);
+            this.UseWarenlagerSelection = true;
+        }
 
         #region Protected-Methods
 

@@ -5,6 +5,7 @@ namespace DBTool.Contracts
     /// </summary>
     public enum StartFromEnum
     {
-        QuadeDor
+        QuadeDor,
+        LoginDialog
     }
 }

@@ -1,0 +1,43 @@
+using System;
+using System.Linq;
+using System.Windows;
+using WMS.Core;
+using WMS.Login;
+
+namespace WMS
+{
+    /// <summary>
+    /// The main window of the WMS. It logs in before it builds its content: with the start
+    /// arguments (see <see cref="WMSLoginController.OpenParameterized"/>) when there are any,
+    /// else with the login window. A cancelled login ends the program, and the MainView then
+    /// stays empty (<see cref="bCloses"/>).
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        /// <summary>
+        /// True once the login was cancelled and the program is closing.
+        /// </summary>
+        public static bool bCloses;
+
+        public MainWindow()
+        {
+            var arguments = Environment.GetCommandLineArgs().ToList();
+            var loginController = new WMSLoginController();
+            var result = arguments.Count > 1
+                ? loginController.OpenParameterized(arguments)
+                : loginController.OpenLogin();
+
+            if (result != System.Windows.Forms.DialogResult.OK)
+            {
+                bCloses = true;
+                Application.Current.Shutdown();
+            }
+            else
+            {
+                GlobalWMS.Instance.LoadWarenlager(loginController.LoginViewModel.CurrentSelectedWarenlager.kWarenLager);
+            }
+
+            InitializeComponent();
+        }
+    }
+}
