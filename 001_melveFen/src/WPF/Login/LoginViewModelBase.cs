@@ -1,4 +1,5 @@
 using System;
+using CYLATRO.Shared.Application;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
@@ -38,6 +39,12 @@ namespace melveFen.WPF.Login
             LoginCommand = new Command(_ => Login(), CanLogin);
             OpenDbToolCommand = new Command(_ => RequestOpenDbTool?.Invoke(this, EventArgs.Empty), _ => true);
             CancelCommand = new Command(_ => RequestClose?.Invoke(this, new CloseEventArgs(ProcessState.Cancel)), _ => true);
+        }
+
+        /// <summary>The login of the desktop program, from the host that it runs in.</summary>
+        public LoginViewModelBase(WawiApplicationHost applicationHost)
+            : this(Applikation.Wawi)
+        {
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -177,7 +184,6 @@ namespace melveFen.WPF.Login
         {
             DB.SetupConnection(CurrentSelectedProfile.Server, CurrentSelectedMandant.cDB, CurrentSelectedProfile.User,
                 CurrentSelectedProfile.Password);
-            cylatroMandant.AktuellerMandant = CurrentSelectedMandant;
         }
 
         protected virtual bool CanLogin(object parameter)

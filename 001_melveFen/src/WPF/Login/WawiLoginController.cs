@@ -4,11 +4,6 @@ using System.Windows;
 using System.Windows.Forms;
 using melveFen.Classes.CppConnector;
 using melveFen.WawiKern;
-using CYLATRO.Framework.Database.Configuration;
-using CYLATRO.Shared.Application;
-using melveFen.DatabaseAccess;
-using melveFen.Interfaces.Services;
-using melveFen.WPF.Services;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.WPF.Login
@@ -20,7 +15,7 @@ namespace melveFen.WPF.Login
         {
         }
 
-        protected override bool LoginWithGui(WpfHostController controller)
+        protected override DialogResult LoginWithGui(WpfHostController controller)
         {
             var firstStartup = true;
             var loginView = new LoginView(LoginViewModel);
@@ -55,10 +50,10 @@ namespace melveFen.WPF.Login
                 InformNewCore(loginVisModel.ValidatedUser, loginVisModel.CurrentSelectedMandant);
             }
 
-            return LoginViewModel.LoginSuccessful;
+            return LoginViewModel.LoginSuccessful ? DialogResult.OK : DialogResult.Cancel;
         }
 
-        protected override bool LoginWithoutGui(string dbProfil, string dbName,
+        protected override DialogResult LoginWithoutGui(string dbProfil, string dbName,
             string wawiUsername, string wawiPassword, bool passwordEncrypted)
         {
             LoginViewModel.UseEncryptedPassword = passwordEncrypted;
@@ -81,7 +76,7 @@ namespace melveFen.WPF.Login
                 InformNewCore(loginVisModel.ValidatedUser, loginVisModel.CurrentSelectedMandant);
             }
 
-            return LoginViewModel.LoginSuccessful;
+            return LoginViewModel.LoginSuccessful ? DialogResult.OK : DialogResult.Cancel;
         }
 
         private void InformNewCore(cylatroBenutzer validatedUser, cylatroMandant currentMandant)
