@@ -16,7 +16,6 @@ using melveFen.Forms.ArtikelVerwaltung.EANVerwaltung;
 using melveFen.Forms.ArtikelVerwaltung.EANVerwaltung;
 using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Inventur;
 using melveFen.Classes.Einstellungen.VersandZahlung;
-using melveFen.Classes.Definitions;
 using melveFen.Classes.Einstellungen.TexteVorlagen;
 using melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration;
 using melveFen.Classes.CppConnector;
