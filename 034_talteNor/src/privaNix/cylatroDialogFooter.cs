@@ -36,8 +36,8 @@ namespace privaNix
             Button oButton;
             if (!dButtons.TryGetValue(eTyp, out oButton))
             {
-                cylatroFooterItem oItem = Buttons.FirstOrDefault(b => b != null && b.Typ == eTyp);
-                oButton = new Button { Text = oItem?.Text ?? eTyp.ToString(), AutoSize = true, Name = "btn" + eTyp };
+                cylatroFooterItem oItem = Buttons.FirstOrDefault(b => b != null && b.Type == eTyp);
+                oButton = new Button { Text = oItem?.Name ?? eTyp.ToString(), AutoSize = true, Name = "btn" + eTyp };
                 oButton.Click += (sender, e) => OnButtonClicked(eTyp, e);
                 dButtons.Add(eTyp, oButton);
                 oFlow.Controls.Add(oButton);
@@ -51,7 +51,7 @@ namespace privaNix
             base.OnCreateControl();
             foreach (cylatroFooterItem oItem in Buttons.Where(b => b != null))
             {
-                getButton(oItem.Typ);
+                getButton(oItem.Type);
             }
         }
 

@@ -12,14 +12,15 @@ namespace privaNix
         {
         }
 
-        public cylatroFooterItem(cylatroFooterType eTyp, string cText)
+        public cylatroFooterItem(cylatroFooterType eType, string cName)
         {
-            Typ = eTyp;
-            Text = cText;
+            Type = eType;
+            Name = cName;
         }
 
-        public cylatroFooterType Typ { get; set; }
+        public cylatroFooterType Type { get; set; }
 
-        public string Text { get; set; }
+        /// <summary>Die Beschriftung der Schaltfläche.</summary>
+        public string Name { get; set; }
     }
 }
