@@ -392,6 +392,11 @@ namespace talteNor.cylatroListViewEx
             set { this.bClickable = value; }
         }
 
+        /// <summary>
+        /// Der Typ der Werte dieser Spalte, wie ihn der Aufrufer angibt (z. B. typeof(double)).
+        /// </summary>
+        public Type PropertyType { get; set; }
+
         public SqlDbType SQLDbType
         {
             get { return oSqlDbType; }
