@@ -17,21 +17,17 @@ using melveFen.Forms.ArtikelVerwaltung.EANVerwaltung;
 using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Inventur;
 using melveFen.Classes.Einstellungen.VersandZahlung;
 using melveFen.Classes.Definitions;
-using melveFen.Forms.Einstellungen.TexteVorlagen;
 using melveFen.Classes.Einstellungen.TexteVorlagen;
 using melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration;
 using melveFen.Classes.CppConnector;
 using melveFen.Forms.Konfigurator;
-using melveFen.Forms.Einstellungen.Ausgabe.Drucker;
 using melveFen.Classes.Einstellungen.Ausgabe;
 using prireTec.Maintenance;
 using prireTec.classes.solsaTec;
 using melveFen.Forms.Versandhub;
 using melveFen.Classes.License;
-using melveFen.Classes.Workflows;
 using cyteVo;
 using melveFen.ControllerClasses.Workflows;
-using melveFen.CustomFieldsExtendedDataServer.Common.Forms.CustomField.Auftrag;
 using prireTec.classes.Models.Ausgabe.EMail;
 using melveFen.Classes.Ausgabe;
 using melveFen.Classes.Ausgabe.Mailen;
@@ -43,8 +39,6 @@ using melveFen.Forms.Einstellungen.GlobaleTexte;
 using melveFen.ControllerClasses.Einstellungen.Attribute;
 using melveFen.Classes.Einstellungen;
 using melveFen.Classes.Einstellungen.Arbeitsplatz;
-using melveFen.ControllerClasses.Mahnwesen;
-using melveFen.Classes.Firmenmanagement;
 using melveFen.Classes.Einstellungen.Firmen;
 using lanvaFen.Linq;
 
@@ -830,7 +824,7 @@ namespace QuadeDor
 
                 // Recipients and Bcc are passed through unchanged as the caller's strings, and no
                 // splitting is done here.
-                GenericMailFactory factory = new GenericMailFactory()
+                GenericMailFactory factory = new GenericMailFactory(new CYLATRO.Mailing.DefaultMailingOptions())
                 {
                     Recipients = to,
                     FirmaId = kFirma,
