@@ -129,6 +129,47 @@ namespace prireTec
             return DateTime.TryParse(get(cName, true), CultureInfo.InvariantCulture, DateTimeStyles.None, out tWert) ? tWert : DateTime.MinValue;
         }
 
+        /// <summary>Der Wert als Text, oder <paramref name="cStandard"/>, wenn es ihn nicht gibt oder er NULL ist.</summary>
+        public string GetStringOrDefault(string cName, string cStandard = "")
+        {
+            cylatroMember oMember = getMember(cName);
+            return oMember == null || oMember.getWert() == null ? cStandard : oMember.getWert();
+        }
+
+        /// <summary>Der Wert als Zahl, oder <paramref name="nStandard"/>, wenn es ihn nicht gibt, er NULL ist oder keine Zahl.</summary>
+        public int GetInt32OrDefault(string cName, int nStandard = 0)
+        {
+            decimal dWert;
+            return decimal.TryParse(GetStringOrDefault(cName, null), NumberStyles.Any, CultureInfo.CurrentCulture, out dWert) ? (int)dWert : nStandard;
+        }
+
+        /// <summary>Der Wert als Zahl, oder <paramref name="fStandard"/>, wenn es ihn nicht gibt, er NULL ist oder keine Zahl.</summary>
+        public double GetDoubleOrDefault(string cName, double fStandard = 0)
+        {
+            double fWert;
+            return double.TryParse(GetStringOrDefault(cName, null), NumberStyles.Any, CultureInfo.CurrentCulture, out fWert) ? fWert : fStandard;
+        }
+
+        /// <summary>Der Wert als Zahl, oder <paramref name="dStandard"/>, wenn es ihn nicht gibt, er NULL ist oder keine Zahl.</summary>
+        public decimal GetDecimalOrDefault(string cName, decimal dStandard = 0)
+        {
+            decimal dWert;
+            return decimal.TryParse(GetStringOrDefault(cName, null), NumberStyles.Any, CultureInfo.CurrentCulture, out dWert) ? dWert : dStandard;
+        }
+
+        /// <summary>Der Wert als Datum, oder <paramref name="dStandard"/>, wenn es ihn nicht gibt, er NULL ist oder kein Datum.</summary>
+        public DateTime GetDateTimeOrDefault(string cName, DateTime dStandard)
+        {
+            DateTime dWert;
+            return DateTime.TryParse(GetStringOrDefault(cName, null), CultureInfo.InvariantCulture, DateTimeStyles.None, out dWert) ? dWert : dStandard;
+        }
+
+        /// <summary>Die Eigenschaften, die die abgeleitete Klasse selbst für ihre Spalten erklärt.</summary>
+        public System.Reflection.PropertyInfo[] GetProperties()
+        {
+            return GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+        }
+
         /// <summary>Setzt einen Wert; Zahlen werden in der Kultur der Oberfläche abgelegt, Datum als yyyy-MM-dd HH:mm:ss.fff.</summary>
         public void set(string cName, object oWert)
         {
@@ -144,6 +185,13 @@ namespace prireTec
                 addMember(new cylatroMember(cName, cWert, SqlTypVon(oWert)));
             else
                 oMember.setWert(cWert, bMelden);
+        }
+
+        /// <summary>Setzt einen Wert, der nur im Speicher steht und nicht in die Tabelle geschrieben wird.</summary>
+        public void AddVirtualProperty(string cName, object oWert)
+        {
+            set(cName, oWert);
+            getMember(cName).IstVirtuell = true;
         }
 
         /// <summary>
@@ -341,7 +389,7 @@ namespace prireTec
         {
             PruefeTabelle();
             List<cylatroMember> lSpalten = dMembers.Values
-                .Where(m => !(HatIdentity && m.IstPrimaerschluessel) && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase))
+                .Where(m => !(HatIdentity && m.IstPrimaerschluessel) && !m.IstVirtuell && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase))
                 .ToList();
             string cSQL = "INSERT INTO " + cTabelle + " (" + string.Join(", ", lSpalten.Select(m => "[" + m.getName() + "]")) + ")"
                 + (HatIdentity ? " OUTPUT INSERTED.[" + aPrimaerschluessel[0] + "]" : "")
@@ -362,7 +410,7 @@ namespace prireTec
         {
             PruefeTabelle();
             List<cylatroMember> lSpalten = dMembers.Values
-                .Where(m => !m.IstPrimaerschluessel && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase))
+                .Where(m => !m.IstPrimaerschluessel && !m.IstVirtuell && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase))
                 .ToList();
             List<cylatroMember> lSchluessel = getPKs();
             if (lSpalten.Count == 0)

@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt das Lager mit dem Schlüssel.</summary>
+        public cylatroWarenlager(int kWarenLager)
+            : this()
+        {
+            fillFromDB(kWarenLager);
+        }
+
         public string cDimension1Name
         {
             get { return get("cDimension1Name", true); }
@@ -100,10 +107,64 @@ namespace prireTec.classes.solsaTec
             set { set("nPackStationAktiv", value); }
         }
 
+        public int kQuellLager
+        {
+            get { return getInt("kQuellLager"); }
+            set { set("kQuellLager", value); }
+        }
+
+        public int kZielLager
+        {
+            get { return getInt("kZielLager"); }
+            set { set("kZielLager", value); }
+        }
+
+        /// <summary>Wahr, wenn das Lager aktiv ist (nAktiv = 1).</summary>
+        public bool Aktiv
+        {
+            get { return getInt("nAktiv") == 1; }
+            set { set("nAktiv", value ? 1 : 0); }
+        }
+
+        /// <summary>Wahr bei einem WMS-Lager (mit Lagerplatzverwaltung).</summary>
+        public bool IstWMSLager
+        {
+            get { return nLagerplatzVerwaltung == 1; }
+        }
+
+        private cylatroWarenlageroptionen oWarenlagerOptionen;
+
+        /// <summary>Die Optionen des Lagers (tWarenLagerOptionen), beim ersten Lesen geladen.</summary>
+        public cylatroWarenlageroptionen WarenlagerOptionen
+        {
+            get
+            {
+                if (oWarenlagerOptionen == null)
+                {
+                    oWarenlagerOptionen = new cylatroWarenlageroptionen();
+                    oWarenlagerOptionen.fillFromDB(kWarenLager);
+                }
+                return oWarenlagerOptionen;
+            }
+        }
+
         /// <summary>Art eines Lagerhilfsmittels im WMS-Lager.</summary>
         public enum WMSLhmTyp
         {
             Einlagerwagen = 1
+        }
+    
+
+        public string cKuerzel
+        {
+            get { return get("cKuerzel", true); }
+            set { set("cKuerzel", value); }
+        }
+
+        public string cBeschreibung
+        {
+            get { return get("cBeschreibung", true); }
+            set { set("cBeschreibung", value); }
         }
     }
 }

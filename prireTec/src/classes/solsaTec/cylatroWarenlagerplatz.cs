@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt den Lagerplatz mit dem Schlüssel.</summary>
+        public cylatroWarenlagerplatz(int kWarenLagerPlatz)
+            : this()
+        {
+            fillFromDB(kWarenLagerPlatz);
+        }
+
         public string cName
         {
             get { return get("cName", true); }
@@ -20,6 +27,49 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("kWarenLagerPlatz"); }
             set { set("kWarenLagerPlatz", value); }
+        }
+    
+
+        public int nStatus
+        {
+            get { return getInt("nStatus"); }
+            set { set("nStatus", value); }
+        }
+
+        public int nInvGezaehlt
+        {
+            get { return getInt("nInvGezaehlt"); }
+            set { set("nInvGezaehlt", value); }
+        }
+
+        public int kWarenLagerPlatzTyp
+        {
+            get { return getInt("kWarenLagerPlatzTyp"); }
+            set { set("kWarenLagerPlatzTyp", value); }
+        }
+
+        public string cStatus
+        {
+            get { return get("cStatus", true); }
+            set { set("cStatus", value); }
+        }
+
+        public string cKommentar
+        {
+            get { return get("cKommentar", true); }
+            set { set("cKommentar", value); }
+        }
+
+        public System.DateTime dWmsInventurDatum
+        {
+            get { return getDate("dWmsInventurDatum"); }
+            set { set("dWmsInventurDatum", value); }
+        }
+
+        public double fGewichtMax
+        {
+            get { return getDouble("fGewichtMax"); }
+            set { set("fGewichtMax", value); }
         }
     }
 }

@@ -16,6 +16,26 @@ namespace prireTec.classes.solsaTec
             set { set("cArtNr", value); }
         }
 
+        /// <summary>Netto-Einkaufspreis.</summary>
+        public double fEKNetto
+        {
+            get { return getDouble("fEKNetto"); }
+            set { set("fEKNetto", value); }
+        }
+
+        /// <summary>"Y", wenn der Bestand unter null fallen darf.</summary>
+        public string cLagerKleinerNull
+        {
+            get { return get("cLagerKleinerNull", true); }
+            set { set("cLagerKleinerNull", value); }
+        }
+
+        /// <summary>Wahr, wenn der Bestand des Artikels geführt wird (cLagerAktiv = "Y").</summary>
+        public bool Lagerartikel
+        {
+            get { return get("cLagerAktiv", true) == "Y"; }
+        }
+
         public int kArtikel
         {
             get { return getInt("kArtikel"); }
@@ -27,6 +47,79 @@ namespace prireTec.classes.solsaTec
             : this()
         {
             fillFromDB((int)kArtikel);
+        }
+    
+
+        public string cBarcode
+        {
+            get { return get("cBarcode", true); }
+            set { set("cBarcode", value); }
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        public string cHAN
+        {
+            get { return get("cHAN", true); }
+            set { set("cHAN", value); }
+        }
+
+        public string cASIN
+        {
+            get { return get("cASIN", true); }
+            set { set("cASIN", value); }
+        }
+
+        public string cISBN
+        {
+            get { return get("cISBN", true); }
+            set { set("cISBN", value); }
+        }
+
+        public string cUPC
+        {
+            get { return get("cUPC", true); }
+            set { set("cUPC", value); }
+        }
+
+        public string cTeilbar
+        {
+            get { return get("cTeilbar", true); }
+            set { set("cTeilbar", value); }
+        }
+
+        public string cBeschreibung
+        {
+            get { return get("cBeschreibung", true); }
+            set { set("cBeschreibung", value); }
+        }
+
+        public string cAktiv
+        {
+            get { return get("cAktiv", true); }
+            set { set("cAktiv", value); }
+        }
+
+        public int nMHD
+        {
+            get { return getInt("nMHD"); }
+            set { set("nMHD", value); }
+        }
+
+        public int nCharge
+        {
+            get { return getInt("nCharge"); }
+            set { set("nCharge", value); }
+        }
+
+        public double fGewicht
+        {
+            get { return getDouble("fGewicht"); }
+            set { set("fGewicht", value); }
         }
     }
 }
