@@ -34,7 +34,14 @@ namespace drariLin
             // it.
             MutexAccessRule rule = new MutexAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), MutexRights.FullControl, AccessControlType.Allow);
             mSec.AddAccessRule(rule);
-            mutex.SetAccessControl(mSec);
+            try
+            {
+                mutex.SetAccessControl(mSec);
+            }
+            catch (PlatformNotSupportedException)
+            {
+                // Mono has no access rules for named mutexes; the mutex keeps its defaults there.
+            }
             
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

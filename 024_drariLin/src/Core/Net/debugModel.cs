@@ -1,6 +1,6 @@
 using prireTec;
 using lanvaFen;
-using drariLin.Core.Base.solsaTec;
+using prireTec.classes.solsaTec;
 
 namespace drariLin.Core.Net
 {

@@ -1,0 +1,70 @@
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using drariLin.Core.Net;
+using NUnit.Framework;
+
+namespace drariLin.Tests
+{
+    /// <summary>
+    /// The web server as the tray program joins it: the Template folder's files first, then the controllers.
+    /// </summary>
+    [TestFixture]
+    public class WebServerTests
+    {
+        private Server server;
+        private HttpServer httpServer;
+
+        [SetUp]
+        public void StartServer()
+        {
+            string template = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Template");
+            Directory.CreateDirectory(template);
+            File.WriteAllText(Path.Combine(template, "wms.config.js"), "var sessionid = '{sessionid}';");
+
+            server = new Server(IPAddress.Loopback, 0);
+            httpServer = new HttpServer(server);
+            httpServer.Handlers.Add(new SubstitutingFileReader());
+            server.Start();
+        }
+
+        [TearDown]
+        public void StopServer()
+        {
+            server.Close();
+        }
+
+        private string Get(string url)
+        {
+            using (var client = new TcpClient("127.0.0.1", server.Port))
+            using (var stream = client.GetStream())
+            {
+                byte[] request = Encoding.ASCII.GetBytes("GET " + url + " HTTP/1.1\r\nHost: localhost\r\n\r\n");
+                stream.Write(request, 0, request.Length);
+                return new StreamReader(stream, Encoding.UTF8).ReadToEnd();
+            }
+        }
+
+        [Test]
+        public void ClientConfigurationCarriesTheSessionOfTheRequest()
+        {
+            string answer = Get("/wms.config.js");
+
+            Session session = httpServer.sessions.Values.Cast<Session>().Single();
+            StringAssert.StartsWith("HTTP/1.1 200", answer);
+            StringAssert.EndsWith("var sessionid = '" + session.ID + "';", answer);
+            Assert.That(Get("/wms.config.js?_sessid=*" + session.ID), Does.EndWith(session.ID + "';"));
+            Assert.That(httpServer.sessions.Count, Is.EqualTo(1));
+        }
+
+        [Test]
+        public void FileOutsideTheTemplateFolderIsNotServed()
+        {
+            File.WriteAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "secret.js"), "secret");
+
+            StringAssert.StartsWith("HTTP/1.1 404", Get("/../secret.js"));
+        }
+    }
+}
