@@ -27,6 +27,7 @@ namespace drariLin.Tests
             server = new Server(IPAddress.Loopback, 0);
             httpServer = new HttpServer(server);
             httpServer.Handlers.Add(new SubstitutingFileReader());
+            httpServer.Handlers.Add(new MyHttpHandler());
             server.Start();
         }
 
@@ -65,6 +66,17 @@ namespace drariLin.Tests
             File.WriteAllText(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "secret.js"), "secret");
 
             StringAssert.StartsWith("HTTP/1.1 404", Get("/../secret.js"));
+        }
+
+        [Test]
+        public void RequestGoesToTheActionOfItsController()
+        {
+            StringAssert.StartsWith("HTTP/1.1 200", Get("/Index/index"));
+            StringAssert.Contains("\"Error\":\"Unknown Request: Index\"", Get("/index/keine"));
+
+            string unknown = Get("/keiner/index");
+            StringAssert.StartsWith("HTTP/1.1 404", unknown);
+            StringAssert.EndsWith("Controller not found", unknown);
         }
     }
 }
