@@ -1,3 +1,5 @@
+using prireTec.classes.solsaTec;
+
 namespace drariLin.Core.Other
 {
     /// <summary>
@@ -12,5 +14,15 @@ namespace drariLin.Core.Other
         {
             get { return instance ?? (instance = new Global()); }
         }
+
+        /// <summary>
+        /// kWarenLager of the warehouse the tray program was logged in to; every request works in it.
+        /// </summary>
+        public int WarenLager { get; set; }
+
+        /// <summary>
+        /// The warehouse the tray program was logged in to.
+        /// </summary>
+        public cylatroWarenlager cylatroWarenlager { get; set; }
     }
 }

@@ -1,0 +1,56 @@
+using System;
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tWarenLagerEingang: ein Zugang eines Artikels auf einen Lagerplatz.
+    /// </summary>
+    public partial class cylatroWarenlagereingang : cylatroObject
+    {
+        public cylatroWarenlagereingang()
+            : base("tWarenLagerEingang", "kWarenLagerEingang")
+        {
+        }
+
+        public int kArtikel
+        {
+            get { return getInt("kArtikel"); }
+            set { set("kArtikel", value); }
+        }
+
+        public int kWarenLagerPlatz
+        {
+            get { return getInt("kWarenLagerPlatz"); }
+            set { set("kWarenLagerPlatz", value); }
+        }
+
+        public string cChargenNr
+        {
+            get { return get("cChargenNr", true); }
+            set { set("cChargenNr", value); }
+        }
+
+        public DateTime dMHD
+        {
+            get { return getDate("dMHD"); }
+            set { set("dMHD", value); }
+        }
+
+        public string cMHD
+        {
+            get { return get("cMHD", true); }
+            set { set("cMHD", value); }
+        }
+
+        public double fAnzahl
+        {
+            get { return getDouble("fAnzahl"); }
+            set { set("fAnzahl", value); }
+        }
+
+        public double fAnzahlAktuell
+        {
+            get { return getDouble("fAnzahlAktuell"); }
+            set { set("fAnzahlAktuell", value); }
+        }
+    }
+}
