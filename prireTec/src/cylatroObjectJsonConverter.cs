@@ -1,13 +1,12 @@
 using System;
-using System.Data;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace prireTec
 {
     /// <summary>
-    /// Schreibt ein <see cref="cylatroObject"/> als JSON-Objekt seiner Werte (Name: Wert, typisiert nach dem
-    /// SQL-Typ des Werts) und liest es so wieder ein.
+    /// Schreibt ein <see cref="cylatroObject"/> als JSON-Objekt mit je einer Eigenschaft je Wert (Name: Wert als Text) und liest es
+    /// so wieder.
     /// </summary>
     public class cylatroObjectJsonConverter : JsonConverter
     {
@@ -22,11 +21,7 @@ namespace prireTec
             foreach (cylatroMember oMember in ((cylatroObject)value).Members.Values)
             {
                 writer.WritePropertyName(oMember.getName());
-                object oWert = oMember.getDbWert();
-                if (oWert == DBNull.Value)
-                    writer.WriteNull();
-                else
-                    writer.WriteValue(oWert);
+                writer.WriteValue(oMember.getWert());
             }
             writer.WriteEndObject();
         }
@@ -35,13 +30,10 @@ namespace prireTec
         {
             if (reader.TokenType == JsonToken.Null)
                 return null;
-            var oObject = (cylatroObject)(existingValue ?? Activator.CreateInstance(objectType));
+            var oObjekt = (cylatroObject)(existingValue ?? Activator.CreateInstance(objectType));
             foreach (JProperty oWert in JObject.Load(reader).Properties())
-            {
-                object oClr = oWert.Value.Type == JTokenType.Null ? null : ((JValue)oWert.Value).Value;
-                oObject.addOrSetMember(oWert.Name, cylatroObject.ToText(oClr), oClr == null ? SqlDbType.NVarChar : cylatroObject.SqlTypVon(oClr));
-            }
-            return oObject;
+                oObjekt.addOrSetMember(oWert.Name, oWert.Value.Type == JTokenType.Null ? null : oWert.Value.ToString(), System.Data.SqlDbType.NVarChar);
+            return oObjekt;
         }
     }
 }

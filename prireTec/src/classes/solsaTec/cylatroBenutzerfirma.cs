@@ -1,12 +1,12 @@
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
-    /// Ein Datensatz aus tBenutzerFirma: ein Benutzer ist dieser Firma zugeordnet.
+    /// Ein Datensatz aus tBenutzerFirma: welche Firma ein Benutzer in einem Mandanten vertritt.
     /// </summary>
     public partial class cylatroBenutzerfirma : cylatroObject
     {
         public cylatroBenutzerfirma()
-            : base("tBenutzerFirma", "kBenutzer", "kFirma")
+            : base("tBenutzerFirma", "kBenutzer", "kMandant")
         {
         }
 

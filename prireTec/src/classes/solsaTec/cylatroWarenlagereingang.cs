@@ -1,14 +1,21 @@
 using System;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
-    /// Ein Datensatz aus tWarenLagerEingang: ein Zugang eines Artikels auf einen Lagerplatz.
+    /// Ein Datensatz aus tWarenLagerEingang: eine eingebuchte Menge eines Artikels auf einem Lagerplatz.
     /// </summary>
     public partial class cylatroWarenlagereingang : cylatroObject
     {
         public cylatroWarenlagereingang()
             : base("tWarenLagerEingang", "kWarenLagerEingang")
         {
+        }
+
+        public int kWarenLagerEingang
+        {
+            get { return getInt("kWarenLagerEingang"); }
+            set { set("kWarenLagerEingang", value); }
         }
 
         public int kArtikel
@@ -41,12 +48,14 @@ namespace prireTec.classes.solsaTec
             set { set("cMHD", value); }
         }
 
+        /// <summary>Eingebuchte Menge.</summary>
         public double fAnzahl
         {
             get { return getDouble("fAnzahl"); }
             set { set("fAnzahl", value); }
         }
 
+        /// <summary>Davon noch am Platz.</summary>
         public double fAnzahlAktuell
         {
             get { return getDouble("fAnzahlAktuell"); }
