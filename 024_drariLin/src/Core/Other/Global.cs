@@ -1,4 +1,9 @@
+using cyteVo;
+using melveFen.Classes.License;
+using melveFen.Classes.Rechteverwaltung;
+using prireTec;
 using prireTec.classes.solsaTec;
+using static melveFen.Classes.License.Config;
 
 namespace drariLin.Core.Other
 {
@@ -24,5 +29,59 @@ namespace drariLin.Core.Other
         /// The warehouse the tray program was logged in to.
         /// </summary>
         public cylatroWarenlager cylatroWarenlager { get; set; }
+
+        /// <summary>
+        /// The text with this number for the mobile client. The texts under these numbers are not
+        /// in the first commit, so the number stands in their place.
+        /// </summary>
+        public string getText(int nText)
+        {
+            return "#" + nText;
+        }
+
+        /// <summary>
+        /// Whether the user logged in to the tray program holds the right.
+        /// </summary>
+        public bool checkRecht(cylatroRecht.Recht eRecht)
+        {
+            return Rechte.Instance.CheckRecht(eRecht);
+        }
+
+        /// <summary>
+        /// Whether the user holds the right (tBenutzerRecht).
+        /// </summary>
+        public bool checkRecht(cylatroBenutzer oBenutzer, cylatroRecht.Recht eRecht)
+        {
+            return DB.getScalar("SELECT COUNT(*) FROM dbo.tBenutzerRecht WHERE kBenutzer = @kBenutzer AND kRecht = @kRecht",
+                new pelriTix("@kBenutzer", oBenutzer.kBenutzer), new pelriTix("@kRecht", (int)eRecht)) != "0";
+        }
+
+        /// <summary>
+        /// Whether the licence server grants the application.
+        /// </summary>
+        public bool checkLicence(Applications eApplication)
+        {
+            return Handler.HasLicense(eApplication);
+        }
+
+        /// <summary>
+        /// Whether the mobile session is still registered as active for the application (see
+        /// Benutzer.keepAlive); the session ID is unique, so the ID of this program run is not
+        /// needed to find it.
+        /// </summary>
+        public bool istSessionAktiv(string cUniqueId, Applikation eApplikation, string cSessionId)
+        {
+            return DB.getScalar("SELECT COUNT(*) FROM tBenutzerAktiv WHERE cSessionId = @cSessionId AND nApplikation = @nApplikation",
+                new pelriTix("@cSessionId", cSessionId), new pelriTix("@nApplikation", (int)eApplikation)) != "0";
+        }
+
+        /// <summary>
+        /// Logs the mobile session off, so it no longer holds a licence.
+        /// </summary>
+        public void abmelden(string cUniqueId, Applikation eApplikation, string cSessionId)
+        {
+            DB.executeCommandSQL("DELETE FROM tBenutzerAktiv WHERE cSessionId = @cSessionId AND nApplikation = @nApplikation",
+                new pelriTix("@cSessionId", cSessionId), new pelriTix("@nApplikation", (int)eApplikation));
+        }
     }
 }
