@@ -16,15 +16,20 @@ namespace prireTec.classes.solsaTec
             set { set("kMandant", value); }
         }
 
-        /// <summary>Der Mandant der angemeldeten Datenbank, aus der Hauptdatenbank eazybusiness.</summary>
+        private static cylatroMandant oAktuellerMandant;
+
+        /// <summary>Der Mandant, an dem die Anmeldung angemeldet hat; sonst der der angemeldeten Datenbank, aus der Hauptdatenbank eazybusiness.</summary>
         public static cylatroMandant AktuellerMandant
         {
             get
             {
+                if (oAktuellerMandant != null)
+                    return oAktuellerMandant;
                 var oMandant = new cylatroMandant();
                 oMandant.fillFromDB("SELECT * FROM eazybusiness.dbo.tMandant WHERE cDB = @cDB", new pelriTix("@cDB", DB.Datenbank));
                 return oMandant;
             }
+            set { oAktuellerMandant = value; }
         }
 
         public string cDB
