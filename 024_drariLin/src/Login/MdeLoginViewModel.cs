@@ -3,7 +3,7 @@ namespace drariLin.Login
     using prireTec.classes.solsaTec;
     using cyteVo;
 
-    using drariLin.Base;
+    using lanvaFen.Registry;
 
     using Microsoft.Win32;
 

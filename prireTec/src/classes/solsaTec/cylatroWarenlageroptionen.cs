@@ -1,0 +1,37 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tWarenLagerOptionen: die Einstellungen eines Lagers (je Lager eine Zeile).
+    /// </summary>
+    public partial class cylatroWarenlageroptionen : cylatroObject
+    {
+        public cylatroWarenlageroptionen()
+            : base("tWarenLagerOptionen", "kWarenLager")
+        {
+        }
+
+        public int nVersandboxenProzess
+        {
+            get { return getInt("nVersandboxenProzess"); }
+            set { set("nVersandboxenProzess", value); }
+        }
+
+        public int nVersandboxenProzessmitRoKo
+        {
+            get { return getInt("nVersandboxenProzessmitRoKo"); }
+            set { set("nVersandboxenProzessmitRoKo", value); }
+        }
+
+        public int nRollendeKommissionierung
+        {
+            get { return getInt("nRollendeKommissionierung"); }
+            set { set("nRollendeKommissionierung", value); }
+        }
+
+        public int nEazyShipping
+        {
+            get { return getInt("nEazyShipping"); }
+            set { set("nEazyShipping", value); }
+        }
+    }
+}
