@@ -303,5 +303,9 @@ namespace melveFen.Forms.Statistik
             this.cmsStatistikExport.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        private System.Drawing.SizeF AutoScaleDimensions;
+        private System.Drawing.Size ClientSize;
+        private System.Drawing.Size MinimumSize;
     }
 }
