@@ -106,7 +106,7 @@ namespace prireTec.classes
         /// Teilt die Menge auf die Wareneingänge in ihrer Reihenfolge auf: jeder gibt bis zu seinem aktuellen Bestand her,
         /// bis die Menge gedeckt ist. Was die Eingänge nicht decken, wird nicht verteilt.
         /// </summary>
-        internal static List<KeyValuePair<cylatroWarenlagereingang, double>> verteileFiFo(IEnumerable<cylatroWarenlagereingang> lEingaenge, double fAnzahl)
+        public static List<KeyValuePair<cylatroWarenlagereingang, double>> verteileFiFo(IEnumerable<cylatroWarenlagereingang> lEingaenge, double fAnzahl)
         {
             var lTeile = new List<KeyValuePair<cylatroWarenlagereingang, double>>();
             double fOffen = fAnzahl;
