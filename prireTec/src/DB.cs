@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Microsoft.Data.SqlClient;
+using System.Data.SqlClient;
 
 namespace prireTec
 {
@@ -92,15 +92,7 @@ namespace prireTec
         {
             if (string.IsNullOrEmpty(conString))
                 throw new InvalidOperationException("Keine Datenbankverbindung eingerichtet (DB.conString ist leer).");
-            try
-            {
-                return new SqlConnection(conString);
-            }
-            catch (TypeInitializationException ex)
-            {
-                // Microsoft.Data.SqlClient für .NET Framework braucht Windows (unter mono auf Linux fehlen ihm Windows-Funktionen).
-                throw new InvalidOperationException("Der SQL-Server-Client (Microsoft.Data.SqlClient) lässt sich auf diesem System nicht laden: " + ex.GetBaseException().Message, ex);
-            }
+            return new SqlConnection(conString);
         }
 
         private static SqlCommand CreateCommand(SqlConnection oConnection, string cSQL, pelriTix[] aParameter)
@@ -165,15 +157,13 @@ namespace prireTec
         }
 
         /// <summary>Führt einen fertigen Befehl (Text, Art und Parameter) auf der angemeldeten Datenbank aus.</summary>
-        public static int executeNonQuery(System.Data.SqlClient.SqlCommand oBefehl)
+        public static int executeNonQuery(SqlCommand oBefehl)
         {
             using (SqlConnection oConnection = ConnectionFactory())
-            using (var oCommand = new SqlCommand(oBefehl.CommandText, oConnection) { CommandType = oBefehl.CommandType, CommandTimeout = oBefehl.CommandTimeout })
             {
-                foreach (System.Data.SqlClient.SqlParameter oParameter in oBefehl.Parameters)
-                    oCommand.Parameters.AddWithValue(oParameter.ParameterName, oParameter.Value ?? DBNull.Value);
+                oBefehl.Connection = oConnection;
                 Open(oConnection);
-                return oCommand.ExecuteNonQuery();
+                return oBefehl.ExecuteNonQuery();
             }
         }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
-using Microsoft.Data.SqlClient;
+using System.Data.SqlClient;
 using prireTec;
 
 namespace melveFen.Classes
