@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Data.SqlClient;
 using prireTec;
@@ -9,7 +10,7 @@ using prireTec;
 namespace melveFen.Classes
 {
     /// <summary>
-    /// Vorlagen für den Versanddatenexport (tAdressExportVorlage) in die Datenbank übernehmen.
+    /// Vorlagen für den Versanddatenexport (tAdressExportVorlage) in die Datenbank übernehmen und als XML ausgeben.
     /// </summary>
     public static class Versanddaten
     {
@@ -21,9 +22,9 @@ namespace melveFen.Classes
         /// so an, wie sie ist: als neue Zeile in tAdressExportVorlage mit ihren Zeilen in
         /// tAdressExportFelder und tAdressExportFelderErweitert, in einer Transaktion. Jedes andere
         /// Element ohne Unterelemente ist eine Spalte gleichen Namens. Gibt den Schlüssel der neuen
-        /// Vorlage zurück.
+        /// Vorlage zurück; mit <paramref name="bMeldung"/> meldet es dem Benutzer die übernommene Vorlage.
         /// </summary>
-        public static int ImportOhneKonvertierung(string cXml)
+        public static int ImportOhneKonvertierung(string cXml, bool bMeldung)
         {
             XElement oVorlage = XDocument.Parse(cXml).Root;
             if (oVorlage == null || oVorlage.Name.LocalName != "tAdressExportVorlage")
@@ -44,9 +45,102 @@ namespace melveFen.Classes
                             Einfuegen(oConnection, oTransaction, "tAdressExportFelderErweitert", oErweiterung, null, oSchluessel);
                     }
                     oTransaction.Commit();
+                    if (bMeldung)
+                        MessageBox.Show("Die Vorlage \"" + (string)oVorlage.Element("cName") + "\" wurde importiert.", "Versanddaten Import");
                     return kAdressExportVorlage;
                 }
             }
+        }
+
+        /// <summary>
+        /// Übernimmt eine Vorlage aus dem XML; ist <paramref name="cXml"/> leer, wählt der Benutzer die
+        /// XML-Datei aus (Abbrechen übernimmt nichts). Meldet die übernommene Vorlage.
+        /// </summary>
+        public static void Import(string cXml)
+        {
+            Import(cXml, true);
+        }
+
+        /// <summary>
+        /// Übernimmt eine Vorlage aus dem XML; ist <paramref name="cXml"/> leer, wählt der Benutzer die
+        /// XML-Datei aus (Abbrechen übernimmt nichts). Mit <paramref name="bMeldung"/> meldet es die
+        /// übernommene Vorlage.
+        /// </summary>
+        public static void Import(string cXml, bool bMeldung)
+        {
+            if (string.IsNullOrEmpty(cXml))
+            {
+                using (var oDialog = new OpenFileDialog { Filter = "XML (*.xml)|*.xml", Title = "Versanddaten Import" })
+                {
+                    if (oDialog.ShowDialog() != DialogResult.OK)
+                        return;
+                    cXml = System.IO.File.ReadAllText(oDialog.FileName);
+                }
+            }
+            ImportOhneKonvertierung(cXml, bMeldung);
+        }
+
+        /// <summary>
+        /// Schreibt die Vorlage <paramref name="kAdressExportVorlage"/> mit ihren Feldern und deren
+        /// Erweiterungen als XML in eine Datei, die der Benutzer wählt, in der Form, die
+        /// <see cref="ImportOhneKonvertierung"/> liest. Schlüsselspalten (k…) bleiben draußen, so legt
+        /// ein Import eine neue Vorlage an.
+        /// </summary>
+        public static void Export(int kAdressExportVorlage)
+        {
+            XElement oVorlage;
+            using (SqlConnection oConnection = DB.ConnectionFactory())
+            {
+                oConnection.Open();
+                oVorlage = Zeilen(oConnection, "SELECT * FROM dbo.tAdressExportVorlage WHERE kAdressExportVorlage = @kAdressExportVorlage",
+                                  "tAdressExportVorlage", kAdressExportVorlage, null).FirstOrDefault();
+                if (oVorlage == null)
+                    throw new ArgumentException("Die Vorlage " + kAdressExportVorlage + " gibt es nicht.", nameof(kAdressExportVorlage));
+                var oFelder = new XElement("tAdressExportFelder");
+                foreach (XElement oFeld in Zeilen(oConnection, "SELECT * FROM dbo.tAdressExportFelder WHERE kAdressExportVorlage = @kAdressExportVorlage ORDER BY nFeldNr",
+                                                  "Feld", kAdressExportVorlage, null))
+                {
+                    var oErweiterungen = Zeilen(oConnection, "SELECT * FROM dbo.tAdressExportFelderErweitert WHERE kAdressExportVorlage = @kAdressExportVorlage AND nFeldNr = @nFeldNr",
+                                                "Erweiterung", kAdressExportVorlage, (string)oFeld.Element("nFeldNr")).ToList();
+                    if (oErweiterungen.Count > 0)
+                        oFeld.Add(new XElement("tAdressExportFelderErweitert", oErweiterungen));
+                    oFelder.Add(oFeld);
+                }
+                oVorlage.Add(oFelder);
+            }
+
+            using (var oDialog = new SaveFileDialog { Filter = "XML (*.xml)|*.xml", Title = "Versanddaten Export", FileName = (string)oVorlage.Element("cName") + ".xml" })
+            {
+                if (oDialog.ShowDialog() == DialogResult.OK)
+                    new XDocument(new XDeclaration("1.0", "utf-8", null), oVorlage).Save(oDialog.FileName);
+            }
+        }
+
+        private static IEnumerable<XElement> Zeilen(SqlConnection oConnection, string cSQL, string cElement, int kAdressExportVorlage, string nFeldNr)
+        {
+            var lZeilen = new List<XElement>();
+            using (var oCommand = new SqlCommand(cSQL, oConnection))
+            {
+                oCommand.Parameters.AddWithValue("@kAdressExportVorlage", kAdressExportVorlage);
+                if (nFeldNr != null)
+                    oCommand.Parameters.AddWithValue("@nFeldNr", int.Parse(nFeldNr));
+                using (SqlDataReader oReader = oCommand.ExecuteReader())
+                {
+                    while (oReader.Read())
+                    {
+                        var oZeile = new XElement(cElement);
+                        for (int i = 0; i < oReader.FieldCount; i++)
+                        {
+                            string cSpalte = oReader.GetName(i);
+                            if (cSpalte.Length > 1 && cSpalte[0] == 'k' && char.IsUpper(cSpalte[1]))
+                                continue;
+                            oZeile.Add(new XElement(cSpalte, oReader.IsDBNull(i) ? "" : Convert.ToString(oReader.GetValue(i), System.Globalization.CultureInfo.InvariantCulture)));
+                        }
+                        lZeilen.Add(oZeile);
+                    }
+                }
+            }
+            return lZeilen;
         }
 
         private static IEnumerable<XElement> Unterelemente(XElement oElement, string cListe, string cEintrag)

@@ -1,3 +1,5 @@
+using System;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -26,6 +28,24 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("kWarenLagerPlatz"); }
             set { set("kWarenLagerPlatz", value); }
+        }
+
+        public string cChargenNr
+        {
+            get { return get("cChargenNr", true); }
+            set { set("cChargenNr", value); }
+        }
+
+        public DateTime dMHD
+        {
+            get { return getDate("dMHD"); }
+            set { set("dMHD", value); }
+        }
+
+        public string cMHD
+        {
+            get { return get("cMHD", true); }
+            set { set("cMHD", value); }
         }
 
         /// <summary>Eingebuchte Menge.</summary>
