@@ -5,6 +5,9 @@ namespace prireTec
     /// </summary>
     public enum MissingPropertiesMode
     {
-        Remove
+        /// <summary>Solche Spalten werden nicht übernommen.</summary>
+        Remove,
+        /// <summary>Solche Spalten werden wie alle anderen als Werte übernommen.</summary>
+        Ignore
     }
 }

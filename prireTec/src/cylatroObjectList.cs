@@ -99,6 +99,24 @@ namespace prireTec
             }
         }
 
+        /// <summary>
+        /// Hängt die Zeilen der Abfrage an; mit <see cref="MissingPropertiesMode.Remove"/> ohne die Spalten, zu denen die Klasse keine
+        /// Eigenschaft erklärt.
+        /// </summary>
+        public void fillListFromDB(string cSQL, MissingPropertiesMode eModus)
+        {
+            int nVorher = lObject.Count;
+            fillListFromDB(cSQL, false);
+            if (eModus != MissingPropertiesMode.Remove)
+                return;
+            foreach (T oObject in lObject.Skip(nVorher))
+            {
+                var lEigenschaften = new HashSet<string>(oObject.GetProperties().Select(p => p.Name), System.StringComparer.OrdinalIgnoreCase);
+                foreach (string cName in oObject.Members.Keys.Where(n => !lEigenschaften.Contains(n)).ToList())
+                    oObject.unset(cName);
+            }
+        }
+
         /// <summary>Lädt alle Zeilen der Tabelle der Objekte.</summary>
         public void getAllObjects()
         {

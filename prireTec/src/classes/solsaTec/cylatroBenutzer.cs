@@ -58,6 +58,18 @@ namespace prireTec.classes.solsaTec
             }
         }
 
+        /// <summary>Alle Rechte, die der Benutzer hat.</summary>
+        public System.Collections.Generic.List<cylatroRecht> RechteAktiv
+        {
+            get
+            {
+                var lRechte = new cylatroObjectList<cylatroRecht>();
+                lRechte.fillListFromDB("SELECT t.* FROM tRecht t JOIN tBenutzerRecht b ON b.kRecht = t.kRecht AND b.kBenutzer = @kBenutzer", true,
+                    new pelriTix("@kBenutzer", kBenutzer));
+                return lRechte.lObject;
+            }
+        }
+
         public string cName
         {
             get { return get("cName", true); }
