@@ -33,5 +33,25 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nEazyShipping"); }
             set { set("nEazyShipping", value); }
         }
+    
+
+        public int nChargen
+        {
+            get { return getInt("nChargen"); }
+            set { set("nChargen", value); }
+        }
+    
+
+        /// <summary>Wahr, wenn freie Positionen der Versandboxen Schaltflächen bekommen (nVersandBoxenFreiPosButtons = 1).</summary>
+        public bool istVersandBoxenFreiPosButtons
+        {
+            get { return getInt("nVersandBoxenFreiPosButtons") == 1; }
+        }
+
+        /// <summary>Wahr, wenn Versandboxen gescannt werden (nVersandboxenScan = 1).</summary>
+        public bool istVersandboxenScan
+        {
+            get { return getInt("nVersandboxenScan") == 1; }
+        }
     }
 }
