@@ -5,8 +5,11 @@ namespace prireTec
     /// <summary>
     /// Ein Wert eines <see cref="cylatroObject"/>.
     /// </summary>
-    public class cylatroMember : cylatroMemberBase
+    public class cylatroMember : cylatroMemberBase, CYLATRO.Domain.Base.IPropertyInfo
     {
+        /// <summary>Name des Werts (der Spalte).</summary>
+        public string Name => getName();
+
         public cylatroMember(string cName, string cWert)
             : base(cName, cWert, SqlDbType.VarChar)
         {

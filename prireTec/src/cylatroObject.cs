@@ -164,10 +164,10 @@ namespace prireTec
             return DateTime.TryParse(GetStringOrDefault(cName, null), CultureInfo.InvariantCulture, DateTimeStyles.None, out dWert) ? dWert : dStandard;
         }
 
-        /// <summary>Die Eigenschaften, die die abgeleitete Klasse selbst für ihre Spalten erklärt.</summary>
-        public System.Reflection.PropertyInfo[] GetProperties()
+        /// <summary>Die Werte (Spalten) des Datensatzes, je einer mit seinem Namen.</summary>
+        public List<CYLATRO.Domain.Base.IPropertyInfo> GetProperties()
         {
-            return GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+            return dMembers.Values.Cast<CYLATRO.Domain.Base.IPropertyInfo>().ToList();
         }
 
         /// <summary>Setzt einen Wert; Zahlen werden in der Kultur der Oberfläche abgelegt, Datum als yyyy-MM-dd HH:mm:ss.fff.</summary>

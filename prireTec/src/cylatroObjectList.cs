@@ -15,6 +15,22 @@ namespace prireTec
         /// <summary>Die Objekte der Liste.</summary>
         public List<T> lObject = new List<T>();
 
+        public cylatroObjectList()
+        {
+        }
+
+        /// <summary>Füllt die Liste mit den Zeilen der Abfrage.</summary>
+        public cylatroObjectList(string cSQL)
+        {
+            fillListFromDB(cSQL);
+        }
+
+        /// <summary>Die Objekte der Liste (<see cref="lObject"/>).</summary>
+        public static explicit operator List<T>(cylatroObjectList<T> oListe)
+        {
+            return oListe?.lObject;
+        }
+
         public T this[int nIndex]
         {
             get { return lObject[nIndex]; }
@@ -111,7 +127,7 @@ namespace prireTec
                 return;
             foreach (T oObject in lObject.Skip(nVorher))
             {
-                var lEigenschaften = new HashSet<string>(oObject.GetProperties().Select(p => p.Name), System.StringComparer.OrdinalIgnoreCase);
+                var lEigenschaften = new HashSet<string>(typeof(T).GetProperties().Select(p => p.Name), System.StringComparer.OrdinalIgnoreCase);
                 foreach (string cName in oObject.Members.Keys.Where(n => !lEigenschaften.Contains(n)).ToList())
                     oObject.unset(cName);
             }

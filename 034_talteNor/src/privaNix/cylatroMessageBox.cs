@@ -13,6 +13,12 @@ namespace privaNix
             return MessageBox.Show(cText, cTitel, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        /// <summary>Zeigt einen Fehler mit Titel und Text.</summary>
+        public static DialogResult ShowError(string cTitel, string cText)
+        {
+            return MessageBox.Show(cText, cTitel, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
         /// <summary>Zeigt eine Meldung mit den angegebenen Schaltflächen und gibt die gewählte zurück.</summary>
         public static DialogResult Show(string cText, MessageBoxButtons eButtons = MessageBoxButtons.OK, MessageBoxIcon eIcon = MessageBoxIcon.None, MessageBoxDefaultButton eDefaultButton = MessageBoxDefaultButton.Button1)
         {

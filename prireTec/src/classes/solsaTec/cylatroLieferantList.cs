@@ -11,5 +11,14 @@ namespace prireTec.classes.solsaTec
         {
             fillListFromDB("SELECT * FROM tLieferant" + (bNurAktive ? " WHERE cAktiv = 'Y'" : "") + " ORDER BY cFirma", true);
         }
+
+        /// <summary>Die Lieferanten des Artikels (tLiefArtikel).</summary>
+        public static cylatroLieferantList getArtikelLieferanten(int kArtikel)
+        {
+            var lLieferanten = new cylatroLieferantList();
+            lLieferanten.fillListFromDB("SELECT l.* FROM tLieferant l WHERE EXISTS (SELECT 1 FROM tLiefArtikel a WHERE a.tLieferant_kLieferant = l.kLieferant AND a.tArtikel_kArtikel = @kArtikel) ORDER BY l.cFirma", true,
+                new pelriTix("@kArtikel", kArtikel));
+            return lLieferanten;
+        }
     }
 }

@@ -59,34 +59,47 @@ namespace prireTec.classes.solsaTec
         /// </summary>
         public cylatroObjectList<cylatroObject> getPivotRows()
         {
+            return Pivot(DB.getDataRows(cSQL), cSpaltennameX, cSpaltennameSeries, cSpaltennameX);
+        }
+
+        /// <summary>
+        /// Wie <see cref="getPivotRows"/> für eine Abfrage mit den Spalten X, Series und Y; die Spalte der X-Werte heißt im Ergebnis
+        /// <paramref name="cSpaltennameX"/>. Die beiden Schalter geben alle Aufrufer als falsch mit; sie ändern das Ergebnis nicht.
+        /// </summary>
+        public static cylatroObjectList<cylatroObject> getPivotRowsBySQL(string cSpaltennameX, string cSQL, bool bOption1, bool bOption2)
+        {
+            return Pivot(DB.getDataRows(cSQL), "X", "Series", cSpaltennameX);
+        }
+
+        private static cylatroObjectList<cylatroObject> Pivot(DataTable oTabelle, string cSpalteX, string cSpalteSeries, string cNameX)
+        {
             var lZeilen = new cylatroObjectList<cylatroObject>();
-            DataTable oTabelle = DB.getDataRows(cSQL);
             DataColumn oWertSpalte = oTabelle.Columns.Cast<DataColumn>()
-                .FirstOrDefault(c => c.ColumnName != cSpaltennameX && c.ColumnName != cSpaltennameSeries);
-            if (oWertSpalte == null || !oTabelle.Columns.Contains(cSpaltennameX))
+                .FirstOrDefault(c => c.ColumnName != cSpalteX && c.ColumnName != cSpalteSeries);
+            if (oWertSpalte == null || !oTabelle.Columns.Contains(cSpalteX))
                 return lZeilen;
             var dZeilen = new Dictionary<string, cylatroObject>();
             var lReihen = new List<string>();
             foreach (DataRow oRow in oTabelle.Rows)
             {
-                string cReihe = oTabelle.Columns.Contains(cSpaltennameSeries) ? Convert.ToString(oRow[cSpaltennameSeries], CultureInfo.InvariantCulture) : oWertSpalte.ColumnName;
+                string cReihe = oTabelle.Columns.Contains(cSpalteSeries) ? Convert.ToString(oRow[cSpalteSeries], CultureInfo.InvariantCulture) : oWertSpalte.ColumnName;
                 if (!lReihen.Contains(cReihe))
                     lReihen.Add(cReihe);
             }
             foreach (DataRow oRow in oTabelle.Rows)
             {
-                string cX = Convert.ToString(oRow[cSpaltennameX], CultureInfo.InvariantCulture);
+                string cX = Convert.ToString(oRow[cSpalteX], CultureInfo.InvariantCulture);
                 cylatroObject oZeile;
                 if (!dZeilen.TryGetValue(cX, out oZeile))
                 {
                     oZeile = new cylatroObject();
-                    oZeile.addOrSetMember(cSpaltennameX, cX, SqlDbType.NVarChar);
+                    oZeile.addOrSetMember(cNameX, cX, SqlDbType.NVarChar);
                     foreach (string cReihe in lReihen)
                         oZeile.addOrSetMember(cReihe, "0", SqlDbType.Decimal);
                     dZeilen.Add(cX, oZeile);
                     lZeilen.Add(oZeile);
                 }
-                string cSpalte = oTabelle.Columns.Contains(cSpaltennameSeries) ? Convert.ToString(oRow[cSpaltennameSeries], CultureInfo.InvariantCulture) : oWertSpalte.ColumnName;
+                string cSpalte = oTabelle.Columns.Contains(cSpalteSeries) ? Convert.ToString(oRow[cSpalteSeries], CultureInfo.InvariantCulture) : oWertSpalte.ColumnName;
                 decimal dWert = oRow[oWertSpalte] == DBNull.Value ? 0 : Convert.ToDecimal(oRow[oWertSpalte], CultureInfo.InvariantCulture);
                 decimal dSumme = Convert.ToDecimal(oZeile.get(cSpalte, true), CultureInfo.CurrentCulture) + dWert;
                 oZeile.addOrSetMember(cSpalte, dSumme.ToString(CultureInfo.CurrentCulture), SqlDbType.Decimal);

@@ -10,6 +10,10 @@ namespace mellaRel.StructsAndEnums
         Width,
         Ausgeblendet,
         eNothingAvailable,
-        eTextboxAndResize
+        eTextboxAndResize,
+        Article,
+        Basket,
+        All,
+        ClearFilter
     }
 }
