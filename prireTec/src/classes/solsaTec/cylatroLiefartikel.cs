@@ -114,11 +114,8 @@ namespace prireTec.classes.solsaTec
             set { set("tLieferant_kLieferant", value); }
         }
 
-        /// <summary>Der Lieferant (tLieferant_kLieferant).</summary>
-        public cylatroLieferant Lieferant
-        {
-            get { return new cylatroLieferant(tLieferant_kLieferant); }
-        }
+        /// <summary>Der Lieferant (tLieferant_kLieferant), wie ihn der Aufrufer zuordnet.</summary>
+        public cylatroLieferant Lieferant { get; set; }
 
         /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
         public cylatroLiefartikel(long kLiefArtikel)
