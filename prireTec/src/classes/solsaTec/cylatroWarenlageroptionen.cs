@@ -1,7 +1,7 @@
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
-    /// Ein Datensatz aus tWarenLagerOptionen: die Arbeitsweise eines Lagers (Versandboxen, rollende Kommissionierung, …).
+    /// Ein Datensatz aus tWarenLagerOptionen: die Einstellungen eines Lagers (je Lager eine Zeile).
     /// </summary>
     public partial class cylatroWarenlageroptionen : cylatroObject
     {
