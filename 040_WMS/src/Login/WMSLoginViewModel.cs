@@ -126,7 +126,7 @@ namespace WMS.Login
             if (SettingsStore.Read("Environment", NodePath.Settings) == "Production Server 1")
             {
                 // Selects the current-user Settings node so the GetValue calls below read from it.
-                cylatroRegistry.Select(RegistryNode.CurrentUser, "Settings", true);
+                cylatroRegistry.Select(RegistryNode.CURRENT_USER, "Settings", true);
 
                 RegistryProfilModel registryProfilModel1 = new RegistryProfilModel();
                 registryProfilModel1.Name = "Production Server 1";

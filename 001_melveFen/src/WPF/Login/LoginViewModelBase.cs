@@ -177,7 +177,6 @@ namespace melveFen.WPF.Login
         {
             DB.SetupConnection(CurrentSelectedProfile.Server, CurrentSelectedMandant.cDB, CurrentSelectedProfile.User,
                 CurrentSelectedProfile.Password);
-            cylatroMandant.AktuellerMandant = CurrentSelectedMandant;
         }
 
         protected virtual bool CanLogin(object parameter)
