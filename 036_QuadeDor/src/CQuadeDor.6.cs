@@ -94,7 +94,7 @@ namespace QuadeDor
             {
                 DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer);
-                var dlg = new StartnummernEinstellungen();
+                var dlg = new Nummerneinstellungen();
                 dlg.ShowDialog(CppConnector.Instance.MainWindow);
             }
             catch (Exception ex)

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.Data.SqlClient;
+using System.Data.SqlClient;
 using Microsoft.Win32;
 using melveFen.Forms;
 using melveFen.WawiKern;
