@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -33,6 +34,9 @@ namespace Wawi
 
         private static int Run(string[] args)
         {
+            // What the program traces (the entry points it runs, why a login fails) goes to the error output.
+            Trace.Listeners.Add(new TextWriterTraceListener(Console.Error));
+            Trace.AutoFlush = true;
             string entryPoint = args.FirstOrDefault(a => !a.Contains("="));
             var values = args.Where(a => a.Contains("=")).Select(a => a.Split(new[] { '=' }, 2))
                 .ToDictionary(p => p[0], p => p[1], StringComparer.OrdinalIgnoreCase);
