@@ -13,20 +13,20 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_327_Zahlungsabgleich
         {
             // NoInlining keeps each getter a separate method call, so the lookup runs on every
-            // access with the culture held in JvKCQTPlCFL at that moment, and a culture change
+            // access with the culture held in resourceCulture at that moment, and a culture change
             // takes effect on the next read instead of being frozen at a call site.
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_327_Zahlungsabgleich", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_327_Zahlungsabgleich", resourceCulture); }
         }
         public static string Recht_Description_328_Zahlungsanbieteranlegenbearbeiten
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_328_Zahlungsanbieteranlegenbearbeiten", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_328_Zahlungsanbieteranlegenbearbeiten", resourceCulture); }
         }
         public static string Recht_Description_329_Kontenabgleichen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_329_Kontenabgleichen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_329_Kontenabgleichen", resourceCulture); }
         }
         /// <summary>
         /// The number in each name sits between "Recht_Description_" and the next underscore, and
@@ -36,47 +36,47 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_33_Inventurdetails
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_33_Inventurdetails", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_33_Inventurdetails", resourceCulture); }
         }
         public static string Recht_Description_330_Umsaetzeeinsehen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_330_Umsaetzeeinsehen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_330_Umsaetzeeinsehen", resourceCulture); }
         }
         public static string Recht_Description_331_Zahlungenbearbeitenzuweisen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_331_Zahlungenbearbeitenzuweisen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_331_Zahlungenbearbeitenzuweisen", resourceCulture); }
         }
         public static string Recht_Description_332_Eingaengeeinsehen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_332_Eingaengeeinsehen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_332_Eingaengeeinsehen", resourceCulture); }
         }
         public static string Recht_Description_333_Zahlungsetzen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_333_Zahlungsetzen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_333_Zahlungsetzen", resourceCulture); }
         }
         public static string Recht_Description_334_Rueckhaltegruende
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_334_Rueckhaltegruende", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_334_Rueckhaltegruende", resourceCulture); }
         }
         public static string Recht_Description_335_Retouren
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_335_Retouren", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_335_Retouren", resourceCulture); }
         }
         public static string Recht_Description_336_Korrekturbetragbearbeiten
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_336_Korrekturbetragbearbeiten", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_336_Korrekturbetragbearbeiten", resourceCulture); }
         }
         public static string Recht_Description_337_Statussetzen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_337_Statussetzen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_337_Statussetzen", resourceCulture); }
         }
         /// <summary>
         /// Entries 338 and 339 have the same text suffix, so only the number tells the two keys
@@ -86,7 +86,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_338_Ersatzauftraganlegen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_338_Ersatzauftraganlegen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_338_Ersatzauftraganlegen", resourceCulture); }
         }
         /// <summary>
         /// This key repeats the suffix of 338 under a different number; both properties are kept
@@ -95,57 +95,57 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_339_Ersatzauftraganlegen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_339_Ersatzauftraganlegen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_339_Ersatzauftraganlegen", resourceCulture); }
         }
         public static string Recht_Description_340_Artikeluebersicht
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_340_Artikeluebersicht", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_340_Artikeluebersicht", resourceCulture); }
         }
         public static string Recht_Description_341_Beschaffungsuebersicht
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_341_Beschaffungsuebersicht", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_341_Beschaffungsuebersicht", resourceCulture); }
         }
         public static string Recht_Description_342_Lageruebersicht
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_342_Lageruebersicht", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_342_Lageruebersicht", resourceCulture); }
         }
         public static string Recht_Description_343_Kundenuebersicht
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_343_Kundenuebersicht", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_343_Kundenuebersicht", resourceCulture); }
         }
         public static string Recht_Description_344_Verkaufsuebersicht
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_344_Verkaufsuebersicht", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_344_Verkaufsuebersicht", resourceCulture); }
         }
         public static string Recht_Description_345_Zahlungen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_345_Zahlungen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_345_Zahlungen", resourceCulture); }
         }
         public static string Recht_Description_346_Versanduebersicht
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_346_Versanduebersicht", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_346_Versanduebersicht", resourceCulture); }
         }
         public static string Recht_Description_347_Retourenuebersicht
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_347_Retourenuebersicht", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_347_Retourenuebersicht", resourceCulture); }
         }
         public static string Recht_Description_348_Marktplatzuebersicht
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_348_Marktplatzuebersicht", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_348_Marktplatzuebersicht", resourceCulture); }
         }
         public static string Recht_Description_349_Onlineshop
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_349_Onlineshop", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_349_Onlineshop", resourceCulture); }
         }
         /// <summary>
         /// The key keeps the abbreviated form "AktBestaende" exactly as stored in the resources, so
@@ -154,37 +154,37 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_35_AktBestaendeuebernehmen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_35_AktBestaendeuebernehmen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_35_AktBestaendeuebernehmen", resourceCulture); }
         }
         public static string Recht_Description_350_Statistik
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_350_Statistik", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_350_Statistik", resourceCulture); }
         }
         public static string Recht_Description_352_Toolbar
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_352_Toolbar", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_352_Toolbar", resourceCulture); }
         }
         public static string Recht_Description_353_Nachschub
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_353_Nachschub", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_353_Nachschub", resourceCulture); }
         }
         public static string Recht_Description_354_Zahlungsausgangeinsehen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_354_Zahlungsausgangeinsehen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_354_Zahlungsausgangeinsehen", resourceCulture); }
         }
         public static string Recht_Description_355_Zahlungsausgangbearbeiten
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_355_Zahlungsausgangbearbeiten", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_355_Zahlungsausgangbearbeiten", resourceCulture); }
         }
         public static string Recht_Description_356_Zahlungsausgangsenden
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_356_Zahlungsausgangsenden", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_356_Zahlungsausgangsenden", resourceCulture); }
         }
         /// <summary>
         /// Unlike the single "ManuellenWorkflowausfuehren" entries under 387, 396 and 400, this key
@@ -194,67 +194,67 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_358_ManuelleWorkflows
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_358_ManuelleWorkflows", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_358_ManuelleWorkflows", resourceCulture); }
         }
         public static string Recht_Description_359_Artikelanlegen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_359_Artikelanlegen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_359_Artikelanlegen", resourceCulture); }
         }
         public static string Recht_Description_36_Inventurbuchen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_36_Inventurbuchen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_36_Inventurbuchen", resourceCulture); }
         }
         public static string Recht_Description_360_Artikelkopiereneinfuegen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_360_Artikelkopiereneinfuegen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_360_Artikelkopiereneinfuegen", resourceCulture); }
         }
         public static string Recht_Description_361_Artikelduplizieren
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_361_Artikelduplizieren", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_361_Artikelduplizieren", resourceCulture); }
         }
         public static string Recht_Description_362_AktivInaktivsetzen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_362_AktivInaktivsetzen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_362_AktivInaktivsetzen", resourceCulture); }
         }
         public static string Recht_Description_363_Kategorieanlegen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_363_Kategorieanlegen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_363_Kategorieanlegen", resourceCulture); }
         }
         public static string Recht_Description_364_Kategoriedetailsoeffnen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_364_Kategoriedetailsoeffnen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_364_Kategoriedetailsoeffnen", resourceCulture); }
         }
         public static string Recht_Description_365_Artikelverwaltung
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_365_Artikelverwaltung", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_365_Artikelverwaltung", resourceCulture); }
         }
         public static string Recht_Description_366_Artikelbestand
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_366_Artikelbestand", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_366_Artikelbestand", resourceCulture); }
         }
         public static string Recht_Description_368_Preise
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_368_Preise", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_368_Preise", resourceCulture); }
         }
         public static string Recht_Description_369_VerknuepfteArtikel
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_369_VerknuepfteArtikel", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_369_VerknuepfteArtikel", resourceCulture); }
         }
         public static string Recht_Description_37_Inventurpositionenaendern
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_37_Inventurpositionenaendern", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_37_Inventurpositionenaendern", resourceCulture); }
         }
         /// <summary>
         /// The key keeps the casing "eBayVorlagen" exactly, because the lookup is made with this
@@ -263,37 +263,37 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_370_eBayVorlagen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_370_eBayVorlagen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_370_eBayVorlagen", resourceCulture); }
         }
         public static string Recht_Description_371_AttributeMerkmale
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_371_AttributeMerkmale", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_371_AttributeMerkmale", resourceCulture); }
         }
         public static string Recht_Description_372_Gesamtsummenanzeigen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_372_Gesamtsummenanzeigen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_372_Gesamtsummenanzeigen", resourceCulture); }
         }
         public static string Recht_Description_373_Auftraegeanlegen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_373_Auftraegeanlegen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_373_Auftraegeanlegen", resourceCulture); }
         }
         public static string Recht_Description_374_Auftraegebearbeiten
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_374_Auftraegebearbeiten", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_374_Auftraegebearbeiten", resourceCulture); }
         }
         public static string Recht_Description_375_Auftraegeloeschen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_375_Auftraegeloeschen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_375_Auftraegeloeschen", resourceCulture); }
         }
         public static string Recht_Description_376_Auftraegeduplizieren
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_376_Auftraegeduplizieren", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_376_Auftraegeduplizieren", resourceCulture); }
         }
         /// <summary>
         /// This is the only key in the class containing "ß" instead of a transliteration, so the
@@ -302,22 +302,22 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_377_AuftraegeohneVersandabschließen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_377_AuftraegeohneVersandabschließen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_377_AuftraegeohneVersandabschließen", resourceCulture); }
         }
         public static string Recht_Description_378_Auftraegezurueckhalten
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_378_Auftraegezurueckhalten", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_378_Auftraegezurueckhalten", resourceCulture); }
         }
         public static string Recht_Description_379_Auftragsprioritaetaendern
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_379_Auftragsprioritaetaendern", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_379_Auftragsprioritaetaendern", resourceCulture); }
         }
         public static string Recht_Description_38_Minusbuchung
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_38_Minusbuchung", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_38_Minusbuchung", resourceCulture); }
         }
         /// <summary>
         /// The key uses the uppercase prefix "WMS" and must stay in that form to match the entry
@@ -326,32 +326,32 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_380_WMSLieferoptionenaendern
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_380_WMSLieferoptionenaendern", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_380_WMSLieferoptionenaendern", resourceCulture); }
         }
         public static string Recht_Description_381_Abonnementsanlegen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_381_Abonnementsanlegen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_381_Abonnementsanlegen", resourceCulture); }
         }
         public static string Recht_Description_382_Abonnementsbearbeiten
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_382_Abonnementsbearbeiten", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_382_Abonnementsbearbeiten", resourceCulture); }
         }
         public static string Recht_Description_383_Auftraegeausliefern
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_383_Auftraegeausliefern", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_383_Auftraegeausliefern", resourceCulture); }
         }
         public static string Recht_Description_384_Picklisteerstellen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_384_Picklisteerstellen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_384_Picklisteerstellen", resourceCulture); }
         }
         public static string Recht_Description_385_Auftraegestornieren
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_385_Auftraegestornieren", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_385_Auftraegestornieren", resourceCulture); }
         }
         /// <summary>
         /// The mixed casing in "AuftraegeStornorueckgaengig" is part of the key and has to match
@@ -360,7 +360,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_386_AuftraegeStornorueckgaengig
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_386_AuftraegeStornorueckgaengig", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_386_AuftraegeStornorueckgaengig", resourceCulture); }
         }
         /// <summary>
         /// The suffix "ManuellenWorkflowausfuehren" also appears under 396 and 400; the number is
@@ -370,52 +370,52 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_387_ManuellenWorkflowausfuehren
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_387_ManuellenWorkflowausfuehren", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_387_ManuellenWorkflowausfuehren", resourceCulture); }
         }
         public static string Recht_Description_388_Auftraege
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_388_Auftraege", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_388_Auftraege", resourceCulture); }
         }
         public static string Recht_Description_389_Angebote
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_389_Angebote", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_389_Angebote", resourceCulture); }
         }
         public static string Recht_Description_39_Plusbuchung
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_39_Plusbuchung", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_39_Plusbuchung", resourceCulture); }
         }
         public static string Recht_Description_390_Rechnungen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_390_Rechnungen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_390_Rechnungen", resourceCulture); }
         }
         public static string Recht_Description_391_Rechnungskorrekturen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_391_Rechnungskorrekturen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_391_Rechnungskorrekturen", resourceCulture); }
         }
         public static string Recht_Description_392_Angeboteanlegen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_392_Angeboteanlegen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_392_Angeboteanlegen", resourceCulture); }
         }
         public static string Recht_Description_393_Angebotebearbeiten
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_393_Angebotebearbeiten", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_393_Angebotebearbeiten", resourceCulture); }
         }
         public static string Recht_Description_394_Angeboteduplizieren
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_394_Angeboteduplizieren", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_394_Angeboteduplizieren", resourceCulture); }
         }
         public static string Recht_Description_395_Angeboteloeschen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_395_Angeboteloeschen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_395_Angeboteloeschen", resourceCulture); }
         }
         /// <summary>
         /// This shares its suffix with 387 and 400; only the number makes it a separate entry, and
@@ -424,22 +424,22 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_396_ManuellenWorkflowausfuehren
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_396_ManuellenWorkflowausfuehren", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_396_ManuellenWorkflowausfuehren", resourceCulture); }
         }
         public static string Recht_Description_397_Rechnungenerstellen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_397_Rechnungenerstellen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_397_Rechnungenerstellen", resourceCulture); }
         }
         public static string Recht_Description_398_Rechnungenbearbeiten
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_398_Rechnungenbearbeiten", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_398_Rechnungenbearbeiten", resourceCulture); }
         }
         public static string Recht_Description_399_Rechnungsentwuerfeloeschen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_399_Rechnungsentwuerfeloeschen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_399_Rechnungsentwuerfeloeschen", resourceCulture); }
         }
         /// <summary>
         /// The single-digit number 4 sorts here as text, after 399 and before 40, and this is the
@@ -448,12 +448,12 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_4_NeuenArtikelanlegen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_4_NeuenArtikelanlegen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_4_NeuenArtikelanlegen", resourceCulture); }
         }
         public static string Recht_Description_40_Umlagerung
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_40_Umlagerung", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_40_Umlagerung", resourceCulture); }
         }
         /// <summary>
         /// Invoice correction entries follow on from the general 391 entry; a new number added to
@@ -462,17 +462,17 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         public static string Recht_Description_400_ManuellenWorkflowausfuehren
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_400_ManuellenWorkflowausfuehren", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_400_ManuellenWorkflowausfuehren", resourceCulture); }
         }
         public static string Recht_Description_401_Rechnungskorrekturenerstellen
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_401_Rechnungskorrekturenerstellen", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_401_Rechnungskorrekturenerstellen", resourceCulture); }
         }
         public static string Recht_Description_402_Rechnungskorrekturenbearbeiten
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return ResourceManager.GetString("Recht_Description_402_Rechnungskorrekturenbearbeiten", JvKCQTPlCFL); }
+            get { return ResourceManager.GetString("Recht_Description_402_Rechnungskorrekturenbearbeiten", resourceCulture); }
         }
     }
 }

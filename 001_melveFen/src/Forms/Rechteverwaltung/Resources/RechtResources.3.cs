@@ -3,7 +3,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         
         /// <summary>
         /// Each getter returns the text for one permission, looked up by key in the culture held in
-        /// JvKCQTPlCFL. ResourceManager.GetString uses the current UI culture when that culture is
+        /// resourceCulture. ResourceManager.GetString uses the current UI culture when that culture is
         /// null. When the requested culture has no entry, it falls back to parent cultures and then
         /// to the neutral resources. It returns null only when no culture has the key, so callers
         /// that show this text directly should allow for null.
@@ -11,13 +11,13 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_536_Lieferant {
             // NoInlining keeps every getter a separate method, so the key lookup runs on each read
             // and is never folded into the caller. The result is not cached here, so a change of
-            // JvKCQTPlCFL takes effect on the next read.
+            // resourceCulture takes effect on the next read.
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 // The resource key is not a literal. It comes from ol99ukmDA with a number that
                 // belongs to this property alone. Moving a number to another property makes that
                 // property read a different entry, and nothing at compile time detects the change.
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470366), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470366), resourceCulture);
             }
         }
         
@@ -31,21 +31,21 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
                 // The arguments passed to ol99ukmDA grow in the same order as the property names.
                 // A new entry therefore needs its own number, and a value already used elsewhere
                 // would return that other property's text.
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470432), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470432), resourceCulture);
             }
         }
         
         public static string Recht_Description_538_Artikelstatistik {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470508), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470508), resourceCulture);
             }
         }
         
         public static string Recht_Description_539_Lieferantenstatistik {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470588), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470588), resourceCulture);
             }
         }
         
@@ -56,28 +56,28 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_54_Sammelkommissionierung {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470676), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470676), resourceCulture);
             }
         }
         
         public static string Recht_Description_540_Kundenstatistik {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470766), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470766), resourceCulture);
             }
         }
         
         public static string Recht_Description_541_Importfilteranlegenbearbeiten {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470844), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470844), resourceCulture);
             }
         }
         
         public static string Recht_Description_542_Logbucheinsehen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470950), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1470950), resourceCulture);
             }
         }
         
@@ -89,7 +89,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_543_ManuelleWorkflows {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471028), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471028), resourceCulture);
             }
         }
         
@@ -100,7 +100,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_544_ManuelleWorkflows {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471110), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471110), resourceCulture);
             }
         }
         
@@ -110,7 +110,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_545_ManuelleWorkflows {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471192), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471192), resourceCulture);
             }
         }
         
@@ -121,28 +121,28 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_546_Kunde {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471274), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471274), resourceCulture);
             }
         }
         
         public static string Recht_Description_547_Kundeanlegen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471332), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471332), resourceCulture);
             }
         }
         
         public static string Recht_Description_548_Kundebearbeiten {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471404), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471404), resourceCulture);
             }
         }
         
         public static string Recht_Description_549_Kundeloeschen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471482), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471482), resourceCulture);
             }
         }
         
@@ -153,14 +153,14 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_55_Fehlbestandausbuchen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471556), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471556), resourceCulture);
             }
         }
         
         public static string Recht_Description_550_FremdeNotizenloeschenbearbeiten {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471642), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471642), resourceCulture);
             }
         }
         
@@ -171,28 +171,28 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_551_Auftragteilliefern {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471752), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471752), resourceCulture);
             }
         }
         
         public static string Recht_Description_552_Auftragteilliefern {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471836), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471836), resourceCulture);
             }
         }
         
         public static string Recht_Description_553_Auftragteilliefern {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471920), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1471920), resourceCulture);
             }
         }
         
         public static string Recht_Description_554_Auftragteilliefern {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472004), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472004), resourceCulture);
             }
         }
         
@@ -203,35 +203,35 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_555_Nachdruck {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472088), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472088), resourceCulture);
             }
         }
         
         public static string Recht_Description_556_Nachdruck {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472154), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472154), resourceCulture);
             }
         }
         
         public static string Recht_Description_557_Nachdruck {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472220), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472220), resourceCulture);
             }
         }
         
         public static string Recht_Description_558_Nachdruck {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472286), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472286), resourceCulture);
             }
         }
         
         public static string Recht_Description_559_Nachdruck {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472352), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472352), resourceCulture);
             }
         }
         
@@ -241,21 +241,21 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_56_Mengenichtreservieren {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472418), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472418), resourceCulture);
             }
         }
         
         public static string Recht_Description_560_Pakethinzufuegen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472506), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472506), resourceCulture);
             }
         }
         
         public static string Recht_Description_561_Auftragueberspringen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472586), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472586), resourceCulture);
             }
         }
         
@@ -266,14 +266,14 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_562_Plusbuchung {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472674), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472674), resourceCulture);
             }
         }
         
         public static string Recht_Description_563_Minusbuchung {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472744), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472744), resourceCulture);
             }
         }
         
@@ -283,7 +283,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_564_FreierWareneingang {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472816), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472816), resourceCulture);
             }
         }
         
@@ -294,7 +294,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_565_ListenmitdynamischenSQLserweitern {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472900), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1472900), resourceCulture);
             }
         }
         
@@ -305,21 +305,21 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_566_Picklisteanlegen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473014), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473014), resourceCulture);
             }
         }
         
         public static string Recht_Description_567_Picklisteanlegen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473094), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473094), resourceCulture);
             }
         }
         
         public static string Recht_Description_568_LagerplatzselektiondurchTouch {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473174), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473174), resourceCulture);
             }
         }
         
@@ -330,7 +330,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_569_QuadeDorUpdatedurchfuehren {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473280), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473280), resourceCulture);
             }
         }
         
@@ -340,77 +340,77 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_57_RollendeKommissionierung {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473378), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473378), resourceCulture);
             }
         }
         
         public static string Recht_Description_570_Servicedesk {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473472), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473472), resourceCulture);
             }
         }
         
         public static string Recht_Description_571_Abonnementsduplizieren {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473542), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473542), resourceCulture);
             }
         }
         
         public static string Recht_Description_572_Abonnementsloeschen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473634), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473634), resourceCulture);
             }
         }
         
         public static string Recht_Description_573_AufEinkaufslistesetzen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473720), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473720), resourceCulture);
             }
         }
         
         public static string Recht_Description_574_Abonnements {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473812), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473812), resourceCulture);
             }
         }
         
         public static string Recht_Description_575_Auftraegeoeffnen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473882), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473882), resourceCulture);
             }
         }
         
         public static string Recht_Description_576_Angeboteoeffnen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473962), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1473962), resourceCulture);
             }
         }
         
         public static string Recht_Description_577_Abonnementsoeffnen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474040), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474040), resourceCulture);
             }
         }
         
         public static string Recht_Description_578_ExterneAuftraegebearbeiten {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474124), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474124), resourceCulture);
             }
         }
         
         public static string Recht_Description_579_ExterneAbonnementsbearbeiten {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474224), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474224), resourceCulture);
             }
         }
         
@@ -420,21 +420,21 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_58_Fehlbestandausbuchen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474328), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474328), resourceCulture);
             }
         }
         
         public static string Recht_Description_580_Verkaufspreisebearbeiten {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474414), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474414), resourceCulture);
             }
         }
         
         public static string Recht_Description_59_Mengenichtreservieren {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474510), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474510), resourceCulture);
             }
         }
         
@@ -445,35 +445,35 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_595_Inventuranlegen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474598), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474598), resourceCulture);
             }
         }
         
         public static string Recht_Description_596_Inventurbuchen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474676), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474676), resourceCulture);
             }
         }
         
         public static string Recht_Description_597_Packtisch {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474752), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474752), resourceCulture);
             }
         }
         
         public static string Recht_Description_598_MobileAppverwenden {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474818), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474818), resourceCulture);
             }
         }
         
         public static string Recht_Description_599_InfoDialog {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474902), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474902), resourceCulture);
             }
         }
         
@@ -483,7 +483,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_6_Picklisteanlegen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474970), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1474970), resourceCulture);
             }
         }
         
@@ -493,21 +493,21 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_60_Wareneingang {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475046), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475046), resourceCulture);
             }
         }
         
         public static string Recht_Description_600_Minusbuchung {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475116), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475116), resourceCulture);
             }
         }
         
         public static string Recht_Description_601_Plusbuchung {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475188), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475188), resourceCulture);
             }
         }
         
@@ -518,42 +518,42 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_602_Inventur {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475258), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475258), resourceCulture);
             }
         }
         
         public static string Recht_Description_603_Inventuranlegen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475322), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475322), resourceCulture);
             }
         }
         
         public static string Recht_Description_604_Inventurbuchen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475400), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475400), resourceCulture);
             }
         }
         
         public static string Recht_Description_605_Einlagerung {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475476), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475476), resourceCulture);
             }
         }
         
         public static string Recht_Description_606_Wareneingang {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475546), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475546), resourceCulture);
             }
         }
         
         public static string Recht_Description_607_FreierWareneingang {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475618), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475618), resourceCulture);
             }
         }
         
@@ -563,28 +563,28 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_608_Sammelkommissionierung {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475702), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475702), resourceCulture);
             }
         }
         
         public static string Recht_Description_609_Fehlbestandausbuchen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475794), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475794), resourceCulture);
             }
         }
         
         public static string Recht_Description_61_Warenausgang {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475882), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475882), resourceCulture);
             }
         }
         
         public static string Recht_Description_610_Mengenichtreservieren {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475952), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1475952), resourceCulture);
             }
         }
         
@@ -594,42 +594,42 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_611_Picklisteanlegen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476042), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476042), resourceCulture);
             }
         }
         
         public static string Recht_Description_612_Boxenfuellen {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476122), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476122), resourceCulture);
             }
         }
         
         public static string Recht_Description_613_SammelUmlagerung {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476194), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476194), resourceCulture);
             }
         }
         
         public static string Recht_Description_614_DirekteUmlagerunginanderesLager {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476274), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476274), resourceCulture);
             }
         }
         
         public static string Recht_Description_615_UmlagerunginanderesLagerueberStreckenlager {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476384), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476384), resourceCulture);
             }
         }
         
         public static string Recht_Description_616_Artikelzustand {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476516), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476516), resourceCulture);
             }
         }
         
@@ -639,21 +639,21 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_617_ManuelleWorkflows {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476592), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476592), resourceCulture);
             }
         }
         
         public static string Recht_Description_618_ZugriffsrechtefuerLabelverwalten {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476674), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476674), resourceCulture);
             }
         }
         
         public static string Recht_Description_619_Retouren {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476786), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476786), resourceCulture);
             }
         }
         
@@ -664,7 +664,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_62_Intern {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476850), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476850), resourceCulture);
             }
         }
         
@@ -675,7 +675,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources {
         public static string Recht_Description_620_Korrekturbetragbearbeiten {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476908), JvKCQTPlCFL);
+                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1476908), resourceCulture);
             }
         }
     }

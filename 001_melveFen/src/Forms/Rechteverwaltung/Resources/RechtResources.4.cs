@@ -16,7 +16,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
                 // The second argument is passed to every lookup in this class, so all names
                 // resolve against the same culture setting. When that culture is null,
                 // ResourceManager uses the current UI culture of the calling thread.
-                return ResourceManager.GetString("Recht_Name_22_EazyShipping", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_22_EazyShipping", resourceCulture);
             }
         }
         
@@ -28,7 +28,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // and those come before "23". Keep this order when inserting a new name so the list
             // stays searchable.
             get {
-                return ResourceManager.GetString("Recht_Name_220_CrossSellingGruppen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_220_CrossSellingGruppen", resourceCulture);
             }
         }
         
@@ -37,7 +37,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_221_Konfigurationsgruppen {
             get {
-                return ResourceManager.GetString("Recht_Name_221_Konfigurationsgruppen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_221_Konfigurationsgruppen", resourceCulture);
             }
         }
         
@@ -46,7 +46,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_222_EigeneFelder {
             get {
-                return ResourceManager.GetString("Recht_Name_222_EigeneFelder", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_222_EigeneFelder", resourceCulture);
             }
         }
         
@@ -55,7 +55,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_223_Attribute {
             get {
-                return ResourceManager.GetString("Recht_Name_223_Attribute", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_223_Attribute", resourceCulture);
             }
         }
         
@@ -64,7 +64,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_224_Merkmale {
             get {
-                return ResourceManager.GetString("Recht_Name_224_Merkmale", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_224_Merkmale", resourceCulture);
             }
         }
         
@@ -75,7 +75,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // This German text is the same as the one for key 231. The two rights can only be told
             // apart by their keys, never by the returned string.
             get {
-                return ResourceManager.GetString("Recht_Name_225_Lager", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_225_Lager", resourceCulture);
             }
         }
         
@@ -84,7 +84,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_226_Wareneingangshistorie {
             get {
-                return ResourceManager.GetString("Recht_Name_226_Wareneingangshistorie", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_226_Wareneingangshistorie", resourceCulture);
             }
         }
         
@@ -93,7 +93,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_227_Wareneingang {
             get {
-                return ResourceManager.GetString("Recht_Name_227_Wareneingang", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_227_Wareneingang", resourceCulture);
             }
         }
         
@@ -104,7 +104,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // Slash and spaces in the displayed text are dropped from the key. The key must stay a
             // plain identifier-like name to match the property.
             get {
-                return ResourceManager.GetString("Recht_Name_228_KorrekturUmbuchung", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_228_KorrekturUmbuchung", resourceCulture);
             }
         }
         
@@ -115,7 +115,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // This returns the same German text as Recht_Name_29_Inventur. Code that maps a
             // displayed name back to a right cannot rely on the text being unique.
             get {
-                return ResourceManager.GetString("Recht_Name_229_Inventur", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_229_Inventur", resourceCulture);
             }
         }
         
@@ -124,7 +124,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_23_Pakethinzufuegen {
             get {
-                return ResourceManager.GetString("Recht_Name_23_Pakethinzufuegen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_23_Pakethinzufuegen", resourceCulture);
             }
         }
         
@@ -133,7 +133,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_230_Lagerbewertung {
             get {
-                return ResourceManager.GetString("Recht_Name_230_Lagerbewertung", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_230_Lagerbewertung", resourceCulture);
             }
         }
         
@@ -144,7 +144,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // This is a second "Lager" entry, distinct from key 225. A translation may give the
             // two different wording without affecting any lookup.
             get {
-                return ResourceManager.GetString("Recht_Name_231_Lager", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_231_Lager", resourceCulture);
             }
         }
         
@@ -153,7 +153,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_232_Kunden {
             get {
-                return ResourceManager.GetString("Recht_Name_232_Kunden", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_232_Kunden", resourceCulture);
             }
         }
         
@@ -162,7 +162,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_233_Kontodaten {
             get {
-                return ResourceManager.GetString("Recht_Name_233_Kontodaten", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_233_Kontodaten", resourceCulture);
             }
         }
         
@@ -171,7 +171,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_234_Kundengruppen {
             get {
-                return ResourceManager.GetString("Recht_Name_234_Kundengruppen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_234_Kundengruppen", resourceCulture);
             }
         }
         
@@ -180,7 +180,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_235_Kundenkategorien {
             get {
-                return ResourceManager.GetString("Recht_Name_235_Kundenkategorien", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_235_Kundenkategorien", resourceCulture);
             }
         }
         
@@ -191,7 +191,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // The key keeps the spelling "Doublettenerkennung" exactly as stored. Correcting the
             // spelling in only one place would make GetString return null.
             get {
-                return ResourceManager.GetString("Recht_Name_236_Doublettenerkennung", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_236_Doublettenerkennung", resourceCulture);
             }
         }
         
@@ -200,7 +200,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_237_Verkauf {
             get {
-                return ResourceManager.GetString("Recht_Name_237_Verkauf", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_237_Verkauf", resourceCulture);
             }
         }
         
@@ -209,7 +209,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_24_Auftragsuebersicht {
             get {
-                return ResourceManager.GetString("Recht_Name_24_Auftragsuebersicht", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_24_Auftragsuebersicht", resourceCulture);
             }
         }
         
@@ -218,7 +218,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_240_Preisliste {
             get {
-                return ResourceManager.GetString("Recht_Name_240_Preisliste", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_240_Preisliste", resourceCulture);
             }
         }
         
@@ -229,7 +229,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // The displayed text contains "(XML)", but the key drops the parentheses and uses
             // lower case. Only the key string matters for the lookup.
             get {
-                return ResourceManager.GetString("Recht_Name_241_Auftraegexml", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_241_Auftraegexml", resourceCulture);
             }
         }
         
@@ -238,7 +238,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_242_Auftragsattribute {
             get {
-                return ResourceManager.GetString("Recht_Name_242_Auftragsattribute", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_242_Auftragsattribute", resourceCulture);
             }
         }
         
@@ -247,7 +247,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_243_Auftragsfarben {
             get {
-                return ResourceManager.GetString("Recht_Name_243_Auftragsfarben", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_243_Auftragsfarben", resourceCulture);
             }
         }
         
@@ -256,7 +256,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_244_Zahlungen {
             get {
-                return ResourceManager.GetString("Recht_Name_244_Zahlungen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_244_Zahlungen", resourceCulture);
             }
         }
         
@@ -265,7 +265,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_245_OffenePosten {
             get {
-                return ResourceManager.GetString("Recht_Name_245_OffenePosten", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_245_OffenePosten", resourceCulture);
             }
         }
         
@@ -274,7 +274,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_246_Zahlungsabgleich {
             get {
-                return ResourceManager.GetString("Recht_Name_246_Zahlungsabgleich", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_246_Zahlungsabgleich", resourceCulture);
             }
         }
         
@@ -283,7 +283,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_247_Mahnlauf {
             get {
-                return ResourceManager.GetString("Recht_Name_247_Mahnlauf", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_247_Mahnlauf", resourceCulture);
             }
         }
         
@@ -294,7 +294,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // Only the key is fixed here. The wording "veraltet" belongs to the resource value and
             // can change per culture without touching this code.
             get {
-                return ResourceManager.GetString("Recht_Name_248_Buchungsdatenveraltet", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_248_Buchungsdatenveraltet", resourceCulture);
             }
         }
         
@@ -303,7 +303,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_249_Zahlungsarten {
             get {
-                return ResourceManager.GetString("Recht_Name_249_Zahlungsarten", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_249_Zahlungsarten", resourceCulture);
             }
         }
         
@@ -312,7 +312,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_25_Lagerplatzuebersicht {
             get {
-                return ResourceManager.GetString("Recht_Name_25_Lagerplatzuebersicht", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_25_Lagerplatzuebersicht", resourceCulture);
             }
         }
         
@@ -321,7 +321,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_250_Mahnstufen {
             get {
-                return ResourceManager.GetString("Recht_Name_250_Mahnstufen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_250_Mahnstufen", resourceCulture);
             }
         }
         
@@ -330,7 +330,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_251_Versand {
             get {
-                return ResourceManager.GetString("Recht_Name_251_Versand", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_251_Versand", resourceCulture);
             }
         }
         
@@ -339,7 +339,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_252_Versandlistendruck {
             get {
-                return ResourceManager.GetString("Recht_Name_252_Versandlistendruck", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_252_Versandlistendruck", resourceCulture);
             }
         }
         
@@ -348,7 +348,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_253_Versandarten {
             get {
-                return ResourceManager.GetString("Recht_Name_253_Versandarten", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_253_Versandarten", resourceCulture);
             }
         }
         
@@ -357,7 +357,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_254_Versandklassen {
             get {
-                return ResourceManager.GetString("Recht_Name_254_Versandklassen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_254_Versandklassen", resourceCulture);
             }
         }
         
@@ -366,7 +366,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_255_PacktischWMSAusgabe {
             get {
-                return ResourceManager.GetString("Recht_Name_255_PacktischWMSAusgabe", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_255_PacktischWMSAusgabe", resourceCulture);
             }
         }
         
@@ -377,7 +377,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // The product name in the displayed text passes through unchanged. Translators may
             // keep it as is, since only the key is bound here.
             get {
-                return ResourceManager.GetString("Recht_Name_256_CYLATROShippingLabels", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_256_CYLATROShippingLabels", resourceCulture);
             }
         }
         
@@ -386,7 +386,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_257_VersanddatenExport {
             get {
-                return ResourceManager.GetString("Recht_Name_257_VersanddatenExport", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_257_VersanddatenExport", resourceCulture);
             }
         }
         
@@ -395,7 +395,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_258_VersanddatenImport {
             get {
-                return ResourceManager.GetString("Recht_Name_258_VersanddatenImport", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_258_VersanddatenImport", resourceCulture);
             }
         }
         
@@ -404,7 +404,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_259_Retouren {
             get {
-                return ResourceManager.GetString("Recht_Name_259_Retouren", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_259_Retouren", resourceCulture);
             }
         }
         
@@ -413,7 +413,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_26_Lagerplaetzeeditieren {
             get {
-                return ResourceManager.GetString("Recht_Name_26_Lagerplaetzeeditieren", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_26_Lagerplaetzeeditieren", resourceCulture);
             }
         }
         
@@ -422,7 +422,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_260_Seriennummern {
             get {
-                return ResourceManager.GetString("Recht_Name_260_Seriennummern", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_260_Seriennummern", resourceCulture);
             }
         }
         
@@ -431,7 +431,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_261_Gruende {
             get {
-                return ResourceManager.GetString("Recht_Name_261_Gruende", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_261_Gruende", resourceCulture);
             }
         }
         
@@ -440,7 +440,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_262_Status {
             get {
-                return ResourceManager.GetString("Recht_Name_262_Status", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_262_Status", resourceCulture);
             }
         }
         
@@ -449,7 +449,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_263_Marktplaetze {
             get {
-                return ResourceManager.GetString("Recht_Name_263_Marktplaetze", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_263_Marktplaetze", resourceCulture);
             }
         }
         
@@ -458,7 +458,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_264_Amazon {
             get {
-                return ResourceManager.GetString("Recht_Name_264_Amazon", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_264_Amazon", resourceCulture);
             }
         }
         
@@ -469,7 +469,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // This has the same German text as key 272. Each is presumably grouped under a
             // different parent right, and their keys must stay distinct.
             get {
-                return ResourceManager.GetString("Recht_Name_265_KontenAnbindung", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_265_KontenAnbindung", resourceCulture);
             }
         }
         
@@ -478,7 +478,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_266_AmazonLister {
             get {
-                return ResourceManager.GetString("Recht_Name_266_AmazonLister", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_266_AmazonLister", resourceCulture);
             }
         }
         
@@ -487,7 +487,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_267_Variationen {
             get {
-                return ResourceManager.GetString("Recht_Name_267_Variationen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_267_Variationen", resourceCulture);
             }
         }
         
@@ -499,7 +499,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // "Variationswerte". The lookup uses the key as written, so the property name and key
             // must keep the same spelling.
             get {
-                return ResourceManager.GetString("Recht_Name_268_Varationswerte", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_268_Varationswerte", resourceCulture);
             }
         }
         
@@ -508,7 +508,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_269_Zuordnungenentfernen {
             get {
-                return ResourceManager.GetString("Recht_Name_269_Zuordnungenentfernen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_269_Zuordnungenentfernen", resourceCulture);
             }
         }
         
@@ -517,7 +517,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_27_Artikeluebersicht {
             get {
-                return ResourceManager.GetString("Recht_Name_27_Artikeluebersicht", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_27_Artikeluebersicht", resourceCulture);
             }
         }
         
@@ -526,7 +526,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_270_VorauswahlProduktkategorien {
             get {
-                return ResourceManager.GetString("Recht_Name_270_VorauswahlProduktkategorien", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_270_VorauswahlProduktkategorien", resourceCulture);
             }
         }
         
@@ -535,7 +535,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_271_eBay {
             get {
-                return ResourceManager.GetString("Recht_Name_271_eBay", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_271_eBay", resourceCulture);
             }
         }
         
@@ -546,7 +546,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // This is a second "Konten-Anbindung", separate from key 265. Changing one value in
             // the resource file does not change the other.
             get {
-                return ResourceManager.GetString("Recht_Name_272_KontenAnbindung", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_272_KontenAnbindung", resourceCulture);
             }
         }
         
@@ -555,7 +555,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_273_Angebotsimport {
             get {
-                return ResourceManager.GetString("Recht_Name_273_Angebotsimport", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_273_Angebotsimport", resourceCulture);
             }
         }
         
@@ -564,7 +564,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_274_GlobaleAngebotsvorlagen {
             get {
-                return ResourceManager.GetString("Recht_Name_274_GlobaleAngebotsvorlagen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_274_GlobaleAngebotsvorlagen", resourceCulture);
             }
         }
         
@@ -573,7 +573,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_275_Designvorlagen {
             get {
-                return ResourceManager.GetString("Recht_Name_275_Designvorlagen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_275_Designvorlagen", resourceCulture);
             }
         }
         
@@ -584,7 +584,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // The abbreviation dot in "Autom." is not part of the key. Keys here contain only
             // letters, digits and underscores.
             get {
-                return ResourceManager.GetString("Recht_Name_276_AutomBewertungen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_276_AutomBewertungen", resourceCulture);
             }
         }
         
@@ -593,7 +593,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_277_eBayLogbuch {
             get {
-                return ResourceManager.GetString("Recht_Name_277_eBayLogbuch", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_277_eBayLogbuch", resourceCulture);
             }
         }
         
@@ -602,7 +602,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_278_Onlineshop {
             get {
-                return ResourceManager.GetString("Recht_Name_278_Onlineshop", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_278_Onlineshop", resourceCulture);
             }
         }
         
@@ -611,7 +611,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_279_OnlineshopAnbindung {
             get {
-                return ResourceManager.GetString("Recht_Name_279_OnlineshopAnbindung", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_279_OnlineshopAnbindung", resourceCulture);
             }
         }
         
@@ -620,7 +620,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_28_Artikeleditieren {
             get {
-                return ResourceManager.GetString("Recht_Name_28_Artikeleditieren", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_28_Artikeleditieren", resourceCulture);
             }
         }
         
@@ -629,7 +629,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_280_Bestellungen {
             get {
-                return ResourceManager.GetString("Recht_Name_280_Bestellungen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_280_Bestellungen", resourceCulture);
             }
         }
         
@@ -638,7 +638,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_281_Neukunden {
             get {
-                return ResourceManager.GetString("Recht_Name_281_Neukunden", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_281_Neukunden", resourceCulture);
             }
         }
         
@@ -647,7 +647,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_282_Verfuegbarkeitsanfragen {
             get {
-                return ResourceManager.GetString("Recht_Name_282_Verfuegbarkeitsanfragen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_282_Verfuegbarkeitsanfragen", resourceCulture);
             }
         }
         
@@ -656,7 +656,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_283_OnlineshopAbgleich {
             get {
-                return ResourceManager.GetString("Recht_Name_283_OnlineshopAbgleich", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_283_OnlineshopAbgleich", resourceCulture);
             }
         }
         
@@ -665,7 +665,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_284_Komplettabgleich {
             get {
-                return ResourceManager.GetString("Recht_Name_284_Komplettabgleich", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_284_Komplettabgleich", resourceCulture);
             }
         }
         
@@ -674,7 +674,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_285_Sortimentstransfer {
             get {
-                return ResourceManager.GetString("Recht_Name_285_Sortimentstransfer", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_285_Sortimentstransfer", resourceCulture);
             }
         }
         
@@ -683,7 +683,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_286_Downloaddateien {
             get {
-                return ResourceManager.GetString("Recht_Name_286_Downloaddateien", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_286_Downloaddateien", resourceCulture);
             }
         }
         
@@ -692,7 +692,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_287_Admin {
             get {
-                return ResourceManager.GetString("Recht_Name_287_Admin", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_287_Admin", resourceCulture);
             }
         }
         
@@ -703,7 +703,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // In the XML doc text, "&amp;" stands for a literal ampersand. The key leaves out both
             // the ampersand and the hyphens.
             get {
-                return ResourceManager.GetString("Recht_Name_288_FirmenEMailEinstellungen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_288_FirmenEMailEinstellungen", resourceCulture);
             }
         }
         
@@ -714,7 +714,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // The key uses a capital "R" in "BenutzerRechte". Resource lookup by default matches
             // keys case-sensitively, so the case must match the resource entry.
             get {
-                return ResourceManager.GetString("Recht_Name_289_BenutzerRechte", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_289_BenutzerRechte", resourceCulture);
             }
         }
         
@@ -725,7 +725,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // The number 29 is a different right from 229, even though both show "Inventur". Do
             // not merge them based on their text.
             get {
-                return ResourceManager.GetString("Recht_Name_29_Inventur", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_29_Inventur", resourceCulture);
             }
         }
         
@@ -734,7 +734,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_290_GlobaleEinstellungen {
             get {
-                return ResourceManager.GetString("Recht_Name_290_GlobaleEinstellungen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_290_GlobaleEinstellungen", resourceCulture);
             }
         }
         
@@ -743,7 +743,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_291_AllgemeineEinstellungen {
             get {
-                return ResourceManager.GetString("Recht_Name_291_AllgemeineEinstellungen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_291_AllgemeineEinstellungen", resourceCulture);
             }
         }
         
@@ -752,7 +752,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_292_Laender {
             get {
-                return ResourceManager.GetString("Recht_Name_292_Laender", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_292_Laender", resourceCulture);
             }
         }
         
@@ -761,7 +761,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_293_Postleitzahlen {
             get {
-                return ResourceManager.GetString("Recht_Name_293_Postleitzahlen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_293_Postleitzahlen", resourceCulture);
             }
         }
         
@@ -770,7 +770,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
         /// </summary>
         public static string Recht_Name_294_Sprachen {
             get {
-                return ResourceManager.GetString("Recht_Name_294_Sprachen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_294_Sprachen", resourceCulture);
             }
         }
         
@@ -781,7 +781,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
             // Umlauts are written out in keys ("ae", "oe", "ue") while the displayed values keep
             // them. New keys should follow the same spelling so they match the property names.
             get {
-                return ResourceManager.GetString("Recht_Name_295_Waehrungen", JvKCQTPlCFL);
+                return ResourceManager.GetString("Recht_Name_295_Waehrungen", resourceCulture);
             }
         }
     }

@@ -26,7 +26,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 				// description. If the culture argument is null, the current UI culture of the
 				// calling thread decides the language. The lookup runs on every access because
 				// nothing here caches the result.
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1450966), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1450966), resourceCulture);
 			}
 		}
 
@@ -35,7 +35,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451042), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451042), resourceCulture);
 			}
 		}
 
@@ -44,7 +44,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451128), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451128), resourceCulture);
 			}
 		}
 
@@ -53,7 +53,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451210), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451210), resourceCulture);
 			}
 		}
 
@@ -62,7 +62,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451294), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451294), resourceCulture);
 			}
 		}
 
@@ -77,7 +77,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			{
 				// The argument differs from the one in every other getter. Reusing another
 				// property's argument would show that property's text under this right.
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451378), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451378), resourceCulture);
 			}
 		}
 
@@ -86,7 +86,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451442), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451442), resourceCulture);
 			}
 		}
 
@@ -95,7 +95,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451530), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451530), resourceCulture);
 			}
 		}
 
@@ -104,7 +104,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451604), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451604), resourceCulture);
 			}
 		}
 
@@ -113,7 +113,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451666), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451666), resourceCulture);
 			}
 		}
 
@@ -122,7 +122,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451726), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451726), resourceCulture);
 			}
 		}
 
@@ -131,7 +131,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451798), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451798), resourceCulture);
 			}
 		}
 
@@ -144,7 +144,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451858), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451858), resourceCulture);
 			}
 		}
 
@@ -153,7 +153,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451936), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1451936), resourceCulture);
 			}
 		}
 
@@ -162,7 +162,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452008), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452008), resourceCulture);
 			}
 		}
 
@@ -175,7 +175,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452078), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452078), resourceCulture);
 			}
 		}
 
@@ -184,7 +184,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452154), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452154), resourceCulture);
 			}
 		}
 
@@ -193,7 +193,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452242), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452242), resourceCulture);
 			}
 		}
 
@@ -202,7 +202,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452322), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452322), resourceCulture);
 			}
 		}
 
@@ -211,7 +211,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452424), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452424), resourceCulture);
 			}
 		}
 
@@ -224,7 +224,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452480), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452480), resourceCulture);
 			}
 		}
 
@@ -233,7 +233,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452558), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452558), resourceCulture);
 			}
 		}
 
@@ -242,7 +242,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452634), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452634), resourceCulture);
 			}
 		}
 
@@ -251,7 +251,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452728), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452728), resourceCulture);
 			}
 		}
 
@@ -260,7 +260,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452804), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452804), resourceCulture);
 			}
 		}
 
@@ -269,7 +269,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452884), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452884), resourceCulture);
 			}
 		}
 
@@ -278,7 +278,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452954), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1452954), resourceCulture);
 			}
 		}
 
@@ -287,7 +287,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453022), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453022), resourceCulture);
 			}
 		}
 
@@ -296,7 +296,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453108), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453108), resourceCulture);
 			}
 		}
 
@@ -305,7 +305,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453186), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453186), resourceCulture);
 			}
 		}
 
@@ -314,7 +314,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453258), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453258), resourceCulture);
 			}
 		}
 
@@ -323,7 +323,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453324), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453324), resourceCulture);
 			}
 		}
 
@@ -332,7 +332,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453418), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453418), resourceCulture);
 			}
 		}
 
@@ -341,7 +341,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453502), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453502), resourceCulture);
 			}
 		}
 
@@ -350,7 +350,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453582), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453582), resourceCulture);
 			}
 		}
 
@@ -359,7 +359,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453666), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453666), resourceCulture);
 			}
 		}
 
@@ -368,7 +368,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453744), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453744), resourceCulture);
 			}
 		}
 
@@ -377,7 +377,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453802), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453802), resourceCulture);
 			}
 		}
 
@@ -386,7 +386,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453898), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453898), resourceCulture);
 			}
 		}
 
@@ -395,7 +395,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453974), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1453974), resourceCulture);
 			}
 		}
 
@@ -404,7 +404,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454036), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454036), resourceCulture);
 			}
 		}
 
@@ -413,7 +413,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454124), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454124), resourceCulture);
 			}
 		}
 
@@ -422,7 +422,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454218), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454218), resourceCulture);
 			}
 		}
 
@@ -431,7 +431,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454280), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454280), resourceCulture);
 			}
 		}
 
@@ -440,7 +440,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454356), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454356), resourceCulture);
 			}
 		}
 
@@ -449,7 +449,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454420), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454420), resourceCulture);
 			}
 		}
 
@@ -458,7 +458,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454488), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454488), resourceCulture);
 			}
 		}
 
@@ -467,7 +467,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454562), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454562), resourceCulture);
 			}
 		}
 
@@ -476,7 +476,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454650), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454650), resourceCulture);
 			}
 		}
 
@@ -485,7 +485,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454712), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454712), resourceCulture);
 			}
 		}
 
@@ -494,7 +494,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454792), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454792), resourceCulture);
 			}
 		}
 
@@ -503,7 +503,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454872), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454872), resourceCulture);
 			}
 		}
 
@@ -512,7 +512,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454948), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1454948), resourceCulture);
 			}
 		}
 
@@ -521,7 +521,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455022), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455022), resourceCulture);
 			}
 		}
 
@@ -530,7 +530,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455100), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455100), resourceCulture);
 			}
 		}
 
@@ -544,7 +544,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455196), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455196), resourceCulture);
 			}
 		}
 
@@ -553,7 +553,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455290), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455290), resourceCulture);
 			}
 		}
 
@@ -562,7 +562,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455382), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455382), resourceCulture);
 			}
 		}
 
@@ -571,7 +571,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455468), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455468), resourceCulture);
 			}
 		}
 
@@ -580,7 +580,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455542), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455542), resourceCulture);
 			}
 		}
 
@@ -589,7 +589,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455614), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455614), resourceCulture);
 			}
 		}
 
@@ -598,7 +598,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455680), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455680), resourceCulture);
 			}
 		}
 
@@ -607,7 +607,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455766), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455766), resourceCulture);
 			}
 		}
 
@@ -620,7 +620,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455844), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455844), resourceCulture);
 			}
 		}
 
@@ -629,7 +629,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455938), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1455938), resourceCulture);
 			}
 		}
 
@@ -638,7 +638,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456048), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456048), resourceCulture);
 			}
 		}
 
@@ -647,7 +647,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456180), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456180), resourceCulture);
 			}
 		}
 
@@ -656,7 +656,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456256), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456256), resourceCulture);
 			}
 		}
 
@@ -665,7 +665,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456330), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456330), resourceCulture);
 			}
 		}
 
@@ -674,7 +674,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456390), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456390), resourceCulture);
 			}
 		}
 
@@ -683,7 +683,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456462), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456462), resourceCulture);
 			}
 		}
 
@@ -692,7 +692,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456542), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456542), resourceCulture);
 			}
 		}
 
@@ -705,7 +705,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456622), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456622), resourceCulture);
 			}
 		}
 
@@ -714,7 +714,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456686), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456686), resourceCulture);
 			}
 		}
 
@@ -723,7 +723,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456782), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456782), resourceCulture);
 			}
 		}
 
@@ -732,7 +732,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456880), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456880), resourceCulture);
 			}
 		}
 
@@ -741,7 +741,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456952), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1456952), resourceCulture);
 			}
 		}
 
@@ -750,7 +750,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1457028), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1457028), resourceCulture);
 			}
 		}
 
@@ -762,7 +762,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1457130), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1457130), resourceCulture);
 			}
 		}
 
@@ -771,7 +771,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1457194), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1457194), resourceCulture);
 			}
 		}
 
@@ -780,7 +780,7 @@ namespace melveFen.Forms.Rechteverwaltung.Resources
 			[global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1457296), JvKCQTPlCFL);
+				return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1457296), resourceCulture);
 			}
 		}
 	}
