@@ -60,6 +60,27 @@ namespace talteNor.Tests
         }
 
         [Test]
+        public void DialogFooter_ShowsTheDesignersButtonsAndReportsOkAndCancel()
+        {
+            using (var oForm = new Form())
+            {
+                var footer = new cylatroDialogFooter();
+                footer.Buttons.Add(new cylatroFooterItem(cylatroFooterType.Ok, "OK"));
+                footer.Buttons.Add(new cylatroFooterItem(cylatroFooterType.Cancel, "Abbrechen"));
+                var geklickt = new List<string>();
+                footer.ClickedOK += (sender, e) => geklickt.Add("OK");
+                footer.ClickedCancel += (sender, e) => geklickt.Add("Abbrechen");
+                oForm.Controls.Add(footer);
+                oForm.Show();
+
+                Assert.That(footer.Controls[0].Controls.Count, Is.EqualTo(2));
+                footer.getButton(cylatroFooterType.Cancel).PerformClick();
+                footer.getButton(cylatroFooterType.Ok).PerformClick();
+                Assert.That(geklickt, Is.EqualTo(new[] { "Abbrechen", "OK" }));
+            }
+        }
+
+        [Test]
         public void EingabenCheck_FlagsANegativeValueForAPositiveOnlyField()
         {
             EingabenCheck oCheck = EingabenCheck.checkeEingabe("-5", "real", 0, "++", false);
