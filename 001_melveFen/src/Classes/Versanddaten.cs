@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using Microsoft.Data.SqlClient;
+using System.Data.SqlClient;
 using prireTec;
 
 namespace melveFen.Classes
