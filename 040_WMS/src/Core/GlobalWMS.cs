@@ -1,5 +1,8 @@
+using melveFen.Classes.License;
+using prireTec;
 using prireTec.classes.solsaTec;
 using cyteVo;
+using static melveFen.Classes.License.Config;
 
 namespace WMS.Core
 {
@@ -39,6 +42,39 @@ namespace WMS.Core
             var oWarenlager = new cylatroWarenlager();
             oWarenlager.fillFromDB(kWarenlager);
             cylatroWarenlager = oWarenlager;
+        }
+
+        /// <summary>
+        /// Tolerance when quantities (double) are compared for equality.
+        /// </summary>
+        public double EPSILON
+        {
+            get { return 0.0001; }
+        }
+
+        /// <summary>
+        /// Whether the licence server grants the application or module.
+        /// </summary>
+        public bool checkLicence(Applications eApplication)
+        {
+            return Handler.HasLicense(eApplication);
+        }
+
+        /// <summary>
+        /// Whether boxes (load carriers) of the warehouse still hold stock; their views stay open
+        /// so the stock can be taken out.
+        /// </summary>
+        public bool BoxenMitBestandImLager
+        {
+            get
+            {
+                return DB.getScalar(@"SELECT COUNT(*)
+                                       FROM tLHM
+                                       JOIN tWarenLagerEingang ON tWarenLagerEingang.kLHM = tLHM.kLHM
+                                       WHERE tLHM.kWarenlager = @kWarenlager
+                                       AND tWarenLagerEingang.fAnzahlAktuell > 0",
+                    new pelriTix("@kWarenlager", cylatroWarenlager.kWarenLager)) != "0";
+            }
         }
 
         public void setPicklistePacktisch(int kPickliste)

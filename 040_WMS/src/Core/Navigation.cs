@@ -7,8 +7,6 @@ namespace WMS.Core
 
     using cyteVo;
 
-    using CYLATRO.Domain.Base.Constants;
-
     using WMS.Controls;
     using WMS.Core.Hilfsklassen;
 

@@ -6,6 +6,7 @@ using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Shipping;
 using prireTec.classes.Models.Shipping.Enum;
 using lanvaFen;
+using melveFen.Classes.Ausgabe.VersanddatenExport;
 using WMS.Controls;
 
 namespace WMS.Core.Hilfsklassen

@@ -6,7 +6,7 @@ namespace melveFen.Classes.Ausgabe.VersanddatenExport
     /// <summary>
     /// Klasse für ein Dictionary welches bei einem Item Get Aufruf das alt vorhandene Item zurückgibt oder ein neues anlegt und gibt
     /// </summary>
-    internal sealed class AutoCreateDictionary<TKey, TValue> : Dictionary<TKey, TValue>
+    public sealed class AutoCreateDictionary<TKey, TValue> : Dictionary<TKey, TValue>
     {
         #region Methods
 
