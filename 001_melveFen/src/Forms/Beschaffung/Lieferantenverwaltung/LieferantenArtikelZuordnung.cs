@@ -8,7 +8,6 @@ using talteNor.cylatroListViewEx;
 using privaNix;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.Artikel.SetzeArtikelBestand;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Data.Contracts.Extensions.Verkauf;
 using CYLATRO.Data.Contracts.Keys;
