@@ -78,5 +78,13 @@ namespace drariLin.Tests
             StringAssert.StartsWith("HTTP/1.1 404", unknown);
             StringAssert.EndsWith("Controller not found", unknown);
         }
+
+        [Test]
+        public void ImageWithoutIdIsNotFoundAndWithoutDatabaseFailsPlainly()
+        {
+            StringAssert.StartsWith("HTTP/1.1 404", Get("/imagelist/index"));
+
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/imagelist/index?id=1"));
+        }
     }
 }

@@ -72,7 +72,7 @@ namespace drariLin.Model
 
                 WawiVersion = prireTec.WawiVersion.Version.ToString();
                 this.oBenutzer = new BenutzerModel(oBenutzer);
-                lNavigation = Login.getNavigationList(oBenutzer);
+                lNavigation = Controller.Login.getNavigationList(oBenutzer);
             }
         }
     }
