@@ -53,7 +53,7 @@ namespace drariLin.Model
                                              FROM dbo.tOptions
                                              WHERE dbo.tOptions.cKey LIKE 'ArtikelEigenschaft%';";
 
-                lEigenschaftOptions.fillListFromDB(cStrEigenschaft, MissingPropertiesMode.IGNORE_ALL);
+                lEigenschaftOptions.fillListFromDB(cStrEigenschaft, MissingPropertiesMode.Ignore);
 
                 lArtikelEigenschaft = new Dictionary<string, bool>();
 
