@@ -39,10 +39,15 @@ namespace drariLin.Tests
 
         private string Get(string url)
         {
+            return Send("GET " + url + " HTTP/1.1\r\nHost: localhost\r\n\r\n");
+        }
+
+        private string Send(string text)
+        {
             using (var client = new TcpClient("127.0.0.1", server.Port))
             using (var stream = client.GetStream())
             {
-                byte[] request = Encoding.ASCII.GetBytes("GET " + url + " HTTP/1.1\r\nHost: localhost\r\n\r\n");
+                byte[] request = Encoding.ASCII.GetBytes(text);
                 stream.Write(request, 0, request.Length);
                 return new StreamReader(stream, Encoding.UTF8).ReadToEnd();
             }
@@ -85,6 +90,7 @@ namespace drariLin.Tests
             StringAssert.StartsWith("HTTP/1.1 404", Get("/imagelist/index"));
 
             StringAssert.StartsWith("HTTP/1.1 500", Get("/imagelist/index?id=1"));
+            StringAssert.StartsWith("HTTP/1.1 500", Send("POST /imagelist/index HTTP/1.1\r\nContent-Length: 4\r\n\r\nid=1"));
         }
     }
 }
