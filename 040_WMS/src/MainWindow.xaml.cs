@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using WMS.Core;
+using WMS.Core.Hilfsklassen;
 using WMS.Login;
 
 namespace WMS
@@ -35,6 +36,7 @@ namespace WMS
             else
             {
                 GlobalWMS.Instance.LoadWarenlager(loginController.LoginViewModel.CurrentSelectedWarenlager.kWarenLager);
+                GlobalWMS.Instance.ArbeitsplatzInfos = new ArbeitsplatzInfos();
             }
 
             InitializeComponent();

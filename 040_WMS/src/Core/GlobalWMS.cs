@@ -10,7 +10,7 @@ namespace WMS.Core
     /// The state of the running WMS that all views share: the running application, the
     /// warehouse worked in and the pick list handed over at the start.
     /// </summary>
-    public class GlobalWMS
+    public partial class GlobalWMS
     {
         private static GlobalWMS _instance;
 
