@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using melveFen.WPF.Login.Resources;
 using prireTec;
 
@@ -52,9 +53,10 @@ namespace melveFen.WPF.Login
                 DB.TestConnection();
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 Error = LoginResources.Label_Error_ValidateSqlConnectivity_KeineVerbindungZurDatenbank;
+                Trace.WriteLine(Error + ": " + ex.Message);
                 return false;
             }
         }

@@ -2,6 +2,7 @@ using System;
 using CYLATRO.Shared.Application;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
@@ -255,6 +256,13 @@ namespace melveFen.WPF.Login
         {
             LoginSuccessful = false;
             ValidatedUser = null;
+            // Without a client list the profile's server was not reached; that error stays.
+            if (TorsatornList == null && !string.IsNullOrWhiteSpace(LoginValidator.Error))
+            {
+                OnPropertyChanged(nameof(Error));
+                return;
+            }
+
             LoginValidator.Error = null;
             if (!LoginValidator.ValidateInput())
             {
@@ -269,9 +277,10 @@ namespace melveFen.WPF.Login
                     ? FindUserWithStoredPassword()
                     : cylatroBenutzer.Login(Benutzername, Password);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 LoginValidator.Error = LoginResources.Label_Error_ValidateUserCredentials_BenutzerdatenKonnteNichtGeprüftWerden;
+                Trace.WriteLine(LoginValidator.Error + ": " + ex.Message);
             }
 
             if (ValidatedUser == null)
