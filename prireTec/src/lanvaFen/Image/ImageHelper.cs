@@ -1,0 +1,35 @@
+using System.Linq;
+
+namespace lanvaFen.Image
+{
+    /// <summary>
+    /// Hilfen für Bilddaten.
+    /// </summary>
+    public static class ImageHelper
+    {
+        /// <summary>
+        /// Das Format der Bilddaten nach ihren ersten Bytes: "PNG", "JPEG", "GIF", "BMP" oder "TIFF"; leer, wenn keines passt.
+        /// </summary>
+        public static string GetFormatString(byte[] aDaten)
+        {
+            if (aDaten == null)
+                return "";
+            if (Beginnt(aDaten, 0x89, 0x50, 0x4E, 0x47))
+                return "PNG";
+            if (Beginnt(aDaten, 0xFF, 0xD8))
+                return "JPEG";
+            if (Beginnt(aDaten, 0x47, 0x49, 0x46, 0x38))
+                return "GIF";
+            if (Beginnt(aDaten, 0x42, 0x4D))
+                return "BMP";
+            if (Beginnt(aDaten, 0x49, 0x49, 0x2A, 0x00) || Beginnt(aDaten, 0x4D, 0x4D, 0x00, 0x2A))
+                return "TIFF";
+            return "";
+        }
+
+        private static bool Beginnt(byte[] aDaten, params byte[] aAnfang)
+        {
+            return aDaten.Length >= aAnfang.Length && aAnfang.Select((b, i) => aDaten[i] == b).All(b => b);
+        }
+    }
+}
