@@ -240,6 +240,20 @@ namespace talteNor.cylatroListViewEx
 		{
 			oSQLHandler.setTopLimit(nAnzahl);
 		}
+		/// <summary>
+		/// Most rows a database-mode list loads (TOP n); 0 sets no limit.
+		/// </summary>
+		public int TopConstraintForSqlMode
+		{
+			get { return nTopConstraintForSqlMode; }
+			set
+			{
+				nTopConstraintForSqlMode = value;
+				if (value > 0)
+					setSQLTopLimit(value);
+			}
+		}
+		private int nTopConstraintForSqlMode;
 		public void setSQLOrderBy()
 		{
 			this.oSQLHandler.setOrderBySQL(getSQLOrderBy());
