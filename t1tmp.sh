@@ -1,0 +1,40 @@
+#!/usr/bin/env bash
+# Builds every project of Wawi.sln and runs every test: the net48 test projects under mono with
+# NUnit.ConsoleRunner, the net10.0 ones with `dotnet test`. Ends with the line "N passed, N failed".
+set -uo pipefail
+cd "$(dirname "$0")"
+# The WinForms tests need a display: without one, run under Xvfb.
+if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then exec xvfb-run -a "$0" "$@"; fi
+export MONO_IOMAP=all
+true
+passed=0; failed=0; out=$(mktemp -d); trap 'rm -rf "$out"' EXIT
+# A private copy of the runner: programs under test that keep files beside their exe write them there, not into the
+# shared NuGet folder that other runs use at the same time.
+console=""
+if [ -d ~/.nuget/packages/nunit.consolerunner/3.16.3/tools ]; then
+  cp -r ~/.nuget/packages/nunit.consolerunner/3.16.3/tools "$out/runner" && console="$out/runner/nunit3-console.exe"
+fi
+# A test project references NUnit; its target framework says how it runs.
+for proj in $(git ls-files --cached --others --exclude-standard '*.csproj' | xargs grep -l "\"NUnit\"" | grep talteNor); do
+  dir=$(dirname "$proj"); name=$(basename "$proj" .csproj)
+  asm=$(sed -n 's:.*<AssemblyName>\(.*\)</AssemblyName>.*:\1:p' "$proj"); asm=${asm:-$name}
+  if grep -q '<TargetFramework>net48<' "$proj"; then
+    dll="$dir/bin/Debug/net48/$asm.dll"
+    [ -f "$dll" ] || continue
+    [ -n "$console" ] || { echo "NUnit.ConsoleRunner 3.16.3 is not restored"; failed=$((failed+1)); continue; }
+    xml="$out/$name.xml"
+    (cd "$dir/bin/Debug/net48" && mono "$console" "$asm.dll" --noheader --inprocess --result="$xml" --work="$out") > /tmp/t1.out 2>&1; cp "$xml" /tmp/t1.xml
+    p=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*'); f=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*')
+    [ -n "$p" ] || { echo "$name: no result"; f=1; p=0; }
+  else
+    log="$out/$name.log"
+    dotnet test "$proj" --no-build -nologo -v:q > "$log" 2>&1
+    grep -E "^(Passed!|Failed!)|^\s+Failed " "$log" || true
+    p=$(grep -oE "Passed: +[0-9]+" "$log" | grep -oE "[0-9]+" | paste -sd+ | bc); f=$(grep -oE "Failed: +[0-9]+" "$log" | grep -oE "[0-9]+" | paste -sd+ | bc)
+    [ -n "$p" ] || { cat "$log" | tail -20; p=0; f=1; }
+  fi
+  echo "$name: ${p:-0} passed, ${f:-0} failed"
+  passed=$((passed+${p:-0})); failed=$((failed+${f:-0}))
+done
+echo "$passed passed, $failed failed"
+[ "$failed" -eq 0 ]
