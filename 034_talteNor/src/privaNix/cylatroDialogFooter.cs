@@ -30,6 +30,12 @@ namespace privaNix
         /// <summary>Die Abbrechen-Schaltfläche wurde geklickt.</summary>
         public event EventHandler ClickedCancel;
 
+        /// <summary>Die Ja-Schaltfläche wurde geklickt.</summary>
+        public event EventHandler ClickedYes;
+
+        /// <summary>Die Nein-Schaltfläche wurde geklickt.</summary>
+        public event EventHandler ClickedNo;
+
         /// <summary>Die Schaltfläche der Art; sie wird beim ersten Abruf angelegt.</summary>
         public Button getButton(cylatroFooterType eTyp)
         {
@@ -64,6 +70,14 @@ namespace privaNix
             else if (eTyp == cylatroFooterType.Cancel || eTyp == cylatroFooterType.CANCEL)
             {
                 ClickedCancel?.Invoke(this, e);
+            }
+            else if (eTyp == cylatroFooterType.Yes)
+            {
+                ClickedYes?.Invoke(this, e);
+            }
+            else if (eTyp == cylatroFooterType.No)
+            {
+                ClickedNo?.Invoke(this, e);
             }
         }
     }
