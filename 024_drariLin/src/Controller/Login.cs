@@ -2,7 +2,7 @@ using prireTec;
 using prireTec.classes.solsaTec;
 using cyteVo;
 using melveFen.Classes.License;
-using melveFen.Classes.License.Config;
+using static melveFen.Classes.License.Config;
 using drariLin.Core;
 using drariLin.Core.Other;
 using drariLin.Model;
