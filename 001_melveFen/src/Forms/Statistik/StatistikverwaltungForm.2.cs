@@ -4,10 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using talteNor;
 using talteNor.cylatroListViewEx;
-using melveFen.Helper;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.classes.virtualDBClasses;
 
 namespace melveFen.Forms.Statistik
 {

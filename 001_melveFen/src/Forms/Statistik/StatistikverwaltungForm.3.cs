@@ -9,10 +9,8 @@ using System.Xml.Serialization;
 using Microsoft.CSharp;
 
 
-using cylatro.Localization;
 
 using prireTec.classes.solsaTec;
-using prireTec.classes.virtualDBClasses;
 
 
 
@@ -21,14 +19,12 @@ using System.Data.SqlClient;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Drawing2D;
 using Newtonsoft.Json;
-using lormeDor.classes.Logging;
-using prireTec.util.events;
 using prireTec.classes;
 using prireTec;
 
 namespace melveFen.Forms.Statistik
 {
-    public partial class StatistikverwaltungForm : Form
+    public partial class StatistikverwaltungForm : System.Windows.Forms.Form
     {
         #region Vorlage
 

@@ -11,7 +11,7 @@ using Control = System.Windows.Forms.Control;
 
 namespace melveFen.Forms.Statistik
 {
-    public partial class StatistikverwaltungForm : Form
+    public partial class StatistikverwaltungForm : System.Windows.Forms.Form
     {
         /// <summary>
         /// The three radio buttons of a filter are kept mutually exclusive by hand. Setting the

@@ -3,11 +3,10 @@ using System.Windows.Forms;
 using talteNor;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.classes.virtualDBClasses;
 using lormeDor;
 
 namespace melveFen.Forms.Statistik {
-    public partial class StatistikverwaltungForm : Form {
+    public partial class StatistikverwaltungForm : System.Windows.Forms.Form {
         /// <summary>
         /// Each filter has three radio buttons. "Alle" disables the checked list, while "Nur
         /// Auswahl" and "Auswahl ausschließen" enable it. Each handler clears the other two itself,

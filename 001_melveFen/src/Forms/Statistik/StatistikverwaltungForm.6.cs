@@ -6,7 +6,7 @@ namespace melveFen.Forms.Statistik {
     /// <summary>
     /// Die StatistikverwaltungForm Klasse.
     /// </summary>
-    public partial class StatistikverwaltungForm : Form {
+    public partial class StatistikverwaltungForm : System.Windows.Forms.Form {
 
         /// <summary>
         /// Initialisiert die Komponenten der Form

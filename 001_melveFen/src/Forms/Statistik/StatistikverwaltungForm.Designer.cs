@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace melveFen.Forms.Statistik
 {
-  public partial class StatistikverwaltungForm : Form
+  public partial class StatistikverwaltungForm : System.Windows.Forms.Form
   {
     private void InitializeComponent()
     {

@@ -7,18 +7,12 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.classes.virtualDBClasses;
-using prireTec.interfaces;
-using prireTec.objectlists;
 using lormeDor;
-using mellaRel.Resources;
-using CYLATRO.Tools.Extensions;
-using CYLATRO.Tools.Classes;
 using talteNor.cylatroListViewEx;
 
 namespace melveFen.Forms.Statistik
 {
-    public partial class StatistikverwaltungForm : Form
+    public partial class StatistikverwaltungForm : System.Windows.Forms.Form
     {
         #region Methods
 

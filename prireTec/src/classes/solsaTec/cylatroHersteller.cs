@@ -1,0 +1,25 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tHersteller.
+    /// </summary>
+    public partial class cylatroHersteller : cylatroObject
+    {
+        public cylatroHersteller()
+            : base("tHersteller", "kHersteller")
+        {
+        }
+
+        public int kHersteller
+        {
+            get { return getInt("kHersteller"); }
+            set { set("kHersteller", value); }
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+    }
+}
