@@ -1,3 +1,4 @@
+using prireTec.classes.solsaTec;
 using WMS.Core.Hilfsklassen;
 
 namespace WMS.Core
@@ -14,5 +15,19 @@ namespace WMS.Core
         /// The bin that returns are booked to (set with the workstation's settings).
         /// </summary>
         public int RetourenPlatz { get; set; }
+
+        /// <summary>
+        /// The bin that goods-in books to; kWarenLagerPlatz 0 while none is chosen.
+        /// </summary>
+        public cylatroWarenlagerplatz WarenlagerPlatz_WE { get; set; } = new cylatroWarenlagerplatz();
+
+        /// <summary>
+        /// Takes the workstation's own goods-in bin (ArbeitsplatzInfos.LocalWePlatz; none when it is 0)
+        /// as the bin that goods-in books to.
+        /// </summary>
+        public void checkWEPlatz()
+        {
+            WarenlagerPlatz_WE = ArbeitsplatzInfos.oLokalWePlatz;
+        }
     }
 }
