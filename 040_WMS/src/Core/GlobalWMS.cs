@@ -45,6 +45,16 @@ namespace WMS.Core
         }
 
         /// <summary>
+        /// The message text with this number (the WMS and the mobile client share the numbers).
+        /// The texts are not in the first commit, so the number stands in their place, as in 024's
+        /// Global.getText.
+        /// </summary>
+        public string getFehlertext(int nFehlertext)
+        {
+            return "#" + nFehlertext;
+        }
+
+        /// <summary>
         /// Tolerance when quantities (double) are compared for equality.
         /// </summary>
         public double EPSILON
