@@ -1,0 +1,33 @@
+using prireTec.classes.solsaTec;
+
+namespace prireTec
+{
+    /// <summary>
+    /// Der in dieser Sitzung angemeldete Benutzer (der Benutzer, mit dem <see cref="DB.SetupConnection(string, string, string, string, int)"/>
+    /// die Verbindung eingerichtet hat).
+    /// </summary>
+    public class BenutzerManager
+    {
+        private cylatroBenutzer _oBenutzer;
+
+        public static BenutzerManager Current { get; } = new BenutzerManager();
+
+        public int kAngemeldeterBenutzer
+        {
+            get { return DB.kAngemeldeterBenutzer; }
+        }
+
+        /// <summary>Der Datensatz des angemeldeten Benutzers; geladen, sobald er sich ändert.</summary>
+        public cylatroBenutzer AngemeldeterBenutzer
+        {
+            get
+            {
+                if (_oBenutzer == null || _oBenutzer.kBenutzer != DB.kAngemeldeterBenutzer)
+                {
+                    _oBenutzer = new cylatroBenutzer(DB.kAngemeldeterBenutzer);
+                }
+                return _oBenutzer;
+            }
+        }
+    }
+}
