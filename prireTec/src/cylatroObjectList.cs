@@ -15,6 +15,22 @@ namespace prireTec
         /// <summary>Die Objekte der Liste.</summary>
         public List<T> lObject = new List<T>();
 
+        public cylatroObjectList()
+        {
+        }
+
+        /// <summary>Füllt die Liste mit den Zeilen der Abfrage.</summary>
+        public cylatroObjectList(string cSQL)
+        {
+            fillListFromDB(cSQL);
+        }
+
+        /// <summary>Die Objekte der Liste (<see cref="lObject"/>).</summary>
+        public static explicit operator List<T>(cylatroObjectList<T> oListe)
+        {
+            return oListe?.lObject;
+        }
+
         public T this[int nIndex]
         {
             get { return lObject[nIndex]; }
@@ -96,6 +112,24 @@ namespace prireTec
                 var oObject = new T();
                 oObject.fillFromDataRow(oRow);
                 lObject.Add(oObject);
+            }
+        }
+
+        /// <summary>
+        /// Hängt die Zeilen der Abfrage an; mit <see cref="MissingPropertiesMode.Remove"/> ohne die Spalten, zu denen die Klasse keine
+        /// Eigenschaft erklärt.
+        /// </summary>
+        public void fillListFromDB(string cSQL, MissingPropertiesMode eModus)
+        {
+            int nVorher = lObject.Count;
+            fillListFromDB(cSQL, false);
+            if (eModus != MissingPropertiesMode.Remove)
+                return;
+            foreach (T oObject in lObject.Skip(nVorher))
+            {
+                var lEigenschaften = new HashSet<string>(typeof(T).GetProperties().Select(p => p.Name), System.StringComparer.OrdinalIgnoreCase);
+                foreach (string cName in oObject.Members.Keys.Where(n => !lEigenschaften.Contains(n)).ToList())
+                    oObject.unset(cName);
             }
         }
 

@@ -1,7 +1,7 @@
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
-    /// Ein Datensatz aus tWarenLagerOptionen: die Einstellungen eines Lagers (je Lager eine Zeile).
+    /// Ein Datensatz aus tWarenLagerOptionen: die Arbeitsweise eines Lagers (Versandboxen, rollende Kommissionierung, …).
     /// </summary>
     public partial class cylatroWarenlageroptionen : cylatroObject
     {
@@ -32,6 +32,26 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("nEazyShipping"); }
             set { set("nEazyShipping", value); }
+        }
+    
+
+        public int nChargen
+        {
+            get { return getInt("nChargen"); }
+            set { set("nChargen", value); }
+        }
+    
+
+        /// <summary>Wahr, wenn freie Positionen der Versandboxen Schaltflächen bekommen (nVersandBoxenFreiPosButtons = 1).</summary>
+        public bool istVersandBoxenFreiPosButtons
+        {
+            get { return getInt("nVersandBoxenFreiPosButtons") == 1; }
+        }
+
+        /// <summary>Wahr, wenn Versandboxen gescannt werden (nVersandboxenScan = 1).</summary>
+        public bool istVersandboxenScan
+        {
+            get { return getInt("nVersandboxenScan") == 1; }
         }
     }
 }

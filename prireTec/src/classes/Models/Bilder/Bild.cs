@@ -1,0 +1,25 @@
+using prireTec.classes.solsaTec;
+
+namespace prireTec.classes.Models.Bilder
+{
+    /// <summary>
+    /// Ein Bild aus tBild.
+    /// </summary>
+    public class Bild : IBild
+    {
+        /// <summary>Lädt das Bild <paramref name="kBild"/>; ohne Datensatz bleiben die Bilddaten leer (null).</summary>
+        public Bild(int kBild)
+        {
+            var oBild = new cylatroBild();
+            if (oBild.fillFromDB(kBild))
+            {
+                Bilddaten = oBild.bBild;
+                VorschauBilddaten = oBild.bVorschauBild;
+            }
+        }
+
+        public byte[] Bilddaten { get; }
+
+        public byte[] VorschauBilddaten { get; }
+    }
+}
