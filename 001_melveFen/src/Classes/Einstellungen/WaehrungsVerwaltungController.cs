@@ -1,4 +1,5 @@
-// Stand-in: the currency management dialog; the first commit does not hold this screen.
+// Stand-in: the currency management dialog and its rate update from the internet; the first commit holds neither (the
+// update fetches no rates and reports failure).
 using System.Windows.Forms;
 
 namespace melveFen.Classes.Einstellungen
