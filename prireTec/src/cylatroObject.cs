@@ -176,6 +176,12 @@ namespace prireTec
             set(cName, oWert, true);
         }
 
+        /// <summary>Setzt einen Wert (wie <see cref="set(string, object)"/>).</summary>
+        public void SetValue(string cName, object oWert)
+        {
+            set(cName, oWert);
+        }
+
         /// <summary>Setzt einen Wert; ohne <paramref name="bMelden"/> erfährt die gebundene Oberfläche nichts davon.</summary>
         public void set(string cName, object oWert, bool bMelden)
         {
@@ -438,6 +444,12 @@ namespace prireTec
                 insertInDB();
             else
                 updateInDB();
+        }
+
+        /// <summary>Löscht den Datensatz aus seiner Tabelle (wie <see cref="deleteInDB"/>).</summary>
+        public void Delete()
+        {
+            deleteInDB();
         }
 
         /// <summary>Löscht die Zeile mit dem Primärschlüssel.</summary>

@@ -90,6 +90,11 @@ namespace prireTec
             return oListe;
         }
 
+        public void RemoveAt(int nIndex)
+        {
+            lObject.RemoveAt(nIndex);
+        }
+
         public void Add(T oObject)
         {
             lObject.Add(oObject);

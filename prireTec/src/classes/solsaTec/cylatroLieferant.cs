@@ -47,5 +47,30 @@ namespace prireTec.classes.solsaTec
                 return lAnsprechpartner.lObject;
             }
         }
+    
+
+        public string cAktiv
+        {
+            get { return get("cAktiv", true); }
+            set { set("cAktiv", value); }
+        }
+
+        public string cWaehrungISO
+        {
+            get { return get("cWaehrungISO", true); }
+            set { set("cWaehrungISO", value); }
+        }
+
+        public int nDropshipping
+        {
+            get { return getInt("nDropshipping"); }
+            set { set("nDropshipping", value); }
+        }
+
+        public int nLieferzeit
+        {
+            get { return getInt("nLieferzeit"); }
+            set { set("nLieferzeit", value); }
+        }
     }
 }

@@ -121,5 +121,18 @@ namespace prireTec.classes.solsaTec
             get { return getDouble("fGewicht"); }
             set { set("fGewicht", value); }
         }
+    
+
+        public int kSteuerklasse
+        {
+            get { return getInt("kSteuerklasse"); }
+            set { set("kSteuerklasse", value); }
+        }
+
+        public string cLagerAktiv
+        {
+            get { return get("cLagerAktiv", true); }
+            set { set("cLagerAktiv", value); }
+        }
     }
 }

@@ -1,3 +1,6 @@
+using System.Collections;
+using System.Data;
+
 namespace prireTec.classes.solsaTecOLD
 {
     /// <summary>
@@ -8,6 +11,23 @@ namespace prireTec.classes.solsaTecOLD
         public dbKonfiggruppe()
             : base("tKonfiggruppe", "kKonfiggruppe")
         {
+        }
+
+        /// <summary>Alle Konfiguratorgruppen (<paramref name="kArtikel"/> 0), sonst die dem Artikel zugeordneten (tArtikelKonfiggruppe).</summary>
+        public ArrayList fetchAll(int kArtikel)
+        {
+            DataTable oZeilen = kArtikel == 0
+                ? DB.getDataRows("SELECT * FROM tKonfiggruppe ORDER BY kKonfiggruppe")
+                : DB.getDataRows("SELECT g.* FROM tKonfiggruppe g JOIN tArtikelKonfiggruppe a ON a.kKonfiggruppe = g.kKonfiggruppe WHERE a.kArtikel = @kArtikel ORDER BY a.nSort",
+                    new pelriTix("@kArtikel", kArtikel));
+            var lGruppen = new ArrayList();
+            foreach (DataRow oZeile in oZeilen.Rows)
+            {
+                var oGruppe = new dbKonfiggruppe();
+                oGruppe.fillFromDataRow(oZeile);
+                lGruppen.Add(oGruppe);
+            }
+            return lGruppen;
         }
 
         /// <summary>Ordnet alle Konfiguratorgruppen dem Shop zu, denen er noch fehlt.</summary>

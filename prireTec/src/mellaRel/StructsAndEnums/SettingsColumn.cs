@@ -14,6 +14,7 @@ namespace mellaRel.StructsAndEnums
         Article,
         Basket,
         All,
-        ClearFilter
+        ClearFilter,
+        STD
     }
 }
