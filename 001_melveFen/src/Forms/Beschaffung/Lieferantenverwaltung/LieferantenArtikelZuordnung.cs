@@ -141,7 +141,7 @@ namespace melveFen.Forms.Beschaffung.Lieferantenverwaltung
 
             //Listview Liefartikel
             lvLiefArtikel.ListViewID = 43; //Hardcoded
-            lvLiefArtikel.SettingsColumnAvailable = mellaRel.StructsAndEnums.SettingsColumn.NONE;
+            lvLiefArtikel.SettingsColumnAvailable = mellaRel.StructsAndEnums.SettingsColumn.None;
 
             List<cylatroListViewExHeader> headers = new List<cylatroListViewExHeader>();
             cylatroListViewExHeader header;
@@ -1318,7 +1318,7 @@ INSERT INTO tOptions (cKey, cValue) VALUES ('LieferantArtikelZuordnenComboBox', 
             this.lvStaffelPreise.Name = "lvStaffelPreise";
             this.lvStaffelPreise.RefreshAllowed = true;
             this.lvStaffelPreise.SaveButton = null;
-            this.lvStaffelPreise.SettingsColumnAvailable = mellaRel.StructsAndEnums.SettingsColumn.NONE;
+            this.lvStaffelPreise.SettingsColumnAvailable = mellaRel.StructsAndEnums.SettingsColumn.None;
             this.lvStaffelPreise.ShowEditToolTip = false;
             this.lvStaffelPreise.ShowEditToolTipDuration = 2000;
             this.lvStaffelPreise.Size = new System.Drawing.Size(317, 163);
@@ -1376,7 +1376,7 @@ INSERT INTO tOptions (cKey, cValue) VALUES ('LieferantArtikelZuordnenComboBox', 
             this.lvLiefArtikel.Name = "lvLiefArtikel";
             this.lvLiefArtikel.RefreshAllowed = true;
             this.lvLiefArtikel.SaveButton = null;
-            this.lvLiefArtikel.SettingsColumnAvailable = mellaRel.StructsAndEnums.SettingsColumn.NONE;
+            this.lvLiefArtikel.SettingsColumnAvailable = mellaRel.StructsAndEnums.SettingsColumn.None;
             this.lvLiefArtikel.ShowEditToolTip = false;
             this.lvLiefArtikel.ShowEditToolTipDuration = 2000;
             this.lvLiefArtikel.Size = new System.Drawing.Size(945, 205);
