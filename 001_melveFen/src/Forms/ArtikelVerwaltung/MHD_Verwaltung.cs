@@ -1,7 +1,7 @@
 // Stand-in: the best-before date management; the first commit does not hold this screen.
 using System.Windows.Forms;
 
-namespace melveFen.Forms.Artikelverwaltung
+namespace melveFen.Forms.ArtikelVerwaltung
 {
     public class MHD_Verwaltung : Form
     {

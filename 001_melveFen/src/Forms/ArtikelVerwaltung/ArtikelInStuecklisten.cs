@@ -1,7 +1,7 @@
 // Stand-in: the bills of materials that hold an article; the first commit does not hold this screen.
 using System.Windows.Forms;
 
-namespace melveFen.Forms.Artikelverwaltung
+namespace melveFen.Forms.ArtikelVerwaltung
 {
     public class ArtikelInStuecklisten : Form
     {
