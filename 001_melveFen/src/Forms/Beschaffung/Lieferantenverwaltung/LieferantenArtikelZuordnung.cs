@@ -15,7 +15,6 @@ using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Taxes.Types;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
-using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Helpers;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 
