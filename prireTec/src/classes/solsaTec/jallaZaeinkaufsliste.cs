@@ -1,0 +1,69 @@
+using System;
+
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tArtikelEinkaufsliste: ein Artikel auf der Einkaufsliste.
+    /// </summary>
+    public partial class jallaZaeinkaufsliste : cylatroObject
+    {
+        public jallaZaeinkaufsliste()
+            : base("tArtikelEinkaufsliste", "kArtikelEinkaufsliste")
+        {
+        }
+
+        public string cHinweis
+        {
+            get { return get("cHinweis", true); }
+            set { set("cHinweis", value); }
+        }
+
+        public DateTime dErstellt
+        {
+            get { return getDate("dErstellt"); }
+            set { set("dErstellt", value); }
+        }
+
+        public double fAnzahl
+        {
+            get { return getDouble("fAnzahl"); }
+            set { set("fAnzahl", value); }
+        }
+
+        public int kArtikel
+        {
+            get { return getInt("kArtikel"); }
+            set { set("kArtikel", value); }
+        }
+
+        public int kArtikelEinkaufsliste
+        {
+            get { return getInt("kArtikelEinkaufsliste"); }
+            set { set("kArtikelEinkaufsliste", value); }
+        }
+
+        public int kBenutzer
+        {
+            get { return getInt("kBenutzer"); }
+            set { set("kBenutzer", value); }
+        }
+
+        public int kLieferant
+        {
+            get { return getInt("kLieferant"); }
+            set { set("kLieferant", value); }
+        }
+
+        public int kWarenlager
+        {
+            get { return getInt("kWarenlager"); }
+            set { set("kWarenlager", value); }
+        }
+
+        /// <summary>Der Artikel (kArtikel).</summary>
+        public jallaZa Artikel
+        {
+            get { return new jallaZa(kArtikel); }
+        }
+    }
+}
