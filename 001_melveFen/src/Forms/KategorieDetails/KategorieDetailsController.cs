@@ -1,4 +1,4 @@
-// Stand-in: the controller that opens the category details; the first commit does not hold this controller.
+// Stand-in: the controller that opens the category details (its form, Forms/Kategorieverwaltung/formKategorieDetails(int kCategory, int kSuperCategory), is not in the build yet); the first commit does not hold this controller.
 using System.Windows.Forms;
 
 namespace melveFen.Forms.KategorieDetails
