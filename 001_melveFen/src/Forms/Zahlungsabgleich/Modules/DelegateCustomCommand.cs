@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules;
