@@ -92,5 +92,14 @@ namespace drariLin.Tests
             StringAssert.StartsWith("HTTP/1.1 500", Get("/imagelist/index?id=1"));
             StringAssert.StartsWith("HTTP/1.1 500", Send("POST /imagelist/index HTTP/1.1\r\nContent-Length: 4\r\n\r\nid=1"));
         }
+
+        [Test]
+        public void MobileLoginWithoutDatabaseSaysSo()
+        {
+            string answer = Get("/login/index?cLogin=admin&cPasswort=geheim");
+
+            StringAssert.StartsWith("HTTP/1.1 500", answer);
+            StringAssert.Contains("Datenbank", answer);
+        }
     }
 }

@@ -65,6 +65,16 @@ namespace drariLin.Core.Other
         }
 
         /// <summary>
+        /// How many sessions the licence grants the application. The licence service answers only
+        /// valid or not, so a valid licence counts as one seat, as 001's LicenseService counts a
+        /// valid licence without a number.
+        /// </summary>
+        public int checkLicenceAnzahl(Applications eApplication)
+        {
+            return Handler.HasLicense(eApplication) ? 1 : 0;
+        }
+
+        /// <summary>
         /// Whether the mobile session is still registered as active for the application (see
         /// Benutzer.keepAlive); the session ID is unique, so the ID of this program run is not
         /// needed to find it.
