@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using drariLin.Login;
 using CYLATRO.Domain.Base.Serialization;
+using melveFen.WawiKern;
 
 namespace drariLin
 {
@@ -51,6 +52,9 @@ namespace drariLin
             // Registers the serialization handlers before any login or controller code runs.
             SerializationHandlerReflection.Register();
             SerializationHandlerVirtualPropertiesObject.Register();
+            // Loads the framework's modules (licence service among them): the login and the
+            // controllers check licences through them. There is no main window before the login.
+            WawiKernStartup.Run(0, false);
 
             MdeLoginController oController = new MdeLoginController();
             // More than one argument selects the parameterized login instead of the dialog.

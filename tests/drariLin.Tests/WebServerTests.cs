@@ -17,6 +17,13 @@ namespace drariLin.Tests
         private Server server;
         private HttpServer httpServer;
 
+        [OneTimeSetUp]
+        public void LoadModules()
+        {
+            // As Program.Main does before the login: the licence checks go through the framework's modules.
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+        }
+
         [SetUp]
         public void StartServer()
         {
@@ -100,6 +107,18 @@ namespace drariLin.Tests
 
             StringAssert.StartsWith("HTTP/1.1 500", answer);
             StringAssert.Contains("Datenbank", answer);
+        }
+
+        [Test]
+        public void SessionCheckKnowsTheSessionsOfThisServer()
+        {
+            Get("/wms.config.js");
+            string id = httpServer.sessions.Values.Cast<Session>().Single().ID;
+
+            string answer = Get("/validate/session?session=" + id);
+            StringAssert.Contains("\"IsValid\":true", answer);
+            StringAssert.Contains("\"APP_WMS_MHD\":false", answer); // the licence server stand-in refuses
+            StringAssert.Contains("\"IsValid\":false", Get("/validate/session?session=unbekannt"));
         }
     }
 }

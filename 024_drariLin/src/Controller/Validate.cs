@@ -1,4 +1,3 @@
-using melveFen.Classes.WMS_Alt;
 using prireTec.classes.solsaTec;
 using mellaRel;
 using lanvaFen;

@@ -1,8 +1,6 @@
 using prireTec;
 using prireTec.classes.solsaTec;
-using drariLin.Classes;
 using drariLin.Core.Other;
-using drariLin.Enums;
 
 namespace drariLin.Model
 {

@@ -1,7 +1,5 @@
 using prireTec.classes.solsaTec;
 using prireTec;
-using drariLin.Core.Services;
-using prireTec.classes.Repositories;
 using drariLin.Core.Other;
 using drariLin.Core.Helper;
 
