@@ -294,7 +294,7 @@ namespace prireTec
         }
 
         /// <summary>Die Werte des Primärschlüssels als Text, durch Komma getrennt.</summary>
-        public string getPKValues()
+        public string GetIdentificationValue()
         {
             return string.Join(", ", getPKs().Select(m => m.getWertSafe()));
         }

@@ -504,7 +504,7 @@ namespace talteNor.cylatroForm
                 // The name part is added only when the active object returns a non-null cName.
                 if (this.oActiveObject.get("cName", true) != null)
                 {
-                    cTitle = cTitle + " (" + this.oActiveObject.get("cName", true) + ") " + this.oActiveObject.getPKValues();
+                    cTitle = cTitle + " (" + this.oActiveObject.get("cName", true) + ") " + this.oActiveObject.GetIdentificationValue();
                 }
             }
             else

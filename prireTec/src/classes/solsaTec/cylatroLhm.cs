@@ -21,5 +21,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kLHM"); }
             set { set("kLHM", value); }
         }
+    
+
+        public int kWarenLagerPlatz
+        {
+            get { return getInt("kWarenLagerPlatz"); }
+            set { set("kWarenLagerPlatz", value); }
+        }
     }
 }

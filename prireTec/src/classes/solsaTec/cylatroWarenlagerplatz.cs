@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tWarenLagerPlatz.
     /// </summary>
-    public partial class cylatroWarenlagerplatz : cylatroObject
+    public partial class cylatroWarenlagerplatz : cylatroWarenlagerplatzBase
     {
         public cylatroWarenlagerplatz()
             : base("tWarenLagerPlatz", "kWarenLagerPlatz")
@@ -30,10 +30,10 @@ namespace prireTec.classes.solsaTec
         }
     
 
-        public int nStatus
+        public Status nStatus
         {
-            get { return getInt("nStatus"); }
-            set { set("nStatus", value); }
+            get { return (Status)getInt("nStatus"); }
+            set { set("nStatus", (int)value); }
         }
 
         public int nInvGezaehlt
@@ -42,10 +42,10 @@ namespace prireTec.classes.solsaTec
             set { set("nInvGezaehlt", value); }
         }
 
-        public int kWarenLagerPlatzTyp
+        public Platztyp kWarenLagerPlatzTyp
         {
-            get { return getInt("kWarenLagerPlatzTyp"); }
-            set { set("kWarenLagerPlatzTyp", value); }
+            get { return (Platztyp)getInt("kWarenLagerPlatzTyp"); }
+            set { set("kWarenLagerPlatzTyp", (int)value); }
         }
 
         public string cStatus
