@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Eintrag einer Auswahl der Statistik (z.B. ein Zeitraum).
     /// </summary>
-    public class cylatroStatistikControlItem
+    public partial class cylatroStatistikControlItem
     {
         public cylatroStatistikControlItem(string cName)
         {

@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tStatistikauswertungstyp.
     /// </summary>
-    public partial class cylatroStatistikauswertungstyp : cylatroObject
+    public partial class cylatroStatistikauswertungstyp : cylatroStatistikauswertungstypBase
     {
         public cylatroStatistikauswertungstyp()
             : base("tStatistikAuswertungstyp", "kStatistikAuswertungstyp")

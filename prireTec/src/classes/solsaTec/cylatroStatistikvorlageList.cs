@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Eine Liste von Datensätzen aus tStatistikvorlage.
     /// </summary>
-    public class cylatroStatistikvorlageList : cylatroObjectList<cylatroStatistikvorlage>
+    public partial class cylatroStatistikvorlageList : cylatroObjectList<cylatroStatistikvorlage>
     {
     }
 }
