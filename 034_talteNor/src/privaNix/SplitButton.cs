@@ -11,6 +11,15 @@ namespace privaNix
     {
         private const int nPfeilBreite = 18;
 
+        public SplitButton()
+        {
+        }
+
+        public SplitButton(System.ComponentModel.IContainer oContainer)
+        {
+            oContainer?.Add(this);
+        }
+
         public ContextMenuStrip SplitMenuStrip { get; set; }
 
         private Rectangle PfeilBereich => new Rectangle(Width - nPfeilBreite, 0, nPfeilBreite, Height);

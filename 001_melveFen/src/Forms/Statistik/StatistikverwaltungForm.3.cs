@@ -38,7 +38,7 @@ namespace melveFen.Forms.Statistik
             //Neue Statistikvorlage erstellen
             var oVorlage = new cylatroStatistikvorlage(cbX.SelectedItem as cylatroStatistikControlItem,
                                             cbSeries.SelectedIndex > 0 ? cbSeries.SelectedItem as cylatroStatistikControlItem : null,
-                                            this.oStatistikauswertungstyp,
+                                            this.Statistikauswertungstyp,
                                             lStatistikControlTabs,
                                             tbFrom.Text,
                                             tbTill.Text,

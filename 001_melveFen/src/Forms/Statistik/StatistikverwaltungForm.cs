@@ -36,12 +36,12 @@ namespace melveFen.Forms.Statistik
             cylatroStatistikvorlage newStatistikVorlage = null;
             this.validateTimeSQLs();
 
-            if (this.oStatistikauswertungstyp == null)
+            if (this.Statistikauswertungstyp == null)
             {
                 return newStatistikVorlage;
             }
 
-            cylatroStatistikauswertungstyp Auswertung = new cylatroStatistikauswertungstyp((int)this.oStatistikauswertungstyp.kStatistikAuswertungstyp);
+            cylatroStatistikauswertungstyp Auswertung = new cylatroStatistikauswertungstyp((int)this.Statistikauswertungstyp.kStatistikAuswertungstyp);
 
             // The tab tags must be reset before any filter below appends to them. Otherwise joins
             // and conditions from an earlier run would pile up in the Tag lists.
@@ -621,7 +621,7 @@ namespace melveFen.Forms.Statistik
                 }
             }
 
-            cylatroStatistikauswertungstypBase.Auswertungstyp eStatistikAuswertungstyp = this.oStatistikauswertungstyp.kStatistikAuswertungstyp;
+            cylatroStatistikauswertungstypBase.Auswertungstyp eStatistikAuswertungstyp = this.Statistikauswertungstyp.kStatistikAuswertungstyp;
 
             // The column tArtikel is joined on depends on the evaluation type. Order evaluations
             // use tbestellpos, credit note evaluations use tGutschriftPos, and return evaluations
@@ -764,18 +764,18 @@ namespace melveFen.Forms.Statistik
                     {
                         // A cbSeries index of 0 means no series. Only higher indexes pass a series
                         // item.
-                        newStatistikVorlage = new cylatroStatistikvorlage((cylatroStatistikControlItem)this.cbX.SelectedItem, this.cbSeries.SelectedIndex > 0 ? (cylatroStatistikControlItem)this.cbSeries.SelectedItem : null, this.oStatistikauswertungstyp, this.lStatistikControlTabs, strTbFrom, strTbTill,
+                        newStatistikVorlage = new cylatroStatistikvorlage((cylatroStatistikControlItem)this.cbX.SelectedItem, this.cbSeries.SelectedIndex > 0 ? (cylatroStatistikControlItem)this.cbSeries.SelectedItem : null, this.Statistikauswertungstyp, this.lStatistikControlTabs, strTbFrom, strTbTill,
                             "Gesamt", this.cbGesamtWerteAnzeigen.Checked, this.cbDurchschnittswerteAnzeigen.Checked, this.cbBrutto.Checked, true, this._executingMode);
                     }
                     else
                     {
-                        newStatistikVorlage = new cylatroStatistikvorlage((cylatroStatistikControlItem)this.cbX.SelectedItem, this.cbSeries.SelectedIndex > 0 ? (cylatroStatistikControlItem)this.cbSeries.SelectedItem : null, this.oStatistikauswertungstyp, this.lStatistikControlTabs, strTbFrom, strTbTill,
+                        newStatistikVorlage = new cylatroStatistikvorlage((cylatroStatistikControlItem)this.cbX.SelectedItem, this.cbSeries.SelectedIndex > 0 ? (cylatroStatistikControlItem)this.cbSeries.SelectedItem : null, this.Statistikauswertungstyp, this.lStatistikControlTabs, strTbFrom, strTbTill,
                             this.cbTime.Text, this.cbGesamtWerteAnzeigen.Checked, this.cbDurchschnittswerteAnzeigen.Checked, this.cbBrutto.Checked, true, this._executingMode);
                     }
                 }
                 else
                 {
-                    newStatistikVorlage = new cylatroStatistikvorlage((cylatroStatistikControlItem)(this.cbX).SelectedItem, ((ComboBox)this.cbSeries).SelectedIndex > 0 ? (cylatroStatistikControlItem)this.cbSeries.SelectedItem : null, this.oStatistikauswertungstyp, this.lStatistikControlTabs, strTbFrom, strTbTill, ((ComboBox)this.cbTime).Text,
+                    newStatistikVorlage = new cylatroStatistikvorlage((cylatroStatistikControlItem)(this.cbX).SelectedItem, ((ComboBox)this.cbSeries).SelectedIndex > 0 ? (cylatroStatistikControlItem)this.cbSeries.SelectedItem : null, this.Statistikauswertungstyp, this.lStatistikControlTabs, strTbFrom, strTbTill, ((ComboBox)this.cbTime).Text,
                         this.cbGesamtWerteAnzeigen.Checked, this.cbDurchschnittswerteAnzeigen.Checked, this.cbBrutto.Checked, true
                         , this._executingMode);
                 }
@@ -847,7 +847,7 @@ namespace melveFen.Forms.Statistik
                     foreach (var propInfo in pivotRow.GetProperties())
                     {
                         cylatroListViewExHeader header = new cylatroListViewExHeader(i + 1, 0, propInfo.Name, propInfo.Name);
-                        header.StdOrderBy = talteNor.OrderBy.Descending;
+                        header.StdOrderBy = talteNor.OrderBy.SortierungAbsteigend;
                         header.Clickable = false;
                         // The first column is the label column and cannot be removed. Every
                         // further column is treated as a float, rounded to 2 places with thousands
