@@ -234,7 +234,7 @@ namespace melveFen.Forms.Statistik
 
         private void btnAuswertungStarten_Click(object sender, EventArgs e)
         {
-            Cursor.Current = Cursors.WaitCursor;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             // Each successful evaluation is appended to the history list. Back becomes available
             // from the second entry on, and forward is disabled because the new entry is always
             // the last.
