@@ -8,6 +8,8 @@ namespace prireTec
         /// <summary>Solche Spalten werden nicht übernommen.</summary>
         Remove,
         /// <summary>Solche Spalten werden wie alle anderen als Werte übernommen.</summary>
-        Ignore
+        Ignore,
+        /// <summary>Wie <see cref="Ignore"/>: die Werte aus der Datenbank bleiben alle erhalten.</summary>
+        IgnoreWithDataFromDb
     }
 }

@@ -124,10 +124,10 @@ namespace prireTec
         /// Hängt die Zeilen der Abfrage an; mit <see cref="MissingPropertiesMode.Remove"/> ohne die Spalten, zu denen die Klasse keine
         /// Eigenschaft erklärt.
         /// </summary>
-        public void fillListFromDB(string cSQL, MissingPropertiesMode eModus)
+        public void fillListFromDB(string cSQL, MissingPropertiesMode eModus, params pelriTix[] aParameter)
         {
             int nVorher = lObject.Count;
-            fillListFromDB(cSQL, false);
+            fillListFromDB(cSQL, false, aParameter);
             if (eModus != MissingPropertiesMode.Remove)
                 return;
             foreach (T oObject in lObject.Skip(nVorher))

@@ -5,5 +5,16 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroLandList : cylatroObjectList<cylatroLand>
     {
+        /// <summary>Lädt die Länder, die in Lieferadressen (tAdresse.nTyp = 0) vorkommen.</summary>
+        public void fillOnlyUsedLandsForDeliveryAddresses()
+        {
+            fillListFromDB("SELECT l.* FROM tLand l WHERE EXISTS (SELECT 1 FROM tAdresse a WHERE a.cISO = l.cISO AND a.nTyp = 0) ORDER BY l.cName", true);
+        }
+
+        /// <summary>Lädt die Länder, die in Rechnungsadressen (tAdresse.nTyp = 1) vorkommen.</summary>
+        public void fillOnlyUsedLandsForInvoiceAddresses()
+        {
+            fillListFromDB("SELECT l.* FROM tLand l WHERE EXISTS (SELECT 1 FROM tAdresse a WHERE a.cISO = l.cISO AND a.nTyp = 1) ORDER BY l.cName", true);
+        }
     }
 }

@@ -148,15 +148,16 @@ namespace prireTec.classes.solsaTec
             WMS_WA_SCHNELLVERPACKUNG = 103,
             WM_WARENEINGANG = 104,
             WM_WARENEINGANG_FREI = 105,
-            XT_WEBSHOP_STATISTIK = 106,
-            cStellplatzVerwalten = 107,
-            cylatroRecht_ARTIKELBEWEGUNGEN = 108,
-            cylatroRecht_BESTAND_ARTIKEL = 109,
-            pickproblembehandeln = 110,
-            r169 = 111,
-            r374 = 112,
-            rInterneRechnungenErstellen = 113,
-            rcMDE = 114
+            Workflows_ausvorgang = 106,
+            XT_WEBSHOP_STATISTIK = 107,
+            cStellplatzVerwalten = 108,
+            cylatroRecht_ARTIKELBEWEGUNGEN = 109,
+            cylatroRecht_BESTAND_ARTIKEL = 110,
+            pickproblembehandeln = 111,
+            r169 = 112,
+            r374 = 113,
+            rInterneRechnungenErstellen = 114,
+            rcMDE = 115
         }
     }
 }

@@ -36,6 +36,12 @@ namespace prireTec.classes.solsaTec
             get { return get("cLagerAktiv", true) == "Y"; }
         }
 
+        /// <summary>Wahr beim Vater einer Variationskombination (nIstVater = 1).</summary>
+        public bool IstVariationsKombiVater
+        {
+            get { return getInt("nIstVater") == 1; }
+        }
+
         public int kArtikel
         {
             get { return getInt("kArtikel"); }

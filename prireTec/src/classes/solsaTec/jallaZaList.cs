@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -5,5 +7,17 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class jallaZaList : cylatroObjectList<jallaZa>
     {
+        public void AddRange(IEnumerable<jallaZa> lArtikel)
+        {
+            lObject.AddRange(lArtikel);
+        }
+
+        /// <summary>Die Kinder (Variationen) des Vaterartikels.</summary>
+        public static jallaZaList FindByVaterArtikel(int kVaterArtikel)
+        {
+            var lArtikel = new jallaZaList();
+            lArtikel.fillListFromDB("SELECT * FROM tArtikel WHERE kVaterArtikel = @kVaterArtikel", true, new pelriTix("@kVaterArtikel", kVaterArtikel));
+            return lArtikel;
+        }
     }
 }
