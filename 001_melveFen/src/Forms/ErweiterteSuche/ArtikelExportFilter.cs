@@ -54,7 +54,7 @@ namespace melveFen.Forms.ErweiterteSuche
                         // first entry then becomes the row's operation, so an operation from the
                         // previous field type can never stay behind.
                         privaNix.Global.gibCBmitOperationen(e.Item, cbOperation_lv);
-                        privaNix.BasicItem bi = (privaNix.BasicItem)cbOperation_lv.Items[0];
+                        talteNor.BasicItem bi = (talteNor.BasicItem)cbOperation_lv.Items[0];
                         e.Item.SubItems[1].Text = bi.name;
                         e.Item.SubItems[1].Tag = bi.wert;
 
@@ -82,7 +82,7 @@ namespace melveFen.Forms.ErweiterteSuche
                 {
                     if (e.DisplayText != "nicht zugeordnet")
                     {
-                        privaNix.BasicItem bi = (privaNix.BasicItem)cbOperation_lv.SelectedItem;
+                        talteNor.BasicItem bi = (talteNor.BasicItem)cbOperation_lv.SelectedItem;
                         e.Item.SubItems[1].Tag = bi.wert;
                     }
                 }
@@ -234,7 +234,7 @@ namespace melveFen.Forms.ErweiterteSuche
                     // boolean case here.
                     e.Item.SubItems[2].BackColor = Color.LightPink;
                     privaNix.Global.gibCBmitOperationen(e.Item, cbOperation_lv);
-                    privaNix.BasicItem bi = (privaNix.BasicItem)cbOperation_lv.Items[0];
+                    talteNor.BasicItem bi = (talteNor.BasicItem)cbOperation_lv.Items[0];
                     e.Item.SubItems[1].Text = bi.name;
                     e.Item.SubItems[1].Tag = bi.wert;
 
@@ -257,7 +257,7 @@ namespace melveFen.Forms.ErweiterteSuche
             {
                 if (e.DisplayText != "nicht zugeordnet")
                 {
-                    privaNix.BasicItem bi = (privaNix.BasicItem)cbAttributOperation.SelectedItem;
+                    talteNor.BasicItem bi = (talteNor.BasicItem)cbAttributOperation.SelectedItem;
                     e.Item.SubItems[1].Tag = bi.wert;
                 }
             }
@@ -327,7 +327,7 @@ namespace melveFen.Forms.ErweiterteSuche
                         e.Item.SubItems[2].BackColor = Color.LightPink;
                     }
                     privaNix.Global.gibCBmitOperationen(e.Item, cbEigeneFelderOperation);
-                    privaNix.BasicItem bi = (privaNix.BasicItem)cbEigeneFelderOperation.Items[0];
+                    talteNor.BasicItem bi = (talteNor.BasicItem)cbEigeneFelderOperation.Items[0];
                     e.Item.SubItems[1].Text = bi.name;
                     e.Item.SubItems[1].Tag = bi.wert;
 
@@ -350,7 +350,7 @@ namespace melveFen.Forms.ErweiterteSuche
             {
                 if (e.DisplayText != "nicht zugeordnet")
                 {
-                    privaNix.BasicItem bi = (privaNix.BasicItem)cbEigeneFelderOperation.SelectedItem;
+                    talteNor.BasicItem bi = (talteNor.BasicItem)cbEigeneFelderOperation.SelectedItem;
                     e.Item.SubItems[1].Tag = bi.wert;
                 }
             }
@@ -496,7 +496,7 @@ ORDER BY nSort, cName", DbConnectionManager.Current.ConnectionString);
                     {
                         toAdd += Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_ladeLieferantenliste___gelöscht_;
                     }
-                    privaNix.BasicItem bi = new privaNix.BasicItem(toAdd, Convert.ToString(myRow["kLieferant"]));
+                    talteNor.BasicItem bi = new talteNor.BasicItem(toAdd, Convert.ToString(myRow["kLieferant"]));
                     clbLieferantenFilter.Items.Add(bi);
                 }
             }
@@ -515,7 +515,7 @@ ORDER BY nSort, cName", DbConnectionManager.Current.ConnectionString);
                 myAdapter.Fill(dt);
                 foreach (DataRow myRow in dt.Rows)
                 {
-                    privaNix.BasicItem bi = new privaNix.BasicItem(Convert.ToString(myRow["cName"]), Convert.ToString(myRow["kShop"]));
+                    talteNor.BasicItem bi = new talteNor.BasicItem(Convert.ToString(myRow["cName"]), Convert.ToString(myRow["kShop"]));
                     clbShopFilter.Items.Add(bi);
                 }
             }
