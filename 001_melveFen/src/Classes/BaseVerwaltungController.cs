@@ -1,4 +1,4 @@
-using talteNor.Actions;
+using melveFen.Forms.Binder;
 using prireTec;
 using prireTec.Collections;
 using System;

@@ -1,6 +1,6 @@
 using System;
 
-namespace melveFen.Classes.Attributes
+namespace prireTec.Attributes
 {
 	[AttributeUsage(AttributeTargets.Method | AttributeTargets.Class)]
 	public sealed class TesterVisibleAttribute : System.Attribute

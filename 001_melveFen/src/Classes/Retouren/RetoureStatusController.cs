@@ -6,7 +6,6 @@ using melveFen.Classes.Einstellungen;
 using melveFen.Forms.Retouren;
 using prireTec.Attributes;
 using prireTec.classes.solsaTec;
-using prireTec.classes.Models.Part;
 using prireTec.Collections;
 
 namespace melveFen.Classes.Retouren.Einstellungen
@@ -14,6 +13,21 @@ namespace melveFen.Classes.Retouren.Einstellungen
 	public class RetoureStatusController : BaseVerwaltungController<cylatroRtmstatus>
 	{
 		private PositionComparer oPositionComparer;
+
+		/// <summary>
+		/// Loads the top-level statuses (kRTMStatusParent -1 or lower) in position order; their sub-statuses load through Children.
+		/// </summary>
+		private RetoureStatusController()
+			: base(new rtmStatusBindingList(ladeStatus()))
+		{
+		}
+
+		private static IList<cylatroRtmstatus> ladeStatus()
+		{
+			var lStatus = new prireTec.cylatroObjectList<cylatroRtmstatus>();
+			lStatus.fillListFromDB("SELECT * FROM tRTMStatus WHERE kRTMStatusParent < 0 ORDER BY nPos");
+			return lStatus.lObject;
+		}
 
 		[TesterVisible]
 		public static void Run()

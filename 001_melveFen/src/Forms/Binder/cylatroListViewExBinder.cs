@@ -22,6 +22,11 @@ namespace melveFen.Forms.Binder
         {
             private readonly cylatroListViewExBinder<T> _binder;
 
+            public ColorsCollection(cylatroListViewExBinder<T> binder)
+            {
+                _binder = binder;
+            }
+
             #region Add
 
             /// <summary>
@@ -259,7 +264,7 @@ namespace melveFen.Forms.Binder
                 // by default.
                 if (TryGetValue("nSort", out iHeader))
                 {
-                    iHeader.StdOrderBy = OrderBy.Descending;
+                    iHeader.StdOrderBy = OrderBy.SortierungAbsteigend;
                     iHeader.StdVisible = true;
                     iHeader.Size = 0;
                 }

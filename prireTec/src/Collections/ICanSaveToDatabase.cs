@@ -1,0 +1,10 @@
+namespace prireTec.Collections
+{
+    /// <summary>
+    /// Eine Datenquelle, die ihre Änderungen selbst in die Datenbank schreibt.
+    /// </summary>
+    public interface ICanSaveToDatabase
+    {
+        void SyncToDatabase();
+    }
+}
