@@ -1,0 +1,25 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tbestellpos: eine Position eines Auftrags.
+    /// </summary>
+    public class cylatroBestellpos : cylatroObject
+    {
+        public cylatroBestellpos()
+            : base("tbestellpos", "kBestellPos")
+        {
+        }
+
+        public int kBestellPos
+        {
+            get { return getInt("kBestellPos"); }
+            set { set("kBestellPos", value); }
+        }
+
+        public double nAnzahl
+        {
+            get { return getDouble("nAnzahl"); }
+            set { set("nAnzahl", value); }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tLieferscheinPos.
+    /// </summary>
+    public class cylatroLieferscheinpos : cylatroObject
+    {
+        public cylatroLieferscheinpos()
+            : base("tLieferscheinPos", "kLieferscheinPos")
+        {
+        }
+
+        public int kLieferscheinPos
+        {
+            get { return getInt("kLieferscheinPos"); }
+            set { set("kLieferscheinPos", value); }
+        }
+
+        public int kBestellPos
+        {
+            get { return getInt("kBestellPos"); }
+            set { set("kBestellPos", value); }
+        }
+    }
+}

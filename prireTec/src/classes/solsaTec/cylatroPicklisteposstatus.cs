@@ -1,0 +1,44 @@
+using System;
+
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tPicklistePosStatus: ein Schritt in der Bearbeitung einer Picklistenposition.
+    /// </summary>
+    public class cylatroPicklisteposstatus : cylatroObject
+    {
+        public enum Status
+        {
+            Gescannt = 1
+        }
+
+        public cylatroPicklisteposstatus()
+            : base("tPicklistePosStatus", "kPicklistePosStatus")
+        {
+        }
+
+        public int kPicklistePos
+        {
+            get { return getInt("kPicklistePos"); }
+            set { set("kPicklistePos", value); }
+        }
+
+        public Status nStatus
+        {
+            get { return (Status)getInt("nStatus"); }
+            set { set("nStatus", (int)value); }
+        }
+
+        public int kbenutzer
+        {
+            get { return getInt("kBenutzer"); }
+            set { set("kBenutzer", value); }
+        }
+
+        public DateTime dZeitstempel
+        {
+            get { return getDate("dZeitstempel"); }
+            set { set("dZeitstempel", value); }
+        }
+    }
+}

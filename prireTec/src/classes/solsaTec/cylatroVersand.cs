@@ -1,0 +1,81 @@
+using System;
+
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tVersand: ein Paket eines Lieferscheins.
+    /// </summary>
+    public class cylatroVersand : cylatroObject
+    {
+        /// <summary>Der Stand der Übertragung des Pakets an das Versandtool (Spalte nStatus).</summary>
+        public enum CylatroShippingVersandStatus
+        {
+            UEBERTRAGUNGSFEHLER = 1,
+            FEHLERHAFT = 2
+        }
+
+        public cylatroVersand()
+            : base("tVersand", "kVersand")
+        {
+        }
+
+        public int kVersand
+        {
+            get { return getInt("kVersand"); }
+            set { set("kVersand", value); }
+        }
+
+        public int kLieferschein
+        {
+            get { return getInt("kLieferschein"); }
+            set { set("kLieferschein", value); }
+        }
+
+        public int kVersandArt
+        {
+            get { return getInt("kVersandArt"); }
+            set { set("kVersandArt", value); }
+        }
+
+        public int kBenutzer
+        {
+            get { return getInt("kBenutzer"); }
+            set { set("kBenutzer", value); }
+        }
+
+        public double fGewicht
+        {
+            get { return getDouble("fGewicht"); }
+            set { set("fGewicht", value); }
+        }
+
+        public DateTime dErstellt
+        {
+            get { return getDate("dErstellt"); }
+            set { set("dErstellt", value); }
+        }
+
+        public int nVerpackZeitSek
+        {
+            get { return getInt("nVerpackZeitSek"); }
+            set { set("nVerpackZeitSek", value); }
+        }
+
+        public CylatroShippingVersandStatus nStatus
+        {
+            get { return (CylatroShippingVersandStatus)getInt("nStatus"); }
+            set { set("nStatus", (int)value); }
+        }
+
+        /// <summary>Die Versandart des Pakets (aus kVersandArt).</summary>
+        public cylatroVersandart Versandart
+        {
+            get
+            {
+                var oVersandart = new cylatroVersandart();
+                oVersandart.fillFromDB(kVersandArt);
+                return oVersandart;
+            }
+        }
+    }
+}
