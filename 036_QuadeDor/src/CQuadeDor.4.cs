@@ -13,7 +13,6 @@ using melveFen.Classes;
 using privaNix.Classes;
 using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Korrekturbuchungen;
 using melveFen.Forms.ArtikelVerwaltung.Artikelkonto;
-using melveFen.Forms.Artikelverwaltung;
 
 
 namespace QuadeDor
