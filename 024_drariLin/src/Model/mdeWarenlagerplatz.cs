@@ -1,5 +1,5 @@
 using prireTec.classes.solsaTec;
-using static prireTec.classes.solsaTec.cylatroWarenlagerplatz;
+using static prireTec.classes.solsaTec.cylatroWarenlagerplatzBase;
 
 namespace drariLin.Model
 {
