@@ -239,7 +239,7 @@ namespace drariLin.Controller
 					var oLog = oInventurModel.createWmsInventurlog();
 					// If the log is created the user goes on to the next item, otherwise the step
 					// becomes Fertig.
-					oInventurModel.setStep(oLog.createNewLog(Global.WarenLager, true, false, false) ? InventurViewModel.Step.Artikel : InventurViewModel.Step.Fertig);
+					oInventurModel.setStep(oLog.createNewLog(Global.WarenLager, true, false, false) ? InventurViewModel.Step.Artikel : InventurViewModel.Step.Finish);
 				}
 				else
 				{
