@@ -428,6 +428,12 @@ namespace prireTec
             return DB.executeCommandSQL(cSQL, lParameter.ToArray());
         }
 
+        /// <summary>Speichert den Datensatz (wie <see cref="saveInDB"/>).</summary>
+        public void Save()
+        {
+            saveInDB();
+        }
+
         /// <summary>Neu anlegen, wenn der Schlüssel fehlt oder es die Zeile noch nicht gibt, sonst ändern.</summary>
         public void saveInDB()
         {

@@ -1,3 +1,7 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -15,6 +19,59 @@ namespace prireTec.classes.solsaTec
         public static void spVersandBoxenWarenlagerPruefen(int kBestellung)
         {
             DB.executeCommandSQL("EXEC dbo.spVersandBoxenWarenlagerPruefen @kBestellung", new pelriTix("@kBestellung", kBestellung));
+        }
+    
+
+        /// <summary>
+        /// Legt mit spLieferscheinErstellen einen Lieferschein zum Auftrag an und gibt seinen Schlüssel zurück; in der Transaktion, wenn eine
+        /// mitgegeben ist. Die Werte gehen in der Reihenfolge der Parameter an die Prozedur.
+        /// </summary>
+        public static void Versand_spLieferscheinErstellen(SqlTransaction oTransaktion, int kBestellung, int kBenutzer, string cLieferscheinNr, string cHinweis,
+            DateTime dMaildatum, DateTime dDruckdatum, int nWert1, int nWert2, int nWert3, out int kLieferschein)
+        {
+            kLieferschein = FuehreAus(oTransaktion, "dbo.spLieferscheinErstellen", "@kLieferschein",
+                new SqlParameter("@kBestellung", kBestellung), new SqlParameter("@kBenutzer", kBenutzer), new SqlParameter("@cLieferscheinNr", cLieferscheinNr ?? ""),
+                new SqlParameter("@cHinweis", cHinweis ?? ""), new SqlParameter("@dMaildatum", AlsDatum(dMaildatum)), new SqlParameter("@dDruckdatum", AlsDatum(dDruckdatum)),
+                new SqlParameter("@nWert1", nWert1), new SqlParameter("@nWert2", nWert2), new SqlParameter("@nWert3", nWert3));
+        }
+
+        /// <summary>Legt mit spLieferscheinPosErstellen eine Position des Lieferscheins an und gibt ihren Schlüssel zurück.</summary>
+        public static void Versand_spLieferscheinPosErstellen(SqlTransaction oTransaktion, int kLieferschein, int kBestellPos, decimal fAnzahl, string cHinweis, int nWert,
+            out int kLieferscheinPos)
+        {
+            kLieferscheinPos = FuehreAus(oTransaktion, "dbo.spLieferscheinPosErstellen", "@kLieferscheinPos",
+                new SqlParameter("@kLieferschein", kLieferschein), new SqlParameter("@kBestellPos", kBestellPos), new SqlParameter("@fAnzahl", fAnzahl),
+                new SqlParameter("@cHinweis", cHinweis ?? ""), new SqlParameter("@nWert", nWert));
+        }
+
+        private static object AlsDatum(DateTime dDatum)
+        {
+            return dDatum == DateTime.MinValue ? (object)DBNull.Value : dDatum;
+        }
+
+        /// <summary>Ruft die Prozedur mit den Werten in ihrer Reihenfolge auf und gibt den Wert ihres letzten (OUTPUT-)Parameters zurück.</summary>
+        private static int FuehreAus(SqlTransaction oTransaktion, string cProzedur, string cAusgabe, params SqlParameter[] aWerte)
+        {
+            var oAusgabe = new SqlParameter(cAusgabe, SqlDbType.Int) { Direction = ParameterDirection.Output };
+            string cSQL = "EXEC " + cProzedur + " " + string.Join(", ", Array.ConvertAll(aWerte, p => p.ParameterName)) + ", " + cAusgabe + " OUTPUT";
+            SqlConnection oConnection = oTransaktion?.Connection ?? DB.ConnectionFactory();
+            try
+            {
+                using (var oBefehl = new SqlCommand(cSQL, oConnection, oTransaktion))
+                {
+                    oBefehl.Parameters.AddRange(aWerte);
+                    oBefehl.Parameters.Add(oAusgabe);
+                    if (oConnection.State != ConnectionState.Open)
+                        oConnection.Open();
+                    oBefehl.ExecuteNonQuery();
+                }
+            }
+            finally
+            {
+                if (oTransaktion == null)
+                    oConnection.Dispose();
+            }
+            return oAusgabe.Value == DBNull.Value ? 0 : Convert.ToInt32(oAusgabe.Value);
         }
     }
 }

@@ -10,6 +10,51 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt den Lieferschein mit dem Schlüssel.</summary>
+        public cylatroLieferschein(int kLieferschein)
+            : this()
+        {
+            fillFromDB(kLieferschein);
+        }
+
+        public int kBestellung
+        {
+            get { return getInt("kBestellung"); }
+            set { set("kBestellung", value); }
+        }
+
+        public System.DateTime dErstellt
+        {
+            get { return getDate("dErstellt"); }
+            set { set("dErstellt", value); }
+        }
+
+        /// <summary>Der Benutzer, der den Lieferschein erstellt hat.</summary>
+        public cylatroBenutzer Benutzer
+        {
+            get { return new cylatroBenutzer(getInt("kBenutzer")); }
+        }
+
+        /// <summary>
+        /// Mit <paramref name="bVorhanden"/> die Nummer des neuesten Lieferscheins des Auftrags, sonst die Nummer für einen neuen:
+        /// die Auftragsnummer, ein Bindestrich und die laufende Zahl der Lieferscheine des Auftrags.
+        /// </summary>
+        public static string getLieferscheinNummer(int kBestellung, bool bVorhanden)
+        {
+            if (bVorhanden)
+                return DB.getScalar("SELECT TOP 1 cLieferscheinNr FROM tLieferschein WHERE kBestellung = @kBestellung ORDER BY kLieferschein DESC",
+                    new pelriTix("@kBestellung", kBestellung));
+            return DB.getScalar("SELECT b.cBestellNr + '-' + CAST((SELECT COUNT(*) FROM tLieferschein l WHERE l.kBestellung = b.kBestellung) + 1 AS varchar(10)) " +
+                "FROM tBestellung b WHERE b.kBestellung = @kBestellung", new pelriTix("@kBestellung", kBestellung));
+        }
+
+        /// <summary>Lädt den neuesten Lieferschein, den der Benutzer zum Auftrag erstellt hat.</summary>
+        public void fillByNewestOfBestellung(int kBestellung, int kBenutzer)
+        {
+            fillFromDB("SELECT TOP 1 * FROM tLieferschein WHERE kBestellung = @kBestellung AND kBenutzer = @kBenutzer ORDER BY dErstellt DESC, kLieferschein DESC",
+                new pelriTix("@kBestellung", kBestellung), new pelriTix("@kBenutzer", kBenutzer));
+        }
+
         public string cLieferscheinNr
         {
             get { return get("cLieferscheinNr", true); }

@@ -21,5 +21,18 @@ namespace prireTec.classes.solsaTec
             get { return getDouble("fAnzahl"); }
             set { set("fAnzahl", value); }
         }
+    
+
+        public int kPicklistePos
+        {
+            get { return getInt("kPicklistePos"); }
+            set { set("kPicklistePos", value); }
+        }
+
+        public int kLieferscheinPos
+        {
+            get { return getInt("kLieferscheinPos"); }
+            set { set("kLieferscheinPos", value); }
+        }
     }
 }

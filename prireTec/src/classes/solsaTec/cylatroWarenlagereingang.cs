@@ -61,5 +61,16 @@ namespace prireTec.classes.solsaTec
             get { return getDouble("fAnzahlAktuell"); }
             set { set("fAnzahlAktuell", value); }
         }
+    
+
+        /// <summary>
+        /// Bucht die Menge aus diesem Wareneingang aus (höchstens seinen Bestand) und gibt die Warenausgänge zurück;
+        /// <paramref name="nOption"/> geben alle Aufrufer als 0 mit, es wirkt nicht.
+        /// </summary>
+        public System.Collections.Generic.List<cylatroWarenlagerausgang> BucheAus(decimal fMenge, string cKommentar, cylatroBuchungsartBase.Buchungsart eBuchungsart, int kLieferscheinPos = 0, int nOption = 0)
+        {
+            return WarenLagerBestandsBuchung.ausbuchenFiFo(kArtikel, kWarenLagerPlatz, "", (double)fMenge,
+                WarenLagerBestandsBuchung.WarenLagerBestandsBuchungAusbuchungsTyp.FiFo, cKommentar, eBuchungsart, "", kWarenLagerEingang, kLieferscheinPos);
+        }
     }
 }
