@@ -3,7 +3,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using System;
 using System.Windows.Forms;
-using Microsoft.Data.SqlClient;
+using System.Data.SqlClient;
 using System.Data;
 using System.Drawing;
 
