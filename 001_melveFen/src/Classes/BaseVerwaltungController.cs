@@ -1,4 +1,4 @@
-using melveFen.Forms.Binder;
+using talteNor.Actions;
 using prireTec;
 using prireTec.Collections;
 using System;

@@ -9,6 +9,7 @@ using melveFen.Forms;
 using melveFen.Forms.ArtikelVerwaltung.Artikeldetails;
 using melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Sonstiges.CrossSellingGruppenVerwaltung;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using melveFen.Forms.Browser;
 using prireTec;
 using prireTec.Collections;

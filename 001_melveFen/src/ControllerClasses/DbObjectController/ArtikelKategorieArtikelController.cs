@@ -26,8 +26,8 @@ namespace melveFen.ControllerClasses.DbObjectController
         /// OKategorieArtikels the action checked changed run.
         /// </summary>
         /// <param name="c">The c.</param>
-        /// <param name="cylatroActionRunEventArgs">The <see cref="melveFen.Forms.Binder.cylatroActionRunEventArgs{cylatroKategorie}" /> instance containing the event data.</param>
-        void oKategorieArtikel_ActionCheckedChanged_Run(object c, melveFen.Forms.Binder.cylatroActionRunEventArgs<cylatroKategorie> cylatroActionRunEventArgs)
+        /// <param name="cylatroActionRunEventArgs">The <see cref="talteNor.Actions.cylatroActionRunEventArgs{cylatroKategorie}" /> instance containing the event data.</param>
+        void oKategorieArtikel_ActionCheckedChanged_Run(object c, talteNor.Actions.cylatroActionRunEventArgs<cylatroKategorie> cylatroActionRunEventArgs)
         {
             // Checking a category toggles its link: an existing link for that category is removed,
             // otherwise one is added.

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace melveFen.Forms.Binder
+namespace talteNor.Actions
 {
     /// <summary>
     /// Base for commands linked to buttons and menu items. Subclasses supply OnRun, which runs only

@@ -1,6 +1,6 @@
 using System;
 
-namespace melveFen.Forms.Binder
+namespace talteNor.Actions
 {
     /// <summary>
     /// <typeparamref name="T"/> ist der Typ des Parameters in <see cref="EventArgs"/>

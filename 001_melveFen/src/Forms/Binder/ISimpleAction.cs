@@ -1,6 +1,6 @@
 using System;
 
-namespace melveFen.Forms.Binder
+namespace talteNor.Actions
 {
     /// <summary>
     /// Einfache Aktion

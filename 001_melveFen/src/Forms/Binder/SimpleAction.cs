@@ -1,6 +1,6 @@
 using System;
 
-namespace melveFen.Forms.Binder
+namespace talteNor.Actions
 {
     public class SimpleAction : BaseAction, ISimpleAction
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace melveFen.Forms.Binder
+namespace talteNor.Actions
 {
     /// <summary>
     /// Command bound to controls and tool strip items; their Enabled state follows this action and

@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using melveFen.Forms.Binder;
 
-namespace melveFen.Forms.Binder
+namespace talteNor.Actions
 {
     public static class cylatroActionFactory
     {

@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using melveFen.Forms.Binder;
 
-namespace melveFen.Forms.Binder
+namespace talteNor.Actions
 {
     public class cylatroActionRunEventArgs<T> : EventArgs
     {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace melveFen.Forms.Binder
+namespace talteNor.Actions
 {
     /// <summary>
     /// Relays the Run event of every added action as its own, with this aggregate as sender and the

@@ -10,6 +10,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using talteNor;
 using talteNor.cylatroListViewEx;
+using talteNor.Actions;
 using prireTec;
 using lanvaFen;
 using lanvaFen.Attributes;

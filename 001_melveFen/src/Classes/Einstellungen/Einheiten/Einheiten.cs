@@ -4,6 +4,7 @@ using prireTec.Attributes;
 using prireTec.Collections;
 using prireTec.classes.solsaTec;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using melveFen.Forms.Einstellungen.Einheiten;
 
 namespace melveFen.Classes.Einstellungen.Einheiten

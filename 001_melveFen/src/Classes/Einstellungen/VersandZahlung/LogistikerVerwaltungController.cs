@@ -3,6 +3,7 @@ using prireTec;
 using Attribute = prireTec.Attributes;
 using melveFen.Forms.Einstellungen.VersandZahlung;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 
 namespace melveFen.Classes.Einstellungen.VersandZahlung
 {

@@ -8,6 +8,7 @@ using melveFen.Classes.Versand.SendungsdatenImport.Controller;
 using melveFen.Classes.Versand.SendungsdatenImport.Templates;
 using melveFen.Classes.Versand.SendungsdatenImport.Worker;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using melveFen.Forms.Versand.SendungsdatenImport;
 using prireTec.classes.solsaTec;
 using lormeDor;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using privaNix;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using prireTec.classes.solsaTec;
 using prireTec.Collections;
 using mellaRel;

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using melveFen.Models.Globale;
 using privaNix;
 using prireTec.classes.solsaTec;

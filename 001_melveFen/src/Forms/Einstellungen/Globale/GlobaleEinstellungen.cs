@@ -3,6 +3,7 @@
 using System;
 using System.Windows.Forms;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using melveFen.Models.Globale;
 using talteNor;
 using privaNix;

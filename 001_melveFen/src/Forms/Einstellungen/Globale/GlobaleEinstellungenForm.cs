@@ -4,6 +4,7 @@ using System.ComponentModel;
 using privaNix;
 using privaNix.Dialog;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using melveFen.Forms.Einstellungen.Globale.Artikel;
 using melveFen.Forms.Einstellungen.Globale.BenutzerVerwaltung;
 using melveFen.Forms.Einstellungen.Globale.Debug;

@@ -4,6 +4,7 @@ using System.Drawing;
 using privaNix;
 using talteNor.cylatroForm;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using melveFen.ControllerClasses.DbObjectController;
 using System.Windows.Forms;
 using prireTec.Collections;

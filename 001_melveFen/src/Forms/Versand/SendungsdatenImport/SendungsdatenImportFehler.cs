@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using talteNor;
 using privaNix;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using JetBrains.Annotations;
 
 #endregion

@@ -9,6 +9,7 @@ using privaNix;
 using privaNix.Dialog;
 using melveFen.Classes.Ausgabe;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using melveFen.Forms.Templates;
 using prireTec.Attributes;
 using prireTec.Templates;

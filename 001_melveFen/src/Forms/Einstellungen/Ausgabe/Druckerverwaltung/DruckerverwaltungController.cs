@@ -48,7 +48,7 @@ namespace melveFen.Forms.Einstellungen.Ausgabe.Druckerverwaltung
             DruckerverwaltungForm.ActionSave.Run += SaveEinstellungen;
         }
 
-        private void SaveEinstellungen(object sender, melveFen.Forms.Binder.cylatroActionRunEventArgs<cylatroDruckerverwaltung> cylatroActionRunEventArgs)
+        private void SaveEinstellungen(object sender, talteNor.Actions.cylatroActionRunEventArgs<cylatroDruckerverwaltung> cylatroActionRunEventArgs)
         {
             // Saving writes every form's settings, not just the selected ones.
             DruckerverwaltungDataSource.FormularDruckeinstellungen.SyncToDatabase();

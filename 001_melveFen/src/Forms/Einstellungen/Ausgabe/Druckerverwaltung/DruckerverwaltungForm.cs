@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using privaNix;
 using talteNor.cylatroForm;
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using privaNix;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using prireTec.classes.solsaTec;
 using prireTec.definitions;
 using mellaRel;

@@ -28,8 +28,8 @@ namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport
 
         private readonly melveFen.Forms.Binder.cylatroListViewExBinder<prireTec.classes.solsaTec.cylatroExportnutzervariable> _dataSource;
 
-        public readonly Forms.Binder.cylatroAction<prireTec.classes.solsaTec.cylatroExportnutzervariable> ActionAddVariable;
-        public readonly Forms.Binder.cylatroAction<prireTec.classes.solsaTec.cylatroExportnutzervariable> ActionDelVariable;
+        public readonly talteNor.Actions.cylatroAction<prireTec.classes.solsaTec.cylatroExportnutzervariable> ActionAddVariable;
+        public readonly talteNor.Actions.cylatroAction<prireTec.classes.solsaTec.cylatroExportnutzervariable> ActionDelVariable;
 
         /// <summary>
         /// Verwendete Ressourcen bereinigen.

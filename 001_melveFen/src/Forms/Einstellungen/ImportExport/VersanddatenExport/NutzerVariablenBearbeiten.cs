@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using privaNix;
 using talteNor.cylatroListViewEx;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Linq;
 using privaNix;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using talteNor.cylatroListViewEx;
 using prireTec;
 using prireTec.Collections;

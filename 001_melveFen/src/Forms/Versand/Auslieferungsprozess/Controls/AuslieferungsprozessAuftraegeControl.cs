@@ -1,5 +1,6 @@
 using melveFen.ControllerClasses.DbObjectController;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using melveFen.ControllerClasses.DbObjectController;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using prireTec.Collections;
 
 namespace melveFen.Forms.Versand.Auslieferungsprozess.PositionsDetails

@@ -3,6 +3,7 @@ using prireTec.Collections;
 using prireTec.classes.solsaTec;
 
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 
 namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Allgemein
 {

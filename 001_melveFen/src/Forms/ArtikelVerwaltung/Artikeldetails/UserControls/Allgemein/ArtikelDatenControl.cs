@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using privaNix;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using prireTec.classes.solsaTec;
 using lormeDor;
 

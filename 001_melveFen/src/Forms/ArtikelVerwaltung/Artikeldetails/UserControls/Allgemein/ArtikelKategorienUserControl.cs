@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using talteNor.cylatroListViewEx;
 using prireTec.Collections;
 using prireTec.classes.solsaTec;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using talteNor.cylatroListViewEx;
 using privaNix;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using prireTec.Collections;
 using prireTec.Templates;
 using prireTec.Templates.Renderer;

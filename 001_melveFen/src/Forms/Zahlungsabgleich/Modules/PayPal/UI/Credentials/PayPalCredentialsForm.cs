@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using melveFen.Classes;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using melveFen.Forms.Zahlungsabgleich.Modules;
 using melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI;
 using melveFen.Forms.Zahlungsabgleich.Modules.Common;
