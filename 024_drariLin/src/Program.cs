@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Security.AccessControl;
 using System.Security.Principal;
@@ -75,7 +76,13 @@ namespace drariLin
             {
                 Application.Exit();
             }
-           
+
+            // Without a login the program ends here; the reason (no database, no licence, wrong
+            // parameters) goes to the console.
+            if (_mainForm == null)
+            {
+                Console.Error.WriteLine(((IDataErrorInfo)oController.LoginViewModel).Error);
+            }
         }
 
         /// <summary>
