@@ -11,7 +11,8 @@ namespace WMS
     /// The main window of the WMS. It logs in before it builds its content: with the start
     /// arguments (see <see cref="WMSLoginController.OpenParameterized"/>) when there are any,
     /// else with the login window. A cancelled login ends the program, and the MainView then
-    /// stays empty (<see cref="bCloses"/>).
+    /// stays empty (<see cref="bCloses"/>). The MainView is put in by <see cref="ShowMainView"/>
+    /// (MainWindow.MainView.cs, in the build once the MainView and its views compile).
     /// </summary>
     public partial class MainWindow : Window
     {
@@ -40,6 +41,12 @@ namespace WMS
             }
 
             InitializeComponent();
+            ShowMainView();
         }
+
+        /// <summary>
+        /// Puts the MainView (navigation and views) into the window.
+        /// </summary>
+        partial void ShowMainView();
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using prireTec.classes.solsaTec;
 using WMS.Core.Hilfsklassen;
 
 namespace WMS.Core
@@ -13,5 +15,18 @@ namespace WMS.Core
         /// The shipping-data import service of the workstation; unset while it does not run.
         /// </summary>
         public VersandWorker VersandWorker { get; set; }
+
+        /// <summary>
+        /// The delivery notes packed in this session, for reprinting and the shipping log.
+        /// </summary>
+        public List<VersandSpeicher> VersandSpeicher { get; } = new List<VersandSpeicher>();
+
+        /// <summary>
+        /// Keeps the delivery note, in the warehouse worked in, for reprinting.
+        /// </summary>
+        public void AddToVersandSpeicher(cylatroLieferschein oLieferschein)
+        {
+            VersandSpeicher.Add(new VersandSpeicher(cylatroWarenlager.kWarenLager, oLieferschein));
+        }
     }
 }

@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using prireTec.classes.solsaTec;
-using melveFen.Classes.Versand.Versand;
-using prireTec.classes.solsaTec.BaseClasses;
-using prireTec.classes.solsaTec.ListClasses;
 using WMS.Core.Controller;
 using melveFen.Classes.Versand.Versandkonfiguration;
 using prireTec;
 using WMS.Core;
-using melveFen.Classes.DHL.Visual_Parcel_Kit;
 
 namespace WMS.Core.Hilfsklassen
 {
