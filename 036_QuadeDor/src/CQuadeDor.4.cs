@@ -10,7 +10,6 @@ using melveFen.Forms;
 using melveFen.Forms.Bestellungen;
 using lormeDor;
 using melveFen.Classes;
-using privaNix.Classes;
 using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Korrekturbuchungen;
 using melveFen.Forms.ArtikelVerwaltung.Artikelkonto;
 

@@ -23,7 +23,6 @@ using prireTec;
 using prireTec.classes.solsaTec;
 using cyteVo;
 using lormeDor;
-using lanvaFen.Singletons;
 
 using static melveFen.ControllerClasses.Amazon.AmazonListing.WawiToAmazonValueControllerFactory;
 
