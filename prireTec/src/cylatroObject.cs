@@ -70,6 +70,16 @@ namespace prireTec
             dMembers.Remove(cName);
         }
 
+        /// <summary>Setzt den Wert als Text; ein neuer Wert wird Text (NVarChar), ein vorhandener behält seinen Typ.</summary>
+        public void addOrSetMember(string cName, string cWert)
+        {
+            cylatroMember oMember = getMember(cName);
+            if (oMember == null)
+                addMember(new cylatroMember(cName, cWert, SqlDbType.NVarChar));
+            else
+                oMember.setWert(cWert);
+        }
+
         public void addOrSetMember(string cName, string cWert, SqlDbType oSqlDbTyp)
         {
             cylatroMember oMember = getMember(cName);

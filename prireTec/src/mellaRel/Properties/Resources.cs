@@ -4,7 +4,8 @@ using System.Resources;
 namespace mellaRel.Properties
 {
     /// <summary>
-    /// Bilder der Listen. Die Bilder selbst fehlen; jedes ist ein leerer Platzhalter (16 x 16), die Ressourcendatei ist leer.
+    /// Bilder und Texte der Listen. Die Bilder selbst fehlen; jedes ist ein leerer Platzhalter (16 x 16). Die Texte stehen in der
+    /// Ressourcendatei, ihr Wert ist ihr Schlüssel.
     /// </summary>
     public static class Resources
     {
@@ -49,5 +50,11 @@ namespace mellaRel.Properties
         public static Bitmap refresh => Leer();
 
         public static Bitmap us => Leer();
+
+        /// <summary>Kurzer Text für "ja" (Werte 1 einer Spalte).</summary>
+        public static string sJaShort => ResourceManager.GetString("sJaShort");
+
+        /// <summary>Kurzer Text für "nein" (Werte 0 einer Spalte).</summary>
+        public static string sNeinShort => ResourceManager.GetString("sNeinShort");
     }
 }
