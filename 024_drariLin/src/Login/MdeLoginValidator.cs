@@ -124,10 +124,10 @@ namespace drariLin.Login
             else if (!hasErrors)
             {
                 var mandant = parameters.ContainsKey("-datenbank") ? parameters["-datenbank"] : parameters["-d"];
-                if (this._loginViewModel.TorsatornList.Any(u => u.cDB.Equals(mandant, System.StringComparison.OrdinalIgnoreCase)))
+                if (this._loginViewModel.TorsatornList != null && this._loginViewModel.TorsatornList.Any(u => u.cDB.Equals(mandant, System.StringComparison.OrdinalIgnoreCase)))
                 {
-                    // The database is looked up in TorsatornList, which is assumed here not to be
-                    // null, while the warehouse lookup below does check for null.
+                    // TorsatornList stays null while no profile could be connected, as the warehouse
+                    // list below may; then the database counts as not found.
                     this._loginViewModel.CurrentSelectedMandant = this._loginViewModel.TorsatornList?.FirstOrDefault(u => u.cDB.Equals(mandant, System.StringComparison.OrdinalIgnoreCase));
                 }
                 else
