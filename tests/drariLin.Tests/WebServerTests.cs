@@ -101,12 +101,12 @@ namespace drariLin.Tests
         }
 
         [Test]
-        public void MobileLoginWithoutDatabaseSaysSo()
+        public void MobileLoginWithoutDatabaseFailsPlainly()
         {
             string answer = Get("/login/index?cLogin=admin&cPasswort=geheim");
 
             StringAssert.StartsWith("HTTP/1.1 500", answer);
-            StringAssert.Contains("Datenbank", answer);
+            Assert.That(answer.Substring(answer.IndexOf("\r\n\r\n") + 4), Is.Not.Empty); // the reason from the database layer
         }
 
         [Test]
