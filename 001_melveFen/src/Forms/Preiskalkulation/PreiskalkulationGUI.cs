@@ -47,6 +47,12 @@ namespace melveFen.Forms.Preiskalkulation
 {
     public partial class PreiskalkulationGUI : privaNix.cylatroDialog, CYLATRO.Wawi.Contracts.ILocalizable
     {
+        public PreiskalkulationGUI(string cArtikel, string kBenutzer)
+        {
+            InitializeComponent();
+            InitializeControls();
+            InitToolTip();
+        }
 
         private void CalculateVarkombiVater(List<jallaZa> updatedArtikelList)
         {
