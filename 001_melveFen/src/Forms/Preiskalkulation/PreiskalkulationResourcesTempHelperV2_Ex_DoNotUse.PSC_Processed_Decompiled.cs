@@ -99,59 +99,59 @@ public static class PreiskalkulationResourcesTempHelperV2_Ex_DoNotUse
 	{
 		// Both currency lookup errors read the same text id, so the price basis and target price
 		// messages are identical.
-		PreisgrundlagenWaehrungKannNichtInDatenbankGefundenWerden = LocalizationControlV2.GetString(1373074);
-		ZielpreisWaehrungKannNichtInDatenbankGefundenWerden = LocalizationControlV2.GetString(1373074);
-		LogbuchEintragNeuPreisNameAmazonVk = LocalizationControlV2.GetString(1373344);
+		PreisgrundlagenWaehrungKannNichtInDatenbankGefundenWerden = ProtectedStrings.Decoder.GetString(1373074);
+		ZielpreisWaehrungKannNichtInDatenbankGefundenWerden = ProtectedStrings.Decoder.GetString(1373074);
+		LogbuchEintragNeuPreisNameAmazonVk = ProtectedStrings.Decoder.GetString(1373344);
 		// The new ApaMax and ApaMin names are reused below for the old Amazon ApaMax and ApaMin
 		// entries, so old and new log lines carry the same label.
-		LogbuchEintragNeuPreisNameAmazonApaMax = LocalizationControlV2.GetString(1373366);
-		LogbuchEintragNeuPreisNameAmazonApaMin = LocalizationControlV2.GetString(1373398);
-		LogbuchEintragAltPreisNameBruttoWawiVk = LocalizationControlV2.GetString(1373430);
-		LogbuchEintragAltPreisNameNettoWawiVk = LocalizationControlV2.GetString(1373466);
-		LogbuchEintragAltPreisNameBruttoWawiAmazonVk = LocalizationControlV2.GetString(1373500);
-		LogbuchEintragAltPreisNameBruttoEbayVk = LocalizationControlV2.GetString(1373554);
-		LogbuchEintragAltPreisNameBruttoUvp = LocalizationControlV2.GetString(1373590);
-		LogbuchEintragAltPreisNameNettoDurchschnittlicherEk = LocalizationControlV2.GetString(1373618);
-		LogbuchEintragAltPreisNameBruttoDurchschnittlicherEk = LocalizationControlV2.GetString(1373646);
-		LogbuchEintragAltPreisNameBruttoAmazonVk = LocalizationControlV2.GetString(1373676);
-		LogbuchEintragAltPreisNameBruttoAmazonApaMin = LocalizationControlV2.GetString(1373712);
-		LogbuchEintragAltPreisNameBruttoAmazonApaMax = LocalizationControlV2.GetString(1373758);
-		AllgemeinerFehlerFehlermeldung = LocalizationControlV2.GetString(1373804);
+		LogbuchEintragNeuPreisNameAmazonApaMax = ProtectedStrings.Decoder.GetString(1373366);
+		LogbuchEintragNeuPreisNameAmazonApaMin = ProtectedStrings.Decoder.GetString(1373398);
+		LogbuchEintragAltPreisNameBruttoWawiVk = ProtectedStrings.Decoder.GetString(1373430);
+		LogbuchEintragAltPreisNameNettoWawiVk = ProtectedStrings.Decoder.GetString(1373466);
+		LogbuchEintragAltPreisNameBruttoWawiAmazonVk = ProtectedStrings.Decoder.GetString(1373500);
+		LogbuchEintragAltPreisNameBruttoEbayVk = ProtectedStrings.Decoder.GetString(1373554);
+		LogbuchEintragAltPreisNameBruttoUvp = ProtectedStrings.Decoder.GetString(1373590);
+		LogbuchEintragAltPreisNameNettoDurchschnittlicherEk = ProtectedStrings.Decoder.GetString(1373618);
+		LogbuchEintragAltPreisNameBruttoDurchschnittlicherEk = ProtectedStrings.Decoder.GetString(1373646);
+		LogbuchEintragAltPreisNameBruttoAmazonVk = ProtectedStrings.Decoder.GetString(1373676);
+		LogbuchEintragAltPreisNameBruttoAmazonApaMin = ProtectedStrings.Decoder.GetString(1373712);
+		LogbuchEintragAltPreisNameBruttoAmazonApaMax = ProtectedStrings.Decoder.GetString(1373758);
+		AllgemeinerFehlerFehlermeldung = ProtectedStrings.Decoder.GetString(1373804);
 		// These Alter fields are separate from the Alt fields above and use their own text ids,
 		// apart from the Amazon ApaMin and ApaMax entries, which reuse the new-price ids.
-		LogbucheintragAlterPreisNameBruttoWawiVk = LocalizationControlV2.GetString(1373916);
-		LogbucheintragAlterPreisNameNettoWawiVk = LocalizationControlV2.GetString(1373948);
-		LogbucheintragAlterPreisNameEbayPreis = LocalizationControlV2.GetString(1373978);
+		LogbucheintragAlterPreisNameBruttoWawiVk = ProtectedStrings.Decoder.GetString(1373916);
+		LogbucheintragAlterPreisNameNettoWawiVk = ProtectedStrings.Decoder.GetString(1373948);
+		LogbucheintragAlterPreisNameEbayPreis = ProtectedStrings.Decoder.GetString(1373978);
 		// Unlike the other ids here, this and the next come from far lower id numbers, so they may
 		// be shared with texts outside price calculation.
-		LogbucheintragAlterPreisNameUvp = LocalizationControlV2.GetString(396120);
-		LogbucheintragAlterPreisNameEkNetto = LocalizationControlV2.GetString(732360);
-		LogbucheintragAlterPreisNameEkBrutto = LocalizationControlV2.GetString(1374002);
-		LogbucheintragAlterPreisNameAmazonPreis = LocalizationControlV2.GetString(1374024);
-		LogbucheintragAlterPreisNameAmazonApaMin = LocalizationControlV2.GetString(1373398);
-		LogbucheintragAlterPreisNameAmazonApaMax = LocalizationControlV2.GetString(1373366);
-		LogbucheintragAlterPreisNameBruttoGünstigsterEkAllerLieferanten = LocalizationControlV2.GetString(1374052);
-		LogbucheintragAlterPreisNameNettoGünstigsterEkAllerLieferanten = LocalizationControlV2.GetString(1374138);
-		LogbucheintragAlterPreisNameNettoDurchschnittlicherEkAllerLieferanten = LocalizationControlV2.GetString(1374222);
-		LogbucheintragAlterPreisNameBruttoDurchschnittlicherEkAllerLieferanten = LocalizationControlV2.GetString(1374286);
-		LogbuchEintragAltPreisNameBruttoAmazonVkImArtikel = LocalizationControlV2.GetString(1374352);
-		LogbuchEintragAltPreisNameNettoSonderpreis = LocalizationControlV2.GetString(1374414);
-		LogbuchEintragAltPreisNameBruttoSonderpreis = LocalizationControlV2.GetString(1374452);
+		LogbucheintragAlterPreisNameUvp = ProtectedStrings.Decoder.GetString(396120);
+		LogbucheintragAlterPreisNameEkNetto = ProtectedStrings.Decoder.GetString(732360);
+		LogbucheintragAlterPreisNameEkBrutto = ProtectedStrings.Decoder.GetString(1374002);
+		LogbucheintragAlterPreisNameAmazonPreis = ProtectedStrings.Decoder.GetString(1374024);
+		LogbucheintragAlterPreisNameAmazonApaMin = ProtectedStrings.Decoder.GetString(1373398);
+		LogbucheintragAlterPreisNameAmazonApaMax = ProtectedStrings.Decoder.GetString(1373366);
+		LogbucheintragAlterPreisNameBruttoGünstigsterEkAllerLieferanten = ProtectedStrings.Decoder.GetString(1374052);
+		LogbucheintragAlterPreisNameNettoGünstigsterEkAllerLieferanten = ProtectedStrings.Decoder.GetString(1374138);
+		LogbucheintragAlterPreisNameNettoDurchschnittlicherEkAllerLieferanten = ProtectedStrings.Decoder.GetString(1374222);
+		LogbucheintragAlterPreisNameBruttoDurchschnittlicherEkAllerLieferanten = ProtectedStrings.Decoder.GetString(1374286);
+		LogbuchEintragAltPreisNameBruttoAmazonVkImArtikel = ProtectedStrings.Decoder.GetString(1374352);
+		LogbuchEintragAltPreisNameNettoSonderpreis = ProtectedStrings.Decoder.GetString(1374414);
+		LogbuchEintragAltPreisNameBruttoSonderpreis = ProtectedStrings.Decoder.GetString(1374452);
 		// The new-price names below reuse the ids of the matching entries above (Amazon VK from
 		// the new entry, the rest from the old ones), so changing one of those texts changes both
 		// log lines.
-		LogbucheintragNeuerPreisPreisNameAmazonVk = LocalizationControlV2.GetString(1373344);
-		LogbucheintragNeuerPreisPreisNameBruttoWawiVk = LocalizationControlV2.GetString(1373430);
-		LogbucheintragNeuerPreisPreisNameNettoWawiVk = LocalizationControlV2.GetString(1373466);
-		LogbucheintragNeuerPreisPreisNameBruttoEbayVk = LocalizationControlV2.GetString(1373554);
-		LogbucheintragNeuerPreisPreisNameBruttoUvp = LocalizationControlV2.GetString(1373590);
-		LogbucheintragNeuerPreisPreisNameNettoDurchschnittlicherEk = LocalizationControlV2.GetString(1373618);
-		LogbucheintragNeuerPreisPreisNameBruttoDurchschnittlicherEk = LocalizationControlV2.GetString(1373646);
-		LogbucheintragNeuerPreisPreisNameAmazonApaMax = LocalizationControlV2.GetString(1373366);
-		LogbucheintragNeuerPreisPreisNameAmazonApaMin = LocalizationControlV2.GetString(1373398);
-		LogbucheintragNeuerPreisPreisNameNettoSonderpreis = LocalizationControlV2.GetString(1374414);
-		LogbucheintragNeuerPreisPreisNameBruttoSonderpreis = LocalizationControlV2.GetString(1374452);
+		LogbucheintragNeuerPreisPreisNameAmazonVk = ProtectedStrings.Decoder.GetString(1373344);
+		LogbucheintragNeuerPreisPreisNameBruttoWawiVk = ProtectedStrings.Decoder.GetString(1373430);
+		LogbucheintragNeuerPreisPreisNameNettoWawiVk = ProtectedStrings.Decoder.GetString(1373466);
+		LogbucheintragNeuerPreisPreisNameBruttoEbayVk = ProtectedStrings.Decoder.GetString(1373554);
+		LogbucheintragNeuerPreisPreisNameBruttoUvp = ProtectedStrings.Decoder.GetString(1373590);
+		LogbucheintragNeuerPreisPreisNameNettoDurchschnittlicherEk = ProtectedStrings.Decoder.GetString(1373618);
+		LogbucheintragNeuerPreisPreisNameBruttoDurchschnittlicherEk = ProtectedStrings.Decoder.GetString(1373646);
+		LogbucheintragNeuerPreisPreisNameAmazonApaMax = ProtectedStrings.Decoder.GetString(1373366);
+		LogbucheintragNeuerPreisPreisNameAmazonApaMin = ProtectedStrings.Decoder.GetString(1373398);
+		LogbucheintragNeuerPreisPreisNameNettoSonderpreis = ProtectedStrings.Decoder.GetString(1374414);
+		LogbucheintragNeuerPreisPreisNameBruttoSonderpreis = ProtectedStrings.Decoder.GetString(1374452);
 		// Only this new-price name has an id of its own, with no old-price counterpart.
-		LogbucheintragNeuerPreisPreisNameModusShopKundenGruppe = LocalizationControlV2.GetString(1374492);
+		LogbucheintragNeuerPreisPreisNameModusShopKundenGruppe = ProtectedStrings.Decoder.GetString(1374492);
 	}
 }
