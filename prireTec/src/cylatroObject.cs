@@ -186,6 +186,33 @@ namespace prireTec
             set(cName, oWert, true);
         }
 
+        /// <summary>
+        /// Für Eigenschaften mit eigenem Feld: der Wert der Zeile unter dem Namen der Eigenschaft, wenn der Datensatz ihn hält,
+        /// sonst das Feld.
+        /// </summary>
+        protected T Get<T>(T feld, [System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            cylatroMember oMember = getMember(cName);
+            if (oMember == null || oMember.getWert() == null)
+                return feld;
+            Type tZiel = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+            string cWert = oMember.getWert();
+            if (tZiel == typeof(DateTime))
+                return (T)(object)getDate(cName);
+            if (tZiel == typeof(bool))
+                return (T)(object)(cWert == "1" || string.Equals(cWert, "true", StringComparison.OrdinalIgnoreCase) || cWert == "Y");
+            if (tZiel == typeof(int) || tZiel == typeof(long) || tZiel == typeof(short))
+                return (T)Convert.ChangeType(decimal.Parse(cWert, NumberStyles.Any, CultureInfo.CurrentCulture), tZiel, CultureInfo.CurrentCulture);
+            return (T)Convert.ChangeType(cWert, tZiel, CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>Für Eigenschaften mit eigenem Feld: setzt das Feld und den Wert der Zeile unter dem Namen der Eigenschaft.</summary>
+        protected void Set<T>(ref T feld, T wert, [System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            feld = wert;
+            set(cName, wert);
+        }
+
         /// <summary>Setzt einen Wert (wie <see cref="set(string, object)"/>).</summary>
         public void SetValue(string cName, object oWert)
         {
