@@ -52,7 +52,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
                 if (bReloadALL)
                 {
                     lvAuswahl.Clear();
-                    lvAuswahl.setListViewColors(new List<cylatroListViewEx.cylatroListViewExColor>());
+                    lvAuswahl.setListViewColors(new List<talteNor.cylatroListViewEx.cylatroListViewExColor>());
                     lAuswahl = new cylatroObjectList<cylatroObject>();
                 }
 
@@ -488,7 +488,7 @@ FROM
                         // order or credit position and article. This keeps a refresh from offering
                         // the same quantity again. Rows with a negative open quantity, which means
                         // unlimited, are left alone.
-                        if (((List<cylatroObject>)WareneingangVorschauPositionen).Count > 0 && detaile.GetDoubleOrDefault("nNichtUebernommen", -1.0) >= 0.0)
+                        if (((List<cylatroObject>)lWareneingangVorschau).Count > 0 && detaile.GetDoubleOrDefault("nNichtUebernommen", -1.0) >= 0.0)
                         {
                             if (detaile.GetInt32OrDefault("kLieferantenBestellungPos", -1) > 0 || detaile.GetInt32OrDefault("kGutschriftPos", -1) > 0)
                             {
@@ -547,8 +547,8 @@ FROM
                     }
 
                     // The credit search opens only when no credit was preselected through
-                    // kGutschriftEinbuchen.
-                    if (rbGutschrift.Checked && ((Control)tbGutschrift).Text.Length > 0 && ((Control)tbGutschrift).Text != tbGutschrift.initialValue && kGutschriftEinbuchen <= 0)
+                    // kGutschrift.
+                    if (rbGutschrift.Checked && ((Control)tbGutschrift).Text.Length > 0 && ((Control)tbGutschrift).Text != tbGutschrift.initialValue && kGutschrift <= 0)
                     {
                         btnGutschriftFinden_Click(null, null);
                     }

@@ -109,7 +109,7 @@ public partial class Wareneingang : cylatroForm, ILocalizable
 		// A transfer counterpart whose article is already in the preview is rejected, because two
 		// equal transfer objects in one delivery would drop the article from the delivery note.
 		if (position.GetInt32OrDefault("IstUmlagerung", -1) == 1
-			&& WareneingangVorschauPositionen.Any(o => Equals(o.GetValueOrDefault("kArtikel", null), position.GetValueOrDefault("kArtikel", null))))
+			&& lWareneingangVorschau.Any(o => Equals(o.GetValueOrDefault("kArtikel", null), position.GetValueOrDefault("kArtikel", null))))
 		{
 			return false;
 		}
@@ -259,7 +259,7 @@ public partial class Wareneingang : cylatroForm, ILocalizable
 									var cEinheit = rEinheit.cName;
 									editpos.addOrSetMember("cEinheit", cEinheit);
 									// New positions go to the top of the preview.
-									WareneingangVorschauPositionen.Insert(0, editpos);
+									lWareneingangVorschau.Insert(0, editpos);
 									if (position.GetDoubleOrDefault("nNichtUebernommen", -1) > 0)
 									{
 										// The outstanding quantity shrinks by what was received;
@@ -294,7 +294,7 @@ public partial class Wareneingang : cylatroForm, ILocalizable
 								var rEinheit = cylatroEinheitspracheList.FindByArtikelUndSprache(editpos.GetInt32OrDefault("kArtikel", 0), cylatroSpracheusedList.Standard.kSprache).FirstOrEmpty();
 								var cEinheit = rEinheit.cName;
 								editpos.addOrSetMember("cEinheit", cEinheit);
-								WareneingangVorschauPositionen.Insert(0, editpos);
+								lWareneingangVorschau.Insert(0, editpos);
 								if (position.GetDoubleOrDefault("nNichtUebernommen", -1) > 0)
 								{
 									position.SetValue("nNichtUebernommen", position.GetDoubleOrDefault("nNichtUebernommen", -1) - editpos.GetDoubleOrDefault("nMenge", -1));
@@ -394,7 +394,7 @@ public partial class Wareneingang : cylatroForm, ILocalizable
 			// Both lists are rebound so the changed outstanding quantities and new preview items
 			// are shown.
 			lvAuswahl.setDataObjectList(AuswahlPositionen, false);
-			lvWareneingangVorschau.setDataObjectList(WareneingangVorschauPositionen, true);
+			lvWareneingangVorschau.setDataObjectList(lWareneingangVorschau, true);
 			//ab hier die selektierten Positionen der Vorschau suchen und selektieren
 			// id holen (entweder aus dem Array oder dem CYLATROObject)
 			foreach (var pos in lPos2Drag)
@@ -460,7 +460,7 @@ public partial class Wareneingang : cylatroForm, ILocalizable
 
 						if (editFrm.ShowDialog() == DialogResult.OK)
 						{
-							lvWareneingangVorschau.setDataObjectList(WareneingangVorschauPositionen, true);
+							lvWareneingangVorschau.setDataObjectList(lWareneingangVorschau, true);
 						}
 						lvWareneingangVorschau.getLVI(pos).Selected = true;
 					}

@@ -95,7 +95,7 @@ public partial class Wareneingang : talteNor.cylatroForm.cylatroForm, CYLATRO.Wa
                     if (item.GetStringOrDefault("cSeriennummer", string.Empty) != "#$KEINE$#")
                     {
                         jallaZa artikel = new jallaZa(joPosVorschau.GetInt32OrDefault("kArtikel", -1));
-                        errorMessage += $"{string.Format(WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_verbucheWareneingangVorschau_Die_Seriennummer___0___für_den_Artikel___1___wurde_mehrfach_vergeben_, item.GetStringOrDefault("cSeriennummer", string.Empty), artikel.cArtNr)}{Environment.NewLine}";
+                        errorMessage += $"{string.Format(melveFen.Forms.WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_verbucheWareneingangVorschau_Die_Seriennummer___0___für_den_Artikel___1___wurde_mehrfach_vergeben_, item.GetStringOrDefault("cSeriennummer", string.Empty), artikel.cArtNr)}{Environment.NewLine}";
                     }
                 }
             }
@@ -235,7 +235,7 @@ public partial class Wareneingang : talteNor.cylatroForm.cylatroForm, CYLATRO.Wa
                             string cKommentar = current.GetStringOrDefault("cKommentar", string.Empty);
                             if (_isRetourenBuchung)
                             {
-                                cKommentar = WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_verbucheWareneingangVorschau_Wareneingang_durch_Retoure;
+                                cKommentar = melveFen.Forms.WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_verbucheWareneingangVorschau_Wareneingang_durch_Retoure;
                             }
                             double fEKNetto = current.GetDoubleOrDefault("fEKNetto", -1.0);
                             double dAnzahl = current.GetDoubleOrDefault("nMenge", -1.0);
@@ -244,7 +244,7 @@ public partial class Wareneingang : talteNor.cylatroForm.cylatroForm, CYLATRO.Wa
                             {
                                 if (string.IsNullOrEmpty(cKommentar))
                                 {
-                                    cKommentar = WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_verbucheWareneingangVorschau_Wareneingang_Umlagerung;
+                                    cKommentar = melveFen.Forms.WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_verbucheWareneingangVorschau_Wareneingang_Umlagerung;
                                 }
                                 if (dVar.ContainsKey(kArtikel))
                                 {
@@ -310,13 +310,13 @@ public partial class Wareneingang : talteNor.cylatroForm.cylatroForm, CYLATRO.Wa
             else
             {
                 erfolgreich = false;
-                this.GetDependencyResolver().GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>().ShowMessage(errorMessage + Environment.NewLine + Environment.NewLine + WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_verbucheWareneingangVorschau_Bitte_überprüfen_Sie_Ihre_Eingaben_und_wiederholen_Sie_den_Vorgang_, false);
+                this.GetDependencyResolver().GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>().ShowMessage(errorMessage + Environment.NewLine + Environment.NewLine + melveFen.Forms.WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_verbucheWareneingangVorschau_Bitte_überprüfen_Sie_Ihre_Eingaben_und_wiederholen_Sie_den_Vorgang_, false);
             }
         }
         else
         {
             erfolgreich = false;
-            this.GetDependencyResolver().GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>().ShowMessage(WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_verbucheWareneingangVorschau_Sie_haben_keine_Artikel_zum_Verbuchen_ausgewählt_, false);
+            this.GetDependencyResolver().GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>().ShowMessage(melveFen.Forms.WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_verbucheWareneingangVorschau_Sie_haben_keine_Artikel_zum_Verbuchen_ausgewählt_, false);
         }
         return erfolgreich;
     }
@@ -360,11 +360,11 @@ public partial class Wareneingang : talteNor.cylatroForm.cylatroForm, CYLATRO.Wa
         // is set.
         if (num <= 0.0)
         {
-            cErrorMessage = WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_validateGutschrift_Zur_gewünschten_Gutschrift_gibt_es_keinen_Bestand__der_eingebucht_werden_könnte_;
+            cErrorMessage = melveFen.Forms.WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_validateGutschrift_Zur_gewünschten_Gutschrift_gibt_es_keinen_Bestand__der_eingebucht_werden_könnte_;
         }
         else if (((List<cylatroObject>)lAuswahl).Count == 0)
         {
-            kGutschriftEinbuchen = 0;
+            kGutschrift = 0;
         }
     }
 

@@ -2,6 +2,8 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
 {
     public partial class Wareneingang : talteNor.cylatroForm.cylatroForm, CYLATRO.Wawi.Contracts.ILocalizable
     {
+        private System.ComponentModel.IContainer components = null;
+
         #region Vom Windows Form-Designer generierter Code
 
         private void InitializeComponent()

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.WarenLagerVerwaltung.Properties;
+using prireTec;
 
 namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang
 {
@@ -13,6 +14,49 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
     /// </summary>
     public partial class Wareneingang
     {
+        /// <summary>
+        /// Die vorausgewählte Gutschrift, deren Positionen eingebucht werden sollen (0: keine).
+        /// </summary>
+        public int kGutschrift { get; set; }
+
+        /// <summary>
+        /// Der vorausgewählte freie Artikel.
+        /// </summary>
+        private int kArtikel;
+
+        /// <summary>
+        /// Die Positionen der Auswahl.
+        /// </summary>
+        private cylatroObjectList<cylatroObject> lAuswahl = new cylatroObjectList<cylatroObject>();
+
+        /// <summary>
+        /// Die Positionen der Wareneingangsvorschau, die verbucht werden.
+        /// </summary>
+        private cylatroObjectList<cylatroObject> lWareneingangVorschau = new cylatroObjectList<cylatroObject>();
+
+        /// <summary>
+        /// Zwischenliste beim Entfernen übernommener Positionen.
+        /// </summary>
+        private List<cylatroObject> lTempList;
+
+        /// <summary>
+        /// Die Seriennummern je Lieferscheinposition.
+        /// </summary>
+        private Dictionary<int, List<cylatroObject>> _seriennummern = new Dictionary<int, List<cylatroObject>>();
+
+        /// <summary>
+        /// Die Schlüssel der Lieferscheine, deren Positionen eingebucht werden.
+        /// </summary>
+        private List<int> Lieferscheine = new List<int>();
+
+        private int lastBestellKey;
+
+        private string cLastOrderNumber;
+
+        private bool bArtikelUebername;
+
+        private bool _isRetourenBuchung;
+
         /// <summary>
         /// Initialisierung des Headers für einen freien Artikel.
         /// </summary>
