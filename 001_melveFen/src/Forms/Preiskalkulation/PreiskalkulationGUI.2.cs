@@ -269,10 +269,10 @@ public partial class PreiskalkulationGUI : privaNix.cylatroDialog, ILocalizable
             {
             }
         }
-        // Changing any modifier invalidates the preview, so it is cleared and the Custom1 footer
+        // Changing any modifier invalidates the preview, so it is cleared and the Button_2 (save) footer
         // button is disabled until a new calculation runs.
         lvVorschau.Items.Clear();
-        cylatroDialogFooter1.getButton(cylatroFooterType.Custom1).Enabled = false;
+        cylatroDialogFooter1.getButton(cylatroFooterType.Button_2).Enabled = false;
         PreiskalkSettings.InitModifikatoren(lvModifikatoren);
     }
 
@@ -330,7 +330,7 @@ public partial class PreiskalkulationGUI : privaNix.cylatroDialog, ILocalizable
         PreiskalkSettings.cPreisAltAmazonMarktplatz = null;
         PreiskalkSettings.cPreisAltKundengruppe = null;
         lvVorschau.Items.Clear();
-        cylatroDialogFooter1.getButton(cylatroFooterType.Custom1).Enabled = false;
+        cylatroDialogFooter1.getButton(cylatroFooterType.Button_2).Enabled = false;
 
         if (PreiskalkSettings.PreiskalkMode == PreiskalkulationModus.Normal)
         {
@@ -414,7 +414,7 @@ public partial class PreiskalkulationGUI : privaNix.cylatroDialog, ILocalizable
             {
                 PreiskalkSettings.cPreisAltAmazonMarktplatz = awvKundengrItem.Plattform;
                 lvVorschau.Items.Clear();
-                cylatroDialogFooter1.getButton(cylatroFooterType.Custom1).Enabled = false;
+                cylatroDialogFooter1.getButton(cylatroFooterType.Button_2).Enabled = false;
             }
         }
         UpdateVisibilityOfAmazonComboboxesAndLabels();
@@ -431,7 +431,7 @@ public partial class PreiskalkulationGUI : privaNix.cylatroDialog, ILocalizable
         PreiskalkSettings.cPreisNeuAmazonAccount = null;
         PreiskalkSettings.cPreisNeuAmazonMarktplatz = null;
         lvVorschau.Items.Clear();
-        cylatroDialogFooter1.getButton(cylatroFooterType.Custom1).Enabled = false;
+        cylatroDialogFooter1.getButton(cylatroFooterType.Button_2).Enabled = false;
 
         // The direct cast throws when there is no selection or the item is not a
         // cylatroComboBoxItemAmazon; this handler assumes a filled list.
@@ -499,7 +499,7 @@ public partial class PreiskalkulationGUI : privaNix.cylatroDialog, ILocalizable
             {
                 PreiskalkSettings.cPreisNeuAmazonMarktplatz = ((cylatroComboBoxItemAmazon)cbPreisNeuMarktplatz.SelectedItem).Plattform;
                 lvVorschau.Items.Clear();
-                cylatroDialogFooter1.getButton(cylatroFooterType.Custom1).Enabled = false;
+                cylatroDialogFooter1.getButton(cylatroFooterType.Button_2).Enabled = false;
             }
         }
 

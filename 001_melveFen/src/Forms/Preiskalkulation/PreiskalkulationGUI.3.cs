@@ -246,9 +246,9 @@ namespace melveFen.Forms.Preiskalkulation
 						}
 					}
 					// Any earlier preview is discarded because it no longer matches the loaded
-					// settings, and Delete stays off until a new preview exists.
+					// settings, and the Button_2 (save) footer button stays off until a new preview exists.
 					lvVorschau.Items.Clear();
-					cylatroDialogFooter1.getButton(cylatroFooterType.Delete).Enabled = false;
+					cylatroDialogFooter1.getButton(cylatroFooterType.Button_2).Enabled = false;
 				}
 			}
 		}
@@ -360,7 +360,7 @@ namespace melveFen.Forms.Preiskalkulation
 			PreiskalkSettings.cPreisNeuKundengruppe = null;
 			PreiskalkSettings.WebShopStaffelPreise = false;
 			lvVorschau.Items.Clear();
-			cylatroDialogFooter1.getButton(cylatroFooterType.Delete).Enabled = false;
+			cylatroDialogFooter1.getButton(cylatroFooterType.Button_2).Enabled = false;
 			talteNor.cylatroComboBoxItemAmazon plattform = (talteNor.cylatroComboBoxItemAmazon)cbPreisNeu.SelectedItem;
 			PreiskalkSettings.cPreisNeu = plattform.Value;
 			PreiskalkSettings.cPreisNeuShop = plattform.Shop;
@@ -474,7 +474,7 @@ namespace melveFen.Forms.Preiskalkulation
 			PreiskalkSettings.cPreisAltKundengruppe = null;
 			talteNor.cylatroComboBoxItemAmazon cylatroComboBoxItemAmazon = (talteNor.cylatroComboBoxItemAmazon)cbPreisAlt.SelectedItem;
 			lvVorschau.Items.Clear();
-			cylatroDialogFooter1.getButton(cylatroFooterType.Delete).Enabled = false;
+			cylatroDialogFooter1.getButton(cylatroFooterType.Button_2).Enabled = false;
 			switch (PreiskalkSettings.PreiskalkMode)
 			{
 				case CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation.PreiskalkulationModus.Einzelartikel:
@@ -607,21 +607,21 @@ namespace melveFen.Forms.Preiskalkulation
 			// parse succeeds once a selection exists.
 			PreiskalkSettings.PreisBis10 = int.Parse(((talteNor.cylatroComboBoxItemAmazon)cbPreisBis10.SelectedItem).Value);
 			lvVorschau.Items.Clear();
-			cylatroDialogFooter1.getButton(cylatroFooterType.Delete).Enabled = false;
+			cylatroDialogFooter1.getButton(cylatroFooterType.Button_2).Enabled = false;
 		}
 
 		private void cbPreisBis100_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			PreiskalkSettings.PreisBis100 = int.Parse(((talteNor.cylatroComboBoxItemAmazon)cbPreisBis100.SelectedItem).Value);
 			lvVorschau.Items.Clear();
-			cylatroDialogFooter1.getButton(cylatroFooterType.Delete).Enabled = false;
+			cylatroDialogFooter1.getButton(cylatroFooterType.Button_2).Enabled = false;
 		}
 
 		private void cbPreisBis1000_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			PreiskalkSettings.PreisBis1000 = int.Parse(((talteNor.cylatroComboBoxItemAmazon)cbPreisBis1000.SelectedItem).Value);
 			lvVorschau.Items.Clear();
-			cylatroDialogFooter1.getButton(cylatroFooterType.Delete).Enabled = false;
+			cylatroDialogFooter1.getButton(cylatroFooterType.Button_2).Enabled = false;
 		}
 	}
 }

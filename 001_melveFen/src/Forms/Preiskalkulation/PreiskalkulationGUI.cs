@@ -47,6 +47,13 @@ namespace melveFen.Forms.Preiskalkulation
 {
     public partial class PreiskalkulationGUI : privaNix.cylatroDialog, CYLATRO.Wawi.Contracts.ILocalizable
     {
+        private int nSubItem;
+        private int nListViewItem;
+        private bool bAmazonFremdeAngebote;
+        private DataTable _dtShop;
+        private DataTable oAmazon;
+        private DataTable _dtPreisAltKundengruppe;
+
         public PreiskalkulationGUI(string cArtikel, string kBenutzer)
         {
             InitializeComponent();
