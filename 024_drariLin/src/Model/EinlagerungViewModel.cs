@@ -1,6 +1,5 @@
 using prireTec.classes.solsaTec;
 using drariLin.Core.Other;
-using drariLin.Core.Services;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
 using drariLin.Core.Model;
-using drariLin.Plugins.WarenlagerPlatz.Model;
 using prireTec;
 using prireTec.classes.solsaTec;
-using drariLin.Plugins.LagerbestandAnzeigen.Model;
 
 namespace drariLin.Model
 {
