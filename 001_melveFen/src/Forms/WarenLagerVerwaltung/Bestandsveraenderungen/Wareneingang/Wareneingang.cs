@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
@@ -344,6 +345,202 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
 
             lvAuswahl.setListViewColors(hColorList);
         }
+
+        #region Events
+
+        private void rbBestellung_CheckedChanged(object sender, System.EventArgs e)
+        {
+            // Only the radio button that becomes checked loads its selection.
+            if (rbBestellung.Checked)
+            {
+                refreshAuswahl();
+            }
+        }
+
+        private void rbFreierEingang_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (rbFreierEingang.Checked)
+            {
+                refreshAuswahl();
+            }
+        }
+
+        private void rbGutschrift_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (rbGutschrift.Checked)
+            {
+                refreshAuswahl();
+            }
+        }
+
+        private void rbLieferant_CheckedChanged(object sender, System.EventArgs e)
+        {
+            if (rbLieferant.Checked)
+            {
+                refreshAuswahl();
+            }
+        }
+
+        private void tbBestellnummer_Leave(object sender, System.EventArgs e)
+        {
+            refreshAuswahl();
+        }
+
+        private void tbArtNr_Leave(object sender, System.EventArgs e)
+        {
+            refreshAuswahl();
+        }
+
+        private void tbGutschrift_Leave(object sender, System.EventArgs e)
+        {
+            refreshAuswahl();
+        }
+
+        private void tbLieferant_Leave(object sender, System.EventArgs e)
+        {
+            refreshAuswahl();
+        }
+
+        private void tbLieferscheinNr_Leave(object sender, System.EventArgs e)
+        {
+            refreshAuswahl(false);
+        }
+
+        private void dtpLieferdatum_Leave(object sender, System.EventArgs e)
+        {
+            refreshAuswahl(false);
+        }
+
+        private void tbBestellnummer_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            refreshAuswahlOnEnter(e);
+        }
+
+        private void tbArtNr_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            refreshAuswahlOnEnter(e);
+        }
+
+        private void tbGutschrift_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            refreshAuswahlOnEnter(e);
+        }
+
+        private void tbLieferant_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            refreshAuswahlOnEnter(e);
+        }
+
+        /// <summary>
+        /// Enter in einem Suchfeld lädt die Auswahl.
+        /// </summary>
+        private void refreshAuswahlOnEnter(KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                e.Handled = true;
+                refreshAuswahl();
+            }
+        }
+
+        private void btnUebernehmen_Click(object sender, System.EventArgs e)
+        {
+            addAuswahl();
+        }
+
+        private void lvAuswahl_DoubleClick(object sender, System.EventArgs e)
+        {
+            addAuswahl(true);
+        }
+
+        private void AlleAuswählenButton_Click(object sender, System.EventArgs e)
+        {
+            foreach (ListViewItem item in lvAuswahl.Items)
+            {
+                item.Selected = true;
+            }
+            addAuswahl();
+        }
+
+        private void cmsVorschau_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            if (e.ClickedItem == tsmiAuswahlUebernehmen)
+            {
+                addAuswahl();
+            }
+        }
+
+        private void cbHideDeliveredPositions_CheckedChanged(object sender, System.EventArgs e)
+        {
+            clearAddedPositions();
+        }
+
+        private void btnWareneingangVorschauBearbeiten_Click(object sender, System.EventArgs e)
+        {
+            EditWareneingangPosition();
+        }
+
+        private void lvWareneingangVorschau_DoubleClick(object sender, System.EventArgs e)
+        {
+            EditWareneingangPosition();
+        }
+
+        private void btnWareneingangVorschauEntfernen_Click(object sender, System.EventArgs e)
+        {
+            entferneVorschauPositionen();
+        }
+
+        private void lvWareneingangVorschau_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == (char)Keys.Enter)
+            {
+                e.Handled = true;
+                EditWareneingangPosition();
+            }
+        }
+
+        private void cmsWareneingangVorschau_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            if (e.ClickedItem == tsmiDelete)
+            {
+                entferneVorschauPositionen();
+            }
+            else if (e.ClickedItem == tsmiEdit)
+            {
+                EditWareneingangPosition();
+            }
+        }
+
+        /// <summary>
+        /// Entfernt die markierten Positionen aus der Wareneingangsvorschau; sie stehen danach wieder in der Auswahl.
+        /// </summary>
+        private void entferneVorschauPositionen()
+        {
+            foreach (cylatroObject position in lvWareneingangVorschau.SelectedCYLATROObjects.ToList())
+            {
+                ((List<cylatroObject>)lWareneingangVorschau).Remove(position);
+            }
+            lvWareneingangVorschau.setDataObjectList(lWareneingangVorschau, true);
+            refreshAuswahl(false);
+        }
+
+        private void cylatroDialogFooter1_ClickedOK(object sender, System.EventArgs e)
+        {
+            // The window closes only when the preview was booked.
+            if (verbucheWareneingangVorschau())
+            {
+                DialogResult = System.Windows.Forms.DialogResult.OK;
+                Close();
+            }
+        }
+
+        private void cylatroDialogFooter1_ClickedCancel(object sender, System.EventArgs e)
+        {
+            DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            Close();
+        }
+
+        #endregion
 
         /// <summary>
         /// Setzt die Controls auf enabled oder disabled.
