@@ -393,7 +393,7 @@ public partial class Wareneingang : cylatroForm, ILocalizable
 			}
 			// Both lists are rebound so the changed outstanding quantities and new preview items
 			// are shown.
-			lvAuswahl.setDataObjectList(AuswahlPositionen, false);
+			lvAuswahl.setDataObjectList(lAuswahl, false);
 			lvWareneingangVorschau.setDataObjectList(lWareneingangVorschau, true);
 			//ab hier die selektierten Positionen der Vorschau suchen und selektieren
 			// id holen (entweder aus dem Array oder dem CYLATROObject)

@@ -59,6 +59,16 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
         private bool _isRetourenBuchung;
 
         /// <summary>
+        /// Der Abbruch des Bearbeitungsdialogs beendet die Übernahme weiterer Positionen.
+        /// </summary>
+        private bool FirstDialogCanceled;
+
+        /// <summary>
+        /// Die Meldung, warum die gewählte Gutschrift nicht eingebucht werden kann.
+        /// </summary>
+        private string cErrorMessage;
+
+        /// <summary>
         /// Initialisierung des Headers für einen freien Artikel.
         /// </summary>
         private void addHeaderFreierEingang()
@@ -119,6 +129,163 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
             // Headers are applied in one call after the list is complete. The optional columns
             // therefore have to be decided before this point.
             lvAuswahl.setListViewHeader(hListHeader);
+        }
+
+        /// <summary>
+        /// Initialisierung des Headers für eine Bestellung.
+        /// </summary>
+        private void addHeaderBestellung()
+        {
+            lvAuswahl.ListViewID = 128;
+
+            List<talteNor.cylatroListViewEx.cylatroListViewExHeader> hListHeader = new List<talteNor.cylatroListViewEx.cylatroListViewExHeader>();
+            talteNor.cylatroListViewEx.cylatroListViewExHeader hHeader;
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(1, 0, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_ArtNr_, "'' AS cArtNr");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(2, 1, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Name, "'' AS cArtikelbezeichnung");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(3, 2, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Lieferanten_Art_Nr_, "'' AS cLieferantenArtNr");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(4, 3, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Lief__Art__Name, "'' AS cLieferantenBezeichnung");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(5, 4, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Menge_Zulauf, "'' AS nBestellmenge");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(6, 5, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Bereits_geliefert, "'' AS nBereitsGeliefert");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(7, 6, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Noch_nicht_übernommen, "0 AS nNichtUebernommen");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hHeader.Size = 150;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(8, 7, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Lagerführung_aktiv, "'' AS nLagerInaktiv");
+            hHeader.ValueMappings.pushValue("0", WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Ja);
+            hHeader.ValueMappings.pushValue("1", WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Nein);
+            hHeader.Size = 150;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(9, 8, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_HAN, "'' AS cHAN");
+            hListHeader.Add(hHeader);
+
+            if (Rechte.Instance.CheckRecht(BenutzerRecht.ArtikelanalyseStammdatenAendern))
+            {
+                hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(10, 9, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_EK, "'' AS fEKNetto");
+                hHeader.RoundAnzahlStellen = 2;
+                hHeader.RoundHeader = true;
+                hListHeader.Add(hHeader);
+            }
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(11, 10, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Barcode, "'' AS cBarcode");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(12, 11, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Hinweis, "'' AS cKommentar");
+            hListHeader.Add(hHeader);
+
+            lvAuswahl.setListViewHeader(hListHeader);
+
+            List<talteNor.cylatroListViewEx.cylatroListViewExColor> hColorList = new List<talteNor.cylatroListViewEx.cylatroListViewExColor>();
+            talteNor.cylatroListViewEx.cylatroListViewExColor hColorObject;
+
+            hColorObject = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 4, lvAuswahl.ListViewID, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Bereits_übernommen, "", "IIF(nNichtUebernommen <= 0.0, 1, 0)");
+            hColorObject.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, Color.LightGreen, "1", WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Bereits_übernommen));
+            hColorList.Add(hColorObject);
+
+            hColorObject = new talteNor.cylatroListViewEx.cylatroListViewExColor(2, 1, lvAuswahl.ListViewID, WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Ohne_Lagerbestand, "", "IIF(nLagerInaktiv > 0, 1, 0)");
+            hColorObject.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, Color.Yellow, "1", WarenLagerVerwaltungResources.Wareneingang_addHeaderBestellung_Ohne_Lagerbestand));
+            hColorList.Add(hColorObject);
+
+            lvAuswahl.setListViewColors(hColorList);
+        }
+
+        /// <summary>
+        /// Initialisierung des Headers für die offenen Bestellungen eines Lieferanten.
+        /// </summary>
+        private void addHeaderLieferant()
+        {
+            lvAuswahl.ListViewID = 129;
+
+            List<talteNor.cylatroListViewEx.cylatroListViewExHeader> hListHeader = new List<talteNor.cylatroListViewEx.cylatroListViewExHeader>();
+            talteNor.cylatroListViewEx.cylatroListViewExHeader hHeader;
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(1, 0, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Lieferant, "'' AS cLieferant");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(2, 1, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Bestellnummer, "'' AS cBestellnummer");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(3, 2, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_ArtNr_, "'' AS cArtNr");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(4, 3, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Name, "'' AS cArtikelbezeichnung");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(5, 4, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Lieferanten_Art_Nr_, "'' AS cLieferantenArtNr");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(6, 5, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Lief__Art__Name, "'' AS cLieferantenBezeichnung");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(7, 6, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Menge_Zulauf, "'' AS nBestellmenge");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(8, 7, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Bereits_geliefert, "'' AS nBereitsGeliefert");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(9, 8, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Noch_nicht_übernommen, "0 AS nNichtUebernommen");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hHeader.Size = 150;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(10, 9, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Lageführung_aktiv, "'' AS nLagerInaktiv");
+            hHeader.ValueMappings.pushValue("0", WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Ja);
+            hHeader.ValueMappings.pushValue("1", WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Nein);
+            hHeader.Size = 150;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(11, 10, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_HAN, "'' AS cHAN");
+            hListHeader.Add(hHeader);
+
+            if (Rechte.Instance.CheckRecht(BenutzerRecht.ArtikelanalyseStammdatenAendern))
+            {
+                hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(12, 11, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_EK, "'' AS fEKNetto");
+                hHeader.RoundAnzahlStellen = 2;
+                hHeader.RoundHeader = true;
+                hListHeader.Add(hHeader);
+            }
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(13, 12, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Barcode, "'' AS cBarcode");
+            hListHeader.Add(hHeader);
+
+            lvAuswahl.setListViewHeader(hListHeader);
+
+            List<talteNor.cylatroListViewEx.cylatroListViewExColor> hColorList = new List<talteNor.cylatroListViewEx.cylatroListViewExColor>();
+            talteNor.cylatroListViewEx.cylatroListViewExColor hColorObject;
+
+            hColorObject = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 4, lvAuswahl.ListViewID, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Bereits_übernommen, "", "IIF(nNichtUebernommen <= 0.0, 1, 0)");
+            hColorObject.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, Color.LightGreen, "1", WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Bereits_übernommen));
+            hColorList.Add(hColorObject);
+
+            hColorObject = new talteNor.cylatroListViewEx.cylatroListViewExColor(2, 1, lvAuswahl.ListViewID, WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Ohne_Lagerbestand, "", "IIF(nLagerInaktiv > 0, 1, 0)");
+            hColorObject.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, Color.Yellow, "1", WarenLagerVerwaltungResources.Wareneingang_addHeaderLieferant_Ohne_Lagerbestand));
+            hColorList.Add(hColorObject);
+
+            lvAuswahl.setListViewColors(hColorList);
         }
 
         /// <summary>
