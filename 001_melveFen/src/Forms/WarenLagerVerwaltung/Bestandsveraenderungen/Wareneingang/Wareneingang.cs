@@ -6,6 +6,8 @@ using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.WarenLagerVerwaltung.Properties;
 using prireTec;
+using CYLATRO.Infrastructure.Ioc;
+using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.Etikettenausgabe;
 
 namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang
 {
@@ -689,6 +691,17 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
             }
             lvWareneingangVorschau.setDataObjectList(lWareneingangVorschau, true);
             refreshAuswahl(false);
+        }
+
+        private void btnEtikettenDrucken_Click(object sender, System.EventArgs e)
+        {
+            if (((List<cylatroObject>)lWareneingangVorschau).Count == 0)
+            {
+                this.GetDependencyResolver().GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>().ShowMessage(WarenLagerVerwaltungResources.Wareneingang_btnEtikettenDrucken_Click_Keine_Daten_für_den_Etikettendruck_vorhanden_);
+                return;
+            }
+            // The same labels as after booking: one per piece, the quantity rounded up.
+            EtikettenausgabeController.Run(lWareneingangVorschau.Select((cylatroObject a) => new EtikettenausgabeEtikett(a.GetInt32OrDefault("kArtikel", 0), a.GetStringOrDefault("cArtNr", string.Empty), (int)System.Math.Ceiling(a.GetDoubleOrDefault("nMenge", 0.0)), a.GetStringOrDefault("cBarcode", string.Empty), string.Empty, a.GetStringOrDefault("cArtikelbezeichnung", string.Empty))));
         }
 
         private void cylatroDialogFooter1_ClickedOK(object sender, System.EventArgs e)
