@@ -71,6 +71,74 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
         private string cErrorMessage;
 
         /// <summary>
+        /// Erstellt das Fenster und die Spalten der Wareneingangsvorschau.
+        /// </summary>
+        public Wareneingang()
+        {
+            InitializeComponent();
+
+            lvWareneingangVorschau.ListViewID = 135;
+
+            List<talteNor.cylatroListViewEx.cylatroListViewExHeader> hListHeader = new List<talteNor.cylatroListViewEx.cylatroListViewExHeader>();
+            talteNor.cylatroListViewEx.cylatroListViewExHeader hHeader;
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(1, 0, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_ArtNr_, "'' AS cArtNr");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(2, 1, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Name, "'' AS cArtikelbezeichnung");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(3, 2, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Lieferanten_Art_Nr_, "'' AS cLieferantenArtNr");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(4, 3, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Lief__Art__Name, "'' AS cLieferantenBezeichnung");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(5, 4, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Menge, "'' AS nMenge");
+            hHeader.RoundHeader = true;
+            hHeader.RoundAnzahlStellen = 4;
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(6, 5, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Einheit, "'' AS cEinheit");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(7, 6, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Gebinde, "'' AS cGebinde");
+            hListHeader.Add(hHeader);
+
+            // The purchase price column is shown only to users with this right, as in the selection.
+            if (Rechte.Instance.CheckRecht(BenutzerRecht.ArtikelanalyseStammdatenAendern))
+            {
+                hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(8, 7, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_EK_Netto, "'' AS fEKNetto");
+                hHeader.RoundAnzahlStellen = 2;
+                hHeader.RoundHeader = true;
+                hListHeader.Add(hHeader);
+            }
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(9, 8, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Lager, "'' AS cLager");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(10, 9, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Bestellung, "'' AS cBestellnummer");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(11, 10, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Lieferschein, "'' AS cLieferscheinNr");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(12, 11, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Lieferdatum, "'' AS dLieferdatum");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(13, 12, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_MHD, "'' AS dMHD");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(14, 13, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Charge, "'' AS cCharge");
+            hListHeader.Add(hHeader);
+
+            hHeader = new talteNor.cylatroListViewEx.cylatroListViewExHeader(15, 14, WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Hinweis, "'' AS cKommentar");
+            hListHeader.Add(hHeader);
+
+            lvWareneingangVorschau.setListViewHeader(hListHeader);
+        }
+
+        /// <summary>
         /// Initialisierung des Headers für einen freien Artikel.
         /// </summary>
         private void addHeaderFreierEingang()
