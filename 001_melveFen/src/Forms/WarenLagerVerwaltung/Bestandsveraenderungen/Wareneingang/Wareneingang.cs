@@ -585,6 +585,31 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
 
         #region Events
 
+        private void Wareneingang_Shown(object sender, System.EventArgs e)
+        {
+            cbLager.init(talteNor.cylatroComboBoxAmazon.cylatroComboBoxSelect.WarenLager);
+            // Without a warehouse the box holds only its placeholder, whose value is "0".
+            if (cbLager.Items.Count == 0 || ((talteNor.cylatroComboBoxItemAmazon)cbLager.Items[0]).Value == "0")
+            {
+                this.GetDependencyResolver().GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>().ShowMessage(WarenLagerVerwaltungResources.Wareneingang_Wareneingang_Shown_Es_wurden_kein_aktives_Warenlager_gefunden__Bitte_legen_Sie_zuerst_ein_Warenlager_an_);
+                Close();
+                return;
+            }
+            cbLager.SelectedIndex = 0;
+
+            // A credit note handed in by its key opens with its positions; otherwise the receipt
+            // starts with an order. Checking the radio button loads the selection.
+            if (kGutschrift > 0)
+            {
+                tbGutschrift.Text = DB.getScalar("SELECT cGutschriftNr FROM dbo.tgutschrift WHERE kGutschrift = @kGutschrift", new pelriTix("@kGutschrift", kGutschrift));
+                rbGutschrift.Checked = true;
+            }
+            else
+            {
+                rbBestellung.Checked = true;
+            }
+        }
+
         private void rbBestellung_CheckedChanged(object sender, System.EventArgs e)
         {
             // Only the radio button that becomes checked loads its selection.
