@@ -53,5 +53,12 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("nVersandboxenScan") == 1; }
         }
+    
+
+        public int nMHD
+        {
+            get { return getInt("nMHD"); }
+            set { set("nMHD", value); }
+        }
     }
 }
