@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using drariLin.Core.Model;
-using drariLin.Plugins.Inventur.Model;
 using prireTec;
 using prireTec.classes.solsaTec;
 

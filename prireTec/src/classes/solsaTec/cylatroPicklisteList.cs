@@ -1,0 +1,9 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus tPickliste.
+    /// </summary>
+    public class cylatroPicklisteList : cylatroObjectList<cylatroPickliste>
+    {
+    }
+}
