@@ -1,3 +1,5 @@
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 
 namespace lanvaFen.Image
@@ -25,6 +27,16 @@ namespace lanvaFen.Image
             if (Beginnt(aDaten, 0x49, 0x49, 0x2A, 0x00) || Beginnt(aDaten, 0x4D, 0x4D, 0x00, 0x2A))
                 return "TIFF";
             return "";
+        }
+
+        /// <summary>Die Bilddaten des Bildes als PNG.</summary>
+        public static byte[] GetImageData(System.Drawing.Image oBild)
+        {
+            using (var oStrom = new MemoryStream())
+            {
+                oBild.Save(oStrom, ImageFormat.Png);
+                return oStrom.ToArray();
+            }
         }
 
         private static bool Beginnt(byte[] aDaten, params byte[] aAnfang)
