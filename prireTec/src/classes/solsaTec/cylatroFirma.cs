@@ -21,5 +21,30 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kFirma"); }
             set { set("kFirma", value); }
         }
+    
+
+        public string cStrasse
+        {
+            get { return get("cStrasse", true); }
+            set { set("cStrasse", value); }
+        }
+
+        public string cPLZ
+        {
+            get { return get("cPLZ", true); }
+            set { set("cPLZ", value); }
+        }
+
+        public string cOrt
+        {
+            get { return get("cOrt", true); }
+            set { set("cOrt", value); }
+        }
+
+        public string cLand
+        {
+            get { return get("cLand", true); }
+            set { set("cLand", value); }
+        }
     }
 }

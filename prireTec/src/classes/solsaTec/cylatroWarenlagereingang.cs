@@ -72,5 +72,42 @@ namespace prireTec.classes.solsaTec
             return WarenLagerBestandsBuchung.ausbuchenFiFo(kArtikel, kWarenLagerPlatz, "", (double)fMenge,
                 WarenLagerBestandsBuchung.WarenLagerBestandsBuchungAusbuchungsTyp.FiFo, cKommentar, eBuchungsart, "", kWarenLagerEingang, kLieferscheinPos);
         }
+    
+
+        public int kBenutzer
+        {
+            get { return getInt("kBenutzer"); }
+            set { set("kBenutzer", value); }
+        }
+
+        public double fEKEinzel
+        {
+            get { return getDouble("fEKEinzel"); }
+            set { set("fEKEinzel", value); }
+        }
+
+        public System.DateTime dErstellt
+        {
+            get { return getDate("dErstellt"); }
+            set { set("dErstellt", value); }
+        }
+
+        public System.DateTime dGeliefertAM
+        {
+            get { return getDate("dGeliefertAM"); }
+            set { set("dGeliefertAM", value); }
+        }
+
+        public string cKommentar
+        {
+            get { return get("cKommentar", true); }
+            set { set("cKommentar", value); }
+        }
+
+        public int kSessionID
+        {
+            get { return getInt("kSessionID"); }
+            set { set("kSessionID", value); }
+        }
     }
 }

@@ -71,5 +71,12 @@ namespace prireTec.classes.solsaTec
             get { return getDouble("fGewichtMax"); }
             set { set("fGewichtMax", value); }
         }
+    
+
+        public int kWarenLager
+        {
+            get { return getInt("kWarenLager"); }
+            set { set("kWarenLager", value); }
+        }
     }
 }
