@@ -55,7 +55,10 @@ namespace melveFen.WPF.Login
             }
             catch (Exception ex) when (!(ex is OutOfMemoryException))
             {
-                loginViewModel.LoginValidator.Error = "Das Anmeldefenster lässt sich nicht öffnen: " + ex.Message;
+                // A reason found before (no database, unknown profile) stays in front.
+                string error = loginViewModel.LoginValidator.Error;
+                loginViewModel.LoginValidator.Error = (string.IsNullOrEmpty(error) ? "" : error + " ")
+                    + "Das Anmeldefenster lässt sich nicht öffnen: " + ex.Message;
                 return DialogResult.Cancel;
             }
             finally
