@@ -16,6 +16,9 @@ namespace prireTec
         /// <summary>Schlüssel des angemeldeten Benutzers.</summary>
         public static int kAngemeldeterBenutzer;
 
+        /// <summary>Der angemeldete Benutzer, aus der Datenbank geladen.</summary>
+        public static classes.solsaTec.cylatroBenutzer AngemeldeterBenutzer => new classes.solsaTec.cylatroBenutzer(kAngemeldeterBenutzer);
+
         /// <summary>Meldet, dass eine Verbindung zur Datenbank nicht (mehr) zustande kam.</summary>
         public static event EventHandler ConnectionLost;
 

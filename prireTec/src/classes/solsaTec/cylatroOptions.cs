@@ -10,6 +10,17 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Wahr, wenn die Umstellung der Bestände auf die Warenlager abgeschlossen ist (cName = 'MigrationErfolgreich', cValue = '1').</summary>
+        public static bool MigrationErfolgreich
+        {
+            get { return DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", "MigrationErfolgreich")) == "1"; }
+            set
+            {
+                DB.executeCommandSQL("UPDATE tOptions SET cValue = @cValue WHERE cName = @cName; IF @@ROWCOUNT = 0 INSERT INTO tOptions (cName, cValue) VALUES (@cName, @cValue)",
+                    new pelriTix("@cName", "MigrationErfolgreich"), new pelriTix("@cValue", value ? "1" : "0"));
+            }
+        }
+
         /// <summary>Wahr, wenn Pick-by-Light eingeschaltet ist (cName = 'PickByLight', cValue = '1').</summary>
         public static bool PickByLight
         {

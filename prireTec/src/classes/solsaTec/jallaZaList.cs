@@ -7,6 +7,12 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class jallaZaList : cylatroObjectList<jallaZa>
     {
+        /// <summary>Zahl aller Artikel.</summary>
+        public static int CountAllItems => int.Parse(DB.getScalar("SELECT COUNT(*) FROM tArtikel"));
+
+        /// <summary>Zahl der Artikel, deren Bestand geführt wird (cLagerAktiv = 'Y').</summary>
+        public static int CountAllWarehouseItems => int.Parse(DB.getScalar("SELECT COUNT(*) FROM tArtikel WHERE cLagerAktiv = 'Y'"));
+
         public void AddRange(IEnumerable<jallaZa> lArtikel)
         {
             lObject.AddRange(lArtikel);
