@@ -45,5 +45,15 @@ namespace melveFen.Properties {
                 resourceCulture = value;
             }
         }
+        
+        /// <summary>
+        ///   Sucht eine Bitmap vom Typ System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Wawi_Lager_Migrationsassistent {
+            get {
+                object obj = ResourceManager.GetObject("Wawi_Lager_Migrationsassistent", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -201,6 +201,24 @@ namespace prireTec.classes
             return oEingang;
         }
 
+        /// <summary>
+        /// Bucht eine von Hand erfasste Menge auf dem Lagerplatz: eine positive Menge als neuen Wareneingang (siehe
+        /// <see cref="erzeugeWareneingang"/>), eine negative aus den Wareneingängen des Platzes aus, die ältesten zuerst (siehe
+        /// <see cref="ausbuchenFiFo"/>).
+        /// </summary>
+        /// <param name="kSessionID">Sitzung, die mehrere Eingänge zusammenfasst (0: keine)</param>
+        /// <param name="kLieferscheinPos">Lieferscheinposition, für die ausgebucht wird (0: keine)</param>
+        public static void bucheManuell(int kArtikel, double fAnzahl, int kWarenLagerPlatz, int kPlattform, string cKommentar, int kSessionID,
+            cylatroBuchungsartBase.Buchungsart eBuchungsart, int kLieferscheinPos)
+        {
+            if (fAnzahl > 0)
+                erzeugeWareneingang(kArtikel, fAnzahl, kWarenLagerPlatz, "", "", cKommentar, kSessionID, 0, 0, DB.kAngemeldeterBenutzer, 0, "", "",
+                    false, false, kPlattform, eBuchungsart);
+            else if (fAnzahl < 0)
+                ausbuchenFiFo(kArtikel, kWarenLagerPlatz, "", -fAnzahl, WarenLagerBestandsBuchungAusbuchungsTyp.FiFo, cKommentar, eBuchungsart, "",
+                    0, kLieferscheinPos);
+        }
+
         private static DateTime? AlsDatum(string cDatum)
         {
             DateTime dDatum;

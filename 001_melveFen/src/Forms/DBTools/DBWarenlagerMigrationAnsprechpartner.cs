@@ -53,7 +53,7 @@ namespace melveFen.Forms.DBTools
             warenLager = oWarenLager;
             // Filling the list may already raise SelectedIndexChanged, which writes a country to
             // the warehouse before the user picks one.
-            cboLand.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.Country); //auswahl land
+            cboLand.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.Land); //auswahl land
         }
 
         protected override void Dispose(bool disposing)

@@ -81,5 +81,17 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kBenutzer"); }
             set { set("kBenutzer", value); }
         }
+
+        /// <summary>Die Firma, die der Benutzer vertritt (über tBenutzerFirma); leer, wenn er keiner zugeordnet ist.</summary>
+        public cylatroFirma Firma
+        {
+            get
+            {
+                var oFirma = new cylatroFirma();
+                oFirma.fillFromDB("SELECT TOP 1 tFirma.* FROM tFirma JOIN tBenutzerFirma ON tBenutzerFirma.kFirma = tFirma.kFirma WHERE tBenutzerFirma.kBenutzer = @kBenutzer ORDER BY tFirma.kFirma",
+                    new pelriTix("@kBenutzer", kBenutzer));
+                return oFirma;
+            }
+        }
     }
 }

@@ -203,5 +203,60 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kFirma"); }
             set { set("kFirma", value); }
         }
+            public string cBundesland
+        {
+            get { return get("cBundesland", true); }
+            set { set("cBundesland", value); }
+        }
+
+        public string cAnsprechpartnerAnrede
+        {
+            get { return get("cAnsprechpartnerAnrede", true); }
+            set { set("cAnsprechpartnerAnrede", value); }
+        }
+
+        public string cAnsprechpartnerVorname
+        {
+            get { return get("cAnsprechpartnerVorname", true); }
+            set { set("cAnsprechpartnerVorname", value); }
+        }
+
+        public string cAnsprechpartnerName
+        {
+            get { return get("cAnsprechpartnerName", true); }
+            set { set("cAnsprechpartnerName", value); }
+        }
+
+        public string cAnsprechpartnerTel
+        {
+            get { return get("cAnsprechpartnerTel", true); }
+            set { set("cAnsprechpartnerTel", value); }
+        }
+
+        public string cAnsprechpartnerFax
+        {
+            get { return get("cAnsprechpartnerFax", true); }
+            set { set("cAnsprechpartnerFax", value); }
+        }
+
+        public string cAnsprechpartnerEMail
+        {
+            get { return get("cAnsprechpartnerEMail", true); }
+            set { set("cAnsprechpartnerEMail", value); }
+        }
+
+        public string cAnsprechpartnerAbteilung
+        {
+            get { return get("cAnsprechpartnerAbteilung", true); }
+            set { set("cAnsprechpartnerAbteilung", value); }
+        }
+
+        /// <summary>Der Schlüssel des Lagers mit dem Namen; 0, wenn es keins gibt.</summary>
+        public int GetWarenLagerByName(string cName)
+        {
+            int kWarenLager;
+            int.TryParse(DB.getScalar("SELECT TOP 1 kWarenLager FROM tWarenLager WHERE cName = @cName ORDER BY kWarenLager", new pelriTix("@cName", cName ?? "")), out kWarenLager);
+            return kWarenLager;
+        }
     }
 }

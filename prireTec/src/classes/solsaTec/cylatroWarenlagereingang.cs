@@ -104,10 +104,21 @@ namespace prireTec.classes.solsaTec
             set { set("cKommentar", value); }
         }
 
-        public int kSessionID
+        public long kSessionID
         {
             get { return getInt("kSessionID"); }
             set { set("kSessionID", value); }
+        }
+
+        /// <summary>Eine neue Sitzung, die mehrere Wareneingänge zusammenfasst (spGetAndUpdatePK tWarenLagerEingangSessionID).</summary>
+        public int SessionID_New
+        {
+            get
+            {
+                int kWarenLagerEingangSessionID;
+                int.TryParse(DB.getScalar("EXEC spGetAndUpdatePK tWarenLagerEingangSessionID"), out kWarenLagerEingangSessionID);
+                return kWarenLagerEingangSessionID;
+            }
         }
     }
 }

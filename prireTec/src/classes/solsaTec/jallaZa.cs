@@ -140,5 +140,18 @@ namespace prireTec.classes.solsaTec
             get { return get("cLagerAktiv", true); }
             set { set("cLagerAktiv", value); }
         }
+
+        /// <summary>Lagerbestand des Artikels.</summary>
+        public double nLagerbestand
+        {
+            get { return getDouble("nLagerbestand"); }
+            set { set("nLagerbestand", value); }
+        }
+
+        /// <summary>Lädt die Lagerangaben des Artikels (seine Zeile aus tArtikel) für die Lagermigration neu.</summary>
+        public void GetMigrationsArtikelLagerInfo(int kArtikel)
+        {
+            fillFromDB(kArtikel);
+        }
     }
 }
