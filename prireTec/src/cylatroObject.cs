@@ -80,6 +80,18 @@ namespace prireTec
                 oMember.setWert(cWert);
         }
 
+        /// <summary>Setzt den Wert als Zahl (Float).</summary>
+        public void addOrSetMember(string cName, double fWert)
+        {
+            addOrSetMember(cName, fWert.ToString(CultureInfo.CurrentCulture), SqlDbType.Float);
+        }
+
+        /// <summary>Setzt den Wert als ganze Zahl (Int).</summary>
+        public void addOrSetMember(string cName, int nWert)
+        {
+            addOrSetMember(cName, nWert.ToString(CultureInfo.CurrentCulture), SqlDbType.Int);
+        }
+
         public void addOrSetMember(string cName, string cWert, SqlDbType oSqlDbTyp)
         {
             cylatroMember oMember = getMember(cName);

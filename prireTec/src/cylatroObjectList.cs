@@ -95,6 +95,23 @@ namespace prireTec
             lObject.RemoveAt(nIndex);
         }
 
+        /// <summary>Das erste Objekt der Liste; null, wenn sie leer ist.</summary>
+        public T FirstObject
+        {
+            get { return lObject.Count > 0 ? lObject[0] : null; }
+        }
+
+        public bool Remove(T oObject)
+        {
+            return lObject.Remove(oObject);
+        }
+
+        /// <summary>Entfernt alle Objekte, auf die die Bedingung zutrifft, und gibt ihre Zahl zurück.</summary>
+        public int RemoveAll(System.Predicate<T> oBedingung)
+        {
+            return lObject.RemoveAll(oBedingung);
+        }
+
         public void Add(T oObject)
         {
             lObject.Add(oObject);

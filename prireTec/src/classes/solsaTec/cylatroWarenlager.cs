@@ -258,5 +258,11 @@ namespace prireTec.classes.solsaTec
             int.TryParse(DB.getScalar("SELECT TOP 1 kWarenLager FROM tWarenLager WHERE cName = @cName ORDER BY kWarenLager", new pelriTix("@cName", cName ?? "")), out kWarenLager);
             return kWarenLager;
         }
+
+        public int nAktiv
+        {
+            get { return getInt("nAktiv"); }
+            set { set("nAktiv", value); }
+        }
     }
 }

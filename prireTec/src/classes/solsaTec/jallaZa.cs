@@ -153,5 +153,29 @@ namespace prireTec.classes.solsaTec
         {
             fillFromDB(kArtikel);
         }
+
+        public string cLagerVariation
+        {
+            get { return get("cLagerVariation", true); }
+            set { set("cLagerVariation", value); }
+        }
+
+        public int kStueckliste
+        {
+            get { return getInt("kStueckliste"); }
+            set { set("kStueckliste", value); }
+        }
+
+        public int nIstVater
+        {
+            get { return getInt("nIstVater"); }
+            set { set("nIstVater", value); }
+        }
+
+        /// <summary>Lädt den Artikel mit der Artikelnummer; wahr, wenn es ihn gibt.</summary>
+        public bool fillByArtNr(string cArtNr)
+        {
+            return fillFromDB("SELECT * FROM tArtikel WHERE cArtNr = @cArtNr", new pelriTix("@cArtNr", cArtNr ?? ""));
+        }
     }
 }
