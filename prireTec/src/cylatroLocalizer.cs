@@ -32,6 +32,14 @@ namespace prireTec
             return bOk ? dWert : 0;
         }
 
+        /// <summary>Wahr, wenn die Eingabe eine Zahl ist; <paramref name="dWert"/> ist sie (sonst 0).</summary>
+        public static bool TryParseDouble(string cWert, out double dWert)
+        {
+            bool bOk;
+            dWert = LocalizeDouble(cWert, out bOk);
+            return bOk;
+        }
+
         public static double LocalizeDouble(object oWert)
         {
             bool bOk;

@@ -72,5 +72,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nLieferzeit"); }
             set { set("nLieferzeit", value); }
         }
+
+        /// <summary>Wahr, wenn der Lieferant nicht auf die Einkaufsliste soll (nKeineEinkaufsliste = 1).</summary>
+        public bool FürEinkaufslisteGesperrt
+        {
+            get { return getInt("nKeineEinkaufsliste") == 1; }
+            set { set("nKeineEinkaufsliste", value ? 1 : 0); }
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -5,6 +7,23 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroLieferantList : cylatroObjectList<cylatroLieferant>
     {
+        public cylatroLieferantList()
+        {
+        }
+
+        public cylatroLieferantList(IEnumerable<cylatroLieferant> lLieferanten)
+        {
+            lObject.AddRange(lLieferanten);
+        }
+
+        /// <summary>Alle Lieferanten, nach Firma.</summary>
+        public static cylatroLieferantList FindAll()
+        {
+            var lLieferanten = new cylatroLieferantList();
+            lLieferanten.getAllLieferanten(false);
+            return lLieferanten;
+        }
+
 
         /// <summary>Lädt die Lieferanten nach Firma; mit <paramref name="bNurAktive"/> nur die aktiven.</summary>
         public void getAllLieferanten(bool bNurAktive)

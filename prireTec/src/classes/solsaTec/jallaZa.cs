@@ -177,5 +177,28 @@ namespace prireTec.classes.solsaTec
         {
             return fillFromDB("SELECT * FROM tArtikel WHERE cArtNr = @cArtNr", new pelriTix("@cArtNr", cArtNr ?? ""));
         }
+
+        /// <summary>Die Lieferantenartikel des Artikels (tLiefArtikel).</summary>
+        public System.Collections.Generic.List<cylatroLiefartikel> Lieferantenartikel
+        {
+            get
+            {
+                var lLiefartikel = new cylatroObjectList<cylatroLiefartikel>();
+                lLiefartikel.fillListFromDB("SELECT * FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel", true, new pelriTix("@kArtikel", kArtikel));
+                return lLiefartikel.lObject;
+            }
+        }
+
+        /// <summary>Der Standardlieferant des Artikels (sein Lieferantenartikel mit nStandard = 1); 0, wenn er keinen hat.</summary>
+        public int StandardLieferant
+        {
+            get
+            {
+                foreach (cylatroLiefartikel oLiefartikel in Lieferantenartikel)
+                    if (oLiefartikel.nStandard == 1)
+                        return oLiefartikel.tLieferant_kLieferant;
+                return 0;
+            }
+        }
     }
 }
