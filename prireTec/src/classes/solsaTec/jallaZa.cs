@@ -200,5 +200,11 @@ namespace prireTec.classes.solsaTec
                 return 0;
             }
         }
+
+        /// <summary>Wahr, wenn der Artikel aktiv ist (cAktiv = "Y").</summary>
+        public bool IstAktiv
+        {
+            get { return cAktiv == "Y"; }
+        }
     }
 }
