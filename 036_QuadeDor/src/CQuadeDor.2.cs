@@ -694,7 +694,7 @@ namespace QuadeDor
             {
                 DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer);
-                var frm = new melveFen.Forms.DBTools.DBWarenLagerMigration();
+                var frm = new melveFen.Forms.DBTools.DBWarenLagerMigration(SRV, DBN, DBU, DBP);
                 frm.ShowDialog(CppConnector.Instance.MainWindow);
 
                 // The reservation procedure runs after the migration dialog has closed, whatever
