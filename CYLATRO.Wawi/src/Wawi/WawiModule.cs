@@ -3,6 +3,8 @@ using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.License.Core.ApplicationServices;
 using CYLATRO.Wawi.License.Core.Contracts;
+using CYLATRO.Wawi.Stammdaten.Core.Contracts.Gdpr;
+using CYLATRO.Wawi.Stammdaten.Core.Gdpr;
 using CYLATRO.Wawi.Windows;
 
 namespace CYLATRO.Wawi
@@ -16,6 +18,7 @@ namespace CYLATRO.Wawi
         {
             typeRegistrar.RegisterTypeInstance<IMessageWindowService, MessageWindowService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
+            typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
         }
     }
 }

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using Forms = System.Windows.Forms;
@@ -16,11 +19,11 @@ namespace CYLATRO.Wawi.Windows
             return ShowMessage(message, null, MessageBoxButton.OK, MessageBoxIcon.None, throwException);
         }
 
-        public DialogResult ShowMessage(string message, string caption = null, MessageBoxButton button = MessageBoxButton.OK, MessageBoxIcon icon = MessageBoxIcon.None, bool throwException = true)
+        public DialogResult ShowMessage(string message, string caption = null, MessageBoxButton buttons = MessageBoxButton.OK, MessageBoxIcon icon = MessageBoxIcon.None, bool throwException = true)
         {
             try
             {
-                return Show(message, caption, button, icon);
+                return Show(message, caption, buttons, icon);
             }
             catch (Exception) when (!throwException)
             {
@@ -58,6 +61,32 @@ namespace CYLATRO.Wawi.Windows
         public void ShowError(Exception exception)
         {
             ShowMessage(exception.Message, exception.GetType().Name, MessageBoxButton.OK, MessageBoxIcon.Error);
+        }
+
+        public IDialogCommandViewModel ShowCustomMessage(string message, string caption, IEnumerable<IDialogCommandViewModel> commands, MessageBoxIcon icon = MessageBoxIcon.None)
+        {
+            var lCommands = commands.ToList();
+            IDialogCommandViewModel result = lCommands.FirstOrDefault(command => command.IsCancel);
+            using (var form = new Forms.Form { Text = caption ?? string.Empty, FormBorderStyle = Forms.FormBorderStyle.FixedDialog, StartPosition = Forms.FormStartPosition.CenterParent, AutoSize = true, AutoSizeMode = Forms.AutoSizeMode.GrowAndShrink, MinimizeBox = false, MaximizeBox = false })
+            {
+                var buttons = new Forms.FlowLayoutPanel { Dock = Forms.DockStyle.Bottom, AutoSize = true, FlowDirection = Forms.FlowDirection.RightToLeft };
+                foreach (var command in Enumerable.Reverse(lCommands))
+                {
+                    var button = new Forms.Button { Text = command.Text, AutoSize = true };
+                    button.Click += (sender, e) =>
+                    {
+                        result = command;
+                        form.Close();
+                    };
+                    buttons.Controls.Add(button);
+                }
+
+                form.Controls.Add(new Forms.Label { Text = message, AutoSize = true, MaximumSize = new System.Drawing.Size(500, 0), Dock = Forms.DockStyle.Top, Padding = new Forms.Padding(10) });
+                form.Controls.Add(buttons);
+                form.ShowDialog();
+            }
+
+            return result;
         }
     }
 }

@@ -76,6 +76,16 @@ namespace prireTec.classes.solsaTec
             set { set("cName", value); }
         }
 
+        /// <summary>Wahr, wenn der Benutzer Administrator ist (nAdmin).</summary>
+        public bool Admin
+        {
+            get
+            {
+                string cWert = get("nAdmin", true);
+                return cWert == "1" || string.Equals(cWert, "True", System.StringComparison.OrdinalIgnoreCase);
+            }
+        }
+
         public int kBenutzer
         {
             get { return getInt("kBenutzer"); }

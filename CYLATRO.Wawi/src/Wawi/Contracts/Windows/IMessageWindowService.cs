@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 
@@ -13,11 +14,17 @@ namespace CYLATRO.Wawi.Contracts.Windows
         /// Shows the message; with <paramref name="throwException" /> false, a message that cannot be shown
         /// gives <see cref="DialogResult.None" /> instead of the exception.
         /// </summary>
-        DialogResult ShowMessage(string message, string caption = null, MessageBoxButton button = MessageBoxButton.OK, MessageBoxIcon icon = MessageBoxIcon.None, bool throwException = true);
+        DialogResult ShowMessage(string message, string caption = null, MessageBoxButton buttons = MessageBoxButton.OK, MessageBoxIcon icon = MessageBoxIcon.None, bool throwException = true);
 
         /// <summary>Shows the message with an OK button, as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />.</summary>
         DialogResult ShowMessage(string message, bool throwException);
 
         void ShowError(Exception exception);
+
+        /// <summary>
+        /// Shows the message with one button per command and gives the command whose button was pressed; closing the
+        /// window gives the cancel command among them (null when there is none).
+        /// </summary>
+        IDialogCommandViewModel ShowCustomMessage(string message, string caption, IEnumerable<IDialogCommandViewModel> commands, MessageBoxIcon icon = MessageBoxIcon.None);
     }
 }

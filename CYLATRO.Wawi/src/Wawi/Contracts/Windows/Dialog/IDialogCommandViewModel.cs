@@ -5,5 +5,10 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
     /// </summary>
     public interface IDialogCommandViewModel
     {
+        /// <summary>The text of the button.</summary>
+        string Text { get; }
+
+        /// <summary>True for the button that stands for closing the dialog without a choice.</summary>
+        bool IsCancel { get; }
     }
 }

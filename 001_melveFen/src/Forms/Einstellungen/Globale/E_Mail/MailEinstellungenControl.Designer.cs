@@ -1,4 +1,4 @@
-namespace melveFen.Forms.Einstellungen.Globale
+namespace melveFen.Forms.Einstellungen.Globale.E_Mail
 {
     using System.ComponentModel;
     using System.Windows.Forms;

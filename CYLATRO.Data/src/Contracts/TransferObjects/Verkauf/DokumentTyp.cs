@@ -1,0 +1,12 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.Verkauf
+{
+    /// <summary>
+    /// The type of a document stored with a sales document (nDokumentTyp). The first commit names no stored
+    /// numbers for its members.
+    /// </summary>
+    public enum DokumentTyp
+    {
+        /// <summary>A PDF kept with an invoice (Rechnung.tRechnungFile).</summary>
+        PDFUnterRechnung
+    }
+}
