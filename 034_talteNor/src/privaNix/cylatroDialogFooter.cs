@@ -51,6 +51,45 @@ namespace privaNix
             return oButton;
         }
 
+        /// <summary>
+        /// Legt die Schaltflächen an und verbindet sie mit dem Formular: OK und Speichern schließen es mit
+        /// <see cref="DialogResult.OK"/> (Eingabetaste), Abbrechen mit <see cref="DialogResult.Cancel"/> (Escape),
+        /// Ja und Nein mit ihrem Ergebnis.
+        /// </summary>
+        public void AssignToForm(Form oForm)
+        {
+            foreach (cylatroFooterItem oItem in Buttons.Where(b => b != null))
+            {
+                Button oButton = getButton(oItem.Type);
+                switch (oItem.Type)
+                {
+                    case cylatroFooterType.Ok:
+                    case cylatroFooterType.OK:
+                    case cylatroFooterType.Okay:
+                    case cylatroFooterType.Save:
+                    case cylatroFooterType.Speichern:
+                    case cylatroFooterType.Speichern_OK:
+                    case cylatroFooterType.SpeichernSchliessen:
+                        oButton.DialogResult = DialogResult.OK;
+                        oForm.AcceptButton = oButton;
+                        break;
+                    case cylatroFooterType.Cancel:
+                    case cylatroFooterType.CANCEL:
+                    case cylatroFooterType.Abbrechen:
+                    case cylatroFooterType.Abort:
+                        oButton.DialogResult = DialogResult.Cancel;
+                        oForm.CancelButton = oButton;
+                        break;
+                    case cylatroFooterType.Yes:
+                        oButton.DialogResult = DialogResult.Yes;
+                        break;
+                    case cylatroFooterType.No:
+                        oButton.DialogResult = DialogResult.No;
+                        break;
+                }
+            }
+        }
+
         /// <summary>Die Schaltflächen aus dem Designer erscheinen, sobald die Fußleiste angelegt wird.</summary>
         protected override void OnCreateControl()
         {

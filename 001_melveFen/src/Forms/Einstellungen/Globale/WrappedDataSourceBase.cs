@@ -2,7 +2,7 @@ using System;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using CYLATRO.Domain.Base;
-using CYLATRO.Framework.Core.Tools.Reflection;
+using lanvaFen.Reflection;
 using prireTec.classes.Models;
 
 namespace melveFen.Forms.Einstellungen.Globale;
