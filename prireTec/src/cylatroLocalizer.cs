@@ -40,6 +40,12 @@ namespace prireTec
             return bOk;
         }
 
+        /// <summary>Wahr, wenn die Eingabe eine ganze Zahl ist; <paramref name="nWert"/> ist sie (sonst 0).</summary>
+        public static bool TryParseInt32(string cWert, out int nWert)
+        {
+            return int.TryParse(cWert?.Trim(), NumberStyles.Integer, CultureInfo.CurrentCulture, out nWert);
+        }
+
         public static double LocalizeDouble(object oWert)
         {
             bool bOk;

@@ -1,4 +1,5 @@
 using System;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using Forms = System.Windows.Forms;
@@ -28,12 +29,21 @@ namespace CYLATRO.Wawi.Windows
             }
         }
 
+        /// <summary>
+        /// The WinForms message box offers no option to hide a message, so none is ever hidden and the message is shown.
+        /// </summary>
+        public DialogResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxIcon icon, DialogResult defaultResult, MessageBoxAutoHideMode autoHideMode, MessageBoxAutoHideKey autoHideKey, bool throwException)
+        {
+            return ShowMessage(message, caption, button, icon, throwException);
+        }
+
         private static DialogResult Show(string message, string caption, MessageBoxButton button, MessageBoxIcon icon)
         {
             var buttons = button == MessageBoxButton.YesNo ? Forms.MessageBoxButtons.YesNo
                 : button == MessageBoxButton.YesNoCancel ? Forms.MessageBoxButtons.YesNoCancel
                 : Forms.MessageBoxButtons.OK;
             var formsIcon = icon == MessageBoxIcon.Error ? Forms.MessageBoxIcon.Error
+                : icon == MessageBoxIcon.Hand ? Forms.MessageBoxIcon.Hand
                 : icon == MessageBoxIcon.Exclamation ? Forms.MessageBoxIcon.Exclamation
                 : icon == MessageBoxIcon.Warning ? Forms.MessageBoxIcon.Warning
                 : icon == MessageBoxIcon.Information ? Forms.MessageBoxIcon.Information

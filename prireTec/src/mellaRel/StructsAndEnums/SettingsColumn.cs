@@ -15,6 +15,8 @@ namespace mellaRel.StructsAndEnums
         Basket,
         All,
         ClearFilter,
-        STD
+        STD,
+        Inactive,
+        ForceActive
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 
@@ -17,6 +18,12 @@ namespace CYLATRO.Wawi.Contracts.Windows
 
         /// <summary>Shows the message with an OK button, as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />.</summary>
         DialogResult ShowMessage(string message, bool throwException);
+
+        /// <summary>
+        /// Shows the message as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />; a message
+        /// the user has hidden under <paramref name="autoHideKey" /> is not shown again and gives <paramref name="defaultResult" />.
+        /// </summary>
+        DialogResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxIcon icon, DialogResult defaultResult, MessageBoxAutoHideMode autoHideMode, MessageBoxAutoHideKey autoHideKey, bool throwException);
 
         void ShowError(Exception exception);
     }

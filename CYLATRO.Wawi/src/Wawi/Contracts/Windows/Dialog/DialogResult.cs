@@ -7,6 +7,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
     {
         None,
         OK,
+        Ok = OK,
         Cancel,
         Yes,
         No

@@ -7,6 +7,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
     {
         None,
         Error,
+        Hand,
         Exclamation,
         Information,
         Question,

@@ -1,0 +1,15 @@
+namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
+{
+    /// <summary>
+    /// How a message that the user may hide (named by its <see cref="CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey" />)
+    /// is hidden.
+    /// </summary>
+    public enum MessageBoxAutoHideMode
+    {
+        /// <summary>Once hidden, the message stays hidden.</summary>
+        TimerForever,
+
+        /// <summary>The message closes itself after a count-down that the user can stop.</summary>
+        CountDownStop
+    }
+}
