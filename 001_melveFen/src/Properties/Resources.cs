@@ -55,5 +55,15 @@ namespace melveFen.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Sucht eine Bitmap vom Typ System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap jtlicon {
+            get {
+                object obj = ResourceManager.GetObject("jtlicon", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -5,7 +5,10 @@ using CYLATRO.Wawi.License.Core.ApplicationServices;
 using CYLATRO.Wawi.License.Core.Contracts;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Core.Gdpr;
+using CYLATRO.Wawi.Stammdaten.Contracts.UsageStatistics.ApplicationServices;
+using CYLATRO.Wawi.Stammdaten.UsageStatistics;
 using CYLATRO.Wawi.Windows;
+using CYLATRO.Wawi.Windows.Messages.AutoHide;
 
 namespace CYLATRO.Wawi
 {
@@ -17,6 +20,8 @@ namespace CYLATRO.Wawi
         public override void Configure(ITypeRegistrar typeRegistrar)
         {
             typeRegistrar.RegisterTypeInstance<IMessageWindowService, MessageWindowService>();
+            typeRegistrar.RegisterTypeInstance<IAutoHideStatusService, AutoHideStatusService>();
+            typeRegistrar.RegisterTypeInstance<IUsageStatisticsConsentUiService, UsageStatisticsConsentUiService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
         }

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading.Tasks;
+using CYLATRO.Shared;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Contracts.Windows;
@@ -35,7 +38,7 @@ namespace CYLATRO.Wawi.Windows
         /// <summary>
         /// The WinForms message box offers no option to hide a message, so none is ever hidden and the message is shown.
         /// </summary>
-        public DialogResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxIcon icon, DialogResult defaultResult, MessageBoxAutoHideMode autoHideMode, MessageBoxAutoHideKey autoHideKey, bool throwException)
+        public DialogResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxIcon icon, DialogResult defaultResult, MessageBoxAutoHideMode autoHideMode, MessageBoxAutoHideKey autoHideKey, bool throwException = true)
         {
             return ShowMessage(message, caption, button, icon, throwException);
         }
@@ -43,6 +46,7 @@ namespace CYLATRO.Wawi.Windows
         private static DialogResult Show(string message, string caption, MessageBoxButton button, MessageBoxIcon icon)
         {
             var buttons = button == MessageBoxButton.YesNo ? Forms.MessageBoxButtons.YesNo
+                : button == MessageBoxButton.OKCancel ? Forms.MessageBoxButtons.OKCancel
                 : button == MessageBoxButton.YesNoCancel ? Forms.MessageBoxButtons.YesNoCancel
                 : Forms.MessageBoxButtons.OK;
             var formsIcon = icon == MessageBoxIcon.Error ? Forms.MessageBoxIcon.Error
@@ -71,6 +75,63 @@ namespace CYLATRO.Wawi.Windows
         public void ShowError(Exception exception)
         {
             ShowMessage(exception.Message, exception.GetType().Name, MessageBoxButton.OK, MessageBoxIcon.Error);
+        }
+
+        public bool HandleTask(Action task, string caption = null, string message = null, bool keepOpen = false, IProgress progress = null)
+        {
+            Exception error = null;
+            bool running = true;
+            using (var form = new Forms.Form { Text = caption ?? string.Empty, FormBorderStyle = Forms.FormBorderStyle.FixedDialog, StartPosition = Forms.FormStartPosition.CenterParent, Width = 420, Height = 150, MinimizeBox = false, MaximizeBox = false, ControlBox = false })
+            using (var timer = new Forms.Timer { Interval = 200 })
+            {
+                var label = new Forms.Label { Text = message ?? string.Empty, Dock = Forms.DockStyle.Top, Height = 40, Padding = new Forms.Padding(10) };
+                var bar = new Forms.ProgressBar { Dock = Forms.DockStyle.Top, Style = progress == null ? Forms.ProgressBarStyle.Marquee : Forms.ProgressBarStyle.Continuous };
+                var close = new Forms.Button { Text = "OK", Dock = Forms.DockStyle.Bottom, Enabled = false };
+                close.Click += (sender, e) => form.Close();
+                form.Controls.Add(close);
+                form.Controls.Add(bar);
+                form.Controls.Add(label);
+                timer.Tick += (sender, e) =>
+                {
+                    if (progress != null)
+                    {
+                        bar.Value = Math.Max(0, Math.Min(100, progress.PercentComplete));
+                        label.Text = progress.StatusMessage ?? message ?? string.Empty;
+                    }
+                };
+                form.FormClosing += (sender, e) => e.Cancel = running;
+                form.Shown += async (sender, e) =>
+                {
+                    timer.Start();
+                    try
+                    {
+                        await Task.Run(task);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+
+                    running = false;
+                    timer.Stop();
+                    if (keepOpen && error == null)
+                    {
+                        close.Enabled = true;
+                    }
+                    else
+                    {
+                        form.Close();
+                    }
+                };
+                form.ShowDialog();
+            }
+
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+
+            return true;
         }
 
         public IDialogCommandViewModel ShowCustomMessage(string message, string caption, IEnumerable<IDialogCommandViewModel> commands, MessageBoxIcon icon = MessageBoxIcon.None)

@@ -21,5 +21,54 @@ namespace prireTec.classes.solsaTec
             : base("ebay_einstellungen", "kEbayEinstellungen")
         {
         }
+
+        /// <summary>Lädt die Einstellungen mit dem Schlüssel.</summary>
+        public cylatroEbay_einstellungen(int kEbayEinstellungen)
+            : this()
+        {
+            fillFromDB(kEbayEinstellungen);
+        }
+
+        public int kEbayEinstellungen
+        {
+            get { return getInt("kEbayEinstellungen"); }
+            set { set("kEbayEinstellungen", value); }
+        }
+
+        public bool UsePremium
+        {
+            get { return getInt("UsePremium") == 1; }
+            set { set("UsePremium", value ? 1 : 0); }
+        }
+
+        public bool UseGalleryPlus
+        {
+            get { return getInt("UseGalleryPlus") == 1; }
+            set { set("UseGalleryPlus", value ? 1 : 0); }
+        }
+
+        public bool ArtikelNameNutzen
+        {
+            get { return getInt("ArtikelNameNutzen") == 1; }
+            set { set("ArtikelNameNutzen", value ? 1 : 0); }
+        }
+
+        public bool VersandartPraefixVerwenden
+        {
+            get { return getInt("VersandartPraefixVerwenden") == 1; }
+            set { set("VersandartPraefixVerwenden", value ? 1 : 0); }
+        }
+
+        public bool NichtLaufendeLoeschen
+        {
+            get { return getInt("NichtLaufendeLoeschen") == 1; }
+            set { set("NichtLaufendeLoeschen", value ? 1 : 0); }
+        }
+
+        public AuftraegeAusgabewegType AuftraegeAusgabeweg
+        {
+            get { return (AuftraegeAusgabewegType)getInt("AuftraegeAusgabeweg"); }
+            set { set("AuftraegeAusgabeweg", (int)value); }
+        }
     }
 }

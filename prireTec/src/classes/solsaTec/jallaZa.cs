@@ -23,6 +23,30 @@ namespace prireTec.classes.solsaTec
             set { set("fEKNetto", value); }
         }
 
+        /// <summary>
+        /// Berechnet Einkaufspreis (fEKNetto) und Gewichte (fGewicht, fArtGewicht) aller Stücklisten aus ihren
+        /// Komponenten (tStueckliste.fAnzahl mal Wert der Komponente), jeweils nur, wenn die Automatik dafür in tOptions
+        /// eingeschaltet ist (StuecklistenGLDAutomatik, StuecklistenGewichtsAutomatik).
+        /// </summary>
+        public static void StarteGewichtsUndGLDBerechnung()
+        {
+            DB.executeLongRunningCommandSQL(
+                "DECLARE @nGLD INT = CASE WHEN EXISTS (SELECT 1 FROM tOptions WHERE cName = @cGLD AND cValue IN ('1', 'Y')) THEN 1 ELSE 0 END; " +
+                "DECLARE @nGewicht INT = CASE WHEN EXISTS (SELECT 1 FROM tOptions WHERE cName = @cGewicht AND cValue IN ('1', 'Y')) THEN 1 ELSE 0 END; " +
+                "UPDATE tArtikel SET " +
+                "fEKNetto = CASE WHEN @nGLD = 1 THEN Summe.fEKNetto ELSE tArtikel.fEKNetto END, " +
+                "fGewicht = CASE WHEN @nGewicht = 1 THEN Summe.fGewicht ELSE tArtikel.fGewicht END, " +
+                "fArtGewicht = CASE WHEN @nGewicht = 1 THEN Summe.fArtGewicht ELSE tArtikel.fArtGewicht END " +
+                "FROM tArtikel JOIN (SELECT tStueckliste.kStueckliste, " +
+                "SUM(ISNULL(Komponente.fEKNetto, 0) * tStueckliste.fAnzahl) AS fEKNetto, " +
+                "SUM(ISNULL(Komponente.fGewicht, 0) * tStueckliste.fAnzahl) AS fGewicht, " +
+                "SUM(ISNULL(Komponente.fArtGewicht, 0) * tStueckliste.fAnzahl) AS fArtGewicht " +
+                "FROM tStueckliste JOIN tArtikel AS Komponente ON Komponente.kArtikel = tStueckliste.kArtikel " +
+                "GROUP BY tStueckliste.kStueckliste) AS Summe ON Summe.kStueckliste = tArtikel.kStueckliste " +
+                "WHERE tArtikel.kStueckliste > 0 AND (@nGLD = 1 OR @nGewicht = 1)",
+                new pelriTix("@cGLD", "StuecklistenGLDAutomatik"), new pelriTix("@cGewicht", "StuecklistenGewichtsAutomatik"));
+        }
+
         /// <summary>"Y", wenn der Bestand unter null fallen darf.</summary>
         public string cLagerKleinerNull
         {

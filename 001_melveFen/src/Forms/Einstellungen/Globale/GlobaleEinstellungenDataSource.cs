@@ -3,12 +3,7 @@ using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.GlobaleEinstellungen;
 using prireTec.Collections;
-using prireTec.Collections.SystemCollections;
-using CYLATRO.Database.Collections;
 using CYLATRO.Database.Maintenance;
-using prireTec.DataTables;
-using prireTec.Enums;
-using prireTec.ORMBase;
 using melveFen.Forms.Einstellungen.Globale.Artikel;
 using melveFen.Forms.Einstellungen.Globale.BenutzerVerwaltung;
 using melveFen.Forms.Einstellungen.Globale.Darstellung;
@@ -18,11 +13,6 @@ using melveFen.Forms.Einstellungen.Globale.LLEinstellungen;
 using melveFen.Forms.Einstellungen.Globale.Marktplätze;
 using melveFen.Forms.Einstellungen.Globale.Vorgänge;
 using melveFen.Forms.Einstellungen.Globale.Zahlungen;
-using melveFen.Forms.Einstellungen.Systemeinstellungen;
-using melveFen.Forms.Einstellungen.TabellenEinstellungen;
-using melveFen.Forms.EigeneFelder;
-using melveFen.ValueObjects;
-using CYLATRO.Wawi.Contracts.Wrapper;
 
 namespace melveFen.Forms.Einstellungen.Globale
 {

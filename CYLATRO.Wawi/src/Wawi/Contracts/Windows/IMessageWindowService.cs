@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Shared;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 
@@ -24,9 +25,16 @@ namespace CYLATRO.Wawi.Contracts.Windows
         /// Shows the message as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />; a message
         /// the user has hidden under <paramref name="autoHideKey" /> is not shown again and gives <paramref name="defaultResult" />.
         /// </summary>
-        DialogResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxIcon icon, DialogResult defaultResult, MessageBoxAutoHideMode autoHideMode, MessageBoxAutoHideKey autoHideKey, bool throwException);
+        DialogResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxIcon icon, DialogResult defaultResult, MessageBoxAutoHideMode autoHideMode, MessageBoxAutoHideKey autoHideKey, bool throwException = true);
 
         void ShowError(Exception exception);
+
+        /// <summary>
+        /// Runs <paramref name="task" /> while a waiting window shows <paramref name="caption" />, <paramref name="message" />
+        /// and, when given, <paramref name="progress" />; an exception of the task is thrown to the caller. With
+        /// <paramref name="keepOpen" /> the window stays open after the task until the user closes it.
+        /// </summary>
+        bool HandleTask(Action task, string caption = null, string message = null, bool keepOpen = false, IProgress progress = null);
 
         /// <summary>
         /// Shows the message with one button per command and gives the command whose button was pressed; closing the

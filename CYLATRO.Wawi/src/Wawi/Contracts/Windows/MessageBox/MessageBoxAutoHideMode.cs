@@ -10,6 +10,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         TimerForever,
 
         /// <summary>The message closes itself after a count-down that the user can stop.</summary>
-        CountDownStop
+        CountDownStop,
+
+        /// <summary>The user may switch the message off for himself.</summary>
+        DEACTIVATE_USER
     }
 }

@@ -7,6 +7,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
     {
         OK,
         Ok = OK,
+        OKCancel,
         YesNo,
         YesNoCancel,
         None

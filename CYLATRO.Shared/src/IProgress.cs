@@ -1,0 +1,12 @@
+namespace CYLATRO.Shared
+{
+    /// <summary>
+    /// The progress of a running task: how far it is and what it is doing.
+    /// </summary>
+    public interface IProgress
+    {
+        int PercentComplete { get; set; }
+
+        string StatusMessage { get; set; }
+    }
+}
