@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using privaNix;
 using privaNix.Dialog;
 using prireTec.Collections;
 

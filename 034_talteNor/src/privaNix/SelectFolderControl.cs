@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using privaNix.Binding;
 
 namespace privaNix
 {
@@ -8,7 +9,7 @@ namespace privaNix
     /// Folder input: the path is typed or picked in the folder dialog behind the "..." button.
     /// </summary>
     [ToolboxItem(true)]
-    public class SelectFolderControl : cylatroUserControl, IBindableControl<string>
+    public class SelectFolderControl : cylatroUserControl
     {
         private readonly FolderBrowserDialog _folderDialog = new FolderBrowserDialog();
         private readonly TextBox _txtFolderName = new TextBox();
@@ -29,13 +30,20 @@ namespace privaNix
             Controls.Add(tlpMain);
 
             // A typed path counts once the text box is left; a dialog pick counts at once.
-            _txtFolderName.Validated += (sender, e) => OnValueChanged();
+            _txtFolderName.Validated += (sender, e) => OnSelectedPathChanged();
             _btnDurchsuchen.Click += BtnDurchsuchen_Click;
         }
 
-        public event EventHandler<EventArgs> ValueChanged;
+        /// <summary>
+        /// Raised when the user typed or picked another path.
+        /// </summary>
+        public event EventHandler SelectedPathChanged;
 
+        /// <summary>
+        /// The path; the value a binder binds.
+        /// </summary>
         [DefaultValue("")]
+        [BindingTarget]
         public string SelectedPath
         {
             get => _txtFolderName.Text;
@@ -56,15 +64,9 @@ namespace privaNix
             set => _folderDialog.ShowNewFolderButton = value;
         }
 
-        string IBindableControl<string>.Value
+        protected virtual void OnSelectedPathChanged()
         {
-            get => SelectedPath;
-            set => SelectedPath = value;
-        }
-
-        protected virtual void OnValueChanged()
-        {
-            ValueChanged?.Invoke(this, EventArgs.Empty);
+            SelectedPathChanged?.Invoke(this, EventArgs.Empty);
         }
 
         private void BtnDurchsuchen_Click(object sender, EventArgs e)
@@ -74,7 +76,7 @@ namespace privaNix
             if (_folderDialog.ShowDialog(this) == DialogResult.OK)
             {
                 SelectedPath = _folderDialog.SelectedPath;
-                OnValueChanged();
+                OnSelectedPathChanged();
             }
         }
 

@@ -1,3 +1,5 @@
+using CYLATRO.Cloud;
+using CYLATRO.Cloud.Abstractions;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
@@ -19,6 +21,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IMessageWindowService, MessageWindowService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
+            typeRegistrar.RegisterTypeInstance<IPersistedCloudSettings, PersistedCloudSettings>();
         }
     }
 }

@@ -1,4 +1,4 @@
-namespace privaNix.Dialog
+namespace privaNix
 {
     /// <summary>
     /// A view (form or control) that shows one data object, handed to it through <see cref="DataSource"/>.

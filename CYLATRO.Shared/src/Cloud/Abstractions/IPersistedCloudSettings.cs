@@ -1,0 +1,22 @@
+using System;
+
+namespace CYLATRO.Cloud.Abstractions
+{
+    /// <summary>
+    /// The stored settings of the connection to the cloud tenant.
+    /// </summary>
+    public interface IPersistedCloudSettings
+    {
+        /// <summary>The connected tenant; <see cref="Guid.Empty"/> while none is connected.</summary>
+        Guid TenantId { get; set; }
+
+        /// <summary>True when users may log in through the cloud.</summary>
+        bool CloudLoginAllowed { get; set; }
+
+        /// <summary>Reads the stored values again.</summary>
+        void Reload();
+
+        /// <summary>Stores the values.</summary>
+        void Save();
+    }
+}
