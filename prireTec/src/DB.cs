@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 
 namespace prireTec
 {
@@ -107,6 +108,14 @@ namespace prireTec
                     oCommand.Parameters.AddWithValue(oParameter.ParameterName, oParameter.Wert ?? DBNull.Value);
             }
             return oCommand;
+        }
+
+        /// <summary>
+        /// Je Wert ein Parameter, benannt @Präfix0, @Präfix1, …, z.B. für eine IN-Liste aus den Parameternamen.
+        /// </summary>
+        public static IEnumerable<pelriTix> CreateAnonymousParameters<T>(string cPraefix, IEnumerable<T> lWerte)
+        {
+            return lWerte.Select((oWert, i) => new pelriTix("@" + cPraefix + i, oWert));
         }
 
         /// <summary>Liest alle Zeilen einer Abfrage.</summary>

@@ -30,14 +30,17 @@ namespace prireTec
         }
 
         /// <summary>Frei verwendbare Zusatzinformation der Oberfläche.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public object Tag { get; set; }
 
         /// <summary>Haken in einer Liste mit Checkboxen.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public bool Checked { get; set; }
 
         public string Tabelle => cTabelle;
 
         /// <summary>Wahr, nachdem der Datensatz aus der Datenbank geladen wurde.</summary>
+        [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public bool FilledFromDB { get; set; }
 
         /// <summary>Alle Werte nach Name.</summary>
@@ -184,6 +187,20 @@ namespace prireTec
         {
             DateTime dWert;
             return DateTime.TryParse(GetStringOrDefault(cName, null), CultureInfo.InvariantCulture, DateTimeStyles.None, out dWert) ? dWert : dStandard;
+        }
+
+        /// <summary>Der Wert in dem .NET-Typ seines SQL-Typs, oder <paramref name="oStandard"/>, wenn es ihn nicht gibt oder er NULL ist.</summary>
+        public object GetValueOrDefault(string cName, object oStandard)
+        {
+            cylatroMember oMember = getMember(cName);
+            object oWert = oMember?.getDbWert();
+            return oWert == null || oWert == DBNull.Value ? oStandard : oWert;
+        }
+
+        /// <summary>Der Wert, umgewandelt in <paramref name="tTyp"/>; fehlt er, gibt es eine Ausnahme.</summary>
+        public object GetValue(string cName, Type tTyp)
+        {
+            return Convert.ChangeType(GetValueOrDefault(cName, null) ?? get(cName), tTyp, CultureInfo.CurrentCulture);
         }
 
         /// <summary>Die Werte (Spalten) des Datensatzes, je einer mit seinem Namen.</summary>

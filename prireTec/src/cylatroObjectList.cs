@@ -117,6 +117,18 @@ namespace prireTec
             lObject.Add(oObject);
         }
 
+        /// <summary>Fügt das Objekt an der Stelle ein (0: an den Anfang).</summary>
+        public void Insert(int nIndex, T oObject)
+        {
+            lObject.Insert(nIndex, oObject);
+        }
+
+        /// <summary>Die Stelle des Objekts in der Liste; -1, wenn es nicht darin steht.</summary>
+        public int IndexOf(T oObject)
+        {
+            return lObject.IndexOf(oObject);
+        }
+
         public void Clear()
         {
             lObject.Clear();

@@ -1,3 +1,5 @@
+using System.Data.SqlClient;
+
 namespace prireTec
 {
     /// <summary>
@@ -8,12 +10,16 @@ namespace prireTec
         public pelriTix(string cName, object oWert)
         {
             Name = cName;
-            Wert = oWert;
+            oParameter = new SqlParameter { ParameterName = ParameterName, Value = oWert };
         }
 
         public string Name { get; }
 
-        public object Wert { get; }
+        /// <summary>Der Wert; ein über <see cref="oParameter"/> geänderter Wert gilt für jeden späteren Befehl.</summary>
+        public object Wert => oParameter.Value;
+
+        /// <summary>Der Parameter, wie er an SQL Server geht.</summary>
+        public SqlParameter oParameter { get; }
 
         /// <summary>Parametername mit führendem @, wie SQL Server ihn erwartet.</summary>
         public string ParameterName => Name.StartsWith("@") ? Name : "@" + Name;

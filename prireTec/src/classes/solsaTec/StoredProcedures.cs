@@ -44,6 +44,13 @@ namespace prireTec.classes.solsaTec
                 new SqlParameter("@cHinweis", cHinweis ?? ""), new SqlParameter("@nWert", nWert));
         }
 
+        /// <summary>Setzt mit spLieferantenBestellungStatusUpdate den Stand der Lieferantenbestellung aus ihren Lieferungen neu.</summary>
+        public static void Lieferantenbestellung_spLieferantenBestellungStatusUpdate(int? kLieferantenBestellung, int nWert1, int nWert2)
+        {
+            DB.executeCommandSQL("EXEC Lieferantenbestellung.spLieferantenBestellungStatusUpdate @kLieferantenBestellung, @nWert1, @nWert2",
+                new pelriTix("@kLieferantenBestellung", kLieferantenBestellung), new pelriTix("@nWert1", nWert1), new pelriTix("@nWert2", nWert2));
+        }
+
         private static object AlsDatum(DateTime dDatum)
         {
             return dDatum == DateTime.MinValue ? (object)DBNull.Value : dDatum;

@@ -7,6 +7,24 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class bririLiaList : cylatroObjectList<bririLia>
     {
+        /// <summary>Die Seriennummern, die mit der Lieferscheinposition ausgeliefert wurden.</summary>
+        public static bririLiaList FindByLieferscheinPos(int kLieferscheinPos)
+        {
+            var lSeriennummern = new bririLiaList();
+            lSeriennummern.fillListFromDB("SELECT * FROM tLagerArtikel WHERE kLieferscheinPos = @kLieferscheinPos", true, new pelriTix("@kLieferscheinPos", kLieferscheinPos));
+            return lSeriennummern;
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Seriennummern, die mit der Auftragsposition der Gutschriftposition ausgeliefert wurden.
+        /// </summary>
+        public void fillFromGutschriftPos(int kGutschriftPos)
+        {
+            fillListFromDB(@"SELECT tLagerArtikel.* FROM tLagerArtikel
+                             JOIN tGutschriftPos ON tGutschriftPos.kBestellPos = tLagerArtikel.kBestellPos AND tGutschriftPos.tArtikel_kArtikel = tLagerArtikel.kArtikel
+                             WHERE tGutschriftPos.kGutschriftPos = @kGutschriftPos", true, new pelriTix("@kGutschriftPos", kGutschriftPos));
+        }
+
         /// <summary>
         /// Bucht die Seriennummern des Artikels aus dem Lager aus: die freien Einträge (weder Auftrag noch Lieferschein)
         /// mit diesen Seriennummern bekommen die Auftrags- und die Lieferscheinposition.

@@ -117,6 +117,27 @@ namespace prireTec.classes.solsaTec
         /// <summary>Der Lieferant (tLieferant_kLieferant), wie ihn der Aufrufer zuordnet.</summary>
         public cylatroLieferant Lieferant { get; set; }
 
+        /// <summary>
+        /// Setzt die Lieferzeit (nLieferzeit) des Lieferantenartikels auf den Durchschnitt der Tage von der Bestellung bis zur
+        /// vollständigen Lieferung über die Positionen des Artikels beim Lieferanten, die in den letzten <paramref name="nTage"/> Tagen
+        /// geliefert wurden; ohne solche Positionen bleibt sie.
+        /// </summary>
+        public static void SetDurchschnittLieferzeit(int kArtikel, int kLieferant, int nTage)
+        {
+            DB.executeCommandSQL(@"UPDATE tliefartikel SET nLieferzeit = Lieferzeit.nTage
+                                   FROM tliefartikel
+                                   CROSS APPLY
+                                   (
+                                       SELECT AVG(DATEDIFF(DAY, tLieferantenBestellung.dErstellt, tLieferantenBestellungPos.dLieferdatum)) AS nTage
+                                       FROM tLieferantenBestellungPos
+                                       JOIN tLieferantenBestellung ON tLieferantenBestellung.kLieferantenBestellung = tLieferantenBestellungPos.kLieferantenBestellung
+                                       WHERE tLieferantenBestellungPos.kArtikel = @kArtikel AND tLieferantenBestellung.kLieferant = @kLieferant
+                                       AND tLieferantenBestellungPos.dLieferdatum >= DATEADD(DAY, -@nTage, GETDATE())
+                                   ) AS Lieferzeit
+                                   WHERE tliefartikel.tArtikel_kArtikel = @kArtikel AND tliefartikel.tLieferant_kLieferant = @kLieferant AND Lieferzeit.nTage IS NOT NULL",
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kLieferant", kLieferant), new pelriTix("@nTage", nTage));
+        }
+
         /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
         public cylatroLiefartikel(long kLiefArtikel)
             : this()

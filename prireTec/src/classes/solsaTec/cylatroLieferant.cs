@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tLieferant.
     /// </summary>
-    public partial class cylatroLieferant : cylatroObject
+    public partial class cylatroLieferant : cylatroLieferantBase
     {
         public cylatroLieferant()
             : base("tLieferant", "kLieferant")
@@ -24,17 +24,19 @@ namespace prireTec.classes.solsaTec
             set { set("cFirma", value); }
         }
 
-        public int kLieferant
-        {
-            get { return getInt("kLieferant"); }
-            set { set("kLieferant", value); }
-        }
 
         /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
         public cylatroLieferant(long kLieferant)
             : this()
         {
             fillFromDB((int)kLieferant);
+        }
+
+        /// <summary>Lädt den Lieferanten mit dem Namen (Firma) oder der Lieferantennummer; wahr, wenn es ihn gibt.</summary>
+        public bool fillByNameOrNummer(string cNameOderNummer)
+        {
+            return fillFromDB("SELECT TOP 1 * FROM tLieferant WHERE cFirma = @cNameOderNummer OR cLiefNr = @cNameOderNummer ORDER BY kLieferant",
+                new pelriTix("@cNameOderNummer", cNameOderNummer));
         }
 
         /// <summary>Die Ansprechpartner des Lieferanten.</summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace prireTec.classes.solsaTec
@@ -6,12 +7,31 @@ namespace prireTec.classes.solsaTec
     /// Ein Datensatz aus tLieferantenBestellung: eine Bestellung bei einem Lieferanten; dazu die Stände einer Bestellung
     /// und ihre Namen.
     /// </summary>
-    public partial class cylatroLieferantenbestellung : cylatroObject
+    public partial class cylatroLieferantenbestellung : galviVia
     {
         public cylatroLieferantenbestellung()
             : base("tLieferantenBestellung", "kLieferantenBestellung")
         {
         }
+
+        /// <summary>Lädt die Bestellung mit dem Schlüssel.</summary>
+        public cylatroLieferantenbestellung(int kLieferantenBestellung)
+            : this()
+        {
+            fillFromDB(kLieferantenBestellung);
+        }
+
+        /// <summary>Lädt die Bestellung mit der eigenen Bestellnummer.</summary>
+        public cylatroLieferantenbestellung(string cEigeneBestellnummer)
+            : this()
+        {
+            fillFromDB("WHERE cEigeneBestellnummer = @cEigeneBestellnummer", true, new pelriTix("@cEigeneBestellnummer", cEigeneBestellnummer));
+        }
+
+        /// <summary>Meldet den Wechsel des Stands einer Bestellung: die Bestellung und ihr vorheriger Stand.</summary>
+        public static event Action<cylatroLieferantenbestellung, Status> StatusGeaendert;
+
+        private Status? eStatusVorher;
 
         /// <summary>Die Stände einer Lieferantenbestellung (nStatus).</summary>
         public enum Status
@@ -117,6 +137,67 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("kLieferantenBestellung"); }
             set { set("kLieferantenBestellung", value); }
+        }
+
+        /// <summary>Der Schlüssel, unter dem die Bestellung in Listen geführt wird.</summary>
+        public int BrowsePK
+        {
+            get { return kLieferantenBestellung; }
+        }
+
+        public string cEigeneBestellnummer
+        {
+            get { return get("cEigeneBestellnummer", true); }
+            set { set("cEigeneBestellnummer", value); }
+        }
+
+        public int kLieferant
+        {
+            get { return getInt("kLieferant"); }
+            set { set("kLieferant", value); }
+        }
+
+        /// <summary>Der Lieferant der Bestellung.</summary>
+        public cylatroLieferant Lieferant
+        {
+            get { return new cylatroLieferant(kLieferant); }
+        }
+
+        /// <summary>Das Warenlager, in das die Bestellung geliefert wird (0: keins).</summary>
+        public int kLager
+        {
+            get { return getInt("kLager"); }
+            set { set("kLager", value); }
+        }
+
+        /// <summary>1, wenn der Lieferant direkt an den Kunden liefert.</summary>
+        public int nDropShipping
+        {
+            get { return getInt("nDropShipping"); }
+            set { set("nDropShipping", value); }
+        }
+
+        public Status nStatus
+        {
+            get { return (Status)getInt("nStatus"); }
+            set { set("nStatus", (int)value); }
+        }
+
+        /// <summary>Setzt den Stand; der Stand davor bleibt für <see cref="DispatchStatusChange"/> gemerkt.</summary>
+        public void SetStatus(Status eStatus)
+        {
+            if (eStatusVorher == null)
+                eStatusVorher = nStatus;
+            nStatus = eStatus;
+        }
+
+        /// <summary>Meldet einen mit <see cref="SetStatus"/> geänderten Stand über <see cref="StatusGeaendert"/>.</summary>
+        public void DispatchStatusChange()
+        {
+            Status? eVorher = eStatusVorher;
+            eStatusVorher = null;
+            if (eVorher != null && eVorher.Value != nStatus)
+                StatusGeaendert?.Invoke(this, eVorher.Value);
         }
     }
 }

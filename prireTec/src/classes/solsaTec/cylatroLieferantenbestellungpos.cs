@@ -3,11 +3,63 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tLieferantenBestellungPos.
     /// </summary>
-    public partial class cylatroLieferantenbestellungpos : cylatroObject
+    public partial class cylatroLieferantenbestellungpos : cylatroLieferantenbestellungposBase
     {
         public cylatroLieferantenbestellungpos()
             : base("tLieferantenBestellungPos", "kLieferantenBestellungPos")
         {
+        }
+
+        /// <summary>Lädt die Position mit dem Schlüssel.</summary>
+        public cylatroLieferantenbestellungpos(int kLieferantenBestellungPos)
+            : this()
+        {
+            fillFromDB(kLieferantenBestellungPos);
+        }
+
+        public int kLieferantenBestellungPos
+        {
+            get { return getInt("kLieferantenBestellungPos"); }
+            set { set("kLieferantenBestellungPos", value); }
+        }
+
+        public int kLieferantenBestellung
+        {
+            get { return getInt("kLieferantenBestellung"); }
+            set { set("kLieferantenBestellung", value); }
+        }
+
+        /// <summary>Die bestellte Menge.</summary>
+        public double fMenge
+        {
+            get { return getDouble("fMenge"); }
+            set { set("fMenge", value); }
+        }
+
+        /// <summary>Die schon gelieferte Menge.</summary>
+        public double fMengeGeliefert
+        {
+            get { return getDouble("fMengeGeliefert"); }
+            set { set("fMengeGeliefert", value); }
+        }
+
+        /// <summary>Der Tag, an dem die Position ganz geliefert war.</summary>
+        public System.DateTime dLieferdatum
+        {
+            get { return getDate("dLieferdatum"); }
+            set { set("dLieferdatum", value); }
+        }
+
+        public string cHinweis
+        {
+            get { return get("cHinweis", true); }
+            set { set("cHinweis", value); }
+        }
+
+        /// <summary>Die Bestellung der Position.</summary>
+        public cylatroLieferantenbestellung Lieferantenbestellung
+        {
+            get { return new cylatroLieferantenbestellung(kLieferantenBestellung); }
         }
     }
 }

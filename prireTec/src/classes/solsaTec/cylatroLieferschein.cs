@@ -48,6 +48,26 @@ namespace prireTec.classes.solsaTec
                 "FROM tBestellung b WHERE b.kBestellung = @kBestellung", new pelriTix("@kBestellung", kBestellung));
         }
 
+        /// <summary>Lädt den Lieferschein, den die Lieferantenbestellung (Dropshipping) trägt (tLieferantenBestellung.kLieferschein).</summary>
+        public void fillByDropShippingBestellung(int kLieferantenBestellung)
+        {
+            fillFromDB("SELECT tLieferschein.* FROM tLieferschein JOIN tLieferantenBestellung ON tLieferantenBestellung.kLieferschein = tLieferschein.kLieferschein " +
+                "WHERE tLieferantenBestellung.kLieferantenBestellung = @kLieferantenBestellung", new pelriTix("@kLieferantenBestellung", kLieferantenBestellung));
+        }
+
+        /// <summary>Die Positionen des Lieferscheins, jede mit dem Artikel ihrer Auftragsposition (kArtikel).</summary>
+        public cylatroLieferscheinposList PositionenAlt
+        {
+            get
+            {
+                var lPositionen = new cylatroLieferscheinposList();
+                lPositionen.fillListFromDB("SELECT tLieferscheinPos.*, tBestellpos.tArtikel_kArtikel AS kArtikel FROM tLieferscheinPos " +
+                    "JOIN DEPRECATED.vBestellpos AS tBestellpos ON tBestellpos.kBestellPos = tLieferscheinPos.kBestellPos " +
+                    "WHERE tLieferscheinPos.kLieferschein = @kLieferschein", true, new pelriTix("@kLieferschein", getInt("kLieferschein")));
+                return lPositionen;
+            }
+        }
+
         /// <summary>Lädt den neuesten Lieferschein, den der Benutzer zum Auftrag erstellt hat.</summary>
         public void fillByNewestOfBestellung(int kBestellung, int kBenutzer)
         {

@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tWarenLager.
     /// </summary>
-    public partial class cylatroWarenlager : cylatroObject
+    public partial class cylatroWarenlager : cylatroWarenlagerBase
     {
         public cylatroWarenlager()
             : base("tWarenLager", "kWarenLager")
@@ -71,17 +71,7 @@ namespace prireTec.classes.solsaTec
             set { set("cDimension5Name", value); }
         }
 
-        public string cName
-        {
-            get { return get("cName", true); }
-            set { set("cName", value); }
-        }
 
-        public int kWarenLager
-        {
-            get { return getInt("kWarenLager"); }
-            set { set("kWarenLager", value); }
-        }
 
         public int kWarenLagerPlatzOhneLagerVerwaltung
         {

@@ -113,12 +113,15 @@ namespace prireTec.classes.solsaTec
         /// <summary>Eine neue Sitzung, die mehrere Wareneingänge zusammenfasst (spGetAndUpdatePK tWarenLagerEingangSessionID).</summary>
         public int SessionID_New
         {
-            get
-            {
-                int kWarenLagerEingangSessionID;
-                int.TryParse(DB.getScalar("EXEC spGetAndUpdatePK tWarenLagerEingangSessionID"), out kWarenLagerEingangSessionID);
-                return kWarenLagerEingangSessionID;
-            }
+            get { return GetWareneingangsId(); }
+        }
+
+        /// <summary>Ein neuer Schlüssel, der die Wareneingänge einer Buchung zusammenfasst (spGetAndUpdatePK tWarenLagerEingangSessionID).</summary>
+        public static int GetWareneingangsId()
+        {
+            int kWarenLagerEingangSessionID;
+            int.TryParse(DB.getScalar("EXEC spGetAndUpdatePK tWarenLagerEingangSessionID"), out kWarenLagerEingangSessionID);
+            return kWarenLagerEingangSessionID;
         }
     }
 }

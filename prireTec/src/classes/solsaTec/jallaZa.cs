@@ -3,18 +3,13 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tArtikel.
     /// </summary>
-    public partial class jallaZa : cylatroObject
+    public partial class jallaZa : jallaZaBase
     {
         public jallaZa()
             : base("tArtikel", "kArtikel")
         {
         }
 
-        public string cArtNr
-        {
-            get { return get("cArtNr", true); }
-            set { set("cArtNr", value); }
-        }
 
         /// <summary>Netto-Einkaufspreis.</summary>
         public double fEKNetto
@@ -36,23 +31,52 @@ namespace prireTec.classes.solsaTec
             get { return get("cLagerAktiv", true) == "Y"; }
         }
 
+        /// <summary>"Y" bei einem Artikel mit Seriennummern.</summary>
+        public string cLagerArtikel
+        {
+            get { return get("cLagerArtikel", true); }
+            set { set("cLagerArtikel", value); }
+        }
+
+        /// <summary>Wahr, wenn die Seriennummern des Artikels verfolgt werden (nSeriennummernVerfolgung = 1).</summary>
+        public bool SeriennummernVerfolgung
+        {
+            get { return getInt("nSeriennummernVerfolgung") == 1; }
+        }
+
         /// <summary>Wahr beim Vater einer Variationskombination (nIstVater = 1).</summary>
         public bool IstVariationsKombiVater
         {
             get { return getInt("nIstVater") == 1; }
         }
 
-        public int kArtikel
-        {
-            get { return getInt("kArtikel"); }
-            set { set("kArtikel", value); }
-        }
 
         /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
         public jallaZa(long kArtikel)
             : this()
         {
             fillFromDB((int)kArtikel);
+        }
+
+        /// <summary>Lädt den Artikel des Amazon-Angebots mit der Seller-SKU (pf_amazon_angebot_ext.cSellerSKU).</summary>
+        public jallaZa(string cSellerSKU)
+            : this()
+        {
+            fillFromDB("SELECT TOP 1 tArtikel.* FROM tArtikel JOIN pf_amazon_angebot_ext ON pf_amazon_angebot_ext.kArtikel = tArtikel.kArtikel " +
+                "WHERE pf_amazon_angebot_ext.cSellerSKU = @cSellerSKU", new pelriTix("@cSellerSKU", cSellerSKU));
+        }
+
+        /// <summary>Der Vaterartikel einer Variationskombination (0: keiner).</summary>
+        public int kVaterArtikel
+        {
+            get { return getInt("kVaterArtikel"); }
+            set { set("kVaterArtikel", value); }
+        }
+
+        /// <summary>Der Vaterartikel (<see cref="kVaterArtikel"/>).</summary>
+        public jallaZa VaterArtikel
+        {
+            get { return new jallaZa(kVaterArtikel); }
         }
     
 
@@ -160,11 +184,6 @@ namespace prireTec.classes.solsaTec
             set { set("cLagerVariation", value); }
         }
 
-        public int kStueckliste
-        {
-            get { return getInt("kStueckliste"); }
-            set { set("kStueckliste", value); }
-        }
 
         public int nIstVater
         {

@@ -15,6 +15,7 @@ namespace mellaRel.StructsAndEnums
         Basket,
         All,
         ClearFilter,
-        STD
+        STD,
+        Only_all
     }
 }

@@ -1,0 +1,30 @@
+using System;
+
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Schreibt Datensätze so, wie es die gespeicherten Prozeduren der Beschaffung tun.
+    /// </summary>
+    public static class StoredProceduresWrapper
+    {
+        /// <summary>
+        /// Schreibt die gelieferte Menge und das Lieferdatum der Position zusammen mit ihrer Bestätigung (Menge, Liefertermin, Preis,
+        /// bestätigt) in tLieferantenBestellungPos.
+        /// </summary>
+        public static void SpLieferantenBestellungPosBearbeitenMitBestaetigung(cylatroLieferantenbestellungpos oPosition, decimal? fBestaetigteMenge,
+            DateTime? dBestaetigtesLieferdatum, decimal? fBestaetigterPreis, bool? nPositionBestaetigt)
+        {
+            DB.executeCommandSQL(@"UPDATE tLieferantenBestellungPos SET fMengeGeliefert = @fMengeGeliefert, dLieferdatum = @dLieferdatum,
+                                   fBestaetigteMenge = @fBestaetigteMenge, dBestaetigtesLieferdatum = @dBestaetigtesLieferdatum,
+                                   fBestaetigterPreis = @fBestaetigterPreis, nPositionBestaetigt = @nPositionBestaetigt
+                                   WHERE kLieferantenBestellungPos = @kLieferantenBestellungPos",
+                new pelriTix("@fMengeGeliefert", oPosition.fMengeGeliefert),
+                new pelriTix("@dLieferdatum", oPosition.dLieferdatum == DateTime.MinValue ? (object)null : oPosition.dLieferdatum),
+                new pelriTix("@fBestaetigteMenge", fBestaetigteMenge),
+                new pelriTix("@dBestaetigtesLieferdatum", dBestaetigtesLieferdatum),
+                new pelriTix("@fBestaetigterPreis", fBestaetigterPreis),
+                new pelriTix("@nPositionBestaetigt", nPositionBestaetigt),
+                new pelriTix("@kLieferantenBestellungPos", oPosition.kLieferantenBestellungPos));
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus tEinheitSprache.
+    /// </summary>
+    public class cylatroEinheitspracheList : cylatroObjectList<cylatroEinheitsprache>
+    {
+        /// <summary>Der Name der Verkaufseinheit des Artikels (tArtikel.kVerkaufsEinheit) in der Sprache; leer, wenn er keine hat.</summary>
+        public static cylatroEinheitspracheList FindByArtikelUndSprache(int kArtikel, int kSprache)
+        {
+            var lEinheiten = new cylatroEinheitspracheList();
+            lEinheiten.fillListFromDB("SELECT tEinheitSprache.* FROM tEinheitSprache JOIN tArtikel ON tArtikel.kVerkaufsEinheit = tEinheitSprache.kEinheit " +
+                "WHERE tEinheitSprache.kSprache = @kSprache AND tArtikel.kArtikel = @kArtikel", true,
+                new pelriTix("@kSprache", kSprache), new pelriTix("@kArtikel", kArtikel));
+            return lEinheiten;
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Grundlage eines Datensatzes aus tLieferantenBestellungPos: der bestellte Artikel.
+    /// </summary>
+    public class cylatroLieferantenbestellungposBase : cylatroObject
+    {
+        protected cylatroLieferantenbestellungposBase(string cTabelle, params string[] aPrimaerschluessel)
+            : base(cTabelle, aPrimaerschluessel)
+        {
+        }
+
+        public int kArtikel
+        {
+            get { return getInt("kArtikel"); }
+            set { set("kArtikel", value); }
+        }
+
+        /// <summary>Der bestellte Artikel (leer bei einer Freiposition).</summary>
+        public jallaZa Artikel
+        {
+            get { return new jallaZa(kArtikel); }
+        }
+    }
+}

@@ -1,0 +1,51 @@
+using System.Collections.Generic;
+using System.Linq;
+using prireTec.classes;
+
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tUmlagerung: eine Umlagerung zwischen Warenlagern, versandt über einen Auftrag (kBestellung) in das
+    /// Streckenlager und eingebucht über eine Lieferantenbestellung (kLieferantenBestellung).
+    /// </summary>
+    public partial class cylatroUmlagerung : cylatroObject
+    {
+        public cylatroUmlagerung()
+            : base("tUmlagerung", "kUmlagerung")
+        {
+        }
+
+        /// <summary>
+        /// Bucht die Positionen der Lieferantenbestellung aus dem Streckenlager aus: aus den Wareneingängen, die die versandten
+        /// Umlagerungen (nStatus = 2) der Bestellung über ihre Auftragspositionen (kBestellPosUmlagerung) eingebucht haben, älteste
+        /// zuerst. Eine Position wird nur einmal ausgebucht (sie behält dafür nStreckenlagerAusgebucht). <paramref name="dEingaenge"/>
+        /// bekommt je Artikel diese Wareneingänge mit Menge und Einkaufspreis.
+        /// </summary>
+        public static void ArtikelAusStreckenlagerAusbuchen(int kLieferantenBestellung, cylatroObjectList<cylatroObject> lPositionen, ref Dictionary<int, List<cylatroWarenlagereingang>> dEingaenge)
+        {
+            foreach (cylatroObject oPosition in lPositionen)
+            {
+                int kArtikel = oPosition.GetInt32OrDefault("kArtikel", 0);
+                int kLieferantenBestellungPos = oPosition.GetInt32OrDefault("kLieferantenBestellungPos", 0);
+                if (kArtikel <= 0 || kLieferantenBestellungPos <= 0 || new cylatroLieferantenbestellungpos(kLieferantenBestellungPos).kLieferantenBestellung != kLieferantenBestellung)
+                    continue;
+                var lEingaenge = new cylatroWarenlagereingangList();
+                lEingaenge.fillListFromDB(@"SELECT tWarenLagerEingang.* FROM tUmlagerung
+                                            JOIN DEPRECATED.vBestellpos AS tBestellpos ON tBestellpos.tBestellung_kBestellung = tUmlagerung.kBestellung
+                                            JOIN tWarenLagerEingang ON tWarenLagerEingang.kBestellPosUmlagerung = tBestellpos.kBestellPos
+                                            WHERE tUmlagerung.nStatus = 2 AND tUmlagerung.kLieferantenBestellung = @kLieferantenBestellung
+                                            AND tWarenLagerEingang.kArtikel = @kArtikel
+                                            ORDER BY tWarenLagerEingang.dErstellt, tWarenLagerEingang.kWarenLagerEingang", true,
+                    new pelriTix("@kLieferantenBestellung", kLieferantenBestellung), new pelriTix("@kArtikel", kArtikel));
+                if (lEingaenge.Count == 0)
+                    continue;
+                dEingaenge[kArtikel] = (List<cylatroWarenlagereingang>)lEingaenge;
+                if (oPosition.memberExists("nStreckenlagerAusgebucht"))
+                    continue;
+                oPosition.AddVirtualProperty("nStreckenlagerAusgebucht", 1);
+                foreach (KeyValuePair<cylatroWarenlagereingang, double> oTeil in WarenLagerBestandsBuchung.verteileFiFo(lEingaenge.Where(oEingang => oEingang.fAnzahlAktuell > 0), oPosition.GetDoubleOrDefault("nMenge", 0.0)))
+                    oTeil.Key.BucheAus((decimal)oTeil.Value, "Umlagerung", cylatroBuchungsartBase.Buchungsart.Umlagerung);
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tWarenLagerPlatzArtikel: ein Artikel auf einem Lagerplatz, mit den Lagerkommentaren.
+    /// </summary>
+    public partial class cylatroWarenlagerplatzartikel : cylatroObject
+    {
+        public cylatroWarenlagerplatzartikel()
+            : base("tWarenLagerPlatzArtikel", "kWarenLagerPlatz", "kArtikel")
+        {
+        }
+
+        /// <summary>
+        /// Lädt den Artikel auf dem Lagerplatz mit seinen Kommentaren und dem Warenlager des Platzes; wahr, wenn es ihn dort gibt.
+        /// </summary>
+        public bool fillFromDB(int kWarenLagerPlatz, int kArtikel)
+        {
+            if (!fillFromDB(@"SELECT tWarenLagerPlatzArtikel.kWarenLagerPlatz, tWarenLagerPlatzArtikel.kArtikel, tWarenLagerPlatzArtikel.cKommentar_1,
+                                     tWarenLagerPlatzArtikel.cKommentar_2, tWarenLagerPlatz.kWarenLager
+                              FROM tWarenLagerPlatzArtikel
+                              JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerPlatzArtikel.kWarenLagerPlatz
+                              WHERE tWarenLagerPlatzArtikel.kWarenLagerPlatz = @kWarenLagerPlatz AND tWarenLagerPlatzArtikel.kArtikel = @kArtikel",
+                    new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz), new pelriTix("@kArtikel", kArtikel)))
+                return false;
+            // Das Warenlager gehört zum Platz, nicht in diese Tabelle.
+            getMember("kWarenLager").IstVirtuell = true;
+            return true;
+        }
+
+        /// <summary>Das Warenlager des Lagerplatzes (0, wenn der Artikel nicht auf dem Platz liegt).</summary>
+        public int kWarenLager
+        {
+            get { return getInt("kWarenLager"); }
+        }
+
+        public string cKommentar_1
+        {
+            get { return get("cKommentar_1", true); }
+            set { set("cKommentar_1", value); }
+        }
+
+        public string cKommentar_2
+        {
+            get { return get("cKommentar_2", true); }
+            set { set("cKommentar_2", value); }
+        }
+    }
+}
