@@ -162,7 +162,7 @@ namespace QuadeDor
                 // Without the statistics right, the user sees a message and the method returns 0,
                 // the same code as success. hWnd is left unchanged, so the host has to check it to
                 // tell the two apart.
-                if (melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.XT_WEBSHOP_STATISTIK))
+                if (melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.XT_WEBSHOP_STATISTIK))
 				{
 					hWnd = melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.Handle;
 				}

@@ -26,6 +26,7 @@ using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang;
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using lormeDor;
 using System;
 using System.Collections.Generic;
@@ -398,7 +399,7 @@ namespace QuadeDor
             {
                 DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
-                if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.Statistik))
+                if (!Rechte.Instance.CheckRecht(BenutzerRecht.Statistik))
                 {
                     cylatroMessageBox.Show("Benutzerrecht für die Statistik nicht gesetzt.", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     // When the permission is missing the method returns 0, as on success. The item
@@ -423,7 +424,7 @@ namespace QuadeDor
             {
                 DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
-                if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.Statistik))
+                if (!Rechte.Instance.CheckRecht(BenutzerRecht.Statistik))
                 {
                     cylatroMessageBox.Show("Benutzerrecht für die Statistik nicht gesetzt.", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     // Missing statistics permission returns 1 here, so the caller sees it as an
@@ -467,7 +468,7 @@ namespace QuadeDor
             {
                 DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
-                if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.Statistik))
+                if (!Rechte.Instance.CheckRecht(BenutzerRecht.Statistik))
                 {
                     cylatroMessageBox.Show("Benutzerrecht für die Statistik nicht gesetzt.", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     // Missing statistics permission returns 0 here, the same as success.

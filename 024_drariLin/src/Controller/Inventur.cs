@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using drariLin.Core;
 using drariLin.Model;
 using Newtonsoft.Json;
@@ -87,7 +88,7 @@ namespace drariLin.Controller
 				{
 					oInventurModel.setStep(nNextStep == 1 ? InventurViewModel.Step.Artikel : InventurViewModel.Step.MultiArtikel);
 				}
-				else if (Global.checkRecht(cylatroRecht.Recht.PLATZ_NICHT_IN_INVENTUR_WMS) || oInventurModel.bInventurBearbeiten)
+				else if (Global.checkRecht(BenutzerRecht.PLATZ_NICHT_IN_INVENTUR_WMS) || oInventurModel.bInventurBearbeiten)
 				{
 					if (oInventurModel.setPlatzIfInInventur(Request["cLagerPlatzName"].asString().Trim()))
 					{

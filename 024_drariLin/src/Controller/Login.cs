@@ -10,7 +10,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Recht = prireTec.classes.solsaTec.cylatroRecht.Recht;
+using Recht = CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht;
 
 namespace drariLin.Controller
 {

@@ -3,6 +3,7 @@ namespace drariLin.Controller
 	using melveFen;
 	using prireTec;
 	using prireTec.classes.solsaTec;
+	using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 	using prireTec.classes.virtualDBClasses;
 	using cyteVo;
 	using lanvaFen;
@@ -424,7 +425,7 @@ WHERE
 							// Users with the right to ignore short quantities choose the
 							// missing-quantity handling themselves; all others get the pick booked
 							// with re-reservation.
-							bool isFull = Global.checkRecht(cylatroRecht.Recht.MDE_Mindermenge_Ignorieren);
+							bool isFull = Global.checkRecht(BenutzerRecht.MDE_Mindermenge_Ignorieren);
 							if (isFull)
 							{
 								((PickenModel)this.Request.Session["picken"]).setStep(PickViewModel.Step.Fehlmenge);

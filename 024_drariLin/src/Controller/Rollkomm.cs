@@ -1,5 +1,6 @@
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using drariLin.Core;
 using drariLin.Core.Helper;
 using drariLin.Core.Other;
@@ -273,12 +274,12 @@ namespace drariLin.Controller
                     // only to users with the pre-booking right.
                     case RollkommViewModel.PickButtons.Ausbuchen:
                         {
-                            bool bEscanRight = Global.checkRecht(cylatroRecht.Recht.PROD_BACKEND_LAGER_ESCAN_VORBUCHUNGEN);
+                            bool bEscanRight = Global.checkRecht(BenutzerRecht.PROD_BACKEND_LAGER_ESCAN_VORBUCHUNGEN);
                             oRollKomm.setStep(bEscanRight ? RollkommViewModel.Step.Fehlmenge : RollkommViewModel.Step.Box); break;
                         }
                     case RollkommViewModel.PickButtons.Nicht_Ausbuchen:
                         {
-                            bool bEscanRight = Global.checkRecht(cylatroRecht.Recht.PROD_BACKEND_LAGER_ESCAN_VORBUCHUNGEN);
+                            bool bEscanRight = Global.checkRecht(BenutzerRecht.PROD_BACKEND_LAGER_ESCAN_VORBUCHUNGEN);
                             oRollKomm.setStep(bEscanRight ? RollkommViewModel.Step.Fehlmenge : RollkommViewModel.Step.Box); break;
                         }
 

@@ -67,7 +67,7 @@ namespace drariLin.Model
                     oPickViewModel.setStep(NextStep, lPicklistepositionen, lPicklisten, lPicklistenFertig, oPickdaten);
                     break;
                 case PickViewModel.Step.Mindermenge:
-                    bool istBerechtigt = this.Global.checkRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.Kommissionierer_Pick_Mengenaenderung);
+                    bool istBerechtigt = this.Global.checkRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.Kommissionierer_Pick_Mengenaenderung);
                     // A picker without quantity-change rights and with neither batch nor
                     // best-before date entered goes straight to the shortfall step.
                     if (string.IsNullOrWhiteSpace(oPickdaten.cCharge) && string.IsNullOrWhiteSpace(oPickdaten.cMHD) && !istBerechtigt)

@@ -3,6 +3,7 @@ namespace drariLin.Model
 	using melveFen.Classes.WMS_Alt;
 	using prireTec;
 	using prireTec.classes.solsaTec;
+	using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 	using drariLin.Core.Model;
 	using drariLin.Core.Other;
 	using System.Collections.Generic;
@@ -250,7 +251,7 @@ namespace drariLin.Model
 
 			case RollkommViewModel.Step.Mindermenge:
 				{
-					bool flag = Global.Instance.checkRecht(cylatroRecht.Recht.WMSPickenMindermenge);
+					bool flag = Global.Instance.checkRecht(BenutzerRecht.WMSPickenMindermenge);
 					// Without a batch or best-before date and without the short-pick right, a
 					// short quantity can only be booked as a missing quantity.
 					if (string.IsNullOrWhiteSpace(oRollKommDaten.cCharge) && string.IsNullOrWhiteSpace(oRollKommDaten.cMHD) && !flag)

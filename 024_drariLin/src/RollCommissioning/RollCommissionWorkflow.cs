@@ -96,7 +96,7 @@ namespace RollCommissioning
                     ((drariLin.Model.RollkommViewModel)this.ViewModel).setStep(a, (drariLin.Model.RollkommDaten)this.Data, drariLin.Model.RollkommViewModel.PickButtons.None);
                     break;
                 case drariLin.Model.RollkommViewModel.Step.Mindermenge:
-                    i = Global.Instance.checkRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.VorgabeHLR_PICKLISTE_RUECKSCHREIB);
+                    i = Global.Instance.checkRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.VorgabeHLR_PICKLISTE_RUECKSCHREIB);
                     // With no batch, no best-before date and no write-back right, there is nothing
                     // to enter on the shortfall screen, so the flow goes straight to the Fehlmenge
                     // step.

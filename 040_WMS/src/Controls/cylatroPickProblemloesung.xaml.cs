@@ -69,7 +69,7 @@ namespace WMS.Controls
 
             // Writing off needs its own right; without it the option is hidden but still takes up
             // its space.
-            rbPosAusbuchen.Visibility = melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.PickProblemloesungAusbuchen) ? Visibility.Visible : Visibility.Hidden;
+            rbPosAusbuchen.Visibility = melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.PickProblemloesungAusbuchen) ? Visibility.Visible : Visibility.Hidden;
 
         }
         private void btEntfernen_Click(object sender, RoutedEventArgs e)

@@ -82,7 +82,7 @@ namespace WMS.Controls
             {
             get
             {
-                if (!Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.cylatroRecht_ARTIKELBEWEGUNGEN))
+                if (!Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.cylatroRecht_ARTIKELBEWEGUNGEN))
                     {
                     return Visibility.Collapsed;
                     }
@@ -141,9 +141,9 @@ namespace WMS.Controls
             // falls back to its empty state.
             if (oArtikel != null && oArtikel.kArtikel > 0)
                 {
-                btBewHist.Visibility = Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.cylatroRecht_ARTIKELBEWEGUNGEN)
+                btBewHist.Visibility = Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.cylatroRecht_ARTIKELBEWEGUNGEN)
                     ? Visibility.Visible : Visibility.Collapsed;
-                btBewÜbersicht.Visibility = Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.cylatroRecht_BESTAND_ARTIKEL)
+                btBewÜbersicht.Visibility = Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.cylatroRecht_BESTAND_ARTIKEL)
                     ? Visibility.Visible : Visibility.Collapsed;
                 btDruck.Visibility = Visibility.Visible;
 

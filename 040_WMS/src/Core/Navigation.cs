@@ -11,7 +11,7 @@ namespace WMS.Core
     using WMS.Core.Hilfsklassen;
 
     using Applications = melveFen.Classes.License.Config.Applications;
-    using Recht = prireTec.classes.solsaTec.cylatroRecht.Recht;
+    using Recht = CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht;
 
     /// <summary>
     /// Static holder for the two menu trees: the full main menu and the slimmer packing-station

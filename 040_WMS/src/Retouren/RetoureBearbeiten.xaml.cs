@@ -12,6 +12,7 @@ using melveFen.Classes.Retouren.Services;
 using melveFen.Classes.Rechteverwaltung;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using prireTec.classes.Models.Artikeldetails;
 using prireTec.classes.Models.Retouren;
 using prireTec.classes.Models.Retouren.ValueObjects;
@@ -149,7 +150,7 @@ namespace WMS.Retouren
             switch (GlobalWMS.Instance.AktivApplication)
             {
                 case Applikation.Packtisch:
-                    if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.RETOURENBEARBEITEN))
+                    if (!Rechte.Instance.CheckRecht(BenutzerRecht.RETOURENBEARBEITEN))
                     {
                         this.ShowMessage("Sie besitzen nicht die korrekten Benutzerrechte um diese Funktion zu verwenden.", MessageType.Error, true);
                         return;
@@ -157,7 +158,7 @@ namespace WMS.Retouren
                     break;
 
                 case Applikation.WMS:
-                    if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.ELNENIX_RETOURENBEARBEITEN))
+                    if (!Rechte.Instance.CheckRecht(BenutzerRecht.ELNENIX_RETOURENBEARBEITEN))
                     {
                         this.ShowMessage("Sie besitzen nicht die korrekten Benutzerrechte um diese Funktion zu verwenden.", MessageType.Error, true);
                         return;
@@ -884,7 +885,7 @@ namespace WMS.Retouren
             switch (GlobalWMS.Instance.AktivApplication)
             {
                 case Applikation.Packtisch:
-                    if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.RETOURENGUTSCHRIFTOREKORREKTUR))
+                    if (!Rechte.Instance.CheckRecht(BenutzerRecht.RETOURENGUTSCHRIFTOREKORREKTUR))
                     {
                         this.ShowMessage("Sie besitzen nicht die korrekten Benutzerrechte um diese Funktion zu verwenden.", MessageType.Error, true);
                         return;
@@ -892,7 +893,7 @@ namespace WMS.Retouren
                     break;
 
                 case Applikation.WMS:
-                    if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.ELNENIX_RETOURENGUTSCHRIFTKORREKTUR))
+                    if (!Rechte.Instance.CheckRecht(BenutzerRecht.ELNENIX_RETOURENGUTSCHRIFTKORREKTUR))
                     {
                         this.ShowMessage("Sie besitzen nicht die korrekten Benutzerrechte um diese Funktion zu verwenden.", MessageType.Error, true);
                         return;
@@ -945,7 +946,7 @@ namespace WMS.Retouren
             switch (GlobalWMS.Instance.AktivApplication)
             {
                 case Applikation.Packtisch:
-                    if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.RETOURENERSATZANLIEFERN))
+                    if (!Rechte.Instance.CheckRecht(BenutzerRecht.RETOURENERSATZANLIEFERN))
                     {
                         this.ShowMessage("Sie besitzen nicht die korrekten Benutzerrechte um diese Funktion zu verwenden.", MessageType.Error, true);
                         return;
@@ -953,7 +954,7 @@ namespace WMS.Retouren
                     break;
 
                 case Applikation.WMS:
-                    if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.RETOURENERSATZANLIEFERN))
+                    if (!Rechte.Instance.CheckRecht(BenutzerRecht.RETOURENERSATZANLIEFERN))
                     {
                         this.ShowMessage("Sie besitzen nicht die korrekten Benutzerrechte um diese Funktion zu verwenden.", MessageType.Error, true);
                         return;

@@ -8,6 +8,7 @@ using melveFen.Forms.WMS;
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using cyteVo;
 using lormeDor;
 using mellaRel.StructsAndEnums;
@@ -578,13 +579,13 @@ namespace WMS.Views
 					// Without flag2, both packing modes are skipped and workstation configuration
 					// opens.
 					if (flag2 &&
-					    Rechte.Instance.CheckRecht(solsaTec.cylatroRecht.Recht.EazyShipping))
+					    Rechte.Instance.CheckRecht(BenutzerRecht.EazyShipping))
 					{
 						GlobalWMS.Instance.CurrentView = Core.Hilfsklassen.Views.EazyShipping;
 						CurrentContent = new EazyShipping2(this, EazyShipping2.Mode.Standard);
 					}
 					else if (flag2 &&
-					         Rechte.Instance.CheckRecht(solsaTec.cylatroRecht.Recht.VersandBearbeiten))
+					         Rechte.Instance.CheckRecht(BenutzerRecht.VersandBearbeiten))
 					{
 						GlobalWMS.Instance.CurrentView = Core.Hilfsklassen.Views.AuftragVerpacken;
 						CurrentContent = new EazyShipping2(this, EazyShipping2.Mode.Auftrag);

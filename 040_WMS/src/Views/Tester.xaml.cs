@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Controls;
 using System.Collections;
 using solsaTec = prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using melveFen.Classes.Rechteverwaltung;
 using WMS.Controls;
 using ComboBoxItem = WMS.Controls.ComboBoxItem;
@@ -270,7 +271,7 @@ namespace WMS.Views
         {
             // Success message only with the MDA_CHEF right; every other user gets the error
             // message.
-            if (Rechte.Instance.CheckRecht(solsaTec.cylatroRecht.Recht.MDA_CHEF))
+            if (Rechte.Instance.CheckRecht(BenutzerRecht.MDA_CHEF))
             {
                 ShowMessage("YYYYEEEEEEEAAAAAAHHHH", MessageType.Success, false);
 

@@ -5,6 +5,7 @@ using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Shared.Extensions;
 using melveFen.Classes.Rechteverwaltung;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 
 namespace melveFen.Classes.Artikelzustaende
 {
@@ -45,7 +46,7 @@ namespace melveFen.Classes.Artikelzustaende
             {
                 // A missing permission is reported alone; open pick lists are then not checked at
                 // all.
-                if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.RECHT_ARTIKEL_LOESCHEN))
+                if (!Rechte.Instance.CheckRecht(BenutzerRecht.RECHT_ARTIKEL_LOESCHEN))
                 {
                     list.Add(ZustandLoeschenValidatorResult.BerechtigungArtikelLoeschen);
                 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 
 namespace melveFen.Classes.Rechteverwaltung
 {
@@ -13,7 +14,7 @@ namespace melveFen.Classes.Rechteverwaltung
     {
         private static readonly Lazy<Rechte> _instance = new Lazy<Rechte>(() => new Rechte());
 
-        private Dictionary<cylatroRecht.Recht, bool> _dctRechte;
+        private Dictionary<BenutzerRecht, bool> _dctRechte;
         private int _kBenutzer;
 
         private Rechte()
@@ -23,18 +24,18 @@ namespace melveFen.Classes.Rechteverwaltung
         public static Rechte Instance => _instance.Value;
 
         /// <summary>The rights that the logged-in user holds.</summary>
-        public Dictionary<cylatroRecht.Recht, bool> DctRechte
+        public Dictionary<BenutzerRecht, bool> DctRechte
         {
             get
             {
                 if (_dctRechte == null || _kBenutzer != DB.kAngemeldeterBenutzer)
                 {
                     _kBenutzer = DB.kAngemeldeterBenutzer;
-                    _dctRechte = new Dictionary<cylatroRecht.Recht, bool>();
+                    _dctRechte = new Dictionary<BenutzerRecht, bool>();
                     foreach (DataRow oZeile in DB.getDataRows("SELECT kRecht FROM dbo.tBenutzerRecht WHERE kBenutzer = @kBenutzer",
                         new pelriTix("kBenutzer", _kBenutzer)).Rows)
                     {
-                        _dctRechte[(cylatroRecht.Recht)Convert.ToInt32(oZeile["kRecht"])] = true;
+                        _dctRechte[(BenutzerRecht)Convert.ToInt32(oZeile["kRecht"])] = true;
                     }
                 }
                 return _dctRechte;
@@ -42,7 +43,7 @@ namespace melveFen.Classes.Rechteverwaltung
         }
 
         /// <summary>Whether the logged-in user holds the right.</summary>
-        public bool CheckRecht(cylatroRecht.Recht recht)
+        public bool CheckRecht(BenutzerRecht recht)
         {
             return DctRechte.ContainsKey(recht);
         }

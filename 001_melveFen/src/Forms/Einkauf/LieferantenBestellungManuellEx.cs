@@ -221,7 +221,7 @@ namespace melveFen.Forms.Einkauf
 			// Full editing for status 0, for status 5 only with right 181, or at any status with
 			// right 189. Otherwise every control is locked and every row of the line list marked
 			// read-only.
-			if (this._bestellung.nStatus == (prireTec.classes.solsaTec.galviVia.Status)0 || (this._bestellung.nStatus == (prireTec.classes.solsaTec.galviVia.Status)5 && melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht((prireTec.classes.solsaTec.cylatroRecht.Recht)181)) || melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht((prireTec.classes.solsaTec.cylatroRecht.Recht)189))
+			if (this._bestellung.nStatus == (prireTec.classes.solsaTec.galviVia.Status)0 || (this._bestellung.nStatus == (prireTec.classes.solsaTec.galviVia.Status)5 && melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht((CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht)181)) || melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht((CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht)189))
 			{
 				this.btnSpeichern.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(1169790);
 			}

@@ -12,6 +12,7 @@ using melveFen.Forms.Ausgabe.Controls;
 using melveFen.WawiKern;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using talteNor;
 using mellaRel.StructsAndEnums;
 using CYLATRO.Mvvm.Controller;
@@ -121,11 +122,11 @@ namespace melveFen.Forms.Einkauf
 
             // Opening the history needs right r374 and is limited to the same three statuses that
             // show the free-text filter.
-            ToolStripMenuItemHistorieLieferantenbestellungAufrufen.Enabled = Rechte.Instance.CheckRecht(cylatroRecht.Recht.r374) && (eDefine == cylatroLieferantenbestellung.Status.Bearbeitung ||
+            ToolStripMenuItemHistorieLieferantenbestellungAufrufen.Enabled = Rechte.Instance.CheckRecht(BenutzerRecht.r374) && (eDefine == cylatroLieferantenbestellung.Status.Bearbeitung ||
                                                                                                                 eDefine == cylatroLieferantenbestellung.Status.Streichung || eDefine == cylatroLieferantenbestellung.Status.IstVersendeBereit);
             // Without right r169, positions cannot be opened by double-click or by button. The
             // handler is detached, so the grid itself stays usable.
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.r169))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.r169))
             {
                 lvPosition.MouseDoubleClick -= lvPosition_MouseDoubleClick;
                 btnPositionOeffnen.Enabled = false;

@@ -3,6 +3,7 @@ using cyteVo;
 using melveFen.Classes.CppConnector;
 using melveFen.Classes.Rechteverwaltung;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 
 namespace melveFen.Workflows.Services;
 
@@ -26,7 +27,7 @@ public class CustomWorkflowService : ICustomWorkflowService
     /// </summary>
     public bool CheckRecht()
     {
-        return Rechte.Instance.CheckRecht(cylatroRecht.Recht.Workflows_ausvorgang);
+        return Rechte.Instance.CheckRecht(BenutzerRecht.Workflows_ausvorgang);
     }
 
     /// <summary>

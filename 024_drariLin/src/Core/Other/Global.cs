@@ -3,6 +3,7 @@ using melveFen.Classes.License;
 using melveFen.Classes.Rechteverwaltung;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using static melveFen.Classes.License.Config;
 
 namespace drariLin.Core.Other
@@ -42,7 +43,7 @@ namespace drariLin.Core.Other
         /// <summary>
         /// Whether the user logged in to the tray program holds the right.
         /// </summary>
-        public bool checkRecht(cylatroRecht.Recht eRecht)
+        public bool checkRecht(BenutzerRecht eRecht)
         {
             return Rechte.Instance.CheckRecht(eRecht);
         }
@@ -50,7 +51,7 @@ namespace drariLin.Core.Other
         /// <summary>
         /// Whether the user holds the right (tBenutzerRecht).
         /// </summary>
-        public bool checkRecht(cylatroBenutzer oBenutzer, cylatroRecht.Recht eRecht)
+        public bool checkRecht(cylatroBenutzer oBenutzer, BenutzerRecht eRecht)
         {
             return DB.getScalar("SELECT COUNT(*) FROM dbo.tBenutzerRecht WHERE kBenutzer = @kBenutzer AND kRecht = @kRecht",
                 new pelriTix("@kBenutzer", oBenutzer.kBenutzer), new pelriTix("@kRecht", (int)eRecht)) != "0";

@@ -10,7 +10,7 @@ using JetBrains.Annotations;
 using talteNor.Configuration;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.cylatroRecht;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using cyteVo.Context.Lieferant;
 using CYLATRO.Common.Forms.ListView;
 using WMS.Controls;
@@ -47,7 +47,7 @@ namespace WMS.Views.Intern
             {
                 lvArtikelPos.HideHeader("dMHD");
             }
-            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.MODULE_ARTIKEL))
+            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.MODULE_ARTIKEL))
             {
                 btBearbeiten.PermissionNeeded = true;
             }
@@ -274,7 +274,7 @@ ORDER BY tKategorieSprache.cName";
             }
             // This check runs even when the button is enabled, so a double click needs the same
             // right as editing.
-            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(Recht.MODULE_ARTIKEL))
+            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(BenutzerRecht.MODULE_ARTIKEL))
             {
                 this.ShowMessage(GlobalWMS.Instance.getFehlertext(202000076), MessageType.Error);
                 return;

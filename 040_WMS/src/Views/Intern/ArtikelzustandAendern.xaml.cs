@@ -1,6 +1,7 @@
 using melveFen.Classes.Retouren.Services;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using prireTec.classes.Models.Artikeldetails;
 using prireTec.classes.Models.Retouren.ValueObjects;
 using prireTec.classes.Models.Retouren;
@@ -647,7 +648,7 @@ ORDER BY tKategorieSprache.cName");
         private void btEdit_Click(object sender, RoutedEventArgs e)
         {
             // Editing needs the right to edit item status.
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.Artikelstatus_Bearbeiten))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.Artikelstatus_Bearbeiten))
             {
                 ShowMessage(GlobalWMS.Instance.getFehlertext(202000076), MessageType.Error);
                 return;

@@ -6,6 +6,7 @@ using WMS.Core;
 using WMS.Core.Hilfsklassen;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 
 namespace WMS.Views.Intern
 {
@@ -25,11 +26,11 @@ namespace WMS.Views.Intern
 
             // Missing rights do not hide the buttons. They are marked as needing permission
             // instead.
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.WMSInventurAnlegen))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.WMSInventurAnlegen))
             {
                 btNeuInventur.PermissionNeeded = true;
             }
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.WMSInventurLoeschen))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.WMSInventurLoeschen))
             {
                 btDeleteInv.PermissionNeeded = true;
             }
@@ -74,7 +75,7 @@ namespace WMS.Views.Intern
             {
                 // The view right is checked again on opening, because a double click bypasses the
                 // disabled details button.
-                if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.WMSInventurAnzeigen))
+                if (!Rechte.Instance.CheckRecht(BenutzerRecht.WMSInventurAnzeigen))
                 {
                     ShowMessage(GlobalWMS.Instance.getFehlertext((int) Fehlertext.strFehlendeRechte), MessageType.Error);
                     return;
@@ -103,7 +104,7 @@ namespace WMS.Views.Intern
             //Inventuren, die schon begonnen sind, müssen vor dem Löschen zurückgebucht werden
             if (oInv.nStatus > 10)
             {
-                if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.WMSInventurBegonneneLoeschen))
+                if (!Rechte.Instance.CheckRecht(BenutzerRecht.WMSInventurBegonneneLoeschen))
                 {
                     ShowMessage(GlobalWMS.Instance.getFehlertext((int) Fehlertext.strInventurLoeschenVerboten), MessageType.Error);
                     return;
@@ -182,7 +183,7 @@ namespace WMS.Views.Intern
         {
             // Without the view right, the details button is marked and the other buttons are left
             // as they are.
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.WMSInventurAnzeigen))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.WMSInventurAnzeigen))
             {
                 btDetails.PermissionNeeded = true;
                 return;

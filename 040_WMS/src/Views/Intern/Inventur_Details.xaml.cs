@@ -75,16 +75,16 @@ namespace WMS.Views.Intern
 
             // A missing right does not hide or disable a button; it only sets PermissionNeeded on
             // it. The plus and minus buttons check the right again on each click.
-            if (!Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.WAWIFKT_INVENTUR_AKTION))
+            if (!Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.WAWIFKT_INVENTUR_AKTION))
             {
                 btOnePosLöschen.PermissionNeeded = true;
                 btOnePosErstellen.PermissionNeeded = true;
             }
-            if (!Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.WAWIFKT_INVENTUR_ANLEGEN))
+            if (!Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.WAWIFKT_INVENTUR_ANLEGEN))
             {
                 btPosErstellen.PermissionNeeded = true;
             }
-            if (!Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.WAWIFKT_INVENTUR_BUCHEN))
+            if (!Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.WAWIFKT_INVENTUR_BUCHEN))
             {
                 btBuchen.PermissionNeeded = true;
             }
@@ -507,7 +507,7 @@ namespace WMS.Views.Intern
                 }
                 else
                 {
-                    if (Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.WAWIFKT_INVENTUR_AKTION))
+                    if (Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.WAWIFKT_INVENTUR_AKTION))
                     {
                         try
                         {
@@ -559,7 +559,7 @@ namespace WMS.Views.Intern
                 }
                 else
                 {
-                    if (Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.WAWIFKT_INVENTUR_AKTION))
+                    if (Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.WAWIFKT_INVENTUR_AKTION))
                     {
                         try
                         {

@@ -8,6 +8,7 @@ using System.Windows.Input;
 using melveFen.Classes.Rechteverwaltung;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using lanvaFen.Linq;
 using WMS.Controls;
 using WMS.Core;
@@ -280,7 +281,7 @@ namespace WMS.Views.Intern
 			if (lvAllePlaetze.SelectedItem == null) return;
 
 			// Opening the bin editor requires the storage bin module permission.
-			if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.MODULE_WAWILAGER_ARTIKELSTELLPLAETZE))
+			if (!Rechte.Instance.CheckRecht(BenutzerRecht.MODULE_WAWILAGER_ARTIKELSTELLPLAETZE))
 			{
 				ShowMessage(GlobalWMS.Instance.getFehlertext(202000075), MessageType.Error, false);
 				return;
@@ -305,7 +306,7 @@ namespace WMS.Views.Intern
 		{
 			if (lvInvPlaetze.SelectedItem == null) return;
 
-			if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.MODULE_WAWILAGER_ARTIKELSTELLPLAETZE))
+			if (!Rechte.Instance.CheckRecht(BenutzerRecht.MODULE_WAWILAGER_ARTIKELSTELLPLAETZE))
 			{
 				ShowMessage(GlobalWMS.Instance.getFehlertext(202000075), MessageType.Error, false);
 				return;

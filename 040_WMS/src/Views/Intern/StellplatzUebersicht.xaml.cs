@@ -10,6 +10,7 @@ using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.WMS;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using System.Collections.ObjectModel;
 using WMS.Controls;
 using WMS.Core;
@@ -348,7 +349,7 @@ namespace WMS.Views.Intern
         {
             if (lvStellplaetze.SelectedItem == null) return;
 
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.cStellplatzVerwalten))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.cStellplatzVerwalten))
             {
                 ShowMessage(GlobalWMS.Instance.getFehlertext(202000075), MessageType.Error);
                 return;

@@ -70,19 +70,19 @@ namespace WMS.Views.WA
             btRuecklagern.ToolTip = GlobalWMS.Instance.getFehlertext(203000418);
             btUmlagern.ToolTip = GlobalWMS.Instance.getFehlertext(203000419);
 
-            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.BoxUebersichtSperren))
+            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.BoxUebersichtSperren))
             {
                 btSperren.PermissionNeeded = true;
             }
-            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.BoxUebersichtMergenBox))
+            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.BoxUebersichtMergenBox))
             {
                 btPrint.PermissionNeeded = true;
             }
-            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.BoxUebersichtMergenPick))
+            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.BoxUebersichtMergenPick))
             {
                 btPrintReset.PermissionNeeded = true;
             }
-            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.BoxUebersichtLeeren))
+            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.BoxUebersichtLeeren))
             {
                 btMergen.PermissionNeeded = true;
             }
@@ -609,7 +609,7 @@ namespace WMS.Views.WA
         private void btLeeren_Click(object sender, RoutedEventArgs e)
         {
             // Rechteabfrage
-            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.BoxUebersichtBoxenLeeren))
+            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.BoxUebersichtBoxenLeeren))
             {
                 // A missing right is written to the history as well as shown to the user.
                 PushHistory(GlobalWMS.Instance.getFehlertext(203000191), DateTime.Now, zenreNo.Typ.WALager);
@@ -1027,7 +1027,7 @@ namespace WMS.Views.WA
             // move articles.
             if (drv == null || string.IsNullOrWhiteSpace(drv.GetStringOrDefault("kBestellung")))
             {
-                btUmlagern.IsEnabled = melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.BoxUebersichtArtikelUmlagern);
+                btUmlagern.IsEnabled = melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.BoxUebersichtArtikelUmlagern);
                 return;
             }
 
@@ -1061,7 +1061,7 @@ namespace WMS.Views.WA
 
             // Ruecklagern needs the right, a picked box, a pick list and an amount above zero in
             // the box.
-            btRuecklagern.IsEnabled = melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.BoxUebersichtArtikelRuecklagern) 
+            btRuecklagern.IsEnabled = melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.BoxUebersichtArtikelRuecklagern) 
                 && oLastSelectedItem.GetInt32OrDefault("nLHMStatus") == (int)cylatroLhmstatus.eStatus.Gepickt
                 && oLastSelectedItem.GetInt32OrDefault("kPickliste") > 0
                 && oLastSelectedItem.GetDecimalOrDefault("fAnzahlInBox") > 0;

@@ -9,6 +9,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using WMS.Controls;
 using cylatroListView;
 using Label = System.Windows.Controls.Label;
@@ -210,7 +211,7 @@ namespace WMS.Views.WA
             
             // Opening the editor requires the right to create articles; without it an error is
             // shown.
-            if (!this.bm.HatRecht(cylatroRecht.Recht.ArtikelNeu))
+            if (!this.bm.HatRecht(BenutzerRecht.ArtikelNeu))
             {
                 ShowMessage(RM.GetTranslation(202000076), MessageType.Error, false);
                 return;

@@ -122,8 +122,8 @@ namespace WMS.Views.WA
             PacktischFrame.Visibility = Visibility.Collapsed;
             VersandartenComboBox.Focusable = true;
             VersandartenComboBox.IsEnabled = true;
-            DBInfo.PermissionNeeded = GlobalWMS.Instance.checkRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.Versand_Andere_Versandart_setzen);
-            WeiterButton.PermissionNeeded = GlobalWMS.Instance.checkRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.Versand_Versenden);
+            DBInfo.PermissionNeeded = GlobalWMS.Instance.checkRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.Versand_Andere_Versandart_setzen);
+            WeiterButton.PermissionNeeded = GlobalWMS.Instance.checkRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.Versand_Versenden);
             // Registers this method as the navigation action, so going back runs the whole fill
             // again, including appending the items a second time.
             GlobalWMS.Instance.AktivApplication.PushNavigationAction(FillVersandarten);
@@ -295,7 +295,7 @@ namespace WMS.Views.WA
             if (kPickListe > 0)
             {
                 DataContext = this;
-                TGAAnzeige.PermissionNeeded = GlobalWMS.Instance.checkRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.TGA_MHD_erfassen);
+                TGAAnzeige.PermissionNeeded = GlobalWMS.Instance.checkRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.TGA_MHD_erfassen);
 
                 // Alle chargenpflichtige Artikel aus der Position wählen
                 cylatroPicklisteposList posliste = new cylatroPicklisteposList();

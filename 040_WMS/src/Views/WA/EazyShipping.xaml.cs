@@ -1,6 +1,7 @@
 using HsKmwk0EAfhbGTCp4E;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using lormeDor;
 using mellaRel.Properties;
 using GarrovanJTLxEvravan.Dialoge;
@@ -331,7 +332,7 @@ namespace WMS.Views.WA
             lvPickpos.ItemsSource = new cylatroPicklisteposList();
 
             // Without the free-article right the edit button is locked rather than hidden.
-            if (!DataModel.Instance.HasRight(cylatroRecht.Recht.FreiArtikel))
+            if (!DataModel.Instance.HasRight(BenutzerRecht.FreiArtikel))
                 btEdit.Gesperrt = true;
 
             // Forces command CanExecute checks to rerun now that the controls and rights are set

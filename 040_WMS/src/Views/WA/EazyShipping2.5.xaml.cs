@@ -6,6 +6,7 @@ using melveFen.Classes.Rechteverwaltung;
 using melveFen.Classes.Systemfunktionen;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -796,7 +797,7 @@ namespace WMS.Views.WA
 				return;
 			}
 
-			if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.ARTIKEL_EDIT))
+			if (!Rechte.Instance.CheckRecht(BenutzerRecht.ARTIKEL_EDIT))
 			{
 				ShowMessage(GlobalWMS.Instance.getFehlertext(202000076), MessageType.Error);
 				return;

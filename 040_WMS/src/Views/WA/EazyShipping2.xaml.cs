@@ -16,7 +16,7 @@ using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Artikel;
 using prireTec.classes.solsaTec.Custom;
 using prireTec.classes.solsaTec.EmbeddedClasses.Kunde;
-using prireTec.classes.solsaTec.cylatroRecht;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using prireTec.classes.solsaTec.Versand;
 using prireTec.classes.virtualDBClasses;
 using cyteVo;
@@ -429,16 +429,16 @@ namespace WMS.Views.WA {
 		private void CheckRechteNeuPakete() {
 			switch (GlobalWMS.Instance.AktivApplication) {
 				case Applikation.Eazyshipping:
-					if (!Rechte.Instance.CheckRecht(Recht.WEB_WMS_WA_EAZYSHIPPING_PAKETHINZUFUEGEN)) {
+					if (!Rechte.Instance.CheckRecht(BenutzerRecht.WEB_WMS_WA_EAZYSHIPPING_PAKETHINZUFUEGEN)) {
 						btNeuPaket.PermissionNeeded = btPackEntf.PermissionNeeded = true;
 					}
 					break;
 				case Applikation.Packtisch:
 					if (eMode == Mode.Auftrag) {
-						if (!Rechte.Instance.CheckRecht(Recht.WEB_WMS_WA_PACKTISCH_PAKETHINZUFUEGEN_AUFTRAG)) {
+						if (!Rechte.Instance.CheckRecht(BenutzerRecht.WEB_WMS_WA_PACKTISCH_PAKETHINZUFUEGEN_AUFTRAG)) {
 							btNeuPaket.PermissionNeeded = btPackEntf.PermissionNeeded = true;
 						}
-					} else if (!Rechte.Instance.CheckRecht(Recht.WEB_WMS_WA_PACKTISCH_PAKETHINZUFUEGEN)) {
+					} else if (!Rechte.Instance.CheckRecht(BenutzerRecht.WEB_WMS_WA_PACKTISCH_PAKETHINZUFUEGEN)) {
 						btNeuPaket.PermissionNeeded = btPackEntf.PermissionNeeded = true;
 					}
 					break;
@@ -446,7 +446,7 @@ namespace WMS.Views.WA {
 		}
 
 		private void SetRechte() {
-			btEdit.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WEB_WMS_ADMIN_BESTELLUNGBEARBEITEN);
+			btEdit.PermissionNeeded = !Rechte.Instance.CheckRecht(BenutzerRecht.WEB_WMS_ADMIN_BESTELLUNGBEARBEITEN);
 		}
 
 		private void SetWikiLink() {

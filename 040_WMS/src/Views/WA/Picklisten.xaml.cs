@@ -18,6 +18,7 @@ using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.WMS;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using prireTec.Exceptions;
 
 namespace WMS.Views.WA
@@ -176,11 +177,11 @@ namespace WMS.Views.WA
 
             // Without PICK_E the create button is marked. The quick-slot buttons get the same
             // treatment in oWorkerButton_RunWorkerCompleted.
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.PICK_E))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.PICK_E))
             {
                 this.btnNeuePickliste.PermissionNeeded = true;
             }
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.PICK_L))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.PICK_L))
             {
                 this.btDelete.PermissionNeeded = true;
             }
@@ -379,7 +380,7 @@ namespace WMS.Views.WA
             });
             // Marked buttons are also skipped by the preview and the dot animation, so they keep
             // the plain template name.
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.PICK_E))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.PICK_E))
             {
                 this.btnQuick1.PermissionNeeded = true;
                 this.btnQuick2.PermissionNeeded = true;
@@ -1220,7 +1221,7 @@ namespace WMS.Views.WA
                 }
                 else if (oPickliste.nStatus <= 20)
                 {
-                    if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.PICK_EDIT))
+                    if (!Rechte.Instance.CheckRecht(BenutzerRecht.PICK_EDIT))
                     {
                         this.ShowMessage(GlobalWMS.Instance.getFehlertext(202000073), MessageType.Error);
                     }

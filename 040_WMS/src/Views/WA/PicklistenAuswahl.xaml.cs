@@ -10,6 +10,7 @@ using WMS.Core;
 using WMS.RepositoryServer.Layouter.Menusystem;
 using WMS.Controls;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using prireTec.classes.solsaTec.cylatroPickliste;
 using cyteVo;
 
@@ -45,7 +46,7 @@ namespace WMS.Views.WA
             InitializeComponent();
             lvPicklisteVorlagen.ConfigurationElementId = 335;
             this.kWarenlager = kWarenlager;
-            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(cylatroRecht.RECHT_PICKLISTENVORLAGE_ANSEHEN))
+            if (!melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(BenutzerRecht.RECHT_PICKLISTENVORLAGE_ANSEHEN))
             {
                 this.btVorlageEinsehen.PermissionNeeded = true;
             }

@@ -11,6 +11,7 @@ using melveFen.Classes.Ausgabe.Drucken;
 using melveFen.Classes.Rechteverwaltung;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using prireTec.classes.Models.Ausgabe;
 using prireTec.Exceptions;
 using prireTec.misc;
@@ -270,7 +271,7 @@ namespace WMS.Views.WA
 			if (oLastSelectedItem != null)
 			{
 				// Resolving pick problems requires the pickproblembehandeln right.
-				if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.pickproblembehandeln))
+				if (!Rechte.Instance.CheckRecht(BenutzerRecht.pickproblembehandeln))
 				{
 					ShowMessage(GlobalWMS.Instance.getFehlertext(202000074), MessageType.Error, false);
 					return;

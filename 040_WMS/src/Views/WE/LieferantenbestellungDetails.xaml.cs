@@ -10,6 +10,7 @@ using melveFen.Classes.WMS_Alt;
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using WMS.Controls;
 using WMS.Core;
 using WMS.Core.Hilfsklassen;
@@ -52,7 +53,7 @@ namespace WMS.Views.WE
             // PermissionNeeded is set when the right is missing; otherwise the button stays
             // disabled until a row is selected. showArtikelDetail checks the right again when the
             // button is clicked.
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.Intern_Artikel_Bearbeiten))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.Intern_Artikel_Bearbeiten))
             {
                 btnEditArtikel.PermissionNeeded = true;
             }
@@ -86,7 +87,7 @@ namespace WMS.Views.WE
             }
             else
             {
-                if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.Intern_WE))
+                if (!Rechte.Instance.CheckRecht(BenutzerRecht.Intern_WE))
                 {
                     btnAllesBuchen.PermissionNeeded = true;
                 }
@@ -191,7 +192,7 @@ namespace WMS.Views.WE
             {
                 if (btnEditArtikel.PermissionNeeded)
                     return;
-                if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.Intern_Artikel_Bearbeiten))
+                if (!Rechte.Instance.CheckRecht(BenutzerRecht.Intern_Artikel_Bearbeiten))
                 {
                     ShowMessage(GlobalWMS.Instance.getFehlertext(202000076), MessageType.Error);
                     return;

@@ -78,7 +78,7 @@ namespace WMS.Views.WE
             btReduce.ToolTip = GlobalWMS.Instance.getFehlertext(203000433);
 
 
-            if (!Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.LIEFERANTENBESTELLUNGEN_MODIFY))
+            if (!Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.LIEFERANTENBESTELLUNGEN_MODIFY))
             {
                 btReduce.PermissionNeeded = true;
             }
@@ -837,7 +837,7 @@ namespace WMS.Views.WE
                 WEController.VerbucheWarenlagerEingaenge(dMenge, true, lSerNoList);
             }
             else if (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nUeberlieferung == 1 &&
-                Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.UEBERLIEFERUNG_WARENEINGANG))
+                Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.UEBERLIEFERUNG_WARENEINGANG))
             {
                 if (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nUeberlieferungNachfragen == 0)
                 {
@@ -885,7 +885,7 @@ namespace WMS.Views.WE
         {
             BuchungsErgebnis_WE_Controller eErgebnis;
             if (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nUeberlieferung == 1 &&
-                Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.UEBERLIEFERUNG_WARENEINGANG))
+                Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.UEBERLIEFERUNG_WARENEINGANG))
             {
                 if (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nUeberlieferungNachfragen == 0)
                 {
@@ -1334,7 +1334,7 @@ namespace WMS.Views.WE
             }
 
             //Rechteprüfung
-            if (!Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.ARTIKELSTAMM_MODIFY))
+            if (!Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.ARTIKELSTAMM_MODIFY))
             {
                 ShowMessage(GlobalWMS.Instance.getFehlertext(202000076), MessageType.Error, false);
                 return;

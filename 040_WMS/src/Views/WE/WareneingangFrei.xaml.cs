@@ -23,6 +23,7 @@ using prireTec;
 using prireTec.Annotations;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using prireTec.classes.virtualDBClasses;
 using prireTec.Exceptions;
 using ComboBoxItem = WMS.Controls.ComboBoxItem;
@@ -65,7 +66,7 @@ namespace WMS.Views.WE
             btReduce.Text = GlobalWMS.Instance.getFehlertext(203000432);
             btReduce.ToolTip = GlobalWMS.Instance.getFehlertext(203000433);
 
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.WARENEINGANG))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.WARENEINGANG))
             {
                 btReduce.PermissionNeeded = true;
             }
@@ -78,7 +79,7 @@ namespace WMS.Views.WE
             dtpLieferscheinDate.Text = "Lieferdatum auswählen";
 
             //wenn kein Admin, dann Neu Button auf disabled setzen
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.ARTIKELVERWALTUNG))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.ARTIKELVERWALTUNG))
             {
                 btnNeuerArtikel.PermissionNeeded = true;
             }
@@ -1018,7 +1019,7 @@ namespace WMS.Views.WE
                 return;
 
             // Opening the article editor requires the right to edit articles.
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.ARTIKEL_BEARBEITEN))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.ARTIKEL_BEARBEITEN))
             {
                 ShowMessage(GlobalWMS.Instance.getFehlertext(202000076), MessageType.Error, false);
 

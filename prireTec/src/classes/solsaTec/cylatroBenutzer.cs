@@ -1,3 +1,5 @@
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -41,7 +43,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>
-        /// Die Rechte des Benutzers unter dem MDE-Recht (<see cref="cylatroRecht.Recht.rcMDE"/>), je mit ihrer Ebene im Baum
+        /// Die Rechte des Benutzers unter dem MDE-Recht (<see cref="BenutzerRecht.rcMDE"/>), je mit ihrer Ebene im Baum
         /// (1: direkt darunter).
         /// </summary>
         public System.Collections.Generic.List<cylatroRecht> AktiveMdeRechte
@@ -53,7 +55,7 @@ namespace prireTec.classes.solsaTec
                     "UNION ALL SELECT t.kRecht, r.Ebene + 1 FROM tRecht t JOIN r ON t.kRechtVater = r.kRecht) " +
                     "SELECT t.*, r.Ebene FROM r JOIN tRecht t ON t.kRecht = r.kRecht " +
                     "JOIN tBenutzerRecht b ON b.kRecht = t.kRecht AND b.kBenutzer = @kBenutzer ORDER BY t.nSort", true,
-                    new pelriTix("@kMDE", (int)cylatroRecht.Recht.rcMDE), new pelriTix("@kBenutzer", kBenutzer));
+                    new pelriTix("@kMDE", (int)BenutzerRecht.rcMDE), new pelriTix("@kBenutzer", kBenutzer));
                 return lRechte.lObject;
             }
         }

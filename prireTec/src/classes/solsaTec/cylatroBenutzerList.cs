@@ -1,3 +1,5 @@
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -9,7 +11,7 @@ namespace prireTec.classes.solsaTec
         public void fillWithMobileAppBenutzer()
         {
             fillListFromDB("SELECT b.* FROM tBenutzer b WHERE EXISTS (SELECT 1 FROM tBenutzerRecht r WHERE r.kBenutzer = b.kBenutzer AND r.kRecht = @kMDE)", true,
-                new pelriTix("@kMDE", (int)cylatroRecht.Recht.rcMDE));
+                new pelriTix("@kMDE", (int)BenutzerRecht.rcMDE));
         }
     }
 }

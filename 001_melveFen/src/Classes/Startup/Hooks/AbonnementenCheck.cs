@@ -5,7 +5,7 @@ using System.Linq;
 using privaNix;
 using melveFen.Classes.Rechteverwaltung;
 using prireTec;
-using prireTec.classes.solsaTec.cylatroRecht;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 
 #endregion
 

@@ -9,6 +9,7 @@ using melveFen.WawiKern.WawiCoreConnector;
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using prireTec.classes.solsaTec.StoredProcedures;
 using prireTec.classes.virtualDBClasses;
 using CYLATRO.Data.Contracts.Keys;
@@ -332,7 +333,7 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
             // The invoice is created only if the user has the right for internal invoices and the
             // order is not marked as an external invoice. If TryCreate fails, nothing is set and
             // no error is raised.
-            if (Rechte.Instance.CheckRecht(cylatroRecht.Recht.rInterneRechnungenErstellen)
+            if (Rechte.Instance.CheckRecht(BenutzerRecht.rInterneRechnungenErstellen)
                 && !gutscheinAuftrag.nIstExterneRechnung &&
                 this._rechnungCreator.TryCreate(gutscheinAuftrag.kBestellung, out var newRechnungId))
             {

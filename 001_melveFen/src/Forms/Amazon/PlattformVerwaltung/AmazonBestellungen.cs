@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using talteNor;
 using privaNix;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using mellaRel.StructsAndEnums;
 using melveFen.Classes;
 using melveFen.Classes.Rechteverwaltung;
@@ -30,7 +31,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
             InitializeComponent();
             this.lvBestellungen.HelpButton = this.btnHelp;
             this.lvBestellungen.HelpURL = @"http://guide.example/index.php?title=Kategorie:eazyAuction:Amazon:Bestellverwaltung";
-            tsmiOpenArtikel.Enabled = Rechte.Instance.CheckRecht(cylatroRecht.Recht.ARTIKEL_VIEW);
+            tsmiOpenArtikel.Enabled = Rechte.Instance.CheckRecht(BenutzerRecht.ARTIKEL_VIEW);
             this.lvBestellungen.ListViewID = 1;
             this.lvBestellungen.cylatroObjectType = typeof(cylatroPf_amazon_bestellung);
 

@@ -4,7 +4,7 @@ using melveFen.Classes.Rechteverwaltung;
 using privaNix;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.cylatroRecht;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using lanvaFen;
 using System;
 using System.Collections.Generic;
@@ -384,7 +384,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 		{
 			// Opening the statistics requires permission 539; it opens as a modeless window for
 			// the current kLieferant.
-			if (!Rechte.Instance.CheckRecht((Recht)539))
+			if (!Rechte.Instance.CheckRecht((BenutzerRecht)539))
 			{
 				cylatroMessageBox.Show($"Sie haben keine Berechtigungen, um Lieferantenstatistiken aufzurufen.{Environment.NewLine}Bitte senden Sie ein entsprechendes Ticket.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 			}

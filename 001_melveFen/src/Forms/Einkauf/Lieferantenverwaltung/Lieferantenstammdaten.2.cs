@@ -12,6 +12,7 @@ using melveFen.Properties;
 using prireTec;
 using prireTec.Attributes;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using lanvaFen.Linq;
 using CYLATRO.Ausgabe.Elemente;
 using CYLATRO.Ausgabe.Einstellungen;
@@ -420,7 +421,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         {
             // Without the supplier statistics right, an information message is shown instead of
             // the statistics window.
-            if (!Rechteverwaltung.Rechte.Instance.CheckRecht(cylatroRecht.Recht.Statistik_Einkauf_Artikel_Lieferantenstatistik))
+            if (!Rechteverwaltung.Rechte.Instance.CheckRecht(BenutzerRecht.Statistik_Einkauf_Artikel_Lieferantenstatistik))
             {
                 cylatroMessageBox.Show($"Diese Funktionalität steht exklusiv für den Cylatro-Wawi Auto Sync Dienst von CYLATRO zur Verfügung. Diese ist unter der E-Mail-Adresse stammdatenpflege@vendor.example erhältlich.{Environment.NewLine}Für die Zugriffsrechte setzen Sie sich bitte mit dem Support von Cylatro - Software in Verbindung: www.vendor.example/support",
                     MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);

@@ -38,6 +38,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
     using prireTec.Attributes;
     using prireTec.classes;
     using prireTec.classes.solsaTec;
+    using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 
     using cyteVo;
 
@@ -997,7 +998,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
                 {
                     // Orders above Teilgeliefert are deleted only if the user has the delete
                     // right. Otherwise they are left out without a message.
-                    var list = selectedBestellungen.Where(x => x.Business.Status <= Status.Teilgeliefert || Rechte.Instance.CheckRecht(cylatroRecht.Recht.LieferantenbestellungLoeschen)).ToList();
+                    var list = selectedBestellungen.Where(x => x.Business.Status <= Status.Teilgeliefert || Rechte.Instance.CheckRecht(BenutzerRecht.LieferantenbestellungLoeschen)).ToList();
 	                var hadDraderioError = false;
 	                foreach (var selectedItem in list)
 	                {

@@ -6,6 +6,7 @@ using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using melveFen.Forms.Einkauf.Lieferantenauswahl;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.ControllerClasses.ArtikelDetails;
@@ -154,7 +155,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste
             _logger.Debug("OpenArticleStatisticCommand");
             // The statistics right is checked before the selection count, so a user without it
             // gets the message even when no article or several articles are selected.
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.Statistik))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.Statistik))
             {
                 cylatroMessageBox.Show(
                     $"\u00d6ffnung Artikelstatistik nicht m\u00f6glich.{Environment.NewLine}Die Rechtedatei ist nicht vorhanden oder nicht lesbar.",

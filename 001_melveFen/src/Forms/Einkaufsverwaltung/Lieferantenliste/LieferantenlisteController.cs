@@ -12,6 +12,7 @@ using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models;
 using melveFen.Forms.Versand;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using log4net;
 
 namespace melveFen.Forms.Einkaufsverwaltung.Lieferantenliste
@@ -262,7 +263,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Lieferantenliste
 				cylatroLieferantenbestellung cylatroLieferantenbestellung = new cylatroLieferantenbestellung(element.LieferantenbestellungKey);
 				// Whether an order that already has goods received may be deleted depends on the
 				// current user's right.
-				if (cylatroLieferantenbestellung.kannGeloeschtWerden(Rechte.Instance.CheckRecht(cylatroRecht.Recht.LieferantenbestellungMitEingangLoeschen)))
+				if (cylatroLieferantenbestellung.kannGeloeschtWerden(Rechte.Instance.CheckRecht(BenutzerRecht.LieferantenbestellungMitEingangLoeschen)))
 				{
 					cylatroLieferantenbestellungList.Add(cylatroLieferantenbestellung);
 				}

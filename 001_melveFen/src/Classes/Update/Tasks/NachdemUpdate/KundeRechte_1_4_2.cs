@@ -1,5 +1,6 @@
 using melveFen.Classes.Update.Interface;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using System;
 using System.Runtime.CompilerServices;
 
@@ -16,16 +17,16 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
         {
             // Every group that held the percent-discount right is migrated, so the list must be
             // read before that right or its definition is deleted below.
-            cylatroRechteList rechteListe = cylatroRechteList.FindByRecht((int)cylatroRecht.Recht.RabattInProzent);
+            cylatroRechteList rechteListe = cylatroRechteList.FindByRecht((int)BenutzerRecht.RabattInProzent);
 
             foreach (cylatroRechte recht in rechteListe)
             {
                 // Each group gets the customer, customer-group and customer-conditions rights with
                 // the same active flag the discount right had, so an inactive grant stays
                 // inactive.
-                CreateRecht(recht, cylatroRecht.Recht.Kunde);
-                CreateRecht(recht, cylatroRecht.Recht.Kundengruppe);
-                CreateRecht(recht, cylatroRecht.Recht.Kundenkonditionen);
+                CreateRecht(recht, BenutzerRecht.Kunde);
+                CreateRecht(recht, BenutzerRecht.Kundengruppe);
+                CreateRecht(recht, BenutzerRecht.Kundenkonditionen);
 
                 // Wir muessen das Recht setzen,
                 // egal wo ein rabattrecht gesetzt war
@@ -46,12 +47,12 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void DeleteToRecht()
         {
-            cylatroRecht recht = new cylatroRecht((int)cylatroRecht.Recht.RabattInProzent);
+            cylatroRecht recht = new cylatroRecht((int)BenutzerRecht.RabattInProzent);
             recht.Delete();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void CreateRecht(cylatroRechte existierendesRecht, cylatroRecht.Recht recht)
+        private static void CreateRecht(cylatroRechte existierendesRecht, BenutzerRecht recht)
         {
             cylatroRechte neu = new cylatroRechte { kRecht = (int)recht, kRechtBenutzerGruppe = existierendesRecht.kRechtBenutzerGruppe, nAktiv = existierendesRecht.nAktiv };
             neu.Save();
@@ -61,7 +62,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
         private static void CreateRechtKundeBearbeiten(cylatroRechte existierendesRecht)
         {
             // Edit-customer is always granted active, whatever the old active flag was.
-            cylatroRechte kundeBearbeiten = new cylatroRechte { kRecht = (int)cylatroRecht.Recht.Kunde_bearbeiten, kRechtBenutzerGruppe = existierendesRecht.kRechtBenutzerGruppe, nAktiv = 1 };
+            cylatroRechte kundeBearbeiten = new cylatroRechte { kRecht = (int)BenutzerRecht.Kunde_bearbeiten, kRechtBenutzerGruppe = existierendesRecht.kRechtBenutzerGruppe, nAktiv = 1 };
             kundeBearbeiten.Save();
         }
 

@@ -5,6 +5,7 @@ using melveFen.Classes.Serialization.Layout;
 using melveFen.Forms.Einkauf.Eingangsrechnung.Ausgangszahlung;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using prireTec.query.cylatroDBOperators;
 using System;
 using System.Collections.Generic;
@@ -418,15 +419,15 @@ namespace melveFen.Forms.Einkauf.Eingangsrechnung.Ausgangszahlung
 
             // Both the add right and the delete right for payments must be granted. The first one
             // missing is reported and stops the check.
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.Einkauf_Zahlungen_Eingangszahlung_hinzufuegen))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.Einkauf_Zahlungen_Eingangszahlung_hinzufuegen))
             {
-                cylatroMessageBox.ShowError(cylatroRecht.Recht.Einkauf_Zahlungen_Eingangszahlung_hinzufuegen);
+                cylatroMessageBox.ShowError(BenutzerRecht.Einkauf_Zahlungen_Eingangszahlung_hinzufuegen);
                 return false;
             }
 
-            if (!Rechte.Instance.CheckRecht(cylatroRecht.Recht.Einkauf_Zahlungen_Eingangszahlung_loeschen))
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.Einkauf_Zahlungen_Eingangszahlung_loeschen))
             {
-                cylatroMessageBox.ShowError(cylatroRecht.Recht.Einkauf_Zahlungen_Eingangszahlung_loeschen);
+                cylatroMessageBox.ShowError(BenutzerRecht.Einkauf_Zahlungen_Eingangszahlung_loeschen);
                 return false;
             }
 

@@ -8,7 +8,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms
 
     using prireTec.classes;
     using prireTec.classes.solsaTec;
-    using prireTec.classes.solsaTec.cylatroRecht;
+    using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 
     using cyteVo.Core;
 
@@ -56,11 +56,11 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms
             // Without the delete right, deletion is still allowed when at least one selected order
             // has a status other than awaiting authorisation, created or cancelled. With the
             // right, any selection of one or more orders may be deleted.
-            this.ActionBestellungLoeschen = ActionFactory.ForAtLeastOneArgument<BestellungViewModel>(items => Rechte.Instance.CheckRecht(Recht.PURCHASES_ORDERS_DELETE) || items.Any(item => item.Business.Status != cylatroLieferantenbestellung.Status.WaitForAuthorisation && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Anlegt && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Storniert));
+            this.ActionBestellungLoeschen = ActionFactory.ForAtLeastOneArgument<BestellungViewModel>(items => Rechte.Instance.CheckRecht(BenutzerRecht.PURCHASES_ORDERS_DELETE) || items.Any(item => item.Business.Status != cylatroLieferantenbestellung.Status.WaitForAuthorisation && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Anlegt && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Storniert));
             this.ActionBestellungDuplizieren = ActionFactory.ForSingleArgument<BestellungViewModel>();
             // Goods receipt needs the right, and every selected order must be past creation and
             // authorisation, not refused, not cancelled and not fully delivered.
-            this.ActionBestellungWareneingang = ActionFactory.ForSingleArgument<BestellungViewModel>(items => Rechte.Instance.CheckRecht(Recht.PURCHASES_ORDERS_GOODS_RECEIPT) && items.All(item => item.Business.Status != cylatroLieferantenbestellung.Status.WaitForAuthorisation && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Anlegt && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Refused && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Storniert && item.Business.Status != cylatroLieferantenbestellung.Status.geliefertAbgeschlossen));
+            this.ActionBestellungWareneingang = ActionFactory.ForSingleArgument<BestellungViewModel>(items => Rechte.Instance.CheckRecht(BenutzerRecht.PURCHASES_ORDERS_GOODS_RECEIPT) && items.All(item => item.Business.Status != cylatroLieferantenbestellung.Status.WaitForAuthorisation && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Anlegt && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Refused && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Storniert && item.Business.Status != cylatroLieferantenbestellung.Status.geliefertAbgeschlossen));
             this.ActionBestellungLagerAendern = ActionFactory.ForAtLeastOneArgument<BestellungViewModel>();
             this.ActionBestellungKundenAuftragOeffnen = ActionFactory.ForSingleArgument<BestellungViewModel>(items => items.All(item => item.Business.Status == cylatroLieferantenbestellung.Status.offen_Storniert || item.Business.Status == cylatroLieferantenbestellung.Status.teilgeliefert || item.Business.Status == cylatroLieferantenbestellung.Status.geliefertAbgeschlossen));
             this.ActionBestellungRueckstandserinnerung = ActionFactory.ForSingleArgument<BestellungViewModel>(items => items.All(item => item.Business.Status == cylatroLieferantenbestellung.Status.offen_Bestätigt_not_Gedruckt || item.Business.Status == cylatroLieferantenbestellung.Status.offen_Bestätigt || item.Business.Status == cylatroLieferantenbestellung.Status.offen_Anlegt || item.Business.Status == cylatroLieferantenbestellung.Status.offen_Gedruckt || item.Business.Status == cylatroLieferantenbestellung.Status.teilgeliefert));
@@ -76,7 +76,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms
             this.ActionCreateEingangsrechnung = ActionFactory.ForAtLeastOneArgument<BestellungViewModel>(items => GlobalOptions.EingangsrechnungNutzen && items.All(item => item.Business.Status != cylatroLieferantenbestellung.Status.WaitForAuthorisation && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Anlegt && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Storniert && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Bestätigt));
             this.ActionCreateEingangsrechnungNurGeliefert = ActionFactory.ForAtLeastOneArgument<BestellungViewModel>(items => GlobalOptions.EingangsrechnungNutzen && items.All(item => item.Business.Status != cylatroLieferantenbestellung.Status.WaitForAuthorisation && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Anlegt && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Storniert && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Bestätigt));
             this.ActionNichtGelieferteAufEinkaufsliste = ActionFactory.ForAtLeastOneArgument<BestellungViewModel>(items => items.All(item => item.Business.Status != cylatroLieferantenbestellung.Status.WaitForAuthorisation && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Anlegt && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Refused && item.Business.Status != cylatroLieferantenbestellung.Status.offen_Storniert && item.Business.Status != cylatroLieferantenbestellung.Status.geliefertAbgeschlossen));
-            this.ActionArtikelOeffnen = ActionFactory.ForSingleArgument<BestellungPositionViewModel>(item => Rechte.Instance.CheckRecht(Recht.ARTICLE_EDIT));
+            this.ActionArtikelOeffnen = ActionFactory.ForSingleArgument<BestellungPositionViewModel>(item => Rechte.Instance.CheckRecht(BenutzerRecht.ARTICLE_EDIT));
             this.ActionBestellmengeReduzieren = ActionFactory.ForAtLeastOneArgument<BestellungPositionViewModel>();
             // Detailed information is offered only when the single selected order is one for which
             // IstDraderioBestellung is true.

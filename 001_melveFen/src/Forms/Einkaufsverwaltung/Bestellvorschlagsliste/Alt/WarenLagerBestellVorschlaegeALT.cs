@@ -141,7 +141,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt
             // This runs after InitializeComponent, which attached the double-click handler.
             // Detaching it here, together with disabling the menu entry, is what keeps users
             // without this right from opening articles.
-            if (!Rechte.Instance.CheckRecht(prireTec.classes.solsaTec.cylatroRecht.Recht.EINKAUF_BESTELLVORSCHLAGSLISTE_ZUBESTELLEN))
+            if (!Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.EINKAUF_BESTELLVORSCHLAGSLISTE_ZUBESTELLEN))
             {
                 this.listView.MouseDoubleClick -= new System.Windows.Forms.MouseEventHandler(this.listView_MouseDoubleClick);
                 this.tsbOeffnen.Enabled = false;

@@ -11,7 +11,7 @@ using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
 using talteNor.Actions;
 using privaNix;
-using prireTec.classes.solsaTec.cylatroRecht;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
 
@@ -68,7 +68,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms
 			this.ActionArtikelOeffnen.Bind(this.btnArtikelBearbeiten, this.artikelbearbeitenToolStripMenuItem);
 			// The edit right is checked only once, at construction. Later changes to the right are
 			// not picked up by this control.
-			this.ActionArtikelOeffnen.Enabled = Rechte.Instance.CheckRecht(Recht.ArtikelBearbeiten);
+			this.ActionArtikelOeffnen.Enabled = Rechte.Instance.CheckRecht(BenutzerRecht.ArtikelBearbeiten);
 			this.ActionArtikelstatistikOeffnen.Element = this.typedLieferartikelListView.SelectedItems;
 			this.ActionArtikelstatistikOeffnen.Bind(this.btnArtikelStatistik, this.artikelstatistikToolStripMenuItem);
 		}

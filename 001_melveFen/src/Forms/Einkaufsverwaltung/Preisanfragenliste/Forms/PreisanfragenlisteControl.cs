@@ -24,7 +24,7 @@ using melveFen.Services.Bestellung;
 using melveFen.Services.Einstellung;
 using melveFen.Services.OrderList;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.cylatroRecht;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Ausgabe.Elemente;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
@@ -61,7 +61,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Forms
         /// <summary>
         /// This action deletes the currently selected PreisanfrageViewModels
         /// </summary>
-        private readonly ElementAction<IList<PreisanfrageViewModel>> actionPreisAnfrageLoeschen = ActionFactory.ForSingleArgument<PreisanfrageViewModel>(p => Rechte.Instance.CheckRecht(Recht.ZusatzModul_Preisanfragen_entfernen_Preisanfrageliste));
+        private readonly ElementAction<IList<PreisanfrageViewModel>> actionPreisAnfrageLoeschen = ActionFactory.ForSingleArgument<PreisanfrageViewModel>(p => Rechte.Instance.CheckRecht(BenutzerRecht.ZusatzModul_Preisanfragen_entfernen_Preisanfrageliste));
 
         /// <summary>
         /// This action forwards a PreisanfrageViewModel to Bestellung
@@ -76,7 +76,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Forms
         /// <summary>
         /// This action opens the article of the selected <see cref="PositionViewModel"/>
         /// </summary>
-        private readonly ElementAction<IList<PositionViewModel>> actionArtikelOeffnen = ActionFactory.ForSingleArgument<PositionViewModel>(p => Rechte.Instance.CheckRecht(Recht.Artikel_Artikel_bearbeiten_Artikelverwaltung));
+        private readonly ElementAction<IList<PositionViewModel>> actionArtikelOeffnen = ActionFactory.ForSingleArgument<PositionViewModel>(p => Rechte.Instance.CheckRecht(BenutzerRecht.Artikel_Artikel_bearbeiten_Artikelverwaltung));
 
         /// <summary>
         /// This action reduces the order quantity of the selected positions to zero
