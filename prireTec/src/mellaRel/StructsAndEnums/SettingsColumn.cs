@@ -17,6 +17,7 @@ namespace mellaRel.StructsAndEnums
         ClearFilter,
         STD,
         Inactive,
-        ForceActive
+        ForceActive,
+        Only_all
     }
 }
