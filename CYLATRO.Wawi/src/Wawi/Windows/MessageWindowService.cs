@@ -41,6 +41,7 @@ namespace CYLATRO.Wawi.Windows
         {
             var buttons = button == MessageBoxButton.YesNo ? Forms.MessageBoxButtons.YesNo
                 : button == MessageBoxButton.YesNoCancel ? Forms.MessageBoxButtons.YesNoCancel
+                : button == MessageBoxButton.ContinueAbort ? Forms.MessageBoxButtons.OKCancel
                 : Forms.MessageBoxButtons.OK;
             var formsIcon = icon == MessageBoxIcon.Error ? Forms.MessageBoxIcon.Error
                 : icon == MessageBoxIcon.Hand ? Forms.MessageBoxIcon.Hand
@@ -55,7 +56,8 @@ namespace CYLATRO.Wawi.Windows
                 case Forms.DialogResult.OK:
                     return DialogResult.OK;
                 case Forms.DialogResult.Cancel:
-                    return DialogResult.Cancel;
+                    // Continue/Abort is shown as OK/Cancel.
+                    return button == MessageBoxButton.ContinueAbort ? DialogResult.Abort : DialogResult.Cancel;
                 case Forms.DialogResult.Yes:
                     return DialogResult.Yes;
                 case Forms.DialogResult.No:

@@ -118,7 +118,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
                                 WarenLagerVerwaltungResources.Wareneingang_refreshAuswahl_CYLATRO_Wawi,
                                 MessageBoxButton.None,
                                 MessageBoxIcon.Information,
-                                DialogResult.Ok,
+                                CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Ok,
                                 MessageBoxAutoHideMode.CountDownStop,
                                 new MessageBoxAutoHideKey("Wareneingang_BestellungChanged_HideKey"),
                                 false);
@@ -408,7 +408,7 @@ FROM
                         // skipped when the order number has not changed since the last prompt. It
                         // is also skipped when bShowMessages is false, and in that case the combo
                         // box is switched without asking.
-                        if (bShowMessages && ((Control)tbBestellnummer).Text != cLastOrderNumber && this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(string.Format(WarenLagerVerwaltungResources.Wareneingang_refreshAuswahl_Lagerauswahl, ((cylatroWarenlagerBase)anderesWarenlager).cName, ((cylatroWarenlagerBase)warenLagerTemp).cName), null, MessageBoxButton.ContinueAbort, MessageBoxIcon.Question, false) == DialogResult.Abort)
+                        if (bShowMessages && ((Control)tbBestellnummer).Text != cLastOrderNumber && this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(string.Format(WarenLagerVerwaltungResources.Wareneingang_refreshAuswahl_Lagerauswahl, ((cylatroWarenlagerBase)anderesWarenlager).cName, ((cylatroWarenlagerBase)warenLagerTemp).cName), null, MessageBoxButton.ContinueAbort, MessageBoxIcon.Question, false) == CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Abort)
                         {
                             foreach (cylatroObject articleTemp in ((List<cylatroObject>)lAuswahl))
                             {

@@ -8,12 +8,10 @@ using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.Et
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.Verkauf;
 using prireTec.DbaLayer.Beschaffungsverwaltung.Entity;
 using prireTec.DbaLayer.Beschaffungsverwaltung.Repository;
 using CYLATRO.Framework.Core.Tools.Linq;
 using CYLATRO.Database;
-using CYLATRO.Entities;
 using CYLATRO.Infrastructure.Ioc;
 namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang;
 /// <summary>
@@ -128,7 +126,7 @@ public partial class Wareneingang : talteNor.cylatroForm.cylatroForm, CYLATRO.Wa
                         // this booking is below 0.00001; for example ordered 10, delivered 7,
                         // booking 3 gives 0, so the delivery date is set to now. The tolerance
                         // absorbs floating-point rounding.
-                        if (cylatroLieferantenbestellungpos.fMenge - cylatroLieferantenbestellungpos.Geliefert - current.GetDoubleOrDefault("nMenge", -1.0) < 1E-05)
+                        if (cylatroLieferantenbestellungpos.fMenge - cylatroLieferantenbestellungpos.fMengeGeliefert - current.GetDoubleOrDefault("nMenge", -1.0) < 1E-05)
                         {
                             cylatroLieferantenbestellungpos.dLieferdatum = DateTime.Now;
                         }

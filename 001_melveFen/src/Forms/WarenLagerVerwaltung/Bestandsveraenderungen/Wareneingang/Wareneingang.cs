@@ -2,10 +2,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
+using melveFen.ControllerClasses.ArtikelDetails;
+using melveFen.Forms.Browser;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.WarenLagerVerwaltung.Properties;
 using prireTec;
+using prireTec.classes.solsaTec;
 using CYLATRO.Infrastructure.Ioc;
 using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.Etikettenausgabe;
 
@@ -50,7 +55,22 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
         /// <summary>
         /// Die Schlüssel der Lieferscheine, deren Positionen eingebucht werden.
         /// </summary>
-        private List<int> Lieferscheine = new List<int>();
+        public List<int> Lieferscheine { get; set; } = new List<int>();
+
+        /// <summary>
+        /// Die Retourenpositionen, deren Artikel eingebucht werden (<see cref="loadRetourePositionen"/>).
+        /// </summary>
+        private List<RetourePosKey> _retourePositionen = new List<RetourePosKey>();
+
+        /// <summary>
+        /// Die Gutscheine je Artikel, deren Codes beim Übernehmen als Seriennummern vorbelegt werden.
+        /// </summary>
+        private readonly Dictionary<ArtikelKey, IList<IVoucher>> _vouchers = new Dictionary<ArtikelKey, IList<IVoucher>>();
+
+        /// <summary>
+        /// Das vorausgewählte Warenlager (0: das erste der Liste).
+        /// </summary>
+        private int kVorauswahlWarenlager;
 
         private int lastBestellKey;
 
@@ -69,6 +89,68 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
         /// Die Meldung, warum die gewählte Gutschrift nicht eingebucht werden kann.
         /// </summary>
         private string cErrorMessage;
+
+        /// <summary>
+        /// Die Bestellnummer, deren Positionen das Fenster beim Öffnen lädt.
+        /// </summary>
+        public string Bestellnummer
+        {
+            get { return tbBestellnummer.Text; }
+            set { tbBestellnummer.Text = value; }
+        }
+
+        /// <summary>
+        /// Wahr, wenn der angemeldete Benutzer Wareneingänge buchen darf; sonst erfährt er es und das Fenster wird nicht geöffnet.
+        /// </summary>
+        public static bool HatBenutzerRecht()
+        {
+            if (Rechte.Instance.CheckRecht(BenutzerRecht.WARENEINGANG))
+            {
+                return true;
+            }
+
+            DiContainer.Instance.GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>().ShowMessage(WarenLagerVerwaltungResources.Wareneingang_HatBenutzerRecht_Sie_verfügen_nicht_über_das_erforderliche_Recht_um_Wareneingänge_oder_Korrekturbuchungen_vorzunehmen_, WarenLagerVerwaltungResources.Wareneingang_HatBenutzerRecht_Fehlende_Berechtigung, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Warning);
+            return false;
+        }
+
+        /// <summary>
+        /// Bucht die Artikel dieser Retourenpositionen ein (als Retoure).
+        /// </summary>
+        public void loadRetourePositionen(IEnumerable<RetourePosKey> retourePositionen)
+        {
+            _retourePositionen = retourePositionen.ToList();
+            _isRetourenBuchung = true;
+        }
+
+        /// <summary>
+        /// Wählt beim Öffnen dieses Warenlager vor.
+        /// </summary>
+        public void SetWarenlager(int kWarenLager)
+        {
+            kVorauswahlWarenlager = kWarenLager;
+        }
+
+        /// <summary>
+        /// Die Texte setzt InitializeComponent aus den Ressourcen des Fensters in der Sprache des Benutzers.
+        /// </summary>
+        public void InitializeLocalizations()
+        {
+        }
+
+        /// <summary>
+        /// Ohne das Recht für Wareneingänge schließt sich das Fenster mit einer Meldung.
+        /// </summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            if (!Rechte.Instance.CheckRecht(BenutzerRecht.WARENEINGANG))
+            {
+                this.GetDependencyResolver().GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>().ShowMessage(WarenLagerVerwaltungResources.Wareneingang_OnLoad_Sie_verfügen_nicht_über_das_erforderliche_Recht_um_Wareneingänge_vorzunehmen_, WarenLagerVerwaltungResources.Wareneingang_OnLoad_Fehlende_Berechtigung, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Warning);
+                Close();
+                return;
+            }
+
+            base.OnLoad(e);
+        }
 
         /// <summary>
         /// Erstellt das Fenster und die Spalten der Wareneingangsvorschau.
@@ -596,6 +678,13 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
                 return;
             }
             cbLager.SelectedIndex = 0;
+            foreach (talteNor.cylatroComboBoxItemAmazon oLager in cbLager.Items)
+            {
+                if (kVorauswahlWarenlager > 0 && oLager.Value == kVorauswahlWarenlager.ToString())
+                {
+                    cbLager.SelectedItem = oLager;
+                }
+            }
 
             // A credit note handed in by its key opens with its positions; otherwise the receipt
             // starts with an order. Checking the radio button loads the selection.
@@ -603,6 +692,14 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
             {
                 tbGutschrift.Text = DB.getScalar("SELECT cGutschriftNr FROM dbo.tgutschrift WHERE kGutschrift = @kGutschrift", new pelriTix("@kGutschrift", kGutschrift));
                 rbGutschrift.Checked = true;
+                // A credit note with nothing left to book closes the window with the reason.
+                validateGutschrift();
+                if (!string.IsNullOrEmpty(cErrorMessage))
+                {
+                    this.GetDependencyResolver().GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>().ShowMessage(cErrorMessage);
+                    Close();
+                    return;
+                }
             }
             else
             {
@@ -703,6 +800,77 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
                 e.Handled = true;
                 refreshAuswahl();
             }
+        }
+
+        private void btnBestellungFinden_Click(object sender, System.EventArgs e)
+        {
+            sucheUndLade(WareneingangSuche.Suchart.Bestellung, tbBestellnummer);
+        }
+
+        private void btnGutschriftFinden_Click(object sender, System.EventArgs e)
+        {
+            sucheUndLade(WareneingangSuche.Suchart.Gutschrift, tbGutschrift);
+        }
+
+        private void btnLieferantFinden_Click(object sender, System.EventArgs e)
+        {
+            sucheUndLade(WareneingangSuche.Suchart.Lieferant, tbLieferant);
+        }
+
+        /// <summary>
+        /// Öffnet die Suche; die gewählte Nummer kommt in das Feld und lädt die Auswahl.
+        /// </summary>
+        private void sucheUndLade(WareneingangSuche.Suchart eSuchart, talteNor.cylatroTextBox tbFeld)
+        {
+            using (var oSuche = new WareneingangSuche(eSuchart, tbFeld.Text))
+            {
+                if (oSuche.ShowDialog(this) == System.Windows.Forms.DialogResult.OK && !string.IsNullOrEmpty(oSuche.cAuswahl))
+                {
+                    tbFeld.Text = oSuche.cAuswahl;
+                    refreshAuswahl();
+                }
+            }
+        }
+
+        private void btnFreierArtikelFinden_Click(object sender, System.EventArgs e)
+        {
+            using (var oBrowser = new BrowserGen(new BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode.Artikel, true, true, BrowserGen.jallaZaLagerAktiv.Alle, true, true, "", false, false, -1, true)))
+            {
+                oBrowser.ShowDialog(this);
+                if (oBrowser.SelectedArtikel.Count > 0)
+                {
+                    // refreshAuswahl loads the article kept in the Tag while the text is its number.
+                    jallaZa oArtikel = oBrowser.SelectedArtikel[0];
+                    tbArtNr.Tag = oArtikel;
+                    tbArtNr.Text = oArtikel.cArtNr;
+                    refreshAuswahl();
+                }
+            }
+        }
+
+        private void tsmiOpenArtikel_Click(object sender, System.EventArgs e)
+        {
+            openMarkiertenArtikel(lvAuswahl);
+        }
+
+        private void tsmiOpenArtikelWareneingang_Click(object sender, System.EventArgs e)
+        {
+            openMarkiertenArtikel(lvWareneingangVorschau);
+        }
+
+        /// <summary>
+        /// Öffnet den ersten markierten Artikel der Liste in den Artikeldetails.
+        /// </summary>
+        private void openMarkiertenArtikel(talteNor.cylatroListViewEx.cylatroListViewEx oListView)
+        {
+            int kMarkierterArtikel = oListView.SelectedCYLATROObjects.Count > 0 ? oListView.SelectedCYLATROObjects[0].GetInt32OrDefault("kArtikel", 0) : 0;
+            if (kMarkierterArtikel > 0)
+            {
+                ArtikelDetailsController.Run(kMarkierterArtikel, 0);
+                return;
+            }
+
+            this.GetDependencyResolver().GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>().ShowMessage(WarenLagerVerwaltungResources.Wareneingang_openMarkiertenArtikel_);
         }
 
         private void btnUebernehmen_Click(object sender, System.EventArgs e)

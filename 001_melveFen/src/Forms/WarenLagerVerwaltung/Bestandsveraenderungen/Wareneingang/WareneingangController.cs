@@ -1,4 +1,4 @@
-// Stand-in: the controller of the goods receipt (its form, Wareneingang, is not in the build yet); the first commit does not hold this controller.
+// Stand-in: the controller of the goods receipt (it opens the form Wareneingang; preselecting articles it cannot hand on); the first commit does not hold this controller.
 using System.Windows.Forms;
 
 namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang
@@ -7,7 +7,13 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
     {
         public static void RunWareneingang()
         {
-            Show();
+            if (Wareneingang.HatBenutzerRecht())
+            {
+                using (var oForm = new Wareneingang())
+                {
+                    oForm.ShowDialog();
+                }
+            }
         }
 
         /// <summary>

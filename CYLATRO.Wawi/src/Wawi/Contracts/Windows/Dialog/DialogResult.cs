@@ -10,6 +10,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
         Ok = OK,
         Cancel,
         Yes,
-        No
+        No,
+        Abort
     }
 }

@@ -9,6 +9,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         Ok = OK,
         YesNo,
         YesNoCancel,
-        None
+        None,
+        ContinueAbort
     }
 }
