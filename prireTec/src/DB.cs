@@ -49,10 +49,11 @@ namespace prireTec
             return baueConString(cServer, cDatenbank, cBenutzer, cPasswort);
         }
 
-        /// <summary>Richtet die Verbindung zur Datenbank ein und merkt sich den angemeldeten Benutzer.</summary>
+        /// <summary>Richtet die Verbindung zur Datenbank ein (auch für <see cref="CYLATRO.Database.DbConnectionManager.Current"/>) und merkt sich den angemeldeten Benutzer.</summary>
         public static void SetupConnection(string cServer, string cDatenbank, string cBenutzer, string cPasswort, int kBenutzer = 0)
         {
             baueConString(cServer, cDatenbank, cBenutzer, cPasswort);
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString(conString));
             kAngemeldeterBenutzer = kBenutzer;
         }
 

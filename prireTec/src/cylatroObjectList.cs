@@ -155,6 +155,18 @@ namespace prireTec
             }
         }
 
+        /// <summary>
+        /// Die Zeilen der Tabelle der Objekte, auf die die Bedingung (ohne WHERE) zutrifft, sortiert nach
+        /// <paramref name="cOrderBy"/> (ohne ORDER BY; leer: unsortiert); die Liste selbst bleibt, wie sie ist.
+        /// </summary>
+        public List<T> FindCompleteBySql(string cWhere, string cOrderBy, params pelriTix[] aParameter)
+        {
+            var lGefunden = new cylatroObjectList<T>();
+            lGefunden.fillListFromDB("SELECT * FROM " + new T().Tabelle + " WHERE " + cWhere
+                + (string.IsNullOrWhiteSpace(cOrderBy) ? "" : " ORDER BY " + cOrderBy), true, aParameter);
+            return lGefunden.lObject;
+        }
+
         /// <summary>Lädt alle Zeilen der Tabelle der Objekte.</summary>
         public void getAllObjects()
         {

@@ -49,6 +49,16 @@ namespace melveFen.Properties {
         /// <summary>
         ///   Sucht eine Bitmap vom Typ System.Drawing.Bitmap.
         /// </summary>
+        public static global::System.Drawing.Bitmap jtlicon {
+            get {
+                object obj = ResourceManager.GetObject("jtlicon", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Sucht eine Bitmap vom Typ System.Drawing.Bitmap.
+        /// </summary>
         public static global::System.Drawing.Bitmap Wawi_Lager_Migrationsassistent {
             get {
                 object obj = ResourceManager.GetObject("Wawi_Lager_Migrationsassistent", resourceCulture);

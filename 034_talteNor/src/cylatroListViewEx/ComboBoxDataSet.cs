@@ -350,6 +350,11 @@ namespace talteNor.cylatroListViewEx
                         InitEinheiten();
                     }
                     break; 
+                case ComboBoxSelect.TrueFalseDisplayID_ASC:
+                case ComboBoxSelect.DisplayText_ASC:
+                    // Sort orders of a column whose choices are pushed by its InitializeFilterComboBox
+                    // handler; there is nothing to load here.
+                    break;
                 default:
                     // Reached for any enum value without a case. Adding a new ComboBoxSelect
                     // member therefore also needs a case here.
@@ -1657,7 +1662,9 @@ namespace talteNor.cylatroListViewEx
             Kategorie,
             WMS_WarenlagerplatzBelegung,
             Einheiten,
-            Default
+            Default,
+            TrueFalseDisplayID_ASC,
+            DisplayText_ASC
         };
         #endregion
     }

@@ -434,7 +434,7 @@ namespace talteNor.cylatroListViewEx
                        // Headers listed in lHeaderManuellerEdit are skipped.
                        if (oHeader.EditControl != null && !lHeaderManuellerEdit.Contains(oHeader.HeaderID))
                        {
-                           if (oHeader.EditMode == cylatroListViewExHeader.cylatroListViewExHeaderSelect.cylatroListViewExFilterComboBox)
+                           if (oHeader.EditMode == cylatroListViewExHeader.cylatroListViewExHeaderSelect.ComboBox)
                            {
                                if (((cylatroListViewExFilterComboBox)(object)oHeader.EditControl).ReloadActivated)
                                {

@@ -31,11 +31,12 @@ namespace talteNor.cylatroListViewEx
         private bool bReloadActivated;
 
         /// <summary>
-        /// Getter, ob ein Update durchgeführt werden darf.
+        /// Getter/Setter, ob ein Update durchgeführt werden darf.
         /// </summary>
         public bool ReloadActivated
         {
             get { return this.bReloadActivated; }
+            set { this.bReloadActivated = value; }
         }
 
         /// <summary>

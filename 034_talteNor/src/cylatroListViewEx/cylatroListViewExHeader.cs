@@ -17,7 +17,7 @@ namespace talteNor.cylatroListViewEx
         public enum cylatroListViewExHeaderSelect
         {
             None,
-            cylatroListViewExFilterComboBox,
+            ComboBox,
             cylatroComboBoxAmazon,
             TextBox,
             CheckBox,
@@ -430,7 +430,7 @@ namespace talteNor.cylatroListViewEx
             {
                 switch (this.cylatroEditMode)
                 {
-                    case cylatroListViewExHeaderSelect.cylatroListViewExFilterComboBox:
+                    case cylatroListViewExHeaderSelect.ComboBox:
                         if (this.InitializeFilterComboBox != null)
                         {
                             // Das Control darf nur EINMAL erzeugt werden!
@@ -696,7 +696,7 @@ namespace talteNor.cylatroListViewEx
                 // Select goes through its setter, which reinitialises this header's combo box.
                 this.Select = oHeader.Select;
             }
-            else if (oHeader.EditMode == cylatroListViewExHeaderSelect.cylatroListViewExFilterComboBox)
+            else if (oHeader.EditMode == cylatroListViewExHeaderSelect.ComboBox)
             {
                 this.ComboBoxSelect = oHeader.ComboBoxSelect;
             }

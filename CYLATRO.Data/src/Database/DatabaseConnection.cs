@@ -28,6 +28,12 @@ namespace CYLATRO.Database
             public SqlTransaction ActiveTransaction => Transaction?.Connection != null ? Transaction : null;
         }
 
+        /// <summary>A connection of its own to the database of <see cref="DbConnectionManager.Current"/>, closed on dispose.</summary>
+        public DatabaseConnection()
+            : this(DbConnectionManager.Current.GetDbConnection(), true)
+        {
+        }
+
         /// <param name="connection">The SQL Server connection; opened when first needed.</param>
         /// <param name="autoClose">True: disposing this closes and disposes <paramref name="connection"/>.</param>
         public DatabaseConnection(SqlConnection connection, bool autoClose)

@@ -5,15 +5,12 @@ using melveFen.Forms.Beschaffungsverwaltung;
 using melveFen.Forms.Browser;
 using CYLATRO;
 using CYLATRO.Database;
-using CYLATRO.Framework.Core.Tools.Attributes;
 using CYLATRO.Framework.Core.Tools.Linq;
 using CYLATRO.Framework.Core.Tools.Reflection;
-using CYLATRO.Framework.Core.Tools.Time;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Wawi.Contracts;
-using CYLATRO.Wawi.Contracts.Utility;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using melveFen.WPF.DialogHeader;
@@ -380,7 +377,7 @@ AND tLieferant.nKeineEinkaufsliste = 0;";
 			{
 				ConvertStueckliste(artikelMitStueckliste);
 			}
-			lvArtikelEinkaufsListe.setDataObjectList(lArtikelEinkaufslisteList, bRefreshColumn: false);
+			lvArtikelEinkaufsListe.setDataObjectList(lArtikelEinkaufslisteList, KeepOrderBy: false);
 		}
 
 		/// <summary>
@@ -508,7 +505,7 @@ AND tLieferant.nKeineEinkaufsliste = 0;";
 					lArtikelEinkaufslisteList.Add(jallaZaeinkaufsliste);
 				}
 			}
-			lvArtikelEinkaufsListe.setDataObjectList(lArtikelEinkaufslisteList, bRefreshColumn: false);
+			lvArtikelEinkaufsListe.setDataObjectList(lArtikelEinkaufslisteList, KeepOrderBy: false);
 		}
 
 		private void Cancel_Click(object sender, EventArgs e)
@@ -606,7 +603,7 @@ AND tLieferant.nKeineEinkaufsliste = 0;";
 			{
 				((jallaZaeinkaufsliste)selectedCYLATROObject).fAnzahl = (double)nudAnzahl.Value;
 			}
-			lvArtikelEinkaufsListe.setDataObjectList(lArtikelEinkaufslisteList, bRefreshColumn: false);
+			lvArtikelEinkaufsListe.setDataObjectList(lArtikelEinkaufslisteList, KeepOrderBy: false);
 		}
 
 		private void ArtikelEinkaufslisteAddMultiArtikel_Shown(object sender, EventArgs e)
@@ -798,7 +795,7 @@ AND tLieferant.nKeineEinkaufsliste = 0;";
 			{
 				ConvertStueckliste(jallaZaList, fAnzahl);
 			}
-			lvArtikelEinkaufsListe.setDataObjectList(lArtikelEinkaufslisteList, bRefreshColumn: false);
+			lvArtikelEinkaufsListe.setDataObjectList(lArtikelEinkaufslisteList, KeepOrderBy: false);
 		}
 
 		/// <summary>
@@ -1052,7 +1049,7 @@ AND tLieferant.nKeineEinkaufsliste = 0;";
 				PropertyType = typeof(double),
 				RoundHeader = true,
 				RoundAnzahlStellen = 4,
-				EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.NumericDouble
+				EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.NumericUpDown
 			};
 			lHeaders.Add(item);
 			item = new cylatroListViewExHeader(7, 0, LieferantenauswahlResources.ArtikelEinkaufslisteAddMultiArtikel_ArtikelEinkaufslisteAddMultiArtikel_Bereits_auf_Einkaufsliste, string.Empty)

@@ -26,7 +26,7 @@ namespace melveFen.Forms.Beschaffungsverwaltung;
 /// Purchasing window that wires a controller to each fixed list and to each user-defined query list
 /// of the Einkauf area.
 /// </summary>
-public class Beschaffungsverwaltung : VerwaltungBase<BeschaffungsverwaltungForm, BeschaffungsverwaltungDataSource>
+public partial class Beschaffungsverwaltung : VerwaltungBase<BeschaffungsverwaltungForm, BeschaffungsverwaltungDataSource>
 {
     public const string UniqueName = "Beschaffungsverwaltung";
     private readonly ILog _logger;
@@ -41,29 +41,6 @@ public class Beschaffungsverwaltung : VerwaltungBase<BeschaffungsverwaltungForm,
     {
         using var tester = new Beschaffungsverwaltung();
         tester.RunTester();
-    }
-
-    /// <summary>
-    /// Opens the first selected line's article on the lead-time tab; does nothing when the
-    /// selection is empty.
-    /// </summary>
-    public static void OpenArtikelAusPositionen(talteNor.cylatroListViewEx.cylatroListViewEx oListView)
-    {
-        if (oListView.SelectedCYLATROObjects.Any())
-        {
-            // A missing or non-positive kArtikel (default -1) means the line has no article, so a
-            // message is shown instead.
-            if (oListView.SelectedCYLATROObjects.First().GetInt32OrDefault("kArtikel", -1) > 0)
-            {
-                ArtikelDetailsController.Edit(oListView.SelectedCYLATROObjects.First().GetInt32OrDefault("kArtikel", -1), ArtikeldetailsTabPage.Vorlaufzeiten);
-                // Refreshes the list after the article dialog closes, because lead times may have
-                // changed there.
-                oListView.refreshData();
-                return;
-            }
-
-            DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(Resources.EinkaufResources.Beschaffungsverwaltung_OpenArtikelAusPositionen_);
-        }
     }
 
     public override void RefreshView()

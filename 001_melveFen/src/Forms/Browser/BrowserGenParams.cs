@@ -4,7 +4,7 @@ namespace melveFen.Forms.Browser
 {
     public class BrowserGenParams
     {
-        public BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode eReturnMode, bool b1, bool b2, BrowserGen.jallaZaLagerAktiv eLagerAktiv, bool b3, bool b4, string c1, bool b5, bool b6, int n1, bool b7)
+        public BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode eReturnMode, bool isMergeButtonVisible, bool isMergeButtonEnabled, BrowserGen.jallaZaLagerAktiv eLagerAktiv, bool treeViewVisible, bool overviewVisible, string c1 = "", bool b5 = false, bool b6 = false, int n1 = -1, bool b7 = false)
         {
             ReturnMode = eReturnMode;
         }

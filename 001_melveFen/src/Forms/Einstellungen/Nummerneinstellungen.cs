@@ -72,7 +72,7 @@ namespace melveFen.Forms.Einstellungen
       lHeaders.Add(lHeader);
       lHeader = new cylatroListViewExHeader(5, 4, "Firma", "tfirma.kFirma");
       lHeader.SQLDbType = SqlDbType.VarChar;
-      lHeader.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.cylatroListViewExFilterComboBox;
+      lHeader.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.ComboBox;
       lHeader.ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.Firma;
       cylatroFirmaList lFirmaList = new cylatroFirmaList();
       lFirmaList.getAktiveFirmen();

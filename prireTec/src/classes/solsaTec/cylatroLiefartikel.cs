@@ -114,6 +114,13 @@ namespace prireTec.classes.solsaTec
             set { set("tLieferant_kLieferant", value); }
         }
 
+        /// <summary>Wahr, wenn der Lieferant den Artikel liefert (es eine Zeile in tLiefArtikel für beide gibt).</summary>
+        public static bool Exists(int kArtikel, int kLieferant, CYLATRO.Database.IDatabaseConnection oDatenbank)
+        {
+            return oDatenbank.ExecuteScalar<int>("SELECT COUNT(*) FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel AND tLieferant_kLieferant = @kLieferant",
+                new { kArtikel, kLieferant }) > 0;
+        }
+
         /// <summary>Der Lieferant (tLieferant_kLieferant), wie ihn der Aufrufer zuordnet.</summary>
         public cylatroLieferant Lieferant { get; set; }
 

@@ -189,6 +189,23 @@ namespace prireTec.classes.solsaTec
             }
         }
 
+        /// <summary>
+        /// Die Beschreibung des Artikels für die Wawi (kPlattform = 1) in der Standardsprache (tSpracheUsed.nStandard = 1);
+        /// leer, wenn es sie nicht gibt.
+        /// </summary>
+        public jallaZabeschreibung DefaultWawiDescription
+        {
+            get
+            {
+                var oBeschreibung = new jallaZabeschreibung();
+                oBeschreibung.fillFromDB("SELECT tArtikelBeschreibung.* FROM tArtikelBeschreibung " +
+                    "JOIN tSpracheUsed ON tSpracheUsed.kSprache = tArtikelBeschreibung.kSprache AND tSpracheUsed.nStandard = 1 " +
+                    "WHERE tArtikelBeschreibung.kArtikel = @kArtikel AND tArtikelBeschreibung.kPlattform = 1",
+                    new pelriTix("@kArtikel", kArtikel));
+                return oBeschreibung;
+            }
+        }
+
         /// <summary>Der Standardlieferant des Artikels (sein Lieferantenartikel mit nStandard = 1); 0, wenn er keinen hat.</summary>
         public int StandardLieferant
         {

@@ -18,6 +18,109 @@ namespace prireTec.classes.solsaTec
             lObject.AddRange(lArtikel);
         }
 
+        /// <summary>Die Menge, die schon auf der Einkaufsliste steht, je Artikel (fAnzahl).</summary>
+        private const string cEinkaufslisteMenge =
+            "OUTER APPLY (SELECT SUM(tArtikelEinkaufsliste.fAnzahl) AS fAnzahl FROM tArtikelEinkaufsliste " +
+            "WHERE tArtikelEinkaufsliste.kArtikel = tArtikel.kArtikel) AS ArtikelEinkaufsliste ";
+
+        /// <summary>Der Teil der Positionsmenge, den der verfügbare Bestand (tLagerbestand.fVerfuegbar) nicht deckt.</summary>
+        private const string cFehlbestand =
+            "CASE WHEN ISNULL(tLagerbestand.fVerfuegbar, 0) >= 0 THEN 0 " +
+            "WHEN -tLagerbestand.fVerfuegbar < tAuftragPosition.fAnzahl THEN -tLagerbestand.fVerfuegbar " +
+            "ELSE tAuftragPosition.fAnzahl END";
+
+        /// <summary>
+        /// Macht aus den durch Komma getrennten Schlüsseln eine Liste von Parametern für IN (...); ohne Schlüssel NULL.
+        /// </summary>
+        private static string InListe(string cKeys, List<pelriTix> lParameter)
+        {
+            var lNamen = new List<string>();
+            foreach (string cKey in (cKeys ?? "").Split(','))
+            {
+                if (cKey.Trim().Length == 0)
+                    continue;
+                string cName = "@k" + lParameter.Count;
+                lParameter.Add(new pelriTix(cName, int.Parse(cKey.Trim(), System.Globalization.CultureInfo.InvariantCulture)));
+                lNamen.Add(cName);
+            }
+            return lNamen.Count == 0 ? "NULL" : string.Join(", ", lNamen);
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Artikeln der Schlüssel (durch Komma getrennt), je mit der Menge, die schon auf der
+        /// Einkaufsliste steht (fAnzahl).
+        /// </summary>
+        public void fillByKeysForEinkaufsliste(string cKeys)
+        {
+            var lParameter = new List<pelriTix>();
+            fillListFromDB("SELECT tArtikel.*, ISNULL(ArtikelEinkaufsliste.fAnzahl, 0) AS fAnzahl " +
+                "FROM vStandardArtikel AS tArtikel " + cEinkaufslisteMenge +
+                "WHERE tArtikel.kArtikel IN (" + InListe(cKeys, lParameter) + ")", true, lParameter.ToArray());
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Artikeln der Positionen der Aufträge (Schlüssel durch Komma getrennt): je Position der
+        /// Artikel mit Auftragsnummer (cBestellNr), Positionsmenge (nAnzahl), Auftragstyp, der zu bestellenden Menge
+        /// (fFehlbestand) und der Menge, die schon auf der Einkaufsliste steht (fAnzahl).
+        /// </summary>
+        private void fillByAuftraegeForEinkaufsliste(string cKeys, int nAuftragstyp, string cFehlbestand, string cJoin = "")
+        {
+            var lParameter = new List<pelriTix> { new pelriTix("@nAuftragstyp", nAuftragstyp) };
+            fillListFromDB("SELECT tArtikel.*, tAuftrag.cAuftragsNr AS cBestellNr, tAuftragPosition.fAnzahl AS nAnzahl, " +
+                "@nAuftragstyp AS nAuftragstyp, " + cFehlbestand + " AS fFehlbestand, ISNULL(ArtikelEinkaufsliste.fAnzahl, 0) AS fAnzahl " +
+                "FROM Verkauf.tAuftragPosition " +
+                "JOIN Verkauf.tAuftrag ON tAuftrag.kAuftrag = tAuftragPosition.kAuftrag " +
+                "JOIN vStandardArtikel AS tArtikel ON tArtikel.kArtikel = tAuftragPosition.kArtikel " +
+                "LEFT JOIN tLagerbestand ON tLagerbestand.kArtikel = tArtikel.kArtikel " + cJoin + cEinkaufslisteMenge +
+                "WHERE tAuftragPosition.kAuftrag IN (" + InListe(cKeys, lParameter) + ")", true, lParameter.ToArray());
+        }
+
+        /// <summary>Die Artikel der Aufträge mit dem Fehlbestand ihrer Positionen.</summary>
+        public void fillByBestellungenForEinkaufsliste(string cKeys)
+        {
+            fillByAuftraegeForEinkaufsliste(cKeys, 1, cFehlbestand);
+        }
+
+        /// <summary>Die Artikel der Aufträge mit der ganzen Positionsmenge.</summary>
+        public void fillByBestellungenForEinkaufslisteKomplett(string cKeys)
+        {
+            fillByAuftraegeForEinkaufsliste(cKeys, 1, "tAuftragPosition.fAnzahl");
+        }
+
+        /// <summary>Die Artikel der Aufträge mit der noch offenen Positionsmenge (tAuftragPositionEckdaten.fAnzahlOffen).</summary>
+        public void fillByBestellungenForEinkaufslisteOffeneAuftragsmenge(string cKeys)
+        {
+            fillByAuftraegeForEinkaufsliste(cKeys, 1, "ISNULL(tAuftragPositionEckdaten.fAnzahlOffen, 0)",
+                "LEFT JOIN Verkauf.tAuftragPositionEckdaten ON tAuftragPositionEckdaten.kAuftragPosition = tAuftragPosition.kAuftragPosition ");
+        }
+
+        /// <summary>Die Artikel der Aufträge, deren Fehlbestand ins Lager umgelagert werden soll, mit dem Fehlbestand ihrer Positionen.</summary>
+        public void fillByUmlagerungenForEinkaufsliste(string cKeys)
+        {
+            fillByAuftraegeForEinkaufsliste(cKeys, 1, cFehlbestand);
+        }
+
+        /// <summary>Die Artikel der Angebote mit dem Fehlbestand ihrer Positionen.</summary>
+        public void fillByAngeboteForEinkaufsliste(string cKeys)
+        {
+            fillByAuftraegeForEinkaufsliste(cKeys, 0, cFehlbestand);
+        }
+
+        /// <summary>Die Artikel der Angebote mit der ganzen Positionsmenge.</summary>
+        public void fillByAngeboteForEinkaufslisteKomplett(string cKeys)
+        {
+            fillByAuftraegeForEinkaufsliste(cKeys, 0, "tAuftragPosition.fAnzahl");
+        }
+
+        /// <summary>
+        /// Die Artikel der Abonnements mit der ganzen Positionsmenge. Eine Spalte für die nächste Fälligkeit nennt der Code
+        /// nicht; <paramref name="bNaechsteFaelligkeit"/> ändert die Abfrage daher nicht.
+        /// </summary>
+        public void fillByAbonnementForEinkaufslisteKomplett(string cKeys, bool bNaechsteFaelligkeit)
+        {
+            fillByAuftraegeForEinkaufsliste(cKeys, 3, "tAuftragPosition.fAnzahl");
+        }
+
         /// <summary>Die Kinder (Variationen) des Vaterartikels.</summary>
         public static jallaZaList FindByVaterArtikel(int kVaterArtikel)
         {

@@ -60,6 +60,23 @@ namespace prireTec.classes.solsaTec
             set { set("kWarenlager", value); }
         }
 
+        /// <summary>
+        /// Füllt die Zeile aus dem Artikel: kArtikel, cName (Wawi-Beschreibung in der Standardsprache), cArtNr, cHAN,
+        /// cTeilbar, nIstVater und die Menge, die schon auf der Einkaufsliste steht (fAnzDB).
+        /// </summary>
+        public bool fillByArtikel(int kArtikel)
+        {
+            return fillFromDB("SELECT tArtikel.kArtikel, tArtikelBeschreibung.cName, tArtikel.cArtNr, tArtikel.cHAN, tArtikel.cTeilbar, tArtikel.nIstVater, " +
+                "ISNULL(ArtikelEinkaufsliste.fAnzahl, 0) AS fAnzDB " +
+                "FROM tArtikel " +
+                "LEFT JOIN tSpracheUsed ON tSpracheUsed.nStandard = 1 " +
+                "LEFT JOIN tArtikelBeschreibung ON tArtikelBeschreibung.kArtikel = tArtikel.kArtikel " +
+                "AND tArtikelBeschreibung.kSprache = tSpracheUsed.kSprache AND tArtikelBeschreibung.kPlattform = 1 " +
+                "OUTER APPLY (SELECT SUM(tArtikelEinkaufsliste.fAnzahl) AS fAnzahl FROM tArtikelEinkaufsliste " +
+                "WHERE tArtikelEinkaufsliste.kArtikel = tArtikel.kArtikel) AS ArtikelEinkaufsliste " +
+                "WHERE tArtikel.kArtikel = @kArtikel", new pelriTix("@kArtikel", kArtikel));
+        }
+
         /// <summary>Der Artikel (kArtikel).</summary>
         public jallaZa Artikel
         {

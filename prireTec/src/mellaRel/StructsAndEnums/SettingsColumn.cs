@@ -13,6 +13,7 @@ namespace mellaRel.StructsAndEnums
         eTextboxAndResize,
         Article,
         Basket,
+        CheckBox,
         All,
         ClearFilter,
         STD

@@ -1,0 +1,10 @@
+namespace CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails
+{
+    /// <summary>
+    /// The tab the article details open on.
+    /// </summary>
+    public enum ArtikeldetailsTabPage
+    {
+        Vorlaufzeiten
+    }
+}
