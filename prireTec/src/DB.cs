@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 
 namespace prireTec
 {
@@ -49,10 +50,11 @@ namespace prireTec
             return baueConString(cServer, cDatenbank, cBenutzer, cPasswort);
         }
 
-        /// <summary>Richtet die Verbindung zur Datenbank ein und merkt sich den angemeldeten Benutzer.</summary>
+        /// <summary>Richtet die Verbindung zur Datenbank ein (auch für <see cref="CYLATRO.Database.DbConnectionManager.Current"/>) und merkt sich den angemeldeten Benutzer.</summary>
         public static void SetupConnection(string cServer, string cDatenbank, string cBenutzer, string cPasswort, int kBenutzer = 0)
         {
             baueConString(cServer, cDatenbank, cBenutzer, cPasswort);
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString(conString));
             kAngemeldeterBenutzer = kBenutzer;
         }
 
@@ -107,6 +109,14 @@ namespace prireTec
                     oCommand.Parameters.AddWithValue(oParameter.ParameterName, oParameter.Wert ?? DBNull.Value);
             }
             return oCommand;
+        }
+
+        /// <summary>
+        /// Je Wert ein Parameter, benannt @Präfix0, @Präfix1, …, z.B. für eine IN-Liste aus den Parameternamen.
+        /// </summary>
+        public static IEnumerable<pelriTix> CreateAnonymousParameters<T>(string cPraefix, IEnumerable<T> lWerte)
+        {
+            return lWerte.Select((oWert, i) => new pelriTix("@" + cPraefix + i, oWert));
         }
 
         /// <summary>Liest alle Zeilen einer Abfrage.</summary>

@@ -117,6 +117,18 @@ namespace prireTec
             lObject.Add(oObject);
         }
 
+        /// <summary>Fügt das Objekt an der Stelle ein (0: an den Anfang).</summary>
+        public void Insert(int nIndex, T oObject)
+        {
+            lObject.Insert(nIndex, oObject);
+        }
+
+        /// <summary>Die Stelle des Objekts in der Liste; -1, wenn es nicht darin steht.</summary>
+        public int IndexOf(T oObject)
+        {
+            return lObject.IndexOf(oObject);
+        }
+
         public void Clear()
         {
             lObject.Clear();
@@ -153,6 +165,18 @@ namespace prireTec
                 foreach (string cName in oObject.Members.Keys.Where(n => !lEigenschaften.Contains(n)).ToList())
                     oObject.unset(cName);
             }
+        }
+
+        /// <summary>
+        /// Die Zeilen der Tabelle der Objekte, auf die die Bedingung (ohne WHERE) zutrifft, sortiert nach
+        /// <paramref name="cOrderBy"/> (ohne ORDER BY; leer: unsortiert); die Liste selbst bleibt, wie sie ist.
+        /// </summary>
+        public List<T> FindCompleteBySql(string cWhere, string cOrderBy, params pelriTix[] aParameter)
+        {
+            var lGefunden = new cylatroObjectList<T>();
+            lGefunden.fillListFromDB("SELECT * FROM " + new T().Tabelle + " WHERE " + cWhere
+                + (string.IsNullOrWhiteSpace(cOrderBy) ? "" : " ORDER BY " + cOrderBy), true, aParameter);
+            return lGefunden.lObject;
         }
 
         /// <summary>Lädt alle Zeilen der Tabelle der Objekte.</summary>

@@ -49,9 +49,9 @@ namespace melveFen.Properties {
         /// <summary>
         ///   Sucht eine Bitmap vom Typ System.Drawing.Bitmap.
         /// </summary>
-        public static global::System.Drawing.Bitmap Wawi_Lager_Migrationsassistent {
+        public static global::System.Drawing.Bitmap jtlicon {
             get {
-                object obj = ResourceManager.GetObject("Wawi_Lager_Migrationsassistent", resourceCulture);
+                object obj = ResourceManager.GetObject("jtlicon", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -59,9 +59,9 @@ namespace melveFen.Properties {
         /// <summary>
         ///   Sucht eine Bitmap vom Typ System.Drawing.Bitmap.
         /// </summary>
-        public static global::System.Drawing.Bitmap jtlicon {
+        public static global::System.Drawing.Bitmap Wawi_Lager_Migrationsassistent {
             get {
-                object obj = ResourceManager.GetObject("jtlicon", resourceCulture);
+                object obj = ResourceManager.GetObject("Wawi_Lager_Migrationsassistent", resourceCulture);
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }

@@ -13,10 +13,12 @@ namespace mellaRel.StructsAndEnums
         eTextboxAndResize,
         Article,
         Basket,
+        CheckBox,
         All,
         ClearFilter,
         STD,
         Inactive,
-        ForceActive
+        ForceActive,
+        Only_all
     }
 }

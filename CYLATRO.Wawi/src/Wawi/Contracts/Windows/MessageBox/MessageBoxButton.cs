@@ -10,6 +10,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         OKCancel,
         YesNo,
         YesNoCancel,
-        None
+        None,
+        ContinueAbort
     }
 }
