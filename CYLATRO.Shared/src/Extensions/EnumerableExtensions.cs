@@ -22,6 +22,43 @@ namespace CYLATRO.Shared.Extensions
         }
 
         /// <summary>
+        /// The elements whose key (<paramref name="keySelector"/>) has not come before, in their order.
+        /// </summary>
+        public static IEnumerable<T> DistinctBy<T, TKey>(this IEnumerable<T> source, System.Func<T, TKey> keySelector)
+        {
+            var keys = new HashSet<TKey>();
+            foreach (T item in source)
+            {
+                if (keys.Add(keySelector(item)))
+                {
+                    yield return item;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The elements in consecutive batches of at most <paramref name="size"/> elements each.
+        /// </summary>
+        public static IEnumerable<List<T>> InSetsOf<T>(this IEnumerable<T> source, int size)
+        {
+            var batch = new List<T>(size);
+            foreach (T item in source)
+            {
+                batch.Add(item);
+                if (batch.Count == size)
+                {
+                    yield return batch;
+                    batch = new List<T>(size);
+                }
+            }
+
+            if (batch.Count > 0)
+            {
+                yield return batch;
+            }
+        }
+
+        /// <summary>
         /// A sequence that holds only the item.
         /// </summary>
         public static IEnumerable<T> Yield<T>(this T item)

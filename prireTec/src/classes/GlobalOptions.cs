@@ -21,6 +21,17 @@ namespace prireTec.classes
             }
         }
 
+        /// <summary>Wahr, solange die FBA-Rechnungskorrektur läuft (cName = 'FbaRechnungskorrektur').</summary>
+        public static bool FbaRechnungskorrektur
+        {
+            get => IstAn("FbaRechnungskorrektur");
+            set => DB.executeCommandSQL("UPDATE tOptions SET cValue = @cValue WHERE cName = @cName; IF @@ROWCOUNT = 0 INSERT INTO tOptions (cName, cValue) VALUES (@cName, @cValue)",
+                new pelriTix("@cName", "FbaRechnungskorrektur"), new pelriTix("@cValue", value ? "1" : "0"));
+        }
+
+        /// <summary>Wahr, wenn die Meldungen nach einem Update im Debug-Modus gezeigt werden (cName = 'SkipMeldungsframework').</summary>
+        public static bool SkipMeldungsframework => IstAn("SkipMeldungsframework");
+
         private static string Wert(string cName)
         {
             return DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", cName));

@@ -26,5 +26,13 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@nPositionBestaetigt", nPositionBestaetigt),
                 new pelriTix("@kLieferantenBestellungPos", oPosition.kLieferantenBestellungPos));
         }
+
+        /// <summary>
+        /// Löscht die Positionen der Gutschrift aus tGutschriftPos.
+        /// </summary>
+        public static void SpGutschriftposVonGutschriftLoeschen(int kGutschrift)
+        {
+            DB.executeCommandSQL("DELETE FROM tGutschriftPos WHERE tGutschrift_kGutschrift = @kGutschrift", new pelriTix("@kGutschrift", kGutschrift));
+        }
     }
 }

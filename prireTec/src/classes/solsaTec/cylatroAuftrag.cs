@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -14,6 +16,18 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("kAuftrag"); }
             set { set("kAuftrag", value); }
+        }
+
+        /// <summary>Die Rechnungen des Auftrags (Verkauf.tAuftragRechnung).</summary>
+        public List<cylatroRechnung> Rechnungen
+        {
+            get
+            {
+                var lRechnungen = new cylatroObjectList<cylatroRechnung>();
+                lRechnungen.fillListFromDB("SELECT tRechnung.* FROM tRechnung JOIN Verkauf.tAuftragRechnung ON tAuftragRechnung.kRechnung = tRechnung.kRechnung WHERE tAuftragRechnung.kAuftrag = @kAuftrag",
+                    true, new pelriTix("@kAuftrag", kAuftrag));
+                return (List<cylatroRechnung>)lRechnungen;
+            }
         }
     }
 }

@@ -12,7 +12,6 @@ using Microsoft.Data.SqlClient;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Amazon;
-using prireTec.classes.solsaTec.Rechnung;
 using prireTec.classes.Models.Amazon.Retouren;
 using CYLATRO.Infrastructure.Ioc;
 using System;

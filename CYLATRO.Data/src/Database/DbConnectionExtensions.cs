@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using CYLATRO.Database.ResultSetReaders;
+using Microsoft.Data.SqlClient;
+
+namespace CYLATRO.Database
+{
+    /// <summary>
+    /// Queries and statements straight on a <see cref="SqlConnection"/>, through a <see cref="DatabaseConnection"/>
+    /// that leaves the connection open.
+    /// </summary>
+    public static class DbConnectionExtensions
+    {
+        /// <summary>
+        /// The rows of <paramref name="sql"/> as <typeparamref name="T"/>, columns matched to properties by name or [Column].
+        /// </summary>
+        public static IEnumerable<T> Query<T>(this SqlConnection connection, string sql, MissingPropertiesAction missingPropertiesAction = default, MultipleResultSetsOption multipleResultSetsOption = default, params SqlParameter[] parameters)
+        {
+            return new DatabaseConnection(connection, false).Query<T>(sql, (object)parameters);
+        }
+
+        /// <summary>
+        /// Runs <paramref name="sql"/> with <paramref name="parameters"/> (an object or <see cref="SqlParameter"/>s); the
+        /// number of rows changed.
+        /// </summary>
+        public static int ExecuteNonQuery(this SqlConnection connection, string sql, object parameters = null, int? commandTimeout = null)
+        {
+            return new DatabaseConnection(connection, false).ExecuteNonQuery(sql, parameters, commandTimeout);
+        }
+    }
+}
