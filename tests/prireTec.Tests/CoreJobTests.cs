@@ -37,6 +37,8 @@ namespace prireTec.Tests
             DB.SetupConnection("srv", "Mandant2", "sa", "geheim", 7, 0);
             Assert.That(DB.Datenbank, Is.EqualTo("Mandant2"));
             Assert.That(DB.kAngemeldeterBenutzer, Is.EqualTo(7));
+            // The 001 code that opens its connections through DbConnectionManager reaches the same database.
+            Assert.That(CYLATRO.Database.DbConnectionManager.Current.InitialDatabase, Is.EqualTo("Mandant2"));
 
             DB.SetupConnection("srv", "sa", "geheim");
             Assert.That(DB.Datenbank, Is.Empty);

@@ -6,6 +6,7 @@ using prireTec.Attributes;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 using System;
+using melveFen.Forms.Beschaffung;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

@@ -1,6 +1,7 @@
 namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
 {
     using System;
+    using melveFen.Forms.Beschaffung;
     using System.Collections.Generic;
     using System.Linq;
     using System.Windows.Forms;
