@@ -433,6 +433,27 @@ namespace prireTec
                 throw new InvalidOperationException(GetType().Name + " hat keine Tabelle mit Primärschlüssel.");
         }
 
+        /// <summary>Die Spalten jeder Tabelle, je einmal aus der Datenbank gelesen.</summary>
+        private static readonly Dictionary<string, HashSet<string>> dSpaltenJeTabelle = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// Die Spalten der Tabelle: nur sie werden geschrieben, nicht die Werte, die die Oberfläche dem Datensatz
+        /// zur Anzeige hinzufügt.
+        /// </summary>
+        private HashSet<string> SpaltenDerTabelle()
+        {
+            lock (dSpaltenJeTabelle)
+            {
+                if (!dSpaltenJeTabelle.TryGetValue(cTabelle, out HashSet<string> lSpalten))
+                {
+                    lSpalten = new HashSet<string>(DB.getDataRows("SELECT TOP 0 * FROM " + cTabelle).Columns.Cast<DataColumn>().Select(c => c.ColumnName),
+                        StringComparer.OrdinalIgnoreCase);
+                    dSpaltenJeTabelle[cTabelle] = lSpalten;
+                }
+                return lSpalten;
+            }
+        }
+
         /// <summary>Wahr, wenn nur ein Schlüssel vom Server vergeben wird (Identity).</summary>
         private bool HatIdentity => aPrimaerschluessel.Length == 1 && aPrimaerschluessel[0].StartsWith("k");
 
@@ -443,8 +464,10 @@ namespace prireTec
         public int insertInDB()
         {
             PruefeTabelle();
+            HashSet<string> lTabellenSpalten = SpaltenDerTabelle();
             List<cylatroMember> lSpalten = dMembers.Values
-                .Where(m => !(HatIdentity && m.IstPrimaerschluessel) && !m.IstVirtuell && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase))
+                .Where(m => !(HatIdentity && m.IstPrimaerschluessel) && !m.IstVirtuell && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase)
+                    && lTabellenSpalten.Contains(m.getName()))
                 .ToList();
             string cSQL = "INSERT INTO " + cTabelle + " (" + string.Join(", ", lSpalten.Select(m => "[" + m.getName() + "]")) + ")"
                 + (HatIdentity ? " OUTPUT INSERTED.[" + aPrimaerschluessel[0] + "]" : "")
@@ -464,8 +487,10 @@ namespace prireTec
         public int updateInDB()
         {
             PruefeTabelle();
+            HashSet<string> lTabellenSpalten = SpaltenDerTabelle();
             List<cylatroMember> lSpalten = dMembers.Values
-                .Where(m => !m.IstPrimaerschluessel && !m.IstVirtuell && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase))
+                .Where(m => !m.IstPrimaerschluessel && !m.IstVirtuell && !string.Equals(m.getName(), "rownum", StringComparison.OrdinalIgnoreCase)
+                    && lTabellenSpalten.Contains(m.getName()))
                 .ToList();
             List<cylatroMember> lSchluessel = getPKs();
             if (lSpalten.Count == 0)

@@ -60,6 +60,13 @@ namespace prireTec.classes.solsaTec
             set { set("kWarenlager", value); }
         }
 
+        /// <summary>Wahr, wenn der Artikel mit diesem Lieferanten schon auf der Einkaufsliste steht.</summary>
+        public new bool ExistsInDB()
+        {
+            return DB.getScalar("SELECT COUNT(*) FROM tArtikelEinkaufsliste WHERE kArtikel = @kArtikel AND kLieferant = @kLieferant",
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kLieferant", kLieferant)) != "0";
+        }
+
         /// <summary>
         /// Füllt die Zeile aus dem Artikel: kArtikel, cName (Wawi-Beschreibung in der Standardsprache), cArtNr, cHAN,
         /// cTeilbar, nIstVater und die Menge, die schon auf der Einkaufsliste steht (fAnzDB).
