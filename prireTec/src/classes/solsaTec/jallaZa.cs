@@ -3,24 +3,43 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tArtikel.
     /// </summary>
-    public partial class jallaZa : cylatroObject
+    public partial class jallaZa : jallaZaBase
     {
         public jallaZa()
             : base("tArtikel", "kArtikel")
         {
         }
 
-        public string cArtNr
-        {
-            get { return get("cArtNr", true); }
-            set { set("cArtNr", value); }
-        }
 
         /// <summary>Netto-Einkaufspreis.</summary>
         public double fEKNetto
         {
             get { return getDouble("fEKNetto"); }
             set { set("fEKNetto", value); }
+        }
+
+        /// <summary>
+        /// Berechnet Einkaufspreis (fEKNetto) und Gewichte (fGewicht, fArtGewicht) aller Stücklisten aus ihren
+        /// Komponenten (tStueckliste.fAnzahl mal Wert der Komponente), jeweils nur, wenn die Automatik dafür in tOptions
+        /// eingeschaltet ist (StuecklistenGLDAutomatik, StuecklistenGewichtsAutomatik).
+        /// </summary>
+        public static void StarteGewichtsUndGLDBerechnung()
+        {
+            DB.executeLongRunningCommandSQL(
+                "DECLARE @nGLD INT = CASE WHEN EXISTS (SELECT 1 FROM tOptions WHERE cName = @cGLD AND cValue IN ('1', 'Y')) THEN 1 ELSE 0 END; " +
+                "DECLARE @nGewicht INT = CASE WHEN EXISTS (SELECT 1 FROM tOptions WHERE cName = @cGewicht AND cValue IN ('1', 'Y')) THEN 1 ELSE 0 END; " +
+                "UPDATE tArtikel SET " +
+                "fEKNetto = CASE WHEN @nGLD = 1 THEN Summe.fEKNetto ELSE tArtikel.fEKNetto END, " +
+                "fGewicht = CASE WHEN @nGewicht = 1 THEN Summe.fGewicht ELSE tArtikel.fGewicht END, " +
+                "fArtGewicht = CASE WHEN @nGewicht = 1 THEN Summe.fArtGewicht ELSE tArtikel.fArtGewicht END " +
+                "FROM tArtikel JOIN (SELECT tStueckliste.kStueckliste, " +
+                "SUM(ISNULL(Komponente.fEKNetto, 0) * tStueckliste.fAnzahl) AS fEKNetto, " +
+                "SUM(ISNULL(Komponente.fGewicht, 0) * tStueckliste.fAnzahl) AS fGewicht, " +
+                "SUM(ISNULL(Komponente.fArtGewicht, 0) * tStueckliste.fAnzahl) AS fArtGewicht " +
+                "FROM tStueckliste JOIN tArtikel AS Komponente ON Komponente.kArtikel = tStueckliste.kArtikel " +
+                "GROUP BY tStueckliste.kStueckliste) AS Summe ON Summe.kStueckliste = tArtikel.kStueckliste " +
+                "WHERE tArtikel.kStueckliste > 0 AND (@nGLD = 1 OR @nGewicht = 1)",
+                new pelriTix("@cGLD", "StuecklistenGLDAutomatik"), new pelriTix("@cGewicht", "StuecklistenGewichtsAutomatik"));
         }
 
         /// <summary>"Y", wenn der Bestand unter null fallen darf.</summary>
@@ -36,23 +55,52 @@ namespace prireTec.classes.solsaTec
             get { return get("cLagerAktiv", true) == "Y"; }
         }
 
+        /// <summary>"Y" bei einem Artikel mit Seriennummern.</summary>
+        public string cLagerArtikel
+        {
+            get { return get("cLagerArtikel", true); }
+            set { set("cLagerArtikel", value); }
+        }
+
+        /// <summary>Wahr, wenn die Seriennummern des Artikels verfolgt werden (nSeriennummernVerfolgung = 1).</summary>
+        public bool SeriennummernVerfolgung
+        {
+            get { return getInt("nSeriennummernVerfolgung") == 1; }
+        }
+
         /// <summary>Wahr beim Vater einer Variationskombination (nIstVater = 1).</summary>
         public bool IstVariationsKombiVater
         {
             get { return getInt("nIstVater") == 1; }
         }
 
-        public int kArtikel
-        {
-            get { return getInt("kArtikel"); }
-            set { set("kArtikel", value); }
-        }
 
         /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
         public jallaZa(long kArtikel)
             : this()
         {
             fillFromDB((int)kArtikel);
+        }
+
+        /// <summary>Lädt den Artikel des Amazon-Angebots mit der Seller-SKU (pf_amazon_angebot_ext.cSellerSKU).</summary>
+        public jallaZa(string cSellerSKU)
+            : this()
+        {
+            fillFromDB("SELECT TOP 1 tArtikel.* FROM tArtikel JOIN pf_amazon_angebot_ext ON pf_amazon_angebot_ext.kArtikel = tArtikel.kArtikel " +
+                "WHERE pf_amazon_angebot_ext.cSellerSKU = @cSellerSKU", new pelriTix("@cSellerSKU", cSellerSKU));
+        }
+
+        /// <summary>Der Vaterartikel einer Variationskombination (0: keiner).</summary>
+        public int kVaterArtikel
+        {
+            get { return getInt("kVaterArtikel"); }
+            set { set("kVaterArtikel", value); }
+        }
+
+        /// <summary>Der Vaterartikel (<see cref="kVaterArtikel"/>).</summary>
+        public jallaZa VaterArtikel
+        {
+            get { return new jallaZa(kVaterArtikel); }
         }
     
 
@@ -160,11 +208,6 @@ namespace prireTec.classes.solsaTec
             set { set("cLagerVariation", value); }
         }
 
-        public int kStueckliste
-        {
-            get { return getInt("kStueckliste"); }
-            set { set("kStueckliste", value); }
-        }
 
         public int nIstVater
         {

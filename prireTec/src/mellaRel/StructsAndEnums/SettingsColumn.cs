@@ -16,6 +16,9 @@ namespace mellaRel.StructsAndEnums
         CheckBox,
         All,
         ClearFilter,
-        STD
+        STD,
+        Inactive,
+        ForceActive,
+        Only_all
     }
 }

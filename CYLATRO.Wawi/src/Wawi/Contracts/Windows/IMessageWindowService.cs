@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Shared;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 
@@ -13,11 +16,30 @@ namespace CYLATRO.Wawi.Contracts.Windows
         /// Shows the message; with <paramref name="throwException" /> false, a message that cannot be shown
         /// gives <see cref="DialogResult.None" /> instead of the exception.
         /// </summary>
-        DialogResult ShowMessage(string message, string caption = null, MessageBoxButton button = MessageBoxButton.OK, MessageBoxIcon icon = MessageBoxIcon.None, bool throwException = true);
+        DialogResult ShowMessage(string message, string caption = null, MessageBoxButton buttons = MessageBoxButton.OK, MessageBoxIcon icon = MessageBoxIcon.None, bool throwException = true);
 
         /// <summary>Shows the message with an OK button, as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />.</summary>
         DialogResult ShowMessage(string message, bool throwException);
 
+        /// <summary>
+        /// Shows the message as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />; a message
+        /// the user has hidden under <paramref name="autoHideKey" /> is not shown again and gives <paramref name="defaultResult" />.
+        /// </summary>
+        DialogResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxIcon icon, DialogResult defaultResult, MessageBoxAutoHideMode autoHideMode, MessageBoxAutoHideKey autoHideKey, bool throwException = true);
+
         void ShowError(Exception exception);
+
+        /// <summary>
+        /// Runs <paramref name="task" /> while a waiting window shows <paramref name="caption" />, <paramref name="message" />
+        /// and, when given, <paramref name="progress" />; an exception of the task is thrown to the caller. With
+        /// <paramref name="keepOpen" /> the window stays open after the task until the user closes it.
+        /// </summary>
+        bool HandleTask(Action task, string caption = null, string message = null, bool keepOpen = false, IProgress progress = null);
+
+        /// <summary>
+        /// Shows the message with one button per command and gives the command whose button was pressed; closing the
+        /// window gives the cancel command among them (null when there is none).
+        /// </summary>
+        IDialogCommandViewModel ShowCustomMessage(string message, string caption, IEnumerable<IDialogCommandViewModel> commands, MessageBoxIcon icon = MessageBoxIcon.None);
     }
 }

@@ -7,8 +7,10 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
     {
         None,
         OK,
+        Ok = OK,
         Cancel,
         Yes,
-        No
+        No,
+        Abort
     }
 }

@@ -7,8 +7,10 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
     {
         OK,
         Ok = OK,
+        OKCancel,
         YesNo,
         YesNoCancel,
-        None
+        None,
+        ContinueAbort
     }
 }
