@@ -5,9 +5,10 @@ using privaNix;
 using privaNix.Dialog;
 using prireTec.classes.Models.GlobaleEinstellungen;
 using CYLATRO.Wawi.Contracts;
-using GlobaleEinstellungen = melveFen.Forms.Einstellungen.Resources.GlobaleEinstellungenResources;
 
 namespace melveFen.Forms.Einstellungen.Globale.Ausgabe;
+
+using GlobaleEinstellungen = melveFen.Forms.Einstellungen.Resources.GlobaleEinstellungenResources;
 
 [ToolboxItem(false)]
 internal sealed partial class AusgabeEinstellungenControl
