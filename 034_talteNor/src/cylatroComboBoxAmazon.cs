@@ -54,6 +54,9 @@ namespace talteNor
 
         private readonly Hashtable htLaender = new Hashtable();
 
+        /// <summary>Die Bilder der Länder nach dem Ende des Marktplatznamens (".de" ...).</summary>
+        public Hashtable Laender => htLaender;
+
         private DataTable dtLagergroesse;
         private DataTable dtPlattformenAmazon;
         private DataTable dtPreisAltKundengruppe;

@@ -348,6 +348,15 @@ namespace talteNor
                 this.oBitmap = (Bitmap)Properties.Resources.ResourceManager.GetObject((string)bitmap);
             }
         }
+        /// <summary>
+        /// Wie der Konstruktor mit drei Werten; <paramref name="bStandard"/> markiert den Eintrag als Standard (<see cref="Standard"/>).
+        /// </summary>
+        public cylatroComboBoxItemAmazon(String text, object data, object bitmap, bool bStandard)
+            : this(text, data, bitmap)
+        {
+            this.bStandard = bStandard;
+        }
+
         public cylatroComboBoxItemAmazon(prireTec.cylatroObject oObject, String cNameMember, object bitmap = null)
             : base(oObject, cNameMember)
         {

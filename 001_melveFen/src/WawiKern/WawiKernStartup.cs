@@ -44,6 +44,7 @@ namespace melveFen.WawiKern
                 new WawiModule(),
                 new DeliveryModule(),
                 new KundenverwaltungModule(),
+                new MelveFenModule(),
             };
         }
     }

@@ -19,6 +19,15 @@ namespace prireTec.classes
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Zeigt das Laufband. Dieses Fenster bietet keinen Abbruch an und erscheint sofort, auch wenn
+        /// <paramref name="hasAborted"/> einen Abbruch erlaubt und <paramref name="showImmediately"/> es erst später zeigen möchte.
+        /// </summary>
+        public static void show(string cTitel, string cText, bool hasAborted, bool showImmediately)
+        {
+            show(cTitel, cText, true);
+        }
+
         public static void close()
         {
             oFenster?.Close();

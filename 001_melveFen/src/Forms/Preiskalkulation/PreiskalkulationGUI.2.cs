@@ -1,18 +1,9 @@
 using CYLATRO.Framework.Core.Attributes;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation;
-using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.Preiskalkulation.Mapper;
-using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.Services.Preiskalkulation;
-using CYLATRO.Wawi.ArtikelVerwaltung.Mapper;
-using CYLATRO.Wawi.ArtikelVerwaltung.Services;
 using CYLATRO.Wawi.Contracts;
-using CYLATRO.Wawi.Contracts.Preisfaktor;
-using CYLATRO.Wawi.Contracts.PresentationSessionService;
-using CYLATRO.Wawi.Editors.Contracts.Abrechnung;
 using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Models.Enums;
 using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Plattform;
-using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Vereinbarung.Models.Vereinbarung;
-using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Vereinbarung.Services;
 using privaNix;
 using prireTec;
 using talteNor;
@@ -545,7 +536,7 @@ public partial class PreiskalkulationGUI : privaNix.cylatroDialog, ILocalizable
         marktplatzEuComboBox.Items.Add(kundengruppenitem);
         // The platform service is resolved through the first item's instance resolver, so this
         // item has to exist before the lookup.
-        var plattformenService = kundengruppenitem.GetInstanceResolver().GetInstance<IAmazonPlattformService>();
+        var plattformenService = kundengruppenitem.GetDependencyResolver().GetInstance<IAmazonPlattformService>();
         var plattformen = plattformenService.GetPlattformsByRegion(AmazonPlattformRegion.EUROPAEISCHE_UNION);
 
         foreach (IAmazonPlattform item in plattformen)

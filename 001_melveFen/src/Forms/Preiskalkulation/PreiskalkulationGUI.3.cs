@@ -364,7 +364,7 @@ namespace melveFen.Forms.Preiskalkulation
 			talteNor.cylatroComboBoxItemAmazon plattform = (talteNor.cylatroComboBoxItemAmazon)cbPreisNeu.SelectedItem;
 			PreiskalkSettings.cPreisNeu = plattform.Value;
 			PreiskalkSettings.cPreisNeuShop = plattform.Shop;
-			if (PreiskalkSettings.PreiskalkMode == CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation.PreiskalkulationModus.Einzelartikel)
+			if (PreiskalkSettings.PreiskalkMode == CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation.PreiskalkulationModus.Normal)
 			{
 				if ("Shop".Equals(plattform.Herkunft))
 				{
@@ -411,7 +411,7 @@ namespace melveFen.Forms.Preiskalkulation
 					cbPreisNeuKundengruppe.Enabled = false;
 				}
 			}
-			else if (PreiskalkSettings.PreiskalkMode == CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation.PreiskalkulationModus.Amazonangebot)
+			else if (PreiskalkSettings.PreiskalkMode == CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation.PreiskalkulationModus.Amazon)
 			{
 				// In Amazon offer mode the marketplace comes from the selected offers, so the box
 				// holds only one disabled placeholder entry.
@@ -477,7 +477,7 @@ namespace melveFen.Forms.Preiskalkulation
 			cylatroDialogFooter1.getButton(cylatroFooterType.Button_2).Enabled = false;
 			switch (PreiskalkSettings.PreiskalkMode)
 			{
-				case CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation.PreiskalkulationModus.Einzelartikel:
+				case CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation.PreiskalkulationModus.Normal:
 					if ("Shop".Equals(cylatroComboBoxItemAmazon.Herkunft))
 					{
 						cbPreisAltKundengruppe.Enabled = true;
@@ -535,7 +535,7 @@ namespace melveFen.Forms.Preiskalkulation
 						PreiskalkSettings.cPreisAlt = cylatroComboBoxItemAmazon.Value;
 					}
 					break;
-				case CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation.PreiskalkulationModus.Amazonangebot:
+				case CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation.PreiskalkulationModus.Amazon:
 					{
 						PreiskalkSettings.cPreisAlt = cylatroComboBoxItemAmazon.Value;
 						cbPreisAltKundengruppe.Items.Clear();

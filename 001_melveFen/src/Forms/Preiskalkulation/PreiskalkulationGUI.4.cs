@@ -1,25 +1,19 @@
 using talteNor;
-using melveFen.Helper;
+using privaNix;
 using prireTec;
 using prireTec.classes.solsaTec;
+using prireTec.classes;
 using prireTec.classes.solsaTecOLD;
 using cyteVo;
 using CYLATRO.Ausgabe;
 using CYLATRO.Data.Contracts.Keys;
-using CYLATRO.Framework.Core.Dispatcher;
 using CYLATRO.Infrastructure.Ioc;
-using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.Abrechnung;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation;
-using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.Varkombi;
-using CYLATRO.Wawi.ArtikelVerwaltung.Types.Artikel;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
-using CYLATRO.Wawi.ContactManagement.Core.Contacts.Kundengruppe;
-using CYLATRO.Wawi.ContactManagement.Types.Kundengruppen;
-using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ArtikelStaffelpreis;
-using CYLATRO.Wawi.Verkaufsverwaltung.Types.Artikel;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 using melveFen.Forms.Preiskalkulationslogbuch;
 using melveFen.Forms.Sonderpreisverwaltung;
 using System;
@@ -328,8 +322,8 @@ namespace melveFen.Forms.Preiskalkulation
 			((ListView)lvVorschau).Items.Clear();
 			// The progress service is shown before the long calculation and closed below. An
 			// exception in between would leave it open with the culture unchanged.
-			cylatroProgressbarService.show(VorschauProgressbarText, VorschauProgressbarText, hasAborted: true, showImmediately: false);
-			if (PreiskalkSettings.PreiskalkMode == PreiskalkulationModus.Artikel)
+			cylatroProgressbar.show(VorschauProgressbarText, VorschauProgressbarText, hasAborted: true, showImmediately: false);
+			if (PreiskalkSettings.PreiskalkMode == PreiskalkulationModus.Normal)
 			{
 				foreach (ListViewItem item in PreiskalkulationWAWI.KalkulierePreisAusWawi(preiskalkulationStaffelControl1.DataSource))
 				{
@@ -350,7 +344,7 @@ namespace melveFen.Forms.Preiskalkulation
 			((TabControl)tabControl1).SelectedTab = tpVorschau;
 			((Control)cylatroDialogFooter1.getButton(cylatroFooterType.Button_2)).Enabled = true;
 			((Control)cylatroDialogFooter1.getButton(cylatroFooterType.Button_2)).Visible = true;
-			if (PreiskalkSettings.PreiskalkMode == PreiskalkulationModus.Artikel)
+			if (PreiskalkSettings.PreiskalkMode == PreiskalkulationModus.Normal)
 			{
 				oToolTip.Show(string.Format(VorschauFinishedToolTipForArtikel, ((ListView)lvVorschau).Items.Count), (IWin32Window)tpVorschau, 0, 0, 3000);
 			}
@@ -358,7 +352,7 @@ namespace melveFen.Forms.Preiskalkulation
 			{
 				oToolTip.Show(string.Format(VorschauFinishedToolTipForAmazonAngebote, ((ListView)lvVorschau).Items.Count), (IWin32Window)tpVorschau, 0, 0, 3000);
 			}
-			cylatroProgressbarService.close();
+			cylatroProgressbar.close();
 			((Control)cylatroDialogFooter1.getButton(cylatroFooterType.Button_2)).Enabled = true;
 			Thread.CurrentThread.CurrentCulture = currentCulture;
 		}
@@ -379,7 +373,7 @@ namespace melveFen.Forms.Preiskalkulation
 				return;
 			}
 			List<jallaZa> list = new List<jallaZa>();
-			cylatroProgressbarService.show(PreiskalkulationWirdAbgespeichertProgressbar, PreiskalkulationWirdAbgespeichertProgressbar, hasAborted: true, showImmediately: false);
+			cylatroProgressbar.show(PreiskalkulationWirdAbgespeichertProgressbar, PreiskalkulationWirdAbgespeichertProgressbar, hasAborted: true, showImmediately: false);
 			IPreiskalkulationLogbuchService instance = this.GetDependencyResolver().GetInstance<IPreiskalkulationLogbuchService>();
 			int count = ((ListView)lvVorschau).Items.Count;
 			PreiskalkulationModus mode = PreiskalkSettings.PreiskalkMode;
@@ -418,7 +412,7 @@ namespace melveFen.Forms.Preiskalkulation
 				}
 				dbArtikel dbArtikel = new ();
 				dbPf_amazon_angebot_ext amazonAngebot = new ();
-				if (PreiskalkSettings.PreiskalkMode == PreiskalkulationModus.Artikel)
+				if (PreiskalkSettings.PreiskalkMode == PreiskalkulationModus.Normal)
 				{
 					// A true result ends the save at once. The progress dialog stays open, the
 					// dialog stays open, later rows are skipped, nothing is notified and the
@@ -435,7 +429,7 @@ namespace melveFen.Forms.Preiskalkulation
 				// Artikel mode finds the article by key, and the other modes find it by seller
 				// SKU. Only articles with a positive key are collected for the parent step and for
 				// notification.
-				jallaZa jallaZa = ((PreiskalkSettings.PreiskalkMode != PreiskalkulationModus.Artikel) ? new jallaZa(dBObjekt.get("cSellerSKU")) : new jallaZa(dBObjekt.getInt("kArtikel")));
+				jallaZa jallaZa = ((PreiskalkSettings.PreiskalkMode != PreiskalkulationModus.Normal) ? new jallaZa(dBObjekt.get("cSellerSKU")) : new jallaZa(dBObjekt.getInt("kArtikel")));
 				if (((jallaZaBase)jallaZa).kArtikel > 0)
 				{
 					list.Add(jallaZa);
@@ -456,7 +450,7 @@ namespace melveFen.Forms.Preiskalkulation
 					((cylatroObject)preisDetailsForStaffelPreise).Save();
 				}
 			}
-			cylatroProgressbarService.close();
+			cylatroProgressbar.close();
 			((Form)this).DialogResult = System.Windows.Forms.DialogResult.OK;
 			((Form)this).Close();
 			// Listeners hear about the changed articles only after the dialog has closed.

@@ -81,6 +81,7 @@ namespace melveFen.Forms.Preiskalkulation
             this.lvLogbuch = new talteNor.cylatroListView();
             this.lvDetails = new talteNor.cylatroListView();
             this.cylatroDialogFooter1 = new privaNix.cylatroDialogFooter();
+            this.HeaderPreiskalkulation = new melveFen.WPF.DialogHeader.DialogHeader();
             this.tabControl1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -551,6 +552,12 @@ namespace melveFen.Forms.Preiskalkulation
             this.cylatroDialogFooter1.Name = "cylatroDialogFooter1";
             this.cylatroDialogFooter1.TabIndex = 1;
             // 
+            // HeaderPreiskalkulation
+            // 
+            this.HeaderPreiskalkulation.Dock = System.Windows.Forms.DockStyle.Top;
+            this.HeaderPreiskalkulation.Name = "HeaderPreiskalkulation";
+            this.HeaderPreiskalkulation.TabIndex = 2;
+            // 
             // oToolTip
             // 
             // 
@@ -574,6 +581,7 @@ namespace melveFen.Forms.Preiskalkulation
             this.ClientSize = new System.Drawing.Size(784, 561);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.cylatroDialogFooter1);
+            this.Controls.Add(this.HeaderPreiskalkulation);
             this.Name = "PreiskalkulationGUI";
             this.Text = "Preiskalkulation";
             this.Load += new System.EventHandler(this.PreiskalkulationGUI_Load);
@@ -637,5 +645,6 @@ namespace melveFen.Forms.Preiskalkulation
         private talteNor.cylatroListView lvLogbuch;
         private talteNor.cylatroListView lvDetails;
         private privaNix.cylatroDialogFooter cylatroDialogFooter1;
+        private melveFen.WPF.DialogHeader.DialogHeader HeaderPreiskalkulation;
     }
 }

@@ -3,45 +3,21 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Security;
-using DevExpress.XtraRichEdit.Layout;
-using CYLATRO.Framework.Core.Dispatcher;
-using CYLATRO.Framework.Core.Tools.Extensions;
-using CYLATRO.Framework.UI.WPF.Mvvm.Abstractions.IoC;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation;
-using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation.Events;
-using CYLATRO.Wawi.ArtikelVerwaltung.Types;
 using CYLATRO.Wawi.Contracts;
-using CYLATRO.Wawi.Contracts.ModuleLicense;
-using CYLATRO.Wawi.Contracts.Service;
-using CYLATRO.Wawi.Contracts.Service.Query;
-using CYLATRO.Wawi.Contracts.Service.Query.ArticleService;
-using CYLATRO.Wawi.Contracts.Ui.Controls.ListView;
 using CYLATRO.Wawi.Contracts.Windows;
-using CYLATRO.Wawi.Contracts.Windows.Base;
-using CYLATRO.Wawi.Data;
-using CYLATRO.Wawi.Data.Query;
-using CYLATRO.Wawi.LicenseManagement.Core.Contracts.Service;
-using CYLATRO.Wawi.Login.Contracts;
-using CYLATRO.Wawi.Workflows.EventBus.Contracts;
 using talteNor;
-using melveFen.Helper;
-using privaNix.Dialogs;
 using prireTec;
+using prireTec.classes;
 using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTecOLD;
+using System.Linq;
 using mellaRel;
-using mellaRel.Misc;
 using mellaRel.StructsAndEnums;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
-using CYLATRO.Wawi.Customers.Types.Customer;
-using CYLATRO.Wawi.Customers.Types.CustomerGroup;
 using CYLATRO.Wawi.Kundenverwaltung.Core.Contracts;
-using CYLATRO.Wawi.Kundenverwaltung.Core.Contracts.Query.CustomerGroupService;
-using melveFen.Services.Solr;
-using CYLATRO.Wawi.Taxes.Contracts.Types;
-using CYLATRO.Wawi.Taxes.Contracts.Query;
-using CYLATRO.Wawi.Taxes.Types.TaxClass;
 
 namespace melveFen.Forms.Preiskalkulation
 {
@@ -54,11 +30,169 @@ namespace melveFen.Forms.Preiskalkulation
         private DataTable oAmazon;
         private DataTable _dtPreisAltKundengruppe;
 
+        /// <summary>Die Staffelpreise, die die Vorschau berechnet hat; das Speichern schreibt sie.</summary>
+        private readonly List<cylatroPreisdetail> _preisDetailsForStaffelPreise = new List<cylatroPreisdetail>();
+
+        /// <summary>Ohne Steuersätze (tSteuersatz) lassen sich Brutto- und Nettopreise nicht ineinander rechnen.</summary>
+        private readonly Lazy<(bool HasError, int nSteuersaetze)> _steuerermittlung = new Lazy<(bool HasError, int nSteuersaetze)>(() =>
+        {
+            int nSteuersaetze = Convert.ToInt32(DB.getScalar("SELECT COUNT(*) FROM tSteuersatz", Array.Empty<pelriTix>()));
+            return (nSteuersaetze == 0, nSteuersaetze);
+        });
+
+        /// <summary>Die Länderbilder der Amazon-Marktplätze nach dem Ende ihres Namens (".de" ...).</summary>
+        private System.Collections.Hashtable _htLaender => cbPreisNeuKundengruppe.Laender;
+
+        #region Preisarten
+
+        // Die Preisarten, die die Comboboxen als Value tragen (Endung _0 brutto, _1 netto, wie EK_0 / kShop_1_0).
+        internal const string Wawi0PreisMode = "Wawi_0";
+        internal const string Wawi1PreisMode = "Wawi_1";
+        internal const string WawiAmazon0PreisMode = "WawiAmazon_0";
+        internal const string Amazon0PreisMode = "Amazon_0";
+        internal const string Ebay0PreisMode = "Ebay_0";
+        internal const string UVP0PreisMode = "UVP_0";
+        internal const string Sonderpreis0PreisMode = "Sonderpreis_0";
+        internal const string Sonderpreis1PreisMode = "Sonderpreis_1";
+
+        #endregion
+
+        #region Texte
+
+        private string AmazonAccountsFehlermeldungDoppelterEintragWirdAusDatenbankAusgelesenError => PreiskalkulationResources.AmazonAccounts_Fehlermeldung_DoppelterEintragWirdAusDatenbankAusgelesen;
+        private string CalculateAnFremdAngebot => PreiskalkulationResources.FremdAngebotWerdenBerechntHinweis;
+        private string InactiveControllText => PreiskalkulationResources.PreisgrundlageTab_WennAmazonComboboxUnsichtbarText;
+        private string InvisibleAmazonComboboxLabelsTriggerText => PreiskalkulationResources.PreisgrundlageTab_WennAmazonComboboxLabelsUnsichtbarText;
+        private string InvisibleAmazonComboboxTriggerText => PreiskalkulationResources.PreisgrundlageTab_WennAmazonComboboxUnsichtbarText;
+        private string LogbuchArtikelnummerFilterInitalValue => PreiskalkulationResources.LogbuchTab_LogbuchArtikelnummerFilterStandardValue;
+        private string LogbuchBetreffHeader => PreiskalkulationResources.LogbuchTab_Logbuch_BetreffHeader;
+        private string LogbuchKategorieHeader => PreiskalkulationResources.LogbuchTab_Logbuch_KategorieHeader;
+        private string LogbuchPlattformHeader => PreiskalkulationResources.LogbuchTab_Logbuch_PlattformHeader;
+        private string LogbuchTabLogbuchEntryBetreffVarkombikalkulationFürArtikel => PreiskalkulationResources.LogbuchTab_LogbuchEintrag_BetreffVarkombikalkulationFürArtikel;
+        private string LogbuchZeitpunktHeader => PreiskalkulationResources.LogbuchTab_Logbuch_ZeitpunktHeader;
+        private string LogbuchdetailsAlterPreis => PreiskalkulationResources.LogbuchTab_Logbuchdetails_AlterPreisHeader;
+        private string LogbuchdetailsAlterPreisName => PreiskalkulationResources.LogbuchTab_Logbuchdetails_AlterPreisNameHeader;
+        private string LogbuchdetailsArtikelnummer => PreiskalkulationResources.LogbuchTab_Logbuchdetails_Artikelnummer;
+        private string LogbuchdetailsDifferenz => PreiskalkulationResources.LogbuchTab_Logbuchdetails_DifferenzHeader;
+        private string LogbuchdetailsName => PreiskalkulationResources.LogbuchTab_Logbuchdetails_NameHeader;
+        private string LogbuchdetailsNeuerPreis => PreiskalkulationResources.LogbuchTab_Logbuchdetails_NeuerPreisHeader;
+        private string LogbuchdetailsNeuerPreisName => PreiskalkulationResources.LogbuchTab_Logbuchdetails_NeuerPreisNameHeader;
+        private string LogbuchdetailsNeuerPreisWaehrung => PreiskalkulationResources.LogbuchTab_Logbuchdetails_NeuerPreisWaehrungHeader;
+        private string LogbuchfilterPlattformenDefaultValue => PreiskalkulationResources.LogbuchTab_Logbuchfilter_PlattformenStandardWert;
+        private string OnStartupNoValidSteuereinstellungen => PreiskalkulationResources.BeimPreiskalkualtionsstartOhneSteuereinstellungenFehler;
+        private string PreigrundlageTabBerechnugsgrundlageVonKundengruppe => PreiskalkulationResources.PreigrundlageTab_Berechnugsgrundlage_VonKundengruppe;
+        private string PreisglaettungsTabJedeComboBoxEintragAuf49Oder99 => PreiskalkulationResources.PreisglaettungsTab_JedeComboBox_EintragAuf49Oder99;
+        private string PreisglaettungsTabJedeComboBoxEintragAuf50Oder00 => PreiskalkulationResources.PreisglaettungsTab_JedeComboBox_EintragAuf50Oder00;
+        private string PreisglaettungsTabJedeComboBoxEintragAufVollenEuro => PreiskalkulationResources.PreisglaettungsTab_JedeComboBox_EintragAufVollenEuro;
+        private string PreisglaettungsTabJedeComboBoxEintragNeinPreiseNichtGlätten => PreiskalkulationResources.PreisglaettungsTab_JedeComboBox_EintragNeinPreiseNichtGlätten;
+        private string PreisglaettungsTabJedeComboBoxEintragRundenAuf10Cent => PreiskalkulationResources.PreisglaettungsTab_JedeComboBox_EintragRundenAuf10Cent;
+        private string PreisglaettungsTabJedeComboBoxEintragRundenAuf5Cent => PreiskalkulationResources.PreisglaettungsTab_JedeComboBox_EintragRundenAuf5Cent;
+        private string PreisglaettungsTabJedeComboBoxEintragRundenAuf95Cent => PreiskalkulationResources.PreisglaettungsTab_JedeComboBox_EintragRundenAuf95Cent;
+        private string PreisglaettungsTabJedeComboBoxEintragRundenAuf99Cent => PreiskalkulationResources.PreisglaettungsTab_JedeComboBoxEintrag_RundenAuf99Cent;
+        private string PreisgrundlageTabBerechungsgrundlageAmazonAccount => PreiskalkulationResources.PreisgrundlageTab_Berechungsgrundlage_AmazonAccount;
+        private string PreisgrundlageTabBerrechnungsgrundlageSelectAmazonItem => PreiskalkulationResources.PreisgrundlageTab_Berrechnungsgrundlage_AmazonItemAuswaehlen;
+        private string PreisgrundlageTabPreisgrundlageAmazonAccountsComboBoxEintragAlleAccounts => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonAccountsComboBox_EintragAlleAccounts;
+        private string PreisgrundlageTabPreisgrundlageAmazonPreisComboboxEintragBruttoAmazonVk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonPreisCombobox_EintragBruttoAmazonVk;
+        private string PreisgrundlageTabPreisgrundlageAmazonPreisComboboxEintragBruttoDurchschnittlicherEk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonPreisCombobox_EintragBruttoDurchschnittlicherEk;
+        private string PreisgrundlageTabPreisgrundlageAmazonPreisComboboxEintragBruttoDurchschnittlicherEkAllerLieferanten => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonPreisCombobox_EintragBruttoDurchschnittlicherEkAllerLieferanten;
+        private string PreisgrundlageTabPreisgrundlageAmazonPreisComboboxEintragBruttoEbayVk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonPreisCombobox_EintragBruttoEbayVk;
+        private string PreisgrundlageTabPreisgrundlageAmazonPreisComboboxEintragBruttoGünstigsterEkAllerLieferanten => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonPreisCombobox_EintragBruttoGünstigsterEkAllerLieferanten;
+        private string PreisgrundlageTabPreisgrundlageAmazonPreisComboboxEintragBruttoUVP => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonPreisCombobox_EintragBruttoUVP;
+        private string PreisgrundlageTabPreisgrundlageAmazonPreisComboboxEintragBruttoWawiAmazonVk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonPreisCombobox_EintragBruttoWawiAmazonVk;
+        private string PreisgrundlageTabPreisgrundlageAmazonPreisComboboxEintragNettoDurchschnittlicherEk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonPreisCombobox_EintragNettoDurchschnittlicherEk;
+        private string PreisgrundlageTabPreisgrundlageAmazonPreisComboboxEintragNettoDurchschnittlicherEkAllerLieferanten => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonPreisCombobox_EintragNettoDurchschnittlicherEkAllerLieferanten;
+        private string PreisgrundlageTabPreisgrundlageAmazonPreisComboboxEintragNettoGünstigsterEkAllerLieferanten => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonPreisCombobox_EintragNettoGünstigsterEkAllerLieferanten;
+        private string PreisgrundlageTabPreisgrundlageAmazonPreisComboboxEintragStdBruttoWawiVk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonPreisCombobox_EintragStdBruttoWawiVk;
+        private string PreisgrundlageTabPreisgrundlageAmazonPreisComboboxEintragStdNettoWawiVk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageAmazonPreisCombobox_EintragStdNettoWawiVk;
+        private string PreisgrundlageTabPreisgrundlageComboboxBruttoAmazonVk => PreiskalkulationResources.PreisgrundlageTab_PreisgundlageCombobox_BruttoAmazonVKEintrag;
+        private string PreisgrundlageTabPreisgrundlageComboboxEintragBruttoAmazonVk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageCombobox_EintragBruttoAmazonVk;
+        private string PreisgrundlageTabPreisgrundlageComboboxEintragBruttoDurchschnittlicherEk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageCombobox_EintragBruttoDurchschnittlicherEk;
+        private string PreisgrundlageTabPreisgrundlageComboboxEintragBruttoDurchschnittlicherEkAllerLieferanten => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageCombobox_EintragBruttoDurchschnittlicherEkAllerLieferanten;
+        private string PreisgrundlageTabPreisgrundlageComboboxEintragBruttoEbayVk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageCombobox_EintragBruttoEbayVk;
+        private string PreisgrundlageTabPreisgrundlageComboboxEintragBruttoGünstigsterEkAllerLieferanten => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageCombobox_EintragBruttoGünstigsterEkAllerLieferanten;
+        private string PreisgrundlageTabPreisgrundlageComboboxEintragBruttoUVP => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageCombobox_EintragBruttoUVP;
+        private string PreisgrundlageTabPreisgrundlageComboboxEintragNettoDurchschnittlicherEk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageCombobox_EintragNettoDurchschnittlicherEk;
+        private string PreisgrundlageTabPreisgrundlageComboboxEintragNettoDurchschnittlicherEkAllerLieferanten => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageCombobox_EintragNettoDurchschnittlicherEkAllerLieferanten;
+        private string PreisgrundlageTabPreisgrundlageComboboxEintragNettoGünstigsterEkAllerLieferanten => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageCombobox_EintragNettoGünstigsterEkAllerLieferanten;
+        private string PreisgrundlageTabPreisgrundlageComboboxEintragStdBruttoWawiVk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageCombobox_EintragStdBruttoWawiVk;
+        private string PreisgrundlageTabPreisgrundlageComboboxEintragStdNettoWawiVk => PreiskalkulationResources.PreisgrundlageTab_PreisgrundlageCombobox_EintragStdNettoWawiVk;
+        private string PreisgrundlageTabPresigrundlageMarktplaetzeComboBoxEintragAlleMarktplaetzeEu => PreiskalkulationResources.PreisgrundlageTab_PresigrundlageMarktplaetzeComboBox_EintragAlleMarktplaetzeEu;
+        private string PreisgrundlageTabVarkombiArtikelComboboxEintragEbayVk => PreiskalkulationResources.PreisgrundlageTab_VarkombiArtikelCombobox_EintragEbayVk;
+        private string PreisgrundlageTabVarkombiArtikelComboboxEintragHaendlerVkNettoBrutto => PreiskalkulationResources.PreisgrundlageTab_VarkombiArtikelComboboxEintrag_HaendlerVkNettoBrutto;
+        private string PreisgrundlageTabVarkombiArtikelComboboxEintragUVP => PreiskalkulationResources.PreisgrundlageTab_VarkombiArtikelCombobox_EintragUVP;
+        private string PreisgrundlageTabVarkombiArtikelComboboxEintragVkNettoBrutto => PreiskalkulationResources.PreisgrundlageTab_VarkombiArtikelCombobox_EintragVkNettoBrutto;
+        private string PreisgrundlageTabZuBerechenderPreisComboboxEintragBruttoAmazonVk => PreiskalkulationResources.PreisgrundlageTab_ZuBerechenderPreisCombobox_EintragBruttoAmazonVk;
+        private string PreisgrundlageTabZuBerechenderPreisComboboxEintragBruttoAmazonVkImArtikel => PreiskalkulationResources.PreisgrundlageTab_ZuBerechenderPreisCombobox_EintragBruttoAmazonVkImArtikel;
+        private string PreisgrundlageTabZuBerechenderPreisComboboxEintragBruttoEbayVk => PreiskalkulationResources.PreisgrundlageTab_ZuBerechenderPreisCombobox_EintragBruttoEbayVk;
+        private string PreisgrundlageTabZuBerechenderPreisComboboxEintragBruttoShop => PreiskalkulationResources.PreisgrundlageTab_ZuBerechenderPreisCombobox_EintragBruttoShop;
+        private string PreisgrundlageTabZuBerechenderPreisComboboxEintragBruttoSonderpreis => PreiskalkulationResources.PreisgrundlageTab_ZuBerechenderPreisCombobox_EintragBruttoSonderpreis;
+        private string PreisgrundlageTabZuBerechenderPreisComboboxEintragBruttoUVP => PreiskalkulationResources.PreisgrundlageTab_ZuBerechenderPreisCombobox_EintragBruttoUVP;
+        private string PreisgrundlageTabZuBerechenderPreisComboboxEintragNettoShop => PreiskalkulationResources.PreisgrundlageTab_ZuBerechenderPreisCombobox_EintragNettoShop;
+        private string PreisgrundlageTabZuBerechenderPreisComboboxEintragNettoSonderpreis => PreiskalkulationResources.PreisgrundlageTab_ZuBerechenderPreisCombobox_EintragNettoSonderpreis;
+        private string PreisgrundlageTabZuBerechenderPreisComboboxEintragStdBruttoWawiVk => PreiskalkulationResources.PreisgrundlageTab_ZuBerechenderPreisCombobox_EintragStdBruttoWawiVk;
+        private string PreisgrundlageTabZuBerechenderPreisComboboxEintragStdNettoWawiVk => PreiskalkulationResources.PreisgrundlageTab_ZuBerechenderPreisCombobox_EintragStdNettoWawiVk;
+        private string PreisgrundlageTabZuBerechnenderAmazonPreisComboboxEintragBruttoAmazonVk => PreiskalkulationResources.PreisgrundlageTab_ZuBerechnenderAmazonPreisCombobox_EintragBruttoAmazonVk;
+        private string PreisgrundlageTabZuBerechnenderPreisAmazonEuMarktplatz => PreiskalkulationResources.PreisgrundlageTab_ZuBerechnenderPreis_AmazonEuMarktplatz;
+        private string PreisgrundlageTabZuBerechnenderPreisAmazonMarktplatzAusDenSelektiertenAngeboten => PreiskalkulationResources.PreisgrundlageTab_ZuBerechnenderPreis_AmazonMarktplatz_AusDenSelektiertenAngeboten;
+        private string PreisgrundlageTabZuBerechnenderPreisGroupboxAmazonMarktplatz => PreiskalkulationResources.PreisgrundlageTab_ZuBerechnenderPreisGroupbox_AmazonMarktplatz;
+        private string PreisgrundlageTabZuKalkulierenderPreisAmazonMarktplatzEu => PreiskalkulationResources.PreisgrundlageTab_ZuKalkulierenderPreis_AmazonMarktplatzEu;
+        private string PreisgrundlageTabZuKalkulierenderPreisKundengruppeTextAmazonAccount => PreiskalkulationResources.PreisgrundlageTab_ZuKalkulierenderPreis_KundengruppeTextAmazonAccount;
+        private string PreisgrundlageTabZuKalkulierenderPreisKundengruppeTextFuerKundengruppe => PreiskalkulationResources.PreisgrundlageTab_ZuKalkulierenderPreis_KundengruppeTextFuerKundengruppe;
+        private string PreisgrundlageTabZukalkulierenderPreisAmazonMarktplatzAusDenSelektiertenAngeboten => PreiskalkulationResources.PreisgrundlageTab_ZukalkulierenderPreis_AmazonMarktplatzAusDenSelektiertenAngeboten;
+        private string PreiskalkulationSpeichernButtonClicked => PreiskalkulationResources.PreiskalkulationSpeichernButtonClicked;
+        private string PreiskalkulationWirdAbgespeichertProgressbar => PreiskalkulationResources.PreiskalkulationWirdAbgespeichertProgressbar;
+        private string SelectAmazonInComboBoxWithoutAmazonAccountErrorMessage => PreiskalkulationResources.AmazonInComboBoxAuswaehlen_OhneEinentAmazonAccountHinterlegtZuHaben_ErrorMessage;
+        private string SelectNonSonderpreisInPreisgrundlageAndShouldCalculateSonderpreise => PreiskalkulationResources.keinenSonderpreisInPreisgrundlageAusgewaehlt_VersucheSonderpreiseZuBerechnen_ErrorMessage;
+        private string SonderpreiseTabPlattformFuerWawiComboBoxEintragAlleShops => PreiskalkulationResources.SonderpreiseTab_PlattformFuerWawiComboBox_EintragAlleShops;
+        private string SonderpreiseTabPlattformFuerWawiComboBoxEintragWawi => PreiskalkulationResources.SonderpreiseTab_PlattformFuerWawiComboBox_EintragWawi;
+        private string TextboxLageranzahl => PreiskalkulationResources.TextboxLageranzahl_NichtGanzzahlEingeben;
+        private string VarkombiVaterIstGuenstigestKindIsCheckedAndVorschauButtonIsClicked => PreiskalkulationResources.VarkombiVaterIstGuenstigestKindIsAusgewaehltUndVorschauButtonWirdGeklickt;
+        private string VorschauAlterPreisHeader => PreiskalkulationResources.VorschauTab_AlterPreisHeader;
+        private string VorschauArtikelNameHeader => PreiskalkulationResources.VorschauTab_ArtikelNameHeader;
+        private string VorschauArtikenummerHeader => PreiskalkulationResources.VorschauTab_ArtikelnummerHeader;
+        private string VorschauDifferenzHeader => PreiskalkulationResources.Vorschautab_DifferenzHeader;
+        private string VorschauFinishedToolTipForAmazonAngebote => PreiskalkulationResources.VorschauErstelltToolTip_FuerAmazonAngebote;
+        private string VorschauFinishedToolTipForArtikel => PreiskalkulationResources.VorschauErstelltToolTip_FuerArtikel;
+        private string VorschauGeaenderterPreisHeader => PreiskalkulationResources.VorschauTab_GeanderterPreisHeader;
+        private string VorschauNeuerPreisHeader => PreiskalkulationResources.VorschauTab_NeuerPreisHeader;
+        private string VorschauPreisgrundlageHeader => PreiskalkulationResources.VorschauTab_PreisgrundlageHeader;
+        private string VorschauProgressbarText => PreiskalkulationResources.VorschauProgressbarText;
+        private string VorschauStaffelAbHeader => PreiskalkulationResources.VorschauTab_StaffelHeader;
+        private string VorschauWaehrungHeader => PreiskalkulationResources.VorschauTab_WaehrungHeader;
+        private string VorschauWennAmazonAccountHeader => PreiskalkulationResources.VorschauTab_WennAmazonBerechnetWird_AccountHeader;
+        private string VorschauWennAmazonMarktplatzHeader => PreiskalkulationResources.VorschauTab_WennAmazonBerechnetWird_MarktplatzHeader;
+
+        #endregion
+
         public PreiskalkulationGUI(string cArtikel, string kBenutzer)
         {
+            PreiskalkSettings.PreiskalkMode = PreiskalkulationModus.Normal;
+            PreiskalkSettings.cArtikel = cArtikel;
             InitializeComponent();
+            InitializeLocalizations();
             InitializeControls();
             InitToolTip();
+        }
+
+        public void InitializeLocalizations()
+        {
+            Text = PreiskalkulationResources.FensterTitel;
+            HeaderPreiskalkulation.HeaderTitle = PreiskalkulationResources.CylatroHeader_Titel;
+            HeaderPreiskalkulation.HeaderDescription = PreiskalkulationResources.CylatroHeader_Beschreibung;
+            HeaderPreiskalkulation.HotlinkTitle = PreiskalkulationResources.CylatroHeader_HotlinkTitle;
+            tpPrice.Text = PreiskalkulationResources.TabPreisgrundlageTitel;
+            tpGlaettung.Text = PreiskalkulationResources.TabPreisglaetungTitle;
+            tpSonderpreis.Text = PreiskalkulationResources.TabSonderpreiseTitle;
+            tpShop.Text = PreiskalkulationResources.TabStaffelpreiseOnlineshopTitle;
+            tpVorschau.Text = PreiskalkulationResources.TabVorschauTitel;
+            tpLogbuch.Text = PreiskalkulationResources.TabLogbuch_Text;
+            btnLoadModifiers.Text = PreiskalkulationResources.TabPreisgrundlage_PreismodifikatorenGroupBox_PreismodifikatorenLaden;
+            btnSaveModifiers.Text = PreiskalkulationResources.TabPreisgrundlage_PreismodifikatorenGroupBox_PreismodifikatorenSpeichern;
+            btnResetModifiers.Text = PreiskalkulationResources.TabPreisgrundlage_PreismodifikatorenGroupBox_PreismodifikatorenZurücksetzten;
+            gbVarKombiVater.Text = PreiskalkulationResources.TabPreisgrundlage_ArtikelMitVariationskombinationenGroupBoxTitel;
+            cbVarKombiVater.Text = PreiskalkulationResources.TabPreisgrundlage_ArtikelMitVariationskombinationenGroupBox_PreisDesGünstigstenKindartikelsInVaterartikelUebernehmenCheckBox;
+            cbSonderpreisDeaktivieren.Text = PreiskalkulationResources.TabSonderpreise_BereitsAktiveSonderpreiseVorBerechnungDeaktivierenCheckbox;
+            btnSonderpreisVerwaltung.Text = PreiskalkulationResources.TabSonderpreise_SonderpreisverwaltungOeffnen;
         }
 
         private void CalculateVarkombiVater(List<jallaZa> updatedArtikelList)
@@ -174,6 +308,131 @@ ORDER by nAktiv DESC";
         }
 
 
+        /// <summary>Wahr, sobald die doppelten Sonderpreise dieses Speicherns bereinigt sind.</summary>
+        private bool _bSonderpreiseBereinigt;
+
+        /// <summary>
+        /// Schreibt den neuen Preis der Vorschauzeile in den zu berechnenden Preis des Artikels (Preise, die die Wawi netto
+        /// führt, rechnet der Steuerfaktor der Zeile um). Wahr, wenn das nicht gelang; die Meldung ist dann gezeigt.
+        /// </summary>
+        private bool CalculateForWawi(dbArtikel dbArtikel, DBObjekt dBObjekt, double preisGerundet, string preisText, dbPf_amazon_angebot_ext amazonAngebot)
+        {
+            int kArtikel = dBObjekt.getInt("kArtikel");
+            double fSteuerfaktor = double.Parse(dBObjekt.get("fSteuerfaktor"), System.Globalization.CultureInfo.InvariantCulture);
+            double fNetto = Math.Round(preisGerundet / fSteuerfaktor, 4, MidpointRounding.AwayFromZero);
+            bool bBrutto = PreiskalkulationWAWI.IstBrutto(PreiskalkSettings.cPreisNeu);
+            try
+            {
+                switch (PreiskalkSettings.cPreisNeu)
+                {
+                    case Wawi0PreisMode:
+                    case Wawi1PreisMode:
+                        dbArtikel.set("kArtikel", kArtikel);
+                        dbArtikel.set("fVKNetto", bBrutto ? fNetto : preisGerundet);
+                        dbArtikel.updateInDB();
+                        break;
+                    case WawiAmazon0PreisMode:
+                    case Ebay0PreisMode:
+                    case UVP0PreisMode:
+                        dbArtikel.set("kArtikel", kArtikel);
+                        dbArtikel.set(PreiskalkSettings.cPreisNeu == WawiAmazon0PreisMode ? "fAmazonVK" : PreiskalkSettings.cPreisNeu == Ebay0PreisMode ? "fEbayPreis" : "fUVP", preisGerundet);
+                        dbArtikel.updateInDB();
+                        break;
+                    case Amazon0PreisMode:
+                        foreach (DataRow oAngebot in DB.getDataRows("SELECT kAngebot FROM pf_amazon_angebot_ext WHERE cSellerSKU = @cSellerSKU", new pelriTix("@cSellerSKU", dBObjekt.get("cSellerSKU"))).Rows)
+                        {
+                            amazonAngebot.set("kAngebot", Convert.ToInt32(oAngebot["kAngebot"]));
+                            amazonAngebot.set("fPrice", preisGerundet);
+                            amazonAngebot.updateInDB();
+                        }
+                        break;
+                    case Sonderpreis0PreisMode:
+                    case Sonderpreis1PreisMode:
+                        SchreibeSonderpreis(kArtikel, bBrutto ? fNetto : preisGerundet);
+                        break;
+                    default:
+                        // kShop_<kShop>_<0|1>: der Preis ab Menge 0 des Shops, für die gewählte Kundengruppe oder alle.
+                        DB.executeCommandSQL("UPDATE tPreisDetail SET fNettoPreis = @fNettoPreis WHERE nAnzahlAb = 0 AND kPreis IN"
+                            + " (SELECT kPreis FROM tPreis WHERE kArtikel = @kArtikel AND kShop = @kShop AND (@kKundenGruppe IS NULL OR kKundenGruppe = @kKundenGruppe))",
+                            new pelriTix("@fNettoPreis", bBrutto ? fNetto : preisGerundet),
+                            new pelriTix("@kArtikel", kArtikel),
+                            new pelriTix("@kShop", int.Parse(PreiskalkSettings.cPreisNeuShop)),
+                            new pelriTix("@kKundenGruppe", int.TryParse(PreiskalkSettings.cPreisNeuKundengruppe, out int kKundenGruppe) ? (object)kKundenGruppe : DBNull.Value));
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                cylatroProgressbar.close();
+                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(PreiskalkulationResources.AllgemeinerFehlerFehlermeldung + Environment.NewLine + ex.Message,
+                    null, MessageBoxButton.OK, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Error, false);
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// Schreibt den Sonderpreis des Artikels (tArtikelSonderpreis, aktiv ab dem gewählten Tag, bis zum Tag oder Bestand, wenn
+        /// gewählt) und seinen Nettopreis für die gewählte Kundengruppe in den gewählten Shop oder alle (tSonderpreise).
+        /// </summary>
+        private void SchreibeSonderpreis(int kArtikel, double fNettoPreis)
+        {
+            if (!_bSonderpreiseBereinigt)
+            {
+                ClearArtikelSonderpreis();
+                _bSonderpreiseBereinigt = true;
+            }
+
+            var oSonderpreis = new jallaZasonderpreis();
+            if (!oSonderpreis.fillFromDB("SELECT * FROM tArtikelSonderpreis WHERE kArtikel = @kArtikel", new pelriTix("@kArtikel", kArtikel)))
+            {
+                oSonderpreis.set("kArtikel", kArtikel);
+            }
+
+            oSonderpreis.nAktiv = 1;
+            oSonderpreis.set("dStart", PreiskalkSettings.SonderpreisAb);
+            oSonderpreis.set("nIstDatum", PreiskalkSettings.bSonderpreisBis ? 1 : 0);
+            oSonderpreis.set("dEnde", PreiskalkSettings.SonderpreisBis);
+            oSonderpreis.set("nIstAnzahl", PreiskalkSettings.bSonderpreisLager ? 1 : 0);
+            oSonderpreis.set("nAnzahl", PreiskalkSettings.nLageranzahlSonderpreis);
+            oSonderpreis.saveInDB();
+
+            List<int> lShops = new List<int>();
+            if (PreiskalkSettings.kPlattformSonderpreis == "-1")
+            {
+                if (_dtShop == null)
+                {
+                    InitializeShops();
+                }
+
+                lShops.Add(0);
+                lShops.AddRange(_dtShop.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["kShop"])));
+            }
+            else
+            {
+                lShops.Add(int.Parse(PreiskalkSettings.kPlattformSonderpreis));
+            }
+
+            int kKundenGruppe = int.Parse(PreiskalkSettings.kKundengruppeSonderpreis);
+            foreach (int kShop in lShops)
+            {
+                var aParameter = new[] { new pelriTix("@kArtikelSonderpreis", oSonderpreis.kArtikelSonderpreis), new pelriTix("@kShop", kShop), new pelriTix("@kKundenGruppe", kKundenGruppe), new pelriTix("@fNettoPreis", fNettoPreis) };
+                DB.executeCommandSQL("DELETE FROM tSonderpreise WHERE kArtikelSonderpreis = @kArtikelSonderpreis AND kShop = @kShop AND kKundenGruppe = @kKundenGruppe", aParameter);
+                DB.executeCommandSQL("INSERT INTO tSonderpreise (kArtikelSonderpreis, kShop, kKundenGruppe, fNettoPreis) VALUES (@kArtikelSonderpreis, @kShop, @kKundenGruppe, @fNettoPreis)", aParameter);
+            }
+        }
+
+        /// <summary>Schreibt den neuen Preis in das Amazon-Angebot der Vorschauzeile (Seller-SKU, Account, Marktplatz).</summary>
+        private void CalculateForAmazon(string preisText, DBObjekt dBObjekt)
+        {
+            DB.executeCommandSQL("UPDATE pf_amazon_angebot_ext SET fPrice = @fPrice WHERE cSellerSKU = @cSellerSKU AND kUser = @kUser AND nPlattform = @nPlattform",
+                new pelriTix("@fPrice", decimal.Parse(preisText, System.Globalization.CultureInfo.InvariantCulture)),
+                new pelriTix("@cSellerSKU", dBObjekt.get("cSellerSKU")),
+                new pelriTix("@kUser", dBObjekt.getInt("kUser")),
+                new pelriTix("@nPlattform", dBObjekt.getInt("nPlattform")));
+        }
+
         private void InitDisabled(talteNor.cylatroComboBoxAmazon disabledComboBox)
         {
             disabledComboBox.Items.Clear();
@@ -211,7 +470,7 @@ ORDER by nAktiv DESC";
             InitPreis();
             InitPreisGlaettung();
 
-            if (PreiskalkSettings.PreiskalkMode == PreiskalkulationModus.Artikel)
+            if (PreiskalkSettings.PreiskalkMode == PreiskalkulationModus.Normal)
             {
                 InitSonderpreis();
             }
@@ -252,7 +511,7 @@ ORDER by nAktiv DESC";
             lvh.Add(h);
 
             h = new talteNor.cylatroListViewHeader(4, 3, LogbuchZeitpunktHeader, "tPreiskalkulationLogbuch.dZeit");
-            h.orderBy = talteNor.OrderBy.DESC;
+            h.orderBy = talteNor.OrderBy.SortierungAbsteigend;
             lvh.Add(h);
 
             lvLogbuch.setListViewHeader(lvh, lvLogbuch.ListViewID);
@@ -339,7 +598,7 @@ ORDER by nAktiv DESC";
 
         private void lvLogbuch_MouseClick(object sender, MouseEventArgs e)
         {
-            talteNor.cylatroRow[] selectedRows = lvLogbuch.getSelectedRows();
+            List<talteNor.cylatroDataRow> selectedRows = lvLogbuch.getSelectedRows();
 
             string sql_pk = selectedRows[0].getPK("tPreiskalkulationLogbuch.kLogbuch");
             int.TryParse(sql_pk, out int kLogbuch);
