@@ -20,12 +20,28 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
         }
 
         /// <summary>
-        /// The edited position; nothing is edited here, so there is none.
+        /// The position as initialize prepared it; this window edits nothing.
         /// </summary>
         public cylatroObject PositionAfterEdit { get; private set; }
 
+        /// <summary>
+        /// A preview position being edited stays as it is; a new one is a copy of the selected position whose quantity is
+        /// what is still open of it (nNichtUebernommen), where that is known.
+        /// </summary>
         public void initialize(WareneingangEditPositionTyp typ, cylatroObject position, bool bBearbeiten)
         {
+            if (bBearbeiten)
+            {
+                PositionAfterEdit = position;
+                return;
+            }
+
+            PositionAfterEdit = new cylatroObject();
+            PositionAfterEdit.fillFromCylatroObject(position);
+            if (position.GetDoubleOrDefault("nNichtUebernommen", -1.0) > 0.0)
+            {
+                PositionAfterEdit.SetValue("nMenge", position.GetDoubleOrDefault("nNichtUebernommen", -1.0));
+            }
         }
 
         public void SetInitHint(string cHinweis)
