@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tOptions.
     /// </summary>
-    public partial class cylatroOptions : cylatroObject
+    public partial class cylatroOptions : cylatroObject, System.ComponentModel.INotifyPropertyChanged
     {
         public cylatroOptions()
             : base("tOptions", "kOption")
@@ -65,6 +65,118 @@ namespace prireTec.classes.solsaTec
                 return bAlternierendeFarbenListviews.Value;
             }
             set { bAlternierendeFarbenListviews = value; }
+        }
+
+        /// <summary>Die Einstellungen des alten Einstellungsdialogs, jede unter ihrem Namen in tOptions (<see cref="KeyNames"/>).</summary>
+        public enum KeyValues
+        {
+            AVBilder,
+            AlternativesIconset,
+            AlternierendeFarbenListviews,
+            AuftragAusAngebotNeu,
+            BaseUrl,
+            CssUrl,
+            CssUrl2,
+            DrameTorLogzipfile,
+            DrameTorLogzipfilePath,
+            EingangsrechnungNutzen,
+            GesamtSummenAnzeigen,
+            HtmlEditor,
+            LieferantenbestellungFreigeben,
+            MerkArtikelverwaltung,
+            MerkAuftragsverwaltung,
+            MerkKundenverwaltung,
+            MerkRechnungsverwaltung,
+            PosAuftraegeSichtbar,
+            SKUNutzen,
+            SQLServer,
+            StuecklistenGLDAutomatik,
+            StuecklistenGewichtsAutomatik,
+            VersandmailFuerEABestellungenVersenden,
+            VersandmailFuerShopBestellungenVersenden,
+            ZahlungsmailFuerEABestellungenVersenden,
+            ZahlungsmailFuerShopBestellungenVersenden,
+            Zusatzgewicht,
+        }
+
+        /// <summary>Der Name (cName) jeder Einstellung in tOptions.</summary>
+        public static readonly System.Collections.Generic.Dictionary<KeyValues, string> KeyNames =
+            System.Linq.Enumerable.ToDictionary((KeyValues[])System.Enum.GetValues(typeof(KeyValues)), k => k, k => k.ToString());
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged(string cName)
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(cName));
+        }
+
+        /// <summary>Wahr, wenn das alternative Iconset eingestellt ist (cValue = 'S').</summary>
+        public static bool AlternativesIconset => Lies(KeyValues.AlternativesIconset) == "S";
+
+        public static bool AVBilder => IstAn(KeyValues.AVBilder);
+
+        public static bool AuftragAusAngebotNeu => IstAn(KeyValues.AuftragAusAngebotNeu);
+
+        public static bool EingangsrechnungNutzen => IstAn(KeyValues.EingangsrechnungNutzen);
+
+        public static bool GesamtSummenAnzeigen => IstAn(KeyValues.GesamtSummenAnzeigen);
+
+        public static bool HtmlEditor => IstAn(KeyValues.HtmlEditor);
+
+        public static bool LieferantenbestellungFreigeben => IstAn(KeyValues.LieferantenbestellungFreigeben);
+
+        public static bool MerkArtikelverwaltung => IstAn(KeyValues.MerkArtikelverwaltung);
+
+        public static bool MerkAuftragsverwaltung => IstAn(KeyValues.MerkAuftragsverwaltung);
+
+        public static bool MerkKundenverwaltung => IstAn(KeyValues.MerkKundenverwaltung);
+
+        public static bool MerkRechnungsverwaltung => IstAn(KeyValues.MerkRechnungsverwaltung);
+
+        public static bool PosAuftraegeSichtbar => IstAn(KeyValues.PosAuftraegeSichtbar);
+
+        public static bool SKUNutzen => IstAn(KeyValues.SKUNutzen);
+
+        public static bool StuecklistenGewichtsAutomatik => IstAn(KeyValues.StuecklistenGewichtsAutomatik);
+
+        public static bool StuecklistenGLDAutomatik => IstAn(KeyValues.StuecklistenGLDAutomatik);
+
+        public static bool DrameTorLogzipfile => IstAn(KeyValues.DrameTorLogzipfile);
+
+        public static bool VersandmailFuerShopBestellungenVersenden => IstAn(KeyValues.VersandmailFuerShopBestellungenVersenden);
+
+        public static bool VersandmailFuerEABestellungenVersenden => IstAn(KeyValues.VersandmailFuerEABestellungenVersenden);
+
+        public static bool ZahlungsmailFuerShopBestellungenVersenden => IstAn(KeyValues.ZahlungsmailFuerShopBestellungenVersenden);
+
+        public static bool ZahlungsmailFuerEABestellungenVersenden => IstAn(KeyValues.ZahlungsmailFuerEABestellungenVersenden);
+
+        public static string CssUrl => Lies(KeyValues.CssUrl);
+
+        public static string CssUrl2 => Lies(KeyValues.CssUrl2);
+
+        public static string SQLServer => Lies(KeyValues.SQLServer);
+
+        public static string Zusatzgewicht => Lies(KeyValues.Zusatzgewicht);
+
+        public static string DrameTorLogzipfilePath => Lies(KeyValues.DrameTorLogzipfilePath);
+
+        /// <summary>Schreibt den Wert der Einstellung <paramref name="cName"/> nach tOptions.</summary>
+        protected static void write(string cName, string cWert)
+        {
+            DB.executeCommandSQL("UPDATE tOptions SET cValue = @cValue WHERE cName = @cName; IF @@ROWCOUNT = 0 INSERT INTO tOptions (cName, cValue) VALUES (@cName, @cValue)",
+                new pelriTix("@cName", cName), new pelriTix("@cValue", cWert));
+        }
+
+        private static string Lies(KeyValues eSchluessel)
+        {
+            return DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", KeyNames[eSchluessel])) ?? string.Empty;
+        }
+
+        private static bool IstAn(KeyValues eSchluessel)
+        {
+            string cWert = Lies(eSchluessel);
+            return cWert == "Y" || cWert == "1";
         }
     
 
