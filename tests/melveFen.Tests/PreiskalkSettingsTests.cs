@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.PreisKalkulation;
 using melveFen.Forms.Preiskalkulation;
 using NUnit.Framework;
 
@@ -20,12 +21,9 @@ namespace melveFen.Tests
         }
 
         [SetUp]
-        public void OhneGlaettung()
+        public void NeueKalkulation()
         {
-            PreiskalkSettings.PreisBis10 = 0;
-            PreiskalkSettings.PreisBis100 = 0;
-            PreiskalkSettings.PreisBis1000 = 0;
-            PreiskalkSettings.PreisBis10000 = 0;
+            PreiskalkSettings.Init(PreiskalkulationModus.Normal, "12,15");
         }
 
         [Test]

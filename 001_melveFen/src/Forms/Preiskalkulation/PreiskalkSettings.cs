@@ -63,6 +63,23 @@ namespace melveFen.Forms.Preiskalkulation
         private static List<Preismodifikator> _lModifikatoren = new List<Preismodifikator>();
 
         /// <summary>
+        /// Beginnt eine Preiskalkulation der Artikel im Modus: alle Einstellungen stehen auf ihrem Anfang, bis die
+        /// Oberfläche sie setzt (eine frühere Kalkulation im selben Prozess wirkt nicht nach).
+        /// </summary>
+        public static void Init(PreiskalkulationModus modus, string cArtikelListe)
+        {
+            PreiskalkMode = modus;
+            cArtikel = cArtikelListe;
+            cPreisAlt = cPreisAltShop = cPreisAltKundengruppe = cPreisAltAmazonAccount = cPreisAltAmazonMarktplatz = null;
+            cPreisNeu = cPreisNeuShop = cPreisNeuKundengruppe = cPreisNeuAmazonAccount = cPreisNeuAmazonMarktplatz = null;
+            WebShopStaffelPreise = bSonderpreis = bSonderpreisBis = bSonderpreisLager = bSonderpreisDeaktivieren = VarKombiVaterKalk = false;
+            PreisBis10 = PreisBis100 = PreisBis1000 = PreisBis10000 = nLageranzahlSonderpreis = 0;
+            SonderpreisAb = SonderpreisBis = default(DateTime);
+            kPlattformSonderpreis = kKundengruppeSonderpreis = VarKombiVaterPreis = null;
+            _lModifikatoren = new List<Preismodifikator>();
+        }
+
+        /// <summary>
         /// Übernimmt die Preismodifikatoren aus der Liste: je Zeile "ab" (Text), Operator (+, -, X, /, +%, -%, =) und Wert.
         /// Zeilen, deren Zahlen nicht lesbar sind, gelten nicht.
         /// </summary>

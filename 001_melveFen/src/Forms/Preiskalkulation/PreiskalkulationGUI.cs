@@ -166,8 +166,7 @@ namespace melveFen.Forms.Preiskalkulation
 
         public PreiskalkulationGUI(string cArtikel, string kBenutzer)
         {
-            PreiskalkSettings.PreiskalkMode = PreiskalkulationModus.Normal;
-            PreiskalkSettings.cArtikel = cArtikel;
+            PreiskalkSettings.Init(PreiskalkulationModus.Normal, cArtikel);
             InitializeComponent();
             InitializeLocalizations();
             InitializeControls();
