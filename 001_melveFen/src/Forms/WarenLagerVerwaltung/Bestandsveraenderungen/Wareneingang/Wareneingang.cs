@@ -28,9 +28,14 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
         public int kGutschrift { get; set; }
 
         /// <summary>
-        /// Der vorausgewählte freie Artikel.
+        /// Der vorausgewählte freie Artikel (0: keiner); ist er der einzige Treffer, wird er gleich übernommen.
         /// </summary>
-        private int kArtikel;
+        public int kArtikel { get; set; }
+
+        /// <summary>
+        /// Die vorausgewählten freien Artikel als kommagetrennte Schlüssel, z. B. 12,15,20 (leer: keine).
+        /// </summary>
+        public string cArtikel { get; set; }
 
         /// <summary>
         /// Die Positionen der Auswahl.
@@ -700,6 +705,18 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
                     Close();
                     return;
                 }
+            }
+            else if (kArtikel > 0)
+            {
+                // The free entry loads the article kept in the Tag while the text is its number.
+                jallaZa oArtikel = new jallaZa(kArtikel);
+                tbArtNr.Tag = oArtikel;
+                tbArtNr.Text = oArtikel.cArtNr;
+                rbFreierEingang.Checked = true;
+            }
+            else if (!string.IsNullOrEmpty(cArtikel))
+            {
+                refreshAuswahl(true, true, cArtikel);
             }
             else
             {

@@ -1,45 +1,38 @@
-// Stand-in: the controller of the goods receipt (it opens the form Wareneingang; preselecting articles it cannot hand on); the first commit does not hold this controller.
 using System.Windows.Forms;
 
 namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang
 {
+    /// <summary>
+    /// Opens the goods receipt, for the logged-in user's right to book it.
+    /// </summary>
     public static class WareneingangController
     {
         public static void RunWareneingang()
         {
-            if (Wareneingang.HatBenutzerRecht())
-            {
-                using (var oForm = new Wareneingang())
-                {
-                    oForm.ShowDialog();
-                }
-            }
+            Run(new Wareneingang());
         }
 
         /// <summary>
-        /// True when goods were booked in for the article; nothing is booked here.
+        /// The goods receipt of a free article; true when goods were booked in.
         /// </summary>
         public static bool RunWareneingangEdit(int kArtikel)
         {
-            Show();
-            return false;
+            return Run(new Wareneingang { kArtikel = kArtikel });
         }
 
         /// <summary>
-        /// cArtikel holds kArtikel values joined by commas, e.g. 12,15,20. True when goods were
-        /// booked in; nothing is booked here.
+        /// cArtikel holds kArtikel values joined by commas, e.g. 12,15,20. True when goods were booked in.
         /// </summary>
         public static bool RunWareneingangEdit(string cArtikel)
         {
-            Show();
-            return false;
+            return Run(new Wareneingang { cArtikel = cArtikel });
         }
 
-        private static void Show()
+        private static bool Run(Wareneingang oForm)
         {
-            using (var oForm = new Form { Text = nameof(WareneingangController) })
+            using (oForm)
             {
-                oForm.ShowDialog();
+                return Wareneingang.HatBenutzerRecht() && oForm.ShowDialog() == DialogResult.OK;
             }
         }
     }
