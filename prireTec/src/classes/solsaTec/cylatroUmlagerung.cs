@@ -17,9 +17,9 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>
         /// Bucht die Positionen der Lieferantenbestellung aus dem Streckenlager aus: aus den Wareneingängen, die die versandten
-        /// Umlagerungen (nStatus = 2) der Bestellung über ihre Auftragspositionen (kBestellPosUmlagerung) eingebucht haben, älteste
-        /// zuerst. Eine Position wird nur einmal ausgebucht (sie behält dafür nStreckenlagerAusgebucht). <paramref name="dEingaenge"/>
-        /// bekommt je Artikel diese Wareneingänge mit Menge und Einkaufspreis.
+        /// Umlagerungen (nStatus = 2) der Bestellung über ihre Auftragspositionen (kBestellPosUmlagerung) in ihr Streckenlager
+        /// (kStreckenLager) eingebucht haben, älteste zuerst. Eine Position wird nur einmal ausgebucht (sie behält dafür
+        /// nStreckenlagerAusgebucht). <paramref name="dEingaenge"/> bekommt je Artikel diese Wareneingänge mit Menge und Einkaufspreis.
         /// </summary>
         public static void ArtikelAusStreckenlagerAusbuchen(int kLieferantenBestellung, cylatroObjectList<cylatroObject> lPositionen, ref Dictionary<int, List<cylatroWarenlagereingang>> dEingaenge)
         {
@@ -33,6 +33,8 @@ namespace prireTec.classes.solsaTec
                 lEingaenge.fillListFromDB(@"SELECT tWarenLagerEingang.* FROM tUmlagerung
                                             JOIN DEPRECATED.vBestellpos AS tBestellpos ON tBestellpos.tBestellung_kBestellung = tUmlagerung.kBestellung
                                             JOIN tWarenLagerEingang ON tWarenLagerEingang.kBestellPosUmlagerung = tBestellpos.kBestellPos
+                                            JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz
+                                                AND tWarenLagerPlatz.kWarenLager = tUmlagerung.kStreckenLager
                                             WHERE tUmlagerung.nStatus = 2 AND tUmlagerung.kLieferantenBestellung = @kLieferantenBestellung
                                             AND tWarenLagerEingang.kArtikel = @kArtikel
                                             ORDER BY tWarenLagerEingang.dErstellt, tWarenLagerEingang.kWarenLagerEingang", true,
