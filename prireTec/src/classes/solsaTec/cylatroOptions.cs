@@ -10,21 +10,21 @@ namespace prireTec.classes.solsaTec
         {
         }
 
-        /// <summary>Wahr, wenn die Umstellung der Bestände auf die Warenlager abgeschlossen ist (cName = 'MigrationErfolgreich', cValue = '1').</summary>
+        /// <summary>Wahr, wenn die Umstellung der Bestände auf die Warenlager abgeschlossen ist (cKey = 'MigrationErfolgreich', cValue = '1').</summary>
         public static bool MigrationErfolgreich
         {
-            get { return DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", "MigrationErfolgreich")) == "1"; }
+            get { return DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "MigrationErfolgreich")) == "1"; }
             set
             {
-                DB.executeCommandSQL("UPDATE tOptions SET cValue = @cValue WHERE cName = @cName; IF @@ROWCOUNT = 0 INSERT INTO tOptions (cName, cValue) VALUES (@cName, @cValue)",
-                    new pelriTix("@cName", "MigrationErfolgreich"), new pelriTix("@cValue", value ? "1" : "0"));
+                DB.executeCommandSQL("UPDATE tOptions SET cValue = @cValue WHERE cKey = @cKey; IF @@ROWCOUNT = 0 INSERT INTO tOptions (cKey, cValue) VALUES (@cKey, @cValue)",
+                    new pelriTix("@cKey", "MigrationErfolgreich"), new pelriTix("@cValue", value ? "1" : "0"));
             }
         }
 
-        /// <summary>Wahr, wenn Pick-by-Light eingeschaltet ist (cName = 'PickByLight', cValue = '1').</summary>
+        /// <summary>Wahr, wenn Pick-by-Light eingeschaltet ist (cKey = 'PickByLight', cValue = '1').</summary>
         public static bool PickByLight
         {
-            get { return DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", "PickByLight")) == "1"; }
+            get { return DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "PickByLight")) == "1"; }
         }
 
         public string cValue
@@ -33,24 +33,24 @@ namespace prireTec.classes.solsaTec
             set { set("cValue", value); }
         }
 
-        /// <summary>Die eingetragenen CSS-Dateien (cName = 'CSSFile').</summary>
+        /// <summary>Die eingetragenen CSS-Dateien (cKey = 'CSSFile').</summary>
         public static cylatroOptionsList CSSFiles
         {
             get
             {
                 var lOptionen = new cylatroOptionsList();
-                lOptionen.fillListFromDB("SELECT * FROM tOptions WHERE cName = @cName", true, new pelriTix("@cName", "CSSFile"));
+                lOptionen.fillListFromDB("SELECT * FROM tOptions WHERE cKey = @cKey", true, new pelriTix("@cKey", "CSSFile"));
                 return lOptionen;
             }
         }
 
-        /// <summary>Basisadresse der Dateien (cName = 'BaseUrl').</summary>
-        public static string BaseUrl => DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", "BaseUrl"));
+        /// <summary>Basisadresse der Dateien (cKey = 'BaseUrl').</summary>
+        public static string BaseUrl => DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "BaseUrl"));
 
         private static bool? bAlternierendeFarbenListviews;
 
         /// <summary>
-        /// Listen abwechselnd weiß und grau hinterlegen (cName = 'AlternierendeFarbenListviews'); beim ersten
+        /// Listen abwechselnd weiß und grau hinterlegen (cKey = 'AlternierendeFarbenListviews'); beim ersten
         /// Lesen aus der Datenbank geladen, bis die Anmeldung oder die Einstellungen ihn setzen.
         /// </summary>
         public static bool AlternierendeFarbenListviews
@@ -59,7 +59,7 @@ namespace prireTec.classes.solsaTec
             {
                 if (bAlternierendeFarbenListviews == null)
                 {
-                    string cWert = DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", "AlternierendeFarbenListviews"));
+                    string cWert = DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "AlternierendeFarbenListviews"));
                     bAlternierendeFarbenListviews = cWert == "1" || cWert == "Y";
                 }
                 return bAlternierendeFarbenListviews.Value;
@@ -99,7 +99,7 @@ namespace prireTec.classes.solsaTec
             Zusatzgewicht,
         }
 
-        /// <summary>Der Name (cName) jeder Einstellung in tOptions.</summary>
+        /// <summary>Der Schlüssel (cKey) jeder Einstellung in tOptions.</summary>
         public static readonly System.Collections.Generic.Dictionary<KeyValues, string> KeyNames =
             System.Linq.Enumerable.ToDictionary((KeyValues[])System.Enum.GetValues(typeof(KeyValues)), k => k, k => k.ToString());
 
@@ -164,13 +164,13 @@ namespace prireTec.classes.solsaTec
         /// <summary>Schreibt den Wert der Einstellung <paramref name="cName"/> nach tOptions.</summary>
         protected static void write(string cName, string cWert)
         {
-            DB.executeCommandSQL("UPDATE tOptions SET cValue = @cValue WHERE cName = @cName; IF @@ROWCOUNT = 0 INSERT INTO tOptions (cName, cValue) VALUES (@cName, @cValue)",
-                new pelriTix("@cName", cName), new pelriTix("@cValue", cWert));
+            DB.executeCommandSQL("UPDATE tOptions SET cValue = @cValue WHERE cKey = @cKey; IF @@ROWCOUNT = 0 INSERT INTO tOptions (cKey, cValue) VALUES (@cKey, @cValue)",
+                new pelriTix("@cKey", cName), new pelriTix("@cValue", cWert));
         }
 
         private static string Lies(KeyValues eSchluessel)
         {
-            return DB.getScalar("SELECT cValue FROM tOptions WHERE cName = @cName", new pelriTix("@cName", KeyNames[eSchluessel])) ?? string.Empty;
+            return DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", KeyNames[eSchluessel])) ?? string.Empty;
         }
 
         private static bool IstAn(KeyValues eSchluessel)

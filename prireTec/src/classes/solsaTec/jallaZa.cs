@@ -26,8 +26,8 @@ namespace prireTec.classes.solsaTec
         public static void StarteGewichtsUndGLDBerechnung()
         {
             DB.executeLongRunningCommandSQL(
-                "DECLARE @nGLD INT = CASE WHEN EXISTS (SELECT 1 FROM tOptions WHERE cName = @cGLD AND cValue IN ('1', 'Y')) THEN 1 ELSE 0 END; " +
-                "DECLARE @nGewicht INT = CASE WHEN EXISTS (SELECT 1 FROM tOptions WHERE cName = @cGewicht AND cValue IN ('1', 'Y')) THEN 1 ELSE 0 END; " +
+                "DECLARE @nGLD INT = CASE WHEN EXISTS (SELECT 1 FROM tOptions WHERE cKey = @cGLD AND cValue IN ('1', 'Y')) THEN 1 ELSE 0 END; " +
+                "DECLARE @nGewicht INT = CASE WHEN EXISTS (SELECT 1 FROM tOptions WHERE cKey = @cGewicht AND cValue IN ('1', 'Y')) THEN 1 ELSE 0 END; " +
                 "UPDATE tArtikel SET " +
                 "fEKNetto = CASE WHEN @nGLD = 1 THEN Summe.fEKNetto ELSE tArtikel.fEKNetto END, " +
                 "fGewicht = CASE WHEN @nGewicht = 1 THEN Summe.fGewicht ELSE tArtikel.fGewicht END, " +

@@ -9,9 +9,9 @@ using System.Runtime.CompilerServices;
 namespace prireTec.classes.Models.GlobaleEinstellungen
 {
     /// <summary>
-    /// Die globalen Einstellungen der Wawi aus tOptions (cName, cValue): beim Anlegen einmal gelesen, im Speicher
+    /// Die globalen Einstellungen der Wawi aus tOptions (cKey, cValue): beim Anlegen einmal gelesen, im Speicher
     /// geändert und mit <see cref="SyncToDatabase"/> zurückgeschrieben. Jede Einstellung steht unter ihrem Namen, die
-    /// auch anderswo gelesenen unter dem Namen, den ihre Leser verwenden (<see cref="KeyNames"/>).
+    /// auch anderswo gelesenen (cylatroOptions, GlobalOptions) unter dem Namen, den ihre Leser verwenden (<see cref="KeyNames"/>).
     /// </summary>
     public sealed class WawiOptions
     {
@@ -22,6 +22,14 @@ namespace prireTec.classes.Models.GlobaleEinstellungen
         {
             { nameof(EingangsrechnungenNutzen), "EingangsrechnungNutzen" },
             { nameof(HtmlEditorBaseUrl), "BaseUrl" },
+            { nameof(HtmlEditorCss1Url), "CssUrl" },
+            { nameof(HtmlEditorCss2Url), "CssUrl2" },
+            { nameof(MerkfunktionArtikelverwaltung), "MerkArtikelverwaltung" },
+            { nameof(MerkfunktionAuftragsverwaltung), "MerkAuftragsverwaltung" },
+            { nameof(MerkfunktionKundenverwaltung), "MerkKundenverwaltung" },
+            { nameof(MerkfunktionRechnungsverwaltung), "MerkRechnungsverwaltung" },
+            { nameof(WebshopLogdateiErstellen), "DrameTorLogzipfile" },
+            { nameof(WebshopLogdateiPfad), "DrameTorLogzipfilePath" },
             { nameof(ListViewAbwechselndeZeilefarben), "AlternierendeFarbenListviews" },
             { nameof(StücklistenGewichtsautomatik), "StuecklistenGewichtsAutomatik" },
             { nameof(StücklistenGLDAutomatik), "StuecklistenGLDAutomatik" },
@@ -33,9 +41,9 @@ namespace prireTec.classes.Models.GlobaleEinstellungen
         public WawiOptions()
         {
             _gespeichert = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            foreach (DataRow oRow in DB.getDataRows("SELECT cName, cValue FROM tOptions").Rows)
+            foreach (DataRow oRow in DB.getDataRows("SELECT cKey, cValue FROM tOptions").Rows)
             {
-                _gespeichert[Convert.ToString(oRow["cName"])] = oRow["cValue"] as string;
+                _gespeichert[Convert.ToString(oRow["cKey"])] = oRow["cValue"] as string;
             }
 
             _werte = new Dictionary<string, string>(_gespeichert, StringComparer.OrdinalIgnoreCase);
@@ -53,8 +61,8 @@ namespace prireTec.classes.Models.GlobaleEinstellungen
         {
             foreach (KeyValuePair<string, string> oWert in GetChanged().ToList())
             {
-                DB.executeCommandSQL("UPDATE tOptions SET cValue = @cValue WHERE cName = @cName; IF @@ROWCOUNT = 0 INSERT INTO tOptions (cName, cValue) VALUES (@cName, @cValue)",
-                    new pelriTix("@cName", oWert.Key), new pelriTix("@cValue", (object)oWert.Value ?? DBNull.Value));
+                DB.executeCommandSQL("UPDATE tOptions SET cValue = @cValue WHERE cKey = @cKey; IF @@ROWCOUNT = 0 INSERT INTO tOptions (cKey, cValue) VALUES (@cKey, @cValue)",
+                    new pelriTix("@cKey", oWert.Key), new pelriTix("@cValue", (object)oWert.Value ?? DBNull.Value));
                 _gespeichert[oWert.Key] = oWert.Value;
             }
         }
