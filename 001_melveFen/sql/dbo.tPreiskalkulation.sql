@@ -27,7 +27,8 @@ CREATE TABLE dbo.tPreiskalkulation (
     nSonderpreisLager INT NOT NULL DEFAULT 0,
     cSonderpreisKundengruppe NVARCHAR(255) NULL,
     cSonderpreisPlattform NVARCHAR(255) NULL,
-    nDeaktivate INT NOT NULL DEFAULT 0
+    nDeaktivate INT NOT NULL DEFAULT 0,
+    dGeaendert DATETIME NOT NULL DEFAULT GETDATE()
 );
 
 IF OBJECT_ID(N'dbo.tPreiskalkulationLogbuch', N'U') IS NULL
