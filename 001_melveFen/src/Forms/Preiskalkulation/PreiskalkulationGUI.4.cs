@@ -414,9 +414,9 @@ namespace melveFen.Forms.Preiskalkulation
 				dbPf_amazon_angebot_ext amazonAngebot = new ();
 				if (PreiskalkSettings.PreiskalkMode == PreiskalkulationModus.Normal)
 				{
-					// A true result ends the save at once. The progress dialog stays open, the
-					// dialog stays open, later rows are skipped, nothing is notified and the
-					// culture is not restored.
+					// A true result ends the save at once (CalculateForWawi has closed the progress
+					// dialog and shown why): the dialog stays open, later rows are skipped, nothing
+					// is notified and the culture is not restored.
 					if (CalculateForWawi(dbArtikel, dBObjekt, preisGerundet, preisText, amazonAngebot))
 					{
 						return;
