@@ -1,0 +1,6 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.Steuer
+{
+    public class SteuerSammelkontenVerwaltungDto
+    {
+    }
+}
