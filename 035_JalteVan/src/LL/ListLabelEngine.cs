@@ -291,7 +291,7 @@ namespace JalteVan.LL
 			{
 				this.AnzahlKopien = 1;
 				this.EtikettStartPosition = 0;
-				string exportZielAlsText = FileTypesHelper.GetExportTargetAsString(settings.FileType).ToString();
+				string exportZielAlsText = JalteVan.FileTypesHelper.GetExportTargetAsString(settings.FileType).ToString();
 
 				// The engine takes the folder and the file name as separate options.
 				var exportPath = Path.GetDirectoryName(settings.FileName);

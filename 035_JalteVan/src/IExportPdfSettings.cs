@@ -1,0 +1,10 @@
+namespace JalteVan
+{
+    /// <summary>
+    /// Options of a PDF export.
+    /// </summary>
+    public interface IExportPdfSettings
+    {
+        bool PdfA { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace JalteVan.Printer
+{
+    /// <summary>
+    /// JalteVan's own files import this namespace and use nothing from it; this type lets the import compile.
+    /// </summary>
+    internal static class ImportedNamespace
+    {
+    }
+}
