@@ -3,6 +3,7 @@ using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Delivery;
 using CYLATRO.Wawi.Kundenverwaltung;
+using CYLATRO.Wawi.Navigation;
 using melveFen.Classes.CppConnector;
 
 namespace melveFen.WawiKern
@@ -45,6 +46,7 @@ namespace melveFen.WawiKern
                 new DeliveryModule(),
                 new KundenverwaltungModule(),
                 new MelveFenModule(),
+                new NavigatorModule(),
             };
         }
     }

@@ -5,6 +5,7 @@ using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.License.Core.ApplicationServices;
 using CYLATRO.Wawi.License.Core.Contracts;
+using CYLATRO.Wawi.Mvvm.ViewModels;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Core.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Contracts.UsageStatistics.ApplicationServices;
@@ -27,6 +28,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
             typeRegistrar.RegisterTypeInstance<IPersistedCloudSettings, PersistedCloudSettings>();
+            typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
         }
     }
 }

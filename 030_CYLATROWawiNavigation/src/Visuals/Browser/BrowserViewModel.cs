@@ -38,7 +38,7 @@ namespace CYLATRO.Wawi.Navigation.Visuals.Browser
         /// </summary>
         private INavigatorViewModel Initialize()
         {
-             return AddNavigator(null);
+             return AddNavigator((Uri)null);
         }
 
         private INavigatorViewModel AddNavigator(Uri uri)

@@ -8,7 +8,19 @@ namespace CYLATRO.Infrastructure.Modularity
     /// </summary>
     public abstract class ModuleBase
     {
-        public abstract void Configure(ITypeRegistrar typeRegistrar);
+        /// <summary>
+        /// Registers the module's types; a module that registers nothing leaves it as it is.
+        /// </summary>
+        public virtual void Configure(ITypeRegistrar typeRegistrar)
+        {
+        }
+
+        /// <summary>
+        /// Called by the host once the module is loaded, with what the host offers its modules.
+        /// </summary>
+        public virtual void Initialize(IModuleContext context)
+        {
+        }
 
         public virtual void Startup(IInstanceResolver instanceResolver)
         {

@@ -1,0 +1,9 @@
+namespace CYLATRO.Mvvm.ViewModel
+{
+    /// <summary>
+    /// A view model that a view binds to.
+    /// </summary>
+    public interface IViewModel
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace CYLATRO.Wawi.Style.Controls.Iconic
+{
+    /// <summary>
+    /// The icons of the desktop program's icon font.
+    /// </summary>
+    public enum FontIcons
+    {
+        A
+    }
+}
