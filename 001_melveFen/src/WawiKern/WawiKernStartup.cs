@@ -1,6 +1,7 @@
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi;
+using CYLATRO.Wawi.Amazon.Angebotsmapping;
 using CYLATRO.Wawi.Delivery;
 using CYLATRO.Wawi.Kundenverwaltung;
 using CYLATRO.Wawi.Navigation;
@@ -47,6 +48,7 @@ namespace melveFen.WawiKern
                 new KundenverwaltungModule(),
                 new MelveFenModule(),
                 new NavigatorModule(),
+                new AngebotsmappingModule(),
             };
         }
     }

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using CYLATRO.Database;
 using CYLATRO.Wawi.Amazon.Angebotsmapping.Domain;
 using CYLATRO.Shared.Extensions;

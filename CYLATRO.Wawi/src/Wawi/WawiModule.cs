@@ -5,6 +5,8 @@ using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.License.Core.ApplicationServices;
 using CYLATRO.Wawi.License.Core.Contracts;
+using CYLATRO.Wawi.ListView;
+using CYLATRO.Wawi.ListView.Contracts;
 using CYLATRO.Wawi.Mvvm.ViewModels;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Core.Gdpr;
@@ -12,6 +14,7 @@ using CYLATRO.Wawi.Stammdaten.Contracts.UsageStatistics.ApplicationServices;
 using CYLATRO.Wawi.Stammdaten.UsageStatistics;
 using CYLATRO.Wawi.Windows;
 using CYLATRO.Wawi.Windows.Messages.AutoHide;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace CYLATRO.Wawi
 {
@@ -29,6 +32,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
             typeRegistrar.RegisterTypeInstance<IPersistedCloudSettings, PersistedCloudSettings>();
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
+            typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Windows.Input;
+
 namespace CYLATRO.Wawi.Contracts.Windows.Dialog
 {
     /// <summary>
@@ -10,9 +12,33 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
             Text = text;
         }
 
+        /// <summary>
+        /// A button that runs <paramref name="command" />; a close command closes the dialog once its controller agrees,
+        /// the default one answers the Enter key.
+        /// </summary>
+        public DialogCommandViewModel(string text, ICommand command, bool isCloseCommand, bool isDefault)
+            : this(text)
+        {
+            Command = command;
+            IsCloseCommand = isCloseCommand;
+            IsDefault = isDefault;
+        }
+
         public string Text { get; }
 
+        public ICommand Command { get; }
+
+        public bool IsCloseCommand { get; private set; }
+
+        public bool IsDefault { get; }
+
         public bool IsCancel { get; private set; }
+
+        /// <summary>The "Schließen" button: closes the dialog, nothing more.</summary>
+        public static DialogCommandViewModel CloseCommand()
+        {
+            return new DialogCommandViewModel("Schließen") { IsCloseCommand = true };
+        }
 
         /// <summary>The "Abbrechen" button.</summary>
         public static DialogCommandViewModel CancelCommand()

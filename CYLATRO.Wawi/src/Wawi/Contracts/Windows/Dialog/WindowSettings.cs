@@ -1,3 +1,5 @@
+using System.Windows;
+
 namespace CYLATRO.Wawi.Contracts.Windows.Dialog
 {
     /// <summary>
@@ -5,5 +7,10 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
     /// </summary>
     public class WindowSettings
     {
+        public Size MinSize { get; set; }
+
+        public Size MaxSize { get; set; }
+
+        public bool CanResize { get; set; }
     }
 }
