@@ -5,12 +5,16 @@ using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.License.Core.ApplicationServices;
 using CYLATRO.Wawi.License.Core.Contracts;
+using CYLATRO.Wawi.ListView;
+using CYLATRO.Wawi.ListView.Contracts;
+using CYLATRO.Wawi.Mvvm.ViewModels;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Core.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Contracts.UsageStatistics.ApplicationServices;
 using CYLATRO.Wawi.Stammdaten.UsageStatistics;
 using CYLATRO.Wawi.Windows;
 using CYLATRO.Wawi.Windows.Messages.AutoHide;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace CYLATRO.Wawi
 {
@@ -27,6 +31,8 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
             typeRegistrar.RegisterTypeInstance<IPersistedCloudSettings, PersistedCloudSettings>();
+            typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
+            typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
         }
     }
 }
