@@ -109,6 +109,27 @@ namespace drariLin.Tests
             Assert.That(answer.Substring(answer.IndexOf("\r\n\r\n") + 4), Is.Not.Empty); // the reason from the database layer
         }
 
+        private string Session()
+        {
+            Get("/wms.config.js");
+            return "_sessid=*" + httpServer.sessions.Values.Cast<Session>().Single().ID;
+        }
+
+        private static string Body(string answer)
+        {
+            return answer.Substring(answer.IndexOf("\r\n\r\n") + 4);
+        }
+
+        [Test]
+        public void MinusBookingStartsAtTheBinAndLooksTheBinUpInTheDatabase()
+        {
+            string session = Session();
+            Get("/minusbuchung/lagerplatz?" + session);
+
+            StringAssert.Contains("\"eNextStep\":0", Get("/minusbuchung/artikel?" + session));
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/minusbuchung/lagerplatz?cLagerPlatzName=A-01&" + session));
+        }
+
         [Test]
         public void SessionCheckKnowsTheSessionsOfThisServer()
         {

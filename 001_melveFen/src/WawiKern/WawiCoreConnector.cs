@@ -12,6 +12,9 @@ namespace melveFen.WawiKern
         /// <summary>Whether the new shell runs.</summary>
         public static bool IsAvailable => false;
 
+        /// <summary>Resolves the services registered with the framework's container.</summary>
+        public static CYLATRO.Infrastructure.Ioc.InstanceResolver InstanceResolver { get; } = new CYLATRO.Infrastructure.Ioc.InstanceResolver();
+
         /// <summary>The new shell's window; none without the shell.</summary>
         public static IntPtr GetWawiCoreWindowHandle()
         {

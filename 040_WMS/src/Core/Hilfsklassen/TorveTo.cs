@@ -5,6 +5,7 @@ using melveFen.WawiKern;
 using prireTec;
 using prireTec.classes.solsaTec;
 using lanvaFen.Linq;
+using CYLATRO.Shared.Extensions;
 
 using CYLATRO.Infrastructure;
 using CYLATRO.Wawi.Contracts.FulfillmentNetwork;

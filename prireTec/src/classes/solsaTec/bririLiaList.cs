@@ -26,6 +26,21 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>
+        /// Löscht so viele freie Seriennummern (weder Auftrag noch Lieferschein) des Artikels im Lager, wie Stück ausgebucht
+        /// wurden.
+        /// </summary>
+        public static void löscheSeriennummern(int nAnzahl, int kArtikel, int kWarenlager)
+        {
+            if (nAnzahl <= 0)
+                return;
+            DB.executeCommandSQL(@"DELETE TOP (@nAnzahl) FROM tLagerArtikel
+                                   WHERE kArtikel = @kArtikel AND kWarenlager = @kWarenlager AND kBestellPos = 0 AND kLieferscheinPos = 0",
+                new pelriTix("@nAnzahl", nAnzahl),
+                new pelriTix("@kArtikel", kArtikel),
+                new pelriTix("@kWarenlager", kWarenlager));
+        }
+
+        /// <summary>
         /// Bucht die Seriennummern des Artikels aus dem Lager aus: die freien Einträge (weder Auftrag noch Lieferschein)
         /// mit diesen Seriennummern bekommen die Auftrags- und die Lieferscheinposition.
         /// </summary>

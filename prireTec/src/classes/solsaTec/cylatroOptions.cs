@@ -47,6 +47,19 @@ namespace prireTec.classes.solsaTec
         /// <summary>Basisadresse der Dateien (cKey = 'BaseUrl').</summary>
         public static string BaseUrl => DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "BaseUrl"));
 
+        /// <summary>Ob das Fulfillment-Netzwerk über den Testclient angesprochen wird (cKey = 'UseCylatroFulfillmentTestClient').</summary>
+        public static bool UseCylatroFulfillmentTestClient
+        {
+            get
+            {
+                string cWert = DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "UseCylatroFulfillmentTestClient"));
+                return cWert == "Y" || cWert == "1";
+            }
+        }
+
+        /// <summary>Die Adresse des Testclients des Fulfillment-Netzwerks (cKey = 'CylatroFulfillmentTestClientIp').</summary>
+        public static string CylatroFulfillmentTestClientIp => DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "CylatroFulfillmentTestClientIp"));
+
         private static bool? bAlternierendeFarbenListviews;
 
         /// <summary>

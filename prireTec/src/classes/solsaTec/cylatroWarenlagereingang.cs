@@ -61,6 +61,13 @@ namespace prireTec.classes.solsaTec
             get { return getDouble("fAnzahlAktuell"); }
             set { set("fAnzahlAktuell", value); }
         }
+
+        /// <summary>Davon für Picklistenpositionen reserviert.</summary>
+        public double fAnzahlReserviertPickpos
+        {
+            get { return getDouble("fAnzahlReserviertPickpos"); }
+            set { set("fAnzahlReserviertPickpos", value); }
+        }
     
 
         /// <summary>

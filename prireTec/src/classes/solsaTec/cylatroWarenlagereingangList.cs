@@ -17,6 +17,36 @@ namespace prireTec.classes.solsaTec
             "JOIN tLieferantenBestellungPos ON tLieferantenBestellungPos.kLieferantenBestellungPos = tWarenLagerEingang.kLieferantenBestellungPos " +
             "JOIN tLieferantenBestellung ON tLieferantenBestellung.kLieferantenBestellung = tLieferantenBestellungPos.kLieferantenBestellung ";
 
+        /// <summary>
+        /// Füllt die Liste mit den Wareneingängen mit Bestand auf dem Lagerplatz im Lager, deren Artikel die Eingabe als
+        /// Artikelnummer, EAN, HAN oder UPC trägt, nach Charge und MHD, wo angegeben; die ältesten zuerst. Dazu
+        /// cLagerArtikel des Artikels.
+        /// </summary>
+        public void fillWarenLagerEingangDataByArtNrChargeMHD(string cEingabe, int kWarenLager, int kWarenLagerPlatz, string cCharge = "", string cMHD = "")
+        {
+            DateTime dMHD;
+            bool bMHD = DateTime.TryParse(cMHD, out dMHD);
+            fillListFromDB(
+                "SELECT tWarenLagerEingang.*, tArtikel.cLagerArtikel FROM tWarenLagerEingang " +
+                "JOIN tArtikel ON tArtikel.kArtikel = tWarenLagerEingang.kArtikel " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
+                "WHERE (tArtikel.cArtNr = @cEingabe OR tArtikel.cBarcode = @cEingabe OR tArtikel.cHAN = @cEingabe OR tArtikel.cUPC = @cEingabe) " +
+                "AND tWarenLagerPlatz.kWarenLager = @kWarenLager AND tWarenLagerEingang.kWarenLagerPlatz = @kWarenLagerPlatz " +
+                "AND tWarenLagerEingang.fAnzahlAktuell > 0 " +
+                (string.IsNullOrEmpty(cCharge) ? "" : "AND tWarenLagerEingang.cChargenNr = @cCharge ") +
+                (bMHD ? "AND CONVERT(DATE, tWarenLagerEingang.dMHD) = @dMHD " : "") +
+                "ORDER BY tWarenLagerEingang.dErstellt, tWarenLagerEingang.kWarenLagerEingang",
+                true,
+                new pelriTix("@cEingabe", cEingabe ?? ""), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz),
+                new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMHD", bMHD ? (object)dMHD.Date : DBNull.Value));
+        }
+
+        /// <summary>Der Bestand aller Wareneingänge der Liste.</summary>
+        public decimal getMengeGesamt()
+        {
+            return this.Sum(oEingang => (decimal)oEingang.fAnzahlAktuell);
+        }
+
         /// <summary>Der erste Wareneingang des Artikels aus einer Bestellung bei einem der Lieferanten; ohne einen jetzt.</summary>
         public static DateTime getErsterLieferantenArtikelWareneingangDatum(int kArtikel, cylatroLieferantList lLieferanten)
         {

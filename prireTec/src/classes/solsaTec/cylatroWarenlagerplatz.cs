@@ -78,5 +78,31 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kWarenLager"); }
             set { set("kWarenLager", value); }
         }
+
+        /// <summary>Füllt den Lagerplatz mit dem Namen im Lager, ohne seinen Bestand zu prüfen.</summary>
+        public bool fillByWarenLagerPlatzNurLagerplatz(string cName, int kWarenLager)
+        {
+            return fillFromDB("SELECT * FROM tWarenLagerPlatz WHERE cName = @cName AND kWarenLager = @kWarenLager", true,
+                new pelriTix("@cName", cName ?? ""), new pelriTix("@kWarenLager", kWarenLager));
+        }
+
+        /// <summary>
+        /// Füllt den Lagerplatz mit dem Namen im Lager und prüft, ob Ware darauf liegt (mit
+        /// <paramref name="bNurFreienBestand"/> nur, was nicht für Picklisten reserviert ist). Gibt die Nummer des
+        /// Meldungstexts zurück: 203000101 Lagerplatz unbekannt, 202000012 kein Bestand; 0, wenn alles passt.
+        /// </summary>
+        public int fuelleWarenlagerPlatzundPruefeBestand(string cName, int kWarenLager, bool bPruefeBestand = true, bool bNurFreienBestand = false)
+        {
+            if (!fillByWarenLagerPlatzNurLagerplatz(cName, kWarenLager) || kWarenLagerPlatz == 0)
+                return 203000101;
+            if (!bPruefeBestand)
+                return 0;
+            string cBestand = DB.getScalar(
+                "SELECT SUM(fAnzahlAktuell" + (bNurFreienBestand ? " - fAnzahlReserviertPickpos" : "") + ") FROM tWarenLagerEingang " +
+                "WHERE kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0",
+                new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+            decimal fBestand;
+            return decimal.TryParse(cBestand, out fBestand) && fBestand > 0 ? 0 : 202000012;
+        }
     }
 }
