@@ -2,6 +2,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Delivery;
+using CYLATRO.Wawi.FulfillmentNetworkModule;
 using CYLATRO.Wawi.Kundenverwaltung;
 using CYLATRO.Wawi.Navigation;
 using melveFen.Classes.CppConnector;
@@ -47,6 +48,7 @@ namespace melveFen.WawiKern
                 new KundenverwaltungModule(),
                 new MelveFenModule(),
                 new NavigatorModule(),
+                new FulfillmentNetworkModule(),
             };
         }
     }

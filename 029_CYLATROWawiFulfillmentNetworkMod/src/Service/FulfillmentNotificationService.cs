@@ -2,7 +2,6 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
 {
     using CYLATRO.Infrastructure.Services;
     using CYLATRO.Domain.Contracts.Communication;
-    using CYLATRO.Shared.Cms;
     using CYLATRO.Shared.Logging;
     using CYLATRO.Web.B2BNetzwerk.DataContracts.TransferObjects;
     using log4net;

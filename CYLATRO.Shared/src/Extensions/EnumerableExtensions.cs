@@ -39,7 +39,7 @@ namespace CYLATRO.Shared.Extensions
         /// <summary>
         /// The elements in consecutive batches of at most <paramref name="size"/> elements each.
         /// </summary>
-        public static IEnumerable<List<T>> InSetsOf<T>(this IEnumerable<T> source, int size)
+        public static IEnumerable<IList<T>> InSetsOf<T>(this IEnumerable<T> source, int size)
         {
             var batch = new List<T>(size);
             foreach (T item in source)

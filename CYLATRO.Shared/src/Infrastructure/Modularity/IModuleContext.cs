@@ -1,3 +1,5 @@
+using CYLATRO.Infrastructure.Ioc;
+
 namespace CYLATRO.Infrastructure.Modularity
 {
     /// <summary>
@@ -5,5 +7,9 @@ namespace CYLATRO.Infrastructure.Modularity
     /// </summary>
     public interface IModuleContext
     {
+        /// <summary>
+        /// Takes the module's service registrations.
+        /// </summary>
+        ITypeRegistrar TypeRegistrar { get; }
     }
 }

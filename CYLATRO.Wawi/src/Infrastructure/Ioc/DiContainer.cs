@@ -7,7 +7,7 @@ namespace CYLATRO.Infrastructure.Ioc
 {
     /// <summary>
     /// The container of the desktop program. Its host hands the modules to <see cref="LoadModules" />:
-    /// every module registers its types, then the container is built and each module started.
+    /// every module registers its types (Configure, then Initialize), then the container is built and each module started.
     /// </summary>
     public sealed class DiContainer : IInstanceResolver
     {
@@ -20,9 +20,11 @@ namespace CYLATRO.Infrastructure.Ioc
         public void LoadModules(IEnumerable<ModuleBase> modules)
         {
             var geladen = new List<ModuleBase>(modules);
+            var context = new ModuleContext(_typeRegistrar);
             foreach (var module in geladen)
             {
                 module.Configure(_typeRegistrar);
+                module.Initialize(context);
             }
 
             _serviceProvider = _typeRegistrar.BuildServiceProvider();

@@ -1,4 +1,9 @@
+using System;
 using System.Threading.Tasks;
+using CYLATRO.Domain.Contracts.Services.FulfillmentCommunication;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.FulfillmentResponse;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.Response;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.Keys;
 
 namespace CYLATRO.Wawi.Contracts.FulfillmentNetwork
 {
@@ -10,10 +15,32 @@ namespace CYLATRO.Wawi.Contracts.FulfillmentNetwork
         /// <summary>Die Adresse des Testclients; nicht leer schaltet auf den Testclient.</summary>
         string TestClientIp { get; set; }
 
+        /// <summary>Wird bei jedem Statuswechsel zum Netzwerk gerufen.</summary>
+        Action<FulfillmentNetworkStatus> StatusChanged { get; set; }
+
+        /// <summary>Erhält jeden Logeintrag des Dienstes.</summary>
+        Action<LogItem> Log { get; set; }
+
+        /// <summary>Ob der Abgleich gerade läuft.</summary>
+        bool IsWorking { get; }
+
         /// <summary>Ob ein gültiges Token der Fulfillment-Lizenz vorliegt.</summary>
         bool IsAuthenticated();
 
         /// <summary>Führt den Abgleich mit dem Netzwerk aus.</summary>
         Task WorkerCall();
+
+        Task<PingResponse> CheckNetworkConnection();
+
+        Task<AddFulfillmentProductsResponse> SendProduct(FulfillmentProductKey productKey);
+
+        Task<GetFulfillmentProductListResponse> SearchProduct(string merchantId, string merchantSku, string ean,
+            string han, string asin, string isbn, string un);
+
+        bool ExistJallaZa(string jfpid);
+
+        Task<FindFulfillmentProductResponse> FindProduct(string jfpid);
+
+        Task<GetFulfillmentStockResponse> GetStock(string jfpid);
     }
 }
