@@ -3,6 +3,7 @@ using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Amazon.Angebotsmapping;
 using CYLATRO.Wawi.Delivery;
+using CYLATRO.Wawi.FulfillmentNetworkModule;
 using CYLATRO.Wawi.Kundenverwaltung;
 using CYLATRO.Wawi.Navigation;
 using melveFen.Classes.CppConnector;
@@ -49,6 +50,7 @@ namespace melveFen.WawiKern
                 new MelveFenModule(),
                 new NavigatorModule(),
                 new AngebotsmappingModule(),
+                new FulfillmentNetworkModule(),
             };
         }
     }
