@@ -5,6 +5,7 @@ using CYLATRO.Wawi.Amazon.Angebotsmapping;
 using CYLATRO.Wawi.Delivery;
 using CYLATRO.Wawi.FulfillmentNetworkModule;
 using CYLATRO.Wawi.Kundenverwaltung;
+using CYLATRO.Wawi.Marketplace.Scx.UI;
 using CYLATRO.Wawi.Navigation;
 using melveFen.Classes.CppConnector;
 
@@ -51,6 +52,7 @@ namespace melveFen.WawiKern
                 new NavigatorModule(),
                 new AngebotsmappingModule(),
                 new FulfillmentNetworkModule(),
+                new ScxUiModule(),
             };
         }
     }

@@ -7,12 +7,16 @@ using CYLATRO.Wawi.License.Core.ApplicationServices;
 using CYLATRO.Wawi.License.Core.Contracts;
 using CYLATRO.Wawi.ListView;
 using CYLATRO.Wawi.ListView.Contracts;
+using CYLATRO.Wawi.ListView.Contracts.TableListView;
+using CYLATRO.Wawi.ListView.TableListView;
 using CYLATRO.Wawi.Mvvm.ViewModels;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Core.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Contracts.UsageStatistics.ApplicationServices;
 using CYLATRO.Wawi.Stammdaten.UsageStatistics;
 using CYLATRO.Wawi.Windows;
+using CYLATRO.Wawi.Windows.Contracts.Dialoge;
+using CYLATRO.Wawi.Windows.Dialoge;
 using CYLATRO.Wawi.Windows.Messages.AutoHide;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -33,6 +37,8 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IPersistedCloudSettings, PersistedCloudSettings>();
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
             typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
+            typeRegistrar.AddTransient(typeof(ITableListViewController<>), typeof(TableListViewController<>));
+            typeRegistrar.RegisterTypeInstance<IWindowService, WindowService>();
         }
     }
 }

@@ -5,6 +5,12 @@ namespace CYLATRO.Wawi.Style.Controls.Iconic
     /// </summary>
     public enum FontIcons
     {
-        A
+        A,
+        Ok,
+        Exclamation,
+        Time,
+        ReloadZero,
+        Error,
+        Question
     }
 }

@@ -1,0 +1,14 @@
+namespace CYLATRO.Framework.Core.Tools.Logging
+{
+    /// <summary>
+    /// The severity of a log entry, from the least to the most severe.
+    /// </summary>
+    public enum LogeintragSchweregrad
+    {
+        Trace,
+        Debug,
+        Note,
+        Error,
+        Critical
+    }
+}
