@@ -2,7 +2,9 @@ using CYLATRO.Cloud;
 using CYLATRO.Cloud.Abstractions;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.FileSystem;
 using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.FileSystem;
 using CYLATRO.Wawi.License.Core.ApplicationServices;
 using CYLATRO.Wawi.License.Core.Contracts;
 using CYLATRO.Wawi.ListView;
@@ -39,6 +41,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
             typeRegistrar.AddTransient(typeof(ITableListViewController<>), typeof(TableListViewController<>));
             typeRegistrar.RegisterTypeInstance<IWindowService, WindowService>();
+            typeRegistrar.RegisterType<IFileOpenDialogService, FileOpenDialogService>();
         }
     }
 }
