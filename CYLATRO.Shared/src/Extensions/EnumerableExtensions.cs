@@ -14,6 +14,17 @@ namespace CYLATRO.Shared.Extensions
         }
 
         /// <summary>
+        /// Runs <paramref name="action"/> for each element, in their order.
+        /// </summary>
+        public static void ForEach<T>(this IEnumerable<T> source, System.Action<T> action)
+        {
+            foreach (T item in source)
+            {
+                action(item);
+            }
+        }
+
+        /// <summary>
         /// True for a missing sequence and for one without elements.
         /// </summary>
         public static bool IsNullOrEmpty<T>(this IEnumerable<T> source)

@@ -16,6 +16,8 @@ using CYLATRO.Wawi.Stammdaten.Core.Contracts.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Core.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Contracts.UsageStatistics.ApplicationServices;
 using CYLATRO.Wawi.Stammdaten.UsageStatistics;
+using CYLATRO.Wawi.Stammdaten.Contracts.ErrorDialog;
+using CYLATRO.Wawi.Stammdaten.ErrorDialog;
 using CYLATRO.Wawi.Windows;
 using CYLATRO.Wawi.Windows.Contracts.Dialoge;
 using CYLATRO.Wawi.Windows.Dialoge;
@@ -42,6 +44,8 @@ namespace CYLATRO.Wawi
             typeRegistrar.AddTransient(typeof(ITableListViewController<>), typeof(TableListViewController<>));
             typeRegistrar.RegisterTypeInstance<IWindowService, WindowService>();
             typeRegistrar.RegisterType<IFileOpenDialogService, FileOpenDialogService>();
+            typeRegistrar.RegisterType<IFileSaveDialogService, FileSaveDialogService>();
+            typeRegistrar.RegisterTypeInstance<IErrorDialogService, ErrorDialogService>();
         }
     }
 }

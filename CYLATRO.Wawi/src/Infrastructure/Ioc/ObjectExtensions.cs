@@ -9,5 +9,13 @@ namespace CYLATRO.Infrastructure.Ioc
         {
             return DiContainer.Instance;
         }
+
+        /// <summary>
+        /// The container of the desktop program, as <see cref="GetDependencyResolver"/>.
+        /// </summary>
+        public static IInstanceResolver GetInstanceResolver(this object obj)
+        {
+            return DiContainer.Instance;
+        }
     }
 }

@@ -11,11 +11,13 @@ namespace CYLATRO.Wawi.FileSystem
     {
         public bool MultiSelect { get; set; }
 
+        public string Filter { get; set; }
+
         public FileInfo File { get; private set; }
 
         public bool ShowDialog(string initialDirectory)
         {
-            var dialog = new OpenFileDialog { InitialDirectory = initialDirectory, Multiselect = MultiSelect };
+            var dialog = new OpenFileDialog { InitialDirectory = initialDirectory, Multiselect = MultiSelect, Filter = Filter ?? string.Empty };
             if (dialog.ShowDialog() != true)
             {
                 return false;

@@ -10,6 +10,11 @@ namespace CYLATRO.Wawi.Contracts.FileSystem
         bool MultiSelect { get; set; }
 
         /// <summary>
+        /// The file types offered, as "description|pattern" pairs.
+        /// </summary>
+        string Filter { get; set; }
+
+        /// <summary>
         /// The file chosen by the last <see cref="ShowDialog"/>.
         /// </summary>
         FileInfo File { get; }

@@ -60,6 +60,12 @@ namespace CYLATRO.Wawi.Windows.Dialoge
             }
 
             var window = CreateWindow(viewModel);
+            if (showMode == ShowMode.MainWindowCenter)
+            {
+                window.Owner = Application.Current?.MainWindow;
+                window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+            }
+
             if (showMode == ShowMode.NonModal)
             {
                 window.Closed += async (_, _) => await CloseAsync(baseViewModel, cancellationToken).ConfigureAwait(true);
@@ -67,14 +73,29 @@ namespace CYLATRO.Wawi.Windows.Dialoge
                 return new WindowResult<TViewModel>(false, viewModel);
             }
 
+            bool closedByViewModel = false;
+            if (baseViewModel != null)
+            {
+                baseViewModel.WindowCloseRequested += (_, result) =>
+                {
+                    closedByViewModel = true;
+                    window.DialogResult = result;
+                };
+            }
+
             bool confirmed = window.ShowDialog() == true;
-            if (confirmed && baseViewModel != null)
+            if (confirmed && !closedByViewModel && baseViewModel != null)
             {
                 confirmed = await baseViewModel.SaveAsync(cancellationToken).ConfigureAwait(true);
             }
 
             await CloseAsync(baseViewModel, cancellationToken).ConfigureAwait(true);
             return new WindowResult<TViewModel>(confirmed, viewModel);
+        }
+
+        public Task ShowModeless(CancellationToken cancellationToken = default)
+        {
+            return ShowAsync(ShowMode.NonModal, cancellationToken);
         }
 
         public WindowResult<TViewModel> ShowModal()

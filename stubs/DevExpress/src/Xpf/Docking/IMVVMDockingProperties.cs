@@ -1,7 +1,8 @@
-// Stand-in for DevExpress.Xpf.Docking.IMVVMDockingProperties (DevExpress WPF docking); no member of it is used.
+// Stand-in for DevExpress.Xpf.Docking.IMVVMDockingProperties (DevExpress WPF docking): names the docking group a view model goes to.
 namespace DevExpress.Xpf.Docking
 {
     public interface IMVVMDockingProperties
     {
+        string TargetName { get; set; }
     }
 }

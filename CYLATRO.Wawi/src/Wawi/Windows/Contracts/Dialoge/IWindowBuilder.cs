@@ -18,5 +18,10 @@ namespace CYLATRO.Wawi.Windows.Contracts.Dialoge
         Task<WindowResult<TViewModel>> ShowAsync(ShowMode showMode, CancellationToken cancellationToken = default);
 
         WindowResult<TViewModel> ShowModal();
+
+        /// <summary>
+        /// Shows the window without waiting for it.
+        /// </summary>
+        Task ShowModeless(CancellationToken cancellationToken = default);
     }
 }

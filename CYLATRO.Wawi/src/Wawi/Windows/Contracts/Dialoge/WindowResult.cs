@@ -5,13 +5,13 @@ namespace CYLATRO.Wawi.Windows.Contracts.Dialoge
     /// </summary>
     public class WindowResult<TViewModel>
     {
-        public WindowResult(bool confirmed, TViewModel result)
+        public WindowResult(bool success, TViewModel result)
         {
-            Confirmed = confirmed;
+            Success = success;
             Result = result;
         }
 
-        public bool Confirmed { get; }
+        public bool Success { get; }
 
         public TViewModel Result { get; }
     }

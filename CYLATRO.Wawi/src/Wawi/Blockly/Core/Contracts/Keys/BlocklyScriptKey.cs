@@ -1,0 +1,22 @@
+using CYLATRO.Shared.TransferObject.Identity;
+
+namespace CYLATRO.Wawi.Blockly.Core.Contracts.Keys
+{
+    /// <summary>
+    /// The key of a Blockly script.
+    /// </summary>
+    public class BlocklyScriptKey : SimpleIdentityKey
+    {
+        public BlocklyScriptKey(int kBlocklyScript)
+        {
+            this.kBlocklyScript = kBlocklyScript;
+        }
+
+        public int kBlocklyScript { get; protected set; }
+
+        public override int GetIdentifier()
+        {
+            return kBlocklyScript;
+        }
+    }
+}
