@@ -11,7 +11,7 @@ namespace CYLATRO.Wawi.Leitcode.UnitTests.Core.Import {
         /// trims the padding from each fixed-width field and that umlauts survive decoding.
         /// </summary>
         [TestCase(
-            "SB2106152199412044751750029600000001                G01PAULDECKERPLATZ                               Mibelio-Decker-Platz                             Mibelio-Decker-Platz      N502595150094751750005362036                                   $                                                                                          ",
+            "SB2106152199412044751750029600000001                G01PAULDECKERPLATZ                               Mibelio-Decker-Platz                          Mibelio-Decker-Platz   N502595150094751750005362036                                   $                                                                                          ",
             "PAULDECKERPLATZ",
             "Mibelio-Decker-Platz",
             50259)]
