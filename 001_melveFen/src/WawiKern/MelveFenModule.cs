@@ -1,5 +1,7 @@
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Authorization;
+using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.Preiskalkulationslogbuch;
 
 namespace melveFen.WawiKern
@@ -12,6 +14,7 @@ namespace melveFen.WawiKern
         public override void Configure(ITypeRegistrar typeRegistrar)
         {
             typeRegistrar.RegisterTypeInstance<IPreiskalkulationLogbuchService, PreiskalkulationLogbuchService>();
+            typeRegistrar.RegisterTypeInstance<IBenutzerRechtService, BenutzerRechtService>();
         }
     }
 }

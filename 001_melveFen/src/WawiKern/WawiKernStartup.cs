@@ -1,5 +1,6 @@
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.PPS.Facilities;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Amazon.Angebotsmapping;
 using CYLATRO.Wawi.Delivery;
@@ -49,6 +50,7 @@ namespace melveFen.WawiKern
                 new MelveFenModule(),
                 new NavigatorModule(),
                 new AngebotsmappingModule(),
+                new FacilitiesModule(),
             };
         }
     }

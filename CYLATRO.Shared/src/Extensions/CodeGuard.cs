@@ -11,7 +11,7 @@ namespace CYLATRO.Shared.Extensions
         /// <summary>
         /// Throws <see cref="ArgumentNullException"/> when the value is null.
         /// </summary>
-        public static void ArgumentNotNull(object value, string parameterName = null)
+        public static void ArgumentNotNull(this object value, string parameterName = null)
         {
             if (value == null)
             {

@@ -2,12 +2,18 @@ using CYLATRO.Cloud;
 using CYLATRO.Cloud.Abstractions;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Pps.Core.Contracts.Services;
+using CYLATRO.Pps.Core.Services;
 using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.FeatureFlags.Core.ApplicationServices;
+using CYLATRO.Wawi.FeatureFlags.Core.Contracts.ApplicationsServices;
 using CYLATRO.Wawi.License.Core.ApplicationServices;
 using CYLATRO.Wawi.License.Core.Contracts;
 using CYLATRO.Wawi.ListView;
 using CYLATRO.Wawi.ListView.Contracts;
 using CYLATRO.Wawi.Mvvm.ViewModels;
+using CYLATRO.Wawi.Produktion.Contracts.Services;
+using CYLATRO.Wawi.Produktion.Services;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Core.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Contracts.UsageStatistics.ApplicationServices;
@@ -33,6 +39,9 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IPersistedCloudSettings, PersistedCloudSettings>();
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
             typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
+            typeRegistrar.RegisterTypeInstance<IFeatureFlagService, FeatureFlagService>();
+            typeRegistrar.RegisterTypeInstance<IPpsMainService, PpsMainService>();
+            typeRegistrar.RegisterTypeInstance<IProductionAreaUiService, ProductionAreaUiService>();
         }
     }
 }

@@ -1,0 +1,17 @@
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.PPS.Facilities.Commands;
+using CYLATRO.Wawi.Bereiche.Shared.Contracts.Menu;
+
+namespace CYLATRO.PPS.Facilities;
+
+/// <summary>
+/// Adds the producers overview to the menu of the production area.
+/// </summary>
+public class FacilitiesModule : ModuleBase
+{
+	public override void Configure(ITypeRegistrar typeRegistrar)
+	{
+		typeRegistrar.RegisterType<MenuItemCommandModelBase, FacilitiesOverviewCommandModel>();
+	}
+}

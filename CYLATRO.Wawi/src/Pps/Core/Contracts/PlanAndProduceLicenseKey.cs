@@ -1,0 +1,9 @@
+namespace CYLATRO.Pps.Core.Contracts
+{
+    /// <summary>
+    /// Names the licence of the production planning (Plan and Produce).
+    /// </summary>
+    public class PlanAndProduceLicenseKey
+    {
+    }
+}

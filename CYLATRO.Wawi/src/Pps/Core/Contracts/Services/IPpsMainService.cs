@@ -1,0 +1,11 @@
+namespace CYLATRO.Pps.Core.Contracts.Services
+{
+    /// <summary>
+    /// The production planning as a whole.
+    /// </summary>
+    public interface IPpsMainService
+    {
+        /// <summary>True once the production planning is activated for this database.</summary>
+        bool IsActivated { get; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for DevExpress.Xpf.Bars.BarSubItemLink (DevExpress WPF bars): a menu entry naming the item it shows.
+using System.Windows;
+
+namespace DevExpress.Xpf.Bars
+{
+    public class BarSubItemLink : DependencyObject, IBarItem
+    {
+        public string BarItemName { get; set; }
+    }
+}
