@@ -11,7 +11,7 @@ namespace CYLATRO.Wawi.WawiDataGrid
     /// </summary>
     internal class DataGridMappingProfile : Profile
     {
-        protected override void Configure()
+        public DataGridMappingProfile()
         {
             // IncludeBase applies the members mapped between the two base types, so those are not
             // repeated here.

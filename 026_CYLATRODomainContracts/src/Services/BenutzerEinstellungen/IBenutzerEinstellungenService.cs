@@ -9,8 +9,8 @@ namespace CYLATRO.Domain.Contracts.Services.BenutzerEinstellungen
     /// </summary>
     public enum SaveListLayoutMethod
     {
-        SaveListLayoutForMachine,
-        SaveListLayoutForAllMachines
+        ListLayoutSaveForCurrentUser,
+        ListLayoutSaveForEachUser
     }
 
     public interface IBenutzerEinstellungenService : IDomainService

@@ -19,6 +19,10 @@ namespace CYLATRO.Data.Contracts.Keys
         [DataMember]
         public int kGridControlLayout { get; protected set; }
 
+        /// <summary>The name of the list whose layout this is, as the user sees it.</summary>
+        [DataMember]
+        public string DisplayName { get; set; }
+
         public override int GetIdentifier()
         {
             return this.kGridControlLayout;

@@ -10,6 +10,8 @@ namespace DevExpress.Xpf.Grid
     {
         public DataController DataController { get; } = new DataController();
 
+        public DataViewBase View { get; set; }
+
         protected override void OnItemsSourceChanged(IEnumerable oldValue, IEnumerable newValue)
         {
             base.OnItemsSourceChanged(oldValue, newValue);

@@ -1,4 +1,4 @@
-namespace CYLATRO.Wawi.Contracts.Mvcvm.View
+namespace CYLATRO.Wawi.Contracts.Mvcvm
 {
     /// <summary>
     /// Marks a view as the one that shows <typeparamref name="TViewModel" />.

@@ -1,0 +1,9 @@
+namespace CYLATRO.Infrastructure.Services
+{
+    /// <summary>
+    /// 031 imports this namespace and uses nothing from it; this type lets the import compile.
+    /// </summary>
+    internal static class ImportedNamespace
+    {
+    }
+}

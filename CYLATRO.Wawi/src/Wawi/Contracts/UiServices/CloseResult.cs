@@ -1,0 +1,14 @@
+namespace CYLATRO.Wawi.Contracts.UiServices
+{
+    /// <summary>
+    /// The button that closed a message dialog.
+    /// </summary>
+    public enum CloseResult
+    {
+        None,
+        Ok,
+        Cancel,
+        Yes,
+        No
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYLATRO.Wawi.Mvvm.DataList.ColumnChooser
+{
+    /// <summary>
+    /// The column chooser of a data grid.
+    /// </summary>
+    public interface IDataGridColumnChooserViewModel
+    {
+    }
+}

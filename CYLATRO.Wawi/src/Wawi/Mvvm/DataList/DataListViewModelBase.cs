@@ -1,0 +1,13 @@
+using CYLATRO.Wawi.Mvvm.DataList.ColumnChooser;
+using CYLATRO.Wawi.Mvvm.ViewModels;
+
+namespace CYLATRO.Wawi.Mvvm.DataList
+{
+    /// <summary>
+    /// The view model of a list shown in a grid, with the column chooser of that grid.
+    /// </summary>
+    public abstract class DataListViewModelBase : WawiViewModelBase
+    {
+        public IColumnChooserViewModel ColumnChooserViewModel { get; protected set; }
+    }
+}
