@@ -1,8 +1,11 @@
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.PPS.Facilities;
 using CYLATRO.Wawi;
+using CYLATRO.Wawi.Amazon.Angebotsmapping;
 using CYLATRO.Wawi.Delivery;
 using CYLATRO.Wawi.Kundenverwaltung;
+using CYLATRO.Wawi.Navigation;
 using melveFen.Classes.CppConnector;
 
 namespace melveFen.WawiKern
@@ -45,6 +48,9 @@ namespace melveFen.WawiKern
                 new DeliveryModule(),
                 new KundenverwaltungModule(),
                 new MelveFenModule(),
+                new NavigatorModule(),
+                new AngebotsmappingModule(),
+                new FacilitiesModule(),
             };
         }
     }
