@@ -11,6 +11,8 @@ namespace CYLATRO.Cloud
     {
         public Guid TenantId { get; set; } = Guid.Empty;
 
+        public string TenantSlug { get; set; }
+
         public bool CloudLoginAllowed { get; set; } = true;
 
         public void Reload()

@@ -1,14 +1,15 @@
 using System;
+using CYLATRO.Wawi.CloudConnected.Core.Contracts;
 
 namespace CYLATRO.Cloud.Abstractions
 {
     /// <summary>
     /// The stored settings of the connection to the cloud tenant.
     /// </summary>
-    public interface IPersistedCloudSettings
+    public interface IPersistedCloudSettings : ICloudSettings
     {
         /// <summary>The connected tenant; <see cref="Guid.Empty"/> while none is connected.</summary>
-        Guid TenantId { get; set; }
+        new Guid TenantId { get; set; }
 
         /// <summary>True when users may log in through the cloud.</summary>
         bool CloudLoginAllowed { get; set; }

@@ -1,0 +1,15 @@
+using System;
+
+namespace CYLATRO.Wawi.CloudConnected.Core.Contracts
+{
+    /// <summary>
+    /// The cloud tenant this installation is paired with.
+    /// </summary>
+    public interface ICloudSettings
+    {
+        /// <summary>The paired tenant; <see cref="Guid.Empty"/> while none is paired.</summary>
+        Guid TenantId { get; }
+
+        string TenantSlug { get; }
+    }
+}
