@@ -1,7 +1,5 @@
 namespace CYLATRO.Database.Updater;
 
-using CYLATRO.Database.SqlUpdater.Abstraction.Models.Enums;
-
 internal static class BackupDecision
 {
     /// <summary>
