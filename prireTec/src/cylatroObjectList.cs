@@ -112,6 +112,12 @@ namespace prireTec
             return lObject.RemoveAll(oBedingung);
         }
 
+        /// <summary>Wandelt jedes Objekt der Liste um.</summary>
+        public List<TAusgabe> ConvertAll<TAusgabe>(System.Converter<T, TAusgabe> oUmwandlung)
+        {
+            return lObject.ConvertAll(oUmwandlung);
+        }
+
         public void Add(T oObject)
         {
             lObject.Add(oObject);

@@ -131,6 +131,16 @@ namespace drariLin.Tests
         }
 
         [Test]
+        public void PlusBookingChecksBestBeforeAndBatchBeforeTheTargetBin()
+        {
+            string session = Session();
+            StringAssert.Contains("\"eNextStep\":0", Get("/plusbuchung/init?" + session));
+
+            StringAssert.Contains("#201000006", Get("/plusbuchung/additional?cMHD=kein&cCharge=C1&fMenge=1&" + session));
+            StringAssert.Contains("\"eNextStep\":2", Get("/plusbuchung/additional?cMHD=2030-12-31&cCharge=C1&fMenge=1&" + session));
+        }
+
+        [Test]
         public void SessionCheckKnowsTheSessionsOfThisServer()
         {
             Get("/wms.config.js");

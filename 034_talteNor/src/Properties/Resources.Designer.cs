@@ -98,6 +98,33 @@ namespace talteNor.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to cFehlerBeimBuchen.
+        /// </summary>
+        public static string cFehlerBeimBuchen {
+            get {
+                return ResourceManager.GetString("cFehlerBeimBuchen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Einlagerung_zielplatzAction_Einlagerung_MDE.
+        /// </summary>
+        public static string Einlagerung_zielplatzAction_Einlagerung_MDE {
+            get {
+                return ResourceManager.GetString("Einlagerung_zielplatzAction_Einlagerung_MDE", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Einlagerung_zielplatzAction_NeuerBestandMulti.
+        /// </summary>
+        public static string Einlagerung_zielplatzAction_NeuerBestandMulti {
+            get {
+                return ResourceManager.GetString("Einlagerung_zielplatzAction_NeuerBestandMulti", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string.
         /// </summary>
         public static string ArtikelBeschreibungExtrahierenForm_ApplyControlDependencies__Quelltext_anzeigen___ {

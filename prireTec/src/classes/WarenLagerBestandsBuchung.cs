@@ -219,6 +219,42 @@ namespace prireTec.classes
                     0, kLieferscheinPos);
         }
 
+        /// <summary>
+        /// Lagert die Menge des Artikels (der Charge und dem MHD, wo angegeben) vom einen Lagerplatz auf den anderen um: aus den
+        /// Wareneingängen des Platzes, den ältesten zuerst, je einer ein neuer Wareneingang auf dem Zielplatz mit seiner Charge,
+        /// seinem MHD und Einkaufspreis. Gibt 1 zurück, wenn gebucht wurde; 0 bei einer Menge bis 0 oder gleichen Plätzen, -1,
+        /// wenn auf dem Platz nicht so viel liegt.
+        /// </summary>
+        /// <param name="nOption">geben alle Aufrufer als 0 mit, es wirkt nicht</param>
+        /// <param name="kBenutzer">der buchende Benutzer (0: der angemeldete)</param>
+        public static int lagerPlatzUmlagern(int kWarenLagerPlatzVon, int kArtikel, int kWarenLagerPlatzNach, decimal fMenge, string cKommentar,
+            string cCharge, string cMHD, int nOption, int kBenutzer = 0,
+            cylatroBuchungsartBase.Buchungsart eBuchungsart = cylatroBuchungsartBase.Buchungsart.Umlagerung)
+        {
+            if (fMenge <= 0 || kWarenLagerPlatzVon == kWarenLagerPlatzNach)
+                return 0;
+            DateTime? dMHD = AlsDatum(cMHD);
+            var lEingaenge = new cylatroWarenlagereingangList();
+            lEingaenge.fillListFromDB(
+                "SELECT * FROM tWarenLagerEingang WHERE kArtikel = @kArtikel AND kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0" +
+                (string.IsNullOrEmpty(cCharge) ? "" : " AND cChargenNr = @cCharge") + (dMHD.HasValue ? " AND CONVERT(DATE, dMHD) = @dMHD" : "") +
+                " ORDER BY dErstellt, kWarenLagerEingang", true,
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatzVon),
+                new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMHD", (object)dMHD?.Date ?? DBNull.Value));
+            if (lEingaenge.getMengeGesamt() < fMenge)
+                return -1;
+            int kBuchender = kBenutzer > 0 ? kBenutzer : DB.kAngemeldeterBenutzer;
+            foreach (KeyValuePair<cylatroWarenlagereingang, double> oTeil in verteileFiFo(lEingaenge, (double)fMenge))
+            {
+                ausbuchenFiFo(kArtikel, kWarenLagerPlatzVon, "", oTeil.Value, WarenLagerBestandsBuchungAusbuchungsTyp.FiFo, cKommentar, eBuchungsart, "",
+                    oTeil.Key.kWarenLagerEingang);
+                erzeugeWareneingang(kArtikel, oTeil.Value, kWarenLagerPlatzNach,
+                    oTeil.Key.memberExists("dMHD") && oTeil.Key.get("dMHD", true) != "" ? oTeil.Key.dMHD.ToShortDateString() : "",
+                    oTeil.Key.cChargenNr, cKommentar, 0, 0, 0, kBuchender, oTeil.Key.fEKEinzel, "", "", false, false, 1, eBuchungsart);
+            }
+            return 1;
+        }
+
         private static DateTime? AlsDatum(string cDatum)
         {
             DateTime dDatum;

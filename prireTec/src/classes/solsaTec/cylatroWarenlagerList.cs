@@ -31,6 +31,12 @@ namespace prireTec.classes.solsaTec
             return lLager.lObject;
         }
 
+        /// <summary>Lädt die aktiven Lager, in die umgelagert werden kann.</summary>
+        public void FillWithUmlagerungsLager()
+        {
+            fillListFromDB("SELECT * FROM tWarenLager WHERE nAktiv = 1 ORDER BY cName", true);
+        }
+
         /// <summary>Lädt das erste aktive Standardlager (ohne Lagerplatzverwaltung, kein Fulfillment-Lager).</summary>
         public void GetFirstAktivStandardWarenlager()
         {

@@ -81,6 +81,22 @@ namespace prireTec.classes.solsaTec
         }
     
 
+        /// <summary>
+        /// Ob der Lagerplatz den Artikel mit dieser Charge und diesem MHD aufnehmen darf: nicht, wenn schon Bestand des
+        /// Artikels mit einer anderen Charge oder einem anderen MHD darauf liegt (203000080); sonst 0.
+        /// </summary>
+        public static int checkObZielplatzErlaubtWMS(int kArtikel, int kWarenLagerPlatz, string cCharge, string cMHD)
+        {
+            DateTime dMHD;
+            bool bMHD = DateTime.TryParse(cMHD, out dMHD);
+            string cAnzahl = DB.getScalar(
+                "SELECT COUNT(*) FROM tWarenLagerEingang WHERE kArtikel = @kArtikel AND kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0 " +
+                "AND (ISNULL(cChargenNr, '') <> @cCharge OR " + (bMHD ? "dMHD IS NULL OR CONVERT(DATE, dMHD) <> @dMHD" : "dMHD IS NOT NULL") + ")",
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz),
+                new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMHD", bMHD ? (object)dMHD.Date : DBNull.Value));
+            return cAnzahl == "0" ? 0 : 203000080;
+        }
+
         public int kBenutzer
         {
             get { return getInt("kBenutzer"); }

@@ -19,7 +19,7 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>
         /// Füllt die Liste mit den Wareneingängen mit Bestand auf dem Lagerplatz im Lager, deren Artikel die Eingabe als
-        /// Artikelnummer, EAN, HAN oder UPC trägt, nach Charge und MHD, wo angegeben; die ältesten zuerst. Dazu
+        /// Nummer trägt (tArtikelSpeicher), nach Charge und MHD, wo angegeben; die ältesten zuerst. Dazu
         /// cLagerArtikel des Artikels.
         /// </summary>
         public void fillWarenLagerEingangDataByArtNrChargeMHD(string cEingabe, int kWarenLager, int kWarenLagerPlatz, string cCharge = "", string cMHD = "")
@@ -30,7 +30,7 @@ namespace prireTec.classes.solsaTec
                 "SELECT tWarenLagerEingang.*, tArtikel.cLagerArtikel FROM tWarenLagerEingang " +
                 "JOIN tArtikel ON tArtikel.kArtikel = tWarenLagerEingang.kArtikel " +
                 "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
-                "WHERE (tArtikel.cArtNr = @cEingabe OR tArtikel.cBarcode = @cEingabe OR tArtikel.cHAN = @cEingabe OR tArtikel.cUPC = @cEingabe) " +
+                "WHERE tArtikel.kArtikel IN (SELECT kArtikel FROM tArtikelSpeicher WHERE cNummer = @cEingabe AND nAktiv = 1) " +
                 "AND tWarenLagerPlatz.kWarenLager = @kWarenLager AND tWarenLagerEingang.kWarenLagerPlatz = @kWarenLagerPlatz " +
                 "AND tWarenLagerEingang.fAnzahlAktuell > 0 " +
                 (string.IsNullOrEmpty(cCharge) ? "" : "AND tWarenLagerEingang.cChargenNr = @cCharge ") +
@@ -39,6 +39,74 @@ namespace prireTec.classes.solsaTec
                 true,
                 new pelriTix("@cEingabe", cEingabe ?? ""), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz),
                 new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMHD", bMHD ? (object)dMHD.Date : DBNull.Value));
+        }
+
+        /// <summary>
+        /// Der Bestand des Artikels auf dem Lagerplatz mit der Charge und dem MHD, wo angegeben (0: nicht auf dem Platz).
+        /// </summary>
+        public static decimal istArtikelAufPlatz(int kArtikel, int kWarenLagerPlatz, string cCharge, string cMHD)
+        {
+            DateTime dMHD;
+            bool bMHD = DateTime.TryParse(cMHD, out dMHD);
+            string cMenge = DB.getScalar(
+                "SELECT SUM(fAnzahlAktuell) FROM tWarenLagerEingang WHERE kArtikel = @kArtikel AND kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0" +
+                (string.IsNullOrEmpty(cCharge) ? "" : " AND cChargenNr = @cCharge") + (bMHD ? " AND CONVERT(DATE, dMHD) = @dMHD" : ""),
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz),
+                new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMHD", bMHD ? (object)dMHD.Date : DBNull.Value));
+            decimal fMenge;
+            return decimal.TryParse(cMenge, out fMenge) ? fMenge : 0;
+        }
+
+        /// <summary>Spalten der Artikel auf einem Platz: Artikel (vWMSArtikel), Bestand (fGesAnzahl) und reserviert (fGesAnzahlRes).</summary>
+        private const string cArtikelAufPlatz =
+            "tArtikel.kArtikel, tArtikel.cArtNr, tArtikel.cName, tArtikel.cBarcode, tArtikel.cHAN, tArtikel.cUPC, tArtikel.nMHD, tArtikel.nCharge, " +
+            "CASE WHEN tArtikel.cTeilbar = 'Y' THEN 1 ELSE 0 END AS nTeilbar, " +
+            "CONVERT(FLOAT, SUM(tWarenLagerEingang.fAnzahlAktuell)) AS fGesAnzahl, CONVERT(FLOAT, SUM(tWarenLagerEingang.fAnzahlReserviertPickpos)) AS fGesAnzahlRes ";
+
+        /// <summary>
+        /// Füllt die Liste mit dem Bestand des Artikels auf dem Lagerplatz, je Charge und MHD eine Zeile (mit
+        /// <paramref name="bNurMitBestand"/> nur, was noch da ist).
+        /// </summary>
+        public void fillByArticleOnLocationAndChargeMHD(int kWarenLagerPlatz, int kArtikel, bool bNurMitBestand)
+        {
+            fillListFromDB(
+                "SELECT " + cArtikelAufPlatz + ", tWarenLagerEingang.kWarenLagerPlatz, ISNULL(tWarenLagerEingang.cChargenNr, '') AS cChargenNr, " +
+                "CONVERT(DATE, tWarenLagerEingang.dMHD) AS dMHD FROM tWarenLagerEingang JOIN vWMSArtikel tArtikel ON tArtikel.kArtikel = tWarenLagerEingang.kArtikel " +
+                "WHERE tWarenLagerEingang.kWarenLagerPlatz = @kWarenLagerPlatz AND tWarenLagerEingang.kArtikel = @kArtikel" +
+                (bNurMitBestand ? " AND tWarenLagerEingang.fAnzahlAktuell > 0" : "") +
+                " GROUP BY tArtikel.kArtikel, tArtikel.cArtNr, tArtikel.cName, tArtikel.cBarcode, tArtikel.cHAN, tArtikel.cUPC, tArtikel.nMHD, tArtikel.nCharge, tArtikel.cTeilbar, " +
+                "tWarenLagerEingang.kWarenLagerPlatz, ISNULL(tWarenLagerEingang.cChargenNr, ''), CONVERT(DATE, tWarenLagerEingang.dMHD) " +
+                "ORDER BY CONVERT(DATE, tWarenLagerEingang.dMHD), ISNULL(tWarenLagerEingang.cChargenNr, '')",
+                true, new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz), new pelriTix("@kArtikel", kArtikel));
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Artikeln auf dem Lagerplatz, je Artikel eine Zeile mit laufender Nummer (rownum), nach Name
+        /// (<paramref name="bSortierung"/>) oder Artikelnummer; mit <paramref name="bOhneReservierte"/> nur Artikel, von denen
+        /// mehr da als reserviert ist. <paramref name="nStart"/> ab 0 liefert die Zeilen nach nStart, höchstens
+        /// <paramref name="nAnzahl"/>; -1 alle.
+        /// </summary>
+        public void fillByArticleOnLocation(int kWarenLagerPlatz, int nStart, int nAnzahl, bool bOhneReservierte, bool bSortierung)
+        {
+            string cReihenfolge = bSortierung ? "tArtikel.cName, tArtikel.cArtNr" : "tArtikel.cArtNr";
+            fillListFromDB(
+                "SELECT * FROM (SELECT " + cArtikelAufPlatz + ", tWarenLagerEingang.kWarenLagerPlatz, ROW_NUMBER() OVER (ORDER BY " + cReihenfolge + ") AS rownum " +
+                "FROM tWarenLagerEingang JOIN vWMSArtikel tArtikel ON tArtikel.kArtikel = tWarenLagerEingang.kArtikel " +
+                "WHERE tWarenLagerEingang.kWarenLagerPlatz = @kWarenLagerPlatz AND tWarenLagerEingang.fAnzahlAktuell > 0 " +
+                "GROUP BY tArtikel.kArtikel, tArtikel.cArtNr, tArtikel.cName, tArtikel.cBarcode, tArtikel.cHAN, tArtikel.cUPC, tArtikel.nMHD, tArtikel.nCharge, tArtikel.cTeilbar, " +
+                "tWarenLagerEingang.kWarenLagerPlatz" +
+                (bOhneReservierte ? " HAVING SUM(tWarenLagerEingang.fAnzahlAktuell) > SUM(tWarenLagerEingang.fAnzahlReserviertPickpos)" : "") +
+                ") tArtikelAufPlatz" + (nStart >= 0 ? " WHERE rownum > @nStart AND rownum <= @nStart + @nAnzahl" : "") + " ORDER BY rownum",
+                true, new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz), new pelriTix("@nStart", nStart), new pelriTix("@nAnzahl", nAnzahl));
+        }
+
+        /// <summary>Wie viele verschiedene Artikel auf dem Lagerplatz liegen.</summary>
+        public static int getAnzahlVerschiedenerArtikelAufPlatz(int kWarenLagerPlatz)
+        {
+            int nAnzahl;
+            int.TryParse(DB.getScalar("SELECT COUNT(DISTINCT kArtikel) FROM tWarenLagerEingang WHERE kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0",
+                new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz)), out nAnzahl);
+            return nAnzahl;
         }
 
         /// <summary>Der Bestand aller Wareneingänge der Liste.</summary>

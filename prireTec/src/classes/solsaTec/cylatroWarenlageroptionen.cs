@@ -40,6 +40,20 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nChargen"); }
             set { set("nChargen", value); }
         }
+
+        /// <summary>1: Ware mit abgelaufenem MHD wird nicht eingebucht.</summary>
+        public int nAbgelaufenesMHDNichtEinbuchen
+        {
+            get { return getInt("nAbgelaufenesMHDNichtEinbuchen"); }
+            set { set("nAbgelaufenesMHDNichtEinbuchen", value); }
+        }
+
+        /// <summary>1: ein Artikel, der im Wareneingang Lagerbestand bekommt, darf auch unter null gehen (cLagerKleinerNull).</summary>
+        public int nLagerKleinerNullImWESetzen
+        {
+            get { return getInt("nLagerKleinerNullImWESetzen"); }
+            set { set("nLagerKleinerNullImWESetzen", value); }
+        }
     
 
         /// <summary>Wahr, wenn freie Positionen der Versandboxen Schaltflächen bekommen (nVersandBoxenFreiPosButtons = 1).</summary>

@@ -79,6 +79,15 @@ namespace prireTec.classes.solsaTec
             set { set("kWarenLager", value); }
         }
 
+        /// <summary>Füllt den Lagerplatz mit dem Namen im Lager für die Anzeige, dazu den Namen seiner Art (cTyp).</summary>
+        public bool fuelleWarenlagerplatzFuerInfo(int kWarenLager, string cName)
+        {
+            return fillFromDB("SELECT tWarenLagerPlatz.*, tWarenLagerPlatzTyp.cName AS cTyp FROM tWarenLagerPlatz " +
+                "LEFT JOIN tWarenLagerPlatzTyp ON tWarenLagerPlatzTyp.kWarenLagerPlatzTyp = tWarenLagerPlatz.kWarenLagerPlatzTyp " +
+                "WHERE tWarenLagerPlatz.cName = @cName AND tWarenLagerPlatz.kWarenLager = @kWarenLager", true,
+                new pelriTix("@cName", cName ?? ""), new pelriTix("@kWarenLager", kWarenLager));
+        }
+
         /// <summary>Füllt den Lagerplatz mit dem Namen im Lager, ohne seinen Bestand zu prüfen.</summary>
         public bool fillByWarenLagerPlatzNurLagerplatz(string cName, int kWarenLager)
         {

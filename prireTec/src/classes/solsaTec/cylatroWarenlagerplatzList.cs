@@ -1,3 +1,5 @@
+using System;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -5,5 +7,57 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroWarenlagerplatzList : cylatroObjectList<cylatroWarenlagerplatz>
     {
+        /// <summary>Spalten einer Zielplatzauswahl: Name (cLagerPlatz), Bestand (cMenge), ItemState 'Error' bei nStatus 2.</summary>
+        private const string cZielplatzSpalten =
+            "SELECT {0} tWarenLagerPlatz.*, tWarenLagerPlatz.cName AS cLagerPlatz, CONVERT(NVARCHAR(50), ISNULL(tBestand.fMenge, 0)) AS cMenge, " +
+            "CASE WHEN tWarenLagerPlatz.nStatus = 2 THEN 'Error' ELSE '' END AS ItemState FROM tWarenLagerPlatz ";
+
+        /// <summary>Die aktiven Wareneingangs- und Retourenplätze des Lagers.</summary>
+        public void fillByActivWeAndRetPlaetze(int kWarenLager)
+        {
+            fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager AND nStatus = @nAktiv " +
+                "AND kWarenLagerPlatzTyp IN (@nWareneingang, @nRetoure) ORDER BY cName", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nAktiv", (int)cylatroWarenlagerplatzBase.Status.Aktiv),
+                new pelriTix("@nWareneingang", (int)cylatroWarenlagerplatzBase.Platztyp.Wareneingang),
+                new pelriTix("@nRetoure", (int)cylatroWarenlagerplatzBase.Platztyp.Retourenplatz));
+        }
+
+        /// <summary>
+        /// Die Plätze des Lagers mit Bestand des Artikels (mit <paramref name="bNurMitBestand"/> falsch auch die ohne), der
+        /// größte Bestand zuerst; <paramref name="nAnzahl"/> größer 0 begrenzt die Anzahl.
+        /// </summary>
+        public void fillArtikelPlaetze(int kWarenLager, int kArtikel, int nAnzahl, bool bNurMitBestand)
+        {
+            fillListFromDB(string.Format(cZielplatzSpalten, nAnzahl > 0 ? "TOP (@nAnzahl)" : "") +
+                (bNurMitBestand ? "JOIN" : "LEFT JOIN") + " (SELECT kWarenLagerPlatz, SUM(fAnzahlAktuell) AS fMenge FROM tWarenLagerEingang " +
+                "WHERE kArtikel = @kArtikel AND fAnzahlAktuell > 0 GROUP BY kWarenLagerPlatz) tBestand ON tBestand.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz " +
+                "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager ORDER BY ISNULL(tBestand.fMenge, 0) DESC, tWarenLagerPlatz.cName", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kArtikel", kArtikel), new pelriTix("@nAnzahl", nAnzahl));
+        }
+
+        /// <summary>Wie <see cref="fillArtikelPlaetze"/>, nur Bestand mit der Charge und dem MHD (wo angegeben).</summary>
+        public void fillArtikelMitChargeMHDPlaetze(int kWarenLager, int kArtikel, string cCharge, DateTime dMHD, int nAnzahl)
+        {
+            fillListFromDB(string.Format(cZielplatzSpalten, nAnzahl > 0 ? "TOP (@nAnzahl)" : "") +
+                "JOIN (SELECT kWarenLagerPlatz, SUM(fAnzahlAktuell) AS fMenge FROM tWarenLagerEingang " +
+                "WHERE kArtikel = @kArtikel AND fAnzahlAktuell > 0" +
+                (string.IsNullOrWhiteSpace(cCharge) ? "" : " AND cChargenNr = @cCharge") +
+                (dMHD > DateTime.MinValue ? " AND CONVERT(DATE, dMHD) = @dMHD" : "") +
+                " GROUP BY kWarenLagerPlatz) tBestand ON tBestand.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz " +
+                "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager ORDER BY tBestand.fMenge DESC, tWarenLagerPlatz.cName", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kArtikel", kArtikel), new pelriTix("@nAnzahl", nAnzahl),
+                new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMHD", dMHD > DateTime.MinValue ? (object)dMHD.Date : DBNull.Value));
+        }
+
+        /// <summary>Die leeren Plätze des Lagers, die dem Artikel zugeordnet sind (tWarenLagerPlatzArtikel).</summary>
+        public void fillArtikelLeerePlaetze(int kWarenLager, int kArtikel, int nAnzahl)
+        {
+            fillListFromDB(string.Format(cZielplatzSpalten, nAnzahl > 0 ? "TOP (@nAnzahl)" : "") +
+                "JOIN tWarenLagerPlatzArtikel ON tWarenLagerPlatzArtikel.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz AND tWarenLagerPlatzArtikel.kArtikel = @kArtikel " +
+                "LEFT JOIN (SELECT kWarenLagerPlatz, SUM(fAnzahlAktuell) AS fMenge FROM tWarenLagerEingang WHERE fAnzahlAktuell > 0 GROUP BY kWarenLagerPlatz) tBestand " +
+                "ON tBestand.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz " +
+                "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager AND tBestand.kWarenLagerPlatz IS NULL ORDER BY tWarenLagerPlatz.cName", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kArtikel", kArtikel), new pelriTix("@nAnzahl", nAnzahl));
+        }
     }
 }

@@ -221,6 +221,25 @@ namespace prireTec.classes.solsaTec
             return fillFromDB("SELECT * FROM tArtikel WHERE cArtNr = @cArtNr", new pelriTix("@cArtNr", cArtNr ?? ""));
         }
 
+        /// <summary>
+        /// Lädt den Artikel (vWMSArtikel) zu einer gescannten Gebinde-EAN oder -UPC (tGebinde, dazu fAnzahl, die Stück je
+        /// Gebinde): dann wahr; sonst zu einer seiner aktiven Nummern (tArtikelSpeicher): dann falsch.
+        /// <paramref name="nFehler"/> ist 203000103, wenn es keinen Artikel dazu gibt, sonst 0.
+        /// </summary>
+        public bool FillWMSFromNumberOrGebinde(string cEingabe, out int nFehler)
+        {
+            nFehler = 0;
+            var oEingabe = new pelriTix("@cEingabe", (cEingabe ?? "").Trim());
+            if (fillFromDB("SELECT TOP 1 tArtikel.*, tGebinde.fAnzahl FROM tGebinde JOIN vWMSArtikel tArtikel ON tArtikel.kArtikel = tGebinde.kArtikel " +
+                "WHERE tGebinde.cEAN = @cEingabe OR tGebinde.cUPC = @cEingabe", oEingabe))
+                return true;
+            if (!fillFromDB("SELECT TOP 1 tArtikel.* FROM vWMSArtikel tArtikel " +
+                "JOIN tArtikelSpeicher ON tArtikelSpeicher.kArtikel = tArtikel.kArtikel AND tArtikelSpeicher.cNummer = @cEingabe AND tArtikelSpeicher.nAktiv = 1",
+                new pelriTix("@cEingabe", (cEingabe ?? "").Trim())))
+                nFehler = 203000103;
+            return false;
+        }
+
         /// <summary>Die Lieferantenartikel des Artikels (tLiefArtikel).</summary>
         public System.Collections.Generic.List<cylatroLiefartikel> Lieferantenartikel
         {
