@@ -141,6 +141,21 @@ namespace drariLin.Tests
         }
 
         [Test]
+        public void GeneralLookupsCheckTheirInputBeforeTheDatabase()
+        {
+            string session = Session();
+
+            StringAssert.Contains("\"Ok\"", Get("/allgemein/clearnachschub?" + session));
+            StringAssert.Contains("#201000006", Get("/allgemein/lagerplatz?kArtikel=1&cMHD=kein&" + session));
+        }
+
+        [Test]
+        public void PutAwayLooksUpTheReceivingBinsOfTheWarehouse()
+        {
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/einlagerung/index?" + Session()));
+        }
+
+        [Test]
         public void SessionCheckKnowsTheSessionsOfThisServer()
         {
             Get("/wms.config.js");

@@ -4,9 +4,7 @@ using System.Data;
 using System.Linq;
 using prireTec;
 using prireTec.classes.solsaTec;
-using drariLin.Classes;
 using drariLin.Core.Other;
-using drariLin.Enums;
 
 namespace drariLin.Model
 {

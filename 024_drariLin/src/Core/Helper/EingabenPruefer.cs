@@ -17,6 +17,16 @@ namespace drariLin.Core.Helper
         }
 
         /// <summary>
+        /// The best-before date that was entered; DateTime.MinValue where it does not read as a date.
+        /// </summary>
+        public static DateTime GetMHD(string cMHD)
+        {
+            DateTime dMHD;
+            PruefeMHD(cMHD, out dMHD);
+            return dMHD;
+        }
+
+        /// <summary>
         /// A batch must not be blank; 201000007 otherwise.
         /// </summary>
         public static int PruefeCharge(string cCharge)

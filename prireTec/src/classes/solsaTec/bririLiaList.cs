@@ -25,6 +25,13 @@ namespace prireTec.classes.solsaTec
                              WHERE tGutschriftPos.kGutschriftPos = @kGutschriftPos", true, new pelriTix("@kGutschriftPos", kGutschriftPos));
         }
 
+        /// <summary>Füllt die Liste mit den Seriennummern des Artikels, die im Lager sind (weder Auftrag noch Lieferschein).</summary>
+        public void fillWithAllSerNosFromOneArtikelInLager(int kArtikel)
+        {
+            fillListFromDB("SELECT * FROM tLagerArtikel WHERE kArtikel = @kArtikel AND kBestellPos = 0 AND kLieferscheinPos = 0 ORDER BY cSeriennr", true,
+                new pelriTix("@kArtikel", kArtikel));
+        }
+
         /// <summary>
         /// Löscht so viele freie Seriennummern (weder Auftrag noch Lieferschein) des Artikels im Lager, wie Stück ausgebucht
         /// wurden.

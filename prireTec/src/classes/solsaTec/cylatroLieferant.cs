@@ -24,6 +24,30 @@ namespace prireTec.classes.solsaTec
             set { set("cFirma", value); }
         }
 
+        public string cLiefNr
+        {
+            get { return get("cLiefNr", true); }
+            set { set("cLiefNr", value); }
+        }
+
+        public string cPLZ
+        {
+            get { return get("cPLZ", true); }
+            set { set("cPLZ", value); }
+        }
+
+        public string cOrt
+        {
+            get { return get("cOrt", true); }
+            set { set("cOrt", value); }
+        }
+
+        public string cLand
+        {
+            get { return get("cLand", true); }
+            set { set("cLand", value); }
+        }
+
 
         /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
         public cylatroLieferant(long kLieferant)

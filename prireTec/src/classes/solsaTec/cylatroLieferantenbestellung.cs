@@ -151,6 +151,18 @@ namespace prireTec.classes.solsaTec
             set { set("cEigeneBestellnummer", value); }
         }
 
+        public string cFremdbelegnummer
+        {
+            get { return get("cFremdbelegnummer", true); }
+            set { set("cFremdbelegnummer", value); }
+        }
+
+        public System.DateTime dErstellt
+        {
+            get { return getDate("dErstellt"); }
+            set { set("dErstellt", value); }
+        }
+
         public int kLieferant
         {
             get { return getInt("kLieferant"); }
