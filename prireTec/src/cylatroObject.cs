@@ -190,6 +190,15 @@ namespace prireTec
         }
 
         /// <summary>Der Wert in dem .NET-Typ seines SQL-Typs, oder <paramref name="oStandard"/>, wenn es ihn nicht gibt oder er NULL ist.</summary>
+        /// <summary>Die Werte des Datensatzes, nach Spaltennamen.</summary>
+        public Dictionary<string, string> toList()
+        {
+            var dWerte = new Dictionary<string, string>();
+            foreach (cylatroMember oMember in dMembers.Values)
+                dWerte[oMember.getName()] = oMember.getWert();
+            return dWerte;
+        }
+
         public object GetValueOrDefault(string cName, object oStandard)
         {
             cylatroMember oMember = getMember(cName);

@@ -156,6 +156,15 @@ namespace drariLin.Tests
         }
 
         [Test]
+        public void GoodsReceiptLooksTheScanUpBeforeSearchingSuppliers()
+        {
+            string session = Session();
+
+            StringAssert.Contains("\"eNextStep\"", Get("/wareneingang/lieferant?" + session));
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/wareneingang/lieferant?cEingabe=4711&lArtikel=[]&" + session));
+        }
+
+        [Test]
         public void SessionCheckKnowsTheSessionsOfThisServer()
         {
             Get("/wms.config.js");

@@ -16,6 +16,26 @@ namespace prireTec.classes.solsaTec
             lObject.AddRange(lLieferanten);
         }
 
+        /// <summary>
+        /// Lädt höchstens <paramref name="nMax"/> Lieferanten, die für das Lager zu jeder der gescannten Nummern (tArtikelSpeicher)
+        /// eine offene Bestellposition haben (bestellt mehr als geliefert), nach Firma.
+        /// </summary>
+        public void SearchLieferantenWithOpenOrdersByScannedEANs(List<string> lEingaben, int kWarenLager, int nMax)
+        {
+            var lParameter = new List<pelriTix> { new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nMax", nMax) };
+            string cBedingungen = "";
+            for (int i = 0; i < lEingaben.Count; i++)
+            {
+                lParameter.Add(new pelriTix("@cEingabe" + i, lEingaben[i]));
+                cBedingungen += " AND EXISTS (SELECT 1 FROM tLieferantenBestellungPos " +
+                    "JOIN tLieferantenBestellung ON tLieferantenBestellung.kLieferantenBestellung = tLieferantenBestellungPos.kLieferantenBestellung " +
+                    "JOIN tArtikelSpeicher ON tArtikelSpeicher.kArtikel = tLieferantenBestellungPos.kArtikel AND tArtikelSpeicher.cNummer = @cEingabe" + i + " AND tArtikelSpeicher.nAktiv = 1 " +
+                    "WHERE tLieferantenBestellung.kLieferant = tLieferant.kLieferant AND tLieferantenBestellung.kLager = @kWarenLager " +
+                    "AND tLieferantenBestellungPos.fMenge > ISNULL(tLieferantenBestellungPos.fMengeGeliefert, 0))";
+            }
+            fillListFromDB("SELECT TOP (@nMax) tLieferant.* FROM tLieferant WHERE 1 = 1" + cBedingungen + " ORDER BY tLieferant.cFirma", true, lParameter.ToArray());
+        }
+
         /// <summary>Alle Lieferanten, nach Firma.</summary>
         public static cylatroLieferantList FindAll()
         {

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -5,6 +7,30 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroLieferantenbestellungList : cylatroObjectList<cylatroLieferantenbestellung>
     {
+        /// <summary>
+        /// Füllt die Liste mit den Bestellungen für das Lager, die zu jeder (mit <paramref name="bEineGenuegt"/>: zu einer) der
+        /// gescannten Nummern (tArtikelSpeicher) eine offene Position haben (bestellt mehr als geliefert), mit der Firma des
+        /// Lieferanten (cLieferant), die ältesten zuerst.
+        /// </summary>
+        public void SearchOpenOrdersByScannedEANs(List<string> lEingaben, int kWarenLager, bool bEineGenuegt)
+        {
+            var lParameter = new List<pelriTix> { new pelriTix("@kWarenLager", kWarenLager) };
+            var lBedingungen = new List<string>();
+            for (int i = 0; i < lEingaben.Count; i++)
+            {
+                lParameter.Add(new pelriTix("@cEingabe" + i, lEingaben[i]));
+                lBedingungen.Add("EXISTS (SELECT 1 FROM tLieferantenBestellungPos " +
+                    "JOIN tArtikelSpeicher ON tArtikelSpeicher.kArtikel = tLieferantenBestellungPos.kArtikel AND tArtikelSpeicher.cNummer = @cEingabe" + i + " AND tArtikelSpeicher.nAktiv = 1 " +
+                    "WHERE tLieferantenBestellungPos.kLieferantenBestellung = tLieferantenBestellung.kLieferantenBestellung " +
+                    "AND tLieferantenBestellungPos.fMenge > ISNULL(tLieferantenBestellungPos.fMengeGeliefert, 0))");
+            }
+            fillListFromDB("SELECT tLieferantenBestellung.*, tLieferant.cFirma AS cLieferant FROM tLieferantenBestellung " +
+                "LEFT JOIN tLieferant ON tLieferant.kLieferant = tLieferantenBestellung.kLieferant " +
+                "WHERE tLieferantenBestellung.kLager = @kWarenLager" +
+                (lBedingungen.Count > 0 ? " AND (" + string.Join(bEineGenuegt ? " OR " : " AND ", lBedingungen) + ")" : "") +
+                " ORDER BY tLieferantenBestellung.dErstellt", true, lParameter.ToArray());
+        }
+
         /// <summary>
         /// Füllt die Liste mit den offenen Bestellungen (in Bearbeitung, teilgeliefert, überfällig, Dropshipping gesendet), in denen
         /// vom Artikel noch etwas zu liefern ist.

@@ -79,6 +79,13 @@ namespace prireTec.classes.solsaTec
             set { set("kWarenLager", value); }
         }
 
+        /// <summary>Füllt den aktiven Lagerplatz mit dem Namen im Lager.</summary>
+        public bool fillByWarenAktivLagerPlatz(string cName, int kWarenLager)
+        {
+            return fillFromDB("SELECT * FROM tWarenLagerPlatz WHERE cName = @cName AND kWarenLager = @kWarenLager AND nStatus = @nAktiv", true,
+                new pelriTix("@cName", cName ?? ""), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nAktiv", (int)Status.Aktiv));
+        }
+
         /// <summary>Füllt den Lagerplatz mit dem Namen im Lager für die Anzeige, dazu den Namen seiner Art (cTyp).</summary>
         public bool fuelleWarenlagerplatzFuerInfo(int kWarenLager, string cName)
         {

@@ -13,6 +13,31 @@ namespace prireTec.classes.solsaTec
         /// <summary>Zahl der Artikel, deren Bestand geführt wird (cLagerAktiv = 'Y').</summary>
         public static int CountAllWarehouseItems => int.Parse(DB.getScalar("SELECT COUNT(*) FROM tArtikel WHERE cLagerAktiv = 'Y'"));
 
+        /// <summary>
+        /// Füllt die Liste mit den Artikeln, die aus den Bestellungen des Lieferanten oder der Bestellung (0: alle) ins Lager
+        /// eingegangen sind, je Artikel und Platz (cPlatzName) mit dem Bestand (fAnzahlAktuell) und laufender Nummer (rownum);
+        /// <paramref name="nVon"/> ab 0: nur die Zeilen danach bis <paramref name="nBis"/>.
+        /// </summary>
+        public void fillWithWEArtikelMDE(int kWarenLager, int nVon, int nBis, int kLieferant, int kLieferantenBestellung)
+        {
+            fillListFromDB(
+                "SELECT * FROM (SELECT tArtikel.kArtikel, tArtikel.cArtNr, tArtikel.cName, tArtikel.cBarcode, tWarenLagerPlatz.cName AS cPlatzName, " +
+                "CONVERT(FLOAT, SUM(tWarenLagerEingang.fAnzahlAktuell)) AS fAnzahlAktuell, " +
+                "ROW_NUMBER() OVER (ORDER BY tArtikel.cArtNr, tWarenLagerPlatz.cName) AS rownum " +
+                "FROM tWarenLagerEingang " +
+                "JOIN tLieferantenBestellungPos ON tLieferantenBestellungPos.kLieferantenBestellungPos = tWarenLagerEingang.kLieferantenBestellungPos " +
+                "JOIN tLieferantenBestellung ON tLieferantenBestellung.kLieferantenBestellung = tLieferantenBestellungPos.kLieferantenBestellung " +
+                "JOIN vWMSArtikel tArtikel ON tArtikel.kArtikel = tWarenLagerEingang.kArtikel " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
+                "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager " +
+                "AND (@kLieferant <= 0 OR tLieferantenBestellung.kLieferant = @kLieferant) " +
+                "AND (@kLieferantenBestellung <= 0 OR tLieferantenBestellung.kLieferantenBestellung = @kLieferantenBestellung) " +
+                "GROUP BY tArtikel.kArtikel, tArtikel.cArtNr, tArtikel.cName, tArtikel.cBarcode, tWarenLagerPlatz.cName) tEingegangen" +
+                (nVon >= 0 ? " WHERE rownum > @nVon AND rownum <= @nBis" : "") + " ORDER BY rownum", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kLieferant", kLieferant), new pelriTix("@kLieferantenBestellung", kLieferantenBestellung),
+                new pelriTix("@nVon", nVon), new pelriTix("@nBis", nBis));
+        }
+
         public void AddRange(IEnumerable<jallaZa> lArtikel)
         {
             lObject.AddRange(lArtikel);
