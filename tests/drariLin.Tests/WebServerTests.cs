@@ -131,6 +131,40 @@ namespace drariLin.Tests
         }
 
         [Test]
+        public void PlusBookingChecksBestBeforeAndBatchBeforeTheTargetBin()
+        {
+            string session = Session();
+            StringAssert.Contains("\"eNextStep\":0", Get("/plusbuchung/init?" + session));
+
+            StringAssert.Contains("#201000006", Get("/plusbuchung/additional?cMHD=kein&cCharge=C1&fMenge=1&" + session));
+            StringAssert.Contains("\"eNextStep\":2", Get("/plusbuchung/additional?cMHD=2030-12-31&cCharge=C1&fMenge=1&" + session));
+        }
+
+        [Test]
+        public void GeneralLookupsCheckTheirInputBeforeTheDatabase()
+        {
+            string session = Session();
+
+            StringAssert.Contains("\"Ok\"", Get("/allgemein/clearnachschub?" + session));
+            StringAssert.Contains("#201000006", Get("/allgemein/lagerplatz?kArtikel=1&cMHD=kein&" + session));
+        }
+
+        [Test]
+        public void PutAwayLooksUpTheReceivingBinsOfTheWarehouse()
+        {
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/einlagerung/index?" + Session()));
+        }
+
+        [Test]
+        public void GoodsReceiptLooksTheScanUpBeforeSearchingSuppliers()
+        {
+            string session = Session();
+
+            StringAssert.Contains("\"eNextStep\"", Get("/wareneingang/lieferant?" + session));
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/wareneingang/lieferant?cEingabe=4711&lArtikel=[]&" + session));
+        }
+
+        [Test]
         public void SessionCheckKnowsTheSessionsOfThisServer()
         {
             Get("/wms.config.js");
