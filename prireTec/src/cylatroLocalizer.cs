@@ -24,6 +24,12 @@ namespace prireTec
             return cGanz + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + c.Substring(nTrenner + 1);
         }
 
+        /// <summary>Das Dezimaltrennzeichen der Oberfläche, mit dem <see cref="LocalizeString"/> schreibt.</summary>
+        public static string GetNachKommaZeichen()
+        {
+            return CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+        }
+
         /// <summary>Die Zahl der Eingabe; <paramref name="bOk"/> sagt, ob sie lesbar war (sonst 0).</summary>
         public static double LocalizeDouble(string cWert, out bool bOk)
         {

@@ -1,3 +1,5 @@
+using System;
+using System.Data.SqlTypes;
 using melveFen.Classes.License;
 using prireTec;
 using prireTec.classes.solsaTec;
@@ -52,6 +54,16 @@ namespace WMS.Core
         public string getFehlertext(int nFehlertext)
         {
             return "#" + nFehlertext;
+        }
+
+        /// <summary>
+        /// Whether the text is a date that a SQL Server datetime column can hold (from 1753 on).
+        /// </summary>
+        public bool IsValidSqlDatetime(string cDatum)
+        {
+            DateTime dDatum;
+            return DateTime.TryParse(cDatum?.Trim(), out dDatum)
+                   && dDatum >= SqlDateTime.MinValue.Value && dDatum <= SqlDateTime.MaxValue.Value;
         }
 
         /// <summary>
