@@ -183,7 +183,7 @@ namespace prireTec
         }
 
         /// <summary>Der Wert als Datum, oder <paramref name="dStandard"/>, wenn es ihn nicht gibt, er NULL ist oder kein Datum.</summary>
-        public DateTime GetDateTimeOrDefault(string cName, DateTime dStandard)
+        public DateTime GetDateTimeOrDefault(string cName, DateTime dStandard = default(DateTime))
         {
             DateTime dWert;
             return DateTime.TryParse(GetStringOrDefault(cName, null), CultureInfo.InvariantCulture, DateTimeStyles.None, out dWert) ? dWert : dStandard;

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.DataVisualization.Charting;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTecExtended;
 
 namespace WMS.Controls
 {
