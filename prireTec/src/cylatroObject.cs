@@ -197,6 +197,12 @@ namespace prireTec
             return oWert == null || oWert == DBNull.Value ? oStandard : oWert;
         }
 
+        /// <summary>Der Wert in dem .NET-Typ seines SQL-Typs (zum Sortieren nach einer Spalte), null, wenn es ihn nicht gibt.</summary>
+        public object GetProperty(string cName)
+        {
+            return GetValueOrDefault(cName, null);
+        }
+
         /// <summary>Der Wert, umgewandelt in <paramref name="tTyp"/>; fehlt er, gibt es eine Ausnahme.</summary>
         public object GetValue(string cName, Type tTyp)
         {
