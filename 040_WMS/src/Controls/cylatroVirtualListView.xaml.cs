@@ -15,7 +15,7 @@ using System.Windows.Threading;
 using melveFen.Classes.Configuration;
 using melveFen.Classes.Configuration.ListViews;
 using prireTec;
-using prireTec.classes.solsaTec.cylatroConfigurationBase;
+using static prireTec.classes.solsaTec.cylatroConfigurationBase;
 using WMS.Controls.Base;
 using WMS.Controls.Base.Classes;
 using WMS.Core.Hilfsklassen;
