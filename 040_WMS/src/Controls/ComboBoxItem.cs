@@ -46,7 +46,7 @@ namespace WMS.Controls
 
         #region Konstruktoren
 
-        public ComboBoxItem(string Text, string Value, object oObject)
+        public ComboBoxItem(string Text, string Value, object oObject = null)
         {
             cText = Text;
             cValue = Value;

@@ -67,6 +67,11 @@ namespace WMS.Core
         }
 
         /// <summary>
+        /// 1: an input field opens the on-screen keyboard when it gets the focus.
+        /// </summary>
+        public int nKeyboard { get; set; }
+
+        /// <summary>
         /// Tolerance when quantities (double) are compared for equality.
         /// </summary>
         public double EPSILON
