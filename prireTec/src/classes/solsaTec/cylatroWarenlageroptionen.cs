@@ -69,6 +69,85 @@ namespace prireTec.classes.solsaTec
         }
     
 
+        /// <summary>Der Platz, auf den der Wareneingang bucht (0: keiner).</summary>
+        public int kWarenLagerPlatzEingang
+        {
+            get { return getInt("kWarenLagerPlatzEingang"); }
+            set { set("kWarenLagerPlatzEingang", value); }
+        }
+
+        /// <summary>1: der Wareneingang wird mit dem Scanner erfasst.</summary>
+        public int nUseScannerImWE
+        {
+            get { return getInt("nUseScannerImWE"); }
+            set { set("nUseScannerImWE", value); }
+        }
+
+        /// <summary>1: Ware aus dem Wareneingang geht direkt in den Warenausgang.</summary>
+        public int nWADirektAusWE
+        {
+            get { return getInt("nWADirektAusWE"); }
+            set { set("nWADirektAusWE", value); }
+        }
+
+        /// <summary>1: direkt aus dem Wareneingang nur Aufträge mit einem Artikel.</summary>
+        public int nWADirektAusWE1Artikel
+        {
+            get { return getInt("nWADirektAusWE1Artikel"); }
+            set { set("nWADirektAusWE1Artikel", value); }
+        }
+
+        /// <summary>Ab wie viel Prozent freiem Platz auch leere Boxen direkt aus dem Wareneingang belegt werden (0: nie).</summary>
+        public int nWADirektAusWEAuchLeereBoxenBelegenFreiProzent
+        {
+            get { return getInt("nWADirektAusWEAuchLeereBoxenBelegenFreiProzent"); }
+            set { set("nWADirektAusWEAuchLeereBoxenBelegenFreiProzent", value); }
+        }
+
+        /// <summary>1: beim Verpacken wird der Hinweis der Bestellung gezeigt.</summary>
+        public int nVerpackenBestellhinweis
+        {
+            get { return getInt("nVerpackenBestellhinweis"); }
+            set { set("nVerpackenBestellhinweis", value); }
+        }
+
+        /// <summary>1: beim Verpacken wird die Anmerkung der Bestellung gezeigt.</summary>
+        public int nVerpackenAnmerkung
+        {
+            get { return getInt("nVerpackenAnmerkung"); }
+            set { set("nVerpackenAnmerkung", value); }
+        }
+
+        /// <summary>Wahr, wenn der Wareneingang auf den vorgegebenen Platz bucht (nWeAufVorgabeplatz = 1).</summary>
+        public bool istWeAufVorgabeplatz
+        {
+            get { return getInt("nWeAufVorgabeplatz") == 1; }
+        }
+
+        /// <summary>Wahr, wenn die Versandart im Warenausgang gescannt wird (nWAVersandartScan = 1).</summary>
+        public bool istWAVersandartScan
+        {
+            get { return getInt("nWAVersandartScan") == 1; }
+        }
+
+        /// <summary>Wahr, wenn ein teilgelieferter Auftrag im Warenausgang nicht geteilt wird (nWAKeinAuftragSplittBeiTeillief = 1).</summary>
+        public bool istWAKeinAuftragSplittBeiTeillief
+        {
+            get { return getInt("nWAKeinAuftragSplittBeiTeillief") == 1; }
+        }
+
+        /// <summary>Wahr, wenn freie Positionen beim Verpacken Schaltflächen bekommen (nEazyShippingFreiPosButtons = 1).</summary>
+        public bool istEazyShippingFreiPosButtons
+        {
+            get { return getInt("nEazyShippingFreiPosButtons") == 1; }
+        }
+
+        /// <summary>Wahr, wenn Artikel beim Verpacken eine Schaltfläche bekommen (nEazyShippingArtikelButton = 1).</summary>
+        public bool istEazyShippingArtikelButton
+        {
+            get { return getInt("nEazyShippingArtikelButton") == 1; }
+        }
+
         public int nMHD
         {
             get { return getInt("nMHD"); }
