@@ -146,6 +146,32 @@ namespace prireTec.classes.solsaTec
             set { set("cTeilbar", value); }
         }
 
+        /// <summary>Wahr, wenn der Artikel in Teilmengen verkauft wird (cTeilbar = 'Y').</summary>
+        public bool IstTeilbar
+        {
+            get { return cTeilbar == "Y"; }
+            set { cTeilbar = value ? "Y" : "N"; }
+        }
+
+        /// <summary>1: die Seriennummern des Artikels werden verfolgt (siehe <see cref="SeriennummernVerfolgung"/>).</summary>
+        public int nSeriennummernVerfolgung
+        {
+            get { return getInt("nSeriennummernVerfolgung"); }
+            set { set("nSeriennummernVerfolgung", value); }
+        }
+
+        public int kWarengruppe
+        {
+            get { return getInt("kWarengruppe"); }
+            set { set("kWarengruppe", value); }
+        }
+
+        public double fArtGewicht
+        {
+            get { return getDouble("fArtGewicht"); }
+            set { set("fArtGewicht", value); }
+        }
+
         public string cBeschreibung
         {
             get { return get("cBeschreibung", true); }
