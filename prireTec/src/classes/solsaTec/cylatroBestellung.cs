@@ -22,6 +22,27 @@ namespace prireTec.classes.solsaTec
             set { set("kBestellung", value); }
         }
 
+        /// <summary>Der Grund, aus dem der Auftrag zurückgehalten wird (0: keiner).</summary>
+        public int kRueckhalteGrund
+        {
+            get { return getInt("kRueckhalteGrund"); }
+            set { set("kRueckhalteGrund", value); }
+        }
+
+        /// <summary>Die Versandart des Auftrags.</summary>
+        public int tVersandArt_kVersandArt
+        {
+            get { return getInt("tVersandArt_kVersandArt"); }
+            set { set("tVersandArt_kVersandArt", value); }
+        }
+
+        /// <summary>Die Kennung des Auftrags im Fulfillment-Netzwerk (leer: keiner).</summary>
+        public string cJfoid
+        {
+            get { return get("cJfoid", true); }
+            set { set("cJfoid", value); }
+        }
+
         /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
         public cylatroBestellung(long kBestellung)
             : this()

@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Der Benutzer, der die Box gerade bearbeitet (0: keiner).</summary>
+        public int kBenutzer
+        {
+            get { return getInt("kBenutzer"); }
+            set { set("kBenutzer", value); }
+        }
+
         public string cLHMId
         {
             get { return get("cLHMId", true); }

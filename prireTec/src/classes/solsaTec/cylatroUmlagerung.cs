@@ -15,6 +15,12 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        public int kUmlagerung
+        {
+            get { return getInt("kUmlagerung"); }
+            set { set("kUmlagerung", value); }
+        }
+
         /// <summary>
         /// Bucht die Positionen der Lieferantenbestellung aus dem Streckenlager aus: aus den Wareneingängen, die die versandten
         /// Umlagerungen (nStatus = 2) der Bestellung über ihre Auftragspositionen (kBestellPosUmlagerung) in ihr Streckenlager

@@ -25,6 +25,20 @@ namespace prireTec.classes.solsaTec
             set { set("kVersand", value); }
         }
 
+        /// <summary>Die Sendungsnummer.</summary>
+        public string cIdentCode
+        {
+            get { return get("cIdentCode", true); }
+            set { set("cIdentCode", value); }
+        }
+
+        /// <summary>Wann das Paket versandt wurde.</summary>
+        public DateTime dVersendet
+        {
+            get { return getDate("dVersendet"); }
+            set { set("dVersendet", value); }
+        }
+
         public int kLieferschein
         {
             get { return getInt("kLieferschein"); }

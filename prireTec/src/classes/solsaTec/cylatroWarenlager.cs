@@ -17,6 +17,22 @@ namespace prireTec.classes.solsaTec
             fillFromDB(kWarenLager);
         }
 
+        private cylatroWarenlageroptionen oOptionen;
+
+        /// <summary>Die Optionen des Lagers (tWarenLagerOptionen), beim ersten Zugriff gelesen.</summary>
+        public cylatroWarenlageroptionen Optionen
+        {
+            get
+            {
+                if (oOptionen == null)
+                {
+                    oOptionen = new cylatroWarenlageroptionen();
+                    oOptionen.fillFromDB(kWarenLager);
+                }
+                return oOptionen;
+            }
+        }
+
         public string cDimension1Name
         {
             get { return get("cDimension1Name", true); }

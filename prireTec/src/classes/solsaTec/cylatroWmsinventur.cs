@@ -11,6 +11,12 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        public int nStatus
+        {
+            get { return getInt("nStatus"); }
+            set { set("nStatus", value); }
+        }
+
         public int kWmsInventur
         {
             get { return getInt("kWmsInventur"); }
