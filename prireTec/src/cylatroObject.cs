@@ -183,7 +183,7 @@ namespace prireTec
         }
 
         /// <summary>Der Wert als Datum, oder <paramref name="dStandard"/>, wenn es ihn nicht gibt, er NULL ist oder kein Datum.</summary>
-        public DateTime GetDateTimeOrDefault(string cName, DateTime dStandard)
+        public DateTime GetDateTimeOrDefault(string cName, DateTime dStandard = default(DateTime))
         {
             DateTime dWert;
             return DateTime.TryParse(GetStringOrDefault(cName, null), CultureInfo.InvariantCulture, DateTimeStyles.None, out dWert) ? dWert : dStandard;
@@ -204,6 +204,12 @@ namespace prireTec
             cylatroMember oMember = getMember(cName);
             object oWert = oMember?.getDbWert();
             return oWert == null || oWert == DBNull.Value ? oStandard : oWert;
+        }
+
+        /// <summary>Der Wert in dem .NET-Typ seines SQL-Typs (zum Sortieren nach einer Spalte), null, wenn es ihn nicht gibt.</summary>
+        public object GetProperty(string cName)
+        {
+            return GetValueOrDefault(cName, null);
         }
 
         /// <summary>Der Wert, umgewandelt in <paramref name="tTyp"/>; fehlt er, gibt es eine Ausnahme.</summary>
