@@ -1,4 +1,5 @@
-// Stand-in for DevExpress.Mvvm.Native's collection helpers (DevExpress MVVM): copies a sequence into an observable collection.
+// Stand-in for DevExpress.Mvvm.Native's enumerable helpers (DevExpress MVVM): runs an action for each item, copies a sequence into an observable collection.
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
@@ -6,6 +7,14 @@ namespace DevExpress.Mvvm.Native
 {
     public static class EnumerableExtensions
     {
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+        {
+            foreach (var item in source)
+            {
+                action(item);
+            }
+        }
+
         public static ObservableCollection<T> ToObservableCollection<T>(this IEnumerable<T> source)
         {
             return new ObservableCollection<T>(source);

@@ -3,23 +3,23 @@ using System;
 namespace CYLATRO.Wawi.ListView.Contracts.Annotations
 {
     /// <summary>
-    /// How a list view of the newer WPF modules shows the property's column: visible at first, always visible, its
-    /// place and its width (NaN: as wide as its content).
+    /// How a list view shows the property's column: visible at first, offered in the layout, its place among the
+    /// columns and its width (0: the list's own).
     /// </summary>
     [AttributeUsage(AttributeTargets.Property)]
     public sealed class ListViewColumnSettingsAttribute : Attribute
     {
-        public ListViewColumnSettingsAttribute(bool isVisible, bool isAlwaysVisible, int layoutIndex, double width)
+        public ListViewColumnSettingsAttribute(bool isVisible, bool isLayoutVisible, int layoutIndex, double width = 0)
         {
             IsVisible = isVisible;
-            IsAlwaysVisible = isAlwaysVisible;
+            IsLayoutVisible = isLayoutVisible;
             LayoutIndex = layoutIndex;
             Width = width;
         }
 
         public bool IsVisible { get; }
 
-        public bool IsAlwaysVisible { get; }
+        public bool IsLayoutVisible { get; }
 
         public int LayoutIndex { get; }
 
