@@ -1,4 +1,4 @@
-using CYLATRO.Wawi.Contracts.Mvcvm;
+using CYLATRO.Wawi.Contracts.Mvcvm.View;
 using System.ComponentModel;
 using System.Windows.Controls;
 

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using CYLATRO.Wawi.Contracts.Dialog;
-using CYLATRO.Wawi.Contracts.Mvcvm;
+using CYLATRO.Wawi.Contracts.Mvcvm.View;
 using CYLATRO.Wawi.Style.UserControls;
 using DevExpress.Xpf.Grid;
 

@@ -1,4 +1,4 @@
-using CYLATRO.Wawi.Contracts.Mvcvm;
+using CYLATRO.Wawi.Contracts.Mvcvm.View;
 using CYLATRO.Wawi.Amazon.Angebotsmapping.UI;
 
 namespace CYLATRO.Wawi.Amazon.Angebotsmapping.UI

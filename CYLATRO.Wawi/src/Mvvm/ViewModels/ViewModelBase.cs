@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
@@ -12,13 +13,11 @@ namespace CYLATRO.Mvvm.ViewModels
     /// <summary>
     /// Base of the view models of the newer WPF modules: property notification (from
     /// <see cref="CYLATRO.Mvvm.ViewModel.ViewModelBase"/>), a load step when the view opens, and save and close steps
-    /// that the window service runs; validation rules per property.
+    /// that the window service runs; validation rules per property (<see cref="ViewModelValidationBase"/>).
     /// </summary>
-    public abstract class ViewModelBase : CYLATRO.Mvvm.ViewModel.ViewModelBase, IDataErrorInfo
+    public abstract class ViewModelBase : ViewModelValidationBase
     {
         private readonly List<INotifyCollectionChanged> _collections = new List<INotifyCollectionChanged>();
-        private readonly List<Func<string, PropertyValidationResult>> _validationRules = new List<Func<string, PropertyValidationResult>>();
-        private readonly Dictionary<string, string> _errors = new Dictionary<string, string>();
 
         /// <summary>
         /// The view model asks its window to close, confirmed (true) or not.
@@ -87,6 +86,19 @@ namespace CYLATRO.Mvvm.ViewModels
         {
         }
 
+        /// <summary>
+        /// Asked when the view is closed without confirming; false keeps it open.
+        /// </summary>
+        public Task<bool> CancelAsync(CancellationToken cancellationToken = default)
+        {
+            return OnCancelAsync(cancellationToken);
+        }
+
+        protected virtual Task<bool> OnCancelAsync(CancellationToken cancellationToken)
+        {
+            return Task.FromResult(true);
+        }
+
         protected virtual Task<bool> OnSaveAsync(CancellationToken cancellationToken)
         {
             return Task.FromResult(true);
@@ -98,55 +110,17 @@ namespace CYLATRO.Mvvm.ViewModels
         }
 
         /// <summary>
-        /// Adds a rule that checks the property whose name it is given.
-        /// </summary>
-        protected void AddValidationRule(Func<string, PropertyValidationResult> rule)
-        {
-            _validationRules.Add(rule);
-        }
-
-        /// <summary>
-        /// Checks every property with the rules; true when none fails.
-        /// </summary>
-        public bool Validate()
-        {
-            _errors.Clear();
-            foreach (var property in GetType().GetProperties().Select(p => p.Name))
-            {
-                ValidateProperty(property);
-            }
-
-            return _errors.Count == 0;
-        }
-
-        string IDataErrorInfo.Error => string.Join(Environment.NewLine, _errors.Values);
-
-        string IDataErrorInfo.this[string columnName] => ValidateProperty(columnName);
-
-        private string ValidateProperty(string propertyName)
-        {
-            _errors.Remove(propertyName);
-            var failed = _validationRules.Select(rule => rule(propertyName)).FirstOrDefault(r => r != null && !r.IsValid);
-            if (failed != null)
-            {
-                _errors[propertyName] = failed.ErrorMessage;
-            }
-
-            return failed?.ErrorMessage;
-        }
-
-        /// <summary>
         /// Watches a collection the view shows: a change of its items is raised as a change of the view model.
         /// </summary>
-        protected void RegisterCollection<T>(ObservableCollection<T> collection)
+        protected void RegisterCollection(IEnumerable collection)
         {
-            if (collection == null || _collections.Contains(collection))
+            if (!(collection is INotifyCollectionChanged observable) || _collections.Contains(observable))
             {
                 return;
             }
 
-            _collections.Add(collection);
-            collection.CollectionChanged += (_, _) => RaisePropertyChanged(string.Empty);
+            _collections.Add(observable);
+            observable.CollectionChanged += (_, _) => RaisePropertyChanged(string.Empty);
         }
     }
 }

@@ -7,16 +7,16 @@ namespace CYLATRO.Wawi.Blockly.Core.Contracts.Keys
     /// </summary>
     public class BlocklyDirectoryKey : SimpleIdentityKey
     {
-        public BlocklyDirectoryKey(int kBlocklyDirectory)
+        public BlocklyDirectoryKey(int kDirectory)
         {
-            this.kBlocklyDirectory = kBlocklyDirectory;
+            this.kDirectory = kDirectory;
         }
 
-        public int kBlocklyDirectory { get; protected set; }
+        public int kDirectory { get; protected set; }
 
         public override int GetIdentifier()
         {
-            return kBlocklyDirectory;
+            return kDirectory;
         }
     }
 }

@@ -7,16 +7,16 @@ namespace CYLATRO.Wawi.Blockly.Core.Contracts.Keys
     /// </summary>
     public class BlocklyScriptKey : SimpleIdentityKey
     {
-        public BlocklyScriptKey(int kBlocklyScript)
+        public BlocklyScriptKey(int kScript)
         {
-            this.kBlocklyScript = kBlocklyScript;
+            this.kScript = kScript;
         }
 
-        public int kBlocklyScript { get; protected set; }
+        public int kScript { get; protected set; }
 
         public override int GetIdentifier()
         {
-            return kBlocklyScript;
+            return kScript;
         }
     }
 }

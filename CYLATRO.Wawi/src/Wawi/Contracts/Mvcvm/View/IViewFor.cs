@@ -1,4 +1,4 @@
-namespace CYLATRO.Wawi.Contracts.Mvcvm
+namespace CYLATRO.Wawi.Contracts.Mvcvm.View
 {
     /// <summary>
     /// Marks a view as the one that shows <typeparamref name="TViewModel" />.
