@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using CYLATRO.Mvvm.DataSource;
 using CYLATRO.Wawi.ListView.Contracts;
 
@@ -20,6 +24,37 @@ namespace CYLATRO.Wawi.ListView
             (DataSource as ObservableDataSource<T>)?.Refresh();
             _viewModel.DataSource = DataSource;
             _viewModel.SelectedItems.Clear();
+        }
+
+        public Task RefreshDataAsync(bool showSplashScreen = false, CancellationToken cancellationToken = default)
+        {
+            RefreshData(showSplashScreen);
+            return Task.CompletedTask;
+        }
+
+        public void Add(T item)
+        {
+            (DataSource as ICollection<T>)?.Add(item);
+        }
+
+        public void Remove(T item)
+        {
+            (DataSource as ICollection<T>)?.Remove(item);
+            _viewModel.SelectedItems.Remove(item);
+        }
+
+        public void RemoveRange(IEnumerable<T> items)
+        {
+            foreach (var item in items.ToList())
+            {
+                Remove(item);
+            }
+        }
+
+        public void Select(T item)
+        {
+            _viewModel.SelectedItems.Clear();
+            _viewModel.SelectedItems.Add(item);
         }
     }
 }

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
 using CYLATRO.Mvvm.DataSource;
 
 namespace CYLATRO.Wawi.ListView.Contracts
@@ -12,5 +15,21 @@ namespace CYLATRO.Wawi.ListView.Contracts
         IListViewModel<T> ViewModel { get; }
 
         void RefreshData(bool showSplashScreen);
+
+        Task RefreshDataAsync(bool showSplashScreen = false, CancellationToken cancellationToken = default);
+
+        /// <summary>
+        /// Adds a row to the data source.
+        /// </summary>
+        void Add(T item);
+
+        void Remove(T item);
+
+        void RemoveRange(IEnumerable<T> items);
+
+        /// <summary>
+        /// Makes <paramref name="item"/> the selected row.
+        /// </summary>
+        void Select(T item);
     }
 }

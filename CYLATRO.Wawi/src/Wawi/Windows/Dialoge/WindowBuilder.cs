@@ -134,6 +134,12 @@ namespace CYLATRO.Wawi.Windows.Dialoge
             var window = (Window)Activator.CreateInstance(viewType);
             window.DataContext = viewModel;
             window.Owner = _owner as Window;
+            if (viewModel is ViewModelBase baseViewModel)
+            {
+                // Closed without confirming: the view model may keep the window open (e.g. unsaved changes).
+                window.Closing += (_, e) => e.Cancel = window.DialogResult != true && !baseViewModel.CancelAsync().GetAwaiter().GetResult();
+            }
+
             return window;
         }
 

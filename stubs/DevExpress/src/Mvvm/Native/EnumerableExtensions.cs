@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.Mvvm.Native's enumerable helpers (DevExpress MVVM): runs an action for each item, copies a sequence into an observable collection.
+// Stand-in for DevExpress.Mvvm.Native's enumerable helpers (DevExpress MVVM): runs an action for each item, copies a sequence into an observable collection, makes a sequence of one item.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -18,6 +18,11 @@ namespace DevExpress.Mvvm.Native
         public static ObservableCollection<T> ToObservableCollection<T>(this IEnumerable<T> source)
         {
             return new ObservableCollection<T>(source);
+        }
+
+        public static IEnumerable<T> Yield<T>(this T item)
+        {
+            yield return item;
         }
     }
 }
