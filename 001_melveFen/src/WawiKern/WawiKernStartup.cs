@@ -44,7 +44,7 @@ namespace melveFen.WawiKern
 
         private static ModuleBase[] Module()
         {
-            return new ModuleBase[]
+            var module = new List<ModuleBase>
             {
                 new WawiModule(),
                 new DeliveryModule(),
@@ -54,8 +54,14 @@ namespace melveFen.WawiKern
                 new AngebotsmappingModule(),
                 new FacilitiesModule(),
                 new FulfillmentNetworkModule(),
-                new ScxUiModule(),
             };
+            // The SCX module registers its WPF views by type, so it loads only where WPF is there (not under mono,
+            // where the desktop client runs without its WPF windows).
+            if (Type.GetType("System.Windows.Application, PresentationFramework, Version=4.0.0.0, Culture=neutral, PublicKeyToken=31bf3856ad364e35") != null)
+            {
+                module.Add(new ScxUiModule());
+            }
+            return module.ToArray();
         }
     }
 }
