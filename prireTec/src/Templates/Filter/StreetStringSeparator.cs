@@ -13,7 +13,7 @@ namespace prireTec.Templates.Filter
         private static readonly Regex HausnummerVorne = new Regex(@"^(?<number>\d+(?![.\d])[A-Za-z]?(?:[\s-]+\d+[A-Za-z]?)*)\b\s*(?<street>.*)$");
 
         /// <summary>
-        /// Hausnummer hinter dem Straßennamen: "42", "42-45", "42 - 45", "42 A", "42A" oder eine römische Zahl.
+        /// Hausnummer hinter dem Straßennamen: "42", "42-45", "42 - 45", "42 A", "42A" (auch mit einer römischen Zahl davor: "II 42A") oder eine römische Zahl allein.
         /// </summary>
         private static readonly Regex HausnummerHinten = new Regex(@"^(?<street>.*?\S)\s+(?<number>\d+(?:\s*-\s*\d+)?|\d+\s[A-Za-z]|(?:[IVX]+\s+)?\d+[A-Za-z]|[IVX]+)$");
 

@@ -50,8 +50,7 @@ namespace CYLATRO.Wawi.Leitcode.Core.Common
                 .Replace("Ä", "AE")
                 .Replace("Ö", "OE")
                 .Replace("Ü", "UE")
-                .Replace("ß", "SS")
-                .Replace("ẞ", "SS");
+                .Replace("ß", "SS");
 
             return new string(upper.Where(char.IsLetterOrDigit).ToArray()).Replace("STRASSE", "STR");
         }
