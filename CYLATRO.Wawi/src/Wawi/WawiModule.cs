@@ -2,15 +2,31 @@ using CYLATRO.Cloud;
 using CYLATRO.Cloud.Abstractions;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Pps.Core.Contracts.Services;
+using CYLATRO.Pps.Core.Services;
 using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.FeatureFlags.Core.ApplicationServices;
+using CYLATRO.Wawi.FeatureFlags.Core.Contracts.ApplicationsServices;
+using CYLATRO.Wawi.Contracts.FileSystem;
+using CYLATRO.Wawi.FileSystem;
 using CYLATRO.Wawi.License.Core.ApplicationServices;
 using CYLATRO.Wawi.License.Core.Contracts;
+using CYLATRO.Wawi.ListView;
+using CYLATRO.Wawi.ListView.Contracts;
+using CYLATRO.Wawi.ListView.Contracts.TableListView;
+using CYLATRO.Wawi.ListView.TableListView;
+using CYLATRO.Wawi.Mvvm.ViewModels;
+using CYLATRO.Wawi.Produktion.Contracts.Services;
+using CYLATRO.Wawi.Produktion.Services;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Core.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Contracts.UsageStatistics.ApplicationServices;
 using CYLATRO.Wawi.Stammdaten.UsageStatistics;
 using CYLATRO.Wawi.Windows;
+using CYLATRO.Wawi.Windows.Contracts.Dialoge;
+using CYLATRO.Wawi.Windows.Dialoge;
 using CYLATRO.Wawi.Windows.Messages.AutoHide;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace CYLATRO.Wawi
 {
@@ -27,6 +43,14 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
             typeRegistrar.RegisterTypeInstance<IPersistedCloudSettings, PersistedCloudSettings>();
+            typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
+            typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
+            typeRegistrar.RegisterTypeInstance<IFeatureFlagService, FeatureFlagService>();
+            typeRegistrar.RegisterTypeInstance<IPpsMainService, PpsMainService>();
+            typeRegistrar.RegisterTypeInstance<IProductionAreaUiService, ProductionAreaUiService>();
+            typeRegistrar.AddTransient(typeof(ITableListViewController<>), typeof(TableListViewController<>));
+            typeRegistrar.RegisterTypeInstance<IWindowService, WindowService>();
+            typeRegistrar.RegisterType<IFileOpenDialogService, FileOpenDialogService>();
         }
     }
 }
