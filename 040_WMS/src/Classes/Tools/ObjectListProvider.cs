@@ -30,6 +30,9 @@ namespace WMS.Classes.Tools
         private readonly ListSortDirection eSortDirection;
         private readonly bool bMultiThreading;
 
+        /// <summary>True for a provider of a query (even an empty one), false for an object list in memory.</summary>
+        private readonly bool bAbfrage;
+
         private int nCount;
 
         /// <summary>
@@ -57,7 +60,7 @@ namespace WMS.Classes.Tools
         /// <summary>
         /// A provider for the rows of the query, sorted by <paramref name="cSQLOrderBy"/> (columns of
         /// the query, separated by commas); it starts counting them at once, in the background with
-        /// <paramref name="bMultiThreading"/>. An empty query gives no rows.
+        /// <paramref name="bMultiThreading"/>. An empty query gives no rows (the list is emptied).
         /// </summary>
         public ObjectListProvider(string cSQL, string cSQLOrderBy, VirtualListView oView, int nRowsToFetch,
                                   bool bMultiThreading, ListSortDirection eSortDirection)
@@ -67,22 +70,23 @@ namespace WMS.Classes.Tools
             this.cSQLOrderBy = cSQLOrderBy;
             this.eSortDirection = eSortDirection;
             this.bMultiThreading = bMultiThreading;
+            bAbfrage = true;
             PageSize = nRowsToFetch > 0 ? nRowsToFetch : 120;
             RefreshData();
         }
-
-        private bool IstAbfrage => !string.IsNullOrWhiteSpace(cSQL);
 
         /// <summary>
         /// The number of rows; with <paramref name="bNeu"/> the query counts them again.
         /// </summary>
         public int GetVirtualListSize(bool bNeu)
         {
-            if (bNeu && IstAbfrage)
+            if (bNeu && bAbfrage)
             {
-                nCount = Convert.ToInt32(DB.getScalar("SELECT COUNT(*) FROM (" + cSQL + ") AS tAuswahl"));
+                nCount = string.IsNullOrWhiteSpace(cSQL)
+                    ? 0
+                    : Convert.ToInt32(DB.getScalar("SELECT COUNT(*) FROM (" + cSQL + ") AS tAuswahl"));
             }
-            return IstAbfrage ? nCount : Daten.Count;
+            return bAbfrage ? nCount : Daten.Count;
         }
 
         public int VirualListSize => GetVirtualListSize(false);
@@ -92,7 +96,7 @@ namespace WMS.Classes.Tools
         /// </summary>
         public void RefreshData()
         {
-            if (!IstAbfrage)
+            if (!bAbfrage)
             {
                 return;
             }
@@ -127,7 +131,7 @@ namespace WMS.Classes.Tools
         public cylatroObject GetObject(int nIndex)
         {
             cylatroObject oObject;
-            if (!Daten.TryGetValue(nIndex, out oObject) && IstAbfrage)
+            if (!Daten.TryGetValue(nIndex, out oObject) && bAbfrage && !string.IsNullOrWhiteSpace(cSQL))
             {
                 int nStart = nIndex / PageSize * PageSize;
                 string cRichtung = eSortDirection == ListSortDirection.Descending ? " DESC" : " ASC";
