@@ -165,6 +165,16 @@ namespace drariLin.Tests
         }
 
         [Test]
+        public void StocktakingListsTheOpenCountsThenChecksTheCountedQuantity()
+        {
+            string session = Session();
+            httpServer.sessions.Values.Cast<Session>().Single()["user"] = new prireTec.classes.solsaTec.cylatroBenutzer { kBenutzer = 1 };
+
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/inventur/index?" + session));
+            StringAssert.Contains("#203000154", Get("/inventur/mengeneingabe?fMenge=viele&" + session));
+        }
+
+        [Test]
         public void SessionCheckKnowsTheSessionsOfThisServer()
         {
             Get("/wms.config.js");

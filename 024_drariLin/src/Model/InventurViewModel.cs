@@ -56,7 +56,8 @@ namespace drariLin.Model
             Platz_Leer,
             Keine_Weiteren_Art,
             Addieren,
-            Ersetzen
+            Ersetzen,
+            ArtikelUebersprungen
         }
 
         public Step eNextStep { get; private set; }

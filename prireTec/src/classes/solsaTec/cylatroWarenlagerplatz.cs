@@ -79,6 +79,13 @@ namespace prireTec.classes.solsaTec
             set { set("kWarenLager", value); }
         }
 
+        /// <summary>Füllt den Lagerplatz mit dem Namen, wenn er zur Inventur gehört.</summary>
+        public bool fillInvPlatzMde(int kWmsInventur, string cName)
+        {
+            return fillFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWmsInventur = @kWmsInventur AND cName = @cName", true,
+                new pelriTix("@kWmsInventur", kWmsInventur), new pelriTix("@cName", cName ?? ""));
+        }
+
         /// <summary>Füllt den aktiven Lagerplatz mit dem Namen im Lager.</summary>
         public bool fillByWarenAktivLagerPlatz(string cName, int kWarenLager)
         {

@@ -12,6 +12,13 @@ namespace prireTec.classes.solsaTec
             "SELECT {0} tWarenLagerPlatz.*, tWarenLagerPlatz.cName AS cLagerPlatz, CONVERT(NVARCHAR(50), ISNULL(tBestand.fMenge, 0)) AS cMenge, " +
             "CASE WHEN tWarenLagerPlatz.nStatus = 2 THEN 'Error' ELSE '' END AS ItemState FROM tWarenLagerPlatz ";
 
+        /// <summary>Die Lagerplätze der Inventur, die noch nicht gezählt sind (nInvGezaehlt 0), nach Name.</summary>
+        public void fillInvPlaetzeMde(int kWmsInventur)
+        {
+            fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWmsInventur = @kWmsInventur AND nInvGezaehlt = 0 ORDER BY cName", true,
+                new pelriTix("@kWmsInventur", kWmsInventur));
+        }
+
         /// <summary>Die aktiven Wareneingangs- und Retourenplätze des Lagers.</summary>
         public void fillByActivWeAndRetPlaetze(int kWarenLager)
         {

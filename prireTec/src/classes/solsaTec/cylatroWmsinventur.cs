@@ -11,6 +11,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt die Inventur mit dem Schlüssel.</summary>
+        public cylatroWmsinventur(int kWmsInventur)
+            : this()
+        {
+            fillFromDB(kWmsInventur);
+        }
+
         public int kWmsInventur
         {
             get { return getInt("kWmsInventur"); }
@@ -27,6 +34,22 @@ namespace prireTec.classes.solsaTec
         {
             get { return getDate("dAngelegt"); }
             set { set("dAngelegt", value); }
+        }
+
+        public int nStatus
+        {
+            get { return getInt("nStatus"); }
+            set { set("nStatus", value); }
+        }
+
+        /// <summary>
+        /// Vermerkt den Lagerplatz in der Inventur als leer gezählt: eine Zählung (nTyp 0) ohne Artikel mit der Menge 0.
+        /// </summary>
+        public static void setWMSInventurlogWhenEmpty(int kBenutzer, int kWmsInventur, int kWarenLagerPlatz)
+        {
+            DB.executeCommandSQL("INSERT INTO tWmsInventurlog (kWarenlagerPlatz, kArtikel, fAnzahl, dZeitstempel, kBenutzer, fDifferenz, nTyp, kWmsInventur) " +
+                "VALUES (@kWarenlagerPlatz, NULL, 0, GETDATE(), @kBenutzer, 0, 0, @kWmsInventur)",
+                new pelriTix("@kWarenlagerPlatz", kWarenLagerPlatz), new pelriTix("@kBenutzer", kBenutzer), new pelriTix("@kWmsInventur", kWmsInventur));
         }
     }
 }

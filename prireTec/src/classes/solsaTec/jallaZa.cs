@@ -140,6 +140,9 @@ namespace prireTec.classes.solsaTec
             set { set("cUPC", value); }
         }
 
+        /// <summary>Wahr, wenn der Artikel in Teilmengen geführt wird (cTeilbar = "Y").</summary>
+        public bool IstTeilbar => cTeilbar == "Y";
+
         public string cTeilbar
         {
             get { return get("cTeilbar", true); }

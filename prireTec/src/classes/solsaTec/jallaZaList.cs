@@ -13,6 +13,12 @@ namespace prireTec.classes.solsaTec
         /// <summary>Zahl der Artikel, deren Bestand geführt wird (cLagerAktiv = 'Y').</summary>
         public static int CountAllWarehouseItems => int.Parse(DB.getScalar("SELECT COUNT(*) FROM tArtikel WHERE cLagerAktiv = 'Y'"));
 
+        /// <summary>Füllt die Liste mit den Artikeln mit Charge oder MHD (vWMSArtikel).</summary>
+        public void fillWithChargeMHDArtikelNummern()
+        {
+            fillListFromDB("SELECT * FROM vWMSArtikel WHERE nCharge = 1 OR nMHD = 1 ORDER BY cArtNr", true);
+        }
+
         /// <summary>
         /// Füllt die Liste mit den Artikeln, die aus den Bestellungen des Lieferanten oder der Bestellung (0: alle) ins Lager
         /// eingegangen sind, je Artikel und Platz (cPlatzName) mit dem Bestand (fAnzahlAktuell) und laufender Nummer (rownum);
