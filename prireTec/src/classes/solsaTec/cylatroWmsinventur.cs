@@ -18,6 +18,12 @@ namespace prireTec.classes.solsaTec
             fillFromDB(kWmsInventur);
         }
 
+        public int nStatus
+        {
+            get { return getInt("nStatus"); }
+            set { set("nStatus", value); }
+        }
+
         public int kWmsInventur
         {
             get { return getInt("kWmsInventur"); }
@@ -34,12 +40,6 @@ namespace prireTec.classes.solsaTec
         {
             get { return getDate("dAngelegt"); }
             set { set("dAngelegt", value); }
-        }
-
-        public int nStatus
-        {
-            get { return getInt("nStatus"); }
-            set { set("nStatus", value); }
         }
 
         /// <summary>
