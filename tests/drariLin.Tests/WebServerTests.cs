@@ -175,6 +175,14 @@ namespace drariLin.Tests
         }
 
         [Test]
+        public void ArticleImagesAreReadFromTheDatabaseOnlyForArticlesAsked()
+        {
+            StringAssert.StartsWith("HTTP/1.1 404", Get("/image/index"));
+            Assert.That(Body(Get("/image/vorschaubilder?lArtikelVorschaubild=[]")), Is.EqualTo("[]"));
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/image/index?id=7"));
+        }
+
+        [Test]
         public void SessionCheckKnowsTheSessionsOfThisServer()
         {
             Get("/wms.config.js");

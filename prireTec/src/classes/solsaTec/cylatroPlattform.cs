@@ -10,6 +10,12 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Die Art einer Plattform (nPlattform, kPlattform der Artikelbilder).</summary>
+        public enum PlattformTyp
+        {
+            SHOP = 2
+        }
+
         public string cName
         {
             get { return get("cName", true); }

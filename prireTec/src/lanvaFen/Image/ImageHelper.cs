@@ -29,6 +29,21 @@ namespace lanvaFen.Image
             return "";
         }
 
+        /// <summary>Das Bild aus den Bilddaten; null, wenn sie keines sind.</summary>
+        public static System.Drawing.Image CreateFromImageData(byte[] aDaten)
+        {
+            if (aDaten == null || aDaten.Length == 0)
+                return null;
+            try
+            {
+                return System.Drawing.Image.FromStream(new MemoryStream(aDaten));
+            }
+            catch (System.ArgumentException)
+            {
+                return null;
+            }
+        }
+
         /// <summary>Die Bilddaten des Bildes als PNG.</summary>
         public static byte[] GetImageData(System.Drawing.Image oBild)
         {

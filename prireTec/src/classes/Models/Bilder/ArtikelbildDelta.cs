@@ -9,5 +9,14 @@ namespace prireTec.classes.Models.Bilder
             : base("tArtikelbildPlattform", "kBild", "kArtikel", "kPlattform", "kShop")
         {
         }
+
+        public int kBild
+        {
+            get { return getInt("kBild"); }
+            set { set("kBild", value); }
+        }
+
+        /// <summary>Das Bild aus tBild.</summary>
+        public IBild Bild => new Bild(kBild);
     }
 }

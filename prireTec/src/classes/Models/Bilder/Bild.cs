@@ -21,5 +21,18 @@ namespace prireTec.classes.Models.Bilder
         public byte[] Bilddaten { get; }
 
         public byte[] VorschauBilddaten { get; }
+
+        public int Breite => Groesse.Width;
+
+        public int Hoehe => Groesse.Height;
+
+        private System.Drawing.Size Groesse
+        {
+            get
+            {
+                using (System.Drawing.Image oBild = lanvaFen.Image.ImageHelper.CreateFromImageData(Bilddaten))
+                    return oBild == null ? System.Drawing.Size.Empty : oBild.Size;
+            }
+        }
     }
 }

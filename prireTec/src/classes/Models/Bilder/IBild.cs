@@ -8,5 +8,11 @@ namespace prireTec.classes.Models.Bilder
         byte[] Bilddaten { get; }
 
         byte[] VorschauBilddaten { get; }
+
+        /// <summary>Die Breite des Bildes in Pixeln (0 ohne Bilddaten).</summary>
+        int Breite { get; }
+
+        /// <summary>Die Höhe des Bildes in Pixeln (0 ohne Bilddaten).</summary>
+        int Hoehe { get; }
     }
 }

@@ -14,8 +14,14 @@ namespace prireTec.classes.Models.Ebay.Repositories
         /// </summary>
         public static Size ScaleSize(Size oMaximal, Image oBild)
         {
-            double dFaktor = Math.Min(1.0, Math.Min((double)oMaximal.Width / oBild.Width, (double)oMaximal.Height / oBild.Height));
-            return new Size(Math.Max(1, (int)Math.Round(oBild.Width * dFaktor)), Math.Max(1, (int)Math.Round(oBild.Height * dFaktor)));
+            return ScaleSize(oMaximal, oBild.Size);
+        }
+
+        /// <summary>Wie <see cref="ScaleSize(Size, Image)"/>, für ein Bild der Größe <paramref name="oGroesse"/>.</summary>
+        public static Size ScaleSize(Size oMaximal, Size oGroesse)
+        {
+            double dFaktor = Math.Min(1.0, Math.Min((double)oMaximal.Width / oGroesse.Width, (double)oMaximal.Height / oGroesse.Height));
+            return new Size(Math.Max(1, (int)Math.Round(oGroesse.Width * dFaktor)), Math.Max(1, (int)Math.Round(oGroesse.Height * dFaktor)));
         }
 
         /// <summary>Das Bild, neu gezeichnet in der Größe <paramref name="oGroesse"/>.</summary>
