@@ -444,6 +444,22 @@ namespace prireTec
             return fillFromDB(cAbfrage, aParameter);
         }
 
+        /// <summary>
+        /// Wie <see cref="fillFromDB(string, bool, pelriTix[])"/>, lädt aber nur, wenn die Abfrage genau eine Zeile liefert.
+        /// </summary>
+        public bool fillFromDBExakt1Ergebnis(string cSQL, bool bSQL, params pelriTix[] aParameter)
+        {
+            string cAbfrage = bSQL ? cSQL.Replace("{0}", cTabelle) : cSQL;
+            if (cAbfrage.TrimStart().StartsWith("WHERE", StringComparison.OrdinalIgnoreCase))
+                cAbfrage = "SELECT * FROM " + cTabelle + " " + cAbfrage;
+            DataTable oZeilen = DB.getDataRows(cAbfrage, aParameter);
+            if (oZeilen.Rows.Count != 1)
+                return false;
+            fillFromDataRow(oZeilen.Rows[0]);
+            FilledFromDB = true;
+            return true;
+        }
+
         /// <summary>Lädt die erste Zeile einer Abfrage; wahr, wenn es eine gibt.</summary>
         public bool fillFromDB(string cSQL, params pelriTix[] aParameter)
         {

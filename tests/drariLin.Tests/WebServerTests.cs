@@ -183,6 +183,15 @@ namespace drariLin.Tests
         }
 
         [Test]
+        public void StockInfoLooksUpOnlyTheKindsOfInputAsked()
+        {
+            string session = Session();
+
+            StringAssert.Contains("#204000013", Get("/info/eingabe?cEingabeInfo=A-01&nAuswahl=3&" + session));
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/info/eingabe?cEingabeInfo=A-01&nAuswahl=2&" + session));
+        }
+
+        [Test]
         public void SessionCheckKnowsTheSessionsOfThisServer()
         {
             Get("/wms.config.js");

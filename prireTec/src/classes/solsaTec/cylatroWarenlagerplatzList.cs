@@ -19,6 +19,19 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kWmsInventur", kWmsInventur));
         }
 
+        /// <summary>
+        /// Die Plätze des Lagers mit Bestand des Artikels (fMenge), mit dem Namen ihrer Art (cTyp), der größte Bestand zuerst.
+        /// </summary>
+        public void fillArtikelPlaetzeMDE(int kWarenLager, int kArtikel)
+        {
+            fillListFromDB("SELECT tWarenLagerPlatz.*, tWarenLagerPlatzTyp.cName AS cTyp, tBestand.fMenge FROM tWarenLagerPlatz " +
+                "JOIN (SELECT kWarenLagerPlatz, CONVERT(FLOAT, SUM(fAnzahlAktuell)) AS fMenge FROM tWarenLagerEingang " +
+                "WHERE kArtikel = @kArtikel AND fAnzahlAktuell > 0 GROUP BY kWarenLagerPlatz) tBestand ON tBestand.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz " +
+                "LEFT JOIN tWarenLagerPlatzTyp ON tWarenLagerPlatzTyp.kWarenLagerPlatzTyp = tWarenLagerPlatz.kWarenLagerPlatzTyp " +
+                "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager ORDER BY tBestand.fMenge DESC, tWarenLagerPlatz.cName", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kArtikel", kArtikel));
+        }
+
         /// <summary>Die aktiven Wareneingangs- und Retourenplätze des Lagers.</summary>
         public void fillByActivWeAndRetPlaetze(int kWarenLager)
         {
