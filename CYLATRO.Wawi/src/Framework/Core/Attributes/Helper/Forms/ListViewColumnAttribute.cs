@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 
 namespace CYLATRO.Framework.Core.Attributes.Helper.Forms
 {
@@ -20,6 +21,30 @@ namespace CYLATRO.Framework.Core.Attributes.Helper.Forms
         /// </summary>
         public int Width { get; set; }
 
+        public int MinimumWidth { get; set; }
+
+        public int MaximumWidth { get; set; }
+
+        /// <summary>
+        /// The column takes the width that the other columns leave free.
+        /// </summary>
+        public bool FillsFreeSpace { get; set; }
+
         public HorizontalAlignment TextAlign { get; set; }
+
+        /// <summary>
+        /// The position of the column; columns without one follow in the order of their properties.
+        /// </summary>
+        public int DisplayIndex { get; set; } = -1;
+
+        public ListViewColumnVisibility Visibility { get; set; }
+
+        public ListViewValueType ValueType { get; set; }
+
+        public bool IsEditable { get; set; }
+
+        public bool Sortable { get; set; }
+
+        public SortOrder SortOrder { get; set; }
     }
 }

@@ -1,0 +1,70 @@
+using System;
+
+namespace CYLATRO.Framework.Core.Tools.Attributes
+{
+    /// <summary>
+    /// The views in which a property marked with <see cref="VisibleAttribute"/> appears.
+    /// </summary>
+    [Flags]
+    public enum VisibleAttributeModes : long
+    {
+        None = 0,
+        Browse = 1L << 0,
+        UserOnly = 1L << 1,
+        Details = 1L << 2,
+        Readonly = 1L << 3,
+        Printing = 1L << 4,
+        Edit = 1L << 5,
+        DetailView = 1L << 6,
+        BrowseView = 1L << 7,
+        AddNew = 1L << 8,
+        Filter = 1L << 9,
+        FilterView = 1L << 10,
+        Workflow = 1L << 11,
+        Tooltip = 1L << 12,
+        Visible = 1L << 13,
+        Browsing = 1L << 14,
+        List = 1L << 15,
+        DefaultGrid = 1L << 16,
+        DEFAULT = 1L << 17,
+        TableView = 1L << 18,
+        ReadOnly = 1L << 19,
+        ObjectView = 1L << 20,
+        WorklowView = 1L << 21,
+        View = 1L << 22,
+        Searching = 1L << 23,
+        Report = 1L << 24,
+        Disabled = 1L << 25,
+        Both = 1L << 26,
+        BenutzerColumnSelection = 1L << 27,
+        OverviewBrowseMask = 1L << 28,
+        NotInGrid = 1L << 29,
+        NotEditable = 1L << 30,
+        MenuItemsOnly = 1L << 31,
+        Hidden = 1L << 32,
+        EditOverview = 1L << 33,
+        DropScript = 1L << 34,
+        BrowserDisplay = 1L << 35,
+        Birdge = 1L << 36,
+        AblaufEditProperty = 1L << 37,
+        AblaufAusgabeProperty = 1L << 38,
+        Search = 1L << 39,
+        ReadInvisible = 1L << 40,
+        Query = 1L << 41,
+        OnlyEdit = 1L << 42,
+        NavigationOnly = 1L << 43,
+        MergeField = 1L << 44,
+        IntOnly = 1L << 45,
+        Grid = 1L << 46,
+        ExternerZugriff = 1L << 47,
+        EditAndList = 1L << 48,
+        Default = 1L << 49,
+        DataGridView = 1L << 50,
+        CreateSearchTerm = 1L << 51,
+        ContextMenu = 1L << 52,
+        PreventColumnDragByUser = 1L << 53,
+        ReadWrite = 1L << 54,
+        Hide = 1L << 55,
+        All = ~0L
+    }
+}
