@@ -2,6 +2,7 @@ using melveFen.Forms;
 using System.Linq;
 using System.Collections.Generic;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using prireTec.BusinessLayer;
 
 namespace melveFen.Forms;

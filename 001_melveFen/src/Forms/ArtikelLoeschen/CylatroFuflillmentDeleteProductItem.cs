@@ -1,5 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Shared.Patterns.Observable;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment.Artikeldetails;
 

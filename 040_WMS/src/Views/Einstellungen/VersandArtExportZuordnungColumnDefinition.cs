@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Common.Forms.ListView.Common.EditModes;
 using CYLATRO.Common.Forms.ListView.KeyMapping;
 using prireTec.classes.solsaTec;

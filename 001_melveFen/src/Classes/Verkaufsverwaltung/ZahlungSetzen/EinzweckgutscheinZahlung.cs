@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
 using CYLATRO.Database.Entities.Dbo;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Database.Entities.Dbo;
 using CYLATRO.Wawi.VoucherCloud;
 using CYLATRO.Wawi.VoucherCloud.Contracts.Keys;

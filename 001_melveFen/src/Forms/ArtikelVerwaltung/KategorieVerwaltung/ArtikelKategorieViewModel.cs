@@ -3,6 +3,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.KategorieVerwaltung
     using prireTec.classes.Models.Artikeldetails.ArtikelKategorie;
     using CYLATRO.Shared.Patterns.Observable;
     using CYLATRO.Common.Forms.ListView.Common;
+    using CYLATRO.Framework.Core.Attributes.Helper.Forms;
     using System.ComponentModel.DataAnnotations;
 
     /// <summary>

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Binder;
 
 namespace melveFen.Forms.Einkauf.Lagerauswahl;

@@ -1,6 +1,7 @@
 #nullable enable
 using System.ComponentModel.DataAnnotations.Schema;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 
 namespace melveFen.Forms.Einkauf.Lieferantenauswahl
 {
@@ -51,7 +52,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenauswahl
 		/// Stored as float but displayed with the list view's Decimal value type.
 		/// </summary>
 		[ListViewColumn("Versandfrei ab", DisplayIndex = 9, IsEditable = false,
-			ValueType = CYLATRO.Common.Forms.ListView.Common.ListViewValueType.Decimal)]
+			ValueType = CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewValueType.Decimal)]
 		[Column("fVersandfreiAb")]
 		public float ShippingAmountOfExemption { get; set; }
 

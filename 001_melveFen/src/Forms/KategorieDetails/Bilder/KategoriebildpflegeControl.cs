@@ -29,6 +29,7 @@ namespace melveFen.Forms.KategorieDetails.Bilder
     using cylatroWPContainer;
     using CYLATRO.Common.Forms.ListView;
     using CYLATRO.Common.Forms.ListView.Common;
+    using CYLATRO.Framework.Core.Attributes.Helper.Forms;
     using CYLATRO.Common.Forms.ListView.Events;
     using CYLATRO.Common.Forms.ListView.Internal.Wrapper;
     using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.Kategoriedetails.LegacyCode;

@@ -6,6 +6,7 @@ using prireTec.classes.Models.Artikeldetails.Variationen;
 using cylatroDBTool;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using System.Drawing;
 using CYLATRO.Shared.Patterns.Observable;
 using System.Windows.Forms;

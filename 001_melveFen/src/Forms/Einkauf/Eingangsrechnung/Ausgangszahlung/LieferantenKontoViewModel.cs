@@ -1,5 +1,6 @@
 using JetBrains.Annotations;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.Forms.Einkauf.Eingangsrechnung.Ausgangszahlung

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Resources;
 using prireTec.DbaLayer.Einkaufsverwaltung.Entity;
 using prireTec.classes.solsaTec;

@@ -4,6 +4,7 @@ using System.Drawing;
 using melveFen.Classes.ListView;
 using melveFen.Forms.Einkaufsverwaltung.Resources;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using prireTec;
 using prireTec.BusinessLayer;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste;
@@ -64,19 +65,19 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models
         /// DisplayIndex fixes the default column order. "Erstellt am" is column 1, ahead of the
         /// order number at column 2. Keep the indices unique when adding columns.
         /// </summary>
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("BestellNr.", DisplayIndex = 2, Width = 131, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("BestellNr.", DisplayIndex = 2, Width = 131, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Bestellnummer")]
         public string Bestellnummer => _bestellung.Bestellnummer;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Erstellt am", DisplayIndex = 1, Width = 110, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Erstellt am", DisplayIndex = 1, Width = 110, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Erstellt_Am")]
         public DateTime? Erstellt => _bestellung.Erstellt;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Lieferant", DisplayIndex = 3, Width = 150, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Lieferant", DisplayIndex = 3, Width = 150, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Lieferant")]
         public string LieferantName => _bestellung.LieferantName;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Status", DisplayIndex = 7, Width = 106, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Status", DisplayIndex = 7, Width = 106, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Status")]
         public string Status
         {
@@ -97,33 +98,33 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models
         /// Hidden columns are still sortable and can be shown by the user, so they need their
         /// attributes just like the visible ones.
         /// </summary>
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("E-Mail am", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("E-Mail am", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_EMail_Am")]
         public DateTime? Gemailt => _bestellung.Gemailt;
 
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Fax am", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Fax am", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Fax_Am")]
         public DateTime? Gefaxt => _bestellung.Gefaxt;
 
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Druck am", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Druck am", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Druck_Am")]
         public DateTime? Gedruckt => _bestellung.Gedruckt;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Zuletzt angemahnt", DisplayIndex = 14, Width = 106, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Zuletzt angemahnt", DisplayIndex = 14, Width = 106, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Zuletzt_Angemahnt")]
         public DateTime? Angemahnt => _bestellung.Angemahnt;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Kommentar", DisplayIndex = 16, Width = 150, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Kommentar", DisplayIndex = 16, Width = 150, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Kommentar")]
         public string InternerKommentar => _bestellung.InternerKommentar;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Fremdbelegnummer", DisplayIndex = 12, Width = 106, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Fremdbelegnummer", DisplayIndex = 12, Width = 106, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Fremdbelegnummer")]
         public string Fremdbelegnummer => _bestellung.Fremdbelegnummer;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Bestätigt", DisplayIndex = 15, Width = 53, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Bestätigt", DisplayIndex = 15, Width = 53, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Bestaetigt")]
         public bool Bestaetigt => _bestellung.Bestaetigt;
 
@@ -131,44 +132,44 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models
         /// ValueType Date makes the column show and sort by the date alone, while the created-at
         /// column keeps the full DateTime.
         /// </summary>
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Lieferdatum", DisplayIndex = 11, Width = 68, Sortable = true,
-           ValueType = CYLATRO.Common.Forms.ListView.Common.ListViewValueType.Date)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Lieferdatum", DisplayIndex = 11, Width = 68, Sortable = true,
+           ValueType = CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewValueType.Date)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Lieferdatum")]
         public DateTime? Lieferdatum => _bestellung.Lieferdatum;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Druckanmerkung", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Druckanmerkung", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Druckanmerkung")]
         public string DruckAnmerkung => _bestellung.DruckAnmerkung;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Lager", DisplayIndex = 9, Width = 106, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Lager", DisplayIndex = 9, Width = 106, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Lager")]
         public string WarenLagerName => _bestellung.WarenLagerName;
 
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Export am", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Export am", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Export_Am")]
         public DateTime? Exportiert => _bestellung.Exportiert;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Anlagebenutzer", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Anlagebenutzer", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Anlagebenutzer")]
         public string BenutzerName => _bestellung.BenutzerName;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Bezugs-Auftrags-Nr.", DisplayIndex = 13, Width = 146, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Bezugs-Auftrags-Nr.", DisplayIndex = 13, Width = 146, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Bezugs_Auftrag_Nummer")]
         public string BezugsAuftragsNummer => _bestellung.BezugsAuftragsNummer;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Summe Netto", DisplayIndex = 4, Width = 76, Sortable = true,
-           ValueType = CYLATRO.Common.Forms.ListView.Common.ListViewValueType.Decimal)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Summe Netto", DisplayIndex = 4, Width = 76, Sortable = true,
+           ValueType = CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewValueType.Decimal)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Summe_Netto")]
         public decimal SummePositionenNetto => _bestellung.SummePositionenNetto;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Summe Brutto", DisplayIndex = 5, Width = 78, Sortable = true,
-           ValueType = CYLATRO.Common.Forms.ListView.Common.ListViewValueType.Decimal)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Summe Brutto", DisplayIndex = 5, Width = 78, Sortable = true,
+           ValueType = CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewValueType.Decimal)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Summe_Brutto")]
         public decimal SummePositionenBrutto => _bestellung.SummePositionenBrutto;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("# Pos", DisplayIndex = 6, Width = 40, Sortable = true,
-           ValueType = CYLATRO.Common.Forms.ListView.Common.ListViewValueType.Integer)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("# Pos", DisplayIndex = 6, Width = 40, Sortable = true,
+           ValueType = CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewValueType.Integer)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Nummer_Position")]
         public int AnzahlPositionen => _bestellung.AnzahlPositionen;
 
@@ -176,43 +177,43 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models
         /// Quantities use Float while the totals use Decimal. Both still read decimal values from
         /// the order.
         /// </summary>
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Menge geliefert", Visibility = ListViewColumnVisibility.Hidden, Sortable = true,
-           ValueType = CYLATRO.Common.Forms.ListView.Common.ListViewValueType.Float)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Menge geliefert", Visibility = ListViewColumnVisibility.Hidden, Sortable = true,
+           ValueType = CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewValueType.Float)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Menge_Geliefert")]
         public decimal MengeGeliefert => _bestellung.MengeGeliefert;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("% geliefert", DisplayIndex = 8, Width = 62, Sortable = true,
-           ValueType = CYLATRO.Common.Forms.ListView.Common.ListViewValueType.Decimal)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("% geliefert", DisplayIndex = 8, Width = 62, Sortable = true,
+           ValueType = CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewValueType.Decimal)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Prozent_Geliefert")]
         public decimal ProzentGeliefert => _bestellung.ProzentGeliefert;
 
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Gesamtmenge", Visibility = ListViewColumnVisibility.Hidden, Sortable = true,
-           ValueType = CYLATRO.Common.Forms.ListView.Common.ListViewValueType.Float)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Gesamtmenge", Visibility = ListViewColumnVisibility.Hidden, Sortable = true,
+           ValueType = CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewValueType.Float)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Gesamtmenge")]
         public decimal Gesamtmenge => _bestellung.Gesamtmenge;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Kundennummer", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Kundennummer", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Kundennummer")]
         public string KundenNr => _bestellung.KundenNr;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Firma Kunde", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Firma Kunde", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Kunde_Firma")]
         public string KundeFirma => _bestellung.KundeFirma;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Vorname Kunde", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Vorname Kunde", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Kunde_Vorname")]
         public string KundeVorname => _bestellung.KundeVorname;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Name Kunde", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Name Kunde", Visibility = ListViewColumnVisibility.Hidden, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Kunde_Name")]
         public string KundeName => _bestellung.KundeName;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Alter der Bestellung (Tage)", DisplayIndex = 10, Width = 113, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Alter der Bestellung (Tage)", DisplayIndex = 10, Width = 113, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Alter_Der_Bestellung_In_Tagen")]
         public int? AlterBestellung => _bestellung.AlterBestellung;
 
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Lieferanschrift", DisplayIndex = 17, Width = 450, Sortable = true)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Lieferanschrift", DisplayIndex = 17, Width = 450, Sortable = true)]
         [Display(ResourceType = typeof(EinkaufResources), Name = "ListViewColumn_Lieferanschrift")]
         public string Lieferanschrift => _bestellung.Lieferanschrift;
 
@@ -230,7 +231,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models
         #region Custom Rendering
 
         /// <inheritdoc />
-        public void BeforeRender(CYLATRO.Common.Forms.ListView.Common.ListViewRenderArgs args)
+        public void BeforeRender(CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewRenderArgs args)
         {
             // The checks are ordered by priority, and only the first match colours the row. An
             // order with an incoming invoice stays green even when it is also manually closed or

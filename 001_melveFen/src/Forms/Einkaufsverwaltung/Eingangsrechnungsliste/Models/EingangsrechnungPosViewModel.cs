@@ -6,6 +6,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Models
     using prireTec.BusinessLayer.Einkaufsverwaltung.Eingangsrechnungsliste;
     using JetBrains.Annotations;
     using CYLATRO.Common.Forms.ListView.Common;
+    using CYLATRO.Framework.Core.Attributes.Helper.Forms;
     using CYLATRO.Mvvm;
 
     public class EingangsrechnungPosViewModel : ViewModelBase<EingangsrechnungPosBase>, IListViewCustomRendering

@@ -7,6 +7,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Models
     using prireTec.classes.solsaTec;
     using JetBrains.Annotations;
     using CYLATRO.Common.Forms.ListView.Common;
+    using CYLATRO.Framework.Core.Attributes.Helper.Forms;
     using CYLATRO.Forms.ListView;
 
     public class EingangsrechnungViewModel : OverfillViewModelBase<EingangsrechnungBase>, IListViewCustomRendering

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using JetBrains.Annotations;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Common.Forms.ListView.Common.EditModes;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste;
 

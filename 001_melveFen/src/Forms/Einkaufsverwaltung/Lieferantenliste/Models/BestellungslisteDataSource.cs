@@ -84,7 +84,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models
     /// Wraps one purchase order for the list, with columns for creation time, status text and own
     /// order number.
     /// </summary>
-    public class BestellungViewModel : CYLATRO.Common.Forms.ListView.Common.IListViewCustomRendering
+    public class BestellungViewModel : CYLATRO.Framework.Core.Attributes.Helper.Forms.IListViewCustomRendering
     {
         private readonly cylatroLieferantenbestellung _lieferantenbestellung;
         public BestellungViewModel(cylatroLieferantenbestellung lieferantenbestellung)
@@ -95,16 +95,16 @@ namespace melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models
         public int LieferantenbestellungKey => this._lieferantenbestellung.Id;
 
         [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(melveFen.Forms.Einkaufsverwaltung.Resources.EinkaufResources), Name = "ListViewColumn_Erstellt_Am")]
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Erstellt")]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Erstellt")]
         public DateTime Erstellt => this._lieferantenbestellung.dErstellt;
         [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(melveFen.Forms.Einkaufsverwaltung.Resources.EinkaufResources), Name = "ListViewColumn_Status")]
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Status")]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Status")]
         public string Status => cylatroLieferantenbestellung.StatusList.TryGetValue(this._lieferantenbestellung.nStatus, out string status) ? status : string.Empty;
         [System.ComponentModel.DataAnnotations.Display(ResourceType = typeof(melveFen.Forms.Einkaufsverwaltung.Resources.EinkaufResources), Name = "ListViewColumn_Eigene_Bestellnummer")]
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumn("Eigene Bestellnummer")]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumn("Eigene Bestellnummer")]
         public string EigeneBestellnummer => this._lieferantenbestellung.cEigeneBestellnummer;
 
-        public void BeforeRender(CYLATRO.Common.Forms.ListView.Common.ListViewRenderArgs args)
+        public void BeforeRender(CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewRenderArgs args)
         {
             // A status with no entry in StatusColorListEmpty gets Color.Empty as its background.
             args.BackgroundColor = cylatroLieferantenbestellung.StatusColorListEmpty.TryGetValue(this._lieferantenbestellung.nStatus, out System.Drawing.Color backgroundColor) ? backgroundColor : System.Drawing.Color.Empty;

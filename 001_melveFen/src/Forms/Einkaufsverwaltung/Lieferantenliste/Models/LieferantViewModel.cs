@@ -1,4 +1,5 @@
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Resources;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Lieferantenliste;
 using JetBrains.Annotations;

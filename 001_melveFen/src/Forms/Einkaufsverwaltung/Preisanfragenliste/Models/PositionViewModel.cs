@@ -2,6 +2,7 @@ using System.ComponentModel.DataAnnotations;
 using melveFen.Forms.Einkaufsverwaltung.Resources;
 using prireTec.classes.solsaTec;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 
 namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Models
 {

@@ -1,5 +1,6 @@
 using JetBrains.Annotations;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Classes.ListView;
 using melveFen.Forms.Einkaufsverwaltung.Resources;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Preisanfragenliste;

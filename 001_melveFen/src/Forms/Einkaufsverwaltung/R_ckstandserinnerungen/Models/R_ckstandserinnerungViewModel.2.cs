@@ -1,4 +1,5 @@
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Rueckstandserinnerungsliste;
 
 namespace melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Models;

@@ -5,10 +5,11 @@ using System.Drawing;
 using JetBrains.Annotations;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Rueckstandserinnerungsliste;
 using prireTec.classes.solsaTec;
 using Status = prireTec.classes.solsaTec.galviVia.Status;
-using static CYLATRO.Common.Forms.ListView.Common.ListViewValueType;
+using static CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewValueType;
 
 namespace melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Models
 {

@@ -5,6 +5,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe
     using melveFen.Forms.Marktplatzverwaltung.CommonClasses;
     using prireTec.BusinessLayer.Marktplatzverwaltung.EbayZuAktualisierendeAngeboteListe;
     using CYLATRO.Common.Forms.ListView.Common;
+    using CYLATRO.Framework.Core.Attributes.Helper.Forms;
     using System.Windows.Forms;
 
     /// <summary>

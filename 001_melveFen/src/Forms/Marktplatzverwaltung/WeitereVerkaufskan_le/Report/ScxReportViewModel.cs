@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.CompilerServices;
 using melveFen.Forms.Marktplatzverwaltung.Resources;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Wawi.Sync.Core.Domain.Scx.TableEntities;
 using SCXGeneral = prireTec.BusinessLayer.Marktplatzverwaltung.SCXGeneral;
 using static melveFen.Forms.Marktplatzverwaltung.Resources.MarktplatzScxResources;

@@ -4,6 +4,7 @@ namespace melveFen.Forms.Statistik.Form.Controls
 
     using CYLATRO.Common.Forms.ListView;
     using CYLATRO.Common.Forms.ListView.Common;
+    using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 
 
     /// <summary>

@@ -9,6 +9,7 @@ namespace melveFen.Forms.Statistik.TypStatistiken.Model
     using JetBrains.Annotations;
 
     using CYLATRO.Common.Forms.ListView.Common;
+    using CYLATRO.Framework.Core.Attributes.Helper.Forms;
     using CYLATRO.Common.Forms.ListView.Common.EditModes;
     using CYLATRO.Statistik.Oeffentlich.Baukaesten.ChartEinstellungen;
 

@@ -1,5 +1,6 @@
 using JetBrains.Annotations;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using prireTec.DbaLayer.TorveTo.Entity;
 using System;
 using System.ComponentModel;

@@ -1,4 +1,5 @@
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Shared.Patterns.Observable;
 using prireTec.DbaLayer.TorveTo.Entity;
 using System;

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using JetBrains.Annotations;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using prireTec.BusinessLayer.TorveTo.PicksPacks;
 using prireTec.DbaLayer.TorveTo.Entity;
 using prireTec.DbaLayer.TorveTo.Repository;

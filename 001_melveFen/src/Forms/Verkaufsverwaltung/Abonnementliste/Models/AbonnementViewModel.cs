@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Versandverwaltung.Models;
 using melveFen.Forms.Verkaufsverwaltung.Resources;
 using prireTec;

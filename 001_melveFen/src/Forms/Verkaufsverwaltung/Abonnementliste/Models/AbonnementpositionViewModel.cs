@@ -2,6 +2,7 @@ using melveFen.Classes;
 using prireTec.BusinessLayer.Verkaufsverwaltung.Abonnementliste;
 using lanvaFen;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Auftrag;
 using System.ComponentModel.DataAnnotations;
 

@@ -8,6 +8,7 @@ namespace melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models
 	using prireTec.classes.solsaTec.cylatroVersandBase;
 
 	using CYLATRO.Common.Forms.ListView.Common;
+	using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 
 	/// <summary>
 	/// Read-only list row that wraps one Lieferscheinpositionspakete and passes its values straight

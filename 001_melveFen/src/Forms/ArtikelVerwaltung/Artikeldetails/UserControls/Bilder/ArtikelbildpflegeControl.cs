@@ -24,6 +24,7 @@ using lormeDor;
 using lanvaFen.Image;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Common.Forms.ListView.Internal.Wrapper;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Infrastructure.Ioc;

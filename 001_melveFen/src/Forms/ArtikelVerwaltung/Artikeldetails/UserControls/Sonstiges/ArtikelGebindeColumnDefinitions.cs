@@ -7,6 +7,7 @@ using prireTec.classes.Interfaces;
 using prireTec.classes.Models.Artikeldetails.Sonstiges;
 using prireTec.classes.Models.Einheit;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Common.Forms.ListView.Common.EditModes;
 using CYLATRO.Shared.Extensions;
 using CYLATRO.Shared.Patterns.Observable;

@@ -1,6 +1,7 @@
 using System;
 using prireTec.classes.Models.Bilder;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 
 namespace melveFen.Forms.Bilder.ArtikelbilderFromArtikel.Models.Interfaces
 {

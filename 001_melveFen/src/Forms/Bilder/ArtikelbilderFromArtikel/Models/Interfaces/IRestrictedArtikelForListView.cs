@@ -1,4 +1,5 @@
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 
 namespace melveFen.Forms.Bilder.ArtikelbilderFromArtikel.Models.Interfaces
 {

@@ -1,6 +1,7 @@
 using System;
 
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 
 using prireTec.classes.Models.Bilder;
 

@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Drawing;
 using System.Linq;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Versandverwaltung.Models;
 using prireTec.BusinessLayer.BrokerApiLogViewer;
 using prireTec.BusinessLayer.Marktplatzverwaltung.SCXBestellungenListe;

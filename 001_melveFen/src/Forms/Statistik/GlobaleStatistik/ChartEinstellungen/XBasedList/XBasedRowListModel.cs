@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Common.Forms.ListView.Events;
 using CYLATRO.Domain.Base;
 using CYLATRO.Statistik;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using prireTec.BusinessLayer.Zahlungsabgleich;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Xml.UmsatzimportVorschau
 {

@@ -6,7 +6,7 @@ namespace melveFen.Models.MVCModels.ArtikelDetails.ViewModels.StuecklisteKonfigu
     /// </summary>
     public class KonfigurationsGruppeColumnDefinition : KonfigurationsGruppeBasicColumnDefinition
     {
-        [CYLATRO.Common.Forms.ListView.Common.ListViewColumnAttribute("Konfigurationsgruppe", DisplayIndex = 0, IsEditable = false, Sortable = true, SortOrder = System.Windows.Forms.SortOrder.Ascending)]
+        [CYLATRO.Framework.Core.Attributes.Helper.Forms.ListViewColumnAttribute("Konfigurationsgruppe", DisplayIndex = 0, IsEditable = false, Sortable = true, SortOrder = System.Windows.Forms.SortOrder.Ascending)]
         public override string Name
         {
             get

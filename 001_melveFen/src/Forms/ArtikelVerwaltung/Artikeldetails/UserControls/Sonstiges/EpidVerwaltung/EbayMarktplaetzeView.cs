@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Wawi.Contracts;
 using prireTec.Collections;
 using prireTec.classes.Models.Artikeldetails.Sonstiges.EbayMarktplaetze;

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Zahlungsabgleich.Modules.PayPal.Client;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.TransactionSearch
