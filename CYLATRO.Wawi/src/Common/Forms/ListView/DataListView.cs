@@ -14,7 +14,8 @@ namespace CYLATRO.Common.Forms.ListView
 {
     /// <summary>
     /// A list view bound to a <see cref="DataSource"/>: one row per element, one column per property marked with a
-    /// <see cref="ListViewColumnAttribute"/>, in the order of <see cref="ListViewColumnAttribute.DisplayIndex"/>.
+    /// <see cref="ListViewColumnAttribute"/>, in the order of <see cref="ListViewColumnAttribute.DisplayIndex"/>. An enum
+    /// value shows the text of its <see cref="DescriptionAttribute"/>.
     /// </summary>
     public class DataListView : UserControl
     {
@@ -129,6 +130,13 @@ namespace CYLATRO.Common.Forms.ListView
 
         public IList SelectedItems => _listView.SelectedItems.Cast<ListViewItem>().Select(item => item.Tag).ToList();
 
+        public IList CheckedItems => _listView.CheckedItems.Cast<ListViewItem>().Select(item => item.Tag).ToList();
+
+        /// <summary>
+        /// The elements in the order in which the rows show them.
+        /// </summary>
+        public IList OrderedItems => _listView.Items.Cast<ListViewItem>().Select(item => item.Tag).ToList();
+
         /// <summary>
         /// Builds one column per property of the listed type that carries a <see cref="ListViewColumnAttribute"/> and is
         /// not hidden.
@@ -202,6 +210,11 @@ namespace CYLATRO.Common.Forms.ListView
             if (wert == null)
             {
                 return string.Empty;
+            }
+            if (wert is Enum)
+            {
+                DescriptionAttribute beschreibung = wert.GetType().GetField(wert.ToString())?.GetCustomAttribute<DescriptionAttribute>();
+                return beschreibung?.Description ?? wert.ToString();
             }
             if (!(wert is IFormattable formatierbar))
             {
