@@ -109,6 +109,61 @@ namespace drariLin.Tests
             Assert.That(answer.Substring(answer.IndexOf("\r\n\r\n") + 4), Is.Not.Empty); // the reason from the database layer
         }
 
+        private string Session()
+        {
+            Get("/wms.config.js");
+            return "_sessid=*" + httpServer.sessions.Values.Cast<Session>().Single().ID;
+        }
+
+        private static string Body(string answer)
+        {
+            return answer.Substring(answer.IndexOf("\r\n\r\n") + 4);
+        }
+
+        [Test]
+        public void MinusBookingStartsAtTheBinAndLooksTheBinUpInTheDatabase()
+        {
+            string session = Session();
+            Get("/minusbuchung/lagerplatz?" + session);
+
+            StringAssert.Contains("\"eNextStep\":0", Get("/minusbuchung/artikel?" + session));
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/minusbuchung/lagerplatz?cLagerPlatzName=A-01&" + session));
+        }
+
+        [Test]
+        public void PlusBookingChecksBestBeforeAndBatchBeforeTheTargetBin()
+        {
+            string session = Session();
+            StringAssert.Contains("\"eNextStep\":0", Get("/plusbuchung/init?" + session));
+
+            StringAssert.Contains("#201000006", Get("/plusbuchung/additional?cMHD=kein&cCharge=C1&fMenge=1&" + session));
+            StringAssert.Contains("\"eNextStep\":2", Get("/plusbuchung/additional?cMHD=2030-12-31&cCharge=C1&fMenge=1&" + session));
+        }
+
+        [Test]
+        public void GeneralLookupsCheckTheirInputBeforeTheDatabase()
+        {
+            string session = Session();
+
+            StringAssert.Contains("\"Ok\"", Get("/allgemein/clearnachschub?" + session));
+            StringAssert.Contains("#201000006", Get("/allgemein/lagerplatz?kArtikel=1&cMHD=kein&" + session));
+        }
+
+        [Test]
+        public void PutAwayLooksUpTheReceivingBinsOfTheWarehouse()
+        {
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/einlagerung/index?" + Session()));
+        }
+
+        [Test]
+        public void GoodsReceiptLooksTheScanUpBeforeSearchingSuppliers()
+        {
+            string session = Session();
+
+            StringAssert.Contains("\"eNextStep\"", Get("/wareneingang/lieferant?" + session));
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/wareneingang/lieferant?cEingabe=4711&lArtikel=[]&" + session));
+        }
+
         [Test]
         public void SessionCheckKnowsTheSessionsOfThisServer()
         {

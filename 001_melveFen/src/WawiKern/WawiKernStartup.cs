@@ -4,7 +4,9 @@ using CYLATRO.PPS.Facilities;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Amazon.Angebotsmapping;
 using CYLATRO.Wawi.Delivery;
+using CYLATRO.Wawi.FulfillmentNetworkModule;
 using CYLATRO.Wawi.Kundenverwaltung;
+using CYLATRO.Wawi.Marketplace.Scx.UI;
 using CYLATRO.Wawi.Navigation;
 using melveFen.Classes.CppConnector;
 
@@ -51,6 +53,8 @@ namespace melveFen.WawiKern
                 new NavigatorModule(),
                 new AngebotsmappingModule(),
                 new FacilitiesModule(),
+                new FulfillmentNetworkModule(),
+                new ScxUiModule(),
             };
         }
     }

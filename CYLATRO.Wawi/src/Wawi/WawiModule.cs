@@ -7,10 +7,14 @@ using CYLATRO.Pps.Core.Services;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.FeatureFlags.Core.ApplicationServices;
 using CYLATRO.Wawi.FeatureFlags.Core.Contracts.ApplicationsServices;
+using CYLATRO.Wawi.Contracts.FileSystem;
+using CYLATRO.Wawi.FileSystem;
 using CYLATRO.Wawi.License.Core.ApplicationServices;
 using CYLATRO.Wawi.License.Core.Contracts;
 using CYLATRO.Wawi.ListView;
 using CYLATRO.Wawi.ListView.Contracts;
+using CYLATRO.Wawi.ListView.Contracts.TableListView;
+using CYLATRO.Wawi.ListView.TableListView;
 using CYLATRO.Wawi.Mvvm.ViewModels;
 using CYLATRO.Wawi.Produktion.Contracts.Services;
 using CYLATRO.Wawi.Produktion.Services;
@@ -19,6 +23,8 @@ using CYLATRO.Wawi.Stammdaten.Core.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Contracts.UsageStatistics.ApplicationServices;
 using CYLATRO.Wawi.Stammdaten.UsageStatistics;
 using CYLATRO.Wawi.Windows;
+using CYLATRO.Wawi.Windows.Contracts.Dialoge;
+using CYLATRO.Wawi.Windows.Dialoge;
 using CYLATRO.Wawi.Windows.Messages.AutoHide;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -42,6 +48,9 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IFeatureFlagService, FeatureFlagService>();
             typeRegistrar.RegisterTypeInstance<IPpsMainService, PpsMainService>();
             typeRegistrar.RegisterTypeInstance<IProductionAreaUiService, ProductionAreaUiService>();
+            typeRegistrar.AddTransient(typeof(ITableListViewController<>), typeof(TableListViewController<>));
+            typeRegistrar.RegisterTypeInstance<IWindowService, WindowService>();
+            typeRegistrar.RegisterType<IFileOpenDialogService, FileOpenDialogService>();
         }
     }
 }

@@ -25,6 +25,28 @@ namespace prireTec.classes.solsaTec
                              WHERE tGutschriftPos.kGutschriftPos = @kGutschriftPos", true, new pelriTix("@kGutschriftPos", kGutschriftPos));
         }
 
+        /// <summary>Füllt die Liste mit den Seriennummern des Artikels, die im Lager sind (weder Auftrag noch Lieferschein).</summary>
+        public void fillWithAllSerNosFromOneArtikelInLager(int kArtikel)
+        {
+            fillListFromDB("SELECT * FROM tLagerArtikel WHERE kArtikel = @kArtikel AND kBestellPos = 0 AND kLieferscheinPos = 0 ORDER BY cSeriennr", true,
+                new pelriTix("@kArtikel", kArtikel));
+        }
+
+        /// <summary>
+        /// Löscht so viele freie Seriennummern (weder Auftrag noch Lieferschein) des Artikels im Lager, wie Stück ausgebucht
+        /// wurden.
+        /// </summary>
+        public static void löscheSeriennummern(int nAnzahl, int kArtikel, int kWarenlager)
+        {
+            if (nAnzahl <= 0)
+                return;
+            DB.executeCommandSQL(@"DELETE TOP (@nAnzahl) FROM tLagerArtikel
+                                   WHERE kArtikel = @kArtikel AND kWarenlager = @kWarenlager AND kBestellPos = 0 AND kLieferscheinPos = 0",
+                new pelriTix("@nAnzahl", nAnzahl),
+                new pelriTix("@kArtikel", kArtikel),
+                new pelriTix("@kWarenlager", kWarenlager));
+        }
+
         /// <summary>
         /// Bucht die Seriennummern des Artikels aus dem Lager aus: die freien Einträge (weder Auftrag noch Lieferschein)
         /// mit diesen Seriennummern bekommen die Auftrags- und die Lieferscheinposition.

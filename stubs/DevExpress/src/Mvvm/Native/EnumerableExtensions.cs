@@ -1,6 +1,7 @@
-// Stand-in for DevExpress.Mvvm.Native's enumerable helpers (DevExpress MVVM): runs an action for each item.
+// Stand-in for DevExpress.Mvvm.Native's enumerable helpers (DevExpress MVVM): runs an action for each item, copies a sequence into an observable collection.
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 
 namespace DevExpress.Mvvm.Native
 {
@@ -12,6 +13,11 @@ namespace DevExpress.Mvvm.Native
             {
                 action(item);
             }
+        }
+
+        public static ObservableCollection<T> ToObservableCollection<T>(this IEnumerable<T> source)
+        {
+            return new ObservableCollection<T>(source);
         }
     }
 }
