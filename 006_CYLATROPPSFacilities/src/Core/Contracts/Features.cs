@@ -1,4 +1,4 @@
-using CYLATRO.Wawi.FeatureFlags.Core.Contracts;
+using CYLATRO.Shared.FeatureFlags;
 
 namespace CYLATRO.PPS.Facilities.Core.Contracts;
 

@@ -1,5 +1,5 @@
 // Stand-in for the vendor's feature-flag service, which cannot be reached here: no feature is switched on.
-using CYLATRO.Wawi.FeatureFlags.Core.Contracts;
+using CYLATRO.Shared.FeatureFlags;
 using CYLATRO.Wawi.FeatureFlags.Core.Contracts.ApplicationsServices;
 
 namespace CYLATRO.Wawi.FeatureFlags.Core.ApplicationServices

@@ -6,9 +6,9 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Shared.FeatureFlags;
 using CYLATRO.Shared.Localization;
 using CYLATRO.Wawi.Contracts.Authorization;
-using CYLATRO.Wawi.FeatureFlags.Core.Contracts;
 using CYLATRO.Wawi.FeatureFlags.Core.Contracts.ApplicationsServices;
 using CYLATRO.Wawi.License.Core.Contracts;
 
