@@ -1,45 +1,27 @@
 using System;
-using System.Windows.Input;
 
 namespace CYLATRO.Mvvm.Command.DelegateCommands
 {
     /// <summary>
-    /// A command that runs <c>execute</c> when <c>canExecute</c> (if given) allows it; an exception of
-    /// <c>execute</c> goes to <c>exceptionHandler</c> when one is given.
+    /// A <see cref="Command.DelegateCommand" /> whose action hands an exception to <c>exceptionHandler</c> when one is
+    /// given.
     /// </summary>
-    public class DelegateCommand : ICommand
+    public class DelegateCommand : Command.DelegateCommand
     {
-        private readonly Action _execute;
-        private readonly Func<bool> _canExecute;
-        private readonly Action<Exception> _exceptionHandler;
-
         public DelegateCommand(Action execute, Func<bool> canExecute, Action<Exception> exceptionHandler)
+            : base(() => Ausfuehren(execute, exceptionHandler), canExecute)
         {
-            _execute = execute;
-            _canExecute = canExecute;
-            _exceptionHandler = exceptionHandler;
         }
 
-        public event EventHandler CanExecuteChanged
-        {
-            add { CommandManager.RequerySuggested += value; }
-            remove { CommandManager.RequerySuggested -= value; }
-        }
-
-        public bool CanExecute(object parameter)
-        {
-            return _canExecute == null || _canExecute();
-        }
-
-        public void Execute(object parameter)
+        private static void Ausfuehren(Action execute, Action<Exception> exceptionHandler)
         {
             try
             {
-                _execute();
+                execute();
             }
-            catch (Exception ex) when (_exceptionHandler != null)
+            catch (Exception ex) when (exceptionHandler != null)
             {
-                _exceptionHandler(ex);
+                exceptionHandler(ex);
             }
         }
     }
