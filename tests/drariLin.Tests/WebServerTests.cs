@@ -165,6 +165,33 @@ namespace drariLin.Tests
         }
 
         [Test]
+        public void StocktakingListsTheOpenCountsThenChecksTheCountedQuantity()
+        {
+            string session = Session();
+            httpServer.sessions.Values.Cast<Session>().Single()["user"] = new prireTec.classes.solsaTec.cylatroBenutzer { kBenutzer = 1 };
+
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/inventur/index?" + session));
+            StringAssert.Contains("#203000154", Get("/inventur/mengeneingabe?fMenge=viele&" + session));
+        }
+
+        [Test]
+        public void ArticleImagesAreReadFromTheDatabaseOnlyForArticlesAsked()
+        {
+            StringAssert.StartsWith("HTTP/1.1 404", Get("/image/index"));
+            Assert.That(Body(Get("/image/vorschaubilder?lArtikelVorschaubild=[]")), Is.EqualTo("[]"));
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/image/index?id=7"));
+        }
+
+        [Test]
+        public void StockInfoLooksUpOnlyTheKindsOfInputAsked()
+        {
+            string session = Session();
+
+            StringAssert.Contains("#204000013", Get("/info/eingabe?cEingabeInfo=A-01&nAuswahl=3&" + session));
+            StringAssert.StartsWith("HTTP/1.1 500", Get("/info/eingabe?cEingabeInfo=A-01&nAuswahl=2&" + session));
+        }
+
+        [Test]
         public void SessionCheckKnowsTheSessionsOfThisServer()
         {
             Get("/wms.config.js");
