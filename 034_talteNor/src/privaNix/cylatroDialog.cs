@@ -15,6 +15,44 @@ namespace privaNix
 
         public bool CloseOnEscape { get; set; } = true;
 
+        private bool _closeBox = true;
+
+        /// <summary>
+        /// Ob die Schließen-Schaltfläche des Fensters aktiv ist.
+        /// </summary>
+        public bool CloseBox
+        {
+            get => _closeBox;
+            set
+            {
+                if (_closeBox == value)
+                {
+                    return;
+                }
+
+                _closeBox = value;
+                if (IsHandleCreated)
+                {
+                    RecreateHandle();
+                }
+            }
+        }
+
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                const int CS_NOCLOSE = 0x200;
+                var createParams = base.CreateParams;
+                if (!_closeBox)
+                {
+                    createParams.ClassStyle |= CS_NOCLOSE;
+                }
+
+                return createParams;
+            }
+        }
+
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (keyData == Keys.Escape && CloseOnEscape)

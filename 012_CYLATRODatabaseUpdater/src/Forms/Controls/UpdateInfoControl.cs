@@ -7,7 +7,7 @@ using talteNor.Actions;
 using talteNor.Binding;
 using privaNix;
 using CYLATRO.Database.Update.Abstraction.Models;
-using CYLATRO.Database.Update.Abstraction.UpdateModus;
+using static CYLATRO.Database.Update.Abstraction.UpdateModus;
  
 namespace CYLATRO.Database.Updater.Forms.Controls
 {

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.Windows.Forms;
+using lanvaFen.Reflection;
+
+namespace talteNor.Binding
+{
+    /// <summary>
+    /// Shows the properties of a data object in the properties of a control: each bound control property takes the
+    /// value of its data property when the data source is set and whenever the data object reports that property
+    /// changed, on the control's thread. A value the control refuses is shown on the error provider.
+    /// </summary>
+    public class ObjectBinder<TControl, TData>
+        where TControl : Control where TData : class, INotifyPropertyChanged
+    {
+        private readonly TControl _control;
+        private readonly ErrorProvider _errorProvider;
+        private readonly List<KeyValuePair<PropertyInfo, PropertyInfo>> _bindings = new List<KeyValuePair<PropertyInfo, PropertyInfo>>();
+        private TData _dataSource;
+
+        public ObjectBinder(TControl control, ErrorProvider errorProvider)
+        {
+            _control = control;
+            _errorProvider = errorProvider;
+        }
+
+        public TData DataSource
+        {
+            get => _dataSource;
+            set
+            {
+                if (_dataSource != null)
+                {
+                    _dataSource.PropertyChanged -= DataSourceOnPropertyChanged;
+                }
+
+                _dataSource = value;
+                if (_dataSource == null)
+                {
+                    return;
+                }
+
+                _dataSource.PropertyChanged += DataSourceOnPropertyChanged;
+                foreach (var binding in _bindings)
+                {
+                    Transfer(binding);
+                }
+            }
+        }
+
+        public void Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, Expression<Func<TControl, TProp>> controlProperty)
+        {
+            var binding = new KeyValuePair<PropertyInfo, PropertyInfo>(PropertyAccessHelper<TData>.GetPropertyInfo(dataProperty),
+                PropertyAccessHelper<TControl>.GetPropertyInfo(controlProperty));
+            _bindings.Add(binding);
+            if (_dataSource != null)
+            {
+                Transfer(binding);
+            }
+        }
+
+        private void DataSourceOnPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            foreach (var binding in _bindings)
+            {
+                if (string.IsNullOrEmpty(e.PropertyName) || binding.Key.Name == e.PropertyName)
+                {
+                    Transfer(binding);
+                }
+            }
+        }
+
+        private void Transfer(KeyValuePair<PropertyInfo, PropertyInfo> binding)
+        {
+            if (_control.InvokeRequired)
+            {
+                _control.BeginInvoke((MethodInvoker)(() => Transfer(binding)));
+                return;
+            }
+
+            try
+            {
+                binding.Value.SetValue(_control, binding.Key.GetValue(_dataSource));
+                _errorProvider?.SetError(_control, string.Empty);
+            }
+            catch (TargetInvocationException ex)
+            {
+                _errorProvider?.SetError(_control, ex.InnerException?.Message ?? ex.Message);
+            }
+        }
+    }
+}
