@@ -183,18 +183,33 @@ namespace prireTec
         }
 
         /// <summary>Der Wert als Datum, oder <paramref name="dStandard"/>, wenn es ihn nicht gibt, er NULL ist oder kein Datum.</summary>
-        public DateTime GetDateTimeOrDefault(string cName, DateTime dStandard)
+        public DateTime GetDateTimeOrDefault(string cName, DateTime dStandard = default(DateTime))
         {
             DateTime dWert;
             return DateTime.TryParse(GetStringOrDefault(cName, null), CultureInfo.InvariantCulture, DateTimeStyles.None, out dWert) ? dWert : dStandard;
         }
 
         /// <summary>Der Wert in dem .NET-Typ seines SQL-Typs, oder <paramref name="oStandard"/>, wenn es ihn nicht gibt oder er NULL ist.</summary>
+        /// <summary>Die Werte des Datensatzes, nach Spaltennamen.</summary>
+        public Dictionary<string, string> toList()
+        {
+            var dWerte = new Dictionary<string, string>();
+            foreach (cylatroMember oMember in dMembers.Values)
+                dWerte[oMember.getName()] = oMember.getWert();
+            return dWerte;
+        }
+
         public object GetValueOrDefault(string cName, object oStandard)
         {
             cylatroMember oMember = getMember(cName);
             object oWert = oMember?.getDbWert();
             return oWert == null || oWert == DBNull.Value ? oStandard : oWert;
+        }
+
+        /// <summary>Der Wert in dem .NET-Typ seines SQL-Typs (zum Sortieren nach einer Spalte), null, wenn es ihn nicht gibt.</summary>
+        public object GetProperty(string cName)
+        {
+            return GetValueOrDefault(cName, null);
         }
 
         /// <summary>Der Wert, umgewandelt in <paramref name="tTyp"/>; fehlt er, gibt es eine Ausnahme.</summary>

@@ -1,9 +1,12 @@
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.PPS.Facilities;
 using CYLATRO.Wawi;
+using CYLATRO.Wawi.Amazon.Angebotsmapping;
 using CYLATRO.Wawi.Delivery;
 using CYLATRO.Wawi.FulfillmentNetworkModule;
 using CYLATRO.Wawi.Kundenverwaltung;
+using CYLATRO.Wawi.Marketplace.Scx.UI;
 using CYLATRO.Wawi.Navigation;
 using melveFen.Classes.CppConnector;
 
@@ -48,7 +51,10 @@ namespace melveFen.WawiKern
                 new KundenverwaltungModule(),
                 new MelveFenModule(),
                 new NavigatorModule(),
+                new AngebotsmappingModule(),
+                new FacilitiesModule(),
                 new FulfillmentNetworkModule(),
+                new ScxUiModule(),
             };
         }
     }

@@ -1,3 +1,5 @@
+using System;
+using System.Data.SqlTypes;
 using melveFen.Classes.License;
 using prireTec;
 using prireTec.classes.solsaTec;
@@ -53,6 +55,21 @@ namespace WMS.Core
         {
             return "#" + nFehlertext;
         }
+
+        /// <summary>
+        /// Whether the text is a date that a SQL Server datetime column can hold (from 1753 on).
+        /// </summary>
+        public bool IsValidSqlDatetime(string cDatum)
+        {
+            DateTime dDatum;
+            return DateTime.TryParse(cDatum?.Trim(), out dDatum)
+                   && dDatum >= SqlDateTime.MinValue.Value && dDatum <= SqlDateTime.MaxValue.Value;
+        }
+
+        /// <summary>
+        /// 1: an input field opens the on-screen keyboard when it gets the focus.
+        /// </summary>
+        public int nKeyboard { get; set; }
 
         /// <summary>
         /// Tolerance when quantities (double) are compared for equality.
