@@ -1,4 +1,4 @@
-using CYLATRO.Wawi.Contracts.Mvcvm.View;
+using CYLATRO.Wawi.Contracts.Mvcvm;
 using CYLATRO.Wawi.Marketplace.Scx.UI.ViewModels.Logbuch.AdvancedSettings;
 using CYLATRO.Wawi.Style.Controls;
 

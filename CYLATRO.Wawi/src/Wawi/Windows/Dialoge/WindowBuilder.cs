@@ -3,7 +3,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
-using CYLATRO.Wawi.Contracts.Mvcvm.View;
+using CYLATRO.Wawi.Contracts.Mvcvm;
 using CYLATRO.Wawi.Windows.Contracts.Dialoge;
 using Microsoft.Extensions.DependencyInjection;
 using ViewModelBase = CYLATRO.Mvvm.ViewModels.ViewModelBase;

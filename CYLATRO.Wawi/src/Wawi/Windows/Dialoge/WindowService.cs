@@ -5,7 +5,7 @@ namespace CYLATRO.Wawi.Windows.Dialoge
 {
     /// <summary>
     /// Opens the window of a view model: the window of its assembly that is the view for it
-    /// (<see cref="CYLATRO.Wawi.Contracts.Mvcvm.View.IViewFor{TViewModel}"/>), the view model built by the container.
+    /// (<see cref="CYLATRO.Wawi.Contracts.Mvcvm.IViewFor{TViewModel}"/>), the view model built by the container.
     /// </summary>
     public class WindowService : IWindowService
     {
