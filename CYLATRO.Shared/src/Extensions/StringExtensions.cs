@@ -3,19 +3,19 @@ namespace CYLATRO.Shared.Extensions
     public static class StringExtensions
     {
         /// <summary>
-<<<<<<< HEAD
-        /// The text, or null where it is empty.
-        /// </summary>
-        public static string StringEmptyToNull(this string value)
-        {
-            return string.IsNullOrEmpty(value) ? null : value;
-=======
         /// True for a text without characters.
         /// </summary>
         public static bool IsEmpty(this string value)
         {
             return value.Length == 0;
->>>>>>> main
+        }
+
+        /// <summary>
+        /// The text, or null where it is empty.
+        /// </summary>
+        public static string StringEmptyToNull(this string value)
+        {
+            return string.IsNullOrEmpty(value) ? null : value;
         }
     }
 }
