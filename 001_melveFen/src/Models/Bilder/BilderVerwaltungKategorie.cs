@@ -1,4 +1,5 @@
 using lanvaFen.Attributes;
+using CYLATRO.Framework.Core.Tools.Attributes;
 
 namespace melveFen.Models.Bilder
 {

@@ -1,6 +1,7 @@
 namespace melveFen.Forms.Bilder.BilderVerwaltung
 {
     using lanvaFen.Attributes;
+    using CYLATRO.Framework.Core.Tools.Attributes;
 
     /// <summary>
     /// Filters for the picture manager; each display name is what the user sees in the filter list.

@@ -13,6 +13,7 @@ using prireTec.cylatroVersionHandling;
 using JetBrains.Annotations;
 using lormeDor;
 using lanvaFen.Attributes;
+using CYLATRO.Framework.Core.Tools.Attributes;
 
 namespace melveFen.Classes.Update.Tasks.Ausgabesystem
 {

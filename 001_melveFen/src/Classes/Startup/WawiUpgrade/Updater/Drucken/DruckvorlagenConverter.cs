@@ -11,6 +11,7 @@ using prireTec.Collections;
 using prireTec.Reflection;
 using lormeDor;
 using lanvaFen.Attributes;
+using CYLATRO.Framework.Core.Tools.Attributes;
 using Microsoft.Win32;
 
 namespace melveFen.Classes.Startup.WawiUpgrade.Updater.Drucken
