@@ -1,9 +1,0 @@
-namespace CYLATRO.Shared.Patterns.Observable
-{
-    /// <summary>
-    /// 030 imports this namespace and uses nothing from it; this type lets the import compile.
-    /// </summary>
-    internal static class ImportedNamespace
-    {
-    }
-}

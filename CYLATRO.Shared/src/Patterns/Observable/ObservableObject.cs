@@ -1,0 +1,45 @@
+using System;
+using System.ComponentModel;
+using System.Linq.Expressions;
+
+namespace CYLATRO.Shared.Patterns.Observable
+{
+    /// <summary>
+    /// Base of objects that tell bound views when one of their properties changed.
+    /// </summary>
+    public abstract class ObservableObject : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Raises PropertyChanged for the named property.
+        /// </summary>
+        protected void RaisePropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// Raises PropertyChanged for the property the expression reads (<c>() => Name</c>).
+        /// </summary>
+        protected void RaisePropertyChanged<T>(Expression<Func<T>> propertyExpression)
+        {
+            RaisePropertyChanged(((MemberExpression)propertyExpression.Body).Member.Name);
+        }
+
+        /// <summary>
+        /// Raises PropertyChanged for each named property; without names, once for all properties.
+        /// </summary>
+        protected void RaisePropertiesChanged(params string[] propertyNames)
+        {
+            if (propertyNames == null || propertyNames.Length == 0)
+            {
+                RaisePropertyChanged(string.Empty);
+                return;
+            }
+
+            foreach (string propertyName in propertyNames)
+                RaisePropertyChanged(propertyName);
+        }
+    }
+}
