@@ -1,6 +1,10 @@
+using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -9,11 +13,16 @@ namespace CYLATRO.Mvvm.ViewModels
     /// <summary>
     /// Base of the view models of the newer WPF modules: property notification (from
     /// <see cref="CYLATRO.Mvvm.ViewModel.ViewModelBase"/>), a load step when the view opens, and save and close steps
-    /// that the window service runs.
+    /// that the window service runs; validation rules per property (<see cref="ViewModelValidationBase"/>).
     /// </summary>
-    public abstract class ViewModelBase : CYLATRO.Mvvm.ViewModel.ViewModelBase
+    public abstract class ViewModelBase : ViewModelValidationBase
     {
         private readonly List<INotifyCollectionChanged> _collections = new List<INotifyCollectionChanged>();
+
+        /// <summary>
+        /// The view model asks its window to close, confirmed (true) or not.
+        /// </summary>
+        public event EventHandler<bool> WindowCloseRequested;
 
         public bool IsInitialized { get; private set; }
 
@@ -48,6 +57,26 @@ namespace CYLATRO.Mvvm.ViewModels
             return OnCloseAsync(cancellationToken);
         }
 
+        /// <summary>
+        /// Asks the window to close, confirmed or not.
+        /// </summary>
+        protected Task CloseAsync(bool result, CancellationToken cancellationToken)
+        {
+            WindowCloseRequested?.Invoke(this, result);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Saves, and asks the window to close when the save succeeded.
+        /// </summary>
+        protected async Task SaveAndCloseAsync(CancellationToken cancellationToken)
+        {
+            if (await SaveAsync(cancellationToken).ConfigureAwait(true))
+            {
+                await CloseAsync(true, cancellationToken).ConfigureAwait(true);
+            }
+        }
+
         protected virtual Task OnInitializeAsync(CancellationToken cancellationToken)
         {
             return Task.CompletedTask;
@@ -55,6 +84,19 @@ namespace CYLATRO.Mvvm.ViewModels
 
         protected virtual void OnInitialized()
         {
+        }
+
+        /// <summary>
+        /// Asked when the view is closed without confirming; false keeps it open.
+        /// </summary>
+        public Task<bool> CancelAsync(CancellationToken cancellationToken = default)
+        {
+            return OnCancelAsync(cancellationToken);
+        }
+
+        protected virtual Task<bool> OnCancelAsync(CancellationToken cancellationToken)
+        {
+            return Task.FromResult(true);
         }
 
         protected virtual Task<bool> OnSaveAsync(CancellationToken cancellationToken)
@@ -70,15 +112,15 @@ namespace CYLATRO.Mvvm.ViewModels
         /// <summary>
         /// Watches a collection the view shows: a change of its items is raised as a change of the view model.
         /// </summary>
-        protected void RegisterCollection<T>(ObservableCollection<T> collection)
+        protected void RegisterCollection(IEnumerable collection)
         {
-            if (collection == null || _collections.Contains(collection))
+            if (!(collection is INotifyCollectionChanged observable) || _collections.Contains(observable))
             {
                 return;
             }
 
-            _collections.Add(collection);
-            collection.CollectionChanged += (_, _) => RaisePropertyChanged(string.Empty);
+            _collections.Add(observable);
+            observable.CollectionChanged += (_, _) => RaisePropertyChanged(string.Empty);
         }
     }
 }

@@ -12,6 +12,26 @@ namespace prireTec.classes.solsaTec
             "SELECT {0} tWarenLagerPlatz.*, tWarenLagerPlatz.cName AS cLagerPlatz, CONVERT(NVARCHAR(50), ISNULL(tBestand.fMenge, 0)) AS cMenge, " +
             "CASE WHEN tWarenLagerPlatz.nStatus = 2 THEN 'Error' ELSE '' END AS ItemState FROM tWarenLagerPlatz ";
 
+        /// <summary>Die Lagerplätze der Inventur, die noch nicht gezählt sind (nInvGezaehlt 0), nach Name.</summary>
+        public void fillInvPlaetzeMde(int kWmsInventur)
+        {
+            fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWmsInventur = @kWmsInventur AND nInvGezaehlt = 0 ORDER BY cName", true,
+                new pelriTix("@kWmsInventur", kWmsInventur));
+        }
+
+        /// <summary>
+        /// Die Plätze des Lagers mit Bestand des Artikels (fMenge), mit dem Namen ihrer Art (cTyp), der größte Bestand zuerst.
+        /// </summary>
+        public void fillArtikelPlaetzeMDE(int kWarenLager, int kArtikel)
+        {
+            fillListFromDB("SELECT tWarenLagerPlatz.*, tWarenLagerPlatzTyp.cName AS cTyp, tBestand.fMenge FROM tWarenLagerPlatz " +
+                "JOIN (SELECT kWarenLagerPlatz, CONVERT(FLOAT, SUM(fAnzahlAktuell)) AS fMenge FROM tWarenLagerEingang " +
+                "WHERE kArtikel = @kArtikel AND fAnzahlAktuell > 0 GROUP BY kWarenLagerPlatz) tBestand ON tBestand.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz " +
+                "LEFT JOIN tWarenLagerPlatzTyp ON tWarenLagerPlatzTyp.kWarenLagerPlatzTyp = tWarenLagerPlatz.kWarenLagerPlatzTyp " +
+                "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager ORDER BY tBestand.fMenge DESC, tWarenLagerPlatz.cName", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kArtikel", kArtikel));
+        }
+
         /// <summary>Die aktiven Wareneingangs- und Retourenplätze des Lagers.</summary>
         public void fillByActivWeAndRetPlaetze(int kWarenLager)
         {

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
-using CYLATRO.Wawi.Contracts.Mvcvm;
+using CYLATRO.Wawi.Contracts.Mvcvm.View;
 using CYLATRO.Wawi.Windows.Contracts.Dialoge;
 using Microsoft.Extensions.DependencyInjection;
 using ViewModelBase = CYLATRO.Mvvm.ViewModels.ViewModelBase;
@@ -60,6 +60,12 @@ namespace CYLATRO.Wawi.Windows.Dialoge
             }
 
             var window = CreateWindow(viewModel);
+            if (showMode == ShowMode.MainWindowCenter)
+            {
+                window.Owner = Application.Current?.MainWindow;
+                window.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+            }
+
             if (showMode == ShowMode.NonModal)
             {
                 window.Closed += async (_, _) => await CloseAsync(baseViewModel, cancellationToken).ConfigureAwait(true);
@@ -67,14 +73,29 @@ namespace CYLATRO.Wawi.Windows.Dialoge
                 return new WindowResult<TViewModel>(false, viewModel);
             }
 
+            bool closedByViewModel = false;
+            if (baseViewModel != null)
+            {
+                baseViewModel.WindowCloseRequested += (_, result) =>
+                {
+                    closedByViewModel = true;
+                    window.DialogResult = result;
+                };
+            }
+
             bool confirmed = window.ShowDialog() == true;
-            if (confirmed && baseViewModel != null)
+            if (confirmed && !closedByViewModel && baseViewModel != null)
             {
                 confirmed = await baseViewModel.SaveAsync(cancellationToken).ConfigureAwait(true);
             }
 
             await CloseAsync(baseViewModel, cancellationToken).ConfigureAwait(true);
             return new WindowResult<TViewModel>(confirmed, viewModel);
+        }
+
+        public Task ShowModeless(CancellationToken cancellationToken = default)
+        {
+            return ShowAsync(ShowMode.NonModal, cancellationToken);
         }
 
         public WindowResult<TViewModel> ShowModal()
@@ -113,6 +134,12 @@ namespace CYLATRO.Wawi.Windows.Dialoge
             var window = (Window)Activator.CreateInstance(viewType);
             window.DataContext = viewModel;
             window.Owner = _owner as Window;
+            if (viewModel is ViewModelBase baseViewModel)
+            {
+                // Closed without confirming: the view model may keep the window open (e.g. unsaved changes).
+                window.Closing += (_, e) => e.Cancel = window.DialogResult != true && !baseViewModel.CancelAsync().GetAwaiter().GetResult();
+            }
+
             return window;
         }
 
