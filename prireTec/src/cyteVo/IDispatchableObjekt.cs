@@ -5,5 +5,7 @@ namespace cyteVo
     /// </summary>
     public interface IDispatchableObjekt
     {
+        /// <summary>Der Schlüssel des Objekts.</summary>
+        int BrowsePK { get; }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using cyteVo;
+using prireTec;
 
 namespace melveFen.Models.PropertyProxy
 {
@@ -57,7 +58,10 @@ namespace melveFen.Models.PropertyProxy
         /// </summary>
         public virtual void fillByBrowsePK(int browsePK)
         {
-            (_proxyObject as IBrowsableObject)?.fillByBrowsePK(browsePK);
+            if (_proxyObject is IBrowsableObject browsable)
+                browsable.fillByBrowsePK(browsePK);
+            else if (_proxyObject is cylatroObject record)
+                record.fillFromDB(browsePK);
         }
     }
 }

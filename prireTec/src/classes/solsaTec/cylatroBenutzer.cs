@@ -19,6 +19,12 @@ namespace prireTec.classes.solsaTec
             fillFromDB(kBenutzer);
         }
 
+        /// <summary>Der Schlüssel, unter dem der Benutzer in Listen geführt wird.</summary>
+        public int BrowsePK
+        {
+            get { return kBenutzer; }
+        }
+
         public string cPasswort
         {
             get { return get("cPasswort", true); }
@@ -76,6 +82,46 @@ namespace prireTec.classes.solsaTec
         {
             get { return get("cName", true); }
             set { set("cName", value); }
+        }
+
+        public string cAbteilung
+        {
+            get { return get("cAbteilung", true); }
+            set { set("cAbteilung", value); }
+        }
+
+        public string cEMail
+        {
+            get { return get("cEMail", true); }
+            set { set("cEMail", value); }
+        }
+
+        public string cHinweis
+        {
+            get { return get("cHinweis", true); }
+            set { set("cHinweis", value); }
+        }
+
+        public string cTel
+        {
+            get { return get("cTel", true); }
+            set { set("cTel", value); }
+        }
+
+        public string cMobil
+        {
+            get { return get("cMobil", true); }
+            set { set("cMobil", value); }
+        }
+
+        /// <summary>Wahr, wenn der Benutzer aktiv ist (nAktiv).</summary>
+        public bool nAktiv
+        {
+            get
+            {
+                string cWert = get("nAktiv", true);
+                return cWert == "1" || string.Equals(cWert, "True", System.StringComparison.OrdinalIgnoreCase);
+            }
         }
 
         /// <summary>Wahr, wenn der Benutzer Administrator ist (nAdmin).</summary>

@@ -10,6 +10,19 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt die Buchungsart mit dem Schlüssel.</summary>
+        public cylatroBuchungsart(int kBuchungsart)
+            : this()
+        {
+            fillFromDB(kBuchungsart);
+        }
+
+        /// <summary>Der Schlüssel, unter dem die Buchungsart in Listen geführt wird.</summary>
+        public int BrowsePK
+        {
+            get { return kBuchungsart; }
+        }
+
         public string cName
         {
             get { return get("cName", true); }

@@ -17,6 +17,12 @@ namespace prireTec.classes.solsaTec
             fillFromDB(kWarenLager);
         }
 
+        /// <summary>Der Schlüssel, unter dem das Lager in Listen geführt wird.</summary>
+        public int BrowsePK
+        {
+            get { return kWarenLager; }
+        }
+
         private cylatroWarenlageroptionen oOptionen;
 
         /// <summary>Die Optionen des Lagers (tWarenLagerOptionen), beim ersten Zugriff gelesen.</summary>
