@@ -11,6 +11,7 @@ namespace melveFen.Tests
         private class Objekt : IDispatchableObjekt
         {
             public int Pk;
+            public int BrowsePK => Pk;
         }
 
         [Test]
