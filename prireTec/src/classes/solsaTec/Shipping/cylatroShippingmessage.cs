@@ -1,0 +1,45 @@
+using System;
+
+namespace prireTec.classes.solsaTec.Shipping
+{
+    /// <summary>
+    /// Ein Datensatz aus Shipping.tShippingMessage: eine Meldung zum Versand eines Pakets.
+    /// </summary>
+    public partial class cylatroShippingmessage : cylatroObject
+    {
+        public cylatroShippingmessage()
+            : base("Shipping.tShippingMessage", "kShippingMessage")
+        {
+        }
+
+        public int kShippingMessage
+        {
+            get { return getInt("kShippingMessage"); }
+            set { set("kShippingMessage", value); }
+        }
+
+        public DateTime dZeitstempel
+        {
+            get { return getDate("dZeitstempel"); }
+            set { set("dZeitstempel", value); }
+        }
+
+        public string cMessageContent
+        {
+            get { return get("cMessageContent", true); }
+            set { set("cMessageContent", value); }
+        }
+
+        /// <summary>Der Schlüssel, unter dem die Meldung in Listen geführt wird.</summary>
+        public int BrowsePK
+        {
+            get { return kShippingMessage; }
+        }
+
+        /// <summary>Lädt die Meldung mit dem Schlüssel.</summary>
+        public void fillByBrowsePK(int kShippingMessage)
+        {
+            fillFromDB(kShippingMessage);
+        }
+    }
+}
