@@ -9,5 +9,13 @@ namespace CYLATRO.Shared.Extensions
         {
             return value.Length == 0;
         }
+
+        /// <summary>
+        /// The text, or null where it is empty.
+        /// </summary>
+        public static string StringEmptyToNull(this string value)
+        {
+            return string.IsNullOrEmpty(value) ? null : value;
+        }
     }
 }
