@@ -1,0 +1,255 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using talteNor.Actions;
+
+namespace CYLATRO.Common.Forms.ListView
+{
+    /// <summary>
+    /// List view that shows the objects of its data source, one row each and one column for each public readable
+    /// property. It follows a data source that reports its changes, runs the edit command on a double click or Enter
+    /// and the remove command on Delete, and reports the selected objects.
+    /// </summary>
+    public class DataListView : System.Windows.Forms.ListView
+    {
+        private object _dataSource;
+        private PropertyInfo[] _properties = new PropertyInfo[0];
+        private bool _isLoading;
+
+        public event EventHandler SelectionChanged;
+
+        public DataListView()
+        {
+            View = View.Details;
+            FullRowSelect = true;
+            HideSelection = false;
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public object DataSource
+        {
+            get { return _dataSource; }
+            set
+            {
+                if (_dataSource is IBindingList oldBindingList)
+                    oldBindingList.ListChanged -= DataSource_ListChanged;
+                else if (_dataSource is INotifyCollectionChanged oldCollection)
+                    oldCollection.CollectionChanged -= DataSource_CollectionChanged;
+
+                _dataSource = value;
+
+                if (_dataSource is IBindingList newBindingList)
+                    newBindingList.ListChanged += DataSource_ListChanged;
+                else if (_dataSource is INotifyCollectionChanged newCollection)
+                    newCollection.CollectionChanged += DataSource_CollectionChanged;
+
+                RebuildRows();
+            }
+        }
+
+        /// <summary>
+        /// Name of the list of the data source that is shown; empty for the data source itself.
+        /// </summary>
+        [DefaultValue("")]
+        public string DataMember { get; set; } = string.Empty;
+
+        public ListViewColumnGeneration ColumnGeneration { get; set; }
+
+        /// <summary>
+        /// Shows only the objects it accepts; null shows all.
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public Predicate<object> Filter { get; set; }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public BaseAction EditCommand { get; set; }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public BaseAction RemoveCommand { get; set; }
+
+        public string EmptyListMessage { get; set; }
+
+        public string InfoText { get; set; }
+
+        public bool IsLoading
+        {
+            get { return _isLoading; }
+            set
+            {
+                _isLoading = value;
+                UseWaitCursor = value;
+            }
+        }
+
+        public bool AutoSelectFirstItem { get; set; }
+
+        public bool AutoSelectAddedItem { get; set; }
+
+        public bool AutoSelectNextItemAfterRemoval { get; set; }
+
+        public bool AllowRearrangingDragAndDrop { get; set; }
+
+        public bool AllowSerialization { get; set; }
+
+        public ColumnHeaderStyle ColumnHeaderStyle
+        {
+            get { return HeaderStyle; }
+            set { HeaderStyle = value; }
+        }
+
+        /// <summary>
+        /// The objects shown, in the order of the rows.
+        /// </summary>
+        [Browsable(false)]
+        public IEnumerable<object> Objects
+        {
+            get { return Items.Cast<ListViewItem>().Select(item => item.Tag); }
+        }
+
+        [Browsable(false)]
+        public IList<object> SelectedObjects
+        {
+            get { return SelectedItems.Cast<ListViewItem>().Select(item => item.Tag).ToList(); }
+        }
+
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public object SelectedItem
+        {
+            get { return SelectedItems.Count > 0 ? SelectedItems[0].Tag : null; }
+            set
+            {
+                foreach (ListViewItem item in Items)
+                    item.Selected = value != null && Equals(item.Tag, value);
+            }
+        }
+
+        private IEnumerable ShownList
+        {
+            get
+            {
+                if (string.IsNullOrEmpty(DataMember) || _dataSource == null)
+                    return _dataSource as IEnumerable;
+                var member = _dataSource.GetType().GetProperty(DataMember);
+                return member?.GetValue(_dataSource) as IEnumerable;
+            }
+        }
+
+        private void RebuildRows()
+        {
+            var objects = (ShownList ?? new object[0]).Cast<object>().Where(o => Filter == null || Filter(o)).ToList();
+            var selected = SelectedObjects;
+            var previousCount = Items.Count;
+            var removed = objects.Count < previousCount;
+
+            BeginUpdate();
+            try
+            {
+                if (Columns.Count == 0 || _properties.Length == 0)
+                    BuildColumns(objects.FirstOrDefault());
+
+                Items.Clear();
+                foreach (var o in objects)
+                {
+                    var values = _properties.Select(p => Convert.ToString(SafeGetValue(p, o))).ToArray();
+                    var item = new ListViewItem(values.Length > 0 ? values : new[] { Convert.ToString(o) }) { Tag = o };
+                    item.Selected = selected.Contains(o);
+                    Items.Add(item);
+                }
+            }
+            finally
+            {
+                EndUpdate();
+            }
+
+            if (Items.Count > 0 && SelectedItems.Count == 0)
+            {
+                if (AutoSelectAddedItem && Items.Count > previousCount)
+                    Items[Items.Count - 1].Selected = true;
+                else if (AutoSelectNextItemAfterRemoval && removed && selected.Count > 0)
+                    Items[Math.Min(previousCount - selected.Count, Items.Count - 1)].Selected = true;
+                else if (AutoSelectFirstItem)
+                    Items[0].Selected = true;
+            }
+
+            Invalidate();
+            OnSelectionChanged();
+        }
+
+        private void BuildColumns(object first)
+        {
+            if (first == null)
+                return;
+            _properties = first.GetType()
+                .GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Where(p => p.CanRead && p.GetIndexParameters().Length == 0)
+                .ToArray();
+            if (Columns.Count == 0)
+                foreach (var property in _properties)
+                    Columns.Add(property.Name, property.Name);
+        }
+
+        private static object SafeGetValue(PropertyInfo property, object o)
+        {
+            try
+            {
+                return property.GetValue(o);
+            }
+            catch (TargetInvocationException)
+            {
+                return null;
+            }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            OnSelectionChanged();
+        }
+
+        protected virtual void OnSelectionChanged()
+        {
+            SelectionChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnDoubleClick(EventArgs e)
+        {
+            base.OnDoubleClick(e);
+            EditCommand?.Fire();
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == System.Windows.Forms.Keys.Enter && EditCommand != null)
+            {
+                EditCommand.Fire();
+                e.Handled = true;
+            }
+            else if (e.KeyCode == System.Windows.Forms.Keys.Delete && RemoveCommand != null)
+            {
+                RemoveCommand.Fire();
+                e.Handled = true;
+            }
+        }
+
+        private void DataSource_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            RebuildRows();
+        }
+
+        private void DataSource_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            RebuildRows();
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.Linq;
+
+namespace CYLATRO.Common.Forms.ListView
+{
+    /// <summary>
+    /// Typed view of a <see cref="DataListView"/>: its data source and its selection as objects of
+    /// <typeparamref name="TModel"/>. <see cref="SelectedItems"/> is one list that follows the selection and reports
+    /// each change, so whoever holds it (an element action) always sees the current rows.
+    /// </summary>
+    public class TypedDataListView<TModel>
+    {
+        private readonly SelectedItemsCollection _selectedItems = new SelectedItemsCollection();
+
+        public TypedDataListView(DataListView listView)
+        {
+            ListView = listView;
+            ListView.SelectionChanged += ListView_SelectionChanged;
+        }
+
+        public DataListView ListView { get; }
+
+        public IList<TModel> DataSource
+        {
+            get { return ListView.DataSource as IList<TModel>; }
+            set { ListView.DataSource = value; }
+        }
+
+        public IList<TModel> SelectedItems
+        {
+            get { return _selectedItems; }
+        }
+
+        public TModel SelectedItem
+        {
+            get { return _selectedItems.FirstOrDefault(); }
+            set { ListView.SelectedItem = value; }
+        }
+
+        private void ListView_SelectionChanged(object sender, EventArgs e)
+        {
+            _selectedItems.Reset(ListView.SelectedObjects.OfType<TModel>());
+        }
+
+        private sealed class SelectedItemsCollection : ObservableCollection<TModel>
+        {
+            public void Reset(IEnumerable<TModel> items)
+            {
+                Items.Clear();
+                foreach (var item in items)
+                    Items.Add(item);
+                OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
+            }
+        }
+    }
+}

@@ -1,0 +1,60 @@
+namespace melveFen.Classes.ListView;
+
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
+
+/// <summary>
+/// Fills a list view from its data source off the UI thread: at once and each time the source reports
+/// DataChanged. The list shows the loading state meanwhile, and the status label the number of rows. Disposing
+/// stops it following the source.
+/// </summary>
+public sealed class ListViewAsyncDataManager<T> : IDisposable
+{
+    private readonly DataListView _listView;
+    private readonly IListViewDataSource<T> _dataSource;
+    private readonly Label _statusLabel;
+    private int _loadNumber;
+    private bool _disposed;
+
+    public ListViewAsyncDataManager(DataListView listView, IListViewDataSource<T> dataSource, Label statusLabel = null)
+    {
+        _listView = listView;
+        _dataSource = dataSource;
+        _statusLabel = statusLabel;
+        _dataSource.DataChanged += DataSource_DataChanged;
+        Load();
+    }
+
+    private void DataSource_DataChanged(object sender, EventArgs e)
+    {
+        Load();
+    }
+
+    private void Load()
+    {
+        // Only the last load started is shown; an earlier one that ends later is dropped.
+        var loadNumber = ++_loadNumber;
+        _listView.IsLoading = true;
+        Task.Run(() => _dataSource.GetData().ToList()).ContinueWith(task =>
+        {
+            if (_disposed || loadNumber != _loadNumber || _listView.IsDisposed)
+                return;
+            _listView.IsLoading = false;
+            if (task.IsFaulted)
+                throw task.Exception.GetBaseException();
+            _listView.DataSource = task.Result;
+            if (_statusLabel != null)
+                _statusLabel.Text = task.Result.Count.ToString();
+        }, SynchronizationContext.Current != null ? TaskScheduler.FromCurrentSynchronizationContext() : TaskScheduler.Current);
+    }
+
+    public void Dispose()
+    {
+        _disposed = true;
+        _dataSource.DataChanged -= DataSource_DataChanged;
+    }
+}
