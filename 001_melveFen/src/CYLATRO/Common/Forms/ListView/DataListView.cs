@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView.Common;
 using talteNor.Actions;
 
 namespace CYLATRO.Common.Forms.ListView

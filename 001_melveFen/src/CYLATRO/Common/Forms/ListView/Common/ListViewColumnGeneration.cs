@@ -1,4 +1,4 @@
-namespace CYLATRO.Common.Forms.ListView
+namespace CYLATRO.Common.Forms.ListView.Common
 {
     /// <summary>
     /// How a <see cref="DataListView"/> gets its columns.
