@@ -23,9 +23,9 @@ namespace CYLATRO.Common.Forms.ListView
 
         public DataListView ListView { get; }
 
-        public IList<TModel> DataSource
+        public IEnumerable<TModel> DataSource
         {
-            get { return ListView.DataSource as IList<TModel>; }
+            get { return ListView.DataSource as IEnumerable<TModel>; }
             set { ListView.DataSource = value; }
         }
 
