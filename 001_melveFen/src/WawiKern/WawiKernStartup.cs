@@ -3,6 +3,7 @@ using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.PPS.Facilities;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Amazon.Angebotsmapping;
+using CYLATRO.Wawi.Blockly;
 using CYLATRO.Wawi.Delivery;
 using CYLATRO.Wawi.FulfillmentNetworkModule;
 using CYLATRO.Wawi.Kundenverwaltung;
@@ -54,6 +55,7 @@ namespace melveFen.WawiKern
                 new AngebotsmappingModule(),
                 new FacilitiesModule(),
                 new FulfillmentNetworkModule(),
+                new BlocklyUiModule(),
             };
             // The SCX module registers its WPF views by type, so it loads only where WPF is there (not under mono,
             // where the desktop client runs without its WPF windows).

@@ -1,3 +1,4 @@
 using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("CYLATRO.Wawi.Blockly.Tests")]
+[assembly: InternalsVisibleTo("DynamicProxyGenAssembly2")]

@@ -48,6 +48,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
             typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
             typeRegistrar.RegisterTypeInstance<IFeatureFlagService, FeatureFlagService>();
+            typeRegistrar.RegisterTypeInstance<IFeatureFlagRegistrator, FeatureFlagService>();
             typeRegistrar.RegisterTypeInstance<IPpsMainService, PpsMainService>();
             typeRegistrar.RegisterTypeInstance<IProductionAreaUiService, ProductionAreaUiService>();
             typeRegistrar.AddTransient(typeof(ITableListViewController<>), typeof(TableListViewController<>));
