@@ -97,3 +97,13 @@ CREATE TABLE dbo.tMdeLog (
     kBenutzer INT NULL,
     cSessionId NVARCHAR(100) NULL
 );
+
+IF OBJECT_ID(N'dbo.tConfiguration', N'U') IS NULL
+CREATE TABLE dbo.tConfiguration (
+    kConfiguration INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kBenutzer INT NOT NULL,
+    cArbeitsplatz NVARCHAR(255) NOT NULL,
+    nConfigurationsTyp INT NOT NULL,
+    nConfigurationElement INT NOT NULL,
+    cConfiguration NVARCHAR(MAX) NULL
+);
