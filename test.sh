@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Builds every project of Wawi.sln and runs every test: the net48 test projects under mono with
 # NUnit.ConsoleRunner, the net10.0 ones with `dotnet test`. Ends with the line "N passed, N failed".
+# An argument runs only the test projects whose path holds it (./test.sh melveFen.Tests).
 set -uo pipefail
 cd "$(dirname "$0")"
 # The WinForms tests need a display: without one, run under Xvfb.
@@ -15,7 +16,7 @@ if [ -d ~/.nuget/packages/nunit.consolerunner/3.16.3/tools ]; then
   cp -r ~/.nuget/packages/nunit.consolerunner/3.16.3/tools "$out/runner" && console="$out/runner/nunit3-console.exe"
 fi
 # A test project references NUnit; its target framework says how it runs.
-for proj in $(git ls-files --cached --others --exclude-standard '*.csproj' | xargs grep -l '"NUnit"'); do
+for proj in $(git ls-files --cached --others --exclude-standard '*.csproj' | xargs grep -l '"NUnit"' | grep -F -- "${1:-}"); do
   dir=$(dirname "$proj"); name=$(basename "$proj" .csproj)
   asm=$(sed -n 's:.*<AssemblyName>\(.*\)</AssemblyName>.*:\1:p' "$proj"); asm=${asm:-$name}
   if grep -q '<TargetFramework>net48<' "$proj"; then
