@@ -9,6 +9,9 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
 
 // The event bus server: 004's services (authentication, context, routing, sessions, cloud queues) on an MQTTnet broker.
+// Its settings (appsettings.json, the content root) and the folders they name relatively lie beside the program,
+// wherever it is started from.
+Directory.SetCurrentDirectory(AppContext.BaseDirectory);
 var builder = Host.CreateApplicationBuilder(args);
 var applicationSettings = builder.Configuration.GetSection("ApplicationSettings").Get<ApplicationSettings>() ?? new ApplicationSettings();
 builder.Services.AddSingleton(applicationSettings);

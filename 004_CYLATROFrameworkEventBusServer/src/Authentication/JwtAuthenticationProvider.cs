@@ -168,6 +168,7 @@ internal sealed class JwtAuthenticationProvider : IAuthenticationProvider
             ValidateIssuer = true,
             ValidIssuer = tokenIssuer?.TrimEnd('/'),
             ValidateAudience = this._options.ValidateAudience,
+            ValidAudience = this._options.ValidAudience,
             ValidateLifetime = this._options.ValidateLifetime,
             ValidateIssuerSigningKey = true,
             IssuerSigningKey = signingKey,

@@ -2,6 +2,7 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Net.Mime;
 using CloudNative.CloudEvents;
+using CloudNative.CloudEvents.SystemTextJson;
 using CYLATRO.Framework.EventBus.Abstraction;
 using CYLATRO.Framework.EventBus.Server.Abstraction.Cloud;
 using CYLATRO.Framework.EventBus.Server.Observability;
@@ -169,7 +170,7 @@ public sealed class CloudConnector : ICloudConnector, IDisposable
         try
         {
             // Deserialize the CloudEvent
-            dynamic cylatroEvent = JsonConvert.DeserializeObject(entry.SerializedEvent);
+            var cylatroEvent = new JsonEventFormatter().DecodeStructuredModeMessage(System.Text.Encoding.UTF8.GetBytes(entry.SerializedEvent), null, null);
 
             cloudEventId = entry.CloudEventId;
             activity?.SetTag("cloud.event.id", cloudEventId);
@@ -206,7 +207,6 @@ public sealed class CloudConnector : ICloudConnector, IDisposable
                 {
                     await _deadLetterQueue.AddAsync(cylatroEvent, "Target-Unreachable", new Exception("Max retry count exceeded - cloud not reachable"), cancellationToken).ConfigureAwait(false);
                     await _outboundQueue.RemoveAsync(entry.Id, cancellationToken).ConfigureAwait(false);
-                    _metrics.IncrementDlqAdded();
                     _logger.LogError(
                         "Event {EventId} moved to dead-letter queue after {MaxRetry} failed attempts",
                         cloudEventId,
@@ -226,9 +226,9 @@ public sealed class CloudConnector : ICloudConnector, IDisposable
             var cloudNativeEvent = ConvertToCloudNativeEventDynamic(cylatroEvent);
             var content = _cloudEventFormatter.EncodeStructuredModeMessage(cloudNativeEvent, out ContentType _);
 
-            // Get scope and tenant ID from the event
-            var domain = cylatroEvent.GetCylatroScope();
-            var tenantId = cylatroEvent.GetCylatroTenantId();
+            // Get the scope from the event; the tenant ID is the connector's own
+            var domain = cylatroEvent.GetEventScope();
+            var tenantId = _options.TenantId;
             var eventType = cloudNativeEvent.Type;
             // For example, tenant "t1", scope "orders" and type "created" give the topic
             // cylatro/cloud/t1/orders/created.
@@ -296,15 +296,14 @@ public sealed class CloudConnector : ICloudConnector, IDisposable
             {
                 // The event parsed in the try block is out of scope here, so it is parsed again.
                 // If that yields null, nothing goes to the dead-letter queue, but the entry is
-                // still removed and counted as DLQ-added.
-                dynamic cylatroEvent = JsonConvert.DeserializeObject(entry.SerializedEvent);
+                // still removed.
+                var cylatroEvent = new JsonEventFormatter().DecodeStructuredModeMessage(System.Text.Encoding.UTF8.GetBytes(entry.SerializedEvent), null, null);
                 if (cylatroEvent != null)
                 {
                     await _deadLetterQueue.AddAsync(cylatroEvent, "Target-Unreachable", ex, cancellationToken).ConfigureAwait(false);
                 }
 
                 await _outboundQueue.RemoveAsync(entry.Id, cancellationToken).ConfigureAwait(false);
-                _metrics.IncrementDlqAdded();
                 activity?.SetTag("cloud.publish.result", "dlq");
                 activity?.SetStatus(ActivityStatusCode.Error, "Max retries exceeded");
                 activity?.AddException(ex);
@@ -318,9 +317,9 @@ public sealed class CloudConnector : ICloudConnector, IDisposable
 
     /// <summary>
     /// Converts a CYLATRO CloudEvent to CloudNative.CloudEvents format.
-    /// Uses dynamic access to avoid circular namespace dependencies and type conflicts.
+    /// Copies its attributes and the values of its extension attributes.
     /// </summary>
-    private CloudNative.CloudEvents.CloudEvent ConvertToCloudNativeEventDynamic(dynamic cylatroEvent)
+    private CloudNative.CloudEvents.CloudEvent ConvertToCloudNativeEventDynamic(CloudNative.CloudEvents.CloudEvent cylatroEvent)
     {
         // Create a new native CloudEvent and copy properties from CYLATRO CloudEvent
         var nativeEvent = new CloudNative.CloudEvents.CloudEvent
@@ -346,11 +345,9 @@ public sealed class CloudConnector : ICloudConnector, IDisposable
         }
 
         // Copy extension attributes
-        foreach (var extKvp in cylatroEvent.Extensions)
+        foreach (var extension in cylatroEvent.ExtensionAttributes)
         {
-            // Extension attributes are copied by name onto the native event, so an extension that
-            // uses a core attribute name overwrites the value set above.
-            nativeEvent[extKvp.Key] = extKvp.Value;
+            nativeEvent[extension] = cylatroEvent[extension];
         }
 
         return nativeEvent;
@@ -539,7 +536,6 @@ public sealed class CloudConnector : ICloudConnector, IDisposable
             Interlocked.Exchange(ref _cachedQueueSize, queueSize);
             // The gauge is refreshed only here on enqueue; the processing loop updates only the
             // cached value.
-            _metrics.IncrementEventsEnqueued();
             _metrics.SetQueueSize(queueSize);
             activity?.SetTag("cloud.queue.size", queueSize);
             activity?.SetStatus(ActivityStatusCode.Ok);

@@ -1,9 +1,12 @@
 using System;
 using System.IO;
 using System.Reflection;
+using CloudNative.CloudEvents;
+using CloudNative.CloudEvents.SystemTextJson;
 using CYLATRO.Framework.EventBus.Server.Abstraction.Cloud;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
 
 namespace CYLATRO.Framework.EventBus.Server.Cloud
 {
@@ -54,6 +57,9 @@ namespace CYLATRO.Framework.EventBus.Server.Cloud
             // property at its default, such as endpoint localhost and port 1883.
             services.Configure<CloudConnectorOptions>(configuration.GetSection("CloudConnector"));
 
+            // The connector encodes the events it forwards in the JSON event format, unless the host
+            // registered another formatter first.
+            services.TryAddSingleton<CloudEventFormatter>(new JsonEventFormatter());
             services.AddSingleton<ICloudConnector, CloudConnector>();
 
             // The expiry job gets its own section, independent of the connector options above.

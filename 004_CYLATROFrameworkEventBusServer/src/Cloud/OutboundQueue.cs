@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using CloudNative.CloudEvents;
+using CloudNative.CloudEvents.SystemTextJson;
 using CYLATRO.Framework.EventBus.Server.Abstraction.Cloud;
 using CYLATRO.Framework.EventBus.Server.Observability;
 using Microsoft.Extensions.Logging;
@@ -26,6 +27,7 @@ public sealed class OutboundQueue : IOutboundQueue, IDisposable
         _logger = logger ?? throw new ArgumentNullException(nameof(logger));
         _storageDirectory = storageDirectory ?? throw new ArgumentNullException(nameof(storageDirectory));
         _metrics = metrics ?? throw new ArgumentNullException(nameof(metrics));
+        Directory.CreateDirectory(_storageDirectory);
     }
 
     #endregion
@@ -163,7 +165,7 @@ public sealed class OutboundQueue : IOutboundQueue, IDisposable
                 CloudEventId = cloudEvent.Id ?? string.Empty,
                 EventType = cloudEvent.Type ?? string.Empty,
                 Source = cloudEvent.Source?.ToString() ?? string.Empty,
-                SerializedEvent = JsonConvert.SerializeObject(cloudEvent),
+                SerializedEvent = System.Text.Encoding.UTF8.GetString(new JsonEventFormatter().EncodeStructuredModeMessage(cloudEvent, out _).Span),
                 EnqueuedAt = DateTimeOffset.UtcNow,
                 RetryCount = 0,
                 LastAttemptAt = null,

@@ -128,7 +128,7 @@ public class TtlEnforcementService : BackgroundService
     {
         // An entry whose payload deserializes to null is logged and left in the outbound queue, so
         // it is returned again on every later check.
-        dynamic? cloudEvent = JsonConvert.DeserializeObject(entry.SerializedEvent);
+        var cloudEvent = new CloudNative.CloudEvents.SystemTextJson.JsonEventFormatter().DecodeStructuredModeMessage(System.Text.Encoding.UTF8.GetBytes(entry.SerializedEvent), null, null);
 
         if (cloudEvent == null)
         {

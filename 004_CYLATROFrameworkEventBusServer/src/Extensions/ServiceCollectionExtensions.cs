@@ -1,3 +1,4 @@
+using CYLATRO.Database;
 using CYLATRO.Framework.EventBus.Mqtt.Abstraction.Extensions;
 using CYLATRO.Framework.EventBus.Server.Abstraction.Authentication;
 using CYLATRO.Framework.EventBus.Server.Abstraction.Context;
@@ -11,6 +12,7 @@ using CYLATRO.Framework.EventBus.Server.Context;
 using CYLATRO.Framework.EventBus.Server.Observability;
 using CYLATRO.Framework.EventBus.Server.Routing;
 using CYLATRO.Framework.EventBus.Server.SessionManagement;
+using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
@@ -81,6 +83,8 @@ public static class ServiceCollectionExtensions
     {
         ArgumentNullException.ThrowIfNull(services);
 
+        // Each call of the repository works on a connection of its own to SQL Server.
+        services.TryAddSingleton<Func<string, IDatabaseConnection>>(_ => connectionString => new DatabaseConnection(new SqlConnection(connectionString), true));
         services.TryAddSingleton<SessionRepository>();
         services.TryAddSingleton<IMessageBrokerSessionManager, MessageBrokerSessionManager>();
 
