@@ -17,6 +17,7 @@ using CYLATRO.Framework.CQRS.Queries.Abstractions;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Keys;
 using CYLATRO.Wawi.License.Core.ApplicationServices;
+using CYLATRO.Wawi.Rest.Contracts.Exceptions.Handling;
 using CYLATRO.WawiApi.Core.Contracts.ApplicationServices;
 using FastEndpoints;
 using FastEndpoints.AspVersioning;
@@ -59,7 +60,12 @@ builder.Services.AddApiVersioning(options =>
     options.DefaultApiVersion = apiVersion;
     options.AssumeDefaultVersionWhenUnspecified = true;
     options.ReportApiVersions = true;
-}).AddMvc();
+}).AddMvc().AddApiExplorer(options =>
+{
+    // One description a version ("v2"), its routes with the version in place of {version}.
+    options.GroupNameFormat = "'v'VVV";
+    options.SubstituteApiVersionInUrl = true;
+});
 VersionSets.CreateApi("wawi", set => set.HasApiVersion(apiVersion).ReportApiVersions());
 
 // The modules are referenced only to be deployed beside the server: MVC must not take them as parts of its own
@@ -107,6 +113,9 @@ var coreModules = modules.SelectMany(assembly => assembly.GetTypes())
     .ToList();
 builder.Services.AddSingleton<IScopeRegistrar, ScopeRegistrar>();
 builder.Services.AddSingleton<LicenseRegistrar>();
+builder.Services.AddSingleton<ApiLicenseService>();
+builder.Services.AddSingleton<RestExceptionHandler>();
+builder.Services.AddSingleton<IRestExceptionHandler>(services => services.GetRequiredService<RestExceptionHandler>());
 var typeRegistrar = new TypeRegistrar(builder.Services);
 coreModules.ForEach(module => module.Configure(typeRegistrar));
 
@@ -152,7 +161,7 @@ if (builder.Configuration["OpenApiOutput"] is { } openApiOutput)
         options.IsCloudConnected = isCloudConnected;
         options.ApiVersion = builder.Configuration.GetValue<int?>("OpenApiVersion");
         options.SwaggerUriFormat = url + "/swagger/v{0}/swagger.json";
-        options.VersionFetchEndpointUri = new Uri(url + $"/v{apiVersion.MajorVersion}/wms/packaging-materials");
+        options.VersionFetchEndpointUri = new Uri(url + "/versions");
     });
 }
 
@@ -161,6 +170,7 @@ var instanceResolver = new InstanceResolver(app.Services);
 coreModules.ForEach(module => module.Startup(instanceResolver));
 app.Lifetime.ApplicationStarted.Register(() => readiness.SetReady(StartupCategory));
 
+app.UseMiddleware<RestExceptionHandler>();
 app.UseAuthentication();
 app.UseAuthorization();
 app.UseSwagger();
@@ -178,6 +188,9 @@ app.UseFastEndpoints(config =>
             : new ParseResult(false, null));
     }
 });
+// The versions of the version set, in the api-supported-versions header (the download mode's HEAD probe).
+app.MapMethods("/versions", [HttpMethods.Head], () => Results.Ok())
+    .WithVersionSet("wawi").MapToApiVersion(apiVersion).ExcludeFromDescription();
 app.MapGraphQL($"/v{apiVersion.MajorVersion}/graphql", $"v{apiVersion.MajorVersion}");
 
 app.Run();

@@ -7,8 +7,9 @@ using NUnit.Framework;
 namespace ApiServer.Tests;
 
 /// <summary>
-/// The routes of the shipment module (003), loaded by the API server through 014's module loading. No SQL Server runs
-/// here: a route that needs it answers with the connection error, which shows the request got through to the database.
+/// The routes of the shipment module (003), loaded by the API server through 014's module loading. They need the
+/// extended WMS API licence, which the licence service (a stand-in) refuses: REST answers 402 with the licence error
+/// code, GraphQL with the error code 402.
 /// </summary>
 [TestFixture]
 public class ApiServerRouteTests
@@ -38,12 +39,12 @@ public class ApiServerRouteTests
     }
 
     [Test]
-    public async Task ShipOrder_Rest_RunsUpToTheDatabase()
+    public async Task ShipOrder_Rest_AnswersPaymentRequiredWithTheLicenceErrorCode()
     {
         var response = await SendAsync(HttpMethod.Post, "v2/wms/shipments/ship-order", ShipOrderBody, "inventory.write");
 
-        Assert.That(response.StatusCode, Is.EqualTo(HttpStatusCode.InternalServerError));
-        Assert.That(await response.Content.ReadAsStringAsync(), Does.Contain("SqlException").And.Contain("ShipOrderCommandHandler"));
+        Assert.That(response.StatusCode, Is.EqualTo(HttpStatusCode.PaymentRequired));
+        Assert.That(await response.Content.ReadAsStringAsync(), Does.Contain("\"errorCode\":\"FeatureWmsExtendedApiLicenseKey\""));
     }
 
     [Test]
@@ -55,7 +56,7 @@ public class ApiServerRouteTests
     }
 
     [Test]
-    public async Task ShipOrder_GraphQl_RunsUpToTheDatabase()
+    public async Task ShipOrder_GraphQl_AnswersTheLicenceCode()
     {
         var error = await GraphQlErrorAsync("""
             mutation { ShipOrder(request: { orderId: "0512c518-a424-4f90-824f-028cc8f80000",
@@ -66,22 +67,22 @@ public class ApiServerRouteTests
               { deliveryNotes { id number packages { id isShipped } } } }
             """, "inventory.write");
 
-        Assert.That(error, Does.Contain("SQL Server").And.Contain("ShipOrderCommandHandler"));
+        Assert.That(error, Does.Contain("\"code\":\"402\"").And.Contain("FeatureWmsExtendedApiLicenseKey"));
     }
 
     [Test]
-    public async Task PackagingMaterials_FastEndpoint_RunsUpToTheDatabase()
+    public async Task PackagingMaterials_FastEndpoint_AnswersPaymentRequired()
     {
         var response = await SendAsync(HttpMethod.Get,
             "v2/wms/packaging-materials?shippingMethodId=d04f7074-3a0a-476a-9f2f-6cfb07000000&pageNumber=2&pageSize=5&sortBy=name,sku",
             null, "inventory.read");
 
-        Assert.That(response.StatusCode, Is.EqualTo(HttpStatusCode.InternalServerError));
-        Assert.That(await response.Content.ReadAsStringAsync(), Does.Contain("SqlException").And.Contain("QueryPackagingMaterialsEndpoint"));
+        Assert.That(response.StatusCode, Is.EqualTo(HttpStatusCode.PaymentRequired));
+        Assert.That(await response.Content.ReadAsStringAsync(), Does.Contain("\"errorCode\":\"FeatureWmsExtendedApiLicenseKey\""));
     }
 
     [Test]
-    public async Task PackagingMaterials_GraphQl_RunsUpToTheDatabase()
+    public async Task PackagingMaterials_GraphQl_AnswersTheLicenceCode()
     {
         var error = await GraphQlErrorAsync("""
             { QueryPackagingMaterials(shippingMethodId: "d04f7074-3a0a-476a-9f2f-6cfb07000000",
@@ -89,7 +90,7 @@ public class ApiServerRouteTests
                 order: [{ name: DESC }]) { totalCount nodes { id sku assignedShippingMethodIds } } }
             """, "inventory.read");
 
-        Assert.That(error, Does.Contain("SQL Server"));
+        Assert.That(error, Does.Contain("\"code\":\"402\""));
     }
 
     [Test]
@@ -113,7 +114,7 @@ public class ApiServerRouteTests
     {
         using var description = JsonDocument.Parse(await _client.GetStringAsync("swagger/v2/swagger.json"));
 
-        var tags = description.RootElement.GetProperty("paths").GetProperty("/v{version}/wms/packaging-materials")
+        var tags = description.RootElement.GetProperty("paths").GetProperty("/v2/wms/packaging-materials")
             .GetProperty("get").GetProperty("tags").EnumerateArray().Select(tag => tag.GetString());
         Assert.That(tags, Does.Contain("stability:Stable").And.Contain("WMS"));
     }
@@ -121,7 +122,7 @@ public class ApiServerRouteTests
     [Test]
     public void ShipmentScopes_AreRegisteredAtStart()
     {
-        Assert.That(_server.Output, Does.Contain("API scope inventory.write (v2): Scope_inventory_write_Description"));
+        Assert.That(_server.Output, Does.Contain("API scope inventory.write (v2): Inventory write scope"));
     }
 
     private async Task<HttpResponseMessage> SendAsync(HttpMethod method, string path, string body, params string[] roles)

@@ -26,12 +26,12 @@ public class OpenApiDownloadTests
     }
 
     [Test]
-    public void NoReportedVersion_EndsWith50()
+    public void NoVersionGiven_FindsVersion2ByItself()
     {
-        // The version probe answers 401 without the supported-versions header.
         using var server = ApiServerProcess.Start("--OpenApiOutput", _output);
 
-        Assert.That(server.WaitForExit(TimeSpan.FromMinutes(1)), Is.EqualTo(50), server.Output);
-        Assert.That(Directory.EnumerateFileSystemEntries(_output), Is.Empty);
+        Assert.That(server.WaitForExit(TimeSpan.FromMinutes(1)), Is.EqualTo(0), server.Output);
+        Assert.That(File.ReadAllText(Path.Combine(_output, "@2-onprem", "openapi.json")),
+            Does.Contain("\"/v2/wms/packaging-materials\"").And.Not.Contain("{version}"));
     }
 }

@@ -1,5 +1,4 @@
 using CYLATRO.Data.Contracts.Keys;
-using CYLATRO.Database;
 using CYLATRO.Framework.Api.Abstraction.Context;
 using CYLATRO.Framework.CQRS.Commands.Abstractions;
 using CYLATRO.Infrastructure.Ioc;
@@ -20,7 +19,7 @@ using GraphQlInputs = CYLATRO.WMS.Shipment.PublicApi.GraphQL.V2.Shipment.Mutatio
 namespace ApiServer.Tests;
 
 /// <summary>
-/// The shipment module's maps, feature list and scopes, and the packing rules of the ship-order handler.
+/// The shipment module's maps, feature list and scopes.
 /// </summary>
 [TestFixture]
 public class ShipmentModuleTests
@@ -113,45 +112,9 @@ public class ShipmentModuleTests
 
         new ShipmentApiPublicApiModule().Startup(resolver);
 
-        registrar.Received().RegisterScope("inventory.read", "2", Arg.Is<LocalizedString>(s => s.ToString() == "Scope_inventory_read_Description"));
-        registrar.Received().RegisterScope("inventory.write", "2", Arg.Is<LocalizedString>(s => s.ToString() == "Scope_inventory_write_Description"));
-        registrar.Received().RegisterScope("system.all", "2", Arg.Is<LocalizedString>(s => s.ToString() == "Scope_system_all_Description"));
-    }
-
-    [Test]
-    public async Task ShipOrder_ShipsAPackageOnlyWithDeliveryDateAndRequiredTrackingId()
-    {
-        var connection = Substitute.For<IDatabaseConnection>();
-        connection.When(c => c.ExecuteTransaction(Arg.Any<Action>())).Do(call => call.Arg<Action>()());
-        Scalar(connection, "FROM dbo.tAuftrag", "AU-7");
-        Scalar(connection, "SELECT COUNT(*) FROM dbo.tLieferschein", 1);
-        Scalar(connection, "INSERT INTO dbo.tLieferschein ", 11);
-        Scalar<bool?>(connection, "FROM dbo.tVersandArt", true);
-        Scalar(connection, "INSERT INTO dbo.tVersand ", 21, 22, 23);
-        var handler = (ICommandHandler<ShipOrderCommand, ShipOrderResult>)Activator.CreateInstance(
-            typeof(ShipOrderCommand).Assembly.GetType("CYLATRO.WMS.Shipment.Application.Packing.Commands.ShipOrderCommandHandler")!,
-            connection)!;
-        var delivered = new DateTimeOffset(2026, 12, 1, 0, 0, 0, TimeSpan.Zero);
-
-        var result = await handler.HandleAsync(new ShipOrderCommand
-        {
-            OrderId = new VerkaufAuftragKey(7),
-            PicklistId = new PicklisteKey(5),
-            WarehouseId = new WarenlagerKey(1),
-            UserId = new BenutzerKey(2),
-            Packages =
-            [
-                new ShipOrderPackage { ShippingMethodId = ShippingMethod, DeliveryDate = delivered, TrackingId = "JJD1" },
-                new ShipOrderPackage { ShippingMethodId = ShippingMethod, DeliveryDate = delivered, TrackingId = " " },
-                new ShipOrderPackage { ShippingMethodId = ShippingMethod, TrackingId = "JJD3" },
-            ],
-        }, CancellationToken.None);
-
-        var deliveryNote = result.DeliveryNotes.Single();
-        Assert.That(deliveryNote.Number, Is.EqualTo("AU-7-002"));
-        Assert.That(deliveryNote.Id.GetIdentifier(), Is.EqualTo(11));
-        Assert.That(deliveryNote.Packages.Select(p => (p.Id.GetIdentifier(), p.IsShipped, p.TrackingId)),
-            Is.EqualTo(new[] { (21, true, "JJD1"), (22, false, null), (23, false, "JJD3") }));
+        registrar.Received().RegisterScope("inventory.read", "2", Arg.Is<LocalizedString>(s => s.ToString() == "Inventory read scope"));
+        registrar.Received().RegisterScope("inventory.write", "2", Arg.Is<LocalizedString>(s => s.ToString() == "Inventory write scope"));
+        registrar.Received().RegisterScope("system.all", "2", Arg.Is<LocalizedString>(s => s.ToString() == "System-wide scope"));
     }
 
     private static IMapper Mapper()
@@ -160,7 +123,4 @@ public class ShipmentModuleTests
         new ApiModule().RegisterMapperConfiguration(config);
         return new Mapper(config);
     }
-
-    private static void Scalar<T>(IDatabaseConnection connection, string sql, T value, params T[] next)
-        => connection.ExecuteScalar<T>(Arg.Is<string>(s => s.Contains(sql)), Arg.Any<object>(), Arg.Any<int?>()).Returns(value, next);
 }

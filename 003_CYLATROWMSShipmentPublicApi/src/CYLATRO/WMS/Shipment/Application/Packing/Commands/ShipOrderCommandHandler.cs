@@ -1,20 +1,24 @@
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
 using CYLATRO.Framework.CQRS.Commands.Abstractions;
+using CYLATRO.Wawi.License.Core.ApplicationServices;
 using CYLATRO.WMS.Shipment.Application.Contracts.Packing.Commands;
+using CYLATRO.WMS.Shipment.Application.Licensing;
 
 namespace CYLATRO.WMS.Shipment.Application.Packing.Commands;
 
 /// <summary>
 /// Handles <see cref="ShipOrderCommand"/>: creates the delivery note of the order with its packages, positions and
-/// packaging materials in one transaction (tables in Schema/WmsShipment.sql).
+/// packaging materials in one transaction (tables in Schema/WmsShipment.sql), once the extended WMS API is licensed.
 /// </summary>
-internal sealed class ShipOrderCommandHandler(IDatabaseConnection connection) : ICommandHandler<ShipOrderCommand, ShipOrderResult>
+internal sealed class ShipOrderCommandHandler(IDatabaseConnection connection, ApiLicenseService licenseService)
+    : ICommandHandler<ShipOrderCommand, ShipOrderResult>
 {
     /// <inheritdoc />
     public Task<ShipOrderResult> HandleAsync(ShipOrderCommand command, CancellationToken cancellationToken)
     {
         ArgumentNullException.ThrowIfNull(command);
+        licenseService.EnsureWmsExtendedApiLicensed();
 
         var result = new ShipOrderResult();
         connection.ExecuteTransaction(() => result.DeliveryNotes.Add(CreateDeliveryNote(command)));
