@@ -14,13 +14,17 @@ namespace Draderio.Shared.Tests
     /// </summary>
     public class SharedClientTests
     {
-        private sealed class ApiHandler(HttpStatusCode status, string body) : HttpMessageHandler
+        /// <summary>Answers the n-th request with the n-th body (the last one after that).</summary>
+        private sealed class ApiHandler(HttpStatusCode status, params string[] bodies) : HttpMessageHandler
         {
             public readonly List<(HttpRequestMessage Request, string Body)> Requests = new();
+
+            public IEnumerable<string> Calls => Requests.Select(r => r.Request.Method + " " + r.Request.RequestUri.AbsolutePath);
 
             protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
             {
                 Requests.Add((request, request.Content == null ? null : await request.Content.ReadAsStringAsync(cancellationToken)));
+                var body = bodies[Math.Min(Requests.Count, bodies.Length) - 1];
                 var response = new HttpResponseMessage(status) { RequestMessage = request, Content = new StringContent(body, Encoding.UTF8, "application/json") };
                 response.Headers.Add("X-Request-Id", "6f1c1c57-5d40-4c3c-9d0e-3d1b8c6f0a11");
                 return response;
@@ -35,26 +39,39 @@ namespace Draderio.Shared.Tests
         });
 
         [Test]
-        public async Task GetLocks_MapsTheLocksAndTheRequestId()
+        public async Task WriteLock_TakeListRelease_MapsTheLocksAndTheRequestId()
         {
-            var handler = new ApiHandler(HttpStatusCode.OK, "[{\"applicationId\":\"app-1\"}]");
+            var handler = new ApiHandler(HttpStatusCode.OK, "{\"applicationId\":\"app-1\"}", "[{\"applicationId\":\"app-1\"}]", "");
+            var access = Client(handler).Access;
 
-            var result = await Client(handler).Access.GetLocks();
+            var taken = await access.CreateWriteLock();
+            var locks = await access.GetLocks();
+            var released = await access.DeleteWriteLock();
 
-            Assert.That(result.Value.Single().ApplicationId, Is.EqualTo("app-1"));
-            Assert.That(result.RequestId, Is.EqualTo(Guid.Parse("6f1c1c57-5d40-4c3c-9d0e-3d1b8c6f0a11")));
+            Assert.That(taken.Value.ApplicationId, Is.EqualTo("app-1"));
+            Assert.That(locks.Value.Single().ApplicationId, Is.EqualTo("app-1"));
+            Assert.That(released.RequestId, Is.EqualTo(Guid.Parse("6f1c1c57-5d40-4c3c-9d0e-3d1b8c6f0a11")));
+            Assert.That(handler.Calls, Is.EqualTo(new[] { "POST /api/v1/access/app/writeLock", "GET /api/v1/access/locks", "DELETE /api/v1/access/app/writeLock" }));
             Assert.That(handler.Requests[0].Request.Headers.Authorization.ToString(), Is.EqualTo("Bearer token-1"));
         }
 
         [Test]
-        public async Task CreateApiToken_SendsOnlyTheAssignedFields()
+        public async Task ApiTokens_CreateListGetDelete_SendsOnlyTheAssignedFields()
         {
-            var handler = new ApiHandler(HttpStatusCode.Created, "{\"tokenId\":\"t1\",\"name\":\"Lager\",\"scopes\":[]}");
+            const string token = "{\"tokenId\":\"t1\",\"name\":\"Lager\",\"scopes\":[\"orders.read\"]}";
+            var handler = new ApiHandler(HttpStatusCode.OK, token, "[" + token + "]", token, "");
+            var access = Client(handler).Access;
 
-            var result = await Client(handler).Access.CreateApiToken(new CreateApiTokenParams { Name = "Lager" });
+            var created = await access.CreateApiToken(new CreateApiTokenParams { Name = "Lager" });
+            var listed = await access.GetApiTokens();
+            var read = await access.GetApiToken("t1");
+            var deleted = await access.DeleteApiToken("t1");
 
             Assert.That(handler.Requests[0].Body, Is.EqualTo("{\"name\":\"Lager\"}"));
-            Assert.That(result.Value.TokenId, Is.EqualTo("t1"));
+            Assert.That(new[] { created.Value.TokenId, listed.Value.Single().TokenId, read.Value.TokenId }, Is.All.EqualTo("t1"));
+            Assert.That(read.Value.Scopes, Is.EqualTo(new[] { "orders.read" }));
+            Assert.That(deleted.RequestId, Is.Not.EqualTo(Guid.Empty));
+            Assert.That(handler.Calls, Is.EqualTo(new[] { "POST /api/v1/access/tokens", "GET /api/v1/access/tokens", "GET /api/v1/access/tokens/t1", "DELETE /api/v1/access/tokens/t1" }));
         }
 
         [Test]
@@ -75,6 +92,17 @@ namespace Draderio.Shared.Tests
 
             Assert.That(ex.RequestId, Is.EqualTo("r-9"));
             Assert.That(ex.Code, Is.EqualTo(ErrorCodes.Access.AccessAlreadyLocked));
+        }
+
+        [TestCase("Access_InvalidScopeGiven", typeof(InvalidScopeGivenException), "A given scope is invalid")]
+        [TestCase("Access_NoScopesGiven", typeof(NoScopesGivenException), "No scopes were given for the API-Token")]
+        public void CreateApiToken_ScopeErrorWithoutMessage_ThrowsItsExceptionWithItsOwnMessage(string code, Type exceptionType, string message)
+        {
+            var handler = new ApiHandler(HttpStatusCode.BadRequest, "{\"errorCode\":{\"code\":\"" + code + "\"}}");
+
+            var ex = Assert.ThrowsAsync(exceptionType, () => Client(handler).Access.CreateApiToken(new CreateApiTokenParams { Name = "x" }));
+
+            Assert.That(ex.Message, Is.EqualTo(message));
         }
 
         [Test]
@@ -113,15 +141,16 @@ namespace Draderio.Shared.Tests
             Assert.That(result.Value, Has.Count.EqualTo(1));
         }
 
-        [Test]
-        public async Task Users_GetCurrent_MapsAddressAndRoles()
+        [TestCase("[\"Merchant\",\"Any\"]", new[] { RoleType.Merchant, RoleType.Any })]
+        [TestCase("null", null)]
+        public async Task Users_GetCurrent_MapsAddressAndRoles(string roles, RoleType[] expected)
         {
-            var handler = new ApiHandler(HttpStatusCode.OK, "{\"userId\":\"u1\",\"address\":{\"city\":\"Köln\",\"country\":\"DE\"},\"roles\":[\"Merchant\"]}");
+            var handler = new ApiHandler(HttpStatusCode.OK, "{\"userId\":\"u1\",\"address\":{\"city\":\"Köln\",\"country\":\"DE\"},\"roles\":" + roles + "}");
 
             var result = await Client(handler).Users.GetCurrent();
 
             Assert.That(result.Value.Address.City, Is.EqualTo("Köln"));
-            Assert.That(result.Value.Roles, Is.EqualTo(new[] { RoleType.Merchant }));
+            Assert.That(result.Value.Roles, Is.EqualTo(expected));
         }
     }
 }

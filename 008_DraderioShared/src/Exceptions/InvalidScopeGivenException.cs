@@ -14,7 +14,7 @@ namespace Draderio.Shared.Exceptions
         /// Falls back to a fixed message when the server sends none.
         /// </summary>
         public InvalidScopeGivenException(string requestId, System.Net.HttpStatusCode statusCode, string message = null)
-            : base(ErrorCodes.Access.InvalidScopeGiven, requestId, statusCode, message ?? "The API-Token does not exist")
+            : base(ErrorCodes.Access.InvalidScopeGiven, requestId, statusCode, message ?? "A given scope is invalid")
         {
         }
         

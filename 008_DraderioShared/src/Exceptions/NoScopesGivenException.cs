@@ -14,7 +14,7 @@ namespace Draderio.Shared.Exceptions
         /// Falls back to a fixed message when the server sends none.
         /// </summary>
         public NoScopesGivenException(string requestId, System.Net.HttpStatusCode statusCode, string message = null)
-            : base(ErrorCodes.Access.NoScopesGiven, requestId, statusCode, message ?? "The API-Token does not exist")
+            : base(ErrorCodes.Access.NoScopesGiven, requestId, statusCode, message ?? "No scopes were given for the API-Token")
         {
         }
         

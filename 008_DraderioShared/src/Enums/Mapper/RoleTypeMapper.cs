@@ -20,6 +20,7 @@ namespace Draderio.Shared.Enums.Mapper
                 RoleType.Portal => Core.OpenApi.RoleType.Portal,
                 RoleType.Admin => Core.OpenApi.RoleType.Admin,
                 RoleType.Account => Core.OpenApi.RoleType.Account,
+                RoleType.Any => Core.OpenApi.RoleType.Any,
                 _ => throw new ArgumentOutOfRangeException(src.ToString())
             };
         }
@@ -39,6 +40,7 @@ namespace Draderio.Shared.Enums.Mapper
                 Core.OpenApi.RoleType.Portal => RoleType.Portal,
                 Core.OpenApi.RoleType.Admin => RoleType.Admin,
                 Core.OpenApi.RoleType.Account => RoleType.Account,
+                Core.OpenApi.RoleType.Any => RoleType.Any,
                 _ => throw new ArgumentOutOfRangeException(src.ToString())
             };
         }

@@ -13,7 +13,7 @@ namespace Draderio.Shared.Users.Mapper
     internal static class UserMapper
     {
         /// <summary>
-        /// A null API address stays null. Because the setters run, the result has every property
+        /// A null API address or role list stays null. Because the setters run, the result has every property
         /// marked as changed.
         /// </summary>
         internal static User MapToSdk(this Core.OpenApi.User src)
@@ -22,7 +22,7 @@ namespace Draderio.Shared.Users.Mapper
             {
                 UserId = src.UserId,
                 Address = src.Address?.MapToSdk(),
-                Roles = src.Roles.MapToSdk()
+                Roles = src.Roles?.MapToSdk()
             };
 
             return result;
