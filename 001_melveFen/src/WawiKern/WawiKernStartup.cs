@@ -1,3 +1,4 @@
+using CYLATRO.Domain.Wawi;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.PPS.Facilities;
@@ -48,6 +49,7 @@ namespace melveFen.WawiKern
             var module = new List<ModuleBase>
             {
                 new WawiModule(),
+                new WawiDomainStartup(),
                 new DeliveryModule(),
                 new KundenverwaltungModule(),
                 new MelveFenModule(),

@@ -66,9 +66,8 @@ namespace CYLATRO.Domain.Wawi.Services.Authorization
             }
 
             var benutzer = _benutzerDataGateway.GetBenutzerByNameAndPassword(loginCredentials.WawiUserName, loginCredentials.WawiUserPassword);
-            // Credentials that match no user are expected to yield a null or new key, not a null
-            // Benutzer object; the code dereferences benutzer without a null check.
-            if (!IdentityKey.IsNullOrNew(benutzer.BenutzerKey))
+            // Credentials that match no user yield no Benutzer, or one with a null or new key.
+            if (benutzer != null && !IdentityKey.IsNullOrNew(benutzer.BenutzerKey))
             {
                 // After authentication, the key-based overload performs the access check and
                 // builds the profile.
