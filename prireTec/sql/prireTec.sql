@@ -8,6 +8,8 @@ CREATE TABLE dbo.tWarenLagerEingang (
     kWarenLagerPlatz INT NOT NULL,
     fAnzahl DECIMAL(25,13) NOT NULL,
     fAnzahlAktuell DECIMAL(25,13) NOT NULL,
+    fAnzahlReserviertPickpos DECIMAL(25,13) NOT NULL DEFAULT 0,
+    kLHM INT NULL,
     dMHD DATETIME NULL,
     cChargenNr NVARCHAR(255) NOT NULL DEFAULT N'',
     cKommentar NVARCHAR(MAX) NOT NULL DEFAULT N'',
@@ -96,6 +98,14 @@ CREATE TABLE dbo.tMdeLog (
     eLogLevel INT NULL,
     kBenutzer INT NULL,
     cSessionId NVARCHAR(100) NULL
+);
+
+IF OBJECT_ID(N'dbo.tWmsByLight', N'U') IS NULL
+CREATE TABLE dbo.tWmsByLight (
+    kWmsByLight INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kBenutzer INT NOT NULL,
+    kWarenLagerPlatz INT NOT NULL,
+    nAktiv INT NOT NULL DEFAULT 0
 );
 
 IF OBJECT_ID(N'dbo.tConfiguration', N'U') IS NULL

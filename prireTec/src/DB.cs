@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Data.SqlClient;
 using System.Linq;
 
@@ -79,7 +80,7 @@ namespace prireTec
             }
         }
 
-        private static void Open(SqlConnection oConnection)
+        private static void Open(DbConnection oConnection)
         {
             try
             {
@@ -100,13 +101,25 @@ namespace prireTec
             return new SqlConnection(conString);
         }
 
-        private static SqlCommand CreateCommand(SqlConnection oConnection, string cSQL, pelriTix[] aParameter)
+        /// <summary>
+        /// Die Verbindung, über die die Abfragen und Befehle unten laufen: eine neue aus <see cref="ConnectionFactory"/>, wenn
+        /// niemand eine andere setzt (ein Test setzt eine gefälschte).
+        /// </summary>
+        public static Func<DbConnection> Verbindung = ConnectionFactory;
+
+        private static DbCommand CreateCommand(DbConnection oConnection, string cSQL, pelriTix[] aParameter)
         {
-            var oCommand = new SqlCommand(cSQL, oConnection);
+            DbCommand oCommand = oConnection.CreateCommand();
+            oCommand.CommandText = cSQL;
             if (aParameter != null)
             {
                 foreach (pelriTix oParameter in aParameter)
-                    oCommand.Parameters.AddWithValue(oParameter.ParameterName, oParameter.Wert ?? DBNull.Value);
+                {
+                    DbParameter oDbParameter = oCommand.CreateParameter();
+                    oDbParameter.ParameterName = oParameter.ParameterName;
+                    oDbParameter.Value = oParameter.Wert ?? DBNull.Value;
+                    oCommand.Parameters.Add(oDbParameter);
+                }
             }
             return oCommand;
         }
@@ -122,13 +135,13 @@ namespace prireTec
         /// <summary>Liest alle Zeilen einer Abfrage.</summary>
         public static DataTable getDataRows(string cSQL, params pelriTix[] aParameter)
         {
-            using (SqlConnection oConnection = ConnectionFactory())
-            using (SqlCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
-            using (var oAdapter = new SqlDataAdapter(oCommand))
+            using (DbConnection oConnection = Verbindung())
+            using (DbCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
             {
                 var oTable = new DataTable();
                 Open(oConnection);
-                oAdapter.Fill(oTable);
+                using (DbDataReader oReader = oCommand.ExecuteReader())
+                    oTable.Load(oReader);
                 return oTable;
             }
         }
@@ -143,8 +156,8 @@ namespace prireTec
         /// <summary>Der erste Wert der ersten Zeile als Text; leer, wenn es keinen gibt.</summary>
         public static string getScalar(string cSQL, params pelriTix[] aParameter)
         {
-            using (SqlConnection oConnection = ConnectionFactory())
-            using (SqlCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
+            using (DbConnection oConnection = Verbindung())
+            using (DbCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
             {
                 Open(oConnection);
                 object oWert = oCommand.ExecuteScalar();
@@ -155,8 +168,8 @@ namespace prireTec
         /// <summary>Führt einen Befehl aus und gibt die Zahl der betroffenen Zeilen zurück.</summary>
         public static int executeCommandSQL(string cSQL, params pelriTix[] aParameter)
         {
-            using (SqlConnection oConnection = ConnectionFactory())
-            using (SqlCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
+            using (DbConnection oConnection = Verbindung())
+            using (DbCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
             {
                 Open(oConnection);
                 return oCommand.ExecuteNonQuery();
@@ -183,8 +196,8 @@ namespace prireTec
         /// <summary>Führt einen Befehl ohne Zeitlimit aus (Umbauten, Prozeduren über viele Daten).</summary>
         public static int executeLongRunningCommandSQL(string cSQL, params pelriTix[] aParameter)
         {
-            using (SqlConnection oConnection = ConnectionFactory())
-            using (SqlCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
+            using (DbConnection oConnection = Verbindung())
+            using (DbCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
             {
                 oCommand.CommandTimeout = 0;
                 Open(oConnection);

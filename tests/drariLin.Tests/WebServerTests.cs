@@ -1,10 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using drariLin.Core.Net;
+using drariLin.Core.Other;
 using NUnit.Framework;
+using prireTec.classes.solsaTec;
 
 namespace drariLin.Tests
 {
@@ -42,6 +47,27 @@ namespace drariLin.Tests
         public void StopServer()
         {
             server.Close();
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+        }
+
+        /// <summary>
+        /// The record layer answers from the fake instead of SQL Server; the tray program works in warehouse 1, and the session
+        /// belongs to user 1.
+        /// </summary>
+        private FakeConnection Database(Func<string, IDictionary<string, object>, DataTable> answer)
+        {
+            var fake = new FakeConnection(answer);
+            prireTec.DB.Verbindung = () => fake;
+            Global.Instance.WarenLager = 1;
+            Global.Instance.cylatroWarenlager = new cylatroWarenlager { kWarenLager = 1 };
+            return fake;
+        }
+
+        private string UserSession()
+        {
+            string session = Session();
+            httpServer.sessions.Values.Cast<Session>().Single()["user"] = new cylatroBenutzer { kBenutzer = 1 };
+            return session;
         }
 
         private string Get(string url)
@@ -201,6 +227,96 @@ namespace drariLin.Tests
             StringAssert.Contains("\"IsValid\":true", answer);
             StringAssert.Contains("\"APP_WMS_MHD\":false", answer); // the licence server stand-in refuses
             StringAssert.Contains("\"IsValid\":false", Get("/validate/session?session=unbekannt"));
+        }
+
+        [Test]
+        public void PickingBooksTheScannedQuantityFromTheBinIntoTheCarrierOfThePickList()
+        {
+            bool picked = false;
+            FakeConnection db = Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT tPickliste.*, Vorlage.cName") && sql.Contains("Pos.nGepickt = 0"))
+                    return FakeConnection.Row("kPickliste", 7, "nStatus", 10, "kWarenLager", 1);
+                if (sql.StartsWith("SELECT * FROM tPickliste WHERE"))
+                    return FakeConnection.Row("kPickliste", 7, "nStatus", 10, "kWarenLager", 1);
+                if (sql.StartsWith("SELECT Pos.kPickliste, Pos.kArtikel"))
+                    return FakeConnection.Row("kPickliste", 7, "kArtikel", 5, "kWarenLagerPlatz", 11, "kWarenLager", 1, "cLagerPlatz", "A-01", "cArtNr", "4711",
+                        "nStatus", picked ? 20 : 10, "fPickMenge", 2.0, "nMHD", 0, "nCharge", 0, "bGebinde", 0);
+                if (sql.StartsWith("SELECT * FROM tLHM WHERE"))
+                    return FakeConnection.Row("kLHM", 3, "cLHMId", "P7", "kWarenLagerPlatz", 20, "kWarenlager", 1);
+                if (sql.StartsWith("SELECT TOP 1 tArtikel.* FROM vWMSArtikel"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "4711");
+                if (sql.StartsWith("SELECT SUM(fAnzahl) FROM tPicklistePos"))
+                    return FakeConnection.Row("fAnzahl", 2.0);
+                if (sql.StartsWith("SELECT SUM(fAnzahlAktuell) FROM tWarenLagerEingang"))
+                    return FakeConnection.Row("fAnzahl", 10.0);
+                if (sql.StartsWith("SELECT * FROM tPicklistePos WHERE kPickliste"))
+                    return FakeConnection.Row("kPicklistePos", 70, "kPickliste", 7, "kArtikel", 5, "fAnzahl", 2.0, "nStatus", 10, "kWarenlagereingang", 100);
+                if (sql.StartsWith("SELECT TOP 1 Eingang.kWarenLagerEingang"))
+                    return FakeConnection.Row("kWarenLagerEingang", 100);
+                if (sql.StartsWith("SET XACT_ABORT ON"))
+                    return FakeConnection.Row("kWarenLagerEingang", 101);
+                return null;
+            });
+            string session = UserSession();
+
+            StringAssert.Contains("\"kPickliste\":7", Get("/picken/index?" + session));
+            StringAssert.Contains("\"cWarenlagerPlatz\":\"A-01\"", Get("/picken/pickliste?pickliste=7&" + session));
+            picked = true;
+            string answer = Get("/picken/artikel?kArtikel=5&artikel=4711&fMenge=2&" + session);
+
+            StringAssert.Contains("\"eNextStep\":0", answer); // the list is done: back to the lists
+            IDictionary<string, object> booking = db.Sent("SET XACT_ABORT ON").Single();
+            Assert.That(new[] { booking["@kWarenLagerEingang"], booking["@fMenge"], booking["@kLHM"], booking["@kWarenLagerPlatz"] }, Is.EqualTo(new object[] { 100, 2m, 3, 20 }));
+            IDictionary<string, object> position = db.Sent("UPDATE tPicklistePos SET nStatus").Single();
+            Assert.That(new[] { position["@kPicklistePos"], position["@nStatus"], position["@kNeu"] }, Is.EqualTo(new object[] { 70, 20, 101 }));
+        }
+
+        [Test]
+        public void RollCartPickListFromATemplateReservesTheOrdersStockAndGivesTheOrderABoxOnTheCart()
+        {
+            FakeConnection db = Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT tWarenLagerPlatz.*, Boxen.nFreieBoxen"))
+                    return FakeConnection.Row("kWarenLagerPlatz", 30, "cName", "W1", "nFreieBoxen", 1, "nBelegteBoxen", 0);
+                if (sql.StartsWith("SELECT * FROM tPicklisteVorlage WHERE"))
+                    return FakeConnection.Row("kPicklisteVorlage", 2, "cName", "Schnell", "nIstVorlage", 1, "nEinArtikelPickliste", 0, "kWarenlager", 1);
+                if (sql.StartsWith("SELECT TOP 0 * FROM tPicklisteVorlage"))
+                    return FakeConnection.Row("kPicklisteVorlage", 0, "cName", "", "nIstVorlage", 0, "kWarenlager", 0, "kRollendeKommissionierungPickwagen", 0).Clone();
+                if (sql.StartsWith("INSERT INTO tPicklisteVorlage ("))
+                    return FakeConnection.Row("kPicklisteVorlage", 9);
+                if (sql.StartsWith("SELECT Pos.kBestellPos"))
+                    return FakeConnection.Row("kBestellPos", 50, "kBestellung", 40, "kArtikel", 5, "fOffen", 3.0);
+                if (sql.StartsWith("SELECT Eingang.kWarenLagerEingang"))
+                {
+                    DataTable frei = FakeConnection.Row("kWarenLagerEingang", 100, "kArtikel", 5, "kWarenLagerPlatz", 11, "fAnzahlAktuell", 2.0);
+                    frei.Rows.Add(101, 5, 12, 5.0);
+                    return frei;
+                }
+                if (sql.StartsWith("SELECT tLHM.* FROM tLHM") || sql.StartsWith("SELECT * FROM tLHM WHERE"))
+                    return FakeConnection.Row("kLHM", 3, "cLHMId", "B1", "kWarenLagerPlatz", 30);
+                if (sql.StartsWith("INSERT INTO tPickliste ("))
+                    return FakeConnection.Row("kPickliste", 12);
+                if (sql.StartsWith("INSERT INTO tLHMStatus"))
+                    return FakeConnection.Row("kLHMStatus", 5);
+                if (sql.StartsWith("SELECT Pos.kPickliste, Pos.kArtikel"))
+                    return FakeConnection.Row("kPickliste", 12, "kArtikel", 5, "kWarenLagerPlatz", 11, "kWarenLager", 1, "cLagerPlatz", "A-01", "cArtNr", "4711",
+                        "nStatus", 10, "fPickMenge", 2.0, "kBestellung", 40);
+                return null;
+            });
+            string session = UserSession();
+
+            StringAssert.Contains("\"Schnell\"", Get("/rollkomm/kommissionierwagen?cKommissionierwagen=W1&" + session));
+            string answer = Get("/rollkomm/picklistenvorlage?kPicklisteVorlage=2&" + session);
+
+            StringAssert.Contains("\"cBoxAktuell\":\"B1\"", answer);
+            Assert.That(db.Sent("INSERT INTO tPicklistePos").Select(r => new[] { r["@kPickliste"], r["@kBestellung"], r["@kWarenLagerEingang"], r["@fAnzahl"] }),
+                Is.EqualTo(new[] { new object[] { 12, 40, 100, 2m }, new object[] { 12, 40, 101, 1m } }));
+            IDictionary<string, object> box = db.Sent("INSERT INTO tLHMStatus").Single();
+            Assert.That(new[] { box["@kLHM"], box["@kBestellung"] }, Is.EqualTo(new object[] { 3, 40 }));
+            KeyValuePair<string, IDictionary<string, object>> copy = db.Statements.Single(st => st.Key.StartsWith("INSERT INTO tPicklisteVorlage ("));
+            int cart = copy.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf("[kRollendeKommissionierungPickwagen]");
+            Assert.That(copy.Value["@p" + cart], Is.EqualTo(30)); // the template's copy is the cart's pick list
         }
     }
 }

@@ -1,8 +1,6 @@
-using melveFen.Data.Base;
 using prireTec.classes.solsaTec;
 using cyteVo;
 using drariLin.Core.Model;
-using drariLin.Core.Services;
 using CYLATRO.Domain.Base;
 using System;
 using System.Collections;

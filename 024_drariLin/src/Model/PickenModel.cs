@@ -1,9 +1,7 @@
 using CYLATRO.Domain.Base;
-using mellaRel.Extensions;
 using lanvaFen.Linq;
 using drariLin.Core.Model;
 using drariLin.Core.Other;
-using drariLin.Core.Services;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;

@@ -254,7 +254,8 @@ namespace drariLin.Model{
             Neu_Reservieren,
             Nicht_Reservieren,
             Weiter_Pickliste,
-            Zurück_Pickliste
+            Zurück_Pickliste,
+            Staffelware
         }
         
         private PickButtons ePickButton;
@@ -272,7 +273,8 @@ namespace drariLin.Model{
             Box,
             Uebersicht,
             Boxumpacken,
-            Boxen
+            Boxen,
+            Versand
         }
 
         private string _cBoxId;

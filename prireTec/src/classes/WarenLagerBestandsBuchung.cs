@@ -42,9 +42,10 @@ namespace prireTec.classes
         /// <param name="cMHD">das Mindesthaltbarkeitsdatum beim Typ Charge_MHD</param>
         /// <param name="kWarenLagerEingang">größer 0: nur aus diesem Wareneingang</param>
         /// <param name="kLieferscheinPos">Lieferscheinposition, für die ausgebucht wird (0: keine)</param>
+        /// <param name="kBenutzer">der buchende Benutzer (0: der angemeldete)</param>
         public static List<cylatroWarenlagerausgang> ausbuchenFiFo(int kArtikel, int kWarenLagerPlatz, string cChargeOderMHD, double fAnzahl,
             WarenLagerBestandsBuchungAusbuchungsTyp eTyp, string cKommentar, cylatroBuchungsartBase.Buchungsart eBuchungsart, string cMHD,
-            int kWarenLagerEingang = 0, int kLieferscheinPos = 0)
+            int kWarenLagerEingang = 0, int kLieferscheinPos = 0, int kBenutzer = 0)
         {
             var lAusgaenge = new List<cylatroWarenlagerausgang>();
             using (SqlConnection oConnection = DB.ConnectionFactory())
@@ -91,7 +92,7 @@ namespace prireTec.classes
                             oBefehl.Parameters.AddWithValue("@kLieferscheinPos", kLieferscheinPos);
                             oBefehl.Parameters.AddWithValue("@cKommentar", oAusgang.cKommentar);
                             oBefehl.Parameters.AddWithValue("@kBuchungsart", (int)eBuchungsart);
-                            oBefehl.Parameters.AddWithValue("@kBenutzer", DB.kAngemeldeterBenutzer);
+                            oBefehl.Parameters.AddWithValue("@kBenutzer", kBenutzer > 0 ? kBenutzer : DB.kAngemeldeterBenutzer);
                             oAusgang.kWarenLagerAusgang = Convert.ToInt32(oBefehl.ExecuteScalar(), CultureInfo.InvariantCulture);
                         }
                         lAusgaenge.Add(oAusgang);
@@ -253,6 +254,30 @@ namespace prireTec.classes
                     oTeil.Key.cChargenNr, cKommentar, 0, 0, 0, kBuchender, oTeil.Key.fEKEinzel, "", "", false, false, 1, eBuchungsart);
             }
             return 1;
+        }
+
+        /// <summary>
+        /// Bucht die Menge aus dem Wareneingang in die Box (LHM) auf deren Platz um: ein Warenausgang aus dem Eingang und ein
+        /// neuer Eingang in der Box mit seiner Charge, seinem MHD und Einkaufspreis; von der Reservierung für Picklistenpositionen
+        /// zieht <paramref name="fReserviert"/> mit. Gibt den neuen Wareneingang zurück.
+        /// </summary>
+        public static int bucheInBox(int kWarenLagerEingang, decimal fMenge, decimal fReserviert, cylatroLhm oBox, string cKommentar,
+            cylatroBuchungsartBase.Buchungsart eBuchungsart, int kBenutzer)
+        {
+            return Convert.ToInt32(DB.getScalar(
+                "SET XACT_ABORT ON; BEGIN TRANSACTION; " +
+                "UPDATE tWarenLagerEingang SET fAnzahlAktuell = fAnzahlAktuell - @fMenge, fAnzahlReserviertPickpos = fAnzahlReserviertPickpos - @fReserviert " +
+                "WHERE kWarenLagerEingang = @kWarenLagerEingang; " +
+                "INSERT INTO tWarenLagerAusgang (kWarenLagerEingang, kArtikel, kWarenLagerPlatz, kLieferscheinPos, fAnzahl, cKommentar, kBuchungsart, kBenutzer, dErstellt) " +
+                "SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, 0, @fMenge, @cKommentar, @kBuchungsart, @kBenutzer, GETDATE() FROM tWarenLagerEingang " +
+                "WHERE kWarenLagerEingang = @kWarenLagerEingang; " +
+                "INSERT INTO tWarenLagerEingang (kArtikel, kWarenLagerPlatz, kLHM, fAnzahl, fAnzahlAktuell, fAnzahlReserviertPickpos, dMHD, cChargenNr, fEKEinzel, " +
+                "cKommentar, kBenutzer, kBuchungsart, dErstellt) OUTPUT INSERTED.kWarenLagerEingang " +
+                "SELECT kArtikel, @kWarenLagerPlatz, @kLHM, @fMenge, @fMenge, @fReserviert, dMHD, cChargenNr, fEKEinzel, @cKommentar, @kBenutzer, @kBuchungsart, GETDATE() " +
+                "FROM tWarenLagerEingang WHERE kWarenLagerEingang = @kWarenLagerEingang; COMMIT TRANSACTION",
+                new pelriTix("@kWarenLagerEingang", kWarenLagerEingang), new pelriTix("@fMenge", fMenge), new pelriTix("@fReserviert", fReserviert),
+                new pelriTix("@kWarenLagerPlatz", oBox.kWarenLagerPlatz), new pelriTix("@kLHM", oBox.kLHM), new pelriTix("@cKommentar", cKommentar ?? ""),
+                new pelriTix("@kBuchungsart", (int)eBuchungsart), new pelriTix("@kBenutzer", kBenutzer)), CultureInfo.InvariantCulture);
         }
 
         private static DateTime? AlsDatum(string cDatum)

@@ -15,5 +15,17 @@ namespace cyteVo
         {
             Receiver?.Invoke(oObjekt, nEreignis, eArgumente);
         }
+
+        /// <summary>Wahr, wenn ein Empfänger angemeldet ist, der das Ereignis (Art des Objekts, Nummer des Ereignisses) erfahren kann.</summary>
+        public static bool somethingToDo(int nObjektart, int nEreignis)
+        {
+            return Receiver != null;
+        }
+
+        /// <summary>Gibt an alle Empfänger weiter, dass das Objekt neu ist oder sich geändert hat.</summary>
+        public static void NotifyReceiver(object oObjekt, NotifyStatus eStatus)
+        {
+            NotifyReceiver(oObjekt, 0, eStatus == NotifyStatus.New ? NotifyArguments.Created : NotifyArguments.Changed);
+        }
     }
 }

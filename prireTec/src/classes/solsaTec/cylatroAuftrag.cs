@@ -29,5 +29,19 @@ namespace prireTec.classes.solsaTec
                 return (List<cylatroRechnung>)lRechnungen;
             }
         }
+
+        /// <summary>Lädt den Auftrag mit dem Schlüssel (derselbe wie der der Bestellung).</summary>
+        public cylatroAuftrag(int kAuftrag)
+            : this()
+        {
+            fillFromDB(kAuftrag);
+        }
+
+        /// <summary>Der Schlüssel der Bestellung (in Abfragen über tBestellung).</summary>
+        public int kBestellung
+        {
+            get { return getInt("kBestellung"); }
+            set { set("kBestellung", value); }
+        }
     }
 }

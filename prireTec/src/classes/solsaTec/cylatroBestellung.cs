@@ -116,5 +116,17 @@ namespace prireTec.classes.solsaTec
             get { return get("cErloeskonto", true); }
             set { set("cErloeskonto", value); }
         }
+
+        /// <summary>
+        /// Lädt den Auftrag, von dem der Auftrag abgesplittet wurde (kSplitBestellung), wenn Ware des Auftrags in der Box liegt;
+        /// sonst bleibt kBestellung 0.
+        /// </summary>
+        public bool fillByBestellungInBoxGesplittetVon(int kBestellung, int kLHM)
+        {
+            return fillFromDB("SELECT Original.* FROM tBestellung JOIN tBestellung Original ON Original.kBestellung = tBestellung.kSplitBestellung " +
+                "WHERE tBestellung.kBestellung = @kBestellung AND EXISTS (SELECT 1 FROM tPicklistePos Pos JOIN tWarenLagerEingang Eingang " +
+                "ON Eingang.kWarenLagerEingang = Pos.kWarenlagereingang WHERE Pos.kBestellung = @kBestellung AND Eingang.kLHM = @kLHM)",
+                new pelriTix("@kBestellung", kBestellung), new pelriTix("@kLHM", kLHM));
+        }
     }
 }

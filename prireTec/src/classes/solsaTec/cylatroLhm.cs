@@ -1,3 +1,6 @@
+using System;
+using System.Globalization;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -34,6 +37,113 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("kWarenLagerPlatz"); }
             set { set("kWarenLagerPlatz", value); }
+        }
+
+        public int kWarenlager
+        {
+            get { return getInt("kWarenlager"); }
+            set { set("kWarenlager", value); }
+        }
+
+        public int kLHMTyp
+        {
+            get { return getInt("kLHMTyp"); }
+            set { set("kLHMTyp", value); }
+        }
+
+        /// <summary>Der jüngste Stand der Box (tLHMStatus über kLHMStatus); ohne einen ein leerer.</summary>
+        public cylatroLhmstatus Status
+        {
+            get
+            {
+                var oStatus = new cylatroLhmstatus();
+                oStatus.fillFromDB(getInt("kLHMStatus"));
+                return oStatus;
+            }
+        }
+
+        /// <summary>Lädt die Box mit der Nummer im Lager; wahr, wenn es sie gibt.</summary>
+        public bool fillByLhmId(string cLHMId, int kWarenLager)
+        {
+            return fillFromDB("SELECT * FROM tLHM WHERE cLHMId = @cLHMId AND kWarenlager = @kWarenLager", new pelriTix("@cLHMId", cLHMId ?? ""),
+                new pelriTix("@kWarenLager", kWarenLager));
+        }
+
+        /// <summary>Gibt der Box einen neuen Stand für den Auftrag (0: keiner).</summary>
+        public void setStatus(cylatroLhmstatus.eStatus eStatus, int kBestellung)
+        {
+            int kLHMStatus = Convert.ToInt32(DB.getScalar("INSERT INTO tLHMStatus (kLHM, kBestellung, nStatus, dZeitstempel, kBenutzer) OUTPUT INSERTED.kLHMStatus " +
+                "VALUES (@kLHM, @kBestellung, @nStatus, GETDATE(), @kBenutzer); ", new pelriTix("@kLHM", kLHM), new pelriTix("@kBestellung", Math.Max(kBestellung, 0)),
+                new pelriTix("@nStatus", (int)eStatus), new pelriTix("@kBenutzer", DB.kAngemeldeterBenutzer)), CultureInfo.InvariantCulture);
+            DB.executeCommandSQL("UPDATE tLHM SET kLHMStatus = @kLHMStatus WHERE kLHM = @kLHM", new pelriTix("@kLHMStatus", kLHMStatus), new pelriTix("@kLHM", kLHM));
+            set("kLHMStatus", kLHMStatus);
+        }
+
+        /// <summary>Lädt die Box auf dem Platz (dem Pickwagen) im Lager, die an den Auftrag gebunden ist, und gibt sie zurück (0: keine).</summary>
+        public int getBoxNrByBestellung(int kBestellung, int kWarenLager, int kWarenLagerPlatz)
+        {
+            fillFromDB("SELECT tLHM.* FROM tLHM JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus WHERE tLHMStatus.kBestellung = @kBestellung " +
+                "AND tLHM.kWarenlager = @kWarenLager AND tLHM.kWarenLagerPlatz = @kWarenLagerPlatz", new pelriTix("@kBestellung", kBestellung),
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+            return kLHM;
+        }
+
+        /// <summary>
+        /// Lädt die Versandbox (eine Box auf einem Boxenplatz des Lagers) für den Auftrag: die an ihn gebundene, sonst die erste
+        /// freie (leer, an keinen Auftrag gebunden); dazu wie viele Versandboxen das Lager hat (nLhmGesammt) und wie viele davon
+        /// frei sind (nLhmFrei). Ohne eine bleibt kLHM 0. <paramref name="nArtikelAttributeBeachten"/> wirkt hier nicht.
+        /// </summary>
+        public void getBoxFromVersand(int kBestellung, int kWarenLager, int nArtikelAttributeBeachten)
+        {
+            const string cVersandboxen = "FROM tLHM JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tLHM.kWarenLagerPlatz " +
+                "LEFT JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus WHERE tLHM.kWarenlager = @kWarenLager AND tWarenLagerPlatz.kWarenLagerPlatzTyp = @nBoxenplatz ";
+            const string cFrei = "ISNULL(tLHMStatus.kBestellung, 0) = 0 AND NOT EXISTS (SELECT 1 FROM tWarenLagerEingang WHERE tWarenLagerEingang.kLHM = tLHM.kLHM " +
+                "AND tWarenLagerEingang.fAnzahlAktuell > 0)";
+            fillFromDB("SELECT TOP 1 tLHM.*, (SELECT COUNT(*) " + cVersandboxen + ") AS nLhmGesammt, (SELECT COUNT(*) " + cVersandboxen + "AND " + cFrei + ") AS nLhmFrei " +
+                cVersandboxen + "AND (tLHMStatus.kBestellung = @kBestellung OR " + cFrei + ") " +
+                "ORDER BY CASE WHEN tLHMStatus.kBestellung = @kBestellung THEN 0 ELSE 1 END, tLHM.cLHMId",
+                new pelriTix("@kBestellung", kBestellung), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nBoxenplatz", (int)cylatroWarenlagerplatzBase.Platztyp.Boxenplatz));
+        }
+
+        /// <summary>
+        /// Tauscht den Inhalt zweier Boxen: ihre Wareneingänge (mit dem Platz der anderen Box) und die Aufträge, an die sie
+        /// gebunden sind; die Boxen selbst bleiben, wo sie sind. Der Tausch steht mit dem Kommentar im Protokoll.
+        /// </summary>
+        public static void tauscheBoxen(cylatroLhm oBoxA, cylatroLhm oBoxB, string cKommentar)
+        {
+            DB.executeCommandSQL("SET XACT_ABORT ON; BEGIN TRANSACTION; " +
+                "UPDATE tWarenLagerEingang SET kWarenLagerPlatz = CASE WHEN kLHM = @kA THEN @kPlatzB ELSE @kPlatzA END, kLHM = CASE WHEN kLHM = @kA THEN @kB ELSE @kA END " +
+                "WHERE kLHM IN (@kA, @kB) AND fAnzahlAktuell > 0; " +
+                "UPDATE tLHM SET kLHMStatus = CASE WHEN kLHM = @kA THEN (SELECT kLHMStatus FROM tLHM WHERE kLHM = @kB) ELSE (SELECT kLHMStatus FROM tLHM WHERE kLHM = @kA) END " +
+                "WHERE kLHM IN (@kA, @kB); COMMIT TRANSACTION", new pelriTix("@kA", oBoxA.kLHM), new pelriTix("@kB", oBoxB.kLHM),
+                new pelriTix("@kPlatzA", oBoxA.kWarenLagerPlatz), new pelriTix("@kPlatzB", oBoxB.kWarenLagerPlatz));
+            zenreNo.Log(cKommentar + ": " + oBoxA.cLHMId + " / " + oBoxB.cLHMId, zenreNoBase.Typ.WALager, zenreNoBase.Vorgang.Buchung, DB.kAngemeldeterBenutzer);
+        }
+
+        /// <summary>
+        /// Bucht den ganzen Bestand der Box in die Box <paramref name="oZiel"/> um (je Wareneingang mit seiner Reservierung; die
+        /// Picklistenpositionen gehen mit). Mit <paramref name="bStatusUebernehmen"/> übernimmt die Zielbox, wenn sie an keinen
+        /// Auftrag gebunden ist, den Auftrag der Box, und diese wird wieder frei (neu, an keinen gebunden). Wahr, wenn etwas umgebucht wurde.
+        /// </summary>
+        /// <param name="kBenutzer">der buchende Benutzer (0: der angemeldete)</param>
+        public bool fuelleInhaltInAndereBox(cylatroLhm oZiel, bool bStatusUebernehmen, int kBenutzer, string cKommentar, int kBuchungsart)
+        {
+            var lEingaenge = new cylatroWarenlagereingangList();
+            lEingaenge.fillByLhm(kLHM);
+            foreach (cylatroWarenlagereingang oEingang in lEingaenge)
+            {
+                int kNeu = WarenLagerBestandsBuchung.bucheInBox(oEingang.kWarenLagerEingang, (decimal)oEingang.fAnzahlAktuell, (decimal)oEingang.fAnzahlReserviertPickpos,
+                    oZiel, cKommentar, (cylatroBuchungsartBase.Buchungsart)kBuchungsart, kBenutzer > 0 ? kBenutzer : DB.kAngemeldeterBenutzer);
+                DB.executeCommandSQL("UPDATE tPicklistePos SET kWarenlagereingang = @kNeu WHERE kWarenlagereingang = @kAlt",
+                    new pelriTix("@kNeu", kNeu), new pelriTix("@kAlt", oEingang.kWarenLagerEingang));
+            }
+            if (bStatusUebernehmen)
+            {
+                if (oZiel.Status.kBestellung == 0)
+                    oZiel.setStatus(cylatroLhmstatus.eStatus.Neu, Status.kBestellung);
+                setStatus(cylatroLhmstatus.eStatus.Neu, 0);
+            }
+            return lEingaenge.Count > 0;
         }
     }
 }

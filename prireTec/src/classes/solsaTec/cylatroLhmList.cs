@@ -30,5 +30,55 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cVon", cVon ?? ""), new pelriTix("@cBis", cBis ?? ""),
                 new pelriTix("@cBestellung", cBestellung ?? ""), new pelriTix("@cArtikel", cArtikel ?? ""));
         }
+
+        /// <summary>Die Boxen auf dem Lagerplatz, nach Nummer.</summary>
+        public static cylatroLhmList FindByWarenLagerPlatz(int kWarenLagerPlatz)
+        {
+            var lBoxen = new cylatroLhmList();
+            lBoxen.fillListFromDB("SELECT * FROM tLHM WHERE kWarenLagerPlatz = @kWarenLagerPlatz ORDER BY cLHMId", true, new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+            return lBoxen;
+        }
+
+        /// <summary>Die freien Boxen auf dem Lagerplatz (leer und an keinen Auftrag gebunden), nach Nummer.</summary>
+        public static cylatroLhmList FindFreieBoxen(int kWarenLagerPlatz)
+        {
+            var lBoxen = new cylatroLhmList();
+            lBoxen.fillListFromDB("SELECT tLHM.* FROM tLHM LEFT JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus WHERE tLHM.kWarenLagerPlatz = @kWarenLagerPlatz " +
+                "AND ISNULL(tLHMStatus.kBestellung, 0) = 0 AND NOT EXISTS (SELECT 1 FROM tWarenLagerEingang WHERE tWarenLagerEingang.kLHM = tLHM.kLHM " +
+                "AND tWarenLagerEingang.fAnzahlAktuell > 0) ORDER BY tLHM.cLHMId", true, new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+            return lBoxen;
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Boxen auf dem Lagerplatz (dem Pickwagen), in denen Ware liegt, mit dem Auftrag, an den sie
+        /// gebunden sind (kBestellung, cBestellNr), nach Nummer.
+        /// </summary>
+        public void getBoxenAufPlatzRoKo(int kWarenLagerPlatz)
+        {
+            fillListFromDB("SELECT tLHM.*, tLHMStatus.kBestellung, tBestellung.cBestellNr FROM tLHM LEFT JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus " +
+                "LEFT JOIN tBestellung ON tBestellung.kBestellung = tLHMStatus.kBestellung WHERE tLHM.kWarenLagerPlatz = @kWarenLagerPlatz " +
+                "AND EXISTS (SELECT 1 FROM tWarenLagerEingang WHERE tWarenLagerEingang.kLHM = tLHM.kLHM AND tWarenLagerEingang.fAnzahlAktuell > 0) ORDER BY tLHM.cLHMId",
+                true, new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Boxen des Lagers auf dem Lagerplatz (dem Pickwagen) wie <see cref="getBoxenInfo"/>; dazu, was
+        /// vom Auftrag der Box in ihr liegt (fBestellInBoxAnz), was von ihm noch zu picken ist (fPickPosAnz) und was sonst in ihr
+        /// liegt (fAndereAnz).
+        /// </summary>
+        public void getBoxenInfoFuerPlatz(int kWarenLager, int kWarenLagerPlatz)
+        {
+            fillListFromDB(
+                "SELECT Box.*, Box.fInBoxGesAnz - Box.fBestellInBoxAnz AS fAndereAnz FROM (SELECT tLHM.*, tWarenLagerPlatz.cName AS cWarenlagerPlatz, tLHMStatus.nStatus AS nLhmStatus, " +
+                "tLHMStatus.dZeitstempel, tBestellung.cBestellNr AS cBestellung, " +
+                "CONVERT(FLOAT, ISNULL((SELECT SUM(fAnzahlAktuell) FROM tWarenLagerEingang WHERE tWarenLagerEingang.kLHM = tLHM.kLHM AND fAnzahlAktuell > 0), 0)) AS fInBoxGesAnz, " +
+                "CONVERT(FLOAT, ISNULL((SELECT SUM(Pos.fAnzahl) FROM tPicklistePos Pos JOIN tWarenLagerEingang Eingang ON Eingang.kWarenLagerEingang = Pos.kWarenlagereingang " +
+                "WHERE Eingang.kLHM = tLHM.kLHM AND Pos.kBestellung = tLHMStatus.kBestellung AND Pos.nStatus >= 20), 0)) AS fBestellInBoxAnz, " +
+                "CONVERT(FLOAT, ISNULL((SELECT SUM(Pos.fAnzahl) FROM tPicklistePos Pos WHERE Pos.kBestellung = tLHMStatus.kBestellung AND Pos.nStatus < 20), 0)) AS fPickPosAnz " +
+                "FROM tLHM JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tLHM.kWarenLagerPlatz " +
+                "LEFT JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus LEFT JOIN tBestellung ON tBestellung.kBestellung = tLHMStatus.kBestellung " +
+                "WHERE tLHM.kWarenlager = @kWarenLager AND tLHM.kWarenLagerPlatz = @kWarenLagerPlatz) Box ORDER BY Box.cLHMId", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+        }
     }
 }

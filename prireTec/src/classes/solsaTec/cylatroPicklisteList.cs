@@ -5,5 +5,66 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroPicklisteList : cylatroObjectList<cylatroPickliste>
     {
+        /// <summary>Welche Picklisten das mobile Picken zeigt, nach dem Stand ihrer Positionen.</summary>
+        public enum PicklistenStatusMde
+        {
+            /// <summary>Offen, noch nichts gepickt.</summary>
+            Anstehend,
+            /// <summary>Angefangen: ein Teil gepickt, ein Teil offen.</summary>
+            Unterbrochen,
+            /// <summary>Mit offenen Positionen (anstehend oder unterbrochen).</summary>
+            OffenePicklisten,
+            /// <summary>Alles gepickt, aber noch nicht alles in Boxen.</summary>
+            FertigePicklisten
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Picklisten des Lagers, die nicht auf einem Pickwagen gepickt werden, im Stand
+        /// <paramref name="eStatus"/> (Positionen unter Status 20 offen, ab 20 gepickt, ab 30 in einer Box); dazu Vorlage (cName,
+        /// nQuickSlot, nEinArtikelPickliste), Anlage (dZeitstempel, cBenutzer) und die Zahl der Aufträge und Positionen.
+        /// </summary>
+        public void FillListOffenePicklistenForMde(int kWarenLager, PicklistenStatusMde eStatus)
+        {
+            string cStand;
+            switch (eStatus)
+            {
+                case PicklistenStatusMde.Anstehend:
+                    cStand = "Pos.nOffen > 0 AND Pos.nGepickt = 0";
+                    break;
+                case PicklistenStatusMde.Unterbrochen:
+                    cStand = "Pos.nOffen > 0 AND Pos.nGepickt > 0";
+                    break;
+                case PicklistenStatusMde.OffenePicklisten:
+                    cStand = "Pos.nOffen > 0";
+                    break;
+                default:
+                    cStand = "Pos.nOffen = 0 AND Pos.nGepickt > Pos.nInBox";
+                    break;
+            }
+            fillListFromDB(
+                "SELECT tPickliste.*, Vorlage.cName, Vorlage.nQuickSlot, Vorlage.nEinArtikelPickliste, Angelegt.dZeitstempel, tBenutzer.cName AS cBenutzer, " +
+                "Pos.nAnzahlAuftraege, Pos.nAnzahlPos FROM tPickliste " +
+                "JOIN (SELECT kPickliste, COUNT(DISTINCT kBestellung) AS nAnzahlAuftraege, COUNT(*) AS nAnzahlPos, SUM(CASE WHEN nStatus < 20 THEN 1 ELSE 0 END) AS nOffen, " +
+                "SUM(CASE WHEN nStatus >= 20 THEN 1 ELSE 0 END) AS nGepickt, SUM(CASE WHEN nStatus >= 30 THEN 1 ELSE 0 END) AS nInBox FROM tPicklistePos GROUP BY kPickliste) Pos " +
+                "ON Pos.kPickliste = tPickliste.kPickliste " +
+                "LEFT JOIN tPicklisteVorlage Vorlage ON Vorlage.kPicklisteVorlage = tPickliste.kPicklistenVorlage " +
+                "LEFT JOIN tPicklisteStatus Angelegt ON Angelegt.kPicklisteStatus = tPickliste.kPicklisteStatusAngelegt " +
+                "LEFT JOIN tBenutzer ON tBenutzer.kBenutzer = Angelegt.kBenutzer " +
+                "WHERE tPickliste.kWarenLager = @kWarenLager AND ISNULL(Vorlage.kRollendeKommissionierungPickwagen, 0) = 0 AND " + cStand +
+                " ORDER BY tPickliste.kPickliste", true, new pelriTix("@kWarenLager", kWarenLager));
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Picklisten des Lagers, die auf dem Pickwagen (seinem Lagerplatz) gepickt werden und noch nicht
+        /// ganz in den Boxen liegen (eine Position unter Status 30).
+        /// </summary>
+        public void getPickwagenPickliste(int kPickwagen, int kWarenLager)
+        {
+            fillListFromDB(
+                "SELECT tPickliste.* FROM tPickliste JOIN tPicklisteVorlage Vorlage ON Vorlage.kPicklisteVorlage = tPickliste.kPicklistenVorlage " +
+                "WHERE Vorlage.kRollendeKommissionierungPickwagen = @kPickwagen AND tPickliste.kWarenLager = @kWarenLager " +
+                "AND EXISTS (SELECT 1 FROM tPicklistePos WHERE tPicklistePos.kPickliste = tPickliste.kPickliste AND tPicklistePos.nStatus < 30)",
+                true, new pelriTix("@kPickwagen", kPickwagen), new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }

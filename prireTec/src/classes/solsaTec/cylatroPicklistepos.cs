@@ -34,5 +34,62 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kLieferscheinPos"); }
             set { set("kLieferscheinPos", value); }
         }
+
+        /// <summary>Der Stand einer Position (nStatus): unter 20 offen, 20 gepickt, 30 in der Box.</summary>
+        public enum Pickpos
+        {
+            Picked = 20
+        }
+
+        public int kPickliste
+        {
+            get { return getInt("kPickliste"); }
+            set { set("kPickliste", value); }
+        }
+
+        public int kWarenlagerPlatz
+        {
+            get { return getInt("kWarenLagerPlatz"); }
+            set { set("kWarenLagerPlatz", value); }
+        }
+
+        /// <summary>Das Lager des Platzes (in den Picks, die die Listen zusammenfassen).</summary>
+        public int kWarenLager
+        {
+            get { return getInt("kWarenLager"); }
+            set { set("kWarenLager", value); }
+        }
+
+        /// <summary>Die Reihenfolge, in der gepickt wird (kleinere zuerst).</summary>
+        public int nPickPrio
+        {
+            get { return getInt("nPickPrio"); }
+            set { set("nPickPrio", value); }
+        }
+
+        /// <summary>
+        /// Reserviert die Position neu, wenn auf ihrem Platz zu wenig lag: auf einen anderen Platz des Lagers (nicht in einer Box),
+        /// dessen Wareneingang die Menge frei hat, das älteste MHD zuerst; gibt die alte Reservierung frei. Ohne einen solchen
+        /// Platz bleibt sie, wie sie ist. Der Benutzer steht im Protokoll.
+        /// </summary>
+        public void neuReservieren(int kBenutzer)
+        {
+            string cNeu = DB.getScalar(
+                "DECLARE @kNeu INT; SELECT TOP 1 @kNeu = Eingang.kWarenLagerEingang FROM tPicklistePos Pos " +
+                "JOIN tWarenLagerPlatz Alt ON Alt.kWarenLagerPlatz = Pos.kWarenLagerPlatz JOIN tWarenLagerEingang Eingang ON Eingang.kArtikel = Pos.kArtikel " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = Eingang.kWarenLagerPlatz " +
+                "WHERE Pos.kPicklistePos = @kPicklistePos AND tWarenLagerPlatz.kWarenLager = Alt.kWarenLager AND Eingang.kWarenLagerPlatz <> Pos.kWarenLagerPlatz " +
+                "AND Eingang.kLHM IS NULL AND Eingang.fAnzahlAktuell - Eingang.fAnzahlReserviertPickpos >= Pos.fAnzahl ORDER BY Eingang.dMHD, Eingang.dErstellt; " +
+                "IF @kNeu IS NOT NULL BEGIN " +
+                "UPDATE Eingang SET fAnzahlReserviertPickpos = Eingang.fAnzahlReserviertPickpos - Pos.fAnzahl FROM tWarenLagerEingang Eingang " +
+                "JOIN tPicklistePos Pos ON Pos.kWarenlagereingang = Eingang.kWarenLagerEingang WHERE Pos.kPicklistePos = @kPicklistePos; " +
+                "UPDATE Eingang SET fAnzahlReserviertPickpos = Eingang.fAnzahlReserviertPickpos + Pos.fAnzahl FROM tWarenLagerEingang Eingang " +
+                "JOIN tPicklistePos Pos ON Pos.kPicklistePos = @kPicklistePos WHERE Eingang.kWarenLagerEingang = @kNeu; " +
+                "UPDATE tPicklistePos SET kWarenlagereingang = @kNeu, kWarenLagerPlatz = (SELECT kWarenLagerPlatz FROM tWarenLagerEingang WHERE kWarenLagerEingang = @kNeu) " +
+                "WHERE kPicklistePos = @kPicklistePos END; SELECT @kNeu",
+                new pelriTix("@kPicklistePos", kPicklistePos));
+            if (cNeu != "")
+                zenreNo.Log("Pickposition " + kPicklistePos + " neu reserviert (Wareneingang " + cNeu + ")", zenreNoBase.Typ.Picking, zenreNoBase.Vorgang.PickingPos, kBenutzer);
+        }
     }
 }

@@ -52,5 +52,11 @@ namespace prireTec.classes.solsaTec
             get { return get("cKommentar", true); }
             set { set("cKommentar", value); }
         }
+
+        public int kBenutzer
+        {
+            get { return getInt("kBenutzer"); }
+            set { set("kBenutzer", value); }
+        }
     }
 }

@@ -72,12 +72,12 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>
         /// Bucht die Menge aus diesem Wareneingang aus (höchstens seinen Bestand) und gibt die Warenausgänge zurück;
-        /// <paramref name="nOption"/> geben alle Aufrufer als 0 mit, es wirkt nicht.
+        /// <paramref name="kBenutzer"/> ist der buchende Benutzer (0: der angemeldete).
         /// </summary>
-        public System.Collections.Generic.List<cylatroWarenlagerausgang> BucheAus(decimal fMenge, string cKommentar, cylatroBuchungsartBase.Buchungsart eBuchungsart, int kLieferscheinPos = 0, int nOption = 0)
+        public System.Collections.Generic.List<cylatroWarenlagerausgang> BucheAus(decimal fMenge, string cKommentar, cylatroBuchungsartBase.Buchungsart eBuchungsart, int kLieferscheinPos = 0, int kBenutzer = 0)
         {
             return WarenLagerBestandsBuchung.ausbuchenFiFo(kArtikel, kWarenLagerPlatz, "", (double)fMenge,
-                WarenLagerBestandsBuchung.WarenLagerBestandsBuchungAusbuchungsTyp.FiFo, cKommentar, eBuchungsart, "", kWarenLagerEingang, kLieferscheinPos);
+                WarenLagerBestandsBuchung.WarenLagerBestandsBuchungAusbuchungsTyp.FiFo, cKommentar, eBuchungsart, "", kWarenLagerEingang, kLieferscheinPos, kBenutzer);
         }
     
 

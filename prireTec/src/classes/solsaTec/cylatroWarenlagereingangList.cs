@@ -157,5 +157,63 @@ namespace prireTec.classes.solsaTec
             }
             return lVerlauf;
         }
+
+        /// <summary>Füllt die Liste mit den Wareneingängen des Artikels auf dem Platz, die noch mindestens die Menge haben (id: ihr Schlüssel).</summary>
+        public void fillByArtikelOnLocationWithMinCount(int kArtikel, int kWarenLagerPlatz, decimal fMindestens)
+        {
+            fillListFromDB("SELECT *, kWarenLagerEingang AS id FROM tWarenLagerEingang WHERE kArtikel = @kArtikel AND kWarenLagerPlatz = @kWarenLagerPlatz " +
+                "AND fAnzahlAktuell >= @fMindestens AND fAnzahlAktuell > 0 ORDER BY dMHD, dErstellt", true,
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz), new pelriTix("@fMindestens", fMindestens));
+        }
+
+        /// <summary>Wie viele verschiedene MHD der Artikel auf dem Platz hat.</summary>
+        public int getMhdOnPlatz(int kArtikel, int kWarenLagerPlatz)
+        {
+            return ZahlAufPlatz("COUNT(DISTINCT CONVERT(DATE, dMHD))", kArtikel, kWarenLagerPlatz);
+        }
+
+        /// <summary>Wie viele verschiedene Chargen der Artikel auf dem Platz hat.</summary>
+        public int getChargenOnPlatz(int kArtikel, int kWarenLagerPlatz)
+        {
+            return ZahlAufPlatz("COUNT(DISTINCT ISNULL(cChargenNr, ''))", kArtikel, kWarenLagerPlatz);
+        }
+
+        private static int ZahlAufPlatz(string cZahl, int kArtikel, int kWarenLagerPlatz)
+        {
+            int nZahl;
+            int.TryParse(DB.getScalar("SELECT " + cZahl + " FROM tWarenLagerEingang WHERE kArtikel = @kArtikel AND kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0",
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz)), out nZahl);
+            return nZahl;
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Wareneingängen des Artikels mit Bestand auf dem Platz des Lagers, mit dem MHD und der Charge,
+        /// wo angegeben; die ältesten zuerst.
+        /// </summary>
+        public void getWarenlagerEingaengeForWMSUmbuchung(int kArtikel, int kWarenLagerPlatz, int kWarenLager, string cMHD, string cCharge)
+        {
+            DateTime dMHD;
+            bool bMHD = DateTime.TryParse(cMHD, out dMHD);
+            fillListFromDB("SELECT tWarenLagerEingang.* FROM tWarenLagerEingang JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
+                "WHERE tWarenLagerEingang.kArtikel = @kArtikel AND tWarenLagerEingang.kWarenLagerPlatz = @kWarenLagerPlatz AND tWarenLagerPlatz.kWarenLager = @kWarenLager " +
+                "AND tWarenLagerEingang.fAnzahlAktuell > 0" + (string.IsNullOrEmpty(cCharge) ? "" : " AND tWarenLagerEingang.cChargenNr = @cCharge") +
+                (bMHD ? " AND CONVERT(DATE, tWarenLagerEingang.dMHD) = @dMHD" : "") + " ORDER BY tWarenLagerEingang.dErstellt, tWarenLagerEingang.kWarenLagerEingang", true,
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz), new pelriTix("@kWarenLager", kWarenLager),
+                new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMHD", bMHD ? (object)dMHD.Date : DBNull.Value));
+        }
+
+        /// <summary>Füllt die Liste mit den Wareneingängen mit Bestand in der Box.</summary>
+        public void fillByLhm(int kLHM)
+        {
+            fillListFromDB("SELECT * FROM tWarenLagerEingang WHERE kLHM = @kLHM AND fAnzahlAktuell > 0", true, new pelriTix("@kLHM", kLHM));
+        }
+
+        /// <summary>Füllt die Liste mit dem, was in der Box liegt, je Artikel eine Zeile (cArtNr, fAnzahlGesammt).</summary>
+        public void getWarenLagerEingangByLhm(int kLHM)
+        {
+            fillListFromDB("SELECT tArtikel.kArtikel, tArtikel.cArtNr, CONVERT(FLOAT, SUM(tWarenLagerEingang.fAnzahlAktuell)) AS fAnzahlGesammt FROM tWarenLagerEingang " +
+                "JOIN tArtikel ON tArtikel.kArtikel = tWarenLagerEingang.kArtikel WHERE tWarenLagerEingang.kLHM = @kLHM AND tWarenLagerEingang.fAnzahlAktuell > 0 " +
+                "GROUP BY tArtikel.kArtikel, tArtikel.cArtNr ORDER BY tArtikel.cArtNr", true, new pelriTix("@kLHM", kLHM));
+        }
     }
 }

@@ -153,5 +153,26 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nMHD"); }
             set { set("nMHD", value); }
         }
+
+        /// <summary>Der Platz, auf dem die Ladungsträger der Picklisten in Bearbeitung stehen.</summary>
+        public int kWarenlagerPlatzInBearbeitung
+        {
+            get { return getInt("kWarenlagerPlatzInBearbeitung"); }
+            set { set("kWarenlagerPlatzInBearbeitung", value); }
+        }
+
+        /// <summary>Wahr, wenn die gepickte Menge bestätigt werden muss (nMengeBestaetigen = 1).</summary>
+        public bool istMengeBestaetigen
+        {
+            get { return getInt("nMengeBestaetigen") == 1; }
+            set { set("nMengeBestaetigen", value ? 1 : 0); }
+        }
+
+        /// <summary>1: Artikelattribute werden bei der Wahl der Versandbox beachtet.</summary>
+        public int nArtikelAttributeBeachten
+        {
+            get { return getInt("nArtikelAttributeBeachten"); }
+            set { set("nArtikelAttributeBeachten", value); }
+        }
     }
 }

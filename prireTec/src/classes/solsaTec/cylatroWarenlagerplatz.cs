@@ -127,5 +127,19 @@ namespace prireTec.classes.solsaTec
             decimal fBestand;
             return decimal.TryParse(cBestand, out fBestand) && fBestand > 0 ? 0 : 202000012;
         }
+
+        /// <summary>
+        /// Lädt den Pickwagen (einen Platz vom Typ Kommissionierwagen) mit dem Namen im Lager, mit der Zahl seiner freien Boxen
+        /// (leer, an keinen Auftrag gebunden: nFreieBoxen) und der übrigen (nBelegteBoxen).
+        /// </summary>
+        public bool getPickwagen(string cName, int kWarenLager)
+        {
+            return fillFromDB("SELECT tWarenLagerPlatz.*, Boxen.nFreieBoxen, Boxen.nAlle - Boxen.nFreieBoxen AS nBelegteBoxen FROM tWarenLagerPlatz " +
+                "CROSS APPLY (SELECT COUNT(*) AS nAlle, ISNULL(SUM(CASE WHEN ISNULL(tLHMStatus.kBestellung, 0) = 0 AND NOT EXISTS (SELECT 1 FROM tWarenLagerEingang " +
+                "WHERE tWarenLagerEingang.kLHM = tLHM.kLHM AND tWarenLagerEingang.fAnzahlAktuell > 0) THEN 1 ELSE 0 END), 0) AS nFreieBoxen FROM tLHM " +
+                "LEFT JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus WHERE tLHM.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz) Boxen " +
+                "WHERE tWarenLagerPlatz.cName = @cName AND tWarenLagerPlatz.kWarenLager = @kWarenLager AND tWarenLagerPlatz.kWarenLagerPlatzTyp = @nPickwagen",
+                new pelriTix("@cName", cName ?? ""), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nPickwagen", (int)Platztyp.Kommissionierwagen));
+        }
     }
 }

@@ -311,5 +311,30 @@ namespace prireTec.classes.solsaTec
         {
             get { return cAktiv == "Y"; }
         }
+
+        /// <summary>
+        /// Lädt den Artikel zur gescannten Nummer oder Gebinde-EAN und prüft ihn für den Pick: er muss der Artikel der
+        /// Position sein (<paramref name="kArtikelExt"/>, wo größer 0) und die Pickliste muss ihn auf dem Platz noch offen haben
+        /// (<paramref name="fPickmenge"/>: die offene Menge); mit <paramref name="bPruefeBestand"/> muss auf dem Platz mindestens
+        /// <paramref name="fMenge"/> liegen. Gibt 0 zurück, sonst die Nummer des Fehlertextes: 203000103 kein solcher Artikel
+        /// (oder ein anderer), 203000079 nichts offen, 203000082 zu wenig auf dem Platz.
+        /// </summary>
+        public int fuelleWarenlagerPlatzundPruefePickBestand(int kPickliste, string cEingabe, int kWarenLagerPlatz, bool bPruefeBestand, decimal fMenge,
+            out decimal fPickmenge, int kArtikelExt = 0)
+        {
+            fPickmenge = 0;
+            int nFehler;
+            FillWMSFromNumberOrGebinde(cEingabe, out nFehler);
+            if (nFehler > 0 || (kArtikelExt > 0 && kArtikel != kArtikelExt))
+                return 203000103;
+            decimal.TryParse(DB.getScalar("SELECT SUM(fAnzahl) FROM tPicklistePos WHERE kPickliste = @kPickliste AND kArtikel = @kArtikel " +
+                "AND kWarenLagerPlatz = @kWarenLagerPlatz AND nStatus < 20", new pelriTix("@kPickliste", kPickliste), new pelriTix("@kArtikel", kArtikel),
+                new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz)), out fPickmenge);
+            if (fPickmenge <= 0)
+                return 203000079;
+            if (bPruefeBestand && cylatroWarenlagereingangList.istArtikelAufPlatz(kArtikel, kWarenLagerPlatz, "", "") < fMenge)
+                return 203000082;
+            return 0;
+        }
     }
 }
