@@ -11,7 +11,10 @@ using CYLATRO.Database;
 using CYLATRO.Domain.Contracts.Services.Artikel;
 using CYLATRO.Domain.Contracts.Services.ArtikelVerwaltung;
 using CYLATRO.Domain.Contracts.Services.Authorization;
+using CYLATRO.Domain.Contracts.Services.BenutzerEinstellungen;
 using CYLATRO.Domain.Contracts.Services.CommonSelectors;
+using CYLATRO.Domain.Contracts.Services.DomainProcess;
+using CYLATRO.Domain.Contracts.Services.Ebay;
 using CYLATRO.Domain.Contracts.Services.Environment;
 using CYLATRO.Domain.Contracts.Services.License;
 using CYLATRO.Domain.Contracts.Services.PreisCalculator;
@@ -68,7 +71,8 @@ namespace CYLATRO.Domain.Wawi.Tests
                 Service<IPreisService>, Service<IRgbValueMediaColorTranslator>, Service<ICommonSelectorService>, Service<IShopService>,
                 Service<IArtikelService>, Service<IArtikelVerwaltungService>, Service<ISteuerService>, Service<IStammdatenVerwaltungService>,
                 Service<IWawiVersionService>, Service<ISettingsService>, Service<ILicenseService>, Service<IBenutzerBerechtigungService>,
-                Service<IAuthorizationService>,
+                Service<IAuthorizationService>, Service<IBenutzerSuchfilterService>, Service<IKategorieService>, Service<IEbayService>,
+                Service<IDomainProcessService>,
             };
 
             Assert.That(services.Select(s => s()), Has.All.Not.Null);

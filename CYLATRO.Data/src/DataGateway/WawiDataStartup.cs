@@ -3,7 +3,9 @@ using CYLATRO.Data.Contracts.Gateways.Artikel;
 using CYLATRO.Data.Contracts.Gateways.ArtikelVerwaltung;
 using CYLATRO.Data.Contracts.Gateways.Benutzer;
 using CYLATRO.Data.Contracts.Gateways.CommonSelector;
+using CYLATRO.Data.Contracts.Gateways.Ebay;
 using CYLATRO.Data.Contracts.Gateways.Environment;
+using CYLATRO.Data.Contracts.Gateways.Kategorie;
 using CYLATRO.Data.Contracts.Gateways.License;
 using CYLATRO.Data.Contracts.Gateways.Mandant;
 using CYLATRO.Data.Contracts.Gateways.StammdatenVerwaltung;
@@ -12,7 +14,9 @@ using CYLATRO.Data.DataGateway.Gateways.Artikel;
 using CYLATRO.Data.DataGateway.Gateways.ArtikelVerwaltung;
 using CYLATRO.Data.DataGateway.Gateways.Benutzer;
 using CYLATRO.Data.DataGateway.Gateways.CommonSelector;
+using CYLATRO.Data.DataGateway.Gateways.Ebay;
 using CYLATRO.Data.DataGateway.Gateways.Environment;
+using CYLATRO.Data.DataGateway.Gateways.Kategorie;
 using CYLATRO.Data.DataGateway.Gateways.License;
 using CYLATRO.Data.DataGateway.Gateways.Mandant;
 using CYLATRO.Data.DataGateway.Gateways.StammdatenVerwaltung;
@@ -42,6 +46,9 @@ namespace CYLATRO.Data.DataGateway
             services.AddSingleton<ISettingsDataGateway, SettingsDataGateway>();
             services.AddSingleton<ISteuerDataGateway, SteuerDataGateway>();
             services.AddSingleton<IStammdatenVerwaltungDataGateway, StammdatenVerwaltungDataGateway>();
+            services.AddSingleton<IKategorieDataGateway, KategorieDataGateway>();
+            services.AddSingleton<IEbayDataGateway, EbayDataGateway>();
+            services.AddSingleton<IBenutzerSuchfilterDataGateway, BenutzerSuchfilterDataGateway>();
         }
     }
 }
