@@ -82,7 +82,13 @@ namespace Wawi
                 }
                 object[] callArgs = method.GetParameters()
                     .Select(p => p.IsOut ? null : Convert.ChangeType(values[p.Name], p.ParameterType)).ToArray();
-                return (int)Call(core, entryPoint, callArgs);
+                int result = (int)Call(core, entryPoint, callArgs);
+
+                // The end of the main program: it asks whether it may close, which waits for the passes of the
+                // workers that an entry point started.
+                int.TryParse(Get(values, "kBenutzer"), out int kBenutzer);
+                Call(core, "CYLATRO_ValidateClosing", new object[] { Get(values, "SRV"), Get(values, "DBN"), Get(values, "DBU"), Get(values, "DBP"), kBenutzer });
+                return result;
             }
         }
 

@@ -166,66 +166,93 @@ public class CppConnector
 
     public bool DoUpdate(int nFormHandle) => HauptprogrammFenster(nameof(DoUpdate)) == DialogResult.OK;
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void XSellinggruppenverwaltung() => HauptprogrammFenster(nameof(XSellinggruppenverwaltung));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void EbayMarktplatzSprachverwaltung() => HauptprogrammFenster(nameof(EbayMarktplatzSprachverwaltung));
 
+    // Stand-in: until the first commit's Forms/Einstellungen/Freifelder/WarengruppenController compiles (its view and view models are not in the first commit).
     public void Warengruppenverwaltung() => HauptprogrammFenster(nameof(Warengruppenverwaltung));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void ZahlungSetzenDialog(int kBestellung) => HauptprogrammFenster(nameof(ZahlungSetzenDialog));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void OpenLieferschein(string kBestellung) => HauptprogrammFenster(nameof(OpenLieferschein));
 
+    // Stand-in: until the first commit's Forms/Zahlungsabgleich/Zahlungsanbieter/ZahlungsanbieterController.Run compiles (the payment matching area).
     public void ZahlungsabgleichZahlungsanbieterShow() => HauptprogrammFenster(nameof(ZahlungsabgleichZahlungsanbieterShow));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void StartInventur() => HauptprogrammFenster(nameof(StartInventur));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void XMLImportvorlagenVerwaltung() => HauptprogrammFenster(nameof(XMLImportvorlagenVerwaltung));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void XMLImport() => HauptprogrammFenster(nameof(XMLImport));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void SteuerverwaltungShow() => HauptprogrammFenster(nameof(SteuerverwaltungShow));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void SteuerklassenverwaltungShow() => HauptprogrammFenster(nameof(SteuerklassenverwaltungShow));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void SteuerschluesselverwaltungShow() => HauptprogrammFenster(nameof(SteuerschluesselverwaltungShow));
 
+    // Stand-in: until the first commit's ControllerClasses/Ebay/EbayLeecherController compiles (the eBay area); WawiViewLocator.EbayLeecher runs it.
     public void EbayLeecher() => HauptprogrammFenster(nameof(EbayLeecher));
 
+    // Stand-in: the eBay service is not reachable from this build.
     public void EbayGetCategorySpecifics(int kEbayUser, int CategoryId) => EbayDienst(nameof(EbayGetCategorySpecifics));
 
+    // Stand-in: the eBay service is not reachable from this build.
     public void EbayKategorienSetzen(string cEbayItemPks, int siteId, int nLaufend) => EbayDienst(nameof(EbayKategorienSetzen));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void EbayVorlageAngebotErstellenBearbeiten(int kItem, int kArtikel, int kCategory, int kEbayUser, int nTyp, int nAktion) => HauptprogrammFenster(nameof(EbayVorlageAngebotErstellenBearbeiten));
 
+    // Stand-in: the eBay service is not reachable from this build.
     public void EbayXxMetadatenUpdate() => EbayDienst(nameof(EbayXxMetadatenUpdate));
 
+    // Stand-in: until the first commit's Classes/plattformen/calls/EbaySellerProfilesUpdate compiles (it waits on the eBay calls).
     public void EbaySellerProfilesUpdate() => EbayDienst(nameof(EbaySellerProfilesUpdate));
 
+    // Stand-in: until the first commit's Classes/plattformen/calls/EbayShippingDiscountProfilesUpdate compiles (it waits on the eBay calls).
     public void EbayShippingDiscountProfilesUpdate() => EbayDienst(nameof(EbayShippingDiscountProfilesUpdate));
 
+    // Stand-in: until the first commit's Classes/Marktplatzverwaltung/Ebay/EbayAuftragErstellenTools compiles (the eBay area).
     public int EbayErstelleAuftragAusCheckout(int kEbayCheckout)
     {
         EbayDienst(nameof(EbayErstelleAuftragAusCheckout));
         return 0;
     }
 
+    // Stand-in: the eBay service is not reachable from this build.
     public void CopyEbayItem(int kItemOld, int kArtikelNew) => EbayDienst(nameof(CopyEbayItem));
 
+    // Stand-in: the eBay service is not reachable from this build.
     public void EbayDesignVorlagenSync() => EbayDienst(nameof(EbayDesignVorlagenSync));
 
+    // Stand-in: the eBay service is not reachable from this build.
     public void EbayBilderSync() => EbayDienst(nameof(EbayBilderSync));
 
+    // Stand-in: the eBay service is not reachable from this build.
     public string EbayRenderAngebot(int kEbay_item)
     {
         EbayDienst(nameof(EbayRenderAngebot));
         return string.Empty;
     }
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void SetAuftragsPrio(int kBestellung) => HauptprogrammFenster(nameof(SetAuftragsPrio));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void ErstelleEbayVorlageAusGlobal(int kKategorie) => HauptprogrammFenster(nameof(ErstelleEbayVorlageAusGlobal));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void ErstelleEbayVorlageAusGlobal(string kArtikelList) => HauptprogrammFenster(nameof(ErstelleEbayVorlageAusGlobal));
 
     /// <summary>The main program has finished updating the media files; no area here waits for it.</summary>
@@ -245,26 +272,35 @@ public class CppConnector
             new pelriTix("kBenutzer", kBenutzer), new pelriTix("kRecht", nRecht)) != "0";
     }
 
+    // Stand-in: the shop connector is not reachable from this build.
     public void ConnectorInit(string cShopUrl, string token, out string cShopTyp, out string cError)
     {
         cShopTyp = string.Empty;
         cError = ShopDienst(nameof(ConnectorInit)).Message;
     }
 
+    // Stand-in: the shop connector is not reachable from this build.
     public void ConnectorKundenPush(int kShop, int kKunde) => throw ShopDienst(nameof(ConnectorKundenPush));
 
+    // Stand-in: the shop connector is not reachable from this build.
     public void ConnectorKundenAktivieren(string xml, int kShop) => throw ShopDienst(nameof(ConnectorKundenAktivieren));
 
+    // Stand-in: the shop connector is not reachable from this build.
     public bool ConnectorKonfiguration(int kShop, int nFormHandle) => throw ShopDienst(nameof(ConnectorKonfiguration));
 
+    // Stand-in: the shop connector is not reachable from this build.
     public string ConnectorAbgleichWithDialog(int kShop, int nFormHandle) => throw ShopDienst(nameof(ConnectorAbgleichWithDialog));
 
+    // Stand-in: the shop connector is not reachable from this build.
     public string ConnectorAbgleich(int kShop) => throw ShopDienst(nameof(ConnectorAbgleich));
 
+    // Stand-in: the shop connector is not reachable from this build.
     public void SetGlobalData(int kShop) => throw ShopDienst(nameof(SetGlobalData));
 
+    // Stand-in: a window of the native main program that the first commit does not hold.
     public void DBProtocolCleanUp() => HauptprogrammFenster(nameof(DBProtocolCleanUp));
 
+    // Stand-in: the tax calculation of the native main program is not in this build.
     public void GetSteuersatz(int kFirma, string cVersandlandIso, int kKunde, string cLandIso, string cBundeslandKuerzel, int kSteuerklasse, out double dSteuersatz, out int steuerkennzeichen, out string cUstId)
     {
         throw new CppException(nameof(GetSteuersatz) + ": die Steuerermittlung ist nicht im Build.");

@@ -1,6 +1,9 @@
 using System;
 using System.Linq;
+using melveFen.Classes.CppConnector.Worker;
 using melveFen.Classes.Startup;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Contracts.FulfillmentNetwork;
 
 namespace melveFen.Classes.CppConnector;
 
@@ -13,6 +16,9 @@ public class CppHooks
 
     private CppHooks()
     {
+        TrackingWorker = new CppWorker("Tracking-Worker", () => new CppTrackingWorker().Start());
+        FulfillmentNetworkWorker = new CppWorker("Fulfillment-Netzwerk-Worker",
+            () => this.GetDependencyResolver().GetInstance<IFulfillmentNetwork>().WorkerCall().Wait());
     }
 
     public static CppHooks Instance => _instance.Value;
@@ -40,15 +46,26 @@ public class CppHooks
         return true;
     }
 
-    /// <summary>Whether the program may close; no part of it holds the end back.</summary>
+    /// <summary>The worker that registers packages for tracking and fetches their tracking information.</summary>
+    public CppWorker TrackingWorker { get; }
+
+    /// <summary>The worker that synchronises with the fulfillment network.</summary>
+    public CppWorker FulfillmentNetworkWorker { get; }
+
+    /// <summary>
+    /// The main program closes: waits for the passes of the workers that still run, so that none is cut off.
+    /// True when the program may close.
+    /// </summary>
     public bool ValidateClosing()
     {
+        TrackingWorker.Stop();
+        FulfillmentNetworkWorker.Stop();
         return true;
     }
 
     public void StartTrackingWorker()
     {
-        throw new CppException("Der Tracking-Worker ist nicht im Build.");
+        TrackingWorker.Start();
     }
 
     public void StartWorkflowWorker()
@@ -58,6 +75,6 @@ public class CppHooks
 
     public void StartFulfillmentNetworkWorker()
     {
-        throw new CppException("Der Fulfillment-Netzwerk-Worker ist nicht im Build.");
+        FulfillmentNetworkWorker.Start();
     }
 }

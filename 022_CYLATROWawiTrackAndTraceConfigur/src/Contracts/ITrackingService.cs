@@ -1,0 +1,15 @@
+using CYLATRO.Wawi.TrackAndTrace.Contracts.Result;
+
+namespace CYLATRO.Wawi.TrackAndTrace.Contracts;
+
+/// <summary>
+/// The tracking of packages: registers packages for tracking and fetches their tracking information.
+/// </summary>
+public interface ITrackingService
+{
+    /// <summary>Registers the packages (their kVersand) for tracking.</summary>
+    TrackingClientOperationResult TryRegisterPackages(int[] packageIds);
+
+    /// <summary>Fetches the tracking information of the registered packages.</summary>
+    TrackingClientOperationResult TryUpdateInformation();
+}
