@@ -44,7 +44,7 @@ internal class V2CloudConnectedFeatureMigration : IFeatureFlagMigration
         // Builds a client-credentials configuration from the stored endpoints with a placeholder
         // client id, an empty secret and only the offline_access scope.
         var authConfig = _authConfigRepo.GetById("CYLATROCloud");
-        OAuthConfig newOauthConfig = new OAuthConfig(authConfig.IsEncrypted, authConfig.Id, authConfig.ServiceName, OAuthFlow.ClientCredentialsFlow, authConfig.AuthorizeEndpoint, authConfig.TokenEndpoint, "YOUR_CLIENT_ID", authConfig.CallbackUrl, string.Empty, new List<string>(){"offline_access"});
+        OAuthConfig newOauthConfig = new OAuthConfig(authConfig.IsEncrypted, authConfig.Id, authConfig.ServiceName, OAuthFlow.ClientCredentials, authConfig.AuthorizeEndpoint, authConfig.TokenEndpoint, "YOUR_CLIENT_ID", authConfig.CallbackUrl, string.Empty, new List<string>(){"offline_access"});
         _authConfigRepo.AddOrUpdate(newOauthConfig);
         // Deleted after the config is rewritten so no token from the upgraded flow survives the
         // downgrade.

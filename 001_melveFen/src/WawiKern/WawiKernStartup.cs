@@ -4,6 +4,7 @@ using CYLATRO.PPS.Facilities;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Amazon.Angebotsmapping;
 using CYLATRO.Wawi.Blockly;
+using CYLATRO.Wawi.CloudConnected.Core;
 using CYLATRO.Wawi.Delivery;
 using CYLATRO.Wawi.FulfillmentNetworkModule;
 using CYLATRO.Wawi.Kundenverwaltung;
@@ -56,6 +57,7 @@ namespace melveFen.WawiKern
                 new FacilitiesModule(),
                 new FulfillmentNetworkModule(),
                 new BlocklyUiModule(),
+                new CloudConnectedCoreModule(),
             };
             // The SCX module registers its WPF views by type, so it loads only where WPF is there (not under mono,
             // where the desktop client runs without its WPF windows).

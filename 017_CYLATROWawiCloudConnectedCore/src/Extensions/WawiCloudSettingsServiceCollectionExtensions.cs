@@ -1,6 +1,7 @@
 using CYLATRO.Cloud.Abstractions;
 using CYLATRO.Cloud.Abstractions.ApplicationServices.Tenants;
 using CYLATRO.Wawi.CloudConnected.Core.ApplicationServices.Tenants;
+using CYLATRO.Wawi.CloudConnected.Core.Contracts;
 using CYLATRO.Wawi.CloudConnected.Core.Properties;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;

@@ -131,4 +131,58 @@ internal class CloudConnectedCoreResource {
             return ResourceManager.GetString("CloudConnectedStatus_TunnelService_Name", resourceCulture);
         }
     }
+    
+    /// <summary>
+    ///   Looks up a localized string for the description of the Wawi API endpoint monitor.
+    /// </summary>
+    internal static string CloudConnectedCore_WawiApiEndpointMonitoring_Description {
+        get {
+            return ResourceManager.GetString("CloudConnectedCore_WawiApiEndpointMonitoring_Description", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string for the name of the Wawi API endpoint monitor.
+    /// </summary>
+    internal static string CloudConnectedCore_WawiApiEndpointMonitoring_Name {
+        get {
+            return ResourceManager.GetString("CloudConnectedCore_WawiApiEndpointMonitoring_Name", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string for the help page URL shown when the Wawi API does not answer.
+    /// </summary>
+    internal static string CloudConnectedCore_WawiApiEndpointMonitoring_NotAvailable_HelpUrl {
+        get {
+            return ResourceManager.GetString("CloudConnectedCore_WawiApiEndpointMonitoring_NotAvailable_HelpUrl", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string for the tooltip shown when the Wawi API does not answer.
+    /// </summary>
+    internal static string CloudConnectedCore_WawiApiEndpointMonitoring_NotAvailable_Tooltip {
+        get {
+            return ResourceManager.GetString("CloudConnectedCore_WawiApiEndpointMonitoring_NotAvailable_Tooltip", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string for the help page URL shown when the Wawi API is not set up for the cloud.
+    /// </summary>
+    internal static string CloudConnectedCore_WawiApiEndpointMonitoring_NotConfigured_HelpUrl {
+        get {
+            return ResourceManager.GetString("CloudConnectedCore_WawiApiEndpointMonitoring_NotConfigured_HelpUrl", resourceCulture);
+        }
+    }
+    
+    /// <summary>
+    ///   Looks up a localized string for the tooltip shown when the Wawi API is not set up for the cloud.
+    /// </summary>
+    internal static string CloudConnectedCore_WawiApiEndpointMonitoring_NotConfigured_Tooltip {
+        get {
+            return ResourceManager.GetString("CloudConnectedCore_WawiApiEndpointMonitoring_NotConfigured_Tooltip", resourceCulture);
+        }
+    }
 }

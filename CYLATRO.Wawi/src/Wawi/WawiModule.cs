@@ -1,5 +1,3 @@
-using CYLATRO.Cloud;
-using CYLATRO.Cloud.Abstractions;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Pps.Core.Contracts.Services;
@@ -44,7 +42,6 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IUsageStatisticsConsentUiService, UsageStatisticsConsentUiService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
-            typeRegistrar.RegisterTypeInstance<IPersistedCloudSettings, PersistedCloudSettings>();
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
             typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
             typeRegistrar.RegisterTypeInstance<IFeatureFlagService, FeatureFlagService>();

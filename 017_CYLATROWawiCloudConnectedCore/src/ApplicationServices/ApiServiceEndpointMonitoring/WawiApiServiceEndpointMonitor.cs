@@ -44,11 +44,8 @@ namespace CYLATRO.Wawi.CloudConnected.Core.ApplicationServices.ApiServiceEndpoin
 
         protected override async Task<EndpointStatus> OnCheckEndpointAsync(Uri baseAddress, IOAuth token, IApplicationContext applicationContext, CancellationToken cancellationToken)
         {
-            // The shared client is reconfigured on every check, so concurrent checks on one
-            // instance would overwrite each other's base address and header.
-            _httpClient.BaseAddress = baseAddress;
-
-            var uriBuilder = new UriBuilder
+            // The info endpoint at the address checked.
+            var uriBuilder = new UriBuilder(baseAddress)
             {
                 Path = string.Format(CultureInfo.InvariantCulture, "{0}{1}{2}", ApiEndpoint, ApiVersion, HealthCheckEndpoint)
             };

@@ -117,4 +117,9 @@ internal class CloudTunnelConfigurator : ICloudTunnelConfigurator
     /// WithConfiguration was called.
     /// </summary>
     public IConfiguration Configuration { get; private set; } = new ConfigurationBuilder().Build();
+
+    /// <summary>
+    /// None of its own: the tunnel logs through the program's logging.
+    /// </summary>
+    public Microsoft.Extensions.Logging.ILoggerFactory? LoggerFactory => null;
 }

@@ -9,9 +9,6 @@ namespace CYLATRO.Cloud.Abstractions
     /// </summary>
     public interface IPersistedCloudSettings : ICloudSettings, INotifyPropertyChanged
     {
-        /// <summary>The connected tenant; <see cref="Guid.Empty"/> while none is connected.</summary>
-        new Guid TenantId { get; set; }
-
         /// <summary>The stored tenant, else the one the previous settings version stored.</summary>
         Guid GetEffectiveTenantId();
 
@@ -20,8 +17,5 @@ namespace CYLATRO.Cloud.Abstractions
 
         /// <summary>Reads the stored values again.</summary>
         void Reload();
-
-        /// <summary>Stores the values.</summary>
-        void Save();
     }
 }

@@ -8,8 +8,14 @@ namespace CYLATRO.Wawi.CloudConnected.Core.Contracts
     public interface ICloudSettings
     {
         /// <summary>The paired tenant; <see cref="Guid.Empty"/> while none is paired.</summary>
-        Guid TenantId { get; }
+        Guid TenantId { get; set; }
 
-        string TenantSlug { get; }
+        string TenantSlug { get; set; }
+
+        /// <summary>The cloud environment the tenant was paired in (Production, Beta, …).</summary>
+        string Environment { get; set; }
+
+        /// <summary>Stores the values.</summary>
+        void Save();
     }
 }

@@ -1,0 +1,9 @@
+namespace CYLATRO.Cloud.Abstractions.ApplicationServices.LoginContext
+{
+    /// <summary>
+    /// The cloud login attempt of this process, one shared by all who take part in it.
+    /// </summary>
+    public interface ILoginAttemptContext
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYLATRO.Cloud.Abstractions.ApplicationServices.LoginContext
+{
+    /// <summary>
+    /// The cloud login attempt of this process.
+    /// </summary>
+    public class LoginAttemptContext : ILoginAttemptContext
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace CYLATRO.Wawi.FeatureFlags.Core.Contracts.Domain.Models.Migration
+{
+    /// <summary>
+    /// How far a feature migration has come.
+    /// </summary>
+    public sealed class ProgressInfo
+    {
+    }
+}
