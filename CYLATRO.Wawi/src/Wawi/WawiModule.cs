@@ -15,6 +15,12 @@ using CYLATRO.Wawi.ListView;
 using CYLATRO.Wawi.ListView.Contracts;
 using CYLATRO.Wawi.ListView.Contracts.TableListView;
 using CYLATRO.Wawi.ListView.TableListView;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Offer;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Persistence.Repositories;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Offer;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Persistence;
+using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services.Logbuch;
+using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Domain.Services.Logbuch;
 using CYLATRO.Wawi.Mvvm.ViewModels;
 using CYLATRO.Wawi.Produktion.Contracts.Services;
 using CYLATRO.Wawi.Produktion.Services;
@@ -56,6 +62,9 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterType<IFileOpenDialogService, FileOpenDialogService>();
             typeRegistrar.RegisterType<IFileSaveDialogService, FileSaveDialogService>();
             typeRegistrar.RegisterTypeInstance<IErrorDialogService, ErrorDialogService>();
+            typeRegistrar.RegisterTypeInstance<IScxLogbuchDbContext, ScxLogbuchDbContext>();
+            typeRegistrar.RegisterTypeInstance<IScxOfferService, ScxOfferService>();
+            typeRegistrar.RegisterTypeInstance<IScxLogbuchLoggingConfigurationService, ScxLogbuchLoggingConfigurationService>();
         }
     }
 }

@@ -1,6 +1,6 @@
 using CYLATRO.Wawi.Marketplace.Scx.UI.Contracts.ApplicationServices.Logbuch;
 using CYLATRO.Wawi.Marketplace.Scx.UI.ViewModels.Logbuch;
-using Microsoft.Win32;
+using CYLATRO.Wawi.Contracts.FileSystem;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -9,7 +9,7 @@ using static System.Environment;
 
 namespace CYLATRO.Wawi.Marketplace.Scx.UI.ApplicationServices.Logbuch;
 
-public class ScxLogbuchExportService : IScxLogbuchExportService<ScxLogbuchItemViewModel>
+public class ScxLogbuchExportService(IFileSaveDialogService saveFileDialog) : IScxLogbuchExportService<ScxLogbuchItemViewModel>
 {
     public void Export(IEnumerable<ScxLogbuchItemViewModel> items)
     {
@@ -29,20 +29,15 @@ public class ScxLogbuchExportService : IScxLogbuchExportService<ScxLogbuchItemVi
                 builder.AppendLine(item);
             });
 
-        OpenFileDialog saveFileDialog = new OpenFileDialog();
         saveFileDialog.InitialDirectory = GetFolderPath(SpecialFolder.Desktop);
         saveFileDialog.Filter = "Csv files (*.csv)|*.csv|All files (*.*)|*.*";
-        saveFileDialog.FilterIndex = 1;
-        // Without this, the dialog would reject a file name that does not exist yet, so no new
-        // export file could be typed in.
-        saveFileDialog.CheckFileExists = false;
 
         // Cancelling the dialog discards the built text.
-        if (saveFileDialog.ShowDialog() == true)
+        if (saveFileDialog.ShowDialog())
         {
             // Encoding.UTF8 writes a byte order mark, so umlauts in the header and messages are
             // read correctly. An existing file is overwritten.
-            File.WriteAllText(saveFileDialog.FileName, builder.ToString(), Encoding.UTF8);
+            File.WriteAllText(saveFileDialog.GetSelectedFile().FullName, builder.ToString(), Encoding.UTF8);
         }
     }
 }

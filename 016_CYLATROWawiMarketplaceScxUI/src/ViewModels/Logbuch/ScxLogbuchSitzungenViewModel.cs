@@ -189,10 +189,11 @@ public class ScxLogbuchSitzungenViewModel : ViewModelBase
         {
             if (FromValue is not null || ToValue is not null)
             {
-                // Only one bound may be set. Comparing with a null bound is never true, so the
-                // filter then matches nothing, and sessions without an end time never match
-                // either.
-                _sitzungFilterManager.SetFilter("DatePicker", s => s.StartTime >= FromValue && s.EndTime <= ToValue);
+                // Only one bound may be set: an unset bound does not limit the sessions. Sessions
+                // without an end time never match an upper bound.
+                var fromValue = FromValue;
+                var toValue = ToValue;
+                _sitzungFilterManager.SetFilter("DatePicker", s => (fromValue == null || s.StartTime >= fromValue) && (toValue == null || s.EndTime <= toValue));
             }
             else
             {

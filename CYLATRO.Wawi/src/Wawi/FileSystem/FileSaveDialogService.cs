@@ -15,11 +15,13 @@ namespace CYLATRO.Wawi.FileSystem
 
         public string DefaultExt { get; set; }
 
+        public string InitialDirectory { get; set; }
+
         public string Filter { get; set; }
 
         public bool ShowDialog()
         {
-            var dialog = new SaveFileDialog { FileName = DefaultFileName ?? string.Empty, DefaultExt = DefaultExt ?? string.Empty, Filter = Filter ?? string.Empty };
+            var dialog = new SaveFileDialog { FileName = DefaultFileName ?? string.Empty, DefaultExt = DefaultExt ?? string.Empty, Filter = Filter ?? string.Empty, InitialDirectory = InitialDirectory ?? string.Empty };
             if (dialog.ShowDialog() != true)
             {
                 return false;

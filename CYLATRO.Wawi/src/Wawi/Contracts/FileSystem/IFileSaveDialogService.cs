@@ -12,6 +12,11 @@ namespace CYLATRO.Wawi.Contracts.FileSystem
         string DefaultExt { get; set; }
 
         /// <summary>
+        /// The folder the dialog opens in; else the system's choice.
+        /// </summary>
+        string InitialDirectory { get; set; }
+
+        /// <summary>
         /// The file types offered, as "description|pattern" pairs.
         /// </summary>
         string Filter { get; set; }

@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("CYLATRO.Wawi.Marketplace.Scx.UI.Tests")]
+[assembly: InternalsVisibleTo("DynamicProxyGenAssembly2")]

@@ -1,0 +1,42 @@
+-- The SCX log and the logging configuration as the desktop client's SCX services read and write them
+-- (ScxLogbuchDbContext, ScxLogbuchLoggingConfigurationService); the first commit names none of these tables.
+-- SCX.tOffer, dbo.tShopScx and dbo.tShop are the product's own; ScxOfferService writes the stock bounds of an offer
+-- into SCX.tOffer's nMindestBestand and nMaximalerBestand (INT NULL).
+
+-- The sync sessions, of every kind (nTyp 8: SCX); nStatus is NULL while a session runs.
+CREATE TABLE Sync.tLogsitzung
+(
+    kLogsitzung INT IDENTITY(1, 1) NOT NULL CONSTRAINT PK_tLogsitzung PRIMARY KEY,
+    nTyp INT NOT NULL,
+    dStart DATETIME NOT NULL,
+    dEnde DATETIME NULL,
+    nStatus INT NULL,
+    cRechnername NVARCHAR(255) NULL
+);
+
+-- The entries of the SCX sessions.
+CREATE TABLE SCX.tLogeintrag
+(
+    kLogeintrag INT IDENTITY(1, 1) NOT NULL CONSTRAINT PK_tLogeintrag PRIMARY KEY,
+    kLogsitzung INT NOT NULL CONSTRAINT FK_tLogeintrag_tLogsitzung REFERENCES Sync.tLogsitzung (kLogsitzung) ON DELETE CASCADE,
+    dZeitpunkt DATETIME NOT NULL,
+    nSchweregrad INT NOT NULL,
+    nQuelle INT NOT NULL,
+    kShop INT NOT NULL,
+    cMeldung NVARCHAR(MAX) NULL,
+    nErweiterterInhalt INT NOT NULL,
+    cErweiterteMeldung NVARCHAR(MAX) NULL
+);
+CREATE INDEX IX_tLogeintrag_kLogsitzung ON SCX.tLogeintrag (kLogsitzung);
+
+-- How each kind of sync session logs (kLogsitzungTyp: LogsitzungTyp).
+CREATE TABLE dbo.tLoggingConfiguration
+(
+    kLogsitzungTyp TINYINT NOT NULL CONSTRAINT PK_tLoggingConfiguration PRIMARY KEY,
+    nLoggingDeaktiviert BIT NOT NULL,
+    dLogEnde DATETIME NOT NULL,
+    cLogbuchPfad NVARCHAR(MAX) NULL,
+    nAufbewahrungErfolgreich INT NOT NULL,
+    nAufbewahrungFehlerhaft INT NOT NULL,
+    nDotLiquidWarnungDeaktiviert BIT NOT NULL
+);
