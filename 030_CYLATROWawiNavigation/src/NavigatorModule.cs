@@ -1,4 +1,3 @@
-using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Infrastructure.Navigation;
 using CYLATRO.Wawi.Contracts.Application;
@@ -17,17 +16,10 @@ namespace CYLATRO.Wawi.Navigation
         /// <summary>
         /// Registers the browser and one navigator a tab, which the browser resolves through the view model locator.
         /// </summary>
-        public override void Configure(ITypeRegistrar typeRegistrar)
-        {
-            typeRegistrar.RegisterType<IBrowserViewModel, BrowserViewModel>();
-            typeRegistrar.RegisterType<INavigatorViewModel, NavigatorViewModel>();
-        }
-
-        /// <summary>
-        /// Registers nothing: the browser view models are resolved elsewhere.
-        /// </summary>
         public override void Initialize(IModuleContext context)
         {
+            context.TypeRegistrar.RegisterType<IBrowserViewModel, BrowserViewModel>();
+            context.TypeRegistrar.RegisterType<INavigatorViewModel, NavigatorViewModel>();
         }
     }
 }

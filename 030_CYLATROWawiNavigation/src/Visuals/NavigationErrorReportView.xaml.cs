@@ -11,7 +11,7 @@ namespace CYLATRO.Wawi.Navigation.Visuals
     public partial class NavigationErrorReportView : UserControl, IViewFor<NavigationErrorReportViewModel>
     {
         /// <summary>
-        /// Marked as the view for NavigationErrorReportViewModel. Declares no content of its own.
+        /// Marked as the view for NavigationErrorReportViewModel; shows its message.
         /// </summary>
         public NavigationErrorReportView()
         {

@@ -1,10 +1,13 @@
 using CYLATRO.Cloud;
 using CYLATRO.Cloud.Abstractions;
+using CYLATRO.Data.Contracts.Gateways.Benutzer;
+using CYLATRO.Data.DataGateway.Gateways.Benutzer;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Pps.Core.Contracts.Services;
 using CYLATRO.Pps.Core.Services;
 using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.FeatureFlags.Core.ApplicationServices;
 using CYLATRO.Wawi.FeatureFlags.Core.Contracts.ApplicationsServices;
 using CYLATRO.Wawi.Contracts.FileSystem;
@@ -52,7 +55,9 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IPpsMainService, PpsMainService>();
             typeRegistrar.RegisterTypeInstance<IProductionAreaUiService, ProductionAreaUiService>();
             typeRegistrar.AddTransient(typeof(ITableListViewController<>), typeof(TableListViewController<>));
+            typeRegistrar.RegisterTypeInstance<ILayoutDataGateway, LayoutDataGateway>();
             typeRegistrar.RegisterTypeInstance<IWindowService, WindowService>();
+            typeRegistrar.RegisterTypeInstance<IDialogWindowService, DialogWindowService>();
             typeRegistrar.RegisterType<IFileOpenDialogService, FileOpenDialogService>();
             typeRegistrar.RegisterType<IFileSaveDialogService, FileSaveDialogService>();
             typeRegistrar.RegisterTypeInstance<IErrorDialogService, ErrorDialogService>();

@@ -97,31 +97,37 @@ namespace CYLATRO.Wawi.Navigation.Visuals.Browser
         #region IBrowserViewModel
         private void OnNavigatorClosing(object sender, CloseEventArgs e)
         {
+            // A navigator that asks to close is closed as its tab would be, with its own say first.
+            CloseNavigator(sender as INavigatorViewModel);
         }
 
         [ExposeAsCommand]
         public void CloseNavigator(INavigatorViewModel vm)
         {
-            // RequestCloseNavigator returns true when closing was refused. In that case a
-            // navigator that is no longer listed is added back and selected.
-            if (RequestCloseNavigator(vm))
+            // RequestCloseNavigator calls back with true when closing was refused, also when the
+            // navigator answers later. In that case a navigator that is no longer listed is added
+            // back and selected.
+            RequestCloseNavigator(vm, targetInterrupted =>
             {
-                if (!ActiveNavigators.Contains(vm))
+                if (targetInterrupted)
                 {
-                    AddNavigator(vm);
-                    CurrentActiveNavigator = vm;
+                    if (!ActiveNavigators.Contains(vm))
+                    {
+                        AddNavigator(vm);
+                        CurrentActiveNavigator = vm;
+                    }
                 }
-            }
-            else
-            {
-                // A navigator that is not in the list is neither removed nor closed, so closing
-                // the same one twice does nothing.
-                if (ActiveNavigators.Contains(vm))
+                else
                 {
-                    RemoveNavigator(vm);
-                    vm.Close();
+                    // A navigator that is not in the list is neither removed nor closed, so closing
+                    // the same one twice does nothing.
+                    if (ActiveNavigators.Contains(vm))
+                    {
+                        RemoveNavigator(vm);
+                        vm.Close();
+                    }
                 }
-            }
+            });
         }
 
 
@@ -134,19 +140,15 @@ namespace CYLATRO.Wawi.Navigation.Visuals.Browser
             base.OnClosed();
         }
 
-        private bool RequestCloseNavigator(ICloseAware vm)
+        private void RequestCloseNavigator(ICloseAware vm, Action<bool> continuation)
         {
-            // The flag is read right after ConfirmClosing returns, so only a callback that runs
-            // before the call returns can set it.
-            var targetInterrupted=false;
             // A null navigator counts as not interrupted.
-            if(vm!=null)
-                vm.ConfirmClosing(canClose =>
-                {
-                    if (canClose==false)
-                        targetInterrupted = true;
-                });
-            return targetInterrupted;
+            if(vm==null)
+            {
+                continuation(false);
+                return;
+            }
+            vm.ConfirmClosing(canClose => continuation(canClose==false));
         }
         #endregion
         public Uri DefaultHomeUri => DefaultUri;

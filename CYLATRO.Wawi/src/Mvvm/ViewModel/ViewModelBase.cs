@@ -3,13 +3,16 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
+using CYLATRO.Mvvm.Command;
 
 namespace CYLATRO.Mvvm.ViewModel
 {
     /// <summary>
     /// The base of the view models: properties write through <see cref="SetField{T}" />, which raises
-    /// <see cref="PropertyChanging" /> and <see cref="PropertyChanged" /> only for a new value.
+    /// <see cref="PropertyChanging" /> and <see cref="PropertyChanged" /> only for a new value. Its methods marked with
+    /// <see cref="ExposeAsCommandAttribute" /> are its commands (<see cref="ExposedCommandTypeDescriptionProvider" />).
     /// </summary>
+    [TypeDescriptionProvider(typeof(ExposedCommandTypeDescriptionProvider))]
     public abstract class ViewModelBase : INotifyPropertyChanged, INotifyPropertyChanging, IViewModel, ICleanup
     {
         public event PropertyChangedEventHandler PropertyChanged;

@@ -6,7 +6,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
 {
     /// <summary>
     /// A dialog around the content of <typeparamref name="TContent" />: its head, its buttons, and whether it may
-    /// close (yes, unless a subclass says otherwise).
+    /// close (yes, unless a subclass says otherwise). <see cref="IDialogWindowService" /> shows it.
     /// </summary>
     public abstract class DialogController<TContent> : IDialogController
         where TContent : IContentController
@@ -21,6 +21,20 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
         public DialogHeaderInformation HeaderInformation { get; } = new DialogHeaderInformation();
 
         public IList<DialogCommandViewModel> DialogCommands { get; } = new List<DialogCommandViewModel>();
+
+        IContentController IDialogController.DialogContent => DialogContentController;
+
+        /// <summary>
+        /// Readies the dialog before it is shown (<see cref="OnInitialize" />).
+        /// </summary>
+        public void Initialize()
+        {
+            OnInitialize();
+        }
+
+        protected virtual void OnInitialize()
+        {
+        }
 
         /// <summary>
         /// Asked before the dialog closes on account of <paramref name="callSource" /> (the button pressed);
