@@ -45,8 +45,9 @@ namespace CYLATRO.PPS.Facilities.Behaviors
         // Diese Methode wird bei Events im Grid ausgeführt.
         private void DataRefreshed(object sender, EventArgs e)
         {
-            // Hole Command und falls vorhanden, führe dieses aus.
-            Command?.Execute(sender as GridControl);
+            // Hole Command und falls vorhanden, führe dieses aus. Der Sender ist der DataController,
+            // übergeben wird das Grid, an dem das Behavior hängt.
+            Command?.Execute(AssociatedObject);
         }
     }
 }

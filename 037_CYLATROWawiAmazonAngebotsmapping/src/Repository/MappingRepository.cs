@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using Microsoft.Data.SqlClient;
@@ -11,19 +12,25 @@ namespace CYLATRO.Wawi.Amazon.Angebotsmapping.Repository
 	public static class MappingRepository
 	{
         /// <summary>
+        /// Opens the connections of the repository: to the database the program is logged in to.
+        /// </summary>
+        internal static Func<IDatabaseConnection> ConnectionFactory { get; set; } = DbConnectionManager.Current.GetDatabaseConnection;
+
+        /// <summary>
         /// Loads every stored link. The left joins keep links whose article or user has no matching
-        /// row, and their joined columns come back null.
+        /// row, and their joined columns come back null; the article key is the link's own, so such a
+        /// link can still be deleted.
         /// </summary>
         public static IList<MappingAggregate> Load()
         {
             var list = new List<MappingAggregate>();
 
-            using (var connection = DbConnectionManager.Current.GetDbConnection())
+            using (var connection = ConnectionFactory())
             {
                 connection.Open();
 
                 const string sql = @"
-SELECT tArtikel.kArtikel,
+SELECT pf_amazon_angebot_mapping.kArtikel,
     tArtikel.cArtNr,
 	pf_amazon_angebot_mapping.cSellerSKU,
 	pf_amazon_angebot_mapping.kUser,
@@ -50,12 +57,12 @@ LEFT JOIN dbo.pf_user ON pf_user.kUser = pf_amazon_angebot_mapping.kUser";
         {
             var list = new List<MappingAggregate>();
 
-            using (var connection = DbConnectionManager.Current.GetDbConnection())
+            using (var connection = ConnectionFactory())
             {
                 connection.Open();
 
                 const string sql = @"
-SELECT tArtikel.kArtikel,
+SELECT pf_amazon_angebot_mapping.kArtikel,
     tArtikel.cArtNr,
 	pf_amazon_angebot_mapping.cSellerSKU,
 	pf_amazon_angebot_mapping.kUser,
@@ -83,7 +90,7 @@ WHERE pf_amazon_angebot_mapping.cSellerSKU NOT IN (
         /// </summary>
         public static void DeleteByAggregateList(IList<MappingAggregate> aggregateList)
         {
-            using (var connection = DbConnectionManager.Current.GetDbConnection())
+            using (var connection = ConnectionFactory())
             {
                 connection.Open();
 

@@ -112,17 +112,18 @@ namespace CYLATRO.Wawi.Amazon.Angebotsmapping.UI
                 return;
             }
             // Matching ignores case. Each field is lowercased and checked for the lowercased text
-            // as a substring, so "abc" finds "XABCY".
+            // as a substring, so "abc" finds "XABCY". A field that is null (article or user gone)
+            // matches nothing.
             var searchLowerCase = search.ToLower();
 
             _mappingListViewController.DataSource = new ObservableDataSource<MappingViewModel>(() => _mappingList.Where(vm =>
             {
-                var amazonSkuMatch = vm.AmazonSku.ToLower().Contains(searchLowerCase);
-                var skuMatch = vm.Sku.ToLower().Contains(searchLowerCase);
-                var userMatch = vm.UserName.ToLower().Contains(searchLowerCase);
+                var amazonSkuMatch = vm.AmazonSku?.ToLower().Contains(searchLowerCase) == true;
+                var skuMatch = vm.Sku?.ToLower().Contains(searchLowerCase) == true;
+                var userMatch = vm.UserName?.ToLower().Contains(searchLowerCase) == true;
 
                 // An entry matches if any of the four shown fields contains the text.
-                return vm.ArticleName.ToLower().Contains(searchLowerCase) || skuMatch || userMatch || amazonSkuMatch;
+                return vm.ArticleName?.ToLower().Contains(searchLowerCase) == true || skuMatch || userMatch || amazonSkuMatch;
             }));
 
             _mappingListViewController.RefreshData(showSplashScreen: false);

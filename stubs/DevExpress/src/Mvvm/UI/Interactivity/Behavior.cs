@@ -1,23 +1,24 @@
-// Stand-in for DevExpress.Mvvm.UI.Interactivity.Behavior<T> (DevExpress MVVM): a behaviour attached to one object.
+// Stand-in for DevExpress.Mvvm.UI.Interactivity.Behavior (DevExpress MVVM): a behaviour attached to one object; as a
+// freezable in its object's behaviour collection it binds to the object's data context.
+using System;
 using System.Windows;
 
 namespace DevExpress.Mvvm.UI.Interactivity
 {
-    public abstract class Behavior<T> : DependencyObject, IAttachedBehavior
-        where T : DependencyObject
+    public abstract class Behavior : Freezable, IAttachedBehavior
     {
-        public T AssociatedObject { get; private set; }
+        protected DependencyObject AssociatedDependencyObject { get; private set; }
 
         void IAttachedBehavior.Attach(DependencyObject obj)
         {
-            AssociatedObject = (T)obj;
+            AssociatedDependencyObject = obj;
             OnAttached();
         }
 
         void IAttachedBehavior.Detach()
         {
             OnDetaching();
-            AssociatedObject = null;
+            AssociatedDependencyObject = null;
         }
 
         protected virtual void OnAttached()
@@ -26,6 +27,11 @@ namespace DevExpress.Mvvm.UI.Interactivity
 
         protected virtual void OnDetaching()
         {
+        }
+
+        protected override Freezable CreateInstanceCore()
+        {
+            return (Freezable)Activator.CreateInstance(GetType());
         }
     }
 }
