@@ -10,6 +10,7 @@ using CYLATRO.Wawi.FulfillmentNetworkModule;
 using CYLATRO.Wawi.Kundenverwaltung;
 using CYLATRO.Wawi.Marketplace.Scx.UI;
 using CYLATRO.Wawi.Navigation;
+using CYLATRO.Wawi.SammelkontenVerwaltung;
 using melveFen.Classes.CppConnector;
 
 namespace melveFen.WawiKern
@@ -58,6 +59,7 @@ namespace melveFen.WawiKern
                 new FacilitiesModule(),
                 new FulfillmentNetworkModule(),
                 new BlocklyUiModule(),
+                new SammelkontenVerwaltungModule(),
             };
             // The SCX module registers its WPF views by type, so it loads only where WPF is there (not under mono,
             // where the desktop client runs without its WPF windows).

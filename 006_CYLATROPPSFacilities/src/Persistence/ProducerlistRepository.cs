@@ -6,8 +6,8 @@ namespace CYLATRO.PPS.Facilities.Persistence;
 
 /// <summary>
 /// Reads the producers from Pps.tProducerlist (sql/Pps.tProducerlist.sql) on SQL Server, their columns as
-/// <see cref="ProducerlistEntity"/> names them. Without a given connection factory each call opens its own connection
-/// to the database the program is logged in to.
+/// <see cref="ProducerlistEntity"/> names them; each call opens a connection of the factory the container hands in (to
+/// the database the program is logged in to).
 /// </summary>
 public class ProducerlistRepository : IProducerlistRepository
 {
@@ -20,12 +20,8 @@ ORDER BY cContactNr";
 
 	static ProducerlistRepository()
 	{
-		SqlMapper.AddTypeHandler(new ContactKeyTypeHandler());
-	}
-
-	public ProducerlistRepository()
-		: this(DbConnectionManager.Current.GetDatabaseConnection)
-	{
+		// The contact's key column is read into its key, as the data gateways read theirs.
+		SqlMapper.AddTypeHandler(typeof(ContactKey), new IdentityKeyTypeHandler());
 	}
 
 	public ProducerlistRepository(Func<IDatabaseConnection> connectionFactory)

@@ -9,27 +9,20 @@ namespace CYLATRO.Data.DataGateway.Gateways.Benutzer
 {
     /// <summary>
     /// Reads and writes the users' list layouts in dbo.tUserLayout (sql/dbo.tUserLayout.sql); a layout read once is
-    /// kept until it is saved anew or the cache is invalidated. Without a given connection factory each call opens its
-    /// own connection to the database of <see cref="DbConnectionManager.Current" />.
+    /// kept until it is saved anew or the cache is invalidated.
     /// </summary>
-    public class LayoutDataGateway : ILayoutDataGateway
+    public class LayoutDataGateway : DataGatewayBase, ILayoutDataGateway
     {
         private const string SelectSql = "SELECT cWert FROM dbo.tUserLayout WHERE kBenutzer = @kBenutzer AND cName = @cName";
 
         private const string SaveSql = "UPDATE dbo.tUserLayout SET cWert = @cWert WHERE kBenutzer = @kBenutzer AND cName = @cName;"
                                        + " IF @@ROWCOUNT = 0 INSERT INTO dbo.tUserLayout (kBenutzer, cName, cWert) VALUES (@kBenutzer, @cName, @cWert);";
 
-        private readonly Func<IDatabaseConnection> _connectionFactory;
         private readonly Dictionary<(int, string), string> _cache = new Dictionary<(int, string), string>();
 
-        public LayoutDataGateway()
-            : this(DbConnectionManager.Current.GetDatabaseConnection)
-        {
-        }
-
         public LayoutDataGateway(Func<IDatabaseConnection> connectionFactory)
+            : base(connectionFactory)
         {
-            _connectionFactory = connectionFactory;
         }
 
         public string GetLayout(BenutzerKey benutzerKey, string layoutName)
@@ -39,11 +32,7 @@ namespace CYLATRO.Data.DataGateway.Gateways.Benutzer
             {
                 if (!_cache.TryGetValue(key, out var layout))
                 {
-                    using (var connection = _connectionFactory())
-                    {
-                        layout = connection.Query<string>(SelectSql, new { kBenutzer = benutzerKey.kBenutzer, cName = layoutName }).FirstOrDefault();
-                    }
-
+                    layout = Query<string>(SelectSql, new { kBenutzer = benutzerKey.kBenutzer, cName = layoutName }).FirstOrDefault();
                     _cache[key] = layout;
                 }
 
@@ -53,11 +42,7 @@ namespace CYLATRO.Data.DataGateway.Gateways.Benutzer
 
         public void SaveLayout(BenutzerKey benutzerKey, string layoutName, string layout)
         {
-            using (var connection = _connectionFactory())
-            {
-                connection.ExecuteNonQuery(SaveSql, new { kBenutzer = benutzerKey.kBenutzer, cName = layoutName, cWert = layout });
-            }
-
+            Execute(SaveSql, new { kBenutzer = benutzerKey.kBenutzer, cName = layoutName, cWert = layout });
             lock (_cache)
             {
                 _cache[(benutzerKey.kBenutzer, layoutName)] = layout;

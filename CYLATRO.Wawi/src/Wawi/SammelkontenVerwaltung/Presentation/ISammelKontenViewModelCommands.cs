@@ -1,3 +1,5 @@
+using System.Windows.Input;
+
 namespace CYLATRO.Wawi.SammelkontenVerwaltung.Presentation
 {
     /// <summary>
@@ -5,5 +7,7 @@ namespace CYLATRO.Wawi.SammelkontenVerwaltung.Presentation
     /// </summary>
     public interface ISammelKontenViewModelCommands
     {
+        /// <summary>Reads the collective accounts anew.</summary>
+        ICommand LoadSammelkontenCommand { get; }
     }
 }

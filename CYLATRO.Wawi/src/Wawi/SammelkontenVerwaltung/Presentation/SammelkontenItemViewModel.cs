@@ -1,3 +1,5 @@
+using CYLATRO.Data.Contracts.TransferObjects.Steuer;
+
 namespace CYLATRO.Wawi.SammelkontenVerwaltung.Presentation
 {
     /// <summary>
@@ -5,5 +7,14 @@ namespace CYLATRO.Wawi.SammelkontenVerwaltung.Presentation
     /// </summary>
     public class SammelkontenItemViewModel
     {
+        public SammelkontenItemViewModel(SteuerSammelkontenVerwaltungDto sammelkonto)
+        {
+            Name = sammelkonto.cName;
+            Konto = sammelkonto.cKonto;
+        }
+
+        public string Name { get; }
+
+        public string Konto { get; }
     }
 }
