@@ -10,8 +10,8 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Core.Persistence
     /// <summary>
     /// The SCX log in the Wawi database: the sync sessions (Sync.tLogsitzung) and the SCX log entries
     /// (SCX.tLogeintrag), whose schema ships in sql/Scx.Logbuch.sql, and the SCX seller shops (dbo.tShopScx with
-    /// their names from dbo.tShop). Without a given connection factory each query opens its own connection to the
-    /// database of <see cref="DbConnectionManager.Current" />.
+    /// their names from dbo.tShop). Each query opens a connection of the factory that the container
+    /// hands in.
     /// </summary>
     public class ScxLogbuchDbContext : IScxLogbuchDbContext
     {
@@ -20,11 +20,6 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Core.Persistence
 
         private readonly Func<IDatabaseConnection> _connectionFactory;
         private readonly DatabaseQueryProvider _provider;
-
-        public ScxLogbuchDbContext()
-            : this(DbConnectionManager.Current.GetDatabaseConnection)
-        {
-        }
 
         public ScxLogbuchDbContext(Func<IDatabaseConnection> connectionFactory)
         {

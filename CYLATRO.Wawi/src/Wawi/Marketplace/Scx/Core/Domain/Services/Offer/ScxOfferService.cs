@@ -8,8 +8,8 @@ using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Offer;
 namespace CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Offer
 {
     /// <summary>
-    /// Changes the SCX offers in SCX.tOffer, an offer being the article a shop sells. Without a given connection
-    /// factory each call opens its own connection to the database of <see cref="DbConnectionManager.Current" />.
+    /// Changes the SCX offers in SCX.tOffer, an offer being the article a shop sells. Each call opens a connection of the
+    /// factory that the container hands in.
     /// </summary>
     public class ScxOfferService : IScxOfferService
     {
@@ -18,11 +18,6 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Offer
             + "WHERE kArtikel = @kArtikel AND kShop = @kShop";
 
         private readonly Func<IDatabaseConnection> _connectionFactory;
-
-        public ScxOfferService()
-            : this(DbConnectionManager.Current.GetDatabaseConnection)
-        {
-        }
 
         public ScxOfferService(Func<IDatabaseConnection> connectionFactory)
         {

@@ -11,8 +11,8 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Domain.Services.Logbuch
 {
     /// <summary>
     /// Keeps the logging configuration of each kind of sync session in dbo.tLoggingConfiguration
-    /// (sql/Scx.Logbuch.sql), one row a kind. Without a given connection factory each call opens its own connection
-    /// to the database of <see cref="DbConnectionManager.Current" />.
+    /// (sql/Scx.Logbuch.sql), one row a kind. Each call opens a connection of the factory that the container
+    /// hands in.
     /// </summary>
     public class ScxLogbuchLoggingConfigurationService : IScxLogbuchLoggingConfigurationService
     {
@@ -30,11 +30,6 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Domain.Services.Logbuch
             + "@dLogEnde, @cLogbuchPfad, @nAufbewahrungErfolgreich, @nAufbewahrungFehlerhaft, @nDotLiquidWarnungDeaktiviert);";
 
         private readonly Func<IDatabaseConnection> _connectionFactory;
-
-        public ScxLogbuchLoggingConfigurationService()
-            : this(DbConnectionManager.Current.GetDatabaseConnection)
-        {
-        }
 
         public ScxLogbuchLoggingConfigurationService(Func<IDatabaseConnection> connectionFactory)
         {
