@@ -29,7 +29,7 @@ namespace CYLATRO.Data.DataGateway.Gateways
         }
 
         protected List<T> Query<T>(string sql, object parameters = null) =>
-            Run(db => (db.Query<T>(sql, parameters) ?? Enumerable.Empty<T>()).ToList());
+            Run(db => db.Query<T>(sql, parameters).ToList());
 
         protected T Scalar<T>(string sql, object parameters = null) => Run(db => db.ExecuteScalar<T>(sql, parameters));
 
@@ -38,6 +38,6 @@ namespace CYLATRO.Data.DataGateway.Gateways
         /// <summary>The identifiers of the keys, for an <c>IN @keys</c> list.</summary>
         protected static int[] Ids<TKey>(IEnumerable<TKey> keys)
             where TKey : Shared.TransferObject.Identity.SimpleIdentityKey =>
-            (keys ?? Enumerable.Empty<TKey>()).Select(k => k.GetIdentifier()).ToArray();
+            keys.Select(k => k.GetIdentifier()).ToArray();
     }
 }
