@@ -140,6 +140,17 @@ namespace CYLATRO.Domain.Wawi.Tests
         }
 
         [Test]
+        public void WawiVersionService_ReadsBothDatabases_OldNumbersBecome09x()
+        {
+            _connection.ExecuteScalar<string>(Arg.Is<string>(s => s.Contains("FROM dbo.tVersion")), Arg.Any<object>(), Arg.Any<int?>()).Returns("1.5.48");
+            _connection.ExecuteScalar<string>(Arg.Is<string>(s => s.Contains("eazybusiness.dbo.tVersion")), Arg.Any<object>(), Arg.Any<int?>()).Returns("0.9.985");
+            var versionen = Service<IWawiVersionService>();
+
+            Assert.That(versionen.GetCurrentWawiVersion(), Is.EqualTo(new Version(1, 5, 48, 0)));
+            Assert.That(versionen.GetEazybusinessVersion(), Is.EqualTo(new Version(0, 9, 985, 0)));
+        }
+
+        [Test]
         public void CommonSelectorService_Warenlager_TypeFromFulfilmentAndBins_Sprachen_WithGlobal()
         {
             Rows("FROM dbo.tWarenLager",
