@@ -217,5 +217,17 @@ namespace prireTec
             }
             return lObjekte;
         }
+
+        /// <summary>Führt einen fertigen Befehl (Text und Parameter) aus und gibt den ersten Wert der ersten Zeile zurück (null ohne).</summary>
+        public static object ExecuteScalarSingle(SqlCommand oBefehl)
+        {
+            using (DbConnection oConnection = Verbindung())
+            using (DbCommand oCommand = CreateCommand(oConnection, oBefehl.CommandText,
+                oBefehl.Parameters.Cast<SqlParameter>().Select(p => new pelriTix(p.ParameterName, p.Value)).ToArray()))
+            {
+                Open(oConnection);
+                return oCommand.ExecuteScalar();
+            }
+        }
     }
 }

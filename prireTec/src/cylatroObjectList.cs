@@ -10,7 +10,7 @@ namespace prireTec
     /// <summary>
     /// Eine Liste von <see cref="cylatroObject"/>en, gefüllt aus einer Abfrage oder ihrer Tabelle.
     /// </summary>
-    public class cylatroObjectList<T> : IEnumerable<T> where T : cylatroObject, new()
+    public class cylatroObjectList<T> : IEnumerable<T>, ICollection where T : cylatroObject, new()
     {
         /// <summary>Die Objekte der Liste.</summary>
         public List<T> lObject = new List<T>();
@@ -26,10 +26,19 @@ namespace prireTec
         }
 
         /// <summary>Die Objekte der Liste (<see cref="lObject"/>).</summary>
-        public static explicit operator List<T>(cylatroObjectList<T> oListe)
+        public static implicit operator List<T>(cylatroObjectList<T> oListe)
         {
             return oListe?.lObject;
         }
+
+        void ICollection.CopyTo(System.Array aZiel, int nIndex)
+        {
+            ((ICollection)lObject).CopyTo(aZiel, nIndex);
+        }
+
+        object ICollection.SyncRoot => ((ICollection)lObject).SyncRoot;
+
+        bool ICollection.IsSynchronized => false;
 
         public T this[int nIndex]
         {

@@ -38,6 +38,14 @@ namespace drariLin.Tests
             return Statements.Where(s => s.Key.StartsWith(start, StringComparison.Ordinal)).Select(s => s.Value).ToList();
         }
 
+        /// <summary>The value that the last INSERT INTO the table (its columns listed, values as @p0, @p1, …) wrote into the column.</summary>
+        public object Inserted(string table, string column)
+        {
+            string insert = Statements.Last(s => s.Key.StartsWith("INSERT INTO " + table + " (", StringComparison.Ordinal)).Key;
+            int index = insert.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf("[" + column + "]");
+            return Statements.Last(s => s.Key == insert).Value["@p" + index];
+        }
+
         private DataTable Run(DbCommand command)
         {
             IDictionary<string, object> parameters = command.Parameters.Cast<DbParameter>().ToDictionary(p => p.ParameterName, p => p.Value);
@@ -53,8 +61,23 @@ namespace drariLin.Tests
         public override void ChangeDatabase(string databaseName) { }
         public override void Close() { }
         public override void Open() { }
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => throw new NotSupportedException();
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => new FakeTransaction(this);
         protected override DbCommand CreateDbCommand() => new FakeCommand(this);
+
+        private sealed class FakeTransaction : DbTransaction
+        {
+            private readonly FakeConnection connection;
+
+            public FakeTransaction(FakeConnection connection)
+            {
+                this.connection = connection;
+            }
+
+            public override IsolationLevel IsolationLevel => IsolationLevel.ReadCommitted;
+            protected override DbConnection DbConnection => connection;
+            public override void Commit() { }
+            public override void Rollback() { }
+        }
 
         private sealed class FakeCommand : DbCommand
         {

@@ -314,9 +314,51 @@ namespace drariLin.Tests
                 Is.EqualTo(new[] { new object[] { 12, 40, 100, 2m }, new object[] { 12, 40, 101, 1m } }));
             IDictionary<string, object> box = db.Sent("INSERT INTO tLHMStatus").Single();
             Assert.That(new[] { box["@kLHM"], box["@kBestellung"] }, Is.EqualTo(new object[] { 3, 40 }));
-            KeyValuePair<string, IDictionary<string, object>> copy = db.Statements.Single(st => st.Key.StartsWith("INSERT INTO tPicklisteVorlage ("));
-            int cart = copy.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf("[kRollendeKommissionierungPickwagen]");
-            Assert.That(copy.Value["@p" + cart], Is.EqualTo(30)); // the template's copy is the cart's pick list
+            Assert.That(db.Inserted("tPicklisteVorlage", "kRollendeKommissionierungPickwagen"), Is.EqualTo(30)); // the template's copy is the cart's pick list
+        }
+
+        [Test]
+        public void TransferToAnotherWarehouseGoesThroughItsTransitWarehouseWithAnOrderAndASupplierOrder()
+        {
+            DataTable columns = new DataTable();
+            foreach (string column in new[] { "cFirma", "cBestellNr", "nKomplettAusgeliefert", "kLieferAdresse", "nStatus", "kLager", "cEigeneBestellnummer",
+                "kBestellung", "kLieferantenBestellung", "kStreckenLager", "kZielLager", "kQuellLager", "kAuftrag", "kArtikel", "fAnzahl", "fMenge" })
+                columns.Columns.Add(column);
+            FakeConnection db = Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tWarenLagerEingang WHERE kWarenLagerPlatz"))
+                    return FakeConnection.Row("kWarenLagerEingang", 100, "kArtikel", 5, "kWarenLagerPlatz", 11, "fAnzahlAktuell", 4.0, "fAnzahlReserviertPickpos", 0.0,
+                        "cChargenNr", "C1", "fEKEinzel", 1.5);
+                if (sql.StartsWith("SELECT * FROM tWarenLagerPlatz WHERE [kWarenLagerPlatz]"))
+                    return FakeConnection.Row("kWarenLagerPlatz", 11, "kWarenLager", 1);
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE kQuellLager"))
+                    return FakeConnection.Row("kWarenLager", 3);
+                if (sql.StartsWith("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager"))
+                    return FakeConnection.Row("kWarenLagerPlatz", 31, "kWarenLager", 3, "kWarenLagerPlatzTyp", (int)cylatroWarenlagerplatzBase.Platztyp.Normal);
+                if (sql.StartsWith("SELECT TOP 0 *"))
+                    return columns;
+                if (sql.StartsWith("UPDATE tLaufendeNummern"))
+                    return FakeConnection.Row("cNummer", "U-1");
+                if (sql.StartsWith("INSERT INTO"))
+                    return FakeConnection.Row("kNeu", 60);
+                if (sql.StartsWith("SELECT tArtikel.kArtikel, tArtikel.cArtNr, tArtikel.cName, SUM"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "4711", "cName", "Schraube", "fAnzahl", 4.0);
+                if (sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang"))
+                    return FakeConnection.Row("kWarenLagerEingang", 100, "kArtikel", 5, "kWarenLagerPlatz", 11, "fAnzahlAktuell", 4.0);
+                return null;
+            });
+
+            string answer = Get("/umlagerung/umlagerungsplatzupdate?kWarenLagerPlatzQuelle=11&kWarenLagerZiel=2&update=[]&nDirektOderStrecke=2&" + UserSession());
+
+            StringAssert.Contains("Komplett umgelagert", answer);
+            Assert.That(new[] { db.Inserted("tBestellung", "cBestellNr"), db.Inserted("tBestellung", "nKomplettAusgeliefert"), db.Inserted("tLieferantenBestellung", "cEigeneBestellnummer") },
+                Is.EqualTo(new object[] { "U-1", 1, "U-1" }));
+            Assert.That(new[] { "kQuellLager", "kStreckenLager", "kZielLager", "nStatus", "kBestellung" }.Select(c => db.Inserted("tUmlagerung", c)), Is.EqualTo(new object[] { 1, 3, 2, 2, 60 }));
+            Assert.That(new[] { db.Inserted("tLieferantenBestellungPos", "kArtikel"), db.Inserted("tLieferantenBestellungPos", "fMenge") }, Is.EqualTo(new object[] { 5, 4.0 }));
+            IDictionary<string, object> taken = db.Sent("UPDATE tWarenLagerEingang SET fAnzahlAktuell = fAnzahlAktuell - @fAnzahl").Single();
+            IDictionary<string, object> booked = db.Sent("INSERT INTO tWarenLagerEingang (").Single();
+            Assert.That(new[] { taken["@kWarenLagerEingang"], taken["@fAnzahl"], booked["@kWarenLagerPlatz"], booked["@fAnzahl"], booked["@cChargenNr"] },
+                Is.EqualTo(new object[] { 100, 4.0, 31, 4.0, "C1" }));
         }
     }
 }

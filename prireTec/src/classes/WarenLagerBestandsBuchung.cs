@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Data;
+using System.Data.Common;
 using System.Globalization;
 using System.Data.SqlClient;
 using prireTec.classes.solsaTec;
@@ -48,17 +50,17 @@ namespace prireTec.classes
             int kWarenLagerEingang = 0, int kLieferscheinPos = 0, int kBenutzer = 0)
         {
             var lAusgaenge = new List<cylatroWarenlagerausgang>();
-            using (SqlConnection oConnection = DB.ConnectionFactory())
+            using (DbConnection oConnection = DB.Verbindung())
             {
                 oConnection.Open();
-                using (SqlTransaction oTransaktion = oConnection.BeginTransaction())
+                using (DbTransaction oTransaktion = oConnection.BeginTransaction())
                 {
                     var lEingaenge = new List<cylatroWarenlagereingang>();
-                    using (SqlCommand oAbfrage = BaueEingangsAbfrage(oConnection, oTransaktion, kArtikel, kWarenLagerPlatz, cChargeOderMHD, eTyp, cMHD, kWarenLagerEingang))
-                    using (var oAdapter = new SqlDataAdapter(oAbfrage))
+                    using (DbCommand oAbfrage = BaueEingangsAbfrage(oConnection, oTransaktion, kArtikel, kWarenLagerPlatz, cChargeOderMHD, eTyp, cMHD, kWarenLagerEingang))
+                    using (DbDataReader oLeser = oAbfrage.ExecuteReader())
                     {
                         var oTabelle = new DataTable();
-                        oAdapter.Fill(oTabelle);
+                        oTabelle.Load(oLeser);
                         foreach (DataRow oZeile in oTabelle.Rows)
                         {
                             var oEingang = new cylatroWarenlagereingang();
@@ -78,21 +80,16 @@ namespace prireTec.classes
                             fAnzahl = oTeil.Value,
                             cKommentar = cKommentar ?? ""
                         };
-                        using (var oBefehl = new SqlCommand(
+                        using (DbCommand oBefehl = Befehl(oConnection, oTransaktion,
                             "UPDATE tWarenLagerEingang SET fAnzahlAktuell = fAnzahlAktuell - @fAnzahl WHERE kWarenLagerEingang = @kWarenLagerEingang; " +
                             "INSERT INTO tWarenLagerAusgang (kWarenLagerEingang, kArtikel, kWarenLagerPlatz, kLieferscheinPos, fAnzahl, cKommentar, kBuchungsart, kBenutzer, dErstellt) " +
                             "OUTPUT INSERTED.kWarenLagerAusgang " +
                             "VALUES (@kWarenLagerEingang, @kArtikel, @kWarenLagerPlatz, @kLieferscheinPos, @fAnzahl, @cKommentar, @kBuchungsart, @kBenutzer, GETDATE())",
-                            oConnection, oTransaktion))
+                            new pelriTix("@fAnzahl", oTeil.Value), new pelriTix("@kWarenLagerEingang", oAusgang.kWarenLagerEingang), new pelriTix("@kArtikel", kArtikel),
+                            new pelriTix("@kWarenLagerPlatz", oAusgang.kWarenLagerPlatz), new pelriTix("@kLieferscheinPos", kLieferscheinPos),
+                            new pelriTix("@cKommentar", oAusgang.cKommentar), new pelriTix("@kBuchungsart", (int)eBuchungsart),
+                            new pelriTix("@kBenutzer", kBenutzer > 0 ? kBenutzer : DB.kAngemeldeterBenutzer)))
                         {
-                            oBefehl.Parameters.AddWithValue("@fAnzahl", oTeil.Value);
-                            oBefehl.Parameters.AddWithValue("@kWarenLagerEingang", oAusgang.kWarenLagerEingang);
-                            oBefehl.Parameters.AddWithValue("@kArtikel", kArtikel);
-                            oBefehl.Parameters.AddWithValue("@kWarenLagerPlatz", oAusgang.kWarenLagerPlatz);
-                            oBefehl.Parameters.AddWithValue("@kLieferscheinPos", kLieferscheinPos);
-                            oBefehl.Parameters.AddWithValue("@cKommentar", oAusgang.cKommentar);
-                            oBefehl.Parameters.AddWithValue("@kBuchungsart", (int)eBuchungsart);
-                            oBefehl.Parameters.AddWithValue("@kBenutzer", kBenutzer > 0 ? kBenutzer : DB.kAngemeldeterBenutzer);
                             oAusgang.kWarenLagerAusgang = Convert.ToInt32(oBefehl.ExecuteScalar(), CultureInfo.InvariantCulture);
                         }
                         lAusgaenge.Add(oAusgang);
@@ -124,33 +121,45 @@ namespace prireTec.classes
             return lTeile;
         }
 
-        private static SqlCommand BaueEingangsAbfrage(SqlConnection oConnection, SqlTransaction oTransaktion, int kArtikel, int kWarenLagerPlatz,
+        private static DbCommand BaueEingangsAbfrage(DbConnection oConnection, DbTransaction oTransaktion, int kArtikel, int kWarenLagerPlatz,
             string cChargeOderMHD, WarenLagerBestandsBuchungAusbuchungsTyp eTyp, string cMHD, int kWarenLagerEingang)
         {
             string cSQL = "SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang WITH (UPDLOCK, ROWLOCK) " +
                 "WHERE kArtikel = @kArtikel AND kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0";
-            var oAbfrage = new SqlCommand { Connection = oConnection, Transaction = oTransaktion };
-            oAbfrage.Parameters.AddWithValue("@kArtikel", kArtikel);
-            oAbfrage.Parameters.AddWithValue("@kWarenLagerPlatz", kWarenLagerPlatz);
+            var lParameter = new List<pelriTix> { new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz) };
             if (kWarenLagerEingang > 0)
             {
                 cSQL += " AND kWarenLagerEingang = @kWarenLagerEingang";
-                oAbfrage.Parameters.AddWithValue("@kWarenLagerEingang", kWarenLagerEingang);
+                lParameter.Add(new pelriTix("@kWarenLagerEingang", kWarenLagerEingang));
             }
             if (eTyp == WarenLagerBestandsBuchungAusbuchungsTyp.Charge || eTyp == WarenLagerBestandsBuchungAusbuchungsTyp.Charge_MHD)
             {
                 cSQL += " AND cChargenNr = @cChargenNr";
-                oAbfrage.Parameters.AddWithValue("@cChargenNr", cChargeOderMHD ?? "");
+                lParameter.Add(new pelriTix("@cChargenNr", cChargeOderMHD ?? ""));
             }
             string cDatum = eTyp == WarenLagerBestandsBuchungAusbuchungsTyp.MHD ? cChargeOderMHD
                 : eTyp == WarenLagerBestandsBuchungAusbuchungsTyp.Charge_MHD ? cMHD : null;
             if (cDatum != null)
             {
                 cSQL += " AND CONVERT(DATE, dMHD) = @dMHD";
-                oAbfrage.Parameters.AddWithValue("@dMHD", (object)AlsDatum(cDatum)?.Date ?? DBNull.Value);
+                lParameter.Add(new pelriTix("@dMHD", (object)AlsDatum(cDatum)?.Date ?? DBNull.Value));
             }
-            oAbfrage.CommandText = cSQL + " ORDER BY dErstellt, kWarenLagerEingang";
-            return oAbfrage;
+            return Befehl(oConnection, oTransaktion, cSQL + " ORDER BY dErstellt, kWarenLagerEingang", lParameter.ToArray());
+        }
+
+        private static DbCommand Befehl(DbConnection oConnection, DbTransaction oTransaktion, string cSQL, params pelriTix[] aParameter)
+        {
+            DbCommand oBefehl = oConnection.CreateCommand();
+            oBefehl.Transaction = oTransaktion;
+            oBefehl.CommandText = cSQL;
+            foreach (pelriTix oParameter in aParameter)
+            {
+                DbParameter oDbParameter = oBefehl.CreateParameter();
+                oDbParameter.ParameterName = oParameter.ParameterName;
+                oDbParameter.Value = oParameter.Wert ?? DBNull.Value;
+                oBefehl.Parameters.Add(oDbParameter);
+            }
+            return oBefehl;
         }
 
         /// <summary>
@@ -280,6 +289,27 @@ namespace prireTec.classes
                 new pelriTix("@kBuchungsart", (int)eBuchungsart), new pelriTix("@kBenutzer", kBenutzer)), CultureInfo.InvariantCulture);
         }
 
+
+        /// <summary>
+        /// Lagert den ganzen Bestand des Lagerplatzes auf den Zielplatz um, auch in ein anderes Lager: je Wareneingang mit Bestand
+        /// ein Warenausgang und ein neuer Eingang auf dem Zielplatz mit seiner Charge, seinem MHD und Einkaufspreis. Gibt 0 zurück,
+        /// sonst die Nummer des Fehlertextes: 204000015, wenn Bestand des Platzes für Picklistenpositionen reserviert ist (dann
+        /// bleibt alles, wie es ist).
+        /// </summary>
+        public static int alleArtikelUmlagernMitWarenlager(int kWarenLagerPlatzVon, int kWarenLagerPlatzNach, int kBenutzer, string cKommentar)
+        {
+            cylatroWarenlagereingangList lEingaenge = cylatroWarenlagereingangList.FindByWarenLagerPlatz(kWarenLagerPlatzVon);
+            if (lEingaenge.Any(oEingang => oEingang.fAnzahlReserviertPickpos > 0))
+                return 204000015;
+            foreach (cylatroWarenlagereingang oEingang in lEingaenge)
+            {
+                ausbuchenFiFo(oEingang.kArtikel, kWarenLagerPlatzVon, "", oEingang.fAnzahlAktuell, WarenLagerBestandsBuchungAusbuchungsTyp.FiFo, cKommentar,
+                    cylatroBuchungsartBase.Buchungsart.Umlagerung, "", oEingang.kWarenLagerEingang, 0, kBenutzer);
+                erzeugeWareneingang(oEingang.kArtikel, oEingang.fAnzahlAktuell, kWarenLagerPlatzNach, oEingang.get("dMHD", true) != "" ? oEingang.dMHD.ToShortDateString() : "",
+                    oEingang.cChargenNr, cKommentar, 0, 0, 0, kBenutzer, oEingang.fEKEinzel, "", "", false, false, 1, cylatroBuchungsartBase.Buchungsart.Umlagerung);
+            }
+            return 0;
+        }
         private static DateTime? AlsDatum(string cDatum)
         {
             DateTime dDatum;

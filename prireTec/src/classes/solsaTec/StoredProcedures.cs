@@ -51,6 +51,37 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kLieferantenBestellung", kLieferantenBestellung), new pelriTix("@nWert1", nWert1), new pelriTix("@nWert2", nWert2));
         }
 
+
+        /// <summary>Schreibt die Position als neue Position der Lieferantenbestellung (wie spLieferantenBestellungPosErstellen).</summary>
+        public static void SpLieferantenBestellungPosErstellen(cylatroLieferantenbestellung oBestellung, cylatroLieferantenbestellungpos oPosition)
+        {
+            oPosition.kLieferantenBestellung = oBestellung.kLieferantenBestellung;
+            oPosition.insertInDB();
+        }
+
+        /// <summary>Löscht den Auftrag mit seinen Positionen (wie spBestellungLoeschen); in der Transaktion, wenn eine mitgegeben ist.</summary>
+        public static void spBestellungLoeschen(SqlTransaction oTransaktion, int kBestellung)
+        {
+            const string cSQL = "DELETE FROM Verkauf.tAuftragPosition WHERE kAuftrag = @kBestellung; DELETE FROM tBestellung WHERE kBestellung = @kBestellung";
+            if (oTransaktion == null)
+            {
+                DB.executeCommandSQL(cSQL, new pelriTix("@kBestellung", kBestellung));
+                return;
+            }
+            using (var oBefehl = new SqlCommand(cSQL, oTransaktion.Connection, oTransaktion))
+            {
+                oBefehl.Parameters.AddWithValue("@kBestellung", kBestellung);
+                oBefehl.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>Löscht die Lieferantenbestellung mit ihren Positionen (wie spLieferantenBestellungLoeschen).</summary>
+        public static void SpLieferantenBestellungLoeschen(cylatroLieferantenbestellung oBestellung)
+        {
+            DB.executeCommandSQL("DELETE FROM tLieferantenBestellungPos WHERE kLieferantenBestellung = @kLieferantenBestellung; " +
+                "DELETE FROM tLieferantenBestellung WHERE kLieferantenBestellung = @kLieferantenBestellung",
+                new pelriTix("@kLieferantenBestellung", oBestellung.kLieferantenBestellung));
+        }
         private static object AlsDatum(DateTime dDatum)
         {
             return dDatum == DateTime.MinValue ? (object)DBNull.Value : dDatum;

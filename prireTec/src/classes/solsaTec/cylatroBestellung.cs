@@ -128,5 +128,24 @@ namespace prireTec.classes.solsaTec
                 "ON Eingang.kWarenLagerEingang = Pos.kWarenlagereingang WHERE Pos.kBestellung = @kBestellung AND Eingang.kLHM = @kLHM)",
                 new pelriTix("@kBestellung", kBestellung), new pelriTix("@kLHM", kLHM));
         }
+
+        /// <summary>Wie weit der Auftrag ausgeliefert ist (nKomplettAusgeliefert).</summary>
+        public enum KomplettAusgeliefertStatus
+        {
+            /// <summary>Ausgeliefert und abgeschlossen (die Auslieferung einer Umlagerung).</summary>
+            Abgeschlossen = 1
+        }
+
+        public KomplettAusgeliefertStatus nKomplettAusgeliefert
+        {
+            get { return (KomplettAusgeliefertStatus)getInt("nKomplettAusgeliefert"); }
+            set { set("nKomplettAusgeliefert", (int)value); }
+        }
+
+        public int kLieferAdresse
+        {
+            get { return getInt("kLieferAdresse"); }
+            set { set("kLieferAdresse", value); }
+        }
     }
 }

@@ -52,5 +52,16 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kFirma"); }
             set { set("kFirma", value); }
         }
+
+        /// <summary>
+        /// Die nächste Nummer der laufenden Nummer mit dem Namen, mit Präfix und Suffix (leer, wenn es sie nicht gibt); mit
+        /// <paramref name="bVergeben"/> wird sie vergeben (hochgezählt), sonst nur gezeigt.
+        /// </summary>
+        public static string GetNextLaufendeNummer(string cName, bool bVergeben)
+        {
+            return DB.getScalar((bVergeben ? "UPDATE tLaufendeNummern SET nNummer = nNummer + 1 OUTPUT ISNULL(INSERTED.cPrefix, '') + CONVERT(NVARCHAR(20), INSERTED.nNummer) + ISNULL(INSERTED.cSuffix, '') "
+                : "SELECT ISNULL(cPrefix, '') + CONVERT(NVARCHAR(20), nNummer + 1) + ISNULL(cSuffix, '') FROM tLaufendeNummern ") + "WHERE cName = @cName",
+                new pelriTix("@cName", cName ?? ""));
+        }
     }
 }

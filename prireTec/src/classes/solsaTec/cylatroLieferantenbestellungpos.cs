@@ -61,5 +61,36 @@ namespace prireTec.classes.solsaTec
         {
             get { return new cylatroLieferantenbestellung(kLieferantenBestellung); }
         }
+
+        public string cArtNr
+        {
+            get { return get("cArtNr", true); }
+            set { set("cArtNr", value); }
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        /// <summary>Die Bezeichnung des Lieferanten.</summary>
+        public string cLieferantenBezeichnung
+        {
+            get { return get("cLieferantenBezeichnung", true); }
+            set { set("cLieferantenBezeichnung", value); }
+        }
+
+        public int nSort
+        {
+            get { return getInt("nSort"); }
+            set { set("nSort", value); }
+        }
+
+        public Positionstypen nPosTyp
+        {
+            get { return (Positionstypen)getInt("nPosTyp"); }
+            set { set("nPosTyp", (int)value); }
+        }
     }
 }

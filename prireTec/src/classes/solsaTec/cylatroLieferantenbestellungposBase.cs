@@ -21,5 +21,11 @@ namespace prireTec.classes.solsaTec
         {
             get { return new jallaZa(kArtikel); }
         }
+
+        /// <summary>Die Art der Position (nPosTyp), wie die der Auftragsposition: 1 ein Artikel.</summary>
+        public enum Positionstypen
+        {
+            Artikel = 1
+        }
     }
 }

@@ -55,5 +55,53 @@ namespace prireTec.classes.solsaTec
                     oTeil.Key.BucheAus((decimal)oTeil.Value, "Umlagerung", cylatroBuchungsartBase.Buchungsart.Umlagerung);
             }
         }
+
+        /// <summary>Der Stand einer Umlagerung (nStatus): 2 versandt (in das Streckenlager ausgeliefert).</summary>
+        public enum UmlagerungStatus
+        {
+            Sent = 2
+        }
+
+        /// <summary>Der Auftrag, der die Ware in das Streckenlager ausliefert.</summary>
+        public cylatroBestellung Bestellung { get; set; }
+
+        /// <summary>Die Lieferantenbestellung, über die die Ware im Ziellager eingeht.</summary>
+        public cylatroLieferantenbestellung Lieferantenbestellung { get; set; }
+
+        public int kBestellung
+        {
+            get { return getInt("kBestellung"); }
+            set { set("kBestellung", value); }
+        }
+
+        public int kLieferantenBestellung
+        {
+            get { return getInt("kLieferantenBestellung"); }
+            set { set("kLieferantenBestellung", value); }
+        }
+
+        public int kStreckenLager
+        {
+            get { return getInt("kStreckenLager"); }
+            set { set("kStreckenLager", value); }
+        }
+
+        public int kZielLager
+        {
+            get { return getInt("kZielLager"); }
+            set { set("kZielLager", value); }
+        }
+
+        public int kQuellLager
+        {
+            get { return getInt("kQuellLager"); }
+            set { set("kQuellLager", value); }
+        }
+
+        public UmlagerungStatus nStatus
+        {
+            get { return (UmlagerungStatus)getInt("nStatus"); }
+            set { set("nStatus", (int)value); }
+        }
     }
 }

@@ -276,5 +276,25 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nAktiv"); }
             set { set("nAktiv", value); }
         }
+
+        /// <summary>Das Streckenlager, über das Ware vom Quell- in das Ziellager umgelagert wird (leer, wenn es keins gibt).</summary>
+        public static cylatroWarenlager GetStreckenLager(int kQuellLager, int kZielLager)
+        {
+            var oStreckenlager = new cylatroWarenlager();
+            oStreckenlager.fillFromDB("SELECT * FROM tWarenLager WHERE kQuellLager = @kQuellLager AND kZielLager = @kZielLager",
+                new pelriTix("@kQuellLager", kQuellLager), new pelriTix("@kZielLager", kZielLager));
+            return oStreckenlager;
+        }
+
+        /// <summary>Die Lagerplätze des Lagers.</summary>
+        public cylatroWarenlagerplatzList WarenlagerPlaetze
+        {
+            get
+            {
+                var lPlaetze = new cylatroWarenlagerplatzList();
+                lPlaetze.fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager ORDER BY cName", true, new pelriTix("@kWarenLager", kWarenLager));
+                return lPlaetze;
+            }
+        }
     }
 }

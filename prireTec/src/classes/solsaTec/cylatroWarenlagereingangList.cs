@@ -215,5 +215,43 @@ namespace prireTec.classes.solsaTec
                 "JOIN tArtikel ON tArtikel.kArtikel = tWarenLagerEingang.kArtikel WHERE tWarenLagerEingang.kLHM = @kLHM AND tWarenLagerEingang.fAnzahlAktuell > 0 " +
                 "GROUP BY tArtikel.kArtikel, tArtikel.cArtNr ORDER BY tArtikel.cArtNr", true, new pelriTix("@kLHM", kLHM));
         }
+
+        /// <summary>Die Wareneingänge mit Bestand auf dem Lagerplatz.</summary>
+        public static cylatroWarenlagereingangList FindByWarenLagerPlatz(int kWarenLagerPlatz)
+        {
+            var lEingaenge = new cylatroWarenlagereingangList();
+            lEingaenge.fillListFromDB("SELECT * FROM tWarenLagerEingang WHERE kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0 ORDER BY dErstellt, kWarenLagerEingang",
+                true, new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+            return lEingaenge;
+        }
+
+        /// <summary>Füllt die Liste mit den Wareneingängen mit Bestand des Artikels auf dem Lagerplatz im Lager.</summary>
+        public void fillWarenLagerEingangDataBykArtikelChargeMHD(int kArtikel, int kWarenLager, int kWarenLagerPlatz)
+        {
+            fillListFromDB("SELECT tWarenLagerEingang.* FROM tWarenLagerEingang JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
+                "WHERE tWarenLagerEingang.kArtikel = @kArtikel AND tWarenLagerPlatz.kWarenLager = @kWarenLager AND tWarenLagerEingang.kWarenLagerPlatz = @kWarenLagerPlatz " +
+                "AND tWarenLagerEingang.fAnzahlAktuell > 0", true, new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLager", kWarenLager),
+                new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Artikeln auf dem Lagerplatz (wie <see cref="fillByArticleOnLocation"/>, alle Zeilen), die
+        /// Einzelstücke nummeriert (rownum) und mit nGebinde 0; dazu je Gebinde eines Artikels auf dem Platz eine Zeile mit
+        /// nGebinde 1, der Menge in ganzen Gebinden (fGesAnzahl) und dem Gebinde (EAN, UPC, Stück je Gebinde).
+        /// </summary>
+        public void ifArtikelAufLagerplatzGebinde(int kWarenLagerPlatz)
+        {
+            fillByArticleOnLocation(kWarenLagerPlatz, -1, -1, false, false);
+            foreach (cylatroWarenlagereingang oArtikel in this)
+                oArtikel.AddVirtualProperty("nGebinde", 0);
+            fillListFromDB("SELECT tArtikel.kArtikel, tArtikel.cArtNr, tArtikel.cName, tArtikel.cBarcode, tArtikel.cHAN, tArtikel.cUPC, tArtikel.nMHD, tArtikel.nCharge, " +
+                "tGebinde.kGebinde, tGebinde.cEAN AS cEANGebinde, tGebinde.cUPC AS cUPCGebinde, CONVERT(FLOAT, tGebinde.fAnzahl) AS fAnzahlGebinde, " +
+                "CONVERT(FLOAT, FLOOR(SUM(tWarenLagerEingang.fAnzahlAktuell) / tGebinde.fAnzahl)) AS fGesAnzahl, " +
+                "@kWarenLagerPlatz AS kWarenLagerPlatz, 1 AS nGebinde FROM tWarenLagerEingang JOIN vWMSArtikel tArtikel ON tArtikel.kArtikel = tWarenLagerEingang.kArtikel " +
+                "JOIN tGebinde ON tGebinde.kArtikel = tWarenLagerEingang.kArtikel AND tGebinde.fAnzahl > 0 " +
+                "WHERE tWarenLagerEingang.kWarenLagerPlatz = @kWarenLagerPlatz AND tWarenLagerEingang.fAnzahlAktuell > 0 " +
+                "GROUP BY tArtikel.kArtikel, tArtikel.cArtNr, tArtikel.cName, tArtikel.cBarcode, tArtikel.cHAN, tArtikel.cUPC, tArtikel.nMHD, tArtikel.nCharge, " +
+                "tGebinde.kGebinde, tGebinde.cEAN, tGebinde.cUPC, tGebinde.fAnzahl ORDER BY tArtikel.cArtNr", false, new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+        }
     }
 }

@@ -141,5 +141,12 @@ namespace prireTec.classes.solsaTec
                 "WHERE tWarenLagerPlatz.cName = @cName AND tWarenLagerPlatz.kWarenLager = @kWarenLager AND tWarenLagerPlatz.kWarenLagerPlatzTyp = @nPickwagen",
                 new pelriTix("@cName", cName ?? ""), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nPickwagen", (int)Platztyp.Kommissionierwagen));
         }
+
+        /// <summary>Lädt den Standardplatz (vom Typ Standard) des Lagers, über den die Wawi ohne Lagerplatzverwaltung bucht.</summary>
+        public bool fillByWawiStandardWarenLagerPlatz(int kWarenLager)
+        {
+            return fillFromDB("SELECT TOP 1 * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager AND kWarenLagerPlatzTyp = @nStandard ORDER BY kWarenLagerPlatz",
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nStandard", (int)Platztyp.Standard));
+        }
     }
 }

@@ -79,5 +79,12 @@ namespace prireTec.classes.solsaTec
                 "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager AND tBestand.kWarenLagerPlatz IS NULL ORDER BY tWarenLagerPlatz.cName", true,
                 new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kArtikel", kArtikel), new pelriTix("@nAnzahl", nAnzahl));
         }
+
+        /// <summary>Füllt die Liste mit den Umlagerungsplätzen des Lagers, nach Name.</summary>
+        public void fillWithUmlagerungsplaezten(int kWarenLager)
+        {
+            fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager AND kWarenLagerPlatzTyp = @nUmlagerungsplatz ORDER BY cName", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nUmlagerungsplatz", (int)cylatroWarenlagerplatzBase.Platztyp.Umlagerungsplatz));
+        }
     }
 }
