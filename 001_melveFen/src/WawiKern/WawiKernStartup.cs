@@ -5,11 +5,13 @@ using CYLATRO.PPS.Facilities;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Amazon.Angebotsmapping;
 using CYLATRO.Wawi.Blockly;
+using CYLATRO.Wawi.CloudConnected.Core;
 using CYLATRO.Wawi.Delivery;
 using CYLATRO.Wawi.FulfillmentNetworkModule;
 using CYLATRO.Wawi.Kundenverwaltung;
 using CYLATRO.Wawi.Marketplace.Scx.UI;
 using CYLATRO.Wawi.Navigation;
+using CYLATRO.Wawi.SammelkontenVerwaltung;
 using melveFen.Classes.CppConnector;
 
 namespace melveFen.WawiKern
@@ -58,6 +60,8 @@ namespace melveFen.WawiKern
                 new FacilitiesModule(),
                 new FulfillmentNetworkModule(),
                 new BlocklyUiModule(),
+                new CloudConnectedCoreModule(),
+                new SammelkontenVerwaltungModule(),
             };
             // The SCX module registers its WPF views by type, so it loads only where WPF is there (not under mono,
             // where the desktop client runs without its WPF windows).
