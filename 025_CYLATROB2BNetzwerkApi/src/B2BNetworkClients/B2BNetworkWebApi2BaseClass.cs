@@ -49,13 +49,13 @@ namespace CYLATRO.B2BNetzwerk.Api.B2BNetworkClients
 		public int BenutzerPk
 		{
 			get;
-			private set;
+			internal set;
 		}
 
 		public int BenutzerFirmaPk
 		{
 			get;
-			private set;
+			internal set;
 		}
 	}
 }

@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.Response;
 
 namespace CYLATRO.B2BNetzwerk.Api.B2BNetworkClients
 {
 	/// <summary>
-	/// Client bound to the fixed fulfillment endpoint; only the log list form differs between the
-	/// two constructors.
+	/// Client bound to the fulfillment endpoint of the settings; only the log list form differs
+	/// between the two constructors.
 	/// </summary>
 	public class FulfillmentClient : B2BNetworkWebApi2BaseClass
 	{
@@ -15,16 +16,25 @@ namespace CYLATRO.B2BNetzwerk.Api.B2BNetworkClients
 		/// only entry.
 		/// </summary>
 		public FulfillmentClient(Version wawiVersion, string apiToken, DbLogItem logItem)
-			: base(wawiVersion, apiToken, "https://fulfillment-api.example/fulfillment", new List<DbLogItem> {logItem})
+			: base(wawiVersion, apiToken, ApiUrl, new List<DbLogItem> {logItem})
 		{
 			
 		}
 
 		
 		public FulfillmentClient(Version wawiVersion, string apiToken, List<DbLogItem> logItems)
-			: base(wawiVersion, apiToken, "https://fulfillment-api.example/fulfillment", logItems)
+			: base(wawiVersion, apiToken, ApiUrl, logItems)
 		{
 
+		}
+
+		/// <summary>
+		/// The address of the fulfillment server: the setting FulfillmentNetworkApiUrl of the program's
+		/// configuration (appSettings), else the fixed placeholder endpoint.
+		/// </summary>
+		internal static string ApiUrl
+		{
+			get { return ConfigurationManager.AppSettings["FulfillmentNetworkApiUrl"] ?? "https://fulfillment-api.example/fulfillment"; }
 		}
 	}
 }

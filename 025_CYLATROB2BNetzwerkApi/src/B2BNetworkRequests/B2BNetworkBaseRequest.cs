@@ -60,8 +60,8 @@ namespace CYLATRO.B2BNetzwerk.Api.B2BNetworkRequests
 		}
 
 		/// <summary>
-		/// Sends synchronously under TLS 1.2, then restores the process-wide protocol setting; a
-		/// throw from Execute skips the restore.
+		/// Sends synchronously under TLS 1.2, then restores the process-wide protocol setting, also
+		/// when Execute throws.
 		/// </summary>
 		protected T ExecuteContent<T>() where T : ResponseBase
 		{
@@ -71,9 +71,14 @@ namespace CYLATRO.B2BNetzwerk.Api.B2BNetworkRequests
 			SetLogRequest();
 			// This placeholder is always replaced by the Execute result on the next line.
 			IRestResponse restResponse = new RestResponse { StatusCode = System.Net.HttpStatusCode.Unused };
-			restResponse = ((RestClient)_restClient).Execute(this);
-
-			System.Net.ServicePointManager.SecurityProtocol = normalSecurityPotocol;
+			try
+			{
+				restResponse = ((RestClient)_restClient).Execute(this);
+			}
+			finally
+			{
+				System.Net.ServicePointManager.SecurityProtocol = normalSecurityPotocol;
+			}
 
 			// Throws for any failed status before deserializing, so only success bodies reach the
 			// response type.
@@ -100,20 +105,25 @@ namespace CYLATRO.B2BNetzwerk.Api.B2BNetworkRequests
 
 			SetLogRequest();
 
-			if (Method == Method.GET)
+			try
 			{
-				restResponse = await ((RestClient)_restClient).ExecuteGetTaskAsync(this);
+				if (Method == Method.GET)
+				{
+					restResponse = await ((RestClient)_restClient).ExecuteGetTaskAsync(this);
+				}
+				else if (Method == Method.POST)
+				{
+					restResponse = await ((RestClient)_restClient).ExecutePostTaskAsync(this);
+				}
+				else
+				{
+					restResponse = await ((RestClient)_restClient).ExecuteTaskAsync(this);
+				}
 			}
-			else if (Method == Method.POST)
+			finally
 			{
-				restResponse = await ((RestClient)_restClient).ExecutePostTaskAsync(this);
+				System.Net.ServicePointManager.SecurityProtocol = normalSecurityPotocol;
 			}
-			else
-			{
-				restResponse = await ((RestClient)_restClient).ExecuteTaskAsync(this);
-			}
-
-			System.Net.ServicePointManager.SecurityProtocol = normalSecurityPotocol;
 
 			var restResponseContent = CheckResponse(restResponse);
 			var responseObject = JsonConvert.DeserializeObject<T>(restResponseContent);

@@ -674,20 +674,24 @@ namespace CYLATRO.B2BNetzwerk.Api.FulFillmentClient
         /// </summary>
         private IB2BNetworkWebApi2Client CreateWebApi2Client(DbLogItem logItem)
         {
-            if (UseTestClient)
-            {
-                return new FulfillmentTestClient(_wawiVersion, _apiToken, _testClientIp, logItem);
-            }
-            return new FulfillmentClient(_wawiVersion, _apiToken, logItem);
+            return CreateWebApi2Client(new List<DbLogItem> { logItem });
         }
 
         private IB2BNetworkWebApi2Client CreateWebApi2Client(List<DbLogItem> logItems)
         {
+            B2BNetworkWebApi2BaseClass client;
             if (UseTestClient)
             {
-                return new FulfillmentTestClient(_wawiVersion, _apiToken, _testClientIp, logItems);
+                client = new FulfillmentTestClient(_wawiVersion, _apiToken, _testClientIp, logItems);
             }
-            return new FulfillmentClient(_wawiVersion, _apiToken, logItems);
+            else
+            {
+                client = new FulfillmentClient(_wawiVersion, _apiToken, logItems);
+            }
+            // The user and company keys of this API travel with every client it makes.
+            client.BenutzerPk = _benutzerKey?.kBenutzer ?? 0;
+            client.BenutzerFirmaPk = _benutzerFirmaKey?.kFirma ?? 0;
+            return client;
         }
 
         /// <summary>

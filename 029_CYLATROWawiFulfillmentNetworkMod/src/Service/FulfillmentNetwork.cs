@@ -257,13 +257,8 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
             var task = _draderioSyncService.GetTasks(fulfillmentNetworkApi, jfwid);
             UpdateLog(task, fulfillmentNetworkApi);
             // The API's Online flag is set from the result of fetching tasks. Any result other
-            // than Ok ends the method with false.
+            // than Ok raises the error of the response, else ends the method with false.
             fulfillmentNetworkApi.Online = task.Result == CallResult.Success;
-
-            if (!fulfillmentNetworkApi.Online)
-            {
-                return false;
-            }
 
             if (task.Result == CallResult.Success)
             {
@@ -338,6 +333,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
                 {
                     throw new Exception(task.ShowError);
                 }
+                return false;
             }
             return true;
         }
@@ -574,10 +570,9 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
         /// <returns></returns>
         public Task<List<string>> StockAdjustment(string jfwid)
         {
-            // This returns null, not a task, while another run is in progress, so callers must
-            // check for null. IsWorking is set before the task starts, and the continuation resets
-            // it.
-            if (IsWorking) return null;
+            // While another run is in progress this returns a finished task with an empty list.
+            // IsWorking is set before the task starts, and the continuation resets it.
+            if (IsWorking) return Task.FromResult(new List<string>());
             IsWorking = true;
             return Task.Run(() =>
             {

@@ -171,14 +171,10 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
 
         private void IconOnBalloonTipClosed(Object sender, EventArgs eventArgs)
         {
-            // The counter goes up once per balloon shown and down once per balloon closed. Both
-            // branches dispose the icon, so any close removes it.
+            // The counter goes up once per balloon shown and down once per balloon closed. The
+            // icon is disposed when the last pending balloon closes.
             balloonCount--;
             if (balloonCount == 0)
-            {
-                this.KillTrayIcon();
-            }
-            else
             {
                 this.KillTrayIcon();
             }

@@ -33,9 +33,8 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service.TaskServices
 
                     foreach (var item in ret)
                     {
-                        // The entry starts at Error level, and the success branch does not lower
-                        // it, so successful cancellations are logged as errors too.
-                        var dbLogItem = new DbLogItem(LogLevel.Error, DbLogItem.MessageFromEnum.Fulfiller, webApi2Client.SessionId);
+                        // The entry starts at Info level; a faulted item raises it to Error.
+                        var dbLogItem = new DbLogItem(LogLevel.Info, DbLogItem.MessageFromEnum.Fulfiller, webApi2Client.SessionId);
 
                         if (item.IsFaulted)
                         {

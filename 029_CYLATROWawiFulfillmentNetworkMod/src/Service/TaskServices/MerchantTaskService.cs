@@ -107,9 +107,9 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service.TaskServices
             // Reset on every call, so an unmatched task type clears the handler used by the order
             // events.
             _currentTaskService = currentTaskHandler as BaseTaskService;
-            // A task type with no handler yields null, not a failed result.
+            // A task type with no handler yields a failed result.
             if (currentTaskHandler == null)
-                return null;
+                return new TaskWorkerResult { Success = false, TaskId = merchantTask.Id };
 
             var response = currentTaskHandler.DoWork(merchantTask, fulfillmentNetworkApi, _serviceContainer);
 

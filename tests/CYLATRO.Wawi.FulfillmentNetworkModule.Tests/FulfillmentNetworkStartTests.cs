@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using CYLATRO.B2BNetzwerk.Api.FulFillmentClient;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.License;
+using CYLATRO.Database;
+using CYLATRO.Domain.Contracts.Services.Base;
+using CYLATRO.Domain.Contracts.Services.Authorization;
+using CYLATRO.Domain.Contracts.Services.Environment;
+using CYLATRO.Domain.Contracts.Services.FulfillmentCommunication;
+using CYLATRO.Domain.Contracts.Services.License;
+using CYLATRO.Domain.Wawi.Services.B2BNetzwerk;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Shared.Logging;
+using CYLATRO.Wawi.Contracts.FulfillmentNetwork;
+using CYLATRO.Wawi.FulfillmentNetworkModule.Service;
+using CYLATRO.Wawi.FulfillmentNetworkModule.Service.TaskServices;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.Response;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.Gateways;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.Tasks;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+using prireTec.classes.solsaTec;
+
+namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
+{
+    /// <summary>
+    /// The fulfillment network as the core's start joins it: its services from the desktop container, the gateways on
+    /// a fake connection, the network's server as its stand-in.
+    /// </summary>
+    [TestFixture]
+    public class FulfillmentNetworkStartTests
+    {
+        /// <summary>The database and the login of the test: the gateways on a fake connection, a signed-in user's profile.</summary>
+        private sealed class TestModule : ModuleBase
+        {
+            private readonly IDatabaseConnection _connection;
+            private readonly IAuthorizationService _authorization;
+
+            public TestModule(IDatabaseConnection connection, IAuthorizationService authorization)
+            {
+                _connection = connection;
+                _authorization = authorization;
+            }
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton<IDraderioDataGateway>(new DraderioDataGateway(() => _connection));
+                typeRegistrar.AddSingleton<IDraderioMerchantDataGateway>(new DraderioMerchantDataGateway(() => _connection));
+                typeRegistrar.AddSingleton<IDraderioFulfillerDataGateway>(new DraderioFulfillerDataGateway(() => _connection));
+                typeRegistrar.AddSingleton(_authorization);
+                // The domain layer's start registers these (issue 20); until it does, the test joins them.
+                if (!DiContainer.Instance.TryGetInstance<IDraderioSyncService>(out _))
+                {
+                    typeRegistrar.AddSingleton<IDraderioSyncService>(sp => new DraderioSyncService(sp.GetRequiredService<IDraderioDataGateway>(),
+                        sp.GetRequiredService<IDraderioFulfillerDataGateway>(), sp.GetRequiredService<IDraderioMerchantDataGateway>()));
+                }
+                if (!DiContainer.Instance.TryGetInstance<IWawiVersionService>(out _))
+                {
+                    var version = Substitute.For<IWawiVersionService>();
+                    version.GetCurrentWawiVersion().Returns(new Version(1, 0));
+                    typeRegistrar.AddSingleton(version);
+                }
+            }
+        }
+
+        private static int FreierPort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        [Test]
+        public async Task Start_ResolvesTheNetwork_ItsSyncStopsAtTheLicence()
+        {
+            WawiKernStartup.Run(0, false);
+            var connection = Substitute.For<IDatabaseConnection>();
+            connection.Query<string>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new[] { "0" });
+            // The user holds a fulfillment licence with a token, but it is not valid (no key is made).
+            var lizenz = Substitute.For<IProductLicense>();
+            lizenz.ProductType.Returns(LicenseProductType.JDradeRio);
+            lizenz.IsValid.Returns(false);
+            lizenz.GetAdditionalInfo("token").Returns("M");
+            var profil = Substitute.For<IUserProfile>();
+            profil.AuthorizedBenutzerKey.Returns(new BenutzerKey(1));
+            profil.PrimaryBenutzerFirmaKey.Returns(new FirmaKey(1));
+            profil.ProductLicenses.Returns(new List<IProductLicense> { lizenz });
+            var authorization = Substitute.For<IAuthorizationService>();
+            authorization.Login(Arg.Any<MandantKey>(), Arg.Any<BenutzerKey>()).Returns(new ServiceResponse<IUserProfile>(profil));
+            DB.kAngemeldeterBenutzer = 1;
+            cylatroMandant.AktuellerMandant = new cylatroMandant { kMandant = 1 };
+            DiContainer.Instance.LoadModules(new ModuleBase[] { new TestModule(connection, authorization) });
+
+            var network = DiContainer.Instance.GetInstance<IFulfillmentNetwork>();
+            Assert.That(network, Is.InstanceOf<FulfillmentNetwork>());
+            Assert.That(DiContainer.Instance.GetInstance<IMerchantTaskService>(), Is.InstanceOf<MerchantTaskService>());
+            Assert.That(network.IsAuthenticated(), Is.False);
+
+            var port = FreierPort();
+            using (new FulfillmentServer.FulfillmentServer(port))
+            {
+                var adresse = $"http://127.0.0.1:{port}";
+                // A fulfiller has registered a warehouse for the user of the token: a task waits for it.
+                new FulfillmentNetworkApi("F", new Version(1, 0), new BenutzerKey(2), new FirmaKey(2), adresse)
+                    .SendFulfillmentWarehouseAsync(new FulfillmentWarehouseDto { Name = "Halle" }, "M");
+                var log = new List<LogItem>();
+                network.Log = log.Add;
+                network.TestClientIp = adresse;
+
+                await network.WorkerCall();
+
+                Assert.That(log.Any(l => l.LogLevel == LogLevel.Danger), Is.True);
+                Assert.That(network.IsWorking, Is.False);
+                connection.DidNotReceive().ExecuteScalar<int>(Arg.Is<string>(s => s.Contains("dbo.tWarenLager")), Arg.Any<object>(), Arg.Any<int?>());
+                var offen = new FulfillmentNetworkApi("M", new Version(1, 0), new BenutzerKey(1), new FirmaKey(1), adresse).GetTasks("0", null);
+                Assert.That(offen.MerchantTasks.Single().TaskType, Is.EqualTo(TaskType.NewWarehouse));
+            }
+        }
+    }
+}
