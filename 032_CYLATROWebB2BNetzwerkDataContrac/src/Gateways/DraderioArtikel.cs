@@ -10,7 +10,7 @@ namespace CYLATRO.Web.B2BNetzwerk.DataContracts.Gateways
     /// An article of dbo.tArtikel as the fulfillment network sees it (name in the standard language, bill of
     /// materials from dbo.tStueckliste), read by the data and the merchant gateway.
     /// </summary>
-    internal class DraderioArtikel
+    public class DraderioArtikel
     {
         /// <summary>Columns of the article; the caller adds FROM and WHERE of dbo.tArtikel AS a.</summary>
         internal const string Select = @"SELECT a.kArtikel, a.cArtNr, a.cJfpid, a.cBarcode, a.cHAN, a.cISBN, a.cUPC, a.cASIN, a.cTaric,
