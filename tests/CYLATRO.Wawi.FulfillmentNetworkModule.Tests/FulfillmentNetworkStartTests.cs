@@ -6,14 +6,11 @@ using System.Net.Sockets;
 using System.Threading.Tasks;
 using CYLATRO.B2BNetzwerk.Api.FulFillmentClient;
 using CYLATRO.Data.Contracts.Keys;
-using CYLATRO.Data.Contracts.TransferObjects.License;
 using CYLATRO.Database;
 using CYLATRO.Domain.Contracts.Services.Base;
 using CYLATRO.Domain.Contracts.Services.Authorization;
 using CYLATRO.Domain.Contracts.Services.Environment;
-using CYLATRO.Domain.Contracts.Services.FulfillmentCommunication;
 using CYLATRO.Domain.Contracts.Services.License;
-using CYLATRO.Domain.Wawi.Services.B2BNetzwerk;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Shared.Logging;
@@ -22,7 +19,6 @@ using CYLATRO.Wawi.FulfillmentNetworkModule.Service;
 using CYLATRO.Wawi.FulfillmentNetworkModule.Service.TaskServices;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.Response;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment;
-using CYLATRO.Web.B2BNetzwerk.DataContracts.Gateways;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Tasks;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
@@ -40,7 +36,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
     [TestFixture]
     public class FulfillmentNetworkStartTests
     {
-        /// <summary>The database and the login of the test: the gateways on a fake connection, a signed-in user's profile.</summary>
+        /// <summary>The database and the login of the test: a fake connection, a signed-in user, the program's version.</summary>
         private sealed class TestModule : ModuleBase
         {
             private readonly IDatabaseConnection _connection;
@@ -54,22 +50,11 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
 
             public override void Configure(ITypeRegistrar typeRegistrar)
             {
-                typeRegistrar.AddSingleton<IDraderioDataGateway>(new DraderioDataGateway(() => _connection));
-                typeRegistrar.AddSingleton<IDraderioMerchantDataGateway>(new DraderioMerchantDataGateway(() => _connection));
-                typeRegistrar.AddSingleton<IDraderioFulfillerDataGateway>(new DraderioFulfillerDataGateway(() => _connection));
+                typeRegistrar.AddSingleton<Func<IDatabaseConnection>>(() => _connection);
                 typeRegistrar.AddSingleton(_authorization);
-                // The domain layer's start registers these (issue 20); until it does, the test joins them.
-                if (!DiContainer.Instance.TryGetInstance<IDraderioSyncService>(out _))
-                {
-                    typeRegistrar.AddSingleton<IDraderioSyncService>(sp => new DraderioSyncService(sp.GetRequiredService<IDraderioDataGateway>(),
-                        sp.GetRequiredService<IDraderioFulfillerDataGateway>(), sp.GetRequiredService<IDraderioMerchantDataGateway>()));
-                }
-                if (!DiContainer.Instance.TryGetInstance<IWawiVersionService>(out _))
-                {
-                    var version = Substitute.For<IWawiVersionService>();
-                    version.GetCurrentWawiVersion().Returns(new Version(1, 0));
-                    typeRegistrar.AddSingleton(version);
-                }
+                var version = Substitute.For<IWawiVersionService>();
+                version.GetCurrentWawiVersion().Returns(new Version(1, 0));
+                typeRegistrar.AddSingleton(version);
             }
         }
 
@@ -88,15 +73,11 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
             WawiKernStartup.Run(0, false);
             var connection = Substitute.For<IDatabaseConnection>();
             connection.Query<string>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new[] { "0" });
-            // The user holds a fulfillment licence with a token, but it is not valid (no key is made).
-            var lizenz = Substitute.For<IProductLicense>();
-            lizenz.ProductType.Returns(LicenseProductType.JDradeRio);
-            lizenz.IsValid.Returns(false);
-            lizenz.GetAdditionalInfo("token").Returns("M");
+            // The user is signed in; the licences of the profile are those the licence service finds (none is stored).
             var profil = Substitute.For<IUserProfile>();
             profil.AuthorizedBenutzerKey.Returns(new BenutzerKey(1));
             profil.PrimaryBenutzerFirmaKey.Returns(new FirmaKey(1));
-            profil.ProductLicenses.Returns(new List<IProductLicense> { lizenz });
+            profil.ProductLicenses.Returns(_ => DiContainer.Instance.GetInstance<ILicenseService>().GetAllProductLicenses().ToList());
             var authorization = Substitute.For<IAuthorizationService>();
             authorization.Login(Arg.Any<MandantKey>(), Arg.Any<BenutzerKey>()).Returns(new ServiceResponse<IUserProfile>(profil));
             DB.kAngemeldeterBenutzer = 1;
@@ -112,7 +93,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
             using (new FulfillmentServer.FulfillmentServer(port))
             {
                 var adresse = $"http://127.0.0.1:{port}";
-                // A fulfiller has registered a warehouse for the user of the token: a task waits for it.
+                // A fulfiller has registered a warehouse for the user "M": a task waits for it.
                 new FulfillmentNetworkApi("F", new Version(1, 0), new BenutzerKey(2), new FirmaKey(2), adresse)
                     .SendFulfillmentWarehouseAsync(new FulfillmentWarehouseDto { Name = "Halle" }, "M");
                 var log = new List<LogItem>();
@@ -121,7 +102,8 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
 
                 await network.WorkerCall();
 
-                Assert.That(log.Any(l => l.LogLevel == LogLevel.Danger), Is.True);
+                // Without a valid licence no token goes out: the server refuses, the run raises it and ends there.
+                Assert.That(log.Any(l => l.LogLevel == LogLevel.Danger && l.LogMessage == "Unauthorized"), Is.True);
                 Assert.That(network.IsWorking, Is.False);
                 connection.DidNotReceive().ExecuteScalar<int>(Arg.Is<string>(s => s.Contains("dbo.tWarenLager")), Arg.Any<object>(), Arg.Any<int?>());
                 var offen = new FulfillmentNetworkApi("M", new Version(1, 0), new BenutzerKey(1), new FirmaKey(1), adresse).GetTasks("0", null);
