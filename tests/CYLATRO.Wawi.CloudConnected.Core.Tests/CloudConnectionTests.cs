@@ -95,6 +95,12 @@ public class CloudConnectionTests
         _wawiApi.Close();
     }
 
+    [SetUp]
+    public void WawiApiUp()
+    {
+        _wawiApiUp = true;
+    }
+
     [Test, Order(1)]
     public void CoreStart_ResolvesTheCloudConnectionsServices()
     {
@@ -206,7 +212,6 @@ public class CloudConnectionTests
         var up = await wawiApi.CheckEndpointAsync(new Uri(_wawiApiAddress), oAuth, null!, CancellationToken.None);
         _wawiApiUp = false;
         var down = await wawiApi.CheckEndpointAsync(new Uri(_wawiApiAddress), oAuth, null!, CancellationToken.None);
-        _wawiApiUp = true;
 
         Assert.That(up.State, Is.EqualTo(EndpointState.Available));
         Assert.That(down.State, Is.EqualTo(EndpointState.NotAvailable));
