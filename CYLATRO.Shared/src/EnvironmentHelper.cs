@@ -9,5 +9,11 @@ namespace CYLATRO.Shared
         /// </summary>
         public static bool IsCYLATROMachine =>
             string.Equals(Environment.UserDomainName, "CYLATRO", StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// The name of the machine the user sits at: in a remote desktop session the client's name, else this machine's.
+        /// </summary>
+        public static string LocalOrRemoteMachineName =>
+            Environment.GetEnvironmentVariable("CLIENTNAME") is { Length: > 0 } clientName ? clientName : Environment.MachineName;
     }
 }

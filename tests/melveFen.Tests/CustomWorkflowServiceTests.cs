@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using cyteVo;
+using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 using melveFen.Workflows.Services;
 using NUnit.Framework;
 
@@ -18,7 +19,7 @@ namespace melveFen.Tests
         public void ExecuteCustomWorkflow_RaisesTheEventOnEachObjectInOrder()
         {
             const int nObjektArt = 9101;
-            evneRelObjektList.Instance.Register(nObjektArt, nPk => new Objekt { Pk = nPk });
+            evneRelObjektList.Instance.Register((WorkflowObjectId)nObjektArt, nPk => new Objekt { Pk = nPk });
             var lErhalten = new List<string>();
             System.Action<object, int, NotifyArguments> fEmpfaenger = (o, nEreignis, eArg) => lErhalten.Add(((Objekt)o).Pk + ":" + nEreignis);
             cyteVo.cyteVo.Receiver += fEmpfaenger;

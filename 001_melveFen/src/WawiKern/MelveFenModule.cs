@@ -4,8 +4,13 @@ using CYLATRO.Infrastructure.Services;
 using CYLATRO.Wawi.Contracts.Authorization;
 using CYLATRO.Wawi.Contracts.CoreConnector;
 using CYLATRO.Wawi.Contracts.Environment;
+using CYLATRO.Data.Contracts.TransferObjects.Workflow;
+using CYLATRO.Wawi.CoreConnector.Contracts.UpdateTasks;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Gateways;
+using cyteVo;
+using prireTec.classes.virtualDBClasses;
 using melveFen.Classes.Rechteverwaltung;
+using melveFen.Services;
 using melveFen.Forms.Preiskalkulationslogbuch;
 using melveFen.WawiKern.CoreConnector;
 
@@ -29,6 +34,24 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();
             typeRegistrar.RegisterTypeInstance<IDraderioMerchantDataGateway, DraderioMerchantDataGateway>();
             typeRegistrar.RegisterTypeInstance<IDraderioFulfillerDataGateway, DraderioFulfillerDataGateway>();
+            typeRegistrar.RegisterTypeInstance<IDispatcherReceiverFactory, DispatcherReceiverFactory>();
+        }
+
+        /// <summary>
+        /// Registers the kinds of objects that workflows run on, and hands the events at objects to the workflow
+        /// engine.
+        /// </summary>
+        public override void Startup(IInstanceResolver instanceResolver)
+        {
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Auftrag, kAuftrag => new DispatchableAuftrag(kAuftrag));
+            var workflows = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver();
+            cyteVo.cyteVo.Receiver += (objekt, eventId, arguments) =>
+            {
+                if (objekt is IDispatchableObjekt dispatchableObjekt)
+                {
+                    workflows.Notify(dispatchableObjekt, eventId, arguments);
+                }
+            };
         }
     }
 }

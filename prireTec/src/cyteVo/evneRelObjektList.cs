@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 
 namespace cyteVo
 {
@@ -9,6 +10,7 @@ namespace cyteVo
     public class evneRelObjektList
     {
         private readonly Dictionary<int, Func<int, IDispatchableObjekt>> dFabriken = new Dictionary<int, Func<int, IDispatchableObjekt>>();
+        private readonly Dictionary<int, Type> dTypen = new Dictionary<int, Type>();
 
         private evneRelObjektList()
         {
@@ -16,10 +18,37 @@ namespace cyteVo
 
         public static evneRelObjektList Instance { get; } = new evneRelObjektList();
 
-        /// <summary>Meldet die Fabrik einer Objektart an (die Workflow-Objekte des Programms tun das beim Start).</summary>
-        public void Register(int nObjektId, Func<int, IDispatchableObjekt> fFabrik)
+        /// <summary>Meldet die Objektart mit der Klasse ihrer Objekte und ihrer Fabrik an (die Workflow-Objekte des Programms tun das beim Start).</summary>
+        public void Register<T>(WorkflowObjectId eObjekt, Func<int, T> fFabrik) where T : IDispatchableObjekt
         {
-            dFabriken[nObjektId] = fFabrik;
+            dFabriken[(int)eObjekt] = nObjektPk => fFabrik(nObjektPk);
+            dTypen[(int)eObjekt] = typeof(T);
+        }
+
+        /// <summary>Die Objektart der Klasse (oder einer ihrer Basisklassen); 0, wenn keine angemeldet ist.</summary>
+        public WorkflowObjectId GetWorkflowObjektId(Type tObjekt)
+        {
+            for (Type tTyp = tObjekt; tTyp != null; tTyp = tTyp.BaseType)
+            {
+                foreach (KeyValuePair<int, Type> oArt in dTypen)
+                {
+                    if (oArt.Value == tTyp)
+                        return (WorkflowObjectId)oArt.Key;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>Die Klasse der Objekte der Art; null, wenn die Art nicht angemeldet ist.</summary>
+        public Type GetWorkflowObjektTyp(WorkflowObjectId eObjekt)
+        {
+            Type tTyp;
+            return dTypen.TryGetValue((int)eObjekt, out tTyp) ? tTyp : null;
+        }
+
+        public IDispatchableObjekt GetDispatchableObjekt(WorkflowObjectId eObjekt, int nObjektPk)
+        {
+            return GetDispatchableObjekt((int)eObjekt, nObjektPk);
         }
 
         /// <summary>Das Objekt der Art mit dem Schlüssel; null, wenn für die Art keine Fabrik angemeldet ist.</summary>

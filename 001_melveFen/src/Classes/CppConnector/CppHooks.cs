@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
+using System.Threading;
 using melveFen.Classes.CppConnector.Worker;
 using melveFen.Classes.Startup;
+using melveFen.Workflows;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.FulfillmentNetwork;
 
@@ -17,6 +19,7 @@ public class CppHooks
     private CppHooks()
     {
         TrackingWorker = new CppWorker("Tracking-Worker", () => new CppTrackingWorker().Start());
+        WorkflowWorker = new CppWorker("Workflow-Worker", () => new WorkflowDispatcherReceiver(true).WarteschlangeAbarbeiten());
         FulfillmentNetworkWorker = new CppWorker("Fulfillment-Netzwerk-Worker",
             () => this.GetDependencyResolver().GetInstance<IFulfillmentNetwork>().WorkerCall().Wait());
     }
@@ -49,17 +52,22 @@ public class CppHooks
     /// <summary>The worker that registers packages for tracking and fetches their tracking information.</summary>
     public CppWorker TrackingWorker { get; }
 
+    /// <summary>The worker that runs the workflows waiting in the workflow queue.</summary>
+    public CppWorker WorkflowWorker { get; }
+
     /// <summary>The worker that synchronises with the fulfillment network.</summary>
     public CppWorker FulfillmentNetworkWorker { get; }
 
     /// <summary>
-    /// The main program closes: waits for the passes of the workers that still run, so that none is cut off.
-    /// True when the program may close.
+    /// The main program closes: waits for the passes of the workers that still run and for the workflows that run in
+    /// the background, so that none is cut off. True when the program may close.
     /// </summary>
     public bool ValidateClosing()
     {
         TrackingWorker.Stop();
+        WorkflowWorker.Stop();
         FulfillmentNetworkWorker.Stop();
+        WorkflowContext.CreateInstance().WaitPendingWorkflowsAsync(CancellationToken.None).Wait();
         return true;
     }
 
@@ -70,7 +78,7 @@ public class CppHooks
 
     public void StartWorkflowWorker()
     {
-        throw new CppException("Der Workflow-Worker ist nicht im Build.");
+        WorkflowWorker.Start();
     }
 
     public void StartFulfillmentNetworkWorker()

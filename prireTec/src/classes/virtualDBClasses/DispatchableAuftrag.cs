@@ -1,9 +1,11 @@
+using cyteVo;
+
 namespace prireTec.classes.virtualDBClasses
 {
     /// <summary>
     /// Ein Auftrag aus Verkauf.tAuftrag.
     /// </summary>
-    public class DispatchableAuftrag : cylatroObject
+    public class DispatchableAuftrag : cylatroObject, IDispatchableObjekt
     {
         public DispatchableAuftrag()
             : base("Verkauf.tAuftrag", "kAuftrag")
@@ -15,6 +17,12 @@ namespace prireTec.classes.virtualDBClasses
             : this()
         {
             fillFromDB(kAuftrag);
+        }
+
+        /// <summary>Der Schlüssel des Auftrags.</summary>
+        public int BrowsePK
+        {
+            get { return getInt("kAuftrag"); }
         }
 
         /// <summary>Die Auftragsnummer.</summary>

@@ -1,0 +1,11 @@
+namespace CYLATRO.Data.Contracts.TransferObjects.Workflow
+{
+    /// <summary>
+    /// The kinds of objects that workflows run on (tWorkflow.nObjekt).
+    /// </summary>
+    public enum WorkflowObjectId
+    {
+        Kunde = 5,
+        Auftrag = 6,
+    }
+}

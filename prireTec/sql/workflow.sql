@@ -1,0 +1,41 @@
+-- Tables of the workflows that the record layer (evneRel, evneRelaktion, evneRellog) and the workflow engine read and
+-- write, in their plainest form.
+
+IF OBJECT_ID(N'dbo.tWorkflow', N'U') IS NULL
+CREATE TABLE dbo.tWorkflow (
+    kWorkflow INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL DEFAULT '',
+    nObjekt INT NOT NULL,
+    nEvent INT NOT NULL,
+    nPos INT NOT NULL DEFAULT 0
+);
+
+IF OBJECT_ID(N'dbo.tWorkflowAktion', N'U') IS NULL
+CREATE TABLE dbo.tWorkflowAktion (
+    kWorkflowAktion INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kWorkflow INT NOT NULL,
+    nPos INT NOT NULL DEFAULT 0,
+    cAktion NVARCHAR(MAX) NOT NULL
+);
+
+IF OBJECT_ID(N'dbo.tWorkflowLog', N'U') IS NULL
+CREATE TABLE dbo.tWorkflowLog (
+    kWorkflowLog INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kWorkflow INT NOT NULL,
+    kWorkflowAktion INT NOT NULL,
+    kObjektPk INT NOT NULL,
+    kBenutzer INT NOT NULL,
+    dDatum DATETIME NOT NULL,
+    cLog NVARCHAR(MAX) NULL,
+    cArbeitsplatz NVARCHAR(255) NULL,
+    cObjectId NVARCHAR(255) NULL,
+    nTyp INT NOT NULL,
+    uniqueId UNIQUEIDENTIFIER NOT NULL
+);
+
+IF OBJECT_ID(N'dbo.tWorkflowQueue', N'U') IS NULL
+CREATE TABLE dbo.tWorkflowQueue (
+    kWorkflowQueue INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kWorkflow INT NOT NULL,
+    kObjektPk INT NOT NULL
+);

@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus tWorkflow.
+    /// </summary>
+    public class evneRelList : cylatroObjectList<evneRel>
+    {
+        /// <summary>Die Workflows des Ereignisses an der Objektart, in ihrer Reihenfolge.</summary>
+        public static List<evneRel> FindByObjektUndEvent(int nObjekt, int nEvent)
+        {
+            return new evneRelList().FindCompleteBySql("nObjekt = @nObjekt AND nEvent = @nEvent", "nPos, kWorkflow",
+                new pelriTix("nObjekt", nObjekt), new pelriTix("nEvent", nEvent));
+        }
+    }
+}

@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Contracts.CoreConnector;
+using melveFen.Classes.CppConnector;
+using melveFen.WawiKern;
+using NUnit.Framework;
+using prireTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The workflow engine as the core's start joins it: an event at an order reaches the workflows stored for it, their
+    /// actions are read and run, and what happened goes to the workflow log; the workflow worker runs the workflows
+    /// waiting in the queue. The database is a fake connection.
+    /// </summary>
+    [TestFixture]
+    public class WorkflowEngineTests
+    {
+        private FakeConnection _connection;
+
+        [SetUp]
+        public void Verbinden()
+        {
+            WawiKernStartup.Run(0, false);
+            _connection = new FakeConnection(Antwort);
+            DB.Verbindung = () => _connection;
+        }
+
+        [TearDown]
+        public void Trennen()
+        {
+            DB.Verbindung = DB.ConnectionFactory;
+        }
+
+        private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
+        {
+            if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag"))
+                return FakeConnection.Row("kAuftrag", 42, "cAuftragsNr", "A-42");
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == 6 && (int)parameter["@nEvent"] == 1)
+                return FakeConnection.Row("kWorkflow", 3, "cName", "Neuer Auftrag", "nObjekt", 6, "nEvent", 1, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE [kWorkflow]"))
+                return FakeConnection.Row("kWorkflow", 3, "cName", "Nachgeholt", "nObjekt", 6, "nEvent", 1, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow"))
+                return FakeConnection.Row("kWorkflowAktion", 8, "kWorkflow", 3, "nPos", 1, "cAktion", "<keineAktion/>");
+            if (sql.StartsWith("SELECT kWorkflowQueue"))
+                return FakeConnection.Row("kWorkflowQueue", 11, "kWorkflow", 3, "kObjektPk", 42);
+            if (sql.StartsWith("INSERT INTO tWorkflowLog"))
+                return FakeConnection.Row("kWorkflowLog", 1);
+            if (sql.StartsWith("SELECT TOP 0 * FROM tWorkflowLog"))
+                return FakeConnection.Row("kWorkflowLog", 0, "kWorkflow", 0, "kWorkflowAktion", 0, "kObjektPk", 0, "kBenutzer", 0,
+                    "dDatum", System.DateTime.Now, "cLog", "", "cArbeitsplatz", "", "cObjectId", "", "nTyp", 0, "uniqueId", "");
+            return null;
+        }
+
+        [Test]
+        public void OrderCreated_RunsTheStoredWorkflow_AndLogsItsFailingAction()
+        {
+            DiContainer.Instance.GetInstance<IWorkflowDispatcherCoreConnector>().ExecuteWorkflowAuftragErstelltEvent(42);
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("SELECT * FROM tWorkflowAktion").Single()["@kWorkflow"], Is.EqualTo(3));
+            Assert.That(_connection.Inserted("tWorkflowLog", "kWorkflow"), Is.EqualTo(3));
+            Assert.That(_connection.Inserted("tWorkflowLog", "kWorkflowAktion"), Is.EqualTo(8));
+            Assert.That(_connection.Inserted("tWorkflowLog", "kObjektPk"), Is.EqualTo(42));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.EqualTo(3));
+        }
+
+        [Test]
+        public void WorkflowWorker_RunsTheQueuedWorkflowOnItsObject_AndRemovesTheEntry()
+        {
+            CppHooks.Instance.StartWorkflowWorker();
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("SELECT * FROM Verkauf.tAuftrag").Single()["@pk0"], Is.EqualTo(42));
+            Assert.That(_connection.Sent("SELECT * FROM tWorkflowAktion").Single()["@kWorkflow"], Is.EqualTo(3));
+            Assert.That(_connection.Sent("DELETE FROM dbo.tWorkflowQueue").Single()["@kWorkflowQueue"], Is.EqualTo(11));
+        }
+    }
+}
