@@ -92,9 +92,7 @@ public class MeldungsFramework : IMeldungsFramework
     {
         Trace.Assert( !string.IsNullOrWhiteSpace( filename ) && !string.IsNullOrWhiteSpace( foldername ) );
         CreateFolder( foldername );
-        // The stored path is the unstripped folder path, while the folder created below has
-        // invalid path characters stripped; the two can differ if the folder name contains such
-        // characters.
+        // The stored folder path is the one created, with invalid path characters stripped.
         var filePath = Path.Combine( _folderPath!, PathHelper.StripInvalidFileNameChars( filename ) );
         // Every issued file is recorded so it is attached to the resulting UpdateMeldung.
         _filePaths.Add( filePath );
@@ -111,9 +109,9 @@ public class MeldungsFramework : IMeldungsFramework
             // Each call replaces the folder path, so a file always goes into the folder named in
             // its own call.
             _folderPath = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.Desktop ),
-                string.Format( CultureInfo.InvariantCulture, "CYLATRO-Wawi-Update_{0:yyyyMMdd_HHmmss}", TimeStamp ), folderName );
+                string.Format( CultureInfo.InvariantCulture, "CYLATRO-Wawi-Update_{0:yyyyMMdd_HHmmss}", TimeStamp ), PathHelper.StripInvalidPathChars( folderName ) );
 
-            PathHelper.ErstelleVerzeichnis( PathHelper.StripInvalidPathChars( _folderPath ) );
+            PathHelper.ErstelleVerzeichnis( _folderPath );
         }
         catch
         {

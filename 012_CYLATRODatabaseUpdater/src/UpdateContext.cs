@@ -1,25 +1,48 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CYLATRO.Database.Update.Contracts.Interface;
-using CYLATRO.Database.Update.Contracts.Model;
-using CYLATRO.Database.Update.Contracts.Progress;
+using CYLATRO.Database.Update.Abstraction;
+using CYLATRO.Database.Update.Abstraction.Interfaces;
+using CYLATRO.Database.Update.Abstraction.Models;
+using CYLATRO.Database.Update.Abstraction.Progress;
+using CYLATRO.Shared.Versioning;
 
 namespace CYLATRO.Database.Updater;
 
 public class UpdateContext
 {
-    private readonly DevDbModus _devDbModus;
     private readonly IList<IMeldungsFramework> _meldungsFrameworks = new List<IMeldungsFramework>();
+    private IList<IInlineUpdateTask> _inlineUpdateTasks = new List<IInlineUpdateTask>();
 
     public ProgressService ProgressService { get; } = new ();
 
-    public Version EndVersion { get; set; } = new (0, 0, 0, 0);
-
-    public UpdateContext(UiContext uiContext, DevDbModus devDbModus = DevDbModus.Kein)
+    /// <summary>
+    /// The version the update brings the database to; without a mode given, it is the update of a client company
+    /// (Mandant) from the update dialog.
+    /// </summary>
+    public UpdateContext(NugetVersion targetVersion, UpdateModus updateModus = default)
     {
-        _devDbModus = devDbModus;
-        UiContext = uiContext;
+        TargetVersion = targetVersion;
+        UpdateModus = updateModus ?? UpdateModus.Default;
+    }
+
+    public NugetVersion TargetVersion { get; }
+
+    public UpdateModus UpdateModus { get; }
+
+    /// <summary>
+    /// The key of the user who runs the update, if one is logged in.
+    /// </summary>
+    public int? UserKey { get; set; }
+
+    /// <summary>
+    /// The tasks that the update service runs amid the scripts, each right after those of its version.
+    /// </summary>
+    public IEnumerable<IInlineUpdateTask> InlineUpdateTasks => _inlineUpdateTasks;
+
+    public void SetInlineUpdateTasks(IEnumerable<IInlineUpdateTask> inlineUpdateTasks)
+    {
+        _inlineUpdateTasks = inlineUpdateTasks.ToList();
     }
 
     /// <summary>
@@ -43,20 +66,12 @@ public class UpdateContext
     /// message name or the HTML text is null, empty or whitespace, so collectors that reported
     /// nothing do not show up.
     /// </summary>
-    public IList<MandantUpdateMeldung> TorsatornUpdateMeldungen
+    public IList<MandantUpdateMeldungDto> TorsatornUpdateMeldungen
         => _meldungsFrameworks
             .Select(item => item.MandantUpdateMeldung)
             .Where(item => !string.IsNullOrWhiteSpace(item.MessageName)
                                      && !string.IsNullOrWhiteSpace(item.UpdateMeldung.MessageHtml))
             .ToList();
 
-    public UiContext UiContext { get; }
-    /// <summary>
-    /// DevDbModus is read as flags, so a run can be silent, on a development database and in
-    /// developer mode at once.
-    /// </summary>
-    public bool IsSilent => _devDbModus.HasFlag(DevDbModus.Silent);
-    public bool IsDevDb => _devDbModus.HasFlag(DevDbModus.DevDb);
-    public bool IsDeveloperMode => _devDbModus.HasFlag(DevDbModus.Developer);
     public IUpdateInfo UpdateInfo { get; set; }
 }

@@ -11,11 +11,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYLATRO.Core.Contracts.ApplicationServices;
-using CYLATRO.Core.Contracts.Domain.Models;
 using CYLATRO.Data.Contracts.Gateways.Benutzer;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
-using CYLATRO.Database.Maintenance;
-using CYLATRO.Database.Maintenance.Exceptions;
+using prireTec.Maintenance;
+using prireTec.Maintenance.Exceptions;
 using CYLATRO.Database.Migration.Core.Abstraction;
 using CYLATRO.Database.SqlUpdater.Abstraction;
 using CYLATRO.Database.Update.Abstraction;
@@ -525,7 +524,7 @@ namespace CYLATRO.Database.Updater
                 {
                     _lazyMessageWindowService.Value.ShowMessage(string.Format(CultureInfo.CurrentCulture,
                                                                               UpdaterResources.UpdateController_Hinweis_Ungueltiger_Backuppfad,
-                                                                              updateMenue.BackupPath),
+                                                                              updateMenue.BackupPath, _standardBackupPath),
                                                                 "CYLATRO-Wawi", MessageBoxButton.OK,
                                                                 MessageBoxIcon.Error);
                     return;
@@ -624,13 +623,13 @@ namespace CYLATRO.Database.Updater
         }
 
         private void SendMessageUpdateFailed()
-            => _context.Send(_ => _lazyMessageWindowService.Value.ShowMessage(UpdaterResources.UpdateController_Error_Update_Message,
-                                                                              string.Format(CultureInfo.CurrentCulture,
-                                                                                            UpdaterResources.UpdateController_Error_Update_Titel,
+            => _context.Send(_ => _lazyMessageWindowService.Value.ShowMessage(string.Format(CultureInfo.CurrentCulture,
+                                                                                            UpdaterResources.UpdateController_Error_Update_Message,
                                                                                             _updateInfosUpdate.FirstOrDefault(mandant
                                                                                                                                   => mandant.UpdateStatus == UpdateStatus.Status
                                                                                                                                          .Failed)
                                                                                                ?.SourceMandant),
+                                                                              UpdaterResources.UpdateController_Error_Update_Titel,
                                                                               MessageBoxButton.OK,
                                                                               MessageBoxIcon.Error), null);
 
@@ -719,7 +718,7 @@ namespace CYLATRO.Database.Updater
 
                         if (_lazyMessageWindowService.Value.ShowMessage(string.Format(CultureInfo.CurrentCulture,
                                                                                       UpdaterResources.UpdateController_Question_Backup_Einspielen,
-                                                                                      info.Mandant), "CYLATRO-Wawi",
+                                                                                      info.Mandant, Path.Combine(_backupPath, info.BackupFile)), "CYLATRO-Wawi",
                                                                         MessageBoxButton.YesNo, MessageBoxIcon.Error)
                             == DialogResult.Yes)
                         {

@@ -22,7 +22,6 @@ using CYLATRO.Framework.Database.SqlUpdater;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Shared.Extensions;
 using CYLATRO.Shared.Versioning;
-using CYLATRO.Wawi.CoreConnector.Contracts.Ioc;
 using CYLATRO.Wawi.UserManagement.Contracts;
 using prireTec;
 using prireTec.classes;

@@ -180,16 +180,45 @@ namespace prireTec
             }
         }
 
+        /// <summary>
+        /// Öffnet eine <see cref="CYLATRO.Database.IDatabaseConnection"/> auf eine Verbindungszeichenfolge: die Verbindung,
+        /// über die die Befehle ohne Zeitlimit, der Datenbankserver (<see cref="Maintenance.DBServer"/>) mit Sicherung und
+        /// Wiederherstellung und das Datenbank-Update laufen; auf SQL Server eine eigene Verbindung, die beim Dispose schließt.
+        /// </summary>
+        public static Func<string, CYLATRO.Database.IDatabaseConnection> DatabaseConnectionFactory =
+            cConString => new CYLATRO.Database.DatabaseConnection(new Microsoft.Data.SqlClient.SqlConnection(cConString), true);
+
+        /// <summary>
+        /// Eine Verbindung aus <see cref="DatabaseConnectionFactory"/> zur Datenbank von
+        /// <see cref="CYLATRO.Database.DbConnectionManager.Current"/> (die angemeldete, während eines Updates die gerade aktualisierte).
+        /// </summary>
+        public static CYLATRO.Database.IDatabaseConnection DatabaseConnection()
+        {
+            return DatabaseConnectionFactory(CYLATRO.Database.DbConnectionManager.Current.ConnectionString);
+        }
+
         /// <summary>Führt einen Befehl ohne Zeitlimit aus (Umbauten, Prozeduren über viele Daten).</summary>
         public static int executeLongRunningCommandSQL(string cSQL, params pelriTix[] aParameter)
         {
-            using (SqlConnection oConnection = ConnectionFactory())
-            using (SqlCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
+            using (CYLATRO.Database.IDatabaseConnection oConnection = DatabaseConnection())
             {
-                oCommand.CommandTimeout = 0;
-                Open(oConnection);
-                return oCommand.ExecuteNonQuery();
+                return oConnection.ExecuteNonQuery(cSQL, (aParameter ?? new pelriTix[0])
+                    .Select(p => (object)new Microsoft.Data.SqlClient.SqlParameter(p.ParameterName, p.Wert ?? DBNull.Value)).ToArray(), 0);
             }
+        }
+
+        /// <summary>
+        /// Richtet die Verbindung auf die Datenbank ein und hebt ihren Kompatibilitätsgrad unter SQL Server 2005 auf den des
+        /// Servers an; die Verbindung bleibt danach auf dieser Datenbank.
+        /// </summary>
+        public static bool SetDbCompatibilityLevel(string cServer, string cDatenbank, string cBenutzer, string cPasswort)
+        {
+            SetupConnection(cServer, cDatenbank, cBenutzer, cPasswort, kAngemeldeterBenutzer);
+            using (var oServer = new Maintenance.DBServer())
+            {
+                oServer.Databases[cDatenbank].SetCompatibilityLevel();
+            }
+            return true;
         }
 
         /// <summary>Liest alle Zeilen einer Abfrage als Objekte des angegebenen Typs (ein <see cref="DBObjekt"/>).</summary>

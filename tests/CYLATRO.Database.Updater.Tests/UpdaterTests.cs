@@ -1,7 +1,11 @@
 using System;
+using System.Drawing;
 using System.IO;
 using CYLATRO.Database.Update.Abstraction.Models;
+using CYLATRO.Database.Updater.Forms;
+using NSubstitute;
 using NUnit.Framework;
+using prireTec;
 
 namespace CYLATRO.Database.Updater.Tests
 {
@@ -38,6 +42,41 @@ namespace CYLATRO.Database.Updater.Tests
             Assert.That(BackupDecision.ShouldSkipBackup(BackupPurpose.Arbeitskopie, true), Is.False);
             Assert.That(BackupDecision.RequiredBackupSpace(1000000, BackupPurpose.Arbeitskopie, true), Is.EqualTo(1100000));
             Assert.That(BackupDecision.RequiredBackupSpace(1000000, BackupPurpose.Kundensicherung, true), Is.EqualTo(0));
+        }
+
+        [Test]
+        public void UpdateMeldungen_ListsWhatTheMeldungsFrameworkStored_AndMarksTheChosenNoticeRead()
+        {
+            var factory = DB.DatabaseConnectionFactory;
+            DB.DatabaseConnectionFactory = _ => Substitute.For<IDatabaseConnection>();
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=srv;Initial Catalog=eazybusiness"));
+            var meldungsFramework = new MeldungsFramework("eazybusiness");
+            meldungsFramework.SetMessageWithStandardHtmlTemplate("Amazon", "Angebote", "Die Preise wurden &amp; korrigiert.");
+            using (var stream = new StreamWriter(meldungsFramework.GetStorageStream("Angebote.csv", "Amazon")))
+            {
+                stream.Write("SKU;Preis");
+            }
+
+            try
+            {
+                var meldung = meldungsFramework.MandantUpdateMeldung;
+                using (var dialog = new UpdateMeldungen { DataSource = new UpdateMeldungDataSource(new[] { meldung }) })
+                {
+                    var datei = meldung.UpdateMeldung.FilePaths[0];
+                    Assert.That(File.ReadAllText(datei), Is.EqualTo("SKU;Preis"));
+                    Assert.That(dialog.Liste.Items.Count, Is.EqualTo(1));
+                    Assert.That(dialog.Liste.Items[0].SubItems[0].Text, Is.EqualTo("eazybusiness"));
+                    Assert.That(dialog.Liste.Items[0].SubItems[1].Text, Is.EqualTo("Amazon"));
+                    Assert.That(dialog.MeldungText, Does.Contain("Angebote").And.Contain("Die Preise wurden & korrigiert.").And.Contain(datei));
+                    Assert.That(meldung.UpdateMeldung.HasBeenRead, Is.True);
+                    Assert.That(dialog.Liste.Items[0].BackColor, Is.EqualTo(Color.LightGreen));
+                }
+            }
+            finally
+            {
+                DB.DatabaseConnectionFactory = factory;
+                Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(meldungsFramework.MandantUpdateMeldung.UpdateMeldung.FilePaths[0])), true);
+            }
         }
     }
 }

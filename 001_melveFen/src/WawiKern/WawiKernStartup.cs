@@ -1,5 +1,6 @@
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Database.Updater;
 using CYLATRO.PPS.Facilities;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Amazon.Angebotsmapping;
@@ -56,6 +57,7 @@ namespace melveFen.WawiKern
                 new FacilitiesModule(),
                 new FulfillmentNetworkModule(),
                 new BlocklyUiModule(),
+                new UpdaterModule(),
             };
             // The SCX module registers its WPF views by type, so it loads only where WPF is there (not under mono,
             // where the desktop client runs without its WPF windows).

@@ -1,7 +1,7 @@
 namespace CYLATRO.Database.Update.Abstraction
 {
     /// <summary>
-    /// Wie ein Update läuft.
+    /// Wie ein Update läuft: welche Datenbank, mit oder ohne Oberfläche, und wer es angestoßen hat.
     /// </summary>
     public class UpdateModus
     {
@@ -15,5 +15,17 @@ namespace CYLATRO.Database.Update.Abstraction
             SilentUnattended,
             NoneUI
         }
+
+        /// <summary>Das Update einer Mandantendatenbank aus dem Update-Dialog.</summary>
+        public static UpdateModus Default => new UpdateModus();
+
+        /// <summary>Das Update der Datenbank eines Kunden ohne Oberfläche.</summary>
+        public static UpdateModus WawiCustomerDbSilent => new UpdateModus { Db = UpdateDb.Customer, Mode = UpdateMode.Silent };
+
+        public UpdateDb Db { get; set; } = UpdateDb.Mandant;
+
+        public UpdateMode Mode { get; set; } = UpdateMode.Interactive;
+
+        public UpdateCaller Caller { get; set; } = UpdateCaller.NotSelected;
     }
 }

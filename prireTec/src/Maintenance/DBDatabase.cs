@@ -1,11 +1,9 @@
-using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 
 namespace prireTec.Maintenance
 {
     /// <summary>
-    /// Eine Datenbank eines <see cref="DBServer"/>.
+    /// Eine Datenbank eines <see cref="DBServer"/>; abgefragt über die Verbindung des Servers.
     /// </summary>
     public class DBDatabase
     {
@@ -20,13 +18,15 @@ namespace prireTec.Maintenance
         public string Name { get; }
 
         /// <summary>Größe der Datendateien in MB.</summary>
-        public double DataSize
+        public long DataSize => Dateigroesse(0);
+
+        /// <summary>Größe der Protokolldateien in MB.</summary>
+        public long LogSize => Dateigroesse(1);
+
+        private long Dateigroesse(int nTyp)
         {
-            get
-            {
-                return DBServer.AlsZahl(DB.getScalar("SELECT SUM(CAST(size AS bigint)) * 8 / 1024.0 FROM sys.master_files WHERE database_id = DB_ID(@cName) AND type = 0",
-                    new pelriTix("@cName", Name)));
-            }
+            return oServer.Connection.ExecuteScalar<long>("SELECT CAST(ISNULL(SUM(CAST(size AS bigint)) * 8 / 1024, 0) AS bigint) FROM sys.master_files WHERE database_id = DB_ID(@cName) AND type = @nTyp",
+                new { cName = Name, nTyp });
         }
 
         /// <summary>
@@ -39,8 +39,8 @@ namespace prireTec.Maintenance
             {
                 try
                 {
-                    return DB.getScalar("DECLARE @cSQL nvarchar(max) = N'SELECT CAST(value AS nvarchar(10)) FROM ' + QUOTENAME(@cName) + N'.sys.extended_properties WHERE class = 0 AND name = N''BackupErzwingen'''; " +
-                        "EXEC sp_executesql @cSQL", new pelriTix("@cName", Name)) == "0";
+                    return oServer.Connection.ExecuteScalar<string>("DECLARE @cSQL nvarchar(max) = N'SELECT CAST(value AS nvarchar(10)) FROM ' + QUOTENAME(@cName) + N'.sys.extended_properties WHERE class = 0 AND name = N''BackupErzwingen'''; " +
+                        "EXEC sp_executesql @cSQL", new { cName = Name }) == "0";
                 }
                 catch (System.Exception)
                 {
@@ -52,19 +52,23 @@ namespace prireTec.Maintenance
         /// <summary>Prüft die Datenbank mit DBCC CHECKDB und gibt die gefundenen Fehler zurück (leer: keine).</summary>
         public string[] CheckIntegrity()
         {
-            DataTable oErgebnis = DB.getDataRows("DBCC CHECKDB(@cName) WITH NO_INFOMSGS, TABLERESULTS", new pelriTix("@cName", Name));
-            return oErgebnis.Columns.Contains("MessageText")
-                ? oErgebnis.Rows.Cast<DataRow>().Select(z => z["MessageText"].ToString()).ToArray()
-                : new string[0];
+            return oServer.Connection.Query<CheckDbZeile>("DBCC CHECKDB(@cName) WITH NO_INFOMSGS, TABLERESULTS", new { cName = Name }, 0)
+                .Select(z => z.MessageText).ToArray();
         }
 
-        /// <summary>Hebt einen Kompatibilitätsgrad unter SQL Server 2005 (90) auf den des Servers an.</summary>
+        /// <summary>Hebt einen Kompatibilitätsgrad unter SQL Server 2005 (90) auf den der Hauptversion des Servers an (z. B. 150 für 15.0).</summary>
         public void SetCompatibilityLevel()
         {
-            DB.executeLongRunningCommandSQL(
+            oServer.Connection.ExecuteNonQuery(
                 "IF (SELECT compatibility_level FROM sys.databases WHERE name = @cName) < 90 " +
-                "BEGIN DECLARE @cSQL nvarchar(max) = N'ALTER DATABASE ' + QUOTENAME(@cName) + N' SET COMPATIBILITY_LEVEL = ' + CAST(@nGrad AS nvarchar(10)); EXEC sp_executesql @cSQL END",
-                new pelriTix("@cName", Name), new pelriTix("@nGrad", oServer.NativerKompatibilitaetsgrad));
+                "BEGIN DECLARE @cSQL nvarchar(max) = N'ALTER DATABASE ' + QUOTENAME(@cName) + N' SET COMPATIBILITY_LEVEL = ' + CAST(@@MICROSOFTVERSION / 16777216 * 10 AS nvarchar(10)); EXEC sp_executesql @cSQL END",
+                new { cName = Name }, 0);
+        }
+
+        /// <summary>Eine Zeile der Abfrage.</summary>
+        public sealed class CheckDbZeile
+        {
+            public string MessageText { get; set; }
         }
     }
 }

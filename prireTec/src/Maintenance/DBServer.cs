@@ -1,15 +1,17 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Globalization;
+using System.Data.Common;
+using System.Linq;
+using CYLATRO.Database;
 
 namespace prireTec.Maintenance
 {
     /// <summary>
-    /// Der SQL Server der eingerichteten Verbindung (<see cref="DB.SetupConnection(string, string, string, int)"/>): Edition,
-    /// Version, Größengrenze und seine Datenbanken.
+    /// Der SQL Server einer Verbindung (ohne Angabe die eingerichtete: <see cref="DB.SetupConnection(string, string, string, int)"/>):
+    /// Edition, Version, Größengrenze, seine Datenbanken, Mandanten und Laufwerke. Alle Abfragen laufen über
+    /// <see cref="Connection"/> (aus <see cref="DB.DatabaseConnectionFactory"/>).
     /// </summary>
-    public class DBServer
+    public class DBServer : IDisposable
     {
         /// <summary>Der Build des letzten Service Packs je Hauptversion (ab 2017 gibt es keine Service Packs mehr).</summary>
         private static readonly Dictionary<string, int> dLetztesServicePack = new Dictionary<string, int>
@@ -18,23 +20,38 @@ namespace prireTec.Maintenance
         };
 
         private Dictionary<string, DBDatabase> dDatabases;
+        private ServerEigenschaften oEigenschaften;
 
         public DBServer()
+            : this(DB.conString)
         {
-            DataRow oZeile = DB.getSingleDataRow("SELECT CAST(SERVERPROPERTY('Edition') AS nvarchar(128)) AS cEdition, " +
-                "CAST(SERVERPROPERTY('ProductVersion') AS nvarchar(128)) AS cVersion, CAST(SERVERPROPERTY('EngineEdition') AS int) AS nEngineEdition");
-            Edition = (string)oZeile["cEdition"];
-            Version = (string)oZeile["cVersion"];
-            IsExpressEdition = (int)oZeile["nEngineEdition"] == 4;
         }
 
+        /// <summary>Der Server (und die Datenbank) der Verbindungszeichenfolge.</summary>
+        public DBServer(DbConnectionStringBuilder oVerbindung)
+            : this(oVerbindung.ConnectionString)
+        {
+        }
+
+        private DBServer(string cConString)
+        {
+            Connection = DB.DatabaseConnectionFactory(cConString);
+        }
+
+        /// <summary>Die Verbindung, über die der Server abgefragt wird.</summary>
+        public IDatabaseConnection Connection { get; }
+
+        private ServerEigenschaften Eigenschaften => oEigenschaften ?? (oEigenschaften = Connection.Query<ServerEigenschaften>(
+            "SELECT CAST(SERVERPROPERTY('Edition') AS nvarchar(128)) AS cEdition, " +
+            "CAST(SERVERPROPERTY('ProductVersion') AS nvarchar(128)) AS cVersion, CAST(SERVERPROPERTY('EngineEdition') AS int) AS nEngineEdition").First());
+
         /// <summary>Name der Edition, z. B. "Express Edition (64-bit)".</summary>
-        public string Edition { get; }
+        public string Edition => Eigenschaften.cEdition;
 
         /// <summary>Produktversion, z. B. "15.0.2000.5".</summary>
-        public string Version { get; }
+        public string Version => Eigenschaften.cVersion;
 
-        public bool IsExpressEdition { get; }
+        public bool IsExpressEdition => Eigenschaften.nEngineEdition == 4;
 
         private Version ProduktVersion => new Version(Version);
 
@@ -79,19 +96,81 @@ namespace prireTec.Maintenance
                 if (dDatabases == null)
                 {
                     dDatabases = new Dictionary<string, DBDatabase>(StringComparer.OrdinalIgnoreCase);
-                    foreach (DataRow oZeile in DB.getDataRows("SELECT name FROM sys.databases").Rows)
-                        dDatabases[(string)oZeile[0]] = new DBDatabase(this, (string)oZeile[0]);
+                    foreach (string cName in Connection.Query<string>("SELECT name FROM sys.databases"))
+                        dDatabases[cName] = new DBDatabase(this, cName);
                 }
                 return dDatabases;
             }
         }
 
-        /// <summary>Kompatibilitätsgrad der Hauptversion des Servers (z. B. 150 für 15.0).</summary>
-        internal int NativerKompatibilitaetsgrad => ProduktVersion.Major * 10;
+        /// <summary>Die Datenbanken außer master, tempdb, model und msdb.</summary>
+        public IEnumerable<string> NonSystemDatabaseNames => Connection.Query<string>("SELECT name FROM sys.databases WHERE database_id > 4");
 
-        internal static double AlsZahl(string cWert)
+        /// <summary>Die Datenbanken der Mandanten (cDB aus eazybusiness.dbo.tMandant).</summary>
+        public IEnumerable<string> Torsatorn => Connection.Query<string>("SELECT cDB FROM eazybusiness.dbo.tMandant");
+
+        /// <summary>Die Version der Datenbank der Verbindung (cVersion aus dbo.tVersion), z. B. "1.6.0.0".</summary>
+        public string MandantVersion => Connection.ExecuteScalar<string>("SELECT TOP (1) cVersion FROM dbo.tVersion");
+
+        /// <summary>Wahr, wenn der SQL Server auf diesem Rechner läuft.</summary>
+        public bool IsLocal => string.Equals(Connection.ExecuteScalar<string>("SELECT CAST(SERVERPROPERTY('MachineName') AS nvarchar(128))"),
+            Environment.MachineName, StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>Das Standardverzeichnis der Sicherungen des Servers; leer, wenn keines eingestellt ist.</summary>
+        public string BackupDirectory => Connection.ExecuteScalar<string>("SELECT CAST(SERVERPROPERTY('InstanceDefaultBackupPath') AS nvarchar(4000))") ?? string.Empty;
+
+        /// <summary>Wahr, wenn der SQL Server unter Linux läuft.</summary>
+        public bool IsOnLinuxPlatform => string.Equals(Connection.ExecuteScalar<string>("SELECT host_platform FROM sys.dm_os_host_info"), "Linux", StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>Der freie Platz der festen Laufwerke des Servers in MB, nach Laufwerksbuchstaben (xp_fixeddrives).</summary>
+        public IReadOnlyDictionary<string, long> FixedDrivesSpace => Connection.Query<Laufwerk>("EXEC master.dbo.xp_fixeddrives")
+            .ToDictionary(l => l.drive.ToUpperInvariant(), l => l.MBfree);
+
+        /// <summary>Öffnet die Verbindung und schließt sie wieder; wirft, wenn der Server nicht erreichbar ist.</summary>
+        public void TestConnection()
         {
-            return string.IsNullOrEmpty(cWert) ? 0 : double.Parse(cWert, CultureInfo.CurrentCulture);
+            Connection.Open();
+            Connection.Close();
+        }
+
+        /// <summary>Trennt alle anderen Verbindungen zur Datenbank (laufende Befehle werden zurückgerollt).</summary>
+        public void CloseAllConnectionsToDatabase(string cDatenbank)
+        {
+            Connection.ExecuteNonQuery("DECLARE @cSQL nvarchar(max) = N'ALTER DATABASE ' + QUOTENAME(@cName) + N' SET SINGLE_USER WITH ROLLBACK IMMEDIATE; ALTER DATABASE ' + QUOTENAME(@cName) + N' SET MULTI_USER'; " +
+                "IF DB_ID(@cName) IS NOT NULL EXEC sp_executesql @cSQL", new { cName = cDatenbank }, 0);
+        }
+
+        /// <summary>Löscht die Datenbank; ihre Verbindungen werden vorher getrennt.</summary>
+        public void DeleteDatabase(string cDatenbank)
+        {
+            Connection.ExecuteNonQuery("DECLARE @cSQL nvarchar(max) = N'ALTER DATABASE ' + QUOTENAME(@cName) + N' SET SINGLE_USER WITH ROLLBACK IMMEDIATE; DROP DATABASE ' + QUOTENAME(@cName); " +
+                "IF DB_ID(@cName) IS NOT NULL EXEC sp_executesql @cSQL", new { cName = cDatenbank }, 0);
+        }
+
+        /// <summary>Aktualisiert die Statistiken der Datenbank der Verbindung.</summary>
+        public void Performanceoptimierung()
+        {
+            Connection.ExecuteNonQuery("EXEC sp_updatestats", null, 0);
+        }
+
+        public void Dispose()
+        {
+            Connection.Dispose();
+        }
+
+        /// <summary>Eine Zeile der Abfrage.</summary>
+        public sealed class ServerEigenschaften
+        {
+            public string cEdition { get; set; }
+            public string cVersion { get; set; }
+            public int nEngineEdition { get; set; }
+        }
+
+        /// <summary>Eine Zeile der Abfrage.</summary>
+        public sealed class Laufwerk
+        {
+            public string drive { get; set; }
+            public long MBfree { get; set; }
         }
     }
 }

@@ -32,9 +32,45 @@ namespace prireTec.classes
         /// <summary>Wahr, wenn die Meldungen nach einem Update im Debug-Modus gezeigt werden (cKey = 'SkipMeldungsframework').</summary>
         public static bool SkipMeldungsframework => IstAn("SkipMeldungsframework");
 
+        /// <summary>Die Version der Datenbank vor dem laufenden Update (cKey = 'PreUpdateVersion').</summary>
+        public static string PreUpdateVersion
+        {
+            get => Wert("PreUpdateVersion");
+            set => Setzen("PreUpdateVersion", value);
+        }
+
+        /// <summary>Die Sicherungsdatei, die vor dem letzten Update angelegt wurde (cKey = 'LetztesBackupVorDemUpdate').</summary>
+        public static string LetztesBackupVorDemUpdate
+        {
+            get => Wert("LetztesBackupVorDemUpdate");
+            set => Setzen("LetztesBackupVorDemUpdate", value);
+        }
+
+        /// <summary>
+        /// Hält fest, wer das Update abgeschlossen hat: der angemeldete Benutzer, der Rechner und der Zeitpunkt
+        /// (cKey = 'UpdateAbgeschlossenVon').
+        /// </summary>
+        public static void RecordUpdateCompletedBy()
+        {
+            Setzen("UpdateAbgeschlossenVon", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0};{1};{2:yyyy-MM-dd HH:mm:ss}",
+                DB.kAngemeldeterBenutzer, System.Environment.MachineName, System.DateTime.Now));
+        }
+
+        private static void Setzen(string cName, string cWert)
+        {
+            using (CYLATRO.Database.IDatabaseConnection oConnection = DB.DatabaseConnection())
+            {
+                oConnection.ExecuteNonQuery("UPDATE tOptions SET cValue = @cValue WHERE cKey = @cKey; IF @@ROWCOUNT = 0 INSERT INTO tOptions (cKey, cValue) VALUES (@cKey, @cValue)",
+                    new { cKey = cName, cValue = cWert });
+            }
+        }
+
         private static string Wert(string cName)
         {
-            return DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", cName));
+            using (CYLATRO.Database.IDatabaseConnection oConnection = DB.DatabaseConnection())
+            {
+                return oConnection.ExecuteScalar<string>("SELECT cValue FROM tOptions WHERE cKey = @cKey", new { cKey = cName }) ?? "";
+            }
         }
 
         private static bool IstAn(string cName)

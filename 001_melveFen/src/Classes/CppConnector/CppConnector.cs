@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Microsoft.Win32;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Login.Contracts.ApplicationServices;
 using melveFen.Forms;
 using melveFen.WawiKern;
 using prireTec;
@@ -42,7 +45,25 @@ public class CppConnector
     /// The main program's window, owner of the dialogs; before the main program has handed it over, the last
     /// open form.
     /// </summary>
-    public IWin32Window MainWindow => _mainWindow ?? Application.OpenForms.Cast<Form>().LastOrDefault();
+    public IWin32Window MainWindow => _hauptfenster.LastOrDefault() ?? _mainWindow ?? Application.OpenForms.Cast<Form>().LastOrDefault();
+
+    /// <summary>The windows that took the main window's place while they are open (the update dialog), last one on top.</summary>
+    private readonly List<IWin32Window> _hauptfenster = new List<IWin32Window>();
+
+    /// <summary>Makes the window the owner of the dialogs opened meanwhile.</summary>
+    public void PromoteToMainWindow(IWin32Window windowToPromote) => _hauptfenster.Add(windowToPromote);
+
+    /// <summary>Gives the place back that the window took.</summary>
+    public void ReleaseWindow(IWin32Window windowToRelease) => _hauptfenster.Remove(windowToRelease);
+
+    /// <summary>Gives the place back that the window promoted last took.</summary>
+    public void ReleaseCurrentMainWindow()
+    {
+        if (_hauptfenster.Count > 0)
+        {
+            _hauptfenster.RemoveAt(_hauptfenster.Count - 1);
+        }
+    }
 
     /// <summary>Takes over the main program's window handle (CYLATRO_TestDLL's core start).</summary>
     public void SetMainWindowHandle(int nMainFormHandle)
@@ -164,7 +185,8 @@ public class CppConnector
         MessageBox.Show(MainWindow, cMessage, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
 
-    public bool DoUpdate(int nFormHandle) => HauptprogrammFenster(nameof(DoUpdate)) == DialogResult.OK;
+    /// <summary>The database update (the update dialog of the updater); true when it succeeded.</summary>
+    public bool DoUpdate(int nFormHandle) => DiContainer.Instance.GetInstance<IUpdateDatabaseService>().StartUpdaterAsync().GetAwaiter().GetResult();
 
     public void XSellinggruppenverwaltung() => HauptprogrammFenster(nameof(XSellinggruppenverwaltung));
 

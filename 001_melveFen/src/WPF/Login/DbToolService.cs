@@ -5,7 +5,6 @@ using DBTool.Contracts;
 using CYLATRO.Shared.Threading;
 using CYLATRO.Wawi.Login.Contracts.ApplicationServices;
 using melveFen.Classes.Startup;
-using melveFen.Forms.MainForm;
 
 namespace melveFen.WPF.Login;
 

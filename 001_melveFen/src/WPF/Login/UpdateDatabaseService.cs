@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using CYLATRO.Database.Updater;
 using CYLATRO.Framework.Core.Tools.Reflection;
-using CYLATRO.Framework.Core.Tools.Ui;
 using CYLATRO.Shared.Threading;
 using CYLATRO.Wawi.Login.Contracts.ApplicationServices;
 using melveFen.Forms.DBTools;

@@ -2,7 +2,9 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
+using CYLATRO.Infrastructure.Ioc;
 using melveFen.Classes.CppConnector;
+using melveFen.Classes.Startup;
 using melveFen.WawiKern;
 using prireTec.classes.solsaTec;
 
@@ -48,6 +50,7 @@ namespace melveFen.WPF.Login
             {
                 var loginVisModel = LoginViewModel;
                 InformNewCore(loginVisModel.ValidatedUser, loginVisModel.CurrentSelectedMandant);
+                RunStartupHooks();
             }
 
             return LoginViewModel.LoginSuccessful ? DialogResult.OK : DialogResult.Cancel;
@@ -74,6 +77,7 @@ namespace melveFen.WPF.Login
             {
                 var loginVisModel = LoginViewModel;
                 InformNewCore(loginVisModel.ValidatedUser, loginVisModel.CurrentSelectedMandant);
+                RunStartupHooks();
             }
 
             return LoginViewModel.LoginSuccessful ? DialogResult.OK : DialogResult.Cancel;
@@ -98,6 +102,14 @@ namespace melveFen.WPF.Login
                     WawiCoreConnector.NewUserLoggedIn(benutzerKey, mandantKey, machineName);
                 }
             }
+        }
+
+        /// <summary>
+        /// Runs the start-up hooks of the program for the user now logged in; those with worker go on after the login.
+        /// </summary>
+        private static void RunStartupHooks()
+        {
+            DiContainer.Instance.GetInstance<StartupHookRunner>().RunAtLogin();
         }
 
         private void StartDbToolIfNecessary()

@@ -11,6 +11,11 @@ namespace CYLATRO.Database.Update.Abstraction.Interfaces
     {
         MandantUpdateMeldungDto MandantUpdateMeldung { get; }
 
+        /// <summary>
+        /// The message <paramref name="name"/> with the HTML text <paramref name="message"/> as it is.
+        /// </summary>
+        void SetMessageHtml(string name, string message);
+
         void SetMessageWithStandardHtmlTemplate(string name, string headline, string message, string tableContent = "");
 
         /// <summary>

@@ -9,11 +9,11 @@ namespace CYLATRO.Database.Update.Abstraction.Models
     {
         public UpdateMeldung(string html, IList<string> filePaths)
         {
-            Html = html;
+            MessageHtml = html;
             FilePaths = filePaths;
         }
 
-        public string Html { get; }
+        public string MessageHtml { get; }
 
         public IList<string> FilePaths { get; }
 

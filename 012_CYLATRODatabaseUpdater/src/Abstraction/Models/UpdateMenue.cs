@@ -1,3 +1,5 @@
+using System;
+
 namespace CYLATRO.Database.Update.Abstraction.Models
 {
     /// <summary>
@@ -29,5 +31,10 @@ namespace CYLATRO.Database.Update.Abstraction.Models
         public bool Performanceoptimierung { get; }
 
         public string BackupPath { get; }
+
+        /// <summary>
+        /// Die Version, bis zu der eine Entwicklungsdatenbank aktualisiert wird.
+        /// </summary>
+        public Version EndVersion { get; set; }
     }
 }

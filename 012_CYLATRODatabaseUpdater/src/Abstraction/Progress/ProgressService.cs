@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
-using CYLATRO.Database.Update.Abstraction.Interfaces;
 
 namespace CYLATRO.Database.Update.Abstraction.Progress
 {
     /// <summary>
     /// Hands the progress of a run to every registered receiver: each step reports its percentage and message through
-    /// the <see cref="IUpdateProgress"/> that <see cref="GetProgress"/> gives.
+    /// the <see cref="MigrationProgress"/> that <see cref="GetProgress(string)"/> gives.
     /// </summary>
     public class ProgressService
     {
@@ -18,31 +17,43 @@ namespace CYLATRO.Database.Update.Abstraction.Progress
         }
 
         /// <summary>
-        /// A progress whose messages start with <paramref name="title"/>, when given.
+        /// A progress over the whole run whose messages start with <paramref name="title"/>, when given.
         /// </summary>
-        public IUpdateProgress GetProgress(string title = null)
+        public MigrationProgress GetProgress(string title = null)
         {
-            return new Progress(this, title);
+            return new MigrationProgress(Report, ProgressRange.Full, title);
         }
 
-        private sealed class Progress : IUpdateProgress
+        /// <summary>
+        /// A progress that reports into <paramref name="range"/> of the run.
+        /// </summary>
+        public MigrationProgress GetProgress(ProgressRange range)
         {
-            private readonly ProgressService _service;
-            private readonly string _title;
+            return new MigrationProgress(Report, range);
+        }
 
-            public Progress(ProgressService service, string title)
-            {
-                _service = service;
-                _title = title;
-            }
+        /// <summary>
+        /// Starts the run's display again at 0.
+        /// </summary>
+        public void ResetProgress()
+        {
+            Report(0, string.Empty);
+        }
 
-            public void SetProgress(double prozentualerFortschritt, string message = null)
+        /// <summary>
+        /// Starts the display again and gives a progress over the whole run under <paramref name="title"/>.
+        /// </summary>
+        public MigrationProgress ResetProgressAndGetNew(string title)
+        {
+            ResetProgress();
+            return GetProgress(title);
+        }
+
+        private void Report(double prozentualerFortschritt, string message)
+        {
+            foreach (Action<double, string> receiver in _receivers)
             {
-                string text = string.IsNullOrEmpty(_title) ? message : _title + ": " + message;
-                foreach (Action<double, string> receiver in _service._receivers)
-                {
-                    receiver(prozentualerFortschritt, text);
-                }
+                receiver(prozentualerFortschritt, message);
             }
         }
     }

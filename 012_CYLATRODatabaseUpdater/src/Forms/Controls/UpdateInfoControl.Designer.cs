@@ -67,7 +67,7 @@ namespace CYLATRO.Database.Updater.Forms.Controls
             this.tableLayoutUpdateinfo.Controls.Add(this.lblDatenbankName, 1, 1);
             this.tableLayoutUpdateinfo.Controls.Add(this.lblArtAnzeige, 0, 0);
             this.tableLayoutUpdateinfo.Controls.Add(this.progressBar1, 1, 6);
-            this.tableLayoutUpdateinfo.Controls.Add(this.tBoxSqlDetails, 2, 9);
+            this.tableLayoutUpdateinfo.Controls.Add(this.tBoxSqlDetails, 0, 9);
             this.tableLayoutUpdateinfo.Controls.Add(this.tableLayoutPanel3, 0, 8);
             this.tableLayoutUpdateinfo.Controls.Add(this.tableLayoutPanel4, 2, 8);
             this.tableLayoutUpdateinfo.Controls.Add(this.lblProgressMessage, 1, 7);

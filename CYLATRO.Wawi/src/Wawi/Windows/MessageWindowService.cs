@@ -79,6 +79,12 @@ namespace CYLATRO.Wawi.Windows
             ShowMessage(exception.Message, exception.GetType().Name, MessageBoxButton.OK, MessageBoxIcon.Error);
         }
 
+        public void ShowMultipleErrors(AggregateException exception, string caption = null)
+        {
+            ShowMessage(string.Join(Environment.NewLine + Environment.NewLine, exception.Flatten().InnerExceptions.Select(e => e.Message)),
+                caption ?? exception.GetType().Name, MessageBoxButton.OK, MessageBoxIcon.Error);
+        }
+
         public bool HandleTask(Action task, string caption = null, string message = null, bool keepOpen = false, IProgress progress = null)
         {
             Exception error = null;

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace prireTec.Maintenance.Exceptions
 {
@@ -13,10 +15,14 @@ namespace prireTec.Maintenance.Exceptions
         {
             Datenbank = cDatenbank;
             Fehler = aFehler;
+            Errors = aFehler.Select(c => new Exception(c)).ToList();
         }
 
         public string Datenbank { get; }
 
         public string[] Fehler { get; }
+
+        /// <summary>Die gefundenen Fehler, je einer als Meldung.</summary>
+        public IReadOnlyList<Exception> Errors { get; }
     }
 }

@@ -5,7 +5,7 @@ namespace melveFen.Classes.SQLUpdater.Versionen
     /// Marks the 099892 step in the SQL updater sequence; it adds nothing beyond what
     /// SqlUpdaterVersion provides.
     /// </summary>
-    class Version099892_Final : SqlUpdaterVersion
+    partial class Version099892_Final : SqlUpdaterVersion
     {
         public Version099892_Final()
         {

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Reflection;
 
 using CYLATRO.Infrastructure.Ioc;
@@ -7,9 +8,9 @@ using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 namespace melveFen.Classes.Startup.Hooks
 {
    /// <summary>
-   /// This class does not implement IStartupHook, unlike the other hooks here.
+   /// Warns at the start when the program is an outdated pilot version.
    /// </summary>
-   internal class PilotversionVeraltetHinweis
+   internal class PilotversionVeraltetHinweis : IStartupHook
    {
       public bool StartWithWorker { get; }
       public int SortOrder { get; } = Int32.MaxValue;

@@ -7,7 +7,7 @@ namespace melveFen.Classes.Startup.Hooks
     {
         public bool StartWithWorker { get; } = false;
         
-        public bool Run()
+        public Action Run()
         {
             // Tickets still incomplete after one day are deleted on every start; the cutoff uses
             // local time, so it moves with clock and zone changes.
@@ -16,7 +16,7 @@ namespace melveFen.Classes.Startup.Hooks
                 .DeleteIncompleteTicketsOlderThan(
                     DateTime.Now.Subtract(TimeSpan.FromDays(1))
                 );
-            return true;
+            return () => { };
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace melveFen.Classes.Startup.Hooks
 
         public bool StartWithWorker => true;
 
-        public bool Run()
+        public Action Run()
         {
             if (License.Handler.License(Applications.APP_TRACKING, out License.Template.License license))
             {
@@ -44,12 +44,12 @@ namespace melveFen.Classes.Startup.Hooks
                     tracking.cStackTrace = "TrackAndTraceLicenseCheck";
                     tracking.Save();
 
-                    cylatroMessageBox.Show(Resources.TrackAndTraceLicenseCheck, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    // The notice shows on the UI thread, after the hook's work.
+                    return () => cylatroMessageBox.Show(Resources.TrackAndTraceLicenseCheck, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
 
             }
-            // Always returns true, whether or not the licence had expired.
-            return true;
+            return () => { };
         }
     }
 }

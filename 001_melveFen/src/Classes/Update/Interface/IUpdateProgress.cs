@@ -3,10 +3,10 @@ namespace melveFen.Classes.Update.Interface
     public interface IUpdateProgress
     {
         /// <summary>
-        /// Percentages are on a scale of 0 to prozentualesMaximum, 100 by default; a null message
+        /// Percentages are on a scale of 0 to max, 100 by default; a null message
         /// is the default.
         /// </summary>
-        void SetProgress(double prozentualerFortschritt, string message = null, double prozentualesMaximum = 100);
+        void SetProgress(double prozentualerFortschritt, string message = null, double max = 100);
         string Titel { set; }
     }
 }

@@ -29,6 +29,9 @@ namespace CYLATRO.Wawi.Contracts.Windows
 
         void ShowError(Exception exception);
 
+        /// <summary>Shows the messages of all exceptions that <paramref name="exception" /> holds in one window.</summary>
+        void ShowMultipleErrors(AggregateException exception, string caption = null);
+
         /// <summary>
         /// Runs <paramref name="task" /> while a waiting window shows <paramref name="caption" />, <paramref name="message" />
         /// and, when given, <paramref name="progress" />; an exception of the task is thrown to the caller. With

@@ -1,0 +1,254 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
+using CYLATRO.Core.Contracts.ApplicationServices;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using CYLATRO.Database;
+using CYLATRO.Database.Migration.Core.Abstraction;
+using CYLATRO.Database.Update.Abstraction;
+using CYLATRO.Database.Update.Abstraction.Interfaces;
+using CYLATRO.Database.Update.Abstraction.Models;
+using CYLATRO.Database.Updater;
+using CYLATRO.Database.Updater.Forms;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Shared.Versioning;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.Dialog;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using CYLATRO.Wawi.CoreConnector.Contracts.UpdateTasks;
+using melveFen.Classes.Startup;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The database update as the core's start joins it (UpdaterModule, the program's module), on a faked connection to
+    /// SQL Server; the program's update tasks and the dialogs' answers are fakes. And the start-up hooks at login.
+    /// </summary>
+    [TestFixture]
+    public class DatenbankUpdateTests
+    {
+        private readonly List<string> _lauf = new List<string>();
+        private Func<string, IDatabaseConnection> _factory;
+        private IDatabaseConnection _connection;
+        private IMessageWindowService _messages;
+        private IRestoreDbService _restore;
+        private IUpdateTaskService _tasks;
+
+        /// <summary>The services that answer for the user and the program's tasks in these tests.</summary>
+        private sealed class TestModule : ModuleBase
+        {
+            private readonly DatenbankUpdateTests _test;
+
+            public TestModule(DatenbankUpdateTests test) => _test = test;
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                var rechte = Substitute.For<IRechteService>();
+                rechte.HatZugriffAufDatenbank(Arg.Any<string>()).Returns(true);
+                rechte.CheckRecht(Arg.Any<BenutzerRecht>()).Returns(true);
+                var migrator = Substitute.For<IMigrator>();
+                migrator.HasVersion(Arg.Any<Version>()).Returns(true);
+                typeRegistrar.AddSingleton(rechte);
+                typeRegistrar.AddSingleton(migrator);
+                typeRegistrar.AddSingleton(_test._messages);
+                typeRegistrar.AddSingleton(_test._restore);
+                typeRegistrar.AddSingleton(_test._tasks);
+                typeRegistrar.AddSingleton(Substitute.For<ICppConnectorService>());
+                typeRegistrar.AddSingleton(Substitute.For<IVersionClient>());
+            }
+        }
+
+        private IPreUpdateTask PreTask(string name, int sort, Version startVersion = null)
+        {
+            var task = startVersion == null ? Substitute.For<IPreUpdateTask>() : Substitute.For<IPreVersionedUpdateTask>();
+            task.Sort.Returns(sort);
+            if (startVersion != null)
+            {
+                ((IPreVersionedUpdateTask)task).StartVersion.Returns(startVersion);
+            }
+
+            task.When(t => t.Run(Arg.Any<IUpdateProgress>(), Arg.Any<IMeldungsFramework>())).Do(_ => _lauf.Add(name));
+            return task;
+        }
+
+        private IPostUpdateTask PostTask(string name, Version startVersion, Exception fehler = null)
+        {
+            var task = Substitute.For<IPostVersionedUpdateTask>();
+            task.StartVersion.Returns(startVersion);
+            task.When(t => t.Run(Arg.Any<IUpdateProgress>(), Arg.Any<IMeldungsFramework>())).Do(_ =>
+            {
+                _lauf.Add(name);
+                if (fehler != null)
+                {
+                    throw fehler;
+                }
+            });
+            return task;
+        }
+
+        /// <summary>The server: a client database at 1.5.0.0 whose property BackupErzwingen is <paramref name="backupErzwingen"/>.</summary>
+        private void Server(string backupErzwingen)
+        {
+            _connection.ExecuteScalar<string>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
+            {
+                var sql = (string)call[0];
+                return sql.Contains("dbo.tVersion") ? "1.5.0.0"
+                    : sql.Contains("InstanceDefaultBackupPath") ? "/var/opt/mssql/backup"
+                    : sql.Contains("BackupErzwingen") ? backupErzwingen
+                    : null;
+            });
+            _connection.Query<string>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new[] { "eazybusiness" });
+        }
+
+        private bool Gesichert() => _connection.ReceivedCalls().Any(call => call.GetArguments().FirstOrDefault() is string sql && sql.StartsWith("BACKUP DATABASE"));
+
+        [SetUp]
+        public void SetUp()
+        {
+            _lauf.Clear();
+            _factory = DB.DatabaseConnectionFactory;
+            _connection = Substitute.For<IDatabaseConnection>();
+            DB.DatabaseConnectionFactory = _ => _connection;
+            DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
+            _messages = Substitute.For<IMessageWindowService>();
+            _messages.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>()).Returns(DialogResult.Yes);
+            _restore = Substitute.For<IRestoreDbService>();
+            _tasks = Substitute.For<IUpdateTaskService>();
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new TestModule(this) });
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DB.DatabaseConnectionFactory = _factory;
+            DB.conString = "";
+        }
+
+        [Test]
+        public void SilentUpdate_SkipsTheBackupTheDatabaseDeclines_AndRunsTheTasksByVersionThenSort()
+        {
+            Server("0");
+            var pre = new[] { PreTask("ohne Version", 0), PreTask("1.5.5 b", 2, new Version(1, 5, 5)), PreTask("1.5.5 a", 1, new Version(1, 5, 5)), PreTask("1.5.2", 9, new Version(1, 5, 2)) };
+            var post = new[] { PostTask("nach 1.6", new Version(1, 6)), PostTask("nach 1.5.3", new Version(1, 5, 3)) };
+            _tasks.GetPreUpdateTasks(false, Arg.Any<NugetVersion>(), Arg.Any<NugetVersion>()).Returns(pre);
+            _tasks.GetPostUpdateTasks(false, Arg.Any<NugetVersion>(), Arg.Any<NugetVersion>()).Returns(post);
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+
+            new UpdateController().RunSilentAsync(new UpdateMenue(false, false, false, null), new Version(1, 6, 0, 0), UpdateDb.Mandant, UpdateCaller.NotSelected, "eazybusiness")
+                .GetAwaiter().GetResult();
+
+            Assert.That(_lauf, Is.EqualTo(new[] { "1.5.2", "1.5.5 a", "1.5.5 b", "ohne Version", "nach 1.5.3", "nach 1.6" }));
+            Assert.That(Gesichert(), Is.False);
+            _tasks.Received().GetPreUpdateTasks(false, Arg.Is<NugetVersion>(v => v == new NugetVersion(new Version(1, 5, 0, 0))), Arg.Is<NugetVersion>(v => v == new NugetVersion(new Version(1, 6, 0, 0))));
+        }
+
+        [Test]
+        public void UpdateDialog_BacksUpFirst_AndOffersTheBackupWhenATaskFails()
+        {
+            Server("1");
+            var post = new[] { PostTask("fehlerhaft", new Version(1, 6), new InvalidOperationException("Aufgabe fehlgeschlagen")) };
+            _tasks.GetPostUpdateTasks(false, Arg.Any<NugetVersion>(), Arg.Any<NugetVersion>()).Returns(post);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var errorLogs = Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            var controller = new UpdateController();
+            EventHandler klick = null;
+            klick = (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<SqlUpdateChangelog>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    Application.Idle -= klick;
+                    dialog.CylatroDialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                }
+            };
+            Application.Idle += klick;
+            try
+            {
+                controller.Run(new Version(1, 6, 0, 0));
+            }
+            finally
+            {
+                Application.Idle -= klick;
+                foreach (var neu in Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.Desktop)).Except(errorLogs))
+                {
+                    Directory.Delete(neu, true);
+                }
+            }
+
+            Assert.That(controller.UpdateSuccessful, Is.False);
+            Assert.That(_lauf, Is.EqualTo(new[] { "fehlerhaft" }));
+            Assert.That(Gesichert(), Is.True);
+            _messages.Received().ShowMessage(Arg.Is<string>(text => text.Contains("eazybusiness") && text.Contains("eazybusiness_") && text.Contains(".bak")),
+                "CYLATRO-Wawi", MessageBoxButton.YesNo, MessageBoxIcon.Error, Arg.Any<bool>());
+            _restore.Received().OpenShowRestoreDb("eazybusiness", Arg.Any<string>(), Arg.Any<Action<bool>>());
+        }
+
+        [Test]
+        public void RunAtLogin_RunsTheRegisteredHooksAndTheirActions_AFailingHookStopsNoOther()
+        {
+            DB.conString = "";
+            IStartupHook Hook(string name, bool worker, int sortOrder, bool fehler = false)
+            {
+                var hook = Substitute.For<IStartupHook>();
+                hook.StartWithWorker.Returns(worker);
+                hook.SortOrder.Returns(sortOrder);
+                hook.Run().Returns(_ =>
+                {
+                    lock (_lauf)
+                    {
+                        _lauf.Add(name);
+                    }
+
+                    if (fehler)
+                    {
+                        throw new InvalidOperationException(name);
+                    }
+
+                    return () =>
+                    {
+                        lock (_lauf)
+                        {
+                            _lauf.Add(name + " danach");
+                        }
+                    };
+                });
+                return hook;
+            }
+
+            var hooks = new[] { Hook("Worker", true, 1), Hook("Zweiter", false, 2), Hook("Erster", false, 1), Hook("Fehler", false, 0, true) };
+            DiContainer.Instance.LoadModules(new[] { new HookModule(hooks) });
+
+            DiContainer.Instance.GetInstance<StartupHookRunner>().RunAtLogin().Wait();
+
+            Assert.That(_lauf.Take(5), Is.EqualTo(new[] { "Fehler", "Erster", "Erster danach", "Zweiter", "Zweiter danach" }));
+            Assert.That(_lauf.Skip(5), Is.EqualTo(new[] { "Worker", "Worker danach" }));
+        }
+
+        private sealed class HookModule : ModuleBase
+        {
+            private readonly IStartupHook[] _hooks;
+
+            public HookModule(IStartupHook[] hooks) => _hooks = hooks;
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                foreach (var hook in _hooks)
+                {
+                    typeRegistrar.AddSingleton(hook);
+                }
+            }
+        }
+    }
+}
