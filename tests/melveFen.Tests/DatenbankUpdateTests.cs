@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
@@ -40,6 +42,7 @@ namespace melveFen.Tests
     {
         private readonly List<string> _lauf = new List<string>();
         private Func<string, IDatabaseConnection> _factory;
+        private Func<DbConnection> _verbindung;
         private IDatabaseConnection _connection;
         private IMessageWindowService _messages;
         private IRestoreDbService _restore;
@@ -120,6 +123,12 @@ namespace melveFen.Tests
             _factory = DB.DatabaseConnectionFactory;
             _connection = Substitute.For<IDatabaseConnection>();
             DB.DatabaseConnectionFactory = _ => _connection;
+            // The record layer's statements (the updater's first, clearing the mark of an update begun) go nowhere.
+            _verbindung = DB.Verbindung;
+            var command = Substitute.For<DbCommand>();
+            var verbindung = Substitute.For<DbConnection>();
+            typeof(DbConnection).GetMethod("CreateDbCommand", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(verbindung, null).Returns(command);
+            DB.Verbindung = () => verbindung;
             DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
             _messages = Substitute.For<IMessageWindowService>();
             _messages.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>()).Returns(DialogResult.Yes);
@@ -133,6 +142,7 @@ namespace melveFen.Tests
         public void TearDown()
         {
             DB.DatabaseConnectionFactory = _factory;
+            DB.Verbindung = _verbindung;
             DB.conString = "";
         }
 

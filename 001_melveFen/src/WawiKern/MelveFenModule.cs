@@ -1,14 +1,17 @@
 using CYLATRO.Core.Contracts.ApplicationServices;
-using CYLATRO.Data.Contracts.Gateways.Benutzer;
-using CYLATRO.Data.DataGateway.Gateways.Benutzer;
 using CYLATRO.Database.Update.Abstraction.Interfaces;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Infrastructure.Services;
 using CYLATRO.Wawi.Contracts.Authorization;
+using CYLATRO.Wawi.Contracts.CoreConnector;
+using CYLATRO.Wawi.Contracts.Environment;
 using CYLATRO.Wawi.CoreConnector.Contracts.UpdateTasks;
 using CYLATRO.Wawi.Login.Contracts.ApplicationServices;
 using CYLATRO.Wawi.UserManagement.Contracts;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.Gateways;
+using Microsoft.Extensions.DependencyInjection;
 using melveFen.Classes.CppConnector;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Classes.Startup;
@@ -17,12 +20,13 @@ using melveFen.Forms.DBTools;
 using melveFen.Forms.Preiskalkulationslogbuch;
 using melveFen.Services;
 using melveFen.WPF.Login;
-using Microsoft.Extensions.DependencyInjection;
+using melveFen.WawiKern.CoreConnector;
 
 namespace melveFen.WawiKern
 {
     /// <summary>
-    /// Registers the services that melveFen's own forms resolve from the container.
+    /// Registers the services that melveFen's own forms resolve from the container, and what the core hands the
+    /// modules.
     /// </summary>
     public class MelveFenModule : ModuleBase
     {
@@ -38,7 +42,6 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IRechteService, RechteService>();
             typeRegistrar.RegisterTypeInstance<IRestoreDbService, RestoreDbService>();
             typeRegistrar.RegisterTypeInstance<IUserAccountService, UserAccountService>();
-            typeRegistrar.RegisterTypeInstance<ILayoutDataGateway, LayoutDataGateway>();
             typeRegistrar.RegisterTypeInstance<IVersionClient, VersionClient>();
             // The start-up hooks of the program, run at login.
             foreach (var hook in AssemblyHelper.GetImplementationsOf<IStartupHook>(typeof(IStartupHook).Assembly))
@@ -47,6 +50,14 @@ namespace melveFen.WawiKern
             }
 
             typeRegistrar.RegisterType<StartupHookRunner>();
+            // What the core hands the modules: its environment, connectors and log, and the fulfillment network's data.
+            typeRegistrar.RegisterTypeInstance<IWawiEnvironment, WawiEnvironment>();
+            typeRegistrar.RegisterTypeInstance<IWorkflowDispatcherCoreConnector, WorkflowDispatcherCoreConnector>();
+            typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, FulfillmentCoreConnector>();
+            typeRegistrar.RegisterTypeInstance<ILoggingService, LoggingService>();
+            typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();
+            typeRegistrar.RegisterTypeInstance<IDraderioMerchantDataGateway, DraderioMerchantDataGateway>();
+            typeRegistrar.RegisterTypeInstance<IDraderioFulfillerDataGateway, DraderioFulfillerDataGateway>();
         }
     }
 }

@@ -1,3 +1,4 @@
+using CYLATRO.Domain.Wawi;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Database.Updater;
@@ -5,11 +6,13 @@ using CYLATRO.PPS.Facilities;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Amazon.Angebotsmapping;
 using CYLATRO.Wawi.Blockly;
+using CYLATRO.Wawi.CloudConnected.Core;
 using CYLATRO.Wawi.Delivery;
 using CYLATRO.Wawi.FulfillmentNetworkModule;
 using CYLATRO.Wawi.Kundenverwaltung;
 using CYLATRO.Wawi.Marketplace.Scx.UI;
 using CYLATRO.Wawi.Navigation;
+using CYLATRO.Wawi.SammelkontenVerwaltung;
 using melveFen.Classes.CppConnector;
 
 namespace melveFen.WawiKern
@@ -49,6 +52,7 @@ namespace melveFen.WawiKern
             var module = new List<ModuleBase>
             {
                 new WawiModule(),
+                new WawiDomainStartup(),
                 new DeliveryModule(),
                 new KundenverwaltungModule(),
                 new MelveFenModule(),
@@ -57,6 +61,8 @@ namespace melveFen.WawiKern
                 new FacilitiesModule(),
                 new FulfillmentNetworkModule(),
                 new BlocklyUiModule(),
+                new CloudConnectedCoreModule(),
+                new SammelkontenVerwaltungModule(),
                 new UpdaterModule(),
             };
             // The SCX module registers its WPF views by type, so it loads only where WPF is there (not under mono,

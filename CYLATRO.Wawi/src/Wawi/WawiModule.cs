@@ -1,10 +1,11 @@
-using CYLATRO.Cloud;
-using CYLATRO.Cloud.Abstractions;
+using CYLATRO.Data.Contracts.Gateways.Benutzer;
+using CYLATRO.Data.DataGateway.Gateways.Benutzer;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Pps.Core.Contracts.Services;
 using CYLATRO.Pps.Core.Services;
 using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.FeatureFlags.Core.ApplicationServices;
 using CYLATRO.Wawi.FeatureFlags.Core.Contracts.ApplicationsServices;
 using CYLATRO.Wawi.Contracts.FileSystem;
@@ -15,6 +16,12 @@ using CYLATRO.Wawi.ListView;
 using CYLATRO.Wawi.ListView.Contracts;
 using CYLATRO.Wawi.ListView.Contracts.TableListView;
 using CYLATRO.Wawi.ListView.TableListView;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Offer;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Persistence.Repositories;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Offer;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Persistence;
+using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services.Logbuch;
+using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Domain.Services.Logbuch;
 using CYLATRO.Wawi.Mvvm.ViewModels;
 using CYLATRO.Wawi.Produktion.Contracts.Services;
 using CYLATRO.Wawi.Produktion.Services;
@@ -44,7 +51,6 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IUsageStatisticsConsentUiService, UsageStatisticsConsentUiService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
-            typeRegistrar.RegisterTypeInstance<IPersistedCloudSettings, PersistedCloudSettings>();
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
             typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
             typeRegistrar.RegisterTypeInstance<IFeatureFlagService, FeatureFlagService>();
@@ -52,10 +58,15 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IPpsMainService, PpsMainService>();
             typeRegistrar.RegisterTypeInstance<IProductionAreaUiService, ProductionAreaUiService>();
             typeRegistrar.AddTransient(typeof(ITableListViewController<>), typeof(TableListViewController<>));
+            typeRegistrar.RegisterTypeInstance<ILayoutDataGateway, LayoutDataGateway>();
             typeRegistrar.RegisterTypeInstance<IWindowService, WindowService>();
+            typeRegistrar.RegisterTypeInstance<IDialogWindowService, DialogWindowService>();
             typeRegistrar.RegisterType<IFileOpenDialogService, FileOpenDialogService>();
             typeRegistrar.RegisterType<IFileSaveDialogService, FileSaveDialogService>();
             typeRegistrar.RegisterTypeInstance<IErrorDialogService, ErrorDialogService>();
+            typeRegistrar.RegisterTypeInstance<IScxLogbuchDbContext, ScxLogbuchDbContext>();
+            typeRegistrar.RegisterTypeInstance<IScxOfferService, ScxOfferService>();
+            typeRegistrar.RegisterTypeInstance<IScxLogbuchLoggingConfigurationService, ScxLogbuchLoggingConfigurationService>();
         }
     }
 }
