@@ -16,6 +16,7 @@ using CYLATRO.Domain.Contracts.Services.CommonSelectors;
 using CYLATRO.Domain.Contracts.Services.DomainProcess;
 using CYLATRO.Domain.Contracts.Services.Ebay;
 using CYLATRO.Domain.Contracts.Services.Environment;
+using CYLATRO.Domain.Contracts.Services.FulfillmentCommunication;
 using CYLATRO.Domain.Contracts.Services.License;
 using CYLATRO.Domain.Contracts.Services.PreisCalculator;
 using CYLATRO.Domain.Contracts.Services.Shop;
@@ -72,7 +73,7 @@ namespace CYLATRO.Domain.Wawi.Tests
                 Service<IArtikelService>, Service<IArtikelVerwaltungService>, Service<ISteuerService>, Service<IStammdatenVerwaltungService>,
                 Service<IWawiVersionService>, Service<ISettingsService>, Service<ILicenseService>, Service<IBenutzerBerechtigungService>,
                 Service<IAuthorizationService>, Service<IBenutzerSuchfilterService>, Service<IKategorieService>, Service<IEbayService>,
-                Service<IDomainProcessService>,
+                Service<IDomainProcessService>, Service<IDraderioSyncService>,
             };
 
             Assert.That(services.Select(s => s()), Has.All.Not.Null);
