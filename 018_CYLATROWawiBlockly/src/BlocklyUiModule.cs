@@ -3,8 +3,11 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Blockly.Blocks;
 using CYLATRO.Wawi.Blockly.Contracts;
+using CYLATRO.Wawi.Blockly.Core;
+using CYLATRO.Wawi.Blockly.Core.Contracts;
 using CYLATRO.Wawi.Blockly.Services;
 using CYLATRO.Wawi.FeatureFlags.Core.Contracts.ApplicationsServices;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace CYLATRO.Wawi.Blockly;
 
@@ -40,5 +43,13 @@ public sealed class BlocklyUiModule : ModuleBase
         // Makes the dialog service available to the container during Configure, before any Startup
         // code resolves it.
         typeRegistrar.RegisterTypeInstance<IBlocklyDialogService, BlocklyDialogService>();
+        typeRegistrar.RegisterTypeInstance<IBlocklyUiService, BlocklyUiService>();
+        // The Blockly engine: one repository of blocks and callbacks, which also builds the editor page.
+        typeRegistrar.RegisterTypeInstance<BlockRepository, BlockRepository>();
+        typeRegistrar.AddSingleton<IBlockRepository>(services => services.GetRequiredService<BlockRepository>());
+        typeRegistrar.AddSingleton<IBlocklyDesigner>(services => services.GetRequiredService<BlockRepository>());
+        typeRegistrar.RegisterTypeInstance<IBlocklyItemRepository, BlocklyItemRepository>();
+        typeRegistrar.RegisterTypeInstance<IBlocklyService, BlocklyService>();
+        typeRegistrar.RegisterTypeInstance<IBlocklyExtendedRegistrationsService, BlocklyExtendedRegistrationsService>();
     }
 }

@@ -1,11 +1,8 @@
 using System.Threading.Tasks;
+using CYLATRO.Blockly;
 using CYLATRO.Infrastructure.Ioc;
-using CYLATRO.Infrastructure.Modularity;
-using CYLATRO.Wawi.Blockly.Blocks;
-using CYLATRO.Wawi.Blockly.Core.Contracts;
-using Microsoft.Extensions.DependencyInjection;
+using melveFen.WawiKern;
 using Newtonsoft.Json.Linq;
-using NSubstitute;
 using NUnit.Framework;
 
 namespace CYLATRO.Wawi.Blockly.Tests
@@ -13,33 +10,35 @@ namespace CYLATRO.Wawi.Blockly.Tests
     public class Kunde
     {
         public string Name { get; set; }
+
+        public Adresse Adresse { get; set; }
+    }
+
+    public class Adresse
+    {
+        public string Ort { get; set; }
     }
 
     /// <summary>
-    /// The editor page's request for the display path of a field, answered through the container as the page's
-    /// callbacks are.
+    /// The editor page's request for the display path of a field, answered by the callback that the Blockly module
+    /// registers with the engine at the core's start; the entity types are the program's own (CYLATRO.*).
     /// </summary>
     public class BlocklyCallbackTests
     {
-        private class RegistrationsModule : ModuleBase
-        {
-            public override void Configure(ITypeRegistrar typeRegistrar)
-            {
-                var registrations = Substitute.For<IBlocklyExtendedRegistrationsService>();
-                registrations.GetEntityType("Kunde").Returns(typeof(Kunde));
-                typeRegistrar.AddSingleton(registrations);
-            }
-        }
-
-        [OneTimeSetUp]
-        public void LoadModules()
-        {
-            DiContainer.Instance.LoadModules(new ModuleBase[] { new RegistrationsModule() });
-        }
-
         private static Task<JToken> DisplayPath(string entityType, string path)
         {
-            return new GetObjectTreeDisplayPathCallback().CallbackAsync(new JObject { ["EntityType"] = entityType, ["Path"] = path });
+            WawiKernStartup.Run(0, false);
+            return DiContainer.Instance.GetInstance<IBlocklyDesigner>()
+                .SendCallbackAsync("GetObjectTreeDisplayPath", new JObject { ["EntityType"] = entityType, ["Path"] = path });
+        }
+
+        [Test]
+        public async Task DisplayPath_JoinsTheElementsOfAPath()
+        {
+            var answer = await DisplayPath("Kunde", "Adresse.Ort");
+
+            Assert.That((string)answer["Value"], Is.EqualTo("Adresse/Ort"));
+            Assert.That((bool)answer["HasError"], Is.False);
         }
 
         [Test]
@@ -60,6 +59,14 @@ namespace CYLATRO.Wawi.Blockly.Tests
             Assert.That((bool)unknownType["HasError"], Is.True);
             Assert.That((string)unknownProperty["Value"], Is.EqualTo("<?>"));
             Assert.That((bool)unknownProperty["HasError"], Is.True);
+        }
+
+        [Test]
+        public async Task UnknownAction_GetsNoAnswer()
+        {
+            WawiKernStartup.Run(0, false);
+
+            Assert.That(await DiContainer.Instance.GetInstance<IBlocklyDesigner>().SendCallbackAsync("Unbekannt", new JObject()), Is.Null);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace CYLATRO.Wawi.Blockly.Tests
 {
     /// <summary>
     /// The Blockly module as the desktop core loads it: it makes its feature known, and its dialog service opens the
-    /// management window only while the feature is switched on.
+    /// management window only while the feature is switched on; so does its UI service.
     /// </summary>
     public class BlocklyUiModuleTests
     {
@@ -43,6 +43,8 @@ namespace CYLATRO.Wawi.Blockly.Tests
             Flags.IsFeatureActivated(Features.Blockly).Returns(true);
             dialogs.OpenBlocklyManagementAsync().Wait();
             Windows.Received(1).Builder<ManagementViewModel>();
+            DiContainer.Instance.GetInstance<IBlocklyUiService>().OpenBlocklyManagementAsync().Wait();
+            Windows.Received(2).Builder<ManagementViewModel>();
         }
     }
 }

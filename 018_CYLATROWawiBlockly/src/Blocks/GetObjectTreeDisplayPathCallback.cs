@@ -68,12 +68,9 @@ internal sealed class GetObjectTreeDisplayPathCallback
                 });
             }
 
-            // The delimiter is written once, before the first element only; later elements rely on
-            // the element format for separation.
-            if (first)
-            {
-                displayText.Append(BlocklyUIRessources.BlocklyDisplayPathCallback_PathDelimiter);
-            }
+            // The element format joins the delimiter (none before the first element), the element's
+            // name and what follows it (nothing).
+            string delimiter = first ? string.Empty : BlocklyUIRessources.BlocklyDisplayPathCallback_PathDelimiter;
 
             DisplayData displayData = default;
             // Falls back to the raw property name when no display information exists.
@@ -81,13 +78,13 @@ internal sealed class GetObjectTreeDisplayPathCallback
             {
                 displayText.AppendFormat(CultureInfo.CurrentCulture,
                     BlocklyUIRessources.BlocklyDisplayPathCallback_PathElementFormat,
-                    displayData.Name);
+                    delimiter, displayData.Name, string.Empty);
             }
             else
             {
                 displayText.AppendFormat(CultureInfo.CurrentCulture,
                     BlocklyUIRessources.BlocklyDisplayPathCallback_PathElementFormat,
-                    element);
+                    delimiter, element, string.Empty);
             }
 
             first = false;

@@ -4,14 +4,14 @@ using CYLATRO.Wawi.Blockly.Contracts;
 
 namespace CYLATRO.Wawi.Blockly.Services
 {
-    internal class BlocklyUiService : IBlocklyUiService
+    internal class BlocklyUiService(IBlocklyDialogService dialogService) : IBlocklyUiService
     {
         /// <summary>
-        /// Completes at once without opening any dialog; the cancellation token is never observed.
+        /// Opens the management through the dialog service, which opens it only while the feature is on.
         /// </summary>
         public Task OpenBlocklyManagementAsync(CancellationToken cancellationToken = default)
         {
-            return Task.CompletedTask;
+            return dialogService.OpenBlocklyManagementAsync(cancellationToken);
         }
     }
 }

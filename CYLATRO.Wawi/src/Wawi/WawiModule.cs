@@ -31,6 +31,9 @@ using CYLATRO.Wawi.Stammdaten.Core.Contracts.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Core.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Contracts.UsageStatistics.ApplicationServices;
 using CYLATRO.Wawi.Stammdaten.UsageStatistics;
+using CYLATRO.Wawi.UserManagement;
+using CYLATRO.Wawi.UserManagement.Contracts;
+using CYLATRO.Wawi.UserManagement.Repository;
 using CYLATRO.Wawi.Stammdaten.Contracts.ErrorDialog;
 using CYLATRO.Wawi.Stammdaten.ErrorDialog;
 using CYLATRO.Wawi.Windows;
@@ -70,6 +73,8 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IScxLogbuchDbContext, ScxLogbuchDbContext>();
             typeRegistrar.RegisterTypeInstance<IScxOfferService, ScxOfferService>();
             typeRegistrar.RegisterTypeInstance<IScxLogbuchLoggingConfigurationService, ScxLogbuchLoggingConfigurationService>();
+            typeRegistrar.RegisterTypeInstance<IUserAccountService, UserAccountService>();
+            typeRegistrar.RegisterTypeInstance<IUserSettingsDataGateway, UserSettingsDataGateway>();
         }
     }
 }

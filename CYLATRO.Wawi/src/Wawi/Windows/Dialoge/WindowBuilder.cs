@@ -4,6 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using CYLATRO.Wawi.Contracts.Mvcvm.View;
+using CYLATRO.Wawi.Style.Controls;
 using CYLATRO.Wawi.Windows.Contracts.Dialoge;
 using Microsoft.Extensions.DependencyInjection;
 using ViewModelBase = CYLATRO.Mvvm.ViewModels.ViewModelBase;
@@ -69,6 +70,18 @@ namespace CYLATRO.Wawi.Windows.Dialoge
             if (showMode == ShowMode.NonModal)
             {
                 window.Closed += async (_, _) => await CloseAsync(baseViewModel, cancellationToken).ConfigureAwait(true);
+                if (window is CylatroWindow cylatroWindow)
+                {
+                    // Confirmed: saved, then closed once the view model saved.
+                    cylatroWindow.Confirmed += async (_, _) =>
+                    {
+                        if (baseViewModel == null || await baseViewModel.SaveAsync(cancellationToken).ConfigureAwait(true))
+                        {
+                            window.Close();
+                        }
+                    };
+                }
+
                 window.Show();
                 return new WindowResult<TViewModel>(false, viewModel);
             }

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using CYLATRO.Shared.TransferObject.Identity;
 
 namespace CYLATRO.Wawi.Blockly.Core.Contracts.Keys
@@ -12,6 +13,7 @@ namespace CYLATRO.Wawi.Blockly.Core.Contracts.Keys
             this.kDirectory = kDirectory;
         }
 
+        [Key]
         public int kDirectory { get; protected set; }
 
         public override int GetIdentifier()

@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using CYLATRO.Shared.TransferObject.Identity;
 
 namespace CYLATRO.Wawi.Blockly.Core.Contracts.Keys
@@ -12,6 +13,7 @@ namespace CYLATRO.Wawi.Blockly.Core.Contracts.Keys
             this.kScript = kScript;
         }
 
+        [Key]
         public int kScript { get; protected set; }
 
         public override int GetIdentifier()
