@@ -5,6 +5,7 @@ using CYLATRO.PPS.Facilities;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Amazon.Angebotsmapping;
 using CYLATRO.Wawi.Blockly;
+using CYLATRO.Wawi.CloudConnected.Core;
 using CYLATRO.Wawi.Delivery;
 using CYLATRO.Wawi.FulfillmentNetworkModule;
 using CYLATRO.Wawi.Kundenverwaltung;
@@ -59,6 +60,7 @@ namespace melveFen.WawiKern
                 new FacilitiesModule(),
                 new FulfillmentNetworkModule(),
                 new BlocklyUiModule(),
+                new CloudConnectedCoreModule(),
                 new SammelkontenVerwaltungModule(),
             };
             // The SCX module registers its WPF views by type, so it loads only where WPF is there (not under mono,
