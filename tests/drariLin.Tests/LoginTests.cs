@@ -23,5 +23,21 @@ namespace drariLin.Tests
             StringAssert.Contains("-datenbank=eazybusiness oder -d=eazybusiness", controller.LoginViewModel.LoginValidator.Error);
             StringAssert.DoesNotContain("-benutzername", controller.LoginViewModel.LoginValidator.Error);
         }
+
+        [Test]
+        public void CommandLineWithValuesNamesTheProfileDatabaseAndWarehouseItCouldNotFind()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var controller = new MdeLoginController();
+
+            bool valid = controller.LoginViewModel.LoginValidator.ValidateParameter(
+                new List<string> { "-p=KeinProfil", "-d=eazybusiness", "-b=admin", "-pw=geheim", "-l=Lager1" });
+
+            Assert.IsFalse(valid);
+            string error = controller.LoginViewModel.LoginValidator.Error;
+            StringAssert.Contains("Das Profil \"KeinProfil\" wurde nicht gefunden.", error);
+            StringAssert.Contains("Die Datenbank \"eazybusiness\" wurde nicht gefunden.", error);
+            StringAssert.Contains("Das Lager \"Lager1\" wurde nicht gefunden.", error);
+        }
     }
 }

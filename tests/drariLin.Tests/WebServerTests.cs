@@ -360,5 +360,39 @@ namespace drariLin.Tests
             Assert.That(new[] { taken["@kWarenLagerEingang"], taken["@fAnzahl"], booked["@kWarenLagerPlatz"], booked["@fAnzahl"], booked["@cChargenNr"] },
                 Is.EqualTo(new object[] { 100, 4.0, 31, 4.0, "C1" }));
         }
+
+        [Test]
+        public void ItemConditionChangeBooksTheStockOnTheBinOverToTheArticleInTheNewCondition()
+        {
+            FakeConnection db = Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT TOP 1 tArtikel.* FROM vWMSArtikel"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "4711");
+                if (sql.StartsWith("SELECT tZustand.*"))
+                    return FakeConnection.Row("kZustand", 3, "cName", "B-Ware");
+                if (sql.StartsWith("SELECT tWarenLagerEingang.* FROM tWarenLagerEingang JOIN tWarenLagerPlatz"))
+                    return FakeConnection.Row("kWarenLagerEingang", 100, "kArtikel", 5, "kWarenLagerPlatz", 11, "fAnzahlAktuell", 5.0, "fAnzahlReserviertPickpos", 0.0,
+                        "cChargenNr", "", "fEKEinzel", 2.0);
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "4711", "kZustand", 1);
+                if (sql.StartsWith("SELECT tArtikel.* FROM tArtikel JOIN tArtikelZustand"))
+                    return FakeConnection.Row("kArtikel", 6, "cArtNr", "4711-3", "kZustand", 3);
+                if (sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang"))
+                    return FakeConnection.Row("kWarenLagerEingang", 100, "kArtikel", 5, "kWarenLagerPlatz", 11, "fAnzahlAktuell", 5.0);
+                if (sql.StartsWith("UPDATE tWarenLagerEingang SET fAnzahlAktuell") || sql.StartsWith("INSERT INTO tWarenLagerEingang"))
+                    return FakeConnection.Row("kNeu", 101);
+                if (sql.Contains("AS fAnzahlGes"))
+                    return FakeConnection.Row("fAnzahlGes", 3.0, "fAnzahlVer", 3.0, "cName", "A-01");
+                return null;
+            });
+
+            string answer = Get("/artikelzustand/artikel?cEingabe=4711&fMenge=2&kZustand=3&kWarenLagerPlatz=11&lSeriennummern=&" + UserSession());
+
+            StringAssert.Contains("4711-3", answer); // the new stock is that of the article in the condition
+            IDictionary<string, object> taken = db.Sent("UPDATE tWarenLagerEingang SET fAnzahlAktuell = fAnzahlAktuell - @fAnzahl").Single();
+            IDictionary<string, object> booked = db.Sent("INSERT INTO tWarenLagerEingang (").Single();
+            Assert.That(new[] { taken["@kWarenLagerEingang"], taken["@fAnzahl"], booked["@kArtikel"], booked["@kWarenLagerPlatz"], booked["@fAnzahl"] },
+                Is.EqualTo(new object[] { 100, 2.0, 6, 11, 2.0 }));
+        }
     }
 }

@@ -336,5 +336,12 @@ namespace prireTec.classes.solsaTec
                 return 203000082;
             return 0;
         }
+
+        /// <summary>Der Zustand des Artikels (tZustand; ein Zustandsartikel gehört über tArtikelZustand zu seinem Hauptartikel).</summary>
+        public int kZustand
+        {
+            get { return getInt("kZustand"); }
+            set { set("kZustand", value); }
+        }
     }
 }
