@@ -1,5 +1,3 @@
-using CYLATRO.Cloud;
-using CYLATRO.Cloud.Abstractions;
 using CYLATRO.Data.Contracts.Gateways.Benutzer;
 using CYLATRO.Data.DataGateway.Gateways.Benutzer;
 using CYLATRO.Infrastructure.Ioc;
@@ -53,7 +51,6 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IUsageStatisticsConsentUiService, UsageStatisticsConsentUiService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
-            typeRegistrar.RegisterTypeInstance<IPersistedCloudSettings, PersistedCloudSettings>();
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
             typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
             typeRegistrar.RegisterTypeInstance<IFeatureFlagService, FeatureFlagService>();
