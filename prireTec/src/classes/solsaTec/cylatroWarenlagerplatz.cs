@@ -135,9 +135,9 @@ namespace prireTec.classes.solsaTec
         public bool getPickwagen(string cName, int kWarenLager)
         {
             return fillFromDB("SELECT tWarenLagerPlatz.*, Boxen.nFreieBoxen, Boxen.nAlle - Boxen.nFreieBoxen AS nBelegteBoxen FROM tWarenLagerPlatz " +
-                "CROSS APPLY (SELECT COUNT(*) AS nAlle, ISNULL(SUM(CASE WHEN ISNULL(tLHMStatus.kBestellung, 0) = 0 AND NOT EXISTS (SELECT 1 FROM tWarenLagerEingang " +
-                "WHERE tWarenLagerEingang.kLHM = tLHM.kLHM AND tWarenLagerEingang.fAnzahlAktuell > 0) THEN 1 ELSE 0 END), 0) AS nFreieBoxen FROM tLHM " +
-                "LEFT JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus WHERE tLHM.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz) Boxen " +
+                "CROSS APPLY (SELECT COUNT(*) AS nAlle, ISNULL(SUM(Box.nFrei), 0) AS nFreieBoxen FROM (SELECT CASE WHEN ISNULL(tLHMStatus.kBestellung, 0) = 0 " +
+                "AND NOT EXISTS (SELECT 1 FROM tWarenLagerEingang WHERE tWarenLagerEingang.kLHM = tLHM.kLHM AND tWarenLagerEingang.fAnzahlAktuell > 0) THEN 1 ELSE 0 END AS nFrei " +
+                "FROM tLHM LEFT JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus WHERE tLHM.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz) Box) Boxen " +
                 "WHERE tWarenLagerPlatz.cName = @cName AND tWarenLagerPlatz.kWarenLager = @kWarenLager AND tWarenLagerPlatz.kWarenLagerPlatzTyp = @nPickwagen",
                 new pelriTix("@cName", cName ?? ""), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nPickwagen", (int)Platztyp.Kommissionierwagen));
         }
