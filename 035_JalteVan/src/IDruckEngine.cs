@@ -11,7 +11,12 @@ namespace JalteVan {
     public enum ProjectType {
         Label,
         Card,
-        List
+        List,
+        /// <summary>
+        /// A template of the Wawi (melveFen) that prints a business object; its data provider decides whether it is a
+        /// list or a label project.
+        /// </summary>
+        melveFen
     }
 
     /// <summary>

@@ -24,29 +24,44 @@ namespace LandaTro
             return keys.Count;
         }
 
-        private static byte[] Pdf(string text)
+        /// <summary>A plain PDF (Helvetica, A4) with the lines given, 50 a page.</summary>
+        internal static byte[] Pdf(params string[] zeilen)
         {
-            string inhalt = "BT /F1 12 Tf 72 760 Td (" + text + ") Tj ET";
-            string[] objekte =
+            var seiten = new List<string>();
+            for (int start = 0; start == 0 || start < zeilen.Length; start += 50)
             {
-                "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
-                "<< /Length " + inhalt.Length + " >>\nstream\n" + inhalt + "\nendstream",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>"
-            };
+                var inhalt = new StringBuilder("BT /F1 11 Tf 14 TL 72 780 Td");
+                for (int i = start; i < zeilen.Length && i < start + 50; i++)
+                {
+                    inhalt.Append(" (").Append(zeilen[i].Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") Tj T*");
+                }
+                seiten.Add(inhalt.Append(" ET").ToString());
+            }
+
+            var objekte = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>" };
+            var kinder = new List<string>();
+            foreach (string inhalt in seiten)
+            {
+                kinder.Add((objekte.Count + 1) + " 0 R");
+                objekte.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents " + (objekte.Count + 2) + " 0 R /Resources << /Font << /F1 3 0 R >> >> >>");
+                objekte.Add("<< /Length " + Latin1.GetByteCount(inhalt) + " >>\nstream\n" + inhalt + "\nendstream");
+            }
+            objekte[1] = "<< /Type /Pages /Kids [" + string.Join(" ", kinder) + "] /Count " + seiten.Count + " >>";
+
             var pdf = new StringBuilder("%PDF-1.4\n");
             var stellen = new List<int>();
-            for (int i = 0; i < objekte.Length; i++)
+            for (int i = 0; i < objekte.Count; i++)
             {
-                stellen.Add(pdf.Length);
+                stellen.Add(Latin1.GetByteCount(pdf.ToString()));
                 pdf.Append(i + 1).Append(" 0 obj\n").Append(objekte[i]).Append("\nendobj\n");
             }
-            int xref = pdf.Length;
-            pdf.Append("xref\n0 ").Append(objekte.Length + 1).Append("\n0000000000 65535 f \n");
+            int xref = Latin1.GetByteCount(pdf.ToString());
+            pdf.Append("xref\n0 ").Append(objekte.Count + 1).Append("\n0000000000 65535 f \n");
             foreach (int stelle in stellen) { pdf.Append(stelle.ToString("D10")).Append(" 00000 n \n"); }
-            pdf.Append("trailer\n<< /Size ").Append(objekte.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
-            return Encoding.ASCII.GetBytes(pdf.ToString());
+            pdf.Append("trailer\n<< /Size ").Append(objekte.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            return Latin1.GetBytes(pdf.ToString());
         }
+
+        private static readonly Encoding Latin1 = Encoding.GetEncoding(1252);
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using evrilix.ListLabel22.DesignerExtensions;
 using JalteVan.LL;
 using JalteVan.TypeDescriptor;
 using NUnit.Framework;
@@ -57,14 +59,50 @@ namespace JalteVan.Tests
         }
 
         [Test]
-        public void Export_TellsTheTemplateTheExportTarget()
+        public void Export_TellsTheTemplateTheExportTarget_AndWritesTheFile()
         {
             var engine = Engine();
+            string datei = Path.Combine(Path.GetTempPath(), "JalteVanTests", Guid.NewGuid() + ".html");
 
-            engine.Export(new ExportSettings(FileTypes.Pdf, Path.Combine(Path.GetTempPath(), "rechnung.pdf")));
+            engine.Export(new ExportSettings(FileTypes.Html, datei));
 
-            Assert.That(engine.Variables["Ausgabe.DeviceType"], Is.EqualTo("PDF"));
+            Assert.That(engine.Variables["Ausgabe.DeviceType"], Is.EqualTo("HTML"));
             Assert.That(engine.Variables["Ausgabe.FaxSendung.IstFax"], Is.EqualTo(false));
+            Assert.That(File.ReadAllText(datei), Does.Contain("<td>Auftrag.Nummer</td><td>A-1</td>").And.Contain("<td>Ausgabe.DeviceType</td><td>HTML</td>"));
+        }
+
+        /// <summary>With FixMissingVariables, the variables that the project names (the V__ line after V1.0) are added empty.</summary>
+        [TestCase("V1.0\r\nX\r\nV__Kunde.Name;Kunde.Ort\r\n", new[] { "Kunde.Name", "Kunde.Ort" })]
+        [TestCase("Kopf\r\nV1.0\r\nX", new string[0])]
+        public void Print_FixMissingVariables_AddsTheProjectsVariables(string projekt, string[] erwartet)
+        {
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".lst");
+            File.WriteAllBytes(datei, System.Text.Encoding.Unicode.GetBytes(projekt));
+            var engine = Engine();
+            engine.ProjectFile = datei;
+            engine.FixMissingVariables = true;
+
+            engine.Print(null, 1, 0);
+
+            foreach (string name in erwartet)
+                Assert.That(engine.Variables[name], Is.EqualTo(""));
+            Assert.That(engine._listLabelInstance.Variables.Cast<evrilix.ListLabel22.Variable>().Count(), Is.EqualTo(4 + erwartet.Length));
+        }
+
+        /// <summary>The designer functions run only SELECTs: other statements are refused before any connection is opened.</summary>
+        [TestCase("CYLATRO_DirectQuery(sql)", "UPDATE tArtikel SET cName = ''", "CYLATRO_DirectQuery() Unerlaubtes SQL", 0)]
+        [TestCase("CYLATRO_DirectTableQuery(sql,spalte,trenner)", "insert into tArtikel (cName) values ('x')", "CYLATRO_DirectTableQuery() Unerlaubtes SQL", 0)]
+        [TestCase("CYLATRO_DirectQuery(sql)", "SELECT cName FROM tArtikel", "CYLATRO_DirectQuery() keine Datenbank", 1)]
+        public void DesignerFunctions_RefuseWritingSql(string funktion, string sql, string ergebnis, int verbindungen)
+        {
+            int geoeffnet = 0;
+            var engine = new ListLabelEngine { ConnectionFactory = () => { geoeffnet++; throw new InvalidOperationException("keine Datenbank"); } };
+            var aufruf = new EvaluateFunctionEventArgs { Parameter1 = sql, Parameter2 = "cName", Parameter3 = ", " };
+
+            engine._listLabelInstance.DesignerFunctions.Single(f => f.FunctionName == funktion).OnEvaluateFunction(aufruf);
+
+            Assert.That(aufruf.ResultValue, Is.EqualTo(ergebnis));
+            Assert.That(geoeffnet, Is.EqualTo(verbindungen));
         }
 
         [Test]

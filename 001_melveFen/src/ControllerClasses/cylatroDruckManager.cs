@@ -238,7 +238,7 @@ namespace melveFen.ControllerClasses
         /// <param name="kRechnung">Kennung der Rechnung</param>
         /// <param name="kDruckVorlage">Kennung der Druckvorlage</param>
         /// <param name="device">Ausgabemedium (Vorschau/Drucker/Pdf/...)</param>
-        public static void DruckeRechnung(int kRechnung, int kDruckVorlage, DruckVorgang device)
+        public static void DruckeRechnung(int kRechnung, int kDruckVorlage, DruckVorgang device, string Pfad = "")
         {
             string Data = "";
             string cDevice = GetDruckDeviceString(device);
@@ -252,7 +252,7 @@ namespace melveFen.ControllerClasses
             string CustomLanguage = "";
             int kKundenGruppe = oR.Kunde.kKundenGruppe;
             var zone = GetSteuerzone();
-            LLDrucke(prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.Rechnung, kDruckVorlage, InternalKey, kFirma, kSprache, cDevice, CustomLanguage, kKundenGruppe, zone, Data);
+            LLDrucke(prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.Rechnung, kDruckVorlage, InternalKey, kFirma, kSprache, cDevice, Pfad, kKundenGruppe, zone, Data);
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace melveFen.ControllerClasses
         /// <param name="kGutschrift">Kennung der Gutschrift</param>
         /// <param name="kDruckVorlage">Kennung der Druckvorlage</param>
         /// <param name="device">Ausgabemedium (Vorschau/Drucker/Pdf/...)</param>
-        public static void DruckeGutschrift(long kGutschrift, int kDruckVorlage, DruckVorgang device)
+        public static void DruckeGutschrift(long kGutschrift, int kDruckVorlage, DruckVorgang device, string Pfad = "")
         {
             string Data = "";
             string cDevice = GetDruckDeviceString(device);
@@ -276,7 +276,7 @@ namespace melveFen.ControllerClasses
             string CustomLanguage = "";
             int kKundenGruppe = oKunde.kKundenGruppe;
             var zone = GetSteuerzone();
-            LLDrucke(prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.Gutschrift, kDruckVorlage, InternalKey, kFirma, kSprache, cDevice, CustomLanguage, kKundenGruppe, zone, Data);
+            LLDrucke(prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.Gutschrift, kDruckVorlage, InternalKey, kFirma, kSprache, cDevice, Pfad, kKundenGruppe, zone, Data);
         }
 
         public static void DruckeLagerPackliste(string cKBestellungen, int kDruckVorlage, DruckVorgang device)
@@ -314,7 +314,7 @@ namespace melveFen.ControllerClasses
             LLDrucke(prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.Packliste, kDruckVorlage, InternalKey, kFirma, kSprache, cDevice, CustomLanguage, kKundenGruppe, zone, Data);
         }
 
-        public static void DruckeAuftrag(long kBestellung, int kDruckVorlage, DruckVorgang device)
+        public static void DruckeAuftrag(long kBestellung, int kDruckVorlage, DruckVorgang device, string Pfad = "")
         {
             string Data = "";
             string cDevice = GetDruckDeviceString(device);
@@ -332,7 +332,7 @@ namespace melveFen.ControllerClasses
             var zone = GetSteuerzone();
             try
             {
-                LLDrucke(prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.Auftrag, kDruckVorlage, InternalKey, kFirma, kSprache, cDevice, CustomLanguage, kKundenGruppe, zone, Data);
+                LLDrucke(prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.Auftrag, kDruckVorlage, InternalKey, kFirma, kSprache, cDevice, Pfad, kKundenGruppe, zone, Data);
             }
             catch (Exception) { }
         }
@@ -358,7 +358,7 @@ namespace melveFen.ControllerClasses
             catch (Exception) { }
         }
 
-        public static void DruckeLieferschein(int kLieferschein, int kDruckVorlage, DruckVorgang device)
+        public static void DruckeLieferschein(int kLieferschein, int kDruckVorlage, DruckVorgang device, string Pfad = "")
         {
             string Data = "";
             string cDevice = GetDruckDeviceString(device);
@@ -376,7 +376,7 @@ namespace melveFen.ControllerClasses
             var zone = GetSteuerzone();
             try
             {
-                LLDrucke(prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.Lieferschein, kDruckVorlage, InternalKey, kFirma, kSprache, cDevice, CustomLanguage, kKundenGruppe, zone, Data);
+                LLDrucke(prireTec.classes.solsaTec.cylatroDruckvorlage.VorlagenTypen.Lieferschein, kDruckVorlage, InternalKey, kFirma, kSprache, cDevice, Pfad, kKundenGruppe, zone, Data);
             }
             catch (Exception) { }
         }

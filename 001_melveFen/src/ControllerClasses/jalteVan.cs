@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using JetBrains.Annotations;
 using prireTec;
-using prireTec.Collections.Linq;
+using lanvaFen.Linq;
 using prireTec.classes.solsaTec;
 using lormeDor;
 using JalteVan;

@@ -321,11 +321,9 @@ namespace JalteVan.LL
                     {
                         using (SqlDataReader reader = cmd.ExecuteReader())
                         {
-                            object[] values = new object[reader.FieldCount];
                             while (reader.Read())
                             {
-                                reader.GetValues(values);
-                                lines.Add(string.Join(column, values.Select(Convert.ToString).Select(OnBreakString)));
+                                lines.Add(OnBreakString(Convert.ToString(reader[column])));
                             }
                         }
                     }

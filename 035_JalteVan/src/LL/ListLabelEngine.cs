@@ -431,7 +431,7 @@ namespace JalteVan.LL
 			{
 				if (lines[i] == "V1.0")
 				{
-					for (int j = 1; j < 10; j++)
+					for (int j = 1; j < 10 && i + j < lines.Length; j++)
 					{
 						if (lines[i + j].StartsWith("V__"))
 						{

@@ -21,6 +21,24 @@ namespace lanvaFen
             oSchluessel = bAnlegen ? oZweig.CreateSubKey(cPfad) : oZweig.OpenSubKey(cPfad, true);
         }
 
+        /// <summary>Wählt den Schlüssel unter dem Zweig, ohne ihn anzulegen.</summary>
+        public static void Select(RegistryNode eZweig, string cPfad)
+        {
+            if (eZweig == RegistryNode.Machine_And_User)
+            {
+                Select(RegistryNode.CURRENT_USER, cPfad, false);
+                if (oSchluessel != null)
+                    return;
+            }
+            Select(eZweig, cPfad, false);
+        }
+
+        /// <summary>Der Wert im gewählten Schlüssel als Text; leer, wenn es ihn oder den Schlüssel nicht gibt.</summary>
+        public static string Get(string cName)
+        {
+            return oSchluessel == null ? "" : GetValue(cName);
+        }
+
         private static RegistryKey Gewaehlt
         {
             get

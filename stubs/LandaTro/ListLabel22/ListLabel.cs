@@ -1,6 +1,7 @@
-// Stand-in for List & Label 22 (the report engine behind JalteVan): the engine object; designer, printing and export are not rebuilt, they only raise the print-options event.
+// Stand-in for List & Label 22 (the report engine behind JalteVan): the engine object; designer and printing are not rebuilt, they only raise the print-options event; export writes a plain file of the asked type with the variables and the rows of the data handed in.
 using System;
 using System.Collections.Generic;
+using evrilix.ListLabel22.DataProviders;
 using evrilix.ListLabel22.DesignerExtensions;
 
 namespace evrilix.ListLabel22
@@ -61,6 +62,7 @@ namespace evrilix.ListLabel22
         public void Export(ExportConfiguration configuration)
         {
             DefinePrintOptions?.Invoke(this, EventArgs.Empty);
+            ExportWriter.Write(configuration, Variables, DataSource as IDataProvider, DataMember);
         }
 
         public void Dispose()

@@ -1,15 +1,77 @@
-// Stand-in: the output (print, mail, PDF) of the native main program's forms runs through the print engine, which is not part of this build.
 using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using melveFen.ControllerClasses;
+using melveFen.Forms.Ausgabe.Drucken;
+using prireTec;
+using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.CppConnector;
 
 /// <summary>
 /// Output of a form of the native main program: form type, primary keys and output type as it hands them over.
+/// The form type is a <see cref="cylatroDruckvorlage.VorlagenTypen"/>, the keys are those of the documents (separated
+/// by ';' or ','), the output type a <see cref="DruckVorgang"/>; for the file outputs (PDF, MHTML, TEXT) the additional
+/// data names the file. With bShowDialog the user chooses the template, else the first one of the form type is used.
 /// </summary>
 public static class CppAusgabeConnector
 {
+    /// <summary>
+    /// Prints each document through <see cref="cylatroDruckManager"/>; returns 0, or 1 when there is no template or the
+    /// user cancels its choice.
+    /// </summary>
     public static int run(int nFormType, string cPrimaryKeys, string cAdditionalData, int nAusgabeTyp, int bShowDialog)
     {
-        throw new CppException("Ausgabe (Formular " + nFormType + "): die Druckausgabe ist in diesem Build nicht vorhanden.");
+        var eTyp = (cylatroDruckvorlage.VorlagenTypen)nFormType;
+        var eGeraet = (DruckVorgang)nAusgabeTyp;
+        int kLLVorlage = Vorlage(nFormType, bShowDialog != 0);
+        if (kLLVorlage == 0)
+            return 1;
+
+        foreach (int kBeleg in (cPrimaryKeys ?? "").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse))
+        {
+            switch (eTyp)
+            {
+                case cylatroDruckvorlage.VorlagenTypen.Rechnung:
+                    cylatroDruckManager.DruckeRechnung(kBeleg, kLLVorlage, eGeraet, cAdditionalData);
+                    break;
+                case cylatroDruckvorlage.VorlagenTypen.Gutschrift:
+                    cylatroDruckManager.DruckeGutschrift(kBeleg, kLLVorlage, eGeraet, cAdditionalData);
+                    break;
+                case cylatroDruckvorlage.VorlagenTypen.Auftrag:
+                    cylatroDruckManager.DruckeAuftrag(kBeleg, kLLVorlage, eGeraet, cAdditionalData);
+                    break;
+                case cylatroDruckvorlage.VorlagenTypen.Lieferschein:
+                    cylatroDruckManager.DruckeLieferschein(kBeleg, kLLVorlage, eGeraet, cAdditionalData);
+                    break;
+                case cylatroDruckvorlage.VorlagenTypen.Packliste:
+                    cylatroDruckManager.DruckePackliste(kBeleg, kLLVorlage, eGeraet);
+                    break;
+                case cylatroDruckvorlage.VorlagenTypen.LieferantenBestellung:
+                    cylatroDruckManager.DruckeLieferantenBestellung(kBeleg, kLLVorlage, eGeraet);
+                    break;
+                case cylatroDruckvorlage.VorlagenTypen.FulfillmentAuftrag:
+                    cylatroDruckManager.DruckeFulfillmentAuftrag(kBeleg, kLLVorlage, eGeraet);
+                    break;
+                default:
+                    throw new CppException("Ausgabe (Formular " + nFormType + "): für diesen Formulartyp gibt es keine Ausgabe.");
+            }
+        }
+
+        return 0;
+    }
+
+    /// <summary>The template (kLLVorlage) of the form type: the user's choice, or the first one; 0 for none.</summary>
+    private static int Vorlage(int nFormType, bool bDialog)
+    {
+        if (bDialog)
+        {
+            using var oDialog = new DruckVorlage(nFormType);
+            return oDialog.ShowDialog() == DialogResult.OK ? oDialog.Vorlage : 0;
+        }
+
+        DataTable oVorlagen = DB.getDataRows("EXEC dbo.proc_ausgabeGetVorlagen @nFormType", new pelriTix("@nFormType", nFormType));
+        return oVorlagen.Rows.Count > 0 ? Convert.ToInt32(oVorlagen.Rows[0]["frmdesign_ID"]) : 0;
     }
 }

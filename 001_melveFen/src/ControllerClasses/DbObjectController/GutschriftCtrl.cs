@@ -37,7 +37,7 @@ namespace melveFen.ControllerClasses.DbObjectController
             // get best printer template if missing
             if (oDruckvorlage == null)
             {
-                oDruckvorlage = this.getBestPrinterTemplate(cylatroDruckvorlage.Ausgabemedien.eDrucker);
+                oDruckvorlage = this.getBestPrinterTemplate(cylatroDruckvorlage.Ausgabemedien.Drucker);
             }
 
             // When no template is passed and none is found, nothing is printed and false is

@@ -37,7 +37,7 @@ namespace melveFen.ControllerClasses.DbObjectController
 
             if (oDruckvorlage == null)
             {
-                oDruckvorlage = getBestPrinterTemplate(cylatroDruckvorlage.Ausgabemedien.cDrucker);
+                oDruckvorlage = getBestPrinterTemplate(cylatroDruckvorlage.Ausgabemedien.Drucker);
             }
 
             if (oDruckvorlage != null)

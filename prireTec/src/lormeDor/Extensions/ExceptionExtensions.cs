@@ -5,6 +5,12 @@ namespace lormeDor.Extensions
 {
     public static class ExceptionExtensions
     {
+        /// <summary>Hängt einen Wert unter dem Namen an den Fehler (<see cref="Exception.Data"/>), für die Fehlermeldung.</summary>
+        public static void AddDebugInformation(this Exception exception, string cName, object oWert)
+        {
+            exception.Data[cName] = oWert == null ? null : oWert.ToString();
+        }
+
         /// <summary>
         /// Typ, Meldung und Aufrufliste des Fehlers und jedes inneren Fehlers, für das Protokoll.
         /// </summary>

@@ -1,0 +1,7 @@
+namespace prireTec.classes.solsaTec
+{
+    public partial class cylatroBestellung
+    {
+        public cylatroKunde Kunde => new cylatroKunde(tKunde_kKunde);
+    }
+}

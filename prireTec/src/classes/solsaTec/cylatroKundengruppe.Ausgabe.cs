@@ -1,0 +1,11 @@
+namespace prireTec.classes.solsaTec
+{
+    public partial class cylatroKundengruppe
+    {
+        /// <summary>Lädt die Standard-Kundengruppe (nStandard = 1).</summary>
+        public bool fillWithStandard()
+        {
+            return fillFromDB("SELECT TOP 1 * FROM tKundenGruppe WHERE nStandard = 1");
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tLieferantenBestellungErinnerung: eine Erinnerung zu einer Lieferantenbestellung.
+    /// </summary>
+    public class cylatroLieferantenbestellungerinnerung : cylatroObject
+    {
+        public cylatroLieferantenbestellungerinnerung()
+            : base("tLieferantenBestellungErinnerung", "kLieferantenBestellungErinnerung")
+        {
+        }
+
+        public int kLieferantenBestellungErinnerung
+        {
+            get { return getInt("kLieferantenBestellungErinnerung"); }
+            set { set("kLieferantenBestellungErinnerung", value); }
+        }
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Text;
+using NUnit.Framework;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// CYLATRO_Drucke for an invoice, as the main program calls it: the template and the invoice come from the record
+    /// layer (faked), 001's print manager hands them to 035's print connector, List &amp; Label's stand-in writes the file.
+    /// </summary>
+    [TestFixture]
+    public class CYLATRO_DruckeTests
+    {
+        private const int Rechnung = 2, Pdf = 4, Text = 7;
+
+        private FakeConnection fake;
+        private string ordner;
+
+        [SetUp]
+        public void Database()
+        {
+            ordner = Path.Combine(Path.GetTempPath(), "QuadeDorTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(ordner);
+            fake = new FakeConnection(Answer);
+            prireTec.DB.Verbindung = () => fake;
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            Directory.Delete(ordner, true);
+        }
+
+        private static DataTable Answer(string sql, IDictionary<string, object> parameters)
+        {
+            if (sql.Contains("proc_ausgabeGetVorlagen"))
+                return FakeConnection.Row("frmdesign_ID", 5, "frmdesign_Bezeichnung", "Rechnung Standard");
+            if (sql.Contains("tLLVorlage"))
+                return FakeConnection.Row("kLLVorlage", 5, "nTyp", Rechnung, "cName", "Rechnung Standard", "bData", Encoding.Unicode.GetBytes("V1.0\r\nV__Firma.Name\r\n"));
+            if (sql.Contains("tRechnung"))
+                return FakeConnection.Row("kRechnung", 17, "cRechnungsNr", "RE-2024-17", "kFirma", 1, "tBestellung_kBestellung", 3, "tKunde_kKunde", 4);
+            if (sql.Contains("tBestellung"))
+                return FakeConnection.Row("kBestellung", 3, "kSprache", 1, "kFirma", 1, "tKunde_kKunde", 4);
+            if (sql.Contains("tKunde"))
+                return FakeConnection.Row("kKunde", 4, "kKundenGruppe", 2, "kSprache", 1);
+            return null;
+        }
+
+        [TestCase(Pdf, "%PDF-1.4")]
+        [TestCase(Text, "cylatroRechnung.cRechnungsNr: RE-2024-17")]
+        public void Drucke_ExportsTheInvoiceIntoTheFileNamed(int ausgabeTyp, string inhalt)
+        {
+            string datei = Path.Combine(ordner, "rechnung");
+
+            int result = new CQuadeDor().CYLATRO_Drucke("127.0.0.1,1", "eazybusiness", "sa", "x", 1, Rechnung, "17", datei, ausgabeTyp, 0);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(File.ReadAllText(datei, Encoding.GetEncoding(1252)), Does.Contain(inhalt).And.Contain("RE-2024-17"));
+        }
+
+        [Test]
+        public void Drucke_WithoutATemplateOfTheType_PrintsNothing()
+        {
+            fake = new FakeConnection((sql, parameters) => null);
+
+            int result = new CQuadeDor().CYLATRO_Drucke("127.0.0.1,1", "eazybusiness", "sa", "x", 1, Rechnung, "17", Path.Combine(ordner, "rechnung.pdf"), Pdf, 0);
+
+            Assert.That(result, Is.EqualTo(1));
+            Assert.That(Directory.GetFiles(ordner), Is.Empty);
+        }
+    }
+}
