@@ -1,5 +1,3 @@
-using CYLATRO.Cloud;
-using CYLATRO.Cloud.Abstractions;
 using CYLATRO.Data.Contracts.Gateways.Benutzer;
 using CYLATRO.Data.DataGateway.Gateways.Benutzer;
 using CYLATRO.Infrastructure.Ioc;
@@ -18,6 +16,12 @@ using CYLATRO.Wawi.ListView;
 using CYLATRO.Wawi.ListView.Contracts;
 using CYLATRO.Wawi.ListView.Contracts.TableListView;
 using CYLATRO.Wawi.ListView.TableListView;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Offer;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Persistence.Repositories;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Offer;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Persistence;
+using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Services.Logbuch;
+using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Domain.Services.Logbuch;
 using CYLATRO.Wawi.Mvvm.ViewModels;
 using CYLATRO.Wawi.Produktion.Contracts.Services;
 using CYLATRO.Wawi.Produktion.Services;
@@ -47,7 +51,6 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IUsageStatisticsConsentUiService, UsageStatisticsConsentUiService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
-            typeRegistrar.RegisterTypeInstance<IPersistedCloudSettings, PersistedCloudSettings>();
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
             typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
             typeRegistrar.RegisterTypeInstance<IFeatureFlagService, FeatureFlagService>();
@@ -61,6 +64,9 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterType<IFileOpenDialogService, FileOpenDialogService>();
             typeRegistrar.RegisterType<IFileSaveDialogService, FileSaveDialogService>();
             typeRegistrar.RegisterTypeInstance<IErrorDialogService, ErrorDialogService>();
+            typeRegistrar.RegisterTypeInstance<IScxLogbuchDbContext, ScxLogbuchDbContext>();
+            typeRegistrar.RegisterTypeInstance<IScxOfferService, ScxOfferService>();
+            typeRegistrar.RegisterTypeInstance<IScxLogbuchLoggingConfigurationService, ScxLogbuchLoggingConfigurationService>();
         }
     }
 }
