@@ -123,7 +123,7 @@ namespace FulfillmentServer
                         var jfpid = (string)produkt.SelectToken("FulfillmentProductKey.cJfpid");
                         if (string.IsNullOrEmpty(jfpid)) { jfpid = "JFP" + ++_nummer; }
                         produkt["FulfillmentProductKey"] = new JObject { ["kArtikel"] = produkt.SelectToken("FulfillmentProductKey.kArtikel") ?? 0, ["cJfpid"] = jfpid };
-                        produkt["CylatroFulfillmentUserId"] = produkt["CylatroFulfillmentUserId"] ?? benutzer;
+                        if (string.IsNullOrEmpty((string)produkt["CylatroFulfillmentUserId"])) { produkt["CylatroFulfillmentUserId"] = benutzer; }
                         _produkte[jfpid] = produkt;
                         schluessel.Add(produkt["FulfillmentProductKey"]);
                     }
@@ -149,7 +149,7 @@ namespace FulfillmentServer
                 case "POST outbounds":
                     var nummer = (string)body["OutboundNumber"];
                     if (string.IsNullOrEmpty(nummer)) { nummer = "JFO" + ++_nummer; body["OutboundNumber"] = nummer; }
-                    body["OutboundId"] = body["OutboundId"] ?? nummer;
+                    if (string.IsNullOrEmpty((string)body["OutboundId"])) { body["OutboundId"] = nummer; }
                     body["MerchantId"] = benutzer;
                     _auftraege[nummer] = (JObject)body;
                     NeueAufgabe(5, benutzer, null, new JArray(body), (string)body["Jfwid"]);

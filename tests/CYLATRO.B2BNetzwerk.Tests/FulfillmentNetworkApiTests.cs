@@ -84,8 +84,10 @@ namespace CYLATRO.B2BNetzwerk.Tests
             Assert.That(haendler.GetStock(jfpid).Stock.Single().StockLevel, Is.EqualTo(3));
 
             fulfiller.SendFulfillmentDeliveryNotes(new List<DeliveryNoteDto> { new DeliveryNoteDto { FulfillmentDeliveryKey = new FulfillmentDeliveryKey(4), SupplierId = "M", TrackingNumber = "T" } });
+            var zweiter = haendler.SendFulfillmentOrder(new OutboundDto { OrderNumber = "AU-2", Positions = new List<OutboundPosDto>() }).OutboundResult.OutboundNumber;
+            Assert.That(fulfiller.DeleteFulfillmentOrder("M", zweiter).Result, Is.EqualTo(CallResult.Success));
             var haendlerAufgaben = haendler.GetTasks("0", null).MerchantTasks;
-            Assert.That(haendlerAufgaben.Select(t => t.TaskType), Is.EqualTo(new[] { TaskType.NewWarehouse, TaskType.StockUpdate, TaskType.DraderioDeliveryNotification }));
+            Assert.That(haendlerAufgaben.Select(t => t.TaskType), Is.EqualTo(new[] { TaskType.NewWarehouse, TaskType.StockUpdate, TaskType.DraderioDeliveryNotification, TaskType.DraderioCancelOrderByFulfiller }));
         }
 
         [Test]

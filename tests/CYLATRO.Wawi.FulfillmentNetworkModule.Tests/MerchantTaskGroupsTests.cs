@@ -71,6 +71,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
                     new StockHistoryDto { Jfpid = "P1", Jfwid = "W1", Quantity = 2, TotalStockLevel = 5, Timestamp = new DateTime(2026, 1, 1) },
                     new StockHistoryDto { Jfpid = "P1", Jfwid = "W1", Quantity = 2, TotalStockLevel = 7, Timestamp = new DateTime(2026, 1, 2) }
                 }),
+                Verarbeite(TaskType.MerchantStockAdjustment, new[] { new CurrentStockLevel { Jfpid = "P2", WarehouseId = "W1", StockLevel = 3 } }),
                 Verarbeite(TaskType.DraderioCancelOrderByFulfiller, new[] { new OutboundDto { OutboundNumber = "O-1" } })
             };
 
@@ -80,6 +81,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
             _connection.Received(1).ExecuteNonQuery(Arg.Is<string>(s => s.Contains("INSERT INTO FulfillmentNetwork.tSeriennummer")), Arg.Is<object>(p => Hat(p, "cSeriennummer", "S1")), Arg.Any<int?>());
             // The stock is set to the last total the fulfiller reports.
             _connection.Received(1).ExecuteScalar<int>(Arg.Is<string>(s => s.Contains("@fZiel")), Arg.Is<object>(p => Hat(p, "fZiel", 7d)), Arg.Any<int?>());
+            _connection.Received(1).ExecuteScalar<int>(Arg.Is<string>(s => s.Contains("@fZiel")), Arg.Is<object>(p => Hat(p, "cJfpid", "P2") && Hat(p, "fZiel", 3d)), Arg.Any<int?>());
             _workflow.Received(1).ExecuteWorkflowLieferscheinGelöschtEvent(8);
         }
 
