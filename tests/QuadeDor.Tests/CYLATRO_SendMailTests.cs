@@ -1,0 +1,77 @@
+using System.Configuration;
+using System.IO;
+using System.Net;
+using System.Net.Configuration;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using NUnit.Framework;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// CYLATRO_SendMail puts the mail on the mail queue, which sends it with its attachment to the SMTP server of the
+    /// program's mail settings: here a local one on the port that the test's settings name.
+    /// </summary>
+    [TestFixture]
+    public class CYLATRO_SendMailTests
+    {
+        [Test]
+        public void SendMail_TheMailWithItsAttachmentLeavesTheQueueForTheServer()
+        {
+            var settings = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+            string anhang = Path.Combine(Path.GetTempPath(), "Rechnung-RE-17.txt");
+            File.WriteAllText(anhang, "Rechnung RE-17");
+            var server = new TcpListener(IPAddress.Loopback, settings.Network.Port);
+            server.Start();
+            try
+            {
+                Task<string> empfangen = Task.Run(() => Receive(server));
+
+                int result = new CQuadeDor().CYLATRO_SendMail("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 1, "kunde@beispiel.de", "", "Ihre Rechnung", "Anbei", "<p>Anbei</p>", anhang);
+
+                Assert.That(result, Is.EqualTo(0));
+                Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
+                Assert.That(empfangen.Result, Does.Contain("RCPT TO:<kunde@beispiel.de>").And.Contain("Subject: Ihre Rechnung").And.Contain("Rechnung-RE-17.txt"));
+            }
+            finally
+            {
+                server.Stop();
+                File.Delete(anhang);
+            }
+        }
+
+        /// <summary>Takes one mail as an SMTP server does and returns the client's commands and the mail's text.</summary>
+        private static string Receive(TcpListener server)
+        {
+            using (TcpClient client = server.AcceptTcpClient())
+            using (var reader = new StreamReader(client.GetStream(), Encoding.ASCII))
+            using (var writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
+            {
+                var text = new StringBuilder();
+                writer.WriteLine("220 localhost");
+                for (string line = reader.ReadLine(); line != null; line = reader.ReadLine())
+                {
+                    text.AppendLine(line);
+                    if (line.StartsWith("DATA"))
+                    {
+                        writer.WriteLine("354 go ahead");
+                        for (line = reader.ReadLine(); line != null && line != "."; line = reader.ReadLine())
+                            text.AppendLine(line);
+                        writer.WriteLine("250 queued");
+                    }
+                    else if (line.StartsWith("QUIT"))
+                    {
+                        writer.WriteLine("221 bye");
+                        break;
+                    }
+                    else
+                    {
+                        writer.WriteLine("250 ok");
+                    }
+                }
+                return text.ToString();
+            }
+        }
+    }
+}
