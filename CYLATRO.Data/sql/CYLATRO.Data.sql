@@ -1,24 +1,6 @@
 -- Tables and columns that the data gateways of CYLATRO.Data (src/DataGateway/Gateways) read and that no other file
 -- of the program names, in their plainest form. The Wawi database holds them; this script creates what a database lacks.
 
-IF OBJECT_ID(N'dbo.tLizenz', N'U') IS NULL
-CREATE TABLE dbo.tLizenz (
-    kLizenz INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    nProduktTyp INT NOT NULL,
-    nAnzahl INT NOT NULL DEFAULT 0,
-    nAktiv TINYINT NOT NULL DEFAULT 0,
-    dErstellt DATETIME NULL,
-    dAblauf DATETIME NULL
-);
-
-IF OBJECT_ID(N'dbo.tLizenzAnforderung', N'U') IS NULL
-CREATE TABLE dbo.tLizenzAnforderung (
-    kLizenz INT NOT NULL,
-    cName NVARCHAR(255) NOT NULL,
-    cWert NVARCHAR(MAX) NOT NULL DEFAULT N'',
-    PRIMARY KEY (kLizenz, cName)
-);
-
 IF OBJECT_ID(N'dbo.tPreis', N'U') IS NULL
 CREATE TABLE dbo.tPreis (
     kPreis INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

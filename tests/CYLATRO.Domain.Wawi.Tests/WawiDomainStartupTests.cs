@@ -6,7 +6,6 @@ using CYLATRO.Data.Contracts.TransferObjects.Artikel;
 using CYLATRO.Data.Contracts.TransferObjects.ArtikelVerwaltung.Preis;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Data.Contracts.TransferObjects.CommonSelectors;
-using CYLATRO.Data.Contracts.TransferObjects.License;
 using CYLATRO.Database;
 using CYLATRO.Domain.Contracts.Services.Artikel;
 using CYLATRO.Domain.Contracts.Services.ArtikelVerwaltung;
@@ -107,12 +106,11 @@ namespace CYLATRO.Domain.Wawi.Tests
         }
 
         [Test]
-        public void AuthorizationService_Login_BuildsTheProfileWithoutLicenceWhereNoneIsStored()
+        public void AuthorizationService_Login_BuildsTheProfileWithoutLicence()
         {
             Rows("eazybusiness.dbo.tBenutzer WHERE cLogin", new BenutzerDto { BenutzerKey = new BenutzerKey(4), BenutzerName = "anna" });
             _connection.ExecuteScalar<int>(Arg.Is<string>(s => s.Contains("tBenutzerFirma")), Arg.Any<object>(), Arg.Any<int?>()).Returns(1);
             Rows("SELECT TOP(1) kFirma", 3);
-            Rows("FROM dbo.tLizenz", new VerifiedLizenzDto[0]);
             var credentials = Substitute.For<IWawiLoginCredentials>();
             credentials.WawiUserName.Returns("anna");
             credentials.WawiUserPassword.Returns("geheim");
