@@ -1,6 +1,7 @@
 using CYLATRO.Domain.Wawi;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Database.Updater;
 using CYLATRO.PPS.Facilities;
 using CYLATRO.Wawi;
 using CYLATRO.Wawi.Amazon.Angebotsmapping;
@@ -62,6 +63,7 @@ namespace melveFen.WawiKern
                 new BlocklyUiModule(),
                 new CloudConnectedCoreModule(),
                 new SammelkontenVerwaltungModule(),
+                new UpdaterModule(),
             };
             // The SCX module registers its WPF views by type, so it loads only where WPF is there (not under mono,
             // where the desktop client runs without its WPF windows).
