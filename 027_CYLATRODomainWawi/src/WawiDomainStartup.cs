@@ -79,6 +79,8 @@ namespace CYLATRO.Domain.Wawi
                 c.GetRequiredService<IBenutzerBerechtigungService>(), c.GetRequiredService<IBenutzerDataGateway>(),
                 c.GetRequiredService<IMandantDataGateway>(), c.GetRequiredService<ILicenseService>()));
             _typeRegistrar.RegisterType<IBenutzerSuchfilterService, BenutzerSuchfilterService>();
+            _typeRegistrar.RegisterType<ILayoutService, LayoutService>();
+            _typeRegistrar.RegisterType<IBenutzerEinstellungenService, BenutzerEinstellungenService>();
             _typeRegistrar.RegisterType<IEbayService, EbayService>();
             _typeRegistrar.RegisterType<IDomainProcessService, DomainProcessService>();
             _typeRegistrar.RegisterType<IDraderioSyncService, DraderioSyncService>();

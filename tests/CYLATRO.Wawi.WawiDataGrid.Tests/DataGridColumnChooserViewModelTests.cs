@@ -118,5 +118,24 @@ namespace CYLATRO.Wawi.WawiDataGrid.Tests
 
             Assert.IsFalse(_chooser.UserSynchronizesLayoutBetweenAllMachines);
         }
+
+        [Test]
+        public void ExportLayoutSettings_WritesTheGridsLayoutIntoTheFileToSave_NothingWhenCancelled()
+        {
+            var datei = new System.IO.FileInfo(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".xml"));
+            _dialoge.ShowSaveFileDialog(Arg.Any<string>(), Arg.Any<string>()).Returns(datei, (System.IO.FileInfo)null);
+            _chooser.LoadLayoutSettings(new GridControlLayoutDto { GridControlLayoutKey = new GridControlLayoutKey(9), LayoutValue = "<alt/>" });
+            var ausDemGrid = Substitute.For<System.Windows.Input.ICommand>();
+            ausDemGrid.When(c => c.Execute(null)).Do(_ => _chooser.LoadLayoutSettings(new GridControlLayoutDto { LayoutValue = "<neu/>" }));
+            _chooser.UpdateLayoutFromControlCommand = ausDemGrid;
+
+            _chooser.ExportLayoutSettings();
+            Assert.AreEqual("<neu/>", System.IO.File.ReadAllText(datei.FullName));
+            datei.Delete();
+
+            _chooser.ExportLayoutSettings();
+            Assert.IsFalse(datei.Exists);
+            _dialoge.DidNotReceiveWithAnyArgs().ShowOpenFileDialog(null, null);
+        }
     }
 }

@@ -147,9 +147,8 @@ namespace CYLATRO.Wawi.WawiDataGrid.Content
         {
             if (this.UpdateLayoutFromControlCommand != null)
             {
-                // Only the first chosen file is used. If the dialog is cancelled, nothing is
-                // updated or written.
-                var fileInfoInCurrentDirectory = this._uiDialogService.ShowOpenFileDialog(this._fileSystemService.CompanySettingsDirectory, TranslationKeys.FILTER_XML).FirstOrDefault();
+                // If the dialog is cancelled, nothing is updated or written.
+                var fileInfoInCurrentDirectory = this._uiDialogService.ShowSaveFileDialog(this._fileSystemService.CompanySettingsDirectory, TranslationKeys.FILTER_XML);
 
                 if (fileInfoInCurrentDirectory != null)
                 {

@@ -2,6 +2,7 @@ using CYLATRO.Data.Contracts.Gateways.Benutzer;
 using CYLATRO.Data.DataGateway.Gateways.Benutzer;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Infrastructure.System.IO;
 using CYLATRO.Pps.Core.Contracts.Services;
 using CYLATRO.Pps.Core.Services;
 using CYLATRO.Wawi.Contracts.Windows;
@@ -29,6 +30,8 @@ using CYLATRO.Wawi.Stammdaten.Core.Contracts.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Core.Gdpr;
 using CYLATRO.Wawi.Stammdaten.Contracts.UsageStatistics.ApplicationServices;
 using CYLATRO.Wawi.Stammdaten.UsageStatistics;
+using CYLATRO.Wawi.UiServices;
+using CYLATRO.Wawi.Contracts.UiServices;
 using CYLATRO.Wawi.UserManagement;
 using CYLATRO.Wawi.UserManagement.Contracts;
 using CYLATRO.Wawi.UserManagement.Repository;
@@ -72,6 +75,8 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IScxLogbuchLoggingConfigurationService, ScxLogbuchLoggingConfigurationService>();
             typeRegistrar.RegisterTypeInstance<IUserAccountService, UserAccountService>();
             typeRegistrar.RegisterTypeInstance<IUserSettingsDataGateway, UserSettingsDataGateway>();
+            typeRegistrar.RegisterType<IUiDialogService, UiDialogService>();
+            typeRegistrar.RegisterTypeInstance<IFileSystemService, FileSystemService>();
         }
     }
 }

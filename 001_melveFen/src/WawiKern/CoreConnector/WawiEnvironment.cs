@@ -1,5 +1,6 @@
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Domain.Contracts.Services.Authorization;
+using CYLATRO.Wawi.Contracts.Connection;
 using CYLATRO.Wawi.Contracts.Environment;
 using prireTec;
 using prireTec.classes.solsaTec;
@@ -11,7 +12,7 @@ namespace melveFen.WawiKern.CoreConnector
     /// at the current client (<see cref="cylatroMandant.AktuellerMandant"/>), as the authorization service builds
     /// it with its licences and permissions; built once per user.
     /// </summary>
-    public class WawiEnvironment : IWawiEnvironment
+    public class WawiEnvironment : IWawiEnvironment, IConnectionService
     {
         private readonly IAuthorizationService _authorizationService;
         private IUserProfile _userProfile;
@@ -37,5 +38,10 @@ namespace melveFen.WawiKern.CoreConnector
                 return _userProfile;
             }
         }
+
+        /// <summary>
+        /// The connection's user: <see cref="CurrentUserProfile" />.
+        /// </summary>
+        public IUserProfile CurrentAuthorizedUserProfile => CurrentUserProfile;
     }
 }

@@ -14,6 +14,12 @@ namespace CYLATRO.Wawi.Contracts.UiServices
         /// </summary>
         IEnumerable<FileInfo> ShowOpenFileDialog(string initialDirectory, string filter);
 
+        /// <summary>
+        /// The file the user chose to save to, as <see cref="ShowOpenFileDialog" /> starts and filters; null when the
+        /// user cancels.
+        /// </summary>
+        FileInfo ShowSaveFileDialog(string initialDirectory, string filter);
+
         CloseResult ShowMessageDialog(string title, string message, MessageIcon icon, MessageButton button);
     }
 }
