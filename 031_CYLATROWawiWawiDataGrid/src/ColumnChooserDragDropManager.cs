@@ -10,7 +10,6 @@ using CYLATRO.Wawi.Mvvm.DataList.ColumnChooser;
 using CYLATRO.Wawi.Mvvm.DataList.DataListView.Behaviors;
 using CYLATRO.Wawi.Mvvm.DataList.GridControl;
 using CYLATRO.Wawi.Mvvm.DataList.TableView.Behaviors;
-using CYLATRO.Wawi.Style.AttachedProperties;
 using CYLATRO.Wawi.WawiDataGrid.Content;
 
 namespace CYLATRO.Wawi.WawiDataGrid
@@ -73,7 +72,7 @@ namespace CYLATRO.Wawi.WawiDataGrid
                 {
                     // Post-increment inserts the first row at the target's index, ahead of the
                     // target, and each next row after it, keeping drag order.
-                    case DropTargetType.InsertRowsAfter:
+                    case DropTargetType.InsertRowsBefore:
                         foreach (var column in draggedRows)
                         {
                             listSource.Insert(insertIdx++, column);
@@ -84,7 +83,7 @@ namespace CYLATRO.Wawi.WawiDataGrid
                     case DropTargetType.None:
                     // Pre-increment places the first row right after the anchor; e.g. anchor 2
                     // gives indices 3, 4, 5.
-                    case DropTargetType.InsertRowsBefore:
+                    case DropTargetType.InsertRowsAfter:
                     case DropTargetType.InsertRowsIntoNode:
                     case DropTargetType.InsertRowsIntoGroup:
                     case DropTargetType.DataArea:
@@ -130,13 +129,13 @@ namespace CYLATRO.Wawi.WawiDataGrid
 
             // Reordering inside one grid is only allowed for the hidden list; a drop with no
             // target grid is refused.
-            if ((targetControl == null) || (Equals(targetControl, sourceControl) && targetControl.Name != nameof(this.ColumnChooserViewModel.HiddenColumns)))
+            if ((targetControl == null) || (Equals(targetControl, sourceControl) && targetControl.Name != nameof(DataGridColumnChooserView.InvisibleColumnsDataGrid)))
             {
                 e.AllowDrop = false;
                 e.SourceManager.ViewInfo.SetValue(DragDropAction.DestinyProperty, DragDropDestiny.Internal);
                 e.Handled = true;
             }
-            else if (sourceControl != null && sourceControl.Name == nameof(this.ColumnChooserViewModel.VisibleColumns) && draggedRows != null)
+            else if (sourceControl != null && sourceControl.Name == nameof(DataGridColumnChooserView.VisibleColumnsDataGrid) && draggedRows != null)
             {
                 IEnumerable<IColumnModel> sourceItemSource = sourceControl.ItemsSource as IEnumerable<IColumnModel>;
 
@@ -158,7 +157,7 @@ namespace CYLATRO.Wawi.WawiDataGrid
 
             // With one visible column or fewer, dragging from the visible list is blocked
             // outright.
-            if (e.GridControl.Name == nameof(this.ColumnChooserViewModel.VisibleColumns) && itemSourceOrEmpty.Count() <= 1)
+            if (e.GridControl.Name == nameof(DataGridColumnChooserView.VisibleColumnsDataGrid) && itemSourceOrEmpty.Count() <= 1)
             {
                 e.CanDrag = false;
             }

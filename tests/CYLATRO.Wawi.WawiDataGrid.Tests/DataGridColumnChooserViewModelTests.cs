@@ -47,7 +47,7 @@ namespace CYLATRO.Wawi.WawiDataGrid.Tests
 
         private DataGridColumnModel Spalte(string name, int sort) => new DataGridColumnModel { DataColumnName = name, DisplayColumnName = name, Sort = sort };
 
-        private static string Namen(System.Collections.Generic.IEnumerable<CYLATRO.Wawi.Mvvm.DataList.IColumnModel> spalten) =>
+        private static string Namen(System.Collections.Generic.IEnumerable<CYLATRO.Wawi.Mvvm.DataList.ColumnChooser.IColumnModel> spalten) =>
             string.Join(",", spalten.Select(s => s.DataColumnName + s.Sort));
 
         [Test]

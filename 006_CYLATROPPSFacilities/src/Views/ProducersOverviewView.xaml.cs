@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Data;
+using DevExpress.Xpf.Grid;
 using CYLATRO.PPS.Facilities.ViewModels;
 using CYLATRO.Wawi.Contracts.Mvcvm.View;
 
@@ -23,12 +23,12 @@ public partial class ProducersOverviewView : UserControl, IViewFor<ProducersOver
 		ProducersGrid.Columns.Clear();
 		foreach (var column in viewModel?.Columns ?? Array.Empty<ProducerColumn>())
 		{
-			ProducersGrid.Columns.Add(new DataGridTextColumn
+			ProducersGrid.Columns.Add(new GridColumn
 			{
 				Header      = column.Header,
-				Binding     = new Binding(column.FieldName),
+				FieldName   = column.FieldName,
 				Visibility  = column.IsVisible ? Visibility.Visible : Visibility.Collapsed,
-				Width       = column.Width > 0 ? new DataGridLength(column.Width) : DataGridLength.Auto,
+				Width       = column.Width > 0 ? new GridColumnWidth(column.Width, GridColumnUnitType.Pixel) : new GridColumnWidth(0, GridColumnUnitType.Auto),
 				SortDirection = column.SortDirection
 			});
 		}

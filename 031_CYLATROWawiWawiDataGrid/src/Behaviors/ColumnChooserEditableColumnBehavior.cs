@@ -5,6 +5,7 @@ using System.Windows;
 using DevExpress.Xpf.Grid;
 using CYLATRO.Wawi.Mvvm.DataList;
 using CYLATRO.Wawi.Mvvm.DataList.ColumnChooser;
+using CYLATRO.Wawi.Mvvm.DataList.DataListView.Behaviors;
 using System.ComponentModel.DataAnnotations;
 using CYLATRO.Shared.Extensions;
 

@@ -46,6 +46,9 @@ namespace CYLATRO.Wawi.WawiDataGrid.Behaviors
                 _columnChooserViewModel = AssociatedDataContext.ColumnChooserViewModel;
             }
 
+            // The grid's column chooser is the Wawi's own, in its window.
+            AssociatedObject.View.ColumnChooserFactory = new ColumnChooser.WawiColumnChooserFactory();
+
             // Removing first keeps the handler from being added twice when the data context is
             // attached again.
             AssociatedObject.View.ShownColumnChooser -= OnShownColumnChooser;

@@ -3,7 +3,6 @@ using System.Windows;
 using DevExpress.Mvvm.UI.Interactivity;
 using DevExpress.Xpf.Grid;
 using CYLATRO.Wawi.Mvvm.DataList.GridControl.Behaviors;
-using CYLATRO.Wawi.Style.AttachedProperties;
 
 namespace CYLATRO.Wawi.WawiDataGrid.Behaviors
 {

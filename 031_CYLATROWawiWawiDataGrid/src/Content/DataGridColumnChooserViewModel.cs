@@ -371,6 +371,11 @@ namespace CYLATRO.Wawi.WawiDataGrid.Content
             }
         }
 
+        /// <summary>
+        /// The captions of the columns are not edited in this chooser.
+        /// </summary>
+        bool IColumnChooserViewModel.ColumnCaptionEditMode => false;
+
         public bool UserSynchronizesLayoutBetweenAllMachines
         {
             get

@@ -1,7 +1,7 @@
 namespace CYLATRO.Wawi.WawiDataGrid.Content
 {
     using CYLATRO.Mvvm.Model;
-    using CYLATRO.Wawi.Mvvm.DataList;
+    using CYLATRO.Wawi.Mvvm.DataList.ColumnChooser;
 
     /// <summary>
     /// A column of a grid in the column chooser.

@@ -1,3 +1,4 @@
+using System;
 using CYLATRO.Wawi.Mvvm.DataList.ColumnChooser;
 using CYLATRO.Wawi.Mvvm.ViewModels;
 
@@ -9,5 +10,15 @@ namespace CYLATRO.Wawi.Mvvm.DataList
     public abstract class DataListViewModelBase : WawiViewModelBase
     {
         public IColumnChooserViewModel ColumnChooserViewModel { get; protected set; }
+
+        /// <summary>
+        /// The row the grid's cursor is on.
+        /// </summary>
+        public object CurrentObject { get; set; }
+
+        /// <summary>
+        /// The type of the rows of the list.
+        /// </summary>
+        public Type DatasourceItemType { get; protected set; }
     }
 }

@@ -5,5 +5,9 @@ namespace CYLATRO.Wawi.Mvvm.DataList.ColumnChooser
     /// </summary>
     public interface IDataGridColumnChooserViewModel
     {
+        /// <summary>
+        /// Numbers the visible columns by their place.
+        /// </summary>
+        void UpdateSortorder();
     }
 }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using CYLATRO.Mvvm.BindingList;
 using CYLATRO.Mvvm.ViewModel;
@@ -5,7 +7,7 @@ using CYLATRO.Mvvm.ViewModel;
 namespace CYLATRO.Wawi.Mvvm.DataList.GridControl
 {
     /// <summary>
-    /// The rows of a grid, read anew from their list on <see cref="RefreshData" />, and the selected row.
+    /// The rows of a grid, read anew from their list on <see cref="RefreshData" />, and the selected rows.
     /// </summary>
     public class GridControlViewModel<T> : ViewModelBase, IGridControlViewModel<T>
     {
@@ -27,6 +29,28 @@ namespace CYLATRO.Wawi.Mvvm.DataList.GridControl
         public void RefreshData()
         {
             (DataSource as ObservableBindingList<T>)?.Refresh();
+        }
+
+        /// <summary>
+        /// The rows selected in the grid.
+        /// </summary>
+        public ObservableCollection<T> SelectedItems { get; } = new ObservableCollection<T>();
+
+        public void UnSelectAll()
+        {
+            SelectedItems.Clear();
+            SelectedItem = default(T);
+        }
+
+        public void SelectItems(IEnumerable<T> items)
+        {
+            SelectedItems.Clear();
+            foreach (var item in items)
+            {
+                SelectedItems.Add(item);
+            }
+
+            SelectedItem = SelectedItems.FirstOrDefault();
         }
 
         public void SelectFirstItem()

@@ -1,9 +1,11 @@
-namespace CYLATRO.Wawi.Mvvm.DataList
+using System.ComponentModel;
+
+namespace CYLATRO.Wawi.Mvvm.DataList.ColumnChooser
 {
     /// <summary>
     /// A column of a grid as the column chooser shows it.
     /// </summary>
-    public interface IColumnModel
+    public interface IColumnModel : INotifyPropertyChanged
     {
         string CustomColumnName { get; set; }
 
