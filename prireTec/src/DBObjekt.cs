@@ -21,6 +21,18 @@ namespace prireTec
         /// <summary>Die Spalten in der Reihenfolge, in der sie angelegt wurden.</summary>
         public List<DBSpalte> Rows { get; }
 
+        /// <summary>Name der Tabelle (<see cref="Table"/>).</summary>
+        public string getTablename()
+        {
+            return Table;
+        }
+
+        /// <summary>Die Spalten (<see cref="Rows"/>).</summary>
+        public List<DBSpalte> getRows()
+        {
+            return Rows;
+        }
+
         protected DBSpalte getSpalte(string cName)
         {
             DBSpalte oSpalte = Rows.FirstOrDefault(s => string.Equals(s.getName(), cName, StringComparison.OrdinalIgnoreCase));

@@ -173,9 +173,9 @@ namespace melveFen.Forms.DBTools
                 Application.DoEvents();
 
                 // Only types deriving directly from DBObjekt in the classes namespace are checked;
-                // deeper subclasses are skipped. Each must have a public parameterless
+                // deeper subclasses and interfaces (no base type) are skipped. Each must have a public parameterless
                 // constructor, or CreateInstance throws.
-                if (t.FullName.StartsWith("prireTec.classes") && t.BaseType.FullName == "prireTec.DBObjekt")
+                if (t.FullName.StartsWith("prireTec.classes") && t.BaseType?.FullName == "prireTec.DBObjekt")
                 {
                     prireTec.DBObjekt dboObjekt = (prireTec.DBObjekt)Activator.CreateInstance(t);
 

@@ -1,12 +1,63 @@
-// Stand-in: the statistics of one customer; the first commit does not hold this screen.
+using CYLATRO.Wawi.Contracts;
+using talteNor.cylatroForm;
+using talteNor.Statistik;
+using melveFen.Forms.Statistik.Resources;
+using privaNix;
+using System;
+using System.Windows.Forms;
 
 namespace melveFen.Forms.Statistik
 {
-    public class Kundenstatistik : System.Windows.Forms.Form
+    /// <summary>
+    /// The statistics of one customer: the sales tab shows the item statistics control of the statistics library
+    /// (talteNor.Statistik.cylatroStatistikSpez) filtered on the customer's orders, as Artikelstatistik does for an
+    /// article.
+    /// </summary>
+    public class Kundenstatistik : cylatroForm, ILocalizable
     {
+        private readonly cylatroDialogHeader dhHeader;
+        private readonly cylatroTabControl tcKundenstatistiken;
+        private readonly TabPage tpVerkauf;
+        private readonly cylatroDialogFooter cylatroDialogFooter1;
+        private readonly cylatroStatistikSpez oVerkaufStatistik;
+
         public Kundenstatistik(int kKunde)
         {
-            Text = nameof(Kundenstatistik);
+            this.dhHeader = new cylatroDialogHeader { Dock = DockStyle.Top, Height = 44 };
+            this.tpVerkauf = new TabPage { Padding = new Padding(3) };
+            this.tcKundenstatistiken = new cylatroTabControl { Dock = DockStyle.Fill };
+            this.tcKundenstatistiken.Controls.Add(this.tpVerkauf);
+            this.cylatroDialogFooter1 = new cylatroDialogFooter { Dock = DockStyle.Bottom };
+            this.cylatroDialogFooter1.Buttons.Add(new cylatroFooterItem(cylatroFooterType.Cancel, SubStatistikResources.Kundenstatistik_Footer_Button_Schließen));
+            this.cylatroDialogFooter1.AssignToForm(this);
+            this.cylatroDialogFooter1.ClickedCancel += new EventHandler(this.cylatroDialogFooter1_ClickedCancel);
+            this.Controls.Add(this.tcKundenstatistiken);
+            this.Controls.Add(this.dhHeader);
+            this.Controls.Add(this.cylatroDialogFooter1);
+            this.ClientSize = new System.Drawing.Size(1024, 750);
+            this.MinimumSize = new System.Drawing.Size(1024, 768);
+            this.Name = nameof(Kundenstatistik);
+            this.InitializeLocalizations();
+            this.oVerkaufStatistik = new cylatroStatistikSpez(kKunde.ToString())
+            {
+                StatistikTyp = StatistikTyp.Kundenstatistik,
+                Dock = DockStyle.Fill
+            };
+            this.tpVerkauf.Controls.Add(this.oVerkaufStatistik);
+        }
+
+        public void InitializeLocalizations()
+        {
+            this.Text = SubStatistikResources.Kundenstatistik_Form_Title;
+            this.dhHeader.Text = SubStatistikResources.Kundenstatistik_Form_Title_Default;
+            this.dhHeader.HelpText = SubStatistikResources.Kundenstatistik_Header_Dokumentation;
+            this.dhHeader.HelpUrl = SubStatistikResources.Kundenstatistik_Header_Link;
+            this.tpVerkauf.Text = SubStatistikResources.Kundenstatistik_TabPage_Verkauf;
+        }
+
+        private void cylatroDialogFooter1_ClickedCancel(object sender, EventArgs e)
+        {
+            this.Close();
         }
     }
 }
