@@ -1,12 +1,25 @@
+using CYLATRO.Core.Contracts.ApplicationServices;
+using CYLATRO.Database.Update.Abstraction.Interfaces;
+using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Infrastructure.Services;
 using CYLATRO.Wawi.Contracts.Authorization;
 using CYLATRO.Wawi.Contracts.CoreConnector;
 using CYLATRO.Wawi.Contracts.Environment;
+using CYLATRO.Wawi.CoreConnector.Contracts.UpdateTasks;
+using CYLATRO.Wawi.Login.Contracts.ApplicationServices;
+using CYLATRO.Wawi.UserManagement.Contracts;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Gateways;
+using Microsoft.Extensions.DependencyInjection;
+using melveFen.Classes.CppConnector;
 using melveFen.Classes.Rechteverwaltung;
+using melveFen.Classes.Startup;
+using melveFen.Classes.Update.Services;
+using melveFen.Forms.DBTools;
 using melveFen.Forms.Preiskalkulationslogbuch;
+using melveFen.Services;
+using melveFen.WPF.Login;
 using melveFen.WawiKern.CoreConnector;
 
 namespace melveFen.WawiKern
@@ -21,6 +34,22 @@ namespace melveFen.WawiKern
         {
             typeRegistrar.RegisterTypeInstance<IPreiskalkulationLogbuchService, PreiskalkulationLogbuchService>();
             typeRegistrar.RegisterTypeInstance<IBenutzerRechtService, BenutzerRechtService>();
+            // The database update and what its dialog and tasks use from the program.
+            typeRegistrar.RegisterTypeInstance<IUpdateDatabaseService, UpdateDatabaseService>();
+            typeRegistrar.RegisterTypeInstance<IDbToolService, DbToolService>();
+            typeRegistrar.RegisterTypeInstance<IUpdateTaskService, UpdateTaskService>();
+            typeRegistrar.RegisterTypeInstance<ICppConnectorService, CppConnectorService>();
+            typeRegistrar.RegisterTypeInstance<IRechteService, RechteService>();
+            typeRegistrar.RegisterTypeInstance<IRestoreDbService, RestoreDbService>();
+            typeRegistrar.RegisterTypeInstance<IUserAccountService, UserAccountService>();
+            typeRegistrar.RegisterTypeInstance<IVersionClient, VersionClient>();
+            // The start-up hooks of the program, run at login.
+            foreach (var hook in AssemblyHelper.GetImplementationsOf<IStartupHook>(typeof(IStartupHook).Assembly))
+            {
+                typeRegistrar.AddTransient(typeof(IStartupHook), hook);
+            }
+
+            typeRegistrar.RegisterType<StartupHookRunner>();
             // What the core hands the modules: its environment, connectors and log, and the fulfillment network's data.
             typeRegistrar.RegisterTypeInstance<IWawiEnvironment, WawiEnvironment>();
             typeRegistrar.RegisterTypeInstance<IWorkflowDispatcherCoreConnector, WorkflowDispatcherCoreConnector>();
