@@ -5,6 +5,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Infrastructure.Services;
 using CYLATRO.Wawi.Contracts.Authorization;
+using CYLATRO.Wawi.Contracts.Connection;
 using CYLATRO.Wawi.Contracts.CoreConnector;
 using CYLATRO.Wawi.Contracts.Environment;
 using CYLATRO.Data.Contracts.TransferObjects.Workflow;
@@ -24,6 +25,7 @@ using melveFen.Forms.Preiskalkulationslogbuch;
 using melveFen.Services;
 using melveFen.WPF.Login;
 using melveFen.WawiKern.CoreConnector;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace melveFen.WawiKern
 {
@@ -55,6 +57,7 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterType<StartupHookRunner>();
             // What the core hands the modules: its environment, connectors and log, and the fulfillment network's data.
             typeRegistrar.RegisterTypeInstance<IWawiEnvironment, WawiEnvironment>();
+            typeRegistrar.AddSingleton<IConnectionService>(services => (WawiEnvironment)services.GetRequiredService<IWawiEnvironment>());
             typeRegistrar.RegisterTypeInstance<IWorkflowDispatcherCoreConnector, WorkflowDispatcherCoreConnector>();
             typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, FulfillmentCoreConnector>();
             typeRegistrar.RegisterTypeInstance<ILoggingService, LoggingService>();
