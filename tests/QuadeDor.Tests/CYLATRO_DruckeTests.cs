@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Text;
 using NUnit.Framework;
 
@@ -14,7 +15,7 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class CYLATRO_DruckeTests
     {
-        private const int Rechnung = 2, Pdf = 4, Text = 7;
+        private const int Rechnung = 2, Druck = 0, Pdf = 4, Text = 7;
 
         private FakeConnection fake;
         private string ordner;
@@ -60,6 +61,26 @@ namespace QuadeDor.Tests
 
             Assert.That(result, Is.EqualTo(0));
             Assert.That(File.ReadAllText(datei, Encoding.GetEncoding(1252)), Does.Contain(inhalt).And.Contain("RE-2024-17"));
+        }
+
+        [Test]
+        public void Drucke_ToThePrinter_InvoiceTwiceWhereTheSettingsSaySo()
+        {
+            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", ordner);
+            fake = new FakeConnection((sql, parameters) => sql.Contains("cRechnung2x") ? FakeConnection.Row("cRechnung2x", "Y") : Answer(sql, parameters));
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_Drucke("127.0.0.1,1", "eazybusiness", "sa", "x", 1, Rechnung, "17", "", Druck, 0);
+
+                Assert.That(result, Is.EqualTo(0));
+                string[] auftraege = Directory.GetFiles(ordner);
+                Assert.That(auftraege, Has.Length.EqualTo(2));
+                Assert.That(auftraege.Select(File.ReadAllText), Has.All.Contain("Kopien: 1").And.All.Contain("cylatroRechnung.cRechnungsNr: RE-2024-17"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", null);
+            }
         }
 
         [Test]

@@ -14,13 +14,11 @@ namespace evrilix.ListLabel22
         public static void Write(ExportConfiguration configuration, VariableCollection variables, IDataProvider data, string dataMember)
         {
             var zeilen = variables.Cast<Variable>().Select(v => new KeyValuePair<string, object>(v.Name, v.Value)).ToList();
-            ITable tabelle = data == null ? null : data.GetTable(dataMember) ?? data.Tables.FirstOrDefault();
-            var zeilenDerTabelle = tabelle == null ? new List<List<KeyValuePair<string, object>>>()
-                : tabelle.Rows.Select(row => row.Columns.Select(c => new KeyValuePair<string, object>(tabelle.TableName + "." + c.ColumnName, c.Content)).ToList()).ToList();
+            var zeilenDerTabelle = Zeilen(data, dataMember);
 
             string datei = configuration.ExportFile;
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(datei)));
-            IEnumerable<string> text = zeilen.Concat(zeilenDerTabelle.SelectMany(z => z)).Select(z => z.Key + ": " + z.Value);
+            IEnumerable<string> text = Text(variables, data, dataMember);
 
             switch (configuration.ExportTarget)
             {
@@ -45,6 +43,20 @@ namespace evrilix.ListLabel22
                     File.WriteAllLines(datei, text, Encoding.UTF8);
                     break;
             }
+        }
+
+        /// <summary>The variables and the rows of the data member's table as lines "name: value".</summary>
+        public static IEnumerable<string> Text(VariableCollection variables, IDataProvider data, string dataMember)
+        {
+            var zeilen = variables.Cast<Variable>().Select(v => new KeyValuePair<string, object>(v.Name, v.Value));
+            return zeilen.Concat(Zeilen(data, dataMember).SelectMany(z => z)).Select(z => z.Key + ": " + z.Value).ToList();
+        }
+
+        private static List<List<KeyValuePair<string, object>>> Zeilen(IDataProvider data, string dataMember)
+        {
+            ITable tabelle = data == null ? null : data.GetTable(dataMember) ?? data.Tables.FirstOrDefault();
+            return tabelle == null ? new List<List<KeyValuePair<string, object>>>()
+                : tabelle.Rows.Select(row => row.Columns.Select(c => new KeyValuePair<string, object>(tabelle.TableName + "." + c.ColumnName, c.Content)).ToList()).ToList();
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for List & Label 22 (the report engine behind JalteVan): the engine object; designer and printing are not rebuilt, they only raise the print-options event; export writes a plain file of the asked type with the variables and the rows of the data handed in.
+// Stand-in for List & Label 22 (the report engine behind JalteVan): the engine object; designer and preview are not rebuilt, they only raise the print-options event; printing hands the job to the printer's stand-in (Drucker), on the printer set in the project file or named; export writes a plain file of the asked type with the variables and the rows of the data handed in.
 using System;
 using System.Collections.Generic;
 using evrilix.ListLabel22.DataProviders;
@@ -47,12 +47,16 @@ namespace evrilix.ListLabel22
         public void Print()
         {
             DefinePrintOptions?.Invoke(this, EventArgs.Empty);
+            Drucker.Drucke(Core.DruckerDerProjektdatei(AutoProjectFile), Kopien, Variables, DataSource as IDataProvider, DataMember);
         }
 
         public void Print(string device)
         {
             DefinePrintOptions?.Invoke(this, EventArgs.Empty);
+            Drucker.Drucke(device, Kopien, Variables, DataSource as IDataProvider, DataMember);
         }
+
+        private int Kopien => Core.PrintOptions.TryGetValue(LlPrintOption.Copies, out int kopien) && kopien > 0 ? kopien : 1;
 
         public void Print(LlProject projectType, string projectFile, bool showFileSelect, LlPrintMode printMode)
         {

@@ -1,4 +1,4 @@
-// Stand-in for List & Label 22 (the report engine behind JalteVan): the engine's low-level options; they are kept, nothing is printed.
+// Stand-in for List & Label 22 (the report engine behind JalteVan): the engine's low-level options; they are kept, and so is the printer set in a project file.
 using System.Collections.Generic;
 
 namespace evrilix.ListLabel22
@@ -18,8 +18,16 @@ namespace evrilix.ListLabel22
             PrintOptions[option] = value;
         }
 
+        private readonly Dictionary<string, string> _drucker = new Dictionary<string, string>();
+
         public void LlSetPrinterInPrinterFile(LlProject projectType, string projectFile, LlPrinterIndex printerIndex, string device, LlSetPrinterInPrinterFileModes mode)
         {
+            _drucker[projectFile ?? string.Empty] = device;
+        }
+
+        internal string DruckerDerProjektdatei(string projectFile)
+        {
+            return _drucker.TryGetValue(projectFile ?? string.Empty, out string drucker) ? drucker : null;
         }
     }
 }
