@@ -1,7 +1,5 @@
-using System.Configuration;
 using System.IO;
 using System.Net;
-using System.Net.Configuration;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
@@ -10,8 +8,8 @@ using NUnit.Framework;
 namespace QuadeDor.Tests
 {
     /// <summary>
-    /// CYLATRO_SendMail puts the mail on the mail queue, which sends it with its attachment to the SMTP server of the
-    /// program's mail settings: here a local one on the port that the test's settings name.
+    /// CYLATRO_SendMail puts the mail on the mail queue, whose queue of the company sends it with its attachment to the
+    /// SMTP server of the company's mail settings (the record layer, faked): here a local one.
     /// </summary>
     [TestFixture]
     public class CYLATRO_SendMailTests
@@ -19,24 +17,29 @@ namespace QuadeDor.Tests
         [Test]
         public void SendMail_TheMailWithItsAttachmentLeavesTheQueueForTheServer()
         {
-            var settings = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
             string anhang = Path.Combine(Path.GetTempPath(), "Rechnung-RE-17.txt");
             File.WriteAllText(anhang, "Rechnung RE-17");
-            var server = new TcpListener(IPAddress.Loopback, settings.Network.Port);
+            var server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
+            int port = ((IPEndPoint)server.LocalEndpoint).Port;
+            prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) => sql.Contains("tFirmaMailEinstellung")
+                ? FakeConnection.Row("kFirma", 7, "cMailAdresse", "versand@firma.de", "cBCC", "archiv@firma.de", "cSMTPServer", "127.0.0.1", "nPort", port, "nSecure", 0, "cBenutzerName", "", "cPass", "")
+                : null);
             try
             {
                 Task<string> empfangen = Task.Run(() => Receive(server));
 
-                int result = new CQuadeDor().CYLATRO_SendMail("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 1, "kunde@beispiel.de", "", "Ihre Rechnung", "Anbei", "<p>Anbei</p>", anhang);
+                int result = new CQuadeDor().CYLATRO_SendMail("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7, "kunde@beispiel.de", "", "Ihre Rechnung", "Anbei", "<p>Anbei</p>", anhang);
 
                 Assert.That(result, Is.EqualTo(0));
                 Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
-                Assert.That(empfangen.Result, Does.Contain("RCPT TO:<kunde@beispiel.de>").And.Contain("Subject: Ihre Rechnung").And.Contain("Rechnung-RE-17.txt"));
+                Assert.That(empfangen.Result, Does.Contain("MAIL FROM:<versand@firma.de>").And.Contain("RCPT TO:<kunde@beispiel.de>").And.Contain("RCPT TO:<archiv@firma.de>")
+                    .And.Contain("Subject: Ihre Rechnung").And.Contain("Rechnung-RE-17.txt"));
             }
             finally
             {
                 server.Stop();
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
                 File.Delete(anhang);
             }
         }

@@ -16,5 +16,11 @@ namespace prireTec.classes.solsaTec
             DB.executeCommandSQL("INSERT INTO tLog (dDatum, cLog, nTyp, nVorgang, kBenutzer) VALUES (GETDATE(), @cLog, @nTyp, @nVorgang, @kBenutzer)",
                 new pelriTix("@cLog", cLog), new pelriTix("@nTyp", (int)eTyp), new pelriTix("@nVorgang", (int)eVorgang), new pelriTix("@kBenutzer", kBenutzer));
         }
+
+        /// <summary>Schreibt einen Eintrag mit dem Text und seiner Art für den angemeldeten Benutzer, ohne Vorgang.</summary>
+        public static void Log(string cLog, Typ eTyp)
+        {
+            Log(cLog, eTyp, default(Vorgang), DB.kAngemeldeterBenutzer);
+        }
     }
 }

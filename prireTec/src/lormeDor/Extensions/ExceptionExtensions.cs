@@ -5,10 +5,11 @@ namespace lormeDor.Extensions
 {
     public static class ExceptionExtensions
     {
-        /// <summary>Hängt einen Wert unter dem Namen an den Fehler (<see cref="Exception.Data"/>), für die Fehlermeldung.</summary>
-        public static void AddDebugInformation(this Exception exception, string cName, object oWert)
+        /// <summary>Hängt einen Wert unter dem Namen an den Fehler (<see cref="Exception.Data"/>), für die Fehlermeldung; gibt den Fehler zurück.</summary>
+        public static Exception AddDebugInformation(this Exception exception, string cName, object oWert)
         {
             exception.Data[cName] = oWert == null ? null : oWert.ToString();
+            return exception;
         }
 
         /// <summary>

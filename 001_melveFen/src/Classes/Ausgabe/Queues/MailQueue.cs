@@ -1,51 +1,49 @@
-using System;
-using System.Diagnostics;
-using System.Net.Mail;
 using System.Threading.Tasks;
+using melveFen.Classes.Mail;
+using melveFen.Classes.Mail.Messages.Factories;
+using melveFen.Classes.Mail.Worker;
 using prireTec.classes.Models.Ausgabe.EMail;
+using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.Ausgabe.Queues
 {
     /// <summary>
-    /// Sends mails one after the other in the background, through the SMTP server of the program's mail settings
-    /// (system.net/mailSettings).
+    /// Sends the mails in the background, one queue a company (<see cref="MailQueuePool{T}"/>), each through the
+    /// <see cref="Mailer"/> of its company's mail settings.
     /// </summary>
     public class MailQueue
     {
-        private static readonly Lazy<MailQueue> _instance = new Lazy<MailQueue>(() => new MailQueue());
+        public static readonly MailQueue Instance = new MailQueue();
 
-        private readonly object _sperre = new object();
-        private Task _letzte = Task.CompletedTask;
+        private readonly MailQueuePool<MailVersand> _queues = new MailQueuePool<MailVersand>();
 
-        private MailQueue()
-        {
-        }
-
-        public static MailQueue Instance => _instance.Value;
-
-        /// <summary>Puts the mail behind the ones queued before it; a mail that cannot be sent is traced.</summary>
+        /// <summary>Puts the mail behind the ones of its company queued before it.</summary>
         public Task Enqueue(IMailMessage message)
         {
-            lock (_sperre)
+            lock (_queues)
             {
-                _letzte = _letzte.ContinueWith(_ => Senden(message), TaskScheduler.Default);
-                return _letzte;
+                return _queues.Enqueue(new MailVersand(message));
             }
         }
 
-        private static void Senden(IMailMessage message)
+        private sealed class MailVersand : ICylatroMailMessageFactory
         {
-            try
+            private readonly IMailMessage _message;
+
+            public MailVersand(IMailMessage message)
             {
-                using (var smtp = new SmtpClient())
-                using (MailMessage nachricht = message.Nachricht)
-                {
-                    smtp.Send(nachricht);
-                }
+                _message = message;
+                Firma = new cylatroFirma { kFirma = message.FirmaId };
             }
-            catch (Exception ex)
+
+            public cylatroFirma Firma { get; }
+
+            public void Send(Mailer oMailer)
             {
-                Trace.WriteLine("Mail an " + message.Nachricht.To + " nicht verschickt: " + ex.Message);
+                using (_message.Nachricht)
+                {
+                    oMailer.Send(_message.Nachricht);
+                }
             }
         }
     }

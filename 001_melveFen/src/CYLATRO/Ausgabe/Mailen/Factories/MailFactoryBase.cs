@@ -65,7 +65,7 @@ namespace CYLATRO.Ausgabe.Mailen.Factories
             {
                 nachricht.Attachments.Add(new Attachment(anhang.FileName));
             }
-            return new FertigeMail(nachricht);
+            return new FertigeMail(nachricht, FirmaId);
         }
 
         private static IEnumerable<string> Adressen(string adressen)
@@ -76,12 +76,15 @@ namespace CYLATRO.Ausgabe.Mailen.Factories
 
         private sealed class FertigeMail : IMailMessage
         {
-            public FertigeMail(MailMessage nachricht)
+            public FertigeMail(MailMessage nachricht, int firmaId)
             {
                 Nachricht = nachricht;
+                FirmaId = firmaId;
             }
 
             public MailMessage Nachricht { get; }
+
+            public int FirmaId { get; }
         }
     }
 }

@@ -9,5 +9,8 @@ namespace prireTec.classes.Models.Ausgabe.EMail
     {
         /// <summary>Die Nachricht, wie der SMTP-Versand sie braucht.</summary>
         MailMessage Nachricht { get; }
+
+        /// <summary>Die Firma, über deren Mail-Einstellungen die Mail verschickt wird.</summary>
+        int FirmaId { get; }
     }
 }
