@@ -47,7 +47,7 @@ namespace CYLATRO.Wawi.WawiDataGrid.Tests
 
         private DataGridColumnModel Spalte(string name, int sort) => new DataGridColumnModel { DataColumnName = name, DisplayColumnName = name, Sort = sort };
 
-        private static string Namen(System.Collections.Generic.IEnumerable<CYLATRO.Wawi.Mvvm.DataList.IColumnModel> spalten) =>
+        private static string Namen(System.Collections.Generic.IEnumerable<CYLATRO.Wawi.Mvvm.DataList.ColumnChooser.IColumnModel> spalten) =>
             string.Join(",", spalten.Select(s => s.DataColumnName + s.Sort));
 
         [Test]
@@ -117,6 +117,25 @@ namespace CYLATRO.Wawi.WawiDataGrid.Tests
             _chooser.ChangeLayoutSaveBehavior();
 
             Assert.IsFalse(_chooser.UserSynchronizesLayoutBetweenAllMachines);
+        }
+
+        [Test]
+        public void ExportLayoutSettings_WritesTheGridsLayoutIntoTheFileToSave_NothingWhenCancelled()
+        {
+            var datei = new System.IO.FileInfo(System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.Guid.NewGuid() + ".xml"));
+            _dialoge.ShowSaveFileDialog(Arg.Any<string>(), Arg.Any<string>()).Returns(datei, (System.IO.FileInfo)null);
+            _chooser.LoadLayoutSettings(new GridControlLayoutDto { GridControlLayoutKey = new GridControlLayoutKey(9), LayoutValue = "<alt/>" });
+            var ausDemGrid = Substitute.For<System.Windows.Input.ICommand>();
+            ausDemGrid.When(c => c.Execute(null)).Do(_ => _chooser.LoadLayoutSettings(new GridControlLayoutDto { LayoutValue = "<neu/>" }));
+            _chooser.UpdateLayoutFromControlCommand = ausDemGrid;
+
+            _chooser.ExportLayoutSettings();
+            Assert.AreEqual("<neu/>", System.IO.File.ReadAllText(datei.FullName));
+            datei.Delete();
+
+            _chooser.ExportLayoutSettings();
+            Assert.IsFalse(datei.Exists);
+            _dialoge.DidNotReceiveWithAnyArgs().ShowOpenFileDialog(null, null);
         }
     }
 }
