@@ -41,15 +41,23 @@ namespace prireTec.classes.solsaTec
         /// <summary>Die Art der Auswertung der Vorlage.</summary>
         public cylatroStatistikauswertungstyp StatistikAuswertungstyp => new cylatroStatistikauswertungstyp((int)kStatistikAuswertungstyp);
 
-        /// <summary>Die gespeicherten Einstellungen des Diagramms der Vorlage.</summary>
+        private List<cylatroStatistikvorlagecharteinstellung> lChartEinstellungen;
+
+        /// <summary>
+        /// Die gespeicherten Einstellungen des Diagramms der Vorlage; einmal geladen, danach die Liste, die die
+        /// Statistikverwaltung vor dem Speichern füllt.
+        /// </summary>
         public List<cylatroStatistikvorlagecharteinstellung> ChartEinstellungen
         {
             get
             {
+                if (lChartEinstellungen != null)
+                    return lChartEinstellungen;
                 var lEinstellungen = new cylatroObjectList<cylatroStatistikvorlagecharteinstellung>();
-                lEinstellungen.fillListFromDB("SELECT * FROM tStatistikvorlageCharteinstellung WHERE kStatistikVorlage = @kStatistikVorlage",
-                    false, new pelriTix("@kStatistikVorlage", kStatistikVorlage));
-                return lEinstellungen.lObject;
+                if (kStatistikVorlage > 0)
+                    lEinstellungen.fillListFromDB("SELECT * FROM tStatistikvorlageCharteinstellung WHERE kStatistikVorlage = @kStatistikVorlage",
+                        false, new pelriTix("@kStatistikVorlage", kStatistikVorlage));
+                return lChartEinstellungen = lEinstellungen.lObject;
             }
         }
 
