@@ -83,6 +83,12 @@ namespace prireTec
                 oMember.setWert(cWert);
         }
 
+        /// <summary>Setzt den Wert als Text (wie <see cref="addOrSetMember(string, string)"/>).</summary>
+        public void add(string cName, string cWert)
+        {
+            addOrSetMember(cName, cWert);
+        }
+
         /// <summary>Setzt den Wert als Zahl (Float).</summary>
         public void addOrSetMember(string cName, double fWert)
         {

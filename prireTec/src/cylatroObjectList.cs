@@ -127,9 +127,15 @@ namespace prireTec
             return lObject.ConvertAll(oUmwandlung);
         }
 
+        /// <summary>
+        /// Hängt das Objekt an. Es trägt seine Zeilennummer (rownum, ab 1), wie die Zeilen einer Seite aus der Datenbank,
+        /// unter der die Listenansicht (cylatroListViewEx.setDataObjectList) es ablegt; eine mitgebrachte bleibt.
+        /// </summary>
         public void Add(T oObject)
         {
             lObject.Add(oObject);
+            if (!oObject.memberExists("rownum"))
+                oObject.addOrSetMember("rownum", lObject.Count);
         }
 
         /// <summary>Fügt das Objekt an der Stelle ein (0: an den Anfang).</summary>

@@ -52,6 +52,17 @@ namespace privaNix
         }
 
         /// <summary>
+        /// Legt Schaltflächen der Arten an, beschriftet mit ihrem Namen, und verbindet sie mit dem Formular, in dem die
+        /// Fußleiste liegt (<see cref="AssignToForm"/>).
+        /// </summary>
+        public void setButtonsDynamically(params cylatroFooterType[] aTypen)
+        {
+            foreach (cylatroFooterType eTyp in aTypen)
+                Buttons.Add(new cylatroFooterItem(eTyp, eTyp.ToString()));
+            AssignToForm(FindForm());
+        }
+
+        /// <summary>
         /// Legt die Schaltflächen an und verbindet sie mit dem Formular: OK und Speichern schließen es mit
         /// <see cref="DialogResult.OK"/> (Eingabetaste), Abbrechen mit <see cref="DialogResult.Cancel"/> (Escape),
         /// Ja und Nein mit ihrem Ergebnis.

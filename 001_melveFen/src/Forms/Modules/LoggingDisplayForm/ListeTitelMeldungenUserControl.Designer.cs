@@ -51,7 +51,7 @@ namespace melveFen.Forms.Modules.LoggingDisplayForm
                                                 {
                                                     Sortable = false,
                                                     Size = 490,
-                                                    StdOrderBy = OrderBy.NONE,
+                                                    StdOrderBy = OrderBy.SortierungNone,
                                                     SQLDbType = System.Data.SqlDbType.VarChar
                                                 },
                                                 new cylatroListViewExHeader(2, 0, cHeaderMeldung, "Message")
