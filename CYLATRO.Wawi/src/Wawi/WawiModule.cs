@@ -55,6 +55,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
             typeRegistrar.RegisterTypeInstance<IFeatureFlagService, FeatureFlagService>();
             typeRegistrar.RegisterTypeInstance<IFeatureFlagRegistrator, FeatureFlagService>();
+            typeRegistrar.AddSingleton(services => new FeatureFlagMigrationService(typeRegistrar, services));
             typeRegistrar.RegisterTypeInstance<IPpsMainService, PpsMainService>();
             typeRegistrar.RegisterTypeInstance<IProductionAreaUiService, ProductionAreaUiService>();
             typeRegistrar.AddTransient(typeof(ITableListViewController<>), typeof(TableListViewController<>));

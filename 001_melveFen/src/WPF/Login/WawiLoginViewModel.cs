@@ -1,5 +1,7 @@
 using System;
+using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Shared.Application;
+using CYLATRO.Wawi.FeatureFlags.Core.ApplicationServices;
 using melveFen.WPF.Login.Resources;
 
 
@@ -18,6 +20,14 @@ namespace melveFen.WPF.Login
             // This login never offers a warehouse choice.
             UseWarenlagerSelection = false;
             LogoutTooltipText = LoginResources.Button_Logout_Tooltip_BeendetWawi;
+        }
+
+        /// <summary>
+        /// Once the client is logged in to its database, the features' migrations follow their switches.
+        /// </summary>
+        protected override void OnAfterLogin()
+        {
+            DiContainer.Instance.GetInstance<FeatureFlagMigrationService>().Run();
         }
     }
 }
