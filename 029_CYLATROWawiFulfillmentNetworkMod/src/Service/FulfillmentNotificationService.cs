@@ -91,6 +91,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
             // the process ends before a buffer fills.
             adoNetAppender.BufferSize = 1;
             adoNetAppender.CommandType = CommandType.Text;
+            adoNetAppender.ConnectionType = typeof(SqlConnection).AssemblyQualifiedName;
             adoNetAppender.ConnectionString = connectionString;
             // Parameter names added below must match the placeholders in this statement exactly.
             adoNetAppender.CommandText = "INSERT INTO " +
@@ -149,6 +150,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Service
                 Layout = exceptionLayout
             });
 
+            adoNetAppender.ActivateOptions();
             hierarchy.Root.AddAppender(adoNetAppender);
 
             var console = new log4net.Appender.ConsoleAppender();
