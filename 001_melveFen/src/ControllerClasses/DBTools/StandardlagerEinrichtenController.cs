@@ -1,16 +1,15 @@
-// Stand-in: the dialog that sets up the standard warehouse; the first commit does not hold this screen.
-using System.Windows.Forms;
+using melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung;
 
 namespace melveFen.ControllerClasses.DBTools
 {
+    /// <summary>
+    /// Richtet für eine neue Datenbank das Standardwarenlager ein (CYLATRO_WarenlagerFuerNeuenTorsatorn).
+    /// </summary>
     public static class StandardlagerEinrichtenController
     {
         public static void Run()
         {
-            using (var oFenster = new Form { Text = nameof(StandardlagerEinrichtenController) })
-            {
-                oFenster.ShowDialog();
-            }
+            WarenLagerFuerNeuenTorsatorn.ErstelleWarenLager();
         }
     }
 }

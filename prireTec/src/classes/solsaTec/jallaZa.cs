@@ -97,6 +97,12 @@ namespace prireTec.classes.solsaTec
             set { set("kVaterArtikel", value); }
         }
 
+        /// <summary>Die Stückliste des Artikels (0: er ist keine).</summary>
+        public int kStueckliste
+        {
+            get { return getInt("kStueckliste"); }
+        }
+
         /// <summary>Der Vaterartikel (<see cref="kVaterArtikel"/>).</summary>
         public jallaZa VaterArtikel
         {

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The warehouse entry points as the main program calls them, on a faked record layer: the standard warehouse of a
+    /// new database, and the stock overview of an article.
+    /// </summary>
+    [TestFixture]
+    public class LagerEinsprungTests
+    {
+        private FakeConnection fake;
+
+        [TearDown]
+        public void Reset()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+        }
+
+        private void Database(Func<string, IDictionary<string, object>, DataTable> answer)
+        {
+            fake = new FakeConnection(answer);
+            prireTec.DB.Verbindung = () => fake;
+        }
+
+        /// <summary>Closes each modal window that opens while the action runs; returns their types' names.</summary>
+        private static List<string> SchliesseDialoge(Action action)
+        {
+            var geschlossen = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form offen in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    geschlossen.Add(offen.GetType().Name);
+                    offen.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return geschlossen;
+        }
+
+        /// <summary>An empty table with the columns, as the record layer reads a table's layout.</summary>
+        private static DataTable Spalten(params string[] columns)
+        {
+            var table = new DataTable();
+            foreach (string column in columns)
+                table.Columns.Add(column, column.StartsWith("c") ? typeof(string) : typeof(int));
+            return table;
+        }
+
+        [Test]
+        public void WarenlagerFuerNeuenTorsatorn_CreatesTheStandardWarehouseWithItsLocation()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT TOP 1 tFirma.*"))
+                    return FakeConnection.Row("kFirma", 3, "cStrasse", "Am Markt 1", "cPLZ", "12345", "cOrt", "Musterstadt", "cLand", "Deutschland");
+                if (sql == "SELECT TOP 0 * FROM tWarenLager")
+                    return Spalten("kWarenLager", "cName", "cKuerzel", "cBeschreibung", "nLagerplatzVerwaltung", "nAuslieferungsPrio", "nFulfillment", "cStrasse", "cPLZ", "cOrt", "cLand", "kFirma");
+                if (sql == "SELECT TOP 0 * FROM tWarenLagerPlatz")
+                    return Spalten("kWarenLagerPlatz", "kWarenLager", "cName", "cKommentar");
+                if (sql.StartsWith("INSERT INTO tWarenLager "))
+                    return FakeConnection.Row("kWarenLager", 4);
+                if (sql.StartsWith("SELECT TOP 1 kWarenLager FROM tWarenLager WHERE cName"))
+                    return FakeConnection.Row("kWarenLager", 4);
+                if (sql.StartsWith("INSERT INTO tWarenLagerPlatz "))
+                    return FakeConnection.Row("kWarenLagerPlatz", 9);
+                return null;
+            });
+            int result = 1;
+
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_WarenlagerFuerNeuenTorsatorn("127.0.0.1,1", "eazybusiness", "sa", "x", 1));
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge, Is.EqualTo(new[] { "DBWarenLagerMigrationAnsprechpartner" }));
+            Assert.That(fake.Sent("INSERT INTO tWarenLager ").Single().Values, Does.Contain("Lager1").And.Contain("Musterstadt").And.Contain(3));
+            Assert.That(fake.Sent("INSERT INTO tWarenLagerPlatz ").Single().Values, Is.EquivalentTo(new object[] { 4, "Standardlagerplatz" }));
+        }
+
+        [Test]
+        public void WarenLagerBestandArtikel_ShowsTheArticlesStockPerLocation()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "nIstVater", 0, "kStueckliste", 0);
+                return null;
+            });
+            int result = 1;
+
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_WarenLagerBestandArtikel("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 5));
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge, Is.EqualTo(new[] { "Bestandsuebersicht" }));
+            Assert.That(fake.Statements.Select(s => s.Key), Has.Some.Contains("FROM vWarenLagerPlatzArtikel").And.Some.Contains("WHERE tWarenLagerPlatzArtikel.kArtikel = 5 "));
+        }
+    }
+}
