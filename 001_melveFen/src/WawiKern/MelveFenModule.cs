@@ -8,6 +8,9 @@ using CYLATRO.Wawi.Contracts.Authorization;
 using CYLATRO.Wawi.Contracts.Connection;
 using CYLATRO.Wawi.Contracts.CoreConnector;
 using CYLATRO.Wawi.Contracts.Environment;
+using CYLATRO.Data.Contracts.TransferObjects.Workflow;
+using cyteVo;
+using prireTec.classes.virtualDBClasses;
 using CYLATRO.Wawi.CoreConnector.Contracts.UpdateTasks;
 using CYLATRO.Wawi.Login.Contracts.ApplicationServices;
 using CYLATRO.Wawi.UserManagement.Contracts;
@@ -61,6 +64,24 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();
             typeRegistrar.RegisterTypeInstance<IDraderioMerchantDataGateway, DraderioMerchantDataGateway>();
             typeRegistrar.RegisterTypeInstance<IDraderioFulfillerDataGateway, DraderioFulfillerDataGateway>();
+            typeRegistrar.RegisterTypeInstance<IDispatcherReceiverFactory, DispatcherReceiverFactory>();
+        }
+
+        /// <summary>
+        /// Registers the kinds of objects that workflows run on, and hands the events at objects to the workflow
+        /// engine.
+        /// </summary>
+        public override void Startup(IInstanceResolver instanceResolver)
+        {
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Auftrag, kAuftrag => new DispatchableAuftrag(kAuftrag));
+            var workflows = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver();
+            cyteVo.cyteVo.Receiver += (objekt, eventId, arguments) =>
+            {
+                if (objekt is IDispatchableObjekt dispatchableObjekt)
+                {
+                    workflows.Notify(dispatchableObjekt, eventId, arguments);
+                }
+            };
         }
     }
 }
