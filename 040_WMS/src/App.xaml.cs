@@ -12,6 +12,9 @@ namespace WMS
         protected override void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
+            // Loads the core's modules (the licence service among them) before the login checks
+            // the licence, as 024's start does.
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
             var _mainWindow = new MainWindow();
             // Assigned explicitly because App.xaml declares no StartupUri.
             Application.Current.MainWindow = _mainWindow;

@@ -10,7 +10,8 @@ namespace WMS
     /// <summary>
     /// The main window of the WMS. It logs in before it builds its content: with the start
     /// arguments (see <see cref="WMSLoginController.OpenParameterized"/>) when there are any,
-    /// else with the login window. A cancelled login ends the program, and the MainView then
+    /// else with the login window; the ten values of the start from the Wawi (036's ELNENIX) go to
+    /// <see cref="WMSLoginController.OpenFromWawi"/>. A cancelled login ends the program, and the MainView then
     /// stays empty (<see cref="bCloses"/>). The MainView is put in by <see cref="ShowMainView"/>
     /// (MainWindow.MainView.cs, in the build once the MainView and its views compile).
     /// </summary>
@@ -25,9 +26,11 @@ namespace WMS
         {
             var arguments = Environment.GetCommandLineArgs().ToList();
             var loginController = new WMSLoginController();
-            var result = arguments.Count > 1
-                ? loginController.OpenParameterized(arguments)
-                : loginController.OpenLogin();
+            var result = arguments.Count == 11
+                ? loginController.OpenFromWawi(arguments)
+                : arguments.Count > 1
+                    ? loginController.OpenParameterized(arguments)
+                    : loginController.OpenLogin();
 
             if (result != System.Windows.Forms.DialogResult.OK)
             {

@@ -108,6 +108,16 @@ CREATE TABLE dbo.tWmsByLight (
     nAktiv INT NOT NULL DEFAULT 0
 );
 
+IF OBJECT_ID(N'dbo.tWMSVersandLock', N'U') IS NULL
+CREATE TABLE dbo.tWMSVersandLock (
+    kWMSVersandLock INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kPickliste INT NOT NULL,
+    kBestellung INT NOT NULL UNIQUE,
+    kBenutzer INT NOT NULL,
+    cSessionId NVARCHAR(100) NOT NULL,
+    dErstellt DATETIME NOT NULL
+);
+
 IF OBJECT_ID(N'dbo.tConfiguration', N'U') IS NULL
 CREATE TABLE dbo.tConfiguration (
     kConfiguration INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

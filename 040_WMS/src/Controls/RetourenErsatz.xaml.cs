@@ -6,10 +6,8 @@ using System.Windows;
 using System.Windows.Controls;
 using melveFen.Workflows.Services;
 using prireTec.classes;
-using prireTec.classes.Common;
 using prireTec.classes.solsaTec;
 using CYLATRO.Common.Forms.ListView;
-using CYLATRO.Wawi.Contracts.Forms;
 
 namespace WMS.Controls
 {

@@ -16,7 +16,6 @@ namespace WMS.Controls
 	using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Inventur;
 	using WMS.Core;
 	using WMS.Core.Hilfsklassen;
-    using prireTec.classes.Models.Ausgabe.Drucken;
     using JetBrains.Annotations;
 
     public partial class cylatroDruckControl : UserControl

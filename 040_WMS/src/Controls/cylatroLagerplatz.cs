@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using WMS.Classes.Tools;
 using WMS.Controls.Base;
-using WMS.Interfaces.Controls;
 using WMS.Views;
 using prireTec;
 using prireTec.classes.solsaTec;

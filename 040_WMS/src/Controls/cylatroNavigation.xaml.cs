@@ -11,11 +11,11 @@ namespace WMS.Controls
     using System.Windows.Media.Animation;
     using System.Windows.Threading;
 
-    using melveFen.Classes.License.Config;
+    using Applications = melveFen.Classes.License.Config.Applications;
     using melveFen.Classes.Rechteverwaltung;
 
     using prireTec;
-    using prireTec.classes.solsaTec.cylatroRecht;
+    using Recht = CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht;
 
     using cyteVo;
 
@@ -283,7 +283,7 @@ namespace WMS.Controls
                 // Because of the outer "nVersandboxenProzess != 1" term, the inner term never adds
                 // a case. The entry is enabled only with the packing-station right, the picking
                 // licence and nVersandboxenProzess == 1.
-                oItem.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.WarenausgangPackstation) ||
+                oItem.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS_WARENAUSGANG) ||
                                          !GlobalWMS.Instance.checkLicence(Applications.Kommissionierung) || (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess != 1
                                          || (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung != 1 && !(GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1)));
 
@@ -291,19 +291,19 @@ namespace WMS.Controls
                 // Enabled only with the box-management right, at least one of the two licences,
                 // and at least one of the two options equal to 1. For example, right + packing
                 // licence + nRollendeKommissionierung == 1 enables it.
-                oItem.PermissionNeeded = !(Rechte.Instance.CheckRecht(Recht.WMS.BoxenVerwaltung) && (GlobalWMS.Instance.checkLicence(Applications.Kommissionierung) || GlobalWMS.Instance.checkLicence(Applications.Packtisch)) && (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung == 1 || GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1));
+                oItem.PermissionNeeded = !(Rechte.Instance.CheckRecht(Recht.VERSANDBOXEN_ANSICHT) && (GlobalWMS.Instance.checkLicence(Applications.Kommissionierung) || GlobalWMS.Instance.checkLicence(Applications.Packtisch)) && (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung == 1 || GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1));
 
                 oItem = Navigation.GetItem(Views.WAVersandmaske);
-                oItem.PermissionNeeded = !(Rechte.Instance.CheckRecht(Recht.WMS.EinlagernVerpackerKommiMonitor) && (GlobalWMS.Instance.checkLicence(Applications.Kommissionierung) || GlobalWMS.Instance.checkLicence(Applications.Packtisch)) && (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung == 1 || GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1));
+                oItem.PermissionNeeded = !(Rechte.Instance.CheckRecht(Recht.VERSANDBOXEN_VERWALTUNG) && (GlobalWMS.Instance.checkLicence(Applications.Kommissionierung) || GlobalWMS.Instance.checkLicence(Applications.Packtisch)) && (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung == 1 || GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1));
 
                 oItem = Navigation.GetItem(Views.EazyShipping);
-                oItem.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.AvisierungEazyShipping) ||
+                oItem.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS_WA_SCHNELLVERPACKUNG) ||
                                          GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nEazyShipping != 1;
 
                 oItem = Navigation.GetItem(Views.LHMVerwaltung);
                 // Here only the right and the options are checked, not a licence. The entry stays
                 // locked when neither option equals 1.
-                oItem.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.LHMVerwaltung) ||
+                oItem.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.LAGERKONFIG_BOXEN_VERWALTEN) ||
                                          (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung != 1 && !(GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1));
 
                 // Assigning the same list again would not make the tree re-read its items, so an
@@ -584,79 +584,79 @@ namespace WMS.Controls
                 switch (lNavigationItemData.View)
                 {
                     case Views.WEAuswahl:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.WareneingangAufBestellung);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WM_WARENEINGANG);
                         break;
                     case Views.WareneingangFrei:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.WareneingangOhneBestellung);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WM_WARENEINGANG_FREI);
                         break;
                     case Views.Picklisten:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.WarenausgangBoxen);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WE_PICKLIST_UEBERSICHT);
                         break;
                     // This must stay the same as the rule used after the warehouse configuration
                     // view is selected.
                     case Views.WAScanInBox:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.WarenausgangPackstation) ||
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS_WARENAUSGANG) ||
                                                  !GlobalWMS.Instance.checkLicence(Applications.Kommissionierung) || (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess != 1
                                                  || (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung != 1 && !(GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1)));
                         break;
                     case Views.BoxenUebersicht:
-                        lNavigationItemData.PermissionNeeded = !(Rechte.Instance.CheckRecht(Recht.WMS.BoxenVerwaltung) && (GlobalWMS.Instance.checkLicence(Applications.Kommissionierung) || GlobalWMS.Instance.checkLicence(Applications.Packtisch)) && (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung == 1 || GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1)); 
+                        lNavigationItemData.PermissionNeeded = !(Rechte.Instance.CheckRecht(Recht.VERSANDBOXEN_ANSICHT) && (GlobalWMS.Instance.checkLicence(Applications.Kommissionierung) || GlobalWMS.Instance.checkLicence(Applications.Packtisch)) && (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung == 1 || GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1)); 
                         break;
                     case Views.WAVersandmaske:
-                        lNavigationItemData.PermissionNeeded = !(Rechte.Instance.CheckRecht(Recht.WMS.EinlagernVerpackerKommiMonitor) && (GlobalWMS.Instance.checkLicence(Applications.Kommissionierung) || GlobalWMS.Instance.checkLicence(Applications.Packtisch)) && (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung == 1 || GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1)); 
+                        lNavigationItemData.PermissionNeeded = !(Rechte.Instance.CheckRecht(Recht.VERSANDBOXEN_VERWALTUNG) && (GlobalWMS.Instance.checkLicence(Applications.Kommissionierung) || GlobalWMS.Instance.checkLicence(Applications.Packtisch)) && (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nRollendeKommissionierung == 1 || GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nVersandboxenProzess == 1)); 
                         break;
                     case Views.EazyShipping:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.AvisierungEazyShipping) ||
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS_WA_SCHNELLVERPACKUNG) ||
                                                                    GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nEazyShipping != 1;
                         break;
                     case Views.AuftragsUebersicht:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.AuftragsUebersicht);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.UEBERSICHT_AUFTRAEGE);
                         break;
                     case Views.Umlagerung:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.WarenlagerUmlagern);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.INTERN_UNMLAGERUNG);
                         break;
                     case Views.Plusbuchung:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.WarenlagerPlusbuchung);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.INTERN_PLUSBUCHUNG);
                         break;
                     case Views.Minusbuchung:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.WarenlagerMinusbuchung);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.INTERN_MINUSBUCHUNG);
                         break;
                     case Views.StellplatzUebersicht:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.StellplatzUebersicht);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.STELLPLATZ_UEBERSICHT);
                         break;
                     case Views.ArtikelUebersicht:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.ArtikelUebersicht);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.ARTIKELUEBERSICHT);
                         break;
                     case Views.ArtikelVerlauf:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.ArtikelVerlauf);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.ARTIKEL_HISTORIE);
                         break;
                     case Views.Inventur:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.Inventur);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.INTERN_INVENTUR);
                         break;
                     case Views.LagerKonfig:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.LagerKonfiguration);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.LAGERKONFIG);
                         break;
                     case Views.StellplatzAssistent:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.StellplatzAssistent);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.LAGERKONFIG_LAGERPLATZASS);
                         break;
                     case Views.WarenlagerplatzAnlegen:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.WarenlagerpaltzAnlegen);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.LAGERKONFIG_LAGERPLATZ_ANLEGEN);
                         break;
                     case Views.LHMVerwaltung:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.LHMVerwaltung);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.LAGERKONFIG_BOXEN_VERWALTEN);
                         break;
                     case Views.VorlagenVerwaltung:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.VorlagenVerwaltung);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.LAGERKONFIG_VORLAGENVERWALTUNG);
                         break;
                     case Views.ArbeitsPlatzKonfiguration:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.WMS.WMSWindowConfig);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.VERSANDVERWALTUNG);
                         break;
                     case Views.RetoureAnlegen:
                         // This tree can be used in either mode, so the right is chosen by the
                         // active application.
                         lNavigationItemData.PermissionNeeded = GlobalWMS.Instance.AktivApplication == Applikation.Packtisch
-                            ? !Rechte.Instance.CheckRecht(Recht.Packtisch.RetourenErfassen)
-                            : !Rechte.Instance.CheckRecht(Recht.WMS.RetourenErfassen);
+                            ? !Rechte.Instance.CheckRecht(Recht.STD_PACKTISCH_RETOURE)
+                            : !Rechte.Instance.CheckRecht(Recht.WMS_RETOURE);
                         break;
                     case Views.ArtikelzustandAendern:
                         // In the WMS tree this entry never needs a right.
@@ -677,16 +677,16 @@ namespace WMS.Controls
                 switch (lNavigationItemData.View)
                 {
                     case Views.EazyShipping:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.Packtisch.AvisierungEazyShipping);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.STD_PACKTISCH);
                         break;
                     case Views.AuftragVerpacken:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.Packtisch.Verpacken);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.STD_PACKTISCH_AUFTRAG);
                         break;
                     case Views.RetoureAnlegen:
-                        lNavigationItemData.PermissionNeeded = GlobalWMS.Instance.AktivApplication == Applikation.Packtisch ? !Rechte.Instance.CheckRecht(Recht.Packtisch.RetourenErfassen) : !Rechte.Instance.CheckRecht(Recht.WMS.RetourenErfassen);
+                        lNavigationItemData.PermissionNeeded = GlobalWMS.Instance.AktivApplication == Applikation.Packtisch ? !Rechte.Instance.CheckRecht(Recht.STD_PACKTISCH_RETOURE) : !Rechte.Instance.CheckRecht(Recht.WMS_RETOURE);
                         break;
                     case Views.ArtikelzustandAendern:
-                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.Packtisch.ArtikelzustandAendern);
+                        lNavigationItemData.PermissionNeeded = !Rechte.Instance.CheckRecht(Recht.INTERN_ARTIKELZUSTAND_ANDERN);
                         break;
                 }
             }

@@ -1,6 +1,4 @@
 using prireTec.classes.solsaTec;
-using prireTec.classes.StaticMethodLibary;
-using prireTec.classes.ValueHilfsKlassen;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -17,7 +17,6 @@ using WMS.Core;
 using WMS.Views;
 using WMS.Views.Intern;
 using talteNorWPF;
-using prireTec.solsaTec;
 namespace WMS.Controls
     {
     /// <summary>

@@ -17,7 +17,7 @@ namespace WMS.Core
         private static GlobalWMS _instance;
 
         /// <summary>
-        /// The pick list given on the command line (0: none), until the packing view takes it.
+        /// The pick list or return given at the start (0: none), until a view takes it.
         /// </summary>
         private int _nPicklistePacktisch;
 
@@ -114,9 +114,26 @@ namespace WMS.Core
         /// </summary>
         public int getAndClearPicklistePacktisch()
         {
-            var kPickliste = _nPicklistePacktisch;
+            return GetAndClearStartkontext();
+        }
+
+        /// <summary>
+        /// Whether the start handed over a pick list (packing station) or a return (returns)
+        /// that a view has not taken yet.
+        /// </summary>
+        public bool HasStartkontext()
+        {
+            return _nPicklistePacktisch > 0;
+        }
+
+        /// <summary>
+        /// The key handed over at the start (pick list or return); it is given out once.
+        /// </summary>
+        public int GetAndClearStartkontext()
+        {
+            var kKontext = _nPicklistePacktisch;
             _nPicklistePacktisch = 0;
-            return kPickliste;
+            return kKontext;
         }
     }
 }

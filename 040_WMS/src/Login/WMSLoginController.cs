@@ -35,6 +35,50 @@ namespace WMS.Login
         }
 
         /// <summary>
+        /// The start from the Wawi (036's ELNENIX): WMS.exe gets ten values, &lt;InterneApplikation&gt;
+        /// &lt;Server&gt; &lt;Datenbank&gt; &lt;DB-Benutzer&gt; &lt;DB-Passwort&gt; &lt;kBenutzer&gt; &lt;Passwort&gt;
+        /// &lt;1: Passwort verschlüsselt&gt; &lt;kWarenlager&gt; &lt;Pickliste oder Retoure&gt;. It connects to the
+        /// database, checks the user's password and the licence and starts the packing client
+        /// (<see cref="Applikation.Eazy"/>) for the packing station or the returns with that
+        /// pick list or return. OK when the user is logged in.
+        /// </summary>
+        public DialogResult OpenFromWawi(List<string> commandLineArguments)
+        {
+            int nApplikation, kBenutzer, kWarenlager, kKontext;
+            if (commandLineArguments.Count != 11 || !int.TryParse(commandLineArguments[1], out nApplikation) ||
+                !int.TryParse(commandLineArguments[6], out kBenutzer) || !int.TryParse(commandLineArguments[9], out kWarenlager) ||
+                !int.TryParse(commandLineArguments[10], out kKontext))
+            {
+                LoginViewModel.LoginValidator.Error = "Aufruf: WMS.exe <Applikation> <Server> <Datenbank> <DB-Benutzer> <DB-Passwort> <kBenutzer> <Passwort> <1 = Passwort verschlüsselt> <kWarenlager> <Pickliste/Retoure>";
+                return DialogResult.Cancel;
+            }
+
+            prireTec.DB.SetupConnection(commandLineArguments[2], commandLineArguments[3], commandLineArguments[4], commandLineArguments[5], 0);
+            var benutzer = new cylatroBenutzer(kBenutzer);
+            var passwort = commandLineArguments[8] == StringConstants.ParameterPasswordAlreadyEncrypted
+                ? commandLineArguments[7]
+                : lanvaFen.HashFactory.GetHash(commandLineArguments[7]);
+            if (benutzer.kBenutzer != kBenutzer || kBenutzer <= 0 || benutzer.cPasswort != passwort)
+            {
+                LoginViewModel.LoginValidator.Error = melveFen.WPF.Login.Resources.LoginResources.Label_Error_ValidateUserCredentials_BenutzernameKennwortFalsch;
+                return DialogResult.Cancel;
+            }
+
+            GlobalWMS.Instance.AktivApplication = Applikation.Eazy;
+            if (!GlobalWMS.Instance.checkLicence(melveFen.Classes.License.Config.Applications.WMS))
+            {
+                LoginViewModel.LoginValidator.Error = string.Format("Keine gültige Lizenz für {0}.", melveFen.Classes.License.Config.Applications.WMS);
+                return DialogResult.Cancel;
+            }
+
+            prireTec.DB.kAngemeldeterBenutzer = kBenutzer;
+            GlobalWMS.Instance.StartAufrufApplikation = (GlobalWMS.InterneApplikation)nApplikation;
+            GlobalWMS.Instance.setPicklistePacktisch(kKontext);
+            LoginViewModel.CurrentSelectedWarenlager = new cylatroWarenlager(kWarenlager);
+            return DialogResult.OK;
+        }
+
+        /// <summary>
         /// Checks if the given username and password match to the password of the wawi.
         /// Also the DB profil and mandant will be checked if they match to any existing one.
         /// Shows the login window if any parameter does not match or couldn't be set.

@@ -13,7 +13,6 @@ using melveFen.Classes.Rechteverwaltung;
 using prireTec;
 using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
-using prireTec.classes.Models.Artikeldetails;
 using prireTec.classes.Models.Retouren;
 using prireTec.classes.Models.Retouren.ValueObjects;
 using cyteVo;

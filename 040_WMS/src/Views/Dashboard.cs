@@ -12,9 +12,6 @@ using WMS.Controls;
 using System.Windows.Forms;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.classes.Charts;
-using prireTec.classes.Charts.Line;
-using prireTec.Helpers;
 
 namespace WMS.Views
 {

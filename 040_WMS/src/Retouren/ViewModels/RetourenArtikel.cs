@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using prireTec.classes.Models.Retouren.ValueObjects;
-using prireTec.classes.solsaTec.cylatroRmstatusBase;
 
 namespace WMS.Retouren.ViewModels
 {

@@ -1,5 +1,4 @@
 using prireTec.classes.solsaTec;
-using prireTec.classes.Models.Ausgabe.Drucken;
 using prireTec.classes.Models.Shipping.Enum;
 using lanvaFen.Reflection;
 using System;

@@ -5,10 +5,7 @@ using System.Linq;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
-using CYLATRO.Common.Forms.ListView.Common.EditModes;
-using CYLATRO.Common.Forms.ListView.KeyMapping;
 using prireTec.classes.solsaTec;
-using prireTec.classes.cylatroDBEnums;
 using mellaRel.Properties;
 using lanvaFen.MVVM;
 

@@ -2,12 +2,8 @@
 
 using System.Windows.Forms;
 using melveFen.ControllerClasses.MVCController;
-using melveFen.Misc.UtilityClasses;
 using melveFen.Properties;
 using prireTec.classes.solsaTec;
-using cyteVo.cylatroMailStuff;
-using lormeDor.Misc;
-using lormeDor.Misc.Logging;
 
 #endregion
 

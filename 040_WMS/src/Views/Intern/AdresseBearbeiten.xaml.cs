@@ -6,7 +6,6 @@ using System.Linq;
 using WMS;
 using WMS.Controls;
 using WMS.Core;
-using WMS.ErrorCore;
 using prireTec.classes.solsaTec;
 using prireTec;
 using System.ComponentModel.DataAnnotations;

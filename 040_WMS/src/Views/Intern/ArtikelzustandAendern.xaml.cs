@@ -2,7 +2,6 @@ using melveFen.Classes.Retouren.Services;
 using prireTec;
 using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
-using prireTec.classes.Models.Artikeldetails;
 using prireTec.classes.Models.Retouren.ValueObjects;
 using prireTec.classes.Models.Retouren;
 using melveFen.Classes.Rechteverwaltung;

@@ -13,6 +13,7 @@ using melveFen.Classes.Rechteverwaltung;
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
+using ComboBoxItem = WMS.Controls.ComboBoxItem;
 
 namespace WMS.Views.Intern
 {

@@ -12,8 +12,9 @@ using prireTec;
 using prireTec.classes.solsaTec;
 using WMS.Core;
 using WMS.Core.Hilfsklassen;
-using melveFen.Classes.License.Config;
+using static melveFen.Classes.License.Config;
 using Applications = melveFen.Classes.License.Config.Applications;
+using ComboBoxItem = WMS.Controls.ComboBoxItem;
 
 namespace WMS.Views.Intern
 {

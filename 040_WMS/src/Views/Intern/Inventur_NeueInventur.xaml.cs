@@ -13,6 +13,7 @@ using lanvaFen.Linq;
 using WMS.Controls;
 using WMS.Core;
 using WMS.Core.Hilfsklassen;
+using ComboBoxItem = WMS.Controls.ComboBoxItem;
 
 namespace WMS.Views.Intern
 {

@@ -9,14 +9,8 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using WMS.Core;
 using prireTec;
-using prireTec.helpers;
 using prireTec.classes.solsaTec;
 using WMS.Controls;
-using WMS.Core.Base;
-using WMS.Helpers;
-using WMS.Helpers.Formatters;
-using WMS.Helpers.Scanner;
-using WMS.Helpers.Paletten;
 using WMS.Controls.Base;
 using ComboBoxItem = WMS.Controls.ComboBoxItem;
 

@@ -10,6 +10,7 @@ using WMS.Core;
 using WMS.Core.Hilfsklassen;
 using prireTec;
 using prireTec.classes.solsaTec;
+using ComboBoxItem = WMS.Controls.ComboBoxItem;
 
 namespace WMS.Views.Intern
 {

@@ -1,4 +1,3 @@
-using privaNix.interfaces;
 using prireTec;
 using prireTec.classes.solsaTec;
 using lormeDor;
@@ -13,7 +12,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using prireTec.enums;
+using ComboBoxItem = WMS.Controls.ComboBoxItem;
 
 namespace WMS.Views.Intern
 {

@@ -9,6 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using WMS.Controls;
 using WMS.Core;
+using ComboBoxItem = WMS.Controls.ComboBoxItem;
 
 namespace WMS.Views.Intern
 {

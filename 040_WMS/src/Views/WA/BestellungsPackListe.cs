@@ -7,7 +7,7 @@ using cyteVo;
 
 using System.Data.SqlClient;
 using WMS.Core;
-using EazyShipping2;
+using static WMS.Views.WA.EazyShipping2;
 
 using System.Data;
 

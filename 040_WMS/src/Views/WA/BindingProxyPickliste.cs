@@ -1,11 +1,9 @@
 using System;
 using System.Windows;
 using System.Windows.Forms;
-using talteNor.Controls.Columns;
 using prireTec.classes;
-using prireTec.classes.solsaTec.jallaZa;
+using static prireTec.classes.solsaTec.jallaZa;
 using WMS.Controls;
-using WMS.Views.WS.Voraviso;
 using static System.String;
 
 namespace WMS.Views.WA

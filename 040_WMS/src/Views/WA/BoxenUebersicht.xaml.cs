@@ -13,7 +13,6 @@ using WMS.Controls;
 using WMS.Core;
 using WMS.Core.Hilfsklassen;
 using System.Windows.Threading;
-using WMS.Controls.Sorting;
 using ComboBoxItem = WMS.Controls.ComboBoxItem;
 
 namespace WMS.Views.WA

@@ -13,28 +13,13 @@ using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.virtualDBClasses;
-using prireTec.cylatroDbConnection;
 using cyteVo;
 using CYLATRO.Infrastructure;
 using CYLATRO.Shipping;
-using CYLATRO.Wawi.Contracts.WMS;
-using CYLATRO.Wawi.Contracts.WMS.Request;
-using CYLATRO.Wawi.Contracts.WMS.Response;
-using CYLATRO.Wawi.Contracts.WMS.Response.CustomerProperties;
-using CYLATRO.Wawi.Contracts.WMS.SystemLog;
 using WMS.Controls;
 using WMS.Core;
-using WMS.Facharbeiter.Controls;
-using WMS.Facharbeiter.Models.WA;
-using WMS.Luh;
-using WMS.Luh.Services;
-using WMS.Models;
 using WMS.Properties;
-using WMS.Views.Logging;
-using WMS.Views.Logging.Controls;
-using WMS.Views.Logging.Controls.JsonViews;
 using CYLATRO.Domain.Base;
-using prireTec.cylatroDB;
 
 #endregion
 

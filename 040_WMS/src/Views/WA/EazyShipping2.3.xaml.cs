@@ -7,8 +7,6 @@ using System.Threading;
 using System.Windows;
 using WMS.Controls;
 using WMS.Core;
-using WMS.Models;
-using WMS.Models.Data;
 
 #pragma warning disable 1591
 

@@ -1,9 +1,6 @@
 using JetBrains.Annotations;
-using Cylatro.Versand;
 using melveFen;
-using melveFen.Classes.Kommissionierung;
 using melveFen.Classes.Rechteverwaltung;
-using melveFen.Classes.Systemfunktionen;
 using prireTec;
 using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
@@ -19,14 +16,10 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
 using WMS.Controls;
-using WMS.Controls.DataModels.GridView;
-using WMS.Controls.ProgressBar;
 using WMS.Core;
-using WMS.Core.Extensions;
 using WMS.Core.Hilfsklassen;
 using WMS.Properties;
 using WMS.Views.Intern;
-using WMS.Views.WA.Dialogs;
 
 namespace WMS.Views.WA
 {

@@ -7,14 +7,11 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Threading;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.Pickliste;
-using prireTec.classes.solsaTec.Versand;
 using cyteVo;
 using lormeDor;
 using JetBrains.Annotations;
 using WMS.Controls;
 using WMS.Core;
-using WMS.Packstation;
 using lormeDor.Extensions;
 namespace WMS.Views.WA
 {

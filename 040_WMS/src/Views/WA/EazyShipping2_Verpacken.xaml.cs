@@ -1,11 +1,9 @@
 using JetBrains.Annotations;
 using talteNor;
-using talteNor.Classes;
 using melveFen;
 using melveFen.Classes;
 using prireTec;
 using prireTec.classes.solsaTec;
-using CYLATRO.Wawi.Contracts.DTO;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -20,7 +18,6 @@ using System.Windows.Media;
 using System.Windows.Threading;
 using WMS.Controls;
 using WMS.Core;
-using WMS.Core.CustomClasses;
 using WMS.Views.WA;
 
 namespace WMS.Views.WA

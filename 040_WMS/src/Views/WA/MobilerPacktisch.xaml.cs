@@ -1,4 +1,3 @@
-using CYLATRO.Domain.Base.Crud;
 
 using prireTec;
 using prireTec.Exceptions;
@@ -14,7 +13,7 @@ using WMS.Controls;
 using WMS.Core;
 using WMS.Core.Controller;
 using WMS.Core.Hilfsklassen;
-using EazyShipping2;
+using static WMS.Views.WA.EazyShipping2;
 
 using System;
 using System.ComponentModel;
@@ -31,7 +30,6 @@ using System.Windows.Interop;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using CYLATRO.Domain.Base;
-using CYLATRO.Infrastructure.Persistence.Mapper.DerivedClasses;
 using Bitmap = System.Drawing.Bitmap;
 using ComboBoxItem = WMS.Controls.ComboBoxItem;
 

@@ -13,7 +13,7 @@ using WMS.Controls;
 using WMS.Core;
 using WMS.Core.Hilfsklassen;
 using melveFen.Classes.Ausgabe.Drucken;
-using melveFen.Classes.License.Config;
+using static melveFen.Classes.License.Config;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.WMS;
 using prireTec;

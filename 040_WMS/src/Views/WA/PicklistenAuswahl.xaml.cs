@@ -7,15 +7,13 @@ using prireTec;
 using prireTec.classes;
 using melveFen.Forms.WMS;
 using WMS.Core;
-using WMS.RepositoryServer.Layouter.Menusystem;
 using WMS.Controls;
 using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
-using prireTec.classes.solsaTec.cylatroPickliste;
+using static prireTec.classes.solsaTec.cylatroPickliste;
 using cyteVo;
 
 using System.Windows.Input;
-using WMS.Helper;
 
 namespace WMS.Views.WA
 {

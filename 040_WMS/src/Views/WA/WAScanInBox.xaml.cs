@@ -16,7 +16,6 @@ using lormeDor;
 using lormeDor.Extensions;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Domain.Base;
-using System.Windows.Controls.Events;
 using WMS.Classes;
 using System.Windows.Input;
 using System.Windows.Markup;

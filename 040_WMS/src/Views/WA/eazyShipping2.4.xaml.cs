@@ -16,12 +16,12 @@ using cyteVo;
 using lormeDor;
 using lormeDor.Extensions;
 using lanvaFen.Linq;
-using WMS.Controller;
 using WMS.Controls;
 using WMS.Core;
 using WMS.Core.Controller;
 using WMS.Core.Hilfsklassen;
 using MessageBox = System.Windows.MessageBox;
+using ComboBoxItem = WMS.Controls.ComboBoxItem;
 
 namespace WMS.Views.WA
 {

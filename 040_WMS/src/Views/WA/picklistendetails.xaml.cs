@@ -14,7 +14,6 @@ using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using prireTec.classes.Models.Ausgabe;
 using prireTec.Exceptions;
-using prireTec.misc;
 using talteNor.Actions;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

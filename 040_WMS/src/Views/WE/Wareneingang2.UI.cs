@@ -8,14 +8,13 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using WMS.Core.Controller;
 using WMS.Controls;
-using WMS.Controls.ModalUserControl;
 using WMS.Core;
 using WMS.Views.WA;
 using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.virtualDBClasses;
 using prireTec.Exceptions;
-using melveFen.Classes.License.Config;
+using static melveFen.Classes.License.Config;
 using melveFen.Classes.Rechteverwaltung;
 using BuchungsErgebnis_WE_Controller = melveFen.Classes.WMS_Alt.WE_Controller.BuchungsErgebnis_WE_Controller;
 

@@ -1,0 +1,12 @@
+using WMS.Views;
+
+namespace WMS.Core
+{
+    public partial class GlobalWMS
+    {
+        /// <summary>
+        /// The main view of the window; the views and dialogs show their overlays on it.
+        /// </summary>
+        public MainView MainView { get; set; }
+    }
+}
