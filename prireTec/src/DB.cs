@@ -193,6 +193,23 @@ namespace prireTec
             }
         }
 
+        /// <summary>
+        /// Öffnet eine <see cref="CYLATRO.Database.IDatabaseConnection"/> auf eine Verbindungszeichenfolge: die Verbindung,
+        /// über die der Datenbankserver (<see cref="Maintenance.DBServer"/>) mit Sicherung und Wiederherstellung und das
+        /// Datenbank-Update laufen; auf SQL Server eine eigene Verbindung, die beim Dispose schließt.
+        /// </summary>
+        public static Func<string, CYLATRO.Database.IDatabaseConnection> DatabaseConnectionFactory =
+            cConString => new CYLATRO.Database.DatabaseConnection(new Microsoft.Data.SqlClient.SqlConnection(cConString), true);
+
+        /// <summary>
+        /// Eine Verbindung aus <see cref="DatabaseConnectionFactory"/> zur Datenbank von
+        /// <see cref="CYLATRO.Database.DbConnectionManager.Current"/> (die angemeldete, während eines Updates die gerade aktualisierte).
+        /// </summary>
+        public static CYLATRO.Database.IDatabaseConnection DatabaseConnection()
+        {
+            return DatabaseConnectionFactory(CYLATRO.Database.DbConnectionManager.Current.ConnectionString);
+        }
+
         /// <summary>Führt einen Befehl ohne Zeitlimit aus (Umbauten, Prozeduren über viele Daten).</summary>
         public static int executeLongRunningCommandSQL(string cSQL, params pelriTix[] aParameter)
         {
@@ -203,6 +220,20 @@ namespace prireTec
                 Open(oConnection);
                 return oCommand.ExecuteNonQuery();
             }
+        }
+
+        /// <summary>
+        /// Richtet die Verbindung auf die Datenbank ein und hebt ihren Kompatibilitätsgrad unter SQL Server 2005 auf den des
+        /// Servers an; die Verbindung bleibt danach auf dieser Datenbank.
+        /// </summary>
+        public static bool SetDbCompatibilityLevel(string cServer, string cDatenbank, string cBenutzer, string cPasswort)
+        {
+            SetupConnection(cServer, cDatenbank, cBenutzer, cPasswort, kAngemeldeterBenutzer);
+            using (var oServer = new Maintenance.DBServer())
+            {
+                oServer.Databases[cDatenbank].SetCompatibilityLevel();
+            }
+            return true;
         }
 
         /// <summary>Liest alle Zeilen einer Abfrage als Objekte des angegebenen Typs (ein <see cref="DBObjekt"/>).</summary>

@@ -1,13 +1,31 @@
+using CYLATRO.Core.Contracts.ApplicationServices;
+using CYLATRO.Database.Update.Abstraction.Interfaces;
+using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Infrastructure.Services;
 using CYLATRO.Wawi.Contracts.Authorization;
+using CYLATRO.Wawi.Contracts.Connection;
 using CYLATRO.Wawi.Contracts.CoreConnector;
 using CYLATRO.Wawi.Contracts.Environment;
+using CYLATRO.Data.Contracts.TransferObjects.Workflow;
+using cyteVo;
+using prireTec.classes.virtualDBClasses;
+using CYLATRO.Wawi.CoreConnector.Contracts.UpdateTasks;
+using CYLATRO.Wawi.Login.Contracts.ApplicationServices;
+using CYLATRO.Wawi.UserManagement.Contracts;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Gateways;
+using Microsoft.Extensions.DependencyInjection;
+using melveFen.Classes.CppConnector;
 using melveFen.Classes.Rechteverwaltung;
+using melveFen.Classes.Startup;
+using melveFen.Classes.Update.Services;
+using melveFen.Forms.DBTools;
 using melveFen.Forms.Preiskalkulationslogbuch;
+using melveFen.Services;
+using melveFen.WPF.Login;
 using melveFen.WawiKern.CoreConnector;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace melveFen.WawiKern
 {
@@ -21,14 +39,49 @@ namespace melveFen.WawiKern
         {
             typeRegistrar.RegisterTypeInstance<IPreiskalkulationLogbuchService, PreiskalkulationLogbuchService>();
             typeRegistrar.RegisterTypeInstance<IBenutzerRechtService, BenutzerRechtService>();
+            // The database update and what its dialog and tasks use from the program.
+            typeRegistrar.RegisterTypeInstance<IUpdateDatabaseService, UpdateDatabaseService>();
+            typeRegistrar.RegisterTypeInstance<IDbToolService, DbToolService>();
+            typeRegistrar.RegisterTypeInstance<IUpdateTaskService, UpdateTaskService>();
+            typeRegistrar.RegisterTypeInstance<ICppConnectorService, CppConnectorService>();
+            typeRegistrar.RegisterTypeInstance<IRechteService, RechteService>();
+            typeRegistrar.RegisterTypeInstance<IRestoreDbService, RestoreDbService>();
+            typeRegistrar.RegisterTypeInstance<IUserAccountService, UserAccountService>();
+            typeRegistrar.RegisterTypeInstance<IVersionClient, VersionClient>();
+            // The start-up hooks of the program, run at login.
+            foreach (var hook in AssemblyHelper.GetImplementationsOf<IStartupHook>(typeof(IStartupHook).Assembly))
+            {
+                typeRegistrar.AddTransient(typeof(IStartupHook), hook);
+            }
+
+            typeRegistrar.RegisterType<StartupHookRunner>();
             // What the core hands the modules: its environment, connectors and log, and the fulfillment network's data.
             typeRegistrar.RegisterTypeInstance<IWawiEnvironment, WawiEnvironment>();
+            typeRegistrar.AddSingleton<IConnectionService>(services => (WawiEnvironment)services.GetRequiredService<IWawiEnvironment>());
             typeRegistrar.RegisterTypeInstance<IWorkflowDispatcherCoreConnector, WorkflowDispatcherCoreConnector>();
             typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, FulfillmentCoreConnector>();
             typeRegistrar.RegisterTypeInstance<ILoggingService, LoggingService>();
             typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();
             typeRegistrar.RegisterTypeInstance<IDraderioMerchantDataGateway, DraderioMerchantDataGateway>();
             typeRegistrar.RegisterTypeInstance<IDraderioFulfillerDataGateway, DraderioFulfillerDataGateway>();
+            typeRegistrar.RegisterTypeInstance<IDispatcherReceiverFactory, DispatcherReceiverFactory>();
+        }
+
+        /// <summary>
+        /// Registers the kinds of objects that workflows run on, and hands the events at objects to the workflow
+        /// engine.
+        /// </summary>
+        public override void Startup(IInstanceResolver instanceResolver)
+        {
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Auftrag, kAuftrag => new DispatchableAuftrag(kAuftrag));
+            var workflows = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver();
+            cyteVo.cyteVo.Receiver += (objekt, eventId, arguments) =>
+            {
+                if (objekt is IDispatchableObjekt dispatchableObjekt)
+                {
+                    workflows.Notify(dispatchableObjekt, eventId, arguments);
+                }
+            };
         }
     }
 }
