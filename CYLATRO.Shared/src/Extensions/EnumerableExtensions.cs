@@ -33,6 +33,22 @@ namespace CYLATRO.Shared.Extensions
         }
 
         /// <summary>
+        /// True for a sequence without elements.
+        /// </summary>
+        public static bool IsEmpty<T>(this IEnumerable<T> source)
+        {
+            return !source.Any();
+        }
+
+        /// <summary>
+        /// The one element of the sequence, or null when it has none; more than one element throws.
+        /// </summary>
+        public static T SingleOrNull<T>(this IEnumerable<T> source) where T : class
+        {
+            return source.SingleOrDefault();
+        }
+
+        /// <summary>
         /// The elements whose key (<paramref name="keySelector"/>) has not come before, in their order.
         /// </summary>
         public static IEnumerable<T> DistinctBy<T, TKey>(this IEnumerable<T> source, System.Func<T, TKey> keySelector)

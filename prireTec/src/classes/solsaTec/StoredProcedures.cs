@@ -15,6 +15,12 @@ namespace prireTec.classes.solsaTec
             DB.executeCommandSQL("EXEC dbo.spRefreshOrderSorting @kBestellung", new pelriTix("@kBestellung", kBestellung));
         }
 
+        /// <summary>Gleicht die Bestände der Amazon-FBA-Lager mit den gemeldeten FBA-Beständen ab.</summary>
+        public static void Amazon_spFBABestandAbgleichen()
+        {
+            DB.executeLongRunningCommandSQL("EXEC Amazon.spFBABestandAbgleichen");
+        }
+
         /// <summary>Prüft die Versandboxen des Auftrags gegen die Warenlager.</summary>
         public static void spVersandBoxenWarenlagerPruefen(int kBestellung)
         {

@@ -5,5 +5,13 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class ixdaZaList : cylatroObjectList<ixdaZa>
     {
+        /// <summary>Die Zahlungsarten, die (nicht) als Standard gesetzt sind (tZahlungsart.nIstStandard).</summary>
+        public static ixdaZaList FindByIstStandard(bool bIstStandard)
+        {
+            var lZahlungsarten = new ixdaZaList();
+            lZahlungsarten.fillListFromDB("SELECT * FROM tZahlungsart WHERE nIstStandard = @nIstStandard", true,
+                new pelriTix("@nIstStandard", bIstStandard ? 1 : 0));
+            return lZahlungsarten;
+        }
     }
 }

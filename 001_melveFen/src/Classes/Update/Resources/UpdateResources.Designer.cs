@@ -436,5 +436,35 @@ namespace melveFen.Classes.Update.Resources {
                 return ResourceManager.GetString("ZahlungsartStandardErlaubtInfo_UpdateMessage_Text", resourceCulture);
             }
         }
+        
+        public static string Hinweis_Vouchers {
+            get {
+                return ResourceManager.GetString("Hinweis_Vouchers", resourceCulture);
+            }
+        }
+        
+        public static string LoescheAlteRetourenvorlagen {
+            get {
+                return ResourceManager.GetString("LoescheAlteRetourenvorlagen", resourceCulture);
+            }
+        }
+        
+        public static string MobileAppUmstellungMajorVersion_UpdateMessage_HeadLine {
+            get {
+                return ResourceManager.GetString("MobileAppUmstellungMajorVersion_UpdateMessage_HeadLine", resourceCulture);
+            }
+        }
+        
+        public static string MobileAppUmstellungMajorVersion_UpdateMessage_Produkt_Bereich {
+            get {
+                return ResourceManager.GetString("MobileAppUmstellungMajorVersion_UpdateMessage_Produkt/Bereich", resourceCulture);
+            }
+        }
+        
+        public static string MobileAppUmstellungMajorVersion_UpdateMessage_Text {
+            get {
+                return ResourceManager.GetString("MobileAppUmstellungMajorVersion_UpdateMessage_Text", resourceCulture);
+            }
+        }
     }
 }

@@ -1,4 +1,3 @@
-using talteNorWPF.Resources;
 using prireTec.classes.solsaTec;
 using System;
 // ReSharper disable once RedundantUsingDirective
@@ -17,7 +16,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
         {
             // Runs the sync through the new procedure before the old one is dropped below. This
             // keeps the replacement in place before its predecessor goes.
-            solsaTec.StoredProcedures.Amazon_spFBABestandAbgleichen();
+            StoredProcedures.Amazon_spFBABestandAbgleichen();
 
             using (var dbConnection = DbConnectionManager.Current.GetDatabaseConnection())
             {

@@ -29,7 +29,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
 			var dbConnection = DbConnectionManager.Current.GetDbConnection();
 			var users = new miroDexList();
-			users.getAll();
+			users.getAllObjects();
 
 			foreach (var user in users)
             {

@@ -1,7 +1,6 @@
 using System;
 using melveFen.Classes.Update.Interface;
 using melveFen.Classes.Update.Resources;
-using CYLATRO.Wawi.ArtikelVerwaltung.Core.Resources;
 
 namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 {

@@ -1,6 +1,6 @@
 using System;
 using melveFen.Classes.Update.Interface;
-using prireTec.BusinessLayer.Marktplatzverwaltung.SCXGeneral;
+using Microsoft.Data.SqlClient;
 using CYLATRO.Database;
 using CYLATRO.Shared;
 

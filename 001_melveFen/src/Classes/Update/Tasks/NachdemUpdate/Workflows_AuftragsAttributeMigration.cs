@@ -4,7 +4,6 @@ using melveFen.Classes.Update.Resources;
 using prireTec;
 using prireTec.classes.solsaTec;
 using System.Windows.Forms;
-using prireTec.Utilities.Extensions;
 
 namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 {
