@@ -21,6 +21,8 @@ internal sealed class FakeOAuthStore : IOAuthConfigRepo, IOAuthTokenRepo
 
     public IEnumerable<IOAuthToken> GetByConfiguration(string configurationId) => _tokens.Where(token => token.ConfigurationId == configurationId).ToList();
 
+    public IEnumerable<IOAuthToken> GetAll() => _tokens.ToList();
+
     public IOAuthToken GetByKey(int key) => _tokens.SingleOrDefault(token => token.Key == key);
 
     public IOAuthToken AddOrUpdateForConfiguration(string configurationId, IOAuthAuthorization authorization)

@@ -17,6 +17,7 @@ using CYLATRO.Database.Update.Abstraction.Interfaces;
 using CYLATRO.Database.Update.Abstraction.Models;
 using CYLATRO.Database.Updater;
 using CYLATRO.Database.Updater.Forms;
+using CYLATRO.Framework.Core.OAuth;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Shared.Versioning;
@@ -244,6 +245,38 @@ namespace melveFen.Tests
 
             Assert.That(_lauf.Take(5), Is.EqualTo(new[] { "Fehler", "Erster", "Erster danach", "Zweiter", "Zweiter danach" }));
             Assert.That(_lauf.Skip(5), Is.EqualTo(new[] { "Worker", "Worker danach" }));
+        }
+
+        [Test]
+        public void OAuthValidierung_WarnsOfTheBrokenLinkToTheWawiAccount_WhenItsTokenExpiredAndCannotBeRenewed()
+        {
+            var abgelaufen = DateTime.UtcNow.AddHours(-1);
+            var tokens = Substitute.For<IOAuthTokenRepo>();
+            tokens.GetAll().Returns(new IOAuthToken[]
+            {
+                new OAuthToken(1, "ANDERE", new OAuthAuthorization("a", null, abgelaufen)),
+                new OAuthToken(2, "WAWI", new OAuthAuthorization("b", null, abgelaufen))
+            });
+            DiContainer.Instance.LoadModules(new[] { new OAuthModule(tokens) });
+            var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "OAuthValidierung");
+
+            hook.Run()();
+
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.StartsWith("Die Verbindung zu Ihrem CYLATRO-Kundenkonto ist gestört.")),
+                null, MessageBoxButton.OK, MessageBoxIcon.Warning, false);
+        }
+
+        private sealed class OAuthModule : ModuleBase
+        {
+            private readonly IOAuthTokenRepo _tokens;
+
+            public OAuthModule(IOAuthTokenRepo tokens) => _tokens = tokens;
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(_tokens);
+                typeRegistrar.AddSingleton(Substitute.For<IOAuthConfigRepo>());
+            }
         }
 
         private sealed class HookModule : ModuleBase

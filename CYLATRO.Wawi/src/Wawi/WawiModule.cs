@@ -53,6 +53,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IAutoHideStatusService, AutoHideStatusService>();
             typeRegistrar.RegisterTypeInstance<IUsageStatisticsConsentUiService, UsageStatisticsConsentUiService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
+            typeRegistrar.RegisterTypeInstance<ILicenseService, LicenseService>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
             typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));

@@ -10,5 +10,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nEigeneVersandart"); }
             set { set("nEigeneVersandart", value); }
         }
+
+        /// <summary>Der Versanddienstleister, über dessen Schnittstelle die Versandart läuft (Typ des Anbieters).</summary>
+        public int kShippingServiceProviderType
+        {
+            get { return getInt("kShippingServiceProviderType"); }
+            set { set("kShippingServiceProviderType", value); }
+        }
     }
 }

@@ -7,6 +7,14 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroVersandartList : cylatroObjectList<cylatroVersandart>
     {
+        /// <summary>Alle Versandarten.</summary>
+        public static IEnumerable<cylatroVersandart> FindAll()
+        {
+            var lVersandarten = new cylatroVersandartList();
+            lVersandarten.fillListFromDB("SELECT * FROM tVersandArt", true);
+            return lVersandarten.lObject;
+        }
+
         /// <summary>Die Versandarten mit dem Amazon-Prime-Kennzeichen (nAmazonPrime).</summary>
         public static IEnumerable<cylatroVersandart> FindByAmazonPrime(int nAmazonPrime)
         {

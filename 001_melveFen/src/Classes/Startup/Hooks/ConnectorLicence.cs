@@ -1,5 +1,4 @@
 using System;
-using melveFen.Startup;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.License.Core.Contracts;
 using CYLATRO.Wawi.License.Core.Contracts.Domain.Request;

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using CYLATRO.Entities;
-using melveFen.Startup;
 
 namespace melveFen.Classes.Startup.Hooks;
 

@@ -4,8 +4,6 @@ using System.Linq;
 
 using CYLATRO.Framework.Core.OAuth;
 using CYLATRO.Infrastructure.Ioc;
-using CYLATRO.Wawi.Contracts.Ui;
-using CYLATRO.Wawi.Contracts.Ui.Startup.Hooks;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 

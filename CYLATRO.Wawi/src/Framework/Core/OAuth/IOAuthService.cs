@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -25,5 +26,8 @@ namespace CYLATRO.Framework.Core.OAuth
 
         /// <summary>Renews the stored token with its refresh token and stores the new one.</summary>
         Task<IOAuthAuthorization> RefreshTokenAsync(int key, CancellationToken cancellationToken = default);
+
+        /// <summary>How each stored token stands; an expired one is renewed first where it can be.</summary>
+        Task<IEnumerable<OAuthTokenStatus>> GetTokenStatusAsync(CancellationToken cancellationToken = default);
     }
 }

@@ -9,6 +9,9 @@ namespace CYLATRO.Framework.Core.OAuth
     {
         IEnumerable<IOAuthToken> GetByConfiguration(string configurationId);
 
+        /// <summary>The tokens of all configurations.</summary>
+        IEnumerable<IOAuthToken> GetAll();
+
         /// <summary>The token, or null when none is stored under the key.</summary>
         IOAuthToken GetByKey(int key);
 

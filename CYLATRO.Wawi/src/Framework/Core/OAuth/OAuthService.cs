@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Net;
@@ -66,6 +67,45 @@ namespace CYLATRO.Framework.Core.OAuth
             var authorization = await new OAuthTokenEndpoint(GetConfig(token.ConfigurationId))
                 .RequestRefreshAsync(token.RefreshToken, cancellationToken).ConfigureAwait(false);
             return _tokenRepo.AddOrUpdateForConfiguration(token.ConfigurationId, authorization);
+        }
+
+        public async Task<IEnumerable<OAuthTokenStatus>> GetTokenStatusAsync(CancellationToken cancellationToken = default)
+        {
+            var status = new List<OAuthTokenStatus>();
+            foreach (var token in _tokenRepo.GetAll())
+            {
+                status.Add(new OAuthTokenStatus(token.ConfigurationId, await GetTokenStatusCodeAsync(token, cancellationToken).ConfigureAwait(false)));
+            }
+
+            return status;
+        }
+
+        private async Task<OAuthTokenStatusCode> GetTokenStatusCodeAsync(IOAuthToken token, CancellationToken cancellationToken)
+        {
+            if (token.ValidUntil > DateTime.UtcNow)
+            {
+                return OAuthTokenStatusCode.Valid;
+            }
+
+            if (string.IsNullOrEmpty(token.RefreshToken) || _configRepo.GetById(token.ConfigurationId) == null)
+            {
+                return OAuthTokenStatusCode.Invalid;
+            }
+
+            try
+            {
+                await RefreshTokenAsync(token.Key, cancellationToken).ConfigureAwait(false);
+                return OAuthTokenStatusCode.Valid;
+            }
+            catch (OAuthException ex)
+            {
+                // The token endpoint answered with a refusal (no transport error behind it): the grant was revoked.
+                return ex.InnerException == null ? OAuthTokenStatusCode.Revoked : OAuthTokenStatusCode.Unknown;
+            }
+            catch (Exception)
+            {
+                return OAuthTokenStatusCode.Unknown;
+            }
         }
 
         private async Task<IOAuthAuthorization> PerformUserAuthorizationAsync(string configurationId, TimeSpan minValidity, bool forceLogin)

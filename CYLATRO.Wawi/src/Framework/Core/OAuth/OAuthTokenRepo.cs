@@ -21,6 +21,14 @@ namespace CYLATRO.Framework.Core.OAuth
             }
         }
 
+        public IEnumerable<IOAuthToken> GetAll()
+        {
+            using (var connection = DbConnectionManager.Current.GetDatabaseConnection())
+            {
+                return connection.Query<Row>(Select).Select(row => row.ToToken()).ToList();
+            }
+        }
+
         public IOAuthToken GetByKey(int key)
         {
             using (var connection = DbConnectionManager.Current.GetDatabaseConnection())

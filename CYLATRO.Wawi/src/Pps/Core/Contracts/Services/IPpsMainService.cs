@@ -1,3 +1,5 @@
+using System.Threading.Tasks;
+
 namespace CYLATRO.Pps.Core.Contracts.Services
 {
     /// <summary>
@@ -7,5 +9,8 @@ namespace CYLATRO.Pps.Core.Contracts.Services
     {
         /// <summary>True once the production planning is activated for this database.</summary>
         bool IsActivated { get; }
+
+        /// <summary>Reads the production planning's state anew (at the start, after a login).</summary>
+        Task RefreshAsync();
     }
 }

@@ -13,6 +13,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         CountDownStop,
 
         /// <summary>The user may switch the message off for himself.</summary>
-        DEACTIVATE_USER
+        DEACTIVATE_USER,
+
+        /// <summary>The user may hide the message as long as its text stays the same.</summary>
+        SameMessage
     }
 }
