@@ -20,6 +20,7 @@ namespace CYLATRO.Domain.Wawi
     using CYLATRO.Domain.Contracts.Services.Shop;
     using CYLATRO.Domain.Contracts.Services.StammdatenVerwaltung;
     using CYLATRO.Domain.Contracts.Services.Steuer;
+    using CYLATRO.Domain.Contracts.Services.Workflow;
     using CYLATRO.Domain.Wawi.Services.Artikel;
     using CYLATRO.Domain.Wawi.Services.ArtikelVerwaltung;
     using CYLATRO.Domain.Wawi.Services.Authorization;
@@ -34,6 +35,7 @@ namespace CYLATRO.Domain.Wawi
     using CYLATRO.Domain.Wawi.Services.Shop;
     using CYLATRO.Domain.Wawi.Services.StammdatenVerwaltung;
     using CYLATRO.Domain.Wawi.Services.Steuer;
+    using CYLATRO.Domain.Wawi.Services.Workflow;
     using CYLATRO.Infrastructure.Ioc;
     using CYLATRO.Infrastructure.Modularity;
     using CYLATRO.Shared;
@@ -56,7 +58,7 @@ namespace CYLATRO.Domain.Wawi
         /// <summary>
         /// Registers the data gateways and the domain services with the container being configured. The services that
         /// nothing in the program calls and whose tables no file names (WMS mobile, order details, tracking queue,
-        /// manual workflow events, connection profiles) stay out until their gateways come in.
+        /// connection profiles) stay out until their gateways come in.
         /// </summary>
         public void Bootup()
         {
@@ -84,6 +86,7 @@ namespace CYLATRO.Domain.Wawi
             _typeRegistrar.RegisterType<IEbayService, EbayService>();
             _typeRegistrar.RegisterType<IDomainProcessService, DomainProcessService>();
             _typeRegistrar.RegisterType<IDraderioSyncService, DraderioSyncService>();
+            _typeRegistrar.RegisterType<IWorkflowService, WorkflowService>();
         }
     }
 }

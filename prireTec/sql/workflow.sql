@@ -39,3 +39,12 @@ CREATE TABLE dbo.tWorkflowQueue (
     kWorkflow INT NOT NULL,
     kObjektPk INT NOT NULL
 );
+
+-- The events that users start by hand (manual workflows) per object kind; the workflows they start are the tWorkflow
+-- rows of the same nObjekt and nEvent.
+IF OBJECT_ID(N'dbo.tWorkflowEvent', N'U') IS NULL
+CREATE TABLE dbo.tWorkflowEvent (
+    nEvent INT NOT NULL PRIMARY KEY,
+    nObjekt INT NOT NULL,
+    cDisplayName NVARCHAR(255) NOT NULL
+);

@@ -10,6 +10,7 @@ using CYLATRO.Data.Contracts.Gateways.License;
 using CYLATRO.Data.Contracts.Gateways.Mandant;
 using CYLATRO.Data.Contracts.Gateways.StammdatenVerwaltung;
 using CYLATRO.Data.Contracts.Gateways.Steuer;
+using CYLATRO.Data.Contracts.Gateways.Workflow;
 using CYLATRO.Data.DataGateway.Gateways.Artikel;
 using CYLATRO.Data.DataGateway.Gateways.ArtikelVerwaltung;
 using CYLATRO.Data.DataGateway.Gateways.Benutzer;
@@ -21,6 +22,7 @@ using CYLATRO.Data.DataGateway.Gateways.License;
 using CYLATRO.Data.DataGateway.Gateways.Mandant;
 using CYLATRO.Data.DataGateway.Gateways.StammdatenVerwaltung;
 using CYLATRO.Data.DataGateway.Gateways.Steuer;
+using CYLATRO.Data.DataGateway.Gateways.Workflow;
 using CYLATRO.Database;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -49,6 +51,7 @@ namespace CYLATRO.Data.DataGateway
             services.AddSingleton<IKategorieDataGateway, KategorieDataGateway>();
             services.AddSingleton<IEbayDataGateway, EbayDataGateway>();
             services.AddSingleton<IBenutzerSuchfilterDataGateway, BenutzerSuchfilterDataGateway>();
+            services.AddSingleton<IWorkflowDataGateway, WorkflowDataGateway>();
         }
     }
 }
