@@ -6,6 +6,8 @@ using System.Threading.Tasks;
 using CYLATRO.Shared;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using CYLATRO.Wawi.UserManagement.Contracts;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using Forms = System.Windows.Forms;
@@ -56,6 +58,7 @@ namespace CYLATRO.Wawi.Windows
                 : icon == MessageBoxIcon.Warning ? Forms.MessageBoxIcon.Warning
                 : icon == MessageBoxIcon.Information ? Forms.MessageBoxIcon.Information
                 : icon == MessageBoxIcon.Question ? Forms.MessageBoxIcon.Question
+                : icon == MessageBoxIcon.Stop ? Forms.MessageBoxIcon.Stop
                 : Forms.MessageBoxIcon.None;
 
             switch (Forms.MessageBox.Show(message, caption ?? string.Empty, buttons, formsIcon))
@@ -72,6 +75,11 @@ namespace CYLATRO.Wawi.Windows
                 default:
                     return DialogResult.None;
             }
+        }
+
+        public void ShowMissingAccessAuthorization(BenutzerRecht recht)
+        {
+            ShowMessage(AccessViolationMessageBuilder.CreateAccessViolationMessageText(new[] { recht }), "Fehlendes Recht", MessageBoxButton.OK, MessageBoxIcon.Stop);
         }
 
         public void ShowError(Exception exception)

@@ -6,6 +6,7 @@ using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using CYLATRO.Wawi.UserManagement.Contracts;
 using DialogResult = System.Windows.Forms.DialogResult;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 using WawiDialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
 
 namespace melveFen.Forms.Service.DialogMessage;

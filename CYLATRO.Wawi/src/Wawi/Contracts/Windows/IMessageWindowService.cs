@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Shared;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
@@ -28,6 +29,9 @@ namespace CYLATRO.Wawi.Contracts.Windows
         DialogResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxIcon icon, DialogResult defaultResult, MessageBoxAutoHideMode autoHideMode, MessageBoxAutoHideKey autoHideKey, bool throwException = true);
 
         void ShowError(Exception exception);
+
+        /// <summary>Tells the user that the action needs the right <paramref name="recht" />, which the user lacks.</summary>
+        void ShowMissingAccessAuthorization(BenutzerRecht recht);
 
         /// <summary>Shows the messages of all exceptions that <paramref name="exception" /> holds in one window.</summary>
         void ShowMultipleErrors(AggregateException exception, string caption = null);

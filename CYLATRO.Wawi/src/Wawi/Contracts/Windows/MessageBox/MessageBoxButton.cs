@@ -11,6 +11,8 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         YesNo,
         YesNoCancel,
         None,
-        ContinueAbort
+        ContinueAbort,
+        /// <summary>The window's usual buttons (OK).</summary>
+        Default
     }
 }

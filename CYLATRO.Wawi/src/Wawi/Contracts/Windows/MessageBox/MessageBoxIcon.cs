@@ -11,6 +11,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         Exclamation,
         Information,
         Question,
-        Warning
+        Warning,
+        Stop
     }
 }
