@@ -45,7 +45,7 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>Takes one mail as an SMTP server does and returns the client's commands and the mail's text.</summary>
-        private static string Receive(TcpListener server)
+        internal static string Receive(TcpListener server)
         {
             using (TcpClient client = server.AcceptTcpClient())
             using (var reader = new StreamReader(client.GetStream(), Encoding.ASCII))

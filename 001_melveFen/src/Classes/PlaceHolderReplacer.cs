@@ -3,10 +3,8 @@ using System.Windows;
 using System.Windows.Forms;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.Tables;
 using lormeDor;
 using mellaRel;
-using lanvaFen.classes.Dialogs;
 
 namespace melveFen.Classes
 {

@@ -10,6 +10,43 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        public cylatroFulfillmentauftrag(int kFulfillmentAuftrag)
+            : this()
+        {
+            fillFromDB(kFulfillmentAuftrag);
+        }
+
+        public string cLieferscheinnummer
+        {
+            get { return get("cLieferscheinnummer", true); }
+            set { set("cLieferscheinnummer", value); }
+        }
+
+        public int kSprache
+        {
+            get { return getInt("kSprache"); }
+            set { set("kSprache", value); }
+        }
+
+        public int kFirma
+        {
+            get { return getInt("kFirma"); }
+            set { set("kFirma", value); }
+        }
+
+        public int kBestellung
+        {
+            get { return getInt("kBestellung"); }
+            set { set("kBestellung", value); }
+        }
+
+        public cylatroFirma Firma => new cylatroFirma(kFirma);
+
+        /// <summary>Der Auftrag (tBestellung) des Fulfillment-Auftrags.</summary>
+        public cylatroBestellung Bestellung => new cylatroBestellung(kBestellung);
+
+        public cylatroKunde Kunde => new cylatroKunde(kKunde);
+
         public int kFulfillmentAuftrag
         {
             get { return getInt("kFulfillmentAuftrag"); }

@@ -28,5 +28,7 @@ namespace prireTec.classes.solsaTec
         }
 
         public cylatroKunde Kunde => new cylatroKunde(kKunde);
+
+        public cylatroFirma Firma => new cylatroFirma(kFirma);
     }
 }

@@ -76,6 +76,13 @@ namespace prireTec.classes.solsaTec
             set { set("cSigBefehl", value); }
         }
 
+        /// <summary>Größer 0: die PDF-Dateien werden nach dem Versand gelöscht.</summary>
+        public int nPDFDelete
+        {
+            get { return getInt("nPDFDelete"); }
+            set { set("nPDFDelete", value); }
+        }
+
         /// <summary>0: die Dokumente als HTML in der Mail; größer 0: als PDF angehängt.</summary>
         public int nPDFMail
         {

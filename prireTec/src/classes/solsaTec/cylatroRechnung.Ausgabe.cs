@@ -15,5 +15,7 @@ namespace prireTec.classes.solsaTec
         public cylatroBestellung Auftrag => new cylatroBestellung(tBestellung_kBestellung);
 
         public cylatroKunde Kunde => new cylatroKunde(tKunde_kKunde);
+
+        public cylatroFirma Firma => new cylatroFirma(kFirma);
     }
 }
