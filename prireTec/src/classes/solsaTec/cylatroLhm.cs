@@ -145,5 +145,34 @@ namespace prireTec.classes.solsaTec
             }
             return lEingaenge.Count > 0;
         }
+
+        /// <summary>1: die Box ist gesperrt (sie wird nicht gepackt und nicht befüllt), 0: frei.</summary>
+        public int nSperre
+        {
+            get { return getInt("nSperre"); }
+            set { set("nSperre", value); }
+        }
+
+        /// <summary>Gibt der Box einen neuen Stand; sie bleibt an ihren Auftrag gebunden.</summary>
+        public void setStatusKeepBestellung(cylatroLhmstatus.eStatus eStatus)
+        {
+            setStatus(eStatus, Status.kBestellung);
+        }
+
+        /// <summary>
+        /// Die Box mit der Nummer im Lager wird vom Benutzer bearbeitet (tLHM.kBenutzer), solange keiner sonst sie hat.
+        /// </summary>
+        public static void LockBox(int kWarenLager, int kBenutzer, string cLHMId)
+        {
+            DB.executeCommandSQL("UPDATE tLHM SET kBenutzer = @kBenutzer WHERE kWarenlager = @kWarenLager AND cLHMId = @cLHMId AND ISNULL(kBenutzer, 0) IN (0, @kBenutzer)",
+                new pelriTix("@kBenutzer", kBenutzer), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cLHMId", cLHMId ?? ""));
+        }
+
+        /// <summary>Der Benutzer gibt die Box mit der Nummer im Lager wieder frei, wenn er sie hat.</summary>
+        public static void UnlockLockBox(int kWarenLager, int kBenutzer, string cLHMId)
+        {
+            DB.executeCommandSQL("UPDATE tLHM SET kBenutzer = 0 WHERE kWarenlager = @kWarenLager AND cLHMId = @cLHMId AND kBenutzer = @kBenutzer",
+                new pelriTix("@kBenutzer", kBenutzer), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cLHMId", cLHMId ?? ""));
+        }
     }
 }

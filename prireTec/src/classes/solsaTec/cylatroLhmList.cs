@@ -80,5 +80,14 @@ namespace prireTec.classes.solsaTec
                 "WHERE tLHM.kWarenlager = @kWarenLager AND tLHM.kWarenLagerPlatz = @kWarenLagerPlatz) Box ORDER BY Box.cLHMId", true,
                 new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
         }
+
+        /// <summary>Je Stand die Zahl der Boxen des Lagers darin (nStatus, nLhms); eine Box ohne Stand zählt als neu.</summary>
+        public void fillWithStatus(int kWarenLager)
+        {
+            fillListFromDB("SELECT ISNULL(tLHMStatus.nStatus, @nNeu) AS nStatus, COUNT(*) AS nLhms FROM tLHM " +
+                "LEFT JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus WHERE tLHM.kWarenlager = @kWarenLager " +
+                "GROUP BY ISNULL(tLHMStatus.nStatus, @nNeu) ORDER BY 1", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nNeu", (int)cylatroLhmstatus.eStatus.Neu));
+        }
     }
 }

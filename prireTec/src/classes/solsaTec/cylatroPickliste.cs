@@ -144,5 +144,18 @@ namespace prireTec.classes.solsaTec
             fillFromDB("SELECT kPickliste, CONVERT(FLOAT, SUM(CASE WHEN nStatus >= 20 THEN fAnzahl ELSE 0 END)) AS fPickedPickMenge, " +
                 "CONVERT(FLOAT, SUM(fAnzahl)) AS fToPickMenge FROM tPicklistePos WHERE kPickliste = @kPickliste GROUP BY kPickliste", new pelriTix("@kPickliste", kPickliste));
         }
+
+        /// <summary>
+        /// Lädt die Pickliste mit den Mengen ihrer Positionen: offen (fMengeAngelegt, Status 10), gepickt und noch in keiner Box
+        /// (fMengeInArbeit, über 10 und unter 30) und gepickt insgesamt (fMengeGepickt, ab 20, noch nicht versendet).
+        /// </summary>
+        public void fillWithMengenByStatus(int kPickliste)
+        {
+            fillFromDB("SELECT tPickliste.*, " +
+                "(SELECT CONVERT(FLOAT, ISNULL(SUM(fAnzahl), 0)) FROM tPicklistePos WHERE kPickliste = tPickliste.kPickliste AND nStatus = 10) AS fMengeAngelegt, " +
+                "(SELECT CONVERT(FLOAT, ISNULL(SUM(fAnzahl), 0)) FROM tPicklistePos WHERE kPickliste = tPickliste.kPickliste AND nStatus > 10 AND nStatus < 30) AS fMengeInArbeit, " +
+                "(SELECT CONVERT(FLOAT, ISNULL(SUM(fAnzahl), 0)) FROM tPicklistePos WHERE kPickliste = tPickliste.kPickliste AND nStatus >= 20 AND nStatus < 40) AS fMengeGepickt " +
+                "FROM tPickliste WHERE tPickliste.kPickliste = @kPickliste", new pelriTix("@kPickliste", kPickliste));
+        }
     }
 }

@@ -91,5 +91,89 @@ namespace prireTec.classes.solsaTec
             if (cNeu != "")
                 zenreNo.Log("Pickposition " + kPicklistePos + " neu reserviert (Wareneingang " + cNeu + ")", zenreNoBase.Typ.Picking, zenreNoBase.Vorgang.PickingPos, kBenutzer);
         }
+
+        public int kBestellung
+        {
+            get { return getInt("kBestellung"); }
+            set { set("kBestellung", value); }
+        }
+
+        public int kBestellPos
+        {
+            get { return getInt("kBestellPos"); }
+            set { set("kBestellPos", value); }
+        }
+
+        /// <summary>Der Wareneingang, dessen Bestand für die Position reserviert ist.</summary>
+        public int kWarenLagerEingang
+        {
+            get { return getInt("kWarenlagereingang"); }
+            set { set("kWarenlagereingang", value); }
+        }
+
+        /// <summary>Der Artikel der Position.</summary>
+        public jallaZa Artikel
+        {
+            get { return new jallaZa(kArtikel); }
+        }
+
+        /// <summary>
+        /// Bucht eine noch nicht in eine Box gelegte Position (Status unter 30) zurück auf den Lagerplatz: die Menge geht aus
+        /// ihrem reservierten Wareneingang, dessen Reservierung frei wird, als neuer Eingang (mit Charge und MHD) auf den Platz;
+        /// die Position verliert die Menge (ganz: sie wird gelöscht). Falsch, wenn die Position oder ihr Bestand die Menge
+        /// nicht deckt.
+        /// </summary>
+        public bool PickBackToStockUmlagern(int kWarenLagerPlatz, string cKommentar, decimal fMenge)
+        {
+            cylatroWarenlagereingang oEingang = ReservierterEingang(fMenge);
+            if (oEingang == null)
+                return false;
+            WarenLagerBestandsBuchung.ausbuchenFiFo(kArtikel, oEingang.kWarenLagerPlatz, "", (double)fMenge,
+                WarenLagerBestandsBuchung.WarenLagerBestandsBuchungAusbuchungsTyp.FiFo, cKommentar, cylatroBuchungsartBase.Buchungsart.Umlagerung, "",
+                oEingang.kWarenLagerEingang);
+            WarenLagerBestandsBuchung.erzeugeWareneingang(kArtikel, (double)fMenge, kWarenLagerPlatz,
+                oEingang.get("dMHD", true) != "" ? oEingang.dMHD.ToShortDateString() : "", oEingang.cChargenNr, cKommentar, 0, 0, 0,
+                DB.kAngemeldeterBenutzer, oEingang.fEKEinzel, "", "", false, false, 1, cylatroBuchungsartBase.Buchungsart.Umlagerung);
+            VerringereUm(fMenge);
+            return true;
+        }
+
+        /// <summary>
+        /// Bucht eine noch nicht in eine Box gelegte Position (Status unter 30) aus: die Menge geht als Warenausgang aus ihrem
+        /// reservierten Wareneingang, dessen Reservierung frei wird; die Position verliert die Menge (ganz: sie wird gelöscht).
+        /// Falsch, wenn die Position oder ihr Bestand die Menge nicht deckt.
+        /// </summary>
+        public bool PickBackToStockAusbuchen(string cKommentar, decimal fMenge)
+        {
+            cylatroWarenlagereingang oEingang = ReservierterEingang(fMenge);
+            if (oEingang == null)
+                return false;
+            WarenLagerBestandsBuchung.ausbuchenFiFo(kArtikel, oEingang.kWarenLagerPlatz, "", (double)fMenge,
+                WarenLagerBestandsBuchung.WarenLagerBestandsBuchungAusbuchungsTyp.FiFo, cKommentar, cylatroBuchungsartBase.Buchungsart.Bestandskorrektur, "",
+                oEingang.kWarenLagerEingang);
+            VerringereUm(fMenge);
+            return true;
+        }
+
+        /// <summary>Der reservierte Wareneingang, wenn Position und Bestand die Menge decken; seine Reservierung ist dann frei.</summary>
+        private cylatroWarenlagereingang ReservierterEingang(decimal fMenge)
+        {
+            var oEingang = new cylatroWarenlagereingang();
+            if (fMenge <= 0 || getInt("nStatus") >= 30 || (decimal)fAnzahl < fMenge || !oEingang.fillFromDB(kWarenLagerEingang)
+                || (decimal)oEingang.fAnzahlAktuell < fMenge)
+                return null;
+            DB.executeCommandSQL("UPDATE tWarenLagerEingang SET fAnzahlReserviertPickpos = CASE WHEN fAnzahlReserviertPickpos > @fMenge " +
+                "THEN fAnzahlReserviertPickpos - @fMenge ELSE 0 END WHERE kWarenLagerEingang = @kWarenLagerEingang",
+                new pelriTix("@fMenge", fMenge), new pelriTix("@kWarenLagerEingang", oEingang.kWarenLagerEingang));
+            return oEingang;
+        }
+
+        private void VerringereUm(decimal fMenge)
+        {
+            DB.executeCommandSQL("UPDATE tPicklistePos SET fAnzahl = fAnzahl - @fMenge WHERE kPicklistePos = @kPicklistePos; " +
+                "DELETE FROM tPicklistePos WHERE kPicklistePos = @kPicklistePos AND fAnzahl <= 0",
+                new pelriTix("@fMenge", fMenge), new pelriTix("@kPicklistePos", kPicklistePos));
+            fAnzahl -= (double)fMenge;
+        }
     }
 }

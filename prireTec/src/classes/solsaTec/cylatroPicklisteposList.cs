@@ -126,5 +126,20 @@ namespace prireTec.classes.solsaTec
                 Remove(oPosition);
             }
         }
+
+        /// <summary>Die Vergleiche, die <see cref="fillByStatus"/> nimmt.</summary>
+        private static readonly string[] aVergleiche = { "=", "<", ">", "<=", ">=", "<>" };
+
+        /// <summary>
+        /// Lädt die Positionen der Pickliste, deren Status mit <paramref name="cVergleich"/> (=, &lt;, &gt;, &lt;=, &gt;=, &lt;&gt;) zu
+        /// <paramref name="nStatus"/> passt; ein anderer Vergleich wirft.
+        /// </summary>
+        public void fillByStatus(int kPickliste, int nStatus, string cVergleich)
+        {
+            if (System.Array.IndexOf(aVergleiche, cVergleich) < 0)
+                throw new System.ArgumentException("Unbekannter Vergleich: " + cVergleich, nameof(cVergleich));
+            fillListFromDB("SELECT * FROM tPicklistePos WHERE kPickliste = @kPickliste AND nStatus " + cVergleich + " @nStatus ORDER BY nPickPrio, kPicklistePos", true,
+                new pelriTix("@kPickliste", kPickliste), new pelriTix("@nStatus", nStatus));
+        }
     }
 }
