@@ -103,13 +103,13 @@ namespace CYLATRO.Database
             return command;
         }
 
-        public IEnumerable<T> Query<T>(string sql, object parameters = null, int? commandTimeout = null)
+        public IList<T> Query<T>(string sql, object parameters = null, int? commandTimeout = null)
         {
             EntityMap.Register(typeof(T));
             return Run(() => SqlConnection.Query<T>(sql, DatabaseParameters.From(parameters), _shared.ActiveTransaction, true, commandTimeout).ToList());
         }
 
-        public IEnumerable<T> Query<T>(string sql, params object[] parameters) => Query<T>(sql, (object)parameters);
+        public IList<T> Query<T>(string sql, params object[] parameters) => Query<T>(sql, (object)parameters);
 
         public int ExecuteNonQuery(string sql, object parameters = null, int? commandTimeout = null) =>
             Run(() => SqlConnection.Execute(sql, DatabaseParameters.From(parameters), _shared.ActiveTransaction, commandTimeout));

@@ -18,10 +18,10 @@ namespace CYLATRO.Database
         SqlConnection SqlConnection { get; }
 
         /// <summary>Runs a query and maps each row to <typeparamref name="T"/> by column name.</summary>
-        IEnumerable<T> Query<T>(string sql, object parameters = null, int? commandTimeout = null);
+        IList<T> Query<T>(string sql, object parameters = null, int? commandTimeout = null);
 
         /// <inheritdoc cref="Query{T}(string, object, int?)"/>
-        IEnumerable<T> Query<T>(string sql, params object[] parameters);
+        IList<T> Query<T>(string sql, params object[] parameters);
 
         /// <summary>Runs a statement and returns the number of rows affected.</summary>
         int ExecuteNonQuery(string sql, object parameters = null, int? commandTimeout = null);

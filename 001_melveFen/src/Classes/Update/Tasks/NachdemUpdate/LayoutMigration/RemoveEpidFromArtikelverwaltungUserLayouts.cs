@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.BenutzerEinstellungen.GridLayout;
 using CYLATRO.Data.DataGateway.Mapping;
-using static CYLATRO.Data.DataGateway.Mapping.MappingExtensions;
 using melveFen.Classes.Update.Interface;
 using prireTec;
 using prireTec.classes.solsaTec;

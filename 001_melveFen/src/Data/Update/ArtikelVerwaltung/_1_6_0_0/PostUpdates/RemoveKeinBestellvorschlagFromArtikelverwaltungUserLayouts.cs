@@ -40,7 +40,7 @@ namespace melveFen.Data.Update.ArtikelVerwaltung._1_6_0_0.PostUpdates
                     _ = gridLayout.Columns.Remove("Kein Bestellvorschlag");
                     // The layout is serialized with the same settings as the migrations, so the
                     // stored JSON shape matches what the grid loader reads.
-                    layout.cWert = JsonConvert.SerializeObject(gridLayout, MappingExtensions.GridLayoutSerializerSettings.Default);
+                    layout.cWert = JsonConvert.SerializeObject(gridLayout, GridLayoutSerializerSettings.Default);
                 }
             }
         }

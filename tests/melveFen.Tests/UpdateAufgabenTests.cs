@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using CYLATRO.Data.Contracts.TransferObjects.BenutzerEinstellungen.GridLayout;
+using CYLATRO.Database.Update.Abstraction.Interfaces;
+using melveFen.Classes.Update.Tasks.NachdemUpdate;
+using melveFen.Classes.Update.Tasks.NachdemUpdate.LayoutMigration;
+using Newtonsoft.Json;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The program's update tasks on their own: the users' grid layouts that a task rewrites, and the notices' texts.
+    /// </summary>
+    [TestFixture]
+    public class UpdateAufgabenTests
+    {
+        private static cylatroUserlayout Layout(string header)
+        {
+            var columns = new Dictionary<string, GridLayoutColumn>
+            {
+                { "EbayPreis", new GridLayoutColumn(header, true, 3, true, null, null, double.NaN, -1, 0, "EbayPreis") },
+                { "Name", new GridLayoutColumn("Name", true, 0, true, null, null, 120, 0, 1) }
+            };
+            return new cylatroUserlayout { cName = "ArtikelVerwaltungArtikelliste", cWert = JsonConvert.SerializeObject(new GridLayout(columns, "")) };
+        }
+
+        [Test]
+        public void LayoutMigration_RenamesTheColumnsHeader_UnlessTheUserRenamedIt()
+        {
+            var layouts = new cylatroUserlayoutList { Layout("EbayPreis"), Layout("Mein eBay-Preis") };
+
+            new RenameEbayPreisUndAmazonPreisInArtikellisteTask().RenameColumns(layouts);
+
+            var standard = JsonConvert.DeserializeObject<GridLayout>(layouts[0].cWert).Columns;
+            var umbenannt = JsonConvert.DeserializeObject<GridLayout>(layouts[1].cWert).Columns;
+            Assert.That((standard["EbayPreis"].Header, standard["EbayPreis"].OriginalHeader), Is.EqualTo(("EbayVerkaufspreis", "EbayVerkaufspreis")));
+            Assert.That((umbenannt["EbayPreis"].Header, umbenannt["EbayPreis"].OriginalHeader), Is.EqualTo(("Mein eBay-Preis", "EbayVerkaufspreis")));
+            Assert.That((standard["EbayPreis"].VisibleIndex, double.IsNaN(standard["EbayPreis"].Width), standard["Name"].SortOrder), Is.EqualTo((3, true, 1)));
+        }
+
+        [Test]
+        public void NoticeTask_ReadsItsTextsFromTheUpdatesResources()
+        {
+            var meldungen = Substitute.For<IMeldungsFramework>();
+
+            new MobileAppUmstellungMajorVersion().Run(Substitute.For<melveFen.Classes.Update.Interface.IUpdateProgress>(), meldungen);
+
+            meldungen.Received(1).SetMessageWithStandardHtmlTemplate("MobileAppUmstellungMajorVersion_UpdateMessage_Produkt/Bereich",
+                "MobileAppUmstellungMajorVersion_UpdateMessage_HeadLine", "MobileAppUmstellungMajorVersion_UpdateMessage_Text", string.Empty);
+        }
+    }
+}
