@@ -12,7 +12,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
         public void Run(IUpdateProgress updateProgress, IMeldungsFramework meldungsFramework)
         {
             // Only shows the licensing notice; no data is changed.
-            meldungsFramework.SetMessageHtml(Resources.CYLATRO_Shipping_Lizenzanpassung_1300, Resources.InteressanteLizenzausstattungText);
+            meldungsFramework.SetMessageHtml(Properties.Resources.CYLATRO_Shipping_Lizenzanpassung_1300, Properties.Resources.InteressanteLizenzausstattungText);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
         public void Run(IUpdateProgress updateProgress, IMeldungsFramework meldungsFramework)
         {
-            meldungsFramework.SetMessageHtml(Resources.Kundenbereinigung_Titel, Resources.Kundenbereinigung_Text);
+            meldungsFramework.SetMessageHtml(Properties.Resources.Kundenbereinigung_Titel, Properties.Resources.Kundenbereinigung_Text);
         }
     }
 }

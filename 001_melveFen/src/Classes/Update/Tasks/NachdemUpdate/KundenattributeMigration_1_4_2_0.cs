@@ -16,7 +16,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
         public void Run(IUpdateProgress updateProgress, IMeldungsFramework meldungsFramework)
         {
-            meldungsFramework.SetMessageHtml(Resources.Text_Update_KundenattributeMigration_1420_Titel, Resources.Text_Update_KundenattributeMigration_1420);
+            meldungsFramework.SetMessageHtml(Properties.Resources.Text_Update_KundenattributeMigration_1420_Titel, Properties.Resources.Text_Update_KundenattributeMigration_1420);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using CYLATRO.Data.Contracts.Base;
 using melveFen.Classes.Update.Interface;
 using Wawi_1_5_2014_12_11;
 
