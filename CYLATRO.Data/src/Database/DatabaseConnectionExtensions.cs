@@ -1,3 +1,5 @@
+using System.Threading;
+
 namespace CYLATRO.Database
 {
     public static class DatabaseConnectionExtensions
@@ -8,5 +10,27 @@ namespace CYLATRO.Database
         /// </summary>
         public static IDatabaseConnection GetOrCreate(this IDatabaseConnection connection) =>
             connection?.BeginSession() ?? DbConnectionManager.Current.GetDatabaseConnection();
+
+        /// <summary>
+        /// <see cref="IDatabaseConnection.ExecuteScalar{T}(string, object, int?)"/> in the form that names a cancellation and the
+        /// logging: the statement runs to its end once started, and nothing is logged.
+        /// </summary>
+        public static T ExecuteScalar<T>(this IDatabaseConnection connection, string sql, object parameters, CancellationToken cancellationToken,
+            int? commandTimeout, DbLoggingOptions loggingOptions)
+        {
+            cancellationToken.ThrowIfCancellationRequested();
+            return connection.ExecuteScalar<T>(sql, parameters, commandTimeout);
+        }
+
+        /// <summary>
+        /// <see cref="IDatabaseConnection.ExecuteNonQuery(string, object, int?)"/> in the form that names a cancellation and the
+        /// logging: the statement runs to its end once started, and nothing is logged.
+        /// </summary>
+        public static int ExecuteNonQuery(this IDatabaseConnection connection, string sql, object parameters, CancellationToken cancellationToken,
+            int? commandTimeout, DbLoggingOptions loggingOptions)
+        {
+            cancellationToken.ThrowIfCancellationRequested();
+            return connection.ExecuteNonQuery(sql, parameters, commandTimeout);
+        }
     }
 }

@@ -1,6 +1,6 @@
 namespace melveFen.Classes.Update.Interface
 {
-    public interface IUpdateProgress
+    public interface IUpdateProgress : CYLATRO.Database.Update.Abstraction.Interfaces.IUpdateProgress
     {
         /// <summary>
         /// Percentages are on a scale of 0 to max, 100 by default; a null message

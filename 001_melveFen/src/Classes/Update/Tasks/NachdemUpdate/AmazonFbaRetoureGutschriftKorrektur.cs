@@ -1,7 +1,7 @@
 using System;
 using CYLATRO.Database;
 using melveFen.Classes.Marktplatzverwaltung.Amazon;
-using System.Data.SqlClient;
+using Microsoft.Data.SqlClient;
 using melveFen.Classes.Update.Interface;
 
 namespace melveFen.Classes.Update.Tasks.NachdemUpdate
