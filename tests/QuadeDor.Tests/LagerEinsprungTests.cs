@@ -9,7 +9,7 @@ namespace QuadeDor.Tests
 {
     /// <summary>
     /// The warehouse entry points as the main program calls them, on a faked record layer: the standard warehouse of a
-    /// new database, and the stock overview of an article.
+    /// new database, the stock overview of an article, a manual stock increase, and the return statuses' settings.
     /// </summary>
     [TestFixture]
     public class LagerEinsprungTests
@@ -28,8 +28,8 @@ namespace QuadeDor.Tests
             prireTec.DB.Verbindung = () => fake;
         }
 
-        /// <summary>Closes each modal window that opens while the action runs; returns their types' names.</summary>
-        private static List<string> SchliesseDialoge(Action action)
+        /// <summary>Closes each modal window that opens while the action runs, after handing it to the look; returns their types' names.</summary>
+        private static List<string> SchliesseDialoge(Action action, Action<Form> look = null)
         {
             var geschlossen = new List<string>();
             var timer = new Timer { Interval = 100 };
@@ -38,6 +38,7 @@ namespace QuadeDor.Tests
                 foreach (Form offen in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
                     geschlossen.Add(offen.GetType().Name);
+                    look?.Invoke(offen);
                     offen.Close();
                 }
             };
@@ -107,6 +108,54 @@ namespace QuadeDor.Tests
             Assert.That(result, Is.EqualTo(0));
             Assert.That(dialoge, Is.EqualTo(new[] { "Bestandsuebersicht" }));
             Assert.That(fake.Statements.Select(s => s.Key), Has.Some.Contains("FROM vWarenLagerPlatzArtikel").And.Some.Contains("WHERE tWarenLagerPlatzArtikel.kArtikel = 5 "));
+        }
+
+        [Test]
+        public void WarenLagerBestandErhoehen_BooksTheGoodsInOnTheWarehousesLocation()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE"))
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Lager1", "kWarenLagerPlatzOhneLagerVerwaltung", 20);
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "fEKNetto", 4.5m);
+                if (sql.StartsWith("EXEC spGetAndUpdatePK"))
+                    return FakeConnection.Row("kPK", 77);
+                if (sql.StartsWith("INSERT INTO tWarenLagerEingang "))
+                    return FakeConnection.Row("kWarenLagerEingang", 100);
+                return null;
+            });
+
+            int result = new CQuadeDor().CYLATRO_WarenLagerBestandErhoehen("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 5, 3.0, 2, 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            var eingang = fake.Sent("INSERT INTO tWarenLagerEingang ").Single();
+            Assert.That(new[] { eingang["@kArtikel"], eingang["@kWarenLagerPlatz"], eingang["@fAnzahl"], eingang["@kSessionID"] }, Is.EqualTo(new object[] { 5, 20, 3.0, 77 }));
+            Assert.That(eingang["@cKommentar"], Is.EqualTo("Manuelle Bestandserhöhung"));
+        }
+
+        [Test]
+        public void RetourenStatusEinstellungen_ShowsTheTopLevelStatusesInTheirOrder()
+        {
+            Database((sql, p) =>
+            {
+                if (sql == "SELECT * FROM tRTMStatus WHERE kRTMStatusParent < 0 ORDER BY nPos")
+                {
+                    var table = FakeConnection.Row("kRTMStatus", 1, "kRTMStatusParent", -1, "cName", "Angekündigt", "nPos", 1);
+                    table.Rows.Add(2, -1, "Eingegangen", 2);
+                    return table;
+                }
+                return null;
+            });
+            var namen = new List<string>();
+            int result = 1;
+
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_RetourenStatusEinstellungen("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                dialog => namen.AddRange(((melveFen.Forms.Retouren.RetoureStatus)dialog).DataSource.Select(status => status.cName)));
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge, Is.EqualTo(new[] { "RetoureStatus" }));
+            Assert.That(namen, Is.EqualTo(new[] { "Angekündigt", "Eingegangen" }));
         }
     }
 }

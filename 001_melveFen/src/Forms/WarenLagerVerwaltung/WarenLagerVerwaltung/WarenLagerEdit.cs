@@ -29,40 +29,23 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
         #region Fields
 
-        /// <summary>
-        /// Dispose releases only this container by name. Any component that must be released
-        /// together with the form has to be added to it.
-        /// </summary>
-        private IContainer components;
-        private cylatroDialogHeader dialogHeader;
         private cylatroTabControl tabControl;
         private TabPage tabPage1;
         private TabPage tabPage2;
-        private GroupBox groupBox1;
-        private Label label1;
-        private Label label2;
         private TextBox textBox1;
-        private Label label3;
         private TextBox textBox2;
         private TextBox textBox3;
         private cylatroListViewExFilterComboBox filterComboBox1;
-        private Label label4;
         private GroupBox groupBox2;
         private TextBox textBox4;
-        private Label label5;
-        private Label label6;
         private TextBox textBox5;
         private TextBox textBox6;
         private TextBox textBox7;
-        private Label label7;
         private TextBox textBox8;
-        private Label label8;
         private TextBox textBox9;
         private Label label9;
         private TextBox textBox10;
         private Label label10;
-        private Label label11;
-        private GroupBox groupBox3;
         private cylatroListViewExFilterComboBox filterComboBox2;
         private TextBox textBox11;
         private TextBox textBox12;
@@ -73,19 +56,9 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         private Label label14;
         private Label label15;
         private Label label16;
-        private Panel panel1;
         private Panel panel2;
-        private GroupBox groupBox4;
-        private TableLayoutPanel tableLayoutPanel1;
-        private GroupBox groupBox5;
         private CheckBox checkBox1;
-        private CheckBox checkBox2;
-        private CheckBox checkBox3;
         private Label label17;
-        private GroupBox groupBox6;
-        private CheckBox checkBox4;
-        private CheckBox checkBox5;
-        private CheckBox checkBox6;
         private Label label18;
         private Label label19;
         private cylatroListViewExFilterComboBox filterComboBox3;
@@ -98,11 +71,6 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         private Label label23;
         private Label label24;
         private Label label25;
-        private CheckBox checkBox7;
-        private CheckBox checkBox8;
-        private CheckBox checkBox9;
-        private CheckBox checkBox10;
-        private CheckBox checkBox11;
         private cylatroListViewExFilterComboBox filterComboBox5;
         private cylatroListViewExFilterComboBox filterComboBox6;
         private cylatroListViewExFilterComboBox filterComboBox7;
@@ -123,38 +91,26 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         private cylatroListViewExFilterComboBox filterComboBox12;
         private cylatroListViewExFilterComboBox filterComboBox13;
         private cylatroListViewExFilterComboBox filterComboBox14;
-        private GroupBox groupBox7;
         private Panel panel4;
         private Panel panel5;
         private Panel panel6;
         private Panel panel7;
         private Panel panel8;
-        private GroupBox groupBox8;
         private Label label26;
         private Label label27;
         private Label label28;
         private Label label29;
         private Label label30;
         private Label label31;
-        private GroupBox groupBox9;
         private cylatroListViewExFilterComboBox filterComboBox15;
         private TabPage tabPage3;
         private GroupBox groupBox10;
         private cylatroListViewExFilterComboBox filterComboBox16;
-        private CheckBox checkBox12;
         private Label label32;
-        private GroupBox groupBox11;
-        private RadioButton radioButton1;
-        private RadioButton radioButton2;
-        private RadioButton radioButton3;
         private Button button1;
         private Button button2;
-        private CheckBox checkBox13;
-        private CheckBox checkBox14;
-        private CheckBox checkBox15;
         private Label label33;
         private cylatroListViewExFilterComboBox filterComboBox17;
-        private CheckBox checkBox16;
         private TabPage tabPage4;
         private cylatroListViewEx listViewEx1;
         private Button button3;
@@ -164,26 +120,12 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         private ToolTip toolTip1;
         private cylatroDialogFooter dialogFooter;
         private Panel panel9;
-        private GroupBox groupBox12;
         private TabPage tabPage5;
-        private GroupBox groupBox13;
-        private CheckBox checkBox17;
-        private GroupBox groupBox14;
-        private CheckBox checkBox18;
-        private CheckBox checkBox19;
-        private CheckBox checkBox20;
-        private CheckBox checkBox21;
-        private CheckBox checkBox22;
-        private CheckBox checkBox23;
-        private GroupBox groupBox15;
-        private CheckBox checkBox24;
-        private CheckBox checkBox25;
         private CheckBox checkBox26;
         private CheckBox checkBox27;
         private CheckBox checkBox28;
         private CheckBox checkBox29;
         private CheckBox checkBox30;
-        private GroupBox groupBox16;
         private CheckBox checkBox31;
         private CheckBox checkBox32;
         private TabPage tabPage6;
@@ -192,23 +134,9 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         private ComboBox comboBox1;
         private ComboBox comboBox2;
         private CheckBox checkBox35;
-        private TableLayoutPanel tableLayoutPanel3;
-        private TableLayoutPanel tableLayoutPanel4;
         private GroupBox groupBox17;
         private FlowLayoutPanel flowLayoutPanel1;
         private CheckBox checkBox36;
-        private GroupBox groupBox18;
-        /// <summary>
-        /// Fully qualified so the field stays bound to the Windows Forms type even if an imported
-        /// cylatro namespace declares a type with the same name. Dropping the qualifier could make
-        /// the name ambiguous or silently switch the type.
-        /// </summary>
-        private System.Windows.Forms.TrackBar trackBar1;
-        /// <summary>
-        /// Qualified for the same reason as trackBar1, since a cylatroSplitContainer namespace is
-        /// imported as well.
-        /// </summary>
-        private System.Windows.Forms.SplitContainer splitContainer1;
         private Label label34;
         private CheckBox checkBox37;
         private CheckBox checkBox38;

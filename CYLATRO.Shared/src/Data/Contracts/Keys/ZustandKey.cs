@@ -15,6 +15,16 @@ namespace CYLATRO.Data.Contracts.Keys
             this.kZustand = kZustand;
         }
 
+        /// <summary>
+        /// The standard condition, that of the main articles (tArtikel.kZustand 1); it has no condition articles.
+        /// </summary>
+        public static ZustandKey Default => new ZustandKey(1);
+
+        /// <summary>
+        /// No condition.
+        /// </summary>
+        public static ZustandKey Empty => new ZustandKey(0);
+
         [Key]
         [DataMember]
         public int kZustand { get; protected set; }
