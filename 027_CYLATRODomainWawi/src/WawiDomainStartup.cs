@@ -8,29 +8,35 @@ namespace CYLATRO.Domain.Wawi
     using CYLATRO.Domain.Contracts;
     using CYLATRO.Domain.Contracts.Services.Artikel;
     using CYLATRO.Domain.Contracts.Services.ArtikelVerwaltung;
+    using CYLATRO.Domain.Contracts.Services.Auftragsdetails;
     using CYLATRO.Domain.Contracts.Services.Authorization;
     using CYLATRO.Domain.Contracts.Services.BenutzerEinstellungen;
     using CYLATRO.Domain.Contracts.Services.CommonSelectors;
+    using CYLATRO.Domain.Contracts.Services.Connection;
     using CYLATRO.Domain.Contracts.Services.DomainProcess;
     using CYLATRO.Domain.Contracts.Services.Ebay;
     using CYLATRO.Domain.Contracts.Services.Environment;
     using CYLATRO.Domain.Contracts.Services.FulfillmentCommunication;
     using CYLATRO.Domain.Contracts.Services.License;
     using CYLATRO.Domain.Contracts.Services.PreisCalculator;
+    using CYLATRO.Domain.Contracts.Services.Shipping;
     using CYLATRO.Domain.Contracts.Services.Shop;
     using CYLATRO.Domain.Contracts.Services.StammdatenVerwaltung;
     using CYLATRO.Domain.Contracts.Services.Steuer;
     using CYLATRO.Domain.Wawi.Services.Artikel;
     using CYLATRO.Domain.Wawi.Services.ArtikelVerwaltung;
+    using CYLATRO.Domain.Wawi.Services.Auftragsdetails;
     using CYLATRO.Domain.Wawi.Services.Authorization;
     using CYLATRO.Domain.Wawi.Services.B2BNetzwerk;
     using CYLATRO.Domain.Wawi.Services.BenutzerEinstellungen;
     using CYLATRO.Domain.Wawi.Services.CommonSelectors;
+    using CYLATRO.Domain.Wawi.Services.Connection;
     using CYLATRO.Domain.Wawi.Services.DomainProcess;
     using CYLATRO.Domain.Wawi.Services.Ebay;
     using CYLATRO.Domain.Wawi.Services.Environment;
     using CYLATRO.Domain.Wawi.Services.License;
     using CYLATRO.Domain.Wawi.Services.PreisService;
+    using CYLATRO.Domain.Wawi.Services.Shipping;
     using CYLATRO.Domain.Wawi.Services.Shop;
     using CYLATRO.Domain.Wawi.Services.StammdatenVerwaltung;
     using CYLATRO.Domain.Wawi.Services.Steuer;
@@ -55,8 +61,8 @@ namespace CYLATRO.Domain.Wawi
 
         /// <summary>
         /// Registers the data gateways and the domain services with the container being configured. The services that
-        /// nothing in the program calls and whose tables no file names (WMS mobile, order details, tracking queue,
-        /// manual workflow events, connection profiles) stay out until their gateways come in.
+        /// nothing in the program calls and whose tables no file names (WMS mobile, manual workflow events) stay out
+        /// until their gateways come in.
         /// </summary>
         public void Bootup()
         {
@@ -84,6 +90,9 @@ namespace CYLATRO.Domain.Wawi
             _typeRegistrar.RegisterType<IEbayService, EbayService>();
             _typeRegistrar.RegisterType<IDomainProcessService, DomainProcessService>();
             _typeRegistrar.RegisterType<IDraderioSyncService, DraderioSyncService>();
+            _typeRegistrar.RegisterType<IAuftragsdetailsService, AuftragsdetailsService>();
+            _typeRegistrar.RegisterType<IConnectionProfileService, ConnectionProfileService>();
+            _typeRegistrar.RegisterType<ITrackingService, TrackingService>();
         }
     }
 }

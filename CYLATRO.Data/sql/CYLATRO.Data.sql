@@ -50,3 +50,28 @@ CREATE TABLE dbo.tMerkmalSprache (
     cName NVARCHAR(255) NOT NULL,
     PRIMARY KEY (kMerkmal, kSprache)
 );
+
+-- The lists of an order's choices (027's order details).
+IF OBJECT_ID(N'Verkauf.tSteuereinstellung', N'U') IS NULL
+CREATE TABLE Verkauf.tSteuereinstellung (
+    nSteuereinstellung INT NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL
+);
+
+IF OBJECT_ID(N'Verkauf.tAuftragskategorie', N'U') IS NULL
+CREATE TABLE Verkauf.tAuftragskategorie (
+    kAuftragskategorie INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL
+);
+
+IF OBJECT_ID(N'Verkauf.tAuftragsstatus', N'U') IS NULL
+CREATE TABLE Verkauf.tAuftragsstatus (
+    kAuftragsstatus INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL
+);
+
+IF OBJECT_ID(N'Verkauf.tAusliefereinstellung', N'U') IS NULL
+CREATE TABLE Verkauf.tAusliefereinstellung (
+    nAusliefereinstellung INT NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL
+);

@@ -4,25 +4,32 @@ using System.Linq;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Artikel;
 using CYLATRO.Data.Contracts.TransferObjects.ArtikelVerwaltung.Preis;
+using CYLATRO.Data.Contracts.TransferObjects.Auftragsdetails;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Data.Contracts.TransferObjects.CommonSelectors;
+using CYLATRO.Data.Contracts.TransferObjects.Connection;
+using CYLATRO.Data.Contracts.TransferObjects.Shipping.Tracking;
 using CYLATRO.Database;
 using CYLATRO.Domain.Contracts.Services.Artikel;
 using CYLATRO.Domain.Contracts.Services.ArtikelVerwaltung;
+using CYLATRO.Domain.Contracts.Services.Auftragsdetails;
 using CYLATRO.Domain.Contracts.Services.Authorization;
 using CYLATRO.Domain.Contracts.Services.BenutzerEinstellungen;
 using CYLATRO.Domain.Contracts.Services.CommonSelectors;
+using CYLATRO.Domain.Contracts.Services.Connection;
 using CYLATRO.Domain.Contracts.Services.DomainProcess;
 using CYLATRO.Domain.Contracts.Services.Ebay;
 using CYLATRO.Domain.Contracts.Services.Environment;
 using CYLATRO.Domain.Contracts.Services.FulfillmentCommunication;
 using CYLATRO.Domain.Contracts.Services.License;
 using CYLATRO.Domain.Contracts.Services.PreisCalculator;
+using CYLATRO.Domain.Contracts.Services.Shipping;
 using CYLATRO.Domain.Contracts.Services.Shop;
 using CYLATRO.Domain.Contracts.Services.StammdatenVerwaltung;
 using CYLATRO.Domain.Contracts.Services.Steuer;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using lanvaFen.Registry;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
@@ -72,7 +79,8 @@ namespace CYLATRO.Domain.Wawi.Tests
                 Service<IArtikelService>, Service<IArtikelVerwaltungService>, Service<ISteuerService>, Service<IStammdatenVerwaltungService>,
                 Service<IWawiVersionService>, Service<ISettingsService>, Service<ILicenseService>, Service<IBenutzerBerechtigungService>,
                 Service<IAuthorizationService>, Service<IBenutzerSuchfilterService>, Service<IKategorieService>, Service<IEbayService>,
-                Service<IDomainProcessService>, Service<IDraderioSyncService>,
+                Service<IDomainProcessService>, Service<IDraderioSyncService>, Service<IAuftragsdetailsService>,
+                Service<IConnectionProfileService>, Service<ITrackingService>,
             };
 
             Assert.That(services.Select(s => s()), Has.All.Not.Null);
@@ -162,6 +170,65 @@ namespace CYLATRO.Domain.Wawi.Tests
             Assert.That(selectors.GetAvailableWarenlager().Select(w => w.WarenlagerTyp),
                 Is.EqualTo(new[] { WarenlagerTyp.Amazon, WarenlagerTyp.Fifo, WarenlagerTyp.Auslieferungslager }));
             Assert.That(selectors.GetAvailableSprachen().Select(s => s.SpracheBezeichnung), Is.EqualTo(new[] { "Deutsch", "Global" }));
+        }
+
+        [Test]
+        public void AuftragsdetailsService_Auftragsdaten_TheOrderRowByItsKey()
+        {
+            var auftrag = new AuftragDto();
+            Rows("FROM Verkauf.tAuftrag WHERE kAuftrag = @kAuftrag", auftrag);
+
+            Assert.That(Service<IAuftragsdetailsService>().GetAuftragsdaten(new AuftragKey(7)), Is.SameAs(auftrag));
+            _connection.Received().Query<AuftragDto>(Arg.Any<string>(), Arg.Is<object>(p => (int)p.GetType().GetProperty("kAuftrag").GetValue(p) == 7), Arg.Any<int?>());
+        }
+
+        [Test]
+        public void TrackingService_RecentPackages_FinishedOnesLeftOut()
+        {
+            var paket = new TrackablePackageDto();
+            Rows("JOIN Shipping.tPackage", paket);
+
+            Assert.That(Service<ITrackingService>().GetRecentTrackablePackages(20, 4, 30), Is.EqualTo(new[] { paket }));
+            _connection.Received().Query<TrackablePackageDto>(Arg.Any<string>(), Arg.Is<object>(p =>
+                (int)p.GetType().GetProperty("count").GetValue(p) == 20 &&
+                ((int[])p.GetType().GetProperty("abgeschlossen").GetValue(p)).SequenceEqual(new[] { 50, 200, 400 })), Arg.Any<int?>());
+        }
+
+        [Test]
+        public void ConnectionProfileService_SavedProfile_IsTheLastUsedAndTheLoginReadsIt()
+        {
+            var name = "test" + Guid.NewGuid().ToString("N");
+            var profiles = Service<IConnectionProfileService>();
+            var letztes = Profile(p => p.GetValue("LetztesProfil"));
+            try
+            {
+                profiles.UpdateConnectionProfile(new ConnectionProfileDto { Name = name, Server = "127.0.0.1", User = "sa", LastMandant = "eazybusiness" });
+
+                Assert.That(profiles.GetAvailableConnectionProfiles().Result.Select(p => p.Name), Has.Member(name));
+                Assert.That(profiles.GetLastUsedConnectionProfile().Server, Is.EqualTo("127.0.0.1"));
+                Assert.That(Profile(p => RegistryRepository.GetString(p.OpenSubKey(name), "LetzterMandant", false)), Is.EqualTo("eazybusiness"));
+            }
+            finally
+            {
+                Profile(p =>
+                {
+                    p.DeleteSubKey(name, false);
+                    if (letztes == null)
+                        p.DeleteValue("LetztesProfil", false);
+                    else
+                        p.SetValue("LetztesProfil", letztes);
+                    return 0;
+                });
+            }
+        }
+
+        /// <summary>Reads the login's profile key of the registry, opened for this once.</summary>
+        private static T Profile<T>(Func<Microsoft.Win32.RegistryKey, T> read)
+        {
+            using (var profile = RegistryRepository.GetOrCreateRegistryKey(RegistryRepository.GetProfilePath))
+            {
+                return read(profile);
+            }
         }
     }
 }
