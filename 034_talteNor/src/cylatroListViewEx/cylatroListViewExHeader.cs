@@ -26,7 +26,9 @@ namespace talteNor.cylatroListViewEx
             NumericUpDown,
             cylatroListViewExUserEingabeComboBox,
             TextBoxNoMove,
-            cylatroListViewExCheckBox
+            cylatroListViewExCheckBox,
+            /// <summary>A column that is shown but not edited.</summary>
+            ReadOnly = None
         }
 
         public enum DateTimeFormat { None, Date, DateAndTime }

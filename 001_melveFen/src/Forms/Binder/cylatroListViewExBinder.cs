@@ -149,6 +149,14 @@ namespace melveFen.Forms.Binder
         {
             const string iSort = "nSort";
 
+            /// <summary>
+            /// Offers a header for every readable property of K.
+            /// </summary>
+            public HeadersCollection()
+            {
+                checkForPropertiesOnInterfaces(typeof(K));
+            }
+
             #region Add
 
             /// <summary>

@@ -11,6 +11,26 @@ namespace melveFen.Classes.Einstellungen.Einheiten
 {
     public class Einheiten : BaseVerwaltungController<cylatroEinheit>
     {
+        /// <summary>
+        /// Loads every unit of tEinheit, in key order.
+        /// </summary>
+        private Einheiten()
+            : base(LadeEinheiten())
+        {
+        }
+
+        private static EinheitenBindList LadeEinheiten()
+        {
+            var lEinheiten = new prireTec.cylatroObjectList<cylatroEinheit>();
+            lEinheiten.fillListFromDB("SELECT * FROM tEinheit ORDER BY kEinheit");
+            var oListe = new EinheitenBindList();
+            foreach (cylatroEinheit oEinheit in lEinheiten)
+            {
+                oListe.Add(oEinheit);
+            }
+            return oListe;
+        }
+
         [TesterVisible]
         public static void Run()
         {
