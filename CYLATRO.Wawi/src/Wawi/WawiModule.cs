@@ -56,11 +56,13 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IAutoHideStatusService, AutoHideStatusService>();
             typeRegistrar.RegisterTypeInstance<IUsageStatisticsConsentUiService, UsageStatisticsConsentUiService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
+            typeRegistrar.RegisterTypeInstance<ILicenseService, LicenseService>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
             typeRegistrar.AddTransient(typeof(IListViewController<>), typeof(ListViewController<>));
             typeRegistrar.RegisterTypeInstance<IFeatureFlagService, FeatureFlagService>();
             typeRegistrar.RegisterTypeInstance<IFeatureFlagRegistrator, FeatureFlagService>();
+            typeRegistrar.AddSingleton(services => new FeatureFlagMigrationService(typeRegistrar, services));
             typeRegistrar.RegisterTypeInstance<IPpsMainService, PpsMainService>();
             typeRegistrar.RegisterTypeInstance<IProductionAreaUiService, ProductionAreaUiService>();
             typeRegistrar.AddTransient(typeof(ITableListViewController<>), typeof(TableListViewController<>));
