@@ -36,7 +36,7 @@ namespace melveFen.Tests
             }
             finally
             {
-                profile.DeleteSubKeyTree(Profil);
+                RegistryRepository.GetOrCreateRegistryKey(RegistryRepository.GetProfilePath).DeleteSubKeyTree(Profil, false);
             }
         }
     }
