@@ -29,5 +29,19 @@ namespace prireTec
                 new pelriTix("@kWarenlager", kWarenlager), new pelriTix("@cHostname", Hostname), new pelriTix("@nZaehlt", bZaehlt));
             return true;
         }
+
+        /// <summary>Meldet die Sitzung ab: sie belegt keine Lizenz mehr.</summary>
+        public static void logOff(Applikation eApplikation, string cSessionId)
+        {
+            DB.executeCommandSQL("DELETE FROM tBenutzerAktiv WHERE cSessionId = @cSessionId AND nApplikation = @nApplikation",
+                new pelriTix("@cSessionId", cSessionId), new pelriTix("@nApplikation", (int)eApplikation));
+        }
+
+        /// <summary>Meldet alle Sitzungen des angemeldeten Benutzers in der Anwendung ab (auch an anderen Rechnern).</summary>
+        public static void logOffAllFromThisBenutzer(Applikation eApplikation)
+        {
+            DB.executeCommandSQL("DELETE FROM tBenutzerAktiv WHERE kBenutzer = @kBenutzer AND nApplikation = @nApplikation",
+                new pelriTix("@kBenutzer", DB.kAngemeldeterBenutzer), new pelriTix("@nApplikation", (int)eApplikation));
+        }
     }
 }

@@ -174,5 +174,206 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nArtikelAttributeBeachten"); }
             set { set("nArtikelAttributeBeachten", value); }
         }
+
+        // Die Schalter, die das WMS liest: ein Wahrheitswert ist die Spalte n… gleich 1.
+
+        public int kKategorieNeuerArtikel
+        {
+            get { return getInt("kKategorieNeuerArtikel"); }
+            set { set("kKategorieNeuerArtikel", value); }
+        }
+
+        public int nAllePackHinweiseAlsPopUp
+        {
+            get { return getInt("nAllePackHinweiseAlsPopUp"); }
+            set { set("nAllePackHinweiseAlsPopUp", value); }
+        }
+
+        public int nAutoAbmelden
+        {
+            get { return getInt("nAutoAbmelden"); }
+            set { set("nAutoAbmelden", value); }
+        }
+
+        public int nBesondereWEPlaetze
+        {
+            get { return getInt("nBesondereWEPlaetze"); }
+            set { set("nBesondereWEPlaetze", value); }
+        }
+
+        public int nRetourenPlatzManuellWaehlen
+        {
+            get { return getInt("nRetourenPlatzManuellWaehlen"); }
+            set { set("nRetourenPlatzManuellWaehlen", value); }
+        }
+
+        public int nUeberlieferung
+        {
+            get { return getInt("nUeberlieferung"); }
+            set { set("nUeberlieferung", value); }
+        }
+
+        public int nUeberlieferungNachfragen
+        {
+            get { return getInt("nUeberlieferungNachfragen"); }
+            set { set("nUeberlieferungNachfragen", value); }
+        }
+
+        public int nVerpackenMehrMengeErlaubt
+        {
+            get { return getInt("nVerpackenMehrMengeErlaubt"); }
+            set { set("nVerpackenMehrMengeErlaubt", value); }
+        }
+
+        public int nWADirektAusWEAuchLeereBoxenBelegen
+        {
+            get { return getInt("nWADirektAusWEAuchLeereBoxenBelegen"); }
+            set { set("nWADirektAusWEAuchLeereBoxenBelegen", value); }
+        }
+
+        public int nWADirektAusWEAuchLeereBoxenBelegenZulauf
+        {
+            get { return getInt("nWADirektAusWEAuchLeereBoxenBelegenZulauf"); }
+            set { set("nWADirektAusWEAuchLeereBoxenBelegenZulauf", value); }
+        }
+
+        public int nWEMengeInArtField
+        {
+            get { return getInt("nWEMengeInArtField"); }
+            set { set("nWEMengeInArtField", value); }
+        }
+
+        public int nWENeuenArtikelAnlegen
+        {
+            get { return getInt("nWENeuenArtikelAnlegen"); }
+            set { set("nWENeuenArtikelAnlegen", value); }
+        }
+
+        public int nWEOffeneBestellungsmengenZeigen
+        {
+            get { return getInt("nWEOffeneBestellungsmengenZeigen"); }
+            set { set("nWEOffeneBestellungsmengenZeigen", value); }
+        }
+
+        public bool GanzeBestellungVerpackenInEazyShip
+        {
+            get { return getInt("nGanzeBestellungVerpackenInEazyShip") == 1; }
+        }
+
+        public bool GanzeBestellungVerpackenNurPickInEazyShip
+        {
+            get { return getInt("nGanzeBestellungVerpackenNurPickInEazyShip") == 1; }
+        }
+
+        public bool IstChargen
+        {
+            get { return getInt("nChargen") == 1; }
+        }
+
+        public bool IstDirektBuchenAktiv
+        {
+            get { return getInt("nDirektBuchenAktiv") == 1; }
+        }
+
+        public bool IstKommentarPflichtMinusbuchung
+        {
+            get { return getInt("nKommentarPflichtMinusbuchung") == 1; }
+        }
+
+        public bool IstKommentarPflichtPlusbuchung
+        {
+            get { return getInt("nKommentarPflichtPlusbuchung") == 1; }
+        }
+
+        public bool IstKommentarPflichtUmlagerung
+        {
+            get { return getInt("nKommentarPflichtUmlagerung") == 1; }
+        }
+
+        public bool IstMHD
+        {
+            get { return getInt("nMHD") == 1; }
+        }
+
+        public bool IstUseScannerImWE
+        {
+            get { return getInt("nUseScannerImWE") == 1; }
+        }
+
+        public bool MobilerPacktischMengeBestaetigen
+        {
+            get { return getInt("nMobilerPacktischMengeBestaetigen") == 1; }
+        }
+
+        public bool istArtikelAnmerkungenPackhinweis
+        {
+            get { return getInt("nArtikelAnmerkungenPackhinweis") == 1; }
+        }
+
+        public bool istEazyShippingArtikelDetails
+        {
+            get { return getInt("nEazyShippingArtikelDetails") == 1; }
+        }
+
+        public bool istEazyShippingKeineRechnungBeiNullEuro
+        {
+            get { return getInt("nEazyShippingKeineRechnungBeiNullEuro") == 1; }
+        }
+
+        public bool istEazyShippingKeinenRechnungOhneDruck
+        {
+            get { return getInt("nEazyShippingKeinenRechnungOhneDruck") == 1; }
+        }
+
+        public bool istEazyShippingSplittAuftrag
+        {
+            get { return getInt("nEazyShippingSplittAuftrag") == 1; }
+        }
+
+        public bool istKeineLiefNachfrage
+        {
+            get { return getInt("nKeineLiefNachfrage") == 1; }
+        }
+
+        public bool istMobilerPacktischKeineRechnungBeiNullEuro
+        {
+            get { return getInt("nMobilerPacktischKeineRechnungBeiNullEuro") == 1; }
+        }
+
+        public bool istMobilerPacktischKeinenRechnungOhneDruck
+        {
+            get { return getInt("nMobilerPacktischKeinenRechnungOhneDruck") == 1; }
+        }
+
+        public bool istVerpackenKundenKommentar
+        {
+            get { return getInt("nVerpackenKundenKommentar") == 1; }
+        }
+
+        public bool istVersandBoxenArtikelButtons
+        {
+            get { return getInt("nVersandBoxenArtikelButtons") == 1; }
+        }
+
+        public bool istWAVerpackteArtikelNachUnten
+        {
+            get { return getInt("nWAVerpackteArtikelNachUnten") == 1; }
+        }
+
+        public bool istWEFremdeWarenlagerAnzeigen
+        {
+            get { return getInt("nWEFremdeWarenlagerAnzeigen") == 1; }
+        }
+
+        public bool istWEInLeereBoxenNurBeiVorkomm
+        {
+            get { return getInt("nWEInLeereBoxenNurBeiVorkomm") == 1; }
+        }
+
+        /// <summary>Lädt die Optionen des Lagers; wahr, wenn es welche hat.</summary>
+        public bool fillByWarenlager(int kWarenLager)
+        {
+            return fillFromDB(kWarenLager);
+        }
     }
 }
