@@ -33,12 +33,12 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>Runs <paramref name="work"/> on the first shown form of type T, then lets the entry point return.</summary>
-        private static void WhenShown<T>(Action<T> work) where T : Form
+        private static void WhenShown<T>(Action<T> work, string title = null) where T : Form
         {
             EventHandler idle = null;
             idle = (sender, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (title == null || f.Text == title));
                 if (form == null)
                     return;
                 Application.Idle -= idle;
@@ -96,6 +96,31 @@ namespace QuadeDor.Tests
             Assert.That(sprachen, Is.EqualTo(new[] { "Deutsch: Stück", "Englisch: piece" }));
             Assert.That(fake.Inserted("tEinheit", "cName"), Is.EqualTo("Karton"));
             Assert.That(fake.Sent("DELETE FROM tEinheit WHERE").Single()["@pk0"], Is.EqualTo(2));
+        }
+
+        [Test]
+        public void SprachenVerwaltung_ShowsTheLanguagesInUse_StandardFirst_AndThoseNotYetInUse()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed ORDER BY nStandard DESC"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 }, new object[] { 2, "Englisch", 0 });
+                if (sql.StartsWith("SELECT * FROM tSprache ORDER BY"))
+                    return Table(new[] { "kSprache", "cNameDeu" }, new object[] { 1, "Deutsch" }, new object[] { 2, "Englisch" }, new object[] { 3, "Französisch" });
+                return null;
+            };
+            string[] verwendet = null, verfuegbar = null;
+            WhenShown<Form>(form =>
+            {
+                verwendet = ((ListBox)form.Controls["lbSprachenUsed"]).Items.Cast<object>().Select(((ListBox)form.Controls["lbSprachenUsed"]).GetItemText).ToArray();
+                verfuegbar = ((ListBox)form.Controls["lbSprachenVerfuegbar"]).Items.Cast<object>().Select(((ListBox)form.Controls["lbSprachenVerfuegbar"]).GetItemText).ToArray();
+            }, "SprachenController");
+
+            int result = new CQuadeDor().CYLATRO_SprachenVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(verwendet, Is.EqualTo(new[] { "Deutsch", "Englisch" }));
+            Assert.That(verfuegbar, Is.EqualTo(new[] { "Französisch" }));
         }
     }
 }

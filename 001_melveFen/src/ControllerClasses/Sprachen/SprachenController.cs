@@ -5,7 +5,7 @@ using melveFen.Models.MVCModels.Sprache;
 namespace melveFen.ControllerClasses.Sprachen
 {
     /// <summary>
-    /// The language management dialog over its view model.
+    /// The language management dialog over its view model: it shows the languages in use and those not yet in use.
     /// </summary>
     public class SprachenController
     {
@@ -22,6 +22,14 @@ namespace melveFen.ControllerClasses.Sprachen
         public DialogResult ShowDialog()
         {
             using var frm = new Form { Text = nameof(SprachenController) };
+            var lbVerwendet = new ListBox { Name = "lbSprachenUsed", Dock = DockStyle.Left, Width = 200, DisplayMember = "DisplayMember" };
+            var lbVerfuegbar = new ListBox { Name = "lbSprachenVerfuegbar", Dock = DockStyle.Fill, DisplayMember = "cNameDeu" };
+            foreach (var sprache in _viewModel.SprachenUsed)
+                lbVerwendet.Items.Add(sprache);
+            foreach (var sprache in _viewModel.SprachenVerfuegbar)
+                lbVerfuegbar.Items.Add(sprache);
+            frm.Controls.Add(lbVerfuegbar);
+            frm.Controls.Add(lbVerwendet);
             return frm.ShowDialog();
         }
     }
