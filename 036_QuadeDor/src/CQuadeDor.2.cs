@@ -134,7 +134,7 @@ namespace QuadeDor
             {
                 DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer);
-                var konf = new ConfigGroupsDlgSelect(kArtikel);
+                var konf = new melveFen.Forms.KonfigurationsGruppen.KonfigurationsGruppeZuweisenView(kArtikel);
                 konf.ShowDialog(CppConnector.Instance.MainWindow);
 
             }

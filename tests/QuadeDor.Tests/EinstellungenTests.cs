@@ -122,5 +122,50 @@ namespace QuadeDor.Tests
             Assert.That(verwendet, Is.EqualTo(new[] { "Deutsch", "Englisch" }));
             Assert.That(verfuegbar, Is.EqualTo(new[] { "Französisch" }));
         }
+
+        [Test]
+        public void KonfigSelect_AssignsTheChosenGroupsInTheirOrder_AndMarksTheArticleForTheShops()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return Table(new[] { "kArtikel", "nIstVater" }, new object[] { 7, 0 });
+                if (sql.StartsWith("SELECT COUNT(*) FROM tKonfigitem"))
+                    return drariLin.Tests.FakeConnection.Row("n", 0);
+                if (sql.StartsWith("SELECT g.*, n.cName FROM tKonfiggruppe g LEFT JOIN"))
+                    return Table(new[] { "kKonfiggruppe", "cKommentar", "cName" },
+                        new object[] { 1, "", "Farbe" }, new object[] { 2, "", "Größe" }, new object[] { 3, "", "Gravur" });
+                if (sql.StartsWith("SELECT * FROM tArtikelKonfiggruppe") && new[] { 0, 2 }.Contains((int)parameters["@kKonfiggruppe"]))
+                    return Table(new[] { "kArtikel", "kKonfiggruppe", "nSort" }, new object[] { 7, 2, 1 });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tArtikelKonfiggruppe"))
+                    return Table(new[] { "kArtikel", "kKonfiggruppe", "nSort" });
+                return null;
+            };
+            string[] verfuegbar = null;
+            WhenShown<melveFen.Forms.KonfigurationsGruppen.KonfigurationsGruppeZuweisenView>(form =>
+            {
+                var available = (ListView)form.Controls["lvGroupsAvailable"];
+                var selected = (ListView)form.Controls["lvGroupsSelected"];
+                verfuegbar = available.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                available.Items.Cast<ListViewItem>().Single(i => i.Text == "Gravur").Selected = true;
+                ((Button)form.Controls["btnAdd"]).PerformClick();
+                selected.Items.Cast<ListViewItem>().Single(i => i.Text == "Gravur").Selected = true;
+                ((Button)form.Controls["btnMoveUp"]).PerformClick();
+                ((Button)form.Controls["btnOk"]).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_KonfigSelect("127.0.0.1,1", "eazybusiness", "sa", "x", 7, 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(verfuegbar, Is.EqualTo(new[] { "Farbe", "Gravur" }));
+            Assert.That(fake.Sent("DELETE FROM tArtikelKonfiggruppe WHERE kArtikel").Single()["@kArtikel"], Is.EqualTo(7));
+            var zuordnungen = fake.Statements.Where(st => st.Key.StartsWith("INSERT INTO tArtikelKonfiggruppe")).Select(st =>
+            {
+                var spalten = st.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList();
+                return st.Value["@p" + spalten.IndexOf("[kKonfiggruppe]")] + "@" + st.Value["@p" + spalten.IndexOf("[nSort]")];
+            });
+            Assert.That(zuordnungen, Is.EqualTo(new[] { "3@1", "2@2" }));
+            Assert.That(fake.Sent("UPDATE tArtikelShop SET cInet = 'Y' WHERE kArtikel").Single()["@kArtikel"], Is.EqualTo(7));
+        }
     }
 }

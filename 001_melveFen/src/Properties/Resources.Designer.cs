@@ -1177,5 +1177,15 @@ namespace melveFen.Properties {
                 return ResourceManager.GetString("WarenLagerWMS_AllgemeineOptionen_Label_Picklistenvorlagen", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Sucht eine Bitmap vom Typ System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap KonfigurationsGruppeZuweisenView_ilGroups_0 {
+            get {
+                object obj = ResourceManager.GetObject("KonfigurationsGruppeZuweisenView_ilGroups_0", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -10,6 +10,18 @@ namespace privaNix
     public static class Global
     {
         /// <summary>
+        /// Gibt einem Dialog das Aussehen der Dialoge des Programms: ohne Symbol, ohne Eintrag in der Taskleiste, ohne
+        /// Minimieren und Maximieren.
+        /// </summary>
+        public static void SetExtendedForm(Form oForm)
+        {
+            oForm.ShowIcon = false;
+            oForm.ShowInTaskbar = false;
+            oForm.MinimizeBox = false;
+            oForm.MaximizeBox = false;
+        }
+
+        /// <summary>
         /// Füllt cb mit den Operatoren, die zu Typ (cDBTyp) und Prüfung (cValidation) des Datenbankfelds im Tag der Zeile passen.
         /// Ohne Feld oder bei unbekanntem Typ bleibt der einzige Eintrag "nicht zugeordnet", so dass Items[0] immer besteht.
         /// </summary>

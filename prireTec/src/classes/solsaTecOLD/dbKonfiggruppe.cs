@@ -13,12 +13,21 @@ namespace prireTec.classes.solsaTecOLD
         {
         }
 
+        /// <summary>Der Name der Gruppe in der Standardsprache (tKonfiggruppeSprache).</summary>
+        private const string NameJoin = "LEFT JOIN tKonfiggruppeSprache n ON n.kKonfiggruppe = g.kKonfiggruppe AND n.kSprache = (SELECT TOP 1 kSprache FROM tSpracheUsed WHERE nStandard = 1)";
+
+        /// <summary>Der Name der Gruppe in der Standardsprache.</summary>
+        public string Name
+        {
+            get { return get("cName", true); }
+        }
+
         /// <summary>Alle Konfiguratorgruppen (<paramref name="kArtikel"/> 0), sonst die dem Artikel zugeordneten (tArtikelKonfiggruppe).</summary>
         public ArrayList fetchAll(int kArtikel)
         {
             DataTable oZeilen = kArtikel == 0
-                ? DB.getDataRows("SELECT * FROM tKonfiggruppe ORDER BY kKonfiggruppe")
-                : DB.getDataRows("SELECT g.* FROM tKonfiggruppe g JOIN tArtikelKonfiggruppe a ON a.kKonfiggruppe = g.kKonfiggruppe WHERE a.kArtikel = @kArtikel ORDER BY a.nSort",
+                ? DB.getDataRows("SELECT g.*, n.cName FROM tKonfiggruppe g " + NameJoin + " ORDER BY g.kKonfiggruppe")
+                : DB.getDataRows("SELECT g.*, n.cName FROM tKonfiggruppe g JOIN tArtikelKonfiggruppe a ON a.kKonfiggruppe = g.kKonfiggruppe " + NameJoin + " WHERE a.kArtikel = @kArtikel ORDER BY a.nSort",
                     new pelriTix("@kArtikel", kArtikel));
             var lGruppen = new ArrayList();
             foreach (DataRow oZeile in oZeilen.Rows)
