@@ -542,7 +542,7 @@ namespace QuadeDor
                 DebugOut(SRV, DBN, DBU, DBP);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer);
                 // The article is loaded from kArtikel before the copy dialog opens.
-                cylatroConfigGroupsCopyDlg frm = new cylatroConfigGroupsCopyDlg(new jallaZa(kArtikel));
+                var frm = new melveFen.Forms.KonfigurationsGruppen.CopyKonfigurationsGruppeView(new jallaZa(kArtikel));
                 frm.ShowDialog();
                 return 0;
             }

@@ -167,5 +167,47 @@ namespace QuadeDor.Tests
             Assert.That(zuordnungen, Is.EqualTo(new[] { "3@1", "2@2" }));
             Assert.That(fake.Sent("UPDATE tArtikelShop SET cInet = 'Y' WHERE kArtikel").Single()["@kArtikel"], Is.EqualTo(7));
         }
+
+
+        [Test]
+        public void KonfigruppenKopieren_DuplicatesTheGroupsWithTheirComponents_ForTheChosenArticle()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return Table(new[] { "kArtikel", "cName", "cArtNr", "kStueckliste" }, new object[] { (int)parameters["@pk0"], "Artikel", "A-" + parameters["@pk0"], 0 });
+                if (sql.StartsWith("SELECT g.*, n.cName FROM tKonfiggruppe g JOIN tArtikelKonfiggruppe"))
+                    return Table(new[] { "kKonfiggruppe", "cKommentar", "cName" }, new object[] { 4, "", "Farbe" });
+                if (sql.StartsWith("SELECT * FROM tKonfiggruppe WHERE kKonfiggruppe"))
+                    return Table(new[] { "kKonfiggruppe", "nTyp", "cKommentar" }, new object[] { 4, 1, "Farben" });
+                if (sql.StartsWith("SELECT * FROM tKonfigitem WHERE kKonfiggruppe"))
+                    return Table(new[] { "kKonfigitem", "kKonfiggruppe", "kArtikel" }, new object[] { 40, 4, 11 });
+                if (sql.StartsWith("SELECT * FROM tKonfigitempreis WHERE kKonfigitem"))
+                    return Table(new[] { "kKonfigitem", "kKundengruppe", "fPreis" }, new object[] { 40, 1, 2.5m });
+                if (sql.StartsWith("INSERT INTO tKonfiggruppe ("))
+                    return drariLin.Tests.FakeConnection.Row("kKonfiggruppe", 5);
+                if (sql.StartsWith("INSERT INTO tKonfigitem ("))
+                    return drariLin.Tests.FakeConnection.Row("kKonfigitem", 50);
+                return null;
+            };
+            WhenShown<melveFen.Forms.KonfigurationsGruppen.CopyKonfigurationsGruppeView>(form =>
+            {
+                var ziele = (prireTec.Collections.brireRix<prireTec.classes.solsaTec.jallaZa>)typeof(melveFen.Forms.KonfigurationsGruppen.CopyKonfigurationsGruppeView)
+                    .GetField("_oArtikelList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                ziele.Add(new prireTec.classes.solsaTec.jallaZa(8));
+                ziele.Add(new prireTec.classes.solsaTec.jallaZa(7));
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("DialogFooter", true).Single()).getButton(privaNix.cylatroFooterType.Custom1).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_KonfigruppenKopieren("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(fake.Inserted("tKonfiggruppe", "cKommentar"), Is.EqualTo("Farben"));
+            Assert.That(fake.Inserted("tKonfigitem", "kKonfiggruppe"), Is.EqualTo(5));
+            Assert.That(fake.Inserted("tKonfigitempreis", "kKonfigitem"), Is.EqualTo(50));
+            Assert.That(fake.Inserted("tKonfigitempreis", "fPreis"), Is.EqualTo(2.5m));
+            var zuordnung = fake.Sent("INSERT INTO tArtikelKonfiggruppe").Single();
+            Assert.That(new[] { zuordnung["@kArtikel"], zuordnung["@kKonfiggruppe"] }, Is.EqualTo(new object[] { 8, 5 }));
+        }
     }
 }

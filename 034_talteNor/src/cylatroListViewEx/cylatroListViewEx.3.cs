@@ -346,7 +346,8 @@ namespace talteNor.cylatroListViewEx
         }
         public void UnselectAll()
         {
-            foreach (int i in SelectedIndices)
+            // Over a copy: under mono the selected indices change while they are being deselected.
+            foreach (int i in SelectedIndices.Cast<int>().ToArray())
             {
                 ListViewItem _listViewItem = getLVI(i);
                 _listViewItem.Selected = false;

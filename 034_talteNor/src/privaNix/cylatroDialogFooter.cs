@@ -36,6 +36,12 @@ namespace privaNix
         /// <summary>Die Nein-Schaltfläche wurde geklickt.</summary>
         public event EventHandler ClickedNo;
 
+        /// <summary>Die erste eigene Schaltfläche (<see cref="cylatroFooterType.Custom1"/>) wurde geklickt.</summary>
+        public event EventHandler ClickedCustom1;
+
+        /// <summary>Die zweite eigene Schaltfläche (<see cref="cylatroFooterType.Custom2"/>) wurde geklickt.</summary>
+        public event EventHandler ClickedCustom2;
+
         /// <summary>Die Schaltfläche der Art; sie wird beim ersten Abruf angelegt.</summary>
         public Button getButton(cylatroFooterType eTyp)
         {
@@ -128,6 +134,14 @@ namespace privaNix
             else if (eTyp == cylatroFooterType.No)
             {
                 ClickedNo?.Invoke(this, e);
+            }
+            else if (eTyp == cylatroFooterType.Custom1)
+            {
+                ClickedCustom1?.Invoke(this, e);
+            }
+            else if (eTyp == cylatroFooterType.Custom2)
+            {
+                ClickedCustom2?.Invoke(this, e);
             }
         }
     }

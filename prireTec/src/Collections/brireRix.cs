@@ -32,6 +32,12 @@ namespace prireTec.Collections
             }
         }
 
+        /// <summary>Entfernt die Einträge, auf die <paramref name="fBedingung"/> zutrifft.</summary>
+        public void RemoveAll(System.Predicate<T> fBedingung)
+        {
+            RemoveAll(new List<T>(this).FindAll(fBedingung));
+        }
+
         protected override void RemoveItem(int nIndex)
         {
             _lDeletedItems.Add(this[nIndex]);

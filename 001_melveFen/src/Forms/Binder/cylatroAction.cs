@@ -19,6 +19,15 @@ namespace talteNor.Actions
         public event EventHandler SelectedItemsChanged;
         public event EventHandler<cylatroActionRunEventArgs<T>> Run;
 
+        /// <summary>
+        /// The same as <see cref="Run"/>, under the name that the older screens subscribe to.
+        /// </summary>
+        public event EventHandler<cylatroActionRunEventArgs<T>> RunCompat
+        {
+            add { Run += value; }
+            remove { Run -= value; }
+        }
+
         public cylatroAction()
         {
             _boundControls = new HashSet<Control>();

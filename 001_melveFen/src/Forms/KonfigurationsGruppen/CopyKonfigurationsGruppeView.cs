@@ -6,6 +6,7 @@ using privaNix;
 using CYLATRO.Infrastructure.Ioc;
 using melveFen.ControllerClasses.DbObjectController;
 using melveFen.Forms.Browser;
+using melveFen.Forms.Binder;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
