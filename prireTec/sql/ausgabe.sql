@@ -70,3 +70,17 @@ CREATE TABLE dbo.tMailTexteAnhang (
     cName NVARCHAR(255) NOT NULL DEFAULT N'',
     bPDF VARBINARY(MAX) NULL
 );
+
+-- The templates of the exports to file (cylatroExportvorlage), e.g. of the shipping data.
+IF OBJECT_ID(N'dbo.tExportvorlage', N'U') IS NULL
+CREATE TABLE dbo.tExportvorlage (
+    kExportvorlage INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    nType INT NOT NULL,
+    cName NVARCHAR(255) NOT NULL DEFAULT N'',
+    cBeschreibung NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    cFilenameTemplate NVARCHAR(1000) NOT NULL DEFAULT N'',
+    nExistingFileAction INT NOT NULL DEFAULT 0,
+    cContentXml NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    cHeaderTemplate NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    cBodyTemplate NVARCHAR(MAX) NOT NULL DEFAULT N''
+);
