@@ -31,10 +31,10 @@ namespace melveFen.Classes.Templates
         {
             // The variables are passed as local variables and the filter types only for this call,
             // so one parsed template can be rendered with different data.
-            return oTemplate.Render(new RenderParameters()
+            return oTemplate.Render(new RenderParameters(System.Globalization.CultureInfo.CurrentCulture)
                                         {
                                             Filters = tFilters_enum,
-                                            LovaldaLinbles = Hash.FromDictionary(oVariables_dict)
+                                            LocalVariables = Hash.FromDictionary(oVariables_dict)
                                         });
         }
     }

@@ -15,7 +15,7 @@ namespace melveFen.Classes.Templates
         /// </summary>
         static TemplateEngine()
         {
-            Template.NamingConvention = new CSharpNamingConvention();
+            DotLiquid.Template.NamingConvention = new CSharpNamingConvention();
 
             foreach (var type in ClassList.Models)
             {
@@ -35,19 +35,19 @@ namespace melveFen.Classes.Templates
         {
             // A type that is already registered keeps its first list of allowed members; later
             // calls are ignored.
-            if (Template.GetSafeTypeTransformer(type) != null)
+            if (DotLiquid.Template.GetSafeTypeTransformer(type) != null)
                 return;
 
-            Template.RegisterSafeType(type, cAllowedMembers_arr);
+            DotLiquid.Template.RegisterSafeType(type, cAllowedMembers_arr);
         }
 
         public static void RegisterSafeType([NotNull] Type type)
         {
-            if (Template.GetSafeTypeTransformer(type) != null)
+            if (DotLiquid.Template.GetSafeTypeTransformer(type) != null)
                 return;
 
             // All public readable properties are exposed to templates.
-            Template.RegisterSafeType(type, type.GetProperties().Where(pi => pi.CanRead).Select(pi => pi.Name).ToArray());
+            DotLiquid.Template.RegisterSafeType(type, type.GetProperties().Where(pi => pi.CanRead).Select(pi => pi.Name).ToArray());
         }
     }
 }

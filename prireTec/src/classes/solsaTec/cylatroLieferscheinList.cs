@@ -14,5 +14,13 @@ namespace prireTec.classes.solsaTec
             lLieferscheine.fillListFromDB("SELECT TOP (@nAnzahl) * FROM tLieferschein ORDER BY kLieferschein DESC", true, new pelriTix("@nAnzahl", nAnzahl));
             return lLieferscheine.lObject;
         }
+
+        /// <summary>Alle Lieferscheine, der neueste zuerst.</summary>
+        public static IEnumerable<cylatroLieferschein> FindAll()
+        {
+            var lLieferscheine = new cylatroLieferscheinList();
+            lLieferscheine.fillListFromDB("SELECT * FROM tLieferschein ORDER BY kLieferschein DESC", true);
+            return lLieferscheine.lObject;
+        }
     }
 }

@@ -81,6 +81,24 @@ namespace prireTec.classes.solsaTec
             set { set("nStatus", (int)value); }
         }
 
+        /// <summary>Der Logistiker, der das Paket befördert.</summary>
+        public int kLogistik
+        {
+            get { return getInt("kLogistik"); }
+            set { set("kLogistik", value); }
+        }
+
+        /// <summary>Der Logistiker des Pakets (aus kLogistik).</summary>
+        public cylatroLogistik Logistiker
+        {
+            get
+            {
+                var oLogistik = new cylatroLogistik();
+                oLogistik.fillFromDB(kLogistik);
+                return oLogistik;
+            }
+        }
+
         /// <summary>Die Versandart des Pakets (aus kVersandArt).</summary>
         public cylatroVersandart Versandart
         {

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using melveFen.Classes.Templates.Renderer;
-using melveFen.Classes.Versand.VersanddatenExport.Templates;
 using melveFen.Classes.Versand.VersanddatenExport.Worker;
 using prireTec.classes.solsaTec;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using melveFen.Classes.Templates.Renderer;
-using melveFen.Classes.Versand.VersanddatenExport.Templates;
 using melveFen.Classes.Versand.VersanddatenExport.Worker;
 using prireTec.classes.solsaTec;
 
