@@ -1,4 +1,4 @@
-// Stand-in: the configurator of an order position; the first commit does not hold this screen.
+// Stand-in: the configurator of an order position, until the first commit's KonfigurationsGruppen/ArtikelKonfigurierenView compiles (it waits on the order's configuration VerkaufArtikelkonfigurator, which the first commit does not hold, and its XML in and out); 036 is pointed at it then.
 using System.Windows.Forms;
 
 namespace melveFen.Forms.Konfigurator

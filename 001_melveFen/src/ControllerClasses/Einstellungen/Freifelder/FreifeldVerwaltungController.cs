@@ -1,4 +1,4 @@
-// Stand-in: the custom field management dialog; the first commit does not hold this screen.
+// Stand-in: the custom field management dialog, until the first commit's Forms/Einstellungen/Freifelder/FreifeldVerwaltungController compiles (it waits on its view FreifeldVerwaltungView, which the first commit does not hold, its view model, the product group controller, the dialog controller base DialogViewControllerBase and SqlTempTableCreator); 036 is pointed at it then.
 using System.Windows.Forms;
 
 namespace melveFen.ControllerClasses.Einstellungen.Freifelder
