@@ -12,6 +12,13 @@ namespace talteNor.cylatroListViewEx
 {
 	public partial class cylatroListViewEx : ListView
 	{
+		/// <summary>Die Rechte des angemeldeten Benutzers an den Listen (siehe <see cref="ListviewRights"/>).</summary>
+		public static ListviewRights listviewRights
+		{
+			get => ListviewRights.Aktuell;
+			set => ListviewRights.Aktuell = value;
+		}
+
 		/*############################################################
 		 *  GetSQLMethods
 		 */

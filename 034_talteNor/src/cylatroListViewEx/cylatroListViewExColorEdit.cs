@@ -19,6 +19,13 @@ namespace talteNor.cylatroListViewEx
     /// </summary>
     public partial class cylatroListViewExColorEdit : Form
     {
+        /// <summary>Die Rechte des angemeldeten Benutzers an den Listen (siehe <see cref="ListviewRights"/>).</summary>
+        public static ListviewRights listviewRights
+        {
+            get => ListviewRights.Aktuell;
+            set => ListviewRights.Aktuell = value;
+        }
+
         /// <summary>
         /// Liste mit allen in der Datenbank verfügbaren Farben
         /// </summary>

@@ -20,6 +20,13 @@ namespace talteNor.cylatroListViewEx
     /// </summary>
     public class cylatroListViewExHeaderEdit : Form
     {
+        /// <summary>Die Rechte des angemeldeten Benutzers an den Listen (siehe <see cref="ListviewRights"/>).</summary>
+        public static ListviewRights listviewRights
+        {
+            get => ListviewRights.Aktuell;
+            set => ListviewRights.Aktuell = value;
+        }
+
         /// <summary>
         /// The field behind this property is replaced on a user switch, reset or import, so the
         /// caller sees the last list.

@@ -10,6 +10,13 @@ namespace talteNor.cylatroListViewEx
 {
     public partial class cylatroListViewExSummaryEdit : Form
     {
+        /// <summary>Die Rechte des angemeldeten Benutzers an den Listen (siehe <see cref="ListviewRights"/>).</summary>
+        public static ListviewRights listviewRights
+        {
+            get => ListviewRights.Aktuell;
+            set => ListviewRights.Aktuell = value;
+        }
+
         #region Variablendeklaration
         List<cylatroListViewExSummary> lAvailableSummaries;
         cylatroBenutzer oBenutzer;
