@@ -34,16 +34,5 @@ namespace CYLATRO.Database
         {
             return new DatabaseConnection(connection, false).ExecuteScalar<T>(sql, parameters, commandTimeout);
         }
-
-        /// <summary>
-        /// The first column of the first row of the command's text with its parameters, converted to <typeparamref name="T"/>.
-        /// </summary>
-        public static T ExecuteScalar<T>(this SqlConnection connection, SqlCommand command)
-        {
-            var parameters = new SqlParameter[command.Parameters.Count];
-            command.Parameters.CopyTo(parameters, 0);
-            command.Parameters.Clear();
-            return new DatabaseConnection(connection, false).ExecuteScalar<T>(command.CommandText, parameters);
-        }
     }
 }
