@@ -24,7 +24,7 @@ namespace CYLATRO.Entities
         {
             using (var connection = DbConnectionManager.Current.GetDatabaseConnection())
             {
-                connection.ExecuteNonQuery(sql, null, 0);
+                connection.ExecuteNonQuery(sql);
             }
         }
     }
