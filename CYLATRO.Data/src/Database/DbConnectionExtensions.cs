@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using CYLATRO.Database.ResultSetReaders;
 using Microsoft.Data.SqlClient;
 
@@ -16,6 +17,19 @@ namespace CYLATRO.Database
         public static IEnumerable<T> Query<T>(this SqlConnection connection, string sql, MissingPropertiesAction missingPropertiesAction = default, MultipleResultSetsOption multipleResultSetsOption = default, params SqlParameter[] parameters)
         {
             return new DatabaseConnection(connection, false).Query<T>(sql, (object)parameters);
+        }
+
+        /// <summary>
+        /// The rows of <paramref name="sql"/> as <typeparamref name="T"/> on any other connection (the old core's
+        /// <c>System.Data.SqlClient</c> one), columns matched to properties by name or [Column].
+        /// </summary>
+        public static IList<T> Query<T>(this IDbConnection connection, string sql, MissingPropertiesAction missingPropertiesAction = default, MultipleResultSetsOption multipleResultSetsOption = default, params SqlParameter[] parameters)
+        {
+            // Another client's connection is read through a SqlConnection of its own, closed again here.
+            using (var databaseConnection = new DatabaseConnection(connection, !(connection is SqlConnection)))
+            {
+                return databaseConnection.Query<T>(sql, (object)parameters);
+            }
         }
 
         /// <summary>

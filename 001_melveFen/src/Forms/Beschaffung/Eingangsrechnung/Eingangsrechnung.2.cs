@@ -17,7 +17,6 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
 {
     public partial class Eingangsrechnung : cylatroForm, ILocalizable
     {
-        private privaNix.cylatroCheckBox cbLieferantenwaehrung;
 
         public Eingangsrechnung(int kEingangsrechnung)
             : this()

@@ -11,7 +11,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.Tabs;
 /// Tab page for supplier assignments; supplier changes are locked for fulfillment-partner items and
 /// bill-of-materials parents.
 /// </summary>
-public class ArtikelLieferantenDetailsTabPage : ArtikelDetailsTabPageBase<ArtikelLieferantenzuordnungView>
+internal class ArtikelLieferantenDetailsTabPage : ArtikelDetailsTabPageBase<ArtikelLieferantenzuordnungView>
 {
     private ArtikelLieferantenzuordnungController _controller;
 
