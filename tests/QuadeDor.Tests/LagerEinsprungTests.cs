@@ -157,5 +157,138 @@ namespace QuadeDor.Tests
             Assert.That(dialoge, Is.EqualTo(new[] { "RetoureStatus" }));
             Assert.That(namen, Is.EqualTo(new[] { "Angekündigt", "Eingegangen" }));
         }
+
+        [Test]
+        public void WarenLagerPlatzSelect_ReturnsTheLocationChosenInTheWarehouse()
+        {
+            Database((sql, p) =>
+            {
+                if (sql == "SELECT * FROM tWarenLager WHERE nAktiv = 1 ORDER BY cName")
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Lager1");
+                if (sql.StartsWith("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager") && (int)p["@kWarenLager"] == 2)
+                {
+                    var table = FakeConnection.Row("kWarenLagerPlatz", 20, "kWarenLager", 2, "cName", "A-1");
+                    table.Rows.Add(21, 2, "A-2");
+                    return table;
+                }
+                return null;
+            });
+            int result = 0;
+
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_WarenLagerPlatzSelect("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                dialog =>
+                {
+                    var plaetze = Alle<ListBox>(dialog).Single();
+                    Assert.That(plaetze.Items.Count, Is.EqualTo(2));
+                    plaetze.SelectedIndex = 1;
+                    Alle<Button>(dialog).Single(b => b.Text == "OK").PerformClick();
+                });
+
+            Assert.That(dialoge, Is.EqualTo(new[] { "WarenLagerAuswahl" }));
+            Assert.That(result, Is.EqualTo(21));
+        }
+
+        [Test]
+        public void KorrekturbuchungenMitArtikel_BooksACorrectionOnTheStandardWarehousesLocation()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5");
+                if (sql == "SELECT * FROM tWarenLager WHERE nLagerplatzVerwaltung = 0")
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Lager1", "kWarenLagerPlatzOhneLagerVerwaltung", 20);
+                if (sql.StartsWith("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager"))
+                {
+                    var table = FakeConnection.Row("kWarenLagerPlatz", 19, "kWarenLager", 2, "cName", "Eingang");
+                    table.Rows.Add(20, 2, "Standardlagerplatz");
+                    return table;
+                }
+                if (sql.StartsWith("INSERT INTO tWarenLagerEingang "))
+                    return FakeConnection.Row("kWarenLagerEingang", 100);
+                return null;
+            });
+            int result = 1;
+
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_KorrekturbuchungenMitArtikel("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 5),
+                dialog =>
+                {
+                    Alle<NumericUpDown>(dialog).Single().Value = 3;
+                    Alle<Button>(dialog).Single(b => b.Text == "Buchen").PerformClick();
+                });
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge, Is.EqualTo(new[] { "Korrekturbuchungen" }));
+            var eingang = fake.Sent("INSERT INTO tWarenLagerEingang ").Single();
+            Assert.That(new[] { eingang["@kArtikel"], eingang["@kWarenLagerPlatz"], eingang["@fAnzahl"], eingang["@kBuchungsart"] }, Is.EqualTo(new object[] { 5, 20, 3.0, 12 }));
+        }
+
+        [Test]
+        public void Seriennummernverfolgung_ShowsWhereEachSerialNumberStands()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5");
+                if (sql.StartsWith("SELECT tLagerArtikel.*") && (int)p["@kArtikel"] == 5)
+                {
+                    var table = FakeConnection.Row("kLagerArtikel", 1, "cSeriennr", "SN-1", "kBestellPos", 0, "kLieferscheinPos", 0, "cWarenlager", "Lager1", "cLieferscheinNr", "");
+                    table.Rows.Add(2, "SN-2", 7, 0, "Lager1", "");
+                    table.Rows.Add(3, "SN-3", 7, 40, "Lager1", "LS-40");
+                    return table;
+                }
+                return null;
+            });
+            var zeilen = new List<string>();
+            int result = 1;
+
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_Seriennummernverfolgung("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 5),
+                dialog => zeilen.AddRange(Alle<ListView>(dialog).Single().Items.Cast<ListViewItem>()
+                    .Select(item => string.Join("|", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text)))));
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge, Is.EqualTo(new[] { "SeriennummernVerfolgung" }));
+            Assert.That(zeilen, Is.EqualTo(new[] { "SN-1|Lager1|Im Lager|", "SN-2|Lager1|Auftrag zugeordnet|", "SN-3|Lager1|Geliefert|LS-40" }));
+        }
+
+        [Test]
+        public void WareneingangVariationen_AddsTheEnteredQuantityToTheVariationValuesStock()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT tEigenschaftWert.kEigenschaftWert") && p.Count == 2)
+                {
+                    var table = FakeConnection.Row("kEigenschaftWert", 31, "cArtNr", "A-5", "cVariation", "Farbe", "cWert", "Rot", "fLagerbestand", 2.0m);
+                    table.Rows.Add(32, "A-5", "Farbe", "Blau", 0m);
+                    return table;
+                }
+                return null;
+            });
+            int result = 1;
+
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_WareneingangVariationen("127.0.0.1,1", "eazybusiness", "sa", "x", 1, "5, 6"),
+                dialog =>
+                {
+                    var tabelle = (DataTable)Alle<DataGridView>(dialog).Single().DataSource;
+                    tabelle.Rows[1]["fMenge"] = 4m;
+                    Alle<Button>(dialog).Single(b => b.Text == "Übernehmen").PerformClick();
+                });
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge, Is.EqualTo(new[] { "VariationInventur" }));
+            var buchung = fake.Sent("UPDATE tEigenschaftWert SET fLagerbestand").Single();
+            Assert.That(new[] { buchung["@kEigenschaftWert"], buchung["@fMenge"] }, Is.EqualTo(new object[] { 32, 4m }));
+        }
+
+        /// <summary>The controls of a type anywhere in the window.</summary>
+        private static IEnumerable<T> Alle<T>(Control parent) where T : Control
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is T found)
+                    yield return found;
+                foreach (T inner in Alle<T>(control))
+                    yield return inner;
+            }
+        }
     }
 }
