@@ -33,7 +33,7 @@ using melveFen.Classes.Ausgabe.Mailen;
 using melveFen.Classes.Ausgabe.Mailen.Factories;
 using melveFen.Classes.Ausgabe.Queues;
 using privaNix;
-using melveFen.ControllerClasses.Einstellungen.Freifelder;
+using melveFen.Forms.Einstellungen.Freifelder;
 using melveFen.Forms.Einstellungen.GlobaleTexte;
 using melveFen.ControllerClasses.Einstellungen.Attribute;
 using melveFen.Classes.Einstellungen;
@@ -892,7 +892,7 @@ namespace QuadeDor
             {
                 DebugOut(SRV, DBN, DBU, DBP);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer);
-                FreifeldVerwaltungController.Run();
+                FreifeldVerwaltungController.Run(cylatroAttributBase.Bezugstyp.Artikel);
 
                 return 0;
             }

@@ -209,5 +209,68 @@ namespace QuadeDor.Tests
             var zuordnung = fake.Sent("INSERT INTO tArtikelKonfiggruppe").Single();
             Assert.That(new[] { zuordnung["@kArtikel"], zuordnung["@kKonfiggruppe"] }, Is.EqualTo(new object[] { 8, 5 }));
         }
+
+        [Test]
+        public void FreifeldVerwaltung_ShowsTheFieldsPerArea_WithValuesAndGroups_AndSavesTheArticleFieldsBeforeTheirGroups()
+        {
+            answer = (sql, parameters) =>
+            {
+                int bezugstyp = parameters.TryGetValue("@nBezugstyp", out object b) ? (int)b : -1;
+                if (sql.StartsWith("SELECT TOP 0 * FROM tAttribut"))
+                    return Table(new[] { "kAttribut", "nIstFreifeld", "nIstStandard", "nIstMehrsprachig", "nSortierung", "kFeldTyp", "cGruppeName", "nBezugstyp", "nAusgabeweg", "nAktivFuerArtikelOhneWarengruppe" });
+                if (sql.StartsWith("SELECT a.* FROM tAttribut a") && bezugstyp == 0)
+                    return Table(new[] { "kAttribut", "nIstFreifeld", "nSortierung", "kFeldTyp", "cGruppeName", "nBezugstyp", "nAusgabeweg", "nAktivFuerArtikelOhneWarengruppe" },
+                        new object[] { 10, 1, 1, 1, "", 0, 1, 1 });
+                if (sql.StartsWith("SELECT a.* FROM tAttribut a") && bezugstyp == 3)
+                    return Table(new[] { "kAttribut", "nIstFreifeld", "nSortierung", "kFeldTyp", "cGruppeName", "nBezugstyp", "nAusgabeweg", "nAktivFuerArtikelOhneWarengruppe" },
+                        new object[] { 20, 1, 1, 2, "", 3, 1, 0 });
+                if (sql.StartsWith("SELECT s.kAttribut, s.cName FROM tAttributSprache"))
+                    return Table(new[] { "kAttribut", "cName" }, new object[] { 10, "Farbe" }, new object[] { 20, "Branche" });
+                if (sql.StartsWith("SELECT w.kAttribut, w.cWert FROM tAttributWertliste") && bezugstyp == 3)
+                    return Table(new[] { "kAttribut", "cWert" }, new object[] { 20, "Handel" }, new object[] { 20, "Industrie" });
+                if (sql.StartsWith("SELECT aw.kAttribut, w.kWarengruppe, w.cName FROM tAttributWarengruppe") && bezugstyp == 0)
+                    return Table(new[] { "kAttribut", "kWarengruppe", "cName" }, new object[] { 10, 1, "Bücher" });
+                if (sql.StartsWith("SELECT * FROM tWarengruppe"))
+                    return Table(new[] { "kWarengruppe", "cName" }, new object[] { 1, "Bücher" }, new object[] { 2, "Spiele" });
+                if (sql.StartsWith("SELECT * FROM tFeldTyp"))
+                    return Table(new[] { "kFeldTyp", "cName", "nDatenTyp" }, new object[] { 1, "Freitext", 3 }, new object[] { 2, "Auswahl", 3 });
+                if (sql.StartsWith("SELECT COUNT(*) FROM tAttribut"))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("INSERT INTO tAttribut ("))
+                    return drariLin.Tests.FakeConnection.Row("kAttribut", 30);
+                return null;
+            };
+            string[] gruppenFarbe = null, werteBranche = null;
+            DialogResult nachOk = DialogResult.OK;
+            WhenShown<melveFen.Forms.Einstellungen.Freifelder.FreifeldVerwaltungView>(form =>
+            {
+                var felder = (ListBox)form.Controls.Find("lbFelder", true).Single();
+                var gruppen = (CheckedListBox)form.Controls.Find("lbWarengruppen", true).Single();
+                var name = (TextBox)form.Controls.Find("txtName", true).Single();
+                felder.SelectedIndex = 0;
+                gruppenFarbe = gruppen.CheckedItems.Cast<object>().Select(gruppen.GetItemText).ToArray();
+                gruppen.SetItemChecked(2, true);
+                name.Text = "Farbe (Shop)";
+                ((Button)form.Controls.Find("btnNeu", true).Single()).PerformClick();
+                name.Text = "Material";
+                ((ComboBox)form.Controls.Find("cbBereich", true).Single()).SelectedIndex = 2;
+                var werte = (ListBox)form.Controls.Find("lbWerte", true).Single();
+                werteBranche = werte.Items.Cast<object>().Select(werte.GetItemText).ToArray();
+                // No SQL Server here: the group assignments (a temporary table on the connection) fail at once.
+                CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=127.0.0.1,1;Initial Catalog=eazybusiness;Connect Timeout=1"));
+                form.DialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                nachOk = form.DialogResult;
+            });
+
+            int result = new CQuadeDor().CYLATRO_FreifeldVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(gruppenFarbe, Is.EqualTo(new[] { "(ohne Warengruppe)", "Bücher" }));
+            Assert.That(werteBranche, Is.EqualTo(new[] { "Handel", "Industrie" }));
+            Assert.That(fake.Sent("UPDATE tAttributSprache SET cName").Select(p => p["@kAttribut"] + ":" + p["@cName"]), Is.EqualTo(new[] { "30:Material", "10:Farbe (Shop)" }));
+            Assert.That(nachOk, Is.EqualTo(DialogResult.None), "the dialog stays open when the group assignments can't be saved");
+            Assert.That(fake.Inserted("tAttribut", "nBezugstyp"), Is.EqualTo(0));
+            Assert.That(fake.Inserted("tAttribut", "nSortierung"), Is.EqualTo(2));
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading;
 using CYLATRO.Database.ResultSetReaders;
 using Microsoft.Data.SqlClient;
 
@@ -25,6 +26,16 @@ namespace CYLATRO.Database
         public static int ExecuteNonQuery(this SqlConnection connection, string sql, object parameters = null, int? commandTimeout = null)
         {
             return new DatabaseConnection(connection, false).ExecuteNonQuery(sql, parameters, commandTimeout);
+        }
+
+        /// <summary>
+        /// Runs <paramref name="commandText"/> on the connection in the form that names a cancellation; the statement runs
+        /// to its end once started.
+        /// </summary>
+        public static int ExecuteNonQuery(this IDatabaseConnection connection, string commandText, object parameters, CancellationToken cancellationToken, int? commandTimeout)
+        {
+            cancellationToken.ThrowIfCancellationRequested();
+            return connection.ExecuteNonQuery(commandText, parameters, commandTimeout);
         }
 
         /// <summary>

@@ -12,9 +12,9 @@ namespace CYLATRO.Shared.Patterns.Observable
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// Raises PropertyChanged for the named property.
+        /// Raises PropertyChanged for the named property (without a name, for the calling one).
         /// </summary>
-        protected void RaisePropertyChanged(string propertyName)
+        protected void RaisePropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }

@@ -5,5 +5,12 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroWarengruppeList : cylatroObjectList<cylatroWarengruppe>
     {
+        /// <summary>Alle Warengruppen.</summary>
+        public static cylatroWarengruppeList FindAll()
+        {
+            var lGruppen = new cylatroWarengruppeList();
+            lGruppen.fillListFromDB("SELECT * FROM tWarengruppe ORDER BY cName", true);
+            return lGruppen;
+        }
     }
 }

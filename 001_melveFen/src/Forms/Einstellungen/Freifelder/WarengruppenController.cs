@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Linq;
 using CYLATRO.Shared.Extensions;
 using prireTec.classes.solsaTec;
-using prireTec.classes.Models.ProxyBase.Interfaces;
 using prireTec.classes.Models.Warengruppe;
 
 namespace melveFen.Forms.Einstellungen.Freifelder

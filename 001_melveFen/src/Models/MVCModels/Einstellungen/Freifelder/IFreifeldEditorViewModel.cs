@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using prireTec.classes.solsaTec.cylatroAttributBase;
+using static prireTec.classes.solsaTec.cylatroAttributBase;
 using prireTec.classes.Models.Attribute;
 using prireTec.classes.Models.Felder;
 

@@ -1,0 +1,100 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+
+namespace prireTec.Collections
+{
+    /// <summary>
+    /// Eine BindingList, die hinzugefügte, entfernte und geänderte Einträge getrennt führt (geändert: ein Eintrag meldet
+    /// eine Eigenschaft als geändert). Was beim Erzeugen übergeben wird, gilt als geladen und unverändert.
+    /// </summary>
+    public class SimpleDeltaBindingList<T> : BindingList<T>, IDeltaList<T>, INotifyPropertyChanged
+    {
+        protected readonly List<T> lAddedItems = new List<T>();
+        protected readonly List<T> lDeletedItems = new List<T>();
+        protected readonly List<T> lModifiedItems = new List<T>();
+        protected bool _bListHasChanged;
+
+        public SimpleDeltaBindingList()
+        {
+        }
+
+        public SimpleDeltaBindingList(IList<T> items)
+            : base(new List<T>(items))
+        {
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <inheritdoc/>
+        public bool HasChanged => _bListHasChanged;
+
+        /// <summary>Schreibt die Änderungen über die Einträge, die sich selbst speichern können; danach gilt die Liste als unverändert.</summary>
+        public virtual void SyncToDatabase()
+        {
+            foreach (var oEintrag in lAddedItems.Concat(lModifiedItems).OfType<ICanSaveToDatabase>())
+            {
+                oEintrag.SyncToDatabase();
+            }
+
+            lAddedItems.Clear();
+            lDeletedItems.Clear();
+            lModifiedItems.Clear();
+            _bListHasChanged = false;
+            OnPropertyChanged(nameof(HasChanged));
+        }
+
+        protected void OnPropertyChanged(string cName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(cName));
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            lAddedItems.Add(item);
+            MarkChanged();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            T item = this[index];
+            base.RemoveItem(index);
+            // A row added since loading leaves no trace; a loaded one is to be deleted.
+            if (!lAddedItems.Remove(item))
+            {
+                lDeletedItems.Add(item);
+            }
+
+            lModifiedItems.Remove(item);
+            MarkChanged();
+        }
+
+        protected override void OnListChanged(ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < Count)
+            {
+                T item = this[e.NewIndex];
+                if (!lAddedItems.Contains(item) && !lModifiedItems.Contains(item))
+                {
+                    lModifiedItems.Add(item);
+                }
+
+                MarkChanged();
+            }
+
+            base.OnListChanged(e);
+        }
+
+        private void MarkChanged()
+        {
+            if (_bListHasChanged)
+            {
+                return;
+            }
+
+            _bListHasChanged = true;
+            OnPropertyChanged(nameof(HasChanged));
+        }
+    }
+}

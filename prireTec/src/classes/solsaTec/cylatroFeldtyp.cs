@@ -1,0 +1,31 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tFeldTyp: ein Feldtyp der Attribute und eigenen Felder mit seinem Datentyp (nDatenTyp).
+    /// </summary>
+    public partial class cylatroFeldtyp : cylatroObject
+    {
+        public cylatroFeldtyp()
+            : base("tFeldTyp", "kFeldTyp")
+        {
+        }
+
+        public int kFeldTyp
+        {
+            get { return getInt("kFeldTyp"); }
+            set { set("kFeldTyp", value); }
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        public int nDatenTyp
+        {
+            get { return getInt("nDatenTyp"); }
+            set { set("nDatenTyp", value); }
+        }
+    }
+}
