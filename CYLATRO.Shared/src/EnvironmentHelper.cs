@@ -10,6 +10,9 @@ namespace CYLATRO.Shared
         public static bool IsCYLATROMachine =>
             string.Equals(Environment.UserDomainName, "CYLATRO", StringComparison.OrdinalIgnoreCase);
 
+        /// <summary>The name of this machine.</summary>
+        public static string LocalMachineName => Environment.MachineName;
+
         /// <summary>
         /// The name of the machine the user sits at: in a remote desktop session the client's name, else this machine's.
         /// </summary>

@@ -84,3 +84,56 @@ CREATE TABLE dbo.tExportvorlage (
     cHeaderTemplate NVARCHAR(MAX) NOT NULL DEFAULT N'',
     cBodyTemplate NVARCHAR(MAX) NOT NULL DEFAULT N''
 );
+
+-- The output system of the template management (001 Ausgabe/Vorlagenverwaltung): the template sets per type
+-- (CYLATRO.Database.Entities.Report.VorlagensetEntity), the printers of a set per user and computer
+-- (VorlagensetEinstellungEntity), and the template repository's items: templates, building blocks, attachments and
+-- List & Label projects (CYLATRO.Ausgabe.Vorlagen.Repositories.DatabaseRepository).
+IF SCHEMA_ID(N'Report') IS NULL
+    EXEC(N'CREATE SCHEMA Report');
+
+IF OBJECT_ID(N'Report.tVorlagenset', N'U') IS NULL
+CREATE TABLE Report.tVorlagenset (
+    kVorlagenset INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL,
+    nVorlagensettyp INT NOT NULL,
+    nStandard BIT NOT NULL DEFAULT 0,
+    nGlobal BIT NOT NULL DEFAULT 0
+);
+
+IF OBJECT_ID(N'Report.tVorlagensetEinstellung', N'U') IS NULL
+CREATE TABLE Report.tVorlagensetEinstellung (
+    kVorlagensetEinstellung INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kVorlagenset INT NOT NULL,
+    kBenutzer INT NOT NULL,
+    cRechnername NVARCHAR(255) NOT NULL DEFAULT N'',
+    cDruckername1 NVARCHAR(255) NULL,
+    nKopien1 INT NOT NULL DEFAULT 1,
+    cDruckername2 NVARCHAR(255) NULL,
+    nKopien2 INT NOT NULL DEFAULT 0,
+    cFaxname NVARCHAR(255) NULL
+);
+
+IF OBJECT_ID(N'Report.tVorlage', N'U') IS NULL
+CREATE TABLE Report.tVorlage (
+    kVorlage UNIQUEIDENTIFIER NOT NULL PRIMARY KEY,
+    nTyp INT NOT NULL,
+    kVorlagensettyp INT NOT NULL DEFAULT 0,
+    cDescriptor NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    bData VARBINARY(MAX) NULL,
+    dGeaendert DATETIME NOT NULL DEFAULT GETDATE()
+);
+
+-- The dunning levels the templates' filters offer (cylatroMahnstufe), and the flags the filters read of the companies
+-- and warehouses.
+IF OBJECT_ID(N'dbo.tMahnstufe', N'U') IS NULL
+CREATE TABLE dbo.tMahnstufe (
+    kMahnstufe INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL DEFAULT N''
+);
+
+IF OBJECT_ID(N'dbo.tFirma', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tFirma', N'nAktiv') IS NULL
+    ALTER TABLE dbo.tFirma ADD nAktiv TINYINT NOT NULL DEFAULT 1;
+
+IF OBJECT_ID(N'dbo.tWarenLager', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tWarenLager', N'nGesperrt') IS NULL
+    ALTER TABLE dbo.tWarenLager ADD nGesperrt TINYINT NOT NULL DEFAULT 0;

@@ -49,7 +49,7 @@ namespace CYLATRO.Database
         {
         }
 
-        private DatabaseConnection(Shared shared, bool ownsConnection, bool isBatch)
+        private DatabaseConnection(Shared shared, bool ownsConnection, bool isBatch, IsolationLevel isolationLevel = IsolationLevel.Unspecified)
         {
             _shared = shared;
             _ownsConnection = ownsConnection;
@@ -57,7 +57,7 @@ namespace CYLATRO.Database
             if (isBatch && shared.ActiveTransaction == null)
             {
                 Open();
-                _batchTransaction = shared.Transaction = shared.Connection.BeginTransaction();
+                _batchTransaction = shared.Transaction = shared.Connection.BeginTransaction(isolationLevel);
                 shared.Failed = false;
             }
         }
@@ -130,9 +130,11 @@ namespace CYLATRO.Database
             return _shared.Transaction = _shared.Connection.BeginTransaction(il);
         }
 
-        public void ExecuteTransaction(Action action)
+        public void ExecuteTransaction(Action action) => ExecuteTransaction(action, IsolationLevel.Unspecified);
+
+        public void ExecuteTransaction(Action action, IsolationLevel isolationLevel)
         {
-            using (var batch = BeginBatch())
+            using (var batch = new DatabaseConnection(_shared, false, true, isolationLevel))
             {
                 try
                 {

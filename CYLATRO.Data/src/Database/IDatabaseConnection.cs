@@ -38,6 +38,10 @@ namespace CYLATRO.Database
         /// <summary>Runs <paramref name="action"/> in a transaction: committed when it returns, rolled back when it throws.</summary>
         void ExecuteTransaction(Action action);
 
+        /// <inheritdoc cref="ExecuteTransaction(Action)"/>
+        /// <param name="isolationLevel">The isolation level of the transaction, where none runs yet.</param>
+        void ExecuteTransaction(Action action, IsolationLevel isolationLevel);
+
         /// <summary>A view that runs in a transaction of its own (or the one already running): committed on dispose, rolled back when a statement failed.</summary>
         IDatabaseConnection BeginBatch();
 

@@ -450,7 +450,7 @@ namespace melveFen.Ausgabe.Vorlagenverwaltung
 			// Building blocks and attachments are deleted only after the user confirms with Yes.
 			if (this.GetDependencyResolver().GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>()
 			        .ShowMessage(VorlagenVerwaltungResources.Vorlagenverwaltung_OnBausteinDelete_,
-				                MessageBoxIcon: MessageBoxIcon.Question) == DialogResult.Yes)
+				                icon: MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				Execute(() => e.Element.Vorlagen.RemoveAll(e.Element.Elemente));
 			}
@@ -493,7 +493,7 @@ namespace melveFen.Ausgabe.Vorlagenverwaltung
 		{
 			if (this.GetDependencyResolver().GetInstance<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>()
 			        .ShowMessage(VorlagenVerwaltungResources.Vorlagenverwaltung_OnVorlageBinaerDelete_,
-				                MessageBoxIcon: MessageBoxIcon.Question) == DialogResult.Yes)
+				                icon: MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				Execute(() => e.Element.Vorlagen.RemoveAll(e.Element.Elemente));
 			}

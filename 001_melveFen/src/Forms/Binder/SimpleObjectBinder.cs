@@ -5,7 +5,9 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
+using privaNix;
 using privaNix.Binding;
+using talteNor.Actions;
 
 namespace melveFen.Forms.Binder
 {
@@ -118,6 +120,41 @@ namespace melveFen.Forms.Binder
         public void Bind(string dataProperty, PropertyInfo controlProperty, params Control[] controls)
         {
             Add(dataProperty, () => controlProperty.GetValue(_control), v => controlProperty.SetValue(_control, Convert(v, controlProperty.PropertyType)), controls);
+        }
+
+        /// <summary>
+        /// Binds a data property to a combo box that offers the list <paramref name="values"/> of the data object, each
+        /// shown by its <paramref name="displayMember"/>; the chosen item is stored.
+        /// </summary>
+        public void Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, ComboBox comboBox, Expression<Func<TData, IList<TProp>>> values, string displayMember)
+        {
+            Func<TData, IList<TProp>> fValues = values.Compile();
+            comboBox.DisplayMember = displayMember;
+            Add(
+                GetMemberName(dataProperty),
+                () => comboBox.SelectedItem is TProp value ? value : default(TProp),
+                v =>
+                {
+                    comboBox.DataSource = _dataSource == null ? null : fValues(_dataSource);
+                    comboBox.SelectedItem = v;
+                },
+                comboBox);
+        }
+
+        /// <summary>
+        /// Binds a data property to the data source of <paramref name="view"/>, which shows the value.
+        /// </summary>
+        public void Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, IViewFor<TProp> view)
+        {
+            Add(GetMemberName(dataProperty), () => view.DataSource, v => view.DataSource = (TProp)v);
+        }
+
+        /// <summary>
+        /// Binds an action to buttons and menu items: a click runs it, and they are enabled while it is.
+        /// </summary>
+        public void Bind(BaseAction action, params object[] controls)
+        {
+            action.Bind(controls);
         }
 
         /// <summary>

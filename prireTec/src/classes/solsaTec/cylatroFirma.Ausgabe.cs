@@ -1,5 +1,6 @@
 namespace prireTec.classes.solsaTec
 {
+    [System.ComponentModel.DataAnnotations.Schema.Table("tFirma")]
     public partial class cylatroFirma
     {
         /// <summary>Lädt die Firma mit dem Schlüssel.</summary>
@@ -7,6 +8,14 @@ namespace prireTec.classes.solsaTec
             : this()
         {
             fillFromDB(kFirma);
+        }
+
+        /// <summary>Wahr für eine Firma, die in Gebrauch ist (nAktiv).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.Column("nAktiv")]
+        public bool IstAktiv
+        {
+            get { return getInt("nAktiv") != 0; }
+            set { set("nAktiv", value ? 1 : 0); }
         }
     }
 }

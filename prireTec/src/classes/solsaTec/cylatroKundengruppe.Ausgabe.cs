@@ -1,5 +1,6 @@
 namespace prireTec.classes.solsaTec
 {
+    [System.ComponentModel.DataAnnotations.Schema.Table("tKundenGruppe")]
     public partial class cylatroKundengruppe
     {
         /// <summary>Lädt die Standard-Kundengruppe (nStandard = 1).</summary>

@@ -1,5 +1,6 @@
 namespace prireTec.classes.solsaTec
 {
+    [System.ComponentModel.DataAnnotations.Schema.Table("tSpracheUsed")]
     public partial class cylatroSpracheused
     {
         /// <summary>Lädt die Standardsprache (nStandard = 1).</summary>
@@ -15,5 +16,8 @@ namespace prireTec.classes.solsaTec
             oSprache.fillWithStandardLanguage();
             return oSprache.kSprache;
         }
+
+        /// <summary>Der Name der Sprache.</summary>
+        public string Name => cNameDeu;
     }
 }

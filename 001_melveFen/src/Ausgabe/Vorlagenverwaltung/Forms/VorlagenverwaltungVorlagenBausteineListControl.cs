@@ -70,7 +70,7 @@ internal sealed partial class VorlagenverwaltungVorlagenBausteineListControl : c
     {
         base.InitializeBinding();
 
-        ObjectBinder<VorlagenverwaltungVorlagenBausteineListControl, VorlagenverwaltungVorlagenBausteineList> binder = this.GetBinder();
+        var binder = this.GetBinder();
 
         // Delete and edit follow the list's current selection, shared by the buttons and the
         // context menu entries.

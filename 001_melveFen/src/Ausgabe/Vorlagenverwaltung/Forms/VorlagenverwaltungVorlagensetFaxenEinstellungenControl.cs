@@ -6,7 +6,6 @@ using CYLATRO.Ausgabe.Contracts;
 using talteNor.Actions;
 using privaNix;
 using privaNix.Dialog;
-using melveFen.Ausgabe.Vorlagenverwaltung.Forms.Contracts;
 using melveFen.Ausgabe.Vorlagenverwaltung.Forms.Data;
 using melveFen.Forms.Binder;
 using CYLATRO.Ausgabe.Vorlagensets;
@@ -20,7 +19,7 @@ internal sealed partial class VorlagenverwaltungVorlagensetFaxenEinstellungenCon
 
     private VorlagenverwaltungVorlagenset _dummyDatasource = null!;
 
-    private const Vorlagentypen Vorlagentyp = Vorlagentypen.F;
+    private const Vorlagentypen Vorlagentyp = Vorlagentypen.Faxen;
 
     #endregion [ Members ]
 

@@ -17,6 +17,14 @@ namespace CYLATRO.Framework.Core.Tools
         }
 
         /// <summary>
+        /// <paramref name="fileName"/> with each character a file name may not hold replaced by <paramref name="replacement"/>.
+        /// </summary>
+        public static string StripInvalidFileNameChars(string fileName, string replacement)
+        {
+            return string.Concat(fileName.Select(c => Path.GetInvalidFileNameChars().Contains(c) ? replacement : c.ToString()));
+        }
+
+        /// <summary>
         /// <paramref name="path"/> without the characters a path may not hold.
         /// </summary>
         public static string StripInvalidPathChars(string path)

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Mail;
-using CYLATRO.Ausgabe.Vorlagen.Test;
+using CYLATRO.Ausgabe.Vorlagen;
 using CYLATRO.Mailing;
 using lanvaFen;
 using melveFen.Classes.Ausgabe.Mailen;

@@ -3,7 +3,7 @@
 using CYLATRO.Mailing;
 using CYLATRO.Ausgabe.Mailen.Factories;
 using lanvaFen;
-using CYLATRO.Ausgabe.Vorlagen.Test;
+using CYLATRO.Ausgabe.Vorlagen;
 
 namespace melveFen.Classes.Ausgabe.Mailen.Factories
 {
@@ -14,7 +14,7 @@ namespace melveFen.Classes.Ausgabe.Mailen.Factories
     public class GenericMailFactory : MailFactoryBase
     {
         /// <inheritdoc />
-        public GenericMailFactory(DefaultMailingOptions defaultMailingOptions, TemporaryDirectory? baseDirectory = null, VorlageMailenSignatur signaturMethoden = VorlageMailenSignatur.Keine)
+        public GenericMailFactory(DefaultMailingOptions defaultMailingOptions, TemporaryDirectory? baseDirectory = null, VorlageMailenSignatur signaturMethoden = VorlageMailenSignatur.KeineSignatur)
             : base(defaultMailingOptions, baseDirectory, signaturMethoden)
         {
         }

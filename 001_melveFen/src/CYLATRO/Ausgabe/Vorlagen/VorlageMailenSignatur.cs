@@ -1,10 +1,10 @@
-namespace CYLATRO.Ausgabe.Vorlagen.Test
+namespace CYLATRO.Ausgabe.Vorlagen
 {
     /// <summary>
     /// How the documents of a mail are signed.
     /// </summary>
     public enum VorlageMailenSignatur
     {
-        Keine
+        KeineSignatur = 0
     }
 }

@@ -6,5 +6,12 @@ namespace CYLATRO.Ausgabe.Vorlagensets
     public interface IVorlagenset
     {
         int Id { get; }
+
+        string Name { get; }
+
+        Vorlagensettyp Vorlagensettyp { get; }
+
+        /// <summary>True for the set that its type uses unless another is chosen.</summary>
+        bool IstStandard { get; }
     }
 }

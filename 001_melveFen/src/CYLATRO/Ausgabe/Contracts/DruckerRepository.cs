@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.Linq;
+
+namespace CYLATRO.Ausgabe.Contracts
+{
+    /// <summary>
+    /// The printers installed on this computer, as the system lists them.
+    /// </summary>
+    public sealed class DruckerRepository : IDruckerRepository
+    {
+        public static DruckerRepository Instance { get; } = new DruckerRepository();
+
+        private DruckerRepository()
+        {
+        }
+
+        public IList<Drucker> GetAll()
+        {
+            return PrinterSettings.InstalledPrinters.Cast<string>().Select(name => new Drucker(name)).ToList();
+        }
+
+        public Drucker Get(string value)
+        {
+            if (string.IsNullOrEmpty(value))
+            {
+                return Drucker.None;
+            }
+
+            return new[] { Drucker.Standarddrucker, Drucker.AusVorlage }.FirstOrDefault(drucker => drucker.Value == value) ?? new Drucker(value);
+        }
+    }
+}

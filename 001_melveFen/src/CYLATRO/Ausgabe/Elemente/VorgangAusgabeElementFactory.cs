@@ -1,0 +1,34 @@
+using CYLATRO.Ausgabe.Vorlagensets;
+using CYLATRO.Database;
+using CYLATRO.Database.Ausgabe.Interfaces;
+
+namespace CYLATRO.Ausgabe.Elemente
+{
+    /// <summary>
+    /// The output elements of a type of template sets over its business objects by their key; the designer shows a
+    /// template with an object not stored (key 0).
+    /// </summary>
+    public sealed class VorgangAusgabeElementFactory : IAusgabeElementFactory
+    {
+        private readonly Vorlagensettyp _vorlagensettyp;
+
+        public VorgangAusgabeElementFactory(Vorlagensettyp vorlagensettyp)
+        {
+            _vorlagensettyp = vorlagensettyp;
+        }
+
+        public bool IsDesignObjektBrowsable => false;
+
+        public IOutputable BrowseDesignObjekt(IDatabaseConnection connection, bool isFromImport) => GetDefaultDesignObjekt(connection, isFromImport);
+
+        public IOutputable GetDefaultDesignObjekt(IDatabaseConnection connection, bool isFromImport) => new AusgabeVorgang(0, _vorlagensettyp);
+
+        public bool TryGetAusgabeElement(IDatabaseConnection connection, IOutputable objekt, out IAusgabeElement element)
+        {
+            element = new VorgangAusgabeElement(_vorlagensettyp, objekt == null ? new IOutputable[0] : new[] { objekt });
+            return objekt != null;
+        }
+
+        public IAusgabeElement GetEmpty(IDatabaseConnection connection) => new VorgangAusgabeElement(_vorlagensettyp, new IOutputable[0]);
+    }
+}

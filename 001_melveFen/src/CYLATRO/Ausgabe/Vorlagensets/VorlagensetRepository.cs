@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Linq;
+using CYLATRO.Database;
+using CYLATRO.Database.Entities.Report;
+using prireTec;
+
+namespace CYLATRO.Ausgabe.Vorlagensets
+{
+    /// <summary>
+    /// The template sets as the output reads them, read once from the database and again after <see cref="Refresh"/>
+    /// (after the template management saved).
+    /// </summary>
+    public sealed class VorlagensetRepository
+    {
+        public static VorlagensetRepository ReadOnlyInstance { get; } = new VorlagensetRepository();
+
+        private IList<IVorlagenset> _vorlagensets;
+
+        private VorlagensetRepository()
+        {
+        }
+
+        public IList<IVorlagenset> FindAll()
+        {
+            if (_vorlagensets == null)
+            {
+                using (var connection = new DatabaseConnection(DB.ConnectionFactory(), true))
+                using (var repository = new CYLATRO.Database.Repositories.Report.VorlagensetRepository(connection))
+                {
+                    _vorlagensets = repository.FindAll().Select(entity => (IVorlagenset)new Vorlagenset(entity)).ToList();
+                }
+            }
+
+            return _vorlagensets;
+        }
+
+        /// <summary>Drops the sets read, so that the next read sees the database's.</summary>
+        public void Refresh()
+        {
+            _vorlagensets = null;
+        }
+
+        private sealed class Vorlagenset : IVorlagenset
+        {
+            private readonly VorlagensetEntity _entity;
+
+            public Vorlagenset(VorlagensetEntity entity)
+            {
+                _entity = entity;
+            }
+
+            public int Id => _entity.Id;
+
+            public string Name => _entity.Name;
+
+            public Vorlagensettyp Vorlagensettyp => (Vorlagensettyp)_entity.Vorlagensettyp;
+
+            public bool IstStandard => _entity.IstStandard;
+
+            public override string ToString() => Name;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+
+namespace CYLATRO.Domain.Base
+{
+    /// <summary>
+    /// Base of view models whose properties keep their value in a field: <see cref="Set{T}"/> writes the field and
+    /// raises <see cref="PropertyChanged"/> when the value changed.
+    /// </summary>
+    public abstract class NotificationObject : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>The value of a property's field.</summary>
+        protected T Get<T>(T field, [CallerMemberName] string propertyName = null)
+        {
+            return field;
+        }
+
+        /// <summary>Writes <paramref name="value"/> into <paramref name="field"/>; false when it held that value already.</summary>
+        protected bool Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return false;
+            }
+
+            field = value;
+            OnPropertyChanged(propertyName);
+            return true;
+        }
+
+        protected virtual void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace prireTec.classes.solsaTec
+{
+    [System.ComponentModel.DataAnnotations.Schema.Table("tWarenLager")]
+    public partial class cylatroWarenlager
+    {
+        /// <summary>Wahr für ein gesperrtes Lager (nGesperrt).</summary>
+        [System.ComponentModel.DataAnnotations.Schema.Column("nGesperrt")]
+        public bool bGesperrt
+        {
+            get { return getInt("nGesperrt") != 0; }
+            set { set("nGesperrt", value ? 1 : 0); }
+        }
+    }
+}
