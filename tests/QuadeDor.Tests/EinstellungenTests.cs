@@ -33,12 +33,12 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>Runs <paramref name="work"/> on the first shown form of type T, then lets the entry point return.</summary>
-        private static void WhenShown<T>(Action<T> work) where T : Form
+        private static void WhenShown<T>(Action<T> work, string title = null) where T : Form
         {
             EventHandler idle = null;
             idle = (sender, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (title == null || f.Text == title));
                 if (form == null)
                     return;
                 Application.Idle -= idle;
@@ -96,6 +96,118 @@ namespace QuadeDor.Tests
             Assert.That(sprachen, Is.EqualTo(new[] { "Deutsch: Stück", "Englisch: piece" }));
             Assert.That(fake.Inserted("tEinheit", "cName"), Is.EqualTo("Karton"));
             Assert.That(fake.Sent("DELETE FROM tEinheit WHERE").Single()["@pk0"], Is.EqualTo(2));
+        }
+
+        [Test]
+        public void SprachenVerwaltung_ShowsTheLanguagesInUse_StandardFirst_AndThoseNotYetInUse()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed ORDER BY nStandard DESC"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 }, new object[] { 2, "Englisch", 0 });
+                if (sql.StartsWith("SELECT * FROM tSprache ORDER BY"))
+                    return Table(new[] { "kSprache", "cNameDeu" }, new object[] { 1, "Deutsch" }, new object[] { 2, "Englisch" }, new object[] { 3, "Französisch" });
+                return null;
+            };
+            string[] verwendet = null, verfuegbar = null;
+            WhenShown<Form>(form =>
+            {
+                verwendet = ((ListBox)form.Controls["lbSprachenUsed"]).Items.Cast<object>().Select(((ListBox)form.Controls["lbSprachenUsed"]).GetItemText).ToArray();
+                verfuegbar = ((ListBox)form.Controls["lbSprachenVerfuegbar"]).Items.Cast<object>().Select(((ListBox)form.Controls["lbSprachenVerfuegbar"]).GetItemText).ToArray();
+            }, "SprachenController");
+
+            int result = new CQuadeDor().CYLATRO_SprachenVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(verwendet, Is.EqualTo(new[] { "Deutsch", "Englisch" }));
+            Assert.That(verfuegbar, Is.EqualTo(new[] { "Französisch" }));
+        }
+
+        [Test]
+        public void KonfigSelect_AssignsTheChosenGroupsInTheirOrder_AndMarksTheArticleForTheShops()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return Table(new[] { "kArtikel", "nIstVater" }, new object[] { 7, 0 });
+                if (sql.StartsWith("SELECT COUNT(*) FROM tKonfigitem"))
+                    return drariLin.Tests.FakeConnection.Row("n", 0);
+                if (sql.StartsWith("SELECT g.*, n.cName FROM tKonfiggruppe g LEFT JOIN"))
+                    return Table(new[] { "kKonfiggruppe", "cKommentar", "cName" },
+                        new object[] { 1, "", "Farbe" }, new object[] { 2, "", "Größe" }, new object[] { 3, "", "Gravur" });
+                if (sql.StartsWith("SELECT * FROM tArtikelKonfiggruppe") && new[] { 0, 2 }.Contains((int)parameters["@kKonfiggruppe"]))
+                    return Table(new[] { "kArtikel", "kKonfiggruppe", "nSort" }, new object[] { 7, 2, 1 });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tArtikelKonfiggruppe"))
+                    return Table(new[] { "kArtikel", "kKonfiggruppe", "nSort" });
+                return null;
+            };
+            string[] verfuegbar = null;
+            WhenShown<melveFen.Forms.KonfigurationsGruppen.KonfigurationsGruppeZuweisenView>(form =>
+            {
+                var available = (ListView)form.Controls["lvGroupsAvailable"];
+                var selected = (ListView)form.Controls["lvGroupsSelected"];
+                verfuegbar = available.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                available.Items.Cast<ListViewItem>().Single(i => i.Text == "Gravur").Selected = true;
+                ((Button)form.Controls["btnAdd"]).PerformClick();
+                selected.Items.Cast<ListViewItem>().Single(i => i.Text == "Gravur").Selected = true;
+                ((Button)form.Controls["btnMoveUp"]).PerformClick();
+                ((Button)form.Controls["btnOk"]).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_KonfigSelect("127.0.0.1,1", "eazybusiness", "sa", "x", 7, 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(verfuegbar, Is.EqualTo(new[] { "Farbe", "Gravur" }));
+            Assert.That(fake.Sent("DELETE FROM tArtikelKonfiggruppe WHERE kArtikel").Single()["@kArtikel"], Is.EqualTo(7));
+            var zuordnungen = fake.Statements.Where(st => st.Key.StartsWith("INSERT INTO tArtikelKonfiggruppe")).Select(st =>
+            {
+                var spalten = st.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList();
+                return st.Value["@p" + spalten.IndexOf("[kKonfiggruppe]")] + "@" + st.Value["@p" + spalten.IndexOf("[nSort]")];
+            });
+            Assert.That(zuordnungen, Is.EqualTo(new[] { "3@1", "2@2" }));
+            Assert.That(fake.Sent("UPDATE tArtikelShop SET cInet = 'Y' WHERE kArtikel").Single()["@kArtikel"], Is.EqualTo(7));
+        }
+
+
+        [Test]
+        public void KonfigruppenKopieren_DuplicatesTheGroupsWithTheirComponents_ForTheChosenArticle()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return Table(new[] { "kArtikel", "cName", "cArtNr", "kStueckliste" }, new object[] { (int)parameters["@pk0"], "Artikel", "A-" + parameters["@pk0"], 0 });
+                if (sql.StartsWith("SELECT g.*, n.cName FROM tKonfiggruppe g JOIN tArtikelKonfiggruppe"))
+                    return Table(new[] { "kKonfiggruppe", "cKommentar", "cName" }, new object[] { 4, "", "Farbe" });
+                if (sql.StartsWith("SELECT * FROM tKonfiggruppe WHERE kKonfiggruppe"))
+                    return Table(new[] { "kKonfiggruppe", "nTyp", "cKommentar" }, new object[] { 4, 1, "Farben" });
+                if (sql.StartsWith("SELECT * FROM tKonfigitem WHERE kKonfiggruppe"))
+                    return Table(new[] { "kKonfigitem", "kKonfiggruppe", "kArtikel" }, new object[] { 40, 4, 11 });
+                if (sql.StartsWith("SELECT * FROM tKonfigitempreis WHERE kKonfigitem"))
+                    return Table(new[] { "kKonfigitem", "kKundengruppe", "fPreis" }, new object[] { 40, 1, 2.5m });
+                if (sql.StartsWith("INSERT INTO tKonfiggruppe ("))
+                    return drariLin.Tests.FakeConnection.Row("kKonfiggruppe", 5);
+                if (sql.StartsWith("INSERT INTO tKonfigitem ("))
+                    return drariLin.Tests.FakeConnection.Row("kKonfigitem", 50);
+                return null;
+            };
+            WhenShown<melveFen.Forms.KonfigurationsGruppen.CopyKonfigurationsGruppeView>(form =>
+            {
+                var ziele = (prireTec.Collections.brireRix<prireTec.classes.solsaTec.jallaZa>)typeof(melveFen.Forms.KonfigurationsGruppen.CopyKonfigurationsGruppeView)
+                    .GetField("_oArtikelList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                ziele.Add(new prireTec.classes.solsaTec.jallaZa(8));
+                ziele.Add(new prireTec.classes.solsaTec.jallaZa(7));
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("DialogFooter", true).Single()).getButton(privaNix.cylatroFooterType.Custom1).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_KonfigruppenKopieren("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(fake.Inserted("tKonfiggruppe", "cKommentar"), Is.EqualTo("Farben"));
+            Assert.That(fake.Inserted("tKonfigitem", "kKonfiggruppe"), Is.EqualTo(5));
+            Assert.That(fake.Inserted("tKonfigitempreis", "kKonfigitem"), Is.EqualTo(50));
+            Assert.That(fake.Inserted("tKonfigitempreis", "fPreis"), Is.EqualTo(2.5m));
+            var zuordnung = fake.Sent("INSERT INTO tArtikelKonfiggruppe").Single();
+            Assert.That(new[] { zuordnung["@kArtikel"], zuordnung["@kKonfiggruppe"] }, Is.EqualTo(new object[] { 8, 5 }));
         }
     }
 }

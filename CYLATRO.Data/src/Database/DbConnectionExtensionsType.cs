@@ -5,8 +5,8 @@ using Microsoft.Data.SqlClient;
 namespace CYLATRO.Database
 {
     /// <summary>
-    /// The entity operations straight on a <see cref="SqlConnection"/> (table and key of an entity from its [Table],
-    /// [Key] and [Column] attributes), through a <see cref="DatabaseConnection"/> that leaves the connection open.
+    /// Queries straight on a <see cref="SqlConnection"/> (the entity's columns from its [Column] attributes), through a
+    /// <see cref="DatabaseConnection"/> that leaves the connection open.
     /// </summary>
     public static class DbConnectionExtensionsType
     {
@@ -21,37 +21,13 @@ namespace CYLATRO.Database
         /// </summary>
         public static IList<T> Query<T>(SqlConnection connection, string sql, object parameters = null)
         {
-            return new List<T>(DatabaseConnectionFactory(connection).Query<T>(sql, parameters));
+            return DatabaseConnectionFactory(connection).Query<T>(sql, parameters);
         }
 
-        /// <summary>All rows of the table of <typeparamref name="T"/>.</summary>
+        /// <summary>All rows of the table of <typeparamref name="T"/> (its [Table] attribute, else its name).</summary>
         public static IList<T> FindAll<T>(this SqlConnection connection)
         {
             return DatabaseConnectionFactory(connection).FindAll<T>();
-        }
-
-        /// <summary>The rows of the table of <typeparamref name="T"/> that match a WHERE clause (the word WHERE may lead).</summary>
-        public static IList<T> FindAllWhere<T>(this SqlConnection connection, string where, object parameters = null)
-        {
-            return DatabaseConnectionFactory(connection).FindAllWhere<T>(where, parameters);
-        }
-
-        /// <summary>Updates the rows of the entities by their key.</summary>
-        public static void Update<T>(this SqlConnection connection, IEnumerable<T> entities)
-        {
-            DatabaseConnectionFactory(connection).Update(entities);
-        }
-
-        /// <summary>Deletes the rows of the entities by their key.</summary>
-        public static void Delete<T>(this SqlConnection connection, IEnumerable<T> entities)
-        {
-            DatabaseConnectionFactory(connection).Delete(entities);
-        }
-
-        /// <summary>Inserts the entities that are new (key unset) and updates the others.</summary>
-        public static void CreateOrUpdate<T>(this SqlConnection connection, IEnumerable<T> entities)
-        {
-            DatabaseConnectionFactory(connection).CreateOrUpdate(entities);
         }
     }
 }
