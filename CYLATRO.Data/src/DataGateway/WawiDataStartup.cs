@@ -13,6 +13,7 @@ using CYLATRO.Data.Contracts.Gateways.Mandant;
 using CYLATRO.Data.Contracts.Gateways.Shipping.Tracking;
 using CYLATRO.Data.Contracts.Gateways.StammdatenVerwaltung;
 using CYLATRO.Data.Contracts.Gateways.Steuer;
+using CYLATRO.Data.Contracts.Gateways.Workflow;
 using CYLATRO.Data.DataGateway.Gateways.Artikel;
 using CYLATRO.Data.DataGateway.Gateways.ArtikelVerwaltung;
 using CYLATRO.Data.DataGateway.Gateways.Auftragsdetails;
@@ -27,6 +28,7 @@ using CYLATRO.Data.DataGateway.Gateways.Mandant;
 using CYLATRO.Data.DataGateway.Gateways.Shipping.Tracking;
 using CYLATRO.Data.DataGateway.Gateways.StammdatenVerwaltung;
 using CYLATRO.Data.DataGateway.Gateways.Steuer;
+using CYLATRO.Data.DataGateway.Gateways.Workflow;
 using CYLATRO.Database;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -58,6 +60,7 @@ namespace CYLATRO.Data.DataGateway
             services.AddSingleton<IAuftragsdetailsDataGateway, AuftragsdetailsDataGateway>();
             services.AddSingleton<IConnectionProfileDataGateway, ConnectionProfileDataGateway>();
             services.AddSingleton<ITrackingDataGateway, TrackingDataGateway>();
+            services.AddSingleton<IWorkflowDataGateway, WorkflowDataGateway>();
         }
     }
 }
