@@ -17,6 +17,7 @@ using CYLATRO.Wawi.UserManagement.Contracts;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Gateways;
 using Microsoft.Extensions.DependencyInjection;
 using melveFen.Classes.CppConnector;
+using melveFen.Classes.Logging;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Classes.Startup;
 using melveFen.Classes.Update.Services;
@@ -48,6 +49,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IRestoreDbService, RestoreDbService>();
             typeRegistrar.RegisterTypeInstance<IUserAccountService, UserAccountService>();
             typeRegistrar.RegisterTypeInstance<IVersionClient, VersionClient>();
+            // The updater's messages (categories CYLATRO.Updater…) go to the program's log.
+            typeRegistrar.AddUpdaterClientLogging();
             // The start-up hooks of the program, run at login.
             foreach (var hook in AssemblyHelper.GetImplementationsOf<IStartupHook>(typeof(IStartupHook).Assembly))
             {

@@ -14,6 +14,7 @@ using CYLATRO.Wawi.Marketplace.Scx.UI;
 using CYLATRO.Wawi.Navigation;
 using CYLATRO.Wawi.SammelkontenVerwaltung;
 using melveFen.Classes.CppConnector;
+using melveFen.Classes.Logging;
 
 namespace melveFen.WawiKern
 {
@@ -40,6 +41,8 @@ namespace melveFen.WawiKern
                     return;
                 }
 
+                // The program's log (log4net) first, so that all that follows can write to it.
+                LoggingConfiguration.Configure();
                 CppConnector.Instance.SetMainWindowHandle(mainFormHandle);
                 CppHooks.Instance.IstWorker = istWorker;
                 DiContainer.Instance.LoadModules(Module());

@@ -5,6 +5,7 @@ using log4net.Repository.Hierarchy;
 using CYLATRO.Framework.Core.ErrorHandling.Helpers;
 using mellaRel;
 using CYLATRO.Framework.Core.Tools;
+using lanvaFen;
 
 namespace melveFen.Classes.Logging;
 
