@@ -303,7 +303,8 @@ namespace prireTec
                 object oWert = oMember.getDbWert();
                 oZeile[oMember.getName()] = oWert is string && tSpalte != typeof(string) ? DBNull.Value : oWert;
             }
-            object oErgebnis = oTabelle.Compute(cAusdruck, null);
+            // A column of the expression evaluates functions such as IIF on the row (Compute takes aggregates only).
+            object oErgebnis = oZeile[oTabelle.Columns.Add(Guid.NewGuid().ToString("N"), typeof(object), cAusdruck)];
             return oErgebnis == null || oErgebnis == DBNull.Value ? 0 : Convert.ToInt32(oErgebnis, CultureInfo.CurrentCulture);
         }
 

@@ -24,7 +24,7 @@ namespace privaNix
         /// <summary>Die Schaltflächen des Dialogs (aus dem Designer).</summary>
         public List<cylatroFooterItem> Buttons { get; }
 
-        /// <summary>Die OK-Schaltfläche wurde geklickt.</summary>
+        /// <summary>Die OK- oder Speichern-Schaltfläche wurde geklickt.</summary>
         public event EventHandler ClickedOK;
 
         /// <summary>Die Abbrechen-Schaltfläche wurde geklickt.</summary>
@@ -119,11 +119,14 @@ namespace privaNix
 
         private void OnButtonClicked(cylatroFooterType eTyp, EventArgs e)
         {
-            if (eTyp == cylatroFooterType.Ok || eTyp == cylatroFooterType.OK)
+            if (eTyp == cylatroFooterType.Ok || eTyp == cylatroFooterType.OK || eTyp == cylatroFooterType.Okay
+                || eTyp == cylatroFooterType.Save || eTyp == cylatroFooterType.Speichern || eTyp == cylatroFooterType.Speichern_OK
+                || eTyp == cylatroFooterType.SpeichernSchliessen)
             {
                 ClickedOK?.Invoke(this, e);
             }
-            else if (eTyp == cylatroFooterType.Cancel || eTyp == cylatroFooterType.CANCEL)
+            else if (eTyp == cylatroFooterType.Cancel || eTyp == cylatroFooterType.CANCEL || eTyp == cylatroFooterType.Abbrechen
+                || eTyp == cylatroFooterType.Abort)
             {
                 ClickedCancel?.Invoke(this, e);
             }
