@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using melveFen.WawiKern;
 using NUnit.Framework;
 
 namespace QuadeDor.Tests
@@ -271,6 +272,76 @@ namespace QuadeDor.Tests
             Assert.That(nachOk, Is.EqualTo(DialogResult.None), "the dialog stays open when the group assignments can't be saved");
             Assert.That(fake.Inserted("tAttribut", "nBezugstyp"), Is.EqualTo(0));
             Assert.That(fake.Inserted("tAttribut", "nSortierung"), Is.EqualTo(2));
+        }
+
+        [Test]
+        public void KonfigOrder_OffersTheComponentsOfTheArticlesGroups_AndHandsBackTheCheckedOneWithItsPriceAndDiscount()
+        {
+            WawiKernStartup.Run(0, false);
+            var komponenten = new[] { new object[] { 40, 4, 11, "Rot", 1, 1, 1, 5.0 }, new object[] { 41, 4, 12, "Blau", 2, 0, 1, 8.0 } };
+            string[] spalten = { "kKonfigitem", "kKonfiggruppe", "kArtikel", "cName", "fInitial", "bPreis", "kSteuerklasse", "fArtikelVKNetto" };
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tWaehrung WHERE cEAMapping"))
+                    return drariLin.Tests.FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR");
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", parameters["@pk0"], "cArtNr", "A-" + parameters["@pk0"], "nLagerbestand", 3.0);
+                if (sql.StartsWith("SELECT * FROM tArtikelKonfiggruppe WHERE kArtikel"))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 7, "kKonfiggruppe", 4, "nSort", 1);
+                if (sql.StartsWith("SELECT g.*, n.cName FROM tKonfiggruppe g LEFT JOIN"))
+                    return drariLin.Tests.FakeConnection.Row("kKonfiggruppe", 4, "cKommentar", "", "cName", "Farbe");
+                if (sql.StartsWith("SELECT i.*, n.cName") && sql.Contains("WHERE i.kKonfiggruppe"))
+                    return Table(spalten, komponenten);
+                if (sql.StartsWith("SELECT i.*, n.cName") && sql.Contains("WHERE i.kKonfigitem"))
+                    return Table(spalten, komponenten.Where(k => (int)k[0] == (int)parameters["@kKonfigitem"]).ToArray());
+                if (sql.StartsWith("SELECT TOP 1 fPreis FROM tKonfigitempreis"))
+                    return drariLin.Tests.FakeConnection.Row("fPreis", (int)parameters["@kKonfigitem"] == 40 ? 4.0 : 0.0);
+                if (sql.StartsWith("SELECT TOP 1 tFirma.*"))
+                    return drariLin.Tests.FakeConnection.Row("kFirma", 1);
+                if (sql.StartsWith("SELECT TOP 1 z.kSteuerzone"))
+                    return drariLin.Tests.FakeConnection.Row("kSteuerzone", 3);
+                if (sql.StartsWith("SELECT TOP 1 fSteuersatz FROM tSteuersatz") && (int)parameters["@kSteuerzone"] == 3)
+                    return drariLin.Tests.FakeConnection.Row("fSteuersatz", 19m);
+                if (sql.StartsWith("SELECT TOP 1 k.kSteuerklasse"))
+                    return drariLin.Tests.FakeConnection.Row("kSteuerklasse", 1);
+                if (sql.StartsWith("SELECT TOP 1 r.fRabatt FROM tKategorieRabatt") && (int)parameters["@kArtikel"] == 11)
+                    return drariLin.Tests.FakeConnection.Row("fRabatt", 10.0);
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 1"))
+                    return drariLin.Tests.FakeConnection.Row("kSprache", 1);
+                return null;
+            };
+            string[] zeilen = null;
+            WhenShown<melveFen.Forms.Konfigurator.ConfigEditOrderDlg>(form =>
+            {
+                var positionen = form.Controls.OfType<ListView>().Single();
+                zeilen = positionen.Items.Cast<ListViewItem>().Select(i => i.Group.Header + ": " + string.Join(" | ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(t => t.Text)).Replace(',', '.')).ToArray();
+                positionen.Items.Cast<ListViewItem>().Single(i => i.Text == "Rot").Checked = true;
+                ((privaNix.cylatroDialogFooter)form.Controls["Footer"]).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            });
+            string cXml = new CYLATRO.Wawi.CoreConnector.Contracts.Verkauf.VerkaufArtikelkonfigurator
+            {
+                WaehrungIso = "EUR",
+                Sprache = new CYLATRO.Data.Contracts.Keys.SpracheKey(1),
+                Kundengruppe = new CYLATRO.Data.Contracts.Keys.KundenGruppeKey(1),
+                Vaterposition = new CYLATRO.Wawi.CoreConnector.Contracts.Verkauf.VerkaufArtikelkonfiguratorPosition
+                {
+                    Artikel = new CYLATRO.Data.Contracts.Keys.ArtikelKey(7), Anzahl = 2, VkNetto = 100, MwSt = 19, Artikelname = "Tisch"
+                }
+            }.ToXml();
+
+            int result = new CQuadeDor().CYLATRO_KonfigOrder("127.0.0.1,1", "eazybusiness", "sa", "x", cXml, 1, out string cOutXml);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(zeilen, Is.EqualTo(new[]
+            {
+                "Farbe: Rot | 3 | 2 | 4.2840 | 4.7600 | 4.0000 | 9.5200 | 8.0000",
+                "Farbe: Blau | 3 | 4 | 9.5200 | 9.5200 | 8.0000 | 38.0800 | 32.0000"
+            }));
+            var konfiguration = CYLATRO.Wawi.CoreConnector.Contracts.Verkauf.VerkaufArtikelkonfigurator.FromXml(cOutXml);
+            var gewaehlt = konfiguration.Positionen.Single();
+            Assert.That(new object[] { gewaehlt.Konfigitem, gewaehlt.Artikel.kArtikel, gewaehlt.Anzahl, gewaehlt.VkNetto, gewaehlt.Rabatt, gewaehlt.Artikelnummer },
+                Is.EqualTo(new object[] { 40, 11, 2m, 4m, 10m, "A-11" }));
+            Assert.That(konfiguration.IstNeu, Is.True);
         }
     }
 }

@@ -37,6 +37,8 @@ using CYLATRO.Wawi.UserManagement.Contracts;
 using CYLATRO.Wawi.UserManagement.Repository;
 using CYLATRO.Wawi.Stammdaten.Contracts.ErrorDialog;
 using CYLATRO.Wawi.Stammdaten.ErrorDialog;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern;
 using CYLATRO.Wawi.Windows;
 using CYLATRO.Wawi.Windows.Contracts.Dialoge;
 using CYLATRO.Wawi.Windows.Dialoge;
@@ -79,6 +81,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IUserSettingsDataGateway, UserSettingsDataGateway>();
             typeRegistrar.RegisterType<IUiDialogService, UiDialogService>();
             typeRegistrar.RegisterTypeInstance<IFileSystemService, FileSystemService>();
+            typeRegistrar.RegisterTypeInstance<ISteuerermittlungService, SteuerermittlungService>();
         }
     }
 }

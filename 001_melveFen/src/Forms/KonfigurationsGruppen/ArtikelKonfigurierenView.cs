@@ -7,7 +7,6 @@ using talteNor.cylatroForm;
 using privaNix;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.Kunde;
 using prireTec.classes.solsaTec.Verkauf;
 using prireTec.classes.solsaTecOLD;
 using CYLATRO.Infrastructure.Ioc;
@@ -291,7 +290,7 @@ namespace melveFen.Forms.KonfigurationsGruppen
                 // Alle nicht vorhandenen Positionen aus der Artikelkonfigurationsgruppe auf das Formular hinzufügen
                 if (oMasterPos.tArtikel_kArtikel > 0)
                 {
-                    foreach (var oKonfiggruppenVerbindung in new dbArtikelkonfiggruppe().fetchAll(oMasterPos.tArtikel_kArtikel, 0))
+                    foreach (dbArtikelkonfiggruppe oKonfiggruppenVerbindung in new dbArtikelkonfiggruppe().fetchAll(oMasterPos.tArtikel_kArtikel, 0))
                     {
                         var dboKonfiggruppe = new dbKonfiggruppe();
                         dboKonfiggruppe.select(oKonfiggruppenVerbindung.getInt("kKonfiggruppe"), false);

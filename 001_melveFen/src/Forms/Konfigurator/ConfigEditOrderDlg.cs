@@ -1,24 +1,25 @@
-// Stand-in: the configurator of an order position, until the first commit's KonfigurationsGruppen/ArtikelKonfigurierenView compiles (it waits on the order's configuration VerkaufArtikelkonfigurator, which the first commit does not hold, and its XML in and out); 036 is pointed at it then.
-using System.Windows.Forms;
+using CYLATRO.Wawi.CoreConnector.Contracts.Verkauf;
+using melveFen.Forms.KonfigurationsGruppen;
 
 namespace melveFen.Forms.Konfigurator
 {
-    public class ConfigEditOrderDlg : Form
+    /// <summary>
+    /// The configurator of an order position as the main program calls it (036 CYLATRO_KonfigOrder): the article
+    /// configuration dialog on the configuration that the sales side hands over as XML.
+    /// </summary>
+    public class ConfigEditOrderDlg : ArtikelKonfigurierenView
     {
-        private readonly string _cXml;
-
         public ConfigEditOrderDlg(string cXml)
+            : base(VerkaufArtikelkonfigurator.FromXml(cXml))
         {
-            _cXml = cXml;
-            Text = nameof(ConfigEditOrderDlg);
         }
 
         /// <summary>
-        /// The configuration as XML; unchanged, as this window edits nothing.
+        /// The configuration as XML, with the positions chosen when the dialog was confirmed.
         /// </summary>
         public string getXml()
         {
-            return _cXml;
+            return GetCurrentKonfiguration().ToXml();
         }
     }
 }

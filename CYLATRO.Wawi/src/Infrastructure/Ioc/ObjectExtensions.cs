@@ -3,6 +3,11 @@ namespace CYLATRO.Infrastructure.Ioc
     public static class ObjectExtensions
     {
         /// <summary>
+        /// The container of the desktop program, for code that has no object at hand.
+        /// </summary>
+        public static IInstanceResolver DefaultDependencyResolver => DiContainer.Instance;
+
+        /// <summary>
         /// The container that resolves the services of <paramref name="obj" />.
         /// </summary>
         public static IInstanceResolver GetDependencyResolver(this object obj)

@@ -87,6 +87,12 @@ namespace CYLATRO.Wawi.Windows
             ShowMessage(exception.Message, exception.GetType().Name, MessageBoxButton.OK, MessageBoxIcon.Error);
         }
 
+        public void ShowError(Exception exception, string caption, string message)
+        {
+            ShowMessage(string.IsNullOrEmpty(message) ? exception.Message : message, string.IsNullOrEmpty(caption) ? exception.GetType().Name : caption,
+                MessageBoxButton.OK, MessageBoxIcon.Error);
+        }
+
         public void ShowMultipleErrors(AggregateException exception, string caption = null)
         {
             ShowMessage(string.Join(Environment.NewLine + Environment.NewLine, exception.Flatten().InnerExceptions.Select(e => e.Message)),

@@ -43,5 +43,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kBestellung"); }
             set { set("kBestellung", value); }
         }
+
+        /// <summary>Die Firma, für die der Auftrag läuft.</summary>
+        public int kFirma
+        {
+            get { return getInt("kFirma"); }
+            set { set("kFirma", value); }
+        }
     }
 }

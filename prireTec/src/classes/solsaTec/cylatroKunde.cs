@@ -34,5 +34,23 @@ namespace prireTec.classes.solsaTec
         {
             fillFromDB((int)kKunde);
         }
+
+        /// <summary>Der Rabatt des Kunden in Prozent.</summary>
+        public double fRabatt
+        {
+            get { return getDouble("fRabatt"); }
+            set { set("fRabatt", value); }
+        }
+
+        /// <summary>Die Kundengruppe des Kunden (kKundenGruppe).</summary>
+        public cylatroKundengruppe Kundengruppe
+        {
+            get
+            {
+                var oGruppe = new cylatroKundengruppe();
+                oGruppe.fillFromDB(kKundenGruppe);
+                return oGruppe;
+            }
+        }
     }
 }

@@ -21,5 +21,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kKundenGruppe"); }
             set { set("kKundenGruppe", value); }
         }
+
+        /// <summary>Der Rabatt der Gruppe in Prozent.</summary>
+        public double fRabatt
+        {
+            get { return getDouble("fRabatt"); }
+            set { set("fRabatt", value); }
+        }
     }
 }

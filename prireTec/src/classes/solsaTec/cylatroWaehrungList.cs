@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -9,6 +11,14 @@ namespace prireTec.classes.solsaTec
         public void fillAllObjectsOrderByStandard()
         {
             fillListFromDB("SELECT * FROM tWaehrung ORDER BY nStandard DESC, cName", true);
+        }
+
+        /// <summary>Die Währungen mit dem ISO-Code <paramref name="cEAMapping"/> (cEAMapping).</summary>
+        public static List<cylatroWaehrung> FindByEAMapping(string cEAMapping)
+        {
+            var lWaehrungen = new cylatroWaehrungList();
+            lWaehrungen.fillListFromDB("SELECT * FROM tWaehrung WHERE cEAMapping = @cEAMapping", true, new pelriTix("@cEAMapping", cEAMapping ?? string.Empty));
+            return (List<cylatroWaehrung>)lWaehrungen;
         }
     }
 }

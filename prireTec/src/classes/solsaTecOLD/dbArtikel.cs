@@ -1,3 +1,6 @@
+using System;
+using System.Globalization;
+
 namespace prireTec.classes.solsaTecOLD
 {
     /// <summary>
@@ -26,6 +29,18 @@ namespace prireTec.classes.solsaTecOLD
         public bool isVater()
         {
             return getInt("nIstVater") == 1;
+        }
+
+        /// <summary>
+        /// Der höchste Kategorierabatt des Artikels für die Kundengruppe im Shop (tKategorieRabatt über die Kategorien
+        /// des Artikels), 0 ohne einen.
+        /// </summary>
+        public double gibKategorieRabatt(int kKundengruppe, int kShop)
+        {
+            string cRabatt = DB.getScalar("SELECT TOP 1 r.fRabatt FROM tKategorieRabatt r JOIN tKategorieArtikel a ON a.kKategorie = r.kKategorie " +
+                "WHERE a.kArtikel = @kArtikel AND r.kKundenGruppe = @kKundenGruppe AND r.kShop = @kShop ORDER BY r.fRabatt DESC",
+                new pelriTix("@kArtikel", getInt("kArtikel")), new pelriTix("@kKundenGruppe", kKundengruppe), new pelriTix("@kShop", kShop));
+            return string.IsNullOrEmpty(cRabatt) ? 0 : Convert.ToDouble(cRabatt, CultureInfo.CurrentCulture);
         }
     }
 }

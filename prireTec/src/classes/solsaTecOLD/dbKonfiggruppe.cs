@@ -46,5 +46,18 @@ namespace prireTec.classes.solsaTecOLD
                 "WHERE NOT EXISTS (SELECT 1 FROM tKonfiggruppeShop s WHERE s.kKonfiggruppe = g.kKonfiggruppe AND s.kShop = @kShop)",
                 new pelriTix("@kShop", kShop));
         }
+
+        /// <summary>Lädt die Gruppe <paramref name="kKonfiggruppe"/> mit ihrem Namen in der Standardsprache.</summary>
+        public bool getFromDB(int kKonfiggruppe)
+        {
+            return fillFromDB("SELECT g.*, n.cName FROM tKonfiggruppe g " + NameJoin + " WHERE g.kKonfiggruppe = @kKonfiggruppe",
+                new pelriTix("@kKonfiggruppe", kKonfiggruppe));
+        }
+
+        /// <summary>Wie <see cref="getFromDB(int)"/>; der Schalter der alten Aufrufe ändert daran nichts.</summary>
+        public bool select(int kKonfiggruppe, bool bSchalter)
+        {
+            return getFromDB(kKonfiggruppe);
+        }
     }
 }

@@ -13,5 +13,11 @@ namespace CYLATRO.Data.Contracts.Extensions.Verkauf
         {
             return netto * (1 + steuersatz / 100);
         }
+
+        /// <summary>The net price of a gross price at the tax rate in percent (11.90 at 19 gives 10.00).</summary>
+        public static double ToNetto(this double brutto, decimal steuersatz)
+        {
+            return brutto / (1 + (double)steuersatz / 100);
+        }
     }
 }

@@ -30,6 +30,9 @@ namespace CYLATRO.Wawi.Contracts.Windows
 
         void ShowError(Exception exception);
 
+        /// <summary>Shows <paramref name="message" /> under <paramref name="caption" /> as an error; where they are empty, the exception's message and type.</summary>
+        void ShowError(Exception exception, string caption, string message);
+
         /// <summary>Tells the user that the action needs the right <paramref name="recht" />, which the user lacks.</summary>
         void ShowMissingAccessAuthorization(BenutzerRecht recht);
 

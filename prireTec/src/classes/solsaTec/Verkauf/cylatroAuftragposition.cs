@@ -74,5 +74,18 @@ namespace prireTec.classes.solsaTec.Verkauf
             get { return get("cNameIntern", true); }
             set { set("cNameIntern", value); }
         }
+
+        /// <summary>Lädt die Position mit dem Schlüssel.</summary>
+        public cylatroAuftragposition(int kAuftragPosition)
+            : this()
+        {
+            fillFromDB(kAuftragPosition);
+        }
+
+        /// <summary>Der Auftrag der Position.</summary>
+        public cylatroAuftrag Auftrag
+        {
+            get { return new cylatroAuftrag(kAuftrag); }
+        }
     }
 }

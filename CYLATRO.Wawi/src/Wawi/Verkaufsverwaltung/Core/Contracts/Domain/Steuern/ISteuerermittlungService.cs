@@ -1,3 +1,5 @@
+using CYLATRO.Data.Contracts.Keys;
+
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
 {
     /// <summary>
@@ -6,5 +8,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
     public interface ISteuerermittlungService
     {
         ISteuerermittlung CreateSteuerermittlungForCurrentUser();
+
+        /// <summary>The tax determination of the company <paramref name="firma" />.</summary>
+        ISteuerermittlung CreateSteuerermittlungForCompany(FirmaKey firma);
     }
 }

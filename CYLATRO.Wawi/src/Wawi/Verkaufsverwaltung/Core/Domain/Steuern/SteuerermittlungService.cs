@@ -1,0 +1,22 @@
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
+using prireTec;
+
+namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
+{
+    /// <summary>
+    /// Hands out the tax determination of a company: the logged-in user's (tBenutzerFirma) or a given one.
+    /// </summary>
+    public class SteuerermittlungService : ISteuerermittlungService
+    {
+        public ISteuerermittlung CreateSteuerermittlungForCurrentUser()
+        {
+            return new Steuerermittlung(DB.AngemeldeterBenutzer.Firma.kFirma);
+        }
+
+        public ISteuerermittlung CreateSteuerermittlungForCompany(FirmaKey firma)
+        {
+            return new Steuerermittlung(firma?.kFirma ?? 0);
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+
+namespace prireTec.classes.solsaTecOLD
+{
+    /// <summary>
+    /// Ein Datensatz aus tKonfigitem: eine Komponente einer Konfiguratorgruppe, mit ihrem Namen in einer Sprache
+    /// (tKonfigitemsprache) und der Steuerklasse ihres Artikels.
+    /// </summary>
+    public class dbKonfigitem : cylatroObject
+    {
+        public dbKonfigitem()
+            : base("tKonfigitem", "kKonfigitem")
+        {
+        }
+
+        /// <summary>Die Komponente mit dem Namen in der Sprache @kSprache und der Steuerklasse des Artikels.</summary>
+        private const string Abfrage = "SELECT i.*, n.cName, a.kSteuerklasse, a.fVKNetto AS fArtikelVKNetto FROM tKonfigitem i " +
+            "LEFT JOIN tKonfigitemsprache n ON n.kKonfigitem = i.kKonfigitem AND n.kSprache = @kSprache " +
+            "LEFT JOIN tArtikel a ON a.kArtikel = i.kArtikel ";
+
+        /// <summary>Lädt die Komponente <paramref name="kKonfigitem"/> mit ihrem Namen in der Sprache <paramref name="kSprache"/>.</summary>
+        public bool getFromDB(int kKonfigitem, int kSprache)
+        {
+            return fillFromDB(Abfrage + "WHERE i.kKonfigitem = @kKonfigitem", new pelriTix("@kSprache", kSprache), new pelriTix("@kKonfigitem", kKonfigitem));
+        }
+
+        /// <summary>Die Komponenten der Gruppe in ihrer Reihenfolge (nSort), mit ihren Namen in der Sprache <paramref name="kSprache"/>.</summary>
+        public List<dbKonfigitem> fetchAll(int kKonfiggruppe, int kSprache)
+        {
+            DataTable oZeilen = DB.getDataRows(Abfrage + "WHERE i.kKonfiggruppe = @kKonfiggruppe ORDER BY i.nSort, i.kKonfigitem",
+                new pelriTix("@kSprache", kSprache), new pelriTix("@kKonfiggruppe", kKonfiggruppe));
+            var lKomponenten = new List<dbKonfigitem>();
+            foreach (DataRow oZeile in oZeilen.Rows)
+            {
+                var oKomponente = new dbKonfigitem();
+                oKomponente.fillFromDataRow(oZeile);
+                lKomponenten.Add(oKomponente);
+            }
+            return lKomponenten;
+        }
+
+        /// <summary>Der Name der Komponente in der geladenen Sprache.</summary>
+        public string getName()
+        {
+            return get("cName", true);
+        }
+
+        /// <summary>Die Steuerklasse des Artikels der Komponente.</summary>
+        public int getSteuerklasse()
+        {
+            return getInt("kSteuerklasse");
+        }
+
+        /// <summary>
+        /// Der Nettopreis der Komponente für die Kundengruppe im Shop: mit eigenem Preis (bPreis) der aus
+        /// tKonfigitempreis (erst der des Shops, dann der der Warenwirtschaft, Shop 0), sonst der des Artikels. Ist die
+        /// Komponente rabattierbar (bRabatt) und <paramref name="bRabattierbar"/> wahr, mindert ihn der Rabatt der
+        /// Kundengruppe.
+        /// </summary>
+        public double getPreis(int kKundengruppe, int kShop, bool bRabattierbar)
+        {
+            double fPreis = getDouble("fArtikelVKNetto");
+            if (getInt("bPreis") == 1)
+            {
+                string cPreis = DB.getScalar("SELECT TOP 1 fPreis FROM tKonfigitempreis WHERE kKonfigitem = @kKonfigitem AND kKundengruppe = @kKundengruppe " +
+                    "AND kShop IN (0, @kShop) ORDER BY kShop DESC",
+                    new pelriTix("@kKonfigitem", getInt("kKonfigitem")), new pelriTix("@kKundengruppe", kKundengruppe), new pelriTix("@kShop", kShop));
+                if (!string.IsNullOrEmpty(cPreis))
+                {
+                    fPreis = Convert.ToDouble(cPreis, CultureInfo.CurrentCulture);
+                }
+            }
+            if (bRabattierbar && getInt("bRabatt") == 1)
+            {
+                string cRabatt = DB.getScalar("SELECT fRabatt FROM tKundenGruppe WHERE kKundenGruppe = @kKundenGruppe", new pelriTix("@kKundenGruppe", kKundengruppe));
+                if (!string.IsNullOrEmpty(cRabatt))
+                {
+                    fPreis *= (100 - Convert.ToDouble(cRabatt, CultureInfo.CurrentCulture)) / 100;
+                }
+            }
+            return fPreis;
+        }
+    }
+}
