@@ -34,19 +34,43 @@ namespace QuadeDor.Tests
             prireTec.DB.Verbindung = () => fake;
         }
 
-        /// <summary>Hands each modal window that opens while the action runs to the look, then closes it.</summary>
+        /// <summary>
+        /// Hands the first modal window that opens while the action runs to the look, then closes it and every window
+        /// the look opens; returns their types' names and titles.
+        /// </summary>
         private static List<string> Dialoge(Action action, Action<Form> look)
         {
             var offen = new List<string>();
+            Exception fehler = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.IsDisposed).ToList())
                 {
-                    offen.Add(form.GetType().Name);
-                    look(form);
-                    if (!form.IsDisposed)
+                    if (offen.Contains(form.GetType().Name + ": " + form.Text))
+                        continue;
+                    offen.Add(form.GetType().Name + ": " + form.Text);
+                    if (offen.Count == 1)
+                    {
+                        // Looked at after this tick, so that a message the look raises is closed by the next one.
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                look(form);
+                            }
+                            catch (Exception ex)
+                            {
+                                fehler = ex;
+                            }
+                            if (!form.IsDisposed)
+                                form.Close();
+                        }));
+                    }
+                    else
+                    {
                         form.Close();
+                    }
                 }
             };
             timer.Start();
@@ -58,12 +82,15 @@ namespace QuadeDor.Tests
             {
                 timer.Dispose();
             }
+            if (fehler != null)
+                throw new AggregateException(fehler);
             return offen;
         }
 
+        /// <summary>The form's control of that field.</summary>
         private static T Control<T>(Form form, string name) where T : Control
         {
-            return (T)form.Controls.Find(name, true).Single();
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
         }
 
         [Test]
@@ -75,6 +102,19 @@ namespace QuadeDor.Tests
                     return FakeConnection.Row("kLieferant", 7, "cLiefNr", "L-7", "cFirma", "Holz AG", "cLand", "Deutschland", "cISO", "DE", "cAktiv", "Y", "nDropshipping", 0);
                 if (sql.StartsWith("SELECT kArtikel, cTeilbar, cName"))
                     return FakeConnection.Row("kArtikel", 5, "cTeilbar", "N", "cName", "Brett", "cArtNr", "A-5", "cLagerAktiv", "Y", "kSteuerklasse", 1);
+                if (sql.StartsWith("SELECT * FROM tLieferant WHERE [kLieferant]") && p["@pk0"].Equals(7))
+                    return FakeConnection.Row("kLieferant", 7, "cFirma", "Holz AG", "cAktiv", "Y", "cWaehrungISO", "EUR", "nDropshipping", 0, "nLieferzeit", 0);
+                if (sql == "SELECT TOP 0 * FROM tLiefArtikel")
+                {
+                    var spalten = new DataTable();
+                    foreach (string spalte in new[] { "kLiefArtikel", "tArtikel_kArtikel", "tLieferant_kLieferant", "nDropShipping", "nDropShippingStandard", "nStandard", "nLieferzeit" })
+                        spalten.Columns.Add(spalte, typeof(int));
+                    spalten.Columns.Add("cName", typeof(string));
+                    spalten.Columns.Add("cWaehrung", typeof(string));
+                    return spalten;
+                }
+                if (sql.StartsWith("INSERT INTO tLiefArtikel "))
+                    return FakeConnection.Row("kLiefArtikel", 11);
                 return null;
             });
             int result = 1;
@@ -85,10 +125,16 @@ namespace QuadeDor.Tests
                 Control<privaNix.cylatroDialogFooter>(form, "cylatroDialogFooter1").getButton(privaNix.cylatroFooterType.Save).PerformClick();
             });
 
-            Console.WriteLine(string.Join("\n---\n", fake.Statements.Select(s => s.Key + " | " + string.Join(", ", s.Value.Select(v => v.Key + "=" + v.Value)))));
             Assert.That(result, Is.EqualTo(0));
-            Assert.That(dialoge, Is.EqualTo(new[] { "LieferantenArtikelZuordnung" }));
+            Assert.That(dialoge.First(), Does.StartWith("LieferantenArtikelZuordnung:"));
+            var neu = fake.Sent("INSERT INTO tLiefArtikel ").Single();
+            Assert.That(new[] { neu["@p0"], neu["@p1"], neu["@p3"], neu["@p7"] }, Is.EqualTo(new object[] { 5, 7, "Brett", 7 }));
+            // Saved: the article's first supplier becomes its default supplier.
+            var gespeichert = fake.Sent("UPDATE tLiefArtikel ").Single();
+            Assert.That(new[] { gespeichert["@pk0"], gespeichert["@p6"] }, Is.EqualTo(new object[] { 11, 1 }));
+            Assert.That(fake.Statements.Select(x => x.Key), Has.Some.Contains("VALUES ('LieferantArtikelZuordnenComboBox', '7')"));
         }
+
         [Test]
         public void ArtikelEinkaufsListeAddArtikel_OffersTheArticleWithItsQuantityAndStandardWarehouse()
         {
@@ -111,7 +157,7 @@ namespace QuadeDor.Tests
             });
 
             Assert.That(result, Is.EqualTo(0));
-            Assert.That(dialoge, Is.EqualTo(new[] { "ArtikelEinkaufslisteAddMultiArtikel" }));
+            Assert.That(dialoge.Single(), Does.StartWith("ArtikelEinkaufslisteAddMultiArtikel:"));
             Assert.That(zeilen, Is.EqualTo(new[] { new object[] { 5, 4.0, "A-5", 3, 2.0 } }));
         }
     }

@@ -281,7 +281,7 @@ namespace melveFen.Forms.Beschaffung.Lieferantenverwaltung
                 //Den ersten als Auto wählen.
                 lvLiefArtikel.getLVI(0).Selected = true;
             }
-            this.InitializeComponent();
+            this.InitializeLocalizations();
         }
 
 
