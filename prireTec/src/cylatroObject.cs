@@ -408,6 +408,22 @@ namespace prireTec
             Checked = oQuelle.Checked;
         }
 
+        /// <summary>
+        /// Übernimmt die Werte aller Spalten von <paramref name="oQuelle"/>; ohne <paramref name="bMelden"/> erfährt die
+        /// gebundene Oberfläche nichts davon.
+        /// </summary>
+        public void copyMemberValues(cylatroObject oQuelle, bool bMelden)
+        {
+            foreach (cylatroMember oMember in oQuelle.Members.Values)
+            {
+                cylatroMember oZiel = getMember(oMember.getName());
+                if (oZiel == null)
+                    addOrSetMember(oMember.getName(), oMember.getWert(), oMember.getSqlDbTyp());
+                else
+                    oZiel.setWert(oMember.getWert(), bMelden);
+            }
+        }
+
         /// <summary>Lädt den Datensatz mit dem Primärschlüssel; wahr, wenn es ihn gibt.</summary>
         public bool fillFromDB(params object[] aSchluessel)
         {

@@ -11,6 +11,10 @@ namespace melveFen.Classes
         protected BaseVerwaltungController(brireRix<T> dataSource) : base(dataSource)
         { }
 
+        /// <summary>For a controller that keeps its data elsewhere: <see cref="DialogController{T}.DataSource" /> stays empty.</summary>
+        protected BaseVerwaltungController()
+        { }
+
         protected void OnDefaultDelete(object sender, cylatroActionRunEventArgs<T> args)
         {
             // Refresh is suspended only when a bound selection collection exists; resume is

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -5,5 +7,12 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroFormularList : cylatroObjectList<cylatroFormular>
     {
+        /// <summary>Alle Formulare nach ihrem Namen.</summary>
+        public static List<cylatroFormular> FindAll()
+        {
+            var lFormulare = new cylatroFormularList();
+            lFormulare.fillListFromDB("SELECT * FROM tFormular ORDER BY cName", true);
+            return (List<cylatroFormular>)lFormulare;
+        }
     }
 }

@@ -1,20 +1,21 @@
-// Stand-in: the workstation (printer) settings dialog, until the first commit's Forms/Einstellungen/Ausgabe/Druckerverwaltung (DruckerverwaltungController, DruckerverwaltungForm with Arbeitsplatz/ArbeitsplatzverwaltungAusgabeControl) compiles (it waits on the form print and fax settings records cylatroFormulardruckeinstellung, cylatroFormularfaxeinstellung, the printer model Drucker and the output area's setting controls); 036 is pointed at it then.
-using System.Windows.Forms;
+using melveFen.Forms.Einstellungen.Ausgabe.Druckerverwaltung;
 
 namespace melveFen.Classes.Einstellungen.Arbeitsplatz
 {
     /// <summary>
-    /// The workstation (printer) settings dialog.
+    /// The workstation settings as the main program opens them (036 CYLATRO_Druckerverwaltung): the print and fax
+    /// settings of every form for the logged-in user at this workstation, in the first commit's
+    /// <see cref="DruckerverwaltungController" />. The output tab of the newer output system
+    /// (ArbeitsplatzverwaltungAusgabeControl, on its template sets) stays out with that system.
     /// </summary>
     public class ArbeitsplatzverwaltungController
     {
         /// <summary>
-        /// Opens the dialog and returns when it is closed.
+        /// Opens the dialog, with its OK button (it saves), and returns when it is closed.
         /// </summary>
         public void Run()
         {
-            using var frm = new Form { Text = nameof(ArbeitsplatzverwaltungController) };
-            frm.ShowDialog();
+            new DruckerverwaltungController(true).run();
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using melveFen.Classes;
 using melveFen.Classes.Einstellungen;
 using prireTec.classes.solsaTec;
 using privaNix;

@@ -55,11 +55,11 @@ namespace melveFen.Forms.Einstellungen.Ausgabe.Druckerverwaltung
                 return;
             }
 
-            cylatroListViewExHeader formularHeader = _binder.AvailableHeaders["<FormularSpalte>"];
+            cylatroListViewExHeader formularHeader = _binder.AvailableHeaders[nameof(cylatroFormularfaxeinstellung.kFormular)];
             formularHeader.ValueMappings.pushValues(DataSource, einstellung => einstellung.kFormular, einstellung => einstellung.Formular.cName);
             formularHeader.Size = 140;
 
-            cylatroListViewExHeader druckerHeader = _binder.AvailableHeaders["<DruckerSpalte>"];
+            cylatroListViewExHeader druckerHeader = _binder.AvailableHeaders[nameof(cylatroFormularfaxeinstellung.cFaxname)];
             // Printer mappings are filled only once, since the available printers come from setup
             // and do not depend on DataSource; refilling would add duplicates.
             if (!druckerHeader.ValueMappings.Any())

@@ -1,7 +1,5 @@
 using System.Reflection.Emit;
 
-using melveFen.Daten;
-using melveFen.Funktionen;
 
 using System.Windows.Forms;
 using System.Drawing.Printing;
