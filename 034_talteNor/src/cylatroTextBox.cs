@@ -28,6 +28,10 @@ namespace talteNor
         private cylatroListViewEx.cylatroListViewEx lvEx;
         private Boolean         bValidationSuccessful;
         public string           cParsedValue { get; private set; }
+        /// <summary>
+        /// Der zuletzt gültig eingegebene Wert als Zahl (0, wenn er keine Zahl ist).
+        /// </summary>
+        public double           dParsedValue => double.TryParse(cParsedValue, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out double dWert) ? dWert : 0d;
         private string          cLetzteSuche;
         /// <summary>
         /// When true, the clear button only raises cylatroBeforeClearClicked, leaving the text,

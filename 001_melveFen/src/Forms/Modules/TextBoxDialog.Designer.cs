@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using privaNix;
 using lanvaFen.Validation;
+using melveFen.Classes.Marktplatzverwaltung.Ebay;
 
 namespace melveFen.Forms.Modules
 {
@@ -42,8 +43,8 @@ namespace melveFen.Forms.Modules
                 else if (oSchwellenValidierung != null)
                 {
                     oSchwellenValidierung.dZuValidieren = tb.dParsedValue;
-                    if (!oSchwellenValidierung.validate())
-                        cError = oSchwellenValidierung.getErrorMessage();
+                    if (!oSchwellenValidierung.Validate())
+                        cError = oSchwellenValidierung.ErrorMessage;
                 }
                 else if (oValidationCombiner != null)
                 {

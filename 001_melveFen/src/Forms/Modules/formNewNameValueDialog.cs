@@ -1,7 +1,7 @@
 namespace melveFen.Forms.Modules
 {
     using privaNix;
-    using melveFen.UserControls.Table.Objects;
+    using melveFen.Forms.Ebay.Modules;
     using talteNor.cylatroForm;
     using lanvaFen;
     using System;
