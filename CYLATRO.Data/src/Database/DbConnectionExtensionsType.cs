@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Microsoft.Data.SqlClient;
 
@@ -10,11 +11,23 @@ namespace CYLATRO.Database
     public static class DbConnectionExtensionsType
     {
         /// <summary>
+        /// The connection that the operations on a <see cref="SqlConnection"/> run through: one that leaves it open, unless
+        /// someone sets another (a test sets a faked one).
+        /// </summary>
+        public static Func<SqlConnection, IDatabaseConnection> DatabaseConnectionFactory = connection => new DatabaseConnection(connection, false);
+
+        /// <summary>
         /// The rows of <paramref name="sql"/> as <typeparamref name="T"/>, columns matched to properties by name or [Column].
         /// </summary>
         public static IList<T> Query<T>(SqlConnection connection, string sql, object parameters = null)
         {
-            return new DatabaseConnection(connection, false).Query<T>(sql, parameters);
+            return DatabaseConnectionFactory(connection).Query<T>(sql, parameters);
+        }
+
+        /// <summary>All rows of the table of <typeparamref name="T"/> (its [Table] attribute, else its name).</summary>
+        public static IList<T> FindAll<T>(this SqlConnection connection)
+        {
+            return DatabaseConnectionFactory(connection).FindAll<T>();
         }
     }
 }
