@@ -12,4 +12,7 @@ public interface ITrackingService
 
     /// <summary>Fetches the tracking information of the registered packages.</summary>
     TrackingClientOperationResult TryUpdateInformation();
+
+    /// <summary>Marks the package (its kVersand) as delivered by hand.</summary>
+    TrackingClientOperationResult TryManuallySolvePackage(int packageId);
 }

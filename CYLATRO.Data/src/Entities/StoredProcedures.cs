@@ -20,11 +20,28 @@ namespace CYLATRO.Entities
             Execute("EXEC Maintenance.spGarbageCollector");
         }
 
-        private static void Execute(string sql)
+        /// <summary>
+        /// Sets the positions of the order that carry the one tax rate to the other, their prices kept net or gross by the
+        /// mode (Verkauf.spMehrwertsteuerUeberschreiben); on the connection given, else on a new one.
+        /// </summary>
+        public static void Verkauf_spMehrwertsteuerUeberschreiben(int kAuftrag, decimal fVonSteuersatz, decimal fNachSteuersatz, int nModus,
+            IDatabaseConnection connection)
         {
-            using (var connection = DbConnectionManager.Current.GetDatabaseConnection())
+            Execute("EXEC Verkauf.spMehrwertsteuerUeberschreiben @kAuftrag, @fVonSteuersatz, @fNachSteuersatz, @nModus",
+                new { kAuftrag, fVonSteuersatz, fNachSteuersatz, nModus }, connection);
+        }
+
+        private static void Execute(string sql, object parameters = null, IDatabaseConnection connection = null)
+        {
+            if (connection != null)
             {
-                connection.ExecuteNonQuery(sql);
+                connection.ExecuteNonQuery(sql, parameters);
+                return;
+            }
+
+            using (var newConnection = DbConnectionManager.Current.GetDatabaseConnection())
+            {
+                newConnection.ExecuteNonQuery(sql, parameters);
             }
         }
     }

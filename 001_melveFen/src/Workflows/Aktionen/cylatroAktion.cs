@@ -1,11 +1,14 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Threading;
 using melveFen.Workflows.Core.Interfaces;
 using prireTec.classes.solsaTec;
 using cyteVo;
+using CYLATRO.Framework.Core.Tools.Attributes;
 
 namespace melveFen.Workflows.Aktionen;
 
@@ -21,6 +24,25 @@ public abstract class cylatroAktion : INotifyPropertyChanged
     public evneRelaktion WorkflowAktion { get; set; } = new evneRelaktion();
 
     public event PropertyChangedEventHandler PropertyChanged;
+
+    /// <summary>Whether the engine may run the action in the background; an action that must run at once says no.</summary>
+    public virtual bool IsAsyncAllowed => true;
+
+    /// <summary>Whether every property marked <see cref="RequireAttribute"/> holds a value.</summary>
+    public virtual bool Validated => string.IsNullOrEmpty(ErrorMsg);
+
+    /// <summary>The message of the first required property that holds no value; empty when all do.</summary>
+    public virtual string ErrorMsg
+    {
+        get
+        {
+            return GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Select(property => new { property, require = property.GetCustomAttribute<RequireAttribute>() })
+                .Where(p => p.require != null && p.property.CanRead && !p.require.IsSatisfiedBy(p.property.GetValue(this)))
+                .Select(p => p.require.Message)
+                .FirstOrDefault() ?? string.Empty;
+        }
+    }
 
     /// <summary>Runs the action on the object; the base does nothing the actions need to undo.</summary>
     public virtual void AktionAusfuehren(IWorkflowLogger logger, IDispatchableObjekt input, CancellationToken cancellationToken)

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Linq.Expressions;
+using System.Reflection;
+using System.Windows.Forms;
+using melveFen.Workflows.Aktionen;
+using prireTec.classes.solsaTec;
+using talteNor;
+
+namespace melveFen.Forms.Workflows;
+
+/// <summary>
+/// The settings panel of a workflow action: each setting is a row of a label and a control, bound to a property of
+/// the action. The control shows the action's value once the bindings are made, and each change of the control is
+/// written back into the action.
+/// </summary>
+public class WorkflowAktionConfigurator : UserControl
+{
+    /// <summary>The number fields of the settings, by their name.</summary>
+    protected readonly Dictionary<string, NumericUpDown> _numericUpDowns = new Dictionary<string, NumericUpDown>();
+
+    private readonly TableLayoutPanel _zeilen = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+
+    /// <summary>Reads each control's value into the action.</summary>
+    private readonly List<Action> _uebernehmen = new List<Action>();
+
+    public WorkflowAktionConfigurator(evneRel workflow, cylatroAktion aktion)
+    {
+        Workflow = workflow;
+        DataSource = aktion;
+        _zeilen.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+        _zeilen.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+        Controls.Add(_zeilen);
+
+        initializeBindings();
+        foreach (var uebernehmen in _uebernehmen)
+        {
+            uebernehmen();
+        }
+    }
+
+    /// <summary>The workflow the action belongs to.</summary>
+    public evneRel Workflow { get; }
+
+    /// <summary>The action whose settings are shown.</summary>
+    public cylatroAktion DataSource { get; }
+
+    /// <summary>Makes the rows of the settings; the derived panels add theirs after the base's.</summary>
+    protected virtual void initializeBindings()
+    {
+    }
+
+    /// <summary>
+    /// A number field for the action's property; it shows the action's value with the decimals given.
+    /// </summary>
+    protected void BindNumericUpDown(string name, string labeltext, Expression<Func<decimal>> aktionProperty,
+        Expression<Func<decimal>> configuratorProperty, int decimalPlaces)
+    {
+        var numericUpDown = new NumericUpDown
+        {
+            Name = name,
+            DecimalPlaces = decimalPlaces,
+            Minimum = decimal.MinValue,
+            Maximum = decimal.MaxValue,
+            Dock = DockStyle.Fill
+        };
+        _numericUpDowns[name] = numericUpDown;
+        AddRow(labeltext, numericUpDown);
+        Bind(aktionProperty, configuratorProperty, handler => numericUpDown.ValueChanged += handler);
+    }
+
+    /// <summary>
+    /// A list of choices for the action's property; the helper gives the choices and their values, the last
+    /// expression names the member of a choice that is shown.
+    /// </summary>
+    protected void BindCombobox<TItem, TValue>(string name, string labeltext, Expression<Func<TValue>> aktionProperty,
+        Expression<Func<TValue>> configuratorProperty, ComboBoxBindingHelper<TItem, TValue> bindingHelper,
+        Expression<Func<string>> displayMember)
+    {
+        var comboBox = CreateCombobox(name, labeltext);
+        bindingHelper.Bind(comboBox, ((MemberExpression)displayMember.Body).Member.Name);
+        Bind(aktionProperty, configuratorProperty, handler => comboBox.SelectedIndexChanged += handler);
+    }
+
+    /// <summary>A row with a list of choices to pick one from.</summary>
+    protected virtual ComboBox CreateCombobox(string id, string labeltext)
+    {
+        var comboBox = new ComboBox { Name = id, DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Fill };
+        AddRow(labeltext, comboBox);
+        return comboBox;
+    }
+
+    private void AddRow(string labeltext, Control control)
+    {
+        _zeilen.Controls.Add(new Label { Text = labeltext, AutoSize = true, Anchor = AnchorStyles.Left });
+        _zeilen.Controls.Add(control);
+    }
+
+    /// <summary>
+    /// Once all rows are made, the panel's property gets the action's value; then every change of the control writes
+    /// the panel's property into the action's.
+    /// </summary>
+    private void Bind<T>(Expression<Func<T>> aktionProperty, Expression<Func<T>> configuratorProperty, Action<EventHandler> onChange)
+    {
+        var aktionWert = Property(aktionProperty);
+        var panelWert = Property(configuratorProperty);
+        bool geladen = false;
+        _uebernehmen.Add(() =>
+        {
+            panelWert.Property.SetValue(panelWert.Owner(), aktionWert.Property.GetValue(aktionWert.Owner()));
+            geladen = true;
+        });
+        onChange((sender, e) =>
+        {
+            if (geladen)
+            {
+                aktionWert.Property.SetValue(aktionWert.Owner(), panelWert.Property.GetValue(panelWert.Owner()));
+            }
+        });
+    }
+
+    /// <summary>The property that the expression reads, and the object it reads it from.</summary>
+    private static (PropertyInfo Property, Func<object> Owner) Property<T>(Expression<Func<T>> expression)
+    {
+        var member = (MemberExpression)expression.Body;
+        var owner = Expression.Lambda<Func<object>>(Expression.Convert(member.Expression, typeof(object))).Compile();
+        return ((PropertyInfo)member.Member, owner);
+    }
+}

@@ -1,0 +1,106 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using cyteVo;
+using CYLATRO.Data.Contracts.TransferObjects.Workflow;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.TrackAndTrace.Contracts;
+using melveFen.Classes.CppConnector;
+using melveFen.Models.PropertyProxy.Versand;
+using melveFen.WawiKern;
+using melveFen.Workflows.Aktionen;
+using melveFen.Workflows.Core.Aktionen;
+using melveFen.Workflows.Konfiguration;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The workflow actions as the engine runs them: read from their stored XML, run on the object of the event; and
+    /// their settings panels, which show an action's settings and write the user's changes back into it.
+    /// </summary>
+    [TestFixture]
+    public class WorkflowAktionenTests
+    {
+        private const int Versandart = 9102;
+
+        private static readonly ITrackingService Tracking = Substitute.For<ITrackingService>();
+
+        private FakeConnection _connection;
+
+        private class TrackingModule : ModuleBase
+        {
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(Tracking);
+            }
+        }
+
+        [SetUp]
+        public void Verbinden()
+        {
+            WawiKernStartup.Run(0, false);
+            _connection = new FakeConnection(Antwort);
+            DB.Verbindung = () => _connection;
+        }
+
+        [TearDown]
+        public void Trennen()
+        {
+            DB.Verbindung = DB.ConnectionFactory;
+        }
+
+        private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
+        {
+            if (sql.StartsWith("SELECT * FROM tVersand"))
+                return FakeConnection.Row("kVersand", 55, "cIdentCode", "00340434");
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == Versandart)
+                return FakeConnection.Row("kWorkflow", 4, "cName", "Zugestellt", "nObjekt", Versandart, "nEvent", 2, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow"))
+                return FakeConnection.Row("kWorkflowAktion", 9, "kWorkflow", 4, "nPos", 1,
+                    "cAktion", new WorkflowActionFactory().SerializeAktion(new cylatroAktionPaketStatus()));
+            if (sql.StartsWith("INSERT INTO tWorkflowLog"))
+                return FakeConnection.Row("kWorkflowLog", 1);
+            if (sql.StartsWith("SELECT TOP 0 * FROM tWorkflowLog"))
+                return FakeConnection.Row("kWorkflowLog", 0, "kWorkflow", 0, "kWorkflowAktion", 0, "kObjektPk", 0, "kBenutzer", 0,
+                    "dDatum", System.DateTime.Now, "cLog", "", "cArbeitsplatz", "", "cObjectId", "", "nTyp", 0, "uniqueId", "");
+            return null;
+        }
+
+        [Test]
+        public void PaketStatus_MarksThePackageOfTheEventAsDelivered()
+        {
+            DiContainer.Instance.LoadModules(new ModuleBase[] { new TrackingModule() });
+            evneRelObjektList.Instance.Register((WorkflowObjectId)Versandart, kVersand => new VersandProxy(kVersand));
+
+            cyteVo.cyteVo.NotifyReceiver(new VersandProxy(55), 2, NotifyArguments.None);
+            CppHooks.Instance.ValidateClosing();
+
+            Tracking.Received(1).TryManuallySolvePackage(55);
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void MehrwertsteuerKonfigurator_ShowsTheActionsRates_AndWritesChangesBack()
+        {
+            var aktion = new cylatroAktionMehrwertsteuer { VonSteuersatz = 19m, NachSteuersatz = 16m, Modus = 1 };
+            using (var konfigurator = new cylatroAktionMehrwertsteuerKonfigurator(new evneRel(), aktion))
+            {
+                Assert.That(konfigurator.VonSteuersatz, Is.EqualTo(19m));
+                Assert.That(konfigurator.Modus, Is.EqualTo(1));
+
+                konfigurator.NachSteuersatz = 7m;
+                konfigurator.Modus = 0;
+            }
+
+            Assert.That(aktion.NachSteuersatz, Is.EqualTo(7m));
+            Assert.That(aktion.Modus, Is.EqualTo(0));
+            Assert.That(aktion.ToString(), Does.Contain("19%").And.Contain("7%"));
+        }
+    }
+}
