@@ -419,7 +419,7 @@ namespace QuadeDor
             {
                 DebugOut(SRV, DBN, DBU, DBP);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer);
-                VersanddatenimportVorlagenVerwaltung.Run();
+                SendungsdatenImportVorlagenVerwaltungController.Run();
                 return 0;
             }
             catch (Exception ex)

@@ -10,3 +10,18 @@ CREATE TABLE Shipping.tPackage (
     kVersand INT NOT NULL,
     kPackageServer INT NOT NULL DEFAULT 0
 );
+
+-- The templates of the shipping data import (cylatroSendungsdatenimportvorlage): how a carrier's CSV file is read.
+IF OBJECT_ID(N'dbo.tSendungsdatenImportVorlage', N'U') IS NULL
+CREATE TABLE dbo.tSendungsdatenImportVorlage (
+    kSendungsdatenImportVorlage INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL,
+    cBeschreibung NVARCHAR(MAX) NULL,
+    cTrennzeichen NVARCHAR(5) NULL,
+    cDatumsFormat NVARCHAR(50) NULL,
+    nKopfzeilen INT NOT NULL DEFAULT 0,
+    nSpalteId INT NOT NULL DEFAULT 0,
+    nSpalteTrackingNummer INT NOT NULL DEFAULT 0,
+    nSpalteVersandDatum INT NOT NULL DEFAULT 0,
+    nSpalteVersandInfo INT NOT NULL DEFAULT 0
+);

@@ -11,6 +11,19 @@ namespace melveFen.Classes
         protected BaseVerwaltungController(brireRix<T> dataSource) : base(dataSource)
         { }
 
+        /// <summary>
+        /// Loads every record of T's table.
+        /// </summary>
+        protected BaseVerwaltungController() : this(LadeAlle())
+        { }
+
+        private static brireRix<T> LadeAlle()
+        {
+            var lAlle = new cylatroObjectList<T>();
+            lAlle.fillListFromDB("SELECT * FROM " + new T().Tabelle, true);
+            return new brireRix<T>(lAlle.lObject);
+        }
+
         protected void OnDefaultDelete(object sender, cylatroActionRunEventArgs<T> args)
         {
             // Refresh is suspended only when a bound selection collection exists; resume is

@@ -20,5 +20,11 @@ namespace prireTec.Reflection
             }
             return dNamen;
         }
+
+        /// <summary>Der Anzeigename des Werts <paramref name="nWert"/> der Aufzählung <typeparamref name="T"/>.</summary>
+        public static string GetDisplayName<T>(this int nWert)
+        {
+            return GetDisplayNames(typeof(T))[nWert];
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace prireTec.classes.solsaTec
 {
@@ -12,6 +13,19 @@ namespace prireTec.classes.solsaTec
         {
             var lLieferscheine = new cylatroLieferscheinList();
             lLieferscheine.fillListFromDB("SELECT TOP (@nAnzahl) * FROM tLieferschein ORDER BY kLieferschein DESC", true, new pelriTix("@nAnzahl", nAnzahl));
+            return lLieferscheine.lObject;
+        }
+
+        /// <summary>Die Lieferscheine mit den Schlüsseln (kLieferschein).</summary>
+        public static List<cylatroLieferschein> FindByPK(IEnumerable<int> lSchluessel)
+        {
+            int[] aSchluessel = lSchluessel.Distinct().ToArray();
+            var lLieferscheine = new cylatroLieferscheinList();
+            if (aSchluessel.Length > 0)
+            {
+                lLieferscheine.fillListFromDB("SELECT * FROM tLieferschein WHERE kLieferschein IN (" + string.Join(", ", aSchluessel.Select((k, i) => "@k" + i)) + ")", true,
+                    aSchluessel.Select((k, i) => new pelriTix("@k" + i, k)).ToArray());
+            }
             return lLieferscheine.lObject;
         }
 

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -11,6 +14,19 @@ namespace prireTec.classes.solsaTec
             var lVersand = new cylatroVersandList();
             lVersand.fillListFromDB("SELECT * FROM tVersand WHERE kLieferschein = @kLieferschein", true, new pelriTix("@kLieferschein", kLieferschein));
             return lVersand;
+        }
+
+        /// <summary>Die Pakete mit den Schlüsseln (kVersand).</summary>
+        public static List<cylatroVersand> FindByVersand(IEnumerable<int> lSchluessel)
+        {
+            int[] aSchluessel = lSchluessel.Distinct().ToArray();
+            var lVersand = new cylatroVersandList();
+            if (aSchluessel.Length > 0)
+            {
+                lVersand.fillListFromDB("SELECT * FROM tVersand WHERE kVersand IN (" + string.Join(", ", aSchluessel.Select((k, i) => "@k" + i)) + ")", true,
+                    aSchluessel.Select((k, i) => new pelriTix("@k" + i, k)).ToArray());
+            }
+            return lVersand.lObject;
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using melveFen.Forms.Binder;
+using talteNor.Actions;
 using melveFen.Forms.Einstellungen.ImportExport.SendungsdatenImport;
 using melveFen.Forms.Versand.SendungsdatenImport;
 using prireTec.Attributes;

@@ -15,11 +15,16 @@ namespace melveFen.Classes.Versand.SendungsdatenImport
     public class SendungsdatenImportResult : cylatroObjectTable
     {
         /// <summary>
+        /// The column that the result list sorts by, descending: the rows with errors first.
+        /// </summary>
+        public const string ColOrder = nameof(Fehlercode);
+
+        /// <summary>
         /// Numeric form of Status, so the grid can sort or filter by it while cStatus shows the
         /// text.
         /// </summary>
         [DisplayName("Status")]
-        public int nStatus
+        public int Fehlercode
         {
             get
             {
@@ -56,7 +61,7 @@ namespace melveFen.Classes.Versand.SendungsdatenImport
         {
             get
             {
-                return nStatus.GetDisplayName<ResultStatus>();
+                return Fehlercode.GetDisplayName<ResultStatus>();
             }
         }
 
@@ -91,7 +96,7 @@ namespace melveFen.Classes.Versand.SendungsdatenImport
         public cylatroVersand oVersand { get; set; }
 
         /// <summary>
-        /// The order of the members fixes the numbers exposed through nStatus, so new members
+        /// The order of the members fixes the numbers exposed through Fehlercode, so new members
         /// belong at the end.
         /// </summary>
         public enum ResultStatus

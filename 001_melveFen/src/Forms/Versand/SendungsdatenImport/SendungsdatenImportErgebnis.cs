@@ -194,7 +194,7 @@ namespace melveFen.Forms.Versand.SendungsdatenImport
             this.cylatroListViewExBinder.Colors.Add("Success", new[] { new cylatroListViewExBinder<SendungsdatenImportResult>.ColorInformation("Fehlercode", 1.ToString(), Color.LightCoral), new cylatroListViewExBinder<SendungsdatenImportResult>.ColorInformation("Fehlercode", 2.ToString(), Color.Orange), new cylatroListViewExBinder<SendungsdatenImportResult>.ColorInformation("Fehlercode", 0.ToString(), Color.LightGreen) }, true);
 
             // The order column sorts descending by default.
-            this.cylatroListViewExBinder.AvailableHeaders[SendungsdatenImportResult.ColOrder].StdOrderBy = talteNor.OrderBy.Desc;
+            this.cylatroListViewExBinder.AvailableHeaders[SendungsdatenImportResult.ColOrder].StdOrderBy = talteNor.OrderBy.SortierungAbsteigend;
 
             // Each icon is mapped to the same text codes as the colours, so a row's icon and
             // colour follow the same Fehlercode value.

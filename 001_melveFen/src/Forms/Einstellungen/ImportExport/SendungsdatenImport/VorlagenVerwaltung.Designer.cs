@@ -312,8 +312,8 @@ namespace melveFen.Forms.Einstellungen.ImportExport.SendungsdatenImport
 
         #region BindAction
 
-        public readonly Forms.Binder.cylatroAction<cylatroSendungsdatenimportvorlage> ActionAdd;
-        public readonly Forms.Binder.cylatroAction<cylatroSendungsdatenimportvorlage> ActionDelete;
+        public readonly talteNor.Actions.cylatroAction<cylatroSendungsdatenimportvorlage> ActionAdd;
+        public readonly talteNor.Actions.cylatroAction<cylatroSendungsdatenimportvorlage> ActionDelete;
 
         #endregion
 

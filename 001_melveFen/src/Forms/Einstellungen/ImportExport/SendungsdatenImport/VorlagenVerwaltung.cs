@@ -4,7 +4,6 @@ using privaNix;
 using melveFen.Forms.Binder;
 using talteNor.Actions;
 using prireTec.classes.solsaTec;
-using prireTec.definitions;
 using mellaRel;
 
 namespace melveFen.Forms.Einstellungen.ImportExport.SendungsdatenImport

@@ -24,7 +24,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
     /// Bearbeiten von Einzelne Versandkonfigurationen
     /// </summary>
     [TesterVisible(true, "Versandkonfiguration")]
-    public class VersandkonfigurationBearbeiten : cylatroForm, ILocalizable
+    public partial class VersandkonfigurationBearbeiten : cylatroForm, ILocalizable
     {
         private cylatroVersandkonfigurationBase.LandArten nLandTyp;
 

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using melveFen.Classes.Versand.SendungsdatenImport;
+using NUnit.Framework;
+using prireTec.classes.solsaTec;
+using talteNor.cylatroListViewEx;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The shipping area's screens and jobs as the main program reaches them, on the record layer's faked connection.
+    /// </summary>
+    [TestFixture]
+    public class VersandTests
+    {
+        private drariLin.Tests.FakeConnection fake;
+        private Func<string, IDictionary<string, object>, DataTable> answer;
+
+        [SetUp]
+        public void Database()
+        {
+            answer = (sql, parameters) => null;
+            fake = new drariLin.Tests.FakeConnection((sql, parameters) => answer(sql, parameters));
+            prireTec.DB.Verbindung = () => fake;
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+        }
+
+        /// <summary>Runs <paramref name="work"/> on the first shown form with the title, then lets the entry point return.</summary>
+        private static void WhenShown(string title, Action<Form> work)
+        {
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                Form form = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Text == title);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                try
+                {
+                    work(form);
+                }
+                finally
+                {
+                    if (form.Visible)
+                        form.Close();
+                }
+            };
+            Application.Idle += idle;
+        }
+
+        private static DataTable Table(string[] columns, params object[][] rows)
+        {
+            var table = new DataTable();
+            foreach (string column in columns)
+                table.Columns.Add(column, rows[0][Array.IndexOf(columns, column)].GetType());
+            foreach (object[] row in rows)
+                table.Rows.Add(row);
+            return table;
+        }
+
+        [Test]
+        public void VersanddatenImportVorlagenVerwaltung_ListsTheTemplates_SavesANewOneAndDeletesARemovedOne()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tSendungsdatenImportVorlage") || sql.StartsWith("SELECT TOP 0 * FROM tSendungsdatenImportVorlage"))
+                    return Table(new[] { "kSendungsdatenImportVorlage", "cName", "cTrennzeichen", "nKopfzeilen", "nSpalteId" },
+                        new object[] { 1, "DHL", ";", 1, 1 }, new object[] { 2, "DPD", ",", 0, 2 });
+                return sql.StartsWith("INSERT INTO tSendungsdatenImportVorlage") ? drariLin.Tests.FakeConnection.Row("kSendungsdatenImportVorlage", 3) : null;
+            };
+            string[] namen = null;
+            WhenShown("Sendungsdatenimport-Vorlagen verwalten", form =>
+            {
+                var liste = (cylatroListViewEx)form.Controls.Find("Vorlagen", true)[0];
+                var vorlagen = (IEnumerable<cylatroSendungsdatenimportvorlage>)form.GetType().GetProperty("DataSource").GetValue(form);
+                namen = vorlagen.Select(v => v.bezeichnung).ToArray();
+                liste.SelectedIndices.Add(1);
+                ((Button)form.Controls.Find("ButtonLöschen", true)[0]).PerformClick();
+                ((Button)form.Controls.Find("ButtonErstellen", true)[0]).PerformClick();
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true)[0]).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_VersanddatenImportVorlagenVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(namen, Is.EqualTo(new[] { "DHL", "DPD" }));
+            Assert.That(fake.Inserted("tSendungsdatenImportVorlage", "cName"), Is.EqualTo("Neue Vorlage"));
+            Assert.That(fake.Sent("DELETE FROM tSendungsdatenImportVorlage WHERE").Single()["@pk0"], Is.EqualTo(2));
+        }
+
+        [Test]
+        public void SendungsdatenImportReader_ReadsTheTemplatesColumns_DatesInItsFormat_QuotedDelimiters()
+        {
+            string datei = Path.GetTempFileName();
+            File.WriteAllText(datei, "Nr;Sendung;Datum;Info\nL17;00340434;24.12.2026;\"Paket; 2 kg\"\n\nL18;00340435;kein Datum\n");
+            try
+            {
+                var vorlage = new cylatroSendungsdatenimportvorlage
+                {
+                    // The first line is read with the file's field count, so two header rows skip one line.
+                    cTrennzeichen = ";", cDatumsFormat = "dd.MM.yyyy", nKopfzeilen = 2,
+                    nSpalteId = 1, nSpalteTrackingNummer = 2, nSpalteVersandDatum = 3, nSpalteVersandInfo = 4
+                };
+                var reader = new SendungsdatenImportReader(vorlage);
+
+                reader.Read(datei);
+
+                Assert.That(reader.Results.Select(r => r.cId), Is.EqualTo(new[] { "L17", "L18" }));
+                Assert.That(reader.Results.Select(r => r.cTrackingNummer), Is.EqualTo(new[] { "00340434", "00340435" }));
+                Assert.That(reader.Results.Select(r => r.dVersandDatum), Is.EqualTo(new DateTime?[] { new DateTime(2026, 12, 24), null }));
+                Assert.That(reader.Results.Select(r => r.cVersandInfo), Is.EqualTo(new[] { "Paket; 2 kg", "" }));
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
+    }
+}
