@@ -53,8 +53,25 @@ namespace QuadeDor.Tests
         public override void ChangeDatabase(string databaseName) { }
         public override void Close() { }
         public override void Open() { }
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => throw new NotSupportedException();
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => new FakeTransaction(this, isolationLevel);
         protected override DbCommand CreateDbCommand() => new FakeCommand(this);
+
+        /// <summary>A transaction on the fake: its statements are kept as they are sent, commit and rollback change nothing.</summary>
+        private sealed class FakeTransaction : DbTransaction
+        {
+            private readonly FakeConnection connection;
+
+            public FakeTransaction(FakeConnection connection, IsolationLevel isolationLevel)
+            {
+                this.connection = connection;
+                IsolationLevel = isolationLevel;
+            }
+
+            public override IsolationLevel IsolationLevel { get; }
+            protected override DbConnection DbConnection => connection;
+            public override void Commit() { }
+            public override void Rollback() { }
+        }
 
         private sealed class FakeCommand : DbCommand
         {
