@@ -44,7 +44,7 @@ namespace CYLATRO.Wawi.Leitcode.Core.Common
         /// <summary>
         /// Upper case, umlauts spelled out, ß as SS, only letters and digits; "STRASSE" becomes "STR".
         /// </summary>
-        private static string Normalize(string value)
+        public static string Normalize(string value)
         {
             var upper = (value ?? string.Empty).ToUpperInvariant()
                 .Replace("Ä", "AE")
