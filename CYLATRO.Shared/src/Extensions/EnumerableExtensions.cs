@@ -64,6 +64,29 @@ namespace CYLATRO.Shared.Extensions
         }
 
         /// <summary>
+        /// The first element with the smallest key; the default (null) for a sequence without elements.
+        /// </summary>
+        public static T MinBy<T, TKey>(this IEnumerable<T> source, System.Func<T, TKey> keySelector)
+        {
+            var comparer = Comparer<TKey>.Default;
+            T min = default(T);
+            TKey minKey = default(TKey);
+            bool found = false;
+            foreach (T item in source)
+            {
+                TKey key = keySelector(item);
+                if (!found || comparer.Compare(key, minKey) < 0)
+                {
+                    min = item;
+                    minKey = key;
+                    found = true;
+                }
+            }
+
+            return min;
+        }
+
+        /// <summary>
         /// The elements in consecutive batches of at most <paramref name="size"/> elements each.
         /// </summary>
         public static IEnumerable<IList<T>> InSetsOf<T>(this IEnumerable<T> source, int size)

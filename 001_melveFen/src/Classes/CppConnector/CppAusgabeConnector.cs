@@ -63,7 +63,7 @@ public static class CppAusgabeConnector
     }
 
     /// <summary>The template (kLLVorlage) of the form type: the user's choice, or the first one; 0 for none.</summary>
-    private static int Vorlage(int nFormType, bool bDialog)
+    internal static int Vorlage(int nFormType, bool bDialog)
     {
         if (bDialog)
         {

@@ -1,13 +1,13 @@
-// Stand-in: the dunning level configuration; the first commit does not hold this screen.
-using System.Windows.Forms;
-
 namespace melveFen.Forms.Mahnwesen.Mahnstufen
 {
+    /// <summary>
+    /// Opens the configuration of the dunning levels.
+    /// </summary>
     public static class MahnstufenKonfigurationController
     {
         public static void Run()
         {
-            using (var form = new Form { Text = nameof(MahnstufenKonfigurationController) })
+            using (var form = new MahnstufenKonfigurationForm())
             {
                 form.ShowDialog();
             }

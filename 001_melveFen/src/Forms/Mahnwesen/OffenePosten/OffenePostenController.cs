@@ -1,15 +1,16 @@
-// Stand-in: the open items list of the dunning module; the first commit does not hold this screen.
-using System.Windows.Forms;
-
 namespace melveFen.Forms.Mahnwesen.OffenePosten
 {
+    /// <summary>
+    /// Opens the open items of the dunning area.
+    /// </summary>
     public static class OffenePostenController
     {
         public static void Run()
         {
-            using (var form = new Form { Text = nameof(OffenePostenController) })
+            using (var view = new OffenePostenView { ViewModel = new OffenePostenViewModel() })
             {
-                form.ShowDialog();
+                view.LoadFilterDataAsync().Wait();
+                view.ShowDialog();
             }
         }
     }
