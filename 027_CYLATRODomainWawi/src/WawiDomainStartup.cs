@@ -23,6 +23,7 @@ namespace CYLATRO.Domain.Wawi
     using CYLATRO.Domain.Contracts.Services.Shop;
     using CYLATRO.Domain.Contracts.Services.StammdatenVerwaltung;
     using CYLATRO.Domain.Contracts.Services.Steuer;
+    using CYLATRO.Domain.Contracts.Services.Workflow;
     using CYLATRO.Domain.Wawi.Services.Artikel;
     using CYLATRO.Domain.Wawi.Services.ArtikelVerwaltung;
     using CYLATRO.Domain.Wawi.Services.Auftragsdetails;
@@ -40,6 +41,7 @@ namespace CYLATRO.Domain.Wawi
     using CYLATRO.Domain.Wawi.Services.Shop;
     using CYLATRO.Domain.Wawi.Services.StammdatenVerwaltung;
     using CYLATRO.Domain.Wawi.Services.Steuer;
+    using CYLATRO.Domain.Wawi.Services.Workflow;
     using CYLATRO.Infrastructure.Ioc;
     using CYLATRO.Infrastructure.Modularity;
     using CYLATRO.Shared;
@@ -61,8 +63,8 @@ namespace CYLATRO.Domain.Wawi
 
         /// <summary>
         /// Registers the data gateways and the domain services with the container being configured. The services that
-        /// nothing in the program calls and whose tables no file names (WMS mobile, manual workflow events) stay out
-        /// until their gateways come in.
+        /// nothing in the program calls and whose tables no file names (WMS mobile) stay out until their gateways
+        /// come in.
         /// </summary>
         public void Bootup()
         {
@@ -93,6 +95,7 @@ namespace CYLATRO.Domain.Wawi
             _typeRegistrar.RegisterType<IAuftragsdetailsService, AuftragsdetailsService>();
             _typeRegistrar.RegisterType<IConnectionProfileService, ConnectionProfileService>();
             _typeRegistrar.RegisterType<ITrackingService, TrackingService>();
+            _typeRegistrar.RegisterType<IWorkflowService, WorkflowService>();
         }
     }
 }
