@@ -3,7 +3,8 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tMahnstufe: eine Stufe des Mahnwesens einer Firma und Kundengruppe (0: alle).
     /// </summary>
-    public class cylatroMahnstufe : cylatroObject
+    [System.ComponentModel.DataAnnotations.Schema.Table("tMahnstufe")]
+    public partial class cylatroMahnstufe : cylatroObject
     {
         public cylatroMahnstufe()
             : base("tMahnstufe", "kMahnstufe")
@@ -38,7 +39,7 @@ namespace prireTec.classes.solsaTec
 
         public string cName
         {
-            get { return get("cName"); }
+            get { return get("cName", true); }
             set { set("cName", value); }
         }
 
