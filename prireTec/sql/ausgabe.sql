@@ -124,13 +124,8 @@ CREATE TABLE Report.tVorlage (
     dGeaendert DATETIME NOT NULL DEFAULT GETDATE()
 );
 
--- The dunning levels the templates' filters offer (cylatroMahnstufe), and the flags the filters read of the companies
--- and warehouses.
-IF OBJECT_ID(N'dbo.tMahnstufe', N'U') IS NULL
-CREATE TABLE dbo.tMahnstufe (
-    kMahnstufe INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    cName NVARCHAR(255) NOT NULL DEFAULT N''
-);
+-- The dunning levels the templates' filters offer (cylatroMahnstufe) are dbo.tMahnstufe (mahnwesen.sql); the flags the
+-- filters read of the companies and warehouses.
 
 IF OBJECT_ID(N'dbo.tFirma', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tFirma', N'nAktiv') IS NULL
     ALTER TABLE dbo.tFirma ADD nAktiv TINYINT NOT NULL DEFAULT 1;
