@@ -11,6 +11,23 @@ namespace melveFen.Classes
         protected BaseVerwaltungController(brireRix<T> dataSource) : base(dataSource)
         { }
 
+        /// <summary>
+        /// Loads every record of T's table; a T without a table (one that holds the dialog's data itself) leaves the
+        /// list empty.
+        /// </summary>
+        protected BaseVerwaltungController() : this(LadeAlle())
+        { }
+
+        private static brireRix<T> LadeAlle()
+        {
+            var lAlle = new cylatroObjectList<T>();
+            string cTabelle = new T().Tabelle;
+            if (string.IsNullOrEmpty(cTabelle))
+                return new brireRix<T>();
+            lAlle.fillListFromDB("SELECT * FROM " + cTabelle, true);
+            return new brireRix<T>(lAlle.lObject);
+        }
+
         protected void OnDefaultDelete(object sender, cylatroActionRunEventArgs<T> args)
         {
             // Refresh is suspended only when a bound selection collection exists; resume is
