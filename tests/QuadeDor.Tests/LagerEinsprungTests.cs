@@ -135,6 +135,25 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void ArtikelBestandErhoehen_WithoutAnActiveStandardWarehouse_BooksNothingAndReturnsOne()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "fEKNetto", 4.5m);
+                if (sql.StartsWith("EXEC spGetAndUpdatePK"))
+                    return FakeConnection.Row("kPK", 77);
+                return null;
+            });
+
+            int result = new CQuadeDor().CYLATRO_ArtikelBestandErhoehen("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 5, 2.0, "Import");
+
+            Assert.That(result, Is.EqualTo(1));
+            Assert.That(fake.Statements.Select(s => s.Key), Has.Some.StartsWith("SELECT TOP 1 * FROM tWarenLager WHERE nAktiv = 1 AND nLagerplatzVerwaltung = 0"));
+            Assert.That(fake.Sent("INSERT INTO tWarenLagerEingang "), Is.Empty);
+        }
+
+        [Test]
         public void WarenLagerBestandVermindern_BooksOutFromOneWarehouseAfterAnotherUpToTheirStock()
         {
             Database((sql, p) =>
