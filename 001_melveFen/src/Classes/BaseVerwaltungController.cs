@@ -12,7 +12,8 @@ namespace melveFen.Classes
         { }
 
         /// <summary>
-        /// Loads every record of T's table.
+        /// Loads every record of T's table; a T without a table (one that holds the dialog's data itself) leaves the
+        /// list empty.
         /// </summary>
         protected BaseVerwaltungController() : this(LadeAlle())
         { }
@@ -20,7 +21,10 @@ namespace melveFen.Classes
         private static brireRix<T> LadeAlle()
         {
             var lAlle = new cylatroObjectList<T>();
-            lAlle.fillListFromDB("SELECT * FROM " + new T().Tabelle, true);
+            string cTabelle = new T().Tabelle;
+            if (string.IsNullOrEmpty(cTabelle))
+                return new brireRix<T>();
+            lAlle.fillListFromDB("SELECT * FROM " + cTabelle, true);
             return new brireRix<T>(lAlle.lObject);
         }
 
