@@ -1,17 +1,25 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
+using melveFen.Forms.Statistik.Form.Controls;
+using melveFen.Forms.Statistik.Form.Controls.Filter;
+using melveFen.Forms.Statistik.Form.Models;
+using melveFen.Forms.Statistik.Form.Verwaltung;
 using melveFen.Forms.Statistik.GlobaleStatistik.Filter;
 using melveFen.Forms.Statistik.Schablonen;
 using melveFen.Forms.Statistik.Schablonen.Filter.Bestellung;
 using melveFen.Forms.Statistik.Schablonen.Filter.Filtertypen;
 using melveFen.Forms.Statistik.Schablonen.Filter.Kunden;
+using NSubstitute;
 using NUnit.Framework;
 
 namespace melveFen.Tests
 {
     /// <summary>
     /// The filters of the statistics (Schablonen): the catalogue holds every filter the engine offers, grouped; a
-    /// filter's values come from the database, and the names of stored keys are read with the keys as parameters.
+    /// filter's values come from the database, and the names of stored keys are read with the keys as parameters; a
+    /// group's filters show on its tabs, where the user's choice reaches the filter.
     /// </summary>
     [TestFixture]
     public class StatistikFilterTests
@@ -47,6 +55,56 @@ namespace melveFen.Tests
                 Assert.That(abfrage.Key, Does.Contain("FROM dbo.tKunde").And.Contain("IN (@Wert0, @Wert1)"));
                 Assert.That(abfrage.Value["@Wert1"], Is.EqualTo(7));
                 Assert.That(katalog.OfType<FilterItemKundenauswahl>().Single().LadeNamen(new List<object>()), Is.Empty);
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void FilterGroup_ShowsEachFilterOnItsTab_AndTheChoicesReachTheFilters()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                var table = drariLin.Tests.FakeConnection.Row("Id", 1, "DisplayValue", "1. Mahnstufe");
+                table.Rows.Add(2, "2. Mahnstufe");
+                return table;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var kunden = Substitute.For<IGuiListenFilter>();
+                kunden.Name.Returns("Kunde");
+                kunden.LadeFilterbareListe().Returns(
+                    new List<FilterWertViewModel> { new FilterWertViewModel(7, "Muster"), new FilterWertViewModel(8, "Beispiel") },
+                    new List<FilterWertViewModel> { new FilterWertViewModel(7, "Muster"), new FilterWertViewModel(9, "Dritter") });
+                var gruppe = new FilterGruppierungViewModel("Mahnungen",
+                    FilterSchablone.Instance.Where(f => f.GruppeTyp == FilterGruppeTyp.Mahnungen).Append(kunden));
+
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var control = new FilterGruppeControl { Dock = DockStyle.Fill, Datasource = gruppe };
+                    form.Controls.Add(control);
+                    form.Show();
+                    var tabs = (TabControl)control.Controls.Find("tabControl1", true)[0];
+                    Assert.That(tabs.TabPages.Cast<TabPage>().Select(t => t.Text), Is.EqualTo(new[] { "Kunde", "Mahnstufe" }));
+
+                    var mahnstufen = tabs.TabPages[1].Controls.OfType<StandartFilterControl>().Single();
+                    var werte = (DataListView)mahnstufen.Controls.Find("dlvItems", true)[0];
+                    Assert.That(werte.Items.Cast<ListViewItem>().Select(i => i.Text), Is.EqualTo(new[] { "1. Mahnstufe", "2. Mahnstufe" }));
+                    Assert.That(((RadioButton)mahnstufen.Controls.Find("rbIgnorieren", true)[0]).Checked, Is.True);
+                    ((RadioButton)mahnstufen.Controls.Find("rbAusschließen", true)[0]).Checked = true;
+                    Assert.That((gruppe.ListenFilterList[0].Ignorieren, gruppe.ListenFilterList[0].Ausschliessen), Is.EqualTo((false, true)));
+
+                    var auswahl = tabs.TabPages[0].Controls.OfType<ExtendedFilterControl>().Single();
+                    var hinzufuegen = (Button)auswahl.Controls.Find("btnAuswahlAendern", true)[0];
+                    hinzufuegen.PerformClick();
+                    hinzufuegen.PerformClick();
+                    Assert.That(gruppe.GuiFilter[0].Select(w => w.Name), Is.EqualTo(new[] { "Muster", "Beispiel", "Dritter" }));
+                    ((Button)auswahl.Controls.Find("btnAuswahlAlleLoeschen", true)[0]).PerformClick();
+                    Assert.That(gruppe.GuiFilter[0], Is.Empty);
+                }
             }
             finally
             {

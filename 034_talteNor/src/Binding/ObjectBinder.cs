@@ -20,6 +20,7 @@ namespace talteNor.Binding
         private readonly ErrorProvider _errorProvider;
         private readonly List<KeyValuePair<PropertyInfo, PropertyInfo>> _bindings = new List<KeyValuePair<PropertyInfo, PropertyInfo>>();
         private TData _dataSource;
+        private bool _transferring;
 
         public ObjectBinder(TControl control, ErrorProvider errorProvider)
         {
@@ -62,6 +63,38 @@ namespace talteNor.Binding
             }
         }
 
+        /// <summary>
+        /// Binds as <see cref="Bind{TProp}(Expression{Func{TData, TProp}}, Expression{Func{TControl, TProp}})"/>; an edit in
+        /// one of <paramref name="controls"/> writes the control property back to the data property.
+        /// </summary>
+        public void Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, Expression<Func<TControl, TProp>> controlProperty, params Control[] controls)
+        {
+            Bind(dataProperty, controlProperty);
+            var binding = _bindings[_bindings.Count - 1];
+            EventHandler zurueckschreiben = (sender, e) =>
+            {
+                if (_dataSource != null && !_transferring)
+                {
+                    binding.Key.SetValue(_dataSource, binding.Value.GetValue(_control));
+                }
+            };
+            foreach (var control in controls)
+            {
+                if (control is RadioButton radioButton)
+                {
+                    radioButton.CheckedChanged += zurueckschreiben;
+                }
+                else if (control is CheckBox checkBox)
+                {
+                    checkBox.CheckedChanged += zurueckschreiben;
+                }
+                else
+                {
+                    control.TextChanged += zurueckschreiben;
+                }
+            }
+        }
+
         private void DataSourceOnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             foreach (var binding in _bindings)
@@ -81,6 +114,7 @@ namespace talteNor.Binding
                 return;
             }
 
+            _transferring = true;
             try
             {
                 binding.Value.SetValue(_control, binding.Key.GetValue(_dataSource));
@@ -89,6 +123,10 @@ namespace talteNor.Binding
             catch (TargetInvocationException ex)
             {
                 _errorProvider?.SetError(_control, ex.InnerException?.Message ?? ex.Message);
+            }
+            finally
+            {
+                _transferring = false;
             }
         }
     }

@@ -34,6 +34,14 @@ namespace CYLATRO.Common.Forms.ListView
             get { return _selectedItems; }
         }
 
+        /// <summary>
+        /// The objects of the rows whose check box is checked.
+        /// </summary>
+        public IEnumerable<TModel> CheckedItems
+        {
+            get { return ListView.CheckedItems.Cast<System.Windows.Forms.ListViewItem>().Select(item => item.Tag).OfType<TModel>(); }
+        }
+
         public TModel SelectedItem
         {
             get { return _selectedItems.FirstOrDefault(); }
