@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Threading;
+using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
+using melveFen.Forms;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec.BusinessLayer;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The data source of an area's list: it loads nothing and reports no change until it is resumed, then reloads
+    /// whenever its filter's criteria change, and hands the user's column sorting to its filter once.
+    /// </summary>
+    [TestFixture]
+    public class VerwaltungDataSourceTests
+    {
+        private sealed class Filter : FilterBase, IFilterSupportsSorting
+        {
+            private string _suchbegriff;
+            private IEnumerable<FilterSortInfo> _sorting = new List<FilterSortInfo>();
+
+            public string Suchbegriff
+            {
+                get => _suchbegriff;
+                set => SetField(ref _suchbegriff, value);
+            }
+
+            public IEnumerable<FilterSortInfo> Sorting
+            {
+                get => _sorting;
+                set => SetField(ref _sorting, value);
+            }
+        }
+
+        private sealed class Liste : VerwaltungDataSourceBase<string, Filter>
+        {
+            public Liste() : base(new Filter())
+            {
+            }
+
+            protected override IEnumerable<string> GetDataInternal(CancellationToken token)
+            {
+                yield return Filter.Suchbegriff;
+            }
+        }
+
+        [Test]
+        public void FilterChanges_ReloadOnlyWhileResumed_AndSortingReachesTheFilterOnce()
+        {
+            var liste = new Liste();
+            int geaendert = 0;
+            liste.DataChanged += (sender, e) => geaendert++;
+
+            liste.Filter.Suchbegriff = "A-1";
+            Assert.That(liste.GetData(), Is.Empty);
+            Assert.That(geaendert, Is.EqualTo(0));
+
+            liste.Resume();
+            liste.Filter.Suchbegriff = "A-2";
+            Assert.That(liste.GetData(), Is.EqualTo(new[] { "A-2" }));
+            Assert.That(geaendert, Is.EqualTo(2));
+
+            var spalte = Substitute.For<IListViewColumn>();
+            spalte.PropertyName.Returns("cAuftragsNr");
+            var sortierung = new[] { new SortInfo(spalte, System.Windows.Forms.SortOrder.Descending) };
+            liste.Sort(sortierung);
+            liste.Sort(sortierung);
+            Assert.That(liste.Filter.Sorting.Single(), Is.EqualTo(new FilterSortInfo("cAuftragsNr", ListSortDirection.Descending)));
+            Assert.That(geaendert, Is.EqualTo(3));
+
+            liste.Suspend();
+            liste.Filter.Suchbegriff = "A-3";
+            Assert.That(geaendert, Is.EqualTo(3));
+        }
+    }
+}
