@@ -345,7 +345,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void Druckerverwaltung_ListsTheFormsWithTheirPrinters_AndSavesThePrinterChosenForTheSelectedForm()
+        public void Druckerverwaltung_SavesThePrinterChosenForTheSelectedForm_AndAddsTheSettingsOfTheFormsWithoutOne()
         {
             string[] spalten = { "kFormular", "kBenutzer", "cRechnername", "cDruckername1", "cDruckername2", "nKopien1", "nKopien2" };
             answer = (sql, parameters) =>
