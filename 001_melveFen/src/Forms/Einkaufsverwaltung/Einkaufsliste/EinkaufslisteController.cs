@@ -7,7 +7,7 @@ using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
 using prireTec;
 using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
-using melveFen.Forms.Einkauf.Lieferantenauswahl;
+using melveFen.Forms.Beschaffung.Lieferantenauswahl;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.ControllerClasses.ArtikelDetails;
 using melveFen.Forms.Statistik;
