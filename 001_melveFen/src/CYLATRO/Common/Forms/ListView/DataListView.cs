@@ -283,6 +283,17 @@ namespace CYLATRO.Common.Forms.ListView
 
         private void DataSource_ListChanged(object sender, ListChangedEventArgs e)
         {
+            // A changed property of one row rewrites that row's texts only: the rows and the selection stay, so whoever
+            // is changing the selected rows one after the other is not interrupted.
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < ((IList)sender).Count)
+            {
+                var changed = ((IList)sender)[e.NewIndex];
+                foreach (ListViewItem item in Items)
+                    if (ReferenceEquals(item.Tag, changed))
+                        for (var i = 0; i < _properties.Length && i < item.SubItems.Count; i++)
+                            item.SubItems[i].Text = Text(SafeGetValue(_properties[i], changed));
+                return;
+            }
             RebuildRows();
         }
 
