@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Internal.Wrapper;
 

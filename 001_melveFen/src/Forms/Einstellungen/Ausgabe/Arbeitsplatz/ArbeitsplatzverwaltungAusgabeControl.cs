@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using System.ComponentModel;
 using CYLATRO.Ausgabe.Contracts;
 using CYLATRO.Common.Forms.ListView;
