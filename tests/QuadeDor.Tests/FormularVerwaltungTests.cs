@@ -8,30 +8,29 @@ using CYLATRO.Ausgabe.Vorlagen.Repositories;
 using CYLATRO.Ausgabe.Vorlagensets;
 using CYLATRO.Database;
 using CYLATRO.Database.Entities.Report;
-using melveFen.Ausgabe.Vorlagenverwaltung.Forms;
-using melveFen.Ausgabe.Vorlagenverwaltung.Forms.Data;
-using Microsoft.Data.SqlClient;
 using Newtonsoft.Json;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec.classes.solsaTec;
 
-namespace melveFen.Tests
+namespace QuadeDor.Tests
 {
     /// <summary>
-    /// The template management (001 Ausgabe/Vorlagenverwaltung) on a faked connection: the template sets of
-    /// Report.tVorlagenset under their types, and a set's templates from the template repository (Report.tVorlage).
+    /// The template management as 036 CYLATRO_FormularVerwaltung opens it (001 Ausgabe/Vorlagenverwaltung) on a faked
+    /// connection: the template sets of Report.tVorlagenset under their types, a set's templates from the template
+    /// repository (Report.tVorlage), and OK writes the sets and their printers.
     /// </summary>
     [TestFixture]
-    public class VorlagenverwaltungTests
+    public class FormularVerwaltungTests
     {
         private IDatabaseConnection _connection;
+        private Func<string, IDatabaseConnection> _factory;
 
         [SetUp]
         public void SetUp()
         {
             _connection = Substitute.For<IDatabaseConnection>();
-            _connection.SqlConnection.Returns(new SqlConnection());
+            _connection.When(c => c.ExecuteTransaction(Arg.Any<Action>(), Arg.Any<System.Data.IsolationLevel>())).Do(call => ((Action)call[0])());
             _connection.FindAll<VorlagensetEntity>().Returns(new List<VorlagensetEntity>
             {
                 new VorlagensetEntity { Id = 1, Name = "Standard", Vorlagensettyp = Vorlagensettyp.Rechnung.Id, IstStandard = true },
@@ -46,6 +45,8 @@ namespace melveFen.Tests
             _connection.FindAll<cylatroWarenlager>().Returns(new List<cylatroWarenlager>());
             _connection.FindAll<cylatroLieferant>().Returns(new List<cylatroLieferant>());
             _connection.FindAll<cylatroVersandart>().Returns(new List<cylatroVersandart>());
+            _factory = prireTec.DB.DatabaseConnectionFactory;
+            prireTec.DB.DatabaseConnectionFactory = _ => _connection;
             DbConnectionExtensionsType.DatabaseConnectionFactory = _ => _connection;
             prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) => FakeConnection.Row("kBenutzer", 1, "cName", "Admin"));
         }
@@ -54,35 +55,56 @@ namespace melveFen.Tests
         public void TearDown()
         {
             DbConnectionExtensionsType.DatabaseConnectionFactory = connection => new DatabaseConnection(connection, false);
+            prireTec.DB.DatabaseConnectionFactory = _factory;
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
         }
 
         [Test]
-        public void Form_ShowsTheSetsUnderTheirTypesAndTheTemplatesOfTheSetChosen()
+        public void FormularVerwaltung_ShowsTheSetsUnderTheirTypesAndTheTemplatesOfTheSetChosen_AndOkSavesThePrinters()
         {
             var vorlage = new Vorlage("Rechnung mit Logo", Vorlagentypen.Drucken, Vorlagensettyp.Rechnung, new VorlageListLabel(Guid.NewGuid().ToString())) { VorlagensetId = 1, FirmaId = 1 };
             _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>
             {
                 new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) }
             });
+            List<VorlagensetEinstellungEntity> gespeichert = null;
+            _connection.When(c => c.CreateOrUpdate(Arg.Any<IEnumerable<VorlagensetEinstellungEntity>>()))
+                .Do(call => gespeichert = ((IEnumerable<VorlagensetEinstellungEntity>)call[0]).ToList());
 
-            using (var form = new VorlagenverwaltungForm { DataSource = new VorlagenverwaltungDataSource(_connection) })
+            string[] rechnungen = null, lieferscheine = null, seiten = null, vorlagen = null, spalten = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
             {
-                form.Show();
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "VorlagenverwaltungForm");
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
                 var tree = (TreeView)form.Controls.Find("tvVorlagensets", true).Single();
                 List<TreeNode> nodes = Alle(tree.Nodes).ToList();
                 TreeNode rechnung = nodes.Single(node => node.Text == "Rechnung");
-                Assert.That(rechnung.Nodes.Cast<TreeNode>().Select(node => node.Text), Is.EqualTo(new[] { "Standard (*)" }));
-                Assert.That(nodes.Single(node => node.Text == "Lieferschein").Nodes.Cast<TreeNode>().Select(node => node.Text), Is.EqualTo(new[] { "Lager (*)" }));
+                rechnungen = rechnung.Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray();
+                lieferscheine = nodes.Single(node => node.Text == "Lieferschein").Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray();
 
                 tree.SelectedNode = rechnung.Nodes[0];
 
-                var seiten = (TabControl)form.Controls.Find("tcEinstellungen", true).Single();
-                Assert.That(seiten.TabPages.Cast<TabPage>().Select(page => page.Name), Has.Member("tpDrucken").And.No.Member("tpEtiketten"));
-                var liste = (ListView)seiten.TabPages["tpDrucken"].Controls.Find("lvVorlagen", true).Single();
-                Assert.That(liste.Items.Cast<ListViewItem>().Select(item => item.Text), Is.EqualTo(new[] { "Rechnung mit Logo" }));
-                Assert.That(liste.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text), Has.Member("Hauptfirma"));
-            }
+                var tabs = (TabControl)form.Controls.Find("tcEinstellungen", true).Single();
+                seiten = tabs.TabPages.Cast<TabPage>().Select(page => page.Name).ToArray();
+                var liste = (ListView)tabs.TabPages["tpDrucken"].Controls.Find("lvVorlagen", true).Single();
+                vorlagen = liste.Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
+                spalten = liste.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray();
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(rechnungen, Is.EqualTo(new[] { "Standard (*)" }));
+            Assert.That(lieferscheine, Is.EqualTo(new[] { "Lager (*)" }));
+            Assert.That(seiten, Has.Member("tpDrucken").And.No.Member("tpEtiketten"));
+            Assert.That(vorlagen, Is.EqualTo(new[] { "Rechnung mit Logo" }));
+            Assert.That(spalten, Has.Member("Hauptfirma"));
+            Assert.That(gespeichert.Select(e => e.VorlagensetId + " " + e.Druckername1 + " x" + e.Kopien1), Is.EqualTo(new[] { "1 <Standarddrucker> x1", "2 <Standarddrucker> x1" }));
         }
 
         private static IEnumerable<TreeNode> Alle(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(Alle(node.Nodes)));
