@@ -1,7 +1,5 @@
 namespace melveFen.Classes.CustomQueryOverview;
 
-using melveFen.Resources;
-
 /// <summary>
 /// Area groups for saved queries; all values are negative and set explicitly, so their numbers must
 /// stay fixed.
