@@ -8,6 +8,7 @@ using melveFen.Forms.Mahnwesen.Mahnhistorie;
 using melveFen.Forms.Mahnwesen.Mahnlauf;
 using melveFen.Forms.Mahnwesen.Mahnstufen;
 using melveFen.Forms.Mahnwesen.OffenePosten;
+using melveFen.Workflows.Aktionen;
 using NUnit.Framework;
 
 namespace melveFen.Tests
@@ -36,7 +37,8 @@ namespace melveFen.Tests
                         new object[] { 10, "RE-10", "K-1", "Anna Schmidt", new DateTime(2024, 1, 1), 119m, 100m, 1, 1, 0 },
                         new object[] { 11, "RE-11", "K-2", "Bernd Maier", new DateTime(2024, 1, 5), 50m, 50m, 0, 0, 1 }));
                 if (sql.StartsWith("SELECT * FROM tRechnung WHERE"))
-                    return FakeConnection.Row("kRechnung", parameters["@pk0"], "kFirma", 0, "kKundenGruppe", 0, "tBestellung_kBestellung", 0);
+                    return FakeConnection.Row("kRechnung", parameters["@pk0"], "kFirma", 0, "kKundenGruppe", 0, "tBestellung_kBestellung", 0,
+                        "dValutadatum", Equals(parameters["@pk0"], 12) ? DateTime.Today : new DateTime(2024, 1, 1), "nZahlungszielTage", 14);
                 if (sql.StartsWith("SELECT tZahlungserinnerung.*"))
                     return Tabelle(new[] { "kZahlungsErinnerung", "cMahnstufe", "dMahndatum", "fGebuehr", "cBenutzer" }, new object[] { 4, "1. Mahnung", new DateTime(2024, 1, 20), 5m, "admin" });
                 if (sql == "SELECT TOP 0 * FROM tMahnung")
@@ -73,6 +75,16 @@ namespace melveFen.Tests
             int geschrieben = _fake.Statements.Count(statement => statement.Key.StartsWith("INSERT INTO"));
             Assert.That(MahnlaufController.CreateMahnung(11, OffenePostenListView.ExportTyp.Keiner), Is.False);
             Assert.That(_fake.Statements.Count(statement => statement.Key.StartsWith("INSERT INTO")), Is.EqualTo(geschrieben));
+        }
+
+        [Test]
+        public void MahnungErstellenAktion_DunsOnlyTheInvoicesPastTheirDeadline()
+        {
+            // Invoice 10 was due in January 2024; invoice 12 is dated today with 14 days to pay.
+            Assert.That(new cylatroAktionMahnungErstellen().MahnlaufStarten(new[] { 10, 12 }, OffenePostenListView.ExportTyp.Keiner), Is.True);
+
+            Assert.That(_fake.Sent("INSERT INTO tMahnung (").Count, Is.EqualTo(1));
+            Assert.That(Convert.ToInt32(_fake.Inserted("tMahnung", "kRechnung")), Is.EqualTo(10));
         }
 
         [Test]

@@ -87,6 +87,14 @@ namespace CYLATRO.Shared.Extensions
         }
 
         /// <summary>
+        /// The first element, or a new empty one for a sequence without elements.
+        /// </summary>
+        public static T FirstOrEmpty<T>(this IEnumerable<T> source) where T : class, new()
+        {
+            return source.FirstOrDefault() ?? new T();
+        }
+
+        /// <summary>
         /// The elements in consecutive batches of at most <paramref name="size"/> elements each.
         /// </summary>
         public static IEnumerable<IList<T>> InSetsOf<T>(this IEnumerable<T> source, int size)

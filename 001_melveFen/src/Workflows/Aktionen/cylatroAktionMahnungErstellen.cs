@@ -4,7 +4,6 @@ using melveFen.Forms.Mahnwesen.OffenePosten;
 using melveFen.Workflows.Core;
 using melveFen.Workflows.Konfiguration;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.Mahnwesen;
 using prireTec.classes.solsaTec.Rechnung;
 using cyteVo;
 using System;
