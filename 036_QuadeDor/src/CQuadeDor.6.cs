@@ -435,7 +435,7 @@ namespace QuadeDor
             {
                 DebugOut(SRV, DBN, DBU, DBP);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer);
-                VersanddatenexportVorlagenVerwaltung.Run();
+                VersanddatenExportVorlagenVerwaltungController.Run();
                 return 0;
             }
             catch (Exception ex)

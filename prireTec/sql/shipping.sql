@@ -25,3 +25,18 @@ CREATE TABLE dbo.tSendungsdatenImportVorlage (
     nSpalteVersandDatum INT NOT NULL DEFAULT 0,
     nSpalteVersandInfo INT NOT NULL DEFAULT 0
 );
+
+-- The user variables of the export templates (cylatroExportnutzervariable) and their values per company (kFirma 0: all).
+IF OBJECT_ID(N'dbo.tExportNutzerVariable', N'U') IS NULL
+CREATE TABLE dbo.tExportNutzerVariable (
+    kExportNutzerVariable INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL
+);
+
+IF OBJECT_ID(N'dbo.tExportNutzerVariableWert', N'U') IS NULL
+CREATE TABLE dbo.tExportNutzerVariableWert (
+    kExportNutzerVariableWert INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kExportNutzerVariable INT NOT NULL REFERENCES dbo.tExportNutzerVariable (kExportNutzerVariable) ON DELETE CASCADE,
+    kFirma INT NOT NULL DEFAULT 0,
+    cWert NVARCHAR(MAX) NULL
+);

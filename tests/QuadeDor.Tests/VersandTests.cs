@@ -98,6 +98,48 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void VersanddatenExportVorlagenVerwaltung_SavesANewTemplateWithItsTexts_AndANewUserVariable()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tExportvorlage") || sql.StartsWith("SELECT TOP 0 * FROM tExportvorlage"))
+                    return Table(new[] { "kExportvorlage", "cName", "nType", "cBodyTemplate" }, new object[] { 1, "DHL", 1, "{{Lieferschein.cLieferscheinNr}}" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tExportNutzerVariable"))
+                    return Table(new[] { "kExportNutzerVariable", "cName" }, new object[] { 0, "" });
+                if (sql.StartsWith("INSERT INTO tExportvorlage"))
+                    return drariLin.Tests.FakeConnection.Row("kExportvorlage", 2);
+                return sql.StartsWith("INSERT INTO tExportNutzerVariable") ? drariLin.Tests.FakeConnection.Row("kExportNutzerVariable", 7) : null;
+            };
+            string[] variablen = null;
+            WhenShown("Nutzervariablen Erweiterte Einstellungen", form =>
+            {
+                ((Button)form.Controls.Find("btn_VariableHinzufuegen", true)[0]).PerformClick();
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true)[0]).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            });
+            WhenShown("Ausgabevorlagen verwalten", form =>
+            {
+                ((Button)form.Controls.Find("btnAnlegen", true)[0]).PerformClick();
+                var liste = (cylatroListViewEx)form.Controls.Find("Vorlagen", true)[0];
+                liste.SelectedIndices.Add(1);
+                form.Controls.Find("txtName", true)[0].Text = "Versand DPD";
+                form.Controls.Find("txtZeile", true)[0].Text = "{{Lieferschein.cLieferscheinNr}};{{Pakete}}";
+                var menu = form.Controls.Find("txtZeile", true)[0].ContextMenuStrip.Items.OfType<ToolStripMenuItem>().Single();
+                variablen = menu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                ((Button)form.Controls.Find("btnVariablen", true)[0]).PerformClick();
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true)[0]).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_VersanddatenExportVorlagenVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(variablen, Has.Member("Pakete").And.Member("Datum"));
+            Assert.That(fake.Inserted("tExportvorlage", "cName"), Is.EqualTo("Versand DPD"));
+            Assert.That(fake.Inserted("tExportvorlage", "cBodyTemplate"), Is.EqualTo("{{Lieferschein.cLieferscheinNr}};{{Pakete}}"));
+            Assert.That(fake.Inserted("tExportvorlage", "nType"), Is.EqualTo(1));
+            Assert.That(fake.Inserted("tExportNutzerVariable", "cName"), Is.EqualTo("NeueVariable"));
+        }
+
+        [Test]
         public void SendungsdatenImportReader_ReadsTheTemplatesColumns_DatesInItsFormat_QuotedDelimiters()
         {
             string datei = Path.GetTempFileName();

@@ -27,6 +27,8 @@ namespace talteNor.cylatroListViewEx
             cylatroListViewExUserEingabeComboBox,
             TextBoxNoMove,
             cylatroListViewExCheckBox,
+            /// <summary>A whole number typed in the text box.</summary>
+            IntNumberEdit,
             /// <summary>A column that is shown but not edited.</summary>
             ReadOnly = None
         }
@@ -471,6 +473,7 @@ namespace talteNor.cylatroListViewEx
                         this.dtpEdit = new DateTimePicker();
                         return this.dtpEdit;
                     case cylatroListViewExHeaderSelect.TextBoxExtended:
+                    case cylatroListViewExHeaderSelect.IntNumberEdit:
                         return this.tbEdit;
                     case cylatroListViewExHeaderSelect.NumericUpDown:
                         return this.nudEdit;

@@ -52,6 +52,8 @@ namespace prireTec.Collections
             foreach (T oEintrag in this)
             {
                 (oEintrag as cylatroObject)?.saveInDB();
+                // Ein Datensatz mit eigenen Unterdatensätzen speichert diese selbst.
+                (oEintrag as ICanSaveToDatabase)?.SyncToDatabase();
             }
 
             foreach (T oEintrag in _lDeletedItems)

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -9,6 +11,14 @@ namespace prireTec.classes.solsaTec
         public void getAktiveFirmen()
         {
             fillListFromDB("SELECT * FROM tFirma WHERE cAktiv = 'Y'", true);
+        }
+
+        /// <summary>Die Firmen, die aktiv (<paramref name="bAktiv"/>) oder nicht aktiv sind.</summary>
+        public static IEnumerable<cylatroFirma> FindByAktiv(bool bAktiv)
+        {
+            var lFirmen = new cylatroFirmaList();
+            lFirmen.fillListFromDB("SELECT * FROM tFirma WHERE cAktiv = @cAktiv", true, new pelriTix("@cAktiv", bAktiv ? "Y" : "N"));
+            return lFirmen.lObject;
         }
     }
 }

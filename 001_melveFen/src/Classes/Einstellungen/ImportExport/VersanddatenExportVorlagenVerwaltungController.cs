@@ -10,7 +10,8 @@ using melveFen.Forms.Binder;
 using melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport;
 using prireTec.Attributes;
 using prireTec.classes.solsaTec;
-using prireTec.Templates.Renderer;
+using melveFen.Classes.Templates.Renderer;
+using talteNor.Actions;
 using lormeDor;
 using lormeDor.Exceptions;
 
@@ -36,7 +37,7 @@ namespace melveFen.Classes.Einstellungen.ImportExport
                 oDialog.ActionExport.Run        += BtnExport_OnClick;
                 oDialog.ActionImport.Run        += BtnImport_OnClick;
                 oDialog.ActionBearbeiteVariablen.Run += BtnBearbeiteVariablen_OnClick;
-                oDialog.Renderer                = VersanddatenExportRenderData.CreateDummy();
+                oDialog.Renderer                = VersanddatenExportRenderer.CreateDummy();
                 oDialog.DataSource              = oDataSource;
 
                 ShowDialog(oDialog);

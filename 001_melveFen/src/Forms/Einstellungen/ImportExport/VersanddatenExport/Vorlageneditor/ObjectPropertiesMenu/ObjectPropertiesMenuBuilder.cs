@@ -2,22 +2,22 @@ using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using prireTec.Reflection;
-using prireTec.Templates.Filter;
-using prireTec.Templates.Renderer;
+using melveFen.Classes.Reflection;
+using melveFen.Classes.Templates.Filter;
+using melveFen.Classes.Templates.Renderer;
 
 namespace melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport.Vorlageneditor.ObjectPropertiesMenu
 {
     internal sealed class ObjectPropertiesMenuBuilder
     {
-        private IRenderData m_renderer;
+        private IRenderer m_renderer;
         private ToolStripMenuItem m_menuItem;
 
         #region Properties
         /// <summary>
         ///     Receives the renderer
         /// </summary>
-        public IRenderData Renderer
+        public IRenderer Renderer
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return m_renderer; }
