@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.Classes.Versand.SendungsdatenImport;
+using melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport;
 using NUnit.Framework;
 using prireTec.classes.solsaTec;
 using talteNor.cylatroListViewEx;
@@ -68,7 +69,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void VersanddatenImportVorlagenVerwaltung_ListsTheTemplates_SavesANewOneAndDeletesARemovedOne()
+        public void VersanddatenImportVorlagenVerwaltung_ListsTheTemplates_SavesANewOneEditedInItsDetails_AndDeletesARemovedOne()
         {
             answer = (sql, parameters) =>
             {
@@ -78,6 +79,7 @@ namespace QuadeDor.Tests
                 return sql.StartsWith("INSERT INTO tSendungsdatenImportVorlage") ? drariLin.Tests.FakeConnection.Row("kSendungsdatenImportVorlage", 3) : null;
             };
             string[] namen = null;
+            bool bearbeitbar = false;
             WhenShown("Sendungsdatenimport-Vorlagen verwalten", form =>
             {
                 var liste = (cylatroListViewEx)form.Controls.Find("Vorlagen", true)[0];
@@ -86,6 +88,11 @@ namespace QuadeDor.Tests
                 liste.SelectedIndices.Add(1);
                 ((Button)form.Controls.Find("ButtonLöschen", true)[0]).PerformClick();
                 ((Button)form.Controls.Find("ButtonErstellen", true)[0]).PerformClick();
+                liste.SelectedIndices.Clear();
+                liste.SelectedIndices.Add(1);
+                var details = form.Controls.Find("vorlagenDetails1", true)[0];
+                bearbeitbar = details.Enabled;
+                details.AllControls().OfType<TextBox>().First().Text = "GLS";
                 ((privaNix.cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true)[0]).getButton(privaNix.cylatroFooterType.OK).PerformClick();
             });
 
@@ -93,7 +100,8 @@ namespace QuadeDor.Tests
 
             Assert.That(result, Is.EqualTo(0));
             Assert.That(namen, Is.EqualTo(new[] { "DHL", "DPD" }));
-            Assert.That(fake.Inserted("tSendungsdatenImportVorlage", "cName"), Is.EqualTo("Neue Vorlage"));
+            Assert.That(bearbeitbar, Is.True);
+            Assert.That(fake.Inserted("tSendungsdatenImportVorlage", "cName"), Is.EqualTo("GLS"));
             Assert.That(fake.Sent("DELETE FROM tSendungsdatenImportVorlage WHERE").Single()["@pk0"], Is.EqualTo(2));
         }
 

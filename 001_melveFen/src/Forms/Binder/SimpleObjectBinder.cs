@@ -36,7 +36,7 @@ namespace melveFen.Forms.Binder
         }
 
         /// <summary>
-        /// The bound data object; setting it writes all its bound values into the controls.
+        /// The bound data object; setting it writes all its bound values into the controls and enables the control.
         /// </summary>
         public TData DataSource
         {
@@ -52,6 +52,8 @@ namespace melveFen.Forms.Binder
                 if (_dataSource != null)
                 {
                     _dataSource.PropertyChanged += DataSourceOnPropertyChanged;
+                    // A control that waits disabled for its data object (as its designer leaves it) is usable once it has one.
+                    _control.Enabled = true;
                 }
 
                 foreach (BoundProperty binding in _bindings)

@@ -32,6 +32,15 @@ namespace melveFen.Classes.Versand.SendungsdatenImport
             }
         }
 
+        /// <summary>
+        /// Whether the row can be imported; the result list colours each row by it.
+        /// </summary>
+        [DisplayName("Erfolg")]
+        public bool Success
+        {
+            get { return Status == ResultStatus.Ok; }
+        }
+
         [DisplayName("ID")]
         public string cId { get; set; }
 
