@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The purchasing entry points as the main program calls them, on a faked record layer: an article's suppliers, an article onto the
+    /// purchase list.
+    /// </summary>
+    [TestFixture]
+    public class EinkaufEinsprungTests
+    {
+        private FakeConnection fake;
+
+        [SetUp]
+        public void Kern()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+        }
+
+        private void Database(Func<string, IDictionary<string, object>, DataTable> answer)
+        {
+            fake = new FakeConnection(answer);
+            prireTec.DB.Verbindung = () => fake;
+        }
+
+        /// <summary>
+        /// Hands the first modal window that opens while the action runs to the look, then closes it and every window
+        /// the look opens; returns their types' names and titles.
+        /// </summary>
+        private static List<string> Dialoge(Action action, Action<Form> look)
+        {
+            var offen = new List<string>();
+            Exception fehler = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.IsDisposed).ToList())
+                {
+                    if (offen.Contains(form.GetType().Name + ": " + form.Text))
+                        continue;
+                    offen.Add(form.GetType().Name + ": " + form.Text);
+                    if (offen.Count == 1)
+                    {
+                        // Looked at after this tick, so that a message the look raises is closed by the next one.
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                look(form);
+                            }
+                            catch (Exception ex)
+                            {
+                                fehler = ex;
+                            }
+                            if (!form.IsDisposed)
+                                form.Close();
+                        }));
+                    }
+                    else
+                    {
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            if (fehler != null)
+                throw new AggregateException(fehler);
+            return offen;
+        }
+
+        /// <summary>The form's control of that field.</summary>
+        private static T Control<T>(Form form, string name) where T : Control
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+        }
+
+        [Test]
+        public void LieferantenArtikelZuordnen_AssignsTheChosenSupplierToTheArticle()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT kLieferant, cLiefNr, cFirma"))
+                    return FakeConnection.Row("kLieferant", 7, "cLiefNr", "L-7", "cFirma", "Holz AG", "cLand", "Deutschland", "cISO", "DE", "cAktiv", "Y", "nDropshipping", 0);
+                if (sql.StartsWith("SELECT kArtikel, cTeilbar, cName"))
+                    return FakeConnection.Row("kArtikel", 5, "cTeilbar", "N", "cName", "Brett", "cArtNr", "A-5", "cLagerAktiv", "Y", "kSteuerklasse", 1);
+                if (sql.StartsWith("SELECT * FROM tLieferant WHERE [kLieferant]") && p["@pk0"].Equals(7))
+                    return FakeConnection.Row("kLieferant", 7, "cFirma", "Holz AG", "cAktiv", "Y", "cWaehrungISO", "EUR", "nDropshipping", 0, "nLieferzeit", 0);
+                if (sql == "SELECT TOP 0 * FROM tLiefArtikel")
+                {
+                    var spalten = new DataTable();
+                    foreach (string spalte in new[] { "kLiefArtikel", "tArtikel_kArtikel", "tLieferant_kLieferant", "nDropShipping", "nDropShippingStandard", "nStandard", "nLieferzeit" })
+                        spalten.Columns.Add(spalte, typeof(int));
+                    spalten.Columns.Add("cName", typeof(string));
+                    spalten.Columns.Add("cWaehrung", typeof(string));
+                    return spalten;
+                }
+                if (sql.StartsWith("INSERT INTO tLiefArtikel "))
+                    return FakeConnection.Row("kLiefArtikel", 11);
+                return null;
+            });
+            int result = 1;
+
+            var dialoge = Dialoge(() => result = new CQuadeDor().CYLATRO_LieferantenArtikelZuordnen("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 5), form =>
+            {
+                Control<Button>(form, "cylatroBtnLieferantHinzufuegen").PerformClick();
+                Control<privaNix.cylatroDialogFooter>(form, "cylatroDialogFooter1").getButton(privaNix.cylatroFooterType.Save).PerformClick();
+            });
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge.First(), Does.StartWith("LieferantenArtikelZuordnung:"));
+            var neu = fake.Sent("INSERT INTO tLiefArtikel ").Single();
+            Assert.That(new[] { neu["@p0"], neu["@p1"], neu["@p3"], neu["@p7"] }, Is.EqualTo(new object[] { 5, 7, "Brett", 7 }));
+            // Saved: the article's first supplier becomes its default supplier.
+            var gespeichert = fake.Sent("UPDATE tLiefArtikel ").Single();
+            Assert.That(new[] { gespeichert["@pk0"], gespeichert["@p6"] }, Is.EqualTo(new object[] { 11, 1 }));
+            Assert.That(fake.Statements.Select(x => x.Key), Has.Some.Contains("VALUES ('LieferantArtikelZuordnenComboBox', '7')"));
+        }
+
+        [Test]
+        public void ArtikelEinkaufsListeAddArtikel_OffersTheArticleWithItsQuantityAndStandardWarehouse()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT tArtikel.*, ISNULL(ArtikelEinkaufsliste.fAnzahl, 0) AS fAnzahl"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cHAN", "H5", "cTeilbar", "N", "nIstVater", 0, "kStueckliste", 0, "cLagerVariation", "N", "fAnzahl", 2.0);
+                if (sql.StartsWith("SELECT * FROM dbo.tWarenlager WHERE nAktiv = 1"))
+                    return FakeConnection.Row("kWarenLager", 3, "cName", "Lager1");
+                return null;
+            });
+            int result = 1;
+            List<object[]> zeilen = null;
+
+            var dialoge = Dialoge(() => result = new CQuadeDor().CYLATRO_ArtikelEinkaufsListeAddArtikel("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 5, 4.0), form =>
+            {
+                var liste = Control<talteNor.cylatroListViewEx.cylatroListViewEx>(form, "lvArtikelEinkaufsListe");
+                zeilen = liste.DataObjectList.Cast<prireTec.classes.solsaTec.jallaZaeinkaufsliste>()
+                    .Select(z => new object[] { z.kArtikel, z.fAnzahl, z.GetStringOrDefault("cArtNr"), z.GetInt32OrDefault("kWarenlager", -1), z.GetDoubleOrDefault("fAnzDB") }).ToList();
+            });
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge.Single(), Does.StartWith("ArtikelEinkaufslisteAddMultiArtikel:"));
+            Assert.That(zeilen, Is.EqualTo(new[] { new object[] { 5, 4.0, "A-5", 3, 2.0 } }));
+        }
+    }
+}
