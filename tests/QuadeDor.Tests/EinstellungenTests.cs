@@ -343,49 +343,5 @@ namespace QuadeDor.Tests
                 Is.EqualTo(new object[] { 40, 11, 2m, 4m, 10m, "A-11" }));
             Assert.That(konfiguration.IstNeu, Is.True);
         }
-
-        [Test]
-        public void Druckerverwaltung_SavesThePrinterChosenForTheSelectedForm_AndAddsTheSettingsOfTheFormsWithoutOne()
-        {
-            string[] spalten = { "kFormular", "kBenutzer", "cRechnername", "cDruckername1", "cDruckername2", "nKopien1", "nKopien2" };
-            answer = (sql, parameters) =>
-            {
-                if (sql.StartsWith("SELECT * FROM tFormular ORDER BY cName"))
-                    return Table(new[] { "kFormular", "cName" }, new object[] { 2, "Lieferschein" }, new object[] { 1, "Rechnung" });
-                if (sql.StartsWith("SELECT * FROM tFormular WHERE"))
-                    return drariLin.Tests.FakeConnection.Row("kFormular", parameters["@pk0"], "cName", (int)parameters["@pk0"] == 1 ? "Rechnung" : "Lieferschein");
-                if (sql.StartsWith("SELECT * FROM tFormularDruckeinstellung WHERE") && (int)parameters["@pk0"] == 1)
-                    return Table(spalten, new object[] { 1, 1, parameters["@pk2"], "<Standarddrucker>", "", 1, 0 });
-                if (sql.StartsWith("SELECT TOP 0 * FROM tFormularDruckeinstellung"))
-                    return Table(spalten);
-                if (sql.StartsWith("SELECT COUNT(*) FROM tFormularDruckeinstellung"))
-                    return drariLin.Tests.FakeConnection.Row("n", (int)parameters["@pk0"] == 1 ? 1 : 0);
-                if (sql.StartsWith("SELECT * FROM tBenutzer WHERE"))
-                    return drariLin.Tests.FakeConnection.Row("kBenutzer", 1, "cName", "Anna");
-                return null;
-            };
-            string kopf = null;
-            WhenShown<melveFen.Forms.Einstellungen.Ausgabe.Druckerverwaltung.DruckerverwaltungForm>(form =>
-            {
-                kopf = form.HeaderText;
-                form.Controls.Find("listView1", true).OfType<ListView>().Single().SelectedIndices.Add(0);
-                var drucker1 = (ComboBox)form.Controls.Find("cmbDrucker1", true).Single();
-                drucker1.SelectedItem = "Drucker aus Vorlage";
-                ((NumericUpDown)form.Controls.Find("numKopien1", true).Single()).Value = 2;
-                ((Button)form.Controls.Find("buttonDrucken", true).Single()).PerformClick();
-                form.AcceptButton.PerformClick();
-            });
-
-            int result = new CQuadeDor().CYLATRO_Druckerverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
-
-            Assert.That(result, Is.EqualTo(0));
-            Assert.That(kopf, Is.EqualTo("Benutzer: Anna / Rechner: " + Environment.MachineName));
-            var update = fake.Statements.Single(st => st.Key.StartsWith("UPDATE tFormularDruckeinstellung SET"));
-            var gesetzt = update.Key.Split(new[] { " SET ", " WHERE " }, StringSplitOptions.None)[1].Split(new[] { ", " }, StringSplitOptions.None)
-                .ToDictionary(z => z.Split(' ')[0].Trim('[', ']'), z => update.Value[z.Split(' ')[2]]);
-            Assert.That(new object[] { update.Value["@pk0"], gesetzt["cDruckername1"], gesetzt["nKopien1"] }, Is.EqualTo(new object[] { 1, "<AusVorlage>", 2 }));
-            Assert.That(new[] { "kFormular", "kBenutzer", "cRechnername" }.Select(c => fake.Inserted("tFormularDruckeinstellung", c)),
-                Is.EqualTo(new object[] { 2, 1, Environment.MachineName }));
-        }
     }
 }

@@ -1,21 +1,33 @@
-using melveFen.Forms.Einstellungen.Ausgabe.Druckerverwaltung;
+using CYLATRO.Ausgabe.Contracts;
+using CYLATRO.Database;
+using CYLATRO.Shared;
+using melveFen.Classes.Einstellungen.Ausgabe.Arbeitsplatz;
+using melveFen.Forms.Einstellungen.Ausgabe.Arbeitsplatz;
+using prireTec;
 
 namespace melveFen.Classes.Einstellungen.Arbeitsplatz
 {
     /// <summary>
-    /// The workstation settings as the main program opens them (036 CYLATRO_Druckerverwaltung): the print and fax
-    /// settings of every form for the logged-in user at this workstation, in the first commit's
-    /// <see cref="DruckerverwaltungController" />. The output tab of the newer output system
-    /// (ArbeitsplatzverwaltungAusgabeControl, on its template sets) stays out with that system.
+    /// The workstation management: the printers of the template sets for the signed-in user on this computer.
     /// </summary>
     public class ArbeitsplatzverwaltungController
     {
         /// <summary>
-        /// Opens the dialog, with its OK button (it saves), and returns when it is closed.
+        /// Opens the dialog and returns when it is closed; saved, the printers are written to the database.
         /// </summary>
         public void Run()
         {
-            new DruckerverwaltungController(true).run();
+            using (IDatabaseConnection connection = DB.DatabaseConnection())
+            {
+                var dataSource = new ArbeitsplatzverwaltungDataSource(connection, DruckerRepository.Instance, BenutzerManager.Current.kAngemeldeterBenutzer, EnvironmentHelper.LocalMachineName);
+                using (var form = new ArbeitsplatzverwaltungForm { DataSource = dataSource })
+                {
+                    if (form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    {
+                        dataSource.Save();
+                    }
+                }
+            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Internal.Wrapper;
 

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using System.ComponentModel;
 using CYLATRO.Ausgabe.Contracts;
 using CYLATRO.Common.Forms.ListView;

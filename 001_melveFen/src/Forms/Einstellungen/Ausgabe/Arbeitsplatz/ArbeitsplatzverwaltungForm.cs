@@ -1,0 +1,78 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using melveFen.Classes.Einstellungen.Ausgabe.Arbeitsplatz;
+using melveFen.Forms.Einstellungen.Ausgabe.Arbeitsplatz.Resources;
+using privaNix;
+using privaNix.Dialog;
+
+namespace melveFen.Forms.Einstellungen.Ausgabe.Arbeitsplatz;
+
+/// <summary>
+/// The workstation management: the printers of the template sets for the signed-in user on this computer, on the page
+/// "Drucken/Faxen"; saved with the footer's save button.
+/// </summary>
+internal sealed class ArbeitsplatzverwaltungForm : BaseForm
+{
+    private cylatroDialogHeader ctrlHeader;
+    private TabControl tcMain;
+    private TabPage tpDruckenFaxen;
+    private ArbeitsplatzverwaltungAusgabeControl ctrlAusgabe;
+    private cylatroDialogFooter ctrlFooter;
+
+    public ArbeitsplatzverwaltungForm()
+    {
+        InitializeComponent();
+
+        ctrlFooter.Buttons.Clear();
+        ctrlFooter.Buttons.Add(new cylatroFooterItem { Type = cylatroFooterType.Save, Name = ArbeitsplatzverwaltungResources.ArbeitsplatzverwaltungForm_Button_Footer_Speichern });
+        ctrlFooter.Buttons.Add(new cylatroFooterItem { Type = cylatroFooterType.Cancel });
+        ctrlFooter.AssignToForm(this);
+    }
+
+    [Browsable(false)]
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    public ArbeitsplatzverwaltungDataSource DataSource
+    {
+        get => ctrlAusgabe.DataSource;
+        set => ctrlAusgabe.DataSource = value;
+    }
+
+    internal cylatroDialogFooter DialogFooter => ctrlFooter;
+
+    private void InitializeComponent()
+    {
+        ctrlHeader = new cylatroDialogHeader();
+        tcMain = new TabControl();
+        tpDruckenFaxen = new TabPage(ArbeitsplatzverwaltungResources.ArbeitsplatzverwaltungForm_TapPage_Drucken_Faxen);
+        ctrlAusgabe = new ArbeitsplatzverwaltungAusgabeControl();
+        ctrlFooter = new cylatroDialogFooter();
+        SuspendLayout();
+
+        ctrlHeader.Dock = DockStyle.Top;
+        ctrlHeader.Name = "ctrlHeader";
+        ctrlHeader.Text = ArbeitsplatzverwaltungResources.ArbeitsplatzverwaltungForm_Header_Header_Title;
+        ctrlHeader.Description = ArbeitsplatzverwaltungResources.ArbeitsplatzverwaltungForm_Header_HeaderDescription;
+
+        ctrlAusgabe.Dock = DockStyle.Fill;
+        ctrlAusgabe.Name = "ctrlAusgabe";
+        tpDruckenFaxen.Name = "tpDruckenFaxen";
+        tpDruckenFaxen.Controls.Add(ctrlAusgabe);
+
+        tcMain.Dock = DockStyle.Fill;
+        tcMain.Name = "tcMain";
+        tcMain.TabPages.Add(tpDruckenFaxen);
+
+        ctrlFooter.Dock = DockStyle.Bottom;
+        ctrlFooter.Name = "ctrlFooter";
+
+        AutoScaleMode = AutoScaleMode.Font;
+        ClientSize = new System.Drawing.Size(1050, 800);
+        Controls.Add(tcMain);
+        Controls.Add(ctrlHeader);
+        Controls.Add(ctrlFooter);
+        Name = "ArbeitsplatzverwaltungForm";
+        StartPosition = FormStartPosition.CenterParent;
+        Text = ArbeitsplatzverwaltungResources.ArbeitsplatzverwaltungForm_String_Name;
+        ResumeLayout(false);
+    }
+}
