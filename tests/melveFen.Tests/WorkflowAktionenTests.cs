@@ -61,9 +61,20 @@ namespace melveFen.Tests
                 return FakeConnection.Row("kVersand", 55, "cIdentCode", "00340434");
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == Versandart)
                 return FakeConnection.Row("kWorkflow", 4, "cName", "Zugestellt", "nObjekt", Versandart, "nEvent", 2, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == 6)
+                return FakeConnection.Row("kWorkflow", 3, "cName", "Auftragssprache", "nObjekt", 6, "nEvent", 1, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 3)
+                return FakeConnection.Row("kWorkflowAktion", 8, "kWorkflow", 3, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
+                    new cylatroAktionAuftragsSprache { SpracheId = 1, SpracheIso = "{{ Vorgang.cAuftragsNr }}", UseDotLiquidSpracheIso = true }));
             if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow"))
                 return FakeConnection.Row("kWorkflowAktion", 9, "kWorkflow", 4, "nPos", 1,
                     "cAktion", new WorkflowActionFactory().SerializeAktion(new cylatroAktionPaketStatus()));
+            if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag"))
+                return FakeConnection.Row("kAuftrag", 42, "cAuftragsNr", "EN");
+            if (sql.StartsWith("SELECT * FROM tBestellung"))
+                return FakeConnection.Row("kBestellung", 42);
+            if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE cISO2") && (string)parameter["@cISO2"] == "EN")
+                return FakeConnection.Row("kSprache", 2, "cNameDeu", "Englisch");
             if (sql.StartsWith("INSERT INTO tWorkflowLog"))
                 return FakeConnection.Row("kWorkflowLog", 1);
             if (sql.StartsWith("SELECT TOP 0 * FROM tWorkflowLog"))
@@ -82,6 +93,18 @@ namespace melveFen.Tests
             CppHooks.Instance.ValidateClosing();
 
             Tracking.Received(1).TryManuallySolvePackage(55);
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void AuftragsSprache_SetsTheLanguageWhoseIsoTheTemplateGivesForTheOrder()
+        {
+            DiContainer.Instance.GetInstance<CYLATRO.Wawi.Contracts.CoreConnector.IWorkflowDispatcherCoreConnector>().ExecuteWorkflowAuftragErstelltEvent(42);
+            CppHooks.Instance.ValidateClosing();
+
+            var update = _connection.Sent("UPDATE Verkauf.tAuftrag SET kSprache").Single();
+            Assert.That(update["@kSprache"], Is.EqualTo(2));
+            Assert.That(update["@kAuftrag"], Is.EqualTo(42));
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
         }
 

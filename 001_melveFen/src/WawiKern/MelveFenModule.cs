@@ -9,6 +9,8 @@ using CYLATRO.Wawi.Contracts.Connection;
 using CYLATRO.Wawi.Contracts.CoreConnector;
 using CYLATRO.Wawi.Contracts.Environment;
 using CYLATRO.Data.Contracts.TransferObjects.Workflow;
+using CYLATRO.Wawi.Workflows.Core.Contracts.ExternalServices.Verkauf;
+using melveFen.Workflows.Services;
 using cyteVo;
 using prireTec.classes.virtualDBClasses;
 using CYLATRO.Wawi.CoreConnector.Contracts.UpdateTasks;
@@ -62,6 +64,7 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IWawiEnvironment, WawiEnvironment>();
             typeRegistrar.AddSingleton<IConnectionService>(services => (WawiEnvironment)services.GetRequiredService<IWawiEnvironment>());
             typeRegistrar.RegisterTypeInstance<IWorkflowDispatcherCoreConnector, WorkflowDispatcherCoreConnector>();
+            typeRegistrar.RegisterTypeInstance<IVerkaufWorkflowsService, VerkaufWorkflowsService>();
             typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, FulfillmentCoreConnector>();
             typeRegistrar.RegisterTypeInstance<ILoggingService, LoggingService>();
             typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();

@@ -82,6 +82,38 @@ public class WorkflowAktionConfigurator : UserControl
         Bind(aktionProperty, configuratorProperty, handler => comboBox.SelectedIndexChanged += handler);
     }
 
+    /// <summary>
+    /// A text of the action that may be a template: a text field for it and a check box whether the action renders it
+    /// against the object of the event; both write straight into the action.
+    /// </summary>
+    protected void BindDotLiquid(string name, string labeltext, Expression<Func<string>> aktionProperty,
+        Expression<Func<bool>> useDotLiquidProperty, Expression<Func<string>> scriptProperty)
+    {
+        var text = Property(scriptProperty);
+        var useDotLiquid = Property(useDotLiquidProperty);
+        var textBox = new TextBox { Name = name, Dock = DockStyle.Fill, Text = (string)text.Property.GetValue(text.Owner()) };
+        var checkBox = new CheckBox { Name = name + "DotLiquid", Text = "DotLiquid", AutoSize = true, Checked = (bool)useDotLiquid.Property.GetValue(useDotLiquid.Owner()) };
+        textBox.TextChanged += (sender, e) => text.Property.SetValue(text.Owner(), textBox.Text);
+        checkBox.CheckedChanged += (sender, e) => useDotLiquid.Property.SetValue(useDotLiquid.Owner(), checkBox.Checked);
+        var zeile = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill, WrapContents = false };
+        zeile.Controls.Add(textBox);
+        zeile.Controls.Add(checkBox);
+        AddRow(labeltext, zeile);
+    }
+
+    /// <summary>A line of text over both columns; bold where it is to stand out.</summary>
+    protected void AddLabel(string text, string name, bool bold)
+    {
+        var label = new Label { Name = name, Text = text, AutoSize = true };
+        if (bold)
+        {
+            label.Font = new System.Drawing.Font(label.Font, System.Drawing.FontStyle.Bold);
+        }
+
+        _zeilen.Controls.Add(label);
+        _zeilen.SetColumnSpan(label, 2);
+    }
+
     /// <summary>A row with a list of choices to pick one from.</summary>
     protected virtual ComboBox CreateCombobox(string id, string labeltext)
     {

@@ -1,10 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Threading;
+using melveFen.Workflows.Core;
 using melveFen.Workflows.Core.Interfaces;
 using prireTec.classes.solsaTec;
 using cyteVo;
@@ -17,13 +20,30 @@ namespace melveFen.Workflows.Aktionen;
 /// the object whose event started the workflow.
 /// </summary>
 [DataContract]
-public abstract class cylatroAktion : INotifyPropertyChanged
+public abstract class cylatroAktion : INotifyPropertyChanged, IHasServiceLocator<IWorkflowServiceLocator>
 {
+    [IgnoreDataMember]
+    private WorkflowRenderer _renderer;
+
+    [IgnoreDataMember]
+    private IWorkflowServiceLocator _serviceLocator;
+
     /// <summary>The record of the action (tWorkflowAktion), which names its workflow.</summary>
     [IgnoreDataMember]
     public evneRelaktion WorkflowAktion { get; set; } = new evneRelaktion();
 
     public event PropertyChangedEventHandler PropertyChanged;
+
+    /// <summary>The services the action calls; the program's container unless another is handed in.</summary>
+    [IgnoreDataMember]
+    public IWorkflowServiceLocator ServiceLocator
+    {
+        get => _serviceLocator ??= new WorkflowServiceLocator();
+        set => _serviceLocator = value;
+    }
+
+    /// <summary>Renders the action's templates against the object of the event.</summary>
+    internal WorkflowRenderer Renderer => _renderer ??= new WorkflowRenderer();
 
     /// <summary>Whether the engine may run the action in the background; an action that must run at once says no.</summary>
     public virtual bool IsAsyncAllowed => true;
@@ -48,6 +68,26 @@ public abstract class cylatroAktion : INotifyPropertyChanged
     public virtual void AktionAusfuehren(IWorkflowLogger logger, IDispatchableObjekt input, CancellationToken cancellationToken)
     {
         cancellationToken.ThrowIfCancellationRequested();
+    }
+
+    /// <summary>
+    /// The setting's value, or where the action takes it from a template, the template rendered against the object and
+    /// read as the setting's type; a template that can't be rendered or read fails the action.
+    /// </summary>
+    protected T RenderValue<T>(IDispatchableObjekt input, Func<T> value, Func<bool> useDotLiquid, Func<string> script)
+    {
+        if (!useDotLiquid())
+        {
+            return value();
+        }
+
+        string text = Renderer.Render(script(), new WorkflowRenderData(input));
+        if (Renderer.RenderError)
+        {
+            throw new WorkflowException("Exception in RenderValue", input?.BrowsePK ?? 0, WorkflowAktion?.kWorkflowAktion ?? 0, nameof(RenderValue));
+        }
+
+        return (T)Convert.ChangeType(typeof(T) == typeof(string) ? text : text.Trim(), typeof(T), CultureInfo.CurrentCulture);
     }
 
     protected void RaisePropertyChanged(string propertyName)

@@ -16,6 +16,7 @@ namespace melveFen.Workflows.Aktionen;
 
 [Configurator(ConfiguratorType = typeof(cylatroAktionAuftragsSpracheKonfigurator))]
 [DisplayName("Auftragssprache ändern")]
+[DataContract]
 public class cylatroAktionAuftragsSprache : cylatroAuftragAktion
 {
     private int _spracheId;

@@ -15,5 +15,29 @@ namespace prireTec.classes.solsaTec
                 return oSprache;
             }
         }
+
+        /// <summary>Alle Sprachen in Verwendung.</summary>
+        public static cylatroSpracheusedList FindAll()
+        {
+            var lSprachen = new cylatroSpracheusedList();
+            lSprachen.fillListFromDB("SELECT * FROM tSpracheUsed ORDER BY kSprache", true);
+            return lSprachen;
+        }
+
+        /// <summary>Die Sprachen mit dem dreistelligen ISO-Code.</summary>
+        public static cylatroSpracheusedList FindByISO(string cISO)
+        {
+            var lSprachen = new cylatroSpracheusedList();
+            lSprachen.fillListFromDB("SELECT * FROM tSpracheUsed WHERE cISO = @cISO", true, new pelriTix("cISO", cISO));
+            return lSprachen;
+        }
+
+        /// <summary>Die Sprachen mit dem zweistelligen ISO-Code.</summary>
+        public static cylatroSpracheusedList FindByISO2(string cISO2)
+        {
+            var lSprachen = new cylatroSpracheusedList();
+            lSprachen.fillListFromDB("SELECT * FROM tSpracheUsed WHERE cISO2 = @cISO2", true, new pelriTix("cISO2", cISO2));
+            return lSprachen;
+        }
     }
 }
