@@ -7,6 +7,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.ArtikelDuplizieren
     using System.Windows.Forms;
     using CYLATRO.Common.Forms.ListView;
     using talteNor.Binding;
+    using melveFen.Forms.Binder;
     using talteNor.cylatroForm;
     using privaNix;
     using melveFen.Models.MVCModels.ArtikeldetailsKopieren;

@@ -10,7 +10,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.Tabs;
 /// <summary>
 /// Tab page for item descriptions; builds its view and controller on first initialization only.
 /// </summary>
-public class ArtikelBeschreibungDetailsTabPage : ArtikelDetailsTabPageBase<ArtikelBeschreibungView>
+internal class ArtikelBeschreibungDetailsTabPage : ArtikelDetailsTabPageBase<ArtikelBeschreibungView>
 {
     private ArtikelBeschreibungController _controller;
 
