@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.Classes.Versand.SendungsdatenImport;
+using melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport;
 using NUnit.Framework;
 using prireTec.classes.solsaTec;
 using talteNor.cylatroListViewEx;
@@ -68,7 +69,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void VersanddatenImportVorlagenVerwaltung_ListsTheTemplates_SavesANewOneAndDeletesARemovedOne()
+        public void VersanddatenImportVorlagenVerwaltung_ListsTheTemplates_SavesANewOneEditedInItsDetails_AndDeletesARemovedOne()
         {
             answer = (sql, parameters) =>
             {
@@ -78,6 +79,7 @@ namespace QuadeDor.Tests
                 return sql.StartsWith("INSERT INTO tSendungsdatenImportVorlage") ? drariLin.Tests.FakeConnection.Row("kSendungsdatenImportVorlage", 3) : null;
             };
             string[] namen = null;
+            bool bearbeitbar = false;
             WhenShown("Sendungsdatenimport-Vorlagen verwalten", form =>
             {
                 var liste = (cylatroListViewEx)form.Controls.Find("Vorlagen", true)[0];
@@ -86,6 +88,11 @@ namespace QuadeDor.Tests
                 liste.SelectedIndices.Add(1);
                 ((Button)form.Controls.Find("ButtonLöschen", true)[0]).PerformClick();
                 ((Button)form.Controls.Find("ButtonErstellen", true)[0]).PerformClick();
+                liste.SelectedIndices.Clear();
+                liste.SelectedIndices.Add(1);
+                var details = form.Controls.Find("vorlagenDetails1", true)[0];
+                bearbeitbar = details.Enabled;
+                details.AllControls().OfType<TextBox>().First().Text = "GLS";
                 ((privaNix.cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true)[0]).getButton(privaNix.cylatroFooterType.OK).PerformClick();
             });
 
@@ -93,8 +100,51 @@ namespace QuadeDor.Tests
 
             Assert.That(result, Is.EqualTo(0));
             Assert.That(namen, Is.EqualTo(new[] { "DHL", "DPD" }));
-            Assert.That(fake.Inserted("tSendungsdatenImportVorlage", "cName"), Is.EqualTo("Neue Vorlage"));
+            Assert.That(bearbeitbar, Is.True);
+            Assert.That(fake.Inserted("tSendungsdatenImportVorlage", "cName"), Is.EqualTo("GLS"));
             Assert.That(fake.Sent("DELETE FROM tSendungsdatenImportVorlage WHERE").Single()["@pk0"], Is.EqualTo(2));
+        }
+
+        [Test]
+        public void VersanddatenExportVorlagenVerwaltung_SavesANewTemplateWithItsTexts_AndANewUserVariable()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tExportvorlage") || sql.StartsWith("SELECT TOP 0 * FROM tExportvorlage"))
+                    return Table(new[] { "kExportvorlage", "cName", "nType", "cBodyTemplate" }, new object[] { 1, "DHL", 1, "{{Lieferschein.cLieferscheinNr}}" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tExportNutzerVariable"))
+                    return Table(new[] { "kExportNutzerVariable", "cName" }, new object[] { 0, "" });
+                if (sql.StartsWith("INSERT INTO tExportvorlage"))
+                    return drariLin.Tests.FakeConnection.Row("kExportvorlage", 2);
+                return sql.StartsWith("INSERT INTO tExportNutzerVariable") ? drariLin.Tests.FakeConnection.Row("kExportNutzerVariable", 7) : null;
+            };
+            string[] variablen = null;
+            WhenShown("Nutzervariablen Erweiterte Einstellungen", form =>
+            {
+                ((Button)form.Controls.Find("btn_VariableHinzufuegen", true)[0]).PerformClick();
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true)[0]).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            });
+            WhenShown("Ausgabevorlagen verwalten", form =>
+            {
+                ((Button)form.Controls.Find("btnAnlegen", true)[0]).PerformClick();
+                var liste = (cylatroListViewEx)form.Controls.Find("Vorlagen", true)[0];
+                liste.SelectedIndices.Add(1);
+                form.Controls.Find("txtName", true)[0].Text = "Versand DPD";
+                form.Controls.Find("txtZeile", true)[0].Text = "{{Lieferschein.cLieferscheinNr}};{{Pakete}}";
+                var menu = form.Controls.Find("txtZeile", true)[0].ContextMenuStrip.Items.OfType<ToolStripMenuItem>().Single();
+                variablen = menu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                ((Button)form.Controls.Find("btnVariablen", true)[0]).PerformClick();
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true)[0]).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_VersanddatenExportVorlagenVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(variablen, Has.Member("Pakete").And.Member("Datum"));
+            Assert.That(fake.Inserted("tExportvorlage", "cName"), Is.EqualTo("Versand DPD"));
+            Assert.That(fake.Inserted("tExportvorlage", "cBodyTemplate"), Is.EqualTo("{{Lieferschein.cLieferscheinNr}};{{Pakete}}"));
+            Assert.That(fake.Inserted("tExportvorlage", "nType"), Is.EqualTo(1));
+            Assert.That(fake.Inserted("tExportNutzerVariable", "cName"), Is.EqualTo("NeueVariable"));
         }
 
         [Test]
