@@ -9,7 +9,9 @@ using melveFen.Forms.Mahnwesen.Mahnlauf;
 using melveFen.Forms.Mahnwesen.Mahnstufen;
 using melveFen.Forms.Mahnwesen.OffenePosten;
 using melveFen.Workflows.Aktionen;
+using melveFen.Workflows.Konfiguration;
 using NUnit.Framework;
+using prireTec.classes.solsaTec;
 
 namespace melveFen.Tests
 {
@@ -85,6 +87,19 @@ namespace melveFen.Tests
 
             Assert.That(_fake.Sent("INSERT INTO tMahnung (").Count, Is.EqualTo(1));
             Assert.That(Convert.ToInt32(_fake.Inserted("tMahnung", "kRechnung")), Is.EqualTo(10));
+        }
+
+        [Test]
+        public void MahnungErstellenKonfigurator_ShowsTheActionsOutput_AndWritesTheChoiceBack()
+        {
+            var aktion = new cylatroAktionMahnungErstellen { ExportTyp = (int)OffenePostenListView.ExportTyp.Mailen };
+            using (var konfigurator = new cylatroAktionMahnungErstellenKonfigurator(new evneRel(), aktion))
+            {
+                Assert.That(konfigurator.ExportTyp, Is.EqualTo((int)OffenePostenListView.ExportTyp.Mailen));
+                konfigurator.ExportTyp = (int)OffenePostenListView.ExportTyp.Drucken;
+            }
+
+            Assert.That(aktion.ExportTyp, Is.EqualTo((int)OffenePostenListView.ExportTyp.Drucken));
         }
 
         [Test]
