@@ -1,8 +1,8 @@
 namespace prireTec.dbArtikelFilter
 {
     /// <summary>
-    /// Ein Datensatz aus tImportTypFeld: ein Datenbankfeld, nach dem gefiltert werden kann, mit Typ (cDBTyp), Länge (nLaenge) und
-    /// Prüfung der Eingabe (cValidation).
+    /// Ein Datensatz aus tImportTypFeld: ein Datenbankfeld, nach dem gefiltert werden kann, mit seiner Spalte in tArtikel (cDBFeld),
+    /// Typ (cDBTyp), Länge (nLaenge) und Prüfung der Eingabe (cValidation).
     /// </summary>
     public class dbImportTypFeld : cylatroObject
     {

@@ -1,8 +1,10 @@
-// Stand-in part: the main part of the extended search dialog (GUI2Filter building the filter's SQL, the filter test, loading and
-// saving filter templates, filling the field lists) is not in the first commit; this part holds the constructor, the localisation
-// and the list handlers the designer wires, and OK hands the caller's filter back unchanged.
+// The main part of the extended search dialog, which the first commit does not hold: the constructor, the localisation, the list
+// handlers the designer wires, and GUI2Filter, which writes the rules, categories, suppliers and shops the user set into the
+// caller's filter on OK. Stand-ins: the filter test, loading and saving filter templates, and filling the field lists.
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using prireTec.dbArtikelFilter;
 using CYLATRO.Infrastructure.Ioc;
@@ -196,7 +198,185 @@ namespace melveFen.Forms.ErweiterteSuche
             }
         }
 
-        /// <summary>Stand-in: the filter test needs the filter's SQL (GUI2Filter), which the first commit does not hold.</summary>
+        /// <summary>
+        /// Writes what the dialog shows into the caller's filter: each tab adds one condition on tartikel, the values as
+        /// parameters; a tab left at "all" adds none. The overview text (cUebersicht) is written alongside.
+        /// </summary>
+        private void GUI2Filter()
+        {
+            oFilter.lJoins.Clear();
+            oFilter.lBedingungen.Clear();
+            oFilter.dParameter.Clear();
+            oFilter.cSortierung = "";
+            cUebersicht = string.Empty;
+
+            string cRegeln = baueRegeln(lvFilterregeln, rbFilterregelnOr.Checked);
+            if (cRegeln.Length > 0)
+            {
+                oFilter.lBedingungen.Add(cRegeln);
+                cUebersicht += Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter_Filterregeln
+                    + (rbFilterregelnOr.Checked ? Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter___Mindestens_eine_Bedingung_erfüllen_
+                        : Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter___Alle_Bedingungen_erfüllen_);
+            }
+
+            if (rbKategorieFilterEinzelne.Checked)
+            {
+                cUebersicht += "\r\n" + Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter_Folgende_Kategorien_werden_nur_berücksichtigt_
+                    + (cboxKategorieFilterRekursiv.Checked ? Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter___inkl__Unterkategorien_ : "");
+                cArrKKategorie = gibCheckedKategorieKeys(0).Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] cArrKeys = cArrKKategorie;
+                if (cboxKategorieFilterRekursiv.Checked)
+                {
+                    // The tree loads lazily, so the subcategories of each checked category are loaded here before their keys count.
+                    cArrKeys = cArrKeys.Concat(tvKategorieFilter.Nodes.Cast<TreeNode>().SelectMany(gibUnterkategorienVonMarkierten)).Distinct().ToArray();
+                }
+                oFilter.lBedingungen.Add("tartikel.kArtikel IN (SELECT kArtikel FROM tkategorieartikel WHERE kKategorie IN (" + baueListe(cArrKeys) + "))");
+            }
+            else
+            {
+                cUebersicht += "\r\n" + Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter_Alle_Kategorien_berücksichtigen;
+            }
+
+            if (cbLieferantenFilterEinzelne.Checked)
+            {
+                cUebersicht += "\r\n" + Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter_Folgende_Lieferanten_werden_nur_berücksichtigt_;
+                oFilter.lBedingungen.Add("tartikel.kArtikel IN (SELECT tArtikel_kArtikel FROM tliefartikel WHERE tLieferant_kLieferant IN ("
+                    + baueListe(gibCheckedKeys(clbLieferantenFilter)) + "))");
+            }
+
+            if (rbShopFilterEinzelne.Checked)
+            {
+                cUebersicht += "\r\n" + Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter_Folgende_Shops_werden_nur_berücksichtigt_;
+                oFilter.lBedingungen.Add("tartikel.kArtikel IN (SELECT kArtikel FROM tArtikelShop WHERE kShop IN (" + baueListe(gibCheckedKeys(clbShopFilter)) + "))");
+            }
+            else
+            {
+                cUebersicht += "\r\n" + Resources.PreislistenDruckEinstellungResources.ArtikelExportFilter_GUI2Filter_Alle_Shops_berücksichtigen;
+            }
+
+            prireTec.dbArtikelFilter.dbImportTypFeld oSortierung = cbSortierung.SelectedItem as prireTec.dbArtikelFilter.dbImportTypFeld;
+            if (oSortierung != null)
+            {
+                oFilter.cSortierung = "tartikel." + oSortierung.get("cDBFeld") + (cbSortierReihenfolge.SelectedIndex == 1 ? " DESC" : " ASC");
+            }
+        }
+
+        /// <summary>
+        /// The rules of a rule list with an assigned field, joined with AND, or with OR when <paramref name="bOder"/>; empty
+        /// without such a rule. Column 1's tag holds the operation code that privaNix.Global.gibCBmitOperationen offers.
+        /// </summary>
+        private string baueRegeln(ListView lv, bool bOder)
+        {
+            var lRegeln = lv.Items.Cast<ListViewItem>().Where(lvi => lvi.Tag is prireTec.dbArtikelFilter.dbImportTypFeld)
+                .Select(lvi => baueRegel((prireTec.dbArtikelFilter.dbImportTypFeld)lvi.Tag, Convert.ToString(lvi.SubItems[1].Tag), lvi.SubItems[2].Text))
+                .Where(cRegel => cRegel.Length > 0).ToList();
+            return lRegeln.Count == 0 ? "" : "(" + string.Join(bOder ? ") OR (" : ") AND (", lRegeln) + ")";
+        }
+
+        private string baueRegel(prireTec.dbArtikelFilter.dbImportTypFeld oFeld, string cOperation, string cWert)
+        {
+            string cSpalte = "tartikel." + oFeld.get("cDBFeld");
+            switch (cOperation)
+            {
+                case "10":
+                    return cSpalte + " = 1";
+                case "11":
+                    return cSpalte + " = 0";
+                case "20":
+                    return cSpalte + " < " + oFilter.NeuerParameter(gibZahl(cWert));
+                case "21":
+                    return cSpalte + " = " + oFilter.NeuerParameter(gibZahl(cWert));
+                case "22":
+                    return cSpalte + " > " + oFilter.NeuerParameter(gibZahl(cWert));
+                case "30":
+                    return cSpalte + " = 'Y'";
+                case "31":
+                    return cSpalte + " = 'N'";
+                case "40":
+                    return cSpalte + " > " + oFilter.NeuerParameter(gibDatum(cWert));
+                case "41":
+                    return cSpalte + " < " + oFilter.NeuerParameter(gibDatum(cWert));
+                case "42":
+                    return "CONVERT(date, " + cSpalte + ") = " + oFilter.NeuerParameter(gibDatum(cWert));
+                case "50":
+                    return cSpalte + " LIKE " + oFilter.NeuerParameter(cWert + "%");
+                case "56":
+                    return cSpalte + " NOT LIKE " + oFilter.NeuerParameter(cWert + "%");
+                case "51":
+                    return cSpalte + " LIKE " + oFilter.NeuerParameter("%" + cWert);
+                case "57":
+                    return cSpalte + " NOT LIKE " + oFilter.NeuerParameter("%" + cWert);
+                case "52":
+                    return cSpalte + " LIKE " + oFilter.NeuerParameter("%" + cWert + "%");
+                case "58":
+                    return cSpalte + " NOT LIKE " + oFilter.NeuerParameter("%" + cWert + "%");
+                case "53":
+                    return cSpalte + " = " + oFilter.NeuerParameter(cWert);
+                case "59":
+                    return cSpalte + " <> " + oFilter.NeuerParameter(cWert);
+                case "54":
+                    return cSpalte + " IS NULL";
+                case "55":
+                    return cSpalte + " IS NOT NULL";
+                default:
+                    return "";
+            }
+        }
+
+        /// <summary>The value as a number as EingabenCheck writes it (current culture); 0 when empty.</summary>
+        private static decimal gibZahl(string cWert)
+        {
+            return string.IsNullOrEmpty(cWert) ? 0m : decimal.Parse(cWert, NumberStyles.Any, CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>The date as EingabenCheck writes it (dd.MM.yyyy); today when empty, as the rule list's own fallback.</summary>
+        private static DateTime gibDatum(string cWert)
+        {
+            return string.IsNullOrEmpty(cWert) ? DateTime.Today : DateTime.ParseExact(cWert, "dd.MM.yyyy", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The keys as a list of parameters; with no key NULL, so the condition matches nothing.</summary>
+        private string baueListe(System.Collections.Generic.IEnumerable<string> cKeys)
+        {
+            string cListe = string.Join(", ", cKeys.Select(cKey => oFilter.NeuerParameter(Convert.ToInt32(cKey))));
+            return cListe.Length == 0 ? "NULL" : cListe;
+        }
+
+        /// <summary>The keys (BasicItem.wert) of the checked entries; each checked name goes into the overview.</summary>
+        private System.Collections.Generic.List<string> gibCheckedKeys(CheckedListBox clb)
+        {
+            var lKeys = new System.Collections.Generic.List<string>();
+            foreach (talteNor.BasicItem bi in clb.CheckedItems)
+            {
+                lKeys.Add(bi.wert);
+                cUebersicht += "\r\n" + bi.name;
+            }
+            return lKeys;
+        }
+
+        /// <summary>The keys of every subcategory below a checked node, loading each level as holeUnterkategorien does on expand.</summary>
+        private System.Collections.Generic.IEnumerable<string> gibUnterkategorienVonMarkierten(TreeNode tn)
+        {
+            if (tn.Checked)
+            {
+                return gibAlleUnterkategorien(tn);
+            }
+            return tn.Nodes.Cast<TreeNode>().SelectMany(gibUnterkategorienVonMarkierten).ToList();
+        }
+
+        private System.Collections.Generic.IEnumerable<string> gibAlleUnterkategorien(TreeNode tn)
+        {
+            holeUnterkategorien(tn);
+            var lKeys = new System.Collections.Generic.List<string>();
+            foreach (TreeNode t in tn.Nodes)
+            {
+                lKeys.Add(t.Name);
+                lKeys.AddRange(gibAlleUnterkategorien(t));
+            }
+            return lKeys;
+        }
+
+        /// <summary>Stand-in: the filter test (counting the articles the filter finds) is not in the first commit.</summary>
         private void btFilterTesten_Click(object sender, EventArgs e)
         {
         }
@@ -213,6 +393,7 @@ namespace melveFen.Forms.ErweiterteSuche
 
         private void btOK_Click(object sender, EventArgs e)
         {
+            GUI2Filter();
             DialogResult = DialogResult.OK;
             Close();
         }
