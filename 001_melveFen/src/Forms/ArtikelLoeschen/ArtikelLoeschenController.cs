@@ -1,4 +1,5 @@
-// Stand-in: the dialog that deletes the given articles; the first commit does not hold this screen.
+// Stand-in: the dialog that deletes the given articles; the first commit does not hold this screen (only its fulfilment
+// network part ArtikelLoeschenViewDraderio, which waits on a product deletion in the network that no file holds).
 using System.Windows.Forms;
 
 namespace melveFen.Forms.ArtikelLoeschen
