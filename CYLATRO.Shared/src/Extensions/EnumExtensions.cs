@@ -15,5 +15,13 @@ namespace CYLATRO.Shared.Extensions
             var member = value.GetType().GetField(value.ToString());
             return member?.GetCustomAttribute<DisplayAttribute>()?.GetName() ?? value.ToString();
         }
+
+        /// <summary>
+        /// The name of the enum member, or null where the value names no member.
+        /// </summary>
+        public static string GetValueName(this Enum value)
+        {
+            return Enum.GetName(value.GetType(), value);
+        }
     }
 }

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace melveFen.Forms.Amazon.AmazonXmlFeeds
 {
-	public static class AmazonClassSave
+	public static partial class AmazonClassSave
 	{
 		public static string AmazonCategory { get; set; }
 		public static string AmazonSubCategory { get; set; }

@@ -7,9 +7,7 @@ using TextBox = System.Windows.Forms.TextBox;
 
 namespace melveFen.Forms.Amazon.AmazonXmlFeeds {
     public static partial class AmazonControlGenerator {
-        public static string myCategory;
         private static bool foundCombination=false;
-        public static string cFehlt = null;
 
         #region "Generate"
         /// <summary>

@@ -8,7 +8,6 @@ namespace melveFen.Forms.Amazon.AmazonXmlFeeds
         /// Static fields, so every caller shares these values until one reassigns them.
         /// </summary>
         public static object mySave = null;
-        public static string myCategory;
         public static string mySubCategory;
         public static string mySubSubCategory;
         /// <summary>
