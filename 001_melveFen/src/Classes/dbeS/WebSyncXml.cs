@@ -1,8 +1,23 @@
-// Stand-in: the XML exchange with an online shop, which works against the shop's server; the first commit does not hold it and the shop cannot be had here.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Net.Http;
+using System.Xml.Serialization;
+using prireTec;
+
 namespace melveFen.Classes.dbeS;
 
+/// <summary>
+/// The XML exchange with an online shop: each request goes by HTTP POST to the shop's sync interface under the address
+/// of its record in tShop (cServerWeb), with the shop's login (cBenutzerWeb, cPasswortWeb); the shop answers with a
+/// <see cref="ResponseData"/> as XML.
+/// </summary>
 public class WebSyncXml
 {
+    /// <summary>The path of the shop's sync interface, appended to the shop's address.</summary>
+    private const string DBES_PFAD = "/dbeS/";
+
     private readonly int _kShop;
 
     public WebSyncXml(int kShop)
@@ -11,12 +26,79 @@ public class WebSyncXml
     }
 
     /// <summary>
-    /// Reports the invoice of the online order to the shop; false with the reason in cError, as
-    /// no shop can be reached.
+    /// Reports the invoice of the online order to the shop. True when the shop took it, with the shop's message (if any)
+    /// in cError; false with the reason in cError.
     /// </summary>
     public bool createInvoice(int kInetBestellung, int kSprache, out string cError)
     {
-        cError = "Der Onlineshop " + _kShop + " ist nicht erreichbar.";
-        return false;
+        try
+        {
+            ResponseData oAntwort = Senden("createInvoice", new Dictionary<string, string>
+            {
+                { "kInetBestellung", kInetBestellung.ToString() },
+                { "kSprache", kSprache.ToString() }
+            });
+            cError = oAntwort.oData as string ?? string.Empty;
+            return true;
+        }
+        catch (WebSyncRemoteErrorException ex)
+        {
+            cError = ex.Message;
+            return false;
+        }
+        catch (WebSyncXmlException ex)
+        {
+            cError = ex.InnerException == null ? ex.Message : ex.Message + ": " + ex.InnerException.Message;
+            return false;
+        }
+    }
+
+    /// <summary>
+    /// Sends one request to the shop and returns its answer; a failed exchange throws <see cref="WebSyncXmlException"/>,
+    /// an answer other than <see cref="ResponseType.Ok"/> <see cref="WebSyncRemoteErrorException"/>.
+    /// </summary>
+    private ResponseData Senden(string cAktion, IDictionary<string, string> oWerte)
+    {
+        DataRow oShop = DB.getSingleDataRow("SELECT cServerWeb, cBenutzerWeb, cPasswortWeb FROM dbo.tShop WHERE kShop = @kShop",
+            new pelriTix("kShop", _kShop));
+        string cAdresse = oShop == null ? string.Empty : Convert.ToString(oShop["cServerWeb"]).Trim();
+        if (!Uri.TryCreate(cAdresse.TrimEnd('/') + DBES_PFAD, UriKind.Absolute, out Uri oUri)
+            || (oUri.Scheme != Uri.UriSchemeHttp && oUri.Scheme != Uri.UriSchemeHttps))
+        {
+            throw new WebSyncXmlException("Der Onlineshop " + _kShop + " hat keine gültige Adresse: \"" + cAdresse + "\"");
+        }
+
+        var oFelder = new Dictionary<string, string>(oWerte)
+        {
+            { "action", cAktion },
+            { "userID", Convert.ToString(oShop["cBenutzerWeb"]) },
+            { "userPWD", Convert.ToString(oShop["cPasswortWeb"]) }
+        };
+
+        ResponseData oAntwort;
+        try
+        {
+            using (var oClient = new HttpClient())
+            using (HttpResponseMessage oResponse = oClient.PostAsync(oUri, new FormUrlEncodedContent(oFelder)).GetAwaiter().GetResult())
+            {
+                oResponse.EnsureSuccessStatusCode();
+                string cXml = oResponse.Content.ReadAsStringAsync().GetAwaiter().GetResult();
+                using (var oReader = new StringReader(cXml))
+                {
+                    oAntwort = (ResponseData)new XmlSerializer(typeof(ResponseData)).Deserialize(oReader);
+                }
+            }
+        }
+        catch (Exception ex)
+        {
+            throw new WebSyncXmlException(ex);
+        }
+
+        if (oAntwort.nCode != ResponseType.Ok)
+        {
+            throw new WebSyncRemoteErrorException(oAntwort.oData as string ?? oAntwort.nCode.ToString());
+        }
+
+        return oAntwort;
     }
 }
