@@ -1,7 +1,19 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using CYLATRO.Database;
+using drariLin.Tests;
+using melveFen.Classes.Amazon;
 using melveFen.Classes.plattformen;
 using melveFen.Classes.plattformen.calls;
+using NSubstitute;
 using NUnit.Framework;
+using prireTec.classes.solsaTecOLD;
 
 namespace melveFen.Tests
 {
@@ -14,6 +26,7 @@ namespace melveFen.Tests
             private readonly string _name;
 
             public ProtokollCall(List<string> protokoll, string name)
+                : base(null, null)
             {
                 _protokoll = protokoll;
                 _name = name;
@@ -74,5 +87,133 @@ namespace melveFen.Tests
             callProgress.emptyLogs();
             Assert.AreEqual(0, callProgress.getLog().Count);
         }
-    }
+    
+        /// <summary>The Amazon service on this machine: it keeps each request (path, authorization, body) and answers with the given result.</summary>
+        private sealed class AmazonDienst : IDisposable
+        {
+            private readonly HttpListener _listener = new HttpListener();
+            public readonly List<string> Anfragen = new List<string>();
+
+            public AmazonDienst(string antwort)
+            {
+                var port = new TcpListener(IPAddress.Loopback, 0);
+                port.Start();
+                Adresse = "http://localhost:" + ((IPEndPoint)port.LocalEndpoint).Port;
+                port.Stop();
+                _listener.Prefixes.Add(Adresse + "/");
+                _listener.Start();
+                Task.Run(() =>
+                {
+                    while (_listener.IsListening)
+                    {
+                        HttpListenerContext context;
+                        try { context = _listener.GetContext(); } catch (HttpListenerException) { return; } catch (ObjectDisposedException) { return; }
+                        using (var reader = new StreamReader(context.Request.InputStream))
+                            lock (Anfragen) Anfragen.Add(context.Request.Url.AbsolutePath + "|" + context.Request.Headers["Authorization"] + "|" + reader.ReadToEnd());
+                        var bytes = Encoding.UTF8.GetBytes(antwort);
+                        context.Response.ContentType = "text/xml";
+                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        context.Response.Close();
+                    }
+                });
+            }
+
+            public string Adresse { get; }
+
+            public void Dispose()
+            {
+                _listener.Close();
+            }
+        }
+
+        private static FakeConnection Datenbank()
+        {
+            return new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM pf_user", StringComparison.Ordinal)
+                ? FakeConnection.Row("kUser", 7, "cName", "Konto", "cAuthToken", "geheim", "nAktiv", 1)
+                : null);
+        }
+
+        private static dbPf_synccheckboxen Schritt(int kSyncCheckbox)
+        {
+            var schritt = new dbPf_synccheckboxen();
+            schritt.set("kSyncCheckbox", kSyncCheckbox);
+            return schritt;
+        }
+
+        /// <summary>As 036's CYLATRO_AmazonAbgleich runs the sync: step by step until it is done.</summary>
+        private static void Abgleichen(PlattformAbgleich abgleich)
+        {
+            abgleich.initPlattformAbgleich();
+            for (int i = 0; i < 20 && !abgleich.istFertig(); i++)
+            {
+                abgleich.fuehreSchrittAus();
+                abgleich.oGesamtprogress.oCallProgress.emptyLogs();
+            }
+
+            Assert.IsTrue(abgleich.istFertig());
+        }
+
+        private static void MitDienstUndDatenbank(string antwort, Action<AmazonDienst, FakeConnection> test)
+        {
+            var fake = Datenbank();
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=srv;Initial Catalog=eazybusiness"));
+            using (var dienst = new AmazonDienst(antwort))
+            {
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<IDatabaseConnection>();
+                    AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+                    test(dienst, fake);
+                }
+                finally
+                {
+                    AmazonCalls.RenvenixDomainAmazon = null;
+                    prireTec.DB.DatabaseConnectionFactory = factory;
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+
+        [Test]
+        public void AmazonAbgleich_MeldetJedesAktiveKontoBeimDienstAn_UndSendetDessenStornos()
+        {
+            MitDienstUndDatenbank("<response><Result>SUCCESS</Result></response>", (dienst, fake) =>
+            {
+                Abgleichen(new PlattformAbgleich(new List<dbPf_synccheckboxen> { Schritt(1), Schritt(100) }));
+
+                Assert.AreEqual(1, dienst.Anfragen.Count);
+                string[] anfrage = dienst.Anfragen[0].Split('|');
+                Assert.AreEqual("/init.php", anfrage[0]);
+                Assert.AreEqual("Basic " + Convert.ToBase64String(Encoding.GetEncoding("ISO-8859-1").GetBytes("Konto:geheim")), anfrage[1]);
+                StringAssert.Contains("name=\"kUser\";\r\n\r\n7", anfrage[2]);
+                Assert.AreEqual(7, fake.Sent("SELECT pf_amazon_bestellung_storno.cOrderId").Single()["@kUser"]);
+            });
+        }
+
+        [Test]
+        public void AmazonAbgleich_EndetBeimAbgelehntenKonto_MitEintragImLogbuch()
+        {
+            MitDienstUndDatenbank("<response><Result>FAILURE</Result><ShowError>Konto gesperrt</ShowError></response>", (dienst, fake) =>
+            {
+                Abgleichen(new PlattformAbgleich(new List<dbPf_synccheckboxen> { Schritt(1) }));
+
+                Assert.AreEqual("Konto gesperrt", fake.Sent("INSERT INTO pf_logbuch").Single()["@cDetails"]);
+                Assert.IsEmpty(fake.Sent("SELECT pf_amazon_bestellung_storno.cOrderId"));
+            });
+        }
+
+        [Test]
+        public void PlattformAbgleich_OhneAmazonSchritt_LiestKeineKontenUndIstFertig()
+        {
+            MitDienstUndDatenbank("<response><Result>SUCCESS</Result></response>", (dienst, fake) =>
+            {
+                Abgleichen(new PlattformAbgleich(new List<dbPf_synccheckboxen> { Schritt(3) }));
+
+                Assert.IsEmpty(fake.Statements);
+                Assert.IsEmpty(dienst.Anfragen);
+            });
+        }
+}
 }

@@ -5,13 +5,14 @@ using System.Runtime.CompilerServices;
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTecOLD;
 
 namespace melveFen.Classes.plattformen
 {
     public class AmazonAbgleich
     {
         private miroDex _oUser = null;
-        private List<dbSyncCheckbox> _lSyncCheckbox = null;
+        private List<dbPf_synccheckboxen> _lSyncCheckbox = null;
         /// <summary>
         /// Kept as a field because step 2 works on the call that step 1 executed during an earlier
         /// doStep invocation.
@@ -20,7 +21,7 @@ namespace melveFen.Classes.plattformen
         private Gesamtprogress _oGesamtprogress;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public AmazonAbgleich(miroDex oUser, Gesamtprogress oGP, List<dbSyncCheckbox> lSyncCheckbox)
+        public AmazonAbgleich(miroDex oUser, Gesamtprogress oGP, List<dbPf_synccheckboxen> lSyncCheckbox)
         {
             _lSyncCheckbox = lSyncCheckbox;
             _oUser = oUser;
@@ -58,7 +59,7 @@ namespace melveFen.Classes.plattformen
                         c0.setGesamtprogress(_oGesamtprogress);
                     }
 
-                    if (c.execute())
+                    if (c.Execute())
                     {
                         Debug.WriteLine("ende amazon 1, call okay");
                         _oGesamtprogress.oCallProgress.setCallStep(2);
@@ -98,7 +99,7 @@ namespace melveFen.Classes.plattformen
         private bool work(melveFen.Classes.plattformen.calls.Call c)
         {
             Debug.WriteLine("working on call result    <-------------------------     " + c.ToString());
-            return c.workOnResult();
+            return c.WorkOnResult();
         }
     }
 }

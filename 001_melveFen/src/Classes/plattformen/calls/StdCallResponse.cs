@@ -40,5 +40,32 @@ namespace melveFen.Classes.plattformen.calls
             MessageType = string.Empty;
             ShowError = string.Empty;
         }
+
+        /// <summary>
+        /// Reads the standard answer of the service: the first elements named Result, Proceed,
+        /// MessageType and ShowError (in any case) anywhere in <paramref name="xml"/>; a missing one
+        /// stays empty.
+        /// </summary>
+        public void BuildFromXmlResponse(string xml)
+        {
+            var document = System.Xml.Linq.XDocument.Parse(xml);
+            Result = Wert(document, nameof(Result));
+            Proceed = Wert(document, nameof(Proceed));
+            MessageType = Wert(document, nameof(MessageType));
+            ShowError = Wert(document, nameof(ShowError));
+        }
+
+        private static string Wert(System.Xml.Linq.XDocument document, string name)
+        {
+            foreach (var element in document.Descendants())
+            {
+                if (string.Equals(element.Name.LocalName, name, StringComparison.OrdinalIgnoreCase))
+                {
+                    return element.Value.Trim();
+                }
+            }
+
+            return string.Empty;
+        }
     }
 }

@@ -7,7 +7,6 @@ using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTecOLD;
-using prireTec.definitions;
 
 namespace melveFen.Classes.plattformen.calls.amazon;
 

@@ -1,0 +1,45 @@
+using System.Xml.XPath;
+using melveFen.Classes.plattformen.calls.DebugSession;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Classes.plattformen.calls.amazon;
+
+/// <summary>
+/// A call of the Amazon sync for one Amazon account (<see cref="oUser"/>), sent to the Amazon
+/// service whose address the settings give (<see cref="Amazon.AmazonCalls"/>); its XML answer is read
+/// into <see cref="oStdCallResponse"/>.
+/// </summary>
+public abstract class AmazonCall : Call
+{
+    protected AmazonCall(ICallDebugSession debugSession, IPlattformAbgleichOptionen plattformAbgleichOptionen)
+        : base(debugSession, plattformAbgleichOptionen)
+    {
+        oStdCallResponse = new StdCallResponse();
+    }
+
+    /// <summary>
+    /// The Amazon account (pf_user) the call is made for.
+    /// </summary>
+    public miroDex oUser { get; set; }
+
+    /// <summary>
+    /// The progress and log of the running call.
+    /// </summary>
+    public ICallProgress CallProgress { get; set; }
+
+    protected StdCallResponse oStdCallResponse { get; }
+
+    protected XPathDocument Document { get; set; }
+
+    protected XPathNavigator Navigator { get; set; }
+
+    /// <summary>
+    /// Signs the call in for <paramref name="oUser"/>: its name and its token (pf_user.cAuthToken).
+    /// </summary>
+    public void setAuth(miroDex oUser)
+    {
+        AuthToken = oUser.get("cAuthToken", true);
+        SetAuthorization(oUser.cName, AuthToken);
+        SetPostVar("kUser", oUser.kUser);
+    }
+}
