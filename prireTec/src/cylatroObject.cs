@@ -573,6 +573,13 @@ namespace prireTec
             return DB.executeCommandSQL(cSQL, lParameter.ToArray());
         }
 
+        /// <summary>Vergisst, welche Werte sich geändert haben: der Datensatz gilt als unverändert.</summary>
+        public void MarkClean()
+        {
+            foreach (cylatroMember oMember in dMembers.Values)
+                oMember.Geaendert = false;
+        }
+
         /// <summary>Speichert den Datensatz (wie <see cref="saveInDB"/>).</summary>
         public void Save()
         {

@@ -87,6 +87,29 @@ namespace CYLATRO.Shared.Extensions
         }
 
         /// <summary>
+        /// The first element with the largest key; the default for a sequence without elements.
+        /// </summary>
+        public static T MaxBy<T, TKey>(this IEnumerable<T> source, System.Func<T, TKey> keySelector)
+        {
+            var comparer = Comparer<TKey>.Default;
+            T max = default(T);
+            TKey maxKey = default(TKey);
+            bool found = false;
+            foreach (T item in source)
+            {
+                TKey key = keySelector(item);
+                if (!found || comparer.Compare(key, maxKey) > 0)
+                {
+                    max = item;
+                    maxKey = key;
+                    found = true;
+                }
+            }
+
+            return max;
+        }
+
+        /// <summary>
         /// The first element, or a new empty one for a sequence without elements.
         /// </summary>
         public static T FirstOrEmpty<T>(this IEnumerable<T> source) where T : class, new()

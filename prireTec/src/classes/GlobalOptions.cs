@@ -29,6 +29,19 @@ namespace prireTec.classes
                 new pelriTix("@cKey", "FbaRechnungskorrektur"), new pelriTix("@cValue", value ? "1" : "0"));
         }
 
+        /// <summary>Wie viele Tage alte offene Posten der Zahlungsabgleich höchstens automatisch zuweist (cKey = 'AutomatischeZuweisungMaximalesAlter').</summary>
+        public static int AutomatischeZuweisungMaximalesAlter
+        {
+            get
+            {
+                int nTage;
+                return int.TryParse(Wert("AutomatischeZuweisungMaximalesAlter"), out nTage) ? nTage : 0;
+            }
+        }
+
+        /// <summary>Wahr, wenn der Zahlungsabgleich Rechnungsnummern auch in ESR-Referenzen sucht (cKey = 'EsrNummernRegelVerwenden').</summary>
+        public static bool EsrNummernRegelVerwenden => IstAn("EsrNummernRegelVerwenden");
+
         /// <summary>Wahr, wenn die Meldungen nach einem Update im Debug-Modus gezeigt werden (cKey = 'SkipMeldungsframework').</summary>
         public static bool SkipMeldungsframework => IstAn("SkipMeldungsframework");
 

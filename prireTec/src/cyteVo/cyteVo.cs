@@ -22,6 +22,18 @@ namespace cyteVo
             return Receiver != null;
         }
 
+        /// <summary>Wahr, wenn ein Empfänger angemeldet ist, der die Aktion an der Objektart erfahren kann.</summary>
+        public static bool IsSomethingToDo(cyteVoObjktyp eObjekttyp, NotifyAktion eAktion)
+        {
+            return somethingToDo((int)eObjekttyp, (int)eAktion);
+        }
+
+        /// <summary>Gibt an alle Empfänger weiter, dass das Objekt der Objektart geändert wurde.</summary>
+        public static void NotifyReceiver(object oObjekt, cyteVoObjktyp eObjekttyp, NotifyAktion eAktion)
+        {
+            NotifyReceiver(oObjekt, (int)eAktion, NotifyArguments.Changed);
+        }
+
         /// <summary>Gibt an alle Empfänger weiter, dass das Objekt neu ist oder sich geändert hat.</summary>
         public static void NotifyReceiver(object oObjekt, NotifyStatus eStatus)
         {

@@ -1,4 +1,5 @@
 using CYLATRO.Wawi.Delivery.Types;
+using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services;
 
 namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
 

@@ -179,7 +179,7 @@ internal sealed class OffenerPostenAuftrag : IOffenerPosten
         // plus the smaller of the order's total open amount and the transaction's open amount.
         // After rounding to cents the one with the largest absolute value wins, e.g. open 100.00
         // and fee 5.00 against a transaction of 80.00 gives 80.00.
-        betrag = GetBeträge().Where(value => value <= umsatz.BetragOffen)
+        betrag = this.GetBeträge().Where(value => value <= umsatz.BetragOffen)
                              .Concat(Math.Min(offenerBetrag, umsatz.BetragOffen).Yield())
                              .Select(value => Math.Round(value, 2, MidpointRounding.AwayFromZero))
                              .MaxBy(Math.Abs);

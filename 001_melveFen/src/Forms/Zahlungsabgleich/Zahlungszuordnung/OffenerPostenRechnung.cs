@@ -14,6 +14,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Shared.Extensions;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
+using solsaTec = prireTec.classes.solsaTec;
 
 [DebuggerDisplay("Rechnung = {RechnungId}, RechnungNr = {RechnungNr.Text}, Betrag = {BetragOffen}")]
 internal sealed class OffenerPostenRechnung : IOffenerPostenRechnung

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using prireTec.BusinessLayer.Zahlungsabgleich;
+
+namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
+
+/// <summary>
+/// A transaction that the matching still has an open amount of, with the document numbers read from its purpose text.
+/// </summary>
+internal interface IOffenerUmsatz : IZahlungsabgleichUmsatz
+{
+    /// <summary>The amount not yet assigned to a document.</summary>
+    decimal BetragOffen { get; set; }
+
+    /// <summary>The purpose text without spaces, upper-cased, for comparing with document numbers.</summary>
+    string NormalisierterVerwendungszweck { get; }
+
+    /// <summary>Order numbers found in the purpose text between the order number range's prefix and suffix.</summary>
+    IReadOnlyCollection<string> Auftraege { get; }
+
+    /// <summary>Invoice numbers found in the purpose text between the invoice number range's prefix and suffix.</summary>
+    IReadOnlyCollection<string> Rechnungen { get; }
+
+    /// <summary>Credit note numbers found in the purpose text between the credit note number range's prefix and suffix.</summary>
+    IReadOnlyCollection<string> Gutschriften { get; }
+
+    /// <summary>Takes the amount assigned to a document off the open amount.</summary>
+    void ApplyZahlung(decimal betrag);
+}

@@ -1,0 +1,5 @@
+using System.Runtime.CompilerServices;
+
+// The tests reach the payment matching's internal rules and engines, and fake its internal interfaces.
+[assembly: InternalsVisibleTo("melveFen.Tests")]
+[assembly: InternalsVisibleTo("DynamicProxyGenAssembly2")]

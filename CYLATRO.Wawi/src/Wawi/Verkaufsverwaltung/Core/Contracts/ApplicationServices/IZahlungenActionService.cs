@@ -1,0 +1,19 @@
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Database;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
+
+namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
+{
+    /// <summary>
+    /// Saves payments on sales orders.
+    /// </summary>
+    public interface IZahlungenActionService
+    {
+        /// <summary>
+        /// Saves the payment on the order; <paramref name="offenerAuftragswert"/> is the order's open value before the
+        /// payment, as the caller knows it.
+        /// </summary>
+        ZahlungenActionResult CreateNewZahlungSynchronised(IVorgangsZahlungModel zahlung, VerkaufAuftragKey auftragKey = null, decimal? offenerAuftragswert = null,
+            bool bestaetigungsEmail = false, bool zahlungVerteilen = true, IDatabaseConnection connection = null);
+    }
+}

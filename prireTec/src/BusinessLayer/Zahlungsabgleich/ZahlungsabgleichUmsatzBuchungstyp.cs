@@ -1,0 +1,19 @@
+namespace prireTec.BusinessLayer.Zahlungsabgleich
+{
+    /// <summary>
+    /// The kind of booking of a transaction (tZahlungsabgleichUmsatz.nBuchungstyp); an incoming or outgoing amount is
+    /// told by its sign.
+    /// </summary>
+    public enum ZahlungsabgleichUmsatzBuchungstyp
+    {
+        Ausgehend = 0,
+        AusgehendVormerkung = 1,
+        Lastschrift = 2,
+        AusgehendNachname = 3,
+        Erstattung = 4,
+        RueckbuchungAusgehend = 5,
+        Transaktionsgebuehr = 6,
+        Einzug = 7,
+        RefundOfRemainder = 8
+    }
+}

@@ -1,0 +1,15 @@
+namespace prireTec.BusinessLayer.Zahlungsabgleich
+{
+    /// <summary>
+    /// The state of a transaction at its payment provider (tZahlungsabgleichUmsatz.nStatus).
+    /// </summary>
+    public enum ZahlungsabgleichUmsatzstatus : byte
+    {
+        NichtDefiniert = 0,
+        Abgeschlossen = 1,
+        InBearbeitung = 2,
+        Abgebrochen = 3,
+        Fehlerhaft = 4,
+        Abgelaufen = 5
+    }
+}

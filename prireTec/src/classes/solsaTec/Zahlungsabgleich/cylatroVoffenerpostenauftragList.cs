@@ -1,0 +1,17 @@
+namespace prireTec.classes.solsaTec.Zahlungsabgleich
+{
+    /// <summary>
+    /// Eine Liste von Zeilen aus Zahlungsabgleich.vOffenerPostenAuftrag.
+    /// </summary>
+    public class cylatroVoffenerpostenauftragList : cylatroObjectList<cylatroVoffenerpostenauftrag>
+    {
+        /// <summary>Die offenen Aufträge, die seit <paramref name="dStart"/> erstellt wurden.</summary>
+        public static cylatroVoffenerpostenauftragList FindByStartdatum(System.DateTime dStart)
+        {
+            var lPosten = new cylatroVoffenerpostenauftragList();
+            lPosten.fillListFromDB("SELECT * FROM Zahlungsabgleich.vOffenerPostenAuftrag WHERE dErstellt >= @dStart", true,
+                new pelriTix("@dStart", dStart));
+            return lPosten;
+        }
+    }
+}

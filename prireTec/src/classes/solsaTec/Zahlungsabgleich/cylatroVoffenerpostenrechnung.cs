@@ -1,0 +1,158 @@
+namespace prireTec.classes.solsaTec.Zahlungsabgleich
+{
+    /// <summary>
+    /// Eine Zeile aus Zahlungsabgleich.vOffenerPostenRechnung: eine offene Rechnung, die der Zahlungsabgleich zuweisen kann, je
+    /// Gutschrift, Artikel, Lieferschein und Sendung eine Zeile.
+    /// </summary>
+    public class cylatroVoffenerpostenrechnung : cylatroObject
+    {
+        public cylatroVoffenerpostenrechnung()
+            : base("Zahlungsabgleich.vOffenerPostenRechnung", "kRechnung")
+        {
+        }
+
+        public int kRechnung
+        {
+            get { return getInt("kRechnung"); }
+            set { set("kRechnung", value); }
+        }
+
+        public int kAuftrag
+        {
+            get { return getInt("kAuftrag"); }
+            set { set("kAuftrag", value); }
+        }
+
+        public string cRechnungsnr
+        {
+            get { return get("cRechnungsnr", true); }
+            set { set("cRechnungsnr", value); }
+        }
+
+        public string cKundenNr
+        {
+            get { return get("cKundenNr", true); }
+            set { set("cKundenNr", value); }
+        }
+
+        public string cGutschriftNr
+        {
+            get { return get("cGutschriftNr", true); }
+            set { set("cGutschriftNr", value); }
+        }
+
+        public string cEbayCheckoutVerwendungszweck
+        {
+            get { return get("cEbayCheckoutVerwendungszweck", true); }
+            set { set("cEbayCheckoutVerwendungszweck", value); }
+        }
+
+        public string cWaehrungIso
+        {
+            get { return get("cWaehrungIso", true); }
+            set { set("cWaehrungIso", value); }
+        }
+
+        public string cRechnungsadresseFirma
+        {
+            get { return get("cRechnungsadresseFirma", true); }
+            set { set("cRechnungsadresseFirma", value); }
+        }
+
+        public string cRechnungsadresseName
+        {
+            get { return get("cRechnungsadresseName", true); }
+            set { set("cRechnungsadresseName", value); }
+        }
+
+        public string cRechnungsadresseVorname
+        {
+            get { return get("cRechnungsadresseVorname", true); }
+            set { set("cRechnungsadresseVorname", value); }
+        }
+
+        public string cLieferadresseFirma
+        {
+            get { return get("cLieferadresseFirma", true); }
+            set { set("cLieferadresseFirma", value); }
+        }
+
+        public string cLieferadresseName
+        {
+            get { return get("cLieferadresseName", true); }
+            set { set("cLieferadresseName", value); }
+        }
+
+        public string cLieferadresseVorname
+        {
+            get { return get("cLieferadresseVorname", true); }
+            set { set("cLieferadresseVorname", value); }
+        }
+
+        public string cBestellNr
+        {
+            get { return get("cBestellNr", true); }
+            set { set("cBestellNr", value); }
+        }
+
+        public string cExterneBestellNr
+        {
+            get { return get("cExterneBestellNr", true); }
+            set { set("cExterneBestellNr", value); }
+        }
+
+        public string cPaymentBestellNr
+        {
+            get { return get("cPaymentBestellNr", true); }
+            set { set("cPaymentBestellNr", value); }
+        }
+
+        public string cEbayBuyerUserId
+        {
+            get { return get("cEbayBuyerUserId", true); }
+            set { set("cEbayBuyerUserId", value); }
+        }
+
+        public string cEbayItemID
+        {
+            get { return get("cEbayItemID", true); }
+            set { set("cEbayItemID", value); }
+        }
+
+        public string cLieferscheinnummer
+        {
+            get { return get("cLieferscheinnummer", true); }
+            set { set("cLieferscheinnummer", value); }
+        }
+
+        public string cTrackingID
+        {
+            get { return get("cTrackingID", true); }
+            set { set("cTrackingID", value); }
+        }
+
+        public double fSkontoBetrag
+        {
+            get { return getDouble("fSkontoBetrag"); }
+            set { set("fSkontoBetrag", value); }
+        }
+
+        public double fMahngebuehr
+        {
+            get { return getDouble("fMahngebuehr"); }
+            set { set("fMahngebuehr", value); }
+        }
+
+        public double fWertOffen
+        {
+            get { return getDouble("fWertOffen"); }
+            set { set("fWertOffen", value); }
+        }
+
+        public System.DateTime dErstellt
+        {
+            get { return getDate("dErstellt"); }
+            set { set("dErstellt", value); }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace cyteVo
+{
+    /// <summary>Die Art eines Objekts, über dessen Änderung die Empfänger der Ereignisse benachrichtigt werden.</summary>
+    public enum cyteVoObjktyp
+    {
+        ZahlungsabgleichUmsatz
+    }
+}

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Database;
+using CYLATRO.Framework.Core.Tools.Logging;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
+using melveFen.Forms.Zahlungsabgleich;
+using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
+using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The payment matching (Forms/Zahlungsabgleich): the rules score a transaction against the open invoices, and the
+    /// engine books it on the invoice it names and leaves one that two invoices fit alike open.
+    /// </summary>
+    [TestFixture]
+    public class ZahlungsabgleichTests
+    {
+        private FakeConnection _fake;
+        private Func<string, IDatabaseConnection> _factory;
+        private IZahlungenActionService _zahlungen;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnung")
+                ? Tabelle(new[] { "kRechnung", "kAuftrag", "cRechnungsnr", "cKundenNr", "cRechnungsadresseFirma", "cRechnungsadresseName", "cRechnungsadresseVorname", "cWaehrungIso", "fWertOffen", "fSkontoBetrag", "fMahngebuehr", "dErstellt" },
+                    new object[] { 10, 0, "RE-1001", "K-1", "", "Schmidt", "Anna", "EUR", 119.0, 0.0, 0.0, DateTime.Today },
+                    new object[] { 11, 0, "RE-1002", "K-2", "", "Maier", "Bernd", "EUR", 50.0, 0.0, 0.0, DateTime.Today },
+                    new object[] { 12, 0, "RE-1003", "K-3", "", "Klein", "Carla", "EUR", 50.0, 0.0, 0.0, DateTime.Today })
+                : null);
+            DB.Verbindung = () => _fake;
+            // The global options: open items of the last 30 days are matched.
+            var optionen = Substitute.For<IDatabaseConnection>();
+            optionen.ExecuteScalar<string>(Arg.Any<string>(), Arg.Is<object>(o => o.ToString().Contains("AutomatischeZuweisungMaximalesAlter"))).Returns("30");
+            _factory = DB.DatabaseConnectionFactory;
+            DB.DatabaseConnectionFactory = _ => optionen;
+            DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
+            _zahlungen = Substitute.For<IZahlungenActionService>();
+            _zahlungen.CreateNewZahlungSynchronised(Arg.Any<IVorgangsZahlungModel>(), Arg.Any<VerkaufAuftragKey>(), Arg.Any<decimal?>(), Arg.Any<bool>(), Arg.Any<bool>(), Arg.Any<IDatabaseConnection>())
+                      .Returns(new ZahlungenActionResult(true));
+            DiContainer.Instance.LoadModules(new ModuleBase[] { new ZahlungenModule(_zahlungen) });
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DB.Verbindung = DB.ConnectionFactory;
+            DB.DatabaseConnectionFactory = _factory;
+            DB.conString = "";
+        }
+
+        [Test]
+        public void RechnungZuweisung_BooksTheTransactionOnTheInvoiceItNames_AndLeavesOneThatTwoInvoicesFitOpen()
+        {
+            var factory = Substitute.For<IZahlungFactory>();
+            var gebucht = new List<(int RechnungId, decimal Betrag, IVorgangsZahlungModel Zahlung)>();
+            factory.CreateZahlungenZahlungseingangRechnung(Arg.Any<IOffenerPostenRechnung>(), Arg.Any<prireTec.BusinessLayer.Zahlungsabgleich.IZahlungsabgleichUmsatz>(), Arg.Any<decimal>(), Arg.Any<bool>())
+                   .Returns(call =>
+                   {
+                       var zahlung = Substitute.For<IVorgangsZahlungModel>();
+                       gebucht.Add((call.Arg<IOffenerPostenRechnung>().RechnungId, call.Arg<decimal>(), zahlung));
+                       return zahlung;
+                   });
+            var eindeutig = Umsatz(1, "Anna Schmidt", "Rechnung RE-1001 vielen Dank", 119m);
+            var mehrdeutig = Umsatz(2, "Max Muster", "RE-1002 RE-1003", 50m);
+            var umsätze = new List<IOffenerUmsatz> { eindeutig, mehrdeutig };
+
+            new RechnungUmsatzzuordnungServiceZuweisung(Substitute.For<ILogger>(), factory, new PostenScoringServiceZuordnung()).Run(umsätze);
+
+            Assert.That(gebucht.Select(zahlung => (zahlung.RechnungId, zahlung.Betrag)), Is.EqualTo(new[] { (10, 119m) }));
+            Assert.That(gebucht[0].Zahlung.Zuweisungstyp, Is.EqualTo(Zuweisungstyp.AutomatischeZuweisung));
+            Assert.That(gebucht[0].Zahlung.Zuweisungsinfo, Does.Contain(nameof(Forms.Zahlungsabgleich.Zahlungszuordnung.Services.Rules.RechnungsNrPerfectMatchRule)));
+            _zahlungen.Received(1).CreateNewZahlungSynchronised(gebucht[0].Zahlung, Arg.Any<VerkaufAuftragKey>(), 119m, Arg.Any<bool>(), true, Arg.Any<IDatabaseConnection>());
+            Assert.That(eindeutig.BetragOffen, Is.EqualTo(0m));
+            Assert.That(mehrdeutig.BetragOffen, Is.EqualTo(50m));
+            Assert.That(umsätze, Is.EqualTo(new[] { mehrdeutig }));
+        }
+
+        private static IOffenerUmsatz Umsatz(int id, string name, string verwendungszweck, decimal betrag)
+        {
+            var umsatz = Substitute.For<IOffenerUmsatz>();
+            umsatz.Id.Returns(id);
+            umsatz.Name.Returns(name);
+            umsatz.Verwendungszweck.Returns(verwendungszweck);
+            umsatz.NormalisierterVerwendungszweck.Returns(verwendungszweck.Replace(" ", "").ToUpper());
+            umsatz.Waehrung.Returns("EUR");
+            umsatz.Betrag.Returns(betrag);
+            umsatz.BetragOffen = betrag;
+            umsatz.Auftraege.Returns(new string[0]);
+            umsatz.Rechnungen.Returns(new string[0]);
+            umsatz.Gutschriften.Returns(new string[0]);
+            umsatz.When(u => u.ApplyZahlung(Arg.Any<decimal>())).Do(call => umsatz.BetragOffen -= call.Arg<decimal>());
+            return umsatz;
+        }
+
+        private static DataTable Tabelle(string[] spalten, params object[][] zeilen)
+        {
+            var tabelle = new DataTable();
+            for (int i = 0; i < spalten.Length; i++)
+                tabelle.Columns.Add(spalten[i], zeilen[0][i].GetType());
+            foreach (var zeile in zeilen)
+                tabelle.Rows.Add(zeile);
+            return tabelle;
+        }
+
+        private sealed class ZahlungenModule : ModuleBase
+        {
+            private readonly IZahlungenActionService _zahlungen;
+
+            public ZahlungenModule(IZahlungenActionService zahlungen) => _zahlungen = zahlungen;
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(_zahlungen);
+            }
+        }
+    }
+}
