@@ -10,6 +10,7 @@ using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 using CYLATRO.Core.Contracts.ApplicationServices;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 using CYLATRO.Database;
 using CYLATRO.Database.Migration.Core.Abstraction;
 using CYLATRO.Database.Update.Abstraction;
@@ -26,6 +27,7 @@ using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using CYLATRO.Wawi.CoreConnector.Contracts.UpdateTasks;
 using melveFen.Classes.Startup;
+using melveFen.Classes.Tools;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
@@ -264,6 +266,48 @@ namespace melveFen.Tests
 
             _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.StartsWith("Die Verbindung zu Ihrem CYLATRO-Kundenkonto ist gestört.")),
                 null, MessageBoxButton.OK, MessageBoxIcon.Warning, false);
+        }
+
+        [Test]
+        public void PlattformHook_LetsTheMarketplacesRaiseTheCustomersCreateEvent_OnceTheCustomerIsAWorkflowObject()
+        {
+            var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "PlattformHook");
+            var erhalten = new List<string>();
+            Action<object, int, cyteVo.NotifyArguments> empfaenger = (objekt, ereignis, argumente) => erhalten.Add(((Kunde)objekt).BrowsePK + ":" + ereignis + ":" + argumente);
+            cyteVo.cyteVo.Receiver += empfaenger;
+            try
+            {
+                hook.Run()();
+                WorkflowHelper.InvokeWorkflowInsertKunde(41);
+                cyteVo.evneRelObjektList.Instance.Register(WorkflowObjectId.Kunde, kKunde => new Kunde(kKunde));
+                WorkflowHelper.InvokeWorkflowInsertKunde(42);
+            }
+            finally
+            {
+                cyteVo.cyteVo.Receiver -= empfaenger;
+            }
+
+            Assert.That(erhalten, Is.EqualTo(new[] { "42:1:NavigationRefresh" }));
+        }
+
+        private sealed class Kunde : cyteVo.IDispatchableObjekt
+        {
+            public Kunde(int kKunde) => BrowsePK = kKunde;
+
+            public int BrowsePK { get; }
+        }
+
+        [Test]
+        public void DruckerVorhandenCheck_WarnsWhenTheSystemHasNoDefaultPrinter_AndTheUserMaySwitchTheWarningOff()
+        {
+            var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "DruckerVorhandenCheck");
+            Assume.That(new System.Drawing.Printing.PrinterSettings().PrinterName, Is.Null.Or.Empty, "this machine has a default printer");
+
+            hook.Run()();
+
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.StartsWith("Auf diesem System wurde kein Drucker gefunden.")), "Keine Drucker gefunden",
+                MessageBoxButton.OK, MessageBoxIcon.Warning, DialogResult.Close, MessageBoxAutoHideMode.DeactivatableWithKey,
+                Arg.Is<CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey>(key => key.Key == "NOPRINTERWARNING_HideKey"));
         }
 
         private sealed class OAuthModule : ModuleBase

@@ -29,5 +29,19 @@ namespace CYLATRO.Ausgabe.Contracts
 
             return new[] { Drucker.Standarddrucker, Drucker.AusVorlage }.FirstOrDefault(drucker => drucker.Value == value) ?? new Drucker(value);
         }
+
+        /// <summary>
+        /// The name of the installed printer that <paramref name="drucker"/> prints on: the system's default printer for
+        /// <see cref="Drucker.Standarddrucker"/> (empty where the system has none), null where it names no installed printer.
+        /// </summary>
+        public string Resolve(Drucker drucker)
+        {
+            if (Drucker.Standarddrucker.Equals(drucker))
+            {
+                return new PrinterSettings().PrinterName;
+            }
+
+            return drucker == null || Drucker.None.Equals(drucker) || Drucker.AusVorlage.Equals(drucker) ? null : drucker.Value;
+        }
     }
 }

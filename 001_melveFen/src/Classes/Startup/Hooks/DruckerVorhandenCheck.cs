@@ -1,7 +1,6 @@
 using CYLATRO.Ausgabe;
 using CYLATRO.Ausgabe.Contracts;
 using CYLATRO.Data.Contracts.Keys;
-using melveFen.Startup;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
@@ -31,12 +30,12 @@ internal class DruckerVorhandenCheck : IStartupHook
 
                 messageBoxService.ShowMessage(
                     caption: "Keine Drucker gefunden",
-                    text: "Auf diesem System wurde kein Drucker gefunden. Entweder ist kein Drucker installiert (dann kann dieser Hinweis ignoriert werden),  der Dienst \"Druckwarteschlange\" wurde nicht gestartet" +
+                    message: "Auf diesem System wurde kein Drucker gefunden. Entweder ist kein Drucker installiert (dann kann dieser Hinweis ignoriert werden),  der Dienst \"Druckwarteschlange\" wurde nicht gestartet" +
                            " oder der Zugriff der CYLATRO-Wawi auf lokale Ressourcen wurde durch ein Firewall- oder Sandbox-Programm geblockt. Wenn Sie fortfahren ist kein Druck aus der CYLATRO-Wawi möglich.",
-                    displayButtonType: MessageBoxButton.OK,
-                    displayIconType: MessageBoxIcon.Warning,
+                    button: MessageBoxButton.OK,
+                    icon: MessageBoxIcon.Warning,
                     defaultResult: DialogResult.Close,
-                    autoHideModus: MessageBoxAutoHideMode.DeactivatableWithKey,
+                    autoHideMode: MessageBoxAutoHideMode.DeactivatableWithKey,
                     autoHideKey: new MessageBoxAutoHideKey("NOPRINTERWARNING_HideKey")
                 );
             };

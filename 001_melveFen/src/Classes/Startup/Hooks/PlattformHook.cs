@@ -3,7 +3,6 @@ using prireTec;
 using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 using cyteVo;
 
-using CYLATRO.Wawi.ContactManagement.Types;
 
 using Action = System.Action;
 using DispatcherArgs = cyteVo.NotifyArguments;

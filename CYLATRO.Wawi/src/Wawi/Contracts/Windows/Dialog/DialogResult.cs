@@ -11,6 +11,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
         Cancel,
         Yes,
         No,
-        Abort
+        Abort,
+        Close
     }
 }

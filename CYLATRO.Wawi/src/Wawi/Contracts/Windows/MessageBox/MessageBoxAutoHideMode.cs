@@ -16,6 +16,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         DEACTIVATE_USER,
 
         /// <summary>The user may hide the message as long as its text stays the same.</summary>
-        SameMessage
+        SameMessage,
+
+        /// <summary>The user may switch the message off under its key.</summary>
+        DeactivatableWithKey
     }
 }
