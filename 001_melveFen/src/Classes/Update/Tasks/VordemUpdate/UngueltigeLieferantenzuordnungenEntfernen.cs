@@ -5,6 +5,7 @@ using privaNix;
 using prireTec;
 using prireTec.classes.solsaTec;
 using lormeDor;
+using melveFen.Classes.Update.Interface;
 
 namespace melveFen.Classes.Update.Tasks.VordemUpdate
 {
@@ -19,7 +20,7 @@ namespace melveFen.Classes.Update.Tasks.VordemUpdate
         /// Runs before the update. Supplier assignments whose gross or net purchase price is above
         /// 10000000 are read, announced to the user, deleted, and then offered for export.
         /// </summary>
-        public void Run()
+        public void Run(IUpdateProgress updateProgress, IMeldungsFramework meldungsFramework, nint ownerHandle)
         {
             var ungültigeLieferantenzuordnungen = new cylatroObjectList<cylatroObject>();
             try
