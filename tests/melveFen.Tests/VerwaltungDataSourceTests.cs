@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms;
@@ -75,6 +77,49 @@ namespace melveFen.Tests
             liste.Suspend();
             liste.Filter.Suchbegriff = "A-3";
             Assert.That(geaendert, Is.EqualTo(3));
+        }
+
+        /// <summary>A row of a user's own query: its order number, and the further columns the query brought.</summary>
+        private sealed class Bestellzeile : BusinessBase<int>, IOverfillProxy
+        {
+            public string BestellNr { get; set; }
+
+            public Dictionary<string, object> Weitere { get; } = new Dictionary<string, object>();
+
+            public IEnumerable<string> GetOverfillPropertyNames() => Weitere.Keys;
+
+            public object GetValue(string name) => Weitere[name];
+        }
+
+        private sealed class BestellzeileViewModel : OverfillViewModelBase<Bestellzeile>
+        {
+            public BestellzeileViewModel(Bestellzeile bestellzeile) : base(bestellzeile)
+            {
+            }
+
+            [ListViewColumn("BestellNr.")]
+            public string BestellNr => Business.BestellNr;
+        }
+
+        [Test]
+        public void CustomQueryList_ShowsTheFurtherColumnsOfItsRowsAfterTheMarkedOnes()
+        {
+            var zeile = new Bestellzeile { Id = 7, BestellNr = "B-7" };
+            zeile.Weitere["Kostenstelle"] = "KS 12";
+            zeile.Weitere["Gewicht"] = 2.5m;
+            var liste = new BindingList<BestellzeileViewModel> { new BestellzeileViewModel(zeile) };
+
+            using (var listView = new DataListView())
+            {
+                listView.DataSource = liste;
+
+                Assert.That(listView.Columns.Cast<ColumnHeader>().Select(c => c.Text), Is.EqualTo(new[] { "BestellNr.", "Kostenstelle", "Gewicht" }));
+                Assert.That(listView.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text), Is.EqualTo(new[] { "B-7", "KS 12", "2.5" }));
+
+                zeile.Weitere["Kostenstelle"] = "KS 13";
+                liste.ResetItem(0);
+                Assert.That(listView.Items[0].SubItems[1].Text, Is.EqualTo("KS 13"));
+            }
         }
     }
 }

@@ -21,6 +21,7 @@ namespace CYLATRO.Common.Forms.ListView
     {
         private object _dataSource;
         private PropertyInfo[] _properties = new PropertyInfo[0];
+        private ListViewColumn[] _overfillColumns = new ListViewColumn[0];
         private bool _isLoading;
 
         public event EventHandler SelectionChanged;
@@ -158,11 +159,13 @@ namespace CYLATRO.Common.Forms.ListView
             {
                 if (Columns.Count == 0 || _properties.Length == 0)
                     BuildColumns(objects.FirstOrDefault());
+                if (_overfillColumns.Length == 0)
+                    AddOverfillColumns(objects.FirstOrDefault());
 
                 Items.Clear();
                 foreach (var o in objects)
                 {
-                    var values = _properties.Select(p => Text(SafeGetValue(p, o))).ToArray();
+                    var values = CellTexts(o);
                     var item = new ListViewItem(values.Length > 0 ? values : new[] { Convert.ToString(o) }) { Tag = o };
                     item.Selected = selected.Contains(o);
                     Items.Add(item);
@@ -212,6 +215,32 @@ namespace CYLATRO.Common.Forms.ListView
                     if (attribute != null && attribute.Width != 0)
                         column.Width = attribute.Width;
                 }
+        }
+
+        /// <summary>
+        /// The further columns of a user's own query follow the marked ones; the first row that brings them names them.
+        /// </summary>
+        private void AddOverfillColumns(object first)
+        {
+            if (!(first is IListViewOverfillColumns row))
+                return;
+            _overfillColumns = row.GetOverfillColumns().ToArray();
+            foreach (var overfillColumn in _overfillColumns)
+            {
+                var column = Columns.Add(overfillColumn.Identifier, overfillColumn.Text);
+                if (overfillColumn.Width != 0)
+                    column.Width = overfillColumn.Width;
+            }
+        }
+
+        /// <summary>
+        /// The texts of a row: its marked properties, then its further columns.
+        /// </summary>
+        private string[] CellTexts(object o)
+        {
+            return _properties.Select(p => Text(SafeGetValue(p, o)))
+                .Concat(_overfillColumns.Select(c => c.GetText(o)))
+                .ToArray();
         }
 
         private static readonly ListViewColumnVisibility[] HiddenColumns =
@@ -290,8 +319,11 @@ namespace CYLATRO.Common.Forms.ListView
                 var changed = ((IList)sender)[e.NewIndex];
                 foreach (ListViewItem item in Items)
                     if (ReferenceEquals(item.Tag, changed))
-                        for (var i = 0; i < _properties.Length && i < item.SubItems.Count; i++)
-                            item.SubItems[i].Text = Text(SafeGetValue(_properties[i], changed));
+                    {
+                        var texts = CellTexts(changed);
+                        for (var i = 0; i < texts.Length && i < item.SubItems.Count; i++)
+                            item.SubItems[i].Text = texts[i];
+                    }
                 return;
             }
             RebuildRows();

@@ -7,6 +7,7 @@ namespace CYLATRO.Framework.Core.Attributes.Helper.Forms
     {
         Left,
         Right,
-        Center
+        Center,
+        Default
     }
 }

@@ -1,0 +1,16 @@
+namespace melveFen.Forms;
+
+/// <summary>
+/// Base of the view models of the area lists: one row of a list, wrapping the business layer's record
+/// <typeparamref name="TBusiness"/> whose fields the row's columns show.
+/// </summary>
+public abstract class ViewModelBase<TBusiness>
+{
+    protected ViewModelBase(TBusiness business)
+    {
+        Business = business;
+    }
+
+    /// <summary>The wrapped record.</summary>
+    public TBusiness Business { get; }
+}
