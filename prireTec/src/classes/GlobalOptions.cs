@@ -38,6 +38,19 @@ namespace prireTec.classes
         /// <summary>Sekunden, die der Amazon-Abgleich auf einen laufenden Aufruf wartet (cKey = 'AmazonAbgleichTimeoutTask'); ohne Einstellung 100.</summary>
         public static int AmazonAbgleichTimeoutTask => Sekunden("AmazonAbgleichTimeoutTask");
 
+        /// <summary>Wie viele Tage alte offene Posten der Zahlungsabgleich höchstens automatisch zuweist (cKey = 'AutomatischeZuweisungMaximalesAlter').</summary>
+        public static int AutomatischeZuweisungMaximalesAlter
+        {
+            get
+            {
+                int nTage;
+                return int.TryParse(Wert("AutomatischeZuweisungMaximalesAlter"), out nTage) ? nTage : 0;
+            }
+        }
+
+        /// <summary>Wahr, wenn der Zahlungsabgleich Rechnungsnummern auch in ESR-Referenzen sucht (cKey = 'EsrNummernRegelVerwenden').</summary>
+        public static bool EsrNummernRegelVerwenden => IstAn("EsrNummernRegelVerwenden");
+
         /// <summary>Wahr, wenn die Meldungen nach einem Update im Debug-Modus gezeigt werden (cKey = 'SkipMeldungsframework').</summary>
         public static bool SkipMeldungsframework => IstAn("SkipMeldungsframework");
 
