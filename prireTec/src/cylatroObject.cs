@@ -17,8 +17,20 @@ namespace prireTec
         private readonly string[] aPrimaerschluessel;
 
         public cylatroObject()
-            : this(null)
+            : this((string)null)
         {
+        }
+
+        /// <summary>Ein Abfrageergebnis mit den einfachen Werten eines JSON-Objekts (Objekte und Listen als JSON-Text).</summary>
+        public cylatroObject(Newtonsoft.Json.Linq.JObject oJson)
+            : this((string)null)
+        {
+            foreach (Newtonsoft.Json.Linq.JProperty oWert in oJson.Properties())
+            {
+                addOrSetMember(oWert.Name, oWert.Value is Newtonsoft.Json.Linq.JValue oEinfach
+                    ? Convert.ToString(oEinfach.Value, CultureInfo.InvariantCulture)
+                    : oWert.Value.ToString(Newtonsoft.Json.Formatting.None));
+            }
         }
 
         /// <param name="cTabelle">Tabelle des Datensatzes (null für Abfrageergebnisse)</param>

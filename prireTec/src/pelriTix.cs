@@ -13,6 +13,13 @@ namespace prireTec
             oParameter = new SqlParameter { ParameterName = ParameterName, Value = oWert };
         }
 
+        /// <param name="eTyp">Der SQL-Server-Typ des Parameters.</param>
+        public pelriTix(string cName, object oWert, System.Data.SqlDbType eTyp)
+            : this(cName, oWert)
+        {
+            oParameter.SqlDbType = eTyp;
+        }
+
         public string Name { get; }
 
         /// <summary>Der Wert; ein über <see cref="oParameter"/> geänderter Wert gilt für jeden späteren Befehl.</summary>

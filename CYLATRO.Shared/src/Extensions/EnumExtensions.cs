@@ -15,5 +15,11 @@ namespace CYLATRO.Shared.Extensions
             var member = value.GetType().GetField(value.ToString());
             return member?.GetCustomAttribute<DisplayAttribute>()?.GetName() ?? value.ToString();
         }
+
+        /// <summary>The name of the enum member (its value as a number where no member has it).</summary>
+        public static string GetValueName(this Enum value)
+        {
+            return Enum.GetName(value.GetType(), value) ?? value.ToString();
+        }
     }
 }

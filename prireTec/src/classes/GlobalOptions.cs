@@ -56,6 +56,29 @@ namespace prireTec.classes
                 DB.kAngemeldeterBenutzer, System.Environment.MachineName, System.DateTime.Now));
         }
 
+        /// <summary>
+        /// Die Adresse des eBay-Dienstes, an den die eBay-Calls gehen (cKey = 'EazyauctionApiEbayBasepath').
+        /// </summary>
+        public static string EazyauctionApiEbayBasepath => Wert("EazyauctionApiEbayBasepath");
+
+        /// <summary>
+        /// Wahr, wenn die eBay-Calls bei <see cref="EazyauctionApiEbayBasepath"/> bleiben, statt an den Server zu gehen,
+        /// den der Dienst beim Abgleich nennt (cKey = 'UseEazyauctionDomainEbay').
+        /// </summary>
+        public static bool UseEazyauctionDomainEbay => IstAn("UseEazyauctionDomainEbay");
+
+        /// <summary>Wie viele Sekunden ein Marktplatz-Call auf die Antwort wartet (cKey = 'AmazonAbgleichTimeoutClient', sonst 100).</summary>
+        public static int AmazonAbgleichTimeoutClient => Sekunden("AmazonAbgleichTimeoutClient", 100);
+
+        /// <summary>Wie viele Sekunden ein Marktplatz-Call höchstens blockiert (cKey = 'AmazonAbgleichTimeoutTask', sonst 120).</summary>
+        public static int AmazonAbgleichTimeoutTask => Sekunden("AmazonAbgleichTimeoutTask", 120);
+
+        private static int Sekunden(string cName, int nStandard)
+        {
+            int nSekunden;
+            return int.TryParse(Wert(cName), out nSekunden) && nSekunden > 0 ? nSekunden : nStandard;
+        }
+
         private static void Setzen(string cName, string cWert)
         {
             using (CYLATRO.Database.IDatabaseConnection oConnection = DB.DatabaseConnection())

@@ -16,6 +16,27 @@ namespace prireTec.classes.solsaTec
             set { set("Name", value); }
         }
 
+        /// <summary>Der eBay-Benutzername des Kontos.</summary>
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        /// <summary>Die Anmeldung des Kontos beim eBay-Dienst.</summary>
+        public string Login
+        {
+            get { return get("Login", true); }
+            set { set("Login", value); }
+        }
+
+        /// <summary>Das Passwort des Kontos beim eBay-Dienst.</summary>
+        public string Passwort
+        {
+            get { return get("Passwort", true); }
+            set { set("Passwort", value); }
+        }
+
         public int kEbayuser
         {
             get { return getInt("kEbayuser"); }

@@ -40,5 +40,22 @@ namespace melveFen.Classes.plattformen.calls
             MessageType = string.Empty;
             ShowError = string.Empty;
         }
+
+        /// <summary>
+        /// The standard fields of a service's JSON reply: cResult, cProceed, cMessageType and cShowError (or the same
+        /// names without the prefix); a missing field stays empty.
+        /// </summary>
+        public static StdCallResponse FromJson(Newtonsoft.Json.Linq.JObject oJson)
+        {
+            string Feld(string cName) => (string)(oJson["c" + cName] ?? oJson[cName]) ?? string.Empty;
+
+            return new StdCallResponse
+            {
+                Result = Feld("Result"),
+                Proceed = Feld("Proceed"),
+                MessageType = Feld("MessageType"),
+                ShowError = Feld("ShowError"),
+            };
+        }
     }
 }

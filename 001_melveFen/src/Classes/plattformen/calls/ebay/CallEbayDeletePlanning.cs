@@ -1,4 +1,3 @@
-using melveFen.Classes.Calls.Calls.Fs;
 using melveFen.Classes.Ebay;
 using prireTec;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;

@@ -1,13 +1,9 @@
 using System;
 using prireTec.classes.solsaTec;
-using prireTec.classes.plattformen.items;
-using prireTec.classes.ebay;
 using melveFen.Classes.Ebay;
 using melveFen.Classes.plattformen;
 using melveFen.Classes.plattformen.calls;
-using melveFen.Classes.plattformen.calls.datacontainers;
 using melveFen.Classes.plattformen.calls.DebugSession;
-using melveFen.Classes.plattformen.datacontainers;
 
 namespace melveFen.Classes.plattformen.calls.ebay
 {

@@ -1,7 +1,4 @@
-using jlib.classes.logger;
-using jlib.helper.encoding;
 using melveFen.Classes.Ebay;
-using melveFen.Classes.Ebay.EbayRepository;
 using melveFen.Classes.plattformen.calls.DebugSession;
 using prireTec.classes.solsaTec;
 

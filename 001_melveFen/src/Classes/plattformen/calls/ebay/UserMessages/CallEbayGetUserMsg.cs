@@ -1,5 +1,3 @@
-using jlib.classes.logger;
-using jlib.helper.encoding;
 using melveFen.Classes.Ebay;
 using melveFen.Classes.plattformen.calls.DebugSession;
 using prireTec.classes.solsaTec;

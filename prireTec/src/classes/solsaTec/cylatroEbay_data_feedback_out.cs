@@ -1,0 +1,56 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus ebay_data_feedback_out: eine Bewertung, die an eBay gesendet wird (Sent = 'N', bis eBay sie annimmt).
+    /// </summary>
+    public partial class cylatroEbay_data_feedback_out : cylatroObject
+    {
+        public cylatroEbay_data_feedback_out()
+            : base("ebay_data_feedback_out", "kFeedbackOut")
+        {
+        }
+
+        public int kFeedbackOut
+        {
+            get { return getInt("kFeedbackOut"); }
+            set { set("kFeedbackOut", value); }
+        }
+
+        public string ItemID
+        {
+            get { return get("ItemID", true); }
+            set { set("ItemID", value); }
+        }
+
+        public string TransactionID
+        {
+            get { return get("TransactionID", true); }
+            set { set("TransactionID", value); }
+        }
+
+        public string TargetUser
+        {
+            get { return get("TargetUser", true); }
+            set { set("TargetUser", value); }
+        }
+
+        public string CommentText
+        {
+            get { return get("CommentText", true); }
+            set { set("CommentText", value); }
+        }
+
+        public string CommentType
+        {
+            get { return get("CommentType", true); }
+            set { set("CommentType", value); }
+        }
+
+        /// <summary>'Y', wenn eBay die Bewertung angenommen hat, sonst 'N'.</summary>
+        public string Sent
+        {
+            get { return get("Sent", true); }
+            set { set("Sent", value); }
+        }
+    }
+}

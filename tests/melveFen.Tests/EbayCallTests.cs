@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using melveFen.Classes.plattformen;
+using melveFen.Classes.plattformen.calls.ebay.Feedback;
+using NUnit.Framework;
+using prireTec.classes.solsaTec;
+using FakeConnection = drariLin.Tests.FakeConnection;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The calls to the eBay service: they go to the address of the setting EazyauctionApiEbayBasepath (here a local
+    /// HTTP listener) with the account's login, and what the service refuses stays queued.
+    /// </summary>
+    [TestFixture]
+    public class EbayCallTests
+    {
+        /// <summary>A local stand-in for the eBay service: answers each request with the next status and body.</summary>
+        private sealed class EbayDienst : IDisposable
+        {
+            private readonly HttpListener listener = new HttpListener();
+            private readonly Thread thread;
+
+            public readonly List<string> Requests = new List<string>();
+
+            public EbayDienst(params (int Status, string Body)[] answers)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                Address = "http://localhost:" + port + "/ebay/";
+                listener.Prefixes.Add(Address);
+                listener.Start();
+                thread = new Thread(() =>
+                {
+                    foreach (var answer in answers)
+                    {
+                        HttpListenerContext context = listener.GetContext();
+                        using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                        {
+                            Requests.Add(context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath + "\n" + reader.ReadToEnd());
+                        }
+                        byte[] body = Encoding.UTF8.GetBytes(answer.Body);
+                        context.Response.StatusCode = answer.Status;
+                        context.Response.OutputStream.Write(body, 0, body.Length);
+                        context.Response.Close();
+                    }
+                }) { IsBackground = true };
+                thread.Start();
+            }
+
+            public string Address { get; }
+
+            public void Dispose()
+            {
+                thread.Join(TimeSpan.FromSeconds(10));
+                listener.Close();
+            }
+        }
+
+        /// <summary>The settings (tOptions) and the version of the database, as GlobalOptions and the calls read them.</summary>
+        private static CYLATRO.Database.IDatabaseConnection Einstellungen(string cAdresse)
+        {
+            var connection = NSubstitute.Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            NSubstitute.SubstituteExtensions.Returns(connection.ExecuteScalar<string>(NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<object>(), NSubstitute.Arg.Any<int?>()),
+                call =>
+                {
+                    string sql = call.ArgAt<string>(0);
+                    object key = call.ArgAt<object>(1)?.GetType().GetProperty("cKey")?.GetValue(call.ArgAt<object>(1));
+                    if (sql.StartsWith("SELECT cVersion FROM dbo.tversion", StringComparison.Ordinal))
+                    {
+                        return "1.5.4.6045";
+                    }
+                    return Equals(key, "EazyauctionApiEbayBasepath") ? cAdresse : null;
+                });
+            return connection;
+        }
+
+        [Test]
+        public void FeedbackSender_PostsTheQueuedRatings_AndMarksOnlyTheAcceptedOnesSent()
+        {
+            using var dienst = new EbayDienst((200, "<Feedback>OK</Feedback>"), (500, "Fehler"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (!sql.StartsWith("SELECT ebay_data_feedback_out.*", StringComparison.Ordinal) && sql != "SELECT TOP 0 * FROM ebay_data_feedback_out")
+                {
+                    return null;
+                }
+                var table = FakeConnection.Row("kFeedbackOut", 7, "ItemID", "110011", "TransactionID", "T1", "TargetUser", "kaeufer1", "CommentText", "Alles bestens", "CommentType", "Positive", "Sent", "N");
+                table.Rows.Add(8, "110012", "T2", "kaeufer2", "Gerne wieder", "Positive", "N");
+                return table;
+            });
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            var einstellungen = Einstellungen(dienst.Address);
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = _ => einstellungen;
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var konto = new cylatroEbay_user { kEbayuser = 3, Login = "haendler", Passwort = "geheim" };
+
+                new FeedbackSender(null, PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen()).SendFeedbackForUser(konto);
+
+                Assert.That(fake.Sent("SELECT ebay_data_feedback_out.*").Single()["@kEbayUser"], Is.EqualTo(3));
+                Assert.That(dienst.Requests, Has.Count.EqualTo(2));
+                Assert.That(dienst.Requests[0], Does.StartWith("POST /ebay/setfeedback\n"));
+                Assert.That(dienst.Requests[0], Does.Contain("name=\"euser\";\r\n\r\nhaendler").And.Contain("name=\"WV\";\r\n\r\n1.5.4.0000")
+                    .And.Contain("name=\"ItemID\";\r\n\r\n110011").And.Contain("name=\"CommentText\";\r\n\r\nAlles+bestens"));
+                var updates = fake.Statements.Where(s => s.Key.StartsWith("UPDATE ebay_data_feedback_out", StringComparison.Ordinal)).Select(s => s.Value).ToList();
+                Assert.That(updates, Has.Count.EqualTo(1), "the refused rating stays queued");
+                Assert.That(updates[0].Values, Does.Contain("Y").And.Contain(7));
+            }
+            finally
+            {
+                prireTec.DB.DatabaseConnectionFactory = factory;
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+    }
+}
