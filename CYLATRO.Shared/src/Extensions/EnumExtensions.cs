@@ -16,10 +16,12 @@ namespace CYLATRO.Shared.Extensions
             return member?.GetCustomAttribute<DisplayAttribute>()?.GetName() ?? value.ToString();
         }
 
-        /// <summary>The name of the enum member (its value as a number where no member has it).</summary>
+        /// <summary>
+        /// The name of the enum member, or null where the value names no member.
+        /// </summary>
         public static string GetValueName(this Enum value)
         {
-            return Enum.GetName(value.GetType(), value) ?? value.ToString();
+            return Enum.GetName(value.GetType(), value);
         }
     }
 }

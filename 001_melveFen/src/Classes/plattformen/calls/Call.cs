@@ -25,8 +25,14 @@ namespace melveFen.Classes.plattformen.calls
         private readonly CallDebugEntryManager _callDebugEntryManager;
         private readonly ICallPostVariableManager _callPostVariableManager;
         private readonly ICallUploadDataManager _callUploadDataManager;
-        private readonly IExecuteCallManager _executeCallManager;
+        private IExecuteCallManager _executeCallManager;
         private readonly CallAuthorization _callAuthorization = new CallAuthorization();
+
+        /// <summary>A call without a debug session and with the default options.</summary>
+        protected Call()
+            : this(null, null)
+        {
+        }
 
         protected Call(ICallDebugSession callDebugSession, IPlattformAbgleichOptionen plattformAbgleichOptionen)
         {
@@ -34,7 +40,6 @@ namespace melveFen.Classes.plattformen.calls
             _callDebugEntryManager = new CallDebugEntryManager(callDebugSession);
             _callPostVariableManager = new CallPostVariableManager();
             _callUploadDataManager = new CallUploadDataManager(_callDebugEntryManager);
-            _executeCallManager = new ExecuteCallManager(_callDebugEntryManager, _callPostVariableManager, _callUploadDataManager);
             ResponseMode = ResponseModeEnum.CURLRESPONSE_STRING;
             CallType = CallType.Post;
             Callname = GetType().Name;
@@ -77,9 +82,13 @@ namespace melveFen.Classes.plattformen.calls
 
         public Encoding Encoding
         {
-            get => _executeCallManager.Encoding;
-            set => _executeCallManager.Encoding = value;
+            get => ExecuteCallManager.Encoding;
+            set => ExecuteCallManager.Encoding = value;
         }
+
+        /// <summary>Made on first use: it reads the timeouts from the settings.</summary>
+        private IExecuteCallManager ExecuteCallManager => _executeCallManager ??=
+            new ExecuteCallManager(_callDebugEntryManager, _callPostVariableManager, _callUploadDataManager);
 
         public void SetPostVar(string cKey, string cValue) => _callPostVariableManager.SetPostVar(cKey, cValue);
 
@@ -137,7 +146,7 @@ namespace melveFen.Classes.plattformen.calls
                 _callUploadDataManager.GzipNutzdaten(GzipFileUpload);
             }
 
-            ICallResponseModel response = _executeCallManager.ExecuteGetCall(BuildRequest());
+            ICallResponseModel response = ExecuteCallManager.ExecuteGetCall(BuildRequest());
             Output = response.Output ?? string.Empty;
             if (!response.Successful)
             {

@@ -1,11 +1,8 @@
 namespace melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources {
     /// <summary>
-    ///   The icons of the eBay sync's log (LogIcons.resx).
+    ///   A strongly-typed resource class for the icons of the synchronisation log (LogIcons.resx).
     /// </summary>
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
-    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class LogIcons {
+    public class LogIcons {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -14,17 +11,19 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources {
         internal LogIcons() {
         }
         
-        internal static global::System.Resources.ResourceManager ResourceManager {
+        /// <summary>
+        ///   Returns the cached ResourceManager instance used by this class.
+        /// </summary>
+        public static global::System.Resources.ResourceManager ResourceManager {
             get {
-                if ((resourceMan == null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources.LogIcons", typeof(LogIcons).Assembly);
-                    resourceMan = temp;
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources.LogIcons", typeof(LogIcons).Assembly);
                 }
                 return resourceMan;
             }
         }
         
-        internal static global::System.Globalization.CultureInfo Culture {
+        public static global::System.Globalization.CultureInfo Culture {
             get {
                 return resourceCulture;
             }
@@ -33,31 +32,31 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayForms.Resources {
             }
         }
         
-        internal static global::System.Drawing.Bitmap IconError {
+        public static global::System.Drawing.Bitmap IconError {
             get {
                 return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("IconError", resourceCulture)));
             }
         }
         
-        internal static global::System.Drawing.Bitmap IconInfo {
+        public static global::System.Drawing.Bitmap IconInfo {
             get {
                 return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("IconInfo", resourceCulture)));
             }
         }
         
-        internal static global::System.Drawing.Bitmap IconLoading {
+        public static global::System.Drawing.Bitmap IconLoading {
             get {
                 return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("IconLoading", resourceCulture)));
             }
         }
         
-        internal static global::System.Drawing.Bitmap IconSuccess {
+        public static global::System.Drawing.Bitmap IconSuccess {
             get {
                 return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("IconSuccess", resourceCulture)));
             }
         }
         
-        internal static global::System.Drawing.Bitmap IconWarning {
+        public static global::System.Drawing.Bitmap IconWarning {
             get {
                 return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("IconWarning", resourceCulture)));
             }
