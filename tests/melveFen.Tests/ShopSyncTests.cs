@@ -52,8 +52,7 @@ namespace melveFen.Tests
         [Test]
         public void ErstelleRechnung_ReportsTheShopOrderToTheShop_AndStopsWhenTheShopRefuses()
         {
-            _shop.Antwort = "<ResponseData><nCode>ErrorInternal</nCode><oData xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" "
-                + "xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xsi:type=\"xsd:string\">Bestellung unbekannt</oData></ResponseData>";
+            _shop.Antwort = anfrage => Antwort("ErrorInternal", "xsd:string", "Bestellung unbekannt");
 
             Assert.That(new cylatroRechnungEx().ErstelleRechnung(9, out int kRechnung), Is.False);
 
@@ -69,8 +68,7 @@ namespace melveFen.Tests
         [Test]
         public void CreateInvoice_GivesTheShopsMessageOnSuccess_AndRefusesAShopWithoutAddress()
         {
-            _shop.Antwort = "<ResponseData><cToken>t</cToken><nCode>Ok</nCode><oData xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" "
-                + "xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xsi:type=\"xsd:string\">Rechnung im Shop angelegt</oData></ResponseData>";
+            _shop.Antwort = anfrage => Antwort("Ok", "xsd:string", "Rechnung im Shop angelegt");
 
             Assert.That(new WebSyncXml(3).createInvoice(55, 1, out string cMeldung), Is.True);
             Assert.That(cMeldung, Is.EqualTo("Rechnung im Shop angelegt"));
@@ -80,6 +78,47 @@ namespace melveFen.Tests
             Assert.That(_shop.Anfragen.Count, Is.EqualTo(1));
         }
 
+        [Test]
+        public void UploadDlg_ListsTheOrdersFilesFromTheShop_AndSavesTheCheckedOnes()
+        {
+            string ordner = Path.Combine(Path.GetTempPath(), "i33_uploads_" + Guid.NewGuid().ToString("N"));
+            _shop.Antwort = anfrage => anfrage["action"] == "1"
+                ? Antwort("Ok", "ArrayOfSystemFile", "<SystemFile><cFilename>logo.png</cFilename><kFileID>7</kFileID><nBytes>3</nBytes></SystemFile>"
+                    + "<SystemFile><cFilename>text.pdf</cFilename><kFileID>8</kFileID><nBytes>5</nBytes></SystemFile>")
+                : Antwort("Ok", "SystemFile", "<bData>" + Convert.ToBase64String(new byte[] { 1, 2, 3 }) + "</bData><cFilename>logo.png</cFilename><kFileID>7</kFileID>");
+            try
+            {
+                using (var dlg = new melveFen.Forms.Upload.UploadDlg(3, 9))
+                {
+                    dlg.Show();
+                    var liste = (System.Windows.Forms.ListView)dlg.Controls.Find("lvDateien", true)[0];
+                    Assert.That(liste.Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text), Is.EqualTo(new[] { "logo.png", "text.pdf" }));
+                    Assert.That(_shop.Anfragen[0]["kBestellung"], Is.EqualTo("55"));
+
+                    liste.Items[0].Checked = true;
+                    dlg.Controls.Find("txtSpeicherpfad", true)[0].Text = ordner;
+                    ((System.Windows.Forms.Button)dlg.Controls.Find("btnHerunterladen", true)[0]).PerformClick();
+
+                    Assert.That(File.ReadAllBytes(Path.Combine(ordner, "logo.png")), Is.EqualTo(new byte[] { 1, 2, 3 }));
+                    Assert.That(_shop.Anfragen.Last()["kFileID"], Is.EqualTo("7"));
+                    Assert.That(liste.Items[0].SubItems[2].Text, Is.EqualTo("Heruntergeladen"));
+                    Assert.That(liste.Items[1].SubItems[2].Text, Is.EqualTo("Bereit"));
+                }
+            }
+            finally
+            {
+                if (Directory.Exists(ordner))
+                    Directory.Delete(ordner, true);
+            }
+        }
+
+        /// <summary>The shop's answer: a ResponseData with the code and the payload of the XML type given.</summary>
+        private static string Antwort(string code, string typ, string daten)
+        {
+            return "<ResponseData xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">"
+                + "<nCode>" + code + "</nCode><oData xsi:type=\"" + typ + "\">" + daten + "</oData></ResponseData>";
+        }
+
         /// <summary>A shop on this machine: it keeps each form it is sent and answers with the test's XML.</summary>
         private sealed class LokalerShop : IDisposable
         {
@@ -87,7 +126,7 @@ namespace melveFen.Tests
 
             public readonly List<NameValueCollection> Anfragen = new List<NameValueCollection>();
             public readonly List<string> Pfade = new List<string>();
-            public string Antwort = "";
+            public Func<NameValueCollection, string> Antwort = anfrage => "";
             public readonly string Adresse;
 
             public LokalerShop()
@@ -116,13 +155,15 @@ namespace melveFen.Tests
                         return;
                     }
 
+                    NameValueCollection anfrage;
                     using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                     {
-                        Anfragen.Add(HttpUtility.ParseQueryString(reader.ReadToEnd()));
+                        anfrage = HttpUtility.ParseQueryString(reader.ReadToEnd());
                     }
 
+                    Anfragen.Add(anfrage);
                     Pfade.Add(context.Request.Url.AbsolutePath);
-                    byte[] antwort = Encoding.UTF8.GetBytes(Antwort);
+                    byte[] antwort = Encoding.UTF8.GetBytes(Antwort(anfrage));
                     context.Response.ContentType = "text/xml";
                     context.Response.OutputStream.Write(antwort, 0, antwort.Length);
                     context.Response.Close();

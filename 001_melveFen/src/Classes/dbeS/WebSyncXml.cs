@@ -53,6 +53,39 @@ public class WebSyncXml
         }
     }
 
+    /// <summary>The files that the customer uploaded in the shop for the order.</summary>
+    public List<SystemFile> getUploadFiles(int kBestellung)
+    {
+        ResponseData oAntwort = Senden(RequestType.UploadFiles, new Dictionary<string, string> { { "kBestellung", kBestellung.ToString() } });
+        return new List<SystemFile>(oAntwort.oData as SystemFile[] ?? new SystemFile[0]);
+    }
+
+    /// <summary>One uploaded file with its content (bData).</summary>
+    public SystemFile getUploadFileData(int kFileID)
+    {
+        ResponseData oAntwort = Senden(RequestType.UploadFileData, new Dictionary<string, string> { { "kFileID", kFileID.ToString() } });
+        return oAntwort.oData as SystemFile ?? throw new WebSyncXmlException("Der Onlineshop " + _kShop + " hat die Datei " + kFileID + " nicht geschickt.");
+    }
+
+    /// <summary>The shop's folders of downloads, as a tree.</summary>
+    public SystemFolder getDownloadFolders()
+    {
+        ResponseData oAntwort = Senden(RequestType.DownloadFolders, new Dictionary<string, string>());
+        return oAntwort.oData as SystemFolder ?? new SystemFolder();
+    }
+
+    /// <summary>The files of one of the shop's download folders (its path as the shop named it).</summary>
+    public List<SystemFile> getDownloadFilesInFolder(string cOrdner)
+    {
+        ResponseData oAntwort = Senden(RequestType.DownloadFilesInFolder, new Dictionary<string, string> { { "cOrdner", cOrdner } });
+        return new List<SystemFile>(oAntwort.oData as SystemFile[] ?? new SystemFile[0]);
+    }
+
+    private ResponseData Senden(RequestType eRequest, IDictionary<string, string> oWerte)
+    {
+        return Senden(((int)eRequest).ToString(), oWerte);
+    }
+
     /// <summary>
     /// Sends one request to the shop and returns its answer; a failed exchange throws <see cref="WebSyncXmlException"/>,
     /// an answer other than <see cref="ResponseType.Ok"/> <see cref="WebSyncRemoteErrorException"/>.
@@ -85,7 +118,7 @@ public class WebSyncXml
                 string cXml = oResponse.Content.ReadAsStringAsync().GetAwaiter().GetResult();
                 using (var oReader = new StringReader(cXml))
                 {
-                    oAntwort = (ResponseData)new XmlSerializer(typeof(ResponseData)).Deserialize(oReader);
+                    oAntwort = (ResponseData)new XmlSerializer(typeof(ResponseData), new[] { typeof(SystemFile), typeof(SystemFile[]), typeof(SystemFolder) }).Deserialize(oReader);
                 }
             }
         }
