@@ -8,9 +8,13 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using System.Web;
+using CYLATRO.Infrastructure.Ioc;
 using melveFen.Classes.dbeS;
 using melveFen.Classes.solsaTecEx;
+using melveFen.Classes.Startup;
+using melveFen.WawiKern;
 using NUnit.Framework;
+using prireTec.classes.ConnectorClasses.AdditionalClasses;
 
 namespace melveFen.Tests
 {
@@ -110,6 +114,18 @@ namespace melveFen.Tests
                 if (Directory.Exists(ordner))
                     Directory.Delete(ordner, true);
             }
+        }
+
+        [Test]
+        public void ConnectorLicence_LeavesTheMultishopLicenceOff_AsTheLicenceServerRefusesIt()
+        {
+            ConnectorMultiShopLicence.MultishopLizenzAktiv = true;
+            WawiKernStartup.Run(0, false);
+            IStartupHook hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "ConnectorLicence");
+
+            hook.Run()();
+
+            Assert.That(ConnectorMultiShopLicence.MultishopLizenzAktiv, Is.False);
         }
 
         /// <summary>The shop's answer: a ResponseData with the code and the payload of the XML type given.</summary>
