@@ -63,10 +63,9 @@ namespace melveFen.Tests
             Assert.That(kRechnung, Is.EqualTo(0));
             Assert.That(_fake.Statements.Any(s => s.Key.StartsWith("INSERT") || s.Key.StartsWith("UPDATE")), Is.False);
             NameValueCollection anfrage = _shop.Anfragen.Single();
-            Assert.That(anfrage["action"], Is.EqualTo("createInvoice"));
             Assert.That(anfrage["kInetBestellung"], Is.EqualTo("55"));
             Assert.That(anfrage["userID"], Is.EqualTo("sync"));
-            Assert.That(_shop.Pfade.Single(), Is.EqualTo("/dbeS/"));
+            Assert.That(_shop.Pfade.Single(), Is.EqualTo("/dbeS/CreateInvoice_xml.php"));
         }
 
         [Test]
@@ -86,7 +85,7 @@ namespace melveFen.Tests
         public void UploadDlg_ListsTheOrdersFilesFromTheShop_AndSavesTheCheckedOnes()
         {
             string ordner = Path.Combine(Path.GetTempPath(), "i33_uploads_" + Guid.NewGuid().ToString("N"));
-            _shop.Antwort = anfrage => anfrage["action"] == "1"
+            _shop.Antwort = anfrage => anfrage["eRequest"] == "1"
                 ? Antwort("Ok", "ArrayOfSystemFile", "<SystemFile><cFilename>logo.png</cFilename><kFileID>7</kFileID><nBytes>3</nBytes></SystemFile>"
                     + "<SystemFile><cFilename>text.pdf</cFilename><kFileID>8</kFileID><nBytes>5</nBytes></SystemFile>")
                 : Antwort("Ok", "SystemFile", "<bData>" + Convert.ToBase64String(new byte[] { 1, 2, 3 }) + "</bData><cFilename>logo.png</cFilename><kFileID>7</kFileID>");
@@ -98,6 +97,7 @@ namespace melveFen.Tests
                     var liste = (System.Windows.Forms.ListView)dlg.Controls.Find("lvDateien", true)[0];
                     Assert.That(liste.Items.Cast<System.Windows.Forms.ListViewItem>().Select(i => i.Text), Is.EqualTo(new[] { "logo.png", "text.pdf" }));
                     Assert.That(_shop.Anfragen[0]["kBestellung"], Is.EqualTo("55"));
+                    Assert.That(_shop.Pfade[0], Is.EqualTo("/dbeS/UploadFiles_xml.php"));
 
                     liste.Items[0].Checked = true;
                     dlg.Controls.Find("txtSpeicherpfad", true)[0].Text = ordner;

@@ -9,13 +9,13 @@ using prireTec;
 namespace melveFen.Classes.dbeS;
 
 /// <summary>
-/// The XML exchange with an online shop: each request goes by HTTP POST to the shop's sync interface under the address
-/// of its record in tShop (cServerWeb), with the shop's login (cBenutzerWeb, cPasswortWeb); the shop answers with a
-/// <see cref="ResponseData"/> as XML.
+/// The XML exchange with an online shop: each request goes by HTTP POST to its script of the shop's sync interface
+/// (dbeS) under the address of the shop's record in tShop (cServerWeb), with the shop's login (cBenutzerWeb,
+/// cPasswortWeb) as userID and userPWD; the shop answers with a <see cref="ResponseData"/> as XML.
 /// </summary>
 public class WebSyncXml
 {
-    /// <summary>The path of the shop's sync interface, appended to the shop's address.</summary>
+    /// <summary>The folder of the shop's sync interface, appended to the shop's address; each request has its script there (as GetMediendateien_xml.php).</summary>
     private const string DBES_PFAD = "/dbeS/";
 
     private readonly int _kShop;
@@ -33,7 +33,7 @@ public class WebSyncXml
     {
         try
         {
-            ResponseData oAntwort = Senden("createInvoice", new Dictionary<string, string>
+            ResponseData oAntwort = Senden("CreateInvoice", new Dictionary<string, string>
             {
                 { "kInetBestellung", kInetBestellung.ToString() },
                 { "kSprache", kSprache.ToString() }
@@ -67,35 +67,22 @@ public class WebSyncXml
         return oAntwort.oData as SystemFile ?? throw new WebSyncXmlException("Der Onlineshop " + _kShop + " hat die Datei " + kFileID + " nicht geschickt.");
     }
 
-    /// <summary>The shop's folders of downloads, as a tree.</summary>
-    public SystemFolder getDownloadFolders()
-    {
-        ResponseData oAntwort = Senden(RequestType.DownloadFolders, new Dictionary<string, string>());
-        return oAntwort.oData as SystemFolder ?? new SystemFolder();
-    }
-
-    /// <summary>The files of one of the shop's download folders (its path as the shop named it).</summary>
-    public List<SystemFile> getDownloadFilesInFolder(string cOrdner)
-    {
-        ResponseData oAntwort = Senden(RequestType.DownloadFilesInFolder, new Dictionary<string, string> { { "cOrdner", cOrdner } });
-        return new List<SystemFile>(oAntwort.oData as SystemFile[] ?? new SystemFile[0]);
-    }
-
+    /// <summary>A request of the shop's file exchange: its script is named after the request, its wire code goes along.</summary>
     private ResponseData Senden(RequestType eRequest, IDictionary<string, string> oWerte)
     {
-        return Senden(((int)eRequest).ToString(), oWerte);
+        return Senden(eRequest.ToString(), new Dictionary<string, string>(oWerte) { { "eRequest", ((int)eRequest).ToString() } });
     }
 
     /// <summary>
     /// Sends one request to the shop and returns its answer; a failed exchange throws <see cref="WebSyncXmlException"/>,
     /// an answer other than <see cref="ResponseType.Ok"/> <see cref="WebSyncRemoteErrorException"/>.
     /// </summary>
-    private ResponseData Senden(string cAktion, IDictionary<string, string> oWerte)
+    private ResponseData Senden(string cSkript, IDictionary<string, string> oWerte)
     {
         DataRow oShop = DB.getSingleDataRow("SELECT cServerWeb, cBenutzerWeb, cPasswortWeb FROM dbo.tShop WHERE kShop = @kShop",
             new pelriTix("kShop", _kShop));
         string cAdresse = oShop == null ? string.Empty : Convert.ToString(oShop["cServerWeb"]).Trim();
-        if (!Uri.TryCreate(cAdresse.TrimEnd('/') + DBES_PFAD, UriKind.Absolute, out Uri oUri)
+        if (!Uri.TryCreate(cAdresse.TrimEnd('/') + DBES_PFAD + cSkript + "_xml.php", UriKind.Absolute, out Uri oUri)
             || (oUri.Scheme != Uri.UriSchemeHttp && oUri.Scheme != Uri.UriSchemeHttps))
         {
             throw new WebSyncXmlException("Der Onlineshop " + _kShop + " hat keine gültige Adresse: \"" + cAdresse + "\"");
@@ -103,7 +90,6 @@ public class WebSyncXml
 
         var oFelder = new Dictionary<string, string>(oWerte)
         {
-            { "action", cAktion },
             { "userID", Convert.ToString(oShop["cBenutzerWeb"]) },
             { "userPWD", Convert.ToString(oShop["cPasswortWeb"]) }
         };
