@@ -42,8 +42,25 @@ namespace melveFen.Classes.plattformen.calls
         }
 
         /// <summary>
+        /// The standard fields of a service's JSON reply: cResult, cProceed, cMessageType and cShowError (or the same
+        /// names without the prefix); a missing field stays empty.
+        /// </summary>
+        public static StdCallResponse FromJson(Newtonsoft.Json.Linq.JObject oJson)
+        {
+            string Feld(string cName) => (string)(oJson["c" + cName] ?? oJson[cName]) ?? string.Empty;
+
+            return new StdCallResponse
+            {
+                Result = Feld("Result"),
+                Proceed = Feld("Proceed"),
+                MessageType = Feld("MessageType"),
+                ShowError = Feld("ShowError"),
+            };
+        }
+
+        /// <summary>
         /// Reads the standard answer of the service: the first elements named Result, Proceed,
-        /// MessageType and ShowError (in any case) anywhere in <paramref name="xml"/>; a missing one
+        /// MessageType and ShowError (or cResult, …; in any case) anywhere in <paramref name="xml"/>; a missing one
         /// stays empty.
         /// </summary>
         public void BuildFromXmlResponse(string xml)
@@ -59,7 +76,8 @@ namespace melveFen.Classes.plattformen.calls
         {
             foreach (var element in document.Descendants())
             {
-                if (string.Equals(element.Name.LocalName, name, StringComparison.OrdinalIgnoreCase))
+                if (string.Equals(element.Name.LocalName, name, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(element.Name.LocalName, "c" + name, StringComparison.OrdinalIgnoreCase))
                 {
                     return element.Value.Trim();
                 }

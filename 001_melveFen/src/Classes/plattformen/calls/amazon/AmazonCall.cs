@@ -6,15 +6,13 @@ namespace melveFen.Classes.plattformen.calls.amazon;
 
 /// <summary>
 /// A call of the Amazon sync for one Amazon account (<see cref="oUser"/>), sent to the Amazon
-/// service whose address the settings give (<see cref="Amazon.AmazonCalls"/>); its XML answer is read
-/// into <see cref="oStdCallResponse"/>.
+/// service whose address the settings give (<see cref="Amazon.AmazonCalls"/>).
 /// </summary>
 public abstract class AmazonCall : Call
 {
     protected AmazonCall(ICallDebugSession debugSession, IPlattformAbgleichOptionen plattformAbgleichOptionen)
         : base(debugSession, plattformAbgleichOptionen)
     {
-        oStdCallResponse = new StdCallResponse();
     }
 
     /// <summary>
@@ -27,19 +25,17 @@ public abstract class AmazonCall : Call
     /// </summary>
     public ICallProgress CallProgress { get; set; }
 
-    protected StdCallResponse oStdCallResponse { get; }
-
     protected XPathDocument Document { get; set; }
 
     protected XPathNavigator Navigator { get; set; }
 
     /// <summary>
-    /// Signs the call in for <paramref name="oUser"/>: its name and its token (pf_user.cAuthToken).
+    /// Signs the call in for <paramref name="oUser"/>: its name and its token (pf_user.cAuthToken),
+    /// and names the account (kUser).
     /// </summary>
     public void setAuth(miroDex oUser)
     {
-        AuthToken = oUser.get("cAuthToken", true);
-        SetAuthorization(oUser.cName, AuthToken);
+        setAuth(oUser.cName, oUser.get("cAuthToken", true));
         SetPostVar("kUser", oUser.kUser);
     }
 }
