@@ -32,12 +32,6 @@ namespace prireTec.classes
         /// <summary>Die Adresse des Dienstes, über den der Amazon-Abgleich läuft (cKey = 'RenvenixDomainAmazon'); leer, wenn keine eingestellt ist.</summary>
         public static string RenvenixDomainAmazon => Wert("RenvenixDomainAmazon");
 
-        /// <summary>Sekunden, die ein Aufruf des Amazon-Abgleichs auf die Antwort wartet (cKey = 'AmazonAbgleichTimeoutClient'); ohne Einstellung 100.</summary>
-        public static int AmazonAbgleichTimeoutClient => Sekunden("AmazonAbgleichTimeoutClient");
-
-        /// <summary>Sekunden, die der Amazon-Abgleich auf einen laufenden Aufruf wartet (cKey = 'AmazonAbgleichTimeoutTask'); ohne Einstellung 100.</summary>
-        public static int AmazonAbgleichTimeoutTask => Sekunden("AmazonAbgleichTimeoutTask");
-
         /// <summary>Wie viele Tage alte offene Posten der Zahlungsabgleich höchstens automatisch zuweist (cKey = 'AutomatischeZuweisungMaximalesAlter').</summary>
         public static int AutomatischeZuweisungMaximalesAlter
         {
@@ -116,12 +110,6 @@ namespace prireTec.classes
             {
                 return oConnection.ExecuteScalar<string>("SELECT cValue FROM tOptions WHERE cKey = @cKey", new { cKey = cName }) ?? "";
             }
-        }
-
-        private static int Sekunden(string cName)
-        {
-            int nSekunden;
-            return int.TryParse(Wert(cName), out nSekunden) && nSekunden > 0 ? nSekunden : 100;
         }
 
         private static bool IstAn(string cName)
