@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using CYLATRO.Data.Contracts.TransferObjects.BenutzerEinstellungen.GridLayout;
 using CYLATRO.Database.Update.Abstraction.Interfaces;
 using melveFen.Classes.Update.Tasks.NachdemUpdate;
@@ -38,6 +39,39 @@ namespace melveFen.Tests
             Assert.That((standard["EbayPreis"].Header, standard["EbayPreis"].OriginalHeader), Is.EqualTo(("EbayVerkaufspreis", "EbayVerkaufspreis")));
             Assert.That((umbenannt["EbayPreis"].Header, umbenannt["EbayPreis"].OriginalHeader), Is.EqualTo(("Mein eBay-Preis", "EbayVerkaufspreis")));
             Assert.That((standard["EbayPreis"].VisibleIndex, double.IsNaN(standard["EbayPreis"].Width), standard["Name"].SortOrder), Is.EqualTo((3, true, 1)));
+        }
+
+        [Test]
+        public void LayoutMigration_1_6_27_1_MovesTheArticleListsColumnsToTheirNewKeys_AndTheFormatsWithThem()
+        {
+            var columns = new Dictionary<string, GridLayoutColumn>
+            {
+                { "FaLastChange", new GridLayoutColumn("FaLastChange", true, 2, true, null, null, 80, -1, 0, "FaLastChange") },
+                { "BIsPicklist", new GridLayoutColumn("Pickliste?", true, 3, true, null, null, 40, -1, 0, "BIsPicklist") },
+                { "Name", new GridLayoutColumn("Name", true, 0, true, null, null, 120, 0, 1, "Name") }
+            };
+            var gespeichert = JsonConvert.SerializeObject(new GridLayout(columns, "[FaLastChange] > '2020-01-01'"));
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT COUNT(*) FROM tUserLayout", System.StringComparison.Ordinal)
+                ? FakeConnection.Row("nAnzahl", 1)
+                : sql.Contains(" * FROM tUserLayout")
+                    ? FakeConnection.Row("kUserLayout", 7, "cName", "ArtikelVerwaltungArtikelliste", "cWert", gespeichert)
+                    : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                new UserLayoutMigration_1_6_27_1().Run(Substitute.For<melveFen.Classes.Update.Interface.IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+
+            var update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tUserLayout", System.StringComparison.Ordinal)).Value;
+            var layout = JsonConvert.DeserializeObject<GridLayout>(update.Values.OfType<string>().Single(wert => wert.StartsWith("{")));
+            Assert.That(layout.Columns.Keys, Is.EquivalentTo(new[] { "DatumVonLetzterArtikelbearbeitung", "ArtikelIstPickliste", "Name" }));
+            Assert.That(layout.Columns["DatumVonLetzterArtikelbearbeitung"].Header, Is.EqualTo("DatumVonLetzterArtikelbearbeitung"));
+            Assert.That(layout.Columns["ArtikelIstPickliste"].Header, Is.EqualTo("Pickliste?"));
+            Assert.That(layout.Formats, Is.EqualTo("[DatumVonLetzterArtikelbearbeitung] > '2020-01-01'"));
         }
 
         [Test]

@@ -10,7 +10,6 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Worker.Shared.Extensions;
 using melveFen.Classes.Update.Interface;
 using prireTec.classes.solsaTec;
-using prireTec.cynoFenMeldungen;
 using Newtonsoft.Json;
 using DialogResult = System.Windows.Forms.DialogResult;
 
