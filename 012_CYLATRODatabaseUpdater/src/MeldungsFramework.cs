@@ -102,6 +102,12 @@ public class MeldungsFramework : IMeldungsFramework
         return new StreamWriter( filePath ).BaseStream;
     }
 
+    /// <summary>
+    /// A new file in the folder of this update's messages itself (the folder ".", as in
+    /// <see cref="GetStorageStream(string, string)"/>).
+    /// </summary>
+    public Stream GetStorageStream( string filename ) => GetStorageStream( filename, "." );
+
     private void CreateFolder( string folderName )
     {
         try

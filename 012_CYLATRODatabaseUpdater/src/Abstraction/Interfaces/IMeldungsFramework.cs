@@ -22,5 +22,10 @@ namespace CYLATRO.Database.Update.Abstraction.Interfaces
         /// A new file <paramref name="filename"/> in the folder <paramref name="foldername"/> of the message.
         /// </summary>
         Stream GetStorageStream(string filename, string foldername);
+
+        /// <summary>
+        /// A new file <paramref name="filename"/> in the message's own folder, where the caller names no folder of its own.
+        /// </summary>
+        Stream GetStorageStream(string filename);
     }
 }
