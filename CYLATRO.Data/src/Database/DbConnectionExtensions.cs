@@ -34,6 +34,19 @@ namespace CYLATRO.Database
         }
 
         /// <summary>
+        /// Writes <paramref name="entities"/> back into their table on any connection (the old core's
+        /// <c>System.Data.SqlClient</c> one), one row a key, as <see cref="DatabaseConnection.Update{T}"/>.
+        /// </summary>
+        public static void Update<T>(this IDbConnection connection, IEnumerable<T> entities)
+        {
+            // Another client's connection is written through a SqlConnection of its own, closed again here.
+            using (var databaseConnection = new DatabaseConnection(connection, !(connection is SqlConnection)))
+            {
+                databaseConnection.Update(entities);
+            }
+        }
+
+        /// <summary>
         /// Runs <paramref name="sql"/> with <paramref name="parameters"/> (an object or <see cref="SqlParameter"/>s); the
         /// number of rows changed.
         /// </summary>

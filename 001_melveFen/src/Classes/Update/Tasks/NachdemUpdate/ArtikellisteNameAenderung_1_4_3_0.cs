@@ -14,7 +14,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
         public Version StartVersion => new Version(1, 4, 3, 0);
 
-        public void Run(IUpdateProgress updateProgress, melveFen.Classes.Update.Interface.IMeldungsFramework meldungsFramework)
+        public void Run(IUpdateProgress updateProgress, IMeldungsFramework meldungsFramework)
         {
             // Clears the progress title because this task shows no text of its own.
             updateProgress.Titel = "";
