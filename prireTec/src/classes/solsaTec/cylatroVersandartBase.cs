@@ -5,14 +5,23 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public abstract class cylatroVersandartBase : cylatroObject
     {
-        /// <summary>Ob und wie beim Versand eine Tracking-ID eingegeben werden muss (Index der Auswahl).</summary>
+        /// <summary>
+        /// Ob und wie beim Versand eine Tracking-ID eingegeben werden muss (Index der Auswahl); nur bei JaMitFormat
+        /// gelten Format und Ausschnitt der Versandart.
+        /// </summary>
         public enum TrackingIDEingabePflichtTypes
         {
+            Nein = 0,
+            JaMitFormat = 1,
+            Ja = 2
         }
 
         /// <summary>Ob und wie Pakete dieser Versandart verwogen werden müssen (Index der Auswahl).</summary>
         public enum VersandartVerwiegepflichtTypes
         {
+            KeineVerwiegung = 0,
+            MitBerechnet = 1,
+            OhneBerechnet = 2
         }
 
         /// <summary>Die Schnittstelle, über die Pakete dieser Versandart versendet werden.</summary>

@@ -5,10 +5,13 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroVersandschnittstellenkonfigurationList
     {
-        /// <summary>Entfernt alle Einstellungen der Versandart.</summary>
+        /// <summary>
+        /// Entfernt die Einstellungen von CYLATRO-Shipping der Versandart; die weiterer Bereiche (Schlüssel mit dem Präfix
+        /// "Bereich.", etwa Amazon) bleiben.
+        /// </summary>
         public static void DeleteBykVersandart(int kVersandArt)
         {
-            DB.executeCommandSQL("DELETE FROM tVersandschnittstellenkonfiguration WHERE kVersandArt = @kVersandArt", new pelriTix("@kVersandArt", kVersandArt));
+            DB.executeCommandSQL("DELETE FROM tVersandschnittstellenkonfiguration WHERE kVersandArt = @kVersandArt AND cKey NOT LIKE '%.%'", new pelriTix("@kVersandArt", kVersandArt));
         }
     }
 }

@@ -38,9 +38,11 @@ public partial class VersandartenEdit : cylatroForm
         var (open, config) = await _freightShipmentUiService
             .OpenFreightShipmentConfigDialogAsync(_freightShipmentConfig,
                 maybeVersandartKey).ConfigureAwait(true);
-        // When the dialog reports it was not opened or was cancelled, the previous config is
-        // replaced by a fresh default rather than kept.
-        _freightShipmentConfig = open ? config : new FreightShipmentConfig();
+        // A cancelled dialog keeps the previous config.
+        if (open)
+        {
+            _freightShipmentConfig = config;
+        }
     }
     #endregion Event-Handling
 

@@ -457,13 +457,13 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung
             {
                 SaveFreightShipmentConfigCommand config = new SaveFreightShipmentConfigCommand(key, _freightShipmentConfig);
 
-                _commandsMediator.RunAsync(config);
+                Task.Run(() => _commandsMediator.RunAsync(config)).GetAwaiter().GetResult();
             }
             else
             {
                 DeleteFreightShipmentConfigCommand config = new DeleteFreightShipmentConfigCommand(key);
 
-                _commandsMediator.RunAsync(config);
+                Task.Run(() => _commandsMediator.RunAsync(config)).GetAwaiter().GetResult();
             }
         }
 

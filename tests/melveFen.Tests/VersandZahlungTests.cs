@@ -1,0 +1,167 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CYLATRO.Ausgabe.Vorlagensets;
+using CYLATRO.Database;
+using CYLATRO.Framework.Core.Tools.Reflection;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Delivery.Core.Contracts.FreightShipment;
+using CYLATRO.Wawi.Delivery.Core.FreightShipment;
+using melveFen.Forms.Einstellungen.VersandZahlung;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The shipping and payment settings (Forms/Einstellungen/VersandZahlung): the shipping method's editor loads and
+    /// saves its method with its freight settings, and keeps the licence check of the shipping-data export.
+    /// </summary>
+    [TestFixture]
+    public class VersandZahlungTests
+    {
+        private FakeConnection _fake;
+        private IDatabaseConnection _freight;
+
+        [OneTimeSetUp]
+        public void OneTimeSetUp()
+        {
+            WawiKernStartup.Run(0, false);
+            // The freight settings go through the mediator to 007's repository; its connection is the test's.
+            DiContainer.Instance.LoadModules(new[] { new FreightConnectionModule(() => _freight) });
+            // The label forms, read once by the output's repository.
+            typeof(VorlagensetRepository).GetField("_vorlagensets", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(VorlagensetRepository.ReadOnlyInstance, new List<IVorlagenset>());
+        }
+
+        [SetUp]
+        public void SetUp()
+        {
+            _freight = Substitute.For<IDatabaseConnection>();
+            _fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tVersandArt WHERE"))
+                    return FakeConnection.Row("kVersandArt", 5, "cName", "DHL Paket", "cAktiv", "Y", "fPrice", 4.9, "nVersandSchnittstelle", 1, "cAmazonCarrierCode", "DHL");
+                if (sql.StartsWith("SELECT TOP 0 * FROM tVersandArt"))
+                    return Tabelle("kVersandArt", "cName", "cAktiv", "fPrice", "fEKPreis", "nVersandSchnittstelle", "cAmazonCarrierCode", "kVersanddatenExportVorlage", "cZahlungsInfo");
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
+                    return FakeConnection.Row("kSprache", 1, "cNameDeu", "Deutsch", "cISO", "ger", "nStandard", 1);
+                if (sql.StartsWith("SELECT * FROM tSteuerklasse"))
+                    return FakeConnection.Row("kSteuerklasse", 1, "cName", "Normaler Steuersatz");
+                if (sql.StartsWith("SELECT COUNT(*)"))
+                    return FakeConnection.Row("n", sql.Contains("cName = @cName") ? 0 : 1);
+                return null;
+            });
+            prireTec.DB.Verbindung = () => _fake;
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+        }
+
+        [Test]
+        public void VersandartenEdit_SavesTheStoredMethod_AndDeletesItsFreightSettings()
+        {
+            using (var form = new VersandartenEdit(5))
+            {
+                form.Show();
+                Assert.That(Control<TextBox>(form, "tbName").Text, Is.EqualTo("DHL Paket"));
+
+                Control<TextBox>(form, "tbName").Text = "DHL Paket Express";
+                Control<Button>(form, "btSave").PerformClick();
+
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                IDictionary<string, object> update = _fake.Sent("UPDATE tVersandArt SET").Single();
+                Assert.That(update.Values, Does.Contain("DHL Paket Express"));
+                Assert.That(Convert.ToInt32(update["@pk0"]), Is.EqualTo(5));
+                // Freight shipment is not switched on: its settings of the method are removed.
+                Assert.That(_freight.ReceivedCalls().Where(c => c.GetMethodInfo().Name == nameof(IDatabaseConnection.ExecuteNonQuery))
+                    .Select(c => (string)c.GetArguments()[0]), Has.Some.StartsWith("DELETE"));
+            }
+        }
+
+        [Test]
+        public void VersandartenEdit_WithoutTheExportLicence_SavesTheMethodWithoutExportInterface()
+        {
+            using (var form = new VersandartenEdit(5))
+            {
+                form.Show();
+                var typ = Control<ComboBox>(form, "cbVersandartTyp");
+                typ.SelectedItem = ((IEnumerable<EnumValue>)typ.DataSource).Single(wert => wert.Value == (int)cylatroVersandartBase.VersandSchnittstelle.VERSANDDATEN_EXPORT);
+
+                Assert.That(ModuleDialogeTests.MeldungBeim(Control<Button>(form, "btSave").PerformClick), Is.True);
+
+                IDictionary<string, object> update = _fake.Sent("UPDATE tVersandArt SET").Single();
+                string insert = _fake.Statements.Single(s => s.Key.StartsWith("UPDATE tVersandArt SET")).Key;
+                int index = insert.Substring(0, insert.IndexOf("[nVersandSchnittstelle]", StringComparison.Ordinal)).Count(c => c == '@');
+                Assert.That(Convert.ToInt32(update["@p" + index]), Is.EqualTo((int)cylatroVersandartBase.VersandSchnittstelle.KEINE));
+            }
+        }
+
+        [Test]
+        public void VersandartenEdit_CancelledFreightDialog_KeepsTheFreightSettings()
+        {
+            // The freight dialog of 007 answers "not updated" when cancelled; the settings before it stay.
+            var ui = Substitute.For<CYLATRO.Wawi.Delivery.Core.Contracts.ApplicationServices.IFreightShipmentUiService>();
+            ui.OpenFreightShipmentConfigDialogAsync(default, default, default).ReturnsForAnyArgs(System.Threading.Tasks.Task.FromResult<(bool, IFreightShipmentConfig)>((false, null)));
+            using (var form = new VersandartenEdit(5))
+            {
+                var config = new CYLATRO.Wawi.Delivery.Core.FreightShipment.Models.FreightShipmentConfig { Note = "Avis" };
+                Set(form, "_freightShipmentConfig", config);
+                Set(form, "_freightShipmentUiService", ui);
+                form.Show();
+
+                Control<Button>(form, "btConfigureFreightShipment").Enabled = true;
+                Control<Button>(form, "btConfigureFreightShipment").PerformClick();
+                Application.DoEvents();
+
+                Assert.That(typeof(VersandartenEdit).GetField("_freightShipmentConfig", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form), Is.SameAs(config));
+            }
+        }
+
+        private static T Control<T>(Form form, string name) where T : Control
+        {
+            return form.Controls.Find(name, true).OfType<T>().Single();
+        }
+
+        private static void Set(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+        }
+
+        private static DataTable Tabelle(params string[] spalten)
+        {
+            var table = new DataTable();
+            foreach (string spalte in spalten)
+                table.Columns.Add(spalte);
+            return table;
+        }
+
+        /// <summary>
+        /// Hands 007's freight repository the test's connection.
+        /// </summary>
+        private sealed class FreightConnectionModule : ModuleBase
+        {
+            private readonly Func<IDatabaseConnection> _connection;
+
+            public FreightConnectionModule(Func<IDatabaseConnection> connection)
+            {
+                _connection = connection;
+            }
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                ((TypeRegistrar)typeRegistrar).Add(ServiceDescriptor.Singleton<IFreightShipmentRepository>(new FreightShipmentRepository(_connection)));
+            }
+        }
+    }
+}
