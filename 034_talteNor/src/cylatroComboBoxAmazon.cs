@@ -40,6 +40,8 @@ namespace talteNor
             Land,
             Lieferant,
             Sprachen,
+            /// <summary>The languages in use by their ISO code, the value their key, the standard language first.</summary>
+            VersandSpracheISO,
             ZahlungsartEbay,
             Datenbanken,
             Logistiker,
@@ -248,6 +250,10 @@ namespace talteNor
 
                 case cylatroComboBoxSelect.Sprachen:
                     InitSprachen();
+                    break;
+
+                case cylatroComboBoxSelect.VersandSpracheISO:
+                    InitVersandSpracheISO();
                     break;
 
                 case cylatroComboBoxSelect.ZahlungsartEbay:
@@ -593,6 +599,16 @@ WHERE dbid > 4");
                 rclItem = new cylatroComboBoxItemAmazon(dr["DisplayText"].ToString(), null, null);
                 rclItem.Value = dr["PaymentOption"].ToString();
                 this.Items.Add(rclItem);
+            }
+        }
+
+        private void InitVersandSpracheISO()
+        {
+            DataTable dt = DB.getDataRows("SELECT kSprache, cISO, nStandard FROM tSpracheUsed ORDER BY nStandard DESC");
+            foreach (DataRow dr in dt.Rows)
+            {
+                var oItem = new cylatroComboBoxItemAmazon(dr["cISO"].ToString()) { Value = dr["kSprache"].ToString(), Standard = dr["nStandard"].ToString() == "1" };
+                Items.Add(oItem);
             }
         }
 

@@ -56,7 +56,7 @@ namespace melveFen.Tests
         /// <summary>
         /// Runs the click and closes the message box it opens; true when one was opened.
         /// </summary>
-        internal static bool MeldungBeim(Action klick)
+        private static bool MeldungBeim(Action klick)
         {
             bool gezeigt = false;
             using (var timer = new Timer { Interval = 100 })

@@ -9,6 +9,7 @@ using CYLATRO.Database;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Delivery.Core.Contracts.FreightShipment;
 using CYLATRO.Wawi.Delivery.Core.FreightShipment;
 using melveFen.Forms.Einstellungen.VersandZahlung;
@@ -29,13 +30,15 @@ namespace melveFen.Tests
     {
         private FakeConnection _fake;
         private IDatabaseConnection _freight;
+        private readonly IMessageWindowService _messages = Substitute.For<IMessageWindowService>();
 
         [OneTimeSetUp]
         public void OneTimeSetUp()
         {
             WawiKernStartup.Run(0, false);
-            // The freight settings go through the mediator to 007's repository; its connection is the test's.
-            DiContainer.Instance.LoadModules(new[] { new FreightConnectionModule(() => _freight) });
+            // The freight settings go through the mediator to 007's repository; its connection is the test's, and so
+            // are the messages.
+            DiContainer.Instance.LoadModules(new[] { new TestModule(() => _freight, _messages) });
             // The label forms, read once by the output's repository.
             typeof(VorlagensetRepository).GetField("_vorlagensets", BindingFlags.NonPublic | BindingFlags.Instance)
                 .SetValue(VorlagensetRepository.ReadOnlyInstance, new List<IVorlagenset>());
@@ -44,6 +47,7 @@ namespace melveFen.Tests
         [SetUp]
         public void SetUp()
         {
+            _messages.ClearReceivedCalls();
             _freight = Substitute.For<IDatabaseConnection>();
             _fake = new FakeConnection((sql, parameters) =>
             {
@@ -98,8 +102,10 @@ namespace melveFen.Tests
                 var typ = Control<ComboBox>(form, "cbVersandartTyp");
                 typ.SelectedItem = ((IEnumerable<EnumValue>)typ.DataSource).Single(wert => wert.Value == (int)cylatroVersandartBase.VersandSchnittstelle.VERSANDDATEN_EXPORT);
 
-                Assert.That(ModuleDialogeTests.MeldungBeim(Control<Button>(form, "btSave").PerformClick), Is.True);
+                Control<Button>(form, "btSave").PerformClick();
 
+                Assert.That(_messages.ReceivedCalls().Select(c => c.GetArguments()[0] as string),
+                    Has.Some.Contains(Forms.Einstellungen.VersandZahlung.Resourcen.VersandArten.Versandarten_VersandartenEdit_Save_LicenseInvalid_Message));
                 IDictionary<string, object> update = _fake.Sent("UPDATE tVersandArt SET").Single();
                 string insert = _fake.Statements.Single(s => s.Key.StartsWith("UPDATE tVersandArt SET")).Key;
                 int index = insert.Substring(0, insert.IndexOf("[nVersandSchnittstelle]", StringComparison.Ordinal)).Count(c => c == '@');
@@ -128,6 +134,45 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void VersandklassenVerwaltung_KeepsAClassThatArticlesHold_AndNamesTheirNumber()
+        {
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tVersandklasse") ? FakeConnection.Row("kVersandklasse", 2, "cName", "Sperrgut")
+                : sql.StartsWith("SELECT COUNT(*) FROM tArtikel") ? FakeConnection.Row("n", 12)
+                : null);
+            using (var form = new VersandklassenVerwaltung())
+            {
+                form.Show();
+                var liste = Control<ListView>(form, "lvVersandklassen");
+                liste.Items[0].Selected = true;
+                form.Controls.OfType<ToolStrip>().Single().Items["tsbLoeschen"].PerformClick();
+
+                Assert.That(liste.Items.Count, Is.EqualTo(1));
+                Assert.That(_messages.ReceivedCalls().Select(c => c.GetArguments()[0] as string), Has.Some.Contains("Sperrgut").And.Some.Contains("12"));
+            }
+        }
+
+        [Test]
+        public void ZahlungsartenVerwaltung_StaysOpenWithoutAnActiveStandardPaymentMethod()
+        {
+            bool standardAktiv = false;
+            prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tZahlungsart WHERE nIstStandard") ? FakeConnection.Row("kZahlungsart", 1, "cName", "Vorkasse", "nActive", standardAktiv ? 1 : 0, "nIstStandard", 1)
+                : null);
+            using (var form = new ZahlungsartenVerwaltung())
+            {
+                form.Show();
+                form.Close();
+                Assert.That(form.Visible, Is.True);
+                Assert.That(_messages.ReceivedCalls(), Is.Not.Empty);
+
+                standardAktiv = true;
+                form.Close();
+                Assert.That(form.Visible, Is.False);
+            }
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();
@@ -147,20 +192,23 @@ namespace melveFen.Tests
         }
 
         /// <summary>
-        /// Hands 007's freight repository the test's connection.
+        /// Hands 007's freight repository the test's connection, and the program the test's messages.
         /// </summary>
-        private sealed class FreightConnectionModule : ModuleBase
+        private sealed class TestModule : ModuleBase
         {
             private readonly Func<IDatabaseConnection> _connection;
+            private readonly IMessageWindowService _messages;
 
-            public FreightConnectionModule(Func<IDatabaseConnection> connection)
+            public TestModule(Func<IDatabaseConnection> connection, IMessageWindowService messages)
             {
                 _connection = connection;
+                _messages = messages;
             }
 
             public override void Configure(ITypeRegistrar typeRegistrar)
             {
                 ((TypeRegistrar)typeRegistrar).Add(ServiceDescriptor.Singleton<IFreightShipmentRepository>(new FreightShipmentRepository(_connection)));
+                ((TypeRegistrar)typeRegistrar).Add(ServiceDescriptor.Singleton(_messages));
             }
         }
     }

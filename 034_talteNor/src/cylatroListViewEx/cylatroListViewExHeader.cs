@@ -29,6 +29,8 @@ namespace talteNor.cylatroListViewEx
             cylatroListViewExCheckBox,
             /// <summary>A whole number typed in the text box.</summary>
             IntNumberEdit,
+            /// <summary>A text edited in place in the text box.</summary>
+            cylatroStringEditMode = TextBox,
             /// <summary>A column that is shown but not edited.</summary>
             ReadOnly = None
         }

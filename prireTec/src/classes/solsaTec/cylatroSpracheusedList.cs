@@ -16,6 +16,12 @@ namespace prireTec.classes.solsaTec
             }
         }
 
+        /// <summary>Füllt die Liste mit den Sprachen in Verwendung außer der Standardsprache.</summary>
+        public void fillWithNonStandard()
+        {
+            fillListFromDB("SELECT * FROM tSpracheUsed WHERE nStandard = 0 ORDER BY kSprache", true);
+        }
+
         /// <summary>Alle Sprachen in Verwendung.</summary>
         public static cylatroSpracheusedList FindAll()
         {

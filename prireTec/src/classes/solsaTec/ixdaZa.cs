@@ -21,5 +21,56 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kZahlungsart"); }
             set { set("kZahlungsart", value); }
         }
+
+        public string cKonto
+        {
+            get { return get("cKonto", true); }
+            set { set("cKonto", value); }
+        }
+
+        public int nLastschrift
+        {
+            get { return getInt("nLastschrift"); }
+            set { set("nLastschrift", value); }
+        }
+
+        public int nAusliefernVorZahlung
+        {
+            get { return getInt("nAusliefernVorZahlung"); }
+            set { set("nAusliefernVorZahlung", value); }
+        }
+
+        /// <summary>Die Zahlungsart des Marktplatzes (eBay), der diese entspricht; leer ohne Zuordnung.</summary>
+        public string cPaymentOption
+        {
+            get { return get("cPaymentOption", true); }
+            set { set("cPaymentOption", value); }
+        }
+
+        /// <summary>Der Drucktext nach dem Rechnungstext in der Standardsprache.</summary>
+        public string cPrtString
+        {
+            get { return get("cPrtString", true); }
+            set { set("cPrtString", value); }
+        }
+
+        /// <summary>Der Drucktext vor dem Rechnungstext in der Standardsprache.</summary>
+        public string cPrtStringVor
+        {
+            get { return get("cPrtStringVor", true); }
+            set { set("cPrtStringVor", value); }
+        }
+
+        public int nActive
+        {
+            get { return getInt("nActive"); }
+            set { set("nActive", value); }
+        }
+
+        public int nIstStandard
+        {
+            get { return getInt("nIstStandard"); }
+            set { set("nIstStandard", value); }
+        }
     }
 }

@@ -1,10 +1,9 @@
-// Stand-in: the management dialog for shipping classes; the first commit does not hold this screen.
-using System.Windows.Forms;
+using melveFen.Forms.Einstellungen.VersandZahlung;
 
 namespace melveFen.Classes.Einstellungen.VersandZahlung
 {
     /// <summary>
-    /// The management dialog for shipping classes.
+    /// The management dialog for shipping classes (036's CYLATRO_VersandklassenBearbeiten).
     /// </summary>
     public static class VersandklassenVerwaltungController
     {
@@ -13,7 +12,7 @@ namespace melveFen.Classes.Einstellungen.VersandZahlung
         /// </summary>
         public static void Run()
         {
-            using var frm = new Form { Text = nameof(VersandklassenVerwaltungController) };
+            using var frm = new VersandklassenVerwaltung();
             frm.ShowDialog();
         }
     }

@@ -1,13 +1,15 @@
-// Stand-in: the payment method management; the first commit does not hold this screen.
-using System.Windows.Forms;
+using melveFen.Forms.Einstellungen.VersandZahlung;
 
 namespace melveFen.Classes.Einstellungen.VersandZahlung
 {
+    /// <summary>
+    /// Opens the management of the payment methods (036's CYLATRO_ZahlungsartenVerwalten).
+    /// </summary>
     public static class ZahlungsartenVerwaltungController
     {
         public static void Run()
         {
-            using (var oForm = new Form { Text = nameof(ZahlungsartenVerwaltungController) })
+            using (var oForm = new ZahlungsartenVerwaltung())
             {
                 oForm.ShowDialog();
             }

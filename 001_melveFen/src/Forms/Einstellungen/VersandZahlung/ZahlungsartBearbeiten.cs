@@ -33,7 +33,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung
             pnlHeader.HelpUrl = "http://wiki.vendor.example/index.php?title=Kategorie:Wawi:Einstellungen#Zahlungsarten";
 
             //init ComboBoxen
-            this.cbEbay.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.EbayZahlungsart);
+            this.cbEbay.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.ZahlungsartEbay);
             this.cbSprachen.init(cylatroComboBoxAmazon.cylatroComboBoxSelect.VersandSpracheISO);
 
 

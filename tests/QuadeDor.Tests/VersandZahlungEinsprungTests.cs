@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using melveFen.WawiKern;
+using NUnit.Framework;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The shipping and payment settings as the main program opens them through their entry points, on the record
+    /// layer's faked connection: each test works the window from Application.Idle, once it is shown.
+    /// </summary>
+    [TestFixture]
+    public class VersandZahlungEinsprungTests
+    {
+        private drariLin.Tests.FakeConnection fake;
+        private Func<string, IDictionary<string, object>, DataTable> answer;
+
+        [OneTimeSetUp]
+        public void Start()
+        {
+            WawiKernStartup.Run(0, false);
+        }
+
+        [SetUp]
+        public void Database()
+        {
+            answer = (sql, parameters) => null;
+            fake = new drariLin.Tests.FakeConnection((sql, parameters) => answer(sql, parameters));
+            prireTec.DB.Verbindung = () => fake;
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+        }
+
+        private static void WhenShown<T>(Action<T> work) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                try
+                {
+                    work(form);
+                }
+                finally
+                {
+                    if (form.Visible)
+                        form.Close();
+                }
+            };
+            Application.Idle += idle;
+        }
+
+        private static T Control<T>(Form form, string name) where T : Control
+        {
+            return form.Controls.Find(name, true).OfType<T>().Single();
+        }
+
+        private static DataTable Table(string[] columns, params object[][] rows)
+        {
+            var table = new DataTable();
+            foreach (string column in columns)
+                table.Columns.Add(column, rows[0][Array.IndexOf(columns, column)].GetType());
+            foreach (object[] row in rows)
+                table.Rows.Add(row);
+            return table;
+        }
+
+        [Test]
+        public void Versandarten_ListsTheActiveMethods_AndDuplicatesTheChosenOneWithItsLanguages()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tVersandArt WHERE cAktiv = 'Y'"))
+                    return Table(new[] { "kVersandArt", "cName", "cAktiv", "fPrice" }, new object[] { 5, "DHL Paket", "Y", 4.9 }, new object[] { 6, "Abholung", "Y", 0.0 });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tVersandArt"))
+                    return Table(new[] { "kVersandArt", "cName", "cAktiv", "fPrice" }, new object[] { 0, "", "", 0.0 }).Clone();
+                if (sql.StartsWith("SELECT * FROM tVersandArtSprache"))
+                    return Table(new[] { "kVersandArt", "kSprache", "cName" }, new object[] { parameters["@kVersandArt"], 2, "DHL parcel" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tVersandArtSprache"))
+                    return Table(new[] { "kVersandArt", "kSprache", "cName" }, new object[] { 0, 0, "" }).Clone();
+                if (sql.StartsWith("INSERT INTO tVersandArt "))
+                    return drariLin.Tests.FakeConnection.Row("kVersandArt", 9);
+                return null;
+            };
+            string[] namen = null;
+            WhenShown<melveFen.Forms.Einstellungen.VersandZahlung.Versandarten>(form =>
+            {
+                var liste = Control<ListView>(form, "lvVersandarten");
+                namen = liste.Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
+                liste.Items[0].Selected = true;
+                Control<Button>(form, "btnDuplizieren").PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_Versandarten("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(namen, Is.EqualTo(new[] { "DHL Paket", "Abholung" }));
+            Assert.That(fake.Inserted("tVersandArt", "cName"), Is.EqualTo("DHL Paket_Kopie"));
+            Assert.That(Convert.ToInt32(fake.Inserted("tVersandArtSprache", "kVersandArt")), Is.EqualTo(9));
+            Assert.That(fake.Inserted("tVersandArtSprache", "cName"), Is.EqualTo("DHL parcel_Kopie"));
+        }
+
+        [Test]
+        public void ZahlungsartenVerwalten_ShowsTheActiveOnes_AndDeactivatesTheChosenOne()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tZahlungsart"))
+                    return Table(new[] { "kZahlungsart", "cName", "nActive", "nIstStandard" },
+                        new object[] { 1, "Vorkasse", 1, 1 }, new object[] { 2, "Nachnahme", 1, 0 }, new object[] { 3, "Scheck", 0, 0 });
+                return null;
+            };
+            string[] aktiv = null, inaktiv = null;
+            WhenShown<melveFen.Forms.Einstellungen.VersandZahlung.ZahlungsartenVerwaltung>(form =>
+            {
+                var liste = Control<ListView>(form, "lvZahlungsarten");
+                aktiv = liste.Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
+                liste.Items[1].Selected = true;
+                Control<Button>(form, "btnDeaktivieren").PerformClick();
+                Control<ComboBox>(form, "cbStatus").SelectedIndex = 2;
+                inaktiv = liste.Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
+            });
+
+            int result = new CQuadeDor().CYLATRO_ZahlungsartenVerwalten("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(aktiv, Is.EqualTo(new[] { "Vorkasse", "Nachnahme" }));
+            Assert.That(inaktiv, Is.EqualTo(new[] { "Scheck" }));
+            Assert.That(fake.Sent("UPDATE tZahlungsart SET nActive = 0").Single()["@kZahlungsart"], Is.EqualTo(2));
+        }
+
+        [Test]
+        public void VersandklassenBearbeiten_SavesANewClass_AndDeletesARemovedUnusedOne()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tVersandklasse") || sql.StartsWith("SELECT TOP 0 * FROM tVersandklasse"))
+                    return Table(new[] { "kVersandklasse", "cName" }, new object[] { 1, "Standard" }, new object[] { 2, "Sperrgut" });
+                if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel"))
+                    return drariLin.Tests.FakeConnection.Row("n", 0);
+                if (sql.StartsWith("SELECT COUNT(*)"))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("INSERT INTO tVersandklasse"))
+                    return drariLin.Tests.FakeConnection.Row("kVersandklasse", 3);
+                return null;
+            };
+            WhenShown<melveFen.Forms.Einstellungen.VersandZahlung.VersandklassenVerwaltung>(form =>
+            {
+                var liste = Control<ListView>(form, "lvVersandklassen");
+                liste.Items[1].Selected = true;
+                form.Controls.OfType<ToolStrip>().Single().Items["tsbLoeschen"].PerformClick();
+                form.Controls.OfType<ToolStrip>().Single().Items["tsbAnlegen"].PerformClick();
+                Control<Button>(form, "btnSpeichern").PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_VersandklassenBearbeiten("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(fake.Sent("DELETE FROM tVersandklasse WHERE").Single()["@pk0"], Is.EqualTo(2));
+            Assert.That(fake.Inserted("tVersandklasse", "cName"), Is.EqualTo("Neue Versandklasse"));
+        }
+    }
+}
