@@ -17,6 +17,12 @@ namespace prireTec
             get { return DB.kAngemeldeterBenutzer; }
         }
 
+        /// <summary>
+        /// Das Passwort, mit dem sich der angemeldete Benutzer angemeldet hat: aus ihm leitet der Datentresor den Schlüssel
+        /// seiner Fächer ab.
+        /// </summary>
+        public string DecryptedBenutzerPassword { get; set; }
+
         /// <summary>Der Datensatz des angemeldeten Benutzers; geladen, sobald er sich ändert.</summary>
         public cylatroBenutzer AngemeldeterBenutzer
         {

@@ -24,6 +24,18 @@ namespace CYLATRO.Database
             return DatabaseConnectionFactory(connection).Query<T>(sql, parameters);
         }
 
+        /// <summary>Updates the rows of the entities by their key.</summary>
+        public static void Update<T>(SqlConnection connection, IEnumerable<T> entities)
+        {
+            DatabaseConnectionFactory(connection).Update(entities);
+        }
+
+        /// <summary>Deletes the rows of the entities by their key.</summary>
+        public static void Delete<T>(SqlConnection connection, IEnumerable<T> entities)
+        {
+            DatabaseConnectionFactory(connection).Delete(entities);
+        }
+
         /// <summary>All rows of the table of <typeparamref name="T"/> (its [Table] attribute, else its name).</summary>
         public static IList<T> FindAll<T>(this SqlConnection connection)
         {

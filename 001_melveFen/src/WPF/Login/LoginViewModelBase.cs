@@ -300,6 +300,8 @@ namespace melveFen.WPF.Login
             }
 
             DB.kAngemeldeterBenutzer = ValidatedUser.kBenutzer;
+            // The secure vault derives the user's keys from the password typed in; a stored password is not that one.
+            BenutzerManager.Current.DecryptedBenutzerPassword = UseEncryptedPassword ? null : Password;
             LoginSuccessful = true;
             OnAfterLogin();
             RequestClose?.Invoke(this, new CloseEventArgs(ProcessState.Ok));

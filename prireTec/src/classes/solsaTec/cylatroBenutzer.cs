@@ -134,6 +134,27 @@ namespace prireTec.classes.solsaTec
             }
         }
 
+        /// <summary>Das Salz des Benutzers, mit dem der Datentresor aus seinem Passwort den Schlüssel seiner Fächer ableitet (iSalt).</summary>
+        public System.Guid iSalt
+        {
+            get
+            {
+                System.Guid gSalt;
+                return System.Guid.TryParse(get("iSalt", true), out gSalt) ? gSalt : System.Guid.Empty;
+            }
+            set { set("iSalt", value.ToString()); }
+        }
+
+        /// <summary>Der Name, unter dem der Benutzer angezeigt wird.</summary>
+        public string DisplayValue => string.IsNullOrEmpty(cName) ? cLogin : cName;
+
+        /// <summary>Wahr, wenn <paramref name="cPasswort"/> das Passwort des Benutzers ist.</summary>
+        public static bool ValidateLogin(int kBenutzer, string cPasswort)
+        {
+            return DB.getScalar("SELECT COUNT(*) FROM tBenutzer WHERE kBenutzer = @kBenutzer AND cPasswort = @cPasswort",
+                new pelriTix("@kBenutzer", kBenutzer), new pelriTix("@cPasswort", lanvaFen.HashFactory.GetHash(cPasswort))) == "1";
+        }
+
         public int kBenutzer
         {
             get { return getInt("kBenutzer"); }

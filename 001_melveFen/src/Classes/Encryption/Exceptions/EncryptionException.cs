@@ -10,6 +10,10 @@ namespace melveFen.Classes.Encryption.Exceptions
 	/// </summary>
 	public class EncryptionException : Exception
 	{
+		public EncryptionException() : this(string.Empty)
+		{
+		}
+
 		public EncryptionException(string message) : base(message)
 		{
 		}

@@ -10,6 +10,10 @@ namespace melveFen.Classes.Encryption.Exceptions
 	/// </summary>
 	public class UserKeyException : Exception
 	{
+		public UserKeyException() : this(string.Empty)
+		{
+		}
+
 		public UserKeyException(string message) : base(message)
 		{
 		}

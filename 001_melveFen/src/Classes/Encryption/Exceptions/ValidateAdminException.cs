@@ -9,6 +9,10 @@ namespace melveFen.Classes.Encryption.Exceptions
     /// </summary>
     public class ValidateAdminException : SolvableException
     {
+        public ValidateAdminException() : this(string.Empty, string.Empty)
+        {
+        }
+
         public ValidateAdminException(string cTitle, string cDescription) : base(cTitle, cDescription)
         {
         }

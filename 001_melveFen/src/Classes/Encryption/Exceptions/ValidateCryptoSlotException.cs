@@ -9,6 +9,10 @@ namespace melveFen.Classes.Encryption.Exceptions
     /// </summary>
     public class ValidateCryptoSlotException : SolvableException
     {
+        public ValidateCryptoSlotException() : this(string.Empty, string.Empty)
+        {
+        }
+
         public ValidateCryptoSlotException(string cTitle, string cDescription) : base(cTitle, cDescription)
         {
         }

@@ -9,6 +9,10 @@ namespace melveFen.Classes.Encryption.Exceptions
 	/// </summary>
 	public class ValidateLoginException : SolvableException
 	{
+		public ValidateLoginException() : this(string.Empty, string.Empty)
+		{
+		}
+
 		public ValidateLoginException(string cTitle, string cDescription) : base(cTitle, cDescription)
 		{
 		}

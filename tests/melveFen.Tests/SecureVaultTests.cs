@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using CYLATRO.Database;
+using melveFen.Classes.Encryption;
+using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+using prireTec.classes.solsaTec;
+using Zahlungsabgleich = melveFen.Classes.Encryption.EncryptionTypes.Zahlungsabgleich;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The secure vault (Classes/Encryption): the payment matching's credentials go into the vault encrypted with a slot
+    /// key that only the signed-in user's password opens, and come back out whole.
+    /// </summary>
+    [TestFixture]
+    public class SecureVaultTests
+    {
+        private readonly List<cylatroCryptoslot> _slots = new List<cylatroCryptoslot>();
+        private readonly List<cylatroCryptovault> _vaults = new List<cylatroCryptovault>();
+        private Func<string, IDatabaseConnection> _factory;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _slots.Clear();
+            _vaults.Clear();
+            var benutzer = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM tBenutzer")
+                ? FakeConnection.Row("kBenutzer", parameters.Values.First(), "cLogin", "admin", "nAdmin", 1, "iSalt", "0f8fad5b-d9cb-469f-a165-70867728950e")
+                : null);
+            DB.Verbindung = () => benutzer;
+            _factory = DB.DatabaseConnectionFactory;
+            DB.DatabaseConnectionFactory = _ => Tresor();
+            DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
+            DB.kAngemeldeterBenutzer = 1;
+            BenutzerManager.Current.DecryptedBenutzerPassword = "Kennwort1";
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DB.Verbindung = DB.ConnectionFactory;
+            DB.DatabaseConnectionFactory = _factory;
+            DB.conString = "";
+            BenutzerManager.Current.DecryptedBenutzerPassword = null;
+        }
+
+        [Test]
+        public void SetThenTryGet_ReturnsTheCredentials_StoredEncrypted_AndNoneForAnotherPassword()
+        {
+            var zugang = new Zahlungsabgleich();
+            zugang.Data.Add(new CredentialData("Konto-4711", "PIN 12345"));
+
+            SecureVault.Instance.Set(zugang);
+
+            Assert.That(SecureVault.Instance.TryGet(out Zahlungsabgleich gelesen), Is.True);
+            Assert.That(gelesen.Data.Select(data => (data.Id, data.Passwort, data.Status)), Is.EqualTo(new[] { ("Konto-4711", "PIN 12345", CredentialStatus.Valid) }));
+            Assert.That(_slots.Single().nSlotId, Is.EqualTo((int)Slottype.Id.Zahlungsabgleich));
+            Assert.That(Encoding.UTF8.GetString(_vaults.Single().bDaten), Does.Not.Contain("12345"));
+
+            // Another password derives another key, with which the slot key and so the vault do not decrypt.
+            BenutzerManager.Current.DecryptedBenutzerPassword = "falsch";
+            Assert.That(() => SecureVault.Instance.TryGet(out Zahlungsabgleich _), Throws.InstanceOf<CryptographicException>());
+        }
+
+        /// <summary>The vault's two tables, kept in the lists, answered as SQL Server would.</summary>
+        private IDatabaseConnection Tresor()
+        {
+            var connection = Substitute.For<IDatabaseConnection>();
+            connection.Query<cylatroCryptoslot>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                      .Returns(call => _slots.Where(slot => slot.kBenutzer == (int)Wert(call.Arg<object>(), "kBenutzer") && slot.nSlotId == (int)Wert(call.Arg<object>(), "nSlotId")).ToList());
+            connection.Query<cylatroCryptovault>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                      .Returns(call => _vaults.Where(vault => vault.nSlotId == (int)Wert(call.Arg<object>(), "nSlotId")).ToList());
+            connection.ExecuteNonQuery(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
+            {
+                string sql = call.Arg<string>();
+                object werte = call.Arg<object>();
+                if (sql.StartsWith("DELETE FROM dbo.tCryptoSlot"))
+                    _slots.RemoveAll(slot => slot.nSlotId == (int)Wert(werte, "nSlotId"));
+                else if (sql.StartsWith("DELETE FROM dbo.tCryptoVault"))
+                    _vaults.RemoveAll(vault => vault.nSlotId == (int)Wert(werte, "nSlotId"));
+                else if (sql.Contains("INSERT INTO dbo.tCryptoSlot") && !_slots.Any(slot => slot.kBenutzer == (int)Wert(werte, "kBenutzer") && slot.nSlotId == (int)Wert(werte, "nSlotId")))
+                    _slots.Add(new cylatroCryptoslot { kBenutzer = (int)Wert(werte, "kBenutzer"), nSlotId = (int)Wert(werte, "nSlotId"), bCryptedSlotkey = (byte[])Wert(werte, "bCryptedSlotkey") });
+                else if (sql.Contains("INSERT INTO dbo.tCryptoVault"))
+                {
+                    _vaults.RemoveAll(vault => vault.nSlotId == (int)Wert(werte, "nSlotId"));
+                    _vaults.Add(new cylatroCryptovault { nSlotId = (int)Wert(werte, "nSlotId"), bIv = (byte[])Wert(werte, "bIv"), bDaten = (byte[])Wert(werte, "bDaten") });
+                }
+                return 1;
+            });
+            return connection;
+        }
+
+        private static object Wert(object werte, string name) => werte.GetType().GetProperty(name).GetValue(werte);
+    }
+}
