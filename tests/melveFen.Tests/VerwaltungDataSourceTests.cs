@@ -91,7 +91,7 @@ namespace melveFen.Tests
             public object GetValue(string name) => Weitere[name];
         }
 
-        private sealed class BestellzeileViewModel : OverfillViewModelBase<Bestellzeile>
+        private sealed class BestellzeileViewModel : OverfillViewModelBase<Bestellzeile>, IListViewCustomRendering
         {
             public BestellzeileViewModel(Bestellzeile bestellzeile) : base(bestellzeile)
             {
@@ -99,26 +99,63 @@ namespace melveFen.Tests
 
             [ListViewColumn("BestellNr.")]
             public string BestellNr => Business.BestellNr;
+
+            [ListViewColumn("Angemahnt")]
+            public bool Angemahnt { get; set; }
+
+            [ListViewColumn("Interne Nr.")]
+            [ListViewColumnSettings(Visibility = ListViewColumnVisibility.Hidden)]
+            public int Id => Business.Id;
+
+            public void BeforeRender(ListViewRenderArgs args)
+            {
+                if (Angemahnt && args.ColumnName == "BestellNr.")
+                {
+                    args.BackgroundColor = System.Drawing.Color.Yellow;
+                }
+            }
         }
 
         [Test]
-        public void CustomQueryList_ShowsTheFurtherColumnsOfItsRowsAfterTheMarkedOnes()
+        public void CustomQueryList_ShowsTheFurtherColumnsOfItsRowsAfterTheMarkedOnes_APlainListLeavesThemOut()
         {
             var zeile = new Bestellzeile { Id = 7, BestellNr = "B-7" };
             zeile.Weitere["Kostenstelle"] = "KS 12";
             zeile.Weitere["Gewicht"] = 2.5m;
             var liste = new BindingList<BestellzeileViewModel> { new BestellzeileViewModel(zeile) };
 
-            using (var listView = new DataListView())
+            using (var listView = new DataListView { ColumnGeneration = ListViewColumnGeneration.Custom })
+            using (var plainListView = new DataListView())
             {
                 listView.DataSource = liste;
+                plainListView.DataSource = liste;
 
-                Assert.That(listView.Columns.Cast<ColumnHeader>().Select(c => c.Text), Is.EqualTo(new[] { "BestellNr.", "Kostenstelle", "Gewicht" }));
-                Assert.That(listView.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text), Is.EqualTo(new[] { "B-7", "KS 12", "2.5" }));
+                Assert.That(listView.Columns.Cast<ColumnHeader>().Select(c => c.Text), Is.EqualTo(new[] { "BestellNr.", "Angemahnt", "Kostenstelle", "Gewicht" }));
+                Assert.That(listView.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text), Is.EqualTo(new[] { "B-7", "False", "KS 12", "2.5" }));
+                Assert.That(plainListView.Columns.Cast<ColumnHeader>().Select(c => c.Text), Is.EqualTo(new[] { "BestellNr.", "Angemahnt" }));
 
                 zeile.Weitere["Kostenstelle"] = "KS 13";
                 liste.ResetItem(0);
-                Assert.That(listView.Items[0].SubItems[1].Text, Is.EqualTo("KS 13"));
+                Assert.That(listView.Items[0].SubItems[2].Text, Is.EqualTo("KS 13"));
+            }
+        }
+
+        [Test]
+        public void Rows_ColourTheCellsOfTheColumnTheyName_WhenTheirStateChanges()
+        {
+            var zeile = new BestellzeileViewModel(new Bestellzeile { Id = 8, BestellNr = "B-8" });
+            var liste = new BindingList<BestellzeileViewModel> { zeile };
+
+            using (var listView = new DataListView())
+            {
+                listView.DataSource = liste;
+                Assert.That(listView.Items[0].SubItems[0].BackColor, Is.EqualTo(listView.BackColor));
+
+                zeile.Angemahnt = true;
+                liste.ResetItem(0);
+                Assert.That(listView.Items[0].SubItems[0].BackColor, Is.EqualTo(System.Drawing.Color.Yellow));
+                Assert.That(listView.Items[0].SubItems[1].BackColor, Is.EqualTo(listView.BackColor));
+                Assert.That(listView.Items[0].SubItems[1].Text, Is.EqualTo("True"));
             }
         }
     }

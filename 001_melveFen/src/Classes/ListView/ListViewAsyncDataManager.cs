@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
+using talteNor.Actions;
 
 /// <summary>
 /// Fills a list view from its data source off the UI thread: at once and each time the source reports
@@ -29,6 +30,9 @@ public sealed class ListViewAsyncDataManager<T> : IDisposable
         Load();
     }
 
+    /// <summary>Runs each time a load has been shown in the list.</summary>
+    public SimpleAction ActionDataCompleted { get; } = new SimpleAction();
+
     private void DataSource_DataChanged(object sender, EventArgs e)
     {
         Load();
@@ -49,6 +53,7 @@ public sealed class ListViewAsyncDataManager<T> : IDisposable
             _listView.DataSource = task.Result;
             if (_statusLabel != null)
                 _statusLabel.Text = task.Result.Count.ToString();
+            ActionDataCompleted.Fire();
         }, SynchronizationContext.Current != null ? TaskScheduler.FromCurrentSynchronizationContext() : TaskScheduler.Current);
     }
 

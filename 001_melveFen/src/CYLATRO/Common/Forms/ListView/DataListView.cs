@@ -21,6 +21,7 @@ namespace CYLATRO.Common.Forms.ListView
     {
         private object _dataSource;
         private PropertyInfo[] _properties = new PropertyInfo[0];
+        private string[] _columnNames = new string[0];
         private ListViewColumn[] _overfillColumns = new ListViewColumn[0];
         private bool _isLoading;
 
@@ -159,7 +160,7 @@ namespace CYLATRO.Common.Forms.ListView
             {
                 if (Columns.Count == 0 || _properties.Length == 0)
                     BuildColumns(objects.FirstOrDefault());
-                if (_overfillColumns.Length == 0)
+                if (_overfillColumns.Length == 0 && ColumnGeneration == ListViewColumnGeneration.Custom)
                     AddOverfillColumns(objects.FirstOrDefault());
 
                 Items.Clear();
@@ -168,6 +169,7 @@ namespace CYLATRO.Common.Forms.ListView
                     var values = CellTexts(o);
                     var item = new ListViewItem(values.Length > 0 ? values : new[] { Convert.ToString(o) }) { Tag = o };
                     item.Selected = selected.Contains(o);
+                    Render(item);
                     Items.Add(item);
                 }
             }
@@ -200,25 +202,47 @@ namespace CYLATRO.Common.Forms.ListView
                 .Where(p => p.CanRead && p.GetIndexParameters().Length == 0)
                 .ToArray();
             // Where the type marks its columns, only those are shown (hidden ones left out), in their display order.
+            // A column's settings (ListViewColumnSettingsAttribute) take the place of its own visibility, place and width.
             var columns = properties
-                .Select((p, position) => new { Property = p, Position = position, Attribute = p.GetCustomAttribute<ListViewColumnAttribute>(true) })
-                .Where(c => c.Attribute != null && !HiddenColumns.Contains(c.Attribute.Visibility))
-                .OrderBy(c => c.Attribute.DisplayIndex < 0 ? int.MaxValue : c.Attribute.DisplayIndex)
+                .Select((p, position) => new { Property = p, Position = position, Attribute = p.GetCustomAttribute<ListViewColumnAttribute>(true), Settings = p.GetCustomAttribute<ListViewColumnSettingsAttribute>(true) })
+                .Where(c => c.Attribute != null && !HiddenColumns.Contains(c.Settings?.Visibility ?? c.Attribute.Visibility))
+                .Select(c => new { c.Property, c.Position, c.Attribute, DisplayIndex = c.Settings != null && c.Settings.DisplayIndex >= 0 ? c.Settings.DisplayIndex : c.Attribute.DisplayIndex, Width = c.Settings != null && c.Settings.Width != 0 ? c.Settings.Width : c.Attribute.Width })
+                .OrderBy(c => c.DisplayIndex < 0 ? int.MaxValue : c.DisplayIndex)
                 .ThenBy(c => c.Position)
                 .ToArray();
             _properties = columns.Length > 0 ? columns.Select(c => c.Property).ToArray() : properties;
+            _columnNames = columns.Length > 0 ? columns.Select(c => c.Attribute.DisplayName).ToArray() : properties.Select(p => p.Name).ToArray();
             if (Columns.Count == 0)
-                foreach (var property in _properties)
+                for (var i = 0; i < _properties.Length; i++)
                 {
-                    var attribute = property.GetCustomAttribute<ListViewColumnAttribute>(true);
-                    var column = Columns.Add(property.Name, attribute?.DisplayName ?? property.Name);
-                    if (attribute != null && attribute.Width != 0)
-                        column.Width = attribute.Width;
+                    var column = Columns.Add(_properties[i].Name, _columnNames[i]);
+                    var width = columns.Length > 0 ? columns[i].Width : 0;
+                    if (width != 0)
+                        column.Width = width;
                 }
         }
 
         /// <summary>
-        /// The further columns of a user's own query follow the marked ones; the first row that brings them names them.
+        /// A row that draws itself (<see cref="IListViewCustomRendering"/>) is asked for each of its cells, under the
+        /// cell's column name, which colour the cell takes.
+        /// </summary>
+        private void Render(ListViewItem item)
+        {
+            if (!(item.Tag is IListViewCustomRendering row))
+                return;
+            item.UseItemStyleForSubItems = false;
+            var names = _columnNames.Concat(_overfillColumns.Select(c => c.Identifier)).ToArray();
+            for (var i = 0; i < names.Length && i < item.SubItems.Count; i++)
+            {
+                var args = new ListViewRenderArgs { ColumnName = names[i], BackgroundColor = BackColor };
+                row.BeforeRender(args);
+                item.SubItems[i].BackColor = args.BackgroundColor;
+            }
+        }
+
+        /// <summary>
+        /// The further columns of a user's own query follow the marked ones in a custom query's list; the first row that
+        /// brings them names them.
         /// </summary>
         private void AddOverfillColumns(object first)
         {
@@ -323,6 +347,7 @@ namespace CYLATRO.Common.Forms.ListView
                         var texts = CellTexts(changed);
                         for (var i = 0; i < texts.Length && i < item.SubItems.Count; i++)
                             item.SubItems[i].Text = texts[i];
+                        Render(item);
                     }
                 return;
             }

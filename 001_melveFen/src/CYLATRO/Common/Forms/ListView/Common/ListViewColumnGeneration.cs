@@ -8,6 +8,12 @@ namespace CYLATRO.Common.Forms.ListView.Common
         /// <summary>
         /// One column for each public readable property of the shown objects.
         /// </summary>
-        Automatic
+        Automatic,
+
+        /// <summary>
+        /// As <see cref="Automatic"/>, followed by the further columns of a user's own query that the rows bring
+        /// (<see cref="IListViewOverfillColumns"/>): the list of a custom query overview.
+        /// </summary>
+        Custom
     }
 }

@@ -21,6 +21,12 @@ namespace CYLATRO.Framework.Core.Attributes.Helper.Forms
         Price,
         Quantity,
         ShortDateTime,
-        SingleCellValueTypeType
+        SingleCellValueTypeType,
+        SingleCellValueTypeType_BOOLEAN,
+        SingleCellValueTypeType_DATETIME,
+        SingleCellValueTypeType_DECIMAL,
+        SingleCellValueTypeType_NUMERIC,
+        SingleCellValueTypeType_NUMERIC_INTEGER,
+        Quantity3
     }
 }
