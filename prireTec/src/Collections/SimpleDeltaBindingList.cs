@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using CYLATRO.Shared.ChangeTracking;
 
 namespace prireTec.Collections
 {
@@ -26,6 +27,9 @@ namespace prireTec.Collections
 
         public event PropertyChangedEventHandler PropertyChanged;
 
+        /// <summary>Raised after the changes were written to the database, with the changes written.</summary>
+        public event System.EventHandler<IChangeSet<T>> AfterSyncToDbCompleted;
+
         /// <inheritdoc/>
         public bool HasChanged => _bListHasChanged;
 
@@ -42,6 +46,17 @@ namespace prireTec.Collections
             lModifiedItems.Clear();
             _bListHasChanged = false;
             OnPropertyChanged(nameof(HasChanged));
+        }
+
+        /// <summary>The changes since loading or the last sync: the added, modified and deleted entries.</summary>
+        public IChangeSet<T> GetChangeSet()
+        {
+            return new ChangeSet<T>(lAddedItems, lModifiedItems, lDeletedItems);
+        }
+
+        protected void RaiseAfterSyncToDbCompleted(IChangeSet<T> changeSet)
+        {
+            AfterSyncToDbCompleted?.Invoke(this, changeSet);
         }
 
         protected void OnPropertyChanged(string cName)

@@ -19,7 +19,7 @@ namespace lanvaFen
         /// <summary>Der Anzeigename des Enum-Werts: der Name seines [Display]-Attributs, sonst sein Name.</summary>
         public static string GetEnumDisplayValue(Enum eWert)
         {
-            return CYLATRO.Framework.Core.Attributes.Helper.EnumHelper.GetEnumDisplayValue(eWert);
+            return CYLATRO.Framework.Core.Tools.EnumHelper.GetEnumDisplayValue(eWert);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
@@ -27,6 +28,22 @@ namespace CYLATRO.Domain.Base
             }
 
             field = value;
+            OnPropertyChanged(propertyName);
+            return true;
+        }
+
+        /// <summary>
+        /// Writes <paramref name="value"/> through <paramref name="setter"/> (a property of another object that holds the
+        /// value) when it differs from <paramref name="current"/>; false when it held that value already.
+        /// </summary>
+        protected bool Set<T>(Action<T> setter, T current, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(current, value))
+            {
+                return false;
+            }
+
+            setter(value);
             OnPropertyChanged(propertyName);
             return true;
         }

@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using Galvira.EBICS;
 using Galvira.FinTS;

@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Windows.Forms;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Modules.Common;
 using melveFen.Forms.Zahlungsabgleich.Modules.Models;

@@ -7,7 +7,9 @@ namespace CYLATRO.Framework.Core.Tools.Logging
     {
         Trace,
         Debug,
+        Information,
         Note,
+        Warning,
         Error,
         Critical
     }

@@ -3,6 +3,7 @@ using System.Globalization;
 using System.Text;
 using CYLATRO.Framework.Core.Tools;
 using CYLATRO.Wawi.CoreConnector.Contracts.Zahlungen;
+using lanvaFen;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common
 {

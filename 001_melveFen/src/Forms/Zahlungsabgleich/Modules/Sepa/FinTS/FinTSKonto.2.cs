@@ -38,11 +38,11 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
             Beschreibung = finAcctInfo.AcctName;
         }
 
-        public override string Bezeichnung { get; }
+        public override string Bezeichnung { get; set; }
 
         protected override string TypeName => "FinTS";
 
-        public override string Beschreibung { get; }
+        public override string Beschreibung { get; set; }
 
         /// <summary>
         /// Prüft, ob Credentials vorliegen.

@@ -16,7 +16,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS.UI;
 /// Dialog for the key file password. It can fill the password from the secure vault and close
 /// itself with OK.
 /// </summary>
-public class EbicsPasswordForm : ZaBaseForm, ILocalizable
+internal class EbicsPasswordForm : ZaBaseForm, ILocalizable
 {
     private readonly SimpleAction _openSecureVault = new();
 

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;
 
-namespace CYLATRO.Framework.Core.Attributes.Helper
+namespace CYLATRO.Framework.Core.Tools
 {
     public static class EnumHelper
     {
@@ -16,6 +16,12 @@ namespace CYLATRO.Framework.Core.Attributes.Helper
             FieldInfo field = value.GetType().GetField(name);
             DisplayAttribute display = field?.GetCustomAttribute<DisplayAttribute>();
             return display?.GetName() ?? name;
+        }
+
+        /// <summary>The display name of an enum member, as <see cref="GetEnumDisplayValue"/> gives it.</summary>
+        public static string GetEnumDisplayname(Enum value)
+        {
+            return GetEnumDisplayValue(value);
         }
     }
 }

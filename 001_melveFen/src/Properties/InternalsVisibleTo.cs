@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("melveFen.Tests")]
+[assembly: InternalsVisibleTo("DynamicProxyGenAssembly2")]

@@ -1,0 +1,36 @@
+using System;
+
+namespace CYLATRO.Framework.Core.Tools.Logging
+{
+    /// <summary>
+    /// Writes entries of a fixed severity, with the logger's own data.
+    /// </summary>
+    public static class LoggerExtensions
+    {
+        public static void Debug(this ILogger logger, string message)
+        {
+            logger.Enqueue(LogeintragSchweregrad.Debug, message, logger.Data);
+        }
+
+        public static void Information(this ILogger logger, string message)
+        {
+            logger.Enqueue(LogeintragSchweregrad.Information, message, logger.Data);
+        }
+
+        public static void Warning(this ILogger logger, string message)
+        {
+            logger.Enqueue(LogeintragSchweregrad.Warning, message, logger.Data);
+        }
+
+        /// <summary>An error entry; the error may be null.</summary>
+        public static void Error(this ILogger logger, string message, Exception error = null)
+        {
+            logger.Enqueue(LogeintragSchweregrad.Error, message, error, logger.Data);
+        }
+
+        public static void ProgressLog(this ILogger logger, string message, int? progresspercentage)
+        {
+            logger.Enqueue(message, progresspercentage, logger.Data);
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the banking SDK's FinTS account record (not served by NuGet): the account as the bank lists it.
+namespace Galvira.FinTS
+{
+    public class FinAcctInfo
+    {
+        public string IBAN { get; set; }
+
+        public string BIC { get; set; }
+
+        public string AcctNo { get; set; }
+
+        public string BankCode { get; set; }
+    }
+}
