@@ -8,7 +8,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Csv;
 /// survive a save and reload.
 /// </summary>
 [JsonObject(MemberSerialization.OptIn)]
-internal sealed class CsvKontoEinstellungenSpalte : IDeepCloneable<CsvKontoEinstellungenSpalte>
+public sealed class CsvKontoEinstellungenSpalte : IDeepCloneable<CsvKontoEinstellungenSpalte>
 {
     public CsvKontoEinstellungenSpalte()
     {

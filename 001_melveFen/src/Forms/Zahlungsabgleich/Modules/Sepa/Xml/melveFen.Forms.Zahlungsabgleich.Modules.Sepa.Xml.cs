@@ -10,7 +10,6 @@ using melveFen.Forms.Zahlungsabgleich.Modules.Models;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Xml.UI.Account;
 using melveFen.Forms.Zahlungsabgleich.Resources;
-using CYLATRO.Domain.Zahlungsabgleich;
 using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Shared.Extensions;

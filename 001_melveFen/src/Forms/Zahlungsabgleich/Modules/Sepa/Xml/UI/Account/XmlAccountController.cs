@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using CYLATRO.Framework.Core.ErrorHandling.Extensions;
+using lormeDor.Extensions;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using melveFen.Classes;
