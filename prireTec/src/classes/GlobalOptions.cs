@@ -29,6 +29,19 @@ namespace prireTec.classes
                 new pelriTix("@cKey", "FbaRechnungskorrektur"), new pelriTix("@cValue", value ? "1" : "0"));
         }
 
+        /// <summary>Wie viele Tage alte offene Posten der Zahlungsabgleich höchstens automatisch zuweist (cKey = 'AutomatischeZuweisungMaximalesAlter').</summary>
+        public static int AutomatischeZuweisungMaximalesAlter
+        {
+            get
+            {
+                int nTage;
+                return int.TryParse(Wert("AutomatischeZuweisungMaximalesAlter"), out nTage) ? nTage : 0;
+            }
+        }
+
+        /// <summary>Wahr, wenn der Zahlungsabgleich Rechnungsnummern auch in ESR-Referenzen sucht (cKey = 'EsrNummernRegelVerwenden').</summary>
+        public static bool EsrNummernRegelVerwenden => IstAn("EsrNummernRegelVerwenden");
+
         /// <summary>Wahr, wenn die Meldungen nach einem Update im Debug-Modus gezeigt werden (cKey = 'SkipMeldungsframework').</summary>
         public static bool SkipMeldungsframework => IstAn("SkipMeldungsframework");
 
@@ -54,6 +67,29 @@ namespace prireTec.classes
         {
             Setzen("UpdateAbgeschlossenVon", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0};{1};{2:yyyy-MM-dd HH:mm:ss}",
                 DB.kAngemeldeterBenutzer, System.Environment.MachineName, System.DateTime.Now));
+        }
+
+        /// <summary>
+        /// Die Adresse des eBay-Dienstes, an den die eBay-Calls gehen (cKey = 'EazyauctionApiEbayBasepath').
+        /// </summary>
+        public static string EazyauctionApiEbayBasepath => Wert("EazyauctionApiEbayBasepath");
+
+        /// <summary>
+        /// Wahr, wenn die eBay-Calls bei <see cref="EazyauctionApiEbayBasepath"/> bleiben, statt an den Server zu gehen,
+        /// den der Dienst beim Abgleich nennt (cKey = 'UseEazyauctionDomainEbay').
+        /// </summary>
+        public static bool UseEazyauctionDomainEbay => IstAn("UseEazyauctionDomainEbay");
+
+        /// <summary>Wie viele Sekunden ein Marktplatz-Call auf die Antwort wartet (cKey = 'AmazonAbgleichTimeoutClient', sonst 100).</summary>
+        public static int AmazonAbgleichTimeoutClient => Sekunden("AmazonAbgleichTimeoutClient", 100);
+
+        /// <summary>Wie viele Sekunden ein Marktplatz-Call höchstens blockiert (cKey = 'AmazonAbgleichTimeoutTask', sonst 120).</summary>
+        public static int AmazonAbgleichTimeoutTask => Sekunden("AmazonAbgleichTimeoutTask", 120);
+
+        private static int Sekunden(string cName, int nStandard)
+        {
+            int nSekunden;
+            return int.TryParse(Wert(cName), out nSekunden) && nSekunden > 0 ? nSekunden : nStandard;
         }
 
         private static void Setzen(string cName, string cWert)

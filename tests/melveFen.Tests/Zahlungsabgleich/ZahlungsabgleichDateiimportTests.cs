@@ -117,6 +117,42 @@ namespace melveFen.Tests.Zahlungsabgleich
         }
 
         [Test]
+        public void Camt053_BookedEntriesBecomeTransactions_PendingOnesAreLeftOut()
+        {
+            var parser = new SepaDocumentParser();
+            new SepaTransactionConverter(_transaktionen).AddRange(parser.ParseTransactions(Lies(Camt053), _logger));
+
+            Assert.That(_added.Count, Is.EqualTo(2));
+            var eingang = _added[0];
+            Assert.That(eingang.Name, Is.EqualTo("Anna Schmidt"));
+            Assert.That(eingang.Konto, Is.EqualTo("DE02120300000000202051"));
+            Assert.That(eingang.Kontozusatz, Is.EqualTo("BYLADEM1001"));
+            Assert.That(eingang.Betrag, Is.EqualTo(119.00m));
+            Assert.That(eingang.Waehrung, Is.EqualTo("EUR"));
+            Assert.That(eingang.Buchungsdatum, Is.EqualTo(new DateTime(2024, 3, 1)));
+            Assert.That(eingang.Verwendungszweck, Is.EqualTo("Rechnung RE-4711"));
+            Assert.That(eingang.Buchungstyp, Is.EqualTo(ZahlungsabgleichUmsatzBuchungstyp.Zahlungseingang));
+            Assert.That(eingang.Status, Is.EqualTo(ZahlungsabgleichUmsatzstatus.Unbearbeitet));
+            Assert.That(eingang.TransaktionId, Is.EqualTo(SepaTransactionIdService.GenerateLegacy("DE02120300000000202051", "BYLADEM1001", "Anna Schmidt", new DateTime(2024, 3, 1), 119m, "EUR", "Rechnung RE-4711")));
+
+            // A debit's counterparty is the creditor, and its amount is negative.
+            Assert.That(_added[1].Name, Is.EqualTo("Paketdienst GmbH"));
+            Assert.That(_added[1].Betrag, Is.EqualTo(-25.50m));
+            Assert.That(_added[1].Buchungstyp, Is.EqualTo(ZahlungsabgleichUmsatzBuchungstyp.Scheckbuchung));
+        }
+
+        [Test]
+        public void Camt053_StatementOfAnotherAccountIsSkipped()
+        {
+            var parser = new SepaDocumentParser { CurrentAccount = new AccountInfo("DE02100100100006820101", null, null, null) };
+
+            Assert.That(parser.ParseTransactions(Lies(Camt053), _logger).ToList(), Is.Empty);
+
+            parser.CurrentAccount = new AccountInfo("DE89 3704 0044 0532 0130 00", null, null, null);
+            Assert.That(parser.ParseTransactions(Lies(Camt053), _logger).Count(), Is.EqualTo(2));
+        }
+
+        [Test]
         public void Mt940_LinesBecomeTransactions_WithTheirBookingTypes()
         {
             new SwiftStatementLineConverter(_transaktionen, _logger).AddStatements(LiesSwift(Mt940, 940));
@@ -139,5 +175,15 @@ namespace melveFen.Tests.Zahlungsabgleich
             Assert.That(_added[2].Verwendungszweck, Is.EqualTo("Kontofuehrung"));
         }
 
+        [Test]
+        public void Mt942_PendingLinesAreMarked_AndOnesWithoutPurposeOrSenderAreLeftOut()
+        {
+            new SwiftStatementLineConverter(_transaktionen, _logger).AddStatements(LiesSwift(Mt942, 942));
+
+            Assert.That(_added.Count, Is.EqualTo(1));
+            Assert.That(_added[0].Name, Is.EqualTo("Bernd Maier"));
+            Assert.That(_added[0].Waehrung, Is.EqualTo("EUR"));
+            Assert.That(_added[0].Buchungstyp, Is.EqualTo(ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkt));
+        }
     }
 }

@@ -3,38 +3,48 @@ using System;
 namespace prireTec.BusinessLayer.Zahlungsabgleich
 {
     /// <summary>
-    /// Ein Umsatz eines Zahlungsabgleichskontos, wie ein Modul ihn liefert und der Abgleich ihn speichert (tZahlungsabgleichUmsatz).
+    /// A transaction of a payment matching account (a row of tZahlungsabgleichUmsatz).
     /// </summary>
     public interface IZahlungsabgleichUmsatz
     {
         int Id { get; set; }
 
-        DateTime Abgleichszeitpunkt { get; }
+        DateTime Abgleichszeitpunkt { get; set; }
 
-        DateTime Buchungsdatum { get; }
+        DateTime Buchungsdatum { get; set; }
 
-        string Name { get; }
+        string Name { get; set; }
 
-        string Konto { get; }
+        string Konto { get; set; }
 
-        string Kontozusatz { get; }
+        string Kontozusatz { get; set; }
 
         decimal Betrag { get; set; }
 
-        string Waehrung { get; }
+        string Waehrung { get; set; }
 
-        /// <summary>Die Kennung des Umsatzes beim Anbieter oder der Hash seiner Daten.</summary>
-        string TransaktionId { get; }
+        string TransaktionId { get; set; }
 
         string Verwendungszweck { get; set; }
 
         string InternerKommentar { get; set; }
 
-        ZahlungsabgleichUmsatzBuchungstyp Buchungstyp { get; }
+        ZahlungsabgleichUmsatzBuchungstyp Buchungstyp { get; set; }
+
+        string ReferenzTransaktionId { get; set; }
+
+        ZahlungsabgleichUmsatzstatus Status { get; set; }
+
+        string Zusatzinformationen { get; set; }
+
+        string Referenz { get; set; }
+
+        string StatusText { get; set; }
 
         bool Sichtbar { get; set; }
 
-        /// <summary>Der Benutzer, der den Abgleich ausgeführt hat.</summary>
-        int kBenutzer { get; }
+        int KontoId { get; }
+
+        int kBenutzer { get; set; }
     }
 }

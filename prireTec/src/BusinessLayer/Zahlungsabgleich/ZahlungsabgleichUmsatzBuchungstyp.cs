@@ -1,46 +1,27 @@
 namespace prireTec.BusinessLayer.Zahlungsabgleich
 {
     /// <summary>
-    /// Art der Buchung eines Umsatzes im Zahlungsabgleich, wie die Zahlungsmodule sie beim Import setzen
-    /// (die Namen, unter denen die Module und der Abgleich sie lesen).
+    /// The kind of booking of a transaction (tZahlungsabgleichUmsatz.nBuchungstyp); an incoming or outgoing amount is
+    /// told by its sign.
     /// </summary>
     public enum ZahlungsabgleichUmsatzBuchungstyp
     {
-        Unbekannt,
-        Unbestimmt,
-        Standard,
-        Sonstiges,
-        Eingang,
-        Ausgang,
-        Zahlungseingang,
-        Zahlung,
-        Gutschrift,
-        Lastschrift,
-        Einzug,
-        Debiting,
-        Scheckbuchung,
-        Ausgehend,
-        AusgehendNachname,
-        AusgehendVormerkung,
-        Vorgemerkt,
-        Vorgemerkter_Umsatz,
-        Gebucht,
-        Nicht_verbucht,
-        Ausgleich,
-        Erstattung,
-        Rueckzahlung,
-        RefundOfRemainder,
-        RueckbuchungAusgehend,
-        Ruecklastschrift,
-        RuecklastschriftChargeback,
-        RuecklastschriftRefund,
-        Chargeback,
-        R,
-        Fee,
-        Geb,
-        Gebuehr,
-        Transaktionsgebuehr,
-        Wartungsgebuehren,
-        Zahlungsgebuehr,
+        Ausgehend = 0,
+        AusgehendVormerkung = 1,
+        Lastschrift = 2,
+        AusgehendNachname = 3,
+        Erstattung = 4,
+        RueckbuchungAusgehend = 5,
+        Transaktionsgebuehr = 6,
+        Einzug = 7,
+        RefundOfRemainder = 8,
+        // The kinds the bank and file modules give their imported transactions:
+        Eingang = 9,
+        Ausgang = 10,
+        Zahlungseingang = 11,
+        Scheckbuchung = 12,
+        Vorgemerkt = 13,
+        Vorgemerkter_Umsatz = 14,
+        Fee = 15
     }
 }

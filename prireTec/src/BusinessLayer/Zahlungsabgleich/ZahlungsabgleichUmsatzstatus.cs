@@ -1,26 +1,18 @@
 namespace prireTec.BusinessLayer.Zahlungsabgleich
 {
     /// <summary>
-    /// Bearbeitungsstand eines Umsatzes oder einer Zahlung im Zahlungsabgleich (die Namen, unter denen die Module und der
-    /// Abgleich ihn lesen).
+    /// The state of a transaction at its payment provider (tZahlungsabgleichUmsatz.nStatus).
     /// </summary>
-    public enum ZahlungsabgleichUmsatzstatus
+    public enum ZahlungsabgleichUmsatzstatus : byte
     {
-        NichtDefiniert,
-        Neu,
-        New,
-        Unbearbeitet,
-        Erzeugt,
-        Open,
-        Ausstehend,
-        Aktiv,
-        InBearbeitung,
-        Abgeschlossen,
-        Abgebrochen,
-        Abgelaufen,
-        Storniert,
-        Reediert,
-        Fehler,
-        Fehlerhaft,
+        NichtDefiniert = 0,
+        Abgeschlossen = 1,
+        InBearbeitung = 2,
+        Abgebrochen = 3,
+        Fehlerhaft = 4,
+        Abgelaufen = 5,
+        // The state the bank and file modules give a transaction they import:
+        Neu = 6,
+        Unbearbeitet = 7
     }
 }
