@@ -12,7 +12,7 @@ using NSubstitute;
 using NUnit.Framework;
 using prireTec.BusinessLayer.Zahlungsabgleich;
 
-namespace melveFen.Tests.Zahlungsabgleich
+namespace melveFen.Tests
 {
     /// <summary>
     /// The payment matching's statement files (Forms/Zahlungsabgleich/Modules/Sepa/Common): a camt.053 statement and an
