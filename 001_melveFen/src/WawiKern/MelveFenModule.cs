@@ -18,6 +18,11 @@ using CYLATRO.Wawi.Login.Contracts.ApplicationServices;
 using CYLATRO.Wawi.UserManagement.Contracts;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Gateways;
 using Microsoft.Extensions.DependencyInjection;
+using CYLATRO.Wawi.Steuern.Contracts.SteuereinstellungenHabenBeispieldaten;
+using CYLATRO.Wawi.Steuern.Contracts.Steuervalidierung;
+using CYLATRO.Wawi.Steuern.Core.Contracts.Steuervalidierung;
+using CYLATRO.Wawi.Steuern.Core.Steuervalidierung;
+using melveFen.Forms.Steuerverwaltung;
 using melveFen.Classes.CppConnector;
 using melveFen.Classes.Logging;
 using melveFen.Classes.Rechteverwaltung;
@@ -53,6 +58,10 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IVersionClient, VersionClient>();
             // The updater's messages (categories CYLATRO.Updater…) go to the program's log.
             typeRegistrar.AddUpdaterClientLogging();
+            // The tax settings' validation and what the start-up hook shows of it.
+            typeRegistrar.RegisterTypeInstance<ISteuervalidierungService, SteuervalidierungService>();
+            typeRegistrar.RegisterTypeInstance<ISteuervalidierungDialogService, SteuervalidierungDialogService>();
+            typeRegistrar.RegisterTypeInstance<ISteuereinstellungenHabenBeispieldatenDialogService, SteuereinstellungenHabenBeispieldatenDialogService>();
             // The start-up hooks of the program, run at login.
             foreach (var hook in AssemblyHelper.GetImplementationsOf<IStartupHook>(typeof(IStartupHook).Assembly))
             {

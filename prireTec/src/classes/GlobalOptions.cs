@@ -48,6 +48,13 @@ namespace prireTec.classes
         /// <summary>Wahr, wenn die Meldungen nach einem Update im Debug-Modus gezeigt werden (cKey = 'SkipMeldungsframework').</summary>
         public static bool SkipMeldungsframework => IstAn("SkipMeldungsframework");
 
+        /// <summary>Wahr, wenn die Prüfung der Steuereinstellungen beim Start ausgeschaltet ist (cKey = 'SteuervalidierungDeaktiviert').</summary>
+        public static bool SteuervalidierungDeaktiviert
+        {
+            get => IstAn("SteuervalidierungDeaktiviert");
+            set => Setzen("SteuervalidierungDeaktiviert", value ? "1" : "0");
+        }
+
         /// <summary>Die Version der Datenbank vor dem laufenden Update (cKey = 'PreUpdateVersion').</summary>
         public static string PreUpdateVersion
         {

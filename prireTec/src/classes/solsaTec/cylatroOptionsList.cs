@@ -16,12 +16,18 @@ namespace prireTec.classes.solsaTec
             return int.TryParse(cWert, out nWert) ? nWert != 0 : bStandard;
         }
 
-        /// <summary>Die Schlüssel (cKey) der Einstellungen in tOptions.</summary>
-        public static class Keys
-        {
-            public const string cylatroZahlungsabgleichEigenesFremdbelegnrIDPerEinstellungFestlegen = "cylatroZahlungsabgleichEigenesFremdbelegnrIDPerEinstellungFestlegen";
+        /// <inheritdoc cref="GetFromDbBoolNumeric(string, bool)"/>
+        public static bool GetFromDbBoolNumeric(Keys eKey, bool bStandard = false) => GetFromDbBoolNumeric(GetKeyDbName(eKey), bStandard);
 
-            public const string cylatro_zahlungsabgleich_zahlungsmethodenkommentar_hinzufuegen = "cylatro_zahlungsabgleich_zahlungsmethodenkommentar_hinzufuegen";
+        /// <summary>Der Schlüssel (cKey) der Einstellung in tOptions: der Name des Schlüssels.</summary>
+        public static string GetKeyDbName(Keys eKey) => eKey.ToString();
+
+        /// <summary>Die Schlüssel (cKey) der Einstellungen in tOptions.</summary>
+        public enum Keys
+        {
+            cylatroZahlungsabgleichEigenesFremdbelegnrIDPerEinstellungFestlegen,
+            cylatro_zahlungsabgleich_zahlungsmethodenkommentar_hinzufuegen,
+            Wawi_SteuerverwaltungAktiv_BeispieldatenGeladen,
         }
     }
 }

@@ -1565,4 +1565,52 @@ public class SteuerverwaltungResources
             return ResourceManager.GetString("SteuerverwaltungVerkaufTestForm_String_Text_Admin", resourceCulture);
         }
     }
+
+    public static string SteuervalidierungControl_ListView_Keine_Eintraege
+    {
+        get
+        {
+            return ResourceManager.GetString("SteuervalidierungControl_ListView_Keine_Eintraege", resourceCulture);
+        }
+    }
+
+    public static string SteuervalidierungForm_Button_Footer_OK
+    {
+        get
+        {
+            return ResourceManager.GetString("SteuervalidierungForm_Button_Footer_OK", resourceCulture);
+        }
+    }
+
+    public static string SteuervalidierungForm_Dialog_Header_description
+    {
+        get
+        {
+            return ResourceManager.GetString("SteuervalidierungForm_Dialog_Header_description", resourceCulture);
+        }
+    }
+
+    public static string SteuervalidierungForm_Dialog_HeaderTitle
+    {
+        get
+        {
+            return ResourceManager.GetString("SteuervalidierungForm_Dialog_HeaderTitle", resourceCulture);
+        }
+    }
+
+    public static string SteuervalidierungForm_Footer_Checkbox
+    {
+        get
+        {
+            return ResourceManager.GetString("SteuervalidierungForm_Footer_Checkbox", resourceCulture);
+        }
+    }
+
+    public static string SteuervalidierungForm_Header_HotLinkTitle
+    {
+        get
+        {
+            return ResourceManager.GetString("SteuervalidierungForm_Header_HotLinkTitle", resourceCulture);
+        }
+    }
 }

@@ -131,7 +131,7 @@ namespace melveFen.Forms.Steuerverwaltung.Views
             dialogHeader1.HeaderTitle = "-Title-";
             dialogHeader1.HotlinkTitle = "Dokumentation";
             dialogHeader1.HotlinkUrl = null;
-            dialogHeader1.IconImage = Resources.jtlicon;
+            dialogHeader1.IconImage = Properties.Resources.jtlicon;
             dialogHeader1.Location = new Point(0, 0);
             dialogHeader1.MaximumSize = new Size(4000, 50);
             dialogHeader1.Name = "dialogHeader1";
