@@ -1,0 +1,72 @@
+-- The payment matching (melveFen.Forms.Zahlungsabgleich): the secure vault that keeps the providers' credentials
+-- (dbo.tCryptoSlot: a slot's key, encrypted per user; dbo.tCryptoVault: the slot's content, encrypted with that key)
+-- and the open invoices and orders that the automatic matching assigns transactions to (one row per credit note,
+-- delivery note and shipment of the document). The Wawi database holds them; this script creates what a database lacks.
+
+IF OBJECT_ID(N'dbo.tCryptoSlot', N'U') IS NULL
+CREATE TABLE dbo.tCryptoSlot (
+    kCryptoSlot INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kBenutzer INT NOT NULL,
+    nSlotId INT NOT NULL,
+    bCryptedSlotkey VARBINARY(MAX) NOT NULL,
+    kBenutzerZugewiesenDurch INT NOT NULL,
+    CONSTRAINT UQ_tCryptoSlot UNIQUE (kBenutzer, nSlotId)
+);
+GO
+
+IF OBJECT_ID(N'dbo.tCryptoVault', N'U') IS NULL
+CREATE TABLE dbo.tCryptoVault (
+    kCryptoVault INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    nSlotId INT NOT NULL UNIQUE,
+    bIv VARBINARY(16) NOT NULL,
+    bDaten VARBINARY(MAX) NOT NULL
+);
+GO
+
+IF SCHEMA_ID(N'Zahlungsabgleich') IS NULL EXEC (N'CREATE SCHEMA Zahlungsabgleich');
+GO
+
+CREATE OR ALTER VIEW Zahlungsabgleich.vOffenerPostenRechnung AS
+SELECT tRechnung.kRechnung, ISNULL(tBestellung.kBestellung, 0) AS kAuftrag, tRechnung.cRechnungsNr AS cRechnungsnr,
+       tKunde.cKundenNr, tGutschrift.cGutschriftNr, CAST(NULL AS NVARCHAR(255)) AS cEbayCheckoutVerwendungszweck,
+       tBestellung.cWaehrung AS cWaehrungIso,
+       rechnung.cFirma AS cRechnungsadresseFirma, rechnung.cName AS cRechnungsadresseName, rechnung.cVorname AS cRechnungsadresseVorname,
+       liefer.cFirma AS cLieferadresseFirma, liefer.cName AS cLieferadresseName, liefer.cVorname AS cLieferadresseVorname,
+       tBestellung.cBestellNr, tBestellung.cInetBestellNr AS cExterneBestellNr, CAST(NULL AS NVARCHAR(255)) AS cPaymentBestellNr,
+       CAST(NULL AS NVARCHAR(255)) AS cEbayBuyerUserId, CAST(NULL AS NVARCHAR(255)) AS cEbayItemID,
+       tLieferschein.cLieferscheinNr AS cLieferscheinnummer, tVersand.cIdentCode AS cTrackingID,
+       tRechnungEckdaten.fOffenerWert AS fWertOffen, CAST(0 AS FLOAT) AS fSkontoBetrag,
+       ISNULL(mahnung.fGebuehr, 0) AS fMahngebuehr, tRechnung.dErstellt
+FROM dbo.tRechnung
+JOIN Rechnung.tRechnungEckdaten ON tRechnungEckdaten.kRechnung = tRechnung.kRechnung
+JOIN dbo.tKunde ON tKunde.kKunde = tRechnung.tKunde_kKunde
+LEFT JOIN dbo.tBestellung ON tBestellung.kBestellung = tRechnung.tBestellung_kBestellung
+LEFT JOIN Rechnung.tRechnungAdresse rechnung ON rechnung.kRechnung = tRechnung.kRechnung AND rechnung.nTyp = 1
+LEFT JOIN Rechnung.tRechnungAdresse liefer ON liefer.kRechnung = tRechnung.kRechnung AND liefer.nTyp = 0
+LEFT JOIN dbo.tGutschrift ON tGutschrift.kRechnung = tRechnung.kRechnung
+LEFT JOIN dbo.tLieferschein ON tLieferschein.kBestellung = tBestellung.kBestellung
+LEFT JOIN dbo.tVersand ON tVersand.kLieferschein = tLieferschein.kLieferschein
+OUTER APPLY (SELECT SUM(tZahlungserinnerung.fGebuehr) AS fGebuehr FROM dbo.tZahlungserinnerung
+             WHERE tZahlungserinnerung.kRechnung = tRechnung.kRechnung) AS mahnung
+WHERE tRechnungEckdaten.fOffenerWert <> 0;
+GO
+
+CREATE OR ALTER VIEW Zahlungsabgleich.vOffenerPostenAuftrag AS
+SELECT tBestellung.kBestellung, tBestellung.nStorno, tBestellung.cBestellNr, tBestellung.cInetBestellNr AS cExterneBestellNr,
+       CAST(NULL AS NVARCHAR(255)) AS cPaymentBestellNr, tKunde.cKundenNr, CAST(NULL AS NVARCHAR(255)) AS cEbayBuyerUserId,
+       CAST(NULL AS NVARCHAR(255)) AS cItemID, CAST(NULL AS NVARCHAR(255)) AS cEbayCheckoutVerwendungszweck,
+       tLieferschein.cLieferscheinNr, tVersand.cIdentCode AS cTrackingID, tBestellung.cWaehrung AS cWaehrungIso,
+       rechnung.cFirma AS cRechnungsadresseFirma, rechnung.cName AS cRechnungsadresseName, rechnung.cVorname AS cRechnungsadresseVorname,
+       liefer.cFirma AS cLieferadresseFirma, liefer.cName AS cLieferadresseName, liefer.cVorname AS cLieferadresseVorname,
+       offen.fWertOffen, CAST(0 AS FLOAT) AS fSkontoBetrag, CAST(0 AS FLOAT) AS fMahngebuehr, tBestellung.dErstellt
+FROM dbo.tBestellung
+JOIN dbo.tKunde ON tKunde.kKunde = tBestellung.tKunde_kKunde
+LEFT JOIN dbo.tRechnungsadresse rechnung ON rechnung.kRechnungsAdresse = tBestellung.tRechnungsadresse_kRechnungsadresse
+LEFT JOIN dbo.tlieferadresse liefer ON liefer.kLieferAdresse = tBestellung.kLieferAdresse
+LEFT JOIN dbo.tLieferschein ON tLieferschein.kBestellung = tBestellung.kBestellung
+LEFT JOIN dbo.tVersand ON tVersand.kLieferschein = tLieferschein.kLieferschein
+CROSS APPLY (SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl * tBestellpos.fVKPreis) FROM dbo.tbestellpos
+                            WHERE tBestellpos.tBestellung_kBestellung = tBestellung.kBestellung), 0)
+                    - ISNULL((SELECT SUM(tZahlung.fBetrag) FROM dbo.tZahlung WHERE tZahlung.kBestellung = tBestellung.kBestellung), 0) AS fWertOffen) AS offen
+WHERE tBestellung.tRechnung_kRechnung = 0 AND offen.fWertOffen <> 0;
+GO
