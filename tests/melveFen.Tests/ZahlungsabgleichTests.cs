@@ -87,6 +87,38 @@ namespace melveFen.Tests
             Assert.That(umsätze, Is.EqualTo(new[] { mehrdeutig }));
         }
 
+        [Test]
+        public void RechnungRules_IdentifyAnInvoiceByItsEsrReference_ButNeverByAmountAndNameAlone()
+        {
+            var schwellenwert = new SchwellenwertZuweisung();
+            var posten = Substitute.For<IOffenerPosten>();
+            posten.RechnungNr.Returns(new NormalizedString("RE-1001"));
+            posten.BestellNr.Returns(NormalizedString.Empty);
+            posten.Name.Returns(new Name("Anna Schmidt", schwellenwert));
+            posten.Waehrung.Returns("EUR");
+            posten.BetragOffen.Returns(119m);
+
+            // Amount and name fit, but nothing identifies the invoice: no automatic assignment.
+            var ohneNummer = new PostenScoringZuweisung(posten);
+            var umsatz = Umsatz(3, "Anna Schmidt", "Danke", 119m);
+            new Forms.Zahlungsabgleich.Zahlungszuordnung.Services.Rules.ZahlungBetragRule(schwellenwert).ApplyToScoring(umsatz, ohneNummer);
+            new Forms.Zahlungsabgleich.Zahlungszuordnung.Services.Rules.NameLazyMatchRule(schwellenwert).ApplyToScoring(umsatz, ohneNummer);
+            Assert.That(ohneNummer.Quality, Is.EqualTo(1.25).Within(1e-9));
+            Assert.That(ohneNummer.IsRelevant, Is.False);
+
+            // The ESR reference carries the invoice number's digits, filled with zeros, before its check digit.
+            var esr = new PostenScoringZuweisung(posten);
+            new Forms.Zahlungsabgleich.Zahlungszuordnung.Services.Rules.RechnungsNrEsrPerfectMatch(schwellenwert)
+                .ApplyToScoring(Umsatz(4, "A. Schmidt", "ESR 000000000000000000000010017", 119m), esr);
+            Assert.That(esr.IsRelevant, Is.True);
+            Assert.That(esr.Zuweisungsinfo, Is.EqualTo($"RechnungsNrEsrPerfectMatch ({2.0:F1})"));
+
+            var andereRechnung = new PostenScoringZuweisung(posten);
+            new Forms.Zahlungsabgleich.Zahlungszuordnung.Services.Rules.RechnungsNrEsrPerfectMatch(schwellenwert)
+                .ApplyToScoring(Umsatz(5, "A. Schmidt", "ESR 000000000000000000000010027", 119m), andereRechnung);
+            Assert.That(andereRechnung.Scores, Is.Empty);
+        }
+
         private static IOffenerUmsatz Umsatz(int id, string name, string verwendungszweck, decimal betrag)
         {
             var umsatz = Substitute.For<IOffenerUmsatz>();
