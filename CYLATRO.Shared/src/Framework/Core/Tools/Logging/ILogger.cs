@@ -1,12 +1,28 @@
+using System;
+using CYLATRO.Framework.Core.Tools.Logging.Entries;
+
 namespace CYLATRO.Framework.Core.Tools.Logging
 {
     /// <summary>
-    /// A log that the payment matching writes its steps to: debug details and information for the user.
+    /// A logger of a run (an import, a transfer): entries by severity, progress entries, and the context (module, range
+    /// of progress, data) they carry.
     /// </summary>
-    public interface ILogger
+    public interface ILogger : IDisposable
     {
-        void Debug(string message);
+        /// <summary>The context shared by the logger's entries.</summary>
+        ILogEntryData Data { get; }
 
-        void Information(string message);
+        /// <summary>The part of the whole run that this logger's progress reports into.</summary>
+        ProgressRange ProgressRange { get; set; }
+
+        /// <summary>The module (its type) that writes through this logger.</summary>
+        Type Modul { get; set; }
+
+        void Enqueue(LogeintragSchweregrad severity, string message, ILogEntryData data = null);
+
+        void Enqueue(LogeintragSchweregrad severity, string message, Exception error, ILogEntryData data = null);
+
+        /// <summary>A progress entry; a null percentage means that the progress is not known.</summary>
+        void Enqueue(string message, int? percentComplete, ILogEntryData data = null);
     }
 }
