@@ -94,6 +94,40 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void VersandartenEdit_FreightSettingsThatFailToSave_KeepTheDialogOpen()
+        {
+            _freight.When(connection => connection.ExecuteNonQuery(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()))
+                .Do(call => throw new InvalidOperationException("Verbindung unterbrochen"));
+            using (var form = new VersandartenEdit(5))
+            {
+                form.Show();
+
+                Assert.Throws<InvalidOperationException>(Control<Button>(form, "btSave").PerformClick);
+                Assert.That(form.DialogResult, Is.Not.EqualTo(DialogResult.OK));
+            }
+        }
+
+        [Test]
+        public void VersandartenEdit_CylatroShippingWithoutItsSettings_IsNotSaved_AmazonSettingsDoNotCount()
+        {
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tVersandArt WHERE") ? FakeConnection.Row("kVersandArt", 5, "cName", "DHL Paket", "nVersandSchnittstelle", (int)cylatroVersandartBase.VersandSchnittstelle.JTLSHIPPING)
+                : sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration") ? FakeConnection.Row("cKey", "Amazon.VersandartName", "cValue", "DHL Paket")
+                : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 0)
+                : null);
+            using (var form = new VersandartenEdit(5))
+            {
+                form.Show();
+                Control<Button>(form, "btSave").PerformClick();
+
+                Assert.That(form.DialogResult, Is.Not.EqualTo(DialogResult.OK));
+                Assert.That(_fake.Sent("UPDATE tVersandArt"), Is.Empty);
+                Assert.That(_messages.ReceivedCalls().Select(c => c.GetArguments()[0] as string),
+                    Has.Some.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources.CYLATROShippingResources.ShippingConfiguration_VersandartenEdit_Save_ShippingConfigurationMissing_TextBox_Text));
+            }
+        }
+
+        [Test]
         public void VersandartenEdit_WithoutTheExportLicence_SavesTheMethodWithoutExportInterface()
         {
             using (var form = new VersandartenEdit(5))
