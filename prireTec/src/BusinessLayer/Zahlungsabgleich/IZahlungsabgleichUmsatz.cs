@@ -43,7 +43,7 @@ namespace prireTec.BusinessLayer.Zahlungsabgleich
 
         bool Sichtbar { get; set; }
 
-        int KontoId { get; set; }
+        int KontoId { get; }
 
         int kBenutzer { get; set; }
     }

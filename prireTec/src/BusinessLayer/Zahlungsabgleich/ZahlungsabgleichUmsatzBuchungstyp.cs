@@ -14,6 +14,14 @@ namespace prireTec.BusinessLayer.Zahlungsabgleich
         RueckbuchungAusgehend = 5,
         Transaktionsgebuehr = 6,
         Einzug = 7,
-        RefundOfRemainder = 8
+        RefundOfRemainder = 8,
+        // The kinds the bank and file modules give their imported transactions:
+        Eingang = 9,
+        Ausgang = 10,
+        Zahlungseingang = 11,
+        Scheckbuchung = 12,
+        Vorgemerkt = 13,
+        Vorgemerkter_Umsatz = 14,
+        Fee = 15
     }
 }
