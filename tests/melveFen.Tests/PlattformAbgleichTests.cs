@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
-using System.Threading.Tasks;
 using CYLATRO.Database;
 using drariLin.Tests;
 using melveFen.Classes.Amazon;
@@ -88,44 +84,6 @@ namespace melveFen.Tests
             Assert.AreEqual(0, callProgress.getLog().Count);
         }
     
-        /// <summary>The Amazon service on this machine: it keeps each request (path, authorization, body) and answers with the given result.</summary>
-        private sealed class AmazonDienst : IDisposable
-        {
-            private readonly HttpListener _listener = new HttpListener();
-            public readonly List<string> Anfragen = new List<string>();
-
-            public AmazonDienst(string antwort)
-            {
-                var port = new TcpListener(IPAddress.Loopback, 0);
-                port.Start();
-                Adresse = "http://localhost:" + ((IPEndPoint)port.LocalEndpoint).Port;
-                port.Stop();
-                _listener.Prefixes.Add(Adresse + "/");
-                _listener.Start();
-                Task.Run(() =>
-                {
-                    while (_listener.IsListening)
-                    {
-                        HttpListenerContext context;
-                        try { context = _listener.GetContext(); } catch (HttpListenerException) { return; } catch (ObjectDisposedException) { return; }
-                        using (var reader = new StreamReader(context.Request.InputStream))
-                            lock (Anfragen) Anfragen.Add(context.Request.Url.AbsolutePath + "|" + context.Request.Headers["Authorization"] + "|" + reader.ReadToEnd());
-                        var bytes = Encoding.UTF8.GetBytes(antwort);
-                        context.Response.ContentType = "text/xml";
-                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                        context.Response.Close();
-                    }
-                });
-            }
-
-            public string Adresse { get; }
-
-            public void Dispose()
-            {
-                _listener.Close();
-            }
-        }
-
         private static FakeConnection Datenbank()
         {
             return new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM pf_user", StringComparison.Ordinal)
@@ -174,22 +132,6 @@ namespace melveFen.Tests
                     prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
                 }
             }
-        }
-
-        [Test]
-        public void AmazonAbgleich_MeldetJedesAktiveKontoBeimDienstAn_UndSendetDessenStornos()
-        {
-            MitDienstUndDatenbank("<response><Result>SUCCESS</Result></response>", (dienst, fake) =>
-            {
-                Abgleichen(new PlattformAbgleich(new List<dbPf_synccheckboxen> { Schritt(1), Schritt(100) }));
-
-                Assert.AreEqual(1, dienst.Anfragen.Count);
-                string[] anfrage = dienst.Anfragen[0].Split('|');
-                Assert.AreEqual("/init.php", anfrage[0]);
-                Assert.AreEqual("Basic " + Convert.ToBase64String(Encoding.GetEncoding("ISO-8859-1").GetBytes("Konto:geheim")), anfrage[1]);
-                StringAssert.Contains("name=\"kUser\";\r\n\r\n7", anfrage[2]);
-                Assert.AreEqual(7, fake.Sent("SELECT pf_amazon_bestellung_storno.cOrderId").Single()["@kUser"]);
-            });
         }
 
         [Test]

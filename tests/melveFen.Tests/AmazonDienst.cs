@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace melveFen.Tests
+{
+    /// <summary>The Amazon service on this machine: it keeps each request (path, authorization, body) and answers with the given result.</summary>
+    internal sealed class AmazonDienst : IDisposable
+    {
+        private readonly HttpListener _listener = new HttpListener();
+        public readonly List<string> Anfragen = new List<string>();
+
+        public AmazonDienst(string antwort)
+        {
+            var port = new TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            Adresse = "http://localhost:" + ((IPEndPoint)port.LocalEndpoint).Port;
+            port.Stop();
+            _listener.Prefixes.Add(Adresse + "/");
+            _listener.Start();
+            Task.Run(() =>
+            {
+                while (_listener.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = _listener.GetContext(); } catch (HttpListenerException) { return; } catch (ObjectDisposedException) { return; }
+                    using (var reader = new StreamReader(context.Request.InputStream))
+                        lock (Anfragen) Anfragen.Add(context.Request.Url.AbsolutePath + "|" + context.Request.Headers["Authorization"] + "|" + reader.ReadToEnd());
+                    var bytes = Encoding.UTF8.GetBytes(antwort);
+                    context.Response.ContentType = "text/xml";
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                }
+            });
+        }
+
+        public string Adresse { get; }
+
+        public void Dispose()
+        {
+            _listener.Close();
+        }
+    }
+}
