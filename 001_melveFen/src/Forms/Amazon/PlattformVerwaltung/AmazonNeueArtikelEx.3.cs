@@ -19,110 +19,110 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
 		{
 			// The header values are set before validation so the check runs with the current
 			// merchant, operation and category.
-			rxoLd2mwavA.MerchantIdentifier = Q9lLdTm7ZBB.cId1;
-			rxoLd2mwavA.Operation = eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6393848);
-			rxoLd2mwavA.PurgeAndReplace = false;
-			rxoLd2mwavA.KategorieName = At1Ldaj6Hwr;
-			rxoLd2mwavA.ValidateControl(JEgLaV6AYl0);
+			_amazonProduct.MerchantIdentifier = Q9lLdTm7ZBB.cId1;
+			_amazonProduct.Operation = eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6393848);
+			_amazonProduct.PurgeAndReplace = false;
+			_amazonProduct.KategorieName = At1Ldaj6Hwr;
+			_amazonProduct.ValidateControl(JEgLaV6AYl0);
 			// Checks run in a fixed order and stop at the first failure, so only one message is
 			// shown per attempt.
-			if (!rxoLd2mwavA.SKUValid)
+			if (!_amazonProduct.SKUValid)
 			{
 				cylatroMessageBox.Show(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6393864), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-				LTLLdQuEwI2.SelectedTab = HPPLdDJnOmd;
+				tcAmazonNeueArtikelEx.SelectedTab = HPPLdDJnOmd;
 				HPPLdDJnOmd.ScrollControlIntoView(qSqLLmD8UKx);
 				return false;
 			}
-			if (!rxoLd2mwavA.ProductIDComplete)
+			if (!_amazonProduct.ProductIDComplete)
 			{
 				cylatroMessageBox.Show(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6393922), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-				LTLLdQuEwI2.SelectedTab = HPPLdDJnOmd;
+				tcAmazonNeueArtikelEx.SelectedTab = HPPLdDJnOmd;
 				HPPLdDJnOmd.ScrollControlIntoView(JasLLE2aTiA);
 				return false;
 			}
-			if (!rxoLd2mwavA.PreisValid)
+			if (!_amazonProduct.PreisValid)
 			{
 				cylatroMessageBox.Show(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6394094), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-				LTLLdQuEwI2.SelectedTab = HPPLdDJnOmd;
+				tcAmazonNeueArtikelEx.SelectedTab = HPPLdDJnOmd;
 				HPPLdDJnOmd.ScrollControlIntoView(DOPLLk1aKq7);
 				return false;
 			}
-			if (!rxoLd2mwavA.LagerbestandValid)
+			if (!_amazonProduct.LagerbestandValid)
 			{
 				cylatroMessageBox.Show(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6394156), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-				LTLLdQuEwI2.SelectedTab = HPPLdDJnOmd;
+				tcAmazonNeueArtikelEx.SelectedTab = HPPLdDJnOmd;
 				HPPLdDJnOmd.ScrollControlIntoView(HfNLLP50j7l);
 				return false;
 			}
-			if (!rxoLd2mwavA.ConditionComplete)
+			if (!_amazonProduct.ConditionComplete)
 			{
 				cylatroMessageBox.Show(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6394232), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-				LTLLdQuEwI2.SelectedTab = HPPLdDJnOmd;
+				tcAmazonNeueArtikelEx.SelectedTab = HPPLdDJnOmd;
 				HPPLdDJnOmd.ScrollControlIntoView(eLhLLw9EFLb);
 				return false;
 			}
 			// Missing discount details are only reported when a start is valid; an incomplete
 			// discount without a valid start passes this check.
-			if (!rxoLd2mwavA.RebateComplete)
+			if (!_amazonProduct.RebateComplete)
 			{
-				if (rxoLd2mwavA.RebateStartValid && !rxoLd2mwavA.RebateMessageValid)
+				if (_amazonProduct.RebateStartValid && !_amazonProduct.RebateMessageValid)
 				{
 					cylatroMessageBox.Show(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6394406), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-					LTLLdQuEwI2.SelectedTab = HPPLdDJnOmd;
+					tcAmazonNeueArtikelEx.SelectedTab = HPPLdDJnOmd;
 					HPPLdDJnOmd.ScrollControlIntoView(siDLJxlZrlH);
 					return false;
 				}
-				if (rxoLd2mwavA.RebateStartValid && !rxoLd2mwavA.RebateNameValid)
+				if (_amazonProduct.RebateStartValid && !_amazonProduct.RebateNameValid)
 				{
 					cylatroMessageBox.Show(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6394600), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-					LTLLdQuEwI2.SelectedTab = HPPLdDJnOmd;
+					tcAmazonNeueArtikelEx.SelectedTab = HPPLdDJnOmd;
 					HPPLdDJnOmd.ScrollControlIntoView(siDLJxlZrlH);
 					return false;
 				}
-				if (rxoLd2mwavA.RebateStartValid && !rxoLd2mwavA.RebateEndValid)
+				if (_amazonProduct.RebateStartValid && !_amazonProduct.RebateEndValid)
 				{
 					cylatroMessageBox.Show(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6394788), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-					LTLLdQuEwI2.SelectedTab = HPPLdDJnOmd;
+					tcAmazonNeueArtikelEx.SelectedTab = HPPLdDJnOmd;
 					HPPLdDJnOmd.ScrollControlIntoView(siDLJxlZrlH);
 					return false;
 				}
 			}
-			if (!rxoLd2mwavA.TitleValid)
+			if (!_amazonProduct.TitleValid)
 			{
 				cylatroMessageBox.Show(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6394966), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-				LTLLdQuEwI2.SelectedTab = HPPLdDJnOmd;
+				tcAmazonNeueArtikelEx.SelectedTab = HPPLdDJnOmd;
 				HPPLdDJnOmd.ScrollControlIntoView(pnaLJbgOHni);
 				return false;
 			}
-			if (!rxoLd2mwavA.RecommendedBrowseNode1Valid)
+			if (!_amazonProduct.RecommendedBrowseNode1Valid)
 			{
 				cylatroMessageBox.Show(eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(6395030), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				// Unlike the other checks, this one switches to a different tab but still scrolls
 				// within the first tab's container.
-				LTLLdQuEwI2.SelectedTab = u6fLdxF1Gee;
+				tcAmazonNeueArtikelEx.SelectedTab = u6fLdxF1Gee;
 				HPPLdDJnOmd.ScrollControlIntoView(iNpLazWkVFi);
 				return false;
 			}
 			// The remaining checks show the validator's own message and do not move focus to a tab
 			// or control.
-			if (rxoLd2mwavA.ItemDimensionMissingInput)
+			if (_amazonProduct.ItemDimensionMissingInput)
 			{
-				cylatroMessageBox.Show(rxoLd2mwavA.ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+				cylatroMessageBox.Show(_amazonProduct.ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			if (rxoLd2mwavA.PackageDimensionMissingInput)
+			if (_amazonProduct.PackageDimensionMissingInput)
 			{
-				cylatroMessageBox.Show(rxoLd2mwavA.ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+				cylatroMessageBox.Show(_amazonProduct.ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			if (rxoLd2mwavA.PackageShippingWeightMissingInput)
+			if (_amazonProduct.PackageShippingWeightMissingInput)
 			{
-				cylatroMessageBox.Show(rxoLd2mwavA.ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+				cylatroMessageBox.Show(_amazonProduct.ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				return false;
 			}
-			if (rxoLd2mwavA.MSRPMissingInput)
+			if (_amazonProduct.MSRPMissingInput)
 			{
-				cylatroMessageBox.Show(rxoLd2mwavA.ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+				cylatroMessageBox.Show(_amazonProduct.ErrorMessage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				return false;
 			}
 			return true;

@@ -222,7 +222,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
             if (this.Q9lLdTm7ZBB == null || this.tckLd8oZqgg() < 0)
             {
                 privaNix.cylatroMessageBox.Show("Bitte erst einen Shop auswählen!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-                this.LTLLdQuEwI2.SelectedTab = this.VjALdFs9S8j;
+                this.tcAmazonNeueArtikelEx.SelectedTab = this.VjALdFs9S8j;
             }
             else
             {
