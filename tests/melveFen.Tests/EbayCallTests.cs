@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -21,15 +22,14 @@ namespace melveFen.Tests
     [TestFixture]
     public class EbayCallTests
     {
-        /// <summary>A local stand-in for the eBay service: answers each request with the next status and body.</summary>
+        /// <summary>A local stand-in for the eBay service: answers each request by its path; the user messages gzipped.</summary>
         private sealed class EbayDienst : IDisposable
         {
             private readonly HttpListener listener = new HttpListener();
-            private readonly Thread thread;
 
             public readonly List<string> Requests = new List<string>();
 
-            public EbayDienst(params (int Status, string Body)[] answers)
+            public EbayDienst(Func<string, (int Status, string Body)> answer)
             {
                 var probe = new TcpListener(IPAddress.Loopback, 0);
                 probe.Start();
@@ -38,29 +38,49 @@ namespace melveFen.Tests
                 Address = "http://localhost:" + port + "/ebay/";
                 listener.Prefixes.Add(Address);
                 listener.Start();
-                thread = new Thread(() =>
+                new Thread(() =>
                 {
-                    foreach (var answer in answers)
+                    while (true)
                     {
-                        HttpListenerContext context = listener.GetContext();
+                        HttpListenerContext context;
+                        try
+                        {
+                            context = listener.GetContext();
+                        }
+                        catch (Exception)
+                        {
+                            return;
+                        }
+                        string path = context.Request.Url.AbsolutePath;
                         using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                         {
-                            Requests.Add(context.Request.HttpMethod + " " + context.Request.Url.AbsolutePath + "\n" + reader.ReadToEnd());
+                            lock (Requests)
+                            {
+                                Requests.Add(context.Request.HttpMethod + " " + path + "\n" + reader.ReadToEnd());
+                            }
                         }
-                        byte[] body = Encoding.UTF8.GetBytes(answer.Body);
-                        context.Response.StatusCode = answer.Status;
+                        var (status, text) = answer(path);
+                        byte[] body = Encoding.UTF8.GetBytes(text);
+                        if (path.Contains("usermessages"))
+                        {
+                            var gzip = new MemoryStream();
+                            using (var zip = new GZipStream(gzip, CompressionMode.Compress, true))
+                            {
+                                zip.Write(body, 0, body.Length);
+                            }
+                            body = gzip.ToArray();
+                        }
+                        context.Response.StatusCode = status;
                         context.Response.OutputStream.Write(body, 0, body.Length);
                         context.Response.Close();
                     }
-                }) { IsBackground = true };
-                thread.Start();
+                }) { IsBackground = true }.Start();
             }
 
             public string Address { get; }
 
             public void Dispose()
             {
-                thread.Join(TimeSpan.FromSeconds(10));
                 listener.Close();
             }
         }
@@ -86,7 +106,8 @@ namespace melveFen.Tests
         [Test]
         public void FeedbackSender_PostsTheQueuedRatings_AndMarksOnlyTheAcceptedOnesSent()
         {
-            using var dienst = new EbayDienst((200, "<Feedback>OK</Feedback>"), (500, "Fehler"));
+            int feedbacks = 0;
+            using var dienst = new EbayDienst(path => ++feedbacks == 1 ? (200, "<Feedback>OK</Feedback>") : (500, "Fehler"));
             var fake = new FakeConnection((sql, parameters) =>
             {
                 if (!sql.StartsWith("SELECT ebay_data_feedback_out.*", StringComparison.Ordinal) && sql != "SELECT TOP 0 * FROM ebay_data_feedback_out")
@@ -123,5 +144,56 @@ namespace melveFen.Tests
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             }
         }
-    }
+            [Test]
+        public void EbayAbgleich_SendsTheQueuedFeedback_AndFetchesTheUserMessages_UnderTheSyncSession()
+        {
+            using var dienst = new EbayDienst(path => path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.Contains("MERGE dbo.tUniqueSession"))
+                {
+                    return FakeConnection.Row("kSession", 4);
+                }
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0);
+                }
+                if (sql.StartsWith("SELECT ebay_data_feedback_out.*", StringComparison.Ordinal) || sql == "SELECT TOP 0 * FROM ebay_data_feedback_out")
+                {
+                    return FakeConnection.Row("kFeedbackOut", 9, "ItemID", "110011", "TransactionID", "T1", "TargetUser", "kaeufer1", "CommentText", "Danke", "CommentType", "Positive", "Sent", "N");
+                }
+                if (sql.StartsWith("SELECT MAX(ebay_usermessagequeue.kEbayDataUserOutputQueue)", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kMax", 41L);
+                }
+                return null;
+            });
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            var einstellungen = Einstellungen(dienst.Address);
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = _ => einstellungen;
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                melveFen.Classes.Ebay.Helper.EbayAbgleichService.ExecuteEbayAbgleich(0, 0, out string cRetValue);
+
+                Assert.That(cRetValue, Is.EqualTo("---------- WORKER beendet"));
+                Assert.That(dienst.Requests.Select(r => r.Split('\n')[0]), Is.EqualTo(new[]
+                {
+                    "POST /ebay/setfeedback", "POST /ebay/ackusermessages", "POST /ebay/getusermessages", "POST /ebay/ackusermessages",
+                }));
+                Assert.That(dienst.Requests[1], Does.Contain("name=\"UQA\";\r\n\r\n41"));
+                Assert.That(fake.Sent("SELECT * FROM dbo.ebay_data_membermessage_out").Single()["@kEbayUser"], Is.EqualTo(3));
+                var session = fake.Statements.Where(st => st.Key.Contains("tUniqueSession")).ToList();
+                Assert.That(session.First().Key, Does.Contain("MERGE dbo.tUniqueSession"));
+                Assert.That(session.First().Value["@cContext"], Is.EqualTo("EbayAbgleich"));
+                Assert.That(session.Last().Key, Does.Contain("DELETE FROM dbo.tUniqueSession"), "the session is released");
+            }
+            finally
+            {
+                prireTec.DB.DatabaseConnectionFactory = factory;
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+}
 }

@@ -1,14 +1,84 @@
-// Stand-in: the eBay sync, which works through the eBay API; the first commit does not hold it and the API cannot be had here.
+using System.Threading;
+using melveFen.Classes.plattformen;
+using melveFen.Classes.plattformen.calls.ebay.Feedback;
+using melveFen.Classes.plattformen.calls.ebay.MemberMessage;
+using melveFen.Classes.plattformen.calls.ebay.UserMessages;
+using melveFen.Classes.UniqueSessionManager;
+using melveFen.Forms.Ebay.Resources;
+using prireTec;
+using prireTec.classes.solsaTec;
+
 namespace melveFen.Classes.Ebay.Helper
 {
+    /// <summary>
+    /// The eBay sync that the native main program starts (036's CYLATRO_EbayAbgleich), for every eBay account that is
+    /// not locked and under the one eBay sync session: the steps of the first commit's sync (CallEbaySynchronize) whose
+    /// calls are in the build, in its order: the queued member messages and feedback go to the eBay service, and the
+    /// account's user messages come into dbo.ebay_usermessagequeue, acknowledged up to the highest one stored.
+    /// </summary>
     public static class EbayAbgleichService
     {
-        /// <summary>
-        /// Runs no sync; cRetValue says so.
-        /// </summary>
+        /// <summary>A batch of this many user messages means more are waiting.</summary>
+        private const int UserMessageBatch = 1000;
+
+        /// <param name="nUpdateBilderBeschreibung">1: the listings' pictures and descriptions are updated too.</param>
+        /// <param name="nGuiMode">0: run by the worker, no message boxes.</param>
+        /// <param name="cRetValue">What the sync reports back to the main program.</param>
         public static void ExecuteEbayAbgleich(int nUpdateBilderBeschreibung, int nGuiMode, out string cRetValue)
         {
-            cRetValue = "eBay-Abgleich nicht verfügbar";
+            IPlattformAbgleichOptionen options = PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(
+                bilderUndBeschreibungenAktualisieren: nUpdateBilderBeschreibung == 1,
+                keineMessageboxenAnzeigen: nGuiMode == 0,
+                initiatedByWorker: nGuiMode == 0);
+
+            using var session = new UniqueEbaySessionManager("CYLATRO_EbayAbgleich");
+            if (!session.StartSession())
+            {
+                cRetValue = "Der eBay-Abgleich läuft bereits auf einem anderen Client.";
+                return;
+            }
+
+            var ebayUserList = new cylatroEbay_userList();
+            ebayUserList.fillListFromDB("SELECT * FROM dbo.ebay_user WHERE ebay_user.nGesperrt = 0 ORDER BY ebay_user.kEbayuser");
+            foreach (cylatroEbay_user ebayUser in ebayUserList)
+            {
+                new MemberMessageSender(null, options).SendMessagesForUser(ebayUser);
+                new FeedbackSender(null, options).SendFeedbackForUser(ebayUser);
+                HoleUserMessages(ebayUser, options);
+            }
+
+            // Stand-in: the sync's listing, stock, order, checkout and profile steps (CallEbaySynchronize) wait on the
+            // eBay item and order records and the eBay API client, which the first commit does not hold.
+            cRetValue = EbayResources.EbayAbgleichService_ExecuteEbayAbgleich______WORKER_BEENDET;
+        }
+
+        /// <summary>
+        /// Fetches the account's user messages in batches until a batch is not full, acknowledging the highest message
+        /// stored before the first and after each batch.
+        /// </summary>
+        private static void HoleUserMessages(cylatroEbay_user ebayUser, IPlattformAbgleichOptionen options)
+        {
+            AckHighestUserMessageQueueId(ebayUser, options);
+            while (true)
+            {
+                var callEbayGetUserMsg = new CallEbayGetUserMsg(ebayUser, null, options);
+                callEbayGetUserMsg.Execute();
+                AckHighestUserMessageQueueId(ebayUser, options);
+                if (callEbayGetUserMsg.MessageCount < UserMessageBatch)
+                {
+                    break;
+                }
+
+                Thread.Sleep(1000);
+            }
+        }
+
+        private static void AckHighestUserMessageQueueId(cylatroEbay_user ebayUser, IPlattformAbgleichOptionen options)
+        {
+            var parameter = new pelriTix("userId", ebayUser.kEbayuser);
+            var query = "SELECT MAX(ebay_usermessagequeue.kEbayDataUserOutputQueue) FROM dbo.ebay_usermessagequeue WHERE ebay_usermessagequeue.kEbayuser=@userId";
+            long.TryParse(DB.getScalar(query, parameter), out var id);
+            new CallEbayAckUserMsg(id, ebayUser, null, options).Execute();
         }
     }
 }
