@@ -11,7 +11,7 @@ using NSubstitute;
 using NUnit.Framework;
 using prireTec;
 using prireTec.classes.solsaTec;
-using Zahlungsabgleich = melveFen.Classes.Encryption.EncryptionTypes.Zahlungsabgleich;
+using ZahlungsabgleichTresor = melveFen.Classes.Encryption.EncryptionTypes.Zahlungsabgleich;
 
 namespace melveFen.Tests
 {
@@ -54,19 +54,19 @@ namespace melveFen.Tests
         [Test]
         public void SetThenTryGet_ReturnsTheCredentials_StoredEncrypted_AndNoneForAnotherPassword()
         {
-            var zugang = new Zahlungsabgleich();
+            var zugang = new ZahlungsabgleichTresor();
             zugang.Data.Add(new CredentialData("Konto-4711", "PIN 12345"));
 
             SecureVault.Instance.Set(zugang);
 
-            Assert.That(SecureVault.Instance.TryGet(out Zahlungsabgleich gelesen), Is.True);
+            Assert.That(SecureVault.Instance.TryGet(out ZahlungsabgleichTresor gelesen), Is.True);
             Assert.That(gelesen.Data.Select(data => (data.Id, data.Passwort, data.Status)), Is.EqualTo(new[] { ("Konto-4711", "PIN 12345", CredentialStatus.Valid) }));
             Assert.That(_slots.Single().nSlotId, Is.EqualTo((int)Slottype.Id.Zahlungsabgleich));
             Assert.That(Encoding.UTF8.GetString(_vaults.Single().bDaten), Does.Not.Contain("12345"));
 
             // Another password derives another key, with which the slot key and so the vault do not decrypt.
             BenutzerManager.Current.DecryptedBenutzerPassword = "falsch";
-            Assert.That(() => SecureVault.Instance.TryGet(out Zahlungsabgleich _), Throws.InstanceOf<CryptographicException>());
+            Assert.That(() => SecureVault.Instance.TryGet(out ZahlungsabgleichTresor _), Throws.InstanceOf<CryptographicException>());
         }
 
         /// <summary>The vault's two tables, kept in the lists, answered as SQL Server would.</summary>
