@@ -137,6 +137,23 @@ namespace CYLATRO.Common.Forms.ListView
             }
         }
 
+        /// <summary>
+        /// Selects every row.
+        /// </summary>
+        public void SelectAll()
+        {
+            BeginUpdate();
+            try
+            {
+                foreach (ListViewItem item in Items)
+                    item.Selected = true;
+            }
+            finally
+            {
+                EndUpdate();
+            }
+        }
+
         private IEnumerable ShownList
         {
             get

@@ -42,6 +42,14 @@ namespace CYLATRO.Common.Forms.ListView
             get { return ListView.CheckedItems.Cast<System.Windows.Forms.ListViewItem>().Select(item => item.Tag).OfType<TModel>(); }
         }
 
+        /// <summary>
+        /// The objects of the rows in the order the list shows them.
+        /// </summary>
+        public IEnumerable<TModel> OrderedItems
+        {
+            get { return ListView.Objects.OfType<TModel>(); }
+        }
+
         public TModel SelectedItem
         {
             get { return _selectedItems.FirstOrDefault(); }
