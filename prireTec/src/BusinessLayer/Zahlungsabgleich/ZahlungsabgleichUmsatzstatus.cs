@@ -10,6 +10,9 @@ namespace prireTec.BusinessLayer.Zahlungsabgleich
         InBearbeitung = 2,
         Abgebrochen = 3,
         Fehlerhaft = 4,
-        Abgelaufen = 5
+        Abgelaufen = 5,
+        // The state the bank and file modules give a transaction they import:
+        Neu = 6,
+        Unbearbeitet = 7
     }
 }
