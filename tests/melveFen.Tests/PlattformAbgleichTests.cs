@@ -1,7 +1,15 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using CYLATRO.Database;
+using drariLin.Tests;
+using melveFen.Classes.Amazon;
 using melveFen.Classes.plattformen;
 using melveFen.Classes.plattformen.calls;
+using NSubstitute;
 using NUnit.Framework;
+using prireTec.classes.solsaTecOLD;
 
 namespace melveFen.Tests
 {
@@ -14,6 +22,7 @@ namespace melveFen.Tests
             private readonly string _name;
 
             public ProtokollCall(List<string> protokoll, string name)
+                : base(null, null)
             {
                 _protokoll = protokoll;
                 _name = name;
@@ -74,5 +83,79 @@ namespace melveFen.Tests
             callProgress.emptyLogs();
             Assert.AreEqual(0, callProgress.getLog().Count);
         }
-    }
+    
+        private static FakeConnection Datenbank()
+        {
+            return new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM pf_user", StringComparison.Ordinal)
+                ? FakeConnection.Row("kUser", 7, "cName", "Konto", "cAuthToken", "geheim", "nAktiv", 1)
+                : null);
+        }
+
+        private static dbPf_synccheckboxen Schritt(int kSyncCheckbox)
+        {
+            var schritt = new dbPf_synccheckboxen();
+            schritt.set("kSyncCheckbox", kSyncCheckbox);
+            return schritt;
+        }
+
+        /// <summary>As 036's CYLATRO_AmazonAbgleich runs the sync: step by step until it is done.</summary>
+        private static void Abgleichen(PlattformAbgleich abgleich)
+        {
+            abgleich.initPlattformAbgleich();
+            for (int i = 0; i < 20 && !abgleich.istFertig(); i++)
+            {
+                abgleich.fuehreSchrittAus();
+                abgleich.oGesamtprogress.oCallProgress.emptyLogs();
+            }
+
+            Assert.IsTrue(abgleich.istFertig());
+        }
+
+        private static void MitDienstUndDatenbank(string antwort, Action<AmazonDienst, FakeConnection> test)
+        {
+            var fake = Datenbank();
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=srv;Initial Catalog=eazybusiness"));
+            using (var dienst = new AmazonDienst(antwort))
+            {
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<IDatabaseConnection>();
+                    AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+                    test(dienst, fake);
+                }
+                finally
+                {
+                    AmazonCalls.RenvenixDomainAmazon = null;
+                    prireTec.DB.DatabaseConnectionFactory = factory;
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+
+        [Test]
+        public void AmazonAbgleich_EndetBeimAbgelehntenKonto_MitEintragImLogbuch()
+        {
+            MitDienstUndDatenbank("<response><Result>FAILURE</Result><ShowError>Konto gesperrt</ShowError></response>", (dienst, fake) =>
+            {
+                Abgleichen(new PlattformAbgleich(new List<dbPf_synccheckboxen> { Schritt(1) }));
+
+                Assert.AreEqual("Konto gesperrt", fake.Sent("INSERT INTO pf_logbuch").Single()["@cDetails"]);
+                Assert.IsEmpty(fake.Sent("SELECT pf_amazon_bestellung_storno.cOrderId"));
+            });
+        }
+
+        [Test]
+        public void PlattformAbgleich_OhneAmazonSchritt_LiestKeineKontenUndIstFertig()
+        {
+            MitDienstUndDatenbank("<response><Result>SUCCESS</Result></response>", (dienst, fake) =>
+            {
+                Abgleichen(new PlattformAbgleich(new List<dbPf_synccheckboxen> { Schritt(3) }));
+
+                Assert.IsEmpty(fake.Statements);
+                Assert.IsEmpty(dienst.Anfragen);
+            });
+        }
+}
 }
