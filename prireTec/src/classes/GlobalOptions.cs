@@ -29,6 +29,9 @@ namespace prireTec.classes
                 new pelriTix("@cKey", "FbaRechnungskorrektur"), new pelriTix("@cValue", value ? "1" : "0"));
         }
 
+        /// <summary>Die Adresse des Dienstes, über den der Amazon-Abgleich läuft (cKey = 'RenvenixDomainAmazon'); leer, wenn keine eingestellt ist.</summary>
+        public static string RenvenixDomainAmazon => Wert("RenvenixDomainAmazon");
+
         /// <summary>Wie viele Tage alte offene Posten der Zahlungsabgleich höchstens automatisch zuweist (cKey = 'AutomatischeZuweisungMaximalesAlter').</summary>
         public static int AutomatischeZuweisungMaximalesAlter
         {
