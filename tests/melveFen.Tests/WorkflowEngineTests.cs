@@ -4,6 +4,8 @@ using System.Linq;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.CoreConnector;
 using melveFen.Classes.CppConnector;
+using melveFen.Classes.Startup;
+using melveFen.Classes.Tools;
 using melveFen.WawiKern;
 using NUnit.Framework;
 using prireTec;
@@ -40,6 +42,10 @@ namespace melveFen.Tests
                 return FakeConnection.Row("kAuftrag", 42, "cAuftragsNr", "A-42");
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == 6 && (int)parameter["@nEvent"] == 1)
                 return FakeConnection.Row("kWorkflow", 3, "cName", "Neuer Auftrag", "nObjekt", 6, "nEvent", 1, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tKunde"))
+                return FakeConnection.Row("kKunde", 7);
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == 5 && (int)parameter["@nEvent"] == 1)
+                return FakeConnection.Row("kWorkflow", 4, "cName", "Neuer Kunde", "nObjekt", 5, "nEvent", 1, "nPos", 1);
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE [kWorkflow]"))
                 return FakeConnection.Row("kWorkflow", 3, "cName", "Nachgeholt", "nObjekt", 6, "nEvent", 1, "nPos", 1);
             if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow"))
@@ -65,6 +71,20 @@ namespace melveFen.Tests
             Assert.That(_connection.Inserted("tWorkflowLog", "kWorkflowAktion"), Is.EqualTo(8));
             Assert.That(_connection.Inserted("tWorkflowLog", "kObjektPk"), Is.EqualTo(42));
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.EqualTo(3));
+        }
+
+        [Test]
+        public void CustomerCreatedByAMarketplaceImport_RunsTheWorkflowsStoredForCustomers()
+        {
+            DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "PlattformHook").Run()();
+
+            WorkflowHelper.InvokeWorkflowInsertKunde(7);
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("SELECT * FROM tKunde").Single()["@pk0"], Is.EqualTo(7));
+            Assert.That(_connection.Sent("SELECT * FROM tWorkflow WHERE nObjekt").Single()["@nObjekt"], Is.EqualTo(5));
+            Assert.That(_connection.Inserted("tWorkflowLog", "kWorkflow"), Is.EqualTo(4));
+            Assert.That(_connection.Inserted("tWorkflowLog", "kObjektPk"), Is.EqualTo(7));
         }
 
         [Test]

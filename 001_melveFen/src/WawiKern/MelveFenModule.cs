@@ -82,6 +82,7 @@ namespace melveFen.WawiKern
         public override void Startup(IInstanceResolver instanceResolver)
         {
             evneRelObjektList.Instance.Register(WorkflowObjectId.Auftrag, kAuftrag => new DispatchableAuftrag(kAuftrag));
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Kunde, kKunde => new cylatroKundendetails(kKunde));
             var workflows = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver();
             cyteVo.cyteVo.Receiver += (objekt, eventId, arguments) =>
             {
