@@ -158,5 +158,31 @@ namespace melveFen.Tests
                 Assert.That(listView.Items[0].SubItems[1].Text, Is.EqualTo("True"));
             }
         }
+
+        [Test]
+        public void ColumnsGenerated_ShowsTheColumnsItsHandlerAdds_RebuildColumnsAsksAgain()
+        {
+            var liste = new BindingList<BestellzeileViewModel> { new BestellzeileViewModel(new Bestellzeile { Id = 9, BestellNr = "B-9" }) };
+            var mitStatus = false;
+
+            using (var listView = new DataListView())
+            {
+                listView.ColumnsGenerated += (sender, e) =>
+                {
+                    if (mitStatus)
+                    {
+                        e.Columns.Add(ListViewColumn.CreateVirtual("Status", row => ((BestellzeileViewModel)row).Angemahnt ? "angemahnt" : "offen"));
+                    }
+                };
+                listView.DataSource = liste;
+                Assert.That(listView.Columns.Cast<ColumnHeader>().Select(c => c.Text), Is.EqualTo(new[] { "BestellNr.", "Angemahnt" }));
+
+                mitStatus = true;
+                listView.RebuildColumns();
+
+                Assert.That(listView.Columns.Cast<ColumnHeader>().Select(c => c.Text), Is.EqualTo(new[] { "BestellNr.", "Angemahnt", "Status" }));
+                Assert.That(listView.Items[0].SubItems[2].Text, Is.EqualTo("offen"));
+            }
+        }
     }
 }

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Common.Forms.ListView.Events;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using talteNor.Actions;
 
@@ -22,10 +23,14 @@ namespace CYLATRO.Common.Forms.ListView
         private object _dataSource;
         private PropertyInfo[] _properties = new PropertyInfo[0];
         private string[] _columnNames = new string[0];
-        private ListViewColumn[] _overfillColumns = new ListViewColumn[0];
+        private List<ListViewColumn> _virtualColumns = new List<ListViewColumn>();
+        private bool _overfillColumnsAdded;
         private bool _isLoading;
 
         public event EventHandler SelectionChanged;
+
+        /// <summary>The columns of the marked properties are made: the handlers may add virtual columns.</summary>
+        public event EventHandler<ColumnsGeneratedEventArgs> ColumnsGenerated;
 
         public DataListView()
         {
@@ -177,7 +182,7 @@ namespace CYLATRO.Common.Forms.ListView
             {
                 if (Columns.Count == 0 || _properties.Length == 0)
                     BuildColumns(objects.FirstOrDefault());
-                if (_overfillColumns.Length == 0 && ColumnGeneration == ListViewColumnGeneration.Custom)
+                if (!_overfillColumnsAdded && ColumnGeneration == ListViewColumnGeneration.Custom)
                     AddOverfillColumns(objects.FirstOrDefault());
 
                 Items.Clear();
@@ -230,6 +235,7 @@ namespace CYLATRO.Common.Forms.ListView
             _properties = columns.Length > 0 ? columns.Select(c => c.Property).ToArray() : properties;
             _columnNames = columns.Length > 0 ? columns.Select(c => c.Attribute.DisplayName).ToArray() : properties.Select(p => p.Name).ToArray();
             if (Columns.Count == 0)
+            {
                 for (var i = 0; i < _properties.Length; i++)
                 {
                     var column = Columns.Add(_properties[i].Name, _columnNames[i]);
@@ -237,6 +243,35 @@ namespace CYLATRO.Common.Forms.ListView
                     if (width != 0)
                         column.Width = width;
                 }
+
+                var generated = new ColumnsGeneratedEventArgs(new List<ListViewColumn>());
+                ColumnsGenerated?.Invoke(this, generated);
+                AddVirtualColumns(generated.Columns);
+            }
+        }
+
+        /// <summary>
+        /// Makes the columns anew from the rows' type and the handlers of <see cref="ColumnsGenerated"/>.
+        /// </summary>
+        public void RebuildColumns()
+        {
+            Columns.Clear();
+            _properties = new PropertyInfo[0];
+            _columnNames = new string[0];
+            _virtualColumns = new List<ListViewColumn>();
+            _overfillColumnsAdded = false;
+            RebuildRows();
+        }
+
+        private void AddVirtualColumns(IEnumerable<ListViewColumn> virtualColumns)
+        {
+            foreach (var virtualColumn in virtualColumns)
+            {
+                _virtualColumns.Add(virtualColumn);
+                var column = Columns.Add(virtualColumn.Identifier, virtualColumn.Text);
+                if (virtualColumn.Width != 0)
+                    column.Width = virtualColumn.Width;
+            }
         }
 
         /// <summary>
@@ -248,7 +283,7 @@ namespace CYLATRO.Common.Forms.ListView
             if (!(item.Tag is IListViewCustomRendering row))
                 return;
             item.UseItemStyleForSubItems = false;
-            var names = _columnNames.Concat(_overfillColumns.Select(c => c.Identifier)).ToArray();
+            var names = _columnNames.Concat(_virtualColumns.Select(c => c.Identifier)).ToArray();
             for (var i = 0; i < names.Length && i < item.SubItems.Count; i++)
             {
                 var args = new ListViewRenderArgs { ColumnName = names[i], BackgroundColor = BackColor };
@@ -265,22 +300,17 @@ namespace CYLATRO.Common.Forms.ListView
         {
             if (!(first is IListViewOverfillColumns row))
                 return;
-            _overfillColumns = row.GetOverfillColumns().ToArray();
-            foreach (var overfillColumn in _overfillColumns)
-            {
-                var column = Columns.Add(overfillColumn.Identifier, overfillColumn.Text);
-                if (overfillColumn.Width != 0)
-                    column.Width = overfillColumn.Width;
-            }
+            _overfillColumnsAdded = true;
+            AddVirtualColumns(row.GetOverfillColumns());
         }
 
         /// <summary>
-        /// The texts of a row: its marked properties, then its further columns.
+        /// The texts of a row: its marked properties, then its virtual columns.
         /// </summary>
         private string[] CellTexts(object o)
         {
             return _properties.Select(p => Text(SafeGetValue(p, o)))
-                .Concat(_overfillColumns.Select(c => c.GetText(o)))
+                .Concat(_virtualColumns.Select(c => c.GetText(o)))
                 .ToArray();
         }
 
