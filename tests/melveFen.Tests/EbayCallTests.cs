@@ -103,6 +103,25 @@ namespace melveFen.Tests
             return connection;
         }
 
+        /// <summary>Runs the test with the record layer on the fake and the settings pointing at the local service.</summary>
+        private static void MitDatenbank(EbayDienst dienst, FakeConnection fake, Action test)
+        {
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            var einstellungen = Einstellungen(dienst.Address);
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = _ => einstellungen;
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                test();
+            }
+            finally
+            {
+                prireTec.DB.DatabaseConnectionFactory = factory;
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
         [Test]
         public void FeedbackSender_PostsTheQueuedRatings_AndMarksOnlyTheAcceptedOnesSent()
         {
@@ -118,12 +137,7 @@ namespace melveFen.Tests
                 table.Rows.Add(8, "110012", "T2", "kaeufer2", "Gerne wieder", "Positive", "N");
                 return table;
             });
-            var factory = prireTec.DB.DatabaseConnectionFactory;
-            var einstellungen = Einstellungen(dienst.Address);
-            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
-            prireTec.DB.DatabaseConnectionFactory = _ => einstellungen;
-            prireTec.DB.Verbindung = () => fake;
-            try
+            MitDatenbank(dienst, fake, () =>
             {
                 var konto = new cylatroEbay_user { kEbayuser = 3, Login = "haendler", Passwort = "geheim" };
 
@@ -137,12 +151,7 @@ namespace melveFen.Tests
                 var updates = fake.Statements.Where(s => s.Key.StartsWith("UPDATE ebay_data_feedback_out", StringComparison.Ordinal)).Select(s => s.Value).ToList();
                 Assert.That(updates, Has.Count.EqualTo(1), "the refused rating stays queued");
                 Assert.That(updates[0].Values, Does.Contain("Y").And.Contain(7));
-            }
-            finally
-            {
-                prireTec.DB.DatabaseConnectionFactory = factory;
-                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
-            }
+            });
         }
             [Test]
         public void EbayAbgleich_SendsTheQueuedFeedback_AndFetchesTheUserMessages_UnderTheSyncSession()
@@ -168,12 +177,7 @@ namespace melveFen.Tests
                 }
                 return null;
             });
-            var factory = prireTec.DB.DatabaseConnectionFactory;
-            var einstellungen = Einstellungen(dienst.Address);
-            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
-            prireTec.DB.DatabaseConnectionFactory = _ => einstellungen;
-            prireTec.DB.Verbindung = () => fake;
-            try
+            MitDatenbank(dienst, fake, () =>
             {
                 melveFen.Classes.Ebay.Helper.EbayAbgleichService.ExecuteEbayAbgleich(0, 0, out string cRetValue);
 
@@ -188,12 +192,40 @@ namespace melveFen.Tests
                 Assert.That(session.First().Key, Does.Contain("MERGE dbo.tUniqueSession"));
                 Assert.That(session.First().Value["@cContext"], Is.EqualTo("EbayAbgleich"));
                 Assert.That(session.Last().Key, Does.Contain("DELETE FROM dbo.tUniqueSession"), "the session is released");
-            }
-            finally
+            });
+        }
+        [Test]
+        public void EbayShippingDiscountProfilesUpdate_FromTheMainProgram_PutsTheServicesProfilesInPlaceOfTheAccounts()
+        {
+            using var dienst = new EbayDienst(path => (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"oShippingDiscountProfile_arr\":\"[{\\\"DiscountProfileID\\\":\\\"11\\\",\\\"DiscountProfileName\\\":\\\"Kombiversand\\\"}]\"}}"));
+            var fake = new FakeConnection((sql, parameters) =>
             {
-                prireTec.DB.DatabaseConnectionFactory = factory;
-                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
-            }
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "nGesperrt", 0);
+                }
+                if (sql.StartsWith("INSERT INTO ebay_shippingprofiles", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbay_shippingprofiles", 21);
+                }
+                if (sql == "SELECT TOP 0 * FROM ebay_shippingprofiles")
+                {
+                    return FakeConnection.Row("kEbay_shippingprofiles", 1, "kEbayUser", 3, "DiscountProfileID", "", "DiscountProfileName", "");
+                }
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.CppConnector.CppConnector.Instance.EbayShippingDiscountProfilesUpdate();
+
+                Assert.That(dienst.Requests.Single(), Does.StartWith("POST /ebay/getshippingdiscountprofiles\n").And.Contain("name=\"euser\";\r\n\r\nhaendler"));
+                int delete = fake.Statements.FindIndex(st => st.Key.StartsWith("DELETE FROM dbo.ebay_shippingprofiles", StringComparison.Ordinal));
+                int insert = fake.Statements.FindIndex(st => st.Key.StartsWith("INSERT INTO ebay_shippingprofiles", StringComparison.Ordinal));
+                Assert.That(fake.Statements[delete].Value.Values.Single(), Is.EqualTo(3));
+                Assert.That(insert, Is.GreaterThan(delete), "the account's old profiles go before the new ones come");
+                Assert.That(fake.Inserted("ebay_shippingprofiles", "DiscountProfileName"), Is.EqualTo("Kombiversand"));
+                Assert.That(fake.Inserted("ebay_shippingprofiles", "kEbayUser"), Is.EqualTo(3));
+            });
         }
 }
 }

@@ -239,11 +239,11 @@ public class CppConnector
     // Stand-in: the eBay service is not reachable from this build.
     public void EbayXxMetadatenUpdate() => EbayDienst(nameof(EbayXxMetadatenUpdate));
 
-    // Stand-in: until the first commit's Classes/plattformen/calls/EbaySellerProfilesUpdate compiles (it waits on the eBay calls).
-    public void EbaySellerProfilesUpdate() => EbayDienst(nameof(EbaySellerProfilesUpdate));
+    /// <summary>Fetches the seller profiles of every eBay account that is not locked from the eBay service.</summary>
+    public void EbaySellerProfilesUpdate() => new melveFen.Classes.plattformen.calls.EbaySellerProfilesUpdate();
 
-    // Stand-in: until the first commit's Classes/plattformen/calls/EbayShippingDiscountProfilesUpdate compiles (it waits on the eBay calls).
-    public void EbayShippingDiscountProfilesUpdate() => EbayDienst(nameof(EbayShippingDiscountProfilesUpdate));
+    /// <summary>Fetches the shipping discount profiles of every eBay account that is not locked from the eBay service.</summary>
+    public void EbayShippingDiscountProfilesUpdate() => new melveFen.Classes.plattformen.calls.EbayShippingDiscountProfilesUpdate();
 
     // Stand-in: until the first commit's Classes/Marktplatzverwaltung/Ebay/EbayAuftragErstellenTools compiles (the eBay area).
     public int EbayErstelleAuftragAusCheckout(int kEbayCheckout)

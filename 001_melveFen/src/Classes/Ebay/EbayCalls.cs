@@ -59,6 +59,10 @@ public static class EbayCalls
 
     public static string EbayCallSetAddItemResultsAck => EaaddmUrl + "/additemresultsack";
 
+    public static string EbayCallGetSellerProfiles => EazyauctionUrl + "/getsellerprofiles";
+
+    public static string EbayCallGetShippingDiscountProfiles => EazyauctionUrl + "/getshippingdiscountprofiles";
+
     public static string EbayCallGetUserMsg => Ear1Url + "/getusermessages";
 
     public static string EbayCallAckUserMsg => Ear1Url + "/ackusermessages";

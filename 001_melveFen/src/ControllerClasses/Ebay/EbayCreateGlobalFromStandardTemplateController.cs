@@ -1,4 +1,4 @@
-// Stand-in: the dialog that creates a global eBay template from a standard template; the first commit does not hold this screen.
+// Stand-in: the dialog that creates a global eBay template from a standard template; the first commit does not hold it by this name, and its item form (Forms/Ebay/EbayItemForm, mode InsertInDbVorlageGlobal) waits on the eBay item records (cylatroEbay_item).
 using System.Windows.Forms;
 
 namespace melveFen.ControllerClasses.Ebay

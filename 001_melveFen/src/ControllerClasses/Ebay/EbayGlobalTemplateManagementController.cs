@@ -1,4 +1,4 @@
-// Stand-in: the management of the global eBay templates; the first commit does not hold this screen.
+// Stand-in: until the first commit's Forms/Ebay/EbayGlobaleVorlagenVerwaltung (the global eBay templates) compiles; it opens EbayItemForm, which waits on the eBay item records (cylatroEbay_item) and EbayHelper.Mode.
 using System.Windows.Forms;
 
 namespace melveFen.ControllerClasses.Ebay

@@ -10,6 +10,12 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        public int kEbayUser
+        {
+            get { return getInt("kEbayUser"); }
+            set { set("kEbayUser", value); }
+        }
+
         public string DiscountProfileID
         {
             get { return get("DiscountProfileID", true); }

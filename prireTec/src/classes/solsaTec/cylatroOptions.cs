@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Die Einstellung mit dem Schlüssel cKey; gibt es sie nicht, bleibt der Datensatz leer.</summary>
+        public cylatroOptions(string cKey)
+            : this()
+        {
+            fillFromDB("SELECT * FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", cKey));
+        }
+
         /// <summary>Wahr, wenn die Umstellung der Bestände auf die Warenlager abgeschlossen ist (cKey = 'MigrationErfolgreich', cValue = '1').</summary>
         public static bool MigrationErfolgreich
         {

@@ -1,6 +1,5 @@
 using prireTec.classes.solsaTec;
 using melveFen.Classes.Ebay;
-using CYLATRO.Wawi.Abgleich.Ebay.Responses.GetShippingDiscountProfiles;
 
 namespace melveFen.Classes.plattformen.calls
 {
