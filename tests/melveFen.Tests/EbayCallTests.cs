@@ -227,5 +227,20 @@ namespace melveFen.Tests
                 Assert.That(fake.Inserted("ebay_shippingprofiles", "kEbayUser"), Is.EqualTo(3));
             });
         }
+        [Test]
+        public void CallEbayDeletePlanning_DeletesThePlannedListingByItsAddress_AndFailsWhenTheServiceRefuses()
+        {
+            using var dienst = new EbayDienst(path => (200, "{\"successful\":false,\"errors\":[{\"message\":\"Angebot bereits eingestellt\"}]}"));
+            var fake = new FakeConnection((sql, parameters) => null);
+            MitDatenbank(dienst, fake, () =>
+            {
+                var konto = new cylatroEbay_user { kEbayuser = 3, Login = "haendler", Passwort = "geheim" };
+                var call = new melveFen.Classes.plattformen.calls.ebay.CallEbayDeletePlanning(konto, 77,
+                    PlattformAbgleichOptionenBuilder.CreateEbayAbgleichOptionen(keineMessageboxenAnzeigen: true), null);
+
+                Assert.That(call.Execute(), Is.False);
+                Assert.That(dienst.Requests.Single(), Does.StartWith("DELETE /ebay/planning/77\n"));
+            });
+        }
 }
 }
