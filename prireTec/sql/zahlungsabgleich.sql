@@ -1,6 +1,6 @@
 -- The payment matching (melveFen.Forms.Zahlungsabgleich): the secure vault that keeps the providers' credentials
 -- (dbo.tCryptoSlot: a slot's key, encrypted per user; dbo.tCryptoVault: the slot's content, encrypted with that key)
--- and the open invoices and orders that the automatic matching assigns transactions to (one row per credit note,
+-- and the open invoices, orders and incoming invoices that the automatic matching assigns transactions to (one row per credit note,
 -- delivery note and shipment of the document). The Wawi database holds them; this script creates what a database lacks.
 
 IF OBJECT_ID(N'dbo.tCryptoSlot', N'U') IS NULL
@@ -69,4 +69,16 @@ CROSS APPLY (SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl * tBestellpos.fVKPrei
                             WHERE tBestellpos.tBestellung_kBestellung = tBestellung.kBestellung), 0)
                     - ISNULL((SELECT SUM(tZahlung.fBetrag) FROM dbo.tZahlung WHERE tZahlung.kBestellung = tBestellung.kBestellung), 0) AS fWertOffen) AS offen
 WHERE tBestellung.tRechnung_kRechnung = 0 AND offen.fWertOffen <> 0;
+GO
+
+CREATE OR ALTER VIEW Zahlungsabgleich.vOffenerPostenEingangsrechnung AS
+SELECT tEingangsrechnung.kEingangsrechnung, tEingangsrechnung.cFremdbelegnummer,
+       tEingangsrechnung.cWaehrung AS cStandardWaehrungISO, summe.fWert, ISNULL(gezahlt.fZahlung, 0) AS fZahlung,
+       ISNULL(gezahlt.fZahlung, 0) - summe.fWert AS fWertOffen, tEingangsrechnung.dErstellt
+FROM dbo.tEingangsrechnung
+CROSS APPLY (SELECT ISNULL(SUM(pos.fMenge * pos.fEKBrutto), 0) AS fWert FROM dbo.tEingangsrechnungPos pos
+             WHERE pos.kEingangsrechnung = tEingangsrechnung.kEingangsrechnung) AS summe
+OUTER APPLY (SELECT -SUM(tZahlung.fBetrag) AS fZahlung FROM dbo.tZahlung
+             WHERE tZahlung.kEingangsrechnung = tEingangsrechnung.kEingangsrechnung) AS gezahlt
+WHERE ISNULL(gezahlt.fZahlung, 0) - summe.fWert < 0;
 GO

@@ -33,7 +33,11 @@ namespace melveFen.Tests
         [SetUp]
         public void SetUp()
         {
-            _fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnung")
+            _fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenEingangsrechnung")
+                ? Tabelle(new[] { "kEingangsrechnung", "cFremdbelegnummer", "cStandardWaehrungISO", "fWert", "fWertOffen", "fZahlung", "dErstellt" },
+                    new object[] { 20, "LR-77", "EUR", 200.0, -200.0, 0.0, DateTime.Today },
+                    new object[] { 21, "LR-770", "EUR", 50.0, -50.0, 0.0, DateTime.Today })
+                : sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnung")
                 ? Tabelle(new[] { "kRechnung", "kAuftrag", "cRechnungsnr", "cKundenNr", "cRechnungsadresseFirma", "cRechnungsadresseName", "cRechnungsadresseVorname", "cWaehrungIso", "fWertOffen", "fSkontoBetrag", "fMahngebuehr", "dErstellt" },
                     new object[] { 10, 0, "RE-1001", "K-1", "", "Schmidt", "Anna", "EUR", 119.0, 0.0, 0.0, DateTime.Today },
                     new object[] { 11, 0, "RE-1002", "K-2", "", "Maier", "Bernd", "EUR", 50.0, 0.0, 0.0, DateTime.Today },
@@ -88,6 +92,30 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EingangsrechnungZuordnung_PaysTheIncomingInvoiceWhoseDocumentNumberTheOutgoingTransactionNames()
+        {
+            var factory = Substitute.For<IZahlungFactory>();
+            var bezahlt = new List<(int EingangsrechnungId, decimal Betrag)>();
+            factory.CreateZahlungenZahlungsausgangEingangsrechnung(Arg.Any<IOffenerPostenEingangsrechnung>(), Arg.Any<prireTec.BusinessLayer.Zahlungsabgleich.IZahlungsabgleichUmsatz>(), Arg.Any<decimal>())
+                   .Returns(call =>
+                   {
+                       bezahlt.Add((call.Arg<IOffenerPostenEingangsrechnung>().EingangsrechnungId, call.Arg<decimal>()));
+                       return Substitute.For<IVorgangsZahlungModel>();
+                   });
+            // The supplier's number stands as a word of its own; LR-770 does not name LR-77. An incoming amount pays no
+            // incoming invoice.
+            var ausgang = Umsatz(6, "Lieferant GmbH", "Ihre Rechnung LR-77 vom 1.12.", -200m);
+            var eingang = Umsatz(7, "Lieferant GmbH", "Gutschrift LR-770", 30m);
+            var umsätze = new List<IOffenerUmsatz> { ausgang, eingang };
+
+            new EingangsrechnungUmsatzzuordnungService(Substitute.For<ILogger>(), factory, new PostenScoringServiceZuordnung()).Run(umsätze);
+
+            Assert.That(bezahlt, Is.EqualTo(new[] { (20, -200m) }));
+            _zahlungen.Received(1).CreateNewZahlungUnsynchronised(Arg.Any<IEnumerable<IVorgangsZahlungModel>>(), false, false, null);
+            Assert.That(umsätze, Is.EqualTo(new[] { eingang }));
+        }
+
+        [Test]
         public void RechnungRules_IdentifyAnInvoiceByItsEsrReference_ButNeverByAmountAndNameAlone()
         {
             var schwellenwert = new SchwellenwertZuweisung();
@@ -125,7 +153,7 @@ namespace melveFen.Tests
             umsatz.Id.Returns(id);
             umsatz.Name.Returns(name);
             umsatz.Verwendungszweck.Returns(verwendungszweck);
-            umsatz.NormalisierterVerwendungszweck.Returns(verwendungszweck.Replace(" ", "").ToUpper());
+            umsatz.NormalisierterVerwendungszweck.Returns(new NormalizedString(verwendungszweck));
             umsatz.Waehrung.Returns("EUR");
             umsatz.Betrag.Returns(betrag);
             umsatz.BetragOffen = betrag;

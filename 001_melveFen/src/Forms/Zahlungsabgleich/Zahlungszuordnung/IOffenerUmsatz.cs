@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services;
 using prireTec.BusinessLayer.Zahlungsabgleich;
 
 namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
@@ -11,8 +12,8 @@ internal interface IOffenerUmsatz : IZahlungsabgleichUmsatz
     /// <summary>The amount not yet assigned to a document.</summary>
     decimal BetragOffen { get; set; }
 
-    /// <summary>The purpose text without spaces, upper-cased, for comparing with document numbers.</summary>
-    string NormalisierterVerwendungszweck { get; }
+    /// <summary>The purpose text, as the rules compare it with document numbers.</summary>
+    NormalizedString NormalisierterVerwendungszweck { get; }
 
     /// <summary>Order numbers found in the purpose text between the order number range's prefix and suffix.</summary>
     IReadOnlyCollection<string> Auftraege { get; }

@@ -12,4 +12,10 @@ internal static class LogExtensions
     {
         return string.Format(ZahlungResources.LogExtensions_GetLogString_OffenerPosten___0____1_F2__, posten, posten.BetragOffen);
     }
+
+    /// <summary>The incoming invoice and its open amount.</summary>
+    public static string GetLogString(this IOffenerPostenEingangsrechnung posten)
+    {
+        return string.Format(ZahlungResources.LogExtensions_GetLogString_OffenerPostenEingangsrechnung___0____1_F2__, posten, posten.BetragOffen);
+    }
 }

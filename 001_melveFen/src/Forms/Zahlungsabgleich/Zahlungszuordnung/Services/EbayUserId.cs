@@ -15,10 +15,10 @@ internal sealed class EbayUserId
     /// <summary>
     /// 1 when the normalised purpose text holds the user id (upper-cased, without spaces), else 0.
     /// </summary>
-    public bool GetComparisonScore(string normalisierterVerwendungszweck, out double score)
+    public bool GetComparisonScore(NormalizedString normalisierterVerwendungszweck, out double score)
     {
         var userId = Text.Replace(" ", string.Empty).ToUpper();
-        score = userId.Length > 0 && (normalisierterVerwendungszweck ?? string.Empty).Contains(userId) ? 1.0 : 0.0;
+        score = userId.Length > 0 && normalisierterVerwendungszweck.TextUpper.Contains(userId) ? 1.0 : 0.0;
 
         return score > 0.0;
     }

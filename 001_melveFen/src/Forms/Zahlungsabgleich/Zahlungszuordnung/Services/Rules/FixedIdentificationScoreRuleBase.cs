@@ -27,6 +27,6 @@ internal abstract class FixedIdentificationScoreRuleBase : IRule
     /// <summary>True when the number is set and the transaction's normalised purpose text holds it.</summary>
     protected static bool ImVerwendungszweck(IOffenerUmsatz umsatz, NormalizedString nummer)
     {
-        return !nummer.IsEmpty && (umsatz.NormalisierterVerwendungszweck ?? string.Empty).Contains(nummer.TextUpper);
+        return !nummer.IsEmpty && umsatz.NormalisierterVerwendungszweck.TextUpper.Contains(nummer.TextUpper);
     }
 }

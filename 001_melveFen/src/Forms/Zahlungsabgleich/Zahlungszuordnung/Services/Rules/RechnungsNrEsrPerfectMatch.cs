@@ -23,7 +23,7 @@ internal sealed class RechnungsNrEsrPerfectMatch : FixedIdentificationScoreRuleB
             return false;
         }
 
-        return EsrReferenz.Matches(umsatz.NormalisierterVerwendungszweck ?? string.Empty)
+        return EsrReferenz.Matches(umsatz.NormalisierterVerwendungszweck.TextUpper)
                           .Cast<Match>()
                           .Any(referenz => referenz.Value.Substring(0, 26).TrimStart('0').EndsWith(ziffern, StringComparison.Ordinal));
     }

@@ -15,5 +15,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         /// </summary>
         ZahlungenActionResult CreateNewZahlungSynchronised(IVorgangsZahlungModel zahlung, VerkaufAuftragKey auftragKey = null, decimal? offenerAuftragswert = null,
             bool bestaetigungsEmail = false, bool zahlungVerteilen = true, IDatabaseConnection connection = null);
+
+        /// <summary>
+        /// Saves the payments as they are, without distributing them over the order; the saved payments come back.
+        /// </summary>
+        System.Collections.Generic.IList<IVorgangsZahlungModel> CreateNewZahlungUnsynchronised(System.Collections.Generic.IEnumerable<IVorgangsZahlungModel> zahlungen,
+            bool attachment, bool synced, IDatabaseConnection databaseMaster = null);
     }
 }
