@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -11,6 +12,7 @@ using System.Web;
 using CYLATRO.Infrastructure.Ioc;
 using melveFen.Classes.dbeS;
 using melveFen.Classes.solsaTecEx;
+using melveFen.ControllerClasses.WebShop.Sortimentverwaltung;
 using melveFen.Classes.Startup;
 using melveFen.WawiKern;
 using NUnit.Framework;
@@ -38,6 +40,10 @@ namespace melveFen.Tests
                     return Equals(parameters["@kShop"], 3)
                         ? FakeConnection.Row("cServerWeb", _shop.Adresse + "/", "cBenutzerWeb", "sync", "cPasswortWeb", "geheim")
                         : FakeConnection.Row("cServerWeb", "", "cBenutzerWeb", "", "cPasswortWeb", "");
+                if (sql.StartsWith("SELECT kShop, cName FROM dbo.tShop"))
+                    return Tabelle(new[] { "kShop", "cName" }, new object[] { 3, "Hauptshop" }, new object[] { 5, "Zweitshop" });
+                if (sql.StartsWith("SELECT kEbayuser, Name FROM dbo.ebay_user"))
+                    return Tabelle(new[] { "kEbayuser", "Name" }, new object[] { 8, "haendler" });
                 if (sql.StartsWith("SELECT * FROM tBestellung WHERE"))
                     return FakeConnection.Row("kBestellung", parameters["@pk0"], "tRechnung_kRechnung", 0, "cModulID", "za_shop_cylatro",
                         "kInetBestellung", 55, "kShop", 3, "kSprache", 1);
@@ -126,6 +132,47 @@ namespace melveFen.Tests
             hook.Run()();
 
             Assert.That(ConnectorMultiShopLicence.MultishopLizenzAktiv, Is.False);
+        }
+
+        [Test]
+        public void WebShopSortimentverwaltung_TakesOverTheAssortmentOfTheChosenShop_AndWithPicturesThoseOfTheChosenEbayAccount()
+        {
+            using (var form = new WebShopSortimentVerwaltungForm(WebShopSortimentVerwaltungController.CreateViewModel()))
+            {
+                form.Show();
+                var shops = (System.Windows.Forms.ListBox)form.Controls.Find("lbWebShops", true)[0];
+                var uebernehmen = (System.Windows.Forms.Button)form.Controls.Find("btnUebernehmen", true)[0];
+                Assert.That(shops.Items.Count, Is.EqualTo(2));
+
+                shops.SelectedIndex = 1;
+                var sortimentVon = (System.Windows.Forms.ComboBox)form.Controls.Find("cbSortimentVon", true)[0];
+                var bilderVon = (System.Windows.Forms.ComboBox)form.Controls.Find("cbBilderVon", true)[0];
+                Assert.That(sortimentVon.Items.Cast<object>().Select(o => o.ToString()), Is.EqualTo(new[] { "Hauptshop" }));
+                Assert.That(bilderVon.Items.Cast<object>().Select(o => o.ToString()), Is.EqualTo(new[] { "Hauptshop", "eBay: haendler" }));
+                Assert.That(uebernehmen.Enabled, Is.False);
+
+                sortimentVon.SelectedIndex = 0;
+                ((System.Windows.Forms.CheckBox)form.Controls.Find("chkBilder", true)[0]).Checked = true;
+                Assert.That(uebernehmen.Enabled, Is.False);
+                bilderVon.SelectedIndex = 1;
+                uebernehmen.PerformClick();
+            }
+
+            IDictionary<string, object> sortiment = _fake.Sent("INSERT INTO dbo.tArtikelShop").Single();
+            Assert.That(sortiment["@kShopZiel"], Is.EqualTo(5));
+            Assert.That(sortiment["@kShopQuelle"], Is.EqualTo(3));
+            Assert.That(_fake.Sent("INSERT INTO dbo.tArtikelBildPlattform").Single()["@EbayUserToAdoptFrom"], Is.EqualTo(8));
+            Assert.That(_fake.Sent("INSERT INTO tKategorieBildPlattform").Single()["@ShopToAdoptFor"], Is.EqualTo(5));
+        }
+
+        private static DataTable Tabelle(string[] spalten, params object[][] zeilen)
+        {
+            var tabelle = new DataTable();
+            foreach (string spalte in spalten)
+                tabelle.Columns.Add(spalte, typeof(object));
+            foreach (object[] zeile in zeilen)
+                tabelle.Rows.Add(zeile);
+            return tabelle;
         }
 
         /// <summary>The shop's answer: a ResponseData with the code and the payload of the XML type given.</summary>
