@@ -165,6 +165,21 @@ namespace melveFen.Tests
             Assert.That(_fake.Sent("INSERT INTO tKategorieBildPlattform").Single()["@ShopToAdoptFor"], Is.EqualTo(5));
         }
 
+        [Test]
+        public void PlattformAbgleichForm_Opens_AndItsShopButtonRunsTheShopSync()
+        {
+            using (var form = new melveFen.ControllerClasses.Abgleich.PlattformAbgleichForm())
+            {
+                int shopAbgleich = 0;
+                form.ShopAbgleichAction.Run += (sender, e) => shopAbgleich++;
+                form.Show();
+
+                Assert.That(form.Text, Is.EqualTo("Abgleich"));
+                ((System.Windows.Forms.Button)form.Controls.Find("btnShopAbgleich", true)[0]).PerformClick();
+                Assert.That(shopAbgleich, Is.EqualTo(1));
+            }
+        }
+
         private static DataTable Tabelle(string[] spalten, params object[][] zeilen)
         {
             var tabelle = new DataTable();
