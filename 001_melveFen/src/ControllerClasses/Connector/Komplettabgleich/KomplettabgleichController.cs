@@ -1,4 +1,4 @@
-// Stand-in: the full shop synchronisation dialog; the first commit does not hold this screen.
+// Stand-in: the full shop synchronisation dialog; the first commit does not hold this screen, only its texts (Resources/KomplettabgleichResources: the connector shops with what each syncs completely), and what it sets lives in the shop connector, which the first commit does not hold either.
 using System.Windows.Forms;
 
 namespace melveFen.ControllerClasses.Connector.Komplettabgleich
