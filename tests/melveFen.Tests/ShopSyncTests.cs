@@ -180,6 +180,26 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void OnlineshopAbgleichFooter_AllowsOnlyCancelWhileTheSyncRuns_AndOnlyCloseAfterIt()
+        {
+            using (var form = new System.Windows.Forms.Form())
+            using (var footer = new melveFen.Forms.OnlineshopAbgleich.Controls.OnlineshopAbgleichFooterControl())
+            {
+                form.Controls.Add(footer);
+                form.Show();
+                var schliessen = form.Controls.Find("btnClose", true)[0];
+                var abbrechen = form.Controls.Find("btnCancel", true)[0];
+
+                footer.AbgleichStarted();
+                Assert.That((schliessen.Enabled, abbrechen.Enabled), Is.EqualTo((false, true)));
+
+                footer.AbgleichStopped();
+                Assert.That((schliessen.Enabled, abbrechen.Enabled), Is.EqualTo((true, false)));
+                Assert.That(form.Controls.Find("lblDauer", true)[0].Text, Does.Match(@"^\d\d:\d\d:\d\d$"));
+            }
+        }
+
         private static DataTable Tabelle(string[] spalten, params object[][] zeilen)
         {
             var tabelle = new DataTable();
