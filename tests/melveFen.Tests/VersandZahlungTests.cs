@@ -128,6 +128,32 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void VersandartenEdit_ShowsTheStoredExportTemplate_AndSavesTheChosenOne()
+        {
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tVersandArt WHERE") ? FakeConnection.Row("kVersandArt", 5, "cName", "DHL Paket", "nVersandSchnittstelle", 1, "kVersanddatenExportVorlage", 3)
+                : sql.StartsWith("SELECT TOP 0 * FROM tVersandArt") ? Tabelle("kVersandArt", "cName", "nVersandSchnittstelle", "kVersanddatenExportVorlage")
+                : sql.StartsWith("SELECT * FROM tSpracheUsed") ? FakeConnection.Row("kSprache", 1, "cNameDeu", "Deutsch", "cISO", "ger", "nStandard", 1)
+                : sql.StartsWith("SELECT * FROM tExportvorlage") ? Zeilen(FakeConnection.Row("kExportvorlage", 2, "cName", "CSV"), FakeConnection.Row("kExportvorlage", 3, "cName", "DHL Export"))
+                : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", sql.Contains("cName = @cName") ? 0 : 1)
+                : null);
+            using (var form = new VersandartenEdit(5))
+            {
+                form.Show();
+                var vorlagen = Control<ComboBox>(form, "cmbExportVorlage");
+                Assert.That(vorlagen.Text, Is.EqualTo("DHL Export"));
+
+                vorlagen.SelectedIndex = 0;
+                Control<Button>(form, "btSave").PerformClick();
+
+                IDictionary<string, object> update = _fake.Sent("UPDATE tVersandArt SET").Single();
+                string sql = _fake.Statements.Single(s => s.Key.StartsWith("UPDATE tVersandArt SET")).Key;
+                int index = sql.Substring(0, sql.IndexOf("[kVersanddatenExportVorlage]", StringComparison.Ordinal)).Count(c => c == '@');
+                Assert.That(Convert.ToInt32(update["@p" + index]), Is.EqualTo(2));
+            }
+        }
+
+        [Test]
         public void VersandartenEdit_WithoutTheExportLicence_SavesTheMethodWithoutExportInterface()
         {
             using (var form = new VersandartenEdit(5))
@@ -215,6 +241,14 @@ namespace melveFen.Tests
         private static void Set(object target, string field, object value)
         {
             target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+        }
+
+        private static DataTable Zeilen(params DataTable[] zeilen)
+        {
+            DataTable table = zeilen[0].Clone();
+            foreach (DataTable zeile in zeilen)
+                table.Merge(zeile);
+            return table;
         }
 
         private static DataTable Tabelle(params string[] spalten)

@@ -61,6 +61,7 @@ public partial class VersandartenEdit
         oVersandart = new cylatroVersandart();
         SelectVersandSchnittstelle();
         InitializeGUI();
+        BindeVorlagen();
         ShowHideControls();
     }
 
@@ -80,6 +81,7 @@ public partial class VersandartenEdit
         LoadSchnittstellenKonfiguration(kVersandArt);
         SelectVersandSchnittstelle();
         InitializeGUI(kVersandArt);
+        BindeVorlagen();
         ShowHideControls();
     }
 
@@ -139,6 +141,29 @@ public partial class VersandartenEdit
         // Choosing no code clears the stored one; Save takes an own code from its text box.
         cmbAmazonCarrierCode.SelectedIndexChanged += (sender, e) => oVersandart.cAmazonCarrierCode = cmbAmazonCarrierCode.SelectedIndex == 0 ? "" : oVersandart.cAmazonCarrierCode;
         cmbEbayCarrierCode.SelectedIndexChanged += (sender, e) => oVersandart.cEbayCarrierCode = cmbEbayCarrierCode.SelectedIndex == 0 ? "" : oVersandart.cEbayCarrierCode;
+    }
+
+    /// <summary>
+    /// The shipping-data export and import templates of the method: the stored ones are chosen, and a choice is kept in
+    /// its kVersanddatenExportVorlage and kVersanddatenImportVorlage.
+    /// </summary>
+    private void BindeVorlagen()
+    {
+        var lExportvorlagen = new cylatroObjectList<cylatroExportvorlage>();
+        lExportvorlagen.fillListFromDB("SELECT * FROM tExportvorlage ORDER BY cName", true);
+        cmbExportVorlage.DisplayMember = nameof(cylatroExportvorlage.cName);
+        cmbExportVorlage.ValueMember = nameof(cylatroExportvorlage.kExportvorlage);
+        cmbExportVorlage.DataSource = lExportvorlagen.lObject;
+        cmbExportVorlage.SelectedValue = oVersandart.kVersanddatenExportVorlage;
+        cmbExportVorlage.SelectedIndexChanged += (sender, e) => oVersandart.kVersanddatenExportVorlage = (cmbExportVorlage.SelectedItem as cylatroExportvorlage)?.kExportvorlage ?? 0;
+
+        var lImportvorlagen = new cylatroObjectList<cylatroSendungsdatenimportvorlage>();
+        lImportvorlagen.fillListFromDB("SELECT * FROM tSendungsdatenImportVorlage ORDER BY cName", true);
+        cmbImportVorlage.DisplayMember = nameof(cylatroSendungsdatenimportvorlage.cName);
+        cmbImportVorlage.ValueMember = nameof(cylatroSendungsdatenimportvorlage.kSendungsdatenImportVorlage);
+        cmbImportVorlage.DataSource = lImportvorlagen.lObject;
+        cmbImportVorlage.SelectedValue = oVersandart.kVersanddatenImportVorlage;
+        cmbImportVorlage.SelectedIndexChanged += (sender, e) => oVersandart.kVersanddatenImportVorlage = (cmbImportVorlage.SelectedItem as cylatroSendungsdatenimportvorlage)?.kSendungsdatenImportVorlage ?? 0;
     }
 
     /// <summary>
