@@ -91,6 +91,7 @@ namespace melveFen.WawiKern
         public override void Startup(IInstanceResolver instanceResolver)
         {
             evneRelObjektList.Instance.Register(WorkflowObjectId.Auftrag, kAuftrag => new DispatchableAuftrag(kAuftrag));
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Kunde, kKunde => new cylatroKundendetails(kKunde));
             var workflows = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver();
             cyteVo.cyteVo.Receiver += (objekt, eventId, arguments) =>
             {
