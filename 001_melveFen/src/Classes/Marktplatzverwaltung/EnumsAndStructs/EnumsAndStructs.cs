@@ -2,9 +2,7 @@ namespace melveFen.Classes.Marktplatzverwaltung.EnumsAndStructs;
 using System;
 
 using melveFen.Forms.Verkaufsverwaltung.Models;
-using prireTec.classes.solsaTec.Marktplatzverwaltung;
 
-using CYLATRO.Framework.Core.Tools.EnumHelper;
 
 /// <summary>
 /// Whether the caller must reload its data after an options dialog.
