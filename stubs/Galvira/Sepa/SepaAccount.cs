@@ -14,8 +14,6 @@ namespace Galvira.Sepa
 
         public string Name { get; set; }
 
-        public string Currency { get; set; }
-
         public SepaPartyIdentification Owner { get; } = new SepaPartyIdentification();
 
         public SepaFinancialInstitutionIdentification Servicer { get; } = new SepaFinancialInstitutionIdentification();

@@ -9,17 +9,6 @@ namespace Galvira.Sepa
     {
         public static readonly SepaBIC NullBIC = default;
 
-        public SepaBIC(string bic)
-        {
-            var captured = Capture(bic);
-            if (captured == null)
-            {
-                throw new ArgumentException("Invalid BIC: " + bic, nameof(bic));
-            }
-
-            BIC = captured;
-        }
-
         /// <summary>The BIC, upper case; null for NullBIC.</summary>
         public string BIC { get; private set; }
 

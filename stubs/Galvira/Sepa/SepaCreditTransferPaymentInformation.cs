@@ -7,8 +7,6 @@ namespace Galvira.Sepa
 {
     public sealed class SepaCreditTransferPaymentInformation
     {
-        public string PaymentInformationId { get; set; }
-
         public SepaPartyIdentification Debtor { get; } = new SepaPartyIdentification();
 
         public SepaIBAN DebtorAccountIBAN { get; set; }

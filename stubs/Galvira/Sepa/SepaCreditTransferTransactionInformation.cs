@@ -3,8 +3,6 @@ namespace Galvira.Sepa
 {
     public sealed class SepaCreditTransferTransactionInformation
     {
-        public string EndToEndId { get; set; }
-
         public decimal Amount { get; set; }
 
         public string AmountCurrency { get; set; } = "EUR";

@@ -82,10 +82,9 @@ namespace Galvira.Sepa
 
         private static void ReadBankToCustomer(XElement messageElement, SepaBankToCustomerMessage message)
         {
-            message.MessageId = Text(messageElement, "GrpHdr", "MsgId");
             foreach (var statementElement in messageElement.Elements().Where(e => e.Name.LocalName is "Stmt" or "Rpt" or "Ntfctn"))
             {
-                var statement = new SepaStatement { Id = Text(statementElement, "Id") };
+                var statement = new SepaStatement();
                 var account = Child(statementElement, "Acct");
                 ReadAccount(account, statement.Account);
                 statement.Account.Name = Text(account, "Nm");
@@ -169,7 +168,6 @@ namespace Galvira.Sepa
                     details.CreditorReferenceInformation = creditorReference;
                     details.RemittanceInformationObject = new SepaRemittanceInformation
                     {
-                        Unstructured = details.RemittanceInformation,
                         Structured = creditorReference == null ? null : new SepaStructuredRemittanceInformation { CreditorReference = creditorReference },
                     };
                 }
@@ -260,7 +258,6 @@ namespace Galvira.Sepa
                 account.AcctNo = Text(accountElement, "Id", "Othr", "Id");
             }
 
-            account.Currency = Text(accountElement, "Ccy");
             var owner = Text(accountElement, "Nm");
             if (owner != null)
             {
@@ -323,7 +320,7 @@ namespace Galvira.Sepa
 
             XNamespace ns = MessageInfo.Namespace;
             var transactions = pain.PaymentInformations.SelectMany(p => p.TransactionInformations).ToList();
-            var messageId = pain.MessageId ?? "MSG" + DateTime.Now.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture);
+            var messageId = "MSG" + DateTime.Now.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture);
             var root = new XElement(ns + "Document",
                 new XElement(ns + "CstmrCdtTrfInitn",
                     new XElement(ns + "GrpHdr",
@@ -332,7 +329,7 @@ namespace Galvira.Sepa
                         new XElement(ns + "NbOfTxs", transactions.Count),
                         new XElement(ns + "CtrlSum", FormatAmount(transactions.Sum(t => t.Amount))),
                         new XElement(ns + "InitgPty", new XElement(ns + "Nm", pain.InitiatingParty.Name))),
-                    pain.PaymentInformations.Select((p, i) => WritePaymentInformation(ns, p, p.PaymentInformationId ?? messageId + "-" + (i + 1)))));
+                    pain.PaymentInformations.Select((p, i) => WritePaymentInformation(ns, p, messageId + "-" + (i + 1)))));
 
             var settings = new XmlWriterSettings { Encoding = new UTF8Encoding(false), Indent = true };
             using (var writer = XmlWriter.Create(stream, settings))
@@ -358,7 +355,7 @@ namespace Galvira.Sepa
                     : new XElement(ns + "BIC", payment.DebtorAgentBIC.BIC))),
                 new XElement(ns + "ChrgBr", "SLEV"),
                 payment.TransactionInformations.Select(t => new XElement(ns + "CdtTrfTxInf",
-                    new XElement(ns + "PmtId", new XElement(ns + "EndToEndId", t.EndToEndId ?? "NOTPROVIDED")),
+                    new XElement(ns + "PmtId", new XElement(ns + "EndToEndId", "NOTPROVIDED")),
                     new XElement(ns + "Amt", new XElement(ns + "InstdAmt", new XAttribute("Ccy", t.AmountCurrency ?? "EUR"), FormatAmount(t.Amount))),
                     t.CreditorAgentBIC == SepaBIC.NullBIC ? null : new XElement(ns + "CdtrAgt", new XElement(ns + "FinInstnId", new XElement(ns + "BIC", t.CreditorAgentBIC.BIC))),
                     new XElement(ns + "Cdtr", new XElement(ns + "Nm", t.Creditor.Name)),

@@ -9,17 +9,6 @@ namespace Galvira.Sepa
     {
         public static readonly SepaIBAN NullIBAN = default;
 
-        public SepaIBAN(string iban)
-        {
-            var captured = Capture(iban);
-            if (captured == null || !IsValid(captured))
-            {
-                throw new ArgumentException("Invalid IBAN: " + iban, nameof(iban));
-            }
-
-            IBAN = captured;
-        }
-
         /// <summary>The IBAN without spaces, upper case; null for NullIBAN.</summary>
         public string IBAN { get; private set; }
 

@@ -19,20 +19,17 @@ namespace Galvira.Sepa
             ["UA"] = 29, ["VG"] = 24, ["XK"] = 20,
         };
 
-        private SepaIBANSpec(string country, int length)
+        private SepaIBANSpec(int length)
         {
-            Country = country;
             Length = length;
         }
-
-        public string Country { get; }
 
         public int Length { get; }
 
         /// <summary>The spec of the country, or null when the country has no IBAN.</summary>
         public static SepaIBANSpec Find(string country)
         {
-            return country != null && Lengths.TryGetValue(country.ToUpperInvariant(), out var length) ? new SepaIBANSpec(country.ToUpperInvariant(), length) : null;
+            return country != null && Lengths.TryGetValue(country.ToUpperInvariant(), out var length) ? new SepaIBANSpec(length) : null;
         }
     }
 }

@@ -4,7 +4,5 @@ namespace Galvira.Sepa
     public abstract class SepaMessage
     {
         public abstract SepaMessageType MessageType { get; }
-
-        public string MessageId { get; set; }
     }
 }

@@ -8,14 +8,11 @@ namespace Galvira.Sepa
     {
         private const string IsoPrefix = "urn:iso:std:iso:20022:tech:xsd:";
 
-        private SepaMessageInfo(SepaWellKnownMessageInfos wellKnown, string name)
+        private SepaMessageInfo(string name)
         {
-            WellKnown = wellKnown;
             Name = name;
             MessageType = GetMessageType(name);
         }
-
-        public SepaWellKnownMessageInfos WellKnown { get; }
 
         /// <summary>e.g. "pain.001.001.03".</summary>
         public string Name { get; }
@@ -31,7 +28,7 @@ namespace Galvira.Sepa
                 throw new ArgumentException("No message info", nameof(wellKnown));
             }
 
-            return new SepaMessageInfo(wellKnown, wellKnown.ToString().Replace('_', '.'));
+            return new SepaMessageInfo(wellKnown.ToString().Replace('_', '.'));
         }
 
         /// <summary>The message info of an XML namespace or of a ZKA format name ("urn:iso:...:pain.001.001.03",

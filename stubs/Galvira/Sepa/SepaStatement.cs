@@ -5,8 +5,6 @@ namespace Galvira.Sepa
 {
     public sealed class SepaStatement
     {
-        public string Id { get; set; }
-
         public SepaAccount Account { get; } = new SepaAccount();
 
         public List<SepaStatementEntry> Entries { get; } = new List<SepaStatementEntry>();

@@ -47,10 +47,6 @@ namespace Galvira.Swift
 
         public string AccountNumber => Account.AccountNumber;
 
-        public SwiftBalance OpeningBalance { get; private set; }
-
-        public SwiftBalance ClosingBalance { get; private set; }
-
         public List<SwiftStatementLine> StatementLines { get; } = new List<SwiftStatementLine>();
 
         /// <summary>The number of statement lines.</summary>
@@ -143,13 +139,11 @@ namespace Galvira.Swift
                             break;
                         case "60F":
                         case "60M":
-                            message.OpeningBalance = ReadBalance(value.Trim());
-                            currency = message.OpeningBalance.Currency;
+                            currency = ReadBalance(value.Trim()).Currency;
                             break;
                         case "62F":
                         case "62M":
-                            message.ClosingBalance = ReadBalance(value.Trim());
-                            currency = currency ?? message.ClosingBalance.Currency;
+                            currency = currency ?? ReadBalance(value.Trim()).Currency;
                             break;
                         case "34F":
                             currency = currency ?? new string(value.Trim().TakeWhile(char.IsLetter).ToArray()).Substring(0, 3);

@@ -21,7 +21,7 @@ namespace Galvira.Swift
         public DateTime ToDateTime() => _date;
 
         /// <summary>Reads YYMMDD (years 00..79 are 20xx, 80..99 are 19xx).</summary>
-        public static SwiftDate ParseYYMMDD(string text)
+        internal static SwiftDate ParseYYMMDD(string text)
         {
             var year = int.Parse(text.Substring(0, 2), CultureInfo.InvariantCulture);
             return new SwiftDate((year < 80 ? 2000 : 1900) + year, int.Parse(text.Substring(2, 2), CultureInfo.InvariantCulture), int.Parse(text.Substring(4, 2), CultureInfo.InvariantCulture));
