@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -139,6 +140,8 @@ namespace talteNor.Tests
                 using (var oExport = new cylatroListViewExExportFormate(lv.DataObjectList, lv.getEnabledHeader(), lv.cylatroListViewItems))
                 {
                     oExport.Show();
+                    var pnlFooter = (privaNix.cylatroDialogFooter)typeof(cylatroListViewExExportFormate).GetField("pnlFooter", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oExport);
+                    Assert.That(pnlFooter.Controls[0].Controls.Cast<Control>().Select(c => c.Text), Is.EqualTo(new[] { "Öffnen" }), "the designer's footer button, no untitled Abbrechen");
 
                     Assert.That(Exportiere(oExport, "btnCSV", "csv"), Is.EqualTo("Artikelnummer;Preis;" + Environment.NewLine + "A1;4;" + Environment.NewLine + "A2;12;" + Environment.NewLine));
                     string cHtml = Exportiere(oExport, "btnHTML", "html");
