@@ -34,7 +34,7 @@ namespace prireTec
         }
 
         /// <param name="cTabelle">Tabelle des Datensatzes (null für Abfrageergebnisse)</param>
-        /// <param name="aPrimaerschluessel">Spalten des Primärschlüssels; die erste ist ein Identity-Wert, wenn es nur eine gibt</param>
+        /// <param name="aPrimaerschluessel">Spalten des Primärschlüssels; die erste ist ein Identity-Wert, wenn es nur eine gibt und sie beim Einfügen nicht gesetzt ist</param>
         protected cylatroObject(string cTabelle, params string[] aPrimaerschluessel)
         {
             this.cTabelle = cTabelle;
@@ -537,8 +537,11 @@ namespace prireTec
             }
         }
 
-        /// <summary>Wahr, wenn nur ein Schlüssel vom Server vergeben wird (Identity).</summary>
-        private bool HatIdentity => aPrimaerschluessel.Length == 1 && aPrimaerschluessel[0].StartsWith("k");
+        /// <summary>
+        /// Wahr, wenn der Server den Schlüssel vergibt (Identity): ein einzelner k-Schlüssel, der noch nicht gesetzt ist;
+        /// ein vorher reservierter Schlüssel (spGetAndUpdatePK) wird mitgeschrieben.
+        /// </summary>
+        private bool HatIdentity => aPrimaerschluessel.Length == 1 && aPrimaerschluessel[0].StartsWith("k") && getInt(aPrimaerschluessel[0]) <= 0;
 
         /// <summary>
         /// Schreibt den Datensatz als neue Zeile und gibt den neuen Schlüssel zurück (bei einem Schlüssel
@@ -559,7 +562,7 @@ namespace prireTec
             if (!HatIdentity)
             {
                 DB.executeCommandSQL(cSQL, aParameter);
-                return 0;
+                return aPrimaerschluessel.Length == 1 ? getInt(aPrimaerschluessel[0]) : 0;
             }
             int nSchluessel = Convert.ToInt32(DB.getScalar(cSQL, aParameter), CultureInfo.CurrentCulture);
             addOrSetMember(aPrimaerschluessel[0], nSchluessel.ToString(CultureInfo.CurrentCulture), SqlDbType.Int);

@@ -233,6 +233,18 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void NewPaymentMethod_IsInsertedWithTheKeyReservedBySpGetAndUpdatePK()
+        {
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT TOP 0 * FROM tZahlungsart") ? Tabelle("kZahlungsart", "cName") : null);
+            // ZahlungsartBearbeiten reserves the key of a new payment method before it inserts the method.
+            var zahlungsart = new ixdaZa { kZahlungsart = 8, cName = "Rechnung" };
+
+            Assert.That(zahlungsart.insertInDB(), Is.EqualTo(8));
+            Assert.That(Convert.ToInt32(_fake.Inserted("tZahlungsart", "kZahlungsart")), Is.EqualTo(8));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();
