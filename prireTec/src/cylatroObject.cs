@@ -157,6 +157,16 @@ namespace prireTec
             return (int)dWert;
         }
 
+        /// <summary>Der Wert als lange ganze Zahl; leer oder keine Zahl gibt 0.</summary>
+        public long getInt64(string cName, bool bSafe = true)
+        {
+            string cWert = get(cName, bSafe);
+            decimal dWert;
+            if (string.IsNullOrEmpty(cWert) || !decimal.TryParse(cWert, NumberStyles.Any, CultureInfo.CurrentCulture, out dWert))
+                return 0;
+            return (long)dWert;
+        }
+
         public double getDouble(string cName, bool bSafe = true)
         {
             string cWert = get(cName, bSafe);

@@ -174,5 +174,18 @@ namespace QuadeDor.Tests
                 File.Delete(datei);
             }
         }
+
+        [Test]
+        public void LieferscheinSilentModeErgebnis_ShowsEachFailedOrderWithItsError()
+        {
+            answer = (sql, parameters) => sql.Contains("FEHLER") ? drariLin.Tests.FakeConnection.Row("rownum", 1, "KEY_BESTELLUNG_ID", 2L) : null;
+            using (var form = new melveFen.Forms.Versand.Lieferschein.LieferscheinSilentModeErgebnis(new List<long>(), new List<long> { 2 }, "",
+                       new Dictionary<long, string> { { 2, "gesperrt" } }, new cylatroLieferscheinList(), new List<long>()))
+            {
+                var fehler = (cylatroListViewEx)form.Controls.Find("jlvFehler", true)[0];
+
+                Assert.That(fehler.DataObjectList.lObject.Select(z => z.get("KEY_FEHLER")), Is.EqualTo(new[] { "gesperrt" }));
+            }
+        }
     }
 }
