@@ -27,6 +27,10 @@ using melveFen.Classes.CppConnector;
 using melveFen.Classes.Logging;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Classes.Startup;
+using melveFen.Classes.UniqueSessionManager;
+using CYLATRO.Wawi.CoreConnector.Contracts.Steuerverwaltung;
+using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
+using CYLATRO.Wawi.Stammdaten.Core.Globalization;
 using melveFen.Classes.Update.Services;
 using melveFen.Forms.DBTools;
 using melveFen.Forms.Preiskalkulationslogbuch;
@@ -69,6 +73,9 @@ namespace melveFen.WawiKern
             }
 
             typeRegistrar.RegisterType<StartupHookRunner>();
+            // What the EU delivery threshold's check at login uses: its session and the countries' names.
+            typeRegistrar.RegisterType<IEuLieferschwelleCheckSessionManager, UniqueEuLieferschwelleCheckSessionManager>();
+            typeRegistrar.RegisterTypeInstance<ICountryService, CountryService>();
             // What the core hands the modules: its environment, connectors and log, and the fulfillment network's data.
             typeRegistrar.RegisterTypeInstance<IWawiEnvironment, WawiEnvironment>();
             typeRegistrar.AddSingleton<IConnectionService>(services => (WawiEnvironment)services.GetRequiredService<IWawiEnvironment>());

@@ -37,6 +37,8 @@ using CYLATRO.Wawi.UserManagement.Contracts;
 using CYLATRO.Wawi.UserManagement.Repository;
 using CYLATRO.Wawi.Stammdaten.Contracts.ErrorDialog;
 using CYLATRO.Wawi.Stammdaten.ErrorDialog;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern;
 using CYLATRO.Wawi.Windows;
@@ -82,6 +84,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterType<IUiDialogService, UiDialogService>();
             typeRegistrar.RegisterTypeInstance<IFileSystemService, FileSystemService>();
             typeRegistrar.RegisterTypeInstance<ISteuerermittlungService, SteuerermittlungService>();
+            typeRegistrar.RegisterTypeInstance<IVerkaufAuftragService, VerkaufAuftragService>();
         }
     }
 }

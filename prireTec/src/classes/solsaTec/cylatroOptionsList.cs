@@ -19,6 +19,23 @@ namespace prireTec.classes.solsaTec
         /// <inheritdoc cref="GetFromDbBoolNumeric(string, bool)"/>
         public static bool GetFromDbBoolNumeric(Keys eKey, bool bStandard = false) => GetFromDbBoolNumeric(GetKeyDbName(eKey), bStandard);
 
+        /// <summary>Der Wert (cValue) der Einstellung; null, wenn es sie nicht gibt.</summary>
+        public static string GetFromDb(Keys eKey) => DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", GetKeyDbName(eKey)));
+
+        /// <summary>Die Einstellung als Zahl gelesen; 0, wenn es sie nicht gibt oder sie keine Zahl ist.</summary>
+        public static int GetFromDbInt32(Keys eKey)
+        {
+            int nWert;
+            return int.TryParse(GetFromDb(eKey), out nWert) ? nWert : 0;
+        }
+
+        /// <summary>Schreibt den Wert der Einstellung <paramref name="cKey"/>; eine neue wird angelegt.</summary>
+        public static void Set(string cKey, string cValue)
+        {
+            DB.executeNonQuery("UPDATE tOptions SET cValue = @cValue WHERE cKey = @cKey; IF @@ROWCOUNT = 0 INSERT INTO tOptions (cKey, cValue) VALUES (@cKey, @cValue)",
+                new pelriTix("@cKey", cKey), new pelriTix("@cValue", cValue));
+        }
+
         /// <summary>Der Schlüssel (cKey) der Einstellung in tOptions: der Name des Schlüssels.</summary>
         public static string GetKeyDbName(Keys eKey) => eKey.ToString();
 
@@ -28,6 +45,8 @@ namespace prireTec.classes.solsaTec
             cylatroZahlungsabgleichEigenesFremdbelegnrIDPerEinstellungFestlegen,
             cylatro_zahlungsabgleich_zahlungsmethodenkommentar_hinzufuegen,
             Wawi_SteuerverwaltungAktiv_BeispieldatenGeladen,
+            EuLieferschwelleCheckDatum,
+            EuLieferschwelleCheckEndDate,
         }
     }
 }

@@ -5,7 +5,6 @@ using System.Linq;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Database;
 using melveFen.Classes.Startup.Resources;
-using melveFen.Startup;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.CoreConnector.Contracts.Steuerverwaltung;
 using CYLATRO.Wawi.CoreConnector.Contracts.UpdateTasks;

@@ -12,6 +12,13 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
             Text = text;
         }
 
+        /// <summary>A button that does nothing but answer; the cancel button is the answer when the window is closed.</summary>
+        public DialogCommandViewModel(string text, bool isCancelButton)
+            : this(text)
+        {
+            IsCancel = isCancelButton;
+        }
+
         /// <summary>
         /// A button that runs <paramref name="command" />; a close command closes the dialog once its controller agrees,
         /// the default one answers the Enter key.

@@ -5,4 +5,9 @@ namespace CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
 /// </summary>
 public interface ICountry
 {
+    /// <summary>The country's two-letter ISO code (tLand.cISO).</summary>
+    string ISOCode2 { get; }
+
+    /// <summary>The country's name as the program shows it.</summary>
+    string DisplayName { get; }
 }
