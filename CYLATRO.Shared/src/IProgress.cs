@@ -5,8 +5,8 @@ namespace CYLATRO.Shared
     /// </summary>
     public interface IProgress
     {
-        int PercentComplete { get; set; }
+        int PercentComplete { get; }
 
-        string StatusMessage { get; set; }
+        string StatusMessage { get; }
     }
 }

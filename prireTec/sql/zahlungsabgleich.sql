@@ -82,3 +82,47 @@ OUTER APPLY (SELECT -SUM(tZahlung.fBetrag) AS fZahlung FROM dbo.tZahlung
              WHERE tZahlung.kEingangsrechnung = tEingangsrechnung.kEingangsrechnung) AS gezahlt
 WHERE ISNULL(gezahlt.fZahlung, 0) - summe.fWert < 0;
 GO
+
+-- The import and outgoing payment logs: one session per run (nTyp 0 matching, 1 outgoing payments) and its entries.
+IF OBJECT_ID(N'dbo.tZahlungsabgleichLogsitzung', N'U') IS NULL
+CREATE TABLE dbo.tZahlungsabgleichLogsitzung (
+    kZahlungsabgleichLogsitzung INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cRechnername NVARCHAR(255) NULL,
+    kBenutzer INT NOT NULL,
+    nTyp INT NOT NULL,
+    dStart DATETIME2 NOT NULL,
+    dEnde DATETIME2 NULL,
+    nStatus INT NOT NULL,
+    cStatusMeldung NVARCHAR(MAX) NULL
+);
+GO
+
+IF OBJECT_ID(N'dbo.tZahlungsabgleichLogeintrag', N'U') IS NULL
+CREATE TABLE dbo.tZahlungsabgleichLogeintrag (
+    kZahlungsabgleichLogeintrag INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kZahlungsabgleichLogsitzung INT NOT NULL,
+    kZahlungsabgleichKonto INT NULL,
+    dZeitpunkt DATETIME2 NOT NULL,
+    nSchweregrad TINYINT NOT NULL,
+    cMeldung NVARCHAR(MAX) NULL
+);
+GO
+
+IF OBJECT_ID(N'dbo.tZahlungsausgangLogeintrag', N'U') IS NULL
+CREATE TABLE dbo.tZahlungsausgangLogeintrag (
+    kZahlungsausgangLogeintrag INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kZahlungsabgleichLogsitzung INT NOT NULL,
+    kZahlungsabgleichKonto INT NULL,
+    dZeitpunkt DATETIME2 NOT NULL,
+    nSchweregrad TINYINT NOT NULL,
+    cMeldung NVARCHAR(MAX) NULL,
+    kGutschrift INT NOT NULL,
+    kKunde INT NOT NULL,
+    kAnlagebenutzer INT NOT NULL,
+    kBuchungsbenutzer INT NOT NULL,
+    cVerwendungszweck NVARCHAR(MAX) NOT NULL,
+    fBetrag DECIMAL(25, 13) NOT NULL,
+    dAnlagedatum DATETIME2 NOT NULL,
+    dBuchungsdatum DATETIME2 NOT NULL
+);
+GO

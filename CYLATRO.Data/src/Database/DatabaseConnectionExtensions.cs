@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Threading;
 
 namespace CYLATRO.Database
@@ -31,6 +32,15 @@ namespace CYLATRO.Database
         {
             cancellationToken.ThrowIfCancellationRequested();
             return connection.ExecuteNonQuery(sql, parameters, commandTimeout);
+        }
+
+        /// <summary>
+        /// <see cref="IDatabaseConnection.Create{T}(IEnumerable{T})"/> in the form that names a time-out and the logging: the
+        /// rows are written with the connection's time-out, and nothing is logged.
+        /// </summary>
+        public static void Create<T>(this IDatabaseConnection connection, IEnumerable<T> entities, int? commandTimeout, DbLoggingOptions loggingOptions)
+        {
+            connection.Create(entities);
         }
     }
 }

@@ -7,6 +7,10 @@ namespace CYLATRO.Database
     public enum DbLoggingOptions
     {
         /// <summary>The statement is not logged.</summary>
-        None
+        None,
+
+        /// <summary>The statement's data is written to the log as a warning where it fails; the connection keeps no log, so
+        /// this runs as <see cref="None"/>.</summary>
+        DataToWarn
     }
 }

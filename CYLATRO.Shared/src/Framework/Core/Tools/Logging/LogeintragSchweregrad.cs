@@ -11,6 +11,14 @@ namespace CYLATRO.Framework.Core.Tools.Logging
         Note,
         Warning,
         Error,
-        Critical
+        Critical,
+
+        // The names that the payment matching's targets use for the same weights.
+        Verbose = Trace,
+        Info = Information,
+        Notice = Note,
+        Warnung = Warning,
+        Fehler = Error,
+        Schwerwiegend = Critical
     }
 }

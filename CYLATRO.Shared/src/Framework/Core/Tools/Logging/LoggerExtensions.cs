@@ -32,5 +32,13 @@ namespace CYLATRO.Framework.Core.Tools.Logging
         {
             logger.Enqueue(message, progresspercentage, logger.Data);
         }
+
+        /// <summary>
+        /// The user cancelled the work: a warning, not an error that a dialog shows or a run collects.
+        /// </summary>
+        public static void UserCancellation(this ILogger logger, string message = null, Exception exception = null)
+        {
+            logger.Enqueue(LogeintragSchweregrad.Warning, message ?? exception?.Message, logger.Data);
+        }
     }
 }

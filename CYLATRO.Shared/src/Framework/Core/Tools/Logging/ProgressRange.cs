@@ -32,6 +32,15 @@ namespace CYLATRO.Framework.Core.Tools.Logging
         }
 
         /// <summary>The step's own percentage as a percentage of the whole run (e.g. 50 in 20..60 is 40).</summary>
+        /// <summary>
+        /// Step <paramref name="step"/> (from 0) of <paramref name="count"/> equal steps: with 4 steps, step 1 covers
+        /// 25 to 50; no step reaches past 100.
+        /// </summary>
+        public static ProgressRange CreateFromSteps(int step, int count)
+        {
+            return count <= 0 ? Full : new ProgressRange(Math.Min(100, Math.Max(0, step) * 100 / count), Math.Min(100, (Math.Max(0, step) + 1) * 100 / count));
+        }
+
         public int Map(int percent)
         {
             return Min + (Max - Min) * Math.Max(0, Math.Min(100, percent)) / 100;
