@@ -36,6 +36,16 @@ namespace talteNor
             }
         }
 
+        /// <summary>
+        /// Wie <see cref="Bind(ComboBox, string)"/>; die angezeigte Eigenschaft wird als Ausdruck genannt, etwa
+        /// <c>() =&gt; helper.SelectedItem.cName</c>.
+        /// </summary>
+        public void Bind<TMember>(ComboBox comboBox, System.Linq.Expressions.Expression<Func<TMember>> displayMember)
+        {
+            var oBody = displayMember.Body as System.Linq.Expressions.UnaryExpression;
+            Bind(comboBox, ((System.Linq.Expressions.MemberExpression)(oBody != null ? oBody.Operand : displayMember.Body)).Member.Name);
+        }
+
         public void Bind(ComboBox comboBox, string displayMember)
         {
             _comboBox = comboBox;

@@ -290,6 +290,13 @@ namespace prireTec
                 addMember(new cylatroMember(cName, cWert, SqlTypVon(oWert)));
             else
                 oMember.setWert(cWert, bMelden);
+            if (bMelden)
+                OnMemberChanged(cName);
+        }
+
+        /// <summary>Nach dem Setzen eines Wertes mit Meldung; ein Datensatz mit gebundener Oberfläche meldet die Spalte weiter.</summary>
+        protected virtual void OnMemberChanged(string cName)
+        {
         }
 
         /// <summary>Setzt einen Wert, der nur im Speicher steht und nicht in die Tabelle geschrieben wird.</summary>

@@ -10,7 +10,7 @@ namespace prireTec
     /// <summary>
     /// Eine Liste von <see cref="cylatroObject"/>en, gefüllt aus einer Abfrage oder ihrer Tabelle.
     /// </summary>
-    public class cylatroObjectList<T> : IEnumerable<T>, ICollection where T : cylatroObject, new()
+    public class cylatroObjectList<T> : IList<T>, ICollection where T : cylatroObject, new()
     {
         /// <summary>Die Objekte der Liste.</summary>
         public List<T> lObject = new List<T>();
@@ -39,6 +39,19 @@ namespace prireTec
         object ICollection.SyncRoot => ((ICollection)lObject).SyncRoot;
 
         bool ICollection.IsSynchronized => false;
+
+        bool ICollection<T>.IsReadOnly => false;
+
+        /// <summary>Wahr, wenn das Objekt in der Liste steht.</summary>
+        public bool Contains(T oObject)
+        {
+            return lObject.Contains(oObject);
+        }
+
+        public void CopyTo(T[] aZiel, int nIndex)
+        {
+            lObject.CopyTo(aZiel, nIndex);
+        }
 
         public T this[int nIndex]
         {

@@ -57,7 +57,7 @@ namespace QuadeDor.Tests
             };
             Application.Idle += idle;
 
-            int result = new CQuadeDor().CYLATRO_ArtikelFilter("127.0.0.1,1", "eazybusiness", "sa", "x", 1, out string sSQL, out string sSQLCount);
+            int result = new CQuadeDor().CYLATRO_ArtikelFilter("127.0.0.1,1", "Wawi", "sa", "x", 1, out string sSQL, out string sSQLCount);
 
             Assert.That(result, Is.EqualTo(0));
             const string where = "WHERE ((tartikel.cName LIKE @p0)) AND (tartikel.kArtikel IN (SELECT kArtikel FROM tArtikelShop WHERE kShop IN (@p1)))";

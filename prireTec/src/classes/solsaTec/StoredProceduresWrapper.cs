@@ -8,6 +8,19 @@ namespace prireTec.classes.solsaTec
     public static class StoredProceduresWrapper
     {
         /// <summary>
+        /// Führt die gespeicherte Prozedur mit den Werten als Parametern in ihrer Reihenfolge aus und gibt den ersten Wert
+        /// ihres Ergebnisses zurück (so reserviert spGetAndUpdatePK mit dem Tabellennamen einen neuen Schlüssel).
+        /// </summary>
+        public static string GetScalar(string cProzedur, object[] aWerte)
+        {
+            var aParameter = new pelriTix[aWerte.Length];
+            for (int i = 0; i < aWerte.Length; i++)
+                aParameter[i] = new pelriTix("@p" + i, aWerte[i]);
+            string cAufruf = "EXEC " + cProzedur + (aWerte.Length > 0 ? " " : "") + string.Join(", ", System.Linq.Enumerable.Select(aParameter, p => p.ParameterName));
+            return DB.getScalar(cAufruf, aParameter);
+        }
+
+        /// <summary>
         /// Schreibt die gelieferte Menge und das Lieferdatum der Position zusammen mit ihrer Bestätigung (Menge, Liefertermin, Preis,
         /// bestätigt) in tLieferantenBestellungPos.
         /// </summary>

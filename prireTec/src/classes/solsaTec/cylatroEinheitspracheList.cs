@@ -5,6 +5,14 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroEinheitspracheList : cylatroObjectList<cylatroEinheitsprache>
     {
+        /// <summary>Alle Einheiten in allen Sprachen.</summary>
+        public static cylatroEinheitspracheList FindAll()
+        {
+            var lListe = new cylatroEinheitspracheList();
+            lListe.fillListFromDB("SELECT * FROM tEinheitSprache", true);
+            return lListe;
+        }
+
         /// <summary>Der Name der Verkaufseinheit des Artikels (tArtikel.kVerkaufsEinheit) in der Sprache; leer, wenn er keine hat.</summary>
         public static cylatroEinheitspracheList FindByArtikelUndSprache(int kArtikel, int kSprache)
         {

@@ -36,6 +36,9 @@ namespace prireTec.classes.solsaTec
             set { set("kOberKategorie", value); }
         }
 
+        /// <summary>Die Unterkategorien, wie <see cref="cylatroKategorieList.initWholeCategoryTree"/> sie anhängt.</summary>
+        public System.Collections.Generic.List<cylatroKategorie> UnterKategorien { get; set; } = new System.Collections.Generic.List<cylatroKategorie>();
+
         /// <summary>Sortiert nach nSort, dann nach Name.</summary>
         public static readonly Comparison<cylatroKategorie> Comparison = (a, b) =>
         {

@@ -7,6 +7,19 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroKategorieList : cylatroObjectList<cylatroKategorie>
     {
+        /// <summary>
+        /// Lädt alle Kategorien und hängt jeder ihre Unterkategorien an (<see cref="cylatroKategorie.UnterKategorien"/>),
+        /// jede Ebene nach <see cref="cylatroKategorie.Comparison"/> sortiert.
+        /// </summary>
+        public void initWholeCategoryTree()
+        {
+            fillListFromDB("SELECT * FROM tKategorie", true);
+            lObject.Sort(cylatroKategorie.Comparison);
+            foreach (cylatroKategorie oKategorie in lObject)
+            {
+                oKategorie.UnterKategorien = lObject.FindAll(k => k.kOberKategorie == oKategorie.kKategorie && k.kKategorie != oKategorie.kKategorie);
+            }
+        }
 
         /// <summary>Die Unterkategorien der Kategorie (0 für die oberste Ebene).</summary>
         public static IEnumerable<cylatroKategorie> FindByOberKategorie(int kOberKategorie)

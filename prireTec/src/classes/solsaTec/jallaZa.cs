@@ -316,6 +316,7 @@ namespace prireTec.classes.solsaTec
         public bool IstAktiv
         {
             get { return cAktiv == "Y"; }
+            set { cAktiv = value ? "Y" : "N"; }
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using talteNor;
 using privaNix;
 using melveFen.Forms.Binder;
 using talteNor.Actions;

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using talteNor;
 using privaNix;
 using prireTec.classes.solsaTec;
 using melveFen.Forms.Binder;
