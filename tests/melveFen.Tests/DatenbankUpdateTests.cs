@@ -8,10 +8,13 @@ using System.Threading;
 using System.Windows.Forms;
 using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
+using CYLATRO.Ausgabe.Vorlagen.Repositories;
+using CYLATRO.Ausgabe.Vorlagensets;
 using CYLATRO.Core.Contracts.ApplicationServices;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 using CYLATRO.Database;
+using CYLATRO.Database.Entities.Report;
 using CYLATRO.Database.Migration.Core.Abstraction;
 using CYLATRO.Database.Update.Abstraction;
 using CYLATRO.Database.Update.Abstraction.Interfaces;
@@ -145,6 +148,7 @@ namespace melveFen.Tests
         public void TearDown()
         {
             DB.DatabaseConnectionFactory = _factory;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = connection => new DatabaseConnection(connection, false);
             DB.Verbindung = _verbindung;
             DB.conString = "";
         }
@@ -309,6 +313,57 @@ namespace melveFen.Tests
             _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.StartsWith("Auf diesem System wurde kein Drucker gefunden.")), "Keine Drucker gefunden",
                 MessageBoxButton.OK, MessageBoxIcon.Warning, DialogResult.Close, MessageBoxAutoHideMode.DeactivatableWithKey,
                 Arg.Is<CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey>(key => key.Key == "NOPRINTERWARNING_HideKey"));
+        }
+
+        /// <summary>The rows of Report.tVorlagenset the update writes, and the templates it writes to Report.tVorlage.</summary>
+        private (List<VorlagensetEntity> Sets, Dictionary<Guid, string> Vorlagen) Vorlagenverwaltung(params VorlagensetEntity[] vorhanden)
+        {
+            var geschrieben = (Sets: new List<VorlagensetEntity>(), Vorlagen: new Dictionary<Guid, string>());
+            _connection.When(c => c.ExecuteTransaction(Arg.Any<Action>(), Arg.Any<System.Data.IsolationLevel>())).Do(call => ((Action)call[0])());
+            _connection.FindAll<VorlagensetEntity>().Returns(vorhanden.ToList());
+            _connection.When(c => c.Create(Arg.Any<IEnumerable<VorlagensetEntity>>())).Do(call => geschrieben.Sets.AddRange((IEnumerable<VorlagensetEntity>)call[0]));
+            _connection.When(c => c.ExecuteNonQuery(Arg.Is<string>(sql => sql.Contains("INSERT INTO Report.tVorlage (")), Arg.Any<object>(), Arg.Any<int?>()))
+                .Do(call =>
+                {
+                    if ((int)call[1].GetType().GetProperty("Typ").GetValue(call[1]) == (int)RepositoryItemTyp.Vorlage)
+                    {
+                        geschrieben.Vorlagen[(Guid)call[1].GetType().GetProperty("Id").GetValue(call[1])] = (string)call[1].GetType().GetProperty("Descriptor").GetValue(call[1]);
+                    }
+                });
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _ => _connection;
+            return geschrieben;
+        }
+
+        [Test]
+        public void DruckvorlagenCheck_WithoutTemplates_GivesEveryTypeOfTemplateSetsASetWithItsStandardTemplate()
+        {
+            var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "DruckvorlagenCheck");
+            var geschrieben = Vorlagenverwaltung();
+            _connection.ExecuteScalar<int>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(0);
+
+            hook.Run()();
+
+            var typen = Vorlagensettyp.GetAll().Where(typ => !typ.Children.Any()).ToList();
+            Assert.That(geschrieben.Sets.Select(set => set.Name), Is.EquivalentTo(typen.Select(typ => typ.Name)));
+            Assert.That(geschrieben.Vorlagen.Values, Has.Count.EqualTo(typen.Count).And.All.Contains("Leere Vorlage"));
+        }
+
+        [Test]
+        public void CreateNewGutscheinVorlage_KeepsTheVoucherSetAndItsTemplate_WhereTheyExist()
+        {
+            var geschrieben = Vorlagenverwaltung(new VorlagensetEntity { Id = 5, Name = "Gutscheine", Vorlagensettyp = Vorlagensettyp.Gutschein.Id, IstStandard = true });
+            var vorlage = new CYLATRO.Ausgabe.Vorlagen.Vorlage("Leere Vorlage", Vorlagentypen.Drucken, Vorlagensettyp.Gutschein, new CYLATRO.Ausgabe.Vorlagen.VorlageListLabel(Guid.NewGuid().ToString())) { VorlagensetId = 5 };
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Gutschein.Id, Descriptor = Newtonsoft.Json.JsonConvert.SerializeObject(vorlage, new Newtonsoft.Json.JsonSerializerSettings { TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Auto }) }
+            });
+            var progress = Substitute.For<melveFen.Classes.Update.Interface.IUpdateProgress>();
+
+            new melveFen.Classes.Update.Tasks.NachdemUpdate.CreateNewGutscheinVorlage().Run(progress, Substitute.For<IMeldungsFramework>());
+
+            Assert.That(geschrieben.Sets, Is.Empty);
+            Assert.That(geschrieben.Vorlagen, Is.Empty);
+            progress.Received().SetProgress(100.0, null, 100.0);
         }
 
         private sealed class OAuthModule : ModuleBase

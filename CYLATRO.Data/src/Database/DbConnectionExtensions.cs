@@ -72,5 +72,16 @@ namespace CYLATRO.Database
         {
             return new DatabaseConnection(connection, false).ExecuteScalar<T>(sql, parameters, commandTimeout);
         }
+
+        /// <summary>
+        /// The first column of the first row of <paramref name="command"/>'s statement with its parameters, converted to
+        /// <typeparamref name="T"/>, on the connection.
+        /// </summary>
+        public static T ExecuteScalar<T>(this SqlConnection connection, SqlCommand command)
+        {
+            SqlParameter[] parameters = new SqlParameter[command.Parameters.Count];
+            command.Parameters.CopyTo(parameters, 0);
+            return DbConnectionExtensionsType.DatabaseConnectionFactory(connection).ExecuteScalar<T>(command.CommandText, (object)parameters, command.CommandTimeout);
+        }
     }
 }

@@ -23,6 +23,12 @@ namespace CYLATRO.Ausgabe.Vorlagensets
         /// <summary>Building blocks that the templates of a type include.</summary>
         Vorlagen = 1024,
         /// <summary>Global templates: one template for printing, mailing and saving at once.</summary>
-        GlobaleVorlagen = Global | SMarty
+        GlobaleVorlagen = Global | SMarty,
+        /// <summary>The standard templates of the address labels (a label).</summary>
+        Adressetikett = Etiketten,
+        /// <summary>The standard template of the vouchers and returns (printed).</summary>
+        Gutscheinvorlage = Drucken,
+        /// <summary>The standard template of the mail with a return label (mailed).</summary>
+        RetoureEmail = Mailen
     }
 }

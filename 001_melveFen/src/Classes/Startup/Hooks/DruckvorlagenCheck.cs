@@ -1,7 +1,6 @@
 using System;
 using CYLATRO.Database;
 using melveFen.Ausgabe.Vorlagenverwaltung.Forms.Data;
-using melveFen.Startup;
 using Microsoft.Data.SqlClient;
 
 namespace melveFen.Classes.Startup.Hooks;

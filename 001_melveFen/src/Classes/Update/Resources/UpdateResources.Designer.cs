@@ -466,5 +466,47 @@ namespace melveFen.Classes.Update.Resources {
                 return ResourceManager.GetString("MobileAppUmstellungMajorVersion_UpdateMessage_Text", resourceCulture);
             }
         }
+        
+        public static string ErrorMessage_AlteAusgabeEtikettenErsetzen_Deinstallieren {
+            get {
+                return ResourceManager.GetString("ErrorMessage_AlteAusgabeEtikettenErsetzen_Deinstallieren", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMessage_AlteAusgabeEtikettenErsetzen_Installieren {
+            get {
+                return ResourceManager.GetString("ErrorMessage_AlteAusgabeEtikettenErsetzen_Installieren", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMessage_AlteAusgabeEtikettenErsetzen_UpdateMessage_Produkt_Bereich {
+            get {
+                return ResourceManager.GetString("ErrorMessage_AlteAusgabeEtikettenErsetzen_UpdateMessage_Produkt/Bereich", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMessage_AlteAusgabeEtikettenErsetzen_UpdateMessage_HeadLine {
+            get {
+                return ResourceManager.GetString("ErrorMessage_AlteAusgabeEtikettenErsetzen_UpdateMessage_HeadLine", resourceCulture);
+            }
+        }
+        
+        public static string ErrorMessage_AlteAusgabeEtikettenErsetzen_UpdateMessage_Text {
+            get {
+                return ResourceManager.GetString("ErrorMessage_AlteAusgabeEtikettenErsetzen_UpdateMessage_Text", resourceCulture);
+            }
+        }
+        
+        public static string CreateNewGutscheinVorlage_Titel {
+            get {
+                return ResourceManager.GetString("CreateNewGutscheinVorlage_Titel", resourceCulture);
+            }
+        }
+        
+        public static string CreateNewRetoureVorlage_Titel {
+            get {
+                return ResourceManager.GetString("CreateNewRetoureVorlage_Titel", resourceCulture);
+            }
+        }
     }
 }

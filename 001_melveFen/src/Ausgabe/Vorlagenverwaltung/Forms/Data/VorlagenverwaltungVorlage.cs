@@ -13,8 +13,6 @@ namespace melveFen.Ausgabe.Vorlagenverwaltung.Forms.Data;
 /// </summary>
 internal sealed class VorlagenverwaltungVorlage : NotificationObject, IVorlagenverwaltungVorlage
 {
-    private VorlagenverwaltungVorlagenset _vorlagenset;
-
     public VorlagenverwaltungVorlage(IVorlage vorlage)
     {
         Vorlage = vorlage;
@@ -65,12 +63,11 @@ internal sealed class VorlagenverwaltungVorlage : NotificationObject, IVorlagenv
 
     public Vorlagentypen Vorlagentyp => Vorlage.Vorlagentyp;
 
-    /// <summary>The set the template belongs to; null until a set takes it.</summary>
-    public VorlagenverwaltungVorlagenset Vorlagenset
-    {
-        get => _vorlagenset;
-        set => Set(ref _vorlagenset, value);
-    }
+    /// <summary>
+    /// The set the template belongs to; null until a set takes it. Not a change of the template: saving writes a
+    /// template whose set changed (its stored set differs).
+    /// </summary>
+    public VorlagenverwaltungVorlagenset Vorlagenset { get; set; }
 
     IVorlage IVorlagenverwaltungVorlage.Vorlage => Vorlage;
 

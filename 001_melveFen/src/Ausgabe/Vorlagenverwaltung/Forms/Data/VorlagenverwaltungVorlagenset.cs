@@ -170,7 +170,8 @@ internal sealed class VorlagenverwaltungVorlagenset : NotificationObject, IVorla
 
     public override string ToString() => Name;
 
-    private VorlagenverwaltungVorlagenList Liste(Vorlagentypen vorlagentyp)
+    /// <summary>The templates of a kind in this set.</summary>
+    internal VorlagenverwaltungVorlagenList Liste(Vorlagentypen vorlagentyp)
     {
         if (!_vorlagen.TryGetValue(vorlagentyp, out VorlagenverwaltungVorlagenList liste))
         {

@@ -10,7 +10,7 @@ namespace CYLATRO.Ausgabe.Vorlagen.Standardvorlagen
 {
     /// <summary>
     /// The templates shipped in the folder <c>Standardvorlagen</c> beside the program, one template file each under
-    /// <c>{number of the type of template sets}/{kind}/{name}.vlg3</c>, and for every kind the empty template, which
+    /// <c>{number of the type of template sets}/{number of the kind}/{name}.vlg3</c>, and for every kind the empty template, which
     /// prints with an empty project.
     /// </summary>
     public sealed class StandardvorlagenRepository : IStandardvorlagenRepository
@@ -28,7 +28,7 @@ namespace CYLATRO.Ausgabe.Vorlagen.Standardvorlagen
 
         public IList<IStandardvorlage> GetStandardvorlagen(Vorlagensettyp vorlagensettyp, Vorlagentypen vorlagentyp)
         {
-            string ordner = Path.Combine(_ordner, vorlagensettyp.Id.ToString(), vorlagentyp.ToString());
+            string ordner = Path.Combine(_ordner, vorlagensettyp.Id.ToString(), ((int)vorlagentyp).ToString());
             IEnumerable<IStandardvorlage> geliefert = Directory.Exists(ordner)
                 ? Directory.GetFiles(ordner, "*.vlg3").OrderBy(datei => datei).Select(datei => new Standardvorlage(Path.GetFileNameWithoutExtension(datei), vorlagensettyp, vorlagentyp, datei))
                 : Enumerable.Empty<IStandardvorlage>();

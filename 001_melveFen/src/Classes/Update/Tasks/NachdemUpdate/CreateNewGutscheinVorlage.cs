@@ -26,7 +26,7 @@ public class CreateNewGutscheinVorlage : IPostVersionedUpdateTask, IPostUpdateTa
     public void Run(IUpdateProgress updateProgress, IMeldungsFramework meldungsFramework)
     {
         updateProgress.Titel = Resources.UpdateResources.CreateNewGutscheinVorlage_Titel;
-        updateProgress.SetProgress(0.0, progress: 100.0);
+        updateProgress.SetProgress(0.0, max: 100.0);
         
         // CreateIfNotExist for both set and template leaves existing, possibly customised,
         // templates untouched, so rerunning this task adds nothing twice.
@@ -42,7 +42,7 @@ public class CreateNewGutscheinVorlage : IPostVersionedUpdateTask, IPostUpdateTa
         // Imports only take effect once synced; without this call nothing reaches the database.
         importer.SyncToDatabase();
 
-        updateProgress.SetProgress(100.0, progress: 100.0);
+        updateProgress.SetProgress(100.0, max: 100.0);
     }
 
     public Version StartVersion

@@ -26,7 +26,7 @@ public class CreateNewRetoureVorlage : IPostVersionedUpdateTask, IPostUpdateTask
     public void Run(IUpdateProgress updateProgress, IMeldungsFramework meldungsFramework)
     {
         updateProgress.Titel = Resources.UpdateResources.CreateNewRetoureVorlage_Titel;
-        updateProgress.SetProgress(0.0, progress: 100.0);
+        updateProgress.SetProgress(0.0, max: 100.0);
         
         var importSettings = new StandardvorlagenImportSettings()
         {
@@ -44,7 +44,7 @@ public class CreateNewRetoureVorlage : IPostVersionedUpdateTask, IPostUpdateTask
         // Without this sync neither import is persisted.
         importer.SyncToDatabase();
 
-        updateProgress.SetProgress(100.0, progress: 100.0);
+        updateProgress.SetProgress(100.0, max: 100.0);
     }
 
     public Version StartVersion
