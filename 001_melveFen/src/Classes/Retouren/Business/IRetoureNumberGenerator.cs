@@ -1,4 +1,3 @@
-using melveFen.Resources;
 
 namespace melveFen.Classes.Retouren.Business;
 
