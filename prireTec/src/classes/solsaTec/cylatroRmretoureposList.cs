@@ -12,6 +12,5 @@ namespace prireTec.classes.solsaTec
             lPositionen.fillListFromDB("SELECT * FROM tRMRetourePos WHERE kRMRetoure = @kRMRetoure", true, new pelriTix("@kRMRetoure", kRMRetoure));
             return lPositionen;
         }
-
     }
 }
