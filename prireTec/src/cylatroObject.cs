@@ -64,7 +64,19 @@ namespace prireTec
         public cylatroMember getMember(string cName)
         {
             cylatroMember oMember;
-            return cName != null && dMembers.TryGetValue(cName, out oMember) ? oMember : null;
+            return cName != null && dMembers.TryGetValue(cName, out oMember) ? oMember : getVirtuellenMember(cName);
+        }
+
+        /// <summary>Ein Wert, der nicht gesetzt ist, sondern aus dem Objekt selbst kommt (<see cref="cylatroObjectTable"/>); sonst null.</summary>
+        protected virtual cylatroMember getVirtuellenMember(string cName)
+        {
+            return null;
+        }
+
+        /// <summary>Die Namen der Werte, die aus dem Objekt selbst kommen.</summary>
+        protected virtual IEnumerable<string> getVirtuelleMemberNamen()
+        {
+            return Enumerable.Empty<string>();
         }
 
         public void addMember(cylatroMember oMember)
@@ -325,7 +337,7 @@ namespace prireTec
             var oTabelle = new DataTable();
             DataRow oZeile = oTabelle.NewRow();
             oTabelle.Rows.Add(oZeile);
-            foreach (cylatroMember oMember in dMembers.Values)
+            foreach (cylatroMember oMember in dMembers.Values.Concat(getVirtuelleMemberNamen().Where(c => !dMembers.ContainsKey(c)).Select(getVirtuellenMember)))
             {
                 Type tSpalte = ClrTypVon(oMember.getSqlDbTyp());
                 oTabelle.Columns.Add(oMember.getName(), tSpalte);

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using melveFen.Classes.Versand.SendungsdatenImport;
 using melveFen.Forms.Einstellungen.ImportExport.VersanddatenExport;
+using melveFen.Forms.Versand.SendungsdatenImport;
 using NUnit.Framework;
 using prireTec.classes.solsaTec;
 using talteNor.cylatroListViewEx;
@@ -186,6 +187,42 @@ namespace QuadeDor.Tests
 
                 Assert.That(fehler.DataObjectList.lObject.Select(z => z.get("KEY_FEHLER")), Is.EqualTo(new[] { "gesperrt" }));
             }
+        }
+
+        [Test]
+        public void VersanddatenImportVorlagenVerwaltung_OpensATemplatesPreview_WhoseResultListShowsTheReadRows()
+        {
+            answer = (sql, parameters) => sql.StartsWith("SELECT * FROM tSendungsdatenImportVorlage") || sql.StartsWith("SELECT TOP 0 * FROM tSendungsdatenImportVorlage")
+                ? Table(new[] { "kSendungsdatenImportVorlage", "cName", "cTrennzeichen", "nKopfzeilen", "nSpalteId" }, new object[] { 1, "DHL", ";", 1, 1 })
+                : null;
+            string[] zeilen = null;
+            int angezeigt = -1;
+            WhenShown("Sendungsdatenimport-Vorlagen verwalten", form =>
+            {
+                WhenShown("Sendungsdatenimport Vorlage", vorschau =>
+                {
+                    var ergebnis = (SendungsdatenImportErgebnis)vorschau.Controls.Find("sendungsdatenImportErgebnis1", true)[0];
+                    ergebnis.DataSource = new prireTec.Collections.brireRix<SendungsdatenImportResult>(new[]
+                    {
+                        new SendungsdatenImportResult { cId = "L17", cTrackingNummer = "00340434" },
+                        new SendungsdatenImportResult { cId = "L18", cTrackingNummer = "00340435" }
+                    });
+                    var liste = ergebnis.AllControls().OfType<cylatroListViewEx>().Single();
+                    angezeigt = liste.Items.Count;
+                    zeilen = Enumerable.Range(0, liste.Items.Count)
+                        .Select(i => string.Join(" ", liste.Items[i].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(z => z.Text).Where(z => z.StartsWith("L") || z.StartsWith("003"))))
+                        .OrderBy(z => z).ToArray();
+                });
+                var liste = (cylatroListViewEx)form.Controls.Find("Vorlagen", true)[0];
+                liste.SelectedIndices.Add(0);
+                form.Controls.Find("vorlagenDetails1", true)[0].AllControls().OfType<Button>().Single(b => b.Name == "").PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_VersanddatenImportVorlagenVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(zeilen, Is.EqualTo(new[] { "L17 00340434", "L18 00340435" }));
+            Assert.That(angezeigt, Is.EqualTo(2));
         }
     }
 }

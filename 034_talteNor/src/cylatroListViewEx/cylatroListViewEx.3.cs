@@ -137,7 +137,7 @@ namespace talteNor.cylatroListViewEx
                     this.Refresh();
                 }
                 else
-                    setDataObjectList(queryObjectList);
+                    setDataObjectList(queryObjectList.lObject);
 
                 // Einstellen der Sortierung (Aufsteigend, Absteigend)
                 if (oHeaderSort.Sort != this.PreviouslySortedColumn)

@@ -200,7 +200,7 @@ public class CppConnector
     // Stand-in: a window of the native main program that the first commit does not hold.
     public void ZahlungSetzenDialog(int kBestellung) => HauptprogrammFenster(nameof(ZahlungSetzenDialog));
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
+    // Stand-in: until the first commit's delivery note screen Forms/Versand/Lieferschein/LieferscheinGUI comes in (its parts wait on the delivery note records and the output system).
     public void OpenLieferschein(string kBestellung) => HauptprogrammFenster(nameof(OpenLieferschein));
 
     // Stand-in: until the first commit's Forms/Zahlungsabgleich/Zahlungsanbieter/ZahlungsanbieterController.Run compiles (the payment matching area).

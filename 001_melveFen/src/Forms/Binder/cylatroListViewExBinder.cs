@@ -82,22 +82,19 @@ namespace melveFen.Forms.Binder
             #region getColorInformation
 
             /// <summary>
-            /// Builds the colour string recursively, one "Header:data=value:index+html colour"
-            /// block per entry, each followed by the blocks after it and then a colon; an empty
-            /// array gives "".
+            /// Builds the colour rule as the list evaluates it on each row: an IIF expression that gives the index of the
+            /// first entry whose value the data column holds (its sub colour), or -1 when none matches.
             /// </summary>
             string getColorInformation(int nCounter, string cDataHeadername,
                                        ColorInformation[] colorInformation_arr)
             {
-                // Aufbau:Header:DataHeader=Wert:01=FarbeAlsHTML:02=MappingValue
                 if (nCounter >= colorInformation_arr.Length)
-                    return "";
+                    return "-1";
 
                 ColorInformation colorInformation = colorInformation_arr[nCounter];
 
-                return "Header:" + cDataHeadername + "=" + colorInformation.Wert + ":" +
-                       nCounter + ColorTranslator.ToHtml(colorInformation.Color) +
-                       getColorInformation(nCounter + 1, cDataHeadername, colorInformation_arr) + ":";
+                return "IIF(CONVERT([" + cDataHeadername + "], 'System.String') = '" + colorInformation.Wert.Replace("'", "''") + "', " +
+                       nCounter + ", " + getColorInformation(nCounter + 1, cDataHeadername, colorInformation_arr) + ")";
             }
             #endregion
         }
