@@ -86,11 +86,14 @@ namespace QuadeDor.Tests
                 var liste = (cylatroListViewEx)form.Controls.Find("Vorlagen", true)[0];
                 var vorlagen = (IEnumerable<cylatroSendungsdatenimportvorlage>)form.GetType().GetProperty("DataSource").GetValue(form);
                 namen = vorlagen.Select(v => v.bezeichnung).ToArray();
-                liste.SelectedIndices.Add(1);
+                Func<Func<cylatroSendungsdatenimportvorlage, bool>, int> zeile = gesucht =>
+                    Enumerable.Range(0, liste.Items.Count).Single(i => gesucht((cylatroSendungsdatenimportvorlage)liste.Items[i].Tag));
+                liste.SelectedIndices.Clear();
+                liste.SelectedIndices.Add(zeile(v => v.bezeichnung == "DPD"));
                 ((Button)form.Controls.Find("ButtonLöschen", true)[0]).PerformClick();
                 ((Button)form.Controls.Find("ButtonErstellen", true)[0]).PerformClick();
                 liste.SelectedIndices.Clear();
-                liste.SelectedIndices.Add(1);
+                liste.SelectedIndices.Add(zeile(v => v.bezeichnung != "DHL"));
                 var details = form.Controls.Find("vorlagenDetails1", true)[0];
                 bearbeitbar = details.Enabled;
                 details.AllControls().OfType<TextBox>().First().Text = "GLS";
