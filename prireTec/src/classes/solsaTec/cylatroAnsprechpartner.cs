@@ -46,5 +46,36 @@ namespace prireTec.classes.solsaTec
         {
             fillFromDB((int)kAnsprechpartner);
         }
+
+        /// <summary>Der Lieferant des Ansprechpartners.</summary>
+        public int kLieferant
+        {
+            get { return getInt("kLieferant"); }
+            set { set("kLieferant", value); }
+        }
+
+        public string cAbteilung
+        {
+            get { return get("cAbteilung", true); }
+            set { set("cAbteilung", value); }
+        }
+
+        public string cTel
+        {
+            get { return get("cTel", true); }
+            set { set("cTel", value); }
+        }
+
+        public string cFax
+        {
+            get { return get("cFax", true); }
+            set { set("cFax", value); }
+        }
+
+        public string cMobil
+        {
+            get { return get("cMobil", true); }
+            set { set("cMobil", value); }
+        }
     }
 }

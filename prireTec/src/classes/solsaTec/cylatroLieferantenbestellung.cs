@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace prireTec.classes.solsaTec
 {
@@ -32,56 +33,6 @@ namespace prireTec.classes.solsaTec
         public static event Action<cylatroLieferantenbestellung, Status> StatusGeaendert;
 
         private Status? eStatusVorher;
-
-        /// <summary>Die Stände einer Lieferantenbestellung (nStatus).</summary>
-        public enum Status
-        {
-            Abgelehnt = 0,
-            Abgeschlossen = 1,
-            Angeboten = 2,
-            Angelegt = 3,
-            Bearbeitung = 4,
-            Bestellt = 5,
-            BestellungAbgeschlossen = 6,
-            BestellungAbgeschlossenUnbeantwortet = 7,
-            BestellungAusgeloest = 8,
-            BestellungInBearbeitung = 9,
-            CompletelyRetoured = 10,
-            Eingangsrechnung = 11,
-            Entwurf = 12,
-            Erstellt = 13,
-            GeliefertTeilweiseMussGeprueftWerden = 14,
-            InFreigabe = 15,
-            IstVersendeBereit = 16,
-            KomplettGeliefert = 17,
-            MussFreigegebenWerden = 18,
-            NichtFreigegeben = 19,
-            NichtFreigegebenVorlage = 20,
-            Offen = 21,
-            OnApproval = 22,
-            Open = 23,
-            Preisanfrage = 24,
-            PreisanfrageErstellt = 25,
-            Speicherung = 26,
-            Storniert = 27,
-            Streichung = 28,
-            TeillieferungBeantwortet = 29,
-            TeilweiseGeliefert = 30,
-            WaitForAuthorisation = 31,
-            Wartend = 32,
-            alle = 33,
-            geliefertAbgeschlossen = 34,
-            komplettBezahlt = 35,
-            komplettGeliefert = 36,
-            offen_Anlegt = 37,
-            offen_Best = 38,
-            offen_Gedruckt = 39,
-            offen_Refused = 40,
-            offen_Storniert = 41,
-            restGeliefert = 42,
-            restOffen = 43,
-            teilgeliefert = 44
-        }
 
         /// <summary>Der Name jedes Stands.</summary>
         public static readonly Dictionary<Status, string> StatusList = new Dictionary<Status, string>
@@ -211,5 +162,27 @@ namespace prireTec.classes.solsaTec
             if (eVorher != null && eVorher.Value != nStatus)
                 StatusGeaendert?.Invoke(this, eVorher.Value);
         }
+
+        /// <summary>Der Schlüssel der Bestellung.</summary>
+        public int Id
+        {
+            get { return kLieferantenBestellung; }
+        }
+
+        /// <summary>Die Hintergrundfarbe der Stände, die in Listen hervorgehoben werden; die übrigen sind durchsichtig.</summary>
+        public static readonly Dictionary<Status, System.Drawing.Color> StatusColorList = new Dictionary<Status, System.Drawing.Color>
+        {
+            { Status.Offen, System.Drawing.Color.Transparent },
+            { Status.teilgeliefert, System.Drawing.Color.LightYellow },
+            { Status.TeilweiseGeliefert, System.Drawing.Color.LightYellow },
+            { Status.Abgeschlossen, System.Drawing.Color.LightGreen },
+            { Status.KomplettGeliefert, System.Drawing.Color.LightGreen },
+            { Status.komplettGeliefert, System.Drawing.Color.LightGreen },
+            { Status.Storniert, System.Drawing.Color.LightGray }
+        };
+
+        /// <summary>Die Farben von <see cref="StatusColorList"/>, mit der leeren Farbe statt der durchsichtigen.</summary>
+        public static readonly Dictionary<Status, System.Drawing.Color> StatusColorListEmpty =
+            StatusColorList.ToDictionary(x => x.Key, x => x.Value == System.Drawing.Color.Transparent ? System.Drawing.Color.Empty : x.Value);
     }
 }

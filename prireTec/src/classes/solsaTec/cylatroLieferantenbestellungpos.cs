@@ -92,5 +92,37 @@ namespace prireTec.classes.solsaTec
             get { return (Positionstypen)getInt("nPosTyp"); }
             set { set("nPosTyp", (int)value); }
         }
+
+        /// <summary>Die Artikelnummer des Lieferanten.</summary>
+        public string cLieferantenArtNr
+        {
+            get { return get("cLieferantenArtNr", true); }
+            set { set("cLieferantenArtNr", value); }
+        }
+
+        /// <summary>Der Netto-Einkaufspreis der Position.</summary>
+        public double fEKNetto
+        {
+            get { return getDouble("fEKNetto"); }
+            set { set("fEKNetto", value); }
+        }
+
+        /// <summary>Der Steuersatz der Position (fUST).</summary>
+        public decimal MwStEinzel
+        {
+            get { return (decimal)getDouble("fUST"); }
+        }
+
+        /// <summary>Die bestellte Menge.</summary>
+        public decimal Menge
+        {
+            get { return (decimal)fMenge; }
+        }
+
+        /// <summary>Der Name jedes Positionstyps.</summary>
+        public static readonly System.Collections.Generic.Dictionary<Positionstypen, string> PosTypeList = new System.Collections.Generic.Dictionary<Positionstypen, string>
+        {
+            { Positionstypen.Artikel, "Artikel" }
+        };
     }
 }

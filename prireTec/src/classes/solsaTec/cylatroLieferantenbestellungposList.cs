@@ -45,5 +45,14 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kLieferant", kLieferant), new pelriTix("@kLieferantenBestellung", kLieferantenBestellung)), out nAnzahl);
             return nAnzahl;
         }
+
+        /// <summary>Die Positionen der Lieferantenbestellung in ihrer Reihenfolge.</summary>
+        public static cylatroLieferantenbestellungposList FindByLieferantenBestellung(int kLieferantenBestellung)
+        {
+            var lPositionen = new cylatroLieferantenbestellungposList();
+            lPositionen.fillListFromDB("SELECT * FROM tLieferantenBestellungPos WHERE kLieferantenBestellung = @kLieferantenBestellung ORDER BY nSort",
+                true, new pelriTix("@kLieferantenBestellung", kLieferantenBestellung));
+            return lPositionen;
+        }
     }
 }

@@ -8,6 +8,56 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class galviVia : cylatroObject
     {
+        /// <summary>Die Stände einer Lieferantenbestellung (nStatus).</summary>
+        public enum Status
+        {
+            Abgelehnt = 0,
+            Abgeschlossen = 1,
+            Angeboten = 2,
+            Angelegt = 3,
+            Bearbeitung = 4,
+            Bestellt = 5,
+            BestellungAbgeschlossen = 6,
+            BestellungAbgeschlossenUnbeantwortet = 7,
+            BestellungAusgeloest = 8,
+            BestellungInBearbeitung = 9,
+            CompletelyRetoured = 10,
+            Eingangsrechnung = 11,
+            Entwurf = 12,
+            Erstellt = 13,
+            GeliefertTeilweiseMussGeprueftWerden = 14,
+            InFreigabe = 15,
+            IstVersendeBereit = 16,
+            KomplettGeliefert = 17,
+            MussFreigegebenWerden = 18,
+            NichtFreigegeben = 19,
+            NichtFreigegebenVorlage = 20,
+            Offen = 21,
+            OnApproval = 22,
+            Open = 23,
+            Preisanfrage = 24,
+            PreisanfrageErstellt = 25,
+            Speicherung = 26,
+            Storniert = 27,
+            Streichung = 28,
+            TeillieferungBeantwortet = 29,
+            TeilweiseGeliefert = 30,
+            WaitForAuthorisation = 31,
+            Wartend = 32,
+            alle = 33,
+            geliefertAbgeschlossen = 34,
+            komplettBezahlt = 35,
+            komplettGeliefert = 36,
+            offen_Anlegt = 37,
+            offen_Best = 38,
+            offen_Gedruckt = 39,
+            offen_Refused = 40,
+            offen_Storniert = 41,
+            restGeliefert = 42,
+            restOffen = 43,
+            teilgeliefert = 44
+        }
+
         protected galviVia(string cTabelle, params string[] aPrimaerschluessel)
             : base(cTabelle, aPrimaerschluessel)
         {

@@ -7,7 +7,7 @@ using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Models;
-using lanvaFen.Serialization.Settings;
+using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using BestellungslisteDataSource = melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.BestellungslisteDataSource;
 
 namespace melveFen.Forms.Einkaufsverwaltung.Models

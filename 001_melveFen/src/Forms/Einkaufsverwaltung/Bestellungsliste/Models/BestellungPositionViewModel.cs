@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using CYLATRO.Common.Forms.ListView.Common;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Resources;
-using prireTec.DbaLayer.Einkaufsverwaltung.Entity;
+using prireTec.DbaLayer.Beschaffungsverwaltung.Entity;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models

@@ -8,6 +8,10 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models
 {
     public class BestellungslisteDataSource : CustomListViewDataSourceBase<BestellungViewModel, BestellungFilter>
     {
+        public BestellungslisteDataSource() : base(new BestellungFilter())
+        {
+        }
+
         /// <summary>
         /// One repository instance lives as long as this data source and serves every load.
         /// </summary>

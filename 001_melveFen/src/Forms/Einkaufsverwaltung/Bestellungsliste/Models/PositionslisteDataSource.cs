@@ -4,7 +4,7 @@ using System.Linq;
 using melveFen.Classes.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
 using melveFen.Forms.Einkaufsverwaltung.Resources;
-using prireTec.DbaLayer.Einkaufsverwaltung.Repository;
+using prireTec.DbaLayer.Beschaffungsverwaltung.Repository;
 using JetBrains.Annotations;
 
 namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models
@@ -17,7 +17,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models
     {
         private int _bestellungKey;
 
-        private readonly prireTec.DbaLayer.Einkaufsverwaltung.Repository.BestellPositionRepository _repo;
+        private readonly prireTec.DbaLayer.Beschaffungsverwaltung.Repository.BestellPositionRepository _repo;
 
         #region Methods
 

@@ -8,7 +8,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Models
     using JetBrains.Annotations;
     using CYLATRO.Common.Forms.ListView.Common;
     using CYLATRO.Framework.Core.Attributes.Helper.Forms;
-    using CYLATRO.Forms.ListView;
+    using CYLATRO.Common.Forms.ListView;
 
     public class EingangsrechnungViewModel : OverfillViewModelBase<EingangsrechnungBase>, IListViewCustomRendering
     {

@@ -10,6 +10,11 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
 {
     public class EinkaufslisteDataSource : CustomListViewDataSourceBase<LieferArtikelViewModel, EinkaufslisteFilter>
     {
+        public EinkaufslisteDataSource() : base(new EinkaufslisteFilter())
+        {
+            _einkaufslisteRepository = new EinkaufslisteRepository();
+        }
+
         private readonly EinkaufslisteRepository _einkaufslisteRepository;
 
         public event EventHandler BestellmengeChanged;

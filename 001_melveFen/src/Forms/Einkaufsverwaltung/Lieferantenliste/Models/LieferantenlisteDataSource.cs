@@ -12,6 +12,11 @@ namespace melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models
     /// </summary>
     public class LieferantenlisteDataSource : CustomListViewDataSourceBase<LieferantViewModel, LieferantFilter>
     {
+        public LieferantenlisteDataSource() : base(new LieferantFilter())
+        {
+            this.repository = new LieferantRepository();
+        }
+
         private readonly LieferantRepository repository;
 
         protected override IEnumerable<LieferantViewModel> GetDataInternal()

@@ -13,6 +13,10 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Models
 {
     public class PreisanfragelisteDataSource : CustomListViewDataSourceBase<PreisanfrageViewModel, PreisanfrageFilter>
     {
+        public PreisanfragelisteDataSource() : base(new PreisanfrageFilter())
+        {
+        }
+
         private readonly PreisanfrageRespository _repo = new PreisanfrageRespository();
 
         protected override IEnumerable<PreisanfrageViewModel> GetDataInternal()

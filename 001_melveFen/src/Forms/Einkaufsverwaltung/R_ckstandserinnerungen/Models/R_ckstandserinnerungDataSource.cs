@@ -9,6 +9,11 @@ namespace melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Models;
 
 public class RückstandserinnerungDataSource : CustomListViewDataSourceBase<RückstandserinnerungViewModel, RueckstandserinnerungFilter>
 {
+    public RückstandserinnerungDataSource() : base(new RueckstandserinnerungFilter())
+    {
+        _repository = new RueckstandserinnerungRepository();
+    }
+
     private readonly RueckstandserinnerungRepository _repository;
     
     /// <summary>

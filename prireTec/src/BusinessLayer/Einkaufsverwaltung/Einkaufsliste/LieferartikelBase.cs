@@ -1,0 +1,70 @@
+using System;
+
+namespace prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste
+{
+    /// <summary>
+    /// A row of the purchase list (tArtikelEinkaufsliste): the article, the quantity to order, the supplier chosen for it and the article's stock and suppliers.
+    /// </summary>
+    public class LieferartikelBase : EinkaufListenzeile
+    {
+        public int ArtikelId { get; set; }
+
+        public string ArtNr { get; set; }
+
+        public string Barcode { get; set; }
+
+        public string Name { get; set; }
+
+        public decimal Anzahl { get; set; }
+
+        public bool Teilbar { get; set; }
+
+        public int LieferantId { get; set; }
+
+        public string LieferantName { get; set; }
+
+        public double MindestAbnahme { get; set; }
+
+        public string Hinweis { get; set; }
+
+        public decimal AufEinkaufslisteGesetzt { get; set; }
+
+        public decimal EKNettoAktuell { get; set; }
+
+        public int Lieferzeit { get; set; }
+
+        public decimal LiefBestand { get; set; }
+
+        public decimal AbnahmeIntervall { get; set; }
+
+        public string WaehrungISO { get; set; }
+
+        public decimal Fehlbestand { get; set; }
+
+        public decimal Verfuegbar { get; set; }
+
+        public decimal Mindestbestand { get; set; }
+
+        public decimal Zulauf { get; set; }
+
+        public decimal LagerbestandEigen { get; set; }
+
+        public decimal EkNettoGesamt { get; set; }
+
+        public decimal ArtikelGld { get; set; }
+
+        public string NameBenutzer { get; set; }
+
+        public DateTime Erstellt { get; set; }
+
+        public decimal Reserviert { get; set; }
+
+        public string LieferantStd { get; set; }
+
+        public string LieferantSchnellster { get; set; }
+
+        public string LieferantGuenstigster { get; set; }
+
+        public string HAN { get; set; }
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using melveFen.Forms.Einkaufsverwaltung.Models;
+using NUnit.Framework;
+using prireTec.BusinessLayer;
+using prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The purchasing area's lists, from the area's data source as the area creates it, on a faked connection: the filter's
+    /// criteria reach the query as parameters, a custom list joins the user's own query and shows its further columns.
+    /// </summary>
+    [TestFixture]
+    public class EinkaufsverwaltungListenTests
+    {
+        private FakeConnection fake;
+
+        [SetUp]
+        public void Database()
+        {
+            fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT tLieferant.kLieferant"))
+                {
+                    var table = FakeConnection.Row("kLieferant", 7, "cLiefNr", "L-7", "cFirma", "Holz AG", "cOrt", "Bonn", "nIstCylatroFulfillment", 1);
+                    if (sql.Contains("CustomQuery"))
+                    {
+                        table.Columns.Add("CustomQueryStart", typeof(object));
+                        table.Columns.Add("kLieferant1", typeof(int));
+                        table.Columns.Add("Umsatz", typeof(decimal));
+                        table.Rows[0]["kLieferant1"] = 7;
+                        table.Rows[0]["Umsatz"] = 1234.5m;
+                    }
+                    return table;
+                }
+                if (sql.StartsWith("SELECT tLieferantenBestellung.kLieferantenBestellung"))
+                    return FakeConnection.Row("kLieferantenBestellung", 3, "cEigeneBestellnummer", "B-3", "nStatus", 21, "fGesamtmenge", 4.0m, "fMengeGeliefert", 1.0m);
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+        }
+
+        [Test]
+        public void Lieferantenliste_SearchesSuppliersByParameter_AndACustomListShowsTheFurtherColumnsOfItsQuery()
+        {
+            var bereich = new EinkaufsverwaltungDataSource();
+            var liste = bereich.LieferantLieferantenliste;
+            liste.Resume(false);
+            liste.Filter.LieferantSuche = new SearchParameter("Holz");
+
+            var lieferant = liste.GetData().Single();
+
+            Assert.That(new object[] { lieferant.LieferantKey, lieferant.Firma, lieferant.Ort, lieferant.IstCylatroFulfillment }, Is.EqualTo(new object[] { 7, "Holz AG", "Bonn", true }));
+            Assert.That(fake.Statements.Last().Key, Does.Contain("tLieferant.cFirma LIKE @p0"));
+            Assert.That(fake.Statements.Last().Value["@p0"], Is.EqualTo("%Holz%"));
+
+            var eigene = bereich.RequestLieferantenlisteDataSource("Umsatzliste", "SELECT kLieferant, SUM(fWert) AS Umsatz FROM tUmsatz GROUP BY kLieferant");
+            eigene.Resume(false);
+            var zeile = eigene.GetData().Single();
+
+            Assert.That(fake.Statements.Last().Key, Does.Contain("JOIN (SELECT kLieferant, SUM(fWert) AS Umsatz FROM tUmsatz GROUP BY kLieferant) AS CustomQuery ON CustomQuery.kLieferant = tLieferant.kLieferant"));
+            Assert.That(zeile.GetOverfillColumns().Select(c => c.Identifier), Has.Member("Umsatz"));
+            Assert.That(zeile.Business.GetValue("Umsatz"), Is.EqualTo(1234.5m));
+            Assert.That(bereich.RequestLieferantenlisteDataSource("Umsatzliste", "anders"), Is.SameAs(eigene));
+        }
+
+        [Test]
+        public void Bestellungsliste_TheCategoryChoosesTheStates_AndTheDeliveredShareIsComputed()
+        {
+            var liste = new EinkaufsverwaltungDataSource().BestellungBestellungsliste;
+            liste.Resume(false);
+            liste.Filter.Modus = BestellungFilter.FilterModus.Teilgeliefert;
+
+            var bestellung = liste.GetData().Single();
+
+            var sql = fake.Statements.Last().Key;
+            Assert.That(sql, Does.Contain("tLieferantenBestellung.nStatus IN (44, 30, 43)"));
+            Assert.That(sql, Does.Contain("tLieferantenBestellung.nStatus <> @p0"));
+            Assert.That(new object[] { bestellung.Bestellnummer, bestellung.ProzentGeliefert, bestellung.Status }, Is.EqualTo(new object[] { "B-3", 25m, "Offen" }));
+        }
+    }
+}
