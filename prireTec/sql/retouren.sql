@@ -15,6 +15,11 @@ CREATE TABLE dbo.tRMRetoure (
     cKommentarIntern NVARCHAR(MAX) NOT NULL DEFAULT N'',
     cKommentarExtern NVARCHAR(MAX) NOT NULL DEFAULT N'',
     cAnsprechpartner NVARCHAR(255) NOT NULL DEFAULT N'',
+    nHerkunft INT NOT NULL DEFAULT 0,
+    fKorrekturBetrag DECIMAL(25,13) NOT NULL DEFAULT 0,
+    cKorrekturBetragKommentar NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    nVersandkostenerstatten TINYINT NOT NULL DEFAULT 0,
+    nStuecklisteKomplettGutschreiben TINYINT NOT NULL DEFAULT 0,
     dErstellt DATETIME NOT NULL DEFAULT GETDATE()
 );
 
@@ -28,7 +33,8 @@ CREATE TABLE dbo.tRMRetourePos (
     kRMGrund INT NOT NULL DEFAULT 0,
     kZustand INT NULL,
     kRMStatus INT NOT NULL DEFAULT 0,
-    cKommentar NVARCHAR(MAX) NOT NULL DEFAULT N''
+    cKommentar NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    cZustandKommentar NVARCHAR(MAX) NOT NULL DEFAULT N''
 );
 
 IF OBJECT_ID(N'dbo.tRMRetoureAbholAdresse', N'U') IS NULL
@@ -84,7 +90,16 @@ CREATE TABLE dbo.tRMRetoureAustauschArtikel (
 IF OBJECT_ID(N'dbo.tRMGrund', N'U') IS NULL
 CREATE TABLE dbo.tRMGrund (
     kRMGrund INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    nDRADERIOCode INT NOT NULL DEFAULT 0
+    nDRADERIOCode INT NOT NULL DEFAULT 0,
+    cFarbe NVARCHAR(50) NOT NULL DEFAULT N'',
+    nWmsSichtbar TINYINT NOT NULL DEFAULT 1
+);
+
+IF OBJECT_ID(N'dbo.tRMGrundKategorie', N'U') IS NULL
+CREATE TABLE dbo.tRMGrundKategorie (
+    kRMGrund INT NOT NULL,
+    kKategorie INT NOT NULL,
+    PRIMARY KEY (kRMGrund, kKategorie)
 );
 
 IF OBJECT_ID(N'dbo.tRMGrundSprache', N'U') IS NULL
@@ -101,6 +116,14 @@ CREATE TABLE dbo.tRMStatus (
     nAktiv TINYINT NOT NULL DEFAULT 1,
     nSichtbarkeit INT NOT NULL DEFAULT 0
 );
+
+-- The predefined statuses under their fixed keys: 1 Angemeldet, 2 Eingetroffen.
+IF NOT EXISTS (SELECT 1 FROM dbo.tRMStatus)
+BEGIN
+    SET IDENTITY_INSERT dbo.tRMStatus ON;
+    INSERT INTO dbo.tRMStatus (kRMStatus, nAktiv, nSichtbarkeit) VALUES (1, 1, 0), (2, 1, 0);
+    SET IDENTITY_INSERT dbo.tRMStatus OFF;
+END
 
 IF OBJECT_ID(N'dbo.tRMStatusSprache', N'U') IS NULL
 CREATE TABLE dbo.tRMStatusSprache (

@@ -101,6 +101,40 @@ namespace prireTec.classes.solsaTec
             set { set("cAnsprechpartner", value); }
         }
 
+        /// <summary>Woher die Retoure kommt (von Hand, ein Verkaufskanal).</summary>
+        public int nHerkunft
+        {
+            get { return getInt("nHerkunft"); }
+            set { set("nHerkunft", value); }
+        }
+
+        /// <summary>Der Betrag, um den die Gutschrift der Retoure korrigiert wird.</summary>
+        public decimal fKorrekturBetrag
+        {
+            get { return GetDecimalOrDefault("fKorrekturBetrag"); }
+            set { set("fKorrekturBetrag", value); }
+        }
+
+        public string cKorrekturBetragKommentar
+        {
+            get { return get("cKorrekturBetragKommentar", true); }
+            set { set("cKorrekturBetragKommentar", value); }
+        }
+
+        /// <summary>1, wenn die Gutschrift die Versandkosten erstattet.</summary>
+        public int nVersandkostenerstatten
+        {
+            get { return getInt("nVersandkostenerstatten"); }
+            set { set("nVersandkostenerstatten", value); }
+        }
+
+        /// <summary>1, wenn die Gutschrift eine Stückliste ganz gutschreibt.</summary>
+        public int nStuecklisteKomplettGutschreiben
+        {
+            get { return getInt("nStuecklisteKomplettGutschreiben"); }
+            set { set("nStuecklisteKomplettGutschreiben", value); }
+        }
+
         public System.DateTime dErstellt
         {
             get { return getDate("dErstellt"); }

@@ -71,6 +71,13 @@ namespace prireTec.classes.solsaTec
             set { set("cKommentar", value); }
         }
 
+        /// <summary>Der Kommentar zum Zustand der zurückgekommenen Ware.</summary>
+        public string cZustandKommentar
+        {
+            get { return get("cZustandKommentar", true); }
+            set { set("cZustandKommentar", value); }
+        }
+
         public jallaZa Artikel => new jallaZa(kArtikel);
 
         public cylatroRmretoure Retoure => new cylatroRmretoure(kRMRetoure);

@@ -20,6 +20,11 @@ namespace CYLATRO.Data.Contracts.Keys
         /// </summary>
         public static RetoureKey Empty => new RetoureKey(0);
 
+        /// <summary>
+        /// A return not stored yet.
+        /// </summary>
+        public static RetoureKey New => new RetoureKey(0);
+
         [Key]
         [DataMember]
         public int kRmRetoure { get; protected set; }

@@ -1,0 +1,15 @@
+using prireTec.classes.Models.Retouren.ValueObjects;
+
+namespace melveFen.Classes.Retouren.Commands
+{
+    /// <summary>	Where the goods of a new return are picked up: the delivery address of the order. </summary>
+    public class RetoureAbholadresse
+    {
+        public RetoureAbholadresse(BestellungId bestellungId)
+        {
+            BestellungId = bestellungId;
+        }
+
+        public BestellungId BestellungId { get; }
+    }
+}
