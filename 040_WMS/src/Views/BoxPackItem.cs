@@ -11,7 +11,7 @@ namespace WMS.Views
     /// One position of a packing box. Scanned quantity is tracked against fMenge, and ItemState
     /// carries the colour or state key shown for the row.
     /// </summary>
-    internal class BoxPackItem
+    public class BoxPackItem
     {
         private double _fMengeScanned;
         private int _kBestellung;

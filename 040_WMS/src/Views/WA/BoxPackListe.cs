@@ -11,7 +11,7 @@ namespace WMS.Views.WA
     // Diese Klasse nimmt alle Artikel einer Verpackungsbox auf
     // und stellt diese als eigene Liste dar
     //==============================================================================================================
-    internal class BoxPackListe
+    public class BoxPackListe
     {
         /// <summary>
         /// Rows are keyed by kBestellpos. Several data rows for one position only add pack units
@@ -67,6 +67,9 @@ namespace WMS.Views.WA
                                               oLhm.GetStringOrDefault("cUnique"),
                                               oLhm.GetInt32OrDefault("kKonfigitem"));
                     lBoxPackItems.Add(neu);
+                    // The first row's pack unit and supplier number count as those of the further rows do.
+                    CheckGebinde(oLhm, neu);
+                    CheckLiefArtNr(oLhm.GetStringOrDefault("cLiefArtNr"), neu);
                     #endregion
                 }
             }

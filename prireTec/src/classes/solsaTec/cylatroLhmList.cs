@@ -89,5 +89,30 @@ namespace prireTec.classes.solsaTec
                 "GROUP BY ISNULL(tLHMStatus.nStatus, @nNeu) ORDER BY 1", true,
                 new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nNeu", (int)cylatroLhmstatus.eStatus.Neu));
         }
+
+        /// <summary>
+        /// Füllt die Liste mit dem, was in der Box (Nummer <paramref name="cLHMId"/> im Lager) liegt: je Auftragsposition die
+        /// Menge der Picklistenpositionen in der Box (Menge, Status ab 30 und unter 40) mit Artikel, Nummern, Anmerkung, Stückliste
+        /// und Konfiguration; je Gebinde (kGebinde, fGebAnzahl, cGebindeEAN) und Lieferantenartikelnummer (cLiefArtNr) des Artikels
+        /// eine Zeile mehr. Alles in der Box ist gepickt, also ein Lagerartikel (nFreiPosTyp -1).
+        /// </summary>
+        public void getArtikelDateByLhmId(string cLHMId, int kWarenLager)
+        {
+            fillListFromDB(
+                "SELECT tBestellpos.tBestellung_kBestellung, tBestellpos.kBestellPos AS kBestellpos, ISNULL(tBestellpos.kBestellStueckliste, 0) AS kBestellstueckliste, " +
+                "ISNULL(tBestellpos.kKonfigitem, 0) AS kKonfigitem, ISNULL(tBestellpos.cUnique, '') AS cUnique, tArtikel.kArtikel, tArtikel.cArtNr, tBestellpos.cString AS cName, " +
+                "InBox.Menge, -1 AS nFreiPosTyp, 0 AS nIsVater, 1 AS nCheckVisible, 0 AS nIsChecked, " +
+                "ISNULL(tArtikel.cBarcode, '') AS cBarcode, ISNULL(tArtikel.cISBN, '') AS cISBN, ISNULL(tArtikel.cHAN, '') AS cHAN, ISNULL(tArtikel.cUPC, '') AS cUPC, " +
+                "ISNULL(tArtikel.cASIN, '') AS cASIN, ISNULL(tArtikel.cAnmerkung, '') AS cAnmerkung, CASE WHEN ISNULL(tBestellpos.kKonfigitem, 0) > 0 THEN 1 ELSE 0 END AS nIsKonfiArt, " +
+                "ISNULL(tGebinde.kGebinde, 0) AS kGebinde, CONVERT(DECIMAL(25, 13), ISNULL(tGebinde.fAnzahl, 0)) AS fGebAnzahl, ISNULL(tGebinde.cEAN, '') AS cGebindeEAN, " +
+                "ISNULL(tLiefArtikel.cLiefArtNr, '') AS cLiefArtNr " +
+                "FROM (SELECT Pos.kBestellPos, CONVERT(FLOAT, SUM(Pos.fAnzahl)) AS Menge FROM tPicklistePos Pos " +
+                "JOIN tWarenLagerEingang Eingang ON Eingang.kWarenLagerEingang = Pos.kWarenlagereingang JOIN tLHM ON tLHM.kLHM = Eingang.kLHM " +
+                "WHERE tLHM.cLHMId = @cLHMId AND tLHM.kWarenlager = @kWarenLager AND Pos.nStatus >= 30 AND Pos.nStatus < 40 GROUP BY Pos.kBestellPos) InBox " +
+                "JOIN tBestellpos ON tBestellpos.kBestellPos = InBox.kBestellPos JOIN tArtikel ON tArtikel.kArtikel = tBestellpos.tArtikel_kArtikel " +
+                "LEFT JOIN tGebinde ON tGebinde.kArtikel = tArtikel.kArtikel LEFT JOIN tLiefArtikel ON tLiefArtikel.tArtikel_kArtikel = tArtikel.kArtikel " +
+                "ORDER BY tBestellpos.kBestellPos", true,
+                new pelriTix("@cLHMId", cLHMId ?? ""), new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }
