@@ -9,7 +9,7 @@ namespace WMS.Core.Controller
     /// Matches a received article against open orders and, on a fit, creates a one-position pick
     /// list for it; holds the pick list, position, order and box found by the last call.
     /// </summary>
-    class WE_Pack_Controller
+    public class WE_Pack_Controller
     {
         public cylatroPicklistepos oPickpos;
         public cylatroPickliste oPickliste;

@@ -147,5 +147,18 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kLieferAdresse"); }
             set { set("kLieferAdresse", value); }
         }
+
+        /// <summary>
+        /// Der Auftrag wird vorkommissioniert (tBestellungWMSFreigabe.nVorkommissionieren, die aktive Freigabe; ohne eine wird sie
+        /// angelegt): das WMS legt Ware für ihn schon beim Wareneingang in eine Versandbox.
+        /// </summary>
+        public void setBestellungToVorkommisioniern(int kBenutzer)
+        {
+            DB.executeCommandSQL("IF EXISTS (SELECT 1 FROM tBestellungWMSFreigabe WHERE kBestellung = @kBestellung AND nAktiv = 1) " +
+                "UPDATE tBestellungWMSFreigabe SET nVorkommissionieren = 1 WHERE kBestellung = @kBestellung AND nAktiv = 1 " +
+                "ELSE INSERT INTO tBestellungWMSFreigabe (kBestellung, nAktiv, nSperre, nTeillieferungErlaubt, nVorkommissionieren, kBenutzer) " +
+                "VALUES (@kBestellung, 1, 0, 0, 1, @kBenutzer)", new pelriTix("@kBestellung", kBestellung), new pelriTix("@kBenutzer", kBenutzer));
+            set("nVorkommissionieren", 1);
+        }
     }
 }

@@ -174,5 +174,22 @@ namespace prireTec.classes.solsaTec
             DB.executeCommandSQL("UPDATE tLHM SET kBenutzer = 0 WHERE kWarenlager = @kWarenLager AND cLHMId = @cLHMId AND kBenutzer = @kBenutzer",
                 new pelriTix("@kBenutzer", kBenutzer), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cLHMId", cLHMId ?? ""));
         }
+
+        /// <summary>
+        /// Bindet die Box an den Auftrag, wenn sie frei ist (nicht gesperrt, an keinen anderen gebunden); ihr Stand bleibt. Wahr,
+        /// wenn sie danach an den Auftrag gebunden ist.
+        /// </summary>
+        public bool CheckAndSetBestellungOnLhm(int kBestellung)
+        {
+            if (nSperre == 1)
+                return false;
+            cylatroLhmstatus oStatus = Status;
+            if (oStatus.kBestellung == kBestellung)
+                return true;
+            if (oStatus.kBestellung > 0)
+                return false;
+            setStatus(getInt("kLHMStatus") > 0 ? oStatus.nStatus : cylatroLhmstatus.eStatus.Neu, kBestellung);
+            return true;
+        }
     }
 }
