@@ -15,7 +15,7 @@ namespace WMS.Views.WA
     /// One row on the packing screen, holding the required quantity, the packed quantity and the
     /// scan codes that identify its article.
     /// </summary>
-    class BestellungsPackItem : INotifyPropertyChanged
+    public class BestellungsPackItem : INotifyPropertyChanged
     {
         public string ArtAnmerkung = "";
         public bool bIsChargeMand;

@@ -13,10 +13,10 @@ using System.Data;
 
 namespace WMS.Views.WA
 {
-    class BestellungsPackListe
+    public class BestellungsPackListe
     {
 
-        internal class ErfassteChargenArtikelProPlatz
+        public class ErfassteChargenArtikelProPlatz
         {
             private int _artikel;
             private int _warenlagerplatz;
@@ -54,7 +54,7 @@ namespace WMS.Views.WA
             }
         }
 
-        internal class ErfassteMhdArtikelProPlatz
+        public class ErfassteMhdArtikelProPlatz
         {
             private int _artikel;
             private int _warenlagerplatz;

@@ -160,5 +160,16 @@ namespace prireTec.classes.solsaTec
                 "VALUES (@kBestellung, 1, 0, 0, 1, @kBenutzer)", new pelriTix("@kBestellung", kBestellung), new pelriTix("@kBenutzer", kBenutzer));
             set("nVorkommissionieren", 1);
         }
+
+        /// <summary>
+        /// Lädt den Auftrag mit seinem ganzen Hinweis (cBestellHinweis): dem des Auftrags und denen seiner Positionen, je in einer
+        /// Zeile; dazu seine Anmerkung (cAnmerkung).
+        /// </summary>
+        public void getFullBestellhinweis(int kBestellung)
+        {
+            fillFromDB("SELECT tBestellung.*, LTRIM(RTRIM(ISNULL(tBestellung.cHinweis, '') + ISNULL((SELECT CHAR(13) + CHAR(10) + Pos.cHinweis FROM tbestellpos Pos " +
+                "WHERE Pos.tBestellung_kBestellung = tBestellung.kBestellung AND ISNULL(Pos.cHinweis, '') <> '' ORDER BY Pos.kBestellPos FOR XML PATH(''), TYPE).value('.', 'NVARCHAR(MAX)'), ''))) " +
+                "AS cBestellHinweis FROM tBestellung WHERE tBestellung.kBestellung = @kBestellung", new pelriTix("@kBestellung", kBestellung));
+        }
     }
 }

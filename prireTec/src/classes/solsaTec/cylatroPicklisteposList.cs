@@ -141,5 +141,161 @@ namespace prireTec.classes.solsaTec
             fillListFromDB("SELECT * FROM tPicklistePos WHERE kPickliste = @kPickliste AND nStatus " + cVergleich + " @nStatus ORDER BY nPickPrio, kPicklistePos", true,
                 new pelriTix("@kPickliste", kPickliste), new pelriTix("@nStatus", nStatus));
         }
+
+        /// <summary>
+        /// Spalten eines Artikels einer Auftragsposition zum Verpacken (tbestellpos Bestellpos, tArtikel): Nummern, Name, Gewicht,
+        /// Teilbarkeit, Anmerkung, Konfiguration und Stückliste; je Gebinde und Lieferantenartikelnummer des Artikels eine Zeile.
+        /// </summary>
+        private const string cVerpackArtikelSpalten =
+            "Bestellpos.kBestellPos, ISNULL(Bestellpos.tArtikel_kArtikel, 0) AS kArtikel, ISNULL(tArtikel.cArtNr, Bestellpos.cArtNr) AS cArtNr, Bestellpos.cString AS cArtName, " +
+            "Bestellpos.cString AS cName, ISNULL(tArtikel.cBarcode, '') AS cBarcode, ISNULL(tArtikel.cISBN, '') AS cISBN, ISNULL(tArtikel.cHAN, '') AS cHAN, " +
+            "ISNULL(tArtikel.cUPC, '') AS cUPC, ISNULL(tArtikel.cASIN, '') AS cASIN, ISNULL(tArtikel.cTeilbar, 'N') AS cTeilbar, ISNULL(tArtikel.cLagerArtikel, 'N') AS cLagerArtikel, " +
+            "CONVERT(FLOAT, ISNULL(tArtikel.fGewicht, 0)) AS fGewicht, ISNULL(tArtikel.cAnmerkung, '') AS cArtAnmerkung, ISNULL(Bestellpos.cUnique, '') AS cUnique, " +
+            "ISNULL(Bestellpos.kKonfigitem, 0) AS kKonfigitem, CASE WHEN ISNULL(Bestellpos.kKonfigitem, 0) > 0 THEN 1 ELSE 0 END AS nIsKonfiArt, " +
+            "CASE WHEN ISNULL(Bestellpos.kKonfigitem, 0) > 0 THEN 1 ELSE 0 END AS nIsKonfi, ISNULL(Bestellpos.kBestellStueckliste, 0) AS kstueckliste, " +
+            "ISNULL(tArtikel.nSeriennummernVerfolgung, 0) AS nSeriennummernVerfolgung, ISNULL(tLiefArtikel.cLiefArtNr, '') AS cLiefArtNr, " +
+            "ISNULL(tGebinde.kGebinde, 0) AS kGebinde, CONVERT(FLOAT, ISNULL(tGebinde.fAnzahl, 0)) AS fGebAnzahl, ISNULL(tGebinde.cEAN, '') AS cGebindeEAN, " +
+            "ISNULL(tGebinde.cUPC, '') AS cGebindeUPC, " +
+            // Die Art einer Position ohne Lagerbestand im WMS: 0 frei (ohne Artikel), 1 Variation, 2 ohne Lagerbestand, 3 inaktiv, 6 Stücklistenvater.
+            "CASE WHEN ISNULL(Bestellpos.tArtikel_kArtikel, 0) = 0 THEN 0 WHEN Bestellpos.kBestellStueckliste = Bestellpos.kBestellPos THEN 6 " +
+            "WHEN tArtikel.cLagerVariation = 'Y' THEN 1 WHEN tArtikel.cAktiv <> 'Y' THEN 3 WHEN tArtikel.cLagerArtikel <> 'Y' THEN 2 ELSE -1 END AS nFreiPosTyp ";
+
+        private const string cVerpackArtikelJoins =
+            "LEFT JOIN tArtikel ON tArtikel.kArtikel = Bestellpos.tArtikel_kArtikel LEFT JOIN tGebinde ON tGebinde.kArtikel = tArtikel.kArtikel " +
+            "LEFT JOIN tLiefArtikel ON tLiefArtikel.tArtikel_kArtikel = tArtikel.kArtikel ";
+
+        /// <summary>Die Menge einer Auftragsposition, die noch nicht geliefert ist.</summary>
+        private const string cOffenSpalte =
+            "CONVERT(DECIMAL(25, 13), Bestellpos.nAnzahl - ISNULL((SELECT SUM(tLieferscheinPos.fAnzahl) FROM tLieferscheinPos WHERE tLieferscheinPos.kBestellPos = Bestellpos.kBestellPos), 0))";
+
+        /// <summary>
+        /// Der nächste Auftrag der Pickliste im Lager, der zu verpacken ist (eine Position unter Status 40), mit dem Artikel
+        /// (eine seiner Nummern; leer: jeder), nach Pickpriorität und Auftrag; mit <paramref name="bPacktisch"/> jeder noch nicht
+        /// ganz ausgelieferte Auftrag der Pickliste. 0, wenn keiner mehr offen ist.
+        /// </summary>
+        public static int EazyShippingGetNextBestellung(int kPickliste, int kWarenLager, string cArtikel, bool bPacktisch)
+        {
+            string cBestellung = DB.getScalar(
+                "SELECT TOP 1 Pos.kBestellung FROM tPicklistePos Pos JOIN tPickliste ON tPickliste.kPickliste = Pos.kPickliste " +
+                "JOIN tBestellung ON tBestellung.kBestellung = Pos.kBestellung LEFT JOIN tArtikel ON tArtikel.kArtikel = Pos.kArtikel " +
+                "WHERE Pos.kPickliste = @kPickliste AND tPickliste.kWarenLager = @kWarenLager " +
+                "AND (@bPacktisch = 0 AND Pos.nStatus < 40 OR @bPacktisch = 1 AND tBestellung.nKomplettAusgeliefert = 0) " +
+                "AND (@cArtikel = '' OR tArtikel.cArtNr = @cArtikel OR tArtikel.cBarcode = @cArtikel OR EXISTS (SELECT 1 FROM tArtikelSpeicher " +
+                "WHERE tArtikelSpeicher.kArtikel = Pos.kArtikel AND tArtikelSpeicher.cNummer = @cArtikel AND tArtikelSpeicher.nAktiv = 1)) " +
+                "ORDER BY ISNULL(Pos.nPickPrio, 0), Pos.kBestellung",
+                new pelriTix("@kPickliste", kPickliste), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cArtikel", cArtikel ?? ""),
+                new pelriTix("@bPacktisch", bPacktisch ? 1 : 0));
+            int kBestellung;
+            return int.TryParse(cBestellung, out kBestellung) ? kBestellung : 0;
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit dem, was vom Auftrag auf der Pickliste zu verpacken ist: je Picklistenposition unter Status 40 (ob sie
+        /// Bestand hat: nHatPickposBestand) ihr Artikel (<see cref="cVerpackArtikelSpalten"/>), ob er Charge oder MHD verlangt
+        /// (nArtChargeMand, nArtMhdMand) und wie viele verschiedene in ihren Eingängen liegen (nChargeCnt, nMHDCnt; nur mit
+        /// <paramref name="bCharge"/>, <paramref name="bMHD"/>); auf jeder Zeile der Auftrag: WMS-Sperre, Teillieferung, ob er
+        /// unbezahlt ist und nicht vor Zahlung geliefert wird, Menge aller Lagerartikel, was nicht auf der Pickliste steht
+        /// (nMengeNotInPickliste), Stand und Aufträge der Pickliste, Direktverpacken des Lagers, Versandart mit Zusatzgewicht,
+        /// Umlagerung, Hinweis, Anmerkung und Kommentar. Mit <paramref name="bPacktisch"/> nur die Zeile des Auftrags.
+        /// </summary>
+        public void fillWithAllDataFromFirstBestellung(bool bMHD, bool bCharge, int kPickliste, int kWarenLager, int kBestellung, bool bPacktisch)
+        {
+            const string cAuftrag =
+                "tBestellung.kBestellung AS tBestellung_kBestellung, ISNULL(tBestellung.tVersandArt_kVersandArt, 0) AS kVersandArt, " +
+                "ISNULL(Freigabe.nSperre, 0) AS bestellungwmsfreigabeSperre, ISNULL(Freigabe.nTeillieferungErlaubt, 0) AS nTeillieferungErlaubt, " +
+                "CASE WHEN tBestellung.dBezahlt IS NULL AND ISNULL(tZahlungsArt.nAusliefernVorZahlung, 0) = 0 THEN 1 ELSE 0 END AS bBestellungNichtBezahlt, " +
+                "CONVERT(DECIMAL(25, 13), (SELECT ISNULL(SUM(Alle.nAnzahl), 0) FROM tbestellpos Alle JOIN tArtikel Lager ON Lager.kArtikel = Alle.tArtikel_kArtikel " +
+                "WHERE Alle.tBestellung_kBestellung = tBestellung.kBestellung AND Lager.cLagerArtikel = 'Y')) AS fGesamtAnzahlFuerAuftrag, " +
+                "CONVERT(INT, CEILING((SELECT ISNULL(SUM(Alle.nAnzahl), 0) FROM tbestellpos Alle JOIN tArtikel Lager ON Lager.kArtikel = Alle.tArtikel_kArtikel " +
+                "WHERE Alle.tBestellung_kBestellung = tBestellung.kBestellung AND Lager.cLagerArtikel = 'Y') " +
+                "- ISNULL((SELECT SUM(tLieferscheinPos.fAnzahl) FROM tLieferscheinPos JOIN tbestellpos Alle ON Alle.kBestellPos = tLieferscheinPos.kBestellPos " +
+                "WHERE Alle.tBestellung_kBestellung = tBestellung.kBestellung), 0) " +
+                "- ISNULL((SELECT SUM(Auf.fAnzahl) FROM tPicklistePos Auf WHERE Auf.kPickliste = @kPickliste AND Auf.kBestellung = tBestellung.kBestellung), 0))) AS nMengeNotInPickliste, " +
+                "ISNULL(tPickliste.nStatus, 0) AS nPLStatus, (SELECT COUNT(DISTINCT Auf.kBestellung) FROM tPicklistePos Auf WHERE Auf.kPickliste = @kPickliste) AS nBestellungen, " +
+                "ISNULL(tWarenLagerOptionen.nDirektBuchenAktiv, 0) AS nDirektVerpacken, CONVERT(DECIMAL(25, 13), ISNULL(tVersandArt.fZusatzGewicht, 0)) AS fZusatzGewicht, " +
+                "ISNULL((SELECT TOP 1 tUmlagerung.kUmlagerung FROM tUmlagerung WHERE tUmlagerung.kBestellung = tBestellung.kBestellung ORDER BY tUmlagerung.kUmlagerung DESC), 0) AS kUmlagerung, " +
+                "ISNULL(tBestellung.cHinweis, '') AS cBestellHinweis, ISNULL(tBestellung.cAnmerkung, '') AS cBestellAnmerkung, ISNULL(tBestellung.cKommentar, '') AS cKundenkommentar ";
+            const string cAuftragJoins =
+                "LEFT JOIN tBestellungWMSFreigabe Freigabe ON Freigabe.kBestellung = tBestellung.kBestellung AND Freigabe.nAktiv = 1 " +
+                "LEFT JOIN tZahlungsArt ON tZahlungsArt.kZahlungsArt = tBestellung.kZahlungsArt LEFT JOIN tVersandArt ON tVersandArt.kVersandArt = tBestellung.tVersandArt_kVersandArt " +
+                "LEFT JOIN tPickliste ON tPickliste.kPickliste = @kPickliste LEFT JOIN tWarenLagerOptionen ON tWarenLagerOptionen.kWarenLager = @kWarenLager ";
+            var aParameter = new[] { new pelriTix("@kPickliste", kPickliste), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kBestellung", kBestellung),
+                new pelriTix("@bMHD", bMHD ? 1 : 0), new pelriTix("@bCharge", bCharge ? 1 : 0) };
+            if (bPacktisch)
+            {
+                fillListFromDB("SELECT " + cAuftrag + "FROM tBestellung " + cAuftragJoins + "WHERE tBestellung.kBestellung = @kBestellung", true, aParameter);
+                return;
+            }
+            fillListFromDB(
+                "SELECT Pos.kPicklistePos, Pos.kPickliste, Pos.kBestellung, Pos.kWarenlagereingang, CONVERT(DECIMAL(25, 13), Pos.fAnzahl) AS fAnzahl, " +
+                "CASE WHEN ISNULL(Pos.kWarenlagereingang, 0) > 0 THEN 1 ELSE 0 END AS nHatPickposBestand, " +
+                "CASE WHEN tArtikel.cLagerVariation = 'Y' THEN 1 ELSE 0 END AS nIstVariation, " +
+                "ISNULL(tArtikel.nCharge, 0) AS nArtChargeMand, ISNULL(tArtikel.nMHD, 0) AS nArtMhdMand, " +
+                "CASE WHEN @bCharge = 1 THEN (SELECT COUNT(DISTINCT Eingang.cChargenNr) FROM tPicklistePos Gleich JOIN tWarenLagerEingang Eingang " +
+                "ON Eingang.kWarenLagerEingang = Gleich.kWarenlagereingang WHERE Gleich.kPickliste = Pos.kPickliste AND Gleich.kBestellung = Pos.kBestellung " +
+                "AND Gleich.kArtikel = Pos.kArtikel AND ISNULL(Eingang.cChargenNr, '') <> '') ELSE 0 END AS nChargeCnt, " +
+                "CASE WHEN @bMHD = 1 THEN (SELECT COUNT(DISTINCT Eingang.dMHD) FROM tPicklistePos Gleich JOIN tWarenLagerEingang Eingang " +
+                "ON Eingang.kWarenLagerEingang = Gleich.kWarenlagereingang WHERE Gleich.kPickliste = Pos.kPickliste AND Gleich.kBestellung = Pos.kBestellung " +
+                "AND Gleich.kArtikel = Pos.kArtikel) ELSE 0 END AS nMHDCnt, " +
+                cVerpackArtikelSpalten + ", " + cAuftrag +
+                "FROM tPicklistePos Pos JOIN tbestellpos Bestellpos ON Bestellpos.kBestellPos = Pos.kBestellPos JOIN tBestellung ON tBestellung.kBestellung = Pos.kBestellung " +
+                cVerpackArtikelJoins + cAuftragJoins +
+                "WHERE Pos.kPickliste = @kPickliste AND Pos.kBestellung = @kBestellung AND Pos.nStatus < 40 ORDER BY ISNULL(Pos.nPickPrio, 0), Pos.kPicklistePos",
+                true, aParameter);
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Positionen des Auftrags, die das WMS nicht aus dem Lager nimmt (<see cref="cVerpackArtikelSpalten"/>,
+        /// nFreiPosTyp nicht -1): frei, Variation, ohne Lagerbestand, inaktiv, Stücklistenvater; mit der noch nicht gelieferten Menge
+        /// (fAnzahlPicked, fAnzahl). <paramref name="kWarenLager"/> wirkt hier nicht.
+        /// </summary>
+        public void fillBEstellposWithAllNoWMSPosToObjekt(int kBestellung, int kWarenLager)
+        {
+            fillListFromDB(
+                "SELECT * FROM (SELECT 0 AS kPicklistePos, " + cOffenSpalte + " AS fAnzahlPicked, " + cOffenSpalte + " AS fAnzahl, " + cVerpackArtikelSpalten +
+                "FROM tbestellpos Bestellpos " + cVerpackArtikelJoins + "WHERE Bestellpos.tBestellung_kBestellung = @kBestellung AND Bestellpos.nType IN (1, 11)) Frei " +
+                "WHERE Frei.nFreiPosTyp <> -1 AND Frei.fAnzahl > 0 ORDER BY Frei.kBestellPos", true, new pelriTix("@kBestellung", kBestellung));
+        }
+
+        /// <summary>
+        /// Wie <see cref="fillBEstellposWithAllNoWMSPosToObjekt"/>, aber nur die Positionen, die auf der Pickliste stehen, mit ihrer
+        /// Picklistenposition (kPicklistePos) und deren Menge.
+        /// </summary>
+        public void fillBEstellposWithAllNoWMSPosToObjektOnPickliste(int kBestellung, int kPickliste)
+        {
+            fillListFromDB(
+                "SELECT * FROM (SELECT Pos.kPicklistePos, CONVERT(DECIMAL(25, 13), Pos.fAnzahl) AS fAnzahlPicked, CONVERT(DECIMAL(25, 13), Pos.fAnzahl) AS fAnzahl, " +
+                cVerpackArtikelSpalten + "FROM tPicklistePos Pos JOIN tbestellpos Bestellpos ON Bestellpos.kBestellPos = Pos.kBestellPos " + cVerpackArtikelJoins +
+                "WHERE Pos.kPickliste = @kPickliste AND Pos.kBestellung = @kBestellung AND Pos.nStatus < 40) Frei " +
+                "WHERE Frei.nFreiPosTyp <> -1 ORDER BY Frei.kBestellPos", true, new pelriTix("@kBestellung", kBestellung), new pelriTix("@kPickliste", kPickliste));
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Bestandteilen der Stückliste (Positionen des Auftrags mit kBestellStueckliste, ohne den Vater):
+        /// <see cref="cVerpackArtikelSpalten"/>, die noch nicht gelieferte Menge (fAnzahl) und die bestellte (fMengeBestellPos).
+        /// <paramref name="kWarenLager"/> wirkt hier nicht.
+        /// </summary>
+        public void fillWithNoWMSStücklistenPosObjekt(int kStueckliste, int kBestellung, int kWarenLager)
+        {
+            fillListFromDB(
+                "SELECT 0 AS kPicklistePos, " + cOffenSpalte + " AS fAnzahl, CONVERT(DECIMAL(25, 13), Bestellpos.nAnzahl) AS fMengeBestellPos, " + cVerpackArtikelSpalten +
+                "FROM tbestellpos Bestellpos " + cVerpackArtikelJoins + "WHERE Bestellpos.tBestellung_kBestellung = @kBestellung AND Bestellpos.kBestellStueckliste = @kStueckliste " +
+                "AND Bestellpos.kBestellPos <> @kStueckliste ORDER BY Bestellpos.kBestellPos", true,
+                new pelriTix("@kBestellung", kBestellung), new pelriTix("@kStueckliste", kStueckliste));
+        }
+
+        /// <summary>
+        /// Wie <see cref="fillWithNoWMSStücklistenPosObjekt"/>, aber nur die Bestandteile auf der Pickliste (Status unter 40), mit
+        /// ihrer Picklistenposition und deren Menge.
+        /// </summary>
+        public void fillWithNoWMSStücklistenPosObjektOnPickliste(int kStueckliste, int kBestellung, int kPickliste)
+        {
+            fillListFromDB(
+                "SELECT Pos.kPicklistePos, CONVERT(DECIMAL(25, 13), Pos.fAnzahl) AS fAnzahl, CONVERT(DECIMAL(25, 13), Bestellpos.nAnzahl) AS fMengeBestellPos, " +
+                cVerpackArtikelSpalten + "FROM tPicklistePos Pos JOIN tbestellpos Bestellpos ON Bestellpos.kBestellPos = Pos.kBestellPos " + cVerpackArtikelJoins +
+                "WHERE Pos.kPickliste = @kPickliste AND Pos.kBestellung = @kBestellung AND Bestellpos.kBestellStueckliste = @kStueckliste " +
+                "AND Bestellpos.kBestellPos <> @kStueckliste AND Pos.nStatus < 40 ORDER BY Pos.kPicklistePos", true,
+                new pelriTix("@kBestellung", kBestellung), new pelriTix("@kStueckliste", kStueckliste), new pelriTix("@kPickliste", kPickliste));
+        }
     }
 }
