@@ -37,6 +37,10 @@ namespace melveFen.Tests
                 ? Tabelle(new[] { "kEingangsrechnung", "cFremdbelegnummer", "cStandardWaehrungISO", "fWert", "fWertOffen", "fZahlung", "dErstellt" },
                     new object[] { 20, "LR-77", "EUR", 200.0, -200.0, 0.0, DateTime.Today },
                     new object[] { 21, "LR-770", "EUR", 50.0, -50.0, 0.0, DateTime.Today })
+                : sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenAuftrag")
+                ? Tabelle(new[] { "kBestellung", "nStorno", "cBestellNr", "cKundenNr", "cRechnungsadresseName", "cRechnungsadresseVorname", "cWaehrungIso", "fWertOffen", "fSkontoBetrag", "fMahngebuehr", "dErstellt" },
+                    new object[] { 30, 0, "AU-500", "K-4", "Wolf", "Dora", "EUR", 80.0, 0.0, 0.0, DateTime.Today },
+                    new object[] { 31, 1, "AU-501", "K-5", "Fuchs", "Emil", "EUR", 60.0, 0.0, 0.0, DateTime.Today })
                 : sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnung")
                 ? Tabelle(new[] { "kRechnung", "kAuftrag", "cRechnungsnr", "cKundenNr", "cRechnungsadresseFirma", "cRechnungsadresseName", "cRechnungsadresseVorname", "cWaehrungIso", "fWertOffen", "fSkontoBetrag", "fMahngebuehr", "dErstellt" },
                     new object[] { 10, 0, "RE-1001", "K-1", "", "Schmidt", "Anna", "EUR", 119.0, 0.0, 0.0, DateTime.Today },
@@ -89,6 +93,28 @@ namespace melveFen.Tests
             Assert.That(eindeutig.BetragOffen, Is.EqualTo(0m));
             Assert.That(mehrdeutig.BetragOffen, Is.EqualTo(50m));
             Assert.That(umsätze, Is.EqualTo(new[] { mehrdeutig }));
+        }
+
+        [Test]
+        public void AuftragZuweisung_BooksTheTransactionOnTheOrderItNames_ButNeverOnACancelledOrder()
+        {
+            var factory = Substitute.For<IZahlungFactory>();
+            var gebucht = new List<(int BestellungId, decimal Betrag)>();
+            factory.CreateZahlungenZahlungseingang(Arg.Any<IOffenerPosten>(), Arg.Any<prireTec.BusinessLayer.Zahlungsabgleich.IZahlungsabgleichUmsatz>(), Arg.Any<decimal>(), Arg.Any<bool>())
+                   .Returns(call =>
+                   {
+                       gebucht.Add((call.Arg<IOffenerPosten>().BestellungId, call.Arg<decimal>()));
+                       return Substitute.For<IVorgangsZahlungModel>();
+                   });
+            var bestellung = Umsatz(8, "Dora Wolf", "Bestellung AU-500", 80m);
+            var storniert = Umsatz(9, "Emil Fuchs", "Bestellung AU-501", 60m);
+            var umsätze = new List<IOffenerUmsatz> { bestellung, storniert };
+
+            new OrdersUmsatzzuordnungServiceZuweisung(Substitute.For<ILogger>(), factory, new PostenScoringServiceZuordnung()).Run(umsätze);
+
+            Assert.That(gebucht, Is.EqualTo(new[] { (30, 80m) }));
+            _zahlungen.Received(1).CreateNewZahlungSynchronised(Arg.Any<IVorgangsZahlungModel>(), Arg.Is<VerkaufAuftragKey>(key => key.GetIdentifier() == 30), 80m, Arg.Any<bool>(), true, Arg.Any<IDatabaseConnection>());
+            Assert.That(umsätze, Is.EqualTo(new[] { storniert }));
         }
 
         [Test]

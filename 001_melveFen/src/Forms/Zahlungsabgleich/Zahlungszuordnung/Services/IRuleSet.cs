@@ -1,4 +1,4 @@
-namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services.Rules;
+namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services;
 
 /// <summary>
 /// The rules that together score a transaction against an open item.
