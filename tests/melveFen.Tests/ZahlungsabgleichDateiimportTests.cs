@@ -5,6 +5,8 @@ using System.Linq;
 using System.Text;
 using Galvira.Sepa;
 using Galvira.Swift;
+using CYLATRO.Database;
+using melveFen.Forms.Zahlungsabgleich;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common;
@@ -139,6 +141,46 @@ namespace melveFen.Tests
             Assert.That(_added[1].Name, Is.EqualTo("Paketdienst GmbH"));
             Assert.That(_added[1].Betrag, Is.EqualTo(-25.50m));
             Assert.That(_added[1].Buchungstyp, Is.EqualTo(ZahlungsabgleichUmsatzBuchungstyp.Scheckbuchung));
+        }
+
+        [Test]
+        public void Camt053_FetchedIntoTheAccountsTransactionList_IsWrittenByTheGateway_WithThePendingOnesThatChanged()
+        {
+            var connection = Substitute.For<IDatabaseConnection>();
+            connection.Select<ZahlungsabgleichEntity>().Returns(_ => new SelectQuery<ZahlungsabgleichEntity>(connection));
+            var vorgemerkt = new ZahlungsabgleichEntity { Id = 70, ZahlungsabgleichKontoId = 3, TransaktionId = "T-70", Buchungstyp = (int)ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkter_Umsatz };
+            var verfallen = new ZahlungsabgleichEntity { Id = 71, ZahlungsabgleichKontoId = 3, TransaktionId = "T-71", Buchungstyp = (int)ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkter_Umsatz };
+            connection.Query<ZahlungsabgleichEntity>(Arg.Is<string>(sql => sql.Contains("FROM [dbo].[tZahlungsabgleichUmsatz]") && sql.Contains("kZahlungsabgleichKonto = @KontoId")), Arg.Any<object>(), Arg.Any<int?>())
+                      .Returns(new List<ZahlungsabgleichEntity> { vorgemerkt, verfallen });
+            var merges = new List<string>();
+            var nächsteId = 100;
+            connection.ExecuteScalar<int?>(Arg.Is<string>(sql => sql.Contains("MERGE INTO [dbo].[tZahlungsabgleichUmsatz]")), Arg.Any<object>(), Arg.Any<int?>())
+                      .Returns(call =>
+                      {
+                          var parameter = call.ArgAt<object>(1);
+                          merges.Add((string)parameter.GetType().GetProperty("cTransaktionID").GetValue(parameter) + "@" + parameter.GetType().GetProperty("kZahlungsabgleichKonto").GetValue(parameter));
+                          return nächsteId++;
+                      });
+            var gateway = new ZahlungsabgleichTransaktionGateway(connection);
+            var liste = new ZahlungsabgleichTransaktionList(3, 9, "DE89370400440532013000", 5, gateway);
+
+            // The module reads its pending transactions, books one of them and drops the other, then adds the statement's.
+            var offen = liste.GetPendingTransactions().ToList();
+            offen[0].Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Zahlungseingang;
+            liste.Remove(offen[1]);
+            new SepaTransactionConverter(liste).AddRange(new SepaDocumentParser().ParseTransactions(Lies(Camt053), _logger));
+
+            // The entity's own names for the columns (TransaktionId, Waehrung, Details) are read from no column.
+            connection.Received(1).Query<ZahlungsabgleichEntity>(Arg.Is<string>(sql => sql.Contains("[cTransaktionID]") && !sql.Contains("[TransaktionId]") && !sql.Contains("[Details]")), Arg.Any<object>(), Arg.Any<int?>());
+
+            var änderungen = liste.GetChangeSet();
+            Assert.That(änderungen.ModifiedItems, Is.EqualTo(new[] { vorgemerkt }));
+            Assert.That(änderungen.DeletedItems, Is.EqualTo(new[] { verfallen }));
+            Assert.That(änderungen.AddedItems.Select(umsatz => (umsatz.ZahlungsabgleichKontoId, umsatz.BenutzerId, umsatz.Betrag)), Is.EqualTo(new[] { (3, 5, 119.00m), (3, 5, -25.50m) }));
+
+            gateway.CreateOrUpdate(änderungen.AddedItems.ToList());
+            Assert.That(merges, Is.EqualTo(änderungen.AddedItems.Select(umsatz => umsatz.TransaktionId + "@3")));
+            Assert.That(änderungen.AddedItems.Select(umsatz => umsatz.Id), Is.EqualTo(new[] { 100, 101 }));
         }
 
         [Test]

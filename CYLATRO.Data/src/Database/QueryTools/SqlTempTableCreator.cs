@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using Dapper;
 
@@ -44,6 +45,26 @@ namespace CYLATRO.Database.QueryTools
             }
 
             return table;
+        }
+
+        /// <summary>
+        /// <see cref="CreateTemporarySqlTable{T}(IDatabaseConnection, IEnumerable{T})"/> with an index on the column of
+        /// <paramref name="key"/>, unique where <paramref name="unique"/> is set.
+        /// </summary>
+        public static string CreateTemporarySqlTable<T, TKey>(this IDatabaseConnection connection, IEnumerable<T> entities, bool unique, Expression<Func<T, TKey>> key)
+        {
+            string table = CreateTemporarySqlTable(connection, entities);
+            string column = EntityMap.Column((PropertyInfo)((MemberExpression)key.Body).Member);
+            connection.ExecuteNonQuery($"CREATE {(unique ? "UNIQUE " : "")}CLUSTERED INDEX [IX_{table.TrimStart('#')}] ON {table} ([{column}])");
+            return table;
+        }
+
+        /// <summary>
+        /// Drops a table that <see cref="CreateTemporarySqlTable{T}(IDatabaseConnection, IEnumerable{T})"/> made.
+        /// </summary>
+        public static void DropTemporarySqlTable(this IDatabaseConnection connection, string table)
+        {
+            connection.ExecuteNonQuery($"IF OBJECT_ID(N'tempdb..{table}') IS NOT NULL DROP TABLE {table}");
         }
 
         private static string SqlType(Type type)

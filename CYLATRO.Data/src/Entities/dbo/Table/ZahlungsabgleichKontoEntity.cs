@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -24,6 +25,7 @@ namespace CYLATRO.Entities.dbo.Table
         private string _inhaber;
         private bool _sichtbar;
         private bool _automatischerAbgleichGesperrt;
+        private DateTime? _umsatzImportGesperrtVorBuchungsdatum;
         private int? _zahlungsartUeberweisungId;
         private int? _zahlungsartLastschriftId;
         private int? _zahlungsartRueckbuchungId;
@@ -101,6 +103,15 @@ namespace CYLATRO.Entities.dbo.Table
         {
             get => _automatischerAbgleichGesperrt;
             set => Set(ref _automatischerAbgleichGesperrt, value);
+        }
+
+        /// <summary>Transactions booked before this date are not imported again (set when a module's account is linked
+        /// to another).</summary>
+        [Column("dUmsatzImportGesperrtVorBuchungsdatum")]
+        public DateTime? UmsatzImportGesperrtVorBuchungsdatum
+        {
+            get => _umsatzImportGesperrtVorBuchungsdatum;
+            set => Set(ref _umsatzImportGesperrtVorBuchungsdatum, value);
         }
 
         [Column("kZahlungsartUeberweisung")]
