@@ -85,6 +85,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IFileSystemService, FileSystemService>();
             typeRegistrar.RegisterTypeInstance<ISteuerermittlungService, SteuerermittlungService>();
             typeRegistrar.RegisterTypeInstance<IVerkaufAuftragService, VerkaufAuftragService>();
+            typeRegistrar.RegisterTypeInstance<IZahlungenActionService, ZahlungenActionService>();
         }
     }
 }

@@ -14,6 +14,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using Zuordnung = prireTec.BusinessLayer.Zahlungsabgleich.Zuordnung;
 
 namespace melveFen.Forms.Zahlungsabgleich
 {

@@ -16,6 +16,9 @@ namespace prireTec.classes.solsaTec
             set { set("cName", value); }
         }
 
+        /// <summary>Der Name, unter dem die Zahlungsart gezeigt und mit der Zahlung gespeichert wird.</summary>
+        public string Displayname => cName;
+
         public int kZahlungsart
         {
             get { return getInt("kZahlungsart"); }

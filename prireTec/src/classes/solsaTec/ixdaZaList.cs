@@ -5,6 +5,15 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class ixdaZaList : cylatroObjectList<ixdaZa>
     {
+        /// <summary>Die Zahlungsart mit dem Schlüssel (keine oder eine).</summary>
+        public static ixdaZaList FindByZahlungsart(int kZahlungsart)
+        {
+            var lZahlungsarten = new ixdaZaList();
+            lZahlungsarten.fillListFromDB("SELECT * FROM tZahlungsart WHERE kZahlungsart = @kZahlungsart", true,
+                new pelriTix("@kZahlungsart", kZahlungsart));
+            return lZahlungsarten;
+        }
+
         /// <summary>Die Zahlungsarten, die (nicht) als Standard gesetzt sind (tZahlungsart.nIstStandard).</summary>
         public static ixdaZaList FindByIstStandard(bool bIstStandard)
         {

@@ -5,6 +5,15 @@ namespace prireTec.classes.solsaTec.Zahlungsabgleich
     /// </summary>
     public class cylatroVoffenerpostenauftragList : cylatroObjectList<cylatroVoffenerpostenauftrag>
     {
+        /// <summary>Der offene Posten des Auftrags (keiner, wenn er bezahlt ist).</summary>
+        public static cylatroVoffenerpostenauftragList FindByBestellung(int kBestellung)
+        {
+            var lPosten = new cylatroVoffenerpostenauftragList();
+            lPosten.fillListFromDB("SELECT * FROM Zahlungsabgleich.vOffenerPostenAuftrag WHERE kBestellung = @kBestellung", true,
+                new pelriTix("@kBestellung", kBestellung));
+            return lPosten;
+        }
+
         /// <summary>Die offenen Aufträge, die seit <paramref name="dStart"/> erstellt wurden.</summary>
         public static cylatroVoffenerpostenauftragList FindByStartdatum(System.DateTime dStart)
         {

@@ -1,5 +1,6 @@
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Builder.Zahlung;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
@@ -21,5 +22,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         /// </summary>
         System.Collections.Generic.IList<IVorgangsZahlungModel> CreateNewZahlungUnsynchronised(System.Collections.Generic.IEnumerable<IVorgangsZahlungModel> zahlungen,
             bool attachment, bool synced, IDatabaseConnection databaseMaster = null);
+
+        /// <summary>A builder for a new payment.</summary>
+        IZahlungBuilder GetZahlungBuilder();
+
+        /// <summary>The saved payment; null when there is none with the key.</summary>
+        IVorgangsZahlungModel GetZahlung(ZahlungKey zahlungKey);
     }
 }

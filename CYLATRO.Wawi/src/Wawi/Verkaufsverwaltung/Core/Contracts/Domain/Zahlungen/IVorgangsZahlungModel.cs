@@ -1,3 +1,6 @@
+using System;
+using CYLATRO.Data.Contracts.Keys;
+
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen
 {
     /// <summary>
@@ -14,5 +17,46 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen
         string Hinweis { get; set; }
 
         Zuweisungstyp Zuweisungstyp { get; set; }
+
+        /// <summary>The saved payment's key; null before it is saved.</summary>
+        ZahlungKey ZahlungKey { get; set; }
+
+        Zahlungstyp Zahlungstyp { get; set; }
+
+        IZahlungsartModel ZahlungsartModel { get; set; }
+
+        DateTime Datum { get; set; }
+
+        decimal Betrag { get; set; }
+
+        /// <summary>The order paid; null for none.</summary>
+        VerkaufAuftragKey AuftragKey { get; set; }
+
+        /// <summary>The invoice paid; null for none.</summary>
+        RechnungKey RechnungKey { get; set; }
+
+        /// <summary>The credit note paid out; null for none.</summary>
+        GutschriftKey GutschriftKey { get; set; }
+
+        /// <summary>The supplier's invoice paid; null for none.</summary>
+        EingangsrechnungKey EingangsrechnungKey { get; set; }
+
+        /// <summary>The user who booked the payment.</summary>
+        BenutzerKey BenutzerKey { get; set; }
+
+        /// <summary>A down payment.</summary>
+        bool Anzahlung { get; set; }
+
+        /// <summary>Left out of the export to the accounting.</summary>
+        bool KeinExport { get; set; }
+
+        /// <summary>The accounting's account given by hand (tZahlung.cSKRManuell).</summary>
+        string Skr { get; set; }
+
+        /// <summary>The payment provider's or bank's transaction id.</summary>
+        string TransaktionsId { get; set; }
+
+        /// <summary>The turnover of the payment matching that the payment books; null for none.</summary>
+        ZahlungsabgleichUmsatzKey ZahlungsabgleichUmsatzKey { get; set; }
     }
 }

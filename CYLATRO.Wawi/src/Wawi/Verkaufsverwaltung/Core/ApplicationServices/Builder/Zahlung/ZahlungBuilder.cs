@@ -1,0 +1,58 @@
+using System;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Builder.Zahlung;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Zahlungen;
+using prireTec;
+
+namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices.Builder.Zahlung
+{
+    /// <inheritdoc cref="ICompleteZahlungBuilder"/>
+    public class ZahlungBuilder : ICompleteZahlungBuilder
+    {
+        private VorgangsZahlungModel _zahlung;
+
+        public IZahlungBuilder CreateNew(Zahlungstyp zahlungstyp)
+        {
+            _zahlung = new VorgangsZahlungModel { Zahlungstyp = zahlungstyp, ZahlungsartModel = new ZahlungsartModel() };
+            return this;
+        }
+
+        public IZahlungBuilder AssignToAuftrag(VerkaufAuftragKey auftragKey) => Set(zahlung => zahlung.AuftragKey = auftragKey);
+
+        public IZahlungBuilder AssignToRechnung(RechnungKey rechnungKey) => Set(zahlung => zahlung.RechnungKey = rechnungKey);
+
+        public IZahlungBuilder AssignToEingangsrechnung(EingangsrechnungKey eingangsrechnungKey) => Set(zahlung => zahlung.EingangsrechnungKey = eingangsrechnungKey);
+
+        public IZahlungBuilder WithBetrag(decimal betrag) => Set(zahlung => zahlung.Betrag = betrag);
+
+        public IZahlungBuilder WithZahlungsart(ZahlungsartKey zahlungsartKey) => Set(zahlung => zahlung.ZahlungsartModel.ZahlungsartKey = zahlungsartKey);
+
+        public IZahlungBuilder WithZahlungsartName(string zahlungsartName) => Set(zahlung => zahlung.ZahlungsartModel.ZahlungsartName = zahlungsartName);
+
+        public IZahlungBuilder WithZahlungsartBuchungskonto(string buchungskonto) => Set(zahlung => zahlung.Skr = buchungskonto);
+
+        public IZahlungBuilder WithDatum(DateTime datum) => Set(zahlung => zahlung.Datum = datum);
+
+        public IZahlungBuilder WithAktuellerBenutzer() => Set(zahlung => zahlung.BenutzerKey = new BenutzerKey(BenutzerManager.Current.kAngemeldeterBenutzer));
+
+        public IZahlungBuilder WithHinweis(string hinweis) => Set(zahlung => zahlung.Hinweis = hinweis);
+
+        public IZahlungBuilder WithTransaktionsId(string transaktionsId) => Set(zahlung => zahlung.TransaktionsId = transaktionsId);
+
+        public IZahlungBuilder AssignZahlungsabgleichUmsatz(ZahlungsabgleichUmsatzKey zahlungsabgleichUmsatzKey) => Set(zahlung => zahlung.ZahlungsabgleichUmsatzKey = zahlungsabgleichUmsatzKey);
+
+        public IVorgangsZahlungModel Build()
+        {
+            var zahlung = _zahlung ?? throw new InvalidOperationException("CreateNew was not called.");
+            _zahlung = null;
+            return zahlung;
+        }
+
+        private IZahlungBuilder Set(Action<VorgangsZahlungModel> setzen)
+        {
+            setzen(_zahlung ?? throw new InvalidOperationException("CreateNew was not called."));
+            return this;
+        }
+    }
+}

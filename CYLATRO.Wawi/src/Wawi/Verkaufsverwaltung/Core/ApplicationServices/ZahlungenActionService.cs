@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Database;
+using CYLATRO.Shared.TransferObject.Identity;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices.Builder.Zahlung;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Builder.Zahlung;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Zahlungen;
+using log4net;
+using prireTec;
+using prireTec.classes.solsaTec;
+
+namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
+{
+    /// <summary>
+    /// Saves the payments of the sales documents as rows of tZahlung through the record layer's connection (the
+    /// <see cref="IDatabaseConnection"/> that callers may hand in is not used for it); a payment that pays its order in
+    /// full marks the order paid (tBestellung.dBezahlt).
+    /// </summary>
+    public class ZahlungenActionService : IZahlungenActionService
+    {
+        private static readonly ILog Logger = LogManager.GetLogger(typeof(ZahlungenActionService));
+
+        /// <summary>The value of the order's positions less its payments, as the payment matching's open items count it.</summary>
+        private const string OffenerAuftragswertQuery = @"SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl * tBestellpos.fVKPreis) FROM dbo.tbestellpos WHERE tBestellpos.tBestellung_kBestellung = @kBestellung), 0)
+    - ISNULL((SELECT SUM(tZahlung.fBetrag) FROM dbo.tZahlung WHERE tZahlung.kBestellung = @kBestellung), 0)";
+
+        /// <summary>
+        /// Saves the payment on the order (<paramref name="auftragKey"/> where the payment names none) and marks the
+        /// order paid once nothing of it is open: <paramref name="offenerAuftragswert"/> less the payment where the
+        /// caller knows the open value, else the order's open value after the payment.
+        /// Stand-in: no payment confirmation mail is sent (<paramref name="bestaetigungsEmail"/>), and the payment is
+        /// not spread over other open documents (<paramref name="zahlungVerteilen"/>); the first commit holds neither.
+        /// </summary>
+        public ZahlungenActionResult CreateNewZahlungSynchronised(IVorgangsZahlungModel zahlung, VerkaufAuftragKey auftragKey = null, decimal? offenerAuftragswert = null,
+            bool bestaetigungsEmail = false, bool zahlungVerteilen = true, IDatabaseConnection connection = null)
+        {
+            if (IdentityKey.IsNullOrNew(zahlung.AuftragKey) && !IdentityKey.IsNullOrNew(auftragKey))
+            {
+                zahlung.AuftragKey = auftragKey;
+            }
+
+            try
+            {
+                Speichern(zahlung);
+                if (!IdentityKey.IsNullOrNew(zahlung.AuftragKey))
+                {
+                    int kBestellung = zahlung.AuftragKey.kAuftrag;
+                    decimal offen = offenerAuftragswert.HasValue
+                        ? offenerAuftragswert.Value - zahlung.Betrag
+                        : Convert.ToDecimal(DB.getScalar(OffenerAuftragswertQuery, new pelriTix("@kBestellung", kBestellung)), System.Globalization.CultureInfo.CurrentCulture);
+                    if (offen <= 0m)
+                    {
+                        DB.executeNonQuery("UPDATE dbo.tBestellung SET dBezahlt = @dBezahlt WHERE kBestellung = @kBestellung AND dBezahlt IS NULL",
+                            new pelriTix("@dBezahlt", zahlung.Datum), new pelriTix("@kBestellung", kBestellung));
+                    }
+                }
+
+                return new ZahlungenActionResult(true);
+            }
+            catch (Exception exception)
+            {
+                Logger.Error("Die Zahlung konnte nicht gespeichert werden.", exception);
+                return new ZahlungenActionResult(false);
+            }
+        }
+
+        /// <summary>
+        /// Saves each payment as it is; they come back with their keys.
+        /// Stand-in: <paramref name="attachment"/> and <paramref name="synced"/> change nothing here (no file of the
+        /// first commit tells what they do).
+        /// </summary>
+        public IList<IVorgangsZahlungModel> CreateNewZahlungUnsynchronised(IEnumerable<IVorgangsZahlungModel> zahlungen, bool attachment, bool synced, IDatabaseConnection databaseMaster = null)
+        {
+            var gespeichert = zahlungen.ToList();
+            gespeichert.ForEach(Speichern);
+            return gespeichert;
+        }
+
+        public IZahlungBuilder GetZahlungBuilder()
+        {
+            return new ZahlungBuilder();
+        }
+
+        public IVorgangsZahlungModel GetZahlung(ZahlungKey zahlungKey)
+        {
+            var oZahlung = new cylatroZahlung();
+            if (IdentityKey.IsNullOrNew(zahlungKey) || !oZahlung.fillFromDB(zahlungKey.kZahlung))
+            {
+                return null;
+            }
+
+            return new VorgangsZahlungModel
+            {
+                ZahlungKey = new ZahlungKey(oZahlung.kZahlung),
+                Zahlungstyp = (Zahlungstyp)oZahlung.nZahlungstyp,
+                ZahlungsartModel = new ZahlungsartModel { ZahlungsartKey = Key(oZahlung.kZahlungsart, k => new ZahlungsartKey(k)), ZahlungsartName = oZahlung.cName },
+                Datum = oZahlung.dDatum ?? DateTime.MinValue,
+                Betrag = oZahlung.fBetrag,
+                AuftragKey = Key(oZahlung.kBestellung, k => new VerkaufAuftragKey(k)),
+                RechnungKey = Key(oZahlung.kRechnung, k => new RechnungKey(k)),
+                GutschriftKey = Key(oZahlung.kGutschrift, k => new GutschriftKey(k)),
+                EingangsrechnungKey = Key(oZahlung.kEingangsrechnung, k => new EingangsrechnungKey(k)),
+                BenutzerKey = Key(oZahlung.kBenutzer, k => new BenutzerKey(k)),
+                Anzahlung = oZahlung.IstAnzahlung,
+                KeinExport = !oZahlung.IstExport,
+                Hinweis = oZahlung.cHinweis,
+                Skr = oZahlung.cSKRManuell,
+                TransaktionsId = oZahlung.cExternalTransactionId,
+                ZahlungsabgleichUmsatzKey = Key(oZahlung.kZahlungsabgleichUmsatz, k => new ZahlungsabgleichUmsatzKey(k)),
+                Zuweisungstyp = (Zuweisungstyp)oZahlung.nZuweisungstyp,
+                Zuweisungsinfo = oZahlung.cZuweisungsinfo,
+                Zuweisungswertung = oZahlung.nZuweisungswertung
+            };
+        }
+
+        /// <summary>Writes the payment as a new row of tZahlung (amount rounded to cents) and sets its key.</summary>
+        private static void Speichern(IVorgangsZahlungModel zahlung)
+        {
+            var oZahlung = new cylatroZahlung
+            {
+                cName = zahlung.ZahlungsartModel?.ZahlungsartName,
+                dDatum = zahlung.Datum,
+                fBetrag = Math.Round(zahlung.Betrag, 2, MidpointRounding.AwayFromZero),
+                kBestellung = zahlung.AuftragKey?.kAuftrag,
+                kRechnung = zahlung.RechnungKey?.kRechnung,
+                kGutschrift = zahlung.GutschriftKey?.kGutschrift,
+                kEingangsrechnung = zahlung.EingangsrechnungKey?.kEingangsrechnung,
+                kBenutzer = zahlung.BenutzerKey?.kBenutzer,
+                kZahlungsart = zahlung.ZahlungsartModel?.ZahlungsartKey?.kZahlungsart,
+                IstAnzahlung = zahlung.Anzahlung,
+                IstExport = !zahlung.KeinExport,
+                cHinweis = zahlung.Hinweis,
+                cSKRManuell = zahlung.Skr,
+                cExternalTransactionId = zahlung.TransaktionsId,
+                kZahlungsabgleichUmsatz = zahlung.ZahlungsabgleichUmsatzKey?.kZahlungsabgleichUmsatz,
+                nZahlungstyp = (cylatroZahlung.Zahlungstyp)zahlung.Zahlungstyp,
+                nZuweisungstyp = (cylatroZahlung.Zuweisungstyp)zahlung.Zuweisungstyp,
+                cZuweisungsinfo = zahlung.Zuweisungsinfo,
+                nZuweisungswertung = zahlung.Zuweisungswertung
+            };
+            zahlung.ZahlungKey = new ZahlungKey(oZahlung.insertInDB());
+        }
+
+        private static TKey Key<TKey>(int? schluessel, Func<int, TKey> erzeugen)
+            where TKey : class
+        {
+            return schluessel.HasValue ? erzeugen(schluessel.Value) : null;
+        }
+    }
+}

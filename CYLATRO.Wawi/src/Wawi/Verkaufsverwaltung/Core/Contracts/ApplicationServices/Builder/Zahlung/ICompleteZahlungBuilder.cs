@@ -1,0 +1,13 @@
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
+
+namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Builder.Zahlung
+{
+    /// <summary>
+    /// A payment builder whose payment can be handed out.
+    /// </summary>
+    public interface ICompleteZahlungBuilder : IZahlungBuilder
+    {
+        /// <summary>The payment put together; it is not saved yet.</summary>
+        IVorgangsZahlungModel Build();
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
+
+namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Builder.Zahlung
+{
+    /// <summary>
+    /// Puts a payment together step by step; <see cref="ICompleteZahlungBuilder.Build"/> hands it out.
+    /// </summary>
+    public interface IZahlungBuilder
+    {
+        /// <summary>Starts a new payment of the kind.</summary>
+        IZahlungBuilder CreateNew(Zahlungstyp zahlungstyp);
+
+        IZahlungBuilder AssignToAuftrag(VerkaufAuftragKey auftragKey);
+
+        IZahlungBuilder AssignToRechnung(RechnungKey rechnungKey);
+
+        IZahlungBuilder AssignToEingangsrechnung(EingangsrechnungKey eingangsrechnungKey);
+
+        IZahlungBuilder WithBetrag(decimal betrag);
+
+        IZahlungBuilder WithZahlungsart(ZahlungsartKey zahlungsartKey);
+
+        /// <summary>The payment method's name saved with the payment.</summary>
+        IZahlungBuilder WithZahlungsartName(string zahlungsartName);
+
+        /// <summary>The accounting's account of the payment (tZahlung.cSKRManuell).</summary>
+        IZahlungBuilder WithZahlungsartBuchungskonto(string buchungskonto);
+
+        IZahlungBuilder WithDatum(DateTime datum);
+
+        /// <summary>The logged-in user books the payment.</summary>
+        IZahlungBuilder WithAktuellerBenutzer();
+
+        IZahlungBuilder WithHinweis(string hinweis);
+
+        IZahlungBuilder WithTransaktionsId(string transaktionsId);
+
+        /// <summary>The turnover of the payment matching that the payment books.</summary>
+        IZahlungBuilder AssignZahlungsabgleichUmsatz(ZahlungsabgleichUmsatzKey zahlungsabgleichUmsatzKey);
+    }
+}
