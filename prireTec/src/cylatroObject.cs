@@ -157,6 +157,16 @@ namespace prireTec
             return (int)dWert;
         }
 
+        /// <summary>Der Wert als lange ganze Zahl; leer oder keine Zahl gibt 0.</summary>
+        public long getInt64(string cName, bool bSafe = true)
+        {
+            string cWert = get(cName, bSafe);
+            decimal dWert;
+            if (string.IsNullOrEmpty(cWert) || !decimal.TryParse(cWert, NumberStyles.Any, CultureInfo.CurrentCulture, out dWert))
+                return 0;
+            return (long)dWert;
+        }
+
         public double getDouble(string cName, bool bSafe = true)
         {
             string cWert = get(cName, bSafe);
@@ -290,6 +300,13 @@ namespace prireTec
                 addMember(new cylatroMember(cName, cWert, SqlTypVon(oWert)));
             else
                 oMember.setWert(cWert, bMelden);
+            if (bMelden)
+                OnMemberChanged(cName);
+        }
+
+        /// <summary>Nach dem Setzen eines Wertes mit Meldung; ein Datensatz mit gebundener Oberfläche meldet die Spalte weiter.</summary>
+        protected virtual void OnMemberChanged(string cName)
+        {
         }
 
         /// <summary>Setzt einen Wert, der nur im Speicher steht und nicht in die Tabelle geschrieben wird.</summary>
