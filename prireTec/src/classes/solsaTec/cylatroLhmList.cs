@@ -114,5 +114,40 @@ namespace prireTec.classes.solsaTec
                 "ORDER BY tBestellpos.kBestellPos", true,
                 new pelriTix("@cLHMId", cLHMId ?? ""), new pelriTix("@kWarenLager", kWarenLager));
         }
+
+        /// <summary>
+        /// Füllt die Liste mit den Boxen des Lagers, deren Papiere gedruckt sind (Stand 30) und die seit mindestens
+        /// <paramref name="nStunden"/> Stunden nicht versendet wurden, mit dem Zeitpunkt des Stands (dZeitstempel).
+        /// </summary>
+        public void fillWithAllBoxesInStatusDruckedSeitXStunden(int nStunden, int kWarenLager)
+        {
+            fillListFromDB("SELECT tLHM.*, tLHMStatus.dZeitstempel FROM tLHM JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus " +
+                "WHERE tLHM.kWarenlager = @kWarenLager AND tLHMStatus.nStatus = @nGedruckt AND tLHMStatus.dZeitstempel <= DATEADD(HOUR, -@nStunden, GETDATE()) " +
+                "ORDER BY tLHMStatus.dZeitstempel", true, new pelriTix("@kWarenLager", kWarenLager),
+                new pelriTix("@nGedruckt", (int)cylatroLhmstatus.eStatus.Druck_Fertig), new pelriTix("@nStunden", nStunden));
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Boxen des Lagers, in denen von einer Stückliste (kStueckliste) oder einem Konfigurationsartikel
+        /// (cUnique) des Auftrags der Box weniger liegt, als bestellt ist, obwohl ein Teil davon schon drin liegt; mit der
+        /// Nummer der Box (clhmid) und des Auftrags (cbestellnr), je Stückliste und Konfiguration eine Zeile.
+        /// </summary>
+        public void fillWithStücklistenProblemen(int kWarenLager)
+        {
+            const string cInBox = "FROM tLHM JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus JOIN tBestellung ON tBestellung.kBestellung = tLHMStatus.kBestellung " +
+                "JOIN tWarenLagerEingang Eingang ON Eingang.kLHM = tLHM.kLHM JOIN tPicklistePos Pos ON Pos.kWarenlagereingang = Eingang.kWarenLagerEingang " +
+                "AND Pos.kBestellung = tBestellung.kBestellung AND Pos.nStatus >= 30 AND Pos.nStatus < 40 JOIN tbestellpos Bestellpos ON Bestellpos.kBestellPos = Pos.kBestellPos " +
+                "WHERE tLHM.kWarenlager = @kWarenLager ";
+            fillListFromDB(
+                "SELECT tLHM.kLHM, tLHM.cLHMId AS clhmid, tBestellung.cBestellNr AS cbestellnr, Bestellpos.kBestellStueckliste AS kStueckliste, '' AS cUnique " + cInBox +
+                "AND Bestellpos.kBestellStueckliste > 0 GROUP BY tLHM.kLHM, tLHM.cLHMId, tBestellung.kBestellung, tBestellung.cBestellNr, Bestellpos.kBestellStueckliste " +
+                "HAVING SUM(Pos.fAnzahl) < (SELECT SUM(Teil.nAnzahl) FROM tbestellpos Teil WHERE Teil.tBestellung_kBestellung = tBestellung.kBestellung " +
+                "AND Teil.kBestellStueckliste = Bestellpos.kBestellStueckliste AND Teil.kBestellPos <> Teil.kBestellStueckliste) " +
+                "UNION ALL " +
+                "SELECT tLHM.kLHM, tLHM.cLHMId, tBestellung.cBestellNr, 0, Bestellpos.cUnique " + cInBox +
+                "AND ISNULL(Bestellpos.cUnique, '') <> '' GROUP BY tLHM.kLHM, tLHM.cLHMId, tBestellung.kBestellung, tBestellung.cBestellNr, Bestellpos.cUnique " +
+                "HAVING SUM(Pos.fAnzahl) < (SELECT SUM(Teil.nAnzahl) FROM tbestellpos Teil WHERE Teil.tBestellung_kBestellung = tBestellung.kBestellung " +
+                "AND Teil.cUnique = Bestellpos.cUnique) ORDER BY 2", true, new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }

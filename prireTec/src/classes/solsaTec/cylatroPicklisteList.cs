@@ -66,5 +66,28 @@ namespace prireTec.classes.solsaTec
                 "AND EXISTS (SELECT 1 FROM tPicklistePos WHERE tPicklistePos.kPickliste = tPickliste.kPickliste AND tPicklistePos.nStatus < 30)",
                 true, new pelriTix("@kPickwagen", kPickwagen), new pelriTix("@kWarenLager", kWarenLager));
         }
+
+        /// <summary>
+        /// Füllt die Liste mit den nicht ausgelieferten Picklisten des Lagers, die vor mindestens <paramref name="nTage"/> Tagen
+        /// angelegt wurden, mit ihrem Alter in Tagen (nDateDiff), die älteste zuerst.
+        /// </summary>
+        public void fillWithAllByErstelldatum(int nTage, int kWarenLager)
+        {
+            fillListFromDB("SELECT tPickliste.*, DATEDIFF(DAY, Angelegt.dZeitstempel, GETDATE()) AS nDateDiff FROM tPickliste " +
+                "JOIN tPicklisteStatus Angelegt ON Angelegt.kPicklisteStatus = tPickliste.kPicklisteStatusAngelegt " +
+                "WHERE tPickliste.kWarenLager = @kWarenLager AND tPickliste.nStatus < 40 AND DATEDIFF(DAY, Angelegt.dZeitstempel, GETDATE()) >= @nTage " +
+                "ORDER BY Angelegt.dZeitstempel", true, new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nTage", nTage));
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Picklisten des Lagers, die der Wareneingang für einen Auftrag angelegt hat (Vorlage -1: direkt
+        /// versenden, -2: Versandbox) und deren Position nie in eine Box oder den Versand kam (Status unter 30).
+        /// </summary>
+        public void fillWithAllFromWeInWrongStatus(int kWarenLager)
+        {
+            fillListFromDB("SELECT tPickliste.* FROM tPickliste WHERE tPickliste.kWarenLager = @kWarenLager AND tPickliste.kPicklistenVorlage IN (-1, -2) " +
+                "AND EXISTS (SELECT 1 FROM tPicklistePos WHERE tPicklistePos.kPickliste = tPickliste.kPickliste AND tPicklistePos.nStatus < 30) " +
+                "ORDER BY tPickliste.kPickliste", true, new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }

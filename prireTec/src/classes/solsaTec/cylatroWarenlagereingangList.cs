@@ -253,5 +253,32 @@ namespace prireTec.classes.solsaTec
                 "GROUP BY tArtikel.kArtikel, tArtikel.cArtNr, tArtikel.cName, tArtikel.cBarcode, tArtikel.cHAN, tArtikel.cUPC, tArtikel.nMHD, tArtikel.nCharge, " +
                 "tGebinde.kGebinde, tGebinde.cEAN, tGebinde.cUPC, tGebinde.fAnzahl ORDER BY tArtikel.cArtNr", false, new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
         }
+
+        /// <summary>
+        /// Füllt die Liste mit den Artikeln des Lagers, die mit derselben Charge und demselben MHD (eines davon gesetzt) auf
+        /// mehreren Plätzen liegen (nicht in Boxen): Artikel (cArtNr), Charge, MHD und Zahl der Plätze (nPlatzCount).
+        /// </summary>
+        public void fillWithAllWithSameChargeMHDOnDiffLocs(int kWarenLager)
+        {
+            fillListFromDB("SELECT Eingang.kArtikel, tArtikel.cArtNr, ISNULL(Eingang.cChargenNr, '') AS cChargenNr, Eingang.dMHD, " +
+                "COUNT(DISTINCT Eingang.kWarenLagerPlatz) AS nPlatzCount FROM tWarenLagerEingang Eingang " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = Eingang.kWarenLagerPlatz JOIN tArtikel ON tArtikel.kArtikel = Eingang.kArtikel " +
+                "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager AND Eingang.fAnzahlAktuell > 0 AND Eingang.kLHM IS NULL " +
+                "AND (ISNULL(Eingang.cChargenNr, '') <> '' OR Eingang.dMHD IS NOT NULL) " +
+                "GROUP BY Eingang.kArtikel, tArtikel.cArtNr, ISNULL(Eingang.cChargenNr, ''), Eingang.dMHD HAVING COUNT(DISTINCT Eingang.kWarenLagerPlatz) > 1 " +
+                "ORDER BY tArtikel.cArtNr", true, new pelriTix("@kWarenLager", kWarenLager));
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit dem Bestand des Lagers, dessen MHD abgelaufen ist: Eingang mit Artikel (cArtNr) und Platz
+        /// (cWarenlagerPlatz), das älteste MHD zuerst.
+        /// </summary>
+        public void fillWithAllWithAbgelaufeneMHD(int kWarenLager)
+        {
+            fillListFromDB("SELECT Eingang.*, tArtikel.cArtNr, tWarenLagerPlatz.cName AS cWarenlagerPlatz FROM tWarenLagerEingang Eingang " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = Eingang.kWarenLagerPlatz JOIN tArtikel ON tArtikel.kArtikel = Eingang.kArtikel " +
+                "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager AND Eingang.fAnzahlAktuell > 0 AND Eingang.dMHD < CONVERT(DATE, GETDATE()) " +
+                "ORDER BY Eingang.dMHD, tArtikel.cArtNr", true, new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }
