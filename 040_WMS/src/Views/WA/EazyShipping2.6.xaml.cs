@@ -51,13 +51,6 @@ namespace WMS.Views.WA
 
     public partial class EazyShipping2
     {
-        public enum VerpackModus
-        {
-            Standard,
-            Splitt,
-            Packtisch
-        }
-
         public enum Mode
         {
             Standard,

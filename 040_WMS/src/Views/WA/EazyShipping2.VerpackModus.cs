@@ -3,16 +3,17 @@ namespace WMS.Views.WA
     public partial class EazyShipping2
     {
         /// <summary>
-        /// How an order is packed (spWMSVerpackeEazyshipping's @nVerpackModus): whole, split off, at the packing table, parcels
-        /// sent, packed fast. The first commit gives no numbers; they are chosen in sequence.
+        /// How an order is packed (spWMSVerpackeEazyshipping's @nVerpackModus). Moved here from EazyShipping2.6.xaml.cs so
+        /// that the packing list (BestellungsPackListe) compiles before the packing view; Paketeschicken and SchnellPacken,
+        /// which the view names, follow the first three.
         /// </summary>
         public enum VerpackModus
         {
-            Standard = 0,
-            Splitt = 1,
-            Packtisch = 2,
-            Paketeschicken = 3,
-            SchnellPacken = 4
+            Standard,
+            Splitt,
+            Packtisch,
+            Paketeschicken,
+            SchnellPacken
         }
     }
 }
