@@ -6,9 +6,9 @@ namespace WMS.Controls
 {
     /// <summary>
     /// A text box for a date (best-before date): <see cref="ValueOK"/> says whether the text is a
-    /// date the database can store, <see cref="DateTime"/> is that date.
+    /// date the database can store, <see cref="DateTime"/> is that date; otherwise a WMS text box.
     /// </summary>
-    public class cylatroDateTimeTextBox : TextBox
+    public class cylatroDateTimeTextBox : cylatroTextBox
     {
         public bool ValueOK
         {

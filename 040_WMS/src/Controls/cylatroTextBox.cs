@@ -1,12 +1,15 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Media;
+using WMS.Core;
 
 namespace WMS.Controls
 {
     /// <summary>
     /// The WMS text box: while it is empty it shows <see cref="LabelText"/> as a grey hint
-    /// (the filter fields of the list views name their filter with it).
+    /// (the filter fields of the list views name their filter with it); on a touch workstation
+    /// its number pad (<see cref="oNumpad"/>) opens below it while it has the focus.
     /// </summary>
     public class cylatroTextBox : TextBox
     {
@@ -20,9 +23,57 @@ namespace WMS.Controls
             set { SetValue(LabelTextProperty, value); }
         }
 
+        private readonly Popup oNumpadPopup = new Popup { Placement = PlacementMode.Bottom, StaysOpen = true };
+
+        /// <summary>
+        /// The number pad of the box: its digits go into the box, C empties it, OK closes it. It is
+        /// visible only while it is open.
+        /// </summary>
+        public cylatroNumPad oNumpad { get; }
+
+        /// <summary>
+        /// While set, the box tells nobody that its text changed: the views set it while they fill
+        /// the box themselves.
+        /// </summary>
+        public bool HandledEvents { get; set; }
+
+        /// <summary>The text box itself (the scan field names its inner box so).</summary>
+        public TextBox TextBox => this;
+
+        public cylatroTextBox()
+        {
+            oNumpad = new cylatroNumPad { Visibility = Visibility.Collapsed };
+            oNumpad.Key += (sender, e) => SelectedText = e.Key;
+            oNumpad.Clear += (sender, e) => Clear();
+            oNumpad.Close += (sender, e) => ZeigeNumpad(false);
+            oNumpadPopup.PlacementTarget = this;
+            oNumpadPopup.Child = oNumpad;
+        }
+
+        protected override void OnGotKeyboardFocus(System.Windows.Input.KeyboardFocusChangedEventArgs e)
+        {
+            base.OnGotKeyboardFocus(e);
+            // As the scan field's on-screen keyboard: only where the workstation uses one.
+            ZeigeNumpad(GlobalWMS.Instance.nKeyboard == 1);
+        }
+
+        protected override void OnLostKeyboardFocus(System.Windows.Input.KeyboardFocusChangedEventArgs e)
+        {
+            base.OnLostKeyboardFocus(e);
+            if (!oNumpad.IsKeyboardFocusWithin)
+                ZeigeNumpad(false);
+        }
+
+        private void ZeigeNumpad(bool bZeigen)
+        {
+            oNumpad.Visibility = bZeigen ? Visibility.Visible : Visibility.Collapsed;
+            oNumpadPopup.IsOpen = bZeigen;
+        }
+
         protected override void OnTextChanged(TextChangedEventArgs e)
         {
-            base.OnTextChanged(e);
+            if (!HandledEvents)
+                base.OnTextChanged(e);
             ZeigeHinweis();
         }
 

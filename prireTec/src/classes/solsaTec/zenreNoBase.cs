@@ -54,7 +54,8 @@ namespace prireTec.classes.solsaTec
             eNonCritical = 39,
             ebayRefresh = 40,
             error = 41,
-            info = 42
+            info = 42,
+            WARNUNG = 43
         }
 
         /// <summary>Vorgang, bei dem der Eintrag entstand (nVorgang).</summary>
