@@ -1,3 +1,5 @@
+using CYLATRO.Shared.Exceptions;
+
 namespace CYLATRO.Wawi.License.Core.Contracts.Domain.Response
 {
     /// <summary>
@@ -6,5 +8,16 @@ namespace CYLATRO.Wawi.License.Core.Contracts.Domain.Response
     public class LicenseResponse
     {
         public bool IsValid { get; set; }
+
+        /// <summary>
+        /// Throws where the licence is not valid, so that the work that needs it stops.
+        /// </summary>
+        public void ThrowIfInvalid()
+        {
+            if (!IsValid)
+            {
+                throw new SolvableException("Keine gültige Lizenz", "Für diese Funktion liegt keine gültige Lizenz vor.");
+            }
+        }
     }
 }
