@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using drariLin.Tests;
 using melveFen.Forms.ArtikelVerwaltung.Artikeldetails;
+using melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Sonstiges.CrossSellingGruppenVerwaltung;
 using NUnit.Framework;
 using privaNix;
 
@@ -15,6 +15,33 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class ArtikelDetailsTests
     {
+        /// <summary>The article 7 with two categories, the standard language 1 and what a save asks.</summary>
+        private static drariLin.Tests.FakeConnection Datenbank()
+        {
+            return new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 7, "cArtNr", "A-1", "cName", "Tasse", "cAktiv", "Y", "cLagerArtikel", "N");
+                if (sql.StartsWith("SELECT * FROM tKategorieArtikel WHERE kArtikel", StringComparison.Ordinal))
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 4, "kArtikel", 7, "kKategorie", 3);
+                    table.Rows.Add(5, 7, 6);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 1", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1);
+                if (sql.StartsWith("EXEC spGetAndUpdatePK", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kNeu", 11);
+                if (sql.StartsWith("SELECT COUNT(*) FROM", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("n", sql.Contains("tArtikel") ? 1 : 0);
+                if (sql.StartsWith("SELECT TOP 0 * FROM tArtikel", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "cName", "", "cAktiv", "");
+                if (sql.StartsWith("SELECT TOP 0 * FROM tXSellGruppe", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kXSellGruppe", 0, "kSprache", 0, "cName", "");
+                return null;
+            });
+        }
+
         [TearDown]
         public void Reset()
         {
@@ -24,18 +51,18 @@ namespace QuadeDor.Tests
         [Test]
         public void ArtikelDetails_ShowsTheArticleAndItsCategory_SavingWritesTheNewName()
         {
-            var fake = new FakeConnection((sql, parameters) =>
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
             {
                 if (sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
-                    return FakeConnection.Row("kArtikel", 7, "cArtNr", "A-1", "cName", "Tasse", "cAktiv", "Y", "cLagerArtikel", "N");
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 7, "cArtNr", "A-1", "cName", "Tasse", "cAktiv", "Y", "cLagerArtikel", "N");
                 if (sql.StartsWith("SELECT TOP 0 * FROM tArtikel", StringComparison.Ordinal))
-                    return FakeConnection.Row("kArtikel", 0, "cArtNr", "", "cName", "", "cAktiv", "");
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "cName", "", "cAktiv", "");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel", StringComparison.Ordinal))
-                    return FakeConnection.Row("n", 1);
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
                 if (sql.StartsWith("SELECT * FROM tKategorieArtikel WHERE kArtikel", StringComparison.Ordinal))
-                    return FakeConnection.Row("kKategorieArtikel", 4, "kArtikel", 7, "kKategorie", 3);
+                    return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 4, "kArtikel", 7, "kKategorie", 3);
                 if (sql.StartsWith("SELECT * FROM tKategorie WHERE", StringComparison.Ordinal))
-                    return FakeConnection.Row("kKategorie", 3, "cName", "Geschirr", "kOberKategorie", 0);
+                    return drariLin.Tests.FakeConnection.Row("kKategorie", 3, "cName", "Geschirr", "kOberKategorie", 0);
                 return null;
             });
             prireTec.DB.Verbindung = () => fake;
@@ -65,6 +92,80 @@ namespace QuadeDor.Tests
                 var update = fake.Sent("UPDATE tArtikel").Single();
                 Assert.That(update.Values, Has.Member("Becher"));
                 Assert.That(update.Values, Has.Member(7));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+    
+        [Test]
+        public void ArtikelDetails_ANewCrossSellingGroup_IsSavedUnderAReservedKeyInTheStandardLanguage()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = (sender, e) =>
+            {
+                var editor = Application.OpenForms.OfType<CrossSellingGruppenVerwaltungForm>().FirstOrDefault(f => f.Visible);
+                if (editor != null)
+                {
+                    editor.DataSource[0].cName = "Zubehör";
+                    ((cylatroDialogFooter)editor.Controls.Find("dialogFooter", true).Single()).getButton(cylatroFooterType.OK).PerformClick();
+                    return;
+                }
+                var dialog = Application.OpenForms.OfType<ArtikelDetailsForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "";
+                dialog.ActionCrossSellingGruppeAdd.Fire();
+                ((cylatroDialogFooter)dialog.Controls.Find("pnlFooter", true).Single()).getButton(cylatroFooterType.Save).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetails("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, 0);
+
+                Assert.That(fake.Sent("EXEC spGetAndUpdatePK").Single().Values, Is.EqualTo(new object[] { "tXSellGruppe" }));
+                Assert.That(fake.Inserted("tXSellGruppe", "kXSellGruppe"), Is.EqualTo(11));
+                Assert.That(fake.Inserted("tXSellGruppe", "kSprache"), Is.EqualTo(1));
+                Assert.That(fake.Inserted("tXSellGruppe", "cName"), Is.EqualTo("Zubehör"));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetails_RemovingAllCategories_KeepsTheLastOneAndSaysSo()
+        {
+            prireTec.DB.Verbindung = () => Datenbank();
+            int nMeldungen = 0;
+            int[] aVerbliebene = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var meldung = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !(f is ArtikelDetailsForm));
+                if (meldung != null)
+                {
+                    nMeldungen++;
+                    meldung.Close();
+                    return;
+                }
+                var dialog = Application.OpenForms.OfType<ArtikelDetailsForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "";
+                dialog.ActionKategorieArtikelDelete.Fire(dialog.KategorieArtikel.ToArray());
+                aVerbliebene = dialog.KategorieArtikel.Select(k => k.kKategorie).ToArray();
+                ((cylatroDialogFooter)dialog.Controls.Find("pnlFooter", true).Single()).getButton(cylatroFooterType.Close).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetails("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, 0);
+
+                Assert.That(aVerbliebene, Is.EqualTo(new[] { 6 }));
+                Assert.That(nMeldungen, Is.EqualTo(1));
             }
             finally
             {
