@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.Forms.ArtikelVerwaltung.Artikeldetails;
+using melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Allgemein;
 using melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Sonstiges.CrossSellingGruppenVerwaltung;
 using NUnit.Framework;
 using privaNix;
@@ -33,7 +34,18 @@ namespace QuadeDor.Tests
                 if (sql.StartsWith("EXEC spGetAndUpdatePK", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kNeu", 11);
                 if (sql.StartsWith("SELECT COUNT(*) FROM", StringComparison.Ordinal))
-                    return drariLin.Tests.FakeConnection.Row("n", sql.Contains("tArtikel") ? 1 : 0);
+                    return drariLin.Tests.FakeConnection.Row("n", sql.Contains("tArtikel") || sql.Contains("tKategorieArtikel") ? 1 : 0);
+                if (sql == "SELECT * FROM tKategorie")
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kKategorie", 3, "cName", "Geschirr", "kOberKategorie", 0, "nSort", 0);
+                    table.Rows.Add(9, "Tassen", 3, 0);
+                    table.Rows.Add(6, "Deko", 0, 1);
+                    return table;
+                }
+                if (sql.StartsWith("INSERT INTO tKategorieArtikel", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 12);
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKategorieArtikel", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 0, "kArtikel", 0, "kKategorie", 0);
                 if (sql.StartsWith("SELECT TOP 0 * FROM tArtikel", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "cName", "", "cAktiv", "");
                 if (sql.StartsWith("SELECT TOP 0 * FROM tXSellGruppe", StringComparison.Ordinal))
@@ -166,6 +178,49 @@ namespace QuadeDor.Tests
 
                 Assert.That(aVerbliebene, Is.EqualTo(new[] { 6 }));
                 Assert.That(nMeldungen, Is.EqualTo(1));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+    
+        [Test]
+        public void ArtikelDetails_CheckingACategoryInTheTree_LinksTheArticleToIt()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            bool[] aVorher = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var baum = Application.OpenForms.OfType<ArtikelKategorieArtikelForm>().FirstOrDefault(f => f.Visible);
+                if (baum != null)
+                {
+                    var tree = (TreeView)baum.Controls.Find("treeViewKategorien", true).Single();
+                    TreeNode geschirr = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Geschirr");
+                    TreeNode tassen = geschirr.Nodes.Cast<TreeNode>().Single();
+                    aVorher = aVorher ?? new[] { geschirr.Checked, tassen.Checked };
+                    tassen.Checked = true;
+                    typeof(TreeView).GetMethod("OnAfterCheck", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(tree, new object[] { new TreeViewEventArgs(tassen, TreeViewAction.ByMouse) });
+                    ((cylatroDialogFooter)baum.Controls.Find("dialogFooter", true).Single()).getButton(cylatroFooterType.OK).PerformClick();
+                    return;
+                }
+                var dialog = Application.OpenForms.OfType<ArtikelDetailsForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "";
+                dialog.ActionKategorieArtikelAdd.Fire();
+                ((cylatroDialogFooter)dialog.Controls.Find("pnlFooter", true).Single()).getButton(cylatroFooterType.Save).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetails("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, 0);
+
+                Assert.That(aVorher, Is.EqualTo(new[] { true, false }));
+                Assert.That(fake.Inserted("tKategorieArtikel", "kArtikel"), Is.EqualTo(7));
+                Assert.That(fake.Inserted("tKategorieArtikel", "kKategorie"), Is.EqualTo(9));
             }
             finally
             {

@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails;
 
 namespace melveFen.ControllerClasses.ArtikelDetails
@@ -18,14 +17,14 @@ namespace melveFen.ControllerClasses.ArtikelDetails
             DbObjectController.ArtikelDetailsController.Run(kArtikel);
         }
 
-        /// <summary>Opens the article details on a tab; true when they were closed with OK.</summary>
+        /// <summary>
+        /// Opens the article details of the article; true when it was saved. The page asked for is one of the details with
+        /// tabs (Forms/ArtikelVerwaltung/Artikeldetails/Tabs), whose host form the first commit lacks, so the dialog opens
+        /// on its first page.
+        /// </summary>
         public static bool Edit(int kArtikel, ArtikeldetailsTabPage eTabPage)
         {
-            // Stand-in: the article details with tabs (Forms/ArtikelVerwaltung/Artikeldetails/Tabs) have no host form in the first commit.
-            using (var oForm = new Form { Text = nameof(ArtikelDetailsController) })
-            {
-                return oForm.ShowDialog() == DialogResult.OK;
-            }
+            return DbObjectController.ArtikelDetailsController.Run(kArtikel);
         }
     }
 }

@@ -29,18 +29,20 @@ namespace melveFen.ControllerClasses.DbObjectController
         private ArtikelDetailsForm oForm;
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2109:ReviewVisibleEventHandlers")]
-        public static void Run(int kArtikel)
+        public static bool Run(int kArtikel)
         {
             var oControler = new ArtikelDetailsController();
             // A key of zero or less opens a new article, which starts out active; any positive key
             // loads the existing article.
             oControler.oArtikel = kArtikel <= 0 ? new jallaZa { IstAktiv = true } : new jallaZa(kArtikel);
-            oControler.Run();
+            return oControler.Run();
         }
 
-        private void Run()
+        /// <summary>Shows the dialog until it is saved or cancelled; true when the article was saved.</summary>
+        private bool Run()
         {
             var bTryAgain = true;
+            var bGespeichert = false;
             do
             {
                 oForm = new ArtikelDetailsForm(oArtikel);
@@ -216,6 +218,7 @@ namespace melveFen.ControllerClasses.DbObjectController
                         oForm.KategorieArtikel.SyncToDatabase();
 
                         bTryAgain = false;
+                        bGespeichert = true;
                     }
                     catch (Exception e)
                     {
@@ -229,6 +232,7 @@ namespace melveFen.ControllerClasses.DbObjectController
                     bTryAgain = false;
                 }
             } while (bTryAgain);
+            return bGespeichert;
         }
     }
 }
