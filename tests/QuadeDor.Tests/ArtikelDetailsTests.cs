@@ -42,12 +42,14 @@ namespace QuadeDor.Tests
                     table.Rows.Add(6, "Deko", 0, 1);
                     return table;
                 }
+                if (sql.StartsWith("WITH e AS (SELECT TOP 1 * FROM tEAN", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("cEAN", "4001234567890");
                 if (sql.StartsWith("INSERT INTO tKategorieArtikel", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 12);
                 if (sql.StartsWith("SELECT TOP 0 * FROM tKategorieArtikel", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kKategorieArtikel", 0, "kArtikel", 0, "kKategorie", 0);
                 if (sql.StartsWith("SELECT TOP 0 * FROM tArtikel", StringComparison.Ordinal))
-                    return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "cName", "", "cAktiv", "");
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "cName", "", "cAktiv", "", "cBarcode", "");
                 if (sql.StartsWith("SELECT TOP 0 * FROM tXSellGruppe", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kXSellGruppe", 0, "kSprache", 0, "cName", "");
                 return null;
@@ -68,7 +70,7 @@ namespace QuadeDor.Tests
                 if (sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kArtikel", 7, "cArtNr", "A-1", "cName", "Tasse", "cAktiv", "Y", "cLagerArtikel", "N");
                 if (sql.StartsWith("SELECT TOP 0 * FROM tArtikel", StringComparison.Ordinal))
-                    return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "cName", "", "cAktiv", "");
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "cName", "", "cAktiv", "", "cBarcode", "");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("n", 1);
                 if (sql.StartsWith("SELECT * FROM tKategorieArtikel WHERE kArtikel", StringComparison.Ordinal))
@@ -221,6 +223,37 @@ namespace QuadeDor.Tests
                 Assert.That(aVorher, Is.EqualTo(new[] { true, false }));
                 Assert.That(fake.Inserted("tKategorieArtikel", "kArtikel"), Is.EqualTo(7));
                 Assert.That(fake.Inserted("tKategorieArtikel", "kKategorie"), Is.EqualTo(9));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+    
+        [Test]
+        public void ArtikelDetails_NextEanForAnArticleWithoutOne_TakesTheNextFreeEanOfThePool()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            string cEAN = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ArtikelDetailsForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "";
+                ((Button)dialog.Controls.Find("BtNextCode", true).Single()).PerformClick();
+                cEAN = dialog.Controls.Find("tx_EAN", true).Single().Text;
+                ((cylatroDialogFooter)dialog.Controls.Find("pnlFooter", true).Single()).getButton(cylatroFooterType.Save).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetails("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, 0);
+
+                Assert.That(cEAN, Is.EqualTo("4001234567890"));
+                Assert.That(fake.Sent("WITH e AS (SELECT TOP 1 * FROM tEAN").Count, Is.EqualTo(1));
+                Assert.That(fake.Sent("UPDATE tArtikel").Single().Values, Has.Member("4001234567890"));
             }
             finally
             {
