@@ -54,6 +54,12 @@ public static class CppAusgabeConnector
                 case cylatroDruckvorlage.VorlagenTypen.FulfillmentAuftrag:
                     cylatroDruckManager.DruckeFulfillmentAuftrag(kBeleg, kLLVorlage, eGeraet);
                     break;
+                case cylatroDruckvorlage.VorlagenTypen.LieferantenBestellungPreisAnfrage:
+                    cylatroDruckManager.DruckeLieferantenPreisanfrage(kBeleg, kLLVorlage, eGeraet);
+                    break;
+                case cylatroDruckvorlage.VorlagenTypen.LagerPackliste:
+                    cylatroDruckManager.DruckeLagerPackliste(kBeleg.ToString(), kLLVorlage, eGeraet);
+                    break;
                 default:
                     throw new CppException("Ausgabe (Formular " + nFormType + "): für diesen Formulartyp gibt es keine Ausgabe.");
             }

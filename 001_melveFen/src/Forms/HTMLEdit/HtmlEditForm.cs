@@ -166,7 +166,7 @@ namespace melveFen.Forms.HTMLEdit
         {
             // Options with an empty value are skipped so the list offers only stylesheets that
             // have a path.
-            var cssFiles = cylatroOptionsList.CSSFiles
+            var cssFiles = cylatroOptions.CSSFiles
                 .Where(option => option.cValue.Length > 0)
                 .Select(option => option.cValue)
                 .ToArray();
@@ -196,8 +196,8 @@ namespace melveFen.Forms.HTMLEdit
             // SetHtml.
             switch (_eReturnType)
             {
-                case HtmlEditReturnType.CompleteHtml:
-                    // In CompleteHtml mode the editor markup is wrapped as the body of a full
+                case HtmlEditReturnType.DocumentHtml:
+                    // In DocumentHtml mode the editor markup is wrapped as the body of a full
                     // document; for "<p>x</p>" the result is the template with "<p>x</p>" inside
                     // the body element.
                     Html = string.Format(HtmlTemplateFormatString, htmlContent);

@@ -40,19 +40,19 @@ namespace prireTec.classes.solsaTec
             set { set("cValue", value); }
         }
 
-        /// <summary>Die eingetragenen CSS-Dateien (cKey = 'CSSFile').</summary>
+        /// <summary>Die CSS-Dateien, die die Darstellungseinstellungen eintragen (cKey = 'CssUrl', 'CssUrl2').</summary>
         public static cylatroOptionsList CSSFiles
         {
             get
             {
                 var lOptionen = new cylatroOptionsList();
-                lOptionen.fillListFromDB("SELECT * FROM tOptions WHERE cKey = @cKey", true, new pelriTix("@cKey", "CSSFile"));
+                lOptionen.fillListFromDB("SELECT * FROM tOptions WHERE cKey IN (@cKey1, @cKey2) ORDER BY cKey", true, new pelriTix("@cKey1", "CssUrl"), new pelriTix("@cKey2", "CssUrl2"));
                 return lOptionen;
             }
         }
 
-        /// <summary>Basisadresse der Dateien (cKey = 'BaseUrl').</summary>
-        public static string BaseUrl => DB.getScalar("SELECT cValue FROM tOptions WHERE cKey = @cKey", new pelriTix("@cKey", "BaseUrl"));
+        /// <summary>Basisadresse der Dateien (cKey = 'Basispfad', <see cref="cylatroOptionsList.Keys.Basispfad"/>).</summary>
+        public static string BaseUrl => cylatroOptionsList.GetFromDb(cylatroOptionsList.Keys.Basispfad);
 
         /// <summary>Ob das Fulfillment-Netzwerk über den Testclient angesprochen wird (cKey = 'UseCylatroFulfillmentTestClient').</summary>
         public static bool UseCylatroFulfillmentTestClient

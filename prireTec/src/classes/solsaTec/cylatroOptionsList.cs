@@ -29,6 +29,14 @@ namespace prireTec.classes.solsaTec
             return int.TryParse(GetFromDb(eKey), out nWert) ? nWert : 0;
         }
 
+        /// <summary>Die Einstellungen mit dem Schlüssel <paramref name="cKey"/>.</summary>
+        public static cylatroOptionsList FindByKey(string cKey)
+        {
+            var lOptionen = new cylatroOptionsList();
+            lOptionen.fillListFromDB("SELECT * FROM tOptions WHERE cKey = @cKey", true, new pelriTix("@cKey", cKey));
+            return lOptionen;
+        }
+
         /// <summary>Schreibt den Wert der Einstellung <paramref name="cKey"/>; eine neue wird angelegt.</summary>
         public static void Set(string cKey, string cValue)
         {
@@ -47,6 +55,8 @@ namespace prireTec.classes.solsaTec
             Wawi_SteuerverwaltungAktiv_BeispieldatenGeladen,
             EuLieferschwelleCheckDatum,
             EuLieferschwelleCheckEndDate,
+            /// <summary>Die Basisadresse der Dateien, auf die HTML-Texte verweisen (Darstellung, HTML-Editor).</summary>
+            Basispfad,
         }
     }
 }

@@ -21,7 +21,7 @@ namespace prireTec.classes.Models.GlobaleEinstellungen
         private static readonly Dictionary<string, string> KeyNames = new Dictionary<string, string>
         {
             { nameof(EingangsrechnungenNutzen), "EingangsrechnungNutzen" },
-            { nameof(HtmlEditorBaseUrl), "BaseUrl" },
+            { nameof(HtmlEditorBaseUrl), "Basispfad" },
             { nameof(HtmlEditorCss1Url), "CssUrl" },
             { nameof(HtmlEditorCss2Url), "CssUrl2" },
             { nameof(MerkfunktionArtikelverwaltung), "MerkArtikelverwaltung" },
