@@ -147,5 +147,29 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kLieferAdresse"); }
             set { set("kLieferAdresse", value); }
         }
+
+        /// <summary>
+        /// Der Auftrag wird vorkommissioniert (tBestellungWMSFreigabe.nVorkommissionieren, die aktive Freigabe; ohne eine wird sie
+        /// angelegt): das WMS legt Ware für ihn schon beim Wareneingang in eine Versandbox.
+        /// </summary>
+        public void setBestellungToVorkommisioniern(int kBenutzer)
+        {
+            DB.executeCommandSQL("IF EXISTS (SELECT 1 FROM tBestellungWMSFreigabe WHERE kBestellung = @kBestellung AND nAktiv = 1) " +
+                "UPDATE tBestellungWMSFreigabe SET nVorkommissionieren = 1 WHERE kBestellung = @kBestellung AND nAktiv = 1 " +
+                "ELSE INSERT INTO tBestellungWMSFreigabe (kBestellung, nAktiv, nSperre, nTeillieferungErlaubt, nVorkommissionieren, kBenutzer) " +
+                "VALUES (@kBestellung, 1, 0, 0, 1, @kBenutzer)", new pelriTix("@kBestellung", kBestellung), new pelriTix("@kBenutzer", kBenutzer));
+            set("nVorkommissionieren", 1);
+        }
+
+        /// <summary>
+        /// Lädt den Auftrag mit seinem ganzen Hinweis (cBestellHinweis): dem des Auftrags und denen seiner Positionen, je in einer
+        /// Zeile; dazu seine Anmerkung (cAnmerkung).
+        /// </summary>
+        public void getFullBestellhinweis(int kBestellung)
+        {
+            fillFromDB("SELECT tBestellung.*, LTRIM(RTRIM(ISNULL(tBestellung.cHinweis, '') + ISNULL((SELECT CHAR(13) + CHAR(10) + Pos.cHinweis FROM tbestellpos Pos " +
+                "WHERE Pos.tBestellung_kBestellung = tBestellung.kBestellung AND ISNULL(Pos.cHinweis, '') <> '' ORDER BY Pos.kBestellPos FOR XML PATH(''), TYPE).value('.', 'NVARCHAR(MAX)'), ''))) " +
+                "AS cBestellHinweis FROM tBestellung WHERE tBestellung.kBestellung = @kBestellung", new pelriTix("@kBestellung", kBestellung));
+        }
     }
 }
