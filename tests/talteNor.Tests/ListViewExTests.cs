@@ -88,6 +88,28 @@ namespace talteNor.Tests
         }
 
         [Test]
+        public void ObjectList_KeptInItsSortOrder_ShowsEachRowOnce_AlsoWhenFiltered()
+        {
+            foreach (bool bGefiltert in new[] { false, true })
+            {
+                using (var lv = new cylatroListViewEx.cylatroListViewEx())
+                {
+                    lv.setListViewHeader(new List<cylatroListViewExHeader>
+                    {
+                        new cylatroListViewExHeader(1, 0, "Artikelnummer", "cArtNr"),
+                        new cylatroListViewExHeader(2, 1, "Preis", "fPreis") { StdOrderBy = OrderBy.SortierungAbsteigend }
+                    });
+                    if (bGefiltert)
+                        lv.addFilter(new cylatroListViewExFilter_IntervallFilter("Preis", 0, 100, "tArtikel", "fPreis",
+                            cylatroListViewExFilter_IntervallFilter.OperationEnum.KleinerGleichGroesserGleich));
+                    lv.setDataObjectList(new List<cylatroObject> { Artikel("A1", "4"), Artikel("A2", "12"), Artikel("A3", "7") }, true);
+
+                    Assert.That(Enumerable.Range(0, lv.VirtualListSize).Select(i => lv.GetObjectAt(i).get("cArtNr")), Is.EqualTo(new[] { "A2", "A3", "A1" }), "gefiltert: " + bGefiltert);
+                }
+            }
+        }
+
+        [Test]
         public void InPlaceEdit_WritesAValidNumberAndRejectsOneOutsideTheRule()
         {
             using (var oForm = new Form())

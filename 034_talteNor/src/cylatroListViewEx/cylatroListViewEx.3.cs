@@ -132,7 +132,7 @@ namespace talteNor.cylatroListViewEx
                 if (lObjectFiltered.lObject.Count > 0)
                 {
                     lObjectFiltered = queryObjectList;
-                    oDataSet.fill(queryObjectList);
+                    oDataSet.fill(queryObjectList.lObject);
                     this.arrLVI = new ListViewItem[this.VirtualListSize];
                     this.Refresh();
                 }
