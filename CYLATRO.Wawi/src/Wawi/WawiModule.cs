@@ -86,6 +86,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<ISteuerermittlungService, SteuerermittlungService>();
             typeRegistrar.RegisterTypeInstance<IVerkaufAuftragService, VerkaufAuftragService>();
             typeRegistrar.RegisterTypeInstance<IZahlungenActionService, ZahlungenActionService>();
+            typeRegistrar.RegisterTypeInstance<IRechnungCreateService, RechnungCreateService>();
         }
     }
 }
