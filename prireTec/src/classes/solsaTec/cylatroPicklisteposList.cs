@@ -297,5 +297,23 @@ namespace prireTec.classes.solsaTec
                 "AND Bestellpos.kBestellPos <> @kStueckliste AND Pos.nStatus < 40 ORDER BY Pos.kPicklistePos", true,
                 new pelriTix("@kBestellung", kBestellung), new pelriTix("@kStueckliste", kStueckliste), new pelriTix("@kPickliste", kPickliste));
         }
+
+        /// <summary>Je Stand die Menge (fAnzahl) der nicht ausgelieferten Picklistenpositionen des Lagers (nStatus).</summary>
+        public void fillWithAnzahlInAllStatus(int kWarenLager)
+        {
+            fillListFromDB("SELECT Pos.nStatus, CONVERT(FLOAT, SUM(Pos.fAnzahl)) AS fAnzahl FROM tPicklistePos Pos JOIN tPickliste ON tPickliste.kPickliste = Pos.kPickliste " +
+                "WHERE tPickliste.kWarenLager = @kWarenLager AND Pos.nStatus < 40 GROUP BY Pos.nStatus ORDER BY Pos.nStatus", true, new pelriTix("@kWarenLager", kWarenLager));
+        }
+
+        /// <summary>
+        /// Je Stand die Zahl der Aufträge (nBestellungen), deren am wenigsten weite nicht ausgelieferte Picklistenposition im Lager
+        /// diesen Stand hat (nStatus).
+        /// </summary>
+        public void fillWithBestellungenInMinStatus(int kWarenLager)
+        {
+            fillListFromDB("SELECT Auftrag.nStatus, COUNT(*) AS nBestellungen FROM (SELECT Pos.kBestellung, MIN(Pos.nStatus) AS nStatus FROM tPicklistePos Pos " +
+                "JOIN tPickliste ON tPickliste.kPickliste = Pos.kPickliste WHERE tPickliste.kWarenLager = @kWarenLager AND Pos.nStatus < 40 GROUP BY Pos.kBestellung) Auftrag " +
+                "GROUP BY Auftrag.nStatus ORDER BY Auftrag.nStatus", true, new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }

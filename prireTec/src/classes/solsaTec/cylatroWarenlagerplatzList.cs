@@ -86,5 +86,12 @@ namespace prireTec.classes.solsaTec
             fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager AND kWarenLagerPlatzTyp = @nUmlagerungsplatz ORDER BY cName", true,
                 new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nUmlagerungsplatz", (int)cylatroWarenlagerplatzBase.Platztyp.Umlagerungsplatz));
         }
+
+        /// <summary>Je Stand die Zahl der Lagerplätze des Lagers (nStatus, nAnzahl).</summary>
+        public void fillWithAnzahlGroupByStatus(int kWarenLager)
+        {
+            fillListFromDB("SELECT ISNULL(tWarenLagerPlatz.nStatus, 0) AS nStatus, COUNT(*) AS nAnzahl FROM tWarenLagerPlatz WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager " +
+                "GROUP BY ISNULL(tWarenLagerPlatz.nStatus, 0) ORDER BY 1", true, new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }
