@@ -1,10 +1,11 @@
-// Stand-in: prepares List & Label, the report engine, which is not available here; there is nothing to prepare.
+using CYLATRO.Ausgabe.ListAndLabel;
 using melveFen.Core.Interfaces;
 
 namespace melveFen.Classes.Ausgabe.ListLabel
 {
     /// <summary>
-    /// Prepares the report engine once after the login, so that the first print does not wait for it.
+    /// Prepares the report engine once after the login, so that the first print does not wait for it: an instance of
+    /// the engine is created (which loads it) and released again.
     /// </summary>
     public class ListLabelInitializer : IListLabelInitializer
     {
@@ -12,6 +13,9 @@ namespace melveFen.Classes.Ausgabe.ListLabel
 
         public void Initialize()
         {
+            using (ListLabelEngine.CreateInstance())
+            {
+            }
         }
     }
 }
