@@ -16,11 +16,15 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class ArtikelDetailsTests
     {
-        /// <summary>The article 7 with two categories, the standard language 1 and what a save asks.</summary>
-        private static drariLin.Tests.FakeConnection Datenbank()
+        /// <summary>
+        /// The article 7 with two categories, the standard language 1 and what a save asks; <paramref name="vorher"/> sees
+        /// each statement first (and may refuse it).
+        /// </summary>
+        private static drariLin.Tests.FakeConnection Datenbank(Action<string> vorher = null)
         {
             return new drariLin.Tests.FakeConnection((sql, parameters) =>
             {
+                vorher?.Invoke(sql);
                 if (sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kArtikel", 7, "cArtNr", "A-1", "cName", "Tasse", "cAktiv", "Y", "cLagerArtikel", "N");
                 if (sql.StartsWith("SELECT * FROM tKategorieArtikel WHERE kArtikel", StringComparison.Ordinal))
@@ -254,6 +258,47 @@ namespace QuadeDor.Tests
                 Assert.That(cEAN, Is.EqualTo("4001234567890"));
                 Assert.That(fake.Sent("WITH e AS (SELECT TOP 1 * FROM tEAN").Count, Is.EqualTo(1));
                 Assert.That(fake.Sent("UPDATE tArtikel").Single().Values, Has.Member("4001234567890"));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetails_ASaveTheDatabaseRefuses_ReopensTheDialogWithTheEdits()
+        {
+            int nUpdates = 0;
+            var fake = Datenbank(sql =>
+            {
+                if (sql.StartsWith("UPDATE tArtikel", StringComparison.Ordinal) && nUpdates++ == 0)
+                    throw new InvalidOperationException("gesperrt");
+            });
+            prireTec.DB.Verbindung = () => fake;
+            int nDialoge = 0;
+            string cNachFehler = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ArtikelDetailsForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "";
+                nDialoge++;
+                var bezeichnung = dialog.Controls.Find("tx_Bezeichnung", true).Single();
+                if (nDialoge == 1)
+                    bezeichnung.Text = "Becher";
+                else
+                    cNachFehler = bezeichnung.Text;
+                ((cylatroDialogFooter)dialog.Controls.Find("pnlFooter", true).Single()).getButton(cylatroFooterType.Save).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetails("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, 0);
+
+                Assert.That(nDialoge, Is.EqualTo(2));
+                Assert.That(cNachFehler, Is.EqualTo("Becher"));
+                Assert.That(fake.Sent("UPDATE tArtikel").Count, Is.EqualTo(2));
             }
             finally
             {
