@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
+using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Models;
 using NUnit.Framework;
 using prireTec.BusinessLayer;
@@ -86,6 +89,45 @@ namespace melveFen.Tests
             Assert.That(sql, Does.Contain("tLieferantenBestellung.nStatus IN (44, 30, 43)"));
             Assert.That(sql, Does.Contain("tLieferantenBestellung.nStatus <> @p0"));
             Assert.That(new object[] { bestellung.Bestellnummer, bestellung.ProzentGeliefert, bestellung.Status }, Is.EqualTo(new object[] { "B-3", 25m, "Offen" }));
+        }
+
+        [Test]
+        public void LieferantenlisteControl_ShowsTheSuppliers_AndItsSearchBoxSearchesTheChosenFields()
+        {
+            var liste = new EinkaufsverwaltungDataSource().LieferantLieferantenliste;
+            liste.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new LieferantenlisteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.Lieferanten = liste;
+                var listView = (DataListView)typeof(LieferantenlisteControl).GetField("viewHelperLieferanten", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count > 0);
+
+                Assert.That(listView.Columns.Cast<ColumnHeader>().Select(c => c.Text), Has.Member("Firma"));
+                Assert.That(listView.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text), Has.Member("Holz AG"));
+
+                var suche = form.Controls.Find("cCuestomSearchTxt", true).OfType<privaNix.CustomizableSearchTextBox>().Single();
+                var menue = suche.Controls.OfType<TextBox>().Single().ContextMenuStrip;
+                menue.Items.OfType<ToolStripMenuItem>().Where(item => item.Text != "Ort").ToList().ForEach(item => item.Checked = false);
+                suche.Controls.OfType<TextBox>().Single().Text = "Bonn";
+                suche.Suchen();
+                Warten(() => fake.Statements.Last().Value.Values.Contains("%Bonn%"));
+
+                Assert.That(fake.Statements.Last().Key, Does.Contain("WHERE (tLieferant.cOrt LIKE @p0)"));
+            }
+        }
+
+        /// <summary>Lets the window work until the condition holds (at most five seconds).</summary>
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(5);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
     }
 }

@@ -1187,5 +1187,15 @@ namespace melveFen.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Sucht eine Bitmap vom Typ System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap refresh {
+            get {
+                object obj = ResourceManager.GetObject("refresh", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

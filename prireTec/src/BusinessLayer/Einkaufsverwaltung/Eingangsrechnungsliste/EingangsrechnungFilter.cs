@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace prireTec.BusinessLayer.Einkaufsverwaltung.Eingangsrechnungsliste
 {
     /// <summary>
@@ -60,6 +63,52 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung.Eingangsrechnungsliste
         {
             get => _positionSuche;
             set => SetField(ref _positionSuche, value);
+        }
+
+        private int _lieferant;
+
+        /// <summary>The supplier whose invoices are listed; 0 for all.</summary>
+        public int Lieferant
+        {
+            get => _lieferant;
+            set => SetField(ref _lieferant, value);
+        }
+
+        /// <summary>The suppliers to choose from (the first, key 0, stands for all), loaded when first asked for.</summary>
+        public IList<EingangsrechnungLieferant> Lieferanten => _lieferanten ??= EingangsrechnungLieferant.Laden();
+
+        private IList<EingangsrechnungLieferant> _lieferanten;
+
+        /// <summary>The chosen supplier as the choice box shows it.</summary>
+        public object LieferantForBinding
+        {
+            get => Lieferanten.FirstOrDefault(lieferant => lieferant.Id == Lieferant) ?? Lieferanten.FirstOrDefault();
+            set => Lieferant = (value as EingangsrechnungLieferant)?.Id ?? 0;
+        }
+
+        /// <summary>Clears the criteria: all invoices of the category again.</summary>
+        public void ClearFilter()
+        {
+            Suspended = true;
+            try
+            {
+                Zeitraum = null;
+                EingangsrechnungSuche = null;
+                BestellungSuche = null;
+                PositionSuche = null;
+                Lieferant = 0;
+            }
+            finally
+            {
+                Suspended = false;
+            }
+            OnSearch();
+        }
+
+        /// <summary>Loads the list again with the same criteria.</summary>
+        public void Refresh()
+        {
+            OnSearch();
         }
 
     }

@@ -21,5 +21,17 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung.Lieferantenliste
             get => _lieferantSuche;
             set => SetField(ref _lieferantSuche, value);
         }
+
+        /// <summary>Clears the search: the list shows all suppliers again.</summary>
+        public void ClearFilter()
+        {
+            LieferantSuche = null;
+        }
+
+        /// <summary>Loads the list again with the same criteria.</summary>
+        public void Refresh()
+        {
+            OnSearch();
+        }
     }
 }

@@ -88,11 +88,11 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                 abfrage.Wo("ISNULL(tLieferantenBestellung.nBestaetigt, 0) = 0");
             return abfrage
                 .Zeitraum(filter.Zeitraum, "tLieferantenBestellung.dErstellt")
-                .Suche(filter.VorgangSuche, "(tLieferantenBestellung.cEigeneBestellnummer LIKE {0} OR tLieferantenBestellung.cFremdbelegnummer LIKE {0})")
-                .Suche(filter.LieferantSuche, "(tLieferant.cFirma LIKE {0} OR tLieferant.cLiefNr LIKE {0})")
-                .Suche(filter.KundeSuche, "(tKunde.cKundenNr LIKE {0} OR tAdresse.cFirma LIKE {0} OR tAdresse.cName LIKE {0})")
+                .Suche(filter.VorgangSuche, "{0}", "tLieferantenBestellung.cEigeneBestellnummer", "tLieferantenBestellung.cFremdbelegnummer")
+                .Suche(filter.LieferantSuche, "{0}", "tLieferant.cFirma", "tLieferant.cLiefNr")
+                .Suche(filter.KundeSuche, "{0}", "tKunde.cKundenNr", "tAdresse.cFirma", "tAdresse.cName")
                 .Suche(filter.PositionSuche, @"EXISTS (SELECT 1 FROM tLieferantenBestellungPos WHERE tLieferantenBestellungPos.kLieferantenBestellung = tLieferantenBestellung.kLieferantenBestellung
-                                                 AND (tLieferantenBestellungPos.cArtNr LIKE {0} OR tLieferantenBestellungPos.cName LIKE {0} OR tLieferantenBestellungPos.cLieferantenArtNr LIKE {0}))")
+                                                 AND {0})", "tLieferantenBestellungPos.cArtNr", "tLieferantenBestellungPos.cName", "tLieferantenBestellungPos.cLieferantenArtNr")
                 .Lesen(filter.CustomSqlText, "tLieferantenBestellung.dErstellt DESC", row =>
                 {
                     var gesamtmenge = Betrag(row, "fGesamtmenge");

@@ -38,14 +38,16 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                     break;
             }
 
+            if (filter.Lieferant > 0)
+                abfrage.Wo("tEingangsrechnung.kLieferant = {0}", filter.Lieferant);
             return abfrage
                 .Zeitraum(filter.Zeitraum, "tEingangsrechnung.dBelegdatum")
-                .Suche(filter.EingangsrechnungSuche, "(tEingangsrechnung.cEigeneRechnungsnummer LIKE {0} OR tEingangsrechnung.cFremdbelegnummer LIKE {0} OR tEingangsrechnung.cLieferant LIKE {0})")
+                .Suche(filter.EingangsrechnungSuche, "{0}", "tEingangsrechnung.cEigeneRechnungsnummer", "tEingangsrechnung.cFremdbelegnummer", "tEingangsrechnung.cLieferant")
                 .Suche(filter.BestellungSuche, @"EXISTS (SELECT 1 FROM tEingangsrechnungPos JOIN tLieferantenBestellungPos ON tLieferantenBestellungPos.kLieferantenBestellungPos = tEingangsrechnungPos.kLieferantenBestellungPos
                                                  JOIN tLieferantenBestellung ON tLieferantenBestellung.kLieferantenBestellung = tLieferantenBestellungPos.kLieferantenBestellung
-                                                 WHERE tEingangsrechnungPos.kEingangsrechnung = tEingangsrechnung.kEingangsrechnung AND tLieferantenBestellung.cEigeneBestellnummer LIKE {0})")
+                                                 WHERE tEingangsrechnungPos.kEingangsrechnung = tEingangsrechnung.kEingangsrechnung AND {0})", "tLieferantenBestellung.cEigeneBestellnummer")
                 .Suche(filter.PositionSuche, @"EXISTS (SELECT 1 FROM tEingangsrechnungPos WHERE tEingangsrechnungPos.kEingangsrechnung = tEingangsrechnung.kEingangsrechnung
-                                                 AND (tEingangsrechnungPos.cArtNr LIKE {0} OR tEingangsrechnungPos.cName LIKE {0} OR tEingangsrechnungPos.cLieferantenArtNr LIKE {0}))")
+                                                 AND {0})", "tEingangsrechnungPos.cArtNr", "tEingangsrechnungPos.cName", "tEingangsrechnungPos.cLieferantenArtNr")
                 .Lesen(filter.CustomSqlText, "tEingangsrechnung.dErstellt DESC", row =>
                 {
                     var faktor = Betrag(row, "fFaktor");

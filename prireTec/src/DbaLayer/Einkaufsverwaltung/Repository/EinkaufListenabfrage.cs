@@ -44,10 +44,19 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
             return this;
         }
 
-        /// <summary>Adds a search: the condition (its value named {0}) when the search has text.</summary>
-        public EinkaufListenabfrage Suche(SearchParameter suche, string bedingung)
+        /// <summary>
+        /// Adds a search when it has text: the columns of the fields chosen in it (none chosen: <paramref name="spalten"/>)
+        /// compared with its text, within <paramref name="rahmen"/>, which names that comparison {0}.
+        /// </summary>
+        public EinkaufListenabfrage Suche(SearchParameter suche, string rahmen, params string[] spalten)
         {
-            return suche == null || suche.IsEmpty ? this : Wo(bedingung, suche.LikePattern);
+            if (suche == null || suche.IsEmpty)
+                return this;
+            var name = "@p" + _parameter.Count;
+            _parameter.Add(new pelriTix(name, suche.LikePattern));
+            var vergleich = "(" + string.Join(" OR ", (suche.Fields.Count > 0 ? suche.Fields.Select(feld => feld.Spalte) : spalten).Select(spalte => spalte + " LIKE " + name)) + ")";
+            _bedingungen.Add(rahmen.Replace("{0}", vergleich));
+            return this;
         }
 
         /// <summary>Adds the period: rows whose date column lies in it.</summary>

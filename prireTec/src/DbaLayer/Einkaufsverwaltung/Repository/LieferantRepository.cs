@@ -18,7 +18,7 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                       tLieferant.cEMail, tSprache.cNameDeu AS cSprache, tLieferant.cAnmerkung, tLieferant.nIstCylatroFulfillment",
                     "tLieferant LEFT JOIN tSprache ON tSprache.kSprache = tLieferant.kSprache",
                     "tLieferant.kLieferant")
-                .Suche(filter.LieferantSuche, "(tLieferant.cFirma LIKE {0} OR tLieferant.cLiefNr LIKE {0} OR tLieferant.cKontakt LIKE {0} OR tLieferant.cOrt LIKE {0})")
+                .Suche(filter.LieferantSuche, "{0}", "tLieferant.cFirma", "tLieferant.cLiefNr", "tLieferant.cKontakt", "tLieferant.cOrt")
                 .Lesen(filter.CustomSqlText, "tLieferant.cFirma", row => new LieferantBase
                 {
                     Id = Zahl(row, "kLieferant"),

@@ -23,10 +23,10 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                 abfrage.Wo("ISNULL(tLieferantenBestellung.nBestaetigt, 0) = 0");
             return abfrage
                 .Zeitraum(filter.Zeitraum, "tLieferantenBestellung.dErstellt")
-                .Suche(filter.VorgangSuche, "tLieferantenBestellung.cEigeneBestellnummer LIKE {0}")
-                .Suche(filter.LieferantSuche, "(tLieferant.cFirma LIKE {0} OR tLieferant.cLiefNr LIKE {0})")
+                .Suche(filter.VorgangSuche, "{0}", "tLieferantenBestellung.cEigeneBestellnummer")
+                .Suche(filter.LieferantSuche, "{0}", "tLieferant.cFirma", "tLieferant.cLiefNr")
                 .Suche(filter.PositionSuche, @"EXISTS (SELECT 1 FROM tLieferantenBestellungPos WHERE tLieferantenBestellungPos.kLieferantenBestellung = tLieferantenBestellung.kLieferantenBestellung
-                                                 AND (tLieferantenBestellungPos.cArtNr LIKE {0} OR tLieferantenBestellungPos.cName LIKE {0}))")
+                                                 AND {0})", "tLieferantenBestellungPos.cArtNr", "tLieferantenBestellungPos.cName")
                 .Lesen(filter.CustomSqlText, "tLieferantenBestellung.dErstellt DESC", row => new PreisanfrageBase
                 {
                     Id = Zahl(row, "kLieferantenBestellung"),

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+
+namespace prireTec.BusinessLayer.Einkaufsverwaltung
+{
+    /// <summary>
+    /// The fields of a supplier search, per list.
+    /// </summary>
+    public class LieferantSuchfeld : Suchfeld
+    {
+        private LieferantSuchfeld(string name, string spalte)
+            : base(name, spalte)
+        {
+        }
+
+        /// <summary>The supplier list's search: company, supplier number, contact and town.</summary>
+        public static readonly List<LieferantSuchfeld> Lieferantenliste = new List<LieferantSuchfeld>
+        {
+            new LieferantSuchfeld("Firma", "tLieferant.cFirma"),
+            new LieferantSuchfeld("Lieferantennummer", "tLieferant.cLiefNr"),
+            new LieferantSuchfeld("Kontakt", "tLieferant.cKontakt"),
+            new LieferantSuchfeld("Ort", "tLieferant.cOrt")
+        };
+    }
+}
