@@ -28,6 +28,19 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void AusgabeSettingsKorrektur_RunsInTheUpdateThatPassesItsVersion_AndNotAgainAfterIt()
+        {
+            var service = new melveFen.Classes.Update.Services.UpdateTaskService();
+            string[] Aufgaben(int vonPatch, int bisPatch) => service
+                .GetPostUpdateTasks(false, new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, 4, vonPatch, 0)), new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, 4, bisPatch, 0)))
+                .Select(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task.GetType().Name).ToArray();
+
+            Assert.That(Aufgaben(20, 21), Does.Contain(nameof(AusgabeSettingsKorrektur)));
+            Assert.That(Aufgaben(21, 30), Does.Not.Contain(nameof(AusgabeSettingsKorrektur)));
+            Assert.That(service.GetPostUpdateTasks(true, new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, 4, 20, 0)), new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, 4, 21, 0))), Is.Empty);
+        }
+
+        [Test]
         public void LayoutMigration_RenamesTheColumnsHeader_UnlessTheUserRenamedIt()
         {
             var layouts = new cylatroUserlayoutList { Layout("EbayPreis"), Layout("Mein eBay-Preis") };

@@ -19,5 +19,13 @@ namespace lanvaFen.Attributes
                 throw new InvalidOperationException(tTyp.FullName + " hat kein " + typeof(T).Name + ".");
             return oAttribut;
         }
+
+        /// <summary>
+        /// Alle Attribute <typeparamref name="T"/> des Typs (mit <paramref name="bGeerbt"/> auch der Basistypen).
+        /// </summary>
+        public static T[] GetCustomAttributes<T>(Type tTyp, bool bGeerbt) where T : Attribute
+        {
+            return tTyp.GetCustomAttributes(typeof(T), bGeerbt).OfType<T>().ToArray();
+        }
     }
 }

@@ -18,6 +18,9 @@ namespace CYLATRO.Ausgabe.Elemente
         /// <summary>The design object taken unless the user chooses one.</summary>
         IOutputable GetDefaultDesignObjekt(IDatabaseConnection connection, bool isFromImport);
 
+        /// <summary>A design object not stored, whose type names the standard parameters of the set's templates.</summary>
+        IOutputable GetDummyDesignObjekt(IDatabaseConnection connection);
+
         /// <summary>The element that prints <paramref name="objekt"/>; false where the factory cannot print it.</summary>
         bool TryGetAusgabeElement(IDatabaseConnection connection, IOutputable objekt, out IAusgabeElement element);
 

@@ -23,6 +23,8 @@ namespace CYLATRO.Ausgabe.Elemente
 
         public IOutputable GetDefaultDesignObjekt(IDatabaseConnection connection, bool isFromImport) => new AusgabeVorgang(0, _vorlagensettyp);
 
+        public IOutputable GetDummyDesignObjekt(IDatabaseConnection connection) => new AusgabeVorgang(0, _vorlagensettyp);
+
         public bool TryGetAusgabeElement(IDatabaseConnection connection, IOutputable objekt, out IAusgabeElement element)
         {
             element = new VorgangAusgabeElement(_vorlagensettyp, objekt == null ? new IOutputable[0] : new[] { objekt });

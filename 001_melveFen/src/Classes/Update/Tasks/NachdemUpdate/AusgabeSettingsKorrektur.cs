@@ -8,8 +8,7 @@ using melveFen.Ausgabe.Vorlagenverwaltung.Forms.Data;
 using prireTec.Attributes;
 using lanvaFen.Attributes;
 using CYLATRO.Ausgabe.Vorlagen;
-using CYLATRO.Infrastructure.Logging;
-using CYLATRO.Infrastructure.Logging.Logger;
+using CYLATRO.Ausgabe;
 
 namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 {
