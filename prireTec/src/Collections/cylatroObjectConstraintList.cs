@@ -1,12 +1,15 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.Globalization;
+using System.Linq;
 
 namespace prireTec.Collections
 {
     /// <summary>
-    /// Eine Liste von Datensätzen, die nur Datensätze übernimmt, deren Primärschlüssel und Pflichtwerte gesetzt sind: ein
-    /// Datensatz, dessen Schlüsselspalte (ohne die Identität) leer ist, wird nicht übernommen, und
+    /// Eine Liste von Datensätzen, die nur Datensätze mit allen Pflichtwerten übernimmt (die Eigenschaften mit
+    /// <see cref="RequiredAttribute"/>, etwa die Seriennummer): ein Datensatz, dem einer fehlt, wird nicht übernommen, und
     /// <see cref="ConstraintViolation"/> meldet ihn.
     /// </summary>
     public class cylatroObjectConstraintList<T> : IList<T> where T : cylatroObject
@@ -20,15 +23,12 @@ namespace prireTec.Collections
 
         public event EventHandler<ConstraintViolationEventArgs> ConstraintViolation;
 
-        /// <summary>Wahr, wenn jede Spalte des Datensatzes außer seinem Schlüssel einen Wert hat.</summary>
-        private bool IstGueltig(T oEintrag)
+        /// <summary>Wahr, wenn jede Pflichteigenschaft des Datensatzes einen Wert hat.</summary>
+        private static bool IstGueltig(T oEintrag)
         {
-            foreach (cylatroMember oMember in oEintrag.Members.Values)
-            {
-                if (!oMember.IstPrimaerschluessel && !oMember.IstVirtuell && string.IsNullOrEmpty(oMember.getWert()) && oMember.getName().StartsWith("c", StringComparison.Ordinal))
-                    return false;
-            }
-            return true;
+            return typeof(T).GetProperties()
+                .Where(oEigenschaft => oEigenschaft.IsDefined(typeof(RequiredAttribute), true))
+                .All(oEigenschaft => !string.IsNullOrEmpty(Convert.ToString(oEigenschaft.GetValue(oEintrag), CultureInfo.CurrentCulture)));
         }
 
         private bool Pruefe(T oEintrag)

@@ -17,6 +17,7 @@ namespace prireTec.classes.solsaTec
             set { set("kLagerArtikel", value); }
         }
 
+        [System.ComponentModel.DataAnnotations.Required]
         public string cSeriennr
         {
             get { return get("cSeriennr", true); }
