@@ -22,8 +22,8 @@ namespace CYLATRO.Database
             var table = type.GetCustomAttribute<TableAttribute>();
             Table = table == null ? $"[{type.Name}]"
                 : string.IsNullOrEmpty(table.Schema) ? $"[{table.Name}]" : $"[{table.Schema}].[{table.Name}]";
-            // A class derived from an entity class (the one that names the table) maps the entity's columns; what it adds
-            // is no column unless it names one.
+            // A class derived from an entity class (the one that names the table) maps the entity's columns, also where it
+            // overrides them; what it adds is no column unless it names one.
             var entityType = type;
             while (entityType != null && entityType.GetCustomAttribute<TableAttribute>(false) == null)
             {
@@ -32,7 +32,8 @@ namespace CYLATRO.Database
 
             Properties = type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
                 .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && p.GetCustomAttribute<NotMappedAttribute>() == null)
-                .Where(p => entityType == null || !p.DeclaringType.IsSubclassOf(entityType) || p.GetCustomAttribute<ColumnAttribute>() != null)
+                .Where(p => entityType == null || !p.DeclaringType.IsSubclassOf(entityType) || p.GetCustomAttribute<ColumnAttribute>() != null
+                            || p.GetMethod.GetBaseDefinition().DeclaringType != p.GetMethod.DeclaringType)
                 .ToArray();
             Key = Properties.FirstOrDefault(p => p.GetCustomAttribute<KeyAttribute>() != null)
                   ?? Properties.FirstOrDefault(p => p.Name == "Id");
