@@ -1,3 +1,7 @@
+using CYLATRO.Framework.Core.Tools.Logging;
+using melveFen.Forms.Zahlungsabgleich.Interfaces;
+using melveFen.Forms.Zahlungsabgleich.Credentials.SecureVault;
+using melveFen.Forms.Zahlungsabgleich.Credentials;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -67,6 +71,32 @@ namespace melveFen.Tests
             // Another password derives another key, with which the slot key and so the vault do not decrypt.
             BenutzerManager.Current.DecryptedBenutzerPassword = "falsch";
             Assert.That(() => SecureVault.Instance.TryGet(out ZahlungsabgleichTresor _), Throws.InstanceOf<CryptographicException>());
+        }
+
+        [Test]
+        public void CredentialManager_ReadsAModulesCredentialsFromTheVault_AndThenFromItsCacheUntilInvalidated()
+        {
+            // As the providers' settings store them: the module's credentials under its key.
+            ZahlungsabgleichSecureVault.Instance.AddOrUpdate(4711, "PIN 12345");
+            var modul = Substitute.For<IZahlungsabgleichModul>();
+            modul.InstanceId.Returns(4711);
+            var ohneZugang = Substitute.For<IZahlungsabgleichModul>();
+            ohneZugang.InstanceId.Returns(4712);
+            var manager = new ZahlungsabgleichCredentialManager(modul, Substitute.For<ILogger>());
+
+            Assert.That(manager.TryGet(out var zugang), Is.True);
+            Assert.That(zugang, Is.EqualTo("PIN 12345"));
+
+            // Changed in the vault, the run keeps what it read until the module's entry is invalidated (a refused login).
+            ZahlungsabgleichSecureVault.Instance.AddOrUpdate(4711, "PIN 54321");
+            Assert.That(manager.TryGet(out zugang) && zugang == "PIN 12345", Is.True);
+            manager.Invalidate();
+            Assert.That(manager.TryGet(out zugang) && zugang == "PIN 54321", Is.True);
+            Assert.That(ZahlungsabgleichSecureVault.Instance.TryGet(4711, out var gespeichert) && _vaults.Count == 1, Is.True);
+
+            Assert.That(new ZahlungsabgleichCredentialManager(ohneZugang, Substitute.For<ILogger>()).TryGet(out zugang), Is.False);
+            Assert.That(zugang, Is.Empty);
+            manager.Invalidate();
         }
 
         /// <summary>The vault's two tables, kept in the lists, answered as SQL Server would.</summary>
