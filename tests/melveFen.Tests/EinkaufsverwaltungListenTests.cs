@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
+using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Models;
 using NUnit.Framework;
@@ -39,6 +40,12 @@ namespace melveFen.Tests
                     }
                     return table;
                 }
+                if (sql.StartsWith("SELECT tEingangsrechnung.kEingangsrechnung"))
+                    return FakeConnection.Row("kEingangsrechnung", 9, "cEigeneRechnungsnummer", "ER-9", "cLieferant", "Holz AG", "nStatus", 1, "fNetto", 100m, "fBrutto", 119m);
+                if (sql.StartsWith("SELECT tEingangsrechnungPos.kEingangsrechnungPos"))
+                    return FakeConnection.Row("kEingangsrechnungPos", 4, "kArtikel", 5, "cArtNr", "A-5", "cName", "Brett", "fMwSt", 19m, "fEKNetto", 10m, "fMenge", 10m);
+                if (sql.StartsWith("SELECT DISTINCT tLieferant.kLieferant"))
+                    return FakeConnection.Row("kLieferant", 7, "cFirma", "Holz AG");
                 if (sql.StartsWith("SELECT tLieferantenBestellung.kLieferantenBestellung"))
                     return FakeConnection.Row("kLieferantenBestellung", 3, "cEigeneBestellnummer", "B-3", "nStatus", 21, "fGesamtmenge", 4.0m, "fMengeGeliefert", 1.0m);
                 return null;
@@ -116,6 +123,34 @@ namespace melveFen.Tests
                 Warten(() => fake.Statements.Last().Value.Values.Contains("%Bonn%"));
 
                 Assert.That(fake.Statements.Last().Key, Does.Contain("WHERE (tLieferant.cOrt LIKE @p0)"));
+            }
+        }
+
+        [Test]
+        public void EingangsrechnungsListeControl_ShowsTheInvoices_AndTheChosenInvoicesPositions()
+        {
+            var bereich = new EinkaufsverwaltungDataSource();
+            bereich.EingangsrechnungListeDataSource.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new EingangsrechnungsListeControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.Eingangsrechnungen = bereich.EingangsrechnungListeDataSource;
+                control.Posliste = bereich.EingangsrechnungPosListeDataSource;
+                control.Bestellungliste = bereich.EingangsrechnungBestellunglisteDataSource;
+                var rechnungen = (DataListView)typeof(EingangsrechnungsListeControl).GetField("listViewEingangsrechnungen", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var positionen = (DataListView)typeof(EingangsrechnungsListeControl).GetField("listViewPositionen", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                Warten(() => rechnungen.Items.Count > 0);
+
+                Assert.That(rechnungen.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text), Has.Member("ER-9").And.Member("Gebucht"));
+
+                rechnungen.Items[0].Selected = true;
+                Warten(() => positionen.Items.Count > 0);
+
+                Assert.That(fake.Sent("SELECT tEingangsrechnungPos.kEingangsrechnungPos").Last()["@p0"], Is.EqualTo(9));
+                Assert.That(positionen.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text), Has.Member("Brett"));
+                Assert.That(bereich.EingangsrechnungPosListeDataSource.GetData().Single().EkBruttoGesamt, Is.EqualTo(119m));
             }
         }
 

@@ -113,7 +113,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public EingangsrechnungsListeControl EnableCustomListView()
         {
-            this.listViewBestellungen.ColumnGeneration = ListViewColumnGeneration.Manual;
+            this.listViewBestellungen.ColumnGeneration = ListViewColumnGeneration.Custom;
             return this;
         }
 
