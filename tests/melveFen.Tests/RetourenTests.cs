@@ -7,6 +7,7 @@ using melveFen.Classes.Retouren;
 using melveFen.Classes.Retouren.Business;
 using melveFen.Classes.Retouren.Commands;
 using melveFen.Classes.Retouren.Repository;
+using melveFen.Classes.Retouren.Services;
 using melveFen.Workflows.Konfiguration;
 using NUnit.Framework;
 using prireTec;
@@ -75,7 +76,7 @@ namespace melveFen.Tests
         /// <summary>The tables' columns as the record layer reads them.</summary>
         private static readonly Dictionary<string, string[]> Spalten = new Dictionary<string, string[]>
         {
-            ["tRMRetoure"] = new[] { "kRMRetoure", "cRetoureNr", "kKunde", "kFirma", "kWarenlager", "kBestellung", "kRMRetoureAbholAdresse", "nHerkunft", "cKommentarIntern", "cKommentarExtern", "dErstellt" },
+            ["tRMRetoure"] = new[] { "kRMRetoure", "cRetoureNr", "kKunde", "kFirma", "kWarenlager", "kBestellung", "kRMRetoureAbholAdresse", "nHerkunft", "cKommentarIntern", "cKommentarExtern", "fKorrekturBetrag", "cKorrekturBetragKommentar", "nVersandkostenerstatten", "nStuecklisteKomplettGutschreiben", "dErstellt" },
             ["tRMRetourePos"] = new[] { "kRMRetourePos", "kRMRetoure", "kArtikel", "kLieferscheinPos", "fAnzahl", "kRMGrund", "kZustand", "kRMStatus", "cKommentar", "cZustandKommentar" },
             ["tRMRetoureAbholAdresse"] = new[] { "kRMRetoureAbholAdresse", "kKunde", "cName", "cStrasse", "cPLZ", "cOrt" },
             ["tRMRetourenEtikett"] = new[] { "kRMRetourenEtikett", "kRMRetoure", "cVersandArtManuell", "cIdentCode", "kBenutzer", "dErstellt" },
@@ -164,6 +165,36 @@ namespace melveFen.Tests
             Assert.That(_connection.Inserted("tRMRetourenEtikett", "cIdentCode"), Is.EqualTo("00340434"));
             Assert.That(_connection.Inserted("tRMRetourenEtikett", "cVersandArtManuell"), Is.EqualTo("DHL"));
             Assert.That(_connection.Inserted("tRMRetourenEtikett", "kRMRetoure"), Is.EqualTo(5));
+        }
+
+        [Test]
+        public void RetoureService_ChangesTheReturnsCommentsAndCorrectionAndAPositionsConditionComment()
+        {
+            Datenbank(Retoure);
+
+            UpdateRetoureResult result = RetoureServiceSingleton.Instance.UpdateRetoure(new UpdateRetoure(new RetoureId(5), new RetoureServiceCommand[]
+            {
+                new ChangeComment(new RetoureId(5), "an den Kunden", "intern"),
+                new ChangeKorrekturbetrag(new RetoureId(5), 4.5m, "Porto", true, false),
+                new ChangeArtikelZustandKommentar(new RetoureId(5), new RetourePosId(11), "Kratzer")
+            }));
+
+            Assert.That(result.HasErrors, Is.False);
+            var retoure = _connection.Sent("UPDATE tRMRetoure SET").Last().Values.ToList();
+            Assert.That(retoure, Has.Member("an den Kunden").And.Member("intern").And.Member("Porto"));
+            Assert.That(_connection.Sent("UPDATE tRMRetourePos SET").Single().Values, Has.Member("Kratzer"));
+        }
+
+        [Test]
+        public void RetoureService_ReportsAReturnThatDoesNotExist()
+        {
+            Datenbank((sql, p) => sql.StartsWith("SELECT * FROM tRMRetoure WHERE") ? null : Retoure(sql, p));
+
+            UpdateRetoureResult result = RetoureServiceSingleton.Instance.UpdateRetoure(
+                new UpdateRetoure(new RetoureId(8), new[] { new ChangeComment(new RetoureId(8), "", "") }));
+
+            Assert.That(result.HasErrors, Is.True);
+            Assert.That(_connection.Sent("UPDATE tRMRetoure"), Is.Empty);
         }
     }
 }
