@@ -99,7 +99,8 @@ namespace melveFen.Tests
             Assert.That(abfrage["@dVon"], Is.EqualTo(new DateTime(DateTime.Today.Year - 1, 1, 1)));
             Assert.That(abfrage["@dBis"], Is.EqualTo(new DateTime(DateTime.Today.Year, 1, 1)));
             Assert.That(Convert.ToDecimal(abfrage["@fLieferschwelle"]), Is.EqualTo(10000m));
-            _messages.Received(1).ShowCustomMessage(Arg.Any<string>(), "EU-Lieferschwellen-Check",
+            _messages.Received(1).ShowCustomMessage(
+                Arg.Is<string>(text => text.EndsWith("- Muster GmbH hat versendet nach: FR." + Environment.NewLine + "- Muster GmbH hat versendet nach: Österreich.")), "EU-Lieferschwellen-Check",
                 Arg.Is<IEnumerable<IDialogCommandViewModel>>(buttons => buttons.Select(b => b.Text + (b.IsCancel ? " (cancel)" : "")).SequenceEqual(new[] { "Schließen (cancel)", "ignorieren" })),
                 MessageBoxIcon.Warning);
             Assert.That(_fake.Sent("SELECT cISO, cName, cDeutsch FROM dbo.tLand").Select(p => p["@cISO"]), Is.EquivalentTo(new[] { "AT", "FR" }));
