@@ -46,6 +46,12 @@ namespace prireTec
             return bOk;
         }
 
+        /// <summary>Wahr, wenn die Eingabe eine Zahl ist; <paramref name="fWert"/> ist sie (sonst 0).</summary>
+        public static bool TryParseDecimal(string cWert, out decimal fWert)
+        {
+            return decimal.TryParse(cWert?.Trim(), NumberStyles.Number, CultureInfo.CurrentCulture, out fWert);
+        }
+
         /// <summary>Wahr, wenn die Eingabe eine ganze Zahl ist; <paramref name="nWert"/> ist sie (sonst 0).</summary>
         public static bool TryParseInt32(string cWert, out int nWert)
         {

@@ -148,5 +148,26 @@ namespace prireTec.classes.solsaTec
             return fillFromDB("SELECT TOP 1 * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager AND kWarenLagerPlatzTyp = @nStandard ORDER BY kWarenLagerPlatz",
                 new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nStandard", (int)Platztyp.Standard));
         }
+
+        /// <summary>Die Reihenfolge des Platzes beim Picken (kleinere zuerst).</summary>
+        public int nSort
+        {
+            get { return getInt("nSort"); }
+            set { set("nSort", value); }
+        }
+
+        /// <summary>Der Vorrang des Platzes beim Einlagern.</summary>
+        public int nPrio
+        {
+            get { return getInt("nPrio"); }
+            set { set("nPrio", value); }
+        }
+
+        /// <summary>1: der Platz ist gesperrt.</summary>
+        public int nGesperrt
+        {
+            get { return getInt("nGesperrt"); }
+            set { set("nGesperrt", value); }
+        }
     }
 }

@@ -60,5 +60,18 @@ namespace prireTec.classes.solsaTec
                 "WHERE tWmsByLight.kBenutzer = @kBenutzer AND tWarenLagerPlatz.cName = @cName", new pelriTix("@nAktiv", nAktiv), new pelriTix("@kBenutzer", kBenutzer),
                 new pelriTix("@cName", cWarenLagerPlatz ?? ""));
         }
+
+        /// <summary>Löscht die Lichter des Versands (nTyp über 0), die der Arbeitsplatz gesetzt hat.</summary>
+        public static void ClearAllReklameboxen(string cArbeitsPlatz)
+        {
+            DB.executeCommandSQL("DELETE FROM tWmsByLight WHERE cArbeitsPlatz = @cArbeitsPlatz AND nTyp > 0", new pelriTix("@cArbeitsPlatz", cArbeitsPlatz ?? ""));
+        }
+
+        /// <summary>Speichert die Lichter der Liste.</summary>
+        public void Save()
+        {
+            foreach (cylatroWmsbylight oLicht in this)
+                oLicht.Save();
+        }
     }
 }

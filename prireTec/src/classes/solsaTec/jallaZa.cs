@@ -350,5 +350,19 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kZustand"); }
             set { set("kZustand", value); }
         }
+
+        /// <summary>Die Gefahrnummer (Gefahrgut) des Artikels.</summary>
+        public string cGefahrnr
+        {
+            get { return get("cGefahrnr", true); }
+            set { set("cGefahrnr", value); }
+        }
+
+        /// <summary>Die UN-Nummer (Gefahrgut) des Artikels.</summary>
+        public string cUNNummer
+        {
+            get { return get("cUNNummer", true); }
+            set { set("cUNNummer", value); }
+        }
     }
 }

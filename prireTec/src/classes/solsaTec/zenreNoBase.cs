@@ -55,7 +55,8 @@ namespace prireTec.classes.solsaTec
             ebayRefresh = 40,
             error = 41,
             info = 42,
-            WARNUNG = 43
+            WARNUNG = 43,
+            FEHLER = 44
         }
 
         /// <summary>Vorgang, bei dem der Eintrag entstand (nVorgang).</summary>
