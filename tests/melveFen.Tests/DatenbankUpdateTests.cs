@@ -366,6 +366,25 @@ namespace melveFen.Tests
             progress.Received().SetProgress(100.0, null, 100.0);
         }
 
+        [Test]
+        public void AlteAusgabeEtikettenErsetzen_DropsTheOldLabelTable_AndInstallsTheAddressLabelsAgainInTheirSet()
+        {
+            var geschrieben = Vorlagenverwaltung(new VorlagensetEntity { Id = 7, Name = "Adressetikett", Vorlagensettyp = Vorlagensettyp.Adressetikett.Id, IstStandard = true });
+            var vorlage = new CYLATRO.Ausgabe.Vorlagen.Vorlage("Leere Vorlage", Vorlagentypen.Etiketten, Vorlagensettyp.Adressetikett, new CYLATRO.Ausgabe.Vorlagen.VorlageListLabel(Guid.NewGuid().ToString())) { VorlagensetId = 7 };
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Adressetikett.Id, Descriptor = Newtonsoft.Json.JsonConvert.SerializeObject(vorlage, new Newtonsoft.Json.JsonSerializerSettings { TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Auto }) }
+            });
+            var meldungen = Substitute.For<IMeldungsFramework>();
+
+            new melveFen.Classes.Update.Tasks.NachdemUpdate.AlteAusgabeEtikettenErsetzen().Run(Substitute.For<melveFen.Classes.Update.Interface.IUpdateProgress>(), meldungen);
+
+            _connection.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.Contains("DROP TABLE dbo.etikettenvorgabenuebersetzung")), Arg.Any<object>(), Arg.Any<int?>());
+            Assert.That(geschrieben.Sets, Is.Empty);
+            Assert.That(geschrieben.Vorlagen.Values.Single(), Does.Contain("\"VorlagensetId\":7").And.Contain("Leere Vorlage").And.Not.Contain(vorlage.UniqueId.ToString()));
+            meldungen.Received(1).SetMessageWithStandardHtmlTemplate(Arg.Any<string>(), Arg.Any<string>(), Arg.Any<string>());
+        }
+
         private sealed class OAuthModule : ModuleBase
         {
             private readonly IOAuthTokenRepo _tokens;

@@ -52,7 +52,7 @@ namespace CYLATRO.Database
         /// </summary>
         public static int ExecuteNonQuery(this SqlConnection connection, string sql, object parameters = null, int? commandTimeout = null)
         {
-            return new DatabaseConnection(connection, false).ExecuteNonQuery(sql, parameters, commandTimeout);
+            return DbConnectionExtensionsType.DatabaseConnectionFactory(connection).ExecuteNonQuery(sql, parameters, commandTimeout);
         }
 
         /// <summary>
@@ -70,7 +70,7 @@ namespace CYLATRO.Database
         /// </summary>
         public static T ExecuteScalar<T>(this SqlConnection connection, string sql, object parameters = null, int? commandTimeout = null)
         {
-            return new DatabaseConnection(connection, false).ExecuteScalar<T>(sql, parameters, commandTimeout);
+            return DbConnectionExtensionsType.DatabaseConnectionFactory(connection).ExecuteScalar<T>(sql, parameters, commandTimeout);
         }
 
         /// <summary>
