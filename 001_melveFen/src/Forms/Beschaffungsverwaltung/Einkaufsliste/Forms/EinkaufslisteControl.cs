@@ -168,7 +168,7 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Einkaufsliste.Forms
         /// </summary>
         public EinkaufslisteControl EnableCustomListView()
         {
-            lvLieferartikel.ColumnGeneration = ListViewColumnGeneration.PropertyDescriptor;
+            lvLieferartikel.ColumnGeneration = ListViewColumnGeneration.Custom;
             return this;
         }
 

@@ -810,7 +810,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms
         [NotNull]
         public BestellungslisteControl EnableCustomListView()
         {
-            this.lvwBestellungListe.ColumnGeneration = ListViewColumnGeneration.Full;
+            this.lvwBestellungListe.ColumnGeneration = ListViewColumnGeneration.Custom;
 
             return this;
         }

@@ -203,7 +203,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Forms
 
         public RückstandserinnerungenControl EnableCustomListView()
         {
-            _rückstandserinnerungDataListView.ColumnGeneration = CYLATRO.Common.Forms.ListView.Common.ListViewColumnGeneration.CustomFromCode;
+            _rückstandserinnerungDataListView.ColumnGeneration = CYLATRO.Common.Forms.ListView.Common.ListViewColumnGeneration.Custom;
             return this;
         }
 

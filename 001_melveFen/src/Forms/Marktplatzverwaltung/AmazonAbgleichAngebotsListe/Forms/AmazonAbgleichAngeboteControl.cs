@@ -48,7 +48,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichAngebotsListe.Forms
         public AmazonAbgleichAngeboteControl EnableCustomListView()
         {
             // This returns the control so the call can be chained right after construction.
-            dataListView.ColumnGeneration = ListViewColumnGeneration.Desktop;
+            dataListView.ColumnGeneration = ListViewColumnGeneration.Custom;
             return this;
         }
 

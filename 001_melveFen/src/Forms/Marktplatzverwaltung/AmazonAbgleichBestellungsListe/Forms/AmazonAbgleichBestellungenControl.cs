@@ -97,7 +97,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.For
         public AmazonAbgleichBestellungenControl EnableCustomListView()
         {
             // This returns the control itself so the call can be chained after construction.
-            dataListView.ColumnGeneration = ListViewColumnGeneration.Runtime;
+            dataListView.ColumnGeneration = ListViewColumnGeneration.Custom;
 
             return this;
         }

@@ -146,7 +146,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Forms
         /// </summary>
         public AmazonBestellverwaltungControl EnableCustomListView()
         {
-            this.dataListViewBestellungen.ColumnGeneration = ListViewColumnGeneration.CustomUpdateableListView;
+            this.dataListViewBestellungen.ColumnGeneration = ListViewColumnGeneration.Custom;
             return this;
         }
         

@@ -182,7 +182,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonFulfillmentAuftragsListe.For
 		/// </summary>
 		public AmazonMultiChannelAuftraegeControl EnableCustomListView()
 		{
-			dataListViewAuftraege.ColumnGeneration = ListViewColumnGeneration.OnDemand;
+			dataListViewAuftraege.ColumnGeneration = ListViewColumnGeneration.Custom;
 			return this;
 		}
 

@@ -63,7 +63,7 @@ public partial class AmazonSelbsterstellteProduktseitenControl : cylatroUserCont
     /// </summary>
     public AmazonSelbsterstellteProduktseitenControl EnableCustomListView()
     {
-        dataListView.ColumnGeneration = ListViewColumnGeneration.VirtualCustom;
+        dataListView.ColumnGeneration = ListViewColumnGeneration.Custom;
 
         return this;
     }

@@ -29,7 +29,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
 
         public EbayLaufendeAngeboteControl EnableCustomListView()
         {
-            dataListView.ColumnGeneration = ListViewColumnGeneration.PropertyName;
+            dataListView.ColumnGeneration = ListViewColumnGeneration.Custom;
 
             return this;
         }

@@ -8,7 +8,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
         /// </summary>
         public EbayMarketingAngeboteControl EnableCustomListView()
         {
-            dataListView.ColumnGeneration = CYLATRO.Common.Forms.ListView.Common.ListViewColumnGeneration.PropertyName;
+            dataListView.ColumnGeneration = CYLATRO.Common.Forms.ListView.Common.ListViewColumnGeneration.Custom;
 
             return this;
         }

@@ -81,7 +81,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Forms
         /// </summary>
         public EbayOffeneBestellungenControl EnableCustomListView()
         {
-            this.dataListView.ColumnGeneration = CYLATRO.Common.Forms.ListView.Common.ListViewColumnGeneration.CreateByCustomViewModeProperty;
+            this.dataListView.ColumnGeneration = CYLATRO.Common.Forms.ListView.Common.ListViewColumnGeneration.Custom;
             return this;
         }
 
@@ -274,7 +274,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Forms
             this.dataListView.ColumnHeaderStyle = ColumnHeaderStyle.Clickable;
             this.dataListView.DataMember = string.Empty;
             this.dataListView.DataSource = null;
-            this.dataListView.ColumnGeneration = CYLATRO.Common.Forms.ListView.Common.ListViewColumnGeneration.CreateByViewModeProperty;
+            this.dataListView.ColumnGeneration = CYLATRO.Common.Forms.ListView.Common.ListViewColumnGeneration.Automatic;
             this.dataListView.Dock = DockStyle.Fill;
             this.dataListView.EditCommand = null;
             this.dataListView.EmptyListMessage = "Keine Einträge vorhanden.";

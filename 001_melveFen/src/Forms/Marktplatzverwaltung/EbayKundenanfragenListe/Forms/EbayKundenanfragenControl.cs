@@ -108,7 +108,7 @@ public class EbayKundenanfragenControl : cylatroUserControl, ILocalizable
 
     public EbayKundenanfragenControl EnableCustomListView()
     {
-        dataListView.ColumnGeneration = ListViewColumnGeneration.AutoGeneration;
+        dataListView.ColumnGeneration = ListViewColumnGeneration.Automatic;
 
         return this;
     }

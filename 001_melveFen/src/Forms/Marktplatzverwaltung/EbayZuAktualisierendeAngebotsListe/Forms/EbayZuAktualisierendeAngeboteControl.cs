@@ -94,7 +94,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe
         /// </summary>
         public EbayZuAktualisierendeAngeboteControl EnableCustomListView()
         {
-            this.dataListView.ColumnGeneration = ListViewColumnGeneration.List;
+            this.dataListView.ColumnGeneration = ListViewColumnGeneration.Custom;
 
             return this;
         }

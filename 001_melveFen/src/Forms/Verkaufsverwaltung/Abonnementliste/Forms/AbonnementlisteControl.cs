@@ -491,9 +491,9 @@ namespace melveFen.Forms.Verkaufsverwaltung.Abonnementliste.Forms
 
         public AbonnementlisteControl EnableCustomListView()
         {
-            // Columns come from both sources that ListViewColumnGeneration.Both names. The method
+            // Columns come from both sources that ListViewColumnGeneration.Custom names. The method
             // returns the control itself so that calls can be chained.
-            this.listViewAbonnements.ColumnGeneration = ListViewColumnGeneration.Both;
+            this.listViewAbonnements.ColumnGeneration = ListViewColumnGeneration.Custom;
             return this;
         }
 

@@ -96,7 +96,7 @@ public partial class AuftragslisteControl : cylatroUserControl
     /// </summary>
     public AuftragslisteControl EnableCustomListView()
     {
-        lvAufträge.ColumnGeneration = ListViewColumnGeneration.OnRequest;
+        lvAufträge.ColumnGeneration = ListViewColumnGeneration.Custom;
         return this;
     }
 

@@ -141,7 +141,7 @@ public partial class StornobeleglisteControl : cylatroUserControl, ILocalizable
     /// </summary>
     public StornobeleglisteControl EnableCustomListView()
     {
-        lvStornobelege.ColumnGeneration = ListViewColumnGeneration.Override;
+        lvStornobelege.ColumnGeneration = ListViewColumnGeneration.Custom;
         return this;
     }
 
