@@ -67,7 +67,7 @@ namespace melveFen.Classes
                 // Title sorts descending by default, except in buyer messages. There Versendet am
                 // carries the descending default, so the two do not compete as the primary sort.
                 if (!oMode.bAngeboteKundenanfragen)
-                    oHeaderAngebotstitel.StdOrderBy = talteNor.OrderBy.Descending;
+                    oHeaderAngebotstitel.StdOrderBy = talteNor.OrderBy.SortierungAbsteigend;
                 oHeaderAngebotstitel.SQLDbType = System.Data.SqlDbType.VarChar;
 
                 lAll.Add(oHeaderBestand = new cylatroListViewExHeader(2, 0, "Bestand", "vLagerbestandEx.fLagerbestand") { RoundHeader = true, RoundAnzahlStellen = 0 });
@@ -268,7 +268,7 @@ ELSE 'ebay' END
                 // Best offer headers are kept in their own list. Only the price offer mode uses
                 // them, as visible columns or as hidden extras.
                 List<cylatroListViewExHeader> l_Angebotpreisvorschlaege = new List<cylatroListViewExHeader>();
-                l_Angebotpreisvorschlaege.Add(oHeaderPreisvorschlagBestOffer = new cylatroListViewExHeader(151, 0, "Preisvorschlag", "ebay_bestoffer.Price") { StdOrderBy = talteNor.OrderBy.Descending });
+                l_Angebotpreisvorschlaege.Add(oHeaderPreisvorschlagBestOffer = new cylatroListViewExHeader(151, 0, "Preisvorschlag", "ebay_bestoffer.Price") { StdOrderBy = talteNor.OrderBy.SortierungAbsteigend });
                 l_Angebotpreisvorschlaege.Add(oHeaderWaehrungEbayBestOffer = new cylatroListViewExHeader(159, 0, "Währung", "ebay_bestoffer.Currency"));
                 l_Angebotpreisvorschlaege.Add(oHeaderAnzahlEbayBestOffer = new cylatroListViewExHeader(152, 0, "Anzahl", "ebay_bestoffer.Quantity"));
                 l_Angebotpreisvorschlaege.Add(oHeaderEbayNameKaeuferBestOffer = new cylatroListViewExHeader(161, 0, cHeaderNameEbayNameKaeufer, "ebay_bestoffer.UserID") { Size = 170 });
@@ -282,7 +282,7 @@ ELSE 'ebay' END
                 l_Angebotpreisvorschlaege.Add(oHeaderPreisvorschlagsnummer = new cylatroListViewExHeader(158, 0, "Preisvorschlagsnummer", "ebay_bestoffer.BestOfferID") { Size = nHeaderSizeDateTime });
 
                 // Messages In
-                oHeaderVersendetAm = new cylatroListViewExHeader(164, 0, "Versendet am", "ebay_data_membermessage_in.CreationDate") { Size = nHeaderSizeDateTime, StdOrderBy = talteNor.OrderBy.Descending };
+                oHeaderVersendetAm = new cylatroListViewExHeader(164, 0, "Versendet am", "ebay_data_membermessage_in.CreationDate") { Size = nHeaderSizeDateTime, StdOrderBy = talteNor.OrderBy.SortierungAbsteigend };
                 oHeaderAbsender = new cylatroListViewExHeader(167, 0, "Absender", "ebay_data_membermessage_in.QuestionSenderID") { Size = 170 };
                 oHeaderBetreff = new cylatroListViewExHeader(165, 0, "Betreff", "ebay_data_membermessage_in.QuestionSubject") { Size = 325 };
                 oHeaderOeffentlich = new cylatroListViewExHeader(166, 0, "Öffentlich", "ebay_data_membermessage_in.QuestionDisplayToPublic");
@@ -349,7 +349,7 @@ END AS dMyBezahlt") { Size = 120 };
                 // Kaufabwicklungen
                 List<cylatroListViewExHeader> lCheckout = new List<cylatroListViewExHeader>();
 
-                lCheckout.Add(oHeaderErstelltAm = new cylatroListViewExHeader(128, 0, "Erstellt am", "ebay_checkout.dErstelltAm") { Size = nHeaderSizeDateTime, StdOrderBy = talteNor.OrderBy.Descending });
+                lCheckout.Add(oHeaderErstelltAm = new cylatroListViewExHeader(128, 0, "Erstellt am", "ebay_checkout.dErstelltAm") { Size = nHeaderSizeDateTime, StdOrderBy = talteNor.OrderBy.SortierungAbsteigend });
                 lCheckout.Add(oHeaderAbgeschlossenAm = new cylatroListViewExHeader(129, 0, "Abgeschlossen am", "ebay_checkout.dAbgeschlossenAm") { Size = nHeaderSizeDateTime });
 
                 lCheckout.Add(oHeaderVerwendungszweck = new cylatroListViewExHeader(104, 0, "Verwendungszweck", "ebay_checkout.cVerwendungszweck") { Size = 170 });

@@ -233,7 +233,7 @@ public partial class EbayHelper
             // a descending default sort there.
             if (oMode.bAngeboteKundenanfragen == false)
             {
-                this.oHeaderAngebotstitel.StdOrderBy = talteNor.OrderBy.Descending;
+                this.oHeaderAngebotstitel.StdOrderBy = talteNor.OrderBy.SortierungAbsteigend;
             }
             this.oHeaderAngebotstitel.SQLDbType = System.Data.SqlDbType.VarChar;
 
@@ -361,7 +361,7 @@ public partial class EbayHelper
             {
                 this.oHeaderPreisvorschlagBestOffer = new(151, 0, scMain.s(2032938), scMain.s(2032970))
                 {
-                    StdOrderBy = talteNor.OrderBy.Descending
+                    StdOrderBy = talteNor.OrderBy.SortierungAbsteigend
                 },
                 this.oHeaderWaehrungEbayBestOffer = new(159, 0, scMain.s(2033014), scMain.s(2033032))
                 ,
@@ -404,7 +404,7 @@ public partial class EbayHelper
             this.oHeaderVersendetAm = new(164, 0, scMain.s(2033870), scMain.s(2033898))
             {
                 Size = dateTimeHeaderSize,
-                StdOrderBy = talteNor.OrderBy.Descending
+                StdOrderBy = talteNor.OrderBy.SortierungAbsteigend
             };
             this.oHeaderAbsender = new(167, 0, scMain.s(2033980), scMain.s(2034000))
             {
@@ -547,7 +547,7 @@ public partial class EbayHelper
                 this.oHeaderErstelltAm = new(128, 0, scMain.s(2037390), scMain.s(2037416))
                 {
                     Size = dateTimeHeaderSize,
-                    StdOrderBy = talteNor.OrderBy.Descending
+                    StdOrderBy = talteNor.OrderBy.SortierungAbsteigend
                 },
                 this.oHeaderAbgeschlossenAm = new(129, 0, scMain.s(2037470), scMain.s(2037506))
                 {

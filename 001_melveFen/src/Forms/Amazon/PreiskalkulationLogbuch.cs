@@ -41,11 +41,11 @@ namespace melveFen.Forms.Amazon
             this.lvLogbuch.addSQLPK(eSTtrkpk2xnMmkLUTv.eHJNYN113(1465012));
             this.lvLogbuch.setSQLFrame(eSTtrkpk2xnMmkLUTv.eHJNYN113(1465082));
             List<cylatroListViewHeader> columns = new List<cylatroListViewHeader> {
-                new cylatroListViewHeader(1, 0, eSTtrkpk2xnMmkLUTv.eHJNYN113(1465344), eSTtrkpk2xnMmkLUTv.eHJNYN113(1465358), true, talteNor.OrderBy.Asc, false, true, 0x39, HorizontalAlignment.Right),
-                new cylatroListViewHeader(2, 1, eSTtrkpk2xnMmkLUTv.eHJNYN113(1465428), eSTtrkpk2xnMmkLUTv.eHJNYN113(1465450), true, talteNor.OrderBy.Desc, false, true, 0x54, HorizontalAlignment.Left),
-                new cylatroListViewHeader(3, 3, eSTtrkpk2xnMmkLUTv.eHJNYN113(1465524), eSTtrkpk2xnMmkLUTv.eHJNYN113(1465546), true, talteNor.OrderBy.Desc, false, true, 70, HorizontalAlignment.Left),
-                new cylatroListViewHeader(4, 4, eSTtrkpk2xnMmkLUTv.eHJNYN113(1465620), eSTtrkpk2xnMmkLUTv.eHJNYN113(1465638), true, talteNor.OrderBy.Desc, false, true, 0x18b, HorizontalAlignment.Left),
-                new cylatroListViewHeader(5, 2, eSTtrkpk2xnMmkLUTv.eHJNYN113(1465708), eSTtrkpk2xnMmkLUTv.eHJNYN113(1465722), true, talteNor.OrderBy.Desc, false, true, 0x70, HorizontalAlignment.Right)
+                new cylatroListViewHeader(1, 0, eSTtrkpk2xnMmkLUTv.eHJNYN113(1465344), eSTtrkpk2xnMmkLUTv.eHJNYN113(1465358), true, talteNor.OrderBy.SortierungAufsteigend, false, true, 0x39, HorizontalAlignment.Right),
+                new cylatroListViewHeader(2, 1, eSTtrkpk2xnMmkLUTv.eHJNYN113(1465428), eSTtrkpk2xnMmkLUTv.eHJNYN113(1465450), true, talteNor.OrderBy.SortierungAbsteigend, false, true, 0x54, HorizontalAlignment.Left),
+                new cylatroListViewHeader(3, 3, eSTtrkpk2xnMmkLUTv.eHJNYN113(1465524), eSTtrkpk2xnMmkLUTv.eHJNYN113(1465546), true, talteNor.OrderBy.SortierungAbsteigend, false, true, 70, HorizontalAlignment.Left),
+                new cylatroListViewHeader(4, 4, eSTtrkpk2xnMmkLUTv.eHJNYN113(1465620), eSTtrkpk2xnMmkLUTv.eHJNYN113(1465638), true, talteNor.OrderBy.SortierungAbsteigend, false, true, 0x18b, HorizontalAlignment.Left),
+                new cylatroListViewHeader(5, 2, eSTtrkpk2xnMmkLUTv.eHJNYN113(1465708), eSTtrkpk2xnMmkLUTv.eHJNYN113(1465722), true, talteNor.OrderBy.SortierungAbsteigend, false, true, 0x70, HorizontalAlignment.Right)
             };
             // This overrides the ListViewID of 1 set in InitializeComponent. The same value is
             // passed to setListViewHeader, and the detail list uses 0x12, so the two lists keep
@@ -95,14 +95,14 @@ namespace melveFen.Forms.Amazon
             this.lvDetails.setSQLFrame(eSTtrkpk2xnMmkLUTv.eHJNYN113(1466166));
             // The header list is reused for the detail columns, so it is cleared first.
             columns.Clear();
-            columns.Add(new cylatroListViewHeader(1, 0, eSTtrkpk2xnMmkLUTv.eHJNYN113(1466518), eSTtrkpk2xnMmkLUTv.eHJNYN113(1466548), true, talteNor.OrderBy.Desc, true, true, 100, HorizontalAlignment.Left));
-            columns.Add(new cylatroListViewHeader(2, 1, eSTtrkpk2xnMmkLUTv.eHJNYN113(1466628), eSTtrkpk2xnMmkLUTv.eHJNYN113(1466640), true, talteNor.OrderBy.Desc, true, true, 100, HorizontalAlignment.Left));
-            columns.Add(new cylatroListViewHeader(3, 2, eSTtrkpk2xnMmkLUTv.eHJNYN113(1466718), eSTtrkpk2xnMmkLUTv.eHJNYN113(1466750), true, talteNor.OrderBy.Desc, true, true, 100, HorizontalAlignment.Left));
-            columns.Add(new cylatroListViewHeader(4, 3, eSTtrkpk2xnMmkLUTv.eHJNYN113(1466836), eSTtrkpk2xnMmkLUTv.eHJNYN113(1466862), true, talteNor.OrderBy.Desc, true, true, 100, HorizontalAlignment.Left));
-            columns.Add(new cylatroListViewHeader(5, 4, eSTtrkpk2xnMmkLUTv.eHJNYN113(1466948), eSTtrkpk2xnMmkLUTv.eHJNYN113(1466984), true, talteNor.OrderBy.Desc, true, true, 100, HorizontalAlignment.Left));
-            columns.Add(new cylatroListViewHeader(6, 5, eSTtrkpk2xnMmkLUTv.eHJNYN113(1467070), eSTtrkpk2xnMmkLUTv.eHJNYN113(1467096), true, talteNor.OrderBy.Desc, true, true, 100, HorizontalAlignment.Left));
-            columns.Add(new cylatroListViewHeader(7, 6, eSTtrkpk2xnMmkLUTv.eHJNYN113(1467182), eSTtrkpk2xnMmkLUTv.eHJNYN113(1467204), true, talteNor.OrderBy.Desc, true, true, 100, HorizontalAlignment.Left));
-            columns.Add(new cylatroListViewHeader(8, 7, eSTtrkpk2xnMmkLUTv.eHJNYN113(1467292), eSTtrkpk2xnMmkLUTv.eHJNYN113(1467310), true, talteNor.OrderBy.Desc, true, true, 100, HorizontalAlignment.Left));
+            columns.Add(new cylatroListViewHeader(1, 0, eSTtrkpk2xnMmkLUTv.eHJNYN113(1466518), eSTtrkpk2xnMmkLUTv.eHJNYN113(1466548), true, talteNor.OrderBy.SortierungAbsteigend, true, true, 100, HorizontalAlignment.Left));
+            columns.Add(new cylatroListViewHeader(2, 1, eSTtrkpk2xnMmkLUTv.eHJNYN113(1466628), eSTtrkpk2xnMmkLUTv.eHJNYN113(1466640), true, talteNor.OrderBy.SortierungAbsteigend, true, true, 100, HorizontalAlignment.Left));
+            columns.Add(new cylatroListViewHeader(3, 2, eSTtrkpk2xnMmkLUTv.eHJNYN113(1466718), eSTtrkpk2xnMmkLUTv.eHJNYN113(1466750), true, talteNor.OrderBy.SortierungAbsteigend, true, true, 100, HorizontalAlignment.Left));
+            columns.Add(new cylatroListViewHeader(4, 3, eSTtrkpk2xnMmkLUTv.eHJNYN113(1466836), eSTtrkpk2xnMmkLUTv.eHJNYN113(1466862), true, talteNor.OrderBy.SortierungAbsteigend, true, true, 100, HorizontalAlignment.Left));
+            columns.Add(new cylatroListViewHeader(5, 4, eSTtrkpk2xnMmkLUTv.eHJNYN113(1466948), eSTtrkpk2xnMmkLUTv.eHJNYN113(1466984), true, talteNor.OrderBy.SortierungAbsteigend, true, true, 100, HorizontalAlignment.Left));
+            columns.Add(new cylatroListViewHeader(6, 5, eSTtrkpk2xnMmkLUTv.eHJNYN113(1467070), eSTtrkpk2xnMmkLUTv.eHJNYN113(1467096), true, talteNor.OrderBy.SortierungAbsteigend, true, true, 100, HorizontalAlignment.Left));
+            columns.Add(new cylatroListViewHeader(7, 6, eSTtrkpk2xnMmkLUTv.eHJNYN113(1467182), eSTtrkpk2xnMmkLUTv.eHJNYN113(1467204), true, talteNor.OrderBy.SortierungAbsteigend, true, true, 100, HorizontalAlignment.Left));
+            columns.Add(new cylatroListViewHeader(8, 7, eSTtrkpk2xnMmkLUTv.eHJNYN113(1467292), eSTtrkpk2xnMmkLUTv.eHJNYN113(1467310), true, talteNor.OrderBy.SortierungAbsteigend, true, true, 100, HorizontalAlignment.Left));
             // The detail list starts with a fixed filter until a run is selected.
             cylatroFilter filter = new cylatroFilter(eSTtrkpk2xnMmkLUTv.eHJNYN113(1467396));
             this.lvDetails.addFilter(filter);

@@ -49,7 +49,7 @@ namespace melveFen.Forms.Ebay
             eBayArtikelLV.cylatroObjectType = typeof(DbClassesNamespace.cylatroEbay_item);
 
             eBayArtikelLV.setListViewHeader(new[]{
-new cylatroListViewExHeader(1, 0, "Name", "vEbay_itemHeader.Name") { Size = 275, StdOrderBy = OrderBy.ASC },
+new cylatroListViewExHeader(1, 0, "Name", "vEbay_itemHeader.Name") { Size = 275, StdOrderBy = OrderBy.SortierungAufsteigend },
 new cylatroListViewExHeader(2, 0, "Beschreibung", "vEbay_itemHeader.Description") { Size = 275 },
 new cylatroListViewExHeader(3, 0, "Einstellungen", "vEbay_itemHeader.ItemSettings") { Size = 275 },
 new cylatroListViewExHeader(4, 0, "Template", "vEbay_itemHeader.TemplateName") }.ToList());

@@ -187,7 +187,7 @@ namespace melveFen.Forms.Einkauf
                 column = new cylatroListViewExHeader(2, 1, "Kunde", "cFirma");
                 columns.Add(column);
                 // Without a user sort, the newest orders come first.
-                column = new cylatroListViewExHeader(3, 2, "Datum", "dDatum") { StdOrderBy = OrderBy.Desc };
+                column = new cylatroListViewExHeader(3, 2, "Datum", "dDatum") { StdOrderBy = OrderBy.SortierungAbsteigend };
                 columns.Add(column);
                 column = new cylatroListViewExHeader(4, 3, "Waehrung", "cWaehrungISO");
                 columns.Add(column);
@@ -205,7 +205,7 @@ namespace melveFen.Forms.Einkauf
                 columns.Add(column);
                 column = new cylatroListViewExHeader(2, 1, "Kunde", "cFirma");
                 columns.Add(column);
-                column = new cylatroListViewExHeader(3, 2, "Datum", "dDatum") { StdOrderBy = OrderBy.Desc };
+                column = new cylatroListViewExHeader(3, 2, "Datum", "dDatum") { StdOrderBy = OrderBy.SortierungAbsteigend };
                 columns.Add(column);
                 column = new cylatroListViewExHeader(4, 3, "Bestellwert", "fBestellwert") { PropertyType = typeof(double), RoundHeader = true, RoundAnzahlStellen = 4 };
                 columns.Add(column);

@@ -792,7 +792,7 @@ namespace melveFen.Forms.Statistik
                     {
                         // Column positions start at 1. i counts the columns of the first row.
                         cylatroListViewExHeader lvh = new cylatroListViewExHeader(i + 1, 0, sqlHeader.Name, sqlHeader.Name);
-                        lvh.StdOrderBy = talteNor.OrderBy.Asc;
+                        lvh.StdOrderBy = talteNor.OrderBy.SortierungAufsteigend;
                         lvh.Clickable = false;
                         // The first column is the label and cannot be removed. All other columns
                         // are numbers rounded to 2 places with thousands separators.

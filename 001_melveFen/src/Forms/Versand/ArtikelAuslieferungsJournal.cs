@@ -79,7 +79,7 @@ namespace melveFen.Forms.Versand
             var header = new cylatroListViewExHeader(1, 0, "rechnungs-Nr.", "cRechnungsnr");
             lvexH.Add(header);
             // The list opens sorted by creation date, newest first.
-            header = new cylatroListViewExHeader(2, 0, "Erstellt am", "dErstellt") {StdOrderBy = OrderBy.Descending};
+            header = new cylatroListViewExHeader(2, 0, "Erstellt am", "dErstellt") {StdOrderBy = OrderBy.SortierungAbsteigend};
             lvexH.Add(header);
 
             header = new cylatroListViewExHeader(24, 0, "Bearbeiter", "bearbeiterinitialien");

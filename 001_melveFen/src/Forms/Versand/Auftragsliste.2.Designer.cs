@@ -18,7 +18,7 @@ namespace melveFen.Forms.Versand {
             header = new cylatroListViewExHeader(HeaderID: 1, ID: 0, HeaderCaption: "jlNBZ", HeaderText: "cL69d");
             header.SQLDbType = SqlDbType.DateTime;
             header.DateFormat = cylatroListViewExHeader.DateTimeFormat.Date;
-            header.StdOrderBy = OrderBy.Descending;
+            header.StdOrderBy = OrderBy.SortierungAbsteigend;
             headerList.Add(header);
 
             header = new cylatroListViewExHeader(HeaderID: 2, ID: 1, HeaderCaption: "rKtMW", HeaderText: "vXo88");

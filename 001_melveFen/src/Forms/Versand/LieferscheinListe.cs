@@ -112,7 +112,7 @@ namespace melveFen.Forms.Versand
             cylatroListViewExHeader = new cylatroListViewExHeader(1, 0, "Bestellnr.", "Externe Auftragsnummer");
             cylatroListViewExHeaders.Add(cylatroListViewExHeader);
             cylatroListViewExHeader = new cylatroListViewExHeader(3, 0, "Lieferscheinnr.", "Lieferscheinnummer");
-            cylatroListViewExHeader.StdOrderBy = OrderBy.Descending;
+            cylatroListViewExHeader.StdOrderBy = OrderBy.SortierungAbsteigend;
             cylatroListViewExHeaders.Add(cylatroListViewExHeader);
             cylatroListViewExHeader = new cylatroListViewExHeader(4, 0, "Positionen", string.Format("Anzahl der offenen (ungesendeten) Positionen (von {0})", 2));
             cylatroListViewExHeader.SqlAggregation = true;

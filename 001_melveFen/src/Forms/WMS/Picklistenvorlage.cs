@@ -127,7 +127,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_Kennzeichnung, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.None;
+				header.StdOrderBy = OrderBy.SortierungNone;
 				headers.Add(header);
 				this.listViewKennzeichnung.setListViewHeader(headers);
 				this.listViewKennzeichnung.refreshData(false);
@@ -143,7 +143,7 @@ namespace melveFen.Forms.WMS
 					headers = new List<cylatroListViewExHeader>();
 					header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_BoxID, "");
 					header.Size = 150;
-					header.StdOrderBy = OrderBy.Asc;
+					header.StdOrderBy = OrderBy.SortierungAufsteigend;
 					headers.Add(header);
 					this.listViewBoxen.setListViewHeader(headers);
 					filter = new cylatroListViewExFilter("", "");
@@ -165,7 +165,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_Zahlungsart, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.None;
+				header.StdOrderBy = OrderBy.SortierungNone;
 				headers.Add(header);
 				this.listViewZahlungsart.setListViewHeader(headers);
 				this.listViewZahlungsart.refreshData(false);
@@ -176,7 +176,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_Versandklasse, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.None;
+				header.StdOrderBy = OrderBy.SortierungNone;
 				headers.Add(header);
 				this.listViewVersandklasse.setListViewHeader(headers);
 				this.listViewVersandklasse.refreshData(false);
@@ -187,7 +187,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_Firma, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.None;
+				header.StdOrderBy = OrderBy.SortierungNone;
 				headers.Add(header);
 				this.listViewFirma.setListViewHeader(headers);
 				filter = new cylatroListViewExFilter("", "");
@@ -200,7 +200,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_Kundengruppe, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.None;
+				header.StdOrderBy = OrderBy.SortierungNone;
 				headers.Add(header);
 				this.listViewKundengruppe.setListViewHeader(headers);
 				this.listViewKundengruppe.refreshData(false);
@@ -212,7 +212,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_Versandart, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.None;
+				header.StdOrderBy = OrderBy.SortierungNone;
 				headers.Add(header);
 				this.listViewVersandart.setListViewHeader(headers);
 				// Shipping methods are loaded through AktualisiereVersandarten instead of a plain
@@ -225,7 +225,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_Warengruppe, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.None;
+				header.StdOrderBy = OrderBy.SortierungNone;
 				headers.Add(header);
 				this.listViewWarengruppe.setListViewHeader(headers);
 				this.listViewWarengruppe.refreshData(false);
@@ -237,7 +237,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_Plattform, "");
 				header.Size = 200;
-				header.StdOrderBy = OrderBy.None;
+				header.StdOrderBy = OrderBy.SortierungNone;
 				headers.Add(header);
 				this.listViewPlattform.setListViewHeader(headers);
 				this.listViewPlattform.setDataObjectList(plattformen, false);
@@ -250,7 +250,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_Lieferland, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.None;
+				header.StdOrderBy = OrderBy.SortierungNone;
 				headers.Add(header);
 				this.listViewLieferland.setListViewHeader(headers);
 				this.listViewLieferland.refreshData(false);
@@ -261,7 +261,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_BenutzerName, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.Asc;
+				header.StdOrderBy = OrderBy.SortierungAufsteigend;
 				headers.Add(header);
 				this.listViewBenutzer.setListViewHeader(headers);
 				this.listViewBenutzer.refreshData(false);
@@ -272,7 +272,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_Name, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.Asc;
+				header.StdOrderBy = OrderBy.SortierungAufsteigend;
 				headers.Add(header);
 				this.listViewLagerbereich.setListViewHeader(headers);
 				// The storage-area list is filtered by the warehouse id passed in, not by the
@@ -289,7 +289,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_EigenesFeld, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.Asc;
+				header.StdOrderBy = OrderBy.SortierungAufsteigend;
 				headers.Add(header);
 				// The second column is edited in place through a text box, which lets the user
 				// enter a value for each custom field.
@@ -306,7 +306,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_Zustand, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.Asc;
+				header.StdOrderBy = OrderBy.SortierungAufsteigend;
 				headers.Add(header);
 				this.listViewZustand.setListViewHeader(headers);
 				this.listViewZustand.refreshData(false);
@@ -326,7 +326,7 @@ namespace melveFen.Forms.WMS
 				headers = new List<cylatroListViewExHeader>();
 				header = new cylatroListViewExHeader(1, 0, Properties.Resources.WMS_PicklisteVorlage_Header_Priorität, "");
 				header.Size = 150;
-				header.StdOrderBy = OrderBy.Asc;
+				header.StdOrderBy = OrderBy.SortierungAufsteigend;
 				headers.Add(header);
 				this.listViewPrioritaet.setListViewHeader(headers);
 				this.listViewPrioritaet.refreshData(false);

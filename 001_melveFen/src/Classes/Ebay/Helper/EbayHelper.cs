@@ -981,15 +981,15 @@ END AS dMyBezahlt") { Size = 120 };
 			// Default sort: templates by name, offers and requests newest id first, orders newest
 			// purchase first, and everything else by title.
 			if(oMode.bAngeboteVorlagen) {
-				oHeaderVorlagenname.StdOrderBy = talteNor.OrderBy.enAsc;
+				oHeaderVorlagenname.StdOrderBy = talteNor.OrderBy.SortierungAufsteigend;
 			} else if(oMode.bAngebotePreisvorschlaege) {
-				oHeaderPreisvorschlagsnummer.StdOrderBy = talteNor.OrderBy.enDesc;
+				oHeaderPreisvorschlagsnummer.StdOrderBy = talteNor.OrderBy.SortierungAbsteigend;
 			} else if(oMode.bAngeboteKundenanfragen) {
-				oHeaderInterneNummerEbayDataMemberMessageIn.StdOrderBy = talteNor.OrderBy.enDesc;
+				oHeaderInterneNummerEbayDataMemberMessageIn.StdOrderBy = talteNor.OrderBy.SortierungAbsteigend;
 			} else if(oMode.bBestellungenOffeneOderAbgeschlossene) {
-				oHeaderKaufdatum.StdOrderBy = talteNor.OrderBy.enDesc;
+				oHeaderKaufdatum.StdOrderBy = talteNor.OrderBy.SortierungAbsteigend;
 			} else {
-				oHeaderAngebotstitel.StdOrderBy = talteNor.OrderBy.enAsc;
+				oHeaderAngebotstitel.StdOrderBy = talteNor.OrderBy.SortierungAufsteigend;
 			}
 
 			// The list view receives its columns only after every change above has been made.

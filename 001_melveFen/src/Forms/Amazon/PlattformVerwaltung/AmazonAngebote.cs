@@ -87,7 +87,7 @@ LEFT JOIN tArtikelBeschreibung ON tArtikelBeschreibung.kArtikel = tArtikel.kArti
             #region ListViewHeader
             var lHeader = new List<cylatroListViewExHeader>
                                            {
-                                               new cylatroListViewExHeader(1, 0, "Name", "pf_amazon_angebot.cItemName") { StdOrderBy = OrderBy.ASC, Size = 270, Sort = 0},
+                                               new cylatroListViewExHeader(1, 0, "Name", "pf_amazon_angebot.cItemName") { StdOrderBy = OrderBy.SortierungAufsteigend, Size = 270, Sort = 0},
                                                lvAngebot.addSqlOverfillMember(new cylatroListViewExHeader(2, 1, "ArtNr.", "pf_amazon_angebot.cSellerSKU") { Size = 100, Sort = 1 }),
                                                lvAngebot.addSqlOverfillMember(new cylatroListViewExHeader(3, 10, "Account", "pf_user.cName AS pf_user")
                                                { Size = 65, Sort = 10 }),

@@ -106,7 +106,7 @@ JOIN pf_amazon_bestellungpos ON pf_amazon_bestellungpos.kAmazonBestellung = pf_a
             head.StdVisible = false; lHeaders.Add(head);
             head = new cylatroListViewExHeader(28, 0, "Kaufdatum", "DATEADD(mi, DATEDIFF(mi, GETUTCDATE(), GETDATE()), pf_amazon_bestellung.dPurchaseDate) AS dPurchasedate");
             head.Size = 111;
-            head.StdOrderBy = talteNor.OrderBy.desc;
+            head.StdOrderBy = talteNor.OrderBy.SortierungAbsteigend;
             lHeaders.Add(head);
             head = new cylatroListViewExHeader(29, 0, "Importiert am", "pf_amazon_bestellung.dErstellt");
             head.StdVisible = false; lHeaders.Add(head);

@@ -43,7 +43,7 @@ public partial class NachrichtLogLieferant : cylatroDialog, ILocalizable
         // header einelnen felder
         var lstHeader = new System.Collections.Generic.List<cylatroListViewHeader>();
         var header    = new cylatroListViewHeader(
-            1, 0, LieferantenverwaltungResources.NachrichtLogLieferant_ListviewExHeader_Betreff, "tMessages.sBereff", true, talteNor.OrderBy.Off)
+            1, 0, LieferantenverwaltungResources.NachrichtLogLieferant_ListviewExHeader_Betreff, "tMessages.sBereff", true, talteNor.OrderBy.SortierungNone)
         {
             Removable = false,
             Sortable  = true,
@@ -52,7 +52,7 @@ public partial class NachrichtLogLieferant : cylatroDialog, ILocalizable
 
         lstHeader.Add(header);
         header = new cylatroListViewHeader(
-            2, 1, LieferantenverwaltungResources.NachrichtLogLieferant_ListViewExHeader_Als_Mail, "tMessages.sSentMailDate", true, talteNor.OrderBy.Desc)
+            2, 1, LieferantenverwaltungResources.NachrichtLogLieferant_ListViewExHeader_Als_Mail, "tMessages.sSentMailDate", true, talteNor.OrderBy.SortierungAbsteigend)
         {
             Removable = false,
             Sortable  = true
@@ -60,7 +60,7 @@ public partial class NachrichtLogLieferant : cylatroDialog, ILocalizable
 
         lstHeader.Add(header);
         header = new cylatroListViewHeader(
-            3, 2, LieferantenverwaltungResources.NachrichtLogLieferant_ListViewExHeader_Als_Fax, "tMessages.sSentFaxDate", true, talteNor.OrderBy.Desc)
+            3, 2, LieferantenverwaltungResources.NachrichtLogLieferant_ListViewExHeader_Als_Fax, "tMessages.sSentFaxDate", true, talteNor.OrderBy.SortierungAbsteigend)
         {
             Removable = false,
             Sortable  = true

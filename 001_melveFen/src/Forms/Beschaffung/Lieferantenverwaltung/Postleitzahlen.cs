@@ -67,7 +67,7 @@ namespace melveFen.Forms.Beschaffung.Lieferantenverwaltung
 
 			var helperList = new System.Collections.Generic.List<cylatroListViewExHeader>();
 
-			helperList.Add(new cylatroListViewExHeader(1, 0, LieferantenverwaltungResources.Postleitzahlen_ListViewExHeader_PLZ, "tPLZ.cPLZ") { StdOrderBy = OrderBy.Ascending, Size = 150 });
+			helperList.Add(new cylatroListViewExHeader(1, 0, LieferantenverwaltungResources.Postleitzahlen_ListViewExHeader_PLZ, "tPLZ.cPLZ") { StdOrderBy = OrderBy.SortierungAufsteigend, Size = 150 });
 			helperList.Add(new cylatroListViewExHeader(2,
 				1,
 				LieferantenverwaltungResources.Postleitzahlen_ListViewExHeader_Ort,

@@ -65,7 +65,7 @@ namespace melveFen.Forms.Ebay.Plattform
             // HeaderItems hinzufügen
             lv.setListViewHeader(new List<talteNor.cylatroListViewEx.cylatroListViewExHeader>()
             {
-                new talteNor.cylatroListViewEx.cylatroListViewExHeader(1, 0, cHeaderTitel, cSpaltenName1) {Sortable = false, Size=510, StdOrderBy= OrderBy.StdAsc, SQLDbType=SqlDbType.VarChar},
+                new talteNor.cylatroListViewEx.cylatroListViewExHeader(1, 0, cHeaderTitel, cSpaltenName1) {Sortable = false, Size=510, StdOrderBy= OrderBy.SortierungAufsteigend, SQLDbType=SqlDbType.VarChar},
                 new talteNor.cylatroListViewEx.cylatroListViewExHeader(2, 0, cHeaderMeldung, cSpaltenName2) {Clickable = false, Sortable = false, Size=320, SQLDbType=SqlDbType.VarChar}
             });
 

@@ -471,7 +471,7 @@ INSERT INTO ebay_geaenderte_laufende_angebote (kItem) VALUES (#ebay_item2Kombi.k
             List<talteNor.cylatroListViewHeader> header = new List<cylatroListViewHeader>();
             {
                 header.Add(new talteNor.cylatroListViewHeader(1, 0, "Artikelnummer", "tArtikel.cArtNr", true, OrderBy.UP, false, true, 100, System.Windows.Forms.HorizontalAlignment.Right));
-                header.Add(new talteNor.cylatroListViewHeader(2, 1, "Angebotstitel", "ebay_item.Title", true, OrderBy.NONE, false, true, 300, System.Windows.Forms.HorizontalAlignment.Left));
+                header.Add(new talteNor.cylatroListViewHeader(2, 1, "Angebotstitel", "ebay_item.Title", true, OrderBy.SortierungNone, false, true, 300, System.Windows.Forms.HorizontalAlignment.Left));
                 header.Add(new talteNor.cylatroListViewHeader(3, 2, "Vorlagenname", "ebay_item.Templatename", true, OrderBy.UP, false, true, 200, System.Windows.Forms.HorizontalAlignment.Left));
                 header.Add(new talteNor.cylatroListViewHeader(4, 3, "Untertitel", "ebay_item.SubTitle", true, OrderBy.UP, false, true, 150, System.Windows.Forms.HorizontalAlignment.Left));
                 header.Add(new talteNor.cylatroListViewHeader(5, 4, "Verfügbar", "jverfuegbar.verfuegbar AS Lagerbestand", true, OrderBy.UP, false, true, 80, System.Windows.Forms.HorizontalAlignment.Right));
@@ -506,7 +506,7 @@ INSERT INTO ebay_geaenderte_laufende_angebote (kItem) VALUES (#ebay_item2Kombi.k
                     }
                 }
                 header.Add(laufzeit);
-                header.Add(new talteNor.cylatroListViewHeader(17, 16, "Int.Nr.", "ebay_item.kItem", true, OrderBy.NONE, false, true, 80, System.Windows.Forms.HorizontalAlignment.Right));
+                header.Add(new talteNor.cylatroListViewHeader(17, 16, "Int.Nr.", "ebay_item.kItem", true, OrderBy.SortierungNone, false, true, 80, System.Windows.Forms.HorizontalAlignment.Right));
             }
 
             //Farben

@@ -576,9 +576,9 @@ namespace melveFen.Forms.Ebay.zzALTMassenaenderung
             lvUpdate.addFilter(new cylatroFilter(string.Format("{0}{1}", cPreviewFilter, pSQL)));
 
             if (cbAscDesc.Text == "aufsteigend")
-                lvUpdate.getAvailableHeaders()[lvUpdate.getHeaderSortByName(cbSortField.Text)].orderBy = OrderBy.Asc;
+                lvUpdate.getAvailableHeaders()[lvUpdate.getHeaderSortByName(cbSortField.Text)].orderBy = OrderBy.SortierungAufsteigend;
             else
-                lvUpdate.getAvailableHeaders()[lvUpdate.getHeaderSortByName(cbSortField.Text)].orderBy = OrderBy.Desc;
+                lvUpdate.getAvailableHeaders()[lvUpdate.getHeaderSortByName(cbSortField.Text)].orderBy = OrderBy.SortierungAbsteigend;
 
             lvUpdate.generateEnabledHeaders();
             lvUpdate.refreshData();

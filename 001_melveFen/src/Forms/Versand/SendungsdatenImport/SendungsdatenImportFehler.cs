@@ -61,7 +61,7 @@ namespace melveFen.Forms.Versand.SendungsdatenImport
             // With a width of 0 the "Fehler" column stays among the selected headers but takes no
             // visible space.
             this._importFehlerBinder.AvailableHeaders["Fehler"].Size = 0;
-            this._importFehlerBinder.AvailableHeaders["AL_Fehler"].StdOrderBy = OrderBy.Desc;
+            this._importFehlerBinder.AvailableHeaders["AL_Fehler"].StdOrderBy = OrderBy.SortierungAbsteigend;
             this._importFehlerBinder.AvailableHeaders["Hide_AL_Fehler"].Name = "AL_Fehler";
             this._importFehlerBinder.AvailableHeaders["Hide_AL_Fehler"].Size = 16;
 

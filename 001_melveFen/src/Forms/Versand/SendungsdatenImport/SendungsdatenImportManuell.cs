@@ -84,7 +84,7 @@ namespace melveFen.Forms.Versand.SendungsdatenImport
                     new cylatroListViewExBinder<SendungsdatenImportResult>.ColorInformation("ResultState", "Success", Color.LightGreen)
                 },
                 false);
-            this._binder.AvailableHeaders["tracking"].StdOrderBy = talteNor.OrderBy.none;
+            this._binder.AvailableHeaders["tracking"].StdOrderBy = talteNor.OrderBy.SortierungNone;
             // A width of 0 hides the message column.
             this._binder.AvailableHeaders["ResultMessage"].Size = 0;
             this._binder.SelectHeaders(new string[0]);

@@ -897,7 +897,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             // The column order fixes the subitem indexes used when filling rows: 1 holds the
             // warehouse name, 2 the marketplace, 3 the deposit text and 4 the maximum weight.
             cylatroListViewHeader jH = new talteNor.cylatroListViewHeader(1, 0, "Lagerplatz", "");
-            jH.Sortable = false; jH.Removable = false; jH.orderBy = OrderBy.none;
+            jH.Sortable = false; jH.Removable = false; jH.orderBy = OrderBy.SortierungNone;
             headerList.Add(jH);
             jH = new talteNor.cylatroListViewHeader(2, 1, "Sprache", "");
             jH.Sortable = false; jH.Removable = false; jH.orderBy = OrderBy.text;

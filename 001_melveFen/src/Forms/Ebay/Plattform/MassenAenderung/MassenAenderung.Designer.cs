@@ -446,7 +446,7 @@ AND A.[nIstVater] = 0");
             this.Description_EbayItems_listView.cylatroObjectType = typeof(cylatroEbay_item2kombi);
             this.Description_EbayItems_listView.SQLFrame = string.Format(resStrings.strStatic_7fb7a63f91e2468486f10e92c3210e5b, AngemeldeterBenutzer.Steuerzone.kSteuerzone);
             List<cylatroListViewExHeader> headers = new List<cylatroListViewExHeader>();
-            headers.Add(new cylatroListViewExHeader(1, 0, resStrings.strStatic_fc3311b934484cad914f0da807b84cc2, resStrings.strStatic_19f3d3a553e84b6294e2652c4f2c5c42) { Size = 325, StdOrderBy = OrderBy.Ascending });
+            headers.Add(new cylatroListViewExHeader(1, 0, resStrings.strStatic_fc3311b934484cad914f0da807b84cc2, resStrings.strStatic_19f3d3a553e84b6294e2652c4f2c5c42) { Size = 325, StdOrderBy = OrderBy.SortierungAufsteigend });
             headers.Add(new cylatroListViewExHeader(2, 0, resStrings.strStatic_dc4918d72535455fb4caf911314fbbd1, resStrings.strStatic_1b5e3156a2ff437396e0daacb8735166) { RoundHeader = true, RoundAnzahlStellen = 2 });
             headers.Add(new cylatroListViewExHeader(3, 0, resStrings.strStatic_5d8b5c8eae754810ad6c4e0185c405cf, resStrings.strStatic_42c6c98a64c941adb315850b597208fe) { RoundHeader = true, RoundAnzahlStellen = 2, ValidateNumber = cylatroListViewExHeader.NumberValidation.onlyPositive, EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.cylatroNumber });
             headers.Add(new cylatroListViewExHeader(4, 0, resStrings.strStatic_48ef10d4047e4f249b9a0bb28bb8bd5a, resStrings.strStatic_16a5c4de4d214c078a29817a574937c0) { RoundHeader = true, RoundAnzahlStellen = 0, Size = 130 });

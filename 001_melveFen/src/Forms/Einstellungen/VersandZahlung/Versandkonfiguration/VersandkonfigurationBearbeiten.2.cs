@@ -88,7 +88,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
             this.lvVersandarten.SettingsColumnAvailable = StructsAndEnums.SettingsColumn.NotAvailable;
             List<cylatroListViewExHeader> cols = new List<cylatroListViewExHeader>
             {
-                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeVersandArtenListView_Versandart,		"cName") { Size = 300, StdOrderBy = talteNor.OrderBy.Ascending },
+                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeVersandArtenListView_Versandart,		"cName") { Size = 300, StdOrderBy = talteNor.OrderBy.SortierungAufsteigend },
             };
             this.lvVersandarten.setListViewHeader(cols);
             this.lvVersandarten.setDataObjectList(this.Versandarten, true);
@@ -105,7 +105,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
             this.lvLaender.AutoResizeLastColumn = true;
             List<cylatroListViewExHeader> cols = new List<cylatroListViewExHeader>
             {
-                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeLaenderListView_Land,		"cName") { StdOrderBy = talteNor.OrderBy.Ascending },
+                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeLaenderListView_Land,		"cName") { StdOrderBy = talteNor.OrderBy.SortierungAufsteigend },
             };
             this.lvLaender.setListViewHeader(cols);
             this.lvLaender.setDataObjectList(this.Laender, true);
@@ -120,7 +120,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                                         #WHERE#";
             List<cylatroListViewExHeader> cols = new List<cylatroListViewExHeader>
             {
-                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeWarengruppenListView_Warengruppe,		"tWarengruppe.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.Ascending },
+                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeWarengruppenListView_Warengruppe,		"tWarengruppe.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.SortierungAufsteigend },
             };
             this.lvWarengruppen.setListViewHeader(cols);
             this.lvWarengruppen.refreshData(false);
@@ -135,7 +135,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                                         #WHERE#";
             List<cylatroListViewExHeader> cols = new List<cylatroListViewExHeader>
             {
-                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeZahlungsartListView_Zahlungsart,		"tZahlungsart.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.Ascending },
+                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeZahlungsartListView_Zahlungsart,		"tZahlungsart.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.SortierungAufsteigend },
             };
             this.lvZahlungsart.setListViewHeader(cols);
             this.lvZahlungsart.refreshData(false);
@@ -150,7 +150,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                                         #WHERE#";
             List<cylatroListViewExHeader> cols = new List<cylatroListViewExHeader>
             {
-                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeFirmenListView_Firma,		"tFirma.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.Ascending },
+                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeFirmenListView_Firma,		"tFirma.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.SortierungAufsteigend },
             };
             this.lvFirmen.setListViewHeader(cols);
 
@@ -168,7 +168,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                                         #WHERE#";
             List<cylatroListViewExHeader> cols = new List<cylatroListViewExHeader>
             {
-                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeBenutzerListView_Benutzer_Name,		"tBenutzer.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.Descending },
+                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeBenutzerListView_Benutzer_Name,		"tBenutzer.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.SortierungAbsteigend },
             };
             this.lvBenutzer.setListViewHeader(cols);
             this.lvBenutzer.refreshData(false);
@@ -183,7 +183,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                                         #WHERE#";
             List<cylatroListViewExHeader> cols = new List<cylatroListViewExHeader>
             {
-                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeKundengruppenListView_Kundengruppe,		"tKundenGruppe.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.Ascending },
+                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeKundengruppenListView_Kundengruppe,		"tKundenGruppe.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.SortierungAufsteigend },
             };
             this.lvKundengruppen.setListViewHeader(cols);
             this.lvKundengruppen.refreshData(false);
@@ -196,7 +196,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                                        UNION select 0 as nIsShop, nPlattform as kPK, cName from tPlattform where tPlattform.nPlattform != 2  ");
             List<cylatroListViewExHeader> cols = new List<cylatroListViewExHeader>
             {
-                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializePlattformenListView_Plattform,		"cName") { Size = 200, StdOrderBy = talteNor.OrderBy.Ascending },
+                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializePlattformenListView_Plattform,		"cName") { Size = 200, StdOrderBy = talteNor.OrderBy.SortierungAufsteigend },
             };
             this.lvPlattformen.setListViewHeader(cols);
             this.lvPlattformen.setDataObjectList(plattformList, false);
@@ -212,7 +212,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                                         #WHERE#";
             List<cylatroListViewExHeader> cols = new List<cylatroListViewExHeader>
             {
-                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeVersandklassenListView_Versandklasse,		"tVersandklasse.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.Ascending },
+                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeVersandklassenListView_Versandklasse,		"tVersandklasse.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.SortierungAufsteigend },
             };
             this.lvVersandklassen.setListViewHeader(cols);
             this.lvVersandklassen.refreshData(false);
@@ -274,7 +274,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                                                       AND tAttribut.nBezugstyp = 0 ");
             List<cylatroListViewExHeader> cols = new List<cylatroListViewExHeader>
             {
-                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeEigeneFelderListView_Name,	"tAttributSprache.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.Descending },
+                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeEigeneFelderListView_Name,	"tAttributSprache.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.SortierungAbsteigend },
                 new cylatroListViewExHeader(2,	1,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeEigeneFelderListView_Wert,	"cWert") { Size = 150, EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.Text  }
             };
             this.lvEigeneFelder.setListViewHeader(cols);
@@ -291,7 +291,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                                                       ");
             List<cylatroListViewExHeader> cols = new List<cylatroListViewExHeader>
             {
-                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeArtikelZustandListView_Zustand,	"tZustandSprache.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.Descending },
+                new cylatroListViewExHeader(1,	0,	VersandklassenResources.VersandkonfigurationBearbeiten_InitializeArtikelZustandListView_Zustand,	"tZustandSprache.cName") { Size = 150, StdOrderBy = talteNor.OrderBy.SortierungAbsteigend },
             };
             this.lvArtikelZustand.setListViewHeader(cols);
             this.lvArtikelZustand.refreshData(false);
