@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 
 namespace CYLATRO.Shared.Extensions
 {
@@ -11,6 +12,16 @@ namespace CYLATRO.Shared.Extensions
         public static Uri GetNavigationUriOf<T>()
         {
             return new Uri("navigation:" + typeof(T).FullName);
+        }
+
+        /// <summary>
+        /// Opens the absolute address <paramref name="uri" /> with the program the system has for it (the default
+        /// browser for web addresses). An address that is no absolute URI throws <see cref="UriFormatException" />.
+        /// </summary>
+        public static void TryOpenUriWithDefaultBrowser(this string uri)
+        {
+            var address = new Uri(uri, UriKind.Absolute);
+            Process.Start(new ProcessStartInfo(address.AbsoluteUri) { UseShellExecute = true });
         }
     }
 }

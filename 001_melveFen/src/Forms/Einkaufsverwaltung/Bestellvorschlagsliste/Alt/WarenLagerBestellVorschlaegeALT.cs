@@ -538,7 +538,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void btnOnlineHilfe_Click(object sender, EventArgs e)
         {
-            CYLATRO.Shared.Extensions.UriExtensions.OpenUriWithDefaultBrowser("https://docs.example/display/EW/Bestellvorschlagsliste");
+            CYLATRO.Shared.Extensions.UriExtensions.TryOpenUriWithDefaultBrowser("https://docs.example/display/EW/Bestellvorschlagsliste");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

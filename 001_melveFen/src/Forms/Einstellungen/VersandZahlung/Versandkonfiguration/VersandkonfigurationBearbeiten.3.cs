@@ -144,7 +144,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                 // The red background marks the field for the user. tbName_TextChanged resets it to
                 // white once the text is 60 characters or shorter again.
                 tbName.BackColor = Color.Red;
-                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Der_Name_muss_zwischen_einem_und_und_60_Zeichen_lang_sein_, messageBoxButton: MessageBoxButton.OK, messageBoxIcon: MessageBoxIcon.Warning);
+                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Der_Name_muss_zwischen_einem_und_und_60_Zeichen_lang_sein_, buttons: MessageBoxButton.OK, icon: MessageBoxIcon.Warning);
                 return false;
             }
 
@@ -152,7 +152,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
 
             if (this.cmbKonfigurationsart.SelectedIndex == -1)
             {
-                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Bitte_wählen_Sie_eine_Konfigurationsart_aus_, messageBoxButton: MessageBoxButton.OK, messageBoxIcon: MessageBoxIcon.Warning);
+                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Bitte_wählen_Sie_eine_Konfigurationsart_aus_, buttons: MessageBoxButton.OK, icon: MessageBoxIcon.Warning);
                 return false;
             }
 
@@ -169,7 +169,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
             }
             else
             {
-                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_, messageBoxButton: MessageBoxButton.OK, messageBoxIcon: MessageBoxIcon.Warning);
+                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_, buttons: MessageBoxButton.OK, icon: MessageBoxIcon.Warning);
                 return false;
             }
 
@@ -205,7 +205,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
             {
                 if (this.cmbFormular.SelectedIndex == -1)
                 {
-                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Bitte_wählen_Sie_ein_Formular_aus_, messageBoxButton: MessageBoxButton.OK, messageBoxIcon: MessageBoxIcon.Warning);
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Bitte_wählen_Sie_ein_Formular_aus_, buttons: MessageBoxButton.OK, icon: MessageBoxIcon.Warning);
                     return false;
                 }
 
@@ -220,7 +220,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                 }
                 else
                 {
-                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Formular, messageBoxButton: MessageBoxButton.OK, messageBoxIcon: MessageBoxIcon.Warning);
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Formular, buttons: MessageBoxButton.OK, icon: MessageBoxIcon.Warning);
                     return false;
                 }
             }
@@ -237,7 +237,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                 if (string.IsNullOrWhiteSpace(tbFreitext.Text) || tbFreitext.Text.Length > 3000)
                 {
                     tbFreitext.BackColor = Color.Red;
-                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Der_Hinweistext_muss_zwischen_einem_und_und_3000_Zeichen_lang_sein_, messageBoxButton: MessageBoxButton.OK, messageBoxIcon: MessageBoxIcon.Warning);
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Der_Hinweistext_muss_zwischen_einem_und_und_3000_Zeichen_lang_sein_, buttons: MessageBoxButton.OK, icon: MessageBoxIcon.Warning);
                     return false;
                 }
 
@@ -252,7 +252,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
             {
                 if (this.cmbWarenlager.SelectedIndex == -1)
                 {
-                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Warenlager_auswaehlen, messageBoxButton: MessageBoxButton.OK, messageBoxIcon: MessageBoxIcon.Warning);
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Warenlager_auswaehlen, buttons: MessageBoxButton.OK, icon: MessageBoxIcon.Warning);
                     return false;
                 }
 
@@ -266,7 +266,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                 }
                 else
                 {
-                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_FehlerWarenlager, messageBoxButton: MessageBoxButton.OK, messageBoxIcon: MessageBoxIcon.Warning);
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_FehlerWarenlager, buttons: MessageBoxButton.OK, icon: MessageBoxIcon.Warning);
                     return false;
                 }
             }
@@ -288,7 +288,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                 }
                 else
                 {
-                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Bei_dem_Einschränken_des_Warenwertes_muss_der_Wert__bis__größer_als_der_Wert__von__sein_, messageBoxButton: MessageBoxButton.OK, messageBoxIcon: MessageBoxIcon.Warning);
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Bei_dem_Einschränken_des_Warenwertes_muss_der_Wert__bis__größer_als_der_Wert__von__sein_, buttons: MessageBoxButton.OK, icon: MessageBoxIcon.Warning);
                     return false;
                 }
             }
@@ -309,7 +309,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                 }
                 else
                 {
-                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Bei_dem_Einschränken_des_Gewichtes_muss_der_Wert__bis__größer_als_der_Wert__von__sein_, messageBoxButton: MessageBoxButton.OK, messageBoxIcon: MessageBoxIcon.Warning);
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(VersandklassenResources.VersandkonfigurationBearbeiten_SaveChanges_Bei_dem_Einschränken_des_Gewichtes_muss_der_Wert__bis__größer_als_der_Wert__von__sein_, buttons: MessageBoxButton.OK, icon: MessageBoxIcon.Warning);
                     return false;
                 }
             }
@@ -323,7 +323,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
             // "from" equal to "to" is allowed, unlike the goods value and weight checks.
             if (nudVonArtikelBreite.Value > nudBisArtikelBreite.Value || nudVonArtikelHoehe.Value > nudBisArtikelHoehe.Value || nudVonArtikelLaenge.Value > nudBisArtikelLaenge.Value)
             {
-                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(melveFen.Properties.Resources.PacktischUndWMS_VersandkonfigurationBearbeiten_Error_ArtikelMaßeBisMußGrößerAlsVon, messageBoxButton: MessageBoxButton.OK, messageBoxIcon: MessageBoxIcon.Warning);
+                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(melveFen.Properties.Resources.PacktischUndWMS_VersandkonfigurationBearbeiten_Error_ArtikelMaßeBisMußGrößerAlsVon, buttons: MessageBoxButton.OK, icon: MessageBoxIcon.Warning);
                 return false;
             }
 
