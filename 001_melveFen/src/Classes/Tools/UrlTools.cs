@@ -39,7 +39,7 @@ internal static class UrlTools
             // The message service is resolved from the container only when opening has failed.
             DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(
                 errorMessageBuilder.ToString(),
-                buttonset: MessageBoxButton.Ok,
+                buttons: MessageBoxButton.Ok,
                 icon: MessageBoxIcon.Error,
                 showBold: false);
         }
