@@ -66,11 +66,13 @@ namespace melveFen.Forms.Binder
         /// <summary>
         /// Binds a data property to the value of <paramref name="control"/>: Checked of a check box or radio button,
         /// Value of a numeric field or date picker, the [BindingTarget] property of another control, else its Text.
+        /// Returns the binder, so that several bindings can follow one another.
         /// </summary>
-        public void Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, Control control)
+        public SimpleObjectBinder<TData> Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, Control control)
         {
             PropertyInfo oTarget = GetValueProperty(control);
             Add(GetMemberName(dataProperty), () => oTarget.GetValue(control), v => oTarget.SetValue(control, Convert(v, oTarget.PropertyType)), control);
+            return this;
         }
 
         /// <summary>

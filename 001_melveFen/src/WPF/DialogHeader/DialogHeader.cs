@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
@@ -65,6 +66,24 @@ namespace melveFen.WPF.DialogHeader
                 _cHotlinkUrl = value;
                 _oLink.Visible = !string.IsNullOrEmpty(value) && !string.IsNullOrEmpty(HotlinkTitle);
             }
+        }
+
+        /// <summary>The text of the help link (as <see cref="HotlinkTitle"/>).</summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public string HelpText
+        {
+            get { return HotlinkTitle; }
+            set { HotlinkTitle = value; }
+        }
+
+        /// <summary>The address the help link opens (as <see cref="HotlinkUrl"/>).</summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public string HelpUrl
+        {
+            get { return HotlinkUrl; }
+            set { HotlinkUrl = value; }
         }
     }
 }

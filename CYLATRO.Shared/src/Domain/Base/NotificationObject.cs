@@ -19,6 +19,12 @@ namespace CYLATRO.Domain.Base
             return field;
         }
 
+        /// <summary>The value that <paramref name="getter"/> reads (a field, or a property of an object that holds it).</summary>
+        protected T Get<T>(Func<T> getter, [CallerMemberName] string propertyName = null)
+        {
+            return getter();
+        }
+
         /// <summary>Writes <paramref name="value"/> into <paramref name="field"/>; false when it held that value already.</summary>
         protected bool Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {
