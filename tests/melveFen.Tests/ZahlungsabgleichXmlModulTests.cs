@@ -7,6 +7,9 @@ using melveFen.Forms.Zahlungsabgleich.Exceptions;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Xml;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Xml.UI.Account;
+using System.Windows.Forms;
+using CYLATRO.Entities.dbo.Table;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec.BusinessLayer.Zahlungsabgleich;
@@ -106,6 +109,26 @@ namespace melveFen.Tests
 
             Assert.Throws<InteractionRequiredException>(() => Konto().Empfangen(null, context, Substitute.For<IZahlungsabgleichLogger>(), _transaktionen));
             Assert.That(_added, Is.Empty);
+        }
+        [Test]
+        public void AccountDialog_ShowsTheAccountsName_AndSavesWhatWasTyped()
+        {
+            var konto = new ZahlungsabgleichKontoEntity { Name = "Kontoauszüge", Beschreibung = "camt-Dateien" };
+            var viewModel = new XmlAccountViewModel(new XmlAccountSettings(), konto);
+            using (var form = new XmlAccountForm { DataSource = viewModel })
+            {
+                form.Show();
+                var name = (TextBox)form.Controls.Find("tbAccountName", true)[0];
+                var beschreibung = (TextBox)form.Controls.Find("tbDescription", true)[0];
+                Assert.That(name.Text, Is.EqualTo("Kontoauszüge"));
+                Assert.That(beschreibung.Text, Is.EqualTo("camt-Dateien"));
+
+                name.Text = "Hausbank XML";
+                Assert.That(konto.Name, Is.EqualTo("Kontoauszüge"));
+                viewModel.SyncToDatabase();
+                Assert.That(konto.Name, Is.EqualTo("Hausbank XML"));
+                Assert.That(konto.Beschreibung, Is.EqualTo("camt-Dateien"));
+            }
         }
     }
 }
