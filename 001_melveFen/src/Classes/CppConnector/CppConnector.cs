@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using System.Data.SqlClient;
 using Microsoft.Win32;
 using CYLATRO.Infrastructure.Ioc;
@@ -10,6 +11,8 @@ using CYLATRO.Wawi.Login.Contracts.ApplicationServices;
 using melveFen.Forms;
 using melveFen.WawiKern;
 using prireTec;
+using prireTec.classes.ConnectorClasses.Exceptions;
+using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.CppConnector;
 
@@ -294,18 +297,33 @@ public class CppConnector
             new pelriTix("kBenutzer", kBenutzer), new pelriTix("kRecht", nRecht)) != "0";
     }
 
-    // Stand-in: the shop connector is not reachable from this build.
+    /// <summary>
+    /// A shop being set up: asks the connector at the address, with the token, which kind of shop it serves; a connector
+    /// that cannot be reached or refuses the token throws <see cref="ConnectorException"/>, whose message the host shows.
+    /// </summary>
     public void ConnectorInit(string cShopUrl, string token, out string cShopTyp, out string cError)
     {
-        cShopTyp = string.Empty;
-        cError = ShopDienst(nameof(ConnectorInit)).Message;
+        cShopTyp = new ControllerClasses.Connector.Abgleich.Connector(cShopUrl, token).Identify();
+        cError = string.Empty;
     }
 
     // Stand-in: the shop connector is not reachable from this build.
     public void ConnectorKundenPush(int kShop, int kKunde) => throw ShopDienst(nameof(ConnectorKundenPush));
 
-    // Stand-in: the shop connector is not reachable from this build.
-    public void ConnectorKundenAktivieren(string xml, int kShop) => throw ShopDienst(nameof(ConnectorKundenAktivieren));
+    /// <summary>
+    /// Activates the shop's customers in the connector shop, each in its customer group, as the XML lists them
+    /// (&lt;aktiviere_kunden&gt;&lt;tkunde kKunde="…" kKundenGruppe="…"/&gt;…).
+    /// </summary>
+    public void ConnectorKundenAktivieren(string xml, int kShop)
+    {
+        if (!ControllerClasses.Connector.Abgleich.ConnectionFactory.GetConnection(new drameTor(kShop), out var connector, out string cFehler))
+        {
+            throw new ConnectorException("Fehler beim Verbindungsaufbau: " + cFehler);
+        }
+
+        connector.ActivateCustomers(XElement.Parse(xml).Elements("tkunde")
+            .Select(kunde => new KeyValuePair<int, int>((int)kunde.Attribute("kKunde"), (int)kunde.Attribute("kKundenGruppe"))));
+    }
 
     // Stand-in: the shop connector is not reachable from this build.
     public bool ConnectorKonfiguration(int kShop, int nFormHandle) => throw ShopDienst(nameof(ConnectorKonfiguration));

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using prireTec.classes.ConnectorClasses.Exceptions;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.ControllerClasses.Connector.Abgleich;
+
+/// <summary>
+/// The connection to the connector of an own shop: each call is a JSON-RPC 2.0 request, sent by HTTP POST to the
+/// connector's address (for a shop, its record's cServerWeb) with the shop's token (cPasswortWeb) as bearer token;
+/// the connector answers with the call's result, or with an error that is thrown as <see cref="ConnectorException"/>.
+/// </summary>
+public class Connector
+{
+    private readonly Uri _adresse;
+    private readonly string _token;
+    private int _nAufruf;
+
+    /// <summary>The connector of the shop, at the address and with the token of its record.</summary>
+    public Connector(drameTor shop)
+        : this(shop.cServerWeb, shop.cPasswortWeb)
+    {
+        Shop = shop;
+    }
+
+    /// <summary>A connector that no shop record names yet (a shop being set up).</summary>
+    public Connector(string cAdresse, string cToken)
+    {
+        if (!Uri.TryCreate((cAdresse ?? string.Empty).Trim(), UriKind.Absolute, out _adresse)
+            || (_adresse.Scheme != Uri.UriSchemeHttp && _adresse.Scheme != Uri.UriSchemeHttps))
+        {
+            throw new ConnectorException("Der Connector hat keine gültige Adresse: \"" + cAdresse + "\"");
+        }
+
+        _token = cToken ?? string.Empty;
+    }
+
+    /// <summary>The shop whose connector this is; none for a shop being set up.</summary>
+    public drameTor Shop { get; }
+
+    /// <summary>The kind of shop system behind the connector, as the connector names it.</summary>
+    public string Identify()
+    {
+        return (string)Call("connector.identify", null)["shopType"] ?? string.Empty;
+    }
+
+    /// <summary>Activates the shop's customers, each in its customer group.</summary>
+    public void ActivateCustomers(IEnumerable<KeyValuePair<int, int>> kundenMitGruppe)
+    {
+        var kunden = new JArray();
+        foreach (KeyValuePair<int, int> kunde in kundenMitGruppe)
+        {
+            kunden.Add(new JObject { { "id", kunde.Key }, { "customerGroupId", kunde.Value } });
+        }
+
+        Call("customer.activate", kunden);
+    }
+
+    /// <summary>Sends one call to the connector and returns its result.</summary>
+    internal JToken Call(string cMethode, JToken oParameter)
+    {
+        var oAnfrage = new JObject { { "jsonrpc", "2.0" }, { "method", cMethode }, { "id", ++_nAufruf } };
+        if (oParameter != null)
+        {
+            oAnfrage.Add("params", oParameter);
+        }
+
+        JObject oAntwort;
+        try
+        {
+            using (var oClient = new HttpClient())
+            using (var oInhalt = new StringContent(oAnfrage.ToString(Formatting.None), Encoding.UTF8, "application/json"))
+            {
+                oClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", _token);
+                using (HttpResponseMessage oResponse = oClient.PostAsync(_adresse, oInhalt).GetAwaiter().GetResult())
+                {
+                    string cAntwort = oResponse.Content.ReadAsStringAsync().GetAwaiter().GetResult();
+                    if (!oResponse.IsSuccessStatusCode && string.IsNullOrWhiteSpace(cAntwort))
+                    {
+                        throw new ConnectorException("Der Connector antwortet mit " + (int)oResponse.StatusCode + " " + oResponse.ReasonPhrase);
+                    }
+
+                    oAntwort = JObject.Parse(cAntwort);
+                }
+            }
+        }
+        catch (ConnectorException)
+        {
+            throw;
+        }
+        catch (Exception ex)
+        {
+            throw new ConnectorException("Der Connector unter " + _adresse + " ist nicht erreichbar: " + ex.Message, ex);
+        }
+
+        if (oAntwort["error"] is JObject oFehler)
+        {
+            throw new ConnectorException((string)oFehler["message"] ?? oFehler.ToString(Formatting.None));
+        }
+
+        return oAntwort["result"] ?? JValue.CreateNull();
+    }
+}

@@ -1,0 +1,29 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Shop mit seiner Adresse und seinem Zugang, wie ihn der Abgleich mit dem Shop braucht.
+    /// </summary>
+    public partial class drameTor
+    {
+        /// <summary>Lädt den Shop mit dem Schlüssel.</summary>
+        public drameTor(int kShop)
+            : this()
+        {
+            fillFromDB(kShop);
+        }
+
+        /// <summary>Die Adresse des Shops (beim Connector-Shop die Adresse seines Connectors).</summary>
+        public string cServerWeb
+        {
+            get { return get("cServerWeb", true); }
+            set { set("cServerWeb", value); }
+        }
+
+        /// <summary>Das Passwort zum Shop (beim Connector-Shop das Token seines Connectors).</summary>
+        public string cPasswortWeb
+        {
+            get { return get("cPasswortWeb", true); }
+            set { set("cPasswortWeb", value); }
+        }
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using drariLin.Tests;
+using melveFen.Tests;
+using NUnit.Framework;
+using QuadeDor;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The shop connector as the host calls it (CYLATRO_Connector*): each call goes to the connector at the shop's address
+    /// with the shop's token, here a connector on this machine that answers as the test tells it.
+    /// </summary>
+    [TestFixture]
+    public class ConnectorTests
+    {
+        [Test]
+        public void CYLATRO_ConnectorInit_NenntDenShoptypDesConnectors_UndSeineAblehnungAlsFehler()
+        {
+            using (var connector = new AmazonDienst("{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}"))
+            {
+                int result = new CQuadeDor().CYLATRO_ConnectorInit("srv", "eazybusiness", "sa", "x", 1, connector.Adresse + "/connector.php", "geheim", out string cShopTyp, out string cError);
+
+                Assert.That(result, Is.EqualTo(0));
+                Assert.That(cShopTyp, Is.EqualTo("Nordwind-Shop"));
+                Assert.That(cError, Is.Empty);
+                string[] anfrage = connector.Anfragen.Single().Split('|');
+                Assert.That(anfrage[0], Is.EqualTo("/connector.php"));
+                Assert.That(anfrage[1], Is.EqualTo("Bearer geheim"));
+                StringAssert.Contains("\"method\":\"connector.identify\"", anfrage[2]);
+            }
+
+            using (var connector = new AmazonDienst("{\"jsonrpc\":\"2.0\",\"error\":{\"code\":-32001,\"message\":\"Token ungültig\"},\"id\":1}"))
+            {
+                int result = new CQuadeDor().CYLATRO_ConnectorInit("srv", "eazybusiness", "sa", "x", 1, connector.Adresse, "falsch", out string cShopTyp, out string cError);
+
+                Assert.That(result, Is.EqualTo(1));
+                Assert.That(cShopTyp, Is.Empty);
+                Assert.That(cError, Is.EqualTo("Token ungültig"));
+            }
+
+            int ohneAdresse = new CQuadeDor().CYLATRO_ConnectorInit("srv", "eazybusiness", "sa", "x", 1, "kein-shop", "geheim", out _, out string cFehler);
+
+            Assert.That(ohneAdresse, Is.EqualTo(1));
+            StringAssert.Contains("keine gültige Adresse", cFehler);
+        }
+
+        [Test]
+        public void CYLATRO_ConnectorKundenAktivieren_AktiviertDieKundenImConnectorDesShops_JedenInSeinerGruppe()
+        {
+            using (var connector = new AmazonDienst("{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}"))
+            {
+                var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kShop", 4, "cName", "Connector-Shop", "cServerWeb", connector.Adresse + "/", "cPasswortWeb", "shoptoken")
+                    : null);
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorKundenAktivieren("srv", "eazybusiness", "sa", "x", 1,
+                        "<aktiviere_kunden><tkunde kKunde=\"17\" kKundenGruppe=\"2\" /><tkunde kKunde=\"18\" kKundenGruppe=\"1\" /></aktiviere_kunden>", 4);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    Assert.That(fake.Sent("SELECT * FROM tShop").Single().Values.Single(), Is.EqualTo(4));
+                    Assert.That(connector.Anfragen.Count, Is.EqualTo(2));
+                    Assert.That(connector.Anfragen.All(a => a.Split('|')[1] == "Bearer shoptoken"), Is.True);
+                    StringAssert.Contains("\"method\":\"connector.identify\"", connector.Anfragen[0]);
+                    StringAssert.Contains("\"method\":\"customer.activate\"", connector.Anfragen[1]);
+                    StringAssert.Contains("\"params\":[{\"id\":17,\"customerGroupId\":2},{\"id\":18,\"customerGroupId\":1}]", connector.Anfragen[1]);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+    }
+}
