@@ -52,9 +52,17 @@ namespace melveFen.Classes.Retouren.Services
             retoure.Save();
 
             var retoureId = new RetoureId(retoure.kRMRetoure);
-            foreach (AddRetourePosition position in command.Positionen)
+            try
             {
-                AddPosition(retoureId, position);
+                foreach (AddRetourePosition position in command.Positionen)
+                {
+                    AddPosition(retoureId, position);
+                }
+            }
+            catch (RetoureValidationException exception)
+            {
+                // The return stands already: the caller learns which one.
+                throw new InvalidBookingException(retoureId, exception.Message);
             }
 
             return retoureId;
