@@ -176,27 +176,27 @@ namespace talteNor.Tests
         /// <summary>Klickt den Knopf des Exports und bestätigt den Speichern-Dialog mit einer neuen Datei; gibt ihren Inhalt zurück.</summary>
         private static string Exportiere(cylatroListViewExExportFormate oExport, string cKnopf, string cEndung)
         {
-            string cDatei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "." + cEndung);
+            // Ein leerer Ordner: der Dialog listet ihn sofort (der Temp-Ordner kann Tausende Einträge halten).
+            string cOrdner = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            string cDatei = Path.Combine(cOrdner, "Export." + cEndung);
             var sfd = (SaveFileDialog)typeof(cylatroListViewExExportFormate).GetField("sfd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oExport);
             sfd.FileName = cDatei;
+            // Bestätigt den Dialog, sobald er sichtbar ist, und versucht es weiter, bis er geschlossen ist (unter Last
+            // kann ein Klick zu früh kommen).
             var oTimer = new Timer { Interval = 100 };
             oTimer.Tick += (sender, e) =>
             {
-                foreach (Form oOffen in Application.OpenForms)
-                {
-                    if (oOffen != oExport && oOffen.Modal && oOffen.AcceptButton != null)
-                    {
-                        oTimer.Stop();
-                        oOffen.AcceptButton.PerformClick();
-                        return;
-                    }
-                }
+                Form oDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(oOffen => oOffen != oExport && oOffen.Modal && oOffen.Visible && oOffen.AcceptButton != null);
+                oDialog?.AcceptButton.PerformClick();
             };
             oTimer.Start();
             ((Button)typeof(cylatroListViewExExportFormate).GetField(cKnopf, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(oExport)).PerformClick();
+            oTimer.Stop();
             oTimer.Dispose();
-            string cInhalt = File.ReadAllText(cDatei);
-            File.Delete(cDatei);
+            // Die Datei, die der Dialog zurückgab und in die der Export schrieb.
+            string cInhalt = File.ReadAllText(sfd.FileName);
+            File.Delete(sfd.FileName);
+            Directory.Delete(cOrdner, true);
             return cInhalt;
         }
 
