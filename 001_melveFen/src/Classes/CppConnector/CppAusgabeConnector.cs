@@ -31,41 +31,56 @@ public static class CppAusgabeConnector
 
         foreach (int kBeleg in (cPrimaryKeys ?? "").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse))
         {
-            switch (eTyp)
-            {
-                case cylatroDruckvorlage.VorlagenTypen.Rechnung:
-                    cylatroDruckManager.DruckeRechnung(kBeleg, kLLVorlage, eGeraet, cAdditionalData);
-                    break;
-                case cylatroDruckvorlage.VorlagenTypen.Gutschrift:
-                    cylatroDruckManager.DruckeGutschrift(kBeleg, kLLVorlage, eGeraet, cAdditionalData);
-                    break;
-                case cylatroDruckvorlage.VorlagenTypen.Auftrag:
-                    cylatroDruckManager.DruckeAuftrag(kBeleg, kLLVorlage, eGeraet, cAdditionalData);
-                    break;
-                case cylatroDruckvorlage.VorlagenTypen.Lieferschein:
-                    cylatroDruckManager.DruckeLieferschein(kBeleg, kLLVorlage, eGeraet, cAdditionalData);
-                    break;
-                case cylatroDruckvorlage.VorlagenTypen.Packliste:
-                    cylatroDruckManager.DruckePackliste(kBeleg, kLLVorlage, eGeraet);
-                    break;
-                case cylatroDruckvorlage.VorlagenTypen.LieferantenBestellung:
-                    cylatroDruckManager.DruckeLieferantenBestellung(kBeleg, kLLVorlage, eGeraet);
-                    break;
-                case cylatroDruckvorlage.VorlagenTypen.FulfillmentAuftrag:
-                    cylatroDruckManager.DruckeFulfillmentAuftrag(kBeleg, kLLVorlage, eGeraet);
-                    break;
-                case cylatroDruckvorlage.VorlagenTypen.LieferantenBestellungPreisAnfrage:
-                    cylatroDruckManager.DruckeLieferantenPreisanfrage(kBeleg, kLLVorlage, eGeraet);
-                    break;
-                case cylatroDruckvorlage.VorlagenTypen.LagerPackliste:
-                    cylatroDruckManager.DruckeLagerPackliste(kBeleg.ToString(), kLLVorlage, eGeraet);
-                    break;
-                default:
-                    throw new CppException("Ausgabe (Formular " + nFormType + "): für diesen Formulartyp gibt es keine Ausgabe.");
-            }
+            Ausgeben(eTyp, kBeleg, kLLVorlage, eGeraet, cAdditionalData);
         }
 
         return 0;
+    }
+
+    /// <summary>
+    /// Puts out one document of the form type with the template through <see cref="cylatroDruckManager"/>; for a print
+    /// the additional data names the printer (empty: the workplace's), for a file output the file.
+    /// </summary>
+    internal static void Ausgeben(cylatroDruckvorlage.VorlagenTypen eTyp, int kBeleg, int kLLVorlage, DruckVorgang eGeraet, string cAdditionalData)
+    {
+        switch (eTyp)
+        {
+            case cylatroDruckvorlage.VorlagenTypen.Rechnung:
+                cylatroDruckManager.DruckeRechnung(kBeleg, kLLVorlage, eGeraet, cAdditionalData);
+                break;
+            case cylatroDruckvorlage.VorlagenTypen.Gutschrift:
+                cylatroDruckManager.DruckeGutschrift(kBeleg, kLLVorlage, eGeraet, cAdditionalData);
+                break;
+            case cylatroDruckvorlage.VorlagenTypen.Auftrag:
+                cylatroDruckManager.DruckeAuftrag(kBeleg, kLLVorlage, eGeraet, cAdditionalData);
+                break;
+            case cylatroDruckvorlage.VorlagenTypen.Lieferschein:
+                cylatroDruckManager.DruckeLieferschein(kBeleg, kLLVorlage, eGeraet, cAdditionalData);
+                break;
+            case cylatroDruckvorlage.VorlagenTypen.Packliste:
+                cylatroDruckManager.DruckePackliste(kBeleg, kLLVorlage, eGeraet);
+                break;
+            case cylatroDruckvorlage.VorlagenTypen.LieferantenBestellung:
+                cylatroDruckManager.DruckeLieferantenBestellung(kBeleg, kLLVorlage, eGeraet);
+                break;
+            case cylatroDruckvorlage.VorlagenTypen.FulfillmentAuftrag:
+                cylatroDruckManager.DruckeFulfillmentAuftrag(kBeleg, kLLVorlage, eGeraet);
+                break;
+            case cylatroDruckvorlage.VorlagenTypen.LieferantenBestellungPreisAnfrage:
+                cylatroDruckManager.DruckeLieferantenPreisanfrage(kBeleg, kLLVorlage, eGeraet);
+                break;
+            case cylatroDruckvorlage.VorlagenTypen.Picklist:
+                // A pick list belongs to no company; it is printed in the standard language.
+                var oSprache = new cylatroSpracheused();
+                oSprache.fillWithStandardLanguage();
+                cylatroDruckManager.LLDrucke(eTyp, kLLVorlage, kBeleg, 0, oSprache.kSprache, cylatroDruckManager.GetDruckDeviceString(eGeraet), cAdditionalData, 0, cylatroDruckManager.GetSteuerzone(), string.Empty);
+                break;
+            case cylatroDruckvorlage.VorlagenTypen.LagerPackliste:
+                cylatroDruckManager.DruckeLagerPackliste(kBeleg.ToString(), kLLVorlage, eGeraet);
+                break;
+            default:
+                throw new CppException("Ausgabe (Formular " + (int)eTyp + "): für diesen Formulartyp gibt es keine Ausgabe.");
+        }
     }
 
     /// <summary>The template (kLLVorlage) of the form type: the user's choice, or the first one; 0 for none.</summary>

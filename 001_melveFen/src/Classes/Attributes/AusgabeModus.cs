@@ -1,0 +1,19 @@
+using System;
+
+namespace prireTec.Attributes
+{
+    /// <summary>
+    /// How an output element is put out; the modes combine (a document printed and mailed at once).
+    /// </summary>
+    [Flags]
+    public enum AusgabeModus
+    {
+        Keine = 0,
+        Drucken = 1,
+        Fax = 2,
+        Email = 4,
+        Speichern = 8,
+        Export = 16,
+        Preview = 32
+    }
+}

@@ -1,0 +1,26 @@
+using CYLATRO.Ausgabe.Einstellungen;
+using CYLATRO.Ausgabe.Elemente;
+using prireTec.Attributes;
+using prireTec.classes.solsaTec;
+
+namespace prireTec.classes.Models.Ausgabe.Einstellungen
+{
+    /// <summary>
+    /// Output settings of a form (tFormular): a print goes to the first printer of the form's print settings for the
+    /// user at this workplace; without a form the workplace's printer of the element's type is taken.
+    /// </summary>
+    public class cylatroAusgabeEinstellungen : AusgabeEinstellungen
+    {
+        public cylatroAusgabeEinstellungen(IAusgabeElement ausgabeElement, AusgabeModus modus, cylatroFormular formular)
+            : base(ausgabeElement, modus)
+        {
+            Formular = formular;
+            if (formular != null)
+            {
+                Drucker = formular.DruckEinstellung.cDruckername1 ?? string.Empty;
+            }
+        }
+
+        public cylatroFormular Formular { get; }
+    }
+}
