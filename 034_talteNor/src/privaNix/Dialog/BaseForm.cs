@@ -14,6 +14,14 @@ namespace privaNix.Dialog
         ErrorProvider IUserControlBase.ErrorProvider => _errorProvider ??= new ErrorProvider { ContainerControl = this };
 
         /// <summary>
+        /// Lässt den Binder seine Fehler an diesem (im Designer angelegten) ErrorProvider anzeigen.
+        /// </summary>
+        protected void SetErrorProvider(ErrorProvider errorProvider)
+        {
+            _errorProvider = errorProvider;
+        }
+
+        /// <summary>
         /// Bindet die Steuerelemente an die Datenquelle; wird einmal beim Laden aufgerufen.
         /// </summary>
         protected virtual void InitializeBinding()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq.Expressions;
 
@@ -25,6 +26,22 @@ namespace CYLATRO.Shared.Patterns.Observable
         protected void RaisePropertyChanged<T>(Expression<Func<T>> propertyExpression)
         {
             RaisePropertyChanged(((MemberExpression)propertyExpression.Body).Member.Name);
+        }
+
+        /// <summary>
+        /// Hands <paramref name="value"/> to <paramref name="setter"/> and raises PropertyChanged for the calling
+        /// property; false when <paramref name="current"/> held that value already.
+        /// </summary>
+        protected bool Set<T>(Action<T> setter, T current, T value, [System.Runtime.CompilerServices.CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(current, value))
+            {
+                return false;
+            }
+
+            setter(value);
+            RaisePropertyChanged(propertyName);
+            return true;
         }
 
         /// <summary>

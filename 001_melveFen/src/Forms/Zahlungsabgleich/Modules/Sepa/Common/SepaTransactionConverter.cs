@@ -68,6 +68,12 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common
                 return ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkter_Umsatz;
             }
 
+            // A fee (CSV rows with the fee marker) is linked to its booking by the module afterwards.
+            if (sepa.IsFee)
+            {
+                return ZahlungsabgleichUmsatzBuchungstyp.Fee;
+            }
+
             if (sepa.IsLastschrift)
             {
                 return ZahlungsabgleichUmsatzBuchungstyp.Lastschrift;

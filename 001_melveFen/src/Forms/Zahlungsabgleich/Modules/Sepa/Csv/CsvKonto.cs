@@ -68,7 +68,7 @@ internal class CsvKonto
 	{
 		switch ((CsvTextkodierung)textkodierung)
 		{
-			case CsvTextkodierung.Iso88591:
+			case CsvTextkodierung.Windows1252:
 				// 1252 is also used for any unknown encoding value, so unlike delimiter and number
 				// format, an invalid setting here never fails.
 				return Encoding.GetEncoding(1252); // 1252 = Windows-1252 = Westeuropäisch (Latin-1)

@@ -5,6 +5,7 @@ using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 using melveFen.Classes;
 using melveFen.Classes.Versand.VersanddatenImport.Reader.Csv;
 using melveFen.Forms.Zahlungsabgleich.Resources;

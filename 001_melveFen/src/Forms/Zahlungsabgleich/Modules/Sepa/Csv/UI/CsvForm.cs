@@ -11,7 +11,6 @@ using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts;
-using CYLATRO.Wawi.Contracts.Ui;
 using CYLATRO.Wawi.Contracts.Windows;
 using talteNor.Actions;
 using privaNix;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using CYLATRO.Domain.Annotations;
 using CYLATRO.Domain.Base;
 using CYLATRO.Entities.dbo.Table;
 using prireTec.Collections;
