@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
 using privaNix;
@@ -41,6 +42,36 @@ namespace talteNor.Tests
         public void KeineDatenbank()
         {
             DB.conString = "";
+        }
+
+        [Test]
+        public void VersandZeitraumPicker_GivesTheChosenDaysInclusiveInItsModus_AndReportsOnlyTheUsersChanges()
+        {
+            using (var oForm = new Form())
+            {
+                var picker = new VersandZeitraumPicker { Modus = prireTec.BusinessLayer.Versandverwaltung.VersandZeitraum.ZeitraumModus.LieferscheinDatum };
+                oForm.Controls.Add(picker);
+                oForm.Show();
+                var nGemeldet = 0;
+                picker.ValueChanged += (sender, e) => nGemeldet++;
+
+                picker.Value = new prireTec.BusinessLayer.Versandverwaltung.VersandZeitraum(default, new System.DateTime(2026, 3, 2, 15, 0, 0), new System.DateTime(2026, 3, 5));
+
+                Assert.That(nGemeldet, Is.EqualTo(0));
+                var zeitraum = picker.Value;
+                Assert.That(zeitraum.Modus, Is.EqualTo(prireTec.BusinessLayer.Versandverwaltung.VersandZeitraum.ZeitraumModus.LieferscheinDatum));
+                Assert.That(zeitraum.Von, Is.EqualTo(new System.DateTime(2026, 3, 2)));
+                Assert.That(zeitraum.Bis, Is.EqualTo(new System.DateTime(2026, 3, 6).AddTicks(-1)));
+
+                var bis = picker.Controls.OfType<DateTimePicker>().First(o => o.Value.Date == new System.DateTime(2026, 3, 5));
+                bis.Value = new System.DateTime(2026, 3, 9);
+
+                Assert.That(nGemeldet, Is.EqualTo(1));
+                Assert.That(picker.Value.Bis, Is.EqualTo(new System.DateTime(2026, 3, 10).AddTicks(-1)));
+                picker.Value = prireTec.BusinessLayer.Versandverwaltung.VersandZeitraum.Default;
+                Assert.That(picker.Value.Von, Is.Null);
+                Assert.That(picker.Value.Bis, Is.Null);
+            }
         }
 
         [Test]
