@@ -12,6 +12,8 @@ namespace melveFen.Forms.Statistik.TypStatistiken.Model
     using CYLATRO.Framework.Core.Attributes.Helper.Forms;
     using CYLATRO.Common.Forms.ListView.Common.EditModes;
     using CYLATRO.Statistik.Oeffentlich.Baukaesten.ChartEinstellungen;
+    using CYLATRO.Statistik.Oeffentlich.Baukaesten.ChartEinstellungen.Diagrammtypen;
+    using HorizontalAlignment = CYLATRO.Framework.Core.Attributes.Helper.Forms.HorizontalAlignment;
 
 
     public sealed class StatistikSerieModel : IListViewCustomRendering, IListViewCustomEditing, INotifyPropertyChanged

@@ -11,5 +11,8 @@ namespace CYLATRO.Framework.Core.Attributes.Helper.Forms
         public string ColumnName { get; set; }
 
         public Color BackgroundColor { get; set; }
+
+        /// <summary>Whether the cell can be edited; the row may forbid what its column allows.</summary>
+        public bool IsEditable { get; set; }
     }
 }
