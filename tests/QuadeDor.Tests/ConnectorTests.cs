@@ -74,5 +74,42 @@ namespace QuadeDor.Tests
                 }
             }
         }
+
+        [Test]
+        public void CYLATRO_ConnectorKundenPush_SchicktDenKundenDerWawiMitSeinemSchluesselAnDenConnector()
+        {
+            using (var connector = new AmazonDienst("{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}"))
+            {
+                var fake = new FakeConnection((sql, parameters) =>
+                {
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    if (sql.StartsWith("SELECT * FROM tKunde", StringComparison.Ordinal))
+                        return FakeConnection.Row("kKunde", 23, "cKundenNr", "K-23", "kKundenGruppe", 2, "cVorname", "Erika", "cName", "Muster",
+                            "cStrasse", "Hauptstr. 1", "cPLZ", "12345", "cOrt", "Musterstadt", "cISO", "DE", "cEMail", "erika@example.org", "fRabatt", 2.5);
+                    return null;
+                });
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorKundenPush("srv", "eazybusiness", "sa", "x", 1, 4, 23);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    Assert.That(fake.Sent("SELECT * FROM tKunde").Single().Values.Single(), Is.EqualTo(23));
+                    string push = connector.Anfragen.Last();
+                    StringAssert.Contains("\"method\":\"customer.push\"", push);
+                    StringAssert.Contains("\"id\":{\"host\":23},\"customerNumber\":\"K-23\",\"customerGroupId\":2", push);
+                    StringAssert.Contains("\"firstName\":\"Erika\",\"lastName\":\"Muster\"", push);
+                    StringAssert.Contains("\"zipCode\":\"12345\",\"city\":\"Musterstadt\"", push);
+                    StringAssert.Contains("\"eMail\":\"erika@example.org\"", push);
+                    StringAssert.Contains("\"discount\":2.5", push);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
     }
 }

@@ -307,8 +307,11 @@ public class CppConnector
         cError = string.Empty;
     }
 
-    // Stand-in: the shop connector is not reachable from this build.
-    public void ConnectorKundenPush(int kShop, int kKunde) => throw ShopDienst(nameof(ConnectorKundenPush));
+    /// <summary>Sends the Wawi's customer to the connector shop.</summary>
+    public void ConnectorKundenPush(int kShop, int kKunde)
+    {
+        Verbinde(kShop).PushCustomer(new cylatroKunde(kKunde));
+    }
 
     /// <summary>
     /// Activates the shop's customers in the connector shop, each in its customer group, as the XML lists them
@@ -316,12 +319,7 @@ public class CppConnector
     /// </summary>
     public void ConnectorKundenAktivieren(string xml, int kShop)
     {
-        if (!ControllerClasses.Connector.Abgleich.ConnectionFactory.GetConnection(new drameTor(kShop), out var connector, out string cFehler))
-        {
-            throw new ConnectorException("Fehler beim Verbindungsaufbau: " + cFehler);
-        }
-
-        connector.ActivateCustomers(XElement.Parse(xml).Elements("tkunde")
+        Verbinde(kShop).ActivateCustomers(XElement.Parse(xml).Elements("tkunde")
             .Select(kunde => new KeyValuePair<int, int>((int)kunde.Attribute("kKunde"), (int)kunde.Attribute("kKundenGruppe"))));
     }
 
@@ -353,6 +351,17 @@ public class CppConnector
         {
             return oFenster.ShowDialog(MainWindow);
         }
+    }
+
+    /// <summary>The connector of the shop; throws <see cref="ConnectorException"/> when it cannot be reached.</summary>
+    private static ControllerClasses.Connector.Abgleich.Connector Verbinde(int kShop)
+    {
+        if (!ControllerClasses.Connector.Abgleich.ConnectionFactory.GetConnection(new drameTor(kShop), out var connector, out string cFehler))
+        {
+            throw new ConnectorException("Fehler beim Verbindungsaufbau: " + cFehler);
+        }
+
+        return connector;
     }
 
     /// <summary>The shop that these calls need cannot be reached from this build.</summary>

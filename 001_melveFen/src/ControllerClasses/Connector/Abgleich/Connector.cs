@@ -61,6 +61,35 @@ public class Connector
         Call("customer.activate", kunden);
     }
 
+    /// <summary>Sends the Wawi's customer to the shop, with the Wawi's key (host id) by which the connector knows it.</summary>
+    public void PushCustomer(cylatroKunde kunde)
+    {
+        Call("customer.push", new JArray(new JObject
+        {
+            { "id", new JObject { { "host", kunde.kKunde } } },
+            { "customerNumber", kunde.cKundenNr },
+            { "customerGroupId", kunde.kKundenGruppe },
+            { "salutation", kunde.cAnrede },
+            { "title", kunde.cTitel },
+            { "firstName", kunde.cVorname },
+            { "lastName", kunde.cName },
+            { "company", kunde.cFirma },
+            { "street", kunde.cStrasse },
+            { "extraAddressLine", kunde.cAdressZusatz },
+            { "zipCode", kunde.cPLZ },
+            { "city", kunde.cOrt },
+            { "state", kunde.cBundesland },
+            { "countryIso", kunde.cISO },
+            { "phone", kunde.cTel },
+            { "mobile", kunde.cMobil },
+            { "fax", kunde.cFax },
+            { "eMail", kunde.cEMail },
+            { "vatNumber", kunde.cUSTID },
+            { "websiteUrl", kunde.cWWW },
+            { "discount", kunde.fRabatt }
+        }));
+    }
+
     /// <summary>Sends one call to the connector and returns its result.</summary>
     internal JToken Call(string cMethode, JToken oParameter)
     {
