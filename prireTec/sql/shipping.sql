@@ -40,3 +40,25 @@ CREATE TABLE dbo.tExportNutzerVariableWert (
     kFirma INT NOT NULL DEFAULT 0,
     cWert NVARCHAR(MAX) NULL
 );
+
+-- The carriers (cylatroShippingserviceprovider) and the shipper accounts at them (cylatroShipperaccount), as the
+-- shipper account management edits them: nShippingServiceProviderType is the carrier's interface, nAccountType what
+-- the account is used for (0 labels, 1 tracking, 2 returns), kOAuthToken the token of its sign-in (0: none yet).
+IF OBJECT_ID(N'Shipping.tShippingServiceProvider', N'U') IS NULL
+CREATE TABLE Shipping.tShippingServiceProvider (
+    kShippingServiceProvider INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL,
+    nShippingServiceProviderType INT NOT NULL
+);
+
+IF OBJECT_ID(N'dbo.tShipperAccount', N'U') IS NULL
+CREATE TABLE dbo.tShipperAccount (
+    kShipperAccount INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL,
+    cUserName NVARCHAR(255) NOT NULL DEFAULT N'',
+    cPassword NVARCHAR(255) NOT NULL DEFAULT N'',
+    kShippingServiceProvider INT NOT NULL DEFAULT 0,
+    nAccountType INT NOT NULL DEFAULT 0,
+    nTestAccount TINYINT NOT NULL DEFAULT 0,
+    kOAuthToken INT NOT NULL DEFAULT 0
+);

@@ -169,5 +169,49 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM tVersandklasse WHERE").Single()["@pk0"], Is.EqualTo(2));
             Assert.That(fake.Inserted("tVersandklasse", "cName"), Is.EqualTo("Neue Versandklasse"));
         }
+
+        [Test]
+        public void Benutzerkontenverwaltung_ShowsTheHermesHsiAccountInItsSignInControl_AndSavesItWithANewAccount()
+        {
+            string[] kontoSpalten = { "kShipperAccount", "cName", "cUserName", "cPassword", "kShippingServiceProvider", "nAccountType", "nTestAccount", "kOAuthToken" };
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider"))
+                    return Table(new[] { "kShippingServiceProvider", "cName", "nShippingServiceProviderType" },
+                        new object[] { 1, "Hermes HSI", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.HermesHsi },
+                        new object[] { 2, "GLS", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.Gls });
+                if (sql.StartsWith("SELECT * FROM tShipperAccount") || sql.StartsWith("SELECT TOP 0 * FROM tShipperAccount"))
+                    return Table(kontoSpalten, new object[] { 5, "Hermes Versand", "mandant-1", "", 1, 0, 0, 0 });
+                if (sql.StartsWith("SELECT COUNT(*) FROM tShipperAccount"))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("INSERT INTO tShipperAccount"))
+                    return drariLin.Tests.FakeConnection.Row("kShipperAccount", 6);
+                return null;
+            };
+            string ersteSteuerung = null, neueSteuerung = null;
+            WhenShown<melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.ShipperAccountManagementForm>(form =>
+            {
+                var konto = Control<Panel>(form, "pnlAccount");
+                ersteSteuerung = konto.Controls[0].GetType().Name;
+                Control<Button>(form, "btnAddSub").PerformClick();
+                neueSteuerung = konto.Controls[0].GetType().Name;
+                Control<TextBox>(form, "tbConfigname").Text = "GLS Versand";
+                Control<ComboBox>(form, "cbVersanddienstleister").SelectedIndex = 1;
+                Control<TextBox>(form, "tbUsername").Text = "gls-kunde";
+                Control<TextBox>(form, "tbPassword").Text = "geheim";
+                Control<Button>(form, "btnOk").PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_Shipping_Benutzerkontenverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(ersteSteuerung, Is.EqualTo("HermesHsiGeneralDataControl"));
+            Assert.That(neueSteuerung, Is.EqualTo("BasicShipperAccountControl"));
+            Assert.That(fake.Sent("UPDATE tShipperAccount SET").Single()["@pk0"], Is.EqualTo(5));
+            Assert.That(fake.Inserted("tShipperAccount", "cName"), Is.EqualTo("GLS Versand"));
+            Assert.That(fake.Inserted("tShipperAccount", "cUserName"), Is.EqualTo("gls-kunde"));
+            Assert.That(fake.Inserted("tShipperAccount", "cPassword"), Is.EqualTo("geheim"));
+            Assert.That(Convert.ToInt32(fake.Inserted("tShipperAccount", "kShippingServiceProvider")), Is.EqualTo(2));
+        }
     }
 }

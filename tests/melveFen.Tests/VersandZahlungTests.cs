@@ -245,6 +245,33 @@ namespace melveFen.Tests
             Assert.That(Convert.ToInt32(_fake.Inserted("tZahlungsart", "kZahlungsart")), Is.EqualTo(8));
         }
 
+        [Test]
+        public void ShipperAccountManagement_KeepsAnAccountWithoutUserNameUnsaved_AndShowsAHermesHsiAccountInItsSignInControl()
+        {
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider")
+                    ? FakeConnection.Row("kShippingServiceProvider", 1, "cName", "Hermes HSI", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.HermesHsi)
+                : sql.Contains("tShipperAccount") ? Tabelle("kShipperAccount", "cName", "cUserName", "kShippingServiceProvider")
+                : null);
+            using (var form = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.ShipperAccountManagementForm(new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Control<Button>(form, "btnAddSub").PerformClick();
+                Control<TextBox>(form, "tbConfigname").Text = "Hermes Versand";
+                Control<Button>(form, "btnOk").PerformClick();
+
+                Assert.That(form.Visible, Is.True);
+                Assert.That(_fake.Sent("INSERT INTO tShipperAccount"), Is.Empty);
+                Assert.That(_messages.ReceivedCalls(), Is.Not.Empty);
+
+                // Choosing Hermes HSI shows the control that signs the account in at the carrier.
+                Control<ComboBox>(form, "cbVersanddienstleister").SelectedIndex = 0;
+                Application.DoEvents();
+                Assert.That(Control<Panel>(form, "pnlAccount").Controls[0].GetType().Name, Is.EqualTo("HermesHsiGeneralDataControl"));
+                Assert.That(Control<TextBox>(form, "tbConfigname").Text, Is.EqualTo("Hermes Versand"));
+            }
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

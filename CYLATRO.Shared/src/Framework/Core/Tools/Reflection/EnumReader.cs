@@ -13,7 +13,7 @@ namespace CYLATRO.Framework.Core.Tools.Reflection
     {
         public static EnumValue GetEnumValue(Enum member)
         {
-            return new EnumValue(Convert.ToInt32(member), member.GetDisplayValue());
+            return new EnumValue(Convert.ToInt32(member), member.GetDisplayValue()) { EnumInstance = member };
         }
 
         /// <summary>

@@ -15,6 +15,11 @@ namespace CYLATRO.Framework.Core.Tools.Reflection
 
         public string DisplayName { get; }
 
+        /// <summary>
+        /// The enum member itself, where the value was read from one.
+        /// </summary>
+        public object EnumInstance { get; set; }
+
         public override string ToString()
         {
             return this.DisplayName;

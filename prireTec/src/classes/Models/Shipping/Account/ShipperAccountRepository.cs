@@ -1,3 +1,9 @@
+using System.Collections.Generic;
+using System.Linq;
+using prireTec.classes.Models.Shipping.ShippingServiceProvider;
+using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Shipping;
+
 namespace prireTec.classes.Models.Shipping.Account
 {
     /// <summary>
@@ -5,5 +11,31 @@ namespace prireTec.classes.Models.Shipping.Account
     /// </summary>
     public class ShipperAccountRepository
     {
+        /// <summary>Alle Konten (tShipperAccount).</summary>
+        public List<cylatroShipperaccount> LoadAll()
+        {
+            return cylatroShipperaccountList.FindAll().ToList();
+        }
+
+        /// <summary>Die Versanddienstleister, für die ein Konto angelegt werden kann.</summary>
+        public List<IShippingServiceProviderModel> LoadShippingServiceProviders()
+        {
+            return cylatroShippingserviceproviderList.FindAll().Cast<IShippingServiceProviderModel>().ToList();
+        }
+
+        /// <summary>Schreibt ein neues oder geändertes Konto.</summary>
+        public void Save(cylatroShipperaccount oKonto)
+        {
+            oKonto.saveInDB();
+        }
+
+        /// <summary>Löscht ein gespeichertes Konto; ein noch nicht gespeichertes gibt es in der Datenbank nicht.</summary>
+        public void Delete(cylatroShipperaccount oKonto)
+        {
+            if (oKonto.kShipperAccount > 0)
+            {
+                oKonto.deleteInDB();
+            }
+        }
     }
 }

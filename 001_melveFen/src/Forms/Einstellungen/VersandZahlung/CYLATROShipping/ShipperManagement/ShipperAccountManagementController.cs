@@ -1,16 +1,18 @@
-// Stand-in: the management of the shipper accounts; the first commit does not hold this screen.
-using System.Windows.Forms;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View;
 using melveFen.Forms.Firma;
 using prireTec.classes.Models.Land;
 using prireTec.classes.Models.Shipping.Account;
 
 namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement
 {
+    /// <summary>
+    /// Opens the management of the shipper accounts (036's CYLATRO_Shipping_Benutzerkontenverwaltung).
+    /// </summary>
     public class ShipperAccountManagementController
     {
         public void ShowDialog(ShipperAccountRepository shipperAccountRepository, CompanySelector companySelector, CountryRepository countryRepository)
         {
-            using (var form = new Form { Text = nameof(ShipperAccountManagementController) })
+            using (var form = new ShipperAccountManagementForm(shipperAccountRepository))
             {
                 form.ShowDialog();
             }

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using prireTec.classes.solsaTec.cylatroShipperaccountBase;
+using static prireTec.classes.solsaTec.cylatroShipperaccountBase;
 using prireTec.classes.solsaTec.Shipping;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
 using CYLATRO.Framework.Core.Tools.Reflection;
@@ -78,7 +78,7 @@ internal class ShippingProviderToAccountTypeMapper
 
         // Every AccountType member read through reflection is the starting set, so a new enum
         // member shows up for unlisted carriers without a change here.
-        var types = EnumReader.GetValues<AccountType>();
+        IEnumerable<EnumValue> types = EnumReader.GetValues<AccountType>();
         if (!_mapping.ContainsKey(shippingProvider.nShippingServiceProviderType))
         {
             return types.ToList();

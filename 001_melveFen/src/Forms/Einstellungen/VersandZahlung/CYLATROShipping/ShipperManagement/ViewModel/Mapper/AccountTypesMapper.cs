@@ -1,6 +1,6 @@
 using System;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.ViewModel.Enums;
-using prireTec.classes.solsaTec.cylatroShipperaccountBase;
+using static prireTec.classes.solsaTec.cylatroShipperaccountBase;
 
 namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.ViewModel.Mapper;
 

@@ -1,0 +1,9 @@
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.Event
+{
+    /// <summary>
+    /// 001 imports this namespace and uses nothing from it; this type lets the import compile.
+    /// </summary>
+    internal static class ImportedNamespace
+    {
+    }
+}

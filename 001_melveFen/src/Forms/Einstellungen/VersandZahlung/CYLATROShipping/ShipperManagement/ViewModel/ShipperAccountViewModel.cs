@@ -1,0 +1,164 @@
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using System.Linq;
+using CYLATRO.Framework.Core.Tools.Reflection;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.Classes;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.ViewModel.Enums;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.ViewModel.Mapper;
+using melveFen.Forms.Einstellungen.VersandZahlung.Validation;
+using prireTec.classes.Models.Shipping.Account;
+using prireTec.classes.Models.Shipping.ShippingServiceProvider;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.ViewModel;
+
+/// <summary>
+/// One shipper account as the account controls of the shipper account management edit it: the values are taken from
+/// the stored account and written back to it by <see cref="WriteValuesBackToModel"/>.
+/// </summary>
+public class ShipperAccountViewModel : ValidatableViewModelBase
+{
+    private string _displayName;
+    private string _userName;
+    private string _password;
+    private IShippingServiceProviderModel _shippingServiceProviderType;
+    private AccountTypes _shipperAccountType;
+    private List<EnumValue> _possibleAccountTypes;
+
+    public ShipperAccountViewModel(cylatroShipperaccount model, List<IShippingServiceProviderModel> possibleShippingServiceProvider)
+    {
+        Model = model;
+        PossibleShippingServiceProvider = possibleShippingServiceProvider;
+        HermesHsiUserDataModel = new HermesHsiUserDataModel(model);
+        _displayName = model.kShipperAccount == 0 && string.IsNullOrEmpty(model.cName)
+            ? CYLATROShippingResources.ShipperManagement_ShipperAccountViewModel_NewConfigurationDisplayName_Text
+            : model.cName;
+        _userName = model.cUserName;
+        _password = model.cPassword;
+        _shippingServiceProviderType = possibleShippingServiceProvider.FirstOrDefault(provider => provider.kShippingServiceProvider == model.kShippingServiceProvider);
+        _possibleAccountTypes = PossibleAccountTypesFor(_shippingServiceProviderType);
+        _shipperAccountType = AccountTypesMapper.FromDb(model.nAccountType);
+        TestAccount = model.nTestAccount;
+    }
+
+    /// <summary>The stored account.</summary>
+    public cylatroShipperaccount Model { get; }
+
+    [Required(AllowEmptyStrings = false)]
+    [Display(ResourceType = typeof(CYLATROShippingResources), Name = nameof(CYLATROShippingResources.ShipperManagement_ShipperAccountViewModel_DisplayName_Name))]
+    public string DisplayName
+    {
+        get => _displayName;
+        set
+        {
+            _displayName = value;
+            RaisePropertyChanged();
+        }
+    }
+
+    [Required(AllowEmptyStrings = false)]
+    [Display(ResourceType = typeof(CYLATROShippingResources), Name = nameof(CYLATROShippingResources.ShipperManagement_ShipperAccountViewModel_UserName_Name))]
+    public string UserName
+    {
+        get => _userName;
+        set
+        {
+            _userName = value;
+            RaisePropertyChanged();
+        }
+    }
+
+    [Display(ResourceType = typeof(CYLATROShippingResources), Name = nameof(CYLATROShippingResources.ShipperManagement_ShipperAccountViewModel_Password_Name))]
+    public string Password
+    {
+        get => _password;
+        set
+        {
+            _password = value;
+            RaisePropertyChanged();
+        }
+    }
+
+    /// <summary>The carrier of the account; choosing another one narrows the account types to those it allows.</summary>
+    public IShippingServiceProviderModel ShippingServiceProviderType
+    {
+        get => _shippingServiceProviderType;
+        set
+        {
+            if (Equals(_shippingServiceProviderType, value))
+            {
+                return;
+            }
+
+            _shippingServiceProviderType = value;
+            PossibleAccountTypes = PossibleAccountTypesFor(value);
+            RaisePropertyChanged();
+        }
+    }
+
+    public List<IShippingServiceProviderModel> PossibleShippingServiceProvider { get; }
+
+    /// <summary>The account types that the carrier of the account allows.</summary>
+    public List<EnumValue> PossibleAccountTypes
+    {
+        get => _possibleAccountTypes;
+        private set
+        {
+            _possibleAccountTypes = value;
+            RaisePropertyChanged();
+        }
+    }
+
+    public AccountTypes ShipperAccountType
+    {
+        get => _shipperAccountType;
+        set
+        {
+            _shipperAccountType = value;
+            RaisePropertyChanged();
+        }
+    }
+
+    public bool TestAccount { get; set; }
+
+    /// <summary>A stored account keeps its carrier; a new one chooses it.</summary>
+    public bool CanEditVersanddienstleister
+    {
+        get => Model.kShipperAccount == 0;
+        set { }
+    }
+
+    public bool CanEditShippingProvider
+    {
+        get => CanEditVersanddienstleister;
+        set { }
+    }
+
+    public bool CanEditConfigname { get; set; } = true;
+
+    public bool CanEditUsername { get; set; } = true;
+
+    public bool CanEditAccountType { get; set; } = true;
+
+    /// <summary>The OAuth sign-in of a Hermes HSI account.</summary>
+    public HermesHsiUserDataModel HermesHsiUserDataModel { get; }
+
+    /// <summary>Writes the edited values into the stored account.</summary>
+    public void WriteValuesBackToModel()
+    {
+        Model.cName = DisplayName;
+        Model.cUserName = UserName;
+        Model.cPassword = Password;
+        Model.kShippingServiceProvider = ShippingServiceProviderType?.kShippingServiceProvider ?? 0;
+        Model.nAccountType = AccountTypesMapper.ToDb(ShipperAccountType);
+        Model.nTestAccount = TestAccount;
+    }
+
+    private static List<EnumValue> PossibleAccountTypesFor(IShippingServiceProviderModel provider)
+    {
+        return ShippingProviderToAccountTypeMapper.GetPossibleAccountTypesForShippingProvider(provider)
+            .Select(accountType => EnumReader.GetEnumValue(AccountTypesMapper.FromDb((cylatroShipperaccountBase.AccountType)accountType.EnumInstance)))
+            .ToList();
+    }
+}

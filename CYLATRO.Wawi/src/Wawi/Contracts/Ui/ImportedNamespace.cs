@@ -1,0 +1,9 @@
+namespace CYLATRO.Wawi.Contracts.Ui
+{
+    /// <summary>
+    /// 001 imports this namespace and uses nothing from it; this type lets the import compile.
+    /// </summary>
+    internal static class ImportedNamespace
+    {
+    }
+}
