@@ -635,7 +635,8 @@ namespace prireTec
         {
             PruefeTabelle();
             List<cylatroMember> lSchluessel = getPKs();
-            bool bNeu = lSchluessel.Count < aPrimaerschluessel.Length || lSchluessel.Any(m => string.IsNullOrEmpty(m.getWert()) || m.getWert() == "0");
+            // 0 heißt nur bei einem einzelnen Schlüssel "neu"; in einem Schlüssel aus mehreren Spalten ist 0 ein Wert (kShop 0: die Wawi).
+            bool bNeu = lSchluessel.Count < aPrimaerschluessel.Length || lSchluessel.Any(m => string.IsNullOrEmpty(m.getWert()) || (aPrimaerschluessel.Length == 1 && m.getWert() == "0"));
             if (!bNeu)
             {
                 string cWhere = string.Join(" AND ", lSchluessel.Select((m, i) => "[" + m.getName() + "] = @pk" + i));

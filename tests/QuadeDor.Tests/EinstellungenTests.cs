@@ -343,5 +343,30 @@ namespace QuadeDor.Tests
                 Is.EqualTo(new object[] { 40, 11, 2m, 4m, 10m, "A-11" }));
             Assert.That(konfiguration.IstNeu, Is.True);
         }
+
+        [Test]
+        public void Sonderpreisverwaltung_ListsTheArticlesSpecialPrices_WithTheirStartAndStockLimit()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT tArtikelSonderpreis.*, tArtikel.cArtNr"))
+                    return Table(new[] { "kArtikelSonderpreis", "kArtikel", "nAktiv", "dStart", "nIstDatum", "dEnde", "nIstAnzahl", "nAnzahl", "cArtNr", "cName" },
+                        new object[] { 5, 7, 1, new DateTime(2026, 12, 1), 0, new DateTime(2026, 12, 24), 1, 3, "A-7", "Tasse" },
+                        new object[] { 6, 8, 1, new DateTime(2026, 11, 1), 1, new DateTime(2026, 12, 24), 0, 9, "A-8", "Teller" });
+                return null;
+            };
+            string[] liste = null;
+            WhenShown<melveFen.Forms.Sonderpreisverwaltung.Sonderpreisverwaltung>(form =>
+            {
+                var sonderpreise = (ListView)form.Controls["lvSonderpreise"];
+                liste = sonderpreise.Items.Cast<ListViewItem>().Select(i => string.Join(" | ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+            });
+
+            int result = new CQuadeDor().CYLATRO_Sonderpreisverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            string Datum(int monat, int tag) => new DateTime(2026, monat, tag).ToShortDateString();
+            Assert.That(liste, Is.EqualTo(new[] { "A-7 | Tasse | " + Datum(12, 1) + " |  | 3", "A-8 | Teller | " + Datum(11, 1) + " | " + Datum(12, 24) + " | " }));
+        }
     }
 }

@@ -32,7 +32,9 @@ namespace talteNor.cylatroListViewEx
             /// <summary>A text edited in place in the text box.</summary>
             cylatroStringEditMode = TextBox,
             /// <summary>A column that is shown but not edited.</summary>
-            ReadOnly = None
+            ReadOnly = None,
+            /// <summary>A value edited as text in the text box.</summary>
+            Text = TextBox
         }
 
         public enum DateTimeFormat { None, Date, DateAndTime }

@@ -10,12 +10,9 @@ using privaNix;
 using talteNorWPF;
 using melveFen.Forms.Preiskalkulation;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTecData.Forms;
 using lormeDor;
 using JetBrains.Annotations;
 using mellaRel;
-using mellaRel.Helpers;
-using mellaRel.Tools;
 
 namespace melveFen.Forms.Sonderpreisverwaltung
 {

@@ -1,3 +1,5 @@
+using System;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -6,6 +8,8 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class jallaZasonderpreis : cylatroObject
     {
+        private jallaZa oArtikel;
+
         public jallaZasonderpreis()
             : base("tArtikelSonderpreis", "kArtikelSonderpreis")
         {
@@ -17,11 +21,67 @@ namespace prireTec.classes.solsaTec
             set { set("kArtikelSonderpreis", value); }
         }
 
+        public int kArtikel
+        {
+            get { return getInt("kArtikel"); }
+            set { set("kArtikel", value); }
+        }
+
         /// <summary>1, wenn der Sonderpreis gilt.</summary>
         public int nAktiv
         {
             get { return getInt("nAktiv"); }
             set { set("nAktiv", value); }
+        }
+
+        /// <summary>Beginn des Sonderpreises.</summary>
+        public DateTime dStart
+        {
+            get { return getDate("dStart"); }
+            set { set("dStart", value); }
+        }
+
+        /// <summary>Ende des Sonderpreises (gilt nur mit <see cref="nIstDatum"/>); DateTime.MinValue, wenn keines gesetzt ist.</summary>
+        public DateTime dEnde
+        {
+            get { return getDate("dEnde"); }
+            set { set("dEnde", value); }
+        }
+
+        /// <summary>1, wenn der Sonderpreis mit <see cref="dEnde"/> endet.</summary>
+        public int nIstDatum
+        {
+            get { return getInt("nIstDatum"); }
+            set { set("nIstDatum", value); }
+        }
+
+        /// <summary>Bestand, bis zu dem der Sonderpreis gilt (mit <see cref="nIstAnzahl"/>).</summary>
+        public int nAnzahl
+        {
+            get { return getInt("nAnzahl"); }
+            set { set("nAnzahl", value); }
+        }
+
+        /// <summary>1, wenn der Sonderpreis nur bis zum Bestand <see cref="nAnzahl"/> gilt.</summary>
+        public int nIstAnzahl
+        {
+            get { return getInt("nIstAnzahl"); }
+            set { set("nIstAnzahl", value); }
+        }
+
+        /// <summary>Der Artikel des Sonderpreises, beim ersten Zugriff geladen; null, wenn es ihn nicht gibt.</summary>
+        public jallaZa Artikel
+        {
+            get
+            {
+                if (oArtikel == null && kArtikel > 0)
+                {
+                    var oGeladen = new jallaZa();
+                    if (oGeladen.fillFromDB(kArtikel))
+                        oArtikel = oGeladen;
+                }
+                return oArtikel;
+            }
         }
     }
 }
