@@ -20,6 +20,14 @@ namespace Galvira.Scraper
             Register("BuiltIn");
         }
 
+        /// <summary>
+        /// The scraper that serves the account; none here, as no bank's service can be reached from this build.
+        /// </summary>
+        public static IScraperContact CreateContact(Galvira.Json.JsonObject account)
+        {
+            return null;
+        }
+
         internal static void Register(string name)
         {
             if (!Registered.Contains(name))

@@ -69,7 +69,14 @@ public class CppConnector
     public void SetMainWindowHandle(int nMainFormHandle)
     {
         _mainWindow = new CppWindow(new IntPtr(nMainFormHandle));
+        SynchronizationContext = System.Threading.SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
     }
+
+    /// <summary>
+    /// The main program's UI thread, on which the payment matching runs its dialogs while it fetches in the
+    /// background (taken when the main window is handed over).
+    /// </summary>
+    public System.Threading.SynchronizationContext SynchronizationContext { get; private set; }
 
     public IVerwaltung Verkaufsverwaltung => Bereich(ref _verkaufsverwaltung, "melveFen.Forms.Verkaufsverwaltung.VerkaufsverwaltungController");
 

@@ -50,5 +50,15 @@ namespace melveFen.Forms.Binder
             // the data property and the control property.
             Bind(sData, oControl, controls);
         }
+
+        /// <summary>
+        /// Binds as the simple binder does and returns this binder, so that bindings to the control's own properties can
+        /// follow in the same chain.
+        /// </summary>
+        public new RestrictiveObjectBinder<TControl, TData> Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, Control control)
+        {
+            base.Bind(dataProperty, control);
+            return this;
+        }
     }
 }

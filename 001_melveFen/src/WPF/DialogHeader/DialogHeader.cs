@@ -68,6 +68,15 @@ namespace melveFen.WPF.DialogHeader
             }
         }
 
+        /// <summary>The text under the title (as <see cref="HeaderDescription"/>).</summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public string Description
+        {
+            get { return HeaderDescription; }
+            set { HeaderDescription = value; }
+        }
+
         /// <summary>The text of the help link (as <see cref="HotlinkTitle"/>).</summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

@@ -9,9 +9,12 @@ namespace CYLATRO.Domain.Base
     /// Base of view models whose properties keep their value in a field: <see cref="Set{T}"/> writes the field and
     /// raises <see cref="PropertyChanged"/> when the value changed.
     /// </summary>
-    public abstract class NotificationObject : INotifyPropertyChanged
+    public abstract class NotificationObject : INotifyPropertyChanged, INotifyPropertyChanging
     {
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>Raised by <see cref="Set{T}(ref T, T, string)"/> before a property takes another value.</summary>
+        public event PropertyChangingEventHandler PropertyChanging;
 
         /// <summary>The value of a property's field.</summary>
         protected T Get<T>(T field, [CallerMemberName] string propertyName = null)
@@ -33,6 +36,7 @@ namespace CYLATRO.Domain.Base
                 return false;
             }
 
+            PropertyChanging?.Invoke(this, new PropertyChangingEventArgs(propertyName));
             field = value;
             OnPropertyChanged(propertyName);
             return true;
@@ -49,6 +53,7 @@ namespace CYLATRO.Domain.Base
                 return false;
             }
 
+            PropertyChanging?.Invoke(this, new PropertyChangingEventArgs(propertyName));
             setter(value);
             OnPropertyChanged(propertyName);
             return true;

@@ -19,7 +19,7 @@ namespace CYLATRO.Framework.Core.Tools
         }
 
         /// <summary>The display name of an enum member, as <see cref="GetEnumDisplayValue"/> gives it.</summary>
-        public static string GetEnumDisplayname(Enum value)
+        public static string GetEnumDisplayname(this Enum value)
         {
             return GetEnumDisplayValue(value);
         }

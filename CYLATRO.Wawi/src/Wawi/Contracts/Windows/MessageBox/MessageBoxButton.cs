@@ -8,6 +8,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         OK,
         Ok = OK,
         OKCancel,
+        OkCancel = OKCancel,
         YesNo,
         YesNoCancel,
         None,

@@ -10,6 +10,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         Hand,
         Exclamation,
         Information,
+        Info = Information,
         Question,
         Warning,
         Stop

@@ -33,7 +33,7 @@ internal sealed class Xs2aClient
     /// Built lazily once and cached; changes to the account type, IBAN, BIC or card number made
     /// later in the settings are not picked up.
     /// </summary>
-    private Xs2aAccount Account => _account ??= _settings.AccountType == AccountType.FinTs
+    private Xs2aAccount Account => _account ??= _settings.AccountType == Xs2aKontotyp.Girokonto
         ? Xs2aAccount.ForFinTs(_settings.IBAN, _settings.BIC, _settings.Currency)
         : Xs2aAccount.ForCreditCard(_settings.CreditCardNumber, _settings.Currency);
 

@@ -1,5 +1,4 @@
 using System;
-using CYLATRO.Framework.Core.Tools.Exceptions;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.Client;
 

@@ -11,7 +11,6 @@ using privaNix;
 using privaNix.Dialog;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts;
-using CYLATRO.Wawi.Contracts.Ui;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
@@ -249,7 +248,7 @@ internal partial class Xs2aAccountForm : ZaBaseForm, IForm<Xs2aAccountForm, Xs2a
                          "ist kein automatischer Zahlungsabgleich möglich.\r\n\r\nMöchten Sie die Zugangsdaten wirklich aus dem Tresor entfernen?\r\n",
                 "Zugangsdaten aus dem Tresor entfernen", MessageBoxButton.YesNo, MessageBoxIcon.Question, false);
 
-        if (result != DialogResult.Yes)
+        if (result != CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes)
         {
             // Re-checks the box through the locked setter so this handler returns early instead of
             // prompting again.

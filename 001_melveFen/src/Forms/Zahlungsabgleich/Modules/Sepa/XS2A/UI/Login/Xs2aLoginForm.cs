@@ -101,7 +101,7 @@ internal partial class Xs2aLoginForm : ZaBaseForm, IForm<Xs2aLoginForm, Xs2aLogi
     {
         base.InitializeBinding();
 
-        ObjectBinder<Xs2aLoginForm, Xs2aLoginDataSource> binder = this.GetBinder();
+        var binder = this.GetBinder();
 
         // The message is bound through the private Message property, which forwards to the label
         // text.

@@ -11,7 +11,7 @@ internal class QueryResponseController : DialogControllerAsync<QueryResponseCont
     /// </summary>
     public static string GetUserResponse(ScraperResult loginResult)
     {
-        if (loginResult.Code != ScraperResultCode.ResponseRequired)
+        if (loginResult.Code != ScraperResultCode.QueryResponseRequired)
         {
             return null;
         }

@@ -1,0 +1,65 @@
+using System.Linq;
+using System.Windows.Forms;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.Client;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.UI.Account;
+using CYLATRO.Entities.dbo.Table;
+using Newtonsoft.Json.Linq;
+using NUnit.Framework;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The XS2A bank access module (Forms/Zahlungsabgleich/Modules/Sepa/XS2A): its account dialog and the login data
+    /// that it keeps between fetches.
+    /// </summary>
+    [TestFixture]
+    public class ZahlungsabgleichXs2aModulTests
+    {
+        [Test]
+        public void AccountDialog_ShowsACardAccountWithoutIban_AndSavesThePasswordOnlyForTheVault()
+        {
+            var settings = new Xs2aAccountSettings { AccountType = Xs2aKontotyp.Kreditkarte, CreditCardNumber = "4111111111111111" };
+            var konto = new ZahlungsabgleichKontoEntity { Name = "Firmenkarte" };
+            var credentials = Xs2aCredentials.Deserialize("geheim");
+            var dataSource = new Xs2aAccountDataSource(settings, konto, credentials) { HasSecureVaultAccess = true };
+            using (var form = new Xs2aAccountForm { DataSource = dataSource })
+            {
+                form.Show();
+                Application.DoEvents();
+                var kartennummer = (TextBox)form.Controls.Find("tbCreditCardNumber", true)[0];
+                Assert.That(((TextBox)form.Controls.Find("tbAccountName", true)[0]).Text, Is.EqualTo("Firmenkarte"));
+                Assert.That(kartennummer.Text, Is.EqualTo("4111111111111111"));
+                Assert.That(form.Controls.Find("tbIban", true)[0].Visible, Is.False);
+
+                // Without storing in the vault the password is emptied; the card's first six digits name the account.
+                dataSource.StoreCredentialsInTresor = false;
+                dataSource.Title = "Kreditkarte Hausbank";
+                dataSource.SyncToDatabase();
+                Assert.That(konto.Name, Is.EqualTo("Kreditkarte Hausbank"));
+                Assert.That(credentials.Password, Is.Empty);
+                Assert.That(credentials.HasChanges, Is.True);
+                Assert.That(settings.GetAccountNumber(), Is.EqualTo("411111"));
+            }
+        }
+
+        [Test]
+        public void LoginData_KeepsTheBanksQueryAnswers_ButNeitherPasswordUserNorTan()
+        {
+            var credentials = new Xs2aLoginCredentials(@"{""Kontoauswahl"":""2""}")
+            {
+                UserId = "kunde1",
+                Password = "geheim",
+                ChallengeResponse = "123456"
+            };
+            credentials.AppendInfo("Verfahren", "pushTAN");
+
+            var kept = JObject.Parse(credentials.GetAdditionalCredentials());
+
+            Assert.That(kept.Properties().Select(p => p.Name), Is.EquivalentTo(new[] { "Kontoauswahl", "Verfahren" }));
+            Assert.That((string)kept["Verfahren"], Is.EqualTo("pushTAN"));
+            Assert.That(credentials.Password, Is.EqualTo("geheim"));
+            Assert.That(new Xs2aLoginCredentials("kein JSON").UserId, Is.Null);
+        }
+    }
+}
