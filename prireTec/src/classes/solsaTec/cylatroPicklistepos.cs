@@ -60,6 +60,12 @@ namespace prireTec.classes.solsaTec
             set { set("kWarenLager", value); }
         }
 
+        /// <summary>Der Stand der Position (unter 20 offen, 20 gepickt, 30 in der Box, 40 abgeschlossen).</summary>
+        public int nStatus
+        {
+            get { return getInt("nStatus"); }
+        }
+
         /// <summary>Die Reihenfolge, in der gepickt wird (kleinere zuerst).</summary>
         public int nPickPrio
         {

@@ -315,5 +315,13 @@ namespace prireTec.classes.solsaTec
                 "JOIN tPickliste ON tPickliste.kPickliste = Pos.kPickliste WHERE tPickliste.kWarenLager = @kWarenLager AND Pos.nStatus < 40 GROUP BY Pos.kBestellung) Auftrag " +
                 "GROUP BY Auftrag.nStatus ORDER BY Auftrag.nStatus", true, new pelriTix("@kWarenLager", kWarenLager));
         }
+
+        /// <summary>Die Picklistenpositionen eines Artikels, in jedem Stand.</summary>
+        public static cylatroPicklisteposList FindByArtikel(int kArtikel)
+        {
+            var lPositionen = new cylatroPicklisteposList();
+            lPositionen.fillListFromDB("SELECT * FROM tPicklistePos WHERE kArtikel = @kArtikel", true, new pelriTix("@kArtikel", kArtikel));
+            return lPositionen;
+        }
     }
 }

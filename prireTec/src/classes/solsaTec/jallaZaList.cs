@@ -152,6 +152,14 @@ namespace prireTec.classes.solsaTec
             fillByAuftraegeForEinkaufsliste(cKeys, 3, "tAuftragPosition.fAnzahl");
         }
 
+        /// <summary>Die Artikel, die in dem Zustand geführt werden (tArtikel.kZustand).</summary>
+        public static jallaZaList FindByZustand(int kZustand)
+        {
+            var lArtikel = new jallaZaList();
+            lArtikel.fillListFromDB("SELECT * FROM tArtikel WHERE kZustand = @kZustand", true, new pelriTix("@kZustand", kZustand));
+            return lArtikel;
+        }
+
         /// <summary>Die Kinder (Variationen) des Vaterartikels.</summary>
         public static jallaZaList FindByVaterArtikel(int kVaterArtikel)
         {

@@ -27,6 +27,6 @@ namespace melveFen.Forms.Umlagerung.Controller
 
         public bool PicklisteProAuftrag { get; set; }
 
-        public Classes.Versand.Auslieferung.AuslieferungContextSerializationContext oAuslieferungContext { get; set; }
+        public CYLATRO.Wawi.Delivery.Contracts.Domain.AuslieferungContextSerializationContext oAuslieferungContext { get; set; }
     }
 }
