@@ -61,6 +61,12 @@ namespace WMS.Tests
             if (sql.Contains("WHERE tRMRetourePos.kRMRetoure = @kRMRetoure AND (tArtikel.cArtNr = @cSuche"))
                 return FakeConnection.Row("kRMRetoure", 5, "kRMRetourePos", 11, "kLieferscheinPos", 31, "fMenge", 1m, "kRMGrund", 4, "kRMStatus", kRMStatusDerPosition,
                     "kFirma", 1, "kArtikel", 42, "cArtNr", "A-42", "kZustand", 1, "cLagerAktiv", "Y");
+            if (sql.StartsWith("SELECT TOP 1 kRMRetoure FROM tRMRetoure WHERE cRetoureNr") && (string)p["@cNummer"] == "R-5")
+                return FakeConnection.Row("kRMRetoure", 5);
+            if (sql.Contains("WHERE tRMRetoure.kRMRetoure = @kRMRetoure"))
+                return FakeConnection.Row("kRMRetoure", p["@kRMRetoure"], "cRetoureNr", "R-5", "kBestellung", 6, "AnzahlBestellungen", 1);
+            if (sql.Contains("WHERE tBestellung.cBestellNr = @cNummer OR tRechnung.cRechnungsNr = @cNummer") && (string)p["@cNummer"] == "RE-66")
+                return FakeConnection.Row("kBestellung", 6, "kKunde", 2, "kFirma", 1, "Bestellnummer", "AU-6", "AnzahlBestellungen", 1);
             if (sql.Contains("spGetNextNummer"))
                 return FakeConnection.Row("cNummer", "R-7");
             if (sql.StartsWith("INSERT INTO tRMRetoure "))
@@ -92,6 +98,21 @@ namespace WMS.Tests
             var retoure = new Retoure();
             retoure.fillFromDataRow(FakeConnection.Row("kBestellung", 6, "kKunde", 2).Rows[0]);
             return retoure;
+        }
+
+        [Test]
+        public void RetoureAnlegen_OpensTheScannedReturnOrANewReturnOfTheScannedOrder()
+        {
+            var repository = new RetourenRepository();
+
+            Assert.That(repository.GetRetoureOderNeueRetoureZumAuftrag("R-5").RetourenId, Is.EqualTo(5));
+
+            var neu = repository.GetRetoureOderNeueRetoureZumAuftrag("RE-66");
+            Assert.That(neu.RetoureExistiert, Is.False);
+            Assert.That(new[] { neu.AuftragsId, neu.KundenId }, Is.EqualTo(new[] { 6, 2 }));
+            Assert.That(neu.Auftragsnummer, Is.EqualTo("AU-6"));
+
+            Assert.That(repository.GetRetoureOderNeueRetoureZumAuftrag("X"), Is.Null);
         }
 
         [Test]

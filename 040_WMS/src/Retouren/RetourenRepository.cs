@@ -7,6 +7,7 @@ using melveFen.Classes.Retouren.Repository;
 using prireTec;
 using prireTec.classes.Models.Retouren.ValueObjects;
 using prireTec.classes.solsaTec;
+using WMS.Retouren.Models;
 using WMS.Retouren.ViewModels;
 
 namespace WMS.Retouren
@@ -50,6 +51,47 @@ namespace WMS.Retouren
                 LEFT JOIN tBestellung ON tBestellung.kBestellung = tRMRetoure.kBestellung
                 LEFT JOIN tRMRetoureAbholAdresse ON tRMRetoureAbholAdresse.kRMRetoureAbholAdresse = tRMRetoure.kRMRetoureAbholAdresse
                 WHERE tRMRetoure.kRMRetoure = @kRMRetoure", true, new pelriTix("@kRMRetoure", kRMRetoure));
+            return retoure;
+        }
+
+        /// <summary>The latest returns of the warehouse to choose from, newest first.</summary>
+        public cylatroObjectList<RetourenAuswahl> GetRetourenAuswahl(int kWarenLager)
+        {
+            var retouren = new cylatroObjectList<RetourenAuswahl>();
+            retouren.fillListFromDB(@"SELECT TOP 100 tRMRetoure.kRMRetoure, tRMRetoure.cRetoureNr, tRMRetoure.dErstellt, ISNULL(tBestellung.cBestellNr, '') AS Bestellnummer,
+                    ISNULL(tWarenLager.cName, '') AS Warenlager, ISNULL(tRechnung.cRechnungsNr, '') AS Rechnungsnummer
+                FROM tRMRetoure
+                LEFT JOIN tBestellung ON tBestellung.kBestellung = tRMRetoure.kBestellung
+                LEFT JOIN tRechnung ON tRechnung.kRechnung = tBestellung.tRechnung_kRechnung
+                LEFT JOIN tWarenLager ON tWarenLager.kWarenLager = tRMRetoure.kWarenlager
+                WHERE tRMRetoure.kWarenlager = @kWarenLager
+                ORDER BY tRMRetoure.dErstellt DESC", true, new pelriTix("@kWarenLager", kWarenLager));
+            return retouren;
+        }
+
+        /// <summary>
+        /// The return with the scanned number; else a new return (not written yet) of the order with the scanned order or
+        /// invoice number, for its customer and company; else null.
+        /// </summary>
+        public Retoure GetRetoureOderNeueRetoureZumAuftrag(string cNummer)
+        {
+            int kRMRetoure;
+            if (int.TryParse(DB.getScalar("SELECT TOP 1 kRMRetoure FROM tRMRetoure WHERE cRetoureNr = @cNummer", new pelriTix("@cNummer", cNummer)), out kRMRetoure))
+            {
+                return GetRetoure(kRMRetoure);
+            }
+
+            var retoure = new Retoure();
+            if (!retoure.fillFromDB(@"SELECT TOP 1 tBestellung.kBestellung, tBestellung.tKunde_kKunde AS kKunde, tBestellung.kFirma, tBestellung.cBestellNr AS Bestellnummer,
+                    1 AS AnzahlBestellungen
+                FROM tBestellung
+                LEFT JOIN tRechnung ON tRechnung.kRechnung = tBestellung.tRechnung_kRechnung
+                WHERE tBestellung.cBestellNr = @cNummer OR tRechnung.cRechnungsNr = @cNummer
+                ORDER BY tBestellung.kBestellung DESC", true, new pelriTix("@cNummer", cNummer)))
+            {
+                return null;
+            }
+
             return retoure;
         }
 

@@ -15,6 +15,7 @@ using prireTec.classes.solsaTec;
 using prireTec.classes.virtualDBClasses;
 using prireTec.Exceptions;
 using static melveFen.Classes.License.Config;
+using static WMS.Controls.ModalUserControl;
 using melveFen.Classes.Rechteverwaltung;
 using BuchungsErgebnis_WE_Controller = melveFen.Classes.WMS_Alt.WE_Controller.BuchungsErgebnis_WE_Controller;
 
