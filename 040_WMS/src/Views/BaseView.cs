@@ -163,7 +163,7 @@ namespace WMS.Views
         /// </summary>
         /// <param name="cStyle"></param>
         /// <param name="cType"></param>
-        public static void SetStyle(string cStyle, string cType)
+        public static void SetStyle(string cStyle, string cType = "Touch")
         {
             // Returns early when the requested colour set is already active, so no dictionaries
             // are swapped; the type dictionary is then not reloaded even if cType differs.

@@ -18,7 +18,7 @@ namespace WMS.Views
     /// <summary>
     /// Interaction logic for Dashboard.xaml
     /// </summary>
-    public partial class Dashboard : WMS.Core.Base.BaseView 
+    public partial class Dashboard : BaseView 
     {
         /// <summary>
         /// Each Loaded creates a new timer and Unloaded stops it, so showing the view again never

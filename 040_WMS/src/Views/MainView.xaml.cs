@@ -10,6 +10,7 @@ using prireTec.classes;
 using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using cyteVo;
+using lanvaFen;
 using lormeDor;
 using mellaRel.StructsAndEnums;
 using WMS.Core;
@@ -78,7 +79,7 @@ namespace WMS.Views
 				SetMain(this);
 				GlobalWMS.Instance.MainView = this;
 				InitializeComponent();
-				Configuration.Configure();
+				LoggingConfiguration.Configure();
 				// Starts the idle clock before the worker makes its first check.
 				GlobalWMS.Instance.LetzeAktion = DateTime.Now;
 				oWorker       = new BackgroundWorker();
@@ -543,7 +544,7 @@ namespace WMS.Views
 			// counts.
 			if (flag)
 			{
-				cylatroRegistry.Select(RegistryNode.ForCurrentUser);
+				cylatroRegistry.Select(RegistryNode.CURRENT_USER);
 				flag2 = cylatroRegistry.SubKeyExists("Software\\cylatro-software\\WMS");
 			}
 			else

@@ -33,6 +33,12 @@ namespace lanvaFen
             Select(eZweig, cPfad, false);
         }
 
+        /// <summary>Wählt den Zweig selbst, etwa um nach seinen Unterschlüsseln zu fragen.</summary>
+        public static void Select(RegistryNode eZweig)
+        {
+            Select(eZweig, "", false);
+        }
+
         /// <summary>Der Wert im gewählten Schlüssel als Text; leer, wenn es ihn oder den Schlüssel nicht gibt.</summary>
         public static string Get(string cName)
         {

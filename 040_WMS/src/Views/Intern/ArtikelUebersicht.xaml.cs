@@ -15,7 +15,6 @@ using WMS.Controls;
 using WMS.Core;
 using WMS.Core.Hilfsklassen;
 using ComboBoxItem = WMS.Controls.ComboBoxItem;
-using MessageBox = WMS.Controls.MessageBox;
 
 namespace WMS.Views.Intern
 {

@@ -421,7 +421,7 @@ ORDER BY tKategorieSprache.cName");
         {
             // A single result row is selected automatically, so a move can be booked without
             // clicking the row.
-            if (((WMS.CyreBex.VirtualListView)sender).VirtualListSize == 1)
+            if (((WMS.Controls.Base.VirtualListView)sender).VirtualListSize == 1)
                 this.lvWarenlagerEingaenge.SelectedIndex = 0;
         }
 
