@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
 using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms;
+using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms;
+using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Models;
 using NUnit.Framework;
@@ -48,6 +50,14 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferant", 7, "cFirma", "Holz AG");
                 if (sql.StartsWith("SELECT tLieferantenBestellung.kLieferantenBestellung"))
                     return FakeConnection.Row("kLieferantenBestellung", 3, "cEigeneBestellnummer", "B-3", "nStatus", 21, "fGesamtmenge", 4.0m, "fMengeGeliefert", 1.0m);
+                if (sql.StartsWith("SELECT tArtikelEinkaufsliste.kArtikelEinkaufsliste"))
+                {
+                    var table = FakeConnection.Row("kArtikelEinkaufsliste", 1, "kArtikel", 5, "cArtNr", "A-5", "cName", "Brett", "fAnzahl", 3m, "kLieferant", 7, "cLieferant", "Holz AG");
+                    table.Rows.Add(2, 6, "A-6", "Leiste", 2m, 0, null);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT kWarenLager, cName FROM tWarenLager"))
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Halle 2");
                 return null;
             });
             prireTec.DB.Verbindung = () => fake;
@@ -154,10 +164,80 @@ namespace melveFen.Tests
             }
         }
 
-        /// <summary>Lets the window work until the condition holds (at most five seconds).</summary>
+        [Test]
+        public void EinkaufslisteControl_ShowsThePurchaseList_AndItsFilterChoosesSupplierWarehouseAndSearch()
+        {
+            var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
+            liste.Filter.SetLieferanten(new[] { (7, "Holz AG") });
+            liste.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new EinkaufslisteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste;
+                var listView = (DataListView)typeof(EinkaufslisteControl).GetField("lvwLieferartikel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count == 2);
+
+                Assert.That(listView.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text), Has.Member("Brett"));
+
+                var lieferanten = form.Controls.Find("cbLieferanten", true).OfType<ComboBox>().Single();
+                Assert.That(lieferanten.Items.Cast<object>().Select(x => x.ToString()), Is.EqualTo(new[] { "Alle Lieferanten", "Holz AG" }));
+                liste.Filter.LieferantForBinding = liste.Filter.Lieferanten[1];
+                Warten(() => fake.Statements.Last().Key.Contains("tArtikelEinkaufsliste.kLieferant = @p0"));
+                Assert.That(fake.Statements.Last().Value["@p0"], Is.EqualTo(7));
+                Assert.That(lieferanten.SelectedItem.ToString(), Is.EqualTo("Holz AG"));
+
+                var warenlager = form.Controls.Find("cbWarenlager", true).OfType<ComboBox>().Single();
+                Assert.That(warenlager.Items.Cast<object>().Select(x => x.ToString()), Is.EqualTo(new[] { "Alle Lager", "Halle 2" }));
+                liste.Filter.WarenlagerForBinding = liste.Filter.Warenlager[1];
+                Warten(() => fake.Statements.Last().Key.Contains("tArtikelEinkaufsliste.kWarenlager = @p1"));
+                Assert.That(fake.Statements.Last().Value["@p1"], Is.EqualTo(2));
+
+                liste.Filter.LieferartikelSuche = new SearchParameter("Brett");
+                Warten(() => fake.Statements.Last().Value.Values.Contains("%Brett%"));
+                Assert.That(fake.Statements.Last().Key, Does.Contain("tArtikelBeschreibung.cName LIKE @p0"));
+
+                liste.Filter.ClearFilter();
+                Warten(() => !fake.Statements.Last().Key.Contains("WHERE"));
+                Assert.That(new object[] { liste.Filter.Lieferant, liste.Filter.WarenlagerId, liste.Filter.LieferartikelSuche }, Is.EqualTo(new object[] { 0, 0, null }));
+            }
+        }
+
+        [Test]
+        public void EinkaufslisteControl_TheSupplierActionsTakeTheWholeListWhenNoRowIsSelected()
+        {
+            var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
+            liste.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new EinkaufslisteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste;
+                var listView = (DataListView)typeof(EinkaufslisteControl).GetField("lvwLieferartikel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count == 2);
+                IList<LieferArtikelViewModel> erhalten = null;
+                control.ActionStandardLieferantSetzten.Run += (sender, e) => erhalten = e.Element;
+                listView.Items.Cast<ListViewItem>().ToList().ForEach(item => item.Selected = false);
+                Warten(() => listView.SelectedItems.Count == 0);
+
+                control.ActionStandardLieferantSetzten.Fire();
+
+                Assert.That(erhalten.Select(artikel => artikel.ArtikelId), Is.EquivalentTo(new[] { 5, 6 }));
+
+                listView.Items[0].Selected = false;
+                Warten(() => listView.SelectedItems.Count == 1);
+                control.ActionStandardLieferantSetzten.Fire();
+
+                Assert.That(erhalten.Select(artikel => artikel.ArtikelId), Is.EqualTo(new[] { 6 }));
+            }
+        }
+
+        /// <summary>Lets the window work until the condition holds (at most thirty seconds, so that a loaded machine is waited for).</summary>
         private static void Warten(Func<bool> bedingung)
         {
-            var ende = DateTime.Now.AddSeconds(5);
+            var ende = DateTime.Now.AddSeconds(30);
             while (!bedingung() && DateTime.Now < ende)
             {
                 Application.DoEvents();

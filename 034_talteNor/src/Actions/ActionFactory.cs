@@ -13,9 +13,9 @@ namespace talteNor.Actions
             return new ElementAction<T>(enabler);
         }
 
-        public static ElementAction<T> Create<T>(Func<T> elementFactory)
+        public static ElementAction<T, T> Create<T>(Func<T> elementFactory)
         {
-            return new ElementAction<T> { ElementFactory = elementFactory };
+            return new ElementAction<T, T>(element => elementFactory(), null);
         }
 
         public static ElementAction<TIn, TOut> Create<TIn, TOut>(Func<TIn, TOut> converter, Func<TOut, bool> enabler = null)

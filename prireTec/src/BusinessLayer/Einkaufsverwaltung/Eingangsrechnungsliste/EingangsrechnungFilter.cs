@@ -67,11 +67,11 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung.Eingangsrechnungsliste
 
         private int _lieferant;
 
-        /// <summary>The supplier whose invoices are listed; 0 for all.</summary>
+        /// <summary>The supplier whose invoices are listed; 0 for all; reported as the choice box's property.</summary>
         public int Lieferant
         {
             get => _lieferant;
-            set => SetField(ref _lieferant, value);
+            set => SetField(ref _lieferant, value, nameof(LieferantForBinding));
         }
 
         /// <summary>The suppliers to choose from (the first, key 0, stands for all), loaded when first asked for.</summary>

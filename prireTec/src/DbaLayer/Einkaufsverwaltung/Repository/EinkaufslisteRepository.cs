@@ -15,7 +15,7 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
         /// <summary>Die Artikel der Einkaufsliste, nach Artikelnummer.</summary>
         public IEnumerable<LieferartikelBase> FindAll(EinkaufslisteFilter filter)
         {
-            return new EinkaufListenabfrage(
+            var abfrage = new EinkaufListenabfrage(
                     @"tArtikelEinkaufsliste.kArtikelEinkaufsliste, tArtikelEinkaufsliste.kArtikel, tArtikel.cArtNr, tArtikel.cBarcode, tArtikelBeschreibung.cName,
                       tArtikelEinkaufsliste.fAnzahl, tArtikel.cTeilbar, tArtikelEinkaufsliste.kLieferant, tLieferant.cFirma AS cLieferant, tLiefArtikel.nMindestAbnahme,
                       tArtikelEinkaufsliste.cHinweis, tArtikelEinkaufsliste.fAnzahl AS fAufEinkaufsliste, tLiefArtikel.fEKNetto, tLiefArtikel.nLieferzeit, tLiefArtikel.nLagerbestand,
@@ -30,7 +30,12 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                       LEFT JOIN tLagerbestand ON tLagerbestand.kArtikel = tArtikel.kArtikel
                       LEFT JOIN tBenutzer ON tBenutzer.kBenutzer = tArtikelEinkaufsliste.kBenutzer",
                     "tArtikelEinkaufsliste.kArtikelEinkaufsliste")
-                .Lesen(filter.CustomSqlText, "tArtikel.cArtNr", row =>
+                .Suche(filter.LieferartikelSuche, "{0}", "tArtikel.cArtNr", "tArtikelBeschreibung.cName", "tArtikel.cBarcode", "tArtikel.cHAN");
+            if (filter.Lieferant > 0)
+                abfrage.Wo("tArtikelEinkaufsliste.kLieferant = {0}", filter.Lieferant);
+            if (filter.WarenlagerId > 0)
+                abfrage.Wo("tArtikelEinkaufsliste.kWarenlager = {0}", filter.WarenlagerId);
+            return abfrage.Lesen(filter.CustomSqlText, "tArtikel.cArtNr", row =>
                 {
                     var verfuegbar = Betrag(row, "fVerfuegbar");
                     var mindestbestand = Betrag(row, "nMidestbestand");

@@ -1,13 +1,13 @@
-namespace melveFen.Forms.Beschaffungsverwaltung.Einkaufsliste.Forms
+namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms
 {
     using System.Collections;
     using System.ComponentModel;
     using System.Windows.Forms;
     using talteNor.Binding;
     using prireTec.BusinessLayer;
-    using prireTec.BusinessLayer.Beschaffungsverwaltung;
-    using prireTec.BusinessLayer.Beschaffungsverwaltung.Einkaufsliste;
-    using prireTec.DbaLayer.Beschaffungsverwaltung.Repository;
+    using prireTec.BusinessLayer.Einkaufsverwaltung;
+    using prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste;
+    using prireTec.DbaLayer.Einkaufsverwaltung.Repository;
     using CYLATRO.Wawi.Contracts;
 
     /// <summary>
