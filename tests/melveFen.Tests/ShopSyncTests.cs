@@ -135,6 +135,24 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ConnectionFactory_RefusesAShopWhoseConnectorCannotBeReached_OrThatNamesNoAddress()
+        {
+            var frei = new TcpListener(IPAddress.Loopback, 0);
+            frei.Start();
+            int port = ((IPEndPoint)frei.LocalEndpoint).Port;
+            frei.Stop();
+            var shop = new prireTec.classes.solsaTec.drameTor { kShop = 4, cServerWeb = "http://localhost:" + port + "/", cPasswortWeb = "token" };
+
+            Assert.That(ControllerClasses.Connector.Abgleich.ConnectionFactory.GetConnection(shop, out var connector, out string fehler), Is.False);
+            Assert.That(connector, Is.Null);
+            StringAssert.Contains("nicht erreichbar", fehler);
+
+            shop.cServerWeb = "";
+            Assert.That(ControllerClasses.Connector.Abgleich.ConnectionFactory.GetConnection(shop, out _, out fehler), Is.False);
+            StringAssert.Contains("keine gültige Adresse", fehler);
+        }
+
+        [Test]
         public void WebShopSortimentverwaltung_TakesOverTheAssortmentOfTheChosenShop_AndWithPicturesThoseOfTheChosenEbayAccount()
         {
             using (var form = new WebShopSortimentVerwaltungForm(WebShopSortimentVerwaltungController.CreateViewModel()))

@@ -330,16 +330,16 @@ public class CppConnector
             .Select(kunde => new KeyValuePair<int, int>((int)kunde.Attribute("kKunde"), (int)kunde.Attribute("kKundenGruppe"))));
     }
 
-    // Stand-in: the shop connector is not reachable from this build.
+    // Stand-in: the connector shop's configuration dialog is in no file of the first commit.
     public bool ConnectorKonfiguration(int kShop, int nFormHandle) => throw ShopDienst(nameof(ConnectorKonfiguration));
 
-    // Stand-in: the shop connector is not reachable from this build.
+    // Stand-in: the connector sync (AbgleichController, its pull and push tasks, the connector model) is in no file.
     public string ConnectorAbgleichWithDialog(int kShop, int nFormHandle) => throw ShopDienst(nameof(ConnectorAbgleichWithDialog));
 
-    // Stand-in: the shop connector is not reachable from this build.
+    // Stand-in: the connector sync (AbgleichController, its pull and push tasks, the connector model) is in no file.
     public string ConnectorAbgleich(int kShop) => throw ShopDienst(nameof(ConnectorAbgleich));
 
-    // Stand-in: the shop connector is not reachable from this build.
+    // Stand-in: ShopKonfigurationHelper and DefaultAttributeCreator, which ConnectorGlobalDataSaver calls, are in no file.
     public void SetGlobalData(int kShop) => throw ShopDienst(nameof(SetGlobalData));
 
     // Stand-in: a window of the native main program that the first commit does not hold.
@@ -371,10 +371,10 @@ public class CppConnector
         return connector;
     }
 
-    /// <summary>The shop that these calls need cannot be reached from this build.</summary>
+    /// <summary>What these calls need of the shop connector's sync is not in this build.</summary>
     private static CppException ShopDienst(string cName)
     {
-        return new CppException(cName + ": der Shop ist nicht erreichbar.");
+        return new CppException(cName + ": der Abgleich mit dem Connector ist nicht im Build.");
     }
 
     /// <summary>The eBay service that these calls need cannot be reached from this build.</summary>
