@@ -8,12 +8,14 @@ using CYLATRO.Ausgabe.Vorlagen.Repositories;
 using CYLATRO.Ausgabe.Vorlagen.Repositories.Vlg3;
 using CYLATRO.Ausgabe.Vorlagensets;
 using CYLATRO.Database;
+using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using melveFen.Classes.CppConnector;
 using melveFen.Classes.Mail;
 using melveFen.ControllerClasses;
 using prireTec;
 using prireTec.Attributes;
 using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Verkauf;
 
 namespace melveFen.Classes.Ausgabe
 {
@@ -64,7 +66,8 @@ namespace melveFen.Classes.Ausgabe
         /// <summary>
         /// Puts out each business object of the element in each mode of the settings, with the settings' template or else
         /// the first one of the element's type. A save or an export writes one file a document: the settings' file
-        /// where there is one document, else that name with the document's key, or into the folder the settings name.
+        /// where there is one document, else that name with the document's key, or into the folder the settings name; a
+        /// mail goes to the settings' recipient or else to the billing address of the document's order.
         /// </summary>
         public void Execute(IAusgabeElement ausgabeElement, AusgabeEinstellungen einstellungen)
         {
@@ -78,7 +81,7 @@ namespace melveFen.Classes.Ausgabe
                 throw new InvalidOperationException(CoreAusgabeResources.Ausgabe_Ausgeben_Error_Unbekannter_VorlagenTyp_ + ausgabeElement.Vorlagensettyp);
             }
 
-            List<int> belege = ausgabeElement.GetBusinessTransactions<cylatroObject>(false).Select(Schluessel).ToList();
+            List<cylatroObject> belege = ausgabeElement.GetBusinessTransactions<cylatroObject>(false).ToList();
             if (belege.Count == 0)
             {
                 return;
@@ -90,8 +93,9 @@ namespace melveFen.Classes.Ausgabe
                 throw new InvalidOperationException(CoreAusgabeResources.AusgabeController_TryVorschau_Keine_Vorlagen_gefunden___bitte_in_der_Formularverwaltung_entsprechende_Vorlagen_anlegen_);
             }
 
-            foreach (int kBeleg in belege)
+            foreach (cylatroObject beleg in belege)
             {
+                int kBeleg = Convert.ToInt32(beleg.GetIdentificationValue());
                 if (einstellungen.Modus.HasFlag(AusgabeModus.Drucken))
                     CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, DruckVorgang.Druck, einstellungen.Drucker);
                 if (einstellungen.Modus.HasFlag(AusgabeModus.Fax))
@@ -107,13 +111,20 @@ namespace melveFen.Classes.Ausgabe
                     CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, endung == ".mht" || endung == ".mhtml" ? DruckVorgang.MHTML : DruckVorgang.TEXT, datei);
                 }
                 if (einstellungen.Modus.HasFlag(AusgabeModus.Email))
-                    PDFMail.SendMail(formulartyp, kVorlage, kBeleg, einstellungen.Empfaenger, string.Empty);
+                    PDFMail.SendMail(formulartyp, kVorlage, kBeleg, Empfaenger(einstellungen, beleg), string.Empty);
             }
         }
 
-        private static int Schluessel(cylatroObject vorgang)
+        /// <summary>The recipient of a document's mail: the settings' one, else the mail address of its order's billing address.</summary>
+        private static string Empfaenger(AusgabeEinstellungen einstellungen, cylatroObject beleg)
         {
-            return Convert.ToInt32(vorgang.GetIdentificationValue());
+            if (!string.IsNullOrEmpty(einstellungen.Empfaenger))
+            {
+                return einstellungen.Empfaenger;
+            }
+
+            int kAuftrag = beleg.GetInt32OrDefault("tBestellung_kBestellung", beleg.GetInt32OrDefault("kBestellung"));
+            return cylatroAuftragadresseList.FindByAuftrag(kAuftrag).FirstOrDefault(adresse => adresse.Adresstyp == AdressTyp.Rechnungsadresse)?.cMail ?? string.Empty;
         }
 
         /// <summary>The file of one document: the one named, the folder named with the element's name and the key, or the name with the key where there are several documents.</summary>

@@ -3,16 +3,20 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYLATRO.Ausgabe.Einstellungen;
+using CYLATRO.Ausgabe.Elemente;
 using melveFen.Classes.Ausgabe;
 using melveFen.Classes.Ausgabe.Elemente;
 using melveFen.Forms.Ausgabe.Controls;
 using NUnit.Framework;
 using prireTec.Attributes;
 
-namespace melveFen.Tests
+namespace QuadeDor.Tests
 {
     /// <summary>
     /// 001's output controls and AusgabeController: an invoice selected in a list is put out through the print manager and
@@ -109,6 +113,54 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Drucken_FromTheContextMenusEntry_PrintsThePickList()
+        {
+            prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) => sql.Contains("tPickliste") ? FakeConnection.Row("kPickliste", 3, "kWarenLager", 1) : Answer(sql, parameters));
+            var eintrag = new AusgabeToolStripItem { DataSource = new PicklisteAusgabeElement(new[] { 3 }) };
+            using (var menu = new ContextMenuStrip())
+            {
+                menu.Items.Add(eintrag);
+                menu.Show(new System.Drawing.Point(0, 0));
+                eintrag.ShowDropDown();
+                menu.Close();
+
+                Assert.That(eintrag.Text, Is.EqualTo("Ausgabe"));
+                eintrag.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "Drucken").PerformClick();
+            }
+
+            string[] auftraege = Directory.GetFiles(Path.Combine(ordner, "drucker"));
+            Assert.That(auftraege, Has.Length.EqualTo(1));
+            Assert.That(File.ReadAllText(auftraege[0]), Does.Contain("cylatroPickliste.kPickliste: 3"));
+        }
+
+        [Test]
+        public void Execute_Email_MailsThePickListAsPdfToTheRecipient()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            int port = ((IPEndPoint)server.LocalEndpoint).Port;
+            prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) =>
+                sql.Contains("tMailVersand") ? FakeConnection.Row("kMailVersand", 1, "nPDFMail", 1, "nPDFDelete", 1)
+                : sql.Contains("tFirmaMailEinstellung") ? FakeConnection.Row("kFirma", 1, "cMailAdresse", "versand@firma.de", "cBCC", "", "cSMTPServer", "127.0.0.1", "nPort", port, "nSecure", 0, "cBenutzerName", "", "cPass", "")
+                : sql.Contains("tPickliste") ? FakeConnection.Row("kPickliste", 3, "kWarenLager", 1)
+                : Answer(sql, parameters));
+            try
+            {
+                var element = new PicklisteAusgabeElement(new[] { 3 });
+                Task<string> empfangen = Task.Run(() => CYLATRO_SendMailTests.Receive(server));
+
+                AusgabeController.Instance.Execute(element, new AusgabeEinstellungen(element, AusgabeModus.Email) { Empfaenger = "lager@firma.de" });
+
+                Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
+                Assert.That(empfangen.Result, Does.Contain("RCPT TO:<lager@firma.de>").And.Contain(".pdf"));
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Test]
         public void Execute_Speichern_WritesAFileForEachInvoice_NamedWithItsKey()
         {
             var element = new RechnungAusgabeElement(new[] { 17, 18 });
@@ -118,6 +170,20 @@ namespace melveFen.Tests
 
             Assert.That(Directory.GetFiles(ordner).Select(Path.GetFileName), Is.EquivalentTo(new[] { "rechnung_17.pdf", "rechnung_18.pdf" }));
             Assert.That(File.ReadAllText(Path.Combine(ordner, "rechnung_18.pdf"), Encoding.GetEncoding(1252)), Does.StartWith("%PDF-1.4").And.Contain("RE-2024-18"));
+        }
+
+        [TestCase(false, 16)]
+        [TestCase(true, 17)]
+        public void Execute_SupplierOrdersAndPriceRequests_PrintWithTheTemplatesOfTheirOwnType(bool preisanfrage, int formulartyp)
+        {
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("tLieferantenBestellung") ? FakeConnection.Row("kLieferantenBestellung", 8, "kFirma", 1, "kSprache", 1) : Answer(sql, parameters));
+            prireTec.DB.Verbindung = () => fake;
+            IAusgabeElement element = preisanfrage ? new LieferantenPreisanfrageAusgabeElement(new[] { 8 }) : (IAusgabeElement)new LieferantenbestellungAusgabeElement(new[] { 8 });
+
+            AusgabeController.Instance.Execute(element, new AusgabeEinstellungen(element, AusgabeModus.Drucken));
+
+            Assert.That(fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen").Single()["@nFormType"], Is.EqualTo(formulartyp));
+            Assert.That(Directory.GetFiles(Path.Combine(ordner, "drucker")), Has.Length.EqualTo(1));
         }
 
         [Test]
