@@ -3,10 +3,9 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tFormular.
     /// </summary>
-    public partial class cylatroFormular : cylatroObject
+    public partial class cylatroFormular : cylatroFormularBase
     {
         public cylatroFormular()
-            : base("tFormular", "kFormular")
         {
         }
 

@@ -24,6 +24,12 @@ namespace prireTec.classes.solsaTec
             set { set("kArtikel", value); }
         }
 
+        /// <summary>Der eingebuchte Artikel.</summary>
+        public jallaZa Artikel
+        {
+            get { return new jallaZa(kArtikel); }
+        }
+
         public int kWarenLagerPlatz
         {
             get { return getInt("kWarenLagerPlatz"); }

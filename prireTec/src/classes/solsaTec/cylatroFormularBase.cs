@@ -1,0 +1,34 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Die Arten der Formulare (tFormular.nTyp).
+    /// </summary>
+    public class cylatroFormularBase : cylatroObject
+    {
+        /// <summary>
+        /// Die Art eines Formulars (nTyp). Die Zahlen gibt die Druckauswahl des WMS, die ein Formular nach der Zahl
+        /// seiner Art sucht.
+        /// </summary>
+        public enum Typen
+        {
+            Inventurliste = 6,
+            Lieferschein = 7,
+            Verpackung = 8,
+            Retoure = 9,
+            ArtikelAllgemein = 256,
+            Lagerplatzetikett = 320,
+            Pickliste = 4100
+        }
+
+        public cylatroFormularBase()
+            : base("tFormular", "kFormular")
+        {
+        }
+
+        public Typen nTyp
+        {
+            get { return (Typen)getInt("nTyp"); }
+            set { set("nTyp", (int)value); }
+        }
+    }
+}
