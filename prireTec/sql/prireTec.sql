@@ -65,6 +65,8 @@ IF OBJECT_ID(N'dbo.tKonfiggruppeShop', N'U') IS NULL
 CREATE TABLE dbo.tKonfiggruppeShop (
     kKonfiggruppe INT NOT NULL,
     kShop INT NOT NULL,
+    cInet CHAR(1) NULL,
+    cDelInet CHAR(1) NULL,
     PRIMARY KEY (kKonfiggruppe, kShop)
 );
 

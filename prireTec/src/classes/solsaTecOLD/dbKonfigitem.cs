@@ -42,6 +42,32 @@ namespace prireTec.classes.solsaTecOLD
             return lKomponenten;
         }
 
+        /// <summary>Lädt die Zeile von tKonfigitem, deren Spalte <paramref name="cSpalte"/> den Wert hat.</summary>
+        public bool select(string cSpalte, int nWert)
+        {
+            return fillFromDB("SELECT * FROM tKonfigitem WHERE [" + cSpalte + "] = @nWert", new pelriTix("@nWert", nWert));
+        }
+
+        /// <summary>Schreibt die Werte in die geladene Zeile; der Schalter der alten Aufrufe ändert daran nichts.</summary>
+        public int update(bool bSchalter)
+        {
+            return updateInDB();
+        }
+
+        /// <summary>Schreibt die Werte als neue Zeile und gibt den neuen Schlüssel zurück (mit <paramref name="bIdentityZurueck"/>, sonst 0).</summary>
+        public int insert(bool bIdentityZurueck)
+        {
+            int kKonfigitem = insertInDB();
+            return bIdentityZurueck ? kKonfigitem : 0;
+        }
+
+        /// <summary>Der Wert als Wahrheitswert (1, True oder Y).</summary>
+        public bool getBool(string cSpalte)
+        {
+            string cWert = get(cSpalte, true);
+            return cWert == "1" || cWert == "Y" || string.Equals(cWert, bool.TrueString, StringComparison.OrdinalIgnoreCase);
+        }
+
         /// <summary>Der Name der Komponente in der geladenen Sprache.</summary>
         public string getName()
         {
