@@ -246,6 +246,7 @@ namespace CYLATRO.Common.Forms.ListView
 
                 var generated = new ColumnsGeneratedEventArgs(new List<ListViewColumn>());
                 ColumnsGenerated?.Invoke(this, generated);
+                (DataSource as IListViewCollection)?.ColumnsGenerated(this, generated);
                 AddVirtualColumns(generated.Columns);
             }
         }

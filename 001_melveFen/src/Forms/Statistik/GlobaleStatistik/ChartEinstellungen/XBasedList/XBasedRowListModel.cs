@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using BrightIdeasSoftware;
 using CYLATRO.Common.Forms.ListView.Common;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Common.Forms.ListView.Events;
@@ -15,6 +14,7 @@ using CYLATRO.Statistik.Oeffentlich.Auswertungsergebnis;
 using CYLATRO.Statistik.Oeffentlich.Auswertungsergebnis.Columns;
 using CYLATRO.Statistik.Oeffentlich.Auswertungsergebnis.Zellen;
 using melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedList.Columns;
+using HorizontalAlignment = CYLATRO.Framework.Core.Attributes.Helper.Forms.HorizontalAlignment;
 
 namespace melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedList
 {
@@ -23,7 +23,7 @@ namespace melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedLis
     /// SortierungsId, followed by a final summary row. An empty model results when the matrix is
     /// null.
     /// </summary>
-    public class XBasedRowListModel : BindingList<XBasedRow>, IListViewCollection
+    public class XBasedMatrixList : BindingList<XBasedRow>, IListViewCollection
     {
         private readonly MatrixList             _matrix;
         private readonly List<XBasedColumn> _columns;
@@ -31,7 +31,7 @@ namespace melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedLis
         private          XBasedGesamtSpalte _gesamtSpalte;
         private          XBasedRow      _gesamtSummenzeile;  
         
-        public XBasedRowListModel(MatrixList matrix)
+        public XBasedMatrixList(MatrixList matrix)
         {
             _columns = new();
 
@@ -99,11 +99,11 @@ namespace melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedLis
 
             // Average and total helpers are rebuilt on every generation from the current matrix
             // columns.
-            _durchschnittsSpalte = new(_matrix.Columns);
-            _gesamtSpalte = new(_matrix.Columns);
+            _durchschnittsSpalte = new(_matrix);
+            _gesamtSpalte = new(_matrix);
             
             var labelDataType = default(ListViewValueType);
-            AspectToStringConverterDelegate funcDecimalToString = value
+            Func<object, string> funcDecimalToString = value
                 => Convert.ToDouble(value).ToString("N");
             
             foreach (IMatrixColumn column in _matrix.Columns.OrderBy(x => x.SortierungsId))

@@ -61,6 +61,9 @@ namespace CYLATRO.Framework.Core.Attributes.Helper.Forms
 
         public bool Sortable { get; set; }
 
+        /// <summary>The order the list is sorted in by the column at first.</summary>
+        public System.Windows.Forms.SortOrder SortOrder { get; set; }
+
         public ListViewColumnVisibility Visibility { get; set; }
 
         public HorizontalAlignment TextAlign { get; set; }
