@@ -12,6 +12,8 @@ using CYLATRO.Statistik.Oeffentlich.Baukaesten.ChartEinstellungen;
 using melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.Controls;
 using melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedList;
 using melveFen.Forms.Statistik.Resources;
+using melveFen.Forms.Statistik.TypStatistiken;
+using melveFen.Forms.Statistik.TypStatistiken.Controls;
 using NUnit.Framework;
 
 namespace melveFen.Tests
@@ -97,6 +99,24 @@ namespace melveFen.Tests
                 ((CheckBox)control.Controls.Find("cbAktiviereDreiD", true)[0]).Checked = false;
                 Assert.That(einstellungen.DreidimensionalAktiv, Is.False);
                 Assert.That(control.Controls.Find("grbEinstellungen", true)[0].Enabled, Is.False);
+            }
+        }
+
+        [Test]
+        public void TitelListe_ShowsTheTemplatesNameAndItsResult()
+        {
+            var vorlage = new SubStatistikVorlage { Name = "Umsatz je Monat" };
+            using (var control = new TitelDataListViewControl(vorlage))
+            {
+                var titel = control.Controls.Find("lblTitel", true)[0];
+                Assert.That(titel.Text, Is.EqualTo("Umsatz je Monat"));
+                vorlage.Name = "Umsatz je Quartal";
+                Assert.That(titel.Text, Is.EqualTo("Umsatz je Quartal"));
+
+                control.Ergebnisse = new XBasedMatrixList(Matrix(new[] { ("Jan", 1.0, 1m, 2m, 3m) }));
+                var liste = (DataListView)control.Controls.Find("dlvErgebnisse", true)[0];
+                Assert.That(liste.Items.Count, Is.EqualTo(2));
+                Assert.That(liste.Columns.Cast<ColumnHeader>().Select(c => c.Text), Has.Member("Monat"));
             }
         }
 

@@ -109,6 +109,13 @@ namespace CYLATRO.Common.Forms.ListView
 
         public bool AllowSerialization { get; set; }
 
+        /// <summary>Whether the list scrolls where its rows don't fit (the list view's own <see cref="System.Windows.Forms.ListView.Scrollable"/>).</summary>
+        public bool AutoScroll
+        {
+            get => Scrollable;
+            set => Scrollable = value;
+        }
+
         public ColumnHeaderStyle ColumnHeaderStyle
         {
             get { return HeaderStyle; }
