@@ -45,6 +45,9 @@ namespace prireTec.classes
         /// <summary>Wahr, wenn der Zahlungsabgleich Rechnungsnummern auch in ESR-Referenzen sucht (cKey = 'EsrNummernRegelVerwenden').</summary>
         public static bool EsrNummernRegelVerwenden => IstAn("EsrNummernRegelVerwenden");
 
+        /// <summary>Wahr, wenn der Zahlungsabgleich vorgemerkte und gebuchte Umsätze auch am Verwendungszweck zusammenführt (cKey = 'VerwendungszweckBeiVorgemerktenUmsaetzenVergleichen').</summary>
+        public static bool VerwendungszweckBeiVorgemerktenUmsaetzenVergleichen => IstAn("VerwendungszweckBeiVorgemerktenUmsaetzenVergleichen");
+
         /// <summary>Wahr, wenn die Meldungen nach einem Update im Debug-Modus gezeigt werden (cKey = 'SkipMeldungsframework').</summary>
         public static bool SkipMeldungsframework => IstAn("SkipMeldungsframework");
 
