@@ -60,5 +60,7 @@ CREATE TABLE dbo.tShipperAccount (
     kShippingServiceProvider INT NOT NULL DEFAULT 0,
     nAccountType INT NOT NULL DEFAULT 0,
     nTestAccount TINYINT NOT NULL DEFAULT 0,
-    kOAuthToken INT NOT NULL DEFAULT 0
+    kOAuthToken INT NOT NULL DEFAULT 0,
+    cConsignerId NVARCHAR(255) NOT NULL DEFAULT N'',
+    cMandatorId NVARCHAR(255) NOT NULL DEFAULT N''
 );

@@ -272,6 +272,33 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void ShipperAccountManagement_UpsAccountWithToken_ShowsIt_AndItsRefusedSignInShowsTheFailure()
+        {
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider")
+                    ? FakeConnection.Row("kShippingServiceProvider", 3, "cName", "UPS", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.Ups)
+                : sql.StartsWith("SELECT * FROM tShipperAccount")
+                    ? FakeConnection.Row("kShipperAccount", 4, "cName", "UPS Versand", "cUserName", "A1B2C3", "kShippingServiceProvider", 3, "nAccountType", 0, "nTestAccount", 1, "kOAuthToken", 12)
+                : null);
+            using (var form = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.ShipperAccountManagementForm(new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                var ups = Control<Panel>(form, "pnlAccount").Controls[0];
+                var status = Control<PictureBox>(form, "statusIcon");
+                Func<string, object> bild = name => ups.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ups);
+
+                Assert.That(ups.GetType().Name, Is.EqualTo("UPSGeneralDataControl"));
+                Assert.That(status.Image, Is.SameAs(bild("_tokenExistsbmp")));
+
+                // The login is the account's connection test: the carrier's sign-in (a stand-in here) refuses it.
+                Control<Button>(form, "btnLogin").PerformClick();
+                Application.DoEvents();
+                Assert.That(status.Image, Is.SameAs(bild("_failedbmp")));
+                Assert.That(status.Visible, Is.True);
+            }
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

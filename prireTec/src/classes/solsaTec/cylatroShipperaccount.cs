@@ -1,10 +1,12 @@
+using prireTec.classes.Models.Shipping.Account;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
     /// Ein Versanddienstleister-Konto aus tShipperAccount: der Zugang bei einem Versanddienstleister, mit dem Versandarten
     /// Etiketten erstellen, Sendungen verfolgen oder Retouren anmelden.
     /// </summary>
-    public class cylatroShipperaccount : cylatroShipperaccountBase
+    public class cylatroShipperaccount : cylatroShipperaccountBase, IParcelOneData
     {
         public cylatroShipperaccount()
             : base("tShipperAccount", "kShipperAccount")
@@ -60,6 +62,20 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("kOAuthToken"); }
             set { set("kOAuthToken", value); }
+        }
+
+        /// <summary>Der Versender eines ParcelOne-Kontos.</summary>
+        public string cConsignerId
+        {
+            get { return get("cConsignerId", true); }
+            set { set("cConsignerId", value); }
+        }
+
+        /// <summary>Der Mandant eines ParcelOne-Kontos.</summary>
+        public string cMandatorId
+        {
+            get { return get("cMandatorId", true); }
+            set { set("cMandatorId", value); }
         }
 
         public override string ToString()

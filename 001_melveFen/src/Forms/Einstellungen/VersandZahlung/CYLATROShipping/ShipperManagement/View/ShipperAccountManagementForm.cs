@@ -8,6 +8,7 @@ using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.Base;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.HermesHsi;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.ViewModel;
+using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.ShipperManagement.View.UPS3;
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
 using prireTec.classes.solsaTec;
@@ -109,12 +110,23 @@ public class ShipperAccountManagementForm : talteNor.cylatroForm.cylatroForm
         }));
     }
 
-    /// <summary>The account control of the carrier: Hermes HSI accounts sign in at the carrier, the others need their general data.</summary>
+    /// <summary>The account control of the carrier: Hermes HSI and UPS accounts sign in at the
+    /// carrier, ParcelOne accounts keep their consigner, the others need their general data.</summary>
     private static Type ControlTypeFor(IShippingServiceProviderModel provider)
     {
-        return provider?.nShippingServiceProviderType == cylatroShippingserviceproviderBase.ShippingServiceProviderType.HermesHsi
-            ? typeof(HermesHsiGeneralDataControl)
-            : typeof(BasicShipperAccountControl);
+        switch (provider?.nShippingServiceProviderType)
+        {
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.HermesHsi:
+                return typeof(HermesHsiGeneralDataControl);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Ups:
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.UPSProvider:
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.UPSFennedor:
+                return typeof(UPSGeneralDataControl);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.ParcelOne:
+                return typeof(ParcelOneShipperAccountControl);
+            default:
+                return typeof(BasicShipperAccountControl);
+        }
     }
 
     private void AddAccount()

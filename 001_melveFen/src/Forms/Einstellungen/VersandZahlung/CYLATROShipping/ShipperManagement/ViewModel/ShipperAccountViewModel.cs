@@ -31,6 +31,8 @@ public class ShipperAccountViewModel : ValidatableViewModelBase
         Model = model;
         PossibleShippingServiceProvider = possibleShippingServiceProvider;
         HermesHsiUserDataModel = new HermesHsiUserDataModel(model);
+        UpsUserDataViewModel = new UpsUserDataViewModel(model);
+        ParcelOneUserDataViewModel = new ParcelOneUserDataViewModel(model);
         _displayName = model.kShipperAccount == 0 && string.IsNullOrEmpty(model.cName)
             ? CYLATROShippingResources.ShipperManagement_ShipperAccountViewModel_NewConfigurationDisplayName_Text
             : model.cName;
@@ -144,6 +146,12 @@ public class ShipperAccountViewModel : ValidatableViewModelBase
     /// <summary>The OAuth sign-in of a Hermes HSI account.</summary>
     public HermesHsiUserDataModel HermesHsiUserDataModel { get; }
 
+    /// <summary>The OAuth sign-in of a UPS account.</summary>
+    public UpsUserDataViewModel UpsUserDataViewModel { get; }
+
+    /// <summary>The consigner and mandator of a ParcelOne account.</summary>
+    public ParcelOneUserDataViewModel ParcelOneUserDataViewModel { get; }
+
     /// <summary>Writes the edited values into the stored account.</summary>
     public void WriteValuesBackToModel()
     {
@@ -153,6 +161,8 @@ public class ShipperAccountViewModel : ValidatableViewModelBase
         Model.kShippingServiceProvider = ShippingServiceProviderType?.kShippingServiceProvider ?? 0;
         Model.nAccountType = AccountTypesMapper.ToDb(ShipperAccountType);
         Model.nTestAccount = TestAccount;
+        Model.cConsignerId = ParcelOneUserDataViewModel.ConsignerId;
+        Model.cMandatorId = ParcelOneUserDataViewModel.MandatorId;
     }
 
     private static List<EnumValue> PossibleAccountTypesFor(IShippingServiceProviderModel provider)

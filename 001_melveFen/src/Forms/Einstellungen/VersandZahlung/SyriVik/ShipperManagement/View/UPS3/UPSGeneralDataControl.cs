@@ -6,10 +6,10 @@ using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Wawi.Contracts;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Resources;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.ShipperManagement.ViewModel.Enums;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.ShipperManagement.View.Base;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.ShipperManagement.ViewModel;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.ViewModel.Enums;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.Base;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.ViewModel;
 using melveFen.Forms.Binder;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
 
@@ -30,7 +30,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.ShipperManagement.
                 _binder = new SimpleViewModelBinder<ShipperAccountViewModel>(this, errorProvider1);
             }
 
-            var resManager = new System.Resources.ResourceManager(typeof(SyriVikResources));
+            var resManager = new System.Resources.ResourceManager(typeof(CYLATROShippingResources));
             // Each resource image is copied into a new Bitmap that this control holds for its
             // lifetime.
             _successbmp = new Bitmap((Bitmap)resManager.GetObject("Success"));
@@ -158,10 +158,10 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.ShipperManagement.
         /// <inheritdoc />
         public void InitializeLocalizations()
         {
-            lblUsername.Text = SyriVikResources.ShipperManagement_UpsShipperAccountControl_lblShipperId_Text;
-            lblName.Text = SyriVikResources.ShipperManagement_GeneralDataControl_lblName_Text;
-            lblProvider.Text = SyriVikResources.ShipperManagement_GeneralDataControl_lblProvider_Text;
-            lblAccountType.Text = SyriVikResources.ShipperManagement_GeneralDataControl_lblAccountType_Text;
+            lblUsername.Text = CYLATROShippingResources.ShipperManagement_UpsShipperAccountControl_lblShipperId_Text;
+            lblName.Text = CYLATROShippingResources.ShipperManagement_GeneralDataControl_lblName_Text;
+            lblProvider.Text = CYLATROShippingResources.ShipperManagement_GeneralDataControl_lblProvider_Text;
+            lblAccountType.Text = CYLATROShippingResources.ShipperManagement_GeneralDataControl_lblAccountType_Text;
         }
 
         public override bool ValidateVm()
