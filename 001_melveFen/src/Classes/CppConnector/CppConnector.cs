@@ -204,7 +204,7 @@ public class CppConnector
     // Stand-in: a window of the native main program that the first commit does not hold.
     public void EbayMarktplatzSprachverwaltung() => HauptprogrammFenster(nameof(EbayMarktplatzSprachverwaltung));
 
-    // Stand-in: until the first commit's Forms/Einstellungen/Freifelder/WarengruppenController compiles (its view and view models are not in the first commit).
+    // Stand-in: a window of the native main program that the first commit does not hold (Forms/Einstellungen/Freifelder/WarengruppenController, in the build, is only the custom fields' choice of product groups).
     public void Warengruppenverwaltung() => HauptprogrammFenster(nameof(Warengruppenverwaltung));
 
     // Stand-in: a window of the native main program that the first commit does not hold.
