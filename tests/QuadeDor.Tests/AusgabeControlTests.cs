@@ -172,13 +172,22 @@ namespace QuadeDor.Tests
             Assert.That(File.ReadAllText(Path.Combine(ordner, "rechnung_18.pdf"), Encoding.GetEncoding(1252)), Does.StartWith("%PDF-1.4").And.Contain("RE-2024-18"));
         }
 
-        [TestCase(false, 16)]
-        [TestCase(true, 17)]
-        public void Execute_SupplierOrdersAndPriceRequests_PrintWithTheTemplatesOfTheirOwnType(bool preisanfrage, int formulartyp)
+        [TestCase("Lieferantenbestellung", 16)]
+        [TestCase("Preisanfrage", 17)]
+        [TestCase("Auftrag", 3)]
+        [TestCase("Gutschrift", 4)]
+        public void Execute_EachElement_PrintsWithTheTemplatesOfItsOwnType(string art, int formulartyp)
         {
-            var fake = new FakeConnection((sql, parameters) => sql.Contains("tLieferantenBestellung") ? FakeConnection.Row("kLieferantenBestellung", 8, "kFirma", 1, "kSprache", 1) : Answer(sql, parameters));
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.Contains("tLieferantenBestellung") ? FakeConnection.Row("kLieferantenBestellung", 8, "kFirma", 1, "kSprache", 1)
+                : sql.Contains("tgutschrift") ? FakeConnection.Row("kGutschrift", 8, "kFirma", 1, "kKunde", 4)
+                : sql.Contains("tBestellung") ? FakeConnection.Row("kBestellung", 8, "kFirma", 1, "tKunde_kKunde", 4)
+                : Answer(sql, parameters));
             prireTec.DB.Verbindung = () => fake;
-            IAusgabeElement element = preisanfrage ? new LieferantenPreisanfrageAusgabeElement(new[] { 8 }) : (IAusgabeElement)new LieferantenbestellungAusgabeElement(new[] { 8 });
+            IAusgabeElement element = art == "Lieferantenbestellung" ? new LieferantenbestellungAusgabeElement(new[] { 8 })
+                : art == "Preisanfrage" ? new LieferantenPreisanfrageAusgabeElement(new[] { 8 })
+                : art == "Auftrag" ? new AuftragAusgabeElement(new[] { 8 })
+                : (IAusgabeElement)new GutschriftAusgabeElement(new[] { 8 });
 
             AusgabeController.Instance.Execute(element, new AusgabeEinstellungen(element, AusgabeModus.Drucken));
 
