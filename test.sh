@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Builds every project of Wawi.sln and runs every test: the net48 test projects under mono with
-# NUnit.ConsoleRunner, the net10.0 ones with `dotnet test`. Ends with the line "N passed, N failed".
+# NUnit.ConsoleRunner, the net10.0 ones with `dotnet test`; a failed test is shown with its message. Ends with the line
+# "N passed, N failed".
 # An argument runs only the test projects whose path holds it (./test.sh melveFen.Tests).
 set -uo pipefail
 cd "$(dirname "$0")"
@@ -24,7 +25,7 @@ for proj in $(git ls-files --cached --others --exclude-standard '*.csproj' | xar
     [ -f "$dll" ] || continue
     [ -n "$console" ] || { echo "NUnit.ConsoleRunner 3.16.3 is not restored"; failed=$((failed+1)); continue; }
     xml="$out/$name.xml"
-    (cd "$dir/bin/Debug/net48" && mono "$console" "$asm.dll" --noheader --inprocess --result="$xml" --work="$out") | grep -E "^(Test Count|  Failed|[0-9]+\) )" || true
+    (cd "$dir/bin/Debug/net48" && mono "$console" "$asm.dll" --noheader --inprocess --result="$xml" --work="$out") | awk '/^[0-9]+\) /{n=3} n>0{print; n--; next} /^(Test Count|  Failed)/{print}' || true
     p=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*'); f=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*')
     [ -n "$p" ] || { echo "$name: no result"; f=1; p=0; }
   else
