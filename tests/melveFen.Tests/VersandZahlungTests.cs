@@ -246,11 +246,12 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void ShipperAccountManagement_KeepsAnAccountWithoutUserNameUnsaved_AndShowsAHermesHsiAccountInItsSignInControl()
+        public void ShipperAccountManagement_KeepsAnAccountWithoutUserNameUnsaved_AndShowsEachCarriersAccountControl()
         {
             _fake = new FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider")
-                    ? FakeConnection.Row("kShippingServiceProvider", 1, "cName", "Hermes HSI", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.HermesHsi)
+                    ? Zeilen(FakeConnection.Row("kShippingServiceProvider", 1, "cName", "Hermes HSI", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.HermesHsi),
+                        FakeConnection.Row("kShippingServiceProvider", 2, "cName", "ParcelOne", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.ParcelOne))
                 : sql.Contains("tShipperAccount") ? Tabelle("kShipperAccount", "cName", "cUserName", "kShippingServiceProvider")
                 : null);
             using (var form = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.ShipperAccountManagementForm(new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
@@ -269,6 +270,11 @@ namespace melveFen.Tests
                 Application.DoEvents();
                 Assert.That(Control<Panel>(form, "pnlAccount").Controls[0].GetType().Name, Is.EqualTo("HermesHsiGeneralDataControl"));
                 Assert.That(Control<TextBox>(form, "tbConfigname").Text, Is.EqualTo("Hermes Versand"));
+
+                // A ParcelOne account keeps its consigner in the carrier's own control.
+                Control<ComboBox>(form, "cbVersanddienstleister").SelectedIndex = 1;
+                Application.DoEvents();
+                Assert.That(Control<Panel>(form, "pnlAccount").Controls[0].GetType().Name, Is.EqualTo("ParcelOneShipperAccountControl"));
             }
         }
 
