@@ -11,7 +11,8 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class CQuadeDorTests
     {
-        private const string Profil = "QuadeDor.Tests nicht erreichbar";
+        // A name of its own for each run: test runs side by side share the registry.
+        private static readonly string Profil = "QuadeDor.Tests nicht erreichbar " + System.Guid.NewGuid().ToString("N");
 
         [Test]
         public void TestDLL_StartsTheCore_AndAnswersOk()

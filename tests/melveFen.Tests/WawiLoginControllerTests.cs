@@ -12,7 +12,8 @@ namespace melveFen.Tests
     [TestFixture]
     public class WawiLoginControllerTests
     {
-        private const string Profil = "melveFen.Tests nicht erreichbar";
+        // A name of its own for each run: test runs side by side share the registry.
+        private static readonly string Profil = "melveFen.Tests nicht erreichbar " + System.Guid.NewGuid().ToString("N");
 
         [Test]
         public void OpenLogin_ServerUnreachable_CancelsWithTheConnectionError()
