@@ -22,6 +22,9 @@ namespace prireTec.classes.solsaTec
             set { set("kBestellung", value); }
         }
 
+        /// <summary>Die Lieferscheine des Auftrags, der älteste zuerst (bei jedem Lesen geladen).</summary>
+        public cylatroLieferscheinList Lieferscheine => cylatroLieferscheinList.FindByBestellung(kBestellung);
+
         /// <summary>Der Grund, aus dem der Auftrag zurückgehalten wird (0: keiner).</summary>
         public int kRueckhalteGrund
         {

@@ -29,6 +29,15 @@ namespace prireTec.classes.solsaTec
             return lLieferscheine.lObject;
         }
 
+        /// <summary>Die Lieferscheine des Auftrags, der älteste zuerst.</summary>
+        public static cylatroLieferscheinList FindByBestellung(int kBestellung)
+        {
+            var lLieferscheine = new cylatroLieferscheinList();
+            lLieferscheine.fillListFromDB("SELECT * FROM tLieferschein WHERE kBestellung = @kBestellung ORDER BY kLieferschein", true,
+                new pelriTix("@kBestellung", kBestellung));
+            return lLieferscheine;
+        }
+
         /// <summary>Alle Lieferscheine, der neueste zuerst.</summary>
         public static IEnumerable<cylatroLieferschein> FindAll()
         {

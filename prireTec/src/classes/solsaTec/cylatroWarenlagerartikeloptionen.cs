@@ -42,6 +42,12 @@ namespace prireTec.classes.solsaTec
             set { set("kWarenLagerPlatz", value); }
         }
 
+        /// <summary>Der Lagerplatz, auf den der Artikel in diesem Lager gehört; null ohne einen.</summary>
+        public cylatroWarenlagerplatz WarenLagerPlatz
+        {
+            get { return kWarenLagerPlatz > 0 ? new cylatroWarenlagerplatz(kWarenLagerPlatz) : null; }
+        }
+
         /// <summary>Lädt die Optionen des Artikels im Lager; wahr, wenn es sie gibt.</summary>
         public bool fillByArtikel(int kArtikel, int kWarenLager)
         {

@@ -12,6 +12,23 @@ namespace prireTec.classes.solsaTec
             "SELECT {0} tWarenLagerPlatz.*, tWarenLagerPlatz.cName AS cLagerPlatz, CONVERT(NVARCHAR(50), ISNULL(tBestand.fMenge, 0)) AS cMenge, " +
             "CASE WHEN tWarenLagerPlatz.nStatus = 2 THEN 'Error' ELSE '' END AS ItemState FROM tWarenLagerPlatz ";
 
+        /// <summary>Alle Lagerplätze aller Lager.</summary>
+        public static cylatroWarenlagerplatzList FindAll()
+        {
+            var lPlaetze = new cylatroWarenlagerplatzList();
+            lPlaetze.fillListFromDB("SELECT * FROM tWarenLagerPlatz", true);
+            return lPlaetze;
+        }
+
+        /// <summary>Der Lagerplatz mit dem Schlüssel; leer, wenn es ihn nicht gibt.</summary>
+        public static cylatroWarenlagerplatzList FindByWarenLagerPlatz(int kWarenLagerPlatz)
+        {
+            var lPlaetze = new cylatroWarenlagerplatzList();
+            lPlaetze.fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWarenLagerPlatz = @kWarenLagerPlatz", true,
+                new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+            return lPlaetze;
+        }
+
         /// <summary>Die Lagerplätze der Inventur, die noch nicht gezählt sind (nInvGezaehlt 0), nach Name.</summary>
         public void fillInvPlaetzeMde(int kWmsInventur)
         {
