@@ -37,6 +37,22 @@ namespace WMS.Controls
         /// </summary>
         public bool HandledEvents { get; set; }
 
+        /// <summary>Takes only a number: digits, a decimal separator and a leading minus.</summary>
+        public bool IsNumeric { get; set; }
+
+        /// <summary>Takes only a date: digits and dots.</summary>
+        public bool IsDate { get; set; }
+
+        /// <summary>Opens the number pad whenever the box has the focus, also where the workstation uses no on-screen keyboard.</summary>
+        public bool Numpad { get; set; }
+
+        /// <summary>Where the number pad opens: below the box or above it.</summary>
+        public KeyboardPosition KeyboardPosition
+        {
+            get { return oNumpadPopup.Placement == PlacementMode.Top ? KeyboardPosition.Top : KeyboardPosition.Bottom; }
+            set { oNumpadPopup.Placement = value == KeyboardPosition.Top ? PlacementMode.Top : PlacementMode.Bottom; }
+        }
+
         /// <summary>The text box itself (the scan field names its inner box so).</summary>
         public TextBox TextBox => this;
 
@@ -54,7 +70,26 @@ namespace WMS.Controls
         {
             base.OnGotKeyboardFocus(e);
             // As the scan field's on-screen keyboard: only where the workstation uses one.
-            ZeigeNumpad(GlobalWMS.Instance.nKeyboard == 1);
+            ZeigeNumpad(Numpad || GlobalWMS.Instance.nKeyboard == 1);
+        }
+
+        protected override void OnPreviewTextInput(System.Windows.Input.TextCompositionEventArgs e)
+        {
+            if ((IsNumeric || IsDate) && !Zulaessig(e.Text))
+                e.Handled = true;
+            base.OnPreviewTextInput(e);
+        }
+
+        /// <summary>Whether the typed text fits a number (<see cref="IsNumeric"/>) or a date (<see cref="IsDate"/>).</summary>
+        private bool Zulaessig(string cText)
+        {
+            foreach (char c in cText)
+            {
+                bool bZulaessig = char.IsDigit(c) || (IsDate ? c == '.' : c == ',' || c == '.' || c == '-');
+                if (!bZulaessig)
+                    return false;
+            }
+            return true;
         }
 
         protected override void OnLostKeyboardFocus(System.Windows.Input.KeyboardFocusChangedEventArgs e)

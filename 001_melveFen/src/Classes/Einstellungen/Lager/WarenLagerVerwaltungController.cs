@@ -5,6 +5,12 @@ namespace melveFen.Classes.Einstellungen.Lager
 {
     public class WarenLagerVerwaltungController
     {
+        // Stand-in: the WMS opens the warehouse management for the warehouse it works in; the stand-in window shows none.
+        public WarenLagerVerwaltungController(int kWarenLager)
+        {
+            Run();
+        }
+
         public static void Run()
         {
             using (var oForm = new Form { Text = nameof(WarenLagerVerwaltungController) })
