@@ -84,7 +84,7 @@ namespace WMS.Controls
                 InitialFocus = tbEingabe;
             }
 
-            oAdresse.Visibility = Visibility.Collapsed;
+            this.oAdresse.Visibility = Visibility.Collapsed;
             if (bAdresseAnzeigen && oAdresse != null)
             {
                 this.oAdresse.Text = string.Join(Environment.NewLine,

@@ -27,6 +27,9 @@ namespace WMS.Views
 
         protected MainView fr;
 
+        /// <summary>Der MainView, in dem die Ansicht liegt.</summary>
+        public MainView MainView => fr;
+
         /// <summary>
         /// Setzt den aktuell global eingestellten Style für das WMS.
         /// </summary>
