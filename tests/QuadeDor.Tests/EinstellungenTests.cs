@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Extensions.DependencyInjection;
 using melveFen.WawiKern;
 using NUnit.Framework;
 
@@ -367,6 +368,61 @@ namespace QuadeDor.Tests
             Assert.That(result, Is.EqualTo(0));
             string Datum(int monat, int tag) => new DateTime(2026, monat, tag).ToShortDateString();
             Assert.That(liste, Is.EqualTo(new[] { "A-7 | Tasse | " + Datum(12, 1) + " |  | 3", "A-8 | Teller | " + Datum(11, 1) + " | " + Datum(12, 24) + " | " }));
+        }
+
+        private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
+        {
+            private readonly CYLATRO.Wawi.Contracts.Windows.IMessageWindowService _meldungen;
+
+            public Meldungen(CYLATRO.Wawi.Contracts.Windows.IMessageWindowService meldungen) => _meldungen = meldungen;
+
+            public override void Configure(CYLATRO.Infrastructure.Ioc.ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_meldungen);
+        }
+
+        [Test]
+        public void KonfigItemList_ListsTheGroupsComponents_AndDeletesTheMarkedOneWithItsNamesAndPrices_OnceConfirmed()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            NSubstitute.SubstituteExtensions.Returns(meldungen.ShowMessage(NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<string>(),
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>()),
+                CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            var komponenten = new List<object[]> { new object[] { 40, 4, "Rot" }, new object[] { 41, 4, "Blau" } };
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT TOP 1 kSprache FROM tSpracheUsed"))
+                    return drariLin.Tests.FakeConnection.Row("kSprache", 1);
+                if (sql.StartsWith("SELECT i.*, n.cName") && (int)parameters["@kKonfiggruppe"] == 4 && (int)parameters["@kSprache"] == 1)
+                    return Table(new[] { "kKonfigitem", "kKonfiggruppe", "cName" }, komponenten.ToArray());
+                if (sql.StartsWith("DELETE FROM tKonfigitem WHERE"))
+                    komponenten.RemoveAll(k => (int)k[0] == (int)parameters["@pk0"]);
+                return null;
+            };
+            string[] vorher = null, nachher = null;
+            WhenShown<melveFen.Forms.Konfigurator.ConfigGroupItemsDlg>(form =>
+            {
+                var liste = (ListView)form.Controls["lvKomponenten"];
+                vorher = liste.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                liste.Items.Cast<ListViewItem>().Single(i => i.Text == "Rot").Selected = true;
+                ((Button)form.Controls.Find("btnLoeschen", true).Single()).PerformClick();
+                nachher = liste.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            });
+
+            int result;
+            try
+            {
+                result = new CQuadeDor().CYLATRO_KonfigItemList("127.0.0.1,1", "eazybusiness", "sa", "x", 4, 1);
+            }
+            finally
+            {
+                WawiKernStartup.Run(0, false);
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(vorher, Is.EqualTo(new[] { "Rot", "Blau" }));
+            Assert.That(nachher, Is.EqualTo(new[] { "Blau" }));
+            Assert.That(new[] { "DELETE FROM tKonfigitemsprache", "DELETE FROM tKonfigitempreis" }.Select(d => fake.Sent(d).Single()["@kKonfigitem"]), Is.EqualTo(new object[] { 40, 40 }));
         }
     }
 }
