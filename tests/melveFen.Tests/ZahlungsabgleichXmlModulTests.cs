@@ -7,7 +7,10 @@ using melveFen.Forms.Zahlungsabgleich.Exceptions;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Xml;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Xml.UI.Account;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Xml.UI.Preview;
+using Galvira.Sepa;
 using System.Windows.Forms;
 using CYLATRO.Entities.dbo.Table;
 using NSubstitute;
@@ -128,6 +131,32 @@ namespace melveFen.Tests
                 viewModel.SyncToDatabase();
                 Assert.That(konto.Name, Is.EqualTo("Hausbank XML"));
                 Assert.That(konto.Beschreibung, Is.EqualTo("camt-Dateien"));
+            }
+        }
+
+        [Test]
+        public void TestFilePreview_ListsTheStatementsEntries_WithTheParsersLog()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "camt053_" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, Camt053, Encoding.UTF8);
+            try
+            {
+                // As the account dialog's "load test file" does: parse with a log into a list, then preview both.
+                var log = new List<string>();
+                var eintraege = new SepaDocumentParser().ParseTransactions(SepaDocument.NewDocument(file), LoggerFactory.CreateDiagnosticLogger(log)).ToList();
+                var viewModel = new XmlPreviewViewModel(eintraege.Select(e => new XmlPreviewEntryViewModel(e)).ToArray(), log);
+                using (var form = new XmlPreviewForm { DataSource = viewModel })
+                {
+                    form.Show();
+                    Assert.That(viewModel.Items.Select(e => e.UmsatzName), Is.EqualTo(new[] { "Anna Schmidt", "Bernd Maier" }));
+                    Assert.That(viewModel.Items[0].AccountId, Is.EqualTo("DE89370400440532013000"));
+                    Assert.That(log, Is.Not.Empty);
+                    Assert.That(((TextBox)form.Controls.Find("tbLog", true)[0]).Text, Is.EqualTo(string.Join(Environment.NewLine, log)));
+                }
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
     }
