@@ -79,7 +79,7 @@ public class AmazonPayAccountForm : BaseForm, IForm<AmazonPayAccountForm, Amazon
     {
         // Each control is bound to one view model property by expression, so renaming a property
         // breaks the build here rather than failing silently.
-        ObjectBinder<AmazonPayAccountForm, AmazonPayAccountViewModel> objectBinder = this.GetBinder();
+        RestrictiveObjectBinder<AmazonPayAccountForm, AmazonPayAccountViewModel> objectBinder = this.GetBinder();
         objectBinder.Bind((AmazonPayAccountViewModel i) => i.Bezeichnung, textBoxBezeichnung)
             .Bind((AmazonPayAccountViewModel i) => i.Beschreibung, textBoxBeschreibung)
             .Bind((AmazonPayAccountViewModel i) => i.SellerId, textBoxSellerId)

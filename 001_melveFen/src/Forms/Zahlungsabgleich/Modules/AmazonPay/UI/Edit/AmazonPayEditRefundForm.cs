@@ -152,7 +152,7 @@ internal class AmazonPayEditRefundForm : ZaBaseForm, IForm<AmazonPayEditRefundFo
         // added.
         base.InitializeBinding();
 
-        ObjectBinder<AmazonPayEditRefundForm, AmazonPayEditRefundDataSource> b = this.GetBinder();
+        RestrictiveObjectBinder<AmazonPayEditRefundForm, AmazonPayEditRefundDataSource> b = this.GetBinder();
 
         b.Bind(ds => ds.ReferenzSender, tbSender);
         // The amount setters below format with WaehrungIso, so it is registered before the four

@@ -203,7 +203,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
         protected override void InitializeBinding()
         {
             base.InitializeBinding();
-            ObjectBinder<PayPalAccountForm, PayPalAccountViewModel> binder = this.GetBinder();
+            RestrictiveObjectBinder<PayPalAccountForm, PayPalAccountViewModel> binder = this.GetBinder();
             binder.Bind(ds => ds.Beschreibung, tbDescription);
             binder.Bind(ds => ds.Bezeichnung, tbTitle);
             binder.Bind(ds => ds.Username, (PayPalAccountForm ctrl) => ctrl.Username, tbUsername);

@@ -98,7 +98,7 @@ public partial class EbicsCredentialsForm : ZaBaseForm, IForm<EbicsCredentialsFo
     {
         base.InitializeBinding();
 
-        ObjectBinder<EbicsCredentialsForm, EbicsCredentialsDataSource> binder = this.GetBinder();
+        RestrictiveObjectBinder<EbicsCredentialsForm, EbicsCredentialsDataSource> binder = this.GetBinder();
 
         binder.Bind(ds => ds.TestMode, ctrl => ctrl.TestMode);
         // Bound with tbToken so edits in the text box flow back to the data source.

@@ -111,7 +111,7 @@ internal partial class FinTsEditRefundForm : ZaBaseForm, IForm<FinTsEditRefundFo
     protected override void InitializeBinding()
     {
         base.InitializeBinding();
-        ObjectBinder<FinTsEditRefundForm, FinTsEditRefundDataSource> binder = this.GetBinder();
+        RestrictiveObjectBinder<FinTsEditRefundForm, FinTsEditRefundDataSource> binder = this.GetBinder();
 
         // text boxes:
         binder.Bind(ds => ds.EmpfaengerName, tbName);
