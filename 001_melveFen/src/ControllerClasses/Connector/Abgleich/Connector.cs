@@ -14,6 +14,7 @@ namespace melveFen.ControllerClasses.Connector.Abgleich;
 /// The connection to the connector of an own shop: each call is a JSON-RPC 2.0 request, sent by HTTP POST to the
 /// connector's address (for a shop, its record's cServerWeb) with the shop's token (cPasswortWeb) as bearer token;
 /// the connector answers with the call's result, or with an error that is thrown as <see cref="ConnectorException"/>.
+/// The first commit names this class and its calls but holds no wire format: this JSON-RPC form is this project's own.
 /// </summary>
 public class Connector
 {

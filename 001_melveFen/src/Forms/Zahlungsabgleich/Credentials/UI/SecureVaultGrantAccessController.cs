@@ -36,8 +36,9 @@ internal static class SecureVaultGrantAccessController
     /// </summary>
     public static bool Run(IWin32Window parentForm)
     {
-        // Stand-in: the dialog in which an administrator grants access with his password is in no file of the first
-        // commit; access that the user holds already counts.
+        // Stand-in: the first commit's dialog in which an administrator grants access with his password
+        // (Verschl_sselung/GrantAccessController with its form and data source) is not in the build yet; its data source
+        // takes the account to authorise, which this caller doesn't hand on. Access that the user holds already counts.
         return HasAccess();
     }
 }
