@@ -61,13 +61,13 @@ namespace talteNor.Tests
                 var zeitraum = picker.Value;
                 Assert.That(zeitraum.Modus, Is.EqualTo(prireTec.BusinessLayer.Versandverwaltung.VersandZeitraum.ZeitraumModus.LieferscheinDatum));
                 Assert.That(zeitraum.Von, Is.EqualTo(new System.DateTime(2026, 3, 2)));
-                Assert.That(zeitraum.Bis, Is.EqualTo(new System.DateTime(2026, 3, 6).AddTicks(-1)));
+                Assert.That(zeitraum.Bis, Is.EqualTo(new System.DateTime(2026, 3, 6).AddMilliseconds(-3)));
 
                 var bis = picker.Controls.OfType<DateTimePicker>().First(o => o.Value.Date == new System.DateTime(2026, 3, 5));
                 bis.Value = new System.DateTime(2026, 3, 9);
 
                 Assert.That(nGemeldet, Is.EqualTo(1));
-                Assert.That(picker.Value.Bis, Is.EqualTo(new System.DateTime(2026, 3, 10).AddTicks(-1)));
+                Assert.That(picker.Value.Bis, Is.EqualTo(new System.DateTime(2026, 3, 10).AddMilliseconds(-3)));
                 picker.Value = prireTec.BusinessLayer.Versandverwaltung.VersandZeitraum.Default;
                 Assert.That(picker.Value.Von, Is.Null);
                 Assert.That(picker.Value.Bis, Is.Null);

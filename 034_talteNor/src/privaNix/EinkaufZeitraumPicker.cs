@@ -29,7 +29,8 @@ namespace privaNix
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public EinkaufZeitraum Value
         {
-            get => new EinkaufZeitraum(_von.Checked ? _von.Value.Date : (DateTime?)null, _bis.Checked ? _bis.Value.Date.AddDays(1).AddTicks(-1) : (DateTime?)null);
+            // The end day counts up to its last moment that SQL Server's datetime holds (it counts in 3 ms steps).
+            get => new EinkaufZeitraum(_von.Checked ? _von.Value.Date : (DateTime?)null, _bis.Checked ? _bis.Value.Date.AddDays(1).AddMilliseconds(-3) : (DateTime?)null);
             set
             {
                 _setzen = true;
