@@ -58,7 +58,7 @@ namespace melveFen.Forms.Sonderpreisverwaltung
         {
             Sonderpreise = new jallaZasonderpreisList();
             Sonderpreise.fillListFromDB("SELECT tArtikelSonderpreis.*, tArtikel.cArtNr, tArtikel.cName FROM tArtikelSonderpreis "
-                + "JOIN tArtikel ON tArtikel.kArtikel = tArtikelSonderpreis.kArtikel ORDER BY tArtikel.cArtNr", true);
+                + "JOIN vStandardArtikel AS tArtikel ON tArtikel.kArtikel = tArtikelSonderpreis.kArtikel ORDER BY tArtikel.cArtNr", true);
 
             _lvSonderpreise.BeginUpdate();
             _lvSonderpreise.Items.Clear();
