@@ -1,13 +1,13 @@
-// Stand-in: the removal of the DotLiquid mappings of an Amazon listing group; the first commit does not hold this screen (its factory names a controller, form and gateways it lacks).
-using System.Windows.Forms;
-
 namespace melveFen.ControllerClasses.Amazon.AmazonListing
 {
+    /// <summary>
+    /// Resolves the removal of the DotLiquid mappings of an Amazon group; each call gives a new controller.
+    /// </summary>
     public class AmazonsDotLiquidMappingRemoverControllerContainer
     {
-        public Form Resolve()
+        public AmazonsDotLiquidMappingRemoverController Resolve()
         {
-            return new Form { Text = "AmazonsDotLiquidMappingRemoverController" };
+            return new AmazonsDotLiquidMappingRemoverControllerFactory().Create();
         }
     }
 }

@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using melveFen.Forms.Amazon.AmazonListing;
+using NUnit.Framework;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The Amazon listing's settings as the main program opens them through their entry points, on the record layer's
+    /// faked connection.
+    /// </summary>
+    [TestFixture]
+    public class AmazonListingTests
+    {
+        [TearDown]
+        public void Reset()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+        }
+
+        [Test]
+        public void DeleteMappingsInGroup_ListsTheGroupsWithMappings_AndRemovesThoseOfTheChosenGroup()
+        {
+            int geloescht = 0;
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT DISTINCT kGroup FROM pf_amazon_dotliquidmapping"))
+                {
+                    var table = new System.Data.DataTable();
+                    table.Columns.Add("kGroup", typeof(int));
+                    // Group 5 has mappings but is gone; once group 3's are deleted only group 9 is left.
+                    foreach (int kGroup in geloescht == 0 ? new[] { 3, 5, 9 } : new[] { 5, 9 })
+                        table.Rows.Add(kGroup);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT * FROM pf_amazon_group WHERE kGroup") && (int)parameters["@kGroup"] != 5)
+                    return drariLin.Tests.FakeConnection.Row("kGroup", parameters["@kGroup"], "cProductTypeName", (int)parameters["@kGroup"] == 3 ? "SHOES" : "BOOT");
+                if (sql.StartsWith("DELETE FROM pf_amazon_dotliquidmapping"))
+                    geloescht = (int)parameters["@kGroup"];
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] vorher = null, nachher = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<AmazonDotLiquidMappingRemoverForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                var liste = (ListBox)form.Controls["listBoxAmazonGroups"];
+                vorher = liste.Items.Cast<object>().Select(liste.GetItemText).ToArray();
+                liste.SelectedIndex = 0;
+                ((Button)form.Controls["panelButtons"].Controls["buttonVerknuepfungEntfernen"]).PerformClick();
+                nachher = liste.Items.Cast<object>().Select(liste.GetItemText).ToArray();
+                form.Close();
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_AmazonListing_delete_Mappings_in_group("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(vorher, Is.EqualTo(new[] { "SHOES", "BOOT" }));
+            Assert.That(geloescht, Is.EqualTo(3));
+            Assert.That(nachher, Is.EqualTo(new[] { "BOOT" }));
+        }
+    }
+}
