@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds every project of Wawi.sln and runs every test: the net48 test projects under mono with
 # NUnit.ConsoleRunner, the net10.0 ones with `dotnet test`; a failed test is shown with its message. Ends with the line
-# "N passed, N failed".
+# "N passed, N failed"; a test run that hangs ends after 30 minutes.
 # An argument runs only the test projects whose path holds it (./test.sh melveFen.Tests).
 set -uo pipefail
 cd "$(dirname "$0")"
@@ -10,6 +10,8 @@ if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then exec xvfb-run -
 export MONO_IOMAP=all
 dotnet build Wawi.sln -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 passed=0; failed=0; out=$(mktemp -d); trap 'rm -rf "$out"' EXIT
+# The programs' settings and data folders are this run's own: runs side by side don't share their files.
+export XDG_CONFIG_HOME="$out/config" XDG_DATA_HOME="$out/data"; mkdir -p "$XDG_CONFIG_HOME" "$XDG_DATA_HOME"
 # A private copy of the runner: programs under test that keep files beside their exe write them there, not into the
 # shared NuGet folder that other runs use at the same time.
 console=""
@@ -25,7 +27,7 @@ for proj in $(git ls-files --cached --others --exclude-standard '*.csproj' | xar
     [ -f "$dll" ] || continue
     [ -n "$console" ] || { echo "NUnit.ConsoleRunner 3.16.3 is not restored"; failed=$((failed+1)); continue; }
     xml="$out/$name.xml"
-    (cd "$dir/bin/Debug/net48" && mono "$console" "$asm.dll" --noheader --inprocess --result="$xml" --work="$out") | awk '/^[0-9]+\) /{n=3} n>0{print; n--; next} /^(Test Count|  Failed)/{print}' || true
+    (cd "$dir/bin/Debug/net48" && timeout 1800 mono "$console" "$asm.dll" --noheader --inprocess --result="$xml" --work="$out") | awk '/^[0-9]+\) /{n=3} n>0{print; n--; next} /^(Test Count|  Failed)/{print}' || true
     p=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*'); f=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*')
     [ -n "$p" ] || { echo "$name: no result"; f=1; p=0; }
   else

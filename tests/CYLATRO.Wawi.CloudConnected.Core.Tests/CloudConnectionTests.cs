@@ -181,9 +181,15 @@ public class CloudConnectionTests
             await tunnel.StartAsync();
             Assert.That(tunnel.IsConnected, Is.True);
 
-            var answer = await _browser.GetStringAsync($"{_cloudAddress}/tenants/{tenant}/wawi/api/v1/info");
+            // The cloud registers the tunnel just after the handshake that the client waits for: ask until it has.
+            var answer = await _browser.GetAsync($"{_cloudAddress}/tenants/{tenant}/wawi/api/v1/info");
+            for (var tries = 0; answer.StatusCode == HttpStatusCode.ServiceUnavailable && tries < 50; tries++)
+            {
+                await Task.Delay(100);
+                answer = await _browser.GetAsync($"{_cloudAddress}/tenants/{tenant}/wawi/api/v1/info");
+            }
 
-            Assert.That(answer, Is.EqualTo("Wawi API: /api/v1/info"));
+            Assert.That(await answer.Content.ReadAsStringAsync(), Is.EqualTo("Wawi API: /api/v1/info"));
             await tunnel.StopAsync();
             Assert.That(tunnel.IsConnected, Is.False);
         }
