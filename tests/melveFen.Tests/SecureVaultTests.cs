@@ -8,6 +8,7 @@ using System.Data;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Windows.Forms;
 using CYLATRO.Database;
 using melveFen.Classes.Encryption;
 using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
@@ -15,6 +16,7 @@ using NSubstitute;
 using NUnit.Framework;
 using prireTec;
 using prireTec.classes.solsaTec;
+using privaNix;
 using ZahlungsabgleichTresor = melveFen.Classes.Encryption.EncryptionTypes.Zahlungsabgleich;
 
 namespace melveFen.Tests
@@ -97,6 +99,66 @@ namespace melveFen.Tests
             Assert.That(new ZahlungsabgleichCredentialManager(ohneZugang, Substitute.For<ILogger>()).TryGet(out zugang), Is.False);
             Assert.That(zugang, Is.Empty);
             manager.Invalidate();
+        }
+
+        [Test]
+        public void GrantAccess_AnAdministratorOfTheSlotGrantsTheUserAccessInTheDialog_ThenTheUserReadsTheVault()
+        {
+            // Users 1 and 2 as tBenutzer holds them: 2 is an administrator, each one's login checked against his password's hash.
+            var benutzer = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT b.* FROM tBenutzer b WHERE EXISTS (SELECT 1 FROM dbo.tCryptoSlot"))
+                    return _slots.Any(slot => slot.kBenutzer == 2) ? FakeConnection.Row("kBenutzer", 2, "cLogin", "admin", "nAdmin", 1, "iSalt", "1b4e28ba-2fa1-11d2-883f-0016d3cca427") : null;
+                if (sql.StartsWith("SELECT COUNT(*) FROM tBenutzer"))
+                    return FakeConnection.Row("n", (int)parameters["@kBenutzer"] == 2 && (string)parameters["@cPasswort"] == lanvaFen.HashFactory.GetHash("AdminKennwort") ? 1 : 0);
+                if (sql.StartsWith("SELECT * FROM tBenutzer"))
+                    return (int)parameters.Values.First() == 2
+                        ? FakeConnection.Row("kBenutzer", 2, "cLogin", "admin", "nAdmin", 1, "iSalt", "1b4e28ba-2fa1-11d2-883f-0016d3cca427")
+                        : FakeConnection.Row("kBenutzer", 1, "cLogin", "lager", "nAdmin", 0, "iSalt", "0f8fad5b-d9cb-469f-a165-70867728950e");
+                return null;
+            });
+            DB.Verbindung = () => benutzer;
+            // The administrator stores the providers' credentials, and so holds the slot's key.
+            DB.kAngemeldeterBenutzer = 2;
+            BenutzerManager.Current.DecryptedBenutzerPassword = "AdminKennwort";
+            var zugang = new ZahlungsabgleichTresor();
+            zugang.Data.Add(new CredentialData("Konto-4711", "PIN 12345"));
+            SecureVault.Instance.Set(zugang);
+            DB.kAngemeldeterBenutzer = 1;
+            BenutzerManager.Current.DecryptedBenutzerPassword = "Kennwort1";
+            Assert.That(GrantAccessController.HasAccess(), Is.False);
+            Assert.That(GrantAccessController.IsPossible(), Is.True);
+
+            string angeboten = null;
+            EventHandler eingabe = (_, _) =>
+            {
+                var form = Application.OpenForms.OfType<GrantAccessForm>().FirstOrDefault(f => f.Visible);
+                var warnung = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is GrantAccessForm));
+                if (warnung != null)
+                    warnung.DialogResult = DialogResult.OK;
+                else if (form != null && angeboten == null)
+                {
+                    angeboten = form.Controls.Find("comboBoxAdmin", true)[0].Text;
+                    form.Controls.Find("textBoxAdminPassword", true)[0].Text = "AdminKennwort";
+                    ((cylatroDialogFooter)form.Controls.Find("dlgFooter", true)[0]).getButton(cylatroFooterType.SAVE).PerformClick();
+                }
+            };
+            Application.Idle += eingabe;
+            try
+            {
+                Assert.That(GrantAccessController.Run((IWin32Window)null), Is.True);
+            }
+            finally
+            {
+                Application.Idle -= eingabe;
+            }
+
+            Assert.That(angeboten, Is.EqualTo("admin"));
+            Assert.That(_slots.Select(slot => slot.kBenutzer), Is.EquivalentTo(new[] { 2, 1 }));
+            Assert.That(SecureVault.Instance.TryGet(out ZahlungsabgleichTresor gelesen), Is.True);
+            Assert.That(gelesen.Data.Single().Passwort, Is.EqualTo("PIN 12345"));
+            // A wrong administrator password grants nothing.
+            Assert.That(() => SecureVault.Instance.GrantAcces<ZahlungsabgleichTresor>(2, "falsch"), Throws.InstanceOf<melveFen.Classes.Encryption.Exceptions.ValidateLoginException>());
         }
 
         /// <summary>The vault's two tables, kept in the lists, answered as SQL Server would.</summary>

@@ -12,5 +12,10 @@ namespace melveFen.Forms.Zahlungsabgleich.Interfaces
         /// Hands credential data to the account. HasCredentials reports whether data is present.
         /// </summary>
         void SetCredentialData(ICredentialData credentialData);
+
+        /// <summary>
+        /// Was der Dialog zur Freigabe der Zugangsdaten unter seiner Überschrift sagt.
+        /// </summary>
+        string LoginMessage { get; }
     }
 }

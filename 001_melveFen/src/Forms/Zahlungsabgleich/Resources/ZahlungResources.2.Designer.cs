@@ -919,6 +919,15 @@ namespace melveFen.Forms.Zahlungsabgleich.Resources {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to GrantAccessForm_DataSource_set_ZahlungsabgleichVerschlüsselung1.
+        /// </summary>
+        public static string GrantAccessForm_DataSource_set_ZahlungsabgleichVerschlüsselung1 {
+            get {
+                return ResourceManager.GetString("GrantAccessForm_DataSource_set_ZahlungsabgleichVerschlüsselung1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Bitte geben Sie Benutzername und Passwort des Administrators ein..
         /// </summary>
         public static string GrantAccessForm_Header_Description {

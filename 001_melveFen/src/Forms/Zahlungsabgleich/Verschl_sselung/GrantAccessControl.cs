@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Infrastructure.Database.Password;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using talteNor.Binding;
 using privaNix;
@@ -61,7 +60,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Verschlüsselung
                 }
                 // DisplayMember is set after DataSource, so the list shows AnzeigeName.
                 comboBoxAdmin.DataSource = value.Admins.ToList();
-                comboBoxAdmin.DisplayMember = nameof(cylatroBenutzer.AnzeigeName);
+                comboBoxAdmin.DisplayMember = nameof(cylatroBenutzer.DisplayValue);
             }
         }
 

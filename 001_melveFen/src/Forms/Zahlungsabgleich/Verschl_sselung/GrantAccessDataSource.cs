@@ -1,10 +1,11 @@
 using melveFen.Classes;
 using melveFen.Classes.Encryption;
+using melveFen.Forms.Zahlungsabgleich.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.Collections;
-using lanvaFen.Logging;
+using CYLATRO.Framework.Core.Tools.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -109,13 +110,14 @@ namespace melveFen.Forms.Zahlungsabgleich.Verschlüsselung
                     CredentialData = new CredentialData(Konto.Modul.InstanceId.ToString(), ModulPassword);
                     // The cache entry is added before the empty-password check below, so an empty
                     // module password is still cached.
-                    ZahlungsabgleichCachingCredentialManager.Instance.Add(Konto, CredentialData);
+                    ZahlungsabgleichCachingCredentialManager.Instance.Add(Konto.Modul, CredentialData.Passwort);
                     break;
                 case CredentialMode.Database:
                     // Access is granted before credentials are read, because reading them relies
                     // on that grant.
-                    SecureVault.Instance.GrantAcces<EncryptionTypes.Zahlungsabgleich>(SelectedAdmin.kBenutzer, AdminPassword);
-                    CredentialData = ZahlungsabgleichSecureVaultCredentialManager.Instance.GetCredentials(Konto, _logger, new ZahlungsabgleichContext(true, null));
+                    SecureVault.Instance.GrantAcces<Classes.Encryption.EncryptionTypes.Zahlungsabgleich>(SelectedAdmin.kBenutzer, AdminPassword);
+                    CredentialData = ZahlungsabgleichSecureVaultCredentialManager.Instance.TryGetCredentials(Konto.Modul, _logger, out var passwort)
+                        ? new CredentialData(Konto.Modul.InstanceId.ToString(), passwort) : null;
                     break;
                 default:
                     // Any mode other than the two handled ones is rejected.

@@ -1,3 +1,4 @@
+using melveFen.Forms.Zahlungsabgleich.Resources;
 using privaNix;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -34,10 +35,16 @@ namespace melveFen.Forms.Zahlungsabgleich.Verschlüsselung
                 grantAccessControl.DataSource = value;
                 // A null data source is passed to the control, but the header is updated only for
                 // a non-null one.
-                if (value != null)
+                if (value?.Konto != null)
                 {
-                    dlgHeader.Text = string.Format(global::melveFen.Resources.Localize.Zahlungsabgleich.GrantAccessForm_DataSource_set_ZahlungsabgleichVerschlüsselung1, value.Konto.Bezeichnung);
+                    dlgHeader.Text = string.Format(ZahlungResources.GrantAccessForm_DataSource_set_ZahlungsabgleichVerschlüsselung1, value.Konto.Bezeichnung);
                     dlgHeader.Description = value.Konto.LoginMessage;
+                }
+                // Without an account (the modules' credential dialogs) the header asks for the administrator's password.
+                else if (value != null)
+                {
+                    dlgHeader.Text = ZahlungResources.GrantAccessForm_Header_Title;
+                    dlgHeader.Description = ZahlungResources.GrantAccessForm_Header_Description;
                 }
             }
         }

@@ -10,6 +10,7 @@ using Galvira.FinTS;
 using Galvira.FinTS.Forms;
 using System.Diagnostics;
 using System.Reflection;
+using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
 {
@@ -134,7 +135,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
         {
             // Without vault access, the security tab is disabled and stored credentials are not
             // reported as present.
-            var hasAccess = SecureVaultGrantAccessController.HasAccess();
+            var hasAccess = GrantAccessController.HasAccess();
 
             if (!hasAccess)
             {

@@ -15,6 +15,7 @@ using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.UI;
 using prireTec.classes.solsaTec;
 using Galvira.FinTS;
 using Galvira.FinTS.Forms;
+using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
 {
@@ -145,7 +146,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
         private void SetupFinTsAccountForm(Form form, FinTsAccountSettingsControl settingsCtrl, FinTsAccountSecurityControl securityCtrl, FinTsAccountDebugControl debugCtrl)
         {
             // Secure Vault
-            var hasAccess = SecureVaultGrantAccessController.HasAccess();
+            var hasAccess = GrantAccessController.HasAccess();
             if (!hasAccess)
             {
                 securityCtrl.Enabled = false;

@@ -9,6 +9,7 @@ using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.SettlementList;
 using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
+using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Account;
 
@@ -47,7 +48,7 @@ internal sealed class AmazonPayAccountController : DialogControllerAsync<AmazonP
     {
         // Vault access is checked each time the data source is built, so the form shows the
         // current grant state and not a value from when the view model was created.
-        DataSource.HasSecureVaultAccess = SecureVaultGrantAccessController.HasAccess();
+        DataSource.HasSecureVaultAccess = GrantAccessController.HasAccess();
         return DataSource;
     }
 

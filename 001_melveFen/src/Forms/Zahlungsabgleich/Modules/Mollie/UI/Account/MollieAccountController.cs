@@ -7,6 +7,7 @@ using melveFen.Classes;
 using melveFen.Forms.Zahlungsabgleich.Credentials.UI;
 using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.Mollie.UI.Credentials;
+using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Mollie.UI.Account;
 
@@ -41,7 +42,7 @@ internal sealed class MollieAccountController
     protected override MollieAccountViewModel CreateDatasource()
     {
         // Vault access is checked once, when the dialog opens, not on every use.
-        DataSource.HasSecureVaultAccess = SecureVaultGrantAccessController.HasAccess();
+        DataSource.HasSecureVaultAccess = GrantAccessController.HasAccess();
         return DataSource;
     }
 

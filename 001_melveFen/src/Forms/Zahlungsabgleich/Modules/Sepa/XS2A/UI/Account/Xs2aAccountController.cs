@@ -8,6 +8,7 @@ using melveFen.Forms.Zahlungsabgleich.Credentials.UI;
 using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.Client;
+using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.UI.Account;
 
@@ -46,7 +47,7 @@ internal class Xs2aAccountController : DialogControllerAsync<Xs2aAccountControll
     {
         // Checked each time the form is created, so the vault option reflects current access
         // rights.
-        DataSource.HasSecureVaultAccess = SecureVaultGrantAccessController.HasAccess();
+        DataSource.HasSecureVaultAccess = GrantAccessController.HasAccess();
 
         return DataSource;
     }
