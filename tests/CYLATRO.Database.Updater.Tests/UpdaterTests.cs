@@ -12,6 +12,28 @@ namespace CYLATRO.Database.Updater.Tests
     [TestFixture]
     public class UpdaterTests
     {
+        private string _desktop;
+
+        /// <summary>The error logs and notices go to the desktop: a folder of this run's own, as runs side by side share the user's.</summary>
+        [OneTimeSetUp]
+        public void Desktop()
+        {
+            _desktop = Path.Combine(Path.GetTempPath(), "u21-desktop-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_desktop);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", _desktop);
+            Assert.That(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), Is.EqualTo(_desktop));
+        }
+
+        [OneTimeTearDown]
+        public void DesktopEntfernen()
+        {
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", null);
+            if (Directory.Exists(_desktop))
+            {
+                Directory.Delete(_desktop, true);
+            }
+        }
+
         [Test]
         public void Log_WritesOneFilePerMandant_WithEachErrorAndItsInnerException()
         {

@@ -53,6 +53,27 @@ namespace melveFen.Tests
         private IMessageWindowService _messages;
         private IRestoreDbService _restore;
         private IUpdateTaskService _tasks;
+        private string _desktop;
+
+        /// <summary>The error logs and notices go to the desktop: a folder of this run's own, as runs side by side share the user's.</summary>
+        [OneTimeSetUp]
+        public void Desktop()
+        {
+            _desktop = Path.Combine(Path.GetTempPath(), "u21-desktop-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_desktop);
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", _desktop);
+            Assert.That(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), Is.EqualTo(_desktop));
+        }
+
+        [OneTimeTearDown]
+        public void DesktopEntfernen()
+        {
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", null);
+            if (Directory.Exists(_desktop))
+            {
+                Directory.Delete(_desktop, true);
+            }
+        }
 
         /// <summary>The services that answer for the user and the program's tasks in these tests.</summary>
         private sealed class TestModule : ModuleBase
@@ -178,7 +199,6 @@ namespace melveFen.Tests
             var post = new[] { PostTask("fehlerhaft", new Version(1, 6), new InvalidOperationException("Aufgabe fehlgeschlagen")) };
             _tasks.GetPostUpdateTasks(false, Arg.Any<NugetVersion>(), Arg.Any<NugetVersion>()).Returns(post);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            var errorLogs = Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             var controller = new UpdateController();
             EventHandler klick = null;
             klick = (_, _) =>
@@ -198,10 +218,6 @@ namespace melveFen.Tests
             finally
             {
                 Application.Idle -= klick;
-                foreach (var neu in Directory.GetDirectories(Environment.GetFolderPath(Environment.SpecialFolder.Desktop)).Except(errorLogs))
-                {
-                    Directory.Delete(neu, true);
-                }
             }
 
             Assert.That(controller.UpdateSuccessful, Is.False);
