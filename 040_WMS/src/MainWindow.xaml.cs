@@ -41,6 +41,8 @@ namespace WMS
             {
                 GlobalWMS.Instance.LoadWarenlager(loginController.LoginViewModel.CurrentSelectedWarenlager.kWarenLager);
                 GlobalWMS.Instance.ArbeitsplatzInfos = new ArbeitsplatzInfos();
+                GlobalWMS.Instance.DruckWorker = new DruckWorker();
+                GlobalWMS.Instance.VersandWorker = new VersandWorker();
             }
 
             InitializeComponent();

@@ -7,12 +7,12 @@ namespace WMS.Core
     public partial class GlobalWMS
     {
         /// <summary>
-        /// The print service of the workstation; unset while it does not run.
+        /// The print service of the workstation (its settings); the main window creates it after the login.
         /// </summary>
         public DruckWorker DruckWorker { get; set; }
 
         /// <summary>
-        /// The shipping-data import service of the workstation; unset while it does not run.
+        /// The shipping-data import service of the workstation; the main window creates it after the login.
         /// </summary>
         public VersandWorker VersandWorker { get; set; }
 

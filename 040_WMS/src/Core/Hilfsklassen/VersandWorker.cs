@@ -2,9 +2,9 @@
 namespace WMS.Core.Hilfsklassen
 {
     /// <summary>
-    /// The shipping-data import service of the workstation. The first commit holds neither the
-    /// class nor what starts it, so <see cref="GlobalWMS.VersandWorker"/> stays unset and the
-    /// login starts no background import.
+    /// The shipping-data import service of the workstation, created at login beside the print
+    /// service. The first commit holds neither the class nor its import groups (<c>VersandDaten</c>,
+    /// which only the left-out shipping settings name), so it imports nothing.
     /// </summary>
     public class VersandWorker
     {
