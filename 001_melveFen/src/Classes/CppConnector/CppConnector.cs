@@ -262,8 +262,8 @@ public class CppConnector
         return 0;
     }
 
-    // Stand-in: the eBay service is not reachable from this build.
-    public void CopyEbayItem(int kItemOld, int kArtikelNew) => EbayDienst(nameof(CopyEbayItem));
+    /// <summary>Copies the eBay template onto the article, with the settings the user chooses for the new template.</summary>
+    public void CopyEbayItem(int kItemOld, int kArtikelNew) => melveFen.Classes.Ebay.Helper.CopyEbayItemHelper.CopyEbayItem(kItemOld, kArtikelNew);
 
     // Stand-in: the eBay service is not reachable from this build.
     public void EbayDesignVorlagenSync() => EbayDienst(nameof(EbayDesignVorlagenSync));
@@ -281,11 +281,12 @@ public class CppConnector
     // Stand-in: a window of the native main program that the first commit does not hold.
     public void SetAuftragsPrio(int kBestellung) => HauptprogrammFenster(nameof(SetAuftragsPrio));
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
-    public void ErstelleEbayVorlageAusGlobal(int kKategorie) => HauptprogrammFenster(nameof(ErstelleEbayVorlageAusGlobal));
+    /// <summary>Creates the eBay templates of the category's articles from the global templates.</summary>
+    public void ErstelleEbayVorlageAusGlobal(int kKategorie) => melveFen.Classes.Ebay.Helper.CopyEbayItemHelper.ErstelleVorlageAusGlobal(kKategorie);
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
-    public void ErstelleEbayVorlageAusGlobal(string kArtikelList) => HauptprogrammFenster(nameof(ErstelleEbayVorlageAusGlobal));
+    /// <summary>Creates the eBay templates of the articles (their keys separated by ';' or ',') from the global templates.</summary>
+    public void ErstelleEbayVorlageAusGlobal(string kArtikelList) => melveFen.Classes.Ebay.Helper.CopyEbayItemHelper.ErstelleVorlageAusGlobal(
+        (kArtikelList ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList());
 
     /// <summary>The main program has finished updating the media files; no area here waits for it.</summary>
     public void MediendateienAktualisierenBeendet()

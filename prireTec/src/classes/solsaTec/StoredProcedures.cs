@@ -21,6 +21,18 @@ namespace prireTec.classes.solsaTec
             DB.executeLongRunningCommandSQL("EXEC Amazon.spFBABestandAbgleichen");
         }
 
+        /// <summary>
+        /// Kopiert mit spCopyEbayItem die eBay-Vorlage (ebay_item) auf den Artikel, in der Steuerzone; kItemNeu ist danach der
+        /// Schlüssel der Kopie (0, wenn keine entstand). nModus wählt, woher die eBay-Merkmale der Kopie kommen (CopyEbaySpecificsMode).
+        /// </summary>
+        public static void spCopyEbayItem(int kItem, int kArtikel, int kSteuerzone, int nModus, ref int? kItemNeu)
+        {
+            string cItemNeu = DB.getScalar("DECLARE @kItemNeu INT = @kItemVorgabe; EXEC dbo.spCopyEbayItem @kItem, @kArtikel, @kSteuerzone, @nModus, @kItemNeu OUTPUT; SELECT @kItemNeu",
+                new pelriTix("@kItemVorgabe", kItemNeu ?? 0), new pelriTix("@kItem", kItem), new pelriTix("@kArtikel", kArtikel),
+                new pelriTix("@kSteuerzone", kSteuerzone), new pelriTix("@nModus", nModus));
+            kItemNeu = int.TryParse(cItemNeu, out int kNeu) ? kNeu : 0;
+        }
+
         /// <summary>Prüft die Versandboxen des Auftrags gegen die Warenlager.</summary>
         public static void spVersandBoxenWarenlagerPruefen(int kBestellung)
         {

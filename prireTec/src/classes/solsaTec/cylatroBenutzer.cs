@@ -172,5 +172,17 @@ namespace prireTec.classes.solsaTec
                 return oFirma;
             }
         }
+
+        /// <summary>Die Steuerzone der Firma, die der Benutzer vertritt (die erste nach Schlüssel); leer, wenn es keine gibt.</summary>
+        public cylatroSteuerzone Steuerzone
+        {
+            get
+            {
+                var oSteuerzone = new cylatroSteuerzone();
+                oSteuerzone.fillFromDB("SELECT TOP 1 tSteuerzone.* FROM tSteuerzone JOIN tBenutzerFirma ON tBenutzerFirma.kFirma = tSteuerzone.kFirma WHERE tBenutzerFirma.kBenutzer = @kBenutzer ORDER BY tSteuerzone.kSteuerzone",
+                    new pelriTix("@kBenutzer", kBenutzer));
+                return oSteuerzone;
+            }
+        }
     }
 }

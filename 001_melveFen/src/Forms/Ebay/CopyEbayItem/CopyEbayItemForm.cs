@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using talteNor.Forms;
 using melveFen.Forms.Binder;
 using melveFen.Classes.Ebay.Helper;
 using privaNix.Dialog;
