@@ -129,3 +129,24 @@ CREATE TABLE dbo.tConfiguration (
     nConfigurationElement INT NOT NULL,
     cConfiguration NVARCHAR(MAX) NULL
 );
+
+-- The database-wide session locks (melveFen's UniqueAbgleichSessionManager): one row a context while its holder
+-- refreshes dLastCallback.
+IF OBJECT_ID(N'dbo.tUniqueSession', N'U') IS NULL
+CREATE TABLE dbo.tUniqueSession (
+    kSession INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cContext NVARCHAR(255) NOT NULL UNIQUE,
+    dLastCallback DATETIME NOT NULL,
+    cInfo NVARCHAR(255) NULL,
+    cRechnername NVARCHAR(255) NULL
+);
+
+-- The background worker's settings (one row).
+IF OBJECT_ID(N'dbo.tHintergrundDienst', N'U') IS NULL
+CREATE TABLE dbo.tHintergrundDienst (
+    kHintergrundDienst INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    nAktiv TINYINT NOT NULL DEFAULT 0,
+    nKeinShop TINYINT NOT NULL DEFAULT 0,
+    nKundenupdate TINYINT NOT NULL DEFAULT 0,
+    nSek INT NOT NULL DEFAULT 0
+);

@@ -36,6 +36,12 @@ namespace CYLATRO.Database
             DatabaseConnectionFactory(connection).Delete(entities);
         }
 
+        /// <summary>Starts a query on the table of the entity <typeparamref name="T"/>.</summary>
+        public static SelectQuery<T> Select<T>(this SqlConnection connection)
+        {
+            return DatabaseConnectionFactory(connection).Select<T>();
+        }
+
         /// <summary>All rows of the table of <typeparamref name="T"/> (its [Table] attribute, else its name).</summary>
         public static IList<T> FindAll<T>(this SqlConnection connection)
         {

@@ -20,6 +20,7 @@ namespace CYLATRO.Database
         private readonly List<string> _orderings = new List<string>();
         private readonly DynamicParameters _parameters = new DynamicParameters();
         private int _parameterCount;
+        private string _table;
 
         public SelectQuery(IDatabaseConnection connection)
         {
@@ -45,6 +46,13 @@ namespace CYLATRO.Database
             return this;
         }
 
+        /// <summary>Reads from the given table (written as in SQL) instead of the entity's own.</summary>
+        public SelectQuery<T> From(string table)
+        {
+            _table = table;
+            return this;
+        }
+
         public SelectQuery<T> OrderBy<TValue>(Expression<Func<T, TValue>> property)
         {
             _orderings.Add(Translate(property.Body));
@@ -64,11 +72,14 @@ namespace CYLATRO.Database
         /// <summary>The one matching row; throws when there is none or more than one.</summary>
         public T FindSingle() => Run(2).Single();
 
+        /// <summary>The one matching row, or the default where there is none; throws when there are more.</summary>
+        public T FindSingleOrDefault() => Run(2).SingleOrDefault();
+
         /// <summary>The SQL text that the Find methods run.</summary>
         public string ToSql(int? top = null) =>
             "SELECT " + (top.HasValue ? $"TOP ({top.Value}) " : "")
             + string.Join(", ", _map.Properties.Select(p => $"[{EntityMap.Column(p)}]"))
-            + " FROM " + _map.Table
+            + " FROM " + (_table ?? _map.Table)
             + (_conditions.Count > 0 ? " WHERE " + string.Join(" AND ", _conditions) : "")
             + (_orderings.Count > 0 ? " ORDER BY " + string.Join(", ", _orderings) : "");
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using CYLATRO.Shared.Extensions;
 
 namespace CYLATRO.Framework.Core.Tools.Reflection
@@ -42,8 +43,19 @@ namespace CYLATRO.Framework.Core.Tools.Reflection
             return Enum.GetValues(enumType).Cast<Enum>().Select(member => new KeyValuePair<int, string>(Convert.ToInt32(member), member.GetDisplayValue())).ToList();
         }
 
-        public static string GetDisplayName(Enum member)
+        /// <summary>
+        /// The name of the member's <see cref="System.ComponentModel.DataAnnotations.DisplayAttribute"/>, else its
+        /// <see cref="System.ComponentModel.DescriptionAttribute"/>'s text, else the member's name.
+        /// </summary>
+        public static string GetDisplayName(this Enum member)
         {
+            var field = member.GetType().GetField(member.ToString());
+            if (field?.GetCustomAttribute<System.ComponentModel.DataAnnotations.DisplayAttribute>() == null
+                && field?.GetCustomAttribute<System.ComponentModel.DescriptionAttribute>() is { } description)
+            {
+                return description.Description;
+            }
+
             return member.GetDisplayValue();
         }
 

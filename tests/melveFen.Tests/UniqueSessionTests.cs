@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CYLATRO.Database;
+using melveFen.Classes.UniqueSessionManager;
+using Microsoft.Data.SqlClient;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The database-wide session locks (Classes/UniqueSessionManager): a context is taken once across workstations, kept
+    /// by its token and given back when the token ends; a lock counts as held while its holder refreshed it in time.
+    /// </summary>
+    [TestFixture]
+    public class UniqueSessionTests
+    {
+        private IDatabaseConnection _verbindung;
+        private Func<string, IDatabaseConnection> _dbFactory;
+        private Func<SqlConnection, IDatabaseConnection> _sqlFactory;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _verbindung = Substitute.For<IDatabaseConnection>();
+            _dbFactory = DB.DatabaseConnectionFactory;
+            _sqlFactory = DbConnectionExtensionsType.DatabaseConnectionFactory;
+            DB.DatabaseConnectionFactory = _ => _verbindung;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _ => _verbindung;
+            DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DB.DatabaseConnectionFactory = _dbFactory;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _sqlFactory;
+            DB.conString = "";
+        }
+
+        [Test]
+        public void TryEnter_TakesTheContextByItsDescription_AndTheTokenGivesBackOnlyItsOwnRow()
+        {
+            var gesendet = new List<SqlParameter[]>();
+            _verbindung.ExecuteScalar<int>(Arg.Do<string>(_ => { }), Arg.Do<object>(p => gesendet.Add((SqlParameter[])p)), Arg.Any<int?>()).Returns(7, 0);
+
+            using (var token = UniqueAbgleichSessionManager.Instance.TryEnter(UniqueAbgleichSessionManager.SessionTypes.PdfCreator))
+            {
+                Assert.That(token, Is.Not.Null);
+                // A second holder finds the context taken (the MERGE outputs no key) and must not run.
+                Assert.That(UniqueAbgleichSessionManager.Instance.TryEnter(UniqueAbgleichSessionManager.SessionTypes.PdfCreator), Is.Null);
+            }
+
+            _verbindung.Received(2).ExecuteScalar<int>(Arg.Is<string>(sql => sql.StartsWith("MERGE dbo.tUniqueSession") && sql.Contains("> 600 THEN")), Arg.Any<object>(), Arg.Any<int?>());
+            var werte = gesendet[0].ToDictionary(p => p.ParameterName, p => p.Value);
+            Assert.That(werte["@cContext"], Is.EqualTo("PDF-Erzeugung"));
+            Assert.That(werte["@cInfo"], Is.EqualTo(System.Diagnostics.Process.GetCurrentProcess().Id.ToString()));
+            _verbindung.Received(1).ExecuteNonQuery(
+                "DELETE FROM dbo.tUniqueSession WHERE kSession = @kUniqueSession AND cContext = @cContext",
+                Arg.Is<object>(p => ((SqlParameter[])p).Select(s => s.Value).SequenceEqual(new object[] { 7, "PDF-Erzeugung" })),
+                Arg.Any<int?>());
+        }
+
+        [Test]
+        public void IsSessionValid_HoldsWhileTheLastCallbackIsWithinTwiceTheInterval_TheWorkerReadFromItsDatabase()
+        {
+            var abfragen = new List<string>();
+            _verbindung.Select<cylatroUniquesession>().Returns(_ => new SelectQuery<cylatroUniquesession>(_verbindung));
+            var letzter = DateTime.UtcNow.AddSeconds(-50);
+            _verbindung.Query<cylatroUniquesession>(Arg.Do<string>(abfragen.Add), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(_ => new List<cylatroUniquesession> { new cylatroUniquesession { kSession = 3, cContext = "Worker 2.0", dLastCallback = letzter } });
+
+            Assert.That(UniqueAbgleichSessionManager.IsSessionValid(UniqueAbgleichSessionManager.SessionTypes.Worker20), Is.True);
+            Assert.That(abfragen.Last(), Does.Contain(" FROM [eazybusiness].[dbo].[tUniqueSession] WHERE "));
+
+            letzter = DateTime.UtcNow.AddSeconds(-61);
+            Assert.That(UniqueAbgleichSessionManager.IsSessionValid(UniqueAbgleichSessionManager.SessionTypes.Worker20), Is.False);
+
+            // The other contexts are kept every 5 minutes: 9 minutes without a callback still hold the lock.
+            letzter = DateTime.UtcNow.AddMinutes(-9);
+            Assert.That(UniqueAbgleichSessionManager.IsSessionValid(UniqueAbgleichSessionManager.SessionTypes.Shopabgleich), Is.True);
+            Assert.That(abfragen.Last(), Does.Contain(" FROM dbo.tUniqueSession WHERE ").Or.Contains(" FROM [dbo].[tUniqueSession] WHERE "));
+        }
+    }
+}
