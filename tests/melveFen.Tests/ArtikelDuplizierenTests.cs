@@ -20,7 +20,7 @@ namespace melveFen.Tests
             var fake = new FakeConnection((sql, parameters) =>
             {
                 if (sql.StartsWith("SELECT tArtikel.cArtNr", StringComparison.Ordinal))
-                    return FakeConnection.Row("cArtNr", "A-1", "cName", "Tasse");
+                    return FakeConnection.Row("cArtNr", "A-1", "cName", "Tasse", "fArtGewicht", 0.0, "fGewicht", 0.0, "fBreite", 0.0, "fHoehe", 0.0, "fLaenge", 0.0, "fEKNetto", 0.0);
                 if (sql.StartsWith("SELECT COUNT(*) FROM dbo.tArtikel", StringComparison.Ordinal))
                     return FakeConnection.Row("nAnzahl", (string)parameters["@cArtNr"] == "A-1" ? 1 : 0);
                 if (sql.StartsWith("SET XACT_ABORT ON", StringComparison.Ordinal))

@@ -1,13 +1,33 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
+using System.Linq;
 
 namespace prireTec.classes.Models.Artikeldetails
 {
     /// <summary>
-    /// Ein Artikel mit Nummer und Name, aus tArtikel und seiner Beschreibung in der Standardsprache gelesen.
+    /// Ein Artikel mit Nummer und Name, aus tArtikel und seiner Beschreibung in der Standardsprache gelesen, mit seinen
+    /// Maßen, Gewichten und seinem Einkaufspreis.
     /// </summary>
     public class Artikel : IArtikel
     {
+        /// <summary>
+        /// Die Spalte von tArtikel zu jeder Zahl des Artikels.
+        /// </summary>
+        private static readonly Dictionary<string, string> dSpalten = new Dictionary<string, string>
+        {
+            { nameof(ArtikelGewicht), "fArtGewicht" },
+            { nameof(VersandGewicht), "fGewicht" },
+            { nameof(Breite), "fBreite" },
+            { nameof(Hoehe), "fHoehe" },
+            { nameof(Laenge), "fLaenge" },
+            { nameof(Gld), "fEKNetto" },
+        };
+
+        private readonly Dictionary<string, double> dZahlen = new Dictionary<string, double>();
+        private readonly HashSet<string> lGeaendert = new HashSet<string>();
         private string _artikelnummer;
         private string _name;
 
@@ -40,20 +60,66 @@ namespace prireTec.classes.Models.Artikeldetails
             }
         }
 
+        public double ArtikelGewicht { get => Zahl(); set => SetzeZahl(value); }
+
+        public double VersandGewicht { get => Zahl(); set => SetzeZahl(value); }
+
+        public double Breite { get => Zahl(); set => SetzeZahl(value); }
+
+        public double Hoehe { get => Zahl(); set => SetzeZahl(value); }
+
+        public double Laenge { get => Zahl(); set => SetzeZahl(value); }
+
+        public double Gld { get => Zahl(); set => SetzeZahl(value); }
+
+        private double Zahl([System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            return dZahlen.TryGetValue(cName, out double fWert) ? fWert : 0;
+        }
+
+        private void SetzeZahl(double fWert, [System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            dZahlen[cName] = fWert;
+            lGeaendert.Add(cName);
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(cName));
+        }
+
         /// <summary>
-        /// Liest Nummer und Name des Artikels; null, wenn es ihn nicht gibt.
+        /// Schreibt die geänderten Maße, Gewichte und den Einkaufspreis in tArtikel; danach gilt der Artikel als
+        /// unverändert.
+        /// </summary>
+        public void Speichern()
+        {
+            if (lGeaendert.Count == 0)
+                return;
+            List<string> lNamen = dSpalten.Keys.Where(lGeaendert.Contains).ToList();
+            DB.executeCommandSQL(
+                "UPDATE dbo.tArtikel SET " + string.Join(", ", lNamen.Select(c => dSpalten[c] + " = @" + dSpalten[c])) + " WHERE kArtikel = @kArtikel",
+                lNamen.Select(c => new pelriTix("@" + dSpalten[c], dZahlen[c])).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+            lGeaendert.Clear();
+        }
+
+        /// <summary>
+        /// Liest Nummer, Name, Maße, Gewichte und Einkaufspreis des Artikels; null, wenn es ihn nicht gibt.
         /// </summary>
         public static Artikel Laden(int kArtikel)
         {
             DataRow oZeile = DB.getSingleDataRow(
-                "SELECT tArtikel.cArtNr, ISNULL(tArtikelBeschreibung.cName, '') AS cName FROM dbo.tArtikel " +
+                "SELECT tArtikel.cArtNr, ISNULL(tArtikelBeschreibung.cName, '') AS cName, " +
+                "tArtikel.fArtGewicht, tArtikel.fGewicht, tArtikel.fBreite, tArtikel.fHoehe, tArtikel.fLaenge, tArtikel.fEKNetto FROM dbo.tArtikel " +
                 "LEFT JOIN dbo.tArtikelBeschreibung ON tArtikelBeschreibung.kArtikel = tArtikel.kArtikel AND tArtikelBeschreibung.kPlattform = 1 " +
                 "AND tArtikelBeschreibung.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) " +
                 "WHERE tArtikel.kArtikel = @kArtikel",
                 new pelriTix("@kArtikel", kArtikel));
             if (oZeile == null)
                 return null;
-            return new Artikel(kArtikel) { Artikelnummer = oZeile["cArtNr"] as string, Name = oZeile["cName"] as string };
+            var oArtikel = new Artikel(kArtikel) { Artikelnummer = oZeile["cArtNr"] as string, Name = oZeile["cName"] as string };
+            foreach (KeyValuePair<string, string> oSpalte in dSpalten)
+            {
+                if (!(oZeile[oSpalte.Value] is DBNull))
+                    oArtikel.dZahlen[oSpalte.Key] = Convert.ToDouble(oZeile[oSpalte.Value], CultureInfo.InvariantCulture);
+            }
+            return oArtikel;
         }
 
         /// <summary>

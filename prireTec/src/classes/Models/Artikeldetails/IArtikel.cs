@@ -11,5 +11,35 @@ namespace prireTec.classes.Models.Artikeldetails
         /// Artikel-Schlüssel (tArtikel.kArtikel), 0 solange er nicht gespeichert ist.
         /// </summary>
         int kArtikel { get; }
+
+        /// <summary>
+        /// Gewicht des Artikels (tArtikel.fArtGewicht).
+        /// </summary>
+        double ArtikelGewicht { get; set; }
+
+        /// <summary>
+        /// Versandgewicht (tArtikel.fGewicht).
+        /// </summary>
+        double VersandGewicht { get; set; }
+
+        /// <summary>
+        /// Breite (tArtikel.fBreite).
+        /// </summary>
+        double Breite { get; set; }
+
+        /// <summary>
+        /// Höhe (tArtikel.fHoehe).
+        /// </summary>
+        double Hoehe { get; set; }
+
+        /// <summary>
+        /// Länge (tArtikel.fLaenge).
+        /// </summary>
+        double Laenge { get; set; }
+
+        /// <summary>
+        /// Durchschnittlicher Einkaufspreis netto (tArtikel.fEKNetto).
+        /// </summary>
+        double Gld { get; set; }
     }
 }

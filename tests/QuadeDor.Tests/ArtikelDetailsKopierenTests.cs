@@ -1,0 +1,118 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+using privaNix;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// Copying details of an article to others (CYLATRO_ArtikelDetailsKopieren): the dialog lists the targets handed
+    /// over, the chosen area is copied into each of them and saved; a target that cannot be saved keeps its error and
+    /// the dialog opens again.
+    /// </summary>
+    [TestFixture]
+    public class ArtikelDetailsKopierenTests
+    {
+        /// <summary>The source 7 and the targets 8 and 9; <paramref name="vorher"/> sees each statement first (and may refuse it).</summary>
+        private static drariLin.Tests.FakeConnection Datenbank(Action<string, object> vorher = null)
+        {
+            return new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                vorher?.Invoke(sql, parameters.TryGetValue("@kArtikel", out object k) ? k : null);
+                if (!sql.StartsWith("SELECT tArtikel.cArtNr", StringComparison.Ordinal))
+                    return null;
+                int kArtikel = (int)parameters["@kArtikel"];
+                return kArtikel == 7
+                    ? drariLin.Tests.FakeConnection.Row("cArtNr", "A-7", "cName", "Tasse", "fArtGewicht", 0.3m, "fGewicht", 0.4m, "fBreite", 8m, "fHoehe", 10m, "fLaenge", 8m, "fEKNetto", 2.5m)
+                    : drariLin.Tests.FakeConnection.Row("cArtNr", "A-" + kArtikel, "cName", "Becher", "fArtGewicht", 0m, "fGewicht", 0m, "fBreite", 0m, "fHoehe", 0m, "fLaenge", 0m, "fEKNetto", 1m);
+            });
+        }
+
+        /// <summary>
+        /// Closes each message; at the dialog's first opening chooses the first area (dimensions and weights) to replace
+        /// and copies, at its second one hands over the targets with their state and cancels.
+        /// </summary>
+        private static EventHandler MasseErsetzenUndKopieren(Action<string[]> zweitesMal = null)
+        {
+            return (sender, e) =>
+            {
+                var meldung = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Name != "ArtikelDetailsKopierenView");
+                if (meldung != null)
+                {
+                    meldung.Close();
+                    return;
+                }
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "ArtikelDetailsKopierenView");
+                if (dialog == null || "2".Equals(dialog.Tag))
+                    return;
+                var footer = (cylatroDialogFooter)dialog.Controls.Find("DialogFooter", true).Single();
+                if (dialog.Tag == null)
+                {
+                    dialog.Tag = "1";
+                    ((DataGridView)dialog.Controls.Find("StrategienGrid", true).Single()).Rows[0].Cells[2].Value = true;
+                    footer.getButton(cylatroFooterType.OK).PerformClick();
+                    return;
+                }
+                dialog.Tag = "2";
+                zweitesMal?.Invoke(((ListView)dialog.Controls.Find("ZielArtikelListView", true).Single()).Items.Cast<ListViewItem>()
+                    .Select(i => i.SubItems[0].Text + " " + i.SubItems[2].Text).ToArray());
+                footer.getButton(cylatroFooterType.Abort).PerformClick();
+            };
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_TheChosenAreaIsWrittenIntoEveryTarget_NotThePurchasePrice()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = MasseErsetzenUndKopieren();
+            Application.Idle += idle;
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9;7");
+
+                Assert.That(result, Is.EqualTo(0));
+                var updates = fake.Sent("UPDATE dbo.tArtikel");
+                Assert.That(updates.Select(u => u["@kArtikel"]), Is.EqualTo(new object[] { 8, 9 }));
+                Assert.That(updates[0]["@fArtGewicht"], Is.EqualTo(0.3));
+                Assert.That(updates[0]["@fLaenge"], Is.EqualTo(8.0));
+                Assert.That(updates[0].ContainsKey("@fEKNetto"), Is.False);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_ATargetThatCannotBeSaved_KeepsItsErrorAndTheDialogOpensAgain()
+        {
+            var fake = Datenbank((sql, k) =>
+            {
+                if (sql.StartsWith("UPDATE dbo.tArtikel", StringComparison.Ordinal) && (int)k == 9)
+                    throw new InvalidOperationException("gesperrt");
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] ziele = null;
+            EventHandler idle = MasseErsetzenUndKopieren(z => ziele = z);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8,9");
+
+                Assert.That(ziele, Is.EqualTo(new[] { "A-8 Kopiert", "A-9 gesperrt" }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+    }
+}
