@@ -43,6 +43,8 @@ using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern;
 using CYLATRO.Wawi.Verkaufsverwaltung.Auftragsdetails;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails;
+using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.ExterneRechnungsdetails;
+using CYLATRO.Wawi.Verkaufsverwaltung.ExterneRechnungsdetails;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Rechnungskorrektur;
 using CYLATRO.Wawi.Verkaufsverwaltung.Rechnungskorrektur;
 using CYLATRO.Wawi.Windows;
@@ -65,6 +67,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IUsageStatisticsConsentUiService, UsageStatisticsConsentUiService>();
             typeRegistrar.RegisterTypeInstance<IAuftragsdetailsDialogService, AuftragsdetailsDialogService>();
             typeRegistrar.RegisterTypeInstance<IRechnungskorrekturDialogService, RechnungskorrekturDialogService>();
+            typeRegistrar.RegisterTypeInstance<IExternerBelegDetailsDialogService, ExternerBelegDetailsDialogService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<ILicenseService, LicenseService>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using melveFen.Classes.Rechteverwaltung;
+using melveFen.Forms.Beschaffung;
+using melveFen.Forms.Service.DialogMessage;
+using melveFen.Forms.Service.Logging;
+using melveFen.Forms.Verkaufsverwaltung.Service;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The sales lists' actions (Forms/Verkaufsverwaltung/Service): the orders' and offers' missing stock goes onto the
+    /// purchase list through its dialog, for those who hold the right.
+    /// </summary>
+    [TestFixture]
+    public class VerkaufAktionenTests
+    {
+        private FakeConnection _fake;
+        private IDialogMessageFacade _meldungen;
+        private EinkaufslisteActionService _einkaufsliste;
+
+        private void Datenbank(params BenutzerRecht[] rechte)
+        {
+            _fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tBenutzerRecht"))
+                {
+                    var tabelle = new DataTable();
+                    tabelle.Columns.Add("kRecht", typeof(int));
+                    foreach (var recht in rechte)
+                        tabelle.Rows.Add((int)recht);
+                    return tabelle;
+                }
+                if (sql.StartsWith("SELECT tArtikel.*, tAuftrag.cAuftragsNr AS cBestellNr"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cHAN", "H5", "cTeilbar", "N", "nIstVater", 0, "kStueckliste", 0, "cLagerVariation", "N",
+                        "cBestellNr", "AU-4", "nAnzahl", 3.0, "nAuftragstyp", 1, "fFehlbestand", 2.0, "fAnzahl", 0.0);
+                if (sql.StartsWith("SELECT * FROM dbo.tWarenlager WHERE nAktiv = 1"))
+                    return FakeConnection.Row("kWarenLager", 3, "cName", "Lager1");
+                return null;
+            });
+            DB.Verbindung = () => _fake;
+            Rechte.Instance.ClearRechte();
+        }
+
+        [SetUp]
+        public void SetUp()
+        {
+            _meldungen = Substitute.For<IDialogMessageFacade>();
+            _einkaufsliste = new EinkaufslisteActionService(Substitute.For<ILoggingFacade>(), _meldungen);
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DB.Verbindung = DB.ConnectionFactory;
+            Rechte.Instance.ClearRechte();
+        }
+
+        [Test]
+        public void FehlbestandSetzenAuftrag_PutsTheOrdersMissingStockIntoThePurchaseListDialog()
+        {
+            Datenbank(BenutzerRecht.EinkaufslisteHinzufuegen);
+            int nZeilen = -1;
+            EventHandler idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ArtikelEinkaufslisteAddMultiArtikel>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                nZeilen = ((talteNor.cylatroListViewEx.cylatroListViewEx)dialog.Controls.Find("lvArtikelEinkaufsListe", true).Single()).DataObjectList.Count;
+                dialog.Close();
+            };
+            Application.Idle += idle;
+            try
+            {
+                Assert.That(_einkaufsliste.FehlbestandSetzenAuftrag(new[] { 4, 9 }), Is.True);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+
+            Assert.That(nZeilen, Is.EqualTo(1));
+            var abfrage = _fake.Sent("SELECT tArtikel.*, tAuftrag.cAuftragsNr AS cBestellNr").Single();
+            Assert.That(abfrage.Values, Is.SupersetOf(new object[] { 4, 9 }));
+            _meldungen.DidNotReceiveWithAnyArgs().ShowRightsError(default);
+        }
+
+        [Test]
+        public void FehlbestandSetzen_WithoutItsRight_ReportsTheRightOfOrdersOrOffers_AnEmptyWarehouseSelectionAsksNothing()
+        {
+            Datenbank(BenutzerRecht.EinkaufslisteHinzufuegen);
+            Assert.That(_einkaufsliste.FehlbestandSetzenAngebot(new[] { 4 }), Is.False);
+            _meldungen.Received(1).ShowRightsError(BenutzerRecht.AngeboteEinkaufslisteHinzufuegen);
+
+            Datenbank();
+            Assert.That(_einkaufsliste.FehlbestandSetzenAuftrag(Enumerable.Empty<int>()), Is.False);
+            _meldungen.Received(1).ShowRightsError(BenutzerRecht.EinkaufslisteHinzufuegen);
+            Assert.That(_einkaufsliste.FehlBestandWarenLagerSetzen(Enumerable.Empty<int>()), Is.False);
+            _meldungen.Received(1).ShowRightsError(BenutzerRecht.EinkaufslisteHinzufuegen);
+            Assert.That(_fake.Sent("SELECT tArtikel.*"), Is.Empty);
+        }
+    }
+}
