@@ -235,6 +235,12 @@ namespace prireTec
                 insertInDB();
         }
 
+        /// <summary>Speichert jedes Objekt (wie <see cref="saveInDB"/>).</summary>
+        public void Save()
+        {
+            saveInDB();
+        }
+
         /// <summary>Speichert jedes Objekt (neu oder geändert).</summary>
         public void saveInDB()
         {

@@ -88,6 +88,36 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void LayoutMigration_1_4_9_0_RewritesTheUsersXmlLayoutsAsGridLayouts_WithoutTheColumnsThatHaveNoKey()
+        {
+            const string xml = "<UserLayout><Columns>"
+                               + "<Column><Value type=\"Key\">Name</Value><Value type=\"Caption\">Artikelname</Value><Value type=\"Visible\">false</Value><Value type=\"FixedWidth\">120</Value></Column>"
+                               + "<Column><Value type=\"Caption\">ohne Schlüssel</Value></Column>"
+                               + "</Columns></UserLayout>";
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT COUNT(*) FROM tUserLayout", System.StringComparison.Ordinal)
+                ? FakeConnection.Row("nAnzahl", 1)
+                : sql.Contains(" * FROM ")
+                    ? FakeConnection.Row("kUserLayout", 3, "cName", "ArtikelVerwaltungArtikelliste", "cWert", xml)
+                    : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                new UserLayoutMigration_1_4_9_0().Run(System.IntPtr.Zero);
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+
+            Assert.That(fake.Sent("SELECT * FROM dbo.tUserLayout").Single().Values, Is.EquivalentTo(new CYLATRO.Data.Contracts.Keys.DefinedListViewLayoutKeys().Select(key => key.Name)));
+            var update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tUserLayout", System.StringComparison.Ordinal)).Value;
+            var layout = JsonConvert.DeserializeObject<GridLayout>(update.Values.OfType<string>().Single(wert => wert.StartsWith("{")));
+            Assert.That(layout.Columns.Keys, Is.EqualTo(new[] { "Name" }));
+            Assert.That((layout.Columns["Name"].Header, layout.Columns["Name"].Visible, layout.Columns["Name"].Width), Is.EqualTo(("Artikelname", false, 120d)));
+            Assert.That(UserLayoutMigration_1_4_9_0.MigrateLayoutToNewFormat("<UserLayout/>"), Is.Empty);
+        }
+
+        [Test]
         public void NoticeTask_ReadsItsTextsFromTheUpdatesResources()
         {
             var meldungen = Substitute.For<IMeldungsFramework>();

@@ -7,7 +7,6 @@ using DevExpress.Data;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.BenutzerEinstellungen.GridLayout;
 using CYLATRO.Data.DataGateway.Mapping;
-using static CYLATRO.Data.DataGateway.Mapping.MappingExtensions;
 using melveFen.Classes.Update.Interface;
 using prireTec;
 using prireTec.classes.solsaTec;
