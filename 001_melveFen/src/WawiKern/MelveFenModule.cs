@@ -37,6 +37,8 @@ using melveFen.Forms.Preiskalkulationslogbuch;
 using melveFen.Services;
 using melveFen.WPF.Login;
 using melveFen.WawiKern.CoreConnector;
+using CYLATRO.Wawi.CoreConnector.Contracts.Zahlungen;
+using melveFen.Forms.Zahlungsabgleich.UpdateMigrationen.KontoeinstellungenMigration;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace melveFen.WawiKern
@@ -87,6 +89,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IDraderioMerchantDataGateway, DraderioMerchantDataGateway>();
             typeRegistrar.RegisterTypeInstance<IDraderioFulfillerDataGateway, DraderioFulfillerDataGateway>();
             typeRegistrar.RegisterTypeInstance<IDispatcherReceiverFactory, DispatcherReceiverFactory>();
+            // The new client's migration of the payment matching modules' stored settings into their accounts.
+            typeRegistrar.RegisterTypeInstance<IZahlungsabgleichKontoMigrationService, ZahlungsabgleichKontoMigrationService>();
             // The program's messages between its windows (a saved payment provider, …).
             typeRegistrar.RegisterTypeInstance<Easy.MessageHub.IMessageHub, Easy.MessageHub.MessageHub>();
         }

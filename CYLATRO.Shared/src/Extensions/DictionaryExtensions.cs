@@ -14,5 +14,33 @@ namespace CYLATRO.Shared.Extensions
                 dictionary.Add(item.Key, item.Value);
             }
         }
+
+        /// <summary>
+        /// The value under <paramref name="key"/>, else <paramref name="defaultValue"/>; a null key or dictionary finds none.
+        /// </summary>
+        public static TValue GetValueOrDefaultNullSafe<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue defaultValue = default)
+        {
+            return dictionary != null && key != null && dictionary.TryGetValue(key, out var value) ? value : defaultValue;
+        }
+
+        /// <inheritdoc cref="GetValueOrDefaultNullSafe{TKey,TValue}(IDictionary{TKey,TValue},TKey,TValue)"/>
+        public static TValue GetValueOrDefaultNullSafe<TKey, TValue>(this IReadOnlyDictionary<TKey, TValue> dictionary, TKey key, TValue defaultValue = default)
+        {
+            return dictionary != null && key != null && dictionary.TryGetValue(key, out var value) ? value : defaultValue;
+        }
+
+        /// <inheritdoc cref="GetValueOrDefaultNullSafe{TKey,TValue}(IDictionary{TKey,TValue},TKey,TValue)"/>
+        public static TValue GetValueOrDefaultNullSafe<TKey, TValue>(this Dictionary<TKey, TValue> dictionary, TKey key, TValue defaultValue = default)
+        {
+            return ((IDictionary<TKey, TValue>)dictionary).GetValueOrDefaultNullSafe(key, defaultValue);
+        }
+
+        /// <summary>
+        /// The value under <paramref name="key"/>, else the type's default.
+        /// </summary>
+        public static TValue GetValueOrDefault<TKey, TValue>(this Dictionary<TKey, TValue> dictionary, TKey key)
+        {
+            return dictionary.TryGetValue(key, out var value) ? value : default;
+        }
     }
 }

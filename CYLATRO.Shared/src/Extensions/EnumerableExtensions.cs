@@ -146,5 +146,13 @@ namespace CYLATRO.Shared.Extensions
         {
             yield return item;
         }
+
+        /// <summary>
+        /// An array that holds only the item.
+        /// </summary>
+        public static T[] YieldToArray<T>(this T item)
+        {
+            return new[] { item };
+        }
     }
 }

@@ -17,5 +17,14 @@ namespace CYLATRO.Shared.Extensions
         {
             return string.IsNullOrEmpty(value) ? null : value;
         }
+
+        /// <summary>
+        /// The parts of the text between the separators (as string.Split(char, StringSplitOptions) of .NET Core, which
+        /// .NET Framework lacks).
+        /// </summary>
+        public static string[] Split(this string value, char separator, System.StringSplitOptions options)
+        {
+            return value.Split(new[] { separator }, options);
+        }
     }
 }

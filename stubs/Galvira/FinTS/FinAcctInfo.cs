@@ -10,5 +10,13 @@ namespace Galvira.FinTS
         public string AcctNo { get; set; }
 
         public string BankCode { get; set; }
+
+        public string AcctHolderName { get; set; }
+
+        public string AcctName { get; set; }
+
+        public FinAcctTypeClass AcctTypeClass { get; set; }
+
+        public string AcctCcy { get; set; }
     }
 }

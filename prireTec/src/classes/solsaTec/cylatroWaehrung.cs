@@ -21,5 +21,13 @@ namespace prireTec.classes.solsaTec
             get { return get("cName", true); }
             set { set("cName", value); }
         }
+
+        /// <summary>Die Standardwährung (nStandard); ohne eine solche ein leerer Datensatz.</summary>
+        public static cylatroWaehrung getStdWaehrung()
+        {
+            var oWaehrung = new cylatroWaehrung();
+            oWaehrung.fillFromDB("SELECT TOP 1 * FROM tWaehrung WHERE nStandard = 1 ORDER BY kWaehrung");
+            return oWaehrung;
+        }
     }
 }

@@ -67,7 +67,7 @@ internal sealed class AmazonPayKontoeinstellungenMigration : IKontoeinstellungen
         // The account entity is passed on so its workflows can be migrated along with it.
         var itemsToMigrate = new List<WorkflowMigrationItem>
         {
-            WorkflowMigrationItem.Create(accountEntity)
+            WorkflowMigrationItem.Create(accountEntity, kontoidentifikation: null)
         };
 
         return new(afterSettings, itemsToMigrate);

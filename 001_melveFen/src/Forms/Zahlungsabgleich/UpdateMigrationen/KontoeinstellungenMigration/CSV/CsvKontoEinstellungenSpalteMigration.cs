@@ -1,4 +1,3 @@
-using CYLATRO.Sys.Core.Constants;
 using Newtonsoft.Json;
 
 namespace melveFen.Forms.Zahlungsabgleich.UpdateMigrationen.KontoeinstellungenMigration.CSV

@@ -32,7 +32,7 @@ namespace melveFen.Forms.Zahlungsabgleich.UpdateMigrationen.KontoeinstellungenMi
             [JsonProperty(nameof(FetchNonBookedTransactions))] bool fetchNonBookedTransactions,
             [JsonProperty(nameof(UseBatchBookings))] bool useBatchBookings,
             [JsonProperty(nameof(UseDebug))] bool useDebug,
-            [JsonProperty(nameof(UseSepaFormat))] bool? useSepaFormat,
+            [JsonProperty("UseSepaFormat")] bool? useSepaFormat,
             [JsonProperty(nameof(FetchMethod))] int? fetchMethod,
             [JsonProperty(nameof(FetchBookedTransactions), DefaultValueHandling = DefaultValueHandling.Populate), DefaultValue(true)] bool fetchBookedTransactions) : this(new EbicsContact(), settings, [])
         {

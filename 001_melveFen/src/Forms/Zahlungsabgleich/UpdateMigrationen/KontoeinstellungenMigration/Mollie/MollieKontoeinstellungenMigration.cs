@@ -153,7 +153,7 @@ internal sealed class MollieKontoeinstellungenMigration : IKontoeinstellungenMig
         };
         List<WorkflowMigrationItem> workflowMigrationItems =
         [
-            WorkflowMigrationItem.Create(zahlungsabgleichAccount, extensions: null),
+            WorkflowMigrationItem.Create(zahlungsabgleichAccount, kontoidentifikation: null),
         ];
         return new KontoeinstellungenMigrationResult(accountSettingsAfterMigration, workflowMigrationItems);
     }

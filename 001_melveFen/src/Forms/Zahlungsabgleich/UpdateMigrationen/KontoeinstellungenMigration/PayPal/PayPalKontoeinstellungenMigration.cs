@@ -257,7 +257,7 @@ internal sealed class PayPalKontoeinstellungenMigration : IKontoeinstellungenMig
         };
         List<WorkflowMigrationItem> workflowMigrationItems =
         [
-            WorkflowMigrationItem.Create(zahlungsabgleichAccount, extensions: null),
+            WorkflowMigrationItem.Create(zahlungsabgleichAccount, kontoidentifikation: null),
         ];
         return new KontoeinstellungenMigrationResult(accountSettingsAfterMigration, workflowMigrationItems);
     }

@@ -142,7 +142,7 @@ internal sealed class XmlKontoeinstellungenMigration : IKontoeinstellungenMigrat
         var accountSettingsAfterMigration = new XmlAccountSettingsAfterMigration();
         List<WorkflowMigrationItem> workflowMigrationItems =
         [
-            WorkflowMigrationItem.Create(zahlungsabgleichAccount, extensions: null),
+            WorkflowMigrationItem.Create(zahlungsabgleichAccount, kontoidentifikation: null),
         ];
         return new KontoeinstellungenMigrationResult(accountSettingsAfterMigration, workflowMigrationItems);
     }

@@ -73,7 +73,7 @@ internal sealed class Xs2aKontoeinstellungenMigration : IKontoeinstellungenMigra
         };
         List<WorkflowMigrationItem> workflowMigrationItems =
         [
-            WorkflowMigrationItem.Create(zahlungsabgleichAccount, extensions: null),
+            WorkflowMigrationItem.Create(zahlungsabgleichAccount, kontoidentifikation: null),
         ];
         return new KontoeinstellungenMigrationResult(accountSettingsAfterMigration, workflowMigrationItems);
     }

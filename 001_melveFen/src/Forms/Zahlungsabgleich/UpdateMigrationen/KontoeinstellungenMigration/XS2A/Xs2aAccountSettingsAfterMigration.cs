@@ -13,7 +13,7 @@ internal sealed class Xs2aAccountSettingsAfterMigration
     /// Defaults to the EUR name when neither constructor sets a currency.
     /// </summary>
     [JsonProperty("Currency")]
-    public string Currency { get; set; } = Enum.GetName(Xs2aWaehrung.EUR)!;
+    public string Currency { get; set; } = "EUR";
     
     /// <summary>
     /// Json.NET uses this constructor on deserialisation. A JSON property that is missing binds to

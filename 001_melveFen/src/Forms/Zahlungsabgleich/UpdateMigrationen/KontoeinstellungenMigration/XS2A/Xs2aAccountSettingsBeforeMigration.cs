@@ -81,7 +81,7 @@ internal sealed class Xs2aAccountSettingsBeforeMigration
     public Xs2aKontotypMigration AccountType { get; set; }
 
     [JsonProperty("Currency")]
-    public string Currency { get; set; } = Enum.GetName(Xs2aWaehrung.EUR)!;
+    public string Currency { get; set; } = "EUR";
 
     [JsonProperty("CreditCardNumber")]
     public string CreditCardNumber { get; set; }
@@ -156,7 +156,7 @@ internal sealed class Xs2aAccountSettingsBeforeMigration
         public string AccountBic { get; set; }
 
         [JsonProperty("AccountCurrency")]
-        public string AccountCurrency { get; set; } = Enum.GetName(Xs2aWaehrung.EUR)!;
+        public string AccountCurrency { get; set; } = "EUR";
 
         [JsonProperty("UserId")]
         public string UserId { get; set; }
