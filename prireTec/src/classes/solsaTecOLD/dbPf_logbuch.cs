@@ -15,5 +15,14 @@ namespace prireTec.classes.solsaTecOLD
                 new pelriTix("@kUser", kUser), new pelriTix("@cBereich", cBereich ?? string.Empty),
                 new pelriTix("@cText", cText ?? string.Empty), new pelriTix("@cDetails", cDetails ?? string.Empty));
         }
+
+        /// <summary>
+        /// Schreibt einen Eintrag der Art <paramref name="eTyp"/> für das Amazon-Konto <paramref name="kUser"/> ins Logbuch; die
+        /// Einzelheiten nennen die Art.
+        /// </summary>
+        public static void doLog(int kUser, string cBereich, string cText, CYLATRO.Shared.DataContract.Common.eLogbuchEintragTyp eTyp)
+        {
+            doLog(kUser, cBereich, cText, eTyp.ToString());
+        }
     }
 }

@@ -10,6 +10,13 @@ namespace melveFen.Classes.plattformen.calls.amazon;
 /// </summary>
 public abstract class AmazonCall : Call
 {
+    /// <summary>
+    /// A call without a debug session and with the default options; its caller sets the address and the account.
+    /// </summary>
+    protected AmazonCall()
+    {
+    }
+
     protected AmazonCall(ICallDebugSession debugSession, IPlattformAbgleichOptionen plattformAbgleichOptionen)
         : base(debugSession, plattformAbgleichOptionen)
     {
