@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using prireTec;
 using prireTec.classes.Models.Artikeldetails.AusgabeWege;
 using prireTec.classes.Models.ProxyBase.Interfaces;
@@ -51,5 +53,25 @@ internal class AdoptPicturesExecutionService
             new pelriTix("@ShopToAdoptFor", shopToAdoptFor),
             new pelriTix("@ShopToAdoptFrom", outputChannelsToAdoptPicturesFrom.Pk),
             new pelriTix("@ShopPlattform", 2));
+    }
+
+    /// <summary>
+    /// Copies the picture assignments of the given articles from a sales channel into a web shop, as
+    /// <see cref="AdoptPicturesFromWebShopSortimentverwaltung"/> does for all articles: an article that already has
+    /// a picture in the target shop keeps its pictures.
+    /// </summary>
+    internal void AdoptPicturesForArtikel(IReadOnlyList<int> artikel, int shopToAdoptFor, IAusgabeWeg outputChannelToAdoptPicturesFrom)
+    {
+        string artikelIn = string.Join(", ", artikel.Select((kArtikel, i) => "@kArtikel" + i));
+        var parameter = artikel.Select((kArtikel, i) => new pelriTix("@kArtikel" + i, kArtikel))
+            .Concat(new[] { new pelriTix("@ShopToAdoptFor", shopToAdoptFor), new pelriTix("@AdoptFrom", outputChannelToAdoptPicturesFrom.Pk) })
+            .ToArray();
+        string quelle = outputChannelToAdoptPicturesFrom.IsTypeEbay ? "t1.kEbayUser = @AdoptFrom AND t1.kPlattform = 30" : "t1.kShop = @AdoptFrom AND t1.kPlattform = 2";
+        DB.executeNonQuery(@"INSERT INTO dbo.tArtikelBildPlattform (kBild, kArtikel, kPlattform, kShop, nNr, nInet, kEbayUser)
+                                    SELECT kBild, kArtikel, 2 AS kPlattform, @ShopToAdoptFor AS kShop, nNr, 1, 0 AS kEbayUser
+                                    FROM dbo.tArtikelBildPlattform t1
+                                    WHERE " + quelle + @" AND t1.kArtikel IN (" + artikelIn + @")
+                                    AND NOT EXISTS (SELECT * FROM dbo.tArtikelBildPlattform t2 WHERE t2.kArtikel = t1.kArtikel AND t2.kShop = @ShopToAdoptFor AND t2.kPlattform = 2)",
+            parameter);
     }
 }

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using privaNix;
 using melveFen.Models.Bilder.AdoptPictures;
-using mellaRel.Localization.Localization;
+using static mellaRel.Localization.Localization;
 
 namespace melveFen.Forms.Bilder.Bilduebernahme
 {

@@ -1,0 +1,13 @@
+using prireTec.classes.Models.ProxyBase.Interfaces;
+
+namespace prireTec.classes.Models.Shop
+{
+    /// <summary>
+    /// Ein Webshop (tShop).
+    /// </summary>
+    public interface IShop : IProxyWithPk<IShop>
+    {
+        /// <summary>Name des Shops (tShop.cName).</summary>
+        string Name { get; }
+    }
+}
