@@ -39,6 +39,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Auftragsdetails
         public void EditModel(VerkaufAuftragKey auftragKey, nint ownerWindowHandle = 0, bool modal = false) => Fenster(nameof(EditModel), auftragKey.kAuftrag, ownerWindowHandle);
 
         // Stand-in: a plain window.
+        public void EditModel(RechnungKey rechnungKey) => Fenster(nameof(EditModel) + " Rechnung", rechnungKey.kRechnung, 0);
+
+        // Stand-in: a plain window.
         public void OpenModel(VerkaufAuftragKey auftragKey) => Fenster(nameof(OpenModel), auftragKey.kAuftrag, 0);
 
         private static void Fenster(string cAufruf, int kSchluessel, nint ownerWindowHandle)

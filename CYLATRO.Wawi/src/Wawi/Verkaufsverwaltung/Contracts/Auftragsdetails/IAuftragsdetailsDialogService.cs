@@ -58,6 +58,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails
         void EditModel(VerkaufAuftragKey auftragKey, nint ownerWindowHandle = 0, bool modal = false);
 
         /// <summary>
+        /// The order of the stored invoice for editing.
+        /// </summary>
+        void EditModel(RechnungKey rechnungKey);
+
+        /// <summary>
         /// The stored sales document, as it is.
         /// </summary>
         void OpenModel(VerkaufAuftragKey auftragKey);
