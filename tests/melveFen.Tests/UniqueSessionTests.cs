@@ -42,7 +42,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void TryEnter_TakesTheContextByItsDescription_AndTheTokenGivesBackOnlyItsOwnRow()
+        public void TryEnter_TakesTheContextByItsDescription_AndTheTokenKeepsItInUtcAndGivesBackOnlyItsOwnRow()
         {
             var gesendet = new List<SqlParameter[]>();
             _verbindung.ExecuteScalar<int>(Arg.Do<string>(_ => { }), Arg.Do<object>(p => gesendet.Add((SqlParameter[])p)), Arg.Any<int?>()).Returns(7, 0);
@@ -52,12 +52,16 @@ namespace melveFen.Tests
                 Assert.That(token, Is.Not.Null);
                 // A second holder finds the context taken (the MERGE outputs no key) and must not run.
                 Assert.That(UniqueAbgleichSessionManager.Instance.TryEnter(UniqueAbgleichSessionManager.SessionTypes.PdfCreator), Is.Null);
+                // Kept alive in UTC, the time the manager takes and checks the lock by.
+                token.Touch();
             }
 
             _verbindung.Received(2).ExecuteScalar<int>(Arg.Is<string>(sql => sql.StartsWith("MERGE dbo.tUniqueSession") && sql.Contains("> 600 THEN")), Arg.Any<object>(), Arg.Any<int?>());
             var werte = gesendet[0].ToDictionary(p => p.ParameterName, p => p.Value);
             Assert.That(werte["@cContext"], Is.EqualTo("PDF-Erzeugung"));
             Assert.That(werte["@cInfo"], Is.EqualTo(System.Diagnostics.Process.GetCurrentProcess().Id.ToString()));
+            _verbindung.Received(1).ExecuteNonQuery(
+                "UPDATE dbo.tUniqueSession SET dLastCallback = GETUTCDATE() WHERE cContext = @cContext AND kSession = @kUniqueSession", Arg.Any<object>(), Arg.Any<int?>());
             _verbindung.Received(1).ExecuteNonQuery(
                 "DELETE FROM dbo.tUniqueSession WHERE kSession = @kUniqueSession AND cContext = @cContext",
                 Arg.Is<object>(p => ((SqlParameter[])p).Select(s => s.Value).SequenceEqual(new object[] { 7, "PDF-Erzeugung" })),

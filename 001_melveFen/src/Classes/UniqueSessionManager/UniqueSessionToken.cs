@@ -34,9 +34,9 @@ public sealed class UniqueSessionToken : IUniqueSessionToken
             using var conn = DB.ConnectionFactory();
             UniqueAbgleichSessionManager.Logger.Debug($"Aktualisiere Sitzung für Kontext {_context}, Id {_id}");
             // Filtering on kSession keeps a token from renewing a lock that has since been taken
-            // over by another session.
+            // over by another session. The time is UTC, as the session manager takes and checks it.
             conn.ExecuteNonQuery(
-                "UPDATE dbo.tUniqueSession SET dLastCallback = GETDATE() WHERE cContext = @cContext AND kSession = @kUniqueSession",
+                "UPDATE dbo.tUniqueSession SET dLastCallback = GETUTCDATE() WHERE cContext = @cContext AND kSession = @kUniqueSession",
                 new SqlParameter("@kUniqueSession", _id),
                 new SqlParameter("@cContext", _context)
             );
