@@ -65,5 +65,60 @@ namespace QuadeDor.Tests
             Assert.That(geloescht, Is.EqualTo(3));
             Assert.That(nachher, Is.EqualTo(new[] { "BOOT" }));
         }
+
+        [Test]
+        public void KategorieVisibility_ShowsTheCategoriesOfTheChosenMarketplace_AndSavesATickedOneAsActive()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                var table = new System.Data.DataTable();
+                if (sql.StartsWith("SELECT * FROM pf_amazon_group"))
+                {
+                    foreach (string spalte in new[] { "kGroup", "cName", "kPlattform", "nAktiv" })
+                        table.Columns.Add(spalte, spalte == "cName" ? typeof(string) : typeof(int));
+                    table.Rows.Add(1, "Schuhe", 51, 1);
+                    table.Rows.Add(2, "Bücher", 51, 0);
+                    table.Rows.Add(3, "Shoes", 61, 1);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT * FROM tPlattform"))
+                {
+                    table.Columns.Add("nPlattform", typeof(int));
+                    table.Columns.Add("cName", typeof(string));
+                    table.Rows.Add(51, "Amazon.de");
+                    table.Rows.Add(61, "Amazon.co.uk");
+                    return table;
+                }
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] alle = null, deutsche = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<AmazonKategorieStateConfigForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                var liste = (ListView)form.Controls["listViewKategorien"];
+                Func<string[]> zeilen = () => liste.Items.Cast<ListViewItem>().Select(i => i.Text + "/" + i.SubItems[1].Text + "/" + i.Checked).ToArray();
+                alle = zeilen();
+                var filter = (ComboBox)form.Controls["groupBoxFilter"].Controls["platformFilterComboBox"];
+                filter.SelectedIndex = filter.Items.Cast<System.Collections.Generic.KeyValuePair<int, string>>().ToList().FindIndex(p => p.Value == "Amazon.de");
+                deutsche = zeilen();
+                liste.Items[1].Checked = true;
+                form.Close();
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_AmazonListing_config_Kategorie_Visibility("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(alle, Is.EqualTo(new[] { "Schuhe/Amazon.de/True", "Bücher/Amazon.de/False", "Shoes/Amazon.co.uk/True" }));
+            Assert.That(deutsche, Is.EqualTo(new[] { "Schuhe/Amazon.de/True", "Bücher/Amazon.de/False" }));
+            var gespeichert = fake.Sent("UPDATE pf_amazon_group SET nAktiv").Single();
+            Assert.That(gespeichert["@nAktiv"], Is.EqualTo(1));
+            Assert.That(gespeichert["@kGroup"], Is.EqualTo(2));
+        }
     }
 }
