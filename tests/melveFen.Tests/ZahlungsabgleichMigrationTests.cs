@@ -4,6 +4,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.CoreConnector.Contracts.Zahlungen;
 using melveFen.Forms.Zahlungsabgleich;
 using melveFen.Forms.Zahlungsabgleich.UpdateMigrationen.KontoeinstellungenMigration;
+using melveFen.Forms.Zahlungsabgleich.UpdateMigrationen.KontoeinstellungenMigration.EBICS;
 using melveFen.Forms.Zahlungsabgleich.UpdateMigrationen.KontoeinstellungenMigration.FinTS;
 using melveFen.WawiKern;
 using Newtonsoft.Json.Linq;
@@ -60,6 +61,40 @@ namespace melveFen.Tests
                 Assert.That(ergebnis.WorkflowMigrationItems.Select(item => item.AccountEntity), Is.EquivalentTo(new[] { neu, vorhanden }));
                 // The module keeps the contact, now under the settings of the accounts' era.
                 Assert.That(JObject.Parse(ergebnis.MigratedModuleSettings)["Contact"]?.ToString(), Does.Contain("Anna Schmidt"));
+            }
+            finally
+            {
+                DB.Verbindung = DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void EbicsMigration_KeepsOneAccountAnIbanInTheStandardCurrency_AndTakesTheOldSepaFlagAsTheFetchMethod()
+        {
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT TOP 1 * FROM tWaehrung")
+                ? FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR")
+                : null);
+            DB.Verbindung = () => fake;
+            try
+            {
+                // The bank lists one IBAN in dollars and in euros, and an account without number; the settings are
+                // those of before the fetch method, with the flag for the SWIFT format.
+                var alt = new JObject
+                {
+                    ["Settings"] = new JObject { ["EB-2"] = new JObject { ["Visible"] = false } },
+                    ["Accounts"] = new JArray(
+                        "<EbicsAccountInfo IBAN='DE02120300000000202051' AcctNo='202051' ID='EB-1' Currency='USD' AccountHolder='Dollar'/>",
+                        "<EbicsAccountInfo IBAN='DE02120300000000202051' AcctNo='202051' ID='EB-2' Currency='EUR' AccountHolder='Anna Schmidt'/>",
+                        "<EbicsAccountInfo IBAN='DE44500105175407324931' AcctNo='' ID='EB-3' Currency='EUR' AccountHolder='Bernd Maier'/>"),
+                    ["UseSepaFormat"] = false
+                }.ToString();
+                var konten = new BatchSyncDeltaBindingList<ZahlungsabgleichKontoEntity>();
+
+                var ergebnis = new EbicsKontoeinstellungenMigration().MigriereKontoeinstellungen(9, alt, konten);
+
+                Assert.That(konten.Select(konto => (konto.KontoIdentifikation, konto.Inhaber, konto.Beschreibung, konto.Sichtbar)),
+                    Is.EqualTo(new[] { ("202051", "Anna Schmidt", "EB-2", false), ("DE44500105175407324931", "Bernd Maier", "EB-3", true) }));
+                Assert.That(JObject.Parse(ergebnis.MigratedModuleSettings)["FetchMethod"]?.ToObject<EbicsFetchMethodMigration>(), Is.EqualTo(EbicsFetchMethodMigration.Swift));
             }
             finally
             {
