@@ -30,7 +30,8 @@ namespace melveFen.Forms.ArtikelVerwaltung.ArtikelDuplizieren
             Artikel oQuelle = Artikel.Laden(kArtikel);
             if (oQuelle == null)
                 return string.Empty;
-            // The detail areas to copy (Models/MVCModels/ArtikeldetailsKopieren/CopyStrategies) are not in the build yet.
+            // No detail areas are offered: the copy takes the whole tArtikel row, and with it what the copy strategies in the
+            // build (weights, dimensions, purchase price) would copy; the others wait on the whole article model.
             var oViewModel = new ArtikelDuplizierenViewModel(oQuelle, new Artikel(0) { Artikelnummer = string.Empty, Name = oQuelle.Name }, new List<IArtikelDetailCopyStrategy>());
             oView.ViewModel = oViewModel;
             while (zeigen() == DialogResult.OK)
