@@ -83,6 +83,7 @@ namespace privaNix
                     case cylatroFooterType.Ok:
                     case cylatroFooterType.OK:
                     case cylatroFooterType.Okay:
+                    case cylatroFooterType.OKButton:
                     case cylatroFooterType.Save:
                     case cylatroFooterType.Speichern:
                     case cylatroFooterType.Speichern_OK:
@@ -94,6 +95,7 @@ namespace privaNix
                     case cylatroFooterType.CANCEL:
                     case cylatroFooterType.Abbrechen:
                     case cylatroFooterType.Abort:
+                    case cylatroFooterType.CancelButton:
                         oButton.DialogResult = DialogResult.Cancel;
                         oForm.CancelButton = oButton;
                         break;
@@ -119,14 +121,14 @@ namespace privaNix
 
         private void OnButtonClicked(cylatroFooterType eTyp, EventArgs e)
         {
-            if (eTyp == cylatroFooterType.Ok || eTyp == cylatroFooterType.OK || eTyp == cylatroFooterType.Okay
+            if (eTyp == cylatroFooterType.Ok || eTyp == cylatroFooterType.OK || eTyp == cylatroFooterType.Okay || eTyp == cylatroFooterType.OKButton
                 || eTyp == cylatroFooterType.Save || eTyp == cylatroFooterType.Speichern || eTyp == cylatroFooterType.Speichern_OK
                 || eTyp == cylatroFooterType.SpeichernSchliessen)
             {
                 ClickedOK?.Invoke(this, e);
             }
             else if (eTyp == cylatroFooterType.Cancel || eTyp == cylatroFooterType.CANCEL || eTyp == cylatroFooterType.Abbrechen
-                || eTyp == cylatroFooterType.Abort)
+                || eTyp == cylatroFooterType.Abort || eTyp == cylatroFooterType.CancelButton)
             {
                 ClickedCancel?.Invoke(this, e);
             }
