@@ -10,9 +10,16 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYLATRO.Ausgabe.Einstellungen;
 using CYLATRO.Ausgabe.Elemente;
+using CYLATRO.Ausgabe.Vorlagen;
+using CYLATRO.Ausgabe.Vorlagen.Repositories;
+using CYLATRO.Ausgabe.Vorlagensets;
+using CYLATRO.Database;
+using CYLATRO.Database.Entities.Report;
 using melveFen.Classes.Ausgabe;
 using melveFen.Classes.Ausgabe.Elemente;
 using melveFen.Forms.Ausgabe.Controls;
+using Newtonsoft.Json;
+using NSubstitute;
 using NUnit.Framework;
 using prireTec.Attributes;
 
@@ -20,12 +27,15 @@ namespace QuadeDor.Tests
 {
     /// <summary>
     /// 001's output controls and AusgabeController: an invoice selected in a list is put out through the print manager and
-    /// 035's connector to List &amp; Label's stand-in, which keeps each print job or writes the file (the record layer is faked).
+    /// 035's connector to List &amp; Label's stand-in, which keeps each print job or writes the file (the record layer is faked,
+    /// and so is the connection to the template sets and the template repository, which have none unless a test adds them).
     /// </summary>
     [TestFixture]
     public class AusgabeControlTests
     {
         private string ordner;
+        private IDatabaseConnection vorlagen;
+        private Func<string, IDatabaseConnection> factory;
 
         [SetUp]
         public void Database()
@@ -35,12 +45,22 @@ namespace QuadeDor.Tests
             Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", Path.Combine(ordner, "drucker"));
             prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
             prireTec.DB.Verbindung = () => new FakeConnection(Answer);
+            vorlagen = Substitute.For<IDatabaseConnection>();
+            vorlagen.FindAll<VorlagensetEntity>().Returns(new List<VorlagensetEntity>());
+            vorlagen.Query<RepositoryItem>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>());
+            factory = prireTec.DB.DatabaseConnectionFactory;
+            prireTec.DB.DatabaseConnectionFactory = _ => vorlagen;
+            VorlagensetRepository.ReadOnlyInstance.Refresh();
+            AusgabeController.Instance.Refresh();
         }
 
         [TearDown]
         public void Reset()
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            prireTec.DB.DatabaseConnectionFactory = factory;
+            VorlagensetRepository.ReadOnlyInstance.Refresh();
+            AusgabeController.Instance.Refresh();
             Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", null);
             Directory.Delete(ordner, true);
         }
@@ -82,7 +102,7 @@ namespace QuadeDor.Tests
                 control.AusgabeDrucken += (sender, e) => gemeldet.Add(e);
 
                 ToolStripItemCollection menu = Menu(control);
-                Assert.That(menu.Cast<ToolStripItem>().Select(item => item.Text), Is.EqualTo(new[] { "Drucken", "Vorschau", "Mailen", "Faxen", "Speichern", "Exportieren" }));
+                Assert.That(menu.Cast<ToolStripItem>().Select(item => item.Text), Is.EqualTo(new[] { "Drucken", "Vorschau", "Mailen", "Faxen", "Speichern", "Exportieren", "", "Erweitert..." }));
                 menu[0].PerformClick();
 
                 string[] auftraege = Directory.GetFiles(Path.Combine(ordner, "drucker"));
@@ -103,13 +123,107 @@ namespace QuadeDor.Tests
                 Assert.That(Menu(control).Cast<ToolStripItem>().Select(item => item.Enabled), Is.EqualTo(new[] { false }));
 
                 control.DataSource = new PicklisteAusgabeElement(new[] { 3 });
-                Assert.That(Menu(control).Cast<ToolStripItem>().Select(item => item.Text), Is.EqualTo(new[] { "Drucken", "Vorschau", "Mailen", "Speichern", "Exportieren" }));
+                Assert.That(Menu(control).Cast<ToolStripItem>().Select(item => item.Text), Is.EqualTo(new[] { "Drucken", "Vorschau", "Mailen", "Speichern", "Exportieren", "", "Erweitert..." }));
 
                 control.DataSource = new LieferscheinAusgabeElement(new[] { 9 });
-                var rechnungen = (ToolStripMenuItem)Menu(control).Cast<ToolStripItem>().Last();
+                var rechnungen = (ToolStripMenuItem)Menu(control).Cast<ToolStripItem>().Single(item => item.Text == "Rechnungen");
                 Assert.That(rechnungen.Text, Is.EqualTo("Rechnungen"));
                 Assert.That(rechnungen.DropDownItems.Count, Is.EqualTo(6));
             }
+        }
+
+        /// <summary>Two template sets of invoices; the second holds a template whose project prints the invoice's number.</summary>
+        private void ZweiRechnungsVorlagensets()
+        {
+            vorlagen.FindAll<VorlagensetEntity>().Returns(new List<VorlagensetEntity>
+            {
+                new VorlagensetEntity { Id = 1, Name = "Standard", Vorlagensettyp = Vorlagensettyp.Rechnung.Id, IstStandard = true },
+                new VorlagensetEntity { Id = 2, Name = "Mit Logo", Vorlagensettyp = Vorlagensettyp.Rechnung.Id },
+                new VorlagensetEntity { Id = 3, Name = "Lager", Vorlagensettyp = Vorlagensettyp.Lieferschein.Id }
+            });
+            var projekt = Guid.NewGuid();
+            var vorlage = new Vorlage("Rechnung mit Logo", Vorlagentypen.Drucken, Vorlagensettyp.Rechnung, new VorlageListLabel(projekt.ToString())) { VorlagensetId = 2 };
+            var items = new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) },
+                new RepositoryItem { Id = projekt, Typ = RepositoryItemTyp.Projekt, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = "{}", Data = Encoding.Unicode.GetBytes("V1.0\r\nV__Logo\r\n"), Geaendert = DateTime.Now }
+            };
+            vorlagen.Query<RepositoryItem>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(call => ((string)call[0]).Contains("WHERE kVorlage") ? items.Skip(1).ToList() : items.Take(1).ToList());
+        }
+
+        [Test]
+        public void Erweitert_FromTheMenu_ChoosesTheTemplateSetAndCopies_AndOkPrintsWithTheSetsTemplate()
+        {
+            var fake = new FakeConnection(Answer);
+            prireTec.DB.Verbindung = () => fake;
+            ZweiRechnungsVorlagensets();
+            string[] sets = null;
+            bool[] sichtbar = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "AusgabeEinstellungenAuswahlForm");
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                sichtbar = new[] { "ctrlDrucken", "ctrlFaxen", "ctrlMailen" }.Select(name => form.Controls.Find(name, true).Single().Visible).ToArray();
+                var drucken = form.Controls.Find("ctrlDrucken", true).Single();
+                var formular = (ComboBox)drucken.Controls.Find("cmbFormular", true).Single();
+                sets = formular.Items.Cast<IVorlagenset>().Select(set => set.Name).ToArray();
+                formular.SelectedIndex = 1;
+                ((NumericUpDown)drucken.Controls.Find("nudKopien1", true).Single()).Value = 2;
+                ((ComboBox)drucken.Controls.Find("cmbDrucker1", true).Single()).SelectedItem = CYLATRO.Ausgabe.Contracts.Drucker.AusVorlage;
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("footer", true).Single()).getButton(privaNix.cylatroFooterType.OKButton).PerformClick();
+            };
+            Application.Idle += idle;
+
+            using (var control = new AusgabeControl())
+            {
+                control.Controls.Add(new privaNix.SplitButton { Text = "Drucken" });
+                control.DataSource = new RechnungAusgabeElement(new[] { 17 });
+                var gemeldet = new List<AusgabeModus>();
+                control.AusgabeDrucken += (sender, e) => gemeldet.Add(e.Modus);
+
+                Menu(control).Cast<ToolStripItem>().Single(item => item.Text == "Erweitert...").PerformClick();
+
+                Assert.That(sets, Is.EqualTo(new[] { "Standard", "Mit Logo" }));
+                Assert.That(sichtbar, Is.EqualTo(new[] { true, true, true }));
+                Assert.That(gemeldet, Is.EqualTo(new[] { AusgabeModus.Drucken }));
+            }
+
+            string auftrag = File.ReadAllText(Directory.GetFiles(Path.Combine(ordner, "drucker")).Single());
+            Assert.That(auftrag, Does.Contain("Kopien: 2").And.Contain("cylatroRechnung.cRechnungsNr: RE-2024-17"));
+            Assert.That(fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen"), Is.Empty, "the set's template prints, not the form type's");
+        }
+
+        [Test]
+        public void Erweitert_Cancelled_PutsNothingOut_AndAnActiveWayWithoutATemplateSetIsInvalid()
+        {
+            var element = new RechnungAusgabeElement(new[] { 17 });
+            var einstellungen = new AusgabeEinstellungen(element, AusgabeModus.Drucken | AusgabeModus.Email);
+            Assert.That(einstellungen.IsValid, Is.False, "no set of the type");
+
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "AusgabeEinstellungenAuswahlForm");
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                Assert.That(form.Controls.Find("lblWarning", true).Single().Visible, Is.True);
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("footer", true).Single()).getButton(privaNix.cylatroFooterType.CancelButton).PerformClick();
+            };
+            Application.Idle += idle;
+
+            Assert.That(AusgabeController.Instance.Erweitert(element, einstellungen), Is.False);
+            Assert.That(Directory.Exists(Path.Combine(ordner, "drucker")), Is.False);
+
+            ZweiRechnungsVorlagensets();
+            VorlagensetRepository.ReadOnlyInstance.Refresh();
+            einstellungen = new AusgabeEinstellungen(element, AusgabeModus.Drucken, 2);
+            Assert.That(einstellungen.Drucken.Vorlagenset.Name, Is.EqualTo("Mit Logo"));
+            Assert.That(new AusgabeEinstellungen(element, AusgabeModus.Drucken).Drucken.Vorlagenset.Name, Is.EqualTo("Standard"));
         }
 
         [Test]
@@ -149,7 +263,9 @@ namespace QuadeDor.Tests
                 var element = new PicklisteAusgabeElement(new[] { 3 });
                 Task<string> empfangen = Task.Run(() => CYLATRO_SendMailTests.Receive(server));
 
-                AusgabeController.Instance.Execute(element, new AusgabeEinstellungen(element, AusgabeModus.Email) { Empfaenger = "lager@firma.de" });
+                var einstellungen = new AusgabeEinstellungen(element, AusgabeModus.Email);
+                einstellungen.Mailen.Recipient = "lager@firma.de";
+                AusgabeController.Instance.Execute(element, einstellungen);
 
                 Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
                 Assert.That(empfangen.Result, Does.Contain("RCPT TO:<lager@firma.de>").And.Contain(".pdf"));

@@ -2,13 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using CYLATRO.Ausgabe.Contracts;
 using CYLATRO.Ausgabe.Einstellungen;
 using CYLATRO.Ausgabe.Elemente;
+using CYLATRO.Ausgabe.Vorlagen;
 using CYLATRO.Ausgabe.Vorlagen.Repositories;
 using CYLATRO.Ausgabe.Vorlagen.Repositories.Vlg3;
 using CYLATRO.Ausgabe.Vorlagensets;
 using CYLATRO.Database;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
+using JalteVan;
 using melveFen.Classes.CppConnector;
 using melveFen.Classes.Mail;
 using melveFen.ControllerClasses;
@@ -55,7 +58,7 @@ namespace melveFen.Classes.Ausgabe
         /// <summary>The templates of the output.</summary>
         public IVorlageRepository Vorlagen => _vorlagen ??= new Vlg3VorlageRepository(
             new CompressionRepositoryDecorator(
-                new CachingRepositoryDecorator(CachingRepositoryDecorator.GetDefaultCachePath(), new DatabaseRepository(new DatabaseConnection(DB.ConnectionFactory(), true)))));
+                new CachingRepositoryDecorator(CachingRepositoryDecorator.GetDefaultCachePath(), new DatabaseRepository(DB.DatabaseConnection()))));
 
         /// <summary>Drops the templates read, after the template management saved.</summary>
         public void Refresh()
@@ -64,10 +67,37 @@ namespace melveFen.Classes.Ausgabe
         }
 
         /// <summary>
-        /// Puts out each business object of the element in each mode of the settings, with the settings' template or else
-        /// the first one of the element's type. A save or an export writes one file a document: the settings' file
-        /// where there is one document, else that name with the document's key, or into the folder the settings name; a
-        /// mail goes to the settings' recipient or else to the billing address of the document's order.
+        /// Opens the extended output settings ("Erweitert…") for the element; true where the user confirmed them and the
+        /// element was put out with them.
+        /// </summary>
+        public bool Erweitert(IAusgabeElement ausgabeElement, AusgabeEinstellungen einstellungen)
+        {
+            if (!AusgabeEinstellungenAuswahl.Run(einstellungen, ausgabeElement))
+            {
+                return false;
+            }
+
+            Execute(ausgabeElement, einstellungen);
+            return true;
+        }
+
+        /// <summary>Shows the preview of the element with the template set of the settings' mode (print, fax or save).</summary>
+        public void Vorschau(IAusgabeElement ausgabeElement, AusgabeEinstellungen einstellungen, AusgabeModus modus)
+        {
+            AusgabeEinstellungenBase einstellung = modus == AusgabeModus.Fax ? einstellungen.Faxen
+                : modus == AusgabeModus.Speichern ? einstellungen.Speichern
+                : (AusgabeEinstellungenBase)einstellungen.Drucken;
+            var vorschau = new AusgabeEinstellungen(ausgabeElement, AusgabeModus.Preview, einstellung?.Vorlagenset, einstellungen.Drucken?.AvailableTemplateSets) { Vorlage = einstellungen.Vorlage };
+            Execute(ausgabeElement, vorschau);
+        }
+
+        /// <summary>
+        /// Puts out each business object of the element in each mode of the settings that is on. A print, a preview or a
+        /// save goes through the List &amp; Label project of the first template of the mode's template set where the set
+        /// has one, to the printers and copies of the settings; else, and for fax, export and mail, through the template
+        /// of the form type: the settings' one, or else the first one of the element's type. A save or an export writes
+        /// one file a document: the settings' file where there is one document, else that name with the document's
+        /// key, or into the folder the settings name; a mail goes to the settings' recipient or else to the document's.
         /// </summary>
         public void Execute(IAusgabeElement ausgabeElement, AusgabeEinstellungen einstellungen)
         {
@@ -87,8 +117,16 @@ namespace melveFen.Classes.Ausgabe
                 return;
             }
 
-            int kVorlage = einstellungen.Vorlage != 0 ? einstellungen.Vorlage : CppAusgabeConnector.Vorlage((int)formulartyp, false);
-            if (kVorlage == 0)
+            bool aktiv(AusgabeEinstellungenBase einstellung) => einstellung != null && einstellung.IstAktiv;
+            byte[] druckprojekt = aktiv(einstellungen.Drucken) || einstellungen.Modus.HasFlag(AusgabeModus.Preview)
+                ? Projekt(ausgabeElement, einstellungen.Drucken?.Vorlagenset ?? StandardVorlagenset(ausgabeElement), vorlage => vorlage.Drucken.ListLabel)
+                : null;
+            byte[] speicherprojekt = aktiv(einstellungen.Speichern) ? Projekt(ausgabeElement, einstellungen.Speichern.Vorlagenset, vorlage => vorlage.Speichern.ListLabel) : null;
+            bool formularvorlage = (aktiv(einstellungen.Drucken) || einstellungen.Modus.HasFlag(AusgabeModus.Preview)) && druckprojekt == null
+                                   || aktiv(einstellungen.Speichern) && speicherprojekt == null
+                                   || aktiv(einstellungen.Faxen) || aktiv(einstellungen.Exportieren) || aktiv(einstellungen.Mailen);
+            int kVorlage = einstellungen.Vorlage != 0 || !formularvorlage ? einstellungen.Vorlage : CppAusgabeConnector.Vorlage((int)formulartyp, false);
+            if (formularvorlage && kVorlage == 0)
             {
                 throw new InvalidOperationException(CoreAusgabeResources.AusgabeController_TryVorschau_Keine_Vorlagen_gefunden___bitte_in_der_Formularverwaltung_entsprechende_Vorlagen_anlegen_);
             }
@@ -96,31 +134,108 @@ namespace melveFen.Classes.Ausgabe
             foreach (cylatroObject beleg in belege)
             {
                 int kBeleg = Convert.ToInt32(beleg.GetIdentificationValue());
-                if (einstellungen.Modus.HasFlag(AusgabeModus.Drucken))
-                    CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, DruckVorgang.Druck, einstellungen.Drucker);
-                if (einstellungen.Modus.HasFlag(AusgabeModus.Fax))
-                    CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, DruckVorgang.Fax, string.Empty);
+                if (aktiv(einstellungen.Drucken))
+                {
+                    if (druckprojekt != null)
+                    {
+                        Drucken(druckprojekt, beleg, einstellungen.Drucken.Drucker1, einstellungen.Drucken.Drucker1AnzahlExemplare);
+                        Drucken(druckprojekt, beleg, einstellungen.Drucken.Drucker2, einstellungen.Drucken.Drucker2AnzahlExemplare);
+                    }
+                    else
+                    {
+                        CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, DruckVorgang.Druck, DruckerRepository.Instance.Resolve(einstellungen.Drucken.Drucker1) ?? string.Empty);
+                    }
+                }
+                if (aktiv(einstellungen.Faxen))
+                    CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, DruckVorgang.Fax, DruckerRepository.Instance.Resolve(einstellungen.Faxen.Fax) ?? string.Empty);
                 if (einstellungen.Modus.HasFlag(AusgabeModus.Preview))
-                    CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, DruckVorgang.Vorschau, string.Empty);
-                if (einstellungen.Modus.HasFlag(AusgabeModus.Speichern))
-                    CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, DruckVorgang.PDF, Datei(einstellungen.Pfad, ausgabeElement, kBeleg, belege.Count, ".pdf"));
-                if (einstellungen.Modus.HasFlag(AusgabeModus.Export))
+                {
+                    if (druckprojekt != null)
+                        Connector().preview(druckprojekt, beleg);
+                    else
+                        CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, DruckVorgang.Vorschau, string.Empty);
+                }
+                if (aktiv(einstellungen.Speichern))
+                {
+                    string datei = Datei(einstellungen.Pfad, ausgabeElement, kBeleg, belege.Count, ".pdf");
+                    if (speicherprojekt != null)
+                        Connector().export(speicherprojekt, beleg, FileTypes.Pdf, datei);
+                    else
+                        CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, DruckVorgang.PDF, datei);
+                }
+                if (aktiv(einstellungen.Exportieren))
                 {
                     string datei = Datei(einstellungen.Pfad, ausgabeElement, kBeleg, belege.Count, ".txt");
                     string endung = Path.GetExtension(datei).ToLowerInvariant();
                     CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, endung == ".mht" || endung == ".mhtml" ? DruckVorgang.MHTML : DruckVorgang.TEXT, datei);
                 }
-                if (einstellungen.Modus.HasFlag(AusgabeModus.Email))
-                    PDFMail.SendMail(formulartyp, kVorlage, kBeleg, Empfaenger(einstellungen, beleg), string.Empty);
+                if (aktiv(einstellungen.Mailen))
+                    PDFMail.SendMail(formulartyp, kVorlage, kBeleg, Empfaenger(einstellungen, beleg), einstellungen.Mailen.Bcc ?? string.Empty);
             }
         }
 
-        /// <summary>The recipient of a document's mail: the settings' one, else the mail address of its order's billing address.</summary>
-        private static string Empfaenger(AusgabeEinstellungen einstellungen, cylatroObject beleg)
+        /// <summary>The template set that the element's type uses unless another is chosen: its standard set, else its first.</summary>
+        private static IVorlagenset StandardVorlagenset(IAusgabeElement ausgabeElement)
         {
-            if (!string.IsNullOrEmpty(einstellungen.Empfaenger))
+            List<IVorlagenset> sets = VorlagensetRepository.ReadOnlyInstance.FindAll().Where(set => set.Vorlagensettyp == ausgabeElement.Vorlagensettyp).ToList();
+            return sets.FirstOrDefault(set => set.IstStandard) ?? sets.FirstOrDefault();
+        }
+
+        /// <summary>The List &amp; Label project of the mode of the set's first template of the element's kind; null where there is none.</summary>
+        private byte[] Projekt(IAusgabeElement ausgabeElement, IVorlagenset vorlagenset, Func<IVorlage, VorlageListLabel> listLabel)
+        {
+            if (vorlagenset == null)
             {
-                return einstellungen.Empfaenger;
+                return null;
+            }
+
+            Vorlagentypen art = Vorlagensettyp.Etiketten.Children.Contains(ausgabeElement.Vorlagensettyp) ? Vorlagentypen.Etiketten : Vorlagentypen.Drucken;
+            IVorlage vorlage = Vorlagen.GetAllVorlagen(art, ausgabeElement.Vorlagensettyp).FirstOrDefault(v => v.VorlagensetId == vorlagenset.Id);
+            VorlageListLabel projekt = vorlage == null ? null : listLabel(vorlage);
+            return projekt == null ? null : Vorlagen.GetContent(projekt.UniqueId);
+        }
+
+        /// <summary>Prints the document with the project on the printer (none, or no copies: nothing).</summary>
+        private static void Drucken(byte[] projekt, cylatroObject beleg, Drucker drucker, int anzahlExemplare)
+        {
+            if (drucker == null || Drucker.None.Equals(drucker) || anzahlExemplare <= 0)
+            {
+                return;
+            }
+
+            cylatroLLConnector connector = Connector();
+            connector.DruckerName = DruckerRepository.Instance.Resolve(drucker) ?? string.Empty;
+            connector.AnzahlKopien = anzahlExemplare;
+            connector.print(projekt, beleg);
+        }
+
+        private static cylatroLLConnector Connector()
+        {
+            return new cylatroLLConnector(DB.ConnectionFactory, ProjectType.melveFen);
+        }
+
+        /// <summary>
+        /// The recipient of a document's mail: the settings' one; else, as the screens that mail them choose it, the
+        /// contact of a supplier's order or price request (else the supplier's address), the customer of a credit
+        /// note, or the mail address of the billing address of the document's order.
+        /// </summary>
+        internal static string Empfaenger(AusgabeEinstellungen einstellungen, cylatroObject beleg)
+        {
+            if (!string.IsNullOrEmpty(einstellungen.Mailen?.Recipient))
+            {
+                return einstellungen.Mailen.Recipient;
+            }
+
+            if (beleg is cylatroLieferantenbestellung bestellung)
+            {
+                string cAnsprechpartner = DB.getScalar("SELECT cMail FROM dbo.tLieferantenBestellungLieferant WHERE kLieferantenBestellungLieferant = @kLieferantenBestellungLieferant",
+                    new pelriTix("@kLieferantenBestellungLieferant", bestellung.GetInt32OrDefault("kLieferantenBestellungLieferant")));
+                return !string.IsNullOrEmpty(cAnsprechpartner) ? cAnsprechpartner : bestellung.Lieferant.cEMail;
+            }
+
+            if (beleg is cylatroGutschrift gutschrift)
+            {
+                return gutschrift.Kunde.cEMail;
             }
 
             int kAuftrag = beleg.GetInt32OrDefault("tBestellung_kBestellung", beleg.GetInt32OrDefault("kBestellung"));

@@ -41,7 +41,7 @@ public class AusgabeEinstellungenAuswahl
             AusgabeController.Instance.Vorschau(
                 _ausgabeElement,
                 _ausgabeEinstellungen,
-                prireTec.Attributes.AusgabeModus.Printing
+                prireTec.Attributes.AusgabeModus.Drucken
             );
         };
 
@@ -54,7 +54,7 @@ public class AusgabeEinstellungenAuswahl
         oForm.ActionSpeichernVorschau.Run += (_, _) => AusgabeController.Instance.Vorschau(
             _ausgabeElement,
             _ausgabeEinstellungen,
-            prireTec.Attributes.AusgabeModus.Save
+            prireTec.Attributes.AusgabeModus.Speichern
         );
 
         return oForm.ShowDialog() == System.Windows.Forms.DialogResult.OK;

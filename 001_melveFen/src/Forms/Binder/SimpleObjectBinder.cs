@@ -65,11 +65,18 @@ namespace melveFen.Forms.Binder
 
         /// <summary>
         /// Binds a data property to the value of <paramref name="control"/>: Checked of a check box or radio button,
-        /// Value of a numeric field or date picker, the [BindingTarget] property of another control, else its Text.
+        /// Value of a numeric field or date picker, the data source of a control that shows the value (a user control of
+        /// a part of the data), the [BindingTarget] property of another control, else its Text.
         /// Returns the binder, so that several bindings can follow one another.
         /// </summary>
         public SimpleObjectBinder<TData> Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, Control control)
         {
+            if (control is IViewFor<TProp> view)
+            {
+                Bind(dataProperty, view);
+                return this;
+            }
+
             PropertyInfo oTarget = GetValueProperty(control);
             Add(GetMemberName(dataProperty), () => oTarget.GetValue(control), v => oTarget.SetValue(control, Convert(v, oTarget.PropertyType)), control);
             return this;
@@ -127,12 +134,12 @@ namespace melveFen.Forms.Binder
         }
 
         /// <summary>
-        /// Binds a data property to a combo box that offers the list <paramref name="values"/> of the data object, each
+        /// Binds a data property to a combo box that offers the list <paramref name="availableValues"/> of the data object, each
         /// shown by its <paramref name="displayMember"/>; the chosen item is stored.
         /// </summary>
-        public void Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, ComboBox comboBox, Expression<Func<TData, IList<TProp>>> values, string displayMember)
+        public void Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, ComboBox comboBox, Expression<Func<TData, IList<TProp>>> availableValues, string displayMember)
         {
-            Func<TData, IList<TProp>> fValues = values.Compile();
+            Func<TData, IList<TProp>> fValues = availableValues.Compile();
             comboBox.DisplayMember = displayMember;
             Add(
                 GetMemberName(dataProperty),

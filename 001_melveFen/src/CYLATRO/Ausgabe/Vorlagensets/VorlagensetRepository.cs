@@ -24,7 +24,7 @@ namespace CYLATRO.Ausgabe.Vorlagensets
         {
             if (_vorlagensets == null)
             {
-                using (var connection = new DatabaseConnection(DB.ConnectionFactory(), true))
+                using (IDatabaseConnection connection = DB.DatabaseConnection())
                 using (var repository = new CYLATRO.Database.Repositories.Report.VorlagensetRepository(connection))
                 {
                     _vorlagensets = repository.FindAll().Select(entity => (IVorlagenset)new Vorlagenset(entity)).ToList();

@@ -22,7 +22,8 @@ namespace melveFen.Forms.Ausgabe.Controls
         {
             _menu = new AusgabeMenu(AusgabeDialogeResources.AusgabeControl_BuildMenu__Drucken, AusgabeDialogeResources.AusgabeControl_BuildMenu__Vorschau,
                 AusgabeDialogeResources.AusgabeControl_BuildMenu__Mailen, AusgabeDialogeResources.AusgabeControl_BuildMenu__Faxen,
-                AusgabeDialogeResources.AusgabeControl_BuildMenu__Speichern, AusgabeDialogeResources.AusgabeControl_BuildMenu__Exportieren, OnAusgabe);
+                AusgabeDialogeResources.AusgabeControl_BuildMenu__Speichern, AusgabeDialogeResources.AusgabeControl_BuildMenu__Exportieren,
+                AusgabeDialogeResources.AusgabeControl_BuildMenu_Er_weitert___, OnAusgabe);
             _menuStrip.Opening += (sender, e) => _menu.Build(_menuStrip.Items, DataSource);
         }
 

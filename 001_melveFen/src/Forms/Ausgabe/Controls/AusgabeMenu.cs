@@ -13,15 +13,15 @@ namespace melveFen.Forms.Ausgabe.Controls
     /// <summary>
     /// The output menu of an output element, shared by <see cref="AusgabeControl"/> and <see cref="AusgabeToolStripItem"/>:
     /// an entry for each way of output that the element's type of template sets allows, the same for each child element
-    /// (labels grouped), and an empty entry without an element. An entry puts the element out through
-    /// <see cref="AusgabeController"/> and then reports it.
+    /// (labels grouped), the extended output settings ("Erweitert…"), and an empty entry without an element. An entry puts
+    /// the element out through <see cref="AusgabeController"/> and then reports it.
     /// </summary>
     internal sealed class AusgabeMenu
     {
-        private readonly string _drucken, _vorschau, _mailen, _faxen, _speichern, _exportieren;
+        private readonly string _drucken, _vorschau, _mailen, _faxen, _speichern, _exportieren, _erweitert;
         private readonly Action<AusgabeControlAusgabeEventArgs> _ausgegeben;
 
-        public AusgabeMenu(string drucken, string vorschau, string mailen, string faxen, string speichern, string exportieren, Action<AusgabeControlAusgabeEventArgs> ausgegeben)
+        public AusgabeMenu(string drucken, string vorschau, string mailen, string faxen, string speichern, string exportieren, string erweitert, Action<AusgabeControlAusgabeEventArgs> ausgegeben)
         {
             _drucken = drucken;
             _vorschau = vorschau;
@@ -29,6 +29,7 @@ namespace melveFen.Forms.Ausgabe.Controls
             _faxen = faxen;
             _speichern = speichern;
             _exportieren = exportieren;
+            _erweitert = erweitert;
             _ausgegeben = ausgegeben;
         }
 
@@ -56,6 +57,55 @@ namespace melveFen.Forms.Ausgabe.Controls
 
             if (etiketten.DropDownItems.Count > 0)
                 items.Add(etiketten);
+
+            Vorlagentypen erlaubt = ausgabeElement.Vorlagensettyp?.ErlaubteVorlagentypen ?? Vorlagentypen.Keine;
+            AusgabeModus modi = (erlaubt.HasFlag(Vorlagentypen.Drucken) || erlaubt.HasFlag(Vorlagentypen.Etiketten) ? AusgabeModus.Drucken : AusgabeModus.Keine)
+                                | (erlaubt.HasFlag(Vorlagentypen.Faxen) ? AusgabeModus.Fax : AusgabeModus.Keine)
+                                | (erlaubt.HasFlag(Vorlagentypen.Mailen) ? AusgabeModus.Email : AusgabeModus.Keine)
+                                | (erlaubt.HasFlag(Vorlagentypen.Speichern) ? AusgabeModus.Speichern : AusgabeModus.Keine)
+                                | (erlaubt.HasFlag(Vorlagentypen.Exportieren) ? AusgabeModus.Export : AusgabeModus.Keine);
+            if (modi != AusgabeModus.Keine)
+            {
+                items.Add(new ToolStripSeparator());
+                var item = new ToolStripMenuItem(_erweitert);
+                item.Click += (sender, e) => Erweitert(ausgabeElement, modi);
+                items.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// Opens the extended output settings with each way of output that the element's type allows, printing on and the
+        /// others off, and reports the ways that put the element out.
+        /// </summary>
+        public void Erweitert(IAusgabeElement ausgabeElement, AusgabeModus modi)
+        {
+            var einstellungen = new AusgabeEinstellungen(ausgabeElement, modi);
+            foreach (AusgabeEinstellungenBase einstellung in new AusgabeEinstellungenBase[] { einstellungen.Faxen, einstellungen.Mailen, einstellungen.Speichern, einstellungen.Exportieren })
+            {
+                if (einstellung != null)
+                    einstellung.IstAktiv = false;
+            }
+
+            try
+            {
+                if (!AusgabeController.Instance.Erweitert(ausgabeElement, einstellungen))
+                    return;
+            }
+            catch (Exception ex)
+            {
+                cylatroErrorHandler.Show(ex);
+                return;
+            }
+
+            foreach ((AusgabeEinstellungenBase einstellung, AusgabeModus modus) in new (AusgabeEinstellungenBase, AusgabeModus)[]
+                     {
+                         (einstellungen.Drucken, AusgabeModus.Drucken), (einstellungen.Faxen, AusgabeModus.Fax), (einstellungen.Mailen, AusgabeModus.Email),
+                         (einstellungen.Speichern, AusgabeModus.Speichern), (einstellungen.Exportieren, AusgabeModus.Export)
+                     })
+            {
+                if (einstellung != null && einstellung.IstAktiv)
+                    _ausgegeben(new AusgabeControlAusgabeEventArgs(ausgabeElement, modus));
+            }
         }
 
         private ToolStripItem[] CreateItems(IAusgabeElement ausgabeElement)

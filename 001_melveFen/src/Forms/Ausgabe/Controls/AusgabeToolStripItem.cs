@@ -18,7 +18,8 @@ namespace melveFen.Forms.Ausgabe.Controls
         {
             _menu = new AusgabeMenu(AusgabeDialogeResources.AusgabeToolStripItem_BuildMenu__Drucken, AusgabeDialogeResources.AusgabeToolStripItem_BuildMenu__Vorschau,
                 AusgabeDialogeResources.AusgabeToolStripItem_BuildMenu__Mailen, AusgabeDialogeResources.AusgabeToolStripItem_BuildMenu__Faxen,
-                AusgabeDialogeResources.AusgabeToolStripItem_BuildMenu__Speichern, AusgabeDialogeResources.AusgabeToolStripItem_BuildMenu__Exportieren, e => { });
+                AusgabeDialogeResources.AusgabeToolStripItem_BuildMenu__Speichern, AusgabeDialogeResources.AusgabeToolStripItem_BuildMenu__Exportieren,
+                AusgabeDialogeResources.AusgabeToolStripItem_BuildMenu_Er_weitert___, e => { });
             // An empty entry, so that the submenu's arrow shows before it is built.
             DropDownItems.Add(string.Empty);
             DropDownOpening += (sender, e) => _menu.Build(DropDownItems, DataSource);

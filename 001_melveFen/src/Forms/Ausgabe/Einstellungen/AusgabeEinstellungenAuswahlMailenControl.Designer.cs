@@ -1,6 +1,5 @@
 namespace melveFen.Forms.Ausgabe.Einstellungen
 {
-    [global::System.ComponentModel.ToolboxItem(false)]
     partial class AusgabeEinstellungenAuswahlMailenControl
     {
         /// <summary> 

@@ -57,7 +57,7 @@ internal sealed partial class AusgabeEinstellungenAuswahlMailenControl : cylatro
 			static ds => ds.Vorlagenset,
 			cmbVorlagenset,
 			availableValues: static ds => ds.AvailableTemplateSets,
-			displayedMember: nameof(IVorlagenset.Name)
+			displayMember: nameof(IVorlagenset.Name)
 		);
 
 		// Enables the labels and inputs only while cbIstAktiv is checked.

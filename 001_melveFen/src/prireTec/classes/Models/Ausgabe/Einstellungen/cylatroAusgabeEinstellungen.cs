@@ -1,3 +1,4 @@
+using CYLATRO.Ausgabe.Contracts;
 using CYLATRO.Ausgabe.Einstellungen;
 using CYLATRO.Ausgabe.Elemente;
 using prireTec.Attributes;
@@ -15,9 +16,9 @@ namespace prireTec.classes.Models.Ausgabe.Einstellungen
             : base(ausgabeElement, modus)
         {
             Formular = formular;
-            if (formular != null)
+            if (formular != null && Drucken != null && !string.IsNullOrEmpty(formular.DruckEinstellung.cDruckername1))
             {
-                Drucker = formular.DruckEinstellung.cDruckername1 ?? string.Empty;
+                Drucken.Drucker1 = DruckerRepository.Instance.Get(formular.DruckEinstellung.cDruckername1);
             }
         }
 
