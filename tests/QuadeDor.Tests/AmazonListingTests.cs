@@ -120,5 +120,51 @@ namespace QuadeDor.Tests
             Assert.That(gespeichert["@nAktiv"], Is.EqualTo(1));
             Assert.That(gespeichert["@kGroup"], Is.EqualTo(2));
         }
+
+        [Test]
+        public void ConfigValues_ListsTheValueMappingsWithTheirCategory_AndDeletesTheSelectedOne()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM pf_amazon_mapping_variationswerte"))
+                {
+                    var table = new System.Data.DataTable();
+                    foreach (string spalte in new[] { "kMappingVariationswerte", "kGroup", "cWawiWert", "cAmazonWert" })
+                        table.Columns.Add(spalte, spalte.StartsWith("k") ? typeof(int) : typeof(string));
+                    table.Rows.Add(1, 3, "braun", "brown");
+                    table.Rows.Add(2, 4, "gelb", "yellow");
+                    return table;
+                }
+                // Group 4 is gone: its mapping shows no category.
+                if (sql.StartsWith("SELECT * FROM pf_amazon_group WHERE kGroup") && (int)parameters["@kGroup"] == 3)
+                    return drariLin.Tests.FakeConnection.Row("kGroup", 3, "cProductTypeName", "SHIRT");
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] vorher = null, nachher = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<WawiToAmazonValueForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                var liste = (ListView)form.Controls["listViewValues"];
+                Func<string[]> zeilen = () => liste.Items.Cast<ListViewItem>().Select(i => string.Join("/", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+                vorher = zeilen();
+                liste.Items[0].Selected = true;
+                ((Button)form.Controls["panelButtons"].Controls["buttonLoeschen"]).PerformClick();
+                nachher = zeilen();
+                form.Close();
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_AmazonListing_config_values("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(vorher, Is.EqualTo(new[] { "SHIRT/braun/brown", "/gelb/yellow" }));
+            Assert.That(fake.Sent("DELETE FROM pf_amazon_mapping_variationswerte").Single()["@kMappingVariationswerte"], Is.EqualTo(1));
+            Assert.That(nachher, Is.EqualTo(new[] { "/gelb/yellow" }));
+        }
     }
 }

@@ -1,13 +1,18 @@
-// Stand-in: the Amazon listing value mapping settings; the first commit does not hold this screen.
-using System.Windows.Forms;
+using melveFen.Classes.plattformen.AmazonListing.Gateways;
+using melveFen.Forms.Amazon.AmazonListing;
 
 namespace melveFen.ControllerClasses.Amazon.AmazonListing
 {
+    /// <summary>
+    /// Builds the settings of the Amazon value mappings with new gateways and a new form for each call.
+    /// </summary>
     public static class WawiToAmazonValueControllerFactory
     {
-        public static Form Create()
+        public static WawiToAmazonValueController Create()
         {
-            return new Form { Text = nameof(WawiToAmazonValueControllerFactory) };
+            return new WawiToAmazonValueController(new WawiToAmazonValueForm(),
+                                                   new WawiToAmazonValuesListCreator(new AmazonMappingVariationswerteGateway(),
+                                                                                     new WawiToAmazonValueColumnDefinitionsCreator(new AmazonGroupGateway())));
         }
     }
 }
