@@ -123,7 +123,7 @@ namespace privaNix
         {
             if (eTyp == cylatroFooterType.Ok || eTyp == cylatroFooterType.OK || eTyp == cylatroFooterType.Okay || eTyp == cylatroFooterType.OKButton
                 || eTyp == cylatroFooterType.Save || eTyp == cylatroFooterType.Speichern || eTyp == cylatroFooterType.Speichern_OK
-                || eTyp == cylatroFooterType.SpeichernSchliessen)
+                || eTyp == cylatroFooterType.SpeichernSchliessen || eTyp == cylatroFooterType.Accept)
             {
                 ClickedOK?.Invoke(this, e);
             }

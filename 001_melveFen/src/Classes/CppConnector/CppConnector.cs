@@ -240,8 +240,28 @@ public class CppConnector
     // Stand-in: the eBay service is not reachable from this build.
     public void EbayGetCategorySpecifics(int kEbayUser, int CategoryId) => EbayDienst(nameof(EbayGetCategorySpecifics));
 
-    // Stand-in: the eBay service is not reachable from this build.
-    public void EbayKategorienSetzen(string cEbayItemPks, int siteId, int nLaufend) => EbayDienst(nameof(EbayKategorienSetzen));
+    /// <summary>
+    /// Sets or clears the first and second eBay category of the listings (their keys separated by ';' or ','), of running
+    /// listings when nLaufend is 1, else of listing templates, in the category tree of the marketplace siteId.
+    /// </summary>
+    public void EbayKategorienSetzen(string cEbayItemPks, int siteId, int nLaufend)
+    {
+        var oMode = new melveFen.Classes.Ebay.EbayHelper.Mode { bPlattform = true };
+        if (nLaufend == 1)
+        {
+            oMode.bAngeboteLaufende = true;
+        }
+        else
+        {
+            oMode.bAngeboteVorlagen = true;
+        }
+
+        List<int> lItems = (cEbayItemPks ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToList();
+        using (var oForm = new melveFen.Forms.Ebay.Plattform.EbayKategorienAuswaehlen(lItems, siteId, oMode))
+        {
+            oForm.ShowDialog(MainWindow);
+        }
+    }
 
     // Stand-in: a window of the native main program that the first commit does not hold.
     public void EbayVorlageAngebotErstellenBearbeiten(int kItem, int kArtikel, int kCategory, int kEbayUser, int nTyp, int nAktion) => HauptprogrammFenster(nameof(EbayVorlageAngebotErstellenBearbeiten));

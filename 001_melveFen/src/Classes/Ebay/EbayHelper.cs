@@ -5,15 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using prireTec;
 using prireTec.classes.solsaTec;
-using mellaRel.defines;
-using mellaRel.strings;
-using lanvaFen.DataHelper;
-using lanvaFen.DataHelper.TypeHelper;
-using lanvaFen.Log;
-using lanvaFen.Tools;
-using lanvaFen.UserInterface;
 using talteNorWPF;
-using talteNorWPF.Messages;
 using melveFen.Properties;
 
 #endregion
@@ -411,19 +403,19 @@ namespace melveFen.Classes.Ebay
 			{
 				// Every flag property maps onto one entry of Modes through hasMode and setMode, so
 				// the flags share a single list instead of separate fields.
-				get => hasMode(Modes.LoadEbayItemFromDb);
+				get => isModeSet(Modes.LoadEbayItemFromDb);
 				set => setMode(Modes.LoadEbayItemFromDb, value);
 			}
 
 			public bool bInsertInDbVorlageStandard
 			{
-				get => hasMode(Modes.InsertInDbVorlageStandard);
+				get => isModeSet(Modes.InsertInDbVorlageStandard);
 				set => setMode(Modes.InsertInDbVorlageStandard, value);
 			}
 
 			public bool bInsertInDbVorlageGlobal
 			{
-				get => hasMode(Modes.InsertInDbVorlageGlobal);
+				get => isModeSet(Modes.InsertInDbVorlageGlobal);
 				set => setMode(Modes.InsertInDbVorlageGlobal, value);
 			}
 
@@ -432,7 +424,7 @@ namespace melveFen.Classes.Ebay
 			/// </summary>
 			public bool bInsertInDbAngebot
 			{
-				get => hasMode(Modes.InsertInDbAngebot);
+				get => isModeSet(Modes.InsertInDbAngebot);
 				set => setMode(Modes.InsertInDbAngebot, value);
 			}
 
@@ -444,19 +436,19 @@ namespace melveFen.Classes.Ebay
 			/// </summary>
 			public bool bAusVorlage
 			{
-				get => hasMode(Modes.AusVorlage);
+				get => isModeSet(Modes.AusVorlage);
 				set => setMode(Modes.AusVorlage, value);
 			}
 
 			public bool bWieder
 			{
-				get => hasMode(Modes.Wieder);
+				get => isModeSet(Modes.Wieder);
 				set => setMode(Modes.Wieder, value);
 			}
 
 			public bool bNeu
 			{
-				get => hasMode(Modes.Neu);
+				get => isModeSet(Modes.Neu);
 				set => setMode(Modes.Neu, value);
 			}
 
@@ -465,7 +457,7 @@ namespace melveFen.Classes.Ebay
 			/// </summary>
 			public bool bSilentMode
 			{
-				get => hasMode(Modes.SilentMode);
+				get => isModeSet(Modes.SilentMode);
 				set => setMode(Modes.SilentMode, value);
 			}
 
@@ -475,7 +467,7 @@ namespace melveFen.Classes.Ebay
 			/// </summary>
 			public bool bGlobaleVorlagenVerwaltung
 			{
-				get => hasMode(Modes.GlobaleVorlagenVerwaltung);
+				get => isModeSet(Modes.GlobaleVorlagenVerwaltung);
 
 				set => setMode(Modes.GlobaleVorlagenVerwaltung, value);
 			}
@@ -485,7 +477,7 @@ namespace melveFen.Classes.Ebay
 			/// </summary>
 			public bool bProdukte
 			{
-				get => hasMode(Modes.Produkte);
+				get => isModeSet(Modes.Produkte);
 				set => setMode(Modes.Produkte, value);
 			}
 
@@ -494,7 +486,7 @@ namespace melveFen.Classes.Ebay
 			/// </summary>
 			public bool bPlattform
 			{
-				get => hasMode(Modes.Plattform);
+				get => isModeSet(Modes.Plattform);
 				set => setMode(Modes.Plattform, value);
 			}
 
@@ -503,13 +495,13 @@ namespace melveFen.Classes.Ebay
 			/// </summary>
 			public bool bKnoten
 			{
-				get => hasMode(Modes.Knoten);
+				get => isModeSet(Modes.Knoten);
 				set => setMode(Modes.Knoten, value);
 			}
 
 			public bool bMassenAenderung
 			{
-				get => hasMode(Modes.MassenAenderung);
+				get => isModeSet(Modes.MassenAenderung);
 				set => setMode(Modes.MassenAenderung, value);
 			}
 
@@ -518,7 +510,7 @@ namespace melveFen.Classes.Ebay
 			/// </summary>
 			public bool bMassenUpdate
 			{
-				get => hasMode(Modes.MassenUpdate);
+				get => isModeSet(Modes.MassenUpdate);
 				set => setMode(Modes.MassenUpdate, value);
 			}
 
@@ -527,7 +519,7 @@ namespace melveFen.Classes.Ebay
 			/// </summary>
 			public bool bAngeboteLaufende
 			{
-				get => hasMode(Modes.AngeboteLaufende);
+				get => isModeSet(Modes.AngeboteLaufende);
 				set => setMode(Modes.AngeboteLaufende, value);
 			}
 		}

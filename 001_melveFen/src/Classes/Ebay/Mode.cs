@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using melveFen.Dbjtl.Model;
-using melveFen.Helper.Data.eBay;
 using lanvaFen;
 
 namespace melveFen.Classes.Ebay;
@@ -186,7 +184,7 @@ public partial class EbayHelper
 
                 builder.prepend("Mode(" + nameof(EbayHelper) + "): ");
                 builder.isolate();
-                builder.prependPure(nameof(EbayItem));
+                builder.prependPure("EbayItem");
                 return builder.ToString();
             }
         }
@@ -261,7 +259,7 @@ public partial class EbayHelper
         public Mode getCopy()
         {
             Mode ret = new Mode();
-            ret.r0udyXlrfXK = new List<Modes>(r0udyXlrfXK);
+            ret.lModes = new List<Modes>(lModes);
             return ret;
         }
 
@@ -291,19 +289,19 @@ public partial class EbayHelper
 
         public Mode()
         {
-            r0udyXlrfXK = new List<Modes>();
-            ceWdyqSI9sb = new List<Modes>();
+            lModes = new List<Modes>();
+            lModesPrevious = new List<Modes>();
         }
 
         private bool isModeSet(Modes oMode)
         {
-            return r0udyXlrfXK.Contains(oMode);
+            return lModes.Contains(oMode);
         }
 
         /// <summary>
         /// Changes the active set only when the value actually differs, so assigning the current
         /// value again is always a no-op and never throws. The first real change records the mode
-        /// in ceWdyqSI9sb, and any later real change of that mode throws tvody9KNt8t. A flag can
+        /// in lModesPrevious, and any later real change of that mode throws oLastException. A flag can
         /// therefore be turned on and off again only if it was never changed before, which means
         /// each mode flips at most once per instance.
         /// </summary>
@@ -312,25 +310,25 @@ public partial class EbayHelper
             bool bCurrentlySet = isModeSet(oMode);
             if (bValue != bCurrentlySet)
             {
-                if (ceWdyqSI9sb.Contains(oMode))
+                if (lModesPrevious.Contains(oMode))
                 {
-                    throw tvody9KNt8t;
+                    throw oLastException;
                 }
 
                 if (bValue)
                 {
                     // The equality check above guarantees the mode is absent here, so the active
                     // list never holds duplicates.
-                    r0udyXlrfXK.Add(oMode);
+                    lModes.Add(oMode);
                 }
                 else
                 {
-                    r0udyXlrfXK.Remove(oMode);
+                    lModes.Remove(oMode);
                 }
 
                 // Recorded after the add or remove, so the first change succeeds and only a second
                 // one is refused.
-                ceWdyqSI9sb.Add(oMode);
+                lModesPrevious.Add(oMode);
             }
         }
     }

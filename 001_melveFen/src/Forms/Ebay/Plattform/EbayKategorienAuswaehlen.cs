@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using melveFen.Forms.Ebay.Modules;
-using melveFen.Classes.Ebay.Helper;
+using melveFen.Classes.Ebay;
 using System.Collections.Generic;
 using System.Drawing;
 using privaNix;

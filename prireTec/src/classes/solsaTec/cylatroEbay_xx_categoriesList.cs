@@ -1,0 +1,25 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus ebay_xx_categories.
+    /// </summary>
+    public class cylatroEbay_xx_categoriesList : cylatroObjectList<cylatroEbay_xx_categories>
+    {
+        /// <summary>Die Unterkategorien der Kategorie im Marktplatz (0: die Hauptkategorien), nach Namen geordnet.</summary>
+        public void getUnterKategorien(int nCategoryParentId, int nSiteId)
+        {
+            fillListFromDB(nCategoryParentId == 0
+                    ? "SELECT * FROM ebay_xx_categories WHERE SiteID = @SiteID AND CategoryLevel = 1 ORDER BY CategoryName"
+                    : "SELECT * FROM ebay_xx_categories WHERE SiteID = @SiteID AND CategoryParentId = @CategoryParentId AND CategoryId <> CategoryParentId ORDER BY CategoryName",
+                true, new pelriTix("@SiteID", nSiteId), new pelriTix("@CategoryParentId", nCategoryParentId));
+        }
+
+        /// <summary>Die Kategorie mit der Nummer im Marktplatz und ihre Oberkategorien bis zur Hauptkategorie, von oben nach unten.</summary>
+        public void getPfad(int nCategoryId, int nSiteId)
+        {
+            fillListFromDB(";WITH Pfad AS (SELECT * FROM ebay_xx_categories WHERE SiteID = @SiteID AND CategoryId = @CategoryId"
+                + " UNION ALL SELECT k.* FROM ebay_xx_categories k JOIN Pfad ON k.SiteID = Pfad.SiteID AND k.CategoryId = Pfad.CategoryParentId AND Pfad.CategoryLevel > 1)"
+                + " SELECT * FROM Pfad ORDER BY CategoryLevel", true, new pelriTix("@SiteID", nSiteId), new pelriTix("@CategoryId", nCategoryId));
+        }
+    }
+}
