@@ -1,4 +1,4 @@
-// Stand-in: the Amazon listing variation settings; the first commit does not hold this screen.
+// Stand-in: the Amazon listing variation settings; the first commit holds only its texts (AmazonListingResources) and IWawiToAmazonVariationController, not the screen nor the tables of the Amazon variations and their mappings.
 using System.Windows.Forms;
 
 namespace melveFen.ControllerClasses.Amazon.AmazonListing
