@@ -198,6 +198,21 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Execute_Speichern_WithATemplateSet_WritesThePdfWithTheSetsTemplate()
+        {
+            var fake = new FakeConnection(Answer);
+            prireTec.DB.Verbindung = () => fake;
+            ZweiRechnungsVorlagensets();
+            var element = new RechnungAusgabeElement(new[] { 17 });
+            var einstellungen = new AusgabeEinstellungen(element, AusgabeModus.Speichern, 2) { Pfad = Path.Combine(ordner, "rechnung.pdf") };
+
+            AusgabeController.Instance.Execute(element, einstellungen);
+
+            Assert.That(File.ReadAllText(einstellungen.Pfad, Encoding.GetEncoding(1252)), Does.StartWith("%PDF-1.4").And.Contain("RE-2024-17"));
+            Assert.That(fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen"), Is.Empty, "the set's template saves, not the form type's");
+        }
+
+        [Test]
         public void Erweitert_Cancelled_PutsNothingOut_AndAnActiveWayWithoutATemplateSetIsInvalid()
         {
             var element = new RechnungAusgabeElement(new[] { 17 });
