@@ -118,6 +118,26 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void MigrateAsins_1_6_0_0_IsAnInlineTaskOfItsVersion_AndWithoutArticlesWithAsinWritesNothing()
+        {
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService().GetUpdateTasks<IInlineUpdateTask>()
+                .OfType<melveFen.Classes.Update.Tasks.WaehrendDesUpdates.MigrateAsins_1_6_0_0>().Single();
+            Assert.That(aufgabe.Version, Is.EqualTo(new System.Version(1, 6, 0, 0)));
+            var fake = new FakeConnection((sql, parameters) => null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                aufgabe.Run();
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+
+            Assert.That(fake.Statements.Select(s => s.Key), Is.EqualTo(new[] { "SELECT * FROM tArtikel WHERE ISNULL(cASIN, '') <> ''" }));
+        }
+
+        [Test]
         public void NoticeTask_ReadsItsTextsFromTheUpdatesResources()
         {
             var meldungen = Substitute.For<IMeldungsFramework>();

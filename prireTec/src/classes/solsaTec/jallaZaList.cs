@@ -44,6 +44,14 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@nVon", nVon), new pelriTix("@nBis", nBis));
         }
 
+        /// <summary>Die Artikel, die eine ASIN haben (cASIN nicht leer).</summary>
+        public static jallaZaList FindAllWithAsin()
+        {
+            var lArtikel = new jallaZaList();
+            lArtikel.fillListFromDB("SELECT * FROM tArtikel WHERE ISNULL(cASIN, '') <> ''", true);
+            return lArtikel;
+        }
+
         public void AddRange(IEnumerable<jallaZa> lArtikel)
         {
             lObject.AddRange(lArtikel);
