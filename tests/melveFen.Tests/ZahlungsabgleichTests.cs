@@ -11,7 +11,9 @@ using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
 using melveFen.Forms.Zahlungsabgleich;
 using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
+using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Helpers;
 using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services;
+using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
@@ -66,6 +68,24 @@ namespace melveFen.Tests
             DB.Verbindung = DB.ConnectionFactory;
             DB.DatabaseConnectionFactory = _factory;
             DB.conString = "";
+        }
+
+        [Test]
+        public void CustomTransactionId_IsTheSameForTheSameTransaction_WhateverThePurposesSpacingOrTheAmountsThirdDecimal()
+        {
+            WawiKernStartup.Run(0, false);
+            var service = (CustomTransactionIdService)DiContainer.Instance.GetInstance<CYLATRO.Wawi.CoreConnector.Contracts.Zahlungen.ICustomTransactionIdService>();
+            prireTec.classes.solsaTec.cylatroZahlungsabgleichumsatz Umsatz(decimal betrag, string verwendungszweck) => new prireTec.classes.solsaTec.cylatroZahlungsabgleichumsatz
+            {
+                cKonto = "DE02120300000000202051", cKontozusatz = "BYLADEM1001", cName = "Anna Schmidt", dBuchungsdatum = new DateTime(2024, 3, 1),
+                Betrag = betrag, cWaehrungISO = "EUR", cVerwendungszweck = verwendungszweck
+            };
+
+            var id = service.GenerateTransactionId(Umsatz(119.005m, "Rechnung RE-1001"));
+
+            Assert.That(service.GenerateTransactionId(Umsatz(119.01m, "rechnung re 1001")), Is.EqualTo(id));
+            Assert.That(service.GenerateTransactionId(Umsatz(119.02m, "Rechnung RE-1001")), Is.Not.EqualTo(id));
+            Assert.That(service.GenerateTransactionId(Umsatz(119.01m, "Rechnung RE-1002")), Is.Not.EqualTo(id));
         }
 
         [Test]

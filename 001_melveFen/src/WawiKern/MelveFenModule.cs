@@ -39,6 +39,7 @@ using melveFen.WPF.Login;
 using melveFen.WawiKern.CoreConnector;
 using CYLATRO.Wawi.CoreConnector.Contracts.Zahlungen;
 using melveFen.Forms.Zahlungsabgleich.UpdateMigrationen.KontoeinstellungenMigration;
+using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Helpers;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace melveFen.WawiKern
@@ -91,6 +92,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IDispatcherReceiverFactory, DispatcherReceiverFactory>();
             // The new client's migration of the payment matching modules' stored settings into their accounts.
             typeRegistrar.RegisterTypeInstance<IZahlungsabgleichKontoMigrationService, ZahlungsabgleichKontoMigrationService>();
+            // The new client's ids of the payment matching's transactions that their provider sends without one.
+            typeRegistrar.RegisterTypeInstance<ICustomTransactionIdService, CustomTransactionIdService>();
             // The program's messages between its windows (a saved payment provider, …).
             typeRegistrar.RegisterTypeInstance<Easy.MessageHub.IMessageHub, Easy.MessageHub.MessageHub>();
         }

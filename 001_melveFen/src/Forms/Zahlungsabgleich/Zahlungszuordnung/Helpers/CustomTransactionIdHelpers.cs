@@ -5,6 +5,7 @@ using prireTec.BusinessLayer.Zahlungsabgleich;
 using prireTec.classes.solsaTec;
 using CYLATRO.Wawi.CoreConnector.Contracts.Zahlungen;
 using lanvaFen;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common;
 
 
 namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Helpers
@@ -67,7 +68,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Helpers
                     buchungsdatum,
                     Math.Round(betrag, 2, MidpointRounding.AwayFromZero),
                     waehrung,
-                    verwendungszweck.NormalizeForTransactionIdHash()
+                    SepaTransactionIdService.NormalizeForTransactionIdHash(verwendungszweck)
                 )
             );
         }
