@@ -20,6 +20,8 @@ namespace QuadeDor.Tests
             return new drariLin.Tests.FakeConnection((sql, parameters) =>
             {
                 vorher?.Invoke(sql, parameters.TryGetValue("@kArtikel", out object k) ? k : null);
+                if (sql.StartsWith("SELECT tArtikelMerkmal.kMerkmal", StringComparison.Ordinal))
+                    return Merkmale((int)parameters["@kArtikel"]);
                 if (!sql.StartsWith("SELECT tArtikel.cArtNr", StringComparison.Ordinal))
                     return null;
                 int kArtikel = (int)parameters["@kArtikel"];
@@ -30,10 +32,33 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>
-        /// Closes each message; at the dialog's first opening chooses the first area (dimensions and weights) to replace
-        /// and copies, at its second one hands over the targets with their state and cancels.
+        /// The features of the source 7 (a second value of feature 2 and one without feature) and of the target 8 (feature 1
+        /// with the same value under another key, feature 2 with another value); the target 9 has none.
         /// </summary>
-        private static EventHandler MasseErsetzenUndKopieren(Action<string[]> zweitesMal = null)
+        private static System.Data.DataTable Merkmale(int kArtikel)
+        {
+            var table = drariLin.Tests.FakeConnection.Row("kMerkmal", 0, "kMerkmalWert", 0, "cWert", "");
+            table.Rows.Clear();
+            if (kArtikel == 7)
+            {
+                table.Rows.Add(1, 10, "rot");
+                table.Rows.Add(2, 20, "groß");
+                table.Rows.Add(0, 30, "ohne");
+            }
+            if (kArtikel == 8)
+            {
+                table.Rows.Add(1, 11, "rot");
+                table.Rows.Add(2, 21, "klein");
+            }
+            return table;
+        }
+
+        /// <summary>
+        /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
+        /// features) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// their state and cancels.
+        /// </summary>
+        private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
         {
             return (sender, e) =>
             {
@@ -50,7 +75,7 @@ namespace QuadeDor.Tests
                 if (dialog.Tag == null)
                 {
                     dialog.Tag = "1";
-                    ((DataGridView)dialog.Controls.Find("StrategienGrid", true).Single()).Rows[0].Cells[2].Value = true;
+                    ((DataGridView)dialog.Controls.Find("StrategienGrid", true).Single()).Rows[zeile].Cells[spalte].Value = true;
                     footer.getButton(cylatroFooterType.OK).PerformClick();
                     return;
                 }
@@ -72,7 +97,7 @@ namespace QuadeDor.Tests
         {
             var fake = Datenbank();
             prireTec.DB.Verbindung = () => fake;
-            EventHandler idle = MasseErsetzenUndKopieren();
+            EventHandler idle = WaehlenUndKopieren(0, 2);
             Application.Idle += idle;
             try
             {
@@ -92,6 +117,31 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void ArtikelDetailsKopieren_AppendedFeatures_SkipTheSameValueAndThoseWithoutFeature_AddAnotherValue()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(2, 1);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9");
+
+                var merkmale = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelMerkmal");
+                Assert.That(merkmale.Select(m => m["@kArtikel"]), Is.EqualTo(new object[] { 8, 9 }));
+                Assert.That(merkmale[0].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value),
+                    Is.EqualTo(new[] { "@kMerkmal0=1", "@kMerkmalWert0=11", "@kMerkmal1=2", "@kMerkmalWert1=21", "@kMerkmal2=2", "@kMerkmalWert2=20" }));
+                Assert.That(merkmale[1].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value),
+                    Is.EqualTo(new[] { "@kMerkmal0=1", "@kMerkmalWert0=10", "@kMerkmal1=2", "@kMerkmalWert1=20" }));
+                Assert.That(fake.Sent("UPDATE dbo.tArtikel"), Is.Empty);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
         public void ArtikelDetailsKopieren_ATargetThatCannotBeSaved_KeepsItsErrorAndTheDialogOpensAgain()
         {
             var fake = Datenbank((sql, k) =>
@@ -101,7 +151,7 @@ namespace QuadeDor.Tests
             });
             prireTec.DB.Verbindung = () => fake;
             string[] ziele = null;
-            EventHandler idle = MasseErsetzenUndKopieren(z => ziele = z);
+            EventHandler idle = WaehlenUndKopieren(0, 2, z => ziele = z);
             Application.Idle += idle;
             try
             {

@@ -38,6 +38,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
             {
                 new CopyMassGewichtStrategy(),
                 new CopyEinkaufsPreiseStrategy(),
+                new CopyMerkmaleStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

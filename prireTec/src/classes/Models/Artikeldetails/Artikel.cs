@@ -1,15 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using prireTec.classes.Models.Merkmale;
 
 namespace prireTec.classes.Models.Artikeldetails
 {
     /// <summary>
     /// Ein Artikel mit Nummer und Name, aus tArtikel und seiner Beschreibung in der Standardsprache gelesen, mit seinen
-    /// Maßen, Gewichten und seinem Einkaufspreis.
+    /// Maßen, Gewichten, seinem Einkaufspreis und seinen Merkmalen.
     /// </summary>
     public class Artikel : IArtikel
     {
@@ -31,10 +33,16 @@ namespace prireTec.classes.Models.Artikeldetails
         private string _artikelnummer;
         private string _name;
 
+        private readonly ObservableCollection<IArtikelMerkmal> lMerkmale = new ObservableCollection<IArtikelMerkmal>();
+        private bool bMerkmaleGeaendert;
+
         public Artikel(int kArtikel)
         {
             this.kArtikel = kArtikel;
+            lMerkmale.CollectionChanged += (sender, e) => bMerkmaleGeaendert = true;
         }
+
+        public IList<IArtikelMerkmal> ArtikelMerkmale => lMerkmale;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -85,11 +93,22 @@ namespace prireTec.classes.Models.Artikeldetails
         }
 
         /// <summary>
-        /// Schreibt die geänderten Maße, Gewichte und den Einkaufspreis in tArtikel; danach gilt der Artikel als
-        /// unverändert.
+        /// Schreibt die geänderten Merkmale in tArtikelMerkmal und die geänderten Maße, Gewichte und den Einkaufspreis in
+        /// tArtikel; danach gilt der Artikel als unverändert.
         /// </summary>
         public void Speichern()
         {
+            if (bMerkmaleGeaendert)
+            {
+                // The features are written anew: the old rows go, the held ones come in.
+                DB.executeCommandSQL(
+                    "SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelMerkmal WHERE kArtikel = @kArtikel; " +
+                    string.Concat(lMerkmale.Select((m, i) => "INSERT INTO dbo.tArtikelMerkmal (kMerkmal, kMerkmalWert, kArtikel) VALUES (@kMerkmal" + i + ", @kMerkmalWert" + i + ", @kArtikel); ")) +
+                    "COMMIT;",
+                    lMerkmale.SelectMany((m, i) => new[] { new pelriTix("@kMerkmal" + i, m.MerkmalKey), new pelriTix("@kMerkmalWert" + i, m.MerkmalWert.Pk) })
+                        .Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+                bMerkmaleGeaendert = false;
+            }
             if (lGeaendert.Count == 0)
                 return;
             List<string> lNamen = dSpalten.Keys.Where(lGeaendert.Contains).ToList();
@@ -100,7 +119,7 @@ namespace prireTec.classes.Models.Artikeldetails
         }
 
         /// <summary>
-        /// Liest Nummer, Name, Maße, Gewichte und Einkaufspreis des Artikels; null, wenn es ihn nicht gibt.
+        /// Liest Nummer, Name, Maße, Gewichte, Einkaufspreis und Merkmale des Artikels; null, wenn es ihn nicht gibt.
         /// </summary>
         public static Artikel Laden(int kArtikel)
         {
@@ -119,6 +138,16 @@ namespace prireTec.classes.Models.Artikeldetails
                 if (!(oZeile[oSpalte.Value] is DBNull))
                     oArtikel.dZahlen[oSpalte.Key] = Convert.ToDouble(oZeile[oSpalte.Value], CultureInfo.InvariantCulture);
             }
+            foreach (DataRow oMerkmal in DB.getDataRows(
+                "SELECT tArtikelMerkmal.kMerkmal, tArtikelMerkmal.kMerkmalWert, ISNULL(tMerkmalWertSprache.cWert, '') AS cWert FROM dbo.tArtikelMerkmal " +
+                "LEFT JOIN dbo.tMerkmalWertSprache ON tMerkmalWertSprache.kMerkmalWert = tArtikelMerkmal.kMerkmalWert " +
+                "AND tMerkmalWertSprache.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) " +
+                "WHERE tArtikelMerkmal.kArtikel = @kArtikel",
+                new pelriTix("@kArtikel", kArtikel)).Rows)
+            {
+                oArtikel.lMerkmale.Add(new ArtikelMerkmal(Convert.ToInt32(oMerkmal["kMerkmal"]), Convert.ToInt32(oMerkmal["kMerkmalWert"]), Convert.ToString(oMerkmal["cWert"])));
+            }
+            oArtikel.bMerkmaleGeaendert = false;
             return oArtikel;
         }
 

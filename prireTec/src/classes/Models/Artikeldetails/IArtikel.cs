@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.ComponentModel;
+using prireTec.classes.Models.Merkmale;
 
 namespace prireTec.classes.Models.Artikeldetails
 {
@@ -41,5 +43,10 @@ namespace prireTec.classes.Models.Artikeldetails
         /// Durchschnittlicher Einkaufspreis netto (tArtikel.fEKNetto).
         /// </summary>
         double Gld { get; set; }
+
+        /// <summary>
+        /// Die Merkmale des Artikels mit ihren Werten (tArtikelMerkmal).
+        /// </summary>
+        IList<IArtikelMerkmal> ArtikelMerkmale { get; }
     }
 }
