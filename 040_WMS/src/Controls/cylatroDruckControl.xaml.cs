@@ -7,6 +7,7 @@ namespace WMS.Controls
 	using System.Windows.Controls;
 	using prireTec.classes.solsaTec;
 	using prireTec.classes.Models.Ausgabe;
+	using prireTec.classes.Models.Ausgabe.Drucken;
 	using prireTec.classes.virtualDBClasses;
 	using prireTec.Exceptions;
 	using talteNor;

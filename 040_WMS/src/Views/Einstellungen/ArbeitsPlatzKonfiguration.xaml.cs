@@ -1,5 +1,6 @@
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Shipping.Enum;
+using prireTec.classes.Models.Ausgabe.Drucken;
 using lanvaFen.Reflection;
 using System;
 using System.Collections.Generic;

@@ -17,6 +17,12 @@ namespace prireTec.classes.solsaTec
             set { set("kArtikel", value); }
         }
 
+        public int kLieferant
+        {
+            get { return getInt("kLieferant"); }
+            set { set("kLieferant", value); }
+        }
+
         public int kWarenlager
         {
             get { return getInt("kWarenlager"); }

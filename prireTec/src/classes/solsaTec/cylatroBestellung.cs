@@ -22,6 +22,13 @@ namespace prireTec.classes.solsaTec
             set { set("kBestellung", value); }
         }
 
+        /// <summary>Die Farbe, mit der der Auftrag markiert ist (0: keine).</summary>
+        public int kColor
+        {
+            get { return getInt("kColor"); }
+            set { set("kColor", value); }
+        }
+
         /// <summary>Die Lieferscheine des Auftrags, der älteste zuerst (bei jedem Lesen geladen).</summary>
         public cylatroLieferscheinList Lieferscheine => cylatroLieferscheinList.FindByBestellung(kBestellung);
 

@@ -24,6 +24,19 @@ namespace prireTec.classes.solsaTec
             set { set("cFirma", value); }
         }
 
+        /// <summary>Die Nummer des Lieferanten.</summary>
+        public string cLieferantID
+        {
+            get { return get("cLieferantID", true); }
+            set { set("cLieferantID", value); }
+        }
+
+        public string cStrasse
+        {
+            get { return get("cStrasse", true); }
+            set { set("cStrasse", value); }
+        }
+
         public string cLiefNr
         {
             get { return get("cLiefNr", true); }

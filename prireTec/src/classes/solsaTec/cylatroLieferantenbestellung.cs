@@ -90,6 +90,20 @@ namespace prireTec.classes.solsaTec
             set { set("kLieferantenBestellung", value); }
         }
 
+        /// <summary>Die Lieferadresse der Bestellung (tLieferantenBestellungLA).</summary>
+        public int kLieferantenBestellungLA
+        {
+            get { return getInt("kLieferantenBestellungLA"); }
+            set { set("kLieferantenBestellungLA", value); }
+        }
+
+        /// <summary>Die Anschrift des Lieferanten in der Bestellung (tLieferantenBestellungLieferant).</summary>
+        public int kLieferantenBestellungLieferant
+        {
+            get { return getInt("kLieferantenBestellungLieferant"); }
+            set { set("kLieferantenBestellungLieferant", value); }
+        }
+
         /// <summary>Der Schlüssel, unter dem die Bestellung in Listen geführt wird.</summary>
         public int BrowsePK
         {

@@ -36,6 +36,13 @@ namespace prireTec.classes.solsaTec
             set { set("dErstellt", value); }
         }
 
+        /// <summary>Wann die Rechnung per E-Mail versandt wurde.</summary>
+        public DateTime dEmailversandt
+        {
+            get { return getDate("dEmailversandt"); }
+            set { set("dEmailversandt", value); }
+        }
+
         public int kFirma
         {
             get { return getInt("kFirma"); }

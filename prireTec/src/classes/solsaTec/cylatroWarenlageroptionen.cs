@@ -3,10 +3,9 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tWarenLagerOptionen: die Arbeitsweise eines Lagers (Versandboxen, rollende Kommissionierung, …).
     /// </summary>
-    public partial class cylatroWarenlageroptionen : cylatroObject
+    public partial class cylatroWarenlageroptionen : cylatroWarenlageroptionenBase
     {
         public cylatroWarenlageroptionen()
-            : base("tWarenLagerOptionen", "kWarenLager")
         {
         }
 
@@ -34,12 +33,6 @@ namespace prireTec.classes.solsaTec
             set { set("nEazyShipping", value); }
         }
     
-
-        public int nChargen
-        {
-            get { return getInt("nChargen"); }
-            set { set("nChargen", value); }
-        }
 
         /// <summary>1: Ware mit abgelaufenem MHD wird nicht eingebucht.</summary>
         public int nAbgelaufenesMHDNichtEinbuchen
@@ -74,13 +67,6 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("kWarenLagerPlatzEingang"); }
             set { set("kWarenLagerPlatzEingang", value); }
-        }
-
-        /// <summary>1: der Wareneingang wird mit dem Scanner erfasst.</summary>
-        public int nUseScannerImWE
-        {
-            get { return getInt("nUseScannerImWE"); }
-            set { set("nUseScannerImWE", value); }
         }
 
         /// <summary>1: Ware aus dem Wareneingang geht direkt in den Warenausgang.</summary>
@@ -146,12 +132,6 @@ namespace prireTec.classes.solsaTec
         public bool istEazyShippingArtikelButton
         {
             get { return getInt("nEazyShippingArtikelButton") == 1; }
-        }
-
-        public int nMHD
-        {
-            get { return getInt("nMHD"); }
-            set { set("nMHD", value); }
         }
 
         /// <summary>Der Platz, auf dem die Ladungsträger der Picklisten in Bearbeitung stehen.</summary>

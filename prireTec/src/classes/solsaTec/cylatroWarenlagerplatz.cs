@@ -71,6 +71,37 @@ namespace prireTec.classes.solsaTec
             get { return getDouble("fGewichtMax"); }
             set { set("fGewichtMax", value); }
         }
+
+        public double fLaenge
+        {
+            get { return getDouble("fLaenge"); }
+            set { set("fLaenge", value); }
+        }
+
+        public double fBreite
+        {
+            get { return getDouble("fBreite"); }
+            set { set("fBreite", value); }
+        }
+
+        public double fHoehe
+        {
+            get { return getDouble("fHoehe"); }
+            set { set("fHoehe", value); }
+        }
+
+        /// <summary>Die Inventur, in der der Platz gerade gezählt wird (0: keine).</summary>
+        public int kWmsInventur
+        {
+            get { return getInt("kWmsInventur"); }
+            set { set("kWmsInventur", value); }
+        }
+
+        public int nPreInvStatus
+        {
+            get { return getInt("nPreInvStatus"); }
+            set { set("nPreInvStatus", value); }
+        }
     
 
         public int kWarenLager

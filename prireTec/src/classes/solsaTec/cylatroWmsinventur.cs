@@ -30,6 +30,18 @@ namespace prireTec.classes.solsaTec
             set { set("kWmsInventur", value); }
         }
 
+        public int kBenutzer
+        {
+            get { return getInt("kBenutzer"); }
+            set { set("kBenutzer", value); }
+        }
+
+        public int kWarenlager
+        {
+            get { return getInt("kWarenlager"); }
+            set { set("kWarenlager", value); }
+        }
+
         public string cKommentar
         {
             get { return get("cKommentar", true); }

@@ -19,6 +19,18 @@ namespace prireTec.classes.solsaTec
             set { set("kArtikel", value); }
         }
 
+        /// <summary>Der gezählte Artikel (aus kArtikel).</summary>
+        public jallaZa Artikel
+        {
+            get { return new jallaZa(kArtikel); }
+        }
+
+        public int kWmsInventurlog
+        {
+            get { return getInt("kWMSInventurLog"); }
+            set { set("kWMSInventurLog", value); }
+        }
+
         public string cCharge
         {
             get { return get("cCharge", true); }
@@ -59,6 +71,13 @@ namespace prireTec.classes.solsaTec
         {
             get { return getDouble("fAnzahl"); }
             set { set("fAnzahl", value); }
+        }
+
+        /// <summary>Der Unterschied der gezählten Menge zum Bestand.</summary>
+        public double fDifferenz
+        {
+            get { return getDouble("fDifferenz"); }
+            set { set("fDifferenz", value); }
         }
 
         /// <summary>0: eine Zählung; 1: der Sollbestand der Inventur.</summary>

@@ -18,6 +18,20 @@ namespace prireTec.classes.solsaTec
             set { set("fEKNetto", value); }
         }
 
+        /// <summary>Die Verkaufseinheit des Artikels (tEinheit).</summary>
+        public int kVerkaufsEinheit
+        {
+            get { return getInt("kVerkaufsEinheit"); }
+            set { set("kVerkaufsEinheit", value); }
+        }
+
+        /// <summary>Y, wenn der Artikel als neu gilt.</summary>
+        public string cNeu
+        {
+            get { return get("cNeu", true); }
+            set { set("cNeu", value); }
+        }
+
         /// <summary>
         /// Berechnet Einkaufspreis (fEKNetto) und Gewichte (fGewicht, fArtGewicht) aller Stücklisten aus ihren
         /// Komponenten (tStueckliste.fAnzahl mal Wert der Komponente), jeweils nur, wenn die Automatik dafür in tOptions

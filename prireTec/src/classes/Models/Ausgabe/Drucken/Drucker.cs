@@ -41,6 +41,12 @@ namespace prireTec.classes.Models.Ausgabe.Drucken
             }
         }
 
+        /// <summary>Die installierten Drucker dieses Rechners (die Druckerwahl des WMS).</summary>
+        public static IEnumerable<Drucker> InstallierteDrucker
+        {
+            get { return PrinterSettings.InstalledPrinters.Cast<string>().Select(cDrucker => new Drucker(cDrucker, cDrucker)); }
+        }
+
         /// <summary>Der Name des Standarddruckers des Systems; leer ohne einen.</summary>
         public static string NameStandarddrucker
         {

@@ -1,6 +1,6 @@
 using System.Windows.Input;
 
-namespace WMS.Core.Hilfsklassen
+namespace WMS.Core
 {
     /// <summary>
     /// A key of the workstation that opens a dialog of the navigation (by the node's name).
