@@ -248,6 +248,22 @@ namespace prireTec
                 oObject.saveInDB();
         }
 
+        /// <summary>Löscht jedes Objekt aus seiner Tabelle; mit <paramref name="bLeeren"/> wird die Liste danach geleert.</summary>
+        public void deleteInDB(bool bLeeren)
+        {
+            foreach (T oObject in lObject)
+                oObject.deleteInDB();
+            if (bLeeren)
+                Clear();
+        }
+
+        /// <summary>Hängt die Objekte an.</summary>
+        public void AddRange(IEnumerable<T> lObjekte)
+        {
+            foreach (T oObject in lObjekte)
+                Add(oObject);
+        }
+
         public IEnumerator<T> GetEnumerator()
         {
             return lObject.GetEnumerator();

@@ -5,6 +5,7 @@ using talteNor;
 using WMS.Controls;
 using WMS.Core;
 using prireTec;
+using prireTec.classes;
 using prireTec.classes.solsaTec;
 
 namespace WMS.Views.Intern

@@ -17,6 +17,7 @@ using static melveFen.Classes.License.Config;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.WMS;
 using prireTec;
+using prireTec.classes;
 using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using prireTec.Exceptions;

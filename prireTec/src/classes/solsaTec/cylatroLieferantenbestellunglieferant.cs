@@ -1,0 +1,73 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tLieferantenBestellungLieferant: die Anschrift des Lieferanten, wie die Lieferantenbestellung sie festhält.
+    /// </summary>
+    public class cylatroLieferantenbestellunglieferant : cylatroObject
+    {
+        public cylatroLieferantenbestellunglieferant()
+            : base("tLieferantenBestellungLieferant", "kLieferantenBestellungLieferant")
+        {
+        }
+
+        public int kLieferantenBestellungLieferant
+        {
+            get { return getInt("kLieferantenBestellungLieferant"); }
+            set { set("kLieferantenBestellungLieferant", value); }
+        }
+
+        public string cFirma
+        {
+            get { return get("cFirma", true); }
+            set { set("cFirma", value); }
+        }
+
+        public string cStrasse
+        {
+            get { return get("cStrasse", true); }
+            set { set("cStrasse", value); }
+        }
+
+        public string cPLZ
+        {
+            get { return get("cPLZ", true); }
+            set { set("cPLZ", value); }
+        }
+
+        public string cOrt
+        {
+            get { return get("cOrt", true); }
+            set { set("cOrt", value); }
+        }
+
+        public string cLandISO
+        {
+            get { return get("cLandISO", true); }
+            set { set("cLandISO", value); }
+        }
+
+        public string cTel
+        {
+            get { return get("cTel", true); }
+            set { set("cTel", value); }
+        }
+
+        public string cFax
+        {
+            get { return get("cFax", true); }
+            set { set("cFax", value); }
+        }
+
+        public string cMobil
+        {
+            get { return get("cMobil", true); }
+            set { set("cMobil", value); }
+        }
+
+        public string cMail
+        {
+            get { return get("cMail", true); }
+            set { set("cMail", value); }
+        }
+    }
+}

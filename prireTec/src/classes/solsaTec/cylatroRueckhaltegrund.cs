@@ -1,0 +1,32 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tRueckhaltegrund: ein Grund, aus dem ein Auftrag zurückgehalten (nicht verpackt) wird.
+    /// </summary>
+    public class cylatroRueckhaltegrund : cylatroObject
+    {
+        public cylatroRueckhaltegrund()
+            : base("tRueckhaltegrund", "kRueckhaltegrund")
+        {
+        }
+
+        /// <summary>Lädt den Grund mit dem Schlüssel.</summary>
+        public cylatroRueckhaltegrund(int kRueckhaltegrund)
+            : this()
+        {
+            fillFromDB(kRueckhaltegrund);
+        }
+
+        public int kRueckhaltegrund
+        {
+            get { return getInt("kRueckhaltegrund"); }
+            set { set("kRueckhaltegrund", value); }
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+    }
+}
