@@ -59,7 +59,7 @@ namespace WMS.Views
             // Only own shipping methods that are active can be chosen. The combo box value holds
             // the key as text, and SetVersandToChoosen and btNeuPack parse it back.
             oList.fillListFromDB("select * from tversandart where nEigeneVersandart = 1 and cAktiv = 'Y'",
-                MissingPropertiesMode.SilentLoadValues);
+                MissingPropertiesMode.Ignore);
 
             foreach (cylatroVersandart o in oList)
             {

@@ -74,7 +74,7 @@ namespace WMS.Views.Intern
             // Rows come back sorted by name, so the list shows countries alphabetically. The
             // ComboBoxItem value holds the ISO code that is later compared with and written to
             // cISO.
-            ojtlLandList.fillListFromDB("SELECT * FROM tland order by cName", MissingPropertiesMode.ReturnEmpty);
+            ojtlLandList.fillListFromDB("SELECT * FROM tland order by cName", MissingPropertiesMode.Ignore);
 
             lLaender.AddRange(ojtlLandList.Select(oLand => new ComboBoxItem(oLand.cName, oLand.cISO)));
 

@@ -210,7 +210,7 @@ namespace WMS.Views.Intern
             string cSQL = @"SELECT tKategorieSprache.* FROM tKategorieSprache 
 JOIN tSpracheUsed ON nStandard = 1 AND tKategorieSprache.kSprache = tSpracheUsed.kSprache
 ORDER BY tKategorieSprache.cName";
-            kategorien.fillListFromDB(cSQL, MissingPropertiesMode.SecureAccessOnly);
+            kategorien.fillListFromDB(cSQL, MissingPropertiesMode.Ignore);
             oKat.Add(new ComboBoxItem("Alle Kategorien", "0"));
             oKat.AddRange(kategorien.Select(oKategorie => new ComboBoxItem(oKategorie.cName, oKategorie.kKategorie.ToString())));
             this.lvArtikel.RegisterComboBoxFilter("cbKategorie", oKat);

@@ -66,9 +66,8 @@ namespace WMS.Views.Intern
 
         //Hier hohlen WIR einfach alle Versandarten. Ist einfacher und besser weil sowieso zum Laden des Baums alle geladen werden
         cylatroVersandartList lVersandArtenTemp = new cylatroVersandartList();
-        // All shipping methods are loaded. MissingPropertiesMode.Throw makes a column mismatch
-        // fail here instead of leaving properties empty.
-        lVersandArtenTemp.fillListFromDB("select * from tversandart", MissingPropertiesMode.Throw);
+        // All shipping methods are loaded, with every column of the table.
+        lVersandArtenTemp.fillListFromDB("select * from tversandart", MissingPropertiesMode.Ignore);
 
         // Value "0" stands for all shipping methods and "-1" for customer pickup. Real methods
         // follow with their kVersandArt, which the filter passes on as a string.

@@ -105,7 +105,7 @@ namespace WMS.Views.Intern
 
             List<ComboBoxItem> items = new List<ComboBoxItem>();
             cylatroWarengruppeList oWarengruppeList = new cylatroWarengruppeList();
-            oWarengruppeList.fillListFromDB("SELECT * FROM tWarengruppe ORDER BY cName", MissingPropertiesMode.StaticValues);
+            oWarengruppeList.fillListFromDB("SELECT * FROM tWarengruppe ORDER BY cName", MissingPropertiesMode.Ignore);
 
             items.Add(new ComboBoxItem("Alle Warengruppen", "0"));
             items.Add(new ComboBoxItem("Keine Warengruppe", "-1"));
@@ -118,7 +118,7 @@ namespace WMS.Views.Intern
             // Category names are read only in the language flagged as standard.
             oKategorieList.fillListFromDB("SELECT tKategorieSprache.* FROM tKategorieSprache \r\n" +
 "JOIN tSpracheUsed ON nStandard = 1 AND tKategorieSprache.kSprache = tSpracheUsed.kSprache\r\n" +
-"ORDER BY tKategorieSprache.cName", MissingPropertiesMode.StaticValues);
+"ORDER BY tKategorieSprache.cName", MissingPropertiesMode.Ignore);
 
             items.Add(new ComboBoxItem("Alle Kategorien", "0"));
             items.AddRange(oKategorieList.Select(oKategorie => new ComboBoxItem(oKategorie.cName, oKategorie.kKategorie.ToString())));

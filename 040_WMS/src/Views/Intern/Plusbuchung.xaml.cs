@@ -90,7 +90,7 @@ namespace WMS.Views.Intern
 
 				List<ComboBoxItem> list = new List<ComboBoxItem>();
 				cylatroWarengruppeList Items = new cylatroWarengruppeList();
-				Items.fillListFromDB("SELECT * FROM tWarengruppe ORDER BY cName", MissingPropertiesMode.Empty);
+				Items.fillListFromDB("SELECT * FROM tWarengruppe ORDER BY cName", MissingPropertiesMode.Ignore);
 				list.Add(new ComboBoxItem("Alle Warengruppen", "0"));
 				list.Add(new ComboBoxItem("Keine Warengruppe", "-1"));
 				list.AddRange(Items.Select(oWarengruppe => new ComboBoxItem(oWarengruppe.cName, oWarengruppe.kWarengruppe.ToString())));
@@ -100,7 +100,7 @@ namespace WMS.Views.Intern
 				cylatroKategoriespracheList oKategorieList = new cylatroKategoriespracheList();
 				oKategorieList.fillListFromDB("SELECT tKategorieSprache.* FROM tKategorieSprache "+
 									"JOIN tSpracheUsed ON nStandard = 1 AND tKategorieSprache.kSprache = tSpracheUsed.kSprache "+
-									"ORDER BY tKategorieSprache.cName", MissingPropertiesMode.Empty);
+									"ORDER BY tKategorieSprache.cName", MissingPropertiesMode.Ignore);
 				list.Add(new ComboBoxItem("Alle Kategorien", "0"));
 				list.AddRange(oKategorieList.Select(oKategorie => new ComboBoxItem(oKategorie.cName, oKategorie.kKategorie.ToString())));
 				lvArtikel.RegisterComboBoxFilter("cbKategorie", list);

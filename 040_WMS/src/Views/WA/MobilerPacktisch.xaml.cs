@@ -1571,7 +1571,7 @@ namespace WMS.Views.WA
         private void InitVersandarten()
         {
             var oVersandarten = new cylatroVersandartList();
-            oVersandarten.fillListFromDB("select * from tversandart where nEigeneVersandart = 1 and cAktiv = 'Y' ORDER BY cName", MissingPropertiesMode.ThrowException);
+            oVersandarten.fillListFromDB("select * from tversandart where nEigeneVersandart = 1 and cAktiv = 'Y' ORDER BY cName", MissingPropertiesMode.Ignore);
             var oDefaultComboItem = new ComboBoxItem(GlobalWMS.Instance.getFehlertext(203000204), "0");
             cbVersandart.Items.Add(oDefaultComboItem);
             foreach (var oVersandart in oVersandarten)

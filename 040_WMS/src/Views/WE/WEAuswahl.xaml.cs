@@ -214,7 +214,7 @@ namespace WMS.Views.WE
                                                             JOIN tLieferantenbestellung ON tLieferantenBestellung.kLieferant = tLieferant.kLieferant
                                                             WHERE tLieferantenbestellung.cEigeneBestellNummer = '{0}'
                                                               AND tLieferantenbestellung.kLager = {1}
-                                                             ", e.Code.Trim().Replace("'", "''"), GlobalWMS.Instance.cylatroWarenlager.kWarenLager), MissingPropertiesMode.LoadOnAccess);
+                                                             ", e.Code.Trim().Replace("'", "''"), GlobalWMS.Instance.cylatroWarenlager.kWarenLager), MissingPropertiesMode.Ignore);
 
                 lBestellungen = new cylatroLieferantenbestellungList();
                 lBestellungen.AddRange(cylatroLieferantenbestellungList.FindByEigeneBestellnummer(e.Code.Trim()).Where(o => o.nStatus <= 50).ToList());
