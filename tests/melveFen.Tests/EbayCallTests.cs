@@ -242,5 +242,45 @@ namespace melveFen.Tests
                 Assert.That(dienst.Requests.Single(), Does.StartWith("DELETE /ebay/planning/77\n"));
             });
         }
+
+        [Test]
+        public void EbayGetCategorySpecifics_FromTheMainProgram_PutsTheCategorysNamesInPlace_AndFailsWhenTheServiceRefuses()
+        {
+            bool ablehnen = false;
+            using var dienst = new EbayDienst(path => ablehnen
+                ? (500, "")
+                : (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"oNameRecommendation_arr\":\"[{\\\"Name\\\":\\\"Marke\\\",\\\"MaxValues\\\":1},{\\\"Name\\\":\\\"Farbe\\\",\\\"MaxValues\\\":3}]\"}}"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "SiteId", 77);
+                }
+                if (sql.StartsWith("SELECT kName FROM dbo.ebay_xx_isglobalname", StringComparison.Ordinal))
+                {
+                    return Equals(parameters["@cName"], "Marke") ? FakeConnection.Row("kName", 8) : null;
+                }
+                if (sql.StartsWith("INSERT INTO dbo.ebay_xx_isglobalname", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kName", 9);
+                }
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                melveFen.Classes.CppConnector.CppConnector.Instance.EbayGetCategorySpecifics(3, 9355);
+
+                Assert.That(dienst.Requests.Single(), Does.StartWith("POST /ebay/getcategoryspecifics\n").And.Contain("name=\"CategoryID\";\r\n\r\n9355").And.Contain("name=\"SiteID\";\r\n\r\n77"));
+                Assert.That(fake.Sent("DELETE FROM dbo.ebay_xx_is WHERE").Single()["@CategoryId"], Is.EqualTo(9355));
+                Assert.That(fake.Sent("INSERT INTO dbo.ebay_xx_is (").Select(p => ((int)p["@kName"], (int)p["@nMaxValues"])), Is.EqualTo(new[] { (8, 1), (9, 3) }),
+                    "a known name keeps its key, a new one gets one");
+
+                ablehnen = true;
+                fake.Statements.Clear();
+                Assert.That(() => melveFen.Classes.CppConnector.CppConnector.Instance.EbayGetCategorySpecifics(3, 9355),
+                    Throws.TypeOf<melveFen.Classes.CppConnector.CppException>());
+                Assert.That(fake.Sent("DELETE FROM dbo.ebay_xx_is"), Is.Empty, "a refused call leaves the category's names");
+            });
+        }
 }
 }

@@ -237,8 +237,20 @@ public class CppConnector
     // Stand-in: until the first commit's ControllerClasses/Ebay/EbayLeecherController compiles (the eBay area); WawiViewLocator.EbayLeecher runs it.
     public void EbayLeecher() => HauptprogrammFenster(nameof(EbayLeecher));
 
-    // Stand-in: the eBay service is not reachable from this build.
-    public void EbayGetCategorySpecifics(int kEbayUser, int CategoryId) => EbayDienst(nameof(EbayGetCategorySpecifics));
+    /// <summary>
+    /// Fetches the item specifics that eBay recommends for the category in the marketplace of the eBay account; fails
+    /// with the service's error when the call does not go through.
+    /// </summary>
+    public void EbayGetCategorySpecifics(int kEbayUser, int CategoryId)
+    {
+        var oEbayUser = new cylatroEbay_user();
+        oEbayUser.fillFromDB("SELECT * FROM dbo.ebay_user WHERE kEbayuser = @kEbayuser", new pelriTix("@kEbayuser", kEbayUser));
+        var oCall = new melveFen.Classes.plattformen.calls.ebay.CallEbayGetCategorySpecifics(oEbayUser, CategoryId, null);
+        if (!oCall.Execute())
+        {
+            throw new CppException(nameof(EbayGetCategorySpecifics) + ": " + oCall.Error);
+        }
+    }
 
     /// <summary>
     /// Sets or clears the first and second eBay category of the listings (their keys separated by ';' or ','), of running

@@ -63,6 +63,8 @@ public static class EbayCalls
 
     public static string EbayCallGetShippingDiscountProfiles => EazyauctionUrl + "/getshippingdiscountprofiles";
 
+    public static string EbayCallGetCategorySpecifics => EazyauctionUrl + "/getcategoryspecifics";
+
     public static string EbayCallGetUserMsg => Ear1Url + "/getusermessages";
 
     public static string EbayCallAckUserMsg => Ear1Url + "/ackusermessages";

@@ -37,6 +37,13 @@ namespace prireTec.classes.solsaTec
             set { set("Passwort", value); }
         }
 
+        /// <summary>Der eBay-Marktplatz des Kontos.</summary>
+        public int SiteId
+        {
+            get { return getInt("SiteId"); }
+            set { set("SiteId", value); }
+        }
+
         public int kEbayuser
         {
             get { return getInt("kEbayuser"); }
