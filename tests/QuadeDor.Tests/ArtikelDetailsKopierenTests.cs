@@ -22,6 +22,17 @@ namespace QuadeDor.Tests
                 vorher?.Invoke(sql, parameters.TryGetValue("@kArtikel", out object k) ? k : null);
                 if (sql.StartsWith("SELECT tArtikelMerkmal.kMerkmal", StringComparison.Ordinal))
                     return Merkmale((int)parameters["@kArtikel"]);
+                if (sql.StartsWith("SELECT kKonfiggruppe FROM dbo.tArtikelKonfiggruppe", StringComparison.Ordinal))
+                {
+                    // The source 7 has the groups 4 and 5, the target 8 the group 5.
+                    var gruppen = drariLin.Tests.FakeConnection.Row("kKonfiggruppe", 0);
+                    gruppen.Rows.Clear();
+                    if ((int)parameters["@kArtikel"] == 7)
+                        gruppen.Rows.Add(4);
+                    if ((int)parameters["@kArtikel"] <= 8)
+                        gruppen.Rows.Add(5);
+                    return gruppen;
+                }
                 if (!sql.StartsWith("SELECT tArtikel.cArtNr", StringComparison.Ordinal))
                     return null;
                 int kArtikel = (int)parameters["@kArtikel"];
@@ -55,7 +66,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -134,6 +145,28 @@ namespace QuadeDor.Tests
                 Assert.That(merkmale[1].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value),
                     Is.EqualTo(new[] { "@kMerkmal0=1", "@kMerkmalWert0=10", "@kMerkmal1=2", "@kMerkmalWert1=20" }));
                 Assert.That(fake.Sent("UPDATE dbo.tArtikel"), Is.Empty);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_AppendedConfigurationGroups_AreWrittenInTheirOrder_EachOnce()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(3, 1);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8");
+
+                var gruppen = fake.Statements.Single(s => s.Key.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelKonfiggruppe", StringComparison.Ordinal));
+                Assert.That(gruppen.Value.Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kKonfiggruppe0=5", "@kKonfiggruppe1=4" }));
+                Assert.That(gruppen.Key, Does.Contain("(@kArtikel, @kKonfiggruppe1, 1)"));
+                Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelMerkmal"), Is.Empty);
             }
             finally
             {

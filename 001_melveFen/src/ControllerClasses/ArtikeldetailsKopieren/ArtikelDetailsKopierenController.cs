@@ -39,6 +39,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyMassGewichtStrategy(),
                 new CopyEinkaufsPreiseStrategy(),
                 new CopyMerkmaleStrategy(),
+                new CopyKonfigurationenStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

@@ -11,7 +11,7 @@ namespace prireTec.classes.Models.Artikeldetails
 {
     /// <summary>
     /// Ein Artikel mit Nummer und Name, aus tArtikel und seiner Beschreibung in der Standardsprache gelesen, mit seinen
-    /// Maßen, Gewichten, seinem Einkaufspreis und seinen Merkmalen.
+    /// Maßen, Gewichten, seinem Einkaufspreis, seinen Merkmalen und Konfigurationsgruppen.
     /// </summary>
     public class Artikel : IArtikel
     {
@@ -43,6 +43,11 @@ namespace prireTec.classes.Models.Artikeldetails
         }
 
         public IList<IArtikelMerkmal> ArtikelMerkmale => lMerkmale;
+
+        public List<int> ArtikelKonfigurationsGruppen { get; } = new List<int>();
+
+        /// <summary>Die Konfigurationsgruppen, wie sie gelesen oder zuletzt geschrieben wurden.</summary>
+        private List<int> lKonfigurationsGruppenGespeichert = new List<int>();
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -93,8 +98,9 @@ namespace prireTec.classes.Models.Artikeldetails
         }
 
         /// <summary>
-        /// Schreibt die geänderten Merkmale in tArtikelMerkmal und die geänderten Maße, Gewichte und den Einkaufspreis in
-        /// tArtikel; danach gilt der Artikel als unverändert.
+        /// Schreibt die geänderten Merkmale in tArtikelMerkmal, die geänderten Konfigurationsgruppen in
+        /// tArtikelKonfiggruppe und die geänderten Maße, Gewichte und den Einkaufspreis in tArtikel; danach gilt der
+        /// Artikel als unverändert.
         /// </summary>
         public void Speichern()
         {
@@ -109,6 +115,17 @@ namespace prireTec.classes.Models.Artikeldetails
                         .Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
                 bMerkmaleGeaendert = false;
             }
+            if (!ArtikelKonfigurationsGruppen.SequenceEqual(lKonfigurationsGruppenGespeichert))
+            {
+                // The groups are written anew in their order, each once.
+                List<int> lGruppen = ArtikelKonfigurationsGruppen.Distinct().ToList();
+                DB.executeCommandSQL(
+                    "SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelKonfiggruppe WHERE kArtikel = @kArtikel; " +
+                    string.Concat(lGruppen.Select((k, i) => "INSERT INTO dbo.tArtikelKonfiggruppe (kArtikel, kKonfiggruppe, nSort) VALUES (@kArtikel, @kKonfiggruppe" + i + ", " + i + "); ")) +
+                    "COMMIT;",
+                    lGruppen.Select((k, i) => new pelriTix("@kKonfiggruppe" + i, k)).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+                lKonfigurationsGruppenGespeichert = new List<int>(ArtikelKonfigurationsGruppen);
+            }
             if (lGeaendert.Count == 0)
                 return;
             List<string> lNamen = dSpalten.Keys.Where(lGeaendert.Contains).ToList();
@@ -119,7 +136,7 @@ namespace prireTec.classes.Models.Artikeldetails
         }
 
         /// <summary>
-        /// Liest Nummer, Name, Maße, Gewichte, Einkaufspreis und Merkmale des Artikels; null, wenn es ihn nicht gibt.
+        /// Liest Nummer, Name, Maße, Gewichte, Einkaufspreis, Merkmale und Konfigurationsgruppen des Artikels; null, wenn es ihn nicht gibt.
         /// </summary>
         public static Artikel Laden(int kArtikel)
         {
@@ -148,6 +165,12 @@ namespace prireTec.classes.Models.Artikeldetails
                 oArtikel.lMerkmale.Add(new ArtikelMerkmal(Convert.ToInt32(oMerkmal["kMerkmal"]), Convert.ToInt32(oMerkmal["kMerkmalWert"]), Convert.ToString(oMerkmal["cWert"])));
             }
             oArtikel.bMerkmaleGeaendert = false;
+            foreach (DataRow oGruppe in DB.getDataRows("SELECT kKonfiggruppe FROM dbo.tArtikelKonfiggruppe WHERE kArtikel = @kArtikel ORDER BY nSort",
+                new pelriTix("@kArtikel", kArtikel)).Rows)
+            {
+                oArtikel.ArtikelKonfigurationsGruppen.Add(Convert.ToInt32(oGruppe["kKonfiggruppe"]));
+            }
+            oArtikel.lKonfigurationsGruppenGespeichert = new List<int>(oArtikel.ArtikelKonfigurationsGruppen);
             return oArtikel;
         }
 

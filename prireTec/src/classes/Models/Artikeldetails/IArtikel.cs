@@ -48,5 +48,10 @@ namespace prireTec.classes.Models.Artikeldetails
         /// Die Merkmale des Artikels mit ihren Werten (tArtikelMerkmal).
         /// </summary>
         IList<IArtikelMerkmal> ArtikelMerkmale { get; }
+
+        /// <summary>
+        /// Die Konfigurationsgruppen des Artikels (tArtikelKonfiggruppe.kKonfiggruppe) in ihrer Reihenfolge.
+        /// </summary>
+        List<int> ArtikelKonfigurationsGruppen { get; }
     }
 }
