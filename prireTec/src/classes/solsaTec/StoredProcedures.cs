@@ -100,6 +100,50 @@ namespace prireTec.classes.solsaTec
                 "DELETE FROM tLieferantenBestellung WHERE kLieferantenBestellung = @kLieferantenBestellung",
                 new pelriTix("@kLieferantenBestellung", oBestellung.kLieferantenBestellung));
         }
+        /// <summary>
+        /// Korrigiert mit spWMSWareneingangKorrigieren einen Wareneingang des Artikels im Lager um die Menge (auf dem Platz, mit
+        /// Charge und MHD, aus der Sitzung des Wareneingangs oder für die Retourenposition).
+        /// </summary>
+        public static void spWMSWareneingangKorrigieren(int kBenutzer, int kWarenLager, int kArtikel, int kWarenLagerPlatz, decimal fAnzahl, string cChargenNr,
+            DateTime dMHD, int kSessionID, int kRetourePos)
+        {
+            DB.executeCommandSQL("EXEC dbo.spWMSWareneingangKorrigieren @kBenutzer, @kWarenLager, @kArtikel, @kWarenLagerPlatz, @fAnzahl, @cChargenNr, @dMHD, @kSessionID, @kRetourePos",
+                new pelriTix("@kBenutzer", kBenutzer), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kArtikel", kArtikel),
+                new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz), new pelriTix("@fAnzahl", fAnzahl), new pelriTix("@cChargenNr", cChargenNr ?? ""),
+                new pelriTix("@dMHD", AlsDatum(dMHD)), new pelriTix("@kSessionID", kSessionID), new pelriTix("@kRetourePos", kRetourePos));
+        }
+
+        /// <summary>Bucht mit spInventurBuchen die Zählungen der Inventur im Lager; nRet ist danach ihr Ergebnis (0: gebucht).</summary>
+        public static void spInventurBuchen(int kWmsInventur, int kBenutzer, int kWarenLager, DateTime dBuchung, ref int nRet)
+        {
+            nRet = FuehreAus(null, "dbo.spInventurBuchen", "@nRet",
+                new SqlParameter("@kWmsInventur", kWmsInventur), new SqlParameter("@kBenutzer", kBenutzer), new SqlParameter("@kWarenLager", kWarenLager),
+                new SqlParameter("@dBuchung", dBuchung));
+        }
+
+        /// <summary>
+        /// Verpackt mit spWMSVerpackeBox den Inhalt der Versandbox (ihre Id) im Lager mit der Lieferscheinnummer; kLieferschein ist
+        /// danach der Schlüssel des Lieferscheins.
+        /// </summary>
+        public static void spWMSVerpackeBox(int kBenutzer, int kWarenLager, string cLHMId, string cLieferscheinNr, ref int kLieferschein)
+        {
+            kLieferschein = FuehreAus(null, "dbo.spWMSVerpackeBox", "@kLieferschein",
+                new SqlParameter("@kBenutzer", kBenutzer), new SqlParameter("@kWarenLager", kWarenLager), new SqlParameter("@cLHMId", cLHMId ?? ""),
+                new SqlParameter("@cLieferscheinNr", cLieferscheinNr ?? ""));
+        }
+
+        /// <summary>Löscht mit spWarenLagerPlatzLöschen den Lagerplatz.</summary>
+        public static void spWarenLagerPlatzLöschen(int kWarenLagerPlatz)
+        {
+            DB.executeCommandSQL("EXEC dbo.[spWarenLagerPlatzLöschen] @kWarenLagerPlatz", new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+        }
+
+        /// <summary>Schreibt die geänderte Position der Lieferantenbestellung (wie spLieferantenBestellungPosBearbeiten).</summary>
+        public static void SpLieferantenBestellungPosBearbeiten(cylatroLieferantenbestellungpos oPosition)
+        {
+            oPosition.updateInDB();
+        }
+
         private static object AlsDatum(DateTime dDatum)
         {
             return dDatum == DateTime.MinValue ? (object)DBNull.Value : dDatum;
