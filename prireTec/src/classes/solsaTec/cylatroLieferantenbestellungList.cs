@@ -45,5 +45,13 @@ namespace prireTec.classes.solsaTec
                                          AND ISNULL(tLieferantenBestellungPos.fMenge, 0.0) > ISNULL(tLieferantenBestellungPos.fMengeGeliefert, 0.0))", true,
                 new pelriTix("@kArtikel", kArtikel));
         }
+
+        /// <summary>Die Lieferantenbestellungen mit der eigenen Bestellnummer.</summary>
+        public static cylatroLieferantenbestellungList FindByEigeneBestellnummer(string cEigeneBestellnummer)
+        {
+            var lListe = new cylatroLieferantenbestellungList();
+            lListe.fillListFromDB("SELECT * FROM tLieferantenBestellung WHERE cEigeneBestellnummer = @cEigeneBestellnummer", true, new pelriTix("@cEigeneBestellnummer", cEigeneBestellnummer));
+            return lListe;
+        }
     }
 }

@@ -323,5 +323,13 @@ namespace prireTec.classes.solsaTec
             lPositionen.fillListFromDB("SELECT * FROM tPicklistePos WHERE kArtikel = @kArtikel", true, new pelriTix("@kArtikel", kArtikel));
             return lPositionen;
         }
+
+        /// <summary>Die Positionen der Pickliste.</summary>
+        public static cylatroPicklisteposList FindByPickliste(int kPickliste)
+        {
+            var lListe = new cylatroPicklisteposList();
+            lListe.fillListFromDB("SELECT * FROM tPicklistePos WHERE kPickliste = @kPickliste", true, new pelriTix("@kPickliste", kPickliste));
+            return lListe;
+        }
     }
 }

@@ -5,5 +5,13 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroRechnungList : cylatroObjectList<cylatroRechnung>
     {
+
+        /// <summary>Die Rechnungen des Auftrags.</summary>
+        public static cylatroRechnungList FindByBestellung_kBestellung(int tBestellung_kBestellung)
+        {
+            var lListe = new cylatroRechnungList();
+            lListe.fillListFromDB("SELECT * FROM tRechnung WHERE tBestellung_kBestellung = @tBestellung_kBestellung ORDER BY kRechnung", true, new pelriTix("@tBestellung_kBestellung", tBestellung_kBestellung));
+            return lListe;
+        }
     }
 }

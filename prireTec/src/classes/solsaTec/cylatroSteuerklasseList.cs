@@ -13,5 +13,13 @@ namespace prireTec.classes.solsaTec
             return lListe;
         }
 
+
+        /// <summary>Die Steuerklassen, die (nicht) als Standard gelten.</summary>
+        public static cylatroSteuerklasseList FindByStandard(bool bStandard)
+        {
+            var lListe = new cylatroSteuerklasseList();
+            lListe.fillListFromDB("SELECT * FROM tSteuerklasse WHERE ISNULL(nStandard, 0) = @nStandard", true, new pelriTix("@nStandard", bStandard ? 1 : 0));
+            return lListe;
+        }
     }
 }

@@ -13,5 +13,13 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kLieferantenBestellung", kLieferantenBestellung));
             return lUmlagerungen;
         }
+
+        /// <summary>Die Umlagerungen, die über den Auftrag versandt werden.</summary>
+        public static cylatroUmlagerungList FindByBestellung(int kBestellung)
+        {
+            var lListe = new cylatroUmlagerungList();
+            lListe.fillListFromDB("SELECT * FROM tUmlagerung WHERE kBestellung = @kBestellung", true, new pelriTix("@kBestellung", kBestellung));
+            return lListe;
+        }
     }
 }

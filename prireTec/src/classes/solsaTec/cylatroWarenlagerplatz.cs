@@ -200,5 +200,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nGesperrt"); }
             set { set("nGesperrt", value); }
         }
+
+        /// <summary>Wahr, wenn auf dem Lagerplatz kein Bestand mehr liegt (weder lose noch in einer Box).</summary>
+        public static bool IsDeleteAble(int kWarenLagerPlatz)
+        {
+            return DB.getScalar("SELECT COUNT(*) FROM tWarenLagerEingang WHERE kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0",
+                new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz)) == "0";
+        }
     }
 }

@@ -110,5 +110,21 @@ namespace prireTec.classes.solsaTec
             fillListFromDB("SELECT ISNULL(tWarenLagerPlatz.nStatus, 0) AS nStatus, COUNT(*) AS nAnzahl FROM tWarenLagerPlatz WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager " +
                 "GROUP BY ISNULL(tWarenLagerPlatz.nStatus, 0) ORDER BY 1", true, new pelriTix("@kWarenLager", kWarenLager));
         }
+
+        /// <summary>Die Lagerplätze des Lagers.</summary>
+        public static cylatroWarenlagerplatzList FindByWarenLager(int kWarenLager)
+        {
+            var lListe = new cylatroWarenlagerplatzList();
+            lListe.fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager ORDER BY cName", true, new pelriTix("@kWarenLager", kWarenLager));
+            return lListe;
+        }
+
+        /// <summary>Die Lagerplätze mit dem Namen (in allen Lagern).</summary>
+        public static cylatroWarenlagerplatzList FindByName(string cName)
+        {
+            var lListe = new cylatroWarenlagerplatzList();
+            lListe.fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE cName = @cName", true, new pelriTix("@cName", cName));
+            return lListe;
+        }
     }
 }
