@@ -15,5 +15,17 @@ namespace prireTec.classes.solsaTec
             get { return get("cName", true); }
             set { set("cName", value); }
         }
+
+        public int kEinheit
+        {
+            get { return getInt("kEinheit"); }
+            set { set("kEinheit", value); }
+        }
+
+        public int kSprache
+        {
+            get { return getInt("kSprache"); }
+            set { set("kSprache", value); }
+        }
     }
 }

@@ -22,5 +22,13 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kSprache", kSprache), new pelriTix("@kArtikel", kArtikel));
             return lEinheiten;
         }
+
+        /// <summary>Alle Einheiten in der Sprache, nach Name.</summary>
+        public static cylatroEinheitspracheList FindBySprache(int kSprache)
+        {
+            var lListe = new cylatroEinheitspracheList();
+            lListe.fillListFromDB("SELECT * FROM tEinheitSprache WHERE kSprache = @kSprache ORDER BY cName", true, new pelriTix("@kSprache", kSprache));
+            return lListe;
+        }
     }
 }

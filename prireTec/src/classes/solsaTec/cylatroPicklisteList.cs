@@ -89,5 +89,13 @@ namespace prireTec.classes.solsaTec
                 "AND EXISTS (SELECT 1 FROM tPicklistePos WHERE tPicklistePos.kPickliste = tPickliste.kPickliste AND tPicklistePos.nStatus < 30) " +
                 "ORDER BY tPickliste.kPickliste", true, new pelriTix("@kWarenLager", kWarenLager));
         }
+
+        /// <summary>Die Pickliste mit dem Schlüssel; leer, wenn es sie nicht gibt.</summary>
+        public static cylatroPicklisteList FindByPickliste(int kPickliste)
+        {
+            var lListe = new cylatroPicklisteList();
+            lListe.fillListFromDB("SELECT * FROM tPickliste WHERE kPickliste = @kPickliste", true, new pelriTix("@kPickliste", kPickliste));
+            return lListe;
+        }
     }
 }
