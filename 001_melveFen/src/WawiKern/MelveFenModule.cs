@@ -94,6 +94,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IZahlungsabgleichKontoMigrationService, ZahlungsabgleichKontoMigrationService>();
             // The new client's ids of the payment matching's transactions that their provider sends without one.
             typeRegistrar.RegisterTypeInstance<ICustomTransactionIdService, CustomTransactionIdService>();
+            // The new client's ids of the payment matching's SEPA transactions.
+            typeRegistrar.RegisterTypeInstance<ISepaTransactionIdService, melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common.SepaTransactionIdService>();
             // The program's messages between its windows (a saved payment provider, …).
             typeRegistrar.RegisterTypeInstance<Easy.MessageHub.IMessageHub, Easy.MessageHub.MessageHub>();
         }

@@ -6,5 +6,6 @@ namespace CYLATRO.Wawi.CoreConnector.Contracts.Zahlungen
     /// </summary>
     public interface ICustomTransactionIdService
     {
+        string GenerateTransactionId(prireTec.classes.solsaTec.cylatroZahlungsabgleichumsatz umsatz);
     }
 }

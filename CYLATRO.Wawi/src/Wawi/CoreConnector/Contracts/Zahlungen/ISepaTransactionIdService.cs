@@ -6,5 +6,6 @@ namespace CYLATRO.Wawi.CoreConnector.Contracts.Zahlungen
     /// </summary>
     public interface ISepaTransactionIdService
     {
+        string GenerateLegacy(prireTec.classes.solsaTec.cylatroZahlungsabgleichumsatz umsatz);
     }
 }
