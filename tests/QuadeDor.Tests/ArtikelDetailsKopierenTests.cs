@@ -164,8 +164,8 @@ namespace QuadeDor.Tests
                 new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8");
 
                 var gruppen = fake.Statements.Single(s => s.Key.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelKonfiggruppe", StringComparison.Ordinal));
-                Assert.That(gruppen.Value.Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kKonfiggruppe0=5", "@kKonfiggruppe1=4" }));
-                Assert.That(gruppen.Key, Does.Contain("(@kArtikel, @kKonfiggruppe1, 1)"));
+                Assert.That(gruppen.Value.Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kKonfiggruppe0=5", "@nSort0=0", "@kKonfiggruppe1=4", "@nSort1=1" }));
+                Assert.That(gruppen.Key, Does.Contain("(@kArtikel, @kKonfiggruppe1, @nSort1)"));
                 Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelMerkmal"), Is.Empty);
             }
             finally

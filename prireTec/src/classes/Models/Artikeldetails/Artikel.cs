@@ -121,9 +121,9 @@ namespace prireTec.classes.Models.Artikeldetails
                 List<int> lGruppen = ArtikelKonfigurationsGruppen.Distinct().ToList();
                 DB.executeCommandSQL(
                     "SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelKonfiggruppe WHERE kArtikel = @kArtikel; " +
-                    string.Concat(lGruppen.Select((k, i) => "INSERT INTO dbo.tArtikelKonfiggruppe (kArtikel, kKonfiggruppe, nSort) VALUES (@kArtikel, @kKonfiggruppe" + i + ", " + i + "); ")) +
+                    string.Concat(lGruppen.Select((k, i) => "INSERT INTO dbo.tArtikelKonfiggruppe (kArtikel, kKonfiggruppe, nSort) VALUES (@kArtikel, @kKonfiggruppe" + i + ", @nSort" + i + "); ")) +
                     "COMMIT;",
-                    lGruppen.Select((k, i) => new pelriTix("@kKonfiggruppe" + i, k)).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+                    lGruppen.SelectMany((k, i) => new[] { new pelriTix("@kKonfiggruppe" + i, k), new pelriTix("@nSort" + i, i) }).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
                 lKonfigurationsGruppenGespeichert = new List<int>(ArtikelKonfigurationsGruppen);
             }
             if (lGeaendert.Count == 0)
