@@ -2,6 +2,7 @@ using CYLATRO.Framework.Core.Tools.Logging;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Credentials.SecureVault;
 using melveFen.Forms.Zahlungsabgleich.Credentials;
+using melveFen.Forms.Zahlungsabgleich.Credentials.UI;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -126,8 +127,8 @@ namespace melveFen.Tests
             SecureVault.Instance.Set(zugang);
             DB.kAngemeldeterBenutzer = 1;
             BenutzerManager.Current.DecryptedBenutzerPassword = "Kennwort1";
-            Assert.That(GrantAccessController.HasAccess(), Is.False);
-            Assert.That(GrantAccessController.IsPossible(), Is.True);
+            Assert.That(SecureVaultGrantAccessController.HasAccess(), Is.False);
+            Assert.That(SecureVaultGrantAccessController.IsPossible(), Is.True);
 
             string angeboten = null;
             EventHandler eingabe = (_, _) =>
@@ -146,7 +147,7 @@ namespace melveFen.Tests
             Application.Idle += eingabe;
             try
             {
-                Assert.That(GrantAccessController.Run((IWin32Window)null), Is.True);
+                Assert.That(SecureVaultGrantAccessController.Run((IWin32Window)null), Is.True);
             }
             finally
             {

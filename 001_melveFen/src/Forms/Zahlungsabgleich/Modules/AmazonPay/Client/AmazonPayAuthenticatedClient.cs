@@ -8,7 +8,6 @@ using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using Amazon.Pay.API.Types;
 using Environment = System.Environment;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client
 {
@@ -147,7 +146,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client
             var uiModel = new AmazonPayCredentialsDataSource(_useSandbox, message)
             {
                 PrivateKey = PrivateKey,
-                EnableSecureVault = !foundCredentials && GrantAccessController.IsPossible(),
+                EnableSecureVault = !foundCredentials && SecureVaultGrantAccessController.IsPossible(),
             };
             
             var dialog = new AmazonPayCredentialsController(_context.ParentWindow, uiModel);
@@ -158,7 +157,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client
                 // can be read afterwards.
                 args.Success = false;
 
-                if (GrantAccessController.Run(args.ParentForm) == true && ReadPrivateKey(out string privateKey))
+                if (SecureVaultGrantAccessController.Run(args.ParentForm) == true && ReadPrivateKey(out string privateKey))
                 {
                     args.Success = true;
                     args.Secret  = privateKey;

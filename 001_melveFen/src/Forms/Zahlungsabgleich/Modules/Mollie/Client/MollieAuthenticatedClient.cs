@@ -5,7 +5,6 @@ using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Modules.Mollie.UI.Credentials;
 using System;
 using System.Threading.Tasks;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Mollie.Client;
 
@@ -168,7 +167,7 @@ internal sealed class MollieAuthenticatedClient
         var dataSource = new MollieCredentialsDataSource(_useSandbox, message)
         {
             Token = Token,
-            EnableSecureVault = !foundCredentials && GrantAccessController.IsPossible()
+            EnableSecureVault = !foundCredentials && SecureVaultGrantAccessController.IsPossible()
         };
 
         var controller = new MollieCredentialsController(_context.ParentWindow, dataSource);
@@ -178,7 +177,7 @@ internal sealed class MollieAuthenticatedClient
             // Stays false unless access is granted and the store then returns an entry.
             args.Success = false;
 
-            if (GrantAccessController.Run(args.ParentForm))
+            if (SecureVaultGrantAccessController.Run(args.ParentForm))
             {
                 if (ReadToken(out var secret))
                 {

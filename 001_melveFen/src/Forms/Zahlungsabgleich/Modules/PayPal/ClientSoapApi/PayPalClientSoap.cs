@@ -23,7 +23,6 @@ using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using PayPalSoapApi;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.ClientSoapApi;
 
@@ -322,7 +321,7 @@ internal sealed class PayPalClientSoap
         var source = new PayPalCredentialsDataSource(_useSandbox, message)
         {
             Password = _password,
-            EnableSecureVault = !foundCredentials && GrantAccessController.IsPossible()
+            EnableSecureVault = !foundCredentials && SecureVaultGrantAccessController.IsPossible()
         };
 
         var controller = new PayPalCredentialsController(_context.ParentWindow, source);
@@ -331,7 +330,7 @@ internal sealed class PayPalClientSoap
             // Fails unless vault access was granted and a stored password could then be read.
             args.Success = false;
 
-            if (GrantAccessController.Run(args.ParentForm) &&
+            if (SecureVaultGrantAccessController.Run(args.ParentForm) &&
                 ReadPassword(out var password))
             {
                 args.Success = true;

@@ -249,7 +249,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS
 
         private void SetupAccountForm(Form form, EbicsAccountSettingsControl settingsCtrl, EbicsAccountSecurityControl securityCtrl, EbicsAccountDebugControl debugCtrl)
         {
-            bool hasAccessToSecureVault = GrantAccessController.HasAccess();
+            bool hasAccessToSecureVault = SecureVaultGrantAccessController.HasAccess();
 
             if (!hasAccessToSecureVault)
             {

@@ -15,7 +15,6 @@ using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.Client;
 using CYLATRO.Shared.Extensions;
 using Galvira.FinTS;
 using Galvira.Swift;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
 {
@@ -94,14 +93,14 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
 
             // If we were not successful in finding the PIN (maybe we found one, but it didn't work)
             // We try to give the user a chance to manually access the EXPORT-PIN with the Secure Vault
-            if (!success && GrantAccessController.IsPossible())
+            if (!success && SecureVaultGrantAccessController.IsPossible())
             {
                 // The handler runs when the client asks for vault access. It sets Success and the
                 // secret only when the user grants access and the PIN is then found; otherwise the
                 // event is left unchanged.
                 client.GrantAccessToSecureVault += (sender, e) =>
                 {
-                    if (GrantAccessController.Run(e.ParentForm))
+                    if (SecureVaultGrantAccessController.Run(e.ParentForm))
                     {
                         if (credentials.TryGet(out pin))
                         {

@@ -10,7 +10,6 @@ using Galvira.FinTS;
 using Galvira.FinTS.Forms;
 using System.Diagnostics;
 using System.Reflection;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
 {
@@ -135,7 +134,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
         {
             // Without vault access, the security tab is disabled and stored credentials are not
             // reported as present.
-            var hasAccess = GrantAccessController.HasAccess();
+            var hasAccess = SecureVaultGrantAccessController.HasAccess();
 
             if (!hasAccess)
             {

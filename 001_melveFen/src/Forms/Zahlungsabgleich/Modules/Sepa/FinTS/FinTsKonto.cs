@@ -13,7 +13,6 @@ using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Shared.Extensions;
 using Galvira.FinTS;
 using Galvira.Swift;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS;
 
@@ -78,14 +77,14 @@ internal sealed class FinTsKonto : ZahlungsabgleichKontoBase<FinTsKonto, FinTsMo
         // The vault prompt is wired up only when no credential was found at all and the vault can
         // be opened. Otherwise the client starts with an empty PIN and asks for it through its own
         // dialog.
-        if (hasCredentials || !GrantAccessController.IsPossible())
+        if (hasCredentials || !SecureVaultGrantAccessController.IsPossible())
             return client;
 
         client.GrantAccessToSecureVault += (_, e) =>
         {
             // If the user declines access or the vault still yields nothing, e.Success stays
             // unset, so the client falls back to its other PIN handling.
-            if (!GrantAccessController.Run(e.ParentForm) || !credentials.TryGet(out pin))
+            if (!SecureVaultGrantAccessController.Run(e.ParentForm) || !credentials.TryGet(out pin))
                 return;
 
             e.Success = true;

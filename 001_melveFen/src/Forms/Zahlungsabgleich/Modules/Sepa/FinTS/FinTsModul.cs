@@ -15,7 +15,6 @@ using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.UI;
 using prireTec.classes.solsaTec;
 using Galvira.FinTS;
 using Galvira.FinTS.Forms;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
 {
@@ -146,7 +145,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS
         private void SetupFinTsAccountForm(Form form, FinTsAccountSettingsControl settingsCtrl, FinTsAccountSecurityControl securityCtrl, FinTsAccountDebugControl debugCtrl)
         {
             // Secure Vault
-            var hasAccess = GrantAccessController.HasAccess();
+            var hasAccess = SecureVaultGrantAccessController.HasAccess();
             if (!hasAccess)
             {
                 securityCtrl.Enabled = false;

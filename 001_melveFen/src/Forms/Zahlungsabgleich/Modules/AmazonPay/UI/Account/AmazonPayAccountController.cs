@@ -9,7 +9,6 @@ using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.SettlementList;
 using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Account;
 
@@ -48,7 +47,7 @@ internal sealed class AmazonPayAccountController : DialogControllerAsync<AmazonP
     {
         // Vault access is checked each time the data source is built, so the form shows the
         // current grant state and not a value from when the view model was created.
-        DataSource.HasSecureVaultAccess = GrantAccessController.HasAccess();
+        DataSource.HasSecureVaultAccess = SecureVaultGrantAccessController.HasAccess();
         return DataSource;
     }
 

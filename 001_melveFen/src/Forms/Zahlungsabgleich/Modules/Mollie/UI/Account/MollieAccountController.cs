@@ -7,7 +7,6 @@ using melveFen.Classes;
 using melveFen.Forms.Zahlungsabgleich.Credentials.UI;
 using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.Mollie.UI.Credentials;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Mollie.UI.Account;
 
@@ -42,7 +41,7 @@ internal sealed class MollieAccountController
     protected override MollieAccountViewModel CreateDatasource()
     {
         // Vault access is checked once, when the dialog opens, not on every use.
-        DataSource.HasSecureVaultAccess = GrantAccessController.HasAccess();
+        DataSource.HasSecureVaultAccess = SecureVaultGrantAccessController.HasAccess();
         return DataSource;
     }
 

@@ -16,7 +16,6 @@ using melveFen.Forms.Zahlungsabgleich.Modules.PayPal;
 using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
 {
@@ -62,7 +61,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
     {
       // Vault access is checked each time the dialog opens, so its state is never cached between
       // runs.
-      this.DataSource.HasSecureVaultAccess = GrantAccessController.HasAccess();
+      this.DataSource.HasSecureVaultAccess = SecureVaultGrantAccessController.HasAccess();
       return this.DataSource;
     }
 

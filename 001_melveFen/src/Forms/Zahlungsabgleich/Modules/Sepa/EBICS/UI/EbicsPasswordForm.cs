@@ -9,7 +9,6 @@ using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows;
 using System;
 using System.Windows.Forms;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS.UI;
 
@@ -66,7 +65,7 @@ internal class EbicsPasswordForm : ZaBaseForm, ILocalizable
         var dynamicCredentialsAvailable = credentialManager is ZahlungsabgleichStaticCredentialManager ||
                                           credentialManager.TryGet(out _);
         using var dialog = new EbicsPasswordForm(credentialManager,
-            !dynamicCredentialsAvailable && GrantAccessController.IsPossible());
+            !dynamicCredentialsAvailable && SecureVaultGrantAccessController.IsPossible());
         dialog.tbPassword.Text = password;
         dialog.StartPosition = FormStartPosition.CenterParent;
 
@@ -88,7 +87,7 @@ internal class EbicsPasswordForm : ZaBaseForm, ILocalizable
     private void OpenSecureVaultOnRun(object sender, EventArgs e)
     {
         // ReSharper disable once InvertIf - Wann falsch, soll es den Austieg geben.
-        if (GrantAccessController.Run(this))
+        if (SecureVaultGrantAccessController.Run(this))
         {
             if (_credentialManager.TryGet(out var password) && !string.IsNullOrWhiteSpace(password))
             {

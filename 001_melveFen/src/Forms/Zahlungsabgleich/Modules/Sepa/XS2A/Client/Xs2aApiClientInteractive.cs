@@ -10,7 +10,6 @@ using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.UI.QueryResponse;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using CYLATRO.Framework.Core.Tools.Logging;
 using Galvira.Scraper;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.Client;
 
@@ -91,7 +90,7 @@ internal sealed class Xs2aApiClientInteractive : Xs2aApiClientBase
         // possible at all.
         var loginDataSource = new Xs2aLoginDataSource(message, credentials.Password)
         {
-            EnableSecureVault = !foundCredentials && GrantAccessController.IsPossible()
+            EnableSecureVault = !foundCredentials && SecureVaultGrantAccessController.IsPossible()
         };
 
         var controller = new Xs2aLoginController(_context.ParentWindow, loginDataSource);
@@ -100,7 +99,7 @@ internal sealed class Xs2aApiClientInteractive : Xs2aApiClientBase
             // Defaults to failure so a denied grant or unreadable secret leaves the dialog
             // unchanged.
             args.Success = false;
-            if (GrantAccessController.Run(args.ParentForm) && ReadPassword(out var privateKey))
+            if (SecureVaultGrantAccessController.Run(args.ParentForm) && ReadPassword(out var privateKey))
             {
                 args.Success = true;
                 args.Secret = privateKey;

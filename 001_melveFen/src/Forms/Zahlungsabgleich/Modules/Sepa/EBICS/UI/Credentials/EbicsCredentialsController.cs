@@ -79,7 +79,7 @@ public class EbicsCredentialsController : DialogControllerAsync<EbicsCredentials
     {
         // The dialog is closed only when the vault grant reports success; the token is not copied
         // here.
-        if (Zahlungsabgleich.Verschlüsselung.GrantAccessController.Run(Form))
+        if (Zahlungsabgleich.Credentials.UI.SecureVaultGrantAccessController.Run(Form))
             Form.Close();
     }
 

@@ -8,7 +8,6 @@ using melveFen.Forms.Zahlungsabgleich.Credentials.UI;
 using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.Client;
-using melveFen.Forms.Zahlungsabgleich.Verschlüsselung;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.UI.Account;
 
@@ -47,7 +46,7 @@ internal class Xs2aAccountController : DialogControllerAsync<Xs2aAccountControll
     {
         // Checked each time the form is created, so the vault option reflects current access
         // rights.
-        DataSource.HasSecureVaultAccess = GrantAccessController.HasAccess();
+        DataSource.HasSecureVaultAccess = SecureVaultGrantAccessController.HasAccess();
 
         return DataSource;
     }
