@@ -3,6 +3,7 @@ namespace drariLin.Controller
 	using melveFen;
 	using prireTec;
 	using prireTec.classes.solsaTec;
+	using prireTec.classes.solsaTec.Verkauf;
 	using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 	using prireTec.classes.virtualDBClasses;
 	using cyteVo;

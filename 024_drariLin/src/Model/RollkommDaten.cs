@@ -1,5 +1,6 @@
 using prireTec;
 using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Verkauf;
 using prireTec.classes.virtualDBClasses;
 using cyteVo;
 using drariLin.Core.Other;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using CYLATRO.Ausgabe.Vorlagensets;
 using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Verkauf;
 
 namespace melveFen.Classes.Ausgabe.Elemente
 {

@@ -8,6 +8,7 @@ using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.Et
 using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Verkauf;
 using prireTec.DbaLayer.Beschaffungsverwaltung.Entity;
 using prireTec.DbaLayer.Beschaffungsverwaltung.Repository;
 using CYLATRO.Framework.Core.Tools.Linq;

@@ -1,5 +1,6 @@
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Amazon;
+using prireTec.classes.solsaTec.Verkauf;
 
 namespace prireTec.classes.Models.Amazon.Retouren
 {

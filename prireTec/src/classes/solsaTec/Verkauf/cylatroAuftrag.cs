@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace prireTec.classes.solsaTec
+namespace prireTec.classes.solsaTec.Verkauf
 {
     /// <summary>
     /// Ein Datensatz aus Verkauf.tAuftrag.

@@ -1,4 +1,4 @@
-namespace prireTec.classes.solsaTec
+namespace prireTec.classes.solsaTec.Verkauf
 {
     /// <summary>
     /// Eine Liste von Datensätzen aus Verkauf.tAuftrag.
