@@ -61,7 +61,7 @@ namespace QuadeDor.Tests
         {
             var table = new DataTable();
             foreach (string column in columns)
-                table.Columns.Add(column, rows.Length > 0 ? rows[0][Array.IndexOf(columns, column)].GetType() : typeof(string));
+                table.Columns.Add(column, rows.Select(r => r[Array.IndexOf(columns, column)]).FirstOrDefault(v => !(v is DBNull))?.GetType() ?? typeof(string));
             foreach (object[] row in rows)
                 table.Rows.Add(row);
             return table;
@@ -380,7 +380,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void KonfigItemList_ListsTheGroupsComponents_AndDeletesTheMarkedOneWithItsNamesAndPrices_OnceConfirmed()
+        public void KonfigItemList_ListsTheGroupsComponents_NamedLikeTheirArticleWithoutOwnNames_AndDeletesTheMarkedOneWithItsNamesAndPrices_OnceConfirmed_LinkingTheGroupAnewToEveryShop()
         {
             WawiKernStartup.Run(0, false);
             var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
@@ -388,13 +388,17 @@ namespace QuadeDor.Tests
                 CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>()),
                 CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
             CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
-            var komponenten = new List<object[]> { new object[] { 40, 4, "Rot" }, new object[] { 41, 4, "Blau" } };
+            var komponenten = new List<object[]> { new object[] { 40, 4, "Rot", "Tasse" }, new object[] { 41, 4, DBNull.Value, "Blau" } };
             answer = (sql, parameters) =>
             {
                 if (sql.StartsWith("SELECT TOP 1 kSprache FROM tSpracheUsed"))
                     return drariLin.Tests.FakeConnection.Row("kSprache", 1);
                 if (sql.StartsWith("SELECT i.*, n.cName") && (int)parameters["@kKonfiggruppe"] == 4 && (int)parameters["@kSprache"] == 1)
-                    return Table(new[] { "kKonfigitem", "kKonfiggruppe", "cName" }, komponenten.ToArray());
+                    return Table(new[] { "kKonfigitem", "kKonfiggruppe", "cName", "cArtikelName" }, komponenten.ToArray());
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKonfiggruppeShop"))
+                    return Table(new[] { "kKonfiggruppe", "kShop", "cInet", "cDelInet" });
+                if (sql.StartsWith("SELECT * FROM tShop"))
+                    return Table(new[] { "kShop", "cName" }, new object[] { 2, "Webshop" }, new object[] { 3, "Zweitshop" });
                 if (sql.StartsWith("DELETE FROM tKonfigitem WHERE"))
                     komponenten.RemoveAll(k => (int)k[0] == (int)parameters["@pk0"]);
                 return null;
@@ -423,6 +427,8 @@ namespace QuadeDor.Tests
             Assert.That(vorher, Is.EqualTo(new[] { "Rot", "Blau" }));
             Assert.That(nachher, Is.EqualTo(new[] { "Blau" }));
             Assert.That(new[] { "DELETE FROM tKonfigitemsprache", "DELETE FROM tKonfigitempreis" }.Select(d => fake.Sent(d).Single()["@kKonfigitem"]), Is.EqualTo(new object[] { 40, 40 }));
+            Assert.That(fake.Sent("DELETE FROM tKonfiggruppeShop").Single()["@kKonfiggruppe"], Is.EqualTo(4));
+            Assert.That(fake.Sent("INSERT INTO tKonfiggruppeShop").Count, Is.EqualTo(2));
         }
     }
 }

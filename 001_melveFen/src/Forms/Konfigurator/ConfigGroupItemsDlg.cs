@@ -18,7 +18,8 @@ namespace melveFen.Forms.Konfigurator
 {
     /// <summary>
     /// The components of a configurator group (tKonfigitem with their names in the standard language); Löschen
-    /// deletes the marked ones with their names and prices, once the user has confirmed.
+    /// deletes the marked ones with their names and prices, once the user has confirmed, and links the group anew
+    /// to every shop.
     /// </summary>
     public class ConfigGroupItemsDlg : talteNor.cylatroForm.cylatroForm
     {
@@ -89,6 +90,10 @@ namespace melveFen.Forms.Konfigurator
                 oPreise.DeleteAllPrices(kKonfigitem);
                 oKomponente.deleteInDB();
             }
+            // As on every save of a component (KonfigitemBusinessService), the group's shop links are rebuilt so the shops take the change.
+            var oShops = new KonfigshopService();
+            oShops.DeleteAllShopLinks(_kKonfiggruppe);
+            oShops.SaveShopLinks(_kKonfiggruppe);
             Laden();
         }
     }

@@ -16,10 +16,11 @@ namespace prireTec.classes.solsaTecOLD
         {
         }
 
-        /// <summary>Die Komponente mit dem Namen in der Sprache @kSprache und der Steuerklasse des Artikels.</summary>
-        private const string Abfrage = "SELECT i.*, n.cName, a.kSteuerklasse, a.fVKNetto AS fArtikelVKNetto FROM tKonfigitem i " +
+        /// <summary>Die Komponente mit dem Namen in der Sprache @kSprache (oder dem ihres Artikels) und der Steuerklasse des Artikels.</summary>
+        private const string Abfrage = "SELECT i.*, n.cName, ab.cName AS cArtikelName, a.kSteuerklasse, a.fVKNetto AS fArtikelVKNetto FROM tKonfigitem i " +
             "LEFT JOIN tKonfigitemsprache n ON n.kKonfigitem = i.kKonfigitem AND n.kSprache = @kSprache " +
-            "LEFT JOIN tArtikel a ON a.kArtikel = i.kArtikel ";
+            "LEFT JOIN tArtikel a ON a.kArtikel = i.kArtikel " +
+            "LEFT JOIN tArtikelBeschreibung ab ON ab.kArtikel = i.kArtikel AND ab.kSprache = @kSprache AND ab.kPlattform = 1 ";
 
         /// <summary>Lädt die Komponente <paramref name="kKonfigitem"/> mit ihrem Namen in der Sprache <paramref name="kSprache"/>.</summary>
         public bool getFromDB(int kKonfigitem, int kSprache)
@@ -68,10 +69,14 @@ namespace prireTec.classes.solsaTecOLD
             return cWert == "1" || cWert == "Y" || string.Equals(cWert, bool.TrueString, StringComparison.OrdinalIgnoreCase);
         }
 
-        /// <summary>Der Name der Komponente in der geladenen Sprache.</summary>
+        /// <summary>
+        /// Der Name der Komponente in der geladenen Sprache; eine Komponente, die den Namen ihres Artikels trägt (bName,
+        /// ohne eigene Namen in tKonfigitemsprache), heißt wie ihr Artikel.
+        /// </summary>
         public string getName()
         {
-            return get("cName", true);
+            string cName = get("cName", true);
+            return string.IsNullOrEmpty(cName) ? get("cArtikelName", true) : cName;
         }
 
         /// <summary>Die Steuerklasse des Artikels der Komponente.</summary>
