@@ -30,8 +30,9 @@ namespace melveFen.Forms.ArtikelVerwaltung.ArtikelDuplizieren
             Artikel oQuelle = Artikel.Laden(kArtikel);
             if (oQuelle == null)
                 return string.Empty;
-            // No detail areas are offered: the copy takes the whole tArtikel row, and with it what the copy strategies in the
-            // build (weights, dimensions, purchase price) would copy; the others wait on the whole article model.
+            // No detail areas are offered: the copy takes the whole tArtikel row, and with it what the weight, dimension and
+            // purchase price strategies would copy; the features' and configuration groups' strategies (in the build for the
+            // copy of article details) are not offered here yet, the others wait on the whole article model.
             var oViewModel = new ArtikelDuplizierenViewModel(oQuelle, new Artikel(0) { Artikelnummer = string.Empty, Name = oQuelle.Name }, new List<IArtikelDetailCopyStrategy>());
             oView.ViewModel = oViewModel;
             while (zeigen() == DialogResult.OK)
