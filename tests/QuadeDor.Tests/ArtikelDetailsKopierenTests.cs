@@ -33,6 +33,13 @@ namespace QuadeDor.Tests
                         gruppen.Rows.Add(5);
                     return gruppen;
                 }
+                if (sql.StartsWith("SELECT nAutomatischeLiefertageberechnung", StringComparison.Ordinal))
+                {
+                    // The source 7 computes its delivery days, the targets do not and have another release date.
+                    return (int)parameters["@kArtikel"] == 7
+                        ? drariLin.Tests.FakeConnection.Row("nAutomatischeLiefertageberechnung", true, "nLiefertageWennAusverkauft", 3, "kLieferStatus", 2, "nBearbeitungszeit", 1, "dErscheinungsdatum", new DateTime(2027, 1, 15))
+                        : drariLin.Tests.FakeConnection.Row("nAutomatischeLiefertageberechnung", false, "nLiefertageWennAusverkauft", 5, "kLieferStatus", 1, "nBearbeitungszeit", 0, "dErscheinungsdatum", new DateTime(2020, 6, 1));
+                }
                 if (!sql.StartsWith("SELECT tArtikel.cArtNr", StringComparison.Ordinal))
                     return null;
                 int kArtikel = (int)parameters["@kArtikel"];
@@ -66,7 +73,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -191,6 +198,29 @@ namespace QuadeDor.Tests
                 new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8,9");
 
                 Assert.That(ziele, Is.EqualTo(new[] { "A-8 Kopiert", "A-9 gesperrt" }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_StorageOptions_ReplaceAllFiveColumnsOfEveryTarget()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(4, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9");
+
+                var updates = fake.Sent("UPDATE dbo.tArtikel");
+                Assert.That(updates.Select(u => u["@kArtikel"]), Is.EqualTo(new object[] { 8, 9 }));
+                Assert.That(updates[1].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value),
+                    Is.EqualTo(new[] { "@nAutomatischeLiefertageberechnung=True", "@nLiefertageWennAusverkauft=3", "@kLieferStatus=2", "@nBearbeitungszeit=1",
+                        "@dErscheinungsdatum=" + new DateTime(2027, 1, 15) }));
             }
             finally
             {

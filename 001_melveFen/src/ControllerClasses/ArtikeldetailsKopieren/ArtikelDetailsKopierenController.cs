@@ -40,6 +40,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyEinkaufsPreiseStrategy(),
                 new CopyMerkmaleStrategy(),
                 new CopyKonfigurationenStrategy(),
+                new CopyLageroptionenStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

@@ -11,7 +11,7 @@ namespace prireTec.classes.Models.Artikeldetails
 {
     /// <summary>
     /// Ein Artikel mit Nummer und Name, aus tArtikel und seiner Beschreibung in der Standardsprache gelesen, mit seinen
-    /// Maßen, Gewichten, seinem Einkaufspreis, seinen Merkmalen und Konfigurationsgruppen.
+    /// Maßen, Gewichten, seinem Einkaufspreis, seinen Merkmalen, Konfigurationsgruppen und Lageroptionen.
     /// </summary>
     public class Artikel : IArtikel
     {
@@ -27,6 +27,21 @@ namespace prireTec.classes.Models.Artikeldetails
             { nameof(Laenge), "fLaenge" },
             { nameof(Gld), "fEKNetto" },
         };
+
+        /// <summary>
+        /// Die Spalte von tArtikel zu jeder Lageroption des Artikels.
+        /// </summary>
+        private static readonly Dictionary<string, string> dLagerSpalten = new Dictionary<string, string>
+        {
+            { nameof(AutomatischeLiefertageberechnung), "nAutomatischeLiefertageberechnung" },
+            { nameof(LiefertageWennAusverkauft), "nLiefertageWennAusverkauft" },
+            { nameof(LieferStatus), "kLieferStatus" },
+            { nameof(Bearbeitungszeit), "nBearbeitungszeit" },
+            { nameof(ErscheinungsDatum), "dErscheinungsdatum" },
+        };
+
+        /// <summary>Die Lageroptionen, wie gelesen oder gesetzt (null: leer).</summary>
+        private readonly Dictionary<string, object> dLageroptionen = new Dictionary<string, object>();
 
         private readonly Dictionary<string, double> dZahlen = new Dictionary<string, double>();
         private readonly HashSet<string> lGeaendert = new HashSet<string>();
@@ -85,6 +100,28 @@ namespace prireTec.classes.Models.Artikeldetails
 
         public double Gld { get => Zahl(); set => SetzeZahl(value); }
 
+        public bool AutomatischeLiefertageberechnung { get => Lageroption<bool>(); set => SetzeLageroption(value); }
+
+        public int LiefertageWennAusverkauft { get => Lageroption<int>(); set => SetzeLageroption(value); }
+
+        public int LieferStatus { get => Lageroption<int>(); set => SetzeLageroption(value); }
+
+        public int Bearbeitungszeit { get => Lageroption<int>(); set => SetzeLageroption(value); }
+
+        public DateTime? ErscheinungsDatum { get => Lageroption<DateTime?>(); set => SetzeLageroption(value); }
+
+        private T Lageroption<T>([System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            return dLageroptionen.TryGetValue(cName, out object oWert) && oWert != null ? (T)oWert : default(T);
+        }
+
+        private void SetzeLageroption(object oWert, [System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            dLageroptionen[cName] = oWert;
+            lGeaendert.Add(cName);
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(cName));
+        }
+
         private double Zahl([System.Runtime.CompilerServices.CallerMemberName] string cName = null)
         {
             return dZahlen.TryGetValue(cName, out double fWert) ? fWert : 0;
@@ -128,15 +165,20 @@ namespace prireTec.classes.Models.Artikeldetails
             }
             if (lGeaendert.Count == 0)
                 return;
-            List<string> lNamen = dSpalten.Keys.Where(lGeaendert.Contains).ToList();
+            // The changed numbers, then the changed storage options (an empty one is written as NULL).
+            List<KeyValuePair<string, object>> lWerte = dSpalten.Where(s => lGeaendert.Contains(s.Key))
+                .Select(s => new KeyValuePair<string, object>(s.Value, dZahlen[s.Key]))
+                .Concat(dLagerSpalten.Where(s => lGeaendert.Contains(s.Key))
+                    .Select(s => new KeyValuePair<string, object>(s.Value, dLageroptionen[s.Key] ?? DBNull.Value)))
+                .ToList();
             DB.executeCommandSQL(
-                "UPDATE dbo.tArtikel SET " + string.Join(", ", lNamen.Select(c => dSpalten[c] + " = @" + dSpalten[c])) + " WHERE kArtikel = @kArtikel",
-                lNamen.Select(c => new pelriTix("@" + dSpalten[c], dZahlen[c])).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+                "UPDATE dbo.tArtikel SET " + string.Join(", ", lWerte.Select(w => w.Key + " = @" + w.Key)) + " WHERE kArtikel = @kArtikel",
+                lWerte.Select(w => new pelriTix("@" + w.Key, w.Value)).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
             lGeaendert.Clear();
         }
 
         /// <summary>
-        /// Liest Nummer, Name, Maße, Gewichte, Einkaufspreis, Merkmale und Konfigurationsgruppen des Artikels; null, wenn es ihn nicht gibt.
+        /// Liest Nummer, Name, Maße, Gewichte, Einkaufspreis, Merkmale, Konfigurationsgruppen und Lageroptionen des Artikels; null, wenn es ihn nicht gibt.
         /// </summary>
         public static Artikel Laden(int kArtikel)
         {
@@ -171,6 +213,16 @@ namespace prireTec.classes.Models.Artikeldetails
                 oArtikel.ArtikelKonfigurationsGruppen.Add(Convert.ToInt32(oGruppe["kKonfiggruppe"]));
             }
             oArtikel.lKonfigurationsGruppenGespeichert = new List<int>(oArtikel.ArtikelKonfigurationsGruppen);
+            DataRow oLager = DB.getSingleDataRow(
+                "SELECT " + string.Join(", ", dLagerSpalten.Values) + " FROM dbo.tArtikel WHERE kArtikel = @kArtikel",
+                new pelriTix("@kArtikel", kArtikel));
+            if (oLager != null)
+            {
+                oArtikel.dLageroptionen[nameof(AutomatischeLiefertageberechnung)] = !(oLager["nAutomatischeLiefertageberechnung"] is DBNull) && Convert.ToInt32(oLager["nAutomatischeLiefertageberechnung"]) != 0;
+                foreach (string cName in new[] { nameof(LiefertageWennAusverkauft), nameof(LieferStatus), nameof(Bearbeitungszeit) })
+                    oArtikel.dLageroptionen[cName] = oLager[dLagerSpalten[cName]] is DBNull ? 0 : Convert.ToInt32(oLager[dLagerSpalten[cName]]);
+                oArtikel.dLageroptionen[nameof(ErscheinungsDatum)] = oLager["dErscheinungsdatum"] is DBNull ? (DateTime?)null : Convert.ToDateTime(oLager["dErscheinungsdatum"]);
+            }
             return oArtikel;
         }
 

@@ -53,5 +53,30 @@ namespace prireTec.classes.Models.Artikeldetails
         /// Die Konfigurationsgruppen des Artikels (tArtikelKonfiggruppe.kKonfiggruppe) in ihrer Reihenfolge.
         /// </summary>
         List<int> ArtikelKonfigurationsGruppen { get; }
+
+        /// <summary>
+        /// Lageroption: die Lieferzeit wird aus dem Lieferanten berechnet (tArtikel.nAutomatischeLiefertageberechnung).
+        /// </summary>
+        bool AutomatischeLiefertageberechnung { get; set; }
+
+        /// <summary>
+        /// Lageroption: Liefertage, wenn der Artikel ausverkauft ist (tArtikel.nLiefertageWennAusverkauft).
+        /// </summary>
+        int LiefertageWennAusverkauft { get; set; }
+
+        /// <summary>
+        /// Lageroption: der Lieferstatus (tArtikel.kLieferStatus).
+        /// </summary>
+        int LieferStatus { get; set; }
+
+        /// <summary>
+        /// Lageroption: zusätzliche Bearbeitungszeit in Tagen (tArtikel.nBearbeitungszeit).
+        /// </summary>
+        int Bearbeitungszeit { get; set; }
+
+        /// <summary>
+        /// Lageroption: das Erscheinungsdatum (tArtikel.dErscheinungsdatum), null wenn keines gesetzt ist.
+        /// </summary>
+        System.DateTime? ErscheinungsDatum { get; set; }
     }
 }
