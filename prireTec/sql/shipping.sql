@@ -43,7 +43,9 @@ CREATE TABLE dbo.tExportNutzerVariableWert (
 
 -- The carriers (cylatroShippingserviceprovider) and the shipper accounts at them (cylatroShipperaccount), as the
 -- shipper account management edits them: nShippingServiceProviderType is the carrier's interface, nAccountType what
--- the account is used for (0 labels, 1 tracking, 2 returns), kOAuthToken the token of its sign-in (0: none yet).
+-- the account is used for (0 labels, 1 tracking, 2 returns), kOAuthToken the token of its sign-in (0: none yet); the
+-- carriers' own data (GLS customer and contact, Internetmarke EKP, Post AT unit and cash-on-delivery bank account) and
+-- the sender address (nAddressSource 0 company, 1 warehouse, 2 the cAddress… columns).
 IF OBJECT_ID(N'Shipping.tShippingServiceProvider', N'U') IS NULL
 CREATE TABLE Shipping.tShippingServiceProvider (
     kShippingServiceProvider INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -62,5 +64,29 @@ CREATE TABLE dbo.tShipperAccount (
     nTestAccount TINYINT NOT NULL DEFAULT 0,
     kOAuthToken INT NOT NULL DEFAULT 0,
     cConsignerId NVARCHAR(255) NOT NULL DEFAULT N'',
-    cMandatorId NVARCHAR(255) NOT NULL DEFAULT N''
+    cMandatorId NVARCHAR(255) NOT NULL DEFAULT N'',
+    cCustomerId NVARCHAR(255) NOT NULL DEFAULT N'',
+    cContactId NVARCHAR(255) NOT NULL DEFAULT N'',
+    cEkp NVARCHAR(255) NOT NULL DEFAULT N'',
+    cOrgUnitGuid NVARCHAR(255) NOT NULL DEFAULT N'',
+    cBankAccountOwner NVARCHAR(255) NOT NULL DEFAULT N'',
+    cBankName NVARCHAR(255) NOT NULL DEFAULT N'',
+    cIban NVARCHAR(255) NOT NULL DEFAULT N'',
+    cBic NVARCHAR(255) NOT NULL DEFAULT N'',
+    nAddressSource INT NOT NULL DEFAULT 0,
+    cAddressSalutation NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressTitle NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressCompany NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressCompanyAdd NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressFirstname NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressLastname NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressStreet NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressStreetNumber NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressAdd NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressZipCode NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressCity NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressCountryISO NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressPhone NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressMobile NVARCHAR(255) NOT NULL DEFAULT N'',
+    cAddressMail NVARCHAR(255) NOT NULL DEFAULT N''
 );

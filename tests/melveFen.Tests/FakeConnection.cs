@@ -46,6 +46,15 @@ namespace melveFen.Tests
             return Statements.Last(s => s.Key == insert).Value["@p" + index];
         }
 
+        /// <summary>The value that the last UPDATE of the table (its columns set as [column] = @p0, …) wrote into the column.</summary>
+        public object Updated(string table, string column)
+        {
+            KeyValuePair<string, IDictionary<string, object>> update = Statements.Last(s => s.Key.StartsWith("UPDATE " + table + " SET ", StringComparison.Ordinal));
+            string assignment = update.Key.Split(new[] { " SET ", " WHERE " }, StringSplitOptions.None)[1].Split(new[] { ", " }, StringSplitOptions.None)
+                .Single(a => a.StartsWith("[" + column + "] = ", StringComparison.Ordinal));
+            return update.Value[assignment.Substring(assignment.IndexOf('@'))];
+        }
+
         private DataTable Run(DbCommand command)
         {
             IDictionary<string, object> parameters = command.Parameters.Cast<DbParameter>().ToDictionary(p => p.ParameterName, p => p.Value);

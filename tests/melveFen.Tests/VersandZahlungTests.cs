@@ -305,6 +305,89 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void ShipperAccountManagement_GlsAccountWithItsOwnSenderAddress_IsSavedOnlyWithItsContactIdAndCity()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider")
+                    ? FakeConnection.Row("kShippingServiceProvider", 5, "cName", "GLS", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.Gls)
+                : sql.StartsWith("SELECT * FROM tShipperAccount")
+                    ? FakeConnection.Row("kShipperAccount", 4, "cName", "GLS Versand", "cUserName", "gls", "kShippingServiceProvider", 5, "cCustomerId", "C-1", "cContactId", "",
+                        "nAddressSource", 2, "cAddressStreet", "Hauptstr.", "cAddressZipCode", "12345", "cAddressCity", "", "cAddressCountryISO", "DE")
+                : sql.StartsWith("SELECT * FROM tLand")
+                    ? Zeilen(FakeConnection.Row("cISO", "AT", "cName", "Österreich"), FakeConnection.Row("cISO", "DE", "cName", "Deutschland"))
+                : sql.StartsWith("SELECT TOP 0 * FROM tShipperAccount")
+                    ? Tabelle("kShipperAccount", "cName", "cCustomerId", "cContactId", "nAddressSource", "cAddressCity", "cAddressCountryISO")
+                : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : null);
+            using (var form = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.ShipperAccountManagementForm(new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Assert.That(Control<Panel>(form, "pnlAccount").Controls[0].GetType().Name, Is.EqualTo("GlsShipperAccountControl"));
+                Assert.That(Control<TextBox>(form, "tbCustomerId").Text, Is.EqualTo("C-1"));
+                Assert.That(Control<ComboBox>(form, "cbCountry").Text, Is.EqualTo("Deutschland"));
+
+                // Without the contact ID and the city of the account's own sender address, nothing is saved.
+                Control<Button>(form, "btnOk").PerformClick();
+                Assert.That(form.Visible, Is.True);
+                Assert.That(_fake.Sent("UPDATE tShipperAccount"), Is.Empty);
+
+                Control<TextBox>(form, "tbContactId").Text = "K-7";
+                Control<TextBox>(form, "tbCity").Text = "Berlin";
+                Control<Button>(form, "btnOk").PerformClick();
+                Assert.That(_fake.Updated("tShipperAccount", "cContactId"), Is.EqualTo("K-7"));
+                Assert.That(_fake.Updated("tShipperAccount", "cAddressCity"), Is.EqualTo("Berlin"));
+                Assert.That(_fake.Updated("tShipperAccount", "cAddressCountryISO"), Is.EqualTo("DE"));
+                Assert.That(Convert.ToInt32(_fake.Updated("tShipperAccount", "nAddressSource")), Is.EqualTo(2));
+            }
+        }
+
+        [Test]
+        public void ShipperAccountManagement_PostAtAccountNeedsItsUnitGuid_InternetmarkeShowsItsEkp()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider")
+                    ? Zeilen(FakeConnection.Row("kShippingServiceProvider", 6, "cName", "Internetmarke", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.Internetmarkev2),
+                        FakeConnection.Row("kShippingServiceProvider", 7, "cName", "Post AT", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.PostAt))
+                : sql.StartsWith("SELECT * FROM tShipperAccount")
+                    ? Zeilen(FakeConnection.Row("kShipperAccount", 8, "cName", "Portokasse", "cUserName", "im", "kShippingServiceProvider", 6, "cEkp", "5012345678", "cOrgUnitGuid", ""),
+                        FakeConnection.Row("kShipperAccount", 9, "cName", "Post", "cUserName", "post", "kShippingServiceProvider", 7, "cEkp", "", "cOrgUnitGuid", "keine"))
+                : sql.StartsWith("SELECT TOP 0 * FROM tShipperAccount")
+                    ? Tabelle("kShipperAccount", "cName", "cEkp", "cOrgUnitGuid", "cIban", "nAddressSource")
+                : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : null);
+            using (var form = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.ShipperAccountManagementForm(new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Assert.That(Control<Panel>(form, "pnlAccount").Controls[0].GetType().Name, Is.EqualTo("InternetmarkeV2ShipperAccountControl"));
+                Assert.That(Control<TextBox>(form, "tbEkp").Text, Is.EqualTo("5012345678"));
+
+                var treeView = Control<TreeView>(form, "treeView");
+                treeView.SelectedNode = treeView.Nodes[1];
+                Assert.That(Control<Panel>(form, "pnlAccount").Controls[0].GetType().Name, Is.EqualTo("PostAtShipperAccountControl"));
+                Control<Button>(form, "btnOk").PerformClick();
+                Assert.That(form.Visible, Is.True);
+                Assert.That(_fake.Sent("UPDATE tShipperAccount"), Is.Empty);
+
+                Control<TextBox>(form, "tbOrgUnitGuid").Text = "0b6a4f2e-3c1d-4e5f-8a9b-1c2d3e4f5a6b";
+                Control<TextBox>(form, "tbIban").Text = "AT611904300234573201";
+                Control<Button>(form, "btnOk").PerformClick();
+                Assert.That(_fake.Updated("tShipperAccount", "cOrgUnitGuid"), Is.EqualTo("0b6a4f2e-3c1d-4e5f-8a9b-1c2d3e4f5a6b"));
+                Assert.That(_fake.Updated("tShipperAccount", "cIban"), Is.EqualTo("AT611904300234573201"));
+                Assert.That(Convert.ToInt32(_fake.Updated("tShipperAccount", "nAddressSource")), Is.EqualTo(0));
+            }
+        }
+
+        /// <summary>The record layer reads a table's columns once; the test's table has columns of its own.</summary>
+        private static void VergissSpalten(string table)
+        {
+            var columns = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            lock (columns)
+                columns.Remove(table);
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

@@ -1,4 +1,5 @@
 using prireTec.classes.Models.Shipping.Account;
+using prireTec.classes.Models.Shipping.Enum.Shared;
 
 namespace prireTec.classes.solsaTec
 {
@@ -6,7 +7,7 @@ namespace prireTec.classes.solsaTec
     /// Ein Versanddienstleister-Konto aus tShipperAccount: der Zugang bei einem Versanddienstleister, mit dem Versandarten
     /// Etiketten erstellen, Sendungen verfolgen oder Retouren anmelden.
     /// </summary>
-    public class cylatroShipperaccount : cylatroShipperaccountBase, IParcelOneData
+    public class cylatroShipperaccount : cylatroShipperaccountBase, IParcelOneData, IInternetmarkeData, IPostAtData, IBankAccountData
     {
         public cylatroShipperaccount()
             : base("tShipperAccount", "kShipperAccount")
@@ -76,6 +77,158 @@ namespace prireTec.classes.solsaTec
         {
             get { return get("cMandatorId", true); }
             set { set("cMandatorId", value); }
+        }
+
+        /// <summary>Die Customer-ID eines GLS-Kontos.</summary>
+        public string cCustomerId
+        {
+            get { return get("cCustomerId", true); }
+            set { set("cCustomerId", value); }
+        }
+
+        /// <summary>Die Contact-ID eines GLS-Kontos.</summary>
+        public string cContactId
+        {
+            get { return get("cContactId", true); }
+            set { set("cContactId", value); }
+        }
+
+        /// <summary>Die Kundennummer (EKP) eines Internetmarke-Kontos.</summary>
+        public string cEkp
+        {
+            get { return get("cEkp", true); }
+            set { set("cEkp", value); }
+        }
+
+        /// <summary>Die Organisationseinheit eines Kontos der Österreichischen Post.</summary>
+        public string cOrgUnitGuid
+        {
+            get { return get("cOrgUnitGuid", true); }
+            set { set("cOrgUnitGuid", value); }
+        }
+
+        /// <summary>Der Inhaber der Bankverbindung für Nachnahmebeträge.</summary>
+        public string cBankAccountOwner
+        {
+            get { return get("cBankAccountOwner", true); }
+            set { set("cBankAccountOwner", value); }
+        }
+
+        /// <summary>Die Bank der Bankverbindung für Nachnahmebeträge.</summary>
+        public string cBankName
+        {
+            get { return get("cBankName", true); }
+            set { set("cBankName", value); }
+        }
+
+        public string cIban
+        {
+            get { return get("cIban", true); }
+            set { set("cIban", value); }
+        }
+
+        public string cBic
+        {
+            get { return get("cBic", true); }
+            set { set("cBic", value); }
+        }
+
+        /// <summary>Woher die Absenderadresse des Kontos kommt: Firma, Lager oder die hier hinterlegte (cAddress…).</summary>
+        public AddressSourceType nAddressSource
+        {
+            get { return (AddressSourceType)getInt("nAddressSource"); }
+            set { set("nAddressSource", (int)value); }
+        }
+
+        /// <summary>Die hinterlegte Absenderadresse (nAddressSource = Custom), ein Feld je Spalte.</summary>
+        public string cAddressSalutation
+        {
+            get { return get("cAddressSalutation", true); }
+            set { set("cAddressSalutation", value); }
+        }
+
+        public string cAddressTitle
+        {
+            get { return get("cAddressTitle", true); }
+            set { set("cAddressTitle", value); }
+        }
+
+        public string cAddressCompany
+        {
+            get { return get("cAddressCompany", true); }
+            set { set("cAddressCompany", value); }
+        }
+
+        public string cAddressCompanyAdd
+        {
+            get { return get("cAddressCompanyAdd", true); }
+            set { set("cAddressCompanyAdd", value); }
+        }
+
+        public string cAddressFirstname
+        {
+            get { return get("cAddressFirstname", true); }
+            set { set("cAddressFirstname", value); }
+        }
+
+        public string cAddressLastname
+        {
+            get { return get("cAddressLastname", true); }
+            set { set("cAddressLastname", value); }
+        }
+
+        public string cAddressStreet
+        {
+            get { return get("cAddressStreet", true); }
+            set { set("cAddressStreet", value); }
+        }
+
+        public string cAddressStreetNumber
+        {
+            get { return get("cAddressStreetNumber", true); }
+            set { set("cAddressStreetNumber", value); }
+        }
+
+        public string cAddressAdd
+        {
+            get { return get("cAddressAdd", true); }
+            set { set("cAddressAdd", value); }
+        }
+
+        public string cAddressZipCode
+        {
+            get { return get("cAddressZipCode", true); }
+            set { set("cAddressZipCode", value); }
+        }
+
+        public string cAddressCity
+        {
+            get { return get("cAddressCity", true); }
+            set { set("cAddressCity", value); }
+        }
+
+        public string cAddressCountryISO
+        {
+            get { return get("cAddressCountryISO", true); }
+            set { set("cAddressCountryISO", value); }
+        }
+
+        public string cAddressPhone
+        {
+            get { return get("cAddressPhone", true); }
+            set { set("cAddressPhone", value); }
+        }
+
+        public string cAddressMobile
+        {
+            get { return get("cAddressMobile", true); }
+            set { set("cAddressMobile", value); }
+        }
+
+        public string cAddressMail
+        {
+            get { return get("cAddressMail", true); }
+            set { set("cAddressMail", value); }
         }
 
         public override string ToString()

@@ -23,6 +23,14 @@ namespace prireTec.classes.Models.Shipping.Account
             return cylatroShippingserviceproviderList.FindAll().Cast<IShippingServiceProviderModel>().ToList();
         }
 
+        /// <summary>Die Länder (tLand), in denen die Absenderadresse eines Kontos liegen kann, nach Namen.</summary>
+        public List<cylatroLand> LoadCountries()
+        {
+            var lLaender = new cylatroLandList();
+            lLaender.fillListFromDB("SELECT * FROM tLand ORDER BY cName", true);
+            return lLaender.lObject.ToList();
+        }
+
         /// <summary>Schreibt ein neues oder geändertes Konto.</summary>
         public void Save(cylatroShipperaccount oKonto)
         {

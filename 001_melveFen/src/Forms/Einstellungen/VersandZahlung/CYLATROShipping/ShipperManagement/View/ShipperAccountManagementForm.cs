@@ -24,6 +24,7 @@ public class ShipperAccountManagementForm : talteNor.cylatroForm.cylatroForm
 {
     private readonly ShipperAccountRepository _shipperAccountRepository;
     private readonly List<IShippingServiceProviderModel> _shippingServiceProviders;
+    private readonly List<CountryViewModel> _countries;
     private readonly List<ShipperAccountViewModel> _removed = new List<ShipperAccountViewModel>();
     private readonly privaNix.cylatroDialogHeader pnlHeader = new privaNix.cylatroDialogHeader { Dock = DockStyle.Top, Height = 60 };
     private readonly TreeView treeView = new TreeView { Name = "treeView", Dock = DockStyle.Fill, HideSelection = false };
@@ -42,6 +43,7 @@ public class ShipperAccountManagementForm : talteNor.cylatroForm.cylatroForm
     {
         _shipperAccountRepository = shipperAccountRepository;
         _shippingServiceProviders = shipperAccountRepository.LoadShippingServiceProviders();
+        _countries = shipperAccountRepository.LoadCountries().Select(land => new CountryViewModel(land.cISO, land.cName)).ToList();
         Text = CYLATROShippingResources.ShipperManagement_ShipperAccountManagementForm_Title;
         Width = 900;
         Height = 560;
@@ -64,7 +66,7 @@ public class ShipperAccountManagementForm : talteNor.cylatroForm.cylatroForm
         treeView.AfterSelect += (sender, e) => ShowAccount((ShipperAccountViewModel)e.Node.Tag);
         foreach (cylatroShipperaccount account in shipperAccountRepository.LoadAll())
         {
-            treeView.Nodes.Add(new TreeNode(account.cName) { Tag = new ShipperAccountViewModel(account, _shippingServiceProviders) });
+            treeView.Nodes.Add(new TreeNode(account.cName) { Tag = new ShipperAccountViewModel(account, _shippingServiceProviders, _countries) });
         }
     }
 
@@ -111,7 +113,8 @@ public class ShipperAccountManagementForm : talteNor.cylatroForm.cylatroForm
     }
 
     /// <summary>The account control of the carrier: Hermes HSI and UPS accounts sign in at the
-    /// carrier, ParcelOne accounts keep their consigner, the others need their general data.</summary>
+    /// carrier, ParcelOne accounts keep their consigner, GLS, Internetmarke and Austrian Post accounts their own data
+    /// and sender address, the others need their general data.</summary>
     private static Type ControlTypeFor(IShippingServiceProviderModel provider)
     {
         switch (provider?.nShippingServiceProviderType)
@@ -124,6 +127,12 @@ public class ShipperAccountManagementForm : talteNor.cylatroForm.cylatroForm
                 return typeof(UPSGeneralDataControl);
             case cylatroShippingserviceproviderBase.ShippingServiceProviderType.ParcelOne:
                 return typeof(ParcelOneShipperAccountControl);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Gls:
+                return typeof(GlsShipperAccountControl);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Internetmarkev2:
+                return typeof(InternetmarkeV2ShipperAccountControl);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.PostAt:
+                return typeof(PostAtShipperAccountControl);
             default:
                 return typeof(BasicShipperAccountControl);
         }
@@ -132,7 +141,7 @@ public class ShipperAccountManagementForm : talteNor.cylatroForm.cylatroForm
     private void AddAccount()
     {
         pnlAccount.Controls.Remove(lblEmptyList);
-        var account = new ShipperAccountViewModel(new cylatroShipperaccount(), _shippingServiceProviders);
+        var account = new ShipperAccountViewModel(new cylatroShipperaccount(), _shippingServiceProviders, _countries);
         var node = new TreeNode(account.DisplayName) { Tag = account };
         treeView.Nodes.Add(node);
         treeView.SelectedNode = node;

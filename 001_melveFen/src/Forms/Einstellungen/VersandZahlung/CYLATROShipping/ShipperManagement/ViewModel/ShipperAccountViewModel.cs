@@ -25,14 +25,21 @@ public class ShipperAccountViewModel : ValidatableViewModelBase
     private IShippingServiceProviderModel _shippingServiceProviderType;
     private AccountTypes _shipperAccountType;
     private List<EnumValue> _possibleAccountTypes;
+    private AddressSourceTypes _addressSource;
 
-    public ShipperAccountViewModel(cylatroShipperaccount model, List<IShippingServiceProviderModel> possibleShippingServiceProvider)
+    public ShipperAccountViewModel(cylatroShipperaccount model, List<IShippingServiceProviderModel> possibleShippingServiceProvider, IList<CountryViewModel> possibleCountries)
     {
         Model = model;
         PossibleShippingServiceProvider = possibleShippingServiceProvider;
         HermesHsiUserDataModel = new HermesHsiUserDataModel(model);
         UpsUserDataViewModel = new UpsUserDataViewModel(model);
         ParcelOneUserDataViewModel = new ParcelOneUserDataViewModel(model);
+        GlsUserDataViewModel = new GlsUserDataViewModel(model);
+        InternetmarkeV2UserDataViewModel = new InternetmarkeV2UserDataViewModel(model);
+        PostAtUserDataViewModel = new PostAtUserDataViewModel(model);
+        PostAtAccountCodViewModel = new PostAtAccountCodViewModel(model);
+        AddressViewModel = new AddressViewModel(model, possibleCountries);
+        _addressSource = AddressSourceTypesMapper.FromDb(model.nAddressSource);
         _displayName = model.kShipperAccount == 0 && string.IsNullOrEmpty(model.cName)
             ? CYLATROShippingResources.ShipperManagement_ShipperAccountViewModel_NewConfigurationDisplayName_Text
             : model.cName;
@@ -152,6 +159,32 @@ public class ShipperAccountViewModel : ValidatableViewModelBase
     /// <summary>The consigner and mandator of a ParcelOne account.</summary>
     public ParcelOneUserDataViewModel ParcelOneUserDataViewModel { get; }
 
+    /// <summary>The customer and contact ID of a GLS account.</summary>
+    public GlsUserDataViewModel GlsUserDataViewModel { get; }
+
+    /// <summary>The postage customer number of an Internetmarke account.</summary>
+    public InternetmarkeV2UserDataViewModel InternetmarkeV2UserDataViewModel { get; }
+
+    /// <summary>The organisation unit of an Austrian Post account.</summary>
+    public PostAtUserDataViewModel PostAtUserDataViewModel { get; }
+
+    /// <summary>The bank account that an Austrian Post account's cash on delivery is paid to.</summary>
+    public PostAtAccountCodViewModel PostAtAccountCodViewModel { get; }
+
+    /// <summary>Where the sender address of the account's labels comes from.</summary>
+    public AddressSourceTypes AddressSource
+    {
+        get => _addressSource;
+        set
+        {
+            _addressSource = value;
+            RaisePropertyChanged();
+        }
+    }
+
+    /// <summary>The sender address kept in the account, used when <see cref="AddressSource"/> is Custom.</summary>
+    public AddressViewModel AddressViewModel { get; }
+
     /// <summary>Writes the edited values into the stored account.</summary>
     public void WriteValuesBackToModel()
     {
@@ -163,6 +196,12 @@ public class ShipperAccountViewModel : ValidatableViewModelBase
         Model.nTestAccount = TestAccount;
         Model.cConsignerId = ParcelOneUserDataViewModel.ConsignerId;
         Model.cMandatorId = ParcelOneUserDataViewModel.MandatorId;
+        GlsUserDataViewModel.WriteValuesBackToModel();
+        InternetmarkeV2UserDataViewModel.WriteBackValues();
+        PostAtUserDataViewModel.WriteValuesBackToModel();
+        PostAtAccountCodViewModel.WriteValuesBackToModel();
+        Model.nAddressSource = AddressSourceTypesMapper.ToDb(AddressSource);
+        AddressViewModel.WriteValuesBackToModel();
     }
 
     private static List<EnumValue> PossibleAccountTypesFor(IShippingServiceProviderModel provider)
