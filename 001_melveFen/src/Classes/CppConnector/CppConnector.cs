@@ -359,8 +359,7 @@ public class CppConnector
     /// </summary>
     public void ConnectorKundenAktivieren(string xml, int kShop)
     {
-        Verbinde(kShop).ActivateCustomers(XElement.Parse(xml).Elements("tkunde")
-            .Select(kunde => new KeyValuePair<int, int>((int)kunde.Attribute("kKunde"), (int)kunde.Attribute("kKundenGruppe"))));
+        ControllerClasses.Connector.CustomerSync.KundenAktivieren(xml, kShop);
     }
 
     // Stand-in: the connector shop's configuration dialog is in no file of the first commit.
