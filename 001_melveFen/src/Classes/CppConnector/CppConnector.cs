@@ -362,8 +362,8 @@ public class CppConnector
         ControllerClasses.Connector.CustomerSync.KundenAktivieren(xml, kShop);
     }
 
-    // Stand-in: the connector shop's configuration dialog is in no file of the first commit.
-    public bool ConnectorKonfiguration(int kShop, int nFormHandle) => throw ShopDienst(nameof(ConnectorKonfiguration));
+    // Stand-in: the connector shop's configuration dialog is in no file of the first commit: a plain window titled with its name.
+    public bool ConnectorKonfiguration(int kShop, int nFormHandle) => HauptprogrammFenster(nameof(ConnectorKonfiguration)) == DialogResult.OK;
 
     // Stand-in: the connector sync (AbgleichController, its pull and push tasks, the connector model) is in no file.
     public string ConnectorAbgleichWithDialog(int kShop, int nFormHandle) => throw ShopDienst(nameof(ConnectorAbgleichWithDialog));
@@ -383,7 +383,7 @@ public class CppConnector
         throw new CppException(nameof(GetSteuersatz) + ": die Steuerermittlung ist nicht im Build.");
     }
 
-    /// <summary>Stand-in: opens a plain window titled with the name of the main program's window.</summary>
+    /// <summary>Stand-in: opens a plain window titled with the name of a window that this build does not hold (the main program's, or one in no file).</summary>
     private DialogResult HauptprogrammFenster(string cName)
     {
         using (var oFenster = new Form { Text = cName })
