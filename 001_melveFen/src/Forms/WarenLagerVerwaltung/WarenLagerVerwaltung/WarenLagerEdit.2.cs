@@ -19,8 +19,8 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         {
             // Both objects start empty so the dialog works for a new warehouse without any
             // loading.
-            XoSdMCCYYn8 = new cylatroWarenlager();
-            v0YdMxBsWV4 = new cylatroWarenlagerfulfillmentdienstleister();
+            warenlager = new cylatroWarenlager();
+            fulfillmentDienstleister = new cylatroWarenlagerfulfillmentdienstleister();
 
             InitializeComponent();
 
@@ -77,7 +77,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         {
             // The passed object replaces the empty one created in the default constructor, so
             // edits go to the caller's instance.
-            XoSdMCCYYn8 = oWarenLager;
+            warenlager = oWarenLager;
 
             StammdatenLaden(oWarenLager.kWarenLager);
         }
@@ -89,7 +89,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             // opens in create mode.
             if (kWarenLager > 0)
             {
-                XoSdMCCYYn8.fillFromDB(kWarenLager);
+                warenlager.fillFromDB(kWarenLager);
 
                 StammdatenLaden(kWarenLager);
             }

@@ -12,7 +12,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
     public partial class WarenLagerEdit : talteNor.cylatroForm.cylatroForm
     {
         /// <summary>
-        /// Fills the warehouse edit form from this.Warenlager. startSize is used both as the gate
+        /// Fills the warehouse edit form from this.warenlager. startSize is used both as the gate
         /// for the warehouse-type combo and as the kFirma value in the stock list query, so a
         /// caller passing a positive value gets a locked type combo and a stock list filtered to
         /// that number.
@@ -25,7 +25,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
             // Any value other than 1 counts as a warehouse without bin management, so interface,
             // form and bin tabs are removed and only the quantity-model button is shown.
-            if (this.Warenlager.nLagerplatzVerwaltung != 1)
+            if (this.warenlager.nLagerplatzVerwaltung != 1)
             {
                 this.xtraTabControl1.TabPages.Remove(SchnittstellenTab);
                 this.xtraTabControl1.TabPages.Remove(FormulareTab);
@@ -62,9 +62,9 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 }
             }
             
-            this.txtName.Text = this.Warenlager.cName;
-            this.txtKuerzel.Text = this.Warenlager.cKuerzel;
-            this.txtBeschreibung.Text = this.Warenlager.cBeschreibung;
+            this.txtName.Text = this.warenlager.cName;
+            this.txtKuerzel.Text = this.warenlager.cKuerzel;
+            this.txtBeschreibung.Text = this.warenlager.cBeschreibung;
             // isLoad stays true until the end of the method; handlers that check it can tell
             // programmatic changes from user edits. An exception before the end leaves it true.
             isLoad = true;
@@ -76,7 +76,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             {
                 if (item.Value == "DE")
                 {
-                    if (this.Warenlager.nLagerplatzVerwaltung == 0 && this.Warenlager.nFulfillment == 0)
+                    if (this.warenlager.nLagerplatzVerwaltung == 0 && this.warenlager.nFulfillment == 0)
                     {
                         this.cmbLagerTyp.SelectedItem = item;
                         break;
@@ -84,7 +84,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 }
                 else if (item.Value == "KN")
                 {
-                    if (this.Warenlager.nFulfillment > 0)
+                    if (this.warenlager.nFulfillment > 0)
                     {
                         this.cmbLagerTyp.SelectedItem = item;
                         break;
@@ -92,7 +92,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 }
                 else if (item.Value == "LP")
                 {
-                    if (this.Warenlager.nLagerplatzVerwaltung == 1)
+                    if (this.warenlager.nLagerplatzVerwaltung == 1)
                     {
                         this.cmbLagerTyp.SelectedItem = item;
                         break;
@@ -102,24 +102,24 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             
             // The fulfilment form record is keyed by the warehouse id, which is assigned again
             // afterwards so a record not found still carries the id for saving.
-            this.FulfillmentFormular.fillFromDB(this.Warenlager.kWarenLager);
-            this.FulfillmentFormular.kWarenLager = this.Warenlager.kWarenLager;
+            this.fulfillmentDienstleister.fillFromDB(this.warenlager.kWarenLager);
+            this.fulfillmentDienstleister.kWarenLager = this.warenlager.kWarenLager;
 
             // The locked state of the first bin stands for the whole warehouse; with no bins the
             // checkbox keeps its designer value.
-            if (this.Warenlager.WarenlagerPlaetze.Count > 0)
+            if (this.warenlager.WarenlagerPlaetze.Count > 0)
             {
-                this.chkGesperrt.Checked = this.Warenlager.WarenlagerPlaetze[0].Gesperrt;
+                this.chkGesperrt.Checked = this.warenlager.WarenlagerPlaetze[0].Gesperrt;
             }
 
             // Repeats the name, abbreviation and description assignment for stored warehouses,
             // adding the status bar caption "Warenlager <name> bearbeiten".
-            if (this.Warenlager.FilledFromDB)
+            if (this.warenlager.FilledFromDB)
             {
-                this.txtName.Text = this.Warenlager.cName;
-                this.statusStripLblWarenlager.Text = "Warenlager " + this.Warenlager.cName + " bearbeiten";
-                this.txtKuerzel.Text = this.Warenlager.cKuerzel;
-                this.txtBeschreibung.Text = this.Warenlager.cBeschreibung;
+                this.txtName.Text = this.warenlager.cName;
+                this.statusStripLblWarenlager.Text = "Warenlager " + this.warenlager.cName + " bearbeiten";
+                this.txtKuerzel.Text = this.warenlager.cKuerzel;
+                this.txtBeschreibung.Text = this.warenlager.cBeschreibung;
             }
 
             // Formulare laden
@@ -127,27 +127,27 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
             // Here only the exact value 1 checks a box; the fulfilment branch below uses "> 0" and
             // so also checks boxes for values such as 2.
-            this.chkDruckLieferschein.Checked = this.FulfillmentFormular.nDruckLieferschein == 1;
-            this.chkFaxLieferschein.Checked = this.FulfillmentFormular.nFaxLieferschein == 1;
-            this.chkMailLieferschein.Checked = this.FulfillmentFormular.nMailLieferschein == 1;
+            this.chkDruckLieferschein.Checked = this.fulfillmentDienstleister.nDruckLieferschein == 1;
+            this.chkFaxLieferschein.Checked = this.fulfillmentDienstleister.nFaxLieferschein == 1;
+            this.chkMailLieferschein.Checked = this.fulfillmentDienstleister.nMailLieferschein == 1;
 
-            this.chkDruckFF.Checked = this.FulfillmentFormular.nDruckFF == 1;
-            this.chkFaxFF.Checked = this.FulfillmentFormular.nFaxFF == 1;
-            this.chkMailFF.Checked = this.FulfillmentFormular.nMailFF == 1;
+            this.chkDruckFF.Checked = this.fulfillmentDienstleister.nDruckFF == 1;
+            this.chkFaxFF.Checked = this.fulfillmentDienstleister.nFaxFF == 1;
+            this.chkMailFF.Checked = this.fulfillmentDienstleister.nMailFF == 1;
 
 
-            this.txtVorname.Text = this.Warenlager.cAnsprechpartnerAnrede;
-            this.txtName2.Text = this.Warenlager.cAnsprechpartnerName;
-            this.txtVorname2.Text = this.Warenlager.cAnsprechpartnerVorname;
-            this.txtTelefon.Text = this.Warenlager.cAnsprechpartnerTel;
-            this.txtTelefax.Text = this.Warenlager.cAnsprechpartnerFax;
-            this.txtEmail.Text = this.Warenlager.cAnsprechpartnerEMail;
-            this.txtAbteilung.Text = this.Warenlager.cAnsprechpartnerAbteilung;
+            this.txtVorname.Text = this.warenlager.cAnsprechpartnerAnrede;
+            this.txtName2.Text = this.warenlager.cAnsprechpartnerName;
+            this.txtVorname2.Text = this.warenlager.cAnsprechpartnerVorname;
+            this.txtTelefon.Text = this.warenlager.cAnsprechpartnerTel;
+            this.txtTelefax.Text = this.warenlager.cAnsprechpartnerFax;
+            this.txtEmail.Text = this.warenlager.cAnsprechpartnerEMail;
+            this.txtAbteilung.Text = this.warenlager.cAnsprechpartnerAbteilung;
 
-            this.txtStrasse.Text = this.Warenlager.cStrasse;
-            this.txtPLZ.Text = this.Warenlager.cPLZ;
-            this.txtOrt.Text = this.Warenlager.cOrt;
-            this.txtBundesland.Text = this.Warenlager.cBundesland;
+            this.txtStrasse.Text = this.warenlager.cStrasse;
+            this.txtPLZ.Text = this.warenlager.cPLZ;
+            this.txtOrt.Text = this.warenlager.cOrt;
+            this.txtBundesland.Text = this.warenlager.cBundesland;
 
             // Countries are loaded with a plain query on tland; the stored country is matched
             // later by display name (item.Name), not by key.
@@ -165,11 +165,11 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
             // Company selection runs before the country loop and independently of it; if kFirma
             // has no item, nothing is selected.
-            this.cmbWarenlagerFirma.SelectByValue(this.Warenlager.kFirma);
+            this.cmbWarenlagerFirma.SelectByValue(this.warenlager.kFirma);
 
             foreach (cylatroComboBoxFilterItem item in this.cmbLand.Items)
             {
-                if (item.Name == this.Warenlager.cLand)
+                if (item.Name == this.warenlager.cLand)
                 {
                     this.cmbLand.SelectedItem = item;
                     break;
@@ -229,19 +229,19 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
             // Wenn schon Rechnungen verbucht wurden, für dieses Lager, dann Fulfillment Lager und Checkbox sperren :) /
 
-            if (this.Warenlager.nFulfillment > 0)
+            if (this.warenlager.nFulfillment > 0)
             {
                 // Fulfilment value 2 freezes fulfilment type, user and warehouse type; value 1
                 // only selects the first fulfilment entry and leaves everything editable.
-                if (this.Warenlager.nFulfillment == 2)
+                if (this.warenlager.nFulfillment == 2)
                 {
                     this.cmbFulfillment.SelectedIndex = 1;
                     this.cmbFulfillment.Enabled = false;
-                    this.cmbUser.SelectByValue(this.Warenlager.kUser);
+                    this.cmbUser.SelectByValue(this.warenlager.kUser);
                     this.cmbUser.Enabled = false;
                     this.cmbLagerTyp.Enabled = false; // Warenlagerdaten dann nicht mehr änderbar!
                 }
-                else if (this.Warenlager.nFulfillment == 1)
+                else if (this.warenlager.nFulfillment == 1)
                 {
                     this.cmbFulfillment.SelectedIndex = 0;
                 }
@@ -251,90 +251,90 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
                 // Check-Boxen laden nochmals für NOTFALL :  /
 
-                this.chkDruckLieferschein.Checked = this.FulfillmentFormular.nDruckLieferschein > 0;
+                this.chkDruckLieferschein.Checked = this.fulfillmentDienstleister.nDruckLieferschein > 0;
                 // These reload the output checkboxes with "> 0", overriding the "== 1" result from
                 // above for fulfilment warehouses.
-                this.chkFaxLieferschein.Checked = this.FulfillmentFormular.nFaxLieferschein > 0;
-                this.chkMailLieferschein.Checked = this.FulfillmentFormular.nMailLieferschein > 0;
+                this.chkFaxLieferschein.Checked = this.fulfillmentDienstleister.nFaxLieferschein > 0;
+                this.chkMailLieferschein.Checked = this.fulfillmentDienstleister.nMailLieferschein > 0;
 
-                this.chkDruckFF.Checked = this.FulfillmentFormular.nDruckFF > 0;
-                this.chkFaxFF.Checked = this.FulfillmentFormular.nFaxFF > 0;
-                this.chkMailFF.Checked = this.FulfillmentFormular.nMailFF > 0;
+                this.chkDruckFF.Checked = this.fulfillmentDienstleister.nDruckFF > 0;
+                this.chkFaxFF.Checked = this.fulfillmentDienstleister.nFaxFF > 0;
+                this.chkMailFF.Checked = this.fulfillmentDienstleister.nMailFF > 0;
             }
-            else if (this.Warenlager.nLagerplatzVerwaltung > 0)
+            else if (this.warenlager.nLagerplatzVerwaltung > 0)
             {
                 // The doubled braces keep {0} in the final string as the table placeholder that
                 // fillFromDB fills in, while the warehouse id is formatted in now.
-                this.Warenlager.Optionen.fillFromDB(string.Format("SELECT * FROM {{0}} WHERE kWarenLager = {0}", this.Warenlager.kWarenLager), true);
+                this.warenlager.Optionen.fillFromDB(string.Format("SELECT * FROM {{0}} WHERE kWarenLager = {0}", this.warenlager.kWarenLager), true);
 
                 // With no stored options the new record is tied to this warehouse so that a later
                 // save creates it for the right id.
-                if (!this.Warenlager.Optionen.FilledFromDB)
+                if (!this.warenlager.Optionen.FilledFromDB)
                 {
-                    this.Warenlager.Optionen.kWarenLager = this.Warenlager.kWarenLager;
+                    this.warenlager.Optionen.kWarenLager = this.warenlager.kWarenLager;
                 }
 
                 // Wenn schon Bestand zum Lager vorhanden ist kann die Option nicht mehr geändert werden
-                if (this.Warenlager.kWarenLager > 0)
+                if (this.warenlager.kWarenLager > 0)
                 {
                     var vlagerPlatz = new cylatroVlagerbestandprolager();
-                    vlagerPlatz.fillFromDB(string.Format("SELECT * FROM {{0}} WHERE kWarenLager = {0}", this.Warenlager.kWarenLager), true);
+                    vlagerPlatz.fillFromDB(string.Format("SELECT * FROM {{0}} WHERE kWarenLager = {0}", this.warenlager.kWarenLager), true);
                     if (vlagerPlatz.kWarenlager > 0)
                     {
                         this.cmbLagerTyp.Enabled = false;
                     }
                 }
 
-                this.chkmanuelleMengeErlauben.Checked = this.Warenlager.Optionen.nUseScannerImWE == 1;
+                this.chkmanuelleMengeErlauben.Checked = this.warenlager.Optionen.nUseScannerImWE == 1;
                 this.chkBesondererWEPlatz.Checked =
-                    this.Warenlager.Optionen.nBesondereWEPlaetze ==
+                    this.warenlager.Optionen.nBesondereWEPlaetze ==
                     cylatroWarenlageroptionen.Platzarten.HAUPTLAGER;
                 // The special goods-in bin option is only usable when manual quantity entry is on,
                 // mirroring the dependency in the UI.
                 this.chkBesondererWEPlatz.Enabled = this.chkmanuelleMengeErlauben.Checked;
                 this.chkNichtZugeordneteArtikelInArtikelanlegen.Checked =
-                    this.Warenlager.Optionen.nWENeuenArtikelAnlegen == 1;
+                    this.warenlager.Optionen.nWENeuenArtikelAnlegen == 1;
                 this.chkDirektAuslagerungAusWE.Checked =
-                    this.Warenlager.Optionen.nWADirektAusWE1Artikel == 1;
+                    this.warenlager.Optionen.nWADirektAusWE1Artikel == 1;
                 this.chkModulVersandartenUndIMEINummern.Checked =
-                    this.Warenlager.Optionen.nWAVersandartScan == 1;
+                    this.warenlager.Optionen.nWAVersandartScan == 1;
                 this.chkEazyShipGanzeBestellung.Checked =
-                    this.Warenlager.Optionen.nGanzeBestellungVerpackenInEazyShip ==
+                    this.warenlager.Optionen.nGanzeBestellungVerpackenInEazyShip ==
                     1;
                 this.chkOffeneBestellungsmengenZeigen.Checked =
-                    this.Warenlager.Optionen.nWEOffeneBestellungsmengenZeigen == 1;
+                    this.warenlager.Optionen.nWEOffeneBestellungsmengenZeigen == 1;
                 this.chklagerkleinernullimwesetzen.Checked =
-                    this.Warenlager.Optionen.nLagerKleinerNullImWESetzen == 1;
+                    this.warenlager.Optionen.nLagerKleinerNullImWESetzen == 1;
                 this.chkRollendeKommissionierung.Checked =
-                    (this.Warenlager.Optionen.nRollendeKommissionierung == 1)
+                    (this.warenlager.Optionen.nRollendeKommissionierung == 1)
                     && Handler.HasLicense(Config.Applications.APP_WMS_RK);
                 this.chkmhdBeim.Checked =
-                    this.Warenlager.Optionen.nAbgelaufenesMHDNichtEinbuchen == 1;
+                    this.warenlager.Optionen.nAbgelaufenesMHDNichtEinbuchen == 1;
                 this.chklieferantenNachfrage.Checked =
-                    this.Warenlager.Optionen.istKeineLiefNachfrage;
+                    this.warenlager.Optionen.istKeineLiefNachfrage;
                 // The handler is detached while the stored value is set so loading does not
                 // trigger its side effects, then reattached.
                 this.chkAnzahlAuseckigerKlammer.CheckedChanged -= chkAnzahlAnzahl_CheckedChanged;
                 this.chkAnzahlAuseckigerKlammer.Checked =
-                    this.Warenlager.Optionen.nWEMengeInArtField == 1;
+                    this.warenlager.Optionen.nWEMengeInArtField == 1;
                 this.chkAnzahlAuseckigerKlammer.CheckedChanged += chkAnzahlAnzahl_CheckedChanged;
                 this.chkVersandbox.Checked =
-                    this.Warenlager.Optionen.nVersandboxenProzess == 1 && Handler.HasLicense(Config.Applications.APP_WMS_VB);
+                    this.warenlager.Optionen.nVersandboxenProzess == 1 && Handler.HasLicense(Config.Applications.APP_WMS_VB);
                 this.chkVersandboxenMitRollendeKommi.Checked =
-                    this.Warenlager.Optionen.nVersandboxenProzessmitRoKo == 1;
+                    this.warenlager.Optionen.nVersandboxenProzessmitRoKo == 1;
                 // Options below form a dependency chain: shipping box enables its sub options,
                 // direct removal enables the empty-box option, and that enables multi-box scanning
                 // and assigned-only options. Enabled is set from the loaded Checked values, so the
                 // order of these assignments matters.
                 this.chkVersandboxenMitRollendeKommi.Enabled = this.chkVersandbox.Checked;
                 this.chkMehrereArtikelInAuftragBoxScannen.Checked =
-                    this.Warenlager.Optionen.nScanInMehrereArtikel == 1;
+                    this.warenlager.Optionen.nScanInMehrereArtikel == 1;
                 this.chkMehrereArtikelInAuftragBoxScannen.Enabled = this.chkVersandbox.Checked;
                 this.chkDirektAuslagerung.Checked =
-                    this.Warenlager.Optionen.nWADirektAusWE == 1;
+                    this.warenlager.Optionen.nWADirektAusWE == 1;
                 this.chkDirektAuslagerung.Enabled = this.chkVersandbox.Checked;
                 this.chkDirektAuslagerungLeereBoxenBelegen.Checked =
-                    this.Warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegen ==
+                    this.warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegen ==
                     1;
                 this.chkDirektAuslagerungLeereBoxenBelegen.Enabled =
                     this.chkDirektAuslagerung.Checked &&
@@ -344,58 +344,58 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 this.chkScanInMehrereBoxen.Enabled = this.chkDirektAuslagerungLeereBoxenBelegen.Checked &&
                                                      this.chkDirektAuslagerungLeereBoxenBelegen.Enabled;
                 this.chkScanInMehrereBoxen.Checked =
-                    this.Warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegenZulauf ==
+                    this.warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegenZulauf ==
                     1;
                 this.chkNurZugeordneteArtikelBelegen.Enabled =
                     this.chkDirektAuslagerungLeereBoxenBelegen.Checked &&
                     this.chkDirektAuslagerungLeereBoxenBelegen.Enabled;
                 this.chkEazyShipping.Checked =
-                    this.Warenlager.Optionen.nEazyShipping == 1;
+                    this.warenlager.Optionen.nEazyShipping == 1;
                 this.chkAuftragMitKuerzelDruckt.Checked =
-                    this.Warenlager.Optionen.nEinArtikelProzessDirektDruck == 1;
+                    this.warenlager.Optionen.nEinArtikelProzessDirektDruck == 1;
                 // The packing-place options depend on EazyShipping; weight and shipping method
                 // requirements also need direct printing.
                 this.chkAuftragMitKuerzelDruckt.Enabled = this.chkEazyShipping.Checked;
                 this.packplatzVersandartPflicht.Checked =
-                    this.Warenlager.Optionen.nEinArtikelProzessVersandartPflicht ==
+                    this.warenlager.Optionen.nEinArtikelProzessVersandartPflicht ==
                     1;
                 this.packplatzVersandartPflicht.Enabled =
                     this.chkEazyShipping.Checked && this.chkAuftragMitKuerzelDruckt.Checked;
                 this.packplatzGewichtPflicht.Checked =
-                    this.Warenlager.Optionen.nEinArtikelProzessGewichtPflicht == 1;
+                    this.warenlager.Optionen.nEinArtikelProzessGewichtPflicht == 1;
                 this.packplatzGewichtPflicht.Enabled =
                     this.chkEazyShipping.Checked && this.chkAuftragMitKuerzelDruckt.Checked;
                 // These repeat assignments made earlier in this branch; the earlier Checked values
                 // are overwritten with the same data, and Enabled is added.
                 this.chkDirektAuslagerungAusWE.Checked =
-                    this.Warenlager.Optionen.nWADirektAusWE1Artikel == 1;
+                    this.warenlager.Optionen.nWADirektAusWE1Artikel == 1;
                 this.chkDirektAuslagerungAusWE.Enabled = this.chkEazyShipping.Checked;
                 this.chkModulVersandartenUndIMEINummern.Checked =
-                    this.Warenlager.Optionen.nWAVersandartScan == 1;
+                    this.warenlager.Optionen.nWAVersandartScan == 1;
                 this.chkModulVersandartenUndIMEINummern.Enabled = this.chkEazyShipping.Checked;
                 this.chkEazyShipGanzeBestellung.Checked =
-                    this.Warenlager.Optionen.nGanzeBestellungVerpackenInEazyShip ==
+                    this.warenlager.Optionen.nGanzeBestellungVerpackenInEazyShip ==
                     1;
                 this.chkEazyShipGanzeBestellung.Enabled = this.chkEazyShipping.Checked;
                 this.chkmehrmengeneigeben.Checked =
-                    this.Warenlager.Optionen.nVerpackenMehrMengeErlaubt == 1;
+                    this.warenlager.Optionen.nVerpackenMehrMengeErlaubt == 1;
                 this.chkmehrmengeneigeben.Enabled = this.chkEazyShipping.Checked;
                 this.chkanmerkungeigeben.Checked =
-                    this.Warenlager.Optionen.nVerpackenAnmerkung == 1;
+                    this.warenlager.Optionen.nVerpackenAnmerkung == 1;
                 this.chkbestellnummer.Checked =
-                    this.Warenlager.Optionen.nVerpackenBestellhinweis == 1;
+                    this.warenlager.Optionen.nVerpackenBestellhinweis == 1;
                 this.chkhinweisvorverpacken.Checked =
-                    this.Warenlager.Optionen.nPackHinweisVorVerpacken == 1;
+                    this.warenlager.Optionen.nPackHinweisVorVerpacken == 1;
 
                 this.chkChargenAktiv.Checked =
-                    this.Warenlager.Optionen.nChargen == 1 && Handler.HasLicense(Config.Applications.APP_WMS_MHD);
+                    this.warenlager.Optionen.nChargen == 1 && Handler.HasLicense(Config.Applications.APP_WMS_MHD);
                 this.chkMHDAktiv.Checked =
-                    this.Warenlager.Optionen.nMHD == 1 && Handler.HasLicense(Config.Applications.APP_WMS_MHD);
+                    this.warenlager.Optionen.nMHD == 1 && Handler.HasLicense(Config.Applications.APP_WMS_MHD);
 
                 // The goods-in bin list is filtered with type 3 and this warehouse id; the
                 // placeholder item inserted at index 0 stands for assigning stock to bins during
                 // goods-in.
-                this.cmbLagerplatzEingang.Init(ComboBoxDataSet.ComboBoxSelect.WARENLAGERPLATZ, true, "Verwendeter Warenlagerplatz für Eingang", "Platz des 2. Rechnungskreises", null, false, new object[] { 3, this.Warenlager.kWarenLager });
+                this.cmbLagerplatzEingang.Init(ComboBoxDataSet.ComboBoxSelect.WARENLAGERPLATZ, true, "Verwendeter Warenlagerplatz für Eingang", "Platz des 2. Rechnungskreises", null, false, new object[] { 3, this.warenlager.kWarenLager });
                 var itemLagerplatzEingang = new talteNor.cylatroListViewEx.cylatroComboBoxFilterItem(
                             " (im WE zuzuweisender Lagerplatz)",
                             "Bei dieser Option kann im WE der Bestand in Lagerplätze zugeweisen werden, bevor weitere Prozesse stattfinden.");
@@ -403,7 +403,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 this.cmbLagerplatzEingang.Items.Insert(0, itemLagerplatzEingang);
                 // Selection runs after the insert so a stored id can match either a real bin or
                 // the placeholder item.
-                this.cmbLagerplatzEingang.SelectByValue(this.Warenlager.Optionen.kWarenLagerPlatzEingang);
+                this.cmbLagerplatzEingang.SelectByValue(this.warenlager.Optionen.kWarenLagerPlatzEingang);
 
                 this.cmbKategorieNeuerArtikel.Init(ComboBoxDataSet.ComboBoxSelect.CATEGORY, true, "Kategoriezweig neue Artikel", "Ihre Angabe wird mit <GET_ARTICLENUMBER> ersetzt und mit <GET_ARTICLENAME> der Name des Artikels.");
 
@@ -414,14 +414,14 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 // Index 0 becomes the no-category item; the combo is only enabled when creating
                 // unassigned articles is allowed.
                 this.cmbKategorieNeuerArtikel.Items.Insert(0, lagerplatzCategoryItem);
-                this.cmbKategorieNeuerArtikel.SelectByValue(this.Warenlager.Optionen.kKategorieNeuerArtikel);
+                this.cmbKategorieNeuerArtikel.SelectByValue(this.warenlager.Optionen.kKategorieNeuerArtikel);
                 this.cmbKategorieNeuerArtikel.Enabled = this.chkNichtZugeordneteArtikelInArtikelanlegen.Checked;
 
                 // Overdelivery off leaves both radio buttons as designed; when on, a nonzero ask
                 // flag selects asking, otherwise free storage.
-                if (this.Warenlager.Optionen.nUeberlieferung > 0)
+                if (this.warenlager.Optionen.nUeberlieferung > 0)
                 {
-                    if (this.Warenlager.Optionen.nUeberlieferungNachfragen > 0)
+                    if (this.warenlager.Optionen.nUeberlieferungNachfragen > 0)
                     {
                         this.rbuArticleOverdeliveryAsk.Checked = true;
                     }
@@ -431,63 +431,63 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                     }
                 }
 
-                this.chkbestaetigen.Checked = this.Warenlager.Optionen.istMengeBestaetigen;
+                this.chkbestaetigen.Checked = this.warenlager.Optionen.istMengeBestaetigen;
                 this.chkPickenOhneScan.Checked =
-                    this.Warenlager.Optionen.nPickenOhneScan == 1;
+                    this.warenlager.Optionen.nPickenOhneScan == 1;
                 this.chkModulVersandartenUndIMEINummern.Checked =
-                    this.Warenlager.Optionen.nWAVersandartScan == 1;
+                    this.warenlager.Optionen.nWAVersandartScan == 1;
 
                 // Dimensionen Laden
 
-                if (!string.IsNullOrEmpty(this.Warenlager.cDimension1Name))
+                if (!string.IsNullOrEmpty(this.warenlager.cDimension1Name))
                 {
                     this.chkDimension1.Checked = true;
-                    this.cmbnDimension1Name.SelectByValue(this.Warenlager.cDimension1Name);
-                    this.edtDimension1Trennzeichen.Text = this.Warenlager.cDimension1Trennzeichen;
-                    this.edtDimension1Laenge.Value = this.Warenlager.nDimension1Laenge;
-                    this.cmbDimension1Typ.SelectByValue(this.Warenlager.nDimension1Typ);
+                    this.cmbnDimension1Name.SelectByValue(this.warenlager.cDimension1Name);
+                    this.edtDimension1Trennzeichen.Text = this.warenlager.cDimension1Trennzeichen;
+                    this.edtDimension1Laenge.Value = this.warenlager.nDimension1Laenge;
+                    this.cmbDimension1Typ.SelectByValue(this.warenlager.nDimension1Typ);
                 }
 
-                if (!string.IsNullOrEmpty(this.Warenlager.cDimension2Name))
+                if (!string.IsNullOrEmpty(this.warenlager.cDimension2Name))
                 {
                     this.chkDimension2.Checked = true;
-                    this.cmbDimension2Name.SelectByValue(this.Warenlager.cDimension2Name);
-                    this.edtDimension2Trennzeichen.Text = this.Warenlager.cDimension2Trennzeichen;
-                    this.edtDimension2Laenge.Value = this.Warenlager.nDimension2Laenge;
-                    this.cmbDimension2Typ.SelectByValue(this.Warenlager.nDimension2Typ);
+                    this.cmbDimension2Name.SelectByValue(this.warenlager.cDimension2Name);
+                    this.edtDimension2Trennzeichen.Text = this.warenlager.cDimension2Trennzeichen;
+                    this.edtDimension2Laenge.Value = this.warenlager.nDimension2Laenge;
+                    this.cmbDimension2Typ.SelectByValue(this.warenlager.nDimension2Typ);
                 }
 
-                if (!string.IsNullOrEmpty(this.Warenlager.cDimension3Name))
+                if (!string.IsNullOrEmpty(this.warenlager.cDimension3Name))
                 {
                     this.chkDimension3.Checked = true;
-                    this.cmbDimension3Name.SelectByValue(this.Warenlager.cDimension3Name);
-                    this.edtDimension3Trennzeichen.Text = this.Warenlager.cDimension3Trennzeichen;
-                    this.edtDimension3Laenge.Value = this.Warenlager.nDimension3Laenge;
-                    this.cmbDimension3Typ.SelectByValue(this.Warenlager.nDimension3Typ);
+                    this.cmbDimension3Name.SelectByValue(this.warenlager.cDimension3Name);
+                    this.edtDimension3Trennzeichen.Text = this.warenlager.cDimension3Trennzeichen;
+                    this.edtDimension3Laenge.Value = this.warenlager.nDimension3Laenge;
+                    this.cmbDimension3Typ.SelectByValue(this.warenlager.nDimension3Typ);
                 }
 
-                if (!string.IsNullOrEmpty(this.Warenlager.cDimension4Name))
+                if (!string.IsNullOrEmpty(this.warenlager.cDimension4Name))
                 {
                     this.chkDimension4.Checked = true;
-                    this.cmbDimension4Name.SelectByValue(this.Warenlager.cDimension4Name);
-                    this.edtDimension4Trennzeichen.Text = this.Warenlager.cDimension4Trennzeichen;
-                    this.edtDimension4Laenge.Value = this.Warenlager.nDimension4Laenge;
-                    this.cmbDimension4Typ.SelectByValue(this.Warenlager.nDimension4Typ);
+                    this.cmbDimension4Name.SelectByValue(this.warenlager.cDimension4Name);
+                    this.edtDimension4Trennzeichen.Text = this.warenlager.cDimension4Trennzeichen;
+                    this.edtDimension4Laenge.Value = this.warenlager.nDimension4Laenge;
+                    this.cmbDimension4Typ.SelectByValue(this.warenlager.nDimension4Typ);
                 }
 
-                if (!string.IsNullOrEmpty(this.Warenlager.cDimension5Name))
+                if (!string.IsNullOrEmpty(this.warenlager.cDimension5Name))
                 {
                     this.chkDimension5.Checked = true;
-                    this.cmbDimension5Name.SelectByValue(this.Warenlager.cDimension5Name);
-                    this.edtDimension5Trennzeichen.Text = this.Warenlager.cDimension5Trennzeichen;
-                    this.edtDimension5Laenge.Value = this.Warenlager.nDimension5Laenge;
-                    this.cmbDimension5Typ.SelectByValue(this.Warenlager.nDimension5Typ);
+                    this.cmbDimension5Name.SelectByValue(this.warenlager.cDimension5Name);
+                    this.edtDimension5Trennzeichen.Text = this.warenlager.cDimension5Trennzeichen;
+                    this.edtDimension5Laenge.Value = this.warenlager.nDimension5Laenge;
+                    this.cmbDimension5Typ.SelectByValue(this.warenlager.nDimension5Typ);
                 }
             }
 
             // Freie Boxen Prozent
             this.edtBoxenBelegenProzentFrei.Value =
-                this.Warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegenFreiProzent;
+                this.warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegenFreiProzent;
             // Shows the percentage as text, e.g. a value of 25 becomes "25%".
             this.txtBoxenBelegenProzentFrei.Text =
                 this.edtBoxenBelegenProzentFrei.Value.ToString() + "%";
@@ -499,14 +499,14 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         {
             // Uses the stored form when its key is positive, otherwise the first available form,
             // otherwise an empty form. Both lists are fetched twice when non-empty.
-            fillFormulare(this.FulfillmentFormular.FulfillmentFormular.kFormular > 0
-                                ? this.FulfillmentFormular.FulfillmentFormular
+            fillFormulare(this.fulfillmentDienstleister.FulfillmentFormular.kFormular > 0
+                                ? this.fulfillmentDienstleister.FulfillmentFormular
                                 : this.GetAvailableFulfillForms().Any()
                                     ? this.GetAvailableFulfillForms()[0]
                                     : new cylatroFormular());
 
-            fillLSFormulare(this.FulfillmentFormular.LieferscheinFormular.kFormular > 0
-                                ? this.FulfillmentFormular.LieferscheinFormular
+            fillLSFormulare(this.fulfillmentDienstleister.LieferscheinFormular.kFormular > 0
+                                ? this.fulfillmentDienstleister.LieferscheinFormular
                                 : this.GetAvailableLSForms().Any()
                                     ? this.GetAvailableLSForms()[0]
                                     : new cylatroFormular());

@@ -29,7 +29,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             // A warehouse that was loaded from the database with nLagerplatzVerwaltung 1 may only
             // stay on type "0". Any other choice is reverted to "0", and the method returns before
             // the panels are touched.
-            if (m_objWarenlager.FilledFromDB && m_objWarenlager.nLagerplatzVerwaltung == 1 && lI.Value != "0")
+            if (warenlager.FilledFromDB && warenlager.nLagerplatzVerwaltung == 1 && lI.Value != "0")
             {
                 cylatroMessageBox.Show(Language.ChangeNotAllowed, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 m_cmbBoxLagerTyp.SelectByValue("0");
@@ -67,12 +67,12 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                     // An existing warehouse without Lagerplatzverwaltung can only switch to type
                     // "1" if it has no stock. The view query is filled by kWarenLager, and a
                     // positive key on the result means rows were found.
-                    if (m_objWarenlager.kWarenLager > 0
+                    if (warenlager.kWarenLager > 0
                         && !m_bIsNew
-                        && m_objWarenlager.nLagerplatzVerwaltung == 0)
+                        && warenlager.nLagerplatzVerwaltung == 0)
                     {
                         var query = new cylatroVlagerbestandprolager();
-                        query.fillFromDB($"WHERE kWarenLager = {m_objWarenlager.kWarenLager}", true);
+                        query.fillFromDB($"WHERE kWarenLager = {warenlager.kWarenLager}", true);
 
                         if (query.kWarenlager > 0)
                         {
@@ -81,7 +81,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                             // The combo box is reset to the previous type, which is derived from
                             // nFulfillment: "2" if it is positive, otherwise "3". This nested
                             // selection change runs this handler again.
-                            m_cmbBoxLagerTyp.SelectByValue(m_objWarenlager.nFulfillment > 0 ?  "2" : "3");
+                            m_cmbBoxLagerTyp.SelectByValue(warenlager.nFulfillment > 0 ?  "2" : "3");
                             return;
                         }
                     }

@@ -94,7 +94,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             else if (wlYd2cT2ReP.Checked == false && Handler.HasLicense(Classes.License.Config.Applications.APP_WMS_MHD) == true)
             {
                 cylatroWarenlagereingang wlEingang = new cylatroWarenlagereingang();
-                wlEingang.fillFromDB(String.Format(Translation.Instance.GetLocalization(1727414), XoSdMCCYYn8.kWarenLager), true);
+                wlEingang.fillFromDB(String.Format(Translation.Instance.GetLocalization(1727414), warenlager.kWarenLager), true);
 
                 if (wlEingang.kWarenLagerEingang > 0)
                 {
@@ -120,7 +120,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             else if (EeRd2ZUK9Wx.Checked == false && Handler.HasLicense(Classes.License.Config.Applications.APP_WMS_MHD) == true)
             {
                 cylatroWarenlagereingang wlEingang = new cylatroWarenlagereingang();
-                wlEingang.fillFromDB(String.Format(Translation.Instance.GetLocalization(1729698), XoSdMCCYYn8.kWarenLager), true);
+                wlEingang.fillFromDB(String.Format(Translation.Instance.GetLocalization(1729698), warenlager.kWarenLager), true);
 
                 if (wlEingang.kWarenLagerEingang > 0)
                 {
