@@ -41,50 +41,50 @@ namespace melveFen.Forms.Wizard.WMS
         {
             // Delivery priority is taken before anything is saved, so the new warehouse is ranked
             // after the existing ones.
-            hNgrR7Mupsv.nAuslieferungsPrio = cylatroWarenlager.nextAuslieferungsPrio();
+            _Warenlager.nAuslieferungsPrio = cylatroWarenlager.nextAuslieferungsPrio();
 
-            hNgrR7Mupsv.cName = VPDr0RjIdlf.Text;
-            hNgrR7Mupsv.cKuerzel = fH3r0ULOPqQ.Text;
+            _Warenlager.cName = VPDr0RjIdlf.Text;
+            _Warenlager.cKuerzel = fH3r0ULOPqQ.Text;
             if (!string.IsNullOrEmpty(oKar06RvUaW.Text))
             {
-                hNgrR7Mupsv.cBeschreibung = oKar06RvUaW.Text;
+                _Warenlager.cBeschreibung = oKar06RvUaW.Text;
             }
 
             // A warehouse made by this wizard always has bin-location management on and
             // fulfillment off.
-            hNgrR7Mupsv.nLagerplatzVerwaltung = 1;
-            hNgrR7Mupsv.nFulfillment = 0;
-            hNgrR7Mupsv.cAnsprechpartnerAnrede = a2ZrRivSH4i.Text;
-            hNgrR7Mupsv.cAnsprechpartnerVorname = OrNrRCGgxAa.Text;
-            hNgrR7Mupsv.cAnsprechpartnerName = t61rR21L8cU.Text;
-            hNgrR7Mupsv.cStrasse = KvTrRjQZ1Ik.Text;
-            hNgrR7Mupsv.cOrt = W55rR0VwTse.Text;
-            hNgrR7Mupsv.cPLZ = ScJrRRTuOXO.Text;
+            _Warenlager.nLagerplatzVerwaltung = 1;
+            _Warenlager.nFulfillment = 0;
+            _Warenlager.cAnsprechpartnerAnrede = a2ZrRivSH4i.Text;
+            _Warenlager.cAnsprechpartnerVorname = OrNrRCGgxAa.Text;
+            _Warenlager.cAnsprechpartnerName = t61rR21L8cU.Text;
+            _Warenlager.cStrasse = KvTrRjQZ1Ik.Text;
+            _Warenlager.cOrt = W55rR0VwTse.Text;
+            _Warenlager.cPLZ = ScJrRRTuOXO.Text;
             if (!string.IsNullOrEmpty(K8FrRF9wjLU.Text))
             {
-                hNgrR7Mupsv.cAnsprechpartnerTel = K8FrRF9wjLU.Text;
+                _Warenlager.cAnsprechpartnerTel = K8FrRF9wjLU.Text;
             }
             if (!string.IsNullOrEmpty(vx9rR3xPrJF.Text))
             {
-                hNgrR7Mupsv.cAnsprechpartnerFax = vx9rR3xPrJF.Text;
+                _Warenlager.cAnsprechpartnerFax = vx9rR3xPrJF.Text;
             }
             if (!string.IsNullOrEmpty(jfrrRMLbexw.Text))
             {
-                hNgrR7Mupsv.cAnsprechpartnerEMail = jfrrRMLbexw.Text;
+                _Warenlager.cAnsprechpartnerEMail = jfrrRMLbexw.Text;
             }
             if (!string.IsNullOrEmpty(tBarRYrr545.Text))
             {
-                hNgrR7Mupsv.cAnsprechpartnerAbteilung = tBarRYrr545.Text;
+                _Warenlager.cAnsprechpartnerAbteilung = tBarRYrr545.Text;
             }
             if (!string.IsNullOrEmpty(XYwrRPPLn0a.Text))
             {
-                hNgrR7Mupsv.cBundesland = XYwrRPPLn0a.Text;
+                _Warenlager.cBundesland = XYwrRPPLn0a.Text;
             }
             // SelectedItem is cast without a null check, so a country must be selected or this
             // throws.
             var land = (cylatroComboBoxFilterItem)CFHrRBAGXFo.SelectedItem;
-            hNgrR7Mupsv.cLand = land.Name;
-            hNgrR7Mupsv.kFirma = Ye1rRWs2W3i.SelectedPKInteger;
+            _Warenlager.cLand = land.Name;
+            _Warenlager.kFirma = Ye1rRWs2W3i.SelectedPKInteger;
             // Only the count of ticked dimension boxes matters, not which ones: ticking any two
             // fills dimensions 1 and 2 from their own controls, whatever boxes were ticked.
             var dimensionen = 0;
@@ -115,130 +115,130 @@ namespace melveFen.Forms.Wizard.WMS
             if (dimensionen >= 1)
             {
                 land = (cylatroComboBoxFilterItem)lWSr0Jj55hB.SelectedItem;
-                hNgrR7Mupsv.cDimension1Name = land.Name;
-                hNgrR7Mupsv.cDimension1Trennzeichen = JISrRfe0SvP.Text;
-                hNgrR7Mupsv.nDimension1Laenge = (int)QxKr0YuN4oB.Value;
+                _Warenlager.cDimension1Name = land.Name;
+                _Warenlager.cDimension1Trennzeichen = JISrRfe0SvP.Text;
+                _Warenlager.nDimension1Laenge = (int)QxKr0YuN4oB.Value;
                 land = (cylatroComboBoxFilterItem)jUZr03QblSl.SelectedItem;
                 int dTyp;
                 // A type value that does not parse leaves dTyp at 0, and 0 is what gets stored as
                 // the type.
                 int.TryParse(land.Value, out dTyp);
-                hNgrR7Mupsv.nDimension1Typ = dTyp;
+                _Warenlager.nDimension1Typ = dTyp;
             }
             else
             {
-                hNgrR7Mupsv.set("", "Standard Lagerplatztyp");
+                _Warenlager.set("", "Standard Lagerplatztyp");
             }
 
             if (dimensionen >= 2)
             {
                 land = (cylatroComboBoxFilterItem)fgar0aTnCDw.SelectedItem;
-                hNgrR7Mupsv.cDimension2Name = land.Name;
-                hNgrR7Mupsv.cDimension2Trennzeichen = agtrRgbGkmU.Text;
-                hNgrR7Mupsv.nDimension2Laenge = (int)Satr0bqJvgC.Value;
+                _Warenlager.cDimension2Name = land.Name;
+                _Warenlager.cDimension2Trennzeichen = agtrRgbGkmU.Text;
+                _Warenlager.nDimension2Laenge = (int)Satr0bqJvgC.Value;
                 land = (cylatroComboBoxFilterItem)CwUr0QX5ZAf.SelectedItem;
                 int dTyp;
                 int.TryParse(land.Value, out dTyp);
-                hNgrR7Mupsv.nDimension2Typ = dTyp;
+                _Warenlager.nDimension2Typ = dTyp;
             }
             else
             {
-                hNgrR7Mupsv.set("", "Standard Lagerplatztyp");
+                _Warenlager.set("", "Standard Lagerplatztyp");
             }
 
             if (dimensionen >= 3)
             {
                 land = (cylatroComboBoxFilterItem)ac0r0lBttU4.SelectedItem;
-                hNgrR7Mupsv.cDimension3Name = land.Name;
-                hNgrR7Mupsv.cDimension3Trennzeichen = WVUrRekshBd.Text;
-                hNgrR7Mupsv.nDimension3Laenge = (int)nK5r0KJJucB.Value;
+                _Warenlager.cDimension3Name = land.Name;
+                _Warenlager.cDimension3Trennzeichen = WVUrRekshBd.Text;
+                _Warenlager.nDimension3Laenge = (int)nK5r0KJJucB.Value;
                 
                 land = (cylatroComboBoxFilterItem)Gchr0FFftGb.SelectedItem;
                 int dTyp;
                 int.TryParse(land.Value, out dTyp);
-                hNgrR7Mupsv.nDimension3Typ = dTyp;
+                _Warenlager.nDimension3Typ = dTyp;
             }
             else
             {
-                hNgrR7Mupsv.set("", "Standard Lagerplatztyp");
+                _Warenlager.set("", "Standard Lagerplatztyp");
             }
 
             if (dimensionen >= 4)
             {
                 land = (cylatroComboBoxFilterItem)RRAr0nHe9r5.SelectedItem;
-                hNgrR7Mupsv.cDimension4Name = land.Name;
-                hNgrR7Mupsv.cDimension4Trennzeichen = PavrRm1Npq3.Text;
-                hNgrR7Mupsv.nDimension4Laenge = (int)K61r02GtBMG.Value;
+                _Warenlager.cDimension4Name = land.Name;
+                _Warenlager.cDimension4Trennzeichen = PavrRm1Npq3.Text;
+                _Warenlager.nDimension4Laenge = (int)K61r02GtBMG.Value;
                 
                 land = (cylatroComboBoxFilterItem)BCur0DcnRR2.SelectedItem;
                 int dTyp;
                 int.TryParse(land.Value, out dTyp);
-                hNgrR7Mupsv.nDimension4Typ = dTyp;
+                _Warenlager.nDimension4Typ = dTyp;
             }
             else
             {
-                hNgrR7Mupsv.set("", "Standard Lagerplatztyp");
+                _Warenlager.set("", "Standard Lagerplatztyp");
             }
 
             if (dimensionen >= 5)
             {
                 land = (cylatroComboBoxFilterItem)g9Br0Objk7o.SelectedItem;
-                hNgrR7Mupsv.cDimension5Name = land.Name;
-                hNgrR7Mupsv.cDimension5Trennzeichen = S7IrR1flP1V.Text;
-                hNgrR7Mupsv.nDimension5Laenge = (int)oeJr0M8dwv0.Value;
+                _Warenlager.cDimension5Name = land.Name;
+                _Warenlager.cDimension5Trennzeichen = S7IrR1flP1V.Text;
+                _Warenlager.nDimension5Laenge = (int)oeJr0M8dwv0.Value;
                 
                 land = (cylatroComboBoxFilterItem)XY9r0CfTSK5.SelectedItem;
                 int dTyp;
                 int.TryParse(land.Value, out dTyp);
-                hNgrR7Mupsv.nDimension5Typ = dTyp;
+                _Warenlager.nDimension5Typ = dTyp;
             }
             else
             {
-                hNgrR7Mupsv.set("", "Standard Lagerplatztyp");
+                _Warenlager.set("", "Standard Lagerplatztyp");
             }
 
             //Optionen
-            hNgrR7Mupsv.Optionen.nUseScannerImWE = WfDr0mupl4t.Checked ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nWENeuenArtikelAnlegen = UJ0r6llPk6T.Checked ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nWEOffeneBestellungsmengenZeigen = 0;
-            hNgrR7Mupsv.Optionen.nRollendeKommissionierung = yfnr09yhQxL.Checked ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nVersandboxenProzess = KdDr0NACHvN.Checked ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nVersandboxenProzessmitRoKo = 0;
-            hNgrR7Mupsv.Optionen.nScanInMehrereArtikel = DNPr6hKZoHY.Checked ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nWADirektAusWE = e0Kr6XrUmSB.Checked ? 1 : 0;
+            _Warenlager.Optionen.nUseScannerImWE = WfDr0mupl4t.Checked ? 1 : 0;
+            _Warenlager.Optionen.nWENeuenArtikelAnlegen = UJ0r6llPk6T.Checked ? 1 : 0;
+            _Warenlager.Optionen.nWEOffeneBestellungsmengenZeigen = 0;
+            _Warenlager.Optionen.nRollendeKommissionierung = yfnr09yhQxL.Checked ? 1 : 0;
+            _Warenlager.Optionen.nVersandboxenProzess = KdDr0NACHvN.Checked ? 1 : 0;
+            _Warenlager.Optionen.nVersandboxenProzessmitRoKo = 0;
+            _Warenlager.Optionen.nScanInMehrereArtikel = DNPr6hKZoHY.Checked ? 1 : 0;
+            _Warenlager.Optionen.nWADirektAusWE = e0Kr6XrUmSB.Checked ? 1 : 0;
             // Options that hang off another checkbox count only while their control is enabled, so
             // a box left checked but greyed out is saved as 0.
-            hNgrR7Mupsv.Optionen.nWADirektAusWEAuchLeereBoxenBelegen = glor69CaYOG.Checked && glor69CaYOG.Enabled ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nWADirektAusWEAuchLeereBoxenBelegenZulauf = PtSr6Hh7XB6.Checked && PtSr6Hh7XB6.Enabled ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nEazyShipping = dN2r0V2JHuN.Checked ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nEinArtikelProzessDirektDruck = n31r6TeLvbg.Checked && n31r6TeLvbg.Enabled ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nEinArtikelProzessVersandartPflicht = EbYr0s5YVpE.Checked && EbYr0s5YVpE.Enabled ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nEinArtikelProzessGewichtPflicht = eyFr67dNbbt.Checked && eyFr67dNbbt.Enabled ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nWADirektAusWE1Artikel = TcOr0zqHHfo.Checked && TcOr0zqHHfo.Enabled ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nVerpackenMehrMengeErlaubt = xNbr6rILAU6.Checked && xNbr6rILAU6.Enabled ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nChargen = iTJr6OXR1Mw.Checked ? 1 : 0;
-            hNgrR7Mupsv.Optionen.nMHD = oDpr6YY2UNt.Checked ? 1 : 0;
+            _Warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegen = glor69CaYOG.Checked && glor69CaYOG.Enabled ? 1 : 0;
+            _Warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegenZulauf = PtSr6Hh7XB6.Checked && PtSr6Hh7XB6.Enabled ? 1 : 0;
+            _Warenlager.Optionen.nEazyShipping = dN2r0V2JHuN.Checked ? 1 : 0;
+            _Warenlager.Optionen.nEinArtikelProzessDirektDruck = n31r6TeLvbg.Checked && n31r6TeLvbg.Enabled ? 1 : 0;
+            _Warenlager.Optionen.nEinArtikelProzessVersandartPflicht = EbYr0s5YVpE.Checked && EbYr0s5YVpE.Enabled ? 1 : 0;
+            _Warenlager.Optionen.nEinArtikelProzessGewichtPflicht = eyFr67dNbbt.Checked && eyFr67dNbbt.Enabled ? 1 : 0;
+            _Warenlager.Optionen.nWADirektAusWE1Artikel = TcOr0zqHHfo.Checked && TcOr0zqHHfo.Enabled ? 1 : 0;
+            _Warenlager.Optionen.nVerpackenMehrMengeErlaubt = xNbr6rILAU6.Checked && xNbr6rILAU6.Enabled ? 1 : 0;
+            _Warenlager.Optionen.nChargen = iTJr6OXR1Mw.Checked ? 1 : 0;
+            _Warenlager.Optionen.nMHD = oDpr6YY2UNt.Checked ? 1 : 0;
             // The Text check stands in for a selection check; if text is present but SelectedItem
             // is null or its Value is not an integer, this throws.
             if (!string.IsNullOrEmpty(GS6r6aMXonf.Text))
             {
-                hNgrR7Mupsv.Optionen.kKategorieNeuerArtikel = (long) int.Parse(((cylatroComboBoxFilterItem) GS6r6aMXonf.SelectedItem).Value);
+                _Warenlager.Optionen.kKategorieNeuerArtikel = (long) int.Parse(((cylatroComboBoxFilterItem) GS6r6aMXonf.SelectedItem).Value);
             } 
             if (!BkUr0G13utM.Checked)
             {
-                hNgrR7Mupsv.Optionen.nUeberlieferung = 1;
-                hNgrR7Mupsv.Optionen.nUeberlieferungNachfragen = x7Ar0g5WeiU.Checked ? 1 : 0;
+                _Warenlager.Optionen.nUeberlieferung = 1;
+                _Warenlager.Optionen.nUeberlieferungNachfragen = x7Ar0g5WeiU.Checked ? 1 : 0;
             }
             else
             {
-                hNgrR7Mupsv.Optionen.nUeberlieferung = 0;
+                _Warenlager.Optionen.nUeberlieferung = 0;
             }
 
             // The warehouse must be saved first because kWarenLager is only known afterwards and
             // every box, bin, option row and pick list below uses it.
-            hNgrR7Mupsv.saveInDB();
+            _Warenlager.saveInDB();
 
-            hNgrR7Mupsv.Optionen.kWarenLager = hNgrR7Mupsv.kWarenLager;
+            _Warenlager.Optionen.kWarenLager = _Warenlager.kWarenLager;
 
             //Umlagerungbox
             cylatroLhm umBox;
@@ -251,9 +251,9 @@ namespace melveFen.Forms.Wizard.WMS
                     umBox = new cylatroLhm
                                 {
                                     kLHMTyp = (int)cylatroLhm.LHMType.Box,
-                                    kWarenlager = hNgrR7Mupsv.kWarenLager,
+                                    kWarenlager = _Warenlager.kWarenLager,
                                     cLHMId = i.ToString(),
-                                    kWarenLagerPlatz = hNgrR7Mupsv.Optionen.kWarenlagerPlatzBoxen
+                                    kWarenLagerPlatz = _Warenlager.Optionen.kWarenlagerPlatzBoxen
                                 };
                     // These boxes use kWarenlagerPlatzBoxen from the options before the options
                     // are inserted below, so they get whatever value that field holds at this
@@ -271,7 +271,7 @@ namespace melveFen.Forms.Wizard.WMS
                 // given to each box created after it.
                 platz = new cylatroWarenlagerplatz
                             {
-                                kWarenLager = hNgrR7Mupsv.kWarenLager,
+                                kWarenLager = _Warenlager.kWarenLager,
                                 kWarenLagerPlatzTyp = cylatroWarenlagerplatz.Platztyp.Anliefernd,
                                 cName = ar2r6MdJBWk.Text,
                                 nGesperrt = 0,
@@ -285,7 +285,7 @@ namespace melveFen.Forms.Wizard.WMS
                     roll = new cylatroLhm
                                {
                                    kLHMTyp = (int)cylatroLhm.LHMType.Box,
-                                   kWarenlager = hNgrR7Mupsv.kWarenLager,
+                                   kWarenlager = _Warenlager.kWarenLager,
                                    cLHMId = i.ToString(),
                                    kWarenLagerPlatz = platz.kWarenLagerPlatz
                                };
@@ -295,7 +295,7 @@ namespace melveFen.Forms.Wizard.WMS
 
             // The options are inserted only after the boxes and bins, once kWarenLager has been
             // copied into them.
-            hNgrR7Mupsv.Optionen.insertInDB();
+            _Warenlager.Optionen.insertInDB();
 
             //Picklisten
             cylatroPicklistevorlage pl;
@@ -359,7 +359,7 @@ namespace melveFen.Forms.Wizard.WMS
             {
                 kBenutzer = DB.kAngemeldeterBenutzer,
                 dAngelegt = DateTime.Now,
-                kWarenlager = hNgrR7Mupsv.kWarenLager,
+                kWarenlager = _Warenlager.kWarenLager,
                 kBestellNr = 0,
                 cKommentar = "",
                 nIstVorlage = 1,
@@ -483,9 +483,9 @@ namespace melveFen.Forms.Wizard.WMS
         protected override void Dispose(bool disposing)
         {
             // Only the container is disposed here; the base call then releases the form itself.
-            if (disposing && twurRToAC5o != null)
+            if (disposing && components != null)
             {
-                twurRToAC5o.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
