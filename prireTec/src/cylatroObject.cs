@@ -482,6 +482,17 @@ namespace prireTec
             return true;
         }
 
+        /// <summary>Auf wahr gesetzt, lädt es den Datensatz über seinen Primärschlüssel neu aus der Datenbank.</summary>
+        public bool RefreshDataFromDB
+        {
+            get { return false; }
+            set
+            {
+                if (value)
+                    fillFromDB(getPKs().Select(m => m.getDbWert()).ToArray());
+            }
+        }
+
         /// <summary>Wahr, wenn es die Zeile mit dem Primärschlüssel in der Datenbank gibt.</summary>
         public bool ExistsInDB()
         {

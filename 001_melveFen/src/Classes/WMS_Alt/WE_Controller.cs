@@ -52,7 +52,60 @@ namespace melveFen.Classes.WMS_Alt
             this.cLieferscheinNr = cLieferscheinNr ?? "";
         }
 
+        /// <summary>Wie die drei Werte; dazu das Lieferdatum des Lieferscheins (leer: keins) und ob die Buchung vom MDE kommt.</summary>
+        public WE_Controller(cylatroLieferant oLieferant, cylatroWarenlager oWarenlager, string cLieferscheinNr, string cLieferdatum, bool bMDE)
+            : this(oLieferant, oWarenlager, cLieferscheinNr)
+        {
+            this.cLieferdatum = cLieferdatum ?? "";
+            this.bMDE = bMDE;
+        }
+
+        /// <summary>Wie die drei Werte; dazu das Lieferdatum des Lieferscheins (leer: keins) und ob die Buchung vom MDE kommt.</summary>
+        public WE_Controller(cylatroLieferantenbestellung oBestellung, cylatroWarenlager oWarenlager, string cLieferscheinNr, string cLieferdatum, bool bMDE)
+            : this(oBestellung, oWarenlager, cLieferscheinNr)
+        {
+            this.cLieferdatum = cLieferdatum ?? "";
+            this.bMDE = bMDE;
+        }
+
         public cylatroLieferant Lieferant { get; }
+
+        /// <summary>Wahr, wenn auf eine Lieferantenbestellung gebucht wird (nicht auf einen Lieferanten).</summary>
+        public bool LieferantenBestellungsModus
+        {
+            get { return Bestellung != null; }
+        }
+
+        /// <summary>Das Lieferdatum des Lieferscheins für die Wareneingänge; leer: keins.</summary>
+        public string cLieferdatum { get; } = "";
+
+        /// <summary>Wahr, wenn die Buchung vom MDE kommt.</summary>
+        public bool bMDE { get; }
+
+        /// <summary>Findet die Artikel zu gescannten Nummern, auch über ihre Gebinde.</summary>
+        public ArtikelSpeicher oArtikelSpeicher { get; } = new ArtikelSpeicher(true);
+
+        /// <summary>Die Artikel zur gescannten Nummer (<see cref="oArtikelSpeicher"/>); leer, wenn es keinen gibt.</summary>
+        public jallaZaList GetArtikelByScan(string cScan)
+        {
+            jallaZaList lArtikel;
+            oArtikelSpeicher.GetArtikelByScan(cScan, out lArtikel);
+            return lArtikel ?? new jallaZaList();
+        }
+
+        /// <summary>
+        /// Alle Wareneingänge dieses Wareneingangs, die neuesten zuerst; die der letzten Buchung tragen ItemState "Success".
+        /// </summary>
+        public cylatroWarenlagereingangList Wareneingaenge { get; } = new cylatroWarenlagereingangList();
+
+        /// <summary>Die Wareneingänge dieses Wareneingangs (<see cref="Wareneingaenge"/>).</summary>
+        public cylatroWarenlagereingangList WarenlagereingangHistorie
+        {
+            get { return Wareneingaenge; }
+        }
+
+        /// <summary>Die Menge der zuletzt geprüften Buchung (<see cref="TestAction"/>).</summary>
+        public double AnzahlZuBuchen { get; private set; }
 
         public cylatroLieferantenbestellung Bestellung { get; }
 
@@ -72,6 +125,7 @@ namespace melveFen.Classes.WMS_Alt
         /// </summary>
         public BuchungsErgebnis_WE_Controller TestAction(jallaZa oArtikel, double dMenge, string cMHD, string cCharge, int kWarenLagerPlatz, string cKommentar, int nOption)
         {
+            AnzahlZuBuchen = dMenge;
             if (oArtikel == null || oArtikel.kArtikel == 0)
                 return BuchungsErgebnis_WE_Controller.ArtikelIstNichtVorhanden;
             var oPlatz = new cylatroWarenlagerplatz(kWarenLagerPlatz);
@@ -102,6 +156,7 @@ namespace melveFen.Classes.WMS_Alt
         {
             if (oArtikel == null || dMenge <= 0)
                 return BuchungsErgebnis_WE_Controller.Abbruch;
+            WarenLagerEingaengeDieserBuchung = new cylatroWarenlagereingangList();
             double fOffen = dMenge;
             if (bAufBestellung)
             {
@@ -126,13 +181,66 @@ namespace melveFen.Classes.WMS_Alt
                 DB.executeCommandSQL("INSERT INTO tLagerArtikel (kArtikel, kWarenlager, cSeriennr, kBestellPos, kLieferscheinPos) VALUES (@kArtikel, @kWarenlager, @cSeriennr, 0, 0)",
                     new pelriTix("@kArtikel", oArtikel.kArtikel), new pelriTix("@kWarenlager", Warenlager.kWarenLager), new pelriTix("@cSeriennr", cSeriennr));
             }
+            SchreibeInHistorie();
             return BuchungsErgebnis_WE_Controller.Erfolg;
+        }
+
+        /// <summary>
+        /// Übernimmt die Wareneingänge, die außerhalb gebucht und in <see cref="WarenLagerEingaengeDieserBuchung"/> gelegt wurden,
+        /// in <see cref="Wareneingaenge"/>; sie tragen den Platz ihrer Buchung (Platz) und ob er der Vorgabeplatz ist (VorgabePlatz).
+        /// </summary>
+        public void SchreibeWarenlagereingaengeInHistorieFromExtern(int kWarenLagerPlatz, bool bVorgabePlatz)
+        {
+            string cPlatz = new cylatroWarenlagerplatz(kWarenLagerPlatz).cName;
+            foreach (cylatroWarenlagereingang oEingang in WarenLagerEingaengeDieserBuchung)
+            {
+                oEingang.addOrSetMember("Platz", cPlatz);
+                oEingang.addOrSetMember("VorgabePlatz", bVorgabePlatz ? 1 : 0);
+            }
+            SchreibeInHistorie();
+        }
+
+        /// <summary>Merkt die Box (LHM) der Wareneingänge des Artikels, die in eine Box gepackt wurden, in <see cref="Wareneingaenge"/> (kLHM, cLHMId).</summary>
+        public void UpdateEingaengeWithArtikelInBox(List<ArtikelInBox> lArtikelInBox)
+        {
+            foreach (ArtikelInBox oArtikelInBox in lArtikelInBox)
+            {
+                foreach (cylatroWarenlagereingang oEingang in WarenLagerEingaengeDieserBuchung.Where(o => o.kArtikel == oArtikelInBox.kArtikel))
+                {
+                    oEingang.addOrSetMember("kLHM", oArtikelInBox.oLhm.kLHM);
+                    oEingang.addOrSetMember("cLHMId", oArtikelInBox.oLhm.cLHMId);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Setzt den Stand der Lieferantenbestellung aus ihren Lieferungen neu (spLieferantenBestellungStatusUpdate) und meldet
+        /// den Wechsel vom alten Stand zum neuen.
+        /// </summary>
+        public void checkBestellungKomplett(int kLieferantenBestellung)
+        {
+            var oVorher = new cylatroLieferantenbestellung(kLieferantenBestellung);
+            StoredProcedures.Lieferantenbestellung_spLieferantenBestellungStatusUpdate(kLieferantenBestellung, 1, 0);
+            oVorher.SetStatus(new cylatroLieferantenbestellung(kLieferantenBestellung).nStatus);
+            oVorher.DispatchStatusChange();
+        }
+
+        private void SchreibeInHistorie()
+        {
+            foreach (cylatroWarenlagereingang oEingang in Wareneingaenge)
+                oEingang.addOrSetMember("ItemState", "");
+            for (int i = WarenLagerEingaengeDieserBuchung.Count - 1; i >= 0; i--)
+            {
+                cylatroWarenlagereingang oEingang = WarenLagerEingaengeDieserBuchung[i];
+                oEingang.addOrSetMember("ItemState", "Success");
+                Wareneingaenge.Insert(0, oEingang);
+            }
         }
 
         private void Buche(double fMenge, int kLieferantenBestellungPos, double fEKEinzel)
         {
             WarenLagerEingaengeDieserBuchung.Add(WarenLagerBestandsBuchung.erzeugeWareneingang(oArtikel.kArtikel, fMenge, kWarenLagerPlatz, cMHD, cCharge,
-                "", 0, kLieferantenBestellungPos, 0, DB.kAngemeldeterBenutzer, fEKEinzel, cLieferscheinNr, "", false, false, 1,
+                "", 0, kLieferantenBestellungPos, 0, DB.kAngemeldeterBenutzer, fEKEinzel, cLieferscheinNr, cLieferdatum, false, false, 1,
                 cylatroBuchungsartBase.Buchungsart.Wareneingang, oArtikel.cLagerArtikel == "Y"));
         }
     }

@@ -90,6 +90,20 @@ namespace prireTec.classes.solsaTec
             set { set("kLieferantenBestellung", value); }
         }
 
+        /// <summary>Die Menge, die auf den Positionen der Bestellung noch zu liefern ist (bestellt weniger geliefert, je Position ab 0).</summary>
+        public decimal OffeneMenge
+        {
+            get
+            {
+                decimal fOffen;
+                return decimal.TryParse(DB.getScalar(
+                    "SELECT ISNULL(SUM(CASE WHEN fMenge > ISNULL(fMengeGeliefert, 0) THEN fMenge - ISNULL(fMengeGeliefert, 0) ELSE 0 END), 0) " +
+                    "FROM tLieferantenBestellungPos WHERE kLieferantenBestellung = @kLieferantenBestellung",
+                    new pelriTix("@kLieferantenBestellung", kLieferantenBestellung)), System.Globalization.NumberStyles.Any,
+                    System.Globalization.CultureInfo.CurrentCulture, out fOffen) ? fOffen : 0;
+            }
+        }
+
         /// <summary>Die Lieferadresse der Bestellung (tLieferantenBestellungLA).</summary>
         public int kLieferantenBestellungLA
         {
