@@ -237,9 +237,10 @@ namespace prireTec.classes
         /// </summary>
         /// <param name="nOption">geben alle Aufrufer als 0 mit, es wirkt nicht</param>
         /// <param name="kBenutzer">der buchende Benutzer (0: der angemeldete)</param>
+        /// <param name="kLHM">größer 0: nur aus den Wareneingängen in dieser Box (LHM) auf dem Platz</param>
         public static int lagerPlatzUmlagern(int kWarenLagerPlatzVon, int kArtikel, int kWarenLagerPlatzNach, decimal fMenge, string cKommentar,
             string cCharge, string cMHD, int nOption, int kBenutzer = 0,
-            cylatroBuchungsartBase.Buchungsart eBuchungsart = cylatroBuchungsartBase.Buchungsart.Umlagerung)
+            cylatroBuchungsartBase.Buchungsart eBuchungsart = cylatroBuchungsartBase.Buchungsart.Umlagerung, int kLHM = 0)
         {
             if (fMenge <= 0 || kWarenLagerPlatzVon == kWarenLagerPlatzNach)
                 return 0;
@@ -248,9 +249,10 @@ namespace prireTec.classes
             lEingaenge.fillListFromDB(
                 "SELECT * FROM tWarenLagerEingang WHERE kArtikel = @kArtikel AND kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0" +
                 (string.IsNullOrEmpty(cCharge) ? "" : " AND cChargenNr = @cCharge") + (dMHD.HasValue ? " AND CONVERT(DATE, dMHD) = @dMHD" : "") +
+                (kLHM > 0 ? " AND kLHM = @kLHM" : "") +
                 " ORDER BY dErstellt, kWarenLagerEingang", true,
                 new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatzVon),
-                new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMHD", (object)dMHD?.Date ?? DBNull.Value));
+                new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMHD", (object)dMHD?.Date ?? DBNull.Value), new pelriTix("@kLHM", kLHM));
             if (lEingaenge.getMengeGesamt() < fMenge)
                 return -1;
             int kBuchender = kBenutzer > 0 ? kBenutzer : DB.kAngemeldeterBenutzer;

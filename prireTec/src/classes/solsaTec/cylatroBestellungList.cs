@@ -44,5 +44,13 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@bNurVorkommissioniert", bNurVorkommissioniert ? 1 : 0),
                 new pelriTix("@fAnzahl", fAnzahl), new pelriTix("@bZulauf", bZulauf ? 1 : 0));
         }
+
+        /// <summary>Die Aufträge, die vom Auftrag abgesplittet wurden (kSplitBestellung).</summary>
+        public static cylatroBestellungList FindBySplitBestellung(int kBestellung)
+        {
+            var lAuftraege = new cylatroBestellungList();
+            lAuftraege.fillListFromDB("SELECT * FROM tBestellung WHERE kSplitBestellung = @kBestellung", true, new pelriTix("@kBestellung", kBestellung));
+            return lAuftraege;
+        }
     }
 }

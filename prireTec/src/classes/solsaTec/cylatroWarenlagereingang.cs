@@ -36,6 +36,19 @@ namespace prireTec.classes.solsaTec
             set { set("kWarenLagerPlatz", value); }
         }
 
+        /// <summary>Die Box (LHM), in der der Wareneingang liegt; 0: in keiner.</summary>
+        public int kLHM
+        {
+            get { return getInt("kLHM"); }
+            set { set("kLHM", value); }
+        }
+
+        /// <summary>Die für eine Pickliste reservierte Menge, wo die Abfrage sie mitliefert (Spalte ReservierteMenge).</summary>
+        public decimal ReservierteMenge
+        {
+            get { return GetDecimalOrDefault("ReservierteMenge"); }
+        }
+
         public string cChargenNr
         {
             get { return get("cChargenNr", true); }

@@ -280,5 +280,35 @@ namespace prireTec.classes.solsaTec
                 "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager AND Eingang.fAnzahlAktuell > 0 AND Eingang.dMHD < CONVERT(DATE, GETDATE()) " +
                 "ORDER BY Eingang.dMHD, tArtikel.cArtNr", true, new pelriTix("@kWarenLager", kWarenLager));
         }
+
+        /// <summary>
+        /// Die Chargen (cChargenNr), aus denen die Positionen des Artikels auf der Pickliste im Lager genommen werden, mit ihrer
+        /// Menge (fAnzahl).
+        /// </summary>
+        public void getChargenList(int kArtikel, int kPickliste, int kWarenLager)
+        {
+            fillListFromDB("SELECT tWarenLagerEingang.cChargenNr, SUM(tPicklistePos.fAnzahl) AS fAnzahl FROM tPicklistePos " +
+                "JOIN tWarenLagerEingang ON tWarenLagerEingang.kWarenLagerEingang = tPicklistePos.kWarenLagerEingang " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
+                "WHERE tPicklistePos.kPickliste = @kPickliste AND tPicklistePos.kArtikel = @kArtikel AND tWarenLagerPlatz.kWarenLager = @kWarenLager " +
+                "GROUP BY tWarenLagerEingang.cChargenNr ORDER BY tWarenLagerEingang.cChargenNr", true,
+                new pelriTix("@kPickliste", kPickliste), new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLager", kWarenLager));
+        }
+
+        /// <summary>
+        /// Die MHDs (cMhd, als Datum ohne Zeit) der Charge (leer: jeder), aus denen die Positionen des Artikels auf der
+        /// Pickliste im Lager genommen werden, mit ihrer Menge (fAnzahl); das früheste zuerst.
+        /// </summary>
+        public void getMhdList(int kArtikel, int kPickliste, int kWarenLager, string cCharge)
+        {
+            fillListFromDB("SELECT CONVERT(VARCHAR(10), tWarenLagerEingang.dMHD, 104) AS cMhd, SUM(tPicklistePos.fAnzahl) AS fAnzahl FROM tPicklistePos " +
+                "JOIN tWarenLagerEingang ON tWarenLagerEingang.kWarenLagerEingang = tPicklistePos.kWarenLagerEingang " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
+                "WHERE tPicklistePos.kPickliste = @kPickliste AND tPicklistePos.kArtikel = @kArtikel AND tWarenLagerPlatz.kWarenLager = @kWarenLager " +
+                "AND tWarenLagerEingang.dMHD IS NOT NULL AND (@cCharge = '' OR tWarenLagerEingang.cChargenNr = @cCharge) " +
+                "GROUP BY tWarenLagerEingang.dMHD ORDER BY tWarenLagerEingang.dMHD", true,
+                new pelriTix("@kPickliste", kPickliste), new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLager", kWarenLager),
+                new pelriTix("@cCharge", cCharge ?? ""));
+        }
     }
 }

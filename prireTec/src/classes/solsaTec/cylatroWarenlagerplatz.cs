@@ -207,5 +207,13 @@ namespace prireTec.classes.solsaTec
             return DB.getScalar("SELECT COUNT(*) FROM tWarenLagerEingang WHERE kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0",
                 new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz)) == "0";
         }
+
+        /// <summary>Lädt den (ersten) aktiven Wareneingangsplatz des Lagers; falsch, wenn es keinen gibt.</summary>
+        public bool fillWithWePlatz(int kWarenLager)
+        {
+            return fillFromDB("SELECT TOP 1 * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager AND kWarenLagerPlatzTyp = @nWareneingang " +
+                "AND nStatus = @nAktiv ORDER BY kWarenLagerPlatz", new pelriTix("@kWarenLager", kWarenLager),
+                new pelriTix("@nWareneingang", (int)Platztyp.Wareneingang), new pelriTix("@nAktiv", (int)Status.Aktiv));
+        }
     }
 }

@@ -126,5 +126,17 @@ namespace prireTec.classes.solsaTec
             lListe.fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE cName = @cName", true, new pelriTix("@cName", cName));
             return lListe;
         }
+
+        /// <summary>
+        /// Die aktiven Plätze des Lagers, auf die der Wareneingang bucht, nach Namen; mit <paramref name="nBesondereWEPlaetze"/> 1
+        /// (Lageroption: eigene Wareneingangsplätze) nur die Wareneingangsplätze.
+        /// </summary>
+        public void FillWMS_WE_Plaetze(int kWarenLager, int nBesondereWEPlaetze)
+        {
+            fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager AND nStatus = @nAktiv" +
+                (nBesondereWEPlaetze == 1 ? " AND kWarenLagerPlatzTyp = @nWareneingang" : "") + " ORDER BY cName", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nAktiv", (int)cylatroWarenlagerplatzBase.Status.Aktiv),
+                new pelriTix("@nWareneingang", (int)cylatroWarenlagerplatzBase.Platztyp.Wareneingang));
+        }
     }
 }

@@ -73,5 +73,15 @@ namespace prireTec.classes.solsaTec
             foreach (cylatroWmsbylight oLicht in this)
                 oLicht.Save();
         }
+
+        /// <summary>Das Licht der Box (ihre Id) leuchtet für den Benutzer: an ihrem Platz im Lager, der Platz, an dem gerade gearbeitet wird.</summary>
+        public static void EnlightenBox(string cLhmId, int kBenutzer, int kWarenlager)
+        {
+            DB.executeCommandSQL("INSERT INTO tWmsByLight (kBenutzer, kWarenLagerPlatz, kWarenlager, nAktiv, cId, dZeitstempel) " +
+                "SELECT @kBenutzer, tLHM.kWarenLagerPlatz, @kWarenlager, 1, tLHM.cLHMId, GETDATE() FROM tLHM " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tLHM.kWarenLagerPlatz " +
+                "WHERE tLHM.cLHMId = @cLhmId AND tWarenLagerPlatz.kWarenLager = @kWarenlager",
+                new pelriTix("@kBenutzer", kBenutzer), new pelriTix("@kWarenlager", kWarenlager), new pelriTix("@cLhmId", cLhmId ?? ""));
+        }
     }
 }

@@ -9,8 +9,32 @@ namespace prireTec.classes.solsaTec
     /// Die Lagerhistorie eines Artikels: seine Zugänge (tWarenLagerEingang) und Abgänge (tWarenLagerAusgang), je Monat
     /// zusammengefasst für die Artikelstatistik.
     /// </summary>
-    public class jallaZahistoryList
+    public class jallaZahistoryList : cylatroObjectList<jallaZahistory>
     {
+        /// <summary>
+        /// Füllt die Liste mit den letzten Bestandsbuchungen im Lager, die neueste zuerst: Zugänge (tWarenLagerEingang) mit
+        /// ihrer Menge, Abgänge (tWarenLagerAusgang) mit negativer; dazu Artikelnummer (cArtNr), Platz, Charge (cChargenNr),
+        /// MHD (dMHD) und der buchende Benutzer (cName).
+        /// </summary>
+        public void getWarenlagerEingaengeForWMSUmbuchung(int kWarenlager)
+        {
+            fillListFromDB(
+                "SELECT TOP (@nAnzahl) tBuchungen.kArtikel, tArtikel.cArtNr, tBuchungen.fAnzahl, tBuchungen.dGebucht, tBuchungen.kBuchungsart, " +
+                "tBuchungen.cChargenNr, tBuchungen.dMHD, tWarenLagerPlatz.cName AS Platz, tBenutzer.cName FROM (" +
+                "SELECT kArtikel, kWarenLagerPlatz, fAnzahl, dErstellt AS dGebucht, kBuchungsart, cChargenNr, dMHD, kBenutzer FROM tWarenLagerEingang " +
+                "UNION ALL SELECT tWarenLagerAusgang.kArtikel, tWarenLagerAusgang.kWarenLagerPlatz, -tWarenLagerAusgang.fAnzahl, tWarenLagerAusgang.dErstellt, " +
+                "tWarenLagerAusgang.kBuchungsart, tWarenLagerEingang.cChargenNr, tWarenLagerEingang.dMHD, tWarenLagerAusgang.kBenutzer FROM tWarenLagerAusgang " +
+                "LEFT JOIN tWarenLagerEingang ON tWarenLagerEingang.kWarenLagerEingang = tWarenLagerAusgang.kWarenLagerEingang) AS tBuchungen " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tBuchungen.kWarenLagerPlatz " +
+                "JOIN tArtikel ON tArtikel.kArtikel = tBuchungen.kArtikel " +
+                "LEFT JOIN tBenutzer ON tBenutzer.kBenutzer = tBuchungen.kBenutzer " +
+                "WHERE tWarenLagerPlatz.kWarenLager = @kWarenlager ORDER BY tBuchungen.dGebucht DESC", true,
+                new pelriTix("@nAnzahl", nAnzahlLetzteBuchungen), new pelriTix("@kWarenlager", kWarenlager));
+        }
+
+        /// <summary>Wie viele der letzten Buchungen <see cref="getWarenlagerEingaengeForWMSUmbuchung"/> lädt.</summary>
+        public const int nAnzahlLetzteBuchungen = 10;
+
         /// <summary>Die Spalte der Monate (yyyy-MM) in den Listen für Diagramme.</summary>
         public const string cSpalteMonat = "Monat";
 
