@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.DataVisualization.Charting;
 using System.Windows.Input;
 
 namespace WMS.Controls
@@ -21,11 +22,28 @@ namespace WMS.Controls
         private string cLineSeries3Sql;
         private string cLineSeries4Sql;
         private System.Threading.Tasks.TaskScheduler context;
+        private string[] aTitel = new string[4];
 
         public cylatroLineChart()
         {
             InitializeComponent();
             this.DataContext = this;
+        }
+
+        /// <summary>
+        /// Takes up to four series, each a SQL format string (its {0} receives nDays) with its title (null: no series), and
+        /// loads them; the chart is filled on <paramref name="oContext"/>.
+        /// </summary>
+        public void setCharts(System.Threading.Tasks.TaskScheduler oContext, string cSql1, string cTitel1, string cSql2, string cTitel2,
+            string cSql3, string cTitel3, string cSql4, string cTitel4)
+        {
+            this.context = oContext;
+            cLineSeries1Sql = cSql1;
+            cLineSeries2Sql = cSql2;
+            cLineSeries3Sql = cSql3;
+            cLineSeries4Sql = cSql4;
+            aTitel = new[] { cTitel1, cTitel2, cTitel3, cTitel4 };
+            this.updateSeries();
         }
 
         /// <summary>
@@ -50,14 +68,21 @@ namespace WMS.Controls
 
             try
             {
-                // The series load on a worker task. The continuation is empty and the lists are
-                // local, so lineChart never receives the results.
+                // The series load on a worker task; the continuation hands them to lineChart on the
+                // context's thread.
                 System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
 
                     this.loadSeries(out lLineSeries1Sql, out lLineSeries2Sql, out lLineSeries3Sql, out lLineSeries4Sql);
                 }).ContinueWith((_) =>
                 {
+                    lineChart.Series.Clear();
+                    var aSerien = new[] { lLineSeries1Sql, lLineSeries2Sql, lLineSeries3Sql, lLineSeries4Sql };
+                    for (int i = 0; i < aSerien.Length; i++)
+                    {
+                        if (aSerien[i] != null)
+                            lineChart.Series.Add(new LineSeries { Title = aTitel[i], ItemsSource = aSerien[i], IndependentValuePath = "Key", DependentValuePath = "Value" });
+                    }
                 }, this.context);
             }
             catch

@@ -65,7 +65,7 @@ namespace WMS.Controls
         /// and cVorgabe fills it; else cVorgabe is shown under the text. With bFokusNein the
         /// second button has the focus; with bAdresseAnzeigen the address record is shown.
         /// </summary>
-        public void InitControl(ControlMode eMode, string cTitel, string cText, string cJa = null, string cNein = null,
+        public void InitControl(ControlMode eMode, string cTitel, string cText = "", string cJa = null, string cNein = null,
             string cEingabeHinweis = "", string cVorgabe = "", string cOption = "", bool bFokusNein = false,
             bool bAdresseAnzeigen = false, cylatroObject oAdresse = null)
         {

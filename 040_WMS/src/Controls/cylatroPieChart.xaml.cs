@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using WMS.Core;
 using System.Windows;
 using System.Windows.Controls;
@@ -18,6 +20,22 @@ namespace WMS.Controls
             // The control is its own DataContext, so XAML bindings resolve against Title and other
             // members of this class.
             DataContext = this;
+        }
+
+        /// <summary>
+        /// Shows the values as the slices of the pie (key: label, value: size), at most
+        /// <paramref name="nAnzahl"/> of them, in the order given.
+        /// </summary>
+        public void setCharts(List<KeyValuePair<string, int>> lWerte, int nAnzahl)
+        {
+            pieChart.Series.Clear();
+            pieChart.Series.Add(new PieSeries
+            {
+                Title = Title,
+                ItemsSource = lWerte.Take(nAnzahl).ToList(),
+                IndependentValuePath = "Key",
+                DependentValuePath = "Value"
+            });
         }
     }
 }

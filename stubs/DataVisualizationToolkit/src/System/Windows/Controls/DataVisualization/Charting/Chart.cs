@@ -1,4 +1,4 @@
-// Stand-in for the WPF Toolkit's Chart (System.Windows.Controls.DataVisualization.Charting): a chart renderer that no registry serves; it shows its title only.
+// Stand-in for the WPF Toolkit's Chart (System.Windows.Controls.DataVisualization.Charting): a chart renderer that no registry serves; it shows its title only and keeps its series undrawn.
 namespace System.Windows.Controls.DataVisualization.Charting
 {
     public class Chart : ContentControl
@@ -12,5 +12,7 @@ namespace System.Windows.Controls.DataVisualization.Charting
             get { return GetValue(TitleProperty); }
             set { SetValue(TitleProperty, value); }
         }
+
+        public System.Collections.ObjectModel.Collection<DataPointSeries> Series { get; } = new System.Collections.ObjectModel.Collection<DataPointSeries>();
     }
 }
