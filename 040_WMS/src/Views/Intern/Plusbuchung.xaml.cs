@@ -9,6 +9,7 @@ using WMS.Controls;
 using WMS.Core;
 using WMS.Core.Hilfsklassen;
 using prireTec;
+using prireTec.classes;
 using prireTec.classes.solsaTec;
 using ComboBoxItem = WMS.Controls.ComboBoxItem;
 

@@ -1,4 +1,5 @@
 using prireTec;
+using prireTec.classes;
 using prireTec.classes.solsaTec;
 using lormeDor;
 using mellaRel;

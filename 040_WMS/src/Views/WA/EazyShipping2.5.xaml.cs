@@ -323,13 +323,13 @@ namespace WMS.Views.WA
 					}
 
 					// The weighing rule of the shipping method decides the weight field.
-					// UeberPortoArtikel prefills calculated values, GesamtgewichtBestellung shows
+					// MitBerechnet prefills calculated values, OhneBerechnet shows
 					// the field without them, and any other rule hides and clears it.
-					if (oVersand.nVerwiegePflicht == cylatroVersandart.VersandartVerwiegepflichtTypes.UeberPortoArtikel)
+					if (oVersand.nVerwiegePflicht == cylatroVersandart.VersandartVerwiegepflichtTypes.MitBerechnet)
 					{
 						showGewichtFeldMitBerechnetenWerten(oGlobalBestellungsPackListe);
 					}
-					else if (oVersand.nVerwiegePflicht == cylatroVersandart.VersandartVerwiegepflichtTypes.GesamtgewichtBestellung)
+					else if (oVersand.nVerwiegePflicht == cylatroVersandart.VersandartVerwiegepflichtTypes.OhneBerechnet)
 					{
 						showGewichtFeldOhneBerechnetenWerten(oGlobalBestellungsPackListe);
 					}

@@ -2010,7 +2010,7 @@ namespace WMS.Views.WA
 
                 SetVersandartCombobox(AktuelleBestellungsPick.AktuelleBestellungsPackListe.oVersandart);
 
-                if (AktuelleBestellungsPick.AktuelleBestellungsPackListe.oVersandart != null && AktuelleBestellungsPick.AktuelleBestellungsPackListe.oVersandart.nVerwiegePflicht != cylatroVersandart.VersandartVerwiegepflichtTypes.Keine)
+                if (AktuelleBestellungsPick.AktuelleBestellungsPackListe.oVersandart != null && AktuelleBestellungsPick.AktuelleBestellungsPackListe.oVersandart.nVerwiegePflicht != cylatroVersandart.VersandartVerwiegepflichtTypes.KeineVerwiegung)
                 {
                     switch (AktuelleBestellungsPick.AktuelleBestellungsPackListe.oVersandart.nVerwiegePflicht)
                     {
@@ -2786,7 +2786,7 @@ namespace WMS.Views.WA
                         // and has no shipping interface, are marked as sent right away. Parcels
                         // that match neither this branch nor the next one are not saved in this
                         // loop.
-                        if (oObjekt.oVersandart == null || (oObjekt.oVersandart.nTrackingIDEingabePflicht == cylatroVersandart.TrackingIDEingabePflichtTypes.Nein && oObjekt.oVersandart.nVersandSchnittstelle <= EVersandSchnittstelle.Nein))
+                        if (oObjekt.oVersandart == null || (oObjekt.oVersandart.nTrackingIDEingabePflicht == cylatroVersandart.TrackingIDEingabePflichtTypes.Nein && oObjekt.oVersandart.nVersandSchnittstelle <= cylatroVersandart.VersandSchnittstelle.KEINE))
                         {
                             oObjekt.oVersand.dVersendet = DateTime.Now;
                             oObjekt.oVersand.nVerpackZeitSek = 0;

@@ -1086,10 +1086,10 @@ namespace WMS.Views.WA
                         // dialogs of the packages before it.
                         TimeSpan ts = DateTime.Now.Subtract(dTimerGlobal);
                         lDebugListe.Add("Für ein Paket wird Tracking.ID gelesen bzw Zeit gespeichert");
-                        // A cached tracking type with no ident code asks for one. Confirming sets
+                        // A tracking type that needs an ident code (with format) and has none asks for one. Confirming sets
                         // the send time, code and packing time. Cancelling leaves the shipment
                         // unsaved here.
-                        if (oPaket.oVersandart.nTrackingIDEingabePflicht == cylatroVersandart.TrackingIDEingabePflichtTypes.Gecached && string.IsNullOrEmpty(oPaket.oVersand.cIdentCode))
+                        if (oPaket.oVersandart.nTrackingIDEingabePflicht == cylatroVersandart.TrackingIDEingabePflichtTypes.JaMitFormat && string.IsNullOrEmpty(oPaket.oVersand.cIdentCode))
                         {
                             String cText = String.IsNullOrWhiteSpace(oPaket.cGewicht) ? string.Format(GlobalWMS.Instance.getFehlertext(202000066), oPaket.cVersandart)
                                 : string.Format(GlobalWMS.Instance.getFehlertext(202000067), oPaket.cVersandart, oPaket.cGewicht);
@@ -1103,7 +1103,7 @@ namespace WMS.Views.WA
                                 oPaket.oVersand.Save();
                             }
                         }
-                        else if (oPaket.oVersandart.nTrackingIDEingabePflicht == cylatroVersandart.TrackingIDEingabePflichtTypes.Nicht && (oPaket.oVersandart.nVersandSchnittstelle == cylatroVersandart.eVersandSchnittstelle.Keine || oPaket.oVersandart.nVersandSchnittstelle == cylatroVersandart.eVersandSchnittstelle.CalteLor))
+                        else if (oPaket.oVersandart.nTrackingIDEingabePflicht == cylatroVersandart.TrackingIDEingabePflichtTypes.Nein && (oPaket.oVersandart.nVersandSchnittstelle == cylatroVersandart.VersandSchnittstelle.KEINE || oPaket.oVersandart.nVersandSchnittstelle == cylatroVersandart.VersandSchnittstelle.STANDARD))
                         {
                             oPaket.oVersand.dVersendet = DateTime.Now;
                             oPaket.oVersand.nVerpackZeitSek = (int)(ts.TotalSeconds / nDruckPaketeCount);

@@ -193,10 +193,10 @@ namespace WMS.Views.WA
 
                             i++;
                             // Parcels without a shipping method, or with tracking entry disabled
-                            // and an interface up to TNT, are marked shipped and saved without
+                            // and no interface beyond the standard one, are marked shipped and saved without
                             // asking.
-                            if ((p.oVersandart == null) || ((p.oVersandart.nTrackingIDEingabePflicht == cylatroVersandart.TrackingIDEingabePflichtTypes.DeaktiviertFuerAll) &&
-                                      p.oVersandart.nVersandSchnittstelle <= cylatroVersandart.Versandschnittstelle.TNT))
+                            if ((p.oVersandart == null) || ((p.oVersandart.nTrackingIDEingabePflicht == cylatroVersandart.TrackingIDEingabePflichtTypes.Nein) &&
+                                      p.oVersandart.nVersandSchnittstelle <= cylatroVersandart.VersandSchnittstelle.STANDARD))
                             {
                                 p.oVersand.dVersendet = DateTime.Now;
                                 p.oVersand.nVerpackZeitSek = (int)(versandzeit.TotalSeconds / nDruckPaketeCount);
@@ -207,7 +207,7 @@ namespace WMS.Views.WA
                             // The dialog appears only when capturing is required and no ident code
                             // exists yet. Parcels matching neither branch are not saved in this
                             // loop.
-                            if (p.oVersandart.nTrackingIDEingabePflicht == cylatroVersandart.TrackingIDEingabePflichtTypes.TrackingIdErfassen && string.IsNullOrEmpty( p.oVersand.cIdentCode)) 
+                            if (p.oVersandart.nTrackingIDEingabePflicht == cylatroVersandart.TrackingIDEingabePflichtTypes.JaMitFormat && string.IsNullOrEmpty( p.oVersand.cIdentCode)) 
                             {
                                 string sNachricht;
                                 string _tmpResult = "";
