@@ -44,7 +44,8 @@ CREATE TABLE dbo.tExportNutzerVariableWert (
 -- The carriers (cylatroShippingserviceprovider) and the shipper accounts at them (cylatroShipperaccount), as the
 -- shipper account management edits them: nShippingServiceProviderType is the carrier's interface, nAccountType what
 -- the account is used for (0 labels, 1 tracking, 2 returns), kOAuthToken the token of its sign-in (0: none yet); the
--- carriers' own data (GLS customer and contact, Internetmarke EKP, Post AT unit and cash-on-delivery bank account) and
+-- carriers' own data (GLS customer and contact, Internetmarke EKP, DPD Meta business unit, DHL shipper reference, the
+-- cash-on-delivery bank account of Post AT, DPD Meta and DHL, Post AT unit) and
 -- the sender address (nAddressSource 0 company, 1 warehouse, 2 the cAddress… columns).
 IF OBJECT_ID(N'Shipping.tShippingServiceProvider', N'U') IS NULL
 CREATE TABLE Shipping.tShippingServiceProvider (
@@ -68,6 +69,8 @@ CREATE TABLE dbo.tShipperAccount (
     cCustomerId NVARCHAR(255) NOT NULL DEFAULT N'',
     cContactId NVARCHAR(255) NOT NULL DEFAULT N'',
     cEkp NVARCHAR(255) NOT NULL DEFAULT N'',
+    cDpdMetaBUnit NVARCHAR(255) NOT NULL DEFAULT N'',
+    cShipperReference NVARCHAR(255) NOT NULL DEFAULT N'',
     cOrgUnitGuid NVARCHAR(255) NOT NULL DEFAULT N'',
     cBankAccountOwner NVARCHAR(255) NOT NULL DEFAULT N'',
     cBankName NVARCHAR(255) NOT NULL DEFAULT N'',

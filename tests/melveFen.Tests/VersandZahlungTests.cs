@@ -380,6 +380,45 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void ShipperAccountManagement_DhlAccountSavesItsBankAccountAndShipperReference_DpdMetaReturnsAccountHasItsOwnControl()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider")
+                    ? Zeilen(FakeConnection.Row("kShippingServiceProvider", 10, "cName", "DHL", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi4),
+                        FakeConnection.Row("kShippingServiceProvider", 11, "cName", "DPD", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DPDMeta))
+                : sql.StartsWith("SELECT * FROM tShipperAccount")
+                    ? Zeilen(FakeConnection.Row("kShipperAccount", 12, "cName", "DPD Retouren", "cUserName", "dpd", "kShippingServiceProvider", 11, "nAccountType", 2, "cIban", "DE02120300000000202051", "cDpdMetaBUnit", "B1"),
+                        FakeConnection.Row("kShipperAccount", 13, "cName", "DHL Versand", "cUserName", "dhl", "kShippingServiceProvider", 10, "nAccountType", 0, "cIban", "DE02120300000000202051", "cDpdMetaBUnit", ""))
+                : sql.StartsWith("SELECT TOP 0 * FROM tShipperAccount")
+                    ? Tabelle("kShipperAccount", "cName", "cIban", "cShipperReference")
+                : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : null);
+            using (var form = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.ShipperAccountManagementForm(new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Assert.That(Control<Panel>(form, "pnlAccount").Controls[0].GetType().Name, Is.EqualTo("DpdMetaShipperReturnAccountControl"));
+                Assert.That(Control<TextBox>(form, "tbBunit").Text, Is.EqualTo("B1"));
+                // As a label account it needs the bank account of its cash on delivery, in the other control.
+                var accountType = Control<ComboBox>(form, "cbAccountType");
+                accountType.SelectedIndex = 0;
+                Application.DoEvents();
+                Assert.That(Control<Panel>(form, "pnlAccount").Controls[0].GetType().Name, Is.EqualTo("DpdMetaShipperAccountControl"));
+
+                var treeView = Control<TreeView>(form, "treeView");
+                treeView.SelectedNode = treeView.Nodes[1];
+                Assert.That(Control<Panel>(form, "pnlAccount").Controls[0].GetType().Name, Is.EqualTo("Dhlgkvapi4ShipperAccountControl"));
+                Assert.That(Control<TextBox>(form, "tbIban").Text, Is.EqualTo("DE02120300000000202051"));
+                Control<TextBox>(form, "tbIban").Text = "DE89370400440532013000";
+                Control<TextBox>(form, "tbShipperReference").Text = "Lager Nord";
+                Control<Button>(form, "btnOk").PerformClick();
+
+                Assert.That(_fake.Updated("tShipperAccount", "cIban"), Is.EqualTo("DE89370400440532013000"));
+                Assert.That(_fake.Updated("tShipperAccount", "cShipperReference"), Is.EqualTo("Lager Nord"));
+            }
+        }
+
         /// <summary>The record layer reads a table's columns once; the test's table has columns of its own.</summary>
         private static void VergissSpalten(string table)
         {

@@ -1,3 +1,4 @@
+using prireTec.classes.Interfaces;
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Enum.Shared;
 
@@ -7,7 +8,7 @@ namespace prireTec.classes.solsaTec
     /// Ein Versanddienstleister-Konto aus tShipperAccount: der Zugang bei einem Versanddienstleister, mit dem Versandarten
     /// Etiketten erstellen, Sendungen verfolgen oder Retouren anmelden.
     /// </summary>
-    public class cylatroShipperaccount : cylatroShipperaccountBase, IParcelOneData, IInternetmarkeData, IPostAtData, IBankAccountData
+    public class cylatroShipperaccount : cylatroShipperaccountBase, IParcelOneData, IInternetmarkeData, IPostAtData, IBankAccountData, ICanSaveInDb
     {
         public cylatroShipperaccount()
             : base("tShipperAccount", "kShipperAccount")
@@ -19,6 +20,9 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kShipperAccount"); }
             set { set("kShipperAccount", value); }
         }
+
+        /// <summary>Der Schlüssel des Kontos (kShipperAccount).</summary>
+        public int Id => kShipperAccount;
 
         /// <summary>Der Name des Kontos in der Verwaltung.</summary>
         public string cName
@@ -91,6 +95,20 @@ namespace prireTec.classes.solsaTec
         {
             get { return get("cContactId", true); }
             set { set("cContactId", value); }
+        }
+
+        /// <summary>Die Business Unit eines DPD-Meta-Kontos.</summary>
+        public string cDpdMetaBUnit
+        {
+            get { return get("cDpdMetaBUnit", true); }
+            set { set("cDpdMetaBUnit", value); }
+        }
+
+        /// <summary>Die Absenderreferenz eines DHL-Kontos im Geschäftskundenportal.</summary>
+        public string cShipperReference
+        {
+            get { return get("cShipperReference", true); }
+            set { set("cShipperReference", value); }
         }
 
         /// <summary>Die Kundennummer (EKP) eines Internetmarke-Kontos.</summary>

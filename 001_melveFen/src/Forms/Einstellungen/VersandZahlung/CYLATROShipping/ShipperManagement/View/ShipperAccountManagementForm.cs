@@ -6,8 +6,10 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.Base;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.DHL;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.HermesHsi;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.ViewModel;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.ViewModel.Enums;
 using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.ShipperManagement.View.UPS3;
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
@@ -88,7 +90,7 @@ public class ShipperAccountManagementForm : talteNor.cylatroForm.cylatroForm
     /// </summary>
     private void ShowAccount(ShipperAccountViewModel account)
     {
-        Type controlType = ControlTypeFor(account.ShippingServiceProviderType);
+        Type controlType = ControlTypeFor(account.ShippingServiceProviderType, account.ShipperAccountType);
         if (_accountControl != null && _accountControl.DataSource == account && _accountControl.GetType() == controlType)
         {
             return;
@@ -101,21 +103,24 @@ public class ShipperAccountManagementForm : talteNor.cylatroForm.cylatroForm
         // The control is on the form before it gets its account, so that its lists are bound when the values arrive.
         pnlAccount.Controls.Add(_accountControl);
         _accountControl.DataSource = account;
-        // The control writes the chosen carrier into the account after it has told of the change, so the account is
-        // shown again once that is done.
-        _accountControl.VersanddienstleisterChanged += (sender, e) => BeginInvoke(new Action(() =>
+        // The control writes the chosen carrier or account type into the account after it has told of the change, so the
+        // account is shown again once that is done.
+        EventHandler showAgain = (sender, e) => BeginInvoke(new Action(() =>
         {
             if (!IsDisposed && treeView.SelectedNode?.Tag == account)
             {
                 ShowAccount(account);
             }
         }));
+        _accountControl.VersanddienstleisterChanged += showAgain;
+        _accountControl.ShipperAccountTypeChanged += showAgain;
     }
 
     /// <summary>The account control of the carrier: Hermes HSI and UPS accounts sign in at the
-    /// carrier, ParcelOne accounts keep their consigner, GLS, Internetmarke and Austrian Post accounts their own data
-    /// and sender address, the others need their general data.</summary>
-    private static Type ControlTypeFor(IShippingServiceProviderModel provider)
+    /// carrier, ParcelOne accounts keep their consigner, GLS, Internetmarke, Austrian Post, DPD Meta and DHL business
+    /// customer accounts their own data and sender address (a DPD Meta returns account only its business unit), the
+    /// others need their general data.</summary>
+    private static Type ControlTypeFor(IShippingServiceProviderModel provider, AccountTypes accountType)
     {
         switch (provider?.nShippingServiceProviderType)
         {
@@ -133,6 +138,12 @@ public class ShipperAccountManagementForm : talteNor.cylatroForm.cylatroForm
                 return typeof(InternetmarkeV2ShipperAccountControl);
             case cylatroShippingserviceproviderBase.ShippingServiceProviderType.PostAt:
                 return typeof(PostAtShipperAccountControl);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DPDMeta:
+                return accountType == AccountTypes.Return ? typeof(DpdMetaShipperReturnAccountControl) : typeof(DpdMetaShipperAccountControl);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi3:
+                return typeof(DhlGkvApi3ShipperAccountControl);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi4:
+                return typeof(Dhlgkvapi4ShipperAccountControl);
             default:
                 return typeof(BasicShipperAccountControl);
         }

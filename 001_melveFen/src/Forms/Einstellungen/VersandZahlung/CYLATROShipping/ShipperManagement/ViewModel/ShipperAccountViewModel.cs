@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
@@ -10,6 +11,7 @@ using melveFen.Forms.Einstellungen.VersandZahlung.Validation;
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
 using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Shipping;
 
 namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.ViewModel;
 
@@ -26,6 +28,7 @@ public class ShipperAccountViewModel : ValidatableViewModelBase
     private AccountTypes _shipperAccountType;
     private List<EnumValue> _possibleAccountTypes;
     private AddressSourceTypes _addressSource;
+    private string _shipperReference;
 
     public ShipperAccountViewModel(cylatroShipperaccount model, List<IShippingServiceProviderModel> possibleShippingServiceProvider, IList<CountryViewModel> possibleCountries)
     {
@@ -38,6 +41,9 @@ public class ShipperAccountViewModel : ValidatableViewModelBase
         InternetmarkeV2UserDataViewModel = new InternetmarkeV2UserDataViewModel(model);
         PostAtUserDataViewModel = new PostAtUserDataViewModel(model);
         PostAtAccountCodViewModel = new PostAtAccountCodViewModel(model);
+        DpdMetaUserDataViewModel = new DpdMetaUserDataViewModel(model);
+        BankAccountViewModel = new BankAccountViewModel(model);
+        _shipperReference = model.cShipperReference;
         AddressViewModel = new AddressViewModel(model, possibleCountries);
         _addressSource = AddressSourceTypesMapper.FromDb(model.nAddressSource);
         _displayName = model.kShipperAccount == 0 && string.IsNullOrEmpty(model.cName)
@@ -171,6 +177,27 @@ public class ShipperAccountViewModel : ValidatableViewModelBase
     /// <summary>The bank account that an Austrian Post account's cash on delivery is paid to.</summary>
     public PostAtAccountCodViewModel PostAtAccountCodViewModel { get; }
 
+    /// <summary>The business unit of a DPD Meta account and the bank account of its cash on delivery.</summary>
+    public DpdMetaUserDataViewModel DpdMetaUserDataViewModel { get; }
+
+    /// <summary>The bank account that a DHL account's cash on delivery is paid to.</summary>
+    public BankAccountViewModel BankAccountViewModel { get; }
+
+    /// <summary>Opens the DHL billing numbers (EKP) of the stored account with this key; none where the management does not offer them.</summary>
+    public Action<int> OpenDhlEkpManagementCommand { get; set; }
+
+    /// <summary>The shipper reference of a DHL account in the carrier's business customer portal.</summary>
+    [Display(ResourceType = typeof(CYLATROShippingResources), Name = nameof(CYLATROShippingResources.ShipperManagement_DhlGkvApi3UserDataViewModel_ShipperReference_Name))]
+    public string ShipperReference
+    {
+        get => _shipperReference;
+        set
+        {
+            _shipperReference = value;
+            RaisePropertyChanged();
+        }
+    }
+
     /// <summary>Where the sender address of the account's labels comes from.</summary>
     public AddressSourceTypes AddressSource
     {
@@ -199,7 +226,22 @@ public class ShipperAccountViewModel : ValidatableViewModelBase
         GlsUserDataViewModel.WriteValuesBackToModel();
         InternetmarkeV2UserDataViewModel.WriteBackValues();
         PostAtUserDataViewModel.WriteValuesBackToModel();
-        PostAtAccountCodViewModel.WriteValuesBackToModel();
+        Model.cShipperReference = ShipperReference;
+        // Post AT, DPD Meta and DHL keep their cash-on-delivery bank account in the same columns: only the carrier's
+        // own view model writes them.
+        switch (ShippingServiceProviderType?.nShippingServiceProviderType)
+        {
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.PostAt:
+                PostAtAccountCodViewModel.WriteValuesBackToModel();
+                break;
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DPDMeta:
+                DpdMetaUserDataViewModel.WriteValuesBackToModel();
+                break;
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi3:
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi4:
+                BankAccountViewModel.WriteValuesBackToModel();
+                break;
+        }
         Model.nAddressSource = AddressSourceTypesMapper.ToDb(AddressSource);
         AddressViewModel.WriteValuesBackToModel();
     }

@@ -34,7 +34,7 @@ public class SelectShipperAddressControl : UserControl
     }
 
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Browsable(false)]
-    public ShipperAccountViewModel DataSource
+    public virtual ShipperAccountViewModel DataSource
     {
         get => _binder.DataSource;
         set
@@ -52,7 +52,7 @@ public class SelectShipperAddressControl : UserControl
     }
 
     /// <summary>The company's and the warehouse's addresses are kept elsewhere; only an address of the account's own is checked.</summary>
-    public bool ValidateVm()
+    public virtual bool ValidateVm()
     {
         return DataSource.AddressSource != AddressSourceTypes.Custom || _addressControl.ValidateVm();
     }
