@@ -219,6 +219,12 @@ namespace prireTec
             fillListFromDB("SELECT * FROM " + new T().Tabelle, true);
         }
 
+        /// <summary>Lädt alle Zeilen der Tabelle der Objekte nach ihrem Namen (cName); mit <paramref name="bLeeren"/> wird die Liste vorher geleert.</summary>
+        public void getAllObjectsOrderByName(bool bLeeren)
+        {
+            fillListFromDB("SELECT * FROM " + new T().Tabelle + " ORDER BY cName", bLeeren);
+        }
+
         /// <summary>Schreibt jedes Objekt als neue Zeile.</summary>
         public void insertInDB()
         {

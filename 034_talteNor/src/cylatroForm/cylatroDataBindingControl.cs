@@ -17,7 +17,8 @@ namespace talteNor.cylatroForm
     /// </summary>
     public class cylatroDataBindingControl
     {
-        public enum comboBoxMode { Simple, Advanced };
+        // Binding fills the box from the bound objects and activates the object they select, as Advanced does.
+        public enum comboBoxMode { Simple, Advanced, Binding = Advanced };
 
         #region Member definition
         protected Control oControl;

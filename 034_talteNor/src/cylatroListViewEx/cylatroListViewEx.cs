@@ -593,8 +593,9 @@ namespace talteNor.cylatroListViewEx
 			this.buildColorMappings();
 		}
 		/// <summary>
-		/// Throws on duplicate Member names. For NText headers on a plain table column, the real
-		/// type is looked up in AlignmentInfo and replaces NText.
+		/// Throws on duplicate Member names; headers that name no member (a description ending in a
+		/// dot, as the category details give) may stand side by side. For NText headers on a plain
+		/// table column, the real type is looked up in AlignmentInfo and replaces NText.
 		/// </summary>
 		private void validateHeaders()
 		{
@@ -602,7 +603,7 @@ namespace talteNor.cylatroListViewEx
 			List<string> Tables = new List<string>();
 			foreach (cylatroListViewExHeader oHeader in lAvailableHeaders)
 			{
-				if (Members.Contains(oHeader.Member))
+				if (oHeader.Member.Length > 0 && Members.Contains(oHeader.Member))
 				{
 					throw new cylatroListViewExConfigurationException(string.Format("{1}: Der Member {0} kommt schon in einem anderen Header vor", oHeader.Member, this.Name));
 				}

@@ -34,7 +34,9 @@ namespace talteNor.cylatroListViewEx
             /// <summary>A column that is shown but not edited.</summary>
             ReadOnly = None,
             /// <summary>A value edited as text in the text box.</summary>
-            Text = TextBox
+            Text = TextBox,
+            /// <summary>A value typed in the text box the column selects for its cell.</summary>
+            SelectControl = TextBox
         }
 
         public enum DateTimeFormat { None, Date, DateAndTime }

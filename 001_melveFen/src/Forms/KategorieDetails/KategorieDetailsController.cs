@@ -1,15 +1,18 @@
-// Stand-in: the controller that opens the category details (its form, Forms/Kategorieverwaltung/formKategorieDetails(int kCategory, int kSuperCategory), is not in the build yet); the first commit does not hold this controller.
-using System.Windows.Forms;
+using melveFen.Forms.Kategorieverwaltung;
 
 namespace melveFen.Forms.KategorieDetails
 {
+    /// <summary>
+    /// Opens the details of a category (a key below 1 creates one below <paramref name="kOberKategorie"/>) modal to the
+    /// main window.
+    /// </summary>
     public class KategorieDetailsController
     {
         public static void Run(int kKategorie, int kOberKategorie)
         {
-            using (var oForm = new Form { Text = nameof(KategorieDetailsController) })
+            using (var oForm = new formKategorieDetails(kKategorie, kOberKategorie))
             {
-                oForm.ShowDialog();
+                oForm.ShowDialog(Classes.CppConnector.CppConnector.Instance.MainWindow);
             }
         }
     }

@@ -16,21 +16,21 @@ namespace melveFen.Forms.Kategorieverwaltung
     {
         public formKategorieDetails(int kCategory, int kSuperCategory)
         {
-            cVEdC02NfLT = new Dictionary<cylatroObject, cylatroKundengruppeList>();
-            aLadC6e4hZ7 = new Dictionary<drameTor, cylatroListViewExFilterComboBox>();
-            MMZdCU6etC3 = new drameTorList();
-            Q94dChDJkEu = new cylatroKategorie();
-            CMrdCHnnLfC = new cylatroKategoriespracheList();
-            wejdCtlksFR = new cylatroDataBinding();
-            SNSdCXoI75W = new ImageDialogTools();
+            kundengruppen = new Dictionary<cylatroObject, cylatroKundengruppeList>();
+            messageCombos = new Dictionary<drameTor, cylatroListViewExFilterComboBox>();
+            shops = new drameTorList();
+            category = new cylatroKategorie();
+            kategoriesprachen = new cylatroKategoriespracheList();
+            dataBindingForm = new cylatroDataBinding();
+            imageDialogTools = new ImageDialogTools();
 
-            QbndCqAVrR6 = new Exception("Bild konnte nicht geladen werden");
+            detailsException = new Exception("Bild konnte nicht geladen werden");
 
             InitializeComponent();
 
             DoubleBuffered = true;
-            i7UdxmjBcSE.Text = "";
-            s0idxo2wcE8.Text = "";
+            labelImageSize.Text = "";
+            labelImageUsage.Text = "";
 
             AcceptButton = btnOk;
             btnOk.TabIndex = 0;
@@ -44,25 +44,25 @@ namespace melveFen.Forms.Kategorieverwaltung
             // online and active, and the parent key is clamped so a negative value becomes 0.
             if (kCategory < 1)
             {
-                Q94dChDJkEu.cInet = "Y";
-                Q94dChDJkEu.cDelInet = "N";
-                Q94dChDJkEu.cAktiv = "Y";
-                Q94dChDJkEu.kOberKategorie = Math.Max(kSuperCategory, 0);
-                Q94dChDJkEu.nSort = 0;
-                VSDdCRktDFJ = true;
+                category.cInet = "Y";
+                category.cDelInet = "N";
+                category.cAktiv = "Y";
+                category.kOberKategorie = Math.Max(kSuperCategory, 0);
+                category.nSort = 0;
+                initializeView = true;
             }
             else
             {
                 // For an existing category the record is loaded first, because every later step
                 // reads kKategorie from it.
-                Q94dChDJkEu.fillFromDB(kCategory);
-                VSDdCRktDFJ = false;
+                category.fillFromDB(kCategory);
+                initializeView = false;
             }
 
             // Shops are loaded for the category key, which is still unset for a new category at
             // this point.
-            MMZdCU6etC3.getAllShopsKeyName(Q94dChDJkEu.kKategorie);
-            foreach (drameTor shop in MMZdCU6etC3)
+            shops.getAllShopsKeyName(category.kKategorie);
+            foreach (drameTor shop in shops)
             {
                 // Every shop starts with this flag at "Y"; addOrSetMember overwrites a value that
                 // may already be there.
@@ -75,20 +75,20 @@ namespace melveFen.Forms.Kategorieverwaltung
             #region BindControls
 
             cylatroDataBinding categoryBinding = new cylatroDataBinding();
-            categoryBinding.addBoundObject(Q94dChDJkEu);
-            categoryBinding.bindControl(X4hdxJMtjX1, "cName");
-            categoryBinding.bindControl(yGddxaqpo2C, "cTitleTag");
-            categoryBinding.bindControl(NYGdxbMGIiV, "cMetaKeywords");
-            categoryBinding.bindControl(SnJdxKpJGJE, "cMetaDescription");
+            categoryBinding.addBoundObject(category);
+            categoryBinding.bindControl(textBoxName, "cName");
+            categoryBinding.bindControl(textBoxMetaTitle, "cTitleTag");
+            categoryBinding.bindControl(textBoxMetaKeywords, "cMetaKeywords");
+            categoryBinding.bindControl(textBoxMetaDescription, "cMetaDescription");
 
             oDataBindingHandler.addDataBinding(categoryBinding);
 
             #endregion
 
 
-            P8LdxLQdOkd.Text = Q94dChDJkEu.getPathSuperCategoriesInclusiveThis();
+            labelUrlPath.Text = category.getPathSuperCategoriesInclusiveThis();
 
-            X4hdxJMtjX1.Validation = ValidationType.empty_string;
+            textBoxName.Validation = ValidationType.empty_string;
 
 
             cylatroListViewExHeader rebateHeader = new cylatroListViewExHeader(1, 0, "Rabatt von",
@@ -106,7 +106,7 @@ namespace melveFen.Forms.Kategorieverwaltung
             // named in the tooltip.
             rebateHeader.ActivateWriteBackCheck(0d, 100d);
 
-            cylatroListViewEx lvRebate = jAtdxgq2OZW;
+            cylatroListViewEx lvRebate = listViewCustomerGroups;
             lvRebate.setListViewHeader(new List<cylatroListViewExHeader>
             {
                 rebateHeader,
@@ -120,10 +120,10 @@ namespace melveFen.Forms.Kategorieverwaltung
             });
 
             // These two controls stay disabled while the category is new.
-            if (VSDdCRktDFJ)
+            if (initializeView)
             {
-                rWJdCz399RQ.Enabled = false;
-                QafdCs2LpEJ.Enabled = false;
+                buttonMerge.Enabled = false;
+                buttonSelectMergeCategory.Enabled = false;
             }
 
             #region cboShops
@@ -131,21 +131,21 @@ namespace melveFen.Forms.Kategorieverwaltung
             // Detached while the combo is filled so adding items does not fire the handler before
             // every entry has its customer-group list; it is reattached before SelectedIndex is
             // set to 0, so that one assignment does run the handler.
-            KT2dx8MIulr.SelectedIndexChanged -= cboShops_SelectedIndexChanged;
+            comboBoxShops.SelectedIndexChanged -= cboShops_SelectedIndexChanged;
 
             cylatroPlattform wawiPlattform = new cylatroPlattform();
             wawiPlattform.fillWithQuadeDorFromDb();
-            KT2dx8MIulr.Items.Add(wawiPlattform);
+            comboBoxShops.Items.Add(wawiPlattform);
 
-            KT2dx8MIulr.Items.AddRange(MMZdCU6etC3.lObject.ToArray());
-            KT2dx8MIulr.DisplayMember = "keyName";
-            foreach (cylatroObject cbo in KT2dx8MIulr.Items)
+            comboBoxShops.Items.AddRange(shops.lObject.ToArray());
+            comboBoxShops.DisplayMember = "keyName";
+            foreach (cylatroObject cbo in comboBoxShops.Items)
             {
                 cylatroKundengruppeList kundengruppen = new cylatroKundengruppeList();
 
                 // The platform entry is looked up with shop key 0; real shops use their own kShop.
                 kundengruppen.fillForCategoryDetailsVisibilityRebate(
-                    Q94dChDJkEu.kKategorie,
+                    category.kKategorie,
                     (cbo is cylatroPlattform) ? 0 : ((drameTor) cbo).kShop
                     );
 
@@ -156,19 +156,19 @@ namespace melveFen.Forms.Kategorieverwaltung
 
                 // Keyed by the combo item object itself, so the lookup later needs the same
                 // instance that sits in the combo.
-                cVEdC02NfLT.Add(cbo, kundengruppen);
+                this.kundengruppen.Add(cbo, kundengruppen);
             }
 
-            KT2dx8MIulr.SelectedIndexChanged += cboShops_SelectedIndexChanged;
+            comboBoxShops.SelectedIndexChanged += cboShops_SelectedIndexChanged;
             // Index 0 is always the Wawi platform entry, added ahead of the shops, so the dialog
             // opens on the platform's customer groups.
-            KT2dx8MIulr.SelectedIndex = 0;
+            comboBoxShops.SelectedIndex = 0;
 
             #endregion
 
             #region lvRebate
 
-            cylatroListViewEx lvShops = H7xdxGyCsZo;
+            cylatroListViewEx lvShops = listViewShops;
             lvShops.setListViewHeader(new List<cylatroListViewExHeader>
             {
                 new cylatroListViewExHeader(1, 0, "Shop", "Keine Beschreibung vorhanden.")
@@ -183,27 +183,27 @@ namespace melveFen.Forms.Kategorieverwaltung
                     Clickable = false,
                     Sortable = false
                 },
-                new cylatroListViewExHeader(kE1dCwCT99H = 3, 0, "visibles Sortiment",
+                new cylatroListViewExHeader(visibleAssortmentColumn = 3, 0, "visibles Sortiment",
                     "Gibt an, ob im Shop ein visibles Sortiment hinterlegt ist. Rabatte wirken nur, wenn ein visibles Sortiment existiert." +
                     "(InistallationsId 1 => Sortiment ist nicht extra zu hinterlegen (alle))")
                 {
                     Size = 175,
                     Clickable = false,
                     Sortable = false,
-                    StdVisible = !VSDdCRktDFJ
+                    StdVisible = !initializeView
                 }
             });
 
-            foreach (drameTor shop in MMZdCU6etC3)
+            foreach (drameTor shop in shops)
             {
                 // Active shops get an editable rebate combo box, inactive ones a separate inactive
                 // variant.
-                aLadC6e4hZ7.Add(shop, shop.get("aktiv") == "Y"
+                messageCombos.Add(shop, shop.get("aktiv") == "Y"
                     ? CreateRebateComboBox()
                     : CreateInactiveRebateComboBox());
             }
 
-            // Runs only after every shop has its combo box in aLadC6e4hZ7.
+            // Runs only after every shop has its combo box in messageCombos.
             lvShops_Callback();
 
             onChangeShowVisible();
@@ -219,12 +219,12 @@ namespace melveFen.Forms.Kategorieverwaltung
 
 
                 // Category Languages
-                if (VSDdCRktDFJ)
+                if (initializeView)
                 {
                     // A new category has no language rows in the database, so one empty row per
                     // non-standard language is built in memory with the placeholder key -1.
-                    CMrdCHnnLfC.Clear();
-                    CMrdCHnnLfC.AddRange(cylatroSpracheusedList.NichtStandard.Select(spracheused =>
+                    kategoriesprachen.Clear();
+                    kategoriesprachen.AddRange(cylatroSpracheusedList.NichtStandard.Select(spracheused =>
                         new cylatroKategoriesprache
                         {
                             kSprache = spracheused.kSpracheUsed,
@@ -238,16 +238,16 @@ namespace melveFen.Forms.Kategorieverwaltung
                 {
                     // Existing categories first get rows inserted for any missing non-standard
                     // languages, so the fill that follows returns one row per language.
-                    cylatroKategoriesprache.insertMissingLanguageUsedNonStandard(Q94dChDJkEu.kKategorie);
-                    CMrdCHnnLfC.fillByCategoryNonStandard(Q94dChDJkEu.kKategorie);
+                    cylatroKategoriesprache.insertMissingLanguageUsedNonStandard(category.kKategorie);
+                    kategoriesprachen.fillByCategoryNonStandard(category.kKategorie);
                 }
 
-                wejdCtlksFR.addBoundObject(CMrdCHnnLfC);
-                wejdCtlksFR.bindControl(XlNdxiUnmIi, "cName");
-                wejdCtlksFR.bindControl(rvZdxxZSq48, "cBeschreibung");
-                wejdCtlksFR.bindControl(Dpmdx5XrJCR, "cTitleTag");
+                dataBindingForm.addBoundObject(kategoriesprachen);
+                dataBindingForm.bindControl(textBoxLanguageName, "cName");
+                dataBindingForm.bindControl(textBoxLanguageDescription, "cBeschreibung");
+                dataBindingForm.bindControl(textBoxLanguageMeta, "cTitleTag");
 
-                oDataBindingHandler.addDataBinding(wejdCtlksFR);
+                oDataBindingHandler.addDataBinding(dataBindingForm);
 
 
                 cylatroDataBinding cboBinding = new cylatroDataBinding();
@@ -255,7 +255,7 @@ namespace melveFen.Forms.Kategorieverwaltung
 
                 // The language combo is bound to the same binding as the text fields, matching
                 // kSpracheUsed to kSprache so that picking a language switches the row shown.
-                cboBinding.bindControl(KVEdxCPq5tS, "cNameDeutsch", wejdCtlksFR, "kSpracheUsed", "kSprache",
+                cboBinding.bindControl(comboBoxLanguage, "cNameDeutsch", dataBindingForm, "kSpracheUsed", "kSprache",
                     cylatroDataBindingControl.comboBoxMode.Binding);
 
                 oDataBindingHandler.addDataBinding(cboBinding);
@@ -266,48 +266,48 @@ namespace melveFen.Forms.Kategorieverwaltung
 
             #region Category picture
 
-            CqhdxVUFm7c.SizeMode = PictureBoxSizeMode.Zoom;
+            pictureBoxImage.SizeMode = PictureBoxSizeMode.Zoom;
 
 
-            yBRdx4gvoec.Text += string.Concat("Bildgröße max. [", a3RdCnquA9S, " x ", dGRdCOy90bO, " px]");
+            groupBoxImage.Text += string.Concat("Bildgröße max. [", FormSizeWidth, " x ", FormSizeHeight, " px]");
 
 
             cylatroKategoriepict pictureCategory = new cylatroKategoriepict();
-            if (!VSDdCRktDFJ)
-                pictureCategory.fillByCategory(Q94dChDJkEu.kKategorie);
+            if (!initializeView)
+                pictureCategory.fillByCategory(category.kKategorie);
 
             // Update Image for Category
             if (pictureCategory.kKategoriePict != 0)
             {
                 // The picture key is kept even when validation fails, so the stored picture stays
                 // identified.
-                RmTdCNXZCY4 = pictureCategory.kKategoriePict;
+                categoryPictureKey = pictureCategory.kKategoriePict;
 
                 ImageValidator validator = new ImageValidator();
 
-                if (validator.validateImageFromStream(pictureCategory.pict, CqhdxVUFm7c, false))
+                if (validator.validateImageFromStream(pictureCategory.pict, pictureBoxImage, false))
                 {
                     // The image is remembered only after it passes validation.
-                    UGOdCEMZSsU = CqhdxVUFm7c.Image;
-                    i7UdxmjBcSE.Text = FormatFileSize(validator.oMemoryStream);
+                    categoryImage = pictureBoxImage.Image;
+                    labelImageSize.Text = FormatFileSize(validator.oMemoryStream);
                     // A picture with Inet "N" is marked as used only in the merchandise system.
                     if (pictureCategory.Inet == "N")
-                        s0idxo2wcE8.Text = "Bild für WWS";
+                        labelImageUsage.Text = "Bild für WWS";
                 }
                 else
                 {
                     // The picture is known but cannot be read, so the control that depends on it
                     // is disabled.
-                    i7UdxmjBcSE.Text = "Datenbankbild nicht benutzbar";
-                    J1MdxeO5KCF.Enabled = false;
+                    labelImageSize.Text = "Datenbankbild nicht benutzbar";
+                    buttonExportImage.Enabled = false;
                     validator.showErrorMessage();
                 }
             }
             else
             {
                 // With no picture, both picture actions are disabled.
-                gIxdx1gEirw.Enabled = false;
-                J1MdxeO5KCF.Enabled = false;
+                buttonDeleteImage.Enabled = false;
+                buttonExportImage.Enabled = false;
             }
 
             #endregion
@@ -315,7 +315,7 @@ namespace melveFen.Forms.Kategorieverwaltung
 
             #region Attributes
 
-            cylatroListViewEx lvAttributes = Lvldxvr6d1o;
+            cylatroListViewEx lvAttributes = listViewAttributes;
             lvAttributes.setListViewHeader(new List<cylatroListViewExHeader>
             {
                 new cylatroListViewExHeader(1, 0, "Name", "Keine Beschreibung vorhanden.")
@@ -334,19 +334,19 @@ namespace melveFen.Forms.Kategorieverwaltung
 
 
             cylatroKategorieattributeList attributes = new cylatroKategorieattributeList();
-            if (!VSDdCRktDFJ)
-                attributes.fillByCategory(Q94dChDJkEu.kKategorie);
+            if (!initializeView)
+                attributes.fillByCategory(category.kKategorie);
 
-            Lvldxvr6d1o.setDataObjectList(attributes, false);
+            listViewAttributes.setDataObjectList(attributes, false);
 
             #endregion
 
 
             // Shipping class and goods group need a saved category, so both are left unfilled for
             // a new one.
-            if (VSDdCRktDFJ)
+            if (initializeView)
             {
-                kHDdxhv53Mt.Enabled = false;
+                groupBoxArticleChanges.Enabled = false;
             }
             else
             {
@@ -354,31 +354,31 @@ namespace melveFen.Forms.Kategorieverwaltung
                 shippingClasses.getAllObjectsOrderByName(true);
 
                 // An empty entry comes first so that no shipping class can be chosen.
-                wPLdxyfFex4.Items.Add((new jd<string>("")) as object);
-                wPLdxyfFex4.Items.AddRange(shippingClasses.lObject.ToArray());
-                wPLdxyfFex4.DisplayMember = "cName";
+                comboBoxShippingClass.Items.Add((new jd<string>("")) as object);
+                comboBoxShippingClass.Items.AddRange(shippingClasses.lObject.ToArray());
+                comboBoxShippingClass.DisplayMember = "cName";
 
 
                 cylatroWarengruppeList goodsGroups = new cylatroWarengruppeList();
                 goodsGroups.getAllObjectsOrderByName(true);
 
                 // Same empty first entry for the goods group.
-                oDsdxNxk5yJ.Items.Add((new jd<string>("")) as object);
-                oDsdxNxk5yJ.Items.AddRange(goodsGroups.lObject.ToArray());
-                oDsdxNxk5yJ.DisplayMember = "cName";
+                comboBoxGoodsGroup.Items.Add((new jd<string>("")) as object);
+                comboBoxGoodsGroup.Items.AddRange(goodsGroups.lObject.ToArray());
+                comboBoxGoodsGroup.DisplayMember = "cName";
             }
 
 
             // A new category stops here, so the validations below apply only when editing.
-            if (VSDdCRktDFJ)
+            if (initializeView)
             {
-                aaEdxjT5fgQ.Enabled = false;
+                tableLayoutPanelArticles.Enabled = false;
                 return;
             }
 
             // Empty input is accepted; otherwise only values of zero or more pass.
-            g9jdxw65tWa.Validation = ValidationType.non_negative_or_empty;
-            LlBdx03Zgtc.Validation = ValidationType.non_negative_or_empty;
+            textBoxDiscount.Validation = ValidationType.non_negative_or_empty;
+            textBoxSort.Validation = ValidationType.non_negative_or_empty;
         }
 
 
@@ -389,20 +389,20 @@ namespace melveFen.Forms.Kategorieverwaltung
         {
             get
             {
-                if (!VSDdCRktDFJ)
-                    return "Kategorie: " + Q94dChDJkEu.cName + " bearbeiten";
+                if (!initializeView)
+                    return "Kategorie: " + category.cName + " bearbeiten";
                 return "Kategorie erstellen";
             }
         }
 
         private Button btnOk
         {
-            get { return dJwdxDbxbdH.getButton(cylatroFooterType.OK); }
+            get { return dialogFooter.getButton(cylatroFooterType.OK); }
         }
 
         private Button btnCancel
         {
-            get { return dJwdxDbxbdH.getButton(cylatroFooterType.Cancel); }
+            get { return dialogFooter.getButton(cylatroFooterType.Cancel); }
         }
 
         private drameTorList FilteredVisibleShops
@@ -410,7 +410,7 @@ namespace melveFen.Forms.Kategorieverwaltung
             get
             {
                 drameTorList shops = new drameTorList();
-                shops.lObject = MMZdCU6etC3.lObject.Where(s => s.get("aktiv") == "Y").ToList();
+                shops.lObject = shops.lObject.Where(s => s.get("aktiv") == "Y").ToList();
                 return shops;
             }
         }
@@ -420,7 +420,7 @@ namespace melveFen.Forms.Kategorieverwaltung
             get
             {
                 drameTorList shops = new drameTorList();
-                shops.lObject = MMZdCU6etC3.lObject.Where(s => s.get("aktiv") != "Y").ToList();
+                shops.lObject = shops.lObject.Where(s => s.get("aktiv") != "Y").ToList();
                 return shops;
             }
         }
@@ -433,7 +433,7 @@ namespace melveFen.Forms.Kategorieverwaltung
             get
             {
                 drameTorList shops = new drameTorList();
-                shops.lObject = MMZdCU6etC3.lObject.Where(s => s.get("aktiv") == "Y" && s.get("VisExist") != "Y").ToList();
+                shops.lObject = shops.lObject.Where(s => s.get("aktiv") == "Y" && s.get("VisExist") != "Y").ToList();
                 return shops;
             }
         }
@@ -446,7 +446,7 @@ namespace melveFen.Forms.Kategorieverwaltung
             get
             {
                 drameTorList shops = new drameTorList();
-                shops.lObject = MMZdCU6etC3.lObject.Where(s => s.get("aktiv") == "Y" && s.get("VisExist") == "Y").ToList();
+                shops.lObject = shops.lObject.Where(s => s.get("aktiv") == "Y" && s.get("VisExist") == "Y").ToList();
                 return shops;
             }
         }

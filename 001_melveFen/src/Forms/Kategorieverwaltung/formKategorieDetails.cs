@@ -1,7 +1,6 @@
 namespace melveFen.Forms.Kategorieverwaltung
 {
     using Classes.Image;
-    using melveFen.CustomControls;
     using talteNor;
     using talteNor.cylatroForm;
 
@@ -13,7 +12,6 @@ namespace melveFen.Forms.Kategorieverwaltung
     using System.Collections.Generic;
 
     using System.Windows.Forms;
-    using ViewModels.KategorieverwaltungVM;
 
     public partial class formKategorieDetails : cylatroForm
     {

@@ -45,5 +45,52 @@ namespace prireTec.classes.solsaTec
             int nVergleich = a.getInt("nSort").CompareTo(b.getInt("nSort"));
             return nVergleich != 0 ? nVergleich : string.Compare(a.cName, b.cName, StringComparison.CurrentCulture);
         };
+
+        /// <summary>"Y", wenn die Kategorie in die Shops übertragen wird.</summary>
+        public string cInet
+        {
+            get { return get("cInet", true); }
+            set { set("cInet", value); }
+        }
+
+        /// <summary>"Y", wenn die Kategorie in den Shops gelöscht werden soll.</summary>
+        public string cDelInet
+        {
+            get { return get("cDelInet", true); }
+            set { set("cDelInet", value); }
+        }
+
+        /// <summary>"Y", wenn die Kategorie aktiv ist.</summary>
+        public string cAktiv
+        {
+            get { return get("cAktiv", true); }
+            set { set("cAktiv", value); }
+        }
+
+        public int nSort
+        {
+            get { return getInt("nSort"); }
+            set { set("nSort", value); }
+        }
+
+        /// <summary>
+        /// Der Pfad der Kategorie: die Namen ihrer Oberkategorien von der obersten Ebene an und zuletzt ihr eigener,
+        /// getrennt durch " > ".
+        /// </summary>
+        public string getPathSuperCategoriesInclusiveThis()
+        {
+            var lNamen = new System.Collections.Generic.List<string> { cName };
+            var lGesehen = new System.Collections.Generic.HashSet<int> { kKategorie };
+            int kOber = kOberKategorie;
+            while (kOber > 0 && lGesehen.Add(kOber))
+            {
+                var oOber = new cylatroKategorie();
+                if (!oOber.fillFromDB(kOber))
+                    break;
+                lNamen.Insert(0, oOber.cName);
+                kOber = oOber.kOberKategorie;
+            }
+            return string.Join(" > ", lNamen);
+        }
     }
 }

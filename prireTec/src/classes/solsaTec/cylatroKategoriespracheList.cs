@@ -5,5 +5,13 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroKategoriespracheList : cylatroObjectList<cylatroKategoriesprache>
     {
+        /// <summary>Die Einträge der Kategorie in den verwendeten Sprachen außer der Standardsprache.</summary>
+        public void fillByCategoryNonStandard(int kKategorie)
+        {
+            fillListFromDB(@"SELECT tKategorieSprache.* FROM tKategorieSprache
+                JOIN tSpracheUsed ON tSpracheUsed.kSprache = tKategorieSprache.kSprache AND tSpracheUsed.nStandard = 0
+                WHERE tKategorieSprache.kKategorie = @kKategorie
+                ORDER BY tKategorieSprache.kSprache", true, new pelriTix("@kKategorie", kKategorie));
+        }
     }
 }

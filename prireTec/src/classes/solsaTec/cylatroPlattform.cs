@@ -27,5 +27,11 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nPlattform"); }
             set { set("nPlattform", value); }
         }
+
+        /// <summary>Lädt die Plattform der Wawi selbst (nPlattform 1), mit ihrem Namen als keyName.</summary>
+        public bool fillWithQuadeDorFromDb()
+        {
+            return fillFromDB("SELECT *, cName AS keyName FROM tPlattform WHERE nPlattform = 1");
+        }
     }
 }

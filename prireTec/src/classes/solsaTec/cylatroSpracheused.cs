@@ -21,5 +21,11 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kSprache"); }
             set { set("kSprache", value); }
         }
+
+        /// <summary>Der Schlüssel der verwendeten Sprache (kSprache).</summary>
+        public int kSpracheUsed
+        {
+            get { return kSprache; }
+        }
     }
 }

@@ -45,5 +45,25 @@ namespace prireTec.classes.solsaTec
             lSprachen.fillListFromDB("SELECT * FROM tSpracheUsed WHERE cISO2 = @cISO2", true, new pelriTix("cISO2", cISO2));
             return lSprachen;
         }
+
+        /// <summary>Die verwendeten Sprachen außer der Standardsprache.</summary>
+        public static System.Collections.Generic.List<cylatroSpracheused> NichtStandard
+        {
+            get { return NichtStandardAlsCylatroSpracheusedList.lObject; }
+        }
+
+        /// <summary>
+        /// Die verwendeten Sprachen außer der Standardsprache als Liste, mit ihrem Schlüssel auch als kSpracheUsed und
+        /// ihrem deutschen Namen als cNameDeutsch, wie die Auswahl der Sprache sie bindet.
+        /// </summary>
+        public static cylatroSpracheusedList NichtStandardAlsCylatroSpracheusedList
+        {
+            get
+            {
+                var lSprachen = new cylatroSpracheusedList();
+                lSprachen.fillListFromDB("SELECT *, kSprache AS kSpracheUsed, cNameDeu AS cNameDeutsch FROM tSpracheUsed WHERE nStandard = 0 ORDER BY kSprache", true);
+                return lSprachen;
+            }
+        }
     }
 }

@@ -1,0 +1,113 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+using privaNix;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The category details (CYLATRO_Kategorieverwaltung): an existing category opens with its data, its path and the
+    /// customer groups of the Wawi; a new one reads nothing of a category.
+    /// </summary>
+    [TestFixture]
+    public class KategorieverwaltungTests
+    {
+        /// <summary>The category 5 "Tassen" below 2 "Küche".</summary>
+        private static drariLin.Tests.FakeConnection Datenbank()
+        {
+            return new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (!sql.StartsWith("SELECT * FROM tKategorie WHERE", StringComparison.Ordinal))
+                    return null;
+                return (int)parameters["@pk0"] == 5
+                    ? drariLin.Tests.FakeConnection.Row("kKategorie", 5, "kOberKategorie", 2, "cName", "Tassen", "cTitleTag", "Tassen kaufen", "nSort", 0)
+                    : drariLin.Tests.FakeConnection.Row("kKategorie", 2, "kOberKategorie", 0, "cName", "Küche", "nSort", 0);
+            });
+        }
+
+        /// <summary>Hands the open dialog to <paramref name="pruefen"/> once and cancels it.</summary>
+        private static EventHandler PruefenUndAbbrechen(Action<Form> pruefen)
+        {
+            return (sender, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "formKategorieDetails");
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "geprüft";
+                pruefen(dialog);
+                ((cylatroDialogFooter)dialog.Controls.OfType<cylatroDialogFooter>().Single()).getButton(cylatroFooterType.Cancel).PerformClick();
+            };
+        }
+
+        private static string Text(Form dialog, string name)
+        {
+            return dialog.Controls.Find(name, true).Single().Text;
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+        }
+
+        [Test]
+        public void Kategorieverwaltung_OpensTheCategoryWithItsPath_AndTheCustomerGroupsOfTheWawi()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            string name = null, pfad = null, titel = null;
+            EventHandler idle = PruefenUndAbbrechen(dialog =>
+            {
+                name = Text(dialog, "textBoxName");
+                pfad = Text(dialog, "labelUrlPath");
+                titel = dialog.Text;
+            });
+            Application.Idle += idle;
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_Kategorieverwaltung("127.0.0.1,1", "Wawi", "sa", "x", 1, 5, 2);
+
+                Assert.That(result, Is.EqualTo(0));
+                Assert.That(name, Is.EqualTo("Tassen"));
+                Assert.That(pfad, Is.EqualTo("Küche > Tassen"));
+                Assert.That(titel, Is.EqualTo("Kategorie: Tassen bearbeiten"));
+                var gruppen = fake.Sent("SELECT tKundenGruppe.kKundenGruppe");
+                Assert.That(gruppen.Select(g => g["@kKategorie"] + "/" + g["@kShop"]), Is.EqualTo(new[] { "5/0" }));
+                Assert.That(fake.Sent("SELECT * FROM tkategoriepict").Single()["@kKategorie"], Is.EqualTo(5));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void Kategorieverwaltung_ANewCategory_ReadsNoCategory_AndLeavesShippingClassAndGoodsGroupOff()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            string titel = null;
+            bool versandklasseAn = true;
+            EventHandler idle = PruefenUndAbbrechen(dialog =>
+            {
+                titel = dialog.Text;
+                versandklasseAn = dialog.Controls.Find("groupBoxArticleChanges", true).Single().Enabled;
+            });
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_Kategorieverwaltung("127.0.0.1,1", "Wawi", "sa", "x", 1, 0, -3);
+
+                Assert.That(titel, Is.EqualTo("Kategorie erstellen"));
+                Assert.That(versandklasseAn, Is.False);
+                Assert.That(fake.Statements.Select(s => s.Key).Where(s => s.Contains("tKategorie WHERE") || s.Contains("tkategoriepict")
+                    || s.Contains("tKategorieAttribut") || s.Contains("tVersandklasse")), Is.Empty);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+    }
+}
