@@ -119,6 +119,12 @@ namespace prireTec
             addOrSetMember(cName, fWert.ToString(CultureInfo.CurrentCulture), SqlDbType.Float);
         }
 
+        /// <summary>Setzt den Wert als Dezimalzahl (Decimal).</summary>
+        public void addOrSetMember(string cName, decimal dWert)
+        {
+            addOrSetMember(cName, dWert.ToString(CultureInfo.CurrentCulture), SqlDbType.Decimal);
+        }
+
         /// <summary>Setzt den Wert als ganze Zahl (Int).</summary>
         public void addOrSetMember(string cName, int nWert)
         {

@@ -293,7 +293,7 @@ namespace talteNor.cylatroListViewEx
                         InitAmazonZustand(bAlle);
                     }
                     break;
-                case ComboBoxSelect.LieferantenAnsprechpartner:
+                case ComboBoxSelect.Ansprechpartner:
                     {
                         // Needs args[0] as the supplier and args[1] as the incoming invoice. Both
                         // are dereferenced, so neither may be null.
@@ -1650,7 +1650,7 @@ namespace talteNor.cylatroListViewEx
             AmazonLieferPrioritaet,
             WarenlagerPlatz,
             AmazonZustand,
-            LieferantenAnsprechpartner,
+            Ansprechpartner,
             JaNein,
             Zusatzkosten,
             InventurWarenLager,

@@ -36,7 +36,13 @@ namespace talteNor.cylatroListViewEx
             /// <summary>A value edited as text in the text box.</summary>
             Text = TextBox,
             /// <summary>A value typed in the text box the column selects for its cell.</summary>
-            SelectControl = TextBox
+            SelectControl = TextBox,
+            /// <summary>A free text typed in the text box.</summary>
+            FreitextEingabe = TextBox,
+            /// <summary>A value edited in the text box.</summary>
+            editTextBox = TextBox,
+            /// <summary>A value chosen in the combo box.</summary>
+            editComboBox = ComboBox
         }
 
         public enum DateTimeFormat { None, Date, DateAndTime }

@@ -853,7 +853,7 @@ AND tLieferant.nKeineEinkaufsliste = 0;";
 			}
 			if (flag && !flag2)
 			{
-				using BrowserGen browserGen = new BrowserGen(new BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode.Artikel, isMergeButtonVisible: true, isMergeButtonEnabled: true, BrowserGen.jallaZaLagerAktiv.Alle, treeViewVisible: false, overviewVisible: true));
+				using BrowserGen browserGen = new BrowserGen(new BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode.Artikel, true, true, BrowserGen.jallaZaLagerAktiv.Alle, false, true));
 				browserGen.ShowDialog();
 				if (browserGen.DialogResult == DialogResult.OK)
 				{

@@ -10,7 +10,8 @@ namespace melveFen.Forms.Browser
         {
             Artikel,
             Kunden,
-            LiefArtikel
+            LiefArtikel,
+            Lieferanten
         }
 
         public enum jallaZaLagerAktiv
@@ -32,5 +33,7 @@ namespace melveFen.Forms.Browser
         public cylatroObjectList<jallaZa> SelectedArtikel { get; } = new cylatroObjectList<jallaZa>();
 
         public cylatroObjectList<cylatroKunde> SelectedKunden { get; } = new cylatroObjectList<cylatroKunde>();
+
+        public cylatroLieferantList SelectedLieferanten { get; } = new cylatroLieferantList();
     }
 }

@@ -9,7 +9,7 @@ namespace melveFen.Forms.Browser
             ReturnMode = eReturnMode;
         }
 
-        public BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode eReturnMode, bool isMergeButtonVisible, bool isMergeButtonEnabled, BrowserGen.jallaZaLagerAktiv eLagerAktiv, bool treeViewVisible, bool overviewVisible, string c1 = "", bool b5 = false, bool b6 = false, int n1 = -1, bool b7 = false, int n2 = 0)
+        public BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode eReturnMode, bool bShowEumainPopup, bool bShowLieferantButton, BrowserGen.jallaZaLagerAktiv eLagerAktiv, bool bZeigeGesperrteArtikel, bool bShowAuswahlButton, string c1 = "", bool bShowAdhoc = false, bool bShowArtikelBilder = false, int n1 = -1, bool bShowConfigeditor = false, int n2 = 0)
         {
             ReturnMode = eReturnMode;
         }

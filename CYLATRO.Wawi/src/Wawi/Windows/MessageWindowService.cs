@@ -25,6 +25,23 @@ namespace CYLATRO.Wawi.Windows
             return ShowMessage(message, null, MessageBoxButton.OK, MessageBoxIcon.None, throwException);
         }
 
+        public DialogResult ShowMessage(string message, string caption, MessageBoxButton buttons, bool throwException)
+        {
+            return ShowMessage(message, caption, buttons, MessageBoxIcon.None, throwException);
+        }
+
+        public DialogResult ShowMessage(string message, string caption, MessageBoxButton buttons, MessageBoxIcon icon, DialogResult defaultResult, bool throwException = true)
+        {
+            try
+            {
+                return Show(message, caption, buttons, icon);
+            }
+            catch (Exception) when (!throwException)
+            {
+                return defaultResult;
+            }
+        }
+
         public DialogResult ShowMessage(string message, string caption = null, MessageBoxButton buttons = MessageBoxButton.OK, MessageBoxIcon icon = MessageBoxIcon.None, bool throwException = true)
         {
             try

@@ -7,13 +7,16 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroEingangsrechnungList : cylatroObjectList<cylatroEingangsrechnung>
     {
-        /// <summary>Die Stände einer Eingangsrechnung.</summary>
+        /// <summary>
+        /// Die Stände einer Eingangsrechnung: gebucht 5, ausgeglichen 20, wie die Rechnungsmaske des Einkaufs sie vergleicht;
+        /// die Maske speichert eine gebuchte Rechnung als komplettGebucht und erkennt sie als Gebucht wieder.
+        /// </summary>
         public enum Status
         {
             nichtGebucht = 0,
-            Gebucht = 1,
-            komplettGebucht = 2,
-            Ausgeglichen = 3
+            Gebucht = 5,
+            komplettGebucht = Gebucht,
+            Ausgeglichen = 20
         }
 
         /// <summary>Der Name jedes Stands.</summary>
@@ -21,7 +24,6 @@ namespace prireTec.classes.solsaTec
         {
             { Status.nichtGebucht, "Nicht gebucht" },
             { Status.Gebucht, "Gebucht" },
-            { Status.komplettGebucht, "Komplett gebucht" },
             { Status.Ausgeglichen, "Ausgeglichen" }
         };
     }

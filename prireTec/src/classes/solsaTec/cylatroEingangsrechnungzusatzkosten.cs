@@ -21,5 +21,26 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kZusatzkosten"); }
             set { set("kZusatzkosten", value); }
         }
+
+        /// <summary>1, wenn die Kosten auf den Durchschnitts-Einkaufspreis wirken.</summary>
+        public int nGLD
+        {
+            get { return getInt("nGLD"); }
+            set { set("nGLD", value); }
+        }
+
+        /// <summary>1, wenn die Kosten auf den Gesamtpreis der Rechnung wirken.</summary>
+        public int nPreis
+        {
+            get { return getInt("nPreis"); }
+            set { set("nPreis", value); }
+        }
+
+        /// <summary>Wahr, wenn eine Position einer Eingangsrechnung diese Zusatzkosten trägt.</summary>
+        public bool isInEingangsrechnung()
+        {
+            return DB.getScalar("SELECT COUNT(*) FROM tEingangsrechnungPosZusatzkosten WHERE kZusatzkosten = @kZusatzkosten",
+                new pelriTix("@kZusatzkosten", kZusatzkosten)) != "0";
+        }
     }
 }

@@ -46,5 +46,16 @@ namespace prireTec.classes.solsaTec
             get { return get("cLand", true); }
             set { set("cLand", value); }
         }
+
+        /// <summary>Das Land der Firma (cLand: ISO-Code oder Name).</summary>
+        public cylatroLand Land
+        {
+            get
+            {
+                var oLand = new cylatroLand();
+                oLand.fillFromDB("SELECT TOP 1 * FROM tLand WHERE cISO = @cLand OR cName = @cLand", new pelriTix("@cLand", cLand));
+                return oLand;
+            }
+        }
     }
 }

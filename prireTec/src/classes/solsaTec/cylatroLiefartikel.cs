@@ -145,6 +145,13 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kArtikel", kArtikel), new pelriTix("@kLieferant", kLieferant), new pelriTix("@nTage", nTage));
         }
 
+        /// <summary>Lädt den Lieferantenartikel mit der Artikelnummer des Lieferanten (cLiefArtNr).</summary>
+        public cylatroLiefartikel(string cLiefArtNr)
+            : this()
+        {
+            fillFromDB("SELECT TOP 1 * FROM tLiefArtikel WHERE cLiefArtNr = @cLiefArtNr ORDER BY kLiefArtikel", new pelriTix("@cLiefArtNr", cLiefArtNr ?? string.Empty));
+        }
+
         /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
         public cylatroLiefartikel(long kLiefArtikel)
             : this()

@@ -118,5 +118,60 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nKeineEinkaufsliste") == 1; }
             set { set("nKeineEinkaufsliste", value ? 1 : 0); }
         }
+
+        /// <summary>1, wenn der Lieferant keine Umsatzsteuer berechnet.</summary>
+        public int nVSTFrei
+        {
+            get { return getInt("nVSTFrei"); }
+            set { set("nVSTFrei", value); }
+        }
+
+        /// <summary>Der Faktor der Währung des Lieferanten (cWaehrungISO); ohne eine solche 0.</summary>
+        public double WaehrungsFaktor
+        {
+            get
+            {
+                var oWaehrung = new cylatroWaehrung();
+                return oWaehrung.fillFromDB("SELECT TOP 1 * FROM tWaehrung WHERE cEAMapping = @cISO", new pelriTix("@cISO", cWaehrungISO)) ? oWaehrung.fFaktor : 0;
+            }
+        }
+
+        public string cAdresszusatz
+        {
+            get { return get("cAdresszusatz", true); }
+            set { set("cAdresszusatz", value); }
+        }
+
+        public string cBundesland
+        {
+            get { return get("cBundesland", true); }
+            set { set("cBundesland", value); }
+        }
+
+        /// <summary>Die Telefonnummer der Zentrale.</summary>
+        public string cTelZentralle
+        {
+            get { return get("cTelZentralle", true); }
+            set { set("cTelZentralle", value); }
+        }
+
+        public string cFax
+        {
+            get { return get("cFax", true); }
+            set { set("cFax", value); }
+        }
+
+        public string cLandISO
+        {
+            get { return get("cLandISO", true); }
+            set { set("cLandISO", value); }
+        }
+
+        /// <summary>Das Zahlungsziel in Tagen.</summary>
+        public int nZahlungsziel
+        {
+            get { return getInt("nZahlungsziel"); }
+            set { set("nZahlungsziel", value); }
+        }
     }
 }

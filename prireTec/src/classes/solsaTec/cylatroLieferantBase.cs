@@ -15,5 +15,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kLieferant"); }
             set { set("kLieferant", value); }
         }
+
+        /// <summary>Das Skonto des Lieferanten in Prozent.</summary>
+        public double fSkonto
+        {
+            get { return getDouble("fSkonto"); }
+            set { set("fSkonto", value); }
+        }
     }
 }

@@ -69,5 +69,17 @@ namespace prireTec.classes.solsaTec
             get { return get("cMail", true); }
             set { set("cMail", value); }
         }
+
+        public string cAdresszusatz
+        {
+            get { return get("cAdresszusatz", true); }
+            set { set("cAdresszusatz", value); }
+        }
+
+        public string cBundesland
+        {
+            get { return get("cBundesland", true); }
+            set { set("cBundesland", value); }
+        }
     }
 }

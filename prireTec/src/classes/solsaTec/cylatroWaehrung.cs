@@ -29,5 +29,21 @@ namespace prireTec.classes.solsaTec
             oWaehrung.fillFromDB("SELECT TOP 1 * FROM tWaehrung WHERE nStandard = 1 ORDER BY kWaehrung");
             return oWaehrung;
         }
+
+        /// <summary>Der Umrechnungsfaktor zur Standardwährung.</summary>
+        public double fFaktor
+        {
+            get { return getDouble("fFaktor"); }
+            set { set("fFaktor", value); }
+        }
+
+        /// <summary>Die Währung mit dem ISO-Code (cEAMapping); gibt es keine, eine Ausnahme.</summary>
+        public static cylatroWaehrung GetWaehrungOrThrow(string cISO)
+        {
+            var oWaehrung = new cylatroWaehrung();
+            if (!oWaehrung.fillFromDB("SELECT TOP 1 * FROM tWaehrung WHERE cEAMapping = @cISO", new pelriTix("@cISO", cISO ?? string.Empty)))
+                throw new System.ArgumentException("Die Währung " + cISO + " gibt es nicht.", nameof(cISO));
+            return oWaehrung;
+        }
     }
 }

@@ -55,7 +55,10 @@ namespace prireTec.classes.solsaTec
             offen_Storniert = 41,
             restGeliefert = 42,
             restOffen = 43,
-            teilgeliefert = 44
+            teilgeliefert = 44,
+            Suggestion = 45,
+            SpeculativeBooking = 46,
+            InPlanning = 47
         }
 
         protected galviVia(string cTabelle, params string[] aPrimaerschluessel)

@@ -117,7 +117,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             lvPositionen.setDataObjectList(lPositionen);
         }
 
-        private void checkAutomatischVerteilen(bool bRefresh = true)
+        private void checkAutomatischVerteilen(bool bManuelleAnpassung = true)
         {
             if (cbAutomatischVerteilen.Checked)
             {
@@ -126,7 +126,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
                 oEingangsrechnung.Positionen.verteileZusatzkosten(cylatroEingangsrechnungposList.dctVerteilung[oEingangsrechnung.nVerteilungsArt], oEingangsrechnung.Positionen.getZusatzkostenWertProZusatzkosten());
                 refreshAll();
             }
-            else if (bRefresh)
+            else if (bManuelleAnpassung)
             {
                 refreshAll();
             }
@@ -159,7 +159,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
                 && oEingangsrechnung.Positionen.Count(oPosition => oPosition.fMwSt > 0) > 0
                 && this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(
                     string.Format(EingangsrechnungResource.Eingangsrechnung_MessageBox_Lieferantent_Ust_Frei_Aktiviert, Environment.NewLine),
-                    null, MessageBoxButton.YesNo, MessageBoxIcon.Question, false) == DialogResult.Yes)
+                    null, MessageBoxButton.YesNo, MessageBoxIcon.Question, false) == CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes)
             {
                 foreach (cylatroEingangsrechnungpos oPosition in oEingangsrechnung.Positionen)
                 {

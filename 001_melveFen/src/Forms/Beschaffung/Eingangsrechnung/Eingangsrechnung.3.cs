@@ -49,7 +49,7 @@ public partial class Eingangsrechnung : cylatroForm, ILocalizable
             if (lbBestellungen.Items.Contains(oBestellung.cEigeneBestellnummer)
                 && this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(
                     string.Format(EingangsrechnungResource.Eingangsrechnung_MessageBox_Position_Bereits_Enthalten, oBestellung.cEigeneBestellnummer, Environment.NewLine), null,
-                    MessageBoxButton.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                    MessageBoxButton.YesNo, MessageBoxIcon.Question) == CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No)
             {
                 return;
             }
@@ -58,7 +58,7 @@ public partial class Eingangsrechnung : cylatroForm, ILocalizable
                 && this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(
                     string.Format(EingangsrechnungResource.Eingangsrechnung_MessageBox_Position_Bereits_In_Anderen_Enthalten, oBestellung.cEigeneBestellnummer, Environment.NewLine), null,
                     MessageBoxButton.YesNo,
-                    MessageBoxIcon.Question) == DialogResult.No)
+                    MessageBoxIcon.Question) == CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No)
             {
                 return;
             }
@@ -73,7 +73,7 @@ public partial class Eingangsrechnung : cylatroForm, ILocalizable
                 && this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(
                     string.Format(EingangsrechnungResource.Eingangsrechnung_MessageBox_Positionen_Bereits_In_Anderen_Enthalten, oBestellung.cEigeneBestellnummer, Environment.NewLine), null,
                     MessageBoxButton.YesNo,
-                    MessageBoxIcon.Question) == DialogResult.No)
+                    MessageBoxIcon.Question) == CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No)
             {
                 return;
             }
@@ -171,7 +171,7 @@ public partial class Eingangsrechnung : cylatroForm, ILocalizable
             if (lvPositionen.SelectedCYLATROObjects.Count > 0)
             {
                 if (this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Frage_Markierte_Position_Entfernen, null,
-                        MessageBoxButton.YesNo, MessageBoxIcon.Question, DialogResult.Yes) == DialogResult.Yes)
+                        MessageBoxButton.YesNo, MessageBoxIcon.Question, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes) == CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes)
                 {
                     // Captured before any position is removed, so the redistribution below spreads
                     // the full extra-cost totals over the remaining positions instead of the

@@ -65,7 +65,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
                 }
                 else
                 {
-                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Ungueltiger_Wert, bShowCancelButton: false);
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Ungueltiger_Wert, throwException: false);
                 }
             }
         }
@@ -89,7 +89,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
                 // exactly one supplier address.
                 if (selectedLieferanten.Count != 1)
                 {
-                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Nur_Ein_Lieferant, bShowCancelButton: false);
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Nur_Ein_Lieferant, throwException: false);
                     return;
                 }
                 // Once lines come from a purchase order, the supplier may only be changed to the
@@ -102,7 +102,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
                     }
                     else
                     {
-                        this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Lieferant_Passt_Nicht_Zu_Bestellungen, bShowCancelButton: false);
+                        this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Lieferant_Passt_Nicht_Zu_Bestellungen, throwException: false);
                     }
                 }
                 else
@@ -222,7 +222,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
 
         private void btnKumulierenHelp_Click(object sender, EventArgs e)
         {
-            this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_Button_Komulieren_Hilfe, bShowCancelButton: false);
+            this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_Button_Komulieren_Hilfe, throwException: false);
         }
 
         /// <summary>
@@ -255,18 +255,18 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             }
             else
             {
-                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Keine_Positionen_Fuer_Zusatzkosten_Vorhanden, bShowCancelButton: false);
+                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Keine_Positionen_Fuer_Zusatzkosten_Vorhanden, throwException: false);
             }
         }
 
         private void btnUp_Click(object sender, EventArgs e)
         {
-            verschiebePosition(bUp: true);
+            verschiebePosition(bNachOben: true);
         }
 
         private void btnDown_Click(object sender, EventArgs e)
         {
-            verschiebePosition(bUp: false);
+            verschiebePosition(bNachOben: false);
         }
 
         private void cmbAnsprechpartner_SelectedIndexChanged(object sender, EventArgs e)
@@ -285,7 +285,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
                 }
                 else
                 {
-                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Lieferantenbestellung_Nicht_Gefunden, bShowCancelButton: false);
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Lieferantenbestellung_Nicht_Gefunden, throwException: false);
                 }
             }
         }
@@ -304,7 +304,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
                 }
                 else
                 {
-                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Keine_Bestellung_Ausgewaehlt, bShowCancelButton: false);
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Keine_Bestellung_Ausgewaehlt, throwException: false);
                 }
             }
             else
@@ -342,7 +342,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             }
             else
             {
-                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Positionen_Entfernen_Error_Keine_Bestellung, bShowCancelButton: false);
+                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Positionen_Entfernen_Error_Keine_Bestellung, throwException: false);
             }
         }
 
@@ -381,7 +381,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             cbAutomatischVerteilen.CheckedChanged += cbAutomatischVerteilen_CheckedChanged;
             // This notice about rounding errors when spreading costs can be hidden through the
             // given hide key.
-            this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Hinweis_Zusatzkosten_Rundungsfehler, null, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.None, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Information, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.OK, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxAutoHideMode.Automatically, new CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey("Eingangsrechnung_ZusatzkostenRundungsfehlerHinweis_HideKey"), bShowCancelButton: false);
+            this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(EingangsrechnungResource.Eingangsrechnung_MessageBox_Hinweis_Zusatzkosten_Rundungsfehler, null, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.None, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Information, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.OK, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxAutoHideMode.Automatically, new CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey("Eingangsrechnung_ZusatzkostenRundungsfehlerHinweis_HideKey"), throwException: false);
         }
 
         private void Eingangsrechnung_Load(object sender, EventArgs e)

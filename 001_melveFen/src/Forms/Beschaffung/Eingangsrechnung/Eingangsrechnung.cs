@@ -5,28 +5,19 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using melveFen.Classes.Forms;
 using prireTec.classes.solsaTec;
-using prireTec.classes.WawiData;
 using melveFen.Classes.Rechteverwaltung;
 using prireTec;
-using melveFen.Forms.Artikel;
-using prireTec.query;
 using talteNor.cylatroListViewEx;
 using talteNor;
 using privaNix;
 using Firma = prireTec.classes.solsaTec.cylatroFirma;
-using Wz = melveFen.Local.TranslationBridge.MainTranslation;
-using melveFen.Forms.Beschaffung.Lieferant_automatisch_kontaktieren;
 using melveFen.Forms.Beschaffung.Eingangsrechnung.Resources;
 using melveFen.Helper;
-using melveFen.Local.TranslationBridge;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows;
-using melveFen.Forms.Artikel.Lieferantenbestellung;
-using melveFen.Utils;
 
 namespace melveFen.Forms.Beschaffung.Eingangsrechnung
 {
@@ -181,7 +172,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             // The record is set to the same distribution type as the preselected combo entry,
             // because the handler was detached and would not have copied it over.
             oEingangsrechnung.nVerteilungsArt = (int)cylatroEingangsrechnungposList.Verteilung.OhneVerteilung;
-            oEingangsrechnung.nStatus = (int)cylatroEingangsrechnung.Status.Erfasst;
+            oEingangsrechnung.nStatus = (int)cylatroEingangsrechnungList.Status.nichtGebucht;
 
             // The country list is initialised before setLand, because setLand selects an entry
             // from it; the default is the country of the logged-in user's company.
@@ -371,7 +362,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             // The contact list is initialised only after the address is filled, because it is
             // given the supplier of the record as a parameter.
             cmbAnsprechpartner.Init(ComboBoxDataSet.ComboBoxSelect.Ansprechpartner, false, null, "21", null,
-                                    false, new object[] { oEingangsrechnung.Lieferant, oEingangsrechnung }, null);
+                                    false, new object[] { oEingangsrechnung.Lieferant, oEingangsrechnung });
             setZahlungsziel(lieferantenbestellungen);
             // Totals are calculated after the payment date is set, once all positions and values
             // are in place.

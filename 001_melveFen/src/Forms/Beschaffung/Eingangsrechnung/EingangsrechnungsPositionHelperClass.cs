@@ -24,7 +24,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             // Marketplace lines are skipped here, since they only trigger the warning, and so are
             // orders already at or past the fully-delivered status.
             foreach (var position in
-                    oEingangsrechnung.Positionen.Where(item => !item.IstFBAPosition).Where(item => item.Bestellung.nStatus < StatusKomplettGeliefert))
+                    oEingangsrechnung.Positionen.Where(item => !item.IstFBAPosition).Where(item => (int)item.Bestellung.nStatus < StatusKomplettGeliefert))
             {
                 // A line is blocked only if it bills more than is billable and it is tied to a
                 // supplier order (key above zero); the first such line stops the check.

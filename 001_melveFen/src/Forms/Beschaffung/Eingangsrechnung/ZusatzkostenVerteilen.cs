@@ -103,7 +103,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             var comboBox = new cylatroListViewExFilterComboBox();
             oHeader.PropertyType = typeof(string);
             oHeader.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.editComboBox;
-            oHeader.ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.EAWaehrung;
+            oHeader.ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.Waehrung;
 
             oHeader.Size = 70;
 

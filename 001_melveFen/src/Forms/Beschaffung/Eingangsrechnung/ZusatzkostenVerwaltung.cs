@@ -46,7 +46,7 @@ public partial class ZusatzkostenVerwaltung : talteNor.cylatroForm.cylatroForm, 
         header = new cylatroListViewExHeader(2, 1, Resources.EingangsrechnungResource.ZusatzkostenVerwaltung_ListViewExHeader_Auswirkung_Auf_Durchschnitts_EK, "tEingangsrechnungZusatzkosten.nGLD")
         {
             EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.ComboBox,
-            ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.nGLD,
+            ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.JaNein,
         };
 
         // The combo stores 0 or 1 as a short and shows it as Nein or Ja.
@@ -59,7 +59,7 @@ public partial class ZusatzkostenVerwaltung : talteNor.cylatroForm.cylatroForm, 
         header = new cylatroListViewExHeader(3, 2, Resources.EingangsrechnungResource.ZusatzkostenVerwaltung_ListViewExHeader_Auswirkung_Gesamtpreis, "tEingangsrechnungZusatzkosten.nPreis")
         {
             EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.ComboBox,
-            ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.nGLD,
+            ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.JaNein,
         };
 
         header.ValueMappings.pushValue("0", Forms.Beschaffung.Lieferantenauswahl.Resources.LieferantenauswahlResources.ZusatzkostenVerwaltung_ZusatzkostenVerwaltung_Nein);

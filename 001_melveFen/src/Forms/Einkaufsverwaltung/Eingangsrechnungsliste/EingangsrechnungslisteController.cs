@@ -7,7 +7,7 @@ using talteNor.Actions;
 using melveFen.Classes.ListView;
 using melveFen.ControllerClasses.ArtikelDetails;
 using melveFen.Forms.Einkauf;
-using melveFen.Forms.Einkauf.Eingangsrechnung;
+using melveFen.Forms.Beschaffung.Eingangsrechnung;
 using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Models;
 using privaNix;

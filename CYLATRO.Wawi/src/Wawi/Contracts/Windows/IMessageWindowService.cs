@@ -22,6 +22,15 @@ namespace CYLATRO.Wawi.Contracts.Windows
         /// <summary>Shows the message with an OK button, as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />.</summary>
         DialogResult ShowMessage(string message, bool throwException);
 
+        /// <summary>Shows the message with the buttons and no icon, as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />.</summary>
+        DialogResult ShowMessage(string message, string caption, MessageBoxButton buttons, bool throwException);
+
+        /// <summary>
+        /// Shows the message as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />; a message that
+        /// cannot be shown gives <paramref name="defaultResult" /> when <paramref name="throwException" /> is false.
+        /// </summary>
+        DialogResult ShowMessage(string message, string caption, MessageBoxButton buttons, MessageBoxIcon icon, DialogResult defaultResult, bool throwException = true);
+
         /// <summary>
         /// Shows the message as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />; a message
         /// the user has hidden under <paramref name="autoHideKey" /> is not shown again and gives <paramref name="defaultResult" />.

@@ -19,6 +19,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         SameMessage,
 
         /// <summary>The user may switch the message off under its key.</summary>
-        DeactivatableWithKey
+        DeactivatableWithKey,
+
+        /// <summary>The user may hide the message; it is hidden under its key from then on.</summary>
+        Automatically
     }
 }

@@ -14,6 +14,8 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         None,
         ContinueAbort,
         /// <summary>The window's usual buttons (OK).</summary>
-        Default
+        Default,
+        /// <summary>One button that closes the message (shown as OK).</summary>
+        Close
     }
 }

@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Windows;
+using melveFen.Forms.Beschaffung.Eingangsrechnung;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using NUnit.Framework;
+using privaNix;
+using prireTec;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The incoming invoice (Forms/Beschaffung/Eingangsrechnung), as the supplier orders list opens it for orders: it takes
+    /// over the orders' positions and saves the invoice with them; and the positions' rules its totals rest on (the
+    /// spreading of extra costs, merging equal articles).
+    /// </summary>
+    [TestFixture]
+    public class EingangsrechnungTests
+    {
+        private readonly IMessageWindowService _messages = Substitute.For<IMessageWindowService>();
+
+        private sealed class TestModule : ModuleBase
+        {
+            private readonly IMessageWindowService _messages;
+
+            public TestModule(IMessageWindowService messages) => _messages = messages;
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(_messages);
+            }
+        }
+
+        [SetUp]
+        public void SetUp()
+        {
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new TestModule(_messages) });
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DB.Verbindung = DB.ConnectionFactory;
+        }
+
+        private static DataTable Spalten(params string[] columns)
+        {
+            var table = new DataTable();
+            foreach (string column in columns)
+                table.Columns.Add(column, typeof(string));
+            return table;
+        }
+
+        [Test]
+        public void FromSupplierOrders_TakesOverTheDeliveredPositions_AndSavesTheInvoiceWithThem()
+        {
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellung WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellung", 21, "kLieferant", 4, "kLieferantenBestellungLieferant", 9, "cEigeneBestellnummer", "B-21",
+                        "nStatus", 5, "dLieferdatum", new DateTime(2026, 3, 1));
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungPos WHERE", StringComparison.Ordinal))
+                {
+                    var table = FakeConnection.Row("kLieferantenBestellungPos", 31, "kLieferantenBestellung", 21, "kArtikel", 0, "cArtNr", "A-1", "cName", "Schraube",
+                        "fMenge", 5.0, "fMengeGeliefert", 3.0, "fEKNetto", 2.0, "fUST", 19.0);
+                    table.Rows.Add(32, 21, 0, "A-2", "Mutter", 2.0, 0.0, 1.0, 19.0);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungLieferant WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellungLieferant", 9, "cFirma", "Holz AG", "cOrt", "Bonn", "cLandISO", "DE");
+                if (sql.StartsWith("SELECT * FROM tLieferant WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferant", 4, "cFirma", "Holz AG", "cLiefNr", "K-77", "cWaehrungISO", "EUR", "nZahlungsziel", 14);
+                if (sql.StartsWith("SELECT TOP 1 * FROM tWaehrung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR", "fFaktor", 1.0, "nStandard", 1);
+                if (sql.StartsWith("SELECT cName, cISO FROM tLand", StringComparison.Ordinal))
+                {
+                    var table = FakeConnection.Row("cName", "Deutschland", "cISO", "DE");
+                    table.Rows.Add("Österreich", "AT");
+                    return table;
+                }
+                if (sql == "SELECT TOP 0 * FROM tEingangsrechnung")
+                    return Spalten("kEingangsrechnung", "kLieferant", "cLieferant", "cLandISO", "nStatus", "fFaktor", "dZahlungsziel", "nVerteilungsArt");
+                if (sql.StartsWith("INSERT INTO tEingangsrechnung (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEingangsrechnung", 50);
+                if (sql == "SELECT TOP 0 * FROM tEingangsrechnungPos")
+                    return Spalten("kEingangsrechnungPos", "kEingangsrechnung", "kLieferantenbestellung", "kLieferantenBestellungPos", "cArtNr", "fMenge", "fEKNetto", "fMwSt", "nSort");
+                if (sql.StartsWith("INSERT INTO tEingangsrechnungPos (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEingangsrechnungPos", 60);
+                return null;
+            });
+            DB.Verbindung = () => fake;
+            string[] aZeilen = null;
+            string cZahlungsziel = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<Eingangsrechnung>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvPositionen", true).Single();
+                aZeilen = liste.DataObjectList.Cast<cylatroEingangsrechnungpos>().Select(z => z.cArtNr + " " + z.fMenge).ToArray();
+                cZahlungsziel = ((DateTimePicker)form.Controls.Find("dtpZahlungsziel", true).Single()).Value.ToString("yyyy-MM-dd");
+                ((cylatroDialogFooter)form.Controls.Find("dfDialogFooter", true).Single()).getButton(cylatroFooterType.OK).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                using (var form = new Eingangsrechnung(new[] { new cylatroLieferantenbestellung(21) }, true))
+                {
+                    Assert.That(form.ShowDialog(), Is.EqualTo(DialogResult.OK));
+                }
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+
+            // Only the delivered quantity is taken over; a position delivered not at all stays out.
+            Assert.That(aZeilen, Is.EqualTo(new[] { "A-1 3" }));
+            // Due: the earliest delivery of the orders plus the supplier's payment days.
+            Assert.That(cZahlungsziel, Is.EqualTo("2026-03-15"));
+            Assert.That(fake.Inserted("tEingangsrechnung", "kLieferant"), Is.EqualTo(4));
+            Assert.That(fake.Inserted("tEingangsrechnung", "cLieferant"), Is.EqualTo("Holz AG"));
+            Assert.That(fake.Inserted("tEingangsrechnung", "cLandISO"), Is.EqualTo("DE"));
+            Assert.That(fake.Inserted("tEingangsrechnung", "nStatus"), Is.EqualTo(0), "not booked");
+            Assert.That(fake.Inserted("tEingangsrechnungPos", "kEingangsrechnung"), Is.EqualTo(50));
+            Assert.That(fake.Inserted("tEingangsrechnungPos", "kLieferantenBestellungPos"), Is.EqualTo(31));
+            Assert.That(Convert.ToDouble(fake.Inserted("tEingangsrechnungPos", "fMenge")), Is.EqualTo(3.0));
+            Assert.That(fake.Sent("INSERT INTO tEingangsrechnungPos (").Count, Is.EqualTo(1));
+        }
+
+        private static cylatroEingangsrechnungpos Position(int kArtikel, double fMenge, double fEKNetto)
+        {
+            return new cylatroEingangsrechnungpos { kArtikel = kArtikel, fMenge = fMenge, fEKNetto = fEKNetto };
+        }
+
+        private static cylatroEingangsrechnungposzusatzkostenList Kosten(int kZusatzkosten, double dWert)
+        {
+            var kosten = new cylatroEingangsrechnungposzusatzkostenList();
+            kosten.addOrUpdateByKey(kZusatzkosten, 0, dWert, "EUR", 1, 19);
+            return kosten;
+        }
+
+        [Test]
+        public void VerteileZusatzkosten_ByQuantity_AndAPositionSetByHandKeepsItsShareWhileTheRestGoesToTheOthers()
+        {
+            DB.Verbindung = () => new FakeConnection((sql, p) => null);
+            var positionen = new cylatroEingangsrechnungposList { Position(0, 1, 10), Position(0, 3, 1) };
+
+            positionen.verteileZusatzkosten(cylatroEingangsrechnungposList.Verteilung.NachMenge, Kosten(2, 40));
+
+            Assert.That(positionen.Select(p => p.PosZusatzkosten.getZusatzkostenWert(2)), Is.EqualTo(new[] { 10.0, 30.0 }));
+
+            // By value: 10 and 3 of a net 13.
+            positionen.verteileZusatzkosten(cylatroEingangsrechnungposList.Verteilung.NachWert, Kosten(2, 26));
+            Assert.That(positionen.Select(p => p.PosZusatzkosten.getZusatzkostenWert(2)), Is.EqualTo(new[] { 20.0, 6.0 }));
+
+            // The first position is given 35 by hand: of the total 40 only 5 are left for the second.
+            var summen = Kosten(2, 40);
+            positionen[0].PosZusatzkosten = Kosten(2, 35);
+            positionen.verteileZusatzkosten(cylatroEingangsrechnungposList.Verteilung.NachMenge, null, positionen[0], summen);
+            Assert.That(positionen.Select(p => p.PosZusatzkosten.getZusatzkostenWert(2)), Is.EqualTo(new[] { 35.0, 5.0 }));
+            Assert.That(positionen.getZusatzkostenWertProZusatzkosten().getZusatzkostenWert(2), Is.EqualTo(40.0));
+        }
+
+        [Test]
+        public void Kumulieren_MergesThePositionsOfAnArticle_AndRemovingTheMergedRowRemovesThemAll()
+        {
+            DB.Verbindung = () => new FakeConnection((sql, p) => null);
+            var positionen = new cylatroEingangsrechnungposList { Position(7, 1, 2), Position(0, 1, 5), Position(7, 3, 4) };
+            positionen[0].PosZusatzkosten = Kosten(2, 1);
+            positionen[2].PosZusatzkosten = Kosten(2, 3);
+
+            var zeilen = positionen.kumulieren();
+
+            Assert.That(zeilen.Count, Is.EqualTo(2));
+            var zeile = zeilen[0];
+            Assert.That(zeile.fMenge, Is.EqualTo(4.0));
+            Assert.That(zeile.fEKNetto, Is.EqualTo(3.5), "the quantity-weighted price keeps the net total of 14");
+            Assert.That(zeile.GetInt32OrDefault("nKumuliert", -1), Is.EqualTo(2));
+            Assert.That(zeile.PosZusatzkosten.getZusatzkostenWert(2), Is.EqualTo(4.0));
+            Assert.That(zeilen[1].GetInt32OrDefault("nKumuliert", -1), Is.EqualTo(0), "a single position stays as it is");
+
+            var entfernt = positionen.ExtendedRemove(zeile);
+
+            Assert.That(entfernt.Select(p => p.fMenge), Is.EqualTo(new[] { 1.0, 3.0 }));
+            Assert.That(positionen.Select(p => p.fEKNetto), Is.EqualTo(new[] { 5.0 }));
+        }
+    }
+}
