@@ -43,7 +43,7 @@ namespace melveFen.Tests
                     return table;
                 }
                 if (sql.StartsWith("SELECT tEingangsrechnung.kEingangsrechnung"))
-                    return FakeConnection.Row("kEingangsrechnung", 9, "cEigeneRechnungsnummer", "ER-9", "cLieferant", "Holz AG", "nStatus", 1, "fNetto", 100m, "fBrutto", 119m);
+                    return FakeConnection.Row("kEingangsrechnung", 9, "cEigeneRechnungsnummer", "ER-9", "cLieferant", "Holz AG", "nStatus", 5, "fNetto", 100m, "fBrutto", 119m);
                 if (sql.StartsWith("SELECT tEingangsrechnungPos.kEingangsrechnungPos"))
                     return FakeConnection.Row("kEingangsrechnungPos", 4, "kArtikel", 5, "cArtNr", "A-5", "cName", "Brett", "fMwSt", 19m, "fEKNetto", 10m, "fMenge", 10m);
                 if (sql.StartsWith("SELECT DISTINCT tLieferant.kLieferant"))
