@@ -33,6 +33,20 @@ namespace QuadeDor.Tests
                         gruppen.Rows.Add(5);
                     return gruppen;
                 }
+                if (sql.StartsWith("SELECT kXSellArtikel, kXSellGruppe FROM dbo.tXSell", StringComparison.Ordinal))
+                {
+                    // The source 7 offers the articles 11 (group 1) and 12 (group 2), the target 8 the article 13.
+                    var xsells = drariLin.Tests.FakeConnection.Row("kXSellArtikel", 0, "kXSellGruppe", 0);
+                    xsells.Rows.Clear();
+                    if ((int)parameters["@kArtikel"] == 7)
+                    {
+                        xsells.Rows.Add(11, 1);
+                        xsells.Rows.Add(12, 2);
+                    }
+                    if ((int)parameters["@kArtikel"] == 8)
+                        xsells.Rows.Add(13, 1);
+                    return xsells;
+                }
                 if (sql.StartsWith("SELECT nAutomatischeLiefertageberechnung", StringComparison.Ordinal))
                 {
                     // The source 7 computes its delivery days, the targets do not and have another release date.
@@ -73,7 +87,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -221,6 +235,29 @@ namespace QuadeDor.Tests
                 Assert.That(updates[1].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value),
                     Is.EqualTo(new[] { "@nAutomatischeLiefertageberechnung=True", "@nLiefertageWennAusverkauft=3", "@kLieferStatus=2", "@nBearbeitungszeit=1",
                         "@dErscheinungsdatum=" + new DateTime(2027, 1, 15) }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_CrossSelling_ReplacesTheTargetsArticlesWithTheSourcesInTheirGroups()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(5, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9");
+
+                var xsells = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tXSell");
+                Assert.That(xsells.Select(x => x["@kArtikel"]), Is.EqualTo(new object[] { 8, 9 }));
+                Assert.That(xsells[0].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value),
+                    Is.EqualTo(new[] { "@kXSellArtikel0=11", "@kXSellGruppe0=1", "@kXSellArtikel1=12", "@kXSellGruppe1=2" }));
+                Assert.That(fake.Sent("UPDATE dbo.tArtikel"), Is.Empty);
             }
             finally
             {

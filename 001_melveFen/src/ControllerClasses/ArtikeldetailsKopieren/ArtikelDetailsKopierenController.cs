@@ -41,6 +41,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyMerkmaleStrategy(),
                 new CopyKonfigurationenStrategy(),
                 new CopyLageroptionenStrategy(),
+                new CopyCrossSellingStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

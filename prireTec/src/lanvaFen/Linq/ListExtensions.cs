@@ -4,6 +4,15 @@ namespace lanvaFen.Linq
 {
     public static class ListExtensions
     {
+        /// <summary>Fügt alle Elemente an.</summary>
+        public static void AddRange<T>(this ICollection<T> list, IEnumerable<T> items)
+        {
+            foreach (T item in items)
+            {
+                list.Add(item);
+            }
+        }
+
         /// <summary>Fügt die Elemente an, die noch nicht in der Liste stehen.</summary>
         public static void AddNewRange<T>(this IList<T> list, IEnumerable<T> items)
         {

@@ -64,6 +64,13 @@ namespace prireTec.classes.Models.Artikeldetails
         /// <summary>Die Konfigurationsgruppen, wie sie gelesen oder zuletzt geschrieben wurden.</summary>
         private List<int> lKonfigurationsGruppenGespeichert = new List<int>();
 
+        public IList<prireTec.classes.solsaTec.cylatroXsell> ArtikelXSells { get; } = new List<prireTec.classes.solsaTec.cylatroXsell>();
+
+        /// <summary>Die Cross-Selling-Artikel mit ihrer Gruppe, wie sie gelesen oder zuletzt geschrieben wurden.</summary>
+        private List<(int kXSellArtikel, int kXSellGruppe)> lXSellsGespeichert = new List<(int, int)>();
+
+        private List<(int kXSellArtikel, int kXSellGruppe)> XSellPaare => ArtikelXSells.Select(x => (x.kXSellArtikel, x.kXSellGruppe)).ToList();
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         public int kArtikel { get; }
@@ -136,7 +143,7 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>
         /// Schreibt die geänderten Merkmale in tArtikelMerkmal, die geänderten Konfigurationsgruppen in
-        /// tArtikelKonfiggruppe und die geänderten Maße, Gewichte und den Einkaufspreis in tArtikel; danach gilt der
+        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell und die geänderten Maße, Gewichte und den Einkaufspreis in tArtikel; danach gilt der
         /// Artikel als unverändert.
         /// </summary>
         public void Speichern()
@@ -163,6 +170,17 @@ namespace prireTec.classes.Models.Artikeldetails
                     lGruppen.SelectMany((k, i) => new[] { new pelriTix("@kKonfiggruppe" + i, k), new pelriTix("@nSort" + i, i) }).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
                 lKonfigurationsGruppenGespeichert = new List<int>(ArtikelKonfigurationsGruppen);
             }
+            if (!XSellPaare.SequenceEqual(lXSellsGespeichert))
+            {
+                // The cross-selling articles are written anew for this article, each with its group.
+                List<(int kXSellArtikel, int kXSellGruppe)> lXSells = XSellPaare;
+                DB.executeCommandSQL(
+                    "SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tXSell WHERE kArtikel = @kArtikel; " +
+                    string.Concat(lXSells.Select((x, i) => "INSERT INTO dbo.tXSell (kArtikel, kXSellArtikel, kXSellGruppe) VALUES (@kArtikel, @kXSellArtikel" + i + ", @kXSellGruppe" + i + "); ")) +
+                    "COMMIT;",
+                    lXSells.SelectMany((x, i) => new[] { new pelriTix("@kXSellArtikel" + i, x.kXSellArtikel), new pelriTix("@kXSellGruppe" + i, x.kXSellGruppe) }).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+                lXSellsGespeichert = lXSells;
+            }
             if (lGeaendert.Count == 0)
                 return;
             // The changed numbers, then the changed storage options (an empty one is written as NULL).
@@ -178,7 +196,7 @@ namespace prireTec.classes.Models.Artikeldetails
         }
 
         /// <summary>
-        /// Liest Nummer, Name, Maße, Gewichte, Einkaufspreis, Merkmale, Konfigurationsgruppen und Lageroptionen des Artikels; null, wenn es ihn nicht gibt.
+        /// Liest Nummer, Name, Maße, Gewichte, Einkaufspreis, Merkmale, Konfigurationsgruppen, Cross-Selling-Artikel und Lageroptionen des Artikels; null, wenn es ihn nicht gibt.
         /// </summary>
         public static Artikel Laden(int kArtikel)
         {
@@ -213,6 +231,17 @@ namespace prireTec.classes.Models.Artikeldetails
                 oArtikel.ArtikelKonfigurationsGruppen.Add(Convert.ToInt32(oGruppe["kKonfiggruppe"]));
             }
             oArtikel.lKonfigurationsGruppenGespeichert = new List<int>(oArtikel.ArtikelKonfigurationsGruppen);
+            foreach (DataRow oXSell in DB.getDataRows("SELECT kXSellArtikel, kXSellGruppe FROM dbo.tXSell WHERE kArtikel = @kArtikel ORDER BY kXSell",
+                new pelriTix("@kArtikel", kArtikel)).Rows)
+            {
+                oArtikel.ArtikelXSells.Add(new prireTec.classes.solsaTec.cylatroXsell
+                {
+                    kArtikel = kArtikel,
+                    kXSellArtikel = Convert.ToInt32(oXSell["kXSellArtikel"]),
+                    kXSellGruppe = Convert.ToInt32(oXSell["kXSellGruppe"]),
+                });
+            }
+            oArtikel.lXSellsGespeichert = oArtikel.XSellPaare;
             DataRow oLager = DB.getSingleDataRow(
                 "SELECT " + string.Join(", ", dLagerSpalten.Values) + " FROM dbo.tArtikel WHERE kArtikel = @kArtikel",
                 new pelriTix("@kArtikel", kArtikel));

@@ -55,6 +55,11 @@ namespace prireTec.classes.Models.Artikeldetails
         List<int> ArtikelKonfigurationsGruppen { get; }
 
         /// <summary>
+        /// Die Cross-Selling-Artikel des Artikels mit ihrer Gruppe (tXSell.kXSellArtikel, tXSell.kXSellGruppe).
+        /// </summary>
+        IList<prireTec.classes.solsaTec.cylatroXsell> ArtikelXSells { get; }
+
+        /// <summary>
         /// Lageroption: die Lieferzeit wird aus dem Lieferanten berechnet (tArtikel.nAutomatischeLiefertageberechnung).
         /// </summary>
         bool AutomatischeLiefertageberechnung { get; set; }
