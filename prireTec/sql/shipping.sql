@@ -66,6 +66,7 @@ CREATE TABLE dbo.tShipperAccount (
     kOAuthToken INT NOT NULL DEFAULT 0,
     cConsignerId NVARCHAR(255) NOT NULL DEFAULT N'',
     cMandatorId NVARCHAR(255) NOT NULL DEFAULT N'',
+    kShipperAccountParent INT NOT NULL DEFAULT 0,
     cCustomerId NVARCHAR(255) NOT NULL DEFAULT N'',
     cContactId NVARCHAR(255) NOT NULL DEFAULT N'',
     cEkp NVARCHAR(255) NOT NULL DEFAULT N'',
@@ -92,4 +93,15 @@ CREATE TABLE dbo.tShipperAccount (
     cAddressPhone NVARCHAR(255) NOT NULL DEFAULT N'',
     cAddressMobile NVARCHAR(255) NOT NULL DEFAULT N'',
     cAddressMail NVARCHAR(255) NOT NULL DEFAULT N''
+);
+
+-- The billing numbers (EKP) of the DHL accounts (cylatroDhlekp); a linked account (tShipperAccount.kShipperAccountParent)
+-- keeps the numbers it uses in place of its parent's, each naming the parent's number (kParentDHLEKP).
+IF OBJECT_ID(N'dbo.tDHLEKP', N'U') IS NULL
+CREATE TABLE dbo.tDHLEKP (
+    kDHLEKP INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kShipperAccount INT NOT NULL,
+    kParentDHLEKP INT NOT NULL DEFAULT 0,
+    cEkp NVARCHAR(50) NOT NULL DEFAULT N'',
+    cAnmerkung NVARCHAR(255) NOT NULL DEFAULT N''
 );

@@ -419,6 +419,80 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void DhlEkpManagement_KeepsANumberThatAShippingMethodUses_AndSavesANewOneOnlyWithItsDigits()
+        {
+            VergissSpalten("tDHLEKP");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider")
+                    ? FakeConnection.Row("kShippingServiceProvider", 10, "cName", "DHL", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi4)
+                : sql.StartsWith("SELECT * FROM tShipperAccount")
+                    ? FakeConnection.Row("kShipperAccount", 13, "cName", "DHL Versand", "cUserName", "dhl", "kShippingServiceProvider", 10, "kShipperAccountParent", 0)
+                : sql.StartsWith("SELECT * FROM tDHLEKP")
+                    ? Zeilen(FakeConnection.Row("kDHLEKP", 21, "kShipperAccount", 13, "kParentDHLEKP", 0, "cEkp", "123456789", "cAnmerkung", "Paket"),
+                        FakeConnection.Row("kDHLEKP", 22, "kShipperAccount", 13, "kParentDHLEKP", 0, "cEkp", "987654321", "cAnmerkung", "alt"))
+                : sql.StartsWith("SELECT DISTINCT v.* FROM tVersandArt") && Equals(parameters["@cEkpId"], "21")
+                    ? FakeConnection.Row("kVersandArt", 5, "cName", "DHL Paket")
+                : sql.StartsWith("SELECT TOP 0 * FROM tDHLEKP")
+                    ? Tabelle("kDHLEKP", "kShipperAccount", "kParentDHLEKP", "cEkp", "cAnmerkung")
+                : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("INSERT INTO tDHLEKP") ? FakeConnection.Row("kDHLEKP", 23)
+                : null);
+            int schritt = 0;
+            bool blieb = false;
+            EventHandler dialog = (sender, e) =>
+            {
+                var ekp = Application.OpenForms.OfType<melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.DHL.DhlEkpManagementForm>().FirstOrDefault(f => f.Visible);
+                if (ekp == null)
+                    return;
+                var liste = (CYLATRO.Common.Forms.ListView.DataListView)ekp.Controls.Find("dlvEKPList", true)[0];
+                var speichern = ((privaNix.cylatroDialogFooter)ekp.Controls.Find("footer", true)[0]).getButton(privaNix.cylatroFooterType.Save);
+                if (schritt == 0)
+                {
+                    // Both numbers are removed: the one that DHL Paket uses stays, with a warning.
+                    foreach (ListViewItem zeile in liste.Items)
+                        zeile.Selected = true;
+                    ((Button)ekp.Controls.Find("btnRemove", true)[0]).PerformClick();
+                    ((Button)ekp.Controls.Find("btnAdd", true)[0]).PerformClick();
+                    liste.EditCell(1, 0);
+                    liste.Controls.Find("cellEditor", true)[0].Text = "12345";
+                    liste.Focus();
+                    schritt++;
+                    speichern.PerformClick();
+                }
+                else if (schritt == 1)
+                {
+                    blieb = ekp.Visible;
+                    liste.EditCell(1, 0);
+                    var editor = liste.Controls.Find("cellEditor", true)[0];
+                    editor.Text = "555555555";
+                    liste.Focus();
+                    schritt++;
+                    speichern.PerformClick();
+                }
+            };
+            using (var form = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.ShipperAccountManagementForm(new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Application.Idle += dialog;
+                try
+                {
+                    Control<Button>(form, "btnOpenEkpManagement").PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= dialog;
+                }
+            }
+
+            Assert.That(schritt, Is.EqualTo(2));
+            Assert.That(blieb, Is.True);
+            Assert.That(_messages.ReceivedCalls().Count(), Is.EqualTo(2));
+            Assert.That(_fake.Sent("DELETE FROM tDHLEKP").Single()["@pk0"], Is.EqualTo(22));
+            Assert.That(_fake.Inserted("tDHLEKP", "cEkp"), Is.EqualTo("555555555"));
+            Assert.That(_fake.Inserted("tDHLEKP", "kShipperAccount"), Is.EqualTo(13));
+        }
+
         /// <summary>The record layer reads a table's columns once; the test's table has columns of its own.</summary>
         private static void VergissSpalten(string table)
         {

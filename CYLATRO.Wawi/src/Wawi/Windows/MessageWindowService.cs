@@ -69,7 +69,7 @@ namespace CYLATRO.Wawi.Windows
                 : button == MessageBoxButton.YesNoCancel ? Forms.MessageBoxButtons.YesNoCancel
                 : button == MessageBoxButton.ContinueAbort ? Forms.MessageBoxButtons.OKCancel
                 : Forms.MessageBoxButtons.OK;
-            var formsIcon = icon == MessageBoxIcon.Error ? Forms.MessageBoxIcon.Error
+            var formsIcon = icon == MessageBoxIcon.Error || icon == MessageBoxIcon.FatalError ? Forms.MessageBoxIcon.Error
                 : icon == MessageBoxIcon.Hand ? Forms.MessageBoxIcon.Hand
                 : icon == MessageBoxIcon.Exclamation ? Forms.MessageBoxIcon.Exclamation
                 : icon == MessageBoxIcon.Warning ? Forms.MessageBoxIcon.Warning

@@ -24,6 +24,13 @@ namespace prireTec.classes.solsaTec
         /// <summary>Der Schlüssel des Kontos (kShipperAccount).</summary>
         public int Id => kShipperAccount;
 
+        /// <summary>Das DHL-Konto, mit dem dieses verknüpft ist und dessen Abrechnungsnummern es ersetzt (0: keines).</summary>
+        public int kShipperAccountParent
+        {
+            get { return getInt("kShipperAccountParent"); }
+            set { set("kShipperAccountParent", value); }
+        }
+
         /// <summary>Der Name des Kontos in der Verwaltung.</summary>
         public string cName
         {

@@ -26,11 +26,25 @@ namespace CYLATRO.Common.Forms.ListView
         private List<ListViewColumn> _virtualColumns = new List<ListViewColumn>();
         private bool _overfillColumnsAdded;
         private bool _isLoading;
+        private bool[] _editable = new bool[0];
+        private TextBox _editor;
+        private EventHandler<BrightIdeasSoftware.ToolTipShowingEventArgs> _cellToolTipShowing;
 
         public event EventHandler SelectionChanged;
 
         /// <summary>The columns of the marked properties are made: the handlers may add virtual columns.</summary>
         public event EventHandler<ColumnsGeneratedEventArgs> ColumnsGenerated;
+
+        /// <summary>A row's tool tip is about to show: the handlers may give its text.</summary>
+        public event EventHandler<BrightIdeasSoftware.ToolTipShowingEventArgs> CellToolTipShowing
+        {
+            add
+            {
+                _cellToolTipShowing += value;
+                ShowItemToolTips = true;
+            }
+            remove { _cellToolTipShowing -= value; }
+        }
 
         public DataListView()
         {
@@ -241,6 +255,7 @@ namespace CYLATRO.Common.Forms.ListView
                 .ToArray();
             _properties = columns.Length > 0 ? columns.Select(c => c.Property).ToArray() : properties;
             _columnNames = columns.Length > 0 ? columns.Select(c => c.Attribute.DisplayName).ToArray() : properties.Select(p => p.Name).ToArray();
+            _editable = columns.Length > 0 ? columns.Select(c => c.Attribute.IsEditable && c.Property.CanWrite).ToArray() : new bool[_properties.Length];
             if (Columns.Count == 0)
             {
                 for (var i = 0; i < _properties.Length; i++)
@@ -266,6 +281,7 @@ namespace CYLATRO.Common.Forms.ListView
             Columns.Clear();
             _properties = new PropertyInfo[0];
             _columnNames = new string[0];
+            _editable = new bool[0];
             _virtualColumns = new List<ListViewColumn>();
             _overfillColumnsAdded = false;
             RebuildRows();
@@ -371,7 +387,85 @@ namespace CYLATRO.Common.Forms.ListView
         protected override void OnDoubleClick(EventArgs e)
         {
             base.OnDoubleClick(e);
+            // A cell of an editable column (ListViewColumnAttribute.IsEditable) is edited in place; elsewhere the edit
+            // command runs.
+            var hit = HitTest(PointToClient(Cursor.Position));
+            if (hit.Item != null && hit.SubItem != null && EditCell(hit.Item.Index, hit.Item.SubItems.IndexOf(hit.SubItem)))
+                return;
             EditCommand?.Fire();
+        }
+
+        /// <summary>
+        /// Edits the cell of the row and column in place, where its column is editable: Enter or leaving the cell writes
+        /// the text into the row's property, Escape drops it. False where the column is not editable.
+        /// </summary>
+        public bool EditCell(int row, int column)
+        {
+            if (row < 0 || row >= Items.Count || column < 0 || column >= _editable.Length || !_editable[column])
+                return false;
+            EndEdit(false);
+            var item = Items[row];
+            var property = _properties[column];
+            _editor = new TextBox { Name = "cellEditor", Bounds = item.SubItems[column].Bounds, Text = item.SubItems[column].Text };
+            var editor = _editor;
+            editor.KeyDown += (sender, e) =>
+            {
+                if (e.KeyCode == System.Windows.Forms.Keys.Enter || e.KeyCode == System.Windows.Forms.Keys.Escape)
+                {
+                    EndEdit(e.KeyCode == System.Windows.Forms.Keys.Enter);
+                    e.Handled = e.SuppressKeyPress = true;
+                }
+            };
+            editor.Leave += (sender, e) => EndEdit(true);
+            editor.Tag = new KeyValuePair<PropertyInfo, object>(property, item.Tag);
+            Controls.Add(editor);
+            editor.Focus();
+            return true;
+        }
+
+        private void EndEdit(bool save)
+        {
+            var editor = _editor;
+            if (editor == null)
+                return;
+            _editor = null;
+            var target = (KeyValuePair<PropertyInfo, object>)editor.Tag;
+            if (save)
+            {
+                try
+                {
+                    var type = Nullable.GetUnderlyingType(target.Key.PropertyType) ?? target.Key.PropertyType;
+                    target.Key.SetValue(target.Value, Convert.ChangeType(editor.Text, type, System.Globalization.CultureInfo.CurrentCulture));
+                }
+                catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is TargetInvocationException)
+                {
+                    // A text that the property does not take leaves its value as it was.
+                }
+
+                foreach (ListViewItem item in Items)
+                    if (ReferenceEquals(item.Tag, target.Value))
+                    {
+                        var texts = CellTexts(target.Value);
+                        for (var i = 0; i < texts.Length && i < item.SubItems.Count; i++)
+                            item.SubItems[i].Text = texts[i];
+                        Render(item);
+                    }
+            }
+
+            Controls.Remove(editor);
+            editor.Dispose();
+        }
+
+        protected override void OnItemMouseHover(ListViewItemMouseHoverEventArgs e)
+        {
+            if (_cellToolTipShowing != null && e.Item != null)
+            {
+                var args = new BrightIdeasSoftware.ToolTipShowingEventArgs { Model = e.Item.Tag };
+                _cellToolTipShowing(this, args);
+                e.Item.ToolTipText = args.Text ?? string.Empty;
+            }
+
+            base.OnItemMouseHover(e);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)

@@ -13,6 +13,7 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         Info = Information,
         Question,
         Warning,
-        Stop
+        Stop,
+        FatalError
     }
 }

@@ -68,7 +68,7 @@ public class ShipperAccountManagementForm : talteNor.cylatroForm.cylatroForm
         treeView.AfterSelect += (sender, e) => ShowAccount((ShipperAccountViewModel)e.Node.Tag);
         foreach (cylatroShipperaccount account in shipperAccountRepository.LoadAll())
         {
-            treeView.Nodes.Add(new TreeNode(account.cName) { Tag = new ShipperAccountViewModel(account, _shippingServiceProviders, _countries) });
+            treeView.Nodes.Add(new TreeNode(account.cName) { Tag = NewAccountViewModel(account) });
         }
     }
 
@@ -152,10 +152,19 @@ public class ShipperAccountManagementForm : talteNor.cylatroForm.cylatroForm
     private void AddAccount()
     {
         pnlAccount.Controls.Remove(lblEmptyList);
-        var account = new ShipperAccountViewModel(new cylatroShipperaccount(), _shippingServiceProviders, _countries);
+        var account = NewAccountViewModel(new cylatroShipperaccount());
         var node = new TreeNode(account.DisplayName) { Tag = account };
         treeView.Nodes.Add(node);
         treeView.SelectedNode = node;
+    }
+
+    /// <summary>The account as its control edits it; a DHL account's billing numbers open in their management.</summary>
+    private ShipperAccountViewModel NewAccountViewModel(cylatroShipperaccount account)
+    {
+        return new ShipperAccountViewModel(account, _shippingServiceProviders, _countries)
+        {
+            OpenDhlEkpManagementCommand = kShipperAccount => new DhlEkpManagementController().ShowDialog(new DhlEkpRepository(), kShipperAccount),
+        };
     }
 
     private void RemoveAccount()
