@@ -13,11 +13,13 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class KategorieverwaltungTests
     {
-        /// <summary>The category 5 "Tassen" below 2 "Küche".</summary>
-        private static drariLin.Tests.FakeConnection Datenbank()
+        /// <summary>The category 5 "Tassen" below 2 "Küche"; <paramref name="bild"/> is its stored picture.</summary>
+        private static drariLin.Tests.FakeConnection Datenbank(byte[] bild = null)
         {
             return new drariLin.Tests.FakeConnection((sql, parameters) =>
             {
+                if (bild != null && sql.StartsWith("SELECT * FROM tkategoriepict", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kKategoriePict", 3, "pict", bild, "Inet", "Y");
                 if (!sql.StartsWith("SELECT * FROM tKategorie WHERE", StringComparison.Ordinal))
                     return null;
                 return (int)parameters["@pk0"] == 5
@@ -31,6 +33,12 @@ namespace QuadeDor.Tests
         {
             return (sender, e) =>
             {
+                var meldung = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Name != "formKategorieDetails");
+                if (meldung != null)
+                {
+                    meldung.Close();
+                    return;
+                }
                 var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "formKategorieDetails");
                 if (dialog == null || dialog.Tag != null)
                     return;
@@ -103,6 +111,34 @@ namespace QuadeDor.Tests
                 Assert.That(versandklasseAn, Is.False);
                 Assert.That(fake.Statements.Select(s => s.Key).Where(s => s.Contains("tKategorie WHERE") || s.Contains("tkategoriepict")
                     || s.Contains("tKategorieAttribut") || s.Contains("tVersandklasse")), Is.Empty);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void Kategorieverwaltung_AStoredPictureThatCannotBeRead_IsReported_AndCanBeDeletedButNotExported()
+        {
+            var fake = Datenbank(new byte[] { 1, 2, 3 });
+            prireTec.DB.Verbindung = () => fake;
+            string groesse = null;
+            bool exportieren = true, loeschen = false;
+            EventHandler idle = PruefenUndAbbrechen(dialog =>
+            {
+                groesse = Text(dialog, "labelImageSize");
+                exportieren = dialog.Controls.Find("buttonExportImage", true).Single().Enabled;
+                loeschen = dialog.Controls.Find("buttonDeleteImage", true).Single().Enabled;
+            });
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_Kategorieverwaltung("127.0.0.1,1", "Wawi", "sa", "x", 1, 5, 2);
+
+                Assert.That(groesse, Is.EqualTo("Datenbankbild nicht benutzbar"));
+                Assert.That(exportieren, Is.False);
+                Assert.That(loeschen, Is.True);
             }
             finally
             {

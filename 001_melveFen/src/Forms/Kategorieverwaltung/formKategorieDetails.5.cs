@@ -111,11 +111,11 @@ namespace melveFen.Forms.Kategorieverwaltung
             groupBoxImage.Controls.Add(pictureBoxImage);
             labelImageFile = new cylatroLabel { Text = "Datei:" };
             textBoxImageFile = new cylatroTextBox();
-            labelImageSize = new cylatroLabel { AutoSize = true };
+            labelImageSize = new cylatroLabel { Name = "labelImageSize", AutoSize = true };
             labelImageUsage = new cylatroLabel { AutoSize = true };
             buttonLoadImage = new Button { Text = "Bild laden", AutoSize = true };
-            buttonDeleteImage = new Button { Text = "Bild löschen", AutoSize = true };
-            buttonExportImage = new Button { Text = "Bild exportieren", AutoSize = true };
+            buttonDeleteImage = new Button { Name = "buttonDeleteImage", Text = "Bild löschen", AutoSize = true };
+            buttonExportImage = new Button { Name = "buttonExportImage", Text = "Bild exportieren", AutoSize = true };
             var panelImage = Rows(labelImageFile, textBoxImageFile, null, labelImageSize, null, labelImageUsage,
                 null, buttonLoadImage, null, buttonDeleteImage, null, buttonExportImage);
             panelImage.Dock = DockStyle.Right;
