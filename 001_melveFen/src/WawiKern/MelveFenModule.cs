@@ -69,6 +69,13 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<ISteuervalidierungService, SteuervalidierungService>();
             typeRegistrar.RegisterTypeInstance<ISteuervalidierungDialogService, SteuervalidierungDialogService>();
             typeRegistrar.RegisterTypeInstance<ISteuereinstellungenHabenBeispieldatenDialogService, SteuereinstellungenHabenBeispieldatenDialogService>();
+            // The dialogs of the tax management, its tax classes and its tax keys.
+            typeRegistrar.RegisterTypeInstance<ITaxManagementService, TaxManagementService>();
+            typeRegistrar.RegisterTypeInstance<ITaxClassManagementService, TaxClassManagementService>();
+            typeRegistrar.RegisterTypeInstance<ITaxKeyManagementService, TaxKeyManagementService>();
+            // The sessions that let one client at a time run the eBay and the Amazon sync.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.MarktplatzEbayCom.IEbaySyncSessionService, EbaySyncSessionService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.IAmazonSyncSessionService, AmazonSyncSessionService>();
             // The start-up hooks of the program, run at login.
             foreach (var hook in AssemblyHelper.GetImplementationsOf<IStartupHook>(typeof(IStartupHook).Assembly))
             {

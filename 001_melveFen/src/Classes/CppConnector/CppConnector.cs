@@ -7,7 +7,11 @@ using System.Xml.Linq;
 using System.Data.SqlClient;
 using Microsoft.Win32;
 using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.CoreConnector.Contracts;
+using CYLATRO.Wawi.CoreConnector.Contracts.MarktplatzEbayCom;
+using CYLATRO.Wawi.CoreConnector.Contracts.Steuerverwaltung;
 using CYLATRO.Wawi.Login.Contracts.ApplicationServices;
+using melveFen.Classes.UniqueSessionManager;
 using melveFen.Forms;
 using melveFen.WawiKern;
 using prireTec;
@@ -29,6 +33,7 @@ public class CppConnector
     private IWin32Window _mainWindow;
     private System.Windows.Forms.Timer _watchdog;
     private bool _abgleichGestoppt;
+    private UniqueSessionToken _shopAbgleichSession;
 
     private IVerwaltung _verkaufsverwaltung;
     private IVerwaltung _versandverwaltung;
@@ -148,13 +153,41 @@ public class CppConnector
     }
 
     /// <summary>
-    /// Starts or stops the eBay, Amazon or shop synchronisation; canStart is 1 when a start may go ahead.
-    /// A stop makes <see cref="AbgleichSollWeiterlaufen"/> answer false until the next start.
+    /// Starts or stops the eBay (0), Amazon (1) or shop (2) synchronisation: a start takes the sync's session, which one
+    /// client at a time holds, and canStart is 1 when it was taken; a stop gives it back. A stop makes
+    /// <see cref="AbgleichSollWeiterlaufen"/> answer false until the next start.
     /// </summary>
     public void StartStopEbayAmazonShopSync(int ebayAmazonShop, int startStop, string info, ref int canStart)
     {
         _abgleichGestoppt = startStop == 0;
-        canStart = _abgleichGestoppt ? 0 : 1;
+        if (ebayAmazonShop == 2)
+        {
+            if (_abgleichGestoppt)
+            {
+                _shopAbgleichSession?.Dispose();
+                _shopAbgleichSession = null;
+            }
+            else if (_shopAbgleichSession == null)
+            {
+                _shopAbgleichSession = UniqueAbgleichSessionManager.Instance.TryEnter(UniqueAbgleichSessionManager.SessionTypes.Shopabgleich);
+                canStart = _shopAbgleichSession != null ? 1 : 0;
+                return;
+            }
+
+            canStart = 0;
+            return;
+        }
+
+        var sitzung = DiContainer.Instance;
+        if (_abgleichGestoppt)
+        {
+            (ebayAmazonShop == 0 ? sitzung.GetInstance<IEbaySyncSessionService>().StopSessionAsync() : sitzung.GetInstance<IAmazonSyncSessionService>().StopSessionAsync()).GetAwaiter().GetResult();
+            canStart = 0;
+            return;
+        }
+
+        bool gestartet = (ebayAmazonShop == 0 ? sitzung.GetInstance<IEbaySyncSessionService>().TryStartSessionAsync(info) : sitzung.GetInstance<IAmazonSyncSessionService>().TryStartSessionAsync(info)).GetAwaiter().GetResult();
+        canStart = gestartet ? 1 : 0;
     }
 
     /// <summary>Whether a running synchronisation should go on (no stop was asked for).</summary>
@@ -225,14 +258,11 @@ public class CppConnector
     // Stand-in: a window of the native main program that the first commit does not hold.
     public void XMLImport() => HauptprogrammFenster(nameof(XMLImport));
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
-    public void SteuerverwaltungShow() => HauptprogrammFenster(nameof(SteuerverwaltungShow));
+    public void SteuerverwaltungShow() => DiContainer.Instance.GetInstance<ITaxManagementService>().OpenDialogAsync().GetAwaiter().GetResult();
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
-    public void SteuerklassenverwaltungShow() => HauptprogrammFenster(nameof(SteuerklassenverwaltungShow));
+    public void SteuerklassenverwaltungShow() => DiContainer.Instance.GetInstance<ITaxClassManagementService>().OpenDialogAsync().GetAwaiter().GetResult();
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
-    public void SteuerschluesselverwaltungShow() => HauptprogrammFenster(nameof(SteuerschluesselverwaltungShow));
+    public void SteuerschluesselverwaltungShow() => DiContainer.Instance.GetInstance<ITaxKeyManagementService>().OpenDialogAsync().GetAwaiter().GetResult();
 
     // Stand-in: until the first commit's ControllerClasses/Ebay/EbayLeecherController compiles (the eBay area); WawiViewLocator.EbayLeecher runs it.
     public void EbayLeecher() => HauptprogrammFenster(nameof(EbayLeecher));

@@ -1,6 +1,5 @@
 namespace melveFen.Classes.CppConnector;
 
-using melveFen.Resources;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Wawi.CoreConnector;
 using System.Threading;
