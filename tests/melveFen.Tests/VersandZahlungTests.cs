@@ -493,6 +493,59 @@ namespace melveFen.Tests
             Assert.That(_fake.Inserted("tDHLEKP", "kShipperAccount"), Is.EqualTo(13));
         }
 
+        [Test]
+        public void DhlEkpManagement_LinkedAccountGetsARowForEachNumberOfItsParent_AndSavesTheNumberItEnters()
+        {
+            VergissSpalten("tDHLEKP");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider")
+                    ? FakeConnection.Row("kShippingServiceProvider", 10, "cName", "DHL", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi3)
+                : sql.StartsWith("SELECT * FROM tShipperAccount")
+                    ? FakeConnection.Row("kShipperAccount", 14, "cName", "DHL Filiale", "cUserName", "dhl", "kShippingServiceProvider", 10, "kShipperAccountParent", 13)
+                : sql.StartsWith("SELECT * FROM tDHLEKP WHERE kShipperAccount") && Equals(parameters["@kShipperAccount"], 13)
+                    ? Zeilen(FakeConnection.Row("kDHLEKP", 21, "kShipperAccount", 13, "kParentDHLEKP", 0, "cEkp", "123456789", "cAnmerkung", ""),
+                        FakeConnection.Row("kDHLEKP", 22, "kShipperAccount", 13, "kParentDHLEKP", 0, "cEkp", "987654321", "cAnmerkung", ""))
+                : sql.StartsWith("SELECT * FROM tDHLEKP WHERE kShipperAccount")
+                    ? FakeConnection.Row("kDHLEKP", 31, "kShipperAccount", 14, "kParentDHLEKP", 21, "cEkp", "111111111", "cAnmerkung", "")
+                : sql.StartsWith("SELECT TOP 0 * FROM tDHLEKP")
+                    ? Tabelle("kDHLEKP", "kShipperAccount", "kParentDHLEKP", "cEkp", "cAnmerkung")
+                : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("INSERT INTO tDHLEKP") ? FakeConnection.Row("kDHLEKP", 32)
+                : null);
+            int zeilen = -1;
+            EventHandler dialog = (sender, e) =>
+            {
+                var ekp = Application.OpenForms.OfType<melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.DHL.DhlAlternativeEkpManagementForm>().FirstOrDefault(f => f.Visible);
+                if (ekp == null || zeilen >= 0)
+                    return;
+                var liste = (CYLATRO.Common.Forms.ListView.DataListView)ekp.Controls.Find("dlvEKPList", true)[0];
+                zeilen = liste.Items.Count;
+                // The parent's second number has no alternative yet: its row comes after the stored one.
+                liste.EditCell(1, 1);
+                liste.Controls.Find("cellEditor", true)[0].Text = "222222222";
+                liste.Focus();
+                ((privaNix.cylatroDialogFooter)ekp.Controls.Find("footer", true)[0]).getButton(privaNix.cylatroFooterType.Save).PerformClick();
+            };
+            using (var form = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.ShipperAccountManagementForm(new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Application.Idle += dialog;
+                try
+                {
+                    Control<Button>(form, "btnOpenEkpManagement").PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= dialog;
+                }
+            }
+
+            Assert.That(zeilen, Is.EqualTo(2));
+            Assert.That(_fake.Inserted("tDHLEKP", "cEkp"), Is.EqualTo("222222222"));
+            Assert.That(_fake.Inserted("tDHLEKP", "kParentDHLEKP"), Is.EqualTo(22));
+            Assert.That(_fake.Inserted("tDHLEKP", "kShipperAccount"), Is.EqualTo(14));
+        }
+
         /// <summary>The record layer reads a table's columns once; the test's table has columns of its own.</summary>
         private static void VergissSpalten(string table)
         {
