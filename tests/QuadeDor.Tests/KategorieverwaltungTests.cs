@@ -20,6 +20,14 @@ namespace QuadeDor.Tests
             {
                 if (bild != null && sql.StartsWith("SELECT * FROM tkategoriepict", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kKategoriePict", 3, "pict", bild, "Inet", "Y");
+                if (sql == "SELECT TOP 0 * FROM tKategorie")
+                {
+                    var spalten = drariLin.Tests.FakeConnection.Row("kKategorie", 0, "kOberKategorie", 0, "cName", "", "cTitleTag", "", "nSort", 0);
+                    spalten.Rows.Clear();
+                    return spalten;
+                }
+                if (sql.StartsWith("SELECT COUNT(*) FROM tKategorie WHERE", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
                 if (!sql.StartsWith("SELECT * FROM tKategorie WHERE", StringComparison.Ordinal))
                     return null;
                 return (int)parameters["@pk0"] == 5
@@ -139,6 +147,35 @@ namespace QuadeDor.Tests
                 Assert.That(groesse, Is.EqualTo("Datenbankbild nicht benutzbar"));
                 Assert.That(exportieren, Is.False);
                 Assert.That(loeschen, Is.True);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void Kategorieverwaltung_OK_WritesTheChangedNameOfTheCategory()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "formKategorieDetails");
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "gespeichert";
+                dialog.Controls.Find("textBoxName", true).Single().Text = "Becher";
+                dialog.Controls.OfType<cylatroDialogFooter>().Single().getButton(cylatroFooterType.OK).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_Kategorieverwaltung("127.0.0.1,1", "Wawi", "sa", "x", 1, 5, 2);
+
+                var update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tKategorie SET", StringComparison.Ordinal));
+                Assert.That(update.Value["@pk0"], Is.EqualTo(5));
+                Assert.That(update.Value.Values, Has.Member("Becher"));
             }
             finally
             {

@@ -162,6 +162,27 @@ namespace melveFen.Forms.Kategorieverwaltung
             Name = "formKategorieDetails";
             ClientSize = new System.Drawing.Size(981, 690);
             dialogFooter.AssignToForm(this);
+            dialogFooter.getButton(cylatroFooterType.OK).Click += btnOk_Click;
+        }
+
+        /// <summary>
+        /// Saves what the dialog binds, as the save of the older version (formKategorieDetails.3.cs) begins: a new category
+        /// is inserted first and its language rows take its key, then the category and its language rows are written. The
+        /// rest of that save (visibility, rebate, shops, attributes, picture and the articles) names controls and
+        /// procedures this version does not hold.
+        /// </summary>
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            if (initializeView)
+            {
+                category.insertInDB();
+                foreach (cylatroKategoriesprache sprache in kategoriesprachen)
+                {
+                    sprache.kKategorie = category.kKategorie;
+                    sprache.FilledFromDB = false;
+                }
+            }
+            oDataBindingHandler.saveObjectsInDB();
         }
 
         /// <summary>A two-column table of label and field per row; a null label leaves its cell empty.</summary>
