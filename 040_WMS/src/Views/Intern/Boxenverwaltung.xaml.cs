@@ -249,7 +249,7 @@ namespace WMS.Views.Intern
                 // Format argument {0} is the count (empty for one box) and {1} is either the box
                 // id or the plural ending "en".
                 string text2 = lvBoxen.SelectedItems.Count == 1
-                    ? string.Format(GlobalWMS.Instance.getFehlertext(203000668), "", " " + lvBoxen.SelectedItem.GetStringOrDefault("cLHMId"))
+                    ? string.Format(GlobalWMS.Instance.getFehlertext(203000668), "", " " + ((cylatroObject)lvBoxen.SelectedItem).GetStringOrDefault("cLHMId"))
                     : string.Format(GlobalWMS.Instance.getFehlertext(203000668), lvBoxen.SelectedItems.Count + " ", "en");
 
                 cylatroMessageControl ctlAsk = new cylatroMessageControl();
@@ -280,7 +280,7 @@ namespace WMS.Views.Intern
                 if(anzahl > 0)
                     ShowMessage(string.Format(GlobalWMS.Instance.getFehlertext(203000641), anzahl), MessageType.Error, false);
                 else if (lvBoxen.SelectedItems.Count == 1)
-                    ShowMessage(string.Format(GlobalWMS.Instance.getFehlertext(203000669), lvBoxen.SelectedItem.GetStringOrDefault("cLHMId")), MessageType.Success, false);
+                    ShowMessage(string.Format(GlobalWMS.Instance.getFehlertext(203000669), ((cylatroObject)lvBoxen.SelectedItem).GetStringOrDefault("cLHMId")), MessageType.Success, false);
                 else
                     ShowMessage(string.Format(GlobalWMS.Instance.getFehlertext(203000670), lvBoxen.SelectedItems.Count), MessageType.Success, false);
 

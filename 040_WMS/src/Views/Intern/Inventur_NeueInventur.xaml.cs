@@ -10,6 +10,7 @@ using prireTec;
 using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using lanvaFen.Linq;
+using CYLATRO.Framework.Core.Tools.Linq;
 using WMS.Controls;
 using WMS.Core;
 using WMS.Core.Hilfsklassen;

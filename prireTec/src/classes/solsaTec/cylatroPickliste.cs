@@ -157,5 +157,25 @@ namespace prireTec.classes.solsaTec
                 "(SELECT CONVERT(FLOAT, ISNULL(SUM(fAnzahl), 0)) FROM tPicklistePos WHERE kPickliste = tPickliste.kPickliste AND nStatus >= 20 AND nStatus < 40) AS fMengeGepickt " +
                 "FROM tPickliste WHERE tPickliste.kPickliste = @kPickliste", new pelriTix("@kPickliste", kPickliste));
         }
+
+        /// <summary>
+        /// Wie viel vom Artikel für den Auftrag auf der Pickliste im Lager gepickt (Status 20), aber noch in keiner Box ist: so viel darf
+        /// ein Scan in die Box legen; mit der Charge und dem MHD, wo angegeben.
+        /// </summary>
+        public static decimal GetMaxMengeOfArtikelToPutInBox(int kPickliste, int kArtikel, int kWarenLager, string cMhd, string cCharge, int kBestellung)
+        {
+            DateTime dMhd;
+            bool bMhd = DateTime.TryParse(cMhd, out dMhd);
+            decimal fMenge;
+            return decimal.TryParse(DB.getScalar(
+                "SELECT ISNULL(SUM(Pos.fAnzahl), 0) FROM tPicklistePos Pos JOIN tPickliste ON tPickliste.kPickliste = Pos.kPickliste " +
+                "LEFT JOIN tWarenLagerEingang Eingang ON Eingang.kWarenLagerEingang = Pos.kWarenlagereingang " +
+                "WHERE Pos.kPickliste = @kPickliste AND Pos.kArtikel = @kArtikel AND Pos.kBestellung = @kBestellung AND tPickliste.kWarenLager = @kWarenLager " +
+                "AND Pos.nStatus = 20" + (string.IsNullOrEmpty(cCharge) ? "" : " AND Eingang.cChargenNr = @cCharge") +
+                (bMhd ? " AND CONVERT(DATE, Eingang.dMHD) = @dMhd" : ""),
+                new pelriTix("@kPickliste", kPickliste), new pelriTix("@kArtikel", kArtikel), new pelriTix("@kBestellung", kBestellung),
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMhd", bMhd ? (object)dMhd.Date : DBNull.Value)),
+                System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out fMenge) ? fMenge : 0;
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -180,6 +182,47 @@ namespace prireTec.classes.solsaTec
                 "DELETE FROM tPicklistePos WHERE kPicklistePos = @kPicklistePos AND fAnzahl <= 0",
                 new pelriTix("@fMenge", fMenge), new pelriTix("@kPicklistePos", kPicklistePos));
             fAnzahl -= (double)fMenge;
+        }
+
+        /// <summary>
+        /// Lädt die nächste gepickte Position (Status 20) der Pickliste im Lager, deren Artikel die gescannte Nummer trägt (Artikelnummer,
+        /// Barcode, eine aktive Nummer oder die EAN/UPC eines Gebindes), mit der Charge und dem MHD ihres Wareneingangs, wo angegeben und
+        /// verlangt (<paramref name="bCharge"/>, <paramref name="bMHD"/>); nach Pickpriorität. Dazu der Auftrag (tBestellung_kBestellung),
+        /// Name (cArtName), cTeilbar und cLagerArtikel des Artikels, ob er Charge oder MHD verlangt (nArtChargeMand, nArtMhdMand), wie
+        /// viele verschiedene die gepickten Positionen des Artikels auf der Pickliste haben (nChargeCnt, nMHDCnt) und die Stückzahl des
+        /// gescannten Gebindes (fGebAnzahl, 0: kein Gebinde). Ohne eine bleibt kPicklistePos 0.
+        /// </summary>
+        public bool getPicklistePosDataForPick(bool bMHD, bool bCharge, int kPickliste, string cCharge, string cMhd, string cArtikelNr, int kWarenLager)
+        {
+            DateTime dMhd;
+            bool bMitMhd = DateTime.TryParse(cMhd, out dMhd) && bMHD;
+            return fillFromDB(
+                "SELECT TOP 1 Pos.*, Pos.kBestellung AS tBestellung_kBestellung, @kWarenLager AS kWarenLager, tArtikel.cName AS cArtName, tArtikel.cTeilbar, tArtikel.cLagerArtikel, " +
+                "ISNULL(tArtikel.nCharge, 0) AS nArtChargeMand, ISNULL(tArtikel.nMHD, 0) AS nArtMhdMand, " +
+                "(SELECT COUNT(DISTINCT Gleich.cChargenNr) FROM tPicklistePos Andere JOIN tWarenLagerEingang Gleich ON Gleich.kWarenLagerEingang = Andere.kWarenlagereingang " +
+                "WHERE Andere.kPickliste = Pos.kPickliste AND Andere.kArtikel = Pos.kArtikel AND Andere.nStatus = 20 AND ISNULL(Gleich.cChargenNr, '') <> '') AS nChargeCnt, " +
+                "(SELECT COUNT(DISTINCT Gleich.dMHD) FROM tPicklistePos Andere JOIN tWarenLagerEingang Gleich ON Gleich.kWarenLagerEingang = Andere.kWarenlagereingang " +
+                "WHERE Andere.kPickliste = Pos.kPickliste AND Andere.kArtikel = Pos.kArtikel AND Andere.nStatus = 20) AS nMHDCnt, " +
+                "ISNULL((SELECT TOP 1 tGebinde.fAnzahl FROM tGebinde WHERE tGebinde.kArtikel = Pos.kArtikel AND (tGebinde.cEAN = @cArtikel OR tGebinde.cUPC = @cArtikel)), 0) AS fGebAnzahl " +
+                "FROM tPicklistePos Pos JOIN tPickliste ON tPickliste.kPickliste = Pos.kPickliste JOIN tArtikel ON tArtikel.kArtikel = Pos.kArtikel " +
+                "LEFT JOIN tWarenLagerEingang Eingang ON Eingang.kWarenLagerEingang = Pos.kWarenlagereingang " +
+                "WHERE Pos.kPickliste = @kPickliste AND tPickliste.kWarenLager = @kWarenLager AND Pos.nStatus = 20 " +
+                "AND (tArtikel.cArtNr = @cArtikel OR tArtikel.cBarcode = @cArtikel " +
+                "OR EXISTS (SELECT 1 FROM tArtikelSpeicher WHERE tArtikelSpeicher.kArtikel = Pos.kArtikel AND tArtikelSpeicher.cNummer = @cArtikel AND tArtikelSpeicher.nAktiv = 1) " +
+                "OR EXISTS (SELECT 1 FROM tGebinde WHERE tGebinde.kArtikel = Pos.kArtikel AND (tGebinde.cEAN = @cArtikel OR tGebinde.cUPC = @cArtikel))) " +
+                (bCharge && !string.IsNullOrEmpty(cCharge) ? "AND Eingang.cChargenNr = @cCharge " : "") +
+                (bMitMhd ? "AND CONVERT(DATE, Eingang.dMHD) = @dMhd " : "") +
+                "ORDER BY ISNULL(Pos.nPickPrio, 0), Pos.kPicklistePos",
+                new pelriTix("@kPickliste", kPickliste), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cArtikel", (cArtikelNr ?? "").Trim()),
+                new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMhd", bMitMhd ? (object)dMhd.Date : DBNull.Value));
+        }
+
+        /// <summary>Die Versandbox für den Auftrag der Position in ihrem Lager (<see cref="cylatroLhm.getBoxFromVersand"/>); ohne eine mit kLHM 0.</summary>
+        public cylatroLhm getVersandBox()
+        {
+            var oBox = new cylatroLhm();
+            oBox.getBoxFromVersand(kBestellung, kWarenLager, 0);
+            return oBox;
         }
     }
 }

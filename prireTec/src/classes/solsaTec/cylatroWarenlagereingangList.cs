@@ -202,6 +202,12 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMHD", bMHD ? (object)dMHD.Date : DBNull.Value));
         }
 
+        /// <summary>Wie mit dem MHD als Text; <see cref="DateTime.MinValue"/>: ohne MHD.</summary>
+        public void getWarenlagerEingaengeForWMSUmbuchung(int kArtikel, int kWarenLagerPlatz, int kWarenLager, DateTime dMHD, string cCharge)
+        {
+            getWarenlagerEingaengeForWMSUmbuchung(kArtikel, kWarenLagerPlatz, kWarenLager, dMHD == DateTime.MinValue ? "" : dMHD.ToShortDateString(), cCharge);
+        }
+
         /// <summary>Füllt die Liste mit den Wareneingängen mit Bestand in der Box.</summary>
         public void fillByLhm(int kLHM)
         {

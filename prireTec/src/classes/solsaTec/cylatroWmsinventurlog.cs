@@ -124,5 +124,12 @@ namespace prireTec.classes.solsaTec
             oVorhanden.updateInDB();
             return true;
         }
+
+        /// <summary>Setzt die gezählte Menge und den Unterschied zum Bestand der Zählung.</summary>
+        public static void UpdateAnzahl(int kWmsInventurlog, double fAnzahl, double fDifferenz)
+        {
+            DB.executeCommandSQL("UPDATE tWMSInventurLog SET fAnzahl = @fAnzahl, fDifferenz = @fDifferenz WHERE kWMSInventurLog = @kWMSInventurLog",
+                new pelriTix("@fAnzahl", fAnzahl), new pelriTix("@fDifferenz", fDifferenz), new pelriTix("@kWMSInventurLog", kWmsInventurlog));
+        }
     }
 }
