@@ -102,5 +102,23 @@ namespace WMS.Tests
             Assert.That(select, Does.Contain("AND kLHM = @kLHM"));
             Assert.That(fake.Sent("SELECT * FROM tWarenLagerEingang WHERE kArtikel").Single()["@kLHM"], Is.EqualTo(9));
         }
+
+        [TestCase(6, false, 0)]
+        [TestCase(4, true, 2)]
+        public void ReduceMenge_OfTheSessionsReceipts_TakesBackOnlyWhatIsStillThere(int menge, bool reduced, int updates)
+        {
+            var eingaenge = new cylatroWarenlagereingangList();
+            eingaenge.Add(new cylatroWarenlagereingang { kWarenLagerEingang = 8, fAnzahlAktuell = 3 });
+            eingaenge.Add(new cylatroWarenlagereingang { kWarenLagerEingang = 7, fAnzahlAktuell = 2 });
+
+            decimal bisher;
+            Assert.That(eingaenge.reduceMenge(menge, out bisher), Is.EqualTo(reduced));
+
+            Assert.That(bisher, Is.EqualTo(5m));
+            var sent = fake.Sent("UPDATE tWarenLagerEingang SET fAnzahl = fAnzahl - @fMenge");
+            Assert.That(sent.Count, Is.EqualTo(updates));
+            if (reduced)
+                Assert.That(sent.Select(p => p["@fMenge"]), Is.EqualTo(new object[] { 3m, 1m }));
+        }
     }
 }

@@ -149,5 +149,24 @@ namespace prireTec.classes.solsaTec
                 "HAVING SUM(Pos.fAnzahl) < (SELECT SUM(Teil.nAnzahl) FROM tbestellpos Teil WHERE Teil.tBestellung_kBestellung = tBestellung.kBestellung " +
                 "AND Teil.cUnique = Bestellpos.cUnique) ORDER BY 2", true, new pelriTix("@kWarenLager", kWarenLager));
         }
+
+        /// <summary>
+        /// Füllt die Liste mit den Boxen des Lagers auf Plätzen der beiden Platztypen, nur auf dem Platz, wo er größer 0 ist; dazu
+        /// Platz (cWarenlagerPlatz), Status (nLhmStatus), Bestellung (cBestellung) und was in der Box liegt (fInBoxGesAnz), nach Nummer.
+        /// </summary>
+        public void fillWithBoxenFromLhm(int kWarenLagerPlatz, int kWarenLager, int nPlatztyp1, int nPlatztyp2)
+        {
+            fillListFromDB(
+                "SELECT tLHM.*, tWarenLagerPlatz.cName AS cWarenlagerPlatz, tLHMStatus.nStatus AS nLhmStatus, tLHMStatus.kBestellung, " +
+                "tBestellung.cBestellNr AS cBestellung, ISNULL(tInBox.fMenge, 0) AS fInBoxGesAnz FROM tLHM " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tLHM.kWarenLagerPlatz " +
+                "LEFT JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus " +
+                "LEFT JOIN tBestellung ON tBestellung.kBestellung = tLHMStatus.kBestellung " +
+                "LEFT JOIN (SELECT kLHM, CONVERT(FLOAT, SUM(fAnzahlAktuell)) AS fMenge FROM tWarenLagerEingang WHERE fAnzahlAktuell > 0 GROUP BY kLHM) tInBox ON tInBox.kLHM = tLHM.kLHM " +
+                "WHERE tLHM.kWarenlager = @kWarenLager AND tWarenLagerPlatz.kWarenLagerPlatzTyp IN (@nPlatztyp1, @nPlatztyp2) " +
+                "AND (@kWarenLagerPlatz = 0 OR tLHM.kWarenLagerPlatz = @kWarenLagerPlatz) ORDER BY tLHM.cLHMId", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nPlatztyp1", nPlatztyp1), new pelriTix("@nPlatztyp2", nPlatztyp2),
+                new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+        }
     }
 }

@@ -97,5 +97,19 @@ namespace prireTec.classes.solsaTec
             lListe.fillListFromDB("SELECT * FROM tPickliste WHERE kPickliste = @kPickliste", true, new pelriTix("@kPickliste", kPickliste));
             return lListe;
         }
+
+        /// <summary>
+        /// Die Picklisten des Lagers mit einer Position des Artikels (eine seiner Nummern), die noch in keiner Box ist (Status unter 30).
+        /// <paramref name="lGescannteArtikel"/> (die schon so gesuchten Nummern) wirkt hier nicht.
+        /// </summary>
+        public static cylatroPicklisteList GetAllWithArtikelForBox(string cArtikel, int kWarenLager, System.Collections.Generic.List<string> lGescannteArtikel)
+        {
+            var lPicklisten = new cylatroPicklisteList();
+            lPicklisten.fillListFromDB("SELECT * FROM tPickliste WHERE kWarenLager = @kWarenLager AND kPickliste IN (SELECT Pos.kPickliste FROM tPicklistePos Pos " +
+                "JOIN tArtikel ON tArtikel.kArtikel = Pos.kArtikel WHERE Pos.nStatus < 30 AND (tArtikel.cArtNr = @cArtikel OR tArtikel.cBarcode = @cArtikel " +
+                "OR EXISTS (SELECT 1 FROM tArtikelSpeicher WHERE tArtikelSpeicher.kArtikel = Pos.kArtikel AND tArtikelSpeicher.cNummer = @cArtikel AND tArtikelSpeicher.nAktiv = 1))) " +
+                "ORDER BY kPickliste", true, new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cArtikel", cArtikel ?? ""));
+            return lPicklisten;
+        }
     }
 }

@@ -331,5 +331,25 @@ namespace prireTec.classes.solsaTec
             lListe.fillListFromDB("SELECT * FROM tPicklistePos WHERE kPickliste = @kPickliste", true, new pelriTix("@kPickliste", kPickliste));
             return lListe;
         }
+
+        /// <summary>Die Positionen der Pickliste im Lager, die noch in keiner Box sind (Status unter 30), mit ihrem Artikel (cArtNr, cName).</summary>
+        public void getNotInBoxPos(int kPickliste, int kWarenLager)
+        {
+            fillListFromDB("SELECT Pos.*, tArtikel.cArtNr, tArtikel.cName FROM tPicklistePos Pos JOIN tPickliste ON tPickliste.kPickliste = Pos.kPickliste " +
+                "JOIN tArtikel ON tArtikel.kArtikel = Pos.kArtikel WHERE Pos.kPickliste = @kPickliste AND tPickliste.kWarenLager = @kWarenLager AND Pos.nStatus < 30 " +
+                "ORDER BY ISNULL(Pos.nPickPrio, 0), Pos.kPicklistePos", true, new pelriTix("@kPickliste", kPickliste), new pelriTix("@kWarenLager", kWarenLager));
+        }
+
+        /// <summary>
+        /// Die Positionen der Auftragsposition, die in Arbeit sind (auf einer Pickliste, Status unter 40), mit Pickliste, Platz
+        /// (cWarenLagerPlatz), Charge und MHD ihres Wareneingangs.
+        /// </summary>
+        public void getAllInWork(int kBestellPos)
+        {
+            fillListFromDB("SELECT Pos.*, tWarenLagerPlatz.cName AS cWarenLagerPlatz, Eingang.cChargenNr, Eingang.dMHD FROM tPicklistePos Pos " +
+                "LEFT JOIN tWarenLagerEingang Eingang ON Eingang.kWarenLagerEingang = Pos.kWarenlagereingang " +
+                "LEFT JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = Pos.kWarenLagerPlatz " +
+                "WHERE Pos.kBestellPos = @kBestellPos AND Pos.nStatus < 40 ORDER BY Pos.kPickliste, Pos.kPicklistePos", true, new pelriTix("@kBestellPos", kBestellPos));
+        }
     }
 }

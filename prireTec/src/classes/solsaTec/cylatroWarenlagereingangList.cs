@@ -316,5 +316,48 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kPickliste", kPickliste), new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLager", kWarenLager),
                 new pelriTix("@cCharge", cCharge ?? ""));
         }
+
+        /// <summary>
+        /// Füllt die Liste mit den Wareneingängen der Sitzung mit Bestand: der Artikel auf dem Platz des Lagers, mit MHD
+        /// (<see cref="DateTime.MinValue"/>: jedes) und Charge (leer: jede), wo angegeben; die neuesten zuerst.
+        /// </summary>
+        public void getWarenlagerEingaengeForSessionId(int kArtikel, int kWarenLagerPlatz, int kWarenLager, long kSessionID, DateTime dMHD, string cCharge)
+        {
+            fillListFromDB("SELECT tWarenLagerEingang.* FROM tWarenLagerEingang JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
+                "WHERE tWarenLagerEingang.kSessionID = @kSessionID AND tWarenLagerEingang.kArtikel = @kArtikel AND tWarenLagerEingang.kWarenLagerPlatz = @kWarenLagerPlatz " +
+                "AND tWarenLagerPlatz.kWarenLager = @kWarenLager AND tWarenLagerEingang.fAnzahlAktuell > 0" +
+                (string.IsNullOrEmpty(cCharge) ? "" : " AND tWarenLagerEingang.cChargenNr = @cCharge") +
+                (dMHD == DateTime.MinValue ? "" : " AND CONVERT(DATE, tWarenLagerEingang.dMHD) = @dMHD") +
+                " ORDER BY tWarenLagerEingang.dErstellt DESC, tWarenLagerEingang.kWarenLagerEingang DESC", true,
+                new pelriTix("@kSessionID", kSessionID), new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz),
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMHD", dMHD.Date));
+        }
+
+        /// <summary>
+        /// Nimmt die Menge von den Wareneingängen der Liste zurück (Menge und Bestand), der Reihe nach, solange sie Bestand haben.
+        /// Falsch, wenn sie zusammen weniger als die Menge haben: dann bleibt alles, wie es ist. <paramref name="fBisherigeMenge"/>
+        /// ist ihr Bestand vorher.
+        /// </summary>
+        public bool reduceMenge(decimal fMenge, out decimal fBisherigeMenge)
+        {
+            fBisherigeMenge = getMengeGesamt();
+            if (fMenge <= 0 || fBisherigeMenge < fMenge)
+                return false;
+            decimal fOffen = fMenge;
+            foreach (cylatroWarenlagereingang oEingang in this)
+            {
+                decimal fTeil = Math.Min(fOffen, (decimal)oEingang.fAnzahlAktuell);
+                if (fTeil <= 0)
+                    continue;
+                DB.executeCommandSQL("UPDATE tWarenLagerEingang SET fAnzahl = fAnzahl - @fMenge, fAnzahlAktuell = fAnzahlAktuell - @fMenge WHERE kWarenLagerEingang = @kWarenLagerEingang",
+                    new pelriTix("@fMenge", fTeil), new pelriTix("@kWarenLagerEingang", oEingang.kWarenLagerEingang));
+                oEingang.fAnzahl -= (double)fTeil;
+                oEingang.fAnzahlAktuell -= (double)fTeil;
+                fOffen -= fTeil;
+                if (fOffen <= 0)
+                    break;
+            }
+            return true;
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace prireTec.classes.solsaTec
 {
@@ -137,6 +138,16 @@ namespace prireTec.classes.solsaTec
                 (nBesondereWEPlaetze == 1 ? " AND kWarenLagerPlatzTyp = @nWareneingang" : "") + " ORDER BY cName", true,
                 new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nAktiv", (int)cylatroWarenlagerplatzBase.Status.Aktiv),
                 new pelriTix("@nWareneingang", (int)cylatroWarenlagerplatzBase.Platztyp.Wareneingang));
+        }
+
+        /// <summary>Die Plätze des Lagers mit einem der Platztypen, nach Namen.</summary>
+        public void fillbyPlatztyp(int[] nPlatztypen, int kWarenLager)
+        {
+            var lParameter = new System.Collections.Generic.List<pelriTix> { new pelriTix("@kWarenLager", kWarenLager) };
+            for (int i = 0; i < nPlatztypen.Length; i++)
+                lParameter.Add(new pelriTix("@nTyp" + i, nPlatztypen[i]));
+            fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager AND kWarenLagerPlatzTyp IN (" +
+                (nPlatztypen.Length == 0 ? "NULL" : string.Join(", ", nPlatztypen.Select((n, i) => "@nTyp" + i))) + ") ORDER BY cName", true, lParameter.ToArray());
         }
     }
 }
