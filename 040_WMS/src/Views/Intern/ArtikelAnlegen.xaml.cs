@@ -676,7 +676,7 @@ namespace WMS.Views.Intern
             {
                 // In create mode the number is looked up first only to detect a duplicate. A found
                 // key makes the check below refuse the save.
-                oArtikel.fillByArtNrOnly(this.tbArtikelNr.Text.Trim());
+                oArtikel.fillByArtNr(this.tbArtikelNr.Text.Trim());
             }
             else
             {

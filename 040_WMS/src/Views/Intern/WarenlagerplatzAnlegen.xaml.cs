@@ -333,7 +333,7 @@ namespace WMS.Views.Intern
 			if (oWarenLagerPlatz == null || oWarenLagerPlatz.cName != tbPlatzOne.Text.Trim())
 			{
 				cylatroWarenlagerplatz oCheckWarenlagerPlatz = new cylatroWarenlagerplatz();
-				oCheckWarenlagerPlatz.fillByWarenLagerPlatz(tbPlatzOne.Text.Trim(), GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
+				oCheckWarenlagerPlatz.fillByWarenLagerPlatzNurLagerplatz(tbPlatzOne.Text.Trim(), GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
 				if (oCheckWarenlagerPlatz.kWarenLagerPlatz > 0)
 				{
 					ShowMessage(GlobalWMS.Instance.getFehlertext(203000174), MessageType.Error, false);

@@ -36,6 +36,25 @@ namespace prireTec.classes.solsaTec
             fillListFromDB("SELECT TOP (@nMax) tLieferant.* FROM tLieferant WHERE 1 = 1" + cBedingungen + " ORDER BY tLieferant.cFirma", true, lParameter.ToArray());
         }
 
+        /// <summary>
+        /// Wahr, wenn ein Lieferant in irgendeinem Lager offene Bestellungen (bestellt mehr als geliefert) mit allen gescannten Artikeln
+        /// (eine ihrer aktiven Nummern) hat.
+        /// </summary>
+        public static bool AreScansInLieferantenInAllLager(List<string> lEingaben)
+        {
+            var lParameter = new List<pelriTix>();
+            string cBedingungen = "";
+            for (int i = 0; i < lEingaben.Count; i++)
+            {
+                lParameter.Add(new pelriTix("@cEingabe" + i, lEingaben[i]));
+                cBedingungen += " AND EXISTS (SELECT 1 FROM tLieferantenBestellungPos " +
+                    "JOIN tLieferantenBestellung ON tLieferantenBestellung.kLieferantenBestellung = tLieferantenBestellungPos.kLieferantenBestellung " +
+                    "JOIN tArtikelSpeicher ON tArtikelSpeicher.kArtikel = tLieferantenBestellungPos.kArtikel AND tArtikelSpeicher.cNummer = @cEingabe" + i + " AND tArtikelSpeicher.nAktiv = 1 " +
+                    "WHERE tLieferantenBestellung.kLieferant = tLieferant.kLieferant AND tLieferantenBestellungPos.fMenge > ISNULL(tLieferantenBestellungPos.fMengeGeliefert, 0))";
+            }
+            return DB.getScalar("SELECT COUNT(*) FROM tLieferant WHERE 1 = 1" + cBedingungen, lParameter.ToArray()) != "0";
+        }
+
         /// <summary>Alle Lieferanten, nach Firma.</summary>
         public static cylatroLieferantList FindAll()
         {

@@ -10,7 +10,7 @@ namespace prireTec.classes.solsaTec
         /// einen Pickwagen sind, nach Taste. <paramref name="bOption1"/> und <paramref name="bOption2"/> (die Auswahl des WMS)
         /// wirken hier nicht.
         /// </summary>
-        public void fillListQuickSlotVorlagen(int kWarenLager, bool bOption1, bool bOption2)
+        public void fillListQuickSlotVorlagen(int kWarenLager, bool bOption1, bool bOption2 = false)
         {
             fillListFromDB("SELECT * FROM tPicklisteVorlage WHERE nIstVorlage = 1 AND nQuickSlot > 0 AND kWarenlager = @kWarenLager " +
                 "AND ISNULL(kRollendeKommissionierungPickwagen, 0) = 0 ORDER BY nQuickSlot", true, new pelriTix("@kWarenLager", kWarenLager));

@@ -165,5 +165,13 @@ namespace prireTec.classes.solsaTec
             int.TryParse(DB.getScalar("EXEC spGetAndUpdatePK tWarenLagerEingangSessionID"), out kWarenLagerEingangSessionID);
             return kWarenLagerEingangSessionID;
         }
+
+        /// <summary>Lädt einen Wareneingang des Artikels im Lager (den neuesten); ohne einen bleibt kWarenLagerEingang 0.</summary>
+        public bool fillByArtikel(int kArtikel, int kWarenLager)
+        {
+            return fillFromDB("SELECT TOP 1 tWarenLagerEingang.* FROM tWarenLagerEingang JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
+                "WHERE tWarenLagerEingang.kArtikel = @kArtikel AND tWarenLagerPlatz.kWarenLager = @kWarenLager ORDER BY tWarenLagerEingang.kWarenLagerEingang DESC",
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }

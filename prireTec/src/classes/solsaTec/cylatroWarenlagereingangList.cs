@@ -359,5 +359,12 @@ namespace prireTec.classes.solsaTec
             }
             return true;
         }
+
+        /// <summary>Füllt die Liste mit den Wareneingängen auf dem Platz, deren Bestand für Picklistenpositionen reserviert ist.</summary>
+        public void fillByReservedArticleOnLocation(int kWarenLagerPlatz)
+        {
+            fillListFromDB("SELECT * FROM tWarenLagerEingang WHERE kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlReserviertPickpos > 0", true,
+                new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+        }
     }
 }

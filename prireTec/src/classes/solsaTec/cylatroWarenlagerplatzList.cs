@@ -149,5 +149,13 @@ namespace prireTec.classes.solsaTec
             fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager AND kWarenLagerPlatzTyp IN (" +
                 (nPlatztypen.Length == 0 ? "NULL" : string.Join(", ", nPlatztypen.Select((n, i) => "@nTyp" + i))) + ") ORDER BY cName", true, lParameter.ToArray());
         }
+
+        /// <summary>Die aktiven Wareneingangsplätze des Lagers, nach Namen.</summary>
+        public void fillCompleteByActivWePlaetze(int kWarenLager)
+        {
+            fillListFromDB("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager AND nStatus = @nAktiv AND kWarenLagerPlatzTyp = @nWareneingang ORDER BY cName", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nAktiv", (int)cylatroWarenlagerplatzBase.Status.Aktiv),
+                new pelriTix("@nWareneingang", (int)cylatroWarenlagerplatzBase.Platztyp.Wareneingang));
+        }
     }
 }

@@ -125,10 +125,10 @@ namespace prireTec.classes.solsaTec
             return true;
         }
 
-        /// <summary>Setzt die gezählte Menge und den Unterschied zum Bestand der Zählung.</summary>
-        public static void UpdateAnzahl(int kWmsInventurlog, double fAnzahl, double fDifferenz)
+        /// <summary>Setzt die gezählte Menge und den Unterschied zum Bestand der Zählung; gibt die Zahl der geänderten Zeilen zurück.</summary>
+        public static int UpdateAnzahl(int kWmsInventurlog, double fAnzahl, double fDifferenz)
         {
-            DB.executeCommandSQL("UPDATE tWMSInventurLog SET fAnzahl = @fAnzahl, fDifferenz = @fDifferenz WHERE kWMSInventurLog = @kWMSInventurLog",
+            return DB.executeCommandSQL("UPDATE tWMSInventurLog SET fAnzahl = @fAnzahl, fDifferenz = @fDifferenz WHERE kWMSInventurLog = @kWMSInventurLog",
                 new pelriTix("@fAnzahl", fAnzahl), new pelriTix("@fDifferenz", fDifferenz), new pelriTix("@kWMSInventurLog", kWmsInventurlog));
         }
     }

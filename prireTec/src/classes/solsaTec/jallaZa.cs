@@ -378,5 +378,11 @@ namespace prireTec.classes.solsaTec
             get { return get("cUNNummer", true); }
             set { set("cUNNummer", value); }
         }
+
+        /// <summary>Lädt den Artikel aus der Sicht des WMS (vWMSArtikel); wahr, wenn es ihn gibt.</summary>
+        public bool fillbyWMSArtikel(int kArtikel)
+        {
+            return fillFromDB("SELECT TOP 1 * FROM vWMSArtikel WHERE kArtikel = @kArtikel", new pelriTix("@kArtikel", kArtikel));
+        }
     }
 }
