@@ -30,13 +30,14 @@ namespace lanvaFen.Image
         }
 
         /// <summary>Das Bild aus den Bilddaten; null, wenn sie keines sind.</summary>
-        public static System.Drawing.Image CreateFromImageData(byte[] aDaten)
+        public static System.Drawing.Bitmap CreateFromImageData(byte[] aDaten)
         {
             if (aDaten == null || aDaten.Length == 0)
                 return null;
             try
             {
-                return System.Drawing.Image.FromStream(new MemoryStream(aDaten));
+                using (System.Drawing.Image oBild = System.Drawing.Image.FromStream(new MemoryStream(aDaten)))
+                    return new System.Drawing.Bitmap(oBild);
             }
             catch (System.ArgumentException)
             {

@@ -5,7 +5,7 @@ namespace prireTec.classes.Models.Bilder
     /// <summary>
     /// Ein Bild aus tBild.
     /// </summary>
-    public class Bild : IBild
+    public class Bild : IBild, IBilddaten
     {
         /// <summary>Lädt das Bild <paramref name="kBild"/>; ohne Datensatz bleiben die Bilddaten leer (null).</summary>
         public Bild(int kBild)
@@ -16,6 +16,18 @@ namespace prireTec.classes.Models.Bilder
                 Bilddaten = oBild.bBild;
                 VorschauBilddaten = oBild.bVorschauBild;
             }
+        }
+
+        /// <summary>Die Bilddaten des Vorschaubilds des Bildes <paramref name="kBild"/>; null, wenn es keins gibt.</summary>
+        public static byte[] GetVorschaubild(int kBild)
+        {
+            return new Bild(kBild).VorschauBilddaten;
+        }
+
+        /// <summary>Das Bild <paramref name="kBild"/> (tBild).</summary>
+        public static IBild FindByBildNummerOhneBilddaten(int kBild)
+        {
+            return new Bild(kBild);
         }
 
         public byte[] Bilddaten { get; }
