@@ -214,6 +214,39 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Wareneingang_OpensTheGoodsInOnTheWarehousesForAUserWithTheRight()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tBenutzerRecht"))
+                    return FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.WARENEINGANG);
+                if (sql == "SELECT * FROM tWarenLager")
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Lager1");
+                return null;
+            });
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            var lager = new List<string>();
+            int result = 1;
+
+            List<string> dialoge;
+            try
+            {
+                dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_Wareneingang("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                    dialog => lager.AddRange(((ComboBox)dialog.Controls.Find("cbLager", true).Single()).Items.Cast<object>().Select(l => l.ToString())));
+            }
+            finally
+            {
+                // The rights read for the user stay until cleared; other tests' users hold others.
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge, Is.EqualTo(new[] { "Wareneingang" }));
+            Assert.That(lager, Is.EqualTo(new[] { "Lager1" }));
+        }
+
+        [Test]
         public void WarenLagerPlatzSelect_ReturnsTheLocationChosenInTheWarehouse()
         {
             Database((sql, p) =>

@@ -720,8 +720,16 @@ AND cRechnername = '{2}'";
     /// </summary>
     public new void Clear()
     {
-      // The base Clear also removes the columns, so the headers are rebuilt right after it.
-      base.Clear();
+      // The base Clear also removes the columns, so the headers are rebuilt right after it. A virtual list holds no
+      // items of its own: Mono's Items.Clear refuses one, where Windows lets it pass, so there only its size and
+      // columns are reset.
+      if (VirtualMode)
+      {
+        VirtualListSize = 0;
+        Columns.Clear();
+      }
+      else
+        base.Clear();
       showHeaders();
     }
 
