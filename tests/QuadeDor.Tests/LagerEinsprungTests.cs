@@ -247,6 +247,31 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Wareneingang_WithoutTheRight_ShowsTheMissingRightInsteadOfTheGoodsIn()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            Database((sql, p) => sql == "SELECT * FROM tWarenLager" ? FakeConnection.Row("kWarenLager", 2, "cName", "Lager1") : null);
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            var titel = new List<string>();
+            int result = 1;
+
+            List<string> dialoge;
+            try
+            {
+                dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_Wareneingang("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                    dialog => titel.Add(dialog.Text));
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge, Has.None.EqualTo("Wareneingang"));
+            Assert.That(titel, Is.EqualTo(new[] { melveFen.Forms.WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.Wareneingang_HatBenutzerRecht_Fehlende_Berechtigung }));
+        }
+
+        [Test]
         public void WarenLagerPlatzSelect_ReturnsTheLocationChosenInTheWarehouse()
         {
             Database((sql, p) =>
