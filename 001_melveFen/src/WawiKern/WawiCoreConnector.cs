@@ -15,6 +15,9 @@ namespace melveFen.WawiKern
         /// <summary>Resolves the services registered with the framework's container.</summary>
         public static CYLATRO.Infrastructure.Ioc.InstanceResolver InstanceResolver { get; } = new CYLATRO.Infrastructure.Ioc.InstanceResolver();
 
+        /// <summary>The new shell's window controller; none without the shell.</summary>
+        public static CYLATRO.Wawi.Contracts.Shell.IWawiShellController WawiShellController => null;
+
         /// <summary>The new shell's window; none without the shell.</summary>
         public static IntPtr GetWawiCoreWindowHandle()
         {

@@ -44,5 +44,16 @@ namespace CYLATRO.Shared.Extensions
                 throw new ArgumentException("The value must not be empty.", parameterName);
             }
         }
+
+        /// <summary>
+        /// Throws <see cref="ArgumentOutOfRangeException"/> when the value is zero or less.
+        /// </summary>
+        public static void ArgumentPositive(int value, string parameterName = null)
+        {
+            if (value <= 0)
+            {
+                throw new ArgumentOutOfRangeException(parameterName, value, "The value must be positive.");
+            }
+        }
     }
 }

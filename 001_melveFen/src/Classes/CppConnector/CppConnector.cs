@@ -30,18 +30,10 @@ public class CppConnector
 {
     private static readonly Lazy<CppConnector> _instance = new Lazy<CppConnector>(() => new CppConnector());
 
-    private IWin32Window _mainWindow;
+    private WawiViewLocator _viewLocator;
     private System.Windows.Forms.Timer _watchdog;
     private bool _abgleichGestoppt;
     private UniqueSessionToken _shopAbgleichSession;
-
-    private IVerwaltung _verkaufsverwaltung;
-    private IVerwaltung _versandverwaltung;
-    private IVerwaltung _zahlungsabgleich;
-    private IVerwaltung _lagerverwaltung;
-    private IVerwaltung _retourenverwaltung;
-    private IVerwaltung _statistik;
-    private IVerwaltung _marktplatzVerwaltungController;
 
     private CppConnector()
     {
@@ -50,33 +42,31 @@ public class CppConnector
     public static CppConnector Instance => _instance.Value;
 
     /// <summary>
-    /// The main program's window, owner of the dialogs; before the main program has handed it over, the last
-    /// open form.
+    /// The main program's window, owner of the dialogs (or the window promoted in its place); before the main program
+    /// has handed it over, the last open form.
     /// </summary>
-    public IWin32Window MainWindow => _hauptfenster.LastOrDefault() ?? _mainWindow ?? Application.OpenForms.Cast<Form>().LastOrDefault();
+    public IWin32Window MainWindow => _viewLocator?.MainWindow ?? Application.OpenForms.Cast<Form>().LastOrDefault();
 
-    /// <summary>The windows that took the main window's place while they are open (the update dialog), last one on top.</summary>
-    private readonly List<IWin32Window> _hauptfenster = new List<IWin32Window>();
+    /// <summary>
+    /// The engine of the main areas under the main program's window (the first commit's <see cref="WawiViewLocator"/>);
+    /// without a window handed over, the one without the new shell.
+    /// </summary>
+    private WawiViewLocator ViewLocator => _viewLocator ??= new WawiWithoutShellViewLocator();
 
     /// <summary>Makes the window the owner of the dialogs opened meanwhile.</summary>
-    public void PromoteToMainWindow(IWin32Window windowToPromote) => _hauptfenster.Add(windowToPromote);
+    public void PromoteToMainWindow(IWin32Window windowToPromote) => ViewLocator.PromoteToMainWindow(windowToPromote);
 
-    /// <summary>Gives the place back that the window took.</summary>
-    public void ReleaseWindow(IWin32Window windowToRelease) => _hauptfenster.Remove(windowToRelease);
+    /// <summary>Gives the main program's window its place back.</summary>
+    public void ReleaseWindow(IWin32Window windowToRelease) => ViewLocator.ReleaseWindow(windowToRelease);
 
-    /// <summary>Gives the place back that the window promoted last took.</summary>
-    public void ReleaseCurrentMainWindow()
-    {
-        if (_hauptfenster.Count > 0)
-        {
-            _hauptfenster.RemoveAt(_hauptfenster.Count - 1);
-        }
-    }
+    /// <summary>Gives the main program's window its place back.</summary>
+    public void ReleaseCurrentMainWindow() => ViewLocator.ReleaseCurrentMainWindow();
 
     /// <summary>Takes over the main program's window handle (CYLATRO_TestDLL's core start).</summary>
     public void SetMainWindowHandle(int nMainFormHandle)
     {
-        _mainWindow = new CppWindow(new IntPtr(nMainFormHandle));
+        _viewLocator?.Dispose();
+        _viewLocator = nMainFormHandle > 0 ? new WawiViewLocator(nMainFormHandle) : new WawiWithoutShellViewLocator();
         SynchronizationContext = System.Threading.SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
     }
 
@@ -86,25 +76,28 @@ public class CppConnector
     /// </summary>
     public System.Threading.SynchronizationContext SynchronizationContext { get; private set; }
 
-    public IVerwaltung Verkaufsverwaltung => Bereich(ref _verkaufsverwaltung, "melveFen.Forms.Verkaufsverwaltung.VerkaufsverwaltungController");
+    public IVerwaltung Verkaufsverwaltung => ViewLocator.Verkaufsverwaltung;
 
-    public IVerwaltung Versandverwaltung => Bereich(ref _versandverwaltung, "melveFen.Forms.Versandverwaltung.Versandverwaltung");
+    public IVerwaltung Versandverwaltung => ViewLocator.Versandverwaltung;
 
-    public IVerwaltung Zahlungsabgleich => Bereich(ref _zahlungsabgleich, "melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.ZahlungsverwaltungController");
+    public IVerwaltung Zahlungsabgleich => ViewLocator.Zahlungsabgleich;
 
-    public IVerwaltung Lagerverwaltung => Bereich(ref _lagerverwaltung, "melveFen.Forms.Umlagerung.Controller.LagerverwaltungController");
+    public IVerwaltung Lagerverwaltung => ViewLocator.Lagerverwaltung;
 
-    public IVerwaltung Retourenverwaltung => Bereich(ref _retourenverwaltung, "melveFen.Forms.Retouren.RetourenVerwaltung.Retourenverwaltung");
+    public IVerwaltung Retourenverwaltung => ViewLocator.Retourenverwaltung;
 
-    public IVerwaltung Statistik => Bereich(ref _statistik, "melveFen.Forms.Statistik.StatistikController");
+    public IVerwaltung Statistik => ViewLocator.Statistik;
 
-    public IVerwaltung MarktplatzVerwaltungController => Bereich(ref _marktplatzVerwaltungController, "melveFen.ControllerClasses.MarktplatzVerwaltungController");
+    public IVerwaltung MarktplatzVerwaltungController => ViewLocator.MarktplatzVerwaltungController;
+
+    /// <summary>The main area that was shown last.</summary>
+    public WawiViews GetLastFocusedView() => ViewLocator.GetLastFocusedView();
 
     /// <summary>
     /// Creates an area on first use and keeps it. The areas are found by name, as they come into the build one
     /// by one; an area that is not in the build yet is reported.
     /// </summary>
-    private static IVerwaltung Bereich(ref IVerwaltung oBereich, string cTyp)
+    internal static IVerwaltung Bereich(ref IVerwaltung oBereich, string cTyp)
     {
         if (oBereich == null)
         {
@@ -118,10 +111,7 @@ public class CppConnector
         return oBereich;
     }
 
-    public void WawiActivationChanged(int nState)
-    {
-        // Only the inactive state (0) concerns the new shell, which is not part of this build.
-    }
+    public void WawiActivationChanged(int nState) => ViewLocator.WawiActivationChanged(nState);
 
     public void ArtikelVerwaltungV2(ref IntPtr hWnd)
     {
@@ -133,13 +123,10 @@ public class CppConnector
 
     public void MarktplatzVerwaltung(ref IntPtr hWnd)
     {
-        hWnd = MarktplatzVerwaltungController.Handle;
+        hWnd = ViewLocator.GetWindowHandle(WawiViews.Marktplaetze);
     }
 
-    public void RefreshEbayMarktplatz()
-    {
-        _marktplatzVerwaltungController?.RefreshView();
-    }
+    public void RefreshEbayMarktplatz() => ViewLocator.RefreshEbayMarktplatz();
 
     /// <summary>
     /// .NET Framework 4.8 or later (its release number in the registry is at least 528040).
@@ -264,8 +251,8 @@ public class CppConnector
 
     public void SteuerschluesselverwaltungShow() => DiContainer.Instance.GetInstance<ITaxKeyManagementService>().OpenDialogAsync().GetAwaiter().GetResult();
 
-    // Stand-in: until the first commit's ControllerClasses/Ebay/EbayLeecherController compiles (the eBay area); WawiViewLocator.EbayLeecher runs it.
-    public void EbayLeecher() => HauptprogrammFenster(nameof(EbayLeecher));
+    /// <summary>The eBay listing import (WawiViewLocator.EbayLeecher: a stand-in until EbayLeecherController compiles).</summary>
+    public void EbayLeecher() => ViewLocator.EbayLeecher();
 
     /// <summary>
     /// Fetches the item specifics that eBay recommends for the category in the marketplace of the eBay account; fails

@@ -57,16 +57,22 @@ internal class WawiViewLocator : IDisposable
 
     private int _wawiMainWindowHandle;
     private Dashboard? _dashBoard;
-    private Beschaffungsverwaltung? _einkauf;
-    private LagerverwaltungController? _lagerverwaltung;
+    // Stand-in until Beschaffungsverwaltung compiles (its area's issue): the area as the connector finds it by name.
+    private IVerwaltung? _einkauf;
+    // Stand-in until LagerverwaltungController compiles (its area's issue): the area as the connector finds it by name.
+    private IVerwaltung? _lagerverwaltung;
     private IWin32Window? _mainWindow;
-    private MarktplatzVerwaltungController? _marktplatzVerwaltungController;
+    // Stand-in until MarktplatzVerwaltungController compiles (its area's issue): the area as the connector finds it by name.
+    private IVerwaltung? _marktplatzVerwaltungController;
     private Retourenverwaltung? _retourenverwaltung;
     private StatistikController? _statistik;
-    private VerkaufsverwaltungController? _verkaufsverwaltung;
-    private Versandverwaltung? _versandverwaltung;
+    // Stand-in until VerkaufsverwaltungController compiles (its area's issue): the area as the connector finds it by name.
+    private IVerwaltung? _verkaufsverwaltung;
+    // Stand-in until Versandverwaltung compiles (its area's issue): the area as the connector finds it by name.
+    private IVerwaltung? _versandverwaltung;
     private IWin32Window? _wawiMainWindow;
-    private ZahlungsverwaltungController? _zahlungsabgleich;
+    // Stand-in until ZahlungsverwaltungController compiles (its area's issue): the area as the connector finds it by name.
+    private IVerwaltung? _zahlungsabgleich;
     /// <summary>
     /// Every area built by the lazy properties is added once so Dispose can release it.
     /// </summary>
@@ -95,7 +101,8 @@ internal class WawiViewLocator : IDisposable
         private set { _mainWindow = value; }
     }
 
-    private ZahlungsverwaltungController Zahlungsabgleich
+    // Stand-in until ZahlungsverwaltungController compiles: the area as IVerwaltung.
+    internal IVerwaltung Zahlungsabgleich
     {
         get
         {
@@ -103,7 +110,8 @@ internal class WawiViewLocator : IDisposable
             // follow the same pattern.
             if (_zahlungsabgleich == null)
             {
-                _zahlungsabgleich = new ZahlungsverwaltungController();
+                // Stand-in until ZahlungsverwaltungController compiles: found by name, reported while it is not in the build.
+            CppConnector.Bereich(ref _zahlungsabgleich, "melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.ZahlungsverwaltungController");
                 _verwaltungen.Add(_zahlungsabgleich);
             }
 
@@ -111,13 +119,15 @@ internal class WawiViewLocator : IDisposable
         }
     }
 
-    private Versandverwaltung Versandverwaltung
+    // Stand-in until Versandverwaltung compiles: the area as IVerwaltung.
+    internal IVerwaltung Versandverwaltung
     {
         get
         {
             if (_versandverwaltung == null)
             {
-                _versandverwaltung = new Versandverwaltung();
+                // Stand-in until Versandverwaltung compiles: found by name, reported while it is not in the build.
+            CppConnector.Bereich(ref _versandverwaltung, "melveFen.Forms.Versandverwaltung.Versandverwaltung");
                 _verwaltungen.Add(_versandverwaltung);
             }
 
@@ -125,13 +135,15 @@ internal class WawiViewLocator : IDisposable
         }
     }
 
-    private VerkaufsverwaltungController Verkaufsverwaltung
+    // Stand-in until VerkaufsverwaltungController compiles: the area as IVerwaltung.
+    internal IVerwaltung Verkaufsverwaltung
     {
         get
         {
             if (_verkaufsverwaltung == null)
             {
-                _verkaufsverwaltung = new VerkaufsverwaltungController();
+                // Stand-in until VerkaufsverwaltungController compiles: found by name, reported while it is not in the build.
+            CppConnector.Bereich(ref _verkaufsverwaltung, "melveFen.Forms.Verkaufsverwaltung.VerkaufsverwaltungController");
                 _verwaltungen.Add(_verkaufsverwaltung);
             }
 
@@ -146,13 +158,15 @@ internal class WawiViewLocator : IDisposable
         get { return _dashBoard ?? (_dashBoard = Dashboard.CreateDashboard(Applikation.Wawi)); }
     }
 
-    private Beschaffungsverwaltung Beschaffung
+    // Stand-in until Beschaffungsverwaltung compiles: the area as IVerwaltung.
+    private IVerwaltung Beschaffung
     {
         get
         {
             if (_einkauf == null)
             {
-                _einkauf = new Beschaffungsverwaltung();
+                // Stand-in until Beschaffungsverwaltung compiles: found by name, reported while it is not in the build.
+            CppConnector.Bereich(ref _einkauf, "melveFen.Forms.Beschaffungsverwaltung.Beschaffungsverwaltung");
                 _verwaltungen.Add(_einkauf);
             }
 
@@ -160,7 +174,7 @@ internal class WawiViewLocator : IDisposable
         }
     }
 
-    private Retourenverwaltung Retourenverwaltung
+    internal Retourenverwaltung Retourenverwaltung
     {
         get
         {
@@ -174,7 +188,7 @@ internal class WawiViewLocator : IDisposable
         }
     }
 
-    private StatistikController Statistik
+    internal StatistikController Statistik
     {
         get
         {
@@ -188,13 +202,15 @@ internal class WawiViewLocator : IDisposable
         }
     }
 
-    private LagerverwaltungController Lagerverwaltung
+    // Stand-in until LagerverwaltungController compiles: the area as IVerwaltung.
+    internal IVerwaltung Lagerverwaltung
     {
         get
         {
             if (_lagerverwaltung == null)
             {
-                _lagerverwaltung = new LagerverwaltungController();
+                // Stand-in until LagerverwaltungController compiles: found by name, reported while it is not in the build.
+            CppConnector.Bereich(ref _lagerverwaltung, "melveFen.Forms.Umlagerung.Controller.LagerverwaltungController");
                 _verwaltungen.Add(_lagerverwaltung);
             }
 
@@ -202,13 +218,15 @@ internal class WawiViewLocator : IDisposable
         }
     }
 
-    private MarktplatzVerwaltungController MarktplatzVerwaltungController
+    // Stand-in until MarktplatzVerwaltungController compiles: the area as IVerwaltung.
+    internal IVerwaltung MarktplatzVerwaltungController
     {
         get
         {
             if (_marktplatzVerwaltungController == null)
             {
-                _marktplatzVerwaltungController = new MarktplatzVerwaltungController();
+                // Stand-in until MarktplatzVerwaltungController compiles: found by name, reported while it is not in the build.
+            CppConnector.Bereich(ref _marktplatzVerwaltungController, "melveFen.ControllerClasses.MarktplatzVerwaltungController");
                 _verwaltungen.Add(_marktplatzVerwaltungController);
             }
 
@@ -281,18 +299,16 @@ internal class WawiViewLocator : IDisposable
 
     internal void RefreshAmazonMarktplatz()
     {
-        _marktplatzVerwaltungController?.RefreshAmazon();
+        // Stand-in until MarktplatzVerwaltungController compiles: reloads the whole area instead of its Amazon part (RefreshAmazon).
+        _marktplatzVerwaltungController?.RefreshView();
     }
 
     internal void EbayLeecher()
     {
-        var ebayLeecher = new EbayLeecherController();
-        ebayLeecher.Run();
-        // Categories are reported even when the dialog is not confirmed with OK.
-        if (ebayLeecher.KategorienInserted)
-        {
-            WawiCoreConnector.KategorienChanged();
-        }
+        // Stand-in until ControllerClasses/Ebay/EbayLeecherController compiles (the eBay area): a plain window titled
+        // with its name, which inserts no categories (its KategorienInserted, reported through WawiCoreConnector.KategorienChanged).
+        using var ebayLeecher = new Form { Text = "EbayLeecherController" };
+        ebayLeecher.ShowDialog(MainWindow);
 
         if (ebayLeecher.DialogResult == DialogResult.OK)
         {
@@ -307,7 +323,8 @@ internal class WawiViewLocator : IDisposable
 
     internal void RefreshEbayMarktplatz()
     {
-        _marktplatzVerwaltungController?.RefreshEbay();
+        // Stand-in until MarktplatzVerwaltungController compiles: reloads the whole area instead of its eBay part (RefreshEbay).
+        _marktplatzVerwaltungController?.RefreshView();
     }
 
     internal void FocusView(WawiViews wawiView, ref nint hwnd)

@@ -36,5 +36,8 @@ namespace CYLATRO.Wawi.Produktion.Services
 
             onNavigationCompleting?.Invoke();
         }
+
+        // Stand-in: the new shell, which navigates by these addresses, is not in this build; the address names the area.
+        public Uri GetAreaNavigationUri() => new Uri("http://localhost/ProductionAreaNavigationTarget");
     }
 }

@@ -15,5 +15,8 @@ namespace CYLATRO.Wawi.Produktion.Contracts.Services
         /// </summary>
         Task OpenContentAreaAsync<TViewModel>(Action onNavigating, Action onNavigationCompleting, CancellationToken cancellationToken)
             where TViewModel : class;
+
+        /// <summary>The navigation address of the production area in the new shell.</summary>
+        Uri GetAreaNavigationUri();
     }
 }

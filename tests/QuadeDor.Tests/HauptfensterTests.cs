@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Forms;
+using melveFen.Classes.CppConnector;
+using NUnit.Framework;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The main areas under the main program's window, as the connector hands them out through the first commit's
+    /// WawiViewLocator: an area is created once under the window handed over (CYLATRO_Retourenverwaltung hands back its
+    /// window), and a window promoted in the main window's place owns the dialogs until it is released.
+    /// </summary>
+    [TestFixture]
+    public class HauptfensterTests
+    {
+        [Test]
+        public void Areas_AreCreatedOnceUnderTheMainWindow_AndAPromotedWindowOwnsTheDialogsUntilReleased()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) => null);
+            prireTec.DB.Verbindung = () => fake;
+            var connector = CppConnector.Instance;
+            using (var hauptfenster = new Form())
+            using (var dialog = new Form())
+            {
+                try
+                {
+                    connector.SetMainWindowHandle(hauptfenster.Handle.ToInt32());
+
+                    IntPtr hWnd = IntPtr.Zero;
+                    Assert.That(new CQuadeDor().CYLATRO_Retourenverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd), Is.EqualTo(0));
+                    Assert.That(connector.Retourenverwaltung.Handle, Is.EqualTo(hWnd).And.Not.EqualTo(IntPtr.Zero));
+                    Assert.That(connector.MainWindow.Handle, Is.EqualTo(hauptfenster.Handle));
+
+                    connector.PromoteToMainWindow(dialog);
+                    Assert.That(connector.MainWindow.Handle, Is.EqualTo(dialog.Handle));
+                    connector.ReleaseWindow(dialog);
+                    Assert.That(connector.MainWindow.Handle, Is.EqualTo(hauptfenster.Handle));
+                }
+                finally
+                {
+                    connector.SetMainWindowHandle(0);
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+    }
+}
