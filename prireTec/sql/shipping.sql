@@ -105,3 +105,66 @@ CREATE TABLE dbo.tDHLEKP (
     cEkp NVARCHAR(50) NOT NULL DEFAULT N'',
     cAnmerkung NVARCHAR(255) NOT NULL DEFAULT N''
 );
+
+-- The packing station's output rules (cylatroVersandkonfiguration, edited in 001's VersandkonfigurationBearbeiten):
+-- lists of keys separated by commas, empty: not restricted.
+IF OBJECT_ID(N'dbo.tVersandKonfiguration', N'U') IS NULL
+CREATE TABLE dbo.tVersandKonfiguration (
+    kVersandKonfiguration INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(60) NOT NULL,
+    nArt INT NOT NULL DEFAULT 0,
+    nAuftragsArt INT NOT NULL DEFAULT 0,
+    nAusfuehrungBei INT NOT NULL DEFAULT 0,
+    nVorgang INT NOT NULL DEFAULT 0,
+    nAnzahl INT NOT NULL DEFAULT 1,
+    nAnzahlProPaket TINYINT NOT NULL DEFAULT 0,
+    kFormular INT NOT NULL DEFAULT 0,
+    cText NVARCHAR(3000) NOT NULL DEFAULT N'',
+    kWarenlager INT NOT NULL DEFAULT 0,
+    fWertVon DECIMAL(25,13) NOT NULL DEFAULT 0,
+    fWertBis DECIMAL(25,13) NOT NULL DEFAULT 0,
+    fGewichtMin DECIMAL(25,13) NOT NULL DEFAULT 0,
+    fGewichtMax DECIMAL(25,13) NOT NULL DEFAULT 0,
+    nArtikelBreiteVon INT NOT NULL DEFAULT 0,
+    nArtikelBreiteBis INT NOT NULL DEFAULT 0,
+    nArtikelHoeheVon INT NOT NULL DEFAULT 0,
+    nArtikelHoeheBis INT NOT NULL DEFAULT 0,
+    nArtikelLaengeVon INT NOT NULL DEFAULT 0,
+    nArtikelLaengeBis INT NOT NULL DEFAULT 0,
+    cVersandartListe NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    nAlleOhneVersandart TINYINT NOT NULL DEFAULT 0,
+    cLaenderListeISO NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    nLandTyp INT NOT NULL DEFAULT 0,
+    cWarengruppen NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    nEnthaeltArtAusWarengruppe TINYINT NOT NULL DEFAULT 0,
+    nAlleOhneWarengruppe TINYINT NOT NULL DEFAULT 0,
+    cPlattformen NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    cShops NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    cFirmen NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    cZahlungsarten NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    nAlleOhneZahlungsart TINYINT NOT NULL DEFAULT 0,
+    cVersandklassen NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    cKundengruppen NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    cBenutzer NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    nDiffAdressRechnungLieferschein INT NOT NULL DEFAULT 0,
+    nEigeneFelderFilter INT NOT NULL DEFAULT 0,
+    nArtikelZustandFilter INT NOT NULL DEFAULT 0
+);
+
+IF OBJECT_ID(N'dbo.tVersandKonfigurationEigeneFelder', N'U') IS NULL
+CREATE TABLE dbo.tVersandKonfigurationEigeneFelder (
+    kVersandKonfiguration INT NOT NULL,
+    kAttribut INT NOT NULL,
+    cWert NVARCHAR(MAX) NULL,
+    nWertInt INT NULL,
+    fWertDecimal DECIMAL(25,13) NULL,
+    dWertDateTime DATETIME NULL,
+    PRIMARY KEY (kVersandKonfiguration, kAttribut)
+);
+
+IF OBJECT_ID(N'dbo.tVersandKonfigurationArtikelZustand', N'U') IS NULL
+CREATE TABLE dbo.tVersandKonfigurationArtikelZustand (
+    kVersandKonfiguration INT NOT NULL,
+    kZustand INT NOT NULL,
+    PRIMARY KEY (kVersandKonfiguration, kZustand)
+);

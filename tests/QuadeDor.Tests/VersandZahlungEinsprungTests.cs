@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.WawiKern;
+using NSubstitute;
 using NUnit.Framework;
 
 namespace QuadeDor.Tests
@@ -212,6 +213,59 @@ namespace QuadeDor.Tests
             Assert.That(fake.Inserted("tShipperAccount", "cUserName"), Is.EqualTo("gls-kunde"));
             Assert.That(fake.Inserted("tShipperAccount", "cPassword"), Is.EqualTo("geheim"));
             Assert.That(Convert.ToInt32(fake.Inserted("tShipperAccount", "kShippingServiceProvider")), Is.EqualTo(2));
+        }
+
+        [Test]
+        public void VersandkonfigurationUebersicht_ListsTheRules_AndSavesANewNoteRuleFromItsDialog()
+        {
+            string[] regelSpalten = { "kVersandKonfiguration", "cName", "nArt", "nVorgang", "nAnzahl", "kFormular", "kWarenlager", "cLaenderListeISO", "cText" };
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tVersandKonfiguration") || sql.StartsWith("SELECT TOP 0 * FROM tVersandKonfiguration"))
+                    return Table(regelSpalten, new object[] { 1, "Rechnung Ausland", 1, 1, 2, 0, 0, "CHE,NOR", "" });
+                if (sql.StartsWith("INSERT INTO tVersandKonfiguration"))
+                    return drariLin.Tests.FakeConnection.Row("kVersandKonfiguration", 4);
+                return null;
+            };
+            var vorlagen = NSubstitute.Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            vorlagen.FindAll<CYLATRO.Database.Entities.Report.VorlagensetEntity>().Returns(new List<CYLATRO.Database.Entities.Report.VorlagensetEntity>());
+            Func<string, CYLATRO.Database.IDatabaseConnection> factory = prireTec.DB.DatabaseConnectionFactory;
+            prireTec.DB.DatabaseConnectionFactory = _ => vorlagen;
+            CYLATRO.Ausgabe.Vorlagensets.VorlagensetRepository.ReadOnlyInstance.Refresh();
+            string[] zeile = null;
+            WhenShown<melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration.VersandkonfigurationUebersicht>(form =>
+            {
+                zeile = Control<ListView>(form, "lvVersandkonfigurationen").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(item => item.Text).ToArray();
+                Control<Button>(form, "btnNeu").PerformClick();
+            });
+            WhenShown<melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration.VersandkonfigurationBearbeiten>(form =>
+            {
+                Control<TextBox>(form, "tbName").Text = "Beilage";
+                var art = Control<ComboBox>(form, "cmbKonfigurationsart");
+                art.SelectedItem = art.Items.Cast<talteNor.cylatroListViewEx.cylatroComboBoxFilterItem>()
+                    .Single(item => Equals(item.ValueObject, prireTec.classes.solsaTec.cylatroVersandkonfigurationBase.VersandkonfigurationsArten.Freitext));
+                form.Controls.Find("tbFreitext", true)[0].Text = "Danke für Ihre Bestellung";
+                Control<privaNix.cylatroDialogFooter>(form, "pnlFooter").getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            });
+
+            int result;
+            try
+            {
+                result = new CQuadeDor().CYLATRO_VersandkonfigurationUebersicht("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                prireTec.DB.DatabaseConnectionFactory = factory;
+                CYLATRO.Ausgabe.Vorlagensets.VorlagensetRepository.ReadOnlyInstance.Refresh();
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(zeile, Is.EqualTo(new[] { "Rechnung Ausland", "Lieferschein", "Drucken", "", "2",
+                melveFen.Forms.Zahlungsabgleich.Resources.ZahlungResources.VersandkonfigurationUebersicht_VersandkonfigurationUebersicht_Alle_Warenläger, "CHE,NOR" }));
+            Assert.That(fake.Inserted("tVersandKonfiguration", "cName"), Is.EqualTo("Beilage"));
+            Assert.That(Convert.ToInt32(fake.Inserted("tVersandKonfiguration", "nArt")), Is.EqualTo(3));
+            Assert.That(fake.Inserted("tVersandKonfiguration", "cText"), Is.EqualTo("Danke für Ihre Bestellung"));
+            Assert.That(fake.Statements.Any(statement => statement.Key == "DELETE FROM dbo.tVersandKonfigurationEigeneFelder WHERE kVersandKonfiguration = 4"), Is.True);
         }
     }
 }

@@ -5,6 +5,9 @@ namespace prireTec.classes
     /// </summary>
     public static class GlobalOptions
     {
+        /// <summary>Wahr, wenn Pick-by-Light eingeschaltet ist (wie <see cref="solsaTec.cylatroOptions.PickByLight"/>); dann gibt es auch Regeln für die Waage.</summary>
+        public static bool PickByLight => solsaTec.cylatroOptions.PickByLight;
+
         /// <summary>Wahr, wenn Eingangsrechnungen genutzt werden (cKey = 'EingangsrechnungNutzen').</summary>
         public static bool EingangsrechnungNutzen => IstAn("EingangsrechnungNutzen");
 

@@ -12,6 +12,18 @@ namespace prireTec.Attributes
 			TesterVisible = testerVisible;
 		}
 		/// <summary>
+		/// Visible under the name of the area that testers know it by.
+		/// </summary>
+		public TesterVisibleAttribute(bool testerVisible, string cName)
+			: this(testerVisible)
+		{
+			Name = cName;
+		}
+
+		/// <summary>The area's name, where one is given.</summary>
+		public string Name { get; }
+
+		/// <summary>
 		/// A bare attribute means visible.
 		/// </summary>
 		public TesterVisibleAttribute()

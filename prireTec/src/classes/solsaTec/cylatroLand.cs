@@ -16,6 +16,13 @@ namespace prireTec.classes.solsaTec
             set { set("cISO", value); }
         }
 
+        /// <summary>Der dreistellige ISO-Code des Landes (DEU).</summary>
+        public string cISO3
+        {
+            get { return get("cISO3", true); }
+            set { set("cISO3", value); }
+        }
+
         public string cName
         {
             get { return get("cName", true); }

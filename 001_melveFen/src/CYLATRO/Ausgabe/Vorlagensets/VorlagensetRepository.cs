@@ -34,6 +34,12 @@ namespace CYLATRO.Ausgabe.Vorlagensets
             return _vorlagensets;
         }
 
+        /// <summary>The sets of one type, for example the shipping notifications' mail templates.</summary>
+        public IEnumerable<IVorlagenset> FindByVorlagensettyp(Vorlagensettyp vorlagensettyp)
+        {
+            return FindAll().Where(vorlagenset => vorlagenset.Vorlagensettyp == vorlagensettyp);
+        }
+
         /// <summary>Drops the sets read, so that the next read sees the database's.</summary>
         public void Refresh()
         {

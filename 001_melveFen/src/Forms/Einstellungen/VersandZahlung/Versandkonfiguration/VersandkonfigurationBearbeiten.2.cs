@@ -13,6 +13,7 @@ using prireTec.classes;
 using prireTec.classes.solsaTec;
 using CYLATRO.Ausgabe.Vorlagensets;
 using mellaRel;
+using StructsAndEnums = mellaRel.StructsAndEnums;
 using CYLATRO.Wawi.Contracts;
 
 namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration

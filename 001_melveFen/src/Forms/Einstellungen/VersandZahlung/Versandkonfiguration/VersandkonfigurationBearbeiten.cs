@@ -1,18 +1,10 @@
-using Darwin.DataBasis.DI;
 using talteNor.cylatroForm;
 using talteNor.cylatroListViewEx;
-using talteNor.cylatroOverlay;
 using prireTec;
 using prireTec.Attributes;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
-using prireTec.DB;
-using prireTec.dbCommands;
-using melveFen.Forms.Common.Filters;
-using cylatroShared.Logger;
 
-using CYLATRO.Builder.Queries;
-using melveFen.Forms.Common;
 using melveFen.Forms.Einstellungen.VersandZahlung.Resources;
 
 using CYLATRO.Wawi.Contracts;
@@ -481,7 +473,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
             }
 
             // Any other filter value leaves both radio buttons at their designer state.
-            if (Versandkonfiguration.nEigeneFelderFilter == cylatroVersandkonfigurationBase.EigeneFelderFilter.EigenesFeldMoeglichst)
+            if (Versandkonfiguration.nEigeneFelderFilter == cylatroVersandkonfigurationBase.EigeneFelderFilter.MindestenEinEigenesFeld)
             {
                 rbEigeneFelder_MinEinFeld.Checked = true;
             }
@@ -490,7 +482,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration
                 rbEigeneFelder_AlleEigenenFelder.Checked = true;
             }
 
-            if (Versandkonfiguration.nArtikelZustandFilter == cylatroVersandkonfigurationBase.ArtikelZustandFilter.ArtikelzustandMoeglichst)
+            if (Versandkonfiguration.nArtikelZustandFilter == cylatroVersandkonfigurationBase.ArtikelZustandFilter.MindestenEinArtikelZustand)
             {
                 rbArtikelZustand_MinEinZustand.Checked = true;
             }
