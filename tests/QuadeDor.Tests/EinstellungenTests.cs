@@ -420,7 +420,8 @@ namespace QuadeDor.Tests
             }
             finally
             {
-                WawiKernStartup.Run(0, false);
+                // The program's own message windows again for the tests after this one (the core starts only once).
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
             }
 
             Assert.That(result, Is.EqualTo(0));
