@@ -47,6 +47,13 @@ namespace QuadeDor.Tests
                         xsells.Rows.Add(13, 1);
                     return xsells;
                 }
+                if (sql.StartsWith("SELECT kHersteller", StringComparison.Ordinal))
+                {
+                    // The source 7 has the manufacturer 3, goods group 4, tax class 1 and shipping class 2.
+                    return (int)parameters["@kArtikel"] == 7
+                        ? drariLin.Tests.FakeConnection.Row("kHersteller", 3, "kWarengruppe", 4, "kSteuerklasse", 1, "kVersandklasse", 2)
+                        : drariLin.Tests.FakeConnection.Row("kHersteller", 5, "kWarengruppe", 6, "kSteuerklasse", 1, "kVersandklasse", 1);
+                }
                 if (sql.StartsWith("SELECT nAutomatischeLiefertageberechnung", StringComparison.Ordinal))
                 {
                     // The source 7 computes its delivery days, the targets do not and have another release date.
@@ -87,7 +94,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -258,6 +265,28 @@ namespace QuadeDor.Tests
                 Assert.That(xsells[0].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value),
                     Is.EqualTo(new[] { "@kXSellArtikel0=11", "@kXSellGruppe0=1", "@kXSellArtikel1=12", "@kXSellGruppe1=2" }));
                 Assert.That(fake.Sent("UPDATE dbo.tArtikel"), Is.Empty);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_MasterData_ReplaceManufacturerGoodsGroupTaxAndShippingClassOfEveryTarget()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(6, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9");
+
+                var updates = fake.Sent("UPDATE dbo.tArtikel");
+                Assert.That(updates.Select(u => u["@kArtikel"]), Is.EqualTo(new object[] { 8, 9 }));
+                Assert.That(updates[0].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value),
+                    Is.EqualTo(new[] { "@kHersteller=3", "@kWarengruppe=4", "@kSteuerklasse=1", "@kVersandklasse=2" }));
             }
             finally
             {

@@ -42,6 +42,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyKonfigurationenStrategy(),
                 new CopyLageroptionenStrategy(),
                 new CopyCrossSellingStrategy(),
+                new CopyStammdatenStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

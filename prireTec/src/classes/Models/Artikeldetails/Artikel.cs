@@ -40,6 +40,20 @@ namespace prireTec.classes.Models.Artikeldetails
             { nameof(ErscheinungsDatum), "dErscheinungsdatum" },
         };
 
+        /// <summary>
+        /// Die Spalte von tArtikel zu jedem Schlüssel der Stammdaten des Artikels.
+        /// </summary>
+        private static readonly Dictionary<string, string> dStammSpalten = new Dictionary<string, string>
+        {
+            { nameof(Hersteller), "kHersteller" },
+            { nameof(Warengruppe), "kWarengruppe" },
+            { nameof(SteuerKlasse), "kSteuerklasse" },
+            { nameof(VersandKlasse), "kVersandklasse" },
+        };
+
+        /// <summary>Die Schlüssel der Stammdaten, wie gelesen oder gesetzt (null: leer).</summary>
+        private readonly Dictionary<string, object> dStammdaten = new Dictionary<string, object>();
+
         /// <summary>Die Lageroptionen, wie gelesen oder gesetzt (null: leer).</summary>
         private readonly Dictionary<string, object> dLageroptionen = new Dictionary<string, object>();
 
@@ -117,6 +131,26 @@ namespace prireTec.classes.Models.Artikeldetails
 
         public DateTime? ErscheinungsDatum { get => Lageroption<DateTime?>(); set => SetzeLageroption(value); }
 
+        public int Hersteller { get => Stammwert(); set => SetzeStammwert(value); }
+
+        public int Warengruppe { get => Stammwert(); set => SetzeStammwert(value); }
+
+        public int SteuerKlasse { get => Stammwert(); set => SetzeStammwert(value); }
+
+        public int VersandKlasse { get => Stammwert(); set => SetzeStammwert(value); }
+
+        private int Stammwert([System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            return dStammdaten.TryGetValue(cName, out object oWert) && oWert != null ? (int)oWert : 0;
+        }
+
+        private void SetzeStammwert(int nWert, [System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            dStammdaten[cName] = nWert;
+            lGeaendert.Add(cName);
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(cName));
+        }
+
         private T Lageroption<T>([System.Runtime.CompilerServices.CallerMemberName] string cName = null)
         {
             return dLageroptionen.TryGetValue(cName, out object oWert) && oWert != null ? (T)oWert : default(T);
@@ -143,7 +177,7 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>
         /// Schreibt die geänderten Merkmale in tArtikelMerkmal, die geänderten Konfigurationsgruppen in
-        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell und die geänderten Maße, Gewichte und den Einkaufspreis in tArtikel; danach gilt der
+        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
         /// Artikel als unverändert.
         /// </summary>
         public void Speichern()
@@ -188,6 +222,8 @@ namespace prireTec.classes.Models.Artikeldetails
                 .Select(s => new KeyValuePair<string, object>(s.Value, dZahlen[s.Key]))
                 .Concat(dLagerSpalten.Where(s => lGeaendert.Contains(s.Key))
                     .Select(s => new KeyValuePair<string, object>(s.Value, dLageroptionen[s.Key] ?? DBNull.Value)))
+                .Concat(dStammSpalten.Where(s => lGeaendert.Contains(s.Key))
+                    .Select(s => new KeyValuePair<string, object>(s.Value, dStammdaten[s.Key] ?? DBNull.Value)))
                 .ToList();
             DB.executeCommandSQL(
                 "UPDATE dbo.tArtikel SET " + string.Join(", ", lWerte.Select(w => w.Key + " = @" + w.Key)) + " WHERE kArtikel = @kArtikel",
@@ -196,7 +232,7 @@ namespace prireTec.classes.Models.Artikeldetails
         }
 
         /// <summary>
-        /// Liest Nummer, Name, Maße, Gewichte, Einkaufspreis, Merkmale, Konfigurationsgruppen, Cross-Selling-Artikel und Lageroptionen des Artikels; null, wenn es ihn nicht gibt.
+        /// Liest Nummer, Name, Maße, Gewichte, Einkaufspreis, Merkmale, Konfigurationsgruppen, Cross-Selling-Artikel, Lageroptionen und Stammdaten des Artikels; null, wenn es ihn nicht gibt.
         /// </summary>
         public static Artikel Laden(int kArtikel)
         {
@@ -251,6 +287,14 @@ namespace prireTec.classes.Models.Artikeldetails
                 foreach (string cName in new[] { nameof(LiefertageWennAusverkauft), nameof(LieferStatus), nameof(Bearbeitungszeit) })
                     oArtikel.dLageroptionen[cName] = oLager[dLagerSpalten[cName]] is DBNull ? 0 : Convert.ToInt32(oLager[dLagerSpalten[cName]]);
                 oArtikel.dLageroptionen[nameof(ErscheinungsDatum)] = oLager["dErscheinungsdatum"] is DBNull ? (DateTime?)null : Convert.ToDateTime(oLager["dErscheinungsdatum"]);
+            }
+            DataRow oStamm = DB.getSingleDataRow(
+                "SELECT " + string.Join(", ", dStammSpalten.Values) + " FROM dbo.tArtikel WHERE kArtikel = @kArtikel",
+                new pelriTix("@kArtikel", kArtikel));
+            if (oStamm != null)
+            {
+                foreach (KeyValuePair<string, string> oSpalte in dStammSpalten)
+                    oArtikel.dStammdaten[oSpalte.Key] = oStamm[oSpalte.Value] is DBNull ? (int?)null : Convert.ToInt32(oStamm[oSpalte.Value]);
             }
             return oArtikel;
         }

@@ -83,5 +83,25 @@ namespace prireTec.classes.Models.Artikeldetails
         /// Lageroption: das Erscheinungsdatum (tArtikel.dErscheinungsdatum), null wenn keines gesetzt ist.
         /// </summary>
         System.DateTime? ErscheinungsDatum { get; set; }
+
+        /// <summary>
+        /// Stammdaten: der Hersteller (tArtikel.kHersteller).
+        /// </summary>
+        int Hersteller { get; set; }
+
+        /// <summary>
+        /// Stammdaten: die Warengruppe (tArtikel.kWarengruppe).
+        /// </summary>
+        int Warengruppe { get; set; }
+
+        /// <summary>
+        /// Stammdaten: die Steuerklasse (tArtikel.kSteuerklasse).
+        /// </summary>
+        int SteuerKlasse { get; set; }
+
+        /// <summary>
+        /// Stammdaten: die Versandklasse (tArtikel.kVersandklasse).
+        /// </summary>
+        int VersandKlasse { get; set; }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using prireTec.classes.Models;
 using prireTec.classes.Models.Artikeldetails;
-using Jtleuro.Models.Artikeldetails;
 
 namespace melveFen.Models.MVCModels.ArtikeldetailsKopieren.CopyStrategies
 {
