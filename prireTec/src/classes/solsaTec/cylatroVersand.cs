@@ -109,5 +109,18 @@ namespace prireTec.classes.solsaTec
                 return oVersandart;
             }
         }
+
+        /// <summary>Die Lieferadresse des Auftrags, zu dessen Lieferschein das Paket gehört; leer, wenn es keine gibt.</summary>
+        public cylatroLieferadresse Lieferadresse
+        {
+            get
+            {
+                var oAdresse = new cylatroLieferadresse();
+                oAdresse.fillFromDB("SELECT tlieferadresse.* FROM tLieferschein JOIN tBestellung ON tBestellung.kBestellung = tLieferschein.kBestellung " +
+                    "JOIN tlieferadresse ON tlieferadresse.kLieferAdresse = tBestellung.kLieferAdresse WHERE tLieferschein.kLieferschein = @kLieferschein",
+                    new pelriTix("@kLieferschein", kLieferschein));
+                return oAdresse;
+            }
+        }
     }
 }
