@@ -35,6 +35,8 @@ namespace WMS.Tests
             if (sql.StartsWith("SELECT TOP 1 Pos.*", StringComparison.Ordinal))
                 return FakeConnection.Row("kPicklistePos", 11, "kPickliste", 2, "kArtikel", 5, "kBestellung", 7, "tBestellung_kBestellung", 7,
                     "kWarenLager", 1, "fAnzahl", 3.0, "nChargeCnt", 2, "fGebAnzahl", 0m);
+            if (sql.StartsWith("SELECT TOP 1 tLHM.*, ISNULL(tLHMStatus.nStatus, 0) AS nstatus", StringComparison.Ordinal))
+                return FakeConnection.Row("kLHM", 9, "cLHMId", "BOX-9", "nstatus", 30, "kBestellung", 7, "MengeBox", 3m, "MengeBestellPos", 3m);
             if (sql.StartsWith("SELECT TOP 1 tLHM.*", StringComparison.Ordinal))
                 return FakeConnection.Row("kLHM", 9, "cLHMId", "BOX-9", "kWarenlager", 1, "kWarenLagerPlatz", 4);
             if (sql.StartsWith("SELECT ISNULL(SUM(Pos.fAnzahl), 0)", StringComparison.Ordinal))
@@ -59,6 +61,20 @@ namespace WMS.Tests
             Assert.That(boxQuery["@kBestellung"], Is.EqualTo(7));
             Assert.That(boxQuery["@kWarenLager"], Is.EqualTo(1));
             Assert.That(cylatroPickliste.GetMaxMengeOfArtikelToPutInBox(2, 5, 1, "", "CH-1", 7), Is.EqualTo(3m));
+        }
+
+        [Test]
+        public void ShippingABox_LoadsItByItsScannedIdWithItsOrderAndWhatIsStillMissing()
+        {
+            var box = new cylatroLhm();
+
+            Assert.That(box.fillByLhmIdForWMSScanInBox(" BOX-9 ", 1), Is.True);
+
+            var query = fake.Sent("SELECT TOP 1 tLHM.*, ISNULL(tLHMStatus.nStatus, 0) AS nstatus").Single();
+            Assert.That(query["@cLhmId"], Is.EqualTo("BOX-9"));
+            Assert.That(query["@kWarenLager"], Is.EqualTo(1));
+            Assert.That(box.GetStringOrDefault("nstatus"), Is.EqualTo("30"));
+            Assert.That(box.GetDecimalOrDefault("MengeBestellPos"), Is.EqualTo(box.GetDecimalOrDefault("MengeBox")));
         }
     }
 }

@@ -242,7 +242,7 @@ namespace WMS.Views.WA
 		/// </summary>
 		private void SaveFreiPosPackItems(List<BestellungsPackItem> lBestellungsPackItems, VerpackModus eVerpackModus)
 		{
-			List<BestellungsPackItem> list = lBestellungsPackItems.Where((BestellungsPackItem o) => o.fAnzahlGepackt > 0.0 && (o.eTyp == BestellungsPackItem.eFreiPosTyp.EbayFremdangebot || o.eTyp == BestellungsPackItem.eFreiPosTyp.Standard || o.eTyp == BestellungsPackItem.eFreiPosTyp.Geschenckverpackung || o.eTyp == BestellungsPackItem.eFreiPosTyp.InaktivArtikel || o.eTyp == BestellungsPackItem.eFreiPosTyp.OhneLagerbestand || o.eTyp == BestellungsPackItem.eFreiPosTyp.VariationsArtikel)).ToList();
+			List<BestellungsPackItem> list = lBestellungsPackItems.Where((BestellungsPackItem o) => o.fAnzahlGepackt > 0.0 && (o.eTyp == BestellungsPackItem.eFreiPosTyp.EbayFremdangebot || o.eTyp == BestellungsPackItem.eFreiPosTyp.FreiPos || o.eTyp == BestellungsPackItem.eFreiPosTyp.Geschenckverpackung || o.eTyp == BestellungsPackItem.eFreiPosTyp.InaktivArtikel || o.eTyp == BestellungsPackItem.eFreiPosTyp.OhneLagerbestand || o.eTyp == BestellungsPackItem.eFreiPosTyp.VariationsArtikel)).ToList();
 			cylatroWmspackitemList cylatroWmspackitemList = new cylatroWmspackitemList();
 			foreach (BestellungsPackItem item in list)
 			{

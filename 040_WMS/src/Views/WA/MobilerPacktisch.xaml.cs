@@ -1858,7 +1858,7 @@ namespace WMS.Views.WA
             // a pack item object are skipped below.
             var lFreipos = lBestellungsPackItems.Where(o => o.fAnzahlGepackt > 0
                                                && (o.eTyp == BestellungsPackItem.eFreiPosTyp.EbayFremdangebot ||
-                                                o.eTyp == BestellungsPackItem.eFreiPosTyp.Freipos ||
+                                                o.eTyp == BestellungsPackItem.eFreiPosTyp.FreiPos ||
                                                 o.eTyp == BestellungsPackItem.eFreiPosTyp.Geschenckverpackung ||
                                                 o.eTyp == BestellungsPackItem.eFreiPosTyp.InaktivArtikel ||
                                                 o.eTyp == BestellungsPackItem.eFreiPosTyp.OhneLagerbestand ||

@@ -181,5 +181,13 @@ namespace prireTec.classes.solsaTec
                 "WHERE Pos.tBestellung_kBestellung = tBestellung.kBestellung AND ISNULL(Pos.cHinweis, '') <> '' ORDER BY Pos.kBestellPos FOR XML PATH(''), TYPE).value('.', 'NVARCHAR(MAX)'), ''))) " +
                 "AS cBestellHinweis FROM tBestellung WHERE tBestellung.kBestellung = @kBestellung", new pelriTix("@kBestellung", kBestellung));
         }
+
+        /// <summary>Lädt den Auftrag, an den die Box (ihre Id) im Lager gebunden ist; wahr, wenn es ihn gibt.</summary>
+        public bool getBestellungByLhmId(string cLhmId, int kWarenLager)
+        {
+            return fillFromDB("SELECT tBestellung.* FROM tLHM JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus " +
+                "JOIN tBestellung ON tBestellung.kBestellung = tLHMStatus.kBestellung WHERE tLHM.cLHMId = @cLhmId AND tLHM.kWarenlager = @kWarenLager",
+                new pelriTix("@cLhmId", cLhmId ?? ""), new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }

@@ -52,5 +52,11 @@ namespace prireTec.classes.solsaTec
                 return oGruppe;
             }
         }
+
+        /// <summary>Der Kommentar des Kunden zum Auftrag (tBestellung.cKommentar); leer, wenn er keinen hat.</summary>
+        public static string GetKommentarByBestellung(int kBestellung)
+        {
+            return DB.getScalar("SELECT ISNULL(cKommentar, '') FROM tBestellung WHERE kBestellung = @kBestellung", new pelriTix("@kBestellung", kBestellung));
+        }
     }
 }

@@ -191,5 +191,46 @@ namespace prireTec.classes.solsaTec
             setStatus(getInt("kLHMStatus") > 0 ? oStatus.nStatus : cylatroLhmstatus.eStatus.Neu, kBestellung);
             return true;
         }
+
+        /// <summary>
+        /// Lädt die Box (ihre Id) des Lagers für das Verpacken am Versandplatz, mit ihrem Stand (nstatus), dem Auftrag, an den sie
+        /// gebunden ist (kBestellung, 0: keiner), was in ihr liegt (fAnzahlAktuell, MengeBox), was der Auftrag an Lagerartikeln noch
+        /// liefern muss (MengeBestellPos), seiner WMS-Sperre (bestellungwmsfreigabeSperre), der Sperre seines Kunden (cKundenSperre)
+        /// und seinem Rückhaltegrund (Rueckhaltegrund). Ohne eine bleibt cLHMId leer.
+        /// </summary>
+        public bool fillByLhmIdForWMSScanInBox(string cLhmId, int kWarenLager)
+        {
+            return fillFromDB(
+                "SELECT TOP 1 tLHM.*, ISNULL(tLHMStatus.nStatus, 0) AS nstatus, ISNULL(tLHMStatus.kBestellung, 0) AS kBestellung, " +
+                "ISNULL(Box.fMenge, 0) AS fAnzahlAktuell, ISNULL(Box.fMenge, 0) AS MengeBox, " +
+                "ISNULL((SELECT SUM(Pos.nAnzahl) - ISNULL((SELECT SUM(tLieferscheinPos.fAnzahl) FROM tLieferscheinPos JOIN tbestellpos Geliefert " +
+                "ON Geliefert.kBestellPos = tLieferscheinPos.kBestellPos WHERE Geliefert.tBestellung_kBestellung = tLHMStatus.kBestellung), 0) " +
+                "FROM tbestellpos Pos JOIN tArtikel ON tArtikel.kArtikel = Pos.tArtikel_kArtikel " +
+                "WHERE Pos.tBestellung_kBestellung = tLHMStatus.kBestellung AND tArtikel.cLagerArtikel = 'Y'), 0) AS MengeBestellPos, " +
+                "ISNULL(Freigabe.nSperre, 0) AS bestellungwmsfreigabeSperre, ISNULL(tKunde.cSperre, 'N') AS cKundenSperre, " +
+                "ISNULL(tBestellung.kRueckhalteGrund, 0) AS Rueckhaltegrund FROM tLHM " +
+                "LEFT JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus " +
+                "LEFT JOIN tBestellung ON tBestellung.kBestellung = tLHMStatus.kBestellung LEFT JOIN tKunde ON tKunde.kKunde = tBestellung.tKunde_kKunde " +
+                "LEFT JOIN tBestellungWMSFreigabe Freigabe ON Freigabe.kBestellung = tBestellung.kBestellung AND Freigabe.nAktiv = 1 " +
+                "LEFT JOIN (SELECT kLHM, SUM(fAnzahlAktuell) AS fMenge FROM tWarenLagerEingang WHERE fAnzahlAktuell > 0 GROUP BY kLHM) Box ON Box.kLHM = tLHM.kLHM " +
+                "WHERE tLHM.cLHMId = @cLhmId AND tLHM.kWarenlager = @kWarenLager",
+                new pelriTix("@cLhmId", (cLhmId ?? "").Trim()), new pelriTix("@kWarenLager", kWarenLager));
+        }
+
+        /// <summary>
+        /// Lädt die Box (ihre Id) des Lagers mit dem Versand ihres Auftrags: dessen Versandart (kVersandart) und ob sie verwogen werden
+        /// muss (nVerwiegePflicht), dem Auftrag (kBestellung) und dem Gewicht der Artikel in der Box (fBoxArtGew, aus den Stammdaten).
+        /// </summary>
+        public bool getVersandAndVerwiegeById(string cLhmId, int kWarenLager)
+        {
+            return fillFromDB(
+                "SELECT TOP 1 tLHM.*, ISNULL(tLHMStatus.kBestellung, 0) AS kBestellung, ISNULL(tBestellung.tVersandArt_kVersandArt, 0) AS kVersandart, " +
+                "ISNULL(tVersandArt.nVerwiegePflicht, 0) AS nVerwiegePflicht, " +
+                "CONVERT(DECIMAL(25, 13), ISNULL((SELECT SUM(tWarenLagerEingang.fAnzahlAktuell * ISNULL(tArtikel.fGewicht, 0)) FROM tWarenLagerEingang " +
+                "JOIN tArtikel ON tArtikel.kArtikel = tWarenLagerEingang.kArtikel WHERE tWarenLagerEingang.kLHM = tLHM.kLHM AND tWarenLagerEingang.fAnzahlAktuell > 0), 0)) AS fBoxArtGew " +
+                "FROM tLHM LEFT JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus LEFT JOIN tBestellung ON tBestellung.kBestellung = tLHMStatus.kBestellung " +
+                "LEFT JOIN tVersandArt ON tVersandArt.kVersandArt = tBestellung.tVersandArt_kVersandArt WHERE tLHM.cLHMId = @cLhmId AND tLHM.kWarenlager = @kWarenLager",
+                new pelriTix("@cLhmId", (cLhmId ?? "").Trim()), new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }

@@ -351,5 +351,17 @@ namespace prireTec.classes.solsaTec
                 "LEFT JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = Pos.kWarenLagerPlatz " +
                 "WHERE Pos.kBestellPos = @kBestellPos AND Pos.nStatus < 40 ORDER BY Pos.kPickliste, Pos.kPicklistePos", true, new pelriTix("@kBestellPos", kBestellPos));
         }
+
+        /// <summary>
+        /// Die Positionen des Auftrags, an den die Box (ihre Id) des Lagers gebunden ist, die noch nicht in der Box liegen (Status unter
+        /// 30), mit ihrem Artikel (cArtNr, cName): was für eine Teillieferung fehlt.
+        /// </summary>
+        public void fillWithFehlMengeInBox(string cLhmId, int kWarenLager)
+        {
+            fillListFromDB("SELECT Pos.*, tArtikel.cArtNr, tArtikel.cName FROM tLHM JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus " +
+                "JOIN tPicklistePos Pos ON Pos.kBestellung = tLHMStatus.kBestellung JOIN tArtikel ON tArtikel.kArtikel = Pos.kArtikel " +
+                "WHERE tLHM.cLHMId = @cLhmId AND tLHM.kWarenlager = @kWarenLager AND Pos.nStatus < 30 ORDER BY Pos.kPicklistePos", true,
+                new pelriTix("@cLhmId", (cLhmId ?? "").Trim()), new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }

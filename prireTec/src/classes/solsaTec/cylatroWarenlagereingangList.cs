@@ -366,5 +366,21 @@ namespace prireTec.classes.solsaTec
             fillListFromDB("SELECT * FROM tWarenLagerEingang WHERE kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlReserviertPickpos > 0", true,
                 new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
         }
+
+        /// <summary>
+        /// Füllt die Liste mit den Artikeln in der Box (ihre Id) des Lagers, deren Seriennummern verfolgt werden: je Artikel und
+        /// Auftragsposition die Menge in der Box (fAnzahlGesammt), Artikelnummer (cArtNr) und nSeriennummernVerfolgung.
+        /// </summary>
+        public void getWarenLagerEingangByLhmWithSerNo(string cLhmId, int kWarenLager)
+        {
+            fillListFromDB(
+                "SELECT tWarenLagerEingang.kArtikel, tArtikel.cArtNr, ISNULL(tArtikel.nSeriennummernVerfolgung, 0) AS nSeriennummernVerfolgung, " +
+                "ISNULL(Pos.kBestellPos, 0) AS kBestellPos, CONVERT(DECIMAL(25, 13), SUM(tWarenLagerEingang.fAnzahlAktuell)) AS fAnzahlGesammt FROM tWarenLagerEingang " +
+                "JOIN tLHM ON tLHM.kLHM = tWarenLagerEingang.kLHM JOIN tArtikel ON tArtikel.kArtikel = tWarenLagerEingang.kArtikel " +
+                "LEFT JOIN tPicklistePos Pos ON Pos.kWarenlagereingang = tWarenLagerEingang.kWarenLagerEingang " +
+                "WHERE tLHM.cLHMId = @cLhmId AND tLHM.kWarenlager = @kWarenLager AND tWarenLagerEingang.fAnzahlAktuell > 0 AND ISNULL(tArtikel.nSeriennummernVerfolgung, 0) = 1 " +
+                "GROUP BY tWarenLagerEingang.kArtikel, tArtikel.cArtNr, tArtikel.nSeriennummernVerfolgung, Pos.kBestellPos ORDER BY tArtikel.cArtNr", true,
+                new pelriTix("@cLhmId", (cLhmId ?? "").Trim()), new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }

@@ -83,5 +83,12 @@ namespace prireTec.classes.solsaTec
                 "WHERE tLHM.cLHMId = @cLhmId AND tWarenLagerPlatz.kWarenLager = @kWarenlager",
                 new pelriTix("@kBenutzer", kBenutzer), new pelriTix("@kWarenlager", kWarenlager), new pelriTix("@cLhmId", cLhmId ?? ""));
         }
+
+        /// <summary>Löscht die Lichter des Benutzers im Lager (auch die ohne Lager).</summary>
+        public static void DeleteAllFromBenutzer(int kBenutzer, int kWarenlager)
+        {
+            DB.executeCommandSQL("DELETE FROM tWmsByLight WHERE kBenutzer = @kBenutzer AND ISNULL(kWarenlager, @kWarenlager) = @kWarenlager",
+                new pelriTix("@kBenutzer", kBenutzer), new pelriTix("@kWarenlager", kWarenlager));
+        }
     }
 }
