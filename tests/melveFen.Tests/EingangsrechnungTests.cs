@@ -194,5 +194,32 @@ namespace melveFen.Tests
             Assert.That(entfernt.Select(p => p.fMenge), Is.EqualTo(new[] { 1.0, 3.0 }));
             Assert.That(positionen.Select(p => p.fEKNetto), Is.EqualTo(new[] { 5.0 }));
         }
+
+        [Test]
+        public void BookingCheck_RefusesAPositionBillingMoreThanTheOrderStillHasToBill_AndNamesIt()
+        {
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellung WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellung", 21, "nStatus", 5);
+                // Delivered 5, of which another invoice bills 3 already.
+                if (sql.StartsWith("SELECT tLieferantenBestellungPos.fMengeGeliefert - ISNULL(", StringComparison.Ordinal))
+                    return FakeConnection.Row("fMenge", 2.0);
+                return null;
+            });
+            DB.Verbindung = () => fake;
+            _messages.ClearReceivedCalls();
+            var rechnung = new cylatroEingangsrechnung { kEingangsrechnung = 50 };
+            var position = new cylatroEingangsrechnungpos { Eingangsrechnung = rechnung, kLieferantenbestellung = 21, kLieferantenBestellungPos = 31, cArtNr = "A-1", fMenge = 3 };
+            rechnung.Positionen.Add(position);
+
+            Assert.That(EingangsrechnungsPositionHelperClass.EingangsrechnungPosChecker(rechnung), Is.False);
+            _messages.Received(1).ShowMessage(Arg.Any<string>(), false);
+            var abfrage = fake.Sent("SELECT tLieferantenBestellungPos.fMengeGeliefert - ISNULL(").First();
+            Assert.That(abfrage["@kEingangsrechnung"], Is.EqualTo(50), "what this invoice bills itself does not count");
+
+            position.fMenge = 2;
+            Assert.That(EingangsrechnungsPositionHelperClass.EingangsrechnungPosChecker(rechnung), Is.True);
+        }
     }
 }

@@ -120,13 +120,13 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>Wahr, wenn die Bestellung der Position in ein Fulfillment-Lager (Amazon FBA) geht.</summary>
         public bool IstFBAPosition => kLieferantenbestellung > 0
-            && DB.getScalar("SELECT COUNT(*) FROM tLieferantenBestellung JOIN tWarenLager ON tWarenLager.kWarenLager = tLieferantenBestellung.kLager"
+            && int.TryParse(DB.getScalar("SELECT COUNT(*) FROM tLieferantenBestellung JOIN tWarenLager ON tWarenLager.kWarenLager = tLieferantenBestellung.kLager"
                 + " WHERE tLieferantenBestellung.kLieferantenBestellung = @kLieferantenBestellung AND tWarenLager.nFulfillment <> 0",
-                new pelriTix("@kLieferantenBestellung", kLieferantenbestellung)) != "0";
+                new pelriTix("@kLieferantenBestellung", kLieferantenbestellung)), out int nAnzahl) && nAnzahl > 0;
 
         /// <summary>
         /// Die Menge, die von der Bestellposition noch berechnet werden darf: die gelieferte Menge abzüglich dessen,
-        /// was andere Eingangsrechnungen schon davon berechnen.
+        /// was andere Eingangsrechnungen schon davon berechnen (die eigene Rechnung ist die der Position, sonst ihr Schlüssel).
         /// </summary>
         public decimal BerechenbareMenge
         {
@@ -135,7 +135,7 @@ namespace prireTec.classes.solsaTec
                 string cMenge = DB.getScalar("SELECT tLieferantenBestellungPos.fMengeGeliefert - ISNULL((SELECT SUM(tEingangsrechnungPos.fMenge) FROM tEingangsrechnungPos"
                     + " WHERE tEingangsrechnungPos.kLieferantenBestellungPos = tLieferantenBestellungPos.kLieferantenBestellungPos AND tEingangsrechnungPos.kEingangsrechnung <> @kEingangsrechnung), 0)"
                     + " FROM tLieferantenBestellungPos WHERE tLieferantenBestellungPos.kLieferantenBestellungPos = @kLieferantenBestellungPos",
-                    new pelriTix("@kEingangsrechnung", kEingangsrechnung), new pelriTix("@kLieferantenBestellungPos", kLieferantenBestellungPos));
+                    new pelriTix("@kEingangsrechnung", Eingangsrechnung?.kEingangsrechnung ?? kEingangsrechnung), new pelriTix("@kLieferantenBestellungPos", kLieferantenBestellungPos));
                 return string.IsNullOrEmpty(cMenge) ? 0 : decimal.Parse(cMenge, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture);
             }
         }

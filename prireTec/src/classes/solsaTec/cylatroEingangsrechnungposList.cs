@@ -27,8 +27,8 @@ namespace prireTec.classes.solsaTec
         /// <summary>Wahr, wenn eine andere Eingangsrechnung als <paramref name="kEingangsrechnung"/> schon Positionen der Bestellung hat.</summary>
         public static bool isBereitsInEingangsrechnung(int kLieferantenbestellung, int kEingangsrechnung)
         {
-            return DB.getScalar("SELECT COUNT(*) FROM tEingangsrechnungPos WHERE kLieferantenbestellung = @kLieferantenbestellung AND kEingangsrechnung <> @kEingangsrechnung",
-                new pelriTix("@kLieferantenbestellung", kLieferantenbestellung), new pelriTix("@kEingangsrechnung", kEingangsrechnung)) != "0";
+            return int.TryParse(DB.getScalar("SELECT COUNT(*) FROM tEingangsrechnungPos WHERE kLieferantenbestellung = @kLieferantenbestellung AND kEingangsrechnung <> @kEingangsrechnung",
+                new pelriTix("@kLieferantenbestellung", kLieferantenbestellung), new pelriTix("@kEingangsrechnung", kEingangsrechnung)), out int nAnzahl) && nAnzahl > 0;
         }
 
         /// <summary>Lädt die Positionen der Rechnung in ihrer Reihenfolge, jede mit der Bestellnummer ihrer Bestellung.</summary>

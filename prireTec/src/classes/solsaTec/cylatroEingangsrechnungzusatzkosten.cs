@@ -39,8 +39,8 @@ namespace prireTec.classes.solsaTec
         /// <summary>Wahr, wenn eine Position einer Eingangsrechnung diese Zusatzkosten trägt.</summary>
         public bool isInEingangsrechnung()
         {
-            return DB.getScalar("SELECT COUNT(*) FROM tEingangsrechnungPosZusatzkosten WHERE kZusatzkosten = @kZusatzkosten",
-                new pelriTix("@kZusatzkosten", kZusatzkosten)) != "0";
+            return int.TryParse(DB.getScalar("SELECT COUNT(*) FROM tEingangsrechnungPosZusatzkosten WHERE kZusatzkosten = @kZusatzkosten",
+                new pelriTix("@kZusatzkosten", kZusatzkosten)), out int nAnzahl) && nAnzahl > 0;
         }
     }
 }
