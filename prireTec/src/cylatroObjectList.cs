@@ -169,7 +169,8 @@ namespace prireTec
         }
 
         /// <summary>
-        /// Hängt für jede Zeile der Abfrage ein Objekt an; mit <paramref name="bLeeren"/> wird die Liste vorher geleert.
+        /// Hängt für jede Zeile der Abfrage ein Objekt an, mit seiner Zeilennummer wie <see cref="Add"/>; mit
+        /// <paramref name="bLeeren"/> wird die Liste vorher geleert.
         /// </summary>
         public void fillListFromDB(string cSQL, bool bLeeren = false, params pelriTix[] aParameter)
         {
@@ -179,7 +180,7 @@ namespace prireTec
             {
                 var oObject = new T();
                 oObject.fillFromDataRow(oRow);
-                lObject.Add(oObject);
+                Add(oObject);
             }
         }
 

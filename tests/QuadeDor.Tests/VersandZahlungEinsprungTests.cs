@@ -215,6 +215,25 @@ namespace QuadeDor.Tests
             Assert.That(Convert.ToInt32(fake.Inserted("tShipperAccount", "kShippingServiceProvider")), Is.EqualTo(2));
         }
 
+        /// <summary>Runs the entry point with no template sets (the output's own connection, not the record layer's).</summary>
+        private static int OhneVorlagensets(Func<int> run)
+        {
+            var vorlagen = Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            vorlagen.FindAll<CYLATRO.Database.Entities.Report.VorlagensetEntity>().Returns(new List<CYLATRO.Database.Entities.Report.VorlagensetEntity>());
+            Func<string, CYLATRO.Database.IDatabaseConnection> factory = prireTec.DB.DatabaseConnectionFactory;
+            prireTec.DB.DatabaseConnectionFactory = _ => vorlagen;
+            CYLATRO.Ausgabe.Vorlagensets.VorlagensetRepository.ReadOnlyInstance.Refresh();
+            try
+            {
+                return run();
+            }
+            finally
+            {
+                prireTec.DB.DatabaseConnectionFactory = factory;
+                CYLATRO.Ausgabe.Vorlagensets.VorlagensetRepository.ReadOnlyInstance.Refresh();
+            }
+        }
+
         [Test]
         public void VersandkonfigurationUebersicht_ListsTheRules_AndSavesANewNoteRuleFromItsDialog()
         {
@@ -225,13 +244,10 @@ namespace QuadeDor.Tests
                     return Table(regelSpalten, new object[] { 1, "Rechnung Ausland", 1, 1, 2, 0, 0, "CHE,NOR", "" });
                 if (sql.StartsWith("INSERT INTO tVersandKonfiguration"))
                     return drariLin.Tests.FakeConnection.Row("kVersandKonfiguration", 4);
+                if (sql.StartsWith("SELECT kVersandArt, cName FROM tVersandart"))
+                    return Table(new[] { "kVersandArt", "cName" }, new object[] { 5, "DHL Paket" }, new object[] { 6, "Abholung" });
                 return null;
             };
-            var vorlagen = NSubstitute.Substitute.For<CYLATRO.Database.IDatabaseConnection>();
-            vorlagen.FindAll<CYLATRO.Database.Entities.Report.VorlagensetEntity>().Returns(new List<CYLATRO.Database.Entities.Report.VorlagensetEntity>());
-            Func<string, CYLATRO.Database.IDatabaseConnection> factory = prireTec.DB.DatabaseConnectionFactory;
-            prireTec.DB.DatabaseConnectionFactory = _ => vorlagen;
-            CYLATRO.Ausgabe.Vorlagensets.VorlagensetRepository.ReadOnlyInstance.Refresh();
             string[] zeile = null;
             WhenShown<melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration.VersandkonfigurationUebersicht>(form =>
             {
@@ -248,16 +264,7 @@ namespace QuadeDor.Tests
                 Control<privaNix.cylatroDialogFooter>(form, "pnlFooter").getButton(privaNix.cylatroFooterType.OK).PerformClick();
             });
 
-            int result;
-            try
-            {
-                result = new CQuadeDor().CYLATRO_VersandkonfigurationUebersicht("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
-            }
-            finally
-            {
-                prireTec.DB.DatabaseConnectionFactory = factory;
-                CYLATRO.Ausgabe.Vorlagensets.VorlagensetRepository.ReadOnlyInstance.Refresh();
-            }
+            int result = OhneVorlagensets(() => new CQuadeDor().CYLATRO_VersandkonfigurationUebersicht("127.0.0.1,1", "eazybusiness", "sa", "x", 1));
 
             Assert.That(result, Is.EqualTo(0));
             Assert.That(zeile, Is.EqualTo(new[] { "Rechnung Ausland", "Lieferschein", "Drucken", "", "2",
