@@ -1,3 +1,5 @@
+using System.Data;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -20,6 +22,24 @@ namespace prireTec.classes.solsaTec
         {
             get { return GetDecimalOrDefault("nAnzahl"); }
             set { set("nAnzahl", value); }
+        }
+
+        /// <summary>
+        /// Was der Auftrag wert ist (BestellungsWert: Menge mal Bruttopreis seiner Positionen), was auf seine Rechnung gutgeschrieben
+        /// ist (GutschriftWert) und wie viele Gutschriftspositionen dazu keine Auftragsposition haben (GutschriftPosOhneBestellPos).
+        /// </summary>
+        public static cylatroObject GetGutschriftenWertFromBestellung(int kBestellung)
+        {
+            var oWerte = new cylatroObject();
+            DataRow oZeile = DB.getSingleDataRow(
+                "SELECT CONVERT(DECIMAL(25, 13), ISNULL((SELECT SUM(Pos.nAnzahl * Pos.fVKPreis) FROM tbestellpos Pos WHERE Pos.tBestellung_kBestellung = tBestellung.kBestellung), 0)) AS BestellungsWert, " +
+                "CONVERT(DECIMAL(25, 13), ISNULL((SELECT SUM(tGutschrift.fPreis) FROM tGutschrift WHERE tGutschrift.kRechnung = tBestellung.tRechnung_kRechnung), 0)) AS GutschriftWert, " +
+                "(SELECT COUNT(*) FROM tGutschriftPos JOIN tGutschrift ON tGutschrift.kGutschrift = tGutschriftPos.tGutschrift_kGutschrift " +
+                "WHERE tGutschrift.kRechnung = tBestellung.tRechnung_kRechnung AND ISNULL(tGutschriftPos.kBestellPos, 0) = 0) AS GutschriftPosOhneBestellPos " +
+                "FROM tBestellung WHERE tBestellung.kBestellung = @kBestellung", new pelriTix("@kBestellung", kBestellung));
+            if (oZeile != null)
+                oWerte.fillFromDataRow(oZeile);
+            return oWerte;
         }
     }
 }

@@ -15,6 +15,36 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt die Umlagerung mit dem Schlüssel.</summary>
+        public cylatroUmlagerung(int kUmlagerung)
+            : this()
+        {
+            fillFromDB(kUmlagerung);
+        }
+
+        /// <summary>
+        /// Bucht die Ware des Lieferscheins, mit dem der Auftrag der Umlagerung das Quelllager verlässt, in ihr Streckenlager ein (auf
+        /// dessen Standardplatz): je Lagerartikel-Position ein Wareneingang mit ihrer Menge, dem Einkaufspreis des Artikels und der
+        /// Auftragsposition (kBestellPosUmlagerung), aus dem die Lieferantenbestellung im Ziellager sie ausbucht
+        /// (<see cref="ArtikelAusStreckenlagerAusbuchen"/>); die Umlagerung ist dann versandt. Ohne Standardplatz im Streckenlager
+        /// bleibt alles, wie es ist.
+        /// </summary>
+        public void UmlagerungAusQuelleAusbuchen(int kLieferschein)
+        {
+            var oPlatz = new cylatroWarenlagerplatz();
+            if (!oPlatz.fillByWawiStandardWarenLagerPlatz(kStreckenLager))
+                return;
+            DB.executeCommandSQL("SET XACT_ABORT ON; BEGIN TRANSACTION; " +
+                "INSERT INTO tWarenLagerEingang (kArtikel, kWarenLagerPlatz, fAnzahl, fAnzahlAktuell, kBestellPosUmlagerung, fEKEinzel, cKommentar, kBenutzer, kBuchungsart, dErstellt) " +
+                "SELECT tBestellpos.tArtikel_kArtikel, @kWarenLagerPlatz, tLieferscheinPos.fAnzahl, tLieferscheinPos.fAnzahl, tLieferscheinPos.kBestellPos, ISNULL(tArtikel.fEKNetto, 0), " +
+                "@cKommentar, @kBenutzer, @kBuchungsart, GETDATE() FROM tLieferscheinPos JOIN DEPRECATED.vBestellpos AS tBestellpos ON tBestellpos.kBestellPos = tLieferscheinPos.kBestellPos " +
+                "JOIN tArtikel ON tArtikel.kArtikel = tBestellpos.tArtikel_kArtikel WHERE tLieferscheinPos.kLieferschein = @kLieferschein AND tArtikel.cLagerArtikel = 'Y'; " +
+                "UPDATE tUmlagerung SET nStatus = @nVersandt WHERE kUmlagerung = @kUmlagerung; COMMIT TRANSACTION",
+                new pelriTix("@kWarenLagerPlatz", oPlatz.kWarenLagerPlatz), new pelriTix("@cKommentar", "Umlagerung"), new pelriTix("@kBenutzer", DB.kAngemeldeterBenutzer),
+                new pelriTix("@kBuchungsart", (int)cylatroBuchungsartBase.Buchungsart.Umlagerung), new pelriTix("@kLieferschein", kLieferschein),
+                new pelriTix("@nVersandt", (int)UmlagerungStatus.Sent), new pelriTix("@kUmlagerung", kUmlagerung));
+        }
+
         public int kUmlagerung
         {
             get { return getInt("kUmlagerung"); }
