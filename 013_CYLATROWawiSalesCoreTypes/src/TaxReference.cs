@@ -6,5 +6,8 @@ namespace CYLATRO.Wawi.Sales.Types.Shared;
 public enum TaxReference
 {
     Shipping = 0,
-    Billing = 1
+    Billing = 1,
+
+    /// <summary>The shopping cart of the sale (the order import works its taxes out so).</summary>
+    ShoppingCart = 2
 }

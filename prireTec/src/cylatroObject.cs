@@ -55,6 +55,9 @@ namespace prireTec
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public bool FilledFromDB { get; set; }
 
+        /// <summary>Wahr bei einem neuen Datensatz und bei einem geladenen, dessen Werte sich geändert haben.</summary>
+        public bool HasChanged => !FilledFromDB || dMembers.Values.Any(m => m.Geaendert);
+
         /// <summary>Alle Werte nach Name.</summary>
         public Dictionary<string, cylatroMember> Members => dMembers;
 

@@ -96,6 +96,8 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IVerkaufAuftragService, VerkaufAuftragService>();
             typeRegistrar.RegisterTypeInstance<IZahlungenActionService, ZahlungenActionService>();
             typeRegistrar.RegisterTypeInstance<IRechnungCreateService, RechnungCreateService>();
+            typeRegistrar.RegisterTypeInstance<IVerkaufAuftragActionService, VerkaufAuftragActionService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.DMS.Core.Contracts.DMS.IDMSEventPublisher, CYLATRO.DMS.Core.Services.DMSEventPublisher>();
         }
     }
 }

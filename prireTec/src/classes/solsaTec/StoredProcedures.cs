@@ -33,6 +33,24 @@ namespace prireTec.classes.solsaTec
             kItemNeu = int.TryParse(cItemNeu, out int kNeu) ? kNeu : 0;
         }
 
+        /// <summary>
+        /// Legt die eigenen Felder der Kunden an oder ändert sie (Kunde.spKundenEigenesFeldCreateOrUpdate), eines nach dem anderen:
+        /// das Feld nennt sein Attribut beim Namen (cKey); <paramref name="nBezugstyp"/> geht als zweiter Wert mit.
+        /// </summary>
+        public static void Kunde_spKundenEigenesFeldCreateOrUpdate(System.Collections.Generic.IEnumerable<CYLATRO.Entities.TableTypes.Kunde.IKundenEigenesFeldAnpassenParam> lFelder, int nBezugstyp)
+        {
+            foreach (var oFeld in lFelder)
+                DB.executeCommandSQL("EXEC Kunde.spKundenEigenesFeldCreateOrUpdate @kKunde, @cKey, @cValue, @nBezugstyp",
+                    new pelriTix("@kKunde", oFeld.kKunde), new pelriTix("@cKey", oFeld.cKey), new pelriTix("@cValue", oFeld.cValue), new pelriTix("@nBezugstyp", nBezugstyp));
+        }
+
+        /// <summary>Berechnet die Eckdaten (Summen, Status) der Aufträge neu (Verkauf.spAuftragEckdatenBerechnen), einen nach dem anderen.</summary>
+        public static void Verkauf_spAuftragEckdatenBerechnen(System.Collections.Generic.IEnumerable<CYLATRO.Entities.TableTypes.Verkauf.AuftragEckdatenBerechnenParam> lAuftraege)
+        {
+            foreach (var oAuftrag in lAuftraege)
+                DB.executeCommandSQL("EXEC Verkauf.spAuftragEckdatenBerechnen @kAuftrag", new pelriTix("@kAuftrag", oAuftrag.kAuftrag));
+        }
+
         /// <summary>Prüft die Versandboxen des Auftrags gegen die Warenlager.</summary>
         public static void spVersandBoxenWarenlagerPruefen(int kBestellung)
         {

@@ -41,6 +41,36 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>
+        /// Legt den Lieferschein mit spLieferscheinErstellen an (Auftrag, Benutzer, Nummer) und schreibt seinen neuen Schlüssel in
+        /// den Datensatz.
+        /// </summary>
+        public static void Versand_spLieferscheinErstellen(cylatroLieferschein oLieferschein)
+        {
+            StoredProcedures.Versand_spLieferscheinErstellen(null, oLieferschein.kBestellung, oLieferschein.kBenutzer, oLieferschein.cLieferscheinNr, "",
+                DateTime.MinValue, DateTime.MinValue, 0, 0, 0, out int kLieferschein);
+            oLieferschein.kLieferschein = kLieferschein;
+            oLieferschein.FilledFromDB = true;
+        }
+
+        /// <summary>
+        /// Legt die Position des Lieferscheins mit spLieferscheinPosErstellen an und schreibt ihren neuen Schlüssel in den Datensatz.
+        /// </summary>
+        public static void Versand_spLieferscheinPosErstellen(cylatroLieferscheinpos oPosition)
+        {
+            StoredProcedures.Versand_spLieferscheinPosErstellen(null, oPosition.kLieferschein, oPosition.kBestellPos, (decimal)oPosition.fAnzahl, oPosition.cHinweis, 0,
+                out int kLieferscheinPos);
+            oPosition.kLieferscheinPos = kLieferscheinPos;
+            oPosition.FilledFromDB = true;
+        }
+
+        /// <summary>Löscht die Lieferscheine mit spLieferscheinLoeschen, einen nach dem anderen.</summary>
+        public static void Versand_spLieferscheinLoeschen(System.Collections.Generic.List<cylatroLieferschein> lLieferscheine)
+        {
+            foreach (cylatroLieferschein oLieferschein in lLieferscheine)
+                DB.executeCommandSQL("EXEC Versand.spLieferscheinLoeschen @kLieferschein", new pelriTix("@kLieferschein", oLieferschein.kLieferschein));
+        }
+
+        /// <summary>
         /// Löscht die Positionen der Gutschrift aus tGutschriftPos.
         /// </summary>
         public static void SpGutschriftposVonGutschriftLoeschen(int kGutschrift)

@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tFeldTyp: ein Feldtyp der Attribute und eigenen Felder mit seinem Datentyp (nDatenTyp).
     /// </summary>
-    public partial class cylatroFeldtyp : cylatroObject
+    public partial class cylatroFeldtyp : cylatroFeldtypBase
     {
         public cylatroFeldtyp()
             : base("tFeldTyp", "kFeldTyp")
@@ -22,10 +22,10 @@ namespace prireTec.classes.solsaTec
             set { set("cName", value); }
         }
 
-        public int nDatenTyp
+        public FeldDatenTyp nDatenTyp
         {
-            get { return getInt("nDatenTyp"); }
-            set { set("nDatenTyp", value); }
+            get { return (FeldDatenTyp)getInt("nDatenTyp"); }
+            set { set("nDatenTyp", (int)value); }
         }
     }
 }

@@ -20,5 +20,13 @@ namespace prireTec.classes.solsaTec
             lFirmen.fillListFromDB("SELECT * FROM tFirma WHERE cAktiv = @cAktiv", true, new pelriTix("@cAktiv", bAktiv ? "Y" : "N"));
             return lFirmen.lObject;
         }
+
+        /// <summary>Die Firma mit dem Schlüssel; leer, wenn es sie nicht gibt.</summary>
+        public static IEnumerable<cylatroFirma> FindByFirma(int kFirma)
+        {
+            var lFirmen = new cylatroFirmaList();
+            lFirmen.fillListFromDB("SELECT * FROM tFirma WHERE kFirma = @kFirma", true, new pelriTix("@kFirma", kFirma));
+            return lFirmen.lObject;
+        }
     }
 }

@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tLieferscheinPos.
     /// </summary>
-    public class cylatroLieferscheinpos : cylatroObject
+    public partial class cylatroLieferscheinpos : cylatroObject
     {
         public cylatroLieferscheinpos()
             : base("tLieferscheinPos", "kLieferscheinPos")

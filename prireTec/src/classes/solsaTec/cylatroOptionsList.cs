@@ -57,6 +57,10 @@ namespace prireTec.classes.solsaTec
             EuLieferschwelleCheckEndDate,
             /// <summary>Die Basisadresse der Dateien, auf die HTML-Texte verweisen (Darstellung, HTML-Editor).</summary>
             Basispfad,
+            /// <summary>Welche Beschreibung der Artikel ein eingelesener Auftrag druckt, wenn die XML-Datei keine nennt (N, K oder L).</summary>
+            Bestellmail_Artikelbeschreibung_Bestellseite,
+            /// <summary>Wie der Auftragsimport einer fremden Software die Beschreibung wählt, wenn die Datei keine nennt.</summary>
+            Instance_DescriptionPrefix,
         }
     }
 }

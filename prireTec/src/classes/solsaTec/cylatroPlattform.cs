@@ -13,7 +13,11 @@ namespace prireTec.classes.solsaTec
         /// <summary>Die Art einer Plattform (nPlattform, kPlattform der Artikelbilder).</summary>
         public enum PlattformTyp
         {
-            SHOP = 2
+            /// <summary>Von Hand erstellt (der Auftragsimport aus einer XML-Datei).</summary>
+            UserErstellt = 1,
+            SHOP = 2,
+            /// <summary>eBay Plus; die Nummer nennt keine Datei.</summary>
+            eBayPlus = 3
         }
 
         public string cName

@@ -5,14 +5,8 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tZahlung: eine Zahlung auf einen Auftrag oder eine Rechnung.
     /// </summary>
-    public class cylatroZahlung : cylatroObject
+    public class cylatroZahlung : cylatroZahlungBase
     {
-        /// <summary>Die Art der Zahlung (nZahlungstyp).</summary>
-        public enum Zahlungstyp
-        {
-            Regulaer = 0
-        }
-
         /// <summary>Wie die Zahlung ihrem Vorgang zugewiesen wurde (nZuweisungstyp).</summary>
         public enum Zuweisungstyp
         {

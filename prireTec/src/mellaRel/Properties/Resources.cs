@@ -51,6 +51,19 @@ namespace mellaRel.Properties
 
         public static Bitmap us => Leer();
 
+        /// <summary>
+        /// Das XML-Schema, gegen das der Auftragsimport eine Datei der alten Wawi prüft. Das Schema des Herstellers steht in
+        /// keiner Datei; die Ressource hält seine schlichteste Form: eine Wurzel tBestellungen mit einer oder mehreren
+        /// tBestellung (so nennt der Import fremder Software sie), deren Inhalt sie nicht prüft.
+        /// </summary>
+        public static string OldWawiXsd => ResourceManager.GetString("OldWawiXsd");
+
+        /// <summary>
+        /// Das XML-Schema, gegen das der Auftragsimport die Datei einer fremden Software prüft (dasselbe wie
+        /// <see cref="OldWawiXsd"/>; den Aufbau darunter prüft der Import selbst).
+        /// </summary>
+        public static string ExternDllXsd => ResourceManager.GetString("ExternDllXsd");
+
         /// <summary>Kurzer Text für "ja" (Werte 1 einer Spalte).</summary>
         public static string sJaShort => ResourceManager.GetString("sJaShort");
 

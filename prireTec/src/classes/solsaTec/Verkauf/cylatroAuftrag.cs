@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec.Verkauf
     /// <summary>
     /// Ein Datensatz aus Verkauf.tAuftrag.
     /// </summary>
-    public partial class cylatroAuftrag : cylatroObject
+    public partial class cylatroAuftrag : cylatroAuftragBase
     {
         public cylatroAuftrag()
             : base("Verkauf.tAuftrag", "kAuftrag")

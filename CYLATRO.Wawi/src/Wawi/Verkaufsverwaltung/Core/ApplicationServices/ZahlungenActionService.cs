@@ -117,6 +117,42 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
             };
         }
 
+        /// <summary>
+        /// The payment record as a payment to save: its method, date, amount, order, user, deposit flag, note and transaction id;
+        /// a voucher redeemed is saved with its order and the payment's method where it names none.
+        /// </summary>
+        public IVorgangsZahlungModel CreateZahlung(cylatroZahlung zahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung)
+        {
+            if (voucherEinloesung != null)
+            {
+                voucherEinloesung.ZahlungsartKey = voucherEinloesung.ZahlungsartKey ?? Key(zahlung.kZahlungsart, k => new ZahlungsartKey(k));
+                CreateVoucherEinloesungen(new[] { voucherEinloesung });
+            }
+            return new VorgangsZahlungModel
+            {
+                Zahlungstyp = (Zahlungstyp)zahlung.nZahlungstyp,
+                ZahlungsartModel = new ZahlungsartModel { ZahlungsartKey = Key(zahlung.kZahlungsart, k => new ZahlungsartKey(k)), ZahlungsartName = zahlung.cName },
+                Datum = zahlung.dDatum ?? DateTime.MinValue,
+                Betrag = zahlung.fBetrag,
+                AuftragKey = Key(zahlung.kBestellung, k => new VerkaufAuftragKey(k)),
+                BenutzerKey = Key(zahlung.kBenutzer, k => new BenutzerKey(k)),
+                Anzahlung = zahlung.IstAnzahlung,
+                Hinweis = zahlung.cHinweis,
+                TransaktionsId = zahlung.cExternalTransactionId,
+                Zuweisungstyp = (Zuweisungstyp)zahlung.nZuweisungstyp,
+                Zuweisungsinfo = zahlung.cZuweisungsinfo
+            };
+        }
+
+        /// <summary>Writes each redemption as a new row of its table.</summary>
+        public void CreateVoucherEinloesungen(IEnumerable<CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity> voucherEinloesungen)
+        {
+            using (var connection = DbConnectionManager.Current.GetDatabaseConnection())
+            {
+                connection.Create(voucherEinloesungen.ToList());
+            }
+        }
+
         /// <summary>Writes the payment as a new row of tZahlung (amount rounded to cents) and sets its key.</summary>
         private static void Speichern(IVorgangsZahlungModel zahlung)
         {

@@ -28,5 +28,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 
         /// <summary>The saved payment; null when there is none with the key.</summary>
         IVorgangsZahlungModel GetZahlung(ZahlungKey zahlungKey);
+
+        /// <summary>A payment to save, from the payment record <paramref name="zahlung" /> (paid by the voucher redeemed, where there is one).</summary>
+        IVorgangsZahlungModel CreateZahlung(prireTec.classes.solsaTec.cylatroZahlung zahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung);
+
+        /// <summary>Saves the redemptions of vouchers on order positions.</summary>
+        void CreateVoucherEinloesungen(System.Collections.Generic.IEnumerable<CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity> voucherEinloesungen);
     }
 }

@@ -1,21 +1,30 @@
 using System;
 using System.Globalization;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
 using prireTec;
+using prireTec.classes.solsaTec.Verkauf;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
 {
     /// <summary>
     /// The tax of a sale from the company's home country: the tax zone of the company (tSteuerzone) that holds the
     /// company's country (tSteuerzoneLand), and the rates of the tax classes in it (tSteuersatz, highest priority first).
+    /// A position takes its article's tax class (tArtikel), else the class it comes with or that of its rate; a shipping
+    /// position the class of the order's shipping method (tversandart). Reverse charge makes the sale one where the
+    /// customer owes the tax.
     /// </summary>
     public class Steuerermittlung : ISteuerermittlung
     {
         private readonly Lazy<int> _kSteuerzone;
 
-        public Steuerermittlung(int kFirma)
+        private readonly Steuersonderbehandlung _steuersonderbehandlung;
+
+        /// <param name="steuersonderbehandlung">Reverse charge makes the sale one where the customer owes the tax.</param>
+        public Steuerermittlung(int kFirma, Steuersonderbehandlung steuersonderbehandlung = Steuersonderbehandlung.Normal)
         {
+            _steuersonderbehandlung = steuersonderbehandlung;
             _kSteuerzone = new Lazy<int>(() =>
             {
                 string cZone = DB.getScalar("SELECT TOP 1 z.kSteuerzone FROM tSteuerzone z " +
@@ -42,6 +51,49 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
                 "ORDER BY CASE WHEN s.kSteuersatz IS NULL THEN 1 ELSE 0 END, k.nStandard DESC, k.kSteuerklasse",
                 new pelriTix("@kSteuerzone", _kSteuerzone.Value), new pelriTix("@fSteuersatz", steuersatz));
             return new SteuerklasseKey(string.IsNullOrEmpty(cKlasse) ? 0 : Convert.ToInt32(cKlasse, CultureInfo.InvariantCulture));
+        }
+    
+        public Steuertyp Steuertyp => _steuersonderbehandlung == Steuersonderbehandlung.ReverseCharge ? Steuertyp.ReverseCharge : Steuertyp.Steuerpflichtig;
+
+        public ArtikelpositionSteuerermittlungParameter CreateArtikelpositionSteuerermittlungParameter(ArtikelKey artikel, SteuerklasseKey steuerklasse, Positionstyp positionstyp)
+        {
+            return new ArtikelpositionSteuerermittlungParameter { ArtikelKey = artikel, SteuerklasseKey = steuerklasse, Positionstyp = positionstyp };
+        }
+
+        /// <summary>
+        /// The article's tax class (tArtikel.kSteuerklasse); for a position without an article, the class it comes with, else
+        /// the class of the rate <paramref name="steuersatz" />. No class is an error.
+        /// </summary>
+        public ISteuerermittlungResult GetSteuerdaten(decimal steuersatz, ArtikelpositionSteuerermittlungParameter position)
+        {
+            int kArtikel = position?.ArtikelKey?.kArtikel ?? 0;
+            string cKlasse = kArtikel > 0 ? DB.getScalar("SELECT kSteuerklasse FROM tArtikel WHERE kArtikel = @kArtikel", new pelriTix("@kArtikel", kArtikel)) : null;
+            int kSteuerklasse = !string.IsNullOrEmpty(cKlasse) ? Convert.ToInt32(cKlasse, CultureInfo.InvariantCulture)
+                : position?.SteuerklasseKey?.kSteuerklasse > 0 ? position.SteuerklasseKey.kSteuerklasse
+                : GetSteuerklasseForNewArtikel(steuersatz).kSteuerklasse;
+            return new SteuerermittlungResult(kSteuerklasse);
+        }
+
+        /// <summary>The tax class of the order's shipping method (tversandart.kSteuerklasse); none is an error.</summary>
+        public ISteuerermittlungResult GetVersandpositionSteuerdaten(cylatroAuftrag auftrag)
+        {
+            string cKlasse = DB.getScalar("SELECT kSteuerklasse FROM tversandart WHERE kVersandArt = @kVersandArt", new pelriTix("@kVersandArt", auftrag.kVersandArt ?? 0));
+            return new SteuerermittlungResult(string.IsNullOrEmpty(cKlasse) ? 0 : Convert.ToInt32(cKlasse, CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>The tax class found (no tax key); none is an error.</summary>
+        private sealed class SteuerermittlungResult : ISteuerermittlungResult
+        {
+            public SteuerermittlungResult(int kSteuerklasse)
+            {
+                SteuerklasseKey = new SteuerklasseKey(kSteuerklasse);
+            }
+
+            public bool HasError => SteuerklasseKey.kSteuerklasse <= 0;
+
+            public SteuerklasseKey SteuerklasseKey { get; }
+
+            public SteuerschluesselKey SteuerschluesselKey => null;
         }
     }
 }

@@ -18,5 +18,10 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
         {
             return new Steuerermittlung(firma?.kFirma ?? 0);
         }
+
+        public ISteuerermittlung CreateSteuerermittlung(SteuerermittlungParameter parameter)
+        {
+            return new Steuerermittlung(parameter.FirmaKey?.kFirma ?? 0, parameter.Steuersonderbehandlung);
+        }
     }
 }

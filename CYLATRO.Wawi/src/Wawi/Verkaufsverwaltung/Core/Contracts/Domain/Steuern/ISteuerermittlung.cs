@@ -1,4 +1,6 @@
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
+using prireTec.classes.solsaTec.Verkauf;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
 {
@@ -12,5 +14,17 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
 
         /// <summary>The tax class of a new article at the tax rate <paramref name="steuersatz" />: the class with that rate, else the standard class.</summary>
         SteuerklasseKey GetSteuerklasseForNewArtikel(decimal steuersatz);
+
+        /// <summary>How the sale is taxed.</summary>
+        Steuertyp Steuertyp { get; }
+
+        /// <summary>A position of the article (none for a position without one) of the type, with the tax class it comes with.</summary>
+        ArtikelpositionSteuerermittlungParameter CreateArtikelpositionSteuerermittlungParameter(ArtikelKey artikel, SteuerklasseKey steuerklasse, Positionstyp positionstyp);
+
+        /// <summary>The tax of a position at the tax rate <paramref name="steuersatz" />.</summary>
+        ISteuerermittlungResult GetSteuerdaten(decimal steuersatz, ArtikelpositionSteuerermittlungParameter position);
+
+        /// <summary>The tax of the shipping position of the order: that of its shipping method.</summary>
+        ISteuerermittlungResult GetVersandpositionSteuerdaten(cylatroAuftrag auftrag);
     }
 }

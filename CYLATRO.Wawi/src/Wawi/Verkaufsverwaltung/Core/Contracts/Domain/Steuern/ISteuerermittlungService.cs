@@ -11,5 +11,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
 
         /// <summary>The tax determination of the company <paramref name="firma" />.</summary>
         ISteuerermittlung CreateSteuerermittlungForCompany(FirmaKey firma);
+
+        /// <summary>The tax determination of a sale: the company, addresses and special treatment of <paramref name="parameter" />.</summary>
+        ISteuerermittlung CreateSteuerermittlung(SteuerermittlungParameter parameter);
     }
 }

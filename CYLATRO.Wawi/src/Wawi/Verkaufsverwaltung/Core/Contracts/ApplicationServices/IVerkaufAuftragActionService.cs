@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Database;
+
+namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
+{
+    /// <summary>
+    /// The actions on sales orders.
+    /// </summary>
+    public interface IVerkaufAuftragActionService
+    {
+        /// <summary>Deletes the orders with their positions, for the reason <paramref name="grund" />.</summary>
+        void AuftragLoeschen(IEnumerable<VerkaufAuftragKey> auftraege, string grund, IDatabaseConnection connection = null);
+    }
+}

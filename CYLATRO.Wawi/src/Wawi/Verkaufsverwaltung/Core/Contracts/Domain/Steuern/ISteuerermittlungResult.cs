@@ -1,0 +1,16 @@
+using CYLATRO.Data.Contracts.Keys;
+
+namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
+{
+    /// <summary>
+    /// The tax of one position: its tax class and tax key; <see cref="HasError"/> where none could be determined.
+    /// </summary>
+    public interface ISteuerermittlungResult
+    {
+        bool HasError { get; }
+
+        SteuerklasseKey SteuerklasseKey { get; }
+
+        SteuerschluesselKey SteuerschluesselKey { get; }
+    }
+}

@@ -1,0 +1,215 @@
+using System;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
+
+namespace prireTec.classes.solsaTec.Verkauf
+{
+    public partial class cylatroAuftrag
+    {
+        public int kBenutzer
+        {
+            get { return getInt("kBenutzer"); }
+            set { set("kBenutzer", value); }
+        }
+
+        public string cAuftragsNr
+        {
+            get { return get("cAuftragsNr", true); }
+            set { set("cAuftragsNr", value); }
+        }
+
+        public DateTime dErstellt
+        {
+            get { return getDate("dErstellt"); }
+            set { set("dErstellt", value); }
+        }
+
+        public int? kVersandArt
+        {
+            get { return string.IsNullOrEmpty(get("kVersandArt", true)) ? (int?)null : getInt("kVersandArt"); }
+            set { set("kVersandArt", value); }
+        }
+
+        public string cWaehrung
+        {
+            get { return get("cWaehrung", true); }
+            set { set("cWaehrung", value); }
+        }
+
+        public decimal fFaktor
+        {
+            get { return GetDecimalOrDefault("fFaktor"); }
+            set { set("fFaktor", value); }
+        }
+
+        public int kSprache
+        {
+            get { return getInt("kSprache"); }
+            set { set("kSprache", value); }
+        }
+
+        public string cExterneAuftragsnummer
+        {
+            get { return get("cExterneAuftragsnummer", true); }
+            set { set("cExterneAuftragsnummer", value); }
+        }
+
+        public int kZahlungsart
+        {
+            get { return getInt("kZahlungsart"); }
+            set { set("kZahlungsart", value); }
+        }
+
+        /// <summary>Wie weit der Auftrag ausgeliefert ist.</summary>
+        public KomplettAusgeliefertStatus KomplettAusgeliefertStatus
+        {
+            get { return (KomplettAusgeliefertStatus)getInt("nKomplettAusgeliefert"); }
+            set { set("nKomplettAusgeliefert", (int)value); }
+        }
+
+        public int kKunde
+        {
+            get { return getInt("kKunde"); }
+            set { set("kKunde", value); }
+        }
+
+        public string cKundenNr
+        {
+            get { return get("cKundenNr", true); }
+            set { set("cKundenNr", value); }
+        }
+
+        public int kKundengruppe
+        {
+            get { return getInt("kKundengruppe"); }
+            set { set("kKundengruppe", value); }
+        }
+
+        public int kShop
+        {
+            get { return getInt("kShop"); }
+            set { set("kShop", value); }
+        }
+
+        public int? kPlattform
+        {
+            get { return string.IsNullOrEmpty(get("kPlattform", true)) ? (int?)null : getInt("kPlattform"); }
+            set { set("kPlattform", value); }
+        }
+
+        public string cEbayUsername
+        {
+            get { return get("cEbayUsername", true); }
+            set { set("cEbayUsername", value); }
+        }
+
+        public bool nHatUpload
+        {
+            get { return getInt("nHatUpload") != 0; }
+            set { set("nHatUpload", value ? 1 : 0); }
+        }
+
+        public string cOutboundId
+        {
+            get { return get("cOutboundId", true); }
+            set { set("cOutboundId", value); }
+        }
+
+        public int nZahlungszielTage
+        {
+            get { return getInt("nZahlungszielTage"); }
+            set { set("nZahlungszielTage", value); }
+        }
+
+        /// <summary>Auftrag oder Angebot.</summary>
+        public Auftragstyp Auftragstyp
+        {
+            get { return (Auftragstyp)getInt("nType"); }
+            set { set("nType", (int)value); }
+        }
+
+        public int kShopauftrag
+        {
+            get { return getInt("kShopauftrag"); }
+            set { set("kShopauftrag", value); }
+        }
+
+        public int nSteuereinstellung
+        {
+            get { return getInt("nSteuereinstellung"); }
+            set { set("nSteuereinstellung", value); }
+        }
+
+        public Steuersonderbehandlung Steuersonderbehandlung
+        {
+            get { return (Steuersonderbehandlung)getInt("nSteuersonderbehandlung"); }
+            set { set("nSteuersonderbehandlung", (int)value); }
+        }
+
+        public decimal fSkonto
+        {
+            get { return GetDecimalOrDefault("fSkonto"); }
+            set { set("fSkonto", value); }
+        }
+
+        public string cVersandlandISO
+        {
+            get { return get("cVersandlandISO", true); }
+            set { set("cVersandlandISO", value); }
+        }
+
+        public ReadOnlyTyp nIstReadOnly
+        {
+            get { return (ReadOnlyTyp)getInt("nIstReadOnly"); }
+            set { set("nIstReadOnly", (int)value); }
+        }
+
+        public ExterneRechnungTyp nIstExterneRechnung
+        {
+            get { return (ExterneRechnungTyp)getInt("nIstExterneRechnung"); }
+            set { set("nIstExterneRechnung", (int)value); }
+        }
+
+        public bool nInet
+        {
+            get { return getInt("nInet") != 0; }
+            set { set("nInet", value ? 1 : 0); }
+        }
+
+        public int nLieferPrioritaet
+        {
+            get { return getInt("nLieferPrioritaet"); }
+            set { set("nLieferPrioritaet", value); }
+        }
+
+        public string cUstId
+        {
+            get { return get("cUstId", true); }
+            set { set("cUstId", value); }
+        }
+
+        /// <summary>Welche Beschreibung der Artikel die Positionen drucken.</summary>
+        public Artikelbeschreibungstyp Artikelbeschreibungstyp
+        {
+            get { return (Artikelbeschreibungstyp)getInt("nArtikelbeschreibung"); }
+            set { set("nArtikelbeschreibung", (int)value); }
+        }
+
+        public string cVersandlandWaehrung
+        {
+            get { return get("cVersandlandWaehrung", true); }
+            set { set("cVersandlandWaehrung", value); }
+        }
+
+        public decimal fVersandlandWaehrungFaktor
+        {
+            get { return GetDecimalOrDefault("fVersandlandWaehrungFaktor"); }
+            set { set("fVersandlandWaehrungFaktor", value); }
+        }
+
+        public DateTime dVoraussichtlichesLieferdatum
+        {
+            get { return getDate("dVoraussichtlichesLieferdatum"); }
+            set { set("dVoraussichtlichesLieferdatum", value); }
+        }
+    }
+}

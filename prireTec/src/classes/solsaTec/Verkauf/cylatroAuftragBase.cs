@@ -1,0 +1,25 @@
+namespace prireTec.classes.solsaTec.Verkauf
+{
+    /// <summary>
+    /// Was zu jedem Auftrag (Verkauf.tAuftrag) gehört: ob er schreibgeschützt ist und ob seine Rechnung extern erstellt wurde.
+    /// </summary>
+    public class cylatroAuftragBase : cylatroObject
+    {
+        /// <summary>Ob der Auftrag nur gelesen werden darf (nIstReadOnly); Nein ist 0.</summary>
+        public enum ReadOnlyTyp
+        {
+            Nein = 0
+        }
+
+        /// <summary>Ob die Rechnung des Auftrags außerhalb der Wawi erstellt wurde (nIstExterneRechnung); Nein ist 0.</summary>
+        public enum ExterneRechnungTyp
+        {
+            Nein = 0
+        }
+
+        public cylatroAuftragBase(string cTabelle, params string[] aPrimaerschluessel)
+            : base(cTabelle, aPrimaerschluessel)
+        {
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
+
+namespace prireTec.classes.solsaTec.Verkauf
+{
+    public partial class cylatroAuftragposition
+    {
+        /// <summary>Die Art der Position (nType).</summary>
+        public Positionstyp Positionstyp
+        {
+            get { return (Positionstyp)nType; }
+            set { nType = (int)value; }
+        }
+
+        /// <summary>Wahr bei einem Gutschein.</summary>
+        public bool IstGutschein
+        {
+            get { return Positionstyp == Positionstyp.Gutschein; }
+        }
+
+        /// <summary>Der Schlüssel der Position unter dem Namen der alten Bestellposition (derselbe wie kAuftragPosition).</summary>
+        public int kBestellPos
+        {
+            get { return kAuftragPosition; }
+        }
+
+        /// <summary>Die Position, zu deren Konfiguration (Konfigurationsgruppe) diese gehört.</summary>
+        public int? kKonfigVater
+        {
+            get { return string.IsNullOrEmpty(get("kKonfigVater", true)) ? (int?)null : getInt("kKonfigVater"); }
+            set { set("kKonfigVater", value); }
+        }
+
+        /// <summary>Wahr beim Kopf einer Stückliste: die Position ist ihre eigene Stückliste.</summary>
+        public bool IstStückliste
+        {
+            get { return kAuftragPosition > 0 && kAuftragStueckliste == kAuftragPosition; }
+        }
+
+        /// <summary>Die Komponenten der Stückliste, deren Kopf die Position ist (Verkauf.tAuftragPosition mit ihrem kAuftragStueckliste).</summary>
+        public List<cylatroAuftragposition> Komponenten
+        {
+            get
+            {
+                var lKomponenten = new cylatroObjectList<cylatroAuftragposition>();
+                lKomponenten.fillListFromDB("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftragStueckliste = @kAuftragPosition AND kAuftragPosition <> @kAuftragPosition",
+                    true, new pelriTix("@kAuftragPosition", kAuftragPosition));
+                return (List<cylatroAuftragposition>)lKomponenten;
+            }
+        }
+
+        /// <summary>Die ganze Menge der Position (bei einer Komponente schon mit der Menge ihrer Stückliste malgenommen).</summary>
+        public decimal MengeGesamt
+        {
+            get { return fAnzahl; }
+        }
+
+        /// <summary>Der Artikel der Position.</summary>
+        public jallaZa Artikel
+        {
+            get { return new jallaZa(kArtikel ?? 0); }
+        }
+
+        /// <summary>Der Bruttopreis einer Einheit: der Nettopreis mit der Mehrwertsteuer.</summary>
+        public decimal BruttopreisEinzel
+        {
+            get { return fVkNetto * (1 + fMwSt / 100); }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tkontodaten: die Bankverbindung oder Kreditkarte eines Kunden.
+    /// </summary>
+    public partial class cylatroKontodaten : cylatroObject
+    {
+        public cylatroKontodaten()
+            : base("tkontodaten", "kKontoDaten")
+        {
+        }
+
+        public int kKontoDaten
+        {
+            get { return getInt("kKontoDaten"); }
+            set { set("kKontoDaten", value); }
+        }
+
+        public int kKunde
+        {
+            get { return getInt("kKunde"); }
+            set { set("kKunde", value); }
+        }
+    }
+}

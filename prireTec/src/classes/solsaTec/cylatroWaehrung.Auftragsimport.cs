@@ -1,0 +1,17 @@
+namespace prireTec.classes.solsaTec
+{
+    public partial class cylatroWaehrung
+    {
+        public int kWaehrung
+        {
+            get { return getInt("kWaehrung"); }
+            set { set("kWaehrung", value); }
+        }
+
+        public double fFaktor
+        {
+            get { return getDouble("fFaktor"); }
+            set { set("fFaktor", value); }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Was zu jeder Zahlung (tZahlung) gehört: die Arten der Zahlung.
+    /// </summary>
+    public class cylatroZahlungBase : cylatroObject
+    {
+        /// <summary>
+        /// Die Art der Zahlung (nZahlungstyp). Aktiv nennt der Auftragsimport für eine Zahlung, die der Kunde geleistet hat;
+        /// seine Nummer nennt keine Datei.
+        /// </summary>
+        public enum Zahlungstyp
+        {
+            Regulaer = 0,
+            Aktiv = 1
+        }
+
+        public cylatroZahlungBase(string cTabelle, params string[] aPrimaerschluessel)
+            : base(cTabelle, aPrimaerschluessel)
+        {
+        }
+    }
+}
