@@ -620,7 +620,7 @@ WHERE [Verkauf].[tAuftragZahlungsinfo].kAuftrag IN ({string.Join(", ", pIds.Sele
         /// </summary>
         public void SaveCustomerOwnFields(IList<IKundenEigenesFeldAnpassenParam> ownFields)
         {
-            StoredProcedures.Kunde_spKundenEigenesFeldCreateOrUpdate(ownFields, 12);
+            prireTec.classes.solsaTec.StoredProcedures.Kunde_spKundenEigenesFeldCreateOrUpdate(ownFields, 12);
 
             foreach (var field in ownFields)
             {
@@ -1345,7 +1345,7 @@ ORDER BY
         /// </summary>
         public void UpdateEckdaten(int orderId)
         {
-            StoredProcedures.Verkauf_spAuftragEckdatenBerechnen([
+            prireTec.classes.solsaTec.StoredProcedures.Verkauf_spAuftragEckdatenBerechnen([
                 new AuftragEckdatenBerechnenParam
                 {
                     kAuftrag = orderId,

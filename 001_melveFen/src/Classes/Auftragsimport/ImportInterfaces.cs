@@ -18,7 +18,7 @@ public enum CustomerUpdateType
 /// <summary>
 /// Imports orders from an XML document; XsdString holds the schema the document is checked against.
 /// </summary>
-internal interface IXMLOrderImport
+internal interface IXMLOrderImport : ISaver
 {
     string XsdString { get; }
 

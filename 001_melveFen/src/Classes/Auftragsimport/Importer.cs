@@ -8,7 +8,7 @@ using melveFen.Classes.Auftragsimport.Interfaces;
 using melveFen.Classes.Auftragsimport.Models;
 using melveFen.Classes.Auftragsimport.Saver;
 using prireTec;
-using prireTec.classes.solsaTec.cylatroPlattform;
+using static prireTec.classes.solsaTec.cylatroPlattform;
 using prireTec.classes.solsaTec.Verkauf;
 
 namespace melveFen.Classes.Auftragsimport;
@@ -49,7 +49,7 @@ public sealed class Importer : IDisposable
                     Company = BenutzerManager.Current.AngemeldeterBenutzer.Firma,
                     UpdateStock = true,
                     UpdateCustomer = updateCustomerAddress
-                        ? CustomerUpdateType.Update
+                        ? CustomerUpdateType.UpdateOrCreate
                         : CustomerUpdateType.CreateIfNotExist
                 };
 
@@ -73,7 +73,7 @@ public sealed class Importer : IDisposable
             {
                 // After any failure the repository is replaced so the next row starts on a fresh
                 // one; the failed row stays stored and is read again on the next call.
-                Repository = new AuftragsimportRepository((DbConnectionFactory)DB.ConnectionFactory);
+                Repository = new AuftragsimportRepository((DbConnectionFactory)DbConnectionManager.Current.GetDbConnection);
             }
         }
     }
@@ -204,7 +204,7 @@ public sealed class Importer : IDisposable
 
         ICustomerPaymentInfoSaver customerPaymentInfoSaver = new CustomerPaymentInfoSaver(Repository);
         ICustomerAttributesSaver customerAttributesSaver;
-        if (importOptions.UpdateCustomer == CustomerUpdateType.Skip)
+        if (importOptions.UpdateCustomer == CustomerUpdateType.None)
         {
             customerAttributesSaver = new DummyCustomerAttributesSaver();
         }
@@ -214,9 +214,9 @@ public sealed class Importer : IDisposable
         }
 
         ICustomerSaver customerSaver;
-        // With Skip, a customer is still saved when the order already names an existing customer
-        // (Id != 0). Update and Skip both use the updater; only CreateIfNotExist uses the creator.
-        if (importOptions.UpdateCustomer != CustomerUpdateType.Skip || inputOrder.Customer.Id != 0)
+        // With None, a customer is still saved when the order already names an existing customer
+        // (Id != 0). UpdateOrCreate and None both use the updater; only CreateIfNotExist uses the creator.
+        if (importOptions.UpdateCustomer != CustomerUpdateType.None || inputOrder.Customer.Id != 0)
         {
             if (importOptions.UpdateCustomer != CustomerUpdateType.CreateIfNotExist)
             {

@@ -4,6 +4,7 @@ using prireTec.classes.solsaTec;
 using prireTec;
 using CYLATRO.Ausgabe.Elemente;
 using melveFen.Classes.Ausgabe;
+using melveFen.Classes.Ausgabe.Elemente;
 using CYLATRO.Ausgabe.Einstellungen;
 using CYLATRO.Database;
 

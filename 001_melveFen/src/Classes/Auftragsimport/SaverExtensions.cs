@@ -45,6 +45,11 @@ internal static class SaverExtensions
         return GetCountry(iso, repository);
     }
 
+    public static cylatroLand GetCountry(this ISaver saver, string iso, AuftragsimportRepository repository)
+    {
+        return GetCountry(iso, repository);
+    }
+
     private static cylatroLand GetCountry(string iso, AuftragsimportRepository repository)
     {
         cylatroLand? country = repository.FindCountryByIso(iso);

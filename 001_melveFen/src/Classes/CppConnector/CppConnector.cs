@@ -242,8 +242,8 @@ public class CppConnector
     // Stand-in: a window of the native main program that the first commit does not hold.
     public void XMLImportvorlagenVerwaltung() => HauptprogrammFenster(nameof(XMLImportvorlagenVerwaltung));
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
-    public void XMLImport() => HauptprogrammFenster(nameof(XMLImport));
+    /// <summary>The order import from an XML file (the first commit's Forms/Auftragsimport).</summary>
+    public void XMLImport() => melveFen.Forms.Auftragsimport.AuftragsimportController.Run();
 
     public void SteuerverwaltungShow() => DiContainer.Instance.GetInstance<ITaxManagementService>().OpenDialogAsync().GetAwaiter().GetResult();
 

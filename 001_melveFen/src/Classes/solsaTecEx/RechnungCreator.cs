@@ -27,5 +27,21 @@ namespace melveFen.Classes.solsaTecEx
             }
             return false;
         }
+
+        /// <summary>
+        /// Wie <see cref="TryCreate(int, out int, string, bool)"/>, gibt aber die neue Rechnung selbst zurück (geladen aus
+        /// tRechnung); ohne Rechnung null.
+        /// </summary>
+        public bool TryCreate(int kBestellung, out prireTec.classes.solsaTec.cylatroRechnung oRechnung, string cRechnungsnummer = "")
+        {
+            oRechnung = null;
+            if (!TryCreate(kBestellung, out int kRechnung, cRechnungsnummer))
+            {
+                return false;
+            }
+            oRechnung = new prireTec.classes.solsaTec.cylatroRechnung();
+            oRechnung.fillFromDB(kRechnung);
+            return true;
+        }
     }
 }

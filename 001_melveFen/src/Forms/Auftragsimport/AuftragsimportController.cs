@@ -9,7 +9,7 @@ using melveFen.Classes;
 using melveFen.Classes.Auftragsimport;
 using melveFen.Classes.Auftragsimport.Models;
 using melveFen.Classes.Auftragsimport.XmlImporter;
-using prireTec.classes.solsaTec.cylatroPlattform;
+using static prireTec.classes.solsaTec.cylatroPlattform;
 using prireTec.classes.solsaTec.Verkauf;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
@@ -137,7 +137,7 @@ public class AuftragsimportController : DialogController<AuftragsimportDataSourc
             ImportOptions importOptions = new()
             {
                 Company = DataSource.Company!,
-                UpdateCustomer = DataSource.UpdateCustomer ? CustomerUpdateType.UpdateIfValuesChanged : CustomerUpdateType.NoUpdate,
+                UpdateCustomer = DataSource.UpdateCustomer ? CustomerUpdateType.UpdateOrCreate : CustomerUpdateType.CreateIfNotExist,
                 CreateBill = DataSource.CreateBill,
                 PrintBill = DataSource.PrintBill,
                 UpdateStock = DataSource.UpdateStock,

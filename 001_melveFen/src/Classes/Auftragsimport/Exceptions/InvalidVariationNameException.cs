@@ -3,6 +3,15 @@ namespace melveFen.Classes.Auftragsimport.Exceptions;
 [Serializable]
 internal class InvalidVariationNameException : InvalidVariationException
 {
+    /// <summary>
+    /// The variation (value) named in the order does not belong to the position's article; null or empty name drops the
+    /// quoted name part.
+    /// </summary>
+    public InvalidVariationNameException(string variationName, int productId)
+        : base("Die Variation" + (string.IsNullOrEmpty(variationName) ? "" : " '" + variationName + "'") + " gehört nicht zum Artikel " + productId + ".")
+    {
+    }
+
     public InvalidVariationNameException(string cTitle, string cDescription) : base(cTitle, cDescription)
     {
     }

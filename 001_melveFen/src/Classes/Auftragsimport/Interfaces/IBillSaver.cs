@@ -1,7 +1,6 @@
-using melveFen.Resources;
-
 namespace melveFen.Classes.Auftragsimport.Interfaces;
 
+using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Rechnung;
 using prireTec.classes.solsaTec.Verkauf;
 

@@ -4,12 +4,11 @@ using melveFen.Classes.Auftragsimport.Models;
 
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
-using prireTec.classes.solsaTec.Lieferanten;
 
 /// <summary>
 /// Saves the billing address of an order.
 /// </summary>
-internal interface IBillingAddressSaver
+internal interface IBillingAddressSaver : ISaver
 {
     cylatroAuftragadresse BillingAddress { get; }
 

@@ -2,7 +2,6 @@ namespace melveFen.Classes.Auftragsimport.Interfaces;
 using melveFen.Classes.Auftragsimport.Models;
 
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.Lieferanten;
 
 /// <summary>
 /// Saves the account data of a customer.

@@ -7,7 +7,7 @@ using prireTec.classes.solsaTec;
 /// <summary>
 /// Saves the customer together with its payment data.
 /// </summary>
-internal interface ICustomerSaver
+internal interface ICustomerSaver : ISaver
 {
     cylatroKunde Customer { get; }
 

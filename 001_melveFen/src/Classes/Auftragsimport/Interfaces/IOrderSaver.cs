@@ -9,7 +9,7 @@ using prireTec.classes.solsaTec.Verkauf;
 /// <summary>
 /// Saves a whole imported order, including its bill and delivery note.
 /// </summary>
-internal interface IOrderSaver
+internal interface IOrderSaver : ISaver
 {
     cylatroAuftrag Order { get; }
 

@@ -4,7 +4,6 @@ using melveFen.Classes.Auftragsimport.Models;
 
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
-using prireTec.classes.solsaTec.Lieferanten;
 
 /// <summary>
 /// Saves the payment data of an order.

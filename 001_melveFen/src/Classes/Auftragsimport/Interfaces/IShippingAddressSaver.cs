@@ -3,12 +3,11 @@ using melveFen.Classes.Auftragsimport.Models;
 
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
-using prireTec.classes.solsaTec.Lieferanten;
 
 /// <summary>
 /// Saves the shipping address of an order.
 /// </summary>
-internal interface IShippingAddressSaver
+internal interface IShippingAddressSaver : ISaver
 {
     cylatroAuftragadresse ShippingAddress { get; }
 

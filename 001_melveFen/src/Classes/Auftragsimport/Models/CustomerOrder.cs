@@ -1,5 +1,5 @@
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
-using prireTec.classes.solsaTec.cylatroPlattform;
+using static prireTec.classes.solsaTec.cylatroPlattform;
 using ReadOnlyTyp = prireTec.classes.solsaTec.Verkauf.cylatroAuftragBase.ReadOnlyTyp;
 using ExterneRechnungTyp = prireTec.classes.solsaTec.Verkauf.cylatroAuftragBase.ExterneRechnungTyp;
 
@@ -105,9 +105,9 @@ public class CustomerOrder
     public double? ShipFromCurrencyFactor { get; set; }
 
     /// <summary>
-    /// Defaults to Standard when the source does not set a type.
+    /// Defaults to an order (Auftrag) when the source does not set a type.
     /// </summary>
-    public Auftragstyp Typ { get; set; } = Auftragstyp.Standard;
+    public Auftragstyp Typ { get; set; } = Auftragstyp.Auftrag;
 
     public bool IsReverseCharge { get; set; }
 }

@@ -1,4 +1,5 @@
 using melveFen.Classes.Auftragsimport.Interfaces;
+using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Rechnung;
 using prireTec.classes.solsaTec.Verkauf;
 

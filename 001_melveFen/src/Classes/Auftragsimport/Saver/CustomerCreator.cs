@@ -87,7 +87,7 @@ internal sealed class CustomerCreator(
             : inputCustomer.CustomerNumber;
         // Without a creation date in the input, the current local time is used.
         customer.dErstellt = inputCustomer.CreationDate ?? DateTime.Now;
-        customer.fRabatt = inputCustomer.Discount;
+        customer.fRabatt = (double)inputCustomer.Discount;
         customer.IstNewsletterAktiv = inputCustomer.Newsletter;
         customer.cGeburtstag = inputCustomer.Birthday?.ToShortDateString();
         customer.cWWW = inputCustomer.WebsiteUrl;

@@ -84,7 +84,7 @@ internal sealed class CustomerUpdater(
             : inputCustomer.CustomerNumber;
         // Without a creation date in the input, the current local time replaces any stored one.
         customer.dErstellt = inputCustomer.CreationDate ?? DateTime.Now;
-        customer.fRabatt = inputCustomer.Discount;
+        customer.fRabatt = (double)inputCustomer.Discount;
         customer.IstNewsletterAktiv = inputCustomer.Newsletter;
         customer.cGeburtstag = inputCustomer.Birthday?.ToShortDateString();
         customer.cWWW = inputCustomer.WebsiteUrl;

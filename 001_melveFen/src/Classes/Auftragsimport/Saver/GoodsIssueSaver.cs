@@ -1,3 +1,4 @@
+using CYLATRO.Worker.Shared.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

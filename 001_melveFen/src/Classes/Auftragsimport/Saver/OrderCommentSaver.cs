@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using melveFen.Classes.Auftragsimport.Common;
 using melveFen.Classes.Auftragsimport.Interfaces;
 using prireTec.classes.solsaTec;
 

@@ -1,3 +1,4 @@
+using CYLATRO.Worker.Shared.Extensions;
 using melveFen.Classes.Auftragsimport.Exceptions;
 using melveFen.Classes.Auftragsimport.Interfaces;
 using melveFen.Classes.Auftragsimport.Models;

@@ -10,7 +10,6 @@ using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
-using prireTec.cylatroExtensions;
 using CYLATRO.Infrastructure.Ioc;
 using System.Linq;
 

@@ -78,14 +78,14 @@ namespace melveFen.Classes.Auftragsimport.Saver
             // notification.
             switch (_order.Auftragstyp)
             {
-                case Auftragstyp.Sale:
+                case Auftragstyp.Auftrag:
                     cyteVo.cyteVo.NotifyReceiver(new DispatchableAuftrag(_order.kAuftrag), 1, cyteVo.NotifyArguments.Insert);
 
                     var dmsOrers = DiContainer.Instance.GetInstance<IDMSEventPublisher>();
                     dmsOrers.PublishSalesOrderFireAndForget(new VerkaufAuftragKey(_order.kAuftrag), "NEW_DOCUMENT", DateTime.Now);
 
                     break;
-                case Auftragstyp.Offer:
+                case Auftragstyp.Angebot:
                     cyteVo.cyteVo.NotifyReceiver(new DispatchableAngebot(_order.kAuftrag), 1, cyteVo.NotifyArguments.Insert);
 
                     var dms = DiContainer.Instance.GetInstance<IDMSEventPublisher>();

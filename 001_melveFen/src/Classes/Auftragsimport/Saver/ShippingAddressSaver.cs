@@ -54,7 +54,7 @@ namespace melveFen.Classes.Auftragsimport.Saver
             var orderShippingAddress = new cylatroAuftragadresse
             {
                 kAuftrag = order.kAuftrag,
-                Adresstyp = AdressTyp.ShippingAddress,
+                Adresstyp = AdressTyp.Lieferadresse,
                 cFirma = inputShippingAddress.Company,
                 cAnrede = inputShippingAddress.Salutation,
                 cTitel = inputShippingAddress.Title,

@@ -323,7 +323,7 @@ namespace melveFen.Classes.Auftragsimport.XmlImporter
                 TotalPriceNet = ((orderItem.Element("fVKNettoGesamt") != null) ? ((decimal?)orderItem.Element("fVKNettoGesamt")) : ((decimal?)null)),
                 Vat = (decimal)orderItem.Element("fMwSt"),
                 Quantity = (decimal)orderItem.Element("nAnzahl"),
-                PositionType = (((artikel.kArtikel == 0 && positionstyp == CYLATRO.Data.Contracts.TransferObjects.Verkauf.Positionstyp.ProduktPosition)) ? CYLATRO.Data.Contracts.TransferObjects.Verkauf.Positionstyp.FreitextPosition : positionstyp),
+                PositionType = (((artikel.kArtikel == 0 && positionstyp == CYLATRO.Data.Contracts.TransferObjects.Verkauf.Positionstyp.Artikel)) ? CYLATRO.Data.Contracts.TransferObjects.Verkauf.Positionstyp.Freitext : positionstyp),
                 Discount = (decimal)orderItem.Element("fRabatt"),
                 PurchasePriceNet = orderItem.Element("fEKNetto").GetDecimalOrDefault(decimal.Zero),
                 ItemVariations = GetItemVariations(orderItem.Elements("tbestelleigenschaft"), productId),

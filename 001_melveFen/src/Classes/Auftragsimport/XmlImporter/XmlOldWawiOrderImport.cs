@@ -8,7 +8,7 @@ using melveFen.Classes.Auftragsimport.Models;
 using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Kunde;
-using prireTec.classes.solsaTec.cylatroPlattform;
+using static prireTec.classes.solsaTec.cylatroPlattform;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using mellaRel.Properties;
 

@@ -19,6 +19,11 @@ namespace melveFen.Classes.Ausgabe.Elemente
         {
         }
 
+        /// <summary>The order with the key, as the order import prints it; the orders are read through the record layer.</summary>
+        public AuftragAusgabeElement(int key, CYLATRO.Database.IDatabaseConnection connection) : this(key)
+        {
+        }
+
         public override string Name => "Auftrag";
 
         protected override int GetKey(cylatroBestellung oVorgang)

@@ -26,6 +26,11 @@ namespace melveFen.Classes.Ausgabe.Elemente
         {
         }
 
+        /// <summary>The delivery note, as the order import prints it; its invoices are read through the record layer.</summary>
+        public LieferscheinAusgabeElement(cylatroLieferschein element, CYLATRO.Database.IDatabaseConnection connection) : this(element)
+        {
+        }
+
         /// <summary>The invoices of the delivery notes' orders, each once; orders without an invoice have none.</summary>
         public IAusgabeKindElement Rechnungen
         {

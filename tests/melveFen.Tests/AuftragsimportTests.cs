@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using melveFen.Classes.CppConnector;
+using melveFen.Forms.Auftragsimport;
+using melveFen.WawiKern;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using Microsoft.Extensions.DependencyInjection;
+using CYLATRO.Wawi.Contracts.Windows;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The order import (Classes/Auftragsimport, Forms/Auftragsimport): the main program's XML import opens the import
+    /// dialog, which reads an order file of the old Wawi and saves its customer, order, addresses and positions.
+    /// </summary>
+    [TestFixture]
+    public class AuftragsimportTests
+    {
+        /// <summary>The columns every table of the fake has (a record writes those of its values that the table has).</summary>
+        private static readonly string[] Spalten =
+        {
+            "kKunde", "cKundenNr", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "cISO", "cLand", "cMail", "kAuftrag", "cAuftragsNr",
+            "kFirma", "cWaehrung", "nType", "kSprache", "kZahlungsart", "kVersandArt", "cExterneAuftragsnummer", "fFaktor", "kAuftragPosition",
+            "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "fRabatt", "kSteuerklasse", "nTyp", "cDrucktext", "cHinweis", "cAnmerkung"
+        };
+
+        private FakeConnection _fake;
+        private string _ordner;
+        private IMessageWindowService _meldungen;
+
+        /// <summary>The messages go to the test instead of a window.</summary>
+        private sealed class TestModule : ModuleBase
+        {
+            private readonly AuftragsimportTests _test;
+
+            public TestModule(AuftragsimportTests test) => _test = test;
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(_test._meldungen);
+            }
+        }
+
+        [SetUp]
+        public void SetUp()
+        {
+            _ordner = Path.Combine(Path.GetTempPath(), "auftragsimport-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_ordner);
+            _fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT TOP 0 * FROM"))
+                    return Tabelle(Spalten);
+                if (sql.StartsWith("INSERT INTO tKunde"))
+                    return FakeConnection.Row("k", 11);
+                if (sql.StartsWith("INSERT INTO Verkauf.tAuftrag ("))
+                    return FakeConnection.Row("k", 21);
+                if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition"))
+                    return FakeConnection.Row("k", 31);
+                if (sql.StartsWith("SELECT COUNT(*)"))
+                    return FakeConnection.Row("n", 0);
+                if (sql == "SELECT * FROM tLand")
+                    return FakeConnection.Row("cISO", "DE", "cISO3", "DEU", "cName", "Deutschland", "cNameEng", "Germany", "cNameFra", "Allemagne", "cWaehrung", "EUR");
+                if (sql == "SELECT * FROM tSpracheUsed")
+                    return FakeConnection.Row("kSprache", 1, "cISO", "ger", "nStandard", 1);
+                if (sql == "SELECT * FROM tZahlungsart")
+                    return FakeConnection.Row("kZahlungsart", 4, "cName", "Rechnung");
+                if (sql == "SELECT * FROM tVersandArt")
+                    return FakeConnection.Row("kVersandArt", 6, "cName", "DHL Paket");
+                if (sql.StartsWith("SELECT * FROM tFirma WHERE cAktiv"))
+                    return FakeConnection.Row("kFirma", 1, "cName", "Muster GmbH", "cLandISO", "DE");
+                if (sql.StartsWith("SELECT TOP(1) * FROM [tWaehrung]"))
+                    return FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR", "fFaktor", 1.0);
+                if (sql.StartsWith("SELECT TOP(1) * FROM [tArtikel] WHERE [tArtikel].kArtikel") && Equals(parameters["@Id"], 5))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Tasse", "fEKNetto", 2.5, "kStueckliste", 0);
+                if (sql.StartsWith("SELECT kSteuerklasse FROM tArtikel"))
+                    return FakeConnection.Row("kSteuerklasse", 1);
+                return null;
+            });
+            DB.Verbindung = () => _fake;
+            // The importer's own connection names this machine's database; the fake answers everything that is sent.
+            DB.SetupConnection("localhost", "eazybusiness", "sa", "", 1);
+            _meldungen = Substitute.For<IMessageWindowService>();
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new TestModule(this) });
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DB.Verbindung = DB.ConnectionFactory;
+            DB.conString = "";
+            Directory.Delete(_ordner, true);
+        }
+
+        private static DataTable Tabelle(IEnumerable<string> spalten)
+        {
+            var tabelle = new DataTable();
+            foreach (string spalte in spalten)
+                tabelle.Columns.Add(spalte, typeof(string));
+            return tabelle;
+        }
+
+        private const string Bestellung = @"<?xml version=""1.0"" encoding=""utf-8""?>
+<tBestellungen>
+  <tBestellung kFirma=""1"">
+    <cBestellNr>AU-1000</cBestellNr>
+    <cExterneBestellNr>SHOP-77</cExterneBestellNr>
+    <cZahlungsartName>Rechnung</cZahlungsartName>
+    <cVersandartName>DHL Paket</cVersandartName>
+    <cSprache>ger</cSprache>
+    <cWaehrung>EUR</cWaehrung>
+    <cKommentar>Bitte klingeln</cKommentar>
+    <cBemerkung>Stammkunde</cBemerkung>
+    <dErstellt>05.03.2024</dErstellt>
+    <tkunde>
+      <cKundenNr>K-42</cKundenNr>
+      <cVorname>Anna</cVorname>
+      <cNachname>Schmidt</cNachname>
+      <cStrasse>Hauptstr. 1</cStrasse>
+      <cPLZ>10115</cPLZ>
+      <cOrt>Berlin</cOrt>
+      <cLand>DE</cLand>
+      <cMail>anna@example.org</cMail>
+    </tkunde>
+    <tlieferadresse>
+      <cVorname>Anna</cVorname>
+      <cNachname>Schmidt</cNachname>
+      <cStrasse>Hauptstr. 1</cStrasse>
+      <cPLZ>10115</cPLZ>
+      <cOrt>Berlin</cOrt>
+      <cLand>DE</cLand>
+    </tlieferadresse>
+    <twarenkorbpos kArtikel=""5"">
+      <cName>Tasse</cName>
+      <cArtNr>A-5</cArtNr>
+      <cEinheit>Stk</cEinheit>
+      <cPosTyp>standard</cPosTyp>
+      <fPreisEinzelNetto>10,00</fPreisEinzelNetto>
+      <fMwSt>19</fMwSt>
+      <fAnzahl>2</fAnzahl>
+      <fRabatt>5</fRabatt>
+    </twarenkorbpos>
+  </tBestellung>
+</tBestellungen>";
+
+        [Test]
+        public void XmlImport_OpensTheImportDialog_AndSavesTheFilesOrderWithItsCustomerAndPositions()
+        {
+            string datei = Path.Combine(_ordner, "bestellungen.xml");
+            File.WriteAllText(datei, Bestellung);
+            string details = null;
+            bool gestartet = false;
+            EventHandler idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<AuftragsimportForm>().FirstOrDefault(f => f.Visible);
+                // The import repaints the dialog, which runs the idle loop again: it starts once.
+                if (dialog == null || gestartet)
+                    return;
+                gestartet = true;
+                dialog.DataSource.Path = datei;
+                dialog.DataSource.CanStartImport = true;
+                dialog.ActionStartImport.Fire();
+                details = dialog.DataSource.Details;
+                dialog.Close();
+            };
+            Application.Idle += idle;
+            try
+            {
+                CppConnector.Instance.XMLImport();
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+
+            var fehler = _meldungen.ReceivedCalls().SelectMany(call => call.GetArguments()).OfType<Exception>().ToList();
+            Assert.That(fehler, Is.Empty, string.Join(Environment.NewLine, fehler));
+            Assert.That(details, Does.Contain("AU-1000"));
+            Assert.That(_fake.Inserted("tKunde", "cKundenNr"), Is.EqualTo("K-42"));
+            Assert.That(_fake.Inserted("Verkauf.tAuftrag", "cAuftragsNr"), Is.EqualTo("AU-1000"));
+            Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftrag", "kKunde")), Is.EqualTo(11));
+            Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftragPosition", "kAuftrag")), Is.EqualTo(21));
+            Assert.That(Convert.ToDecimal(_fake.Inserted("Verkauf.tAuftragPosition", "fAnzahl")), Is.EqualTo(2m));
+            Assert.That(_fake.Inserted("Verkauf.tAuftragText", "cHinweis"), Is.EqualTo("Bitte klingeln"));
+        }
+    }
+}
