@@ -7,11 +7,5 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kWaehrung"); }
             set { set("kWaehrung", value); }
         }
-
-        public double fFaktor
-        {
-            get { return getDouble("fFaktor"); }
-            set { set("fFaktor", value); }
-        }
     }
 }
