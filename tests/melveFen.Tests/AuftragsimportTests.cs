@@ -4,6 +4,8 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using melveFen.Classes.Auftragsimport;
+using melveFen.Classes.Auftragsimport.Exceptions;
 using melveFen.Classes.CppConnector;
 using melveFen.Forms.Auftragsimport;
 using melveFen.WawiKern;
@@ -76,7 +78,11 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kVersandArt", 6, "cName", "DHL Paket");
                 if (sql.StartsWith("SELECT * FROM tFirma WHERE cAktiv"))
                     return FakeConnection.Row("kFirma", 1, "cName", "Muster GmbH", "cLandISO", "DE");
-                if (sql.StartsWith("SELECT TOP(1) * FROM [tWaehrung]"))
+                if (sql.StartsWith("SELECT TOP(1) * FROM [tfirma]"))
+                    return FakeConnection.Row("kFirma", 1, "cName", "Muster GmbH", "cLandISO", "DE");
+                if (sql.StartsWith("SELECT TOP(1) * FROM [Kunde].[lvKundenDaten] WHERE [Kunde].[lvKundenDaten].kKunde") && Equals(parameters["@Id"], 11))
+                    return FakeConnection.Row("kKunde", 11, "cKundenNr", "K-11", "cName", "Maier", "cISO", "DE", "cLand", "Deutschland");
+                if (sql.StartsWith("SELECT TOP(1) * FROM [tWaehrung]") && Equals(parameters["@Iso"], "EUR"))
                     return FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR", "fFaktor", 1.0);
                 if (sql.StartsWith("SELECT TOP(1) * FROM [tArtikel] WHERE [tArtikel].kArtikel") && Equals(parameters["@Id"], 5))
                     return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Tasse", "fEKNetto", 2.5, "kStueckliste", 0);
@@ -190,6 +196,66 @@ namespace melveFen.Tests
             Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftragPosition", "kAuftrag")), Is.EqualTo(21));
             Assert.That(Convert.ToDecimal(_fake.Inserted("Verkauf.tAuftragPosition", "fAnzahl")), Is.EqualTo(2m));
             Assert.That(_fake.Inserted("Verkauf.tAuftragText", "cHinweis"), Is.EqualTo("Bitte klingeln"));
+        }
+
+        /// <summary>An order of other software for the stored customer 11, in the currency given.</summary>
+        private static string FremdeBestellung(string nummer, string waehrung, bool mitLieferadresse = true) => $@"
+    <tBestellung kFirma=""1"" tKunde_kKunde=""11"">
+      <kSprache>1</kSprache>
+      <cWaehrung>{waehrung}</cWaehrung>
+      <cBestellNr>{nummer}</cBestellNr>
+      <cInetBestellNr>WEB-{nummer}</cInetBestellNr>
+      <dErstellt>2024-03-05T10:00:00</dErstellt>" + (mitLieferadresse ? @"
+      <tlieferadresse>
+        <cVorname>Bernd</cVorname>
+        <cNachname>Maier</cNachname>
+        <cStrasse>Ring 2</cStrasse>
+        <cPLZ>80331</cPLZ>
+        <cOrt>München</cOrt>
+        <cISO>DE</cISO>
+      </tlieferadresse>" : "") + @"
+      <tbestellpos>
+        <tArtikel_kArtikel>5</tArtikel_kArtikel>
+        <nType>1</nType>
+        <cString>Tasse</cString>
+        <cArtNr>A-5</cArtNr>
+        <fVKNetto>10</fVKNetto>
+        <fMwSt>19</fMwSt>
+        <nAnzahl>3</nAnzahl>
+        <fRabatt>0</fRabatt>
+      </tbestellpos>
+    </tBestellung>";
+
+        private static ImportOptions FremdeOptionen() => new ImportOptions { UpdateCustomer = CustomerUpdateType.None, ImportIdenticalExternalNumber = true, CheckIfOrderNumberExist = true };
+
+        [Test]
+        public void ExternImport_SavesTheOrdersOfOtherSoftwareForTheirStoredCustomer_AndGoesOnAfterAnOrderInAnUnknownCurrency()
+        {
+            using (var importer = new Importer())
+            {
+                bool ergebnis = importer.TryExternImport("<tBestellungen>" + FremdeBestellung("EX-1", "USD") + FremdeBestellung("EX-2", "EUR") + "</tBestellungen>", FremdeOptionen());
+
+                Assert.That(ergebnis, Is.False);
+                Assert.That(importer.Exceptions.Single(), Is.InstanceOf<CurrencyNotFoundException>());
+                Assert.That(importer.Orders.Single().cAuftragsNr, Is.EqualTo("EX-2"));
+            }
+
+            Assert.That(_fake.Sent("INSERT INTO Verkauf.tAuftrag (").Count, Is.EqualTo(1));
+            Assert.That(_fake.Inserted("Verkauf.tAuftrag", "cExterneAuftragsnummer"), Is.EqualTo("WEB-EX-2"));
+            Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftrag", "kKunde")), Is.EqualTo(11));
+            Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftrag", "nType")), Is.EqualTo(1));
+            Assert.That(Convert.ToDecimal(_fake.Inserted("Verkauf.tAuftragPosition", "fAnzahl")), Is.EqualTo(3m));
+        }
+
+        [Test]
+        public void ExternImport_RefusesAFileWhoseOrderHasNoDeliveryAddress_BeforeAnythingIsWritten()
+        {
+            using (var importer = new Importer())
+            {
+                Assert.Throws<ValidateException>(() => importer.TryExternImport("<tBestellungen>" + FremdeBestellung("EX-3", "EUR", false) + "</tBestellungen>", FremdeOptionen()));
+            }
+
+            Assert.That(_fake.Statements.Where(statement => statement.Key.StartsWith("INSERT")), Is.Empty);
         }
     }
 }

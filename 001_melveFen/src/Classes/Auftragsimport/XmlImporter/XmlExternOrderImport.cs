@@ -304,7 +304,7 @@ namespace melveFen.Classes.Auftragsimport.XmlImporter
         /// <summary>
         /// An unknown product id does not fail the item. The raw id from the XML is kept as
         /// ProductId, the name from the file is used as DefaultName, and a product line
-        /// (ProduktPosition) is turned into a free-text line (FreitextPosition). Other line types
+        /// (Artikel) is turned into a free-text line (Freitext). Other line types
         /// keep their type.
         /// </summary>
         private CustomerOrderItem GetOrderItem(XElement orderItem)
