@@ -2,12 +2,6 @@ namespace prireTec.classes.solsaTec
 {
     public partial class cylatroLand
     {
-        public string cISO3
-        {
-            get { return get("cISO3", true); }
-            set { set("cISO3", value); }
-        }
-
         public string cNameEng
         {
             get { return get("cNameEng", true); }
