@@ -5,8 +5,9 @@
 # An argument runs only the test projects whose path holds it (./test.sh melveFen.Tests).
 set -uo pipefail
 cd "$(dirname "$0")"
-# The WinForms tests need a display: without one, run under Xvfb.
-if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then exec xvfb-run -a "$0" "$@"; fi
+# The WinForms tests need a display: without one, run under Xvfb. -noreset: Xvfb resets when its last client leaves, and
+# refuses a client that comes during the reset (mono connects, leaves and connects again at its first form).
+if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then exec xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" "$0" "$@"; fi
 export MONO_IOMAP=all
 dotnet build Wawi.sln -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 passed=0; failed=0; out=$(mktemp -d); trap 'rm -rf "$out"' EXIT

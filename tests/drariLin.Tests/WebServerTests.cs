@@ -34,7 +34,9 @@ namespace drariLin.Tests
         {
             string template = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Template");
             Directory.CreateDirectory(template);
-            File.WriteAllText(Path.Combine(template, "wms.config.js"), "var sessionid = '{sessionid}';");
+            // Written once: runs side by side in this folder would read it half written.
+            if (!File.Exists(Path.Combine(template, "wms.config.js")))
+                File.WriteAllText(Path.Combine(template, "wms.config.js"), "var sessionid = '{sessionid}';");
 
             server = new Server(IPAddress.Loopback, 0);
             httpServer = new HttpServer(server);
