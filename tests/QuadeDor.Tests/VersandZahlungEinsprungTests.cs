@@ -274,5 +274,45 @@ namespace QuadeDor.Tests
             Assert.That(fake.Inserted("tVersandKonfiguration", "cText"), Is.EqualTo("Danke für Ihre Bestellung"));
             Assert.That(fake.Statements.Any(statement => statement.Key == "DELETE FROM dbo.tVersandKonfigurationEigeneFelder WHERE kVersandKonfiguration = 4"), Is.True);
         }
+
+        [Test]
+        public void VersandkonfigurationUebersicht_EditsTheChosenRule_ShowingAndKeepingItsShippingMethods()
+        {
+            string[] regelSpalten = { "kVersandKonfiguration", "cName", "nArt", "nVorgang", "nAnzahl", "kFormular", "kWarenlager", "cLaenderListeISO", "cText", "cVersandartListe", "nAlleOhneVersandart" };
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tVersandKonfiguration") || sql.StartsWith("SELECT TOP 0 * FROM tVersandKonfiguration"))
+                    return Table(regelSpalten, new object[] { 1, "Hinweis DHL", 3, 1, 0, 0, 0, "", "Zerbrechlich", ",5,", 0 });
+                if (sql.StartsWith("SELECT COUNT(*) FROM tVersandKonfiguration"))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("SELECT kVersandArt, cName FROM tVersandart"))
+                    return Table(new[] { "kVersandArt", "cName" }, new object[] { 5, "DHL Paket" }, new object[] { 6, "Abholung" });
+                return null;
+            };
+            string[] markiert = null;
+            bool seite = false;
+            WhenShown<melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration.VersandkonfigurationUebersicht>(form =>
+            {
+                Control<ListView>(form, "lvVersandkonfigurationen").Items[0].Selected = true;
+                Control<Button>(form, "btnBearbeiten").PerformClick();
+            });
+            WhenShown<melveFen.Forms.Einstellungen.VersandZahlung.Versandkonfiguration.VersandkonfigurationBearbeiten>(form =>
+            {
+                var versandarten = Control<talteNor.cylatroListViewEx.cylatroListViewEx>(form, "lvVersandarten");
+                markiert = versandarten.CheckedCYLATROObjects.Cast<prireTec.classes.solsaTec.cylatroVersandart>().Select(art => art.cName).ToArray();
+                seite = Control<TabControl>(form, "tcEinschränkungen").TabPages.ContainsKey("tpVersandarten");
+                Control<privaNix.cylatroDialogFooter>(form, "pnlFooter").getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            });
+
+            int result = OhneVorlagensets(() => new CQuadeDor().CYLATRO_VersandkonfigurationUebersicht("127.0.0.1,1", "eazybusiness", "sa", "x", 1));
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(markiert, Is.EqualTo(new[] { "DHL Paket" }));
+            Assert.That(seite, Is.True);
+            var update = fake.Statements.Last(statement => statement.Key.StartsWith("UPDATE tVersandKonfiguration SET"));
+            Func<string, object> geschrieben = spalte => update.Value[System.Text.RegularExpressions.Regex.Match(update.Key, @"\[" + spalte + @"\] = (@p\d+)").Groups[1].Value];
+            Assert.That(geschrieben("cVersandartListe"), Is.EqualTo(",5,"));
+            Assert.That(geschrieben("cText"), Is.EqualTo("Zerbrechlich"));
+        }
     }
 }

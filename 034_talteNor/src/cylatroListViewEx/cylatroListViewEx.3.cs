@@ -240,7 +240,9 @@ namespace talteNor.cylatroListViewEx
         }
         /// <summary>
         /// Both overloads switch to object-list mode and drop lObjectComplete. KeepOrderBy is
-        /// passed on to refreshData.
+        /// passed on to refreshData. The list's rows replace the shown ones, numbered by their
+        /// place, as the other overload does (a list shown again after a sort kept its rows
+        /// under their old numbers and showed its first row twice).
         /// </summary>
         public void setDataObjectList<T>(cylatroObjectList<T> lObject, bool KeepOrderBy = false) where T : cylatroObject, new()
         {
@@ -252,7 +254,7 @@ namespace talteNor.cylatroListViewEx
                 foreach (cylatroObject oObject in lObject)
                     oObject.addOrSetMember("cylatroCheckBox", "", SqlDbType.VarChar);
             }
-            oDataSet.fill(lObject);
+            oDataSet.fill(lObject, true);
             lObjectComplete = new cylatroObjectList<cylatroObject>();
             refreshData(KeepOrderBy);
         }
