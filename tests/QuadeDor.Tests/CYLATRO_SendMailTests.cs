@@ -17,7 +17,9 @@ namespace QuadeDor.Tests
         [Test]
         public void SendMail_TheMailWithItsAttachmentLeavesTheQueueForTheServer()
         {
-            string anhang = Path.Combine(Path.GetTempPath(), "Rechnung-RE-17.txt");
+            // A folder of its own: runs side by side would delete each other's attachment.
+            string ordner = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sendmail-" + System.Guid.NewGuid().ToString("N"))).FullName;
+            string anhang = Path.Combine(ordner, "Rechnung-RE-17.txt");
             File.WriteAllText(anhang, "Rechnung RE-17");
             var server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
@@ -40,7 +42,7 @@ namespace QuadeDor.Tests
             {
                 server.Stop();
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
-                File.Delete(anhang);
+                Directory.Delete(ordner, true);
             }
         }
 
