@@ -21,5 +21,17 @@ namespace prireTec.classes.solsaTec.Verkauf
             : base(cTabelle, aPrimaerschluessel)
         {
         }
+
+        /// <summary>
+        /// Ein Auftrag, der nur seinen Schlüssel hält: <see cref="cylatroObject.updateInDB"/> schreibt danach nur die Werte,
+        /// die gesetzt werden (so gibt die Verkaufsverwaltung Aufträge zur eigenen Rechnung frei).
+        /// </summary>
+        public static cylatroAuftrag CreateForUpdate(int kAuftrag)
+        {
+            var oAuftrag = new cylatroAuftrag();
+            oAuftrag.kAuftrag = kAuftrag;
+            oAuftrag.FilledFromDB = true;
+            return oAuftrag;
+        }
     }
 }
