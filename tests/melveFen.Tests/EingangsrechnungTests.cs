@@ -221,5 +221,22 @@ namespace melveFen.Tests
             position.fMenge = 2;
             Assert.That(EingangsrechnungsPositionHelperClass.EingangsrechnungPosChecker(rechnung), Is.True);
         }
+
+        [Test]
+        public void BookingCheck_SkipsTheOrdersThatTheRecordSetsCompletelyDelivered()
+        {
+            var bestellung = new cylatroLieferantenbestellung();
+            bestellung.SetStatus(cylatroLieferantenbestellung.Status.KomplettGeliefert);
+            DB.Verbindung = () => new FakeConnection((sql, p) =>
+                sql.StartsWith("SELECT * FROM tLieferantenBestellung WHERE", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kLieferantenBestellung", 21, "nStatus", (int)bestellung.nStatus)
+                    : sql.StartsWith("SELECT tLieferantenBestellungPos.fMengeGeliefert - ISNULL(", StringComparison.Ordinal)
+                        ? FakeConnection.Row("fMenge", 0.0)
+                        : null);
+            var rechnung = new cylatroEingangsrechnung { kEingangsrechnung = 50 };
+            rechnung.Positionen.Add(new cylatroEingangsrechnungpos { Eingangsrechnung = rechnung, kLieferantenbestellung = 21, kLieferantenBestellungPos = 31, cArtNr = "A-1", fMenge = 3 });
+
+            Assert.That(EingangsrechnungsPositionHelperClass.EingangsrechnungPosChecker(rechnung), Is.True);
+        }
     }
 }

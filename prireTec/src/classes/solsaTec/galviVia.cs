@@ -8,11 +8,14 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class galviVia : cylatroObject
     {
-        /// <summary>Die Stände einer Lieferantenbestellung (nStatus).</summary>
+        /// <summary>
+        /// Die Stände einer Lieferantenbestellung (nStatus). Die Zahlen von KomplettGeliefert (600, so prüft die
+        /// Eingangsrechnung) und Abgeschlossen (650, so prüft der Wareneingang) gibt der Code; die übrigen nennt kein Code.
+        /// </summary>
         public enum Status
         {
             Abgelehnt = 0,
-            Abgeschlossen = 1,
+            Abgeschlossen = 650,
             Angeboten = 2,
             Angelegt = 3,
             Bearbeitung = 4,
@@ -28,7 +31,7 @@ namespace prireTec.classes.solsaTec
             GeliefertTeilweiseMussGeprueftWerden = 14,
             InFreigabe = 15,
             IstVersendeBereit = 16,
-            KomplettGeliefert = 17,
+            KomplettGeliefert = 600,
             MussFreigegebenWerden = 18,
             NichtFreigegeben = 19,
             NichtFreigegebenVorlage = 20,
