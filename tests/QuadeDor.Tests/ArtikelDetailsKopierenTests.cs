@@ -49,10 +49,12 @@ namespace QuadeDor.Tests
                 }
                 if (sql.StartsWith("SELECT kHersteller", StringComparison.Ordinal))
                 {
-                    // The source 7 has the manufacturer 3, goods group 4, tax class 1 and shipping class 2.
-                    return (int)parameters["@kArtikel"] == 7
-                        ? drariLin.Tests.FakeConnection.Row("kHersteller", 3, "kWarengruppe", 4, "kSteuerklasse", 1, "kVersandklasse", 2)
-                        : drariLin.Tests.FakeConnection.Row("kHersteller", 5, "kWarengruppe", 6, "kSteuerklasse", 1, "kVersandklasse", 1);
+                    // The source 7 has the manufacturer 3, no goods group (NULL), tax class 1 and shipping class 2.
+                    if ((int)parameters["@kArtikel"] != 7)
+                        return drariLin.Tests.FakeConnection.Row("kHersteller", 5, "kWarengruppe", 6, "kSteuerklasse", 1, "kVersandklasse", 1);
+                    var stamm = drariLin.Tests.FakeConnection.Row("kHersteller", 3, "kWarengruppe", 4, "kSteuerklasse", 1, "kVersandklasse", 2);
+                    stamm.Rows[0]["kWarengruppe"] = DBNull.Value;
+                    return stamm;
                 }
                 if (sql.StartsWith("SELECT nAutomatischeLiefertageberechnung", StringComparison.Ordinal))
                 {
@@ -286,7 +288,7 @@ namespace QuadeDor.Tests
                 var updates = fake.Sent("UPDATE dbo.tArtikel");
                 Assert.That(updates.Select(u => u["@kArtikel"]), Is.EqualTo(new object[] { 8, 9 }));
                 Assert.That(updates[0].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value),
-                    Is.EqualTo(new[] { "@kHersteller=3", "@kWarengruppe=4", "@kSteuerklasse=1", "@kVersandklasse=2" }));
+                    Is.EqualTo(new[] { "@kHersteller=3", "@kWarengruppe=", "@kSteuerklasse=1", "@kVersandklasse=2" }));
             }
             finally
             {

@@ -131,20 +131,20 @@ namespace prireTec.classes.Models.Artikeldetails
 
         public DateTime? ErscheinungsDatum { get => Lageroption<DateTime?>(); set => SetzeLageroption(value); }
 
-        public int Hersteller { get => Stammwert(); set => SetzeStammwert(value); }
+        public int? Hersteller { get => Stammwert(); set => SetzeStammwert(value); }
 
-        public int Warengruppe { get => Stammwert(); set => SetzeStammwert(value); }
+        public int? Warengruppe { get => Stammwert(); set => SetzeStammwert(value); }
 
-        public int SteuerKlasse { get => Stammwert(); set => SetzeStammwert(value); }
+        public int? SteuerKlasse { get => Stammwert(); set => SetzeStammwert(value); }
 
-        public int VersandKlasse { get => Stammwert(); set => SetzeStammwert(value); }
+        public int? VersandKlasse { get => Stammwert(); set => SetzeStammwert(value); }
 
-        private int Stammwert([System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        private int? Stammwert([System.Runtime.CompilerServices.CallerMemberName] string cName = null)
         {
-            return dStammdaten.TryGetValue(cName, out object oWert) && oWert != null ? (int)oWert : 0;
+            return dStammdaten.TryGetValue(cName, out object oWert) ? (int?)oWert : null;
         }
 
-        private void SetzeStammwert(int nWert, [System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        private void SetzeStammwert(int? nWert, [System.Runtime.CompilerServices.CallerMemberName] string cName = null)
         {
             dStammdaten[cName] = nWert;
             lGeaendert.Add(cName);

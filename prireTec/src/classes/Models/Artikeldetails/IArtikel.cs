@@ -87,21 +87,21 @@ namespace prireTec.classes.Models.Artikeldetails
         /// <summary>
         /// Stammdaten: der Hersteller (tArtikel.kHersteller).
         /// </summary>
-        int Hersteller { get; set; }
+        int? Hersteller { get; set; }
 
         /// <summary>
         /// Stammdaten: die Warengruppe (tArtikel.kWarengruppe).
         /// </summary>
-        int Warengruppe { get; set; }
+        int? Warengruppe { get; set; }
 
         /// <summary>
         /// Stammdaten: die Steuerklasse (tArtikel.kSteuerklasse).
         /// </summary>
-        int SteuerKlasse { get; set; }
+        int? SteuerKlasse { get; set; }
 
         /// <summary>
         /// Stammdaten: die Versandklasse (tArtikel.kVersandklasse).
         /// </summary>
-        int VersandKlasse { get; set; }
+        int? VersandKlasse { get; set; }
     }
 }
