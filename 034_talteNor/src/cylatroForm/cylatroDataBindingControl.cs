@@ -17,8 +17,7 @@ namespace talteNor.cylatroForm
     /// </summary>
     public class cylatroDataBindingControl
     {
-        // Binding fills the box from the bound objects and activates the object they select, as Advanced does.
-        public enum comboBoxMode { Simple, Advanced, Binding = Advanced };
+        public enum comboBoxMode { Simple, Advanced };
 
         #region Member definition
         protected Control oControl;

@@ -256,7 +256,7 @@ namespace melveFen.Forms.Kategorieverwaltung
                 // The language combo is bound to the same binding as the text fields, matching
                 // kSpracheUsed to kSprache so that picking a language switches the row shown.
                 cboBinding.bindControl(comboBoxLanguage, "cNameDeutsch", dataBindingForm, "kSpracheUsed", "kSprache",
-                    cylatroDataBindingControl.comboBoxMode.Binding);
+                    cylatroDataBindingControl.comboBoxMode.Advanced);
 
                 oDataBindingHandler.addDataBinding(cboBinding);
             }
