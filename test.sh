@@ -6,8 +6,10 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 # The WinForms tests need a display: without one, run under Xvfb. -noreset: Xvfb resets when its last client leaves, and
-# refuses a client that comes during the reset (mono connects, leaves and connects again at its first form).
-if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then exec xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" "$0" "$@"; fi
+# refuses a client that comes during the reset (mono connects, leaves and connects again at its first form). -a counts up
+# from a random number: runs started together all took the same free number, and after 10 taken ones xvfb-run runs the
+# tests on a display that is not its own.
+if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then exec xvfb-run -n $((100 + RANDOM % 9000)) -a -s "-screen 0 1280x1024x24 -noreset" "$0" "$@"; fi
 export MONO_IOMAP=all
 dotnet build Wawi.sln -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 passed=0; failed=0; out=$(mktemp -d); trap 'rm -rf "$out"' EXIT
