@@ -14,7 +14,7 @@ export MONO_IOMAP=all
 dotnet build Wawi.sln -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 passed=0; failed=0; out=$(mktemp -d); trap 'rm -rf "$out"' EXIT
 # The programs' settings and data folders are this run's own: runs side by side don't share their files.
-export XDG_CONFIG_HOME="$out/config" XDG_DATA_HOME="$out/data"; mkdir -p "$XDG_CONFIG_HOME" "$XDG_DATA_HOME"
+export XDG_CONFIG_HOME="$out/config" XDG_DATA_HOME="$out/data"; mkdir -p "$XDG_CONFIG_HOME" "$XDG_DATA_HOME" "$out/home"
 # A private copy of the runner: programs under test that keep files beside their exe write them there, not into the
 # shared NuGet folder that other runs use at the same time.
 console=""
@@ -30,7 +30,8 @@ for proj in $(git ls-files --cached --others --exclude-standard '*.csproj' | xar
     [ -f "$dll" ] || continue
     [ -n "$console" ] || { echo "NUnit.ConsoleRunner 3.16.3 is not restored"; failed=$((failed+1)); continue; }
     xml="$out/$name.xml"
-    (cd "$dir/bin/Debug/net48" && timeout 1800 mono "$console" "$asm.dll" --noheader --inprocess --result="$xml" --work="$out") | awk '/^[0-9]+\) /{n=3} n>0{print; n--; next} /^(Test Count|  Failed)/{print}' || true
+    # Mono keeps its file dialogs' config (.mono/mwf_config) and the user's registry in HOME: the run's own one.
+    (cd "$dir/bin/Debug/net48" && HOME="$out/home" timeout 1800 mono "$console" "$asm.dll" --noheader --inprocess --result="$xml" --work="$out") | awk '/^[0-9]+\) /{n=3} n>0{print; n--; next} /^(Test Count|  Failed)/{print}' || true
     p=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*'); f=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*')
     [ -n "$p" ] || { echo "$name: no result"; f=1; p=0; }
   else
