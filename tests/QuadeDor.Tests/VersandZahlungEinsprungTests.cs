@@ -39,23 +39,33 @@ namespace QuadeDor.Tests
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
         }
 
+        // A Close that comes while the dialog still loads is lost under load: the dialog is closed again at each idle
+        // until it is gone.
         private static void WhenShown<T>(Action<T> work) where T : Form
         {
+            T shown = null;
             EventHandler idle = null;
             idle = (sender, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (form == null)
+                if (shown != null)
+                {
+                    if (shown.IsDisposed || !shown.Visible)
+                        Application.Idle -= idle;
+                    else
+                        shown.Close();
                     return;
-                Application.Idle -= idle;
+                }
+                shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (shown == null)
+                    return;
                 try
                 {
-                    work(form);
+                    work(shown);
                 }
                 finally
                 {
-                    if (form.Visible)
-                        form.Close();
+                    if (shown.Visible)
+                        shown.Close();
                 }
             };
             Application.Idle += idle;
