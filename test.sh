@@ -30,8 +30,9 @@ for proj in $(git ls-files --cached --others --exclude-standard '*.csproj' | xar
     [ -f "$dll" ] || continue
     [ -n "$console" ] || { echo "NUnit.ConsoleRunner 3.16.3 is not restored"; failed=$((failed+1)); continue; }
     xml="$out/$name.xml"
-    # Mono keeps its file dialogs' config (.mono/mwf_config) and the user's registry in HOME: the run's own one.
-    (cd "$dir/bin/Debug/net48" && HOME="$out/home" timeout 1800 mono "$console" "$asm.dll" --noheader --inprocess --result="$xml" --work="$out") | awk '/^[0-9]+\) /{n=3} n>0{print; n--; next} /^(Test Count|  Failed)/{print}' || true
+    # Mono keeps its file dialogs' config (.mono/mwf_config) and the user's registry in HOME: the run's own one; the
+    # machine's registry (LocalMachine) is the run's own too (RegistryTests write and delete a fixed key there).
+    (cd "$dir/bin/Debug/net48" && HOME="$out/home" MONO_REGISTRY_PATH="$out/registry" timeout 1800 mono "$console" "$asm.dll" --noheader --inprocess --result="$xml" --work="$out") | awk '/^[0-9]+\) /{n=3} n>0{print; n--; next} /^(Test Count|  Failed)/{print}' || true
     p=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*'); f=$(grep -o '<test-run[^>]*' "$xml" 2>/dev/null | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*')
     [ -n "$p" ] || { echo "$name: no result"; f=1; p=0; }
   else
