@@ -26,7 +26,7 @@ namespace WMS.Tests
     [TestFixture]
     public class VersandkonfigurationTests
     {
-        private static readonly string[] RegelSpalten = { "kVersandKonfiguration", "cName", "nArt", "nAuftragsArt", "nVorgang", "nAnzahl", "nAnzahlProPaket", "kFormular", "kWarenlager", "cVersandartListe", "cLaenderListeISO" };
+        private static readonly string[] RegelSpalten = { "kVersandKonfiguration", "cName", "nArt", "nAuftragsArt", "nVorgang", "nAnzahl", "nAnzahlProPaket", "kFormular", "kWarenlager", "cVersandartListe", "cLaenderListeISO", "cText" };
         private string ordner;
         private FakeConnection fake;
         private Func<string, IDatabaseConnection> factory;
@@ -99,7 +99,7 @@ namespace WMS.Tests
         private static object[] Regel(int kVersandKonfiguration, int kFormular, int kWarenlager, string cVersandarten, int nAnzahl, int nAnzahlProPaket)
         {
             return new object[] { kVersandKonfiguration, "Regel " + kVersandKonfiguration, (int)cylatroVersandkonfigurationBase.VersandkonfigurationsArten.Lieferschein,
-                (int)cylatroVersandkonfigurationBase.AuftragsArt.NurAuftraege, (int)cylatroVersandkonfigurationBase.Vorgang.Drucken, nAnzahl, nAnzahlProPaket, kFormular, kWarenlager, cVersandarten, "" };
+                (int)cylatroVersandkonfigurationBase.AuftragsArt.NurAuftraege, (int)cylatroVersandkonfigurationBase.Vorgang.Drucken, nAnzahl, nAnzahlProPaket, kFormular, kWarenlager, cVersandarten, "", "" };
         }
 
         private static DataTable Tabelle(params object[][] zeilen)
@@ -122,6 +122,28 @@ namespace WMS.Tests
             Assert.That(gedruckt, Is.True);
             string auftrag = File.ReadAllText(Directory.GetFiles(ordner).Single());
             Assert.That(auftrag, Does.Contain("Packtisch 1").And.Contain("Kopien: 4").And.Contain("cylatroRechnung.cRechnungsNr: RE-2024-17"));
+        }
+
+        [Test]
+        public void BeforePacking_TheRulesOfTheStationsShippingMethodGiveTheHints_WhatPrints_TheLights_AndWhetherTheInvoicePrints()
+        {
+            object[] flyer = Regel(1, 0, 0, ",6,", 1, 0);
+            flyer[2] = (int)cylatroVersandkonfigurationBase.VersandkonfigurationsArten.Freitext;
+            flyer[11] = "<b>Flyer beilegen</b>";
+            object[] andereVersandart = Regel(4, 0, 0, ",5,", 1, 0);
+            andereVersandart[2] = (int)cylatroVersandkonfigurationBase.VersandkonfigurationsArten.Freitext;
+            andereVersandart[11] = "Katalog beilegen";
+            object[] licht = Regel(9, 0, 0, ",6,", 1, 0);
+            licht[2] = (int)cylatroVersandkonfigurationBase.VersandkonfigurationsArten.Waage;
+            regeln = Tabelle(flyer, Regel(2, 2, 1, ",6,", 2, 0), andereVersandart, licht);
+
+            // Order 3 ships with method 5; the packing station chose method 6.
+            var konfiguration = new melveFen.Classes.Versand.Versandkonfiguration.Versandkonfiguration(3, 1, 1, 6);
+
+            Assert.That(konfiguration.getPackhinweiseUndDruckinfos(true, true), Is.EqualTo("<b>Flyer beilegen</b><BR><BR>Regel 2 (2x)<BR>"));
+            Assert.That(konfiguration.getPickByLightIds(), Is.EqualTo(new[] { "9" }));
+            Assert.That(konfiguration.IsRechnungZuDrucken(), Is.True);
+            Assert.That(new melveFen.Classes.Versand.Versandkonfiguration.Versandkonfiguration(3, 1, 2, 6).IsRechnungZuDrucken(), Is.False, "the invoice rule is for warehouse 1");
         }
 
         [Test]

@@ -23,12 +23,30 @@ namespace melveFen.Classes.Versand.Versandkonfiguration
         private readonly cylatroLieferschein _oLieferschein;
         private readonly int _kWarenlager;
         private readonly bool _bUmlagerung;
+        private readonly int _kBestellung;
+        private readonly int _kBenutzer;
+        /// <summary>The shipping method chosen at the packing station; null: the order's own.</summary>
+        private readonly int? _kVersandArt;
 
         public Versandkonfiguration(cylatroLieferschein oLieferschein, int kWarenlager, bool bUmlagerung)
         {
             _oLieferschein = oLieferschein;
             _kWarenlager = kWarenlager;
             _bUmlagerung = bUmlagerung;
+            _kBestellung = oLieferschein.kBestellung;
+            _kBenutzer = oLieferschein.getInt("kBenutzer");
+        }
+
+        /// <summary>
+        /// The configuration of an order before it is packed (no delivery note yet), for the packing user, in the warehouse,
+        /// with the shipping method chosen at the packing station (0: none).
+        /// </summary>
+        public Versandkonfiguration(int kBestellung, int kBenutzer, int kWarenlager, int kVersandArt)
+        {
+            _kBestellung = kBestellung;
+            _kBenutzer = kBenutzer;
+            _kWarenlager = kWarenlager;
+            _kVersandArt = kVersandArt;
         }
 
         /// <summary>Whether the delivery note belongs to a stock transfer rather than an order.</summary>
@@ -43,7 +61,7 @@ namespace melveFen.Classes.Versand.Versandkonfiguration
         /// </summary>
         public IList<cylatroVersandkonfiguration> Regeln()
         {
-            var oBestellung = new cylatroBestellung(_oLieferschein.kBestellung);
+            var oBestellung = new cylatroBestellung(_kBestellung);
             return cylatroVersandkonfigurationList.FindAll().Where(oRegel => Gilt(oRegel, oBestellung)).ToList();
         }
 
@@ -56,13 +74,13 @@ namespace melveFen.Classes.Versand.Versandkonfiguration
                 return false;
             if (!string.IsNullOrWhiteSpace(oRegel.cVersandartListe) || oRegel.nAlleOhneVersandart == 1)
             {
-                int kVersandArt = oBestellung.tVersandArt_kVersandArt;
+                int kVersandArt = _kVersandArt ?? oBestellung.tVersandArt_kVersandArt;
                 bool bOhne = kVersandArt <= 0 && oRegel.nAlleOhneVersandart == 1;
                 if (!bOhne && !Schluessel(oRegel.cVersandartListe).Contains(kVersandArt))
                     return false;
             }
             if (!Passt(oRegel.cFirmen, oBestellung.kFirma) || !Passt(oRegel.cShops, oBestellung.kShop)
-                || !Passt(oRegel.cBenutzer, _oLieferschein.getInt("kBenutzer"))
+                || !Passt(oRegel.cBenutzer, _kBenutzer)
                 || !string.IsNullOrWhiteSpace(oRegel.cKundengruppen) && !Passt(oRegel.cKundengruppen, oBestellung.Kunde.kKundenGruppe))
                 return false;
             return string.IsNullOrWhiteSpace(oRegel.cLaenderListeISO) && oRegel.fWertBis <= 0 && oRegel.fGewichtMax <= 0
@@ -93,6 +111,43 @@ namespace melveFen.Classes.Versand.Versandkonfiguration
         private static HashSet<int> Schluessel(string cListe)
         {
             return new HashSet<int>((cListe ?? "").Split(',').Select(c => int.TryParse(c.Trim(), out int k) ? k : -1).Where(k => k >= 0));
+        }
+
+        /// <summary>
+        /// The packing hints of the rules that apply (<paramref name="bPackhinweise"/>: the HTML text of the free-text rules)
+        /// and what they will put out (<paramref name="bDruckinfos"/>: one line per delivery-note or mail rule, its name and
+        /// copies), each followed by a break; empty where nothing applies.
+        /// </summary>
+        public string getPackhinweiseUndDruckinfos(bool bPackhinweise, bool bDruckinfos)
+        {
+            var cHinweise = new System.Text.StringBuilder();
+            foreach (cylatroVersandkonfiguration oRegel in Regeln())
+            {
+                if (bPackhinweise && oRegel.nArt == cylatroVersandkonfigurationBase.VersandkonfigurationsArten.Freitext && !string.IsNullOrWhiteSpace(oRegel.cText))
+                    cHinweise.Append(oRegel.cText).Append("<BR><BR>");
+                else if (bDruckinfos && (oRegel.nArt == cylatroVersandkonfigurationBase.VersandkonfigurationsArten.Lieferschein
+                    || oRegel.nArt == cylatroVersandkonfigurationBase.VersandkonfigurationsArten.Email) && oRegel.kFormular > 0)
+                    cHinweise.Append(System.Net.WebUtility.HtmlEncode(oRegel.cName)).Append(" (").Append(Math.Max(1, oRegel.nAnzahl)).Append("x)<BR>");
+            }
+            return cHinweise.ToString();
+        }
+
+        /// <summary>
+        /// The pick-by-light ids of the scale rules that apply (the kind the rule dialog offers only with pick by light): the
+        /// key of each rule, under which the packing station lights its box.
+        /// </summary>
+        public List<string> getPickByLightIds()
+        {
+            return Regeln().Where(oRegel => oRegel.nArt == cylatroVersandkonfigurationBase.VersandkonfigurationsArten.Waage)
+                .Select(oRegel => oRegel.kVersandKonfiguration.ToString()).ToList();
+        }
+
+        /// <summary>Whether a delivery-note rule that applies prints the order's invoice (its template set is an invoice set).</summary>
+        public bool IsRechnungZuDrucken()
+        {
+            var lSets = VorlagensetRepository.ReadOnlyInstance.FindAll();
+            return Regeln().Any(oRegel => oRegel.nArt == cylatroVersandkonfigurationBase.VersandkonfigurationsArten.Lieferschein && oRegel.kFormular > 0
+                && lSets.Any(set => set.Id == oRegel.kFormular && set.Vorlagensettyp == Vorlagensettyp.Rechnung));
         }
 
         /// <summary>
