@@ -38,7 +38,31 @@ namespace WMS.Tests
                 return FakeConnection.Row("kUmlagerung", 4, "kBestellung", 7, "kStreckenLager", 3, "nStatus", 0);
             if (sql.StartsWith("SELECT TOP 1 * FROM tWarenLagerPlatz", StringComparison.Ordinal) && standardPlatz)
                 return FakeConnection.Row("kWarenLagerPlatz", 30, "kWarenLager", 3);
+            if (sql.Contains("FROM tLieferantenBestellungPos"))
+                return FakeConnection.Row("kLieferantenBestellungPos", 9, "kLieferantenBestellung", 8);
+            if (sql.StartsWith("SELECT", StringComparison.Ordinal) && sql.Contains("tWarenLagerEingang"))
+                return FakeConnection.Row("kWarenLagerEingang", 70, "kArtikel", 5, "kWarenLagerPlatz", 30, "fAnzahlAktuell", 5.0, "dErstellt", new DateTime(2024, 1, 2));
             return null;
+        }
+
+        [Test]
+        public void GoodsInOnASupplierOrder_BooksWhatCameInOutOfTheTransitWarehouse_OnlyForItsOwnPositions()
+        {
+            var eingaenge = new cylatroWarenlagereingangList();
+            foreach (int kPosition in new[] { 9, 0 })
+            {
+                var eingang = new cylatroWarenlagereingang { kArtikel = 5, fAnzahl = 2 };
+                eingang.AddVirtualProperty("kLieferantenBestellungPos", kPosition);
+                eingaenge.Add(eingang);
+            }
+
+            cylatroUmlagerung.ArtikelAusStreckenlagerAusbuchen(8, eingaenge);
+
+            var transit = fake.Sent("SELECT tWarenLagerEingang.* FROM tUmlagerung").Single();
+            Assert.That(transit["@kLieferantenBestellung"], Is.EqualTo(8));
+            var ausbuchung = fake.Sent("UPDATE tWarenLagerEingang SET fAnzahlAktuell = fAnzahlAktuell - @fAnzahl").Single();
+            Assert.That(ausbuchung["@kWarenLagerEingang"], Is.EqualTo(70));
+            Assert.That(ausbuchung["@fAnzahl"], Is.EqualTo(2.0));
         }
 
         [TestCase(true, 1)]

@@ -99,7 +99,7 @@ namespace WMS.Controls
         /// <param name="oMain"></param>
         /// <param name="kArtikel"></param>
         /// <param name="eDialogMode"></param>
-        public cylatroLagerplatz(MainView oMain, int kArtikel, DialogOpenMode eDialogMode = DialogOpenMode.Intern)
+        public cylatroLagerplatz(MainView oMain, int kArtikel = 0, DialogOpenMode eDialogMode = DialogOpenMode.Intern)
             : base(oMain)
         {
             // The named controls only exist after InitializeComponent, so it has to run before

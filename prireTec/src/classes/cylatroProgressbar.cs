@@ -28,6 +28,26 @@ namespace prireTec.classes
             show(cTitel, cText, true);
         }
 
+        /// <summary>
+        /// Zeigt den Fortschritt (<paramref name="nProzent"/> von 100) mit dem Text im offenen Fenster, mit
+        /// <paramref name="cTitel"/> auch dessen Titel; ohne offenes Fenster öffnet es eins.
+        /// </summary>
+        public static void tellProgress(int nProzent, string cText, string cTitel = null)
+        {
+            if (oFenster == null || oFenster.IsDisposed)
+                show(cTitel ?? "", cText, false);
+            if (cTitel != null)
+                oFenster.Text = cTitel;
+            foreach (Control oControl in oFenster.Controls)
+            {
+                if (oControl is ProgressBar oBalken)
+                    oBalken.Value = System.Math.Max(oBalken.Minimum, System.Math.Min(oBalken.Maximum, nProzent));
+                else if (oControl is Label oText)
+                    oText.Text = cText;
+            }
+            Application.DoEvents();
+        }
+
         public static void close()
         {
             oFenster?.Close();

@@ -20,6 +20,12 @@ namespace WMS.Core.Hilfsklassen
             return cValue;
         }
 
+        public double asDouble()
+        {
+            double fValue;
+            return double.TryParse(cValue, NumberStyles.Float, CultureInfo.InvariantCulture, out fValue) ? fValue : 0;
+        }
+
         public int asInt()
         {
             int nValue;

@@ -168,7 +168,7 @@ ORDER BY tKategorieSprache.cName");
                 cNachricht += string.Format(" (MHD: {0})", cMHD);
             }
 
-            PushHistory(cNachricht, dZeitStempel, cBenutzer, addFolgeBuchungQuestion:false);
+            PushHistory(cNachricht, dZeitStempel, cBenutzer);
         }
 
         /// <summary>

@@ -364,7 +364,7 @@ namespace WMS.Views.Intern
 
             cylatroMessageControl message = new cylatroMessageControl();
             message.InitControl(cylatroMessageControl.ControlMode.Frage, GlobalWMS.Instance.getFehlertext(203000193), GlobalWMS.Instance.getFehlertext(203000192), GlobalWMS.Instance.getFehlertext(203000194), GlobalWMS.Instance.getFehlertext(203000195));
-            if (oMain.ShowDialog(message, leaveOld: false, padds: 300f, parentBackgroundOpaque: true) != ModalDialogResult.Yes)
+            if (oMain.ShowDialog(message, false, 300, true) != ModalDialogResult.Yes)
             {
                 btPosErstellen.IsEnabled = true;
                 return;
@@ -431,7 +431,7 @@ namespace WMS.Views.Intern
 
             cylatroMessageControl message = new cylatroMessageControl();
             message.InitControl(cylatroMessageControl.ControlMode.Frage, GlobalWMS.Instance.getFehlertext(203000337), sMessageText, GlobalWMS.Instance.getFehlertext(203000338), GlobalWMS.Instance.getFehlertext(203000339));
-            if (oMain.ShowDialog(message, leaveOld: false, padds: 250f, parentBackgroundOpaque: true) != ModalDialogResult.Yes)
+            if (oMain.ShowDialog(message, false, 250, true) != ModalDialogResult.Yes)
             {
 
                 if (lvInvPlaetze.SelectedItem != null)
@@ -661,7 +661,7 @@ namespace WMS.Views.Intern
             if (oSelItem.kWarenLagerPlatz > 0)
             {
                 Inventur_Details_NeuPos oInv_Details_NeuPos = new Inventur_Details_NeuPos(oMain, oWmsinventur.kWmsInventur, oSelItem.kWarenLagerPlatz);
-                oMain.ShowDialog(oInv_Details_NeuPos, leaveOld: true, padds: 800f, parentBackgroundOpaque: false);
+                oMain.ShowDialog(oInv_Details_NeuPos, true, 800, false);
                 // The status is raised to at least 30, and saved, only when the dialog created a
                 // line.
                 if (oInv_Details_NeuPos.IsErstellt)

@@ -246,7 +246,7 @@ namespace WMS.Views.Intern
             if (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.IstKommentarPflichtMinusbuchung && tbKommentar.Text.Length == 0)
             {
                 ShowMessage(GlobalWMS.Instance.getFehlertext(203000711), MessageType.Error);
-                FocusManager.SetFocus(this.tbKommentar);
+                SetFocus(this.tbKommentar);
                 return;
             }
 

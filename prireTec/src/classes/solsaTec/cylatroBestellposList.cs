@@ -6,6 +6,21 @@ namespace prireTec.classes.solsaTec
     public class cylatroBestellposList : cylatroObjectList<cylatroBestellpos>
     {
         /// <summary>
+        /// Die Artikelpositionen des Auftrags, die nicht auf der Pickliste stehen (die der Packtisch nicht liefern kann),
+        /// mit Artikelnummer (cArtNr) und Name (cName) des Artikels, in der Reihenfolge des Auftrags.
+        /// </summary>
+        public void fillWithArtikelNotOnPickliste(int kBestellung, int kPickliste)
+        {
+            fillListFromDB(@"SELECT tbestellpos.*, tArtikel.cArtNr, tbestellpos.cString AS cName
+                             FROM tbestellpos
+                             JOIN tArtikel ON tArtikel.kArtikel = tbestellpos.tArtikel_kArtikel
+                             WHERE tbestellpos.tBestellung_kBestellung = @kBestellung
+                             AND NOT EXISTS (SELECT 1 FROM tPicklistePos WHERE tPicklistePos.kPickliste = @kPickliste AND tPicklistePos.kBestellPos = tbestellpos.kBestellPos)
+                             ORDER BY tbestellpos.kBestellPos",
+                true, new pelriTix("@kBestellung", kBestellung), new pelriTix("@kPickliste", kPickliste));
+        }
+
+        /// <summary>
         /// Die Positionen des Auftrags, die noch nicht ganz geliefert sind, mit der schon gelieferten Menge in fAnzahlGeliefert
         /// (Summe der Lieferscheinpositionen).
         /// </summary>

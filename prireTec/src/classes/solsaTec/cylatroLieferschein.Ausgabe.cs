@@ -8,7 +8,16 @@ namespace prireTec.classes.solsaTec
         /// <summary>Die Firma des Auftrags.</summary>
         public cylatroFirma Firma => Auftrag.Firma;
 
-        /// <summary>Die Pakete des Lieferscheins.</summary>
-        public cylatroVersandList Versand => cylatroVersandList.FindByLieferschein(kLieferschein);
+        private cylatroVersandList lVersand;
+
+        /// <summary>
+        /// Die Pakete des Lieferscheins: die zuletzt gesetzten (der Packtisch setzt die eben angelegten Pakete), sonst die
+        /// aus der Datenbank.
+        /// </summary>
+        public cylatroVersandList Versand
+        {
+            get => lVersand ?? cylatroVersandList.FindByLieferschein(kLieferschein);
+            set => lVersand = value;
+        }
     }
 }

@@ -39,7 +39,7 @@ namespace prireTec.classes.solsaTec
         /// Mit <paramref name="bVorhanden"/> die Nummer des neuesten Lieferscheins des Auftrags, sonst die Nummer für einen neuen:
         /// die Auftragsnummer, ein Bindestrich und die laufende Zahl der Lieferscheine des Auftrags.
         /// </summary>
-        public static string getLieferscheinNummer(int kBestellung, bool bVorhanden)
+        public static string getLieferscheinNummer(int kBestellung, bool bVorhanden = false)
         {
             if (bVorhanden)
                 return DB.getScalar("SELECT TOP 1 cLieferscheinNr FROM tLieferschein WHERE kBestellung = @kBestellung ORDER BY kLieferschein DESC",

@@ -86,6 +86,25 @@ namespace prireTec.classes.solsaTec
             }
         }
 
+        /// <summary>
+        /// Wie oben für die Wareneingänge einer Buchung (der Wareneingang des WMS): jeder Eingang auf eine Position der
+        /// Lieferantenbestellung bucht seine Menge (fAnzahl) des Artikels aus dem Streckenlager aus.
+        /// </summary>
+        public static void ArtikelAusStreckenlagerAusbuchen(int kLieferantenBestellung, cylatroWarenlagereingangList lEingaengeDieserBuchung)
+        {
+            var lPositionen = new cylatroObjectList<cylatroObject>();
+            foreach (cylatroWarenlagereingang oEingang in lEingaengeDieserBuchung)
+            {
+                var oPosition = new cylatroObject();
+                oPosition.AddVirtualProperty("kArtikel", oEingang.kArtikel);
+                oPosition.AddVirtualProperty("kLieferantenBestellungPos", oEingang.GetInt32OrDefault("kLieferantenBestellungPos", 0));
+                oPosition.AddVirtualProperty("nMenge", oEingang.fAnzahl);
+                lPositionen.Add(oPosition);
+            }
+            var dEingaenge = new Dictionary<int, List<cylatroWarenlagereingang>>();
+            ArtikelAusStreckenlagerAusbuchen(kLieferantenBestellung, lPositionen, ref dEingaenge);
+        }
+
         /// <summary>Der Stand einer Umlagerung (nStatus): 2 versandt (in das Streckenlager ausgeliefert).</summary>
         public enum UmlagerungStatus
         {

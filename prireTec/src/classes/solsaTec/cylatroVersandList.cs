@@ -9,6 +9,12 @@ namespace prireTec.classes.solsaTec
     public class cylatroVersandList : cylatroObjectList<cylatroVersand>
     {
         /// <summary>Die Pakete des Lieferscheins.</summary>
+        public static cylatroVersandList FindByLieferschein(cylatroLieferschein oLieferschein)
+        {
+            return FindByLieferschein(oLieferschein.kLieferschein);
+        }
+
+        /// <summary>Die Pakete des Lieferscheins.</summary>
         public static cylatroVersandList FindByLieferschein(int kLieferschein)
         {
             var lVersand = new cylatroVersandList();

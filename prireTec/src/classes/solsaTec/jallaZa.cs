@@ -379,6 +379,31 @@ namespace prireTec.classes.solsaTec
             set { set("cUNNummer", value); }
         }
 
+        /// <summary>
+        /// Lädt den Artikel (vWMSArtikel) mit den Angaben, die die Artikelinfo des WMS zeigt: seine Spalten, Warengruppe
+        /// (cWarengruppe), Versandklasse (cVersandklasse), Standardlieferant (cStandardLieferant), Bestand und Reservierung
+        /// im Lager (fMengeAktuell, fMengeReserviert) und sein erstes Bild (kArtikelBild: der Schlüssel in tBild); wahr, wenn
+        /// es ihn gibt.
+        /// </summary>
+        public bool fillWithDetails(int kArtikel, int kWarenLager)
+        {
+            return fillFromDB(@"SELECT tArtikel.*, ISNULL(tWE.fMengeReserviert, 0) AS fMengeReserviert, ISNULL(tWE.fMengeAktuell, 0) AS fMengeAktuell,
+                    tWarengruppe.cName AS cWarengruppe, Versandklasse.cName AS cVersandklasse, StandardLieferant.cFirma AS cStandardLieferant,
+                    (SELECT TOP 1 tArtikelbildPlattform.kBild FROM tArtikelbildPlattform WHERE tArtikelbildPlattform.kArtikel = tArtikel.kArtikel
+                        ORDER BY tArtikelbildPlattform.nNr, tArtikelbildPlattform.kArtikelbildPlattform) AS kArtikelBild
+                FROM vWMSArtikel AS tArtikel
+                    LEFT JOIN tWarengruppe ON tWarengruppe.kWarengruppe = tArtikel.kWarengruppe
+                    LEFT JOIN (SELECT CONVERT(FLOAT, SUM(tWarenLagerEingang.fAnzahlAktuell)) AS fMengeAktuell, CONVERT(FLOAT, SUM(tWarenLagerEingang.fAnzahlReserviertPickpos)) AS fMengeReserviert, tWarenLagerEingang.kArtikel
+                        FROM tWarenLagerEingang JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz
+                        WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager AND tWarenLagerEingang.fAnzahlAktuell > 0
+                        GROUP BY tWarenLagerEingang.kArtikel) AS tWE ON tWE.kArtikel = tArtikel.kArtikel
+                    LEFT JOIN tVersandklasse AS Versandklasse ON Versandklasse.kVersandklasse = tArtikel.kVersandklasse
+                    LEFT JOIN tliefartikel AS LieferantenArtikel ON LieferantenArtikel.tArtikel_kArtikel = tArtikel.kArtikel AND LieferantenArtikel.nStandard = 1
+                    LEFT JOIN tLieferant AS StandardLieferant ON StandardLieferant.kLieferant = LieferantenArtikel.tLieferant_kLieferant
+                WHERE tArtikel.kArtikel = @kArtikel",
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLager", kWarenLager));
+        }
+
         /// <summary>Lädt den Artikel aus der Sicht des WMS (vWMSArtikel); wahr, wenn es ihn gibt.</summary>
         public bool fillbyWMSArtikel(int kArtikel)
         {
