@@ -277,8 +277,7 @@ namespace QuadeDor.Tests
             int result = OhneVorlagensets(() => new CQuadeDor().CYLATRO_VersandkonfigurationUebersicht("127.0.0.1,1", "eazybusiness", "sa", "x", 1));
 
             Assert.That(result, Is.EqualTo(0));
-            Assert.That(zeile, Is.EqualTo(new[] { "Rechnung Ausland", "Lieferschein", "Drucken", "", "2",
-                melveFen.Forms.Zahlungsabgleich.Resources.ZahlungResources.VersandkonfigurationUebersicht_VersandkonfigurationUebersicht_Alle_Warenläger, "CHE,NOR" }));
+            Assert.That(zeile, Is.EqualTo(new[] { "Rechnung Ausland", "Lieferschein", "Drucken", "", "2", "Alle Warenläger", "CHE,NOR" }));
             Assert.That(fake.Inserted("tVersandKonfiguration", "cName"), Is.EqualTo("Beilage"));
             Assert.That(Convert.ToInt32(fake.Inserted("tVersandKonfiguration", "nArt")), Is.EqualTo(3));
             Assert.That(fake.Inserted("tVersandKonfiguration", "cText"), Is.EqualTo("Danke für Ihre Bestellung"));
