@@ -127,13 +127,13 @@ namespace melveFen.Tests
             return task;
         }
 
-        /// <summary>The server: a client database at 1.5.0.0 whose property BackupErzwingen is <paramref name="backupErzwingen"/>.</summary>
-        private void Server(string backupErzwingen)
+        /// <summary>The server: a client database at <paramref name="version"/> whose property BackupErzwingen is <paramref name="backupErzwingen"/>.</summary>
+        private void Server(string backupErzwingen, string version = "1.5.0.0")
         {
             _connection.ExecuteScalar<string>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
             {
                 var sql = (string)call[0];
-                return sql.Contains("dbo.tVersion") ? "1.5.0.0"
+                return sql.Contains("dbo.tVersion") ? version
                     : sql.Contains("InstanceDefaultBackupPath") ? "/var/opt/mssql/backup"
                     : sql.Contains("BackupErzwingen") ? backupErzwingen
                     : null;
@@ -190,6 +190,24 @@ namespace melveFen.Tests
             Assert.That(_lauf, Is.EqualTo(new[] { "1.5.2", "1.5.5 a", "1.5.5 b", "ohne Version", "nach 1.5.3", "nach 1.6" }));
             Assert.That(Gesichert(), Is.False);
             _tasks.Received().GetPreUpdateTasks(false, Arg.Is<NugetVersion>(v => v == new NugetVersion(new Version(1, 5, 0, 0))), Arg.Is<NugetVersion>(v => v == new NugetVersion(new Version(1, 6, 0, 0))));
+        }
+
+        [Test]
+        public void SilentUpdate_RefusesADatabaseBelow1_0_0_AndRunsNoTask()
+        {
+            Server("0", "0.9.9.9");
+            var pre = new[] { PreTask("vorher", 0) };
+            var post = new[] { PostTask("nachher", new Version(1, 6)) };
+            _tasks.GetPreUpdateTasks(false, Arg.Any<NugetVersion>(), Arg.Any<NugetVersion>()).Returns(pre);
+            _tasks.GetPostUpdateTasks(false, Arg.Any<NugetVersion>(), Arg.Any<NugetVersion>()).Returns(post);
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+
+            var fehler = Assert.Throws<AggregateException>(() => new UpdateController()
+                .RunSilentAsync(new UpdateMenue(false, false, false, null), new Version(1, 6, 0, 0), UpdateDb.Mandant, UpdateCaller.NotSelected, "eazybusiness")
+                .GetAwaiter().GetResult());
+
+            Assert.That(fehler.InnerExceptions.Select(e => e.Message), Has.Some.StartsWith("Kein Update möglich."));
+            Assert.That(_lauf, Is.Empty);
         }
 
         [Test]
