@@ -217,7 +217,7 @@ namespace melveFen.Tests
             var post = new[] { PostTask("fehlerhaft", new Version(1, 6), new InvalidOperationException("Aufgabe fehlgeschlagen")) };
             _tasks.GetPostUpdateTasks(false, Arg.Any<NugetVersion>(), Arg.Any<NugetVersion>()).Returns(post);
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            var controller = new UpdateController();
+            var erfolgreich = true;
             EventHandler klick = null;
             klick = (_, _) =>
             {
@@ -231,14 +231,15 @@ namespace melveFen.Tests
             Application.Idle += klick;
             try
             {
-                controller.Run(new Version(1, 6, 0, 0));
+                // As 036's CYLATRO_SQLUpdater starts it: the update service from the container runs the update dialog.
+                erfolgreich = melveFen.Classes.CppConnector.CppConnector.Instance.DoUpdate(0);
             }
             finally
             {
                 Application.Idle -= klick;
             }
 
-            Assert.That(controller.UpdateSuccessful, Is.False);
+            Assert.That(erfolgreich, Is.False);
             Assert.That(_lauf, Is.EqualTo(new[] { "fehlerhaft" }));
             Assert.That(Gesichert(), Is.True);
             _messages.Received().ShowMessage(Arg.Is<string>(text => text.Contains("eazybusiness") && text.Contains("eazybusiness_") && text.Contains(".bak")),
