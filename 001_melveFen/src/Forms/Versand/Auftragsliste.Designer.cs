@@ -610,5 +610,47 @@ namespace melveFen.Forms.Versand {
             this.panelAktionen.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        // The controls that InitializeComponent creates and no part of the form declares.
+        private global::System.ComponentModel.IContainer components;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelMain;
+        private talteNor.cylatroListViewEx.cylatroListViewEx listViewAuftraege;
+        private System.Windows.Forms.ContextMenuStrip contextMenuAuftraege;
+        private System.Windows.Forms.ToolStripMenuItem menuItemInNeuemTabOeffnen;
+        private System.Windows.Forms.ToolStripMenuItem menuItemAlleVollstaendigAnzeigen;
+        private System.Windows.Forms.ToolStripMenuItem menuItemRichtigSortieren;
+        private System.Windows.Forms.ToolStripMenuItem menuItemSonderfilter;
+        private System.Windows.Forms.ToolStripMenuItem menuItemStornierte;
+        private System.Windows.Forms.ToolStripMenuItem menuItemZuVerlosende;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparatorSonderfilter;
+        private System.Windows.Forms.ToolStripMenuItem menuItemGoldCoinsVerlost;
+        private System.Windows.Forms.ToolStripMenuItem menuItemFilterSpezial;
+        private System.Windows.Forms.Button buttonHilfe;
+        private talteNor.cylatroListViewEx.cylatroListViewEx listViewDetails;
+        private System.Windows.Forms.ContextMenuStrip contextMenuDetails;
+        private System.Windows.Forms.ToolStripMenuItem menuItemDetailInNeuemTabOeffnen;
+        private System.Windows.Forms.ToolStripMenuItem menuItemEintragsWechselUeberwachen;
+        private System.Windows.Forms.Panel panelFilter;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox comboBoxFilter1;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox comboBoxFilter2;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox comboBoxFilterUnsichtbar;
+        private System.Windows.Forms.CheckBox checkBoxNurAktuellBearbeitete;
+        private talteNor.cylatroListViewEx.Filter.cylatroListViewExDateTimeFilter dateTimeFilter;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox comboBoxFilter3;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox comboBoxFilter4;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox comboBoxFilter5;
+        private talteNor.cylatroTextBox textBoxSuche5;
+        private talteNor.cylatroTextBox textBoxSuche3;
+        private talteNor.cylatroTextBox textBoxSuche2;
+        private talteNor.cylatroTextBox textBoxSuche4;
+        private System.Windows.Forms.Button buttonLager;
+        private talteNor.cylatroTextBox textBoxSuche1;
+        private System.Windows.Forms.Panel panelAktionen;
+        private melveFen.Forms.Ausgabe.Controls.AusgabeControl ausgabeControl;
+        private System.Windows.Forms.Button buttonGeladeneVorgaenge;
+        private System.Windows.Forms.Label labelAnzahl;
+        private System.Windows.Forms.Button buttonAuftragspostenImportieren;
+        private System.Windows.Forms.Button buttonBezahlteRetouren;
+        private System.Windows.Forms.ToolTip toolTip;
     }
 }
