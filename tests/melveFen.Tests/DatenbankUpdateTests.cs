@@ -350,6 +350,30 @@ namespace melveFen.Tests
                 Arg.Is<CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey>(key => key.Key == "NOPRINTERWARNING_HideKey"));
         }
 
+        [Test]
+        public void PilotversionVeraltetHinweis_WarnsOnceTheProgramIsOlderThanEightWeeks()
+        {
+            var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "PilotversionVeraltetHinweis");
+            var programm = typeof(StartupHookRunner).Assembly.Location;
+            var geschrieben = File.GetLastWriteTime(programm);
+            try
+            {
+                File.SetLastWriteTime(programm, DateTime.Today.AddDays(-56));
+                hook.Run()();
+                _messages.DidNotReceiveWithAnyArgs().ShowMessage(default(string), default(string), default(MessageBoxButton), default(MessageBoxIcon), default(bool));
+
+                File.SetLastWriteTime(programm, DateTime.Today.AddDays(-57));
+                hook.Run()();
+            }
+            finally
+            {
+                File.SetLastWriteTime(programm, geschrieben);
+            }
+
+            _messages.Received(1).ShowMessage("Bitte installieren Sie zeitnah eine neue Version.", "Sie verwenden eine veraltete Pilotversion von CYLATRO-Wawi.",
+                MessageBoxButton.OK, MessageBoxIcon.Error, true);
+        }
+
         /// <summary>The rows of Report.tVorlagenset the update writes, and the templates it writes to Report.tVorlage.</summary>
         private (List<VorlagensetEntity> Sets, Dictionary<Guid, string> Vorlagen) Vorlagenverwaltung(params VorlagensetEntity[] vorhanden)
         {
