@@ -14,6 +14,8 @@ namespace prireTec.Attributes
         Email = 4,
         Speichern = 8,
         Export = 16,
-        Preview = 32
+        Preview = 32,
+        /// <summary>Drucken ohne Dialog (das WMS druckt so, auf den Drucker seines Arbeitsplatzes).</summary>
+        AusgabeSilent = Drucken | 64
     }
 }

@@ -6,8 +6,11 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tPickliste.
     /// </summary>
-    public partial class cylatroPickliste : cylatroObject
+    public partial class cylatroPickliste : cylatroObject, CYLATRO.Database.Ausgabe.Interfaces.IPrintable
     {
+        /// <summary>Der Schlüssel, unter dem die Ausgabe die Pickliste druckt.</summary>
+        int CYLATRO.Database.Ausgabe.Interfaces.IOutputable.Id => kPickliste;
+
         public cylatroPickliste()
             : base("tPickliste", "kPickliste")
         {

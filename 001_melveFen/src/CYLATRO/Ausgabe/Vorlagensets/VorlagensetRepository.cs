@@ -16,18 +16,42 @@ namespace CYLATRO.Ausgabe.Vorlagensets
 
         private IList<IVorlagenset> _vorlagensets;
 
+        private readonly IDatabaseConnection _connection;
+        private readonly int _kVorlagenset;
+        private readonly string _cName;
+
         private VorlagensetRepository()
         {
+        }
+
+        /// <summary>
+        /// The template sets read through <paramref name="connection"/> (which stays open), only the set
+        /// <paramref name="kVorlagenset"/> (0: all) and only those named <paramref name="cName"/> (empty: all).
+        /// </summary>
+        public VorlagensetRepository(int kVorlagenset, string cName, IDatabaseConnection connection)
+        {
+            _kVorlagenset = kVorlagenset;
+            _cName = cName;
+            _connection = connection;
         }
 
         public IList<IVorlagenset> FindAll()
         {
             if (_vorlagensets == null)
             {
-                using (IDatabaseConnection connection = DB.DatabaseConnection())
-                using (var repository = new CYLATRO.Database.Repositories.Report.VorlagensetRepository(connection))
+                if (_connection != null)
                 {
-                    _vorlagensets = repository.FindAll().Select(entity => (IVorlagenset)new Vorlagenset(entity)).ToList();
+                    var repository = new CYLATRO.Database.Repositories.Report.VorlagensetRepository(_connection);
+                    _vorlagensets = repository.FindAll().Select(entity => (IVorlagenset)new Vorlagenset(entity))
+                        .Where(set => (_kVorlagenset == 0 || set.Id == _kVorlagenset) && (string.IsNullOrEmpty(_cName) || set.Name == _cName)).ToList();
+                }
+                else
+                {
+                    using (IDatabaseConnection connection = DB.DatabaseConnection())
+                    using (var repository = new CYLATRO.Database.Repositories.Report.VorlagensetRepository(connection))
+                    {
+                        _vorlagensets = repository.FindAll().Select(entity => (IVorlagenset)new Vorlagenset(entity)).ToList();
+                    }
                 }
             }
 

@@ -90,6 +90,21 @@ namespace CYLATRO.Ausgabe.Vorlagensets
         /// <summary>Every node of the tree, the groups first, each before the types under it.</summary>
         public static IEnumerable<Vorlagensettyp> GetAll() => GetAllNodes();
 
+        /// <summary>
+        /// The output element of a printable business object: a pick list with its key, else the object through the factory
+        /// of its type of template sets; null for an object of no type.
+        /// </summary>
+        public static IAusgabeElement GetAusgabeElement(CYLATRO.Database.Ausgabe.Interfaces.IPrintable objekt)
+        {
+            switch (objekt)
+            {
+                case prireTec.classes.solsaTec.cylatroPickliste pickliste:
+                    return new melveFen.Classes.Ausgabe.Elemente.PicklisteAusgabeElement(pickliste.kPickliste);
+            }
+            Vorlagensettyp typ = melveFen.Classes.Ausgabe.Elemente.AusgabeElementVorlagensettyp.Von(objekt.GetType());
+            return typ != null && typ.AusgabeElementFactory.TryGetAusgabeElement(null, objekt, out IAusgabeElement element) ? element : null;
+        }
+
         public static explicit operator Vorlagensettyp(int id) => Alle.TryGetValue(id, out Vorlagensettyp typ) ? typ : null;
 
         public static explicit operator int(Vorlagensettyp typ) => typ.Id;

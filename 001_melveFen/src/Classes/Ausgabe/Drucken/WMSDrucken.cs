@@ -10,13 +10,13 @@ namespace melveFen.Classes.Ausgabe.Drucken
         /// <summary>
         /// drucken mit dem AusgabeController
         /// </summary>
-        public static void Drucken(CYLATRO.Database.Ausgabe.Interfaces.IPrintable oDruckObjekt, string cDruckerName = "", int nExemplare = 1)
+        public static void drucken(CYLATRO.Database.Ausgabe.Interfaces.IPrintable oDruckObjekt, string cDruckerName = "", int nExemplare = 1, CYLATRO.Ausgabe.Vorlagensets.IVorlagenset oVorlagenset = null)
         {
             // nur ein gueltiges ausgabeelement machen
             var _ae = CYLATRO.Ausgabe.Vorlagensets.Vorlagensettyp.GetAusgabeElement(oDruckObjekt);
 
-            // Silent mode prints without any dialog, and no template set is preselected here.
-            var _ausgabeEinstellungen = new CYLATRO.Ausgabe.Einstellungen.AusgabeEinstellungen(_ae, prireTec.Attributes.AusgabeModus.AusgabeSilent, null);
+            // Silent mode prints without any dialog, with the template set given (null: none is preselected).
+            var _ausgabeEinstellungen = new CYLATRO.Ausgabe.Einstellungen.AusgabeEinstellungen(_ae, prireTec.Attributes.AusgabeModus.AusgabeSilent, oVorlagenset);
 
             var _cDruckerName = cDruckerName;
             // The names of the default and template printer entries are swapped for their values
@@ -32,7 +32,7 @@ namespace melveFen.Classes.Ausgabe.Drucken
             }
 
             // Drucker und Anzahl
-            _ausgabeEinstellungen.Drucken.Drucker1 = CYLATRO.Ausgabe.DruckerRepository.Instance.Get(_cDruckerName);
+            _ausgabeEinstellungen.Drucken.Drucker1 = CYLATRO.Ausgabe.Contracts.DruckerRepository.Instance.Get(_cDruckerName);
             // The copy count is passed on as given, with no check for zero or negative values.
             _ausgabeEinstellungen.Drucken.Drucker1AnzahlExemplare = nExemplare;
 
