@@ -5,18 +5,8 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tPicklistePosStatus: ein Schritt in der Bearbeitung einer Picklistenposition.
     /// </summary>
-    public class cylatroPicklisteposstatus : cylatroObject
+    public class cylatroPicklisteposstatus : cylatroPicklisteposstatusBase
     {
-        public enum Status
-        {
-            Gescannt = 1
-        }
-
-        public cylatroPicklisteposstatus()
-            : base("tPicklistePosStatus", "kPicklistePosStatus")
-        {
-        }
-
         public int kPicklistePos
         {
             get { return getInt("kPicklistePos"); }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -11,11 +13,24 @@ namespace prireTec.classes.solsaTec
         /// </summary>
         public enum Status
         {
+            // Am Packtisch gescannt (040 Versand_Controller); seine Zahl nennt keine Datei.
+            Gescannt = 1,
             Angelegt = 10,
             Gepickt = 20,
             InBoxLiegt = 30,
             Ausgeliefert = 40
         }
+
+        /// <summary>
+        /// Die Texte der Stände, wie sie die Umlagerungsliste zeigt (ihr Stand 5 "Schwebend" hat hier keinen Namen).
+        /// </summary>
+        public static readonly Dictionary<Status, string> dctStatus = new Dictionary<Status, string>
+        {
+            { Status.Angelegt, "Angelegt" },
+            { Status.Gepickt, "Gepickt" },
+            { Status.InBoxLiegt, "In Box" },
+            { Status.Ausgeliefert, "Abgeschlossen" }
+        };
 
         public cylatroPicklisteposstatusBase()
             : base("tPicklistePosStatus", "kPicklistePosStatus")

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -13,6 +15,17 @@ namespace prireTec.classes.solsaTec
             InBoxLiegt = 30,
             Ausgeliefert = 40
         }
+
+        /// <summary>
+        /// Die Texte der Stände, wie die Umlagerungsliste den Stand einer Pickliste (den kleinsten ihrer Positionen) zeigt.
+        /// </summary>
+        public static readonly Dictionary<Status, string> dctStatus = new Dictionary<Status, string>
+        {
+            { Status.Angelegt, "Angelegt" },
+            { Status.Gepickt, "Gepickt" },
+            { Status.InBoxLiegt, "In Box" },
+            { Status.Ausgeliefert, "Abgeschlossen" }
+        };
 
         public cylatroPicklistestatusBase()
             : base("tPicklisteStatus", "kPicklisteStatus")
