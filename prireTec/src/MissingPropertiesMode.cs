@@ -10,6 +10,8 @@ namespace prireTec
         /// <summary>Solche Spalten werden wie alle anderen als Werte übernommen.</summary>
         Ignore,
         /// <summary>Wie <see cref="Ignore"/>: die Werte aus der Datenbank bleiben alle erhalten.</summary>
-        IgnoreWithDataFromDb
+        IgnoreWithDataFromDb,
+        /// <summary>Eine solche Spalte ist ein Fehler: das Laden wirft eine Ausnahme, die sie nennt.</summary>
+        Exception
     }
 }

@@ -515,12 +515,12 @@ namespace prireTec
         }
 
         /// <summary>
-        /// Mit <paramref name="bSQL"/> lädt es die erste Zeile einer Abfrage: {0} steht für die Tabelle, und ein
+        /// Mit <paramref name="fillInstantly"/> lädt es die erste Zeile einer Abfrage: {0} steht für die Tabelle, und ein
         /// Text, der mit WHERE beginnt, wird an SELECT * FROM Tabelle gehängt. Sonst ist der Text der Schlüssel.
         /// </summary>
-        public bool fillFromDB(string cSQL, bool bSQL, params pelriTix[] aParameter)
+        public bool fillFromDB(string cSQL, bool fillInstantly, params pelriTix[] aParameter)
         {
-            if (!bSQL)
+            if (!fillInstantly)
                 return fillFromDB((object)cSQL);
             string cAbfrage = cSQL.Replace("{0}", cTabelle);
             if (cAbfrage.TrimStart().StartsWith("WHERE", StringComparison.OrdinalIgnoreCase))

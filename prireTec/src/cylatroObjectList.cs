@@ -192,13 +192,17 @@ namespace prireTec
         {
             int nVorher = lObject.Count;
             fillListFromDB(cSQL, false, aParameter);
-            if (eModus != MissingPropertiesMode.Remove)
+            if (eModus != MissingPropertiesMode.Remove && eModus != MissingPropertiesMode.Exception)
                 return;
             foreach (T oObject in lObject.Skip(nVorher))
             {
                 var lEigenschaften = new HashSet<string>(typeof(T).GetProperties().Select(p => p.Name), System.StringComparer.OrdinalIgnoreCase);
                 foreach (string cName in oObject.Members.Keys.Where(n => !lEigenschaften.Contains(n)).ToList())
+                {
+                    if (eModus == MissingPropertiesMode.Exception)
+                        throw new System.MissingMemberException(typeof(T).Name, cName);
                     oObject.unset(cName);
+                }
             }
         }
 

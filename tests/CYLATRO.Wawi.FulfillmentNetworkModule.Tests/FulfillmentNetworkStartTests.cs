@@ -99,7 +99,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
             var connection = Substitute.For<IDatabaseConnection>();
             connection.Query<string>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new[] { "0" });
             var network = Starte(connection);
-            Assert.That(network, Is.InstanceOf<FulfillmentNetwork>());
+            Assert.That(network, Is.InstanceOf<Service.FulfillmentNetwork>());
             Assert.That(DiContainer.Instance.GetInstance<IMerchantTaskService>(), Is.InstanceOf<MerchantTaskService>());
             Assert.That(network.IsAuthenticated(), Is.False);
 
@@ -133,7 +133,7 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
             var connection = Substitute.For<IDatabaseConnection>();
             connection.Query<string>(Arg.Is<string>(s => s.Contains("FulfillmentNetwork.tWorker")), Arg.Any<object>(), Arg.Any<int?>())
                 .Returns(_ => { weiter.Wait(); return new[] { "0" }; });
-            var network = (FulfillmentNetwork)Starte(connection);
+            var network = (Service.FulfillmentNetwork)Starte(connection);
             var port = FreierPort();
             using (new FulfillmentServer.FulfillmentServer(port))
             {

@@ -815,6 +815,17 @@ namespace talteNor.cylatroListViewEx
 		/// icon. Without one, the first real column sorts ascending, skipping the checkbox column
 		/// at index 0.
 		/// </summary>
+		/// <summary>
+		/// Takes every header's sort order back, so the list shows its rows in the order of its data objects again.
+		/// </summary>
+		public void ResetSorting()
+		{
+			foreach (cylatroListViewExHeader oHeader in this.lEnabledHeaders)
+			{
+				oHeader.orderBy = OrderBy.SortierungNone;
+			}
+		}
+
 		private void refreshOrderBy()
 		{
 			bool userSortierungFound = false;

@@ -20,6 +20,9 @@ namespace talteNor.cylatroListViewEx
             set { this.oListViewEx = value; }
         }
 
+        /// <summary>The name under which the designer identifies the box (e.g. "SLFremdLieferant").</summary>
+        public string slId { get; set; }
+
         /// <summary>
         /// "Alle" erlaubt
         /// </summary>

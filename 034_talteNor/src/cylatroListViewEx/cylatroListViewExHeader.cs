@@ -42,10 +42,23 @@ namespace talteNor.cylatroListViewEx
             /// <summary>A value edited in the text box.</summary>
             editTextBox = TextBox,
             /// <summary>A value chosen in the combo box.</summary>
-            editComboBox = ComboBox
+            editComboBox = ComboBox,
+            /// <summary>A text edited in place in the text box.</summary>
+            TextString = TextBox,
+            /// <summary>A text of several lines edited in the extended text box.</summary>
+            TextStringMultiLine = TextBoxExtended,
+            /// <summary>A date edited in the date picker.</summary>
+            TextDateString = DateTimePicker
         }
 
-        public enum DateTimeFormat { None, Date, DateAndTime }
+        public enum DateTimeFormat
+        {
+            None,
+            Date,
+            DateAndTime,
+            /// <summary>The date with the short time, as <see cref="DateAndTime"/> shows it.</summary>
+            FullDateShortTimeFormat = DateAndTime
+        }
 
         public enum NumberValidation  { None, ZahlGroesserGleich, ZahlGroesser, ZahlKleinerGleich, ZahlKleiner, ZahlNotSet}
 

@@ -31,6 +31,17 @@ namespace CYLATRO.Entities
                 new { kAuftrag, fVonSteuersatz, fNachSteuersatz, nModus }, connection);
         }
 
+        /// <summary>
+        /// Sets the state of the supplier order from its deliveries anew (Lieferantenbestellung.spLieferantenBestellungStatusUpdate);
+        /// on the connection given, else on a new one.
+        /// </summary>
+        public static void Lieferantenbestellung_spLieferantenBestellungStatusUpdate(int kLieferantenBestellung, int nWert1, int nWert2,
+            IDatabaseConnection connection)
+        {
+            Execute("EXEC Lieferantenbestellung.spLieferantenBestellungStatusUpdate @kLieferantenBestellung, @nWert1, @nWert2",
+                new { kLieferantenBestellung, nWert1, nWert2 }, connection);
+        }
+
         private static void Execute(string sql, object parameters = null, IDatabaseConnection connection = null)
         {
             if (connection != null)

@@ -11,6 +11,9 @@ namespace prireTec.classes
         /// <summary>Wahr, wenn Eingangsrechnungen genutzt werden (cKey = 'EingangsrechnungNutzen').</summary>
         public static bool EingangsrechnungNutzen => IstAn("EingangsrechnungNutzen");
 
+        /// <summary>Wahr, wenn Lieferantenbestellungen freigegeben werden müssen, bevor sie ausgegeben werden (cKey = 'LieferantenbestellungFreigeben').</summary>
+        public static bool LieferantenbestellungFreigeben => IstAn("LieferantenbestellungFreigeben");
+
         /// <summary>Wahr, wenn der Wareneingang die Lieferzeiten der Lieferantenartikel pflegt (cKey = 'LieferzeitenAutoPflegen').</summary>
         public static bool LieferzeitenAutoPflegen => IstAn("LieferzeitenAutoPflegen");
 

@@ -10,10 +10,8 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
-using CYLATRO.Wawi.Editors.Contracts;
 using talteNor.cylatroForm;
 using talteNor.cylatroListViewEx;
-using talteNorWPF.AddressControl;
 using melveFen.Classes;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.Beschaffung.Resources;
@@ -378,7 +376,7 @@ namespace melveFen.Forms.Beschaffung
                         Environment.NewLine);
                 }
 
-                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(strMessageNote, LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_MessageBox_In_Bearbeitung_Durch_Title, MessageBoxButton.OK, MessageBoxIcon.Information);
+                this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(strMessageNote, LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_MessageBox_In_Bearbeitung_Durch_Title, MessageBoxButton.OK, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Information);
             }
 
             // The lock is written after the warning is shown, so the list above holds only other

@@ -76,7 +76,7 @@ namespace melveFen.Forms.Beschaffung
 
         private void InitializeMailAnComboBox()
         {
-            cmbMailAn.Init(ComboBoxDataSet.ComboBoxSelect.Lieferantenkontakte, false, null, "21", null, false, [oLieferantenBestellung.Lieferant]);
+            cmbMailAn.Init(ComboBoxDataSet.ComboBoxSelect.LieferantenBestellungMailAn, false, null, "21", null, false, [oLieferantenBestellung.Lieferant]);
             cmbMailAn.Enabled = cmbMailAn.Items.Count > 0;
         }
 
@@ -141,8 +141,8 @@ namespace melveFen.Forms.Beschaffung
 
             // Committed or confirmed orders open read-only, so positions, prices and addresses of
             // a binding order cannot be changed here.
-            if (lieferantenBestellung.nStatus == StateOfBinding.Committed
-                 || lieferantenBestellung.nStatus == StateOfBinding.Confirmed)
+            if (lieferantenBestellung.nStatus == cylatroLieferantenbestellung.Status.Committed
+                 || lieferantenBestellung.nStatus == cylatroLieferantenbestellung.Status.Confirmed)
             {
                 oForm.SetReadonly(true);
             }
@@ -311,13 +311,13 @@ namespace melveFen.Forms.Beschaffung
             cmbLand.DataSource = bindingSource;
             cmbLand.DisplayMember = "cName";
             cmbLand.ValueMember = "cIso";
-            cbLieferant.Init(ComboBoxDataSet.ComboBoxSelect.Lieferanten, oLieferant);
+            cbLieferant.Init(ComboBoxDataSet.ComboBoxSelect.Lieferanten);
             cbLieferant.AutoCompleteSource = AutoCompleteSource.ListItems;
             cbLieferant.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             // The handler is attached before Init, so the initial selection made by Init already
             // fires it.
             cbWarenLager.SelectedIndexChanged += cbWarenLager_SelectedIndexChanged;
-            cbWarenLager.Init(ComboBoxDataSet.ComboBoxSelect.Warenlager, false, null, "21", null, false, [0]);
+            cbWarenLager.Init(ComboBoxDataSet.ComboBoxSelect.WarenLager, false, null, "21", null, false, [0]);
             rbLager.Checked = true;
             
             if (oLieferant != null)
@@ -325,7 +325,7 @@ namespace melveFen.Forms.Beschaffung
                 CbWarenlagerVorbelegen(oLieferant);
             }
 
-            cbFirma.Init(ComboBoxDataSet.ComboBoxSelect.FirmaNamen);
+            cbFirma.Init(ComboBoxDataSet.ComboBoxSelect.Firma);
             tsmiOpenArtikel.Enabled = Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.Purchase_EditItems);
             // The default delivery date is two weeks from today, for example opening on the 1st
             // gives the 15th.

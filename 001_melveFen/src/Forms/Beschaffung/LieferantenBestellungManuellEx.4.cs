@@ -12,26 +12,18 @@ using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 
-using cylatroFramework;
 using talteNor.cylatroForm;
-using talteNor.cylatroTab;
-using talteNor.cylatro2UL;
 using talteNor;
 using melveFen.Forms.Marktplatzverwaltung;
 using melveFen.Forms.Marktplatzverwaltung.AmazonForms;
+using melveFen.Forms.Amazon.PlattformVerwaltung;
 using CYLATRO.Ausgabe;
 using System.Xml.Linq;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Ui;
 
-using melveFen.Forms.Vorlagen;
 using CYLATRO.Framework.Core.Tools.Linq;
-using CYLATRO.Infrastructure.ChangeTracking;
-using CYLATRO.Wawi.Contracts.Beschaffung.Global;
-using CYLATRO.Wawi.Beschaffungsverwaltung.Core.Contracts.Extensions;
-using CYLATRO.Wawi.Contracts.Beschaffung.Events;
 using CYLATRO.Infrastructure.Ioc;
-using CYLATRO.Wawi.Contracts.FolderPermissions;
 using CYLATRO.Wawi.Contracts.Windows;
 
 namespace melveFen.Forms.Beschaffung
@@ -297,7 +289,7 @@ namespace melveFen.Forms.Beschaffung
                 double dOutput;
                 if (cylatroLocalizer.TryParseDouble(e.DisplayText, out dOutput))
                 {
-                    this.CalculateMenge(e.Object, (decimal)dOutput * this.GetVpeMenge(e.Object)).ToString();
+                    this.CalculateMenge(e.Object, (decimal)dOutput * GetVpeMenge(e.Object)).ToString();
                     lvBestellPos.refreshData(false);
                     return;
                 }
@@ -436,7 +428,7 @@ namespace melveFen.Forms.Beschaffung
 
             // The quantity is stored before the tiered prices are recalculated, so the prices use
             // the adjusted quantity.
-            this.SetMenge(oObject, menge);
+            SetMenge(oObject, menge);
 
             ((cylatroLieferantenbestellungpos)oObject).CalculateStaffelPreise();
 
@@ -512,7 +504,7 @@ namespace melveFen.Forms.Beschaffung
                     // newly created supplier article.
                     oItem.kArtikel = oArtikel.kArtikel;
 
-                    oItem.nPosTyp = cylatroLieferantenbestellungpos.Positionstypen.Artikelposition;
+                    oItem.nPosTyp = cylatroLieferantenbestellungpos.Positionstypen.Artikel;
 
                     oItem.addOrSetMember("kLiefArtikel", this.oLieferantenBestellung.Lieferant.erzeugeLieferantenArtikel(oArtikel).ToString());
 
@@ -574,7 +566,7 @@ namespace melveFen.Forms.Beschaffung
 
                     if (dMenge < dInitialMenge)
                     {
-                        cyteVo.cyteVo.NotifyReceiver(oPosition.Lieferantenbestellung, Wawi.DispatcherEvent.eEVENT.BESTELLUNG_ARTIKEL_GEAENDERT, cyteVo.NotifyArguments.eSenderValueType.FELDER);
+                        cyteVo.cyteVo.NotifyReceiver(oPosition.Lieferantenbestellung, 0, cyteVo.NotifyArguments.SinglePosChanged);
                     }
                 }
             }

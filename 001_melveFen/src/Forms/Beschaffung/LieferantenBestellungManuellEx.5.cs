@@ -2,31 +2,11 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.Utils.Menu;
 using CYLATRO;
-using CYLATRO.Wawi.Contracts.Progress;
 using CYLATRO.Wawi.Contracts.Ui;
-using CYLATRO.Wawi.Login.Core.Contracts;
-using CYLATRO.XmlApi.Article;
-using cylatroCommon;
 using talteNor;
-using talteNor.Charts;
-using talteNor.Common.Messages;
-using talteNor.cylatroGrid.TableView;
-using talteNor.cylatroGrid.TableView.ViewInfo;
-using talteNor.cylatroGrid.Utils;
-using talteNor.cylatroMessageBox;
-using talteNor.cylatroOrder;
-using talteNor.mellaRel;
-using melveFen.Forms.Artikel;
 using melveFen.Forms.Beschaffung;
-using melveFen.Forms.Kunden;
-using melveFen.Forms.Trading;
-using melveFen.RMA;
 using prireTec;
-using cylatroModulCommon;
-using quadeDorUtils;
-using Kunden;
 
 namespace melveFen.Forms.Beschaffung
 {

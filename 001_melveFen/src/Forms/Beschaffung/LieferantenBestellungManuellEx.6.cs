@@ -9,7 +9,6 @@ using prireTec;
 using prireTec.Attributes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Kunde;
-using prireTec.classes.solsaTec.Versand.Sendungsverfolgung;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.DMS.Core.Contracts.DMS;
 using static CYLATRO.Entities.StoredProcedures;
@@ -21,10 +20,8 @@ using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant;
 using CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Merchant.Inbound;
-using cylatroLibrary;
 using CYLATRO.Ausgabe.Elemente;
 using CYLATRO.Ausgabe.Einstellungen;
-using prireTec.classes.solsaTec.Artikel.Tags;
 using WawiDialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
 
 namespace melveFen.Forms.Beschaffung;
@@ -218,7 +215,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
             {
                 // The status is set before the order number is chosen further down, which relies
                 // on it to pick a price inquiry number.
-                oLieferantenBestellung.SetStatus(galviVia.Status.BESTELLUNG_STATUS_PREISANFRAGE);
+                oLieferantenBestellung.SetStatus(galviVia.Status.Preisanfrage);
             }
 
             //Lieferant
@@ -349,7 +346,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
             //Status
             if (bPreisanfrage)
             {
-                oLieferantenBestellung.SetStatus(galviVia.Status.BESTELLUNG_STATUS_PREISANFRAGE);
+                oLieferantenBestellung.SetStatus(galviVia.Status.Preisanfrage);
             }
             else if (cbFreigabe.Checked)
             {
@@ -357,7 +354,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
                 // or below), so a later status is never moved back.
                 if ((int)oLieferantenBestellung.nStatus <= 5)
                 {
-                    oLieferantenBestellung.SetStatus(galviVia.Status.BESTELLUNG_STATUS_FREIGEGEBEN);
+                    oLieferantenBestellung.SetStatus(galviVia.Status.Bestellt);
                 }
             }
             else
@@ -392,7 +389,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
             // price inquiries and orders.
             if (!oLieferantenBestellung.FilledFromDB)
             {
-                if (oLieferantenBestellung.nStatus == galviVia.Status.BESTELLUNG_STATUS_PREISANFRAGE)
+                if (oLieferantenBestellung.nStatus == galviVia.Status.Preisanfrage)
                 {
                     oLieferantenBestellung.cEigeneBestellnummer =
                         cylatroLieferantenbestellung.GetPreisanfragenummer(oLieferantenBestellung.kFirma);
@@ -427,7 +424,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
                 oLieferantenBestellung.kLieferantenBestellung = StoredProceduresWrapper.SpLieferantenBestellungErstellen(oLieferantenBestellung);
             }
 
-            if (bPreisanfrage || oLieferantenBestellung.nStatus == galviVia.Status.BESTELLUNG_STATUS_PREISANFRAGE)
+            if (bPreisanfrage || oLieferantenBestellung.nStatus == galviVia.Status.Preisanfrage)
             {
                 DiContainer.Instance.GetInstance<IDMSEventPublisher>().PublishSupplierPriceInquiryFireAndForget(
                     new LieferantenBestellungKey(oLieferantenBestellung.kLieferantenBestellung),
@@ -478,7 +475,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
                 var ausgabeMode = default(AusgabeModus);
                 if (cbDruck.Checked)
                 {
-                    ausgabeMode |= AusgabeModus.Druck;
+                    ausgabeMode |= AusgabeModus.Drucken;
                 }
 
                 // E-mail is only added to the mode when a recipient address is selected.
@@ -574,14 +571,14 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
         // Sent, partly delivered and status 650 run the status update procedure so the stored
         // state matches the saved positions.
         if (oLieferantenBestellung.nStatus == galviVia.Status.BESTELLUNG_STATUS_ABGESCHICKT ||
-            oLieferantenBestellung.nStatus == galviVia.Status.BESTELLUNG_STATUS_TEILGELIEFERT ||
+            oLieferantenBestellung.nStatus == galviVia.Status.TeilweiseGeliefert ||
             (int)oLieferantenBestellung.nStatus == 650)
         {
             Lieferantenbestellung_spLieferantenBestellungStatusUpdate(oLieferantenBestellung.kLieferantenBestellung, 0, 0, null);
         }
         oLieferantenBestellung.DispatchStatusChange();
 
-        DialogResult = DialogResult.OK;
+        DialogResult = System.Windows.Forms.DialogResult.OK;
         Close();
     }
 

@@ -17,7 +17,6 @@ using static prireTec.classes.solsaTec.galviVia;
 using DialogResult = System.Windows.Forms.DialogResult;
 using MessageBoxButton = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
-using Resources = melveFen.Forms.Beschaffung.Resources.LieferantenBestellungManuellExResources;
 
 namespace melveFen.Forms.Beschaffung
 {
@@ -145,14 +144,14 @@ namespace melveFen.Forms.Beschaffung
             // Grey marks the resource hint text; any other content, even one differing only in
             // case, is shown black.
             bool isPlaceholder = this.tbDruckAnmerkungen.Text == Resources
-                .LieferantenBestellungManuellEx_Label_TextBox_Druckanmerkung;
+                .LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_Label_TextBox_Druckanmerkung;
             this.tbDruckAnmerkungen.ForeColor = isPlaceholder ? Color.Gray : Color.Black;
         }
 
         private void tbInternerKommentar_TextChanged(object sender, EventArgs e)
         {
             bool isPlaceholder = this.tbInternerKommentar.Text == Resources
-                .LieferantenBestellungManuellEx_TextBox_Interner_Kommentar;
+                .LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_TextBox_Interner_Kommentar;
             this.tbInternerKommentar.ForeColor = isPlaceholder ? Color.Gray : Color.Black;
         }
 
@@ -162,7 +161,7 @@ namespace melveFen.Forms.Beschaffung
             // TextChanged. A field holding only spaces is kept as it is.
             if (string.IsNullOrEmpty(this.tbDruckAnmerkungen.Text))
             {
-                this.tbDruckAnmerkungen.Text = Resources.LieferantenBestellungManuellEx_Label_TextBox_Druckanmerkung;
+                this.tbDruckAnmerkungen.Text = Resources.LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_Label_TextBox_Druckanmerkung;
             }
         }
 
@@ -170,7 +169,7 @@ namespace melveFen.Forms.Beschaffung
         {
             if (string.IsNullOrEmpty(this.tbInternerKommentar.Text))
             {
-                this.tbInternerKommentar.Text = Resources.LieferantenBestellungManuellEx_TextBox_Interner_Kommentar;
+                this.tbInternerKommentar.Text = Resources.LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_TextBox_Interner_Kommentar;
             }
         }
 
@@ -188,7 +187,7 @@ namespace melveFen.Forms.Beschaffung
         {
             // Clicking selects everything only while the hint is shown, so the first keystroke
             // replaces it; clicking into real text keeps the caret where it was clicked.
-            if (this.tbDruckAnmerkungen.Text == Resources.LieferantenBestellungManuellEx_Label_TextBox_Druckanmerkung)
+            if (this.tbDruckAnmerkungen.Text == Resources.LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_Label_TextBox_Druckanmerkung)
             {
                 this.tbDruckAnmerkungen.SelectAll();
             }
@@ -196,7 +195,7 @@ namespace melveFen.Forms.Beschaffung
 
         private void tbInternerKommentar_Click(object sender, EventArgs e)
         {
-            if (this.tbInternerKommentar.Text == Resources.LieferantenBestellungManuellEx_TextBox_Interner_Kommentar)
+            if (this.tbInternerKommentar.Text == Resources.LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_TextBox_Interner_Kommentar)
             {
                 this.tbInternerKommentar.SelectAll();
             }
@@ -221,7 +220,7 @@ namespace melveFen.Forms.Beschaffung
                         .GetInstance<IMessageWindowService>()
                         .ShowMessage(
                         Resources
-                            .LieferantenBestellungManuellEx_MessageBox_Lieferant_Ansprechpartner_Keine_EMail_Hinterlegt,
+                            .LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_MessageBox_Lieferant_Ansprechpartner_Keine_EMail_Hinterlegt,
                         false);
                 }
             }
@@ -259,7 +258,7 @@ namespace melveFen.Forms.Beschaffung
                             .GetInstance<IMessageWindowService>()
                             .ShowMessage(
                             Resources
-                                .LieferantenBestellungManuellEx_MessageBox_Dropshipping_Offene_Lieferscheine,
+                                .LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_MessageBox_Dropshipping_Offene_Lieferscheine,
                             null,
                             MessageBoxButton.YesNo,
                             MessageBoxIcon.Question,

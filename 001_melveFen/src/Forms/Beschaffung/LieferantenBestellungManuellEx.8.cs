@@ -218,7 +218,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
     {
         // Completed or cancelled orders keep their extra positions unless the user holds the
         // purchasing-management right.
-        if (eStatus is galviVia.Status.Abgeschlossen or galviVia.Status.Storno && !Rechte.Instance.CheckRecht(BenutzerRecht.EKVerwaltung))
+        if (eStatus is galviVia.Status.Abgeschlossen or galviVia.Status.Storniert && !Rechte.Instance.CheckRecht(BenutzerRecht.EKVerwaltung))
         {
             return;
         }
@@ -237,7 +237,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
         cylatroLieferantenbestellungpos cylatroLieferantenbestellungpos = new cylatroLieferantenbestellungpos();
         cylatroLieferantenbestellungpos.kArtikel = artikel.kArtikel;
         cylatroLieferantenbestellungpos.kLieferantenBestellung = oLieferantenBestellung.kLieferantenBestellung;
-        cylatroLieferantenbestellungpos.nPosTyp = cylatroLieferantenbestellungposBase.Positionstypen.PT_ARTIKEL;
+        cylatroLieferantenbestellungpos.nPosTyp = cylatroLieferantenbestellungposBase.Positionstypen.Artikel;
         cylatroLieferantenbestellungpos.fEKNetto = artikel.fEKNetto;
         cylatroLieferantenbestellungpos.cArtNr = artikel.cArtNr;
         cylatroLieferantenbestellungpos.cName = artikel.GetArtikelNameSprache(oLieferantenBestellung.kSprache, 1);
@@ -260,7 +260,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
         cylatroLieferantenbestellungpos.addOrSetMember("cVPEEinheit", "");
         // Without a packaging unit the packaging quantity is 1, so quantities stay in sales units.
         cylatroLieferantenbestellungpos.addOrSetMember("nVPEMenge", 1);
-        cylatroLieferantenbestellungpos.nPosTyp = cylatroLieferantenbestellungposBase.Positionstypen.PT_ARTIKEL;
+        cylatroLieferantenbestellungpos.nPosTyp = cylatroLieferantenbestellungposBase.Positionstypen.Artikel;
         // New positions sort after the current highest nSort; the first position gets 1. Example:
         // existing 1, 2, 5 give 6.
         cylatroLieferantenbestellungpos.nSort = ((oLieferantenBestellung.PositionenAlt.Any()) ? (oLieferantenBestellung.PositionenAlt.Max((cylatroLieferantenbestellungpos oBestellpos) => oBestellpos.nSort) + 1) : 1);
@@ -306,7 +306,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
     {
         for (int i = 0; i < lvBestellPos.DataObjectList.Count; i++)
         {
-            if (lvBestellPos.DataObjectList[i] is cylatroLieferantenbestellungpos { nPosTyp: cylatroLieferantenbestellungposBase.Positionstypen.PT_FREIPOSITION })
+            if (lvBestellPos.DataObjectList[i] is cylatroLieferantenbestellungpos { nPosTyp: cylatroLieferantenbestellungposBase.Positionstypen.Freiposition })
             {
                 ListViewItem listViewItem = lvBestellPos.getLVI(i);
                 foreach (cylatroListViewExHeader item in lvBestellPos.getEnabledHeader())

@@ -142,7 +142,7 @@ namespace melveFen.Forms.Beschaffung
                 Resources.LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_MessageBox_Markierte_Artikel_Fuer_Bestellvorschlaege_Deaktivieren,
                 null,
                 MessageBoxButton.YesNo,
-                MessageBoxIcon.Question,
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Question,
                 false) == CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes;
 
             // Stored positions are indexed by key so each line's confirmation data can be passed

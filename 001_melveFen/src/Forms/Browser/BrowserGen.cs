@@ -35,5 +35,7 @@ namespace melveFen.Forms.Browser
         public cylatroObjectList<cylatroKunde> SelectedKunden { get; } = new cylatroObjectList<cylatroKunde>();
 
         public cylatroLieferantList SelectedLieferanten { get; } = new cylatroLieferantList();
+
+        public cylatroObjectList<cylatroLiefartikel> SelectedLiefartikel { get; } = new cylatroObjectList<cylatroLiefartikel>();
     }
 }

@@ -14,6 +14,34 @@ namespace melveFen.Forms.Browser
             ReturnMode = eReturnMode;
         }
 
-        public BrowserGen.jallaZaBrowserReturnMode ReturnMode { get; }
+        // Stand-in: the settings set one by one, as the manual supplier order sets them.
+        public BrowserGenParams()
+        {
+        }
+
+        // Stand-in: the settings by name, as the manual supplier order's customer choice passes them.
+        public BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode eReturnMode, bool bAllowMultiple, bool bIsDialog, BrowserGen.jallaZaLagerAktiv eLagerAktiv, bool bIsDisplayMode, bool bShowAllFilterMenus)
+        {
+            ReturnMode = eReturnMode;
+            MultiSelect = bAllowMultiple;
+        }
+
+        public BrowserGen.jallaZaBrowserReturnMode ReturnMode { get; set; }
+
+        public string ArtNr { get; set; }
+
+        public int Lieferant { get; set; }
+
+        public bool ZeigeKeineStuecklisten { get; set; }
+
+        public bool WarenkorbAnzeigen { get; set; }
+
+        public bool ShowAddButton { get; set; }
+
+        public BrowserGen.jallaZaLagerAktiv EArtikelLagerAktiv { get; set; }
+
+        public bool ZeigeInaktiveArtikel { get; set; }
+
+        public bool MultiSelect { get; set; }
     }
 }

@@ -77,5 +77,18 @@ namespace prireTec.classes.solsaTec
         {
             DB.executeCommandSQL("DELETE FROM tGutschriftPos WHERE tGutschrift_kGutschrift = @kGutschrift", new pelriTix("@kGutschrift", kGutschrift));
         }
+    
+
+        /// <summary>Legt die Lieferantenbestellung (ohne ihre Positionen) in tLieferantenBestellung an und gibt ihren neuen Schlüssel zurück.</summary>
+        public static int SpLieferantenBestellungErstellen(cylatroLieferantenbestellung oBestellung)
+        {
+            return oBestellung.insertInDB();
+        }
+
+        /// <summary>Schreibt die geänderte Lieferantenbestellung (ohne ihre Positionen) in tLieferantenBestellung.</summary>
+        public static void SpLieferantenBestellungBearbeiten(cylatroLieferantenbestellung oBestellung)
+        {
+            oBestellung.updateInDB();
+        }
     }
 }

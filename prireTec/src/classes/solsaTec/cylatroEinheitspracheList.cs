@@ -30,5 +30,14 @@ namespace prireTec.classes.solsaTec
             lListe.fillListFromDB("SELECT * FROM tEinheitSprache WHERE kSprache = @kSprache ORDER BY cName", true, new pelriTix("@kSprache", kSprache));
             return lListe;
         }
+    
+
+        /// <summary>Die Namen der Einheit in allen Sprachen.</summary>
+        public static cylatroEinheitspracheList FindByEinheit(int kEinheit)
+        {
+            var lListe = new cylatroEinheitspracheList();
+            lListe.fillListFromDB("SELECT * FROM tEinheitSprache WHERE kEinheit = @kEinheit", true, new pelriTix("@kEinheit", kEinheit));
+            return lListe;
+        }
     }
 }

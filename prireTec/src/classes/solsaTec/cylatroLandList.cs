@@ -16,5 +16,22 @@ namespace prireTec.classes.solsaTec
         {
             fillListFromDB("SELECT l.* FROM tLand l WHERE EXISTS (SELECT 1 FROM tAdresse a WHERE a.cISO = l.cISO AND a.nTyp = 1) ORDER BY l.cName", true);
         }
+    
+
+        /// <summary>Alle Länder, nach Name.</summary>
+        public static cylatroLandList FindAll()
+        {
+            var lLaender = new cylatroLandList();
+            lLaender.fillListFromDB("SELECT * FROM tLand ORDER BY cName", true);
+            return lLaender;
+        }
+
+        /// <summary>Das Land mit dem Namen (leer, wenn es keins gibt).</summary>
+        public static cylatroLandList FindByName(string cName)
+        {
+            var lLaender = new cylatroLandList();
+            lLaender.fillListFromDB("SELECT * FROM tLand WHERE cName = @cName", true, new pelriTix("@cName", cName ?? ""));
+            return lLaender;
+        }
     }
 }

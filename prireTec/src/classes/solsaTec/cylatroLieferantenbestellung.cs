@@ -82,6 +82,13 @@ namespace prireTec.classes.solsaTec
             { Status.restGeliefert, "Rest Geliefert" },
             { Status.restOffen, "Rest Offen" },
             { Status.teilgeliefert, "Teilgeliefert" },
+            { Status.BESTELLUNG_STATUS_OFFEN, "Offen" },
+            { Status.BESTELLUNG_STATUS_ABGESCHICKT, "Abgeschickt" },
+            { Status.KUNDENAUFTRAG_UEBERTRAGEN, "Kundenauftrag übertragen" },
+            { Status.LIEFERANTENBESTELLUNG_STATUS_AN_LIEFERANT, "An Lieferant übermittelt" },
+            { Status.LIEFERANTENBESTELLUNG_STATUS_ACK_OK, "Vom Lieferanten bestätigt" },
+            { Status.Committed, "Zugesagt" },
+            { Status.Confirmed, "Bestätigt" },
         };
 
         public int kLieferantenBestellung
@@ -148,10 +155,18 @@ namespace prireTec.classes.solsaTec
             set { set("kLieferant", value); }
         }
 
-        /// <summary>Der Lieferant der Bestellung.</summary>
+        private cylatroLieferant oLieferant;
+
+        /// <summary>Der Lieferant der Bestellung; der zugewiesene (er setzt auch kLieferant), sonst der mit kLieferant geladene.</summary>
         public cylatroLieferant Lieferant
         {
-            get { return new cylatroLieferant(kLieferant); }
+            get { return oLieferant ?? new cylatroLieferant(kLieferant); }
+            set
+            {
+                oLieferant = value;
+                if (value != null && value.kLieferant != kLieferant)
+                    kLieferant = value.kLieferant;
+            }
         }
 
         /// <summary>Das Warenlager, in das die Bestellung geliefert wird (0: keins).</summary>

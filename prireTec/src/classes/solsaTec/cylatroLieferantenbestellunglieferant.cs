@@ -81,5 +81,36 @@ namespace prireTec.classes.solsaTec
             get { return get("cBundesland", true); }
             set { set("cBundesland", value); }
         }
+    
+
+        public int kLieferant
+        {
+            get { return getInt("kLieferant"); }
+            set { set("kLieferant", value); }
+        }
+
+        public string cFirmenZusatz
+        {
+            get { return get("cFirmenZusatz", true); }
+            set { set("cFirmenZusatz", value); }
+        }
+
+        public string cAnsprechpartnerAnrede
+        {
+            get { return get("cAnsprechpartnerAnrede", true); }
+            set { set("cAnsprechpartnerAnrede", value); }
+        }
+
+        public string cAnsprechpartnerName
+        {
+            get { return get("cAnsprechpartnerName", true); }
+            set { set("cAnsprechpartnerName", value); }
+        }
+
+        public string cAnsprechpartnerVorname
+        {
+            get { return get("cAnsprechpartnerVorname", true); }
+            set { set("cAnsprechpartnerVorname", value); }
+        }
     }
 }

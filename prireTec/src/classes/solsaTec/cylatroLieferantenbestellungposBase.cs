@@ -25,7 +25,13 @@ namespace prireTec.classes.solsaTec
         /// <summary>Die Art der Position (nPosTyp), wie die der Auftragsposition: 1 ein Artikel.</summary>
         public enum Positionstypen
         {
-            Artikel = 1
+            Artikel = 1,
+            /// <summary>Eine Position ohne Artikel, mit Nummer und Namen von Hand.</summary>
+            Freiposition = 2,
+            /// <summary>Die Frachtkosten des Lieferanten.</summary>
+            Versandkosten = 3,
+            /// <summary>Der Zuschlag des Lieferanten unter seinem Mindestbestellwert.</summary>
+            Mindermengenzuschlag = 4
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -53,6 +55,65 @@ namespace prireTec.classes.solsaTec
             lPositionen.fillListFromDB("SELECT * FROM tLieferantenBestellungPos WHERE kLieferantenBestellung = @kLieferantenBestellung ORDER BY nSort",
                 true, new pelriTix("@kLieferantenBestellung", kLieferantenBestellung));
             return lPositionen;
+        }
+    
+
+        /// <summary>Die Bestellung, deren Positionen die Liste hält (für <see cref="SyncWithDatabase"/>).</summary>
+        public int kLieferantenBestellung { get; set; }
+
+        /// <summary>Tauscht die beiden Positionen in der Liste und ihre Reihenfolge (nSort).</summary>
+        public void Swap(cylatroLieferantenbestellungpos oPosition1, cylatroLieferantenbestellungpos oPosition2)
+        {
+            int nIndex1 = IndexOf(oPosition1), nIndex2 = IndexOf(oPosition2);
+            if (nIndex1 < 0 || nIndex2 < 0)
+                return;
+            lObject[nIndex1] = oPosition2;
+            lObject[nIndex2] = oPosition1;
+            int nSort = oPosition1.nSort;
+            oPosition1.nSort = oPosition2.nSort;
+            oPosition2.nSort = nSort;
+        }
+
+        /// <summary>Hängt eine leere Freiposition (Menge 1, Lieferzeit des Lieferanten) an und gibt sie zurück.</summary>
+        public cylatroLieferantenbestellungpos AddFreiPosition(cylatroLieferant oLieferant)
+        {
+            var oPosition = new cylatroLieferantenbestellungpos
+            {
+                kLieferantenBestellung = kLieferantenBestellung,
+                nPosTyp = cylatroLieferantenbestellungposBase.Positionstypen.Freiposition,
+                cArtNr = "",
+                cName = "",
+                fMenge = 1,
+                nLiefertage = oLieferant?.nLieferzeit ?? 0,
+                nSort = Count > 0 ? lObject.Max(p => p.nSort) + 1 : 1
+            };
+            oPosition.addOrSetMember("nLagerAktiv", 0);
+            oPosition.setLieferdatum();
+            Add(oPosition);
+            return oPosition;
+        }
+
+        /// <summary>
+        /// Schreibt die Positionen in die Bestellung ihrer ersten Position: löscht die gespeicherten, die nicht mehr in der Liste
+        /// stehen, legt die neuen an und ändert die übrigen.
+        /// </summary>
+        public void SyncWithDatabase()
+        {
+            int kBestellung = Count > 0 ? lObject[0].kLieferantenBestellung : kLieferantenBestellung;
+            if (kBestellung > 0)
+            {
+                var lBleiben = new System.Collections.Generic.HashSet<int>(lObject.Select(p => p.kLieferantenBestellungPos).Where(k => k > 0));
+                foreach (cylatroLieferantenbestellungpos oGespeichert in FindByLieferantenBestellung(kBestellung))
+                    if (!lBleiben.Contains(oGespeichert.kLieferantenBestellungPos))
+                        oGespeichert.deleteInDB();
+            }
+            foreach (cylatroLieferantenbestellungpos oPosition in lObject)
+            {
+                if (oPosition.kLieferantenBestellungPos > 0)
+                    oPosition.updateInDB();
+                else
+                    oPosition.insertInDB();
+            }
         }
     }
 }

@@ -10,5 +10,14 @@ namespace prireTec.classes.solsaTec
         {
             fillListFromDB("SELECT * FROM tStueckliste WHERE kStueckliste = @kStueckliste", true, new pelriTix("@kStueckliste", kStueckliste));
         }
+    
+
+        /// <summary>Die Komponenten der Stückliste <paramref name="kStueckliste"/>.</summary>
+        public static cylatroStuecklisteList FindByStueckliste(int kStueckliste)
+        {
+            var lKomponenten = new cylatroStuecklisteList();
+            lKomponenten.fillByKey(kStueckliste);
+            return lKomponenten;
+        }
     }
 }

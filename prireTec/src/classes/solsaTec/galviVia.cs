@@ -61,7 +61,21 @@ namespace prireTec.classes.solsaTec
             teilgeliefert = 44,
             Suggestion = 45,
             SpeculativeBooking = 46,
-            InPlanning = 47
+            InPlanning = 47,
+            /// <summary>Offen: die Bestellung ist angelegt und noch nicht freigegeben (die manuelle Bestellung gibt nur bis 5 frei).</summary>
+            BESTELLUNG_STATUS_OFFEN = 1,
+            /// <summary>An den Lieferanten geschickt.</summary>
+            BESTELLUNG_STATUS_ABGESCHICKT = 48,
+            /// <summary>In einen Kundenauftrag übertragen.</summary>
+            KUNDENAUFTRAG_UEBERTRAGEN = 49,
+            /// <summary>Elektronisch an den Lieferanten übermittelt.</summary>
+            LIEFERANTENBESTELLUNG_STATUS_AN_LIEFERANT = 51,
+            /// <summary>Vom Lieferanten bestätigt.</summary>
+            LIEFERANTENBESTELLUNG_STATUS_ACK_OK = 52,
+            /// <summary>Verbindlich zugesagt (die Bestellung ist dann nur noch zu lesen).</summary>
+            Committed = 53,
+            /// <summary>Vom Lieferanten bestätigt (die Bestellung ist dann nur noch zu lesen).</summary>
+            Confirmed = 54
         }
 
         protected galviVia(string cTabelle, params string[] aPrimaerschluessel)

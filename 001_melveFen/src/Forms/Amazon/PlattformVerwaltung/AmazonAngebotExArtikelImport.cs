@@ -67,7 +67,7 @@ namespace melveFen.Forms.Amazon.PlattformVerwaltung
             // Hidden by default; callers show it through showMitLagerBestandArbeitenCheckbox.
             this.cbLagerbestand.Visible = false;
 
-            cbWarenlager.Init(ComboBoxDataSet.ComboBoxSelect.Warenlager);
+            cbWarenlager.Init(ComboBoxDataSet.ComboBoxSelect.WarenLager);
             cbSteuerklasse.Init(ComboBoxDataSet.ComboBoxSelect.Steuerklasse);
             // The second argument is !bAmazon, so the product group list is set up differently for
             // the non-Amazon import.

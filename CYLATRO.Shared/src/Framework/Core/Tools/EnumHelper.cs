@@ -23,5 +23,13 @@ namespace CYLATRO.Framework.Core.Tools
         {
             return GetEnumDisplayValue(value);
         }
+
+        /// <summary>The description of an enum member: the text of its [Description] attribute, else the member's name.</summary>
+        public static string GetEnumDescription(Enum value)
+        {
+            string name = value.ToString();
+            FieldInfo field = value.GetType().GetField(name);
+            return field?.GetCustomAttribute<System.ComponentModel.DescriptionAttribute>()?.Description ?? name;
+        }
     }
 }

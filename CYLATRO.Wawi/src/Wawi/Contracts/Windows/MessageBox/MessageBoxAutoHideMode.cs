@@ -22,6 +22,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         DeactivatableWithKey,
 
         /// <summary>The user may hide the message; it is hidden under its key from then on.</summary>
-        Automatically
+        Automatically,
+
+        /// <summary>The user may hide the message under its key; hidden, it answers with its default button.</summary>
+        NotDefaultButton
     }
 }

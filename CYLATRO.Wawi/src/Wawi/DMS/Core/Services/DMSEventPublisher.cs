@@ -19,5 +19,10 @@ namespace CYLATRO.DMS.Core.Services
         public void PublishOfferFireAndForget(VerkaufAuftragKey angebot, string ereignis, DateTime zeitpunkt)
         {
         }
+
+        // Stand-in: no DMS receives the event.
+        public void PublishSupplierPriceInquiryFireAndForget(LieferantenBestellungKey preisanfrage, string ereignis, DateTime zeitpunkt)
+        {
+        }
     }
 }

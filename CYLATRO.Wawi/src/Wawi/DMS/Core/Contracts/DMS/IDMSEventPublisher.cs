@@ -13,5 +13,8 @@ namespace CYLATRO.DMS.Core.Contracts.DMS
 
         /// <summary>An offer's document event (e.g. NEW_DOCUMENT) at <paramref name="zeitpunkt" />.</summary>
         void PublishOfferFireAndForget(VerkaufAuftragKey angebot, string ereignis, DateTime zeitpunkt);
+
+        /// <summary>A price inquiry's document event (NEW_DOCUMENT, MODIFICATION) at <paramref name="zeitpunkt" />.</summary>
+        void PublishSupplierPriceInquiryFireAndForget(LieferantenBestellungKey preisanfrage, string ereignis, DateTime zeitpunkt);
     }
 }

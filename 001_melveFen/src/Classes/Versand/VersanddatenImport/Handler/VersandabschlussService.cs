@@ -1,0 +1,33 @@
+using System;
+using prireTec;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Classes.Versand.VersanddatenImport.Handler
+{
+    /// <summary>
+    /// Bucht Lieferscheine als versandt (tVersand), wie es ein Versanddatenimport tut.
+    /// </summary>
+    public class VersandabschlussService
+    {
+        /// <summary>
+        /// Bucht den Lieferschein eines Streckengeschäfts als versandt: ein Paket mit der Bestellnummer beim Lieferanten als
+        /// Sendungsnummer und dem Zeitpunkt jetzt; ein schon versandter Lieferschein bleibt, wie er ist.
+        /// </summary>
+        public void SetzeVersandDropshipping(cylatroLieferschein oLieferschein, string cBestellnummer)
+        {
+            if (oLieferschein == null || oLieferschein.kLieferschein <= 0 || oLieferschein.Versendet)
+            {
+                return;
+            }
+
+            new cylatroVersand
+            {
+                kLieferschein = oLieferschein.kLieferschein,
+                cIdentCode = cBestellnummer ?? string.Empty,
+                kBenutzer = BenutzerManager.Current?.kAngemeldeterBenutzer ?? 0,
+                dErstellt = DateTime.Now,
+                dVersendet = DateTime.Now
+            }.insertInDB();
+        }
+    }
+}
