@@ -65,6 +65,19 @@ namespace WMS.Tests
             Assert.That(ausbuchung["@fAnzahl"], Is.EqualTo(2.0));
         }
 
+        [Test]
+        public void TheStockMoveViewsBar_ShowsTheUsersLastMovesIntoThisWarehouse_NewestFirst()
+        {
+            prireTec.DB.kAngemeldeterBenutzer = 6;
+            var historien = new cylatroWarenlagereinganghistorieList();
+
+            historien.getWarenlagerEingaengeForWMSUmlagerung(2);
+
+            var abfrage = fake.Sent("SELECT TOP 20 tWarenlagereinganghistorie.*").Single();
+            Assert.That(abfrage["@kWarenLager"], Is.EqualTo(2));
+            Assert.That(abfrage["@kBenutzer"], Is.EqualTo(6));
+        }
+
         [TestCase(true, 1)]
         [TestCase(false, 0)]
         public void UmlagerungAusQuelleAusbuchen_PutsTheDeliveryNoteIntoTheTransitWarehousesStandardBin(bool mitStandardPlatz, int buchungen)

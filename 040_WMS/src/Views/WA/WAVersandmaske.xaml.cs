@@ -25,6 +25,7 @@ using melveFen.Classes.Rechteverwaltung;
 using System.Threading.Tasks;
 using melveFen.Classes.solsaTecEx;
 using ComboBoxItem = WMS.Controls.ComboBoxItem;
+using Recht = CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht;
 
 namespace WMS.Views.WA
 {

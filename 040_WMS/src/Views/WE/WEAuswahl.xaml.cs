@@ -155,7 +155,7 @@ namespace WMS.Views.WE
                 oController = new WE_Controller(oBestellungSelected, GlobalWMS.Instance.cylatroWarenlager, tbLieferscheinNR.Text, cGeliefertAm, false);
 
             //View anzeigen
-            fr.ShowView(Hilfsklassen.Views.Wareneingang, oController);            
+            fr.ShowView(Core.Hilfsklassen.Views.Wareneingang, oController);            
         }
 
         /// <summary>
