@@ -1,10 +1,16 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
+using melveFen.Forms.Zahlungsabgleich;
+using melveFen.Forms.Zahlungsabgleich.Interfaces;
+using melveFen.Forms.Zahlungsabgleich.Modules.Common;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common.UI.Edit;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.Client;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.UI.Account;
 using CYLATRO.Entities.dbo.Table;
 using Newtonsoft.Json.Linq;
+using NSubstitute;
 using NUnit.Framework;
 
 namespace melveFen.Tests
@@ -60,6 +66,47 @@ namespace melveFen.Tests
             Assert.That((string)kept["Verfahren"], Is.EqualTo("pushTAN"));
             Assert.That(credentials.Password, Is.EqualTo("geheim"));
             Assert.That(new Xs2aLoginCredentials("kein JSON").UserId, Is.Null);
+        }
+
+        [Test]
+        public void Bearbeiten_OfANewTransfer_OpensTheTransferDialog_AndWritesTheRecipientBack()
+        {
+            var konto = new Xs2aKonto(new Xs2aModul(), new Xs2aAccountSettings { AccountType = Xs2aKontotyp.Girokonto },
+                new ZahlungsabgleichKontoEntity { Name = "Hausbank" });
+            var ausgang = Substitute.For<IZahlungsabgleichZahlungsausgang>();
+            ausgang.Betrag = 12.5m;
+            ausgang.WaehrungIso.Returns("EUR");
+            ausgang.EmpfaengerName = "Alt";
+            ausgang.Buchungsdatum.Returns((DateTime?)null);
+            ausgang.Fehlerdatum.Returns((DateTime?)null);
+            var context = Substitute.For<IZahlungsabgleichContext>();
+            context.ParentWindow.Returns((IWin32Window)null);
+
+            EventHandler idle = null;
+            idle = (_, _) =>
+            {
+                var form = Application.OpenForms.OfType<SepaEditPaymentForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                Assert.That(form.Controls.Find("tbName", true)[0].Text, Is.EqualTo("Alt"));
+                form.Controls.Find("tbName", true)[0].Text = "Lieferant GmbH";
+                form.Controls.Find("tbIBAN", true)[0].Text = "DE89370400440532013000";
+                ((Button)form.AcceptButton).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                Assert.That(konto.Bearbeiten(null, context, ausgang, Substitute.For<IPaymentRecipientManager>(), ReceiptInformation.None, null), Is.True);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+
+            Assert.That(ausgang.EmpfaengerName, Is.EqualTo("Lieferant GmbH"));
+            Assert.That(ausgang.EmpfaengerKonto, Is.EqualTo("DE89370400440532013000"));
+            Assert.That(ausgang.Betrag, Is.EqualTo(12.5m));
         }
     }
 }

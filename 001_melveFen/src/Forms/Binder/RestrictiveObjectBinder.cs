@@ -37,7 +37,7 @@ namespace melveFen.Forms.Binder
         /// <param name="dataProperty">is a lambda expression describing the property of the data object.</param>
         /// <param name="controlProperty">is a lambda expression describing the property of the control object.</param>
         /// <param name="controls">are control that will be registered and updated according to the data property.</param>
-        public void Bind<TProp>([NotNull] Expression<Func<TData, TProp>> dataProperty, [NotNull] Expression<Func<TControl, TProp>> controlProperty, params Control[] controls)
+        public RestrictiveObjectBinder<TControl, TData> Bind<TProp>([NotNull] Expression<Func<TData, TProp>> dataProperty, [NotNull] Expression<Func<TControl, TProp>> controlProperty, params Control[] controls)
         {
             // Only the property name of the data member is needed, because the data object is
             // looked up by name when it raises PropertyChanged.
@@ -49,6 +49,7 @@ namespace melveFen.Forms.Binder
             // The additional controls are passed on unchanged; an empty params array binds just
             // the data property and the control property.
             Bind(sData, oControl, controls);
+            return this;
         }
 
         /// <summary>

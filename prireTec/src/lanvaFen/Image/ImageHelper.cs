@@ -46,7 +46,7 @@ namespace lanvaFen.Image
         }
 
         /// <summary>Die Bilddaten des Bildes als PNG.</summary>
-        public static byte[] GetImageData(System.Drawing.Image oBild)
+        public static byte[] GetImageData(this System.Drawing.Image oBild)
         {
             using (var oStrom = new MemoryStream())
             {

@@ -51,6 +51,12 @@ namespace mellaRel.Properties
 
         public static Bitmap us => Leer();
 
+        public static Bitmap task_attempt => Leer();
+
+        public static Bitmap task_attention => Leer();
+
+        public static Bitmap task_complete => Leer();
+
         /// <summary>
         /// Das XML-Schema, gegen das der Auftragsimport eine Datei der alten Wawi prüft. Das Schema des Herstellers steht in
         /// keiner Datei; die Ressource hält seine schlichteste Form: eine Wurzel tBestellungen mit einer oder mehreren

@@ -13,5 +13,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Interfaces
 
         Order = 4,
         Payment = 5,
+
+        // The refund dialog's open-receipt action is off for it; no receipt source gives it.
+        Unknown = -1,
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 
@@ -7,178 +6,53 @@ namespace CYLATRO.Domain.Base.Collections
 {
     /// <summary>
     /// Wraps a list so that bound controls follow it: each change made through this decorator, and each property change
-    /// of an item, raises <see cref="ListChanged"/>.
+    /// of an item, raises <see cref="BindingList{T}.ListChanged"/>.
     /// </summary>
-    public class BindingListDecorator<TList, T> : IList<T>, IBindingList, IListDecorator<T>
+    public class BindingListDecorator<TList, T> : BindingList<T>, IListDecorator<TList, T>
         where TList : IList<T>
     {
         private readonly TList _inner;
 
         public BindingListDecorator(TList inner)
+            : base(inner)
         {
             _inner = inner;
-            foreach (T item in inner)
-            {
-                Attach(item);
-            }
+            AllowNew = false;
         }
-
-        public event ListChangedEventHandler ListChanged;
 
         /// <summary>The list decorated.</summary>
         protected TList Inner => _inner;
 
-        IList<T> IListDecorator<T>.Inner => _inner;
+        IList<T> IListDecorator<T>.DecoratedList => _inner;
 
-        public int Count => _inner.Count;
+        TList IListDecorator<TList, T>.DecoratedList => _inner;
 
-        public bool IsReadOnly => false;
-
-        bool IList.IsFixedSize => false;
-
-        bool ICollection.IsSynchronized => false;
-
-        object ICollection.SyncRoot => this;
-
-        bool IBindingList.AllowEdit => true;
-
-        bool IBindingList.AllowNew => false;
-
-        bool IBindingList.AllowRemove => true;
-
-        bool IBindingList.IsSorted => false;
-
-        ListSortDirection IBindingList.SortDirection => ListSortDirection.Ascending;
-
-        PropertyDescriptor IBindingList.SortProperty => null;
-
-        bool IBindingList.SupportsChangeNotification => true;
-
-        bool IBindingList.SupportsSearching => false;
-
-        bool IBindingList.SupportsSorting => false;
-
-        public T this[int index]
+        protected override void InsertItem(int index, T item)
         {
-            get => _inner[index];
-            set
-            {
-                Detach(_inner[index]);
-                _inner[index] = value;
-                Attach(value);
-                OnListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, index));
-            }
-        }
-
-        object IList.this[int index]
-        {
-            get => this[index];
-            set => this[index] = (T)value;
-        }
-
-        public void Add(T item)
-        {
-            _inner.Add(item);
-            Attach(item);
+            Quietly(() => base.InsertItem(index, item));
             OnItemAdded(item);
-            OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, _inner.IndexOf(item)));
+            Raise(new ListChangedEventArgs(ListChangedType.ItemAdded, index));
         }
 
-        public void Insert(int index, T item)
+        protected override void RemoveItem(int index)
         {
-            _inner.Insert(index, item);
-            Attach(item);
-            OnItemAdded(item);
-            OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, index));
-        }
-
-        public bool Remove(T item)
-        {
-            int index = _inner.IndexOf(item);
-            if (index < 0)
-            {
-                return false;
-            }
-
-            RemoveAt(index);
-            return true;
-        }
-
-        public void RemoveAt(int index)
-        {
-            T item = _inner[index];
-            _inner.RemoveAt(index);
-            Detach(item);
+            T item = this[index];
+            Quietly(() => base.RemoveItem(index));
             OnItemRemoved(item);
-            OnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, index));
+            Raise(new ListChangedEventArgs(ListChangedType.ItemDeleted, index));
         }
 
-        public void Clear()
+        protected override void ClearItems()
         {
-            var items = new List<T>(_inner);
-            _inner.Clear();
+            var items = new List<T>(this);
+            Quietly(() => base.ClearItems());
             foreach (T item in items)
             {
-                Detach(item);
                 OnItemRemoved(item);
             }
 
-            OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
+            Raise(new ListChangedEventArgs(ListChangedType.Reset, -1));
         }
-
-        public bool Contains(T item) => _inner.Contains(item);
-
-        public int IndexOf(T item) => _inner.IndexOf(item);
-
-        public void CopyTo(T[] array, int arrayIndex) => _inner.CopyTo(array, arrayIndex);
-
-        public IEnumerator<T> GetEnumerator() => _inner.GetEnumerator();
-
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-
-        int IList.Add(object value)
-        {
-            Add((T)value);
-            return IndexOf((T)value);
-        }
-
-        bool IList.Contains(object value) => value is T item && Contains(item);
-
-        int IList.IndexOf(object value) => value is T item ? IndexOf(item) : -1;
-
-        void IList.Insert(int index, object value) => Insert(index, (T)value);
-
-        void IList.Remove(object value)
-        {
-            if (value is T item)
-            {
-                Remove(item);
-            }
-        }
-
-        void ICollection.CopyTo(Array array, int index)
-        {
-            foreach (T item in _inner)
-            {
-                array.SetValue(item, index++);
-            }
-        }
-
-        object IBindingList.AddNew() => throw new NotSupportedException();
-
-        void IBindingList.AddIndex(PropertyDescriptor property)
-        {
-        }
-
-        void IBindingList.ApplySort(PropertyDescriptor property, ListSortDirection direction) => throw new NotSupportedException();
-
-        int IBindingList.Find(PropertyDescriptor property, object key) => throw new NotSupportedException();
-
-        void IBindingList.RemoveIndex(PropertyDescriptor property)
-        {
-        }
-
-        void IBindingList.RemoveSort() => throw new NotSupportedException();
 
         /// <summary>Runs after <paramref name="item"/> was added through this decorator.</summary>
         protected virtual void OnItemAdded(T item)
@@ -190,34 +64,29 @@ namespace CYLATRO.Domain.Base.Collections
         {
         }
 
-        protected virtual void OnListChanged(ListChangedEventArgs e)
+        /// <summary>
+        /// Changes the list without the binding list's own notice, so that <see cref="OnItemAdded"/> and
+        /// <see cref="OnItemRemoved"/> run before the list tells of the change.
+        /// </summary>
+        private void Quietly(Action change)
         {
-            ListChanged?.Invoke(this, e);
-        }
-
-        private void Attach(T item)
-        {
-            if (item is INotifyPropertyChanged notifying)
+            bool raise = RaiseListChangedEvents;
+            RaiseListChangedEvents = false;
+            try
             {
-                notifying.PropertyChanged -= Item_PropertyChanged;
-                notifying.PropertyChanged += Item_PropertyChanged;
+                change();
+            }
+            finally
+            {
+                RaiseListChangedEvents = raise;
             }
         }
 
-        private void Detach(T item)
+        private void Raise(ListChangedEventArgs e)
         {
-            if (item is INotifyPropertyChanged notifying)
+            if (RaiseListChangedEvents)
             {
-                notifying.PropertyChanged -= Item_PropertyChanged;
-            }
-        }
-
-        private void Item_PropertyChanged(object sender, PropertyChangedEventArgs e)
-        {
-            int index = _inner.IndexOf((T)sender);
-            if (index >= 0)
-            {
-                OnListChanged(new ListChangedEventArgs(ListChangedType.ItemChanged, index));
+                OnListChanged(e);
             }
         }
     }

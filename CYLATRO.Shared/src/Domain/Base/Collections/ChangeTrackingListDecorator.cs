@@ -20,7 +20,7 @@ namespace CYLATRO.Domain.Base.Collections
                     return tracking;
                 }
 
-                list = (list as IListDecorator<T>)?.Inner;
+                list = (list as IListDecorator<T>)?.DecoratedList;
             }
 
             return null;

@@ -28,7 +28,7 @@ namespace CYLATRO.Domain.Base.Collections
             }
         }
 
-        IList<T> IListDecorator<T>.Inner => _inner;
+        IList<T> IListDecorator<T>.DecoratedList => _inner;
 
         public bool HasChanged => _added.Count > 0 || _deleted.Count > 0 || _modified.Count > 0;
 

@@ -8,6 +8,6 @@ namespace CYLATRO.Domain.Base.Collections
     public interface IListDecorator<T>
     {
         /// <summary>The list decorated.</summary>
-        IList<T> Inner { get; }
+        IList<T> DecoratedList { get; }
     }
 }

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using talteNor.Actions;
 using melveFen.Classes;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
-using CYLATRO.Framework.Core.Tools.Reflection.Extensions;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common.UI.Edit;
 

@@ -1,5 +1,4 @@
 using CYLATRO.Domain.Base;
-using CYLATRO.Wawi.Abrechnung.Core.Contracts.Models;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Modules.Common;
 using melveFen.Forms.Zahlungsabgleich.ViewModels;

@@ -240,7 +240,7 @@ internal partial class SepaEditRefundForm : ZaBaseForm, IForm<SepaEditRefundForm
 
         header.HotlinkUrl = null;
 
-        header.IconImage = Resources.jtlicon;
+        header.IconImage = melveFen.Properties.Resources.jtlicon;
 
         lbBIC.Text = @"BIC:";
 

@@ -3,8 +3,8 @@ using mellaRel.Properties;
 using lanvaFen.Image;
 using System.Drawing;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
-using IBANValidator = melveFen.Classes.IBANValidator;
-using BICValidator= CYLATRO.IBANBIC.BICValidator;
+using IBANValidator = melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common.IBANValidator;
+using BICValidator= melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common.BICValidator;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common.UI.Edit;
 
@@ -12,11 +12,11 @@ internal sealed class SepaRecipientViewModel : NotificationObject
 {
     private string _statusText = null!;
 
-    internal static readonly Bitmap SuccessImageSmall = Resources.task_complete;
+    internal static readonly Bitmap SuccessImageSmall = mellaRel.Properties.Resources.task_complete;
     internal static readonly byte[] SuccessPictureSmall = SuccessImageSmall.GetImageData();
-    internal static readonly Bitmap ErrorImageSmall = Resources.task_attempt;
+    internal static readonly Bitmap ErrorImageSmall = mellaRel.Properties.Resources.task_attempt;
     internal static readonly byte[] ErrorPictureSmall = ErrorImageSmall.GetImageData();
-    internal static readonly Bitmap WarningImageSmall = Resources.task_attention;
+    internal static readonly Bitmap WarningImageSmall = mellaRel.Properties.Resources.task_attention;
     internal static readonly byte[] WarningPictureSmall = WarningImageSmall.GetImageData();
 
     public SepaRecipientViewModel(Interfaces.SEPAPaymentRecipient recipient)
