@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.Forms.Zahlungsabgleich;
@@ -8,6 +9,7 @@ using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common.UI.Edit;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.Client;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.UI.Account;
+using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Entities.dbo.Table;
 using Newtonsoft.Json.Linq;
 using NSubstitute;
@@ -107,6 +109,69 @@ namespace melveFen.Tests
             Assert.That(ausgang.EmpfaengerName, Is.EqualTo("Lieferant GmbH"));
             Assert.That(ausgang.EmpfaengerKonto, Is.EqualTo("DE89370400440532013000"));
             Assert.That(ausgang.Betrag, Is.EqualTo(12.5m));
+        }
+
+        [Test]
+        public void Bearbeiten_TakesTheRecipientChosenFromTheSavedOnes()
+        {
+            var konto = new Xs2aKonto(new Xs2aModul(), new Xs2aAccountSettings { AccountType = Xs2aKontotyp.Girokonto },
+                new ZahlungsabgleichKontoEntity { Name = "Hausbank" });
+            var ausgang = Substitute.For<IZahlungsabgleichZahlungsausgang>();
+            ausgang.WaehrungIso.Returns("EUR");
+            ausgang.Buchungsdatum.Returns((DateTime?)null);
+            ausgang.Fehlerdatum.Returns((DateTime?)null);
+            var context = Substitute.For<IZahlungsabgleichContext>();
+            context.ParentWindow.Returns((IWin32Window)null);
+            var recipients = Substitute.For<IPaymentRecipientManager>();
+            recipients.GetSEPARecipients().Returns(new List<SEPAPaymentRecipient>
+            {
+                new SEPAPaymentRecipient(1, "Andere GmbH", "DE89370400440532013000", "COBADEFFXXX", "Commerzbank"),
+                new SEPAPaymentRecipient(2, "Stammlieferant AG", "DE02120300000000202051", "BYLADEM1001", "DKB")
+            });
+
+            bool gewaehlt = false, auswahlOffen = false;
+            EventHandler idle = null;
+            idle = (_, _) =>
+            {
+                var auswahl = Application.OpenForms.OfType<SepaSelectRecipientForm>().FirstOrDefault(f => f.Visible);
+                if (auswahl != null)
+                {
+                    var liste = (DataListView)auswahl.Controls.Find("dlvRecipients", true)[0];
+                    Assert.That(liste.Items.Count, Is.EqualTo(2));
+                    foreach (ListViewItem zeile in liste.Items)
+                        zeile.Selected = ((SepaRecipientViewModel)zeile.Tag).Name == "Stammlieferant AG";
+                    ((Button)auswahl.AcceptButton).PerformClick();
+                    return;
+                }
+
+                var form = Application.OpenForms.OfType<SepaEditPaymentForm>().FirstOrDefault(f => f.Visible);
+                if (form == null || auswahlOffen)
+                    return;
+                if (!gewaehlt)
+                {
+                    auswahlOffen = true;
+                    ((Button)form.Controls.Find("btnSelectRecipient", true)[0]).PerformClick();
+                    auswahlOffen = false;
+                    gewaehlt = true;
+                    return;
+                }
+
+                Application.Idle -= idle;
+                ((Button)form.AcceptButton).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                Assert.That(konto.Bearbeiten(null, context, ausgang, recipients, ReceiptInformation.None, null), Is.True);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+
+            Assert.That(ausgang.EmpfaengerName, Is.EqualTo("Stammlieferant AG"));
+            Assert.That(ausgang.EmpfaengerKonto, Is.EqualTo("DE02120300000000202051"));
+            Assert.That(ausgang.EmpfaengerKontozusatz, Is.EqualTo("BYLADEM1001"));
         }
     }
 }
