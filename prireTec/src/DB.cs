@@ -260,5 +260,19 @@ namespace prireTec
                 return oCommand.ExecuteScalar();
             }
         }
+
+        /// <summary>
+        /// Schreibt alle Zeilen von <paramref name="oDaten"/> in einem Massenimport in <paramref name="cZieltabelle"/>, die Spalten
+        /// in ihrer Reihenfolge, ohne Zeitlimit.
+        /// </summary>
+        public static void BulkCopy(DataTable oDaten, string cZieltabelle)
+        {
+            using (SqlConnection oConnection = ConnectionFactory())
+            using (var oBulkCopy = new SqlBulkCopy(oConnection) { DestinationTableName = cZieltabelle, BulkCopyTimeout = 0 })
+            {
+                Open(oConnection);
+                oBulkCopy.WriteToServer(oDaten);
+            }
+        }
     }
 }

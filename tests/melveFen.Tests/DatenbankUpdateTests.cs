@@ -248,6 +248,49 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void InaktiveKundenMigration_1_4_8_ActivatesTheInactiveCustomers_BuildsTheCustomerSearchAgain_ThenDropsTheColumn()
+        {
+            // Three inactive customers, and the column cAktiv is still there.
+            _connection.ExecuteScalar<int>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call => ((string)call[0]).Contains("COUNT(kKunde)") ? 3 : 1);
+            var fake = new FakeConnection((sql, parameters) => null);
+            DB.Verbindung = () => fake;
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasksGui(false, new NugetVersion(new Version(1, 4, 7)), new NugetVersion(new Version(1, 4, 8)))
+                .Single(t => ((melveFen.Classes.Update.Services.PostUpdateTaskGuiAdapter)t).Task is melveFen.Classes.Update.Tasks.NachdemUpdateGui.InaktiveKundenMigration.InaktiveKundenMigrationTask);
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            string auswahl = null;
+            EventHandler klick = null;
+            klick = (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<melveFen.Classes.Update.Tasks.NachdemUpdateGui.InaktiveKundenMigration.InaktiveKundenMigrationView>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    Application.Idle -= klick;
+                    auswahl = dialog.Controls.Find("rbActivate", true).Single().Text;
+                    ((privaNix.cylatroDialogFooter)dialog.Controls.Find("Footer", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                }
+            };
+            Application.Idle += klick;
+            try
+            {
+                aufgabe.Run();
+            }
+            finally
+            {
+                Application.Idle -= klick;
+            }
+
+            Assert.That(auswahl, Is.EqualTo("3 Kunden aktivieren."));
+            var befehle = fake.Statements.Select(s => s.Key).ToList();
+            int aktiviert = befehle.FindIndex(sql => sql.StartsWith("UPDATE dbo.tKunde set cAktiv = 'Y'", StringComparison.Ordinal));
+            int suche = befehle.FindIndex(sql => sql.StartsWith("create fulltext index on KundeFT", StringComparison.Ordinal));
+            int spalte = befehle.FindIndex(sql => sql.Contains("ALTER TABLE dbo.tKunde DROP COLUMN cAktiv"));
+            Assert.That(aktiviert, Is.GreaterThanOrEqualTo(0));
+            Assert.That(new[] { aktiviert, suche, spalte }, Is.Ordered.And.Unique);
+            Assert.That(befehle, Has.None.Contains("spKundenDatenDelete"));
+        }
+
+        [Test]
         public void RunAtLogin_RunsTheRegisteredHooksAndTheirActions_AFailingHookStopsNoOther()
         {
             DB.conString = "";

@@ -39,5 +39,23 @@ namespace melveFen.Properties {
                 return ResourceManager.GetString("Text_Update_KundenattributeMigration_1420_Titel", resourceCulture);
             }
         }
+        
+        public static string GlobalAcuteAccent {
+            get {
+                return ResourceManager.GetString("GlobalAcuteAccent", resourceCulture);
+            }
+        }
+        
+        public static string GlobalChar {
+            get {
+                return ResourceManager.GetString("GlobalChar", resourceCulture);
+            }
+        }
+        
+        public static string KundenSuchvorgang {
+            get {
+                return ResourceManager.GetString("KundenSuchvorgang", resourceCulture);
+            }
+        }
     }
 }

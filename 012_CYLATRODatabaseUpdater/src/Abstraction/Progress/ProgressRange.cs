@@ -1,9 +1,10 @@
 namespace CYLATRO.Database.Update.Abstraction.Progress
 {
     /// <summary>
-    /// The part (in percent of the whole run) that one step of a run reports into.
+    /// The part (in percent of the whole run) that one step of a run reports into. A value, never null: a progress
+    /// asked for without one (<c>GetProgress(null)</c>) is one over the whole run under no title.
     /// </summary>
-    public class ProgressRange
+    public struct ProgressRange
     {
         public ProgressRange(double start, double end)
         {

@@ -48,7 +48,7 @@ where rownumber between {0} and {1}";
                 this._progress = value;
                 // Setting the progress also sets its title, so the title is always in place before
                 // Run reports any percentage.
-                this._progress.Titel = Resources.KundenSuchvorgang;
+                this._progress.Titel = Properties.Resources.KundenSuchvorgang;
             }
         }
 
@@ -151,7 +151,7 @@ where rownumber between {0} and {1}";
                     // Hyphenated words are kept whole and their parts are also added. For example,
                     // "Anna-Lena Meier" gives "Anna-Lena", "Meier", "Anna" and "Lena".
                     var allWords = searchCache
-                        .Replace(Resources.GlobalAcuteAccent, Resources.GlobalChar)
+                        .Replace(Properties.Resources.GlobalAcuteAccent, Properties.Resources.GlobalChar)
                         .Split(' ')
                         .ToList();
 

@@ -3,6 +3,8 @@ using System.Runtime.CompilerServices;
 using System.Data.SqlClient;
 using CYLATRO.Database;
 using melveFen.Classes.Update.Interface;
+using melveFen.Classes.Update.Services;
+using melveFen.Classes.Update.Tasks.NachdemUpdate;
 using prireTec;
 
 namespace melveFen.Classes.Update.Tasks.NachdemUpdateGui.InaktiveKundenMigration
@@ -38,7 +40,8 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdateGui.InaktiveKundenMigration
                     return;
                 }
 
-                InaktiveKundenMigrationController.Run(cnt);
+                // After an activation the customer search is built again, as the update to 1.4.0 built it.
+                InaktiveKundenMigrationController.Run(cnt, (progress, meldungen) => new KundenSuche1_4_0().Run(new UpdateProgressAdapter(progress), meldungen));
             }
         }
 
