@@ -299,6 +299,46 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Je Stand die Menge (fAnzahl) der nicht ausgelieferten Picklistenpositionen des Lagers (nStatus).</summary>
+        /// <summary>Je Stand (nStatus) die Zahl der Positionen der Pickliste (nPickPos).</summary>
+        public void fillWithAllGroupByStatus(int kPickliste)
+        {
+            fillListFromDB("SELECT nStatus, COUNT(*) AS nPickPos FROM tPicklistePos WHERE kPickliste = @kPickliste GROUP BY nStatus ORDER BY nStatus", true,
+                new pelriTix("@kPickliste", kPickliste));
+        }
+
+        /// <summary>
+        /// Die Positionen der Pickliste mit dem Artikel auf dem Platz (eine Zeile der gruppierten Liste der Picklistendetails),
+        /// mit denselben Filtern wie die Liste: Stand (leer oder 0: alle), Artikelnummer, Barcode oder Name, Auftragsnummer
+        /// (Teile davon), Charge und MHD (TT.MM.JJJJ; beide nur mit Restbestand); je Position Auftrag (kBestellung,
+        /// cBestellNr), Charge (cChargenNr), MHD (dMHD) und die Box ihres Wareneingangs (nBox).
+        /// </summary>
+        public void fillListOffenePickpositionenDetails(string kPickliste, string kWarenlagerplatz, string kArtikel, string cStatus, string cArtikel,
+            string cBestellung, string cCharge, string cMHD)
+        {
+            int.TryParse(cStatus, out int nStatus);
+            fillListFromDB(@"SELECT tPicklistePos.*, tBestellung.kBestellung, tBestellung.cBestellNr, ISNULL(tWarenLagerEingang.cChargenNr, '') AS cChargenNr,
+                    ISNULL(CONVERT(VARCHAR(10), tWarenLagerEingang.dMHD, 104), '') AS dMHD, ISNULL(tWarenLagerEingang.kLHM, 0) AS nBox
+                FROM tPicklistePos
+                JOIN tArtikel ON tArtikel.kArtikel = tPicklistePos.kArtikel
+                JOIN tSpracheUsed ON tSpracheUsed.nStandard = 1
+                JOIN tArtikelBeschreibung ON tArtikelBeschreibung.kArtikel = tArtikel.kArtikel AND tArtikelBeschreibung.kSprache = tSpracheUsed.kSprache AND tArtikelBeschreibung.kPlattform = 1
+                JOIN tBestellpos ON tBestellpos.kBestellPos = tPicklistePos.kBestellPos
+                JOIN tBestellung ON tBestellung.kBestellung = tBestellpos.tBestellung_kBestellung
+                LEFT JOIN tWarenLagerEingang ON tWarenLagerEingang.kWarenLagerEingang = tPicklistePos.kWarenlagereingang
+                WHERE tPicklistePos.kPickliste = @kPickliste AND tPicklistePos.kWarenLagerPlatz = @kWarenLagerPlatz AND tPicklistePos.kArtikel = @kArtikel
+                AND (@nStatus = 0 OR tPicklistePos.nStatus = @nStatus)
+                AND (@cBestellung = '' OR tBestellung.cBestellNr LIKE '%' + @cBestellung + '%')
+                AND (@cArtikel = '' OR tArtikel.cArtNr LIKE '%' + @cArtikel + '%' OR tArtikel.cBarcode LIKE '%' + @cArtikel + '%' OR tArtikelBeschreibung.cName LIKE '%' + @cArtikel + '%')
+                AND (@cCharge = '' OR (tWarenLagerEingang.cChargenNr = @cCharge AND tWarenLagerEingang.fAnzahlAktuell > 0))
+                AND (@cMHD = '' OR (CONVERT(VARCHAR(10), tWarenLagerEingang.dMHD, 104) = @cMHD AND tWarenLagerEingang.fAnzahlAktuell > 0))
+                ORDER BY tBestellung.cBestellNr, tPicklistePos.kPicklistePos", true,
+                new pelriTix("@kPickliste", int.TryParse(kPickliste, out int kListe) ? kListe : 0),
+                new pelriTix("@kWarenLagerPlatz", int.TryParse(kWarenlagerplatz, out int kPlatz) ? kPlatz : 0),
+                new pelriTix("@kArtikel", int.TryParse(kArtikel, out int kArt) ? kArt : 0),
+                new pelriTix("@nStatus", nStatus), new pelriTix("@cBestellung", (cBestellung ?? "").Trim()), new pelriTix("@cArtikel", (cArtikel ?? "").Trim()),
+                new pelriTix("@cCharge", (cCharge ?? "").Trim()), new pelriTix("@cMHD", (cMHD ?? "").Trim()));
+        }
+
         public void fillWithAnzahlInAllStatus(int kWarenLager)
         {
             fillListFromDB("SELECT Pos.nStatus, CONVERT(FLOAT, SUM(Pos.fAnzahl)) AS fAnzahl FROM tPicklistePos Pos JOIN tPickliste ON tPickliste.kPickliste = Pos.kPickliste " +
