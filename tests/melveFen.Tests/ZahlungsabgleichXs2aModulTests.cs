@@ -173,5 +173,53 @@ namespace melveFen.Tests
             Assert.That(ausgang.EmpfaengerKonto, Is.EqualTo("DE02120300000000202051"));
             Assert.That(ausgang.EmpfaengerKontozusatz, Is.EqualTo("BYLADEM1001"));
         }
+
+        [Test]
+        public void Bearbeiten_OfARefund_OffersTheOpenRestOfTheReceivedPayment_AndSavesTheRefund()
+        {
+            var konto = new Xs2aKonto(new Xs2aModul(), new Xs2aAccountSettings { AccountType = Xs2aKontotyp.Girokonto },
+                new ZahlungsabgleichKontoEntity { Name = "Hausbank" });
+            var ausgang = Substitute.For<IZahlungsabgleichZahlungsausgang>();
+            ausgang.Betrag = 20m;
+            ausgang.WaehrungIso.Returns("EUR");
+            ausgang.ReferenzBetragOffen.Returns(30m);
+            ausgang.EmpfaengerName = "Kunde";
+            ausgang.EmpfaengerKonto = "DE89370400440532013000";
+            ausgang.Buchungsdatum.Returns((DateTime?)null);
+            ausgang.Fehlerdatum.Returns((DateTime?)null);
+            var eingang = Substitute.For<IZahlungsabgleichReferenzTransaktion>();
+            eingang.Betrag.Returns(100m);
+            eingang.Name.Returns("Kunde");
+            eingang.Buchungsdatum.Returns(new DateTime(2026, 3, 2));
+            var context = Substitute.For<IZahlungsabgleichContext>();
+            context.ParentWindow.Returns((IWin32Window)null);
+
+            string erstattbar = null;
+            EventHandler idle = null;
+            idle = (_, _) =>
+            {
+                var form = Application.OpenForms.OfType<SepaEditRefundForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                erstattbar = form.Controls.Find("tbRefundableAmount", true)[0].Text;
+                form.Controls.Find("tbVerwendungszweck", true)[0].Text = "Erstattung 4711";
+                ((Button)form.AcceptButton).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                Assert.That(konto.Bearbeiten(null, context, ausgang, Substitute.For<IPaymentRecipientManager>(), ReceiptInformation.None, eingang), Is.True);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+
+            // Refundable: the 30 still open of the received 100, plus the 20 of this refund.
+            Assert.That(erstattbar, Does.StartWith(50m.ToString("N2")));
+            Assert.That(ausgang.Verwendungszweck, Is.EqualTo("Erstattung 4711"));
+            Assert.That(ausgang.EmpfaengerKonto, Is.EqualTo("DE89370400440532013000"));
+        }
     }
 }
