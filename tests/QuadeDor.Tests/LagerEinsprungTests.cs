@@ -392,6 +392,44 @@ namespace QuadeDor.Tests
             Assert.That(new[] { buchung["@kEigenschaftWert"], buchung["@fMenge"] }, Is.EqualTo(new object[] { 32, 4m }));
         }
 
+        [Test]
+        public void WarenLager_OpensTheWarehouseList()
+        {
+            Database((sql, p) => null);
+            int result = 1;
+
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_WarenLager("127.0.0.1,1", "eazybusiness", "sa", "x", 1));
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge, Is.EqualTo(new[] { "WarenLagerVerwaltung" }));
+        }
+
+        [Test]
+        public void WarenLagerEdit_ShowsTheStoredWmsWarehouseAndKeepsItsUnlicensedOptionsOff()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE"))
+                    return FakeConnection.Row("kWarenLager", 4, "cName", "Halle 2", "cKuerzel", "H2", "nLagerplatzVerwaltung", 1, "nFulfillment", 0, "cStrasse", "Am Hafen 3");
+                if (sql.Contains("FROM tWarenLagerOptionen"))
+                    return FakeConnection.Row("kWarenLager", 4, "nRollendeKommissionierung", 1, "nMHD", 1, "nEazyShipping", 1, "nVerpackenAnmerkung", 1);
+                return null;
+            });
+            prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+
+            using (var dialog = new melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.WarenLagerEdit(4))
+            {
+                Func<string, Control> control = name => dialog.Controls.Find(name, true).Single();
+                Assert.That(new[] { control("txtName").Text, control("txtKuerzel").Text, control("txtStrasse").Text }, Is.EqualTo(new[] { "Halle 2", "H2", "Am Hafen 3" }));
+                Assert.That(((talteNor.cylatroListViewEx.cylatroComboBoxFilterItem)((ComboBox)control("cmbLagerTyp")).SelectedItem).Value, Is.EqualTo("WMS"));
+                Assert.That(((CheckBox)control("chkEazyShipping")).Checked && ((CheckBox)control("chkanmerkungeigeben")).Checked, Is.True);
+                var rollendeKommissionierung = (CheckBox)control("chkRollendeKommissionierung");
+                Assert.That(rollendeKommissionierung.Checked || ((CheckBox)control("chkMHDAktiv")).Checked, Is.False);
+                Assert.That(rollendeKommissionierung.Text, Does.EndWith(" ({0})"));
+            }
+        }
+
         /// <summary>The controls of a type anywhere in the window.</summary>
         private static IEnumerable<T> Alle<T>(Control parent) where T : Control
         {

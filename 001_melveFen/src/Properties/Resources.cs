@@ -65,5 +65,15 @@ namespace melveFen.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Sucht eine Bitmap vom Typ System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Wawi_Wareneingang2 {
+            get {
+                object obj = ResourceManager.GetObject("Wawi_Wareneingang2", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

@@ -734,6 +734,21 @@ AND cRechnername = '{2}'";
     }
 
     /// <summary>
+    /// A new font lays the columns out anew. For a column that fits its content Mono reads every item of a virtual list,
+    /// which it refuses, where Windows lets it pass: there the column keeps its width.
+    /// </summary>
+    protected override void OnFontChanged(EventArgs e)
+    {
+      try
+      {
+        base.OnFontChanged(e);
+      }
+      catch (InvalidOperationException) when (VirtualMode)
+      {
+      }
+    }
+
+    /// <summary>
     /// erhöhung um 1, damit die refreshData nicht ausgeführt wird.
     /// </summary>
     public void SuspendRefreshData()

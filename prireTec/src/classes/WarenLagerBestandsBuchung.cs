@@ -163,6 +163,15 @@ namespace prireTec.classes
         }
 
         /// <summary>
+        /// Bucht die Menge des Artikels als neuen Wareneingang auf den Lagerplatz ein, ohne Sitzung, Bestellung und Einkaufspreis
+        /// (z.B. beim Umbuchen des Bestands eines gelöschten Lagers).
+        /// </summary>
+        public static cylatroWarenlagereingang erzeugeWareneingang(int kArtikel, double fAnzahl, int kWarenLagerPlatz, string dMHD, string cChargenNr, string cKommentar)
+        {
+            return erzeugeWareneingang(kArtikel, fAnzahl, kWarenLagerPlatz, dMHD, cChargenNr, cKommentar, 0, 0, 0, 0, 0, "", "", false, false);
+        }
+
+        /// <summary>
         /// Bucht die Menge des Artikels als neuen Wareneingang auf den Lagerplatz ein und gibt ihn zurück. Mit
         /// <paramref name="bucheInitialEinkaufspreis"/> bekommt ein Artikel ohne Einkaufspreis den der Buchung. Stückliste, Plattform,
         /// Wareneingangsbeleg und Gutschrift-, Lieferartikel- und Retourenbezug nimmt sie an, bucht sie aber nicht mit.

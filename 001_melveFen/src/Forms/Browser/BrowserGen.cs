@@ -24,6 +24,12 @@ namespace melveFen.Forms.Browser
             Text = nameof(BrowserGen);
         }
 
+        // Stand-in: the card of the record with the key, as the warehouse list opens it.
+        public BrowserGen(int kSchluessel)
+        {
+            Text = nameof(BrowserGen);
+        }
+
         // Stand-in: the picker opened with its parameters one by one, as the article details pass them.
         public BrowserGen(jallaZaBrowserReturnMode eReturnMode, bool isMergeButtonVisible, bool isMergeButtonEnabled, jallaZaLagerAktiv eLagerAktiv, bool treeViewVisible, bool overviewVisible, string c1, bool b5)
             : this(new BrowserGenParams(eReturnMode, isMergeButtonVisible, isMergeButtonEnabled, eLagerAktiv, treeViewVisible, overviewVisible, c1, b5))

@@ -17,7 +17,10 @@ namespace prireTec.classes.solsaTec
             Retoure = 9,
             ArtikelAllgemein = 256,
             Lagerplatzetikett = 320,
-            Pickliste = 4100
+            Pickliste = 4100,
+            // The two form kinds of a fulfilment warehouse; no file of the first commit gives their numbers.
+            Tollerance_Etikett = 4101,
+            WEB_Etiketten = 4102
         }
 
         public cylatroFormularBase()

@@ -14,5 +14,13 @@ namespace prireTec.classes.solsaTec
             lFormulare.fillListFromDB("SELECT * FROM tFormular ORDER BY cName", true);
             return (List<cylatroFormular>)lFormulare;
         }
+
+        /// <summary>Die Formulare der Art nach ihrem Namen.</summary>
+        public static List<cylatroFormular> FindByTyp(cylatroFormular.Typen nTyp)
+        {
+            var lFormulare = new cylatroFormularList();
+            lFormulare.fillListFromDB("SELECT * FROM tFormular WHERE nTyp = @nTyp ORDER BY cName", true, new pelriTix("@nTyp", (int)nTyp));
+            return (List<cylatroFormular>)lFormulare;
+        }
     }
 }

@@ -296,5 +296,94 @@ namespace prireTec.classes.solsaTec
                 return lPlaetze;
             }
         }
+
+        public string cDimension5Trennzeichen
+        {
+            get { return get("cDimension5Trennzeichen", true); }
+            set { set("cDimension5Trennzeichen", value); }
+        }
+
+        public int nDimension1Laenge
+        {
+            get { return getInt("nDimension1Laenge"); }
+            set { set("nDimension1Laenge", value); }
+        }
+
+        public int nDimension1Typ
+        {
+            get { return getInt("nDimension1Typ"); }
+            set { set("nDimension1Typ", value); }
+        }
+
+        public int nDimension2Laenge
+        {
+            get { return getInt("nDimension2Laenge"); }
+            set { set("nDimension2Laenge", value); }
+        }
+
+        public int nDimension2Typ
+        {
+            get { return getInt("nDimension2Typ"); }
+            set { set("nDimension2Typ", value); }
+        }
+
+        public int nDimension3Laenge
+        {
+            get { return getInt("nDimension3Laenge"); }
+            set { set("nDimension3Laenge", value); }
+        }
+
+        public int nDimension3Typ
+        {
+            get { return getInt("nDimension3Typ"); }
+            set { set("nDimension3Typ", value); }
+        }
+
+        public int nDimension4Laenge
+        {
+            get { return getInt("nDimension4Laenge"); }
+            set { set("nDimension4Laenge", value); }
+        }
+
+        public int nDimension4Typ
+        {
+            get { return getInt("nDimension4Typ"); }
+            set { set("nDimension4Typ", value); }
+        }
+
+        public int nDimension5Laenge
+        {
+            get { return getInt("nDimension5Laenge"); }
+            set { set("nDimension5Laenge", value); }
+        }
+
+        public int nDimension5Typ
+        {
+            get { return getInt("nDimension5Typ"); }
+            set { set("nDimension5Typ", value); }
+        }
+
+        /// <summary>Der Marktplatz-Account (pf_user) eines Fulfillment-Lagers beim Marktplatz (nFulfillment 2).</summary>
+        public int kUser
+        {
+            get { return getInt("kUser"); }
+            set { set("kUser", value); }
+        }
+
+        /// <summary>Die nächste freie Auslieferungspriorität: ein neues Lager kommt hinter alle anderen.</summary>
+        public static int nextAuslieferungsPrio()
+        {
+            int nPrio;
+            int.TryParse(DB.getScalar("SELECT ISNULL(MAX(nAuslieferungsPrio), 0) + 1 FROM tWarenLager"), out nPrio);
+            return nPrio;
+        }
+
+        /// <summary>Die Artikel auf den Plätzen des Lagers, je mit ihrem Bestand dort.</summary>
+        public cylatroWarenlagerplatzartikelList getWarenlagerplatzArtikel()
+        {
+            var lArtikel = new cylatroWarenlagerplatzartikelList();
+            lArtikel.fillByWarenlager(kWarenLager);
+            return lArtikel;
+        }
     }
 }

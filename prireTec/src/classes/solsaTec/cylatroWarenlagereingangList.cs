@@ -382,5 +382,30 @@ namespace prireTec.classes.solsaTec
                 "GROUP BY tWarenLagerEingang.kArtikel, tArtikel.cArtNr, tArtikel.nSeriennummernVerfolgung, Pos.kBestellPos ORDER BY tArtikel.cArtNr", true,
                 new pelriTix("@cLhmId", (cLhmId ?? "").Trim()), new pelriTix("@kWarenLager", kWarenLager));
         }
+
+        /// <summary>Welche Eingänge <see cref="getWarenlagerEingaenge"/> liest.</summary>
+        public enum cylatroWarenlagereingangListBuchungsTyp
+        {
+            /// <summary>Jeder Eingang mit Bestand.</summary>
+            Alle
+        }
+
+        /// <summary>Füllt die Liste mit den Eingängen des Artikels auf dem Platz, die noch Bestand haben, die ältesten zuerst.</summary>
+        public void getWarenlagerEingaenge(int kArtikel, int kWarenLagerPlatz, cylatroWarenlagereingangListBuchungsTyp eTyp)
+        {
+            fillListFromDB("SELECT * FROM tWarenLagerEingang WHERE kArtikel = @kArtikel AND kWarenLagerPlatz = @kWarenLagerPlatz AND fAnzahlAktuell > 0 " +
+                "ORDER BY kWarenLagerEingang", true, new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+        }
+
+        /// <summary>Die Eingänge auf den Plätzen des Lagers, die auf einer Pickliste stehen.</summary>
+        public static cylatroWarenlagereingangList GetAllOnPicklisteFromWarenlager(int kWarenLager)
+        {
+            var lEingaenge = new cylatroWarenlagereingangList();
+            lEingaenge.fillListFromDB("SELECT DISTINCT tWarenLagerEingang.* FROM tWarenLagerEingang " +
+                "JOIN tPicklistePos ON tPicklistePos.kWarenLagerEingang = tWarenLagerEingang.kWarenLagerEingang " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
+                "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager", true, new pelriTix("@kWarenLager", kWarenLager));
+            return lEingaenge;
+        }
     }
 }

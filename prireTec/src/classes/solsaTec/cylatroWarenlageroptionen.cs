@@ -114,6 +114,7 @@ namespace prireTec.classes.solsaTec
         public bool istWAVersandartScan
         {
             get { return getInt("nWAVersandartScan") == 1; }
+            set { set("nWAVersandartScan", value ? 1 : 0); }
         }
 
         /// <summary>Wahr, wenn ein teilgelieferter Auftrag im Warenausgang nicht geteilt wird (nWAKeinAuftragSplittBeiTeillief = 1).</summary>
@@ -313,6 +314,7 @@ namespace prireTec.classes.solsaTec
         public bool istKeineLiefNachfrage
         {
             get { return getInt("nKeineLiefNachfrage") == 1; }
+            set { set("nKeineLiefNachfrage", value ? 1 : 0); }
         }
 
         public bool istMobilerPacktischKeineRechnungBeiNullEuro
@@ -354,6 +356,56 @@ namespace prireTec.classes.solsaTec
         public bool fillByWarenlager(int kWarenLager)
         {
             return fillFromDB(kWarenLager);
+        }
+
+        /// <summary>Das Lager, dem die Optionen gehören.</summary>
+        public int kWarenLager
+        {
+            get { return getInt("kWarenLager"); }
+            set { set("kWarenLager", value); }
+        }
+
+        public int nWAVersandartScan
+        {
+            get { return getInt("nWAVersandartScan"); }
+            set { set("nWAVersandartScan", value); }
+        }
+
+        /// <summary>1: der Packtisch druckt bei einem Auftrag mit einem Artikel sofort.</summary>
+        public int nEinArtikelProzessDirektDruck
+        {
+            get { return getInt("nEinArtikelProzessDirektDruck"); }
+            set { set("nEinArtikelProzessDirektDruck", value); }
+        }
+
+        public int nEinArtikelProzessVersandartPflicht
+        {
+            get { return getInt("nEinArtikelProzessVersandartPflicht"); }
+            set { set("nEinArtikelProzessVersandartPflicht", value); }
+        }
+
+        public int nEinArtikelProzessGewichtPflicht
+        {
+            get { return getInt("nEinArtikelProzessGewichtPflicht"); }
+            set { set("nEinArtikelProzessGewichtPflicht", value); }
+        }
+
+        public int nGanzeBestellungVerpackenInEazyShip
+        {
+            get { return getInt("nGanzeBestellungVerpackenInEazyShip"); }
+            set { set("nGanzeBestellungVerpackenInEazyShip", value); }
+        }
+
+        public int nPackHinweisVorVerpacken
+        {
+            get { return getInt("nPackHinweisVorVerpacken"); }
+            set { set("nPackHinweisVorVerpacken", value); }
+        }
+
+        public int nPickenOhneScan
+        {
+            get { return getInt("nPickenOhneScan"); }
+            set { set("nPickenOhneScan", value); }
         }
     }
 }

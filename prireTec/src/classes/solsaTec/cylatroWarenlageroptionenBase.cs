@@ -35,5 +35,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("nScanInMehrereArtikel"); }
             set { set("nScanInMehrereArtikel", value); }
         }
+
+        /// <summary>Die Plätze, auf die der Wareneingang bucht (nBesondereWEPlaetze): alle oder nur die besonderen Eingangsplätze.</summary>
+        public enum Platzarten
+        {
+            Keine = 0,
+            EingangAusgang = 1
+        }
     }
 }

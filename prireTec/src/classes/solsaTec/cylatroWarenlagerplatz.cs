@@ -201,6 +201,13 @@ namespace prireTec.classes.solsaTec
             set { set("nGesperrt", value); }
         }
 
+        /// <summary>Wahr, wenn der Platz gesperrt ist (nGesperrt = 1).</summary>
+        public bool Gesperrt
+        {
+            get { return nGesperrt == 1; }
+            set { nGesperrt = value ? 1 : 0; }
+        }
+
         /// <summary>Wahr, wenn auf dem Lagerplatz kein Bestand mehr liegt (weder lose noch in einer Box).</summary>
         public static bool IsDeleteAble(int kWarenLagerPlatz)
         {

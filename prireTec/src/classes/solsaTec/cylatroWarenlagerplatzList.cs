@@ -157,5 +157,11 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nAktiv", (int)cylatroWarenlagerplatzBase.Status.Aktiv),
                 new pelriTix("@nWareneingang", (int)cylatroWarenlagerplatzBase.Platztyp.Wareneingang));
         }
+
+        /// <summary>Löscht alle Lagerplätze des Lagers.</summary>
+        public void deleteByWarenlager(int kWarenLager)
+        {
+            DB.executeNonQuery("DELETE FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager", new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }

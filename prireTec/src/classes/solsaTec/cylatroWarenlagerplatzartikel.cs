@@ -10,6 +10,19 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt den Artikel auf dem Lagerplatz (siehe <see cref="fillFromDB(int, int)"/>).</summary>
+        public cylatroWarenlagerplatzartikel(int kArtikel, int kWarenLagerPlatz)
+            : this()
+        {
+            fillFromDB(kWarenLagerPlatz, kArtikel);
+        }
+
+        public int kArtikel
+        {
+            get { return getInt("kArtikel"); }
+            set { set("kArtikel", value); }
+        }
+
         /// <summary>
         /// Lädt den Artikel auf dem Lagerplatz mit seinen Kommentaren und dem Warenlager des Platzes; wahr, wenn es ihn dort gibt.
         /// </summary>
@@ -43,6 +56,34 @@ namespace prireTec.classes.solsaTec
         {
             get { return get("cKommentar_2", true); }
             set { set("cKommentar_2", value); }
+        }
+
+        public int kWarenLagerPlatz
+        {
+            get { return getInt("kWarenLagerPlatz"); }
+            set { set("kWarenLagerPlatz", value); }
+        }
+
+        /// <summary>Der Bestand des Artikels auf dem Platz, wie ihn die Listen des Lagers mitlesen.</summary>
+        public double fAnzahl
+        {
+            get { return getDouble("fAnzahl"); }
+        }
+
+        private jallaZa oArtikel;
+
+        /// <summary>Der Artikel, beim ersten Lesen geladen.</summary>
+        public jallaZa Artikel
+        {
+            get
+            {
+                if (oArtikel == null)
+                {
+                    oArtikel = new jallaZa();
+                    oArtikel.fillFromDB(kArtikel);
+                }
+                return oArtikel;
+            }
         }
     }
 }

@@ -180,5 +180,21 @@ namespace prireTec.classes.solsaTec
         {
             get { return _lKategorieArtikel ?? (_lKategorieArtikel = kArtikel > 0 ? cylatroKategorieartikelList.FindByArtikel(kArtikel).lObject : new List<cylatroKategorieartikel>()); }
         }
+
+        /// <summary>Bucht die Seriennummern des Artikels aus dem einen Lager in das andere um.</summary>
+        public void SeriennummernUmbuchen(int kVonWarenlager, int kNachWarenlager)
+        {
+            DB.executeNonQuery("UPDATE tLagerArtikel SET kWarenlager = @kNach WHERE kArtikel = @kArtikel AND kWarenlager = @kVon",
+                new pelriTix("@kNach", kNachWarenlager), new pelriTix("@kArtikel", kArtikel), new pelriTix("@kVon", kVonWarenlager));
+            _lSeriennummern = null;
+        }
+
+        /// <summary>Löscht die Seriennummern des Artikels im Lager.</summary>
+        public void SeriennummernLöschen(int kWarenlager)
+        {
+            DB.executeNonQuery("DELETE FROM tLagerArtikel WHERE kArtikel = @kArtikel AND kWarenlager = @kWarenlager",
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenlager", kWarenlager));
+            _lSeriennummern = null;
+        }
     }
 }

@@ -175,5 +175,15 @@ namespace prireTec.classes.solsaTec
             lArtikel.fillListFromDB("SELECT * FROM tArtikel WHERE kVaterArtikel = @kVaterArtikel", true, new pelriTix("@kVaterArtikel", kVaterArtikel));
             return lArtikel;
         }
+
+        /// <summary>
+        /// Füllt die Liste mit den Artikeln, deren Barcode auch ein anderer Artikel trägt: wird die Menge im Wareneingang mit
+        /// dem Artikelfeld erfasst, ist für sie nicht eindeutig, welcher Artikel gemeint ist.
+        /// </summary>
+        public void fillWithMengenDubletten()
+        {
+            fillListFromDB("SELECT * FROM tArtikel WHERE cBarcode IN (SELECT cBarcode FROM tArtikel WHERE ISNULL(cBarcode, '') <> '' " +
+                "GROUP BY cBarcode HAVING COUNT(*) > 1) ORDER BY cBarcode, cArtNr", true);
+        }
     }
 }

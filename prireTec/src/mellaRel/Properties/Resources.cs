@@ -37,6 +37,8 @@ namespace mellaRel.Properties
 
         public static Bitmap europeanunion => Leer();
 
+        public static Bitmap down => Leer();
+
         public static Bitmap fr => Leer();
 
         public static Bitmap gb => Leer();

@@ -1,19 +1,23 @@
-// Stand-in: the controller of the warehouse management (its dialog, Forms/WarenLagerVerwaltung/WarenLagerVerwaltung/WarenLagerVerwaltung.cs, is not in the build yet); the first commit does not hold this controller.
 using System.Windows.Forms;
 
 namespace melveFen.Classes.Einstellungen.Lager
 {
+    /// <summary>
+    /// The controller of the warehouse management: it opens the list of the warehouses
+    /// (Forms/WarenLagerVerwaltung/WarenLagerVerwaltung/WarenLagerVerwaltung.cs).
+    /// </summary>
     public class WarenLagerVerwaltungController
     {
-        // Stand-in: the WMS opens the warehouse management for the warehouse it works in; the stand-in window shows none.
+        /// <summary>Opens the warehouse management from the warehouse the caller works in (the WMS).</summary>
         public WarenLagerVerwaltungController(int kWarenLager)
         {
             Run();
         }
 
+        /// <summary>Shows the warehouse management until the user closes it.</summary>
         public static void Run()
         {
-            using (var oForm = new Form { Text = nameof(WarenLagerVerwaltungController) })
+            using (Form oForm = new Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.WarenLagerVerwaltung())
             {
                 oForm.ShowDialog();
             }

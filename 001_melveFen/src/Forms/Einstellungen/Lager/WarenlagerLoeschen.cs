@@ -93,7 +93,7 @@ namespace melveFen.Forms.Einstellungen.Lager
                 // This check comes before the confirmation prompt, so nothing has changed yet.
                 if (cylatroWarenlagereingangList.GetAllOnPicklisteFromWarenlager(this.oWarenlager.kWarenLager).Count > 0)
                 {
-                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(LocalResources.WarenLagerWMS_WarenLagerLöschen_ErrorMessage_LöschenVerbotenPicklistenVorhanden, errorIcon: MessageBoxIcon.Error);
+                    this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(LocalResources.WarenLagerWMS_WarenLagerLöschen_ErrorMessage_LöschenVerbotenPicklistenVorhanden, icon: MessageBoxIcon.Error);
                     return;
                 }
 
@@ -142,7 +142,7 @@ namespace melveFen.Forms.Einstellungen.Lager
                     }
                     else
                     {
-                        this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(LocalResources.WarenLagerWMS_WarenLagerLöschen_ErrorMessage_FehlerBeimInitialisierenZiellager, errorIcon: MessageBoxIcon.Error);
+                        this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(LocalResources.WarenLagerWMS_WarenLagerLöschen_ErrorMessage_FehlerBeimInitialisierenZiellager, icon: MessageBoxIcon.Error);
                         this.Enabled = true;
                     }
                 }
@@ -168,7 +168,7 @@ namespace melveFen.Forms.Einstellungen.Lager
                     // Each goods receipt is booked out by its current quantity. When moving stock,
                     // a new receipt with the same quantity, best-before date, batch number and
                     // comment is then created in the target warehouse.
-                    WarenLagerBestandsBuchung.ausbuchenFiFo(oWarenlagereingang.kArtikel, oWarenlagereingang.kWarenLagerPlatz, string.Empty, oWarenlagereingang.fAnzahlAktuell, WarenLagerBestandsBuchung.WarenLagerBestandsBuchungAusbuchungsTyp.Lager, LocalResources.WarenLagerWMS_WarenLagerLöschen_ErrorMessage_oWorker_DoBuchen_LagerGelöscht, cylatroBuchungsart.Buchungsart.AbgangSperrlager, string.Empty, oWarenlagereingang, 0, 0);
+                    WarenLagerBestandsBuchung.ausbuchenFiFo(oWarenlagereingang.kArtikel, oWarenlagereingang.kWarenLagerPlatz, string.Empty, oWarenlagereingang.fAnzahlAktuell, WarenLagerBestandsBuchung.WarenLagerBestandsBuchungAusbuchungsTyp.Lager, LocalResources.WarenLagerWMS_WarenLagerLöschen_ErrorMessage_oWorker_DoBuchen_LagerGelöscht, cylatroBuchungsart.Buchungsart.AbgangSperrlager, string.Empty, oWarenlagereingang.kWarenLagerEingang, 0, 0);
 
                     if (this.rbUmbuchen.Checked)
                     {

@@ -26,9 +26,9 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
             QECdb0fwbVt.HelpUrl = "https://help.example/warehouse-edit";
 
-            H2AdbNtbNGB.Init(ComboBoxDataSet.ComboBoxSelect.Bundesland, false, null, "filter_01", null, false, null);
-            UXddKpaAUq1.Init(ComboBoxDataSet.ComboBoxSelect.FDL_Typ, false, null, "filter_02", null, false, null);
-            myFdKcEdqSV.Init(ComboBoxDataSet.ComboBoxSelect.Bearbeiter, false, null, "filter_03", null, false, null);
+            cmbLagerTyp.Init(ComboBoxDataSet.ComboBoxSelect.WMS_Lagerart, false, null, "filter_01", null, false, null);
+            cmbFulfillment.Init(ComboBoxDataSet.ComboBoxSelect.FulfillmentAnbieter, false, null, "filter_02", null, false, null);
+            cmbUser.Init(ComboBoxDataSet.ComboBoxSelect.AmazonAccount, false, null, "filter_03", null, false, null);
 
             // Formulare fürs Tolleranzetikett/Beleg
             cbo_FormularBelegDataSource = cylatroFormularList.FindByTyp(cylatroFormular.Typen.WEB_Etiketten).ToList();
@@ -36,18 +36,18 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             // combo boxes and the dependent controls.
             cbo_FormularDataSource = cylatroFormularList.FindByTyp(cylatroFormular.Typen.Tollerance_Etikett).ToList();
 
-            yXddK7PK3XQ.Init(ComboBoxDataSet.ComboBoxSelect.Land, false, null, "filter_04", null, false, null);
-            O47d2KTFyfJ.Init(ComboBoxDataSet.ComboBoxSelect.Vorlaeufer_Tabelle, false, null, "filter_05", null, false, null);
-            LR4dKXhjSrZ.Init(ComboBoxDataSet.ComboBoxSelect.Verkaufseinheit, false, null, "filter_06", null, false, null);
-            BU0dKq7bbEl.Init(ComboBoxDataSet.ComboBoxSelect.Verkaufseinheit, false, null, "filter_07", null, false, null);
-            gXqdK92jNFP.Init(ComboBoxDataSet.ComboBoxSelect.Verkaufseinheit, false, null, "filter_08", null, false, null);
-            VBGdKyDmxhU.Init(ComboBoxDataSet.ComboBoxSelect.Verkaufseinheit, false, null, "filter_09", null, false, null);
-            WtJdKN3ajEa.Init(ComboBoxDataSet.ComboBoxSelect.Verkaufseinheit, false, null, "filter_10", null, false, null);
-            HcPdKvMICtj.Init(ComboBoxDataSet.ComboBoxSelect.Maßeinheit, false, null, "filter_11", null, false, null);
-            nB1dKfoSgB7.Init(ComboBoxDataSet.ComboBoxSelect.Maßeinheit, false, null, "filter_12", null, false, null);
-            lPFdKuvnuyW.Init(ComboBoxDataSet.ComboBoxSelect.Maßeinheit, false, null, "filter_13", null, false, null);
-            y5RdKApgwFk.Init(ComboBoxDataSet.ComboBoxSelect.Maßeinheit, false, null, "filter_14", null, false, null);
-            U7AdKs3J0gH.Init(ComboBoxDataSet.ComboBoxSelect.Maßeinheit, false, null, "filter_15", null, false, null);
+            cmbLand.Init(ComboBoxDataSet.ComboBoxSelect.Land, false, null, "filter_04", null, false, null);
+            cmbWarenlagerFirma.Init(ComboBoxDataSet.ComboBoxSelect.Firma, false, null, "filter_05", null, false, null);
+            cmbnDimension1Name.Init(ComboBoxDataSet.ComboBoxSelect.WMS_Lager_Bereich, false, null, "filter_06", null, false, null);
+            cmbDimension2Name.Init(ComboBoxDataSet.ComboBoxSelect.WMS_Lager_Bereich, false, null, "filter_07", null, false, null);
+            cmbDimension3Name.Init(ComboBoxDataSet.ComboBoxSelect.WMS_Lager_Bereich, false, null, "filter_08", null, false, null);
+            cmbDimension4Name.Init(ComboBoxDataSet.ComboBoxSelect.WMS_Lager_Bereich, false, null, "filter_09", null, false, null);
+            cmbDimension5Name.Init(ComboBoxDataSet.ComboBoxSelect.WMS_Lager_Bereich, false, null, "filter_10", null, false, null);
+            cmbDimension1Typ.Init(ComboBoxDataSet.ComboBoxSelect.WMS_BeschriftungsArt, false, null, "filter_11", null, false, null);
+            cmbDimension2Typ.Init(ComboBoxDataSet.ComboBoxSelect.WMS_BeschriftungsArt, false, null, "filter_12", null, false, null);
+            cmbDimension3Typ.Init(ComboBoxDataSet.ComboBoxSelect.WMS_BeschriftungsArt, false, null, "filter_13", null, false, null);
+            cmbDimension4Typ.Init(ComboBoxDataSet.ComboBoxSelect.WMS_BeschriftungsArt, false, null, "filter_14", null, false, null);
+            cmbDimension5Typ.Init(ComboBoxDataSet.ComboBoxSelect.WMS_BeschriftungsArt, false, null, "filter_15", null, false, null);
 
             kpVdKb3H9Me.Visible = false;
             UMLdKBHa22w.Visible = false;
@@ -62,12 +62,12 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             // the country name, and with duplicate names the last match wins.
             if (oBenutzer.Firma.cLand.Length > 0)
             {
-                for (var i = 0; i < yXddK7PK3XQ.Items.Count; i++)
+                for (var i = 0; i < cmbLand.Items.Count; i++)
                 {
-                    var e         = (cylatroLand)((cylatroComboBoxFilterItem)yXddK7PK3XQ.Items[i]).ValueObject;
+                    var e         = (cylatroLand)((cylatroComboBoxFilterItem)cmbLand.Items[i]).ValueObject;
 
                     if (e.cName == oBenutzer.Firma.cLand)
-                        yXddK7PK3XQ.SelectedIndex = i;
+                        cmbLand.SelectedIndex = i;
                 }
             }
         }
@@ -79,7 +79,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             // edits go to the caller's instance.
             warenlager = oWarenLager;
 
-            StammdatenLaden(oWarenLager.kWarenLager);
+            OnShow(oWarenLager.kWarenLager);
         }
 
         public WarenLagerEdit(int kWarenLager)
@@ -91,7 +91,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             {
                 warenlager.fillFromDB(kWarenLager);
 
-                StammdatenLaden(kWarenLager);
+                OnShow(kWarenLager);
             }
         }
 
@@ -114,7 +114,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
                 var isEnabled = cbo_FormularDataSource != null && cbo_FormularDataSource.Any(t => t.kFormular > 0);
 
-                W3EdK31SfQn.Enabled = asKdKQmJ5fX.Enabled = XX3dKFJtfHW.Enabled = isEnabled;
+                chkDruckLieferschein.Enabled = chkFaxLieferschein.Enabled = chkMailLieferschein.Enabled = isEnabled;
                 sv1dMTLQQZP.Enabled = isEnabled;
             }
         }
@@ -139,7 +139,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
                 var isEnabled = cbo_FormularBelegDataSource != null && cbo_FormularBelegDataSource.Any(t => t.kFormular > 0);
 
-                IupdKxO5u4Z.Enabled = gQQdKiokN4Z.Enabled = vWydK52dQre.Enabled = isEnabled;
+                chkDruckFF.Enabled = chkFaxFF.Enabled = chkMailFF.Enabled = isEnabled;
                 qewdMd3DFWb.Enabled = isEnabled;
             }
         }

@@ -24,7 +24,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         /// </summary>
         private bool Speichern()
         {
-            var selectedItem = (cylatroComboBoxFilterItem)H2AdbNtbNGB.SelectedItem;
+            var selectedItem = (cylatroComboBoxFilterItem)cmbLagerTyp.SelectedItem;
             if (!Handler.HasLicense(Config.Applications.APP_WMS) && (selectedItem.Value == eSTtrkpk2xnMmkLUTv.eHJNYN113(1722844)))
             {
                 cylatroMessageBox.ShowUserMessageBox(eSTtrkpk2xnMmkLUTv.eHJNYN113(1722854), eSTtrkpk2xnMmkLUTv.eHJNYN113(1723404), "");
@@ -36,24 +36,24 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 warenlager.nAuslieferungsPrio = cylatroWarenlager.nextAuslieferungsPrio();
             }
 
-            if (string.IsNullOrEmpty(cEJdbXCTG1I.Text))
+            if (string.IsNullOrEmpty(txtName.Text))
             {
                 cylatroMessageBox.Show(eSTtrkpk2xnMmkLUTv.eHJNYN113(1723456), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return false;
             }
-            warenlager.cName = cEJdbXCTG1I.Text;
+            warenlager.cName = txtName.Text;
 
-            if (string.IsNullOrEmpty(fsMdbytRgxD.Text))
+            if (string.IsNullOrEmpty(txtKuerzel.Text))
             {
                 cylatroMessageBox.Show(eSTtrkpk2xnMmkLUTv.eHJNYN113(1723516), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return false;
             }
 
-            warenlager.cKuerzel = fsMdbytRgxD.Text;
+            warenlager.cKuerzel = txtKuerzel.Text;
 
-            if (!string.IsNullOrEmpty(HlHdb91G2hW.Text))
+            if (!string.IsNullOrEmpty(txtBeschreibung.Text))
             {
-                warenlager.cBeschreibung = HlHdb91G2hW.Text;
+                warenlager.cBeschreibung = txtBeschreibung.Text;
             }
 
             warenlager.nLagerplatzVerwaltung = 0;
@@ -80,15 +80,15 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             if (warenlager.nFulfillment > 0)
             {
 
-                selectedItem = (cylatroComboBoxFilterItem)UXddKpaAUq1.SelectedItem;
+                selectedItem = (cylatroComboBoxFilterItem)cmbFulfillment.SelectedItem;
                 if (selectedItem.Name == eSTtrkpk2xnMmkLUTv.eHJNYN113(1723620))
                 {
                     warenlager.nFulfillment = 2;
                     fulfillmentDienstleister.kFulfillmentDienstleister = 1;
 
-                    if (myFdKcEdqSV.SelectedItem != null)
+                    if (cmbUser.SelectedItem != null)
                     {
-                        warenlager.kUser = ((miroDex)((cylatroComboBoxFilterItem)myFdKcEdqSV.SelectedItem).ValueObject).kUser;
+                        warenlager.kUser = ((miroDex)((cylatroComboBoxFilterItem)cmbUser.SelectedItem).ValueObject).kUser;
                     }
                 }
                 else
@@ -98,32 +98,32 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                     fulfillmentDienstleister.kFulfillmentDienstleister = 0;
                 }
 
-                fulfillmentDienstleister.nDruckLieferschein = W3EdK31SfQn.Checked ? 1 : 0;
-                fulfillmentDienstleister.nFaxLieferschein = asKdKQmJ5fX.Checked ? 1 : 0;
-                fulfillmentDienstleister.nMailLieferschein = XX3dKFJtfHW.Checked ? 1 : 0;
-                fulfillmentDienstleister.LieferscheinFormular = CY9dbjs9Xd8();
+                fulfillmentDienstleister.nDruckLieferschein = chkDruckLieferschein.Checked ? 1 : 0;
+                fulfillmentDienstleister.nFaxLieferschein = chkFaxLieferschein.Checked ? 1 : 0;
+                fulfillmentDienstleister.nMailLieferschein = chkMailLieferschein.Checked ? 1 : 0;
+                fulfillmentDienstleister.LieferscheinFormular = kFormular;
 
-                fulfillmentDienstleister.nDruckFF = IupdKxO5u4Z.Checked ? 1 : 0;
-                fulfillmentDienstleister.nFaxFF = gQQdKiokN4Z.Checked ? 1 : 0;
-                fulfillmentDienstleister.nMailFF = vWydK52dQre.Checked ? 1 : 0;
-                fulfillmentDienstleister.FulfillmentFormular = AVFdbIn5Qfd();
+                fulfillmentDienstleister.nDruckFF = chkDruckFF.Checked ? 1 : 0;
+                fulfillmentDienstleister.nFaxFF = chkFaxFF.Checked ? 1 : 0;
+                fulfillmentDienstleister.nMailFF = chkMailFF.Checked ? 1 : 0;
+                fulfillmentDienstleister.FulfillmentFormular = kFormular_Beleg;
             }
             else if (warenlager.nLagerplatzVerwaltung > 0)
             {
                 var iDimension = 0;
 
-                if (Jr2dKUruy2k.Checked) iDimension++;
-                if (UwNdKHiVcfN.Checked) iDimension++;
-                if (QHRdKwfox7H.Checked) iDimension++;
-                if (C00dKhQMiME.Checked) iDimension++;
-                if (LRKdKtTpEvg.Checked) iDimension++;
+                if (chkDimension1.Checked) iDimension++;
+                if (chkDimension2.Checked) iDimension++;
+                if (chkDimension3.Checked) iDimension++;
+                if (chkDimension4.Checked) iDimension++;
+                if (chkDimension5.Checked) iDimension++;
                 if (iDimension >= 1)
                 {
-                    selectedItem = (cylatroComboBoxFilterItem)LR4dKXhjSrZ.SelectedItem;
+                    selectedItem = (cylatroComboBoxFilterItem)cmbnDimension1Name.SelectedItem;
                     warenlager.cDimension1Name = selectedItem.Name;
-                    warenlager.cDimension1Trennzeichen = oKfdKExZTFA.Text;
-                    warenlager.nDimension1Laenge = (int)Dw6dKm7428t.Value;
-                    selectedItem = (cylatroComboBoxFilterItem)HcPdKvMICtj.SelectedItem;
+                    warenlager.cDimension1Trennzeichen = edtDimension1Trennzeichen.Text;
+                    warenlager.nDimension1Laenge = (int)edtDimension1Laenge.Value;
+                    selectedItem = (cylatroComboBoxFilterItem)cmbDimension1Typ.SelectedItem;
 
                     int iVal;
                     int.TryParse(selectedItem.Value, out iVal);
@@ -136,11 +136,11 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
                 if (iDimension >= 2)
                 {
-                    selectedItem = (cylatroComboBoxFilterItem)BU0dKq7bbEl.SelectedItem;
+                    selectedItem = (cylatroComboBoxFilterItem)cmbDimension2Name.SelectedItem;
                     warenlager.cDimension2Name = selectedItem.Name;
-                    warenlager.cDimension2Trennzeichen = vgFdKVx7nQK.Text;
-                    warenlager.nDimension2Laenge = (int)fjQdKS7dJ8L.Value;
-                    selectedItem = (cylatroComboBoxFilterItem)nB1dKfoSgB7.SelectedItem;
+                    warenlager.cDimension2Trennzeichen = edtDimension2Trennzeichen.Text;
+                    warenlager.nDimension2Laenge = (int)edtDimension2Laenge.Value;
+                    selectedItem = (cylatroComboBoxFilterItem)cmbDimension2Typ.SelectedItem;
 
                     int iVal;
                     int.TryParse(selectedItem.Value, out iVal);
@@ -153,11 +153,11 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
                 if (iDimension >= 3)
                 {
-                    selectedItem = (cylatroComboBoxFilterItem)gXqdK92jNFP.SelectedItem;
+                    selectedItem = (cylatroComboBoxFilterItem)cmbDimension3Name.SelectedItem;
                     warenlager.cDimension3Name = selectedItem.Name;
-                    warenlager.cDimension3Trennzeichen = wY9dK4duiMC.Text;
-                    warenlager.nDimension3Laenge = (int)auQdKejqI6G.Value;
-                    selectedItem = (cylatroComboBoxFilterItem)lPFdKuvnuyW.SelectedItem;
+                    warenlager.cDimension3Trennzeichen = edtDimension3Trennzeichen.Text;
+                    warenlager.nDimension3Laenge = (int)edtDimension3Laenge.Value;
+                    selectedItem = (cylatroComboBoxFilterItem)cmbDimension3Typ.SelectedItem;
 
                     int iVal;
                     int.TryParse(selectedItem.Value, out iVal);
@@ -170,11 +170,11 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
                 if (iDimension >= 4)
                 {
-                    selectedItem = (cylatroComboBoxFilterItem)VBGdKyDmxhU.SelectedItem;
+                    selectedItem = (cylatroComboBoxFilterItem)cmbDimension4Name.SelectedItem;
                     warenlager.cDimension4Name = selectedItem.Name;
-                    warenlager.cDimension4Trennzeichen = T48dK1ELxQQ.Text;
-                    warenlager.nDimension4Laenge = (int)ljJdKGIhbPQ.Value;
-                    selectedItem = (cylatroComboBoxFilterItem)y5RdKApgwFk.SelectedItem;
+                    warenlager.cDimension4Trennzeichen = edtDimension4Trennzeichen.Text;
+                    warenlager.nDimension4Laenge = (int)edtDimension4Laenge.Value;
+                    selectedItem = (cylatroComboBoxFilterItem)cmbDimension4Typ.SelectedItem;
 
                     int iVal;
                     int.TryParse(selectedItem.Value, out iVal);
@@ -187,11 +187,11 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
                 if (iDimension >= 5)
                 {
-                    selectedItem = (cylatroComboBoxFilterItem)WtJdKN3ajEa.SelectedItem;
+                    selectedItem = (cylatroComboBoxFilterItem)cmbDimension5Name.SelectedItem;
                     warenlager.cDimension5Name = selectedItem.Name;
-                    warenlager.cDimension5Trennzeichen = QtsdKoTJVVM.Text;
-                    warenlager.nDimension5Laenge = (int)xModKgFY4BC.Value;
-                    selectedItem = (cylatroComboBoxFilterItem)U7AdKs3J0gH.SelectedItem;
+                    warenlager.cDimension5Trennzeichen = edtDimension5Trennzeichen.Text;
+                    warenlager.nDimension5Laenge = (int)edtDimension5Laenge.Value;
+                    selectedItem = (cylatroComboBoxFilterItem)cmbDimension5Typ.SelectedItem;
 
                     int iVal;
                     int.TryParse(selectedItem.Value, out iVal);
@@ -203,113 +203,113 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 }
             }
 
-            warenlager.cAnsprechpartnerAnrede = BJcdbA71uNo.Text;
-            warenlager.cAnsprechpartnerVorname = CnvdbfUJFt8.Text;
-            warenlager.cAnsprechpartnerName = QE5dbmYUXwI.Text;
+            warenlager.cAnsprechpartnerAnrede = txtVorname.Text;
+            warenlager.cAnsprechpartnerVorname = txtVorname2.Text;
+            warenlager.cAnsprechpartnerName = txtName2.Text;
 
-            if (!string.IsNullOrEmpty(eT0dbglu05Y.Text))
+            if (!string.IsNullOrEmpty(txtTelefon.Text))
             {
-                warenlager.cAnsprechpartnerTel = eT0dbglu05Y.Text;
+                warenlager.cAnsprechpartnerTel = txtTelefon.Text;
             }
 
-            if (!string.IsNullOrEmpty(DredbeKJSfW.Text))
+            if (!string.IsNullOrEmpty(txtTelefax.Text))
             {
-                warenlager.cAnsprechpartnerFax = DredbeKJSfW.Text;
+                warenlager.cAnsprechpartnerFax = txtTelefax.Text;
             }
 
-            if (!string.IsNullOrEmpty(SMfdbSFVUIB.Text))
+            if (!string.IsNullOrEmpty(txtEmail.Text))
             {
-                warenlager.cAnsprechpartnerEMail = SMfdbSFVUIB.Text;
+                warenlager.cAnsprechpartnerEMail = txtEmail.Text;
             }
 
-            if (!string.IsNullOrEmpty(EAhdb4pEKAB.Text))
+            if (!string.IsNullOrEmpty(txtAbteilung.Text))
             {
-                warenlager.cAnsprechpartnerAbteilung = EAhdb4pEKAB.Text;
+                warenlager.cAnsprechpartnerAbteilung = txtAbteilung.Text;
             }
 
 
-            if (string.IsNullOrEmpty(hoVdKrZS3gq.Text))
+            if (string.IsNullOrEmpty(txtStrasse.Text))
             {
                 cylatroMessageBox.Show(eSTtrkpk2xnMmkLUTv.eHJNYN113(1723886), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return false;
             }
-            warenlager.cStrasse = hoVdKrZS3gq.Text;
+            warenlager.cStrasse = txtStrasse.Text;
 
-            if (string.IsNullOrEmpty(rftdKJhp93x.Text))
+            if (string.IsNullOrEmpty(txtOrt.Text))
             {
                 cylatroMessageBox.Show(eSTtrkpk2xnMmkLUTv.eHJNYN113(1723998), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return false;
             }
-            warenlager.cOrt = rftdKJhp93x.Text;
+            warenlager.cOrt = txtOrt.Text;
 
-            if (string.IsNullOrEmpty(vwLdKLo1fX2.Text))
+            if (string.IsNullOrEmpty(txtPLZ.Text))
             {
                 cylatroMessageBox.Show(eSTtrkpk2xnMmkLUTv.eHJNYN113(1724104), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return false;
             }
-            warenlager.cPLZ = vwLdKLo1fX2.Text;
+            warenlager.cPLZ = txtPLZ.Text;
 
-            if (!string.IsNullOrEmpty(ehedKTHro9J.Text))
+            if (!string.IsNullOrEmpty(txtBundesland.Text))
             {
-                warenlager.cBundesland = ehedKTHro9J.Text;
+                warenlager.cBundesland = txtBundesland.Text;
             }
 
-            selectedItem = (cylatroComboBoxFilterItem)yXddK7PK3XQ.SelectedItem;
+            selectedItem = (cylatroComboBoxFilterItem)cmbLand.SelectedItem;
             warenlager.cLand = selectedItem.Name;
 
-            warenlager.kFirma = O47d2KTFyfJ.SelectedPKInteger;
+            warenlager.kFirma = cmbWarenlagerFirma.SelectedPKInteger;
 
-            warenlager.Optionen.nUseScannerImWE = PWrd2QoHtuM.Checked ? 1 : 0;
-            warenlager.Optionen.nBesondereWEPlaetze = CXudM3CqPgG.Checked ? cylatroWarenlageroptionen.Platzarten.EingangAusgang : cylatroWarenlageroptionen.Platzarten.Keine;
-            warenlager.Optionen.nWENeuenArtikelAnlegen = OxYd2W4uJpf.Checked ? 1 : 0;
-            warenlager.Optionen.nWEOffeneBestellungsmengenZeigen = STQd2j9hVBp.Checked ? 1 : 0;
-            warenlager.Optionen.nLagerKleinerNullImWESetzen = T4gd2uiMjss.Checked ? 1 : 0;
-            warenlager.Optionen.nAbgelaufenesMHDNichtEinbuchen = PtfdM70US5M.Checked ? 1 : 0;
-            warenlager.Optionen.istKeineLiefNachfrage = SC7dMQP0iSa.Checked;
-            warenlager.Optionen.nWEMengeInArtField = BAGdMMg89PD.Checked ? 1 : 0;
-            warenlager.Optionen.nRollendeKommissionierung = BJxd29ial0D.Checked ? 1 : 0;
-            warenlager.Optionen.nVersandboxenProzess = xpfd24UFajf.Checked ? 1 : 0;
-            warenlager.Optionen.nVersandboxenProzessmitRoKo = (ew9d2VlXWHu.Checked && ew9d2VlXWHu.Enabled) ? 1 : 0;
-            warenlager.Optionen.nScanInMehrereArtikel = (wHPd21C2Ttw.Checked && wHPd21C2Ttw.Enabled) ? 1 : 0;
-            warenlager.Optionen.nWADirektAusWE = (FTmd2oMry6K.Checked && FTmd2oMry6K.Enabled) ? 1 : 0;
-            warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegen = (fx0d2ET5O0J.Checked && fx0d2ET5O0J.Enabled) ? 1 : 0;
-            warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegenZulauf = (Hh7d2NmpSyK.Checked && Hh7d2NmpSyK.Enabled) ? 1 : 0;
-            warenlager.Optionen.nEazyShipping = sVNd2SnHwR0.Checked ? 1 : 0;
-            warenlager.Optionen.nEinArtikelProzessDirektDruck = (Qx1d2gyjkaS.Checked && Qx1d2gyjkaS.Enabled) ? 1 : 0;
-            warenlager.Optionen.nEinArtikelProzessVersandartPflicht = (eAqd2GPlKSZ.Checked && eAqd2GPlKSZ.Enabled) ? 1 : 0;
-            warenlager.Optionen.nEinArtikelProzessGewichtPflicht = (uJWd2fWckLc.Checked && uJWd2fWckLc.Enabled) ? 1 : 0;
-            warenlager.Optionen.nWADirektAusWE1Artikel = (eevd2vpjM6t.Checked && eevd2vpjM6t.Enabled) ? 1 : 0;
-            warenlager.Optionen.istWAVersandartScan = rZ5dMFXsFGP.Checked;
-            warenlager.Optionen.nGanzeBestellungVerpackenInEazyShip = (ST7dMLUXDxn.Checked && ST7dMLUXDxn.Enabled) ? 1 : 0;
-            warenlager.Optionen.nVerpackenMehrMengeErlaubt = (Uumd2ed9jCv.Checked && Uumd2ed9jCv.Enabled) ? 1 : 0;
-            warenlager.Optionen.nChargen = EeRd2ZUK9Wx.Checked ? 1 : 0;
-            warenlager.Optionen.nMHD = wlYd2cT2ReP.Checked ? 1 : 0;
-            warenlager.Optionen.nVerpackenAnmerkung = ychd2sJTbY1.Checked ? 1 : 0;
-            warenlager.Optionen.nVerpackenBestellhinweis = Cpfd2zxU7I8.Checked ? 1 : 0;
-            warenlager.Optionen.nPackHinweisVorVerpacken = I1bdMr1u3Ch.Checked ? 1 : 0;
-            warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegenFreiProzent = uNwdMb8fAdS.Value;
-            if (!string.IsNullOrEmpty(DZDd23Q4aUL.Text))
+            warenlager.Optionen.nUseScannerImWE = chkmanuelleMengeErlauben.Checked ? 1 : 0;
+            warenlager.Optionen.nBesondereWEPlaetze = (int)(chkBesondererWEPlatz.Checked ? cylatroWarenlageroptionen.Platzarten.EingangAusgang : cylatroWarenlageroptionen.Platzarten.Keine);
+            warenlager.Optionen.nWENeuenArtikelAnlegen = chkNichtZugeordneteArtikelInArtikelanlegen.Checked ? 1 : 0;
+            warenlager.Optionen.nWEOffeneBestellungsmengenZeigen = chkOffeneBestellungsmengenZeigen.Checked ? 1 : 0;
+            warenlager.Optionen.nLagerKleinerNullImWESetzen = chklagerkleinernullimwesetzen.Checked ? 1 : 0;
+            warenlager.Optionen.nAbgelaufenesMHDNichtEinbuchen = chkmhdBeim.Checked ? 1 : 0;
+            warenlager.Optionen.istKeineLiefNachfrage = chklieferantenNachfrage.Checked;
+            warenlager.Optionen.nWEMengeInArtField = chkAnzahlAuseckigerKlammer.Checked ? 1 : 0;
+            warenlager.Optionen.nRollendeKommissionierung = chkRollendeKommissionierung.Checked ? 1 : 0;
+            warenlager.Optionen.nVersandboxenProzess = chkVersandbox.Checked ? 1 : 0;
+            warenlager.Optionen.nVersandboxenProzessmitRoKo = (chkVersandboxenMitRollendeKommi.Checked && chkVersandboxenMitRollendeKommi.Enabled) ? 1 : 0;
+            warenlager.Optionen.nScanInMehrereArtikel = (chkMehrereArtikelInAuftragBoxScannen.Checked && chkMehrereArtikelInAuftragBoxScannen.Enabled) ? 1 : 0;
+            warenlager.Optionen.nWADirektAusWE = (chkDirektAuslagerung.Checked && chkDirektAuslagerung.Enabled) ? 1 : 0;
+            warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegen = (chkDirektAuslagerungLeereBoxenBelegen.Checked && chkDirektAuslagerungLeereBoxenBelegen.Enabled) ? 1 : 0;
+            warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegenZulauf = (chkScanInMehrereBoxen.Checked && chkScanInMehrereBoxen.Enabled) ? 1 : 0;
+            warenlager.Optionen.nEazyShipping = chkEazyShipping.Checked ? 1 : 0;
+            warenlager.Optionen.nEinArtikelProzessDirektDruck = (chkAuftragMitKuerzelDruckt.Checked && chkAuftragMitKuerzelDruckt.Enabled) ? 1 : 0;
+            warenlager.Optionen.nEinArtikelProzessVersandartPflicht = (packplatzVersandartPflicht.Checked && packplatzVersandartPflicht.Enabled) ? 1 : 0;
+            warenlager.Optionen.nEinArtikelProzessGewichtPflicht = (packplatzGewichtPflicht.Checked && packplatzGewichtPflicht.Enabled) ? 1 : 0;
+            warenlager.Optionen.nWADirektAusWE1Artikel = (chkDirektAuslagerungAusWE.Checked && chkDirektAuslagerungAusWE.Enabled) ? 1 : 0;
+            warenlager.Optionen.istWAVersandartScan = chkModulVersandartenUndIMEINummern.Checked;
+            warenlager.Optionen.nGanzeBestellungVerpackenInEazyShip = (chkEazyShipGanzeBestellung.Checked && chkEazyShipGanzeBestellung.Enabled) ? 1 : 0;
+            warenlager.Optionen.nVerpackenMehrMengeErlaubt = (chkmehrmengeneigeben.Checked && chkmehrmengeneigeben.Enabled) ? 1 : 0;
+            warenlager.Optionen.nChargen = chkChargenAktiv.Checked ? 1 : 0;
+            warenlager.Optionen.nMHD = chkMHDAktiv.Checked ? 1 : 0;
+            warenlager.Optionen.nVerpackenAnmerkung = chkanmerkungeigeben.Checked ? 1 : 0;
+            warenlager.Optionen.nVerpackenBestellhinweis = chkbestellnummer.Checked ? 1 : 0;
+            warenlager.Optionen.nPackHinweisVorVerpacken = chkhinweisvorverpacken.Checked ? 1 : 0;
+            warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegenFreiProzent = edtBoxenBelegenProzentFrei.Value;
+            if (!string.IsNullOrEmpty(cmbLagerplatzEingang.Text))
             {
-                warenlager.Optionen.kWarenLagerPlatzEingang = int.Parse(((cylatroComboBoxFilterItem)DZDd23Q4aUL.SelectedItem).Value);
+                warenlager.Optionen.kWarenLagerPlatzEingang = int.Parse(((cylatroComboBoxFilterItem)cmbLagerplatzEingang.SelectedItem).Value);
             }
 
-            if (!string.IsNullOrEmpty(QGNd2BqtiC5.Text))
+            if (!string.IsNullOrEmpty(cmbKategorieNeuerArtikel.Text))
             {
-                warenlager.Optionen.kKategorieNeuerArtikel = int.Parse(((cylatroComboBoxFilterItem)QGNd2BqtiC5.SelectedItem).Value);
+                warenlager.Optionen.kKategorieNeuerArtikel = int.Parse(((cylatroComboBoxFilterItem)cmbKategorieNeuerArtikel.SelectedItem).Value);
             }
 
             if (!aRNd2CKU6xJ.Checked)
             {
                 warenlager.Optionen.nUeberlieferung = 1;
-                warenlager.Optionen.nUeberlieferungNachfragen = ag0d2xRQptp.Checked ? 1 : 0;
+                warenlager.Optionen.nUeberlieferungNachfragen = rbuArticleOverdeliveryAsk.Checked ? 1 : 0;
             }
             else
             {
                 warenlager.Optionen.nUeberlieferung = 0;
             }
 
-            warenlager.Optionen.istMengeBestaetigen = Y4udMOX90yq.Checked;
-            warenlager.Optionen.nPickenOhneScan = aO1dMDtl03k.Checked ? 1 : 0;
+            warenlager.Optionen.istMengeBestaetigen = chkbestaetigen.Checked;
+            warenlager.Optionen.nPickenOhneScan = chkPickenOhneScan.Checked ? 1 : 0;
 
             if (warenlager.FilledFromDB)
             {
@@ -368,7 +368,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             {
                 if (p.kWarenLagerPlatzTyp != cylatroWarenlagerplatz.Platztyp.Box)
                 {
-                    p.Gesperrt = pUXd2UprGCm.Checked;
+                    p.Gesperrt = chkGesperrt.Checked;
                     p.updateInDB();
                 }
             }

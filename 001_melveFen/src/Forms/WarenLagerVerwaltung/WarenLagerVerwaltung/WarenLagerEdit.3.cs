@@ -74,7 +74,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             // and nLagerplatzVerwaltung not 0 selects nothing.
             foreach (cylatroComboBoxFilterItem item in this.cmbLagerTyp.Items)
             {
-                if (item.Value == "DE")
+                if (item.Value == "STD")
                 {
                     if (this.warenlager.nLagerplatzVerwaltung == 0 && this.warenlager.nFulfillment == 0)
                     {
@@ -82,7 +82,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                         break;
                     }
                 }
-                else if (item.Value == "KN")
+                else if (item.Value == "FF")
                 {
                     if (this.warenlager.nFulfillment > 0)
                     {
@@ -90,7 +90,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                         break;
                     }
                 }
-                else if (item.Value == "LP")
+                else if (item.Value == "WMS")
                 {
                     if (this.warenlager.nLagerplatzVerwaltung == 1)
                     {
@@ -151,7 +151,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
             // Countries are loaded with a plain query on tland; the stored country is matched
             // later by display name (item.Name), not by key.
-            this.cmbLand.Init(ComboBoxDataSet.ComboBoxSelect.CUSTOM, false, null, "SELECT * FROM tland");
+            this.cmbLand.Init(ComboBoxDataSet.ComboBoxSelect.Land, false, null, "SELECT * FROM tland");
 
             {
                 // The bin overview is added to the bin tab even when that tab was removed above,
@@ -211,14 +211,14 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                                                                     EditMode =
                                                                         cylatroListViewExHeader.
                                                                         cylatroListViewExHeaderSelect.
-                                                                        COMBOBOX
+                                                                        ComboBox
                                                                 },
                                                                 new cylatroListViewExHeader(7, 6, "Gesperrte Plätze", "cWert")
                                                                 {
                                                                     EditMode =
                                                                         cylatroListViewExHeader.
                                                                         cylatroListViewExHeaderSelect.
-                                                                        COMBOBOX
+                                                                        ComboBox
                                                                 }
 
                                                              });
@@ -288,7 +288,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 this.chkmanuelleMengeErlauben.Checked = this.warenlager.Optionen.nUseScannerImWE == 1;
                 this.chkBesondererWEPlatz.Checked =
                     this.warenlager.Optionen.nBesondereWEPlaetze ==
-                    cylatroWarenlageroptionen.Platzarten.HAUPTLAGER;
+                    (int)cylatroWarenlageroptionen.Platzarten.EingangAusgang;
                 // The special goods-in bin option is only usable when manual quantity entry is on,
                 // mirroring the dependency in the UI.
                 this.chkBesondererWEPlatz.Enabled = this.chkmanuelleMengeErlauben.Checked;
@@ -314,10 +314,10 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                     this.warenlager.Optionen.istKeineLiefNachfrage;
                 // The handler is detached while the stored value is set so loading does not
                 // trigger its side effects, then reattached.
-                this.chkAnzahlAuseckigerKlammer.CheckedChanged -= chkAnzahlAnzahl_CheckedChanged;
+                this.chkAnzahlAuseckigerKlammer.CheckedChanged -= Checker;
                 this.chkAnzahlAuseckigerKlammer.Checked =
                     this.warenlager.Optionen.nWEMengeInArtField == 1;
-                this.chkAnzahlAuseckigerKlammer.CheckedChanged += chkAnzahlAnzahl_CheckedChanged;
+                this.chkAnzahlAuseckigerKlammer.CheckedChanged += Checker;
                 this.chkVersandbox.Checked =
                     this.warenlager.Optionen.nVersandboxenProzess == 1 && Handler.HasLicense(Config.Applications.APP_WMS_VB);
                 this.chkVersandboxenMitRollendeKommi.Checked =
@@ -395,7 +395,9 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 // The goods-in bin list is filtered with type 3 and this warehouse id; the
                 // placeholder item inserted at index 0 stands for assigning stock to bins during
                 // goods-in.
-                this.cmbLagerplatzEingang.Init(ComboBoxDataSet.ComboBoxSelect.WARENLAGERPLATZ, true, "Verwendeter Warenlagerplatz für Eingang", "Platz des 2. Rechnungskreises", null, false, new object[] { 3, this.warenlager.kWarenLager });
+                // The combo box's Init takes no caption and description ("Verwendeter Warenlagerplatz für Eingang", "Platz des 2.
+                // Rechnungskreises"; "Kategoriezweig neue Artikel" below): in their place it reads a filter condition.
+                this.cmbLagerplatzEingang.Init(ComboBoxDataSet.ComboBoxSelect.WarenlagerPlatz, true, args: new object[] { 3, this.warenlager.kWarenLager });
                 var itemLagerplatzEingang = new talteNor.cylatroListViewEx.cylatroComboBoxFilterItem(
                             " (im WE zuzuweisender Lagerplatz)",
                             "Bei dieser Option kann im WE der Bestand in Lagerplätze zugeweisen werden, bevor weitere Prozesse stattfinden.");
@@ -405,7 +407,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 // the placeholder item.
                 this.cmbLagerplatzEingang.SelectByValue(this.warenlager.Optionen.kWarenLagerPlatzEingang);
 
-                this.cmbKategorieNeuerArtikel.Init(ComboBoxDataSet.ComboBoxSelect.CATEGORY, true, "Kategoriezweig neue Artikel", "Ihre Angabe wird mit <GET_ARTICLENUMBER> ersetzt und mit <GET_ARTICLENAME> der Name des Artikels.");
+                this.cmbKategorieNeuerArtikel.Init(ComboBoxDataSet.ComboBoxSelect.Kategorie, true);
 
                 var lagerplatzCategoryItem = new talteNor.cylatroListViewEx.cylatroComboBoxFilterItem(
                             " (ohne Kategorie)",

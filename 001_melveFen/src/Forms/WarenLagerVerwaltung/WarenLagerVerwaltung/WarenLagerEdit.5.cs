@@ -10,15 +10,12 @@ using prireTec.classes.solsaTec;
 using talteNor.cylatroListViewEx;
 
 using mellaRel.Language.Localisation;
-using mellaRel.Language.Localisation.Global;
-using mellaRel.Language.Localisation.Forms;
 
 using lanvaFen;
 
 using melveFen.Forms.WMS;
 
 using melveFen.Classes.License;
-using prireTec.classes.solsaTec.Filter;
 using cylatroCYLATROObjects = prireTec.classes.solsaTec;
 
 namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
@@ -41,57 +38,57 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         {
             // Licence gate. Without APP_WMS_RK the box is cleared again, which re-enters this
             // handler with Checked false and runs the enable logic below.
-            if (BJxd29ial0D.Checked == true && Handler.HasLicense(Classes.License.Config.Applications.APP_WMS_RK) == false)
+            if (chkRollendeKommissionierung.Checked == true && Handler.HasLicense(Classes.License.Config.Applications.APP_WMS_RK) == false)
             {
                 cylatroMessageBox.Show(Translation.Instance.GetLocalization(1726522), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                BJxd29ial0D.Checked = false;
+                chkRollendeKommissionierung.Checked = false;
                 return;
             }
 
-            // The two inventory types are mutually exclusive. Choosing BJxd29ial0D clears
-            // xpfd24UFajf, which disables every dependent option below.
-            if (BJxd29ial0D.Checked == true)
-                xpfd24UFajf.Checked = false;
+            // The two inventory types are mutually exclusive. Choosing chkRollendeKommissionierung clears
+            // chkVersandbox, which disables every dependent option below.
+            if (chkRollendeKommissionierung.Checked == true)
+                chkVersandbox.Checked = false;
    
-            ew9d2VlXWHu.Enabled = xpfd24UFajf.Checked;
-            wHPd21C2Ttw.Enabled = xpfd24UFajf.Checked;
-            FTmd2oMry6K.Enabled = xpfd24UFajf.Checked;
-            // FTmd2oMry6K.Enabled was set just above to the same value, so these three depend only
-            // on xpfd24UFajf.Checked here. Their Checked state is not considered in this handler.
-            fx0d2ET5O0J.Enabled = xpfd24UFajf.Checked == true && FTmd2oMry6K.Enabled == true;
-            Hh7d2NmpSyK.Enabled = xpfd24UFajf.Checked == true && FTmd2oMry6K.Enabled == true;
-            nILdMYjnyjK.Enabled = xpfd24UFajf.Checked == true && FTmd2oMry6K.Enabled == true;
+            chkVersandboxenMitRollendeKommi.Enabled = chkVersandbox.Checked;
+            chkMehrereArtikelInAuftragBoxScannen.Enabled = chkVersandbox.Checked;
+            chkDirektAuslagerung.Enabled = chkVersandbox.Checked;
+            // chkDirektAuslagerung.Enabled was set just above to the same value, so these three depend only
+            // on chkVersandbox.Checked here. Their Checked state is not considered in this handler.
+            chkDirektAuslagerungLeereBoxenBelegen.Enabled = chkVersandbox.Checked == true && chkDirektAuslagerung.Enabled == true;
+            chkScanInMehrereBoxen.Enabled = chkVersandbox.Checked == true && chkDirektAuslagerung.Enabled == true;
+            chkNurZugeordneteArtikelBelegen.Enabled = chkVersandbox.Checked == true && chkDirektAuslagerung.Enabled == true;
         }
 
         private void inventurDetailCheckedChanged(object sender, EventArgs e)
         {
             // Assigns Checked before Enabled, so this box is enabled exactly when it ends up
             // ticked. With detail unticked, it is both unticked and disabled.
-            Hh7d2NmpSyK.Enabled = Hh7d2NmpSyK.Checked = fx0d2ET5O0J.Checked;
-            // Re-applies the same Checked value to Hh7d2NmpSyK and copies that value into
-            // nILdMYjnyjK.Enabled. nILdMYjnyjK's own Checked state is left unchanged.
-            nILdMYjnyjK.Enabled = Hh7d2NmpSyK.Checked = fx0d2ET5O0J.Checked;
+            chkScanInMehrereBoxen.Enabled = chkScanInMehrereBoxen.Checked = chkDirektAuslagerungLeereBoxenBelegen.Checked;
+            // Re-applies the same Checked value to chkScanInMehrereBoxen and copies that value into
+            // chkNurZugeordneteArtikelBelegen.Enabled. chkNurZugeordneteArtikelBelegen's own Checked state is left unchanged.
+            chkNurZugeordneteArtikelBelegen.Enabled = chkScanInMehrereBoxen.Checked = chkDirektAuslagerungLeereBoxenBelegen.Checked;
         }
 
         private void inventurOptionCheckedChanged(object sender, EventArgs e)
         {
-            fx0d2ET5O0J.Enabled = FTmd2oMry6K.Checked == true && xpfd24UFajf.Checked == true;
-            Hh7d2NmpSyK.Enabled = FTmd2oMry6K.Checked == true && xpfd24UFajf.Checked == true && fx0d2ET5O0J.Checked == true;
-            nILdMYjnyjK.Enabled = FTmd2oMry6K.Checked == true && xpfd24UFajf.Checked == true && fx0d2ET5O0J.Checked == true;
+            chkDirektAuslagerungLeereBoxenBelegen.Enabled = chkDirektAuslagerung.Checked == true && chkVersandbox.Checked == true;
+            chkScanInMehrereBoxen.Enabled = chkDirektAuslagerung.Checked == true && chkVersandbox.Checked == true && chkDirektAuslagerungLeereBoxenBelegen.Checked == true;
+            chkNurZugeordneteArtikelBelegen.Enabled = chkDirektAuslagerung.Checked == true && chkVersandbox.Checked == true && chkDirektAuslagerungLeereBoxenBelegen.Checked == true;
         }
 
         private void mhdCheckedChanged(object sender, EventArgs e)
         {           
-            if (wlYd2cT2ReP.Checked == true && Handler.HasLicense(Classes.License.Config.Applications.APP_WMS_MHD) == false)
+            if (chkMHDAktiv.Checked == true && Handler.HasLicense(Classes.License.Config.Applications.APP_WMS_MHD) == false)
             {
                 // Clears the box before showing the message. The clear re-enters this handler with
                 // Checked false and runs the goods-receipt check, which only acts if the licence
                 // is present.
-                wlYd2cT2ReP.Checked = false;
+                chkMHDAktiv.Checked = false;
                 cylatroMessageBox.Show(Translation.Instance.GetLocalization(1726982), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return;
             }
-            else if (wlYd2cT2ReP.Checked == false && Handler.HasLicense(Classes.License.Config.Applications.APP_WMS_MHD) == true)
+            else if (chkMHDAktiv.Checked == false && Handler.HasLicense(Classes.License.Config.Applications.APP_WMS_MHD) == true)
             {
                 cylatroWarenlagereingang wlEingang = new cylatroWarenlagereingang();
                 wlEingang.fillFromDB(String.Format(Translation.Instance.GetLocalization(1727414), warenlager.kWarenLager), true);
@@ -100,7 +97,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                 {
                     // Re-ticking re-enters the handler with Checked true. With the licence present
                     // nothing further happens, so this does not loop.
-                    wlYd2cT2ReP.Checked = true;
+                    chkMHDAktiv.Checked = true;
                     cylatroMessageBox.Show(Translation.Instance.GetLocalization(1728974), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     return;
                 }                
@@ -111,20 +108,20 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         {
             // Batch tracking is gated by the same APP_WMS_MHD licence as best-before, not by a
             // licence of its own.
-            if (EeRd2ZUK9Wx.Checked == true && Handler.HasLicense(Classes.License.Config.Applications.APP_WMS_MHD) == false)
+            if (chkChargenAktiv.Checked == true && Handler.HasLicense(Classes.License.Config.Applications.APP_WMS_MHD) == false)
             {
-                EeRd2ZUK9Wx.Checked = false;
+                chkChargenAktiv.Checked = false;
                 cylatroMessageBox.Show(Translation.Instance.GetLocalization(1729258), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return;
             }
-            else if (EeRd2ZUK9Wx.Checked == false && Handler.HasLicense(Classes.License.Config.Applications.APP_WMS_MHD) == true)
+            else if (chkChargenAktiv.Checked == false && Handler.HasLicense(Classes.License.Config.Applications.APP_WMS_MHD) == true)
             {
                 cylatroWarenlagereingang wlEingang = new cylatroWarenlagereingang();
                 wlEingang.fillFromDB(String.Format(Translation.Instance.GetLocalization(1729698), warenlager.kWarenLager), true);
 
                 if (wlEingang.kWarenLagerEingang > 0)
                 {
-                    EeRd2ZUK9Wx.Checked = true;
+                    chkChargenAktiv.Checked = true;
                     cylatroMessageBox.Show(Translation.Instance.GetLocalization(1731264), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                     return;
                 }
@@ -133,52 +130,52 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
         private void filterCheckedChanged(object sender, EventArgs e)
         {
-            QGNd2BqtiC5.Enabled = OxYd2W4uJpf.Checked;
+            cmbKategorieNeuerArtikel.Enabled = chkNichtZugeordneteArtikelInArtikelanlegen.Checked;
         }
 
         private void optionGroupCheckedChanged(object sender, EventArgs e)
         {
-            Qx1d2gyjkaS.Enabled = sVNd2SnHwR0.Checked;
-            // These two need both the group option and Qx1d2gyjkaS. subOptionCheckedChanged keeps
-            // them in step when only Qx1d2gyjkaS changes.
-            eAqd2GPlKSZ.Enabled = sVNd2SnHwR0.Checked && Qx1d2gyjkaS.Checked;
-            uJWd2fWckLc.Enabled = sVNd2SnHwR0.Checked && Qx1d2gyjkaS.Checked;
-            eevd2vpjM6t.Enabled = sVNd2SnHwR0.Checked;
-            rZ5dMFXsFGP.Enabled = sVNd2SnHwR0.Checked;
+            chkAuftragMitKuerzelDruckt.Enabled = chkEazyShipping.Checked;
+            // These two need both the group option and chkAuftragMitKuerzelDruckt. subOptionCheckedChanged keeps
+            // them in step when only chkAuftragMitKuerzelDruckt changes.
+            packplatzVersandartPflicht.Enabled = chkEazyShipping.Checked && chkAuftragMitKuerzelDruckt.Checked;
+            packplatzGewichtPflicht.Enabled = chkEazyShipping.Checked && chkAuftragMitKuerzelDruckt.Checked;
+            chkDirektAuslagerungAusWE.Enabled = chkEazyShipping.Checked;
+            chkModulVersandartenUndIMEINummern.Enabled = chkEazyShipping.Checked;
 
-            ST7dMLUXDxn.Enabled = sVNd2SnHwR0.Checked;
-            Uumd2ed9jCv.Enabled = sVNd2SnHwR0.Checked;
+            chkEazyShipGanzeBestellung.Enabled = chkEazyShipping.Checked;
+            chkmehrmengeneigeben.Enabled = chkEazyShipping.Checked;
         }
 
         private void subOptionCheckedChanged(object sender, EventArgs e)
         {
-            eAqd2GPlKSZ.Enabled = sVNd2SnHwR0.Checked && Qx1d2gyjkaS.Checked;
-            uJWd2fWckLc.Enabled = sVNd2SnHwR0.Checked && Qx1d2gyjkaS.Checked;
+            packplatzVersandartPflicht.Enabled = chkEazyShipping.Checked && chkAuftragMitKuerzelDruckt.Checked;
+            packplatzGewichtPflicht.Enabled = chkEazyShipping.Checked && chkAuftragMitKuerzelDruckt.Checked;
         }
 
         private void mdeCheckedChanged(object Sender, EventArgs e)
         {
             // Unlike the other licence gates, the box is not cleared here. After the message the
-            // handler returns, so CXudM3CqPgG keeps its previous enabled state.
-            if (PWrd2QoHtuM.Checked == true && Handler.HasLicense(Config.Applications.APP_WMS_MDE) == false)
+            // handler returns, so chkBesondererWEPlatz keeps its previous enabled state.
+            if (chkmanuelleMengeErlauben.Checked == true && Handler.HasLicense(Config.Applications.APP_WMS_MDE) == false)
             {
                 cylatroMessageBox.Show(Translation.Instance.GetLocalization(1732014), MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return;
             }
-            CXudM3CqPgG.Enabled = PWrd2QoHtuM.Checked;
+            chkBesondererWEPlatz.Enabled = chkmanuelleMengeErlauben.Checked;
         }
 
         private void intervalTrackBarValueChanged(object sender, EventArgs e)
         {
             // Shows the trackbar value as minutes, e.g. Value 15 gives "15 min".
-            k2vdM2jPW0C.Text = uNwdMb8fAdS.Value.ToString() + " min";
+            txtBoxenBelegenProzentFrei.Text = edtBoxenBelegenProzentFrei.Value.ToString() + " min";
         }
 
         private void Checker(object firstSender, EventArgs e)
         {
             // Only runs the duplicate-quantity query while the option is ticked. It warns without
             // blocking or changing the setting.
-            if (BAGdMMg89PD.Checked)
+            if (chkAnzahlAuseckigerKlammer.Checked)
             {
                 var Liste = new jallaZaList();
                 Liste.fillWithMengenDubletten();
@@ -239,7 +236,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         {
             // The print target is the article only on the xRNd2PVkcRy tab with exactly one row
             // selected. Otherwise 0 is passed, with no single article as the target.
-            if (YCSdb6V25jW.SelectedTab == xRNd2PVkcRy && aW5d2k9yGiI.SelectedCYLATROObjects.Count == 1)
+            if (xtraTabControl1.SelectedTab == xRNd2PVkcRy && aW5d2k9yGiI.SelectedCYLATROObjects.Count == 1)
             {
                 vnldYGcSx5X(aW5d2k9yGiI.SelectedCYLATROObjects[0].getInt("kArtikel"));
             }
@@ -267,7 +264,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 
         private void updatePrintButton(object sender, EventArgs e)
         {
-            if (YCSdb6V25jW.SelectedTab == xRNd2PVkcRy && aW5d2k9yGiI.SelectedCYLATROObjects.Count == 1)
+            if (xtraTabControl1.SelectedTab == xRNd2PVkcRy && aW5d2k9yGiI.SelectedCYLATROObjects.Count == 1)
             {
                 O9bd2RQWINF.Width = 196;
                 O9bd2RQWINF.Text = Translation.Instance.GetLocalization(1731904);

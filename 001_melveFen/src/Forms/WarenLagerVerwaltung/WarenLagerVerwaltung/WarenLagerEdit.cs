@@ -4,21 +4,10 @@ using System.ComponentModel;
 using System.Data.Odbc;
 using System.Windows.Forms;
 using privaNix;
-using talteNor.Classes.cylatroXml;
-using talteNor.cylatroErrorProvider;
 using talteNor.cylatroForm;
 using talteNor.cylatroListViewEx;
-using talteNor.cylatroMessageBox.TaskDialog;
-using talteNor.cylatroSplitContainer.cylatroSplitContainer;
-using talteNor.cylatroTable;
-using talteNor.cylatroTrackBar;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.ODBC.DAL;
-using prireTec.ODBC.Helper;
-using lormeDor.classes;
-using lormeDor.classes.ExceptionBox;
-using CYLATROWarenlagerShared;
 
 #endregion
 

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using eus4fsUra60Dryv9b2;
+using melveFen.Forms.Einstellungen.Lager;
 
 namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 {
@@ -187,7 +188,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 						// AND the stock dialog returns OK), so the message box only appears when
 						// the summed quantity is zero or negative and the stock dialog only when
 						// it is positive.
-						if (_bestand <= 0 && privaNix.cylatroMessageBox.Show(eSTtrkpk2xnMmkLUTv.eHJNYN113(545848), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes || _bestand > 0 && new WarenlagerLoeschen(ID).ShowDialog() == System.Windows.Forms.DialogResult.OK)
+						if (_bestand <= 0 && privaNix.cylatroMessageBox.Show(eSTtrkpk2xnMmkLUTv.eHJNYN113(545848), System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes || _bestand > 0 && new WarenlagerLoeschen(ID, _WarenlagerListe).ShowDialog() == System.Windows.Forms.DialogResult.OK)
 						{
 							// The dialog is disabled while the rows are deleted so that no second
 							// click starts another deletion; if any delete throws, Enabled stays
@@ -325,7 +326,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
 			dialogHeader.Size = new Size(686, 50);
 			dialogHeader.TabIndex = 0;
 			dialogHeader.Text = eSTtrkpk2xnMmkLUTv.eHJNYN113(544052);
-			dialogHeader.TextImage = Properties.Resources.Wawi_Wareneingang2;
+			dialogHeader.TextImage = melveFen.Properties.Resources.Wawi_Wareneingang2;
 			dialogHeader.TextResourceName = "";
 			listViewWarenlager.AllowColumnReorder = true;
 			listViewWarenlager.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;

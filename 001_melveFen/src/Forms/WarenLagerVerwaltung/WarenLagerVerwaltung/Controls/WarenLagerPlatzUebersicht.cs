@@ -26,7 +26,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.Controls
             cylatroListViewExWarenLagerPlatz.ListViewID = 263;
             cylatroListViewExWarenlagerplatzAbfuellung.ListViewID = 264;
 
-            cylatroListViewComboBoxWarenLagerPlatzStatus.Init(ComboBoxDataSet.ComboBoxSelect.WAREN_LAGERPLATZ_STATUS_FILTER, true);
+            cylatroListViewComboBoxWarenLagerPlatzStatus.Init(ComboBoxDataSet.ComboBoxSelect.WMS_WarenLagerPlatzStatus, true);
             // The index is set before the handler is attached, so construction does not trigger a
             // filter change and refresh.
             cylatroListViewComboBoxWarenLagerPlatzStatus.SelectedIndex = 0;
@@ -52,7 +52,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.Controls
             cylatroListViewExWarenLagerPlatz.ListViewID = 263;
             cylatroListViewExWarenlagerplatzAbfuellung.ListViewID = 264;
 
-            cylatroListViewComboBoxWarenLagerPlatzStatus.Init(ComboBoxDataSet.ComboBoxSelect.WAREN_LAGERPLATZ_STATUS_FILTER, true);
+            cylatroListViewComboBoxWarenLagerPlatzStatus.Init(ComboBoxDataSet.ComboBoxSelect.WMS_WarenLagerPlatzStatus, true);
             cylatroListViewComboBoxWarenLagerPlatzStatus.SelectedIndex = 0;
             cylatroListViewComboBoxWarenLagerPlatzStatus.SelectedIndexChanged += cylatroListViewComboBoxWarenLagerPlatzStatus_SelectedIndexChanged;
 
@@ -146,12 +146,12 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.Controls
             cylatroListViewExWarenLagerPlatz.addFilter(filterWarenGruppe);
 
             //Platz mit ware
-            cylatroListViewExComboBoxWarenLagerPlatzWarenLaden.Init(ComboBoxDataSet.ComboBoxSelect.WARENLAGER_PLATZ_TYP, true);
+            cylatroListViewExComboBoxWarenLagerPlatzWarenLaden.Init(ComboBoxDataSet.ComboBoxSelect.WarenLagerPlatzTyp, true);
             cylatroListViewExFilter filterWarenPlatzMitWare = new cylatroListViewExFilter("fltWarenPlatzMitWare", cylatroListViewExComboBoxWarenLagerPlatzWarenLaden);
             filterWarenPlatzMitWare.Member = "fltWarenPlatzMitWare";
             cylatroListViewExWarenLagerPlatz.addFilter(filterWarenPlatzMitWare);
 
-            cylatroListViewComboBoxWarenlagerPlatzTyp.Init(ComboBoxDataSet.ComboBoxSelect.WAREN_LAGERPLATZ_STATUS, true);
+            cylatroListViewComboBoxWarenlagerPlatzTyp.Init(ComboBoxDataSet.ComboBoxSelect.WMS_WarenLagerPlatzStatus, true);
             cylatroListViewExFilter filterWarenlagerPlatzTyp = new cylatroListViewExFilter("fltWarenlagerPlatzTyp", cylatroListViewComboBoxWarenlagerPlatzTyp);
             filterWarenlagerPlatzTyp.Member = "fltWarenlagerPlatzTyp";
             cylatroListViewExWarenLagerPlatz.addFilter(filterWarenlagerPlatzTyp);
@@ -166,12 +166,12 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.Controls
             List<cylatroListViewExHeader> header = new List<cylatroListViewExHeader>();
 
             cylatroListViewExHeader headerItem = new cylatroListViewExHeader(1, 0, "cName", "Name");
-            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TEXTBOX;
+            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBox;
             header.Add(headerItem);
 
             headerItem = new cylatroListViewExHeader(2, 1,  "nLagerplatzTyp", "Lagerplatzttyp");
-            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.COMBOBOX_STATIC;
-            headerItem.ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.WARENLAGER_PLATZ_TYP;
+            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.ComboBox;
+            headerItem.ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.WarenLagerPlatzTyp;
 
             // Fills the value mappings from the database once when the header is built. Place
             // types added later show their raw key until the header is built again.
@@ -188,28 +188,28 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.Controls
             header.Add(headerItem);
 
             headerItem = new cylatroListViewExHeader(4, 3, "fBreite", "Breite");
-            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TEXTBOX;
+            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBox;
             headerItem.SQLDbType = SqlDbType.Float;
             headerItem.RoundHeader = true;
             headerItem.RoundAnzahlStellen = 4;
             header.Add(headerItem);
 
             headerItem = new cylatroListViewExHeader(5, 4, "fHöhe", "Höhe");
-            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TEXTBOX;
+            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBox;
             headerItem.SQLDbType = SqlDbType.Float;
             headerItem.RoundHeader = true;
             headerItem.RoundAnzahlStellen = 4;
             header.Add(headerItem);
 
             headerItem = new cylatroListViewExHeader(6, 5, "fLaenge", "Länge");
-            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TEXTBOX;
+            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBox;
             headerItem.SQLDbType = SqlDbType.Float;
             headerItem.RoundHeader = true;
             headerItem.RoundAnzahlStellen = 4;
             header.Add(headerItem);
 
             headerItem = new cylatroListViewExHeader(7, 6, "fGewichtMax", "GewichtMax");
-            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TEXTBOX;
+            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.TextBox;
             headerItem.SQLDbType = SqlDbType.Float;
             headerItem.RoundHeader = true;
             headerItem.RoundAnzahlStellen = 4;
@@ -222,8 +222,8 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.Controls
             headerItem.ValueMappings.pushValue(1, "Nicht Fertig");
             headerItem.ValueMappings.pushValue(2, "Nicht abgefüllt");
             headerItem.ValueMappings.pushValue(3, "Fertig");
-            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.COMBOBOX_STATIC;
-            headerItem.ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.WAREN_LAGERPLATZ_STATUS;
+            headerItem.EditMode = cylatroListViewExHeader.cylatroListViewExHeaderSelect.ComboBox;
+            headerItem.ComboBoxSelect = ComboBoxDataSet.ComboBoxSelect.WMS_WarenLagerPlatzStatus;
             header.Add(headerItem);
 
             // The key column is loaded hidden, because the edit handler and the status menu read

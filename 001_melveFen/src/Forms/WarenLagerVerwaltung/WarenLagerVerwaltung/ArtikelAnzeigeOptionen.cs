@@ -1,0 +1,21 @@
+// Stand-in: the WMS display options of articles (which pictures and which order details the WMS shows); the first
+// commit holds this screen under no name and no caller implies its content.
+using System.Windows.Forms;
+
+namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
+{
+    public class ArtikelAnzeigeOptionen : Form
+    {
+        /// <summary>Where in the WMS the options apply.</summary>
+        public enum WMS_Verwendung
+        {
+            ArtikelBild,
+            AuftragsDetails
+        }
+
+        public ArtikelAnzeigeOptionen(WMS_Verwendung eVerwendung)
+        {
+            Text = nameof(ArtikelAnzeigeOptionen) + " (" + eVerwendung + ")";
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Generic;
+using talteNor.cylatroListViewEx;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
+{
+    public partial class WarenLagerEdit
+    {
+        /// <summary>True while <see cref="OnShow"/> fills the dialog from the warehouse.</summary>
+        private bool isLoad;
+
+        /// <summary>The forms of the fulfilment order to choose from.</summary>
+        private IList<cylatroFormular> GetAvailableFulfillForms()
+        {
+            return cbo_FormularBelegDataSource;
+        }
+
+        /// <summary>The delivery note forms to choose from.</summary>
+        private IList<cylatroFormular> GetAvailableLSForms()
+        {
+            return cbo_FormularDataSource;
+        }
+
+        /// <summary>Selects the form of the fulfilment order.</summary>
+        private void fillFormulare(cylatroFormular oFormular)
+        {
+            kFormular_Beleg = oFormular;
+        }
+
+        /// <summary>Selects the delivery note form.</summary>
+        private void fillLSFormulare(cylatroFormular oFormular)
+        {
+            kFormular = oFormular;
+        }
+
+        /// <summary>
+        /// The warehouse type changed: the fulfilment settings apply to a fulfilment warehouse only.
+        /// </summary>
+        private void Event_cboWarenlagertyp_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            var oTyp = cmbLagerTyp.SelectedItem as cylatroComboBoxFilterItem;
+            grpFulfillment.Enabled = oTyp != null && oTyp.Value == "FF";
+        }
+
+        /// <summary>The article or bin whose label the print button prints.</summary>
+        private int kDruckZiel;
+
+        // Stand-in: prints the label of the article or bin through the output (List & Label), which does not run here; it keeps the key.
+        private void vnldYGcSx5X(int kSchluessel)
+        {
+            kDruckZiel = kSchluessel;
+        }
+    }
+}

@@ -1,0 +1,66 @@
+namespace melveFen.Properties {
+    
+    // The texts of the warehouse deletion dialog (WarenlagerLoeschen); the first commit holds neither them nor their keys in a resource file.
+    public partial class Resources {
+        
+        public static string WarenLagerWMS_WarenLagerLöschen_Message_WarenlagerXLöschen {
+            get {
+                return ResourceManager.GetString("WarenLagerWMS_WarenLagerLöschen_Message_WarenlagerXLöschen", resourceCulture);
+            }
+        }
+        
+        public static string WarenLagerWMS_WarenLagerLöschen_rbAusbuchen_CheckedChanged_Label_AlleBeständeEntfernt {
+            get {
+                return ResourceManager.GetString("WarenLagerWMS_WarenLagerLöschen_rbAusbuchen_CheckedChanged_Label_AlleBeständeEntfernt", resourceCulture);
+            }
+        }
+        
+        public static string WarenLagerWMS_WarenLagerLöschen_rbUmbuchen_CheckedChanged_label_AlleBeständeWerdenAufZiellagergebucht {
+            get {
+                return ResourceManager.GetString("WarenLagerWMS_WarenLagerLöschen_rbUmbuchen_CheckedChanged_label_AlleBeständeWerdenAufZiellagergebucht", resourceCulture);
+            }
+        }
+        
+        public static string WarenLagerWMS_WarenLagerLöschen_ErrorMessage_LöschenVerbotenPicklistenVorhanden {
+            get {
+                return ResourceManager.GetString("WarenLagerWMS_WarenLagerLöschen_ErrorMessage_LöschenVerbotenPicklistenVorhanden", resourceCulture);
+            }
+        }
+        
+        public static string WarenLagerWMS_WarenLagerLöschen_cylatroDialogFooter1_ClickedOK_SollDasWarenlagerGelöschtwerden {
+            get {
+                return ResourceManager.GetString("WarenLagerWMS_WarenLagerLöschen_cylatroDialogFooter1_ClickedOK_SollDasWarenlagerGelöschtwerden", resourceCulture);
+            }
+        }
+        
+        public static string WarenLagerWMS_WarenLagerLöschen_cylatroDialogFooter1_ClickedOK_ArtikelbeständeWerdenAusgebucht {
+            get {
+                return ResourceManager.GetString("WarenLagerWMS_WarenLagerLöschen_cylatroDialogFooter1_ClickedOK_ArtikelbeständeWerdenAusgebucht", resourceCulture);
+            }
+        }
+        
+        public static string WarenLagerWMS_WarenLagerLöschen_cylatroDialogFooter1_ClickedOK_ArtikelbeständeWerdenUmgebucht {
+            get {
+                return ResourceManager.GetString("WarenLagerWMS_WarenLagerLöschen_cylatroDialogFooter1_ClickedOK_ArtikelbeständeWerdenUmgebucht", resourceCulture);
+            }
+        }
+        
+        public static string WarenLagerWMS_WarenLagerLöschen_ErrorMessage_FehlerBeimInitialisierenZiellager {
+            get {
+                return ResourceManager.GetString("WarenLagerWMS_WarenLagerLöschen_ErrorMessage_FehlerBeimInitialisierenZiellager", resourceCulture);
+            }
+        }
+        
+        public static string WarenLagerWMS_WarenLagerLöschen_ErrorMessage_KeineBuchungsartGewählt {
+            get {
+                return ResourceManager.GetString("WarenLagerWMS_WarenLagerLöschen_ErrorMessage_KeineBuchungsartGewählt", resourceCulture);
+            }
+        }
+        
+        public static string WarenLagerWMS_WarenLagerLöschen_ErrorMessage_oWorker_DoBuchen_LagerGelöscht {
+            get {
+                return ResourceManager.GetString("WarenLagerWMS_WarenLagerLöschen_ErrorMessage_oWorker_DoBuchen_LagerGelöscht", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,106 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tWarenLagerFulfillmentDienstleister: wie ein Fulfillment-Lager seine Aufträge an den
+    /// Dienstleister gibt (Lieferschein und Fulfillment-Formular, je gedruckt, gefaxt oder gemailt).
+    /// </summary>
+    public class cylatroWarenlagerfulfillmentdienstleister : cylatroObject
+    {
+        public cylatroWarenlagerfulfillmentdienstleister()
+            : base("tWarenLagerFulfillmentDienstleister", "kWarenLager")
+        {
+        }
+
+        /// <summary>Lädt den Dienstleister des Lagers.</summary>
+        public cylatroWarenlagerfulfillmentdienstleister(int kWarenLager)
+            : this()
+        {
+            fillFromDB(kWarenLager);
+        }
+
+        public int kWarenLager
+        {
+            get { return getInt("kWarenLager"); }
+            set { set("kWarenLager", value); }
+        }
+
+        /// <summary>0: ein eigener Dienstleister; 1: der Marktplatz.</summary>
+        public int kFulfillmentDienstleister
+        {
+            get { return getInt("kFulfillmentDienstleister"); }
+            set { set("kFulfillmentDienstleister", value); }
+        }
+
+        public int nDruckLieferschein
+        {
+            get { return getInt("nDruckLieferschein"); }
+            set { set("nDruckLieferschein", value); }
+        }
+
+        public int nFaxLieferschein
+        {
+            get { return getInt("nFaxLieferschein"); }
+            set { set("nFaxLieferschein", value); }
+        }
+
+        public int nMailLieferschein
+        {
+            get { return getInt("nMailLieferschein"); }
+            set { set("nMailLieferschein", value); }
+        }
+
+        public int nDruckFF
+        {
+            get { return getInt("nDruckFF"); }
+            set { set("nDruckFF", value); }
+        }
+
+        public int nFaxFF
+        {
+            get { return getInt("nFaxFF"); }
+            set { set("nFaxFF", value); }
+        }
+
+        public int nMailFF
+        {
+            get { return getInt("nMailFF"); }
+            set { set("nMailFF", value); }
+        }
+
+        public int kFormularDraderioLieferschein
+        {
+            get { return getInt("kFormularDraderioLieferschein"); }
+            set { set("kFormularDraderioLieferschein", value); }
+        }
+
+        public int kFormularFF
+        {
+            get { return getInt("kFormularFF"); }
+            set { set("kFormularFF", value); }
+        }
+
+        /// <summary>Das Formular des Lieferscheins; ein leeres, wenn keins gewählt ist.</summary>
+        public cylatroFormular LieferscheinFormular
+        {
+            get { return Formular(kFormularDraderioLieferschein); }
+            set { kFormularDraderioLieferschein = value?.kFormular ?? 0; }
+        }
+
+        /// <summary>Das Formular, mit dem der Auftrag an den Dienstleister geht; ein leeres, wenn keins gewählt ist.</summary>
+        public cylatroFormular FulfillmentFormular
+        {
+            get { return Formular(kFormularFF); }
+            set { kFormularFF = value?.kFormular ?? 0; }
+        }
+
+        private static cylatroFormular Formular(int kFormular)
+        {
+            var oFormular = new cylatroFormular();
+            if (kFormular > 0)
+            {
+                oFormular.fillFromDB(kFormular);
+            }
+            return oFormular;
+        }
+    }
+}
