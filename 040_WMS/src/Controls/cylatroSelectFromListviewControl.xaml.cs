@@ -45,6 +45,34 @@ namespace WMS.Controls
             this.InitialFocus = this.tbItem;
         }
 
+        /// <summary>
+        /// Fills the dialog: its title and two lines of text, the rows of <paramref name="lObjekte"/> grouped by the value of
+        /// <paramref name="cSpalte"/> (the value a choice gives, cValue), the entry box with <paramref name="cVorgabe"/>
+        /// (shown only with <paramref name="bEingabe"/>) and the buttons' texts (an empty text keeps a button's own; the
+        /// option button shows only with a text of its own).
+        /// </summary>
+        public void InitControl(ControlMode eMode, System.Collections.Generic.IEnumerable<cylatroObject> lObjekte, string cSpalte, string cTitel, string cInhalt,
+            string cInhalt2, string cVorgabe, string cZurueck, string cOk, string cOpt1, bool bEingabe)
+        {
+            this.oAktivMode = eMode;
+            this.tbTitle.Text = cTitel;
+            this.tbInhalt.Text = cInhalt;
+            this.tbInhalt2.Text = cInhalt2;
+            this.tbItem.Text = cVorgabe ?? "";
+            this.tbItem.Visibility = bEingabe ? Visibility.Visible : Visibility.Collapsed;
+            if (!string.IsNullOrEmpty(cZurueck))
+                this.btZurück.Text = cZurueck;
+            if (!string.IsNullOrEmpty(cOk))
+                this.btOk.Text = cOk;
+            this.btOpt1.Text = cOpt1 ?? "";
+            this.btOpt1.Visibility = string.IsNullOrEmpty(cOpt1) ? Visibility.Collapsed : Visibility.Visible;
+
+            var lZeilen = lObjekte.ToList();
+            foreach (cylatroObject oZeile in lZeilen)
+                oZeile.AddVirtualProperty("cValue", oZeile.GetStringOrDefault(cSpalte, ""));
+            this.lvItems.ItemsSource = lZeilen.GroupBy(oZeile => oZeile.GetStringOrDefault("cValue", "")).ToList();
+        }
+
         private void btOk_Click(object sender, RoutedEventArgs e)
         {
             // Tag stays true whenever the control closes through OK, and is reset to false only
