@@ -18,6 +18,11 @@ using prireTec.classes.solsaTec;
 
 namespace melveFen.Tests
 {
+    /// <summary>
+    /// The manual supplier order (Forms/Beschaffung/LieferantenBestellungManuellEx), as the purchasing lists open it: a new order
+    /// for a supplier and an order edited, saved through the record layer; and the rules of its positions (the surcharges, the
+    /// positions written back).
+    /// </summary>
     [TestFixture]
     public class LieferantenBestellungManuellTests
     {
@@ -38,6 +43,8 @@ namespace melveFen.Tests
         [SetUp]
         public void SetUp()
         {
+            // The user's rights are read again from the test's connection: none.
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
             WawiKernStartup.Run(0, false);
             DiContainer.Instance.LoadModules(new[] { new TestModule(_messages) });
             // The global options (tOptions) are read on the other connection: none set.
@@ -56,6 +63,7 @@ namespace melveFen.Tests
         {
             DB.Verbindung = DB.ConnectionFactory;
             DB.DatabaseConnectionFactory = _factory;
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
         }
 
         private static DataTable Spalten(params string[] columns)
@@ -65,6 +73,19 @@ namespace melveFen.Tests
                 table.Columns.Add(column, typeof(string));
             return table;
         }
+
+        /// <summary>The columns of the supplier orders' tables (the record layer reads them once per table and run).</summary>
+        private static readonly Dictionary<string, string[]> Spaltenliste = new Dictionary<string, string[]>
+        {
+            { "tLieferantenBestellungLieferant", new[] { "kLieferantenBestellungLieferant", "kLieferant", "cFirma", "cStrasse", "cPLZ", "cOrt", "cLandISO", "cMail" } },
+            { "tLieferantenBestellungLA", new[] { "kLieferantenBestellungLA", "cFirma", "cStrasse", "cPLZ", "cOrt", "cLandISO" } },
+            { "tLieferantenBestellungRA", new[] { "kLieferantenBestellungRA", "cFirma", "cStrasse", "cPLZ", "cOrt" } },
+            { "tLieferantenBestellung", new[] { "kLieferantenBestellung", "kLieferant", "kLieferantenBestellungLieferant", "kLieferantenBestellungLA", "kLieferantenBestellungRA",
+                "cEigeneBestellnummer", "nStatus", "kLager", "kKunde", "kFirma", "cWaehrungISO", "fFaktor", "kBenutzer", "dErstellt", "dLieferdatum", "cInternerKommentar",
+                "cBezugsAuftragsNummer" } },
+            { "tLieferantenBestellungPos", new[] { "kLieferantenBestellungPos", "kLieferantenBestellung", "nPosTyp", "cArtNr", "cName", "fMenge", "fEKNetto", "nSort" } },
+            { "tLieferantenBestellungLock", new[] { "kLieferantenBestellungLock", "kLieferantenBestellung", "kBenutzer", "nSperreDurch", "dZeitstempel" } },
+        };
 
         /// <summary>The supplier 4 (delivers to warehouse 2 by default), warehouse 2, the own company 1, the countries and the currency.</summary>
         private static DataTable Stammdaten(string sql)
@@ -88,17 +109,8 @@ namespace melveFen.Tests
         {
             var fake = new FakeConnection((sql, p) =>
             {
-                if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungLieferant")
-                    return Spalten("kLieferantenBestellungLieferant", "kLieferant", "cFirma", "cStrasse", "cPLZ", "cOrt", "cLandISO", "cMail");
-                if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungLA")
-                    return Spalten("kLieferantenBestellungLA", "cFirma", "cStrasse", "cPLZ", "cOrt", "cLandISO");
-                if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungRA")
-                    return Spalten("kLieferantenBestellungRA", "cFirma", "cStrasse", "cPLZ", "cOrt");
-                if (sql == "SELECT TOP 0 * FROM tLieferantenBestellung")
-                    return Spalten("kLieferantenBestellung", "kLieferant", "kLieferantenBestellungLieferant", "kLieferantenBestellungLA", "kLieferantenBestellungRA",
-                        "cEigeneBestellnummer", "nStatus", "kLager", "kKunde", "kFirma", "cWaehrungISO", "fFaktor", "kBenutzer", "dErstellt", "dLieferdatum");
-                if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungPos")
-                    return Spalten("kLieferantenBestellungPos", "kLieferantenBestellung", "nPosTyp", "cArtNr", "cName", "fMenge", "fEKNetto", "nSort");
+                if (sql.StartsWith("SELECT TOP 0 * FROM tLieferantenBestellung", StringComparison.Ordinal))
+                    return Spalten(Spaltenliste[sql.Substring("SELECT TOP 0 * FROM ".Length)]);
                 if (sql.StartsWith("INSERT INTO tLieferantenBestellungLieferant (", StringComparison.Ordinal))
                     return FakeConnection.Row("kLieferantenBestellungLieferant", 11);
                 if (sql.StartsWith("INSERT INTO tLieferantenBestellungLA (", StringComparison.Ordinal))
@@ -154,6 +166,128 @@ namespace melveFen.Tests
             Assert.That(fake.Inserted("tLieferantenBestellungPos", "kLieferantenBestellung"), Is.EqualTo(21));
             Assert.That(fake.Inserted("tLieferantenBestellungPos", "nPosTyp"), Is.EqualTo((int)cylatroLieferantenbestellungposBase.Positionstypen.Freiposition));
             Assert.That(fake.Sent("INSERT INTO tLieferantenBestellungPos (").Count, Is.EqualTo(1));
+        }
+
+        /// <summary>Order 21 (state <paramref name="nStatus"/>) of supplier 4 into warehouse 2 with position 31, saved under the keys given.</summary>
+        private static FakeConnection BestehendeBestellung(int nStatus)
+        {
+            return new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellung WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellung", 21, "kLieferant", 4, "kLieferantenBestellungLieferant", 11, "kLieferantenBestellungLA", 12,
+                        "kLieferantenBestellungRA", 13, "cEigeneBestellnummer", "B-21", "nStatus", nStatus, "kLager", 2, "kFirma", 1, "cInternerKommentar", "alt");
+                if (sql.StartsWith("SELECT tLieferantenBestellungPos.*", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM tLieferantenBestellungPos WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellungPos", 31, "kLieferantenBestellung", 21, "kArtikel", 0, "nPosTyp", 2, "cArtNr", "F-1", "cName", "Holz",
+                        "fMenge", 2.0, "fMengeGeliefert", 0.0, "fEKNetto", 3.0, "nSort", 1, "nLagerAktiv", 0);
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungLieferant WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellungLieferant", 11, "kLieferant", 4, "cFirma", "Holz AG");
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungRA WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellungRA", 13, "cFirma", "Eigen GmbH");
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungLA WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellungLA", 12, "cOrt", "Berlin");
+                if (sql.StartsWith("SELECT TOP 0 * FROM tLieferantenBestellung", StringComparison.Ordinal))
+                    return Spalten(Spaltenliste[sql.Substring("SELECT TOP 0 * FROM ".Length)]);
+                if (sql.StartsWith("INSERT INTO tLieferantenBestellungPos (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellungPos", 32);
+                if (sql.StartsWith("INSERT INTO tLieferantenBestellungLock (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellungLock", 41);
+                return Stammdaten(sql);
+            });
+        }
+
+        private static DialogResult Bearbeite(FakeConnection fake, params string[] buttons)
+        {
+            DB.Verbindung = () => fake;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<LieferantenBestellungManuellEx>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                ((TextBox)form.Controls.Find("tbInternerKommentar", true).Single()).Text = "neu";
+                foreach (string button in buttons)
+                    ((Button)form.Controls.Find(button, true).Single()).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                using (var form = LieferantenBestellungManuellEx.CreateEditInstance(new cylatroLieferantenbestellung(21)))
+                {
+                    return form.ShowDialog();
+                }
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void EditOrder_InWork_SavesTheOrderAndItsPositions_AndTheUsersLockIsSetAndLifted()
+        {
+            var fake = BestehendeBestellung((int)galviVia.Status.Wartend);
+
+            Assert.That(Bearbeite(fake, "btnFreiposition", "btnBestellen"), Is.EqualTo(DialogResult.OK));
+
+            Assert.That(fake.Inserted("tLieferantenBestellungLock", "kLieferantenBestellung"), Is.EqualTo(21), "the order is locked while it is edited");
+            Assert.That(fake.Updated("tLieferantenBestellung", "cInternerKommentar"), Is.EqualTo("neu"));
+            Assert.That(fake.Updated("tLieferantenBestellungPos", "cName"), Is.EqualTo("Holz"), "the stored position is written back");
+            Assert.That(fake.Inserted("tLieferantenBestellungPos", "kLieferantenBestellung"), Is.EqualTo(21), "the free position is added to the order");
+            Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungPos").Count, Is.EqualTo(0), "no position was removed");
+            Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungLock").Count, Is.EqualTo(1), "the lock is lifted on closing");
+        }
+
+        [Test]
+        public void ExtraPositions_SurchargeBelowTheMinimumOrderValue_FreightBelowTheFreeShippingValue_AndNoneWhenNotAutomatic()
+        {
+            DB.Verbindung = () => new FakeConnection((sql, p) => sql.StartsWith("SELECT * FROM tLieferant WHERE", StringComparison.Ordinal)
+                ? FakeConnection.Row("kLieferant", 4, "fMindestbestellwert", 100.0, "fMindermengenzuschlag", 5.0, "fFrachtkosten", 7.0, "fVersandfreiAb", 50.0)
+                : null);
+            var bestellung = new cylatroLieferantenbestellung { kLieferant = 4 };
+            var position = bestellung.PositionenAlt.AddFreiPosition(null);
+            position.fEKNetto = 60;
+
+            Assert.That(bestellung.CalculateExtraPositions(false), Is.Empty, "not automatic: nothing is added");
+            Assert.That(bestellung.CalculateExtraPositions(true).Select(p => p.nPosTyp + " " + p.fEKNetto),
+                Is.EqualTo(new[] { "Mindermengenzuschlag 5" }), "60 is below the minimum order value 100 but above the free-shipping value 50");
+
+            position.fEKNetto = 40;
+            Assert.That(bestellung.CalculateExtraPositions(true).Select(p => p.nPosTyp + " " + p.fEKNetto),
+                Is.EquivalentTo(new[] { "Mindermengenzuschlag 5", "Versandkosten 7" }), "the surcharges themselves do not count towards the values");
+            Assert.That(bestellung.PositionenAlt.Count, Is.EqualTo(3), "each surcharge stands once");
+
+            position.fEKNetto = 120;
+            Assert.That(bestellung.CalculateExtraPositions(true), Is.Empty, "both are taken away again");
+        }
+
+        [Test]
+        public void SyncWithDatabase_DeletesTheStoredPositionsThatWereRemoved_InsertsTheNewAndUpdatesTheRest()
+        {
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungPos WHERE", StringComparison.Ordinal))
+                {
+                    var table = FakeConnection.Row("kLieferantenBestellungPos", 31, "kLieferantenBestellung", 21);
+                    table.Rows.Add(32, 21);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT TOP 0 * FROM tLieferantenBestellung", StringComparison.Ordinal))
+                    return Spalten(Spaltenliste[sql.Substring("SELECT TOP 0 * FROM ".Length)]);
+                if (sql.StartsWith("INSERT INTO tLieferantenBestellungPos (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellungPos", 33);
+                return null;
+            });
+            DB.Verbindung = () => fake;
+            var positionen = cylatroLieferantenbestellungposList.FindByLieferantenBestellung(21);
+            positionen.RemoveAll(p => p.kLieferantenBestellungPos == 32);
+            positionen.Add(new cylatroLieferantenbestellungpos { kLieferantenBestellung = 21, cName = "neu" });
+
+            positionen.SyncWithDatabase();
+
+            Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungPos").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 32 }));
+            Assert.That(fake.Sent("UPDATE tLieferantenBestellungPos").Count, Is.EqualTo(1));
+            Assert.That(fake.Inserted("tLieferantenBestellungPos", "cName"), Is.EqualTo("neu"));
         }
     }
 }

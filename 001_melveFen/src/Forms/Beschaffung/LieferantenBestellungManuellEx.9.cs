@@ -20,7 +20,12 @@ namespace melveFen.Forms.Beschaffung
 {
     public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
     {
-        private static readonly Type[] _excludedLockTypes = [typeof(cylatroTextBox)];
+        /// <summary>
+        /// Stay enabled when the order is locked: the text boxes, and the containers (the form itself, panels and group boxes; as
+        /// the repeat in .11.cs lists them), since a disabled container disables the controls left editable in it, and a disabled
+        /// form cannot be shown as a dialog.
+        /// </summary>
+        private static readonly Type[] _excludedLockTypes = [typeof(cylatroTextBox), typeof(Panel), typeof(GroupBox), typeof(Form)];
 
         /// <summary>
         /// Children are handled before the exclusion check, so controls inside an excluded
@@ -33,8 +38,8 @@ namespace melveFen.Forms.Beschaffung
                 LockControls(c);
             }
 
-            // A control is left editable if its name is listed or its type is cylatroTextBox or
-            // derives from it.
+            // A control is left editable if its name is listed or its type is one of the excluded
+            // types or derives from one.
             if (_excludedLockControls.Contains(control.Name) || _excludedLockTypes.Any(a => a.IsAssignableFrom(control.GetType())))
             {
                 return;

@@ -220,10 +220,10 @@ namespace prireTec.classes.solsaTec
             return oPosition;
         }
 
-        /// <summary>Setzt eine freigegebene oder abgeschickte Bestellung wieder in Bearbeitung (offen), damit sie neu ausgegeben wird.</summary>
+        /// <summary>Setzt die Bestellung in den Stand "Bestellung in Bearbeitung".</summary>
         public void setzeStatusInBearbeitung()
         {
-            SetStatus(Status.BESTELLUNG_STATUS_OFFEN);
+            SetStatus(Status.BestellungInBearbeitung);
         }
 
         /// <summary>Meldet die neu angelegte Bestellung an die Empfänger der Ereignisse (Workflows); mit <paramref name="bStatus"/> auch ihren Stand.</summary>
