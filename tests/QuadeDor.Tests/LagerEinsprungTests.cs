@@ -430,6 +430,34 @@ namespace QuadeDor.Tests
             }
         }
 
+        [Test]
+        public void WarenlagerLoeschen_WhileAReceiptOfTheWarehouseIsOnAPickList_RefusesAndBooksNothing()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE"))
+                    return FakeConnection.Row("kWarenLager", 4, "cName", "Halle 2");
+                if (sql.Contains("JOIN tPicklistePos"))
+                    return FakeConnection.Row("kWarenLagerEingang", 70, "kArtikel", 5, "kWarenLagerPlatz", 9);
+                return null;
+            });
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+
+            using (var dialog = new melveFen.Forms.Einstellungen.Lager.WarenlagerLoeschen(4, Enumerable.Empty<prireTec.classes.solsaTec.cylatroWarenlager>()))
+            {
+                dialog.Show();
+                var texte = new List<string>();
+                var meldungen = SchliesseDialoge(() => ((Button)dialog.Controls.Find("btnOK", true).Single()).PerformClick(),
+                    meldung => texte.AddRange(Alle<Control>(meldung).Select(c => c.Text)));
+
+                Assert.That(meldungen, Has.Count.EqualTo(1));
+                // The refusal is a message with OK alone (Mono draws its text); the question before booking has Yes, No and Cancel.
+                Assert.That(texte, Is.EqualTo(new[] { "OK" }));
+                Assert.That(fake.Statements.Select(s => s.Key), Has.None.StartWith("DELETE").And.None.StartWith("UPDATE").And.None.StartWith("INSERT"));
+                Assert.That(dialog.Enabled && dialog.DialogResult == DialogResult.None, Is.True);
+            }
+        }
+
         /// <summary>The controls of a type anywhere in the window.</summary>
         private static IEnumerable<T> Alle<T>(Control parent) where T : Control
         {
