@@ -66,7 +66,8 @@ namespace melveFen.Forms.Binder
         /// <summary>
         /// Binds a data property to the value of <paramref name="control"/>: Checked of a check box or radio button,
         /// Value of a numeric field or date picker, the data source of a control that shows the value (a user control of
-        /// a part of the data), the [BindingTarget] property of another control, else its Text.
+        /// a part of the data), the [BindingTarget] property of another control, else the Value of a bindable control
+        /// (IBindableControl), else its Text.
         /// Returns the binder, so that several bindings can follow one another.
         /// </summary>
         public SimpleObjectBinder<TData> Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, Control control)
@@ -260,6 +261,8 @@ namespace melveFen.Forms.Binder
 
             return control.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                        .FirstOrDefault(p => p.IsDefined(typeof(BindingTargetAttribute), true))
+                   ?? control.GetType().GetInterfaces()
+                             .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IBindableControl<>))?.GetProperty(nameof(IBindableControl<object>.Value))
                    ?? typeof(Control).GetProperty(nameof(Control.Text));
         }
 
@@ -284,6 +287,9 @@ namespace melveFen.Forms.Binder
                     return;
                 case ComboBox oComboBox when oComboBox.DropDownStyle == ComboBoxStyle.DropDownList:
                     oComboBox.SelectedIndexChanged += handler;
+                    return;
+                case IBindableControl oBindable:
+                    oBindable.ValueChanged += (sender, e) => handler(sender, e);
                     return;
             }
 

@@ -29,7 +29,7 @@ namespace melveFen.Forms.Templates
         private GroupBox gbVorschau;
         private CYLATRO.Wawi.Style.Controls.DotLiquidTextControl.PlainTemplateControl ctrlTemplate;
         private TemplateEditor.Preview.MultiPreviewControl ctrlPreview;
-        private Timer refreshTimer;
+        private System.Windows.Forms.Timer refreshTimer;
         private SplitContainer splitContainerMain;
         private PropertyExplorerControl propertyExplorerControl;
 

@@ -10,5 +10,11 @@ namespace lanvaFen.Linq
         {
             return source.FirstOrDefault() ?? new T();
         }
+
+        /// <summary>Eine Folge, die nur das Element enthält.</summary>
+        public static IEnumerable<T> Yield<T>(this T item)
+        {
+            yield return item;
+        }
     }
 }

@@ -113,7 +113,7 @@ namespace melveFen.Forms.Templates.TemplateEditor
 
 				string renderResult = null;
 
-				return _template.Render(_renderData, ref renderResult)
+				return _template.Render(_renderData, out renderResult)
 					? new TaskResult(renderResult)
 					: new TaskResult(renderResult, _template.Errors);
 			}

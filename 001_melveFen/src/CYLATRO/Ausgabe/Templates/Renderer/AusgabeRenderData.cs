@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using System.Linq;
+using prireTec.Templates.Renderer;
+
+namespace CYLATRO.Ausgabe.Templates.Renderer
+{
+    /// <summary>
+    /// The data an output template is rendered with: the readable properties of its design object, under their own
+    /// names (so a template reads <c>{{Kunde.cMail}}</c> from an object with a property Kunde).
+    /// </summary>
+    public sealed class AusgabeRenderData : IRenderData
+    {
+        public AusgabeRenderData(object designObjekt)
+        {
+            DesignObjekt = designObjekt;
+        }
+
+        public object DesignObjekt { get; }
+
+        public IEnumerable<KeyValuePair<string, object>> Variables =>
+            DesignObjekt?.GetType().GetProperties().Where(pi => pi.CanRead && pi.GetIndexParameters().Length == 0)
+                         .Select(pi => new KeyValuePair<string, object>(pi.Name, pi.GetValue(DesignObjekt)))
+            ?? Enumerable.Empty<KeyValuePair<string, object>>();
+    }
+}

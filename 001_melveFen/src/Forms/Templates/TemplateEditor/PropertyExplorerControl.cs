@@ -1,0 +1,98 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using melveFen.Forms.Templates.Resources;
+using prireTec.Templates.Renderer;
+using privaNix;
+
+namespace melveFen.Forms.Templates.TemplateEditor
+{
+    /// <summary>
+    /// The fields a template can read: the variables of the render data as a tree, opened down the properties of their
+    /// types. A double click hands on the field's DotLiquid expression (<c>{{ Kunde.cMail }}</c>).
+    /// </summary>
+    [ToolboxItem(false)]
+    public class PropertyExplorerControl : cylatroUserControl
+    {
+        private readonly TreeView _tree = new TreeView { Dock = DockStyle.Fill };
+
+        public PropertyExplorerControl()
+        {
+            Controls.Add(_tree);
+            _tree.BeforeExpand += (sender, e) => AddChildren(e.Node);
+            _tree.NodeMouseDoubleClick += (sender, e) =>
+                                          {
+                                              if (e.Node.Tag is Type)
+                                              {
+                                                  PropertyDoubleClicked?.Invoke("{{ " + GetPath(e.Node) + " }}");
+                                              }
+                                          };
+        }
+
+        /// <summary>Raised with the expression of the field the user double-clicked.</summary>
+        public event Action<object> PropertyDoubleClicked;
+
+        /// <summary>Kept for the designer; the tree shows no info dialog.</summary>
+        public bool CollapsedInfoDialog { get; set; }
+
+        /// <summary>Shows the variables of <paramref name="renderData"/> (none for null).</summary>
+        public void SetRenderData(IRenderData renderData)
+        {
+            _tree.BeginUpdate();
+            _tree.Nodes.Clear();
+            TreeNode root = _tree.Nodes.Add(TemplatesResources.PropertyExplorerControl_Variablen);
+            foreach (KeyValuePair<string, object> variable in renderData?.Variables ?? Enumerable.Empty<KeyValuePair<string, object>>())
+            {
+                AddNode(root.Nodes, variable.Key, variable.Value?.GetType() ?? typeof(object));
+            }
+
+            root.Expand();
+            _tree.EndUpdate();
+        }
+
+        private static void AddNode(TreeNodeCollection nodes, string name, Type type)
+        {
+            TreeNode node = nodes.Add(name);
+            node.Tag = type;
+            if (!IsSimple(type))
+            {
+                // A placeholder makes the node expandable; its properties are read when it opens.
+                node.Nodes.Add(string.Empty);
+            }
+        }
+
+        private static void AddChildren(TreeNode node)
+        {
+            if (!(node.Tag is Type type) || node.Nodes.Count != 1 || node.Nodes[0].Tag != null)
+            {
+                return;
+            }
+
+            node.Nodes.Clear();
+            foreach (PropertyInfo property in type.GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0).OrderBy(p => p.Name))
+            {
+                AddNode(node.Nodes, property.Name, property.PropertyType);
+            }
+        }
+
+        /// <summary>The dotted path of a field below the root node of the variables.</summary>
+        private static string GetPath(TreeNode node)
+        {
+            List<string> names = new List<string>();
+            for (TreeNode current = node; current?.Tag is Type; current = current.Parent)
+            {
+                names.Insert(0, current.Text);
+            }
+
+            return string.Join(".", names);
+        }
+
+        private static bool IsSimple(Type type) =>
+            type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(object)
+            || typeof(IEnumerable).IsAssignableFrom(type) || Nullable.GetUnderlyingType(type) != null;
+    }
+}

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+namespace prireTec.Templates.Renderer
+{
+    /// <summary>
+    /// Supplies the name/value pairs a template is rendered with.
+    /// </summary>
+    public interface IRenderData
+    {
+        IEnumerable<KeyValuePair<string, object>> Variables { get; }
+    }
+}
