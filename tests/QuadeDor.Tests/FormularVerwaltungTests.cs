@@ -18,7 +18,8 @@ namespace QuadeDor.Tests
     /// <summary>
     /// The template management as 036 CYLATRO_FormularVerwaltung opens it (001 Ausgabe/Vorlagenverwaltung) on a faked
     /// connection: the template sets of Report.tVorlagenset under their types, a set's templates from the template
-    /// repository (Report.tVorlage), and OK writes the sets and their printers.
+    /// repository (Report.tVorlage), and OK writes the sets and their printers; a mail template opens in its mail dialog,
+    /// and its edited text is written with the template.
     /// </summary>
     [TestFixture]
     public class FormularVerwaltungTests
@@ -105,6 +106,72 @@ namespace QuadeDor.Tests
             Assert.That(vorlagen, Is.EqualTo(new[] { "Rechnung mit Logo" }));
             Assert.That(spalten, Has.Member("Hauptfirma"));
             Assert.That(gespeichert.Select(e => e.VorlagensetId + " " + e.Druckername1 + " x" + e.Kopien1), Is.EqualTo(new[] { "1 <Standarddrucker> x1", "2 <Standarddrucker> x1" }));
+        }
+
+        [Test]
+        public void FormularVerwaltung_EditingAMailTemplate_OpensItsMailDialogAndOkSavesTheEditedText()
+        {
+            var vorlage = new Vorlage("Rechnung per Mail", Vorlagentypen.Mailen, Vorlagensettyp.Rechnung, new VorlageListLabel(Guid.NewGuid().ToString())) { VorlagensetId = 1, FirmaId = 1 };
+            vorlage.Mailen.Template.BodyPlain = "Alter Text";
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) }
+            });
+            var geschrieben = new List<string>();
+            _connection.When(c => c.ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()))
+                .Do(call => geschrieben.Add((string)call[1].GetType().GetProperty("Descriptor").GetValue(call[1])));
+
+            string alterText = null;
+            EventHandler idle = null;
+            Exception fehler = null;
+            idle = (sender, e) =>
+            {
+                try
+                {
+                    Form mail = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "VorlagenverwaltungVorlageMailenForm");
+                    if (mail != null && alterText == null)
+                    {
+                        // The mail dialog of the template: its text is edited and saved.
+                        var text = (melveFen.Forms.Templates.TemplateEditor.TemplateEditorControl)mail.Controls.Find("tplBodyPlain", true).Single();
+                        alterText = text.Value;
+                        text.Value = "Ihre Rechnung {{ Id }}";
+                        ((privaNix.cylatroDialogFooter)mail.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Save).PerformClick();
+                        return;
+                    }
+
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Enabled && f.Name == "VorlagenverwaltungForm");
+                    if (form == null)
+                        return;
+                    if (alterText != null)
+                    {
+                        Application.Idle -= idle;
+                        ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        return;
+                    }
+
+                    var tree = (TreeView)form.Controls.Find("tvVorlagensets", true).Single();
+                    tree.SelectedNode = Alle(tree.Nodes).Single(node => node.Text == "Rechnung").Nodes[0];
+                    var tabs = (TabControl)form.Controls.Find("tcEinstellungen", true).Single();
+                    tabs.SelectedTab = tabs.TabPages["tpMailen"];
+                    var liste = (ListView)tabs.SelectedTab.Controls.Find("lvVorlagen", true).Single();
+                    liste.Items[0].Selected = true;
+                    ((Button)tabs.SelectedTab.Controls.Find("btnBearbeitenEx", true).Single()).PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                    Application.Idle -= idle;
+                    foreach (Form offen in Application.OpenForms.Cast<Form>().ToList()) offen.Close();
+                }
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(fehler, Is.Null, fehler?.ToString());
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(alterText, Is.EqualTo("Alter Text"));
+            Assert.That(geschrieben, Has.Some.Contains("Ihre Rechnung {{ Id }}"));
         }
 
         private static IEnumerable<TreeNode> Alle(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(Alle(node.Nodes)));

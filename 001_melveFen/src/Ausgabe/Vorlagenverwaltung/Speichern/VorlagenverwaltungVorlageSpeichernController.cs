@@ -1,10 +1,8 @@
 using melveFen.Classes;
 using melveFen.Ausgabe.Vorlagenverwaltung.Speichern.Forms;
-using CYLATRO.Ausgabe.Templates.Preview;
 using CYLATRO.Ausgabe.Templates.Renderer;
 using CYLATRO.Ausgabe.Vorlagen;
 using CYLATRO.Ausgabe.Vorlagen.Repositories;
-using CYLATRO.Database.Ausgabe.Ausgabestellen;
 
 namespace melveFen.Ausgabe.Vorlagenverwaltung.Speichern
 {

@@ -1,8 +1,6 @@
 using melveFen.Ausgabe.Vorlagenverwaltung.Zugferd.Forms;
 using melveFen.Classes;
-using CYLATRO.Ausgabe.Templates.Preview;
 using CYLATRO.Ausgabe.Templates.Renderer;
-using CYLATRO.Database.Ausgabe.Ausgabestellen;
 using CYLATRO.Database.Ausgabe.Interfaces;
 
 namespace melveFen.Ausgabe.Vorlagenverwaltung.Zugferd

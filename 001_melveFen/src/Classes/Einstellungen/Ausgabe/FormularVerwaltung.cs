@@ -1,14 +1,11 @@
-// Stand-in: the first commit's template management controller Vorlagenverwaltung (a DialogControllerAsync, whose static
-// Run() this is called as) waits on its mail, save and ZUGFeRD dialogs (README); until then this opens its window on its
-// data source and saves on OK as that controller does, without the window's actions.
-using System.Windows.Forms;
-using melveFen.Ausgabe.Vorlagenverwaltung.Forms;
+using melveFen.Ausgabe.Vorlagenverwaltung;
 using melveFen.Ausgabe.Vorlagenverwaltung.Forms.Data;
 
 namespace melveFen.Classes.Einstellungen.Ausgabe
 {
     /// <summary>
-    /// The template management (036 CYLATRO_FormularVerwaltung).
+    /// The template management (036 CYLATRO_FormularVerwaltung): the controller <see cref="Vorlagenverwaltung"/> with
+    /// its window, on the template sets and templates of the database the program is logged in to.
     /// </summary>
     public static class FormularVerwaltung
     {
@@ -18,14 +15,11 @@ namespace melveFen.Classes.Einstellungen.Ausgabe
         /// </summary>
         public static void Run()
         {
-            // Stand-in: the controller's connection, data source and form, shown and saved as DialogControllerAsync does.
-            using (var dataSource = new VorlagenverwaltungDataSource(prireTec.DB.DatabaseConnection()))
-            using (var form = new VorlagenverwaltungForm { DataSource = dataSource })
+            // The data source reads and writes through the program's connection (DB.DatabaseConnection); the controller's
+            // own connection serves its design objects and output elements.
+            using (var vorlagenverwaltung = new Vorlagenverwaltung { DataSource = new VorlagenverwaltungDataSource(prireTec.DB.DatabaseConnection()) })
             {
-                if (form.ShowDialog(CppConnector.CppConnector.Instance.MainWindow) == DialogResult.OK)
-                {
-                    dataSource.SyncToDatabase();
-                }
+                vorlagenverwaltung.ShowDialog();
             }
         }
     }

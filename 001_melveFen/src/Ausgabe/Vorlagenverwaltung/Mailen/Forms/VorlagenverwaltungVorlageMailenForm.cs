@@ -14,6 +14,7 @@ using melveFen.Forms.Templates;
 using prireTec.Attributes;
 using prireTec.Templates;
 using prireTec.Templates.Renderer;
+using CYLATRO.Ausgabe;
 using CYLATRO.Ausgabe.Templates.Renderer;
 using CYLATRO.Ausgabe.Vorlagen;
 

@@ -1,16 +1,12 @@
 using System.ComponentModel;
 using melveFen.Forms;
 using melveFen.Forms.Binder;
-using melveFen.Forms.Dialog;
 using melveFen.Forms.Templates;
 using talteNor.Actions;
 using talteNor.Binding;
-using talteNor.Binding.ChangeTracking;
 using privaNix;
 using privaNix.Dialog;
-using privaNix.Dialog.Buttons;
 using prireTec.Templates.Renderer;
-using prireTec.Templates.SubRenderer;
 
 namespace melveFen.Ausgabe.Vorlagenverwaltung.Speichern.Forms;
 

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using melveFen.Ausgabe.Vorlagenverwaltung.Forms.Data;
-using CYLATRO.Ausgabe.Templates.Preview;
 using CYLATRO.Ausgabe.Vorlagen;
 using CYLATRO.Domain.Base;
 using prireTec.Collections;

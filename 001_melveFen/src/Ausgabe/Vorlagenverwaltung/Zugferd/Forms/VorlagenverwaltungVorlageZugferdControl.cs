@@ -1,4 +1,3 @@
-using melveFen.Ausgabe.Vorlagenverwaltung.Functions;
 using melveFen.Forms.Binder;
 using melveFen.Forms.Templates.TemplateEditor;
 using prireTec.Templates.Renderer;

@@ -1,4 +1,4 @@
-namespace CYLATRO.Ausgabe.Vorlagen
+namespace CYLATRO.Ausgabe.Vorlagen.Repositories
 {
     public static class VorlageOriginExtensions
     {
