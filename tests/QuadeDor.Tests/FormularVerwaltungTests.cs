@@ -19,7 +19,7 @@ namespace QuadeDor.Tests
     /// The template management as 036 CYLATRO_FormularVerwaltung opens it (001 Ausgabe/Vorlagenverwaltung) on a faked
     /// connection: the template sets of Report.tVorlagenset under their types, a set's templates from the template
     /// repository (Report.tVorlage), and OK writes the sets and their printers; a mail template opens in its mail dialog,
-    /// and its edited text is written with the template.
+    /// and its edited text is written with the template; a stored file added to a type is written with its content.
     /// </summary>
     [TestFixture]
     public class FormularVerwaltungTests
@@ -172,6 +172,83 @@ namespace QuadeDor.Tests
             Assert.That(result, Is.EqualTo(0));
             Assert.That(alterText, Is.EqualTo("Alter Text"));
             Assert.That(geschrieben, Has.Some.Contains("Ihre Rechnung {{ Id }}"));
+        }
+
+        [Test]
+        public void FormularVerwaltung_AddingAStoredFile_SavesTheFilesContentUnderItsNameWithTheFilesExtension()
+        {
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>());
+            var geschrieben = new List<(string Descriptor, byte[] Data)>();
+            _connection.When(c => c.ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()))
+                .Do(call => geschrieben.Add(((string)call[1].GetType().GetProperty("Descriptor").GetValue(call[1]), (byte[])call[1].GetType().GetProperty("Data").GetValue(call[1]))));
+            string ordner = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(ordner);
+            string datei = System.IO.Path.Combine(ordner, "agb.pdf");
+            System.IO.File.WriteAllBytes(datei, new byte[] { 37, 80, 68, 70 });
+
+            bool gewaehlt = false;
+            Exception fehler = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                try
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "VorlagenverwaltungAnhaengeForm");
+                    if (dialog != null && !gewaehlt)
+                    {
+                        // The stored file's dialog: a name without extension and the file.
+                        gewaehlt = true;
+                        dialog.Controls.Find("tbName", true).Single().Text = "AGB";
+                        ((privaNix.SelectFileControl)dialog.Controls.Find("ctrlDatei", true).Single()).FileName = datei;
+                        ((privaNix.cylatroDialogFooter)dialog.Controls.OfType<privaNix.cylatroDialogFooter>().Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        return;
+                    }
+
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Enabled && f.Name == "VorlagenverwaltungForm");
+                    if (form == null)
+                        return;
+                    if (gewaehlt)
+                    {
+                        Application.Idle -= idle;
+                        ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        return;
+                    }
+
+                    var tree = (TreeView)form.Controls.Find("tvVorlagensets", true).Single();
+                    tree.SelectedNode = Alle(tree.Nodes).Single(node => node.Text == "Rechnung");
+                    var tabs = (TabControl)form.Controls.Find("tcEinstellungen", true).Single();
+                    tabs.SelectedTab = tabs.TabPages["tpBinaer"];
+                    ((Button)tabs.SelectedTab.Controls.Find("btnAdd", true).Single()).PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                    Application.Idle -= idle;
+                    foreach (Form offen in Application.OpenForms.Cast<Form>().ToList()) offen.Close();
+                }
+            };
+            Application.Idle += idle;
+
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+                Assert.That(fehler, Is.Null, fehler?.ToString());
+                Assert.That(result, Is.EqualTo(0));
+                // The repository stores the content compressed.
+                Assert.That(geschrieben.Where(item => item.Descriptor.Contains("\"Name\":\"AGB.pdf\"")).Select(item => Entpackt(item.Data)).Distinct(), Is.EqualTo(new[] { "%PDF" }));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(ordner, true);
+            }
+        }
+
+        private static string Entpackt(byte[] data)
+        {
+            using (var gzip = new System.IO.Compression.GZipStream(new System.IO.MemoryStream(data), System.IO.Compression.CompressionMode.Decompress))
+            using (var reader = new System.IO.StreamReader(gzip))
+                return reader.ReadToEnd();
         }
 
         private static IEnumerable<TreeNode> Alle(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(Alle(node.Nodes)));

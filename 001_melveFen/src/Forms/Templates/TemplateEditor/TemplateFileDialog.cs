@@ -21,6 +21,7 @@ namespace melveFen.Forms.Templates.TemplateEditor
 
         public TemplateFileDialog()
         {
+            Name = "TemplateFileDialog";
             Text = TemplatesResources.TemplateFileDialog_DateinameFestlegen;
             Width = 700;
             Height = 500;

@@ -16,6 +16,7 @@ namespace melveFen.Ausgabe.Vorlagenverwaltung.Anhaenge.Forms
 
         public VorlagenverwaltungAnhaengeForm()
         {
+            Name = "VorlagenverwaltungAnhaengeForm";
             Text = "Datei";
             Width = 500;
             Height = 200;

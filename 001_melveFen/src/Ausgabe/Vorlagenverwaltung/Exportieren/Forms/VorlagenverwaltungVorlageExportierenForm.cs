@@ -18,6 +18,7 @@ namespace melveFen.Ausgabe.Vorlagenverwaltung.Exportieren.Forms
 
         public VorlagenverwaltungVorlageExportierenForm()
         {
+            Name = "VorlagenverwaltungVorlageExportierenForm";
             Text = "Exportieren";
             Width = 400;
             Height = 150;
