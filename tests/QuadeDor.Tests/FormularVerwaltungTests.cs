@@ -109,10 +109,12 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void FormularVerwaltung_EditingAMailTemplate_OpensItsMailDialogAndOkSavesTheEditedText()
+        public void FormularVerwaltung_EditingAMailTemplate_OpensItsMailDialogAndOkSavesTheEditedTextAndKeepsItsAddresses()
         {
             var vorlage = new Vorlage("Rechnung per Mail", Vorlagentypen.Mailen, Vorlagensettyp.Rechnung, new VorlageListLabel(Guid.NewGuid().ToString())) { VorlagensetId = 1, FirmaId = 1 };
             vorlage.Mailen.Template.BodyPlain = "Alter Text";
+            vorlage.Mailen.Template.Subject = "Rechnung {{ Id }}";
+            vorlage.Mailen.To = "kunde@example.org";
             _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>
             {
                 new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) }
@@ -172,6 +174,8 @@ namespace QuadeDor.Tests
             Assert.That(result, Is.EqualTo(0));
             Assert.That(alterText, Is.EqualTo("Alter Text"));
             Assert.That(geschrieben, Has.Some.Contains("Ihre Rechnung {{ Id }}"));
+            Assert.That(geschrieben, Has.Some.Contains("\"Subject\":\"Rechnung {{ Id }}\""));
+            Assert.That(geschrieben, Has.Some.Contains("\"To\":\"kunde@example.org\""));
         }
 
         [Test]

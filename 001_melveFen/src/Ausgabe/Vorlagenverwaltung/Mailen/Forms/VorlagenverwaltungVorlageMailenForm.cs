@@ -101,6 +101,12 @@ namespace melveFen.Ausgabe.Vorlagenverwaltung.Mailen.Forms
 
 			var binder = this.GetBinder<VorlagenverwaltungVorlageMailenForm, VorlagenverwaltungVorlageMailen>();
 
+			// The combo box lists depend on RenderData through CreateTemplateComboBoxItems, so
+			// RenderData must be set before the binding is initialized, otherwise the lookups run
+			// against null. They are filled before the values are bound: filling a list selects its
+			// first entry, which would replace the bound value.
+			this.InitializeCombobox();
+
 			binder.Bind(ds => ds.Subject, this.tcbSubject);
 			binder.Bind(ds => ds.Empfaenger, this.tcbEmpfaenger);
 			binder.Bind(ds => ds.Blindkopie, this.tcbBlindkopie);
@@ -112,11 +118,6 @@ namespace melveFen.Ausgabe.Vorlagenverwaltung.Mailen.Forms
 			binder.Bind(ds => ds.BodyHtml, this.tplBodyHtml);
 
 			binder.Bind(ds => ds.Signature, cmbSignatur);
-
-			// The combo box lists depend on RenderData through CreateTemplateComboBoxItems, so
-			// RenderData must be set before the binding is initialized, otherwise the lookups run
-			// against null.
-			this.InitializeCombobox();
 		}
 
 		#endregion
