@@ -144,6 +144,12 @@ namespace prireTec.classes.solsaTec
             get { return nLagerplatzVerwaltung == 1; }
         }
 
+        /// <summary>Wahr bei einem Standardlager (ohne Lagerplatzverwaltung, kein Fulfillment-Lager).</summary>
+        public bool IstStandardLager
+        {
+            get { return nLagerplatzVerwaltung == 0 && nFulfillment == 0; }
+        }
+
         private cylatroWarenlageroptionen oWarenlagerOptionen;
 
         /// <summary>Die Optionen des Lagers (tWarenLagerOptionen), beim ersten Lesen geladen.</summary>
