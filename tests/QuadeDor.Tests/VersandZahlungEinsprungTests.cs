@@ -10,7 +10,7 @@ using NUnit.Framework;
 namespace QuadeDor.Tests
 {
     /// <summary>
-    /// The shipping and payment settings as the main program opens them through their entry points, on the record
+    /// The shipping and payment settings, and an order's payments, as the main program opens them through their entry points, on the record
     /// layer's faked connection: each test works the window from Application.Idle, once it is shown.
     /// </summary>
     [TestFixture]
@@ -322,6 +322,49 @@ namespace QuadeDor.Tests
             Func<string, object> geschrieben = spalte => update.Value[System.Text.RegularExpressions.Regex.Match(update.Key, @"\[" + spalte + @"\] = (@p\d+)").Groups[1].Value];
             Assert.That(geschrieben("cVersandartListe"), Is.EqualTo(",5,"));
             Assert.That(geschrieben("cText"), Is.EqualTo("Zerbrechlich"));
+        }
+
+        [Test]
+        public void ZahlungSetzen_ShowsTheOrdersPaymentsAndOpenValue_AndSavesTheNewPaymentThatPaysTheOrder()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tBestellung WHERE"))
+                    return drariLin.Tests.FakeConnection.Row("kBestellung", 7, "cBestellNr", "AU-7");
+                if (sql.StartsWith("SELECT * FROM tZahlungsart"))
+                    return Table(new[] { "kZahlungsart", "cName", "nIstStandard" }, new object[] { 2, "PayPal", 0 }, new object[] { 1, "Vorkasse", 1 });
+                if (sql.StartsWith("SELECT * FROM tZahlung WHERE kBestellung"))
+                    return Table(new[] { "kZahlung", "cName", "fBetrag", "dDatum", "kBestellung" }, new object[] { 40, "PayPal", 50m, new DateTime(2024, 3, 1), parameters["@kBestellung"] });
+                if (sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenAuftrag"))
+                    return drariLin.Tests.FakeConnection.Row("kBestellung", 7, "cBestellNr", "AU-7", "fWertOffen", 69.0);
+                if (sql == "SELECT TOP 0 * FROM tZahlung")
+                    return Table(new[] { "kZahlung", "cName", "dDatum", "fBetrag", "kBestellung", "kBenutzer", "kZahlungsart", "cHinweis", "nZahlungstyp", "nZuweisungstyp" },
+                        new object[] { 0, "", DateTime.Today, 0m, 0, 0, 0, "", 0, 0 }).Clone();
+                if (sql.StartsWith("INSERT INTO tZahlung"))
+                    return drariLin.Tests.FakeConnection.Row("kZahlung", 41);
+                return null;
+            };
+            string[] zahlungen = null;
+            string offen = null;
+            WhenShown<melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.ZahlungSetzenForm>(form =>
+            {
+                zahlungen = Control<ListView>(form, "lvZahlungen").Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
+                offen = Control<Label>(form, "lblOffen").Text;
+                Control<TextBox>(form, "txtHinweis").Text = "Restzahlung";
+                Control<Button>(form, "btnZahlungSetzen").PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_ZahlungSetzen("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(zahlungen, Is.EqualTo(new[] { "PayPal" }));
+            Assert.That(offen, Does.Contain("69"));
+            Assert.That(Convert.ToDecimal(fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(69m));
+            Assert.That(Convert.ToInt32(fake.Inserted("tZahlung", "kBestellung")), Is.EqualTo(7));
+            Assert.That(Convert.ToInt32(fake.Inserted("tZahlung", "kZahlungsart")), Is.EqualTo(1));
+            Assert.That(fake.Inserted("tZahlung", "cName"), Is.EqualTo("Vorkasse"));
+            Assert.That(fake.Inserted("tZahlung", "cHinweis"), Is.EqualTo("Restzahlung"));
+            Assert.That(fake.Sent("UPDATE dbo.tBestellung SET dBezahlt").Single()["@kBestellung"], Is.EqualTo(7));
         }
     }
 }

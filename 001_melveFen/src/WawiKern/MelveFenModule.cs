@@ -99,6 +99,7 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IDispatcherReceiverFactory, DispatcherReceiverFactory>();
             // The new client's migration of the payment matching modules' stored settings into their accounts.
             typeRegistrar.RegisterTypeInstance<IZahlungsabgleichKontoMigrationService, ZahlungsabgleichKontoMigrationService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Zahlungen.IZahlungDialogService, melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.ZahlungDialogService>();
             // The new client's ids of the payment matching's transactions that their provider sends without one.
             typeRegistrar.RegisterTypeInstance<ICustomTransactionIdService, CustomTransactionIdService>();
             // The new client's ids of the payment matching's SEPA transactions.

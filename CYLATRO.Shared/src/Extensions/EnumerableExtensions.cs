@@ -148,6 +148,17 @@ namespace CYLATRO.Shared.Extensions
         }
 
         /// <summary>
+        /// A sequence that holds only the item, or an empty one when it is null.
+        /// </summary>
+        public static IEnumerable<T> YieldIfNotNull<T>(this T item)
+        {
+            if (item != null)
+            {
+                yield return item;
+            }
+        }
+
+        /// <summary>
         /// An array that holds only the item.
         /// </summary>
         public static T[] YieldToArray<T>(this T item)

@@ -227,8 +227,8 @@ public class CppConnector
     // Stand-in: a window of the native main program that the first commit does not hold (Forms/Einstellungen/Freifelder/WarengruppenController, in the build, is only the custom fields' choice of product groups).
     public void Warengruppenverwaltung() => HauptprogrammFenster(nameof(Warengruppenverwaltung));
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
-    public void ZahlungSetzenDialog(int kBestellung) => HauptprogrammFenster(nameof(ZahlungSetzenDialog));
+    /// <summary>Sets the payments of the order (the first commit's <c>ZahlungenActionService.OpenZahlungSetzten</c>).</summary>
+    public void ZahlungSetzenDialog(int kBestellung) => melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.ZahlungenActionService.OpenZahlungSetzten(new CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey(kBestellung));
 
     // Stand-in: until the first commit's delivery note screen Forms/Versand/Lieferschein/LieferscheinGUI comes in (its parts wait on the delivery note records and the output system).
     public void OpenLieferschein(string kBestellung) => HauptprogrammFenster(nameof(OpenLieferschein));

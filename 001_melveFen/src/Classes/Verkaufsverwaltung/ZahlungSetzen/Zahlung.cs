@@ -3,6 +3,7 @@ using CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Zahlungen;
 using prireTec.classes.solsaTec;
 using System.Runtime.CompilerServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Zahlungen;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using melveFen.WawiKern;
 using CYLATRO.Infrastructure.Ioc;
 

@@ -128,20 +128,7 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
                 voucherEinloesung.ZahlungsartKey = voucherEinloesung.ZahlungsartKey ?? Key(zahlung.kZahlungsart, k => new ZahlungsartKey(k));
                 CreateVoucherEinloesungen(new[] { voucherEinloesung });
             }
-            return new VorgangsZahlungModel
-            {
-                Zahlungstyp = (Zahlungstyp)zahlung.nZahlungstyp,
-                ZahlungsartModel = new ZahlungsartModel { ZahlungsartKey = Key(zahlung.kZahlungsart, k => new ZahlungsartKey(k)), ZahlungsartName = zahlung.cName },
-                Datum = zahlung.dDatum ?? DateTime.MinValue,
-                Betrag = zahlung.fBetrag,
-                AuftragKey = Key(zahlung.kBestellung, k => new VerkaufAuftragKey(k)),
-                BenutzerKey = Key(zahlung.kBenutzer, k => new BenutzerKey(k)),
-                Anzahlung = zahlung.IstAnzahlung,
-                Hinweis = zahlung.cHinweis,
-                TransaktionsId = zahlung.cExternalTransactionId,
-                Zuweisungstyp = (Zuweisungstyp)zahlung.nZuweisungstyp,
-                Zuweisungsinfo = zahlung.cZuweisungsinfo
-            };
+            return new VorgangsZahlungModel(zahlung, voucherEinloesung);
         }
 
         /// <summary>Writes each redemption as a new row of its table.</summary>

@@ -7,6 +7,30 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Zahlungen
     /// <inheritdoc cref="IVorgangsZahlungModel"/>
     public class VorgangsZahlungModel : IVorgangsZahlungModel
     {
+        public VorgangsZahlungModel()
+        {
+        }
+
+        /// <summary>
+        /// The payment record as a payment to save: its method, date, amount, order, user, deposit flag, note and
+        /// transaction id. The voucher redeemed with it (<paramref name="voucherEinloesung"/>) is saved by
+        /// <c>IZahlungenActionService.CreateZahlung</c>, not here.
+        /// </summary>
+        public VorgangsZahlungModel(prireTec.classes.solsaTec.cylatroZahlung zahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung)
+        {
+            Zahlungstyp = (Zahlungstyp)zahlung.nZahlungstyp;
+            ZahlungsartModel = new ZahlungsartModel { ZahlungsartKey = zahlung.kZahlungsart.HasValue ? new ZahlungsartKey(zahlung.kZahlungsart.Value) : null, ZahlungsartName = zahlung.cName };
+            Datum = zahlung.dDatum ?? DateTime.MinValue;
+            Betrag = zahlung.fBetrag;
+            AuftragKey = zahlung.kBestellung.HasValue ? new VerkaufAuftragKey(zahlung.kBestellung.Value) : null;
+            BenutzerKey = zahlung.kBenutzer.HasValue ? new BenutzerKey(zahlung.kBenutzer.Value) : null;
+            Anzahlung = zahlung.IstAnzahlung;
+            Hinweis = zahlung.cHinweis;
+            TransaktionsId = zahlung.cExternalTransactionId;
+            Zuweisungstyp = (Zuweisungstyp)zahlung.nZuweisungstyp;
+            Zuweisungsinfo = zahlung.cZuweisungsinfo;
+        }
+
         public string Zuweisungsinfo { get; set; }
 
         public int Zuweisungswertung { get; set; }

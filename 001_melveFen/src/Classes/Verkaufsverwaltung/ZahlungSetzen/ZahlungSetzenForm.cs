@@ -1,0 +1,107 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Data.Contracts.Keys;
+using prireTec;
+using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Zahlungsabgleich;
+
+namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
+{
+    /// <summary>
+    /// The window that sets the payments of an order (not in the first commit; written from <see cref="IZahlung"/>, the
+    /// columns of ZahlungModelBase and <see cref="ZahlungenActionService"/>): the order's payments, its open
+    /// value, and a new payment (method, amount, date, note) that is saved on the order.
+    /// </summary>
+    public class ZahlungSetzenForm : Form
+    {
+        private readonly System.Windows.Forms.ListView lvZahlungen = new System.Windows.Forms.ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, Name = "lvZahlungen" };
+        private readonly Label lblOffen = new Label { AutoSize = true, Name = "lblOffen" };
+        private readonly ComboBox cbZahlungsart = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = nameof(ixdaZa.cName), Width = 160, Name = "cbZahlungsart" };
+        private readonly NumericUpDown nudBetrag = new NumericUpDown { DecimalPlaces = 2, Minimum = -1000000000m, Maximum = 1000000000m, Width = 100, Name = "nudBetrag" };
+        private readonly DateTimePicker dtpDatum = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 100, Name = "dtpDatum" };
+        private readonly TextBox txtHinweis = new TextBox { Width = 200, Name = "txtHinweis" };
+        private readonly Button btnZahlungSetzen = new Button { Text = "Zahlung setzen", AutoSize = true, Name = "btnZahlungSetzen" };
+        private readonly cylatroBestellung _auftrag;
+        private decimal _offen;
+
+        public ZahlungSetzenForm(VerkaufAuftragKey auftragKey)
+        {
+            _auftrag = new cylatroBestellung(auftragKey.kAuftrag);
+            Text = "Zahlung setzen: " + _auftrag.cBestellNr;
+            Width = 800;
+            Height = 450;
+            StartPosition = FormStartPosition.CenterParent;
+            foreach (var spalte in new[] { "Zahlungsart", "Betrag", "Datum", "Benutzer", "Transaktions-ID", "Hinweis" })
+            {
+                lvZahlungen.Columns.Add(spalte, 110);
+            }
+
+            var neu = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
+            neu.Controls.AddRange(new Control[]
+            {
+                new Label { Text = "Zahlungsart", AutoSize = true }, cbZahlungsart, new Label { Text = "Betrag", AutoSize = true }, nudBetrag,
+                new Label { Text = "Datum", AutoSize = true }, dtpDatum, new Label { Text = "Hinweis", AutoSize = true }, txtHinweis, btnZahlungSetzen
+            });
+            Controls.Add(lvZahlungen);
+            Controls.Add(new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, Controls = { lblOffen } });
+            Controls.Add(neu);
+
+            var zahlungsarten = new ixdaZaList();
+            zahlungsarten.getAllObjectsOrderByName(true);
+            cbZahlungsart.Items.AddRange(zahlungsarten.Cast<object>().ToArray());
+            cbZahlungsart.SelectedItem = zahlungsarten.FirstOrDefault(zahlungsart => zahlungsart.nIstStandard == 1) ?? zahlungsarten.FirstOrDefault();
+            btnZahlungSetzen.Click += (sender, e) => ZahlungSetzen();
+            Laden();
+        }
+
+        /// <summary>The order's payments and its open value (the payment matching's open item; none when it is paid).</summary>
+        private void Laden()
+        {
+            lvZahlungen.Items.Clear();
+            foreach (var zahlung in cylatroZahlungList.FindByBestellung(_auftrag))
+            {
+                lvZahlungen.Items.Add(new ListViewItem(new[]
+                {
+                    zahlung.cName, zahlung.fBetrag.ToString("N2", CultureInfo.CurrentCulture), zahlung.dDatum?.ToShortDateString() ?? string.Empty,
+                    zahlung.Benutzer?.cName ?? string.Empty, zahlung.cExternalTransactionId, zahlung.cHinweis
+                }));
+            }
+
+            _offen = (decimal)(cylatroVoffenerpostenauftragList.FindByBestellung(_auftrag.kBestellung).FirstOrDefault()?.fWertOffen ?? 0d);
+            lblOffen.Text = "Offen: " + _offen.ToString("N2", CultureInfo.CurrentCulture);
+            nudBetrag.Value = Math.Max(nudBetrag.Minimum, Math.Min(nudBetrag.Maximum, Math.Round(_offen, 2)));
+        }
+
+        /// <summary>Saves the new payment on the order, which is marked paid once nothing of it is open.</summary>
+        private void ZahlungSetzen()
+        {
+            var zahlungsart = cbZahlungsart.SelectedItem as ixdaZa;
+            if (zahlungsart == null || nudBetrag.Value == 0m)
+            {
+                MessageBox.Show(this, "Bitte eine Zahlungsart und einen Betrag angeben.", Text);
+                return;
+            }
+
+            var zahlung = new cylatroZahlung
+            {
+                kZahlungsart = zahlungsart.kZahlungsart,
+                cName = zahlungsart.cName,
+                fBetrag = nudBetrag.Value,
+                dDatum = dtpDatum.Value.Date,
+                kBestellung = _auftrag.kBestellung,
+                kBenutzer = DB.kAngemeldeterBenutzer,
+                cHinweis = txtHinweis.Text
+            };
+            if (!ZahlungenActionService.CreateNewZahlungSynchronised(new Zahlung(zahlung), new VerkaufAuftragKey(_auftrag.kBestellung), _offen))
+            {
+                MessageBox.Show(this, "Die Zahlung konnte nicht gespeichert werden.", Text);
+                return;
+            }
+
+            txtHinweis.Clear();
+            Laden();
+        }
+    }
+}
