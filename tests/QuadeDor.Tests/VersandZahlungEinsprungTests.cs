@@ -10,7 +10,7 @@ using NUnit.Framework;
 namespace QuadeDor.Tests
 {
     /// <summary>
-    /// The shipping and payment settings, and an order's payments, as the main program opens them through their entry points, on the record
+    /// The shipping and payment settings, an order's payments and an invoice's dunning, as the main program opens them through their entry points, on the record
     /// layer's faked connection: each test works the window from Application.Idle, once it is shown.
     /// </summary>
     [TestFixture]
@@ -365,6 +365,35 @@ namespace QuadeDor.Tests
             Assert.That(fake.Inserted("tZahlung", "cName"), Is.EqualTo("Vorkasse"));
             Assert.That(fake.Inserted("tZahlung", "cHinweis"), Is.EqualTo("Restzahlung"));
             Assert.That(fake.Sent("UPDATE dbo.tBestellung SET dBezahlt").Single()["@kBestellung"], Is.EqualTo(7));
+        }
+
+        [Test]
+        public void CreateNextMahnungForRechnung_DunsTheInvoiceAtItsNextLevel_AndAnswersOneForAnInvoiceUnderDunningStop()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tMahnstufe"))
+                    return Table(new[] { "kMahnstufe", "kFirma", "kKundengruppe", "nStufe", "nZahlungsfrist", "fGebuehrPauschal", "fVerzugszinssatz" },
+                        new object[] { 1, 0, 0, 1, 14, 0m, 0m }, new object[] { 2, 0, 0, 2, 7, 5m, 0m });
+                if (sql.StartsWith("SELECT * FROM lvOffenePosten"))
+                    return Table(new[] { "kRechnung", "dZahlungsziel", "fBrutto", "fOffen", "kMahnstufe", "nMahnstopp" },
+                        new object[] { parameters["@kRechnung"], new DateTime(2024, 1, 1), 119m, 100m, 1, Equals(parameters["@kRechnung"], 11) ? 1 : 0 });
+                if (sql.StartsWith("SELECT * FROM tRechnung WHERE"))
+                    return drariLin.Tests.FakeConnection.Row("kRechnung", parameters["@pk0"], "kFirma", 0, "kKundenGruppe", 0, "tBestellung_kBestellung", 0);
+                if (sql == "SELECT TOP 0 * FROM tMahnung")
+                    return Table(new[] { "kMahnung", "kRechnung", "nStufe", "kSprache", "kFirma" }, new object[] { 0, 0, 0, 0, 0 }).Clone();
+                if (sql == "SELECT TOP 0 * FROM tZahlungserinnerung")
+                    return Table(new[] { "kZahlungsErinnerung", "kRechnung", "kMahnstufe", "kMahnung", "dMahndatum", "fGebuehr" }, new object[] { 0, 0, 0, 0, DateTime.Today, 0m }).Clone();
+                return sql.StartsWith("INSERT INTO") ? drariLin.Tests.FakeConnection.Row("k", 77) : null;
+            };
+            var quadeDor = new CQuadeDor();
+
+            Assert.That(quadeDor.CYLATRO_CreateNextMahnungForRechnung("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 10, 0), Is.EqualTo(0));
+            Assert.That(Convert.ToInt32(fake.Inserted("tMahnung", "nStufe")), Is.EqualTo(2));
+            Assert.That(Convert.ToInt32(fake.Inserted("tZahlungserinnerung", "kMahnung")), Is.EqualTo(77));
+
+            Assert.That(quadeDor.CYLATRO_CreateNextMahnungForRechnung("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 11, 0), Is.EqualTo(1));
+            Assert.That(fake.Sent("INSERT INTO tMahnung"), Has.Count.EqualTo(1));
         }
     }
 }
