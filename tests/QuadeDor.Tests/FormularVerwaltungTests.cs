@@ -19,8 +19,8 @@ namespace QuadeDor.Tests
     /// The template management as 036 CYLATRO_FormularVerwaltung opens it (001 Ausgabe/Vorlagenverwaltung) on a faked
     /// connection: the template sets of Report.tVorlagenset under their types, a set's templates from the template
     /// repository (Report.tVorlage), and OK writes the sets and their printers; a mail template opens in its mail dialog,
-    /// and its edited text is written with the template, so is a save template's file name; a stored file added to a type
-    /// is written with its content.
+    /// and its edited text is written with the template, so are a save template's file name and the project an export
+    /// template exports with; a stored file added to a type is written with its content.
     /// </summary>
     [TestFixture]
     public class FormularVerwaltungTests
@@ -243,6 +243,72 @@ namespace QuadeDor.Tests
             Assert.That(fehler, Is.Null, fehler?.ToString());
             Assert.That(result, Is.EqualTo(0));
             Assert.That(geschrieben, Has.Some.Contains("\"Dateiname\":\"Rechnung_{{ Id }}.pdf\""));
+        }
+
+        [Test]
+        public void FormularVerwaltung_EditingAnExportTemplate_SavesTheProjectItExportsWith()
+        {
+            Guid speichernProjekt = Guid.NewGuid();
+            var vorlage = new Vorlage("Rechnung exportieren", Vorlagentypen.Exportieren, Vorlagensettyp.Rechnung, new VorlageListLabel(Guid.NewGuid().ToString())) { VorlagensetId = 1, FirmaId = 1 };
+            vorlage.Speichern.ListLabel = new VorlageListLabel(speichernProjekt.ToString());
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) }
+            });
+            var geschrieben = new List<string>();
+            _connection.When(c => c.ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()))
+                .Do(call => geschrieben.Add((string)call[1].GetType().GetProperty("Descriptor").GetValue(call[1])));
+
+            string[] projekte = null;
+            Exception fehler = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                try
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "VorlagenverwaltungVorlageExportierenForm");
+                    if (dialog != null && projekte == null)
+                    {
+                        // The export template's dialog: the project of saving.
+                        var auswahl = (ComboBox)dialog.Controls.Find("cmbProjekt", true).Single();
+                        projekte = auswahl.Items.Cast<KeyValuePair<string, VorlageListLabel>>().Select(item => item.Key).ToArray();
+                        auswahl.SelectedIndex = Array.IndexOf(projekte, "Speichern");
+                        ((privaNix.cylatroDialogFooter)dialog.Controls.OfType<privaNix.cylatroDialogFooter>().Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        return;
+                    }
+
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Enabled && f.Name == "VorlagenverwaltungForm");
+                    if (form == null)
+                        return;
+                    if (projekte != null)
+                    {
+                        Application.Idle -= idle;
+                        ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        return;
+                    }
+
+                    var tree = (TreeView)form.Controls.Find("tvVorlagensets", true).Single();
+                    tree.SelectedNode = Alle(tree.Nodes).Single(node => node.Text == "Rechnung").Nodes[0];
+                    var tabs = (TabControl)form.Controls.Find("tcEinstellungen", true).Single();
+                    tabs.SelectedTab = tabs.TabPages["tpExportieren"];
+                    ((ListView)tabs.SelectedTab.Controls.Find("lvVorlagen", true).Single()).Items[0].Selected = true;
+                    ((Button)tabs.SelectedTab.Controls.Find("btnBearbeitenEx", true).Single()).PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                    Application.Idle -= idle;
+                    foreach (Form offen in Application.OpenForms.Cast<Form>().ToList()) offen.Close();
+                }
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(fehler, Is.Null, fehler?.ToString());
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(projekte, Is.EqualTo(new[] { "Drucken", "Speichern", "Mailen" }));
+            Assert.That(geschrieben, Has.Some.Contains("\"Exportieren\":{\"ListLabel\":{\"UniqueId\":\"" + speichernProjekt + "\"}}"));
         }
 
         [Test]
