@@ -6,7 +6,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tPickliste.
     /// </summary>
-    public partial class cylatroPickliste : cylatroObject, CYLATRO.Database.Ausgabe.Interfaces.IPrintable
+    public partial class cylatroPickliste : cylatroPicklisteBase, CYLATRO.Database.Ausgabe.Interfaces.IPrintable
     {
         /// <summary>Der Schlüssel, unter dem die Ausgabe die Pickliste druckt.</summary>
         int CYLATRO.Database.Ausgabe.Interfaces.IOutputable.Id => kPickliste;
@@ -21,12 +21,6 @@ namespace prireTec.classes.solsaTec
             : this()
         {
             fillFromDB(kPickliste);
-        }
-
-        public int kPickliste
-        {
-            get { return getInt("kPickliste"); }
-            set { set("kPickliste", value); }
         }
 
         public int kPicklistenVorlage
