@@ -2,7 +2,7 @@
 // commit holds this screen under no name and no caller implies its content.
 using System.Windows.Forms;
 
-namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
+namespace melveFen.Forms.WMS
 {
     public class ArtikelAnzeigeOptionen : Form
     {
