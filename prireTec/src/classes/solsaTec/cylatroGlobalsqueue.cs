@@ -2,6 +2,7 @@ namespace prireTec.classes.solsaTec
 {
     /// <summary>
     /// Ein Datensatz aus tGlobalsQueue: eine Änderung der globalen Daten, die beim nächsten Abgleich an einen Shop geht.
+    /// Tabelle und Spalten gewählt: keine Datei des ersten Commits nennt sie.
     /// </summary>
     public class cylatroGlobalsqueue : cylatroObject
     {

@@ -3,6 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tWarenLagerFulfillmentDienstleister: wie ein Fulfillment-Lager seine Aufträge an den
     /// Dienstleister gibt (Lieferschein und Fulfillment-Formular, je gedruckt, gefaxt oder gemailt).
+    /// Tabellenname gewählt: keine Datei des ersten Commits nennt ihn; die Spalten sind die Namen, die die Aufrufer lesen.
     /// </summary>
     public class cylatroWarenlagerfulfillmentdienstleister : cylatroObject
     {

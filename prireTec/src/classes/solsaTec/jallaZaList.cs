@@ -179,6 +179,7 @@ namespace prireTec.classes.solsaTec
         /// <summary>
         /// Füllt die Liste mit den Artikeln, deren Barcode auch ein anderer Artikel trägt: wird die Menge im Wareneingang mit
         /// dem Artikelfeld erfasst, ist für sie nicht eindeutig, welcher Artikel gemeint ist.
+        /// Die Abfrage ist gewählt: keine Datei des ersten Commits gibt sie.
         /// </summary>
         public void fillWithMengenDubletten()
         {

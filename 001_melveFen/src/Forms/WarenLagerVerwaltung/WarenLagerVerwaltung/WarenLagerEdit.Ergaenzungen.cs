@@ -43,13 +43,9 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             grpFulfillment.Enabled = oTyp != null && oTyp.Value == "FF";
         }
 
-        /// <summary>The article or bin whose label the print button prints.</summary>
-        private int kDruckZiel;
-
-        // Stand-in: prints the label of the article or bin through the output (List & Label), which does not run here; it keeps the key.
+        // Stand-in: prints the label of the article or bin through the output (List & Label), which does not run here.
         private void vnldYGcSx5X(int kSchluessel)
         {
-            kDruckZiel = kSchluessel;
         }
     }
 }
