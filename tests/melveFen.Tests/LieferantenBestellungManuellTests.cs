@@ -235,7 +235,8 @@ namespace melveFen.Tests
             Assert.That(fake.Updated("tLieferantenBestellungPos", "cName"), Is.EqualTo("Holz"), "the stored position is written back");
             Assert.That(fake.Inserted("tLieferantenBestellungPos", "kLieferantenBestellung"), Is.EqualTo(21), "the free position is added to the order");
             Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungPos").Count, Is.EqualTo(0), "no position was removed");
-            Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungLock").Count, Is.EqualTo(1), "the lock is lifted on closing");
+            Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungLock").Single()["@nSperreDurch"], Is.EqualTo(fake.Inserted("tLieferantenBestellungLock", "nSperreDurch")),
+                "the lock that was set is lifted on closing");
         }
 
         [Test]

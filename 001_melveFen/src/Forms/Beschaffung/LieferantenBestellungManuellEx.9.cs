@@ -277,9 +277,9 @@ namespace melveFen.Forms.Beschaffung
 
         private void LieferantenBestellungManuellEx_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // The manual edit lock is released for the logged-in user on every close.
+            // The edit lock that opening set is released for the logged-in user on every close.
             cylatroLieferantenbestellunglock.DeleteLieferantenBestellungsLock(oLieferantenBestellung.kLieferantenBestellung, BenutzerManager.Current.AngemeldeterBenutzer.kBenutzer,
-                cylatroLieferantenbestellunglockBase.SperreDruch.Manuell);
+                cylatroLieferantenbestellunglockBase.SperreDruch.LieferantenBestellung);
         }
     }
 }
