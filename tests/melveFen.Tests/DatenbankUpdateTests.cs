@@ -53,6 +53,7 @@ namespace melveFen.Tests
         private IMessageWindowService _messages;
         private IRestoreDbService _restore;
         private IUpdateTaskService _tasks;
+        private IMigrator _migrator;
         private string _desktop;
 
         /// <summary>The error logs and notices go to the desktop: a folder of this run's own, as runs side by side share the user's.</summary>
@@ -87,10 +88,8 @@ namespace melveFen.Tests
                 var rechte = Substitute.For<IRechteService>();
                 rechte.HatZugriffAufDatenbank(Arg.Any<string>()).Returns(true);
                 rechte.CheckRecht(Arg.Any<BenutzerRecht>()).Returns(true);
-                var migrator = Substitute.For<IMigrator>();
-                migrator.HasVersion(Arg.Any<Version>()).Returns(true);
                 typeRegistrar.AddSingleton(rechte);
-                typeRegistrar.AddSingleton(migrator);
+                typeRegistrar.AddSingleton(_test._migrator);
                 typeRegistrar.AddSingleton(_test._messages);
                 typeRegistrar.AddSingleton(_test._restore);
                 typeRegistrar.AddSingleton(_test._tasks);
@@ -161,6 +160,8 @@ namespace melveFen.Tests
             _messages.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>()).Returns(DialogResult.Yes);
             _restore = Substitute.For<IRestoreDbService>();
             _tasks = Substitute.For<IUpdateTaskService>();
+            _migrator = Substitute.For<IMigrator>();
+            _migrator.HasVersion(Arg.Any<Version>()).Returns(true);
             WawiKernStartup.Run(0, false);
             DiContainer.Instance.LoadModules(new[] { new TestModule(this) });
         }
@@ -245,6 +246,44 @@ namespace melveFen.Tests
             _messages.Received().ShowMessage(Arg.Is<string>(text => text.Contains("eazybusiness") && text.Contains("eazybusiness_") && text.Contains(".bak")),
                 "CYLATRO-Wawi", MessageBoxButton.YesNo, MessageBoxIcon.Error, Arg.Any<bool>());
             _restore.Received().OpenShowRestoreDb("eazybusiness", Arg.Any<string>(), Arg.Any<Action<bool>>());
+        }
+
+        [Test]
+        public void UpdateDialog_StartsNothing_WhenNoScriptKnowsTheProgramsVersion()
+        {
+            Server("1");
+            var post = new[] { PostTask("nachher", new Version(1, 6)) };
+            _tasks.GetPostUpdateTasks(false, Arg.Any<NugetVersion>(), Arg.Any<NugetVersion>()).Returns(post);
+            _migrator.HasVersion(Arg.Any<Version>()).Returns(false);
+            // The user closes the dialog after the error.
+            _messages.When(m => m.ShowMessage(Arg.Any<string>(), "Fehler bei der Versionsbestimmung", MessageBoxButton.OK, MessageBoxIcon.Error, Arg.Any<bool>()))
+                .Do(_ => Application.OpenForms.OfType<SqlUpdateChangelog>().Single().Close());
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var erfolgreich = true;
+            EventHandler klick = null;
+            klick = (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<SqlUpdateChangelog>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    Application.Idle -= klick;
+                    dialog.CylatroDialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                }
+            };
+            Application.Idle += klick;
+            try
+            {
+                erfolgreich = melveFen.Classes.CppConnector.CppConnector.Instance.DoUpdate(0);
+            }
+            finally
+            {
+                Application.Idle -= klick;
+            }
+
+            Assert.That(erfolgreich, Is.False);
+            _messages.Received(1).ShowMessage(Arg.Any<string>(), "Fehler bei der Versionsbestimmung", MessageBoxButton.OK, MessageBoxIcon.Error, Arg.Any<bool>());
+            Assert.That(Gesichert(), Is.False);
+            Assert.That(_lauf, Is.Empty);
         }
 
         [Test]
