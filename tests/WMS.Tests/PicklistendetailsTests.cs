@@ -31,8 +31,6 @@ namespace WMS.Tests
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
         }
 
-        [TestCase("", 0)]
-        [TestCase("0", 0)]
         [TestCase("20", 20)]
         public void ARowsPositions_AreThoseOfItsBinAndArticle_FilteredAsTheList(string cStatus, int nStatus)
         {

@@ -104,6 +104,9 @@ namespace melveFen.Tests
             DB.Verbindung = DB.ConnectionFactory;
             DB.conString = "";
             Directory.Delete(_ordner, true);
+            // The program's own message windows again for the fixtures after this one (the core starts only once).
+            _meldungen = new CYLATRO.Wawi.Windows.MessageWindowService();
+            DiContainer.Instance.LoadModules(new[] { new TestModule(this) });
         }
 
         private static DataTable Tabelle(IEnumerable<string> spalten)

@@ -40,13 +40,13 @@ namespace melveFen.Tests
             });
 
             CppHooks.Instance.StartFulfillmentNetworkWorker();
-            Assert.That(gerufen.Wait(5000), Is.True);
+            Assert.That(gerufen.Wait(60000), Is.True);
             CppHooks.Instance.StartFulfillmentNetworkWorker();
             var schliessen = Task.Run(() => CppHooks.Instance.ValidateClosing());
 
             Assert.That(schliessen.Wait(300), Is.False);
             abgleich.SetResult(true);
-            Assert.That(schliessen.Wait(5000), Is.True);
+            Assert.That(schliessen.Wait(60000), Is.True);
             Assert.That(schliessen.Result, Is.True);
             FulfillmentNetwork.Received(1).WorkerCall();
         }

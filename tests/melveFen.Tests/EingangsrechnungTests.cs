@@ -50,6 +50,8 @@ namespace melveFen.Tests
         public void TearDown()
         {
             DB.Verbindung = DB.ConnectionFactory;
+            // The program's own message windows again for the fixtures after this one (the core starts only once).
+            DiContainer.Instance.LoadModules(new[] { new TestModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
         }
 
         private static DataTable Spalten(params string[] columns)

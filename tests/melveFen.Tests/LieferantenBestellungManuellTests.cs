@@ -64,6 +64,8 @@ namespace melveFen.Tests
             DB.Verbindung = DB.ConnectionFactory;
             DB.DatabaseConnectionFactory = _factory;
             melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            // The program's own message windows again for the fixtures after this one (the core starts only once).
+            DiContainer.Instance.LoadModules(new[] { new TestModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
         }
 
         private static DataTable Spalten(params string[] columns)
