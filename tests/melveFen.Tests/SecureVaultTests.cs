@@ -71,9 +71,11 @@ namespace melveFen.Tests
             Assert.That(_slots.Single().nSlotId, Is.EqualTo((int)Slottype.Id.Zahlungsabgleich));
             Assert.That(Encoding.UTF8.GetString(_vaults.Single().bDaten), Does.Not.Contain("12345"));
 
-            // Another password derives another key, with which the slot key and so the vault do not decrypt.
+            // Another password derives another key, with which the slot key and so the vault do not decrypt (a wrong key's
+            // output passes the padding check now and then: then the vault's contents fail the integrity check).
             BenutzerManager.Current.DecryptedBenutzerPassword = "falsch";
-            Assert.That(() => SecureVault.Instance.TryGet(out ZahlungsabgleichTresor _), Throws.InstanceOf<CryptographicException>());
+            Assert.That(() => SecureVault.Instance.TryGet(out ZahlungsabgleichTresor _),
+                Throws.InstanceOf<CryptographicException>().Or.InstanceOf<SecureVaultIntegrityBrokenException>());
         }
 
         [Test]
