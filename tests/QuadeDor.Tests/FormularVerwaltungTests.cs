@@ -19,7 +19,7 @@ namespace QuadeDor.Tests
     /// The template management as 036 CYLATRO_FormularVerwaltung opens it (001 Ausgabe/Vorlagenverwaltung) on a faked
     /// connection: the template sets of Report.tVorlagenset under their types, a set's templates from the template
     /// repository (Report.tVorlage), and OK writes the sets and their printers; a mail template opens in its mail dialog,
-    /// and its edited text is written with the template, so are a save template's file name and the project an export
+    /// and its edited text is written with the template, so are a save or ZUGFeRD template's file name and the project an export
     /// template exports with; a stored file added to a type is written with its content.
     /// </summary>
     [TestFixture]
@@ -309,6 +309,70 @@ namespace QuadeDor.Tests
             Assert.That(result, Is.EqualTo(0));
             Assert.That(projekte, Is.EqualTo(new[] { "Drucken", "Speichern", "Mailen" }));
             Assert.That(geschrieben, Has.Some.Contains("\"Exportieren\":{\"ListLabel\":{\"UniqueId\":\"" + speichernProjekt + "\"}}"));
+        }
+
+        [Test]
+        public void FormularVerwaltung_EditingAZugferdTemplate_SavesItsFileName()
+        {
+            var vorlage = new Vorlage("Rechnung ZUGFeRD", Vorlagentypen.ZUGFeRD, Vorlagensettyp.Rechnung, new VorlageListLabel(Guid.NewGuid().ToString())) { VorlagensetId = 1, FirmaId = 1 };
+            vorlage.Zugferd.Dateiname = "alt.xml";
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) }
+            });
+            var geschrieben = new List<string>();
+            _connection.When(c => c.ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()))
+                .Do(call => geschrieben.Add((string)call[1].GetType().GetProperty("Descriptor").GetValue(call[1])));
+
+            bool gespeichert = false;
+            Exception fehler = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                try
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "VorlagenverwaltungVorlageExportierenForm");
+                    if (dialog != null && !gespeichert)
+                    {
+                        // The ZUGFeRD template's dialog: the file name, typed and saved.
+                        gespeichert = true;
+                        dialog.Controls.Find("tbDateiname", true).Single().Text = "Rechnung_{{ Id }}.xml";
+                        dialog.ValidateChildren();
+                        ((privaNix.cylatroDialogFooter)dialog.Controls.OfType<privaNix.cylatroDialogFooter>().Single()).getButton(privaNix.cylatroFooterType.Save).PerformClick();
+                        return;
+                    }
+
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Enabled && f.Name == "VorlagenverwaltungForm");
+                    if (form == null)
+                        return;
+                    if (gespeichert)
+                    {
+                        Application.Idle -= idle;
+                        ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        return;
+                    }
+
+                    var tree = (TreeView)form.Controls.Find("tvVorlagensets", true).Single();
+                    tree.SelectedNode = Alle(tree.Nodes).Single(node => node.Text == "Rechnung").Nodes[0];
+                    var tabs = (TabControl)form.Controls.Find("tcEinstellungen", true).Single();
+                    tabs.SelectedTab = tabs.TabPages["tpZugferd"];
+                    ((ListView)tabs.SelectedTab.Controls.Find("lvVorlagen", true).Single()).Items[0].Selected = true;
+                    ((Button)tabs.SelectedTab.Controls.Find("btnBearbeitenEx", true).Single()).PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                    Application.Idle -= idle;
+                    foreach (Form offen in Application.OpenForms.Cast<Form>().ToList()) offen.Close();
+                }
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(fehler, Is.Null, fehler?.ToString());
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(geschrieben, Has.Some.Contains("\"Dateiname\":\"Rechnung_{{ Id }}.xml\""));
         }
 
         [Test]

@@ -38,6 +38,7 @@ public sealed class VorlagenverwaltungForm : BaseForm, IForm<VorlagenverwaltungF
     private TabPage tpMailen;
     private TabPage tpSpeichern;
     private TabPage tpExportieren;
+    private TabPage tpZugferd;
     private TabPage tpBausteine;
     private TabPage tpBinaer;
     private VorlagenverwaltungVorlagensetGlobaleVorlageEinstellungenControl ctrlGlobal;
@@ -47,6 +48,7 @@ public sealed class VorlagenverwaltungForm : BaseForm, IForm<VorlagenverwaltungF
     private VorlagenverwaltungVorlagensetMailenEinstellungenControl ctrlMailen;
     private VorlagenverwaltungVorlagensetSpeichernEinstellungenControl ctrlSpeichern;
     private VorlagenverwaltungVorlagensetExportierenEinstellungenControl ctrlExportieren;
+    private VorlagenverwaltungVorlagensetZugferdEinstellungenControl ctrlZugferd;
     private VorlagenverwaltungVorlagensetBausteineEinstellungenControl ctrlBausteine;
     private VorlagenverwaltungVorlagensetBinaerEinstellungenControl ctrlBinaer;
     private cylatroDialogFooter ctrlFooter;
@@ -67,6 +69,7 @@ public sealed class VorlagenverwaltungForm : BaseForm, IForm<VorlagenverwaltungF
         _vorlagensetSeiten.Add(new KeyValuePair<TabPage, Vorlagentypen>(tpMailen, Vorlagentypen.Mailen));
         _vorlagensetSeiten.Add(new KeyValuePair<TabPage, Vorlagentypen>(tpSpeichern, Vorlagentypen.Speichern));
         _vorlagensetSeiten.Add(new KeyValuePair<TabPage, Vorlagentypen>(tpExportieren, Vorlagentypen.Exportieren));
+        _vorlagensetSeiten.Add(new KeyValuePair<TabPage, Vorlagentypen>(tpZugferd, Vorlagentypen.ZUGFeRD));
 
         foreach (IVorlagenverwaltungVorlagensetEinstellungenControl seite in VorlagensetEinstellungenControls)
         {
@@ -123,7 +126,7 @@ public sealed class VorlagenverwaltungForm : BaseForm, IForm<VorlagenverwaltungF
 
     internal IVorlagenverwaltungVorlagensetBausteinEinstellungenControl BausteinEinstellungenControl => ctrlBausteine;
 
-    private IEnumerable<IVorlagenverwaltungVorlagensetEinstellungenControl> VorlagensetEinstellungenControls => new IVorlagenverwaltungVorlagensetEinstellungenControl[] { ctrlGlobal, ctrlDrucken, ctrlEtiketten, ctrlFaxen, ctrlMailen, ctrlSpeichern, ctrlExportieren };
+    private IEnumerable<IVorlagenverwaltungVorlagensetEinstellungenControl> VorlagensetEinstellungenControls => new IVorlagenverwaltungVorlagensetEinstellungenControl[] { ctrlGlobal, ctrlDrucken, ctrlEtiketten, ctrlFaxen, ctrlMailen, ctrlSpeichern, ctrlExportieren, ctrlZugferd };
 
     /// <summary>Shows the pages of the node chosen in the tree: those of a set, or those of a type.</summary>
     private void ShowSelection()
@@ -141,6 +144,7 @@ public sealed class VorlagenverwaltungForm : BaseForm, IForm<VorlagenverwaltungF
             ctrlMailen.DataSource = vorlagenset;
             ctrlSpeichern.DataSource = vorlagenset;
             ctrlExportieren.DataSource = vorlagenset;
+            ctrlZugferd.DataSource = vorlagenset;
             seiten.AddRange(_vorlagensetSeiten.Where(seite => vorlagenset.Vorlagensettyp.ErlaubteVorlagentypen.HasFlag(seite.Value)).Select(seite => seite.Key));
         }
         else if (typ != null)
@@ -170,6 +174,7 @@ public sealed class VorlagenverwaltungForm : BaseForm, IForm<VorlagenverwaltungF
         tpMailen = new TabPage(VorlagenVerwaltungResources.VorlagenverwaltungForm_InitializeLocalizations_Mailen);
         tpSpeichern = new TabPage(VorlagenVerwaltungResources.VorlagenverwaltungForm_InitializeLocalizations_Speichern);
         tpExportieren = new TabPage(VorlagenVerwaltungResources.VorlagenverwaltungForm_InitializeLocalizations_Exportieren);
+        tpZugferd = new TabPage(VorlagenVerwaltungResources.VorlagenverwaltungForm_InitializeLocalizations_ZUGFeRD);
         tpBausteine = new TabPage(VorlagenVerwaltungResources.VorlagenverwaltungForm_InitializeLocalizations_Bausteine);
         tpBinaer = new TabPage(VorlagenVerwaltungResources.VorlagenverwaltungForm_InitializeLocalizations_Anhänge);
         ctrlGlobal = new VorlagenverwaltungVorlagensetGlobaleVorlageEinstellungenControl();
@@ -179,6 +184,7 @@ public sealed class VorlagenverwaltungForm : BaseForm, IForm<VorlagenverwaltungF
         ctrlMailen = new VorlagenverwaltungVorlagensetMailenEinstellungenControl();
         ctrlSpeichern = new VorlagenverwaltungVorlagensetSpeichernEinstellungenControl();
         ctrlExportieren = new VorlagenverwaltungVorlagensetExportierenEinstellungenControl();
+        ctrlZugferd = new VorlagenverwaltungVorlagensetZugferdEinstellungenControl();
         ctrlBausteine = new VorlagenverwaltungVorlagensetBausteineEinstellungenControl();
         ctrlBinaer = new VorlagenverwaltungVorlagensetBinaerEinstellungenControl();
         ctrlFooter = new cylatroDialogFooter();
@@ -204,7 +210,7 @@ public sealed class VorlagenverwaltungForm : BaseForm, IForm<VorlagenverwaltungF
                  {
                      (tpGlobal, ctrlGlobal, "ctrlGlobal"), (tpDrucken, ctrlDrucken, "ctrlDrucken"), (tpEtiketten, ctrlEtiketten, "ctrlEtiketten"),
                      (tpFaxen, ctrlFaxen, "ctrlFaxen"), (tpMailen, ctrlMailen, "ctrlMailen"), (tpSpeichern, ctrlSpeichern, "ctrlSpeichern"),
-                     (tpExportieren, ctrlExportieren, "ctrlExportieren"),
+                     (tpExportieren, ctrlExportieren, "ctrlExportieren"), (tpZugferd, ctrlZugferd, "ctrlZugferd"),
                      (tpBausteine, ctrlBausteine, "ctrlBausteine"), (tpBinaer, ctrlBinaer, "ctrlBinaer")
                  })
         {

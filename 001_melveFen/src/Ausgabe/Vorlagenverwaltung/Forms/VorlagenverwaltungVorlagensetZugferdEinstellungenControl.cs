@@ -1,5 +1,3 @@
-using DevExpress.Utils;
-
 using melveFen.Ausgabe.Vorlagenverwaltung.Forms.Data;
 using melveFen.Ausgabe.Vorlagenverwaltung.Properties;
 using melveFen.Forms.Binder;

@@ -25,7 +25,7 @@ namespace melveFen.Ausgabe.Vorlagenverwaltung.Zugferd
             using var form = new VorlagenverwaltungVorlageZugferdForm { DataSource = DataSource, RenderData = AusgabeRenderDataFactory.GetRenderData(designObjekt, isFromImport) };
 
             // The form is disposed when this method returns, so the dialog has to be modal here.
-            ShowDialog(form, false);
+            ShowDialog(form);
         }
     }
 }
