@@ -85,7 +85,7 @@ namespace melveFen.Tests
             { "tLieferantenBestellung", new[] { "kLieferantenBestellung", "kLieferant", "kLieferantenBestellungLieferant", "kLieferantenBestellungLA", "kLieferantenBestellungRA",
                 "cEigeneBestellnummer", "nStatus", "kLager", "kKunde", "kFirma", "cWaehrungISO", "fFaktor", "kBenutzer", "dErstellt", "dLieferdatum", "cInternerKommentar",
                 "cBezugsAuftragsNummer" } },
-            { "tLieferantenBestellungPos", new[] { "kLieferantenBestellungPos", "kLieferantenBestellung", "nPosTyp", "cArtNr", "cName", "fMenge", "fEKNetto", "nSort" } },
+            { "tLieferantenBestellungPos", new[] { "kLieferantenBestellungPos", "kLieferantenBestellung", "nPosTyp", "kArtikel", "cArtNr", "cLieferantenArtNr", "cName", "fMenge", "fEKNetto", "nSort" } },
             { "tLieferantenBestellungLock", new[] { "kLieferantenBestellungLock", "kLieferantenBestellung", "kBenutzer", "nSperreDurch", "dZeitstempel" } },
         };
 
@@ -223,6 +223,84 @@ namespace melveFen.Tests
             {
                 Application.Idle -= idle;
             }
+        }
+
+        [Test]
+        public void AddArticle_ThePickerFindsTheSuppliersArticle_AndItsGatheredQuantityIsOrdered()
+        {
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT TOP (@nMax) tLiefArtikel.*", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLiefArtikel", 9, "tArtikel_kArtikel", 7, "tLieferant_kLieferant", 4, "cLiefArtNr", "L-BR", "cName", "Brett", "cArtNr", "BR-1");
+                if (sql.StartsWith("SELECT * FROM tLiefArtikel WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLiefArtikel", 9, "tArtikel_kArtikel", 7, "tLieferant_kLieferant", 4, "cLiefArtNr", "L-BR", "cName", "Brett");
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kArtikel", 7, "cArtNr", "BR-1", "kStueckliste", 0);
+                if (sql.StartsWith("SELECT TOP 0 * FROM tLieferantenBestellung", StringComparison.Ordinal))
+                    return Spalten(Spaltenliste[sql.Substring("SELECT TOP 0 * FROM ".Length)]);
+                if (sql.StartsWith("INSERT INTO tLieferantenBestellung", StringComparison.Ordinal))
+                    return FakeConnection.Row("k" + sql.Substring("INSERT INTO ".Length, sql.IndexOf(" (", StringComparison.Ordinal) - "INSERT INTO ".Length), 21);
+                if (sql.StartsWith("UPDATE tLaufendeNummern SET", StringComparison.Ordinal))
+                    return FakeConnection.Row("cNummer", "B-1002");
+                return Stammdaten(sql);
+            });
+            DB.Verbindung = () => fake;
+            string[] aTreffer = null;
+            bool bHinzugefuegt = false, bGewaehlt = false;
+            EventHandler idle = (sender, e) =>
+            {
+                var browser = Application.OpenForms.OfType<melveFen.Forms.Browser.BrowserGen>().FirstOrDefault(f => f.Visible);
+                if (browser != null && !bGewaehlt)
+                {
+                    bGewaehlt = true;
+                    ((TextBox)browser.Controls.Find("tbSuche", true).Single()).Text = "brett";
+                    ((Button)browser.Controls.Find("btnSuchen", true).Single()).PerformClick();
+                    var treffer = (ListView)browser.Controls.Find("lvErgebnis", true).Single();
+                    aTreffer = treffer.Items.Cast<ListViewItem>().Select(z => z.SubItems[0].Text + " " + z.SubItems[1].Text + " " + z.SubItems[2].Text).ToArray();
+                    treffer.Items[0].Selected = true;
+                    ((NumericUpDown)browser.Controls.Find("nudAnzahl", true).Single()).Value = 3;
+                    ((Button)browser.Controls.Find("btnAuswahlUebernehmen", true).Single()).PerformClick();
+                    ((privaNix.cylatroDialogFooter)browser.Controls.Find("dialogFooter", true).Single()).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                    return;
+                }
+                var form = Application.OpenForms.OfType<LieferantenBestellungManuellEx>().FirstOrDefault(f => f.Visible);
+                if (form == null || browser != null)
+                    return;
+                if (!bHinzugefuegt)
+                {
+                    bHinzugefuegt = true;
+                    ((Button)form.Controls.Find("btnAddArticle", true).Single()).PerformClick();
+                }
+                if (bGewaehlt)
+                    ((Button)form.Controls.Find("btnBestellen", true).Single()).PerformClick();
+            };
+            // Bound: the dialogs still open after a minute are closed, and the test fails on what is missing.
+            var zeit = new Timer { Interval = 60000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            Application.Idle += idle;
+            zeit.Start();
+            DialogResult result;
+            try
+            {
+                using (var form = LieferantenBestellungManuellEx.CreateOrderInstance(new cylatroLieferant(4)))
+                {
+                    result = form.ShowDialog();
+                }
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= idle;
+            }
+
+            Assert.That(aTreffer, Is.EqualTo(new[] { "BR-1 L-BR Brett" }));
+            var suche = fake.Sent("SELECT TOP (@nMax) tLiefArtikel.*").Last();
+            Assert.That(suche["@cSuche"], Is.EqualTo("%brett%"));
+            Assert.That(suche["@kLieferant"], Is.EqualTo(4), "only the order's supplier's articles are searched");
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            Assert.That(fake.Inserted("tLieferantenBestellungPos", "kArtikel"), Is.EqualTo(7));
+            Assert.That(fake.Inserted("tLieferantenBestellungPos", "cLieferantenArtNr"), Is.EqualTo("L-BR"));
+            Assert.That(Convert.ToDecimal(fake.Inserted("tLieferantenBestellungPos", "fMenge")), Is.EqualTo(3m), "the quantity gathered in the picker");
         }
 
         [Test]

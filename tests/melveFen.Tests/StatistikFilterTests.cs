@@ -63,6 +63,52 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void CustomerChoice_ThePickerSearchesTheCustomers_AndTheMarkedOnesBecomeTheFiltersValues()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (!sql.StartsWith("SELECT TOP (@nMax) tKunde.*", System.StringComparison.Ordinal))
+                    return null;
+                var table = drariLin.Tests.FakeConnection.Row("kKunde", 2, "cKundenNr", "K-2", "cName", "Miller", "cVorname", "Anna", "cOrt", "Bonn");
+                table.Rows.Add(7, "K-7", "Muster", "Max", "Köln");
+                table.Rows.Add(9, "K-9", "Beispiel", "Eva", "Bonn");
+                return table;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] aZeilen = null;
+            System.EventHandler idle = (sender, e) =>
+            {
+                var browser = Application.OpenForms.OfType<melveFen.Forms.Browser.BrowserGen>().FirstOrDefault(f => f.Visible);
+                if (browser == null || aZeilen != null)
+                    return;
+                var treffer = (ListView)browser.Controls.Find("lvErgebnis", true).Single();
+                aZeilen = treffer.Items.Cast<ListViewItem>().Select(z => z.SubItems[0].Text + " " + z.SubItems[3].Text + " " + z.SubItems[6].Text).ToArray();
+                treffer.Items[0].Selected = true;
+                treffer.Items[2].Selected = true;
+                ((privaNix.cylatroDialogFooter)browser.Controls.Find("dialogFooter", true).Single()).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            };
+            // Bound: a picker still open after a minute is closed, and the test fails on what is missing.
+            var zeit = new Timer { Interval = 60000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.OfType<melveFen.Forms.Browser.BrowserGen>().ToList().ForEach(f => f.Close());
+            Application.Idle += idle;
+            zeit.Start();
+            try
+            {
+                var werte = new FilterItemKundenauswahl().LadeFilterbareListe();
+
+                Assert.That(aZeilen, Is.EqualTo(new[] { "K-2 Miller Bonn", "K-7 Muster Köln", "K-9 Beispiel Bonn" }));
+                Assert.That(fake.Statements.Single().Value["@cSuche"], Is.EqualTo("%%"), "the picker opens with all customers");
+                Assert.That(werte.Select(w => w.Id + " " + w.Name), Is.EqualTo(new[] { "2 Miller, Anna", "9 Beispiel, Eva" }));
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= idle;
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
         public void FilterGroup_ShowsEachFilterOnItsTab_AndTheChoicesReachTheFilters()
         {
             var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
