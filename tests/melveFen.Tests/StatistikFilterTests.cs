@@ -109,6 +109,53 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ArticleChoice_TheChosenArticlesComeWithTheirNames_AndAVariationParentBringsItsChildren()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT TOP (@nMax) tArtikel.*", System.StringComparison.Ordinal))
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kArtikel", 3, "cArtNr", "A-3", "nIstVater", 0, "cName", "Tisch");
+                    table.Rows.Add(5, "A-5", 1, "Shirt");
+                    return table;
+                }
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE kVaterArtikel", System.StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 51, "cArtNr", "A-5-S", "cName", "Shirt S");
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            System.EventHandler idle = (sender, e) =>
+            {
+                var browser = Application.OpenForms.OfType<melveFen.Forms.Browser.BrowserGen>().FirstOrDefault(f => f.Visible);
+                if (browser == null)
+                    return;
+                var treffer = (ListView)browser.Controls.Find("lvErgebnis", true).Single();
+                if (treffer.Items.Count == 0)
+                    return;
+                treffer.Items.Cast<ListViewItem>().ToList().ForEach(z => z.Selected = true);
+                ((privaNix.cylatroDialogFooter)browser.Controls.Find("dialogFooter", true).Single()).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            };
+            // Bound: a picker still open after a minute is closed, and the test fails on what is missing.
+            var zeit = new Timer { Interval = 60000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.OfType<melveFen.Forms.Browser.BrowserGen>().ToList().ForEach(f => f.Close());
+            Application.Idle += idle;
+            zeit.Start();
+            try
+            {
+                var werte = new melveFen.Forms.Statistik.Schablonen.Filter.Artikel.FilterItemArtikelArtikelauswahl().LadeFilterbareListe();
+
+                Assert.That(werte.Select(w => w.Id + " " + w.Name), Is.EqualTo(new[] { "3 Tisch", "5 Shirt", "51 Shirt S" }));
+                Assert.That(fake.Statements.Last().Value["@kVaterArtikel"], Is.EqualTo(5));
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= idle;
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
         public void FilterGroup_ShowsEachFilterOnItsTab_AndTheChoicesReachTheFilters()
         {
             var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
