@@ -456,6 +456,100 @@ namespace melveFen.Tests
                 MessageBoxButton.OK, MessageBoxIcon.Error, true);
         }
 
+        /// <summary>The user's slots in the data vault: the voucher cloud's (Vouchers) where <paramref name="mitSlot"/>.</summary>
+        private void VoucherSlot(bool mitSlot)
+        {
+            _connection.Query<prireTec.classes.solsaTec.cylatroCryptoslot>(Arg.Is<string>(sql => sql.Contains("dbo.tCryptoSlot")), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(call => mitSlot && (int)call[1].GetType().GetProperty("nSlotId").GetValue(call[1]) == (int)melveFen.Classes.Encryption.Slottype.Id.Vouchers
+                    ? new List<prireTec.classes.solsaTec.cylatroCryptoslot> { new prireTec.classes.solsaTec.cylatroCryptoslot { kBenutzer = 1, nSlotId = 3 } }
+                    : new List<prireTec.classes.solsaTec.cylatroCryptoslot>());
+        }
+
+        [Test]
+        public void VoucherKorrekturEinzweckgutscheine_AtLogin_AsksTheVoucherCloudToCorrectTheVouchers_AndLogsWhenItFails()
+        {
+            var fake = new FakeConnection((sql, parameters) => null);
+            DB.Verbindung = () => fake;
+            VoucherSlot(true);
+            var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "VoucherKorrekturEinzweckgutscheine");
+
+            hook.Run()();
+
+            // The correction runs on its own; the login does not wait for it.
+            var bis = DateTime.UtcNow.AddSeconds(30);
+            while (!fake.Sent("INSERT INTO tLog").Any() && DateTime.UtcNow < bis)
+            {
+                Thread.Sleep(50);
+            }
+
+            Assert.That(fake.Sent("INSERT INTO tLog").Select(p => p["@cLog"]),
+                Is.EqualTo(new[] { "Exception bei der Korrektur der Vouchers-Einzweckgutscheine in der Voucher-Cloud: Die Voucher-Cloud ist nicht erreichbar." }));
+        }
+
+        [Test]
+        public void VoucherKorrekturEinzweckgutscheine_CorrectsOnlyForAUserWithTheVoucherSlot_AndNotWhenTheCorrectionIsSwitchedOff()
+        {
+            var cloud = Substitute.For<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudService>();
+            var korrigiert = new ManualResetEventSlim();
+            cloud.KorrigiereEinzweckgutscheineOhneMwStInVoucherCloudAsync().Returns(_ =>
+            {
+                korrigiert.Set();
+                return System.Threading.Tasks.Task.CompletedTask;
+            });
+            string ignorieren = null;
+            DB.Verbindung = () => new FakeConnection((sql, parameters) => sql.Contains("FROM tOptions") && ignorieren != null ? FakeConnection.Row("cValue", ignorieren) : null);
+            DiContainer.Instance.LoadModules(new[] { new ServiceModule<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudService>(cloud) });
+            try
+            {
+                var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "VoucherKorrekturEinzweckgutscheine");
+
+                VoucherSlot(false);
+                hook.Run()();
+                VoucherSlot(true);
+                ignorieren = "1";
+                hook.Run()();
+                Assert.That(korrigiert.IsSet, Is.False);
+
+                ignorieren = "0";
+                hook.Run()();
+                Assert.That(korrigiert.Wait(TimeSpan.FromSeconds(30)), Is.True);
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new ServiceModule<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudService>(new VoucherCloud.VoucherCloudService()) });
+            }
+
+            cloud.Received(1).KorrigiereEinzweckgutscheineOhneMwStInVoucherCloudAsync();
+        }
+
+        [Test]
+        public void FehlerhafteVoucherEinloesungenCheck_ShowsTheErrorWithOnlyACloseButton_WhenTheVoucherCloudReportsAWrongRedemption()
+        {
+            var korrektur = Substitute.For<CYLATRO.Wawi.VoucherCloud.Core.Contracts.Features.EinzweckgutscheinEinloesungKorrektur.IEinzweckgutscheinEinloesungKorrekturService>();
+            DiContainer.Instance.LoadModules(new[] { new ServiceModule<CYLATRO.Wawi.VoucherCloud.Core.Contracts.Features.EinzweckgutscheinEinloesungKorrektur.IEinzweckgutscheinEinloesungKorrekturService>(korrektur) });
+            try
+            {
+                var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "FehlerhafteVoucherEinloesungenCheck");
+
+                korrektur.ExistsFehlerhafteEinzweckgutscheinEinloesung().Returns(false);
+                hook.Run()();
+                _messages.DidNotReceiveWithAnyArgs().ShowCustomMessage(default, default, default(IEnumerable<IDialogCommandViewModel>), default);
+
+                korrektur.ExistsFehlerhafteEinzweckgutscheinEinloesung().Returns(true);
+                hook.Run()();
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new ServiceModule<CYLATRO.Wawi.VoucherCloud.Core.Contracts.Features.EinzweckgutscheinEinloesungKorrektur.IEinzweckgutscheinEinloesungKorrekturService>(new VoucherCloud.EinzweckgutscheinEinloesungKorrekturService()) });
+            }
+
+            _messages.Received(1).ShowCustomMessage(
+                Arg.Is<string>(text => text.StartsWith("In folgenden Aufträgen gab es fehlerhafte Voucher Einlösungen: " + Environment.NewLine + "Bitte machen Sie") && !text.Contains("{0}")),
+                "Fehlerhafte Voucher Einlösungen",
+                Arg.Is<IEnumerable<IDialogCommandViewModel>>(befehle => befehle.Single().Text == "Schließen" && ((DialogCommandViewModel)befehle.Single()).IsDefault),
+                MessageBoxIcon.Error);
+        }
+
         /// <summary>The rows of Report.tVorlagenset the update writes, and the templates it writes to Report.tVorlage.</summary>
         private (List<VorlagensetEntity> Sets, Dictionary<Guid, string> Vorlagen) Vorlagenverwaltung(params VorlagensetEntity[] vorhanden)
         {
@@ -536,6 +630,20 @@ namespace melveFen.Tests
             {
                 typeRegistrar.AddSingleton(_tokens);
                 typeRegistrar.AddSingleton(Substitute.For<IOAuthConfigRepo>());
+            }
+        }
+
+        /// <summary>Puts one service into the container: a fake, or the program's own again.</summary>
+        private sealed class ServiceModule<TService> : ModuleBase
+            where TService : class
+        {
+            private readonly TService _service;
+
+            public ServiceModule(TService service) => _service = service;
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(_service);
             }
         }
 

@@ -61,6 +61,8 @@ namespace prireTec.classes.solsaTec
             Bestellmail_Artikelbeschreibung_Bestellseite,
             /// <summary>Wie der Auftragsimport einer fremden Software die Beschreibung wählt, wenn die Datei keine nennt.</summary>
             Instance_DescriptionPrefix,
+            /// <summary>Ob die Korrektur der ohne MwSt. an die Voucher-Cloud übertragenen Einzweckgutscheine beim Start unterbleibt.</summary>
+            VoucherCloud_KorrekturEinzweckgutscheine_IgnoreCorrectionEinzweckgutscheine,
         }
     }
 }

@@ -17,6 +17,12 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@cLog", cLog), new pelriTix("@nTyp", (int)eTyp), new pelriTix("@nVorgang", (int)eVorgang), new pelriTix("@kBenutzer", kBenutzer));
         }
 
+        /// <summary>Schreibt einen Eintrag mit dem Text, seiner Art und dem Vorgang für den angemeldeten Benutzer.</summary>
+        public static void Log(string cLog, Typ eTyp, Vorgang eVorgang)
+        {
+            Log(cLog, eTyp, eVorgang, DB.kAngemeldeterBenutzer);
+        }
+
         /// <summary>Schreibt einen Eintrag mit dem Text und seiner Art für den angemeldeten Benutzer, ohne Vorgang.</summary>
         public static void Log(string cLog, Typ eTyp)
         {

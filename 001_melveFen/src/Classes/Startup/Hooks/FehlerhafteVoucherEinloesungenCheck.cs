@@ -43,7 +43,7 @@ internal sealed class FehlerhafteVoucherEinloesungenCheck : IStartupHook
                                   closeButton
                                };
 
-                messageBox.ShowCustomMessage(StartupResources.Wawi_Startup_FehlerhafteVoucherEinloesungenCheck_Messagebox_Text,
+                messageBox.ShowCustomMessage(string.Format(StartupResources.Wawi_Startup_FehlerhafteVoucherEinloesungenCheck_Messagebox_Text, Environment.NewLine),
                                              StartupResources.Wawi_Startup_FehlerhafteVoucherEinloesungenCheck_Messagebox_Caption,
                                              commands,
                                              MessageBoxIcon.Error);

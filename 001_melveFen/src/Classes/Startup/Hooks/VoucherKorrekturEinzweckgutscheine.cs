@@ -2,6 +2,7 @@ using prireTec;
 using prireTec.classes.solsaTec;
 
 using CYLATRO.Infrastructure.Ioc;
+using melveFen.Classes.Encryption;
 using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
 
 namespace melveFen.Classes.Startup.Hooks;
@@ -24,7 +25,7 @@ internal sealed class VoucherKorrekturEinzweckgutscheine : IStartupHook
    {
       var voucherKorrekturIgnorieren = cylatroOptionsList.GetFromDbBoolNumeric(cylatroOptionsList.Keys.VoucherCloud_KorrekturEinzweckgutscheine_IgnoreCorrectionEinzweckgutscheine);
       var letzteCryptoslotAnzeigen = cylatroCryptoslotList.FindByBenutzerAndSlot(BenutzerManager.Current.kAngemeldeterBenutzer,
-                                                                             (int)cylatroCryptoslot.SlotUsageTyp.VoucherCloud);
+                                                                             (int)Slottype.Id.Vouchers);
 
       // Skips the work when the correction is switched off or the user has no VoucherCloud crypto
       // slot.
