@@ -534,7 +534,8 @@ namespace CYLATRO.Database.Updater
             {
                 if (string.IsNullOrEmpty(_standardBackupPath))
                 {
-                    _lazyMessageWindowService.Value.ShowMessage(UpdaterResources.UpdateController_Error_SQLServer_Backuppfad,
+                    _lazyMessageWindowService.Value.ShowMessage(string.Format(CultureInfo.CurrentCulture, UpdaterResources.UpdateController_Error_SQLServer_Backuppfad,
+                                                                              new DBServer(new SqlConnectionStringBuilder(DbConnectionManager.Current.ConnectionString)).Version),
                                                                 "CYLATRO-Wawi", MessageBoxButton.OK,
                                                                 MessageBoxIcon.Error);
                     return;
