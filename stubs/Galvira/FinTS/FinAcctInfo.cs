@@ -18,5 +18,11 @@ namespace Galvira.FinTS
         public FinAcctTypeClass AcctTypeClass { get; set; }
 
         public string AcctCcy { get; set; }
+
+        /// <summary>The customer id that the bank gives for this account.</summary>
+        public string CustID { get; set; }
+
+        /// <summary>The account as an order addresses it.</summary>
+        public FinAcct Acct => new FinAcct(AcctNo, "280", BankCode) { Currency = AcctCcy, IBAN = IBAN, BIC = BIC, HolderName = AcctHolderName };
     }
 }

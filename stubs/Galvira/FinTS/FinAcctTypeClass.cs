@@ -4,6 +4,15 @@ namespace Galvira.FinTS
     public enum FinAcctTypeClass
     {
         DDACCOUNT,
-        SVACCOUNT
+        SVACCOUNT,
+        Unknown,
+        Checking,
+        Savings,
+        Security,
+        Loan,
+        Saving_plan,
+        Payment_card,
+        Foreign,
+        Other
     }
 }

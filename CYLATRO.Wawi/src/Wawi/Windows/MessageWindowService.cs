@@ -25,6 +25,11 @@ namespace CYLATRO.Wawi.Windows
             return ShowMessage(message, null, MessageBoxButton.OK, MessageBoxIcon.None, throwException);
         }
 
+        public DialogResult ShowMessage(string message, string caption, bool throwException)
+        {
+            return ShowMessage(message, caption, MessageBoxButton.OK, MessageBoxIcon.None, throwException);
+        }
+
         public DialogResult ShowMessage(string message, string caption, MessageBoxButton buttons, bool throwException)
         {
             return ShowMessage(message, caption, buttons, MessageBoxIcon.None, throwException);

@@ -22,5 +22,10 @@ namespace Galvira.FinTS.Banks
             }
         }
 
+        /// <summary>The bank's name for a bank code, or null when the file does not list it.</summary>
+        public string GetBankName(string bankCode)
+        {
+            return bankCode != null && _banks.TryGetValue(bankCode.Trim(), out var fields) ? fields[2] : null;
+        }
     }
 }

@@ -22,6 +22,9 @@ namespace CYLATRO.Wawi.Contracts.Windows
         /// <summary>Shows the message with an OK button, as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />.</summary>
         DialogResult ShowMessage(string message, bool throwException);
 
+        /// <summary>Shows the message with a caption and an OK button, as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />.</summary>
+        DialogResult ShowMessage(string message, string caption, bool throwException);
+
         /// <summary>Shows the message with the buttons and no icon, as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />.</summary>
         DialogResult ShowMessage(string message, string caption, MessageBoxButton buttons, bool throwException);
 

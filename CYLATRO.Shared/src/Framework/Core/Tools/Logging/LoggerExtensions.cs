@@ -28,7 +28,7 @@ namespace CYLATRO.Framework.Core.Tools.Logging
             logger.Enqueue(LogeintragSchweregrad.Error, message, error, logger.Data);
         }
 
-        public static void ProgressLog(this ILogger logger, string message, int? progresspercentage)
+        public static void ProgressLog(this ILogger logger, string message, int? progresspercentage = null)
         {
             logger.Enqueue(message, progresspercentage, logger.Data);
         }

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using CYLATRO.Entities;
 using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Shared.Extensions;
-using CYLATROFileLib;
 using melveFen.Forms.Zahlungsabgleich.Credentials.UI;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.UI;

@@ -1,4 +1,5 @@
 using CYLATRO.Shared.Extensions;
+using lormeDor.Extensions;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using Galvira.FinTS;
 using System;

@@ -12,7 +12,7 @@ using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.UI
 {
     [ToolboxItem(false)]
-    public class FinTSAccountDebugControl : UserControl
+    public class FinTsAccountDebugControl : UserControl
     {
         private IContainer components;
         private TableLayoutPanel tableLayoutPanel1;
@@ -23,7 +23,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.UI
         private Button btnReSync;
         private bool _locked;
 
-        public FinTSAccountDebugControl()
+        public FinTsAccountDebugControl()
         {
             InitializeComponent();
         }
