@@ -51,7 +51,9 @@ namespace talteNor
             PreisKalkVarKombi,
             PreisKalkModifikator,
             WarenlagerOhneWMS,
-            PreiskalkAmazonPreisAlt
+            PreiskalkAmazonPreisAlt,
+            /// <summary>"kein Marktplatz" (Wert "0"), dann die Amazon-Marktplätze, ihr Wert die Plattform (nPlattform).</summary>
+            AmazonAlleLager
         }
 
         private readonly Hashtable htLaender = new Hashtable();
@@ -282,6 +284,10 @@ namespace talteNor
 
                 case cylatroComboBoxSelect.PreisKalkModifikator:
                     InitPreisKalkModifikator();
+                    break;
+
+                case cylatroComboBoxSelect.AmazonAlleLager:
+                    InitAmazonAlleLager();
                     break;
 
                 default:
@@ -548,7 +554,7 @@ namespace talteNor
         {
             DataTable dt = DB.getDataRows("SELECT cName, kLogistik, nStandard FROM tLogistik");
 
-            // This entry has no value, so init sets it to "0". It stays selected unless a row has
+            // An item's value is "0" until it is set. It stays selected unless a row has
             // nStandard = 1.
             cylatroComboBoxItemAmazon rclItem = new cylatroComboBoxItemAmazon("keinen Logistiker setzen", null, null);
             this.Items.Add(rclItem);
@@ -1265,6 +1271,19 @@ order by cName asc");
                 item.Herkunft = "Amazon";
                 Items.Add(item);
             }
+        }
+
+        private void InitAmazonAlleLager()
+        {
+            // An item's value is "0" until it is set.
+            Items.Add(new cylatroComboBoxItemAmazon("kein Marktplatz", null, null));
+            foreach (DataRow dr in DB.getDataRows("SELECT nPlattform, cName FROM tPlattform WHERE cName LIKE 'Amazon%' ORDER BY nPlattform").Rows)
+            {
+                var item = new cylatroComboBoxItemAmazon(dr["cName"].ToString(), null, null);
+                item.Value = dr["nPlattform"].ToString();
+                Items.Add(item);
+            }
+            SelectedIndex = 0;
         }
 
         private void initMarktplatzEU()

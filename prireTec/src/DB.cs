@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
@@ -237,9 +238,9 @@ namespace prireTec
         }
 
         /// <summary>Liest alle Zeilen einer Abfrage als Objekte des angegebenen Typs (ein <see cref="DBObjekt"/>).</summary>
-        public static List<DBObjekt> getAllObjects(string cSQL, Type tObjekt)
+        public static ArrayList getAllObjects(string cSQL, Type tObjekt)
         {
-            var lObjekte = new List<DBObjekt>();
+            var lObjekte = new ArrayList();
             foreach (DataRow oRow in getDataRows(cSQL).Rows)
             {
                 var oObjekt = (DBObjekt)Activator.CreateInstance(tObjekt);

@@ -1,8 +1,8 @@
 namespace prireTec
 {
     /// <summary>
-    /// Eine Spalte eines <see cref="DBObjekt"/>: Name, SQL-Typ, Länge und ihr Wert. Schlüssel, Index und NULL
-    /// beschreiben die Spalte der Tabelle und werden hier nicht gebraucht.
+    /// Eine Spalte eines <see cref="DBObjekt"/>: Name, SQL-Typ, Länge, ob sie zum Primärschlüssel gehört, und ihr Wert.
+    /// Index und NULL beschreiben die Spalte der Tabelle und werden hier nicht gebraucht.
     /// </summary>
     public class DBSpalte
     {
@@ -16,7 +16,11 @@ namespace prireTec
             this.cName = cName;
             this.cTyp = cTyp;
             this.nLaenge = nLaenge;
+            Primaerschluessel = bPrimaerschluessel;
         }
+
+        /// <summary>Die Spalte gehört zum Primärschlüssel der Tabelle (die Bedingung von <see cref="DBObjekt.update"/>).</summary>
+        public bool Primaerschluessel { get; }
 
         public bool WertGesetzt { get; private set; }
 

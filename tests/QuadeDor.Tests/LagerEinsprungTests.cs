@@ -28,17 +28,29 @@ namespace QuadeDor.Tests
             prireTec.DB.Verbindung = () => fake;
         }
 
-        /// <summary>Closes each modal window that opens while the action runs, after handing it to the look; returns their types' names.</summary>
+        /// <summary>
+        /// Closes each modal window that opens while the action runs, after handing it to the look; returns their types' names.
+        /// A window in the look (which may let the timer run again, Application.DoEvents) is left to it.
+        /// </summary>
         private static List<string> SchliesseDialoge(Action action, Action<Form> look = null)
         {
             var geschlossen = new List<string>();
+            var imLook = new HashSet<Form>();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
-                foreach (Form offen in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                foreach (Form offen in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !imLook.Contains(f)).ToList())
                 {
                     geschlossen.Add(offen.GetType().Name);
-                    look?.Invoke(offen);
+                    imLook.Add(offen);
+                    try
+                    {
+                        look?.Invoke(offen);
+                    }
+                    finally
+                    {
+                        imLook.Remove(offen);
+                    }
                     offen.Close();
                 }
             };
@@ -427,6 +439,41 @@ namespace QuadeDor.Tests
                 var rollendeKommissionierung = (CheckBox)control("chkRollendeKommissionierung");
                 Assert.That(rollendeKommissionierung.Checked || ((CheckBox)control("chkMHDAktiv")).Checked, Is.False);
                 Assert.That(rollendeKommissionierung.Text, Does.EndWith(" ({0})"));
+            }
+        }
+
+        [Test]
+        public void WarenLagerPlatzUebersicht_OpensTheBinWizardWhichCreatesTheBinsOfTheRange()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE"))
+                    return FakeConnection.Row("kWarenLager", 4, "cName", "Halle 2", "nLagerplatzVerwaltung", 1, "Warenlager", "Halle 2", "Pfand", "P",
+                        "Zahlen_NachVorne", "J", "Zahlen_NachVorne_Typ", "numerisch", "Zahlen_NachVorne_Anzahl_Stellen", "2", "GangPraefix", "G");
+                if (sql.StartsWith("INSERT INTO tWarenLagerPlatz "))
+                    return FakeConnection.Row("kWarenLagerPlatz", 50 + fake.Sent("INSERT INTO tWarenLagerPlatz ").Count);
+                return null;
+            });
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+
+            using (var dialog = new melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.WarenLagerEdit(4))
+            {
+                dialog.Show();
+                var uebersicht = Alle<melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.Controls.WarenLagerPlatzUebersicht>(dialog).Single();
+                var reiter = (TabPage)uebersicht.Parent;
+                ((TabControl)reiter.Parent).SelectedTab = reiter;
+                var dialoge = SchliesseDialoge(() => ((Button)uebersicht.Controls.Find("button1", true).Single()).PerformClick(),
+                    assistent =>
+                    {
+                        ((NumericUpDown)assistent.Controls.Find("numericUpDown1", true).Single()).Value = 3;
+                        Alle<Button>(assistent).Single(b => b.Text == "Vorschau").PerformClick();
+                        Alle<Button>(assistent).Single(b => b.Text == "Übernehmen").PerformClick();
+                    });
+
+                Assert.That(dialoge, Is.EqualTo(new[] { "WarenLagerPlatzAssistent" }));
+                Assert.That(fake.Sent("INSERT INTO tWarenLagerPlatz ").Select(a => a.Values.Single()), Is.EqualTo(new[] { "4", "4", "4" }));
+                var plaetze = fake.Sent("UPDATE tWarenLagerPlatz SET").Select(a => new[] { a["@k0"], a.Values.OfType<string>().Single(v => v.Contains("G0")) });
+                Assert.That(plaetze, Is.EqualTo(new[] { new object[] { 51, "P&nbsp; G01" }, new object[] { 52, "P&nbsp; G02" }, new object[] { 53, "P&nbsp; G03" } }));
             }
         }
 

@@ -62,5 +62,13 @@ namespace melveFen.Properties {
                 return ResourceManager.GetString("WarenLagerWMS_WarenLagerLöschen_ErrorMessage_oWorker_DoBuchen_LagerGelöscht", resourceCulture);
             }
         }
+        
+        // The bin wizard's header image (WarenLagerPlatzAssistent); the first commit holds neither it nor its key.
+        public static global::System.Drawing.Bitmap Wawi_Lagerplatz_Assistent {
+            get {
+                object obj = ResourceManager.GetObject("Wawi_Lagerplatz_Assistent", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }

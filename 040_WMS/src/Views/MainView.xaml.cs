@@ -177,7 +177,7 @@ namespace WMS.Views
 					break;
 				case Core.Hilfsklassen.Views.StellplatzAssistent:
 				{
-					WarenLagerPlatzAssistentEx warenLagerPlatzAssistentEx = new WarenLagerPlatzAssistentEx(GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
+					melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.WarenLagerPlatzAssistent warenLagerPlatzAssistentEx = new melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.WarenLagerPlatzAssistent(GlobalWMS.Instance.cylatroWarenlager.kWarenLager.ToString());
 					warenLagerPlatzAssistentEx.ShowDialog();
 					break;
 				}

@@ -101,7 +101,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                         // storage-location assistant to follow for that new warehouse.
                         if (res == DialogResult.Retry && w.Warenlager.kWarenLager > 0)
                         {
-                            var frm = new WarenLagerPlatzAssistentEx(w.Warenlager.kWarenLager);
+                            var frm = new WarenLagerPlatzAssistent(w.Warenlager.kWarenLager.ToString());
                             frm.StartPosition = FormStartPosition.CenterParent;
                             frm.ShowDialog();
                         }

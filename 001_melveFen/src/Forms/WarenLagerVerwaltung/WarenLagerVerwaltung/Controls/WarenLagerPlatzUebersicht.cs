@@ -440,7 +440,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung.Controls
         {
             // The wizard opens modally for the current warehouse. The place list is not reloaded
             // after it closes.
-            WMS.WarenLagerPlatzAssistentEx warenLagerPlatzNeu = new WMS.WarenLagerPlatzAssistentEx(kWarenlager);
+            WarenLagerPlatzAssistent warenLagerPlatzNeu = new WarenLagerPlatzAssistent(kWarenlager.ToString());
             warenLagerPlatzNeu.ShowDialog();            
 
         }
