@@ -90,7 +90,7 @@ namespace melveFen.Tests
                     return table;
                 }
                 if (sql == "SELECT TOP 0 * FROM tEingangsrechnung")
-                    return Spalten("kEingangsrechnung", "kLieferant", "cLieferant", "cLandISO", "nStatus", "fFaktor", "dZahlungsziel", "nVerteilungsArt");
+                    return Spalten("kEingangsrechnung", "kLieferant", "cLieferant", "cLandISO", "nStatus", "fFaktor", "dZahlungsziel", "nVerteilungsArt", "nDeleted");
                 if (sql.StartsWith("INSERT INTO tEingangsrechnung (", StringComparison.Ordinal))
                     return FakeConnection.Row("kEingangsrechnung", 50);
                 if (sql == "SELECT TOP 0 * FROM tEingangsrechnungPos")

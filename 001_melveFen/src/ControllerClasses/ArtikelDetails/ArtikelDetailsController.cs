@@ -18,6 +18,14 @@ namespace melveFen.ControllerClasses.ArtikelDetails
         }
 
         /// <summary>
+        /// Opens the article details of the article on the page asked for (as <see cref="Edit"/>).
+        /// </summary>
+        public static void Run(int kArtikel, ArtikeldetailsTabPage eTabPage)
+        {
+            Edit(kArtikel, eTabPage);
+        }
+
+        /// <summary>
         /// Opens the article details of the article; true when it was saved. The page asked for is one of the details with
         /// tabs (Forms/ArtikelVerwaltung/Artikeldetails/Tabs), whose host form the first commit lacks, so the dialog opens
         /// on its first page.

@@ -6,7 +6,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tEingangsrechnung.
     /// </summary>
-    public partial class cylatroEingangsrechnung : cylatroObject
+    public partial class cylatroEingangsrechnung : cylatroEingangsrechnungBase
     {
         public cylatroEingangsrechnung()
             : base("tEingangsrechnung", "kEingangsrechnung")
@@ -154,6 +154,13 @@ namespace prireTec.classes.solsaTec
         }
 
         public cylatroEingangsrechnungList.Status Status => (cylatroEingangsrechnungList.Status)nStatus;
+
+        /// <summary>1, wenn die Rechnung gelöscht ist (die Eingangsrechnungsliste löscht nur so und zeigt sie nicht mehr).</summary>
+        public int nDeleted
+        {
+            get { return getInt("nDeleted"); }
+            set { set("nDeleted", value); }
+        }
 
         /// <summary>Wie die Zusatzkosten auf die Positionen verteilt werden (<see cref="cylatroEingangsrechnungposList.Verteilung"/>).</summary>
         public int nVerteilungsArt

@@ -6,12 +6,13 @@ using System.Windows.Forms;
 using talteNor.Actions;
 using melveFen.Classes.ListView;
 using melveFen.ControllerClasses.ArtikelDetails;
-using melveFen.Forms.Einkauf;
+using melveFen.Forms.Beschaffung;
 using melveFen.Forms.Beschaffung.Eingangsrechnung;
 using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Models;
 using privaNix;
 using prireTec.classes.solsaTec;
+using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails;
 
 #endregion
 

@@ -24,6 +24,8 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                   LEFT JOIN (SELECT kEingangsrechnung, SUM(fMenge * fEKNetto) AS fNetto, SUM(fMenge * fEKNetto * (100 + fMwSt) / 100) AS fBrutto
                              FROM tEingangsrechnungPos GROUP BY kEingangsrechnung) AS Positionen ON Positionen.kEingangsrechnung = tEingangsrechnung.kEingangsrechnung",
                 "tEingangsrechnung.kEingangsrechnung");
+            // Gelöschte Rechnungen (nDeleted, so löscht die Liste sie) zeigt die Liste nicht mehr.
+            abfrage.Wo("tEingangsrechnung.nDeleted = 0");
             switch (filter.Modus)
             {
                 case Modus.Offen:

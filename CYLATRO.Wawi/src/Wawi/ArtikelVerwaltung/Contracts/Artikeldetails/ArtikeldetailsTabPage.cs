@@ -5,6 +5,7 @@ namespace CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails
     /// </summary>
     public enum ArtikeldetailsTabPage
     {
-        Vorlaufzeiten
+        Vorlaufzeiten,
+        Allgemein
     }
 }

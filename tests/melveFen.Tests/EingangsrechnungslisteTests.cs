@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Forms.Beschaffung.Eingangsrechnung;
+using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste;
+using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms;
+using melveFen.Forms.Einkaufsverwaltung.Models;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The incoming invoice list of the purchasing area (its control, its controller and the area's data sources, wired as
+    /// the area's window wires them) on a faked connection: paying a released invoice opens its payments, which take a
+    /// payment above the open amount only when the user agrees; deleting marks the invoice deleted and the list leaves it out.
+    /// </summary>
+    [TestFixture]
+    public class EingangsrechnungslisteTests
+    {
+        private readonly IMessageWindowService _messages = Substitute.For<IMessageWindowService>();
+        private FakeConnection _fake;
+
+        private sealed class TestModule : ModuleBase
+        {
+            private readonly IMessageWindowService _messages;
+
+            public TestModule(IMessageWindowService messages) => _messages = messages;
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(_messages);
+            }
+        }
+
+        [SetUp]
+        public void SetUp()
+        {
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new TestModule(_messages) });
+            _fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT tEingangsrechnung.kEingangsrechnung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEingangsrechnung", 9, "cEigeneRechnungsnummer", "ER-9", "cLieferant", "Holz AG", "nStatus", 5, "nZahlungFreigegeben", 1, "fNetto", 100m, "fBrutto", 119m);
+                if (sql.StartsWith("SELECT * FROM tEingangsrechnung WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEingangsrechnung", 9, "cEigeneRechnungsnummer", "ER-9", "cFremdbelegnummer", "F-1", "nZahlungFreigegeben", 1);
+                if (sql.StartsWith("SELECT ISNULL(SUM(fMenge * fEKNetto", StringComparison.Ordinal))
+                    return FakeConnection.Row("fBrutto", 119m);
+                if (sql.StartsWith("SELECT COUNT(*) FROM tZahlungsabgleichAusgang", StringComparison.Ordinal))
+                    return FakeConnection.Row("n", 0);
+                if (sql.StartsWith("SELECT kZahlungsart, cName FROM tZahlungsart", StringComparison.Ordinal))
+                    return FakeConnection.Row("kZahlungsart", 3, "cName", "Überweisung");
+                if (sql == "SELECT TOP 0 * FROM tZahlung")
+                    return Spalten("kZahlung", "cName", "dDatum", "fBetrag", "kBestellung", "kRechnung", "kGutschrift", "kEingangsrechnung", "kBenutzer", "kZahlungsart", "kZahlungsabgleichUmsatz",
+                        "nAnzahlung", "nKeinExport", "cHinweis", "cSKRManuell", "cExternalTransactionId", "nZahlungstyp", "nZuweisungstyp", "cZuweisungsinfo", "nZuweisungswertung");
+                if (sql.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kZahlung", 501);
+                if (sql == "SELECT TOP 0 * FROM tEingangsrechnung")
+                    return Spalten("kEingangsrechnung", "kLieferant", "cLieferant", "cLandISO", "nStatus", "fFaktor", "dZahlungsziel", "nVerteilungsArt", "nDeleted");
+                return null;
+            });
+            DB.Verbindung = () => _fake;
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DB.Verbindung = DB.ConnectionFactory;
+            // The program's own message windows again for the fixtures after this one (the core starts only once).
+            DiContainer.Instance.LoadModules(new[] { new TestModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+        }
+
+        private static DataTable Spalten(params string[] columns)
+        {
+            var table = new DataTable();
+            foreach (string column in columns)
+                table.Columns.Add(column, typeof(string));
+            return table;
+        }
+
+        [Test]
+        public void Bezahlen_OpensThePaymentsOfTheReleasedInvoice_AndAPaymentAboveTheOpenAmountIsSavedOnlyWhenTheUserAgrees()
+        {
+            _messages.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>())
+                .Returns(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No);
+            decimal? restbetrag = null;
+            int insertsNachAblehnung = -1;
+            EventHandler idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<EingangsrechnungZahlung>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                restbetrag = dialog.Restbetrag;
+                var betrag = (TextBox)dialog.Controls.Find("txtBetrag", true).Single();
+                var setzen = (Button)dialog.Controls.Find("btnSetzen", true).Single();
+                betrag.Text = (200m).ToString();
+                setzen.PerformClick();
+                insertsNachAblehnung = _fake.Sent("INSERT INTO tZahlung").Count;
+                betrag.Text = (50m).ToString();
+                setzen.PerformClick();
+                dialog.Close();
+            };
+
+            using (var form = new Form())
+            {
+                var (control, rechnungen) = Liste(form);
+                rechnungen.Items[0].Selected = true;
+                Warten(() => control.ActionEingangsrechnungBezahlen.Enabled);
+                int abfragen = _fake.Sent("SELECT tEingangsrechnung.kEingangsrechnung").Count;
+
+                Application.Idle += idle;
+                var ende = new System.Windows.Forms.Timer { Interval = 30000 };
+                ende.Tick += (sender, e) => Application.OpenForms.OfType<EingangsrechnungZahlung>().ToList().ForEach(f => f.Close());
+                ende.Start();
+                try
+                {
+                    control.ActionEingangsrechnungBezahlen.Fire();
+                }
+                finally
+                {
+                    ende.Stop();
+                    Application.Idle -= idle;
+                }
+
+                Assert.That(restbetrag, Is.EqualTo(119m));
+                Assert.That(insertsNachAblehnung, Is.EqualTo(0), "200 is above the open 119 and the user said no");
+                Assert.That(_fake.Sent("INSERT INTO tZahlung").Count, Is.EqualTo(1));
+                Assert.That(_fake.Inserted("tZahlung", "kEingangsrechnung"), Is.EqualTo(9));
+                Assert.That(Convert.ToDecimal(_fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(50m));
+                Assert.That(_fake.Inserted("tZahlung", "cName"), Is.EqualTo("Überweisung"));
+                Assert.That(_fake.Sent("SELECT tEingangsrechnung.kEingangsrechnung").Count, Is.GreaterThan(abfragen), "the list is read again");
+            }
+        }
+
+        [Test]
+        public void Loeschen_MarksTheInvoiceDeleted_AndTheListLeavesDeletedInvoicesOut()
+        {
+            using (var form = new Form())
+            {
+                var (control, rechnungen) = Liste(form);
+                Assert.That(_fake.Sent("SELECT tEingangsrechnung.kEingangsrechnung").Any(), Is.True);
+                Assert.That(_fake.Statements.Last(s => s.Key.StartsWith("SELECT tEingangsrechnung.kEingangsrechnung", StringComparison.Ordinal)).Key,
+                    Does.Contain("tEingangsrechnung.nDeleted = 0"));
+                rechnungen.Items[0].Selected = true;
+                Warten(() => control.ActionEingangsrechnungLoeschen.Enabled);
+
+                // The question (a message box) is answered yes.
+                var ja = new System.Windows.Forms.Timer { Interval = 200 };
+                ja.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList()
+                    .ForEach(f => { f.DialogResult = DialogResult.Yes; f.Close(); });
+                ja.Start();
+                try
+                {
+                    control.ActionEingangsrechnungLoeschen.Fire();
+                }
+                finally
+                {
+                    ja.Stop();
+                }
+
+                Assert.That(_fake.Updated("tEingangsrechnung", "nDeleted"), Is.EqualTo(1));
+                Assert.That(_fake.Sent("UPDATE tEingangsrechnung SET ").Single()["@pk0"], Is.EqualTo(9));
+            }
+        }
+
+        /// <summary>The list control with its controller and the area's data sources, as the purchasing window wires them.</summary>
+        private (EingangsrechnungsListeControl, DataListView) Liste(Form form)
+        {
+            var bereich = new EinkaufsverwaltungDataSource();
+            bereich.EingangsrechnungListeDataSource.Resume(false);
+            var control = new EingangsrechnungsListeControl { Dock = DockStyle.Fill };
+            form.Controls.Add(control);
+            form.Show();
+            control.Eingangsrechnungen = bereich.EingangsrechnungListeDataSource;
+            control.Posliste = bereich.EingangsrechnungPosListeDataSource;
+            control.Bestellungliste = bereich.EingangsrechnungBestellunglisteDataSource;
+            new EingangsrechnungslisteController(control, bereich.EingangsrechnungListeDataSource, bereich.EingangsrechnungPosListeDataSource, bereich.EingangsrechnungBestellunglisteDataSource);
+            var rechnungen = (DataListView)typeof(EingangsrechnungsListeControl).GetField("listViewEingangsrechnungen", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+            Warten(() => rechnungen.Items.Count > 0);
+            return (control, rechnungen);
+        }
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(30);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+    }
+}
