@@ -132,6 +132,8 @@ namespace melveFen.Tests
                     Application.Idle -= idle;
                 }
 
+                // The list reads its invoices again in the background.
+                Warten(() => _fake.Sent("SELECT tEingangsrechnung.kEingangsrechnung").Count > abfragen);
                 Assert.That(restbetrag, Is.EqualTo(119m));
                 Assert.That(insertsNachAblehnung, Is.EqualTo(0), "200 is above the open 119 and the user said no");
                 Assert.That(_fake.Sent("INSERT INTO tZahlung").Count, Is.EqualTo(1));
