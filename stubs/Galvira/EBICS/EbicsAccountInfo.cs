@@ -21,6 +21,13 @@ namespace Galvira.EBICS
 
         public string AccountHolder { get; set; }
 
+        /// <summary>The roles of the account's holder, number and bank code in the bank's data (e.g. "Inhaber", "Nummer", "BLZ").</summary>
+        public string AccountHolderRole { get; set; }
+
+        public string AcctNoRole { get; set; }
+
+        public string BankCodeRole { get; set; }
+
         /// <summary>Reads the account as <see cref="BuildXmlDocument"/> writes it.</summary>
         public void ParseXml(XmlElement element, EbicsVersion version)
         {

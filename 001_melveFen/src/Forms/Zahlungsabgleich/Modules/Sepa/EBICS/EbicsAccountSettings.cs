@@ -1,6 +1,5 @@
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS.Extensions;
-using CYLATRO.Wawi.Contracts.Bankimport.DataObjects;
 using Newtonsoft.Json;
 using Galvira.EBICS;
 using System;

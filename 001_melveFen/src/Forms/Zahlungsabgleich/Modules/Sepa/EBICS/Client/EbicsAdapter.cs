@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using melveFen.Forms.Zahlungsabgleich.Exceptions;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
-using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Camt;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common;
 using CYLATRO.Shared.Exceptions;
 using Galvira.EBICS;

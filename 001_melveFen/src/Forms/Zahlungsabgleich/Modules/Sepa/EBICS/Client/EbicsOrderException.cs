@@ -9,6 +9,15 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS.Client;
 /// </summary>
 internal class EbicsOrderException : Exception
 {
+    public EbicsOrderException(string? orderId, string? orderType, EbicsReturnCode technicalReturnCode, EbicsReturnCode? businessReturnCode)
+        : base($"EBICS-Auftrag {orderType} ({orderId}): {technicalReturnCode} {businessReturnCode}")
+    {
+        OrderId = orderId;
+        OrderType = orderType;
+        TechnicalReturnCode = technicalReturnCode;
+        BusinessReturnCode = businessReturnCode;
+    }
+
     public EbicsReturnCode? BusinessReturnCode { get; }
 
     public EbicsReturnCode TechnicalReturnCode { get; }
