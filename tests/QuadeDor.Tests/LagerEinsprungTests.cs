@@ -445,11 +445,37 @@ namespace QuadeDor.Tests
         [Test]
         public void WarenLagerPlatzUebersicht_OpensTheBinWizardWhichCreatesTheBinsOfTheRange()
         {
+            var plaetze = LagerplatzAssistent(new object[] { "Zahlen_NachVorne", "J", "Zahlen_NachVorne_Typ", "numerisch", "Zahlen_NachVorne_Anzahl_Stellen", "2", "GangPraefix", "G" },
+                assistent => ((NumericUpDown)assistent.Controls.Find("numericUpDown1", true).Single()).Value = 3);
+
+            Assert.That(fake.Sent("INSERT INTO tWarenLagerPlatz ").Select(a => a.Values.Single()), Is.EqualTo(new[] { "4", "4", "4" }));
+            Assert.That(plaetze, Is.EqualTo(new[] { new object[] { 51, "P&nbsp; G01" }, new object[] { 52, "P&nbsp; G02" }, new object[] { 53, "P&nbsp; G03" } }));
+        }
+
+        [Test]
+        public void LagerplatzAssistent_CountsALetterShelfWithinEachAisle()
+        {
+            var plaetze = LagerplatzAssistent(new object[] { "Zahlen_NachVorne", "J", "Zahlen_NachVorne_Typ", "numerisch", "Zahlen_NachVorne_Anzahl_Stellen", "2", "GangPraefix", "G",
+                    "Zahlen_NachLinks", "J", "Zahlen_NachLinks_Typ", "alpha", "RegalPraefix", "R", "AnsteigendNachlinks", "J" },
+                assistent =>
+                {
+                    ((NumericUpDown)assistent.Controls.Find("numericUpDown1", true).Single()).Value = 2;
+                    ((NumericUpDown)assistent.Controls.Find("numericUpDown4", true).Single()).Value = 2;
+                });
+
+            Assert.That(plaetze.Select(p => p[1]), Is.EqualTo(new[] { "P&nbsp; G01-RA", "P&nbsp; G01-RB", "P&nbsp; G02-RA", "P&nbsp; G02-RB" }));
+        }
+
+        /// <summary>
+        /// Opens the bin wizard from the bin overview of warehouse 4 (its columns as given), lets the entry set the ranges,
+        /// shows the preview and takes it over; returns each written bin's key and name.
+        /// </summary>
+        private List<object[]> LagerplatzAssistent(object[] lagerSpalten, Action<Form> eingabe)
+        {
             Database((sql, p) =>
             {
                 if (sql.StartsWith("SELECT * FROM tWarenLager WHERE"))
-                    return FakeConnection.Row("kWarenLager", 4, "cName", "Halle 2", "nLagerplatzVerwaltung", 1, "Warenlager", "Halle 2", "Pfand", "P",
-                        "Zahlen_NachVorne", "J", "Zahlen_NachVorne_Typ", "numerisch", "Zahlen_NachVorne_Anzahl_Stellen", "2", "GangPraefix", "G");
+                    return FakeConnection.Row(new object[] { "kWarenLager", 4, "cName", "Halle 2", "nLagerplatzVerwaltung", 1, "Warenlager", "Halle 2", "Pfand", "P" }.Concat(lagerSpalten).ToArray());
                 if (sql.StartsWith("INSERT INTO tWarenLagerPlatz "))
                     return FakeConnection.Row("kWarenLagerPlatz", 50 + fake.Sent("INSERT INTO tWarenLagerPlatz ").Count);
                 return null;
@@ -465,16 +491,14 @@ namespace QuadeDor.Tests
                 var dialoge = SchliesseDialoge(() => ((Button)uebersicht.Controls.Find("button1", true).Single()).PerformClick(),
                     assistent =>
                     {
-                        ((NumericUpDown)assistent.Controls.Find("numericUpDown1", true).Single()).Value = 3;
+                        eingabe(assistent);
                         Alle<Button>(assistent).Single(b => b.Text == "Vorschau").PerformClick();
                         Alle<Button>(assistent).Single(b => b.Text == "Übernehmen").PerformClick();
                     });
 
                 Assert.That(dialoge, Is.EqualTo(new[] { "WarenLagerPlatzAssistent" }));
-                Assert.That(fake.Sent("INSERT INTO tWarenLagerPlatz ").Select(a => a.Values.Single()), Is.EqualTo(new[] { "4", "4", "4" }));
-                var plaetze = fake.Sent("UPDATE tWarenLagerPlatz SET").Select(a => new[] { a["@k0"], a.Values.OfType<string>().Single(v => v.Contains("G0")) });
-                Assert.That(plaetze, Is.EqualTo(new[] { new object[] { 51, "P&nbsp; G01" }, new object[] { 52, "P&nbsp; G02" }, new object[] { 53, "P&nbsp; G03" } }));
             }
+            return fake.Sent("UPDATE tWarenLagerPlatz SET").Select(a => new[] { a["@k0"], a.Values.OfType<string>().Single(v => v.Contains("G0")) }).ToList();
         }
 
         [Test]
