@@ -1,0 +1,72 @@
+using System;
+using System.Windows.Forms;
+using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
+using NUnit.Framework;
+using privaNix;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The dialogs of the sales window's lists (Forms/Verkaufsverwaltung/*liste).
+    /// </summary>
+    [TestFixture]
+    public class VerkaufslistenTests
+    {
+        /// <summary>Shows <paramref name="form"/> modally, runs <paramref name="aktion"/> once it is shown and closes it after 20 s at the latest.</summary>
+        private static DialogResult Zeige(Form form, Action<Form> aktion)
+        {
+            bool zuLange = false;
+            using (var start = new Timer { Interval = 50 })
+            using (var notaus = new Timer { Interval = 20000 })
+            {
+                start.Tick += (sender, e) =>
+                {
+                    if (!form.Visible)
+                        return;
+                    start.Stop();
+                    aktion(form);
+                };
+                notaus.Tick += (sender, e) =>
+                {
+                    zuLange = true;
+                    form.Close();
+                };
+                start.Start();
+                notaus.Start();
+                var ergebnis = form.ShowDialog();
+                Assert.That(zuLange, Is.False, "the dialog did not close");
+                return ergebnis;
+            }
+        }
+
+        [Test]
+        public void AmazonStornogrund_OffersTheReasonForAllOrdersOnlyWithSeveral_AndGivesThePreselectedReasonOnOk()
+        {
+            bool fuerAlleSichtbar = false;
+            using (var dialog = new AmazonStornogrundForm(true))
+            {
+                var ergebnis = Zeige(dialog, form =>
+                {
+                    fuerAlleSichtbar = form.Controls.Find("cbFuerAlle", true)[0].Visible;
+                    ((cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true)[0]).getButton(cylatroFooterType.OK).PerformClick();
+                });
+
+                Assert.That(ergebnis, Is.EqualTo(DialogResult.OK));
+                Assert.That(fuerAlleSichtbar, Is.True);
+                Assert.That(dialog.CancelReason, Is.EqualTo(cylatroPf_amazon_bestellung_stornoBase.CancelReason.GriffenVorratsbeschraenkungAuf));
+                Assert.That(dialog.FürAlleÜbernehmen, Is.False);
+            }
+
+            using (var dialog = new AmazonStornogrundForm(false))
+            {
+                Zeige(dialog, form =>
+                {
+                    fuerAlleSichtbar = form.Controls.Find("cbFuerAlle", true)[0].Visible;
+                    ((cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true)[0]).getButton(cylatroFooterType.Cancel).PerformClick();
+                });
+                Assert.That(fuerAlleSichtbar, Is.False);
+            }
+        }
+    }
+}
