@@ -456,6 +456,18 @@ namespace melveFen.Tests
                 MessageBoxButton.OK, MessageBoxIcon.Error, true);
         }
 
+        [Test]
+        public void TrackAndTraceLicenseCheck_LeavesTheTrackingOn_WhileTheLicenceServerListsNoTrackingLicence()
+        {
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("tVersandschnittstellenkonfiguration") ? FakeConnection.Row("kVersandArt", 1, "cKey", "UseTracking", "cValue", "True") : null);
+            DB.Verbindung = () => fake;
+            var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "TrackAndTraceLicenseCheck");
+
+            hook.Run()();
+
+            Assert.That(fake.Statements, Is.Empty);
+        }
+
         /// <summary>The user's slots in the data vault: the voucher cloud's (Vouchers) where <paramref name="mitSlot"/>.</summary>
         private void VoucherSlot(bool mitSlot)
         {

@@ -52,6 +52,12 @@ namespace melveFen.Properties {
             }
         }
         
+        public static string TrackAndTraceLicenseCheck {
+            get {
+                return ResourceManager.GetString("TrackAndTraceLicenseCheck", resourceCulture);
+            }
+        }
+        
         public static string KundenSuchvorgang {
             get {
                 return ResourceManager.GetString("KundenSuchvorgang", resourceCulture);

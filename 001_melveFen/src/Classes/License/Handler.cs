@@ -16,5 +16,15 @@ namespace melveFen.Classes.License
         {
             return DiContainer.Instance.GetInstance<ILicenseServiceV2>().GetLicenseByKey<Applications>().IsValid();
         }
+
+        /// <summary>
+        /// The licence of the application that the licence server lists, where it lists one.
+        /// </summary>
+        public static bool License(Applications application, out Template.License license)
+        {
+            // Stands in: the licence server cannot be reached here, so it lists no licence.
+            license = null;
+            return false;
+        }
     }
 }

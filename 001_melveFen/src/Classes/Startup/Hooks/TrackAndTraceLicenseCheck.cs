@@ -45,7 +45,7 @@ namespace melveFen.Classes.Startup.Hooks
                     tracking.Save();
 
                     // The notice shows on the UI thread, after the hook's work.
-                    return () => cylatroMessageBox.Show(Resources.TrackAndTraceLicenseCheck, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                    return () => cylatroMessageBox.Show(Properties.Resources.TrackAndTraceLicenseCheck, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 }
 
             }
