@@ -163,7 +163,51 @@ namespace melveFen.Tests
             _migrator = Substitute.For<IMigrator>();
             _migrator.HasVersion(Arg.Any<Version>()).Returns(true);
             WawiKernStartup.Run(0, false);
+            _originale.Clear();
+            Original<IRechteService>();
+            Original<IMigrator>();
+            Original<IMessageWindowService>();
+            Original<IRestoreDbService>();
+            Original<IUpdateTaskService>();
+            Original<ICppConnectorService>();
+            Original<IVersionClient>();
+            Original<IOAuthTokenRepo>();
+            Original<IOAuthConfigRepo>();
             DiContainer.Instance.LoadModules(new[] { new TestModule(this) });
+        }
+
+        /// <summary>The program's own services that the tests replace by fakes: the fixtures after this one get them back.</summary>
+        private readonly List<ModuleBase> _originale = new List<ModuleBase>();
+
+        private void Original<TService>()
+            where TService : class
+        {
+            if (DiContainer.Instance.TryGetInstance(out TService original))
+            {
+                _originale.Add(new ServiceModule<TService>(original));
+            }
+        }
+
+        /// <summary>Runs what shows the modal dialog: a dialog still open after 60 s is closed, and the test fails.</summary>
+        private static void MitZeitgrenze(Action lauf)
+        {
+            var abgelaufen = false;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 60000 })
+            {
+                timer.Tick += (_, _) =>
+                {
+                    timer.Stop();
+                    abgelaufen = true;
+                    foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                lauf();
+            }
+
+            Assert.That(abgelaufen, Is.False, "the dialog was still open after 60 s");
         }
 
         [TearDown]
@@ -173,6 +217,7 @@ namespace melveFen.Tests
             DbConnectionExtensionsType.DatabaseConnectionFactory = connection => new DatabaseConnection(connection, false);
             DB.Verbindung = _verbindung;
             DB.conString = "";
+            DiContainer.Instance.LoadModules(_originale);
         }
 
         [Test]
@@ -233,7 +278,7 @@ namespace melveFen.Tests
             try
             {
                 // As 036's CYLATRO_SQLUpdater starts it: the update service from the container runs the update dialog.
-                erfolgreich = melveFen.Classes.CppConnector.CppConnector.Instance.DoUpdate(0);
+                MitZeitgrenze(() => erfolgreich = melveFen.Classes.CppConnector.CppConnector.Instance.DoUpdate(0));
             }
             finally
             {
@@ -273,7 +318,7 @@ namespace melveFen.Tests
             Application.Idle += klick;
             try
             {
-                erfolgreich = melveFen.Classes.CppConnector.CppConnector.Instance.DoUpdate(0);
+                MitZeitgrenze(() => erfolgreich = melveFen.Classes.CppConnector.CppConnector.Instance.DoUpdate(0));
             }
             finally
             {
@@ -312,7 +357,7 @@ namespace melveFen.Tests
             Application.Idle += klick;
             try
             {
-                aufgabe.Run();
+                MitZeitgrenze(() => aufgabe.Run());
             }
             finally
             {
