@@ -30,6 +30,8 @@ namespace melveFen.Tests
     {
         private readonly IMessageWindowService _messages = Substitute.For<IMessageWindowService>();
         private FakeConnection _fake;
+        private DataTable _zahlungen;
+        private DataTable _ausgaenge;
 
         private sealed class TestModule : ModuleBase
         {
@@ -48,6 +50,9 @@ namespace melveFen.Tests
         {
             WawiKernStartup.Run(0, false);
             DiContainer.Instance.LoadModules(new[] { new TestModule(_messages) });
+            _messages.ClearReceivedCalls();
+            _zahlungen = null;
+            _ausgaenge = null;
             _fake = new FakeConnection((sql, p) =>
             {
                 if (sql.StartsWith("SELECT tEingangsrechnung.kEingangsrechnung", StringComparison.Ordinal))
@@ -56,8 +61,10 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kEingangsrechnung", 9, "cEigeneRechnungsnummer", "ER-9", "cFremdbelegnummer", "F-1", "nZahlungFreigegeben", 1);
                 if (sql.StartsWith("SELECT ISNULL(SUM(fMenge * fEKNetto", StringComparison.Ordinal))
                     return FakeConnection.Row("fBrutto", 119m);
-                if (sql.StartsWith("SELECT COUNT(*) FROM tZahlungsabgleichAusgang", StringComparison.Ordinal))
-                    return FakeConnection.Row("n", 0);
+                if (sql.StartsWith("SELECT kZahlungAusgang FROM tZahlungsabgleichAusgang", StringComparison.Ordinal))
+                    return _ausgaenge;
+                if (sql.StartsWith("SELECT * FROM tZahlung WHERE kEingangsrechnung", StringComparison.Ordinal))
+                    return _zahlungen;
                 if (sql.StartsWith("SELECT kZahlungsart, cName FROM tZahlungsart", StringComparison.Ordinal))
                     return FakeConnection.Row("kZahlungsart", 3, "cName", "Überweisung");
                 if (sql == "SELECT TOP 0 * FROM tZahlung")
@@ -138,7 +145,7 @@ namespace melveFen.Tests
                 Assert.That(insertsNachAblehnung, Is.EqualTo(0), "200 is above the open 119 and the user said no");
                 Assert.That(_fake.Sent("INSERT INTO tZahlung").Count, Is.EqualTo(1));
                 Assert.That(_fake.Inserted("tZahlung", "kEingangsrechnung"), Is.EqualTo(9));
-                Assert.That(Convert.ToDecimal(_fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(50m));
+                Assert.That(Convert.ToDecimal(_fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(-50m), "a payment on an incoming invoice goes out");
                 Assert.That(_fake.Inserted("tZahlung", "cName"), Is.EqualTo("Überweisung"));
                 Assert.That(_fake.Sent("SELECT tEingangsrechnung.kEingangsrechnung").Count, Is.GreaterThan(abfragen), "the list is read again");
             }
@@ -172,6 +179,28 @@ namespace melveFen.Tests
 
                 Assert.That(_fake.Updated("tEingangsrechnung", "nDeleted"), Is.EqualTo(1));
                 Assert.That(_fake.Sent("UPDATE tEingangsrechnung SET ").Single()["@pk0"], Is.EqualTo(9));
+            }
+        }
+
+        [Test]
+        public void APaymentWithAnOutgoingPayment_IsNeitherChangedNorRemoved()
+        {
+            _zahlungen = FakeConnection.Row("kZahlung", 77, "kEingangsrechnung", 9, "fBetrag", -119m, "cName", "Überweisung");
+            _ausgaenge = FakeConnection.Row("kZahlungAusgang", 77);
+            using (var dialog = new EingangsrechnungZahlung(9))
+            {
+                dialog.Show();
+                Assert.That(dialog.Restbetrag, Is.EqualTo(0m));
+                var zahlungen = (ListView)dialog.Controls.Find("lvZahlungen", true).Single();
+                zahlungen.Items[0].Selected = true;
+                ((TextBox)dialog.Controls.Find("txtBetrag", true).Single()).Text = "10";
+
+                dialog.ZahlungSetzen();
+                dialog.ZahlungEntfernen();
+
+                _messages.Received(2).ShowMessage(Arg.Any<string>(), false);
+                Assert.That(_fake.Statements.Any(s => s.Key.StartsWith("UPDATE tZahlung", StringComparison.Ordinal) || s.Key.StartsWith("DELETE FROM tZahlung", StringComparison.Ordinal)
+                    || s.Key.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal)), Is.False);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,8 +16,10 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
 {
     /// <summary>
     /// Die Zahlungen einer Eingangsrechnung (tZahlung.kEingangsrechnung), wie die Eingangsrechnungsliste sie öffnet: zeigt
-    /// den Restbetrag der Rechnung, setzt eine Zahlung (Datum, Betrag, Zahlungsart, Hinweis, Anzahlung) und entfernt eine.
-    /// Ist für die Rechnung schon eine Ausgangszahlung angelegt (tZahlungsabgleichAusgang), bleiben ihre Zahlungen, wie sie sind.
+    /// den Restbetrag der Rechnung, setzt eine Zahlung (Datum, Betrag, Zahlungsart, Hinweis, Anzahlung), ändert die gewählte
+    /// oder entfernt sie. Eine Zahlung auf eine Eingangsrechnung geht aus und steht negativ in tZahlung (so legt die
+    /// Ausgangszahlung sie voraus); eine Zahlung, für die schon eine Ausgangszahlung angelegt ist
+    /// (tZahlungsabgleichAusgang.kZahlungAusgang), bleibt, wie sie ist.
     /// </summary>
     public class EingangsrechnungZahlung : talteNor.cylatroForm.cylatroForm
     {
@@ -31,7 +34,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
         private readonly ListView lvZahlungen = new ListView { Name = "lvZahlungen", View = View.Details, FullRowSelect = true, MultiSelect = false, Dock = DockStyle.Fill };
         private readonly Button btnLoeschen = new Button { Name = "btnLoeschen", AutoSize = true };
         private cylatroZahlungList _zahlungen = new cylatroZahlungList();
-        private bool _ausgangszahlungVorhanden;
+        private HashSet<int> _zahlungenMitAusgang = new HashSet<int>();
 
         public EingangsrechnungZahlung(int kEingangsrechnung)
         {
@@ -89,9 +92,11 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             _zahlungen.fillListFromDB("SELECT * FROM tZahlung WHERE kEingangsrechnung = @kEingangsrechnung ORDER BY dDatum, kZahlung", true, kEingangsrechnung);
             decimal.TryParse(DB.getScalar("SELECT ISNULL(SUM(fMenge * fEKNetto * (100 + fMwSt) / 100), 0) FROM tEingangsrechnungPos WHERE kEingangsrechnung = @kEingangsrechnung",
                 new pelriTix("@kEingangsrechnung", _rechnung.kEingangsrechnung)), NumberStyles.Any, CultureInfo.CurrentCulture, out var brutto);
-            _ausgangszahlungVorhanden = int.TryParse(DB.getScalar("SELECT COUNT(*) FROM tZahlungsabgleichAusgang WHERE kEingangsrechnung = @kEingangsrechnung",
-                new pelriTix("@kEingangsrechnung", _rechnung.kEingangsrechnung)), out var nAusgangszahlungen) && nAusgangszahlungen > 0;
-            Restbetrag = brutto - _zahlungen.Sum(z => z.fBetrag);
+            _zahlungenMitAusgang = new HashSet<int>(DB.getDataRows("SELECT kZahlungAusgang FROM tZahlungsabgleichAusgang WHERE kEingangsrechnung = @kEingangsrechnung",
+                    new pelriTix("@kEingangsrechnung", _rechnung.kEingangsrechnung)).Rows.Cast<System.Data.DataRow>()
+                .Where(row => row[0] != DBNull.Value).Select(row => Convert.ToInt32(row[0], CultureInfo.InvariantCulture)));
+            // Die Zahlungen stehen negativ: gezahlt ist ihre Summe mit umgekehrtem Vorzeichen.
+            Restbetrag = brutto + _zahlungen.Sum(z => z.fBetrag);
             lblRestbetrag.Text = EingangsrechnungResource.EingangsrechnungZahlung_Label_Restbetrag + " " + Restbetrag.ToString("N2");
 
             lvZahlungen.Items.Clear();
@@ -100,21 +105,22 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
                 lvZahlungen.Items.Add(new ListViewItem(new[]
                 {
                     oZahlung.dDatum?.ToShortDateString() ?? "",
-                    oZahlung.fBetrag.ToString("N2"),
+                    (-oZahlung.fBetrag).ToString("N2"),
                     oZahlung.cName,
                     oZahlung.Benutzer?.cName ?? LieferantenauswahlResources.EingangsrechnungZahlung_EingangsrechnungZahlung__Nicht_vergeben_,
-                    _ausgangszahlungVorhanden ? LieferantenauswahlResources.EingangsrechnungZahlung_EingangsrechnungZahlung_Ja : LieferantenauswahlResources.EingangsrechnungZahlung_EingangsrechnungZahlung_Nein
+                    _zahlungenMitAusgang.Contains(oZahlung.kZahlung) ? LieferantenauswahlResources.EingangsrechnungZahlung_EingangsrechnungZahlung_Ja : LieferantenauswahlResources.EingangsrechnungZahlung_EingangsrechnungZahlung_Nein
                 }) { Tag = oZahlung });
             }
         }
 
         /// <summary>
-        /// Legt die Zahlung aus den Eingaben an: ein Betrag, der keine Zahl oder 0 ist, wird abgelehnt; einer über dem
-        /// Restbetrag nur nach Rückfrage angelegt.
+        /// Legt die Zahlung aus den Eingaben an oder ändert die gewählte: ein Betrag, der keine Zahl oder 0 ist, wird
+        /// abgelehnt; einer über dem Restbetrag nur nach Rückfrage gesetzt.
         /// </summary>
         public void ZahlungSetzen()
         {
-            if (_ausgangszahlungVorhanden)
+            var gewaehlt = lvZahlungen.SelectedItems.Cast<ListViewItem>().FirstOrDefault()?.Tag as cylatroZahlung;
+            if (gewaehlt != null && _zahlungenMitAusgang.Contains(gewaehlt.kZahlung))
             {
                 Meldungen.ShowMessage(LieferantenauswahlResources.EingangsrechnungZahlung_btnSetzen_Click_Die_ausgewählte_Zahlung_kann_nicht_geändert_werden__da_für_sie_bereits_eine_Ausgangszahlung_angelegt_wurde_, false);
                 return;
@@ -129,7 +135,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
                 Meldungen.ShowMessage(EingangsrechnungResource.EingangsrechnungZahlung_MessageBox_Betrag_Kann_Nicht_0_Sein, false);
                 return;
             }
-            if (betrag > Restbetrag
+            if (betrag > Restbetrag - (gewaehlt == null ? 0 : gewaehlt.fBetrag)
                 && Meldungen.ShowMessage(LieferantenauswahlResources.EingangsrechnungZahlung_btnSetzen_Click_Der_angegebene_Betrag_ist_größer_als_der_Restbetrag_dieser_Eingangsrechnung__Sind_Sie_sicher__dass_Sie_diese_Zahlung_anlegen_möchten_,
                     null, MessageBoxButton.YesNo, MessageBoxIcon.Question) != CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes)
             {
@@ -137,17 +143,14 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             }
 
             var zahlungsart = cbZahlungsart.SelectedItem as System.Data.DataRowView;
-            var oZahlung = new cylatroZahlung
-            {
-                kEingangsrechnung = _rechnung.kEingangsrechnung,
-                dDatum = dtpDatum.Value.Date,
-                fBetrag = betrag,
-                cName = zahlungsart?["cName"]?.ToString() ?? "",
-                kZahlungsart = zahlungsart == null ? (int?)null : Convert.ToInt32(zahlungsart["kZahlungsart"], CultureInfo.InvariantCulture),
-                kBenutzer = DB.kAngemeldeterBenutzer,
-                cHinweis = txtHinweis.Text,
-                IstAnzahlung = chkAnzahlung.Checked
-            };
+            var oZahlung = gewaehlt ?? new cylatroZahlung { kEingangsrechnung = _rechnung.kEingangsrechnung };
+            oZahlung.dDatum = dtpDatum.Value.Date;
+            oZahlung.fBetrag = -betrag;
+            oZahlung.cName = zahlungsart?["cName"]?.ToString() ?? "";
+            oZahlung.kZahlungsart = zahlungsart == null ? (int?)null : Convert.ToInt32(zahlungsart["kZahlungsart"], CultureInfo.InvariantCulture);
+            oZahlung.kBenutzer = DB.kAngemeldeterBenutzer;
+            oZahlung.cHinweis = txtHinweis.Text;
+            oZahlung.IstAnzahlung = chkAnzahlung.Checked;
             oZahlung.saveInDB();
             txtBetrag.Text = "";
             Laden();
@@ -158,7 +161,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
         {
             if (!(lvZahlungen.SelectedItems.Cast<ListViewItem>().FirstOrDefault()?.Tag is cylatroZahlung oZahlung))
                 return;
-            if (_ausgangszahlungVorhanden)
+            if (_zahlungenMitAusgang.Contains(oZahlung.kZahlung))
             {
                 Meldungen.ShowMessage(LieferantenauswahlResources.EingangsrechnungZahlung_removeCurrentZahlung_Die_ausgewählte_Zahlung_kann_nicht_gelöscht_werden__da_bereits_eine_Ausgangszahlung_für_sie_angelegt_wurde_, false);
                 return;
