@@ -16,6 +16,8 @@ namespace drariLin.Controller
 	using System.Collections;
 	using System.Collections.Generic;
 	using System.Linq;
+	using cylatroAuftrag = prireTec.classes.solsaTec.Verkauf.cylatroAuftrag;
+	using cylatroAuftragList = prireTec.classes.solsaTec.Verkauf.cylatroAuftragList;
 
 	public class Picken : Base
 	{

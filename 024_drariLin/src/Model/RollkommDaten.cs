@@ -7,6 +7,7 @@ using drariLin.Core.Other;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using cylatroAuftrag = prireTec.classes.solsaTec.Verkauf.cylatroAuftrag;
 
 namespace drariLin.Model {
 

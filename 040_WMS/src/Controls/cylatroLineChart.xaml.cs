@@ -23,6 +23,8 @@ namespace WMS.Controls
         private string cLineSeries4Sql;
         private System.Threading.Tasks.TaskScheduler context;
         private string[] aTitel = new string[4];
+        // the values that each series' query reads as parameters, by its text
+        private readonly Dictionary<string, prireTec.pelriTix[]> dParameter = new Dictionary<string, prireTec.pelriTix[]>();
 
         public cylatroLineChart()
         {
@@ -44,6 +46,20 @@ namespace WMS.Controls
             cLineSeries4Sql = cSql4;
             aTitel = new[] { cTitel1, cTitel2, cTitel3, cTitel4 };
             this.updateSeries();
+        }
+
+        /// <summary>
+        /// Like <see cref="setCharts(System.Threading.Tasks.TaskScheduler, string, string, string, string, string, string, string, string)"/>
+        /// for queries whose values go as parameters.
+        /// </summary>
+        public void setCharts(System.Threading.Tasks.TaskScheduler oContext, prireTec.SqlAbfrage oSql1, string cTitel1, prireTec.SqlAbfrage oSql2,
+            string cTitel2, prireTec.SqlAbfrage oSql3, string cTitel3, prireTec.SqlAbfrage oSql4, string cTitel4)
+        {
+            foreach (prireTec.SqlAbfrage oSql in new[] { oSql1, oSql2, oSql3, oSql4 }.Where(o => o != null))
+            {
+                dParameter[oSql.cSQL] = oSql.Parameter;
+            }
+            setCharts(oContext, oSql1?.cSQL, cTitel1, oSql2?.cSQL, cTitel2, oSql3?.cSQL, cTitel3, oSql4?.cSQL, cTitel4);
         }
 
         /// <summary>
@@ -127,7 +143,8 @@ namespace WMS.Controls
             Dictionary<DateTime, int> lList = new Dictionary<DateTime, int>();
 
             prireTec.cylatroObjectList<prireTec.cylatroObject> oList = new prireTec.cylatroObjectList<prireTec.cylatroObject>();
-            oList.fillListFromDB(string.Format(cSql, nDays), prireTec.MissingPropertiesMode.Ignore);
+            oList.fillListFromDB(string.Format(cSql, nDays), prireTec.MissingPropertiesMode.Ignore,
+                dParameter.ContainsKey(cSql) ? dParameter[cSql] : new prireTec.pelriTix[0]);
 
             // For a year, rows are summed per month number, whatever their year.
             if(nDays == 365)

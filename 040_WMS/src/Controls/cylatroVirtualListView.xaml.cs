@@ -1005,6 +1005,17 @@ namespace WMS.Controls
             GridView.Initialize(cSQL, cSQLOrderBy, nRowsToFetch, MultiThreading, cSortDirection);
         }
 
+        /// <summary>
+        /// Like <see cref="Initialize(string, string, int, bool, ListSortDirection)"/> for a query whose values go as parameters.
+        /// </summary>
+        public void Initialize(SqlAbfrage oAbfrage, string cSQLOrderBy = null, int nRowsToFetch = 120,
+                               bool MultiThreading = true,
+                               ListSortDirection cSortDirection = ListSortDirection.Ascending)
+        {
+            GridView.SQLParameter = oAbfrage?.Parameter ?? new pelriTix[0];
+            Initialize(oAbfrage?.cSQL, cSQLOrderBy, nRowsToFetch, MultiThreading, cSortDirection);
+        }
+
         #endregion
 
         #region GetVirtualListSize

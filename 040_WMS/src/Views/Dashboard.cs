@@ -331,17 +331,17 @@ namespace WMS.Views
             return lStatus;
         }
 
-        private string getBestellungStats()
+        private SqlAbfrage getBestellungStats()
         {
             cylatroBestellungList oBList = new cylatroBestellungList();
-            string cBestellungen =  oBList.getBestellungCount(GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
+            var cBestellungen =  oBList.getBestellungCount(GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
             return cBestellungen;
         }
 
-        private string getPacketStats()
+        private SqlAbfrage getPacketStats()
         {
             cylatroVersandList oBList = new cylatroVersandList();
-            string cVersand = oBList.getVersandCount(GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
+            var cVersand = oBList.getVersandCount(GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
             return cVersand;
         }
     }

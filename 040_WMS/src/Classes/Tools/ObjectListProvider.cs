@@ -30,6 +30,9 @@ namespace WMS.Classes.Tools
         private readonly ListSortDirection eSortDirection;
         private readonly bool bMultiThreading;
 
+        /// <summary>The values that the query reads as parameters.</summary>
+        private readonly pelriTix[] aParameter = new pelriTix[0];
+
         /// <summary>True for a provider of a query (even an empty one), false for an object list in memory.</summary>
         private readonly bool bAbfrage;
 
@@ -60,11 +63,13 @@ namespace WMS.Classes.Tools
         /// <summary>
         /// A provider for the rows of the query, sorted by <paramref name="cSQLOrderBy"/> (columns of
         /// the query, separated by commas); it starts counting them at once, in the background with
-        /// <paramref name="bMultiThreading"/>. An empty query gives no rows (the list is emptied).
+        /// <paramref name="bMultiThreading"/>. An empty query gives no rows (the list is emptied). The query reads the values
+        /// of <paramref name="aParameter"/> as parameters.
         /// </summary>
         public ObjectListProvider(string cSQL, string cSQLOrderBy, VirtualListView oView, int nRowsToFetch,
-                                  bool bMultiThreading, ListSortDirection eSortDirection)
+                                  bool bMultiThreading, ListSortDirection eSortDirection, params pelriTix[] aParameter)
         {
+            this.aParameter = aParameter ?? new pelriTix[0];
             this.oView = oView;
             this.cSQL = cSQL;
             this.cSQLOrderBy = cSQLOrderBy;
@@ -84,7 +89,7 @@ namespace WMS.Classes.Tools
             {
                 nCount = string.IsNullOrWhiteSpace(cSQL)
                     ? 0
-                    : Convert.ToInt32(DB.getScalar("SELECT COUNT(*) FROM (" + cSQL + ") AS tAuswahl"));
+                    : Convert.ToInt32(DB.getScalar("SELECT COUNT(*) FROM (" + cSQL + ") AS tAuswahl", aParameter));
             }
             return bAbfrage ? nCount : Daten.Count;
         }
@@ -141,7 +146,8 @@ namespace WMS.Classes.Tools
                 var oListe = new cylatroObjectList<cylatroObject>();
                 oListe.fillListFromDB("SELECT * FROM (" + cSQL + ") AS tAuswahl ORDER BY " + cOrderBy +
                                       " OFFSET @nStart ROWS FETCH NEXT @nAnzahl ROWS ONLY",
-                    MissingPropertiesMode.Ignore, new pelriTix("@nStart", nStart), new pelriTix("@nAnzahl", PageSize));
+                    MissingPropertiesMode.Ignore,
+                    aParameter.Concat(new[] { new pelriTix("@nStart", nStart), new pelriTix("@nAnzahl", PageSize) }).ToArray());
                 for (int i = 0; i < oListe.Count; i++)
                 {
                     Daten[nStart + i] = oListe[i];

@@ -43,6 +43,9 @@ namespace WMS.Controls.Base
             set { cSQLOrderBy = value; }
         }
 
+        /// <summary>The values that the query reads as parameters (<see cref="SqlAbfrage"/>); sorting again keeps them.</summary>
+        public pelriTix[] SQLParameter { get; set; } = new pelriTix[0];
+
         /// <summary>
         /// Page size for SQL loading; Initialize always overwrites it.
         /// </summary>
@@ -170,7 +173,7 @@ namespace WMS.Controls.Base
             // The old provider is replaced without detaching its handlers, which lets a slow
             // earlier query still raise Updated on this grid.
             oProvider = new ObjectListProvider(cSQL, cSQLOrderBy, this,
-                nRowsToFetch, this.bMultiThreading, cSortDirection);
+                nRowsToFetch, this.bMultiThreading, cSortDirection, SQLParameter);
 
             oProvider.Updated += new ObjectListProvider.MyUpdated(oProvider_Updated);
             oProvider.BeginLoading += new ObjectListProvider.BeginLoadingData(oProvider_BeginLoading);

@@ -116,7 +116,7 @@ namespace WMS.Views.Intern
 
         public void loadArtikel()
         {
-            string cSQL = jallaZaList.getSQLForFillListWMSArtikel(GlobalWMS.Instance.cylatroWarenlager.kWarenLager, tbArtikelNr.Text, tbWarenlagerPlatz.Text, oSearchItem.Get("cbWarengruppe").asInt(), oSearchItem.Get("cbKategorie").asInt(), oSearchItem.Get("cbMHDCharge").asInt(), oSearchItem.Get("cbBestand").asInt(), oSearchItem.Get("cbAktivArtikel").asInt(), tbArtikelBez.Text.Trim());
+            var cSQL = jallaZaList.getSQLForFillListWMSArtikel(GlobalWMS.Instance.cylatroWarenlager.kWarenLager, tbArtikelNr.Text, tbWarenlagerPlatz.Text, oSearchItem.Get("cbWarengruppe").asInt(), oSearchItem.Get("cbKategorie").asInt(), oSearchItem.Get("cbMHDCharge").asInt(), oSearchItem.Get("cbBestand").asInt(), oSearchItem.Get("cbAktivArtikel").asInt(), tbArtikelBez.Text.Trim());
             lvArtikel.Initialize(cSQL, "cArtnr", 120, true, ListSortDirection.Ascending);
             // An empty query clears the storage places, so after every reload they stay blank
             // until an article is selected again.
@@ -129,7 +129,7 @@ namespace WMS.Views.Intern
             if (kArtikel > 0)
             {
                 cylatroWarenlagerplatzList WarenlagerPlaetze = new cylatroWarenlagerplatzList();
-                string cSQL = WarenlagerPlaetze.fillAllArtikelPlaetze(GlobalWMS.Instance.cylatroWarenlager.kWarenLager, kArtikel, 1);
+                var cSQL = WarenlagerPlaetze.fillAllArtikelPlaetze(GlobalWMS.Instance.cylatroWarenlager.kWarenLager, kArtikel, 1);
                 lvArtikelPos.Initialize(cSQL, "cWarenlagerPlatz", 120, true, ListSortDirection.Ascending);
             }
         }

@@ -126,7 +126,7 @@ namespace WMS.Views.Intern
             // The filter keys must match the names registered in FillFilter, or the value is not
             // found. On the first load oSearchItem is still the fresh SearchItem, so the list
             // starts with no filter selections.
-            string cSQL = lBestellungListen.getBestellungen(oSearchItem.Get("tbBestellung").asString(),
+            var cSQL = lBestellungListen.getBestellungen(oSearchItem.Get("tbBestellung").asString(),
                 oSearchItem.Get("cVersand").asString(),
                 oSearchItem.Get("cFirma").asString(),
                 oSearchItem.Get("tbArtikel").asString(),

@@ -236,19 +236,19 @@ namespace WMS.Views.Intern
             setButtonsOnStatus(nIsStatus);
         }
         /// <summary>
-        /// The loader returns SQL text, and the list view runs that query itself.
+        /// The loader returns the query with its values as parameters, and the list view runs it itself.
         /// </summary>
         private void loadArtikel(int kWarenlagerplatz)
         {
             cylatroWmsinventurlogList oTempWmsInventurlog = new cylatroWmsinventurlogList();
-            string sSQL = "";
+            SqlAbfrage sSQL;
             if (nIsStatus < 100)
             {
                 sSQL = oTempWmsInventurlog.getArtikelMengenWhileInventur(oWmsinventur.kWmsInventur, kWarenlagerplatz, 1);
             }
             else
             {
-                sSQL = oTempWmsInventurlog.getArtikelMengen(oWmsinventur.kWmsInventur, kWarenlagerplatz, 1, false);
+                sSQL = oTempWmsInventurlog.getArtikelMengenWhileInventur(oWmsinventur.kWmsInventur, kWarenlagerplatz, 0);
             }
             lvInvArtikel.Initialize(sSQL, "cArtNr", 120);
             setButtonsOnStatus(nIsStatus);

@@ -93,7 +93,7 @@ namespace WMS.Views.Intern
 		{
 			// The query is rebuilt from the range boxes and the current filter values every time a
 			// filter or range changes.
-			string cSql = cylatroWarenlagerplatzList.getAllWarenlagerplatzByWarenLager(
+			var cSql = cylatroWarenlagerplatzList.getAllWarenlagerplatzByWarenLager(
 				GlobalWMS.Instance.cylatroWarenlager.kWarenLager, tbVonPlatz.Text.Trim(), tbBisPlatz.Text.Trim(),
 				oSearchItem.Get("cbPlatzTyp").asString(), oSearchItem.Get("cbStatus").asString(),
 				oSearchItem.Get("cbInvControl").asString(), oSearchItem.Get("cbWarengruppen").asString(),

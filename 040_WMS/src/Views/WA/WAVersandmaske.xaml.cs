@@ -1123,16 +1123,16 @@ namespace WMS.Views.WA
                     // Invoke.
                     Pakete.Clear();
 
-                    cyteVo.cyteVo.NotifyReceiver(oBestellung, cyteVo.cyteVo.DISPTYPEN.D_EVENT_REFRESH, cyteVo.NotifyArguments.NOTIFYARGS.ARG_WAWI | cyteVo.NotifyArguments.NOTIFYARGS.ARG_WMS);
-                    cyteVo.cyteVo.NotifyReceiver(oLieferschein, cyteVo.cyteVo.DISPTYPEN.D_REQUEST_OPEN, cyteVo.NotifyArguments.NOTIFYARGS.ARG_WAWI | cyteVo.NotifyArguments.NOTIFYARGS.ARG_WMS);
+                    cyteVo.cyteVo.NotifyReceiver(oBestellung, 4, cyteVo.NotifyArguments.Refresh);
+                    cyteVo.cyteVo.NotifyReceiver(oLieferschein, 1, cyteVo.NotifyArguments.None);
 
                     // The invoice is opened only when it was created in this run. It is also sent
                     // to print only when cBezahlt is "Y".
                     if (rechnungErstellt)
                     {
-                        cyteVo.cyteVo.NotifyReceiver(oBestellung.Rechnung, cyteVo.cyteVo.DISPTYPEN.D_REQUEST_OPEN, cyteVo.NotifyArguments.NOTIFYARGS.ARG_WAWI | cyteVo.NotifyArguments.NOTIFYARGS.ARG_WMS);
+                        cyteVo.cyteVo.NotifyReceiver(oBestellung.Rechnung, 1, cyteVo.NotifyArguments.None);
                         if (oBestellung.Rechnung.cBezahlt == "Y")
-                            cyteVo.cyteVo.NotifyReceiver(oBestellung.Rechnung, cyteVo.cyteVo.DISPTYPEN.D_REQUEST_PRINT, cyteVo.NotifyArguments.NOTIFYARGS.ARG_WAWI | cyteVo.NotifyArguments.NOTIFYARGS.ARG_WMS);
+                            cyteVo.cyteVo.NotifyReceiver(oBestellung.Rechnung, 3, cyteVo.NotifyArguments.None);
                     }
 
                     setVerpackstatus(100, "Verpacken abgeschlossen.");

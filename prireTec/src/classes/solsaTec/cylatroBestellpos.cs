@@ -21,5 +21,12 @@ namespace prireTec.classes.solsaTec
             get { return getDouble("nAnzahl"); }
             set { set("nAnzahl", value); }
         }
+
+        /// <summary>Der Verkaufspreis der Position je Stück (netto).</summary>
+        public double fVKPreis
+        {
+            get { return getDouble("fVKPreis"); }
+            set { set("fVKPreis", value); }
+        }
     }
 }

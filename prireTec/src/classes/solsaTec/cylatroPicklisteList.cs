@@ -111,5 +111,51 @@ namespace prireTec.classes.solsaTec
                 "ORDER BY kPickliste", true, new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cArtikel", cArtikel ?? ""));
             return lPicklisten;
         }
+
+        /// <summary>
+        /// Die Abfrage der Picklisten des Lagers mit Positionen, die noch nicht in einer Box sind (Status unter 30), wie das Füllen
+        /// der Boxen sie zeigt; mit <paramref name="lPicklisten"/> nur diese.
+        /// </summary>
+        public SqlAbfrage GetSqlWithOpenPLForBox(int kWarenLager, cylatroPicklisteList lPicklisten)
+        {
+            return OffenePicklistenAbfrage(kWarenLager, lPicklisten, 30);
+        }
+
+        /// <summary>
+        /// Die Abfrage der Picklisten des Lagers mit Positionen, die noch nicht ausgeliefert sind (Status unter 40), wie der Packtisch
+        /// sie zeigt; mit <paramref name="lPicklisten"/> nur diese.
+        /// </summary>
+        public static SqlAbfrage GetWithOpenPLEingeschraenktSql(int kWarenLager, cylatroPicklisteList lPicklisten)
+        {
+            return OffenePicklistenAbfrage(kWarenLager, lPicklisten, 40);
+        }
+
+        /// <summary>
+        /// Die Picklisten des Lagers mit einer Position unter dem Status, mit Vorlage (cName), Anlage (dZeitstempel, cBenutzer) und
+        /// der Zahl ihrer Aufträge und Positionen; mit <paramref name="lPicklisten"/> nur diese.
+        /// </summary>
+        private static SqlAbfrage OffenePicklistenAbfrage(int kWarenLager, cylatroPicklisteList lPicklisten, int nStatusUnter)
+        {
+            var lParameter = new System.Collections.Generic.List<pelriTix> { new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nStatusUnter", nStatusUnter) };
+            string cNur = "";
+            if (lPicklisten != null)
+            {
+                var lNamen = new System.Collections.Generic.List<string> { "0" };
+                foreach (cylatroPickliste oPickliste in lPicklisten)
+                {
+                    lNamen.Add("@kPickliste" + lNamen.Count);
+                    lParameter.Add(new pelriTix(lNamen[lNamen.Count - 1], oPickliste.kPickliste));
+                }
+                cNur = " AND tPickliste.kPickliste IN (" + string.Join(", ", lNamen) + ")";
+            }
+            return new SqlAbfrage(
+                "SELECT tPickliste.*, Vorlage.cName, Angelegt.dZeitstempel, tBenutzer.cName AS cBenutzer, Pos.nAnzahlAuftraege, Pos.nAnzahlPos FROM tPickliste " +
+                "JOIN (SELECT kPickliste, COUNT(DISTINCT kBestellung) AS nAnzahlAuftraege, COUNT(*) AS nAnzahlPos FROM tPicklistePos WHERE nStatus < @nStatusUnter " +
+                "GROUP BY kPickliste) Pos ON Pos.kPickliste = tPickliste.kPickliste " +
+                "LEFT JOIN tPicklisteVorlage Vorlage ON Vorlage.kPicklisteVorlage = tPickliste.kPicklistenVorlage " +
+                "LEFT JOIN tPicklisteStatus Angelegt ON Angelegt.kPicklisteStatus = tPickliste.kPicklisteStatusAngelegt " +
+                "LEFT JOIN tBenutzer ON tBenutzer.kBenutzer = Angelegt.kBenutzer " +
+                "WHERE tPickliste.kWarenLager = @kWarenLager" + cNur, lParameter.ToArray());
+        }
     }
 }

@@ -34,5 +34,19 @@ namespace prireTec.classes.solsaTec
             }
             return lVersand.lObject;
         }
+
+        /// <summary>
+        /// Die Abfrage der Pakete, die je Tag der letzten Tage im Lager angelegt wurden (zu einem Lieferschein mit Ware von einem
+        /// Platz des Lagers; dDatum, nAnzahl), für die Verlaufsgrafik des Dashboards: ihr {0} nimmt die Zahl der Tage.
+        /// </summary>
+        public SqlAbfrage getVersandCount(int kWarenLager)
+        {
+            return new SqlAbfrage("SELECT CONVERT(DATE, tVersand.dErstellt) AS dDatum, COUNT(*) AS nAnzahl FROM tVersand " +
+                "WHERE tVersand.dErstellt >= DATEADD(DAY, -{0}, CONVERT(DATE, GETDATE())) AND EXISTS (SELECT 1 FROM tLieferscheinPos " +
+                "JOIN tWarenLagerAusgang ON tWarenLagerAusgang.kLieferscheinPos = tLieferscheinPos.kLieferscheinPos " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerAusgang.kWarenLagerPlatz " +
+                "WHERE tLieferscheinPos.kLieferschein = tVersand.kLieferschein AND tWarenLagerPlatz.kWarenLager = @kWarenLager) " +
+                "GROUP BY CONVERT(DATE, tVersand.dErstellt)", new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }

@@ -163,5 +163,56 @@ namespace prireTec.classes.solsaTec
         {
             DB.executeNonQuery("DELETE FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager", new pelriTix("@kWarenLager", kWarenLager));
         }
+
+        /// <summary>
+        /// Die Abfrage der Plätze des Lagers mit Ware des Artikels, je Platz (cWarenlagerPlatz), Charge und MHD mit Bestand
+        /// (fBestand) und Reserviertem (fReserviert); <paramref name="nNurMitBestand"/> 1: nur Bestand über 0.
+        /// </summary>
+        public SqlAbfrage fillAllArtikelPlaetze(int kWarenLager, int kArtikel, int nNurMitBestand)
+        {
+            return new SqlAbfrage(
+                "SELECT tWarenLagerPlatz.kWarenLagerPlatz, tWarenLagerPlatz.cName AS cWarenlagerPlatz, Eingang.cChargenNr, CONVERT(DATE, Eingang.dMHD) AS dMHD, " +
+                "SUM(Eingang.fAnzahlAktuell) AS fBestand, SUM(Eingang.fAnzahlReserviertPickpos) AS fReserviert " +
+                "FROM tWarenLagerEingang Eingang JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = Eingang.kWarenLagerPlatz " +
+                "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager AND Eingang.kArtikel = @kArtikel AND (@nNurMitBestand = 0 OR Eingang.fAnzahlAktuell > 0) " +
+                "GROUP BY tWarenLagerPlatz.kWarenLagerPlatz, tWarenLagerPlatz.cName, Eingang.cChargenNr, CONVERT(DATE, Eingang.dMHD)",
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kArtikel", kArtikel), new pelriTix("@nNurMitBestand", nNurMitBestand));
+        }
+
+        /// <summary>
+        /// Die Abfrage der Plätze des Lagers, aus denen eine neue Inventur ihre Plätze wählt (cPlatzName, Bestand fBestand,
+        /// reserviert fAnzahlReserviertPickpos): von bis Platzname, Platztyp, Status, Inventurkontrolle (1: nur Plätze in keiner
+        /// Inventur), Warengruppe der Artikel darauf (0: ohne Warengruppe), Platzbereich (Anfang des Namens) und Artikelnummer;
+        /// leer und -1: alle.
+        /// </summary>
+        public static SqlAbfrage getAllWarenlagerplatzByWarenLager(int kWarenLager, string cVonPlatz, string cBisPlatz, string cPlatzTyp, string cStatus,
+            string cInvControl, string cWarengruppe, string cPlatzBereich, string cArtikel)
+        {
+            int kPlatzTyp, nStatus, kWarengruppe;
+            bool bPlatzTyp = int.TryParse(cPlatzTyp, out kPlatzTyp), bStatus = int.TryParse(cStatus, out nStatus);
+            if (!int.TryParse(cWarengruppe, out kWarengruppe))
+            {
+                kWarengruppe = -1;
+            }
+            return new SqlAbfrage(
+                "SELECT tWarenLagerPlatz.*, tWarenLagerPlatz.cName AS cPlatzName, ISNULL(Bestand.fBestand, 0) AS fBestand, " +
+                "ISNULL(Bestand.fAnzahlReserviertPickpos, 0) AS fAnzahlReserviertPickpos FROM tWarenLagerPlatz " +
+                "LEFT JOIN (SELECT kWarenLagerPlatz, SUM(fAnzahlAktuell) AS fBestand, SUM(fAnzahlReserviertPickpos) AS fAnzahlReserviertPickpos " +
+                "FROM tWarenLagerEingang GROUP BY kWarenLagerPlatz) Bestand ON Bestand.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz " +
+                "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager AND (@cVon = '' OR tWarenLagerPlatz.cName >= @cVon) AND (@cBis = '' OR tWarenLagerPlatz.cName <= @cBis) " +
+                "AND (@bPlatzTyp = 0 OR tWarenLagerPlatz.kWarenLagerPlatzTyp = @kPlatzTyp) AND (@bStatus = 0 OR tWarenLagerPlatz.nStatus = @nStatus) " +
+                "AND (@bNurOhneInventur = 0 OR ISNULL(tWarenLagerPlatz.kWmsInventur, 0) = 0) " +
+                "AND (@cBereich = '' OR tWarenLagerPlatz.cName LIKE @cBereich + '%') " +
+                "AND (@kWarengruppe = -1 OR EXISTS (SELECT 1 FROM tWarenLagerEingang JOIN tArtikel ON tArtikel.kArtikel = tWarenLagerEingang.kArtikel " +
+                "WHERE tWarenLagerEingang.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz AND tWarenLagerEingang.fAnzahlAktuell > 0 " +
+                "AND ISNULL(tArtikel.kWarengruppe, 0) = @kWarengruppe)) " +
+                "AND (@cArtikel = '' OR EXISTS (SELECT 1 FROM tWarenLagerEingang JOIN tArtikel ON tArtikel.kArtikel = tWarenLagerEingang.kArtikel " +
+                "WHERE tWarenLagerEingang.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz AND tWarenLagerEingang.fAnzahlAktuell > 0 " +
+                "AND tArtikel.cArtNr LIKE '%' + @cArtikel + '%'))",
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cVon", (cVonPlatz ?? "").Trim()), new pelriTix("@cBis", (cBisPlatz ?? "").Trim()),
+                new pelriTix("@bPlatzTyp", bPlatzTyp ? 1 : 0), new pelriTix("@kPlatzTyp", kPlatzTyp), new pelriTix("@bStatus", bStatus ? 1 : 0),
+                new pelriTix("@nStatus", nStatus), new pelriTix("@bNurOhneInventur", cInvControl == "1" ? 1 : 0), new pelriTix("@cBereich", (cPlatzBereich ?? "").Trim()),
+                new pelriTix("@kWarengruppe", kWarengruppe), new pelriTix("@cArtikel", (cArtikel ?? "").Trim()));
+        }
     }
 }

@@ -15,5 +15,12 @@ namespace prireTec.classes.solsaTec
                 "FROM tWmsInventur WHERE tWmsInventur.kWarenLager = @kWarenLager AND tWmsInventur.nStatus < 70 ORDER BY tWmsInventur.kWmsInventur", true,
                 new pelriTix("@kWarenLager", kWarenLager));
         }
+
+        /// <summary>Die Abfrage aller Inventuren des Lagers, mit der Zahl ihrer Lagerplätze (nAnzahl), für die Liste der Inventuren.</summary>
+        public static SqlAbfrage getAllInventuren(int kWarenLager)
+        {
+            return new SqlAbfrage("SELECT tWmsInventur.*, (SELECT COUNT(*) FROM tWarenLagerPlatz WHERE tWarenLagerPlatz.kWmsInventur = tWmsInventur.kWmsInventur) AS nAnzahl " +
+                "FROM tWmsInventur WHERE tWmsInventur.kWarenLager = @kWarenLager", new pelriTix("@kWarenLager", kWarenLager));
+        }
     }
 }

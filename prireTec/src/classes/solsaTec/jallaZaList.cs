@@ -186,5 +186,38 @@ namespace prireTec.classes.solsaTec
             fillListFromDB("SELECT * FROM tArtikel WHERE cBarcode IN (SELECT cBarcode FROM tArtikel WHERE ISNULL(cBarcode, '') <> '' " +
                 "GROUP BY cBarcode HAVING COUNT(*) > 1) ORDER BY cBarcode, cArtNr", true);
         }
+
+        /// <summary>
+        /// Die Abfrage der Artikelübersicht des WMS: die Artikel (vWMSArtikel) mit Bestand (fBestand) und Reserviertem
+        /// (fReserviert) im Lager, nach Artikelnummer oder Barcode, Platz, Warengruppe (-1: keine), Kategorie, MHD/Charge
+        /// (1: MHD, 2: Charge, 3: keins von beiden, 4: Seriennummer), Bestand (1: mit, 2: ohne, 3: mit Reservierungen),
+        /// Aktiv (0: aktive, 1: inaktive, 2: alle, 3: aktive ohne Bestand) und Bezeichnung; 0 und leer: alle.
+        /// </summary>
+        public static SqlAbfrage getSQLForFillListWMSArtikel(int kWarenLager, string cArtNr, string cPlatz, int kWarengruppe, int kKategorie,
+            int nMHDCharge, int nBestand, int nAktiv, string cName)
+        {
+            return new SqlAbfrage(
+                "SELECT tArtikel.kArtikel, tArtikel.cArtNr AS cArtnr, tArtikel.cName, tArtikel.cBarcode, Artikel.cAktiv, tArtikel.nMHD, tArtikel.nCharge, " +
+                "ISNULL(Bestand.fBestand, 0) AS fBestand, ISNULL(Bestand.fReserviert, 0) AS fReserviert " +
+                "FROM vWMSArtikel tArtikel JOIN tArtikel Artikel ON Artikel.kArtikel = tArtikel.kArtikel " +
+                "LEFT JOIN (SELECT Eingang.kArtikel, SUM(Eingang.fAnzahlAktuell) AS fBestand, SUM(Eingang.fAnzahlReserviertPickpos) AS fReserviert " +
+                "FROM tWarenLagerEingang Eingang JOIN tWarenLagerPlatz Platz ON Platz.kWarenLagerPlatz = Eingang.kWarenLagerPlatz " +
+                "WHERE Platz.kWarenLager = @kWarenLager GROUP BY Eingang.kArtikel) Bestand ON Bestand.kArtikel = tArtikel.kArtikel " +
+                "WHERE (@cArtNr = '' OR tArtikel.cArtNr LIKE '%' + @cArtNr + '%' OR tArtikel.cBarcode = @cArtNr) " +
+                "AND (@cName = '' OR tArtikel.cName LIKE '%' + @cName + '%') " +
+                "AND (@cPlatz = '' OR EXISTS (SELECT 1 FROM tWarenLagerEingang Eingang JOIN tWarenLagerPlatz Platz ON Platz.kWarenLagerPlatz = Eingang.kWarenLagerPlatz " +
+                "WHERE Eingang.kArtikel = tArtikel.kArtikel AND Platz.kWarenLager = @kWarenLager AND Platz.cName LIKE @cPlatz + '%')) " +
+                "AND (@kWarengruppe = 0 OR (@kWarengruppe = -1 AND ISNULL(Artikel.kWarengruppe, 0) = 0) OR Artikel.kWarengruppe = @kWarengruppe) " +
+                "AND (@kKategorie = 0 OR EXISTS (SELECT 1 FROM tKategorieArtikel WHERE tKategorieArtikel.kArtikel = tArtikel.kArtikel AND tKategorieArtikel.kKategorie = @kKategorie)) " +
+                "AND (@nMHDCharge = 0 OR (@nMHDCharge = 1 AND tArtikel.nMHD = 1) OR (@nMHDCharge = 2 AND tArtikel.nCharge = 1) " +
+                "OR (@nMHDCharge = 3 AND tArtikel.nMHD = 0 AND tArtikel.nCharge = 0) OR (@nMHDCharge = 4 AND Artikel.nSeriennummernVerfolgung = 1)) " +
+                "AND (@nBestand = 0 OR (@nBestand = 1 AND Bestand.fBestand > 0) OR (@nBestand = 2 AND ISNULL(Bestand.fBestand, 0) <= 0) " +
+                "OR (@nBestand = 3 AND Bestand.fReserviert > 0)) " +
+                "AND (@nAktiv = 2 OR (@nAktiv = 0 AND Artikel.cAktiv = 'Y') OR (@nAktiv = 1 AND Artikel.cAktiv <> 'Y') " +
+                "OR (@nAktiv = 3 AND Artikel.cAktiv = 'Y' AND ISNULL(Bestand.fBestand, 0) <= 0))",
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cArtNr", (cArtNr ?? "").Trim()), new pelriTix("@cPlatz", (cPlatz ?? "").Trim()),
+                new pelriTix("@kWarengruppe", kWarengruppe), new pelriTix("@kKategorie", kKategorie), new pelriTix("@nMHDCharge", nMHDCharge),
+                new pelriTix("@nBestand", nBestand), new pelriTix("@nAktiv", nAktiv), new pelriTix("@cName", cName ?? ""));
+        }
     }
 }
