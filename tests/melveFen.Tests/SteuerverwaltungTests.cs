@@ -195,6 +195,80 @@ namespace melveFen.Tests
                 Arg.Is<object>(p => (int?)Wert(p, "Number") == 2 && (string)Wert(p, "Name") == "USt 7 %" && (string)Wert(p, "GeneralLedgerAccount") == "8300"), Arg.Any<int?>());
         }
 
+        private void Zeilen(string sqlTeil, params Steuerverwaltung.Zeile[] zeilen) =>
+            _connection.Query<Steuerverwaltung.Zeile>(Arg.Is<string>(sql => sql.Contains(sqlTeil)), Arg.Any<object>(), Arg.Any<int?>()).Returns(zeilen.ToList());
+
+        private void Steuereinstellungen(int firmaDerZonen)
+        {
+            Zeilen("FROM dbo.tFirma", new Steuerverwaltung.Zeile { Firma = 1, Name = "Muster GmbH", Land = "DE", UstId = "DE123" });
+            Zeilen("FROM dbo.tLand", new Steuerverwaltung.Zeile { Iso = "DE", Name = "Deutschland" }, new Steuerverwaltung.Zeile { Iso = "AT", Name = "Österreich" },
+                new Steuerverwaltung.Zeile { Iso = "FR", Name = "Frankreich" });
+            Zeilen("FROM dbo.tSteuerklasse", new Steuerverwaltung.Zeile { Id = 1, Name = "normal" }, new Steuerverwaltung.Zeile { Id = 2, Name = "ermäßigt" });
+            Zeilen("FROM dbo.tSteuerzone ", new Steuerverwaltung.Zeile { Id = 10, Firma = firmaDerZonen, Name = "Inland", Iso = "DE" },
+                new Steuerverwaltung.Zeile { Id = 11, Firma = firmaDerZonen, Name = "EU", Iso = "DE" });
+            Zeilen("FROM dbo.tSteuerzoneLand", new Steuerverwaltung.Zeile { Steuerzone = 10, Iso = "DE" }, new Steuerverwaltung.Zeile { Steuerzone = 11, Iso = "AT" });
+            Zeilen("FROM dbo.tSteuersatz ",
+                new Steuerverwaltung.Zeile { Id = 100, Steuerzone = 10, Steuerklasse = 1, Satz = 19m, Schluessel = 3, SchluesselIG = 4, SchluesselDrittland = 5, SchluesselReverseCharge = 6 },
+                new Steuerverwaltung.Zeile { Id = 101, Steuerzone = 10, Steuerklasse = 2, Satz = 7m, Schluessel = 3, SchluesselIG = 4, SchluesselDrittland = 5, SchluesselReverseCharge = 6 },
+                new Steuerverwaltung.Zeile { Id = 102, Steuerzone = 11, Steuerklasse = 1, Satz = 20m, Schluessel = 3, SchluesselIG = 4, SchluesselDrittland = 5, SchluesselReverseCharge = 6 });
+            Zeilen("FROM dbo.tSteuersatzZuordnung", new Steuerverwaltung.Zeile { Steuersatz = 102, Warengruppe = 8, Versandart = 0, Positionstyp = 1 });
+        }
+
+        [Test]
+        public void Steuerverwaltung_MarksTheIncompleteSettings_AndSavesTheZonesAsTheyAreLeft()
+        {
+            Steuereinstellungen(1);
+            _connection.Query<int>("SELECT kSteuerzone FROM dbo.tSteuerzone", Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<int> { 10, 11 });
+            int[] marken = null;
+            string[] knoten = null;
+
+            Bedienen<SteuerverwaltungVerkaufForm>(() => CppConnector().SteuerverwaltungShow(), form =>
+            {
+                var baum = Feld<TreeView>(form, "tvSteuereinstellungen");
+                var firma = baum.Nodes.Cast<TreeNode>().Single();
+                knoten = new[] { firma.Text }.Concat(firma.Nodes.Cast<TreeNode>().Select(zone => zone.Text)).ToArray();
+                marken = new[] { firma.ImageIndex }.Concat(firma.Nodes.Cast<TreeNode>().Select(zone => zone.ImageIndex)).ToArray();
+                baum.SelectedNode = firma.Nodes[1];
+                Feld<CheckedListBox>(form, "clbLaender").SetItemChecked(2, true);
+                baum.SelectedNode = firma.Nodes[0];
+                Feld<Button>(form, "btnLoeschen").PerformClick();
+                Speichern(form);
+            });
+
+            // The firm lacks a country (2 of 3), the zone EU the rate of a tax class.
+            Assert.That(knoten, Is.EqualTo(new[] { "Muster GmbH (Deutschland, DE123)", "Inland", "EU" }));
+            Assert.That(marken, Is.EqualTo(new[] { 1, 0, 1 }));
+            _connection.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE dbo.tSteuerzone SET kFirma = @CompanyId, cName = @Name")),
+                Arg.Is<object>(p => (int)Wert(p, "Id") == 11 && (string)Wert(p, "Name") == "EU"), Arg.Any<int?>());
+            _connection.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("INSERT INTO dbo.tSteuerzoneLand")),
+                Arg.Is<object>(p => (int)Wert(p, "Id") == 11 && (string)Wert(p, "CountryIso") == "FR"), Arg.Any<int?>());
+            _connection.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("INSERT INTO dbo.tSteuerzoneLand")),
+                Arg.Is<object>(p => (int)Wert(p, "Id") == 11 && (string)Wert(p, "CountryIso") == "AT"), Arg.Any<int?>());
+            _connection.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.Contains("DELETE FROM dbo.tSteuerzone WHERE kSteuerzone = @Id")),
+                Arg.Is<object>(p => (int)Wert(p, "Id") == 10), Arg.Any<int?>());
+            _connection.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("INSERT INTO dbo.tSteuersatzZuordnung")),
+                Arg.Is<object>(p => (int)Wert(p, "RateId") == 102 && (int)Wert(p, "ProductGroupId") == 8), Arg.Any<int?>());
+        }
+
+        [Test]
+        public void Steuerverwaltung_HangsTheZonesOfNoFirmUnderKey0_WhichStays_AndGivesANewZoneARateForEachClass()
+        {
+            Steuereinstellungen(0);
+            var verwaltung = new Steuerverwaltung(() => _connection, _messages);
+            verwaltung.Laden();
+            var standard = verwaltung.Knoten.Single(knoten => knoten.IstFirma && knoten.Firma.InternerFirmenschluessel == 0);
+            var muster = verwaltung.Knoten.Single(knoten => knoten.IstFirma && knoten.Firma.InternerFirmenschluessel == 1);
+
+            Assert.That(verwaltung.Steuerzonen(standard).Select(zone => zone.Title), Is.EqualTo(new[] { "Inland", "EU" }));
+            Assert.That(verwaltung.Loeschen(standard), Is.False);
+            var neu = verwaltung.SteuerzoneAnlegen(muster);
+            Assert.That(neu.Steuerzone.Steuersaetze.Select(satz => satz.Steuerklasse), Is.EqualTo(new[] { 1, 2 }));
+            Assert.That(neu.IsValid, Is.False, "a new zone's rates have no tax keys");
+            Assert.That(verwaltung.Loeschen(muster), Is.True);
+            Assert.That(verwaltung.Steuerzonen(muster), Is.Empty);
+            _messages.Received(1).ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.OK, MessageBoxIcon.Warning, false);
+        }
+
         private static melveFen.Classes.CppConnector.CppConnector CppConnector() => melveFen.Classes.CppConnector.CppConnector.Instance;
     }
 }

@@ -88,7 +88,7 @@ namespace melveFen.Forms.Steuerverwaltung.ViewModels
 
         #region Fields
 
-        internal static readonly Bitmap WarningImageSmall = Resources.task_attempt;
+        internal static readonly Bitmap WarningImageSmall = mellaRel.Properties.Resources.task_attempt;
         /// <summary>
         /// Converted once per type and shared by every node, so each row reuses the same byte
         /// array.
