@@ -150,3 +150,13 @@ CREATE TABLE dbo.tHintergrundDienst (
     nKundenupdate TINYINT NOT NULL DEFAULT 0,
     nSek INT NOT NULL DEFAULT 0
 );
+
+-- The characters with which a CSV import (cKey: the import's CsvType) reads its files (melveFen's CsvSettingsCollection).
+IF OBJECT_ID(N'dbo.tCsvSettings', N'U') IS NULL
+CREATE TABLE dbo.tCsvSettings (
+    cKey NVARCHAR(255) NOT NULL PRIMARY KEY,
+    cDelmiter NVARCHAR(10) NOT NULL,
+    cQuote NVARCHAR(10) NOT NULL,
+    cEscape NVARCHAR(10) NOT NULL,
+    cComment NVARCHAR(10) NOT NULL
+);

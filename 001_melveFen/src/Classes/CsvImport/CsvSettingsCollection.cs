@@ -98,7 +98,7 @@ namespace melveFen.Classes.CsvImport
             {
                 var lst = cylatroCsvsettingsList.FindByKey(d.CsvType.ToString());
                 // The key is the enum name, so renaming a CsvType member orphans its stored row.
-                if (lst.ItemCount > 0)
+                if (lst.Count > 0)
                 {
                     var dbSettings = new cylatroCsvsettings
                     {

@@ -97,7 +97,7 @@ namespace melveFen.Forms.CsvImport
                 // The preview count is stored before the refresh runs, so the refresh sees the
                 // current value.
                 _lastPreviewCount = GetPreviewCount();
-                VorschauAktualisieren.Execute();
+                VorschauAktualisieren.Fire();
             };
 
             // Exact type check: only a plain ComboBox gets the selection handler.
@@ -147,7 +147,7 @@ namespace melveFen.Forms.CsvImport
             ButtonCancel.DialogResult = DialogResult.Cancel;
             ImportAbbrechen.Bind(ButtonCancel);
             // Closing the dialog in any way runs the cancel action.
-            Closed += (s, e) => ImportAbbrechen.Execute();
+            Closed += (s, e) => ImportAbbrechen.Fire();
 
             ImportStarten.Bind(ButtonStarten);
             VorschauAktualisieren.Bind(ButtonVorschauAktualisieren);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.ExceptionServices;
+using System.Threading;
 using System.Threading.Tasks;
 using CYLATRO.Shared;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
@@ -176,6 +177,72 @@ namespace CYLATRO.Wawi.Windows
             }
 
             return true;
+        }
+
+        public bool HandleTask(Task task, string caption, string message, bool keepOpen, CancellationTokenSource cancellationTokenSource, IProgress progress = null, bool showMessagesIfCanceled = false)
+        {
+            using (var form = new Forms.Form { Text = caption ?? string.Empty, FormBorderStyle = Forms.FormBorderStyle.FixedDialog, StartPosition = Forms.FormStartPosition.CenterParent, Width = 420, Height = 150, MinimizeBox = false, MaximizeBox = false, ControlBox = false })
+            using (var timer = new Forms.Timer { Interval = 200 })
+            {
+                var label = new Forms.Label { Text = message ?? string.Empty, Dock = Forms.DockStyle.Top, Height = 40, Padding = new Forms.Padding(10) };
+                var bar = new Forms.ProgressBar { Dock = Forms.DockStyle.Top, Style = progress == null ? Forms.ProgressBarStyle.Marquee : Forms.ProgressBarStyle.Continuous };
+                var button = new Forms.Button { Text = cancellationTokenSource == null ? "OK" : "Abbrechen", Dock = Forms.DockStyle.Bottom, Enabled = cancellationTokenSource != null };
+                button.Click += (sender, e) =>
+                {
+                    if (task.IsCompleted)
+                    {
+                        form.Close();
+                        return;
+                    }
+
+                    button.Enabled = false;
+                    cancellationTokenSource.Cancel();
+                };
+                form.Controls.Add(button);
+                form.Controls.Add(bar);
+                form.Controls.Add(label);
+                timer.Tick += (sender, e) =>
+                {
+                    if (progress != null)
+                    {
+                        bar.Value = Math.Max(0, Math.Min(100, progress.PercentComplete));
+                        label.Text = progress.StatusMessage ?? message ?? string.Empty;
+                    }
+                };
+                form.FormClosing += (sender, e) => e.Cancel = !task.IsCompleted;
+                form.Shown += async (sender, e) =>
+                {
+                    timer.Start();
+                    if (task.Status == TaskStatus.Created)
+                    {
+                        task.Start();
+                    }
+
+                    try
+                    {
+                        await task;
+                    }
+                    catch (Exception)
+                    {
+                        // The caller's own continuation of the task reports its errors.
+                    }
+
+                    timer.Stop();
+                    bool abgebrochen = cancellationTokenSource != null && cancellationTokenSource.IsCancellationRequested;
+                    if (abgebrochen ? showMessagesIfCanceled : keepOpen && !task.IsFaulted)
+                    {
+                        button.Text = "OK";
+                        button.Enabled = true;
+                    }
+                    else
+                    {
+                        form.Close();
+                    }
+                };
+                form.ShowDialog();
+            }
+
+            return !task.IsFaulted && !task.IsCanceled;
         }
 
         public IDialogCommandViewModel ShowCustomMessage(string message, string caption, IEnumerable<IDialogCommandViewModel> commands, MessageBoxIcon icon = MessageBoxIcon.None)
