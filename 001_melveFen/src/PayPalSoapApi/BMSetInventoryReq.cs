@@ -1,0 +1,29 @@
+namespace PayPalSoapApi {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "8.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ebay:api:PayPalAPI")]
+    public partial class BMSetInventoryReq : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private BMSetInventoryRequestType bMSetInventoryRequestField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public BMSetInventoryRequestType BMSetInventoryRequest {
+            get {
+                return this.bMSetInventoryRequestField;
+            }
+            set {
+                this.bMSetInventoryRequestField = value;
+                this.RaisePropertyChanged("BMSetInventoryRequest");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace PayPalSoapApi {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "8.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ebay:api:PayPalAPI")]
+    public partial class BMUpdateButtonReq : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private BMUpdateButtonRequestType bMUpdateButtonRequestField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public BMUpdateButtonRequestType BMUpdateButtonRequest {
+            get {
+                return this.bMUpdateButtonRequestField;
+            }
+            set {
+                this.bMUpdateButtonRequestField = value;
+                this.RaisePropertyChanged("BMUpdateButtonRequest");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace PayPalSoapApi {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "8.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ebay:api:PayPalAPI")]
+    public partial class CreateMobilePaymentReq : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private CreateMobilePaymentRequestType createMobilePaymentRequestField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public CreateMobilePaymentRequestType CreateMobilePaymentRequest {
+            get {
+                return this.createMobilePaymentRequestField;
+            }
+            set {
+                this.createMobilePaymentRequestField = value;
+                this.RaisePropertyChanged("CreateMobilePaymentRequest");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

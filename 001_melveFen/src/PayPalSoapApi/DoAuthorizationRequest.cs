@@ -1,0 +1,21 @@
+namespace PayPalSoapApi {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "8.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
+    public partial class DoAuthorizationRequest {
+
+        [System.ServiceModel.MessageHeaderAttribute(Namespace="urn:ebay:api:PayPalAPI")]
+        public CustomSecurityHeaderType RequesterCredentials;
+
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="urn:ebay:api:PayPalAPI", Order=0)]
+        public DoAuthorizationReq DoAuthorizationReq;
+
+        public DoAuthorizationRequest() {
+        }
+
+        public DoAuthorizationRequest(CustomSecurityHeaderType RequesterCredentials, DoAuthorizationReq DoAuthorizationReq) {
+            this.RequesterCredentials = RequesterCredentials;
+            this.DoAuthorizationReq = DoAuthorizationReq;
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace PayPalSoapApi
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "8.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ebay:api:PayPalAPI")]
+    public class DoNonReferencedCreditReq : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private DoNonReferencedCreditRequestType doCancelRequestField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public DoNonReferencedCreditRequestType DoNonReferencedCreditRequest {
+            get {
+                return this.doCancelRequestField;
+            }
+            set {
+                this.doCancelRequestField = value;
+                this.RaisePropertyChanged("DoNonReferencedCreditRequest");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler? PropertyChanged;
+    
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Design", "CA1030:UseEventsWhereApplicable")]
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler? propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

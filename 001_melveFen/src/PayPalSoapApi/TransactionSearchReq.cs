@@ -1,0 +1,29 @@
+namespace PayPalSoapApi {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "8.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ebay:api:PayPalAPI")]
+    public partial class TransactionSearchReq : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private TransactionSearchRequestType transactionSearchRequestField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public TransactionSearchRequestType TransactionSearchRequest {
+            get {
+                return this.transactionSearchRequestField;
+            }
+            set {
+                this.transactionSearchRequestField = value;
+                this.RaisePropertyChanged("TransactionSearchRequest");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace PayPalSoapApi {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Tools.ServiceModel.Svcutil", "8.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="urn:ebay:api:PayPalAPI")]
+    public partial class UpdateAuthorizationReq : object, System.ComponentModel.INotifyPropertyChanged {
+
+        private UpdateAuthorizationRequestType updateAuthorizationRequestField;
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public UpdateAuthorizationRequestType UpdateAuthorizationRequest {
+            get {
+                return this.updateAuthorizationRequestField;
+            }
+            set {
+                this.updateAuthorizationRequestField = value;
+                this.RaisePropertyChanged("UpdateAuthorizationRequest");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
