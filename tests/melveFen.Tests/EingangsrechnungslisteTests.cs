@@ -32,6 +32,7 @@ namespace melveFen.Tests
         private FakeConnection _fake;
         private DataTable _zahlungen;
         private DataTable _ausgaenge;
+        private Func<string, DataTable> _weitere;
 
         private sealed class TestModule : ModuleBase
         {
@@ -53,12 +54,13 @@ namespace melveFen.Tests
             _messages.ClearReceivedCalls();
             _zahlungen = null;
             _ausgaenge = null;
+            _weitere = sql => null;
             _fake = new FakeConnection((sql, p) =>
             {
                 if (sql.StartsWith("SELECT tEingangsrechnung.kEingangsrechnung", StringComparison.Ordinal))
                     return FakeConnection.Row("kEingangsrechnung", 9, "cEigeneRechnungsnummer", "ER-9", "cLieferant", "Holz AG", "nStatus", 5, "nZahlungFreigegeben", 1, "fNetto", 100m, "fBrutto", 119m);
                 if (sql.StartsWith("SELECT * FROM tEingangsrechnung WHERE", StringComparison.Ordinal))
-                    return FakeConnection.Row("kEingangsrechnung", 9, "cEigeneRechnungsnummer", "ER-9", "cFremdbelegnummer", "F-1", "nZahlungFreigegeben", 1);
+                    return FakeConnection.Row("kEingangsrechnung", 9, "cEigeneRechnungsnummer", "ER-9", "cFremdbelegnummer", "F-1", "nZahlungFreigegeben", 1, "cLieferant", "Holz AG", "dBelegdatum", new DateTime(2026, 3, 1), "dZahlungsziel", new DateTime(2026, 3, 15));
                 if (sql.StartsWith("SELECT ISNULL(SUM(fMenge * fEKNetto", StringComparison.Ordinal))
                     return FakeConnection.Row("fBrutto", 119m);
                 if (sql.StartsWith("SELECT kZahlungAusgang FROM tZahlungsabgleichAusgang", StringComparison.Ordinal))
@@ -74,7 +76,7 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kZahlung", 501);
                 if (sql == "SELECT TOP 0 * FROM tEingangsrechnung")
                     return Spalten("kEingangsrechnung", "kLieferant", "cLieferant", "cLandISO", "nStatus", "fFaktor", "dZahlungsziel", "nVerteilungsArt", "nDeleted");
-                return null;
+                return _weitere(sql);
             });
             DB.Verbindung = () => _fake;
         }
@@ -148,6 +150,119 @@ namespace melveFen.Tests
                 Assert.That(Convert.ToDecimal(_fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(-50m), "a payment on an incoming invoice goes out");
                 Assert.That(_fake.Inserted("tZahlung", "cName"), Is.EqualTo("Überweisung"));
                 Assert.That(_fake.Sent("SELECT tEingangsrechnung.kEingangsrechnung").Count, Is.GreaterThan(abfragen), "the list is read again");
+            }
+        }
+
+        [Test]
+        public void Bearbeiten_OpensTheChosenIncomingInvoice_AndCancellingLeavesTheListAsItWas()
+        {
+            string nummer = null;
+            string lieferant = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<Eingangsrechnung>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                nummer = form.Controls.Find("tbEigeneRechnungsnummer", true).Single().Text;
+                lieferant = form.Controls.Find("tbLieferant", true).Single().Text;
+                form.DialogResult = DialogResult.Cancel;
+            };
+
+            using (var form = new Form())
+            {
+                var (control, rechnungen) = Liste(form);
+                rechnungen.Items[0].Selected = true;
+                Warten(() => control.ActionEingangsrechnungBearbeiten.Enabled);
+                int abfragen = _fake.Sent("SELECT tEingangsrechnung.kEingangsrechnung").Count;
+
+                Application.Idle += idle;
+                var ende = new System.Windows.Forms.Timer { Interval = 30000 };
+                ende.Tick += (sender, e) => Application.OpenForms.OfType<Eingangsrechnung>().ToList().ForEach(f => f.Close());
+                ende.Start();
+                try
+                {
+                    control.ActionEingangsrechnungBearbeiten.Fire();
+                }
+                finally
+                {
+                    ende.Stop();
+                    Application.Idle -= idle;
+                }
+
+                Assert.That(_fake.Sent("SELECT * FROM tEingangsrechnung WHERE").First().Values, Has.Member(9));
+                Assert.That(new[] { nummer, lieferant }, Is.EqualTo(new[] { "ER-9", "Holz AG" }));
+                Application.DoEvents();
+                Assert.That(_fake.Sent("SELECT tEingangsrechnung.kEingangsrechnung").Count, Is.EqualTo(abfragen));
+            }
+        }
+
+        [Test]
+        public void BestellungOeffnen_OpensTheChosenSupplierOrderOfTheInvoice()
+        {
+            // As the manual supplier order's tests: no rights, no global options, no forms of the output.
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            var factory = DB.DatabaseConnectionFactory;
+            DB.DatabaseConnectionFactory = _ => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            typeof(CYLATRO.Ausgabe.Vorlagensets.VorlagensetRepository).GetField("_vorlagensets", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(CYLATRO.Ausgabe.Vorlagensets.VorlagensetRepository.ReadOnlyInstance, new List<CYLATRO.Ausgabe.Vorlagensets.IVorlagenset>());
+            _weitere = sql =>
+            {
+                if (sql.StartsWith("SELECT DISTINCT tLieferantenBestellung.kLieferantenBestellung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellung", 21, "cEigeneBestellnummer", "B-21", "cFremdbelegnummer", "");
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellung WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellung", 21, "kLieferant", 4, "kLieferantenBestellungLieferant", 11, "cEigeneBestellnummer", "B-21", "nStatus", 5,
+                        "kLager", 2, "kFirma", 1, "cInternerKommentar", "alt");
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungLieferant WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellungLieferant", 11, "kLieferant", 4, "cFirma", "Holz AG");
+                if (sql.StartsWith("SELECT TOP 0 * FROM tLieferantenBestellung", StringComparison.Ordinal))
+                    return LieferantenBestellungManuellTests.Spalten(LieferantenBestellungManuellTests.Spaltenliste[sql.Substring("SELECT TOP 0 * FROM ".Length)]);
+                if (sql.StartsWith("INSERT INTO tLieferantenBestellungLock (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellungLock", 41);
+                return LieferantenBestellungManuellTests.Stammdaten(sql);
+            };
+            string kommentar = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var bestellung = Application.OpenForms.OfType<melveFen.Forms.Beschaffung.LieferantenBestellungManuellEx>().FirstOrDefault(f => f.Visible);
+                if (bestellung == null)
+                    return;
+                kommentar = bestellung.Controls.Find("tbInternerKommentar", true).Single().Text;
+                bestellung.DialogResult = DialogResult.Cancel;
+            };
+            try
+            {
+                using (var form = new Form())
+                {
+                    var (control, rechnungen) = Liste(form);
+                    rechnungen.Items[0].Selected = true;
+                    var bestellungen = (DataListView)typeof(EingangsrechnungsListeControl).GetField("listViewBestellungen", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                    Warten(() => bestellungen.Items.Count > 0);
+                    bestellungen.Items[0].Selected = true;
+                    Warten(() => control.ActionBestellungOeffnen.Enabled);
+
+                    Application.Idle += idle;
+                    var ende = new System.Windows.Forms.Timer { Interval = 30000 };
+                    ende.Tick += (sender, e) => Application.OpenForms.OfType<melveFen.Forms.Beschaffung.LieferantenBestellungManuellEx>().ToList().ForEach(f => f.Close());
+                    ende.Start();
+                    try
+                    {
+                        control.ActionBestellungOeffnen.Fire();
+                    }
+                    finally
+                    {
+                        ende.Stop();
+                        Application.Idle -= idle;
+                    }
+                }
+
+                Assert.That(_fake.Sent("SELECT * FROM tLieferantenBestellung WHERE").First().Values, Has.Member(21));
+                Assert.That(kommentar, Is.EqualTo("alt"), "the chosen order is shown");
+            }
+            finally
+            {
+                DB.DatabaseConnectionFactory = factory;
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
             }
         }
 

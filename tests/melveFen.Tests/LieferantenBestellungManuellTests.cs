@@ -68,7 +68,7 @@ namespace melveFen.Tests
             DiContainer.Instance.LoadModules(new[] { new TestModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
         }
 
-        private static DataTable Spalten(params string[] columns)
+        internal static DataTable Spalten(params string[] columns)
         {
             var table = new DataTable();
             foreach (string column in columns)
@@ -77,7 +77,7 @@ namespace melveFen.Tests
         }
 
         /// <summary>The columns of the supplier orders' tables (the record layer reads them once per table and run).</summary>
-        private static readonly Dictionary<string, string[]> Spaltenliste = new Dictionary<string, string[]>
+        internal static readonly Dictionary<string, string[]> Spaltenliste = new Dictionary<string, string[]>
         {
             { "tLieferantenBestellungLieferant", new[] { "kLieferantenBestellungLieferant", "kLieferant", "cFirma", "cStrasse", "cPLZ", "cOrt", "cLandISO", "cMail" } },
             { "tLieferantenBestellungLA", new[] { "kLieferantenBestellungLA", "cFirma", "cStrasse", "cPLZ", "cOrt", "cLandISO" } },
@@ -90,7 +90,7 @@ namespace melveFen.Tests
         };
 
         /// <summary>The supplier 4 (delivers to warehouse 2 by default), warehouse 2, the own company 1, the countries and the currency.</summary>
-        private static DataTable Stammdaten(string sql)
+        internal static DataTable Stammdaten(string sql)
         {
             if (sql.StartsWith("SELECT * FROM tLand", StringComparison.Ordinal))
                 return FakeConnection.Row("cISO", "DE", "cName", "Deutschland");
