@@ -126,14 +126,14 @@ namespace melveFen.Tests
             return task;
         }
 
-        /// <summary>The server: a client database at <paramref name="version"/> whose property BackupErzwingen is <paramref name="backupErzwingen"/>.</summary>
-        private void Server(string backupErzwingen, string version = "1.5.0.0")
+        /// <summary>The server: a client database at <paramref name="version"/> whose property BackupErzwingen is <paramref name="backupErzwingen"/>, its default backup folder <paramref name="backupOrdner"/>.</summary>
+        private void Server(string backupErzwingen, string version = "1.5.0.0", string backupOrdner = "/var/opt/mssql/backup")
         {
             _connection.ExecuteScalar<string>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
             {
                 var sql = (string)call[0];
                 return sql.Contains("dbo.tVersion") ? version
-                    : sql.Contains("InstanceDefaultBackupPath") ? "/var/opt/mssql/backup"
+                    : sql.Contains("InstanceDefaultBackupPath") ? backupOrdner
                     : sql.Contains("BackupErzwingen") ? backupErzwingen
                     : null;
             });
@@ -327,6 +327,43 @@ namespace melveFen.Tests
 
             Assert.That(erfolgreich, Is.False);
             _messages.Received(1).ShowMessage(Arg.Any<string>(), "Fehler bei der Versionsbestimmung", MessageBoxButton.OK, MessageBoxIcon.Error, Arg.Any<bool>());
+            Assert.That(Gesichert(), Is.False);
+            Assert.That(_lauf, Is.Empty);
+        }
+
+        [Test]
+        public void UpdateDialog_OnAServerWithoutADefaultBackupFolder_NamesTheServersVersion_AndStartsNothing()
+        {
+            Server("1", backupOrdner: null);
+            _connection.Query<prireTec.Maintenance.DBServer.ServerEigenschaften>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(new List<prireTec.Maintenance.DBServer.ServerEigenschaften> { new prireTec.Maintenance.DBServer.ServerEigenschaften { cVersion = "11.0.7001.0" } });
+            var post = new[] { PostTask("nachher", new Version(1, 6)) };
+            _tasks.GetPostUpdateTasks(false, Arg.Any<NugetVersion>(), Arg.Any<NugetVersion>()).Returns(post);
+            // The user closes the dialog after the error.
+            _messages.When(m => m.ShowMessage(Arg.Is<string>(text => text.StartsWith("Es ist ein Fehler bei der SQLServer Statusabfrage aufgetreten.")), "CYLATRO-Wawi", MessageBoxButton.OK, MessageBoxIcon.Error, Arg.Any<bool>()))
+                .Do(_ => Application.OpenForms.OfType<SqlUpdateChangelog>().Single().Close());
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            EventHandler klick = null;
+            klick = (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<SqlUpdateChangelog>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    Application.Idle -= klick;
+                    dialog.CylatroDialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                }
+            };
+            Application.Idle += klick;
+            try
+            {
+                MitZeitgrenze(() => melveFen.Classes.CppConnector.CppConnector.Instance.DoUpdate(0));
+            }
+            finally
+            {
+                Application.Idle -= klick;
+            }
+
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("Aufgrund der Versionsbestimmung (11.0.7001.0)")), "CYLATRO-Wawi", MessageBoxButton.OK, MessageBoxIcon.Error, Arg.Any<bool>());
             Assert.That(Gesichert(), Is.False);
             Assert.That(_lauf, Is.Empty);
         }
