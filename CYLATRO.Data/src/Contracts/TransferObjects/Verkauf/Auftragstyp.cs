@@ -10,6 +10,9 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Verkauf
         Auftrag = 1,
 
         /// <summary>An offer.</summary>
-        Angebot = 2
+        Angebot = 2,
+
+        /// <summary>A subscription (a recurring order).</summary>
+        Subscription = 3
     }
 }

@@ -50,5 +50,12 @@ namespace prireTec.classes.solsaTec.Verkauf
             get { return getInt("kFirma"); }
             set { set("kFirma", value); }
         }
+
+        /// <summary>Das Zahlungsmodul des Shops, über das der Auftrag bezahlt wird (seine ID).</summary>
+        public string cShopZahlungsmodul
+        {
+            get { return get("cShopZahlungsmodul", true); }
+            set { set("cShopZahlungsmodul", value); }
+        }
     }
 }
