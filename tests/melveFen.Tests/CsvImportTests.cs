@@ -164,5 +164,59 @@ namespace melveFen.Tests
             var gespeichert = _fake.Sent("UPDATE tCsvSettings SET").Single();
             Assert.That(gespeichert.Values, Is.SupersetOf(new object[] { "|", "'", "%", nameof(CsvType.EbayLeecherVariationTranslation) }));
         }
+
+        [Test]
+        public void AFileWithoutTheExpectedColumns_IsRefusedWithTheMissingColumn_AndTheImportAsksForAnotherFile()
+        {
+            string datei = Path.Combine(_ordner, "falsch.csv");
+            File.WriteAllText(datei, "Sprache1|Wert1|Sprache2\nde|Rot|en\n");
+            var timer = new List<Timer>();
+            var gesehen = new List<Form>();
+            var t = new Timer { Interval = 50 };
+            t.Tick += (sender, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "CSV-Datei auswählen" && !gesehen.Contains(f));
+                if (dialog == null)
+                    return;
+                gesehen.Add(dialog);
+                if (gesehen.Count == 1)
+                {
+                    Alle(dialog).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = datei;
+                    Alle(dialog).OfType<Button>().First(button => button.Text.Replace("&", "") == "Open").PerformClick();
+                }
+                else
+                {
+                    t.Stop();
+                    Alle(dialog).OfType<Button>().First(button => button.Text.Replace("&", "") == "Cancel").PerformClick();
+                }
+            };
+            timer.Add(t);
+            var notaus = new Timer { Interval = 30000 };
+            notaus.Tick += (sender, e) =>
+            {
+                notaus.Stop();
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    form.Close();
+            };
+            timer.Add(notaus);
+            try
+            {
+                t.Start();
+                notaus.Start();
+                using (var import = new CsvImportHelper<EbayLeecherCsvRow>(CsvType.EbayLeecherVariationTranslation))
+                {
+                    import.Start();
+                }
+            }
+            finally
+            {
+                timer.ForEach(x => x.Dispose());
+            }
+
+            Assert.That(gesehen.Count, Is.EqualTo(2));
+            _meldungen.Received(1).ShowError(Arg.Is<Exception>(fehler => fehler.Message.Contains("Der CSV-Datei fehlt die Spalte Wert2")));
+            _meldungen.DidNotReceiveWithAnyArgs().ShowMessage(default, default(string), default(MessageBoxButton), default(MessageBoxIcon), default(bool));
+            Assert.That(_fake.Sent("UPDATE tCsvSettings"), Is.Empty);
+        }
     }
 }
