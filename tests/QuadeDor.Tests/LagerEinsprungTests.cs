@@ -28,29 +28,18 @@ namespace QuadeDor.Tests
             prireTec.DB.Verbindung = () => fake;
         }
 
-        /// <summary>
-        /// Closes each modal window that opens while the action runs, after handing it to the look; returns their types' names.
-        /// A window in the look (which may let the timer run again, Application.DoEvents) is left to it.
-        /// </summary>
+        /// <summary>Closes each modal window that opens while the action runs, after handing it to the look; returns their types' names.</summary>
         private static List<string> SchliesseDialoge(Action action, Action<Form> look = null)
         {
             var geschlossen = new List<string>();
-            var imLook = new HashSet<Form>();
+            var schonOffen = Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
             {
-                foreach (Form offen in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !imLook.Contains(f)).ToList())
+                foreach (Form offen in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !schonOffen.Contains(f)).ToList())
                 {
                     geschlossen.Add(offen.GetType().Name);
-                    imLook.Add(offen);
-                    try
-                    {
-                        look?.Invoke(offen);
-                    }
-                    finally
-                    {
-                        imLook.Remove(offen);
-                    }
+                    look?.Invoke(offen);
                     offen.Close();
                 }
             };
@@ -65,6 +54,9 @@ namespace QuadeDor.Tests
             }
             return geschlossen;
         }
+
+        /// <summary>The columns of tWarenLager: the record layer keeps a table's layout for the whole run, so every test gives the same.</summary>
+        private static readonly string[] WarenLagerSpalten = { "kWarenLager", "cName", "cKuerzel", "cBeschreibung", "nLagerplatzVerwaltung", "nAuslieferungsPrio", "nFulfillment", "cStrasse", "cPLZ", "cOrt", "cLand", "kFirma" };
 
         /// <summary>An empty table with the columns, as the record layer reads a table's layout.</summary>
         private static DataTable Spalten(params string[] columns)
@@ -83,7 +75,7 @@ namespace QuadeDor.Tests
                 if (sql.StartsWith("SELECT TOP 1 tFirma.*"))
                     return FakeConnection.Row("kFirma", 3, "cStrasse", "Am Markt 1", "cPLZ", "12345", "cOrt", "Musterstadt", "cLand", "Deutschland");
                 if (sql == "SELECT TOP 0 * FROM tWarenLager")
-                    return Spalten("kWarenLager", "cName", "cKuerzel", "cBeschreibung", "nLagerplatzVerwaltung", "nAuslieferungsPrio", "nFulfillment", "cStrasse", "cPLZ", "cOrt", "cLand", "kFirma");
+                    return Spalten(WarenLagerSpalten);
                 if (sql == "SELECT TOP 0 * FROM tWarenLagerPlatz")
                     return Spalten("kWarenLagerPlatz", "kWarenLager", "cName", "cKommentar");
                 if (sql.StartsWith("INSERT INTO tWarenLager "))
@@ -414,6 +406,43 @@ namespace QuadeDor.Tests
 
             Assert.That(result, Is.EqualTo(0));
             Assert.That(dialoge, Is.EqualTo(new[] { "WarenLagerVerwaltung" }));
+        }
+
+        [Test]
+        public void WarenLagerAuslieferungsReihenfolge_MovesTheChosenWarehouseOneUp()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.Contains("FROM tWarenlager WHERE (kFirma"))
+                {
+                    var table = FakeConnection.Row("kWarenLager", 2, "cWarenLagerNR", "L1", "cName", "Lager1", "nAuslieferungsPrio", 1, "kWareLagert", 2);
+                    table.Rows.Add(3, "L2", "Halle 2", 2, 3);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE"))
+                    return FakeConnection.Row("kWarenLager", 3, "cName", "Halle 2", "nAuslieferungsPrio", 2);
+                if (sql == "SELECT TOP 0 * FROM tWarenLager")
+                    return Spalten(WarenLagerSpalten);
+                return null;
+            });
+            int result = 1;
+
+            var reihenfolge = new List<string>();
+
+            // A window that the look opens gets a timer of its own: the outer one does not tick while its look runs.
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_WarenLager("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                liste => reihenfolge.AddRange(SchliesseDialoge(
+                    () => ((Button)liste.GetType().GetField("buttonAuslieferungsReihenfolge", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(liste)).PerformClick(),
+                    dialog =>
+                    {
+                        Alle<talteNor.cylatroListViewEx.cylatroListViewEx>(dialog).Single().SelectedIndices.Add(1);
+                        Alle<Button>(dialog).Single(b => b.Name == "btnUp").PerformClick();
+                    })));
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(new[] { dialoge, reihenfolge }, Is.EqualTo(new[] { new[] { "WarenLagerVerwaltung" }, new[] { "WarenLagerAuslieferungsReihenfolge" } }));
+            var update = fake.Sent("UPDATE tWarenLager SET").Single();
+            Assert.That(new[] { update["@pk0"], update["@p1"] }, Is.EqualTo(new object[] { 3, 1 }));
         }
 
         [Test]
