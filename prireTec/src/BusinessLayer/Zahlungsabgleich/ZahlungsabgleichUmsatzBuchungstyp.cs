@@ -22,6 +22,10 @@ namespace prireTec.BusinessLayer.Zahlungsabgleich
         Scheckbuchung = 12,
         Vorgemerkt = 13,
         Vorgemerkter_Umsatz = 14,
-        Fee = 15
+        Fee = 15,
+        // The kinds the PayPal module gives the payments, refunds and fees it imports:
+        Zahlung = 16,
+        Rückzahlung = 17,
+        Gebühr = 18
     }
 }

@@ -13,6 +13,8 @@ namespace prireTec.BusinessLayer.Zahlungsabgleich
         Abgelaufen = 5,
         // The state the bank and file modules give a transaction they import:
         Neu = 6,
-        Unbearbeitet = 7
+        Unbearbeitet = 7,
+        // The state the PayPal module gives a transaction it imports:
+        New = 8
     }
 }
