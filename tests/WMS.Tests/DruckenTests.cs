@@ -45,13 +45,16 @@ namespace WMS.Tests
             vorlagen.FindAll<VorlagensetEntity>().Returns(new List<VorlagensetEntity>
             {
                 new VorlagensetEntity { Id = 5, Name = "Pickliste Lager", Vorlagensettyp = Vorlagensettyp.Pickliste.Id },
-                new VorlagensetEntity { Id = 6, Name = "Lieferschein WMS", Vorlagensettyp = Vorlagensettyp.Lieferschein.Id }
+                new VorlagensetEntity { Id = 6, Name = "Lieferschein WMS", Vorlagensettyp = Vorlagensettyp.Lieferschein.Id },
+                new VorlagensetEntity { Id = 7, Name = "Lagerplatz 62x29", Vorlagensettyp = Vorlagensettyp.Lagerplatzetikett.Id }
             });
             var items = new List<RepositoryItem>();
-            foreach (var set in new[] { Tuple.Create(5, Vorlagensettyp.Pickliste, "V__Pickliste"), Tuple.Create(6, Vorlagensettyp.Lieferschein, "V__Lieferschein") })
+            foreach (var set in new[] { Tuple.Create(5, Vorlagensettyp.Pickliste, "V__Pickliste"), Tuple.Create(6, Vorlagensettyp.Lieferschein, "V__Lieferschein"),
+                Tuple.Create(7, Vorlagensettyp.Lagerplatzetikett, "V__Lagerplatz") })
             {
                 var projekt = Guid.NewGuid();
-                var vorlage = new Vorlage(set.Item2.Name, Vorlagentypen.Drucken, set.Item2, new VorlageListLabel(projekt.ToString())) { VorlagensetId = set.Item1 };
+                var art = Vorlagensettyp.Etiketten.Children.Contains(set.Item2) ? Vorlagentypen.Etiketten : Vorlagentypen.Drucken;
+                var vorlage = new Vorlage(set.Item2.Name, art, set.Item2, new VorlageListLabel(projekt.ToString())) { VorlagensetId = set.Item1 };
                 items.Add(new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = set.Item2.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) });
                 items.Add(new RepositoryItem { Id = projekt, Typ = RepositoryItemTyp.Projekt, VorlagensettypId = set.Item2.Id, Descriptor = "{}", Data = Encoding.Unicode.GetBytes("V1.0\r\n" + set.Item3 + "\r\n"), Geaendert = DateTime.Now });
             }
@@ -105,6 +108,17 @@ namespace WMS.Tests
 
             string auftrag = File.ReadAllText(Directory.GetFiles(ordner).Single());
             Assert.That(auftrag, Does.Contain("Packtisch 2").And.Contain("cylatroLieferschein.cLieferscheinNr: LS-7"));
+        }
+
+        [Test]
+        public void BinLabels_PrintOnTheFormsLabelTemplate_OneJobABin()
+        {
+            var plaetze = new cylatroWarenlagerplatzList { new cylatroWarenlagerplatz { kWarenLagerPlatz = 31, cName = "A-01-03" } };
+
+            GlobalWMS.Drucken(new LagerplatzetikettAusgabeElement(plaetze), "Etiketten", 3, new cylatroFormular { kFormular = 7 });
+
+            string auftrag = File.ReadAllText(Directory.GetFiles(ordner).Single());
+            Assert.That(auftrag, Does.Contain("Etiketten").And.Contain("Kopien: 3").And.Contain("cylatroWarenlagerplatz.cName: A-01-03"));
         }
     }
 }

@@ -14,6 +14,7 @@ namespace WMS.Controls
 	using WMS.Views;
 	using melveFen.Classes.Ausgabe.Drucken;
 	using melveFen.Classes.Ausgabe.Elemente;
+	using CYLATRO.Ausgabe.Elemente;
 	using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Inventur;
 	using WMS.Core;
 	using WMS.Core.Hilfsklassen;

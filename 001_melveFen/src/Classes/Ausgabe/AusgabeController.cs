@@ -44,7 +44,10 @@ namespace melveFen.Classes.Ausgabe
             { Vorlagensettyp.Lieferantenbestellungerinnerung, cylatroDruckvorlage.VorlagenTypen.Rueckstandserinnerung },
             { Vorlagensettyp.Lieferantenpreisanfrage, cylatroDruckvorlage.VorlagenTypen.LieferantenBestellungPreisAnfrage },
             { Vorlagensettyp.Fulfillmentauftrag, cylatroDruckvorlage.VorlagenTypen.FulfillmentAuftrag },
-            { Vorlagensettyp.Inventurdifferenzliste, cylatroDruckvorlage.VorlagenTypen.Inventurdifferenzliste }
+            { Vorlagensettyp.Inventurdifferenzliste, cylatroDruckvorlage.VorlagenTypen.Inventurdifferenzliste },
+            { Vorlagensettyp.Artikeletikett, cylatroDruckvorlage.VorlagenTypen.Artikel },
+            { Vorlagensettyp.Lagerplatzetikett, cylatroDruckvorlage.VorlagenTypen.Lagerplatz },
+            { Vorlagensettyp.Einlagerungsliste, cylatroDruckvorlage.VorlagenTypen.Wareneingang }
         };
 
         public static AusgabeController Instance { get; } = new AusgabeController();
