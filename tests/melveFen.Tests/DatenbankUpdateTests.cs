@@ -445,8 +445,18 @@ namespace melveFen.Tests
 
             var hooks = new[] { Hook("Worker", true, 1), Hook("Zweiter", false, 2), Hook("Erster", false, 1), Hook("Fehler", false, 0, true) };
             DiContainer.Instance.LoadModules(new[] { new HookModule(hooks) });
-
-            DiContainer.Instance.GetInstance<StartupHookRunner>().RunAtLogin().Wait();
+            try
+            {
+                DiContainer.Instance.GetInstance<StartupHookRunner>().RunAtLogin().Wait();
+            }
+            finally
+            {
+                // The container keeps the hooks: for the fixtures after this one they do nothing.
+                foreach (var hook in hooks)
+                {
+                    NSubstitute.Extensions.ConfigurationExtensions.Configure(hook).Run().Returns((Action)null);
+                }
+            }
 
             Assert.That(_lauf.Take(5), Is.EqualTo(new[] { "Fehler", "Erster", "Erster danach", "Zweiter", "Zweiter danach" }));
             Assert.That(_lauf.Skip(5), Is.EqualTo(new[] { "Worker", "Worker danach" }));
