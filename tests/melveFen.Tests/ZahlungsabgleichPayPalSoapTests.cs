@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Logging;
+using melveFen.Forms.Zahlungsabgleich.Exceptions;
+using melveFen.Forms.Zahlungsabgleich.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Modules.PayPal;
+using melveFen.Forms.Zahlungsabgleich.Modules.PayPal.ClientSoapApi;
 using NSubstitute;
 using NUnit.Framework;
 using PayPalSoapApi;
@@ -64,6 +67,16 @@ namespace melveFen.Tests
             }));
             Assert.That(added[0].Verwendungszweck, Is.EqualTo("RE-1001 - ART-7 - Kaffee"));
             Assert.That(added.All(t => t.Waehrung == "EUR" && t.Status == ZahlungsabgleichUmsatzstatus.New));
+        }
+
+        [Test]
+        public void TheSoapClientRefusesAnAccountWithoutUserNameOrSignature_BeforeItAsksForThePassword()
+        {
+            var credentials = Substitute.For<IZahlungsabgleichCredentialManager>();
+
+            Assert.Throws<InvalidConfigurationException>(() => new PayPalClientSoap(credentials, Substitute.For<IZahlungsabgleichContext>(),
+                useSandbox: true, username: "haendler_api1.example.com", password: null, signature: " ", extendedLogging: false, allowInteractiveCredentialRetry: false));
+            credentials.DidNotReceiveWithAnyArgs().TryGet(out Arg.Any<string>());
         }
     }
 }

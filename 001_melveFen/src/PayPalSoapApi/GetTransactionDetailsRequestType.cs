@@ -3,5 +3,8 @@ namespace PayPalSoapApi {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:ebay:api:PayPalAPI")]
     public partial class GetTransactionDetailsRequestType : AbstractRequestType {
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public string TransactionID { get; set; }
     }
 }

@@ -3,5 +3,8 @@ namespace PayPalSoapApi {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:ebay:api:PayPalAPI")]
     public partial class TransactionSearchResponseType : AbstractResponseType {
+
+        [System.Xml.Serialization.XmlElementAttribute("PaymentTransactions", Namespace="urn:ebay:apis:eBLBaseComponents", Order=0)]
+        public PaymentTransactionSearchResultType[] PaymentTransactions { get; set; }
     }
 }

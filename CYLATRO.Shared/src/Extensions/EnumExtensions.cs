@@ -23,5 +23,13 @@ namespace CYLATRO.Shared.Extensions
         {
             return Enum.GetName(value.GetType(), value);
         }
+
+        /// <summary>
+        /// The member of the enum <typeparamref name="T"/> that the text names (case is ignored); throws where it names none.
+        /// </summary>
+        public static T Parse<T>(this string value) where T : struct
+        {
+            return (T)Enum.Parse(typeof(T), value, true);
+        }
     }
 }

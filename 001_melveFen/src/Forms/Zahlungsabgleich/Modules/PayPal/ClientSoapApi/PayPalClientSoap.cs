@@ -17,7 +17,6 @@ using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using melveFen.Forms.Zahlungsabgleich.Exceptions;
-using melveFen.Forms.Zahlungsabgleich.Helper;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Credentials;
