@@ -1,7 +1,6 @@
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using talteNor.Actions;
-using CYLATROCommon;
 using prireTec.classes.solsaTec;
 using System.Globalization;
 

@@ -64,6 +64,14 @@ namespace prireTec.classes.solsaTec
         }
 
 
+        /// <summary>Die Lieferanten, bei denen die Währung mit dem ISO-Code hinterlegt ist (cWaehrungISO).</summary>
+        public static cylatroLieferantList FindByWaehrungISO(string cISO)
+        {
+            var lLieferanten = new cylatroLieferantList();
+            lLieferanten.fillListFromDB("SELECT * FROM tLieferant WHERE cWaehrungISO = @cISO", true, new pelriTix("@cISO", cISO ?? string.Empty));
+            return lLieferanten;
+        }
+
         /// <summary>Lädt die Lieferanten nach Firma; mit <paramref name="bNurAktive"/> nur die aktiven.</summary>
         public void getAllLieferanten(bool bNurAktive)
         {
