@@ -470,7 +470,7 @@ namespace WMS.Retouren
                 }
             }
 
-            var retourenStates = new ArtikelZustandService(new ArtikelZustandRepository(), new ArtikelRepository(new ArtikelRepositoryFactory()), new CloningHelper()).GetAvailableStates(_retoure.AktuellerArtikel.kArtikel);
+            var retourenStates = ArtikelZustandService.Instance.GetAvailableStates(_retoure.AktuellerArtikel.kArtikel);
             if (!retourenStates.Any())
             {
                 this.ShowMessage("Es wurden keine passenden Zustände für den Artikel gefunden, daher kann die Retourenposition nicht angelegt werden.", MessageType.Error, true);

@@ -110,6 +110,23 @@ namespace WMS.Retouren
         }
 
         /// <summary>
+        /// The positions of the return that name a delivery note position, as its invoice correction credits them: the quantity
+        /// at the selling price of the order position.
+        /// </summary>
+        public List<RetourenRechnungskorrekturInfo> GetRetourenRechnungskorrekturInfos(int kRMRetoure)
+        {
+            return Zeilen(@"SELECT tRMRetourePos.fAnzahl, ISNULL(tbestellpos.fVKPreis, 0) AS fVKPreis, tRMRetourePos.kLieferscheinPos, tRMRetourePos.kArtikel
+                FROM tRMRetourePos
+                JOIN tLieferscheinPos ON tLieferscheinPos.kLieferscheinPos = tRMRetourePos.kLieferscheinPos
+                LEFT JOIN tbestellpos ON tbestellpos.kBestellPos = tLieferscheinPos.kBestellPos
+                WHERE tRMRetourePos.kRMRetoure = @kRMRetoure ORDER BY tRMRetourePos.kRMRetourePos",
+                    new pelriTix("@kRMRetoure", kRMRetoure))
+                .Select(row => new RetourenRechnungskorrekturInfo(row.GetDecimalOrDefault("fAnzahl", 0), row.GetDecimalOrDefault("fVKPreis", 0),
+                    row.GetInt32OrDefault("kLieferscheinPos", 0), row.GetInt32OrDefault("kArtikel", 0)))
+                .ToList();
+        }
+
+        /// <summary>
         /// The positions of the return; with its one order (kBestellung above 0) also the delivered articles of the order
         /// that no position holds yet, as rows without a position.
         /// </summary>

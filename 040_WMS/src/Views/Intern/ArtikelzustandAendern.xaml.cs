@@ -419,7 +419,7 @@ ORDER BY tKategorieSprache.cName");
 
             // Offered target conditions are those that keep stock and are not booked onto
             // standard, without the row's current condition.
-            IEnumerable<IArtikelZustand> possibleZustaende = new ArtikelZustandService(new ArtikelZustandRepository(),new ArtikelRepository(new ArtikelRepositoryFactory()), new CloningHelper()).GetAvailableStates(kArtikel).Where(zustand => zustand.Bestandsfuehrend && !zustand.AufStandardBuchen).Where(zustand => zustand.Id != ArtikelZustandId.Create(oObject.GetInt32OrDefault("kZustand")));
+            IEnumerable<IArtikelZustand> possibleZustaende = ArtikelZustandService.Instance.GetAvailableStates(kArtikel).Where(zustand => zustand.Bestandsfuehrend && !zustand.AufStandardBuchen).Where(zustand => zustand.Id != ArtikelZustandId.Create(oObject.GetInt32OrDefault("kZustand")));
 
             if (!possibleZustaende.Any())
             {
@@ -488,7 +488,7 @@ ORDER BY tKategorieSprache.cName");
                 Benutzer = GlobalWMS.Instance.AngemeldeterBenutzer,
             };
 
-            ArtikelZustandService.Instance.ChangeState(args, ref deprecated, ref nErrorCode);
+            ArtikelZustandService.Instance.ChangeState(args, out deprecated, out nErrorCode);
 
             // Any positive error code from the service stops here, so no history entry or success
             // message is written for a failed booking.

@@ -119,7 +119,7 @@ public class ArtikelZustandService : IArtikelZustandService
         }
         artikel = GetOrCreateNewArticleForState(new ArtikelKey(changeStateParams.kArtikel), new ZustandKey(changeStateParams.Zustand.Id.IntValue));
         int kBenutzer = changeStateParams.Benutzer?.kBenutzer ?? DB.kAngemeldeterBenutzer;
-        string kommentar = "Zustand " + changeStateParams.Zustand.Name;
+        string kommentar = string.IsNullOrEmpty(changeStateParams.cKommentar) ? "Zustand " + changeStateParams.Zustand.Name : changeStateParams.cKommentar;
         foreach (KeyValuePair<cylatroWarenlagereingang, double> teil in WarenLagerBestandsBuchung.verteileFiFo(eingaenge, (double)changeStateParams.Menge))
         {
             WarenLagerBestandsBuchung.ausbuchenFiFo(changeStateParams.kArtikel, changeStateParams.kWarenLagerPlatz, "", teil.Value,

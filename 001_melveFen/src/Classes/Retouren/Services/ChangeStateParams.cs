@@ -46,4 +46,7 @@ public class ChangeStateParams
 
     /// <summary>The booking user (none: the signed-in one).</summary>
     public cylatroBenutzer Benutzer { get; set; }
+
+    /// <summary>The comment of the bookings; empty: the condition's name.</summary>
+    public string cKommentar { get; set; }
 }
