@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
+using melveFen.Forms.Verkaufsverwaltung.Stornobelegliste.Models;
+using prireTec.BusinessLayer.Verkaufsverwaltung.Stornobelegliste;
 using NUnit.Framework;
 using privaNix;
 using prireTec.classes.solsaTec;
@@ -67,6 +69,19 @@ namespace melveFen.Tests
                 });
                 Assert.That(fuerAlleSichtbar, Is.False);
             }
+        }
+
+        [Test]
+        public void StornobelegPosition_HangsUnderItsBillOfMaterialsParentBeforeItsConfigurationParent_ButNeverUnderItself()
+        {
+            int Vater(int stueckliste, int konfiguration) =>
+                new StornobelegPositionViewModel(new StornobelegpositionBase { kStornobelegPos = 5, kStücklistenVater = stueckliste, kKonfigurationsVater = konfiguration }).ParentNodeId;
+
+            Assert.That(Vater(7, 3), Is.EqualTo(7));
+            Assert.That(Vater(5, 3), Is.EqualTo(3));
+            Assert.That(Vater(0, 3), Is.EqualTo(3));
+            Assert.That(Vater(5, 5), Is.EqualTo(0));
+            Assert.That(Vater(0, 0), Is.EqualTo(0));
         }
     }
 }
