@@ -238,7 +238,7 @@ namespace melveFen.Tests
             // The firm lacks a country (2 of 3), the zone EU the rate of a tax class.
             Assert.That(knoten, Is.EqualTo(new[] { "Muster GmbH (Deutschland, DE123)", "Inland", "EU" }));
             Assert.That(marken, Is.EqualTo(new[] { 1, 0, 1 }));
-            _connection.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE dbo.tSteuerzone SET kFirma = @CompanyId, cName = @Name")),
+            _connection.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE dbo.tSteuerzone SET cName = @Name")),
                 Arg.Is<object>(p => (int)Wert(p, "Id") == 11 && (string)Wert(p, "Name") == "EU"), Arg.Any<int?>());
             _connection.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("INSERT INTO dbo.tSteuerzoneLand")),
                 Arg.Is<object>(p => (int)Wert(p, "Id") == 11 && (string)Wert(p, "CountryIso") == "FR"), Arg.Any<int?>());
@@ -251,9 +251,9 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void Steuerverwaltung_HangsTheZonesOfNoFirmUnderKey0_WhichStays_AndGivesANewZoneARateForEachClass()
+        public void Steuerverwaltung_HangsTheZonesOfAMissingFirmUnderKey0_WhichStays_KeepsTheirFirm_AndGivesANewZoneARateForEachClass()
         {
-            Steuereinstellungen(0);
+            Steuereinstellungen(7);
             var verwaltung = new Steuerverwaltung(() => _connection, _messages);
             verwaltung.Laden();
             var standard = verwaltung.Knoten.Single(knoten => knoten.IstFirma && knoten.Firma.InternerFirmenschluessel == 0);
@@ -266,6 +266,11 @@ namespace melveFen.Tests
             Assert.That(neu.IsValid, Is.False, "a new zone's rates have no tax keys");
             Assert.That(verwaltung.Loeschen(muster), Is.True);
             Assert.That(verwaltung.Steuerzonen(muster), Is.Empty);
+            verwaltung.Speichern();
+
+            // The zones keep their firm 7, which tFirma no longer holds.
+            _connection.Received(2).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE dbo.tSteuerzone SET cName = @Name")), Arg.Any<object>(), Arg.Any<int?>());
+            _connection.DidNotReceive().ExecuteNonQuery(Arg.Is<string>(sql => sql.Contains("kFirma =")), Arg.Any<object>(), Arg.Any<int?>());
             _messages.Received(1).ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.OK, MessageBoxIcon.Warning, false);
         }
 

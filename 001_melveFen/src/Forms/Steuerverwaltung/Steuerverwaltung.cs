@@ -5,6 +5,7 @@ using System.Threading;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Shared.Patterns.Maybe;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using CYLATRO.Wawi.Sales.Types.Shared;
@@ -201,7 +202,8 @@ namespace melveFen.Forms.Steuerverwaltung
                 command.TaxZones.Add(new SaveTaxConfigurationTaxZone
                 {
                     Id = new SteuerzoneKey(steuerzone.Id),
-                    CompanyId = new FirmaKey(knoten.Firma.InternerFirmenschluessel),
+                    // A stored zone keeps its firm, also one that tFirma no longer holds (shown under key 0).
+                    CompanyId = steuerzone.Id == 0 ? new FirmaKey(knoten.Firma.InternerFirmenschluessel) : May<FirmaKey>.NoValue,
                     Name = steuerzone.Name,
                     DepartureCountryIso = steuerzone.Land?.Iso ?? string.Empty,
                     VatIdB2B = (VatIdSource)steuerzone.UstIdB2B,
