@@ -3,6 +3,11 @@ using System.Windows.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Stornobelegliste.Models;
 using prireTec.BusinessLayer.Verkaufsverwaltung.Stornobelegliste;
+using prireTec.BusinessLayer.Verkaufsverwaltung.ExterneRechnungsliste;
+using melveFen.Forms.Verkaufsverwaltung.ExterneRechnungsliste.Models;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf.ExternerBeleg;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
+using System.Drawing;
 using NUnit.Framework;
 using privaNix;
 using prireTec.classes.solsaTec;
@@ -82,6 +87,36 @@ namespace melveFen.Tests
             Assert.That(Vater(0, 3), Is.EqualTo(3));
             Assert.That(Vater(5, 5), Is.EqualTo(0));
             Assert.That(Vater(0, 0), Is.EqualTo(0));
+        }
+
+        [Test]
+        public void ExternerBeleg_ShowsItsPlatformAndCompanyByName_AndIsMarkedOnlyWithAnError()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tPlattform WHERE nPlattform") && Equals(parameters["@nPlattform"], 51))
+                    return FakeConnection.Row("nPlattform", 51, "cName", "Amazon.de");
+                if (sql.StartsWith("SELECT * FROM tFirma WHERE kFirma") && Equals(parameters["@kFirma"], 2))
+                    return FakeConnection.Row("kFirma", 2, "cName", "Muster GmbH");
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var ohneFehler = new ExternerBelegViewModel(new ExternerBelegBase { Id = 1, PlattformId = 51, FirmaId = 2, Fehlercode = ExternerBelegFehlercode.KeinFehler });
+                var mitFehler = new ExternerBelegViewModel(new ExternerBelegBase { Id = 2, PlattformId = 51, FirmaId = 2, Fehlercode = (ExternerBelegFehlercode)3 });
+
+                Assert.That(new[] { ohneFehler.Plattform, ohneFehler.Firmenname }, Is.EqualTo(new[] { "Amazon.de", "Muster GmbH" }));
+                var zelle = new ListViewRenderArgs { BackgroundColor = Color.White };
+                ohneFehler.BeforeRender(zelle);
+                Assert.That(zelle.BackgroundColor, Is.EqualTo(Color.White));
+                mitFehler.BeforeRender(zelle);
+                Assert.That(zelle.BackgroundColor, Is.EqualTo(Color.Coral));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
         }
     }
 }

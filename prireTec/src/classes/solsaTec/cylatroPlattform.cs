@@ -32,6 +32,13 @@ namespace prireTec.classes.solsaTec
             set { set("nPlattform", value); }
         }
 
+        /// <summary>Der Name der Plattform <paramref name="nPlattform"/> (cName aus tPlattform); leer, wenn es sie nicht gibt.</summary>
+        public static string GetDisplayName(int nPlattform)
+        {
+            var oPlattform = new cylatroPlattform();
+            return oPlattform.fillFromDB("SELECT * FROM tPlattform WHERE nPlattform = @nPlattform", new pelriTix("@nPlattform", nPlattform)) ? oPlattform.cName : string.Empty;
+        }
+
         /// <summary>Lädt die Plattform der Wawi selbst (nPlattform 1), mit ihrem Namen als keyName.</summary>
         public bool fillWithQuadeDorFromDb()
         {
