@@ -14,7 +14,6 @@ namespace melveFen.Forms.Browser
         public BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode eReturnMode, bool bShowEumainPopup, bool bShowLieferantButton, BrowserGen.jallaZaLagerAktiv eLagerAktiv, bool bZeigeGesperrteArtikel, bool bShowAuswahlButton, string c1 = "", bool bShowAdhoc = false, bool bShowArtikelBilder = false, int n1 = -1, bool bShowConfigeditor = false, int n2 = 0)
         {
             ReturnMode = eReturnMode;
-            EArtikelLagerAktiv = eLagerAktiv;
             ZeigeInaktiveArtikel = bZeigeGesperrteArtikel;
         }
 
@@ -27,7 +26,6 @@ namespace melveFen.Forms.Browser
         {
             ReturnMode = eReturnMode;
             MultiSelect = bAllowMultiple;
-            EArtikelLagerAktiv = eLagerAktiv;
         }
 
         public BrowserGen.jallaZaBrowserReturnMode ReturnMode { get; set; }
