@@ -37,7 +37,7 @@ namespace melveFen.Forms.Amazon
                 "FROM dbo.tLagerArtikel " +
                 "LEFT JOIN dbo.tBestellpos ON tBestellpos.kBestellPos = tLagerArtikel.kBestellPos " +
                 "LEFT JOIN dbo.tBestellung ON tBestellung.kBestellung = tBestellpos.tBestellung_kBestellung " +
-                "OUTER APPLY (SELECT TOP 1 tRechnung.cRechnungsNr, tRechnung.dErstellt FROM dbo.tRechnung WHERE tRechnung.kBestellung = tBestellung.kBestellung " +
+                "OUTER APPLY (SELECT TOP 1 tRechnung.cRechnungsNr, tRechnung.dErstellt FROM dbo.tRechnung WHERE tRechnung.tBestellung_kBestellung = tBestellung.kBestellung " +
                 "ORDER BY tRechnung.dErstellt) AS Rechnung " +
                 "WHERE tLagerArtikel.kArtikel = @kArtikel AND tLagerArtikel.cSeriennr <> '#$KEINE$#' " +
                 "ORDER BY tBestellung.dErstellt DESC, tLagerArtikel.cSeriennr",
