@@ -1047,7 +1047,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.MinimumSize = new global::System.Drawing.Size(1000, 700);
             this.Name = "LieferscheinGUI";
             this.Text = "Lieferschein Bearbeiten";
-            this.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.LieferscheinGUI_FormClosing);
+            this.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.frm_lieferschein_FormClosing);
             ((global::System.ComponentModel.ISupportInitialize)(this.NUDLaenge)).EndInit();
             this.tpOhneVerkauf.ResumeLayout(false);
             this.tpLieferschein.ResumeLayout(false);
