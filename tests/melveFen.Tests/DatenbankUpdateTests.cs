@@ -530,6 +530,9 @@ namespace melveFen.Tests
             var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "PilotversionVeraltetHinweis");
             var programm = typeof(StartupHookRunner).Assembly.Location;
             var geschrieben = File.GetLastWriteTime(programm);
+            // Not across midnight: the hook reads today's date itself.
+            while (DateTime.Now.TimeOfDay > new TimeSpan(23, 59, 50))
+                Thread.Sleep(100);
             try
             {
                 File.SetLastWriteTime(programm, DateTime.Today.AddDays(-56));

@@ -79,6 +79,10 @@ namespace melveFen.Tests
         public void TearDown()
         {
             DB.Verbindung = _verbindung;
+            // The program's own messages and rights again for the fixtures after this one (the core starts only once).
+            _messages = new CYLATRO.Wawi.Windows.MessageWindowService();
+            _rechte = new melveFen.Classes.Rechteverwaltung.RechteService();
+            DiContainer.Instance.LoadModules(new[] { new TestModule(this) });
         }
 
         private static IStartupHook Hook() =>

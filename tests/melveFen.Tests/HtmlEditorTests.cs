@@ -60,6 +60,8 @@ namespace melveFen.Tests
         public void TearDown()
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            // The program's own message windows again for the fixtures after this one (the core starts only once).
+            DiContainer.Instance.LoadModules(new[] { new MessagesModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
         }
 
         private static string Bearbeiten(string html, HtmlEditReturnType rueckgabe, Action<Form> bedienen)

@@ -139,6 +139,10 @@ namespace melveFen.Tests
                 ((Button)form.Controls.Find("btnBestellen", true).Single()).PerformClick();
             };
             Application.Idle += idle;
+            // Bound: the dialogs still open after a minute are closed, and the test fails on what is missing.
+            var zeit = new Timer { Interval = 60000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
             DialogResult result;
             try
             {
@@ -149,6 +153,7 @@ namespace melveFen.Tests
             }
             finally
             {
+                zeit.Dispose();
                 Application.Idle -= idle;
             }
 
@@ -212,6 +217,10 @@ namespace melveFen.Tests
                     ((Button)form.Controls.Find(button, true).Single()).PerformClick();
             };
             Application.Idle += idle;
+            // Bound: the dialogs still open after a minute are closed, and the test fails on what is missing.
+            var zeit = new Timer { Interval = 60000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
             try
             {
                 using (var form = LieferantenBestellungManuellEx.CreateEditInstance(new cylatroLieferantenbestellung(21)))
@@ -221,6 +230,7 @@ namespace melveFen.Tests
             }
             finally
             {
+                zeit.Dispose();
                 Application.Idle -= idle;
             }
         }

@@ -42,7 +42,7 @@ namespace melveFen.Tests
             public override void Configure(ITypeRegistrar typeRegistrar)
             {
                 typeRegistrar.AddSingleton(_test._messages);
-                typeRegistrar.AddSingleton<Func<IDatabaseConnection>>(() => _test._connection);
+                typeRegistrar.AddSingleton<Func<IDatabaseConnection>>(_test._connection == null ? () => DbConnectionManager.Current.GetDatabaseConnection() : () => _test._connection);
             }
         }
 
@@ -71,6 +71,10 @@ namespace melveFen.Tests
             DB.DatabaseConnectionFactory = _factory;
             DB.Verbindung = _verbindung;
             DB.conString = "";
+            // The program's own message windows and connections again for the fixtures after this one (the core starts only once).
+            _messages = new CYLATRO.Wawi.Windows.MessageWindowService();
+            _connection = null;
+            DiContainer.Instance.LoadModules(new[] { new TestModule(this) });
         }
 
         private static IStartupHook Hook() =>

@@ -44,6 +44,13 @@ namespace melveFen.Tests
                 .SetValue(VorlagensetRepository.ReadOnlyInstance, new List<IVorlagenset>());
         }
 
+        [OneTimeTearDown]
+        public void OneTimeTearDown()
+        {
+            // The program's own connections and message windows again for the fixtures after this one (the core starts only once).
+            DiContainer.Instance.LoadModules(new[] { new TestModule(() => DbConnectionManager.Current.GetDatabaseConnection(), new CYLATRO.Wawi.Windows.MessageWindowService()) });
+        }
+
         [SetUp]
         public void SetUp()
         {

@@ -40,6 +40,13 @@ namespace melveFen.Tests
             DiContainer.Instance.LoadModules(new[] { new MessagesModule(_messages) });
         }
 
+        [TearDown]
+        public void TearDown()
+        {
+            // The program's own message windows again for the fixtures after this one (the core starts only once).
+            DiContainer.Instance.LoadModules(new[] { new MessagesModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+        }
+
         private static bool Fragen(PayPalCredentialsDataSource dataSource, string tresorInhalt)
         {
             var controller = new PayPalCredentialsController(null, dataSource);

@@ -97,12 +97,17 @@ namespace melveFen.Tests
                 ((Button)form.AcceptButton).PerformClick();
             };
             Application.Idle += idle;
+            // Bound: the dialogs still open after a minute are closed, and the test fails on what is missing.
+            var zeit = new Timer { Interval = 60000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
             try
             {
                 Assert.That(konto.Bearbeiten(null, context, ausgang, Substitute.For<IPaymentRecipientManager>(), ReceiptInformation.None, null), Is.True);
             }
             finally
             {
+                zeit.Dispose();
                 Application.Idle -= idle;
             }
 
@@ -160,12 +165,17 @@ namespace melveFen.Tests
                 ((Button)form.AcceptButton).PerformClick();
             };
             Application.Idle += idle;
+            // Bound: the dialogs still open after a minute are closed, and the test fails on what is missing.
+            var zeit = new Timer { Interval = 60000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
             try
             {
                 Assert.That(konto.Bearbeiten(null, context, ausgang, recipients, ReceiptInformation.None, null), Is.True);
             }
             finally
             {
+                zeit.Dispose();
                 Application.Idle -= idle;
             }
 
@@ -207,12 +217,17 @@ namespace melveFen.Tests
                 ((Button)form.AcceptButton).PerformClick();
             };
             Application.Idle += idle;
+            // Bound: the dialogs still open after a minute are closed, and the test fails on what is missing.
+            var zeit = new Timer { Interval = 60000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
             try
             {
                 Assert.That(konto.Bearbeiten(null, context, ausgang, Substitute.For<IPaymentRecipientManager>(), ReceiptInformation.None, eingang), Is.True);
             }
             finally
             {
+                zeit.Dispose();
                 Application.Idle -= idle;
             }
 
