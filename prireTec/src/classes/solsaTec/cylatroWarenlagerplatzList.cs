@@ -214,5 +214,39 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@nStatus", nStatus), new pelriTix("@bNurOhneInventur", cInvControl == "1" ? 1 : 0), new pelriTix("@cBereich", (cPlatzBereich ?? "").Trim()),
                 new pelriTix("@kWarengruppe", kWarengruppe), new pelriTix("@cArtikel", (cArtikel ?? "").Trim()));
         }
+
+        /// <summary>
+        /// Die Plätze, die die Liste einer Inventur zeigt: <paramref name="cBedingung"/> wählt sie; je Platz sein Bestand (fMengeSoll)
+        /// und was die Inventur darauf gezählt hat (fMengeGez); Bestand 1: ohne Bestand, 2: mit einer Zählung, 3: mit Bestand; der
+        /// Platzname beginnt mit <paramref name="cPlatz"/> (leer: alle).
+        /// </summary>
+        private void fillInventurPlaetze(string cBedingung, int kWmsInventur, int nBestand, string cPlatz)
+        {
+            fillListFromDB("SELECT * FROM (SELECT tWarenLagerPlatz.*, ISNULL((SELECT SUM(fAnzahlAktuell) FROM tWarenLagerEingang " +
+                "WHERE tWarenLagerEingang.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz), 0) AS fMengeSoll, " +
+                "ISNULL((SELECT SUM(fAnzahl) FROM tWmsInventurlog WHERE tWmsInventurlog.kWmsInventur = @kWmsInventur " +
+                "AND tWmsInventurlog.kWarenlagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz), 0) AS fMengeGez, " +
+                "(SELECT COUNT(*) FROM tWmsInventurlog WHERE tWmsInventurlog.kWmsInventur = @kWmsInventur " +
+                "AND tWmsInventurlog.kWarenlagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz) AS nZaehlungen FROM tWarenLagerPlatz WHERE " + cBedingung + ") Platz " +
+                "WHERE (@cPlatz = '' OR Platz.cName LIKE @cPlatz + '%') AND (@nBestand = 0 OR @nBestand = 1 AND Platz.fMengeSoll <= 0 " +
+                "OR @nBestand = 2 AND Platz.nZaehlungen > 0 OR @nBestand = 3 AND Platz.fMengeSoll > 0) ORDER BY Platz.cName", MissingPropertiesMode.Ignore,
+                new pelriTix("@kWmsInventur", kWmsInventur), new pelriTix("@nBestand", nBestand), new pelriTix("@cPlatz", (cPlatz ?? "").Trim()));
+        }
+
+        /// <summary>Füllt die Liste mit den Plätzen einer offenen Inventur (tWarenLagerPlatz.kWmsInventur), wie <see cref="fillInventurPlaetze"/>.</summary>
+        public void getInvPlatzMenge(int kWmsInventur, int nBestand, string cPlatz)
+        {
+            fillInventurPlaetze("tWarenLagerPlatz.kWmsInventur = @kWmsInventur", kWmsInventur, nBestand, cPlatz);
+        }
+
+        /// <summary>
+        /// Füllt die Liste mit den Plätzen einer gebuchten Inventur: die Plätze ihrer Zählungen (das Buchen löscht kWmsInventur der
+        /// Plätze), wie <see cref="fillInventurPlaetze"/>.
+        /// </summary>
+        public void getInvPlaetze(int kWmsInventur, int nBestand, string cPlatz)
+        {
+            fillInventurPlaetze("tWarenLagerPlatz.kWarenLagerPlatz IN (SELECT kWarenlagerPlatz FROM tWmsInventurlog WHERE kWmsInventur = @kWmsInventur)",
+                kWmsInventur, nBestand, cPlatz);
+        }
     }
 }

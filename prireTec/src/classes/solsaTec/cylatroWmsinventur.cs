@@ -63,5 +63,13 @@ namespace prireTec.classes.solsaTec
                 "VALUES (@kWarenlagerPlatz, NULL, 0, GETDATE(), @kBenutzer, 0, 0, @kWmsInventur)",
                 new pelriTix("@kWarenlagerPlatz", kWarenLagerPlatz), new pelriTix("@kBenutzer", kBenutzer), new pelriTix("@kWmsInventur", kWmsInventur));
         }
+
+        /// <summary>Was das Buchen der Inventur bucht: [0] die gezählte Menge (fAnzahl), [1] die Differenz zum Bestand (fDifferenz).</summary>
+        public static double[] getInventurBuchMengen(int kWmsInventur)
+        {
+            System.Data.DataRow oZeile = DB.getSingleDataRow("SELECT ISNULL(SUM(fAnzahl), 0) AS fAnzahl, ISNULL(SUM(fDifferenz), 0) AS fDifferenz FROM tWmsInventurlog " +
+                "WHERE kWmsInventur = @kWmsInventur", new pelriTix("@kWmsInventur", kWmsInventur));
+            return oZeile == null ? new double[2] : new[] { System.Convert.ToDouble(oZeile["fAnzahl"]), System.Convert.ToDouble(oZeile["fDifferenz"]) };
+        }
     }
 }
