@@ -126,7 +126,7 @@ namespace melveFen.Forms.Browser
                     lTreffer = Lade<cylatroKunde>(
                         "SELECT TOP (@nMax) tKunde.* FROM dbo.tKunde " +
                         "WHERE (tKunde.cKundenNr LIKE @cSuche OR tKunde.cFirma LIKE @cSuche OR tKunde.cName LIKE @cSuche OR tKunde.cVorname LIKE @cSuche " +
-                        "OR tKunde.cOrt LIKE @cSuche OR tKunde.cEMail LIKE @cSuche) AND ISNULL(tKunde.cAktiv, 'Y') <> 'N' " +
+                        "OR tKunde.cOrt LIKE @cSuche OR tKunde.cEMail LIKE @cSuche) " +
                         "ORDER BY tKunde.cName, tKunde.cVorname", aParameter);
                     break;
                 case jallaZaBrowserReturnMode.Lieferanten:
