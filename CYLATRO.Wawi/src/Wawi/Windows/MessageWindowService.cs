@@ -179,14 +179,15 @@ namespace CYLATRO.Wawi.Windows
             return true;
         }
 
-        public bool HandleTask(Task task, string caption, string message, bool keepOpen, CancellationTokenSource cancellationTokenSource, IProgress progress = null, bool showMessagesIfCanceled = false)
+        public bool HandleTask(Task task, string caption, string message, bool isCancelable, CancellationTokenSource cancellationTokenSource, IProgress progress = null, bool showMessagesIfCanceled = false)
         {
             using (var form = new Forms.Form { Text = caption ?? string.Empty, FormBorderStyle = Forms.FormBorderStyle.FixedDialog, StartPosition = Forms.FormStartPosition.CenterParent, Width = 420, Height = 150, MinimizeBox = false, MaximizeBox = false, ControlBox = false })
             using (var timer = new Forms.Timer { Interval = 200 })
             {
                 var label = new Forms.Label { Text = message ?? string.Empty, Dock = Forms.DockStyle.Top, Height = 40, Padding = new Forms.Padding(10) };
                 var bar = new Forms.ProgressBar { Dock = Forms.DockStyle.Top, Style = progress == null ? Forms.ProgressBarStyle.Marquee : Forms.ProgressBarStyle.Continuous };
-                var button = new Forms.Button { Text = cancellationTokenSource == null ? "OK" : "Abbrechen", Dock = Forms.DockStyle.Bottom, Enabled = cancellationTokenSource != null };
+                bool abbrechbar = isCancelable && cancellationTokenSource != null;
+                var button = new Forms.Button { Text = abbrechbar ? "Abbrechen" : "OK", Dock = Forms.DockStyle.Bottom, Enabled = abbrechbar };
                 button.Click += (sender, e) =>
                 {
                     if (task.IsCompleted)
@@ -229,7 +230,7 @@ namespace CYLATRO.Wawi.Windows
 
                     timer.Stop();
                     bool abgebrochen = cancellationTokenSource != null && cancellationTokenSource.IsCancellationRequested;
-                    if (abgebrochen ? showMessagesIfCanceled : keepOpen && !task.IsFaulted)
+                    if (abgebrochen && showMessagesIfCanceled)
                     {
                         button.Text = "OK";
                         button.Enabled = true;

@@ -63,11 +63,11 @@ namespace CYLATRO.Wawi.Contracts.Windows
         /// <summary>
         /// Shows a waiting window with <paramref name="caption" />, <paramref name="message" /> and, when given,
         /// <paramref name="progress" /> until the running <paramref name="task" /> ends (a task not yet started is started); its errors are left to the caller's
-        /// continuation of the task. With a <paramref name="cancellationTokenSource" /> the window's button cancels it. The
-        /// window stays open after the task until the user closes it with <paramref name="keepOpen" />, and after a
-        /// cancellation with <paramref name="showMessagesIfCanceled" />. False when the task failed or was cancelled.
+        /// continuation of the task. When <paramref name="isCancelable" />, the window's button cancels it through
+        /// <paramref name="cancellationTokenSource" />. After a cancellation the window stays open until the user closes it with
+        /// <paramref name="showMessagesIfCanceled" />. False when the task failed or was cancelled.
         /// </summary>
-        bool HandleTask(Task task, string caption, string message, bool keepOpen, CancellationTokenSource cancellationTokenSource, IProgress progress = null, bool showMessagesIfCanceled = false);
+        bool HandleTask(Task task, string caption, string message, bool isCancelable, CancellationTokenSource cancellationTokenSource, IProgress progress = null, bool showMessagesIfCanceled = false);
 
         /// <summary>
         /// Shows the message with one button per command and gives the command whose button was pressed; closing the
