@@ -39,6 +39,8 @@ namespace QuadeDor.Tests
         public void ExecuteCustomWorkflow_ThePickedManualEventRunsItsWorkflowsOnEachOrder()
         {
             WawiKernStartup.Run(0, false);
+            // Workers and workflows that earlier tests started in the background end first: they would read through this test's connection.
+            new CQuadeDor().CYLATRO_ValidateClosing("127.0.0.1,1", "eazybusiness", "sa", "x", 3);
             var connection = Substitute.For<IDatabaseConnection>();
             DiContainer.Instance.LoadModules(new[] { new Datenbank(connection) });
             connection.Query<WorkflowEventDto>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
