@@ -39,9 +39,13 @@ namespace melveFen.Tests
             {
             }
 
+            // Only the test's own thread: the workers that earlier tests started may trace at the same time.
+            private readonly int _faden = System.Threading.Thread.CurrentThread.ManagedThreadId;
+
             public override void WriteLine(string message)
             {
-                _zeilen.Add(message);
+                if (System.Threading.Thread.CurrentThread.ManagedThreadId == _faden)
+                    _zeilen.Add(message);
             }
         }
 

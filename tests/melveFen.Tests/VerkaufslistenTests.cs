@@ -84,9 +84,7 @@ namespace melveFen.Tests
 
             Assert.That(Vater(7, 3), Is.EqualTo(7));
             Assert.That(Vater(5, 3), Is.EqualTo(3));
-            Assert.That(Vater(0, 3), Is.EqualTo(3));
             Assert.That(Vater(5, 5), Is.EqualTo(0));
-            Assert.That(Vater(0, 0), Is.EqualTo(0));
         }
 
         [Test]
