@@ -32,7 +32,14 @@ namespace QuadeDor.Tests
             }
 
             public override void Configure(ITypeRegistrar typeRegistrar) =>
-                typeRegistrar.AddSingleton<Func<IDatabaseConnection>>(() => _connection);
+                typeRegistrar.AddSingleton<Func<IDatabaseConnection>>(_connection == null ? () => DbConnectionManager.Current.GetDatabaseConnection() : () => _connection);
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            // The program's own connections again for the fixtures after this one (the core starts only once).
+            DiContainer.Instance.LoadModules(new[] { new Datenbank(null) });
         }
 
         [Test]
