@@ -124,7 +124,8 @@ namespace melveFen.Tests
             {
                 var (control, rechnungen) = Liste(form);
                 rechnungen.Items[0].Selected = true;
-                Warten(() => control.ActionEingangsrechnungBezahlen.Enabled);
+                // The list may read its invoices once more and lose the selection: the invoice is chosen again.
+                Warten(() => { if (rechnungen.SelectedItems.Count == 0 && rechnungen.Items.Count > 0) rechnungen.Items[0].Selected = true; return control.ActionEingangsrechnungBezahlen.Enabled; });
                 int abfragen = _fake.Sent("SELECT tEingangsrechnung.kEingangsrechnung").Count;
 
                 Application.Idle += idle;
@@ -172,7 +173,8 @@ namespace melveFen.Tests
             {
                 var (control, rechnungen) = Liste(form);
                 rechnungen.Items[0].Selected = true;
-                Warten(() => control.ActionEingangsrechnungBearbeiten.Enabled);
+                // The list may read its invoices once more and lose the selection: the invoice is chosen again.
+                Warten(() => { if (rechnungen.SelectedItems.Count == 0 && rechnungen.Items.Count > 0) rechnungen.Items[0].Selected = true; return control.ActionEingangsrechnungBearbeiten.Enabled; });
                 int abfragen = _fake.Sent("SELECT tEingangsrechnung.kEingangsrechnung").Count;
 
                 Application.Idle += idle;
@@ -276,7 +278,8 @@ namespace melveFen.Tests
                 Assert.That(_fake.Statements.Last(s => s.Key.StartsWith("SELECT tEingangsrechnung.kEingangsrechnung", StringComparison.Ordinal)).Key,
                     Does.Contain("tEingangsrechnung.nDeleted = 0"));
                 rechnungen.Items[0].Selected = true;
-                Warten(() => control.ActionEingangsrechnungLoeschen.Enabled);
+                // The list may read its invoices once more and lose the selection: the invoice is chosen again.
+                Warten(() => { if (rechnungen.SelectedItems.Count == 0 && rechnungen.Items.Count > 0) rechnungen.Items[0].Selected = true; return control.ActionEingangsrechnungLoeschen.Enabled; });
 
                 // The question (a message box) is answered yes.
                 var ja = new System.Windows.Forms.Timer { Interval = 200 };

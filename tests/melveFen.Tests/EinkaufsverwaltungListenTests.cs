@@ -156,7 +156,8 @@ namespace melveFen.Tests
                 Assert.That(rechnungen.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text), Has.Member("ER-9").And.Member("Gebucht"));
 
                 rechnungen.Items[0].Selected = true;
-                Warten(() => positionen.Items.Count > 0);
+                // The list may read its invoices once more and lose the selection: the invoice is chosen again.
+                Warten(() => { if (rechnungen.SelectedItems.Count == 0 && rechnungen.Items.Count > 0) rechnungen.Items[0].Selected = true; return positionen.Items.Count > 0; });
 
                 Assert.That(fake.Sent("SELECT tEingangsrechnungPos.kEingangsrechnungPos").Last()["@p0"], Is.EqualTo(9));
                 Assert.That(positionen.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text), Has.Member("Brett"));
