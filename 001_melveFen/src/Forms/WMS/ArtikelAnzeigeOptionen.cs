@@ -10,7 +10,10 @@ namespace melveFen.Forms.WMS
         public enum WMS_Verwendung
         {
             ArtikelBild,
-            AuftragsDetails
+            AuftragsDetails,
+            // The WMS's rows: the article details under a row, and those of the selected row (040's Tester opens them).
+            RowExpander,
+            SelectedRow
         }
 
         public ArtikelAnzeigeOptionen(WMS_Verwendung eVerwendung)

@@ -22,7 +22,7 @@ using WMS.Views.WA;
 
 namespace WMS.Views.WA
 {
-	public partial class EazyShipping2 : ModalUserControl, INotifyPropertyChanged, IComponentConnector, IStyleConnector
+	public partial class EazyShipping2 : ModalUserControl, INotifyPropertyChanged, IComponentConnector
 	{
 		private bool checkIfChargeValid(cylatroWarenlagereingangList oWareneingangChargenList, string cCharge, int kArtikel, decimal fMenge)
 		{

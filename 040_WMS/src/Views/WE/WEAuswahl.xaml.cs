@@ -217,7 +217,7 @@ namespace WMS.Views.WE
                                                              ", e.Code.Trim().Replace("'", "''"), GlobalWMS.Instance.cylatroWarenlager.kWarenLager), MissingPropertiesMode.Ignore);
 
                 lBestellungen = new cylatroLieferantenbestellungList();
-                lBestellungen.AddRange(cylatroLieferantenbestellungList.FindByEigeneBestellnummer(e.Code.Trim()).Where(o => o.nStatus <= 50).ToList());
+                lBestellungen.AddRange(cylatroLieferantenbestellungList.FindByEigeneBestellnummer(e.Code.Trim()).Where(o => (int)o.nStatus <= 50).ToList());
             }
 
             // Still nothing found: the message depends on whether matches exist in other

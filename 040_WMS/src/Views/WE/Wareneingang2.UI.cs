@@ -795,7 +795,7 @@ namespace WMS.Views.WE
         private void checkIfBestellungDone()
         {
             cylatroLieferantenbestellung lb = new cylatroLieferantenbestellung(WEController.Bestellung.kLieferantenBestellung);
-            if (lb.nStatus == galviVia.LIEFERANTENBESTELLUNGSTATUS.Erledigt)
+            if (lb.nStatus == galviVia.Status.Abgeschlossen)
             {
                 cylatroMessageControl oMCErg = new cylatroMessageControl();
 

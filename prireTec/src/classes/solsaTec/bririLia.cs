@@ -11,6 +11,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt die Seriennummer des Artikels, gleich wo sie ist (kLagerArtikel bleibt 0, wenn es sie nicht gibt).</summary>
+        public void fillWithOneSerNoArt(int kArtikel, string cSeriennr)
+        {
+            fillFromDB("SELECT TOP (1) * FROM tLagerArtikel WHERE kArtikel = @kArtikel AND cSeriennr = @cSeriennr", true,
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@cSeriennr", cSeriennr ?? ""));
+        }
+
         public int kArtikel
         {
             get { return getInt("kArtikel"); }

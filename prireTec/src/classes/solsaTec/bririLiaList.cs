@@ -7,6 +7,17 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class bririLiaList : cylatroObjectList<bririLia>
     {
+        /// <summary>
+        /// Die Seriennummern, auf die die Bedingung (ohne WHERE) zutrifft, sortiert nach <paramref name="cOrderBy"/> (leer:
+        /// unsortiert); so ruft die WMS die Suche an der Liste selbst auf.
+        /// </summary>
+        public new static bririLiaList FindCompleteBySql(string cWhere, string cOrderBy, params pelriTix[] aParameter)
+        {
+            var lSeriennummern = new bririLiaList();
+            lSeriennummern.AddRange(new cylatroObjectList<bririLia>().FindCompleteBySql(cWhere, cOrderBy, aParameter));
+            return lSeriennummern;
+        }
+
         /// <summary>Die Seriennummern, die mit der Lieferscheinposition ausgeliefert wurden.</summary>
         public static bririLiaList FindByLieferscheinPos(int kLieferscheinPos)
         {

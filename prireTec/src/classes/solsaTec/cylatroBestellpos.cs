@@ -5,6 +5,12 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroBestellpos : cylatroObject
     {
+        /// <summary>Die Art einer Position (nType): 1 ein Artikel, wie die Abfragen der WMS sie lesen.</summary>
+        public enum eType
+        {
+            Artikel = 1
+        }
+
         public cylatroBestellpos()
             : base("tbestellpos", "kBestellPos")
         {

@@ -5,6 +5,12 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public partial class cylatroWarenlagerplatztyp : cylatroObject
     {
+        /// <summary>Die Art eines Platzes (kWarenLagerPlatzTyp): 6 der Platz einer Box, wie die Abfragen der WMS ihn lesen.</summary>
+        public enum eType
+        {
+            Lhm = 6
+        }
+
         public cylatroWarenlagerplatztyp()
             : base("tWarenLagerPlatzTyp", "kWarenLagerPlatzTyp")
         {
