@@ -225,7 +225,7 @@ namespace melveFen.Tests
             Assert.That(_added.Count, Is.EqualTo(1));
             Assert.That(_added[0].Name, Is.EqualTo("Bernd Maier"));
             Assert.That(_added[0].Waehrung, Is.EqualTo("EUR"));
-            Assert.That(_added[0].Buchungstyp, Is.EqualTo(ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkt));
+            Assert.That(_added[0].Buchungstyp, Is.EqualTo(ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkter_Umsatz));
         }
     }
 }

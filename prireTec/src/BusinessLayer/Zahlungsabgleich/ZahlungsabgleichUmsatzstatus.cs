@@ -11,10 +11,8 @@ namespace prireTec.BusinessLayer.Zahlungsabgleich
         Abgebrochen = 3,
         Fehlerhaft = 4,
         Abgelaufen = 5,
-        // The state the bank and file modules give a transaction they import:
-        Neu = 6,
-        Unbearbeitet = 7,
-        // The state the PayPal module gives a transaction it imports:
-        New = 8
+        // The state the modules give a transaction they import:
+        New = 6,
+        Unbearbeitet = 7
     }
 }

@@ -78,7 +78,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules
                     }
 
                     // Pending entries are always skipped, so only booked entries reach the result.
-                    if (buchungstyp == ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkt)
+                    if (buchungstyp == ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkter_Umsatz)
                     {
                         logger.Information
                         (
@@ -332,7 +332,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules
                     throw new Exception(ZahlungResources.SepaTools_GetBookingType__Informational__Buchungstyp_wird_nicht_unterstützt_);
 
                 case Galvira.Sepa.SepaStatementEntryStatus.Pending:
-                    return ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkt;
+                    return ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkter_Umsatz;
 
                 default:
                     // Unknown enum values raise ArgumentOutOfRangeException, which the caller

@@ -97,7 +97,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Models
                     continue;
                 }
 
-                yield return this.ErstelleUmsatz(swiftStatementLine, ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkt);
+                yield return this.ErstelleUmsatz(swiftStatementLine, ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkter_Umsatz);
             }
         }
         

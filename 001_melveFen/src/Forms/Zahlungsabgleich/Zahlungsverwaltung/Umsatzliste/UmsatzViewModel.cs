@@ -87,12 +87,12 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste
         public string Buchungstyp => Entity.Buchungstyp switch
         {
             ZahlungsabgleichUmsatzBuchungstyp.Ausgehend => Entity.Betrag >= 0 ? "Eingang" : "Ausgang",
-            ZahlungsabgleichUmsatzBuchungstyp.AusgehendVormerkung => Entity.Betrag >= 0 ? "Eingang (Vorgemerkt)" : "Ausgang (Vorgemerkt)",
+            ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkter_Umsatz => Entity.Betrag >= 0 ? "Eingang (Vorgemerkt)" : "Ausgang (Vorgemerkt)",
             ZahlungsabgleichUmsatzBuchungstyp.Lastschrift => "Lastschrift",
             ZahlungsabgleichUmsatzBuchungstyp.AusgehendNachname => "Ausgang",
             ZahlungsabgleichUmsatzBuchungstyp.Erstattung => "Erstattung",
             ZahlungsabgleichUmsatzBuchungstyp.RueckbuchungAusgehend => "Rückbuchung",
-            ZahlungsabgleichUmsatzBuchungstyp.Transaktionsgebuehr => Entity.Betrag > 0 ? "Gebührenerstattung" : "Gebühr",
+            ZahlungsabgleichUmsatzBuchungstyp.Fee => Entity.Betrag > 0 ? "Gebührenerstattung" : "Gebühr",
             _ => "Unbekannt"
         };
 

@@ -63,7 +63,7 @@ internal sealed class SwiftStatementLineConverter
         transaction.Verwendungszweck = swiftTransaction.SepaPaymtPurpose ?? string.Empty;
         transaction.Buchungstyp = GetBuchungstyp(swiftTransaction);
         transaction.Buchungsdatum = swiftTransaction.EntryDate;
-        transaction.Status = ZahlungsabgleichUmsatzstatus.Neu;
+        transaction.Status = ZahlungsabgleichUmsatzstatus.New;
         transaction.ReferenzTransaktionId = null;
         transaction.Sichtbar = true;
         transaction.Details = JsonConvert.SerializeObject(swiftTransaction);
@@ -101,7 +101,7 @@ internal sealed class SwiftStatementLineConverter
         var isDirectDebit = swiftLine.DebitCreditMark is "EC" or "ED";
         if (swiftLine.MT == 942 || isDirectDebit)
         {
-            return ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkt;
+            return ZahlungsabgleichUmsatzBuchungstyp.Vorgemerkter_Umsatz;
         }
         // A case-insensitive substring match, so any entry text that contains "Lastschrift" counts
         // as a direct debit.
