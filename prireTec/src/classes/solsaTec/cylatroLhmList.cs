@@ -31,6 +31,21 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@cBestellung", cBestellung ?? ""), new pelriTix("@cArtikel", cArtikel ?? ""));
         }
 
+        /// <summary>
+        /// Füllt die Liste mit den Boxen des Lagers, die zum Verpacken bereit sind (gepickt oder zusammengeführt: Stand 20 bis 25)
+        /// und deren Nummer im Boxenbereich des Arbeitsplatzes liegt (<paramref name="nBis"/> 0: ohne obere Grenze), nach Nummer;
+        /// dazu ihr Stand (nLhmStatus) und Auftrag.
+        /// </summary>
+        public void fillWithAlleBoxenZumVerpacken(int kWarenLager, int nVon, int nBis)
+        {
+            fillListFromDB("SELECT tLHM.*, tLHMStatus.nStatus AS nLhmStatus, tLHMStatus.kBestellung FROM tLHM " +
+                "JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus " +
+                "WHERE tLHM.kWarenlager = @kWarenLager AND tLHMStatus.nStatus BETWEEN @nGepickt AND @nGemergt " +
+                "AND TRY_CONVERT(INT, tLHM.cLHMId) >= @nVon AND (@nBis <= 0 OR TRY_CONVERT(INT, tLHM.cLHMId) <= @nBis) ORDER BY TRY_CONVERT(INT, tLHM.cLHMId)", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nGepickt", (int)cylatroLhmstatusBase.eStatus.Gepickt),
+                new pelriTix("@nGemergt", (int)cylatroLhmstatusBase.eStatus.gemergt), new pelriTix("@nVon", nVon), new pelriTix("@nBis", nBis));
+        }
+
         /// <summary>Die Boxen auf dem Lagerplatz, nach Nummer.</summary>
         public static cylatroLhmList FindByWarenLagerPlatz(int kWarenLagerPlatz)
         {

@@ -23,6 +23,27 @@ namespace prireTec.classes.solsaTec
             fillFromDB(kPickliste);
         }
 
+        /// <summary>
+        /// Lädt die Pickliste des Lagers mit dem Schlüssel, wenn sie eine Position im Stand <paramref name="nStatus"/> hat (der
+        /// Packtisch: 20, gepickt), mit ihrer Vorlage (nEinArtikelPickliste) und der Lagerplatzverwaltung ihres Lagers
+        /// (nLagerplatzVerwaltung); sonst bleibt kPickliste 0.
+        /// </summary>
+        public void getPicklisteByStatus(int kPickliste, int kWarenLager, int nStatus)
+        {
+            fillFromDB("SELECT tPickliste.*, ISNULL(Vorlage.nEinArtikelPickliste, 0) AS nEinArtikelPickliste, tWarenLager.nLagerplatzVerwaltung FROM tPickliste " +
+                "JOIN tWarenLager ON tWarenLager.kWarenLager = tPickliste.kWarenLager " +
+                "LEFT JOIN tPicklisteVorlage Vorlage ON Vorlage.kPicklisteVorlage = tPickliste.kPicklistenVorlage " +
+                "WHERE tPickliste.kPickliste = @kPickliste AND tPickliste.kWarenLager = @kWarenLager " +
+                "AND EXISTS (SELECT 1 FROM tPicklistePos WHERE tPicklistePos.kPickliste = tPickliste.kPickliste AND tPicklistePos.nStatus = @nStatus)", true,
+                new pelriTix("@kPickliste", kPickliste), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nStatus", nStatus));
+        }
+
+        /// <summary>Löscht die Pickliste; wahr, wenn es sie gab.</summary>
+        public new bool Delete()
+        {
+            return deleteInDB() > 0;
+        }
+
         public int kPicklistenVorlage
         {
             get { return getInt("kPicklistenVorlage"); }

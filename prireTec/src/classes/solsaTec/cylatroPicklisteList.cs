@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -109,6 +111,71 @@ namespace prireTec.classes.solsaTec
                 "JOIN tArtikel ON tArtikel.kArtikel = Pos.kArtikel WHERE Pos.nStatus < 30 AND (tArtikel.cArtNr = @cArtikel OR tArtikel.cBarcode = @cArtikel " +
                 "OR EXISTS (SELECT 1 FROM tArtikelSpeicher WHERE tArtikelSpeicher.kArtikel = Pos.kArtikel AND tArtikelSpeicher.cNummer = @cArtikel AND tArtikelSpeicher.nAktiv = 1))) " +
                 "ORDER BY kPickliste", true, new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cArtikel", cArtikel ?? ""));
+            return lPicklisten;
+        }
+
+        /// <summary>
+        /// Die Abfrage aller Picklisten des Lagers mit offenen Positionen: mit <paramref name="bVerpacken"/> die noch nicht
+        /// ausgelieferten (Status unter 40), wie der Packtisch sie zeigt, sonst die noch in keiner Box (unter 30).
+        /// </summary>
+        public SqlAbfrage fillWithOpenPL(int kWarenLager, bool bVerpacken)
+        {
+            return OffenePicklistenAbfrage(kWarenLager, null, bVerpacken ? 40 : 30);
+        }
+
+        /// <summary>
+        /// Der Auftrag der Pickliste (ihr Schlüssel als Text), wenn auf ihr genau ein Auftrag noch nicht ausgeliefert ist (Status
+        /// unter 40); sonst 0.
+        /// </summary>
+        public static int GetBestellungCountFromAktivPickliste(string cPickliste)
+        {
+            int kPickliste;
+            if (!int.TryParse((cPickliste ?? "").Trim(), out kPickliste) || kPickliste <= 0)
+            {
+                return 0;
+            }
+            var lAuftraege = new cylatroObjectList<cylatroObject>();
+            lAuftraege.fillListFromDB("SELECT DISTINCT kBestellung FROM tPicklistePos WHERE kPickliste = @kPickliste AND nStatus < 40", true,
+                new pelriTix("@kPickliste", kPickliste));
+            return lAuftraege.Count == 1 ? lAuftraege[0].getInt("kBestellung") : 0;
+        }
+
+        /// <summary>
+        /// Die Picklisten des Lagers mit einer nicht ausgelieferten Position (Status unter 40) des Artikels (Artikelnummer,
+        /// Barcode oder aktive Nummer) und mit einer jeden der zuvor so gescannten Nummern <paramref name="lGescannteArtikel"/>:
+        /// so engen weitere Scans die Picklisten ein.
+        /// </summary>
+        public static cylatroPicklisteList GetAllWithArtikel(string cArtikel, int kWarenLager, System.Collections.Generic.List<string> lGescannteArtikel)
+        {
+            var lParameter = new System.Collections.Generic.List<pelriTix> { new pelriTix("@kWarenLager", kWarenLager) };
+            var lBedingungen = new System.Collections.Generic.List<string>();
+            foreach (string cNummer in new[] { cArtikel ?? "" }.Concat(lGescannteArtikel ?? new System.Collections.Generic.List<string>()).Distinct())
+            {
+                string cName = "@cArtikel" + lParameter.Count;
+                lParameter.Add(new pelriTix(cName, cNummer));
+                lBedingungen.Add("EXISTS (SELECT 1 FROM tPicklistePos Pos JOIN tArtikel ON tArtikel.kArtikel = Pos.kArtikel " +
+                    "WHERE Pos.kPickliste = tPickliste.kPickliste AND Pos.nStatus < 40 AND (tArtikel.cArtNr = " + cName + " OR tArtikel.cBarcode = " + cName +
+                    " OR EXISTS (SELECT 1 FROM tArtikelSpeicher WHERE tArtikelSpeicher.kArtikel = Pos.kArtikel AND tArtikelSpeicher.cNummer = " + cName +
+                    " AND tArtikelSpeicher.nAktiv = 1)))");
+            }
+            var lPicklisten = new cylatroPicklisteList();
+            lPicklisten.fillListFromDB("SELECT * FROM tPickliste WHERE kWarenLager = @kWarenLager AND " + string.Join(" AND ", lBedingungen) +
+                " ORDER BY kPickliste", true, lParameter.ToArray());
+            return lPicklisten;
+        }
+
+        /// <summary>
+        /// Die Picklisten des Lagers mit einer nicht ausgelieferten Position (Status unter 40) des Auftrags mit der Auftragsnummer,
+        /// je Pickliste mit dem Auftrag (kBestellung).
+        /// </summary>
+        public static cylatroPicklisteList GetAllWithAustrag(string cBestellNr, int kWarenLager)
+        {
+            var lPicklisten = new cylatroPicklisteList();
+            lPicklisten.fillListFromDB("SELECT DISTINCT tPickliste.*, tBestellung.kBestellung FROM tPickliste " +
+                "JOIN tPicklistePos Pos ON Pos.kPickliste = tPickliste.kPickliste AND Pos.nStatus < 40 " +
+                "JOIN tBestellung ON tBestellung.kBestellung = Pos.kBestellung " +
+                "WHERE tPickliste.kWarenLager = @kWarenLager AND tBestellung.cBestellNr = @cBestellNr ORDER BY tPickliste.kPickliste", true,
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@cBestellNr", (cBestellNr ?? "").Trim()));
             return lPicklisten;
         }
 

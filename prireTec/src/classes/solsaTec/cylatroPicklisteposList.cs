@@ -365,6 +365,24 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Die Positionen der Pickliste.</summary>
+        /// <summary>
+        /// Die offenen Positionen der Pickliste (Status unter 20), die der mobile Packtisch pickt, in der Reihenfolge des Pickens
+        /// (Priorität, Position): je Position Auftrag, Artikel (cArtNr, cBarcode, cName, sein erstes Bild kArtikelBild), Platz
+        /// (kWarenlagerPlatz, cLagerplatz) und Menge (fAnzahl).
+        /// </summary>
+        public static cylatroPicklisteposList GetAllPicksForMobilerPacktisch(int kPickliste)
+        {
+            var lPicks = new cylatroPicklisteposList();
+            lPicks.fillListFromDB("SELECT Pos.*, tArtikel.cArtNr, tArtikel.cBarcode, tArtikel.cName, tWarenLagerPlatz.cName AS cLagerplatz, " +
+                "(SELECT TOP 1 tArtikelbildPlattform.kBild FROM tArtikelbildPlattform WHERE tArtikelbildPlattform.kArtikel = Pos.kArtikel " +
+                "ORDER BY tArtikelbildPlattform.nNr, tArtikelbildPlattform.kArtikelbildPlattform) AS kArtikelBild " +
+                "FROM tPicklistePos Pos JOIN vWMSArtikel tArtikel ON tArtikel.kArtikel = Pos.kArtikel " +
+                "LEFT JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = Pos.kWarenLagerPlatz " +
+                "WHERE Pos.kPickliste = @kPickliste AND Pos.nStatus < 20 ORDER BY ISNULL(Pos.nPickPrio, 0), Pos.kPicklistePos", true,
+                new pelriTix("@kPickliste", kPickliste));
+            return lPicks;
+        }
+
         public static cylatroPicklisteposList FindByPickliste(int kPickliste)
         {
             var lListe = new cylatroPicklisteposList();
