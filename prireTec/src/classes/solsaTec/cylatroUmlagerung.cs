@@ -147,6 +147,15 @@ namespace prireTec.classes.solsaTec
             set { set("kQuellLager", value); }
         }
 
+        /// <summary>Das Lager, aus dem umgelagert wird (kQuellLager).</summary>
+        public cylatroWarenlager QuellLager => new cylatroWarenlager(kQuellLager);
+
+        /// <summary>Das Lager, in das umgelagert wird (kZielLager).</summary>
+        public cylatroWarenlager ZielLager => new cylatroWarenlager(kZielLager);
+
+        /// <summary>Der Auftrag der Umlagerung (Verkauf.tAuftrag unter dem Schlüssel der Bestellung kBestellung).</summary>
+        public Verkauf.cylatroAuftrag Auftrag => new Verkauf.cylatroAuftrag(kBestellung);
+
         public UmlagerungStatus nStatus
         {
             get { return (UmlagerungStatus)getInt("nStatus"); }

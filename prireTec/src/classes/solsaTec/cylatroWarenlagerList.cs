@@ -31,6 +31,14 @@ namespace prireTec.classes.solsaTec
             return lLager.lObject;
         }
 
+        /// <summary>Die aktiven Standardlager (ohne Lagerplatzverwaltung, kein Fulfillment-Lager), das älteste zuerst.</summary>
+        public static IEnumerable<cylatroWarenlager> FindAllAktivStandardLager()
+        {
+            var lLager = new cylatroWarenlagerList();
+            lLager.fillListFromDB("SELECT * FROM tWarenLager WHERE nAktiv = 1 AND nLagerplatzVerwaltung = 0 AND nFulfillment = 0 ORDER BY kWarenLager", true);
+            return lLager.lObject;
+        }
+
         /// <summary>Lädt die aktiven Lager, in die umgelagert werden kann.</summary>
         public void FillWithUmlagerungsLager()
         {

@@ -222,6 +222,30 @@ namespace prireTec.classes.solsaTec
                 "GROUP BY tArtikel.kArtikel, tArtikel.cArtNr ORDER BY tArtikel.cArtNr", true, new pelriTix("@kLHM", kLHM));
         }
 
+        /// <summary>Füllt die Liste mit den Wareneingängen mit Bestand des Artikels im Streckenlager, die ältesten zuerst.</summary>
+        public void GetInAllStreckenLager(int kArtikel, int kStreckenLager)
+        {
+            fillListFromDB("SELECT tWarenLagerEingang.* FROM tWarenLagerEingang JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz " +
+                "WHERE tWarenLagerEingang.kArtikel = @kArtikel AND tWarenLagerPlatz.kWarenLager = @kStreckenLager AND tWarenLagerEingang.fAnzahlAktuell > 0 " +
+                "ORDER BY tWarenLagerEingang.dErstellt, tWarenLagerEingang.kWarenLagerEingang", true,
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kStreckenLager", kStreckenLager));
+        }
+
+        /// <summary>
+        /// Wie <see cref="GetInAllStreckenLager"/>, aber nur die Wareneingänge, die die Umlagerung über die Positionen ihres Auftrags
+        /// (kBestellPosUmlagerung) in ihr Streckenlager eingebucht hat.
+        /// </summary>
+        public void GetInAllStreckenLagerFromUmlagerung(int kArtikel, int kUmlagerung)
+        {
+            fillListFromDB("SELECT tWarenLagerEingang.* FROM tUmlagerung " +
+                "JOIN DEPRECATED.vBestellpos AS tBestellpos ON tBestellpos.tBestellung_kBestellung = tUmlagerung.kBestellung " +
+                "JOIN tWarenLagerEingang ON tWarenLagerEingang.kBestellPosUmlagerung = tBestellpos.kBestellPos " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz AND tWarenLagerPlatz.kWarenLager = tUmlagerung.kStreckenLager " +
+                "WHERE tUmlagerung.kUmlagerung = @kUmlagerung AND tWarenLagerEingang.kArtikel = @kArtikel AND tWarenLagerEingang.fAnzahlAktuell > 0 " +
+                "ORDER BY tWarenLagerEingang.dErstellt, tWarenLagerEingang.kWarenLagerEingang", true,
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kUmlagerung", kUmlagerung));
+        }
+
         /// <summary>Die Wareneingänge mit Bestand auf dem Lagerplatz.</summary>
         public static cylatroWarenlagereingangList FindByWarenLagerPlatz(int kWarenLagerPlatz)
         {

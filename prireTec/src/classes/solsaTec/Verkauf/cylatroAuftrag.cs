@@ -18,6 +18,9 @@ namespace prireTec.classes.solsaTec.Verkauf
             set { set("kAuftrag", value); }
         }
 
+        /// <summary>Der Schlüssel des Auftrags für die Dienste des Verkaufs.</summary>
+        public CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey AuftragKey => new CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey(kAuftrag);
+
         /// <summary>Die Rechnungen des Auftrags (Verkauf.tAuftragRechnung).</summary>
         public List<cylatroRechnung> Rechnungen
         {
