@@ -10,5 +10,13 @@ namespace prireTec.classes.solsaTec
         {
             fillListFromDB("SELECT * FROM ebay_user ORDER BY Name", true);
         }
+
+        /// <summary>Die eBay-Konten der Firma.</summary>
+        public static cylatroEbay_userList FindByFirma(cylatroFirma oFirma)
+        {
+            var lUser = new cylatroEbay_userList();
+            lUser.fillListFromDB("SELECT * FROM ebay_user WHERE kFirma = @kFirma", true, new pelriTix("@kFirma", oFirma.kFirma));
+            return lUser;
+        }
     }
 }

@@ -9,6 +9,9 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Beim Speichern nicht gelöscht, sondern auf nicht aktiv (cAktiv = 'N') gesetzt.</summary>
+        public bool SetInactiveOnDelete { get; set; }
+
         /// <summary>Das Land der Firma (cLand: ISO-Code oder Name).</summary>
         public cylatroLand Land
         {

@@ -46,5 +46,12 @@ namespace prireTec.classes.solsaTec
             get { return get("cLand", true); }
             set { set("cLand", value); }
         }
+
+        /// <summary>Y für eine aktive Firma, N für eine gelöschte.</summary>
+        public string cAktiv
+        {
+            get { return get("cAktiv", true); }
+            set { set("cAktiv", value); }
+        }
     }
 }

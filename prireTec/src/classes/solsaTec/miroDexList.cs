@@ -5,5 +5,12 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class miroDexList : cylatroObjectList<miroDex>
     {
+        /// <summary>Die Amazon-Konten der Firma.</summary>
+        public static miroDexList FindByFirma(cylatroFirma oFirma)
+        {
+            var lUser = new miroDexList();
+            lUser.fillListFromDB("SELECT * FROM pf_user WHERE kFirma = @kFirma", true, new pelriTix("@kFirma", oFirma.kFirma));
+            return lUser;
+        }
     }
 }

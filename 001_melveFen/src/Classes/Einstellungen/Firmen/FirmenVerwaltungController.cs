@@ -1,20 +1,91 @@
-// Stand-in: the company management dialog; the first commit does not hold this screen.
-using System.Windows.Forms;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Contracts.Windows;
+using melveFen.Forms.Einstellungen.Firmen;
+using melveFen.Forms.Einstellungen.Resources;
+using prireTec.classes.solsaTec;
+using talteNor.Actions;
 
 namespace melveFen.Classes.Einstellungen.Firmen
 {
     /// <summary>
-    /// The company management dialog.
+    /// The company management (tFirma): the active companies in <see cref="FirmenverwaltungForm" />; a company is added,
+    /// removed through the first commit's <see cref="FirmaLoeschenGuard" /> (a saved one is set inactive on save, not
+    /// deleted) and edited; Speichern writes the changed ones.
     /// </summary>
-    public static class FirmenVerwaltungController
+    public class FirmenVerwaltungController
     {
+        private readonly FirmaLoeschenGuard _loeschenGuard;
+        private readonly List<cylatroFirma> _deaktivierte = new List<cylatroFirma>();
+
+        public FirmenVerwaltungController(IMessageWindowService messageWindowService)
+        {
+            _loeschenGuard = new FirmaLoeschenGuard(messageWindowService);
+        }
+
+        public BindingList<cylatroFirma> Firmen { get; } = new BindingList<cylatroFirma>();
+
         /// <summary>
         /// Opens the dialog and returns when it is closed.
         /// </summary>
         public static void Run()
         {
-            using var frm = new Form { Text = nameof(FirmenVerwaltungController) };
-            frm.ShowDialog();
+            var controller = new FirmenVerwaltungController(DiContainer.Instance.GetInstance<IMessageWindowService>());
+            controller.Laden();
+            using var frm = new FirmenverwaltungForm(controller);
+            frm.ShowDialog(CppConnector.CppConnector.Instance.MainWindow);
+        }
+
+        public void Laden()
+        {
+            _deaktivierte.Clear();
+            Firmen.Clear();
+            foreach (var firma in cylatroFirmaList.FindByAktiv(true))
+            {
+                // Loaded from tFirma: the guard sets such a company inactive instead of dropping it.
+                firma.FilledFromDB = true;
+                Firmen.Add(firma);
+            }
+        }
+
+        /// <summary>Adds an active company, named "Firma" until the user names it.</summary>
+        public cylatroFirma Anlegen()
+        {
+            var neu = new cylatroFirma { cName = FirmenEinstellungenResources.ListControl_Firma_Singular, cAktiv = "Y" };
+            Firmen.Add(neu);
+            return neu;
+        }
+
+        /// <summary>Removes the chosen companies once the guard lets them go and the user confirms.</summary>
+        public void Loeschen(IEnumerable<cylatroFirma> auswahl)
+        {
+            _loeschenGuard.HandleFirmaLoeschen(new cylatroActionRunEventArgs<cylatroFirma>(auswahl.ToList()), Firmen.ToList(), firma =>
+            {
+                Firmen.Remove(firma);
+                if (firma.SetInactiveOnDelete)
+                {
+                    _deaktivierte.Add(firma);
+                }
+            });
+        }
+
+        /// <summary>Sets the removed saved companies inactive and writes the new and changed ones.</summary>
+        public void Speichern()
+        {
+            foreach (var firma in _deaktivierte)
+            {
+                firma.cAktiv = "N";
+                firma.saveInDB();
+            }
+
+            foreach (var firma in Firmen.Where(firma => firma.HasChanged))
+            {
+                firma.saveInDB();
+            }
+
+            _deaktivierte.Clear();
         }
     }
 }

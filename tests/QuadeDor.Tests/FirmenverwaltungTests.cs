@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Classes.Einstellungen.Firmen;
+using melveFen.Forms.Einstellungen.Firmen;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using NUnit.Framework;
+using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The company management as 036 CYLATRO_FirmenEinstellungen opens it, on the record layer's faked connection.
+    /// </summary>
+    [TestFixture]
+    public class FirmenverwaltungTests
+    {
+        private drariLin.Tests.FakeConnection _fake;
+        private IMessageWindowService _meldungen;
+
+        private sealed class Meldungen : ModuleBase
+        {
+            private readonly IMessageWindowService _meldungen;
+
+            public Meldungen(IMessageWindowService meldungen) => _meldungen = meldungen;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_meldungen);
+        }
+
+        [SetUp]
+        public void SetUp()
+        {
+            _fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tFirma WHERE cAktiv = @cAktiv") && (string)parameters["@cAktiv"] == "Y")
+                    return Firmen(new object[] { 1, "Alpha", "Köln", "Y" }, new object[] { 2, "Beta", "Mainz", "Y" }, new object[] { 3, "Gamma", "Trier", "Y" });
+                if (sql == "SELECT TOP 0 * FROM tFirma")
+                    return Firmen();
+                if (sql.StartsWith("INSERT INTO tFirma "))
+                    return drariLin.Tests.FakeConnection.Row("kFirma", 4);
+                if (sql.StartsWith("SELECT * FROM ebay_user WHERE kFirma") && (int)parameters["@kFirma"] == 2)
+                    return drariLin.Tests.FakeConnection.Row("kEbayUser", 7, "kFirma", 2, "cName", "beta-shop");
+                return null;
+            });
+            prireTec.DB.Verbindung = () => _fake;
+            WawiKernStartup.Run(0, false);
+            _meldungen = Substitute.For<IMessageWindowService>();
+            _meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<DialogResult>(), Arg.Any<bool>())
+                .Returns(DialogResult.Yes);
+            DiContainer.Instance.LoadModules(new[] { new Meldungen(_meldungen) });
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            // The program's own message windows again for the tests after this one (the core starts only once).
+            DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+        }
+
+        private static DataTable Firmen(params object[][] zeilen)
+        {
+            var tabelle = new DataTable();
+            tabelle.Columns.Add("kFirma", typeof(int));
+            tabelle.Columns.Add("cName", typeof(string));
+            tabelle.Columns.Add("cOrt", typeof(string));
+            tabelle.Columns.Add("cAktiv", typeof(string));
+            foreach (var zeile in zeilen)
+                tabelle.Rows.Add(zeile);
+            return tabelle;
+        }
+
+        [Test]
+        public void FirmenEinstellungen_KeepsACompanyWithAnEbayAccount_SetsARemovedOneInactive_AndSavesANewAndAnEditedOne()
+        {
+            var abgelaufen = false;
+            string[] liste = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<FirmenverwaltungForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                var firmen = (ListBox)form.Controls.Find("lbFirmen", true).Single();
+                var loeschen = (Button)form.Controls.Find("btnLoeschen", true).Single();
+                // Only the one company marked (mono's bound list box marks its current row again when others are unmarked first).
+                void Waehle(int index)
+                {
+                    firmen.SelectedIndex = index;
+                    for (var i = 0; i < firmen.Items.Count; i++)
+                        if (i != index)
+                            firmen.SetSelected(i, false);
+                }
+
+                Waehle(1);
+                loeschen.PerformClick();
+                Waehle(2);
+                loeschen.PerformClick();
+                ((Button)form.Controls.Find("btnAnlegen", true).Single()).PerformClick();
+                form.Controls.Find("tbcName", true).Single().Text = "Delta GmbH";
+                Waehle(0);
+                form.Controls.Find("tbcOrt", true).Single().Text = "Bonn";
+                liste = firmen.Items.Cast<object>().Select(firmen.GetItemText).ToArray();
+                ((Button)form.AcceptButton).PerformClick();
+                if (form.Visible)
+                    form.Close();
+            };
+            int ergebnis;
+            using (var timer = new Timer { Interval = 60000 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    timer.Stop();
+                    abgelaufen = true;
+                    foreach (var form in Application.OpenForms.OfType<FirmenverwaltungForm>().ToList())
+                        form.Close();
+                };
+                Application.Idle += idle;
+                timer.Start();
+                try
+                {
+                    ergebnis = new CQuadeDor().CYLATRO_FirmenEinstellungen("localhost", "eazybusiness", "sa", "x", 1);
+                }
+                finally
+                {
+                    Application.Idle -= idle;
+                }
+            }
+
+            Assert.That(abgelaufen, Is.False, "the dialog was not worked within 60 s");
+            Assert.That(ergebnis, Is.EqualTo(0));
+            Assert.That(liste, Is.EqualTo(new[] { "Alpha", "Beta", "Delta GmbH" }));
+            _meldungen.Received(1).ShowMessage(Arg.Any<string>(), null, MessageBoxButton.OK, MessageBoxIcon.Error, false);
+            var updates = _fake.Sent("UPDATE tFirma SET");
+            Assert.That(updates.Select(p => p["@pk0"]), Is.EquivalentTo(new object[] { 1, 3 }));
+            Assert.That(updates.Single(p => (int)p["@pk0"] == 3).Values, Does.Contain("N"));
+            Assert.That(updates.Single(p => (int)p["@pk0"] == 1).Values, Does.Contain("Bonn"));
+            Assert.That(_fake.Inserted("tFirma", "cName"), Is.EqualTo("Delta GmbH"));
+            Assert.That(_fake.Inserted("tFirma", "cAktiv"), Is.EqualTo("Y"));
+            Assert.That(_fake.Sent("DELETE FROM tFirma"), Is.Empty);
+        }
+
+        [Test]
+        public void FirmenVerwaltung_RefusesToRemoveEveryActiveCompany_AndWritesNothingForANewCompanyRemovedAgain()
+        {
+            var controller = new FirmenVerwaltungController(_meldungen);
+            controller.Laden();
+
+            controller.Loeschen(controller.Firmen.ToList());
+            var nachAllen = controller.Firmen.Count;
+            var neu = controller.Anlegen();
+            controller.Loeschen(new[] { neu });
+            controller.Speichern();
+
+            Assert.That(nachAllen, Is.EqualTo(3));
+            Assert.That(controller.Firmen.Select(f => f.cName), Is.EqualTo(new[] { "Alpha", "Beta", "Gamma" }));
+            _meldungen.Received(1).ShowMessage(Arg.Any<string>(), null, MessageBoxButton.OK, MessageBoxIcon.Error, false);
+            Assert.That(_fake.Statements.Where(s => !s.Key.StartsWith("SELECT")), Is.Empty);
+        }
+    }
+}
