@@ -16,6 +16,18 @@ namespace cyteVo
             Receiver?.Invoke(oObjekt, nEreignis, eArgumente);
         }
 
+        /// <summary>Wer ein Ereignis meldet: die Packtische der WMS melden im Namen des Hauptprogramms (QUADEDOR).</summary>
+        public enum Senders
+        {
+            QUADEDOR
+        }
+
+        /// <summary>Gibt das Ereignis, das der Sender meldet, an alle Empfänger weiter (ohne weitere Angaben).</summary>
+        public static void NotifyReceiver(object oObjekt, int nEreignis, Senders eSender)
+        {
+            NotifyReceiver(oObjekt, nEreignis, NotifyArguments.None);
+        }
+
         /// <summary>Wahr, wenn ein Empfänger angemeldet ist, der das Ereignis (Art des Objekts, Nummer des Ereignisses) erfahren kann.</summary>
         public static bool somethingToDo(int nObjektart, int nEreignis)
         {

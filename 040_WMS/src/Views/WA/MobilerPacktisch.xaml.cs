@@ -2848,17 +2848,17 @@ namespace WMS.Views.WA
 
                 setVerpackstatus(95, "Versandvorgang wird abgeschloßen...");
                 // Dispatcher
-                cyteVo.cyteVo.NotifyReceiver(oBestellung, 4, cyteVo.NotifyArguments.Refresh);
-                cyteVo.cyteVo.NotifyReceiver(oLieferschein, 1, cyteVo.NotifyArguments.None);
+                cyteVo.cyteVo.NotifyReceiver(oBestellung, 4, cyteVo.cyteVo.Senders.QUADEDOR);
+                cyteVo.cyteVo.NotifyReceiver(oLieferschein, 1, cyteVo.cyteVo.Senders.QUADEDOR);
 
                 // Invoice notifications are sent only for an invoice created in this method. The
                 // paid notification follows only when the invoice is already marked as paid ("Y").
                 if (bMobilerPacktischImAuftragDieRechnungausloesen)
                 {
-                    cyteVo.cyteVo.NotifyReceiver(oBestellung.Rechnung, 1, cyteVo.NotifyArguments.None);
+                    cyteVo.cyteVo.NotifyReceiver(oBestellung.Rechnung, 1, cyteVo.cyteVo.Senders.QUADEDOR);
                     if (oBestellung.Rechnung.cBezahlt == "Y")
                     {
-                        cyteVo.cyteVo.NotifyReceiver(oBestellung.Rechnung, 3, cyteVo.NotifyArguments.None);
+                        cyteVo.cyteVo.NotifyReceiver(oBestellung.Rechnung, 3, cyteVo.cyteVo.Senders.QUADEDOR);
                     }
                 }
 

@@ -278,8 +278,8 @@ namespace WMS.Views.WA
                     
                     setVerpackstatus(95, "Versandvorgang wird abgeschloßen...");
 
-                    cyteVo.cyteVo.NotifyReceiver(oBestellung, 4, cyteVo.NotifyArguments.Refresh);
-                    cyteVo.cyteVo.NotifyReceiver(oLieferschein, 1, cyteVo.NotifyArguments.None);
+                    cyteVo.cyteVo.NotifyReceiver(oBestellung, DISP_OBJ_BESTELLUNG, DISP_OP_PACK_ABSCHLUSS);
+                    cyteVo.cyteVo.NotifyReceiver(oLieferschein, DISP_OBJ_LIEFERSCHEIN, DISP_OP_PACK_ABSCHLUSS);
 
 
                     // A positive value means an invoice was created above. It is written to the
@@ -354,7 +354,7 @@ namespace WMS.Views.WA
 
 				// After a split, the newest order of the split group (highest key) is reported to
 				// dispatcher receivers, if any are registered.
-				if (eVerpackModus == VerpackModus.Splitt && cyteVo.cyteVo.somethingToDo(6, 7))
+				if (eVerpackModus == VerpackModus.Splitt && cyteVo.cyteVo.somethingToDo(TYPE_BESTELLPOS, DISP_OP_SPLITT))
 				{
 					var oBestellung =
 						cylatroAuftragList.FindBySplitBestellung(kBestellung)
@@ -362,7 +362,7 @@ namespace WMS.Views.WA
 							.FirstOrEmpty();
 
 					if (oBestellung != null && oBestellung.kBestellung > 0)
-						cyteVo.cyteVo.NotifyReceiver(oBestellung, 7, cyteVo.NotifyArguments.Added);
+						cyteVo.cyteVo.NotifyReceiver(oBestellung, DISP_OP_SPLITT, DISP_OP_PACK_ABSCHLUSS);
 				}
 
 				Dispatcher.Invoke(delegate ()
