@@ -9,6 +9,7 @@ using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Models;
+using melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Forms;
 using NUnit.Framework;
 using prireTec.BusinessLayer;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste;
@@ -56,6 +57,12 @@ namespace melveFen.Tests
                     table.Rows.Add(2, 6, "A-6", "Leiste", 2m, 0, null);
                     return table;
                 }
+                if (sql.StartsWith("SELECT DISTINCT tLieferantenBestellung.nStatus"))
+                    return FakeConnection.Row("nStatus", 21);
+                if (sql.StartsWith("SELECT tLieferantenBestellungErinnerung.kLieferantenBestellungErinnerung"))
+                    return FakeConnection.Row("kLieferantenBestellungErinnerung", 8, "cEigeneBestellnummer", "B-3", "cLieferant", "Holz AG", "kLieferant", 7, "nStatus", 21);
+                if (sql.StartsWith("SELECT kLieferantenBestellungErinnerungPos"))
+                    return FakeConnection.Row("kLieferantenBestellungErinnerungPos", 1, "kLieferantenBestellungErinnerung", 8, "cArtNr", "A-5", "cName", "Brett", "fAnzahl", 2m);
                 if (sql.StartsWith("SELECT kWarenLager, cName FROM tWarenLager"))
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Halle 2");
                 return null;
@@ -232,6 +239,106 @@ namespace melveFen.Tests
                 control.ActionStandardLieferantSetzten.Fire();
 
                 Assert.That(erhalten.Select(artikel => artikel.ArtikelId), Is.EqualTo(new[] { 6 }));
+            }
+        }
+
+        [Test]
+        public void RueckstandserinnerungenControl_ShowsTheReminders_AndTheChosenReminderIsWhatItsOutputPrints()
+        {
+            var bereich = new EinkaufsverwaltungDataSource();
+            bereich.RückstandserinnerungDataSource.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new RückstandserinnerungenControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = bereich.RückstandserinnerungDataSource;
+                control.Positionen = bereich.RückstandserinnerungspositionDataSource;
+                var felder = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var erinnerungen = (DataListView)typeof(RückstandserinnerungenControl).GetField("_rückstandserinnerungDataListView", felder).GetValue(control);
+                var positionen = (DataListView)typeof(RückstandserinnerungenControl).GetField("_rückstandserinnerungspositionDataListView", felder).GetValue(control);
+                var ausgabe = (melveFen.Forms.Ausgabe.Controls.AusgabeControl)typeof(RückstandserinnerungenControl).GetField("_ausgabeControl", felder).GetValue(control);
+                Warten(() => erinnerungen.Items.Count > 0);
+
+                Assert.That(erinnerungen.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text), Has.Member("B-3").And.Member("Holz AG"));
+                Assert.That(form.Controls.Find("UIP_LieferantComboBox", true).OfType<ComboBox>().Single().Items, Has.Count.EqualTo(2));
+
+                erinnerungen.Items[0].Selected = true;
+                Warten(() => positionen.Items.Count > 0);
+
+                var element = (CYLATRO.Ausgabe.Elemente.LieferantenbestellungerinnerungAusgabeElement)ausgabe.DataSource;
+                Assert.That(element.Keys, Is.EqualTo(new[] { 8 }));
+                Assert.That(element.Vorlagensettyp, Is.SameAs(CYLATRO.Ausgabe.Vorlagensets.Vorlagensettyp.Lieferantenbestellungerinnerung));
+                Assert.That(fake.Sent("SELECT kLieferantenBestellungErinnerungPos").Last().Values, Has.Member(8));
+                Assert.That(positionen.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text), Has.Member("Brett"));
+            }
+        }
+
+        [Test]
+        public void RueckstandserinnerungenFilterControl_TheChosenSupplierAndOrderStateNarrowTheReminders()
+        {
+            var liste = new EinkaufsverwaltungDataSource().RückstandserinnerungDataSource;
+            liste.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new RückstandserinnerungenFilterControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste.Filter;
+                var lieferanten = form.Controls.Find("UIP_LieferantComboBox", true).OfType<ComboBox>().Single();
+                var status = form.Controls.Find("UIP_StatusComboBox", true).OfType<ComboBox>().Single();
+
+                Assert.That(lieferanten.Items.Cast<object>().Select(x => x.ToString()), Is.EqualTo(new[] { "Alle Lieferanten", "Holz AG" }));
+                Assert.That(status.Items.Cast<object>().Select(x => x.ToString()), Is.EqualTo(new[] { "Alle Status", "Offen" }));
+
+                lieferanten.SelectedIndex = 1;
+                status.SelectedIndex = 1;
+                Warten(() => liste.Filter.Status?.Value == 21);
+
+                Assert.That(liste.GetData().Single().BestellungLieferant, Is.EqualTo("Holz AG"));
+                Assert.That(fake.Statements.Last().Key, Does.Contain("tLieferantenBestellung.kLieferant = @p0").And.Contain("tLieferantenBestellung.nStatus = @p1"));
+                Assert.That(new[] { fake.Statements.Last().Value["@p0"], fake.Statements.Last().Value["@p1"] }, Is.EqualTo(new object[] { 7, 21 }));
+
+                lieferanten.SelectedIndex = 0;
+                status.SelectedIndex = 0;
+                Warten(() => liste.Filter.Status?.Value == -1);
+                liste.GetData().ToList();
+                Assert.That(fake.Statements.Last().Key, Does.Not.Contain("kLieferant = @p").And.Not.Contain("nStatus = @p"));
+            }
+        }
+
+        [Test]
+        public void BestellungslisteFilterControl_SearchesTheChosenFields_AndResetClearsEveryCriterion()
+        {
+            var liste = new EinkaufsverwaltungDataSource().BestellungBestellungsliste;
+            liste.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms.FilterControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                typeof(melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms.FilterControl).GetProperty("DataSource", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .SetValue(control, liste.Filter);
+                var kunde = form.Controls.Find("KundenSuche", true).OfType<privaNix.CustomizableSearchTextBox>().Single();
+                var menue = kunde.Controls.OfType<TextBox>().Single().ContextMenuStrip;
+                Assert.That(menue.Items.OfType<ToolStripMenuItem>().Where(item => item.Tag != null).Select(item => item.Text), Is.EqualTo(new[] { "Kundennummer", "Firma", "Name" }));
+                menue.Items.OfType<ToolStripMenuItem>().Where(item => item.Text != "Kundennummer").ToList().ForEach(item => item.Checked = false);
+                kunde.Controls.OfType<TextBox>().Single().Text = "K-1";
+                kunde.Suchen();
+                Warten(() => liste.Filter.KundeSuche != null);
+                liste.GetData().ToList();
+
+                Assert.That(fake.Statements.Last().Value.Values, Has.Member("%K-1%"));
+                Assert.That(fake.Statements.Last().Key, Does.Contain("(tKunde.cKundenNr LIKE @p").And.Not.Contain("tAdresse.cName LIKE"));
+
+                liste.Filter.NurUnbestaetigte = true;
+                form.Controls.Find("ResetButton", true).OfType<Button>().Single().PerformClick();
+                Warten(() => liste.Filter.KundeSuche == null);
+                liste.GetData().ToList();
+
+                Assert.That(liste.Filter.NurUnbestaetigte, Is.False);
+                Assert.That(fake.Statements.Last().Value.Values, Has.No.Member("%K-1%"));
+                Assert.That(fake.Statements.Last().Key, Does.Not.Contain("ISNULL(tLieferantenBestellung.nBestaetigt, 0) = 0"));
             }
         }
 

@@ -90,6 +90,12 @@ namespace talteNor.Binding
                 }
                 else
                 {
+                    // A choice box's edit is its choice; its text need not change with it.
+                    if (control is ComboBox comboBox)
+                    {
+                        comboBox.SelectedIndexChanged += zurueckschreiben;
+                    }
+
                     control.TextChanged += zurueckschreiben;
                 }
             }

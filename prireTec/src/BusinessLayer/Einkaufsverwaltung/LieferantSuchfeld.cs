@@ -20,5 +20,19 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung
             new LieferantSuchfeld("Kontakt", "tLieferant.cKontakt"),
             new LieferantSuchfeld("Ort", "tLieferant.cOrt")
         };
+
+        /// <summary>The supplier order list's search: company and supplier number.</summary>
+        public static readonly List<LieferantSuchfeld> Bestellungsliste = new List<LieferantSuchfeld>
+        {
+            new LieferantSuchfeld("Firma", "tLieferant.cFirma"),
+            new LieferantSuchfeld("Lieferantennummer", "tLieferant.cLiefNr")
+        };
+
+        /// <summary>The price request list's search: company and supplier number.</summary>
+        public static readonly List<LieferantSuchfeld> Preisanfragenliste = new List<LieferantSuchfeld>
+        {
+            new LieferantSuchfeld("Firma", "tLieferant.cFirma"),
+            new LieferantSuchfeld("Lieferantennummer", "tLieferant.cLiefNr")
+        };
     }
 }

@@ -19,5 +19,21 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung
             new PositionSuchfeld("Name", "tEingangsrechnungPos.cName"),
             new PositionSuchfeld("Lieferanten-Artikelnummer", "tEingangsrechnungPos.cLieferantenArtNr")
         };
+
+        /// <summary>The supplier order list: the positions' article numbers and names.</summary>
+        public static readonly List<PositionSuchfeld> Bestellungsliste = new List<PositionSuchfeld>
+        {
+            new PositionSuchfeld("Artikelnummer", "tLieferantenBestellungPos.cArtNr"),
+            new PositionSuchfeld("Name", "tLieferantenBestellungPos.cName"),
+            new PositionSuchfeld("Lieferanten-Artikelnummer", "tLieferantenBestellungPos.cLieferantenArtNr")
+        };
+
+        /// <summary>The price request list: the positions' article numbers and names.</summary>
+        public static readonly List<PositionSuchfeld> Preisanfrageliste = new List<PositionSuchfeld>
+        {
+            new PositionSuchfeld("Artikelnummer", "tLieferantenBestellungPos.cArtNr"),
+            new PositionSuchfeld("Name", "tLieferantenBestellungPos.cName"),
+            new PositionSuchfeld("Lieferanten-Artikelnummer", "tLieferantenBestellungPos.cLieferantenArtNr")
+        };
     }
 }

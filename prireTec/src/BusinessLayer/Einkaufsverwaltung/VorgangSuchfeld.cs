@@ -18,5 +18,18 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung
             new VorgangSuchfeld("Eigene Bestellnummer", "tLieferantenBestellung.cEigeneBestellnummer"),
             new VorgangSuchfeld("Fremdbelegnummer", "tLieferantenBestellung.cFremdbelegnummer")
         };
+
+        /// <summary>The supplier order list: the order's own and external number.</summary>
+        public static readonly List<VorgangSuchfeld> Bestellungsliste = new List<VorgangSuchfeld>
+        {
+            new VorgangSuchfeld("Eigene Bestellnummer", "tLieferantenBestellung.cEigeneBestellnummer"),
+            new VorgangSuchfeld("Fremdbelegnummer", "tLieferantenBestellung.cFremdbelegnummer")
+        };
+
+        /// <summary>The price request list: the request's own number.</summary>
+        public static readonly List<VorgangSuchfeld> Preisanfrageliste = new List<VorgangSuchfeld>
+        {
+            new VorgangSuchfeld("Eigene Bestellnummer", "tLieferantenBestellung.cEigeneBestellnummer")
+        };
     }
 }

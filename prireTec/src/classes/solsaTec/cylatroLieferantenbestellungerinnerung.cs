@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt die Erinnerung mit dem Schlüssel.</summary>
+        public cylatroLieferantenbestellungerinnerung(int kLieferantenBestellungErinnerung)
+            : this()
+        {
+            fillFromDB(kLieferantenBestellungErinnerung);
+        }
+
         public int kLieferantenBestellungErinnerung
         {
             get { return getInt("kLieferantenBestellungErinnerung"); }

@@ -91,5 +91,31 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste
             get => _vorgangSuche;
             set => SetField(ref _vorgangSuche, value);
         }
+
+        /// <summary>Clears the criteria: all orders of the category again.</summary>
+        public void ClearFilter()
+        {
+            Suspended = true;
+            try
+            {
+                Zeitraum = null;
+                LieferantSuche = null;
+                KundeSuche = null;
+                PositionSuche = null;
+                VorgangSuche = null;
+                NurUnbestaetigte = false;
+            }
+            finally
+            {
+                Suspended = false;
+            }
+            OnSearch();
+        }
+
+        /// <summary>Loads the list again with the same criteria.</summary>
+        public void Refresh()
+        {
+            OnSearch();
+        }
     }
 }

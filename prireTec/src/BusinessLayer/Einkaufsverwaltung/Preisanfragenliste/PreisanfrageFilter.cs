@@ -53,5 +53,30 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung.Preisanfragenliste
             get => _nurUnbestaetigte;
             set => SetField(ref _nurUnbestaetigte, value);
         }
+
+        /// <summary>Clears the criteria: all price requests again.</summary>
+        public void ClearFilter()
+        {
+            Suspended = true;
+            try
+            {
+                Zeitraum = null;
+                VorgangSuche = null;
+                LieferantSuche = null;
+                PositionSuche = null;
+                NurUnbestaetigte = false;
+            }
+            finally
+            {
+                Suspended = false;
+            }
+            OnSearch();
+        }
+
+        /// <summary>Loads the list again with the same criteria.</summary>
+        public void Refresh()
+        {
+            OnSearch();
+        }
     }
 }

@@ -5,13 +5,14 @@ using static prireTec.DbaLayer.Einkaufsverwaltung.Repository.EinkaufListenabfrag
 namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
 {
     /// <summary>
-    /// Liest die Rückstandserinnerungen (tLieferantenBestellungErinnerung) mit ihrer Lieferantenbestellung.
+    /// Liest die Rückstandserinnerungen (tLieferantenBestellungErinnerung) mit ihrer Lieferantenbestellung, auf Wunsch nur die eines
+    /// Lieferanten oder eines Status der Bestellung.
     /// </summary>
     public class RueckstandserinnerungRepository
     {
         public IEnumerable<RueckstandserinnerungBase> FindAll(RueckstandserinnerungFilter filter)
         {
-            return new EinkaufListenabfrage(
+            var abfrage = new EinkaufListenabfrage(
                     @"tLieferantenBestellungErinnerung.kLieferantenBestellungErinnerung, tLieferantenBestellung.cEigeneBestellnummer, tLieferant.cFirma AS cLieferant,
                       tLieferantenBestellungErinnerung.fBetragNetto, tLieferantenBestellung.dLieferdatum, tLieferantenBestellungErinnerung.dErstellt AS dErinnerung,
                       tLieferantenBestellung.dGedruckt, tLieferantenBestellung.dGemailt, tLieferantenBestellung.dGefaxt, tLieferantenBestellung.dExportiert,
@@ -19,7 +20,12 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                     @"tLieferantenBestellungErinnerung
                       JOIN tLieferantenBestellung ON tLieferantenBestellung.kLieferantenBestellung = tLieferantenBestellungErinnerung.kLieferantenBestellung
                       LEFT JOIN tLieferant ON tLieferant.kLieferant = tLieferantenBestellung.kLieferant",
-                    "tLieferantenBestellungErinnerung.kLieferantenBestellungErinnerung")
+                    "tLieferantenBestellungErinnerung.kLieferantenBestellungErinnerung");
+            if (filter.Lieferant?.Id > 0)
+                abfrage.Wo("tLieferantenBestellung.kLieferant = {0}", filter.Lieferant.Id);
+            if (filter.Status?.Value >= 0)
+                abfrage.Wo("tLieferantenBestellung.nStatus = {0}", filter.Status.Value);
+            return abfrage
                 .Lesen(filter.CustomSqlText, "tLieferantenBestellungErinnerung.dErstellt DESC", row => new RueckstandserinnerungBase
                 {
                     Id = Zahl(row, "kLieferantenBestellungErinnerung"),

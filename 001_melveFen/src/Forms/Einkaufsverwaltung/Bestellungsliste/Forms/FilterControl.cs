@@ -31,11 +31,11 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms {
 			// The binder is created after InitializeComponent because it needs the errorProvider
 			// that InitializeComponent creates. It ties this control's properties to a
 			// BestellungFilter and reports binding errors through that provider.
-			this.objectBinder = new global::talteNor.Binding.ObjectBinder<global::melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms.FilterControl, global::prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste.BestellungFilter>((global::System.Windows.Forms.Control)this, this.errorProvider);
+			this.objectBinder = new global::talteNor.Binding.ObjectBinder<global::melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms.FilterControl, global::prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste.BestellungFilter>(this, this.errorProvider);
 			// Bindings and search fields are set up only at run time. In the designer there is no
 			// filter object to bind to, and the business-layer search field lists should not be
 			// loaded there.
-			if (!((global::System.Windows.Forms.Control)this).DesignMode) {
+			if (!this.DesignMode) {
 				// The bindings must exist before DataSource is assigned, so that assigning a
 				// BestellungFilter fills every bound control from it.
 				this.InitBindings();

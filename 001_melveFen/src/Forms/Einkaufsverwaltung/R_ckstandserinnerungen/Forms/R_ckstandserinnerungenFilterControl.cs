@@ -65,9 +65,9 @@ namespace melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Forms
 		}
 
 		[UsedImplicitly]
-		private lanvaFen.Reflection.EnumValue Status
+		private CYLATRO.Framework.Core.Tools.Reflection.EnumValue Status
 		{
-			get => (lanvaFen.Reflection.EnumValue)UIP_StatusComboBox.SelectedItem;
+			get => (CYLATRO.Framework.Core.Tools.Reflection.EnumValue)UIP_StatusComboBox.SelectedItem;
 			// A null value falls back to the first status; an empty status list makes First throw.
 			set => UIP_StatusComboBox.SelectedItem = value ?? DataSource?.Statusse.First();
 		}
