@@ -1,5 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
+using melveFen.Classes.ListView;
+using NSubstitute;
+using prireTec.Collections;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Stornobelegliste.Models;
 using prireTec.BusinessLayer.Verkaufsverwaltung.Stornobelegliste;
@@ -85,6 +91,48 @@ namespace melveFen.Tests
             Assert.That(Vater(7, 3), Is.EqualTo(7));
             Assert.That(Vater(5, 3), Is.EqualTo(3));
             Assert.That(Vater(5, 5), Is.EqualTo(0));
+        }
+
+        /// <summary>Lets the window work until the condition holds (at most thirty seconds).</summary>
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(30);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        [Test]
+        public void StornobelegPositionen_AreShownAsATree_EachUnderItsParentAndIndentedByItsDepth()
+        {
+            StornobelegPositionViewModel Position(int id, int stueckliste = 0, int konfiguration = 0) =>
+                new StornobelegPositionViewModel(new StornobelegpositionBase { kStornobelegPos = id, kStücklistenVater = stueckliste, kKonfigurationsVater = konfiguration, Artikelnummer = "A" + id });
+
+            // As the cancellations' list hands its positions' source to the tree (StornobeleglisteControl.Positionen).
+            var quelle = Substitute.For<IListViewDataSource<StornobelegPositionViewModel>>();
+            quelle.GetData().Returns(new[] { Position(3, konfiguration: 1), Position(1), Position(2, stueckliste: 1), Position(4, stueckliste: 2), Position(5, stueckliste: 9) });
+            using (var form = new Form())
+            using (var baum = new DataTreeView())
+            {
+                form.Controls.Add(baum);
+                form.Show();
+                var positionen = new TypedDataTreeView<StornobelegPositionViewModel>(baum);
+                using (new TreeViewAsyncDataManager<StornobelegPositionViewModel>(baum, new BindingCollection<StornobelegPositionViewModel>(), quelle))
+                {
+                    Warten(() => baum.Items.Count == 5);
+
+                    // 1 above its children in the source's order: configuration child 3, bill-of-materials child 2 with 2's
+                    // child 4; 5's parent is not listed, so 5 stands at the top.
+                    Assert.That(baum.Items.Cast<ListViewItem>().Select(zeile => zeile.Text), Is.EqualTo(new[] { "A1", "A3", "A2", "A4", "A5" }));
+                    Assert.That(baum.Items.Cast<ListViewItem>().Select(zeile => zeile.IndentCount), Is.EqualTo(new[] { 0, 1, 1, 2, 0 }));
+
+                    baum.Items[3].Selected = true;
+                    Warten(() => positionen.SelectedItem != null);
+                    Assert.That(positionen.SelectedItem.NodeId, Is.EqualTo(4));
+                }
+            }
         }
 
         [Test]

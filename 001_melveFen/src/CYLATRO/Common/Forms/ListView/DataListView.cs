@@ -193,7 +193,7 @@ namespace CYLATRO.Common.Forms.ListView
 
         private void RebuildRows()
         {
-            var objects = (ShownList ?? new object[0]).Cast<object>().Where(o => Filter == null || Filter(o)).ToList();
+            var objects = ArrangeRows((ShownList ?? new object[0]).Cast<object>().Where(o => Filter == null || Filter(o)).ToList());
             var selected = SelectedObjects;
             var previousCount = Items.Count;
             var removed = objects.Count < previousCount;
@@ -210,7 +210,7 @@ namespace CYLATRO.Common.Forms.ListView
                 foreach (var o in objects)
                 {
                     var values = CellTexts(o);
-                    var item = new ListViewItem(values.Length > 0 ? values : new[] { Convert.ToString(o) }) { Tag = o };
+                    var item = new ListViewItem(values.Length > 0 ? values : new[] { Convert.ToString(o) }) { Tag = o, IndentCount = IndentOf(o) };
                     item.Selected = selected.Contains(o);
                     Render(item);
                     Items.Add(item);
@@ -234,6 +234,12 @@ namespace CYLATRO.Common.Forms.ListView
             Invalidate();
             OnSelectionChanged();
         }
+
+        /// <summary>The rows in the order the list shows them; a tree list puts each under its parent.</summary>
+        protected virtual IList<object> ArrangeRows(IList<object> objects) => objects;
+
+        /// <summary>How far a row is indented; a tree list indents each by its depth.</summary>
+        protected virtual int IndentOf(object row) => 0;
 
         private void BuildColumns(object first)
         {
