@@ -71,7 +71,7 @@ namespace melveFen.Tests
                 Assert.That(added[0].Konto, Is.EqualTo("DE02120300000000202051"));
                 Assert.That(added[0].Waehrung, Is.EqualTo("EUR"));
                 Assert.That(added[0].Buchungstyp, Is.EqualTo(ZahlungsabgleichUmsatzBuchungstyp.Zahlungseingang));
-                Assert.That(added[1].Buchungstyp, Is.EqualTo(ZahlungsabgleichUmsatzBuchungstyp.Fee));
+                Assert.That(added[1].Buchungstyp, Is.EqualTo(ZahlungsabgleichUmsatzBuchungstyp.Gebuehr));
                 Assert.That(added[1].Verwendungszweck, Is.EqualTo("Rechnung RE-4711"));
                 Assert.That(added[1].ReferenzTransaktionId, Is.EqualTo(added[0].TransaktionId).And.Not.Empty);
             }

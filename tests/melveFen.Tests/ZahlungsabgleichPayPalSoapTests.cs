@@ -63,7 +63,7 @@ namespace melveFen.Tests
             Assert.That(added.Select(t => (t.TransaktionId, t.Betrag, t.Buchungstyp, t.ReferenzTransaktionId, t.Referenz, t.Kontozusatz)), Is.EqualTo(new[]
             {
                 ("PP-1", 49.90m, ZahlungsabgleichUmsatzBuchungstyp.Zahlung, (string)null, "RE-1001", "PAYER1"),
-                ("PP-1:Fee", -1.80m, ZahlungsabgleichUmsatzBuchungstyp.Fee, "PP-1", "RE-1001", "PAYER1")
+                ("PP-1:Fee", -1.80m, ZahlungsabgleichUmsatzBuchungstyp.Gebuehr, "PP-1", "RE-1001", "PAYER1")
             }));
             Assert.That(added[0].Verwendungszweck, Is.EqualTo("RE-1001 - ART-7 - Kaffee"));
             Assert.That(added.All(t => t.Waehrung == "EUR" && t.Status == ZahlungsabgleichUmsatzstatus.New));

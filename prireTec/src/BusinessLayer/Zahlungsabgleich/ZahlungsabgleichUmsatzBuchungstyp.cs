@@ -23,6 +23,6 @@ namespace prireTec.BusinessLayer.Zahlungsabgleich
         Zahlung = 16,
         Rückzahlung = 17,
         // A fee, of any module (the list shows "Gebühr", or "Gebührenerstattung" for a positive amount):
-        Fee = 50
+        Gebuehr = 50
     }
 }

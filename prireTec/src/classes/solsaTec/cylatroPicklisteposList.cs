@@ -364,7 +364,6 @@ namespace prireTec.classes.solsaTec
             return lPositionen;
         }
 
-        /// <summary>Die Positionen der Pickliste.</summary>
         /// <summary>
         /// Die offenen Positionen der Pickliste (Status unter 20), die der mobile Packtisch pickt, in der Reihenfolge des Pickens
         /// (Priorität, Position): je Position Auftrag, Artikel (cArtNr, cBarcode, cName, sein erstes Bild kArtikelBild), Platz
@@ -383,6 +382,7 @@ namespace prireTec.classes.solsaTec
             return lPicks;
         }
 
+        /// <summary>Die Positionen der Pickliste.</summary>
         public static cylatroPicklisteposList FindByPickliste(int kPickliste)
         {
             var lListe = new cylatroPicklisteposList();

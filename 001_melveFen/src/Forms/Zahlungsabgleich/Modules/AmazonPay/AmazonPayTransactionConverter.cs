@@ -186,7 +186,7 @@ internal sealed class AmazonPayTransactionConverter
         transaction.Verwendungszweck = "Amazon Gebühr";
         transaction.Zusatzinformationen = entry.TransactionDescription ?? string.Empty;
         transaction.Referenz = entry.SellerOrderId + " - " + entry.AmazonOrderReferenceId;
-        transaction.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Fee;
+        transaction.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Gebuehr;
         transaction.Name = "Amazon Pay";
         transaction.Konto = string.Empty;
         transaction.Kontozusatz = string.Empty;

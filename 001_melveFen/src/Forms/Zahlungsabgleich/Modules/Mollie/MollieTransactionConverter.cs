@@ -163,7 +163,7 @@ internal sealed class MollieTransactionConverter
         transaction.Name = "Mollie";
         transaction.Konto = string.Empty;
         transaction.Verwendungszweck = "Application Fee";
-        transaction.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Fee;
+        transaction.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Gebuehr;
         transaction.Status = ZahlungsabgleichUmsatzstatus.Erzeugt;
         transaction.Sichtbar = true;
         transaction.ReferenzTransaktionId = payment.Id;
@@ -188,7 +188,7 @@ internal sealed class MollieTransactionConverter
             transaction.Name = "Mollie";
             transaction.Konto = string.Empty;
             transaction.Verwendungszweck = "PayPal Gebühr";
-            transaction.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Fee;
+            transaction.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Gebuehr;
             transaction.Status = ZahlungsabgleichUmsatzstatus.Erzeugt;
             transaction.Sichtbar = true;
             transaction.ReferenzTransaktionId = payment.Id;

@@ -145,7 +145,7 @@ internal sealed class PayPalSoapTransactionConverter
 		IZahlungsabgleichTransaktion iZahlungsabgleichTransaktion = _transactions.AddNew();
 		iZahlungsabgleichTransaktion.Betrag = result;
 		iZahlungsabgleichTransaktion.Buchungsdatum = paymentTransaction.Timestamp.ToLocalTime();
-		iZahlungsabgleichTransaktion.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Fee;
+		iZahlungsabgleichTransaktion.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Gebuehr;
 		iZahlungsabgleichTransaktion.Konto = paymentTransaction.Payer;
 		iZahlungsabgleichTransaktion.Kontozusatz = transactionDetails?.PaymentTransactionDetails?.PayerInfo?.PayerID;
 		iZahlungsabgleichTransaktion.Name = "PayPal";

@@ -92,7 +92,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste
             ZahlungsabgleichUmsatzBuchungstyp.AusgehendNachname => "Ausgang",
             ZahlungsabgleichUmsatzBuchungstyp.Erstattung => "Erstattung",
             ZahlungsabgleichUmsatzBuchungstyp.RueckbuchungAusgehend => "Rückbuchung",
-            ZahlungsabgleichUmsatzBuchungstyp.Fee => Entity.Betrag > 0 ? "Gebührenerstattung" : "Gebühr",
+            ZahlungsabgleichUmsatzBuchungstyp.Gebuehr => Entity.Betrag > 0 ? "Gebührenerstattung" : "Gebühr",
             _ => "Unbekannt"
         };
 

@@ -71,7 +71,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common
             // A fee (CSV rows with the fee marker) is linked to its booking by the module afterwards.
             if (sepa.IsFee)
             {
-                return ZahlungsabgleichUmsatzBuchungstyp.Fee;
+                return ZahlungsabgleichUmsatzBuchungstyp.Gebuehr;
             }
 
             if (sepa.IsLastschrift)

@@ -198,10 +198,10 @@ internal class CsvKonto
 		{
 			var parentTransaction =
 				transactionsByVerwendungszweck.FirstOrDefault(transaction =>
-					transaction.Buchungstyp != ZahlungsabgleichUmsatzBuchungstyp.Fee);
+					transaction.Buchungstyp != ZahlungsabgleichUmsatzBuchungstyp.Gebuehr);
 
 			var feeTransactions = transactionsByVerwendungszweck.Where(transaction =>
-				transaction.Buchungstyp == ZahlungsabgleichUmsatzBuchungstyp.Fee);
+				transaction.Buchungstyp == ZahlungsabgleichUmsatzBuchungstyp.Gebuehr);
 
 			foreach (var feeTransaction in feeTransactions)
 			{
