@@ -88,6 +88,8 @@ namespace privaNix
                     case cylatroFooterType.Speichern:
                     case cylatroFooterType.Speichern_OK:
                     case cylatroFooterType.SpeichernSchliessen:
+                    // Button1 confirms where a dialog has no other confirm button (the PayPal account dialog).
+                    case cylatroFooterType.Button1:
                         oButton.DialogResult = DialogResult.OK;
                         oForm.AcceptButton = oButton;
                         break;

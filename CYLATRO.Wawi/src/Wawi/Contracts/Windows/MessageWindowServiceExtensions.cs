@@ -1,11 +1,13 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 
 namespace CYLATRO.Wawi.Contracts.Windows
 {
     /// <summary>
-    /// The message with buttons of one's own in the form that the start-up hooks call it.
+    /// The message with buttons of one's own in the form that the start-up hooks call it, and the forms in which the
+    /// payment matching's PayPal account dialog shows a message and waits for its test.
     /// </summary>
     public static class MessageWindowServiceExtensions
     {
@@ -18,6 +20,24 @@ namespace CYLATRO.Wawi.Contracts.Windows
             IEnumerable<IDialogCommandViewModel> defaultButton, MessageBoxIcon icon, bool allCasesCustomizable)
         {
             return messageWindowService.ShowCustomMessage(text, caption, defaultButton, icon);
+        }
+    
+        /// <summary>
+        /// Shows the message as <see cref="IMessageWindowService.ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />;
+        /// <paramref name="lightThemeOnly"/> asks for the light theme's look, which the message windows here always have.
+        /// </summary>
+        public static DialogResult ShowMessage(this IMessageWindowService messageWindowService, string message, string caption,
+            MessageBoxButton buttons, MessageBoxIcon icon, bool lightThemeOnly)
+        {
+            return messageWindowService.ShowMessage(message, caption, buttons, icon);
+        }
+
+        /// <summary>
+        /// Waits for <paramref name="task"/> under a progress window titled <paramref name="caption"/>, which cannot cancel it.
+        /// </summary>
+        public static bool HandleTask(this IMessageWindowService messageWindowService, Task task, string caption)
+        {
+            return messageWindowService.HandleTask(task, caption, null, false, null);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -28,8 +29,9 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.ClientSoapApi;
 internal sealed class PayPalClientSoap
 {
     private const string WsdlVersion = "216.0";
-    private const string SandboxEndpoint = "https://api-3t.sandbox.paypal.com/2.0/";
-    private const string LiveEndpoint = "https://api-3t.paypal.com/2.0/";
+    // The addresses come from the program's settings (appSettings PayPalSoapSandboxEndpoint, PayPalSoapLiveEndpoint).
+    private static string SandboxEndpoint => ConfigurationManager.AppSettings["PayPalSoapSandboxEndpoint"] ?? "https://api-3t.sandbox.paypal.com/2.0/";
+    private static string LiveEndpoint => ConfigurationManager.AppSettings["PayPalSoapLiveEndpoint"] ?? "https://api-3t.paypal.com/2.0/";
 
     private readonly PayPalAPIInterfaceClient _client;
     private readonly IZahlungsabgleichCredentialManager _credentialManager;
@@ -50,7 +52,7 @@ internal sealed class PayPalClientSoap
         string password,
         string signature,
         bool extendedLogging,
-        bool allowInteractiveCredentialRetry)
+        bool allowInteractiveCredentialRetry = false)
     {
         _credentialManager = credentialManager;
         _context = context;

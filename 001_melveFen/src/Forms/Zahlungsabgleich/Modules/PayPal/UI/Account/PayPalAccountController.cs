@@ -16,6 +16,7 @@ using melveFen.Forms.Zahlungsabgleich.Modules.PayPal;
 using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
 {

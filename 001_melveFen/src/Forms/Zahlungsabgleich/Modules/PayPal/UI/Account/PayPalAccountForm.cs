@@ -175,7 +175,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
             {
                 this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage("Die Zugangsdaten werden verschlüsselt im Tresor hinterlegt. \r\n\r\nDamit andere CYLATRO-Wawi-Benutzer (z.B. der Worker) den Zahlungsabgleich nutzen können, müssen Sie in den Benutzereinstellungen\r\ndie Berechtigungen für jeden Benutzer explizit freischalten.\r\n", "Zugangsdaten im Tresor hinterlegen", MessageBoxButton.OK, MessageBoxIcon.Information, lightThemeOnly: false);
             }
-            else if (this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage("Die Zugangsdaten werden aus dem Tresor entfernt. \r\n\r\nWenn die Zugangsdaten nicht im Tresor hinterlegt sind, ist kein automatischer Zahlungsabgleich möglich.\r\n\r\nMöchten Sie die Zugangsdaten wirklich aus dem Tresor entfernen?\r\n", "Zugangsdaten aus dem Tresor entfernen", MessageBoxButton.OKCancel, MessageBoxIcon.Hand, lightThemeOnly: false) != DialogResult.OK)
+            else if (this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage("Die Zugangsdaten werden aus dem Tresor entfernt. \r\n\r\nWenn die Zugangsdaten nicht im Tresor hinterlegt sind, ist kein automatischer Zahlungsabgleich möglich.\r\n\r\nMöchten Sie die Zugangsdaten wirklich aus dem Tresor entfernen?\r\n", "Zugangsdaten aus dem Tresor entfernen", MessageBoxButton.OKCancel, MessageBoxIcon.Hand, lightThemeOnly: false) != CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.OK)
             {
                 StoreCredentialsInTresor = true;
             }
@@ -188,7 +188,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
         /// </summary>
         private void cbSandbox_CheckedChanged(object sender, EventArgs e)
         {
-            if (!_locked && cbSandbox.Checked && this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage("In der Sandbox-Umgebung von PayPal können Transaktionen ausprobiert werden.\r\n\r\nFür die Sandbox-Umgebung sind eigene Zugangsdaten notwendig und die Performace ist langsamer als der Live-Modus", "Sandbox-Umgebung nutzen", MessageBoxButton.OKCancel, MessageBoxIcon.Hand, lightThemeOnly: false) != DialogResult.OK)
+            if (!_locked && cbSandbox.Checked && this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage("In der Sandbox-Umgebung von PayPal können Transaktionen ausprobiert werden.\r\n\r\nFür die Sandbox-Umgebung sind eigene Zugangsdaten notwendig und die Performace ist langsamer als der Live-Modus", "Sandbox-Umgebung nutzen", MessageBoxButton.OKCancel, MessageBoxIcon.Hand, lightThemeOnly: false) != CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.OK)
             {
                 UseSandbox = false;
             }
@@ -312,7 +312,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.PayPal.UI.Account
         /// </summary>
         private void cbErweitertesLogging_CheckedChanged(object sender, EventArgs e)
         {
-            if (!_locked && cbErweitertesLogging.Checked && this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage($"Durch die Aktivierung dieser Option werden Umsatzdetails in die Log-Ausgabe geschrieben. Dadurch werden Umsatzdetails ggf. auch für Nutzer sichtbar, die keinen Zugriff auf das Zahlungsmodul haben und die Größe der Datenbank kann sehr schnell anwachsen.{Environment.NewLine}Aktivieren Sie diese Option daher nur, wenn Sie von einem Mitarbeiter von CYLATRO-Software dazu aufgefordert werden.{Environment.NewLine}Möchten Sie die Option aktivieren?", null, MessageBoxButton.OKCancel, MessageBoxIcon.Warning, lightThemeOnly: false) != DialogResult.OK)
+            if (!_locked && cbErweitertesLogging.Checked && this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage($"Durch die Aktivierung dieser Option werden Umsatzdetails in die Log-Ausgabe geschrieben. Dadurch werden Umsatzdetails ggf. auch für Nutzer sichtbar, die keinen Zugriff auf das Zahlungsmodul haben und die Größe der Datenbank kann sehr schnell anwachsen.{Environment.NewLine}Aktivieren Sie diese Option daher nur, wenn Sie von einem Mitarbeiter von CYLATRO-Software dazu aufgefordert werden.{Environment.NewLine}Möchten Sie die Option aktivieren?", null, MessageBoxButton.OKCancel, MessageBoxIcon.Warning, lightThemeOnly: false) != CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.OK)
             {
                 ErweitertesLogging = false;
             }
