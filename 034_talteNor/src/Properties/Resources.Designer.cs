@@ -98,6 +98,15 @@ namespace talteNor.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to ArtikelAnlegen_lArtikelASIN.
+        /// </summary>
+        public static string ArtikelAnlegen_lArtikelASIN {
+            get {
+                return ResourceManager.GetString("ArtikelAnlegen_lArtikelASIN", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to cFehlerBeimBuchen.
         /// </summary>
         public static string cFehlerBeimBuchen {

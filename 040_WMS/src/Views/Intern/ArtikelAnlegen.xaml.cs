@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using JetBrains.Annotations;
+using melveFen.ControllerClasses.Einstellungen.Warenlager;
 using prireTec;
 using prireTec.classes.solsaTec;
 using cyteVo;
