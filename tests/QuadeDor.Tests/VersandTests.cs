@@ -227,5 +227,25 @@ namespace QuadeDor.Tests
             Assert.That(zeilen, Is.EqualTo(new[] { "L17 00340434", "L18 00340435" }));
             Assert.That(angezeigt, Is.EqualTo(2));
         }
+
+        [Test]
+        public void CYLATRO_StartTrackingWorker_RegistersThePackagesThatNoTrackingServerHolds_AtTheTrackingClientOfTheContainer()
+        {
+            answer = (sql, parameters) => sql.Contains("Shipping.tPackage")
+                ? drariLin.Tests.FakeConnection.Row("kPackage", 1, "kVersand", 55, "kPackageServer", 0)
+                : null;
+            var quadeDor = new CQuadeDor();
+            quadeDor.CYLATRO_TestDLL(out _, 0, out _, 0);
+
+            int result = quadeDor.CYLATRO_StartTrackingWorker("srv", "eazybusiness", "sa", "x", 1);
+
+            var worker = melveFen.Classes.CppConnector.CppHooks.Instance.TrackingWorker;
+            var ende = DateTime.Now.AddSeconds(60);
+            while (worker.IsRunning && DateTime.Now < ende)
+                System.Threading.Thread.Sleep(50);
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(worker.IsRunning, Is.False);
+            Assert.That(fake.Sent("SELECT * FROM Shipping.tPackage WHERE kPackageServer")[0]["@kPackageServer"], Is.EqualTo(0));
+        }
     }
 }

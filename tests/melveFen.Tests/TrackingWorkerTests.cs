@@ -82,14 +82,6 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void Start_WithoutTheNewShell_ReadsNoPackages()
-        {
-            new CppTrackingWorker().Start();
-
-            Assert.That(_connection.Statements, Is.Empty);
-        }
-
-        [Test]
         public void Pass_WithTheUnreachableCloudOfTheContainer_TracesBothErrors_AndStillAsksForTheInformation()
         {
             Assert.That(DiContainer.Instance.TryGetInstance<ITrackingService>(out var trackingService), Is.True);

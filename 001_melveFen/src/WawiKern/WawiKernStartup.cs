@@ -46,6 +46,7 @@ namespace melveFen.WawiKern
                 CppConnector.Instance.SetMainWindowHandle(mainFormHandle);
                 CppHooks.Instance.IstWorker = istWorker;
                 DiContainer.Instance.LoadModules(Module());
+                WawiCoreConnector.IsAvailable = true;
                 _gestartet = true;
             }
         }

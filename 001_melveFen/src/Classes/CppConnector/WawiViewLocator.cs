@@ -259,14 +259,12 @@ internal class WawiViewLocator : IDisposable
     }
 
     /// <summary>
-    /// Returns false and leaves handle unchanged when the core connector is unavailable.
+    /// Returns false and leaves handle unchanged when the core connector is unavailable or holds no shell.
     /// </summary>
     internal bool NavigateToNewDestination(ref nint handle, Uri navigationUri)
     {
-        if (WawiCoreConnector.IsAvailable)
+        if (GetWawiCoreShellController() is { } wawiShellController)
         {
-            var wawiShellController = GetWawiCoreShellController()!;
-
             wawiShellController.Show();
             handle = wawiShellController.WindowHandle;
 
@@ -487,7 +485,7 @@ internal class WawiViewLocator : IDisposable
         {
             var wawiShellController = GetWawiCoreShellController();
 
-            wawiShellController!.Deactivate();
+            wawiShellController?.Deactivate();
         }
     }
 
