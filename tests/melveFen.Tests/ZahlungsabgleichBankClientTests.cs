@@ -1,10 +1,12 @@
 using System;
+using System.Windows.Forms;
 using CYLATRO.Framework.Core.Tools.Logging;
 using Galvira.EBICS;
 using Galvira.FinTS;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Exceptions;
+using melveFen.Forms.Zahlungsabgleich.FilePreview;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS.Client;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.Client;
 using NSubstitute;
@@ -14,7 +16,8 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// The bank modules' clients (Modules/Sepa/FinTS/Client, Modules/Sepa/EBICS/Client): which account and customer id a
-    /// FinTS order goes out for, and how a fetch without a user unlocks the EBICS key file.
+    /// FinTS order goes out for, how a fetch without a user unlocks the EBICS key file, and the preview of an EBICS
+    /// order's answer (Forms/Zahlungsabgleich/FilePreview).
     /// </summary>
     [TestFixture]
     public class ZahlungsabgleichBankClientTests
@@ -55,6 +58,22 @@ namespace melveFen.Tests
 
             credentials.TryGet(out Arg.Any<string>()).Returns(false);
             Assert.Throws<MissingCredentialsException>(() => authenticator.Unlock(keyFile));
+        }
+
+        [Test]
+        public void FilePreview_ShowsTheAnswerWithWindowsLineBreaks_AndOffersToSaveIt()
+        {
+            using (var form = new FilePreviewForm { TextContent = "EBICS_OK\n\nHAA: STA, C53", Text = "EBICS-Auftrag HAA" })
+            {
+                form.Show();
+                Application.DoEvents();
+
+                Assert.That(form.Controls.Find("multilineTextBox1", true)[0].Text, Is.EqualTo("EBICS_OK\r\n\r\nHAA: STA, C53"));
+                Assert.That(form.TextContent, Is.EqualTo("EBICS_OK\n\nHAA: STA, C53"));
+                var footer = (privaNix.cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true)[0];
+                Assert.That(footer.FindButton(privaNix.cylatroFooterType.Save).Text, Is.EqualTo("Speichern"));
+                Assert.That(form.CancelButton, Is.Not.Null);
+            }
         }
     }
 }

@@ -57,6 +57,12 @@ namespace privaNix
             return oButton;
         }
 
+        /// <summary>Die Schaltfläche der Art, wenn die Fußleiste sie führt (<see cref="Buttons"/>); sonst null.</summary>
+        public Button FindButton(cylatroFooterType eTyp)
+        {
+            return Buttons.Any(b => b != null && b.Type == eTyp) ? getButton(eTyp) : null;
+        }
+
         /// <summary>
         /// Legt Schaltflächen der Arten an, beschriftet mit ihrem Namen, und verbindet sie mit dem Formular, in dem die
         /// Fußleiste liegt (<see cref="AssignToForm"/>).

@@ -1,5 +1,7 @@
 using System.ComponentModel;
+using System.IO;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using CYLATRO.Ausgabe;
 using privaNix;
 using privaNix.Dialog;
