@@ -10,7 +10,8 @@ namespace WMS.Tests
 {
     /// <summary>
     /// Resetting a pick list (the pick lists view): the positions already picked, but in no box yet, go back to stock out of
-    /// the receipt reserved for them, through the record layer (faked connection).
+    /// the receipt reserved for them, through the record layer (faked connection); the problem resolution of a pick lists the
+    /// positions it books back.
     /// </summary>
     [TestFixture]
     public class PickBackToStockTests
@@ -93,6 +94,20 @@ namespace WMS.Tests
             Assert.That(positionen.Count, Is.EqualTo(1));
 
             Assert.Throws<ArgumentException>(() => positionen.fillByStatus(2, 10, "= 10 OR 1 ="));
+        }
+
+        [Test]
+        public void TheProblemResolution_ListsThePicksOfItsBoxAndBatch_OnlyWhereGiven()
+        {
+            new cylatroPicklisteposList().fillListPickBackToStock(2, 1, 5, 30, 40, 9, "", "CH-7", 0);
+            new cylatroPicklisteposList().fillListPickBackToStock(2, 1, 5, 20, 40, 0, new DateTime(2027, 12, 31).ToString(), "", 3);
+
+            var lAbfragen = fake.Sent("SELECT Pos.*, tArtikel.cArtNr");
+            Assert.That(lAbfragen.Count, Is.EqualTo(2));
+            Assert.That(new[] { lAbfragen[0]["@kLHM"], lAbfragen[0]["@cChargenNr"], lAbfragen[0]["@dMHD"], lAbfragen[0]["@kWarenLagerPlatz"] },
+                Is.EqualTo(new object[] { 9, "CH-7", DBNull.Value, 0 }));
+            Assert.That(new[] { lAbfragen[1]["@kLHM"], lAbfragen[1]["@cChargenNr"], lAbfragen[1]["@dMHD"], lAbfragen[1]["@kWarenLagerPlatz"] },
+                Is.EqualTo(new object[] { 0, "", new DateTime(2027, 12, 31), 3 }));
         }
     }
 }

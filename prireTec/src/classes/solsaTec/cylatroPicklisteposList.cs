@@ -383,6 +383,30 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Die Positionen der Pickliste.</summary>
+        /// <summary>
+        /// Füllt die Liste mit den Positionen der Pickliste im Lager, die die Problemlösung eines Picks zurück an einen Platz bucht
+        /// oder ausbucht: des Artikels und Auftrags im Stand <paramref name="nStatus"/>; wo angegeben (über 0, nicht leer) nur die
+        /// in der Box, auf dem Platz und mit dem MHD und der Charge ihres Wareneingangs. Dazu die Artikelnummer (cArtNr) und der
+        /// Platz, von dem gepickt wurde (cWarenlagerPlatzUrsprung).
+        /// </summary>
+        public void fillListPickBackToStock(int kPickliste, int kWarenLager, int kArtikel, int nStatus, int kBestellung, int kLHM, string dMHD,
+            string cChargenNr, int kWarenLagerPlatz)
+        {
+            System.DateTime dDatum;
+            bool bMHD = System.DateTime.TryParse(dMHD, out dDatum) && dDatum > System.DateTime.MinValue;
+            fillListFromDB("SELECT Pos.*, tArtikel.cArtNr, tWarenLagerPlatz.cName AS cWarenlagerPlatzUrsprung FROM tPicklistePos Pos " +
+                "JOIN tPickliste ON tPickliste.kPickliste = Pos.kPickliste JOIN tArtikel ON tArtikel.kArtikel = Pos.kArtikel " +
+                "LEFT JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = Pos.kWarenLagerPlatz " +
+                "LEFT JOIN tWarenLagerEingang Eingang ON Eingang.kWarenLagerEingang = Pos.kWarenlagereingang " +
+                "WHERE Pos.kPickliste = @kPickliste AND tPickliste.kWarenLager = @kWarenLager AND Pos.kArtikel = @kArtikel AND Pos.nStatus = @nStatus " +
+                "AND Pos.kBestellung = @kBestellung AND (@kLHM = 0 OR Eingang.kLHM = @kLHM) AND (@kWarenLagerPlatz = 0 OR Pos.kWarenLagerPlatz = @kWarenLagerPlatz) " +
+                "AND (@cChargenNr = '' OR Eingang.cChargenNr = @cChargenNr) AND (@dMHD IS NULL OR CONVERT(DATE, Eingang.dMHD) = @dMHD) ORDER BY Pos.kPicklistePos", true,
+                new pelriTix("@kPickliste", kPickliste), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kArtikel", kArtikel),
+                new pelriTix("@nStatus", nStatus), new pelriTix("@kBestellung", kBestellung), new pelriTix("@kLHM", kLHM),
+                new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz), new pelriTix("@cChargenNr", (cChargenNr ?? "").Trim()),
+                new pelriTix("@dMHD", bMHD ? (object)dDatum.Date : System.DBNull.Value));
+        }
+
         public static cylatroPicklisteposList FindByPickliste(int kPickliste)
         {
             var lListe = new cylatroPicklisteposList();
