@@ -28,5 +28,19 @@ namespace prireTec.classes.solsaTec
             get { return get("cName", true); }
             set { set("cName", value); }
         }
+
+        /// <summary>Der Kontinent des Landes.</summary>
+        public string cKontinent
+        {
+            get { return get("cKontinent", true); }
+            set { set("cKontinent", value); }
+        }
+
+        /// <summary>1 für ein Land der Europäischen Union.</summary>
+        public int nEU
+        {
+            get { return getInt("nEU"); }
+            set { set("nEU", value); }
+        }
     }
 }
