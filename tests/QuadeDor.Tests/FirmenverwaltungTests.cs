@@ -47,6 +47,12 @@ namespace QuadeDor.Tests
                     return Firmen();
                 if (sql.StartsWith("INSERT INTO tFirma "))
                     return drariLin.Tests.FakeConnection.Row("kFirma", 4);
+                if (sql.StartsWith("SELECT * FROM tFirmaUStIdNr WHERE kFirma") && (int)parameters["@kFirma"] == 1)
+                    return UstIdNummern(new object[] { 5, 1, "DE", "DE123", 0 }, new object[] { 6, 1, "AT", "ATU456", 1 });
+                if (sql == "SELECT TOP 0 * FROM tFirmaUStIdNr")
+                    return UstIdNummern();
+                if (sql.StartsWith("INSERT INTO tFirmaUStIdNr "))
+                    return drariLin.Tests.FakeConnection.Row("kFirmaUStIdNr", 9);
                 if (sql.StartsWith("SELECT * FROM ebay_user WHERE kFirma") && (int)parameters["@kFirma"] == 2)
                     return drariLin.Tests.FakeConnection.Row("kEbayUser", 7, "kFirma", 2, "cName", "beta-shop");
                 return null;
@@ -74,6 +80,19 @@ namespace QuadeDor.Tests
             tabelle.Columns.Add("cName", typeof(string));
             tabelle.Columns.Add("cOrt", typeof(string));
             tabelle.Columns.Add("cAktiv", typeof(string));
+            foreach (var zeile in zeilen)
+                tabelle.Rows.Add(zeile);
+            return tabelle;
+        }
+
+        private static DataTable UstIdNummern(params object[][] zeilen)
+        {
+            var tabelle = new DataTable();
+            tabelle.Columns.Add("kFirmaUStIdNr", typeof(int));
+            tabelle.Columns.Add("kFirma", typeof(int));
+            tabelle.Columns.Add("cLandISO", typeof(string));
+            tabelle.Columns.Add("cUStId", typeof(string));
+            tabelle.Columns.Add("bAuchAlsVersandlandBetrachten", typeof(int));
             foreach (var zeile in zeilen)
                 tabelle.Rows.Add(zeile);
             return tabelle;
@@ -166,6 +185,29 @@ namespace QuadeDor.Tests
             Assert.That(controller.Firmen.Select(f => f.cName), Is.EqualTo(new[] { "Alpha", "Beta", "Gamma" }));
             _meldungen.Received(1).ShowMessage(Arg.Any<string>(), null, MessageBoxButton.OK, MessageBoxIcon.Error, false);
             Assert.That(_fake.Statements.Where(s => !s.Key.StartsWith("SELECT")), Is.Empty);
+        }
+    
+        [Test]
+        public void FirmenVerwaltung_SavesTheVatIdsPerCompany_ANewCompanysUnderItsNewKey_AndDeletesARemovedOne_ButNoEmptyNumber()
+        {
+            var controller = new FirmenVerwaltungController(_meldungen);
+            controller.Laden();
+            var alpha = controller.Firmen[0];
+            var nummern = controller.UstIdNummern(alpha);
+            nummern[0].Nummer = "";
+            controller.UstIdNummerLoeschen(alpha, nummern[1]);
+            controller.UstIdNummerHinzufuegen(alpha, "FR", "FR789", true);
+            var neu = controller.Anlegen();
+            controller.UstIdNummerHinzufuegen(neu, "NL", "NL321", false);
+            controller.Speichern();
+
+            Assert.That(nummern.Select(n => n.Nummer), Is.EqualTo(new[] { "DE123", "FR789" }));
+            _meldungen.Received(1).ShowMessage(Arg.Any<string>(), false);
+            Assert.That(_fake.Sent("DELETE FROM tFirmaUStIdNr").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 6 }));
+            Assert.That(_fake.Sent("UPDATE tFirmaUStIdNr"), Is.Empty);
+            var eingefuegt = _fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO tFirmaUStIdNr ")).Select(s => s.Value.Values.ToList()).ToList();
+            Assert.That(eingefuegt.Select(werte => werte.Contains(1) && werte.Contains("FR789")), Is.EqualTo(new[] { true, false }));
+            Assert.That(eingefuegt.Select(werte => werte.Contains(4) && werte.Contains("NL321")), Is.EqualTo(new[] { false, true }));
         }
     }
 }

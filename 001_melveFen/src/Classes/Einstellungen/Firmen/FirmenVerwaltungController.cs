@@ -4,6 +4,7 @@ using System.Linq;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using melveFen.Forms.Einstellungen.Firmen;
+using melveFen.Forms.Einstellungen.Firmen.ViewModels;
 using melveFen.Forms.Einstellungen.Resources;
 using prireTec.classes.solsaTec;
 using talteNor.Actions;
@@ -13,12 +14,15 @@ namespace melveFen.Classes.Einstellungen.Firmen
     /// <summary>
     /// The company management (tFirma): the active companies in <see cref="FirmenverwaltungForm" />; a company is added,
     /// removed through the first commit's <see cref="FirmaLoeschenGuard" /> (a saved one is set inactive on save, not
-    /// deleted) and edited; Speichern writes the changed ones.
+    /// deleted) and edited, with its VAT ids (tFirmaUStIdNr) in the first commit's <see cref="UstIdNummernListViewModel" />;
+    /// Speichern writes the changed ones.
     /// </summary>
     public class FirmenVerwaltungController
     {
         private readonly FirmaLoeschenGuard _loeschenGuard;
         private readonly List<cylatroFirma> _deaktivierte = new List<cylatroFirma>();
+        private readonly Dictionary<cylatroFirma, BindingList<UstIdNummernListViewModel>> _ustIdNummern = new Dictionary<cylatroFirma, BindingList<UstIdNummernListViewModel>>();
+        private readonly List<cylatroFirmaustidnr> _geloeschteUstIdNummern = new List<cylatroFirmaustidnr>();
 
         public FirmenVerwaltungController(IMessageWindowService messageWindowService)
         {
@@ -41,6 +45,8 @@ namespace melveFen.Classes.Einstellungen.Firmen
         public void Laden()
         {
             _deaktivierte.Clear();
+            _ustIdNummern.Clear();
+            _geloeschteUstIdNummern.Clear();
             Firmen.Clear();
             foreach (var firma in cylatroFirmaList.FindByAktiv(true))
             {
@@ -71,7 +77,39 @@ namespace melveFen.Classes.Einstellungen.Firmen
             });
         }
 
-        /// <summary>Sets the removed saved companies inactive and writes the new and changed ones.</summary>
+        /// <summary>The company's VAT ids, read once.</summary>
+        public BindingList<UstIdNummernListViewModel> UstIdNummern(cylatroFirma firma)
+        {
+            if (!_ustIdNummern.TryGetValue(firma, out var nummern))
+            {
+                var gespeicherte = firma.kFirma > 0 ? cylatroFirmaustidnrList.FindByFirma(firma.kFirma).ToList() : new List<cylatroFirmaustidnr>();
+                gespeicherte.ForEach(nummer => nummer.FilledFromDB = true);
+                nummern = new BindingList<UstIdNummernListViewModel>(gespeicherte.Select(nummer => new UstIdNummernListViewModel(nummer)).ToList());
+                _ustIdNummern[firma] = nummern;
+            }
+
+            return nummern;
+        }
+
+        public void UstIdNummerHinzufuegen(cylatroFirma firma, string cLandISO, string cUStId, bool auchAlsVersandland)
+        {
+            UstIdNummern(firma).Add(new UstIdNummernListViewModel(new cylatroFirmaustidnr
+            {
+                kFirma = firma.kFirma, cLandISO = cLandISO, cUStId = cUStId, bAuchAlsVersandlandBetrachten = auchAlsVersandland,
+            }));
+        }
+
+        /// <summary>Removes the VAT id (a saved one is deleted on save).</summary>
+        public void UstIdNummerLoeschen(cylatroFirma firma, UstIdNummernListViewModel nummer)
+        {
+            UstIdNummern(firma).Remove(nummer);
+            if (nummer.Firmaustidnr.kFirmaUStIdNr > 0)
+            {
+                _geloeschteUstIdNummern.Add(nummer.Firmaustidnr);
+            }
+        }
+
+        /// <summary>Sets the removed saved companies inactive and writes the new and changed ones with their VAT ids.</summary>
         public void Speichern()
         {
             foreach (var firma in _deaktivierte)
@@ -85,7 +123,29 @@ namespace melveFen.Classes.Einstellungen.Firmen
                 firma.saveInDB();
             }
 
+            foreach (var nummer in _geloeschteUstIdNummern)
+            {
+                nummer.deleteInDB();
+            }
+
+            foreach (var firma in Firmen.Where(_ustIdNummern.ContainsKey))
+            {
+                foreach (var nummer in _ustIdNummern[firma].Select(zeile => zeile.Firmaustidnr))
+                {
+                    if (nummer.kFirma != firma.kFirma)
+                    {
+                        nummer.kFirma = firma.kFirma;
+                    }
+
+                    if (nummer.HasChanged)
+                    {
+                        nummer.saveInDB();
+                    }
+                }
+            }
+
             _deaktivierte.Clear();
+            _geloeschteUstIdNummern.Clear();
         }
     }
 }

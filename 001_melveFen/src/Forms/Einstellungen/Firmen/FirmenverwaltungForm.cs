@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.Classes.Einstellungen.Firmen;
+using melveFen.Forms.Einstellungen.Firmen.ViewModels;
 using melveFen.Forms.Einstellungen.Resources;
 using prireTec.classes.solsaTec;
 using privaNix;
@@ -10,8 +11,8 @@ namespace melveFen.Forms.Einstellungen.Firmen
 {
     /// <summary>
     /// The companies' list (<see cref="FirmenEinstellungenResources" />: Firmen, Anlegen, Löschen) with the chosen
-    /// company's settings (address, contact, tax number, bank, carriers' customer numbers) as columns of tFirma;
-    /// Speichern saves through <see cref="FirmenVerwaltungController" />.
+    /// company's settings (address, contact, tax number, bank, carriers' customer numbers) as columns of tFirma and its
+    /// VAT ids per country; Speichern saves through <see cref="FirmenVerwaltungController" />.
     /// </summary>
     public class FirmenverwaltungForm : talteNor.cylatroForm.cylatroForm
     {
@@ -64,6 +65,24 @@ namespace melveFen.Forms.Einstellungen.Firmen
                 Uebernehmen();
                 _controller.Loeschen(lbFirmen.SelectedItems.Cast<cylatroFirma>().ToList());
             };
+            cbUStIdNrLand.DisplayMember = nameof(cylatroLand.cName);
+            cbUStIdNrLand.ValueMember = nameof(cylatroLand.cISO);
+            cbUStIdNrLand.DataSource = cylatroLandList.FindAll().ToList();
+            btnUStIdNrHinzufuegen.Click += (sender, e) =>
+            {
+                if (_firma != null && cbUStIdNrLand.SelectedValue is string cLandISO && tbUStIdNr.Text.Trim().Length > 0)
+                {
+                    _controller.UstIdNummerHinzufuegen(_firma, cLandISO, tbUStIdNr.Text.Trim(), chkUStIdNrVersandland.Checked);
+                    tbUStIdNr.Clear();
+                }
+            };
+            btnUStIdNrLoeschen.Click += (sender, e) =>
+            {
+                if (_firma != null && dgvUStIdNr.CurrentRow?.DataBoundItem is UstIdNummernListViewModel nummer)
+                {
+                    _controller.UstIdNummerLoeschen(_firma, nummer);
+                }
+            };
             Text = FirmenEinstellungenResources.Form_Title;
         }
 
@@ -94,7 +113,8 @@ namespace melveFen.Forms.Einstellungen.Firmen
                 pnlFelder.Controls["tb" + spalte].Text = firma?.get(spalte, true) ?? string.Empty;
             }
 
-            pnlFelder.Enabled = firma != null;
+            pnlFelder.Enabled = pnlUStIdNr.Enabled = firma != null;
+            dgvUStIdNr.DataSource = firma != null ? _controller.UstIdNummern(firma) : null;
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
@@ -119,6 +139,15 @@ namespace melveFen.Forms.Einstellungen.Firmen
         private TabControl tabControl;
         private TabPage tpFirmeneinstellungen;
         private TableLayoutPanel pnlFelder;
+        private TabPage tpUStIdNr;
+        private Panel pnlUStIdNr;
+        private DataGridView dgvUStIdNr;
+        private GroupBox gbUStIdNrNeu;
+        private ComboBox cbUStIdNrLand;
+        private TextBox tbUStIdNr;
+        private CheckBox chkUStIdNrVersandland;
+        private Button btnUStIdNrHinzufuegen;
+        private Button btnUStIdNrLoeschen;
 
         private void InitializeComponent()
         {
@@ -143,8 +172,37 @@ namespace melveFen.Forms.Einstellungen.Firmen
 
             tpFirmeneinstellungen = new TabPage(FirmenEinstellungenResources.TabPage_Firmeneinstellungen);
             tpFirmeneinstellungen.Controls.Add(pnlFelder);
+            dgvUStIdNr = new DataGridView
+            {
+                Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, Name = "dgvUStIdNr",
+            };
+            dgvUStIdNr.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(UstIdNummernListViewModel.Name), HeaderText = FirmenEinstellungenResources.UStIdNr_ListView_Column_Name, ReadOnly = true, Width = 160 });
+            dgvUStIdNr.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(UstIdNummernListViewModel.Nummer), HeaderText = FirmenEinstellungenResources.UStIdNr_ListView_Column_UmsatzsteuerIdentnummer, AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
+            dgvUStIdNr.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = nameof(UstIdNummernListViewModel.AuchAlsVersandlandBetrachten), HeaderText = FirmenEinstellungenResources.UStIdNr_ListView_Column_AuchVersandland, Width = 110 });
+            cbUStIdNrLand = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 160, Name = "cbUStIdNrLand" };
+            tbUStIdNr = new TextBox { Width = 160, Name = "tbUStIdNr" };
+            chkUStIdNrVersandland = new CheckBox { AutoSize = true, Text = FirmenEinstellungenResources.UStIdNr_CheckBox_Als_Versandland_Betrachten, Name = "chkUStIdNrVersandland" };
+            btnUStIdNrHinzufuegen = new Button { AutoSize = true, Text = FirmenEinstellungenResources.UStIdNr_Button_Hinzufuegen, Name = "btnUStIdNrHinzufuegen" };
+            btnUStIdNrLoeschen = new Button { AutoSize = true, Text = FirmenEinstellungenResources.UStIdNr_Button_Loeschen, Name = "btnUStIdNrLoeschen" };
+            var pnlUStIdNrNeu = new FlowLayoutPanel { Dock = DockStyle.Fill };
+            pnlUStIdNrNeu.Controls.Add(new Label { AutoSize = true, Text = FirmenEinstellungenResources.UStIdNr_Label_Versandland, Margin = new Padding(3, 6, 3, 3) });
+            pnlUStIdNrNeu.Controls.Add(cbUStIdNrLand);
+            pnlUStIdNrNeu.Controls.Add(new Label { AutoSize = true, Text = FirmenEinstellungenResources.UStIdNr_Label_UStIdNr, Margin = new Padding(3, 6, 3, 3) });
+            pnlUStIdNrNeu.Controls.Add(tbUStIdNr);
+            pnlUStIdNrNeu.Controls.Add(chkUStIdNrVersandland);
+            pnlUStIdNrNeu.Controls.Add(btnUStIdNrHinzufuegen);
+            pnlUStIdNrNeu.Controls.Add(btnUStIdNrLoeschen);
+            gbUStIdNrNeu = new GroupBox { Dock = DockStyle.Bottom, Height = 90, Text = FirmenEinstellungenResources.UStIdNr_GroupBox_AddNew };
+            gbUStIdNrNeu.Controls.Add(pnlUStIdNrNeu);
+            pnlUStIdNr = new Panel { Dock = DockStyle.Fill };
+            pnlUStIdNr.Controls.Add(dgvUStIdNr);
+            pnlUStIdNr.Controls.Add(gbUStIdNrNeu);
+            tpUStIdNr = new TabPage(FirmenEinstellungenResources.TabPage_UStIdNr);
+            tpUStIdNr.Controls.Add(pnlUStIdNr);
             tabControl = new TabControl { Dock = DockStyle.Fill };
             tabControl.TabPages.Add(tpFirmeneinstellungen);
+            tabControl.TabPages.Add(tpUStIdNr);
             SuspendLayout();
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
