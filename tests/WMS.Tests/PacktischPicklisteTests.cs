@@ -10,7 +10,8 @@ namespace WMS.Tests
 {
     /// <summary>
     /// The packing station finds the pick list to pack by a scan: by an article whose earlier scans narrow the lists, and the
-    /// order of a pick list that holds only one (prireTec cylatroPicklisteList, as EazyShipping2 calls it; faked connection).
+    /// order of a pick list that holds only one, and the receipts of an order taken off the list (prireTec, as EazyShipping2
+    /// calls it; faked connection).
     /// </summary>
     [TestFixture]
     public class PacktischPicklisteTests
@@ -65,6 +66,22 @@ namespace WMS.Tests
             Assert.That(cylatroPicklisteList.GetBestellungCountFromAktivPickliste("2"), Is.EqualTo(0));
             Assert.That(cylatroPicklisteList.GetBestellungCountFromAktivPickliste("Auftrag 7"), Is.EqualTo(0));
             Assert.That(fake.Statements.Count, Is.EqualTo(2));
+        }
+
+        [Test]
+        public void AnOrderTakenOffThePickList_GivesBackTheReceiptsItsPicksReserved()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT Eingang.*, Reserviert.ReservierteMenge", System.StringComparison.Ordinal)
+                && (int)parameters["@kPickliste"] == 2 && (int)parameters["@kBestellung"] == 70
+                    ? FakeConnection.Row("kWarenLagerEingang", 8, "kArtikel", 5, "kWarenLagerPlatz", 3, "ReservierteMenge", 2.0m, "cArtNr", "A-5")
+                    : null);
+            DB.Verbindung = () => fake;
+
+            var lEingaenge = new cylatroWarenlagereingangList();
+            lEingaenge.fillByPicklisteAndAuftrag(2, 70);
+
+            Assert.That(lEingaenge.Select(e => new { e.kWarenLagerPlatz, e.ReservierteMenge }), Is.EqualTo(new[] { new { kWarenLagerPlatz = 3, ReservierteMenge = 2.0m } }));
         }
     }
 }

@@ -42,6 +42,20 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>
+        /// Füllt die Liste mit den Wareneingängen, aus denen die noch nicht ausgelieferten Positionen (Status unter 40) des Auftrags
+        /// auf der Pickliste gepickt werden, je Eingang mit der darauf reservierten Menge (ReservierteMenge) und der Artikelnummer
+        /// (cArtNr): was der Packtisch auf den WE-Platz zurückbucht, wenn er den Auftrag aus der Pickliste nimmt.
+        /// </summary>
+        public void fillByPicklisteAndAuftrag(int kPickliste, int kBestellung)
+        {
+            fillListFromDB("SELECT Eingang.*, Reserviert.ReservierteMenge, tArtikel.cArtNr FROM tWarenLagerEingang Eingang " +
+                "JOIN (SELECT kWarenlagereingang, SUM(fAnzahl) AS ReservierteMenge FROM tPicklistePos WHERE kPickliste = @kPickliste " +
+                "AND kBestellung = @kBestellung AND nStatus < 40 GROUP BY kWarenlagereingang) Reserviert ON Reserviert.kWarenlagereingang = Eingang.kWarenLagerEingang " +
+                "JOIN tArtikel ON tArtikel.kArtikel = Eingang.kArtikel ORDER BY Eingang.kWarenLagerEingang", true,
+                new pelriTix("@kPickliste", kPickliste), new pelriTix("@kBestellung", kBestellung));
+        }
+
+        /// <summary>
         /// Der Bestand des Artikels auf dem Lagerplatz mit der Charge und dem MHD, wo angegeben (0: nicht auf dem Platz).
         /// </summary>
         public static decimal istArtikelAufPlatz(int kArtikel, int kWarenLagerPlatz, string cCharge, string cMHD)
