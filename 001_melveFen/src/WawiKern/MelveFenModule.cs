@@ -111,6 +111,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<ISepaTransactionIdService, melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common.SepaTransactionIdService>();
             // The program's messages between its windows (a saved payment provider, …).
             typeRegistrar.RegisterTypeInstance<Easy.MessageHub.IMessageHub, Easy.MessageHub.MessageHub>();
+            // The deletion of articles (the article delete dialog, the item conditions' check).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.DeleteArtikel.IArtikelDeleteService, melveFen.Forms.ArtikelLoeschen.ArtikelDeleteService>();
         }
 
         /// <summary>

@@ -89,6 +89,17 @@ namespace prireTec.classes.solsaTec
         }
 
 
+        /// <summary>
+        /// Die Ereignisse an einem Artikel, die an die Empfänger (Workflows) gehen: 1 und 2 sendet der Abgleich für einen
+        /// neuen und einen geänderten Artikel; die Nummer des gelöschten ist gewählt.
+        /// </summary>
+        public enum ArtikelEvents
+        {
+            OnAdd = 1,
+            OnUpdate = 2,
+            OnDelete = 3
+        }
+
         /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
         public jallaZa(long kArtikel)
             : this()
