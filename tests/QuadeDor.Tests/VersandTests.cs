@@ -247,5 +247,14 @@ namespace QuadeDor.Tests
             Assert.That(worker.IsRunning, Is.False);
             Assert.That(fake.Sent("SELECT * FROM Shipping.tPackage WHERE kPackageServer")[0]["@kPackageServer"], Is.EqualTo(0));
         }
+
+        [Test]
+        public void CYLATRO_VersandBoxenWarenlagerPruefen_ChecksTheBoxesOfTheOrder_OnTheDatabase()
+        {
+            int result = new CQuadeDor().CYLATRO_VersandBoxenWarenlagerPruefen("srv", "eazybusiness", "sa", "x", 1, 4711);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(fake.Sent("EXEC dbo.spVersandBoxenWarenlagerPruefen").Single()["@kBestellung"], Is.EqualTo(4711));
+        }
     }
 }
