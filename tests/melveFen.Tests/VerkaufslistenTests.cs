@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
+using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
 using melveFen.Classes.ListView;
 using NSubstitute;
 using prireTec.Collections;
@@ -133,6 +134,21 @@ namespace melveFen.Tests
                     Assert.That(positionen.SelectedItem.NodeId, Is.EqualTo(4));
                 }
             }
+        }
+
+        [Test]
+        public void Stornobeleg_ShowsItsCountriesByTheirIsoCodesName_ElseTheStoredOne()
+        {
+            var deutschland = Substitute.For<ICountry>();
+            deutschland.DisplayName.Returns("Deutschland");
+            var laender = Substitute.For<ICountryService>();
+            laender.GetCountryByIso2("DE", null).Returns(deutschland);
+            laender.GetCountryByIso2("XX", null).Returns((ICountry)null);
+
+            var beleg = new StornobelegViewModel(new StornobelegBase { Id = 4, LieferadresseLandIso = "DE", LieferadresseLand = "Germany", RechnungsadresseLandIso = "XX", RechnungsadresseLand = "Atlantis" }, laender);
+
+            Assert.That(beleg.LieferadresseLand, Is.EqualTo("Deutschland"));
+            Assert.That(beleg.RechnungsadresseLand, Is.EqualTo("Atlantis"));
         }
 
         [Test]

@@ -7,7 +7,6 @@ using prireTec.BusinessLayer.Verkaufsverwaltung.Stornobelegliste;
 using prireTec.classes.solsaTec;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
-using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization.Basedata;
 
 namespace melveFen.Forms.Verkaufsverwaltung.Stornobelegliste.Models
 {
