@@ -7,7 +7,9 @@ using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
 using melveFen.Classes.ListView;
 using NSubstitute;
 using prireTec.Collections;
+using melveFen.Forms.Verkaufsverwaltung.Abonnementliste.Models;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
+using prireTec.BusinessLayer.Verkaufsverwaltung.Abonnementliste;
 using melveFen.Forms.Verkaufsverwaltung.Stornobelegliste.Models;
 using prireTec.BusinessLayer.Verkaufsverwaltung.Stornobelegliste;
 using prireTec.BusinessLayer.Verkaufsverwaltung.ExterneRechnungsliste;
@@ -149,6 +151,18 @@ namespace melveFen.Tests
 
             Assert.That(beleg.LieferadresseLand, Is.EqualTo("Deutschland"));
             Assert.That(beleg.RechnungsadresseLand, Is.EqualTo("Atlantis"));
+        }
+
+        [Test]
+        public void Abonnement_RoundsItsNetAndGrossValueToFiveRappenOnlyWithTheRounding_AndNeverItsShippingCountrysValue()
+        {
+            var abonnement = new AbonnementBase { Id = 8, AuftragswertNetto = 10.024m, AuftragswertBrutto = 11.93m, AuftragswertVersandland = 11.93m };
+
+            var gerundet = new AbonnementViewModel(abonnement, true);
+            var ungerundet = new AbonnementViewModel(abonnement, false);
+
+            Assert.That(new[] { gerundet.AuftragswertNetto, gerundet.AuftragswertBrutto, gerundet.AuftragswertVersandland }, Is.EqualTo(new[] { 10.00m, 11.95m, 11.93m }));
+            Assert.That(new[] { ungerundet.AuftragswertNetto, ungerundet.AuftragswertBrutto }, Is.EqualTo(new[] { 10.024m, 11.93m }));
         }
 
         [Test]

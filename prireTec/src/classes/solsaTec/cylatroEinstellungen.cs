@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 
 namespace prireTec.classes.solsaTec
@@ -13,6 +14,14 @@ namespace prireTec.classes.solsaTec
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Rundet einen Betrag auf 5 Rappen (0,05), wenn die Rappenrundung gilt, sonst bleibt er, wie er ist.
+        /// </summary>
+        public static decimal RoundTo05IfRequired(decimal betrag, bool rappenrundung)
+        {
+            return rappenrundung ? Math.Round(betrag * 20m, MidpointRounding.AwayFromZero) / 20m : betrag;
+        }
 
         public int kEinstellungen
         {

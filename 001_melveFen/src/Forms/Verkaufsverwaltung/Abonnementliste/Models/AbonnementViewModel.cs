@@ -10,7 +10,6 @@ using prireTec.BusinessLayer.Verkaufsverwaltung.Abonnementliste;
 using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.Keys;
 using System.Windows.Forms;
-using CYLATRO.Wawi.Mvvm.ViewModel;
 
 namespace melveFen.Forms.Verkaufsverwaltung.Abonnementliste.Models
 {
