@@ -382,7 +382,6 @@ namespace prireTec.classes.solsaTec
             return lPicks;
         }
 
-        /// <summary>Die Positionen der Pickliste.</summary>
         /// <summary>
         /// Füllt die Liste mit den Positionen der Pickliste im Lager, die die Problemlösung eines Picks zurück an einen Platz bucht
         /// oder ausbucht: des Artikels und Auftrags im Stand <paramref name="nStatus"/>; wo angegeben (über 0, nicht leer) nur die
@@ -407,6 +406,7 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@dMHD", bMHD ? (object)dDatum.Date : System.DBNull.Value));
         }
 
+        /// <summary>Die Positionen der Pickliste.</summary>
         public static cylatroPicklisteposList FindByPickliste(int kPickliste)
         {
             var lListe = new cylatroPicklisteposList();
