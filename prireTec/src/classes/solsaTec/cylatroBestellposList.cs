@@ -6,6 +6,23 @@ namespace prireTec.classes.solsaTec
     public class cylatroBestellposList : cylatroObjectList<cylatroBestellpos>
     {
         /// <summary>
+        /// Die Auftragspositionen, deren Artikel die Retoure zurückbringt (über die Lieferscheinpositionen ihrer Positionen), in der
+        /// Reihenfolge der Retoure: Position, Stückliste, Bezeichnung (cString) und Preise der Auftragsposition, die retournierte
+        /// Menge (fAnzahl), der Artikel mit Vaterartikel, Artikelnummer und ob er teilbar ist (cTeilbar).
+        /// </summary>
+        public static cylatroBestellposList GetAllFromRetoure(int kRMRetoure)
+        {
+            var lPositionen = new cylatroBestellposList();
+            lPositionen.fillListFromDB("SELECT tbestellpos.kBestellPos, tbestellpos.kBestellStueckliste, tbestellpos.cString, tbestellpos.fVKPreis, tbestellpos.fVKNetto, " +
+                "tbestellpos.fRabatt, tRMRetourePos.fAnzahl, tArtikel.kArtikel, tArtikel.kVaterArtikel, tArtikel.cArtNr, tArtikel.cTeilbar FROM tRMRetourePos " +
+                "JOIN tLieferscheinPos ON tLieferscheinPos.kLieferscheinPos = tRMRetourePos.kLieferscheinPos " +
+                "JOIN tbestellpos ON tbestellpos.kBestellPos = tLieferscheinPos.kBestellPos " +
+                "JOIN tArtikel ON tArtikel.kArtikel = tbestellpos.tArtikel_kArtikel " +
+                "WHERE tRMRetourePos.kRMRetoure = @kRMRetoure ORDER BY tRMRetourePos.kRMRetourePos", true, new pelriTix("@kRMRetoure", kRMRetoure));
+            return lPositionen;
+        }
+
+        /// <summary>
         /// Die Artikelpositionen des Auftrags, die nicht auf der Pickliste stehen (die der Packtisch nicht liefern kann),
         /// mit Artikelnummer (cArtNr) und Name (cName) des Artikels, in der Reihenfolge des Auftrags.
         /// </summary>
