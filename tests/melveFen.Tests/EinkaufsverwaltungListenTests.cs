@@ -4,12 +4,14 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
+using melveFen.Classes.CustomQueryOverview;
 using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Models;
 using melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Forms;
+using NSubstitute;
 using NUnit.Framework;
 using prireTec.BusinessLayer;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste;
@@ -239,6 +241,46 @@ namespace melveFen.Tests
                 control.ActionStandardLieferantSetzten.Fire();
 
                 Assert.That(erhalten.Select(artikel => artikel.ArtikelId), Is.EqualTo(new[] { 6 }));
+            }
+        }
+
+        [Test]
+        public void EinkaufskategorienControl_PlacesCustomListsUnderTheirGroup_AndItsLayoutRestoresNestedNodes()
+        {
+            var erinnerungsliste = Substitute.For<ICustomQueryOverview>();
+            erinnerungsliste.Name.Returns("Mahnliste");
+            erinnerungsliste.Gruppe.Returns(-5);
+            var ohneGruppe = Substitute.For<ICustomQueryOverview>();
+            ohneGruppe.Name.Returns("Ohne Gruppe");
+            ohneGruppe.Gruppe.Returns(-9);
+            using (var form = new Form())
+            {
+                var kategorien = new melveFen.Forms.Einkaufsverwaltung.Forms.EinkaufskategorienControl { Dock = DockStyle.Left };
+                var wiederhergestellt = new melveFen.Forms.Einkaufsverwaltung.Forms.EinkaufskategorienControl { Dock = DockStyle.Right };
+                form.Controls.Add(kategorien);
+                form.Controls.Add(wiederhergestellt);
+                form.Show();
+                kategorien.InitializeCustomListViews(new[] { erinnerungsliste, ohneGruppe });
+                wiederhergestellt.InitializeCustomListViews(new[] { erinnerungsliste, ohneGruppe });
+                var baum = kategorien.Controls.Find("kategorienTree", true).OfType<TreeView>().Single();
+
+                var knoten = baum.Nodes.Find("BestellungenNodeRueckstandserinnerungen_CustomQuery_1", true).Single();
+                Assert.That(new[] { knoten.Text, knoten.Parent.Name, knoten.Parent.Parent.Name }, Is.EqualTo(new[] { "Mahnliste", "BestellungenNodeRueckstandserinnerungen", "BestellungenNodeAlle" }));
+                Assert.That(baum.Nodes.Find("BestellungenNodeRueckstandserinnerungen_CustomQuery_2", true), Is.Empty);
+
+                EventArgs gewaehlt = null;
+                kategorien.SelectionChanged += (sender, e) => gewaehlt = e;
+                baum.SelectedNode = knoten;
+                Assert.That(new object[] { gewaehlt != null, kategorien.Kategorie, kategorien.CustomListView }, Is.EqualTo(new object[] { true, Einkaufskategorie.CustomListView, erinnerungsliste }));
+
+                knoten.Parent.Collapse();
+                var wiederBaum = wiederhergestellt.Controls.Find("kategorienTree", true).OfType<TreeView>().Single();
+                wiederBaum.ExpandAll();
+                ((CYLATRO.Framework.Core.Tools.Serialization.Layout.ILayoutSerializableByData<melveFen.Forms.NodeStatusList>)wiederhergestellt).Data =
+                    ((CYLATRO.Framework.Core.Tools.Serialization.Layout.ILayoutSerializableByData<melveFen.Forms.NodeStatusList>)kategorien).Data;
+
+                Assert.That(wiederBaum.Nodes["BestellungenNodeAlle"].IsExpanded, Is.True);
+                Assert.That(wiederBaum.Nodes["BestellungenNodeAlle"].Nodes["BestellungenNodeRueckstandserinnerungen"].IsExpanded, Is.False);
             }
         }
 

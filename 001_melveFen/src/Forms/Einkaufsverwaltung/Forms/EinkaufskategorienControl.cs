@@ -16,8 +16,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Forms
     using privaNix;
 
     using lanvaFen.Image;
-    using lanvaFen.Serialization;
-    using lanvaFen.Serialization.Layout;
+    using CYLATRO.Framework.Core.Tools.Serialization.Layout;
 
     [ToolboxItem(false)]
     public class EinkaufskategorienControl : cylatroUserControl, ILayoutSerializableByData<NodeStatusList>
@@ -226,7 +225,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Forms
             // Walks the path one segment at a time from the root collection. Any segment that
             // cannot be found ends the search with null, so a stale or renamed entry is ignored
             // rather than throwing.
-            var items = path.Split('.');
+            var items = path.Split('\\');
             TreeNode node = null;
 
             foreach (var item in items)
