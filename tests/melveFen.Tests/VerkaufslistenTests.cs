@@ -3,10 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
+using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
 using melveFen.Classes.ListView;
 using NSubstitute;
 using prireTec.Collections;
+using melveFen.Forms.Verkaufsverwaltung.Abonnementliste.Models;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
+using prireTec.BusinessLayer.Verkaufsverwaltung.Abonnementliste;
 using melveFen.Forms.Verkaufsverwaltung.Stornobelegliste.Models;
 using prireTec.BusinessLayer.Verkaufsverwaltung.Stornobelegliste;
 using prireTec.BusinessLayer.Verkaufsverwaltung.ExterneRechnungsliste;
@@ -133,6 +136,33 @@ namespace melveFen.Tests
                     Assert.That(positionen.SelectedItem.NodeId, Is.EqualTo(4));
                 }
             }
+        }
+
+        [Test]
+        public void Stornobeleg_ShowsItsCountriesByTheirIsoCodesName_ElseTheStoredOne()
+        {
+            var deutschland = Substitute.For<ICountry>();
+            deutschland.DisplayName.Returns("Deutschland");
+            var laender = Substitute.For<ICountryService>();
+            laender.GetCountryByIso2("DE", null).Returns(deutschland);
+            laender.GetCountryByIso2("XX", null).Returns((ICountry)null);
+
+            var beleg = new StornobelegViewModel(new StornobelegBase { Id = 4, LieferadresseLandIso = "DE", LieferadresseLand = "Germany", RechnungsadresseLandIso = "XX", RechnungsadresseLand = "Atlantis" }, laender);
+
+            Assert.That(beleg.LieferadresseLand, Is.EqualTo("Deutschland"));
+            Assert.That(beleg.RechnungsadresseLand, Is.EqualTo("Atlantis"));
+        }
+
+        [Test]
+        public void Abonnement_RoundsItsNetAndGrossValueToFiveRappenOnlyWithTheRounding_AndNeverItsShippingCountrysValue()
+        {
+            var abonnement = new AbonnementBase { Id = 8, AuftragswertNetto = 10.024m, AuftragswertBrutto = 11.93m, AuftragswertVersandland = 11.93m };
+
+            var gerundet = new AbonnementViewModel(abonnement, true);
+            var ungerundet = new AbonnementViewModel(abonnement, false);
+
+            Assert.That(new[] { gerundet.AuftragswertNetto, gerundet.AuftragswertBrutto, gerundet.AuftragswertVersandland }, Is.EqualTo(new[] { 10.00m, 11.95m, 11.93m }));
+            Assert.That(new[] { ungerundet.AuftragswertNetto, ungerundet.AuftragswertBrutto }, Is.EqualTo(new[] { 10.024m, 11.93m }));
         }
 
         [Test]
