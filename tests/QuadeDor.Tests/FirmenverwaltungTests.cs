@@ -53,6 +53,12 @@ namespace QuadeDor.Tests
                     return UstIdNummern();
                 if (sql.StartsWith("INSERT INTO tFirmaUStIdNr "))
                     return drariLin.Tests.FakeConnection.Row("kFirmaUStIdNr", 9);
+                if (sql.StartsWith("SELECT * FROM tFirmaMailEinstellung WHERE") && (int)parameters["@pk0"] == 1)
+                    return drariLin.Tests.FakeConnection.Row("kFirma", 1, "cMailAdresse", "info@alpha.de", "cSMTPServer", "smtp.alpha.de", "nPort", 25, "nSecure", 0);
+                if (sql == "SELECT TOP 0 * FROM tFirmaMailEinstellung")
+                    return drariLin.Tests.FakeConnection.Row("kFirma", 0, "cMailAdresse", "", "cBCC", "", "cSMTPServer", "", "nPort", 0, "nSecure", 0, "cBenutzerName", "", "cPass", "");
+                if (sql.StartsWith("SELECT COUNT(*) FROM tFirmaMailEinstellung"))
+                    return drariLin.Tests.FakeConnection.Row("n", (int)parameters["@pk0"] == 1 ? 1 : 0);
                 if (sql.StartsWith("SELECT * FROM ebay_user WHERE kFirma") && (int)parameters["@kFirma"] == 2)
                     return drariLin.Tests.FakeConnection.Row("kEbayUser", 7, "kFirma", 2, "cName", "beta-shop");
                 return null;
@@ -208,6 +214,23 @@ namespace QuadeDor.Tests
             var eingefuegt = _fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO tFirmaUStIdNr ")).Select(s => s.Value.Values.ToList()).ToList();
             Assert.That(eingefuegt.Select(werte => werte.Contains(1) && werte.Contains("FR789")), Is.EqualTo(new[] { true, false }));
             Assert.That(eingefuegt.Select(werte => werte.Contains(4) && werte.Contains("NL321")), Is.EqualTo(new[] { false, true }));
+        }
+    
+        [Test]
+        public void FirmenVerwaltung_SavesTheMailSettingsOfACompany_ButWritesNoneForACompanyThatSendsWithTheGlobalOnes()
+        {
+            var controller = new FirmenVerwaltungController(_meldungen);
+            controller.Laden();
+            controller.MailEinstellung(controller.Firmen[0]).cSMTPServer = "mail.alpha.de";
+            controller.MailEinstellung(controller.Firmen[1]);
+            var neu = controller.Anlegen();
+            controller.MailEinstellung(neu).cSMTPServer = "smtp.neu.de";
+            controller.Speichern();
+
+            Assert.That(_fake.Sent("UPDATE tFirmaMailEinstellung SET").Select(p => p.Values.Contains("mail.alpha.de") && p["@pk0"].Equals(1)), Is.EqualTo(new[] { true }));
+            Assert.That(_fake.Inserted("tFirmaMailEinstellung", "kFirma"), Is.EqualTo(4));
+            Assert.That(_fake.Inserted("tFirmaMailEinstellung", "cSMTPServer"), Is.EqualTo("smtp.neu.de"));
+            Assert.That(_fake.Sent("INSERT INTO tFirmaMailEinstellung").Count, Is.EqualTo(1));
         }
     }
 }

@@ -14,8 +14,8 @@ namespace melveFen.Classes.Einstellungen.Firmen
     /// <summary>
     /// The company management (tFirma): the active companies in <see cref="FirmenverwaltungForm" />; a company is added,
     /// removed through the first commit's <see cref="FirmaLoeschenGuard" /> (a saved one is set inactive on save, not
-    /// deleted) and edited, with its VAT ids (tFirmaUStIdNr) in the first commit's <see cref="UstIdNummernListViewModel" />;
-    /// Speichern writes the changed ones.
+    /// deleted) and edited, with its VAT ids (tFirmaUStIdNr) in the first commit's <see cref="UstIdNummernListViewModel" />
+    /// and its mail settings (tFirmaMailEinstellung, which the mail sending reads); Speichern writes the changed ones.
     /// </summary>
     public class FirmenVerwaltungController
     {
@@ -23,6 +23,7 @@ namespace melveFen.Classes.Einstellungen.Firmen
         private readonly List<cylatroFirma> _deaktivierte = new List<cylatroFirma>();
         private readonly Dictionary<cylatroFirma, BindingList<UstIdNummernListViewModel>> _ustIdNummern = new Dictionary<cylatroFirma, BindingList<UstIdNummernListViewModel>>();
         private readonly List<cylatroFirmaustidnr> _geloeschteUstIdNummern = new List<cylatroFirmaustidnr>();
+        private readonly Dictionary<cylatroFirma, cylatroFirmamaileinstellung> _mailEinstellungen = new Dictionary<cylatroFirma, cylatroFirmamaileinstellung>();
 
         public FirmenVerwaltungController(IMessageWindowService messageWindowService)
         {
@@ -47,6 +48,7 @@ namespace melveFen.Classes.Einstellungen.Firmen
             _deaktivierte.Clear();
             _ustIdNummern.Clear();
             _geloeschteUstIdNummern.Clear();
+            _mailEinstellungen.Clear();
             Firmen.Clear();
             foreach (var firma in cylatroFirmaList.FindByAktiv(true))
             {
@@ -99,6 +101,18 @@ namespace melveFen.Classes.Einstellungen.Firmen
             }));
         }
 
+        /// <summary>The company's mail settings, read once; a new one until it has them.</summary>
+        public cylatroFirmamaileinstellung MailEinstellung(cylatroFirma firma)
+        {
+            if (!_mailEinstellungen.TryGetValue(firma, out var einstellung))
+            {
+                einstellung = (firma.kFirma > 0 ? cylatroFirmamaileinstellung.FetchSingle(firma.kFirma) : null) ?? new cylatroFirmamaileinstellung();
+                _mailEinstellungen[firma] = einstellung;
+            }
+
+            return einstellung;
+        }
+
         /// <summary>Removes the VAT id (a saved one is deleted on save).</summary>
         public void UstIdNummerLoeschen(cylatroFirma firma, UstIdNummernListViewModel nummer)
         {
@@ -141,6 +155,17 @@ namespace melveFen.Classes.Einstellungen.Firmen
                     {
                         nummer.saveInDB();
                     }
+                }
+            }
+
+            // A company without mail settings of its own sends with the global ones: an untouched empty one is not written.
+            foreach (var firma in Firmen.Where(_mailEinstellungen.ContainsKey))
+            {
+                var einstellung = _mailEinstellungen[firma];
+                if (einstellung.HasChanged && (einstellung.FilledFromDB || einstellung.cSMTPServer.Length > 0 || einstellung.cMailAdresse.Length > 0))
+                {
+                    einstellung.kFirma = firma.kFirma;
+                    einstellung.saveInDB();
                 }
             }
 

@@ -12,7 +12,7 @@ namespace melveFen.Forms.Einstellungen.Firmen
     /// <summary>
     /// The companies' list (<see cref="FirmenEinstellungenResources" />: Firmen, Anlegen, Löschen) with the chosen
     /// company's settings (address, contact, tax number, bank, carriers' customer numbers) as columns of tFirma and its
-    /// VAT ids per country; Speichern saves through <see cref="FirmenVerwaltungController" />.
+    /// VAT ids per country and mail settings; Speichern saves through <see cref="FirmenVerwaltungController" />.
     /// </summary>
     public class FirmenverwaltungForm : talteNor.cylatroForm.cylatroForm
     {
@@ -39,6 +39,16 @@ namespace melveFen.Forms.Einstellungen.Firmen
             (FirmenEinstellungenResources.Firmeneinstellungen_Label_Bic, "cBIC"),
             (FirmenEinstellungenResources.Firmeneinstellungen_Label_Intraship_KundenNr, "cIntrashipKdNr"),
             (FirmenEinstellungenResources.Firmeneinstellungen_Label_Ups_KundenNr, "cUPSKdNr"),
+        };
+
+        /// <summary>The mail settings' labels and their text columns in tFirmaMailEinstellung.</summary>
+        private static readonly (string Label, string Spalte)[] MailFelder =
+        {
+            (FirmenEinstellungenResources.EMailEinstellungen_Label_Absender_EMail, "cMailAdresse"),
+            (FirmenEinstellungenResources.EMailEinstellungen_Label_Bcc, "cBCC"),
+            (FirmenEinstellungenResources.EMailEinstellungen_Label_SmtpServer, "cSMTPServer"),
+            (FirmenEinstellungenResources.EMailEinstellungen_Label_Benutzername, "cBenutzerName"),
+            (FirmenEinstellungenResources.EMailEinstellungen_Label_Passwort, "cPass"),
         };
 
         private readonly FirmenVerwaltungController _controller;
@@ -102,6 +112,26 @@ namespace melveFen.Forms.Einstellungen.Firmen
                     _firma.set(spalte, text);
                 }
             }
+
+            var mail = _controller.MailEinstellung(_firma);
+            foreach (var (_, spalte) in MailFelder)
+            {
+                var text = pnlMail.Controls["tb" + spalte].Text;
+                if (mail.get(spalte, true) != text)
+                {
+                    mail.set(spalte, text);
+                }
+            }
+
+            if (mail.nPort != (int)numPort.Value)
+            {
+                mail.nPort = (int)numPort.Value;
+            }
+
+            if ((mail.nSecure != 0) != chkVerschluesselung.Checked)
+            {
+                mail.nSecure = chkVerschluesselung.Checked ? 1 : 0;
+            }
         }
 
         private void Anzeigen(cylatroFirma firma)
@@ -113,7 +143,15 @@ namespace melveFen.Forms.Einstellungen.Firmen
                 pnlFelder.Controls["tb" + spalte].Text = firma?.get(spalte, true) ?? string.Empty;
             }
 
-            pnlFelder.Enabled = pnlUStIdNr.Enabled = firma != null;
+            var mail = firma != null ? _controller.MailEinstellung(firma) : null;
+            foreach (var (_, spalte) in MailFelder)
+            {
+                pnlMail.Controls["tb" + spalte].Text = mail?.get(spalte, true) ?? string.Empty;
+            }
+
+            numPort.Value = mail?.nPort ?? 0;
+            chkVerschluesselung.Checked = mail != null && mail.nSecure != 0;
+            pnlFelder.Enabled = pnlUStIdNr.Enabled = pnlMail.Enabled = firma != null;
             dgvUStIdNr.DataSource = firma != null ? _controller.UstIdNummern(firma) : null;
         }
 
@@ -140,6 +178,10 @@ namespace melveFen.Forms.Einstellungen.Firmen
         private TabPage tpFirmeneinstellungen;
         private TableLayoutPanel pnlFelder;
         private TabPage tpUStIdNr;
+        private TabPage tpEMail;
+        private TableLayoutPanel pnlMail;
+        private NumericUpDown numPort;
+        private CheckBox chkVerschluesselung;
         private Panel pnlUStIdNr;
         private DataGridView dgvUStIdNr;
         private GroupBox gbUStIdNrNeu;
@@ -203,6 +245,24 @@ namespace melveFen.Forms.Einstellungen.Firmen
             tabControl = new TabControl { Dock = DockStyle.Fill };
             tabControl.TabPages.Add(tpFirmeneinstellungen);
             tabControl.TabPages.Add(tpUStIdNr);
+            pnlMail = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Name = "pnlMail" };
+            pnlMail.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            pnlMail.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            foreach (var (label, spalte) in MailFelder)
+            {
+                pnlMail.Controls.Add(new Label { Text = label, AutoSize = true, Anchor = AnchorStyles.Left });
+                pnlMail.Controls.Add(new TextBox { Name = "tb" + spalte, Dock = DockStyle.Fill, UseSystemPasswordChar = spalte == "cPass" });
+            }
+
+            numPort = new NumericUpDown { Maximum = 65535, Width = 80, Name = "numPort" };
+            chkVerschluesselung = new CheckBox { AutoSize = true, Name = "chkVerschluesselung" };
+            pnlMail.Controls.Add(new Label { Text = FirmenEinstellungenResources.EMailEinstellungen_Label_PortNr, AutoSize = true, Anchor = AnchorStyles.Left });
+            pnlMail.Controls.Add(numPort);
+            pnlMail.Controls.Add(new Label { Text = FirmenEinstellungenResources.EMailEinstellungen_Label_Verschluesselung, AutoSize = true, Anchor = AnchorStyles.Left });
+            pnlMail.Controls.Add(chkVerschluesselung);
+            tpEMail = new TabPage(FirmenEinstellungenResources.TabPage_EMailEinstellungen);
+            tpEMail.Controls.Add(pnlMail);
+            tabControl.TabPages.Add(tpEMail);
             SuspendLayout();
             AutoScaleDimensions = new SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
