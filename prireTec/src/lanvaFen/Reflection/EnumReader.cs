@@ -12,5 +12,11 @@ namespace lanvaFen.Reflection
         {
             return Enum.IsDefined(eWert.GetType(), eWert) ? Convert.ToInt32(eWert) : (int?)null;
         }
+
+        /// <summary>Der Anzeigename des Werts (wie ihn das Framework liest: Display, sonst Description, sonst sein Name).</summary>
+        public static string GetDisplayName(Enum eWert)
+        {
+            return CYLATRO.Framework.Core.Tools.Reflection.EnumReader.GetDisplayName(eWert);
+        }
     }
 }
