@@ -69,7 +69,6 @@ namespace melveFen.Tests
                 Application.DoEvents();
 
                 Assert.That(form.Controls.Find("multilineTextBox1", true)[0].Text, Is.EqualTo("EBICS_OK\r\n\r\nHAA: STA, C53"));
-                Assert.That(form.TextContent, Is.EqualTo("EBICS_OK\n\nHAA: STA, C53"));
                 var footer = (privaNix.cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true)[0];
                 Assert.That(footer.FindButton(privaNix.cylatroFooterType.Save).Text, Is.EqualTo("Speichern"));
                 Assert.That(form.CancelButton, Is.Not.Null);

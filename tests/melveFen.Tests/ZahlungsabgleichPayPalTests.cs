@@ -139,18 +139,20 @@ namespace melveFen.Tests
             try
             {
                 var modul = new PayPalModul();
+                bool? passwortOffen = null;
                 var angelegt = Bedienen<PayPalAccountForm>(() => modul.Anlegen(null), form =>
                 {
                     form.Controls.Find("tbTitle", true)[0].Text = "PayPal Shop";
                     form.Controls.Find("tbUsername", true)[0].Text = " api1.shop.example.com ";
                     form.Controls.Find("tbSignature", true)[0].Text = "AFcWxV21C7fd0v3bYYYRCpSSRl31A";
-                    Assert.That(form.Controls.Find("tbPassword", true)[0].Enabled, Is.False);
+                    passwortOffen = form.Controls.Find("tbPassword", true)[0].Enabled;
                     // The boxes are checked as they lose focus; only then is the confirm button enabled.
                     form.ValidateChildren();
                     ((Button)form.AcceptButton).PerformClick();
                 });
 
                 Assert.That(angelegt, Is.True);
+                Assert.That(passwortOffen, Is.False);
                 var einstellungen = JObject.Parse(modul.HoleEinstellungen());
                 Assert.That((string)einstellungen["Username"], Is.EqualTo("api1.shop.example.com"));
                 Assert.That((string)einstellungen["Signature"], Is.EqualTo("AFcWxV21C7fd0v3bYYYRCpSSRl31A"));
@@ -182,18 +184,21 @@ namespace melveFen.Tests
             var context = Substitute.For<IZahlungsabgleichContext>();
             context.ParentWindow.Returns((IWin32Window)null);
 
+            string absender = null, erstattbar = null;
             var gespeichert = Bedienen<PayPalEditRefundForm>(
                 () => konto.Bearbeiten(null, context, ausgang, Substitute.For<IPaymentRecipientManager>(), ReceiptInformation.None, null),
                 form =>
                 {
-                    Assert.That(form.Controls.Find("tbSender", true)[0].Text, Does.StartWith("Anna Schmidt"));
-                    Assert.That(form.Controls.Find("tbAmountRefundable", true)[0].Text, Does.Contain("50"));
+                    absender = form.Controls.Find("tbSender", true)[0].Text;
+                    erstattbar = form.Controls.Find("tbAmountRefundable", true)[0].Text;
                     form.Controls.Find("tbAmountRefund", true)[0].Text = "20";
                     form.Controls.Find("tbComment", true)[0].Text = "Teilerstattung";
                     ((Button)form.AcceptButton).PerformClick();
                 });
 
             Assert.That(gespeichert, Is.True);
+            Assert.That(absender, Does.StartWith("Anna Schmidt"));
+            Assert.That(erstattbar, Does.Contain("50"));
             Assert.That(ausgang.Betrag, Is.EqualTo(20m));
             Assert.That(ausgang.Verwendungszweck, Is.EqualTo("Teilerstattung"));
         }
