@@ -22,6 +22,8 @@ namespace prireTec.BusinessLayer.Zahlungsabgleich
         // The kinds the PayPal module gives the payments and refunds it imports:
         Zahlung = 16,
         Rückzahlung = 17,
+        // A payment that the payer's bank or card issuer took back (the Mollie module's chargebacks):
+        Ruecklastschrift = 18,
         // A fee, of any module (the list shows "Gebühr", or "Gebührenerstattung" for a positive amount):
         Gebuehr = 50
     }

@@ -7,7 +7,7 @@ namespace CYLATRO.Wawi.Contracts.Windows
 {
     /// <summary>
     /// The message with buttons of one's own in the form that the start-up hooks call it, and the forms in which the
-    /// payment matching's PayPal account dialog shows a message and waits for its test.
+    /// payment matching's PayPal and Mollie dialogs show a message and wait for a task.
     /// </summary>
     public static class MessageWindowServiceExtensions
     {
@@ -33,11 +33,12 @@ namespace CYLATRO.Wawi.Contracts.Windows
         }
 
         /// <summary>
-        /// Waits for <paramref name="task"/> under a progress window titled <paramref name="caption"/>, which cannot cancel it.
+        /// Waits for <paramref name="task"/> under a progress window titled <paramref name="progressDisplayText"/> (with
+        /// <paramref name="message"/> beneath, where given), which cannot cancel it.
         /// </summary>
-        public static bool HandleTask(this IMessageWindowService messageWindowService, Task task, string caption)
+        public static bool HandleTask(this IMessageWindowService messageWindowService, Task task, string progressDisplayText, string message = null)
         {
-            return messageWindowService.HandleTask(task, caption, null, false, null);
+            return messageWindowService.HandleTask(task, progressDisplayText, message, false, null);
         }
     }
 }

@@ -1,8 +1,5 @@
-using CYLATRO.Configuration;
 using CYLATRO.Entities.dbo.Table;
-using CYLATRO.Extensions;
 using CYLATRO.Framework.Core.Tools.Logging;
-using CYLATRO.Wawi.Zahlungen.Sepa.Contract;
 using melveFen.Forms.Zahlungsabgleich.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Exceptions;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
@@ -11,7 +8,6 @@ using melveFen.Forms.Zahlungsabgleich.Modules.Models;
 using melveFen.Forms.Zahlungsabgleich.Modules.Mollie.Client;
 using melveFen.Forms.Zahlungsabgleich.Modules.Mollie.UI.Edit;
 using melveFen.Forms.Zahlungsabgleich.Resources;
-using melveFen.Forms.Zahlungsabgleich.Utils;
 using prireTec.BusinessLayer.Zahlungsabgleich;
 using Mollie.Api.Models.Balance.Response.BalanceTransaction;
 using Mollie.Api.Models.Balance.Response.BalanceTransaction.Specific;
@@ -202,11 +198,11 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Mollie
                 {
                     switch (transaction.Buchungstyp)
                     {
-                        case ZahlungsabgleichUmsatzBuchungstyp.Eingang:
+                        case ZahlungsabgleichUmsatzBuchungstyp.Zahlung:
                             var details = await _client.Execute(client => client.GetPaymentDetailAsync(transaction.TransaktionId, subLogger));
                             translator.Refresh(transaction, details.Payment, details.Order);
                             break;
-                        case ZahlungsabgleichUmsatzBuchungstyp.RuecklastschriftRefund:
+                        case ZahlungsabgleichUmsatzBuchungstyp.Rückzahlung:
                             string paymentId = transaction.ReferenzTransaktionId;
                             string refundId = transaction.TransaktionId;
                             // Refund lookups need both IDs. The stored reference ID holds the
@@ -216,7 +212,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Mollie
                             translator.Refresh(transaction, refundDetails.Refund, refundDetails.Payment, refundDetails.Order);
                             break;
                         // Chargebacks are left unchanged when refreshing.
-                        case ZahlungsabgleichUmsatzBuchungstyp.RuecklastschriftChargeback:
+                        case ZahlungsabgleichUmsatzBuchungstyp.Ruecklastschrift:
                             break;
                     }
                 }

@@ -123,7 +123,7 @@ internal sealed class MollieTransactionConverter
         FillPaymentDetails(payment, order, transaction);
 
         transaction.Verwendungszweck = refund.Description;
-        transaction.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Rueckzahlung;
+        transaction.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Rückzahlung;
         transaction.Status = GetRefundStatus(refund);
         // Only created and pending rows are visible; failed or canceled ones stay in the list but
         // hidden.
@@ -372,7 +372,7 @@ internal sealed class MollieTransactionConverter
         {
             "canceled" => ZahlungsabgleichUmsatzstatus.Abgebrochen,
             "expired" => ZahlungsabgleichUmsatzstatus.Abgelaufen,
-            "failed" => ZahlungsabgleichUmsatzstatus.Fehler,
+            "failed" => ZahlungsabgleichUmsatzstatus.Fehlerhaft,
             "paid" => ZahlungsabgleichUmsatzstatus.Erzeugt,
             "pending" or "open" or "authorized" => ZahlungsabgleichUmsatzstatus.Ausstehend,
             _ => ZahlungsabgleichUmsatzstatus.Abgebrochen
@@ -383,7 +383,7 @@ internal sealed class MollieTransactionConverter
     {
         return refund.Status switch
         {
-            "failed" => ZahlungsabgleichUmsatzstatus.Fehler,
+            "failed" => ZahlungsabgleichUmsatzstatus.Fehlerhaft,
             "pending" or "processing" or "queued" => ZahlungsabgleichUmsatzstatus.Ausstehend,
             "refunded" => ZahlungsabgleichUmsatzstatus.Erzeugt,
             _ => ZahlungsabgleichUmsatzstatus.Abgebrochen

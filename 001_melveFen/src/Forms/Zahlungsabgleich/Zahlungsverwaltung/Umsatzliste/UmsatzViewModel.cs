@@ -100,7 +100,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste
         [ListViewColumn("Status", Width = -1)]
         public string Status => Entity.Status switch
         {
-            ZahlungsabgleichUmsatzstatus.Abgeschlossen => "Abgeschlossen",
+            ZahlungsabgleichUmsatzstatus.Erzeugt => "Abgeschlossen",
             ZahlungsabgleichUmsatzstatus.InBearbeitung => "In Bearbeitung",
             ZahlungsabgleichUmsatzstatus.Abgebrochen => "Abgebrochen",
             ZahlungsabgleichUmsatzstatus.Fehlerhaft => "Fehlerhaft",

@@ -146,7 +146,7 @@ internal sealed class MollieAccountController
 
         // The sandbox flag is passed along so the test hits the same environment the account is
         // configured for.
-        var apiClient = new Client.MollieApiClient(token, DataSource.UseSandbox);
+        var apiClient = new Client.MollieApiClient(token, DataSource.UseSandbox, DataSource.ExtendedLogging);
         var client = new Client.MollieClient(apiClient);
 
         return client;

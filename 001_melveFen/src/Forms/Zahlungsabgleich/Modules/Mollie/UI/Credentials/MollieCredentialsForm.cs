@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using melveFen.Forms.Binder;
 using melveFen.Forms.Zahlungsabgleich.Modules.Common;
-using melveFen.Forms.Zahlungsabgleich.Utils;
 using talteNor.Actions;
 using privaNix;
 using privaNix.Dialog;

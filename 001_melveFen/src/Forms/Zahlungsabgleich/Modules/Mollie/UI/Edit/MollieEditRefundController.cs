@@ -84,7 +84,7 @@ internal sealed class MollieEditRefundController : DialogControllerAsync<MollieE
 
     private void LiveRefresh()
     {
-        var logger = LoggerFactory.CreateDiagnosticLogger(new());
+        var logger = LoggerFactory.CreateDiagnosticLogger(new System.Collections.Generic.List<string>());
 
         var task = _konto.GetPaymentDetailAsync(_dataSource.ReferenzTransactionId, logger);
 

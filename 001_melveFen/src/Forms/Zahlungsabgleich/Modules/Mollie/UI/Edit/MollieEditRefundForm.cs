@@ -2,14 +2,9 @@ using System.ComponentModel;
 using System.Text.RegularExpressions;
 using talteNor.Actions;
 using melveFen.Forms.Binder;
-using melveFen.Forms.Handles;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Modules.Common;
 using melveFen.Properties;
-using melveFen.Services.Native.Interfaces;
-using melveFen.Services.Zahlungsabgleich.Models.Transactions;
-using melveFen.UI.Dependencies;
-using talteNor.Binding.Global;
 using privaNix.Dialog;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Mollie.UI.Edit;

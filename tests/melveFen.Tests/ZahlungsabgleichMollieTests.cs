@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using CYLATRO.Entities.dbo.Table;
+using melveFen.Forms.Zahlungsabgleich.Credentials;
+using melveFen.Forms.Zahlungsabgleich.Interfaces;
+using melveFen.Forms.Zahlungsabgleich.Logging;
+using melveFen.Forms.Zahlungsabgleich.Modules.Mollie;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec.BusinessLayer.Zahlungsabgleich;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The Mollie module (Modules/Mollie): its account fetches payments, refunds and chargebacks from Mollie's REST API
+    /// (here a replacement on this machine, named by the setting MollieApiEndpoint) and turns them into transactions.
+    /// </summary>
+    [TestFixture]
+    public class ZahlungsabgleichMollieTests
+    {
+        /// <summary>Mollie's API on this machine: answers each path with its JSON, else 404 as Mollie does; keeps the requests.</summary>
+        private sealed class MollieDienst : IDisposable
+        {
+            private readonly HttpListener _listener = new HttpListener();
+            public readonly List<string> Anfragen = new List<string>();
+
+            public MollieDienst(Dictionary<string, string> antworten)
+            {
+                var port = new TcpListener(IPAddress.Loopback, 0);
+                port.Start();
+                Adresse = "http://localhost:" + ((IPEndPoint)port.LocalEndpoint).Port + "/v2/";
+                port.Stop();
+                _listener.Prefixes.Add(Adresse);
+                _listener.Start();
+                Task.Run(() =>
+                {
+                    while (_listener.IsListening)
+                    {
+                        HttpListenerContext context;
+                        try { context = _listener.GetContext(); } catch (HttpListenerException) { return; } catch (ObjectDisposedException) { return; }
+                        var pfad = context.Request.Url.AbsolutePath.Substring("/v2/".Length);
+                        lock (Anfragen) Anfragen.Add(pfad + "|" + context.Request.Headers["Authorization"]);
+                        var gefunden = antworten.TryGetValue(pfad, out var antwort);
+                        context.Response.StatusCode = gefunden ? 200 : 404;
+                        var bytes = Encoding.UTF8.GetBytes(gefunden ? antwort : "{\"status\":404,\"title\":\"Not Found\",\"detail\":\"No resource " + pfad + "\"}");
+                        context.Response.ContentType = "application/hal+json";
+                        context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                        context.Response.Close();
+                    }
+                });
+            }
+
+            public string Adresse { get; }
+
+            public void Dispose() => _listener.Close();
+        }
+
+        /// <summary>Points the setting MollieApiEndpoint at <paramref name="adresse"/> (null: removes it) for this run.</summary>
+        private static void Endpunkt(string adresse) => Environment.SetEnvironmentVariable("MollieApiEndpoint", adresse);
+
+        private static string Liste(string name, params string[] eintraege)
+            => "{\"count\":" + eintraege.Length + ",\"_embedded\":{\"" + name + "\":[" + string.Join(",", eintraege) + "]},\"_links\":{\"next\":null}}";
+
+        [Test]
+        public void Empfangen_TurnsPaymentsRefundsAndChargebacksIntoTransactions_AndRefreshesAPendingPayment()
+        {
+            var heute = DateTime.Today.ToString("yyyy-MM-dd");
+            var antworten = new Dictionary<string, string>
+            {
+                ["profiles"] = Liste("profiles", "{\"id\":\"pfl_1\"}"),
+                ["methods/all"] = Liste("methods", "{\"id\":\"creditcard\",\"description\":\"Kreditkarte\"}", "{\"id\":\"banktransfer\",\"description\":\"Überweisung\"}"),
+                ["payments"] = Liste("payments",
+                    "{\"id\":\"tr_paid\",\"status\":\"paid\",\"method\":\"creditcard\",\"createdAt\":\"" + heute + "T09:00:00\",\"paidAt\":\"" + heute + "T09:05:00\",\"amount\":{\"currency\":\"EUR\",\"value\":\"119.00\"},\"description\":\"Auftrag AU-4711\",\"applicationFee\":{\"amount\":{\"currency\":\"EUR\",\"value\":\"-1.50\"}},\"details\":{\"cardHolder\":\"Anna Schmidt\",\"cardFingerprint\":\"fp-1\"}}",
+                    "{\"id\":\"tr_open\",\"status\":\"open\",\"method\":\"banktransfer\",\"createdAt\":\"" + heute + "T10:00:00\",\"amount\":{\"currency\":\"EUR\",\"value\":\"20.00\"},\"description\":\"Auftrag AU-4712\",\"details\":{\"consumerName\":\"Bernd Maier\",\"consumerAccount\":\"DE02120300000000202051\",\"consumerBic\":\"BYLADEM1001\"}}"),
+                ["refunds"] = Liste("refunds", "{\"id\":\"re_1\",\"paymentId\":\"tr_paid\",\"status\":\"refunded\",\"createdAt\":\"" + heute + "T11:00:00\",\"amount\":{\"currency\":\"EUR\",\"value\":\"19.00\"},\"description\":\"Teilerstattung\"}"),
+                ["chargebacks"] = Liste("chargebacks", "{\"id\":\"chb_1\",\"paymentId\":\"tr_paid\",\"createdAt\":\"" + heute + "T12:00:00\",\"amount\":{\"currency\":\"EUR\",\"value\":\"100.00\"},\"reason\":{\"code\":\"AC01\",\"description\":\"Konto falsch\"}}"),
+                // The payment that the account kept as pending is paid by now.
+                ["payments/tr_alt"] = "{\"id\":\"tr_alt\",\"status\":\"paid\",\"method\":\"creditcard\",\"createdAt\":\"" + heute + "T08:00:00\",\"paidAt\":\"" + heute + "T08:30:00\",\"amount\":{\"currency\":\"EUR\",\"value\":\"30.00\"},\"description\":\"Auftrag AU-4710\"}",
+                ["payments/tr_paid"] = "{\"id\":\"tr_paid\",\"status\":\"paid\",\"method\":\"creditcard\",\"createdAt\":\"" + heute + "T09:00:00\",\"amount\":{\"currency\":\"EUR\",\"value\":\"119.00\"}}",
+            };
+
+            var added = new List<IZahlungsabgleichTransaktion>();
+            var transaktionen = Substitute.For<IZahlungsabgleichTransaktionList>();
+            transaktionen.AddNew().Returns(_ =>
+            {
+                var transaktion = Substitute.For<IZahlungsabgleichTransaktion>();
+                added.Add(transaktion);
+                return transaktion;
+            });
+            var offen = Substitute.For<IZahlungsabgleichTransaktion>();
+            offen.TransaktionId.Returns("tr_alt");
+            offen.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Zahlung;
+            offen.Status = ZahlungsabgleichUmsatzstatus.Ausstehend;
+            transaktionen.GetPendingTransactions(Arg.Any<DateTime?>()).Returns(new[] { offen });
+
+            using var dienst = new MollieDienst(antworten);
+            Endpunkt(dienst.Adresse);
+            try
+            {
+                var modul = new MollieModul();
+                Assert.That(modul.Initialisieren(8, "{\"UseSandbox\":false,\"IgnorePayPalTransactions\":false,\"ExtendedLogging\":false}", new List<ZahlungsabgleichKontoEntity>()), Is.True);
+                var konto = (IZahlungsabgleichZahlungseingangKonto)modul.GetZahlungsabgleichKonten().Single();
+                var context = Substitute.For<IZahlungsabgleichContext>();
+
+                konto.Empfangen(new ZahlungsabgleichStaticCredentialManager("{\"Token\":\"access_test\"}"), context, Substitute.For<IZahlungsabgleichLogger>(), transaktionen);
+            }
+            finally
+            {
+                Endpunkt(null);
+            }
+
+            Assert.That(dienst.Anfragen, Has.All.EndsWith("|Bearer access_test"));
+            // The paid payment with its application fee, the open one, the refund and the chargeback.
+            Assert.That(added.Select(t => t.TransaktionId), Is.EqualTo(new[] { "tr_paid", "tr_paid:ApplicationFee", "tr_open", "re_1", "chb_1" }));
+            var bezahlt = added[0];
+            Assert.That((bezahlt.Betrag, bezahlt.Waehrung, bezahlt.Name, bezahlt.Konto, bezahlt.Zusatzinformationen), Is.EqualTo((119.00m, "EUR", "Anna Schmidt", "fp-1", "Kreditkarte")));
+            Assert.That((bezahlt.Buchungstyp, bezahlt.Status, bezahlt.Sichtbar), Is.EqualTo((ZahlungsabgleichUmsatzBuchungstyp.Zahlung, ZahlungsabgleichUmsatzstatus.Erzeugt, true)));
+            Assert.That((added[1].Betrag, added[1].Buchungstyp, added[1].ReferenzTransaktionId), Is.EqualTo((-1.50m, ZahlungsabgleichUmsatzBuchungstyp.Gebuehr, "tr_paid")));
+            // The open payment is pending: stored with the state 5 that the pending-transactions query asks for.
+            Assert.That((added[2].Name, added[2].Kontozusatz, added[2].Status, (int)added[2].Status), Is.EqualTo(("Bernd Maier", "BYLADEM1001", ZahlungsabgleichUmsatzstatus.Ausstehend, 5)));
+            Assert.That((added[3].Betrag, added[3].Buchungstyp, added[3].ReferenzTransaktionId), Is.EqualTo((-19.00m, ZahlungsabgleichUmsatzBuchungstyp.Rückzahlung, "tr_paid")));
+            Assert.That((added[4].Betrag, added[4].Buchungstyp, added[4].StatusText), Is.EqualTo((-100.00m, ZahlungsabgleichUmsatzBuchungstyp.Ruecklastschrift, "AC01 - Konto falsch")));
+            // The pending payment kept from an earlier fetch is paid now.
+            Assert.That((offen.Status, offen.Betrag, offen.Buchungsdatum), Is.EqualTo((ZahlungsabgleichUmsatzstatus.Erzeugt, 30.00m, DateTime.Today.AddHours(8.5))));
+        }
+    }
+}
