@@ -459,6 +459,28 @@ namespace prireTec
             Checked = oQuelle.Checked;
         }
 
+        /// <summary>Wie die Werte eines anderen Objekts übernommen werden.</summary>
+        public enum CopyOptions
+        {
+            /// <summary>Alle Werte, den Primärschlüssel mit.</summary>
+            Nothing = 0,
+            /// <summary>Alle Werte außer denen des Primärschlüssels: die Kopie wird als neuer Datensatz gespeichert.</summary>
+            IgnorePrimaryKey = 1
+        }
+
+        /// <summary>Übernimmt die Werte eines anderen Objekts, mit <see cref="CopyOptions.IgnorePrimaryKey"/> ohne seinen Primärschlüssel.</summary>
+        public void fillFromCylatroObject(cylatroObject oQuelle, CopyOptions eOptionen)
+        {
+            foreach (cylatroMember oMember in oQuelle.Members.Values)
+            {
+                if (eOptionen == CopyOptions.IgnorePrimaryKey && aPrimaerschluessel.Contains(oMember.getName(), StringComparer.OrdinalIgnoreCase))
+                    continue;
+                addOrSetMember(oMember.getName(), oMember.getWert(), oMember.getSqlDbTyp());
+            }
+            Tag = oQuelle.Tag;
+            Checked = oQuelle.Checked;
+        }
+
         /// <summary>
         /// Übernimmt die Werte aller Spalten von <paramref name="oQuelle"/>; ohne <paramref name="bMelden"/> erfährt die
         /// gebundene Oberfläche nichts davon.

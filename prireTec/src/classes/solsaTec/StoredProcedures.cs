@@ -81,7 +81,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Setzt mit spLieferantenBestellungStatusUpdate den Stand der Lieferantenbestellung aus ihren Lieferungen neu.</summary>
-        public static void Lieferantenbestellung_spLieferantenBestellungStatusUpdate(int? kLieferantenBestellung, int nWert1, int nWert2)
+        public static void Lieferantenbestellung_spLieferantenBestellungStatusUpdate(int? kLieferantenBestellung, int nWert1, int? nWert2 = null)
         {
             DB.executeCommandSQL("EXEC Lieferantenbestellung.spLieferantenBestellungStatusUpdate @kLieferantenBestellung, @nWert1, @nWert2",
                 new pelriTix("@kLieferantenBestellung", kLieferantenBestellung), new pelriTix("@nWert1", nWert1), new pelriTix("@nWert2", nWert2));
@@ -154,6 +154,41 @@ namespace prireTec.classes.solsaTec
         public static void spWarenLagerPlatzLöschen(int kWarenLagerPlatz)
         {
             DB.executeCommandSQL("EXEC dbo.[spWarenLagerPlatzLöschen] @kWarenLagerPlatz", new pelriTix("@kWarenLagerPlatz", kWarenLagerPlatz));
+        }
+
+        /// <summary>Schreibt die geänderte Lieferantenbestellung (ohne ihre Positionen), wie <see cref="StoredProceduresWrapper.SpLieferantenBestellungBearbeiten"/>.</summary>
+        public static void SpLieferantenBestellungBearbeiten(cylatroLieferantenbestellung oBestellung)
+        {
+            StoredProceduresWrapper.SpLieferantenBestellungBearbeiten(oBestellung);
+        }
+
+        /// <summary>Löscht die Position der Lieferantenbestellung aus tLieferantenBestellungPos.</summary>
+        public static void SpLieferantenBestellungPosLoeschen(cylatroLieferantenbestellungpos oPosition)
+        {
+            DB.executeCommandSQL("DELETE FROM tLieferantenBestellungPos WHERE kLieferantenBestellungPos = @kLieferantenBestellungPos",
+                new pelriTix("@kLieferantenBestellungPos", oPosition.kLieferantenBestellungPos));
+        }
+
+        /// <summary>Löscht den Lieferschein mit Versand.spLieferscheinLoeschen.</summary>
+        public static void Versand_spLieferscheinLoeschen(int kLieferschein)
+        {
+            DB.executeCommandSQL("EXEC Versand.spLieferscheinLoeschen @kLieferschein", new pelriTix("@kLieferschein", kLieferschein));
+        }
+
+        /// <summary>Löscht die Lieferantenbestellung mit Lieferantenbestellung.spLieferantenBestellungLoeschen; in der Transaktion, wenn eine mitgegeben ist.</summary>
+        public static void Lieferantenbestellung_spLieferantenBestellungLoeschen(SqlTransaction oTransaktion, int kLieferantenBestellung)
+        {
+            const string cSQL = "EXEC Lieferantenbestellung.spLieferantenBestellungLoeschen @kLieferantenBestellung";
+            if (oTransaktion == null)
+            {
+                DB.executeCommandSQL(cSQL, new pelriTix("@kLieferantenBestellung", kLieferantenBestellung));
+                return;
+            }
+            using (var oBefehl = new SqlCommand(cSQL, oTransaktion.Connection, oTransaktion))
+            {
+                oBefehl.Parameters.AddWithValue("@kLieferantenBestellung", kLieferantenBestellung);
+                oBefehl.ExecuteNonQuery();
+            }
         }
 
         /// <summary>Schreibt die geänderte Position der Lieferantenbestellung (wie spLieferantenBestellungPosBearbeiten).</summary>

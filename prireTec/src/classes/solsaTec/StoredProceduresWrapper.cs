@@ -67,7 +67,7 @@ namespace prireTec.classes.solsaTec
         public static void Versand_spLieferscheinLoeschen(System.Collections.Generic.List<cylatroLieferschein> lLieferscheine)
         {
             foreach (cylatroLieferschein oLieferschein in lLieferscheine)
-                DB.executeCommandSQL("EXEC Versand.spLieferscheinLoeschen @kLieferschein", new pelriTix("@kLieferschein", oLieferschein.kLieferschein));
+                StoredProcedures.Versand_spLieferscheinLoeschen(oLieferschein.kLieferschein);
         }
 
         /// <summary>

@@ -1,3 +1,5 @@
+using System;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -5,5 +7,11 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroLiefartikelList : cylatroObjectList<cylatroLiefartikel>
     {
+        /// <summary>Bei wie vielen Artikeln der Lieferant der Standardlieferant ist (tLiefArtikel.nStandard = 1).</summary>
+        public static int CountArtikelWhereLieferantIsStandard(int kLieferant)
+        {
+            return Convert.ToInt32(DB.getScalar("SELECT COUNT(*) FROM tLiefArtikel WHERE tLieferant_kLieferant = @kLieferant AND nStandard = 1",
+                new pelriTix("@kLieferant", kLieferant)));
+        }
     }
 }

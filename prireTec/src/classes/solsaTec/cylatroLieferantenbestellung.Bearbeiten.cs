@@ -56,6 +56,7 @@ namespace prireTec.classes.solsaTec
                 }
                 return lPositionenAlt;
             }
+            set { lPositionenAlt = value; }
         }
 
         /// <summary>Wahr, wenn die Bestellung oder eine ihrer geladenen Positionen Änderungen hat, die noch nicht gespeichert sind.</summary>

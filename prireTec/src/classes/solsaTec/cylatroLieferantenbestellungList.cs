@@ -53,5 +53,14 @@ namespace prireTec.classes.solsaTec
             lListe.fillListFromDB("SELECT * FROM tLieferantenBestellung WHERE cEigeneBestellnummer = @cEigeneBestellnummer", true, new pelriTix("@cEigeneBestellnummer", cEigeneBestellnummer));
             return lListe;
         }
+
+        /// <summary>Die Lieferantenbestellung mit dem Schlüssel (leer, wenn es sie nicht gibt).</summary>
+        public static cylatroLieferantenbestellungList FindByLieferantenBestellung(int kLieferantenBestellung)
+        {
+            var lListe = new cylatroLieferantenbestellungList();
+            lListe.fillListFromDB("SELECT * FROM tLieferantenBestellung WHERE kLieferantenBestellung = @kLieferantenBestellung", true,
+                new pelriTix("@kLieferantenBestellung", kLieferantenBestellung));
+            return lListe;
+        }
     }
 }

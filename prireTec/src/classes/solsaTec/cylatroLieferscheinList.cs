@@ -38,6 +38,15 @@ namespace prireTec.classes.solsaTec
             return lLieferscheine;
         }
 
+        /// <summary>Der Lieferschein, den die Lieferantenbestellung als Streckengeschäft erzeugt hat (tLieferantenBestellung.kLieferschein).</summary>
+        public static cylatroLieferscheinList FindByLieferantenBestellung(int kLieferantenBestellung)
+        {
+            var lLieferscheine = new cylatroLieferscheinList();
+            lLieferscheine.fillListFromDB("SELECT tLieferschein.* FROM tLieferschein JOIN tLieferantenBestellung ON tLieferantenBestellung.kLieferschein = tLieferschein.kLieferschein " +
+                "WHERE tLieferantenBestellung.kLieferantenBestellung = @kLieferantenBestellung", true, new pelriTix("@kLieferantenBestellung", kLieferantenBestellung));
+            return lLieferscheine;
+        }
+
         /// <summary>Alle Lieferscheine, der neueste zuerst.</summary>
         public static IEnumerable<cylatroLieferschein> FindAll()
         {

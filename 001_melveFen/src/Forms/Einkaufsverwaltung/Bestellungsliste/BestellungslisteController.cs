@@ -25,8 +25,9 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
     using melveFen.Classes.Rechteverwaltung;
     using melveFen.Classes.Versand.VersanddatenImport.Handler;
     using melveFen.ControllerClasses.ArtikelDetails;
+    using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails;
     using melveFen.Forms.Einkauf;
-    using melveFen.Forms.Einkauf.Eingangsrechnung;
+    using melveFen.Forms.Beschaffung.Eingangsrechnung;
     using melveFen.Forms.Einkauf.Lagerauswahl;
     using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms;
     using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models;

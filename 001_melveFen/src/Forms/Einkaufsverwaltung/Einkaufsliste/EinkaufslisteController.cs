@@ -10,6 +10,7 @@ using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using melveFen.Forms.Beschaffung.Lieferantenauswahl;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.ControllerClasses.ArtikelDetails;
+using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails;
 using melveFen.Forms.Statistik;
 using log4net;
 using System;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using talteNor.Actions;
 using privaNix;
 using melveFen.Classes.Rechteverwaltung;
-using melveFen.Forms.Einkauf;
+using melveFen.Forms.Beschaffung;
 using melveFen.Forms.Einkauf.Lieferantenverwaltung;
 using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models;

@@ -3,7 +3,7 @@ using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 using cyteVo;
-using melveFen.Forms.Einkauf;
+using melveFen.Forms.Beschaffung;
 using melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Models;
 using lanvaFen;
 using lanvaFen.Linq;
@@ -526,7 +526,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste
 			// A key of zero or less means no stored article exists for the position.
 			if (artikel.kArtikel > 0)
 			{
-				melveFen.ControllerClasses.ArtikelDetails.ArtikelDetailsController.Run(artikel, melveFen.ControllerClasses.ArtikelDetails.ArtikeldetailsTabPage.Allgemein);
+				melveFen.ControllerClasses.ArtikelDetails.ArtikelDetailsController.Run(artikel, CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails.ArtikeldetailsTabPage.Allgemein);
 				Refresh();
 			}
 			else

@@ -1,6 +1,7 @@
 using talteNor;
 using privaNix;
 using melveFen.ControllerClasses.ArtikelDetails;
+using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails;
 using melveFen.Classes.Rechteverwaltung;
 using prireTec;
 using prireTec.classes.solsaTec;
