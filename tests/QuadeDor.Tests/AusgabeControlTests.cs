@@ -292,6 +292,54 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Execute_Email_WithTheSetsMailTemplate_QueuesTheFilledInMailWithThePdfAndTheStoredFile()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            int port = ((IPEndPoint)server.LocalEndpoint).Port;
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.Contains("tFirmaMailEinstellung") ? FakeConnection.Row("kFirma", 9, "cMailAdresse", "buchhaltung@firma.de", "cBCC", "", "cSMTPServer", "127.0.0.1", "nPort", port, "nSecure", 0, "cBenutzerName", "", "cPass", "")
+                : sql.Contains("tRechnung") ? FakeConnection.Row("kRechnung", 17, "cRechnungsNr", "RE-2024-17", "kFirma", 9, "tBestellung_kBestellung", 3, "tKunde_kKunde", 4)
+                : Answer(sql, parameters));
+            prireTec.DB.Verbindung = () => fake;
+            vorlagen.FindAll<VorlagensetEntity>().Returns(new List<VorlagensetEntity> { new VorlagensetEntity { Id = 1, Name = "Standard", Vorlagensettyp = Vorlagensettyp.Rechnung.Id, IstStandard = true } });
+            Guid projekt = Guid.NewGuid(), agb = Guid.NewGuid();
+            var vorlage = new Vorlage("Rechnung per Mail", Vorlagentypen.Mailen, Vorlagensettyp.Rechnung, new VorlageListLabel(projekt.ToString())) { VorlagensetId = 1 };
+            vorlage.UpdateDescriptors();
+            vorlage.Mailen.To = "kunde-{{cRechnungsNr}}@beispiel.de";
+            vorlage.Mailen.PdfAnhangName = "Rechnung {{cRechnungsNr}}";
+            vorlage.Mailen.Template.Subject = "Ihre Rechnung {{cRechnungsNr}}";
+            vorlage.Mailen.Template.BodyPlain = "Anbei die Rechnung {{cRechnungsNr}}.";
+            vorlage.Mailen.Attachments.Add(new VorlageAnhangBinär(agb, "AGB.txt"));
+            var items = new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) },
+                new RepositoryItem { Id = projekt, Typ = RepositoryItemTyp.Projekt, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = "{}", Data = Encoding.Unicode.GetBytes("V1.0\r\n"), Geaendert = DateTime.Now },
+                new RepositoryItem { Id = agb, Typ = RepositoryItemTyp.Binaer, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = "{}", Data = Encoding.ASCII.GetBytes("Es gelten unsere AGB."), Geaendert = DateTime.Now }
+            };
+            vorlagen.Query<RepositoryItem>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(call => ((string)call[0]).Contains("WHERE kVorlage") ? items.Where(item => item.Id.Equals(call[1].GetType().GetProperty("id").GetValue(call[1]))).ToList() : items.Take(1).ToList());
+            try
+            {
+                var element = new RechnungAusgabeElement(new[] { 17 });
+                Task<string> empfangen = Task.Run(() => CYLATRO_SendMailTests.Receive(server));
+
+                AusgabeController.Instance.Execute(element, new AusgabeEinstellungen(element, AusgabeModus.Email, 1));
+
+                Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
+                string mail = empfangen.Result;
+                Assert.That(mail, Does.Contain("MAIL FROM:<buchhaltung@firma.de>").And.Contain("RCPT TO:<kunde-RE-2024-17@beispiel.de>").And.Contain("Subject: Ihre Rechnung RE-2024-17")
+                    .And.Contain("application/pdf; name=\"Rechnung RE-2024-17.pdf\"").And.Contain("AGB.txt").And.Contain(Convert.ToBase64String(Encoding.ASCII.GetBytes("Es gelten unsere AGB."))));
+                Assert.That(fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen"), Is.Empty, "the set's mail template, not the form type's");
+                Assert.That(fake.Statements.Select(s => s.Key), Has.None.Contains("tMailTexte"), "not the mail texts of PDFMail");
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Test]
         public void Execute_Speichern_WritesAFileForEachInvoice_NamedWithItsKey()
         {
             var element = new RechnungAusgabeElement(new[] { 17, 18 });

@@ -5,13 +5,18 @@ using System.Linq;
 using CYLATRO.Ausgabe.Contracts;
 using CYLATRO.Ausgabe.Einstellungen;
 using CYLATRO.Ausgabe.Elemente;
+using CYLATRO.Ausgabe.Templates.Renderer;
 using CYLATRO.Ausgabe.Vorlagen;
 using CYLATRO.Ausgabe.Vorlagen.Repositories;
 using CYLATRO.Ausgabe.Vorlagen.Repositories.Vlg3;
 using CYLATRO.Ausgabe.Vorlagensets;
 using CYLATRO.Database;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
+using CYLATRO.Mailing;
 using JalteVan;
+using melveFen.Classes.Ausgabe.Mailen;
+using melveFen.Classes.Ausgabe.Mailen.Factories;
+using melveFen.Classes.Ausgabe.Queues;
 using melveFen.Classes.CppConnector;
 using melveFen.Classes.Mail;
 using melveFen.ControllerClasses;
@@ -19,6 +24,7 @@ using prireTec;
 using prireTec.Attributes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
+using prireTec.Templates.Renderer;
 
 namespace melveFen.Classes.Ausgabe
 {
@@ -125,9 +131,10 @@ namespace melveFen.Classes.Ausgabe
                 ? Projekt(ausgabeElement, einstellungen.Drucken?.Vorlagenset ?? StandardVorlagenset(ausgabeElement), vorlage => vorlage.Drucken.ListLabel)
                 : null;
             byte[] speicherprojekt = aktiv(einstellungen.Speichern) ? Projekt(ausgabeElement, einstellungen.Speichern.Vorlagenset, vorlage => vorlage.Speichern.ListLabel) : null;
+            IVorlage mailvorlage = aktiv(einstellungen.Mailen) ? Vorlage(ausgabeElement, einstellungen.Mailen.Vorlagenset, Vorlagentypen.Mailen) : null;
             bool formularvorlage = (aktiv(einstellungen.Drucken) || einstellungen.Modus.HasFlag(AusgabeModus.Preview)) && druckprojekt == null
                                    || aktiv(einstellungen.Speichern) && speicherprojekt == null
-                                   || aktiv(einstellungen.Faxen) || aktiv(einstellungen.Exportieren) || aktiv(einstellungen.Mailen);
+                                   || aktiv(einstellungen.Faxen) || aktiv(einstellungen.Exportieren) || aktiv(einstellungen.Mailen) && mailvorlage == null;
             int kVorlage = einstellungen.Vorlage != 0 || !formularvorlage ? einstellungen.Vorlage : CppAusgabeConnector.Vorlage((int)formulartyp, false);
             if (formularvorlage && kVorlage == 0)
             {
@@ -172,7 +179,9 @@ namespace melveFen.Classes.Ausgabe
                     string endung = Path.GetExtension(datei).ToLowerInvariant();
                     CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, kVorlage, endung == ".mht" || endung == ".mhtml" ? DruckVorgang.MHTML : DruckVorgang.TEXT, datei);
                 }
-                if (aktiv(einstellungen.Mailen))
+                if (aktiv(einstellungen.Mailen) && mailvorlage != null)
+                    Mailen(mailvorlage.Mailen, ausgabeElement, beleg, kBeleg, einstellungen);
+                else if (aktiv(einstellungen.Mailen))
                     PDFMail.SendMail(formulartyp, kVorlage, kBeleg, Empfaenger(einstellungen, beleg), einstellungen.Mailen.Bcc ?? string.Empty);
             }
         }
@@ -187,15 +196,75 @@ namespace melveFen.Classes.Ausgabe
         /// <summary>The List &amp; Label project of the mode of the set's first template of the element's kind; null where there is none.</summary>
         private byte[] Projekt(IAusgabeElement ausgabeElement, IVorlagenset vorlagenset, Func<IVorlage, VorlageListLabel> listLabel)
         {
-            if (vorlagenset == null)
-            {
-                return null;
-            }
-
             Vorlagentypen art = Vorlagensettyp.Etiketten.Children.Contains(ausgabeElement.Vorlagensettyp) ? Vorlagentypen.Etiketten : Vorlagentypen.Drucken;
-            IVorlage vorlage = Vorlagen.GetAllVorlagen(art, ausgabeElement.Vorlagensettyp).FirstOrDefault(v => v.VorlagensetId == vorlagenset.Id);
+            IVorlage vorlage = Vorlage(ausgabeElement, vorlagenset, art);
             VorlageListLabel projekt = vorlage == null ? null : listLabel(vorlage);
             return projekt == null ? null : Vorlagen.GetContent(projekt.UniqueId);
+        }
+
+        /// <summary>The set's first template of the kind for the element's type; null where there is none.</summary>
+        private IVorlage Vorlage(IAusgabeElement ausgabeElement, IVorlagenset vorlagenset, Vorlagentypen art)
+        {
+            return vorlagenset == null ? null : Vorlagen.GetAllVorlagen(art, ausgabeElement.Vorlagensettyp).FirstOrDefault(v => v.VorlagensetId == vorlagenset.Id);
+        }
+
+        /// <summary>
+        /// Mails the document with the set's mail template: its subject and texts filled in from the document, the document
+        /// as PDF printed with the template's project under the name the template gives, and the template's stored files;
+        /// to the settings' recipient, else the template's, else the document's, with the blind copies of both; the mail
+        /// waits on the mail queue of the document's company.
+        /// </summary>
+        private void Mailen(VorlageMailen mailen, IAusgabeElement ausgabeElement, cylatroObject beleg, int kBeleg, AusgabeEinstellungen einstellungen)
+        {
+            IRenderData renderData = AusgabeRenderDataFactory.GetRenderData(beleg, false);
+            string Text(string vorlage)
+            {
+                if (string.IsNullOrEmpty(vorlage))
+                {
+                    return string.Empty;
+                }
+
+                var template = new prireTec.Templates.Template(vorlage);
+                return template.Render(renderData, out string text) ? text : throw new InvalidOperationException(template.Errors.First().Message);
+            }
+
+            string an = Text(mailen.To);
+            var factory = new GenericMailFactory(new DefaultMailingOptions(), null, mailen.Signatur)
+            {
+                Recipients = string.IsNullOrEmpty(einstellungen.Mailen.Recipient) && !string.IsNullOrEmpty(an) ? an : Empfaenger(einstellungen, beleg),
+                Bcc = string.Join(";", new[] { einstellungen.Mailen.Bcc, Text(mailen.Bcc) }.Where(adresse => !string.IsNullOrEmpty(adresse))),
+                FirmaId = beleg.GetInt32OrDefault("kFirma"),
+                Subject = Text(mailen.Template.Subject),
+                BodyPlain = Text(mailen.Template.BodyPlain),
+                BodyHtml = mailen.Format == VorlageMailenFormat.Html ? Text(mailen.Template.BodyHtml) : null
+            };
+
+            string ordner = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cylatro-mail", Guid.NewGuid().ToString("N"))).FullName;
+            string Datei(string name) => Path.Combine(ordner, string.Concat(name.Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c)));
+            byte[] projekt = mailen.ListLabel == null ? null : Vorlagen.GetContent(mailen.ListLabel.UniqueId);
+            if (projekt != null)
+            {
+                string name = Text(mailen.PdfAnhangName);
+                string pdf = Datei((string.IsNullOrEmpty(name) ? ausgabeElement + "_" + kBeleg : name) + (name.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) ? string.Empty : ".pdf"));
+                Connector().export(projekt, beleg, FileTypes.Pdf, pdf);
+                factory.Attachments.Add(new AttachmentNonTemporaryFile(pdf));
+            }
+
+            foreach (IVorlageAnhang anhang in mailen.Attachments)
+            {
+                if (anhang is VorlageAnhangFromFile datei)
+                {
+                    factory.Attachments.Add(new AttachmentNonTemporaryFile(datei.Pfad));
+                }
+                else if (anhang is VorlageAnhangBinär binaer)
+                {
+                    string pfad = Datei(binaer.Name);
+                    File.WriteAllBytes(pfad, Vorlagen.GetContent(binaer.VorlageBinaerId) ?? new byte[0]);
+                    factory.Attachments.Add(new AttachmentNonTemporaryFile(pfad));
+                }
+            }
+
+            MailQueue.Instance.Enqueue(factory.Create());
         }
 
         /// <summary>Prints the document with the project on the printer (none, or no copies: nothing).</summary>

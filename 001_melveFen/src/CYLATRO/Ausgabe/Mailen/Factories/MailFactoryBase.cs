@@ -6,6 +6,8 @@ using CYLATRO.Ausgabe.Vorlagen;
 using CYLATRO.Mailing;
 using lanvaFen;
 using melveFen.Classes.Ausgabe.Mailen;
+using melveFen.Classes.Mail.Messages;
+using melveFen.Classes.Mail.Messages.Attachments;
 using prireTec.classes.Models.Ausgabe.EMail;
 
 namespace CYLATRO.Ausgabe.Mailen.Factories
@@ -36,42 +38,15 @@ namespace CYLATRO.Ausgabe.Mailen.Factories
 
         public IList<AttachmentNonTemporaryFile> Attachments { get; } = new List<AttachmentNonTemporaryFile>();
 
-        /// <summary>The mail: the HTML body where there is one, with the plain body beside it.</summary>
+        /// <summary>
+        /// The mail as <see cref="HtmlMailMessage"/> builds it (the plain body, the HTML body as its
+        /// alternate view with the images it references), each attachment a <see cref="FileAttachment"/>.
+        /// </summary>
         public IMailMessage Create()
         {
-            var nachricht = new MailMessage { Subject = Subject ?? string.Empty };
-            foreach (string adresse in Adressen(Recipients))
-            {
-                nachricht.To.Add(adresse);
-            }
-            foreach (string adresse in Adressen(Bcc))
-            {
-                nachricht.Bcc.Add(adresse);
-            }
-            if (string.IsNullOrEmpty(BodyHtml))
-            {
-                nachricht.Body = BodyPlain ?? string.Empty;
-            }
-            else
-            {
-                nachricht.Body = BodyHtml;
-                nachricht.IsBodyHtml = true;
-                if (!string.IsNullOrEmpty(BodyPlain))
-                {
-                    nachricht.AlternateViews.Add(AlternateView.CreateAlternateViewFromString(BodyPlain, null, "text/plain"));
-                }
-            }
-            foreach (AttachmentNonTemporaryFile anhang in Attachments)
-            {
-                nachricht.Attachments.Add(new Attachment(anhang.FileName));
-            }
+            var nachricht = new HtmlMailMessage(Recipients, Bcc, Subject ?? string.Empty, BodyPlain ?? string.Empty, BodyHtml,
+                Attachments.Select(anhang => (Attachment)new FileAttachment(anhang.FileName)));
             return new FertigeMail(nachricht, FirmaId);
-        }
-
-        private static IEnumerable<string> Adressen(string adressen)
-        {
-            return (adressen ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
-                .Select(adresse => adresse.Trim()).Where(adresse => adresse.Length > 0);
         }
 
         private sealed class FertigeMail : IMailMessage
