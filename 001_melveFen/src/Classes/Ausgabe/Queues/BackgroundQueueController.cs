@@ -1,13 +1,13 @@
-// Stand-in: the management of the background processes; the first commit does not hold this screen.
-using System.Windows.Forms;
+using melveFen.Forms.Background;
 
 namespace melveFen.Classes.Ausgabe.Queues
 {
+    /// <summary>Opens the background process management (036 CYLATRO_HintergrundprozessVerwaltung).</summary>
     public static class BackgroundQueueController
     {
         public static void Run()
         {
-            using (var oFenster = new Form { Text = nameof(BackgroundQueueController) })
+            using (var oFenster = new BackgroundQueueForm())
             {
                 oFenster.ShowDialog();
             }

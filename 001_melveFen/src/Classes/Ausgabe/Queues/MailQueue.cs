@@ -1,50 +1,54 @@
-using System.Threading.Tasks;
+using System.Collections.Generic;
+using System.Linq;
+using melveFen.Classes.Ausgabe.Prozesse;
+using melveFen.Classes.Background;
 using melveFen.Classes.Mail;
-using melveFen.Classes.Mail.Messages.Factories;
 using melveFen.Classes.Mail.Worker;
 using prireTec.classes.Models.Ausgabe.EMail;
-using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.Ausgabe.Queues
 {
     /// <summary>
     /// Sends the mails in the background, one queue a company (<see cref="MailQueuePool{T}"/>), each through the
-    /// <see cref="Mailer"/> of its company's mail settings.
+    /// <see cref="Mailer"/> of its company's mail settings, and keeps the mails queued since the start for the background
+    /// process management.
     /// </summary>
-    public class MailQueue
+    public class MailQueue : IMailQueue
     {
         public static readonly MailQueue Instance = new MailQueue();
 
-        private readonly MailQueuePool<MailVersand> _queues = new MailQueuePool<MailVersand>();
+        private readonly MailQueuePool<MailProzess> _queues = new MailQueuePool<MailProzess>();
+        private readonly List<MailProzess> _prozesse = new List<MailProzess>();
 
-        /// <summary>Puts the mail behind the ones of its company queued before it.</summary>
-        public Task Enqueue(IMailMessage message)
+        /// <summary>The mails queued since the start, the first first.</summary>
+        public IList<IBackgroundProcess> Prozesse
         {
-            lock (_queues)
+            get
             {
-                return _queues.Enqueue(new MailVersand(message));
+                lock (_queues)
+                {
+                    return _prozesse.Cast<IBackgroundProcess>().ToList();
+                }
             }
         }
 
-        private sealed class MailVersand : ICylatroMailMessageFactory
+        /// <summary>Puts the mail behind the ones of its company queued before it.</summary>
+        public void Enqueue(MailProzess process)
         {
-            private readonly IMailMessage _message;
-
-            public MailVersand(IMailMessage message)
+            lock (_queues)
             {
-                _message = message;
-                Firma = new cylatroFirma { kFirma = message.FirmaId };
-            }
-
-            public cylatroFirma Firma { get; }
-
-            public void Send(Mailer oMailer)
-            {
-                using (_message.Nachricht)
+                if (!_prozesse.Contains(process))
                 {
-                    oMailer.Send(_message.Nachricht);
+                    _prozesse.Add(process);
                 }
+
+                process.Task = _queues.Enqueue(process);
             }
+        }
+
+        public void Enqueue(IMailMessage message)
+        {
+            Enqueue(new MailProzess(message));
         }
     }
 }

@@ -1,0 +1,31 @@
+using System.Drawing;
+using System.Windows.Forms;
+using melveFen.Classes.Ausgabe.Queues;
+using melveFen.Forms.Einstellungen.GlobaleTexte.Resources;
+
+namespace melveFen.Forms.Background
+{
+    /// <summary>
+    /// The background process management: the processes of the background queues (the mails of the mail queue) with
+    /// their state and errors.
+    /// </summary>
+    public class BackgroundQueueForm : Form
+    {
+        public BackgroundQueueForm()
+        {
+            Name = nameof(BackgroundQueueForm);
+            Text = GlobaleTextBausteineResources.BackgroundQueueForm_InitializeLocalizations_Hintergrundprozesse_prüfen;
+            ClientSize = new Size(800, 450);
+            StartPosition = FormStartPosition.CenterParent;
+            var lblBeschreibung = new Label { Dock = DockStyle.Top, Height = 40, Padding = new Padding(6), Text = GlobaleTextBausteineResources.BackgroundQueueForm_InitializeLocalizations_Hier_können_Sie_die_Hintergrundprozesse_für_Ausgabe__E_Mails_und_Workflows_prüfen_und_sich_Fehler_anzeigen_lassen_ };
+            var ctrlMails = new BackgroundProcessQueueControl(() => MailQueue.Instance.Prozesse) { Name = "ctrlMails", Dock = DockStyle.Fill };
+            var btnOk = new Button { Name = "btnOk", Text = GlobaleTextBausteineResources.BackgroundQueueForm_InitializeLocalizations_OK, DialogResult = DialogResult.OK, Anchor = AnchorStyles.Right };
+            var footer = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
+            footer.Controls.Add(btnOk);
+            AcceptButton = btnOk;
+            Controls.Add(ctrlMails);
+            Controls.Add(footer);
+            Controls.Add(lblBeschreibung);
+        }
+    }
+}
