@@ -20,6 +20,8 @@ using System.Drawing;
 using NUnit.Framework;
 using privaNix;
 using prireTec.classes.solsaTec;
+using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models;
+using prireTec.BusinessLayer.Verkaufsverwaltung.Auftragsliste;
 
 namespace melveFen.Tests
 {
@@ -163,6 +165,25 @@ namespace melveFen.Tests
 
             Assert.That(new[] { gerundet.AuftragswertNetto, gerundet.AuftragswertBrutto, gerundet.AuftragswertVersandland }, Is.EqualTo(new[] { 10.00m, 11.95m, 11.93m }));
             Assert.That(new[] { ungerundet.AuftragswertNetto, ungerundet.AuftragswertBrutto }, Is.EqualTo(new[] { 10.024m, 11.93m }));
+        }
+
+        [Test]
+        public void Auftrag_RoundsItsValuesOnlyWithTheRounding_AndShowsItsCountriesByTheirIsoCodesName()
+        {
+            var deutschland = Substitute.For<ICountry>();
+            deutschland.DisplayName.Returns("Deutschland");
+            var laender = Substitute.For<ICountryService>();
+            laender.GetCountryByIso2("DE", null).Returns(deutschland);
+            laender.GetCountryByIso2("XX", null).Returns((ICountry)null);
+            var auftrag = new AuftragBase { Id = 6, AuftragswertNetto = 10.024m, AuftragswertBrutto = 11.93m, LieferadresseLandIso = "DE", RechnungsadresseLandIso = "XX", RechnungsadresseLand = "Atlantis", RechnungStatus = 2 };
+
+            var gerundet = new AuftragViewModel(auftrag, true, laender);
+            var ungerundet = new AuftragViewModel(auftrag, false, laender);
+
+            Assert.That(new[] { gerundet.AuftragswertNetto, gerundet.AuftragswertBrutto }, Is.EqualTo(new[] { 10.00m, 11.95m }));
+            Assert.That(new[] { ungerundet.AuftragswertNetto, ungerundet.AuftragswertBrutto }, Is.EqualTo(new[] { 10.024m, 11.93m }));
+            Assert.That(new[] { gerundet.LieferadresseLand, gerundet.RechnungsadresseLand }, Is.EqualTo(new[] { "Deutschland", "Atlantis" }));
+            Assert.That(gerundet.RechnungStatus, Is.EqualTo(RechnungStatus.Erstellt));
         }
 
         [Test]
