@@ -10,7 +10,7 @@ using System.Text;
 using melveFen.Classes.Encryption.Exceptions;
 using melveFen.Classes.Update.Model;
 using lanvaFen.Attributes;
-using lanvaFen.Reflection;
+using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Database;
 using CYLATRO.Shared.Extensions;
 using Newtonsoft.Json;

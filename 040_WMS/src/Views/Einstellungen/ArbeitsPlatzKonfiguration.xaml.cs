@@ -1,7 +1,7 @@
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Shipping.Enum;
 using prireTec.classes.Models.Ausgabe.Drucken;
-using lanvaFen.Reflection;
+using CYLATRO.Framework.Core.Tools.Reflection;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
