@@ -258,7 +258,7 @@ namespace prireTec.classes.Models.Artikeldetails
                 "WHERE tArtikelMerkmal.kArtikel = @kArtikel",
                 new pelriTix("@kArtikel", kArtikel)).Rows)
             {
-                oArtikel.lMerkmale.Add(new ArtikelMerkmal(Convert.ToInt32(oMerkmal["kMerkmal"]), Convert.ToInt32(oMerkmal["kMerkmalWert"]), Convert.ToString(oMerkmal["cWert"])));
+                oArtikel.lMerkmale.Add(new Merkmale.ArtikelMerkmal(Convert.ToInt32(oMerkmal["kMerkmal"]), Convert.ToInt32(oMerkmal["kMerkmalWert"]), Convert.ToString(oMerkmal["cWert"])));
             }
             oArtikel.bMerkmaleGeaendert = false;
             foreach (DataRow oGruppe in DB.getDataRows("SELECT kKonfiggruppe FROM dbo.tArtikelKonfiggruppe WHERE kArtikel = @kArtikel ORDER BY nSort",

@@ -19,5 +19,8 @@ namespace prireTec.classes.Models.Merkmale
         public int Pk { get; }
 
         public string StandardSpracheWert { get; }
+
+        /// <summary>Der Name des Merkmals (tMerkmal.cName), wo er mitgelesen wurde.</summary>
+        public string MerkmalName { get; set; }
     }
 }

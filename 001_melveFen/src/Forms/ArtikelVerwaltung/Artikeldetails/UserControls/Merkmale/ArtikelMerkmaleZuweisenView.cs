@@ -1,0 +1,106 @@
+using System.Linq;
+using System.Windows.Forms;
+using melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Merkmale;
+using privaNix;
+
+namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Merkmale
+{
+    /// <summary>
+    /// The feature assignment of an article: the search for feature values on the left, the article's features
+    /// (<see cref="ArtikelMerkmaleControl"/>) on the right; its assign button adds the value chosen in the search. OK
+    /// confirms.
+    /// </summary>
+    public class ArtikelMerkmaleZuweisenView : talteNor.cylatroForm.cylatroForm
+    {
+        private readonly IArtikelMerkmaleAssignmentViewModel _viewModel;
+        private cylatroDialogHeader dialogHeader;
+        private TextBox tbSuche;
+        private Button btnSuchen;
+        private ListView lvSuchergebnisse;
+        private ArtikelMerkmaleControl artikelMerkmaleControl;
+        private cylatroDialogFooter dialogFooter;
+
+        public ArtikelMerkmaleZuweisenView(IArtikelMerkmaleAssignmentViewModel viewModel)
+        {
+            _viewModel = viewModel;
+            InitializeComponent();
+            artikelMerkmaleControl.ViewModel = viewModel.ArtikelMerkmaleViewModel;
+            artikelMerkmaleControl.ShowAddMerkmalButton = true;
+            artikelMerkmaleControl.RequestAddMerkmalDialog.Run += (sender, e) => Zuweisen();
+            btnSuchen.Click += (sender, e) => Suchen();
+            tbSuche.KeyDown += (sender, e) =>
+            {
+                if (e.KeyCode != Keys.Enter)
+                    return;
+                e.SuppressKeyPress = true;
+                Suchen();
+            };
+            lvSuchergebnisse.SelectedIndexChanged += (sender, e) => _viewModel.MerkmalSelectorViewModel.SelectedMerkmalResult =
+                lvSuchergebnisse.SelectedItems.Cast<ListViewItem>().Select(item => (MerkmalSelectorColumnDefinition)item.Tag).FirstOrDefault();
+            lvSuchergebnisse.DoubleClick += (sender, e) => Zuweisen();
+            var ok = dialogFooter.getButton(cylatroFooterType.OK);
+            ok.DialogResult = DialogResult.OK;
+            var cancel = dialogFooter.getButton(cylatroFooterType.Cancel);
+            cancel.DialogResult = DialogResult.Cancel;
+            CancelButton = cancel;
+        }
+
+        private void Suchen()
+        {
+            _viewModel.MerkmalSelectorViewModel.SearchFor(tbSuche.Text);
+            lvSuchergebnisse.BeginUpdate();
+            lvSuchergebnisse.Items.Clear();
+            foreach (var ergebnis in _viewModel.MerkmalSelectorViewModel.MerkmalSearchResults)
+                lvSuchergebnisse.Items.Add(new ListViewItem(new[] { ergebnis.Merkmal, ergebnis.Wert }) { Tag = ergebnis });
+            lvSuchergebnisse.EndUpdate();
+        }
+
+        private void Zuweisen()
+        {
+            var selected = _viewModel.MerkmalSelectorViewModel.SelectedMerkmalResult;
+            if (selected == null)
+                return;
+            if (_viewModel.ArtikelMerkmaleViewModel.ArtikelMerkmalListViewItems.Any(item => item.MerkmalWertKey.kMerkmalWert == selected.MerkmalWertKey.kMerkmalWert))
+            {
+                MessageBox.Show(this, Resources.Artikeldetails.TabMerkmale_DialogMerkmalZuweisen_BereitsZugewiesen, Resources.Artikeldetails.TabMerkmale_DialogMerkmalZuweisen_Titel,
+                    MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            _viewModel.AssignCurrentSelectedMerkmalToArtikel();
+        }
+
+        private void InitializeComponent()
+        {
+            dialogHeader = new cylatroDialogHeader
+            {
+                Dock = DockStyle.Top,
+                Name = nameof(dialogHeader),
+                Text = Resources.Artikeldetails.TabMerkmale_DialogMerkmalZuweisen_Header_Titel,
+                Description = Resources.Artikeldetails.TabMerkmale_DialogMerkmalZuweisen_Header_Beschreibung
+            };
+            tbSuche = new TextBox { Dock = DockStyle.Fill, Name = nameof(tbSuche) };
+            btnSuchen = new Button { Dock = DockStyle.Right, AutoSize = true, Text = "Suchen", Name = nameof(btnSuchen) };
+            var pnlSuche = new Panel { Dock = DockStyle.Top, Height = 26 };
+            pnlSuche.Controls.Add(tbSuche);
+            pnlSuche.Controls.Add(btnSuchen);
+            lvSuchergebnisse = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, Name = nameof(lvSuchergebnisse) };
+            lvSuchergebnisse.Columns.Add(Resources.Artikeldetails.TabMerkmale_VerwaltenDialog_Tabelle_Merkmal, 160);
+            lvSuchergebnisse.Columns.Add(Resources.Artikeldetails.TabMerkmale_VerwaltenDialog_Tabelle_Wert, 160);
+            var pnlSuchergebnisse = new Panel { Dock = DockStyle.Left, Width = 340 };
+            pnlSuchergebnisse.Controls.Add(lvSuchergebnisse);
+            pnlSuchergebnisse.Controls.Add(pnlSuche);
+            artikelMerkmaleControl = new ArtikelMerkmaleControl { Dock = DockStyle.Fill, Name = nameof(artikelMerkmaleControl) };
+            dialogFooter = new cylatroDialogFooter { Dock = DockStyle.Bottom, Name = nameof(dialogFooter) };
+            dialogFooter.Buttons.Add(new cylatroFooterItem(cylatroFooterType.OK, null));
+            dialogFooter.Buttons.Add(new cylatroFooterItem(cylatroFooterType.Cancel, null));
+            Controls.Add(artikelMerkmaleControl);
+            Controls.Add(pnlSuchergebnisse);
+            Controls.Add(dialogHeader);
+            Controls.Add(dialogFooter);
+            ClientSize = new System.Drawing.Size(720, 460);
+            Name = nameof(ArtikelMerkmaleZuweisenView);
+            StartPosition = FormStartPosition.CenterParent;
+            Text = Resources.Artikeldetails.TabMerkmale_DialogMerkmalZuweisen_Titel;
+        }
+    }
+}
