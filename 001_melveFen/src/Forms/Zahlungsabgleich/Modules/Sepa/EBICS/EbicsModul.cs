@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using CYLATRO.Database;
 using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Infrastructure.Ioc;
@@ -16,7 +17,6 @@ using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using Galvira.EBICS;
 using Galvira.EBICS.Admin;
-using Galvira.EBICS.Client.Interactive;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS
 {
@@ -543,7 +543,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS
 
         private class DummyCredentialData : ICredentialData
         {
-            public CredentialStatus Status { get; set; } = CredentialStatus.OK;
+            public CredentialStatus Status { get; set; } = CredentialStatus.Valid;
             public string Id => string.Empty;
             public string Passwort => string.Empty;
         }

@@ -1,4 +1,3 @@
-using CYLATRO.Wawi.Contracts.Ui.Dialogs;
 using melveFen.Classes;
 using talteNor.Actions;
 using CYLATRO.Wawi.Contracts.Ui;

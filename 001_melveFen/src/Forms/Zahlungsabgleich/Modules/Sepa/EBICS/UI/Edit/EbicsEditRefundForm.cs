@@ -10,7 +10,7 @@ using CYLATRO.Wawi.Contracts;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS.UI.Edit
 {
-    internal partial class EbicsEditRefundForm : Common.ZaBaseForm, IForm<EbicsEditRefundForm, EbicsEditRefundDataSource>, ILocalizable
+    internal partial class EbicsEditRefundForm : Modules.Common.ZaBaseForm, IForm<EbicsEditRefundForm, EbicsEditRefundDataSource>, ILocalizable
     {
         #region Constructor
 
