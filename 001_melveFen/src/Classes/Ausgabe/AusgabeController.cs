@@ -211,8 +211,8 @@ namespace melveFen.Classes.Ausgabe
         /// <summary>
         /// Mails the document with the set's mail template: its subject and texts filled in from the document, the document
         /// as PDF printed with the template's project under the name the template gives, and the template's stored files;
-        /// to the settings' recipient, else the template's, else the document's, with the blind copies of both; the mail
-        /// waits on the mail queue of the document's company.
+        /// to the settings' recipient, else the template's, else the document's, with the template's copy and reply address
+        /// and the blind copies of both; the mail waits on the mail queue of the document's company.
         /// </summary>
         private void Mailen(VorlageMailen mailen, IAusgabeElement ausgabeElement, cylatroObject beleg, int kBeleg, AusgabeEinstellungen einstellungen)
         {
@@ -232,7 +232,9 @@ namespace melveFen.Classes.Ausgabe
             var factory = new GenericMailFactory(new DefaultMailingOptions(), null, mailen.Signatur)
             {
                 Recipients = string.IsNullOrEmpty(einstellungen.Mailen.Recipient) && !string.IsNullOrEmpty(an) ? an : Empfaenger(einstellungen, beleg),
+                Cc = Text(mailen.Cc),
                 Bcc = string.Join(";", new[] { einstellungen.Mailen.Bcc, Text(mailen.Bcc) }.Where(adresse => !string.IsNullOrEmpty(adresse))),
+                ReplyTo = Text(mailen.ReplyTo),
                 FirmaId = beleg.GetInt32OrDefault("kFirma"),
                 Subject = Text(mailen.Template.Subject),
                 BodyPlain = Text(mailen.Template.BodyPlain),

@@ -27,6 +27,12 @@ namespace CYLATRO.Ausgabe.Mailen.Factories
         /// <summary>Blind-copy recipients, separated by ';' or ','.</summary>
         public string Bcc { get; set; }
 
+        /// <summary>Copy recipients, separated by ';' or ','.</summary>
+        public string Cc { get; set; }
+
+        /// <summary>The addresses that answers go to, separated by ';' or ','.</summary>
+        public string ReplyTo { get; set; }
+
         /// <summary>The company that sends the mail.</summary>
         public int FirmaId { get; set; }
 
@@ -46,6 +52,8 @@ namespace CYLATRO.Ausgabe.Mailen.Factories
         {
             var nachricht = new HtmlMailMessage(Recipients, Bcc, Subject ?? string.Empty, BodyPlain ?? string.Empty, BodyHtml,
                 Attachments.Select(anhang => (Attachment)new FileAttachment(anhang.FileName)));
+            nachricht.CC.AddRange(Cc);
+            nachricht.ReplyToList.AddRange(ReplyTo);
             return new FertigeMail(nachricht, FirmaId);
         }
 
