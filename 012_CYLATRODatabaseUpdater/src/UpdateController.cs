@@ -336,6 +336,9 @@ namespace CYLATRO.Database.Updater
                     space += backup;
                 }
 
+                _simulationSpace = space;
+                _freeSpace       = free;
+
                 if (!updateMenue.Simulation && backup > free)
                 {
                     error.Append(string.Format(UpdaterResources.UpdateController_Hinweis_Kein_Speicherplatz_Fuer_Backup, free, backup));
@@ -477,16 +480,6 @@ namespace CYLATRO.Database.Updater
 
             var updateMenue = sqlUpdateChangelogForm.UpdateMenueModel;
 
-            if (updateMenue.Simulation
-                && (_lazyMessageWindowService.Value.ShowMessage(UpdaterResources.UpdateController_Question_StartSimulation_Speicherplatz,
-                                                                "CYLATRO-Wawi",
-                                                                MessageBoxButton.OKCancel,
-                                                                MessageBoxIcon.Question)
-                    == DialogResult.Cancel))
-            {
-                return;
-            }
-
             if (_lazyMessageWindowService.Value.ShowMessage(UpdaterResources.UpdateController_Question_StartUpdate_Verbindungen,
                                                             "CYLATRO-Wawi",
                                                             MessageBoxButton.OKCancel,
@@ -545,6 +538,17 @@ namespace CYLATRO.Database.Updater
             }
 
             if (!CheckSpaceAvailability(torsatornList.Select(item => item.MandantName).ToList(), updateMenue))
+            {
+                return;
+            }
+
+            // Asked once CheckSpaceAvailability has counted the simulation's space and the free space it names.
+            if (updateMenue.Simulation
+                && (_lazyMessageWindowService.Value.ShowMessage(string.Format(CultureInfo.CurrentCulture, UpdaterResources.UpdateController_Question_StartSimulation_Speicherplatz, _simulationSpace, _freeSpace),
+                                                                "CYLATRO-Wawi",
+                                                                MessageBoxButton.OKCancel,
+                                                                MessageBoxIcon.Question)
+                    == DialogResult.Cancel))
             {
                 return;
             }
@@ -1099,6 +1103,8 @@ namespace CYLATRO.Database.Updater
         private          string                       _currentConnection = null!;
         private readonly string                       _standardBackupPath;
         private          bool                         _isLocal;
+        private          long                         _simulationSpace;
+        private          long                         _freeSpace;
         private readonly IList<UpdateInfo>            _updateInfosUpdate;
         private readonly IUserAccountService          _userManager;
         private readonly IList<UpdateInfo>            _updateInfosSimulation;

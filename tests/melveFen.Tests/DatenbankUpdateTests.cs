@@ -135,6 +135,7 @@ namespace melveFen.Tests
                 return sql.Contains("dbo.tVersion") ? version
                     : sql.Contains("InstanceDefaultBackupPath") ? backupOrdner
                     : sql.Contains("BackupErzwingen") ? backupErzwingen
+                    : sql.Contains("host_platform") ? "Linux"
                     : null;
             });
             _connection.Query<string>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new[] { "eazybusiness" });
@@ -327,6 +328,52 @@ namespace melveFen.Tests
 
             Assert.That(erfolgreich, Is.False);
             _messages.Received(1).ShowMessage(Arg.Any<string>(), "Fehler bei der Versionsbestimmung", MessageBoxButton.OK, MessageBoxIcon.Error, Arg.Any<bool>());
+            Assert.That(Gesichert(), Is.False);
+            Assert.That(_lauf, Is.Empty);
+        }
+
+        [Test]
+        public void UpdateDialog_Simulation_NamesTheSpaceItNeedsAndTheFreeSpace_AndStartsNothingWhenCancelled()
+        {
+            Server("1");
+            // The server's drive has 5000 MB free; the client's data and log files take 1000 MB each.
+            _connection.Query<prireTec.Maintenance.DBServer.Laufwerk>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(new[] { new prireTec.Maintenance.DBServer.Laufwerk { drive = "C", MBfree = 5000 } });
+            _connection.ExecuteScalar<long>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(1000L);
+            var post = new[] { PostTask("nachher", new Version(1, 6)) };
+            _tasks.GetPostUpdateTasks(false, Arg.Any<NugetVersion>(), Arg.Any<NugetVersion>()).Returns(post);
+            // The user cancels the simulation and closes the dialog.
+            _messages.ShowMessage(Arg.Is<string>(text => text.StartsWith("Die Simulation erfordert")), "CYLATRO-Wawi", MessageBoxButton.OKCancel, MessageBoxIcon.Question, Arg.Any<bool>())
+                .Returns(_ =>
+                {
+                    Application.OpenForms.OfType<SqlUpdateChangelog>().Single().Close();
+                    return DialogResult.Cancel;
+                });
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            EventHandler klick = null;
+            klick = (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<SqlUpdateChangelog>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    Application.Idle -= klick;
+                    ((CheckBox)dialog.Controls.Find("cBoxSimulation", true).Single()).Checked = true;
+                    dialog.CylatroDialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                }
+            };
+            Application.Idle += klick;
+            try
+            {
+                MitZeitgrenze(() => melveFen.Classes.CppConnector.CppConnector.Instance.DoUpdate(0));
+            }
+            finally
+            {
+                Application.Idle -= klick;
+            }
+
+            // Working copy and customer backup 1100 MB each, the simulation's data 1100 MB and its log 1000 MB.
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("von 4300 MB") && text.Contains("nur 5000 MB")), "CYLATRO-Wawi",
+                MessageBoxButton.OKCancel, MessageBoxIcon.Question, Arg.Any<bool>());
             Assert.That(Gesichert(), Is.False);
             Assert.That(_lauf, Is.Empty);
         }
