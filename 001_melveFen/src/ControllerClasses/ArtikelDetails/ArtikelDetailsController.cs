@@ -18,11 +18,19 @@ namespace melveFen.ControllerClasses.ArtikelDetails
         }
 
         /// <summary>
-        /// Opens the article details of the article on the page asked for (as <see cref="Edit"/>).
+        /// Opens the article details of the article on the page asked for (as <see cref="Edit"/>); OK when it was saved.
         /// </summary>
-        public static void Run(int kArtikel, ArtikeldetailsTabPage eTabPage)
+        public static System.Windows.Forms.DialogResult Run(int kArtikel, ArtikeldetailsTabPage eTabPage)
         {
-            Edit(kArtikel, eTabPage);
+            return Edit(kArtikel, eTabPage) ? System.Windows.Forms.DialogResult.OK : System.Windows.Forms.DialogResult.Cancel;
+        }
+
+        /// <summary>
+        /// Opens the article details of the article record on the page asked for (as <see cref="Edit"/>).
+        /// </summary>
+        public static System.Windows.Forms.DialogResult Run(prireTec.classes.solsaTec.jallaZa oArtikel, ArtikeldetailsTabPage eTabPage)
+        {
+            return Run(oArtikel.kArtikel, eTabPage);
         }
 
         /// <summary>

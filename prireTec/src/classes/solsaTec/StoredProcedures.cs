@@ -162,6 +162,12 @@ namespace prireTec.classes.solsaTec
             StoredProceduresWrapper.SpLieferantenBestellungBearbeiten(oBestellung);
         }
 
+        /// <summary>Legt die Lieferantenbestellung (ohne ihre Positionen) an, wie <see cref="StoredProceduresWrapper.SpLieferantenBestellungErstellen"/>, und gibt ihren Schlüssel zurück.</summary>
+        public static int SpLieferantenBestellungErstellen(cylatroLieferantenbestellung oBestellung)
+        {
+            return StoredProceduresWrapper.SpLieferantenBestellungErstellen(oBestellung);
+        }
+
         /// <summary>Löscht die Position der Lieferantenbestellung aus tLieferantenBestellungPos.</summary>
         public static void SpLieferantenBestellungPosLoeschen(cylatroLieferantenbestellungpos oPosition)
         {

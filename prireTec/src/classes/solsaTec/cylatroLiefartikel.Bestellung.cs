@@ -53,5 +53,19 @@ namespace prireTec.classes.solsaTec
             get { return nDropShippingStandard == 1; }
             set { nDropShippingStandard = value ? 1 : 0; }
         }
+
+        /// <summary>Die Verpackungseinheit, in der der Lieferant den Artikel liefert (leer: keine).</summary>
+        public string cVPEEinheit
+        {
+            get { return get("cVPEEinheit", true); }
+            set { set("cVPEEinheit", value); }
+        }
+
+        /// <summary>Wie viele Stück eine Verpackungseinheit des Lieferanten hält.</summary>
+        public double nVPEMenge
+        {
+            get { return getDouble("nVPEMenge"); }
+            set { set("nVPEMenge", value); }
+        }
     }
 }

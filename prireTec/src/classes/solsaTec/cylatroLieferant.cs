@@ -61,6 +61,13 @@ namespace prireTec.classes.solsaTec
             set { set("cLand", value); }
         }
 
+        /// <summary>Der ISO-Code des Landes des Lieferanten.</summary>
+        public string cISO
+        {
+            get { return get("cISO", true); }
+            set { set("cISO", value); }
+        }
+
 
         /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
         public cylatroLieferant(long kLieferant)

@@ -228,7 +228,7 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Meldet die neu angelegte Bestellung an die Empfänger der Ereignisse (Workflows); mit <paramref name="bStatus"/> auch ihren Stand.</summary>
-        public void DispatchStatusErstellt(bool bStatus)
+        public void DispatchStatusErstellt(bool bStatus = false)
         {
             global::cyteVo.cyteVo.NotifyReceiver(this, global::cyteVo.NotifyStatus.New);
             if (bStatus)

@@ -93,5 +93,25 @@ namespace prireTec.classes.solsaTec
             if (double.TryParse(cPreis, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out double fPreis))
                 fEKNetto = fPreis;
         }
+
+        /// <summary>Der Name des Lieferanten, bei dem die Position bestellt ist.</summary>
+        public string cNameLieferant
+        {
+            get { return get("cNameLieferant", true); }
+            set { set("cNameLieferant", value); }
+        }
+
+        /// <summary>Die Verpackungseinheit der Position (leer: keine).</summary>
+        public string cVPEEinheit
+        {
+            get { return get("cVPEEinheit", true); }
+            set { set("cVPEEinheit", value); }
+        }
+
+        /// <summary>Der Artikel der Position als Datensatz aus tArtikel, wie <see cref="cylatroLieferantenbestellungposBase.Artikel"/>.</summary>
+        public jallaZa Artikel_Alt
+        {
+            get { return Artikel; }
+        }
     }
 }
