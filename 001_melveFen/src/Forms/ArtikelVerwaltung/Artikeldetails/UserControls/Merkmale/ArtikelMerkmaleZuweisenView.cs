@@ -13,7 +13,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Merkmale
     public class ArtikelMerkmaleZuweisenView : talteNor.cylatroForm.cylatroForm
     {
         private readonly IArtikelMerkmaleAssignmentViewModel _viewModel;
-        private cylatroDialogHeader dialogHeader;
+        protected cylatroDialogHeader dialogHeader;
         private TextBox tbSuche;
         private Button btnSuchen;
         private ListView lvSuchergebnisse;
