@@ -561,6 +561,47 @@ namespace melveFen.Tests
                 columns.Remove(table);
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_InternetmarkeV2_ShowsTheStoredSettings_RefusesNoProduct_AndOkWritesTheChangedOnes()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "InternetmarkeV2EinschreibenNormal", "cValue", "True"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount")
+                    ? Zeilen(FakeConnection.Row("kShipperAccount", 4, "cName", "Post Versand", "nAccountType", 0), FakeConnection.Row("kShipperAccount", 6, "cName", "Post Retouren", "nAccountType", 2))
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.InternetmarkeV2.InternetmarkeV2ShippingConfigurationViewModel(model, accounts, "Brief");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.InternetmarkeV2.InternetmarkeV2ShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                // Only the account that creates labels is offered; the returns account is not.
+                Assert.That(Control<ComboBox>(form, "cbUserAccount").Items.Cast<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>().Select(a => a.DisplayName), Is.EqualTo(new[] { "Post Versand" }));
+                Assert.That(Control<ComboBox>(form, "cbUserAccount").SelectedIndex, Is.EqualTo(0));
+                Assert.That(Control<CheckBox>(form, "cbEinschreibenNormal").Checked, Is.True);
+
+                // No product is chosen: the dialog stays open and the settings keep their values.
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+                Assert.That(model.Werte.ContainsKey("InternetmarkeV2EFilialeLabelType"), Is.False);
+
+                viewModel.InternetmarkeV2LabelType = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.InternetmarkeV2.Enums.InternetmarkeV2LabelTypes.Standardbrief;
+                Control<CheckBox>(form, "cbEinschreibenEinwurf").Checked = true;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["InternetmarkeV2EFilialeLabelType"], Is.EqualTo("2"));
+            Assert.That(saved["InternetmarkeV2EinschreibenEinwurf"], Is.EqualTo("True"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

@@ -8,7 +8,7 @@ namespace prireTec.classes.solsaTec
     /// Ein Versanddienstleister-Konto aus tShipperAccount: der Zugang bei einem Versanddienstleister, mit dem Versandarten
     /// Etiketten erstellen, Sendungen verfolgen oder Retouren anmelden.
     /// </summary>
-    public class cylatroShipperaccount : cylatroShipperaccountBase, IParcelOneData, IInternetmarkeData, IPostAtData, IBankAccountData, ICanSaveInDb
+    public class cylatroShipperaccount : cylatroShipperaccountBase, IParcelOneData, IInternetmarkeData, IPostAtData, IBankAccountData, ICanSaveInDb, ICylatroShipperAccountModel
     {
         public cylatroShipperaccount()
             : base("tShipperAccount", "kShipperAccount")
@@ -255,6 +255,13 @@ namespace prireTec.classes.solsaTec
             get { return get("cAddressMail", true); }
             set { set("cAddressMail", value); }
         }
+
+        /// <summary>Der Name, unter dem die Einstellungen einer Versandart das Konto zur Auswahl anbieten.</summary>
+        public string cDisplayName => cName;
+
+        public AccountType ShipperAccountType => nAccountType;
+
+        public bool TestAccount => nTestAccount;
 
         public override string ToString()
         {

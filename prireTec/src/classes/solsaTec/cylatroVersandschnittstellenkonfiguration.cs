@@ -1,9 +1,11 @@
+using prireTec.classes.Interfaces;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
     /// Eine Einstellung einer Versandschnittstelle für eine Versandart (tVersandschnittstellenkonfiguration).
     /// </summary>
-    public class cylatroVersandschnittstellenkonfiguration : cylatroObject
+    public class cylatroVersandschnittstellenkonfiguration : cylatroObject, ICylatroVersandschnittstellenkonfiguration
     {
         public cylatroVersandschnittstellenkonfiguration()
             : base("tVersandschnittstellenkonfiguration", "kVersandArt", "cKey")

@@ -24,6 +24,12 @@ namespace CYLATRO.Framework.Core.Tools
             return GetEnumDisplayValue(value);
         }
 
+        /// <summary>The name of an enum member's [Display] attribute, as <see cref="GetEnumDisplayValue"/> gives it.</summary>
+        public static string GetEnumDisplayAttributeName(this Enum value)
+        {
+            return GetEnumDisplayValue(value);
+        }
+
         /// <summary>The description of an enum member: the text of its [Description] attribute, else the member's name.</summary>
         public static string GetEnumDescription(Enum value)
         {

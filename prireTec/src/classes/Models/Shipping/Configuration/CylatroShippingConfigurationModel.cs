@@ -1,14 +1,24 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using prireTec.classes.Models.Shipping.Account;
+using prireTec.classes.Models.Shipping.Configuration.Interfaces;
+using prireTec.classes.Models.Shipping.Enum.InternetmarkeV2;
+using prireTec.classes.Models.Shipping.ShippingServiceProvider;
 using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Shipping;
 
 namespace prireTec.classes.Models.Shipping.Configuration
 {
     /// <summary>
-    /// Die Einstellungen einer Versandart als Schlüssel und Wert, je eine Zeile in tVersandschnittstellenkonfiguration.
+    /// Die Einstellungen einer Versandart als Schlüssel und Wert, je eine Zeile in tVersandschnittstellenkonfiguration;
+    /// jede Einstellung steht unter dem Namen ihrer Eigenschaft.
     /// </summary>
-    public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel
+    public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties
     {
+        private IShippingServiceProviderModel _shippingServiceProvider;
+        private ICylatroShipperAccountModel _shipperAccount;
+
         public CylatroShippingConfigurationModel(int kVersandArt)
         {
             this.kVersandArt = kVersandArt;
@@ -26,10 +36,101 @@ namespace prireTec.classes.Models.Shipping.Configuration
         /// <summary>Die Werte unter ihrem Schlüssel (cKey).</summary>
         public IDictionary<string, string> Werte { get; } = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
+        /// <summary>Der Versanddienstleister, gespeichert als kShippingServiceProvider (Shipping.tShippingServiceProvider).</summary>
+        public IShippingServiceProviderModel ShippingServiceProviderType
+        {
+            get
+            {
+                if (_shippingServiceProvider == null && GetInt("kShippingServiceProvider") is int kShippingServiceProvider and > 0)
+                {
+                    var oVersanddienstleister = new cylatroShippingserviceprovider();
+                    _shippingServiceProvider = oVersanddienstleister.fillFromDB(kShippingServiceProvider) ? oVersanddienstleister : null;
+                }
+                return _shippingServiceProvider;
+            }
+            set
+            {
+                _shippingServiceProvider = value;
+                Werte["kShippingServiceProvider"] = value?.kShippingServiceProvider.ToString(CultureInfo.InvariantCulture);
+            }
+        }
+
+        /// <summary>Das Konto, gespeichert als kShipperAccount (tShipperAccount).</summary>
+        public ICylatroShipperAccountModel ShipperAccount
+        {
+            get
+            {
+                if (_shipperAccount == null && GetInt("kShipperAccount") is int kShipperAccount and > 0)
+                {
+                    var oKonto = new cylatroShipperaccount();
+                    _shipperAccount = oKonto.fillFromDB(kShipperAccount) ? oKonto : null;
+                }
+                return _shipperAccount;
+            }
+            set
+            {
+                _shipperAccount = value;
+                Werte["kShipperAccount"] = value?.Id.ToString(CultureInfo.InvariantCulture);
+            }
+        }
+
+        public bool ShrinkAddressValues { get => GetBool(nameof(ShrinkAddressValues)); set => SetBool(nameof(ShrinkAddressValues), value); }
+
+        public string Reference { get => GetString(nameof(Reference)); set => Werte[nameof(Reference)] = value; }
+
+        public string Reference2 { get => GetString(nameof(Reference2)); set => Werte[nameof(Reference2)] = value; }
+
+        public string DhlGkvApi4CostCenter { get => GetString(nameof(DhlGkvApi4CostCenter)); set => Werte[nameof(DhlGkvApi4CostCenter)] = value; }
+
+        public bool PrintErrorLabel { get => GetBool(nameof(PrintErrorLabel)); set => SetBool(nameof(PrintErrorLabel), value); }
+
+        public bool DoNotSendCustomerData { get => GetBool(nameof(DoNotSendCustomerData)); set => SetBool(nameof(DoNotSendCustomerData), value); }
+
+        public bool DropShipping { get => GetBool(nameof(DropShipping)); set => SetBool(nameof(DropShipping), value); }
+
+        public bool IsEnabledForReturn { get => GetBool(nameof(IsEnabledForReturn)); set => SetBool(nameof(IsEnabledForReturn), value); }
+
+        public InternetmarkeV2LabelTypes InternetmarkeV2EFilialeLabelType
+        {
+            get => (InternetmarkeV2LabelTypes)(GetInt(nameof(InternetmarkeV2EFilialeLabelType)) ?? 0);
+            set => Werte[nameof(InternetmarkeV2EFilialeLabelType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool InternetmarkeV2EinschreibenNormal { get => GetBool(nameof(InternetmarkeV2EinschreibenNormal)); set => SetBool(nameof(InternetmarkeV2EinschreibenNormal), value); }
+
+        public bool InternetmarkeV2EinschreibenEinwurf { get => GetBool(nameof(InternetmarkeV2EinschreibenEinwurf)); set => SetBool(nameof(InternetmarkeV2EinschreibenEinwurf), value); }
+
+        public bool InternetmarkeV2EinschreibenRueckschein { get => GetBool(nameof(InternetmarkeV2EinschreibenRueckschein)); set => SetBool(nameof(InternetmarkeV2EinschreibenRueckschein), value); }
+
+        public bool InternetmarkeV2ZusaetzlichesEntgeltMaxibrief { get => GetBool(nameof(InternetmarkeV2ZusaetzlichesEntgeltMaxibrief)); set => SetBool(nameof(InternetmarkeV2ZusaetzlichesEntgeltMaxibrief), value); }
+
+        public bool InternetmarkeV2Warensendung2000Gewichtszuschlag { get => GetBool(nameof(InternetmarkeV2Warensendung2000Gewichtszuschlag)); set => SetBool(nameof(InternetmarkeV2Warensendung2000Gewichtszuschlag), value); }
+
         public void UpdateVersandArt(cylatroVersandart oVersandart)
         {
             kVersandArt = oVersandart.kVersandArt;
             VersandartName = oVersandart.cName;
+        }
+
+        private string GetString(string cKey)
+        {
+            return Werte.TryGetValue(cKey, out string cWert) ? cWert : null;
+        }
+
+        /// <summary>Ein Wahrheitswert steht als "True" oder "False"; ohne Zeile ist er falsch.</summary>
+        private bool GetBool(string cKey)
+        {
+            return bool.TryParse(GetString(cKey), out bool bWert) && bWert;
+        }
+
+        private void SetBool(string cKey, bool bWert)
+        {
+            Werte[cKey] = bWert.ToString();
+        }
+
+        private int? GetInt(string cKey)
+        {
+            return int.TryParse(GetString(cKey), NumberStyles.Integer, CultureInfo.InvariantCulture, out int nWert) ? nWert : null;
         }
     }
 }

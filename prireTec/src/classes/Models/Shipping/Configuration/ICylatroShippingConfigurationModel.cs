@@ -1,3 +1,6 @@
+using prireTec.classes.Models.Shipping.Account;
+using prireTec.classes.Models.Shipping.Configuration.Interfaces.Shared;
+using prireTec.classes.Models.Shipping.ShippingServiceProvider;
 using prireTec.classes.solsaTec;
 
 namespace prireTec.classes.Models.Shipping.Configuration
@@ -6,11 +9,30 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// Die Einstellungen der Versandschnittstelle (CYLATRO-Shipping) einer Versandart, wie sie in
     /// tVersandschnittstellenkonfiguration stehen.
     /// </summary>
-    public interface ICylatroShippingConfigurationModel
+    public interface ICylatroShippingConfigurationModel : ISharedProperties, IDropShippingProperties
     {
         int kVersandArt { get; }
 
         string VersandartName { get; set; }
+
+        /// <summary>Der Versanddienstleister, dessen Einstellungen die Versandart hat.</summary>
+        IShippingServiceProviderModel ShippingServiceProviderType { get; set; }
+
+        /// <summary>Das Konto beim Versanddienstleister, mit dem die Versandart Etiketten erstellt.</summary>
+        ICylatroShipperAccountModel ShipperAccount { get; set; }
+
+        bool ShrinkAddressValues { get; set; }
+
+        string Reference { get; set; }
+
+        string Reference2 { get; set; }
+
+        /// <summary>Die Kostenstelle; jede Schnittstelle speichert sie unter diesem Namen.</summary>
+        string DhlGkvApi4CostCenter { get; set; }
+
+        bool PrintErrorLabel { get; set; }
+
+        bool DoNotSendCustomerData { get; set; }
 
         /// <summary>Übernimmt Schlüssel und Namen der (gespeicherten) Versandart.</summary>
         void UpdateVersandArt(cylatroVersandart oVersandart);

@@ -14,6 +14,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 	using CYLATRO.Framework.Core.Tools.Reflection;
 	using talteNor;
 	using talteNor.Binding;
+	using melveFen.Forms.Binder;
 	using CYLATRO.Wawi.Contracts;
 
 	public sealed partial class InternetmarkeV2ShippingControl : ShippingConfigurationControlBase, ILocalizable
