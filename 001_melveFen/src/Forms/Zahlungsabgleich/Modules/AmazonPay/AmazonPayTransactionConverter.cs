@@ -27,11 +27,11 @@ internal sealed class AmazonPayTransactionConverter
             switch (settlement.TransactionType)
             {
                 case SettlementEntryTransactionType.Capture:
-                    CreateTransaction(settlement, ZahlungsabgleichUmsatzBuchungstyp.Gutschrift);
+                    CreateTransaction(settlement, ZahlungsabgleichUmsatzBuchungstyp.Zahlung);
                     break;
 
                 case SettlementEntryTransactionType.Refund:
-                    CreateTransaction(settlement, ZahlungsabgleichUmsatzBuchungstyp.Ausgleich);
+                    CreateTransaction(settlement, ZahlungsabgleichUmsatzBuchungstyp.Rückzahlung);
                     break;
 
                 default:
@@ -54,12 +54,12 @@ internal sealed class AmazonPayTransactionConverter
 
                         case "Refund":
                             // Eigentlich schon in switch case behandelt.
-                            CreateTransaction(settlement, ZahlungsabgleichUmsatzBuchungstyp.Ausgleich);
+                            CreateTransaction(settlement, ZahlungsabgleichUmsatzBuchungstyp.Rückzahlung);
                             break;
 
                         case "Capture":
                             // Eigentlich schon in switch case behandelt.
-                            CreateTransaction(settlement, ZahlungsabgleichUmsatzBuchungstyp.Gutschrift);
+                            CreateTransaction(settlement, ZahlungsabgleichUmsatzBuchungstyp.Zahlung);
                             break;
 
                         case "Authorization":
@@ -111,7 +111,7 @@ internal sealed class AmazonPayTransactionConverter
     private void CreateChargebackTransaction(SettlementEntry entry)
     {
         var transaction = _transactions.AddNew();
-        transaction.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Chargeback;
+        transaction.Buchungstyp = ZahlungsabgleichUmsatzBuchungstyp.Ruecklastschrift;
 
         ConvertToChargebackTransaction(entry, transaction);
         CreateFeeTransaction(entry);
@@ -141,7 +141,7 @@ internal sealed class AmazonPayTransactionConverter
         transaction.Name = "Amazon Pay";
         transaction.Konto = string.Empty;
         transaction.Kontozusatz = string.Empty;
-        transaction.Status = ZahlungsabgleichUmsatzstatus.Open;
+        transaction.Status = ZahlungsabgleichUmsatzstatus.New;
         transaction.Sichtbar = true;
         transaction.Zusatzinformationen = $"Store: {entry.StoreName} SellerOrderId: {entry.SellerOrderId} SellerRefId: {entry.SellerReferenceId}";
         transaction.Referenz = entry.SellerOrderId + " - " + entry.AmazonOrderReferenceId;
@@ -161,7 +161,7 @@ internal sealed class AmazonPayTransactionConverter
         transaction.Name = "Amazon Pay";
         transaction.Konto = string.Empty;
         transaction.Kontozusatz = string.Empty;
-        transaction.Status = ZahlungsabgleichUmsatzstatus.Open;
+        transaction.Status = ZahlungsabgleichUmsatzstatus.New;
         transaction.Sichtbar = true;
 
         if (!string.IsNullOrEmpty(entry.TransactionDescription))
@@ -190,7 +190,7 @@ internal sealed class AmazonPayTransactionConverter
         transaction.Name = "Amazon Pay";
         transaction.Konto = string.Empty;
         transaction.Kontozusatz = string.Empty;
-        transaction.Status = ZahlungsabgleichUmsatzstatus.Open;
+        transaction.Status = ZahlungsabgleichUmsatzstatus.New;
         transaction.Sichtbar = true;
         // Links the fee back to the payment it belongs to.
         transaction.ReferenzTransaktionId = entry.AmazonTransactionId;

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using melveFen.Forms.Zahlungsabgleich.Interfaces;
+using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay;
+using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec.BusinessLayer.Zahlungsabgleich;
+using ILogger = CYLATRO.Framework.Core.Tools.Logging.ILogger;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The Amazon Pay module's settlement reports (Modules/AmazonPay): a report document, read as the account reads the
+    /// one Amazon names (here a file), becomes transactions with their fees.
+    /// </summary>
+    [TestFixture]
+    public class ZahlungsabgleichAmazonPayTests
+    {
+        private const string Bericht = "\"Amazon Payments Advanced\"\n\"Settlement Report\"\n\"SettlementId: 4711\"\n\"Zeitraum\"\n\n"
+            + "TransactionPostedDate,SettlementId,AmazonTransactionId,SellerReferenceId,TransactionType,AmazonOrderReferenceId,SellerOrderId,StoreName,CurrencyCode,TransactionDescription,TransactionAmount,TransactionPercentageFee,TransactionFixedFee,TotalTransactionFee,NetTransactionAmount\n"
+            + "2024-03-01T10:00:00+01:00,4711,S02-1234567-1234567-C000001,REF-1,Capture,S02-1234567-1234567,AU-4711,Shop,EUR,Zahlung,\"119,00\",\"-1,50\",\"-0,35\",\"-1,85\",\"117,15\"\n"
+            + "2024-03-02T10:00:00+01:00,4711,S02-1234567-1234567-R000001,REF-2,Refund,S02-1234567-1234567,AU-4711,Shop,EUR,,\"-19,00\",\"0,00\",\"0,00\",\"0,00\",\"-19,00\"\n"
+            + "2024-03-03T10:00:00+01:00,4711,CB-1,,Chargeback,S02-1234567-1234567,AU-4711,Shop,EUR,Rückbuchung zu S02-1234567-1234567-C000001,\"-50,00\",\"0,00\",\"0,00\",\"0,00\",\"-50,00\"\n"
+            + "2024-03-04T10:00:00+01:00,4711,CB-1,,Chargeback,S02-1234567-1234567,AU-4711,Shop,EUR,Rückbuchung zu S02-1234567-1234567-C000001,\"-100,00\",\"0,00\",\"-20,00\",\"-20,00\",\"-120,00\"\n"
+            + "2024-03-05T10:00:00+01:00,4711,T-1,,Transfer,,,Shop,EUR,Auszahlung,\"-500,00\",\"0,00\",\"0,00\",\"0,00\",\"-500,00\"\n";
+
+        [Test]
+        public void SettlementReport_BecomesPaymentsRefundsAndTheLastChargeback_WithTheirFees()
+        {
+            var added = new List<IZahlungsabgleichTransaktion>();
+            var transaktionen = Substitute.For<IZahlungsabgleichTransaktionList>();
+            transaktionen.AddNew().Returns(_ =>
+            {
+                var transaktion = Substitute.For<IZahlungsabgleichTransaktion>();
+                added.Add(transaktion);
+                return transaktion;
+            });
+
+            var datei = Path.Combine(Path.GetTempPath(), "settlement_" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(datei, Bericht, new UTF8Encoding(false));
+            try
+            {
+                // Amazon's report document is downloaded from the address it names; the amounts are read as the client reads them (de-DE).
+                using var bericht = new SettlementReportReader(new Uri(datei).AbsoluteUri, CultureInfo.CreateSpecificCulture("de-DE"));
+                new AmazonPayTransactionConverter(transaktionen).AddRange(bericht.GetSettlementEntries(), Substitute.For<ILogger>());
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+
+            // The transfer is no booking; of the chargeback booked twice the later (whole) one counts.
+            Assert.That(added.Select(t => t.TransaktionId), Is.EqualTo(new[] { "S02-1234567-1234567-C000001", "S02-1234567-1234567-C000001:Fee", "S02-1234567-1234567-R000001", "CB-1", "CB-1:Fee" }));
+            var zahlung = added[0];
+            Assert.That((zahlung.Betrag, zahlung.Waehrung, zahlung.Buchungstyp, zahlung.Status, zahlung.Referenz), Is.EqualTo((119.00m, "EUR", ZahlungsabgleichUmsatzBuchungstyp.Zahlung, ZahlungsabgleichUmsatzstatus.New, "AU-4711 - S02-1234567-1234567")));
+            Assert.That(zahlung.Buchungsdatum, Is.EqualTo(new DateTimeOffset(2024, 3, 1, 10, 0, 0, TimeSpan.FromHours(1)).LocalDateTime));
+            Assert.That((added[1].Betrag, added[1].Buchungstyp, added[1].ReferenzTransaktionId), Is.EqualTo((-1.85m, ZahlungsabgleichUmsatzBuchungstyp.Gebuehr, "S02-1234567-1234567-C000001")));
+            Assert.That((added[2].Betrag, added[2].Buchungstyp, added[2].Verwendungszweck), Is.EqualTo((-19.00m, ZahlungsabgleichUmsatzBuchungstyp.Rückzahlung, "AmaOrderId: S02-1234567-1234567")));
+            // The chargeback names the payment it takes back.
+            Assert.That((added[3].Betrag, added[3].Buchungstyp, added[3].ReferenzTransaktionId), Is.EqualTo((-100.00m, ZahlungsabgleichUmsatzBuchungstyp.Ruecklastschrift, "S02-1234567-1234567-C000001")));
+            Assert.That(added[4].Betrag, Is.EqualTo(-20.00m));
+        }
+    }
+}
