@@ -6,6 +6,7 @@ namespace CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails
     public enum ArtikeldetailsTabPage
     {
         Vorlaufzeiten,
-        Allgemein
+        Allgemein,
+        Lieferant
     }
 }
