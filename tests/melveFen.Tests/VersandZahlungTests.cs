@@ -602,6 +602,38 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_Internetmarke_ShowsTheStoredProduct_AndOkWritesItBackWithTheRegisteredMail()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "EFilialeLabelType", "cValue", "2"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "Post Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Internetmarke.InternetmarkeShippingConfigurationViewModel(model, accounts, "Brief");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Internetmarke.InternetmarkeShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                // The stored StandardbriefAdLabelSize is the screen's Standardbrief.
+                Assert.That(viewModel.InternetmarkeLabelType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Internetmarke.Enums.InternetmarkeLabelTypes.Standardbrief));
+                Assert.That(Control<TextBox>(form, "tbSelectedServiceType").Text, Is.Not.Empty);
+
+                Control<CheckBox>(form, "cbEinschreibenRueckschein").Checked = true;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["EFilialeLabelType"], Is.EqualTo("2"));
+            Assert.That(saved["EinschreibenRueckschein"], Is.EqualTo("True"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

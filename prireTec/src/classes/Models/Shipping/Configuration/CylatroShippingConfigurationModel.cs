@@ -4,6 +4,7 @@ using System.Globalization;
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces;
 using prireTec.classes.Models.Shipping.Enum.InternetmarkeV2;
+using DbInternetmarkeLabelTypes = prireTec.classes.Models.Shipping.Enum.Internetmarke.InternetmarkeLabelTypes;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Shipping;
@@ -89,6 +90,22 @@ namespace prireTec.classes.Models.Shipping.Configuration
         public bool DropShipping { get => GetBool(nameof(DropShipping)); set => SetBool(nameof(DropShipping), value); }
 
         public bool IsEnabledForReturn { get => GetBool(nameof(IsEnabledForReturn)); set => SetBool(nameof(IsEnabledForReturn), value); }
+
+        public DbInternetmarkeLabelTypes EFilialeLabelType
+        {
+            get => (DbInternetmarkeLabelTypes)(GetInt(nameof(EFilialeLabelType)) ?? 0);
+            set => Werte[nameof(EFilialeLabelType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool EinschreibenNormal { get => GetBool(nameof(EinschreibenNormal)); set => SetBool(nameof(EinschreibenNormal), value); }
+
+        public bool EinschreibenEinwurf { get => GetBool(nameof(EinschreibenEinwurf)); set => SetBool(nameof(EinschreibenEinwurf), value); }
+
+        public bool EinschreibenRueckschein { get => GetBool(nameof(EinschreibenRueckschein)); set => SetBool(nameof(EinschreibenRueckschein), value); }
+
+        public bool ZusaetzlichesEntgeltMaxibrief { get => GetBool(nameof(ZusaetzlichesEntgeltMaxibrief)); set => SetBool(nameof(ZusaetzlichesEntgeltMaxibrief), value); }
+
+        public bool Warensendung2000Gewichtszuschlag { get => GetBool(nameof(Warensendung2000Gewichtszuschlag)); set => SetBool(nameof(Warensendung2000Gewichtszuschlag), value); }
 
         public InternetmarkeV2LabelTypes InternetmarkeV2EFilialeLabelType
         {

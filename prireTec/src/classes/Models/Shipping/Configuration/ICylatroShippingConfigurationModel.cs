@@ -1,4 +1,5 @@
 using prireTec.classes.Models.Shipping.Account;
+using prireTec.classes.Models.Shipping.Configuration.Interfaces;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces.Shared;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
 using prireTec.classes.solsaTec;
@@ -9,7 +10,7 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// Die Einstellungen der Versandschnittstelle (CYLATRO-Shipping) einer Versandart, wie sie in
     /// tVersandschnittstellenkonfiguration stehen.
     /// </summary>
-    public interface ICylatroShippingConfigurationModel : ISharedProperties, IDropShippingProperties
+    public interface ICylatroShippingConfigurationModel : ISharedProperties, IDropShippingProperties, IEFilialeProperties
     {
         int kVersandArt { get; }
 
@@ -33,6 +34,17 @@ namespace prireTec.classes.Models.Shipping.Configuration
         bool PrintErrorLabel { get; set; }
 
         bool DoNotSendCustomerData { get; set; }
+
+        /// <summary>Die Zusatzleistungen der Internetmarke: Einschreiben, Rückschein, Entgelt und Gewichtszuschlag.</summary>
+        bool EinschreibenNormal { get; set; }
+
+        bool EinschreibenEinwurf { get; set; }
+
+        bool EinschreibenRueckschein { get; set; }
+
+        bool ZusaetzlichesEntgeltMaxibrief { get; set; }
+
+        bool Warensendung2000Gewichtszuschlag { get; set; }
 
         /// <summary>Übernimmt Schlüssel und Namen der (gespeicherten) Versandart.</summary>
         void UpdateVersandArt(cylatroVersandart oVersandart);
