@@ -66,5 +66,8 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste
         public string LieferantGuenstigster { get; set; }
 
         public string HAN { get; set; }
+
+        /// <summary>The row as it is ordered (<see cref="DbaLayer.Einkaufsverwaltung.Entity.EinkaufslisteEntity"/>).</summary>
+        public DbaLayer.Einkaufsverwaltung.Entity.EinkaufslisteEntity EinkaufslisteEntity { get; set; }
     }
 }

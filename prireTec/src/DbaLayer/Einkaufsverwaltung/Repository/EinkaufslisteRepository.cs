@@ -21,7 +21,8 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                       tArtikelEinkaufsliste.cHinweis, tArtikelEinkaufsliste.fAnzahl AS fAufEinkaufsliste, tLiefArtikel.fEKNetto, tLiefArtikel.nLieferzeit, tLiefArtikel.nLagerbestand,
                       tLiefArtikel.nAbnahmeIntervall, tLiefArtikel.cWaehrung, tLagerbestand.fVerfuegbar, tArtikel.nMidestbestand, tLagerbestand.fZulauf, tLagerbestand.fLagerbestandEigen,
                       tArtikelEinkaufsliste.fAnzahl * tLiefArtikel.fEKNetto AS fEKNettoGesamt, tArtikel.fEKNetto AS fArtikelGLD, tBenutzer.cName AS cBenutzer,
-                      tArtikelEinkaufsliste.dErstellt, tLagerbestand.fInAuftraegen, tArtikel.cHAN",
+                      tArtikelEinkaufsliste.dErstellt, tLagerbestand.fInAuftraegen, tArtikel.cHAN, tLiefArtikel.cLiefArtNr, tLiefArtikel.cName AS cNameBeimLieferanten,
+                      tArtikel.kSteuerklasse",
                     @"tArtikelEinkaufsliste
                       JOIN tArtikel ON tArtikel.kArtikel = tArtikelEinkaufsliste.kArtikel
                       LEFT JOIN tArtikelBeschreibung ON tArtikelBeschreibung.kArtikel = tArtikel.kArtikel AND tArtikelBeschreibung.kSprache = 1 AND tArtikelBeschreibung.kPlattform = 1
@@ -68,7 +69,20 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                         NameBenutzer = Text(row, "cBenutzer"),
                         Erstellt = Datum(row, "dErstellt") ?? default,
                         Reserviert = Betrag(row, "fInAuftraegen"),
-                        HAN = Text(row, "cHAN")
+                        HAN = Text(row, "cHAN"),
+                        EinkaufslisteEntity = new EinkaufslisteEntity
+                        {
+                            kArtikel = Zahl(row, "kArtikel"),
+                            cArtNr = Text(row, "cArtNr"),
+                            cName = Text(row, "cName"),
+                            fAnzahl = Betrag(row, "fAnzahl"),
+                            cHinweis = Text(row, "cHinweis"),
+                            fEKNettoAktuell = Betrag(row, "fEKNetto"),
+                            nLieferzeit = Zahl(row, "nLieferzeit"),
+                            cLiefArtNr = Text(row, "cLiefArtNr"),
+                            cNameBeimLieferanten = Text(row, "cNameBeimLieferanten"),
+                            kSteuerklasse = Zahl(row, "kSteuerklasse")
+                        }
                     };
                 });
         }

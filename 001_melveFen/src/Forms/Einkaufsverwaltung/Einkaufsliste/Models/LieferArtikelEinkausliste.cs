@@ -15,6 +15,13 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models
             _positionstyp = cylatroLieferantenbestellungposBase.Positionstypen.Artikel;
         }
 
+        /// <summary>
+        /// Takes the entity from the given article and wraps it, as the first constructor does.
+        /// </summary>
+        public LieferArtikelEinkausliste(prireTec.BusinessLayer.Einkaufsverwaltung.Einkaufsliste.LieferartikelBase lieferartikel) : this(lieferartikel.EinkaufslisteEntity)
+        {
+        }
+
         public cylatroLieferantenbestellungposBase.Positionstypen Positionstyp
         {
             get => _positionstyp;
