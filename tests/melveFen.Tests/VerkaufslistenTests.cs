@@ -187,6 +187,46 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void AbonnementFilterControl_TheChosenCompanyNarrowsTheFilter_AndClearingSearchesOnceForAll()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kFirma AS kWert") ? FakeConnection.Row("kWert", 2, "cName", "Muster GmbH")
+                : sql.StartsWith("SELECT kZahlungsart AS kWert") ? FakeConnection.Row("kWert", 5, "cName", "Rechnung") : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var filter = new AbonnementFilter();
+                int suchen = 0;
+                filter.Search += (sender, e) => suchen++;
+                using (var form = new Form())
+                {
+                    var control = new melveFen.Forms.Verkaufsverwaltung.Abonnementliste.Forms.FilterControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    control.DataSource = filter;
+                    var firmen = form.Controls.Find("cbFirma", true).OfType<ComboBox>().Single();
+                    var zahlungsarten = form.Controls.Find("cbZahlungsart", true).OfType<ComboBox>().Single();
+                    Assert.That(firmen.Items.Cast<object>().Select(x => x.ToString()), Is.EqualTo(new[] { "Alle Firmen", "Muster GmbH" }));
+                    Assert.That(zahlungsarten.Items.Cast<object>().Select(x => x.ToString()), Is.EqualTo(new[] { "Alle Zahlungsarten", "Rechnung" }));
+
+                    firmen.SelectedIndex = 1;
+                    zahlungsarten.SelectedIndex = 1;
+                    Warten(() => filter.Zahlungsart == 5);
+                    Assert.That(filter.Firma, Is.EqualTo(2));
+
+                    suchen = 0;
+                    form.Controls.Find("btnClearFilter", true).OfType<Button>().Single().PerformClick();
+                    Warten(() => firmen.SelectedIndex == 0);
+                    Assert.That(new[] { filter.Firma, filter.Zahlungsart, suchen }, Is.EqualTo(new[] { 0, 0, 1 }));
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
         public void ExternerBeleg_ShowsItsPlatformAndCompanyByName_AndIsMarkedOnlyWithAnError()
         {
             var fake = new FakeConnection((sql, parameters) =>

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using prireTec;
 using talteNor;
@@ -9,6 +10,24 @@ namespace privaNix
     /// </summary>
     public static class Global
     {
+        /// <summary>
+        /// Widens the opened list of the combo box <paramref name="sender"/> to its longest entry, at least to the box's
+        /// own width.
+        /// </summary>
+        public static void AdjustDropDownWidthComboBox_DropDown(object sender, EventArgs e)
+        {
+            if (!(sender is ComboBox comboBox))
+                return;
+            int breite = comboBox.Width;
+            foreach (object eintrag in comboBox.Items)
+            {
+                int eintragBreite = TextRenderer.MeasureText(comboBox.GetItemText(eintrag), comboBox.Font).Width + SystemInformation.VerticalScrollBarWidth;
+                if (eintragBreite > breite)
+                    breite = eintragBreite;
+            }
+            comboBox.DropDownWidth = breite;
+        }
+
         /// <summary>
         /// Gibt einem Dialog das Aussehen der Dialoge des Programms: ohne Symbol, ohne Eintrag in der Taskleiste, ohne
         /// Minimieren und Maximieren.
