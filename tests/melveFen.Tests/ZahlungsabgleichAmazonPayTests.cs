@@ -65,5 +65,16 @@ namespace melveFen.Tests
             Assert.That((added[3].Betrag, added[3].Buchungstyp, added[3].ReferenzTransaktionId), Is.EqualTo((-100.00m, ZahlungsabgleichUmsatzBuchungstyp.Ruecklastschrift, "S02-1234567-1234567-C000001")));
             Assert.That(added[4].Betrag, Is.EqualTo(-20.00m));
         }
+
+        [Test]
+        public void Client_AmazonsErrorAnswer_IsRaisedWithTheCallAndItsReasonCode()
+        {
+            // Amazon Pay is not reached from this build: its SDK's stand-in answers every call with Amazon's error body.
+            var client = new AmazonPayClient(Amazon.Pay.API.Types.Region.Europe, Amazon.Pay.API.Types.Environment.Live, "PUBKEY", "KEY");
+
+            var fehler = Assert.Throws<Amazon.Pay.API.Exceptions.AmazonPayClientException>(() => client.GetSettlementReports(DateTime.Today.AddDays(-14)).ToList());
+
+            Assert.That(fehler.Message, Does.StartWith("GetReports (503) - ServiceUnavailable - "));
+        }
     }
 }

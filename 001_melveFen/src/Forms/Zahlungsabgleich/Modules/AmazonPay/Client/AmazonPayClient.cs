@@ -12,6 +12,7 @@ using Amazon.Pay.API.WebStore.Types;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using Newtonsoft.Json;
 using Environment = Amazon.Pay.API.Types.Environment;
+using Region = Amazon.Pay.API.Types.Region;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client
 {
