@@ -562,14 +562,16 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void CylatroShippingConfiguration_InternetmarkeV2_ShowsTheStoredSettings_RefusesNoProduct_AndOkWritesTheChangedOnes()
+        public void CylatroShippingConfiguration_InternetmarkeV2_ShowsTheStoredSettings_ReadsTheAccountsAgainAfterTheirManagement_RefusesNoProduct_AndOkWritesTheChangedOnes()
         {
             VergissSpalten("tShipperAccount");
+            bool neuesKonto = false;
             _fake = new FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "InternetmarkeV2EinschreibenNormal", "cValue", "True"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount")
-                    ? Zeilen(FakeConnection.Row("kShipperAccount", 4, "cName", "Post Versand", "nAccountType", 0), FakeConnection.Row("kShipperAccount", 6, "cName", "Post Retouren", "nAccountType", 2))
+                    ? Zeilen(new[] { FakeConnection.Row("kShipperAccount", 4, "cName", "Post Versand", "nAccountType", 0), FakeConnection.Row("kShipperAccount", 6, "cName", "Post Retouren", "nAccountType", 2) }
+                        .Concat(neuesKonto ? new[] { FakeConnection.Row("kShipperAccount", 7, "cName", "Post Neu", "nAccountType", 0) } : new DataTable[0]).ToArray())
                 : null);
             var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
             var model = repository.Load(5);
@@ -584,6 +586,29 @@ namespace melveFen.Tests
                 Assert.That(Control<ComboBox>(form, "cbUserAccount").Items.Cast<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>().Select(a => a.DisplayName), Is.EqualTo(new[] { "Post Versand" }));
                 Assert.That(Control<ComboBox>(form, "cbUserAccount").SelectedIndex, Is.EqualTo(0));
                 Assert.That(Control<CheckBox>(form, "cbEinschreibenNormal").Checked, Is.True);
+
+                // The account button opens the shipper accounts' management; an account added there is offered after it
+                // closes, and the chosen one stays chosen.
+                EventHandler idle = (sender, e) =>
+                {
+                    var verwaltung = Application.OpenForms.OfType<Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.ShipperAccountManagementForm>().FirstOrDefault(f => f.Visible);
+                    if (verwaltung == null)
+                        return;
+                    neuesKonto = true;
+                    verwaltung.Close();
+                };
+                Application.Idle += idle;
+                try
+                {
+                    Control<Button>(form, "btnShipperManagement").PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= idle;
+                }
+                Assert.That(Control<ComboBox>(form, "cbUserAccount").Items.Cast<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>().Select(a => a.DisplayName),
+                    Is.EqualTo(new[] { "Post Versand", "Post Neu" }));
+                Assert.That(Control<ComboBox>(form, "cbUserAccount").Text, Is.EqualTo("Post Versand"));
 
                 // No product is chosen: the dialog stays open and the settings keep their values.
                 Control<Button>(form, "btnOK").PerformClick();
