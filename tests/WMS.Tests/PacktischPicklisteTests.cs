@@ -83,5 +83,24 @@ namespace WMS.Tests
 
             Assert.That(lEingaenge.Select(e => new { e.kWarenLagerPlatz, e.ReservierteMenge }), Is.EqualTo(new[] { new { kWarenLagerPlatz = 3, ReservierteMenge = 2.0m } }));
         }
+
+        [Test]
+        public void AfterPacking_TheViewListsTheOpenPositionsOfTheChosenStandAndWeighsOnlyTheParcelsWithoutWeight()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT Pos.*", System.StringComparison.Ordinal) ? FakeConnection.Row("kPicklistePos", 4, "kArtikel", 9, "cArtNr", "A-9", "nStatus", 20) : null);
+            DB.Verbindung = () => fake;
+
+            var lPositionen = new cylatroPicklisteposList();
+            lPositionen.fillListAllPickpos(3, "0", true);
+            cylatroVersandList.UpdateGewichtFromStammdaten(8);
+
+            var oAbfrage = fake.Sent("SELECT Pos.*").Single();
+            Assert.That(new[] { oAbfrage["@kPickliste"], oAbfrage["@bPacktisch"], oAbfrage["@nStatus"] }, Is.EqualTo(new object[] { 3, 1, 0 }));
+            Assert.That(lPositionen.Single().GetStringOrDefault("cArtNr"), Is.EqualTo("A-9"));
+            var oGewicht = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tVersand", System.StringComparison.Ordinal));
+            Assert.That(oGewicht.Key, Does.EndWith("AND ISNULL(tVersand.fGewicht, 0) = 0"));
+            Assert.That(oGewicht.Value["@kLieferschein"], Is.EqualTo(8));
+        }
     }
 }

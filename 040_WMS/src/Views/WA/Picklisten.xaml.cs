@@ -1293,7 +1293,7 @@ namespace WMS.Views.WA
         private void btnNeuePickliste_Click(object sender, RoutedEventArgs e)
         {
             PicklistenAuswahl picklistenAuswahl = new PicklistenAuswahl(this.fr, this.kWarenlager);
-            picklistenAuswahl.cylatroPicklisteErstellt += new cylatroPicklisteErstelltEventHandler(oPickliste_cylatroPicklisteErstellt);
+            picklistenAuswahl.cylatroPicklisteErstellt += new PicklistenAuswahl.cylatroPicklisteErstelltEventHandler(oPickliste_cylatroPicklisteErstellt);
             ShowOverlay(picklistenAuswahl, true, 1024);
         }
 

@@ -106,6 +106,25 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>
+        /// Füllt die Liste mit den Picklistenpositionen des Artikels, deren Ware in der Box liegt (über ihren Wareneingang,
+        /// nicht ausgeliefert), nur die des Auftrags <paramref name="kBestellung"/>, wo gesetzt (über 0): je Position Pickliste,
+        /// Auftrag, Charge, MHD, Box (nBox), der Stand der Box (nLHMStatus) und ihre Menge (fAnzahlInBox), wie die Zeilendetails
+        /// der Boxenübersicht sie zeigen.
+        /// </summary>
+        public void getBoxenArtikelDetailInfo(int kLHM, int kArtikel, int kBestellung)
+        {
+            fillListFromDB("SELECT Pos.kPicklistePos, Pos.kPickliste, Pos.kBestellung, Pos.kArtikel, tArtikel.cArtNr, tBestellung.cBestellNr, " +
+                "ISNULL(Eingang.cChargenNr, '') AS cChargenNr, ISNULL(CONVERT(VARCHAR(10), Eingang.dMHD, 104), '') AS dMHD, Eingang.kLHM AS nBox, " +
+                "ISNULL(tLHMStatus.nStatus, 0) AS nLHMStatus, CONVERT(DECIMAL(25, 13), Pos.fAnzahl) AS fAnzahlInBox FROM tPicklistePos Pos " +
+                "JOIN tWarenLagerEingang Eingang ON Eingang.kWarenLagerEingang = Pos.kWarenlagereingang JOIN tLHM ON tLHM.kLHM = Eingang.kLHM " +
+                "LEFT JOIN tLHMStatus ON tLHMStatus.kLHMStatus = tLHM.kLHMStatus JOIN tArtikel ON tArtikel.kArtikel = Pos.kArtikel " +
+                "JOIN tBestellung ON tBestellung.kBestellung = Pos.kBestellung " +
+                "WHERE Eingang.kLHM = @kLHM AND Pos.kArtikel = @kArtikel AND Pos.nStatus < 40 AND (@kBestellung = 0 OR Pos.kBestellung = @kBestellung) " +
+                "ORDER BY Pos.kPickliste, Pos.kPicklistePos", true,
+                new pelriTix("@kLHM", kLHM), new pelriTix("@kArtikel", kArtikel), new pelriTix("@kBestellung", System.Math.Max(kBestellung, 0)));
+        }
+
+        /// <summary>
         /// Füllt die Liste mit dem, was in der Box (Nummer <paramref name="cLHMId"/> im Lager) liegt: je Auftragsposition die
         /// Menge der Picklistenpositionen in der Box (Menge, Status ab 30 und unter 40) mit Artikel, Nummern, Anmerkung, Stückliste
         /// und Konfiguration; je Gebinde (kGebinde, fGebAnzahl, cGebindeEAN) und Lieferantenartikelnummer (cLiefArtNr) des Artikels

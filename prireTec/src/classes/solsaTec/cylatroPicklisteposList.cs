@@ -127,6 +127,25 @@ namespace prireTec.classes.solsaTec
             }
         }
 
+        /// <summary>
+        /// Die Positionen der Pickliste, die der Packtisch zeigt: mit <paramref name="bPacktisch"/> die der noch nicht ganz
+        /// ausgelieferten Aufträge, sonst die noch nicht ausgelieferten (Status unter 40); nur die mit dem Stand
+        /// <paramref name="cStatus"/> (leer oder 0: alle); je Position Artikelnummer, Barcode und Name des Artikels, Auftrag
+        /// (cBestellNr) und Platz (cWarenLagerPlatz), nach Pickpriorität.
+        /// </summary>
+        public void fillListAllPickpos(int kPickliste, string cStatus, bool bPacktisch)
+        {
+            int.TryParse(cStatus, out int nStatus);
+            fillListFromDB("SELECT Pos.*, tArtikel.cArtNr, ISNULL(tArtikel.cBarcode, '') AS cBarcode, tArtikelBeschreibung.cName, tBestellung.cBestellNr, " +
+                "tWarenLagerPlatz.cName AS cWarenLagerPlatz FROM tPicklistePos Pos JOIN tArtikel ON tArtikel.kArtikel = Pos.kArtikel " +
+                "JOIN tSpracheUsed ON tSpracheUsed.nStandard = 1 LEFT JOIN tArtikelBeschreibung ON tArtikelBeschreibung.kArtikel = tArtikel.kArtikel " +
+                "AND tArtikelBeschreibung.kSprache = tSpracheUsed.kSprache AND tArtikelBeschreibung.kPlattform = 1 " +
+                "JOIN tBestellung ON tBestellung.kBestellung = Pos.kBestellung LEFT JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = Pos.kWarenLagerPlatz " +
+                "WHERE Pos.kPickliste = @kPickliste AND (@bPacktisch = 0 AND Pos.nStatus < 40 OR @bPacktisch = 1 AND tBestellung.nKomplettAusgeliefert = 0) " +
+                "AND (@nStatus = 0 OR Pos.nStatus = @nStatus) ORDER BY ISNULL(Pos.nPickPrio, 0), Pos.kPicklistePos", true,
+                new pelriTix("@kPickliste", kPickliste), new pelriTix("@bPacktisch", bPacktisch ? 1 : 0), new pelriTix("@nStatus", nStatus));
+        }
+
         /// <summary>Die Vergleiche, die <see cref="fillByStatus"/> nimmt.</summary>
         private static readonly string[] aVergleiche = { "=", "<", ">", "<=", ">=", "<>" };
 

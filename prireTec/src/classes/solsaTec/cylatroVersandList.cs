@@ -22,6 +22,24 @@ namespace prireTec.classes.solsaTec
             return lVersand;
         }
 
+        /// <summary>
+        /// Gibt den Paketen des Lieferscheins ohne Gewicht eins aus den Stammdaten: das Versandgewicht der gelieferten Artikel
+        /// (tArtikel.fGewicht je Menge), zu gleichen Teilen auf alle Pakete des Lieferscheins, dazu das Zusatzgewicht der
+        /// Versandart des Pakets. Gewogene Pakete behalten ihr Gewicht.
+        /// </summary>
+        public static void UpdateGewichtFromStammdaten(int kLieferschein)
+        {
+            DB.executeCommandSQL(
+                "UPDATE tVersand SET fGewicht = ROUND(Lieferung.fGewicht / Lieferung.nPakete + ISNULL(tVersandArt.fZusatzGewicht, 0), 4) " +
+                "FROM tVersand CROSS JOIN (SELECT ISNULL((SELECT SUM(tLieferscheinPos.fAnzahl * ISNULL(tArtikel.fGewicht, 0)) FROM tLieferscheinPos " +
+                "JOIN tbestellpos ON tbestellpos.kBestellPos = tLieferscheinPos.kBestellPos JOIN tArtikel ON tArtikel.kArtikel = tbestellpos.tArtikel_kArtikel " +
+                "WHERE tLieferscheinPos.kLieferschein = @kLieferschein), 0) AS fGewicht, " +
+                "(SELECT COUNT(*) FROM tVersand WHERE kLieferschein = @kLieferschein) AS nPakete) Lieferung " +
+                "LEFT JOIN tVersandArt ON tVersandArt.kVersandArt = tVersand.kVersandArt " +
+                "WHERE tVersand.kLieferschein = @kLieferschein AND ISNULL(tVersand.fGewicht, 0) = 0",
+                new pelriTix("@kLieferschein", kLieferschein));
+        }
+
         /// <summary>Die Pakete mit den Schlüsseln (kVersand).</summary>
         public static List<cylatroVersand> FindByVersand(IEnumerable<int> lSchluessel)
         {
