@@ -169,6 +169,24 @@ namespace WMS.Views.WA
         }
 
         /// <summary>
+        /// Opened from goods-in, putting the order back gives it free: the shipment lock is released, and the pick list that
+        /// goods-in made for the received article (WE_Pack_Controller) is deleted with its positions, as goods-in deletes it
+        /// once nothing is left on it.
+        /// </summary>
+        private void AuftragFreigebenUndPicklisteLöschen()
+        {
+            int kPickliste = GetPickListe();
+            GlobalWMS.Instance.unlockVersand();
+            if (kPickliste <= 0)
+            {
+                return;
+            }
+
+            cylatroPicklisteposList.FindByPickliste(kPickliste).deleteInDB();
+            new cylatroPickliste(kPickliste).Delete();
+        }
+
+        /// <summary>
         /// A pick list chosen in the list (double click, or the choice button) is taken as if its number was scanned.
         /// </summary>
         private void lvPicklisten_MouseDoubleClick(object sender, MouseButtonEventArgs e)
