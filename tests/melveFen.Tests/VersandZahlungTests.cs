@@ -608,7 +608,7 @@ namespace melveFen.Tests
             VergissSpalten("tShipperAccount");
             _fake = new FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
-                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "EFilialeLabelType", "cValue", "2"))
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "EFilialeLabelType", "cValue", "13"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "Post Versand", "nAccountType", 0)
                 : null);
             var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
@@ -620,8 +620,8 @@ namespace melveFen.Tests
                 new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Internetmarke.InternetmarkeShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
             {
                 form.Show();
-                // The stored StandardbriefAdLabelSize is the screen's Standardbrief.
-                Assert.That(viewModel.InternetmarkeLabelType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Internetmarke.Enums.InternetmarkeLabelTypes.Standardbrief));
+                // The stored product 13 is the screen's StandardbriefInternational, which has that number too.
+                Assert.That(viewModel.InternetmarkeLabelType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Internetmarke.Enums.InternetmarkeLabelTypes.StandardbriefInternational));
                 Assert.That(Control<TextBox>(form, "tbSelectedServiceType").Text, Is.Not.Empty);
 
                 Control<CheckBox>(form, "cbEinschreibenRueckschein").Checked = true;
@@ -630,7 +630,7 @@ namespace melveFen.Tests
             }
             repository.Save(model);
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
-            Assert.That(saved["EFilialeLabelType"], Is.EqualTo("2"));
+            Assert.That(saved["EFilialeLabelType"], Is.EqualTo("13"));
             Assert.That(saved["EinschreibenRueckschein"], Is.EqualTo("True"));
         }
 
