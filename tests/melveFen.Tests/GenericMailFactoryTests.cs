@@ -33,8 +33,8 @@ namespace melveFen.Tests
                 {
                     Assert.That(nachricht.To.Select(adresse => adresse.Address), Is.EqualTo(new[] { "a@beispiel.de", "b@beispiel.de" }));
                     Assert.That(nachricht.Bcc.Single().Address, Is.EqualTo("c@beispiel.de"));
-                    Assert.That(nachricht.IsBodyHtml, Is.True);
-                    Assert.That(nachricht.AlternateViews.Single().ContentType.MediaType, Is.EqualTo("text/plain"));
+                    Assert.That(nachricht.Body, Is.EqualTo("Hallo"));
+                    Assert.That(nachricht.AlternateViews.Single().ContentType.MediaType, Is.EqualTo("text/html"));
                     Assert.That(nachricht.Attachments.Single().ContentStream, Is.InstanceOf<FileStream>());
                 }
             }
