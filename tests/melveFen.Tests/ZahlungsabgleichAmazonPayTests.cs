@@ -4,11 +4,16 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
+using melveFen.Forms.Zahlungsabgleich.Credentials;
+using melveFen.Forms.Zahlungsabgleich.Exceptions;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client;
+using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Credentials;
 using NSubstitute;
 using NUnit.Framework;
+using prireTec;
 using prireTec.BusinessLayer.Zahlungsabgleich;
 using ILogger = CYLATRO.Framework.Core.Tools.Logging.ILogger;
 
@@ -75,6 +80,52 @@ namespace melveFen.Tests
             var fehler = Assert.Throws<Amazon.Pay.API.Exceptions.AmazonPayClientException>(() => client.GetSettlementReports(DateTime.Today.AddDays(-14)).ToList());
 
             Assert.That(fehler.Message, Does.StartWith("GetReports (503) - ServiceUnavailable - "));
+        }
+
+        /// <summary>Fetches through the authenticated client without a stored key; <paramref name="bedienen"/> works the credentials dialog.</summary>
+        private static Exception Abrufen(Action<AmazonPayCredentialsForm> bedienen)
+        {
+            var context = Substitute.For<IZahlungsabgleichContext>();
+            context.CanUseUi.Returns(true);
+            context.SendToUiThread(Arg.Any<Func<bool>>()).Returns(call => call.Arg<Func<bool>>()());
+            var client = new AmazonPayAuthenticatedClient(new ZahlungsabgleichStaticCredentialManager(null), context, Amazon.Pay.API.Types.Region.Europe, false, "PUBKEY");
+            EventHandler idle = null;
+            idle = (_, _) =>
+            {
+                var form = Application.OpenForms.OfType<AmazonPayCredentialsForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                bedienen(form);
+            };
+            Application.Idle += idle;
+            var verbindung = new FakeConnection((sql, parameters) => null);
+            DB.Verbindung = () => verbindung;
+            try
+            {
+                return Assert.Catch(() => client.Execute(c => c.GetSettlementReports(DateTime.Today.AddDays(-14)).ToList()));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                DB.Verbindung = DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void AuthenticatedClient_WithoutAStoredKey_AsksForIt_AndCallsAmazonWithTheTypedKey_OrStopsWhenCancelled()
+        {
+            var abgebrochen = Abrufen(form => form.DialogResult = DialogResult.Cancel);
+            Assert.That(abgebrochen, Is.InstanceOf<MissingCredentialsException>());
+
+            var eingegeben = Abrufen(form =>
+            {
+                form.Controls.Find("tbPrivateKey", true)[0].Text = "-----BEGIN PRIVATE KEY-----";
+                form.ValidateChildren();
+                ((Button)form.AcceptButton).PerformClick();
+            });
+            // With the key the call goes to Amazon Pay, which this build does not reach.
+            Assert.That(eingegeben, Is.InstanceOf<Amazon.Pay.API.Exceptions.AmazonPayClientException>());
         }
     }
 }

@@ -8,6 +8,7 @@ using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using Amazon.Pay.API.Types;
 using Environment = System.Environment;
+using Region = Amazon.Pay.API.Types.Region;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client
 {
@@ -56,7 +57,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client
                 return _client;
 
             InitializePrivateKey();
-            _client = new AmazonPayClient(_region, _useSandbox ? Amazon.Pay.API.Types.Environment.Sandbox : Amazon.Pay.API.Types.Environment.Live,
+            _client = new AmazonPayClient(_region, _useSandbox ? global::Amazon.Pay.API.Types.Environment.Sandbox : global::Amazon.Pay.API.Types.Environment.Live,
                                           _publicKey, PrivateKey);
             return _client;
         }
