@@ -134,6 +134,12 @@ namespace prireTec
             addOrSetMember(cName, nWert.ToString(CultureInfo.CurrentCulture), SqlDbType.Int);
         }
 
+        /// <summary>Setzt einen Wert beliebigen Typs (wie ein Wert der Zeile: Text mit dem passenden Typ).</summary>
+        public void addOrSetMember(string cName, object oWert)
+        {
+            addOrSetMember(cName, ToText(oWert), SqlTypVon(oWert));
+        }
+
         public void addOrSetMember(string cName, string cWert, SqlDbType oSqlDbTyp)
         {
             cylatroMember oMember = getMember(cName);

@@ -633,6 +633,13 @@ namespace talteNor.cylatroListViewEx
         }
 
         /// <summary>
+        /// A column without SQL, for lists filled by hand: its member is set afterwards.
+        /// </summary>
+        public cylatroListViewExHeader(int HeaderID, int Sort, string Name) : this(HeaderID, Sort, Name, "")
+        {
+        }
+
+        /// <summary>
         /// HeaderID 0 is rejected, as the exception text reserves it for the colour of the whole
         /// row. Member and Table are derived from SQL.
         /// </summary>
