@@ -227,6 +227,36 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Auftragspositionen_AreTheChosenOrdersPositionsInTheirOrder_EachComponentUnderItsBillOfMaterialsHead()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (!sql.StartsWith("SELECT kAuftragPosition, kArtikel") || !Equals(parameters["@kAuftrag"], 4))
+                    return null;
+                var tabelle = FakeConnection.Row("kAuftragPosition", 11, "kArtikel", 5, "kAuftragStueckliste", 12, "cArtNr", "A-5", "cName", "Schraube", "fAnzahl", 2.0, "nSort", 2);
+                tabelle.Rows.Add(12, 6, 12, "S-6", "Set", 1.0, 1);
+                return tabelle;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var positionen = new AuftragspositionenlisteDataSource();
+                Assert.That(positionen.GetData(), Is.Empty);
+
+                positionen.Filter.kAuftrag = 4;
+                var liste = positionen.GetData().ToList();
+
+                Assert.That(liste.Select(position => position.Artikelnummer), Is.EqualTo(new[] { "S-6", "A-5" }));
+                Assert.That(liste.Select(position => position.ParentNodeId), Is.EqualTo(new[] { 0, 12 }));
+                Assert.That(liste[1].Anzahl, Is.EqualTo(2m));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
         public void ExternerBeleg_ShowsItsPlatformAndCompanyByName_AndIsMarkedOnlyWithAnError()
         {
             var fake = new FakeConnection((sql, parameters) =>
