@@ -257,6 +257,29 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Rechnungspositionen_AreTheChosenInvoicesPositions()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kRechnungPosition, kArtikel") && Equals(parameters["@kRechnung"], 9)
+                    ? FakeConnection.Row("kRechnungPosition", 21, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "fAnzahl", 3.0) : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var positionen = new melveFen.Forms.Verkaufsverwaltung.Rechnungsliste.Models.RechnungspositionenlisteDataSource();
+                Assert.That(positionen.GetData(), Is.Empty);
+
+                positionen.Filter.kRechnung = 9;
+                var position = positionen.GetData().Single();
+
+                Assert.That(new object[] { position.Artikelnummer, position.kArtikel, position.Anzahl }, Is.EqualTo(new object[] { "A-5", 5, 3m }));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
         public void ExternerBeleg_ShowsItsPlatformAndCompanyByName_AndIsMarkedOnlyWithAnError()
         {
             var fake = new FakeConnection((sql, parameters) =>
