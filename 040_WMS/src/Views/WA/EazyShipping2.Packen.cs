@@ -169,6 +169,117 @@ namespace WMS.Views.WA
         }
 
         /// <summary>
+        /// An article scanned into the pick list (as the mobile packing table checks its scans): without an order yet, the
+        /// scan picks the next order of the pick list that holds the article and opens it for packing. The article is checked
+        /// against the order with the quantity field's amount (hidden or empty: 1); a batch, best-before date or serial
+        /// numbers are asked for where the article needs them and the warehouse keeps them (<see cref="checkIfChargeValid"/>,
+        /// <see cref="checkIfMhdValid"/>); then it counts as packed, and shipping method, weight and the list are updated.
+        /// </summary>
+        private void CheckArtikel(int kPickliste, string cInputArtikel, bool bDirektBuchenMöglich = true)
+        {
+            if (oGlobalBestellungsPackListe == null)
+            {
+                int kBestellung = cylatroPicklisteposList.EazyShippingGetNextBestellung(kPickliste, GlobalWMS.Instance.cylatroWarenlager.kWarenLager,
+                    cInputArtikel, IsPacktischProcess);
+                if (kBestellung <= 0)
+                {
+                    ShowScanFehler(BestellungsPackListe.eCheckArtikelErrors.ArtikelNichtInPickliste);
+                    return;
+                }
+
+                setPicklistenAuswahlState(false, kBestellung);
+                if (oGlobalBestellungsPackListe == null)
+                {
+                    return;
+                }
+            }
+
+            double fMenge = 1;
+            if (tbMenge.Visibility == Visibility.Visible && !string.IsNullOrWhiteSpace(tbMenge.Text))
+            {
+                prireTec.cylatroLocalizer.TryParseDouble(tbMenge.Text.Trim(), out fMenge);
+            }
+
+            BestellungsPackListe.eCheckArtikelErrors eFehler = fMenge <= 0
+                ? BestellungsPackListe.eCheckArtikelErrors.UngueltigeMenge
+                : oGlobalBestellungsPackListe.CheckArtikel(cInputArtikel, fMenge);
+            if (eFehler != BestellungsPackListe.eCheckArtikelErrors.KeineFehler)
+            {
+                ShowScanFehler(eFehler);
+                return;
+            }
+
+            BestellungsPackItem oItem = oGlobalBestellungsPackListe.oAktivBestellungsPackItem;
+            int kArtikel = oItem.oWmspackitem.kArtikel;
+            string cCharge = string.Empty;
+            string cMHD = string.Empty;
+            var lSerNo = new System.Collections.Generic.List<string>();
+            if (GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nChargen == 1 && oItem.bIsChargeMand && oItem.nChargenAnzahl > 1)
+            {
+                var lChargen = new cylatroWarenlagereingangList();
+                lChargen.getChargenList(kArtikel, kPickliste, GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
+                cCharge = AuswahlAusListe(lChargen, "cChargenNr", GlobalWMS.Instance.getFehlertext(203000205), false);
+                eFehler = string.IsNullOrEmpty(cCharge) ? BestellungsPackListe.eCheckArtikelErrors.KeineChargeEingegeben
+                    : !checkIfChargeValid(lChargen, cCharge, kArtikel, (decimal)fMenge) ? BestellungsPackListe.eCheckArtikelErrors.ChargeUngültig
+                    : BestellungsPackListe.eCheckArtikelErrors.KeineFehler;
+            }
+
+            if (eFehler == BestellungsPackListe.eCheckArtikelErrors.KeineFehler && GlobalWMS.Instance.cylatroWarenlager.WarenlagerOptionen.nMHD == 1
+                && oItem.bIsMHDMand && oItem.nMHDAnzahl > 1)
+            {
+                var lMhd = new cylatroWarenlagereingangList();
+                lMhd.getMhdList(kArtikel, kPickliste, GlobalWMS.Instance.cylatroWarenlager.kWarenLager, cCharge);
+                cMHD = AuswahlAusListe(lMhd, "cMhd", GlobalWMS.Instance.getFehlertext(203000208), true);
+                eFehler = string.IsNullOrEmpty(cMHD) ? BestellungsPackListe.eCheckArtikelErrors.KeineMHDEingegeben
+                    : !checkIfMhdValid(lMhd, cMHD, kArtikel, (decimal)fMenge, cCharge) ? BestellungsPackListe.eCheckArtikelErrors.MHDUngültig
+                    : BestellungsPackListe.eCheckArtikelErrors.KeineFehler;
+            }
+
+            if (eFehler == BestellungsPackListe.eCheckArtikelErrors.KeineFehler && oItem.bIsSerNoArt)
+            {
+                var oSerNoScan = new cylatroMessageScanIntoListViewControl();
+                oSerNoScan.initControl(cylatroMessageScanIntoListViewControl.ControlMode.Seriennummern, GlobalWMS.Instance.getFehlertext(203000209),
+                    GlobalWMS.Instance.getFehlertext(203000206), GlobalWMS.Instance.getFehlertext(203000210), "",
+                    string.Format(GlobalWMS.Instance.getFehlertext(203000211), fMenge), (int)fMenge, kArtikel, false, true,
+                    oGlobalBestellungsPackListe.GetAllSerNoWithArtikel(), oItem.bIsSerNoArtOhneVerfolgung, GlobalWMS.Instance.cylatroWarenlager.kWarenLager);
+                if (fr.ShowDialog(oSerNoScan, false, 600, true, ColorMode.Normal) == ModalUserControl.ModalDialogResult.OK)
+                {
+                    lSerNo = oSerNoScan.ValueList;
+                }
+                else
+                {
+                    eFehler = BestellungsPackListe.eCheckArtikelErrors.KeineSerNoEingegeben;
+                }
+            }
+
+            if (eFehler != BestellungsPackListe.eCheckArtikelErrors.KeineFehler)
+            {
+                ShowScanFehler(eFehler);
+                return;
+            }
+
+            oGlobalBestellungsPackListe.AddArtikel(cInputArtikel, fMenge, cCharge, cMHD, lSerNo);
+            CheckAndSetVersandUndGewicht(cInputArtikel);
+            checkUndAktualisiereBestellung(oGlobalBestellungsPackListe);
+            showMessageAndHistory(string.Format("Artikel {0} mit Menge {1} erfasst.", cInputArtikel, fMenge), "", false, MessageType.Success, false);
+            btZurückstellen.IsEnabled = true;
+        }
+
+        /// <summary>
+        /// The choice of a batch or best-before date from the receipts that hold it (the mobile packing table's dialog); empty
+        /// when nothing was chosen.
+        /// </summary>
+        private string AuswahlAusListe(cylatroWarenlagereingangList lEingaenge, string cSpalte, string cTitel, bool bIstDatum)
+        {
+            var oAuswahl = new cylatroSelectFromListviewControl();
+            oAuswahl.InitControl(cylatroSelectFromListviewControl.ControlMode.StringAuswahl, lEingaenge, cSpalte, cTitel,
+                GlobalWMS.Instance.getFehlertext(203000206), GlobalWMS.Instance.getFehlertext(203000207), "", "", "", "", true);
+            oAuswahl.IsDate = bIstDatum;
+            fr.ShowDialog(oAuswahl, false, 600, true, ColorMode.Normal);
+            return oAuswahl.cValue ?? string.Empty;
+        }
+
+        /// <summary>
         /// Opened from goods-in, putting the order back gives it free: the shipment lock is released, and the pick list that
         /// goods-in made for the received article (WE_Pack_Controller) is deleted with its positions, as goods-in deletes it
         /// once nothing is left on it.
