@@ -127,5 +127,46 @@ namespace melveFen.Tests
             // With the key the call goes to Amazon Pay, which this build does not reach.
             Assert.That(eingegeben, Is.InstanceOf<Amazon.Pay.API.Exceptions.AmazonPayClientException>());
         }
+
+        [Test]
+        public void AccountSetup_SavesNameRegionAndPublicKeyIdIntoTheModulesSettings_AndItsAccountIsTheAmazonPayAccount()
+        {
+            // No key to the secure vault's slot: the private key cannot be stored.
+            var verbindung = new FakeConnection((sql, parameters) => null);
+            DB.Verbindung = () => verbindung;
+            EventHandler idle = null;
+            bool? tresorOffen = null;
+            idle = (_, _) =>
+            {
+                var form = Application.OpenForms.OfType<melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Account.AmazonPayAccountForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                form.Controls.Find("tbTitle", true)[0].Text = "Amazon Pay Shop";
+                form.Controls.Find("tbPublicKeyId", true)[0].Text = "SANDBOX-AHXXX";
+                tresorOffen = form.Controls.Find("cbStoreCredentials", true)[0].Enabled;
+                form.ValidateChildren();
+                ((Button)form.AcceptButton).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                var modul = new AmazonPayModul();
+
+                Assert.That(modul.Anlegen(null), Is.True);
+
+                Assert.That(tresorOffen, Is.False);
+                Assert.That((string)Newtonsoft.Json.Linq.JObject.Parse(modul.HoleEinstellungen())["PublicKeyId"], Is.EqualTo("SANDBOX-AHXXX"));
+                Assert.That(modul.InstanceName, Is.EqualTo("SANDBOX-AHXXX"));
+                var konto = modul.GetZahlungsabgleichKonten().Single();
+                Assert.That(konto, Is.InstanceOf<AmazonPayKonto>());
+                Assert.That(konto.Bezeichnung, Is.EqualTo("Amazon Pay Shop"));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                DB.Verbindung = DB.ConnectionFactory;
+            }
+        }
     }
 }

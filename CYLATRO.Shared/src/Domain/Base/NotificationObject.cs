@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 
 namespace CYLATRO.Domain.Base
@@ -26,6 +27,18 @@ namespace CYLATRO.Domain.Base
         protected T Get<T>(Func<T> getter, [CallerMemberName] string propertyName = null)
         {
             return getter();
+        }
+
+        /// <summary>The value of a property's field, the property named by <paramref name="property"/> (the form the older view models use).</summary>
+        protected T Get<T>(T field, Expression<Func<T>> property)
+        {
+            return field;
+        }
+
+        /// <summary>As <see cref="Set{T}(ref T, T, string)"/>, the property named by <paramref name="property"/>.</summary>
+        protected bool Set<T>(ref T field, T value, Expression<Func<T>> property)
+        {
+            return Set(ref field, value, ((MemberExpression)property.Body).Member.Name);
         }
 
         /// <summary>Writes <paramref name="value"/> into <paramref name="field"/>; false when it held that value already.</summary>

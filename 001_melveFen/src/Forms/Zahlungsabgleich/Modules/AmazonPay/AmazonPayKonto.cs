@@ -18,6 +18,7 @@ using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Edit;
 using melveFen.Forms.Zahlungsabgleich.Modules.Models;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using CYLATRO.Entities.dbo.Table;
+using Region = Amazon.Pay.API.Types.Region;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay;
 

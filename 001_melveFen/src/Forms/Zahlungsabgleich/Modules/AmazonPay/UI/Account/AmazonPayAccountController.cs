@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using melveFen.Classes;
 using melveFen.Forms.Zahlungsabgleich.Credentials.UI;
-using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Abstraction.Details;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.SettlementList;
@@ -79,8 +78,8 @@ internal sealed class AmazonPayAccountController : DialogControllerAsync<AmazonP
     {
         var region = AmazonPayKonto.GetRegionApiVersion2(DataSource.Region);
         var environment = DataSource.UseSandbox
-            ? Amazon.Pay.API.Types.Environment.Sandbox
-            : Amazon.Pay.API.Types.Environment.Live;
+            ? global::Amazon.Pay.API.Types.Environment.Sandbox
+            : global::Amazon.Pay.API.Types.Environment.Live;
 
         var publicKeyId = DataSource.PublicKeyId;
         var privateKey = DataSource.PrivateKey;

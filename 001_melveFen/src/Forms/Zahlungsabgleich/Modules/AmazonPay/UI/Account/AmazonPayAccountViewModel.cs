@@ -2,7 +2,6 @@ using System;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using CYLATRO.Domain.Base;
 using CYLATRO.Entities.dbo.Table;
-using melveFen.Misc;
 using prireTec.Collections;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Account

@@ -3,6 +3,7 @@ using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Edit
 {

@@ -595,7 +595,7 @@ internal class AmazonPayEditRefundForm : ZaBaseForm, IForm<AmazonPayEditRefundFo
         this.header.HeaderTitle = "AmazonPay: Auszahlung bearbeiten";
         this.header.HotlinkTitle = null;
         this.header.HotlinkUrl = null;
-        this.header.IconImage = Resources.jtlicon;
+        this.header.IconImage = melveFen.Properties.Resources.jtlicon;
         this.header.Location = new System.Drawing.Point(0, 0);
         this.header.Margin = new Padding(4, 3, 4, 3);
         this.header.MaximumSize = new System.Drawing.Size(4667, 58);

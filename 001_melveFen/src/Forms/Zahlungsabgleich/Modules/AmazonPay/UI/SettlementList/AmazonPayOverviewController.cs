@@ -6,6 +6,7 @@ using CYLATRO.Wawi.Contracts.Windows;
 using System.Collections.Concurrent;
 using System.IO;
 using System.Text;
+using System.Windows.Forms;
 using Environment = System.Environment;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.SettlementList;
