@@ -83,11 +83,19 @@ CREATE TABLE dbo.tBenutzerAktiv (
     PRIMARY KEY (cSessionId, nApplikation)
 );
 
-IF OBJECT_ID(N'dbo.tBenutzerRecht', N'U') IS NULL
-CREATE TABLE dbo.tBenutzerRecht (
-    kBenutzer INT NOT NULL,
+IF OBJECT_ID(N'dbo.tRechtBenutzerGruppe', N'U') IS NULL
+CREATE TABLE dbo.tRechtBenutzerGruppe (
+    kRechtBenutzerGruppe INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL,
+    cBeschreibung NVARCHAR(MAX) NOT NULL DEFAULT N''
+);
+
+IF OBJECT_ID(N'dbo.tRechte', N'U') IS NULL
+CREATE TABLE dbo.tRechte (
+    kRechtBenutzerGruppe INT NOT NULL,
     kRecht INT NOT NULL,
-    PRIMARY KEY (kBenutzer, kRecht)
+    nAktiv TINYINT NOT NULL DEFAULT 1,
+    PRIMARY KEY (kRechtBenutzerGruppe, kRecht)
 );
 
 IF OBJECT_ID(N'dbo.tMdeLog', N'U') IS NULL

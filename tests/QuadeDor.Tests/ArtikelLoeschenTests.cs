@@ -64,7 +64,7 @@ namespace QuadeDor.Tests
         {
             return new drariLin.Tests.FakeConnection((sql, parameters) =>
             {
-                if (sql.StartsWith("SELECT kRecht FROM dbo.tBenutzerRecht", StringComparison.Ordinal))
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte", StringComparison.Ordinal))
                     return bDarfLoeschen ? drariLin.Tests.FakeConnection.Row("kRecht", (int)BenutzerRecht.RECHT_ARTIKEL_LOESCHEN) : null;
                 if (sql.StartsWith("SELECT kArtikel, cArtNr FROM dbo.tArtikel WHERE kArtikel IN", StringComparison.Ordinal))
                 {

@@ -370,6 +370,55 @@ namespace QuadeDor.Tests
             Assert.That(liste, Is.EqualTo(new[] { "A-7 | Tasse | " + Datum(12, 1) + " |  | 3", "A-8 | Teller | " + Datum(11, 1) + " | " + Datum(12, 24) + " | " }));
         }
 
+        [Test]
+        public void RechteVerwaltung_ListsTheUsersWithTheirGroups_AndSavesTheGroupsTicks_SettingHeldRightsActiveOrInactive_AddingNewOnes()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tBenutzer ORDER BY cLogin"))
+                    return Table(new[] { "kBenutzer", "cLogin", "cName", "cAbteilung" }, new object[] { 1, "anna", "Anna", "Lager" }, new object[] { 2, "ben", "Ben", "Büro" });
+                if (sql.StartsWith("SELECT z.kBenutzer, g.cName"))
+                    return Table(new[] { "kBenutzer", "cName" }, new object[] { 1, "Lager" }, new object[] { 1, "Versand" });
+                if (sql.StartsWith("SELECT kRechtBenutzerGruppe, cName FROM dbo.tRechtBenutzerGruppe"))
+                    return Table(new[] { "kRechtBenutzerGruppe", "cName" }, new object[] { 10, "Lager" });
+                if (sql.StartsWith("SELECT * FROM tRechte WHERE kRechtBenutzerGruppe") && (int)parameters["@kRechtBenutzerGruppe"] == 10)
+                    return Table(new[] { "kRechtBenutzerGruppe", "kRecht", "nAktiv" }, new object[] { 10, 1, 1 }, new object[] { 10, 2, 0 });
+                if (sql.StartsWith("SELECT * FROM tRecht ORDER BY nSort"))
+                    return Table(new[] { "kRecht", "kRechtVater", "cAnzeigeName", "nSort" },
+                        new object[] { 1, 0, "WMS", 1 }, new object[] { 2, 1, "Pickpositionen bearbeiten", 2 }, new object[] { 3, 0, "Statistik", 3 });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tRechte"))
+                    return Table(new[] { "kRechtBenutzerGruppe", "kRecht", "nAktiv" });
+                if (sql.StartsWith("SELECT COUNT(*) FROM tRechte"))
+                    return drariLin.Tests.FakeConnection.Row("n", Convert.ToInt32(parameters["@pk1"]) == 3 ? 0 : 1);
+                return null;
+            };
+            string[] benutzer = null, baum = null;
+            WhenShown<melveFen.Forms.Rechteverwaltung.Rechteverwaltung>(form =>
+            {
+                benutzer = ((ListView)form.Controls.Find("lvBenutzer", true)[0]).Items.Cast<ListViewItem>()
+                    .Select(i => string.Join(" | ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+                var menu = (TreeView)form.Controls.Find("tvMenu", true)[0];
+                menu.SelectedNode = menu.Nodes["Rechte"];
+                ((ListView)form.Controls.Find("lvBenutzergruppen", true)[0]).Items[0].Selected = true;
+                var rechte = (TreeView)form.Controls.Find("tvRechte", true)[0];
+                baum = rechte.Nodes.Cast<TreeNode>().Select(n => n.Text + (n.Checked ? " x" : "") + string.Concat(n.Nodes.Cast<TreeNode>().Select(k => " / " + k.Text + (k.Checked ? " x" : "")))).ToArray();
+                rechte.Nodes[0].Checked = false;
+                rechte.Nodes[0].Nodes[0].Checked = true;
+                rechte.Nodes[1].Checked = true;
+                ((Button)form.Controls.Find("btnSpeichern", true)[0]).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_RechteVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(benutzer, Is.EqualTo(new[] { "anna | Anna | Lager | Lager, Versand", "ben | Ben | Büro | " }));
+            Assert.That(baum, Is.EqualTo(new[] { "WMS x / Pickpositionen bearbeiten", "Statistik" }));
+            var geaendert = fake.Sent("UPDATE tRechte SET [nAktiv] = @p0").Select(p => (Convert.ToInt32(p["@pk1"]), Convert.ToInt32(p["@p0"]))).ToArray();
+            Assert.That(geaendert, Is.EquivalentTo(new[] { (1, 0), (2, 1) }));
+            Assert.That(fake.Sent("INSERT INTO tRechte").Count, Is.EqualTo(1));
+            Assert.That(new[] { "kRechtBenutzerGruppe", "kRecht", "nAktiv" }.Select(c => Convert.ToInt32(fake.Inserted("tRechte", c))), Is.EqualTo(new[] { 10, 3, 1 }));
+        }
+
         private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
         {
             private readonly CYLATRO.Wawi.Contracts.Windows.IMessageWindowService _meldungen;

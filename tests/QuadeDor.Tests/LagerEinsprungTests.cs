@@ -223,7 +223,7 @@ namespace QuadeDor.Tests
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
             Database((sql, p) =>
             {
-                if (sql.StartsWith("SELECT kRecht FROM dbo.tBenutzerRecht"))
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
                     return FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.WARENEINGANG);
                 if (sql == "SELECT * FROM tWarenLager")
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Lager1");

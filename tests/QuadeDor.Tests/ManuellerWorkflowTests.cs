@@ -54,7 +54,7 @@ namespace QuadeDor.Tests
                 .Returns(new[] { new WorkflowEventDto { Id = 501, Name = "Prüfen" }, new WorkflowEventDto { Id = 502, Name = "Versenden" } });
             var fake = new drariLin.Tests.FakeConnection((sql, p) =>
             {
-                if (sql.Contains("tBenutzerRecht"))
+                if (sql.Contains("tRechte"))
                     return drariLin.Tests.FakeConnection.Row("kRecht", 106);
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag"))
                     return drariLin.Tests.FakeConnection.Row("kAuftrag", p["@pk0"], "cAuftragsNr", "A-" + p["@pk0"]);

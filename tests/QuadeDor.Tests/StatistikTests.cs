@@ -15,7 +15,7 @@ namespace QuadeDor.Tests
         public void Statistikverwaltung_WithTheRight_HandsBackTheAreasWindow()
         {
             var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
-                sql.Contains("tBenutzerRecht") ? drariLin.Tests.FakeConnection.Row("kRecht", 107) : null);
+                sql.Contains("tRechte") ? drariLin.Tests.FakeConnection.Row("kRecht", 107) : null);
             prireTec.DB.Verbindung = () => fake;
             try
             {
@@ -25,7 +25,7 @@ namespace QuadeDor.Tests
                 Assert.That(result, Is.EqualTo(0));
                 Assert.That(hWnd, Is.EqualTo(melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.Handle));
                 Assert.That(hWnd, Is.Not.EqualTo(IntPtr.Zero));
-                Assert.That(fake.Sent("SELECT kRecht FROM dbo.tBenutzerRecht")[0].Values, Has.Member(3));
+                Assert.That(fake.Sent("SELECT kRecht FROM dbo.tRechte")[0].Values, Has.Member(3));
             }
             finally
             {

@@ -28,7 +28,7 @@ namespace melveFen.Tests
         {
             var connection = new FakeConnection((sql, p) =>
             {
-                if (sql.StartsWith("SELECT kRecht FROM dbo.tBenutzerRecht"))
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
                     return bDarfLoeschen ? FakeConnection.Row("kRecht", (int)BenutzerRecht.RECHT_ARTIKEL_LOESCHEN) : null;
                 if (sql.StartsWith("SELECT * FROM tArtikel WHERE kZustand") && Convert.ToInt32(p["@kZustand"]) == 3 && bArtikelImZustand)
                     return FakeConnection.Row("kArtikel", 42, "kZustand", 3);

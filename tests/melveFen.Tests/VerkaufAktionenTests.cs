@@ -30,7 +30,7 @@ namespace melveFen.Tests
         {
             _fake = new FakeConnection((sql, parameters) =>
             {
-                if (sql.StartsWith("SELECT kRecht FROM dbo.tBenutzerRecht"))
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
                 {
                     var tabelle = new DataTable();
                     tabelle.Columns.Add("kRecht", typeof(int));

@@ -347,10 +347,11 @@ public class CppConnector
     {
     }
 
-    /// <summary>Whether the user holds the right.</summary>
+    /// <summary>Whether the user holds the right (one of his rights groups holds it active).</summary>
     public bool PruefeRecht(int kBenutzer, int nRecht)
     {
-        return DB.getScalar("SELECT COUNT(*) FROM dbo.tBenutzerRecht WHERE kBenutzer = @kBenutzer AND kRecht = @kRecht",
+        return DB.getScalar("SELECT COUNT(*) FROM dbo.tRechte r JOIN dbo.tRechtBenutzerGruppenZuordnung z ON z.kRechtBenutzerGruppe = r.kRechtBenutzerGruppe "
+            + "WHERE z.kBenutzer = @kBenutzer AND r.kRecht = @kRecht AND r.nAktiv = 1",
             new pelriTix("kBenutzer", kBenutzer), new pelriTix("kRecht", nRecht)) != "0";
     }
 

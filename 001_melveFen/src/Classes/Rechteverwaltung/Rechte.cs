@@ -8,7 +8,7 @@ using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 namespace melveFen.Classes.Rechteverwaltung
 {
     /// <summary>
-    /// The rights of the logged-in user, read once from the database and kept until <see cref="ClearRechte"/>.
+    /// The rights of the logged-in user (the active rights of his rights groups), read once from the database and kept until <see cref="ClearRechte"/>.
     /// </summary>
     public class Rechte
     {
@@ -32,7 +32,8 @@ namespace melveFen.Classes.Rechteverwaltung
                 {
                     _kBenutzer = DB.kAngemeldeterBenutzer;
                     _dctRechte = new Dictionary<BenutzerRecht, bool>();
-                    foreach (DataRow oZeile in DB.getDataRows("SELECT kRecht FROM dbo.tBenutzerRecht WHERE kBenutzer = @kBenutzer",
+                    foreach (DataRow oZeile in DB.getDataRows("SELECT kRecht FROM dbo.tRechte WHERE nAktiv = 1 AND kRechtBenutzerGruppe IN "
+                        + "(SELECT kRechtBenutzerGruppe FROM dbo.tRechtBenutzerGruppenZuordnung WHERE kBenutzer = @kBenutzer)",
                         new pelriTix("kBenutzer", _kBenutzer)).Rows)
                     {
                         _dctRechte[(BenutzerRecht)Convert.ToInt32(oZeile["kRecht"])] = true;

@@ -1,16 +1,177 @@
-// Stand-in: the user rights management dialog; the first commit does not hold this screen.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
+using melveFen.Classes.Rechteverwaltung;
+using melveFen.Forms.Rechteverwaltung.Resources;
+using privaNix;
+using prireTec;
+using prireTec.classes.solsaTec;
 
 namespace melveFen.Forms.Rechteverwaltung
 {
     /// <summary>
-    /// The user rights management dialog.
+    /// The user rights management (the first commit holds only its texts, <see cref="RechteverwaltungResources"/>).
+    /// Rights belong to rights groups (tRechte, active or not), users to groups (tRechtBenutzerGruppenZuordnung): the
+    /// menu's Benutzer page lists the users with their groups, its Rechte page the rights (tRecht, as a tree by their
+    /// parent) of the marked group, whose ticks Speichern writes.
     /// </summary>
-    public class Rechteverwaltung : Form
+    public class Rechteverwaltung : talteNor.cylatroForm.cylatroForm
     {
+        private readonly TreeView _tvMenu;
+        private readonly ListView _lvBenutzer;
+        private readonly ListView _lvBenutzergruppen;
+        private readonly TreeView _tvRechte;
+        private readonly Panel _pnlBenutzer;
+        private readonly Panel _pnlRechte;
+
         public Rechteverwaltung()
         {
-            Text = nameof(Rechteverwaltung);
+            Text = RechteverwaltungResources.Rechteverwaltung_Form_Title;
+            Size = new System.Drawing.Size(900, 600);
+
+            var oHeader = new cylatroDialogHeader
+            {
+                Dock = DockStyle.Top,
+                Text = RechteverwaltungResources.Rechteverwaltung_Header_Title,
+                Description = RechteverwaltungResources.Rechteverwaltung_Header_Description
+            };
+            _tvMenu = new TreeView { Dock = DockStyle.Left, Width = 180, HideSelection = false, Name = "tvMenu" };
+            _tvMenu.Nodes.Add("Benutzer", RechteverwaltungResources.Rechteverwaltung_TreeNode_Menu_Node_Benutzer);
+            _tvMenu.Nodes.Add("Rechte", RechteverwaltungResources.Rechteverwaltung_TreeNode_Menu_Node_Rechte);
+            _tvMenu.AfterSelect += (sender, e) => SeiteZeigen(e.Node.Name);
+
+            _lvBenutzer = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, Name = "lvBenutzer" };
+            _lvBenutzer.Columns.Add(RechteverwaltungResources.NeuerBenutzer_Label_Benutzername, 150);
+            _lvBenutzer.Columns.Add(RechteverwaltungResources.NeuerBenutzer_Label_Name, 180);
+            _lvBenutzer.Columns.Add(RechteverwaltungResources.NeuerBenutzer_Label_Abteilung, 120);
+            _lvBenutzer.Columns.Add(RechteverwaltungResources.NeuerBenutzer_GroupBox_Benutzergruppen, 250);
+            _pnlBenutzer = new Panel { Dock = DockStyle.Fill, Name = "pnlBenutzer" };
+            _pnlBenutzer.Controls.Add(_lvBenutzer);
+
+            _lvBenutzergruppen = new ListView { Dock = DockStyle.Left, Width = 220, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, Name = "lvBenutzergruppen" };
+            _lvBenutzergruppen.Columns.Add(RechteverwaltungResources.NeuerBenutzer_ListView_Benutzergruppe_Column_Benutzergruppe, 200);
+            _lvBenutzergruppen.SelectedIndexChanged += (sender, e) => RechteLaden();
+            _tvRechte = new TreeView { Dock = DockStyle.Fill, CheckBoxes = true, Name = "tvRechte" };
+            var btnSpeichern = new Button { Text = RechteverwaltungResources.Rechte_Button_Speichern, AutoSize = true, Dock = DockStyle.Bottom, Name = "btnSpeichern" };
+            btnSpeichern.Click += (sender, e) => RechteSpeichern();
+            _pnlRechte = new Panel { Dock = DockStyle.Fill, Name = "pnlRechte", Visible = false };
+            _pnlRechte.Controls.Add(_tvRechte);
+            _pnlRechte.Controls.Add(btnSpeichern);
+            _pnlRechte.Controls.Add(_lvBenutzergruppen);
+
+            var btnSchliessen = new Button { Text = RechteverwaltungResources.Rechteverwaltung_Footer_Button_Schließen, AutoSize = true, Name = "btnSchliessen", DialogResult = DialogResult.Cancel };
+            var pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
+            pnlButtons.Controls.Add(btnSchliessen);
+            CancelButton = btnSchliessen;
+
+            Controls.Add(_pnlBenutzer);
+            Controls.Add(_pnlRechte);
+            Controls.Add(_tvMenu);
+            Controls.Add(pnlButtons);
+            Controls.Add(oHeader);
+
+            Load += (sender, e) => Laden();
+        }
+
+        /// <summary>The rights of the group marked on the Rechte page, as read (with the rows added by the last save).</summary>
+        public cylatroRechteList GruppenRechte { get; private set; }
+
+        /// <summary>Reads the users with their groups, and the groups.</summary>
+        public void Laden()
+        {
+            _lvBenutzer.BeginUpdate();
+            _lvBenutzer.Items.Clear();
+            var oBenutzerListe = new cylatroBenutzerList();
+            oBenutzerListe.fillListFromDB("SELECT * FROM tBenutzer ORDER BY cLogin", true);
+            ILookup<int, string> gruppenJeBenutzer = DB.getDataRows("SELECT z.kBenutzer, g.cName FROM dbo.tRechtBenutzerGruppenZuordnung z "
+                    + "JOIN dbo.tRechtBenutzerGruppe g ON g.kRechtBenutzerGruppe = z.kRechtBenutzerGruppe ORDER BY g.cName").Rows
+                .Cast<DataRow>().ToLookup(r => Convert.ToInt32(r["kBenutzer"]), r => Convert.ToString(r["cName"]));
+            foreach (cylatroBenutzer oBenutzer in oBenutzerListe)
+            {
+                var oItem = new ListViewItem(oBenutzer.cLogin) { Tag = oBenutzer };
+                oItem.SubItems.Add(oBenutzer.cName);
+                oItem.SubItems.Add(oBenutzer.cAbteilung);
+                oItem.SubItems.Add(string.Join(", ", gruppenJeBenutzer[oBenutzer.kBenutzer]));
+                _lvBenutzer.Items.Add(oItem);
+            }
+            _lvBenutzer.EndUpdate();
+
+            _lvBenutzergruppen.Items.Clear();
+            foreach (DataRow oZeile in DB.getDataRows("SELECT kRechtBenutzerGruppe, cName FROM dbo.tRechtBenutzerGruppe ORDER BY cName").Rows)
+                _lvBenutzergruppen.Items.Add(new ListViewItem(Convert.ToString(oZeile["cName"])) { Tag = Convert.ToInt32(oZeile["kRechtBenutzerGruppe"]) });
+        }
+
+        private void SeiteZeigen(string cSeite)
+        {
+            _pnlBenutzer.Visible = cSeite == "Benutzer";
+            _pnlRechte.Visible = cSeite == "Rechte";
+        }
+
+        private int? MarkierteGruppe => _lvBenutzergruppen.SelectedItems.Count == 1 ? (int?)_lvBenutzergruppen.SelectedItems[0].Tag : null;
+
+        /// <summary>Shows every right, ticked where the marked group holds it active.</summary>
+        private void RechteLaden()
+        {
+            _tvRechte.BeginUpdate();
+            _tvRechte.Nodes.Clear();
+            GruppenRechte = null;
+            if (MarkierteGruppe is int kGruppe)
+            {
+                GruppenRechte = cylatroRechteList.FindByRechtBenutzerGruppe(kGruppe);
+                var aktiv = new HashSet<int>(GruppenRechte.Where(r => r.nAktiv == 1).Select(r => r.kRecht));
+                var oRechte = new cylatroObjectList<cylatroRecht>();
+                oRechte.fillListFromDB("SELECT * FROM tRecht ORDER BY nSort", true);
+                var knoten = oRechte.ToDictionary(r => r.kRecht, r => new TreeNode(r.cAnzeigeName) { Tag = r.kRecht, Checked = aktiv.Contains(r.kRecht), ToolTipText = r.cBeschreibung });
+                foreach (cylatroRecht oRecht in oRechte)
+                {
+                    if (knoten.TryGetValue(oRecht.kRechtVater, out TreeNode oVater) && oRecht.kRechtVater != oRecht.kRecht)
+                        oVater.Nodes.Add(knoten[oRecht.kRecht]);
+                    else
+                        _tvRechte.Nodes.Add(knoten[oRecht.kRecht]);
+                }
+                _tvRechte.ExpandAll();
+            }
+            _tvRechte.EndUpdate();
+        }
+
+        /// <summary>
+        /// Writes the ticks of the marked group: a right it held is set active or inactive, a newly ticked one added
+        /// active; then the logged-in user's rights are read anew.
+        /// </summary>
+        private void RechteSpeichern()
+        {
+            if (!(MarkierteGruppe is int kGruppe) || GruppenRechte == null)
+                return;
+            foreach (TreeNode oKnoten in AlleKnoten(_tvRechte.Nodes))
+            {
+                int kRecht = (int)oKnoten.Tag;
+                int nAktiv = oKnoten.Checked ? 1 : 0;
+                cylatroRechte oRecht = GruppenRechte.FirstOrDefault(r => r.kRecht == kRecht);
+                if (oRecht == null && nAktiv == 1)
+                {
+                    oRecht = new cylatroRechte { kRechtBenutzerGruppe = kGruppe, kRecht = kRecht, nAktiv = 1 };
+                    oRecht.Save();
+                    GruppenRechte.Add(oRecht);
+                }
+                else if (oRecht != null && oRecht.nAktiv != nAktiv)
+                {
+                    oRecht.nAktiv = nAktiv;
+                    oRecht.Save();
+                }
+            }
+            Rechte.Instance.ClearRechte();
+        }
+
+        private static IEnumerable<TreeNode> AlleKnoten(TreeNodeCollection oKnoten)
+        {
+            foreach (TreeNode oKnoten1 in oKnoten)
+            {
+                yield return oKnoten1;
+                foreach (TreeNode oKind in AlleKnoten(oKnoten1.Nodes))
+                    yield return oKind;
+            }
         }
     }
 }

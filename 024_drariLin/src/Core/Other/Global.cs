@@ -49,11 +49,12 @@ namespace drariLin.Core.Other
         }
 
         /// <summary>
-        /// Whether the user holds the right (tBenutzerRecht).
+        /// Whether the user holds the right (one of his rights groups holds it active in tRechte).
         /// </summary>
         public bool checkRecht(cylatroBenutzer oBenutzer, BenutzerRecht eRecht)
         {
-            return DB.getScalar("SELECT COUNT(*) FROM dbo.tBenutzerRecht WHERE kBenutzer = @kBenutzer AND kRecht = @kRecht",
+            return DB.getScalar("SELECT COUNT(*) FROM dbo.tRechte r JOIN dbo.tRechtBenutzerGruppenZuordnung z ON z.kRechtBenutzerGruppe = r.kRechtBenutzerGruppe "
+                + "WHERE z.kBenutzer = @kBenutzer AND r.kRecht = @kRecht AND r.nAktiv = 1",
                 new pelriTix("@kBenutzer", oBenutzer.kBenutzer), new pelriTix("@kRecht", (int)eRecht)) != "0";
         }
 

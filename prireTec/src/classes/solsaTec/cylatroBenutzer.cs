@@ -60,7 +60,8 @@ namespace prireTec.classes.solsaTec
                 lRechte.fillListFromDB("WITH r AS (SELECT kRecht, 1 AS Ebene FROM tRecht WHERE kRechtVater = @kMDE " +
                     "UNION ALL SELECT t.kRecht, r.Ebene + 1 FROM tRecht t JOIN r ON t.kRechtVater = r.kRecht) " +
                     "SELECT t.*, r.Ebene FROM r JOIN tRecht t ON t.kRecht = r.kRecht " +
-                    "JOIN tBenutzerRecht b ON b.kRecht = t.kRecht AND b.kBenutzer = @kBenutzer ORDER BY t.nSort", true,
+                    "WHERE t.kRecht IN (SELECT g.kRecht FROM tRechte g JOIN tRechtBenutzerGruppenZuordnung z ON z.kRechtBenutzerGruppe = g.kRechtBenutzerGruppe " +
+                    "WHERE z.kBenutzer = @kBenutzer AND g.nAktiv = 1) ORDER BY t.nSort", true,
                     new pelriTix("@kMDE", (int)BenutzerRecht.rcMDE), new pelriTix("@kBenutzer", kBenutzer));
                 return lRechte.lObject;
             }
@@ -72,7 +73,9 @@ namespace prireTec.classes.solsaTec
             get
             {
                 var lRechte = new cylatroObjectList<cylatroRecht>();
-                lRechte.fillListFromDB("SELECT t.* FROM tRecht t JOIN tBenutzerRecht b ON b.kRecht = t.kRecht AND b.kBenutzer = @kBenutzer", true,
+                lRechte.fillListFromDB("SELECT t.* FROM tRecht t " +
+                    "WHERE t.kRecht IN (SELECT g.kRecht FROM tRechte g JOIN tRechtBenutzerGruppenZuordnung z ON z.kRechtBenutzerGruppe = g.kRechtBenutzerGruppe " +
+                    "WHERE z.kBenutzer = @kBenutzer AND g.nAktiv = 1)", true,
                     new pelriTix("@kBenutzer", kBenutzer));
                 return lRechte.lObject;
             }

@@ -27,7 +27,8 @@ namespace prireTec.classes.solsaTec
         /// <summary>Lädt die Benutzer, die das MDE-Recht haben.</summary>
         public void fillWithMobileAppBenutzer()
         {
-            fillListFromDB("SELECT b.* FROM tBenutzer b WHERE EXISTS (SELECT 1 FROM tBenutzerRecht r WHERE r.kBenutzer = b.kBenutzer AND r.kRecht = @kMDE)", true,
+            fillListFromDB("SELECT b.* FROM tBenutzer b WHERE EXISTS (SELECT 1 FROM tRechte r JOIN tRechtBenutzerGruppenZuordnung z " +
+                "ON z.kRechtBenutzerGruppe = r.kRechtBenutzerGruppe WHERE z.kBenutzer = b.kBenutzer AND r.kRecht = @kMDE AND r.nAktiv = 1)", true,
                 new pelriTix("@kMDE", (int)BenutzerRecht.rcMDE));
         }
     }

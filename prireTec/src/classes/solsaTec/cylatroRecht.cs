@@ -10,6 +10,12 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        public cylatroRecht(int kRecht)
+            : this()
+        {
+            fillFromDB(kRecht);
+        }
+
         public int kRecht
         {
             get { return getInt("kRecht"); }

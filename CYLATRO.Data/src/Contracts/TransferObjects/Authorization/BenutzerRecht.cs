@@ -1,7 +1,7 @@
 namespace CYLATRO.Data.Contracts.TransferObjects.Authorization
 {
     /// <summary>
-    /// Die Rechte nach ihrem Schlüssel (kRecht in tRecht und tBenutzerRecht).
+    /// Die Rechte nach ihrem Schlüssel (kRecht in tRecht und tRechte).
     /// </summary>
     public enum BenutzerRecht
     {

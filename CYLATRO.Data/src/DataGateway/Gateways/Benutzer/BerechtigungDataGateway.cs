@@ -9,7 +9,7 @@ using CYLATRO.Database;
 namespace CYLATRO.Data.DataGateway.Gateways.Benutzer
 {
     /// <summary>
-    /// The rights (tRecht) and who has them (tBenutzerRecht); administrators are the users marked nAdmin.
+    /// The rights (tRecht) and who has them (the users of the rights groups that hold them active in tRechte); administrators are the users marked nAdmin.
     /// </summary>
     public class BerechtigungDataGateway : DataGatewayBase, IBerechtigungDataGateway
     {
@@ -26,6 +26,7 @@ namespace CYLATRO.Data.DataGateway.Gateways.Benutzer
         public IEnumerable<BerechtigungDto> GetAllBerechtigungen() => Query<BerechtigungDto>(RechtSql + " ORDER BY r.nSort");
 
         public IEnumerable<BerechtigungDto> GetBenutzerBerechtigungen(BenutzerKey benutzerKey) =>
-            Query<BerechtigungDto>(RechtSql + " JOIN dbo.tBenutzerRecht b ON b.kRecht = r.kRecht AND b.kBenutzer = @kBenutzer ORDER BY r.nSort", new { benutzerKey.kBenutzer });
+            Query<BerechtigungDto>(RechtSql + " WHERE r.kRecht IN (SELECT g.kRecht FROM dbo.tRechte g JOIN dbo.tRechtBenutzerGruppenZuordnung z "
+                + "ON z.kRechtBenutzerGruppe = g.kRechtBenutzerGruppe WHERE z.kBenutzer = @kBenutzer AND g.nAktiv = 1) ORDER BY r.nSort", new { benutzerKey.kBenutzer });
     }
 }
