@@ -1,13 +1,19 @@
-// Stand-in: the hold reason settings of shipping; the first commit does not hold this screen.
-using System.Windows.Forms;
+using melveFen.Forms.Versand.Rueckhaltegrund;
+using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.Versand.Rueckhaltegruende
 {
+    /// <summary>
+    /// Opens the hold reasons' settings (036 CYLATRO_RueckhaltegruendeBearbeiten) with the reasons of tRueckhaltegrund.
+    /// </summary>
     public static class RueckhaltegrundController
     {
         public static void Run()
         {
-            using (var form = new Form { Text = nameof(RueckhaltegrundController) })
+            var lGruende = new prireTec.cylatroObjectList<cylatroRueckhaltegrund>();
+            lGruende.fillListFromDB("SELECT * FROM tRueckhaltegrund ORDER BY cName");
+            lGruende.lObject.ForEach(g => g.FilledFromDB = true);
+            using (var form = new RueckhaltegrundBearbeiten(lGruende.lObject))
             {
                 form.ShowDialog();
             }
