@@ -49,6 +49,7 @@ namespace melveFen.Tests
         private readonly List<string> _lauf = new List<string>();
         private Func<string, IDatabaseConnection> _factory;
         private Func<DbConnection> _verbindung;
+        private SynchronizationContext _kontext;
         private IDatabaseConnection _connection;
         private IMessageWindowService _messages;
         private IRestoreDbService _restore;
@@ -147,6 +148,7 @@ namespace melveFen.Tests
         public void SetUp()
         {
             _lauf.Clear();
+            _kontext = SynchronizationContext.Current;
             _factory = DB.DatabaseConnectionFactory;
             _connection = Substitute.For<IDatabaseConnection>();
             DB.DatabaseConnectionFactory = _ => _connection;
@@ -219,6 +221,7 @@ namespace melveFen.Tests
             DB.Verbindung = _verbindung;
             DB.conString = "";
             DiContainer.Instance.LoadModules(_originale);
+            SynchronizationContext.SetSynchronizationContext(_kontext);
         }
 
         [Test]
