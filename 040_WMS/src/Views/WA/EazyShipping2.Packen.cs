@@ -145,7 +145,7 @@ namespace WMS.Views.WA
 
         /// <summary>
         /// Packs what is scanned so far (VerpackModus.Splitt): the rest of the order is split off by the packing procedure.
-        /// The button is disabled during the check and enabled again only when it fails.
+        /// As the pack button does, it keeps the order's other buttons and the navigation disabled while packing runs.
         /// </summary>
         private void btSplitt_Click(object sender, RoutedEventArgs e)
         {
@@ -157,6 +157,7 @@ namespace WMS.Views.WA
             }
 
             vVerpackstatus = Visibility.Visible;
+            btPickliste.IsEnabled = btNeuPaket.IsEnabled = btZurückstellen.IsEnabled = false;
             fr.oNaviPresenter.IsEnabled = false;
             int kPickliste = GetPickListe();
             int kBestellung = oGlobalBestellungsPackListe.oBestellung.kBestellung;
