@@ -8,7 +8,8 @@ using privaNix;
 namespace QuadeDor.Tests
 {
     /// <summary>
-    /// The settings of the reasons that 036 opens: the hold reasons (CYLATRO_RueckhaltegruendeBearbeiten).
+    /// The settings of the reasons that 036 opens: the hold reasons (CYLATRO_RueckhaltegruendeBearbeiten) and the return
+    /// reasons (CYLATRO_RetourenGruendeEinstellungen).
     /// </summary>
     [TestFixture]
     public class RetourenEinstellungenTests
@@ -94,6 +95,59 @@ namespace QuadeDor.Tests
             var geaendert = fake.Sent("UPDATE tRueckhaltegrund SET").Single();
             Assert.That(new[] { geaendert["@p0"], geaendert["@pk0"] }, Is.EquivalentTo(new object[] { "Adresse klären", 1 }));
             Assert.That(fake.Sent("INSERT INTO tRueckhaltegrund").Single().Values, Is.EqualTo(new object[] { "Vorkasse" }));
+        }
+
+        [Test]
+        public void RueckgabeGruende_RefusesANameAnotherReasonHas_AndSavesTheNamesPerLanguage()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tRMGrund ORDER BY kRMGrund", StringComparison.Ordinal))
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kRMGrund", 1, "nDRADERIOCode", 0);
+                    table.Rows.Add(2, 0);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.Ordinal))
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kSprache", 1, "cNameDeu", "Deutsch", "nStandard", 1);
+                    table.Rows.Add(2, "Englisch", 0);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT kRMGrund, kSprache, cName FROM tRMGrundSprache", StringComparison.Ordinal))
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kRMGrund", 1, "kSprache", 1, "cName", "Defekt");
+                    table.Rows.Add(1, 2, "Defective");
+                    table.Rows.Add(2, 1, "Gefällt nicht");
+                    return table;
+                }
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] angezeigt = null;
+            string hinweis = null;
+            DialogResult ergebnis = DialogResult.None;
+            WhenShown<melveFen.Forms.Retouren.RueckgabeGruende>(form =>
+            {
+                var liste = (ListBox)form.Controls.Find("lbGruende", true).Single();
+                var namen = (DataGridView)form.Controls.Find("dgvBezeichnungen", true).Single();
+                angezeigt = liste.Items.Cast<object>().Select(liste.GetItemText).ToArray();
+                liste.SelectedIndex = 1;
+                namen.Rows[1].Cells[1].Value = "Defective";
+                hinweis = (string)namen.Rows[1].Cells[2].Value;
+                namen.Rows[1].Cells[1].Value = "Not liked";
+                ((cylatroDialogFooter)form.Controls.Find("dialogFooter", true).Single()).getButton(cylatroFooterType.Speichern).PerformClick();
+                ergebnis = form.DialogResult;
+            });
+
+            int result = new CQuadeDor().CYLATRO_RetourenGruendeEinstellungen("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(angezeigt, Is.EqualTo(new[] { "Defekt", "Gefällt nicht" }));
+            Assert.That(hinweis, Is.EqualTo(melveFen.Forms.Retouren.Resources.RetourenResources.StringRetouren_Rueckgabegrund_BezeichnungZuLang));
+            Assert.That(ergebnis, Is.EqualTo(DialogResult.OK));
+            var geschrieben = fake.Sent("UPDATE tRMGrundSprache SET cName = @cName").Select(p => p["@kRMGrund"] + "/" + p["@kSprache"] + " " + p["@cName"]);
+            Assert.That(geschrieben, Is.EqualTo(new[] { "1/1 Defekt", "1/2 Defective", "2/1 Gefällt nicht", "2/2 Not liked" }));
         }
     }
 }
