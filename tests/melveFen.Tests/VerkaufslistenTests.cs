@@ -243,7 +243,7 @@ namespace melveFen.Tests
                 var positionen = new AuftragspositionenlisteDataSource();
                 Assert.That(positionen.GetData(), Is.Empty);
 
-                positionen.Filter.kAuftrag = 4;
+                positionen.Filter.kBestellung = 4;
                 var liste = positionen.GetData().ToList();
 
                 Assert.That(liste.Select(position => position.Artikelnummer), Is.EqualTo(new[] { "S-6", "A-5" }));

@@ -1,16 +1,16 @@
 namespace prireTec.BusinessLayer.Verkaufsverwaltung.Auftragsliste
 {
     /// <summary>
-    /// Der Auftrag, dessen Positionen die Positionsliste zeigt; 0 für keinen.
+    /// Der Auftrag (sein Schlüssel, derselbe wie der der Bestellung), dessen Positionen die Positionsliste zeigt; 0 für keinen.
     /// </summary>
     public class AuftragspositionsFilter : FilterBase
     {
-        private int _kAuftrag;
+        private int _kBestellung;
 
-        public int kAuftrag
+        public int kBestellung
         {
-            get => _kAuftrag;
-            set => SetField(ref _kAuftrag, value);
+            get => _kBestellung;
+            set => SetField(ref _kBestellung, value);
         }
     }
 }

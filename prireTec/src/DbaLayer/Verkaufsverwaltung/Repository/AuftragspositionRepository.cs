@@ -14,12 +14,12 @@ namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
         public IEnumerable<AuftragspositionBase> FindAll(AuftragspositionsFilter filter, CancellationToken cancellationToken)
         {
             var positionen = new List<AuftragspositionBase>();
-            if (filter.kAuftrag <= 0)
+            if (filter.kBestellung <= 0)
                 return positionen;
 
             DataTable tabelle = DB.getDataRows(@"SELECT kAuftragPosition, kArtikel, kAuftragStueckliste, cArtNr, cName, fAnzahl, nSort
                                                 FROM Verkauf.tAuftragPosition WHERE kAuftrag = @kAuftrag",
-                new pelriTix("@kAuftrag", filter.kAuftrag));
+                new pelriTix("@kAuftrag", filter.kBestellung));
             foreach (DataRow row in tabelle.Rows)
             {
                 cancellationToken.ThrowIfCancellationRequested();
