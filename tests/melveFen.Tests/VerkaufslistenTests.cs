@@ -243,12 +243,35 @@ namespace melveFen.Tests
                 var positionen = new AuftragspositionenlisteDataSource();
                 Assert.That(positionen.GetData(), Is.Empty);
 
-                positionen.Filter.kAuftrag = 4;
+                positionen.Filter.kBestellung = 4;
                 var liste = positionen.GetData().ToList();
 
                 Assert.That(liste.Select(position => position.Artikelnummer), Is.EqualTo(new[] { "S-6", "A-5" }));
                 Assert.That(liste.Select(position => position.ParentNodeId), Is.EqualTo(new[] { 0, 12 }));
                 Assert.That(liste[1].Anzahl, Is.EqualTo(2m));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void Rechnungspositionen_AreTheChosenInvoicesPositions()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kRechnungPosition, kArtikel") && Equals(parameters["@kRechnung"], 9)
+                    ? FakeConnection.Row("kRechnungPosition", 21, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "fAnzahl", 3.0) : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var positionen = new melveFen.Forms.Verkaufsverwaltung.Rechnungsliste.Models.RechnungspositionenlisteDataSource();
+                Assert.That(positionen.GetData(), Is.Empty);
+
+                positionen.Filter.kRechnung = 9;
+                var position = positionen.GetData().Single();
+
+                Assert.That(new object[] { position.Artikelnummer, position.kArtikel, position.Anzahl }, Is.EqualTo(new object[] { "A-5", 5, 3m }));
             }
             finally
             {

@@ -1,0 +1,153 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using NUnit.Framework;
+using privaNix;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The settings of the reasons that 036 opens: the hold reasons (CYLATRO_RueckhaltegruendeBearbeiten) and the return
+    /// reasons (CYLATRO_RetourenGruendeEinstellungen).
+    /// </summary>
+    [TestFixture]
+    public class RetourenEinstellungenTests
+    {
+        private static void WhenShown<TForm>(Action<TForm> action) where TForm : Form
+        {
+            bool done = false;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+                if (form == null || done)
+                    return;
+                done = true;
+                Application.Idle -= idle;
+                try
+                {
+                    action(form);
+                }
+                finally
+                {
+                    if (form.Visible)
+                        form.Close();
+                }
+            };
+            Application.Idle += idle;
+        }
+
+        [TearDown]
+        public void Restore()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+        }
+
+        [Test]
+        public void Rueckhaltegruende_RenamesDeletesAndAddsReasons_WhenSaved()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tRueckhaltegrund ORDER BY cName", StringComparison.Ordinal))
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kRueckhaltegrund", 1, "cName", "Adresse prüfen");
+                    table.Rows.Add(2, "Zahlung offen");
+                    return table;
+                }
+                if (sql.StartsWith("SELECT TOP 0 * FROM tRueckhaltegrund", StringComparison.Ordinal))
+                {
+                    var table = new DataTable();
+                    table.Columns.Add("kRueckhaltegrund", typeof(int));
+                    table.Columns.Add("cName", typeof(string));
+                    return table;
+                }
+                if (sql.StartsWith("SELECT COUNT(*) FROM tRueckhaltegrund", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("INSERT INTO tRueckhaltegrund", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kRueckhaltegrund", 3);
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] angezeigt = null;
+            DialogResult ergebnis = DialogResult.None;
+            WhenShown<melveFen.Forms.Versand.Rueckhaltegrund.RueckhaltegrundBearbeiten>(form =>
+            {
+                var liste = (ListBox)form.Controls.Find("lbGruende", true).Single();
+                var name = (TextBox)form.Controls.Find("tbName", true).Single();
+                angezeigt = liste.Items.Cast<object>().Select(liste.GetItemText).ToArray();
+                liste.SelectedIndex = 0;
+                name.Text = "Adresse klären";
+                liste.SelectedIndex = 1;
+                ((Button)form.Controls.Find("btnLoeschen", true).Single()).PerformClick();
+                ((Button)form.Controls.Find("btnAnlegen", true).Single()).PerformClick();
+                name.Text = "Vorkasse";
+                ((cylatroDialogFooter)form.Controls.Find("dialogFooter", true).Single()).getButton(cylatroFooterType.Speichern).PerformClick();
+                ergebnis = form.DialogResult;
+            });
+
+            int result = new CQuadeDor().CYLATRO_RueckhaltegruendeBearbeiten("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(angezeigt, Is.EqualTo(new[] { "Adresse prüfen", "Zahlung offen" }));
+            Assert.That(ergebnis, Is.EqualTo(DialogResult.OK));
+            Assert.That(fake.Sent("DELETE FROM tRueckhaltegrund").Single()["@pk0"], Is.EqualTo(2));
+            var geaendert = fake.Sent("UPDATE tRueckhaltegrund SET").Single();
+            Assert.That(new[] { geaendert["@p0"], geaendert["@pk0"] }, Is.EquivalentTo(new object[] { "Adresse klären", 1 }));
+            Assert.That(fake.Sent("INSERT INTO tRueckhaltegrund").Single().Values, Is.EqualTo(new object[] { "Vorkasse" }));
+        }
+
+        [Test]
+        public void RueckgabeGruende_RefusesANameAnotherReasonHas_AndSavesTheNamesPerLanguage()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tRMGrund ORDER BY kRMGrund", StringComparison.Ordinal))
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kRMGrund", 1, "nDRADERIOCode", 0);
+                    table.Rows.Add(2, 0);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.Ordinal))
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kSprache", 1, "cNameDeu", "Deutsch", "nStandard", 1);
+                    table.Rows.Add(2, "Englisch", 0);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT kRMGrund, kSprache, cName FROM tRMGrundSprache", StringComparison.Ordinal))
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kRMGrund", 1, "kSprache", 1, "cName", "Defekt");
+                    table.Rows.Add(1, 2, "Defective");
+                    table.Rows.Add(2, 1, "Gefällt nicht");
+                    return table;
+                }
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] angezeigt = null;
+            string hinweis = null;
+            DialogResult ergebnis = DialogResult.None;
+            WhenShown<melveFen.Forms.Retouren.RueckgabeGruende>(form =>
+            {
+                var liste = (ListBox)form.Controls.Find("lbGruende", true).Single();
+                var namen = (DataGridView)form.Controls.Find("dgvBezeichnungen", true).Single();
+                angezeigt = liste.Items.Cast<object>().Select(liste.GetItemText).ToArray();
+                liste.SelectedIndex = 1;
+                namen.Rows[1].Cells[1].Value = "Defective";
+                hinweis = (string)namen.Rows[1].Cells[2].Value;
+                namen.Rows[1].Cells[1].Value = "Not liked";
+                ((cylatroDialogFooter)form.Controls.Find("dialogFooter", true).Single()).getButton(cylatroFooterType.Speichern).PerformClick();
+                ergebnis = form.DialogResult;
+            });
+
+            int result = new CQuadeDor().CYLATRO_RetourenGruendeEinstellungen("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(angezeigt, Is.EqualTo(new[] { "Defekt", "Gefällt nicht" }));
+            Assert.That(hinweis, Is.EqualTo(melveFen.Forms.Retouren.Resources.RetourenResources.StringRetouren_Rueckgabegrund_BezeichnungZuLang));
+            Assert.That(ergebnis, Is.EqualTo(DialogResult.OK));
+            var geschrieben = fake.Sent("UPDATE tRMGrundSprache SET cName = @cName").Select(p => p["@kRMGrund"] + "/" + p["@kSprache"] + " " + p["@cName"]);
+            Assert.That(geschrieben, Is.EqualTo(new[] { "1/1 Defekt", "1/2 Defective", "2/1 Gefällt nicht", "2/2 Not liked" }));
+        }
+    }
+}
