@@ -28,6 +28,24 @@ namespace CYLATRO.Wawi.License.Core.Contracts
             var request = (LicenseRequest)Activator.CreateInstance(requestType);
             request.Modulname = modulname;
             request.Lizenzzusatz = lizenzzusatz;
+            return Ask(licenseService, requestType, request);
+        }
+
+        /// <summary>
+        /// Asks for the licence that a payment matching module requires, <paramref name="nurStatus"/> for its status only
+        /// (as <see cref="ZahlungsabgleichSdkRequest.Status"/> asks, without any message to the user), as the account
+        /// repository asks for each module it lists. The two further flags are the licence server's own options: no file
+        /// says what they ask, and the only caller passes false for both; they reach no member of the request.
+        /// </summary>
+        public static LicenseResponse ZahlungsabgleichRequest(this ILicenseService licenseService, Type requestType, bool nurStatus, bool flag2, bool flag3)
+        {
+            var request = (LicenseRequest)Activator.CreateInstance(requestType);
+            request.NurStatus = nurStatus;
+            return Ask(licenseService, requestType, request);
+        }
+
+        private static LicenseResponse Ask(ILicenseService licenseService, Type requestType, LicenseRequest request)
+        {
             var responseType = requestType.BaseType.GetGenericArguments().Single();
             var ask = typeof(ILicenseService).GetMethod(nameof(ILicenseService.Request)).MakeGenericMethod(responseType);
             return (LicenseResponse)ask.Invoke(licenseService, new object[] { request });

@@ -6,7 +6,7 @@ namespace CYLATRO.Wawi.License.Core.Contracts.Domain.Request
     public abstract class LicenseRequest
     {
         /// <summary>True when only the licence's status is asked, without any message to the user.</summary>
-        public bool NurStatus { get; protected set; }
+        public bool NurStatus { get; protected internal set; }
 
         /// <summary>The payment matching module that asks (its name), where one asks.</summary>
         public string Modulname { get; set; }
