@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -17,11 +18,14 @@ using CYLATRO.Database;
 using CYLATRO.Database.Entities.Report;
 using melveFen.Classes.Ausgabe;
 using melveFen.Classes.Ausgabe.Elemente;
+using melveFen.Classes.Ausgabe.Prozesse;
+using melveFen.Classes.Ausgabe.Queues;
 using melveFen.Forms.Ausgabe.Controls;
 using Newtonsoft.Json;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec.Attributes;
+using prireTec.classes.Models.Ausgabe.EMail;
 
 namespace QuadeDor.Tests
 {
@@ -334,6 +338,12 @@ namespace QuadeDor.Tests
                     .And.Contain("application/pdf; name=\"Rechnung RE-2024-17.pdf\"").And.Contain("AGB.txt").And.Contain(Convert.ToBase64String(Encoding.ASCII.GetBytes("Es gelten unsere AGB."))));
                 Assert.That(fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen"), Is.Empty, "the set's mail template, not the form type's");
                 Assert.That(fake.Statements.Select(s => s.Key), Has.None.Contains("tMailTexte"), "not the mail texts of PDFMail");
+
+                // The mail's files wait in a folder of their own under the temporary folder, which the program keeps: it goes once the mail is sent.
+                var prozess = MailQueue.Instance.Prozesse.OfType<MailProzess>().Last(p => p.Description.EndsWith("Ihre Rechnung RE-2024-17"));
+                Assert.That(prozess.Task.ContinueWith(t => { }).Wait(30000), Is.True);
+                var nachricht = ((IMailMessage)typeof(MailProzess).GetField("_message", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(prozess)).Nachricht;
+                Directory.Delete(Path.GetDirectoryName(((FileStream)nachricht.Attachments.First().ContentStream).Name), true);
             }
             finally
             {
