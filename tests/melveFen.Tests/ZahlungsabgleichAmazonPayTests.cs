@@ -71,17 +71,6 @@ namespace melveFen.Tests
             Assert.That(added[4].Betrag, Is.EqualTo(-20.00m));
         }
 
-        [Test]
-        public void Client_AmazonsErrorAnswer_IsRaisedWithTheCallAndItsReasonCode()
-        {
-            // Amazon Pay is not reached from this build: its SDK's stand-in answers every call with Amazon's error body.
-            var client = new AmazonPayClient(Amazon.Pay.API.Types.Region.Europe, Amazon.Pay.API.Types.Environment.Live, "PUBKEY", "KEY");
-
-            var fehler = Assert.Throws<Amazon.Pay.API.Exceptions.AmazonPayClientException>(() => client.GetSettlementReports(DateTime.Today.AddDays(-14)).ToList());
-
-            Assert.That(fehler.Message, Does.StartWith("GetReports (503) - ServiceUnavailable - "));
-        }
-
         /// <summary>Fetches through the authenticated client without a stored key; <paramref name="bedienen"/> works the credentials dialog.</summary>
         private static Exception Abrufen(Action<AmazonPayCredentialsForm> bedienen)
         {
@@ -97,6 +86,9 @@ namespace melveFen.Tests
                     return;
                 Application.Idle -= idle;
                 bedienen(form);
+                // A dialog that its action left open is closed, and the test fails on what is missing.
+                if (form.Visible)
+                    form.Close();
             };
             Application.Idle += idle;
             var verbindung = new FakeConnection((sql, parameters) => null);
@@ -124,8 +116,10 @@ namespace melveFen.Tests
                 form.ValidateChildren();
                 ((Button)form.AcceptButton).PerformClick();
             });
-            // With the key the call goes to Amazon Pay, which this build does not reach.
+            // With the key the call goes to Amazon Pay, which this build does not reach: Amazon's error answer is raised
+            // with the call and its reason code.
             Assert.That(eingegeben, Is.InstanceOf<Amazon.Pay.API.Exceptions.AmazonPayClientException>());
+            Assert.That(eingegeben.Message, Does.StartWith("GetReports (503) - ServiceUnavailable - "));
         }
     }
 }
