@@ -371,6 +371,49 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Sonderpreisverwaltung_FindsActiveSpecialPricesBySearch_AndDeletesTheMarkedOneWithItsPrices_OnceConfirmed()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            var texte = new List<string>();
+            NSubstitute.SubstituteExtensions.Returns(meldungen.ShowMessage(NSubstitute.Arg.Do<string>(texte.Add), NSubstitute.Arg.Any<string>(),
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>()),
+                CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT tArtikelSonderpreis.*, tArtikel.cArtNr"))
+                    return Table(new[] { "kArtikelSonderpreis", "kArtikel", "nAktiv", "cArtNr", "cName" }, new object[] { 5, 7, 1, "A-7", "Tasse" });
+                if (sql.StartsWith("SELECT * FROM tSonderpreise WHERE kArtikelSonderpreis") && (int)parameters["@kArtikelSonderpreis"] == 5)
+                    return Table(new[] { "kArtikelSonderpreis", "kKundenGruppe", "kShop", "fNettoPreis" }, new object[] { 5, 1, 0, 2.5m }, new object[] { 5, 2, 3, 2.0m });
+                return null;
+            };
+            WhenShown<melveFen.Forms.Sonderpreisverwaltung.Sonderpreisverwaltung>(form =>
+            {
+                ((TextBox)form.Controls.Find("txtSuche", true)[0]).Text = "Tas*";
+                ((ComboBox)form.Controls.Find("cbStatus", true)[0]).SelectedIndex = 1;
+                ((ListView)form.Controls.Find("lvSonderpreise", true)[0]).Items[0].Selected = true;
+                ((Button)form.Controls.Find("btnLoeschen", true)[0]).PerformClick();
+            });
+
+            try
+            {
+                new CQuadeDor().CYLATRO_Sonderpreisverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            var suche = fake.Statements.Last(s => s.Key.StartsWith("SELECT tArtikelSonderpreis.*", StringComparison.Ordinal));
+            Assert.That(suche.Key, Does.Contain("WHERE tArtikelSonderpreis.nAktiv = 1 AND (tArtikel.cArtNr LIKE @cSuche"));
+            Assert.That(suche.Value["@cSuche"], Is.EqualTo("Tas%"));
+            Assert.That(texte.Single(), Does.Contain("\"Tasse\""));
+            Assert.That(fake.Sent("DELETE FROM tSonderpreise WHERE").Select(p => string.Join("/", p.Values)), Is.EqualTo(new[] { "5/1/0", "5/2/3" }));
+            Assert.That(fake.Sent("DELETE FROM tArtikelSonderpreis WHERE").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 5 }));
+        }
+
+        [Test]
         public void RechteVerwaltung_ListsTheUsersWithTheirGroups_AndSavesTheGroupsTicks_SettingHeldRightsActiveOrInactive_AddingNewOnes()
         {
             answer = (sql, parameters) =>
