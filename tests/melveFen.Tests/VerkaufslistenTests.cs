@@ -231,10 +231,10 @@ namespace melveFen.Tests
         {
             var fake = new FakeConnection((sql, parameters) =>
             {
-                if (!sql.StartsWith("SELECT kAuftragPosition, kArtikel") || !Equals(parameters["@kAuftrag"], 4))
+                if (!sql.StartsWith("SELECT kAuftragPosition, kAuftrag, kArtikel") || !Equals(parameters["@kAuftrag"], 4))
                     return null;
-                var tabelle = FakeConnection.Row("kAuftragPosition", 11, "kArtikel", 5, "kAuftragStueckliste", 12, "cArtNr", "A-5", "cName", "Schraube", "fAnzahl", 2.0, "nSort", 2);
-                tabelle.Rows.Add(12, 6, 12, "S-6", "Set", 1.0, 1);
+                var tabelle = FakeConnection.Row("kAuftragPosition", 11, "kAuftrag", 4, "kArtikel", 5, "kAuftragStueckliste", 12, "cArtNr", "A-5", "cName", "Schraube", "fAnzahl", 2.0, "nSort", 2);
+                tabelle.Rows.Add(12, 4, 6, 12, "S-6", "Set", 1.0, 1);
                 return tabelle;
             });
             prireTec.DB.Verbindung = () => fake;

@@ -8,6 +8,8 @@ namespace prireTec.BusinessLayer.Verkaufsverwaltung.Auftragsliste
     {
         public int kAuftragPosition { get; set; }
 
+        public int kAuftrag { get; set; }
+
         public int kArtikel { get; set; }
 
         /// <summary>Die Position des Stücklistenkopfs; 0 ohne.</summary>

@@ -17,7 +17,7 @@ namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
             if (filter.kBestellung <= 0)
                 return positionen;
 
-            DataTable tabelle = DB.getDataRows(@"SELECT kAuftragPosition, kArtikel, kAuftragStueckliste, cArtNr, cName, fAnzahl, nSort
+            DataTable tabelle = DB.getDataRows(@"SELECT kAuftragPosition, kAuftrag, kArtikel, kAuftragStueckliste, cArtNr, cName, fAnzahl, nSort
                                                 FROM Verkauf.tAuftragPosition WHERE kAuftrag = @kAuftrag",
                 new pelriTix("@kAuftrag", filter.kBestellung));
             foreach (DataRow row in tabelle.Rows)
@@ -26,6 +26,7 @@ namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
                 positionen.Add(new AuftragspositionBase
                 {
                     kAuftragPosition = Zahl(row, "kAuftragPosition"),
+                    kAuftrag = Zahl(row, "kAuftrag"),
                     kArtikel = Zahl(row, "kArtikel"),
                     kAuftragStueckliste = Zahl(row, "kAuftragStueckliste"),
                     Artikelnummer = row.IsNull("cArtNr") ? string.Empty : (string)row["cArtNr"],

@@ -1,6 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using CYLATRO.Common.Forms.ListView.Common;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
+using melveFen.Classes;
 using melveFen.Forms.Verkaufsverwaltung.Resources;
 using prireTec.BusinessLayer.Verkaufsverwaltung.Auftragsliste;
 
@@ -10,7 +11,7 @@ namespace melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models
     /// One position of the chosen order in the order list's position tree: a bill of materials' components stand under
     /// its head.
     /// </summary>
-    public class AuftragspositionViewModel : ITreeViewNode, IArtikel
+    public class AuftragspositionViewModel : ITreeViewNode, IPositionenViewModel
     {
         private readonly AuftragspositionBase _position;
 
@@ -32,6 +33,8 @@ namespace melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models
         public decimal? Anzahl => _position.Anzahl;
 
         public int kArtikel => _position.kArtikel;
+
+        public int kAuftrag => _position.kAuftrag;
 
         /// <summary>The position's place in its order, by which the list sorts.</summary>
         public int Sortierung => _position.Sortierung;
