@@ -141,6 +141,9 @@ namespace melveFen.Tests
                 tresorOffen = form.Controls.Find("cbStoreCredentials", true)[0].Enabled;
                 form.ValidateChildren();
                 ((Button)form.AcceptButton).PerformClick();
+                // A dialog that its action left open is closed, and the test fails on what is missing.
+                if (form.Visible)
+                    form.Close();
             };
             Application.Idle += idle;
             try
