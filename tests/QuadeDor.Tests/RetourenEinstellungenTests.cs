@@ -9,7 +9,7 @@ namespace QuadeDor.Tests
 {
     /// <summary>
     /// The settings of the reasons that 036 opens: the hold reasons (CYLATRO_RueckhaltegruendeBearbeiten) and the return
-    /// reasons (CYLATRO_RetourenGruendeEinstellungen).
+    /// reasons (CYLATRO_RetourenGruendeEinstellungen), and the return statuses (CYLATRO_RetourenStatusEinstellungen).
     /// </summary>
     [TestFixture]
     public class RetourenEinstellungenTests
@@ -148,6 +148,68 @@ namespace QuadeDor.Tests
             Assert.That(ergebnis, Is.EqualTo(DialogResult.OK));
             var geschrieben = fake.Sent("UPDATE tRMGrundSprache SET cName = @cName").Select(p => p["@kRMGrund"] + "/" + p["@kSprache"] + " " + p["@cName"]);
             Assert.That(geschrieben, Is.EqualTo(new[] { "1/1 Defekt", "1/2 Defective", "2/1 Gefällt nicht", "2/2 Not liked" }));
+        }
+
+        [Test]
+        public void RetoureStatus_AddsASubStatusAndMovesOneUp_AndSavesOnOk()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql == "SELECT * FROM tRTMStatus WHERE kRTMStatusParent < 0 ORDER BY nPos")
+                    return drariLin.Tests.FakeConnection.Row("kRTMStatus", 1, "kRTMStatusParent", -1, "cName", "Eingegangen", "nPos", 1);
+                if (sql.StartsWith("SELECT * FROM tRTMStatus WHERE kRTMStatusParent = @kRTMStatus", StringComparison.Ordinal))
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kRTMStatus", 11, "kRTMStatusParent", 1, "cName", "Geprüft", "nPos", 1);
+                    table.Rows.Add(12, 1, "Erstattet", 2);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT TOP 0 * FROM tRTMStatus", StringComparison.Ordinal))
+                {
+                    var table = new DataTable();
+                    foreach (string spalte in new[] { "kRTMStatus", "kRTMStatusParent", "cName", "nPos" })
+                        table.Columns.Add(spalte, spalte == "cName" ? typeof(string) : typeof(int));
+                    return table;
+                }
+                if (sql.StartsWith("SELECT COUNT(*) FROM tRTMStatus", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("INSERT INTO tRTMStatus", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kRTMStatus", 13);
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] unterstatus = null;
+            WhenShown<melveFen.Forms.Retouren.RetoureStatus>(form =>
+            {
+                var baum = (TreeView)form.Controls.Find("tvStatus", true).Single();
+                baum.SelectedNode = baum.Nodes[0];
+                ((Button)form.Controls.Find("btnNeuerStatus", true).Single()).PerformClick();
+                baum.SelectedNode = baum.Nodes[0].Nodes[1];
+                ((Button)form.Controls.Find("btnHoch", true).Single()).PerformClick();
+                unterstatus = baum.Nodes[0].Nodes.Cast<TreeNode>().Select(k => k.Text).ToArray();
+                ((Button)form.Controls.Find("btnOK", true).Single()).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_RetourenStatusEinstellungen("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(unterstatus, Is.EqualTo(new[] { "Erstattet", "Geprüft", "neuer Unterstatus" }));
+            var positionen = fake.Statements.Where(st => st.Key.StartsWith("UPDATE tRTMStatus SET", StringComparison.Ordinal)).Select(st => Wert(st, "kRTMStatus") + ":" + Wert(st, "nPos"));
+            Assert.That(positionen, Is.EquivalentTo(new[] { "1:1", "11:2", "12:1" }));
+            var neu = fake.Statements.Single(st => st.Key.StartsWith("INSERT INTO tRTMStatus", StringComparison.Ordinal));
+            Assert.That(new[] { Wert(neu, "kRTMStatusParent"), Wert(neu, "nPos") }, Is.EqualTo(new object[] { 1, 3 }));
+        }
+
+        /// <summary>The value a written statement gives the column (UPDATE ... SET [c] = @p0 WHERE [k] = @pk0, or INSERT (...) VALUES (...)).</summary>
+        private static object Wert(System.Collections.Generic.KeyValuePair<string, System.Collections.Generic.IDictionary<string, object>> statement, string spalte)
+        {
+            string sql = statement.Key;
+            if (sql.StartsWith("INSERT", StringComparison.Ordinal))
+            {
+                var spalten = sql.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList();
+                return statement.Value["@p" + spalten.IndexOf("[" + spalte + "]")];
+            }
+            int i = sql.IndexOf("[" + spalte + "] = ", StringComparison.Ordinal) + spalte.Length + 5;
+            return statement.Value[new string(sql.Skip(i).TakeWhile(c => c == '@' || char.IsLetterOrDigit(c)).ToArray())];
         }
     }
 }
