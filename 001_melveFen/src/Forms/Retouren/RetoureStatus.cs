@@ -55,9 +55,10 @@ namespace melveFen.Forms.Retouren
                 .FirstOrDefault(k => k.Tag == oAuswahl);
         }
 
-        private void Ausloesen(Action<cylatroRtmstatus> aEreignis)
+        /// <param name="bNurUnterstatus">Only for a sub-status: the controller moves a status among its parent's children.</param>
+        private void Ausloesen(Action<cylatroRtmstatus> aEreignis, bool bNurUnterstatus = false)
         {
-            if (!(tvStatus.SelectedNode?.Tag is cylatroRtmstatus oStatus))
+            if (!(tvStatus.SelectedNode?.Tag is cylatroRtmstatus oStatus) || (bNurUnterstatus && tvStatus.SelectedNode.Parent == null))
                 return;
             aEreignis?.Invoke(oStatus);
             Anzeigen(oStatus);
@@ -75,8 +76,8 @@ namespace melveFen.Forms.Retouren
             foreach (var oAktion in new (string cName, string cText, Action aKlick)[]
             {
                 ("btnNeuerStatus", "Neuer Unterstatus", () => Ausloesen(NeuerStatus)),
-                ("btnHoch", "Nach oben", () => Ausloesen(PositionHoch)),
-                ("btnRunter", "Nach unten", () => Ausloesen(PositionRunter)),
+                ("btnHoch", "Nach oben", () => Ausloesen(PositionHoch, true)),
+                ("btnRunter", "Nach unten", () => Ausloesen(PositionRunter, true)),
                 ("btnLoeschen", "Löschen", () => Ausloesen(StatusLoeschen)),
                 ("btnWorkflow", "Workflow laden", () => Ausloesen(WorkflowLaden))
             })
