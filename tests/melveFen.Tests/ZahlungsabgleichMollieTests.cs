@@ -128,5 +128,45 @@ namespace melveFen.Tests
             // The pending payment kept from an earlier fetch is paid now.
             Assert.That((offen.Status, offen.Betrag, offen.Buchungsdatum), Is.EqualTo((ZahlungsabgleichUmsatzstatus.Erzeugt, 30.00m, DateTime.Today.AddHours(8.5))));
         }
+
+        [Test]
+        public void AccountSetup_SavesTheNameThroughTheDialogsSaveButton_AndItsAccountIsTheMollieAccount()
+        {
+            // No key to the secure vault's slot: the token cannot be stored.
+            var verbindung = new FakeConnection((sql, parameters) => null);
+            prireTec.DB.Verbindung = () => verbindung;
+            System.EventHandler idle = null;
+            idle = (_, _) =>
+            {
+                var form = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Zahlungsabgleich.Modules.Mollie.UI.Account.MollieAccountForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                System.Windows.Forms.Application.Idle -= idle;
+                form.Controls.Find("tbTitle", true)[0].Text = "Mollie Shop";
+                form.ValidateChildren();
+                // The footer's "Speichern" confirms the dialog; a dialog without it is cancelled.
+                if (form.AcceptButton is System.Windows.Forms.Button speichern)
+                    speichern.PerformClick();
+                else
+                    form.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            try
+            {
+                var modul = new MollieModul();
+
+                Assert.That(modul.Anlegen(null), Is.True);
+
+                var konto = modul.GetZahlungsabgleichKonten().Single();
+                Assert.That(konto, Is.InstanceOf<MollieKonto>());
+                Assert.That(konto.Bezeichnung, Is.EqualTo("Mollie Shop"));
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= idle;
+                System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList().ForEach(f => f.Close());
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
     }
 }

@@ -94,6 +94,8 @@ namespace privaNix
                     case cylatroFooterType.Speichern:
                     case cylatroFooterType.Speichern_OK:
                     case cylatroFooterType.SpeichernSchliessen:
+                    // Resolve is the Mollie account dialog's "Speichern".
+                    case cylatroFooterType.Resolve:
                     // Button1 confirms where a dialog has no other confirm button (the PayPal account dialog).
                     case cylatroFooterType.Button1:
                         oButton.DialogResult = DialogResult.OK;
