@@ -422,7 +422,7 @@ namespace QuadeDor.Tests
                     return Table(new[] { "kBenutzer", "cLogin", "cName", "cAbteilung" }, new object[] { 1, "anna", "Anna", "Lager" }, new object[] { 2, "ben", "Ben", "Büro" });
                 if (sql.StartsWith("SELECT z.kBenutzer, g.cName"))
                     return Table(new[] { "kBenutzer", "cName" }, new object[] { 1, "Lager" }, new object[] { 1, "Versand" });
-                if (sql.StartsWith("SELECT kRechtBenutzerGruppe, cName FROM dbo.tRechtBenutzerGruppe"))
+                if (sql.StartsWith("SELECT * FROM tRechtBenutzerGruppe ORDER BY cName"))
                     return Table(new[] { "kRechtBenutzerGruppe", "cName" }, new object[] { 10, "Lager" });
                 if (sql.StartsWith("SELECT * FROM tRechte WHERE kRechtBenutzerGruppe") && (int)parameters["@kRechtBenutzerGruppe"] == 10)
                     return Table(new[] { "kRechtBenutzerGruppe", "kRecht", "nAktiv" }, new object[] { 10, 1, 1 }, new object[] { 10, 2, 0 });
@@ -460,6 +460,70 @@ namespace QuadeDor.Tests
             Assert.That(geaendert, Is.EquivalentTo(new[] { (1, 0), (2, 1) }));
             Assert.That(fake.Sent("INSERT INTO tRechte").Count, Is.EqualTo(1));
             Assert.That(new[] { "kRechtBenutzerGruppe", "kRecht", "nAktiv" }.Select(c => Convert.ToInt32(fake.Inserted("tRechte", c))), Is.EqualTo(new[] { 10, 3, 1 }));
+        }
+
+        [Test]
+        public void RechteVerwaltung_CreatesAGroupWithItsUsers_RefusingTheNameOfAnotherGroup_AndDeletesAGroupWithItsRightsAndMembers_OnceConfirmed()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            NSubstitute.SubstituteExtensions.Returns(meldungen.ShowMessage(NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<string>(),
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>()),
+                CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tBenutzer ORDER BY cLogin"))
+                    return Table(new[] { "kBenutzer", "cLogin", "cName" }, new object[] { 1, "anna", "Anna" }, new object[] { 2, "ben", "Ben" });
+                if (sql.StartsWith("SELECT * FROM tRechtBenutzerGruppe ORDER BY cName"))
+                    return Table(new[] { "kRechtBenutzerGruppe", "cName", "cBeschreibung" }, new object[] { 10, "Lager", "Lagerteam" });
+                if (sql.StartsWith("SELECT COUNT(*) FROM dbo.tRechtBenutzerGruppe WHERE cName"))
+                    return drariLin.Tests.FakeConnection.Row("n", (string)parameters["@cName"] == "Lager" ? 1 : 0);
+                if (sql == "SELECT TOP 0 * FROM tRechtBenutzerGruppe")
+                    return Table(new[] { "kRechtBenutzerGruppe", "cName", "cBeschreibung" });
+                if (sql.StartsWith("INSERT INTO tRechtBenutzerGruppe ("))
+                    return drariLin.Tests.FakeConnection.Row("kRechtBenutzerGruppe", 11);
+                if (sql.StartsWith("SELECT TOP 0 * FROM tRechtBenutzerGruppenZuordnung"))
+                    return Table(new[] { "kBenutzer", "kRechtBenutzerGruppe" });
+                if (sql.StartsWith("SELECT * FROM tRechte WHERE kRechtBenutzerGruppe") && (int)parameters["@kRechtBenutzerGruppe"] == 10)
+                    return Table(new[] { "kRechtBenutzerGruppe", "kRecht", "nAktiv" }, new object[] { 10, 1, 1 });
+                return null;
+            };
+            WhenShown<melveFen.Forms.Rechteverwaltung.NeueBenutzergruppe>(dialog =>
+            {
+                var speichern = (Button)dialog.Controls.Find("btnSpeichern", true)[0];
+                dialog.Controls.Find("txtName", true)[0].Text = "Lager";
+                speichern.PerformClick();
+                dialog.Controls.Find("txtName", true)[0].Text = "Versand";
+                ((ListView)dialog.Controls.Find("lvBenutzer", true)[0]).Items[1].Checked = true;
+                speichern.PerformClick();
+            });
+            WhenShown<melveFen.Forms.Rechteverwaltung.Rechteverwaltung>(form =>
+            {
+                var menu = (TreeView)form.Controls.Find("tvMenu", true)[0];
+                menu.SelectedNode = menu.Nodes["Benutzergruppe"];
+                ((Button)form.Controls.Find("btnGruppeAnlegen", true)[0]).PerformClick();
+                ((ListView)form.Controls.Find("lvGruppen", true)[0]).Items[0].Selected = true;
+                ((Button)form.Controls.Find("btnGruppeLoeschen", true)[0]).PerformClick();
+            });
+
+            try
+            {
+                new CQuadeDor().CYLATRO_RechteVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(NSubstitute.SubstituteExtensions.ReceivedCalls(meldungen).Select(c => c.GetArguments()[0]).First(),
+                Is.EqualTo(melveFen.Forms.Rechteverwaltung.Resources.RechteverwaltungResources.NeueBenutzergruppe_Message_Name_Bereits_Verwendet));
+            Assert.That(fake.Sent("INSERT INTO tRechtBenutzerGruppe (").Count, Is.EqualTo(1));
+            Assert.That(fake.Inserted("tRechtBenutzerGruppe", "cName"), Is.EqualTo("Versand"));
+            Assert.That(new[] { "kBenutzer", "kRechtBenutzerGruppe" }.Select(c => Convert.ToInt32(fake.Inserted("tRechtBenutzerGruppenZuordnung", c))), Is.EqualTo(new[] { 2, 11 }));
+            Assert.That(fake.Sent("DELETE FROM tRechte WHERE").Select(p => string.Join("/", p.Values)), Is.EqualTo(new[] { "10/1" }));
+            Assert.That(fake.Sent("DELETE FROM dbo.tRechtBenutzerGruppenZuordnung").Select(p => p["@kRechtBenutzerGruppe"]), Is.EqualTo(new object[] { 11, 10 }));
+            Assert.That(fake.Sent("DELETE FROM tRechtBenutzerGruppe WHERE").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 10 }));
         }
 
         private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase

@@ -4,17 +4,22 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.Classes.Rechteverwaltung;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using melveFen.Forms.Rechteverwaltung.Resources;
 using privaNix;
 using prireTec;
 using prireTec.classes.solsaTec;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 
 namespace melveFen.Forms.Rechteverwaltung
 {
     /// <summary>
     /// The user rights management (the first commit holds only its texts, <see cref="RechteverwaltungResources"/>).
     /// Rights belong to rights groups (tRechte, active or not), users to groups (tRechtBenutzerGruppenZuordnung): the
-    /// menu's Benutzer page lists the users with their groups, its Rechte page the rights (tRecht, as a tree by their
+    /// menu's Benutzer page lists the users with their groups, its Benutzergruppe page the groups (created, changed and
+    /// deleted with their users and rights, <see cref="NeueBenutzergruppe"/>), its Rechte page the rights (tRecht, as a tree by their
     /// parent) of the marked group, whose ticks Speichern writes.
     /// </summary>
     public class Rechteverwaltung : talteNor.cylatroForm.cylatroForm
@@ -22,6 +27,8 @@ namespace melveFen.Forms.Rechteverwaltung
         private readonly TreeView _tvMenu;
         private readonly ListView _lvBenutzer;
         private readonly ListView _lvBenutzergruppen;
+        private readonly ListView _lvGruppen;
+        private readonly Panel _pnlGruppen;
         private readonly TreeView _tvRechte;
         private readonly Panel _pnlBenutzer;
         private readonly Panel _pnlRechte;
@@ -39,6 +46,7 @@ namespace melveFen.Forms.Rechteverwaltung
             };
             _tvMenu = new TreeView { Dock = DockStyle.Left, Width = 180, HideSelection = false, Name = "tvMenu" };
             _tvMenu.Nodes.Add("Benutzer", RechteverwaltungResources.Rechteverwaltung_TreeNode_Menu_Node_Benutzer);
+            _tvMenu.Nodes.Add("Benutzergruppe", RechteverwaltungResources.Rechteverwaltung_TreeNode_Menu_Node_Benutzergruppe);
             _tvMenu.Nodes.Add("Rechte", RechteverwaltungResources.Rechteverwaltung_TreeNode_Menu_Node_Rechte);
             _tvMenu.AfterSelect += (sender, e) => SeiteZeigen(e.Node.Name);
 
@@ -49,6 +57,25 @@ namespace melveFen.Forms.Rechteverwaltung
             _lvBenutzer.Columns.Add(RechteverwaltungResources.NeuerBenutzer_GroupBox_Benutzergruppen, 250);
             _pnlBenutzer = new Panel { Dock = DockStyle.Fill, Name = "pnlBenutzer" };
             _pnlBenutzer.Controls.Add(_lvBenutzer);
+
+            _lvGruppen = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, Name = "lvGruppen" };
+            _lvGruppen.Columns.Add(RechteverwaltungResources.NeueBenutzergruppe_Label_Name, 200);
+            _lvGruppen.Columns.Add(RechteverwaltungResources.NeueBenutzergruppe_Label_Beschreibung, 350);
+            var pnlGruppenButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
+            foreach (var (cName, cText, oAktion) in new (string, string, Action)[]
+            {
+                ("btnGruppeAnlegen", RechteverwaltungResources.Benutzergruppen_Button_Anlegen, () => GruppeBearbeiten(new cylatroRechtbenutzergruppe())),
+                ("btnGruppeBearbeiten", RechteverwaltungResources.Benutzergruppen_Button_Bearbeiten, () => { if (_lvGruppen.SelectedItems.Count == 1) GruppeBearbeiten((cylatroRechtbenutzergruppe)_lvGruppen.SelectedItems[0].Tag); }),
+                ("btnGruppeLoeschen", RechteverwaltungResources.Benutzergruppen_Button_Loeschen, GruppeLoeschen)
+            })
+            {
+                var oButton = new Button { Text = cText, AutoSize = true, Name = cName };
+                oButton.Click += (sender, e) => oAktion();
+                pnlGruppenButtons.Controls.Add(oButton);
+            }
+            _pnlGruppen = new Panel { Dock = DockStyle.Fill, Name = "pnlGruppen", Visible = false };
+            _pnlGruppen.Controls.Add(_lvGruppen);
+            _pnlGruppen.Controls.Add(pnlGruppenButtons);
 
             _lvBenutzergruppen = new ListView { Dock = DockStyle.Left, Width = 220, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, Name = "lvBenutzergruppen" };
             _lvBenutzergruppen.Columns.Add(RechteverwaltungResources.NeuerBenutzer_ListView_Benutzergruppe_Column_Benutzergruppe, 200);
@@ -68,6 +95,7 @@ namespace melveFen.Forms.Rechteverwaltung
 
             Controls.Add(_pnlBenutzer);
             Controls.Add(_pnlRechte);
+            Controls.Add(_pnlGruppen);
             Controls.Add(_tvMenu);
             Controls.Add(pnlButtons);
             Controls.Add(oHeader);
@@ -99,14 +127,47 @@ namespace melveFen.Forms.Rechteverwaltung
             _lvBenutzer.EndUpdate();
 
             _lvBenutzergruppen.Items.Clear();
-            foreach (DataRow oZeile in DB.getDataRows("SELECT kRechtBenutzerGruppe, cName FROM dbo.tRechtBenutzerGruppe ORDER BY cName").Rows)
-                _lvBenutzergruppen.Items.Add(new ListViewItem(Convert.ToString(oZeile["cName"])) { Tag = Convert.ToInt32(oZeile["kRechtBenutzerGruppe"]) });
+            _lvGruppen.Items.Clear();
+            var oGruppen = new cylatroObjectList<cylatroRechtbenutzergruppe>();
+            oGruppen.fillListFromDB("SELECT * FROM tRechtBenutzerGruppe ORDER BY cName", true);
+            foreach (cylatroRechtbenutzergruppe oGruppe in oGruppen)
+            {
+                _lvBenutzergruppen.Items.Add(new ListViewItem(oGruppe.cName) { Tag = oGruppe.kRechtBenutzerGruppe });
+                _lvGruppen.Items.Add(new ListViewItem(new[] { oGruppe.cName, oGruppe.cBeschreibung }) { Tag = oGruppe });
+            }
         }
 
         private void SeiteZeigen(string cSeite)
         {
             _pnlBenutzer.Visible = cSeite == "Benutzer";
             _pnlRechte.Visible = cSeite == "Rechte";
+            _pnlGruppen.Visible = cSeite == "Benutzergruppe";
+        }
+
+        private void GruppeBearbeiten(cylatroRechtbenutzergruppe oGruppe)
+        {
+            using (var oDialog = new NeueBenutzergruppe(oGruppe))
+            {
+                if (oDialog.ShowDialog(this) == DialogResult.OK)
+                    Laden();
+            }
+        }
+
+        /// <summary>Deletes the marked group with its rights and its users' membership, once confirmed.</summary>
+        private void GruppeLoeschen()
+        {
+            if (_lvGruppen.SelectedItems.Count != 1)
+                return;
+            var oGruppe = (cylatroRechtbenutzergruppe)_lvGruppen.SelectedItems[0].Tag;
+            if (DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(RechteverwaltungResources.Benutzergruppen_Question_Benutzergrupper_Loeschen,
+                    Text, MessageBoxButton.YesNo, MessageBoxIcon.Question) != CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes)
+                return;
+            cylatroRechteList.FindByRechtBenutzerGruppe(oGruppe.kRechtBenutzerGruppe).deleteInDB(true);
+            DB.executeCommandSQL("DELETE FROM dbo.tRechtBenutzerGruppenZuordnung WHERE kRechtBenutzerGruppe = @kRechtBenutzerGruppe",
+                new pelriTix("@kRechtBenutzerGruppe", oGruppe.kRechtBenutzerGruppe));
+            oGruppe.Delete();
+            Rechte.Instance.ClearRechte();
+            Laden();
         }
 
         private int? MarkierteGruppe => _lvBenutzergruppen.SelectedItems.Count == 1 ? (int?)_lvBenutzergruppen.SelectedItems[0].Tag : null;
