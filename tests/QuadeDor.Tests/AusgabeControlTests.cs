@@ -223,6 +223,7 @@ namespace QuadeDor.Tests
             var einstellungen = new AusgabeEinstellungen(element, AusgabeModus.Drucken | AusgabeModus.Email);
             Assert.That(einstellungen.IsValid, Is.False, "no set of the type");
 
+            bool? warnung = null;
             EventHandler idle = null;
             idle = (sender, e) =>
             {
@@ -230,12 +231,13 @@ namespace QuadeDor.Tests
                 if (form == null)
                     return;
                 Application.Idle -= idle;
-                Assert.That(form.Controls.Find("lblWarning", true).Single().Visible, Is.True);
+                warnung = form.Controls.Find("lblWarning", true).Single().Visible;
                 ((privaNix.cylatroDialogFooter)form.Controls.Find("footer", true).Single()).getButton(privaNix.cylatroFooterType.CancelButton).PerformClick();
             };
             Application.Idle += idle;
 
             Assert.That(AusgabeController.Instance.Erweitert(element, einstellungen), Is.False);
+            Assert.That(warnung, Is.True);
             Assert.That(Directory.Exists(Path.Combine(ordner, "drucker")), Is.False);
 
             ZweiRechnungsVorlagensets();

@@ -84,6 +84,7 @@ namespace melveFen.Tests
             var context = Substitute.For<IZahlungsabgleichContext>();
             context.ParentWindow.Returns((IWin32Window)null);
 
+            string angezeigt = null;
             EventHandler idle = null;
             idle = (_, _) =>
             {
@@ -91,7 +92,7 @@ namespace melveFen.Tests
                 if (form == null)
                     return;
                 Application.Idle -= idle;
-                Assert.That(form.Controls.Find("tbName", true)[0].Text, Is.EqualTo("Alt"));
+                angezeigt = form.Controls.Find("tbName", true)[0].Text;
                 form.Controls.Find("tbName", true)[0].Text = "Lieferant GmbH";
                 form.Controls.Find("tbIBAN", true)[0].Text = "DE89370400440532013000";
                 ((Button)form.AcceptButton).PerformClick();
@@ -111,6 +112,7 @@ namespace melveFen.Tests
                 Application.Idle -= idle;
             }
 
+            Assert.That(angezeigt, Is.EqualTo("Alt"));
             Assert.That(ausgang.EmpfaengerName, Is.EqualTo("Lieferant GmbH"));
             Assert.That(ausgang.EmpfaengerKonto, Is.EqualTo("DE89370400440532013000"));
             Assert.That(ausgang.Betrag, Is.EqualTo(12.5m));
@@ -135,6 +137,7 @@ namespace melveFen.Tests
             });
 
             bool gewaehlt = false, auswahlOffen = false;
+            int? angeboten = null;
             EventHandler idle = null;
             idle = (_, _) =>
             {
@@ -142,7 +145,7 @@ namespace melveFen.Tests
                 if (auswahl != null)
                 {
                     var liste = (DataListView)auswahl.Controls.Find("dlvRecipients", true)[0];
-                    Assert.That(liste.Items.Count, Is.EqualTo(2));
+                    angeboten = liste.Items.Count;
                     foreach (ListViewItem zeile in liste.Items)
                         zeile.Selected = ((SepaRecipientViewModel)zeile.Tag).Name == "Stammlieferant AG";
                     ((Button)auswahl.AcceptButton).PerformClick();
@@ -179,6 +182,7 @@ namespace melveFen.Tests
                 Application.Idle -= idle;
             }
 
+            Assert.That(angeboten, Is.EqualTo(2));
             Assert.That(ausgang.EmpfaengerName, Is.EqualTo("Stammlieferant AG"));
             Assert.That(ausgang.EmpfaengerKonto, Is.EqualTo("DE02120300000000202051"));
             Assert.That(ausgang.EmpfaengerKontozusatz, Is.EqualTo("BYLADEM1001"));
