@@ -149,6 +149,9 @@ namespace melveFen.Tests
                     speichern.PerformClick();
                 else
                     form.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                // A dialog that its action left open is closed, and the test fails on what is missing.
+                if (form.Visible)
+                    form.Close();
             };
             System.Windows.Forms.Application.Idle += idle;
             try
