@@ -1,6 +1,6 @@
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DPDMeta
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DPDMeta.Products
 {
-    using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.SharedControls;
+    using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls;
 
     partial class DpdMetaExportDocumentsSettingsControl
     {

@@ -2,17 +2,17 @@ using System.ComponentModel;
 using System.Linq.Expressions;
 using melveFen.Classes.Templates.TemplateEditor;
 using melveFen.Forms.Binder;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.SharedControls;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.DPDMeta;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.DPDMeta.Enums;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.SharedViewModel;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Resources;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Tools;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DPDMeta;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DPDMeta.Enums;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.SharedViewModel;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Tools;
 using melveFen.Forms.Einstellungen.VersandZahlung.Validation;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Wawi.Contracts;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DPDMeta;
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DPDMeta.Products;
 
 [ToolboxItem(false)]
 public partial class DpdMetaExportDocumentsSettingsControl : ValidatableControlBase, ILocalizable
@@ -270,16 +270,16 @@ public partial class DpdMetaExportDocumentsSettingsControl : ValidatableControlB
 
     public void InitializeLocalizations()
     {
-        _groupPosition_ToolTip_Title = SyriVikResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_groupPosition_ToolTip_Title_Text;
-        _groupPosition_ToolTip_MessageTemplate = SyriVikResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_groupPosition_ToolTip_MessageTemplate;
-        lblInvoiceNumber.Text = SyriVikResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_lblInvoiceNumber_Text;
-        ckShrinkDescription.Text = SyriVikResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_ckShrinkDescription_Text;
-        lblExportType.Text = SyriVikResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_lblExportType_Text;
-        lblExportTypeDescription.Text = SyriVikResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_lblExportTypeDescription_Text;
-        cbElectronicNotification.Text = SyriVikResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_cbElectronicNotification_Text;
-        lblTermsOfTrade.Text = SyriVikResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_lblTermsOfTrade_Text;
-        gbCreateExportDocuments.Text = SyriVikResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_gbCreateExportDocuments_Text;
-        cbShrinkTaricCode.Text = SyriVikResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_cbShrinkTaricCode_Text;
-        lblMrn.Text = SyriVikResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_lblMrn_Text;
+        _groupPosition_ToolTip_Title = CYLATROShippingResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_groupPosition_ToolTip_Title_Text;
+        _groupPosition_ToolTip_MessageTemplate = CYLATROShippingResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_groupPosition_ToolTip_MessageTemplate;
+        lblInvoiceNumber.Text = CYLATROShippingResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_lblInvoiceNumber_Text;
+        ckShrinkDescription.Text = CYLATROShippingResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_ckShrinkDescription_Text;
+        lblExportType.Text = CYLATROShippingResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_lblExportType_Text;
+        lblExportTypeDescription.Text = CYLATROShippingResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_lblExportTypeDescription_Text;
+        cbElectronicNotification.Text = CYLATROShippingResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_cbElectronicNotification_Text;
+        lblTermsOfTrade.Text = CYLATROShippingResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_lblTermsOfTrade_Text;
+        gbCreateExportDocuments.Text = CYLATROShippingResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_gbCreateExportDocuments_Text;
+        cbShrinkTaricCode.Text = CYLATROShippingResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_cbShrinkTaricCode_Text;
+        lblMrn.Text = CYLATROShippingResources.ShippingConfiguration_DpdMeta_ExportDocumentsSettingsControl_lblMrn_Text;
     }
 }

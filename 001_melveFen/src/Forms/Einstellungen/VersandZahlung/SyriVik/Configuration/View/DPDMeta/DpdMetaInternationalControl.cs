@@ -1,6 +1,6 @@
 using melveFen.Forms.Einstellungen.VersandZahlung.Interfaces;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.DPDMeta;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.DPDMeta.Enums;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DPDMeta;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DPDMeta.Enums;
 using talteNor.Binding;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using System;
@@ -8,7 +8,7 @@ using System.ComponentModel;
 using melveFen.Forms.Binder;
 using CYLATRO.Wawi.Contracts;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DPDMeta
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DPDMeta
 {
     [ToolboxItem(false)]
     public partial class DpdMetaInternationalControl : Validation.ValidatableControlBase, ILocalizable

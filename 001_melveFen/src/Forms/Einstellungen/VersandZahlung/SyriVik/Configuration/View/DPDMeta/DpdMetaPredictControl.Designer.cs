@@ -1,4 +1,4 @@
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DPDMeta
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DPDMeta.Products
 {
     partial class DpdMetaPredictControl
     {

@@ -3,10 +3,10 @@ using System.ComponentModel;
 using melveFen.Classes.Templates.TemplateEditor;
 using melveFen.Forms.Binder;
 using melveFen.Forms.Einstellungen.VersandZahlung.Interfaces;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.DPDMeta;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DPDMeta;
 using CYLATRO.Wawi.Contracts;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DPDMeta
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DPDMeta.Products
 {
     [ToolboxItem(false)]
     public partial class DpdMetaPredictControl : Validation.ValidatableControlBase, ILocalizable
@@ -62,8 +62,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View
 
         public void InitializeLocalizations()
         {
-            cbPredict.Text = Resources.SyriVikResources.ShippingConfiguration_DpdMeta_PredictControl_cbPredict_Text;
-            lblPredict.Text = Resources.SyriVikResources.ShippingConfiguration_DpdMeta_PredictControl_PredictEmail_Text;
+            cbPredict.Text = Resources.CYLATROShippingResources.ShippingConfiguration_DpdMeta_PredictControl_cbPredict_Text;
+            lblPredict.Text = Resources.CYLATROShippingResources.ShippingConfiguration_DpdMeta_PredictControl_PredictEmail_Text;
         }
 
         /// <summary>

@@ -6,13 +6,13 @@ using System.Linq;
 using System.Windows.Forms;
 using talteNor;
 using melveFen.Forms.Binder;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.SharedControls;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.DhlExpressGws;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlExpressGws;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using melveFen.Forms.Einstellungen.VersandZahlung.Validation;
 using CYLATRO.Wawi.Contracts;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DhlExpressGws;
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlExpressGws;
 
 [ToolboxItem(false)]
 public class ExportDocumentsSettingsControl : ValidatableControlBase, ILocalizable
@@ -255,16 +255,16 @@ public class ExportDocumentsSettingsControl : ValidatableControlBase, ILocalizab
     /// </summary>
     public void InitializeLocalizations()
     {
-        lblInvoiceNumber.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_lblInvoiceNumber_Text;
-        btnInvoiceNumber.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_btnInvoiceNumber_Text;
-        ckShrinkDescription.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_ckShrinkDescription_Text;
-        cbElectronicNotification.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_cbElectronicNotification_Text;
-        gbCreateExportDocuments.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_gbCreateExportDocuments_Text;
-        cbShrinkTaricCode.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_cbShrinkTaricCode_Text;
-        lblExportCustomsReferenceNumberSender.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_lblExportCustomsReferenceNumberSender_Text;
-        lblExportCustomsReferenceNumberAddressee.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_lblExportCustomsReferenceNumberAddressee_Text;
-        cbPaperlessTrade.Text = SyriVikResources.ShippingConfiguration_ExportDocuments_cbPaperlessTrade_Text;
-        lblMrn.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_lblMrn_Text;
+        lblInvoiceNumber.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_lblInvoiceNumber_Text;
+        btnInvoiceNumber.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_btnInvoiceNumber_Text;
+        ckShrinkDescription.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_ckShrinkDescription_Text;
+        cbElectronicNotification.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_cbElectronicNotification_Text;
+        gbCreateExportDocuments.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_gbCreateExportDocuments_Text;
+        cbShrinkTaricCode.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_cbShrinkTaricCode_Text;
+        lblExportCustomsReferenceNumberSender.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_lblExportCustomsReferenceNumberSender_Text;
+        lblExportCustomsReferenceNumberAddressee.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_lblExportCustomsReferenceNumberAddressee_Text;
+        cbPaperlessTrade.Text = CYLATROShippingResources.ShippingConfiguration_ExportDocuments_cbPaperlessTrade_Text;
+        lblMrn.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_ExportDocumentsSettingsControl_lblMrn_Text;
     }
 
     protected override void Dispose(bool disposing)

@@ -1,4 +1,4 @@
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DhlGkvApi3
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi3
 {
     partial class CodControl
     {

@@ -1,14 +1,14 @@
 using System.ComponentModel;
 using melveFen.Classes.Templates.TemplateEditor;
 using melveFen.Forms.Binder;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.Shared.Enums;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.DhlGkvApi3;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.Enums;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi3;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using melveFen.Forms.Einstellungen.VersandZahlung.Validation;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Wawi.Contracts;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DhlGkvApi3;
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi3;
 
 /// <inheritdoc cref="ValidatableControlBase" />
 [ToolboxItem(false)]
@@ -96,13 +96,13 @@ public partial class CodControl : ValidatableControlBase, ILocalizable
     /// <inheritdoc />
     public void InitializeLocalizations()
     {
-        DisplayName = SyriVikResources.ShipperManagement_DHLVersendenCodControl_DisplayName;
-        gbCOD.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_CodControl_gbCOD_Text;
-        lblNote1.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_CodControl_lblNote1_Text;
-        lblNote2.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_CodControl_lblNote2_Text;
-        btnNote1.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_CodControl_btnNote1_Text;
-        btnNote2.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_CodControl_btnNote2_Text;
-        lblNachnahme.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_CodControl_lblNachnahme_Text;
+        DisplayName = CYLATROShippingResources.ShipperManagement_DHLVersendenCodControl_DisplayName;
+        gbCOD.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_CodControl_gbCOD_Text;
+        lblNote1.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_CodControl_lblNote1_Text;
+        lblNote2.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_CodControl_lblNote2_Text;
+        btnNote1.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_CodControl_btnNote1_Text;
+        btnNote2.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_CodControl_btnNote2_Text;
+        lblNachnahme.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_CodControl_lblNachnahme_Text;
     }
 
     private void btnNote1_Click_1(object sender, EventArgs e)

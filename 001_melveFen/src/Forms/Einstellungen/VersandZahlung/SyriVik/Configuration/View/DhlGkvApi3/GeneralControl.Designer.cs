@@ -1,9 +1,9 @@
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.SharedControls;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using CYLATRO.Wawi.Contracts;
 using System.Windows.Forms;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DhlGkvApi3
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi3
 {
     partial class GeneralControl
     {
@@ -13,7 +13,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View
         private System.ComponentModel.IContainer components = null;
         private TableLayoutPanel tblMainLayout;
         private GroupBox gbAccount;
-        private SelectSyriVikUserAccountControl selectSyriVikUserAccountControl;
+        private SelectCylatroShippingUserAccountControl selectSyriVikUserAccountControl;
         private GroupBox gbGeneralSettings;
         private System.Windows.Forms.TableLayoutPanel tblGeneral;
         private System.Windows.Forms.Label lblReference;
@@ -67,9 +67,9 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View
         {
             components = new System.ComponentModel.Container();
             this.tblMainLayout = new System.Windows.Forms.TableLayoutPanel();
-            this.ctrlWeightAndSize = new melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DhlGkvApi3.WeightAndSizeControl();
+            this.ctrlWeightAndSize = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi3.WeightAndSizeControl();
             this.gbAccount = new System.Windows.Forms.GroupBox();
-            this.selectSyriVikUserAccountControl = new melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.SharedControls.SelectSyriVikUserAccountControl();
+            this.selectSyriVikUserAccountControl = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls.SelectCylatroShippingUserAccountControl();
             this.gbGeneralSettings = new System.Windows.Forms.GroupBox();
             this.tblGeneral = new System.Windows.Forms.TableLayoutPanel();
             this.cbValidateAddress = new System.Windows.Forms.CheckBox();

@@ -1,9 +1,9 @@
 using melveFen.Classes.Templates.TemplateEditor;
 using melveFen.Forms.Binder;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.SharedControls;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.DhlGkvApi3;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.Shared;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi3;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Wawi.Contracts;
 using System;
@@ -12,7 +12,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DhlGkvApi3
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi3
 {
     [ToolboxItem(false)]
     public partial class GeneralControl : ShippingConfigurationControlBase, ILocalizable
@@ -192,23 +192,23 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View
 
         public void InitializeLocalizations()
         {
-            DisplayName = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_DisplayName_Text;
-            gbAccount.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_gbAccount_Text;
-            gbGeneralSettings.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_gbGeneralSettings_Text;
-            cbValidateAddress.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_cbValidateAddress_Text;
-            lblAddressValidation.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblAddressValidation_Text;
-            lblPrintErrorLabel.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblPrintErrorLabel_Text;
-            lblReference.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblReference_Text;
-            btnVerwendungszweck.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_btnVerwendungszweck_Text;
-            cbTexteAbschneiden.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_cbTexteAbschneiden_Text;
-            lblTexteAbschneiden.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblTexteAbschneiden_Text;
-            cbDropShipping.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_cbDropShipping_Text;
-            lblDropShipping.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblDropShipping_Text;
-            gbDatenschutz.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_gbDatenschutz_Text;
-            cbDoNotSendShipperData.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_cbDoNotSendShipperData_Text;
-            lblCustomerData.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblCustomerData_Text;
-            lblDoNotSendShipperData.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblDoNotSendShipperData_Text;
-            cbDoNotSendCustomerData.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_cbDoNotSendCustomerData_Text;
+            DisplayName = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_DisplayName_Text;
+            gbAccount.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_gbAccount_Text;
+            gbGeneralSettings.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_gbGeneralSettings_Text;
+            cbValidateAddress.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_cbValidateAddress_Text;
+            lblAddressValidation.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblAddressValidation_Text;
+            lblPrintErrorLabel.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblPrintErrorLabel_Text;
+            lblReference.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblReference_Text;
+            btnVerwendungszweck.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_btnVerwendungszweck_Text;
+            cbTexteAbschneiden.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_cbTexteAbschneiden_Text;
+            lblTexteAbschneiden.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblTexteAbschneiden_Text;
+            cbDropShipping.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_cbDropShipping_Text;
+            lblDropShipping.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblDropShipping_Text;
+            gbDatenschutz.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_gbDatenschutz_Text;
+            cbDoNotSendShipperData.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_cbDoNotSendShipperData_Text;
+            lblCustomerData.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblCustomerData_Text;
+            lblDoNotSendShipperData.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_lblDoNotSendShipperData_Text;
+            cbDoNotSendCustomerData.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_GeneralControl_cbDoNotSendCustomerData_Text;
         }
     }
 }

@@ -1,7 +1,7 @@
 using melveFen.Forms.Binder;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.DhlGkvApi4;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.DhlGkvApi4.Enums;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi4;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi4.Enums;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using melveFen.Forms.Einstellungen.VersandZahlung.Validation;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using talteNor;
@@ -11,7 +11,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DhlGkvApi4;
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Products;
 
 [ToolboxItem(false)]
 public partial class InternationalInsuranceControl : ValidatableControlBase, CYLATRO.Wawi.Contracts.ILocalizable
@@ -58,11 +58,11 @@ public partial class InternationalInsuranceControl : ValidatableControlBase, CYL
 
     private void SetAutoCalcToolTip(ToolTip toolTip, Control control)
     {
-        toolTip.ToolTipTitle = SyriVikResources.ShippingConfiguration_DhlGkvApi4_InsuranceControl_AutoCalcTitel_Text;
+        toolTip.ToolTipTitle = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi4_InsuranceControl_AutoCalcTitel_Text;
         // The same line break is passed three times, once for each placeholder in the localized
         // text.
         toolTip.SetToolTip(control,
-            string.Format(SyriVikResources.ShippingConfiguration_DhlGkvApi4_InternationalInsuranceControl_AutoCalcInfo_Text, Environment.NewLine, Environment.NewLine, Environment.NewLine));
+            string.Format(CYLATROShippingResources.ShippingConfiguration_DhlGkvApi4_InternationalInsuranceControl_AutoCalcInfo_Text, Environment.NewLine, Environment.NewLine, Environment.NewLine));
     }
 
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -175,8 +175,8 @@ public partial class InternationalInsuranceControl : ValidatableControlBase, CYL
 
     public void InitializeLocalizations()
     {
-        cbAdditionalInsurance.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi4_InternationalInsuranceControl_cbAdditionalInsurance_Text;
-        rbAdditionalInsuranceAutoCalc.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi4_InternationalInsuranceControl_rbAdditionalInsuranceAutoCalc_Text;
-        rbAdditionalInsuranceSelfeSelection.Text = SyriVikResources.ShippingConfiguration_DhlGkvApi4_InternationalInsuranceControl_rbAdditionalInsuranceSelfSelection_Text;
+        cbAdditionalInsurance.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi4_InternationalInsuranceControl_cbAdditionalInsurance_Text;
+        rbAdditionalInsuranceAutoCalc.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi4_InternationalInsuranceControl_rbAdditionalInsuranceAutoCalc_Text;
+        rbAdditionalInsuranceSelfeSelection.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi4_InternationalInsuranceControl_rbAdditionalInsuranceSelfSelection_Text;
     }
 }

@@ -6,16 +6,16 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using melveFen.Classes.Templates.TemplateEditor;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.SharedControls;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.GLS;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.GLS.Enums;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.Shared;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.GLS;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.GLS.Enums;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using talteNor.Binding;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Wawi.Contracts;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.GLS;
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.GLS;
 
 /// <summary>
 /// Basic GLS shipping settings page. It binds the account, label size, templates and option
@@ -28,7 +28,7 @@ public class GlsBasicSettingsControl : ShippingConfigurationControlBase, ILocali
     private IContainer components;
     private TableLayoutPanel tblMainPanel;
     private GroupBox gbUserAccount;
-    private SelectSyriVikUserAccountControl selectSyriVikUserAccountControl;
+    private SelectCylatroShippingUserAccountControl selectSyriVikUserAccountControl;
     private GroupBox gbGeneral;
     private TableLayoutPanel tblGeneralPanel;
     private Label lblReference;
@@ -190,33 +190,33 @@ public class GlsBasicSettingsControl : ShippingConfigurationControlBase, ILocali
     {
         #region Texts
 
-        DisplayName = SyriVikResources.ShippingConfiguration_GlsBasicSettingsControl_DisplayName;
+        DisplayName = CYLATROShippingResources.ShippingConfiguration_GlsBasicSettingsControl_DisplayName;
 
-        gbUserAccount.Text = SyriVikResources.ShippingConfiguration_GlsBasicSettingsControl_gbUserAccount_Text;
-        gbGeneral.Text = SyriVikResources.ShippingConfiguration_GlsBasicSettingsControl_gbGeneral_Text;
-        btnPackageReference.Text = SyriVikResources.ShippingConfiguration_GlsBasicSettingsControl_btnPackageReferencel_Text;
-        lblPackageReference.Text = SyriVikResources.ShippingConfiguration_GlsBasicSettingsControl_lblPackageReference_Text;
-        btnReference.Text = SyriVikResources.ShippingConfiguration_GlsBasicSettingsControl_btnReference_Text;
-        btnComment.Text = SyriVikResources.ShippingConfiguration_GlsBasicSettingsControl_btnComment_Text;
-        lblReference.Text = SyriVikResources.ShippingConfiguration_GlsBasicSettingsControl_lblReference_Text;
-        lblLabelSize.Text = SyriVikResources.ShippingConfiguration_GlsBasicSettingsControl_lblLabelSize_Text;
-        lblComment.Text = SyriVikResources.ShippingConfiguration_GlsBasicSettingsControl_lblComment_Text;
+        gbUserAccount.Text = CYLATROShippingResources.ShippingConfiguration_GlsBasicSettingsControl_gbUserAccount_Text;
+        gbGeneral.Text = CYLATROShippingResources.ShippingConfiguration_GlsBasicSettingsControl_gbGeneral_Text;
+        btnPackageReference.Text = CYLATROShippingResources.ShippingConfiguration_GlsBasicSettingsControl_btnPackageReferencel_Text;
+        lblPackageReference.Text = CYLATROShippingResources.ShippingConfiguration_GlsBasicSettingsControl_lblPackageReference_Text;
+        btnReference.Text = CYLATROShippingResources.ShippingConfiguration_GlsBasicSettingsControl_btnReference_Text;
+        btnComment.Text = CYLATROShippingResources.ShippingConfiguration_GlsBasicSettingsControl_btnComment_Text;
+        lblReference.Text = CYLATROShippingResources.ShippingConfiguration_GlsBasicSettingsControl_lblReference_Text;
+        lblLabelSize.Text = CYLATROShippingResources.ShippingConfiguration_GlsBasicSettingsControl_lblLabelSize_Text;
+        lblComment.Text = CYLATROShippingResources.ShippingConfiguration_GlsBasicSettingsControl_lblComment_Text;
 
-        gbAdditionalSettingsPanel.Text = SyriVikResources
+        gbAdditionalSettingsPanel.Text = CYLATROShippingResources
             .ShippingConfiguration_GlsBasicSettingsControl_gbAdditionalSettingsPanel_Text;
-        lblShrinkText.Text = SyriVikResources
+        lblShrinkText.Text = CYLATROShippingResources
             .ShippingConfiguration_GlsBasicSettingsControl_lblShrinkText_Text;
-        cbShrinkText.Text = SyriVikResources
+        cbShrinkText.Text = CYLATROShippingResources
             .ShippingConfiguration_GlsBasicSettingsControl_cbShrinkText_Text;
-        lblPrintErrorLabel.Text = SyriVikResources
+        lblPrintErrorLabel.Text = CYLATROShippingResources
             .ShippingConfiguration_GlsBasicSettingsControl_lblPrintErrorLabel_Text;
-        cbGroupByReceiver.Text = SyriVikResources
+        cbGroupByReceiver.Text = CYLATROShippingResources
             .ShippingConfiguration_GlsBasicSettingsControl_cbGroupByReceiver_Text;
-        lblGroupPackages.Text = SyriVikResources
+        lblGroupPackages.Text = CYLATROShippingResources
             .ShippingConfiguration_GlsBasicSettingsControl_lblGroupPackages_Text;
-        cbDoNotSendCustomerData.Text = SyriVikResources
+        cbDoNotSendCustomerData.Text = CYLATROShippingResources
             .ShippingConfiguration_GlsBasicSettingsControl_cbDoNotSendCustomerData_Text;
-        lblCustomerData.Text = SyriVikResources
+        lblCustomerData.Text = CYLATROShippingResources
             .ShippingConfiguration_GlsBasicSettingsControl_lblCustomerData_Text;
 
         #endregion
@@ -329,7 +329,7 @@ public class GlsBasicSettingsControl : ShippingConfigurationControlBase, ILocali
         tblMainPanel = new TableLayoutPanel();
         weightControl = new WeightControl();
         gbUserAccount = new GroupBox();
-        selectSyriVikUserAccountControl = new SelectSyriVikUserAccountControl();
+        selectSyriVikUserAccountControl = new SelectCylatroShippingUserAccountControl();
         gbGeneral = new GroupBox();
         tblGeneralPanel = new TableLayoutPanel();
         btnPackageReference = new Button();

@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.SharedControls;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls;
 using melveFen.Properties;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.HermesHsi
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.HermesHsi
 {
     partial class HermesHsiGeneralControl
     {
@@ -35,7 +35,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View
         {
             this.components = new System.ComponentModel.Container();
             this.tblGeneralSettingsPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.weightControl = new melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.SharedControls.WeightControl();
+            this.weightControl = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls.WeightControl();
             this.gbGeneralSettings = new System.Windows.Forms.GroupBox();
             this.tblGeneralSettingsSubPanel = new System.Windows.Forms.TableLayoutPanel();
             this.btnCustomersReference = new System.Windows.Forms.Button();
@@ -52,7 +52,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View
             this.lblPrintErrorLabel = new System.Windows.Forms.Label();
             this.lblShrinkValues = new System.Windows.Forms.Label();
             this.gbUserAccount = new System.Windows.Forms.GroupBox();
-            this.selectSyriVikUserAccountControl = new melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.SharedControls.SelectSyriVikUserAccountControl();
+            this.selectSyriVikUserAccountControl = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls.SelectCylatroShippingUserAccountControl();
             this.ttDoNotSendCustomerData = new System.Windows.Forms.ToolTip(this.components);
             this.ttPrintErrorLabel = new System.Windows.Forms.ToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
@@ -345,7 +345,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View
         private TableLayoutPanel tblGeneralSettingsPanel;
         private GroupBox gbGeneralSettings;
         private GroupBox gbUserAccount;
-        private SelectSyriVikUserAccountControl selectSyriVikUserAccountControl;
+        private SelectCylatroShippingUserAccountControl selectSyriVikUserAccountControl;
         private TableLayoutPanel tblGeneralSettingsSubPanel;
         private Label lblShrinkValues;
         private Label lblPrintErrorLabel;

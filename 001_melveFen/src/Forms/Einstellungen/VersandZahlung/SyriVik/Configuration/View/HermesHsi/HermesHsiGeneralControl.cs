@@ -3,15 +3,15 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using melveFen.Classes.Templates.TemplateEditor;
 using melveFen.Forms.Binder;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.SharedControls;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.HermesHsi;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.Shared;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.HermesHsi;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using melveFen.Properties;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Wawi.Contracts;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.HermesHsi
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.HermesHsi
 {
     /// <summary>
     /// Allgemeine Einstellungen für Hermes
@@ -115,15 +115,15 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View
         /// <inheritdoc />
         public void InitializeLocalizations()
         {
-            gbGeneralSettings.Text = SyriVikResources.ShippingConfiguration_HermesHsiGeneralControl_gbGeneralSettings_Text;
-            btnCustomersReference.Text = SyriVikResources.ShippingConfiguration_HermesHsiGeneralControl_btnCustomersReference_Text;
-            lblReferenceText.Text = SyriVikResources.ShippingConfiguration_HermesHsiGeneralControl_lblReferenceText_Text;
-            cbDoNotSendCustomerData.Text = SyriVikResources.ShippingConfiguration_HermesHsiGeneralControl_cbDoNotSendCustomerData_Text;
-            lblDoNotSendCustomerData.Text = SyriVikResources.ShippingConfiguration_HermesHsiGeneralControl_lblDoNotSendCustomerData_Text;
-            cbTexteAbschneiden.Text = SyriVikResources.ShippingConfiguration_HermesHsiGeneralControl_cbTexteAbschneiden_Text;
-            lblPrintErrorLabel.Text = SyriVikResources.ShippingConfiguration_HermesHsiGeneralControl_lblPrintErrorLabel_Text;
-            lblShrinkValues.Text = SyriVikResources.ShippingConfiguration_HermesHsiGeneralControl_lblShrinkValues_Text;
-            gbUserAccount.Text = SyriVikResources.ShippingConfiguration_HermesHsiGeneralControl_gbUserAccount_Text;
+            gbGeneralSettings.Text = CYLATROShippingResources.ShippingConfiguration_HermesHsiGeneralControl_gbGeneralSettings_Text;
+            btnCustomersReference.Text = CYLATROShippingResources.ShippingConfiguration_HermesHsiGeneralControl_btnCustomersReference_Text;
+            lblReferenceText.Text = CYLATROShippingResources.ShippingConfiguration_HermesHsiGeneralControl_lblReferenceText_Text;
+            cbDoNotSendCustomerData.Text = CYLATROShippingResources.ShippingConfiguration_HermesHsiGeneralControl_cbDoNotSendCustomerData_Text;
+            lblDoNotSendCustomerData.Text = CYLATROShippingResources.ShippingConfiguration_HermesHsiGeneralControl_lblDoNotSendCustomerData_Text;
+            cbTexteAbschneiden.Text = CYLATROShippingResources.ShippingConfiguration_HermesHsiGeneralControl_cbTexteAbschneiden_Text;
+            lblPrintErrorLabel.Text = CYLATROShippingResources.ShippingConfiguration_HermesHsiGeneralControl_lblPrintErrorLabel_Text;
+            lblShrinkValues.Text = CYLATROShippingResources.ShippingConfiguration_HermesHsiGeneralControl_lblShrinkValues_Text;
+            gbUserAccount.Text = CYLATROShippingResources.ShippingConfiguration_HermesHsiGeneralControl_gbUserAccount_Text;
         }
 
         /// <inheritdoc />

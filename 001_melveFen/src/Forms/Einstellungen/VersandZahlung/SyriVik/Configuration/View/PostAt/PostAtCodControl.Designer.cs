@@ -1,4 +1,4 @@
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.PostAt
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.PostAt
 {
     partial class PostAtCodControl
     {

@@ -3,14 +3,14 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.Forms.Binder;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.PostAt;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.Shared.Enums;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.PostAt;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.Enums;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using melveFen.Forms.Einstellungen.VersandZahlung.Validation;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Wawi.Contracts;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.PostAt
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.PostAt
 {
     public partial class PostAtCodControl : ValidatableControlBase, ILocalizable
     {
@@ -76,8 +76,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View
         /// </summary>
         public void InitializeLocalizations()
         {
-            gbCod.Text = SyriVikResources.ShippingConfiguration_PostAtGeneralDataControl_gbCod_Text;
-            lblCodAmountDistributionType.Text = SyriVikResources.ShippingConfiguration_PostAtGeneralDataControl_lblCodAmountDistributionType_Text;
+            gbCod.Text = CYLATROShippingResources.ShippingConfiguration_PostAtGeneralDataControl_gbCod_Text;
+            lblCodAmountDistributionType.Text = CYLATROShippingResources.ShippingConfiguration_PostAtGeneralDataControl_lblCodAmountDistributionType_Text;
         }
 
         private void InitializeComboBoxBindings()

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using privaNix;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.Dhl.DhlIntraship;
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Dhl.DhlIntraship;
 
 partial class DhlExportDocumentsSettingsForm
 {

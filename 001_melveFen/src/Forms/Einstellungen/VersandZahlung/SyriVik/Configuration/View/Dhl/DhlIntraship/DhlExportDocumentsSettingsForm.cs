@@ -1,14 +1,14 @@
 using CYLATRO.Wawi.Contracts;
 using talteNor.cylatroForm;
 using privaNix;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.DHLIntraship;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLIntraship;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.Dhl.DhlIntraship;
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Dhl.DhlIntraship;
 
 [SuppressMessage("Major Code Smell", "S110:Inheritance tree of classes should not be too deep", Justification = "Common base classes")]
 public partial class DhlExportDocumentsSettingsForm : cylatroForm, ILocalizable
@@ -58,15 +58,15 @@ public partial class DhlExportDocumentsSettingsForm : cylatroForm, ILocalizable
         var buttonOk = dialogFooter.getButton(cylatroFooterType.Save);
         var buttonCancel = dialogFooter.getButton(cylatroFooterType.Cancel);
 
-        buttonOk.Text = SyriVikResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_Footer_Button_Ok_Text;
-        buttonCancel.Text = SyriVikResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_Footer_Button_Cancel_Text;
+        buttonOk.Text = CYLATROShippingResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_Footer_Button_Ok_Text;
+        buttonCancel.Text = CYLATROShippingResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_Footer_Button_Cancel_Text;
 
-        dialogHeader.Description = SyriVikResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_DialogHeader_HeaderDescription;
-        dialogHeader.Text = SyriVikResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_DialogHeader_HeaderTitle;
-        dialogHeader.HelpText = SyriVikResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_DialogHeader_HotlinkTitle;
-        dialogHeader.HelpUrl = SyriVikResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_DialogHeader_HotlinkUrl;
+        dialogHeader.Description = CYLATROShippingResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_DialogHeader_HeaderDescription;
+        dialogHeader.Text = CYLATROShippingResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_DialogHeader_HeaderTitle;
+        dialogHeader.HelpText = CYLATROShippingResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_DialogHeader_HotlinkTitle;
+        dialogHeader.HelpUrl = CYLATROShippingResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_DialogHeader_HotlinkUrl;
 
-        Text = SyriVikResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_Text;
+        Text = CYLATROShippingResources.ShippingConfiguration_DhlExportDocumentsSettingsForm_Text;
     }
 
     public bool ValidateForm()

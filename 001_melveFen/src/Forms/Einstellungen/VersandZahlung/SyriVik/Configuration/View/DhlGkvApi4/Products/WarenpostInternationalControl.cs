@@ -1,8 +1,8 @@
 using System.ComponentModel;
 using System.Linq;
-using melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.ViewModel.DhlGkvApi4;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi4;
 
-namespace melveFen.Forms.Einstellungen.VersandZahlung.SyriVik.Configuration.View.DhlGkvApi4.Products;
+namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Products;
 
 /// <inheritdoc />
 public partial class WarenpostInternationalControl : ProductControlBase
@@ -17,7 +17,7 @@ public partial class WarenpostInternationalControl : ProductControlBase
     /// <inheritdoc />
     public override void InitializeLocalizations()
     {
-        gbServices.Text = Resources.SyriVikResources.ShippingConfiguration_DhlGkvApi4_WarenpostInternationalControl_gbServices_Text;
+        gbServices.Text = Resources.CYLATROShippingResources.ShippingConfiguration_DhlGkvApi4_WarenpostInternationalControl_gbServices_Text;
     }
 
     /// <inheritdoc />
