@@ -132,13 +132,13 @@ namespace melveFen.Tests
             bool? tresorOffen = null;
             idle = (_, _) =>
             {
-                var form = Application.OpenForms.OfType<melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Account.AmazonPayAccountForm>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Views.AmazonPayAccountForm>().FirstOrDefault(f => f.Visible);
                 if (form == null)
                     return;
                 Application.Idle -= idle;
-                form.Controls.Find("tbTitle", true)[0].Text = "Amazon Pay Shop";
-                form.Controls.Find("tbPublicKeyId", true)[0].Text = "SANDBOX-AHXXX";
-                tresorOffen = form.Controls.Find("cbStoreCredentials", true)[0].Enabled;
+                form.Controls.Find("textBoxBezeichnung", true)[0].Text = "Amazon Pay Shop";
+                form.Controls.Find("textBoxPublicKeyId", true)[0].Text = "SANDBOX-AHXXX";
+                tresorOffen = form.Controls.Find("checkBoxStoreCredentials", true)[0].Enabled;
                 form.ValidateChildren();
                 ((Button)form.AcceptButton).PerformClick();
                 // A dialog that its action left open is closed, and the test fails on what is missing.

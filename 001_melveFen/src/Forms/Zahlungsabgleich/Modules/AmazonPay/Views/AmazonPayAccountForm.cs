@@ -6,19 +6,22 @@ using talteNor.Binding;
 using privaNix;
 using privaNix.Dialog;
 using melveFen.Forms.Binder;
-using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.ViewModels;
+using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Account;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Views;
 
 /// <summary>
 /// Formular zum Anlegen oder Bearbeiten eines Amazon Pay Accounts.
 /// </summary>
-public class AmazonPayAccountForm : BaseForm, IForm<AmazonPayAccountForm, AmazonPayAccountViewModel>
+internal class AmazonPayAccountForm : BaseForm, IForm<AmazonPayAccountForm, AmazonPayAccountViewModel>
 {
     /// <summary>
     /// Action ImportPrivateKey
     /// </summary>
     private readonly SimpleAction m_ActionImportPrivateKey = new SimpleAction();
+    private readonly SimpleAction m_ActionTestAccount = new SimpleAction();
+    private readonly SimpleAction m_ActionRequestReports = new SimpleAction();
+    private readonly SimpleAction m_ActionShowReports = new SimpleAction();
 
     private IContainer components;
     private TableLayoutPanel tableLayoutPanelMain;
@@ -39,6 +42,11 @@ public class AmazonPayAccountForm : BaseForm, IForm<AmazonPayAccountForm, Amazon
     private Label labelRegion;
     private ComboBox comboBoxRegion;
     private CheckBox checkBoxUseSandbox;
+    private CheckBox checkBoxStoreCredentials = new CheckBox { Name = "checkBoxStoreCredentials", AutoSize = true, Text = "Privaten Schlüssel im Tresor speichern" };
+    private FlowLayoutPanel flowLayoutPanelActions = new FlowLayoutPanel { AutoSize = true, Dock = DockStyle.Fill };
+    private Button buttonTestAccount = new Button { Name = "buttonTestAccount", AutoSize = true, Text = "Zugang testen" };
+    private Button buttonRequestReports = new Button { Name = "buttonRequestReports", AutoSize = true, Text = "Settlement-Report anfordern" };
+    private Button buttonShowReports = new Button { Name = "buttonShowReports", AutoSize = true, Text = "Settlement-Reports anzeigen" };
 
     /// <summary>
     /// Standardkonstruktor
@@ -49,6 +57,15 @@ public class AmazonPayAccountForm : BaseForm, IForm<AmazonPayAccountForm, Amazon
         // Binding the action to the button lets the caller act on a click only through
         // ActionImportPrivateKey; the private key has no bound text field.
         m_ActionImportPrivateKey.Bind(buttonImportPrivateKey);
+        // The account dialog's vault option and its actions (test, sandbox report, report list) sit below the key.
+        tableLayoutPanelAccount.Controls.Add(checkBoxStoreCredentials, 1, 11);
+        flowLayoutPanelActions.Controls.AddRange(new Control[] { buttonTestAccount, buttonRequestReports, buttonShowReports });
+        tableLayoutPanelMain.Controls.Add(flowLayoutPanelActions, 0, 2);
+        m_ActionTestAccount.Bind(buttonTestAccount);
+        m_ActionRequestReports.Bind(buttonRequestReports);
+        m_ActionShowReports.Bind(buttonShowReports);
+        // The account's settings hold no seller id: the key pair names the account.
+        labelSellerId.Visible = textBoxSellerId.Visible = false;
         // The footer buttons come from resources in InitializeComponent, so the footer can be
         // assigned to the form only after that call.
         dialogFooter.AssignToForm(this);
@@ -72,6 +89,12 @@ public class AmazonPayAccountForm : BaseForm, IForm<AmazonPayAccountForm, Amazon
     /// </summary>
     public ISimpleAction ActionImportPrivateKey => m_ActionImportPrivateKey;
 
+    public ISimpleAction ActionTestAccount => m_ActionTestAccount;
+
+    public ISimpleAction ActionRequestReports => m_ActionRequestReports;
+
+    public ISimpleAction ActionShowReports => m_ActionShowReports;
+
     /// <summary>
     /// Initialisiert die DataBindings dieses BaseUserControls.
     /// </summary>
@@ -82,10 +105,12 @@ public class AmazonPayAccountForm : BaseForm, IForm<AmazonPayAccountForm, Amazon
         RestrictiveObjectBinder<AmazonPayAccountForm, AmazonPayAccountViewModel> objectBinder = this.GetBinder();
         objectBinder.Bind((AmazonPayAccountViewModel i) => i.Bezeichnung, textBoxBezeichnung)
             .Bind((AmazonPayAccountViewModel i) => i.Beschreibung, textBoxBeschreibung)
-            .Bind((AmazonPayAccountViewModel i) => i.SellerId, textBoxSellerId)
             .Bind((AmazonPayAccountViewModel i) => i.Region, comboBoxRegion)
             .Bind((AmazonPayAccountViewModel i) => i.PublicKeyId, textBoxPublicKeyId)
-            .Bind((AmazonPayAccountViewModel i) => i.UseSandbox, checkBoxUseSandbox);
+            .Bind((AmazonPayAccountViewModel i) => i.UseSandbox, checkBoxUseSandbox)
+            .Bind((AmazonPayAccountViewModel i) => i.StoreCredentialsInTresor, checkBoxStoreCredentials);
+        // Without access to the secure vault the key cannot be stored there.
+        checkBoxStoreCredentials.Enabled = DataSource.HasSecureVaultAccess;
     }
 
     /// <summary>

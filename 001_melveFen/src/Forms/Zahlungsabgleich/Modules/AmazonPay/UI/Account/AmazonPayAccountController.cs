@@ -1,13 +1,17 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using melveFen.Classes;
 using melveFen.Forms.Zahlungsabgleich.Credentials.UI;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.SettlementList;
+using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Views;
+using melveFen.Forms.Zahlungsabgleich.Resources;
 using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
+using lormeDor;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Account;
 
@@ -57,6 +61,31 @@ internal sealed class AmazonPayAccountController : DialogControllerAsync<AmazonP
         form.ActionTestAccount.Run += ActionTestAccountOnRun;
         form.ActionRequestReports.Run += ActionRequestReportsOnRun;
         form.ActionShowReports.Run += ActionShowReportsOnRun;
+
+        // Replaces the private key with the full text of the chosen file; the content is not checked here.
+        form.ActionImportPrivateKey.Run += (_, _) =>
+        {
+            using var dlg = new OpenFileDialog
+            {
+                DefaultExt = ".pem",
+                Filter = ZahlungResources.AmazonPayAccountController_ActionImportPrivateKey_Private_Schlüsseldateien____pem____pem_Alle_Dateien__________
+            };
+
+            // Cancelling leaves the existing key untouched.
+            if (dlg.ShowDialog(form) != DialogResult.OK)
+            {
+                return;
+            }
+
+            try
+            {
+                DataSource.PrivateKey = File.ReadAllText(dlg.FileName);
+            }
+            catch (Exception e)
+            {
+                cylatroErrorHandler.Show(e);
+            }
+        };
         return form;
     }
 
