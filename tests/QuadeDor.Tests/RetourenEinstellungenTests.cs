@@ -9,7 +9,8 @@ namespace QuadeDor.Tests
 {
     /// <summary>
     /// The settings of the reasons that 036 opens: the hold reasons (CYLATRO_RueckhaltegruendeBearbeiten) and the return
-    /// reasons (CYLATRO_RetourenGruendeEinstellungen), and the return statuses (CYLATRO_RetourenStatusEinstellungen).
+    /// reasons (CYLATRO_RetourenGruendeEinstellungen), the return statuses (CYLATRO_RetourenStatusEinstellungen) and the item
+    /// conditions (CYLATRO_ArtikelZustandEinstellungen).
     /// </summary>
     [TestFixture]
     public class RetourenEinstellungenTests
@@ -197,6 +198,52 @@ namespace QuadeDor.Tests
             Assert.That(positionen, Is.EquivalentTo(new[] { "1:1", "11:2", "12:1" }));
             var neu = fake.Statements.Single(st => st.Key.StartsWith("INSERT INTO tRTMStatus", StringComparison.Ordinal));
             Assert.That(new[] { Wert(neu, "kRTMStatusParent"), Wert(neu, "nPos") }, Is.EqualTo(new object[] { 1, 3 }));
+        }
+
+        [Test]
+        public void ArtikelZustaende_RenamesAConditionAndDeletesOneNoReturnUses_WhenSaved()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT tZustand.*, tZustandSprache.cName FROM tZustand", StringComparison.Ordinal))
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kZustand", 1, "cName", "Neu");
+                    table.Rows.Add(2, "Gebraucht");
+                    table.Rows.Add(3, "B-Ware");
+                    return table;
+                }
+                if (sql.StartsWith("SELECT DISTINCT kZustand FROM tRMRetourePos", StringComparison.Ordinal))
+                {
+                    var table = new DataTable();
+                    table.Columns.Add("kZustand", typeof(int));
+                    return table;
+                }
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] angezeigt = null;
+            DialogResult ergebnis = DialogResult.None;
+            WhenShown<melveFen.Forms.Retouren.Einstellungen.ArtikelZustaende>(form =>
+            {
+                var liste = (ListBox)form.Controls.Find("lbZustaende", true).Single();
+                angezeigt = liste.Items.Cast<object>().Select(liste.GetItemText).ToArray();
+                liste.SelectedIndex = 1;
+                ((TextBox)form.Controls.Find("tbBezeichnung", true).Single()).Text = "Gebraucht, gut";
+                liste.SelectedIndex = 2;
+                ((Button)form.Controls.Find("btnEntfernen", true).Single()).PerformClick();
+                ((cylatroDialogFooter)form.Controls.Find("dialogFooter", true).Single()).getButton(cylatroFooterType.Speichern).PerformClick();
+                ergebnis = form.DialogResult;
+            });
+
+            int result = new CQuadeDor().CYLATRO_ArtikelZustandEinstellungen("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(angezeigt, Is.EqualTo(new[] { "Neu", "Gebraucht", "B-Ware" }));
+            Assert.That(ergebnis, Is.EqualTo(DialogResult.OK));
+            Assert.That(fake.Sent("SELECT DISTINCT kZustand FROM tRMRetourePos").Single().Values, Is.EqualTo(new object[] { 3 }));
+            Assert.That(fake.Sent("DELETE FROM tZustandSprache WHERE kZustand = @kZustand").Single()["@kZustand"], Is.EqualTo(3));
+            var umbenannt = fake.Sent("UPDATE tZustandSprache SET cName = @cName").Single();
+            Assert.That(new[] { umbenannt["@kZustand"], umbenannt["@cName"] }, Is.EqualTo(new object[] { 2, "Gebraucht, gut" }));
         }
 
         /// <summary>The value a written statement gives the column (UPDATE ... SET [c] = @p0 WHERE [k] = @pk0, or INSERT (...) VALUES (...)).</summary>

@@ -42,6 +42,27 @@ namespace CYLATRO.Entities
                 new { kLieferantenBestellung, nWert1, nWert2 }, connection);
         }
 
+        /// <summary>
+        /// Books the stock of the article of a condition that is being deleted over to the article that takes its place, with
+        /// the comment in the article's history (Artikel.spWarenbestaendeUmbuchenNachLoeschenVonZustand); its return value,
+        /// 0 on success. On the connection given, else on a new one.
+        /// </summary>
+        public static int Artikel_spWarenbestaendeUmbuchenNachLoeschenVonZustand(int kBenutzer, int kArtikelBisher, int kArtikelKuenftig,
+            string cKommentar, IDatabaseConnection connection)
+        {
+            const string sql = "DECLARE @nReturn INT; EXEC @nReturn = Artikel.spWarenbestaendeUmbuchenNachLoeschenVonZustand @kBenutzer, @kArtikelBisher, @kArtikelKuenftig, @cKommentar; SELECT @nReturn";
+            var parameters = new { kBenutzer, kArtikelBisher, kArtikelKuenftig, cKommentar };
+            if (connection != null)
+            {
+                return connection.ExecuteScalar<int>(sql, parameters);
+            }
+
+            using (var newConnection = DbConnectionManager.Current.GetDatabaseConnection())
+            {
+                return newConnection.ExecuteScalar<int>(sql, parameters);
+            }
+        }
+
         private static void Execute(string sql, object parameters = null, IDatabaseConnection connection = null)
         {
             if (connection != null)

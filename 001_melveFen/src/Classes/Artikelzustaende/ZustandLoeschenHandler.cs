@@ -5,7 +5,7 @@ using System.Data;
 using System.Linq;
 using CYLATRO;
 using CYLATRO.Data.Contracts.Keys;
-using CYLATRO.Data.Contracts.KeyConverters.Artikel;
+using melveFen.ControllerClasses.ArtikelDetails.StuecklisteKonfigurator;
 using CYLATRO.Database;
 using CYLATRO.Database.Annotations;
 using CYLATRO.Entities;
@@ -20,6 +20,7 @@ using prireTec.classes.solsaTec;
 using Microsoft.Data.SqlClient;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.DeleteArtikel;
 using CYLATRO.Wawi.UserManagement.Contracts;
+using StoredProcedures = CYLATRO.Entities.StoredProcedures;
 
 namespace melveFen.Classes.Artikelzustaende
 {

@@ -23,6 +23,9 @@ namespace prireTec.classes.solsaTec
 
         public string Name => get("cName", true);
 
+        /// <summary>Der Name, unter dem der Zustand gezeigt wird (<see cref="Name" />).</summary>
+        public string DisplayValue => Name;
+
         /// <summary>
         /// Ob Ware in diesem Zustand als Bestand geführt wird (nTyp). Die erste Version nennt keine Zahlen; sie folgen der
         /// Reihe nach.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace prireTec.classes.solsaTec
 {
@@ -166,6 +167,16 @@ namespace prireTec.classes.solsaTec
             var lArtikel = new jallaZaList();
             lArtikel.fillListFromDB("SELECT * FROM tArtikel WHERE kZustand = @kZustand", true, new pelriTix("@kZustand", kZustand));
             return lArtikel;
+        }
+
+        /// <summary>Die Artikel mit den Schlüsseln (leer, wenn keiner genannt ist).</summary>
+        public static jallaZaList FindByArtikel(IEnumerable<int> lArtikel)
+        {
+            var lListe = new jallaZaList();
+            pelriTix[] aParameter = DB.CreateAnonymousParameters("kArtikel", lArtikel.ToList()).ToArray();
+            if (aParameter.Length > 0)
+                lListe.fillListFromDB("SELECT * FROM tArtikel WHERE kArtikel IN (" + string.Join(", ", aParameter.Select(oParameter => oParameter.ParameterName)) + ")", true, aParameter);
+            return lListe;
         }
 
         /// <summary>Die Kinder (Variationen) des Vaterartikels.</summary>
