@@ -165,5 +165,17 @@ namespace CYLATRO.Shared.Extensions
         {
             return new[] { item };
         }
+
+        /// <summary>
+        /// Runs the action on each item as the sequence is read, and hands the item on unchanged.
+        /// </summary>
+        public static IEnumerable<T> Tap<T>(this IEnumerable<T> source, System.Action<T> action)
+        {
+            foreach (var item in source)
+            {
+                action(item);
+                yield return item;
+            }
+        }
     }
 }

@@ -59,6 +59,8 @@ namespace mellaRel.Properties
 
         public static Bitmap task_complete => Leer();
 
+        public static Bitmap task_reject => Leer();
+
         /// <summary>
         /// Das XML-Schema, gegen das der Auftragsimport eine Datei der alten Wawi prüft. Das Schema des Herstellers steht in
         /// keiner Datei; die Ressource hält seine schlichteste Form: eine Wurzel tBestellungen mit einer oder mehreren

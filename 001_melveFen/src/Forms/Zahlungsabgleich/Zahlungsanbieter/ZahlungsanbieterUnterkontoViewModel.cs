@@ -1,9 +1,6 @@
 namespace melveFen.Forms.Zahlungsabgleich.Zahlungsanbieter;
 #nullable enable
 using Classes;
-using DataListView;
-using DataListView.Common;
-using DataListView.Common.EditModes;
 using Interfaces;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models;

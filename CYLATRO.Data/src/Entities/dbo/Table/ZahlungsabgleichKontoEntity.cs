@@ -135,6 +135,13 @@ namespace CYLATRO.Entities.dbo.Table
             set => Set(ref _zahlungsartRueckbuchungId, value);
         }
 
+        /// <summary>
+        /// Whether a value changed while a list or view watched the row (not a column): the values a query fills in before
+        /// anyone listens don't count.
+        /// </summary>
+        [NotMapped]
+        public bool HasChanged { get; private set; }
+
         private void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {
             if (EqualityComparer<T>.Default.Equals(field, value))
@@ -143,6 +150,7 @@ namespace CYLATRO.Entities.dbo.Table
             }
 
             field = value;
+            HasChanged |= PropertyChanged != null;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
         }
     }
