@@ -14,4 +14,24 @@ public class ValidatableControlBase : UserControl
     {
         errorProvider1 = new ErrorProvider { ContainerControl = this };
     }
+
+    /// <summary>Checks the bound view model and marks the fields in error; true when its values may be saved.</summary>
+    public virtual bool ValidateVm()
+    {
+        return true;
+    }
+
+    /// <summary>Sets the error mark and text of the control; an empty or missing text clears it and counts as valid.</summary>
+    public bool SetError(Control control, string error)
+    {
+        errorProvider1.SetError(control, error);
+        return string.IsNullOrEmpty(error);
+    }
+
+    /// <summary>Sets the error mark inside the control, one pixel from its left edge, away from the right-aligned number.</summary>
+    public bool SetNumericError(Control control, string error)
+    {
+        errorProvider1.SetIconPadding(control, -control.Width + 1);
+        return SetError(control, error);
+    }
 }
