@@ -341,11 +341,11 @@ namespace QuadeDor.Tests
                 Assert.That(fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen"), Is.Empty, "the set's mail template, not the form type's");
                 Assert.That(fake.Statements.Select(s => s.Key), Has.None.Contains("tMailTexte"), "not the mail texts of PDFMail");
 
-                // The mail's files wait in a folder of their own under the temporary folder, which the program keeps: it goes once the mail is sent.
+                // The mail's files wait in a folder of their own under the temporary folder: it goes once the mail is sent.
                 var prozess = MailQueue.Instance.Prozesse.OfType<MailProzess>().Last(p => p.Description.EndsWith("Ihre Rechnung RE-2024-17"));
                 Assert.That(prozess.Task.ContinueWith(t => { }).Wait(30000), Is.True);
                 var nachricht = ((IMailMessage)typeof(MailProzess).GetField("_message", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(prozess)).Nachricht;
-                Directory.Delete(Path.GetDirectoryName(((FileStream)nachricht.Attachments.First().ContentStream).Name), true);
+                Assert.That(Directory.Exists(Path.GetDirectoryName(((FileStream)nachricht.Attachments.First().ContentStream).Name)), Is.False, "the mail's folder is removed once it is sent");
             }
             finally
             {

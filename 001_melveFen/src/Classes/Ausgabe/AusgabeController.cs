@@ -14,6 +14,7 @@ using CYLATRO.Database;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Mailing;
 using JalteVan;
+using lanvaFen;
 using melveFen.Classes.Ausgabe.Mailen;
 using melveFen.Classes.Ausgabe.Mailen.Factories;
 using melveFen.Classes.Ausgabe.Queues;
@@ -212,7 +213,8 @@ namespace melveFen.Classes.Ausgabe
         /// Mails the document with the set's mail template: its subject and texts filled in from the document, the document
         /// as PDF printed with the template's project under the name the template gives, and the template's stored files;
         /// to the settings' recipient, else the template's, else the document's, with the template's copy and reply address
-        /// and the blind copies of both; the mail waits on the mail queue of the document's company.
+        /// and the blind copies of both; the mail waits on the mail queue of the document's company, its files in a folder
+        /// that goes once it is sent.
         /// </summary>
         private void Mailen(VorlageMailen mailen, IAusgabeElement ausgabeElement, cylatroObject beleg, int kBeleg, AusgabeEinstellungen einstellungen)
         {
@@ -229,7 +231,8 @@ namespace melveFen.Classes.Ausgabe
             }
 
             string an = Text(mailen.To);
-            var factory = new GenericMailFactory(new DefaultMailingOptions(), null, mailen.Signatur)
+            var ordner = new TemporaryDirectory();
+            var factory = new GenericMailFactory(new DefaultMailingOptions(), ordner, mailen.Signatur)
             {
                 Recipients = string.IsNullOrEmpty(einstellungen.Mailen.Recipient) && !string.IsNullOrEmpty(an) ? an : Empfaenger(einstellungen, beleg),
                 Cc = Text(mailen.Cc),
@@ -241,8 +244,7 @@ namespace melveFen.Classes.Ausgabe
                 BodyHtml = mailen.Format == VorlageMailenFormat.Html ? Text(mailen.Template.BodyHtml) : null
             };
 
-            string ordner = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "cylatro-mail", Guid.NewGuid().ToString("N"))).FullName;
-            string Datei(string name) => Path.Combine(ordner, string.Concat(name.Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c)));
+            string Datei(string name) => Path.Combine(ordner.Path, string.Concat(name.Select(c => Path.GetInvalidFileNameChars().Contains(c) ? '_' : c)));
             byte[] projekt = mailen.ListLabel == null ? null : Vorlagen.GetContent(mailen.ListLabel.UniqueId);
             if (projekt != null)
             {

@@ -39,7 +39,7 @@ namespace melveFen.Classes.Ausgabe.Prozesse
                 }
 
                 oMailer.Send(_message.Nachricht);
-                _message.Nachricht.Dispose();
+                _message.Dispose();
                 ProgressMessage = string.Empty;
             });
         }

@@ -17,8 +17,11 @@ namespace CYLATRO.Ausgabe.Mailen.Factories
     /// </summary>
     public abstract class MailFactoryBase
     {
+        private readonly TemporaryDirectory _baseDirectory;
+
         protected MailFactoryBase(DefaultMailingOptions defaultMailingOptions, TemporaryDirectory baseDirectory, VorlageMailenSignatur signaturMethoden)
         {
+            _baseDirectory = baseDirectory;
         }
 
         /// <summary>Recipients, separated by ';' or ','.</summary>
@@ -46,7 +49,8 @@ namespace CYLATRO.Ausgabe.Mailen.Factories
 
         /// <summary>
         /// The mail as <see cref="HtmlMailMessage"/> builds it (the plain body, the HTML body as its
-        /// alternate view with the images it references), each attachment a <see cref="FileAttachment"/>.
+        /// alternate view with the images it references), each attachment a <see cref="FileAttachment"/>; the folder of
+        /// its files goes with the mail when it is disposed.
         /// </summary>
         public IMailMessage Create()
         {
@@ -54,20 +58,29 @@ namespace CYLATRO.Ausgabe.Mailen.Factories
                 Attachments.Select(anhang => (Attachment)new FileAttachment(anhang.FileName)));
             nachricht.CC.AddRange(Cc);
             nachricht.ReplyToList.AddRange(ReplyTo);
-            return new FertigeMail(nachricht, FirmaId);
+            return new FertigeMail(nachricht, FirmaId, _baseDirectory);
         }
 
         private sealed class FertigeMail : IMailMessage
         {
-            public FertigeMail(MailMessage nachricht, int firmaId)
+            private readonly TemporaryDirectory _verzeichnis;
+
+            public FertigeMail(MailMessage nachricht, int firmaId, TemporaryDirectory verzeichnis)
             {
                 Nachricht = nachricht;
                 FirmaId = firmaId;
+                _verzeichnis = verzeichnis;
             }
 
             public MailMessage Nachricht { get; }
 
             public int FirmaId { get; }
+
+            public void Dispose()
+            {
+                Nachricht.Dispose();
+                _verzeichnis?.Dispose();
+            }
         }
     }
 }

@@ -1,11 +1,13 @@
+using System;
 using System.Net.Mail;
 
 namespace prireTec.classes.Models.Ausgabe.EMail
 {
     /// <summary>
-    /// Eine fertige Mail, wie eine Mail-Factory sie baut und die Mail-Warteschlange sie verschickt.
+    /// Eine fertige Mail, wie eine Mail-Factory sie baut und die Mail-Warteschlange sie verschickt; verschickt, gibt sie
+    /// ihre Nachricht und ihre temporären Dateien frei.
     /// </summary>
-    public interface IMailMessage
+    public interface IMailMessage : IDisposable
     {
         /// <summary>Die Nachricht, wie der SMTP-Versand sie braucht.</summary>
         MailMessage Nachricht { get; }
