@@ -233,8 +233,8 @@ public class CppConnector
     // Stand-in: until the first commit's delivery note screen Forms/Versand/Lieferschein/LieferscheinGUI comes in (its parts wait on the delivery note records and the output system).
     public void OpenLieferschein(string kBestellung) => HauptprogrammFenster(nameof(OpenLieferschein));
 
-    // Stand-in: until the first commit's Forms/Zahlungsabgleich/Zahlungsanbieter/ZahlungsanbieterController.Run compiles (the payment matching area).
-    public void ZahlungsabgleichZahlungsanbieterShow() => HauptprogrammFenster(nameof(ZahlungsabgleichZahlungsanbieterShow));
+    /// <summary>The payment providers' and banks' settings (the first commit's <c>ZahlungsanbieterController.Run</c>; admins only).</summary>
+    public void ZahlungsabgleichZahlungsanbieterShow() => melveFen.Forms.Zahlungsabgleich.Zahlungsanbieter.ZahlungsanbieterController.Run();
 
     // Stand-in: a window of the native main program that the first commit does not hold.
     public void StartInventur() => HauptprogrammFenster(nameof(StartInventur));

@@ -5,6 +5,14 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class ixdaZaList : cylatroObjectList<ixdaZa>
     {
+        /// <summary>Alle Zahlungsarten nach ihrem Schlüssel.</summary>
+        public static ixdaZaList FindAll()
+        {
+            var lZahlungsarten = new ixdaZaList();
+            lZahlungsarten.fillListFromDB("SELECT * FROM tZahlungsart ORDER BY kZahlungsart", true);
+            return lZahlungsarten;
+        }
+
         /// <summary>Die Zahlungsart mit dem Schlüssel (keine oder eine).</summary>
         public static ixdaZaList FindByZahlungsart(int kZahlungsart)
         {

@@ -1,6 +1,5 @@
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Database;
-using CYLATRO.DBTypes.Types.Query;
 using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Framework.Core.Tools.Linq;
 using CYLATRO.Infrastructure.Ioc;

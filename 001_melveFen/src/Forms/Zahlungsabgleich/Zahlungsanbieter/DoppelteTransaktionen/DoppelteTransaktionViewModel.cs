@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Windows.Forms;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Shared.Patterns.Observable;
 using melveFen.Forms.Zahlungsabgleich.Resources;

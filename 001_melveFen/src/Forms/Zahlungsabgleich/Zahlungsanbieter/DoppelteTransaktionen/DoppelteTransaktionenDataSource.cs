@@ -7,7 +7,6 @@ using System.Text;
 using CsvHelper;
 using CsvHelper.Configuration;
 using CYLATRO.Database;
-using CYLATRO.Database.Dapper2;
 using prireTec.Collections;
 using CYLATRO.Shared.Patterns.Observable;
 

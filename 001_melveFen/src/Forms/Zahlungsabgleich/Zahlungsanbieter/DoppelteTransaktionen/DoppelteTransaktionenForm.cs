@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using melveFen.Controller.Zahlungsabgleich;
 using melveFen.Forms.Binder;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using melveFen.Properties;

@@ -1,6 +1,7 @@
 namespace melveFen.Forms.Zahlungsabgleich.Zahlungsanbieter.Kontoauswahl;
 #nullable enable
 using Classes;
+using System.Windows.Forms;
 using CYLATRO.Entities.dbo.Table;
 
 internal sealed class KontoauswahlController

@@ -1,11 +1,11 @@
 namespace melveFen.Forms.Zahlungsabgleich.Zahlungsanbieter.Kontoauswahl;
 
-using DataListView;
+using System.ComponentModel;
+using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
 using talteNor.Actions;
 using privaNix;
 using privaNix.Dialog;
-using privaNix.Dialog.Controller;
 using Binder;
 using Resources;
 using CYLATRO.Wawi.Contracts;

@@ -19,6 +19,13 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
             IsCancel = isCancelButton;
         }
 
+        /// <summary>A button that runs <paramref name="command" /> (none: it only answers).</summary>
+        public DialogCommandViewModel(string text, ICommand command)
+            : this(text)
+        {
+            Command = command;
+        }
+
         /// <summary>
         /// A button that runs <paramref name="command" />; a close command closes the dialog once its controller agrees,
         /// the default one answers the Enter key.
