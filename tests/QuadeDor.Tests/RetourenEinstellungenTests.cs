@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Extensions.DependencyInjection;
 using NUnit.Framework;
 using privaNix;
 
@@ -244,6 +245,71 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM tZustandSprache WHERE kZustand = @kZustand").Single()["@kZustand"], Is.EqualTo(3));
             var umbenannt = fake.Sent("UPDATE tZustandSprache SET cName = @cName").Single();
             Assert.That(new[] { umbenannt["@kZustand"], umbenannt["@cName"] }, Is.EqualTo(new object[] { 2, "Gebraucht, gut" }));
+        }
+
+        [Test]
+        public void ArtikelZustaende_AsksBeforeReplacingAConditionReturnsUse_AndKeepsItWhenTheReplaceDialogIsCancelled()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            NSubstitute.SubstituteExtensions.Returns(meldungen.ShowMessage(NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<string>(),
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>()),
+                CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT tZustand.*, tZustandSprache.cName FROM tZustand", StringComparison.Ordinal))
+                {
+                    var table = drariLin.Tests.FakeConnection.Row("kZustand", 1, "cName", "Neu");
+                    table.Rows.Add(2, "Gebraucht");
+                    table.Rows.Add(3, "B-Ware");
+                    return table;
+                }
+                if (sql.StartsWith("SELECT DISTINCT kZustand FROM tRMRetourePos", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kZustand", 3);
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] ersatz = null;
+            string[] danach = null;
+            WhenShown<melveFen.Forms.Retouren.Einstellungen.ArtikelZustandErsetzen>(dialog =>
+            {
+                var auswahl = (ComboBox)dialog.Controls.Find("cbNeuerZustand", true).Single();
+                ersatz = auswahl.Items.Cast<object>().Select(auswahl.GetItemText).ToArray();
+            });
+            WhenShown<melveFen.Forms.Retouren.Einstellungen.ArtikelZustaende>(form =>
+            {
+                var liste = (ListBox)form.Controls.Find("lbZustaende", true).Single();
+                liste.SelectedIndex = 2;
+                ((Button)form.Controls.Find("btnEntfernen", true).Single()).PerformClick();
+                danach = liste.Items.Cast<object>().Select(liste.GetItemText).ToArray();
+                ((cylatroDialogFooter)form.Controls.Find("dialogFooter", true).Single()).getButton(cylatroFooterType.Speichern).PerformClick();
+            });
+
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelZustandEinstellungen("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            NSubstitute.SubstituteExtensions.Received(meldungen, 1).ShowMessage(NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<string>(),
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>());
+            Assert.That(ersatz, Is.EqualTo(new[] { "Neu", "Gebraucht" }));
+            Assert.That(danach, Is.EqualTo(new[] { "Neu", "Gebraucht", "B-Ware" }));
+            Assert.That(fake.Sent("DELETE FROM tZustand"), Is.Empty);
+            Assert.That(fake.Sent("UPDATE tRMRetourePos"), Is.Empty);
+        }
+
+        private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
+        {
+            private readonly CYLATRO.Wawi.Contracts.Windows.IMessageWindowService _meldungen;
+
+            public Meldungen(CYLATRO.Wawi.Contracts.Windows.IMessageWindowService meldungen) => _meldungen = meldungen;
+
+            public override void Configure(CYLATRO.Infrastructure.Ioc.ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_meldungen);
         }
 
         /// <summary>The value a written statement gives the column (UPDATE ... SET [c] = @p0 WHERE [k] = @pk0, or INSERT (...) VALUES (...)).</summary>

@@ -61,7 +61,7 @@ namespace melveFen.Classes.Artikelzustaende
         {
             var message = string.Format(Forms.Retouren.Resources.ArtikelzustaendeResources.Sicherheitsabfrage_LoeschenVonZustand, Environment.NewLine);
             return DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(message,
-                null, MessageBoxButton.YesNo, MessageBoxIcon.Question) == DialogResult.OK;
+                null, MessageBoxButton.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
         }
 
         private void BuildDialogDataSource(int zustandIdToChange)
@@ -110,7 +110,7 @@ namespace melveFen.Classes.Artikelzustaende
 
             var message = string.Format(Forms.ArtikelVerwaltung.Resources.Artikeldetails.ArtikelzustandLoeschen_Abfrage, Environment.NewLine);
             if (DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(message,
-                    null, MessageBoxButton.YesNo, MessageBoxIcon.Question) != DialogResult.OK)
+                    null, MessageBoxButton.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 return false;
 
