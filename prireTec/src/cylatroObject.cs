@@ -600,7 +600,7 @@ namespace prireTec
         /// Die Spalten der Tabelle: nur sie werden geschrieben, nicht die Werte, die die Oberfläche dem Datensatz
         /// zur Anzeige hinzufügt.
         /// </summary>
-        private HashSet<string> SpaltenDerTabelle()
+        protected HashSet<string> SpaltenDerTabelle()
         {
             lock (dSpaltenJeTabelle)
             {

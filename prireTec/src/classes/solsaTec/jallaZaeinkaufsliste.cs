@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace prireTec.classes.solsaTec
 {
@@ -65,6 +67,38 @@ namespace prireTec.classes.solsaTec
         {
             return DB.getScalar("SELECT COUNT(*) FROM tArtikelEinkaufsliste WHERE kArtikel = @kArtikel AND kLieferant = @kLieferant",
                 new pelriTix("@kArtikel", kArtikel), new pelriTix("@kLieferant", kLieferant)) != "0";
+        }
+
+        /// <summary>Die Menge wird beim nächsten <see cref="updateInDB"/> geschrieben.</summary>
+        public void MarkAnzahlDirty()
+        {
+            getMember("fAnzahl").Geaendert = true;
+        }
+
+        /// <summary>Der Hinweis wird beim nächsten <see cref="updateInDB"/> geschrieben.</summary>
+        public void MarkHinweisDirty()
+        {
+            getMember("cHinweis").Geaendert = true;
+        }
+
+        /// <summary>
+        /// Schreibt nur die geänderten Spalten: in die Zeile mit ihrem Schlüssel (kArtikelEinkaufsliste), oder, wenn der
+        /// Datensatz ihn nicht hält, in die Zeile des Artikels (kArtikel), wie die Einkaufsliste sie ändert.
+        /// </summary>
+        public new int updateInDB()
+        {
+            string cSchluessel = kArtikelEinkaufsliste > 0 ? "kArtikelEinkaufsliste" : "kArtikel";
+            HashSet<string> lTabellenSpalten = SpaltenDerTabelle();
+            List<cylatroMember> lSpalten = Members.Values
+                .Where(m => m.Geaendert && !m.IstVirtuell && !string.Equals(m.getName(), cSchluessel, StringComparison.OrdinalIgnoreCase) && lTabellenSpalten.Contains(m.getName()))
+                .ToList();
+            if (lSpalten.Count == 0)
+                return 0;
+            string cSQL = "UPDATE tArtikelEinkaufsliste SET " + string.Join(", ", lSpalten.Select((m, i) => "[" + m.getName() + "] = @p" + i))
+                + " WHERE [" + cSchluessel + "] = @pk0";
+            var lParameter = lSpalten.Select((m, i) => new pelriTix("@p" + i, m.getDbWert())).ToList();
+            lParameter.Add(new pelriTix("@pk0", getInt(cSchluessel)));
+            return DB.executeCommandSQL(cSQL, lParameter.ToArray());
         }
 
         /// <summary>
