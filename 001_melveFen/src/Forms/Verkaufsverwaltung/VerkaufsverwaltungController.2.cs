@@ -250,7 +250,7 @@ namespace melveFen.Forms.Verkaufsverwaltung
             var messageWindowService = this.GetInstanceResolver().GetInstance<IMessageWindowService>();
             // The confirmation defaults to No. Only an explicit No aborts, so any other dialog
             // result goes on to finalise the whole selection.
-            var dialogResult = messageWindowService.ShowMessage(VerkaufsverwaltungLocalization.VerkaufsverwaltungController_Rechnungskorrektur_Festschreiben, VerkaufsverwaltungLocalization.VerkaufsverwaltungController_Rechnungskorrektur_Festschreiben_Titel, MessageBoxButton.Yes_No, MessageBoxIcon.Question, DialogResult.No, MessageBoxAutoHideMode.AutoHideAndСancel, new MessageBoxAutoHideKey("RechnungskorrekturFestschreibenAutoHideKey"), false);
+            var dialogResult = messageWindowService.ShowMessage(VerkaufsverwaltungLocalization.VerkaufsverwaltungController_Rechnungskorrektur_Festschreiben, VerkaufsverwaltungLocalization.VerkaufsverwaltungController_Rechnungskorrektur_Festschreiben_Titel, MessageBoxButton.YesNo, MessageBoxIcon.Question, DialogResult.No, MessageBoxAutoHideMode.AutoHideAndСancel, new MessageBoxAutoHideKey("RechnungskorrekturFestschreibenAutoHideKey"), false);
             if (dialogResult == DialogResult.No)
             {
                 return;
@@ -352,7 +352,7 @@ namespace melveFen.Forms.Verkaufsverwaltung
             _logger.Debug(nameof(ActionRechnungskorrekturKundeRechnungsadresseKopierenOnRun));
             // Only the first selected correction's billing address is copied. Null is passed when
             // nothing is selected.
-            AdresseInZwischenablageKopieren(actionRunEventArgs.Element.FirstOrDefault(), AdressTyp.ADRESSE_RECHNUNG);
+            AdresseInZwischenablageKopieren(actionRunEventArgs.Element.FirstOrDefault(), AdressTyp.Rechnungsadresse);
         }
 
         private void ActionRechnungskorrekturKundeLieferadresseKopierenOnRun(object sender, ActionRunEventArgs<IList<RechnungskorrekturViewModel>> actionRunEventArgs)
@@ -360,7 +360,7 @@ namespace melveFen.Forms.Verkaufsverwaltung
             _logger.Debug(nameof(ActionRechnungskorrekturKundeLieferadresseKopierenOnRun));
             // Only the first selected correction's delivery address is copied. Null is passed when
             // nothing is selected.
-            AdresseInZwischenablageKopieren(actionRunEventArgs.Element.FirstOrDefault(), AdressTyp.ADRESSE_LIEFER);
+            AdresseInZwischenablageKopieren(actionRunEventArgs.Element.FirstOrDefault(), AdressTyp.Lieferadresse);
         }
 
         private void ActionRechnungskorrekturKundeAlleNachrichtenOnRun(object sender, ActionRunEventArgs<IList<RechnungskorrekturViewModel>> actionRunEventArgs)
