@@ -43,6 +43,13 @@ namespace prireTec.classes.solsaTec
                 unset(cName);
         }
 
+        /// <summary>Merkt den Artikel als nicht bestellbar vor (nNichtBestellbar = 1): die Bestellvorschläge lassen ihn aus.</summary>
+        public void setNichtBestellbar()
+        {
+            set("nNichtBestellbar", 1);
+            DB.executeCommandSQL("UPDATE tArtikel SET nNichtBestellbar = 1 WHERE kArtikel = @kArtikel", new pelriTix("@kArtikel", kArtikel));
+        }
+
         /// <summary>Der Name des Artikels in der Sprache für die Plattform (tArtikelBeschreibung), sonst sein Name.</summary>
         public string GetArtikelNameSprache(int kSprache, int kPlattform)
         {

@@ -133,12 +133,12 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt
             this.parentForm = oForm;
             // Item 0 of the filter combo is renamed after loading. refreshData repeats this
             // because Reload rebuilds the items.
-            this.cbxFilterVorschau.Init((talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect)1, true, null, "00000000-0000-0000-0000-000000000000", null, false, null, null);
+            this.cbxFilterVorschau.Init((talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect)1, true, null, "00000000-0000-0000-0000-000000000000", null, false, null);
             if (this.cbxFilterVorschau.Items.Count > 0)
             {
                 ((talteNor.cylatroListViewEx.cylatroComboBoxFilterItem)this.cbxFilterVorschau.Items[0]).Name = "(Keine Filter";
             }
-            this.cbxTage.Init((talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect)62, true, null, "00000000-0000-0000-0000-000000000000", null, false, null, null);
+            this.cbxTage.Init((talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect)62, true, null, "00000000-0000-0000-0000-000000000000", null, false, null);
             // This runs after InitializeComponent, which attached the double-click handler.
             // Detaching it here, together with disabling the menu entry, is what keeps users
             // without this right from opening articles.
@@ -238,15 +238,15 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt
             list.Add(item);
             this.listView.setListViewHeader(list);
             talteNor.cylatroListViewEx.cylatroListViewExFilter item2 = new talteNor.cylatroListViewEx.cylatroListViewExFilter("(Kein Name)", this.txtName);
-            item2.Operation = talteNor.cylatroListViewEx.cylatroListViewExFilterOperation.LIKE;
+            item2.Operation = talteNor.cylatroListViewEx.cylatroListViewExFilterOperation.StringEnthält;
             item2.Member = "Name";
             this.listView.addFilter(item2);
             item2 = new talteNor.cylatroListViewEx.cylatroListViewExFilter("DEF", this.txtDef);
-            item2.Operation = talteNor.cylatroListViewEx.cylatroListViewExFilterOperation.LIKE;
+            item2.Operation = talteNor.cylatroListViewEx.cylatroListViewExFilterOperation.StringEnthält;
             item2.Member = "DEF";
             this.listView.addFilter(item2);
             item2 = new talteNor.cylatroListViewEx.cylatroListViewExFilter("Wawi", this.txtWawi);
-            item2.Operation = talteNor.cylatroListViewEx.cylatroListViewExFilterOperation.LIKE;
+            item2.Operation = talteNor.cylatroListViewEx.cylatroListViewExFilterOperation.StringEnthält;
             item2.Member = "WAWI";
             this.listView.addFilter(item2);
             List<talteNor.cylatroListViewEx.cylatroListViewExColor> list2 = new List<talteNor.cylatroListViewEx.cylatroListViewExColor>();
@@ -567,7 +567,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt
                 cylatroMessageBox.Show("Bitte w\x00e4hlen Sie mindestens einen Artikel aus!", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 return;
             }
-            using (List<cylatroObject>.Enumerator enumerator = this.listView.SelectedCYLATROObjects.GetEnumerator())
+            using (IEnumerator<cylatroObject> enumerator = this.listView.SelectedCYLATROObjects.GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
