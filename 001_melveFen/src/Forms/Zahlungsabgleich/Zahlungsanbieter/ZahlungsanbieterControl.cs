@@ -36,10 +36,17 @@ internal sealed class ZahlungsanbieterControl : UserControl
         var btnVerknuepfen = new Button { Name = "btnVerknuepfen", AutoSize = true, Text = ZahlungResources.ZahlungsanbieterControl_Konten_Button_Verknuepfen };
 
         btnAnbinden.Click += (_, _) => ShowModuleMenu(btnAnbinden);
-        btnBearbeiten.Click += (_, _) => PaymentProviderEditAction.Fire(_tdlvZahlungsanbieter.SelectedItem);
-        btnLoeschen.Click += (_, _) => PaymentProviderDeleteAction.Fire(_tdlvZahlungsanbieter.SelectedItems);
-        btnVerknuepfen.Click += (_, _) => AccountLinkAction.Fire(_tdlvKonten.SelectedItems);
-        dlvZahlungsanbieter.SelectionChanged += (_, _) => RefreshAccountViewModels();
+        btnBearbeiten.Click += (_, _) => PaymentProviderEditAction.Fire(PaymentProviderEditAction.Element);
+        btnLoeschen.Click += (_, _) => PaymentProviderDeleteAction.Fire(PaymentProviderDeleteAction.Element);
+        btnVerknuepfen.Click += (_, _) => AccountLinkAction.Fire(AccountLinkAction.Element);
+        // The actions hold the selection: their enablers decide from it whether they run.
+        dlvZahlungsanbieter.SelectionChanged += (_, _) =>
+        {
+            PaymentProviderEditAction.Element = _tdlvZahlungsanbieter.SelectedItem;
+            PaymentProviderDeleteAction.Element = _tdlvZahlungsanbieter.SelectedItems;
+            RefreshAccountViewModels();
+        };
+        dlvKonten.SelectionChanged += (_, _) => AccountLinkAction.Element = _tdlvKonten.SelectedItems;
 
         var gbZahlungsanbieter = new GroupBox { Dock = DockStyle.Fill, Text = ZahlungResources.ZahlungsanbieterControl_GroupBox_Zahlungsanbieter };
         gbZahlungsanbieter.Controls.Add(dlvZahlungsanbieter);
