@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using prireTec;
+using prireTec.classes;
 
 namespace melveFen.Forms.Preiskalkulation
 {

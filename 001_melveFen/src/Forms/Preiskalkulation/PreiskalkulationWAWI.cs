@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using prireTec;
+using prireTec.classes;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.Forms.Preiskalkulation
