@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
+using prireTec.classes.Models.GlobaleEinstellungen;
 using prireTec.classes.solsaTec;
 using WMS.Controls;
 using WMS.Core;
@@ -10,7 +11,7 @@ namespace WMS.Views.WA
     /// <summary>
     /// The packing view's helpers that its other parts call and that no file of the first commit holds: the shipment lock
     /// of the order, the shipping method and weight of the order, packing the order at once or what is scanned so far,
-    /// and the choice of a pick list from the list.
+    /// the choice of a pick list from the list, and the order mode's pick list of one order.
     /// </summary>
     public partial class EazyShipping2
     {
@@ -311,6 +312,61 @@ namespace WMS.Views.WA
 
             tbPickliste.Text = oPickliste.GetStringOrDefault("kPickliste", "");
             berechnePickliste(tbPickliste.Text.Trim());
+        }
+
+        /// <summary>
+        /// An order chosen in the order list (double click, or the choice button) is opened as if its number was scanned.
+        /// </summary>
+        private void lvAuftraege_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            var oAuftrag = lvAuftraege.SelectedItem as prireTec.cylatroObject;
+            if (oAuftrag == null)
+            {
+                return;
+            }
+
+            initPackfensterForBestellung(oAuftrag.GetInt32OrDefault("kBestellung", 0), oAuftrag.GetInt32OrDefault("nLieferbarEigen", 0));
+        }
+
+        /// <summary>
+        /// Order mode: the order gets a pick list of its own from the warehouse's free stock (a pick list without template for
+        /// the order, <see cref="cylatroPicklistevorlage.Reservieren"/>), which is then packed as a scanned pick list; after
+        /// packing or putting back, its positions are deleted. An order whose customer is blocked, that is held back or
+        /// blocked for the WMS, that has credit notes, or that with FIFO reservation is not (wholly) deliverable from the
+        /// warehouse's own stock (<paramref name="nLieferbarEigen"/> 0: not, 1: partly) gets no pick list: the error is named.
+        /// </summary>
+        private void initPackfensterForBestellung(int kBestellung, int nLieferbarEigen)
+        {
+            var oBestellung = new cylatroBestellung(kBestellung);
+            AuftragsPacktischPicklistenFehler? eFehler = null;
+            if (new cylatroKunde(oBestellung.tKunde_kKunde).cSperre == "Y")
+                eFehler = AuftragsPacktischPicklistenFehler.Kunde_gesperrt;
+            else if (oBestellung.kRueckhalteGrund > 0)
+                eFehler = AuftragsPacktischPicklistenFehler.Bestellung_Zurueckgehalten;
+            else if (cylatroBestellungwmsfreigabe.GetWmsFreigabe(kBestellung)?.Sperre == true)
+                eFehler = AuftragsPacktischPicklistenFehler.Bestellung_WMSGesperrt;
+            else if (cylatroGutschriftpos.GetGutschriftenWertFromBestellung(kBestellung).GetDecimalOrDefault("GutschriftWert", 0) > 0)
+                eFehler = AuftragsPacktischPicklistenFehler.Gutschriften_Vorhanden;
+            else if (nLieferbarEigen < 2 && new WawiOptions().FIFOReservieren)
+                eFehler = nLieferbarEigen == 1 ? AuftragsPacktischPicklistenFehler.FifoAktiv_NurTeilLieferbar : AuftragsPacktischPicklistenFehler.FifoAktiv_NichtlLieferbar;
+
+            int kPickliste = 0;
+            if (eFehler == null)
+            {
+                kPickliste = new cylatroPicklistevorlage { kWarenlager = GlobalWMS.Instance.cylatroWarenlager.kWarenLager, kBestellNr = kBestellung }.Reservieren();
+                if (kPickliste <= 0)
+                    eFehler = AuftragsPacktischPicklistenFehler.Unknown_Error;
+            }
+
+            if (eFehler != null)
+            {
+                string cFehler = string.Format("Für den Auftrag {0} konnte keine Pickliste erstellt werden: {1} ({2}).", oBestellung.cBestellNr, eFehler, (int)eFehler);
+                showMessageAndHistory(cFehler, cFehler, true, MessageType.Error);
+                return;
+            }
+
+            tbPickliste.Text = kPickliste.ToString();
+            berechnePickliste(tbPickliste.Text);
         }
     }
 }

@@ -35,6 +35,13 @@ namespace prireTec.classes.solsaTec
             fillFromDB((int)kKunde);
         }
 
+        /// <summary>Die Sperre des Kunden ("Y": gesperrt), wie die Boxen des WMS sie lesen (cKundenSperre).</summary>
+        public string cSperre
+        {
+            get { return get("cSperre", true); }
+            set { set("cSperre", value); }
+        }
+
         /// <summary>Der Rabatt des Kunden in Prozent.</summary>
         public double fRabatt
         {
