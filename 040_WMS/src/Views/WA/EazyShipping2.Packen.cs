@@ -330,7 +330,7 @@ namespace WMS.Views.WA
 
         /// <summary>
         /// Order mode: the order gets a pick list of its own from the warehouse's free stock (a pick list without template for
-        /// the order, <see cref="cylatroPicklistevorlage.Reservieren"/>), which is then packed as a scanned pick list; after
+        /// the order, <see cref="cylatroPicklistevorlage.Reservieren"/>), which is then packed as an order found on a pick list; after
         /// packing or putting back, its positions are deleted. An order whose customer is blocked, that is held back or
         /// blocked for the WMS, that has credit notes, or that with FIFO reservation is not (wholly) deliverable from the
         /// warehouse's own stock (<paramref name="nLieferbarEigen"/> 0: not, 1: partly) gets no pick list: the error is named.
@@ -365,8 +365,9 @@ namespace WMS.Views.WA
                 return;
             }
 
+            // As checkPickliste opens an order found on a pick list (its pick positions are not picked yet, status 10).
             tbPickliste.Text = kPickliste.ToString();
-            berechnePickliste(tbPickliste.Text);
+            setPicklistenAuswahlState(false, kBestellung);
         }
     }
 }
