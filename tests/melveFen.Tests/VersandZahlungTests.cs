@@ -659,6 +659,51 @@ namespace melveFen.Tests
             Assert.That(saved["EinschreibenRueckschein"], Is.EqualTo("True"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_DhlExpress_ShowsTheStoredProduct_RefusesAPackageWithoutSize_AndOkWritesTheSmallPackage()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DhlExpressType", "cValue", "8"),
+                        FakeConnection.Row("cKey", "Weight", "cValue", "2.5"), FakeConnection.Row("cKey", "UseEMailNotification", "cValue", "True"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Express", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLExpress.DhlExpressShippingConfigurationViewModel(model, accounts, "Express");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlExpress.DhlExpressShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                // The stored product 8 is the timed express, whose delivery time is shown; the fixed weight and the mail
+                // notice are the stored ones.
+                Assert.That(viewModel.DhlExpressType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLExpress.Enums.DhlExpressTypes.OnTime));
+                Assert.That(Control<DateTimePicker>(form, "dtpExpressTime").Visible, Is.True);
+                Assert.That(Control<NumericUpDown>(form, "tbWeight").Value, Is.EqualTo(2.5m));
+                Assert.That(Control<NumericUpDown>(form, "tbWeight").Enabled, Is.True);
+                Assert.That(Control<CheckBox>(form, "cbEmailNotification").Checked, Is.True);
+
+                // No package size is stored: the dialog stays open and the settings keep their values.
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+                Assert.That(model.Werte.ContainsKey("Height"), Is.False);
+
+                Control<Button>(form, "btnSmallPackage").PerformClick();
+                Control<RadioButton>(form, "rbWeightAutoCalc").Checked = true;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(new[] { saved["Height"], saved["Length"], saved["Width"] }, Is.EqualTo(new[] { "15", "30", "60" }));
+            Assert.That(saved["AutoCalcWeight"], Is.EqualTo("True"));
+            Assert.That(saved["DhlExpressType"], Is.EqualTo("8"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces;
+using prireTec.classes.Models.Shipping.Enum.DHLExpress;
+using prireTec.classes.Models.Shipping.Enum.Shared;
 using prireTec.classes.Models.Shipping.Enum.InternetmarkeV2;
 using DbInternetmarkeLabelTypes = prireTec.classes.Models.Shipping.Enum.Internetmarke.InternetmarkeLabelTypes;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
@@ -15,7 +17,7 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// Die Einstellungen einer Versandart als Schlüssel und Wert, je eine Zeile in tVersandschnittstellenkonfiguration;
     /// jede Einstellung steht unter dem Namen ihrer Eigenschaft.
     /// </summary>
-    public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties
+    public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties
     {
         private IShippingServiceProviderModel _shippingServiceProvider;
         private ICylatroShipperAccountModel _shipperAccount;
@@ -123,6 +125,49 @@ namespace prireTec.classes.Models.Shipping.Configuration
 
         public bool InternetmarkeV2Warensendung2000Gewichtszuschlag { get => GetBool(nameof(InternetmarkeV2Warensendung2000Gewichtszuschlag)); set => SetBool(nameof(InternetmarkeV2Warensendung2000Gewichtszuschlag), value); }
 
+        public bool AdressValidation { get => GetBool(nameof(AdressValidation)); set => SetBool(nameof(AdressValidation), value); }
+
+        public bool AutoCalcWeight { get => GetBool(nameof(AutoCalcWeight)); set => SetBool(nameof(AutoCalcWeight), value); }
+
+        public bool Bulkfreight { get => GetBool(nameof(Bulkfreight)); set => SetBool(nameof(Bulkfreight), value); }
+
+        public decimal Height { get => GetDecimal(nameof(Height)); set => SetDecimal(nameof(Height), value); }
+
+        public decimal Length { get => GetDecimal(nameof(Length)); set => SetDecimal(nameof(Length), value); }
+
+        public decimal Width { get => GetDecimal(nameof(Width)); set => SetDecimal(nameof(Width), value); }
+
+        public decimal Weight { get => GetDecimal(nameof(Weight)); set => SetDecimal(nameof(Weight), value); }
+
+        public decimal MinWeight { get => GetDecimal(nameof(MinWeight)); set => SetDecimal(nameof(MinWeight), value); }
+
+        public bool UseEMailNotification { get => GetBool(nameof(UseEMailNotification)); set => SetBool(nameof(UseEMailNotification), value); }
+
+        public string EMailNotificationText { get => GetString(nameof(EMailNotificationText)); set => Werte[nameof(EMailNotificationText)] = value; }
+
+        public CodAmountDistributionType CodAmountDistributionType
+        {
+            get => (CodAmountDistributionType)(GetInt(nameof(CodAmountDistributionType)) ?? 0);
+            set => Werte[nameof(CodAmountDistributionType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string CodReference { get => GetString(nameof(CodReference)); set => Werte[nameof(CodReference)] = value; }
+
+        public string CodReference2 { get => GetString(nameof(CodReference2)); set => Werte[nameof(CodReference2)] = value; }
+
+        public DhlExpressTypes DhlExpressType
+        {
+            get => (DhlExpressTypes)(GetInt(nameof(DhlExpressType)) ?? 0);
+            set => Werte[nameof(DhlExpressType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Die Zustellzeit steht im Format "o"; ohne Zeile ist sie leer (DateTime.MinValue).</summary>
+        public DateTime ExpressTime
+        {
+            get => DateTime.TryParse(GetString(nameof(ExpressTime)), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out DateTime dWert) ? dWert : DateTime.MinValue;
+            set => Werte[nameof(ExpressTime)] = value.ToString("o", CultureInfo.InvariantCulture);
+        }
+
         public void UpdateVersandArt(cylatroVersandart oVersandart)
         {
             kVersandArt = oVersandart.kVersandArt;
@@ -143,6 +188,17 @@ namespace prireTec.classes.Models.Shipping.Configuration
         private void SetBool(string cKey, bool bWert)
         {
             Werte[cKey] = bWert.ToString();
+        }
+
+        /// <summary>Eine Zahl steht mit Punkt als Dezimaltrennzeichen; ohne Zeile ist sie 0.</summary>
+        private decimal GetDecimal(string cKey)
+        {
+            return decimal.TryParse(GetString(cKey), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal nWert) ? nWert : 0m;
+        }
+
+        private void SetDecimal(string cKey, decimal nWert)
+        {
+            Werte[cKey] = nWert.ToString(CultureInfo.InvariantCulture);
         }
 
         private int? GetInt(string cKey)

@@ -1,6 +1,7 @@
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces.Shared;
+using prireTec.classes.Models.Shipping.Enum.Shared;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
 using prireTec.classes.solsaTec;
 
@@ -45,6 +46,39 @@ namespace prireTec.classes.Models.Shipping.Configuration
         bool ZusaetzlichesEntgeltMaxibrief { get; set; }
 
         bool Warensendung2000Gewichtszuschlag { get; set; }
+
+        /// <summary>Die Adresse wird vor dem Erstellen des Etiketts geprüft.</summary>
+        bool AdressValidation { get; set; }
+
+        /// <summary>Das Gewicht wird aus den Artikeln berechnet, sonst gilt das feste Gewicht (Weight).</summary>
+        bool AutoCalcWeight { get; set; }
+
+        /// <summary>Sperrgut.</summary>
+        bool Bulkfreight { get; set; }
+
+        /// <summary>Die Maße des Pakets (cm).</summary>
+        decimal Height { get; set; }
+
+        decimal Length { get; set; }
+
+        decimal Width { get; set; }
+
+        /// <summary>Das feste Gewicht und das Mindestgewicht (kg).</summary>
+        decimal Weight { get; set; }
+
+        decimal MinWeight { get; set; }
+
+        /// <summary>Der Empfänger wird per E-Mail benachrichtigt, mit dem Text EMailNotificationText.</summary>
+        bool UseEMailNotification { get; set; }
+
+        string EMailNotificationText { get; set; }
+
+        /// <summary>Die Verteilung und die Verwendungszwecke einer Nachnahme.</summary>
+        CodAmountDistributionType CodAmountDistributionType { get; set; }
+
+        string CodReference { get; set; }
+
+        string CodReference2 { get; set; }
 
         /// <summary>Übernimmt Schlüssel und Namen der (gespeicherten) Versandart.</summary>
         void UpdateVersandArt(cylatroVersandart oVersandart);

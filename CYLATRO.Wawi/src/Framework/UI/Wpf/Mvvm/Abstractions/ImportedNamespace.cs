@@ -7,3 +7,13 @@ namespace CYLATRO.Framework.UI.Wpf.Mvvm.Abstractions
     {
     }
 }
+
+namespace CYLATRO.Framework.UI.WPF.Mvvm.Abstractions
+{
+    /// <summary>
+    /// 001 imports this namespace under this spelling too (the DHL Express settings panel) and uses nothing from it.
+    /// </summary>
+    internal static class ImportedNamespace
+    {
+    }
+}

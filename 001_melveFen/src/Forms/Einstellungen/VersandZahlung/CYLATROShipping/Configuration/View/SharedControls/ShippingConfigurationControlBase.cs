@@ -63,4 +63,11 @@ public class ShippingConfigurationControlBase : UserControl
     {
         toolTip.SetToolTip(infoImage, CYLATROShippingResources.ShippingConfiguration_ShippingConfigurationControlBase_PrintErrorLabel_ToolTip_Text);
     }
+
+    /// <summary>The hint of the setting that sends the carrier no detailed customer data (mail address, phone).</summary>
+    protected void SetDontSendDetailedCustomerInformationsToolTip(ToolTip toolTip, Control infoImage)
+    {
+        toolTip.ToolTipTitle = CYLATROShippingResources.ShippingConfiguration_ShippingConfigurationControlBase_DoNotSendCustomerInformation_ToolTip_Title;
+        toolTip.SetToolTip(infoImage, string.Format(CYLATROShippingResources.ShippingConfiguration_ShippingConfigurationControlBase_DoNotSendCustomerInformation_ToolTip_TextTemplate, Environment.NewLine));
+    }
 }
