@@ -171,7 +171,7 @@ namespace melveFen.Tests
             Assert.That(fake.Inserted("tLieferantenBestellung", "kLager"), Is.EqualTo(2));
             Assert.That(fake.Inserted("tLieferantenBestellung", "nStatus"), Is.EqualTo((int)galviVia.Status.Bestellt), "released: no release step is set up");
             Assert.That(fake.Inserted("tLieferantenBestellungPos", "kLieferantenBestellung"), Is.EqualTo(21));
-            Assert.That(fake.Inserted("tLieferantenBestellungPos", "nPosTyp"), Is.EqualTo((int)cylatroLieferantenbestellungposBase.Positionstypen.Freiposition));
+            Assert.That(fake.Inserted("tLieferantenBestellungPos", "nPosTyp"), Is.EqualTo(0), "a free position, as goods-in and the WMS read it (nPosTyp IN (0, 1))");
             Assert.That(fake.Sent("INSERT INTO tLieferantenBestellungPos (").Count, Is.EqualTo(1));
         }
 
@@ -184,7 +184,7 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferantenBestellung", 21, "kLieferant", 4, "kLieferantenBestellungLieferant", 11, "kLieferantenBestellungLA", 12,
                         "kLieferantenBestellungRA", 13, "cEigeneBestellnummer", "B-21", "nStatus", nStatus, "kLager", 2, "kFirma", 1, "cInternerKommentar", "alt");
                 if (sql.StartsWith("SELECT tLieferantenBestellungPos.*", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM tLieferantenBestellungPos WHERE", StringComparison.Ordinal))
-                    return FakeConnection.Row("kLieferantenBestellungPos", 31, "kLieferantenBestellung", 21, "kArtikel", 0, "nPosTyp", 2, "cArtNr", "F-1", "cName", "Holz",
+                    return FakeConnection.Row("kLieferantenBestellungPos", 31, "kLieferantenBestellung", 21, "kArtikel", 0, "nPosTyp", 0, "cArtNr", "F-1", "cName", "Holz",
                         "fMenge", 2.0, "fMengeGeliefert", 0.0, "fEKNetto", 3.0, "nSort", 1, "nLagerAktiv", 0);
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellungLieferant WHERE", StringComparison.Ordinal))
                     return FakeConnection.Row("kLieferantenBestellungLieferant", 11, "kLieferant", 4, "cFirma", "Holz AG");

@@ -26,8 +26,8 @@ namespace prireTec.classes.solsaTec
         public enum Positionstypen
         {
             Artikel = 1,
-            /// <summary>Eine Position ohne Artikel, mit Nummer und Namen von Hand.</summary>
-            Freiposition = 2,
+            /// <summary>Eine Position ohne Artikel, mit Nummer und Namen von Hand (0, wie der Wareneingang und das WMS sie lesen).</summary>
+            Freiposition = 0,
             /// <summary>Die Frachtkosten des Lieferanten.</summary>
             Versandkosten = 3,
             /// <summary>Der Zuschlag des Lieferanten unter seinem Mindestbestellwert.</summary>
