@@ -22,7 +22,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             cylatroLieferant lief = (cylatroLieferant)filterItem.ValueObject;
 
             cylatroLieferscheinposList P = new cylatroLieferscheinposList();
-            foreach (cylatroLieferscheinpos Pos in tYNTS96gWjj.PositionenOffen)
+            foreach (cylatroLieferscheinpos Pos in oLieferschein.PositionenOffen)
             {
                 if (Pos.getMember("kLieferantenBestellungPos") != null && Pos.IstDropShippingMoeglich(lief))
                 {
@@ -31,7 +31,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             }
 
 
-            LieferscheinDropShippingBestellung D = new LieferscheinDropShippingBestellung(lief, P, tYNTS96gWjj.kBestellung);
+            LieferscheinDropShippingBestellung D = new LieferscheinDropShippingBestellung(lief, P, oLieferschein.kBestellung);
             if (D.ShowDialog() == DialogResult.OK)
             {
                 foreach (cylatroLieferscheinpos Pos in D.BestelltePosten)
@@ -73,12 +73,12 @@ namespace melveFen.Forms.Versand.Lieferschein
 
                 // Quantities are recalculated before both lists are rebuilt, so positions that
                 // were moved show in the correct list.
-                tYNTS96gWjj.berechneAuslieferungsmenge();
-                K0GTeFX9asl.setDataObjectList(tYNTS96gWjj.PositionenOffen, false);
-                yHhTe2G4iIP.setDataObjectList(tYNTS96gWjj.PositionenGeliefert, false);
+                oLieferschein.berechneAuslieferungsmenge();
+                K0GTeFX9asl.setDataObjectList(oLieferschein.PositionenOffen, false);
+                yHhTe2G4iIP.setDataObjectList(oLieferschein.PositionenGeliefert, false);
                 // Once nothing is left open, the form closes with OK because there is nothing left
                 // to ship.
-                if (tYNTS96gWjj.PositionenOffen.lObject.Count == 0)
+                if (oLieferschein.PositionenOffen.lObject.Count == 0)
                 {
                     MessageBoxButtons buttonsok = MessageBoxButtons.OK;
                     MessageBoxIcon iconok = MessageBoxIcon.Information;
@@ -195,7 +195,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 }
 
                 P.fAnzahl = D;
-                K0GTeFX9asl.setDataObjectList(tYNTS96gWjj.PositionenOffen, false);
+                K0GTeFX9asl.setDataObjectList(oLieferschein.PositionenOffen, false);
                 return;
             }
 
@@ -300,7 +300,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             // Positions whose "Serie" is not "NULL" are added to the best warehouse count before
             // comparing it with the total. Example: 5 open positions, 1 of them with a "Serie"
             // value, so a warehouse filling 4 counts as complete.
-            foreach (cylatroLieferscheinpos itLieferscheinpos in tYNTS96gWjj.PositionenOffen)
+            foreach (cylatroLieferscheinpos itLieferscheinpos in oLieferschein.PositionenOffen)
             {
                 if (itLieferscheinpos.get("Serie", true) != "NULL")
                     maxItCount += 1;
@@ -308,7 +308,7 @@ namespace melveFen.Forms.Versand.Lieferschein
 
             foreach (cylatroWarenlager itStorage in heITSqu3lJj)
             {
-                itCount = itStorage.getErfuellbarePositionen(tYNTS96gWjj.PositionenOffen);
+                itCount = itStorage.getErfuellbarePositionen(oLieferschein.PositionenOffen);
                 // Only a strictly larger count replaces the best warehouse, so on a tie the one
                 // met first in the list is kept.
                 if (itCount > itCountStorageMax)
@@ -320,7 +320,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 // The search stops at the first warehouse that reaches the total. If none does,
                 // the complete id stays 0 and the entry falls back to the best warehouse id, which
                 // is also 0 when no warehouse fills anything.
-                if ((itCountStorageMax + maxItCount) == tYNTS96gWjj.PositionenOffen.getCount())
+                if ((itCountStorageMax + maxItCount) == oLieferschein.PositionenOffen.getCount())
                 {
                     itCountStorageCompleteId = itStorage.kWarenLager;
 
@@ -335,14 +335,14 @@ namespace melveFen.Forms.Versand.Lieferschein
             {
                 if (itStorage.nFulfillment == 0)
                 {
-                    itCount = itStorage.getErfuellbarePositionen(tYNTS96gWjj.PositionenOffen);
+                    itCount = itStorage.getErfuellbarePositionen(oLieferschein.PositionenOffen);
                     if (itCount > itCountStorageMaxStock)
                     {
                         itCountStorageMaxStock = itCount;
                         itCountStorageMaxIdStock = itStorage.kWarenLager;
                     }
 
-                    if ((itCountStorageMaxStock + maxItCount) == tYNTS96gWjj.PositionenOffen.getCount())
+                    if ((itCountStorageMaxStock + maxItCount) == oLieferschein.PositionenOffen.getCount())
                     {
                         itCountStorageCompleteIdStock = itStorage.kWarenLager;
 
@@ -356,14 +356,14 @@ namespace melveFen.Forms.Versand.Lieferschein
             {
                 if (itStorage.nFulfillment != 0)
                 {
-                    itCount = itStorage.getErfuellbarePositionen(tYNTS96gWjj.PositionenOffen);
+                    itCount = itStorage.getErfuellbarePositionen(oLieferschein.PositionenOffen);
                     if (itCount > itCountStorageMaxFulfillment)
                     {
                         itCountStorageMaxFulfillment = itCount;
                         itCountStorageMaxIdFulfillment = itStorage.kWarenLager;
                     }
 
-                    if ((itCountStorageMaxFulfillment + maxItCount) == tYNTS96gWjj.PositionenOffen.getCount())
+                    if ((itCountStorageMaxFulfillment + maxItCount) == oLieferschein.PositionenOffen.getCount())
                     {
                         itCountStorageCompleteIdFulfillment = itStorage.kWarenLager;
 
@@ -403,7 +403,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 text = storage.cName;
                 // This per-warehouse test compares the raw count with the total and does not add
                 // the "Serie" positions counted above.
-                if (storage.getErfuellbarePositionen(tYNTS96gWjj.PositionenOffen) == tYNTS96gWjj.PositionenOffen.getCount())
+                if (storage.getErfuellbarePositionen(oLieferschein.PositionenOffen) == oLieferschein.PositionenOffen.getCount())
                     text += " Komplettversand moeglich";
 
                 bxi = new cylatroComboBoxFilterItem(text, storage.kWarenLager.ToString());

@@ -165,7 +165,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
             // The list is rebuilt on every call, so suppliers from an earlier call never remain.
             g6yTSyb9Q5T = new cylatroLieferantList();
 
-            foreach (var cylatroPosition in tYNTS96gWjj.PositionenOffen) {
+            foreach (var cylatroPosition in oLieferschein.PositionenOffen) {
                 if (!string.IsNullOrEmpty(cylatroPosition.get("MW66Yl5htrXPuH+XCNEgIA==", true))) {
                     if (cylatroPosition.get("MW66YksttD4G/dy5898XzQ==", true) != "MW66YmNHZD2UtKUgNLZVnw==") {
                         var oLieferantenListe = cylatroLiefartikel.getDropShippingLieferantenZuLiefArtikel(cylatroPosition.get("MW66YlVC/37Zg3m+Vl++AA==", true));
@@ -200,7 +200,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
                 // The choice is enabled only if such suppliers exist and every open position
                 // passes the condition. With no open positions, the count is 0 == 0, so it is
                 // enabled whenever any non-Online supplier exists.
-                bool bEnabled = oLieferantListe.Any() && tYNTS96gWjj.PositionenOffen.Count(value => !string.IsNullOrEmpty(value.get("MW66Yl5htrXPuH+XCNEgIA==", true)) && value.get("MW66YksttD4G/dy5898XzQ==", true) != "MW66Yl9MPPI+f8e4u/7lKQ==") == tYNTS96gWjj.PositionenOffen.Count;
+                bool bEnabled = oLieferantListe.Any() && oLieferschein.PositionenOffen.Count(value => !string.IsNullOrEmpty(value.get("MW66Yl5htrXPuH+XCNEgIA==", true)) && value.get("MW66YksttD4G/dy5898XzQ==", true) != "MW66Yl9MPPI+f8e4u/7lKQ==") == oLieferschein.PositionenOffen.Count;
                 HxjTeLdcUWY.Enabled = bEnabled;
                 t7WTe7V6cFe.Enabled = bEnabled;
 

@@ -31,7 +31,7 @@ namespace melveFen.Forms.Versand.Lieferschein
         private void btWeiter_Click(object sender, EventArgs e)
         {
             string isVersandartNachnahmeFalschString = "";
-            if (tYNTS96gWjj.IstVersandartNachnahme && !tYNTS96gWjj.bestellungWirdKomplettAusgeliefert(ref isVersandartNachnahmeFalschString, true) && !B9DTS4w5qev)
+            if (oLieferschein.IstVersandartNachnahme && !oLieferschein.bestellungWirdKomplettAusgeliefert(ref isVersandartNachnahmeFalschString, true) && !B9DTS4w5qev)
             {
                 if (cylatroMessageBox.Show(Sprache.LieferscheinIsVersandartNachnahme, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
                 {
@@ -44,7 +44,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             Dictionary<string, cylatroLieferscheinposList> dicPositionenProKat = new Dictionary<string, cylatroLieferscheinposList>();
             // Groups open positions by cVaterID so every configuration is checked as one group;
             // positions without cVaterID do not belong to a configuration and are skipped.
-            foreach (cylatroLieferscheinpos pos in tYNTS96gWjj.PositionenOffen)
+            foreach (cylatroLieferscheinpos pos in oLieferschein.PositionenOffen)
             {
                 if (string.IsNullOrEmpty(pos.get("cVaterID"))) continue;
                 if (!dicPositionenProKat.ContainsKey(pos.get("cVaterID")))
@@ -90,7 +90,7 @@ namespace melveFen.Forms.Versand.Lieferschein
 
             // Sums the quantities entered for all open positions; a total of zero means nothing is
             // shipped, which is only accepted for a fulfillment note.
-            double sum = tYNTS96gWjj.PositionenOffen
+            double sum = oLieferschein.PositionenOffen
                 .Sum(pos => pos.fAnzahl);
             
             if (sum == 0  && !B9DTS4w5qev)
@@ -142,14 +142,14 @@ namespace melveFen.Forms.Versand.Lieferschein
                 if (!isFulfillment)
                 {
                     // ... wird das Lieferscheinobjekt zu Array hinzugefügt ...
-                    if (!tYNTS96gWjj.isMehrAlsEinLagerAktiv() ||
-                        (tYNTS96gWjj.isMehrAlsEinLagerAktiv() && !this.gJPTenNlbUf.Checked))
+                    if (!oLieferschein.isMehrAlsEinLagerAktiv() ||
+                        (oLieferschein.isMehrAlsEinLagerAktiv() && !this.gJPTenNlbUf.Checked))
                     {
 
-                        list.Add(tYNTS96gWjj);
+                        list.Add(oLieferschein);
 
                         // ... und gespeichert ...
-                        if (!tYNTS96gWjj.saveNewLieferscheinInDB(txtNote, this.heITSqu3lJj))
+                        if (!oLieferschein.saveNewLieferscheinInDB(txtNote, this.heITSqu3lJj))
                         {
                             ieSTSvb6k3R.Enabled = true;
                             return;
@@ -158,7 +158,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     else
                     {
                         //ein lieferschein pro lager speichern
-                        list = tYNTS96gWjj.saveNewLieferscheineForMultilagerInDB(txtNote, this.heITSqu3lJj);
+                        list = oLieferschein.saveNewLieferscheineForMultilagerInDB(txtNote, this.heITSqu3lJj);
                     }
                 }
                 else // ... ansonsten ...
@@ -169,30 +169,30 @@ namespace melveFen.Forms.Versand.Lieferschein
                     // Den Hinweis in die Datenbank schreiben
                     if (!string.IsNullOrEmpty(this.idwTel9nWdK.Text) && this.idwTel9nWdK.Text != this.idwTel9nWdK.initialValue)
                     {
-                        this.tYNTS96gWjj.cHinweis = this.idwTel9nWdK.Text;
-                        this.tYNTS96gWjj.updateInDB();
+                        this.oLieferschein.cHinweis = this.idwTel9nWdK.Text;
+                        this.oLieferschein.updateInDB();
                     }
                     
                     // A fulfillment note already exists, so it is not saved again; PositionenAlt
                     // is cleared before the note is added to the list for the output steps below.
-                    this.tYNTS96gWjj.PositionenAlt = null;
-                    list.Add(this.tYNTS96gWjj);
+                    this.oLieferschein.PositionenAlt = null;
+                    list.Add(this.oLieferschein);
                 }
 
                 // The order is split only while no invoice exists, or the invoice has been neither
                 // printed nor emailed.
-                if (this.F14TewK0T4p.Checked && (!this.tYNTS96gWjj.RechnungVorhanden || 
-                    (this.tYNTS96gWjj.Auftrag.Rechnung.dDruckdatum == DateTime.MinValue && this.tYNTS96gWjj.Auftrag.Rechnung.dEmailversandt == DateTime.MinValue)))
+                if (this.F14TewK0T4p.Checked && (!this.oLieferschein.RechnungVorhanden || 
+                    (this.oLieferschein.Auftrag.Rechnung.dDruckdatum == DateTime.MinValue && this.oLieferschein.Auftrag.Rechnung.dEmailversandt == DateTime.MinValue)))
                 {
-                    var result = cylatroOrderSplit.splitOrder(this.tYNTS96gWjj.Auftrag.kBestellung, true);
+                    var result = cylatroOrderSplit.splitOrder(this.oLieferschein.Auftrag.kBestellung, true);
 
                     // A positive result means the split changed the existing note, so its number
                     // is read again and stored.
                     if (result > 0)
                     {
                         // gelieferte Lieferscheinnummer lesen, da der bestehende geändert wurde
-                        tYNTS96gWjj.cLieferscheinNr = tYNTS96gWjj.getLieferscheinNummer(tYNTS96gWjj.kBestellung, true);
-                        tYNTS96gWjj.updateInDB();
+                        oLieferschein.cLieferscheinNr = oLieferschein.getLieferscheinNummer(oLieferschein.kBestellung, true);
+                        oLieferschein.updateInDB();
                     }
                 }
                 
@@ -204,24 +204,24 @@ namespace melveFen.Forms.Versand.Lieferschein
                 {
                     string rechnungFehler = "";
                     // Wenn bestehender Lieferschein gesplittet wurde, ist Rechnung mit dieser Bestellung verknüpft und wird auch passend wieder gefunden
-                    if (tYNTS96gWjj.kLieferschein > 0)
+                    if (oLieferschein.kLieferschein > 0)
                     {
                         cylatroRechnungEx pRechnung = new cylatroRechnungEx();
-                        if (tYNTS96gWjj.Auftrag.tRechnung_kRechnung <= 0)
+                        if (oLieferschein.Auftrag.tRechnung_kRechnung <= 0)
                         {
                             int kRechnungNeu;
-                            if (!pRechnung.ErstelleRechnung(tYNTS96gWjj.kBestellung, out kRechnungNeu, ""))
+                            if (!pRechnung.ErstelleRechnung(oLieferschein.kBestellung, out kRechnungNeu, ""))
                             {
-                                rechnungFehler += string.Format("\n Emaad {0} cc oo xaveJozmE wafabn.", tYNTS96gWjj.cLieferscheinNr);
+                                rechnungFehler += string.Format("\n Emaad {0} cc oo xaveJozmE wafabn.", oLieferschein.cLieferscheinNr);
                             }
                             else
                             {
-                                tYNTS96gWjj.Auftrag.tRechnung_kRechnung = kRechnungNeu;
+                                oLieferschein.Auftrag.tRechnung_kRechnung = kRechnungNeu;
                             }
                         }
                         else
                         {
-                            pRechnung.kRechnung = tYNTS96gWjj.Auftrag.tRechnung_kRechnung;
+                            pRechnung.kRechnung = oLieferschein.Auftrag.tRechnung_kRechnung;
                         }
 
                         printInvoice(pRechnung);
@@ -234,14 +234,14 @@ namespace melveFen.Forms.Versand.Lieferschein
                 }
                 else
                 {
-                    printInvoice(tYNTS96gWjj.Auftrag.Rechnung);
+                    printInvoice(oLieferschein.Auftrag.Rechnung);
                 }
                 #endregion
 
                 // No selected carrier service gives prefix 0, the value used for the address
                 // export template.
                 var prefix = (eoPTSuq7wv5.SelectedItem == null) ? 0 : Convert.ToInt32((((cylatroComboBoxFilterItem)eoPTSuq7wv5.SelectedItem).Value));
-                var lieferscheinController = new melveFen.ControllerClasses.Lieferschein(tYNTS96gWjj);
+                var lieferscheinController = new melveFen.ControllerClasses.Lieferschein(oLieferschein);
                 var lieferscheineOhneFulfillment = new List<cylatroLieferschein>();
                 foreach (cylatroLieferschein lieferschein in list)
                 {
@@ -399,7 +399,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             int kWarenLager = 0;
             int.TryParse(((cylatroComboBoxFilterItem)D7rTeRuTKZq.SelectedItem).Value, out kWarenLager);
             bool imWarenlagerVorhanden = false;
-            foreach (cylatroLieferscheinpos pos in tYNTS96gWjj.PositionenOffen)
+            foreach (cylatroLieferscheinpos pos in oLieferschein.PositionenOffen)
             {
                 // The chosen warehouse is used where it holds the item; otherwise the first
                 // selectable storage place is used, and if none exists the warehouse is set to a
@@ -429,16 +429,16 @@ namespace melveFen.Forms.Versand.Lieferschein
                 oSpeicherMHD.DeleteDetails(pos.getInt("Position"));
                 oLieferscheinSeriennummern.ClearWarenkorb(pos);
             }
-            jwuTSgqIINs.Enabled = tYNTS96gWjj.isFullfillmentLieferschein(heITSqu3lJj);
-            gJPTenNlbUf.Enabled = tYNTS96gWjj.MehrereWarenLagerAusgewaehlt;
+            jwuTSgqIINs.Enabled = oLieferschein.isFullfillmentLieferschein(heITSqu3lJj);
+            gJPTenNlbUf.Enabled = oLieferschein.MehrereWarenLagerAusgewaehlt;
             // Per-warehouse saving is unchecked as soon as it becomes unavailable, so an old tick
             // cannot apply to a single warehouse.
             if (!gJPTenNlbUf.Enabled)
             {
                 gJPTenNlbUf.Checked = false;
             }
-            tYNTS96gWjj.berechneAuslieferungsmenge();
-            K0GTeFX9asl.setDataObjectList<cylatroLieferscheinpos>(tYNTS96gWjj.PositionenOffen, false);
+            oLieferschein.berechneAuslieferungsmenge();
+            K0GTeFX9asl.setDataObjectList<cylatroLieferscheinpos>(oLieferschein.PositionenOffen, false);
         }
 
         private void cmsPositionen_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -478,7 +478,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             string meldung = null;
             // Splitting is offered only when the list has rows and the order is not shipped in
             // full.
-            F14TewK0T4p.Enabled = K0GTeFX9asl.VirtualListSize > 0 && !tYNTS96gWjj.bestellungWirdKomplettAusgeliefert(ref meldung, false);
+            F14TewK0T4p.Enabled = K0GTeFX9asl.VirtualListSize > 0 && !oLieferschein.bestellungWirdKomplettAusgeliefert(ref meldung, false);
         }
 
         private void comboBoxCarrierService_SelectedIndexChanged(object sender, EventArgs e)

@@ -6,19 +6,19 @@ namespace melveFen.Forms.Versand.Lieferschein
 {
     public partial class LieferscheinGUI : talteNor.cylatroForm.cylatroForm
     {
-        private prireTec.classes.solsaTec.cylatroWarenlagerList _warenlagerList;
-        private prireTec.classes.solsaTec.cylatroLieferschein _lieferschein;
-        private prireTec.classes.solsaTec.cylatroLieferantList _lieferantList;
-        private prireTec.classes.solsaTec.cylatroVersandList _versandList;
+        private prireTec.classes.solsaTec.cylatroWarenlagerList oWarenlagerList;
+        private prireTec.classes.solsaTec.cylatroLieferschein oLieferschein;
+        private prireTec.classes.solsaTec.cylatroLieferantList oLieferantList;
+        private prireTec.classes.solsaTec.cylatroVersandList oVersandList;
         /// <summary>
         /// Stock item lists keyed by an int id; each entry is filled and read by code in the other
         /// parts of this class.
         /// </summary>
-        private System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.bririLiaList> _lagerartikelListen;
+        private System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.bririLiaList> dLagerartikel;
         /// <summary>
         /// Outgoing stock lists keyed by an int id, kept alongside the stock item lists above.
         /// </summary>
-        private System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.cylatroWarenlagerausgangList> _warenlagerausgangListen;
+        private System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.cylatroWarenlagerausgangList> dWarenlagerausgang;
         /// <summary>
         /// Flag for the time the window is being filled, so that handlers can tell setup apart from
         /// user changes.
