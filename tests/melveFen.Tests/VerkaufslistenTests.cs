@@ -22,6 +22,7 @@ using privaNix;
 using prireTec.classes.solsaTec;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models;
 using prireTec.BusinessLayer.Verkaufsverwaltung.Auftragsliste;
+using melveFen.WawiKern;
 
 namespace melveFen.Tests
 {
@@ -253,6 +254,81 @@ namespace melveFen.Tests
             finally
             {
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        /// <summary>
+        /// Answers the global options (tOptions) with <paramref name="rappenrundung"/> for the rounding that the settings save
+        /// as RappenrundungAktivieren, and gives back the factory it replaces.
+        /// </summary>
+        private static Func<string, CYLATRO.Database.IDatabaseConnection> Optionen(string rappenrundung)
+        {
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            var optionen = Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            optionen.ExecuteScalar<string>(Arg.Is<string>(sql => sql.StartsWith("SELECT cValue FROM tOptions")),
+                Arg.Is<object>(p => "RappenrundungAktivieren".Equals(p.GetType().GetProperty("cKey").GetValue(p))), Arg.Any<int?>()).Returns(rappenrundung);
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            prireTec.DB.DatabaseConnectionFactory = _ => optionen;
+            return factory;
+        }
+
+        [Test]
+        public void Auftragsliste_ListsTheFiltersOrders_RoundedAsTheSettingsSaveIt_WithTheirCountriesNames()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cISO, cName, cDeutsch FROM dbo.tLand") && Equals(parameters["@cISO"], "DE") ? FakeConnection.Row("cISO", "DE", "cName", "Deutschland", "cDeutsch", "Deutschland")
+                : sql.StartsWith("SELECT tAuftrag.kAuftrag") ? FakeConnection.Row("kAuftrag", 6, "cAuftragsNr", "AU-6", "fWertNetto", 10.024m, "fWertBrutto", 11.93m, "nRechnungStatus", 2,
+                    "RacISO", "DE", "RacLand", "Germany", "LacISO", "XX", "LacLand", "Atlantis", "cKundenNr", "K-1", "cHinweis", "Fragile")
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            var factory = Optionen("1");
+            try
+            {
+                var auftraege = new AuftragslisteDataSource();
+                auftraege.Resume();
+                auftraege.Filter.Firma = 2;
+                auftraege.Filter.VorgangSuche = new prireTec.BusinessLayer.SearchParameter("AU-6");
+
+                var auftrag = auftraege.GetData().Single();
+                var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT tAuftrag.kAuftrag"));
+
+                Assert.That(new object[] { auftrag.Auftragsnummer, auftrag.AuftragswertBrutto, auftrag.RechnungStatus, auftrag.Sonstiges },
+                    Is.EqualTo(new object[] { "AU-6", 11.95m, RechnungStatus.Erstellt, "Fragile" }));
+                Assert.That(new[] { auftrag.RechnungsadresseLand, auftrag.LieferadresseLand }, Is.EqualTo(new[] { "Deutschland", "Atlantis" }));
+                Assert.That(abfrage.Key, Does.Contain("tAuftrag.nType = 1").And.Contain("tAuftrag.kFirma = @p0").And.Contain("tAuftrag.cAuftragsNr LIKE @p1 OR tAuftrag.cExterneAuftragsnummer LIKE @p1"));
+                Assert.That(new[] { abfrage.Value["@p0"], abfrage.Value["@p1"] }, Is.EqualTo(new object[] { 2, "%AU-6%" }));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                prireTec.DB.DatabaseConnectionFactory = factory;
+            }
+        }
+
+        [Test]
+        public void Rechnungsliste_SearchesOnlyTheChosenFields_AndPositionsThroughTheirInvoice()
+        {
+            var fake = new FakeConnection((sql, parameters) => null);
+            prireTec.DB.Verbindung = () => fake;
+            var factory = Optionen("0");
+            try
+            {
+                var rechnungen = new melveFen.Forms.Verkaufsverwaltung.Rechnungsliste.Models.RechnungslisteDataSource();
+                rechnungen.Resume();
+                rechnungen.Filter.KundeSuche = new prireTec.BusinessLayer.SearchParameter("K-1", true, new[] { new prireTec.BusinessLayer.Suchfeld("Kundennummer", "tKunde.cKundenNr") });
+                rechnungen.Filter.PositionSuche = new prireTec.BusinessLayer.SearchParameter("Schraube");
+
+                Assert.That(rechnungen.GetData(), Is.Empty);
+                var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT tRechnung.kRechnung"));
+
+                Assert.That(abfrage.Key, Does.Contain("WHERE (tKunde.cKundenNr LIKE @p0) AND EXISTS (SELECT 1 FROM Rechnung.tRechnungPosition WHERE tRechnungPosition.kRechnung = tRechnung.kRechnung AND (cArtNr LIKE @p1 OR cName LIKE @p1))"));
+                Assert.That(new[] { abfrage.Value["@p0"], abfrage.Value["@p1"] }, Is.EqualTo(new object[] { "K-1", "%Schraube%" }));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                prireTec.DB.DatabaseConnectionFactory = factory;
             }
         }
 

@@ -99,6 +99,12 @@ namespace prireTec.classes
         /// </summary>
         public static bool UseEazyauctionDomainEbay => IstAn("UseEazyauctionDomainEbay");
 
+        /// <summary>
+        /// Wahr, wenn die Beträge der Verkaufslisten auf 0,05 gerundet werden: die Einstellung, die die globalen
+        /// Einstellungen als RappenrundungAktivieren speichern (<see cref="Models.GlobaleEinstellungen.WawiOptions"/>).
+        /// </summary>
+        public static bool Rappenrundung => IstAn("RappenrundungAktivieren");
+
         /// <summary>Wie viele Sekunden ein Marktplatz-Call auf die Antwort wartet (cKey = 'AmazonAbgleichTimeoutClient', sonst 100).</summary>
         public static int AmazonAbgleichTimeoutClient => Sekunden("AmazonAbgleichTimeoutClient", 100);
 

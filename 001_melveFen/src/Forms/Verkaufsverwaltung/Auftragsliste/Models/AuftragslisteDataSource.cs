@@ -2,7 +2,6 @@ using prireTec.BusinessLayer.Verkaufsverwaltung.Auftragsliste;
 using prireTec.classes;
 using prireTec.DbaLayer.Verkaufsverwaltung.Repository;
 using CYLATRO.Infrastructure.Ioc;
-using CYLATRO.Data.Contracts.Data;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
 using System;
 using System.Linq;
