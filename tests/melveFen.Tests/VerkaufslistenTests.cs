@@ -278,7 +278,8 @@ namespace melveFen.Tests
             var fake = new FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT cISO, cName, cDeutsch FROM dbo.tLand") && Equals(parameters["@cISO"], "DE") ? FakeConnection.Row("cISO", "DE", "cName", "Deutschland", "cDeutsch", "Deutschland")
                 : sql.StartsWith("SELECT tAuftrag.kAuftrag") ? FakeConnection.Row("kAuftrag", 6, "cAuftragsNr", "AU-6", "fWertNetto", 10.024m, "fWertBrutto", 11.93m, "nRechnungStatus", 2,
-                    "RacISO", "DE", "RacLand", "Germany", "LacISO", "XX", "LacLand", "Atlantis", "cKundenNr", "K-1", "cHinweis", "Fragile")
+                    "RacISO", "DE", "RacLand", "Germany", "LacISO", "XX", "LacLand", "Atlantis", "cKundenNr", "K-1", "cHinweis", "Fragile",
+                    "RacFirma", "Muster GmbH", "RacUstId", "DE123", "RacAnrede", "Frau", "RacVorname", "Eva", "RacName", "Muster", "RacStrasse", "Weg 1", "RacAdressZusatz", "Hinterhaus")
                 : null);
             WawiKernStartup.Run(0, false);
             prireTec.DB.Verbindung = () => fake;
@@ -296,6 +297,9 @@ namespace melveFen.Tests
                 Assert.That(new object[] { auftrag.Auftragsnummer, auftrag.AuftragswertBrutto, auftrag.RechnungStatus, auftrag.Sonstiges },
                     Is.EqualTo(new object[] { "AU-6", 11.95m, RechnungStatus.Erstellt, "Fragile" }));
                 Assert.That(new[] { auftrag.RechnungsadresseLand, auftrag.LieferadresseLand }, Is.EqualTo(new[] { "Deutschland", "Atlantis" }));
+                // As the window's "copy billing address" action copies it.
+                Assert.That(new melveFen.Forms.Verkaufsverwaltung.VorgangAdresse(auftrag, CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects.AdressTyp.Rechnungsadresse).BuildAdresseString(),
+                    Does.StartWith(string.Join(Environment.NewLine, "Muster GmbH (DE123)", "Frau Eva Muster", "Weg 1", "Hinterhaus")));
                 Assert.That(abfrage.Key, Does.Contain("tAuftrag.nType = 1").And.Contain("tAuftrag.kFirma = @p0").And.Contain("tAuftrag.cAuftragsNr LIKE @p1 OR tAuftrag.cExterneAuftragsnummer LIKE @p1"));
                 Assert.That(new[] { abfrage.Value["@p0"], abfrage.Value["@p1"] }, Is.EqualTo(new object[] { 2, "%AU-6%" }));
             }

@@ -4,7 +4,8 @@ namespace prireTec.BusinessLayer.Verkaufsverwaltung
 {
     /// <summary>
     /// Was Auftrag, Rechnung und Rechnungskorrektur in den Listen der Verkaufsverwaltung gemeinsam haben: Kunde, Firma,
-    /// Währung, Plattform, Anmerkungen und die Rechnungs- und Lieferadresse (die Länder als Name und ISO-Code).
+    /// Währung, Plattform, Anmerkungen und die Rechnungs- und Lieferadresse (die Länder als Name und ISO-Code; Zusatz ist der
+    /// Firmenzusatz, AdressZusatz der der Straße).
     /// </summary>
     public abstract class VerkaufsvorgangBase : BusinessBase<int>
     {
@@ -28,6 +29,14 @@ namespace prireTec.BusinessLayer.Verkaufsverwaltung
 
         public string RechnungsadresseFirma { get; set; }
 
+        public string RechnungsadresseAnrede { get; set; }
+
+        public string RechnungsadresseTitel { get; set; }
+
+        public string RechnungsadresseAdressZusatz { get; set; }
+
+        public string RechnungsadresseUstId { get; set; }
+
         public string RechnungsadresseVorname { get; set; }
 
         public string RechnungsadresseNachname { get; set; }
@@ -47,6 +56,14 @@ namespace prireTec.BusinessLayer.Verkaufsverwaltung
         public string RechnungsadresseLandIso { get; set; }
 
         public string LieferadresseFirma { get; set; }
+
+        public string LieferadresseAnrede { get; set; }
+
+        public string LieferadresseTitel { get; set; }
+
+        public string LieferadresseAdressZusatz { get; set; }
+
+        public string LieferadresseUstId { get; set; }
 
         public string LieferadresseVorname { get; set; }
 

@@ -11,9 +11,10 @@ namespace melveFen.Forms.Verkaufsverwaltung.Models
     /// <summary>
     /// The columns that the order, invoice and invoice correction rows share: customer, company, currency, notes and
     /// both addresses, whose countries are shown by the name the country service gives their ISO codes, else by the
-    /// name the document keeps.
+    /// name the document keeps; both addresses copy to the clipboard as the window's "copy address" actions ask.
     /// </summary>
-    public abstract class VerkaufsvorgangViewModel<TVorgang> : ViewModelBase<TVorgang>, ILieferadresse, IRechnungsadresse, IVerkaufsvorgang
+    public abstract class VerkaufsvorgangViewModel<TVorgang> : ViewModelBase<TVorgang>, ILieferadresse, IRechnungsadresse, IVerkaufsvorgang,
+        ICopyClipboardAdressen
         where TVorgang : VerkaufsvorgangBase
     {
         protected VerkaufsvorgangViewModel(TVorgang vorgang, ICountryService countryService)
@@ -118,5 +119,21 @@ namespace melveFen.Forms.Verkaufsverwaltung.Models
 
         [ListViewColumn("Lieferadresse Land", Visibility = ListViewColumnVisibility.Hidden)]
         public string LieferadresseLand { get; }
+
+        public string RechnungsadresseAnrede => Vorgang.RechnungsadresseAnrede;
+
+        public string RechnungsadresseTitel => Vorgang.RechnungsadresseTitel;
+
+        public string RechnungsadresseAdressZusatz => Vorgang.RechnungsadresseAdressZusatz;
+
+        public string RechnungsadresseUstId => Vorgang.RechnungsadresseUstId;
+
+        public string LieferadresseAnrede => Vorgang.LieferadresseAnrede;
+
+        public string LieferadresseTitel => Vorgang.LieferadresseTitel;
+
+        public string LieferadresseAdressZusatz => Vorgang.LieferadresseAdressZusatz;
+
+        public string LieferadresseUstId => Vorgang.LieferadresseUstId;
     }
 }

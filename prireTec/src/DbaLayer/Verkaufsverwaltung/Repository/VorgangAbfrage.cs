@@ -62,7 +62,7 @@ namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
 
         /// <summary>Die Spalten einer Adresse des Vorgangs (Tabelle <paramref name="adresse"/>), benannt mit <paramref name="praefix"/>.</summary>
         public static string AdressSpalten(string adresse, string praefix) =>
-            string.Join(", ", new[] { "cFirma", "cVorname", "cName", "cStrasse", "cAdressZusatz", "cPLZ", "cOrt", "cBundesland", "cLand", "cISO" }
+            string.Join(", ", new[] { "cFirma", "cZusatz", "cAnrede", "cTitel", "cVorname", "cName", "cStrasse", "cAdressZusatz", "cPLZ", "cOrt", "cBundesland", "cLand", "cISO", "cUstId" }
                 .Select(spalte => adresse + "." + spalte + " AS " + praefix + spalte));
 
         /// <summary>Setzt die Adressen und was alle Vorgänge gemeinsam haben aus einer Zeile der Abfrage.</summary>
@@ -78,7 +78,11 @@ namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
             vorgang.RechnungsadresseVorname = Text(row, "RacVorname");
             vorgang.RechnungsadresseNachname = Text(row, "RacName");
             vorgang.RechnungsadresseStrasse = Text(row, "RacStrasse");
-            vorgang.RechnungsadresseZusatz = Text(row, "RacAdressZusatz");
+            vorgang.RechnungsadresseZusatz = Text(row, "RacZusatz");
+            vorgang.RechnungsadresseAnrede = Text(row, "RacAnrede");
+            vorgang.RechnungsadresseTitel = Text(row, "RacTitel");
+            vorgang.RechnungsadresseAdressZusatz = Text(row, "RacAdressZusatz");
+            vorgang.RechnungsadresseUstId = Text(row, "RacUstId");
             vorgang.RechnungsadressePlz = Text(row, "RacPLZ");
             vorgang.RechnungsadresseOrt = Text(row, "RacOrt");
             vorgang.RechnungsadresseBundesland = Text(row, "RacBundesland");
@@ -88,7 +92,11 @@ namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
             vorgang.LieferadresseVorname = Text(row, "LacVorname");
             vorgang.LieferadresseNachname = Text(row, "LacName");
             vorgang.LieferadresseStrasse = Text(row, "LacStrasse");
-            vorgang.LieferadresseZusatz = Text(row, "LacAdressZusatz");
+            vorgang.LieferadresseZusatz = Text(row, "LacZusatz");
+            vorgang.LieferadresseAnrede = Text(row, "LacAnrede");
+            vorgang.LieferadresseTitel = Text(row, "LacTitel");
+            vorgang.LieferadresseAdressZusatz = Text(row, "LacAdressZusatz");
+            vorgang.LieferadresseUstId = Text(row, "LacUstId");
             vorgang.LieferadressePlz = Text(row, "LacPLZ");
             vorgang.LieferadresseOrt = Text(row, "LacOrt");
             vorgang.LieferadresseBundesland = Text(row, "LacBundesland");
