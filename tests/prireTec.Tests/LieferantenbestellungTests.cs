@@ -19,7 +19,7 @@ namespace prireTec.Tests
             cylatroLieferantenbestellung.StatusGeaendert += oMelden;
             try
             {
-                var oBestellung = new cylatroLieferantenbestellung { nStatus = cylatroLieferantenbestellung.Status.TeilweiseGeliefert };
+                var oBestellung = new cylatroLieferantenbestellung { nStatus = cylatroLieferantenbestellung.Status.Teilgeliefert };
                 oBestellung.SetStatus(cylatroLieferantenbestellung.Status.Offen);
                 oBestellung.SetStatus(cylatroLieferantenbestellung.Status.KomplettGeliefert);
                 oBestellung.DispatchStatusChange();
@@ -30,7 +30,7 @@ namespace prireTec.Tests
                 oUnveraendert.DispatchStatusChange();
 
                 Assert.That(oBestellung.nStatus, Is.EqualTo(cylatroLieferantenbestellung.Status.KomplettGeliefert));
-                Assert.That(lGemeldet, Is.EqualTo(new[] { cylatroLieferantenbestellung.Status.TeilweiseGeliefert }));
+                Assert.That(lGemeldet, Is.EqualTo(new[] { cylatroLieferantenbestellung.Status.Teilgeliefert }));
             }
             finally
             {

@@ -80,7 +80,7 @@ namespace melveFen.Forms.Beschaffung
 
             // For partly or fully delivered and cancelled orders the warehouse option is turned
             // off; the block below can still check it again when the order has a warehouse.
-            if (lieferantenBestellung.nStatus is cylatroLieferantenbestellung.Status.TeilweiseGeliefert or
+            if (lieferantenBestellung.nStatus is cylatroLieferantenbestellung.Status.Teilgeliefert or
                                                  cylatroLieferantenbestellung.Status.KomplettGeliefert   or
                                                  cylatroLieferantenbestellung.Status.Storniert)
             {

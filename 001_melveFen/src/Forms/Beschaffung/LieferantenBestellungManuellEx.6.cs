@@ -571,7 +571,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
         // Sent, partly delivered and status 650 run the status update procedure so the stored
         // state matches the saved positions.
         if (oLieferantenBestellung.nStatus == galviVia.Status.BESTELLUNG_STATUS_ABGESCHICKT ||
-            oLieferantenBestellung.nStatus == galviVia.Status.TeilweiseGeliefert ||
+            oLieferantenBestellung.nStatus == galviVia.Status.Teilgeliefert ||
             (int)oLieferantenBestellung.nStatus == 650)
         {
             Lieferantenbestellung_spLieferantenBestellungStatusUpdate(oLieferantenBestellung.kLieferantenBestellung, 0, 0, null);

@@ -67,7 +67,7 @@ namespace prireTec.classes.solsaTec
             { Status.Storniert, "Storniert" },
             { Status.Streichung, "Streichung" },
             { Status.TeillieferungBeantwortet, "Teillieferung Beantwortet" },
-            { Status.TeilweiseGeliefert, "Teilweise Geliefert" },
+            { Status.Teilgeliefert, "Teilweise Geliefert" },
             { Status.WaitForAuthorisation, "Wait For Authorisation" },
             { Status.Wartend, "Wartend" },
             { Status.alle, "Alle" },
@@ -217,7 +217,7 @@ namespace prireTec.classes.solsaTec
         {
             { Status.Offen, System.Drawing.Color.Transparent },
             { Status.teilgeliefert, System.Drawing.Color.LightYellow },
-            { Status.TeilweiseGeliefert, System.Drawing.Color.LightYellow },
+            { Status.Teilgeliefert, System.Drawing.Color.LightYellow },
             { Status.Abgeschlossen, System.Drawing.Color.LightGreen },
             { Status.KomplettGeliefert, System.Drawing.Color.LightGreen },
             { Status.komplettGeliefert, System.Drawing.Color.LightGreen },

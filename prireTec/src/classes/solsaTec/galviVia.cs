@@ -10,7 +10,8 @@ namespace prireTec.classes.solsaTec
     {
         /// <summary>
         /// Die Stände einer Lieferantenbestellung (nStatus). Die Zahlen von KomplettGeliefert (600, so prüft die
-        /// Eingangsrechnung) und Abgeschlossen (650, so prüft der Wareneingang) gibt der Code; die übrigen nennt kein Code.
+        /// Eingangsrechnung), Abgeschlossen (650, so prüft der Wareneingang) und Teilgeliefert (30, der Parameter, mit dem der Wareneingang
+        /// die offenen Bestellungen liest) gibt der Code; die übrigen nennt kein Code.
         /// </summary>
         public enum Status
         {
@@ -44,7 +45,7 @@ namespace prireTec.classes.solsaTec
             Storniert = 27,
             Streichung = 28,
             TeillieferungBeantwortet = 29,
-            TeilweiseGeliefert = 30,
+            Teilgeliefert = 30,
             WaitForAuthorisation = 31,
             Wartend = 32,
             alle = 33,
