@@ -256,5 +256,22 @@ namespace QuadeDor.Tests
             Assert.That(result, Is.EqualTo(0));
             Assert.That(fake.Sent("EXEC dbo.spVersandBoxenWarenlagerPruefen").Single()["@kBestellung"], Is.EqualTo(4711));
         }
+
+        [Test]
+        public void CYLATRO_VersanddatenHermesNeu_ImportsTheHermesTemplate_WithItsFields_AndTheZonesOfItsCashOnDeliveryField()
+        {
+            answer = (sql, parameters) => sql.StartsWith("INSERT INTO dbo.tAdressExportVorlage (")
+                ? drariLin.Tests.FakeConnection.Row("kAdressExportVorlage", 42)
+                : null;
+
+            int result = new CQuadeDor().CYLATRO_VersanddatenHermesNeu("srv", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(fake.Inserted("dbo.tAdressExportVorlage", "cName"), Is.EqualTo("Hermes national"));
+            Assert.That(fake.Sent("INSERT INTO dbo.tAdressExportFelder (").Select(f => f["@p0"]), Is.EqualTo(Enumerable.Repeat<object>(42, 15)));
+            Assert.That(fake.Inserted("dbo.tAdressExportFelder", "cName"), Is.EqualTo("Zusatzinformation"));
+            Assert.That(fake.Sent("INSERT INTO dbo.tAdressExportFelderErweitert (").Select(e => e["@p0"]), Is.EqualTo(new object[] { 42, 42 }));
+            Assert.That(fake.Inserted("dbo.tAdressExportFelderErweitert", "cZone"), Is.EqualTo("Ausland"));
+        }
     }
 }

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using System.Data.SqlClient;
+using System.Data.Common;
 using prireTec;
 
 namespace melveFen.Classes
@@ -30,10 +30,10 @@ namespace melveFen.Classes
             if (oVorlage == null || oVorlage.Name.LocalName != "tAdressExportVorlage")
                 throw new FormatException("Das XML enthält keine tAdressExportVorlage.");
 
-            using (SqlConnection oConnection = DB.ConnectionFactory())
+            using (DbConnection oConnection = DB.Verbindung())
             {
                 oConnection.Open();
-                using (SqlTransaction oTransaction = oConnection.BeginTransaction())
+                using (DbTransaction oTransaction = oConnection.BeginTransaction())
                 {
                     int kAdressExportVorlage = Einfuegen(oConnection, oTransaction, "tAdressExportVorlage", oVorlage,
                                                          "OUTPUT INSERTED.kAdressExportVorlage");
@@ -89,7 +89,7 @@ namespace melveFen.Classes
         public static void Export(int kAdressExportVorlage)
         {
             XElement oVorlage;
-            using (SqlConnection oConnection = DB.ConnectionFactory())
+            using (DbConnection oConnection = DB.Verbindung())
             {
                 oConnection.Open();
                 oVorlage = Zeilen(oConnection, "SELECT * FROM dbo.tAdressExportVorlage WHERE kAdressExportVorlage = @kAdressExportVorlage",
@@ -116,15 +116,15 @@ namespace melveFen.Classes
             }
         }
 
-        private static IEnumerable<XElement> Zeilen(SqlConnection oConnection, string cSQL, string cElement, int kAdressExportVorlage, string nFeldNr)
+        private static IEnumerable<XElement> Zeilen(DbConnection oConnection, string cSQL, string cElement, int kAdressExportVorlage, string nFeldNr)
         {
             var lZeilen = new List<XElement>();
-            using (var oCommand = new SqlCommand(cSQL, oConnection))
+            using (DbCommand oCommand = Befehl(oConnection, null, cSQL))
             {
-                oCommand.Parameters.AddWithValue("@kAdressExportVorlage", kAdressExportVorlage);
+                Parameter(oCommand, "@kAdressExportVorlage", kAdressExportVorlage);
                 if (nFeldNr != null)
-                    oCommand.Parameters.AddWithValue("@nFeldNr", int.Parse(nFeldNr));
-                using (SqlDataReader oReader = oCommand.ExecuteReader())
+                    Parameter(oCommand, "@nFeldNr", int.Parse(nFeldNr));
+                using (DbDataReader oReader = oCommand.ExecuteReader())
                 {
                     while (oReader.Read())
                     {
@@ -149,7 +149,7 @@ namespace melveFen.Classes
             return oListe == null ? Enumerable.Empty<XElement>() : oListe.Elements(cEintrag);
         }
 
-        private static int Einfuegen(SqlConnection oConnection, SqlTransaction oTransaction, string cTabelle, XElement oZeile,
+        private static int Einfuegen(DbConnection oConnection, DbTransaction oTransaction, string cTabelle, XElement oZeile,
                                      string cOutput, Dictionary<string, object> oZusatz = null)
         {
             var oWerte = new List<KeyValuePair<string, object>>();
@@ -165,10 +165,10 @@ namespace melveFen.Classes
 
             string cSQL = "INSERT INTO dbo." + cTabelle + " (" + string.Join(", ", oWerte.Select(w => "[" + w.Key + "]")) + ") "
                           + (cOutput ?? "") + " VALUES (" + string.Join(", ", oWerte.Select((w, i) => "@p" + i)) + ")";
-            using (var oCommand = new SqlCommand(cSQL, oConnection, oTransaction))
+            using (DbCommand oCommand = Befehl(oConnection, oTransaction, cSQL))
             {
                 for (int i = 0; i < oWerte.Count; i++)
-                    oCommand.Parameters.AddWithValue("@p" + i, oWerte[i].Value);
+                    Parameter(oCommand, "@p" + i, oWerte[i].Value);
                 if (cOutput == null)
                 {
                     oCommand.ExecuteNonQuery();
@@ -176,6 +176,22 @@ namespace melveFen.Classes
                 }
                 return Convert.ToInt32(oCommand.ExecuteScalar());
             }
+        }
+
+        private static DbCommand Befehl(DbConnection oConnection, DbTransaction oTransaction, string cSQL)
+        {
+            DbCommand oCommand = oConnection.CreateCommand();
+            oCommand.CommandText = cSQL;
+            oCommand.Transaction = oTransaction;
+            return oCommand;
+        }
+
+        private static void Parameter(DbCommand oCommand, string cName, object oWert)
+        {
+            DbParameter oParameter = oCommand.CreateParameter();
+            oParameter.ParameterName = cName;
+            oParameter.Value = oWert;
+            oCommand.Parameters.Add(oParameter);
         }
     }
 }
