@@ -276,6 +276,72 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void WareneingangArtikel_TakesQuantityBatchAndSerialNumbersIntoThePreview_OnlyOnceEverySerialNumberIsFilled()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new RetourenEinstellungenTests.Meldungen(meldungen) });
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
+                    return FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.WARENEINGANG);
+                if (sql.StartsWith("SELECT * FROM tWarenLager"))
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Lager1");
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nCharge", 1, "nMHD", 0, "cLagerArtikel", "Y");
+                if (sql.Contains("FROM vStandardArtikel AS tArtikel") && sql.Contains("tartikel.kArtikel = @kArtikel"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cArtikelbezeichnung", "Schraube", "nIstTeilmengenArtikel", 0, "nMenge", 1.0, "kWarenlager", 2,
+                        "kLieferantenBestellungPos", 0, "kGutschriftPos", 0, "cCharge", "", "dMHD", "", "cKommentar", "", "dLieferdatum", "01.12.2026", "nNichtUebernommen", -1, "kGebinde", 0);
+                if (sql.Contains("FROM dbo.vLagerbestandEx WHERE kArtikel = @kArtikel") && Equals(p["@kArtikel"], 5))
+                    return FakeConnection.Row("fLagerbestand", 7m, "fReserviert", 3m, "fVerfuegbar", 4m);
+                return null;
+            });
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            string info = null;
+            var ergebnisNachErstemOk = DialogResult.Abort;
+            prireTec.cylatroObject position = null;
+            RetourenEinstellungenTests.WhenShown<melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.Wareneingang>(form =>
+            {
+                RetourenEinstellungenTests.WhenShown<melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.WareneingangEditPosition>(edit =>
+                {
+                    info = edit.Controls.Find("lblInfo", true).Single().Text;
+                    ((NumericUpDown)edit.Controls.Find("tbMenge", true).Single()).Value = 2;
+                    edit.Controls.Find("tbCharge", true).Single().Text = "L-7";
+                    var seriennummern = (DataGridView)edit.Controls.Find("lvSeriennummern", true).Single();
+                    seriennummern.Rows[0].Cells[0].Value = "SN-1";
+                    var ok = ((privaNix.cylatroDialogFooter)edit.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.Ok);
+                    ok.PerformClick();
+                    ergebnisNachErstemOk = edit.DialogResult;
+                    seriennummern.Rows[1].Cells[0].Value = "SN-2";
+                    ok.PerformClick();
+                });
+                var auswahl = (talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvAuswahl", true).Single();
+                auswahl.SelectedIndices.Add(0);
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(auswahl, new object[] { EventArgs.Empty });
+                position = ((talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvWareneingangVorschau", true).Single()).GetObjectAt(0);
+            });
+
+            int result;
+            try
+            {
+                result = new CQuadeDor().CYLATRO_WareneingangArtikel("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 5);
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new RetourenEinstellungenTests.Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(info, Does.Contain(" 7").And.Contain(" 3").And.Contain(" 4"));
+            Assert.That(ergebnisNachErstemOk, Is.EqualTo(DialogResult.None));
+            NSubstitute.SubstituteExtensions.Received(meldungen, 1).ShowMessage(melveFen.Forms.WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.WareneingangEditPosition_cylatroDialogFooter1_ClickedOK_Bitte_prüfen_Sie_ob_alle_Seriennummern_gefüllt_sind_,
+                NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton>(), NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>());
+            Assert.That(new object[] { position.GetDoubleOrDefault("nMenge"), position.GetStringOrDefault("cCharge", null) }, Is.EqualTo(new object[] { 2.0, "L-7" }));
+            Assert.That(((prireTec.cylatroObjectList<prireTec.cylatroObject>)position.Tag).Select(s => s.GetStringOrDefault("cSeriennummer", null)), Is.EqualTo(new[] { "SN-1", "SN-2" }));
+        }
+
+        [Test]
         public void WarenLagerPlatzSelect_ReturnsTheLocationChosenInTheWarehouse()
         {
             Database((sql, p) =>

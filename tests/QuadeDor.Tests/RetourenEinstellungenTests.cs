@@ -16,7 +16,7 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class RetourenEinstellungenTests
     {
-        private static void WhenShown<TForm>(Action<TForm> action) where TForm : Form
+        internal static void WhenShown<TForm>(Action<TForm> action) where TForm : Form
         {
             bool done = false;
             EventHandler idle = null;
@@ -303,7 +303,7 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("UPDATE tRMRetourePos"), Is.Empty);
         }
 
-        private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
+        internal sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
         {
             private readonly CYLATRO.Wawi.Contracts.Windows.IMessageWindowService _meldungen;
 
