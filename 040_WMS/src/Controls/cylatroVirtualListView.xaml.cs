@@ -201,7 +201,30 @@ namespace WMS.Controls
             set => GridView.MultiThreading = value;
         }
 
-        public ViewBase View => new ListView().View;
+        /// <summary>
+        /// Columns given the ListView way (a <see cref="System.Windows.Controls.GridView"/>, as the return dialogs' XAML
+        /// gives them): each becomes a column of the grid, a bound one a text column, one with a cell template a template column.
+        /// </summary>
+        public ViewBase View
+        {
+            get => _oView;
+            set
+            {
+                _oView = value;
+                foreach (GridViewColumn oSpalte in ((System.Windows.Controls.GridView)value).Columns)
+                {
+                    DataGridColumn oColumn = oSpalte.DisplayMemberBinding != null
+                        ? new DataGridTextColumn { Binding = oSpalte.DisplayMemberBinding }
+                        : (DataGridColumn)new DataGridTemplateColumn { CellTemplate = oSpalte.CellTemplate };
+                    oColumn.Header = oSpalte.Header;
+                    if (!double.IsNaN(oSpalte.Width))
+                        oColumn.Width = oSpalte.Width;
+                    GridView.Columns.Add(oColumn);
+                }
+            }
+        }
+
+        private ViewBase _oView;
 
         public ObservableCollection<DataGridColumn> Columns
         {

@@ -34,7 +34,7 @@ namespace WMS.Views.WA
 					.ThenBy(o => o.bNichtsGepackt)
 					.ThenBy(o => o.lBestellungsPackProduktionItems.Count == 0 ? 1 : 0)
 					.ThenBy(o => o.cArtNr)
-					.ThenBy(o => o.cBarcode)
+					.ThenBy(o => o.cArtEAN)
 					.ThenBy(o => o.cName);
 			}
 			else
@@ -44,7 +44,7 @@ namespace WMS.Views.WA
 					.ThenBy(o => o.fAnzahlGepackt == 0 ? o.nSortOhneAnzahlGepackt : 0)
 					.ThenBy(o => o.lBestellungsPackProduktionItems.Count == 0)
 					.ThenBy(o => o.cArtNr)
-					.ThenBy(o => o.cBarcode)
+					.ThenBy(o => o.cArtEAN)
 					.ThenBy(o => o.cName);
 			}
 		}
