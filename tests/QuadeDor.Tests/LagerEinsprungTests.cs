@@ -342,6 +342,40 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Wareneingangsarchiv_FindsTheReceiptsOfTheSupplierEntered_AndSetsTheSelectedOnesPriceToTheArticlesAveragePrice()
+        {
+            Database((sql, p) =>
+            {
+                if (!sql.StartsWith("SELECT tWarenLagerEingang.kWarenLagerEingang"))
+                    return null;
+                var table = FakeConnection.Row("kWarenLagerEingang", 12, "kArtikel", 5, "fAnzahl", 3.0, "cArtNr", "A-5", "cFirma", "Müller", "cWarenLager", "Lager1", "dErstellt", new DateTime(2026, 12, 1));
+                if ((string)p["@cLieferant"] == "")
+                    table.Rows.Add(11, 6, 2.0, "A-6", "Schmidt", "Lager1", new DateTime(2026, 11, 30));
+                return table;
+            });
+            var zeilen = new List<string[]>();
+            int result = 1;
+
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_Wareneingangsarchiv("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                dialog =>
+                {
+                    var liste = Alle<DataGridView>(dialog).Single();
+                    Func<string[]> artikel = () => liste.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[3].Value).ToArray();
+                    zeilen.Add(artikel());
+                    dialog.Controls.Find("tbLieferant", true).Single().Text = "Mül";
+                    zeilen.Add(artikel());
+                    liste.Rows[0].Selected = true;
+                    liste.ContextMenuStrip.Items[3].PerformClick();
+                });
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge, Is.EqualTo(new[] { "WareneingangsarchivForm" }));
+            Assert.That(zeilen, Is.EqualTo(new[] { new[] { "A-5", "A-6" }, new[] { "A-5" } }));
+            Assert.That(fake.Sent("SELECT tWarenLagerEingang.kWarenLagerEingang").Last()["@cLieferant"], Is.EqualTo("Mül"));
+            Assert.That(fake.Sent("UPDATE dbo.tWarenLagerEingang SET fEKEinzel = tArtikel.fEKNetto").Single()["@kWarenLagerEingang"], Is.EqualTo(12));
+        }
+
+        [Test]
         public void WarenLagerPlatzSelect_ReturnsTheLocationChosenInTheWarehouse()
         {
             Database((sql, p) =>

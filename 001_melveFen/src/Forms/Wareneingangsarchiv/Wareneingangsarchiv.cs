@@ -1,6 +1,3 @@
-// Stand-in: the goods receipt archive; the first commit does not hold this screen.
-using System.Windows.Forms;
-
 namespace melveFen.Forms.Wareneingangsarchiv
 {
     /// <summary>
@@ -13,7 +10,7 @@ namespace melveFen.Forms.Wareneingangsarchiv
         /// </summary>
         public static void Run()
         {
-            using var frm = new Form { Text = nameof(Wareneingangsarchiv) };
+            using var frm = new WareneingangsarchivForm();
             frm.ShowDialog();
         }
     }
