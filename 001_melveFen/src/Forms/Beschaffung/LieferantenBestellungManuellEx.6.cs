@@ -503,9 +503,9 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
                 AusgabeController.Instance.Execute(ausgabeElement, ausgabeEinstellungen);
                 // Sending raises the status to "sent" unless the order is already further along,
                 // and the change is saved right away.
-                if (oLieferantenBestellung.nStatus <= galviVia.Status.BESTELLUNG_STATUS_ABGESCHICKT)
+                if (oLieferantenBestellung.nStatus <= galviVia.Status.InBearbeitung)
                 {
-                    oLieferantenBestellung.SetStatus(galviVia.Status.BESTELLUNG_STATUS_ABGESCHICKT);
+                    oLieferantenBestellung.SetStatus(galviVia.Status.InBearbeitung);
                 }
                 StoredProceduresWrapper.SpLieferantenBestellungBearbeiten(oLieferantenBestellung);
             }
@@ -570,7 +570,7 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
 
         // Sent, partly delivered and status 650 run the status update procedure so the stored
         // state matches the saved positions.
-        if (oLieferantenBestellung.nStatus == galviVia.Status.BESTELLUNG_STATUS_ABGESCHICKT ||
+        if (oLieferantenBestellung.nStatus == galviVia.Status.InBearbeitung ||
             oLieferantenBestellung.nStatus == galviVia.Status.Teilgeliefert ||
             (int)oLieferantenBestellung.nStatus == 650)
         {

@@ -221,10 +221,10 @@ namespace prireTec.classes.solsaTec
             return oPosition;
         }
 
-        /// <summary>Setzt die Bestellung in den Stand "Bestellung in Bearbeitung".</summary>
+        /// <summary>Setzt die Bestellung in den Stand "in Bearbeitung" (an den Lieferanten geschickt).</summary>
         public void setzeStatusInBearbeitung()
         {
-            SetStatus(Status.BestellungInBearbeitung);
+            SetStatus(Status.InBearbeitung);
         }
 
         /// <summary>Meldet die neu angelegte Bestellung an die Empfänger der Ereignisse (Workflows); mit <paramref name="bStatus"/> auch ihren Stand.</summary>

@@ -83,7 +83,7 @@ namespace prireTec.classes.solsaTec
             { Status.restOffen, "Rest Offen" },
             { Status.teilgeliefert, "Teilgeliefert" },
             { Status.BESTELLUNG_STATUS_OFFEN, "Offen" },
-            { Status.BESTELLUNG_STATUS_ABGESCHICKT, "Abgeschickt" },
+            { Status.InBearbeitung, "In Bearbeitung" },
             { Status.KUNDENAUFTRAG_UEBERTRAGEN, "Kundenauftrag übertragen" },
             { Status.LIEFERANTENBESTELLUNG_STATUS_AN_LIEFERANT, "An Lieferant übermittelt" },
             { Status.LIEFERANTENBESTELLUNG_STATUS_ACK_OK, "Vom Lieferanten bestätigt" },

@@ -10,8 +10,8 @@ namespace prireTec.classes.solsaTec
     {
         /// <summary>
         /// Die Stände einer Lieferantenbestellung (nStatus). Die Zahlen von KomplettGeliefert (600, so prüft die
-        /// Eingangsrechnung), Abgeschlossen (650, so prüft der Wareneingang) und Teilgeliefert (30, der Parameter, mit dem der Wareneingang
-        /// die offenen Bestellungen liest) gibt der Code; die übrigen nennt kein Code.
+        /// Eingangsrechnung), Abgeschlossen (650, so prüft der Wareneingang), InBearbeitung (20) und Teilgeliefert (30, die Parameter, mit denen der
+        /// Wareneingang die offenen Bestellungen liest) gibt der Code; die übrigen nennt kein Code.
         /// </summary>
         public enum Status
         {
@@ -35,7 +35,7 @@ namespace prireTec.classes.solsaTec
             KomplettGeliefert = 600,
             MussFreigegebenWerden = 18,
             NichtFreigegeben = 19,
-            NichtFreigegebenVorlage = 20,
+            NichtFreigegebenVorlage = 55,
             Offen = 21,
             OnApproval = 22,
             Open = 23,
@@ -65,8 +65,8 @@ namespace prireTec.classes.solsaTec
             InPlanning = 47,
             /// <summary>Offen: die Bestellung ist angelegt und noch nicht freigegeben (die manuelle Bestellung gibt nur bis 5 frei).</summary>
             BESTELLUNG_STATUS_OFFEN = 1,
-            /// <summary>An den Lieferanten geschickt.</summary>
-            BESTELLUNG_STATUS_ABGESCHICKT = 48,
+            /// <summary>An den Lieferanten geschickt, in Bearbeitung (20: so liest der Wareneingang die offenen Bestellungen).</summary>
+            InBearbeitung = 20,
             /// <summary>In einen Kundenauftrag übertragen.</summary>
             KUNDENAUFTRAG_UEBERTRAGEN = 49,
             /// <summary>Elektronisch an den Lieferanten übermittelt.</summary>

@@ -15,7 +15,7 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
     public class BestellungRepository
     {
         private static readonly Status[] Offen = { Status.Offen, Status.offen_Anlegt, Status.offen_Best, Status.offen_Gedruckt, Status.Angelegt, Status.Erstellt };
-        private static readonly Status[] InBearbeitung = { Status.Bearbeitung, Status.BestellungInBearbeitung };
+        private static readonly Status[] InBearbeitung = { Status.InBearbeitung, Status.Bearbeitung, Status.BestellungInBearbeitung };
         private static readonly Status[] Teilgeliefert = { Status.teilgeliefert, Status.Teilgeliefert, Status.restOffen };
         private static readonly Status[] Abgeschlossen = { Status.Abgeschlossen, Status.BestellungAbgeschlossen, Status.geliefertAbgeschlossen, Status.KomplettGeliefert, Status.komplettGeliefert };
 
