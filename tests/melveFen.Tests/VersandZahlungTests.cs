@@ -704,6 +704,55 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_HermesHsi_ShowsTheStoredReturnsAccount_ClassesThePackageBySize_AndOkWritesTheOtherSettings()
+        {
+            VergissSpalten("tShipperAccount");
+            DataTable hermes = FakeConnection.Row("kShipperAccount", 4, "cName", "Hermes Versand", "nAccountType", 0);
+            DataTable retouren = FakeConnection.Row("kShipperAccount", 6, "cName", "Hermes Retouren", "nAccountType", 2);
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "IsEnabledForReturn", "cValue", "True"),
+                        FakeConnection.Row("cKey", "ReturnServiceShipperAccount", "cValue", "6"), FakeConnection.Row("cKey", "HermesHsiSizeType", "cValue", "2"),
+                        FakeConnection.Row("cKey", "UseSmsNotification", "cValue", "True"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount")
+                    ? (parameters.Values.Any(v => Equals(Convert.ToString(v), "6")) ? retouren : parameters.Values.Any(v => Equals(Convert.ToString(v), "4")) ? hermes : Zeilen(hermes, retouren))
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.HermesHsi.HermesHsiShippingConfigurationViewModel(model, accounts, "Hermes");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.HermesHsi.HermesHsiShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                // The returns account is offered among the returns accounts only, the sending one among the others.
+                ComboBox retourenkonto = form.Controls.Find("selectCylatroShippingReturnUserAccountControl", true).Single().Controls.Find("cbUserAccount", true).OfType<ComboBox>().Single();
+                Assert.That(retourenkonto.Items.Cast<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>().Select(a => a.DisplayName), Is.EqualTo(new[] { "Hermes Retouren" }));
+                Assert.That(retourenkonto.Text, Is.EqualTo("Hermes Retouren"));
+                Assert.That(Control<CheckBox>(form, "cbSmsNotification").Checked, Is.True);
+
+                // 40 x 30 x 10 cm: the longest and the shortest side make 50 cm, class S.
+                Control<TextBox>(form, "tbLength").Text = "40";
+                Control<TextBox>(form, "tbWidth").Text = "30";
+                Control<TextBox>(form, "tbHeight").Text = "10";
+                Assert.That(viewModel.HermesHsiSizeType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.HermesHsi.Enums.HermesHsiSizeTypes.S));
+
+                Control<CheckBox>(form, "cbUseEnclosedReturn").Checked = true;
+                Control<TextBox>(form, "tbCustomerReference1").Text = "{{ Auftrag.Nummer }}";
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["HermesHsiSizeType"], Is.EqualTo("1"));
+            Assert.That(saved["ReturnServiceShipperAccount"], Is.EqualTo("6"));
+            Assert.That(saved["EnclosedReturnEnabled"], Is.EqualTo("True"));
+            Assert.That(saved["BeilegeReturnReference1"], Is.EqualTo("{{ Auftrag.Nummer }}"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

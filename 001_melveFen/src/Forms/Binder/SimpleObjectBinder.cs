@@ -177,6 +177,19 @@ namespace melveFen.Forms.Binder
             new CheckBoxBinder(checkBox).Bind(controls);
         }
 
+        /// <summary>
+        /// Writes the value that the controls of the data property named by a lambda such as <c>() =&gt; DataSource.Name</c>
+        /// show into the data object now, as an edit in them would; for a value that code put into a control.
+        /// </summary>
+        public void ManualSyncToObject<TProp>(Expression<Func<TProp>> dataProperty)
+        {
+            string cProperty = GetMemberName(dataProperty);
+            foreach (BoundProperty binding in _bindings.Where(b => b.DataProperty == cProperty).ToList())
+            {
+                WriteToDataSource(binding, _control);
+            }
+        }
+
         private void Add(string dataProperty, Func<object> readControl, Action<object> writeControl, params Control[] controls)
         {
             var binding = new BoundProperty(dataProperty, readControl, writeControl);

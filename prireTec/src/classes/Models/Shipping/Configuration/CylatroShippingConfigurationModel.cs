@@ -4,6 +4,7 @@ using System.Globalization;
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces;
 using prireTec.classes.Models.Shipping.Enum.DHLExpress;
+using prireTec.classes.Models.Shipping.Enum.Hermes;
 using prireTec.classes.Models.Shipping.Enum.Shared;
 using prireTec.classes.Models.Shipping.Enum.InternetmarkeV2;
 using DbInternetmarkeLabelTypes = prireTec.classes.Models.Shipping.Enum.Internetmarke.InternetmarkeLabelTypes;
@@ -17,10 +18,11 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// Die Einstellungen einer Versandart als Schlüssel und Wert, je eine Zeile in tVersandschnittstellenkonfiguration;
     /// jede Einstellung steht unter dem Namen ihrer Eigenschaft.
     /// </summary>
-    public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties
+    public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties
     {
         private IShippingServiceProviderModel _shippingServiceProvider;
         private ICylatroShipperAccountModel _shipperAccount;
+        private ICylatroShipperAccountModel _returnServiceShipperAccount;
 
         public CylatroShippingConfigurationModel(int kVersandArt)
         {
@@ -167,6 +169,51 @@ namespace prireTec.classes.Models.Shipping.Configuration
             get => DateTime.TryParse(GetString(nameof(ExpressTime)), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out DateTime dWert) ? dWert : DateTime.MinValue;
             set => Werte[nameof(ExpressTime)] = value.ToString("o", CultureInfo.InvariantCulture);
         }
+
+        /// <summary>Das Retourenkonto, gespeichert mit seinem Schlüssel (tShipperAccount).</summary>
+        public ICylatroShipperAccountModel ReturnServiceShipperAccount
+        {
+            get
+            {
+                if (_returnServiceShipperAccount == null && GetInt(nameof(ReturnServiceShipperAccount)) is int kShipperAccount and > 0)
+                {
+                    var oKonto = new cylatroShipperaccount();
+                    _returnServiceShipperAccount = oKonto.fillFromDB(kShipperAccount) ? oKonto : null;
+                }
+                return _returnServiceShipperAccount;
+            }
+            set
+            {
+                _returnServiceShipperAccount = value;
+                Werte[nameof(ReturnServiceShipperAccount)] = value?.Id.ToString(CultureInfo.InvariantCulture);
+            }
+        }
+
+        public bool NoNeighbourhoodDelivery { get => GetBool(nameof(NoNeighbourhoodDelivery)); set => SetBool(nameof(NoNeighbourhoodDelivery), value); }
+
+        public bool UseSmsNotification { get => GetBool(nameof(UseSmsNotification)); set => SetBool(nameof(UseSmsNotification), value); }
+
+        public bool EnclosedReturnEnabled { get => GetBool(nameof(EnclosedReturnEnabled)); set => SetBool(nameof(EnclosedReturnEnabled), value); }
+
+        public HermesHsiSizeTypes HermesHsiSizeType
+        {
+            get => (HermesHsiSizeTypes)(GetInt(nameof(HermesHsiSizeType)) ?? 0);
+            set => Werte[nameof(HermesHsiSizeType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool IsExpress { get => GetBool(nameof(IsExpress)); set => SetBool(nameof(IsExpress), value); }
+
+        public bool DangerousGoods { get => GetBool(nameof(DangerousGoods)); set => SetBool(nameof(DangerousGoods), value); }
+
+        public bool CompactParcel { get => GetBool(nameof(CompactParcel)); set => SetBool(nameof(CompactParcel), value); }
+
+        public bool EveningDelivery { get => GetBool(nameof(EveningDelivery)); set => SetBool(nameof(EveningDelivery), value); }
+
+        public bool IsDigitalSalesCustomer { get => GetBool(nameof(IsDigitalSalesCustomer)); set => SetBool(nameof(IsDigitalSalesCustomer), value); }
+
+        public string BeilegeReturnReference1 { get => GetString(nameof(BeilegeReturnReference1)); set => Werte[nameof(BeilegeReturnReference1)] = value; }
+
+        public string BeilegeReturnReference2 { get => GetString(nameof(BeilegeReturnReference2)); set => Werte[nameof(BeilegeReturnReference2)] = value; }
 
         public void UpdateVersandArt(cylatroVersandart oVersandart)
         {

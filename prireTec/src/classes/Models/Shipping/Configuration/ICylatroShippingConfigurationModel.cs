@@ -80,6 +80,18 @@ namespace prireTec.classes.Models.Shipping.Configuration
 
         string CodReference2 { get; set; }
 
+        /// <summary>Das Konto, mit dem die Versandart Retouren anmeldet (wenn sie es darf, IsEnabledForReturn).</summary>
+        ICylatroShipperAccountModel ReturnServiceShipperAccount { get; set; }
+
+        /// <summary>Keine Zustellung beim Nachbarn.</summary>
+        bool NoNeighbourhoodDelivery { get; set; }
+
+        /// <summary>Der Empfänger wird per SMS benachrichtigt.</summary>
+        bool UseSmsNotification { get; set; }
+
+        /// <summary>Dem Paket liegt ein Retourenschein bei.</summary>
+        bool EnclosedReturnEnabled { get; set; }
+
         /// <summary>Übernimmt Schlüssel und Namen der (gespeicherten) Versandart.</summary>
         void UpdateVersandArt(cylatroVersandart oVersandart);
     }
