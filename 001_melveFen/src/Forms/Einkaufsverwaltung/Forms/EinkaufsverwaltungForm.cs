@@ -1,6 +1,5 @@
 #region Imports
 
-using Common;
 using talteNorWPF;
 using melveFen.Classes.CustomQueryOverview;
 using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Forms;
@@ -11,7 +10,6 @@ using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Models;
 using melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Forms;
-using CYLATRO.Wawi.Core.UserControls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -25,7 +23,7 @@ using EingangsrechnungFilterModus = prireTec.BusinessLayer.Einkaufsverwaltung.Ei
 
 namespace melveFen.Forms.Einkaufsverwaltung.Forms
 {
-	public class EinkaufsverwaltungForm: Form, lanvaFen.Serialization.Layout.ILayoutSerializableChildren, IVerwaltungForm<EinkaufsverwaltungDataSource>
+	public class EinkaufsverwaltungForm: Form, CYLATRO.Framework.Core.Tools.Serialization.Layout.ILayoutSerializableChildren, IVerwaltungForm<EinkaufsverwaltungDataSource>
 	{
 		private readonly Control[]																_controls;
 
@@ -590,7 +588,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Forms
 			}
 		}
 
-		IEnumerable<object> lanvaFen.Serialization.Layout.ILayoutSerializableChildren.Children
+		IEnumerable<object> CYLATRO.Framework.Core.Tools.Serialization.Layout.ILayoutSerializableChildren.Children
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
