@@ -543,13 +543,11 @@ namespace prireTec
         }
 
         /// <summary>
-        /// Mit <paramref name="fillInstantly"/> lädt es die erste Zeile einer Abfrage: {0} steht für die Tabelle, und ein
-        /// Text, der mit WHERE beginnt, wird an SELECT * FROM Tabelle gehängt. Sonst ist der Text der Schlüssel.
+        /// Lädt die erste Zeile einer Abfrage: {0} steht für die Tabelle, und ein Text, der mit WHERE beginnt, wird an
+        /// SELECT * FROM Tabelle gehängt. Die Aufrufer geben mit <paramref name="fillInstantly"/> false wie true eine Abfrage.
         /// </summary>
         public bool fillFromDB(string cSQL, bool fillInstantly, params pelriTix[] aParameter)
         {
-            if (!fillInstantly)
-                return fillFromDB((object)cSQL);
             string cAbfrage = cSQL.Replace("{0}", cTabelle);
             if (cAbfrage.TrimStart().StartsWith("WHERE", StringComparison.OrdinalIgnoreCase))
                 cAbfrage = "SELECT * FROM " + cTabelle + " " + cAbfrage;

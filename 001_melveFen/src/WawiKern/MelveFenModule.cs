@@ -113,6 +113,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<Easy.MessageHub.IMessageHub, Easy.MessageHub.MessageHub>();
             // The deletion of articles (the article delete dialog, the item conditions' check).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.DeleteArtikel.IArtikelDeleteService, melveFen.Forms.ArtikelLoeschen.ArtikelDeleteService>();
+            // The Amazon marketplaces (the price calculation's EU marketplaces, an Amazon order opened in Seller Central).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Plattform.IAmazonPlattformService, melveFen.Classes.Amazon.AmazonPlattformService>();
         }
 
         /// <summary>

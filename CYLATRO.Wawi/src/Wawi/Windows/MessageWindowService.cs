@@ -68,6 +68,14 @@ namespace CYLATRO.Wawi.Windows
             return ShowMessage(message, caption, button, icon, throwException);
         }
 
+        /// <summary>
+        /// The WinForms message box has no bold text, so the message is shown in its plain text.
+        /// </summary>
+        public DialogResult ShowMessage(string message, MessageBoxButton buttons, MessageBoxIcon icon, bool showBold)
+        {
+            return ShowMessage(message, null, buttons, icon);
+        }
+
         private static DialogResult Show(string message, string caption, MessageBoxButton button, MessageBoxIcon icon)
         {
             var buttons = button == MessageBoxButton.YesNo ? Forms.MessageBoxButtons.YesNo

@@ -42,6 +42,12 @@ namespace CYLATRO.Wawi.Contracts.Windows
         /// </summary>
         DialogResult ShowMessage(string message, string caption, MessageBoxButton button, MessageBoxIcon icon, DialogResult defaultResult, MessageBoxAutoHideMode autoHideMode, MessageBoxAutoHideKey autoHideKey, bool throwException = true);
 
+        /// <summary>
+        /// Shows the message without a caption as <see cref="ShowMessage(string, string, MessageBoxButton, MessageBoxIcon, bool)" />;
+        /// with <paramref name="showBold" /> its text is bold.
+        /// </summary>
+        DialogResult ShowMessage(string message, MessageBoxButton buttons, MessageBoxIcon icon, bool showBold);
+
         void ShowError(Exception exception);
 
         /// <summary>Shows <paramref name="message" /> under <paramref name="caption" /> as an error; where they are empty, the exception's message and type.</summary>

@@ -9,6 +9,8 @@ namespace CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Plattfor
     /// </summary>
     public interface IAmazonPlattformService
     {
+        IEnumerable<IAmazonPlattform> GetPlattforms();
+
         IEnumerable<IAmazonPlattform> GetPlattformsByRegion(AmazonPlattformRegion region);
 
         /// <summary>The name of the flag image of the marketplace's country.</summary>
