@@ -753,6 +753,53 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_Gls_NamesTheTabWhoseSettingsAreRefused_AndOkWritesTheReturnServiceAndIncoterms()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "GlsIncoterms", "cValue", "20"), FakeConnection.Row("cKey", "IsEnabledForReturn", "cValue", "True"),
+                        FakeConnection.Row("cKey", "PickAndReturn", "cValue", "True"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "GLS Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.GLS.GlsShippingConfigurationViewModel(model, accounts, "GLS");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.GLS.GlsSettingsControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                // The stored incoterms 20 are DAP, chosen in the other settings' list.
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbIncoterms").SelectedItem).Value, Is.EqualTo(20));
+                Assert.That(Control<RadioButton>(form, "rbPickAndReturn").Checked, Is.True);
+
+                // No account is stored: the dialog stays open, and the warning names the general tab only.
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+                string warnung = _messages.ReceivedCalls().Select(c => c.GetArguments()[0] as string).Single();
+                StringAssert.Contains("ShippingConfiguration_GlsBasicSettingsControl_DisplayName", warnung);
+                StringAssert.DoesNotContain("ShippingConfiguration_GlsOtherSettingsControl_DisplayName", warnung);
+
+                // The user picks the account (the picker writes only a choice made in it).
+                viewModel.BaseShippingAccount.ShipperAccount = viewModel.BaseShippingAccount.FilteredShipperAccounts.Single();
+                ComboBox incoterms = Control<ComboBox>(form, "cbIncoterms");
+                incoterms.SelectedItem = incoterms.Items.Cast<EnumValue>().Single(e => e.Value == 10);
+                Control<RadioButton>(form, "rbShopReturn").Checked = true;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["GlsIncoterms"], Is.EqualTo("10"));
+            Assert.That(saved["PickAndReturn"], Is.EqualTo("False"));
+            Assert.That(saved["ShopReturn"], Is.EqualTo("True"));
+            Assert.That(saved["IsEnabledForReturn"], Is.EqualTo("True"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

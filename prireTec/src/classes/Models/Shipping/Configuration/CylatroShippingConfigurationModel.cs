@@ -4,6 +4,7 @@ using System.Globalization;
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces;
 using prireTec.classes.Models.Shipping.Enum.DHLExpress;
+using prireTec.classes.Models.Shipping.Enum.GLS;
 using prireTec.classes.Models.Shipping.Enum.Hermes;
 using prireTec.classes.Models.Shipping.Enum.Shared;
 using prireTec.classes.Models.Shipping.Enum.InternetmarkeV2;
@@ -214,6 +215,78 @@ namespace prireTec.classes.Models.Shipping.Configuration
         public string BeilegeReturnReference1 { get => GetString(nameof(BeilegeReturnReference1)); set => Werte[nameof(BeilegeReturnReference1)] = value; }
 
         public string BeilegeReturnReference2 { get => GetString(nameof(BeilegeReturnReference2)); set => Werte[nameof(BeilegeReturnReference2)] = value; }
+
+        public GlsLabelSizes GlsLabelSize
+        {
+            get => (GlsLabelSizes)(GetInt(nameof(GlsLabelSize)) ?? 0);
+            set => Werte[nameof(GlsLabelSize)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string Comment { get => GetString(nameof(Comment)); set => Werte[nameof(Comment)] = value; }
+
+        public bool GroupByReceiver { get => GetBool(nameof(GroupByReceiver)); set => SetBool(nameof(GroupByReceiver), value); }
+
+        public string PackageReference { get => GetString(nameof(PackageReference)); set => Werte[nameof(PackageReference)] = value; }
+
+        public bool FlexDelivery { get => GetBool(nameof(FlexDelivery)); set => SetBool(nameof(FlexDelivery), value); }
+
+        public bool Guaranteed24Delivery { get => GetBool(nameof(Guaranteed24Delivery)); set => SetBool(nameof(Guaranteed24Delivery), value); }
+
+        public GlsIncoterms GlsIncoterms
+        {
+            get => (GlsIncoterms)(GetInt(nameof(GlsIncoterms)) ?? 0);
+            set => Werte[nameof(GlsIncoterms)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool AddonLiability { get => GetBool(nameof(AddonLiability)); set => SetBool(nameof(AddonLiability), value); }
+
+        public bool PickAndReturn { get => GetBool(nameof(PickAndReturn)); set => SetBool(nameof(PickAndReturn), value); }
+
+        public bool ShopReturn { get => GetBool(nameof(ShopReturn)); set => SetBool(nameof(ShopReturn), value); }
+
+        public bool UseShopDelivery { get => GetBool(nameof(UseShopDelivery)); set => SetBool(nameof(UseShopDelivery), value); }
+
+        public bool AutoSelectShop { get => GetBool(nameof(AutoSelectShop)); set => SetBool(nameof(AutoSelectShop), value); }
+
+        public string ShopId { get => GetString(nameof(ShopId)); set => Werte[nameof(ShopId)] = value; }
+
+        public bool UsePlaceOfDeposit { get => GetBool(nameof(UsePlaceOfDeposit)); set => SetBool(nameof(UsePlaceOfDeposit), value); }
+
+        public string DepositDescription { get => GetString(nameof(DepositDescription)); set => Werte[nameof(DepositDescription)] = value; }
+
+        public string DepositContact { get => GetString(nameof(DepositContact)); set => Werte[nameof(DepositContact)] = value; }
+
+        public string DepositPhone { get => GetString(nameof(DepositPhone)); set => Werte[nameof(DepositPhone)] = value; }
+
+        public bool UseLimitedQuantity { get => GetBool(nameof(UseLimitedQuantity)); set => SetBool(nameof(UseLimitedQuantity), value); }
+
+        public string LimitedQuantityWeight { get => GetString(nameof(LimitedQuantityWeight)); set => Werte[nameof(LimitedQuantityWeight)] = value; }
+
+        public bool UseSignatureService { get => GetBool(nameof(UseSignatureService)); set => SetBool(nameof(UseSignatureService), value); }
+
+        public bool UseIdentPin { get => GetBool(nameof(UseIdentPin)); set => SetBool(nameof(UseIdentPin), value); }
+
+        public string IdentPin { get => GetString(nameof(IdentPin)); set => Werte[nameof(IdentPin)] = value; }
+
+        public string IdentDateOfBirth { get => GetString(nameof(IdentDateOfBirth)); set => Werte[nameof(IdentDateOfBirth)] = value; }
+
+        public bool UseExpressParcel { get => GetBool(nameof(UseExpressParcel)); set => SetBool(nameof(UseExpressParcel), value); }
+
+        public bool UseExpressParcelTimeDefiniteService { get => GetBool(nameof(UseExpressParcelTimeDefiniteService)); set => SetBool(nameof(UseExpressParcelTimeDefiniteService), value); }
+
+        public GlsDeliveryTime ExpressParcelDeliveryTime
+        {
+            get => (GlsDeliveryTime)(GetInt(nameof(ExpressParcelDeliveryTime)) ?? 0);
+            set => Werte[nameof(ExpressParcelDeliveryTime)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool UseExpressParcelSaturdayService { get => GetBool(nameof(UseExpressParcelSaturdayService)); set => SetBool(nameof(UseExpressParcelSaturdayService), value); }
+
+        public GlsSaturdayDeliveryTime ExpressParcelSaturdayDeliveryTime
+        {
+            get => (GlsSaturdayDeliveryTime)(GetInt(nameof(ExpressParcelSaturdayDeliveryTime)) ?? 0);
+            set => Werte[nameof(ExpressParcelSaturdayDeliveryTime)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
 
         public void UpdateVersandArt(cylatroVersandart oVersandart)
         {

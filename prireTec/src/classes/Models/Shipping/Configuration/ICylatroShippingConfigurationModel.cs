@@ -1,6 +1,7 @@
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces.Shared;
+using prireTec.classes.Models.Shipping.Enum.GLS;
 using prireTec.classes.Models.Shipping.Enum.Shared;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
 using prireTec.classes.solsaTec;
@@ -91,6 +92,63 @@ namespace prireTec.classes.Models.Shipping.Configuration
 
         /// <summary>Dem Paket liegt ein Retourenschein bei.</summary>
         bool EnclosedReturnEnabled { get; set; }
+
+        /// <summary>Die Einstellungen von GLS: Etikett, Referenzen, Zustell- und Retourenoptionen, Express.</summary>
+        GlsLabelSizes GlsLabelSize { get; set; }
+
+        string Comment { get; set; }
+
+        bool GroupByReceiver { get; set; }
+
+        string PackageReference { get; set; }
+
+        bool FlexDelivery { get; set; }
+
+        bool Guaranteed24Delivery { get; set; }
+
+        GlsIncoterms GlsIncoterms { get; set; }
+
+        bool AddonLiability { get; set; }
+
+        bool PickAndReturn { get; set; }
+
+        bool ShopReturn { get; set; }
+
+        bool UseShopDelivery { get; set; }
+
+        bool AutoSelectShop { get; set; }
+
+        string ShopId { get; set; }
+
+        bool UsePlaceOfDeposit { get; set; }
+
+        string DepositDescription { get; set; }
+
+        string DepositContact { get; set; }
+
+        string DepositPhone { get; set; }
+
+        bool UseLimitedQuantity { get; set; }
+
+        string LimitedQuantityWeight { get; set; }
+
+        bool UseSignatureService { get; set; }
+
+        bool UseIdentPin { get; set; }
+
+        string IdentPin { get; set; }
+
+        string IdentDateOfBirth { get; set; }
+
+        bool UseExpressParcel { get; set; }
+
+        bool UseExpressParcelTimeDefiniteService { get; set; }
+
+        GlsDeliveryTime ExpressParcelDeliveryTime { get; set; }
+
+        bool UseExpressParcelSaturdayService { get; set; }
+
+        GlsSaturdayDeliveryTime ExpressParcelSaturdayDeliveryTime { get; set; }
 
         /// <summary>Übernimmt Schlüssel und Namen der (gespeicherten) Versandart.</summary>
         void UpdateVersandArt(cylatroVersandart oVersandart);

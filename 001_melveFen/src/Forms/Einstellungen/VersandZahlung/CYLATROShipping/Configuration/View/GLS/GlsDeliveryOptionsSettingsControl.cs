@@ -8,6 +8,7 @@ using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.GLS.Enums;
 using melveFen.Classes.Templates.TemplateEditor;
 using talteNor.Binding;
+using melveFen.Forms.Binder;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Wawi.Contracts;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls;

@@ -31,6 +31,10 @@ public class ShippingConfigurationControlBase : UserControl
         set => _dataSource = value;
     }
 
+    /// <summary>The name of the panel (a tab of a carrier's settings), as its host lists the panels whose settings are refused.</summary>
+    [Browsable(false)]
+    public string DisplayName { get; set; }
+
     /// <summary>Raised when the panel asks for the shipper accounts' management (its account picker's button).</summary>
     public virtual event EventHandler OpenShipperManagementEvent;
 

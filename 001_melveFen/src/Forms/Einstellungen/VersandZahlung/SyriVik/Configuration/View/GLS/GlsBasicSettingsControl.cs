@@ -12,6 +12,7 @@ using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using talteNor.Binding;
+using melveFen.Forms.Binder;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Wawi.Contracts;
 
