@@ -397,7 +397,7 @@ namespace melveFen.Forms.Verkaufsverwaltung
                 // The address editor is opened with the customer key and the order key of the
                 // first selected order.
                 var auftrag = actionRunEventArgs.Element.First();
-                _actionService.Auftrag.AdresseBearbeiten(new KundeKey(auftrag.KundeId), auftrag.AuftragKey);
+                _actionService.Auftrag.AdresseBearbeiten(new KundeKey(auftrag.KundeId), auftrag.AuftragKey, AdressTyp.Rechnungsadresse);
             }
         }
     }
