@@ -156,7 +156,7 @@ namespace melveFen.Forms.Verkaufsverwaltung
                 {
                     // A position without a quantity is pushed with 0. The order id is passed along
                     // so the purchase list entry stays linked to its order.
-                    myForm.PushArtikel(pos.kArtikel, pos.Anzahl ?? 0, pos.kAuftrag);
+                    myForm.PushArtikel(pos.kArtikel, (double)(pos.Anzahl ?? 0), pos.kAuftrag);
                 }
                 // Modal. The form is disposed by the using block only after the dialog closes.
                 myForm.ShowDialog();
