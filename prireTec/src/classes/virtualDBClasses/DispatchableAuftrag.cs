@@ -25,6 +25,20 @@ namespace prireTec.classes.virtualDBClasses
             get { return getInt("kAuftrag"); }
         }
 
+        /// <summary>Der Schlüssel des Auftrags.</summary>
+        public int kAuftrag => getInt("kAuftrag");
+
+        /// <summary>Die Bestellung des Auftrags, unter der Picklisten und WMS-Freigaben ihn führen.</summary>
+        public int kBestellung => getInt("kBestellung");
+
+        /// <summary>Die Plattform, von der der Auftrag kam; ohne Wert null.</summary>
+        public int? kPlattform => string.IsNullOrEmpty(get("kPlattform", true)) ? (int?)null : getInt("kPlattform");
+
+        /// <summary>Die Auftragsnummer der Plattform.</summary>
+        public string cExterneAuftragsnummer => get("cExterneAuftragsnummer", true);
+
+        public System.DateTime dErstellt => getDate("dErstellt");
+
         /// <summary>Die Auftragsnummer.</summary>
         public string cAuftragsNr
         {
