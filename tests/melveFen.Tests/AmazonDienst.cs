@@ -14,6 +14,9 @@ namespace melveFen.Tests
         private readonly HttpListener _listener = new HttpListener();
         public readonly List<string> Anfragen = new List<string>();
 
+        /// <summary>The bodies of the requests as sent (a gzipped upload is not text).</summary>
+        public readonly List<byte[]> Rohdaten = new List<byte[]>();
+
         public AmazonDienst(string antwort)
         {
             var port = new TcpListener(IPAddress.Loopback, 0);
@@ -28,8 +31,15 @@ namespace melveFen.Tests
                 {
                     HttpListenerContext context;
                     try { context = _listener.GetContext(); } catch (HttpListenerException) { return; } catch (ObjectDisposedException) { return; }
-                    using (var reader = new StreamReader(context.Request.InputStream))
-                        lock (Anfragen) Anfragen.Add(context.Request.Url.AbsolutePath + "|" + context.Request.Headers["Authorization"] + "|" + reader.ReadToEnd());
+                    using (var body = new MemoryStream())
+                    {
+                        context.Request.InputStream.CopyTo(body);
+                        lock (Anfragen)
+                        {
+                            Anfragen.Add(context.Request.Url.AbsolutePath + "|" + context.Request.Headers["Authorization"] + "|" + Encoding.UTF8.GetString(body.ToArray()));
+                            Rohdaten.Add(body.ToArray());
+                        }
+                    }
                     var bytes = Encoding.UTF8.GetBytes(antwort);
                     context.Response.ContentType = "text/xml";
                     context.Response.OutputStream.Write(bytes, 0, bytes.Length);

@@ -71,6 +71,7 @@ public class CallAmazonInit : AmazonCall
         if (oStdCallResponse.CanProceed)
         {
             _oGesamtprogress.enqueue(new CallAmazonSendeStorno(oUser, CallProgress, PlattformAbgleichOptionen, null));
+            _oGesamtprogress.enqueue(new CallAmazonSendeVersand(oUser, CallProgress, PlattformAbgleichOptionen, null));
         }
 
         return true;

@@ -8,8 +8,6 @@ using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTecOLD;
-using prireTec.exceptions;
-using prireTec.definitions;
 using CYLATRO.Shared.Extensions;
 
 namespace melveFen.Classes.plattformen.calls.amazon;
