@@ -800,6 +800,53 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_DhlIntraship_RefusesExportDocumentsWithoutTheirGroupedPositionText_AndAMinimumAgeOfOne_ThenWritesThem()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "CreateExportDocuments", "cValue", "True"),
+                        FakeConnection.Row("cKey", "ExportType", "cValue", "0"), FakeConnection.Row("cKey", "UseMinimumAge", "cValue", "True"),
+                        FakeConnection.Row("cKey", "MinimumAge", "cValue", "18"), FakeConnection.Row("cKey", "Height", "cValue", "10"),
+                        FakeConnection.Row("cKey", "Length", "cValue", "20"), FakeConnection.Row("cKey", "Width", "cValue", "30"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLIntraship.DhlIntrashipShippingConfigurationViewModel(model, accounts, "DHL");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Dhl.DhlIntraship.DhlIntrashipShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Assert.That(Control<CheckBox>(form, "cbExportDocuments").Checked, Is.True);
+                Assert.That(Control<NumericUpDown>(form, "tbMinimumAge").Value, Is.EqualTo(18));
+
+                // Export documents are made, and no text names their grouped positions: the dialog stays open.
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+                Assert.That(model.Werte.ContainsKey("GroupedPositionText"), Is.False);
+
+                // With the text (as the export documents' dialog sets it) an age of 1 is still refused.
+                viewModel.IntrashipExportDocumentsSettingsViewModel.GroupedPositionText = "Waren";
+                Control<NumericUpDown>(form, "tbMinimumAge").Value = 1;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+
+                Control<NumericUpDown>(form, "tbMinimumAge").Value = 21;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["GroupedPositionText"], Is.EqualTo("Waren"));
+            Assert.That(saved["MinimumAge"], Is.EqualTo("21"));
+            Assert.That(saved["ExportType"], Is.EqualTo("0"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

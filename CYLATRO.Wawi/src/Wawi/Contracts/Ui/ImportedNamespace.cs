@@ -7,3 +7,13 @@ namespace CYLATRO.Wawi.Contracts.Ui
     {
     }
 }
+
+namespace CYLATRO.Wawi.Contracts.Ui.Mvvm
+{
+    /// <summary>
+    /// 001 imports this namespace (the DHL export documents' settings) and uses nothing from it; this type lets the import compile.
+    /// </summary>
+    internal static class ImportedNamespace
+    {
+    }
+}

@@ -39,4 +39,12 @@ public abstract class ValidatableViewModelBase : INotifyPropertyChanged, IValida
         Validator.TryValidateProperty(property.GetValue(this), context, results);
         return string.Join(Environment.NewLine, results.Select(result => result.ErrorMessage));
     }
+
+    /// <summary>
+    /// Prüft alle Eigenschaften gegen ihre Validierungsattribute; wahr, wenn keine einen Fehler hat.
+    /// </summary>
+    public virtual bool Validate()
+    {
+        return Validator.TryValidateObject(this, new ValidationContext(this), new List<ValidationResult>(), true);
+    }
 }

@@ -4,6 +4,8 @@ using System.Globalization;
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces;
 using prireTec.classes.Models.Shipping.Enum.DHLExpress;
+using prireTec.classes.Models.Shipping.Enum.DHLShared;
+using prireTec.classes.Models.Shipping.Enum.ExportDocuments;
 using prireTec.classes.Models.Shipping.Enum.GLS;
 using prireTec.classes.Models.Shipping.Enum.Hermes;
 using prireTec.classes.Models.Shipping.Enum.Shared;
@@ -24,6 +26,7 @@ namespace prireTec.classes.Models.Shipping.Configuration
         private IShippingServiceProviderModel _shippingServiceProvider;
         private ICylatroShipperAccountModel _shipperAccount;
         private ICylatroShipperAccountModel _returnServiceShipperAccount;
+        private ICylatroShipperAccountModel _trackingServiceAccount;
 
         public CylatroShippingConfigurationModel(int kVersandArt)
         {
@@ -287,6 +290,75 @@ namespace prireTec.classes.Models.Shipping.Configuration
             get => (GlsSaturdayDeliveryTime)(GetInt(nameof(ExpressParcelSaturdayDeliveryTime)) ?? 0);
             set => Werte[nameof(ExpressParcelSaturdayDeliveryTime)] = ((int)value).ToString(CultureInfo.InvariantCulture);
         }
+
+        public DhlInsuranceTypes InsuranceType
+        {
+            get => (DhlInsuranceTypes)(GetInt(nameof(InsuranceType)) ?? 0);
+            set => Werte[nameof(InsuranceType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool UseMinimumAge { get => GetBool(nameof(UseMinimumAge)); set => SetBool(nameof(UseMinimumAge), value); }
+
+        public int MinimumAge
+        {
+            get => GetInt(nameof(MinimumAge)) ?? 0;
+            set => Werte[nameof(MinimumAge)] = value.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool CreateExportDocuments { get => GetBool(nameof(CreateExportDocuments)); set => SetBool(nameof(CreateExportDocuments), value); }
+
+        /// <summary>Das Konto der Sendungsverfolgung, gespeichert mit seinem Schlüssel (tShipperAccount).</summary>
+        public ICylatroShipperAccountModel TrackingServiceAccount
+        {
+            get
+            {
+                if (_trackingServiceAccount == null && GetInt(nameof(TrackingServiceAccount)) is int kShipperAccount and > 0)
+                {
+                    var oKonto = new cylatroShipperaccount();
+                    _trackingServiceAccount = oKonto.fillFromDB(kShipperAccount) ? oKonto : null;
+                }
+                return _trackingServiceAccount;
+            }
+            set
+            {
+                _trackingServiceAccount = value;
+                Werte[nameof(TrackingServiceAccount)] = value?.Id.ToString(CultureInfo.InvariantCulture);
+            }
+        }
+
+        public string ReturnPortalId { get => GetString(nameof(ReturnPortalId)); set => Werte[nameof(ReturnPortalId)] = value; }
+
+        public string ReturnReceiverId { get => GetString(nameof(ReturnReceiverId)); set => Werte[nameof(ReturnReceiverId)] = value; }
+
+        public ExportDocumentExportTypes ExportType
+        {
+            get => (ExportDocumentExportTypes)(GetInt(nameof(ExportType)) ?? 0);
+            set => Werte[nameof(ExportType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string ExportTypeDescription { get => GetString(nameof(ExportTypeDescription)); set => Werte[nameof(ExportTypeDescription)] = value; }
+
+        public ExportDocumentTermsOfTrade TermsOfTrade
+        {
+            get => (ExportDocumentTermsOfTrade)(GetInt(nameof(TermsOfTrade)) ?? 0);
+            set => Werte[nameof(TermsOfTrade)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool WithElectronicExportNotification { get => GetBool(nameof(WithElectronicExportNotification)); set => SetBool(nameof(WithElectronicExportNotification), value); }
+
+        public bool UseDefaultExportLanguage { get => GetBool(nameof(UseDefaultExportLanguage)); set => SetBool(nameof(UseDefaultExportLanguage), value); }
+
+        public bool ShrinkArticleDescription { get => GetBool(nameof(ShrinkArticleDescription)); set => SetBool(nameof(ShrinkArticleDescription), value); }
+
+        public string GroupedPositionText { get => GetString(nameof(GroupedPositionText)); set => Werte[nameof(GroupedPositionText)] = value; }
+
+        public ExportDocumentInvoiceTypes InvoiceType
+        {
+            get => (ExportDocumentInvoiceTypes)(GetInt(nameof(InvoiceType)) ?? 0);
+            set => Werte[nameof(InvoiceType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool ShrinkTaricCode { get => GetBool(nameof(ShrinkTaricCode)); set => SetBool(nameof(ShrinkTaricCode), value); }
 
         public void UpdateVersandArt(cylatroVersandart oVersandart)
         {

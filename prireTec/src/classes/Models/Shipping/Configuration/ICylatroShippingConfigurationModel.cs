@@ -1,6 +1,7 @@
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces.Shared;
+using prireTec.classes.Models.Shipping.Enum.DHLShared;
 using prireTec.classes.Models.Shipping.Enum.GLS;
 using prireTec.classes.Models.Shipping.Enum.Shared;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
@@ -12,7 +13,7 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// Die Einstellungen der Versandschnittstelle (CYLATRO-Shipping) einer Versandart, wie sie in
     /// tVersandschnittstellenkonfiguration stehen.
     /// </summary>
-    public interface ICylatroShippingConfigurationModel : ISharedProperties, IDropShippingProperties, IEFilialeProperties
+    public interface ICylatroShippingConfigurationModel : ISharedProperties, IDropShippingProperties, IEFilialeProperties, IIntrashipExportDocumentSettings
     {
         int kVersandArt { get; }
 
@@ -149,6 +150,21 @@ namespace prireTec.classes.Models.Shipping.Configuration
         bool UseExpressParcelSaturdayService { get; set; }
 
         GlsSaturdayDeliveryTime ExpressParcelSaturdayDeliveryTime { get; set; }
+
+        /// <summary>Die Einstellungen von DHL (Intraship): Versicherung, Mindestalter, Exportdokumente, Sendungsverfolgung und Retouren.</summary>
+        DhlInsuranceTypes InsuranceType { get; set; }
+
+        bool UseMinimumAge { get; set; }
+
+        int MinimumAge { get; set; }
+
+        bool CreateExportDocuments { get; set; }
+
+        ICylatroShipperAccountModel TrackingServiceAccount { get; set; }
+
+        string ReturnPortalId { get; set; }
+
+        string ReturnReceiverId { get; set; }
 
         /// <summary>Übernimmt Schlüssel und Namen der (gespeicherten) Versandart.</summary>
         void UpdateVersandArt(cylatroVersandart oVersandart);

@@ -62,6 +62,12 @@ public class ShippingConfigurationControlBase : UserControl
         return SetError(control, error);
     }
 
+    /// <summary>Sets the error mark inside a number field, one pixel from its left edge, away from the right-aligned number.</summary>
+    public bool SetNumericError(Control control, string error)
+    {
+        return SetErrorInsideControl(control, error);
+    }
+
     /// <summary>The hint of the setting that prints an error label when the carrier refuses the shipment.</summary>
     protected void SetPrintErrorLabelToolTip(ToolTip toolTip, Control infoImage)
     {
