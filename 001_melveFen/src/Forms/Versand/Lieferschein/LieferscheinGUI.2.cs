@@ -22,8 +22,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             this.oLieferschein = new prireTec.classes.solsaTec.cylatroLieferschein();
             this.oLieferantList = new prireTec.classes.solsaTec.cylatroLieferantList();
             this.oVersandList = new prireTec.classes.solsaTec.cylatroVersandList();
-            this.dLagerartikel = new System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.bririLiaList>();
-            this.dWarenlagerausgang = new System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.cylatroWarenlagerausgangList>();
+            this.LieferscheinSeriennummern = new System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.bririLiaList>();
+            this.LieferscheinWarenLagerAusgaenge = new System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.cylatroWarenlagerausgangList>();
             // bAktiv starts true for every new window. Nothing in this constructor resets it.
             this.bAktiv = true;
             InitializeComponent();

@@ -404,8 +404,8 @@ namespace melveFen.Forms.Versand.Lieferschein
                 // Changing the warehouse discards the cached stock and warehouse-outgoing lists,
                 // the best-before details and the serial-number basket for this order position,
                 // because they belonged to the previous warehouse.
-                this.m_dictLagerartikel[item.kBestellPos] = new bririLiaList();
-                this.m_dictWarenlagerausgang[item.kBestellPos] = new cylatroWarenlagerausgangList();
+                this.LieferscheinSeriennummern[item.kBestellPos] = new bririLiaList();
+                this.LieferscheinWarenLagerAusgaenge[item.kBestellPos] = new cylatroWarenlagerausgangList();
 
                 oSpeicherMHD.DeleteDetails(item.getInt("kBestellPos"));
                 prireTec.classes.solsaTec.oLieferscheinSeriennummern.ClearWarenkorb( item );

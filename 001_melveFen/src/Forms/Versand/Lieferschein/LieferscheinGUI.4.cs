@@ -74,7 +74,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
 					cylatroListViewExFilterComboBox comboBox = (cylatroListViewExFilterComboBox)TypeHeader.EditControl;
 					// Cash-on-delivery notes never open the bin editor; only the message below is
 					// shown.
-					if (comboBox != null && !this.Lieferschein.IstVersandartNachnahme) {
+					if (comboBox != null && !this.oLieferschein.IstVersandartNachnahme) {
 						// Only bins with stock available are offered.
 						foreach (cylatroWarenlagerplatzartikel Wplatzartikel in myLieferscheinPos.WarenlagerplatzartikelList.Where( x => x.fAnzahlVerfuegbar > 0 )) {
 							cylatroComboBoxFilterItem comboBoxItem = new cylatroComboBoxFilterItem(
@@ -83,7 +83,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
 							comboBox.Items.Add( comboBoxItem );
 						}
 						this.LVProductList.StartEditing( comboBox, item, subitemIndex, true );
-					} else if (this.Lieferschein.IstVersandartNachnahme) {
+					} else if (this.oLieferschein.IstVersandartNachnahme) {
 						MessageBoxButtons buttons = MessageBoxButtons.OK;
 						MessageBoxIcon icon = MessageBoxIcon.Asterisk;
 						cylatroMessageBox.Show( "Lieferscheine welche zu einer Versandart mit Nachnahme gehören, können nicht gebucht werden.", buttons, icon, MessageBoxDefaultButton.Button1 );
@@ -328,7 +328,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
 			}
 			// The list is reloaded on every path that reaches this point, so changed quantities
 			// and bins are shown.
-			this.LVProductList.setDataObjectList( Lieferschein.PositionenOffen );
+			this.LVProductList.setDataObjectList( oLieferschein.PositionenOffen );
 		}
 		#endregion
 	}

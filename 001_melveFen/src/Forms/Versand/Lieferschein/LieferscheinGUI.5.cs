@@ -119,8 +119,8 @@ namespace melveFen.Forms.Versand.Lieferschein
                     Versand.cIdentCode = vPITeWLJ1xw.Text;
                 }
                 Versand.kLogistik = Logistiker.kLogistik;
-                zMwTSN8vsH6.Add(Versand);
-                U9ITSGXdjXs.setDataObjectList(zMwTSN8vsH6, false);
+                oVersandList.Add(Versand);
+                U9ITSGXdjXs.setDataObjectList(oVersandList, false);
             }
         }
 
@@ -137,10 +137,10 @@ namespace melveFen.Forms.Versand.Lieferschein
             else
             {
                 int Index = U9ITSGXdjXs.SelectedIndices[0];
-                cylatroVersand V = (cylatroVersand)zMwTSN8vsH6.lObject[Index];
+                cylatroVersand V = (cylatroVersand)oVersandList.lObject[Index];
                 if (!V.FilledFromDB)
                 {
-                    zMwTSN8vsH6.Remove(zMwTSN8vsH6.lObject[Index]);
+                    oVersandList.Remove(oVersandList.lObject[Index]);
                 }
                 else
                 {
@@ -148,12 +148,12 @@ namespace melveFen.Forms.Versand.Lieferschein
                     MessageBoxIcon question = MessageBoxIcon.Question;
                     if (cylatroMessageBox.Show("Wollen Sie diesen Versand wirklich löschen?", yes, question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
-                        ((cylatroVersand)zMwTSN8vsH6.lObject[Index]).deleteInDB();
-                        zMwTSN8vsH6.Remove(zMwTSN8vsH6.lObject[Index]);
+                        ((cylatroVersand)oVersandList.lObject[Index]).deleteInDB();
+                        oVersandList.Remove(oVersandList.lObject[Index]);
                     }
                 }
 
-                U9ITSGXdjXs.setDataObjectList(zMwTSN8vsH6, false);
+                U9ITSGXdjXs.setDataObjectList(oVersandList, false);
                 // While this checkbox is ticked, it can be changed only when no shipment is left.
                 if (emuTeq0o2Ol.Checked)
                 {

@@ -163,7 +163,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
 		[MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadDropShippingSuppliers() {
             // The list is rebuilt on every call, so suppliers from an earlier call never remain.
-            g6yTSyb9Q5T = new cylatroLieferantList();
+            oLieferantList = new cylatroLieferantList();
 
             foreach (var cylatroPosition in oLieferschein.PositionenOffen) {
                 if (!string.IsNullOrEmpty(cylatroPosition.get("MW66Yl5htrXPuH+XCNEgIA==", true))) {
@@ -176,7 +176,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
                             // Suppliers are deduplicated by kLieferant, and the first occurrence
                             // keeps its place. The check is a linear scan per supplier, so the
                             // cost grows with open positions times suppliers.
-                            foreach (var cylatroLieferant1 in g6yTSyb9Q5T) {
+                            foreach (var cylatroLieferant1 in oLieferantList) {
                                 if (cylatroLieferant.kLieferant == cylatroLieferant1.kLieferant) {
                                     bVorhanden = true;
                                     break;
@@ -184,7 +184,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
                             }
 
                             if (!bVorhanden) {
-                                g6yTSyb9Q5T.Add(cylatroLieferant);
+                                oLieferantList.Add(cylatroLieferant);
                             }
                         }
                     }
@@ -193,7 +193,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
 
             // When no position yields a drop-shipping supplier, the fallback offers every supplier
             // except those marked Online.
-            if (g6yTSyb9Q5T.lObject.Count == 0) {
+            if (oLieferantList.lObject.Count == 0) {
                 var oLieferantListe = new cylatroLieferantList();
                 oLieferantListe.getAllObjects();
                 oLieferantListe.RemoveAll( value => value.Online );
@@ -226,7 +226,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
                 t7WTe7V6cFe.Enabled = true;
                 t7WTe7V6cFe.Items.Clear();
 
-                foreach (var cylatroLieferant in g6yTSyb9Q5T) {
+                foreach (var cylatroLieferant in oLieferantList) {
                     var cylatroComboBoxFilterItem = new cylatroComboBoxFilterItem(cylatroLieferant.cFirma, cylatroLieferant.kLieferant.ToString(), cylatroLieferant);
                     t7WTe7V6cFe.Items.Add(cylatroComboBoxFilterItem);
                 }

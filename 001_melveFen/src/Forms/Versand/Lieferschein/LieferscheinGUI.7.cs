@@ -269,7 +269,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     // is shown.
                     if (emuTeq0o2Ol.Checked)
                     {
-                        var versandFehler = lieferscheinController.setzeVersand(lieferschein, zMwTSN8vsH6, wUkTepQRaNI.Checked, false);
+                        var versandFehler = lieferscheinController.setzeVersand(lieferschein, oVersandList, wUkTepQRaNI.Checked, false);
                         if (versandFehler.Count > 0)
                         {
                             cylatroErrorHandler.Show(versandFehler[0].Error);
@@ -338,9 +338,9 @@ namespace melveFen.Forms.Versand.Lieferschein
                         IAusgabeElement veElement;
                         // Labels come from the booked shipments when shipping was booked and
                         // produced entries; otherwise they come from the orders of all notes.
-                        if (emuTeq0o2Ol.Checked && zMwTSN8vsH6.Any())
+                        if (emuTeq0o2Ol.Checked && oVersandList.Any())
                         {
-                            veElement = VersandetikettAusgabeElement.CreateFromVersand(this.zMwTSN8vsH6);
+                            veElement = VersandetikettAusgabeElement.CreateFromVersand(this.oVersandList);
                         }
                         else
                         {
@@ -394,8 +394,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             // Clears the selection and the stored stock and warehouse output data, because the
             // earlier picks belong to the previous warehouse.
             K0GTeFX9asl.UnselectAll();
-            sR2TSEEHy2p = new Dictionary<int, bririLiaList>();
-            n2cTSVfVw0L = new Dictionary<int, cylatroWarenlagerausgangList>();
+            LieferscheinSeriennummern = new Dictionary<int, bririLiaList>();
+            LieferscheinWarenLagerAusgaenge = new Dictionary<int, cylatroWarenlagerausgangList>();
             int kWarenLager = 0;
             int.TryParse(((cylatroComboBoxFilterItem)D7rTeRuTKZq.SelectedItem).Value, out kWarenLager);
             bool imWarenlagerVorhanden = false;

@@ -8,24 +8,24 @@ namespace melveFen.Forms.Versand.Lieferschein {
 		private void cbRechnungGedruckt_CheckedChanged(object sender, EventArgs e) {
 			// DateTime.MinValue means "not printed" or "not e-mailed". The mark is undone only if
 			// the invoice exists and has at least one of the two dates.
-			if (cbRechnungGedruckt.Checked && Lieferschein.RechnungVorhanden) {
+			if (cbRechnungGedruckt.Checked && oLieferschein.RechnungVorhanden) {
 				if (
-					Lieferschein.Auftrag.Rechnung.dDruckdatum != DateTime.MinValue ||
-					Lieferschein.Auftrag.Rechnung.dEmailversandt != DateTime.MinValue) {
+					oLieferschein.Auftrag.Rechnung.dDruckdatum != DateTime.MinValue ||
+					oLieferschein.Auftrag.Rechnung.dEmailversandt != DateTime.MinValue) {
 					// Setting Checked to false raises CheckedChanged again, but that pass skips
 					// the check because Checked is false, so there is no loop.
 					cbRechnungGedruckt.Checked = false;
 					cylatroMessageBox.Show(
 						"Die Rechnung zu diesem Auftrag wurde bereits " + Environment.NewLine +
-						(Lieferschein.Auftrag.Rechnung.dDruckdatum != DateTime.MinValue
+						(oLieferschein.Auftrag.Rechnung.dDruckdatum != DateTime.MinValue
 							 ? string.Format(
-							   "gedruckt({0})", Lieferschein.Auftrag.Rechnung.dDruckdatum.ToShortDateString())
+							   "gedruckt({0})", oLieferschein.Auftrag.Rechnung.dDruckdatum.ToShortDateString())
 							 : "") + Environment.NewLine +
-						(Lieferschein.Auftrag.Rechnung.dEmailversandt != DateTime.MinValue
+						(oLieferschein.Auftrag.Rechnung.dEmailversandt != DateTime.MinValue
 							 ? string.Format(
 							   "{0}per E-Mail versandt({1}) ",
-							   (Lieferschein.Auftrag.Rechnung.dDruckdatum != DateTime.MinValue ? "und " : ""),
-							   Lieferschein.Auftrag.Rechnung.dEmailversandt.ToShortDateString())
+							   (oLieferschein.Auftrag.Rechnung.dDruckdatum != DateTime.MinValue ? "und " : ""),
+							   oLieferschein.Auftrag.Rechnung.dEmailversandt.ToShortDateString())
 							 : ""),
 						MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 				}

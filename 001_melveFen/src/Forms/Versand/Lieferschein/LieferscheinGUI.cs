@@ -14,11 +14,11 @@ namespace melveFen.Forms.Versand.Lieferschein
         /// Stock item lists keyed by an int id; each entry is filled and read by code in the other
         /// parts of this class.
         /// </summary>
-        private System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.bririLiaList> dLagerartikel;
+        private System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.bririLiaList> LieferscheinSeriennummern;
         /// <summary>
         /// Outgoing stock lists keyed by an int id, kept alongside the stock item lists above.
         /// </summary>
-        private System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.cylatroWarenlagerausgangList> dWarenlagerausgang;
+        private System.Collections.Generic.Dictionary<int, prireTec.classes.solsaTec.cylatroWarenlagerausgangList> LieferscheinWarenLagerAusgaenge;
         /// <summary>
         /// Flag for the time the window is being filled, so that handlers can tell setup apart from
         /// user changes.
