@@ -425,6 +425,14 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@dMHD", bMHD ? (object)dDatum.Date : System.DBNull.Value));
         }
 
+        /// <summary>Die Picklistenpositionen des Auftrags (kBestellung), in jedem Stand.</summary>
+        public static cylatroPicklisteposList FindByBestellung(int kBestellung)
+        {
+            var lPositionen = new cylatroPicklisteposList();
+            lPositionen.fillListFromDB("SELECT * FROM tPicklistePos WHERE kBestellung = @kBestellung", true, new pelriTix("@kBestellung", kBestellung));
+            return lPositionen;
+        }
+
         /// <summary>Die Positionen der Pickliste.</summary>
         public static cylatroPicklisteposList FindByPickliste(int kPickliste)
         {

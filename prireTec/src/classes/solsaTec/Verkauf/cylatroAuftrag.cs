@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace prireTec.classes.solsaTec.Verkauf
 {
@@ -32,6 +33,9 @@ namespace prireTec.classes.solsaTec.Verkauf
                 return (List<cylatroRechnung>)lRechnungen;
             }
         }
+
+        /// <summary>Die zuletzt angelegte Rechnung des Auftrags; ohne Rechnung eine leere (kRechnung 0).</summary>
+        public cylatroRechnung LetzteRechnung => Rechnungen.OrderByDescending(oRechnung => oRechnung.kRechnung).FirstOrDefault() ?? new cylatroRechnung();
 
         /// <summary>Lädt den Auftrag mit dem Schlüssel (derselbe wie der der Bestellung).</summary>
         public cylatroAuftrag(int kAuftrag)

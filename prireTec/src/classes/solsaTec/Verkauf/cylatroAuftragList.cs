@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace prireTec.classes.solsaTec.Verkauf
 {
     /// <summary>
@@ -5,6 +8,19 @@ namespace prireTec.classes.solsaTec.Verkauf
     /// </summary>
     public class cylatroAuftragList : cylatroObjectList<cylatroAuftrag>
     {
+        /// <summary>Die Aufträge mit den Schlüsseln (kAuftrag, derselbe wie der der Bestellung); ohne Schlüssel keine.</summary>
+        public static cylatroAuftragList FindByBestellung(IEnumerable<int> auftragIds)
+        {
+            var lAuftraege = new cylatroAuftragList();
+            var aParameter = auftragIds.Distinct().Select((kAuftrag, i) => new pelriTix("@k" + i, kAuftrag)).ToArray();
+            if (aParameter.Length > 0)
+            {
+                lAuftraege.fillListFromDB("SELECT * FROM Verkauf.tAuftrag WHERE kAuftrag IN (" + string.Join(", ", aParameter.Select(oParameter => oParameter.ParameterName)) + ")",
+                    true, aParameter);
+            }
+            return lAuftraege;
+        }
+
         /// <summary>Füllt die Liste mit den Aufträgen, die den Artikel enthalten und noch nicht ganz ausgeliefert sind (ohne stornierte).</summary>
         public void fillNichtOderTeillieferbarByArtikel(int kArtikel)
         {
