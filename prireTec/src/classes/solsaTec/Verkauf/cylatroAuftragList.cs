@@ -21,6 +21,9 @@ namespace prireTec.classes.solsaTec.Verkauf
             return lAuftraege;
         }
 
+        /// <summary>Der Auftrag mit dem Schlüssel; ohne Schlüssel keiner.</summary>
+        public static cylatroAuftragList FindByAuftrag(int kAuftrag) => FindByBestellung(new[] { kAuftrag }.Where(k => k != 0));
+
         /// <summary>Füllt die Liste mit den Aufträgen, die den Artikel enthalten und noch nicht ganz ausgeliefert sind (ohne stornierte).</summary>
         public void fillNichtOderTeillieferbarByArtikel(int kArtikel)
         {

@@ -6,7 +6,6 @@ using talteNor.Binding;
 using privaNix;
 using prireTec.BusinessLayer.Zahlungsabgleich;
 using melveFen.Forms.Zahlungsabgleich.Resources;
-using prireTec.Objects;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts;

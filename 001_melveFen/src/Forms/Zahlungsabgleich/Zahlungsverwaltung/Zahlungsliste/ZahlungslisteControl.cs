@@ -5,6 +5,7 @@ using CYLATRO.Wawi.Contracts;
 using melveFen.Classes.ListView;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using System.ComponentModel;
+using System.Windows.Forms;
 
 namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Zahlungsliste;
 

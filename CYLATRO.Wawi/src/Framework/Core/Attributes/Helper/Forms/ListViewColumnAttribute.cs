@@ -9,9 +9,10 @@ namespace CYLATRO.Framework.Core.Attributes.Helper.Forms
     [AttributeUsage(AttributeTargets.Property)]
     public sealed class ListViewColumnAttribute : Attribute
     {
-        public ListViewColumnAttribute(string displayName)
+        /// <summary>The payment matching's lists name the column's title <paramref name="header"/>.</summary>
+        public ListViewColumnAttribute(string displayName = null, string header = null)
         {
-            DisplayName = displayName;
+            DisplayName = displayName ?? header;
         }
 
         public string DisplayName { get; }

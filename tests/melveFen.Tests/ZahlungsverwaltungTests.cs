@@ -1,0 +1,79 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Zahlungsliste;
+using melveFen.WawiKern;
+using NUnit.Framework;
+using privaNix;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The lists of the payment matching window (Forms/Zahlungsabgleich/Zahlungsverwaltung).
+    /// </summary>
+    [TestFixture]
+    public class ZahlungsverwaltungTests
+    {
+        [Test]
+        public void Zahlungsliste_ShowsThePayments_AndItsFilterSearchesTheNumberTypedAndTheAmountRange()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT tZahlung.kZahlung") ? FakeConnection.Row("kZahlung", 7, "cZahlungsart", "PayPal", "cName", "Eva Muster", "fBetrag", 19.99m,
+                    "dDatum", new DateTime(2026, 12, 1), "cAuftragsNr", "AU-6", "cRechnungsnr", "RE-8", "cTransaktionID", "TX-1", "cVorname", "Eva", "kBestellung", 6, "kRechnung", 8)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                using (var form = new Form())
+                {
+                    var control = new ZahlungslisteControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    var liste = new ZahlungslisteDataSource();
+                    control.DataSource = liste;
+                    var listView = form.Controls.Find("lvZahlungen", true).OfType<ListView>().Single();
+                    Warten(() => listView.Items.Count > 0);
+
+                    var zahlung = liste.GetData().Single();
+                    Assert.That(new object[] { zahlung.ZahlungsId, zahlung.ZahlungsartName, zahlung.Betrag, zahlung.BestellNr, zahlung.RechnungsNr, zahlung.RechnungsVorname, zahlung.BestellungId, zahlung.RechnungId },
+                        Is.EqualTo(new object[] { 7, "PayPal", 19.99m, "AU-6", "RE-8", "Eva", 6, 8 }));
+                    Assert.That(fake.Statements.Last().Key, Does.Not.Contain("WHERE"));
+
+                    // The user types an order number and presses Enter; then narrows the amounts.
+                    var suche = form.Controls.Find("stbAuftragnummer", true).OfType<SearchTextBox>().Single();
+                    suche.Controls.OfType<TextBox>().Single().Text = "AU-6";
+                    suche.Suchen();
+                    liste.Filter.BetragVon = 10m;
+                    liste.Filter.EingangAusgang = prireTec.BusinessLayer.Zahlungsabgleich.ZahlungFilter.FilterEingangAusgang.Eingang;
+                    Warten(() => fake.Statements.Last().Key.Contains("@fBetragVon"));
+
+                    var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT tZahlung.kZahlung"));
+                    Assert.That(abfrage.Key, Does.Contain("(tAuftrag.cAuftragsNr LIKE @cNummer OR tRechnung.cRechnungsnr LIKE @cNummer)")
+                        .And.Contain("tZahlung.fBetrag >= @fBetragVon").And.Contain("tZahlung.fBetrag >= 0").And.Not.Contain("@fBetragBis"));
+                    Assert.That(new[] { abfrage.Value["@cNummer"], abfrage.Value["@fBetragVon"] }, Is.EqualTo(new object[] { "%AU-6%", 10m }));
+
+                    // "Clear filter" drops every criterion with one search.
+                    form.Controls.Find("btnDeleteFilters", true).OfType<Button>().Single().PerformClick();
+                    Warten(() => !fake.Statements.Last().Key.Contains("WHERE"));
+                    Assert.That(suche.Text, Is.Empty);
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(30);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+    }
+}
