@@ -847,6 +847,45 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_Hermes_ShowsTheStoredSizeClass_NeedsAReturnsAccountWhileTheReturnsServiceIsOn_AndOkWritesItOff()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "HermesSizeType", "cValue", "3"),
+                        FakeConnection.Row("cKey", "IsEnabledForReturn", "cValue", "True"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "Hermes Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Hermes.HermesShippingConfigurationViewModel(model, accounts, "Hermes");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Hermes.HermesShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbHermesSizeType").SelectedItem).Value, Is.EqualTo(3));
+                Assert.That(Control<CheckBox>(form, "cbReturnServiceEnabled").Checked, Is.True);
+
+                // The returns service is on and no returns account is chosen: the dialog stays open.
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+
+                Control<CheckBox>(form, "cbReturnServiceEnabled").Checked = false;
+                Control<CheckBox>(form, "cbBulkfreight").Checked = true;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["IsEnabledForReturn"], Is.EqualTo("False"));
+            Assert.That(saved["Bulkfreight"], Is.EqualTo("True"));
+            Assert.That(saved["HermesSizeType"], Is.EqualTo("3"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

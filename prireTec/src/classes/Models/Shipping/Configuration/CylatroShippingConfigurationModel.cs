@@ -21,7 +21,7 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// Die Einstellungen einer Versandart als Schlüssel und Wert, je eine Zeile in tVersandschnittstellenkonfiguration;
     /// jede Einstellung steht unter dem Namen ihrer Eigenschaft.
     /// </summary>
-    public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties
+    public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties, IHermesProperties
     {
         private IShippingServiceProviderModel _shippingServiceProvider;
         private ICylatroShipperAccountModel _shipperAccount;
@@ -359,6 +359,12 @@ namespace prireTec.classes.Models.Shipping.Configuration
         }
 
         public bool ShrinkTaricCode { get => GetBool(nameof(ShrinkTaricCode)); set => SetBool(nameof(ShrinkTaricCode), value); }
+
+        public HermesSizeTypes HermesSizeType
+        {
+            get => (HermesSizeTypes)(GetInt(nameof(HermesSizeType)) ?? 0);
+            set => Werte[nameof(HermesSizeType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
 
         public void UpdateVersandArt(cylatroVersandart oVersandart)
         {
