@@ -330,6 +330,17 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EditOrder_Overdue_OpensWithItsStateAndSavesTheComment()
+        {
+            // 50: the overdue state, as goods-in reads open orders (@nLiefBestellTypUeberfaellig).
+            var fake = BestehendeBestellung(50);
+
+            Assert.That(Bearbeite(fake, "btnBestellen"), Is.EqualTo(DialogResult.OK));
+
+            Assert.That(fake.Updated("tLieferantenBestellung", "cInternerKommentar"), Is.EqualTo("neu"));
+        }
+
+        [Test]
         public void ExtraPositions_SurchargeBelowTheMinimumOrderValue_FreightBelowTheFreeShippingValue_AndNoneWhenNotAutomatic()
         {
             DB.Verbindung = () => new FakeConnection((sql, p) => sql.StartsWith("SELECT * FROM tLieferant WHERE", StringComparison.Ordinal)

@@ -84,6 +84,7 @@ namespace prireTec.classes.solsaTec
             { Status.teilgeliefert, "Teilgeliefert" },
             { Status.BESTELLUNG_STATUS_OFFEN, "Offen" },
             { Status.InBearbeitung, "In Bearbeitung" },
+            { Status.Ueberfaellig, "Überfällig" },
             { Status.KUNDENAUFTRAG_UEBERTRAGEN, "Kundenauftrag übertragen" },
             { Status.LIEFERANTENBESTELLUNG_STATUS_AN_LIEFERANT, "An Lieferant übermittelt" },
             { Status.LIEFERANTENBESTELLUNG_STATUS_ACK_OK, "Vom Lieferanten bestätigt" },

@@ -10,8 +10,8 @@ namespace prireTec.classes.solsaTec
     {
         /// <summary>
         /// Die Stände einer Lieferantenbestellung (nStatus). Die Zahlen von KomplettGeliefert (600, so prüft die
-        /// Eingangsrechnung), Abgeschlossen (650, so prüft der Wareneingang), InBearbeitung (20) und Teilgeliefert (30, die Parameter, mit denen der
-        /// Wareneingang die offenen Bestellungen liest) gibt der Code; die übrigen nennt kein Code.
+        /// Eingangsrechnung), Abgeschlossen (650, so prüft der Wareneingang), InBearbeitung (20), Teilgeliefert (30) und Ueberfaellig (50, die Parameter, mit
+        /// denen der Wareneingang die offenen Bestellungen liest) gibt der Code; die übrigen nennt kein Code.
         /// </summary>
         public enum Status
         {
@@ -67,6 +67,8 @@ namespace prireTec.classes.solsaTec
             BESTELLUNG_STATUS_OFFEN = 1,
             /// <summary>An den Lieferanten geschickt, in Bearbeitung (20: so liest der Wareneingang die offenen Bestellungen).</summary>
             InBearbeitung = 20,
+            /// <summary>Überfällig (50: so liest der Wareneingang die offenen Bestellungen, @nLiefBestellTypUeberfaellig).</summary>
+            Ueberfaellig = 50,
             /// <summary>In einen Kundenauftrag übertragen.</summary>
             KUNDENAUFTRAG_UEBERTRAGEN = 49,
             /// <summary>Elektronisch an den Lieferanten übermittelt.</summary>

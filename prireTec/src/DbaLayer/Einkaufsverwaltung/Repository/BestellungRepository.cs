@@ -68,7 +68,7 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                     break;
                 case Modus.Überfällig:
                     abfrage.Wo("tLieferantenBestellung.dLieferdatum < GETDATE()");
-                    Staende(abfrage, Offen.Concat(InBearbeitung).Concat(Teilgeliefert).Concat(new[] { Status.Bestellt }));
+                    Staende(abfrage, Offen.Concat(InBearbeitung).Concat(Teilgeliefert).Concat(new[] { Status.Bestellt, Status.Ueberfaellig }));
                     break;
                 case Modus.DropShippingOffen:
                     abfrage.Wo("tLieferantenBestellung.nDropShipping = 1");
