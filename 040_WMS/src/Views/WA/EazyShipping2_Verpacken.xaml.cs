@@ -199,8 +199,6 @@ namespace WMS.Views.WA
 				Dispatcher.Invoke(() => {
 					ShowMessage(eDBError, MessageType.Error, false);
 					PushHistory(eDBError, DateTime.Now, zenreNoBase.Typ.arbeit, true);
-					// The logger and the prompt framework (Logger, TouchBox, GlobalWMS.Log4Net/NotifyRegister/ShowPromptStack) are in no file: these lines stay out of the build (README).
-#if WMS_PROMPTSTACK
 					Logger log4Net = GlobalWMS.Instance.Log4Net;
 					Exception migrationDbExceptionAlginXMLtoWCF = new Exception(eDBError);
 					log4Net.Fatal(migrationDbExceptionAlginXMLtoWCF.ToString());
@@ -212,7 +210,6 @@ namespace WMS.Views.WA
 						touchBox.XKontrolle_vor_showBox();
 						GlobalWMS.Instance.Dispatcher.Invoke(new Action(() => GlobalWMS.Instance.ShowPromptStack.Add(touchBox)));
 					}
-#endif
 				});
 				return;
 			}
