@@ -348,7 +348,8 @@ namespace QuadeDor
             {
                 DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
-                var frm = new NachrichtAnsehen(kKunde, kLieferant);
+                // The supplier's messages: the first commit's NachrichtLogLieferant; a customer's: the stand-in NachrichtAnsehen.
+                Form frm = kLieferant != 0 ? new melveFen.Forms.Beschaffung.Lieferantenverwaltung.NachrichtLogLieferant(kLieferant.ToString()) : new NachrichtAnsehen(kKunde, kLieferant);
                 frm.ShowDialog(CppConnector.Instance.MainWindow);
             }
             catch (Exception ex)

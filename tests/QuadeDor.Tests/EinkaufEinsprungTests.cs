@@ -160,5 +160,33 @@ namespace QuadeDor.Tests
             Assert.That(dialoge.Single(), Does.StartWith("ArtikelEinkaufslisteAddMultiArtikel:"));
             Assert.That(zeilen, Is.EqualTo(new[] { new object[] { 5, 4.0, "A-5", 3, 2.0 } }));
         }
+
+        [Test]
+        public void NachrichtAnsehen_ListsTheSupplierMessagesAndOpensTheChosenOne()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("WITH OuterResult") && sql.Contains("WHERE ((kLieferant =7))"))
+                    return FakeConnection.Row("PKtmp0", 4, "sBereff", "Lieferverzug", "sSentMailDate", "01.12.2026", "sSentFaxDate", "", "rownum", 1L);
+                if (sql.StartsWith("SELECT * FROM tMessages WHERE [kMessages]") && p["@pk0"].Equals(4))
+                    return FakeConnection.Row("kMessages", 4, "kLieferant", 7, "sBereff", "Lieferverzug", "sMessage", "<p>Wann kommt die Ware?</p>");
+                return sql.Contains("FROM tMessages") ? FakeConnection.Row("nAnzahl", 1) : null;
+            });
+            int result = 1;
+            string betreff = null;
+
+            var dialoge = Dialoge(() => result = new CQuadeDor().CYLATRO_NachrichtAnsehen("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 0, 7), form =>
+            {
+                var liste = Control<talteNor.cylatroListView>(form, "lvMessages");
+                betreff = liste.getDataRow(0).getDataCellList()[0].ToString();
+                liste.SelectedIndices.Add(0);
+                Control<Button>(form, "btnEinsehen").PerformClick();
+            });
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge.Select(d => d.Split(':')[0]), Is.EqualTo(new[] { "NachrichtLogLieferant", "NachrichtShowLieferant" }));
+            Assert.That(betreff, Is.EqualTo("Lieferverzug"));
+            Assert.That(fake.Sent("SELECT * FROM tMessages WHERE [kMessages]").Single()["@pk0"], Is.EqualTo(4));
+        }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in: the messages of a customer or supplier; the first commit does not hold this screen.
+// Stand-in: the messages of a customer; the first commit does not hold this screen (a supplier's messages open its NachrichtLogLieferant).
 using System.Windows.Forms;
 
 namespace melveFen.Forms.Versand

@@ -168,7 +168,7 @@ public partial class NachrichtLogLieferant : cylatroDialog, ILocalizable
     {
         if (lvMessages.SelectedIndices.Count != 1)
         {
-            IoC.GetDependencyResolver(this).GetInstance<IMessageWindowService>().ShowMessage(LieferantenverwaltungResources.NachrichtLogLieferant_MessageBox_Genau_Eine_Nachricht, false);
+            ObjectExtensions.GetDependencyResolver(this).GetInstance<IMessageWindowService>().ShowMessage(LieferantenverwaltungResources.NachrichtLogLieferant_MessageBox_Genau_Eine_Nachricht, false);
             return;
         }
 
