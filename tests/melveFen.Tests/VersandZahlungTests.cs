@@ -886,6 +886,47 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_Dpd_WithholdsCustomerDataOnlyWithoutPredict_RefusesNoReference_AndOkWritesTheSettings()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DpdExpressType", "cValue", "3"),
+                        FakeConnection.Row("cKey", "Predict", "cValue", "True"), FakeConnection.Row("cKey", "Weight", "cValue", "2"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DPD Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DPD.DpdShippingConfigurationViewModel(model, accounts, "DPD");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DPD.DpdShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbExpress").SelectedItem).Value, Is.EqualTo(3));
+                // Predict needs the customer data: they cannot be withheld while it is on.
+                Assert.That(Control<CheckBox>(form, "cbDoNotSendCustomerData").Enabled, Is.False);
+                Control<CheckBox>(form, "cbPredict").Checked = false;
+                Assert.That(Control<CheckBox>(form, "cbDoNotSendCustomerData").Enabled, Is.True);
+
+                // No reference is stored: the dialog stays open.
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+
+                Control<TextBox>(form, "tbReference1").Text = "{{ Auftrag.Nummer }}";
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["Reference"], Is.EqualTo("{{ Auftrag.Nummer }}"));
+            Assert.That(saved["Predict"], Is.EqualTo("False"));
+            Assert.That(saved["DpdExpressType"], Is.EqualTo("3"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

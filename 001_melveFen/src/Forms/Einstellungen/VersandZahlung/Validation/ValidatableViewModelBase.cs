@@ -29,6 +29,22 @@ public abstract class ValidatableViewModelBase : INotifyPropertyChanged, IValida
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 
+    /// <summary>
+    /// Meldet die Änderung der genannten Eigenschaften; ohne Namen die aller Eigenschaften.
+    /// </summary>
+    protected void RaisePropertiesChanged(params string[] propertyNames)
+    {
+        if (propertyNames.Length == 0)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(string.Empty));
+        }
+
+        foreach (string propertyName in propertyNames)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+
     /// <inheritdoc />
     public string ValidateProperty<T>(Expression<Func<T>> func)
     {

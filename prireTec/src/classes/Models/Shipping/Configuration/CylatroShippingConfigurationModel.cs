@@ -5,6 +5,7 @@ using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces;
 using prireTec.classes.Models.Shipping.Enum.DHLExpress;
 using prireTec.classes.Models.Shipping.Enum.DHLShared;
+using prireTec.classes.Models.Shipping.Enum.DPD;
 using prireTec.classes.Models.Shipping.Enum.ExportDocuments;
 using prireTec.classes.Models.Shipping.Enum.GLS;
 using prireTec.classes.Models.Shipping.Enum.Hermes;
@@ -365,6 +366,32 @@ namespace prireTec.classes.Models.Shipping.Configuration
             get => (HermesSizeTypes)(GetInt(nameof(HermesSizeType)) ?? 0);
             set => Werte[nameof(HermesSizeType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
         }
+
+        public DpdExpressTypes DpdExpressType
+        {
+            get => (DpdExpressTypes)(GetInt(nameof(DpdExpressType)) ?? 0);
+            set => Werte[nameof(DpdExpressType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public DpdLabelSizes LabelSize
+        {
+            get => (DpdLabelSizes)(GetInt(nameof(LabelSize)) ?? 0);
+            set => Werte[nameof(LabelSize)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool PickUpToday { get => GetBool(nameof(PickUpToday)); set => SetBool(nameof(PickUpToday), value); }
+
+        public bool Predict { get => GetBool(nameof(Predict)); set => SetBool(nameof(Predict), value); }
+
+        public DPDPredictNotificationTypes PredictNotificationType
+        {
+            get => (DPDPredictNotificationTypes)(GetInt(nameof(PredictNotificationType)) ?? 0);
+            set => Werte[nameof(PredictNotificationType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string ReturnDescription { get => GetString(nameof(ReturnDescription)); set => Werte[nameof(ReturnDescription)] = value; }
+
+        public bool UseCompanyMailForPredict { get => GetBool(nameof(UseCompanyMailForPredict)); set => SetBool(nameof(UseCompanyMailForPredict), value); }
 
         public void UpdateVersandArt(cylatroVersandart oVersandart)
         {

@@ -2,6 +2,7 @@ using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces.Shared;
 using prireTec.classes.Models.Shipping.Enum.DHLShared;
+using prireTec.classes.Models.Shipping.Enum.DPD;
 using prireTec.classes.Models.Shipping.Enum.GLS;
 using prireTec.classes.Models.Shipping.Enum.Shared;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
@@ -165,6 +166,21 @@ namespace prireTec.classes.Models.Shipping.Configuration
         string ReturnPortalId { get; set; }
 
         string ReturnReceiverId { get; set; }
+
+        /// <summary>Die Einstellungen von DPD: Express, Etikett, Abholung am selben Tag, Predict und Retouren.</summary>
+        DpdExpressTypes DpdExpressType { get; set; }
+
+        DpdLabelSizes LabelSize { get; set; }
+
+        bool PickUpToday { get; set; }
+
+        bool Predict { get; set; }
+
+        DPDPredictNotificationTypes PredictNotificationType { get; set; }
+
+        string ReturnDescription { get; set; }
+
+        bool UseCompanyMailForPredict { get; set; }
 
         /// <summary>Übernimmt Schlüssel und Namen der (gespeicherten) Versandart.</summary>
         void UpdateVersandArt(cylatroVersandart oVersandart);
