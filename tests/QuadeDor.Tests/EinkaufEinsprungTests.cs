@@ -160,5 +160,33 @@ namespace QuadeDor.Tests
             Assert.That(dialoge.Single(), Does.StartWith("ArtikelEinkaufslisteAddMultiArtikel:"));
             Assert.That(zeilen, Is.EqualTo(new[] { new object[] { 5, 4.0, "A-5", 3, 2.0 } }));
         }
+
+        [Test]
+        public void BestellungsArtikelAufEinkaufsListeSetzen_OffersTheOrdersShortfallLessWhatTheListHolds_NotedWithTheOrder()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT tArtikel.*, tAuftrag.cAuftragsNr AS cBestellNr"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cTeilbar", "N", "kStueckliste", 0, "cLagerVariation", "N", "cBestellNr", "AU-21",
+                        "nAuftragstyp", 1, "fFehlbestand", 5.0, "fAnzahl", 3.0);
+                if (sql.StartsWith("SELECT * FROM dbo.tWarenlager WHERE nAktiv = 1"))
+                    return FakeConnection.Row("kWarenLager", 3, "cName", "Lager1");
+                return null;
+            });
+            int result = 1;
+            List<object[]> zeilen = null;
+
+            var dialoge = Dialoge(() => result = new CQuadeDor().CYLATRO_BestellungsArtikelAufEinkaufsListeSetzen("127.0.0.1,1", "eazybusiness", "sa", "x", 1, "21;"), form =>
+            {
+                var liste = Control<talteNor.cylatroListViewEx.cylatroListViewEx>(form, "lvArtikelEinkaufsListe");
+                zeilen = liste.DataObjectList.Cast<prireTec.classes.solsaTec.jallaZaeinkaufsliste>()
+                    .Select(z => new object[] { z.kArtikel, z.fAnzahl, z.cHinweis.EndsWith(" AU-21") }).ToList();
+            });
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge.Single(), Does.StartWith("ArtikelEinkaufslisteAddMultiArtikel:"));
+            Assert.That(zeilen, Is.EqualTo(new[] { new object[] { 5, 2.0, true } }), "shortfall 5 less the 3 on the list, noted with the order's number");
+            Assert.That(fake.Sent("SELECT tArtikel.*, tAuftrag.cAuftragsNr").Single().Values, Has.Member(21), "the order's key goes in as a parameter");
+        }
     }
 }
