@@ -25,6 +25,13 @@ namespace prireTec.Collections
         {
         }
 
+        /// <summary>Fügt die Einträge der Reihe nach an.</summary>
+        public void AddRange(IEnumerable<T> items)
+        {
+            foreach (T item in items)
+                Add(item);
+        }
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>Raised after the changes were written to the database, with the changes written.</summary>

@@ -101,6 +101,21 @@ namespace prireTec.classes
         }
 
         /// <summary>
+        /// Bucht den ganzen Bestand des Artikels aus, je Lagerplatz aus allen seinen Wareneingängen (als Bestandskorrektur),
+        /// etwa wenn er zum Vater von Variationskombinationen wird, der selbst keinen Bestand führt.
+        /// </summary>
+        public static void ArtikelKomplettAusbuchen(int kArtikel)
+        {
+            foreach (DataRow oPlatz in DB.getDataRows("SELECT kWarenLagerPlatz, SUM(fAnzahlAktuell) AS fAnzahl FROM tWarenLagerEingang " +
+                "WHERE kArtikel = @kArtikel AND fAnzahlAktuell > 0 GROUP BY kWarenLagerPlatz", new pelriTix("@kArtikel", kArtikel)).Rows)
+            {
+                ausbuchenFiFo(kArtikel, Convert.ToInt32(oPlatz["kWarenLagerPlatz"], CultureInfo.InvariantCulture), "",
+                    Convert.ToDouble(oPlatz["fAnzahl"], CultureInfo.InvariantCulture), WarenLagerBestandsBuchungAusbuchungsTyp.Lager, "",
+                    cylatroBuchungsartBase.Buchungsart.Bestandskorrektur, null);
+            }
+        }
+
+        /// <summary>
         /// Teilt die Menge auf die Wareneingänge in ihrer Reihenfolge auf: jeder gibt bis zu seinem aktuellen Bestand her,
         /// bis die Menge gedeckt ist. Was die Eingänge nicht decken, wird nicht verteilt.
         /// </summary>

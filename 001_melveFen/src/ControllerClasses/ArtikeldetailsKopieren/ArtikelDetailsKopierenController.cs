@@ -74,7 +74,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 {
                     foreach (IArtikelDetailCopyStrategy oStrategie in oViewModel.Strategies.Where(s => s.Mode != CopyMode.None))
                         oStrategie.ApplyToArtikel(oViewModel.SourceArtikel, oZiel.Artikel);
-                    ((Artikel)oZiel.Artikel).Speichern();
+                    ((Artikel)oZiel.Artikel).Save();
                     oZiel.Status = "Kopiert";
                 }
                 catch (Exception ex)

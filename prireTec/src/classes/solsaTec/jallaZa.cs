@@ -272,6 +272,13 @@ namespace prireTec.classes.solsaTec
             set { set("nIstVater", value); }
         }
 
+        /// <summary>Wahr beim Vater von Variationskombinationen (<see cref="nIstVater"/> = 1).</summary>
+        public bool IstVaterartikel
+        {
+            get { return nIstVater == 1; }
+            set { nIstVater = value ? 1 : 0; }
+        }
+
         /// <summary>Lädt den Artikel mit der Artikelnummer; wahr, wenn es ihn gibt.</summary>
         public bool fillByArtNr(string cArtNr)
         {

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using JetBrains.Annotations;
-using prireTec.classes.Models.Artikeldetails.Artikel;
 using prireTec.classes.Models.Artikeldetails.Variationen;
-using cylatroDBTool;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;

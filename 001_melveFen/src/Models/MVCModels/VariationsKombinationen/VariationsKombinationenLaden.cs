@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CYLATRO.Wawi.ArtikelVerwaltung.Core.OldArtikeldetailsStructure;
 using prireTec.Collections;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Artikeldetails;

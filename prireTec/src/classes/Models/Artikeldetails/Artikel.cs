@@ -5,7 +5,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using CYLATRO.Wawi.ArtikelVerwaltung.Core.OldArtikeldetailsStructure;
+using prireTec.classes.Models.Bilder;
+using prireTec.classes.Models.Logging;
 using prireTec.classes.Models.Merkmale;
+using prireTec.classes.Models.ProxyBase.Interfaces;
+using prireTec.classes.solsaTec;
 
 namespace prireTec.classes.Models.Artikeldetails
 {
@@ -13,7 +18,7 @@ namespace prireTec.classes.Models.Artikeldetails
     /// Ein Artikel mit Nummer und Name, aus tArtikel und seiner Beschreibung in der Standardsprache gelesen, mit seinen
     /// Maßen, Gewichten, seinem Einkaufspreis, seinen Merkmalen, Konfigurationsgruppen und Lageroptionen.
     /// </summary>
-    public class Artikel : IArtikel
+    public class Artikel : IArtikel, IProxyWithPk<IArtikel>
     {
         /// <summary>
         /// Die Spalte von tArtikel zu jeder Zahl des Artikels.
@@ -26,6 +31,14 @@ namespace prireTec.classes.Models.Artikeldetails
             { nameof(Hoehe), "fHoehe" },
             { nameof(Laenge), "fLaenge" },
             { nameof(Gld), "fEKNetto" },
+        };
+
+        /// <summary>
+        /// Die Spalte von tArtikel zum Verkaufspreis (gelesen mit dem Datensatz, nicht von <see cref="Laden"/>).
+        /// </summary>
+        private static readonly Dictionary<string, string> dPreisSpalten = new Dictionary<string, string>
+        {
+            { nameof(VkNetto), "fVKNetto" },
         };
 
         /// <summary>
@@ -49,7 +62,23 @@ namespace prireTec.classes.Models.Artikeldetails
             { nameof(Warengruppe), "kWarengruppe" },
             { nameof(SteuerKlasse), "kSteuerklasse" },
             { nameof(VersandKlasse), "kVersandklasse" },
+            { nameof(EigenschaftKombi), "kEigenschaftKombi" },
         };
+
+        /// <summary>
+        /// Die Spalte von tArtikel zu jedem Text des Artikels.
+        /// </summary>
+        private static readonly Dictionary<string, string> dTextSpalten = new Dictionary<string, string>
+        {
+            { nameof(Artikelnummer), "cArtNr" },
+            { nameof(Barcode), "cBarcode" },
+        };
+
+        /// <summary>Der Vaterartikel, als dessen Kind <see cref="Save"/> den Artikel anlegt (0: der Artikel gibt es schon).</summary>
+        private int _kNeuAlsKindVon;
+
+        private string _barcode;
+        private IList<IArtikelbild> _bilder;
 
         /// <summary>Die Schlüssel der Stammdaten, wie gelesen oder gesetzt (null: leer).</summary>
         private readonly Dictionary<string, object> dStammdaten = new Dictionary<string, object>();
@@ -71,6 +100,52 @@ namespace prireTec.classes.Models.Artikeldetails
             lMerkmale.CollectionChanged += (sender, e) => bMerkmaleGeaendert = true;
         }
 
+        /// <summary>
+        /// Der Artikel des Datensatzes mit seiner Nummer, seinem Namen und seiner EAN.
+        /// </summary>
+        public Artikel(jallaZa artikel, ArtikelRepositoryFactory repositoryFactory, ArtikelLogWriter logWriter)
+            : this(artikel.kArtikel)
+        {
+            _artikelnummer = artikel.cArtNr;
+            _name = artikel.cName;
+            _barcode = artikel.cBarcode;
+            dZahlen[nameof(VkNetto)] = artikel.fVKNetto;
+            dZahlen[nameof(ArtikelGewicht)] = artikel.fArtGewicht;
+            dStammdaten[nameof(SteuerKlasse)] = artikel.kSteuerklasse;
+        }
+
+        /// <summary>
+        /// Ein neuer Kindartikel des Vaterartikels zu der Kombination von Variationswerten: <see cref="Save"/> legt ihn als
+        /// Kopie des Vaters an (nicht selbst Vater) und schreibt dann, was an ihm gesetzt ist.
+        /// </summary>
+        public static Artikel NeuesKind(int kVaterArtikel, int kEigenschaftKombi)
+        {
+            var oKind = new Artikel(0) { _kNeuAlsKindVon = kVaterArtikel };
+            oKind.EigenschaftKombi = kEigenschaftKombi;
+            return oKind;
+        }
+
+        public int Pk => kArtikel;
+
+        /// <summary>Die Bilder des Artikels (tArtikelbildPlattform), beim ersten Lesen geladen.</summary>
+        public IList<IArtikelbild> Bilder => _bilder ?? (_bilder = kArtikel > 0 ? ArtikelbildDeltaList.GetByArtikel(kArtikel).Cast<IArtikelbild>().ToList() : new List<IArtikelbild>());
+
+        public double VkNetto { get => Zahl(); set => SetzeZahl(value); }
+
+        /// <summary>Die EAN (tArtikel.cBarcode).</summary>
+        public string Barcode
+        {
+            get => _barcode;
+            set
+            {
+                _barcode = value;
+                lGeaendert.Add(nameof(Barcode));
+            }
+        }
+
+        /// <summary>Die Kombination der Variationswerte eines Kindartikels (tArtikel.kEigenschaftKombi).</summary>
+        public int? EigenschaftKombi { get => Stammwert(); set => SetzeStammwert(value); }
+
         public IList<IArtikelMerkmal> ArtikelMerkmale => lMerkmale;
 
         public List<int> ArtikelKonfigurationsGruppen { get; } = new List<int>();
@@ -87,7 +162,7 @@ namespace prireTec.classes.Models.Artikeldetails
 
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public int kArtikel { get; }
+        public int kArtikel { get; private set; }
 
         public string Artikelnummer
         {
@@ -95,6 +170,7 @@ namespace prireTec.classes.Models.Artikeldetails
             set
             {
                 _artikelnummer = value;
+                lGeaendert.Add(nameof(Artikelnummer));
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Artikelnummer)));
             }
         }
@@ -105,6 +181,7 @@ namespace prireTec.classes.Models.Artikeldetails
             set
             {
                 _name = value;
+                lGeaendert.Add(nameof(Name));
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Name)));
             }
         }
@@ -180,8 +257,17 @@ namespace prireTec.classes.Models.Artikeldetails
         /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
         /// Artikel als unverändert.
         /// </summary>
-        public void Speichern()
+        public void Save()
         {
+            if (kArtikel == 0 && _kNeuAlsKindVon > 0)
+            {
+                kArtikel = Duplizieren(_kNeuAlsKindVon, this, true);
+                DB.executeCommandSQL("UPDATE dbo.tArtikel SET kVaterArtikel = @kVaterArtikel, nIstVater = 0 WHERE kArtikel = @kArtikel",
+                    new pelriTix("@kVaterArtikel", _kNeuAlsKindVon), new pelriTix("@kArtikel", kArtikel));
+                _kNeuAlsKindVon = 0;
+                lGeaendert.Remove(nameof(Artikelnummer));
+                lGeaendert.Remove(nameof(Name));
+            }
             if (bMerkmaleGeaendert)
             {
                 // The features are written anew: the old rows go, the held ones come in.
@@ -215,15 +301,23 @@ namespace prireTec.classes.Models.Artikeldetails
                     lXSells.SelectMany((x, i) => new[] { new pelriTix("@kXSellArtikel" + i, x.kXSellArtikel), new pelriTix("@kXSellGruppe" + i, x.kXSellGruppe) }).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
                 lXSellsGespeichert = lXSells;
             }
+            if (lGeaendert.Remove(nameof(Name)))
+            {
+                DB.executeCommandSQL("UPDATE dbo.tArtikelBeschreibung SET cName = @cName WHERE kArtikel = @kArtikel AND kPlattform = 1 " +
+                    "AND kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1)",
+                    new pelriTix("@cName", Name ?? ""), new pelriTix("@kArtikel", kArtikel));
+            }
             if (lGeaendert.Count == 0)
                 return;
             // The changed numbers, then the changed storage options (an empty one is written as NULL).
-            List<KeyValuePair<string, object>> lWerte = dSpalten.Where(s => lGeaendert.Contains(s.Key))
+            List<KeyValuePair<string, object>> lWerte = dSpalten.Concat(dPreisSpalten).Where(s => lGeaendert.Contains(s.Key))
                 .Select(s => new KeyValuePair<string, object>(s.Value, dZahlen[s.Key]))
                 .Concat(dLagerSpalten.Where(s => lGeaendert.Contains(s.Key))
                     .Select(s => new KeyValuePair<string, object>(s.Value, dLageroptionen[s.Key] ?? DBNull.Value)))
                 .Concat(dStammSpalten.Where(s => lGeaendert.Contains(s.Key))
                     .Select(s => new KeyValuePair<string, object>(s.Value, dStammdaten[s.Key] ?? DBNull.Value)))
+                .Concat(dTextSpalten.Where(s => lGeaendert.Contains(s.Key))
+                    .Select(s => new KeyValuePair<string, object>(s.Value, (s.Key == nameof(Barcode) ? Barcode : Artikelnummer) ?? "")))
                 .ToList();
             DB.executeCommandSQL(
                 "UPDATE dbo.tArtikel SET " + string.Join(", ", lWerte.Select(w => w.Key + " = @" + w.Key)) + " WHERE kArtikel = @kArtikel",
@@ -245,7 +339,7 @@ namespace prireTec.classes.Models.Artikeldetails
                 new pelriTix("@kArtikel", kArtikel));
             if (oZeile == null)
                 return null;
-            var oArtikel = new Artikel(kArtikel) { Artikelnummer = oZeile["cArtNr"] as string, Name = oZeile["cName"] as string };
+            var oArtikel = new Artikel(kArtikel) { _artikelnummer = oZeile["cArtNr"] as string, _name = oZeile["cName"] as string };
             foreach (KeyValuePair<string, string> oSpalte in dSpalten)
             {
                 if (!(oZeile[oSpalte.Value] is DBNull))

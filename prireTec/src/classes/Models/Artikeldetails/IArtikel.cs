@@ -40,6 +40,11 @@ namespace prireTec.classes.Models.Artikeldetails
         double Laenge { get; set; }
 
         /// <summary>
+        /// Verkaufspreis netto (tArtikel.fVKNetto).
+        /// </summary>
+        double VkNetto { get; set; }
+
+        /// <summary>
         /// Durchschnittlicher Einkaufspreis netto (tArtikel.fEKNetto).
         /// </summary>
         double Gld { get; set; }
@@ -103,5 +108,10 @@ namespace prireTec.classes.Models.Artikeldetails
         /// Stammdaten: die Versandklasse (tArtikel.kVersandklasse).
         /// </summary>
         int? VersandKlasse { get; set; }
+
+        /// <summary>
+        /// Schreibt, was am Artikel geändert wurde.
+        /// </summary>
+        void Save();
     }
 }

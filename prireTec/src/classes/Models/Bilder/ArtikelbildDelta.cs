@@ -3,7 +3,7 @@ namespace prireTec.classes.Models.Bilder
     /// <summary>
     /// Ein Datensatz aus tArtikelbildPlattform: ein Bild eines Artikels auf einer Plattform.
     /// </summary>
-    public class ArtikelbildDelta : cylatroObject
+    public class ArtikelbildDelta : cylatroObject, IArtikelbild
     {
         public ArtikelbildDelta()
             : base("tArtikelbildPlattform", "kBild", "kArtikel", "kPlattform", "kShop")

@@ -48,7 +48,7 @@ namespace prireTec.classes.Models.Artikeldetails.ArtikelMerkmal
             oArtikel.ArtikelMerkmale.Clear();
             foreach (IArtikelMerkmal oMerkmal in merkmale)
                 oArtikel.ArtikelMerkmale.Add(oMerkmal);
-            oArtikel.Speichern();
+            oArtikel.Save();
         }
 
         private static IList<Merkmale.ArtikelMerkmal> Lies(string cSQL, params pelriTix[] aParameter)

@@ -52,7 +52,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.MerkmaleM
                     foreach (ArtikelMerkmalColumnDefinition oWert in lWerte.Where(wert => oArtikel.ArtikelMerkmale.All(merkmal => merkmal.MerkmalWert.Pk != wert.MerkmalWertKey.kMerkmalWert)))
                         oArtikel.ArtikelMerkmale.Add(new ArtikelMerkmal(oWert.MerkmalKey.kMerkmal, oWert.MerkmalWertKey.kMerkmalWert, oWert.Wert));
                 }
-                oArtikel.Speichern();
+                oArtikel.Save();
             }
         }
     }

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+
+namespace prireTec.classes.Models.Artikeldetails.Variationen
+{
+    /// <summary>
+    /// Ein Wert einer Variation, wie <see cref="IArtikelVariationenRepository"/> ihn liest.
+    /// </summary>
+    public class ArtikelVariationWert : IArtikelVariationWert
+    {
+        public ArtikelVariationWert(int pk, IArtikelVariation parent, double aufpreisNetto, double gewichtDiff)
+        {
+            Pk = pk;
+            Parent = parent;
+            AufpreisNetto = aufpreisNetto;
+            GewichtDiff = gewichtDiff;
+        }
+
+        public int Pk { get; }
+
+        public IArtikelVariation Parent { get; }
+
+        public IList<ArtikelVariationWertBezeichnung> Bezeichnungen { get; } = new List<ArtikelVariationWertBezeichnung>();
+
+        public double AufpreisNetto { get; }
+
+        public double GewichtDiff { get; }
+    }
+}
