@@ -7,6 +7,7 @@ using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.DeleteArtikel;
 using CYLATRO.Wawi.UserManagement.Contracts;
 using prireTec;
+using prireTec.classes;
 using prireTec.classes.Models.Artikeldetails;
 using prireTec.classes.Models.Artikeldetails.Variationen;
 

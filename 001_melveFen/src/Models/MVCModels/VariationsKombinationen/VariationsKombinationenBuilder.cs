@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using prireTec;
+using prireTec.classes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Artikeldetails;
 using prireTec.classes.Models.Artikeldetails.Variationen;

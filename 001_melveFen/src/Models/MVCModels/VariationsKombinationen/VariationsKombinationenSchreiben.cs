@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.OldArtikeldetailsStructure;
-using prireTec;
 using prireTec.classes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Artikeldetails;

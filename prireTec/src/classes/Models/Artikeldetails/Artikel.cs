@@ -62,6 +62,13 @@ namespace prireTec.classes.Models.Artikeldetails
             { nameof(Warengruppe), "kWarengruppe" },
             { nameof(SteuerKlasse), "kSteuerklasse" },
             { nameof(VersandKlasse), "kVersandklasse" },
+        };
+
+        /// <summary>
+        /// Die Spalte von tArtikel zur Kombination der Variationswerte eines Kindartikels (nicht von <see cref="Laden"/> gelesen).
+        /// </summary>
+        private static readonly Dictionary<string, string> dKombiSpalten = new Dictionary<string, string>
+        {
             { nameof(EigenschaftKombi), "kEigenschaftKombi" },
         };
 
@@ -314,7 +321,7 @@ namespace prireTec.classes.Models.Artikeldetails
                 .Select(s => new KeyValuePair<string, object>(s.Value, dZahlen[s.Key]))
                 .Concat(dLagerSpalten.Where(s => lGeaendert.Contains(s.Key))
                     .Select(s => new KeyValuePair<string, object>(s.Value, dLageroptionen[s.Key] ?? DBNull.Value)))
-                .Concat(dStammSpalten.Where(s => lGeaendert.Contains(s.Key))
+                .Concat(dStammSpalten.Concat(dKombiSpalten).Where(s => lGeaendert.Contains(s.Key))
                     .Select(s => new KeyValuePair<string, object>(s.Value, dStammdaten[s.Key] ?? DBNull.Value)))
                 .Concat(dTextSpalten.Where(s => lGeaendert.Contains(s.Key))
                     .Select(s => new KeyValuePair<string, object>(s.Value, (s.Key == nameof(Barcode) ? Barcode : Artikelnummer) ?? "")))
