@@ -587,5 +587,146 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM tKonfiggruppeShop").Single()["@kKonfiggruppe"], Is.EqualTo(4));
             Assert.That(fake.Sent("INSERT INTO tKonfiggruppeShop").Count, Is.EqualTo(2));
         }
+        [Test]
+        public void Konfig_ListsTheGroups_CreatesANewOneWithItsNames_AndDeletesTheMarkedOneWithItsComponentsNamesAndLinks_OnlyOnceConfirmed()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            NSubstitute.SubstituteExtensions.Returns(meldungen.ShowMessage(NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<string>(),
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>()),
+                CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            var gruppen = new List<object[]> { new object[] { 4, "Lack", "Farbe" }, new object[] { 5, "", "Gravur" } };
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT g.*, n.cName FROM tKonfiggruppe g LEFT JOIN") && !parameters.ContainsKey("@kKonfiggruppe"))
+                    return Table(new[] { "kKonfiggruppe", "cKommentar", "cName" }, gruppen.ToArray());
+                if (sql == "SELECT TOP 0 * FROM tKonfiggruppe")
+                    return Table(new[] { "kKonfiggruppe", "nTyp", "nSort", "cKommentar" });
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed ORDER BY nStandard DESC"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 }, new object[] { 2, "Englisch", 0 });
+                if (sql.StartsWith("INSERT INTO tKonfiggruppe ("))
+                {
+                    gruppen.Add(new object[] { 9, parameters.Values.OfType<string>().Single(), "Größe" });
+                    return drariLin.Tests.FakeConnection.Row("kKonfiggruppe", 9);
+                }
+                if (sql.StartsWith("SELECT i.*, n.cName") && (int)parameters["@kKonfiggruppe"] == 4)
+                    return Table(new[] { "kKonfigitem", "kKonfiggruppe", "cName" }, new object[] { 40, 4, "Rot" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKonfiggruppeShop"))
+                    return Table(new[] { "kKonfiggruppe", "kShop", "cInet", "cDelInet" });
+                if (sql.StartsWith("SELECT * FROM tShop"))
+                    return Table(new[] { "kShop", "cName" }, new object[] { 2, "Webshop" });
+                if (sql.StartsWith("DELETE FROM tKonfiggruppe WHERE"))
+                    gruppen.RemoveAll(g => (int)g[0] == (int)parameters["@pk0"]);
+                return null;
+            };
+            string[] vorher = null, neu = null, nachNein = null, nachher = null;
+            WhenShown<melveFen.Forms.Konfigurator.ConfigGroupsDlg>(form =>
+            {
+                var liste = (ListView)form.Controls["lvGruppen"];
+                Func<string[]> zeilen = () => liste.Items.Cast<ListViewItem>().Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+                vorher = zeilen();
+                WhenShown<melveFen.Forms.Konfigurator.ConfigGroupsEditDlg>(editor =>
+                {
+                    ((TextBox)editor.Controls.Find("tbName", true).Single()).Text = "Größe";
+                    ((TextBox)editor.Controls.Find("tbKommentar", true).Single()).Text = "Maße";
+                    ((ComboBox)editor.Controls.Find("cbTyp", true).Single()).SelectedIndex = 2;
+                    ((Button)editor.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+                });
+                ((Button)form.Controls.Find("btnNeu", true).Single()).PerformClick();
+                neu = zeilen();
+                liste.Items.Cast<ListViewItem>().Single(i => i.Text == "Farbe").Selected = true;
+                ((Button)form.Controls.Find("btnLoeschen", true).Single()).PerformClick();
+                nachNein = zeilen();
+                ((Button)form.Controls.Find("btnLoeschen", true).Single()).PerformClick();
+                nachher = zeilen();
+            });
+
+            int result;
+            try
+            {
+                result = new CQuadeDor().CYLATRO_Konfig("127.0.0.1,1", "eazybusiness", "sa", "x", 7, 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(vorher, Is.EqualTo(new[] { "Farbe|4|Lack", "Gravur|5|" }));
+            Assert.That(neu, Is.EqualTo(new[] { "Farbe|4|Lack", "Gravur|5|", "Größe|9|Maße" }));
+            Assert.That(fake.Inserted("tKonfiggruppe", "nTyp"), Is.EqualTo(2));
+            var name = fake.Sent("IF EXISTS (SELECT 1 FROM tKonfiggruppeSprache").Single();
+            Assert.That(new[] { name["@kKonfiggruppe"], name["@kSprache"], name["@cName"] }, Is.EqualTo(new object[] { 9, 1, "Größe" }));
+            Assert.That(fake.Sent("INSERT INTO tKonfiggruppeShop").Single()["@p0"], Is.EqualTo(9));
+            Assert.That(nachNein, Is.EqualTo(neu));
+            Assert.That(nachher, Is.EqualTo(new[] { "Gravur|5|", "Größe|9|Maße" }));
+            Assert.That(new[] { "DELETE FROM tKonfigitemsprache", "DELETE FROM tKonfigitempreis" }.Select(d => fake.Sent(d).Single()["@kKonfigitem"]), Is.EqualTo(new object[] { 40, 40 }));
+            Assert.That(fake.Sent("DELETE FROM tKonfigitem WHERE").Single()["@pk0"], Is.EqualTo(40));
+            Assert.That(new[] { "DELETE FROM tKonfiggruppeShop", "DELETE FROM tKonfiggruppeSprache", "DELETE FROM tArtikelKonfiggruppe" }
+                .Select(d => fake.Sent(d).Last()["@kKonfiggruppe"]), Is.EqualTo(new object[] { 4, 4, 4 }));
+        }
+
+        [Test]
+        public void KonfigGroup_RefusesAGroupWithoutItsStandardName_AndSavesTheNamesOfEachLanguageWithTheGroup()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT g.*, n.cName FROM tKonfiggruppe g LEFT JOIN") && (int)parameters["@kKonfiggruppe"] == 4)
+                    return Table(new[] { "kKonfiggruppe", "nTyp", "nSort", "cKommentar", "cName" }, new object[] { 4, 1, 3, "Lack", "Farbe" });
+                if (sql.StartsWith("SELECT kSprache, cName, cBeschreibung FROM tKonfiggruppeSprache"))
+                    return Table(new[] { "kSprache", "cName", "cBeschreibung" }, new object[] { 1, "Farbe", "Die Farbe" }, new object[] { 2, "Colour", DBNull.Value });
+                if (sql == "SELECT TOP 0 * FROM tKonfiggruppe")
+                    return Table(new[] { "kKonfiggruppe", "nTyp", "nSort", "cKommentar" });
+                if (sql.StartsWith("SELECT COUNT(*) FROM tKonfiggruppe "))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed ORDER BY nStandard DESC"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 }, new object[] { 2, "Englisch", 0 });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKonfiggruppeShop"))
+                    return Table(new[] { "kKonfiggruppe", "kShop", "cInet", "cDelInet" });
+                return null;
+            };
+            string typ = null, englisch = null;
+            int namenNachLeerem = -1;
+            WhenShown<melveFen.Forms.Konfigurator.ConfigGroupsEditDlg>(form =>
+            {
+                var sprache = (ComboBox)form.Controls.Find("cbSprache", true).Single();
+                var name = (TextBox)form.Controls.Find("tbName", true).Single();
+                typ = ((ComboBox)form.Controls.Find("cbTyp", true).Single()).Text;
+                name.Text = " ";
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+                namenNachLeerem = fake.Sent("IF EXISTS").Count + fake.Sent("UPDATE tKonfiggruppe SET").Count;
+                name.Text = "Lackfarbe";
+                sprache.SelectedIndex = 1;
+                englisch = name.Text;
+                name.Text = "Paint";
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+            });
+
+            int result;
+            try
+            {
+                result = new CQuadeDor().CYLATRO_KonfigGroup("127.0.0.1,1", "eazybusiness", "sa", "x", 7, 4, 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(typ, Is.EqualTo("Radiobutton"));
+            Assert.That(englisch, Is.EqualTo("Colour"));
+            Assert.That(namenNachLeerem, Is.EqualTo(0));
+            NSubstitute.SubstituteExtensions.Received(meldungen, 1).ShowMessage(melveFen.Forms.KonfigurationsGruppen.Resources.KonfigurationsGruppenVerwaltungResources.EditKonfigurationsGruppeView_NameNotGiven_MessageBox_Message,
+                NSubstitute.Arg.Any<string>(), CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>());
+            var update = fake.Sent("UPDATE tKonfiggruppe SET").Single();
+            Assert.That(new[] { update["@pk0"], update.Values.OfType<string>().Single() }, Is.EqualTo(new object[] { 4, "Lack" }));
+            Assert.That(fake.Sent("IF EXISTS (SELECT 1 FROM tKonfiggruppeSprache").Select(p => p["@kSprache"] + ":" + p["@cName"] + ":" + p["@cBeschreibung"]),
+                Is.EqualTo(new[] { "1:Lackfarbe:Die Farbe", "2:Paint:" }));
+            Assert.That(fake.Sent("DELETE FROM tKonfiggruppeShop").Single()["@kKonfiggruppe"], Is.EqualTo(4));
+        }
     }
 }

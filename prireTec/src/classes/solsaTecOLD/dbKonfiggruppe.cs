@@ -54,6 +54,35 @@ namespace prireTec.classes.solsaTecOLD
                 new pelriTix("@kKonfiggruppe", kKonfiggruppe));
         }
 
+        /// <summary>Die Namen und Beschreibungen der Gruppe je Sprache (tKonfiggruppeSprache: kSprache, cName, cBeschreibung).</summary>
+        public DataTable getSprachen()
+        {
+            return DB.getDataRows("SELECT kSprache, cName, cBeschreibung FROM tKonfiggruppeSprache WHERE kKonfiggruppe = @kKonfiggruppe",
+                new pelriTix("@kKonfiggruppe", getInt("kKonfiggruppe")));
+        }
+
+        /// <summary>Schreibt Namen und Beschreibung der Gruppe in der Sprache <paramref name="kSprache"/>, neu oder über die bisherigen.</summary>
+        public void setSprache(int kSprache, string cName, string cBeschreibung)
+        {
+            DB.executeCommandSQL("IF EXISTS (SELECT 1 FROM tKonfiggruppeSprache WHERE kKonfiggruppe = @kKonfiggruppe AND kSprache = @kSprache) " +
+                "UPDATE tKonfiggruppeSprache SET cName = @cName, cBeschreibung = @cBeschreibung WHERE kKonfiggruppe = @kKonfiggruppe AND kSprache = @kSprache " +
+                "ELSE INSERT INTO tKonfiggruppeSprache (kKonfiggruppe, kSprache, cName, cBeschreibung) VALUES (@kKonfiggruppe, @kSprache, @cName, @cBeschreibung)",
+                new pelriTix("@kKonfiggruppe", getInt("kKonfiggruppe")), new pelriTix("@kSprache", kSprache),
+                new pelriTix("@cName", cName), new pelriTix("@cBeschreibung", cBeschreibung));
+        }
+
+        /// <summary>
+        /// Löscht die Gruppe mit ihren Namen (tKonfiggruppeSprache) und ihren Zuordnungen zu Artikeln (tArtikelKonfiggruppe);
+        /// ihre Komponenten und Shop-Verbindungen löschen die Aufrufer zuvor über deren Dienste.
+        /// </summary>
+        public void loeschen()
+        {
+            int kKonfiggruppe = getInt("kKonfiggruppe");
+            DB.executeCommandSQL("DELETE FROM tKonfiggruppeSprache WHERE kKonfiggruppe = @kKonfiggruppe", new pelriTix("@kKonfiggruppe", kKonfiggruppe));
+            DB.executeCommandSQL("DELETE FROM tArtikelKonfiggruppe WHERE kKonfiggruppe = @kKonfiggruppe", new pelriTix("@kKonfiggruppe", kKonfiggruppe));
+            deleteInDB();
+        }
+
         /// <summary>Wie <see cref="getFromDB(int)"/>; der Schalter der alten Aufrufe ändert daran nichts.</summary>
         public bool select(int kKonfiggruppe, bool bSchalter)
         {
