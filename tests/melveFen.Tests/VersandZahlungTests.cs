@@ -927,6 +927,44 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_PostAt_ShowsTheExportDocumentsOfAnInternationalProduct_AndOkWritesTheirCounts()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "PostAtProductType", "cValue", "41"),
+                        FakeConnection.Row("cKey", "CreateExportDocuments", "cValue", "True"), FakeConnection.Row("cKey", "AmountOfInvoices", "cValue", "2"),
+                        FakeConnection.Row("cKey", "CustomsOptions", "cValue", "1"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "Post AT Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.PostAt.PostAtShippingConfigurationViewModel(model, accounts, "Post AT");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.PostAt.PostAtShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                // The stored product 41 is the international parcel: the export documents' tab is shown with their settings.
+                Assert.That(viewModel.PostAtProductTypes, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.PostAt.Enums.PostAtProductTypes.PaketInternational));
+                Assert.That(Control<TabControl>(form, "tabControlConfigurationGroup").TabPages.ContainsKey("tpExportdocuments"), Is.True);
+                Assert.That(Control<NumericUpDown>(form, "nudInvoiceCount").Value, Is.EqualTo(2));
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbCustomOptions").SelectedItem).Value, Is.EqualTo(1));
+
+                Control<NumericUpDown>(form, "nudInvoiceCount").Value = 3;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["AmountOfInvoices"], Is.EqualTo("3"));
+            Assert.That(saved["PostAtProductType"], Is.EqualTo("41"));
+            Assert.That(saved["CustomsOptions"], Is.EqualTo("1"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

@@ -3,12 +3,15 @@ using System.Collections.Generic;
 using System.Globalization;
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces;
+using prireTec.classes.Models.Shipping.Configuration.Interfaces.Shared;
 using prireTec.classes.Models.Shipping.Enum.DHLExpress;
 using prireTec.classes.Models.Shipping.Enum.DHLShared;
 using prireTec.classes.Models.Shipping.Enum.DPD;
+using prireTec.classes.Models.Shipping.Enum.ExportDocuments.PostAt;
 using prireTec.classes.Models.Shipping.Enum.ExportDocuments;
 using prireTec.classes.Models.Shipping.Enum.GLS;
 using prireTec.classes.Models.Shipping.Enum.Hermes;
+using prireTec.classes.Models.Shipping.Enum.PostAT;
 using prireTec.classes.Models.Shipping.Enum.Shared;
 using prireTec.classes.Models.Shipping.Enum.InternetmarkeV2;
 using DbInternetmarkeLabelTypes = prireTec.classes.Models.Shipping.Enum.Internetmarke.InternetmarkeLabelTypes;
@@ -22,7 +25,9 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// Die Einstellungen einer Versandart als Schlüssel und Wert, je eine Zeile in tVersandschnittstellenkonfiguration;
     /// jede Einstellung steht unter dem Namen ihrer Eigenschaft.
     /// </summary>
-    public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties, IHermesProperties
+    public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties, IHermesProperties,
+        IPostAtProperties, IPostAtExportDocumentSettings, IExportDocumentSettings, IReturnServiceAccount, ICodProperties, IBulkfreightProperties,
+        IWeightProperties, IExportTypeDescriptionProperties, IExportDocumentPositionCombinedProperties
     {
         private IShippingServiceProviderModel _shippingServiceProvider;
         private ICylatroShipperAccountModel _shipperAccount;
@@ -392,6 +397,62 @@ namespace prireTec.classes.Models.Shipping.Configuration
         public string ReturnDescription { get => GetString(nameof(ReturnDescription)); set => Werte[nameof(ReturnDescription)] = value; }
 
         public bool UseCompanyMailForPredict { get => GetBool(nameof(UseCompanyMailForPredict)); set => SetBool(nameof(UseCompanyMailForPredict), value); }
+
+        public PostAtProductType PostAtProductType
+        {
+            get => (PostAtProductType)(GetInt(nameof(PostAtProductType)) ?? 0);
+            set => Werte[nameof(PostAtProductType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool Breakable { get => GetBool(nameof(Breakable)); set => SetBool(nameof(Breakable), value); }
+
+        public bool Evening { get => GetBool(nameof(Evening)); set => SetBool(nameof(Evening), value); }
+
+        public bool TwentyFourHours { get => GetBool(nameof(TwentyFourHours)); set => SetBool(nameof(TwentyFourHours), value); }
+
+        public bool EnclosedReturns { get => GetBool(nameof(EnclosedReturns)); set => SetBool(nameof(EnclosedReturns), value); }
+
+        public PostAtCustomsOptions CustomsOptions
+        {
+            get => (PostAtCustomsOptions)(GetInt(nameof(CustomsOptions)) ?? 0);
+            set => Werte[nameof(CustomsOptions)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public int AmountOfInvoices
+        {
+            get => GetInt(nameof(AmountOfInvoices)) ?? 0;
+            set => Werte[nameof(AmountOfInvoices)] = value.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public int AmountOfCertificatesOfOrigin
+        {
+            get => GetInt(nameof(AmountOfCertificatesOfOrigin)) ?? 0;
+            set => Werte[nameof(AmountOfCertificatesOfOrigin)] = value.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public int AmountOfExportLicenses
+        {
+            get => GetInt(nameof(AmountOfExportLicenses)) ?? 0;
+            set => Werte[nameof(AmountOfExportLicenses)] = value.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public int AmountOfWaybills
+        {
+            get => GetInt(nameof(AmountOfWaybills)) ?? 0;
+            set => Werte[nameof(AmountOfWaybills)] = value.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string DeliveryInstructions { get => GetString(nameof(DeliveryInstructions)); set => Werte[nameof(DeliveryInstructions)] = value; }
+
+        public string ExportDocumentPositionAt { get => GetString(nameof(ExportDocumentPositionAt)); set => Werte[nameof(ExportDocumentPositionAt)] = value; }
+
+        public string ExportDocumentPositionCombinedText { get => GetString(nameof(ExportDocumentPositionCombinedText)); set => Werte[nameof(ExportDocumentPositionCombinedText)] = value; }
+
+        public string ExportDocumentOrigionCountry { get => GetString(nameof(ExportDocumentOrigionCountry)); set => Werte[nameof(ExportDocumentOrigionCountry)] = value; }
+
+        public string ExportDoumentCombinedPositionTaricCode { get => GetString(nameof(ExportDoumentCombinedPositionTaricCode)); set => Werte[nameof(ExportDoumentCombinedPositionTaricCode)] = value; }
+
+        public bool UseExportDocumentsPositionCombinedControl { get => GetBool(nameof(UseExportDocumentsPositionCombinedControl)); set => SetBool(nameof(UseExportDocumentsPositionCombinedControl), value); }
 
         public void UpdateVersandArt(cylatroVersandart oVersandart)
         {
