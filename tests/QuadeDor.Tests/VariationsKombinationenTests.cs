@@ -37,7 +37,7 @@ namespace QuadeDor.Tests
             return tabelle;
         }
 
-        private static drariLin.Tests.FakeConnection Datenbank(bool mitKind, int kArtikelMitA7002 = 0)
+        private static drariLin.Tests.FakeConnection Datenbank(bool mitKind, int kArtikelMitA7002 = 0, double bestand = 0)
         {
             int schluessel = 100;
             return new drariLin.Tests.FakeConnection((sql, parameters) =>
@@ -54,7 +54,7 @@ namespace QuadeDor.Tests
                     return Zeilen(new[] { "kEigenschaftWert", "kEigenschaft", "fAufpreisNetto", "fGewichtDiff", "cName" },
                         new object[] { 11, 1, 0.0, 0.0, "Rot" }, new object[] { 12, 1, 2.5, 0.0, "Blau" }, new object[] { 21, 2, 0.0, 0.1, "S" }, new object[] { 22, 2, 0.0, 0.2, "L" });
                 if (sql.StartsWith("SELECT tArtikel.kArtikel, tArtikel.cArtNr", StringComparison.Ordinal) && mitKind)
-                    return drariLin.Tests.FakeConnection.Row("kArtikel", 30, "cArtNr", "A-7-001", "cName", "Tasse Rot S", "cBarcode", "", "fVKNetto", 10.0, "fArtGewicht", 1.1,
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 30, "cArtNr", "A-7-001", "cName", "Becher", "cBarcode", "", "fVKNetto", 9.0, "fArtGewicht", 1.1,
                         "kEigenschaftKombi", 90, "kSteuerklasse", 1, "fLagerbestand", 0.0);
                 if (sql.StartsWith("SELECT tEigenschaftKombiWert.kEigenschaft", StringComparison.Ordinal))
                     return Zeilen(new[] { "kEigenschaft", "cEigenschaft", "kEigenschaftWert", "fAufpreisNetto", "fGewichtDiff", "cName" },
@@ -72,6 +72,14 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("fSteuersatz", "19");
                 if (sql.StartsWith("EXEC spGetAndUpdatePK", StringComparison.Ordinal) || sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; SELECT * INTO #Artikel", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("k", schluessel++);
+                if (sql.StartsWith("SELECT ISNULL(SUM(fAnzahlAktuell), 0) FROM dbo.tWarenLagerEingang", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("f", bestand);
+                if (sql.StartsWith("SELECT kWarenLagerPlatz, SUM(fAnzahlAktuell)", StringComparison.Ordinal) && bestand > 0)
+                    return drariLin.Tests.FakeConnection.Row("kWarenLagerPlatz", 1, "fAnzahl", bestand);
+                if (sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang", StringComparison.Ordinal) && bestand > 0)
+                    return drariLin.Tests.FakeConnection.Row("kWarenLagerEingang", 40, "kArtikel", 7, "kWarenLagerPlatz", 1, "fAnzahlAktuell", bestand);
+                if (sql.StartsWith("UPDATE tWarenLagerEingang SET fAnzahlAktuell", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kWarenLagerAusgang", 41);
                 if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("n", 1);
                 return null;
@@ -79,9 +87,9 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>Runs the entry point for article 7; <paramref name="bedienen"/> works the dialog once it has loaded and
-        /// answers true when it is done; then OK saves. Any other window (a message) is confirmed and the dialog then
-        /// cancelled. The other windows that opened.</summary>
-        private static List<string> Erstellen(drariLin.Tests.FakeConnection fake, Func<Form, bool> bedienen)
+        /// answers true when it is done; then OK saves. Any other window (a message) is answered with
+        /// <paramref name="antwort"/> and, unless that is Yes, the dialog then cancelled. The other windows that opened.</summary>
+        private static List<string> Erstellen(drariLin.Tests.FakeConnection fake, Func<Form, bool> bedienen, DialogResult antwort = DialogResult.OK)
         {
             prireTec.DB.Verbindung = () => fake;
             var fenster = new List<string>();
@@ -94,8 +102,8 @@ namespace QuadeDor.Tests
                 if (form.Name != "VariationsKombinationenErstellenForm")
                 {
                     fenster.Add(form.Name + ": " + form.Text);
-                    form.DialogResult = DialogResult.OK;
-                    abbrechen = true;
+                    form.DialogResult = antwort;
+                    abbrechen = antwort != DialogResult.Yes;
                     return;
                 }
                 if (abbrechen)
@@ -162,7 +170,43 @@ namespace QuadeDor.Tests
             Assert.That(fenster, Is.Empty);
             Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; SELECT * INTO #Artikel").Select(p => p["@cArtNr"] + " " + p["@cName"]),
                 Is.EqualTo(new[] { "A-7-002 Tasse Rot L", "A-7-003 Tasse Blau S", "A-7-004 Tasse Blau L" }));
-            Assert.That(fake.Sent("UPDATE dbo.tArtikel SET fArtGewicht").Select(p => p["@kArtikel"]), Is.EqualTo(new[] { 30, 101, 103, 105 }));
+            Assert.That(fake.Sent("UPDATE dbo.tArtikel SET fArtGewicht").Select(p => p["@kArtikel"]), Is.EqualTo(new[] { 101, 103, 105 }));
+            Assert.That(fake.Sent("UPDATE dbo.tArtikelBeschreibung SET cName"), Is.Empty);
+        }
+
+        [Test]
+        public void VariationsKombinationenErstellen_TakingTheMarkedChildFromTheParent_WritesItsNameAndPriceAnew()
+        {
+            var fake = Datenbank(true);
+
+            List<string> fenster = Erstellen(fake, dialog =>
+            {
+                var liste = (DataGridView)dialog.Controls.Find("dgvUebersicht", true).Single();
+                liste.Rows[0].Selected = true;
+                ((Button)dialog.Controls.Find("btnVererben", true).Single()).PerformClick();
+                return true;
+            });
+
+            Assert.That(fenster, Is.Empty);
+            Assert.That(fake.Sent("UPDATE dbo.tArtikelBeschreibung SET cName").Select(p => p["@kArtikel"] + " " + p["@cName"]), Is.EqualTo(new[] { "30 Tasse Rot S" }));
+            Assert.That(fake.Sent("UPDATE dbo.tArtikel SET fArtGewicht").Select(p => p["@kArtikel"] + " " + p["@fVKNetto"]), Is.EqualTo(new[] { "30 10" }));
+            Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; SELECT * INTO #Artikel"), Is.Empty);
+        }
+
+        [Test]
+        public void VariationsKombinationenErstellen_AParentWithStock_IsBookedOutWhenConfirmed_ElseNothingIsSaved()
+        {
+            var bestaetigt = Datenbank(false, bestand: 5);
+            var abgelehnt = Datenbank(false, bestand: 5);
+
+            List<string> fenster = Erstellen(bestaetigt, AlleErstellen, DialogResult.Yes);
+            Erstellen(abgelehnt, AlleErstellen, DialogResult.No);
+
+            Assert.That(fenster, Has.Count.EqualTo(1));
+            Assert.That(bestaetigt.Sent("UPDATE tWarenLagerEingang SET fAnzahlAktuell").Select(p => p["@kWarenLagerEingang"] + " " + p["@fAnzahl"] + " " + p["@kBuchungsart"]), Is.EqualTo(new[] { "40 5 5" }));
+            Assert.That(bestaetigt.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; SELECT * INTO #Artikel"), Has.Count.EqualTo(4));
+            Assert.That(abgelehnt.Sent("UPDATE tWarenLagerEingang"), Is.Empty);
+            Assert.That(abgelehnt.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; SELECT * INTO #Artikel"), Is.Empty);
         }
 
         [Test]

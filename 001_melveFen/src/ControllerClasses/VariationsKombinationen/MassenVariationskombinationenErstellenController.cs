@@ -58,7 +58,7 @@ namespace melveFen.ControllerClasses.VariationsKombinationen
                             int neue = viewModel.Variationen.Any() ? await viewModel.CreateAll() : 0;
                             if (neue == 0)
                                 continue;
-                            if (!await viewModel.SaveToDatabase())
+                            if (viewModel.BestandAusbuchenNoetig || !await viewModel.SaveToDatabase())
                             {
                                 nichtErstellt.Add(viewModel.Artikel.Artikelnummer);
                                 continue;

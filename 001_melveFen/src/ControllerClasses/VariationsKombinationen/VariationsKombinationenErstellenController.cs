@@ -45,6 +45,7 @@ namespace melveFen.ControllerClasses.VariationsKombinationen
                     MessageBox.Show(Artikeldetails.VariationsKombinationenErstellenControllerBase_ViewModelOnOnExistingVarKombi_ErrorText_Variationskombination_bereits_vorhanden_,
                         Artikeldetails.VariationsKombinationenErstellenControllerBase_ViewModelOnOnExistingVarKombi_ErrorHeader_Variationskombination_bereits_vorhanden_, MessageBoxButtons.OK, MessageBoxIcon.Information);
             });
+            view.Vererben.Run += async (sender, e) => await Ausfuehren(() => _viewModel.Vererben(e.Element.ToList()));
             view.DeleteSelectedVariationsKombinationen.Run += async (sender, e) => await Ausfuehren(async () =>
             {
                 if (MessageBox.Show(Artikeldetails.VariationsKombinationenErstellenControllerBase_DeleteSelectedVariationsKombinationenOnRun_Alle_markierten_Variationskombinationen_werden_geloescht,
@@ -56,7 +57,11 @@ namespace melveFen.ControllerClasses.VariationsKombinationen
             });
             form.OnOkClick += async () => await Ausfuehren(async () =>
             {
-                if (await _viewModel.SaveToDatabase())
+                bool ausbuchen = _viewModel.BestandAusbuchenNoetig;
+                if (ausbuchen && MessageBox.Show("Der Artikel hat Bestand. Als Vater von Variationskombinationen führt er keinen: sein Bestand wird ausgebucht.",
+                        Artikeldetails.Dialog_ArtikelHatBestandUndVarkombis_Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                    return;
+                if (await _viewModel.SaveToDatabase(ausbuchen))
                 {
                     ((Form)_form).DialogResult = DialogResult.OK;
                     _form.Close();

@@ -26,6 +26,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.VariationsKombinationen
         private Button btnErstellen;
         private Button btnAlleErstellen;
         private Button btnLoeschen;
+        private Button btnVererben;
         private DataGridView dgvUebersicht;
 
         public VariationsKombinationenErstellenView()
@@ -34,6 +35,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.VariationsKombinationen
             CreateVariationsCombinationen.Bind(btnErstellen);
             btnAlleErstellen.Click += (sender, e) => CreateAllVariations.Fire();
             DeleteSelectedVariationsKombinationen.Bind(btnLoeschen);
+            Vererben.Bind(btnVererben);
             lvAuswahl.ItemChecked += (sender, e) => CreateVariationsCombinationen.SelectedItems =
                 lvAuswahl.CheckedItems.Cast<ListViewItem>().Select(item => (VariationsKombinationAuswahlColumnDefinition)item.Tag).ToList();
             dgvUebersicht.SelectionChanged += (sender, e) =>
@@ -71,7 +73,8 @@ namespace melveFen.Forms.ArtikelVerwaltung.VariationsKombinationen
 
         public SimpleAction CreateAllVariations { get; } = new SimpleAction();
 
-        public ElementAction<IList<VariationsKombinationUebersichtDefinition>> Vererben { get; } = new ElementAction<IList<VariationsKombinationUebersichtDefinition>>();
+        public ElementAction<IList<VariationsKombinationUebersichtDefinition>> Vererben { get; } =
+            new ElementAction<IList<VariationsKombinationUebersichtDefinition>>(items => items != null && items.Count > 0);
 
         public ElementAction<UpdateOptions> RenameChildArtikel { get; } = new ElementAction<UpdateOptions>();
 
@@ -141,7 +144,8 @@ namespace melveFen.Forms.ArtikelVerwaltung.VariationsKombinationen
                 Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right,
             };
             btnLoeschen = new Button { Name = "btnLoeschen", Text = "Markierte löschen", Location = new Point(8, 438), Width = 160, Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
-            Controls.AddRange(new Control[] { lvAuswahl, lblStellen, nudStellen, cbArtNrAusWerten, btnErstellen, btnAlleErstellen, dgvUebersicht, btnLoeschen });
+            btnVererben = new Button { Name = "btnVererben", Text = "Vom Vaterartikel übernehmen", Location = new Point(176, 438), Width = 200, Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
+            Controls.AddRange(new Control[] { lvAuswahl, lblStellen, nudStellen, cbArtNrAusWerten, btnErstellen, btnAlleErstellen, dgvUebersicht, btnLoeschen, btnVererben });
             Name = "VariationsKombinationenErstellenView";
             Size = new Size(776, 470);
         }

@@ -97,11 +97,12 @@ namespace melveFen.Models.MVCModels.VariationsKombinationen
         }
 
         /// <summary>
-        /// Übernimmt Nummer, Name, EAN, Preis und Gewicht der Vorschau in den vorhandenen Kindartikel.
+        /// Übernimmt Nummer, Name, EAN, Preis und Gewicht der Vorschau in den vorhandenen Kindartikel, wenn sie geändert wurde.
         /// </summary>
         internal void Update(IVariationsKombinationPreview preview, IArtikel child, IList<IArtikelVariationWert> werte)
         {
-            Uebernehmen(preview, child);
+            if (preview.IsDirty)
+                Uebernehmen(preview, child);
         }
 
         private static void Uebernehmen(IVariationsKombinationPreview preview, IArtikel artikel)

@@ -1,7 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
+using prireTec;
 using prireTec.classes.Models.Artikeldetails;
 using prireTec.classes.Models.Artikeldetails.Variationen;
 
@@ -29,6 +32,12 @@ namespace melveFen.Models.MVCModels.VariationsKombinationen
         /// <summary>Every value of the parent's variations, to choose from.</summary>
         public IList<VariationsKombinationAuswahlColumnDefinition> Auswahl { get; private set; } = new List<VariationsKombinationAuswahlColumnDefinition>();
 
+        /// <summary>The stock of the parent (tWarenLagerEingang.fAnzahlAktuell); a parent of combinations holds none.</summary>
+        public double VaterBestand { get; private set; }
+
+        /// <summary>Whether saving makes the parent, which has stock, a parent of new combinations: its stock is then booked out.</summary>
+        public bool BestandAusbuchenNoetig => VaterBestand > 0 && Uebersicht.Any(item => item.Preview.IsNew);
+
         /// <summary>The parent's children and the new combinations.</summary>
         public BindingList<VariationsKombinationUebersichtDefinition> Uebersicht { get; } = new BindingList<VariationsKombinationUebersichtDefinition>();
 
@@ -42,6 +51,8 @@ namespace melveFen.Models.MVCModels.VariationsKombinationen
             List<VariationsKombinationUebersichtDefinition> vorhandene = await Task.Run(() =>
             {
                 Variationen = Repository.GetVariationen(kArtikel);
+                VaterBestand = Convert.ToDouble(DB.getScalar("SELECT ISNULL(SUM(fAnzahlAktuell), 0) FROM dbo.tWarenLagerEingang WHERE kArtikel = @kArtikel",
+                    new pelriTix("@kArtikel", kArtikel)) ?? "0", CultureInfo.InvariantCulture);
                 return new VariationsKombinationenLaden(Repository).LoadData(kArtikel, Progress).ToList();
             });
             Auswahl = Variationen.SelectMany(variation => variation.Werte).Select(wert => new VariationsKombinationAuswahlColumnDefinition(wert)).ToList();
@@ -87,13 +98,30 @@ namespace melveFen.Models.MVCModels.VariationsKombinationen
         }
 
         /// <summary>
+        /// Takes number, name, price and weight of the rows anew from the parent and their values (saved with the others).
+        /// </summary>
+        public async Task Vererben(IList<VariationsKombinationUebersichtDefinition> items)
+        {
+            Progress.Message = Forms.ArtikelVerwaltung.Resources.Artikeldetails.VariationsKombinationenErstellenControllerBase_Vererben_Fortschritt_Daten_werden_vererbt;
+            VariationsKombinationenErstellenOptions optionen = ErstellenOptions;
+            await Schreiben(_artikel, Enumerable.Empty<IEnumerable<IArtikelVariationWert>>()).UpdateVarKombiInUiWithValuesFromParent(
+                new VariationsKombinationenUpdateOptions(optionen.ArtikelNameSuffixLength, optionen.ArtikelNummerErstellungsTyp, VariationsKombinationPreviewUpdateOptions.None, optionen.BilderOptions),
+                new UpdateOptions(items, Uebersicht.Select(item => item.ArtNr).ToList(), false), Progress);
+            foreach (VariationsKombinationUebersichtDefinition item in items)
+                item.RaiseChanged();
+        }
+
+        /// <summary>
         /// Saves the overview: the new combinations as the parent's children, the existing ones with what was changed, and
         /// the parent as a parent; false, with the rows marked, when an article number is held twice or by another article.
+        /// With <paramref name="bestandAusbuchen"/> the parent's stock is booked out first.
         /// </summary>
-        public async Task<bool> SaveToDatabase()
+        public async Task<bool> SaveToDatabase(bool bestandAusbuchen = false)
         {
             if (!PruefeArtikelnummern(Uebersicht))
                 return false;
+            if (bestandAusbuchen)
+                await Task.Run(() => Schreiben(_artikel, Enumerable.Empty<IEnumerable<IArtikelVariationWert>>()).ArtikelAusbuchen());
             Progress.Message = Forms.ArtikelVerwaltung.Resources.Artikeldetails.VariationsKombinationenErstellenViewModel_SaveToDatabase_Progress_Variationskombinationen_werden_gespeichert;
             VariationsKombinationenErstellenResult result = await Schreiben(_artikel, Enumerable.Empty<IEnumerable<IArtikelVariationWert>>()).SaveToDatabaseAsync(Uebersicht.ToList(), Progress);
             return result.Erfolgreich;
