@@ -342,6 +342,66 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void WareneingangGutschrift_SetsAQuantityAboveWhatTheCreditNoteLeftOpenBackToThatAndSaysWhy()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new RetourenEinstellungenTests.Meldungen(meldungen) });
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
+                    return FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.WARENEINGANG);
+                if (sql.StartsWith("SELECT * FROM tWarenLager"))
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Lager1");
+                if (sql.StartsWith("SELECT cGutschriftNr FROM dbo.tgutschrift"))
+                    return FakeConnection.Row("cGutschriftNr", "GU-3");
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nCharge", 1, "nMHD", 0, "cLagerArtikel", "N");
+                if (sql.Contains("GutschriftpositionenFuerWareneingang"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cArtikelbezeichnung", "Schraube", "nMenge", 2.0, "nGutgeschrieben", 2.0, "nAufLieferschein", 3.0,
+                        "nBereitsGeliefert", 0.0, "nNichtUebernommen", 2.0, "kGutschriftPos", 9, "nLagerInaktiv", 0, "cCharge", "", "dMHD", "", "dLieferdatum", "01.12.2026");
+                return null;
+            });
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            var mengen = new List<decimal>();
+            prireTec.cylatroObject position = null;
+            RetourenEinstellungenTests.WhenShown<melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.Wareneingang>(form =>
+            {
+                RetourenEinstellungenTests.WhenShown<melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.WareneingangEditPosition>(edit =>
+                {
+                    var menge = (NumericUpDown)edit.Controls.Find("tbMenge", true).Single();
+                    mengen.Add(menge.Value);
+                    menge.Value = 5;
+                    typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(menge, new object[] { EventArgs.Empty });
+                    mengen.Add(menge.Value);
+                    edit.Controls.Find("tbCharge", true).Single().Text = "L-1";
+                    ((privaNix.cylatroDialogFooter)edit.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                });
+                var auswahl = (talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvAuswahl", true).Single();
+                auswahl.SelectedIndices.Add(0);
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(auswahl, new object[] { EventArgs.Empty });
+                position = ((talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvWareneingangVorschau", true).Single()).GetObjectAt(0);
+            });
+
+            int result;
+            try
+            {
+                result = new CQuadeDor().CYLATRO_WareneingangGutschrift("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 3);
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new RetourenEinstellungenTests.Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(mengen, Is.EqualTo(new[] { 2m, 2m }));
+            NSubstitute.SubstituteExtensions.Received(meldungen, 1).ShowMessage(melveFen.Forms.WarenLagerVerwaltung.Properties.WarenLagerVerwaltungResources.WareneingangEditPosition_tbMenge_Leave_Achtung__Sie_versuchen_mehr_einzubuchen__als_Sie_versendet_haben__Nutzen_Sie_dazu_den_freien_Wareneingang_,
+                NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton>(), NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>());
+            Assert.That(new object[] { position.GetDoubleOrDefault("nMenge"), position.GetStringOrDefault("cCharge", null) }, Is.EqualTo(new object[] { 2.0, "L-1" }));
+        }
+
+        [Test]
         public void Wareneingangsarchiv_FindsTheReceiptsOfTheSupplierEntered_AndSetsTheSelectedOnesPriceToTheArticlesAveragePrice()
         {
             Database((sql, p) =>
