@@ -753,6 +753,180 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_Gls_NamesTheTabWhoseSettingsAreRefused_AndOkWritesTheReturnServiceAndIncoterms()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "GlsIncoterms", "cValue", "20"), FakeConnection.Row("cKey", "IsEnabledForReturn", "cValue", "True"),
+                        FakeConnection.Row("cKey", "PickAndReturn", "cValue", "True"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "GLS Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.GLS.GlsShippingConfigurationViewModel(model, accounts, "GLS");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.GLS.GlsSettingsControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                // The stored incoterms 20 are DAP, chosen in the other settings' list.
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbIncoterms").SelectedItem).Value, Is.EqualTo(20));
+                Assert.That(Control<RadioButton>(form, "rbPickAndReturn").Checked, Is.True);
+
+                // No account is stored: the dialog stays open, and the warning names the general tab only.
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+                string warnung = _messages.ReceivedCalls().Select(c => c.GetArguments()[0] as string).Single();
+                StringAssert.Contains("ShippingConfiguration_GlsBasicSettingsControl_DisplayName", warnung);
+                StringAssert.DoesNotContain("ShippingConfiguration_GlsOtherSettingsControl_DisplayName", warnung);
+
+                // The user picks the account (the picker writes only a choice made in it).
+                viewModel.BaseShippingAccount.ShipperAccount = viewModel.BaseShippingAccount.FilteredShipperAccounts.Single();
+                ComboBox incoterms = Control<ComboBox>(form, "cbIncoterms");
+                incoterms.SelectedItem = incoterms.Items.Cast<EnumValue>().Single(e => e.Value == 10);
+                Control<RadioButton>(form, "rbShopReturn").Checked = true;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["GlsIncoterms"], Is.EqualTo("10"));
+            Assert.That(saved["PickAndReturn"], Is.EqualTo("False"));
+            Assert.That(saved["ShopReturn"], Is.EqualTo("True"));
+            Assert.That(saved["IsEnabledForReturn"], Is.EqualTo("True"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
+        [Test]
+        public void CylatroShippingConfiguration_DhlIntraship_RefusesExportDocumentsWithoutTheirGroupedPositionText_AndAMinimumAgeOfOne_ThenWritesThem()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "CreateExportDocuments", "cValue", "True"),
+                        FakeConnection.Row("cKey", "ExportType", "cValue", "0"), FakeConnection.Row("cKey", "UseMinimumAge", "cValue", "True"),
+                        FakeConnection.Row("cKey", "MinimumAge", "cValue", "18"), FakeConnection.Row("cKey", "Height", "cValue", "10"),
+                        FakeConnection.Row("cKey", "Length", "cValue", "20"), FakeConnection.Row("cKey", "Width", "cValue", "30"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLIntraship.DhlIntrashipShippingConfigurationViewModel(model, accounts, "DHL");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Dhl.DhlIntraship.DhlIntrashipShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Assert.That(Control<CheckBox>(form, "cbExportDocuments").Checked, Is.True);
+                Assert.That(Control<NumericUpDown>(form, "tbMinimumAge").Value, Is.EqualTo(18));
+
+                // Export documents are made, and no text names their grouped positions: the dialog stays open.
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+                Assert.That(model.Werte.ContainsKey("GroupedPositionText"), Is.False);
+
+                // With the text (as the export documents' dialog sets it) an age of 1 is still refused.
+                viewModel.IntrashipExportDocumentsSettingsViewModel.GroupedPositionText = "Waren";
+                Control<NumericUpDown>(form, "tbMinimumAge").Value = 1;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+
+                Control<NumericUpDown>(form, "tbMinimumAge").Value = 21;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["GroupedPositionText"], Is.EqualTo("Waren"));
+            Assert.That(saved["MinimumAge"], Is.EqualTo("21"));
+            Assert.That(saved["ExportType"], Is.EqualTo("0"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
+        [Test]
+        public void CylatroShippingConfiguration_Hermes_ShowsTheStoredSizeClass_NeedsAReturnsAccountWhileTheReturnsServiceIsOn_AndOkWritesItOff()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "HermesSizeType", "cValue", "3"),
+                        FakeConnection.Row("cKey", "IsEnabledForReturn", "cValue", "True"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "Hermes Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Hermes.HermesShippingConfigurationViewModel(model, accounts, "Hermes");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Hermes.HermesShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbHermesSizeType").SelectedItem).Value, Is.EqualTo(3));
+                Assert.That(Control<CheckBox>(form, "cbReturnServiceEnabled").Checked, Is.True);
+
+                // The returns service is on and no returns account is chosen: the dialog stays open.
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+
+                Control<CheckBox>(form, "cbReturnServiceEnabled").Checked = false;
+                Control<CheckBox>(form, "cbBulkfreight").Checked = true;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["IsEnabledForReturn"], Is.EqualTo("False"));
+            Assert.That(saved["Bulkfreight"], Is.EqualTo("True"));
+            Assert.That(saved["HermesSizeType"], Is.EqualTo("3"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
+        [Test]
+        public void CylatroShippingConfiguration_Dpd_WithholdsCustomerDataOnlyWithoutPredict_RefusesNoReference_AndOkWritesTheSettings()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DpdExpressType", "cValue", "3"),
+                        FakeConnection.Row("cKey", "Predict", "cValue", "True"), FakeConnection.Row("cKey", "Weight", "cValue", "2"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DPD Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DPD.DpdShippingConfigurationViewModel(model, accounts, "DPD");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DPD.DpdShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbExpress").SelectedItem).Value, Is.EqualTo(3));
+                // Predict needs the customer data: they cannot be withheld while it is on.
+                Assert.That(Control<CheckBox>(form, "cbDoNotSendCustomerData").Enabled, Is.False);
+                Control<CheckBox>(form, "cbPredict").Checked = false;
+                Assert.That(Control<CheckBox>(form, "cbDoNotSendCustomerData").Enabled, Is.True);
+
+                // No reference is stored: the dialog stays open.
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+
+                Control<TextBox>(form, "tbReference1").Text = "{{ Auftrag.Nummer }}";
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["Reference"], Is.EqualTo("{{ Auftrag.Nummer }}"));
+            Assert.That(saved["Predict"], Is.EqualTo("False"));
+            Assert.That(saved["DpdExpressType"], Is.EqualTo("3"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

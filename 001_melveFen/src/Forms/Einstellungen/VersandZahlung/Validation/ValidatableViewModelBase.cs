@@ -29,6 +29,22 @@ public abstract class ValidatableViewModelBase : INotifyPropertyChanged, IValida
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
     }
 
+    /// <summary>
+    /// Meldet die Änderung der genannten Eigenschaften; ohne Namen die aller Eigenschaften.
+    /// </summary>
+    protected void RaisePropertiesChanged(params string[] propertyNames)
+    {
+        if (propertyNames.Length == 0)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(string.Empty));
+        }
+
+        foreach (string propertyName in propertyNames)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+
     /// <inheritdoc />
     public string ValidateProperty<T>(Expression<Func<T>> func)
     {
@@ -38,5 +54,13 @@ public abstract class ValidatableViewModelBase : INotifyPropertyChanged, IValida
         var results = new List<ValidationResult>();
         Validator.TryValidateProperty(property.GetValue(this), context, results);
         return string.Join(Environment.NewLine, results.Select(result => result.ErrorMessage));
+    }
+
+    /// <summary>
+    /// Prüft alle Eigenschaften gegen ihre Validierungsattribute; wahr, wenn keine einen Fehler hat.
+    /// </summary>
+    public virtual bool Validate()
+    {
+        return Validator.TryValidateObject(this, new ValidationContext(this), new List<ValidationResult>(), true);
     }
 }

@@ -4,6 +4,10 @@ using System.Globalization;
 using prireTec.classes.Models.Shipping.Account;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces;
 using prireTec.classes.Models.Shipping.Enum.DHLExpress;
+using prireTec.classes.Models.Shipping.Enum.DHLShared;
+using prireTec.classes.Models.Shipping.Enum.DPD;
+using prireTec.classes.Models.Shipping.Enum.ExportDocuments;
+using prireTec.classes.Models.Shipping.Enum.GLS;
 using prireTec.classes.Models.Shipping.Enum.Hermes;
 using prireTec.classes.Models.Shipping.Enum.Shared;
 using prireTec.classes.Models.Shipping.Enum.InternetmarkeV2;
@@ -18,11 +22,12 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// Die Einstellungen einer Versandart als Schlüssel und Wert, je eine Zeile in tVersandschnittstellenkonfiguration;
     /// jede Einstellung steht unter dem Namen ihrer Eigenschaft.
     /// </summary>
-    public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties
+    public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties, IHermesProperties
     {
         private IShippingServiceProviderModel _shippingServiceProvider;
         private ICylatroShipperAccountModel _shipperAccount;
         private ICylatroShipperAccountModel _returnServiceShipperAccount;
+        private ICylatroShipperAccountModel _trackingServiceAccount;
 
         public CylatroShippingConfigurationModel(int kVersandArt)
         {
@@ -214,6 +219,179 @@ namespace prireTec.classes.Models.Shipping.Configuration
         public string BeilegeReturnReference1 { get => GetString(nameof(BeilegeReturnReference1)); set => Werte[nameof(BeilegeReturnReference1)] = value; }
 
         public string BeilegeReturnReference2 { get => GetString(nameof(BeilegeReturnReference2)); set => Werte[nameof(BeilegeReturnReference2)] = value; }
+
+        public GlsLabelSizes GlsLabelSize
+        {
+            get => (GlsLabelSizes)(GetInt(nameof(GlsLabelSize)) ?? 0);
+            set => Werte[nameof(GlsLabelSize)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string Comment { get => GetString(nameof(Comment)); set => Werte[nameof(Comment)] = value; }
+
+        public bool GroupByReceiver { get => GetBool(nameof(GroupByReceiver)); set => SetBool(nameof(GroupByReceiver), value); }
+
+        public string PackageReference { get => GetString(nameof(PackageReference)); set => Werte[nameof(PackageReference)] = value; }
+
+        public bool FlexDelivery { get => GetBool(nameof(FlexDelivery)); set => SetBool(nameof(FlexDelivery), value); }
+
+        public bool Guaranteed24Delivery { get => GetBool(nameof(Guaranteed24Delivery)); set => SetBool(nameof(Guaranteed24Delivery), value); }
+
+        public GlsIncoterms GlsIncoterms
+        {
+            get => (GlsIncoterms)(GetInt(nameof(GlsIncoterms)) ?? 0);
+            set => Werte[nameof(GlsIncoterms)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool AddonLiability { get => GetBool(nameof(AddonLiability)); set => SetBool(nameof(AddonLiability), value); }
+
+        public bool PickAndReturn { get => GetBool(nameof(PickAndReturn)); set => SetBool(nameof(PickAndReturn), value); }
+
+        public bool ShopReturn { get => GetBool(nameof(ShopReturn)); set => SetBool(nameof(ShopReturn), value); }
+
+        public bool UseShopDelivery { get => GetBool(nameof(UseShopDelivery)); set => SetBool(nameof(UseShopDelivery), value); }
+
+        public bool AutoSelectShop { get => GetBool(nameof(AutoSelectShop)); set => SetBool(nameof(AutoSelectShop), value); }
+
+        public string ShopId { get => GetString(nameof(ShopId)); set => Werte[nameof(ShopId)] = value; }
+
+        public bool UsePlaceOfDeposit { get => GetBool(nameof(UsePlaceOfDeposit)); set => SetBool(nameof(UsePlaceOfDeposit), value); }
+
+        public string DepositDescription { get => GetString(nameof(DepositDescription)); set => Werte[nameof(DepositDescription)] = value; }
+
+        public string DepositContact { get => GetString(nameof(DepositContact)); set => Werte[nameof(DepositContact)] = value; }
+
+        public string DepositPhone { get => GetString(nameof(DepositPhone)); set => Werte[nameof(DepositPhone)] = value; }
+
+        public bool UseLimitedQuantity { get => GetBool(nameof(UseLimitedQuantity)); set => SetBool(nameof(UseLimitedQuantity), value); }
+
+        public string LimitedQuantityWeight { get => GetString(nameof(LimitedQuantityWeight)); set => Werte[nameof(LimitedQuantityWeight)] = value; }
+
+        public bool UseSignatureService { get => GetBool(nameof(UseSignatureService)); set => SetBool(nameof(UseSignatureService), value); }
+
+        public bool UseIdentPin { get => GetBool(nameof(UseIdentPin)); set => SetBool(nameof(UseIdentPin), value); }
+
+        public string IdentPin { get => GetString(nameof(IdentPin)); set => Werte[nameof(IdentPin)] = value; }
+
+        public string IdentDateOfBirth { get => GetString(nameof(IdentDateOfBirth)); set => Werte[nameof(IdentDateOfBirth)] = value; }
+
+        public bool UseExpressParcel { get => GetBool(nameof(UseExpressParcel)); set => SetBool(nameof(UseExpressParcel), value); }
+
+        public bool UseExpressParcelTimeDefiniteService { get => GetBool(nameof(UseExpressParcelTimeDefiniteService)); set => SetBool(nameof(UseExpressParcelTimeDefiniteService), value); }
+
+        public GlsDeliveryTime ExpressParcelDeliveryTime
+        {
+            get => (GlsDeliveryTime)(GetInt(nameof(ExpressParcelDeliveryTime)) ?? 0);
+            set => Werte[nameof(ExpressParcelDeliveryTime)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool UseExpressParcelSaturdayService { get => GetBool(nameof(UseExpressParcelSaturdayService)); set => SetBool(nameof(UseExpressParcelSaturdayService), value); }
+
+        public GlsSaturdayDeliveryTime ExpressParcelSaturdayDeliveryTime
+        {
+            get => (GlsSaturdayDeliveryTime)(GetInt(nameof(ExpressParcelSaturdayDeliveryTime)) ?? 0);
+            set => Werte[nameof(ExpressParcelSaturdayDeliveryTime)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public DhlInsuranceTypes InsuranceType
+        {
+            get => (DhlInsuranceTypes)(GetInt(nameof(InsuranceType)) ?? 0);
+            set => Werte[nameof(InsuranceType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool UseMinimumAge { get => GetBool(nameof(UseMinimumAge)); set => SetBool(nameof(UseMinimumAge), value); }
+
+        public int MinimumAge
+        {
+            get => GetInt(nameof(MinimumAge)) ?? 0;
+            set => Werte[nameof(MinimumAge)] = value.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool CreateExportDocuments { get => GetBool(nameof(CreateExportDocuments)); set => SetBool(nameof(CreateExportDocuments), value); }
+
+        /// <summary>Das Konto der Sendungsverfolgung, gespeichert mit seinem Schlüssel (tShipperAccount).</summary>
+        public ICylatroShipperAccountModel TrackingServiceAccount
+        {
+            get
+            {
+                if (_trackingServiceAccount == null && GetInt(nameof(TrackingServiceAccount)) is int kShipperAccount and > 0)
+                {
+                    var oKonto = new cylatroShipperaccount();
+                    _trackingServiceAccount = oKonto.fillFromDB(kShipperAccount) ? oKonto : null;
+                }
+                return _trackingServiceAccount;
+            }
+            set
+            {
+                _trackingServiceAccount = value;
+                Werte[nameof(TrackingServiceAccount)] = value?.Id.ToString(CultureInfo.InvariantCulture);
+            }
+        }
+
+        public string ReturnPortalId { get => GetString(nameof(ReturnPortalId)); set => Werte[nameof(ReturnPortalId)] = value; }
+
+        public string ReturnReceiverId { get => GetString(nameof(ReturnReceiverId)); set => Werte[nameof(ReturnReceiverId)] = value; }
+
+        public ExportDocumentExportTypes ExportType
+        {
+            get => (ExportDocumentExportTypes)(GetInt(nameof(ExportType)) ?? 0);
+            set => Werte[nameof(ExportType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string ExportTypeDescription { get => GetString(nameof(ExportTypeDescription)); set => Werte[nameof(ExportTypeDescription)] = value; }
+
+        public ExportDocumentTermsOfTrade TermsOfTrade
+        {
+            get => (ExportDocumentTermsOfTrade)(GetInt(nameof(TermsOfTrade)) ?? 0);
+            set => Werte[nameof(TermsOfTrade)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool WithElectronicExportNotification { get => GetBool(nameof(WithElectronicExportNotification)); set => SetBool(nameof(WithElectronicExportNotification), value); }
+
+        public bool UseDefaultExportLanguage { get => GetBool(nameof(UseDefaultExportLanguage)); set => SetBool(nameof(UseDefaultExportLanguage), value); }
+
+        public bool ShrinkArticleDescription { get => GetBool(nameof(ShrinkArticleDescription)); set => SetBool(nameof(ShrinkArticleDescription), value); }
+
+        public string GroupedPositionText { get => GetString(nameof(GroupedPositionText)); set => Werte[nameof(GroupedPositionText)] = value; }
+
+        public ExportDocumentInvoiceTypes InvoiceType
+        {
+            get => (ExportDocumentInvoiceTypes)(GetInt(nameof(InvoiceType)) ?? 0);
+            set => Werte[nameof(InvoiceType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool ShrinkTaricCode { get => GetBool(nameof(ShrinkTaricCode)); set => SetBool(nameof(ShrinkTaricCode), value); }
+
+        public HermesSizeTypes HermesSizeType
+        {
+            get => (HermesSizeTypes)(GetInt(nameof(HermesSizeType)) ?? 0);
+            set => Werte[nameof(HermesSizeType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public DpdExpressTypes DpdExpressType
+        {
+            get => (DpdExpressTypes)(GetInt(nameof(DpdExpressType)) ?? 0);
+            set => Werte[nameof(DpdExpressType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public DpdLabelSizes LabelSize
+        {
+            get => (DpdLabelSizes)(GetInt(nameof(LabelSize)) ?? 0);
+            set => Werte[nameof(LabelSize)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool PickUpToday { get => GetBool(nameof(PickUpToday)); set => SetBool(nameof(PickUpToday), value); }
+
+        public bool Predict { get => GetBool(nameof(Predict)); set => SetBool(nameof(Predict), value); }
+
+        public DPDPredictNotificationTypes PredictNotificationType
+        {
+            get => (DPDPredictNotificationTypes)(GetInt(nameof(PredictNotificationType)) ?? 0);
+            set => Werte[nameof(PredictNotificationType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string ReturnDescription { get => GetString(nameof(ReturnDescription)); set => Werte[nameof(ReturnDescription)] = value; }
+
+        public bool UseCompanyMailForPredict { get => GetBool(nameof(UseCompanyMailForPredict)); set => SetBool(nameof(UseCompanyMailForPredict), value); }
 
         public void UpdateVersandArt(cylatroVersandart oVersandart)
         {

@@ -31,6 +31,10 @@ public class ShippingConfigurationControlBase : UserControl
         set => _dataSource = value;
     }
 
+    /// <summary>The name of the panel (a tab of a carrier's settings), as its host lists the panels whose settings are refused.</summary>
+    [Browsable(false)]
+    public string DisplayName { get; set; }
+
     /// <summary>Raised when the panel asks for the shipper accounts' management (its account picker's button).</summary>
     public virtual event EventHandler OpenShipperManagementEvent;
 
@@ -56,6 +60,12 @@ public class ShippingConfigurationControlBase : UserControl
     {
         errorProvider1.SetIconPadding(control, -control.Width + 1);
         return SetError(control, error);
+    }
+
+    /// <summary>Sets the error mark inside a number field, one pixel from its left edge, away from the right-aligned number.</summary>
+    public bool SetNumericError(Control control, string error)
+    {
+        return SetErrorInsideControl(control, error);
     }
 
     /// <summary>The hint of the setting that prints an error label when the carrier refuses the shipment.</summary>
