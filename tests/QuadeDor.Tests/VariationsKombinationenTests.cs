@@ -53,6 +53,8 @@ namespace QuadeDor.Tests
                 if (sql.StartsWith("SELECT teigenschaftwert.kEigenschaftWert", StringComparison.Ordinal))
                     return Zeilen(new[] { "kEigenschaftWert", "kEigenschaft", "fAufpreisNetto", "fGewichtDiff", "cName" },
                         new object[] { 11, 1, 0.0, 0.0, "Rot" }, new object[] { 12, 1, 2.5, 0.0, "Blau" }, new object[] { 21, 2, 0.0, 0.1, "S" }, new object[] { 22, 2, 0.0, 0.2, "L" });
+                if (sql.StartsWith("SELECT * FROM tArtikelbildPlattform WHERE kArtikel = @kArtikel ORDER BY", StringComparison.Ordinal) && Equals(parameters["@kArtikel"], 7))
+                    return Zeilen(new[] { "kArtikelbildPlattform", "kBild", "kArtikel", "kPlattform", "kShop" }, new object[] { 1, 61, 7, 1, 0 }, new object[] { 2, 62, 7, 1, 0 });
                 if (sql.StartsWith("SELECT tArtikel.kArtikel, tArtikel.cArtNr", StringComparison.Ordinal) && mitKind)
                     return drariLin.Tests.FakeConnection.Row("kArtikel", 30, "cArtNr", "A-7-001", "cName", "Becher", "cBarcode", "", "fVKNetto", 9.0, "fArtGewicht", 1.1,
                         "kEigenschaftKombi", 90, "kSteuerklasse", 1, "fLagerbestand", 0.0);
@@ -151,6 +153,7 @@ namespace QuadeDor.Tests
             Assert.That(fenster, Is.Empty);
             List<IDictionary<string, object>> kopien = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; SELECT * INTO #Artikel");
             Assert.That(kopien.Select(p => p["@kArtikel"]), Is.All.EqualTo(7));
+            Assert.That(fake.Sent("INSERT INTO dbo.tArtikelbildPlattform"), Is.Empty);
             Assert.That(kopien.Select(p => p["@cArtNr"] + " " + p["@cName"]),
                 Is.EqualTo(new[] { "A-7-001 Tasse Rot S", "A-7-002 Tasse Rot L", "A-7-003 Tasse Blau S", "A-7-004 Tasse Blau L" }));
             Assert.That(fake.Sent("INSERT INTO dbo.tEigenschaftKombiWert").Select(p => p["@kEigenschaftKombi"] + ":" + p["@kEigenschaft"] + "/" + p["@kEigenschaftWert"]),
@@ -160,6 +163,22 @@ namespace QuadeDor.Tests
                 Is.EqualTo(new[] { "101: 100 10 1.1", "103: 102 10 1.2", "105: 104 12.5 1.1", "107: 106 12.5 1.2" }));
         }
     
+        [Test]
+        public void VariationsKombinationenErstellen_WithTheParentsPictures_EachChildGetsThem()
+        {
+            var fake = Datenbank(false);
+
+            List<string> fenster = Erstellen(fake, dialog =>
+            {
+                ((CheckBox)dialog.Controls.Find("cbBilderVomVater", true).Single()).Checked = true;
+                return AlleErstellen(dialog);
+            });
+
+            Assert.That(fenster, Is.Empty);
+            Assert.That(fake.Sent("INSERT INTO dbo.tArtikelbildPlattform").Select(p => p["@kVaterArtikel"] + ">" + p["@kArtikel"] + ": " + p["@kBild0"] + " " + p["@kBild1"]),
+                Is.EqualTo(new[] { "7>101: 61 62", "7>103: 61 62", "7>105: 61 62", "7>107: 61 62" }));
+        }
+
         [Test]
         public void VariationsKombinationenErstellen_AnExistingCombinationIsKept_TheNewOnesNumberedOnFromTheChildren()
         {

@@ -23,6 +23,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.VariationsKombinationen
         private ListView lvAuswahl;
         private NumericUpDown nudStellen;
         private CheckBox cbArtNrAusWerten;
+        private CheckBox cbBilderVomVater;
         private Button btnErstellen;
         private Button btnAlleErstellen;
         private Button btnLoeschen;
@@ -56,6 +57,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.VariationsKombinationen
             };
             nudStellen.ValueChanged += (sender, e) => { if (_dataSource != null) _dataSource.AnzahlStellen = (int)nudStellen.Value; };
             cbArtNrAusWerten.CheckedChanged += (sender, e) => { if (_dataSource != null) _dataSource.ArtNrAusVariationswerten = cbArtNrAusWerten.Checked; };
+            cbBilderVomVater.CheckedChanged += (sender, e) => { if (_dataSource != null) _dataSource.BilderVomVaterVererben = cbBilderVomVater.Checked; };
             SetEnabled(false);
         }
 
@@ -98,6 +100,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.VariationsKombinationen
                 {
                     nudStellen.Value = Math.Max(nudStellen.Minimum, Math.Min(nudStellen.Maximum, value.AnzahlStellen));
                     cbArtNrAusWerten.Checked = value.ArtNrAusVariationswerten;
+                    cbBilderVomVater.Checked = value.BilderVomVaterVererben;
                 }
                 SetEnabled(value != null);
             }
@@ -135,6 +138,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.VariationsKombinationen
             var lblStellen = new Label { Text = "Stellen der fortlaufenden Nummer:", Location = new Point(380, 10), AutoSize = true };
             nudStellen = new NumericUpDown { Name = "nudStellen", Minimum = 1, Maximum = 10, Value = 3, Location = new Point(380, 30), Width = 60 };
             cbArtNrAusWerten = new CheckBox { Name = "cbArtNrAusWerten", Text = "Artikelnummer aus den Variationswerten", Location = new Point(380, 60), AutoSize = true };
+            cbBilderVomVater = new CheckBox { Name = "cbBilderVomVater", Text = "Bilder vom Vaterartikel übernehmen", Location = new Point(380, 80), AutoSize = true };
             btnErstellen = new Button { Name = "btnErstellen", Text = "Gewählte Kombinationen erstellen", Location = new Point(380, 100), Width = 240 };
             btnAlleErstellen = new Button { Name = "btnAlleErstellen", Text = "Alle Kombinationen erstellen", Location = new Point(380, 130), Width = 240 };
             dgvUebersicht = new DataGridView
@@ -145,7 +149,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.VariationsKombinationen
             };
             btnLoeschen = new Button { Name = "btnLoeschen", Text = "Markierte löschen", Location = new Point(8, 438), Width = 160, Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
             btnVererben = new Button { Name = "btnVererben", Text = "Vom Vaterartikel übernehmen", Location = new Point(176, 438), Width = 200, Anchor = AnchorStyles.Bottom | AnchorStyles.Left };
-            Controls.AddRange(new Control[] { lvAuswahl, lblStellen, nudStellen, cbArtNrAusWerten, btnErstellen, btnAlleErstellen, dgvUebersicht, btnLoeschen, btnVererben });
+            Controls.AddRange(new Control[] { lvAuswahl, lblStellen, nudStellen, cbArtNrAusWerten, cbBilderVomVater, btnErstellen, btnAlleErstellen, dgvUebersicht, btnLoeschen, btnVererben });
             Name = "VariationsKombinationenErstellenView";
             Size = new Size(776, 470);
         }

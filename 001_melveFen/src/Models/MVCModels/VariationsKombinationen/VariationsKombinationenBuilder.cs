@@ -5,13 +5,15 @@ using prireTec.classes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Artikeldetails;
 using prireTec.classes.Models.Artikeldetails.Variationen;
+using prireTec.classes.Models.Bilder;
+using prireTec.Collections;
 using prireTec.classes.Models.Shop;
 
 namespace melveFen.Models.MVCModels.VariationsKombinationen
 {
     /// <summary>
     /// Baut die Vorschauen und die Kindartikel der Variationskombinationen eines Vaterartikels: Nummer, Name, Preis und
-    /// Gewicht aus dem Vater und den Werten der Kombination.
+    /// Gewicht aus dem Vater und den Werten der Kombination, auf Wunsch mit den Bildern des Vaters.
     /// </summary>
     internal class VariationsKombinationenBuilder
     {
@@ -67,6 +69,8 @@ namespace melveFen.Models.MVCModels.VariationsKombinationen
             preview.AddWerte(werte);
             preview.VarKombiCompleteLoaded = true;
             SetzeWerteVomVater(preview, werte, configuration.FortlaufendeNummer, configuration.ArtikelNameSuffixLength, configuration.ArtikelNummerErstellungsTyp);
+            if (bilderOptions.BilderVomVaterVererben)
+                ((SimpleDeltaBindingList<IArtikelbild>)preview.Bilder).AddRange(_vater.Bilder);
             return preview;
         }
 
@@ -92,6 +96,8 @@ namespace melveFen.Models.MVCModels.VariationsKombinationen
                     new pelriTix("@kEigenschaftKombi", kEigenschaftKombi), new pelriTix("@kEigenschaft", wert.Parent.Pk), new pelriTix("@kEigenschaftWert", wert.Pk));
             }
             Artikel kind = Artikel.NeuesKind(_vater.kArtikel, kEigenschaftKombi);
+            foreach (IArtikelbild bild in preview.Bilder)
+                kind.Bilder.Add(bild);
             Uebernehmen(preview, kind);
             return kind;
         }

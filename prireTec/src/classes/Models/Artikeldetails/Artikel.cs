@@ -123,7 +123,8 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>
         /// Ein neuer Kindartikel des Vaterartikels zu der Kombination von Variationswerten: <see cref="Save"/> legt ihn als
-        /// Kopie des Vaters an (nicht selbst Vater) und schreibt dann, was an ihm gesetzt ist.
+        /// Kopie des Vaters an (nicht selbst Vater), mit den Bildern des Vaters, die in <see cref="Bilder"/> stehen, und
+        /// schreibt dann, was an ihm gesetzt ist.
         /// </summary>
         public static Artikel NeuesKind(int kVaterArtikel, int kEigenschaftKombi)
         {
@@ -271,6 +272,15 @@ namespace prireTec.classes.Models.Artikeldetails
                 kArtikel = Duplizieren(_kNeuAlsKindVon, this, true);
                 DB.executeCommandSQL("UPDATE dbo.tArtikel SET kVaterArtikel = @kVaterArtikel, nIstVater = 0 WHERE kArtikel = @kArtikel",
                     new pelriTix("@kVaterArtikel", _kNeuAlsKindVon), new pelriTix("@kArtikel", kArtikel));
+                if (_bilder != null && _bilder.Count > 0)
+                {
+                    // The child shows the parent's pictures that it was given, on the same platforms and shops.
+                    pelriTix[] aBilder = _bilder.Select((b, i) => new pelriTix("@kBild" + i, b.kBild)).ToArray();
+                    DB.executeCommandSQL("INSERT INTO dbo.tArtikelbildPlattform (kBild, kArtikel, kPlattform, kShop, nNr, nInet) " +
+                        "SELECT kBild, @kArtikel, kPlattform, kShop, nNr, nInet FROM dbo.tArtikelbildPlattform WHERE kArtikel = @kVaterArtikel " +
+                        "AND kBild IN (" + string.Join(", ", aBilder.Select(p => p.ParameterName)) + ")",
+                        aBilder.Concat(new[] { new pelriTix("@kArtikel", kArtikel), new pelriTix("@kVaterArtikel", _kNeuAlsKindVon) }).ToArray());
+                }
                 _kNeuAlsKindVon = 0;
                 lGeaendert.Remove(nameof(Artikelnummer));
                 lGeaendert.Remove(nameof(Name));

@@ -50,6 +50,11 @@ namespace prireTec.classes.Models.Artikeldetails
         double Gld { get; set; }
 
         /// <summary>
+        /// Die Bilder des Artikels (tArtikelbildPlattform).
+        /// </summary>
+        IList<Bilder.IArtikelbild> Bilder { get; }
+
+        /// <summary>
         /// Die Merkmale des Artikels mit ihren Werten (tArtikelMerkmal).
         /// </summary>
         IList<IArtikelMerkmal> ArtikelMerkmale { get; }
