@@ -28,8 +28,6 @@ namespace melveFen.Classes.CppConnector;
 /// </summary>
 public class CppConnector
 {
-    private static readonly Lazy<CppConnector> _instance = new Lazy<CppConnector>(() => new CppConnector());
-
     private WawiViewLocator _viewLocator;
     private System.Windows.Forms.Timer _watchdog;
     private bool _abgleichGestoppt;
@@ -39,7 +37,8 @@ public class CppConnector
     {
     }
 
-    public static CppConnector Instance => _instance.Value;
+    /// <summary>The one connector (a static field: 001's Amazon returns view looks it up by reflection as one).</summary>
+    public static readonly CppConnector Instance = new CppConnector();
 
     /// <summary>
     /// The main program's window, owner of the dialogs (or the window promoted in its place); before the main program
@@ -226,6 +225,20 @@ public class CppConnector
 
     // Stand-in: a window of the native main program that the first commit does not hold (Forms/Einstellungen/Freifelder/WarengruppenController, in the build, is only the custom fields' choice of product groups).
     public void Warengruppenverwaltung() => HauptprogrammFenster(nameof(Warengruppenverwaltung));
+
+    /// <summary>
+    /// Opens the order for editing in the order details dialog, as the sales area's <c>AuftragActionService.Bearbeiten</c>
+    /// does; the lists of purchasing, shipping and the marketplaces name the window they open it from.
+    /// </summary>
+    public void AuftragBearbeiten(int kBestellung, SourceWindow sourceWindow)
+    {
+        if (kBestellung <= 0)
+        {
+            return;
+        }
+        DiContainer.Instance.GetInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails.IAuftragsdetailsDialogService>()
+            .EditModel(new CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey(kBestellung));
+    }
 
     /// <summary>Sets the payments of the order (the first commit's <c>ZahlungenActionService.OpenZahlungSetzten</c>).</summary>
     public void ZahlungSetzenDialog(int kBestellung) => melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.ZahlungenActionService.OpenZahlungSetzten(new CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey(kBestellung));

@@ -755,7 +755,7 @@ namespace melveFen.Forms.Versand
                 // instead of opening the order.
                 if (lieferscheinListView.SelectedCYLATROObjects[0].getInt("kBestellung") > 0)
                     CppConnector.Instance.AuftragBearbeiten(lieferscheinListView.SelectedCYLATROObjects[0].getInt("kBestellung"),
-                        CppConnector.SourceWindow.Versand);
+                        SourceWindow.Versand);
                 else
                     cylatroMessageBox.Show(
                         "Der Lieferschein ist keinem Auftrag zugeordnet. Eventuell ist der Auftrag bereits gelöscht.",

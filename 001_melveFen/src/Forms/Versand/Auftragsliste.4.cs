@@ -402,7 +402,7 @@ namespace melveFen.Forms.Versand
             // Only the first selected order is opened, and only when something is selected.
             if (listView.SelectedCYLATROObjects.Any<cylatroObject>())
             {
-                CppConnector.Instance.AuftragBearbeiten(listView.SelectedCYLATROObjects[0].getInt("kBestellung", false), CppConnector.SourceWindow.Versand);
+                CppConnector.Instance.AuftragBearbeiten(listView.SelectedCYLATROObjects[0].getInt("kBestellung", false), SourceWindow.Versand);
             }
         }
 

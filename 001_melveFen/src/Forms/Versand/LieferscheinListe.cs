@@ -761,7 +761,7 @@ namespace melveFen.Forms.Versand
                 // has no order.
                 if (this.cylatroListViewEx_LieferscheinList.SelectedCYLATROObjects[0].getInt("kBestellung") > 0)
                 {
-                    CppConnector.Instance.AuftragBearbeiten(this.cylatroListViewEx_LieferscheinList.SelectedCYLATROObjects[0].getInt("kBestellung"), CppConnector.SourceWindow.Versand);
+                    CppConnector.Instance.AuftragBearbeiten(this.cylatroListViewEx_LieferscheinList.SelectedCYLATROObjects[0].getInt("kBestellung"), SourceWindow.Versand);
                     return;
                 }
                 cylatroMessageBox.Show("Zu diesem Lieferschein gibt es keinen Auftrag.", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);

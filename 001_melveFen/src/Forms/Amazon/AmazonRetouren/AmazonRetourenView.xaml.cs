@@ -210,12 +210,12 @@ namespace melveFen.Forms.Amazon.AmazonRetouren
             var nWindow = 1;
 
             // The order editor is reached by type name through reflection, so renaming that type,
-            // its static Instance field, the AuftragBearbeiten method or its nested SourceWindow
+            // its static Instance field, the AuftragBearbeiten method or the SourceWindow
             // type breaks this call only when it runs.
             var tCppConnectionType = Type.GetType("melveFen.Classes.CppConnector.CppConnector,melveFen");
             var fieldInfo = tCppConnectionType.GetField("Instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.FlattenHierarchy | System.Reflection.BindingFlags.Public);
             var oInstance = fieldInfo.GetValue(null);
-            var methodInfo = oInstance.GetType().GetMethod("AuftragBearbeiten", new[] { typeof(int), tCppConnectionType.GetNestedType("SourceWindow") });
+            var methodInfo = oInstance.GetType().GetMethod("AuftragBearbeiten", new[] { typeof(int), tCppConnectionType.Assembly.GetType("melveFen.Classes.CppConnector.SourceWindow") });
             methodInfo.Invoke(oInstance, new object[] { oBestellung.kBestellung, nWindow });
         }
 

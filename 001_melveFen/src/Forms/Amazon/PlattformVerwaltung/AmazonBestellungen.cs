@@ -412,7 +412,7 @@ END AS col1", "");
                 cylatroMessageBox.Show("Diese Bestellung wurde noch nicht als Wawi Auftrag übernommen.");
                 return;
             }
-            CppConnector.Instance.AuftragBearbeiten(oBestellListe.Single().kBestellung, CppConnector.SourceWindow.Marktplatz);
+            CppConnector.Instance.AuftragBearbeiten(oBestellListe.Single().kBestellung, SourceWindow.Marktplatz);
 
         }
 

@@ -652,7 +652,7 @@ public partial class UmlagerungDataListView : cylatroUserControl, ILocalizable
 
             if (selectedUmlagerungenInt.Any())
             {
-                ActionExecuteWorkflow.Fire(new Workflows.WorkflowItems(dispatcherEventInfo.ID, selectedUmlagerungenInt));
+                ActionExecuteWorkflow.Fire(new melveFen.Workflows.WorkflowItems(dispatcherEventInfo.ID, selectedUmlagerungenInt));
             }
         }
     }

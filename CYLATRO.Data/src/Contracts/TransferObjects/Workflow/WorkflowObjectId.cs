@@ -1,12 +1,14 @@
 namespace CYLATRO.Data.Contracts.TransferObjects.Workflow
 {
     /// <summary>
-    /// The kinds of objects that workflows run on (tWorkflow.nObjekt).
+    /// The kinds of objects that workflows run on (tWorkflow.nObjekt), numbered as 026's WorkflowTrigger numbers them.
     /// </summary>
     public enum WorkflowObjectId
     {
+        Lieferantenbestellung = 3,
         Kunde = 5,
         Auftrag = 6,
+        Lieferschein = 7,
 
         /// <summary>The customer as the contact management names it (kKunde): the same objects as <see cref="Kunde"/>.</summary>
         ContactManagement_Contact = Kunde,
