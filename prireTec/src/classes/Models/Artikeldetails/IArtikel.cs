@@ -40,9 +40,19 @@ namespace prireTec.classes.Models.Artikeldetails
         double Laenge { get; set; }
 
         /// <summary>
+        /// Verkaufspreis netto (tArtikel.fVKNetto).
+        /// </summary>
+        double VkNetto { get; set; }
+
+        /// <summary>
         /// Durchschnittlicher Einkaufspreis netto (tArtikel.fEKNetto).
         /// </summary>
         double Gld { get; set; }
+
+        /// <summary>
+        /// Die Bilder des Artikels (tArtikelbildPlattform).
+        /// </summary>
+        IList<Bilder.IArtikelbild> Bilder { get; }
 
         /// <summary>
         /// Die Merkmale des Artikels mit ihren Werten (tArtikelMerkmal).
@@ -103,5 +113,10 @@ namespace prireTec.classes.Models.Artikeldetails
         /// Stammdaten: die Versandklasse (tArtikel.kVersandklasse).
         /// </summary>
         int? VersandKlasse { get; set; }
+
+        /// <summary>
+        /// Schreibt, was am Artikel geändert wurde.
+        /// </summary>
+        void Save();
     }
 }
