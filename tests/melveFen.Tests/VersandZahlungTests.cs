@@ -965,6 +965,47 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_Ups_ShowsTheStoredService_OffersTheCarbonNeutralSkipOnlyWithIt_RefusesNoAccount_AndOkWritesTheSettings()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "UpsShipmentType", "cValue", "2"), FakeConnection.Row("cKey", "CarbonNeutral", "cValue", "True"),
+                        FakeConnection.Row("cKey", "CodDocumentCopies", "cValue", "2"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "UPS Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.UPS.UpsShippingConfigurationViewModel(model, accounts, "UPS");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.UPS.UpsShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbDeliveryType").SelectedItem).Value, Is.EqualTo(2));
+                Assert.That(Control<CheckBox>(form, "cbSkipCarbonNeutral").Enabled, Is.True);
+                Control<CheckBox>(form, "cbCarbonNeutral").Checked = false;
+                Assert.That(Control<CheckBox>(form, "cbSkipCarbonNeutral").Enabled, Is.False);
+
+                // No account is stored: the dialog stays open.
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+
+                viewModel.BaseShippingAccount.ShipperAccount = viewModel.BaseShippingAccount.FilteredShipperAccounts.Single();
+                Control<NumericUpDown>(form, "nudCodDocumentCopies").Value = 3;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["UpsShipmentType"], Is.EqualTo("2"));
+            Assert.That(saved["CarbonNeutral"], Is.EqualTo("False"));
+            Assert.That(saved["CodDocumentCopies"], Is.EqualTo("3"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

@@ -13,6 +13,7 @@ using prireTec.classes.Models.Shipping.Enum.GLS;
 using prireTec.classes.Models.Shipping.Enum.Hermes;
 using prireTec.classes.Models.Shipping.Enum.PostAT;
 using prireTec.classes.Models.Shipping.Enum.Shared;
+using prireTec.classes.Models.Shipping.Enum.UPS;
 using prireTec.classes.Models.Shipping.Enum.InternetmarkeV2;
 using DbInternetmarkeLabelTypes = prireTec.classes.Models.Shipping.Enum.Internetmarke.InternetmarkeLabelTypes;
 using prireTec.classes.Models.Shipping.ShippingServiceProvider;
@@ -27,7 +28,7 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// </summary>
     public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties, IHermesProperties,
         IPostAtProperties, IPostAtExportDocumentSettings, IExportDocumentSettings, IReturnServiceAccount, ICodProperties, IBulkfreightProperties,
-        IWeightProperties, IExportTypeDescriptionProperties, IExportDocumentPositionCombinedProperties
+        IWeightProperties, IExportTypeDescriptionProperties, IExportDocumentPositionCombinedProperties, IUpsProperties
     {
         private IShippingServiceProviderModel _shippingServiceProvider;
         private ICylatroShipperAccountModel _shipperAccount;
@@ -453,6 +454,26 @@ namespace prireTec.classes.Models.Shipping.Configuration
         public string ExportDoumentCombinedPositionTaricCode { get => GetString(nameof(ExportDoumentCombinedPositionTaricCode)); set => Werte[nameof(ExportDoumentCombinedPositionTaricCode)] = value; }
 
         public bool UseExportDocumentsPositionCombinedControl { get => GetBool(nameof(UseExportDocumentsPositionCombinedControl)); set => SetBool(nameof(UseExportDocumentsPositionCombinedControl), value); }
+
+        public UpsShipmentTypes UpsShipmentType
+        {
+            get => (UpsShipmentTypes)(GetInt(nameof(UpsShipmentType)) ?? 0);
+            set => Werte[nameof(UpsShipmentType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool IsSaturdayDelivery { get => GetBool(nameof(IsSaturdayDelivery)); set => SetBool(nameof(IsSaturdayDelivery), value); }
+
+        public string DescriptionOfGoods { get => GetString(nameof(DescriptionOfGoods)); set => Werte[nameof(DescriptionOfGoods)] = value; }
+
+        public bool CarbonNeutral { get => GetBool(nameof(CarbonNeutral)); set => SetBool(nameof(CarbonNeutral), value); }
+
+        public bool SkipCarbonNeutral { get => GetBool(nameof(SkipCarbonNeutral)); set => SetBool(nameof(SkipCarbonNeutral), value); }
+
+        public int CodDocumentCopies
+        {
+            get => GetInt(nameof(CodDocumentCopies)) ?? 0;
+            set => Werte[nameof(CodDocumentCopies)] = value.ToString(CultureInfo.InvariantCulture);
+        }
 
         public void UpdateVersandArt(cylatroVersandart oVersandart)
         {
