@@ -728,5 +728,72 @@ namespace QuadeDor.Tests
                 Is.EqualTo(new[] { "1:Lackfarbe:Die Farbe", "2:Paint:" }));
             Assert.That(fake.Sent("DELETE FROM tKonfiggruppeShop").Single()["@kKonfiggruppe"], Is.EqualTo(4));
         }
+        [Test]
+        public void Nummerneinstellungen_KeepsOkOffWhileACompanyHasTwoNumbersOfOneKind_AndOnOkSavesTheNumbersAndDeletesTheRemovedOnes()
+        {
+            string[] spalten = { "kLaufendeNummer", "cName", "cPrefix", "nNummer", "cSuffix", "kFirma" };
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tLaufendeNummern"))
+                    return Table(spalten, new object[] { 1, "Rechnung", "RE", 100L, "", 0 }, new object[] { 2, "Rechnung", "RS-", 5L, "", 2 },
+                        new object[] { 4, "Rechnung", "RX-", 9L, "", 2 }, new object[] { 5, "Auftrag", "AN-", 3L, "", 1 }, new object[] { 3, "Auftrag", "AU", 7L, "", 0 });
+                if (sql == "SELECT TOP 0 * FROM tLaufendeNummern")
+                    return Table(spalten);
+                if (sql.StartsWith("SELECT COUNT(*) FROM tLaufendeNummern"))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("SELECT * FROM tFirma WHERE cAktiv"))
+                    return Table(new[] { "kFirma", "cName", "cAktiv" }, new object[] { 1, "Nord", "Y" }, new object[] { 2, "Süd", "Y" });
+                return null;
+            };
+            // The number settings ask with the program's plain message box: each question is answered with Yes.
+            EventHandler ja = (sender, e) =>
+            {
+                foreach (Form frage in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    frage.DialogResult = DialogResult.Yes;
+            };
+            bool okNachErstem = true, okNachZweitem = false;
+            string hinweis = null;
+            WhenShown<melveFen.Forms.Einstellungen.Nummerneinstellungen>(form =>
+            {
+                var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvNummern", true).Single();
+                var entfernen = (Button)form.Controls.Find("btnRemove", true).Single();
+                var ok = ((privaNix.cylatroDialogFooter)form.Controls.Find("dfDialogFooter", true).Single()).getButton(privaNix.cylatroFooterType.cylatroButtonOk);
+                Action<int> entferne = kLaufendeNummer =>
+                {
+                    int zeile = Enumerable.Range(0, liste.VirtualListSize).First(i =>
+                    {
+                        liste.SelectedIndices.Clear();
+                        liste.SelectedIndices.Add(i);
+                        return liste.SelectedCYLATROObjects[0].getInt("kLaufendeNummer") == kLaufendeNummer;
+                    });
+                    entfernen.Enabled = liste.SelectedCYLATROObjects.Count > 0;
+                    entfernen.PerformClick();
+                };
+                entferne(5);
+                okNachErstem = ok.Enabled;
+                hinweis = ((Label)form.Controls.Find("lblHinweis", true).Single()).Text;
+                entferne(4);
+                okNachZweitem = ok.Enabled;
+                ok.PerformClick();
+            });
+
+            int result;
+            Application.Idle += ja;
+            try
+            {
+                result = new CQuadeDor().CYLATRO_Nummerneinstellungen("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                Application.Idle -= ja;
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(okNachErstem, Is.False);
+            Assert.That(hinweis, Does.Contain("mehrere laufende Nummern"));
+            Assert.That(okNachZweitem, Is.True);
+            Assert.That(fake.Sent("UPDATE tLaufendeNummern SET").Select(p => p["@pk0"]), Is.EquivalentTo(new object[] { 1, 2, 3 }));
+            Assert.That(fake.Sent("DELETE FROM tLaufendeNummern WHERE").Select(p => p["@pk0"]), Is.EquivalentTo(new object[] { 4, 5 }));
+        }
     }
 }

@@ -98,6 +98,8 @@ namespace privaNix
                     case cylatroFooterType.Resolve:
                     // Button1 confirms where a dialog has no other confirm button (the PayPal account dialog).
                     case cylatroFooterType.Button1:
+                    // cylatroButtonOk is the number settings' OK (Nummerneinstellungen enables it by that type).
+                    case cylatroFooterType.cylatroButtonOk:
                         oButton.DialogResult = DialogResult.OK;
                         oForm.AcceptButton = oButton;
                         break;
@@ -133,7 +135,7 @@ namespace privaNix
         {
             if (eTyp == cylatroFooterType.Ok || eTyp == cylatroFooterType.OK || eTyp == cylatroFooterType.Okay || eTyp == cylatroFooterType.OKButton
                 || eTyp == cylatroFooterType.Save || eTyp == cylatroFooterType.Speichern || eTyp == cylatroFooterType.Speichern_OK
-                || eTyp == cylatroFooterType.SpeichernSchliessen || eTyp == cylatroFooterType.Accept)
+                || eTyp == cylatroFooterType.SpeichernSchliessen || eTyp == cylatroFooterType.Accept || eTyp == cylatroFooterType.cylatroButtonOk)
             {
                 ClickedOK?.Invoke(this, e);
             }
