@@ -61,6 +61,8 @@ namespace QuadeDor.Tests
                 if (sql.StartsWith("SELECT tEigenschaftKombiWert.kEigenschaft", StringComparison.Ordinal))
                     return Zeilen(new[] { "kEigenschaft", "cEigenschaft", "kEigenschaftWert", "fAufpreisNetto", "fGewichtDiff", "cName" },
                         new object[] { 1, "Farbe", 11, 0.0, 0.0, "Rot" }, new object[] { 2, "Größe", 21, 0.0, 0.1, "S" });
+                if (sql.StartsWith("SELECT kArtikel, cArtNr FROM dbo.tArtikel WHERE kArtikel IN", StringComparison.Ordinal) && mitKind)
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 30, "cArtNr", "A-7-001");
                 if (sql.StartsWith("SELECT kArtikel, cArtNr FROM dbo.tArtikel WHERE cArtNr IN", StringComparison.Ordinal))
                 {
                     DataTable vergeben = drariLin.Tests.FakeConnection.Row("kArtikel", 30, "cArtNr", "A-7-001");
@@ -210,6 +212,24 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("UPDATE dbo.tArtikelBeschreibung SET cName").Select(p => p["@kArtikel"] + " " + p["@cName"]), Is.EqualTo(new[] { "30 Tasse Rot S" }));
             Assert.That(fake.Sent("UPDATE dbo.tArtikel SET fArtGewicht").Select(p => p["@kArtikel"] + " " + p["@fVKNetto"]), Is.EqualTo(new[] { "30 10" }));
             Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; SELECT * INTO #Artikel"), Is.Empty);
+        }
+
+        [Test]
+        public void VariationsKombinationenErstellen_TheMarkedChildIsDeletedOnceConfirmed()
+        {
+            var fake = Datenbank(true);
+
+            List<string> fenster = Erstellen(fake, dialog =>
+            {
+                var liste = (DataGridView)dialog.Controls.Find("dgvUebersicht", true).Single();
+                liste.Rows[0].Selected = true;
+                ((Button)dialog.Controls.Find("btnLoeschen", true).Single()).PerformClick();
+                return true;
+            }, DialogResult.Yes);
+
+            Assert.That(fenster, Has.Count.EqualTo(1));
+            Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelBeschreibung").Select(p => p["@kArtikel"]), Is.EqualTo(new[] { 30 }));
+            Assert.That(fake.Sent("UPDATE dbo.tArtikel SET fArtGewicht"), Is.Empty);
         }
 
         [Test]
