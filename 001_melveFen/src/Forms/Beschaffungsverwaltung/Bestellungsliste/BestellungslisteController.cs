@@ -62,7 +62,7 @@ namespace melveFen.Forms.Beschaffungsverwaltung.Bestellungsliste
             _logger = logger;
             _bestellungslisteDataSource = bestellungslisteDataSource;
             _positionslisteDataSource = positionslisteDataSource;
-            _bestellungWorkflowService = new CustomWorkflowService(WorkflowObjectId.LieferantenBestellung);
+            _bestellungWorkflowService = new CustomWorkflowService(WorkflowObjectId.Lieferantenbestellung);
 
 
             control.ActionBestellungAnlegen.Run += ActionBestellungAnlegenOnRun;

@@ -71,7 +71,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
             this._positionslisteDataSource = positionslisteDataSource;
 
             // Custom workflows run from this list are tied to the purchase order list object.
-            this._customWorkflowService = new CustomWorkflowService(WorkflowObjectId.Bestellungsliste);
+            this._customWorkflowService = new CustomWorkflowService(WorkflowObjectId.Lieferantenbestellung);
 
             control.ActionBestellungAnlegen.Run += this.ActionBestellungAnlegenOnRun;
             control.ActionBestellungBearbeiten.Run += this.ActionBestellungBearbeitenOnRun;
