@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Zahlungsliste;
 using melveFen.WawiKern;
 using NUnit.Framework;
@@ -63,6 +64,21 @@ namespace melveFen.Tests
             finally
             {
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void FehlendeRechteControl_ShowsTheRefusalAsAnError()
+        {
+            using (var form = new Form())
+            {
+                var control = new FehlendeRechteControl { Bereich = "Umsätze" };
+                form.Controls.Add(control);
+                form.Show();
+
+                var status = form.Controls.Find("statusControl1", true).OfType<StatusControl>().Single();
+                Assert.That(new object[] { status.Visible, status.Severity, status.Controls.OfType<Label>().Single().Text },
+                    Is.EqualTo(new object[] { true, StatusSeverity.Error, "Keine Rechte" }));
             }
         }
 

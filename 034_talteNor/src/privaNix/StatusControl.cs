@@ -45,6 +45,13 @@ namespace privaNix
             set => _lblMessage.Text = value ?? string.Empty;
         }
 
+        /// <summary>The message, as the payment matching's missing-rights panel sets it.</summary>
+        public override string Text
+        {
+            get => Message;
+            set => Message = value;
+        }
+
         /// <summary>Shows the message with its severity.</summary>
         public void SetStatus(StatusSeverity severity, string message)
         {

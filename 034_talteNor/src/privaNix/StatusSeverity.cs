@@ -6,6 +6,9 @@ namespace privaNix
         Ok = 0,
         Information = 1,
         Warning = 2,
-        Error = 3
+        Error = 3,
+
+        /// <summary>No severity chosen yet (a designer's starting value); shown without colour.</summary>
+        None = 4
     }
 }

@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace privaNix
+{
+    /// <summary>
+    /// The node selected in a <see cref="MasterDetailTreeView"/> and the control it shows (null for a node without one).
+    /// </summary>
+    public class MasterDetailTreeViewEventArgs : EventArgs
+    {
+        public MasterDetailTreeViewEventArgs(TreeNode node, Control detailsControl)
+        {
+            Node = node;
+            DetailsControl = detailsControl;
+        }
+
+        public TreeNode Node { get; }
+
+        public Control DetailsControl { get; }
+    }
+}
