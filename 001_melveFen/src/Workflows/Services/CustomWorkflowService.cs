@@ -4,6 +4,7 @@ using melveFen.Classes.CppConnector;
 using melveFen.Classes.Rechteverwaltung;
 using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 
 namespace melveFen.Workflows.Services;
 
@@ -20,6 +21,14 @@ public class CustomWorkflowService : ICustomWorkflowService
     public CustomWorkflowService(int objektId)
     {
         _objektId = objektId;
+    }
+
+    /// <summary>
+    /// The lists name the kind of workflow object as a <see cref="WorkflowObjectId"/>.
+    /// </summary>
+    public CustomWorkflowService(WorkflowObjectId objektId)
+        : this((int)objektId)
+    {
     }
 
     /// <summary>
