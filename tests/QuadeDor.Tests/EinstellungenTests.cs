@@ -795,5 +795,15 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("UPDATE tLaufendeNummern SET").Select(p => p["@pk0"]), Is.EquivalentTo(new object[] { 1, 2, 3 }));
             Assert.That(fake.Sent("DELETE FROM tLaufendeNummern WHERE").Select(p => p["@pk0"]), Is.EquivalentTo(new object[] { 4, 5 }));
         }
+        [Test]
+        public void KonfigGroupsToShop_LinksTheGroupsThatTheShopLacks_ToTheShop()
+        {
+            int result = new CQuadeDor().CYLATRO_KonfigGroupsToShop("127.0.0.1,1", "eazybusiness", "sa", "x", 3, 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            var kopie = fake.Statements.Single(s => s.Key.StartsWith("INSERT INTO tKonfiggruppeShop"));
+            Assert.That(kopie.Key, Does.Contain("NOT EXISTS"));
+            Assert.That(kopie.Value["@kShop"], Is.EqualTo(3));
+        }
     }
 }
