@@ -2,7 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung;
+using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Zahlungsliste;
+using NSubstitute;
 using melveFen.WawiKern;
 using NUnit.Framework;
 using privaNix;
@@ -64,6 +66,60 @@ namespace melveFen.Tests
             finally
             {
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void Umsatzliste_ShowsOnlyTheTransactionsTheUsersRightsAllow_AndFiltersByTheChosenAccountAndTheTreesAssignmentState()
+        {
+            // The user may see the payment runs (outgoing) but not the bank account's information (incoming).
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kRecht FROM dbo.tRechte") ? FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.ZahllaufAnzeigen)
+                : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT tZahlungsabgleichUmsatz.kZahlungsabgleichUmsatz") ? FakeConnection.Row("kZahlungsabgleichUmsatz", 4, "kZahlungsabgleichKonto", 3,
+                    "cName", "Holz AG", "fBetrag", -50m, "cWaehrungISO", "EUR", "dBuchungsdatum", new DateTime(2026, 12, 1), "nSichtbar", 1, "cKontoName", "PayPal", "fSumme", -20m)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            var konto = NSubstitute.Substitute.For<melveFen.Forms.Zahlungsabgleich.Interfaces.IZahlungsabgleichKonto>();
+            konto.Id.Returns(3);
+            konto.Anzeigename.Returns("PayPal");
+            var konten = NSubstitute.Substitute.For<melveFen.Forms.Zahlungsabgleich.IKontoRepository>();
+            konten.GetKonten().Returns(new[] { konto });
+            try
+            {
+                using (var form = new Form())
+                {
+                    var control = new UmsatzlisteControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    var liste = new UmsatzlisteDataSource(konten);
+                    control.DataSource = liste;
+                    var listView = form.Controls.Find("lvPayments", true).OfType<ListView>().Single();
+                    Warten(() => listView.Items.Count > 0);
+
+                    var umsatz = liste.GetData().Single();
+                    Assert.That(new object[] { umsatz.Id, umsatz.Entity.Name, umsatz.ZahlungsabgleichKontoName, umsatz.Entity.SummeZahlungszuweisungen },
+                        Is.EqualTo(new object[] { 4, "Holz AG", "PayPal", -20m }));
+                    Assert.That(fake.Statements.Last().Key, Does.Contain("tZahlungsabgleichUmsatz.fBetrag < 0").And.Not.Contain("fBetrag >= 0"));
+
+                    var kontoAuswahl = form.Controls.Find("cbFilterKonto", true).OfType<ComboBox>().Single();
+                    Assert.That(kontoAuswahl.Items.Cast<prireTec.BusinessLayer.Zahlungsabgleich.FilterKonto>().Select(k => k.Name), Is.EqualTo(new[] { "Alle Konten", "PayPal" }));
+                    kontoAuswahl.SelectedIndex = 1;
+                    Warten(() => fake.Statements.Last().Key.Contains("@kKonto"));
+                    Assert.That(fake.Statements.Last().Value["@kKonto"], Is.EqualTo(3));
+
+                    // The window's tree node "partly assigned".
+                    liste.Filter.Zuweisungsstatus = prireTec.BusinessLayer.Zahlungsabgleich.UmsatzFilter.FilterZuweisungsstatus.TeilweiseZugewiesen;
+                    Warten(() => fake.Statements.Last().Key.Contains("ABS(Zuweisungen.fSumme) < ABS(tZahlungsabgleichUmsatz.fBetrag)"));
+                    Assert.That(fake.Statements.Last().Key, Does.Contain("ABS(Zuweisungen.fSumme) < ABS(tZahlungsabgleichUmsatz.fBetrag)").And.Contain("@kKonto"));
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
             }
         }
 

@@ -4,8 +4,10 @@ namespace melveFen.Forms;
 /// Base of the view models of the area lists: one row of a list, wrapping the business layer's record
 /// <typeparamref name="TBusiness"/> whose fields the row's columns show.
 /// </summary>
-public abstract class ViewModelBase<TBusiness>
+public abstract class ViewModelBase<TBusiness> : System.ComponentModel.INotifyPropertyChanged
 {
+    public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
     protected ViewModelBase(TBusiness business)
     {
         Business = business;

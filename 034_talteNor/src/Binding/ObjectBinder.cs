@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
@@ -19,6 +20,7 @@ namespace talteNor.Binding
         private readonly TControl _control;
         private readonly ErrorProvider _errorProvider;
         private readonly List<KeyValuePair<PropertyInfo, PropertyInfo>> _bindings = new List<KeyValuePair<PropertyInfo, PropertyInfo>>();
+        private readonly List<KeyValuePair<PropertyInfo, Action>> _auswahlBindings = new List<KeyValuePair<PropertyInfo, Action>>();
         private TData _dataSource;
         private bool _transferring;
 
@@ -48,6 +50,10 @@ namespace talteNor.Binding
                 foreach (var binding in _bindings)
                 {
                     Transfer(binding);
+                }
+                foreach (var binding in _auswahlBindings)
+                {
+                    binding.Value();
                 }
             }
         }
@@ -101,8 +107,58 @@ namespace talteNor.Binding
             }
         }
 
+        /// <summary>
+        /// Binds a choice box: it offers the data object's <paramref name="items"/>, shown by <paramref name="displayMember"/>, and
+        /// chooses the data property's value; a choice made writes the data property back.
+        /// </summary>
+        public void Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, ComboBox comboBox, Expression<Func<TData, IEnumerable<TProp>>> items, string displayMember)
+        {
+            var property = PropertyAccessHelper<TData>.GetPropertyInfo(dataProperty);
+            var liste = items.Compile();
+            Action transfer = null;
+            transfer = () =>
+            {
+                if (comboBox.InvokeRequired)
+                {
+                    comboBox.BeginInvoke(transfer);
+                    return;
+                }
+
+                _transferring = true;
+                try
+                {
+                    comboBox.DisplayMember = displayMember;
+                    comboBox.DataSource = liste(_dataSource).ToList();
+                    comboBox.SelectedItem = property.GetValue(_dataSource);
+                }
+                finally
+                {
+                    _transferring = false;
+                }
+            };
+            comboBox.SelectedIndexChanged += (sender, e) =>
+            {
+                if (_dataSource != null && !_transferring && comboBox.SelectedItem != null)
+                {
+                    property.SetValue(_dataSource, comboBox.SelectedItem);
+                }
+            };
+            _auswahlBindings.Add(new KeyValuePair<PropertyInfo, Action>(property, transfer));
+            if (_dataSource != null)
+            {
+                transfer();
+            }
+        }
+
         private void DataSourceOnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            foreach (var binding in _auswahlBindings)
+            {
+                if (string.IsNullOrEmpty(e.PropertyName) || binding.Key.Name == e.PropertyName)
+                {
+                    binding.Value();
+                }
+            }
             foreach (var binding in _bindings)
             {
                 if (string.IsNullOrEmpty(e.PropertyName) || binding.Key.Name == e.PropertyName)

@@ -6,6 +6,7 @@ using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using prireTec.BusinessLayer.Zahlungsabgleich;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
+using SortOrder = System.Windows.Forms.SortOrder;
 
 namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste
 {

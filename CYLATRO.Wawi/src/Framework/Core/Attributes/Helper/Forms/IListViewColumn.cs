@@ -9,5 +9,8 @@ namespace CYLATRO.Framework.Core.Attributes.Helper.Forms
         string Identifier { get; }
 
         string PropertyName { get; }
+
+        /// <summary>The list may be sorted by this column.</summary>
+        bool Sortable { get; }
     }
 }
