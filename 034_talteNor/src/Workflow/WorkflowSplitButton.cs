@@ -38,14 +38,19 @@ namespace talteNor
             _lEreignisse ??= new WorkflowDataGateway(DB.DatabaseConnection).GetManuelleEvents((int)Objekt)
                 .Select(oEvent => new DispatcherEventInfo(oEvent.Id, oEvent.Name)).ToList();
 
-        /// <summary>Ein Klick mit der linken Maustaste öffnet das Menü mit den Ereignissen.</summary>
+        /// <summary>Der Pfeil öffnet das Menü (<see cref="privaNix.SplitButton"/>): es erhält vorher die Ereignisse.</summary>
         protected override void OnMouseUp(MouseEventArgs e)
         {
             FuelleMenue();
-            if (SplitMenuStrip != null && e.Button == MouseButtons.Left)
-                SplitMenuStrip.Show(this, new System.Drawing.Point(0, Height));
-            else
-                base.OnMouseUp(e);
+            base.OnMouseUp(e);
+        }
+
+        /// <summary>Auch ein Klick auf die Schaltfläche selbst öffnet das Menü mit den Ereignissen.</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            FuelleMenue();
+            SplitMenuStrip?.Show(this, new System.Drawing.Point(0, Height));
         }
 
         /// <summary>Das Menü kann mehreren Schaltflächen gehören: es erhält die Ereignisse dieser Schaltfläche.</summary>
