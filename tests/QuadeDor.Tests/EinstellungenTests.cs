@@ -805,5 +805,57 @@ namespace QuadeDor.Tests
             Assert.That(kopie.Key, Does.Contain("NOT EXISTS"));
             Assert.That(kopie.Value["@kShop"], Is.EqualTo(3));
         }
+
+        [Test]
+        public void AttributVerwaltung_ShowsTheAreasAttributesInTheirGroups_AndSavesANewAttributeWithItsNameAndShop()
+        {
+            WawiKernStartup.Run(0, false);
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT a.* FROM tAttribut a WHERE a.nIstFreifeld = 0") && (int)parameters["@nBezugstyp"] == 0)
+                    return Table(new[] { "kAttribut", "nIstFreifeld", "nIstMehrsprachig", "nBezugstyp", "kFeldTyp", "cGruppeName", "nSortierung" }, new object[] { 3, 0, 0, 0, 1, "Technik", 1 });
+                if (sql.StartsWith("SELECT s.kAttribut, s.kSprache, s.cName FROM tAttributSprache"))
+                    return Table(new[] { "kAttribut", "kSprache", "cName" }, new object[] { 3, 0, "Gewicht" });
+                if (sql.StartsWith("SELECT s.kAttribut, s.kShop FROM tAttributShop"))
+                    return Table(new[] { "kAttribut", "kShop" }, new object[] { 3, 2 });
+                if (sql.StartsWith("SELECT * FROM tFeldTyp"))
+                    return Table(new[] { "kFeldTyp", "cName", "nDatenTyp" }, new object[] { 1, "Freitext", 2 }, new object[] { 4, "Ja/Nein", 0 });
+                if (sql.StartsWith("SELECT kShop, cName, nTyp, nAktiv FROM dbo.tShop"))
+                    return Table(new[] { "kShop", "cName", "nTyp", "nAktiv" }, new object[] { 2, "Webshop", 1, 1 }, new object[] { 5, "Alt", 1, 0 });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tAttribut"))
+                    return Table(new[] { "kAttribut", "nIstFreifeld", "nIstStandard", "nIstMehrsprachig", "nBezugstyp", "nAusgabeweg", "kFeldTyp", "cGruppeName", "cBeschreibung", "nSortierung" });
+                if (sql.StartsWith("INSERT INTO tAttribut ("))
+                    return drariLin.Tests.FakeConnection.Row("kAttribut", 30);
+                return null;
+            };
+            string[] baum = null;
+            string[] shops = null;
+            WhenShown<melveFen.Forms.Einstellungen.Attribute.AttributVerwaltungView>(form =>
+            {
+                var tree = (TreeView)form.Controls.Find("tvAttribute", true).Single();
+                baum = tree.Nodes.Cast<TreeNode>().SelectMany(g => new[] { g.Text }.Concat(g.Nodes.Cast<TreeNode>().Select(n => "  " + n.Text))).ToArray();
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                ((Button)form.Controls.Find("btnAddAttribut", true).Single()).PerformClick();
+                var namen = (DataGridView)form.Controls.Find("dgvSprachen", true).Single();
+                namen.Rows[0].Cells[1].Value = "Farbe";
+                ((ComboBox)form.Controls.Find("cbFeldTyp", true).Single()).SelectedIndex = 1;
+                var shopListe = (CheckedListBox)form.Controls.Find("clbShops", true).Single();
+                shops = shopListe.Items.Cast<object>().Select(i => shopListe.GetItemText(i)).ToArray();
+                shopListe.SetItemChecked(0, true);
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_AttributVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(baum, Is.EqualTo(new[] { "Technik", "  Gewicht" }));
+            Assert.That(shops, Is.EqualTo(new[] { "Webshop" }));
+            Assert.That(fake.Inserted("tAttribut", "cGruppeName"), Is.EqualTo("Technik"));
+            Assert.That(fake.Inserted("tAttribut", "kFeldTyp"), Is.EqualTo(4));
+            Assert.That(fake.Inserted("tAttribut", "nSortierung"), Is.EqualTo(2));
+            var name = fake.Sent("UPDATE tAttributSprache SET cName").Single();
+            Assert.That(new[] { name["@kAttribut"], name["@kSprache"], name["@cName"] }, Is.EqualTo(new object[] { 30, 0, "Farbe" }));
+            Assert.That(fake.Sent("INSERT INTO tAttributShop").Single()["@kShop"], Is.EqualTo(2));
+        }
     }
 }

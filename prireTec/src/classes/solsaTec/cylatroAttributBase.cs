@@ -78,6 +78,12 @@ namespace prireTec.classes.solsaTec
             set { set("cGruppeName", value); }
         }
 
+        public string cBeschreibung
+        {
+            get { return get("cBeschreibung", true); }
+            set { set("cBeschreibung", value); }
+        }
+
         public Bezugstyp nBezugstyp
         {
             get { return (Bezugstyp)getInt("nBezugstyp"); }

@@ -1,4 +1,5 @@
 using CYLATRO.Shared.Patterns.Observable;
+using melveFen.Models.MVCModels.Einstellungen.Attribute;
 using prireTec.classes.Models.Artikeldetails.AusgabeWege;
 using prireTec.classes.Models.Attribute;
 using prireTec.classes.Models.Felder;
@@ -8,7 +9,6 @@ using System.ComponentModel;
 using System.Linq;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Felder;
-using prireTec.Extensions;
 
 namespace melveFen.Forms.Einstellungen.Attribute
 {

@@ -3,7 +3,6 @@ using CYLATRO.Shared.Patterns.Observable;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Artikeldetails.AusgabeWege;
 using prireTec.classes.Models.Attribute;
-using prireTec.Extensions;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 

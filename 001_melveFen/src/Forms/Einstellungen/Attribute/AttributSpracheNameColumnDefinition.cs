@@ -5,7 +5,6 @@ using prireTec.classes.Models.Attribute;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Text.RegularExpressions;
-using prireTec.Extensions;
 
 namespace melveFen.Forms.Einstellungen.Attribute
 {

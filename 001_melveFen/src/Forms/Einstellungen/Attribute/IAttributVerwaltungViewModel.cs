@@ -1,4 +1,5 @@
 using melveFen.Forms.Einstellungen.Attribute.Selector;
+using melveFen.Models.MVCModels.Einstellungen.Attribute;
 
 namespace melveFen.Forms.Einstellungen.Attribute
 {

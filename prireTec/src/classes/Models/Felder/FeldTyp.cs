@@ -17,6 +17,8 @@ namespace prireTec.classes.Models.Felder
 
         public string Name { get; }
 
+        public CYLATRO.Data.Contracts.TransferObjects.Attribute.FeldTyp FeldTypAsEnum => (CYLATRO.Data.Contracts.TransferObjects.Attribute.FeldTyp)FeldTypKey;
+
         public override string ToString() => Name;
     }
 }

@@ -8,5 +8,8 @@ namespace prireTec.classes.Models.Felder
         int FeldTypKey { get; }
 
         string Name { get; }
+
+        /// <summary>Der Feldtyp als Aufzählung (kFeldTyp).</summary>
+        CYLATRO.Data.Contracts.TransferObjects.Attribute.FeldTyp FeldTypAsEnum { get; }
     }
 }

@@ -9,5 +9,8 @@ namespace prireTec.classes.Models.Shop
     {
         /// <summary>Name des Shops (tShop.cName).</summary>
         string Name { get; }
+
+        /// <summary>Ob der Shop aktiv ist (tShop.nAktiv).</summary>
+        bool IstAktiv { get; }
     }
 }

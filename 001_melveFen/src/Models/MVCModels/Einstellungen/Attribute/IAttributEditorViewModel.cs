@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 
+using melveFen.Forms.Einstellungen.Attribute;
 using prireTec.classes.Models.Attribute;
 using prireTec.classes.Models.Felder;
 

@@ -1,3 +1,5 @@
+using CYLATRO.Data.Contracts.TransferObjects.CommonSelectors;
+
 namespace prireTec.classes.Models.Artikeldetails.AusgabeWege
 {
     /// <summary>
@@ -12,11 +14,25 @@ namespace prireTec.classes.Models.Artikeldetails.AusgabeWege
             IsTypeEbay = isTypeEbay;
         }
 
+        /// <summary>A shop read from tShop with its kind, and its record where the reader asks for it.</summary>
+        public AusgabeWeg(int pk, string name, ShopTyp shopTyp, prireTec.classes.Models.Shop.IShop shop)
+            : this(pk, name, false)
+        {
+            Shop = shop;
+            ShopTyp = shopTyp;
+        }
+
         public int Pk { get; }
 
         public string Name { get; }
 
         public bool IsTypeEbay { get; }
+
+        public int ShopPk => Pk;
+
+        public ShopTyp ShopTyp { get; }
+
+        public prireTec.classes.Models.Shop.IShop Shop { get; }
 
         public override string ToString() => Name;
     }

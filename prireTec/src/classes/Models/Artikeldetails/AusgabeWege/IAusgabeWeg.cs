@@ -1,4 +1,6 @@
+using CYLATRO.Data.Contracts.TransferObjects.CommonSelectors;
 using prireTec.classes.Models.ProxyBase.Interfaces;
+using prireTec.classes.Models.Shop;
 
 namespace prireTec.classes.Models.Artikeldetails.AusgabeWege
 {
@@ -11,5 +13,14 @@ namespace prireTec.classes.Models.Artikeldetails.AusgabeWege
 
         /// <summary>Whether the channel is an eBay account (Pk is its kEbayuser), not a shop.</summary>
         bool IsTypeEbay { get; }
+
+        /// <summary>The shop's key (tShop.kShop); the same as Pk for a shop.</summary>
+        int ShopPk { get; }
+
+        /// <summary>The kind of the shop (tShop.nTyp).</summary>
+        ShopTyp ShopTyp { get; }
+
+        /// <summary>The shop itself; null for an eBay account, or where the shop was not read with it.</summary>
+        IShop Shop { get; }
     }
 }
