@@ -115,7 +115,7 @@ namespace melveFen.Forms.Logging
             if (args.ColumnName.Equals("Marktplatz-Logbuch"))
             {
                 // The log path can only be edited on marketplace-adapter rows.
-                args.IsEditable = LogsitzungTyp == LogsitzungTyp.Marktplatzadapter;
+                args.IsEditable = LogsitzungTyp == LogsitzungTyp.Marktplatz;
             }
         }
     }
