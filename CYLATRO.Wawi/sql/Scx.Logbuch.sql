@@ -1,5 +1,6 @@
 -- The SCX log and the logging configuration as the desktop client's SCX services read and write them
--- (ScxLogbuchDbContext, ScxLogbuchLoggingConfigurationService); the first commit names none of these tables.
+-- (ScxLogbuchDbContext, ScxLogbuchLoggingConfigurationService, LoggingConfigurationRepository); the first commit names
+-- none of these tables.
 -- SCX.tOffer, dbo.tShopScx and dbo.tShop are the product's own; ScxOfferService writes the stock bounds of an offer
 -- into SCX.tOffer's nMindestBestand and nMaximalerBestand (INT NULL).
 
