@@ -1,13 +1,13 @@
-// Stand-in: the manufacturer management; the first commit does not hold this screen.
-using System.Windows.Forms;
+using melveFen.Forms.Einstellungen.Hersteller;
 
 namespace melveFen.Classes.Einstellungen.Hersteller
 {
     public static class HerstellerVerwaltung
     {
+        /// <summary>Öffnet die Pflege der Hersteller (<see cref="HerstellerForm"/>).</summary>
         public static void Run()
         {
-            using (var form = new Form { Text = nameof(HerstellerVerwaltung) })
+            using (var form = new HerstellerForm())
             {
                 form.ShowDialog();
             }
