@@ -857,5 +857,53 @@ namespace QuadeDor.Tests
             Assert.That(new[] { name["@kAttribut"], name["@kSprache"], name["@cName"] }, Is.EqualTo(new object[] { 30, 0, "Farbe" }));
             Assert.That(fake.Sent("INSERT INTO tAttributShop").Single()["@kShop"], Is.EqualTo(2));
         }
+
+        [Test]
+        public void AttributVerwaltung_RefusesToSaveAnAttributeNamedLikeAnotherOfItsArea_AndAsksBeforeLeavingItUnsaved()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            NSubstitute.SubstituteExtensions.Returns(meldungen.ShowMessage(NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<string>(),
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>()),
+                CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT a.* FROM tAttribut a WHERE a.nIstFreifeld = 0"))
+                    return Table(new[] { "kAttribut", "nIstFreifeld", "nIstMehrsprachig", "nBezugstyp", "kFeldTyp", "cGruppeName", "nSortierung" }, new object[] { 3, 0, 0, 0, 1, "Technik", 1 });
+                if (sql.StartsWith("SELECT s.kAttribut, s.kSprache, s.cName FROM tAttributSprache"))
+                    return Table(new[] { "kAttribut", "kSprache", "cName" }, new object[] { 3, 0, "Gewicht" });
+                if (sql.StartsWith("SELECT * FROM tFeldTyp"))
+                    return Table(new[] { "kFeldTyp", "cName", "nDatenTyp" }, new object[] { 1, "Freitext", 2 });
+                return null;
+            };
+            WhenShown<melveFen.Forms.Einstellungen.Attribute.AttributVerwaltungView>(form =>
+            {
+                ((Button)form.Controls.Find("btnAddAttribut", true).Single()).PerformClick();
+                ((DataGridView)form.Controls.Find("dgvSprachen", true).Single()).Rows[0].Cells[1].Value = "Gewicht";
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+            });
+
+            int result;
+            try
+            {
+                result = new CQuadeDor().CYLATRO_AttributVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            NSubstitute.Received.InOrder(() =>
+            {
+                meldungen.ShowMessage(NSubstitute.Arg.Is<string>(m => m.Contains("Gewicht")), NSubstitute.Arg.Any<string>(),
+                    CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Warning, NSubstitute.Arg.Any<bool>());
+                meldungen.ShowMessage(NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<string>(),
+                    CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>());
+            });
+            Assert.That(fake.Sent("INSERT INTO tAttribut"), Is.Empty);
+            Assert.That(fake.Sent("UPDATE tAttributSprache"), Is.Empty);
+        }
     }
 }
