@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung;
@@ -50,9 +51,10 @@ namespace melveFen.Tests
                     suche.Suchen();
                     liste.Filter.BetragVon = 10m;
                     liste.Filter.EingangAusgang = prireTec.BusinessLayer.Zahlungsabgleich.ZahlungFilter.FilterEingangAusgang.Eingang;
-                    Warten(() => fake.Statements.Last().Key.Contains("@fBetragVon"));
+                    Func<KeyValuePair<string, IDictionary<string, object>>, bool> gefiltert = s => s.Key.StartsWith("SELECT tZahlung.kZahlung") && s.Key.Contains("tZahlung.fBetrag >= 0");
+                    Warten(() => fake.Statements.ToArray().Any(gefiltert));
 
-                    var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT tZahlung.kZahlung"));
+                    var abfrage = fake.Statements.ToArray().Last(gefiltert);
                     Assert.That(abfrage.Key, Does.Contain("(tAuftrag.cAuftragsNr LIKE @cNummer OR tRechnung.cRechnungsnr LIKE @cNummer)")
                         .And.Contain("tZahlung.fBetrag >= @fBetragVon").And.Contain("tZahlung.fBetrag >= 0").And.Not.Contain("@fBetragBis"));
                     Assert.That(new[] { abfrage.Value["@cNummer"], abfrage.Value["@fBetragVon"] }, Is.EqualTo(new object[] { "%AU-6%", 10m }));
