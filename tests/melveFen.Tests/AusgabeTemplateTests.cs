@@ -1,5 +1,9 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
 using CYLATRO.Ausgabe;
 using CYLATRO.Ausgabe.Templates.Renderer;
+using melveFen.Forms.Templates;
 using NUnit.Framework;
 using prireTec.Templates;
 using prireTec.Templates.Renderer;
@@ -42,6 +46,39 @@ namespace melveFen.Tests
             Assert.That(renderData.GetReportDefaultParameter(AusgabeStandardParameter.Empfaenger), Is.EqualTo("Kunde.cMail"));
             Assert.That(renderData.GetReportStandardParameter(AusgabeStandardParameter.Empfaenger)["Kunde.cMail"].Name, Is.EqualTo("cMail"));
             Assert.That(renderData.GetReportStandardParameter(AusgabeStandardParameter.Kopie), Is.Empty);
+        }
+
+        [Test]
+        public void TemplateEditor_TheFieldsMenu_InsertsItsCodeBlockAndFilterForTheField_AndTheFilterRenders()
+        {
+            IRenderData renderData = AusgabeRenderDataFactory.GetRenderData(new Rechnung { cRechnungsnummer = "RE-17", Kunde = new Kunde { cMail = "kunde@example.org" } }, false);
+            using var dialog = new TemplateEditorDialog { RenderData = renderData };
+            dialog.Show();
+            var tree = (TreeView)dialog.Controls.Find("tvVariablen", true).Single();
+            TreeNode kunde = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "Kunde");
+            kunde.Expand();
+            tree.SelectedNode = kunde.Nodes.Cast<TreeNode>().Single(node => node.Text == "cMail");
+
+            string Waehle(int menu, string eintrag)
+            {
+                dialog.Content = string.Empty;
+                tree.ContextMenuStrip.Show(tree, Point.Empty);
+                var untermenue = (ToolStripMenuItem)tree.ContextMenuStrip.Items[menu];
+                untermenue.DropDownItems.Cast<ToolStripItem>().First(item => eintrag == null || item.Text == eintrag).PerformClick();
+                tree.ContextMenuStrip.Close();
+                return dialog.Content;
+            }
+
+            string codeblock = Waehle(0, null);
+            string filter = Waehle(1, "quote");
+            dialog.Close();
+
+            Assert.That(codeblock, Does.StartWith("{% assign cMail = Kunde.cMail -%}").And.Contains("{% if cMailIsFilled -%}"));
+            Assert.That(filter, Is.EqualTo("{{ Kunde.cMail | quote: '\"' }}"));
+            Assert.That(new Template(filter).Render(renderData, out string text), Is.True);
+            Assert.That(text, Is.EqualTo("\"kunde@example.org\""));
+            Assert.That(new Template(codeblock).Render(renderData, out string sichtbar), Is.True);
+            Assert.That(sichtbar.Trim(), Is.EqualTo("cMail: kunde@example.org"));
         }
     }
 }

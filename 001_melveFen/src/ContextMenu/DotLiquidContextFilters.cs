@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using DotLiquid;
-using prireTec.Templates.Filter;
+using melveFen.Classes.Templates.Filter;
 using CYLATRO.Framework.Core.Tools.Attributes;
 
 namespace melveFen.ContextMenu

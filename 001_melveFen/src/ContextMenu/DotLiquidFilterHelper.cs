@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using prireTec.Templates.Filter;
+using melveFen.Classes.Templates.Filter;
 using CYLATRO.Framework.Core.Tools.Attributes;
 
 namespace melveFen.ContextMenu

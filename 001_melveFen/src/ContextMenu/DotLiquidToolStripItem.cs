@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using prireTec.Templates.Filter;
+using melveFen.Classes.Templates.Filter;
 using System.Windows.Forms;
 using DotLiquid;
 using CYLATRO.Framework.Core.Tools.Attributes;

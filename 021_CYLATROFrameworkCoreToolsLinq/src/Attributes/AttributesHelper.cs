@@ -23,5 +23,13 @@ namespace CYLATRO.Framework.Core.Tools.Attributes
 
             return attribute;
         }
+
+        /// <returns>The name a <see cref="System.ComponentModel.DisplayNameAttribute"/> gives the member, else null.</returns>
+        public static string DisplayName(this MemberInfo member) =>
+            GetCustomAttribute<System.ComponentModel.DisplayNameAttribute>(member, true, false)?.DisplayName;
+
+        /// <returns>The text a <see cref="System.ComponentModel.DescriptionAttribute"/> gives the member, else null.</returns>
+        public static string Description(this MemberInfo member) =>
+            GetCustomAttribute<System.ComponentModel.DescriptionAttribute>(member, true, false)?.Description;
     }
 }

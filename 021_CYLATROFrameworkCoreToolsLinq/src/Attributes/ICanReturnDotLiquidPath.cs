@@ -8,6 +8,9 @@ namespace CYLATRO.Framework.Core.Tools.Attributes
         /// <summary>The expression to insert, e.g. <c>{{ Kunde.cMail }}</c>.</summary>
         string DotLiquidPath { get; }
 
+        /// <summary>The path of the field the expression is built for, e.g. <c>Kunde.cMail</c>.</summary>
+        string FullPath { get; set; }
+
         /// <summary>Start of the part of the inserted expression to select.</summary>
         int SelectionStart { get; }
 

@@ -65,6 +65,7 @@ namespace prireTec.Templates
             string result = _template.Render(new RenderParameters(CultureInfo.CurrentCulture)
                                              {
                                                  LocalVariables = Hash.FromDictionary(variables),
+                                                 Filters = renderData?.Filters,
                                                  ErrorsOutputMode = ErrorsOutputMode.Suppress
                                              });
             _errors.AddRange(_template.Errors);

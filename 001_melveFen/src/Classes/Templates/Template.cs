@@ -45,6 +45,7 @@ namespace melveFen.Classes.Templates
          using System;
          using System.Collections.Generic;
          using System.ComponentModel;
+         using System.Linq;
          using System.Reflection;
      
      public sealed class FilterInfo
@@ -54,9 +55,21 @@ namespace melveFen.Classes.Templates
          public string Description { get; private set; }
          public string Code { get; private set; }
          public Type ReturnType { get; private set; }
+         /// <summary>The filter method.</summary>
+         public MethodInfo MethodInfo { get; private set; }
+         /// <summary>The name the template editor's menu shows.</summary>
+         public string DisplayName => Name;
+         /// <summary>An example of a predefined use; the filters of this engine give none.</summary>
+         public string Example { get; private set; }
+         /// <summary>The value an example is shown with; the filters of this engine give none.</summary>
+         public string InputExample { get; private set; }
+         /// <summary>The method's predefined uses (its <see cref="PredefinedFilterAttribute"/>s), each with its whole code.</summary>
+         public IEnumerable<FilterInfo> PredefinedFilter =>
+             MethodInfo.GetCustomAttributes<PredefinedFilterAttribute>(false).Select(oVordefiniert => new FilterInfo(MethodInfo, oVordefiniert.Name, oVordefiniert.Description, oVordefiniert.Code));
      
          public FilterInfo(MethodInfo miFilter)
          {
+             MethodInfo = miFilter;
              Name = miFilter.Name;
              object[] oAttributes = miFilter.GetCustomAttributes(typeof (DescriptionAttribute), true);
              if (oAttributes.Length > 0)
@@ -72,6 +85,7 @@ namespace melveFen.Classes.Templates
      
          public FilterInfo(MethodInfo miFilter, string cName, string cDescription, string cCode)
          {
+             MethodInfo = miFilter;
              Name = cName;
              Description = cDescription;
              // The code starts with the method name, e.g. "Money: " followed by cCode.

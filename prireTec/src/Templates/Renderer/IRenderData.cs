@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace prireTec.Templates.Renderer
@@ -8,5 +9,8 @@ namespace prireTec.Templates.Renderer
     public interface IRenderData
     {
         IEnumerable<KeyValuePair<string, object>> Variables { get; }
+
+        /// <summary>The classes whose static methods the template may call as filters.</summary>
+        IEnumerable<Type> Filters { get; }
     }
 }

@@ -161,6 +161,17 @@ namespace melveFen.Classes.Templates.Filter
             return cValue.Substring(0, nLength);
         }
 
+        /// <summary>
+        /// Gibt an, ob der Text gefüllt ist (der Codeblock des Template-Editors zeigt ein Feld nur dann).
+        /// </summary>
+        /// <param name="cValue">Die eingegebene Zeichenfolge.</param>
+        /// <returns>true, wenn der Text nicht leer ist und nicht nur aus Leerzeichen besteht.</returns>
+        [System.ComponentModel.Description("Gibt an, ob die Zeichenfolge gefüllt ist")]
+        public static bool IsFilled(string cValue)
+        {
+            return !string.IsNullOrWhiteSpace(cValue);
+        }
+
         private static string formatVorwahl(string cValue)
         {
             // The leading "+" must become "00" before all non-digits are removed, or the

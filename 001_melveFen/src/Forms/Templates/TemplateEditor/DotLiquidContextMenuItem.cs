@@ -4,9 +4,8 @@ using System.Linq;
 using System.Reflection;
 using melveFen.ContextMenu;
 using melveFen.Forms.Templates.Other;
-using prireTec.Templates.Filter;
+using melveFen.Classes.Templates.Filter;
 using prireTec.Templates.Renderer;
-using prireTec.Templates.Style;
 
 namespace melveFen.Forms.Templates.TemplateEditor
 {

@@ -5,6 +5,8 @@ using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using melveFen.ContextMenu;
+using melveFen.Forms.Templates.TemplateEditor.Items;
 using melveFen.Forms.Templates.Resources;
 using prireTec.Templates.Renderer;
 using privaNix;
@@ -13,12 +15,16 @@ namespace melveFen.Forms.Templates.TemplateEditor
 {
     /// <summary>
     /// The fields a template can read: the variables of the render data as a tree, opened down the properties of their
-    /// types. A double click hands on the field's DotLiquid expression (<c>{{ Kunde.cMail }}</c>).
+    /// types. A double click hands on the field's DotLiquid expression (<c>{{ Kunde.cMail }}</c>); the context menu of a
+    /// field offers the code blocks and filters of the first commit's <see cref="DotLiquidContextBasicItem"/> for its type,
+    /// and hands on the snippet chosen (an <see cref="CYLATRO.Framework.Core.Tools.Attributes.ICanReturnDotLiquidPath"/>).
     /// </summary>
     [ToolboxItem(false)]
     public class PropertyExplorerControl : cylatroUserControl
     {
-        private readonly TreeView _tree = new TreeView { Dock = DockStyle.Fill };
+        private readonly TreeView _tree = new TreeView { Dock = DockStyle.Fill, Name = "tvVariablen" };
+        private readonly ContextMenuStrip _menu = new ContextMenuStrip { Name = "cmsVariable" };
+        private IRenderData _renderData;
 
         public PropertyExplorerControl()
         {
@@ -31,6 +37,15 @@ namespace melveFen.Forms.Templates.TemplateEditor
                                                   PropertyDoubleClicked?.Invoke("{{ " + GetPath(e.Node) + " }}");
                                               }
                                           };
+            _tree.NodeMouseClick += (sender, e) =>
+                                    {
+                                        if (e.Button == MouseButtons.Right)
+                                        {
+                                            _tree.SelectedNode = e.Node;
+                                        }
+                                    };
+            _tree.ContextMenuStrip = _menu;
+            _menu.Opening += (sender, e) => e.Cancel = !FillMenu(_tree.SelectedNode);
         }
 
         /// <summary>Raised with the expression of the field the user double-clicked.</summary>
@@ -42,6 +57,7 @@ namespace melveFen.Forms.Templates.TemplateEditor
         /// <summary>Shows the variables of <paramref name="renderData"/> (none for null).</summary>
         public void SetRenderData(IRenderData renderData)
         {
+            _renderData = renderData;
             _tree.BeginUpdate();
             _tree.Nodes.Clear();
             TreeNode root = _tree.Nodes.Add(TemplatesResources.PropertyExplorerControl_Variablen);
@@ -52,6 +68,53 @@ namespace melveFen.Forms.Templates.TemplateEditor
 
             root.Expand();
             _tree.EndUpdate();
+        }
+
+        /// <summary>
+        /// Fills the context menu for the field of <paramref name="node"/>: its code blocks and its filters; false when the
+        /// node is no field or nothing is offered.
+        /// </summary>
+        private bool FillMenu(TreeNode node)
+        {
+            _menu.Items.Clear();
+            if (!(node?.Tag is Type type) || _renderData == null)
+            {
+                return false;
+            }
+
+            string path = GetPath(node);
+            var item = new DotLiquidContextBasicItem();
+            AddSubMenu(TemplatesResources.PropertyExplorerControl_ContextMenu_CodeSnippets, path,
+                item.GetToolStripCodeSnippets(type, _renderData).Select(snippet => { snippet.Key.Method = snippet.Value; return snippet.Key; }));
+            AddSubMenu(TemplatesResources.PropertyExplorerControl_ContextMenu_Filter, path, item.GetToolStripFilters(type, _renderData));
+            return _menu.Items.Count > 0;
+        }
+
+        private void AddSubMenu(string text, string path, IEnumerable<DotLiquidToolStripItem> entries)
+        {
+            var subMenu = new ToolStripMenuItem(text);
+            foreach (DotLiquidToolStripItem entry in entries)
+            {
+                entry.Click += (sender, e) =>
+                               {
+                                   object snippet = entry.Method?.Invoke();
+                                   if (snippet is CYLATRO.Framework.Core.Tools.Attributes.ICanReturnDotLiquidPath dotLiquidPath)
+                                   {
+                                       dotLiquidPath.FullPath = path;
+                                   }
+
+                                   if (snippet != null)
+                                   {
+                                       PropertyDoubleClicked?.Invoke(snippet);
+                                   }
+                               };
+                subMenu.DropDownItems.Add(entry);
+            }
+
+            if (subMenu.DropDownItems.Count > 0)
+            {
+                _menu.Items.Add(subMenu);
+            }
         }
 
         private static void AddNode(TreeNodeCollection nodes, string name, Type type)

@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using melveFen.Classes.Templates.Filter;
 using prireTec.Templates.Renderer;
 
 namespace CYLATRO.Ausgabe.Templates.Renderer
@@ -21,5 +23,8 @@ namespace CYLATRO.Ausgabe.Templates.Renderer
             DesignObjekt?.GetType().GetProperties().Where(pi => pi.CanRead && pi.GetIndexParameters().Length == 0)
                          .Select(pi => new KeyValuePair<string, object>(pi.Name, pi.GetValue(DesignObjekt)))
             ?? Enumerable.Empty<KeyValuePair<string, object>>();
+
+        /// <summary>The filters of 001's template engine, as its shipping data export offers them.</summary>
+        public IEnumerable<Type> Filters { get; } = new[] { typeof(NumericFilters), typeof(TextFilters), typeof(DateTimeFilters) };
     }
 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using melveFen.ContextMenu;
 using melveFen.Forms.Templates.Resources;
 using prireTec.Templates.Renderer;
-using prireTec.Templates.Filter;
+using melveFen.Classes.Templates.Filter;
 
 namespace melveFen.Forms.Templates.TemplateEditor.Items
 {
