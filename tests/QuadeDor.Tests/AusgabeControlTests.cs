@@ -314,6 +314,7 @@ namespace QuadeDor.Tests
             vorlage.UpdateDescriptors();
             vorlage.Mailen.To = "kunde-{{cRechnungsNr}}@beispiel.de";
             vorlage.Mailen.Cc = "vertrieb@firma.de";
+            vorlage.Mailen.From = "rechnung-{{cRechnungsNr}}@firma.de";
             vorlage.Mailen.ReplyTo = "buchhaltung-{{cRechnungsNr}}@firma.de";
             vorlage.Mailen.PdfAnhangName = "Rechnung {{cRechnungsNr}}";
             vorlage.Mailen.Template.Subject = "Ihre Rechnung {{cRechnungsNr}}";
@@ -336,7 +337,7 @@ namespace QuadeDor.Tests
 
                 Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
                 string mail = empfangen.Result;
-                Assert.That(mail, Does.Contain("MAIL FROM:<buchhaltung@firma.de>").And.Contain("RCPT TO:<kunde-RE-2024-17@beispiel.de>").And.Contain("Subject: Ihre Rechnung RE-2024-17").And.Contain("RCPT TO:<vertrieb@firma.de>").And.Contain("Reply-To: buchhaltung-RE-2024-17@firma.de")
+                Assert.That(mail, Does.Contain("MAIL FROM:<rechnung-RE-2024-17@firma.de>").And.Contain("RCPT TO:<kunde-RE-2024-17@beispiel.de>").And.Contain("Subject: Ihre Rechnung RE-2024-17").And.Contain("RCPT TO:<vertrieb@firma.de>").And.Contain("Reply-To: buchhaltung-RE-2024-17@firma.de")
                     .And.Contain("application/pdf; name=\"Rechnung RE-2024-17.pdf\"").And.Contain("AGB.txt").And.Contain(Convert.ToBase64String(Encoding.ASCII.GetBytes("Es gelten unsere AGB."))));
                 Assert.That(fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen"), Is.Empty, "the set's mail template, not the form type's");
                 Assert.That(fake.Statements.Select(s => s.Key), Has.None.Contains("tMailTexte"), "not the mail texts of PDFMail");

@@ -235,6 +235,7 @@ namespace melveFen.Classes.Ausgabe
             var factory = new GenericMailFactory(new DefaultMailingOptions(), ordner, mailen.Signatur)
             {
                 Recipients = string.IsNullOrEmpty(einstellungen.Mailen.Recipient) && !string.IsNullOrEmpty(an) ? an : Empfaenger(einstellungen, beleg),
+                From = Text(mailen.From),
                 Cc = Text(mailen.Cc),
                 Bcc = string.Join(";", new[] { einstellungen.Mailen.Bcc, Text(mailen.Bcc) }.Where(adresse => !string.IsNullOrEmpty(adresse))),
                 ReplyTo = Text(mailen.ReplyTo),

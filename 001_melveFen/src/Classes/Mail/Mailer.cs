@@ -12,7 +12,8 @@ using lormeDor.Extensions;
 namespace melveFen.Classes.Mail
 {
 	/// <summary>
-	/// Sends mail with sender, blind copies and server taken from the mail settings.
+	/// Sends mail with blind copies and server taken from the mail settings, and their sender where the mail (its
+	/// template's) brings none.
 	/// </summary>
 	public class Mailer : IMailer
 	{
@@ -53,7 +54,7 @@ namespace melveFen.Classes.Mail
 		{
 			try
 			{
-				oMailMessage.From = oSender;
+				oMailMessage.From = oMailMessage.From ?? oSender;
 				// The configured blind copies are appended on each call, so sending the same
 				// message twice adds them twice.
 				oMailMessage.Bcc.AddRange(lBcc);

@@ -24,6 +24,9 @@ namespace CYLATRO.Ausgabe.Mailen.Factories
             _baseDirectory = baseDirectory;
         }
 
+        /// <summary>The sender (a template's); none leaves the mail settings' sender.</summary>
+        public string From { get; set; }
+
         /// <summary>Recipients, separated by ';' or ','.</summary>
         public string Recipients { get; set; }
 
@@ -58,6 +61,11 @@ namespace CYLATRO.Ausgabe.Mailen.Factories
                 Attachments.Select(anhang => (Attachment)new FileAttachment(anhang.FileName)));
             nachricht.CC.AddRange(Cc);
             nachricht.ReplyToList.AddRange(ReplyTo);
+            if (!string.IsNullOrWhiteSpace(From))
+            {
+                nachricht.From = new MailAddress(From.Trim());
+            }
+
             return new FertigeMail(nachricht, FirmaId, _baseDirectory);
         }
 
