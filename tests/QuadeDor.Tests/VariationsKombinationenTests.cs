@@ -118,8 +118,8 @@ namespace QuadeDor.Tests
                 else
                     ((Button)form.Controls.Find("btnOk", true).Single()).PerformClick();
             };
-            // Bound: windows still open after a minute are closed, and the test fails on what is missing.
-            var zeit = new Timer { Interval = 60000 };
+            // Bound: windows still open after 25 seconds are closed (a test may run the dialog twice), and the test fails on what is missing.
+            var zeit = new Timer { Interval = 25000 };
             zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
             Application.Idle += idle;
             zeit.Start();
@@ -242,7 +242,7 @@ namespace QuadeDor.Tests
                 fenster.Add(form.Name);
                 form.DialogResult = DialogResult.OK;
             };
-            var zeit = new Timer { Interval = 60000 };
+            var zeit = new Timer { Interval = 25000 };
             zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
             Application.Idle += idle;
             zeit.Start();

@@ -217,8 +217,8 @@ namespace melveFen.Tests
                     ((Button)form.Controls.Find(button, true).Single()).PerformClick();
             };
             Application.Idle += idle;
-            // Bound: the dialogs still open after a minute are closed, and the test fails on what is missing.
-            var zeit = new Timer { Interval = 60000 };
+            // Bound: the dialogs still open after 25 seconds are closed (a test may edit twice), and the test fails on what is missing.
+            var zeit = new Timer { Interval = 25000 };
             zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
             zeit.Start();
             try
@@ -314,7 +314,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void EditOrder_InWork_SavesTheOrderAndItsPositions_AndTheUsersLockIsSetAndLifted()
+        public void EditOrder_InWorkOrOverdue_SavesTheOrderAndItsPositions_AndTheUsersLockIsSetAndLifted()
         {
             var fake = BestehendeBestellung((int)galviVia.Status.Wartend);
 
@@ -327,17 +327,11 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungPos").Count, Is.EqualTo(0), "no position was removed");
             Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungLock").Single()["@nSperreDurch"], Is.EqualTo(fake.Inserted("tLieferantenBestellungLock", "nSperreDurch")),
                 "the lock that was set is lifted on closing");
-        }
 
-        [Test]
-        public void EditOrder_Overdue_OpensWithItsStateAndSavesTheComment()
-        {
-            // 50: the overdue state, as goods-in reads open orders (@nLiefBestellTypUeberfaellig).
-            var fake = BestehendeBestellung(50);
-
-            Assert.That(Bearbeite(fake, "btnBestellen"), Is.EqualTo(DialogResult.OK));
-
-            Assert.That(fake.Updated("tLieferantenBestellung", "cInternerKommentar"), Is.EqualTo("neu"));
+            // 50: the overdue state, as goods-in reads open orders (@nLiefBestellTypUeberfaellig), opens and saves too.
+            var ueberfaellig = BestehendeBestellung(50);
+            Assert.That(Bearbeite(ueberfaellig, "btnBestellen"), Is.EqualTo(DialogResult.OK));
+            Assert.That(ueberfaellig.Updated("tLieferantenBestellung", "cInternerKommentar"), Is.EqualTo("neu"));
         }
 
         [Test]

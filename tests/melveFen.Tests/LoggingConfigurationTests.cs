@@ -19,10 +19,13 @@ namespace melveFen.Tests
     {
         private string _ordner;
         private string _datei;
+        private string _config, _data;
 
         [OneTimeSetUp]
         public void Ordner()
         {
+            _config = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            _data = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
             _ordner = Path.Combine(Path.GetTempPath(), "i34-logging-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _ordner);
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", _ordner);
@@ -65,6 +68,8 @@ namespace melveFen.Tests
         public void Aufraeumen()
         {
             log4net.LogManager.ResetConfiguration();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _config);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", _data);
             Directory.Delete(_ordner, true);
         }
     }

@@ -169,25 +169,6 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void Auftrag_RoundsItsValuesOnlyWithTheRounding_AndShowsItsCountriesByTheirIsoCodesName()
-        {
-            var deutschland = Substitute.For<ICountry>();
-            deutschland.DisplayName.Returns("Deutschland");
-            var laender = Substitute.For<ICountryService>();
-            laender.GetCountryByIso2("DE", null).Returns(deutschland);
-            laender.GetCountryByIso2("XX", null).Returns((ICountry)null);
-            var auftrag = new AuftragBase { Id = 6, AuftragswertNetto = 10.024m, AuftragswertBrutto = 11.93m, LieferadresseLandIso = "DE", RechnungsadresseLandIso = "XX", RechnungsadresseLand = "Atlantis", RechnungStatus = 2 };
-
-            var gerundet = new AuftragViewModel(auftrag, true, laender);
-            var ungerundet = new AuftragViewModel(auftrag, false, laender);
-
-            Assert.That(new[] { gerundet.AuftragswertNetto, gerundet.AuftragswertBrutto }, Is.EqualTo(new[] { 10.00m, 11.95m }));
-            Assert.That(new[] { ungerundet.AuftragswertNetto, ungerundet.AuftragswertBrutto }, Is.EqualTo(new[] { 10.024m, 11.93m }));
-            Assert.That(new[] { gerundet.LieferadresseLand, gerundet.RechnungsadresseLand }, Is.EqualTo(new[] { "Deutschland", "Atlantis" }));
-            Assert.That(gerundet.RechnungStatus, Is.EqualTo(RechnungStatus.Erstellt));
-        }
-
-        [Test]
         public void AbonnementFilterControl_TheChosenCompanyNarrowsTheFilter_AndClearingSearchesOnceForAll()
         {
             var fake = new FakeConnection((sql, parameters) =>

@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using NUnit.Framework;
+
+/// <summary>
+/// The program keeps its template cache (CYLATRO/Vorlagencache, a file per template and change) and its log in the user's
+/// local application data, which Mono takes from XDG_DATA_HOME: the run gives it a folder of its own and removes it
+/// afterwards, so that no run leaves files in the profile. Linked into QuadeDor.Tests.
+/// </summary>
+[SetUpFixture]
+public class Anwendungsdaten
+{
+    private string _vorher;
+    private string _ordner;
+
+    [OneTimeSetUp]
+    public void Umleiten()
+    {
+        _vorher = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+        _ordner = Path.Combine(Path.GetTempPath(), "cylatro-tests-" + Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", _ordner);
+    }
+
+    [OneTimeTearDown]
+    public void Aufraeumen()
+    {
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", _vorher);
+        if (Directory.Exists(_ordner))
+            Directory.Delete(_ordner, true);
+    }
+}
