@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste;
+using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Zahlungsausgangsliste;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Zahlungsliste;
 using NSubstitute;
 using melveFen.WawiKern;
@@ -116,6 +117,60 @@ namespace melveFen.Tests
                     liste.Filter.Zuweisungsstatus = prireTec.BusinessLayer.Zahlungsabgleich.UmsatzFilter.FilterZuweisungsstatus.TeilweiseZugewiesen;
                     Warten(() => fake.Statements.Last().Key.Contains("ABS(Zuweisungen.fSumme) < ABS(tZahlungsabgleichUmsatz.fBetrag)"));
                     Assert.That(fake.Statements.Last().Key, Does.Contain("ABS(Zuweisungen.fSumme) < ABS(tZahlungsabgleichUmsatz.fBetrag)").And.Contain("@kKonto"));
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
+        }
+
+        [Test]
+        public void Zahlungsausgangsliste_ShowsTheOutgoingPaymentsWithTheirUsers_AndOnlyOneNotSentMayBeEdited_AndTheTreesStateAndTheAmountNarrowTheQuery()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tBenutzer") ? FakeConnection.Row("kBenutzer", 2, "cName", "Anna")
+                : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT tZahlungsabgleichAusgang.kZahlungsabgleichAusgang") ? FakeConnection.Row("kZahlungsabgleichAusgang", 5, "kZahlungsabgleichKonto", 3,
+                    "kZahlungAusgang", 9, "fBetrag", 25m, "cWaehrungISO", "EUR", "cName", "Holz AG", "kAnlagebenutzer", 2, "dAnlagedatum", new DateTime(2026, 12, 1), "cKontoName", "PayPal")
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            var konten = NSubstitute.Substitute.For<melveFen.Forms.Zahlungsabgleich.IKontoRepository>();
+            konten.GetKonten().Returns(new melveFen.Forms.Zahlungsabgleich.Interfaces.IZahlungsabgleichKonto[0]);
+            try
+            {
+                using (var form = new Form())
+                {
+                    var control = new ZahlungsausgangslisteControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    var liste = new ZahlungsausgangslisteDataSource(konten);
+                    control.DataSource = liste;
+                    var listView = form.Controls.Find("lvAusgangszahlungen", true).OfType<ListView>().Single();
+                    Warten(() => listView.Items.Count > 0);
+
+                    var ausgang = liste.GetData().Single();
+                    Assert.That(new object[] { ausgang.ZahlungsabgleichAusgangId, ausgang.ZahlungAusgangId, ausgang.EmpfaengerName, ausgang.ZahlungsabgleichKontoName, ausgang.AnlagebenutzerName, ausgang.IstVersendet },
+                        Is.EqualTo(new object[] { 5, 9, "Holz AG", "PayPal", "Anna", false }));
+                    // A user without the send right sees no send button (the licence is then not asked).
+                    Assert.That(form.Controls.Find("btnSenden", true).Single().Visible, Is.False);
+
+                    // The first row, not yet sent, is selected: it may be edited and deleted.
+                    var bearbeiten = form.Controls.Find("btnEdit", true).Single();
+                    Warten(() => bearbeiten.Enabled);
+                    Assert.That(new[] { bearbeiten.Enabled, form.Controls.Find("btnDelete", true).Single().Enabled }, Is.EqualTo(new[] { true, true }));
+
+                    // The window's tree node "not sent" and an amount typed into the filter.
+                    liste.Filter.Status = prireTec.BusinessLayer.Zahlungsabgleich.ZahlungsausgangFilter.Ausgangsstatus.NichtGesendet;
+                    liste.Filter.Betrag = 25m;
+                    Warten(() => fake.Statements.ToArray().Last().Key.Contains("@fBetrag"));
+                    var abfrage = fake.Statements.ToArray().Last();
+                    Assert.That(abfrage.Key, Does.Contain("tZahlungsabgleichAusgang.dBuchungsdatum IS NULL AND ISNULL(tZahlungsabgleichAusgang.cFehler, '') = ''")
+                        .And.Contain("tZahlungsabgleichAusgang.fBetrag = @fBetrag"));
+                    Assert.That(abfrage.Value["@fBetrag"], Is.EqualTo(25m));
                 }
             }
             finally

@@ -15,6 +15,14 @@ namespace prireTec.classes.solsaTec
             return lBenutzer;
         }
 
+        /// <summary>Alle Benutzer.</summary>
+        public static cylatroBenutzerList FindAll()
+        {
+            var lBenutzer = new cylatroBenutzerList();
+            lBenutzer.fillListFromDB("SELECT * FROM tBenutzer", true);
+            return lBenutzer;
+        }
+
         /// <summary>Die Benutzer, die das Datentresor-Fach <paramref name="nSlotId"/> öffnen können.</summary>
         public static cylatroBenutzerList FindByByCryptoslotId(int nSlotId)
         {

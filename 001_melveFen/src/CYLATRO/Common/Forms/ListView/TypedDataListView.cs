@@ -14,6 +14,7 @@ namespace CYLATRO.Common.Forms.ListView
     public class TypedDataListView<TModel>
     {
         private readonly SelectedItemsCollection _selectedItems = new SelectedItemsCollection();
+        private Predicate<TModel> _filter;
 
         public TypedDataListView(DataListView listView)
         {
@@ -48,6 +49,19 @@ namespace CYLATRO.Common.Forms.ListView
         public IEnumerable<TModel> OrderedItems
         {
             get { return ListView.Objects.OfType<TModel>(); }
+        }
+
+        /// <summary>
+        /// Shows only the rows whose object the predicate accepts; null shows all.
+        /// </summary>
+        public Predicate<TModel> Filter
+        {
+            get { return _filter; }
+            set
+            {
+                _filter = value;
+                ListView.Filter = value == null ? null : new Predicate<object>(item => item is TModel model && value(model));
+            }
         }
 
         public TModel SelectedItem

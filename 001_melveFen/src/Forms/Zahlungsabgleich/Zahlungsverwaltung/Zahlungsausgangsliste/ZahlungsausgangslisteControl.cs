@@ -8,7 +8,6 @@ using melveFen.Classes.ListView;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using melveFen.Classes.Rechteverwaltung;
 using talteNor.Actions;
-using melveFen.Classes.Ioc;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 

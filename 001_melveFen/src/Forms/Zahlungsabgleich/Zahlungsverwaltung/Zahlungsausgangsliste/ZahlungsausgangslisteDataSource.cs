@@ -1,5 +1,4 @@
 using CYLATRO.Data.Contracts;
-using PrireTec.Interface;
 using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using CYLATRO.Common.Forms.ListView.Common;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
