@@ -107,10 +107,10 @@ namespace melveFen.Tests
             _meldungen.HandleTask(Arg.Any<Task>(), Arg.Any<string>(), Arg.Any<string>(), Arg.Any<bool>(), Arg.Any<System.Threading.CancellationTokenSource>(),
                 Arg.Any<CYLATRO.Shared.IProgress>(), Arg.Any<bool>()).Returns(aufruf =>
             {
+                // On the pool, and the wait bounded: the wait holds the test's (the UI) thread, so the task must not be queued there.
                 var task = (Task)aufruf[0];
-                task.Start();
-                task.Wait();
-                return true;
+                task.Start(TaskScheduler.Default);
+                return task.Wait(TimeSpan.FromSeconds(30));
             });
 
             var timer = new List<Timer>();

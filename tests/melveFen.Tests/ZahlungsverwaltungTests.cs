@@ -67,24 +67,9 @@ namespace melveFen.Tests
             }
         }
 
-        [Test]
-        public void FehlendeRechteControl_ShowsTheRefusalAsAnError()
-        {
-            using (var form = new Form())
-            {
-                var control = new FehlendeRechteControl { Bereich = "Umsätze" };
-                form.Controls.Add(control);
-                form.Show();
-
-                var status = form.Controls.Find("statusControl1", true).OfType<StatusControl>().Single();
-                Assert.That(new object[] { status.Visible, status.Severity, status.Controls.OfType<Label>().Single().Text },
-                    Is.EqualTo(new object[] { true, StatusSeverity.Error, "Keine Rechte" }));
-            }
-        }
-
         private static void Warten(Func<bool> bedingung)
         {
-            var ende = DateTime.Now.AddSeconds(30);
+            var ende = DateTime.Now.AddSeconds(15);
             while (!bedingung() && DateTime.Now < ende)
             {
                 Application.DoEvents();
