@@ -450,17 +450,18 @@ namespace QuadeDor.Tests
                 }
                 return null;
             });
-            int result = 0;
+            int result = 0, angeboten = -1;
 
             var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_WarenLagerPlatzSelect("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
                 dialog =>
                 {
                     var plaetze = Alle<ListBox>(dialog).Single();
-                    Assert.That(plaetze.Items.Count, Is.EqualTo(2));
+                    angeboten = plaetze.Items.Count;
                     plaetze.SelectedIndex = 1;
                     Alle<Button>(dialog).Single(b => b.Text == "OK").PerformClick();
                 });
 
+            Assert.That(angeboten, Is.EqualTo(2));
             Assert.That(dialoge, Is.EqualTo(new[] { "WarenLagerAuswahl" }));
             Assert.That(result, Is.EqualTo(21));
         }
