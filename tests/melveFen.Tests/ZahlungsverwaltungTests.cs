@@ -180,6 +180,44 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void ZahlungsverwaltungForm_ShowsTheMissingRightsPanelForTheTransactions_AndTheNotSentOutgoingPaymentsOfItsTree()
+        {
+            // The user may see the outgoing payments, not the transactions.
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kRecht FROM dbo.tRechte") ? FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.Ausgaenge_Ansehen)
+                : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 0)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            var konten = NSubstitute.Substitute.For<melveFen.Forms.Zahlungsabgleich.IKontoRepository>();
+            konten.GetKonten().Returns(new melveFen.Forms.Zahlungsabgleich.Interfaces.IZahlungsabgleichKonto[0]);
+            try
+            {
+                using (var form = new ZahlungsverwaltungForm { Rechte = melveFen.Classes.Rechteverwaltung.Rechte.Instance })
+                {
+                    // Not shown (its OnShown scales the splitters with Control.LogicalToDeviceUnits, which mono's WinForms lacks):
+                    // the tree's handle is made so that choosing a node selects it.
+                    var baum = form.Controls.Find("tvBereiche", true).OfType<TreeView>().Single();
+                    _ = baum.Handle;
+                    form.DataSource = new ZahlungsverwaltungDataSource(konten);
+                    var inhalt = form.Controls.Find("pnlClient", true).Single();
+                    Assert.That(new object[] { baum.Nodes["kontobewegungen"].Nodes.Count, inhalt.Controls.OfType<FehlendeRechteControl>().Count() }, Is.EqualTo(new object[] { 0, 1 }));
+
+                    baum.SelectedNode = baum.Nodes["auszahlungen"].Nodes["nichtGesendet"];
+                    Warten(() => fake.Statements.ToArray().Any(s => s.Key.StartsWith("SELECT tZahlungsabgleichAusgang.kZahlungsabgleichAusgang") && s.Key.Contains("dBuchungsdatum IS NULL")));
+                    Assert.That(inhalt.Controls.OfType<ZahlungsausgangslisteControl>().Count(), Is.EqualTo(1));
+                    Assert.That(fake.Statements.ToArray().Any(s => s.Key.StartsWith("SELECT tZahlungsabgleichAusgang.kZahlungsabgleichAusgang") && s.Key.Contains("dBuchungsdatum IS NULL")), Is.True);
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
+        }
+
         private static void Warten(Func<bool> bedingung)
         {
             var ende = DateTime.Now.AddSeconds(15);
