@@ -35,7 +35,8 @@ namespace melveFen.Tests
         /// <summary>The parameters of the statements that begin with the text.</summary>
         public List<IDictionary<string, object>> Sent(string start)
         {
-            return Statements.Where(s => s.Key.StartsWith(start, StringComparison.Ordinal)).Select(s => s.Value).ToList();
+            lock (Statements)
+                return Statements.Where(s => s.Key.StartsWith(start, StringComparison.Ordinal)).Select(s => s.Value).ToList();
         }
 
         /// <summary>The value that the last INSERT INTO the table (its columns listed, values as @p0, @p1, …) wrote into the column.</summary>
@@ -58,7 +59,9 @@ namespace melveFen.Tests
         private DataTable Run(DbCommand command)
         {
             IDictionary<string, object> parameters = command.Parameters.Cast<DbParameter>().ToDictionary(p => p.ParameterName, p => p.Value);
-            Statements.Add(new KeyValuePair<string, IDictionary<string, object>>(command.CommandText, parameters));
+            // Lists load on background threads: two statements at once must both be kept.
+            lock (Statements)
+                Statements.Add(new KeyValuePair<string, IDictionary<string, object>>(command.CommandText, parameters));
             return answer(command.CommandText, parameters) ?? new DataTable();
         }
 
