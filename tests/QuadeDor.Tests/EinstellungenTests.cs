@@ -905,5 +905,53 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("INSERT INTO tAttribut"), Is.Empty);
             Assert.That(fake.Sent("UPDATE tAttributSprache"), Is.Empty);
         }
+
+        [Test]
+        public void MerkmalBearbeitung_ShowsTheFeaturesWithTheirValues_AndSavesANewFeatureWithAValue()
+        {
+            WawiKernStartup.Run(0, false);
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 });
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmal ORDER BY") || sql.StartsWith("SELECT TOP 0 * FROM tMerkmal"))
+                    return Table(new[] { "kMerkmal", "cName", "nSort", "nMehrfachauswahl" }, new object[] { 3, "Farbe", 1, 0 });
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmalWert ORDER BY") || sql.StartsWith("SELECT TOP 0 * FROM tMerkmalWert"))
+                    return Table(new[] { "kMerkmalWert", "kMerkmal", "nSort" }, new object[] { 7, 3, 1 });
+                if (sql.StartsWith("SELECT kMerkmal, kSprache, cName FROM dbo.tMerkmalSprache"))
+                    return Table(new[] { "kMerkmal", "kSprache", "cName" }, new object[] { 3, 1, "Farbe" });
+                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung FROM dbo.tMerkmalWertSprache"))
+                    return Table(new[] { "kMerkmalWert", "kSprache", "cWert", "cBeschreibung" }, new object[] { 7, 1, "Rot", "" });
+                if (sql.StartsWith("INSERT INTO tMerkmal ("))
+                    return drariLin.Tests.FakeConnection.Row("kMerkmal", 30);
+                if (sql.StartsWith("INSERT INTO tMerkmalWert ("))
+                    return drariLin.Tests.FakeConnection.Row("kMerkmalWert", 40);
+                return null;
+            };
+            string[] baum = null;
+            WhenShown<melveFen.Forms.Einstellungen.Merkmale.MerkmaleWerteForm>(form =>
+            {
+                var tree = (TreeView)form.Controls.Find("tvMerkmale", true).Single();
+                baum = tree.Nodes.Cast<TreeNode>().SelectMany(m => new[] { m.Text }.Concat(m.Nodes.Cast<TreeNode>().Select(w => "  " + w.Text))).ToArray();
+                ((Button)form.Controls.Find("btnAnlegen", true).Single()).PerformClick();
+                form.Controls.Find("tbMerkmalName", true).Single().Text = "Größe";
+                ((CheckBox)form.Controls.Find("cbMehrfachauswahl", true).Single()).Checked = true;
+                ((Button)form.Controls.Find("btnHinzufuegen", true).Single()).PerformClick();
+                form.Controls.Find("tbWert", true).Single().Text = "XL";
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_MerkmalBearbeitung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(baum, Is.EqualTo(new[] { "Farbe", "  Rot" }));
+            Assert.That(new[] { fake.Inserted("tMerkmal", "cName"), fake.Inserted("tMerkmal", "nSort"), fake.Inserted("tMerkmal", "nMehrfachauswahl") }, Is.EqualTo(new object[] { "Größe", 2, 1 }));
+            var name = fake.Sent("UPDATE dbo.tMerkmalSprache SET cName").Single();
+            Assert.That(new[] { name["@kMerkmal"], name["@kSprache"], name["@cName"] }, Is.EqualTo(new object[] { 30, 1, "Größe" }));
+            Assert.That(new[] { fake.Inserted("tMerkmalWert", "kMerkmal"), fake.Inserted("tMerkmalWert", "nSort") }, Is.EqualTo(new object[] { 30, 1 }));
+            var wert = fake.Sent("UPDATE dbo.tMerkmalWertSprache SET cWert").Single();
+            Assert.That(new[] { wert["@kMerkmalWert"], wert["@kSprache"], wert["@cWert"] }, Is.EqualTo(new object[] { 40, 1, "XL" }));
+            Assert.That(fake.Sent("UPDATE tMerkmal "), Is.Empty, "the unchanged feature is not written");
+        }
     }
 }

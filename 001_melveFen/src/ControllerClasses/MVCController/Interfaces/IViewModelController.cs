@@ -1,4 +1,3 @@
-using melveFen.Models.MVCModels.ViewModels.Basket.Interfaces;
 using melveFen.Models.MVCModels.ViewModels.Interfaces;
 using melveFen.Models.MVCModels.Views.Interfaces;
 

@@ -1,0 +1,232 @@
+// Written: the feature management window; the first commit holds its texts (MerkmaleEinstellungenResources), the
+// interfaces of its parts, the tree's view interface and the value editor's view model and controller, but not the
+// window itself.
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Forms.Einstellungen.Merkmale.MerkmaleWerteSelector;
+using melveFen.Forms.Einstellungen.Merkmale.WerteAllgemeinEditor;
+using privaNix;
+using prireTec.classes.Models.Merkmale.MerkmalEditor;
+using prireTec.classes.Models.Merkmale.MerkmalWerteSelector;
+using prireTec.classes.Models.Merkmale.WerteEditor;
+using prireTec.classes.solsaTec;
+using prireTec.Collections;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
+
+namespace melveFen.Forms.Einstellungen.Merkmale
+{
+    /// <summary>
+    /// The features and their values in a tree (left), the selected feature's name and multiple choice, and the
+    /// selected value's text and description in the chosen language (right). Speichern writes all changes; closing
+    /// with unsaved changes asks whether to save them.
+    /// </summary>
+    public class MerkmaleWerteForm : talteNor.cylatroForm.cylatroForm
+    {
+        private readonly IMerkmalEditorRepository _repository;
+        private readonly SimpleDeltaBindingList<IMerkmalEditorModel> _merkmale;
+        private readonly GroupBox _gbMerkmal;
+        private readonly TextBox _tbMerkmalName;
+        private readonly CheckBox _cbMehrfachauswahl;
+        private readonly ComboBox _cbSprache;
+        private readonly WerteAllgemeinEditorControllerBase _werteAllgemeinEditor;
+        private IMerkmalEditorModel? _merkmal;
+        private bool _bLaedt;
+
+        public MerkmaleWerteForm(IMerkmalEditorRepository repository, SimpleDeltaBindingList<IMerkmalEditorModel> merkmale)
+        {
+            _repository = repository;
+            _merkmale = merkmale;
+            Text = MerkmaleEinstellungenResources.InitializeLocalizations_DialogUeberschrift;
+            Size = new System.Drawing.Size(900, 600);
+            var oHeader = new cylatroDialogHeader { Dock = DockStyle.Top, Text = MerkmaleEinstellungenResources.InitializeLocalizations_Header_Title, Description = MerkmaleEinstellungenResources.InitializeLocalizations_Header_Description };
+
+            // The features and values, with their buttons.
+            var gbMerkmale = new GroupBox { Text = MerkmaleEinstellungenResources.InitializeLocalizations_GroupBoxMerkmale_Ueberschrift, Dock = DockStyle.Left, Width = 340 };
+            MerkmalWerteSelectorView = new MerkmalWerteSelectorView { Dock = DockStyle.Fill, ViewModel = new MerkmalWerteSelectorViewModel(merkmale) };
+            MerkmalWerteSelectorView.OnSelectedItemChanged += AuswahlLaden;
+            var btnAnlegen = new Button { Name = "btnAnlegen", Text = MerkmaleEinstellungenResources.InitializeLocalizations_GroupBoxMerkmale_ButtonAnlegen_Text, AutoSize = true };
+            btnAnlegen.Click += (sender, e) => MerkmalAnlegen();
+            var btnHinzufuegen = new Button { Name = "btnHinzufuegen", Text = MerkmaleEinstellungenResources.InitializeLocalizations_GroupBoxMerkmale_ButtonHinzufuegen_Text, AutoSize = true };
+            btnHinzufuegen.Click += (sender, e) => WertHinzufuegen();
+            var btnLoeschen = new Button { Name = "btnLoeschen", Text = MerkmaleEinstellungenResources.InitializeLocalizations_GroupBoxMerkmale_ButtonLoeschen_Text, AutoSize = true };
+            btnLoeschen.Click += (sender, e) => Loeschen();
+            var pnlMerkmaleButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
+            pnlMerkmaleButtons.Controls.AddRange(new Control[] { btnAnlegen, btnHinzufuegen, btnLoeschen });
+            gbMerkmale.Controls.Add(MerkmalWerteSelectorView);
+            gbMerkmale.Controls.Add(pnlMerkmaleButtons);
+
+            // The chosen language, the feature's properties and the value's texts.
+            var lblSprache = new Label { Text = MerkmaleEinstellungenResources.MerkmalwertdefinierenGroupBox_LabelSprache_Text, Dock = DockStyle.Top, AutoSize = true };
+            _cbSprache = new ComboBox { Name = "cbSprache", DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top, DisplayMember = nameof(cylatroSpracheused.cNameDeu) };
+            _cbSprache.SelectedIndexChanged += (sender, e) => SpracheWechseln();
+            _gbMerkmal = new GroupBox { Text = MerkmaleEinstellungenResources.InitializeLocalizations_GroupBoxMerkmalEigenschaften_Ueberschrift, Dock = DockStyle.Top, Height = 110, Enabled = false };
+            var lblName = new Label { Text = MerkmaleEinstellungenResources.InitializeLocalizations_GroupBoxMerkmalEigenschaften_GroupBoxBezeichnung_Ueberschrift, Dock = DockStyle.Top, AutoSize = true };
+            _tbMerkmalName = new TextBox { Name = "tbMerkmalName", Dock = DockStyle.Top };
+            _tbMerkmalName.TextChanged += (sender, e) =>
+            {
+                if (!_bLaedt && _merkmal != null)
+                    _merkmal.Name = _tbMerkmalName.Text;
+            };
+            _cbMehrfachauswahl = new CheckBox { Name = "cbMehrfachauswahl", Text = MerkmaleEinstellungenResources.InitializeLocalizations_GroupBoxMerkmalEigenschaften_Mehrfachauswahl_text, Dock = DockStyle.Top, AutoSize = true };
+            _cbMehrfachauswahl.CheckedChanged += (sender, e) =>
+            {
+                if (!_bLaedt && _merkmal != null)
+                    _merkmal.Mehrfachauswahl = _cbMehrfachauswahl.Checked;
+            };
+            _gbMerkmal.Controls.Add(_cbMehrfachauswahl);
+            _gbMerkmal.Controls.Add(_tbMerkmalName);
+            _gbMerkmal.Controls.Add(lblName);
+            var gbWert = new GroupBox { Text = MerkmaleEinstellungenResources.InitializeLocalizations_GroupBoxMerkmalWertDefinieren_Ueberschrift, Dock = DockStyle.Fill };
+            var werteAllgemeinEditorView = new WerteAllgemeinEditorViewWithViewModel { Dock = DockStyle.Fill };
+            _werteAllgemeinEditor = new WerteAllgemeinEditorControllerBase(werteAllgemeinEditorView, new WerteAllgemeinEditorViewModel());
+            gbWert.Controls.Add(werteAllgemeinEditorView);
+            var pnlEditor = new Panel { Dock = DockStyle.Fill };
+            pnlEditor.Controls.Add(gbWert);
+            pnlEditor.Controls.Add(_gbMerkmal);
+            pnlEditor.Controls.Add(_cbSprache);
+            pnlEditor.Controls.Add(lblSprache);
+
+            var btnSpeichern = new Button { Name = "btnSpeichern", Text = MerkmaleEinstellungenResources.MerkmaleWerteForm_InitializeLocalizations_Speichern, AutoSize = true };
+            btnSpeichern.Click += (sender, e) =>
+            {
+                if (Speichern())
+                    DialogResult = DialogResult.OK;
+            };
+            var btnAbbrechen = new Button { Name = "btnAbbrechen", Text = MerkmaleEinstellungenResources.MerkmaleWerteForm_InitializeLocalizations_Abbrechen, AutoSize = true, DialogResult = DialogResult.Cancel };
+            var pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
+            pnlButtons.Controls.AddRange(new Control[] { btnAbbrechen, btnSpeichern });
+            CancelButton = btnAbbrechen;
+
+            Controls.Add(pnlEditor);
+            Controls.Add(gbMerkmale);
+            Controls.Add(pnlButtons);
+            Controls.Add(oHeader);
+
+            Load += (sender, e) =>
+            {
+                _cbSprache.Items.AddRange(cylatroSpracheusedList.FindAll().Cast<object>().ToArray());
+                int kStandard = cylatroSpracheusedList.Standard.kSprache;
+                _cbSprache.SelectedItem = _cbSprache.Items.Cast<cylatroSpracheused>().FirstOrDefault(s => s.kSprache == kStandard);
+                AuswahlLaden(null);
+            };
+            FormClosing += OnFormClosing;
+        }
+
+        /// <summary>The tree of features and values.</summary>
+        public MerkmalWerteSelectorView MerkmalWerteSelectorView { get; }
+
+        private static IMessageWindowService Meldungen => ObjectExtensions.DefaultDependencyResolver.GetInstance<IMessageWindowService>();
+
+        private int SprachePk => (_cbSprache.SelectedItem as cylatroSpracheused)?.kSprache ?? cylatroSpracheusedList.Standard.kSprache;
+
+        /// <summary>Shows the selected feature, and the selected value (none where a feature is selected).</summary>
+        private void AuswahlLaden(IMerkmalWerteSelectorModel? auswahl)
+        {
+            var wert = auswahl as IWerteEditorModel;
+            _merkmal = auswahl as IMerkmalEditorModel ?? _merkmale.FirstOrDefault(m => wert != null && m.Werte.Contains(wert));
+            _bLaedt = true;
+            if (_merkmal != null)
+                _merkmal.SprachePK = SprachePk;
+            _tbMerkmalName.Text = _merkmal?.Name ?? "";
+            _cbMehrfachauswahl.Checked = _merkmal?.Mehrfachauswahl ?? false;
+            _gbMerkmal.Enabled = _merkmal != null;
+            _bLaedt = false;
+            _werteAllgemeinEditor.SetDatasource(wert!);
+            if (wert != null)
+                _werteAllgemeinEditor.ChangeSprachePk(SprachePk);
+        }
+
+        private void SpracheWechseln()
+        {
+            if (_merkmal != null)
+            {
+                _bLaedt = true;
+                _merkmal.SprachePK = SprachePk;
+                _tbMerkmalName.Text = _merkmal.Name;
+                _bLaedt = false;
+            }
+
+            if (_werteAllgemeinEditor.ViewModel.Model != null)
+                _werteAllgemeinEditor.ChangeSprachePk(SprachePk);
+        }
+
+        private void MerkmalAnlegen()
+        {
+            IMerkmalEditorModel merkmal = _repository.NeuesMerkmal(MerkmaleEinstellungenResources.NeuesMerkmal_Standarbezeichnung);
+            _merkmale.Add(merkmal);
+            Auswaehlen(merkmal);
+        }
+
+        private void WertHinzufuegen()
+        {
+            if (_merkmal == null)
+                return;
+            Auswaehlen(_merkmal.NeuerWert(MerkmaleEinstellungenResources.NeuerWert_Standardbezeichung));
+        }
+
+        private void Auswaehlen(IMerkmalWerteSelectorModel eintrag)
+        {
+            MerkmalWerteSelectorView.ViewModel.SelectedItem = eintrag;
+            MerkmalWerteSelectorView.SortTree();
+            AuswahlLaden(eintrag);
+        }
+
+        /// <summary>Removes the selected value or feature; one that an article has stays, with a message.</summary>
+        private void Loeschen()
+        {
+            IMerkmalWerteSelectorModel? auswahl = MerkmalWerteSelectorView.ViewModel.SelectedItem;
+            if (auswahl == null)
+                return;
+            if (auswahl is IWerteEditorModel wert ? _repository.WirdVerwendet(wert) : _repository.WirdVerwendet((IMerkmalEditorModel)auswahl))
+            {
+                Meldungen.ShowMessage(MerkmaleEinstellungenResources.Fehlermeldung_MerkmalWirdBereitsVerwendet_Content,
+                    MerkmaleEinstellungenResources.Fehlermeldung_MerkmalWirdBereitsVerwendet_Caption, MessageBoxButton.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            if (auswahl is IWerteEditorModel zuLoeschen)
+                _merkmal?.Werte.Remove(zuLoeschen);
+            else
+                _merkmale.Remove((IMerkmalEditorModel)auswahl);
+            MerkmalWerteSelectorView.ViewModel.SelectedItem = null;
+            MerkmalWerteSelectorView.SortTree();
+            AuswahlLaden(null);
+        }
+
+        private bool Speichern()
+        {
+            try
+            {
+                _merkmale.SyncToDatabase();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                lormeDor.cylatroErrorHandler.Show(ex);
+                return false;
+            }
+        }
+
+        private void OnFormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (DialogResult == DialogResult.OK || !(_merkmale.HasChanged || _merkmale.Any(m => m.HasChanged)))
+                return;
+            switch (Meldungen.ShowMessage(MerkmaleEinstellungenResources.AenderungenSpeichernMessageBox_Message, MerkmaleEinstellungenResources.AenderungenSpeichernMessageBox_Title,
+                        MessageBoxButton.YesNoCancel, MessageBoxIcon.Question))
+            {
+                case CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes:
+                    e.Cancel = !Speichern();
+                    break;
+                case CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No:
+                    break;
+                default:
+                    e.Cancel = true;
+                    break;
+            }
+        }
+    }
+}
