@@ -1,6 +1,7 @@
 using melveFen.Classes;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client;
 using System.Linq.Expressions;
+using System.Windows.Forms;
 
 namespace melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Transaction;
 

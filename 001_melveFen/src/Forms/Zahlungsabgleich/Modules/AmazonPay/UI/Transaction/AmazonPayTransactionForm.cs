@@ -40,7 +40,7 @@ public partial class AmazonPayTransactionForm : ZaBaseForm, IForm<AmazonPayTrans
   {
     base.InitializeBinding();
 
-    GetBinder()
+    this.GetBinder()
       .Bind(ds => ds.TransactionId, tbx_transaktion);
 
     _actionRun.Bind(btn_abrufen);
