@@ -35,12 +35,13 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>
-        /// Hands the first modal window that opens while the action runs to the look, then closes it and every window
-        /// the look opens; returns their types' names and titles.
+        /// Hands the first modal window that opens while the action runs (of the type named, where one is) to the look, then
+        /// closes it and every other window; returns their types' names and titles.
         /// </summary>
-        private static List<string> Dialoge(Action action, Action<Form> look)
+        private static List<string> Dialoge(Action action, Action<Form> look, string lookAt = null)
         {
             var offen = new List<string>();
+            bool looked = false;
             Exception fehler = null;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (sender, e) =>
@@ -50,8 +51,9 @@ namespace QuadeDor.Tests
                     if (offen.Contains(form.GetType().Name + ": " + form.Text))
                         continue;
                     offen.Add(form.GetType().Name + ": " + form.Text);
-                    if (offen.Count == 1)
+                    if (!looked && (lookAt == null || form.GetType().Name == lookAt))
                     {
+                        looked = true;
                         // Looked at after this tick, so that a message the look raises is closed by the next one.
                         form.BeginInvoke((Action)(() =>
                         {
@@ -159,6 +161,37 @@ namespace QuadeDor.Tests
             Assert.That(result, Is.EqualTo(0));
             Assert.That(dialoge.Single(), Does.StartWith("ArtikelEinkaufslisteAddMultiArtikel:"));
             Assert.That(zeilen, Is.EqualTo(new[] { new object[] { 5, 4.0, "A-5", 3, 2.0 } }));
+        }
+
+        [Test]
+        public void ArtikelAufEinkaufsListeSetzen_DropsTheInactiveArticleWithAMessage_AndOffersTheOthers()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT tArtikel.*, ISNULL(ArtikelEinkaufsliste.fAnzahl, 0) AS fAnzahl"))
+                {
+                    var artikel = FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cAktiv", "Y", "cTeilbar", "N", "nIstVater", 0, "kStueckliste", 0, "cLagerVariation", "N", "fAnzahl", 0.0);
+                    artikel.Rows.Add(6, "A-6", "N", "N", 0, 0, "N", 0.0);
+                    return artikel;
+                }
+                if (sql.StartsWith("SELECT * FROM dbo.tWarenlager WHERE nAktiv = 1"))
+                    return FakeConnection.Row("kWarenLager", 3, "cName", "Lager1");
+                return null;
+            });
+            int result = 1;
+            List<object[]> zeilen = null;
+
+            var dialoge = Dialoge(() => result = new CQuadeDor().CYLATRO_ArtikelAufEinkaufsListeSetzen("127.0.0.1,1", "eazybusiness", "sa", "x", 1, "5;6;"), form =>
+            {
+                var liste = Control<talteNor.cylatroListViewEx.cylatroListViewEx>(form, "lvArtikelEinkaufsListe");
+                zeilen = liste.DataObjectList.Cast<prireTec.classes.solsaTec.jallaZaeinkaufsliste>().Select(z => new object[] { z.kArtikel, z.fAnzahl }).ToList();
+            }, "ArtikelEinkaufslisteAddMultiArtikel");
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge.Count, Is.EqualTo(2), "the message that the inactive article was dropped, then the list");
+            Assert.That(dialoge.Last(), Does.StartWith("ArtikelEinkaufslisteAddMultiArtikel:"));
+            Assert.That(zeilen, Is.EqualTo(new[] { new object[] { 5, 1.0 } }), "the active article alone, with one piece");
+            Assert.That(fake.Sent("SELECT tArtikel.*, ISNULL(ArtikelEinkaufsliste.fAnzahl, 0)").Single().Values, Is.SupersetOf(new object[] { 5, 6 }), "the keys go in as parameters");
         }
 
         [Test]
