@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Text;
 using System.Windows.Controls;
@@ -52,6 +53,20 @@ namespace WMS.Core
                 oAktivInEazyShipLock.deleteInDB();
             }
             oAktivInEazyShipLock = null;
+        }
+
+        /// <summary>
+        /// Counts the shipment lock this workstation holds anew from now (its dErstellt), when the packing view puts the
+        /// order back and goes on to the next order of the pick list.
+        /// Written from its caller (EazyShipping2.5's put-back): no file holds it.
+        /// </summary>
+        public void updateZählerVersand()
+        {
+            if (oAktivInEazyShipLock != null && oAktivInEazyShipLock.kWMSVersandLock > 0)
+            {
+                oAktivInEazyShipLock.dErstellt = DateTime.Now;
+                oAktivInEazyShipLock.updateInDB();
+            }
         }
 
         /// <summary>

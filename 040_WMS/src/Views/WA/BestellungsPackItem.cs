@@ -223,6 +223,14 @@ namespace WMS.Views.WA
             }
         }
 
+        // The packing view's sort keys (EazyShipping2.3): written from their caller, no file holds them.
+        public VerpackStatus vVerpackStatus => fAnzahlGepackt <= 0 ? VerpackStatus.Offen : fAnzahlGepackt < fMaxAnzahl ? VerpackStatus.TeilweiseGepackt : VerpackStatus.Gepackt;
+        public bool bNichtsGepackt => fAnzahlGepackt <= 0;
+        // Written from its caller: no file sets them, so the (stable) sort keeps the list's order among equal rows.
+        public string cKuerzel { get; set; } = "";
+        public int nSortOhneAnzahlGepackt { get; set; }
+        public List<BestellungsPackItem> lBestellungsPackProduktionItems { get; } = new List<BestellungsPackItem>();
+
         /// <summary>
         /// Backed by oWmspackitem.fMenge, so replacing oWmspackitem also replaces this value.
         /// </summary>

@@ -369,5 +369,15 @@ namespace WMS.Views.WA
             tbPickliste.Text = kPickliste.ToString();
             setPicklistenAuswahlState(false, kBestellung);
         }
+
+        /// <summary>
+        /// The pick list is packed (no pick positions left): the view goes back to the pick list entry, as packing the last
+        /// order does (EazyShipping2_Verpacken: btPickliste_Click).
+        /// Written from its caller (eazyShipping2.4): no file holds it.
+        /// </summary>
+        private void hide()
+        {
+            btPickliste_Click(null, null);
+        }
     }
 }

@@ -38,6 +38,16 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kPickliste", kPickliste), new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@nStatus", nStatus));
         }
 
+        /// <summary>
+        /// Lädt die Pickliste mit dem Schlüssel für den Druck, der eine Pickliste in Erstellung (LockBestellung &gt; 0) auslässt.
+        /// Aus dem Aufrufer geschrieben (040 Picklisten): keine Datei hält die Sperre; das Anlegen (cylatroPicklistevorlage.Reservieren)
+        /// sperrt keine Aufträge, so bleibt LockBestellung 0.
+        /// </summary>
+        public bool FillFromDBWithPicklistenLock(int kPickliste)
+        {
+            return fillFromDB(kPickliste);
+        }
+
         /// <summary>Löscht die Pickliste; wahr, wenn es sie gab.</summary>
         public new bool Delete()
         {

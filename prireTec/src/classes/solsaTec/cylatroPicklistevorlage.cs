@@ -183,7 +183,9 @@ namespace prireTec.classes.solsaTec
             var oVorlage = new cylatroPicklistevorlage();
             oVorlage.fillFromDB(kPicklisteVorlage);
             oVorlage.kWarenlager = kWarenlager;
-            return oVorlage.Verteilen(oVorlage.kRollendeKommissionierungPickwagen).Select(oReservierung => oReservierung.kBestellung).Distinct().Count();
+            int nAuftraege = oVorlage.Verteilen(oVorlage.kRollendeKommissionierungPickwagen).Select(oReservierung => oReservierung.kBestellung).Distinct().Count();
+            cylatroPicklistenvorschausync.Aktualisiert();
+            return nAuftraege;
         }
 
         /// <summary>Eine Menge einer Auftragsposition, die ein Wareneingang deckt.</summary>

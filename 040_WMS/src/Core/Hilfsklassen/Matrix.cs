@@ -1,0 +1,12 @@
+namespace WMS.Core.Hilfsklassen
+{
+    /// <summary>
+    /// The scan state the packing view sets after each packing (eazyShipping2.4: ScanBlockierung = true once the scan field
+    /// has the focus again).
+    /// Written from its caller: no file holds it, and no file reads it.
+    /// </summary>
+    public static class Matrix
+    {
+        public static bool ScanBlockierung { get; set; }
+    }
+}
