@@ -45,5 +45,32 @@ namespace prireTec.Tests
             }));
             Assert.That(lGeschrieben.Select(s => new[] { s.Value["@p0"], s.Value["@pk0"] }), Is.EqualTo(new[] { new object[] { 3.0, 5 }, new object[] { 5.0, 12 } }));
         }
+
+        [Test]
+        public void FillFromDB_TakesTheArticle_AsThePurchaseSuggestionsAndTheListPassIt_SoTheUpdateHitsThatArticlesRow()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql == "SELECT TOP 0 * FROM tArtikelEinkaufsliste")
+                    return FakeConnection.Row("kArtikelEinkaufsliste", 0, "kArtikel", 0, "kLieferant", 0, "fAnzahl", 0.0);
+                if (sql.StartsWith("SELECT * FROM tArtikelEinkaufsliste WHERE kArtikel = @kArtikel") && parameters["@kArtikel"].Equals(5))
+                    return FakeConnection.Row("kArtikelEinkaufsliste", 12, "kArtikel", 5, "kLieferant", 7, "fAnzahl", 1.0);
+                // The row whose own key is 5 holds another article.
+                if (sql.Contains("[kArtikelEinkaufsliste] = @pk0"))
+                    return FakeConnection.Row("kArtikelEinkaufsliste", 5, "kArtikel", 9, "kLieferant", 2, "fAnzahl", 8.0);
+                return null;
+            });
+            DB.Verbindung = () => fake;
+
+            // As the purchase suggestions do for an article already on the list (WarenLagerBestellVorschlaegeALT).
+            var oVorhanden = new jallaZaeinkaufsliste();
+            oVorhanden.fillFromDB(5);
+            oVorhanden.fAnzahl = 6;
+            oVorhanden.updateInDB();
+
+            var oGeschrieben = fake.Statements.Single(s => s.Key.StartsWith("UPDATE "));
+            Assert.That(oGeschrieben.Key, Is.EqualTo("UPDATE tArtikelEinkaufsliste SET [fAnzahl] = @p0 WHERE [kArtikelEinkaufsliste] = @pk0"));
+            Assert.That(new[] { oGeschrieben.Value["@p0"], oGeschrieben.Value["@pk0"] }, Is.EqualTo(new object[] { 6.0, 12 }));
+        }
     }
 }

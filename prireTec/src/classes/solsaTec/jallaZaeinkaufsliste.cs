@@ -62,6 +62,63 @@ namespace prireTec.classes.solsaTec
             set { set("kWarenlager", value); }
         }
 
+        /// <summary>Der Netto-Einkaufspreis des gewählten Lieferanten.</summary>
+        public double fEKNettoLieferant
+        {
+            get { return getDouble("fEKNettoLieferant"); }
+            set { set("fEKNettoLieferant", value); }
+        }
+
+        /// <summary>
+        /// Lädt die Zeile des Artikels (kArtikel): so rufen die Einkaufsliste und die Bestellvorschläge sie auf, mit dem
+        /// Artikel, nicht mit dem Schlüssel der Zeile.
+        /// </summary>
+        public bool fillFromDB(int kArtikel)
+        {
+            return fillFromDB("SELECT * FROM tArtikelEinkaufsliste WHERE kArtikel = @kArtikel", new pelriTix("@kArtikel", kArtikel));
+        }
+
+        /// <summary>Setzt den Lieferanten der Zeile des Artikels.</summary>
+        public static void setSupplier(int kArtikel, int kLieferant)
+        {
+            DB.executeCommandSQL("UPDATE tArtikelEinkaufsliste SET kLieferant = @kLieferant WHERE kArtikel = @kArtikel",
+                new pelriTix("@kLieferant", kLieferant), new pelriTix("@kArtikel", kArtikel));
+        }
+
+        /// <summary>Setzt den Lieferanten der Zeilen der Artikel.</summary>
+        public static void setSupplier(IEnumerable<int> lArtikel, int kLieferant)
+        {
+            foreach (int kArtikel in lArtikel)
+                setSupplier(kArtikel, kLieferant);
+        }
+
+        /// <summary>Setzt den Standardlieferanten des Artikels (tLiefArtikel.nStandard = 1) als Lieferanten seiner Zeile.</summary>
+        public static void setStandardSupplier(int kArtikel)
+        {
+            setSupplierAusLiefArtikel(kArtikel, "AND tLiefArtikel.nStandard = 1");
+        }
+
+        /// <summary>Setzt den Lieferanten des Artikels mit der kürzesten Lieferzeit als Lieferanten seiner Zeile.</summary>
+        public static void setFastestSupplier(int kArtikel)
+        {
+            setSupplierAusLiefArtikel(kArtikel, "ORDER BY tLiefArtikel.nLieferzeit, tLiefArtikel.nStandard DESC");
+        }
+
+        /// <summary>Setzt den Lieferanten des Artikels mit dem niedrigsten Netto-Einkaufspreis als Lieferanten seiner Zeile.</summary>
+        public static void setCheapestSupplier(int kArtikel)
+        {
+            setSupplierAusLiefArtikel(kArtikel, "ORDER BY tLiefArtikel.fEKNetto, tLiefArtikel.nStandard DESC");
+        }
+
+        /// <summary>Der erste Lieferant des Artikels (tLiefArtikel) nach der Auswahl wird der Lieferant seiner Zeile; ohne einen bleibt sie.</summary>
+        private static void setSupplierAusLiefArtikel(int kArtikel, string cAuswahl)
+        {
+            string cLieferant = DB.getScalar("SELECT TOP 1 tLiefArtikel.tLieferant_kLieferant FROM tLiefArtikel " +
+                "WHERE tLiefArtikel.tArtikel_kArtikel = @kArtikel " + cAuswahl, new pelriTix("@kArtikel", kArtikel));
+            if (int.TryParse(cLieferant, out int kLieferant) && kLieferant > 0)
+                setSupplier(kArtikel, kLieferant);
+        }
+
         /// <summary>Wahr, wenn der Artikel mit diesem Lieferanten schon auf der Einkaufsliste steht.</summary>
         public new bool ExistsInDB()
         {
