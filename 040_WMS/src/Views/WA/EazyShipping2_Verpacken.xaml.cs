@@ -206,7 +206,7 @@ namespace WMS.Views.WA
 					// open, so errors do not stack up as boxes.
 					if (GlobalWMS.Instance.NotifyRegister != null && GlobalWMS.Instance.NotifyRegister.Count > 0 && GlobalWMS.Instance.ShowPromptStack.Count == 0)
 					{
-						TouchBox touchBox = new TouchBox(ShowControl.cylatroError, eDBError, "", "", ButtonTypes.OK, null, fr.SetFocus(tbPickliste), null, false);
+						TouchBox touchBox = new TouchBox(ShowControl.cylatroError, eDBError, "", "", ButtonTypes.OK, null, () => fr.SetFocus(tbPickliste), null, false);
 						touchBox.XKontrolle_vor_showBox();
 						GlobalWMS.Instance.Dispatcher.Invoke(new Action(() => GlobalWMS.Instance.ShowPromptStack.Add(touchBox)));
 					}
