@@ -1006,6 +1006,48 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_DpdMeta_ShowsTheStoredProductLabelAndHazardousGoods_AndOkWritesTheServices()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DpdMetaProductType", "cValue", "5"),
+                        FakeConnection.Row("cKey", "DpdMetaLabelSize", "cValue", "2"), FakeConnection.Row("cKey", "DpdMetaCodAmountType", "cValue", "2"),
+                        FakeConnection.Row("cKey", "DpdMetaDpdMetaHazardousEnabled", "cValue", "True"), FakeConnection.Row("cKey", "DpdMetaHazardousIdentificationUnNo", "cValue", "1845"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DPD Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DPDMeta.DpdMetaShippingConfigurationViewModel(model, accounts, "DPD");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DPDMeta.DpdMetaShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                // Stored product 5 is Express 12:00, label size 2 is A6, payment type 2 is the cheque.
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbProduct").SelectedItem).Value, Is.EqualTo(5));
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbLabelSize").SelectedItem).Value, Is.EqualTo(2));
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbCodAmountDistributionType").SelectedItem).Value, Is.EqualTo(2));
+                Assert.That(Control<TextBox>(form, "tbHazardousIdentificationUnNo").Text, Is.EqualTo("1845"));
+
+                Control<TextBox>(form, "tbHazardousWeight").Text = "12.5";
+                Control<CheckBox>(form, "cbAdditionalSaturday").Checked = true;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["DpdMetaProductType"], Is.EqualTo("5"));
+            Assert.That(saved["DpdMetaLabelSize"], Is.EqualTo("2"));
+            Assert.That(saved["DpdMetaCodAmountType"], Is.EqualTo("2"));
+            Assert.That(saved["DpdMetaDpdMetaHazardousEnabled"], Is.EqualTo("True"));
+            Assert.That(saved["DpdMetaHazardousWeight"], Is.EqualTo("12.5"));
+            Assert.That(saved["DpdMetaSaturdayService"], Is.EqualTo("True"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

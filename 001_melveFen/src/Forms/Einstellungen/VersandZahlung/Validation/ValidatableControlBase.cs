@@ -15,6 +15,14 @@ public class ValidatableControlBase : UserControl
         errorProvider1 = new ErrorProvider { ContainerControl = this };
     }
 
+    /// <summary>The name of the panel (a tab of a carrier's settings), as its host lists the panels whose settings are refused.</summary>
+    public string DisplayName { get; set; }
+
+    /// <summary>Sets up the bindings of the panel; the product panels' bases call it from their constructor.</summary>
+    protected virtual void InitializeBinding()
+    {
+    }
+
     /// <summary>Checks the bound view model and marks the fields in error; true when its values may be saved.</summary>
     public virtual bool ValidateVm()
     {

@@ -7,6 +7,7 @@ using prireTec.classes.Models.Shipping.Configuration.Interfaces.Shared;
 using prireTec.classes.Models.Shipping.Enum.DHLExpress;
 using prireTec.classes.Models.Shipping.Enum.DHLShared;
 using prireTec.classes.Models.Shipping.Enum.DPD;
+using prireTec.classes.Models.Shipping.Enum.DPDMeta;
 using prireTec.classes.Models.Shipping.Enum.ExportDocuments.PostAt;
 using prireTec.classes.Models.Shipping.Enum.ExportDocuments;
 using prireTec.classes.Models.Shipping.Enum.GLS;
@@ -28,7 +29,7 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// </summary>
     public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties, IHermesProperties,
         IPostAtProperties, IPostAtExportDocumentSettings, IExportDocumentSettings, IReturnServiceAccount, ICodProperties, IBulkfreightProperties,
-        IWeightProperties, IExportTypeDescriptionProperties, IExportDocumentPositionCombinedProperties, IUpsProperties
+        IWeightProperties, IExportTypeDescriptionProperties, IExportDocumentPositionCombinedProperties, IUpsProperties, IDpdMetaProperties, IExportMrnProperties
     {
         private IShippingServiceProviderModel _shippingServiceProvider;
         private ICylatroShipperAccountModel _shipperAccount;
@@ -480,6 +481,137 @@ namespace prireTec.classes.Models.Shipping.Configuration
             kVersandArt = oVersandart.kVersandArt;
             VersandartName = oVersandart.cName;
         }
+
+        public string InvoiceNumber { get => GetString(nameof(InvoiceNumber)); set => Werte[nameof(InvoiceNumber)] = value; }
+
+        public string AddresseesCustomsReference { get => GetString(nameof(AddresseesCustomsReference)); set => Werte[nameof(AddresseesCustomsReference)] = value; }
+
+        public string SendersCustomsReference { get => GetString(nameof(SendersCustomsReference)); set => Werte[nameof(SendersCustomsReference)] = value; }
+
+        public bool UsePostalDeliveredDutyPaid { get => GetBool(nameof(UsePostalDeliveredDutyPaid)); set => SetBool(nameof(UsePostalDeliveredDutyPaid), value); }
+
+        public string MrnNumber { get => GetString(nameof(MrnNumber)); set => Werte[nameof(MrnNumber)] = value; }
+
+        /// <summary>Die Einstellungen von DPD (Meta-API); die Auswahlwerte als Zahl gespeichert, Beträge als Text.</summary>
+        public DpdMetaProduct DpdMetaProductType
+        {
+            get => (DpdMetaProduct)(GetInt(nameof(DpdMetaProductType)) ?? 0);
+            set => Werte[nameof(DpdMetaProductType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public DpdMetaLabelSizes DpdMetaLabelSize
+        {
+            get => (DpdMetaLabelSizes)(GetInt(nameof(DpdMetaLabelSize)) ?? 0);
+            set => Werte[nameof(DpdMetaLabelSize)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public DpdMetaLabelFormat DpdMetaLabelFormat
+        {
+            get => (DpdMetaLabelFormat)(GetInt(nameof(DpdMetaLabelFormat)) ?? 0);
+            set => Werte[nameof(DpdMetaLabelFormat)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool DpdMetaInsuranceEnabled { get => GetBool(nameof(DpdMetaInsuranceEnabled)); set => SetBool(nameof(DpdMetaInsuranceEnabled), value); }
+
+        public string DpdMetaInsuranceAmount { get => GetString(nameof(DpdMetaInsuranceAmount)); set => Werte[nameof(DpdMetaInsuranceAmount)] = value; }
+
+        public string DpdMetaInsuranceDescription { get => GetString(nameof(DpdMetaInsuranceDescription)); set => Werte[nameof(DpdMetaInsuranceDescription)] = value; }
+
+        public bool DpdMetaCodEnabled { get => GetBool(nameof(DpdMetaCodEnabled)); set => SetBool(nameof(DpdMetaCodEnabled), value); }
+
+        public DpdMetaCodAmountType DpdMetaCodAmountType
+        {
+            get => (DpdMetaCodAmountType)(GetInt(nameof(DpdMetaCodAmountType)) ?? 0);
+            set => Werte[nameof(DpdMetaCodAmountType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string DpdMetaCodAmount { get => GetString(nameof(DpdMetaCodAmount)); set => Werte[nameof(DpdMetaCodAmount)] = value; }
+
+        public string DpdMetaCodPurpose { get => GetString(nameof(DpdMetaCodPurpose)); set => Werte[nameof(DpdMetaCodPurpose)] = value; }
+
+        public string DpdMetaCodNote1 { get => GetString(nameof(DpdMetaCodNote1)); set => Werte[nameof(DpdMetaCodNote1)] = value; }
+
+        public string DpdMetaCodNote2 { get => GetString(nameof(DpdMetaCodNote2)); set => Werte[nameof(DpdMetaCodNote2)] = value; }
+
+        public CodAmountDistributionType DpdMetaCodDistributionType
+        {
+            get => (CodAmountDistributionType)(GetInt(nameof(DpdMetaCodDistributionType)) ?? 0);
+            set => Werte[nameof(DpdMetaCodDistributionType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public DpdMetaEndorsementType DpdMetaEndorsementType
+        {
+            get => (DpdMetaEndorsementType)(GetInt(nameof(DpdMetaEndorsementType)) ?? 0);
+            set => Werte[nameof(DpdMetaEndorsementType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool DpdMetaInternationalEnabled { get => GetBool(nameof(DpdMetaInternationalEnabled)); set => SetBool(nameof(DpdMetaInternationalEnabled), value); }
+
+        public DpdMetaInternationalCustomTerms DpdMetaInternationalCustomTerm
+        {
+            get => (DpdMetaInternationalCustomTerms)(GetInt(nameof(DpdMetaInternationalCustomTerm)) ?? 0);
+            set => Werte[nameof(DpdMetaInternationalCustomTerm)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public DpdMetaInternationalCustomExportReasons DpdMetaInternationalCustomExportReason
+        {
+            get => (DpdMetaInternationalCustomExportReasons)(GetInt(nameof(DpdMetaInternationalCustomExportReason)) ?? 0);
+            set => Werte[nameof(DpdMetaInternationalCustomExportReason)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool DpdMetaSaturdayService { get => GetBool(nameof(DpdMetaSaturdayService)); set => SetBool(nameof(DpdMetaSaturdayService), value); }
+
+        public bool DpdMetaDeliveryToPrivateConsumersService { get => GetBool(nameof(DpdMetaDeliveryToPrivateConsumersService)); set => SetBool(nameof(DpdMetaDeliveryToPrivateConsumersService), value); }
+
+        public bool DpdMetaSwapService { get => GetBool(nameof(DpdMetaSwapService)); set => SetBool(nameof(DpdMetaSwapService), value); }
+
+        public bool DpdMetaSmallParcelService { get => GetBool(nameof(DpdMetaSmallParcelService)); set => SetBool(nameof(DpdMetaSmallParcelService), value); }
+
+        public bool DpdMetaExWorksService { get => GetBool(nameof(DpdMetaExWorksService)); set => SetBool(nameof(DpdMetaExWorksService), value); }
+
+        public bool DpdMetaParcelOutletRouting { get => GetBool(nameof(DpdMetaParcelOutletRouting)); set => SetBool(nameof(DpdMetaParcelOutletRouting), value); }
+
+        public bool DpdMeta2CReturnService { get => GetBool(nameof(DpdMeta2CReturnService)); set => SetBool(nameof(DpdMeta2CReturnService), value); }
+
+        public string DpdMetaEnclosedReturnReference { get => GetString(nameof(DpdMetaEnclosedReturnReference)); set => Werte[nameof(DpdMetaEnclosedReturnReference)] = value; }
+
+        public bool DpdMetaDpdMetaHazardousEnabled { get => GetBool(nameof(DpdMetaDpdMetaHazardousEnabled)); set => SetBool(nameof(DpdMetaDpdMetaHazardousEnabled), value); }
+
+        public string DpdMetaHazardousIdentificationClass { get => GetString(nameof(DpdMetaHazardousIdentificationClass)); set => Werte[nameof(DpdMetaHazardousIdentificationClass)] = value; }
+
+        public string DpdMetaHazardousIdentificationUnNo { get => GetString(nameof(DpdMetaHazardousIdentificationUnNo)); set => Werte[nameof(DpdMetaHazardousIdentificationUnNo)] = value; }
+
+        public string DpdMetaHazardousWeight { get => GetString(nameof(DpdMetaHazardousWeight)); set => Werte[nameof(DpdMetaHazardousWeight)] = value; }
+
+        public string DpdMetaHazardousDescription { get => GetString(nameof(DpdMetaHazardousDescription)); set => Werte[nameof(DpdMetaHazardousDescription)] = value; }
+
+        public string DpdMetaHazardousFactor { get => GetString(nameof(DpdMetaHazardousFactor)); set => Werte[nameof(DpdMetaHazardousFactor)] = value; }
+
+        public string DpdMetaHazardousClassCode { get => GetString(nameof(DpdMetaHazardousClassCode)); set => Werte[nameof(DpdMetaHazardousClassCode)] = value; }
+
+        public string DpdMetaHazardousNotOtherwiseSpecified { get => GetString(nameof(DpdMetaHazardousNotOtherwiseSpecified)); set => Werte[nameof(DpdMetaHazardousNotOtherwiseSpecified)] = value; }
+
+        public string DpdMetaHazardousPackingGroup { get => GetString(nameof(DpdMetaHazardousPackingGroup)); set => Werte[nameof(DpdMetaHazardousPackingGroup)] = value; }
+
+        public string DpdMetaHazardousPackingCode { get => GetString(nameof(DpdMetaHazardousPackingCode)); set => Werte[nameof(DpdMetaHazardousPackingCode)] = value; }
+
+        public string DpdMetaHazardousSubsidiaryRisk { get => GetString(nameof(DpdMetaHazardousSubsidiaryRisk)); set => Werte[nameof(DpdMetaHazardousSubsidiaryRisk)] = value; }
+
+        public string DpdMetaHazardousTunnelRestrictionCode { get => GetString(nameof(DpdMetaHazardousTunnelRestrictionCode)); set => Werte[nameof(DpdMetaHazardousTunnelRestrictionCode)] = value; }
+
+        public bool DpdMetaDpdShopDeliveryEnabled { get => GetBool(nameof(DpdMetaDpdShopDeliveryEnabled)); set => SetBool(nameof(DpdMetaDpdShopDeliveryEnabled), value); }
+
+        public string DpdMetaShopDeliveryPudoId { get => GetString(nameof(DpdMetaShopDeliveryPudoId)); set => Werte[nameof(DpdMetaShopDeliveryPudoId)] = value; }
+
+        public bool DpdMetaPredictEnabled { get => GetBool(nameof(DpdMetaPredictEnabled)); set => SetBool(nameof(DpdMetaPredictEnabled), value); }
+
+        public string DpdMetaPredictEmail { get => GetString(nameof(DpdMetaPredictEmail)); set => Werte[nameof(DpdMetaPredictEmail)] = value; }
+
+        public bool DpdMetaRetoureEnabled { get => GetBool(nameof(DpdMetaRetoureEnabled)); set => SetBool(nameof(DpdMetaRetoureEnabled), value); }
+
+        public string DpdMetaRetoureDesciption { get => GetString(nameof(DpdMetaRetoureDesciption)); set => Werte[nameof(DpdMetaRetoureDesciption)] = value; }
+
+        public bool DpdMetaEncloseRetoureEnabled { get => GetBool(nameof(DpdMetaEncloseRetoureEnabled)); set => SetBool(nameof(DpdMetaEncloseRetoureEnabled), value); }
 
         private string GetString(string cKey)
         {

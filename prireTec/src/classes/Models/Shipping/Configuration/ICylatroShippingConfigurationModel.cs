@@ -14,7 +14,8 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// Die Einstellungen der Versandschnittstelle (CYLATRO-Shipping) einer Versandart, wie sie in
     /// tVersandschnittstellenkonfiguration stehen.
     /// </summary>
-    public interface ICylatroShippingConfigurationModel : ISharedProperties, IDropShippingProperties, IEFilialeProperties, IIntrashipExportDocumentSettings
+    public interface ICylatroShippingConfigurationModel : ISharedProperties, IDropShippingProperties, IEFilialeProperties, IIntrashipExportDocumentSettings,
+        IExportDocumentSettings, IExportMrnProperties, IExportDocumentPositionCombinedProperties, IDpdMetaProperties
     {
         int kVersandArt { get; }
 
@@ -158,8 +159,6 @@ namespace prireTec.classes.Models.Shipping.Configuration
         bool UseMinimumAge { get; set; }
 
         int MinimumAge { get; set; }
-
-        bool CreateExportDocuments { get; set; }
 
         ICylatroShipperAccountModel TrackingServiceAccount { get; set; }
 

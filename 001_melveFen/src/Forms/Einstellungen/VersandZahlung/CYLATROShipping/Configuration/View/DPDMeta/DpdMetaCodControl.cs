@@ -72,9 +72,9 @@ public partial class DpdMetaCodControl : ValidatableControlBase, ILocalizable
 
     private DpdMetaCodAmountType CodAmountDistributionType
     {
-        // Falls back to Age16 when nothing is selected or the selected item is not an EnumValue,
+        // Falls back to Unknown when nothing is selected or the selected item is not an EnumValue,
         // so the view model always receives a defined member.
-        get => cbCodAmountDistributionType.SelectedValue != null && cbCodAmountDistributionType.SelectedItem is CYLATRO.Framework.Core.Tools.Reflection.EnumValue enumValue ? (DpdMetaCodAmountType)enumValue.Value : DpdMetaCodAmountType.Age16;
+        get => cbCodAmountDistributionType.SelectedValue != null && cbCodAmountDistributionType.SelectedItem is CYLATRO.Framework.Core.Tools.Reflection.EnumValue enumValue ? (DpdMetaCodAmountType)enumValue.Value : DpdMetaCodAmountType.Unknown;
         // Assumes the combo box lists the enum members in declaration order starting at 0, as
         // InitializeComboBoxBindings fills it; a value outside that range makes SelectedIndex
         // throw.

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Windows.Forms;
 using System.Linq.Expressions;
 using melveFen.Classes.Templates.TemplateEditor;
 using melveFen.Forms.Binder;

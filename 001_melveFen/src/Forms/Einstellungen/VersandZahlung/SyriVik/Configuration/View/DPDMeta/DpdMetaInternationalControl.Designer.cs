@@ -32,7 +32,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
             lblInternationalCustomTerms = new System.Windows.Forms.Label();
             lblInternationalCustomExportReasons = new System.Windows.Forms.Label();
-            ctrlCodExportDocuments = new DpdMetaExportDocumentsSettingsControl();
+            ctrlCodExportDocuments = new Products.DpdMetaExportDocumentsSettingsControl();
             cbInternationalCustomTerms = new System.Windows.Forms.ComboBox();
             cbInternationalCustomExportReasons = new System.Windows.Forms.ComboBox();
             lblInternational = new System.Windows.Forms.Label();
@@ -146,6 +146,6 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         private System.Windows.Forms.ComboBox cbInternationalCustomTerms;
         private System.Windows.Forms.ComboBox cbInternationalCustomExportReasons;
         private System.Windows.Forms.Label lblInternational;
-        private DpdMetaExportDocumentsSettingsControl ctrlCodExportDocuments;
+        private Products.DpdMetaExportDocumentsSettingsControl ctrlCodExportDocuments;
     }
 }

@@ -161,12 +161,12 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         #endregion
         private System.Windows.Forms.TableLayoutPanel tblProductPanel;
 
-        private Products.DpdMetaCodControl         ctrlCod;
-        private Products.DpdMetaInsuranceControl   ctrlInsurance;
-        private Products.DpdMetaServiceControl     ctrlService;
+        private DpdMetaCodControl         ctrlCod;
+        private DpdMetaInsuranceControl   ctrlInsurance;
+        private DpdMetaServiceControl     ctrlService;
         private Products.DpdMetaExportDocumentsSettingsControl ctrInternational;
         private Products.DpdMetaHazardousControl   ctrlHazardous;
-        private Products.DpdMetaShopControl ctrlShop;
+        private DpdMetaShopControl ctrlShop;
         private Products.DpdMetaPredictControl ctrlPredict;
     }
 }

@@ -48,9 +48,9 @@ internal abstract class DpdMetaWriteBackProductSettingsStrategyBase
         // A4 and PDF.
         model.DpdMetaProductType = DpdMetaProduct.Unknown;
         model.DpdMetaLabelSize = DpdMetaLabelSizes.A4;
-        model.DpdMetaLabelFormat = DpdMetaLabelFormat.Pdf;
-        model.DpdMetaCodAmountType = DpdMetaCodAmountType.GoodsAmountWithVat;
-        model.DpdMetaInternationalCustomTerm = DpdMetaInternationalCustomTerms.DksDomesticParcel;
+        model.DpdMetaLabelFormat = DpdMetaLabelFormat.PDF;
+        model.DpdMetaCodAmountType = DpdMetaCodAmountType.Unknown;
+        model.DpdMetaInternationalCustomTerm = DpdMetaInternationalCustomTerms.None;
         model.DpdMetaInternationalCustomExportReason = DpdMetaInternationalCustomExportReasons.Unknown;
 
 
@@ -72,7 +72,7 @@ internal abstract class DpdMetaWriteBackProductSettingsStrategyBase
 
         model.DpdMetaCodNote1 = string.Empty;
         model.DpdMetaCodNote2 = string.Empty;
-        model.DpdMetaCodDistributionType = prireTec.classes.Models.Shipping.Enum.Shared.CodAmountDistributionType.None;
+        model.DpdMetaCodDistributionType = prireTec.classes.Models.Shipping.Enum.Shared.CodAmountDistributionType.WholeAmountAtFirstPackage;
         model.DpdMetaEndorsementType = DpdMetaEndorsementType.None;
 
 
@@ -80,7 +80,7 @@ internal abstract class DpdMetaWriteBackProductSettingsStrategyBase
         // so resetting here also clears them for this configuration.
         model.CreateExportDocuments = false;
         model.UseDefaultExportLanguage = false;
-        model.ExportType = prireTec.classes.Models.Shipping.Enum.ExportDocuments.ExportDocumentExportTypes.None;
+        model.ExportType = prireTec.classes.Models.Shipping.Enum.ExportDocuments.ExportDocumentExportTypes.Undefined;
 
 
         model.ExportTypeDescription = string.Empty;

@@ -1,0 +1,9 @@
+namespace CYLATRO.Wawi.Contracts.ErrorProvider
+{
+    /// <summary>
+    /// 001 imports this namespace (the DPD Meta settings panel) and uses nothing from it; this type lets the import compile.
+    /// </summary>
+    internal static class ImportedNamespace
+    {
+    }
+}
