@@ -12,6 +12,11 @@ namespace TrackingCloud
             return NichtErreichbar();
         }
 
+        public TrackingClientOperationResult TryRegisterPackage(int packageId)
+        {
+            return NichtErreichbar();
+        }
+
         public TrackingClientOperationResult TryUpdateInformation()
         {
             return NichtErreichbar();

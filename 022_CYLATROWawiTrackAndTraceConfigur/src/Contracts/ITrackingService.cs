@@ -10,6 +10,9 @@ public interface ITrackingService
     /// <summary>Registers the packages (their kVersand) for tracking.</summary>
     TrackingClientOperationResult TryRegisterPackages(int[] packageIds);
 
+    /// <summary>Registers one package (its kVersand) for tracking.</summary>
+    TrackingClientOperationResult TryRegisterPackage(int packageId);
+
     /// <summary>Fetches the tracking information of the registered packages.</summary>
     TrackingClientOperationResult TryUpdateInformation();
 

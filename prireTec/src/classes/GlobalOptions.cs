@@ -64,6 +64,19 @@ namespace prireTec.classes
             set => Setzen("SteuervalidierungDeaktiviert", value ? "1" : "0");
         }
 
+        /// <summary>
+        /// Die Auflösung, mit der Versandetiketten gedruckt werden (cKey = 'ShippingDpi'); ohne Wert 300 dpi, keine Datei nennt
+        /// einen anderen.
+        /// </summary>
+        public static double ShippingDpi
+        {
+            get
+            {
+                double fDpi;
+                return double.TryParse(Wert("ShippingDpi"), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fDpi) && fDpi > 0 ? fDpi : 300;
+            }
+        }
+
         /// <summary>Die Version der Datenbank vor dem laufenden Update (cKey = 'PreUpdateVersion').</summary>
         public static string PreUpdateVersion
         {

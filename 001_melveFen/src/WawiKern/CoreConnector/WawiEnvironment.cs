@@ -1,5 +1,6 @@
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Domain.Contracts.Services.Authorization;
+using CYLATRO.Shared.Application;
 using CYLATRO.Wawi.Contracts.Connection;
 using CYLATRO.Wawi.Contracts.Environment;
 using prireTec;
@@ -38,6 +39,11 @@ namespace melveFen.WawiKern.CoreConnector
                 return _userProfile;
             }
         }
+
+        /// <summary>
+        /// The desktop program, which logs in as the core (<see cref="melveFen.WPF.Login.WawiLoginViewModel"/>).
+        /// </summary>
+        public WawiApplicationHost ApplicationHost => WawiApplicationHost.Kern;
 
         /// <summary>
         /// The connection's user: <see cref="CurrentUserProfile" />.

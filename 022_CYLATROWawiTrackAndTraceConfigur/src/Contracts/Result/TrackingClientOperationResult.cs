@@ -16,6 +16,13 @@ public class TrackingClientOperationResult
     /// <summary>The exception that made the call fail, if any.</summary>
     public Exception OriginalException { get; private set; }
 
+    /// <summary>Marks the call as one that had nothing to do, with the message why; it has not failed.</summary>
+    public void SetNoAction(string message)
+    {
+        HasError = false;
+        Message = message;
+    }
+
     /// <summary>Marks the call as failed with the message and its cause.</summary>
     public void SetError(string message, Exception originalException)
     {

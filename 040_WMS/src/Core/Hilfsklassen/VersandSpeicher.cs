@@ -103,9 +103,9 @@ namespace WMS.Core.Hilfsklassen
                 {
                     this._lVersandList = cylatroVersandList.FindByLieferschein(this.oLieferschein.kLieferschein);
                 }
-                // A FEHLERHAFT parcel outranks a transmission error: 2 is returned even if other
+                // A Fehler parcel outranks a transmission error: 2 is returned even if other
                 // parcels have UEBERTRAGUNGSFEHLER, then 1, else 0.
-                if (this._lVersandList.Any(o => o.nStatus == cylatroVersand.CylatroShippingVersandStatus.FEHLERHAFT))
+                if (this._lVersandList.Any(o => o.nStatus == cylatroVersand.CylatroShippingVersandStatus.Fehler))
                 {
                     return 2;
                 }

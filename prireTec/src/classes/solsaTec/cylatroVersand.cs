@@ -5,17 +5,9 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tVersand: ein Paket eines Lieferscheins.
     /// </summary>
-    public class cylatroVersand : cylatroObject
+    public partial class cylatroVersand : cylatroVersandBase
     {
-        /// <summary>Der Stand der Übertragung des Pakets an das Versandtool (Spalte nStatus).</summary>
-        public enum CylatroShippingVersandStatus
-        {
-            UEBERTRAGUNGSFEHLER = 1,
-            FEHLERHAFT = 2
-        }
-
         public cylatroVersand()
-            : base("tVersand", "kVersand")
         {
         }
 

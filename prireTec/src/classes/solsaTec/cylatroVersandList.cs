@@ -40,6 +40,12 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kLieferschein", kLieferschein));
         }
 
+        /// <summary>Das Paket mit dem Schlüssel (kVersand), als Liste: leer, wenn es keins gibt.</summary>
+        public static List<cylatroVersand> FindByVersand(int kVersand)
+        {
+            return FindByVersand(new[] { kVersand });
+        }
+
         /// <summary>Die Pakete mit den Schlüsseln (kVersand).</summary>
         public static List<cylatroVersand> FindByVersand(IEnumerable<int> lSchluessel)
         {

@@ -18,6 +18,17 @@ namespace prireTec.classes.solsaTec
             set { set("kShippingServiceProviderType", value); }
         }
 
+        /// <summary>Der Versanddienstleister der Versandart (aus kShippingServiceProviderType).</summary>
+        public Shipping.cylatroShippingserviceprovider ShippingServiceProviderType
+        {
+            get
+            {
+                var oAnbieter = new Shipping.cylatroShippingserviceprovider();
+                oAnbieter.fillFromDB(kShippingServiceProviderType);
+                return oAnbieter;
+            }
+        }
+
         /// <summary>
         /// Prüft eine eingegebene Tracking-ID: sie muss dem Muster der Versandart (cTrackingIDRegex; leer: jedes) ganz entsprechen;
         /// übernommen wird ihr Ausschnitt von Zeichen nTrackingIDVon bis nTrackingIDBis (ab 1 gezählt; 0: vom Anfang, bis zum Ende).

@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt das Konto mit dem Schlüssel.</summary>
+        public miroDex(int kUser)
+            : this()
+        {
+            fillFromDB(kUser);
+        }
+
         public string cName
         {
             get { return get("cName", true); }

@@ -22,7 +22,7 @@ namespace melveFen.Classes.CylatroShippingService.AmazonSFP
             // Only packages whose shipping method uses the Amazon interface are kept, and their
             // order is preserved.
             return packages.Where(paket => paket.Versandart.nVersandSchnittstelle ==
-                cylatroVersandartBase.VersandSchnittstelle.VersandSchnittstelleAmazon).ToList();
+                cylatroVersandartBase.VersandSchnittstelle.VERSAND_ONLINE_BY_AMAZON).ToList();
         }
 
         public static cylatroLieferscheinList FilterAmazonSfpLabels(cylatroLieferscheinList lieferscheine)
@@ -30,18 +30,18 @@ namespace melveFen.Classes.CylatroShippingService.AmazonSFP
             // This gives one sequence of Amazon packages per delivery note, and the sequence is
             // empty where a note has none.
             var versand = lieferscheine.Select(lieferschein =>
-                lieferschein.Pakete.Where(
+                lieferschein.Versand.Where(
                     versand => versand.VersandSchnittstelle ==
-                               cylatroVersandartBase.VersandSchnittstelle.VersandSchnittstelleAmazon)).ToList();
+                               cylatroVersandartBase.VersandSchnittstelle.VERSAND_ONLINE_BY_AMAZON)).ToList();
 
             // The ids are taken from each package's own delivery note, so a note is kept only if
             // at least one Amazon package points back to it.
-            var amazonSpfLabelIdList = versand.SelectMany(label => label, (label, versand) => versand.Lieferschein.Id).ToList();
+            var amazonSpfLabelIdList = versand.SelectMany(label => label, (label, versand) => versand.Lieferschein.kLieferschein).ToList();
 
             // Each note is kept once and in its original order, even when several of its packages
             // match.
             var amazonShippingLabels =
-                lieferscheine.Where(e => amazonSpfLabelIdList.Contains(e.Id)).ToList();
+                lieferscheine.Where(e => amazonSpfLabelIdList.Contains(e.kLieferschein)).ToList();
 
             var amazonShippingLabelsList = new cylatroLieferscheinList();
 

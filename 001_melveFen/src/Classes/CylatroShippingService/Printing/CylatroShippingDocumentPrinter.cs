@@ -48,7 +48,7 @@ namespace melveFen.Classes.CylatroShippingService.Printing
             // provider. Only the first shipment found for kversand is checked.
             ShippingServiceProviderType shippingProvider = cylatroVersandList.FindByVersand(kversand)
                 .FirstOrDefault()?.nViaAmazonMWS == 1
-                || shippingMethod.nVersandSchnittstelle == cylatroVersandart.VersandSchnittstelle.Amazon ?
+                || shippingMethod.nVersandSchnittstelle == cylatroVersandart.VersandSchnittstelle.VERSAND_ONLINE_BY_AMAZON ?
                 ShippingServiceProviderType.SellerFulfilledPrime :
                 ShippingServiceProviderTypeMapper.Map(shippingMethod.ShippingServiceProviderType.nShippingServiceProviderType);
 

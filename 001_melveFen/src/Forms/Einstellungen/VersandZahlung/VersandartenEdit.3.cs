@@ -36,7 +36,7 @@ public partial class VersandartenEdit
     private readonly IFreightShipmentUiService _freightShipmentUiService;
     private readonly ShippingCloudMethodsService _shippingCloudMethodsService = new ShippingCloudMethodsService();
     private readonly ShippingConfigurationModelRepository _shippingConfigurationModelRepository = new ShippingConfigurationModelRepository();
-    private readonly AmazonShippingConfigurationRepository _amazonRepository = new AmazonShippingConfigurationRepository();
+    private readonly AmazonShippingRepository _amazonRepository = new AmazonShippingRepository();
     private readonly ComboBoxBindingHelper<cylatroSteuerklasse, int> _cbSteuerklasseBinder = new ComboBoxBindingHelper<cylatroSteuerklasse, int>(oSteuerklasse => oSteuerklasse?.kSteuerklasse ?? 0);
     private readonly BindingSource oBinder = new BindingSource();
 

@@ -1,4 +1,5 @@
 using CYLATRO.Domain.Contracts.Services.Authorization;
+using CYLATRO.Shared.Application;
 
 namespace CYLATRO.Wawi.Contracts.Environment
 {
@@ -11,5 +12,10 @@ namespace CYLATRO.Wawi.Contracts.Environment
         /// The profile of the signed-in user; null while nobody is signed in.
         /// </summary>
         IUserProfile CurrentUserProfile { get; }
+
+        /// <summary>
+        /// Which program runs: the desktop program, the GUI or a console host.
+        /// </summary>
+        WawiApplicationHost ApplicationHost { get; }
     }
 }

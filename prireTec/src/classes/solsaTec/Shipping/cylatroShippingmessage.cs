@@ -5,10 +5,9 @@ namespace prireTec.classes.solsaTec.Shipping
     /// <summary>
     /// Ein Datensatz aus Shipping.tShippingMessage: eine Meldung zum Versand eines Pakets.
     /// </summary>
-    public partial class cylatroShippingmessage : cylatroObject
+    public partial class cylatroShippingmessage : cylatroShippingmessageBase
     {
         public cylatroShippingmessage()
-            : base("Shipping.tShippingMessage", "kShippingMessage")
         {
         }
 

@@ -273,7 +273,7 @@ namespace melveFen.Classes.CylatroShippingService.AmazonSFP.Services
             {
                 var shippingMessage = new cylatroShippingmessage
                 {
-                    nMessageType = cylatroShippingmessage.CylatroShippingMessageType.Fehler,
+                    nMessageType = cylatroShippingmessage.CylatroShippingMessageType.Error,
                     nMessageSource = cylatroShippingmessage.CylatroShippingMessageSource.AmazonSfp,
                     kVersand = package.kVersand,
                     dZeitstempel = DateTime.Now,

@@ -36,7 +36,7 @@ namespace melveFen.Classes.CylatroShippingService.AmazonSFP.Services
 
             foreach (var lieferSchein in lieferscheinList)
             {
-                paketList.AddRange(lieferSchein.Pakete.Where(e => e.VersandSchnittstelle == cylatroVersandart.VersandSchnittstelle.SellerFulfilledPrimeShippingApi));
+                paketList.AddRange(lieferSchein.Versand.Where(e => e.VersandSchnittstelle == cylatroVersandart.VersandSchnittstelle.VERSAND_ONLINE_BY_AMAZON));
             }
 
             // Returns early when no package qualifies, so no user lookup and no query with an
@@ -110,7 +110,7 @@ namespace melveFen.Classes.CylatroShippingService.AmazonSFP.Services
                 if (!detailedMessages.Any())
                 {
                     success = true;
-                    var message = _messageService.CreateAndLogMessage(SellerFulfilledPrimeShippingLabelResources.ShippingLabel_Stornieren_Abgeschlossen_Caption, string.Format(SellerFulfilledPrimeShippingLabelResources.ShippingLabel_Stornieren_Logeintrag_Erfolgreich, versand.Auftrag.cBestellNr),
+                    var message = _messageService.CreateAndLogMessage(SellerFulfilledPrimeShippingLabelResources.ShippingLabel_Stornieren_Abgeschlossen_Caption, string.Format(SellerFulfilledPrimeShippingLabelResources.ShippingLabel_Stornieren_Logeintrag_Erfolgreich, versand.Auftrag.cAuftragsNr),
                     versand.kVersand, MessageType.Success, MessageSource.plugin, response.Status.ToString(), response.RequestId);
                     detailedMessages.Add(message);
                 }

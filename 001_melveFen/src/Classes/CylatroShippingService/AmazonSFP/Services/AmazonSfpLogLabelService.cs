@@ -58,7 +58,7 @@ namespace melveFen.Classes.CylatroShippingService.AmazonSFP.Services
             cylatroMessage.cMessageContent = message;
             cylatroMessage.Save();
 
-            package.nStatus = prireTec.classes.solsaTec.cylatroVersand.CylatroShippingVersandStatus.FehlerBeiTransfer;
+            package.nStatus = prireTec.classes.solsaTec.cylatroVersand.CylatroShippingVersandStatus.UEBERTRAGUNGSFEHLER;
             package.Save();
         }
         /// <summary>

@@ -41,10 +41,10 @@ namespace melveFen.Classes.CylatroShippingService.AmazonSFP.Services
             // Error labels are named from the order number plus ".pdf"; all other documents use
             // the delivery note order's receipt number.
             var documentName = (int)type == ErrorLabelDocumentType ? 
-                string.Format(SellerFulfilledPrimeShippingLabelResources.ShippingLabel_Fehleretikett_Pdf_Benennung, shippingPackageInformation.Package.Auftrag.cAuftragsNr) + ".pdf" : shippingPackageInformation.Package.Lieferschein.Auftrag.Belegnummer;
+                string.Format(SellerFulfilledPrimeShippingLabelResources.ShippingLabel_Fehleretikett_Pdf_Benennung, shippingPackageInformation.Package.Auftrag.cAuftragsNr) + ".pdf" : shippingPackageInformation.Package.Lieferschein.Auftrag.cBestellNr;
 
             _cylatroShippingDocumentPrinter.PrintSingleDocument(
-                ShippingServiceProviderType.SellerFulfilledPrimeShippingApi,
+                ShippingServiceProviderType.SellerFulfilledPrime,
                 type,
                 shippingPackageInformation.LabelResponse.PdfLabel ?? shippingPackageInformation.PurchaseShippingLabelResponse.Data.UnpackErrorLabel(),
                 documentName,
@@ -78,7 +78,7 @@ namespace melveFen.Classes.CylatroShippingService.AmazonSFP.Services
                 {
                     if (document != null)
                     {
-                        _cylatroShippingDocumentPrinter.PrintDocument(document.DocumentType, document.bData, paket.kVersandArt, paket.Lieferschein.Auftrag.Belegnummer, paket.kVersand);
+                        _cylatroShippingDocumentPrinter.PrintDocument(document.DocumentType, document.bData, paket.kVersandArt, paket.Lieferschein.Auftrag.cBestellNr, paket.kVersand);
 
                         // A success message is saved for each document reprinted, so a package
                         // with several documents gets several messages.

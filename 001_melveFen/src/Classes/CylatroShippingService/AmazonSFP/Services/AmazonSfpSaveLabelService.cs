@@ -71,7 +71,7 @@ internal class AmazonSfpSaveLabelService
 
         // Only marketplace shipments that already have a tracking code are registered; everything
         // else reports no action rather than an error.
-        if (versand.Versandart.nVersandSchnittstelle != cylatroVersandartBase.VersandSchnittstelle.Amazon
+        if (versand.Versandart.nVersandSchnittstelle != cylatroVersandartBase.VersandSchnittstelle.VERSAND_ONLINE_BY_AMAZON
             || string.IsNullOrEmpty(versand.cIdentCode))
         {
             result.SetNoAction(CylatroShippingConnectorResources.TrackingClientOperationResult_NoTrackingId);

@@ -3,7 +3,6 @@ using System.Linq;
 using melveFen.Classes.CylatroShippingService.Printing.Contracts.Configuration;
 using prireTec.classes.solsaTec;
 using CYLATRO.Ausgabe;
-using CYLATRO.Data.Contracts.Contants;
 using CYLATRO.Shipping.Shared.Exceptions;
 using CYLATRO.Wawi.Druckerverwaltung.Contracts;
 using CYLATRO.Wawi.Druckerverwaltung.Domain.ValueObjects;

@@ -9,6 +9,17 @@ namespace melveFen.Classes.Versand.VersanddatenImport.Handler
     /// </summary>
     public class VersandabschlussService
     {
+        /// <summary>Der Dienst für den Abschluss eines Versands mit seinen Standardeinstellungen.</summary>
+        public static VersandabschlussService Default { get; } = new VersandabschlussService();
+
+        /// <summary>
+        /// Schließt den Versand des Lieferscheins ab, nachdem seine Pakete als versandt gespeichert sind.
+        /// </summary>
+        public void SetzeVersandabschluss(cylatroLieferschein oLieferschein)
+        {
+            // stand-in: the closing steps (VersandSetzen.setzeVersandWennLieferscheinKomplett: the order's state, the marketplace's and the shipping mail) are out of the build; the packages are already booked as sent.
+        }
+
         /// <summary>
         /// Bucht den Lieferschein eines Streckengeschäfts als versandt: ein Paket mit der Bestellnummer beim Lieferanten als
         /// Sendungsnummer und dem Zeitpunkt jetzt; ein schon versandter Lieferschein bleibt, wie er ist.

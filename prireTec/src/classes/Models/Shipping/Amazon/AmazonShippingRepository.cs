@@ -1,12 +1,15 @@
-namespace prireTec.classes.Models.Shipping.Configuration.Amazon
+using prireTec.classes.Models.Shipping.Configuration;
+using prireTec.classes.Models.Shipping.Configuration.Amazon;
+
+namespace prireTec.classes.Models.Shipping.Amazon
 {
     /// <summary>
     /// Die Amazon-Einstellungen einer Versandart in tVersandschnittstellenkonfiguration, unter Schlüsseln mit dem
     /// Präfix "Amazon.".
     /// </summary>
-    public class AmazonShippingConfigurationRepository : ShippingConfigurationModelRepository
+    public class AmazonShippingRepository : ShippingConfigurationModelRepository, IAmazonShippingRepository
     {
-        public AmazonShippingConfigurationRepository()
+        public AmazonShippingRepository()
             : base("Amazon.")
         {
         }

@@ -1,0 +1,47 @@
+using System;
+using prireTec.classes.solsaTec.Shipping;
+
+namespace CYLATRO.Shipping.Shared.Logging
+{
+    /// <summary>
+    /// Writes messages about a package (kVersand) into the shipment log (Shipping.tShippingMessage).
+    /// </summary>
+    public static class CylatroShippingLogger
+    {
+        /// <summary>
+        /// Logs a message of a shipping response; a timestamp of DateTime.MinValue is logged as now.
+        /// </summary>
+        public static void LogMessage(int kVersand, string messageContent, string messageShort, DateTime timestamp,
+            cylatroShippingmessageBase.CylatroShippingMessageType type, cylatroShippingmessageBase.CylatroShippingMessageSource source,
+            string messageCode, string requestId, bool isTranslated)
+        {
+            new cylatroShippingmessage
+            {
+                kVersand = kVersand,
+                cMessageContent = messageContent,
+                cMessageShort = messageShort,
+                dZeitstempel = timestamp == DateTime.MinValue ? DateTime.Now : timestamp,
+                nMessageType = type,
+                nMessageSource = source,
+                cMessageCode = messageCode,
+                cRequestId = requestId,
+                nTranslated = isTranslated ? 1 : 0
+            }.Save();
+        }
+
+        /// <summary>
+        /// Logs a message of the Wawi itself about the package, now.
+        /// </summary>
+        public static void LogMessage(string messageContent, int kVersand, cylatroShippingmessageBase.CylatroShippingMessageType type)
+        {
+            new cylatroShippingmessage
+            {
+                kVersand = kVersand,
+                cMessageContent = messageContent,
+                dZeitstempel = DateTime.Now,
+                nMessageType = type,
+                nMessageSource = cylatroShippingmessageBase.CylatroShippingMessageSource.connector
+            }.Save();
+        }
+    }
+}

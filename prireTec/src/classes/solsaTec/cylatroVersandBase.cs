@@ -1,0 +1,24 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Die Spalten eines Datensatzes aus tVersand, die ein Versandetikett braucht.
+    /// </summary>
+    public abstract class cylatroVersandBase : cylatroObject
+    {
+        /// <summary>
+        /// Der Stand der Übertragung des Pakets an das Versandtool (Spalte nStatus). Versendet (3) ist gewählt: keine Datei
+        /// nennt seine Zahl.
+        /// </summary>
+        public enum CylatroShippingVersandStatus
+        {
+            UEBERTRAGUNGSFEHLER = 1,
+            Fehler = 2,
+            Versendet = 3
+        }
+
+        protected cylatroVersandBase()
+            : base("tVersand", "kVersand")
+        {
+        }
+    }
+}
