@@ -1,6 +1,6 @@
 -- The payment matching (melveFen.Forms.Zahlungsabgleich): the secure vault that keeps the providers' credentials
 -- (dbo.tCryptoSlot: a slot's key, encrypted per user; dbo.tCryptoVault: the slot's content, encrypted with that key)
--- and the open invoices, orders and incoming invoices that the automatic matching assigns transactions to (one row per credit note,
+-- the open transactions, and the open invoices, orders and incoming invoices that the automatic matching assigns them to (one row per credit note,
 -- delivery note and shipment of the document). The Wawi database holds them; this script creates what a database lacks.
 
 IF OBJECT_ID(N'dbo.tCryptoSlot', N'U') IS NULL
@@ -81,6 +81,15 @@ CROSS APPLY (SELECT ISNULL(SUM(pos.fMenge * pos.fEKBrutto), 0) AS fWert FROM dbo
 OUTER APPLY (SELECT -SUM(tZahlung.fBetrag) AS fZahlung FROM dbo.tZahlung
              WHERE tZahlung.kEingangsrechnung = tEingangsrechnung.kEingangsrechnung) AS gezahlt
 WHERE ISNULL(gezahlt.fZahlung, 0) - summe.fWert < 0;
+GO
+
+-- The transactions of which a part is not yet assigned to a document: the amount less the payments (tZahlung) booked on them.
+CREATE OR ALTER VIEW Zahlungsabgleich.vOffenerUmsatz AS
+SELECT tZahlungsabgleichUmsatz.*, tZahlungsabgleichUmsatz.fBetrag - ISNULL(zugewiesen.fBetrag, 0) AS fBetragOffen
+FROM dbo.tZahlungsabgleichUmsatz
+OUTER APPLY (SELECT SUM(tZahlung.fBetrag) AS fBetrag FROM dbo.tZahlung
+             WHERE tZahlung.kZahlungsabgleichUmsatz = tZahlungsabgleichUmsatz.kZahlungsabgleichUmsatz) AS zugewiesen
+WHERE tZahlungsabgleichUmsatz.fBetrag - ISNULL(zugewiesen.fBetrag, 0) <> 0;
 GO
 
 -- The import and outgoing payment logs: one session per run (nTyp 0 matching, 1 outgoing payments) and its entries.

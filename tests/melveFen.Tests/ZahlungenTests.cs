@@ -4,6 +4,8 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Database;
+using CYLATRO.Database.Entities.Verkauf;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
@@ -13,6 +15,7 @@ using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
 using melveFen.Forms.Zahlungsabgleich;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
+using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services;
 using melveFen.WawiKern;
 using NSubstitute;
 using NUnit.Framework;
@@ -44,6 +47,20 @@ namespace melveFen.Tests
             _offenerAuftragswert = 0m;
             _fake = new FakeConnection((sql, parameters) =>
             {
+                // The matching's open invoices since a date: RE-1001 and two of other customers, of 50 each.
+                if (sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnung WHERE dErstellt >="))
+                    return ZahlungsabgleichTests.Tabelle(new[] { "kRechnung", "kAuftrag", "cRechnungsnr", "cKundenNr", "cRechnungsadresseFirma", "cRechnungsadresseName", "cRechnungsadresseVorname", "cWaehrungIso", "fWertOffen", "fSkontoBetrag", "fMahngebuehr", "dErstellt" },
+                        new object[] { 10, 7, "RE-1001", "K-1", "", "Schmidt", "Anna", "EUR", 119.0, 0.0, 0.0, DateTime.Today },
+                        new object[] { 11, 0, "RE-1002", "K-2", "", "Maier", "Bernd", "EUR", 50.0, 0.0, 0.0, DateTime.Today },
+                        new object[] { 12, 0, "RE-1003", "K-3", "", "Klein", "Carla", "EUR", 50.0, 0.0, 0.0, DateTime.Today });
+                if (sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerUmsatz"))
+                    return ZahlungsabgleichTests.Tabelle(new[] { "kZahlungsabgleichUmsatz", "kZahlungsabgleichKonto", "kBenutzer", "dAbgleichszeitpunkt", "dBuchungsdatum", "cName", "cKonto", "cKontozusatz", "fBetrag", "fBetragOffen",
+                            "cWaehrungISO", "cTransaktionID", "cReferenzTransaktionID", "cVerwendungszweck", "cInternerKommentar", "cZusatzinformationen", "cReferenz", "cStatusText", "nBuchungstyp", "nStatus", "nSichtbar" },
+                        new object[] { 5, 2, 1, DateTime.Today, new DateTime(2024, 3, 1), "Anna Schmidt", "DE02120300000000202051", "", 119m, 119m, "EUR", "TX-1", "", "Rechnung RE-1001 vielen Dank", "", "", "", "", 0, 0, 1 },
+                        new object[] { 6, 2, 1, DateTime.Today, new DateTime(2024, 3, 1), "Max Muster", "DE02120300000000202052", "", 50m, 50m, "EUR", "TX-2", "", "RE-1002 RE-1003", "", "", "", "", 0, 0, 1 },
+                        new object[] { 9, 2, 1, DateTime.Today, new DateTime(2024, 3, 2), "Bernd Maier", "DE02120300000000202053", "", 50m, 50m, "EUR", "TX-3", "", "Rechnung RE-1002", "", "", "", "", 0, 0, 1 });
+                if (sql.StartsWith("SELECT * FROM tLaufendeNummern"))
+                    return FakeConnection.Row("kLaufendeNummer", 1, "cName", "Rechnung", "cPrefix", "RE-", "nNummer", 1003L, "cSuffix", "", "kFirma", 0);
                 if (sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnung"))
                     return FakeConnection.Row("kRechnung", 10, "kAuftrag", 7, "cRechnungsnr", "RE-1001", "cKundenNr", "K-1", "cRechnungsadresseFirma", "", "cRechnungsadresseName", "Schmidt",
                         "cRechnungsadresseVorname", "Anna", "cWaehrungIso", "EUR", "fWertOffen", 119.0, "fSkontoBetrag", 0.0, "fMahngebuehr", 0.0, "dErstellt", DateTime.Today);
@@ -107,6 +124,47 @@ namespace melveFen.Tests
             Assert.That(Convert.ToInt32(_fake.Inserted("tZahlung", "nZuweisungstyp")), Is.EqualTo((int)Zuweisungstyp.AutomatischeZuweisung));
             Assert.That(_fake.Sent("UPDATE dbo.tBestellung SET dBezahlt").Single()["@kBestellung"], Is.EqualTo(7));
             Assert.That(posten.BetragOffen, Is.EqualTo(0m));
+        }
+
+        [Test]
+        public void UmsatzzuordnungService_BooksTheChosenTransactionOnTheInvoiceItNames_LeavesTheAmbiguousOneOpen_AndPutsTheFeeOnTheOrdersCosts()
+        {
+            var konto = Substitute.For<IZahlungsabgleichZahlungseingangKonto>();
+            konto.InternerZahlungsartenschluesselUeberweisung.Returns(3);
+            konto.Anzeigename.Returns("Hausbank");
+            var konten = Substitute.For<IKontoRepository>();
+            konten.GetKonto(Arg.Any<int>()).Returns(konto);
+            konten.GetKonto(Arg.Any<prireTec.BusinessLayer.Zahlungsabgleich.IZahlungsabgleichUmsatz>()).Returns(konto);
+            // The options (open items of the last 30 days) and the fee's order costs go through the connection of DB.DatabaseConnection.
+            var verbindung = Substitute.For<IDatabaseConnection>();
+            var batch = Substitute.For<IDatabaseConnection>();
+            verbindung.BeginBatch().Returns(batch);
+            verbindung.ExecuteScalar<string>(Arg.Any<string>(), Arg.Is<object>(o => o.ToString().Contains("AutomatischeZuweisungMaximalesAlter"))).Returns("30");
+            batch.Query<GebuehrAuftragskostenzuordnungGateway.Fee>(Arg.Is<string>(sql => sql.Contains("IN (8)")), Arg.Any<object>(), Arg.Any<int?>())
+                 .Returns(new List<GebuehrAuftragskostenzuordnungGateway.Fee> { new GebuehrAuftragskostenzuordnungGateway.Fee { OrderId = 7, Amount = -1.80m, Description = "Gebühr TX-1", ZahlungsabgleichUmsatzId = 8, Timestamp = DateTime.UtcNow } });
+            var factory = DB.DatabaseConnectionFactory;
+            DB.DatabaseConnectionFactory = _ => verbindung;
+            DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
+            // As the payment area hands them over: the chosen rows of its transaction list (9 is open too, but not chosen).
+            prireTec.BusinessLayer.Zahlungsabgleich.Umsatz Umsatz(int id, decimal betrag, prireTec.BusinessLayer.Zahlungsabgleich.ZahlungsabgleichUmsatzBuchungstyp buchungstyp = default) =>
+                new prireTec.BusinessLayer.Zahlungsabgleich.Umsatz { Id = id, ZahlungsabgleichKontoId = 2, Betrag = betrag, Buchungsdatum = new DateTime(2024, 3, 1), Buchungstyp = buchungstyp, Sichtbar = true };
+            try
+            {
+                new UmsatzzuordnungService(Substitute.For<melveFen.Forms.Zahlungsabgleich.Logging.IZahlungsabgleichLogger>(), new PostenScoringServiceZuordnung(), konten)
+                    .Run(new List<prireTec.BusinessLayer.Zahlungsabgleich.IZahlungsabgleichUmsatz> { Umsatz(5, 119m), Umsatz(6, 50m), Umsatz(8, -1.80m, prireTec.BusinessLayer.Zahlungsabgleich.ZahlungsabgleichUmsatzBuchungstyp.Gebuehr) });
+            }
+            finally
+            {
+                DB.DatabaseConnectionFactory = factory;
+                DB.conString = "";
+            }
+
+            Assert.That(_fake.Sent("SELECT * FROM Zahlungsabgleich.vOffenerUmsatz").Single()["@kZahlungsabgleichKonto"], Is.EqualTo(2));
+            Assert.That(_fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(1));
+            Assert.That(_fake.Inserted("tZahlung", "kRechnung"), Is.EqualTo(10));
+            Assert.That(_fake.Inserted("tZahlung", "kZahlungsabgleichUmsatz"), Is.EqualTo(5));
+            Assert.That(Convert.ToDecimal(_fake.Inserted("tZahlung", "fBetrag"), CultureInfo.InvariantCulture), Is.EqualTo(119m));
+            batch.Received(1).Create(Arg.Is<IEnumerable<AuftragkostenEntity>>(kosten => kosten.Single().AuftragId == 7 && kosten.Single().Kostentyp == 8 && kosten.Single().Summe == -1.80m && kosten.Single().ZahlungsabgleichUmsatzId == 8));
         }
 
         [Test]

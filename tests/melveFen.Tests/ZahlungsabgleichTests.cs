@@ -210,7 +210,7 @@ namespace melveFen.Tests
             return umsatz;
         }
 
-        private static DataTable Tabelle(string[] spalten, params object[][] zeilen)
+        internal static DataTable Tabelle(string[] spalten, params object[][] zeilen)
         {
             var tabelle = new DataTable();
             for (int i = 0; i < spalten.Length; i++)

@@ -11,6 +11,14 @@ namespace prireTec.classes.solsaTec
             fillListFromDB("SELECT * FROM tLaufendeNummern ORDER BY cName, kFirma", true);
         }
 
+        /// <summary>Alle laufenden Nummern (tLaufendeNummern).</summary>
+        public static cylatroLaufendenummernList FindAll()
+        {
+            var lNummern = new cylatroLaufendenummernList();
+            lNummern.getAllObjectsWithFirma();
+            return lNummern;
+        }
+
         /// <summary>Nimmt den Eintrag aus der Liste (nicht aus der Datenbank).</summary>
         public bool Remove(cylatroLaufendenummern oNummer)
         {

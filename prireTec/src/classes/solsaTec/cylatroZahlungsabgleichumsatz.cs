@@ -12,6 +12,12 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Ein Umsatz aus einer Sicht auf tZahlungsabgleichUmsatz.</summary>
+        protected cylatroZahlungsabgleichumsatz(string table, string key)
+            : base(table, key)
+        {
+        }
+
         public int kZahlungsabgleichUmsatz
         {
             get { return getInt("kZahlungsabgleichUmsatz"); }

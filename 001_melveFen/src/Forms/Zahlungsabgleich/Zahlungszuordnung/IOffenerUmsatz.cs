@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services;
 using prireTec.BusinessLayer.Zahlungsabgleich;
 
@@ -23,6 +24,12 @@ internal interface IOffenerUmsatz : IZahlungsabgleichUmsatz
 
     /// <summary>Credit note numbers found in the purpose text between the credit note number range's prefix and suffix.</summary>
     IReadOnlyCollection<string> Gutschriften { get; }
+
+    /// <summary>Words that follow an order keyword in the purpose text: numbers the payer may have meant for an order.</summary>
+    IReadOnlyCollection<string> MoeglicheAuftraege { get; }
+
+    /// <summary>The account the transaction was fetched from; none where the caller did not name it.</summary>
+    IZahlungsabgleichZahlungseingangKonto ZahlungsabgleichKonto { get; }
 
     /// <summary>Takes the amount assigned to a document off the open amount.</summary>
     void ApplyZahlung(decimal betrag);

@@ -72,7 +72,7 @@ internal class GebuehrAuftragskostenzuordnungService
     /// </summary>
     public void Run(IList<IZahlungsabgleichUmsatz> transactions)
     {
-        var feeTransactions = transactions.Where(transaction => transaction.Buchungstyp == ZahlungsabgleichUmsatzBuchungstyp.Zahlungsgebuehr).ToList();
+        var feeTransactions = transactions.Where(transaction => transaction.Buchungstyp == ZahlungsabgleichUmsatzBuchungstyp.Gebuehr).ToList();
 
         if (!feeTransactions.Any())
         {

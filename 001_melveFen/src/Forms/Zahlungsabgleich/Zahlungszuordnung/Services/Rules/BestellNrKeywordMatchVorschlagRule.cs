@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using CYLATRO.Common.Scoring;
 using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Helpers;
 
 namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services.Rules;
