@@ -5,26 +5,19 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace CYLATRO.Database.Entities.Verkauf
 {
     /// <summary>
-    /// A cost booked on a sales order (Verkauf.tAuftragKosten): a shipping label's price, a payment provider's fee, with
-    /// the fee's transaction where the payment matching booked it.
+    /// A cost booked on an order (Verkauf.tAuftragKosten), such as a bought shipping label, a fee or a charge.
     /// </summary>
     [Table("tAuftragKosten", Schema = "Verkauf")]
     public class AuftragkostenEntity
     {
         [Key]
         [Column("kAuftragKosten")]
-        public int Id { get; set; }
+        public int AuftragkostenId { get; set; }
 
         [Column("kAuftrag")]
         public int AuftragId { get; set; }
 
-        [Column("dBerechnungsdatumUtc")]
-        public DateTime BerechnungsdatumUtc { get; set; }
-
-        [Column("dErstelltUtc")]
-        public DateTime ErstelltUtc { get; set; }
-
-        /// <summary>The kind of cost: 7 a shipping label, 8 a payment fee (as their creators set it).</summary>
+        /// <summary>What kind of cost it is.</summary>
         [Column("nKostentyp")]
         public int Kostentyp { get; set; }
 
@@ -34,6 +27,14 @@ namespace CYLATRO.Database.Entities.Verkauf
         [Column("cBeschreibung")]
         public string Beschreibung { get; set; }
 
+        /// <summary>The day the cost counts for (UTC).</summary>
+        [Column("dBerechnungsdatumUtc")]
+        public DateTime BerechnungsdatumUtc { get; set; }
+
+        [Column("dErstelltUtc")]
+        public DateTime ErstelltUtc { get; set; }
+
+        /// <summary>The payment-matching transaction the cost was matched with; null before that.</summary>
         [Column("kZahlungsabgleichUmsatz")]
         public int? ZahlungsabgleichUmsatzId { get; set; }
     }
