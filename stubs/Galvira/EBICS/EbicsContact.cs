@@ -26,7 +26,7 @@ namespace Galvira.EBICS
 
         public string SecurityMediumID { get; set; }
 
-        public EbicsSecurityMediumType SecurityMediumType { get; set; } = EbicsSecurityMediumType.File;
+        public EbicsSecurityMediumType SecurityMediumType { get; set; } = EbicsSecurityMediumType.None;
 
         public bool HaveBankKeys { get; set; }
 
@@ -43,7 +43,7 @@ namespace Galvira.EBICS
             SystemID = (string)contact.Attribute("SystemID");
             Url = (string)contact.Attribute("Url");
             SecurityMediumID = (string)contact.Attribute("SecurityMediumID");
-            SecurityMediumType = Enum.TryParse((string)contact.Attribute("SecurityMediumType"), out EbicsSecurityMediumType type) ? type : EbicsSecurityMediumType.File;
+            SecurityMediumType = Enum.TryParse((string)contact.Attribute("SecurityMediumType"), out EbicsSecurityMediumType type) ? type : EbicsSecurityMediumType.None;
             HaveBankKeys = (bool?)contact.Attribute("HaveBankKeys") ?? false;
             HaveUserKeys = (bool?)contact.Attribute("HaveUserKeys") ?? false;
         }

@@ -1,0 +1,164 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Entities.dbo.Table;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using Galvira.EBICS;
+using Galvira.EBICS.Admin;
+using Galvira.FinTS;
+using Galvira.FinTS.Forms;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.UI;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The bank modules' account setup as the providers' window runs it (Anlegen, Bearbeiten): the FinTS module's
+    /// access dialog with its settings tabs, the EBICS module's two set-up phases.
+    /// </summary>
+    [TestFixture]
+    public class ZahlungsabgleichBankModulTests
+    {
+        private IMessageWindowService _messages;
+        private Func<string, CYLATRO.Database.IDatabaseConnection> _factory;
+
+        private sealed class MessagesModule : ModuleBase
+        {
+            private readonly IMessageWindowService _messages;
+
+            public MessagesModule(IMessageWindowService messages) => _messages = messages;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_messages);
+        }
+
+        [SetUp]
+        public void SetUp()
+        {
+            _messages = Substitute.For<IMessageWindowService>();
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new MessagesModule(_messages) });
+            // No key to the secure vault's slot.
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            _factory = DB.DatabaseConnectionFactory;
+            DB.DatabaseConnectionFactory = _ => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DB.DatabaseConnectionFactory = _factory;
+            DiContainer.Instance.LoadModules(new[] { new MessagesModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+        }
+
+        /// <summary>Runs <paramref name="zeigen"/> while <paramref name="bedienen"/> works the first visible form of type T; closes what is open after a minute.</summary>
+        private static bool Bedienen<T>(Func<bool> zeigen, Action<T> bedienen) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (_, _) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                bedienen(form);
+            };
+            Application.Idle += idle;
+            var zeit = new Timer { Interval = 60000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
+            try
+            {
+                return zeigen();
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void FinTsAccountSetup_ShowsTheAccessWithItsSettingsTabs_AndSavesTheFetchOptions_PendingBookingsOnlyOnceTheWarningIsConfirmed()
+        {
+            var contact = new FinContact { ContactName = "Sparkasse", BankCode = "12030000", UserID = "anna", DefaultCustID = "anna", IsSynchronised = true };
+            contact.UPD.Add(new FinAcctInfo { AcctNo = "4711", BankCode = "12030000", IBAN = "DE02120300000000004711", AcctCcy = "EUR", AcctTypeClass = FinAcctTypeClass.Checking });
+            var modul = new FinTsModul();
+            Assert.That(modul.Initialisieren(7, JsonConvert.SerializeObject(new FinTsAccountSettings(contact)), Enumerable.Empty<ZahlungsabgleichKontoEntity>()), Is.True);
+            _messages.ShowMessage(Arg.Any<string>(), "Vorgemerkte Umsätze abholen", MessageBoxButton.YesNo, MessageBoxIcon.Warning, false)
+                .Returns(DialogResult.No, DialogResult.Yes);
+
+            string[] reiter = null;
+            bool? nachNein = null, sicherheitOffen = null;
+            var gespeichert = Bedienen<FinContactForm>(() => modul.Bearbeiten(null), form =>
+            {
+                var tabs = form.Controls.OfType<TabControl>().Single();
+                reiter = tabs.TabPages.Cast<TabPage>().Select(page => page.Text).ToArray();
+                var einstellungen = (FinTsAccountSettingsControl)tabs.TabPages[1].Controls[0];
+                einstellungen.FetchMethod = FinTsFetchMethod.Swift;
+                var vorgemerkte = (CheckBox)einstellungen.Controls.Find("cbVorgemerkteUmsaetze", true)[0];
+                vorgemerkte.Checked = true;
+                nachNein = vorgemerkte.Checked;
+                vorgemerkte.Checked = true;
+                ((CheckBox)einstellungen.Controls.Find("cbBatchBookings", true)[0]).Checked = true;
+                sicherheitOffen = tabs.TabPages[2].Controls[0].Enabled;
+                ((Button)form.AcceptButton).PerformClick();
+            });
+
+            Assert.That(gespeichert, Is.True);
+            Assert.That(reiter, Is.EqualTo(new[] { "Zugang", "Einstellungen", "Sicherheit", "Problemanalyse" }));
+            Assert.That(nachNein, Is.False);
+            Assert.That(sicherheitOffen, Is.False);
+            var einstellungenGespeichert = JObject.Parse(modul.HoleEinstellungen());
+            Assert.That((int)einstellungenGespeichert["FetchMethod"], Is.EqualTo((int)FinTsFetchMethod.Swift));
+            Assert.That((bool)einstellungenGespeichert["FetchNonBookedTransactions"], Is.True);
+            Assert.That((bool)einstellungenGespeichert["UseBatchBookings"], Is.True);
+            Assert.That((string)einstellungenGespeichert["Contact"], Does.Contain("BankCode=\"12030000\"").And.Contain("AcctNo=\"4711\""));
+        }
+
+        [Test]
+        public void EbicsAccountSetup_TakesTheNewAccessInPhaseOne_AndPhaseTwoStopsWithTheErrorWhenTheBanksKeysCannotBeFetched()
+        {
+            var modul = new EbicsModul();
+            var angelegt = Bedienen<EbicsContactForm>(() => modul.Anlegen(null), form =>
+            {
+                form.Controls.Find("tbName", true)[0].Text = "Volksbank";
+                form.Controls.Find("tbHostId", true)[0].Text = "VBHOST";
+                form.Controls.Find("tbPartnerId", true)[0].Text = "K123";
+                form.Controls.Find("tbUserId", true)[0].Text = "T456";
+                form.Controls.Find("tbUrl", true)[0].Text = "https://ebics.bank.invalid/ebics";
+                ((Button)form.AcceptButton).PerformClick();
+            });
+
+            Assert.That(angelegt, Is.True);
+            Assert.That(modul.IsDirty, Is.True);
+            Assert.That(modul.Bezeichnung, Is.EqualTo("Volksbank"));
+            Assert.That(modul.IstKonfiguriert, Is.False);
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("Initialisierungsbrief")), "Phase 1 der Ebics-Einrichtung in CYLATRO-Wawi ist abgeschlossen.");
+
+            string[] reiter = null;
+            var bearbeitet = Bedienen<EbicsContactForm>(() => modul.Bearbeiten(null), form =>
+            {
+                reiter = form.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(page => page.Text).ToArray();
+                ((Button)form.AcceptButton).PerformClick();
+            });
+
+            Assert.That(bearbeitet, Is.False);
+            Assert.That(reiter, Is.EqualTo(new[] { "Zugang", "Einstellungen", "Sicherheit", "Problemanalyse" }));
+            _messages.Received(1).ShowError(Arg.Any<EbicsException>(), "Fehler", Arg.Is<string>(text => text.Contains("VBHOST")));
+            Assert.That(modul.IstKonfiguriert, Is.False);
+        }
+    }
+}
