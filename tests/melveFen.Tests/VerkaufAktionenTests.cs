@@ -3,12 +3,17 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using CYLATRO.Database;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.Beschaffung;
 using melveFen.Forms.Service.DialogMessage;
 using melveFen.Forms.Service.Logging;
 using melveFen.Forms.Verkaufsverwaltung.Service;
+using melveFen.WawiKern;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
@@ -17,7 +22,7 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// The sales lists' actions (Forms/Verkaufsverwaltung/Service): the orders' and offers' missing stock goes onto the
-    /// purchase list through its dialog, for those who hold the right.
+    /// purchase list through its dialog, for those who hold the right; undoing orders' cancellation through the core's container.
     /// </summary>
     [TestFixture]
     public class VerkaufAktionenTests
@@ -105,6 +110,41 @@ namespace melveFen.Tests
             Assert.That(_einkaufsliste.FehlBestandWarenLagerSetzen(Enumerable.Empty<int>()), Is.False);
             _meldungen.Received(1).ShowRightsError(BenutzerRecht.EinkaufslisteHinzufuegen);
             Assert.That(_fake.Sent("SELECT tArtikel.*"), Is.Empty);
+        }
+
+        [Test]
+        public void StornierenRueckgaengig_TakesBackEachOrdersCancellationAsTheUser_AndGathersTheRefusedOnes()
+        {
+            var connection = Substitute.For<IDatabaseConnection>();
+            var gesendet = new List<string>();
+            connection.ExecuteScalar<int?>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
+            {
+                object parameter = call.ArgAt<object>(1);
+                Func<string, object> wert = name => parameter.GetType().GetProperty(name).GetValue(parameter);
+                gesendet.Add(call.ArgAt<string>(0).Split(';')[1].Trim() + " " + wert("kAuftrag") + " " + wert("kBenutzer") + " " + wert("force"));
+                if ((int?)wert("kAuftrag") == 2)
+                    throw new InvalidOperationException("Auftrag 2 ist nicht storniert.");
+                return 0;
+            });
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            var factory = DB.DatabaseConnectionFactory;
+            DB.DatabaseConnectionFactory = _ => connection;
+            try
+            {
+                WawiKernStartup.Run(0, false);
+                var result = DiContainer.Instance.GetInstance<IVerkaufAuftragActionService>()
+                    .StornierenRueckgaengig(new[] { new VerkaufAuftragKey(1), new VerkaufAuftragKey(2), new VerkaufAuftragKey(3) });
+
+                int benutzer = BenutzerManager.Current.kAngemeldeterBenutzer;
+                Assert.That(gesendet, Is.EqualTo(new[] { 1, 2, 3 }.Select(k =>
+                    $"EXEC Verkauf.spAuftragStornoEntfernen @kAuftrag, @kBenutzer, @force, @nNegativ OUTPUT {k} {benutzer} False")));
+                Assert.That(result.KeineErrors, Is.False);
+                Assert.That(result.GetErrorMessage(), Is.EqualTo("Auftrag 2 ist nicht storniert."));
+            }
+            finally
+            {
+                DB.DatabaseConnectionFactory = factory;
+            }
         }
     }
 }

@@ -63,6 +63,27 @@ namespace CYLATRO.Entities
             }
         }
 
+        /// <summary>
+        /// Takes back the cancellation of the order as the user (Verkauf.spAuftragStornoEntfernen), forced or not; the
+        /// procedure's output value comes back in <paramref name="negativ" />. On the connection given, else on a new one.
+        /// </summary>
+        public static void Verkauf_spAuftragStornoEntfernen(int? kAuftrag, int? kBenutzer, bool? force, ref int? negativ,
+            IDatabaseConnection connection = null)
+        {
+            const string sql = "DECLARE @nNegativ INT = @negativ; EXEC Verkauf.spAuftragStornoEntfernen @kAuftrag, @kBenutzer, @force, @nNegativ OUTPUT; SELECT @nNegativ";
+            var parameters = new { kAuftrag, kBenutzer, force, negativ };
+            if (connection != null)
+            {
+                negativ = connection.ExecuteScalar<int?>(sql, parameters);
+                return;
+            }
+
+            using (var newConnection = DbConnectionManager.Current.GetDatabaseConnection())
+            {
+                negativ = newConnection.ExecuteScalar<int?>(sql, parameters);
+            }
+        }
+
         private static void Execute(string sql, object parameters = null, IDatabaseConnection connection = null)
         {
             if (connection != null)

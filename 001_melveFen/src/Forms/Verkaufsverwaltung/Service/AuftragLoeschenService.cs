@@ -1,7 +1,7 @@
 using System.Text;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
-using CYLATRO.Framework.Core.ErrorHandling.Extensions;
+using CYLATRO.Framework.Core.Tools.Linq;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using melveFen.Classes.Rechteverwaltung;
@@ -96,7 +96,7 @@ namespace melveFen.Forms.Verkaufsverwaltung.Service
                             {
                                 DialogMessage.ShowError(
                                     VerkaufsverwaltungResources.AuftragLoeschenService_Loeschen_Es_ist_ein_Fehler_aufgetreten,
-                                    ex.AllMessages());
+                                    ex.GetAllMessages());
                             }
                         }
 

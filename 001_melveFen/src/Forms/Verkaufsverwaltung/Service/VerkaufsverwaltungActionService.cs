@@ -438,7 +438,7 @@ namespace melveFen.Forms.Verkaufsverwaltung.Service;
             }
 
             // Merging is skipped if none of the orders can be found.
-            var auftraege = cylatroAuftragList.FindByAuftrag(auftragKeys.Select(i => i.kAuftrag));
+            var auftraege = prireTec.classes.solsaTec.Verkauf.cylatroAuftragList.FindByAuftrag(auftragKeys.Select(i => i.kAuftrag));
 
             if (auftraege.Any() == false)
             {

@@ -24,6 +24,9 @@ namespace prireTec.classes.solsaTec.Verkauf
         /// <summary>Der Auftrag mit dem Schlüssel; ohne Schlüssel keiner.</summary>
         public static cylatroAuftragList FindByAuftrag(int kAuftrag) => FindByBestellung(new[] { kAuftrag }.Where(k => k != 0));
 
+        /// <summary>Die Aufträge mit den Schlüsseln.</summary>
+        public static cylatroAuftragList FindByAuftrag(IEnumerable<int> auftragIds) => FindByBestellung(auftragIds);
+
         /// <summary>Füllt die Liste mit den Aufträgen, die den Artikel enthalten und noch nicht ganz ausgeliefert sind (ohne stornierte).</summary>
         public void fillNichtOderTeillieferbarByArtikel(int kArtikel)
         {

@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
+using prireTec;
 using prireTec.classes.solsaTec;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
@@ -22,6 +24,34 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
             {
                 StoredProcedures.spBestellungLoeschen(null, auftrag.kAuftrag);
             }
+        }
+
+        /// <summary>
+        /// Takes back the cancellation of each order through Verkauf.spAuftragStornoEntfernen as the logged-in user, on one
+        /// connection; not forced, so the procedure's own checks stand (the order import forces it). An order the procedure
+        /// refuses is an error of the result, and the others go on.
+        /// </summary>
+        public AuftragStornoRueckgaengigResult StornierenRueckgaengig(IEnumerable<VerkaufAuftragKey> auftraege)
+        {
+            var result = new AuftragStornoRueckgaengigResult();
+            using (IDatabaseConnection connection = DB.DatabaseConnection())
+            {
+                foreach (VerkaufAuftragKey auftrag in auftraege)
+                {
+                    int? negativ = 0;
+                    try
+                    {
+                        CYLATRO.Entities.StoredProcedures.Verkauf_spAuftragStornoEntfernen(auftrag.kAuftrag, BenutzerManager.Current.kAngemeldeterBenutzer,
+                            false, ref negativ, connection);
+                    }
+                    catch (Exception ex)
+                    {
+                        result.AddError(ex.Message);
+                    }
+                }
+            }
+
+            return result;
         }
     }
 }

@@ -11,5 +11,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
     {
         /// <summary>Deletes the orders with their positions, for the reason <paramref name="grund" />.</summary>
         void AuftragLoeschen(IEnumerable<VerkaufAuftragKey> auftraege, string grund, IDatabaseConnection connection = null);
+
+        /// <summary>Takes back the cancellation of each order; the orders refused are the result's errors.</summary>
+        AuftragStornoRueckgaengigResult StornierenRueckgaengig(IEnumerable<VerkaufAuftragKey> auftraege);
     }
 }
