@@ -204,6 +204,12 @@ namespace melveFen.Tests
 
         private static DialogResult Bearbeite(FakeConnection fake, params string[] buttons)
         {
+            return Bearbeite(fake, null, buttons);
+        }
+
+        /// <summary>Opens order 21 for editing, hands the form to the look, notes a comment and clicks the buttons.</summary>
+        private static DialogResult Bearbeite(FakeConnection fake, Action<Form> look, params string[] buttons)
+        {
             DB.Verbindung = () => fake;
             EventHandler idle = null;
             idle = (sender, e) =>
@@ -212,6 +218,7 @@ namespace melveFen.Tests
                 if (form == null)
                     return;
                 Application.Idle -= idle;
+                look?.Invoke(form);
                 ((TextBox)form.Controls.Find("tbInternerKommentar", true).Single()).Text = "neu";
                 foreach (string button in buttons)
                     ((Button)form.Controls.Find(button, true).Single()).PerformClick();
@@ -332,6 +339,27 @@ namespace melveFen.Tests
             var ueberfaellig = BestehendeBestellung(50);
             Assert.That(Bearbeite(ueberfaellig, "btnBestellen"), Is.EqualTo(DialogResult.OK));
             Assert.That(ueberfaellig.Updated("tLieferantenBestellung", "cInternerKommentar"), Is.EqualTo("neu"));
+        }
+
+        [Test]
+        public void EditOrder_APriceRequest_OpensAsARequest_WithoutRelease_AndIsSaved()
+        {
+            // 100: a price request, as the other copy of this dialog opens one (Forms/Einkauf/LieferantenBestellungManuellEx).
+            var fake = BestehendeBestellung(100);
+            string status = null;
+            bool freigabe = true;
+
+            Assert.That(Bearbeite(fake, form =>
+            {
+                Func<string, object> feld = name => typeof(LieferantenBestellungManuellEx).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+                status = ((TextBox)feld("tbStatus")).Text;
+                var cbFreigabe = (CheckBox)feld("cbFreigabe");
+                freigabe = cbFreigabe.Checked || cbFreigabe.Enabled;
+            }, "btnBestellen"), Is.EqualTo(DialogResult.OK));
+
+            Assert.That(status, Is.EqualTo("Preisanfrage"));
+            Assert.That(freigabe, Is.False, "a price request is never released");
+            Assert.That(fake.Updated("tLieferantenBestellung", "cInternerKommentar"), Is.EqualTo("neu"));
         }
 
         [Test]

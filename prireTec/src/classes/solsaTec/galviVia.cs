@@ -10,7 +10,7 @@ namespace prireTec.classes.solsaTec
     {
         /// <summary>
         /// Die Stände einer Lieferantenbestellung (nStatus). Die Zahlen von KomplettGeliefert (600, so prüft die
-        /// Eingangsrechnung), Abgeschlossen (650, so prüft der Wareneingang), InBearbeitung (20), Teilgeliefert (30) und Ueberfaellig (50, die Parameter, mit
+        /// Eingangsrechnung), Preisanfrage (100, so öffnet die manuelle Bestellung eine Anfrage), Abgeschlossen (650, so prüft der Wareneingang), InBearbeitung (20), Teilgeliefert (30) und Ueberfaellig (50, die Parameter, mit
         /// denen der Wareneingang die offenen Bestellungen liest) gibt der Code; die übrigen nennt kein Code.
         /// </summary>
         public enum Status
@@ -39,7 +39,8 @@ namespace prireTec.classes.solsaTec
             Offen = 21,
             OnApproval = 22,
             Open = 23,
-            Preisanfrage = 24,
+            /// <summary>Eine Preisanfrage (100: so erkennt sie die manuelle Bestellung, deren andere Fassung bei 100 als Anfrage öffnet).</summary>
+            Preisanfrage = 100,
             PreisanfrageErstellt = 25,
             Speicherung = 26,
             Storniert = 27,
