@@ -13,9 +13,11 @@ using prireTec.classes.solsaTec;
 namespace melveFen.Tests
 {
     /// <summary>
-    /// Amazon's seller-fulfilled Prime labels (AmazonSfpConnector, as the sales window's label action builds it) with the
-    /// services of the core's container, on the record layer's faked connection: a Prime order's package whose label
-    /// Amazon does not sell stays unsent with the error logged; a package of an order that is not Prime buys no label.
+    /// The labels of the sales window's label action, with the services of the core's container, on the record layer's
+    /// faked connection: Amazon's seller-fulfilled Prime labels (AmazonSfpConnector): a Prime order's package whose label
+    /// Amazon does not sell stays unsent with the error logged; a package of an order that is not Prime buys no label. The
+    /// shipping cloud's labels (CylatroShippingConnector): without the shipping-labels licence a package that is not Prime
+    /// gets none.
     /// </summary>
     [TestFixture]
     public class AmazonSfpVersandetikettTests
@@ -79,6 +81,18 @@ namespace melveFen.Tests
             Assert.That(_fake.Inserted("Shipping.tShippingMessage", "cMessageContent"), Does.Contain("keine Prime-Bestellung"));
             Assert.That(_fake.Updated("tVersand", "nStatus"), Is.EqualTo((int)cylatroVersandBase.CylatroShippingVersandStatus.Fehler));
             Assert.That(_fake.Sent("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration"), Is.Empty, "no shipping method settings are read for a label");
+        }
+
+        [Test]
+        public void CylatroShippingConnector_CreateAndPrintLabel_WithoutTheShippingLabelsLicence_RefusesAPackageThatIsNotPrime_AndLogsIt()
+        {
+            _nPremiumVersand = 0;
+
+            var refusal = Assert.Throws<Exception>(() => new CylatroShippingConnector().CreateAndPrintLabel(new List<IShippingVersandPaket> { Paket() }, false));
+
+            Assert.That(refusal.Message, Does.StartWith("Lizenz für CYLATRO-ShippingLabels fehlt."));
+            Assert.That(_fake.Inserted("Shipping.tShippingMessage", "cMessageContent"), Is.EqualTo(refusal.Message));
+            Assert.That(_fake.Sent("UPDATE tVersand SET"), Is.Empty, "the package is left as it was");
         }
 
         private static cylatroVersand Paket()

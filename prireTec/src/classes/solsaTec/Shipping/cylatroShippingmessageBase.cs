@@ -38,6 +38,13 @@ namespace prireTec.classes.solsaTec.Shipping
             set { set("kVersand", value); }
         }
 
+        /// <summary>Die Retoure (tRMRetoure), zu deren Rücksendeetikett die Meldung gehört.</summary>
+        public int kRmRetoure
+        {
+            get { return getInt("kRmRetoure"); }
+            set { set("kRmRetoure", value); }
+        }
+
         public CylatroShippingMessageType nMessageType
         {
             get { return (CylatroShippingMessageType)getInt("nMessageType"); }

@@ -4,9 +4,9 @@ using prireTec.classes.solsaTec.Shipping;
 namespace CYLATRO.Shipping.Shared.Logging
 {
     /// <summary>
-    /// Writes messages about a package (kVersand) into the shipment log (Shipping.tShippingMessage).
+    /// Writes messages about a package (kVersand) or a return (kRmRetoure) into the shipment log (Shipping.tShippingMessage).
     /// </summary>
-    public static class CylatroShippingLogger
+    public class CylatroShippingLogger : ICylatroShippingLogger
     {
         /// <summary>
         /// Logs a message of a shipping response; a timestamp of DateTime.MinValue is logged as now.
@@ -40,6 +40,25 @@ namespace CYLATRO.Shipping.Shared.Logging
                 cMessageContent = messageContent,
                 dZeitstempel = DateTime.Now,
                 nMessageType = type,
+                nMessageSource = cylatroShippingmessageBase.CylatroShippingMessageSource.connector
+            }.Save();
+        }
+
+        /// <summary>Logs the error as the package's, now.</summary>
+        public void LogMessage(Exception exception, int kVersand)
+        {
+            LogMessage(exception.Message, kVersand, cylatroShippingmessageBase.CylatroShippingMessageType.Error);
+        }
+
+        /// <summary>Logs the error as the return's, now.</summary>
+        public void LogRetourenMessage(Exception exception, int kRmRetoure)
+        {
+            new cylatroShippingmessage
+            {
+                kRmRetoure = kRmRetoure,
+                cMessageContent = exception.Message,
+                dZeitstempel = DateTime.Now,
+                nMessageType = cylatroShippingmessageBase.CylatroShippingMessageType.Error,
                 nMessageSource = cylatroShippingmessageBase.CylatroShippingMessageSource.connector
             }.Save();
         }
