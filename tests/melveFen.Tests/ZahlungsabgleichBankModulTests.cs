@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Entities.dbo.Table;
@@ -10,9 +11,12 @@ using Galvira.EBICS;
 using Galvira.EBICS.Admin;
 using Galvira.FinTS;
 using Galvira.FinTS.Forms;
+using CYLATRO.Common.Forms.ListView;
+using melveFen.Forms.Zahlungsabgleich.Modules.PayPal;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.UI;
+using melveFen.Forms.Zahlungsabgleich.Zahlungsanbieter;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
@@ -20,6 +24,7 @@ using Newtonsoft.Json.Linq;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
+using prireTec.classes.solsaTec;
 using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 
@@ -27,7 +32,7 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// The bank modules' account setup as the providers' window runs it (Anlegen, Bearbeiten): the FinTS module's
-    /// access dialog with its settings tabs, the EBICS module's two set-up phases.
+    /// access dialog with its settings tabs, the EBICS module's two set-up phases; the providers list's menu of a bank's own commands.
     /// </summary>
     [TestFixture]
     public class ZahlungsabgleichBankModulTests
@@ -90,13 +95,20 @@ namespace melveFen.Tests
             }
         }
 
-        [Test]
-        public void FinTsAccountSetup_ShowsTheAccessWithItsSettingsTabs_AndSavesTheFetchOptions_PendingBookingsOnlyOnceTheWarningIsConfirmed()
+        /// <summary>A FinTS module as the account repository reads it: a synchronised PIN/TAN access with one checking account.</summary>
+        private static FinTsModul GespeichertesFinTsModul()
         {
             var contact = new FinContact { ContactName = "Sparkasse", BankCode = "12030000", UserID = "anna", DefaultCustID = "anna", IsSynchronised = true };
             contact.UPD.Add(new FinAcctInfo { AcctNo = "4711", BankCode = "12030000", IBAN = "DE02120300000000004711", AcctCcy = "EUR", AcctTypeClass = FinAcctTypeClass.Checking });
             var modul = new FinTsModul();
             Assert.That(modul.Initialisieren(7, JsonConvert.SerializeObject(new FinTsAccountSettings(contact)), Enumerable.Empty<ZahlungsabgleichKontoEntity>()), Is.True);
+            return modul;
+        }
+
+        [Test]
+        public void FinTsAccountSetup_ShowsTheAccessWithItsSettingsTabs_AndSavesTheFetchOptions_PendingBookingsOnlyOnceTheWarningIsConfirmed()
+        {
+            var modul = GespeichertesFinTsModul();
             _messages.ShowMessage(Arg.Any<string>(), "Vorgemerkte Umsätze abholen", MessageBoxButton.YesNo, MessageBoxIcon.Warning, false)
                 .Returns(DialogResult.No, DialogResult.Yes);
 
@@ -159,6 +171,55 @@ namespace melveFen.Tests
             Assert.That(reiter, Is.EqualTo(new[] { "Zugang", "Einstellungen", "Sicherheit", "Problemanalyse" }));
             _messages.Received(1).ShowError(Arg.Any<EbicsException>(), "Fehler", Arg.Is<string>(text => text.Contains("VBHOST")));
             Assert.That(modul.IstKonfiguriert, Is.False);
+        }
+
+        [Test]
+        public void ProvidersList_OffersTheSelectedBanksOwnCommands_FinTsReplacesItsAccessThroughTheNewAccessDialog()
+        {
+            var verbindung = new FakeConnection((sql, parameters) => null);
+            DB.Verbindung = () => verbindung;
+            try
+            {
+                var finTs = GespeichertesFinTsModul();
+                var zahlungsarten = ZahlungsanbieterController.GetZahlungsartDictionary();
+                var finTsZeile = new ZahlungsanbieterKontoViewModel(new cylatroZahlungsabgleichmodul(), finTs, zahlungsarten);
+                var payPalZeile = new ZahlungsanbieterKontoViewModel(new cylatroZahlungsabgleichmodul(), new PayPalModul(), zahlungsarten);
+                using (var fenster = new Form())
+                {
+                    var control = new ZahlungsanbieterControl { Dock = DockStyle.Fill };
+                    fenster.Controls.Add(control);
+                    fenster.Show();
+                    var liste = (DataListView)control.Controls.Find("dlvZahlungsanbieter", true)[0];
+                    liste.DataSource = new List<ZahlungsanbieterKontoViewModel> { finTsZeile, payPalZeile };
+
+                    // PayPal has no commands of its own: no menu.
+                    liste.SelectedItem = payPalZeile;
+                    liste.ContextMenuStrip.Show(liste, 0, 0);
+                    Assert.That(liste.ContextMenuStrip.Visible, Is.False, "PayPal");
+
+                    liste.SelectedItem = finTsZeile;
+                    liste.ContextMenuStrip.Show(liste, 0, 0);
+                    Assert.That(liste.ContextMenuStrip.Items.Cast<ToolStripItem>().Select(item => item.Text), Is.EqualTo(new[] { "Zugangsverfahren ändern / Zugang ersetzen" }));
+                    string titel = null;
+                    Bedienen<FinContactForm>(() =>
+                    {
+                        liste.ContextMenuStrip.Items[0].PerformClick();
+                        return true;
+                    }, dialog =>
+                    {
+                        titel = dialog.Text;
+                        ((Button)dialog.CancelButton).PerformClick();
+                    });
+
+                    Assert.That(titel, Is.EqualTo("FinTS-Zugang anlegen"));
+                    // Cancelled: the access stays.
+                    Assert.That(finTs.Beschreibung, Is.EqualTo("Anmeldename: anna, Bankleitzahl: 12030000"));
+                }
+            }
+            finally
+            {
+                DB.Verbindung = DB.ConnectionFactory;
+            }
         }
     }
 }

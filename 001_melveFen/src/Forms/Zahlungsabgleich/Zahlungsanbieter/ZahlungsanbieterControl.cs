@@ -47,6 +47,20 @@ internal sealed class ZahlungsanbieterControl : UserControl
             RefreshAccountViewModels();
         };
         dlvKonten.SelectionChanged += (_, _) => AccountLinkAction.Element = _tdlvKonten.SelectedItems;
+        // The selected provider's own commands (FinTS: replace the access; EBICS: an order of one's own, the key file's export)
+        // as the providers list's context menu; a provider without commands shows none.
+        var cmsBefehle = new ContextMenuStrip();
+        cmsBefehle.Opening += (_, e) =>
+        {
+            cmsBefehle.Items.Clear();
+            var befehle = _tdlvZahlungsanbieter.SelectedItem?.GetDropDownItems(FindForm());
+            e.Cancel = befehle == null || befehle.Length == 0;
+            if (!e.Cancel)
+            {
+                cmsBefehle.Items.AddRange(befehle);
+            }
+        };
+        dlvZahlungsanbieter.ContextMenuStrip = cmsBefehle;
 
         var gbZahlungsanbieter = new GroupBox { Dock = DockStyle.Fill, Text = ZahlungResources.ZahlungsanbieterControl_GroupBox_Zahlungsanbieter };
         gbZahlungsanbieter.Controls.Add(dlvZahlungsanbieter);
