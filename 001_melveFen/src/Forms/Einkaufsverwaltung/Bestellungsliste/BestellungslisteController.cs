@@ -369,7 +369,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
             // The previous reminder date is kept so that it can be written back if the output is
             // cancelled.
             var altesAngemahntDatum = lieferBestellung.dAngemahnt;
-            lieferBestellung.SetValue("kLieferantenBestellungLA", DateTime.Now);
+            lieferBestellung.SetValue("dAngemahnt", DateTime.Now);
 
             var oErinnerung = new cylatroLieferantenbestellungerinnerung();
             oErinnerung.CreateFromLieferantenbestellung(lieferBestellung);
