@@ -109,5 +109,75 @@ namespace QuadeDor.Tests
 
             Assert.That(merkmale, Is.Empty);
         }
+
+        [Test]
+        public void ArtikelMerkmaleZuweisen_VerwaltenOpensTheFeatureManagement_AndTheArticlesFeaturesShowItsChangesAfterwards()
+        {
+            string wert = "Rot";
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT tArtikel.cArtNr", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("cArtNr", "A-7", "cName", "Tasse", "fArtGewicht", 0m, "fGewicht", 0m, "fBreite", 0m, "fHoehe", 0m, "fLaenge", 0m, "fEKNetto", 0m);
+                if (sql.StartsWith("SELECT tArtikelMerkmal.kMerkmal", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kMerkmal", 3, "kMerkmalWert", 31, "cWert", "Rot");
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kSprache", 1, "cNameDeu", "Deutsch", "nStandard", 1);
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmal ORDER BY", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kMerkmal", 3, "cName", "Farbe", "nSort", 1, "nMehrfachauswahl", 0);
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmalWert ORDER BY", StringComparison.Ordinal) || sql.StartsWith("SELECT TOP 0 * FROM tMerkmalWert", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kMerkmalWert", 31, "kMerkmal", 3, "nSort", 1);
+                if (sql.StartsWith("SELECT kMerkmal, kSprache, cName FROM dbo.tMerkmalSprache", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kMerkmal", 3, "kSprache", 1, "cName", "Farbe");
+                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung FROM dbo.tMerkmalWertSprache", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kMerkmalWert", 31, "kSprache", 1, "cWert", wert, "cBeschreibung", "");
+                if (sql.StartsWith("UPDATE dbo.tMerkmalWertSprache", StringComparison.Ordinal))
+                    wert = (string)parameters["@cWert"];
+                if (sql.StartsWith("SELECT tMerkmal.kMerkmal", StringComparison.Ordinal) && parameters.Values.Contains(31))
+                    return Werte(new object[] { 3, "Farbe", 31, wert });
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string[] danach = null;
+            var schritte = new Dictionary<string, Action<Form>>
+            {
+                ["ArtikelMerkmaleZuweisenView"] = dialog =>
+                {
+                    Control<Button>(dialog, "btnVerwalten").PerformClick();
+                    danach = Control<ListView>(dialog, "lvMerkmale").Items.Cast<ListViewItem>().Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray();
+                    dialog.DialogResult = DialogResult.Cancel;
+                },
+                ["MerkmaleWerteForm"] = verwaltung =>
+                {
+                    var baum = Control<TreeView>(verwaltung, "tvMerkmale");
+                    baum.SelectedNode = baum.Nodes[0].Nodes[0];
+                    Control<TextBox>(verwaltung, "tbWert").Text = "Dunkelrot";
+                    Control<Button>(verwaltung, "btnSpeichern").PerformClick();
+                },
+            };
+            EventHandler idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (form == null || !schritte.TryGetValue(form.Name, out Action<Form> schritt))
+                    return;
+                schritte.Remove(form.Name);
+                schritt(form);
+            };
+            var zeit = new Timer { Interval = 60000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+            Application.Idle += idle;
+            zeit.Start();
+            try
+            {
+                Assert.That(new CQuadeDor().CYLATRO_ArtikelMerkmaleZuweisen("127.0.0.1,1", "Wawi", "sa", "x", 1, 7), Is.EqualTo(0));
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= idle;
+            }
+
+            Assert.That(schritte, Is.Empty, "both dialogs were shown");
+            Assert.That(danach, Is.EqualTo(new[] { "Farbe: Dunkelrot" }));
+        }
     }
 }

@@ -40,6 +40,7 @@ namespace melveFen.Forms.Einstellungen.Merkmale
         {
             _repository = repository;
             _merkmale = merkmale;
+            Name = nameof(MerkmaleWerteForm);
             Text = MerkmaleEinstellungenResources.InitializeLocalizations_DialogUeberschrift;
             Size = new System.Drawing.Size(900, 600);
             var oHeader = new cylatroDialogHeader { Dock = DockStyle.Top, Text = MerkmaleEinstellungenResources.InitializeLocalizations_Header_Title, Description = MerkmaleEinstellungenResources.InitializeLocalizations_Header_Description };

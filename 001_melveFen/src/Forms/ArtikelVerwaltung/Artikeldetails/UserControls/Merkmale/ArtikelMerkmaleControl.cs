@@ -6,8 +6,8 @@ using talteNor.Actions;
 namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Merkmale
 {
     /// <summary>
-    /// The features of an article: the list of feature and value, a button that asks for the assignment of another one
-    /// and one that removes the marked values.
+    /// The features of an article: the list of feature and value, a button that asks for the assignment of another one,
+    /// one that removes the marked values and one that opens the feature management.
     /// </summary>
     public class ArtikelMerkmaleControl : UserControl, IProductFeatureView
     {
@@ -15,6 +15,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Merkmale
         private ListView lvMerkmale;
         private Button btnZuweisen;
         private Button btnLoeschen;
+        private Button btnVerwalten;
 
         public ArtikelMerkmaleControl()
         {
@@ -25,6 +26,11 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Merkmale
             {
                 foreach (var item in lvMerkmale.SelectedItems.Cast<ListViewItem>().Select(item => (ArtikelMerkmalColumnDefinition)item.Tag).ToList())
                     ViewModel.RemoveMerkmalWertFromListView(item.MerkmalWertKey);
+            };
+            btnVerwalten.Click += (sender, e) =>
+            {
+                Einstellungen.Merkmale.MerkmaleWerteController.Run();
+                MerkmalverwaltungClosed.Fire();
             };
         }
 
@@ -74,8 +80,9 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Merkmale
             lvMerkmale.Columns.Add(Resources.Artikeldetails.TabMerkmale_Tabelle_Werte, 160);
             btnZuweisen = new Button { AutoSize = true, Text = Resources.Artikeldetails.TabMerkmale_ButtonZuweisen, Name = nameof(btnZuweisen) };
             btnLoeschen = new Button { AutoSize = true, Text = Resources.Artikeldetails.TabMerkmale_ButtonLoeschen, Name = nameof(btnLoeschen) };
+            btnVerwalten = new Button { AutoSize = true, Text = Resources.Artikeldetails.TabMerkmale_ButtonVerwalten, Name = nameof(btnVerwalten) };
             var pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
-            pnlButtons.Controls.AddRange(new Control[] { btnZuweisen, btnLoeschen });
+            pnlButtons.Controls.AddRange(new Control[] { btnZuweisen, btnLoeschen, btnVerwalten });
             Controls.Add(lvMerkmale);
             Controls.Add(pnlButtons);
             Name = nameof(ArtikelMerkmaleControl);

@@ -27,6 +27,14 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Merkmale
             artikelMerkmaleControl.ViewModel = viewModel.ArtikelMerkmaleViewModel;
             artikelMerkmaleControl.ShowAddMerkmalButton = true;
             artikelMerkmaleControl.RequestAddMerkmalDialog.Run += (sender, e) => Zuweisen();
+            artikelMerkmaleControl.MerkmalverwaltungClosed.Run += (sender, e) =>
+            {
+                // The management may have renamed features and values: the article's and the found ones are read anew.
+                var artikelMerkmale = viewModel.ArtikelMerkmaleViewModel;
+                artikelMerkmale.InitialMerkmale(artikelMerkmale.ArtikelMerkmalListViewItems.Select(item => item.MerkmalWertKey).ToList());
+                if (tbSuche.Text.Length > 0)
+                    Suchen();
+            };
             btnSuchen.Click += (sender, e) => Suchen();
             tbSuche.KeyDown += (sender, e) =>
             {
