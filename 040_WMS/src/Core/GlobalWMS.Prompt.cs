@@ -13,8 +13,10 @@ namespace WMS.Core
     /// </summary>
     public partial class GlobalWMS
     {
-        /// <summary>The WMS's log (log4net).</summary>
-        public Logger Log4Net { get; } = new Logger(LogManager.GetLogger("WMS"));
+        private Logger _log4Net;
+
+        /// <summary>The WMS's log (log4net), made when first written to.</summary>
+        public Logger Log4Net => _log4Net ?? (_log4Net = new Logger(LogManager.GetLogger("WMS")));
 
         /// <summary>
         /// Who wants the errors as touch prompts. No file registers one, so the packing view shows the error only as its

@@ -4,10 +4,11 @@ using System.Drawing;
 using System.Linq;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Common.Forms.ListView.Common.EditModes;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using prireTec.classes.solsaTec;
 using mellaRel.Properties;
-using lanvaFen.MVVM;
+using CYLATRO.Shared.Patterns.Observable;
 
 namespace WMS.Views.Einstellungen
 {

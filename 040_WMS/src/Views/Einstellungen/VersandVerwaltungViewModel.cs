@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Linq;
 using WMS.Core;
 using WMS.Core.Controller;
-using lanvaFen.MVVM;
+using CYLATRO.Shared.Patterns.Observable;
 
 namespace WMS.Views.Einstellungen
 {

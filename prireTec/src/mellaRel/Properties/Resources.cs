@@ -55,6 +55,8 @@ namespace mellaRel.Properties
 
         public static Bitmap task_attempt => Leer();
 
+        public static Bitmap task_accepted => Leer();
+
         public static Bitmap task_attention => Leer();
 
         public static Bitmap task_complete => Leer();

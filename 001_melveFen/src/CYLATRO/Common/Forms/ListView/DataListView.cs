@@ -27,7 +27,7 @@ namespace CYLATRO.Common.Forms.ListView
         private bool _overfillColumnsAdded;
         private bool _isLoading;
         private bool[] _editable = new bool[0];
-        private TextBox _editor;
+        private Control _editor;
         private EventHandler<BrightIdeasSoftware.ToolTipShowingEventArgs> _cellToolTipShowing;
 
         public event EventHandler SelectionChanged;
@@ -403,7 +403,9 @@ namespace CYLATRO.Common.Forms.ListView
 
         /// <summary>
         /// Edits the cell of the row and column in place, where its column is editable: Enter or leaving the cell writes
-        /// the text into the row's property, Escape drops it. False where the column is not editable.
+        /// the text into the row's property, Escape drops it. A row that edits its cells itself (IListViewCustomEditing) is
+        /// asked first; where it restricts the values (RestrictedValuesEditMode), the cell offers them to choose from. False
+        /// where the column is not editable.
         /// </summary>
         public bool EditCell(int row, int column)
         {
@@ -412,7 +414,17 @@ namespace CYLATRO.Common.Forms.ListView
             EndEdit(false);
             var item = Items[row];
             var property = _properties[column];
-            _editor = new TextBox { Name = "cellEditor", Bounds = item.SubItems[column].Bounds, Text = item.SubItems[column].Text };
+            var args = new ListViewBeforeEditArgs(_columnNames[column]);
+            (item.Tag as IListViewCustomEditing)?.BeforeEdit(args);
+            if (args.EditMode is Common.EditModes.RestrictedValuesEditMode restricted)
+            {
+                var choice = new ComboBox { Name = "cellEditor", Bounds = item.SubItems[column].Bounds, DropDownStyle = ComboBoxStyle.DropDownList };
+                choice.Items.AddRange(restricted.Values.ToArray());
+                choice.SelectedItem = property.GetValue(item.Tag);
+                _editor = choice;
+            }
+            else
+                _editor = new TextBox { Name = "cellEditor", Bounds = item.SubItems[column].Bounds, Text = item.SubItems[column].Text };
             var editor = _editor;
             editor.KeyDown += (sender, e) =>
             {
@@ -441,7 +453,13 @@ namespace CYLATRO.Common.Forms.ListView
                 try
                 {
                     var type = Nullable.GetUnderlyingType(target.Key.PropertyType) ?? target.Key.PropertyType;
-                    target.Key.SetValue(target.Value, Convert.ChangeType(editor.Text, type, System.Globalization.CultureInfo.CurrentCulture));
+                    if (editor is ComboBox choice)
+                    {
+                        if (choice.SelectedItem != null)
+                            target.Key.SetValue(target.Value, choice.SelectedItem);
+                    }
+                    else
+                        target.Key.SetValue(target.Value, Convert.ChangeType(editor.Text, type, System.Globalization.CultureInfo.CurrentCulture));
                 }
                 catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException || ex is TargetInvocationException)
                 {
