@@ -953,5 +953,46 @@ namespace QuadeDor.Tests
             Assert.That(new[] { wert["@kMerkmalWert"], wert["@kSprache"], wert["@cWert"] }, Is.EqualTo(new object[] { 40, 1, "XL" }));
             Assert.That(fake.Sent("UPDATE tMerkmal "), Is.Empty, "the unchanged feature is not written");
         }
+
+        [Test]
+        public void MerkmalGruppenBearbeitung_ShowsTheGroupsWithTheirFeatures_AndSavesANewGroupWithItsFeature()
+        {
+            WawiKernStartup.Run(0, false);
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmalGruppe ORDER BY") || sql.StartsWith("SELECT TOP 0 * FROM tMerkmalGruppe"))
+                    return Table(new[] { "kMerkmalGruppe", "cName" }, new object[] { 2, "Kleidung" });
+                if (sql.StartsWith("SELECT kMerkmalGruppe, kMerkmal FROM dbo.tMerkmalGruppeMerkmal"))
+                    return Table(new[] { "kMerkmalGruppe", "kMerkmal" }, new object[] { 2, 3 });
+                if (sql.StartsWith("SELECT kMerkmal, cName FROM dbo.tMerkmal"))
+                    return Table(new[] { "kMerkmal", "cName" }, new object[] { 3, "Farbe" }, new object[] { 5, "Größe" });
+                if (sql.StartsWith("INSERT INTO tMerkmalGruppe ("))
+                    return drariLin.Tests.FakeConnection.Row("kMerkmalGruppe", 40);
+                return null;
+            };
+            string[] gruppen = null;
+            string[] merkmale = null;
+            WhenShown<melveFen.Forms.Einstellungen.MerkmalGruppen.MerkmalGruppenForm>(form =>
+            {
+                var liste = (ListBox)form.Controls.Find("lbGruppen", true).Single();
+                gruppen = liste.Items.Cast<object>().Select(g => liste.GetItemText(g)).ToArray();
+                var auswahl = (CheckedListBox)form.Controls.Find("clbMerkmale", true).Single();
+                merkmale = auswahl.Items.Cast<object>().Select((m, i) => auswahl.GetItemText(m) + (auswahl.GetItemChecked(i) ? " +" : "")).ToArray();
+                ((Button)form.Controls.Find("btnGruppeAnlegen", true).Single()).PerformClick();
+                form.Controls.Find("tbGruppenName", true).Single().Text = "Technik";
+                auswahl.SetItemChecked(1, true);
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_MerkmalGruppenBearbeitung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(gruppen, Is.EqualTo(new[] { "Kleidung" }));
+            Assert.That(merkmale, Is.EqualTo(new[] { "Farbe +", "Größe" }));
+            Assert.That(fake.Inserted("tMerkmalGruppe", "cName"), Is.EqualTo("Technik"));
+            var zuordnung = fake.Sent("INSERT INTO dbo.tMerkmalGruppeMerkmal").Single();
+            Assert.That(new[] { zuordnung["@kMerkmalGruppe"], zuordnung["@kMerkmal"] }, Is.EqualTo(new object[] { 40, 5 }));
+            Assert.That(fake.Sent("DELETE FROM dbo.tMerkmalGruppeMerkmal").Select(p => p["@kMerkmalGruppe"]), Is.EqualTo(new object[] { 40 }), "the unchanged group is not written");
+        }
     }
 }
