@@ -15,7 +15,8 @@ namespace melveFen.Tests
     /// <summary>
     /// The labels of the sales window's label action, with the services of the core's container, on the record layer's
     /// faked connection: Amazon's seller-fulfilled Prime labels (AmazonSfpConnector): a Prime order's package whose label
-    /// Amazon does not sell stays unsent with the error logged; a package of an order that is not Prime buys no label. The
+    /// Amazon does not sell stays unsent with the error logged; a package of an order that is not Prime buys no label; a
+    /// label whose purchase Amazon has not finished (no shipment id) cannot be cancelled yet. The
     /// shipping cloud's labels (CylatroShippingConnector): without the shipping-labels licence a package that is not Prime
     /// gets none.
     /// </summary>
@@ -35,7 +36,9 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT * FROM tLieferschein WHERE"))
                     return FakeConnection.Row("kLieferschein", 30, "kBestellung", 20);
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE"))
-                    return FakeConnection.Row("kAuftrag", 20, "kBestellung", 20, "kFirma", 1, "cAuftragsNr", "AU-20", "nPremiumVersand", _nPremiumVersand);
+                    return FakeConnection.Row("kAuftrag", 20, "kBestellung", 20, "kFirma", 1, "cAuftragsNr", "AU-20", "nPremiumVersand", _nPremiumVersand, "kAmazonUser", 7);
+                if (sql.StartsWith("SELECT * FROM pf_user WHERE"))
+                    return FakeConnection.Row("kUser", 7, "cName", "Amazon.de");
                 if (sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration"))
                     return FakeConnection.Row("cKey", "Amazon.PrintErrorLabel", "cValue", "False");
                 if (sql == "SELECT TOP 0 * FROM tVersand")
@@ -81,6 +84,19 @@ namespace melveFen.Tests
             Assert.That(_fake.Inserted("Shipping.tShippingMessage", "cMessageContent"), Does.Contain("keine Prime-Bestellung"));
             Assert.That(_fake.Updated("tVersand", "nStatus"), Is.EqualTo((int)cylatroVersandBase.CylatroShippingVersandStatus.Fehler));
             Assert.That(_fake.Sent("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration"), Is.Empty, "no shipping method settings are read for a label");
+        }
+
+        [Test]
+        public void DeleteLabel_OfAPackageWithoutAmazonsShipmentId_IsNotCancelled_AndSaysItIsNotFinishedYet()
+        {
+            _nPremiumVersand = 1;
+
+            var antwort = new AmazonSfpConnector(Substitute.For<IDatabaseConnection>()).DeleteLabel(Paket());
+
+            Assert.That(antwort.StatusCode, Is.EqualTo("-1"));
+            Assert.That(antwort.ReferenceId, Is.EqualTo("40"));
+            Assert.That(antwort.Messages, Is.EqualTo(new[] { "Erstellung immer noch nicht fertig. Es konnte noch nicht storniert werden." }));
+            Assert.That(_fake.Inserted("Shipping.tShippingMessage", "cMessageContent"), Is.EqualTo(antwort.Messages[0]));
         }
 
         [Test]

@@ -5,12 +5,12 @@ using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabe
 namespace melveFen.Classes.CylatroShippingService.AmazonSFP.Services
 {
     /// <summary>
-    /// Reads a shipping method's seller-fulfilled Prime settings from its Amazon settings in
-    /// tVersandschnittstellenkonfiguration (keys "Amazon.…", as the shipping method editor stores them).
+    /// Reads a shipping method's seller-fulfilled Prime settings from tVersandschnittstellenkonfiguration (keys
+    /// "SellerFulfilledPrime.…", as the shipping method editor's SellerFulfilledPrimeShippingConfigurationService stores them).
     /// </summary>
     public class SellerFulfilledPrimeShippingConfigurationRepository : ISellerFulfilledPrimeShippingConfigurationRepository
     {
-        private const string Praefix = "Amazon.";
+        private const string Praefix = "SellerFulfilledPrime.";
 
         public SellerFulfilledPrimeShippingConfiguration LoadShippingConfiguration(IDatabaseConnection connection, int kVersandArt)
         {
@@ -24,7 +24,7 @@ namespace melveFen.Classes.CylatroShippingService.AmazonSFP.Services
 
             string printErrorLabel = connection.ExecuteScalar<string>(
                 "SELECT cValue FROM tVersandschnittstellenkonfiguration WHERE kVersandArt = @kVersandArt AND cKey = @cKey",
-                new { kVersandArt, cKey = Praefix + "PrintErrorLabel" });
+                new { kVersandArt, cKey = Praefix + "PrintErrorLabels" });
             return new SellerFulfilledPrimeShippingConfiguration
             {
                 kVersandArt = kVersandArt,
