@@ -11,6 +11,7 @@ using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Credentials;
+using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.SettlementList;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
@@ -164,6 +165,53 @@ namespace melveFen.Tests
                 Application.Idle -= idle;
                 DB.Verbindung = DB.ConnectionFactory;
             }
+        }
+
+        [Test]
+        public void SettlementList_FetchesTheReportsOfTheAccountsClient_AndShowsWhyAmazonPayGaveNone()
+        {
+            // The account dialog's "list the reports" hands its client on; Amazon Pay is not reached from this build.
+            var client = new AmazonPayClient(Amazon.Pay.API.Types.Region.Europe, Amazon.Pay.API.Types.Environment.Sandbox, "PUBKEY", "-----BEGIN PRIVATE KEY-----");
+            string rohdaten = null;
+            bool? exportOffen = null;
+            var abgerufen = false;
+            EventHandler idle = null;
+            idle = (_, _) =>
+            {
+                var form = Application.OpenForms.OfType<AmazonPaySettlementListForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                if (!abgerufen)
+                {
+                    abgerufen = true;
+                    ((Button)form.Controls.Find("btnRun", true)[0]).PerformClick();
+                    return;
+                }
+
+                // The reports are fetched on a worker; the answer comes back on the window's thread.
+                if (form.Error == null)
+                    return;
+                Application.Idle -= idle;
+                rohdaten = form.Controls.Find("plainTemplateControl", true)[0].Text;
+                exportOffen = form.Controls.Find("btnExport", true)[0].Enabled;
+                form.Close();
+            };
+            Application.Idle += idle;
+            var zeit = new Timer { Interval = 60000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
+            try
+            {
+                AmazonPayOverviewController.Run(null, client);
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= idle;
+            }
+
+            Assert.That(rohdaten, Does.Contain("GetReports (503) - ServiceUnavailable"));
+            Assert.That(exportOffen, Is.False);
         }
     }
 }

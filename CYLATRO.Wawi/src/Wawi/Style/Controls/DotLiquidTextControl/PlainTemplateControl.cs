@@ -10,7 +10,7 @@ namespace CYLATRO.Wawi.Style.Controls.DotLiquidTextControl
     /// text (a field's path) at the caret.
     /// </summary>
     [ToolboxItem(false)]
-    public class PlainTemplateControl : UserControl
+    public class PlainTemplateControl : UserControl, ISupportInitialize
     {
         private readonly TextBox _textBox;
 
@@ -53,6 +53,11 @@ namespace CYLATRO.Wawi.Style.Controls.DotLiquidTextControl
 
         /// <summary>The text box has no line numbers; the setting is kept for the designer.</summary>
         public bool ShowLineNumbers { get; set; }
+
+        /// <summary>The designers bracket the control's set-up with <see cref="BeginInit"/> and <see cref="EndInit"/>: its layout waits until then.</summary>
+        public void BeginInit() => SuspendLayout();
+
+        public void EndInit() => ResumeLayout();
 
         /// <summary>Replaces the selection with <paramref name="text"/> and puts the caret after it.</summary>
         public void InsertText(string text) => InsertText(text, text?.Length ?? 0, 0);
