@@ -44,6 +44,9 @@ public abstract class VerwaltungBase<TForm, TDataSource> : IVerwaltung
         }
     }
 
+    /// <summary>The signed-in user's rights, which the area checks before its actions.</summary>
+    protected Classes.Rechteverwaltung.Rechte Rechte => Classes.Rechteverwaltung.Rechte.Instance;
+
     /// <summary>The name under which the area keeps its window's layout; the type's name unless the area names one.</summary>
     protected virtual string SerializationIdentifier => GetType().Name;
 
