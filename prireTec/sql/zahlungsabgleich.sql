@@ -92,6 +92,55 @@ OUTER APPLY (SELECT SUM(tZahlung.fBetrag) AS fBetrag FROM dbo.tZahlung
 WHERE tZahlungsabgleichUmsatz.fBetrag - ISNULL(zugewiesen.fBetrag, 0) <> 0;
 GO
 
+-- The payments already booked on an invoice, an order without invoice or an incoming invoice (a shop's or provider's
+-- payment import) that no transaction is assigned to yet: the matching links a transaction to the one it pays.
+CREATE OR ALTER VIEW Zahlungsabgleich.vOffenerPostenRechnungZahlung AS
+SELECT tZahlung.kZahlung, tZahlung.cExternalTransactionId AS cTransactionId, tZahlung.dDatum, tZahlung.fBetrag, tZahlung.fBetrag AS fBetragOffen,
+       tRechnung.kRechnung, ISNULL(tBestellung.kBestellung, 0) AS kAuftrag, tRechnung.cRechnungsNr, tKunde.cKundenNr, tGutschrift.cGutschriftNr,
+       CAST(NULL AS NVARCHAR(255)) AS cEbayCheckoutVerwendungszweck, tBestellung.cWaehrung AS cWaehrungIso,
+       rechnung.cFirma AS cRechnungsadresseFirma, rechnung.cName AS cRechnungsadresseName, rechnung.cVorname AS cRechnungsadresseVorname,
+       liefer.cFirma AS cLieferadresseFirma, liefer.cName AS cLieferadresseName, liefer.cVorname AS cLieferadresseVorname,
+       tBestellung.cBestellNr, tBestellung.cInetBestellNr AS cExterneBestellNr, CAST(NULL AS NVARCHAR(255)) AS cEbayBuyerUserId,
+       CAST(NULL AS NVARCHAR(255)) AS cEbayItemID, tLieferschein.cLieferscheinNr AS cLieferscheinnummer, tVersand.cIdentCode AS cTrackingID,
+       CAST(0 AS FLOAT) AS fBetragSkonto, CAST(0 AS FLOAT) AS fMahngebuehr
+FROM dbo.tZahlung
+JOIN dbo.tRechnung ON tRechnung.kRechnung = tZahlung.kRechnung
+JOIN dbo.tKunde ON tKunde.kKunde = tRechnung.tKunde_kKunde
+LEFT JOIN dbo.tBestellung ON tBestellung.kBestellung = tRechnung.tBestellung_kBestellung
+LEFT JOIN Rechnung.tRechnungAdresse rechnung ON rechnung.kRechnung = tRechnung.kRechnung AND rechnung.nTyp = 1
+LEFT JOIN Rechnung.tRechnungAdresse liefer ON liefer.kRechnung = tRechnung.kRechnung AND liefer.nTyp = 0
+LEFT JOIN dbo.tGutschrift ON tGutschrift.kRechnung = tRechnung.kRechnung
+LEFT JOIN dbo.tLieferschein ON tLieferschein.kBestellung = tBestellung.kBestellung
+LEFT JOIN dbo.tVersand ON tVersand.kLieferschein = tLieferschein.kLieferschein
+WHERE ISNULL(tZahlung.kZahlungsabgleichUmsatz, 0) = 0;
+GO
+
+CREATE OR ALTER VIEW Zahlungsabgleich.vOffenerPostenAuftragZahlung AS
+SELECT tZahlung.kZahlung, tZahlung.cExternalTransactionId AS cTransactionId, tZahlung.dDatum, tZahlung.fBetrag, tZahlung.fBetrag AS fBetragOffen,
+       tBestellung.kBestellung, tBestellung.cBestellNr, tBestellung.cInetBestellNr AS cExterneBestellNr, tKunde.cKundenNr,
+       CAST(NULL AS NVARCHAR(255)) AS cEbayUserId, CAST(NULL AS NVARCHAR(255)) AS cEbayItemID, CAST(NULL AS NVARCHAR(255)) AS cEbayCheckoutVerwendungszweck,
+       tLieferschein.cLieferscheinNr, tVersand.cIdentCode AS cTrackingID, tBestellung.cWaehrung AS cWaehrungIso,
+       rechnung.cFirma AS cRechnungsadresseFirma, rechnung.cName AS cRechnungsadresseName, rechnung.cVorname AS cRechnungsadresseVorname,
+       liefer.cFirma AS cLieferadresseFirma, liefer.cName AS cLieferadresseName, liefer.cVorname AS cLieferadresseVorname,
+       CAST(0 AS FLOAT) AS fBetragSkonto
+FROM dbo.tZahlung
+JOIN dbo.tBestellung ON tBestellung.kBestellung = tZahlung.kBestellung
+JOIN dbo.tKunde ON tKunde.kKunde = tBestellung.tKunde_kKunde
+LEFT JOIN dbo.tRechnungsadresse rechnung ON rechnung.kRechnungsAdresse = tBestellung.tRechnungsadresse_kRechnungsadresse
+LEFT JOIN dbo.tlieferadresse liefer ON liefer.kLieferAdresse = tBestellung.kLieferAdresse
+LEFT JOIN dbo.tLieferschein ON tLieferschein.kBestellung = tBestellung.kBestellung
+LEFT JOIN dbo.tVersand ON tVersand.kLieferschein = tLieferschein.kLieferschein
+WHERE ISNULL(tZahlung.kZahlungsabgleichUmsatz, 0) = 0 AND ISNULL(tZahlung.kRechnung, 0) = 0;
+GO
+
+CREATE OR ALTER VIEW Zahlungsabgleich.vOffenerPostenEingangsrechnungZahlung AS
+SELECT tZahlung.kZahlung, tZahlung.cExternalTransactionId AS cTransactionId, tZahlung.dDatum, tZahlung.fBetrag,
+       tEingangsrechnung.kEingangsrechnung, tEingangsrechnung.cFremdbelegnummer, tEingangsrechnung.cWaehrung AS cStandardWaehrungISO
+FROM dbo.tZahlung
+JOIN dbo.tEingangsrechnung ON tEingangsrechnung.kEingangsrechnung = tZahlung.kEingangsrechnung
+WHERE ISNULL(tZahlung.kZahlungsabgleichUmsatz, 0) = 0;
+GO
+
 -- The import and outgoing payment logs: one session per run (nTyp 0 matching, 1 outgoing payments) and its entries.
 IF OBJECT_ID(N'dbo.tZahlungsabgleichLogsitzung', N'U') IS NULL
 CREATE TABLE dbo.tZahlungsabgleichLogsitzung (

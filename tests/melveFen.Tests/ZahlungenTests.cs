@@ -47,6 +47,9 @@ namespace melveFen.Tests
             _offenerAuftragswert = 0m;
             _fake = new FakeConnection((sql, parameters) =>
             {
+                // No payment is booked without its transaction.
+                if (sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnungZahlung"))
+                    return null;
                 // The matching's open invoices since a date: RE-1001 and two of other customers, of 50 each.
                 if (sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnung WHERE dErstellt >="))
                     return ZahlungsabgleichTests.Tabelle(new[] { "kRechnung", "kAuftrag", "cRechnungsnr", "cKundenNr", "cRechnungsadresseFirma", "cRechnungsadresseName", "cRechnungsadresseVorname", "cWaehrungIso", "fWertOffen", "fSkontoBetrag", "fMahngebuehr", "dErstellt" },

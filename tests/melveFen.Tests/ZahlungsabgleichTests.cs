@@ -43,6 +43,11 @@ namespace melveFen.Tests
                 ? Tabelle(new[] { "kBestellung", "nStorno", "cBestellNr", "cKundenNr", "cRechnungsadresseName", "cRechnungsadresseVorname", "cWaehrungIso", "fWertOffen", "fSkontoBetrag", "fMahngebuehr", "dErstellt" },
                     new object[] { 30, 0, "AU-500", "K-4", "Wolf", "Dora", "EUR", 80.0, 0.0, 0.0, DateTime.Today },
                     new object[] { 31, 1, "AU-501", "K-5", "Fuchs", "Emil", "EUR", 60.0, 0.0, 0.0, DateTime.Today })
+                : sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnungZahlung")
+                // Two payments of 119 already booked on Anna Schmidt's invoices by a provider's import, with their transaction ids.
+                ? Tabelle(new[] { "kZahlung", "kRechnung", "kAuftrag", "cRechnungsNr", "cKundenNr", "cRechnungsadresseFirma", "cRechnungsadresseName", "cRechnungsadresseVorname", "cWaehrungIso", "cTransactionId", "dDatum", "fBetrag", "fBetragOffen" },
+                    new object[] { 40, 13, 0, "RE-1004", "K-1", "", "Schmidt", "Anna", "EUR", "PP-1", DateTime.Today, 119.0, 119.0 },
+                    new object[] { 41, 14, 0, "RE-1005", "K-1", "", "Schmidt", "Anna", "EUR", "PP-2", DateTime.Today, 119.0, 119.0 })
                 : sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnung")
                 ? Tabelle(new[] { "kRechnung", "kAuftrag", "cRechnungsnr", "cKundenNr", "cRechnungsadresseFirma", "cRechnungsadresseName", "cRechnungsadresseVorname", "cWaehrungIso", "fWertOffen", "fSkontoBetrag", "fMahngebuehr", "dErstellt" },
                     new object[] { 10, 0, "RE-1001", "K-1", "", "Schmidt", "Anna", "EUR", 119.0, 0.0, 0.0, DateTime.Today },
@@ -113,6 +118,29 @@ namespace melveFen.Tests
             Assert.That(eindeutig.BetragOffen, Is.EqualTo(0m));
             Assert.That(mehrdeutig.BetragOffen, Is.EqualTo(50m));
             Assert.That(umsätze, Is.EqualTo(new[] { mehrdeutig }));
+        }
+
+        [Test]
+        public void RechnungZahlungZuordnung_LinksTheTransactionToTheBookedPaymentWithItsTransactionId_NotToAnotherOfTheSameAmount()
+        {
+            var factory = Substitute.For<IZahlungFactory>();
+            var verknuepft = new List<(int ZahlungId, int UmsatzId)>();
+            factory.WeiseZahlungZu(Arg.Any<IOffenerPostenZahlung>(), Arg.Any<IOffenerUmsatz>())
+                   .Returns(call =>
+                   {
+                       verknuepft.Add((call.Arg<IOffenerPostenZahlung>().ZahlungId, call.Arg<IOffenerUmsatz>().Id));
+                       return new[] { Substitute.For<IVorgangsZahlungModel>() };
+                   });
+            var umsatz = Umsatz(10, "Anna Schmidt", "Zahlung", 119m);
+            umsatz.TransaktionId.Returns("PP-2");
+            umsatz.Buchungsdatum.Returns(DateTime.Today);
+            var umsätze = new List<IOffenerUmsatz> { umsatz };
+
+            new RechnungZahlungUmsatzzuordnungService(Substitute.For<ILogger>(), factory, new PostenScoringServiceZuordnung()).Run(umsätze);
+
+            Assert.That(verknuepft, Is.EqualTo(new[] { (41, 10) }));
+            _zahlungen.Received(1).CreateNewZahlungUnsynchronised(Arg.Any<IEnumerable<IVorgangsZahlungModel>>(), false, false, null);
+            Assert.That(umsätze, Is.Empty);
         }
 
         [Test]

@@ -7,12 +7,13 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services;
 using prireTec.classes;
+using solsaTec = prireTec.classes.solsaTec;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
 
-internal sealed class OffenerPostenEingangsrechnungZahlung : IOffenerPostenEingangsrechnung
+internal sealed class OffenerPostenEingangsrechnungZahlung : IOffenerPostenEingangsrechnung, IOffenerPostenZahlung
 {
     private readonly solsaTec.Zahlungsabgleich.cylatroVoffenerposteneingangsrechnungzahlung _offenerPosten;
 

@@ -1,4 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
 using melveFen.Forms.Zahlungsabgleich.Resources;
+using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services;
 
 using CYLATRO.Database;
 using CYLATRO.Framework.Core.Tools.Logging;
@@ -16,7 +21,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
 /// Kann zur Verwendung der Daten auf abweichende Bestellnummern (also wenn KundenNr-Id-Relation nicht eindeutig zugeordnet werden kann) verwendet werden.
 /// </summary>
 [DebuggerDisplay("Id = {ZahlungId}, Rechnung = {RechnungId}, RechnungNr = {RechnungNr.Text}, Betrag = {Zahlungsbetrag}")]
-internal sealed class OffenerPostenRechnungZahlung : IOffenerPostenRechnung
+internal sealed class OffenerPostenRechnungZahlung : IOffenerPostenRechnung, IOffenerPostenZahlung
 {
     private readonly cylatroVoffenerpostenrechnungzahlung _offenerPosten;
 

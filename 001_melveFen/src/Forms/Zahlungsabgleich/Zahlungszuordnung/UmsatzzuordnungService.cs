@@ -12,9 +12,10 @@ using prireTec.classes.solsaTec.Zahlungsabgleich;
 namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
 
 /// <summary>
-/// Runs the matching engines one after the other on the open part of the transactions: the open invoices, then the open
-/// orders, then (for outgoing transactions) the open incoming invoices; each engine sees only what the ones before left
-/// open. Then the fees among the transactions go to the costs of the orders their payments were assigned to.
+/// Runs the matching engines one after the other on the open part of the transactions: first the payments already booked
+/// on invoices, orders and incoming invoices that no transaction is assigned to (a shop's or provider's import), so that a
+/// transaction is linked to its payment rather than booked a second time; then the open invoices, the open orders and
+/// (for outgoing transactions) the open incoming invoices. Each engine sees only what the ones before left open. Then the fees among the transactions go to the costs of the orders their payments were assigned to.
 /// </summary>
 internal sealed class UmsatzzuordnungService : IUmsatzzuordnungService
 {
@@ -45,6 +46,9 @@ internal sealed class UmsatzzuordnungService : IUmsatzzuordnungService
         var zahlungFactory = new ZahlungFactory(_kontoRepository);
         var engines = new IZuordnungService[]
         {
+            new RechnungZahlungUmsatzzuordnungService(_logger, zahlungFactory, _zuweisungStrategy),
+            new ZahlungUmsatzzuordnungService(_logger, zahlungFactory, _zuweisungStrategy),
+            new EingangsrechnungZahlungUmsatzzuordnungService(_logger, zahlungFactory, _zuweisungStrategy),
             new RechnungUmsatzzuordnungServiceZuweisung(_logger, zahlungFactory, _zuweisungStrategy),
             new OrdersUmsatzzuordnungServiceZuweisung(_logger, zahlungFactory, _zuweisungStrategy),
             new EingangsrechnungUmsatzzuordnungService(_logger, zahlungFactory, _zuweisungStrategy)
