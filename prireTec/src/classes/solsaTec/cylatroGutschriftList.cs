@@ -20,5 +20,8 @@ namespace prireTec.classes.solsaTec
             }
             return (List<cylatroGutschrift>)lGutschriften;
         }
+
+        /// <summary>Die Gutschrift mit dem Schlüssel; keine, wenn es sie nicht gibt.</summary>
+        public static List<cylatroGutschrift> FindByGutschrift(int kGutschrift) => FindComplete(new[] { kGutschrift });
     }
 }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Infrastructure.Ioc;
-using CYLATRO.Wawi.Contracts.Entities;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.BearbeiterWechseln;
 using melveFen.Classes.Rechteverwaltung;

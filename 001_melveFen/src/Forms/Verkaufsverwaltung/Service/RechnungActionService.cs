@@ -128,7 +128,7 @@ public class RechnungActionService : ServiceBase
             if (drucken)
                 RechnungenAusgeben(x, AusgabeModus.Drucken);
             if (mailen)
-                RechnungenAusgeben(x, AusgabeModus.Mail);
+                RechnungenAusgeben(x, AusgabeModus.Email);
         }, sammelRechnung, validate).Any();
     }
 

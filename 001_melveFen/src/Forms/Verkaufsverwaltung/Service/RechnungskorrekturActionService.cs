@@ -204,13 +204,13 @@ namespace melveFen.Forms.Verkaufsverwaltung.Service
                     errorBuilder.AppendFormat(
                         VerkaufsverwaltungResources
                             .RechnungskorrekturActionService_AddResultMessage_Rechnungskorrektur__0____Rechnungskorrektur_ist_kein_Rechnungskorrekturentwurf_,
-                        gutschrift.Rechnungskorrekturnummer);
+                        gutschrift.cGutschriftNr);
                     return false;
                 case RechnungskorrekturDeleteTyp.Error:
                     errorBuilder.AppendFormat(
                         VerkaufsverwaltungResources
                             .RechnungskorrekturActionService_AddResultMessage_Rechnungskorrektur__0____Es_ist_beim_Löschen_ein_Fehler_aufgetreten_,
-                        gutschrift.Rechnungskorrekturnummer);
+                        gutschrift.cGutschriftNr);
                     return false;
                 case RechnungskorrekturDeleteTyp.ExternalInvoiceExists:
                     // These cases use AppendLine, so unlike the first two cases they add a
@@ -218,13 +218,13 @@ namespace melveFen.Forms.Verkaufsverwaltung.Service
                     errorBuilder.AppendLine(string.Format(
                         VerkaufsverwaltungResources
                             .RechnungskorrekturActionService_AddResultMessage_Rechnungskorrektur__0____Rechnung_wurde_extern_erstellt_,
-                        gutschrift.Rechnungskorrekturnummer));
+                        gutschrift.cGutschriftNr));
                     return false;
                 case RechnungskorrekturDeleteTyp.ZahlungExists:
                     errorBuilder.AppendLine(string.Format(
                         VerkaufsverwaltungResources
                             .RechnungskorrekturActionService_AddResultMessage_Rechnungskorrektur__0____Zahlung_existiert_,
-                        gutschrift.Rechnungskorrekturnummer));
+                        gutschrift.cGutschriftNr));
                     return false;
                 default:
                     return false;

@@ -138,7 +138,7 @@ namespace melveFen.Forms.Verkaufsverwaltung.Service;
                 {
                     try
                     {
-                        var shippingPackages = tempLieferschein.Pakete.Cast<IShippingVersandPaket>().ToList();
+                        var shippingPackages = tempLieferschein.Versand.Cast<IShippingVersandPaket>().ToList();
 
                         var cylatroShippingConnector = new CylatroShippingConnector();
                         var amazonResult = new AmazonSfpConnector();
@@ -201,11 +201,11 @@ namespace melveFen.Forms.Verkaufsverwaltung.Service;
                     var result = new DeleteShipmentResponse();
                     switch (tempVersand.VersandSchnittstelle)
                     {
-                        case cylatroVersandartBase.VersandSchnittstelle.Shipping:
+                        case cylatroVersandartBase.VersandSchnittstelle.JTLSHIPPING:
                             var cylatroShippingResult = new CylatroShippingConnector();
                             result = cylatroShippingResult.DeleteLabel(tempVersand);
                             break;
-                        case cylatroVersandartBase.VersandSchnittstelle.Amazon:
+                        case cylatroVersandartBase.VersandSchnittstelle.VERSAND_ONLINE_BY_AMAZON:
                             var amazonResult = new AmazonSfpConnector();
                             result = amazonResult.DeleteLabel(tempVersand);
                             break;
