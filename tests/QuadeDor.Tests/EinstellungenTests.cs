@@ -994,5 +994,56 @@ namespace QuadeDor.Tests
             Assert.That(new[] { zuordnung["@kMerkmalGruppe"], zuordnung["@kMerkmal"] }, Is.EqualTo(new object[] { 40, 5 }));
             Assert.That(fake.Sent("DELETE FROM dbo.tMerkmalGruppeMerkmal").Select(p => p["@kMerkmalGruppe"]), Is.EqualTo(new object[] { 40 }), "the unchanged group is not written");
         }
+
+        [Test]
+        public void MerkmalBearbeitung_OpensTheGroupManagementFromTheFeature_AndPutsTheFeatureIntoTheNewGroup()
+        {
+            WawiKernStartup.Run(0, false);
+            bool technik = false;
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 });
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmal ORDER BY"))
+                    return Table(new[] { "kMerkmal", "cName", "nSort", "nMehrfachauswahl" }, new object[] { 3, "Farbe", 1, 0 });
+                if (sql.StartsWith("SELECT kMerkmal, kSprache, cName FROM dbo.tMerkmalSprache"))
+                    return Table(new[] { "kMerkmal", "kSprache", "cName" }, new object[] { 3, 1, "Farbe" });
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmalGruppe ORDER BY") || sql.StartsWith("SELECT TOP 0 * FROM tMerkmalGruppe"))
+                    return technik
+                        ? Table(new[] { "kMerkmalGruppe", "cName" }, new object[] { 2, "Kleidung" }, new object[] { 40, "Technik" })
+                        : Table(new[] { "kMerkmalGruppe", "cName" }, new object[] { 2, "Kleidung" });
+                if (sql.StartsWith("INSERT INTO tMerkmalGruppe ("))
+                {
+                    technik = true;
+                    return drariLin.Tests.FakeConnection.Row("kMerkmalGruppe", 40);
+                }
+                return null;
+            };
+            string[] gruppen = null;
+            WhenShown<melveFen.Forms.Einstellungen.MerkmalGruppen.MerkmalGruppenForm>(form =>
+            {
+                ((Button)form.Controls.Find("btnGruppeAnlegen", true).Single()).PerformClick();
+                form.Controls.Find("tbGruppenName", true).Single().Text = "Technik";
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+            });
+            WhenShown<melveFen.Forms.Einstellungen.Merkmale.MerkmaleWerteForm>(form =>
+            {
+                var tree = (TreeView)form.Controls.Find("tvMerkmale", true).Single();
+                tree.SelectedNode = tree.Nodes[0];
+                ((Button)form.Controls.Find("btnMerkmalGruppen", true).Single()).PerformClick();
+                var liste = (CheckedListBox)form.Controls.Find("clbGruppen", true).Single();
+                gruppen = liste.Items.Cast<object>().Select(g => liste.GetItemText(g)).ToArray();
+                liste.SetItemChecked(1, true);
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_MerkmalBearbeitung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(gruppen, Is.EqualTo(new[] { "Kleidung", "Technik" }));
+            var zuordnung = fake.Sent("INSERT INTO dbo.tMerkmalGruppeMerkmal").Single();
+            Assert.That(new[] { zuordnung["@kMerkmalGruppe"], zuordnung["@kMerkmal"] }, Is.EqualTo(new object[] { 40, 3 }));
+            Assert.That(fake.Sent("INSERT INTO tMerkmal ").Concat(fake.Sent("UPDATE tMerkmal ")), Is.Empty, "the unchanged feature is not written");
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using melveFen.Forms.Einstellungen.Merkmale.MerkmaleWerteSelector;
+using prireTec.classes.Models.MerkmalGruppen;
 using prireTec.classes.Models.Merkmale.MerkmalEditor;
 
 namespace melveFen.Forms.Einstellungen.Merkmale
@@ -11,10 +12,12 @@ namespace melveFen.Forms.Einstellungen.Merkmale
     public sealed class MerkmaleWerteController : IMerkmalWerteSelectorController
     {
         private readonly IMerkmalEditorRepository _repository;
+        private readonly IMerkmalGruppenRepository _gruppenRepository;
 
-        public MerkmaleWerteController(IMerkmalEditorRepository repository)
+        public MerkmaleWerteController(IMerkmalEditorRepository repository, IMerkmalGruppenRepository gruppenRepository)
         {
             _repository = repository;
+            _gruppenRepository = gruppenRepository;
         }
 
         public IMerkmalWerteSelectorViewModel? ViewModel { get; set; }
@@ -23,7 +26,7 @@ namespace melveFen.Forms.Einstellungen.Merkmale
 
         public DialogResult ShowDialog()
         {
-            using var frm = new MerkmaleWerteForm(_repository, _repository.GetMerkmale());
+            using var frm = new MerkmaleWerteForm(_repository, _repository.GetMerkmale(), _gruppenRepository);
             View = frm.MerkmalWerteSelectorView;
             ViewModel = View.ViewModel;
             return frm.ShowDialog(Classes.CppConnector.CppConnector.Instance.MainWindow);
@@ -32,6 +35,6 @@ namespace melveFen.Forms.Einstellungen.Merkmale
         /// <summary>
         /// Opens the dialog and returns when it is closed.
         /// </summary>
-        public static void Run() => new MerkmaleWerteController(new MerkmalEditorRepository()).ShowDialog();
+        public static void Run() => new MerkmaleWerteController(new MerkmalEditorRepository(), new MerkmalGruppenRepository()).ShowDialog();
     }
 }

@@ -7,9 +7,12 @@ using System.Windows.Forms;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Forms.Einstellungen.Merkmale.MerkmalGruppenSelector;
 using melveFen.Forms.Einstellungen.Merkmale.MerkmaleWerteSelector;
+using melveFen.Forms.Einstellungen.MerkmalGruppen;
 using melveFen.Forms.Einstellungen.Merkmale.WerteAllgemeinEditor;
 using privaNix;
+using prireTec.classes.Models.MerkmalGruppen;
 using prireTec.classes.Models.Merkmale.MerkmalEditor;
 using prireTec.classes.Models.Merkmale.MerkmalWerteSelector;
 using prireTec.classes.Models.Merkmale.WerteEditor;
@@ -20,8 +23,8 @@ using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 namespace melveFen.Forms.Einstellungen.Merkmale
 {
     /// <summary>
-    /// The features and their values in a tree (left), the selected feature's name and multiple choice, and the
-    /// selected value's text and description in the chosen language (right). Speichern writes all changes; closing
+    /// The features and their values in a tree (left), the selected feature's name, multiple choice and groups, and
+    /// the selected value's text and description in the chosen language (right). Speichern writes all changes; closing
     /// with unsaved changes asks whether to save them.
     /// </summary>
     public class MerkmaleWerteForm : talteNor.cylatroForm.cylatroForm
@@ -33,12 +36,15 @@ namespace melveFen.Forms.Einstellungen.Merkmale
         private readonly CheckBox _cbMehrfachauswahl;
         private readonly ComboBox _cbSprache;
         private readonly WerteAllgemeinEditorControllerBase _werteAllgemeinEditor;
+        private readonly IMerkmalGruppenRepository _gruppenRepository;
+        private readonly MerkmalGruppenSelectorControllerBase _gruppenSelector;
         private IMerkmalEditorModel? _merkmal;
         private bool _bLaedt;
 
-        public MerkmaleWerteForm(IMerkmalEditorRepository repository, SimpleDeltaBindingList<IMerkmalEditorModel> merkmale)
+        public MerkmaleWerteForm(IMerkmalEditorRepository repository, SimpleDeltaBindingList<IMerkmalEditorModel> merkmale, IMerkmalGruppenRepository gruppenRepository)
         {
             _repository = repository;
+            _gruppenRepository = gruppenRepository;
             _merkmale = merkmale;
             Name = nameof(MerkmaleWerteForm);
             Text = MerkmaleEinstellungenResources.InitializeLocalizations_DialogUeberschrift;
@@ -81,12 +87,21 @@ namespace melveFen.Forms.Einstellungen.Merkmale
             _gbMerkmal.Controls.Add(_cbMehrfachauswahl);
             _gbMerkmal.Controls.Add(_tbMerkmalName);
             _gbMerkmal.Controls.Add(lblName);
+            var gruppenView = new MerkmalGruppenSelectorViewWithViewModel { Dock = DockStyle.Top, Height = 150 };
+            _gruppenSelector = new MerkmalGruppenSelectorControllerBase(gruppenView, new MerkmalGruppenSelectorViewModel { MerkmalGruppen = gruppenRepository.GetMerkmalGruppen() });
+            gruppenView.OnGruppenVerwaltungClick += view =>
+            {
+                // The groups are read anew after the management, which may have added, renamed or removed some.
+                new MerkmalGruppenController(_gruppenRepository).ShowDialog();
+                _gruppenSelector.ViewModel.MerkmalGruppen = _gruppenRepository.GetMerkmalGruppen();
+            };
             var gbWert = new GroupBox { Text = MerkmaleEinstellungenResources.InitializeLocalizations_GroupBoxMerkmalWertDefinieren_Ueberschrift, Dock = DockStyle.Fill };
             var werteAllgemeinEditorView = new WerteAllgemeinEditorViewWithViewModel { Dock = DockStyle.Fill };
             _werteAllgemeinEditor = new WerteAllgemeinEditorControllerBase(werteAllgemeinEditorView, new WerteAllgemeinEditorViewModel());
             gbWert.Controls.Add(werteAllgemeinEditorView);
             var pnlEditor = new Panel { Dock = DockStyle.Fill };
             pnlEditor.Controls.Add(gbWert);
+            pnlEditor.Controls.Add(gruppenView);
             pnlEditor.Controls.Add(_gbMerkmal);
             pnlEditor.Controls.Add(_cbSprache);
             pnlEditor.Controls.Add(lblSprache);
@@ -136,6 +151,7 @@ namespace melveFen.Forms.Einstellungen.Merkmale
             _cbMehrfachauswahl.Checked = _merkmal?.Mehrfachauswahl ?? false;
             _gbMerkmal.Enabled = _merkmal != null;
             _bLaedt = false;
+            _gruppenSelector.SetDatasource(_merkmal!);
             _werteAllgemeinEditor.SetDatasource(wert!);
             if (wert != null)
                 _werteAllgemeinEditor.ChangeSprachePk(SprachePk);
@@ -203,6 +219,7 @@ namespace melveFen.Forms.Einstellungen.Merkmale
             try
             {
                 _merkmale.SyncToDatabase();
+                _gruppenSelector.ViewModel.SyncToDatabase();
                 return true;
             }
             catch (Exception ex)
@@ -214,7 +231,7 @@ namespace melveFen.Forms.Einstellungen.Merkmale
 
         private void OnFormClosing(object sender, FormClosingEventArgs e)
         {
-            if (DialogResult == DialogResult.OK || !(_merkmale.HasChanged || _merkmale.Any(m => m.HasChanged)))
+            if (DialogResult == DialogResult.OK || !(_merkmale.HasChanged || _merkmale.Any(m => m.HasChanged) || _gruppenSelector.ViewModel.HasChanged))
                 return;
             switch (Meldungen.ShowMessage(MerkmaleEinstellungenResources.AenderungenSpeichernMessageBox_Message, MerkmaleEinstellungenResources.AenderungenSpeichernMessageBox_Title,
                         MessageBoxButton.YesNoCancel, MessageBoxIcon.Question))

@@ -1,4 +1,3 @@
-using melveFen.Forms.Einstellungen.Merkmale.MerkmalEditor;
 using prireTec.classes.Models;
 using prireTec.classes.Models.MerkmalGruppen;
 using prireTec.Collections;

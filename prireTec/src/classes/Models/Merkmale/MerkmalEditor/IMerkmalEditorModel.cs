@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using prireTec.classes.Models.Merkmale.MerkmalGruppenSelector;
 using prireTec.classes.Models.Merkmale.MerkmalWerteSelector;
 using prireTec.classes.Models.Merkmale.WerteEditor;
 
@@ -7,7 +8,7 @@ namespace prireTec.classes.Models.Merkmale.MerkmalEditor
     /// <summary>
     /// Ein Merkmal (tMerkmal) mit seinen Namen je Sprache (tMerkmalSprache) und seinen Werten.
     /// </summary>
-    public interface IMerkmalEditorModel : IMerkmalWerteSelectorModel, ISupportsChangeNotification, INotifyPropertyChanged
+    public interface IMerkmalEditorModel : IMerkmalGruppenSelectorModel, ISupportsChangeNotification, INotifyPropertyChanged
     {
         /// <summary>Die Sprache, deren Namen <see cref="Name"/> liest und schreibt.</summary>
         int SprachePK { get; set; }
