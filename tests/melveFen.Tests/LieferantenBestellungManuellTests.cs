@@ -342,6 +342,28 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EditOrder_AnOrderNotReleased_OpensToEdit_AReleasedOneLocked_ASentOneOffersOutputAgain()
+        {
+            // The states as the other copy of this dialog compares them on opening (Forms/Einkauf/LieferantenBestellungManuellEx):
+            // 0 edited freely, 5 locked without the right, 20 locked with output offered again.
+            var offen = new Dictionary<int, string>();
+            foreach (int nStatus in new[] { 0, 5, 20 })
+            {
+                Bearbeite(BestehendeBestellung(nStatus), form =>
+                {
+                    Func<string, object> feld = name => typeof(LieferantenBestellungManuellEx).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+                    offen[nStatus] = (((talteNor.cylatroListViewEx.cylatroListViewEx)feld("lvBestellPos")).NotEditableRows?.Count > 0 ? "locked" : "editable")
+                        + (((CheckBox)feld("cbDruck")).Enabled ? ", print" : "");
+                    form.Close();
+                });
+            }
+
+            Assert.That(offen[0], Is.EqualTo("editable"), "an order saved without release (0) is edited again");
+            Assert.That(offen[5], Is.EqualTo("locked"), "a released order without the right to edit its positions");
+            Assert.That(offen[20], Is.EqualTo("locked, print"));
+        }
+
+        [Test]
         public void EditOrder_APriceRequest_OpensAsARequest_WithoutRelease_AndIsSaved()
         {
             // 100: a price request, as the other copy of this dialog opens one (Forms/Einkauf/LieferantenBestellungManuellEx).

@@ -11,11 +11,13 @@ namespace prireTec.classes.solsaTec
         /// <summary>
         /// Die Stände einer Lieferantenbestellung (nStatus). Die Zahlen von KomplettGeliefert (600, so prüft die
         /// Eingangsrechnung), Preisanfrage (100, so öffnet die manuelle Bestellung eine Anfrage), Abgeschlossen (650, so prüft der Wareneingang), InBearbeitung (20), Teilgeliefert (30) und Ueberfaellig (50, die Parameter, mit
-        /// denen der Wareneingang die offenen Bestellungen liest) gibt der Code; die übrigen nennt kein Code.
+        /// denen der Wareneingang die offenen Bestellungen liest), Wartend/BESTELLUNG_STATUS_OFFEN (0), BestellungAusgeloest (5)
+        /// und Speicherung (20, wie die beiden Fassungen der manuellen Bestellung beim Öffnen vergleichen) gibt der Code; die
+        /// übrigen nennt kein Code.
         /// </summary>
         public enum Status
         {
-            Abgelehnt = 0,
+            Abgelehnt = 48,
             Abgeschlossen = 650,
             Angeboten = 2,
             Angelegt = 3,
@@ -23,7 +25,8 @@ namespace prireTec.classes.solsaTec
             Bestellt = 5,
             BestellungAbgeschlossen = 6,
             BestellungAbgeschlossenUnbeantwortet = 7,
-            BestellungAusgeloest = 8,
+            /// <summary>Ausgelöst: freigegeben (5, wie Bestellt; so vergleicht die andere Fassung der manuellen Bestellung beim Öffnen).</summary>
+            BestellungAusgeloest = 5,
             BestellungInBearbeitung = 9,
             CompletelyRetoured = 10,
             Eingangsrechnung = 11,
@@ -42,13 +45,15 @@ namespace prireTec.classes.solsaTec
             /// <summary>Eine Preisanfrage (100: so erkennt sie die manuelle Bestellung, deren andere Fassung bei 100 als Anfrage öffnet).</summary>
             Preisanfrage = 100,
             PreisanfrageErstellt = 25,
-            Speicherung = 26,
+            /// <summary>Gespeichert und versandt (20, wie InBearbeitung; so gibt die andere Fassung der manuellen Bestellung beim Öffnen Ausgabe und Speichern frei).</summary>
+            Speicherung = 20,
             Storniert = 27,
             Streichung = 28,
             TeillieferungBeantwortet = 29,
             Teilgeliefert = 30,
             WaitForAuthorisation = 31,
-            Wartend = 32,
+            /// <summary>Wartend: angelegt, nicht freigegeben (0, wie BESTELLUNG_STATUS_OFFEN; so ist die Bestellung in der anderen Fassung der manuellen Bestellung frei zu bearbeiten).</summary>
+            Wartend = 0,
             alle = 33,
             geliefertAbgeschlossen = 34,
             komplettBezahlt = 35,
@@ -64,8 +69,9 @@ namespace prireTec.classes.solsaTec
             Suggestion = 45,
             SpeculativeBooking = 46,
             InPlanning = 47,
-            /// <summary>Offen: die Bestellung ist angelegt und noch nicht freigegeben (die manuelle Bestellung gibt nur bis 5 frei).</summary>
-            BESTELLUNG_STATUS_OFFEN = 1,
+            /// <summary>Offen: die Bestellung ist angelegt und noch nicht freigegeben (0: die manuelle Bestellung hebt nur einen Stand bis 0 auf
+            /// ihn, wo die andere Fassung einen bis Angelegt auf Angelegt hebt, und öffnet 0 zum Bearbeiten).</summary>
+            BESTELLUNG_STATUS_OFFEN = 0,
             /// <summary>An den Lieferanten geschickt, in Bearbeitung (20: so liest der Wareneingang die offenen Bestellungen).</summary>
             InBearbeitung = 20,
             /// <summary>Überfällig (50: so liest der Wareneingang die offenen Bestellungen, @nLiefBestellTypUeberfaellig).</summary>
