@@ -146,5 +146,18 @@ namespace melveFen.Tests
                 DB.DatabaseConnectionFactory = factory;
             }
         }
+
+        [Test]
+        public void Zurueckhalten_GivesTheChosenOrdersTheHoldReason_OnceEach()
+        {
+            Datenbank();
+            WawiKernStartup.Run(0, false);
+
+            DiContainer.Instance.GetInstance<IVerkaufAuftragActionService>()
+                .Zurueckhalten(new[] { new VerkaufAuftragKey(4), new VerkaufAuftragKey(9), new VerkaufAuftragKey(4) }, new RueckhaltegrundKey(3));
+
+            var update = _fake.Sent("UPDATE Verkauf.tAuftrag SET kRueckhaltegrund = @kRueckhaltegrund WHERE kAuftrag IN (@k0, @k1)").Single();
+            Assert.That(update, Is.EquivalentTo(new Dictionary<string, object> { ["@k0"] = 4, ["@k1"] = 9, ["@kRueckhaltegrund"] = 3 }));
+        }
     }
 }

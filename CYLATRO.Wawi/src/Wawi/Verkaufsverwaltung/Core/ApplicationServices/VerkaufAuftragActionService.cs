@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
+using CYLATRO.Entities.TableTypes.Verkauf;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using prireTec;
 using prireTec.classes.solsaTec;
@@ -53,5 +55,27 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
 
             return result;
         }
+
+        /// <summary>Sets the orders' hold reason (Verkauf.tAuftrag.kRueckhaltegrund, which the workflows and the WMS read).</summary>
+        public void Zurueckhalten(IEnumerable<VerkaufAuftragKey> auftraege, RueckhaltegrundKey rueckhaltegrund)
+        {
+            var aSchluessel = DB.CreateAnonymousParameters("k", auftraege.Select(auftrag => auftrag.kAuftrag).Distinct()).ToList();
+            if (aSchluessel.Count == 0)
+            {
+                return;
+            }
+
+            DB.executeCommandSQL("UPDATE Verkauf.tAuftrag SET kRueckhaltegrund = @kRueckhaltegrund WHERE kAuftrag IN ("
+                + string.Join(", ", aSchluessel.Select(oParameter => oParameter.ParameterName)) + ")",
+                aSchluessel.Concat(new[] { new pelriTix("@kRueckhaltegrund", rueckhaltegrund.kRueckhaltegrund) }).ToArray());
+        }
+
+        /// <summary>Through Verkauf.spAuftragEckdatenBerechnen, one order after the other.</summary>
+        public void EckdatenBerechnen(IEnumerable<VerkaufAuftragKey> auftraege)
+        {
+            StoredProcedures.Verkauf_spAuftragEckdatenBerechnen(auftraege.Select(auftrag => new AuftragEckdatenBerechnenParam { kAuftrag = auftrag.kAuftrag }).ToList());
+        }
+
+        public void EckdatenBerechnen(VerkaufAuftragKey auftrag) => EckdatenBerechnen(new[] { auftrag });
     }
 }

@@ -14,5 +14,14 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 
         /// <summary>Takes back the cancellation of each order; the orders refused are the result's errors.</summary>
         AuftragStornoRueckgaengigResult StornierenRueckgaengig(IEnumerable<VerkaufAuftragKey> auftraege);
+
+        /// <summary>Holds the orders back for the reason: they are not picked or packed until it is taken off.</summary>
+        void Zurueckhalten(IEnumerable<VerkaufAuftragKey> auftraege, RueckhaltegrundKey rueckhaltegrund);
+
+        /// <summary>Works out the orders' key figures (values, states) anew.</summary>
+        void EckdatenBerechnen(IEnumerable<VerkaufAuftragKey> auftraege);
+
+        /// <inheritdoc cref="EckdatenBerechnen(IEnumerable{VerkaufAuftragKey})" />
+        void EckdatenBerechnen(VerkaufAuftragKey auftrag);
     }
 }
