@@ -1045,5 +1045,61 @@ namespace QuadeDor.Tests
             Assert.That(new[] { zuordnung["@kMerkmalGruppe"], zuordnung["@kMerkmal"] }, Is.EqualTo(new object[] { 40, 3 }));
             Assert.That(fake.Sent("INSERT INTO tMerkmal ").Concat(fake.Sent("UPDATE tMerkmal ")), Is.Empty, "the unchanged feature is not written");
         }
+
+        [Test]
+        public void MerkmalBearbeitung_KeepsAFeatureThatAnArticleHas_AndDeletesAnUnusedValue()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 });
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmal ORDER BY"))
+                    return Table(new[] { "kMerkmal", "cName", "nSort", "nMehrfachauswahl" }, new object[] { 3, "Farbe", 1, 0 });
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmalWert ORDER BY"))
+                    return Table(new[] { "kMerkmalWert", "kMerkmal", "nSort" }, new object[] { 7, 3, 1 }, new object[] { 8, 3, 2 });
+                if (sql.StartsWith("SELECT kMerkmal, kSprache, cName FROM dbo.tMerkmalSprache"))
+                    return Table(new[] { "kMerkmal", "kSprache", "cName" }, new object[] { 3, 1, "Farbe" });
+                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung FROM dbo.tMerkmalWertSprache"))
+                    return Table(new[] { "kMerkmalWert", "kSprache", "cWert", "cBeschreibung" }, new object[] { 7, 1, "Rot", "" }, new object[] { 8, 1, "Blau", "" });
+                if (sql.StartsWith("SELECT COUNT(*) FROM dbo.tArtikelMerkmal WHERE kMerkmal ="))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("SELECT COUNT(*) FROM dbo.tArtikelMerkmal WHERE kMerkmalWert ="))
+                    return drariLin.Tests.FakeConnection.Row("n", 0);
+                return null;
+            };
+            string[] baum = null;
+            WhenShown<melveFen.Forms.Einstellungen.Merkmale.MerkmaleWerteForm>(form =>
+            {
+                var tree = (TreeView)form.Controls.Find("tvMerkmale", true).Single();
+                var loeschen = (Button)form.Controls.Find("btnLoeschen", true).Single();
+                tree.SelectedNode = tree.Nodes[0];
+                loeschen.PerformClick();
+                tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                loeschen.PerformClick();
+                baum = tree.Nodes.Cast<TreeNode>().SelectMany(m => new[] { m.Text }.Concat(m.Nodes.Cast<TreeNode>().Select(w => "  " + w.Text))).ToArray();
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+            });
+
+            int result;
+            try
+            {
+                result = new CQuadeDor().CYLATRO_MerkmalBearbeitung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            NSubstitute.SubstituteExtensions.Received(meldungen, 1).ShowMessage(NSubstitute.Arg.Any<string>(), melveFen.Forms.Einstellungen.Merkmale.MerkmaleEinstellungenResources.Fehlermeldung_MerkmalWirdBereitsVerwendet_Caption,
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Warning, NSubstitute.Arg.Any<bool>());
+            Assert.That(baum, Is.EqualTo(new[] { "Farbe", "  Rot" }));
+            Assert.That(fake.Sent("DELETE FROM dbo.tMerkmalWertSprache WHERE kMerkmalWert = @kMerkmalWert").Single()["@kMerkmalWert"], Is.EqualTo(8));
+            Assert.That(fake.Sent("DELETE FROM tMerkmalWert WHERE").Single()["@pk0"], Is.EqualTo(8));
+            Assert.That(fake.Sent("DELETE FROM dbo.tMerkmalSprache").Concat(fake.Sent("DELETE FROM tMerkmal WHERE")), Is.Empty);
+        }
     }
 }
