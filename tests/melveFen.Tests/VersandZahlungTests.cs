@@ -1048,6 +1048,49 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_ParcelOne_ShowsTheStoredLetterWithItsRegisteredMail_AndOkWithAnotherProductClearsTheLetterOptions()
+        {
+            VergissSpalten("tShipperAccount");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "ParcelOneProductType", "cValue", "5"),
+                        FakeConnection.Row("cKey", "Certified", "cValue", "True"), FakeConnection.Row("cKey", "ParcelOneLetterInsuranceType", "cValue", "2"),
+                        FakeConnection.Row("cKey", "HubConfirmation", "cValue", "True"), FakeConnection.Row("cKey", "Weight", "cValue", "2"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "ParcelOne Versand", "nAccountType", 0)
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.ParcelOne.ParcelOneShippingConfigurationViewModel(model, accounts, "ParcelOne");
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.ParcelOne.ParcelOneShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                // Stored product 5 is the Plus letter: its panel shows the registered mail with the stored insurance 2 (I55).
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbProductType").SelectedItem).Value, Is.EqualTo(5));
+                Assert.That(Control<CheckBox>(form, "cbxCertified").Checked, Is.True);
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cmbInsuranceType").SelectedItem).Value, Is.EqualTo(2));
+
+                // The parcel Basic shows its own options instead.
+                var productType = Control<ComboBox>(form, "cbProductType");
+                productType.SelectedItem = productType.Items.Cast<EnumValue>().Single(item => item.Value == 0);
+                Assert.That(form.Controls.Find("cbxCertified", true), Is.Empty);
+                Control<CheckBox>(form, "cbxTransportInsurance").Checked = true;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["ParcelOneProductType"], Is.EqualTo("0"));
+            Assert.That(saved["TransportInsurance"], Is.EqualTo("True"));
+            Assert.That(saved["Certified"], Is.EqualTo("False"));
+            Assert.That(saved["HubConfirmation"], Is.EqualTo("False"));
+            Assert.That(saved["ParcelOneLetterInsuranceType"], Is.EqualTo("0"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

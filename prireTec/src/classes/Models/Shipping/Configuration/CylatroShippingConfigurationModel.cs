@@ -8,6 +8,7 @@ using prireTec.classes.Models.Shipping.Enum.DHLExpress;
 using prireTec.classes.Models.Shipping.Enum.DHLShared;
 using prireTec.classes.Models.Shipping.Enum.DPD;
 using prireTec.classes.Models.Shipping.Enum.DPDMeta;
+using prireTec.classes.Models.Shipping.Enum.ParcelOne;
 using prireTec.classes.Models.Shipping.Enum.ExportDocuments.PostAt;
 using prireTec.classes.Models.Shipping.Enum.ExportDocuments;
 using prireTec.classes.Models.Shipping.Enum.GLS;
@@ -29,7 +30,7 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// </summary>
     public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties, IHermesProperties,
         IPostAtProperties, IPostAtExportDocumentSettings, IExportDocumentSettings, IReturnServiceAccount, ICodProperties, IBulkfreightProperties,
-        IWeightProperties, IExportTypeDescriptionProperties, IExportDocumentPositionCombinedProperties, IUpsProperties, IDpdMetaProperties, IExportMrnProperties
+        IWeightProperties, IExportTypeDescriptionProperties, IExportDocumentPositionCombinedProperties, IUpsProperties, IDpdMetaProperties, IExportMrnProperties, IParcelOneProperties
     {
         private IShippingServiceProviderModel _shippingServiceProvider;
         private ICylatroShipperAccountModel _shipperAccount;
@@ -612,6 +613,53 @@ namespace prireTec.classes.Models.Shipping.Configuration
         public string DpdMetaRetoureDesciption { get => GetString(nameof(DpdMetaRetoureDesciption)); set => Werte[nameof(DpdMetaRetoureDesciption)] = value; }
 
         public bool DpdMetaEncloseRetoureEnabled { get => GetBool(nameof(DpdMetaEncloseRetoureEnabled)); set => SetBool(nameof(DpdMetaEncloseRetoureEnabled), value); }
+
+        /// <summary>Die Einstellungen von ParcelOne; Produkt und Versicherung als Zahl gespeichert.</summary>
+        public ParcelOneProductTypes ParcelOneProductType
+        {
+            get => (ParcelOneProductTypes)(GetInt(nameof(ParcelOneProductType)) ?? 0);
+            set => Werte[nameof(ParcelOneProductType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public ParcelOneLetterInsuranceTypes ParcelOneLetterInsuranceType
+        {
+            get => (ParcelOneLetterInsuranceTypes)(GetInt(nameof(ParcelOneLetterInsuranceType)) ?? 0);
+            set => Werte[nameof(ParcelOneLetterInsuranceType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool HubConfirmation { get => GetBool(nameof(HubConfirmation)); set => SetBool(nameof(HubConfirmation), value); }
+
+        public bool Certified { get => GetBool(nameof(Certified)); set => SetBool(nameof(Certified), value); }
+
+        public bool CountryConfirmation { get => GetBool(nameof(CountryConfirmation)); set => SetBool(nameof(CountryConfirmation), value); }
+
+        public bool BestChoice { get => GetBool(nameof(BestChoice)); set => SetBool(nameof(BestChoice), value); }
+
+        public bool PackageElimination { get => GetBool(nameof(PackageElimination)); set => SetBool(nameof(PackageElimination), value); }
+
+        public bool Grossbrief { get => GetBool(nameof(Grossbrief)); set => SetBool(nameof(Grossbrief), value); }
+
+        public bool Warensendung { get => GetBool(nameof(Warensendung)); set => SetBool(nameof(Warensendung), value); }
+
+        public bool TransportInsurance { get => GetBool(nameof(TransportInsurance)); set => SetBool(nameof(TransportInsurance), value); }
+
+        public bool BulkyGoods { get => GetBool(nameof(BulkyGoods)); set => SetBool(nameof(BulkyGoods), value); }
+
+        public bool SelectedBulkRecipients { get => GetBool(nameof(SelectedBulkRecipients)); set => SetBool(nameof(SelectedBulkRecipients), value); }
+
+        public bool SmallAndLight { get => GetBool(nameof(SmallAndLight)); set => SetBool(nameof(SmallAndLight), value); }
+
+        public bool ParcelOneEnclosedReturn { get => GetBool(nameof(ParcelOneEnclosedReturn)); set => SetBool(nameof(ParcelOneEnclosedReturn), value); }
+
+        public bool ParcelOneExpress { get => GetBool(nameof(ParcelOneExpress)); set => SetBool(nameof(ParcelOneExpress), value); }
+
+        public string CustomReference { get => GetString(nameof(CustomReference)); set => Werte[nameof(CustomReference)] = value; }
+
+        public string Comments { get => GetString(nameof(Comments)); set => Werte[nameof(Comments)] = value; }
+
+        public string CertificateNumber { get => GetString(nameof(CertificateNumber)); set => Werte[nameof(CertificateNumber)] = value; }
+
+        public string LicenceNumber { get => GetString(nameof(LicenceNumber)); set => Werte[nameof(LicenceNumber)] = value; }
 
         private string GetString(string cKey)
         {

@@ -9,6 +9,7 @@ using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using melveFen.Forms.Einstellungen.VersandZahlung.Validation;
 using CYLATRO.Wawi.Contracts;
 using lanvaFen.Reflection;
+using CYLATRO.Framework.Core.Tools.Reflection;
 
 namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.ParcelOne
 {
@@ -97,8 +98,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 
         public void InitializeLocalizations()
         {
-            cbxCertified.Text = CYLATROShippingResources.ShippingConfiguration_ParcelOneCertifiedControl_cbxCertified_Text;
-            lblInsurance.Text = CYLATROShippingResources.ShippingConfiguration_ParcelOneCertifiedControl_lblInsurance_Text;
+            cbxCertified.Text = CYLATROShippingResources.ShippingConfiguration_ParcelOne_EinschreibenControl_cbEinschreiben_Text;
+            lblInsurance.Text = CYLATROShippingResources.ShippingConfiguration_ParcelOne_EinschreibenControl_lblInsurance_Text;
         }
 
         private void InitializeBindings()

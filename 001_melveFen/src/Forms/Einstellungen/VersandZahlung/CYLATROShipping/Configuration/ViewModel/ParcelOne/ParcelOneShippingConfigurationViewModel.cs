@@ -413,7 +413,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 
         /// <summary>
         /// Clears every product-dependent option on the model: all flags become false and the
-        /// letter insurance becomes NONE. The product-specific setter then restores only what the
+        /// letter insurance becomes None. The product-specific setter then restores only what the
         /// chosen type supports. Any option a setter writes must also be reset here. Otherwise a
         /// value saved under an earlier product type would stay in the model after switching types.
         /// </summary>
@@ -425,7 +425,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             model.HubConfirmation = false;
             model.Certified = false;
             model.ParcelOneLetterInsuranceType =
-                prireTec.classes.Models.Shipping.Enum.ParcelOne.ParcelOneLetterInsuranceTypes.NONE;
+                prireTec.classes.Models.Shipping.Enum.ParcelOne.ParcelOneLetterInsuranceTypes.None;
             model.CountryConfirmation = false;
             model.BulkyGoods = false;
             model.Grossbrief = false;

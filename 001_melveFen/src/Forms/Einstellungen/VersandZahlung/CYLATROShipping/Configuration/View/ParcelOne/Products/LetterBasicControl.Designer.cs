@@ -39,7 +39,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             cbxPackageElimination = new System.Windows.Forms.CheckBox();
             cbxCountryConfirmation = new System.Windows.Forms.CheckBox();
             cbxHubConfirmation = new System.Windows.Forms.CheckBox();
-            ctrlEinschreiben = new EinschreibenControl();
+            ctrlEinschreiben = new ParcelOneCertifiedControl();
             tblProductSettingsPanel.SuspendLayout();
             gbDeliveryOptions.SuspendLayout();
             tblDeliveryOptionsPanel.SuspendLayout();
@@ -169,7 +169,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         private System.Windows.Forms.TableLayoutPanel tblDeliveryOptionsPanel;
         private System.Windows.Forms.CheckBox cbxCountryConfirmation;
         private System.Windows.Forms.CheckBox cbxPackageElimination;
-        private EinschreibenControl ctrlEinschreiben;
+        private ParcelOneCertifiedControl ctrlEinschreiben;
         private System.Windows.Forms.CheckBox cbxHubConfirmation;
     }
 }

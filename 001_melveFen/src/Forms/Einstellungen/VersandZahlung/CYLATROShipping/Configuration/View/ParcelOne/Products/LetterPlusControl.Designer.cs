@@ -33,7 +33,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 			this.tblDeliveryOptionsPanel = new System.Windows.Forms.TableLayoutPanel();
 			this.cbxPackageElimination = new System.Windows.Forms.CheckBox();
 			this.cbxHubConfirmation = new System.Windows.Forms.CheckBox();
-			this.ctrlEinschreiben = new EinschreibenControl();
+			this.ctrlEinschreiben = new ParcelOneCertifiedControl();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
 			this.tblProductSettingsPanel.SuspendLayout();
 			this.gbDeliveryOptions.SuspendLayout();
@@ -145,7 +145,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 		private System.Windows.Forms.GroupBox gbDeliveryOptions;
 		private System.Windows.Forms.TableLayoutPanel tblDeliveryOptionsPanel;
 		private System.Windows.Forms.CheckBox cbxPackageElimination;
-		private EinschreibenControl ctrlEinschreiben;
+		private ParcelOneCertifiedControl ctrlEinschreiben;
 		private System.Windows.Forms.CheckBox cbxHubConfirmation;
 	}
 }
