@@ -1101,5 +1101,48 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM tMerkmalWert WHERE").Single()["@pk0"], Is.EqualTo(8));
             Assert.That(fake.Sent("DELETE FROM dbo.tMerkmalSprache").Concat(fake.Sent("DELETE FROM tMerkmal WHERE")), Is.Empty);
         }
+
+        [Test]
+        public void MerkmalBearbeitung_TakesTheTextsOfTheChosenLanguageFromAnotherValue()
+        {
+            WawiKernStartup.Run(0, false);
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 1"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 });
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 }, new object[] { 2, "Englisch", 0 });
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmal ORDER BY"))
+                    return Table(new[] { "kMerkmal", "cName", "nSort", "nMehrfachauswahl" }, new object[] { 3, "Farbe", 1, 0 });
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmalWert ORDER BY") || sql.StartsWith("SELECT TOP 0 * FROM tMerkmalWert"))
+                    return Table(new[] { "kMerkmalWert", "kMerkmal", "nSort" }, new object[] { 7, 3, 1 }, new object[] { 8, 3, 2 });
+                if (sql.StartsWith("SELECT kMerkmal, kSprache, cName FROM dbo.tMerkmalSprache"))
+                    return Table(new[] { "kMerkmal", "kSprache", "cName" }, new object[] { 3, 1, "Farbe" });
+                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung FROM dbo.tMerkmalWertSprache"))
+                    return Table(new[] { "kMerkmalWert", "kSprache", "cWert", "cBeschreibung" },
+                        new object[] { 7, 1, "Rot", "" }, new object[] { 7, 2, "Red", "bright" }, new object[] { 8, 1, "Dunkelrot", "" });
+                return null;
+            };
+            WhenShown<melveFen.Forms.Einstellungen.Merkmale.WerteUebernehmen.WerteUebernehmenForm>(dialog =>
+            {
+                ((ComboBox)dialog.Controls.Find("cbUebernehmenSprache", true).Single()).SelectedIndex = 1;
+                var tree = (TreeView)dialog.Controls.Find("tvMerkmale", true).Single();
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                dialog.Controls.Find("btnUebernehmen", true).Cast<Button>().Single().PerformClick();
+            });
+            WhenShown<melveFen.Forms.Einstellungen.Merkmale.MerkmaleWerteForm>(form =>
+            {
+                var tree = (TreeView)form.Controls.Find("tvMerkmale", true).Single();
+                tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                ((Button)form.Controls.Find("btnTexteUebernehmen", true).Single()).PerformClick();
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_MerkmalBearbeitung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            var texte = fake.Sent("UPDATE dbo.tMerkmalWertSprache").Select(p => p["@kMerkmalWert"] + "/" + p["@kSprache"] + ": " + p["@cWert"] + ", " + p["@cBeschreibung"]);
+            Assert.That(texte, Is.EquivalentTo(new[] { "8/1: Dunkelrot, ", "8/2: Red, bright" }));
+        }
     }
 }

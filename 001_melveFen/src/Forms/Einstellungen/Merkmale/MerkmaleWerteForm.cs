@@ -11,11 +11,13 @@ using melveFen.Forms.Einstellungen.Merkmale.MerkmalGruppenSelector;
 using melveFen.Forms.Einstellungen.Merkmale.MerkmaleWerteSelector;
 using melveFen.Forms.Einstellungen.MerkmalGruppen;
 using melveFen.Forms.Einstellungen.Merkmale.WerteAllgemeinEditor;
+using melveFen.Forms.Einstellungen.Merkmale.WerteUebernehmen;
 using privaNix;
 using prireTec.classes.Models.MerkmalGruppen;
 using prireTec.classes.Models.Merkmale.MerkmalEditor;
 using prireTec.classes.Models.Merkmale.MerkmalWerteSelector;
 using prireTec.classes.Models.Merkmale.WerteEditor;
+using prireTec.classes.Models.Sprache.Interface;
 using prireTec.classes.solsaTec;
 using prireTec.Collections;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
@@ -36,6 +38,8 @@ namespace melveFen.Forms.Einstellungen.Merkmale
         private readonly CheckBox _cbMehrfachauswahl;
         private readonly ComboBox _cbSprache;
         private readonly WerteAllgemeinEditorControllerBase _werteAllgemeinEditor;
+        private readonly WerteAllgemeinEditorViewWithViewModel _werteAllgemeinEditorView;
+        private readonly Button _btnTexteUebernehmen;
         private readonly IMerkmalGruppenRepository _gruppenRepository;
         private readonly MerkmalGruppenSelectorControllerBase _gruppenSelector;
         private IMerkmalEditorModel? _merkmal;
@@ -96,9 +100,12 @@ namespace melveFen.Forms.Einstellungen.Merkmale
                 _gruppenSelector.ViewModel.MerkmalGruppen = _gruppenRepository.GetMerkmalGruppen();
             };
             var gbWert = new GroupBox { Text = MerkmaleEinstellungenResources.InitializeLocalizations_GroupBoxMerkmalWertDefinieren_Ueberschrift, Dock = DockStyle.Fill };
-            var werteAllgemeinEditorView = new WerteAllgemeinEditorViewWithViewModel { Dock = DockStyle.Fill };
-            _werteAllgemeinEditor = new WerteAllgemeinEditorControllerBase(werteAllgemeinEditorView, new WerteAllgemeinEditorViewModel());
-            gbWert.Controls.Add(werteAllgemeinEditorView);
+            _werteAllgemeinEditorView = new WerteAllgemeinEditorViewWithViewModel { Dock = DockStyle.Fill };
+            _werteAllgemeinEditor = new WerteAllgemeinEditorControllerBase(_werteAllgemeinEditorView, new WerteAllgemeinEditorViewModel());
+            _btnTexteUebernehmen = new Button { Name = "btnTexteUebernehmen", Text = MerkmaleEinstellungenResources.MerkmalwertdefinierenGroupBox_ButtonTexteUebernehmen_Text, AutoSize = true, Dock = DockStyle.Bottom, Enabled = false };
+            _btnTexteUebernehmen.Click += (sender, e) => TexteUebernehmen();
+            gbWert.Controls.Add(_werteAllgemeinEditorView);
+            gbWert.Controls.Add(_btnTexteUebernehmen);
             var pnlEditor = new Panel { Dock = DockStyle.Fill };
             pnlEditor.Controls.Add(gbWert);
             pnlEditor.Controls.Add(gruppenView);
@@ -155,6 +162,30 @@ namespace melveFen.Forms.Einstellungen.Merkmale
             _werteAllgemeinEditor.SetDatasource(wert!);
             if (wert != null)
                 _werteAllgemeinEditor.ChangeSprachePk(SprachePk);
+            _btnTexteUebernehmen.Enabled = wert != null;
+        }
+
+        /// <summary>
+        /// Takes the value and description in the language chosen in the dialog from the value chosen there into the
+        /// shown value.
+        /// </summary>
+        private void TexteUebernehmen()
+        {
+            if (_werteAllgemeinEditor.ViewModel.Model is not IWerteEditorModel ziel)
+                return;
+            var sprachen = cylatroSpracheusedList.FindAll().Cast<ISpracheUsed>().ToList();
+            using var dialog = new WerteUebernehmenForm(new WerteUebernehmenViewModel(sprachen, new MerkmalWerteSelectorViewModel(_merkmale)));
+            if (dialog.ShowDialog(this) != DialogResult.OK || dialog.Wert is not IWerteEditorModel quelle || dialog.Sprache == null || ReferenceEquals(quelle, ziel))
+                return;
+            int kQuelle = quelle.SprachePK;
+            int kZiel = ziel.SprachePK;
+            quelle.SprachePK = dialog.Sprache.kSprache;
+            ziel.SprachePK = dialog.Sprache.kSprache;
+            ziel.Wert = quelle.Wert;
+            ziel.Beschreibung = quelle.Beschreibung;
+            quelle.SprachePK = kQuelle;
+            ziel.SprachePK = kZiel;
+            _werteAllgemeinEditorView.Anzeigen();
         }
 
         private void SpracheWechseln()

@@ -119,6 +119,18 @@ namespace melveFen.Forms.Einstellungen.Merkmale.MerkmaleWerteSelector
             SortTree();
         }
 
+        /// <summary>A tree shown over a list that outlives it (the copy dialog's) stops following the list.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _viewModel != null)
+            {
+                _viewModel.PropertyChanged -= ViewModelOnPropertyChanged;
+                _viewModel.Merkmale.ListChanged -= MerkmaleOnListChanged;
+            }
+
+            base.Dispose(disposing);
+        }
+
         private void TextNachfuehren(IMerkmalEditorModel merkmal)
         {
             TreeNode? knoten = _tvMerkmale.Nodes.Cast<TreeNode>().FirstOrDefault(n => ReferenceEquals(n.Tag, merkmal));
