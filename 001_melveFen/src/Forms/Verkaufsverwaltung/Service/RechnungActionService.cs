@@ -254,7 +254,7 @@ public class RechnungActionService : ServiceBase
                 rechnungsId,
                 rechnung.tBestellung_kBestellung,
                 auftrag.IstExterneRechnung,
-                rechnung.cRechnungsnr);
+                rechnung.cRechnungsNr);
 
         return RechnungskorrekturErstellen(param, sourceWindow);
     }

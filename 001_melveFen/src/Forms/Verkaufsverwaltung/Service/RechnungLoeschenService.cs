@@ -9,6 +9,7 @@ using melveFen.Forms.Service.Logging;
 using melveFen.Forms.Verkaufsverwaltung.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Resources;
 using prireTec;
+using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Rechnung;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
@@ -171,25 +172,25 @@ namespace melveFen.Forms.Verkaufsverwaltung.Service
             switch (rechnungDeleteTyp)
             {
                 case RechnungDeleteTyp.IsNoDraft:
-                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Rechnung_ist_kein_Rechnungsentwurf_, rechnung.cRechnungsnr);
+                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Rechnung_ist_kein_Rechnungsentwurf_, rechnung.cRechnungsNr);
                     break;
                 case RechnungDeleteTyp.ExternalInvoiceExists:
-                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Externe_Rechnung_existiert_, rechnung.cRechnungsnr);
+                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Externe_Rechnung_existiert_, rechnung.cRechnungsNr);
                     break;
                 case RechnungDeleteTyp.OrderPreventsChange:
-                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Auftrag_darf_nicht_verändert_werden_, rechnung.cRechnungsnr);
+                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Auftrag_darf_nicht_verändert_werden_, rechnung.cRechnungsNr);
                     break;
                 case RechnungDeleteTyp.ZahlungExists:
-                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Zahlung_existiert_, rechnung.cRechnungsnr);
+                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Zahlung_existiert_, rechnung.cRechnungsNr);
                     break;
                 case RechnungDeleteTyp.ZahlungToRechnungskorrekturExists:
-                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Zahlung_zu_Rechnungskorrektur_existiert_, rechnung.cRechnungsnr);
+                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Zahlung_zu_Rechnungskorrektur_existiert_, rechnung.cRechnungsNr);
                     break;
                 case RechnungDeleteTyp.Error:
-                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Es_ist_beim_Löschen_ein_Fehler_aufgetreten_, rechnung.cRechnungsnr);
+                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Es_ist_beim_Löschen_ein_Fehler_aufgetreten_, rechnung.cRechnungsNr);
                     break;
                 case RechnungDeleteTyp.NoRight:
-                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Sie_haben_nicht_das_Recht__Rechnungen_zu_löschen_, rechnung.cRechnungsnr);
+                    errorBuilder.AppendFormat(VerkaufsverwaltungResources.RechnungLoeschenService_AddResultMessage_Rechnung__0____Sie_haben_nicht_das_Recht__Rechnungen_zu_löschen_, rechnung.cRechnungsNr);
                     break;
                 // This message has no placeholder, so the invoice number is not included on this
                 // line.

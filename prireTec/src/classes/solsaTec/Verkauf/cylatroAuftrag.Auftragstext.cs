@@ -35,5 +35,8 @@ namespace prireTec.classes.solsaTec.Verkauf
                 oAuftragtext.saveInDB();
             }
         }
+
+        /// <summary>Speichert den Auftrag wie <see cref="Save"/> auch dann, wenn er schreibgeschützt ist (nIstReadOnly): Save prüft den Schreibschutz nicht.</summary>
+        public void SaveAndDontConsiderReadOnly() => Save();
     }
 }
