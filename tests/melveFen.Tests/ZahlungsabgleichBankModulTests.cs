@@ -12,9 +12,14 @@ using Galvira.EBICS.Admin;
 using Galvira.FinTS;
 using Galvira.FinTS.Forms;
 using CYLATRO.Common.Forms.ListView;
+using melveFen.Forms.Zahlungsabgleich.Credentials;
+using melveFen.Forms.Zahlungsabgleich.Exceptions;
+using melveFen.Forms.Zahlungsabgleich.Interfaces;
+using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.PayPal;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.EBICS;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS;
+using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.Client;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.UI;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsanbieter;
 using melveFen.WawiKern;
@@ -32,7 +37,7 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// The bank modules' account setup as the providers' window runs it (Anlegen, Bearbeiten): the FinTS module's
-    /// access dialog with its settings tabs, the EBICS module's two set-up phases; the providers list's menu of a bank's own commands.
+    /// access dialog with its settings tabs, the EBICS module's two set-up phases; the providers list's menu of a bank's own commands; the FinTS account's fetch of its statements.
     /// </summary>
     [TestFixture]
     public class ZahlungsabgleichBankModulTests
@@ -215,6 +220,34 @@ namespace melveFen.Tests
                     // Cancelled: the access stays.
                     Assert.That(finTs.Beschreibung, Is.EqualTo("Anmeldename: anna, Bankleitzahl: 12030000"));
                 }
+            }
+            finally
+            {
+                DB.Verbindung = DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void FinTsImport_WithoutAStoredPinAndNoWindowToAskIn_StopsBeforeTheBank_WithThePinItAsksTheBankForTheStatements()
+        {
+            var verbindung = new FakeConnection((sql, parameters) => null);
+            DB.Verbindung = () => verbindung;
+            try
+            {
+                var konto = (IZahlungsabgleichZahlungseingangKonto)GespeichertesFinTsModul().GetZahlungsabgleichKonten().Single();
+                var transaktionen = Substitute.For<IZahlungsabgleichTransaktionList>();
+                transaktionen.GetLatestTransaction().Returns((IZahlungsabgleichTransaktion)null);
+                var hintergrund = Substitute.For<IZahlungsabgleichContext>();
+                hintergrund.CanUseUi.Returns(false);
+
+                Assert.Throws<MissingCredentialsException>(() =>
+                    konto.Empfangen(new ZahlungsabgleichStaticCredentialManager(null), hintergrund, Substitute.For<IZahlungsabgleichLogger>(), transaktionen));
+
+                // With the PIN the statements are asked of the account's bank, whose FinTS server this build does not reach.
+                var fehler = Assert.Throws<FinTsErrorException>(() =>
+                    konto.Empfangen(new ZahlungsabgleichStaticCredentialManager("12345"), hintergrund, Substitute.For<IZahlungsabgleichLogger>(), transaktionen));
+                Assert.That(fehler.Message, Does.Contain("12030000"));
+                transaktionen.DidNotReceive().AddNew();
             }
             finally
             {
