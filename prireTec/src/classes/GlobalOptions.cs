@@ -48,6 +48,9 @@ namespace prireTec.classes
             }
         }
 
+        /// <summary>Wahr, wenn der Zahlungsabruf die abgerufenen Umsätze automatisch zuordnet (cKey = 'ZahlungenAutomatischZuordnen', wie die globalen Einstellungen ihn speichern).</summary>
+        public static bool ZahlungenAutomatischZuordnen => IstAn("ZahlungenAutomatischZuordnen");
+
         /// <summary>Wahr, wenn der Zahlungsabgleich Rechnungsnummern auch in ESR-Referenzen sucht (cKey = 'EsrNummernRegelVerwenden').</summary>
         public static bool EsrNummernRegelVerwenden => IstAn("EsrNummernRegelVerwenden");
 

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -12,6 +15,15 @@ namespace prireTec.classes.solsaTec
             lZahlungen.fillListFromDB("SELECT * FROM tZahlung WHERE kBestellung = @kBestellung ORDER BY dDatum, kZahlung", true,
                 new pelriTix("@kBestellung", oBestellung.kBestellung));
             return lZahlungen;
+        }
+
+        /// <summary>Löscht die Datensätze mit den Schlüsseln <paramref name="kZahlungen"/> (keine, wenn die Aufzählung leer ist).</summary>
+        public static int DeleteBy(IEnumerable<int> kZahlungen)
+        {
+            var aParameter = kZahlungen.Distinct().Select((k, i) => new pelriTix("@k" + i, k)).ToArray();
+            if (aParameter.Length == 0)
+                return 0;
+            return DB.executeCommandSQL("DELETE FROM tZahlung WHERE kZahlung IN (" + string.Join(", ", aParameter.Select(p => p.Name)) + ")", aParameter);
         }
     }
 }

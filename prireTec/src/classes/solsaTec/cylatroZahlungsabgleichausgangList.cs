@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -12,6 +15,15 @@ namespace prireTec.classes.solsaTec
             lAusgaenge.fillListFromDB("SELECT * FROM dbo.tZahlungsabgleichAusgang WHERE kZahlungAusgang = @kZahlungAusgang", true,
                 new pelriTix("@kZahlungAusgang", kZahlungAusgang));
             return lAusgaenge;
+        }
+
+        /// <summary>Löscht die Datensätze mit den Schlüsseln <paramref name="kZahlungsabgleichAusgaenge"/> (keine, wenn die Aufzählung leer ist).</summary>
+        public static int DeleteBy(IEnumerable<int> kZahlungsabgleichAusgaenge)
+        {
+            var aParameter = kZahlungsabgleichAusgaenge.Distinct().Select((k, i) => new pelriTix("@k" + i, k)).ToArray();
+            if (aParameter.Length == 0)
+                return 0;
+            return DB.executeCommandSQL("DELETE FROM dbo.tZahlungsabgleichAusgang WHERE kZahlungsabgleichAusgang IN (" + string.Join(", ", aParameter.Select(p => p.Name)) + ")", aParameter);
         }
     }
 }

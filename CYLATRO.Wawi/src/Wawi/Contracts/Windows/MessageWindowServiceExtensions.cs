@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Threading.Tasks;
+using CYLATRO.Shared;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 
@@ -7,7 +10,8 @@ namespace CYLATRO.Wawi.Contracts.Windows
 {
     /// <summary>
     /// The message with buttons of one's own in the form that the start-up hooks call it, and the forms in which the
-    /// payment matching's PayPal and Mollie dialogs show a message and wait for a task.
+    /// payment matching's PayPal and Mollie dialogs show a message and wait for a task, and the form in which the payment
+    /// area and its fetch run wait for an action.
     /// </summary>
     public static class MessageWindowServiceExtensions
     {
@@ -39,6 +43,21 @@ namespace CYLATRO.Wawi.Contracts.Windows
         public static bool HandleTask(this IMessageWindowService messageWindowService, Task task, string progressDisplayText, string message = null)
         {
             return messageWindowService.HandleTask(task, progressDisplayText, message, false, null);
+        }
+
+        /// <summary>
+        /// Runs <paramref name="task"/> under the waiting window with <paramref name="caption"/> and <paramref name="message"/>,
+        /// showing <paramref name="progress"/> where <paramref name="displayProgressBar"/>; with a
+        /// <paramref name="cancellationTokenSource"/> the window's button cancels it (as the overload taking a task),
+        /// without one an exception of the action is thrown to the caller (as the overload taking an action).
+        /// </summary>
+        public static bool HandleTask(this IMessageWindowService messageWindowService, Action task, string caption, string message, bool displayProgressBar,
+            CancellationTokenSource cancellationTokenSource, IProgress progress = null)
+        {
+            var shownProgress = displayProgressBar ? progress : null;
+            return cancellationTokenSource == null
+                ? messageWindowService.HandleTask(task, caption, message, false, shownProgress)
+                : messageWindowService.HandleTask(new Task(task, cancellationTokenSource.Token), caption, message, true, cancellationTokenSource, shownProgress);
         }
     }
 }
