@@ -128,8 +128,8 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("kMerkmalWert", 31, "kMerkmal", 3, "nSort", 1);
                 if (sql.StartsWith("SELECT kMerkmal, kSprache, cName FROM dbo.tMerkmalSprache", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kMerkmal", 3, "kSprache", 1, "cName", "Farbe");
-                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung FROM dbo.tMerkmalWertSprache", StringComparison.Ordinal))
-                    return drariLin.Tests.FakeConnection.Row("kMerkmalWert", 31, "kSprache", 1, "cWert", wert, "cBeschreibung", "");
+                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung, cMetaTitle, cMetaKeywords, cMetaDescription FROM dbo.tMerkmalWertSprache", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kMerkmalWert", 31, "kSprache", 1, "cWert", wert, "cBeschreibung", "", "cMetaTitle", "", "cMetaKeywords", "", "cMetaDescription", "");
                 if (sql.StartsWith("UPDATE dbo.tMerkmalWertSprache", StringComparison.Ordinal))
                     wert = (string)parameters["@cWert"];
                 if (sql.StartsWith("SELECT tMerkmal.kMerkmal", StringComparison.Ordinal) && parameters.Values.Contains(31))

@@ -920,8 +920,8 @@ namespace QuadeDor.Tests
                     return Table(new[] { "kMerkmalWert", "kMerkmal", "nSort" }, new object[] { 7, 3, 1 });
                 if (sql.StartsWith("SELECT kMerkmal, kSprache, cName FROM dbo.tMerkmalSprache"))
                     return Table(new[] { "kMerkmal", "kSprache", "cName" }, new object[] { 3, 1, "Farbe" });
-                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung FROM dbo.tMerkmalWertSprache"))
-                    return Table(new[] { "kMerkmalWert", "kSprache", "cWert", "cBeschreibung" }, new object[] { 7, 1, "Rot", "" });
+                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung, cMetaTitle, cMetaKeywords, cMetaDescription FROM dbo.tMerkmalWertSprache"))
+                    return Table(new[] { "kMerkmalWert", "kSprache", "cWert", "cBeschreibung", "cMetaTitle", "cMetaKeywords", "cMetaDescription" }, new object[] { 7, 1, "Rot", "", "", "", "" });
                 if (sql.StartsWith("INSERT INTO tMerkmal ("))
                     return drariLin.Tests.FakeConnection.Row("kMerkmal", 30);
                 if (sql.StartsWith("INSERT INTO tMerkmalWert ("))
@@ -1062,8 +1062,8 @@ namespace QuadeDor.Tests
                     return Table(new[] { "kMerkmalWert", "kMerkmal", "nSort" }, new object[] { 7, 3, 1 }, new object[] { 8, 3, 2 });
                 if (sql.StartsWith("SELECT kMerkmal, kSprache, cName FROM dbo.tMerkmalSprache"))
                     return Table(new[] { "kMerkmal", "kSprache", "cName" }, new object[] { 3, 1, "Farbe" });
-                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung FROM dbo.tMerkmalWertSprache"))
-                    return Table(new[] { "kMerkmalWert", "kSprache", "cWert", "cBeschreibung" }, new object[] { 7, 1, "Rot", "" }, new object[] { 8, 1, "Blau", "" });
+                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung, cMetaTitle, cMetaKeywords, cMetaDescription FROM dbo.tMerkmalWertSprache"))
+                    return Table(new[] { "kMerkmalWert", "kSprache", "cWert", "cBeschreibung", "cMetaTitle", "cMetaKeywords", "cMetaDescription" }, new object[] { 7, 1, "Rot", "", "", "", "" }, new object[] { 8, 1, "Blau", "", "", "", "" });
                 if (sql.StartsWith("SELECT COUNT(*) FROM dbo.tArtikelMerkmal WHERE kMerkmal ="))
                     return drariLin.Tests.FakeConnection.Row("n", 1);
                 if (sql.StartsWith("SELECT COUNT(*) FROM dbo.tArtikelMerkmal WHERE kMerkmalWert ="))
@@ -1118,9 +1118,9 @@ namespace QuadeDor.Tests
                     return Table(new[] { "kMerkmalWert", "kMerkmal", "nSort" }, new object[] { 7, 3, 1 }, new object[] { 8, 3, 2 });
                 if (sql.StartsWith("SELECT kMerkmal, kSprache, cName FROM dbo.tMerkmalSprache"))
                     return Table(new[] { "kMerkmal", "kSprache", "cName" }, new object[] { 3, 1, "Farbe" });
-                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung FROM dbo.tMerkmalWertSprache"))
-                    return Table(new[] { "kMerkmalWert", "kSprache", "cWert", "cBeschreibung" },
-                        new object[] { 7, 1, "Rot", "" }, new object[] { 7, 2, "Red", "bright" }, new object[] { 8, 1, "Dunkelrot", "" });
+                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung, cMetaTitle, cMetaKeywords, cMetaDescription FROM dbo.tMerkmalWertSprache"))
+                    return Table(new[] { "kMerkmalWert", "kSprache", "cWert", "cBeschreibung", "cMetaTitle", "cMetaKeywords", "cMetaDescription" },
+                        new object[] { 7, 1, "Rot", "", "", "", "" }, new object[] { 7, 2, "Red", "bright", "", "", "" }, new object[] { 8, 1, "Dunkelrot", "", "", "", "" });
                 return null;
             };
             WhenShown<melveFen.Forms.Einstellungen.Merkmale.WerteUebernehmen.WerteUebernehmenForm>(dialog =>
@@ -1143,6 +1143,44 @@ namespace QuadeDor.Tests
             Assert.That(result, Is.EqualTo(0));
             var texte = fake.Sent("UPDATE dbo.tMerkmalWertSprache").Select(p => p["@kMerkmalWert"] + "/" + p["@kSprache"] + ": " + p["@cWert"] + ", " + p["@cBeschreibung"]);
             Assert.That(texte, Is.EquivalentTo(new[] { "8/1: Dunkelrot, ", "8/2: Red, bright" }));
+        }
+
+        [Test]
+        public void MerkmalBearbeitung_ShowsAValuesTextsInTheChosenLanguage_AndSavesItsMetadataThere()
+        {
+            WawiKernStartup.Run(0, false);
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 1"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 });
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 }, new object[] { 2, "Englisch", 0 });
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmal ORDER BY"))
+                    return Table(new[] { "kMerkmal", "cName", "nSort", "nMehrfachauswahl" }, new object[] { 3, "Farbe", 1, 0 });
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmalWert ORDER BY") || sql.StartsWith("SELECT TOP 0 * FROM tMerkmalWert"))
+                    return Table(new[] { "kMerkmalWert", "kMerkmal", "nSort" }, new object[] { 7, 3, 1 });
+                if (sql.StartsWith("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung, cMetaTitle, cMetaKeywords, cMetaDescription FROM dbo.tMerkmalWertSprache"))
+                    return Table(new[] { "kMerkmalWert", "kSprache", "cWert", "cBeschreibung", "cMetaTitle", "cMetaKeywords", "cMetaDescription" },
+                        new object[] { 7, 1, "Rot", "", "Rote Hemden", "", "" }, new object[] { 7, 2, "Red", "", "", "", "" });
+                return null;
+            };
+            string[] angezeigt = null;
+            WhenShown<melveFen.Forms.Einstellungen.Merkmale.MerkmaleWerteForm>(form =>
+            {
+                var tree = (TreeView)form.Controls.Find("tvMerkmale", true).Single();
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                ((ComboBox)form.Controls.Find("cbSprache", true).Single()).SelectedIndex = 1;
+                angezeigt = new[] { "tbWert", "tbMetaTitle" }.Select(name => form.Controls.Find(name, true).Single().Text).ToArray();
+                form.Controls.Find("tbMetaTitle", true).Single().Text = "Red shirts";
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_MerkmalBearbeitung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(angezeigt, Is.EqualTo(new[] { "Red", "" }));
+            var texte = fake.Sent("UPDATE dbo.tMerkmalWertSprache").Select(p => p["@kSprache"] + ": " + p["@cWert"] + ", " + p["@cMetaTitle"]);
+            Assert.That(texte, Is.EquivalentTo(new[] { "1: Rot, Rote Hemden", "2: Red, Red shirts" }));
         }
     }
 }

@@ -7,10 +7,12 @@ using System.Windows.Forms;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Forms.Allgemein.SEOEditor;
 using melveFen.Forms.Einstellungen.Merkmale.MerkmalGruppenSelector;
 using melveFen.Forms.Einstellungen.Merkmale.MerkmaleWerteSelector;
 using melveFen.Forms.Einstellungen.MerkmalGruppen;
 using melveFen.Forms.Einstellungen.Merkmale.WerteAllgemeinEditor;
+using melveFen.Forms.Einstellungen.Merkmale.WerteSEOEditor;
 using melveFen.Forms.Einstellungen.Merkmale.WerteUebernehmen;
 using privaNix;
 using prireTec.classes.Models.MerkmalGruppen;
@@ -40,6 +42,8 @@ namespace melveFen.Forms.Einstellungen.Merkmale
         private readonly WerteAllgemeinEditorControllerBase _werteAllgemeinEditor;
         private readonly WerteAllgemeinEditorViewWithViewModel _werteAllgemeinEditorView;
         private readonly Button _btnTexteUebernehmen;
+        private readonly WerteSeoEditorControllerBase _werteSeoEditor;
+        private readonly SEOEditorView _seoEditorView;
         private readonly IMerkmalGruppenRepository _gruppenRepository;
         private readonly MerkmalGruppenSelectorControllerBase _gruppenSelector;
         private IMerkmalEditorModel? _merkmal;
@@ -104,7 +108,10 @@ namespace melveFen.Forms.Einstellungen.Merkmale
             _werteAllgemeinEditor = new WerteAllgemeinEditorControllerBase(_werteAllgemeinEditorView, new WerteAllgemeinEditorViewModel());
             _btnTexteUebernehmen = new Button { Name = "btnTexteUebernehmen", Text = MerkmaleEinstellungenResources.MerkmalwertdefinierenGroupBox_ButtonTexteUebernehmen_Text, AutoSize = true, Dock = DockStyle.Bottom, Enabled = false };
             _btnTexteUebernehmen.Click += (sender, e) => TexteUebernehmen();
+            _seoEditorView = new SEOEditorView { Dock = DockStyle.Bottom, Height = 150, Text = MerkmaleEinstellungenResources.MerkmalwertdefinierenGroupBox_MetadatenGroupBox_Ueberschrift };
+            _werteSeoEditor = new WerteSeoEditorControllerBase(_seoEditorView, new SEOEditorViewModel());
             gbWert.Controls.Add(_werteAllgemeinEditorView);
+            gbWert.Controls.Add(_seoEditorView);
             gbWert.Controls.Add(_btnTexteUebernehmen);
             var pnlEditor = new Panel { Dock = DockStyle.Fill };
             pnlEditor.Controls.Add(gbWert);
@@ -160,8 +167,16 @@ namespace melveFen.Forms.Einstellungen.Merkmale
             _bLaedt = false;
             _gruppenSelector.SetDatasource(_merkmal!);
             _werteAllgemeinEditor.SetDatasource(wert!);
+            _werteSeoEditor.SetDatasource(wert!);
             if (wert != null)
+            {
                 _werteAllgemeinEditor.ChangeSprachePk(SprachePk);
+                _werteSeoEditor.ChangeSprachePK(SprachePk);
+                // The editors follow their view models; the language is the model's own, so they show it anew.
+                _werteAllgemeinEditorView.Anzeigen();
+                _seoEditorView.Anzeigen();
+            }
+
             _btnTexteUebernehmen.Enabled = wert != null;
         }
 
@@ -199,7 +214,13 @@ namespace melveFen.Forms.Einstellungen.Merkmale
             }
 
             if (_werteAllgemeinEditor.ViewModel.Model != null)
+            {
                 _werteAllgemeinEditor.ChangeSprachePk(SprachePk);
+                _werteSeoEditor.ChangeSprachePK(SprachePk);
+                // The editors follow their view models; the language is the model's own, so they show it anew.
+                _werteAllgemeinEditorView.Anzeigen();
+                _seoEditorView.Anzeigen();
+            }
         }
 
         private void MerkmalAnlegen()

@@ -93,8 +93,8 @@ namespace prireTec.classes.Models.Merkmale.MerkmalEditor
 
         public IWerteEditorModel NeuerWert(string cWert)
         {
-            var oWert = new MerkmalWert(new cylatroMerkmalWert { kMerkmal = Pk, nSort = _lWerte.Count + 1 }, _kStandardSprache,
-                new Dictionary<int, string> { [_kStandardSprache] = cWert ?? "" }, new Dictionary<int, string>());
+            var oWert = new MerkmalWert(new cylatroMerkmalwert { kMerkmal = Pk, nSort = _lWerte.Count + 1 }, _kStandardSprache,
+                new Dictionary<int, Dictionary<string, string>> { [_kStandardSprache] = new Dictionary<string, string> { ["cWert"] = cWert ?? "" } });
             _lWerte.Add(oWert);
             return oWert;
         }

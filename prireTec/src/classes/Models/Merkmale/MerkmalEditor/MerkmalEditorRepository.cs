@@ -22,17 +22,16 @@ namespace prireTec.classes.Models.Merkmale.MerkmalEditor
         {
             var lMerkmale = new cylatroObjectList<cylatroMerkmal>();
             lMerkmale.fillListFromDB("SELECT * FROM dbo.tMerkmal ORDER BY nSort, kMerkmal", true);
-            var lWerte = new cylatroObjectList<cylatroMerkmalWert>();
+            var lWerte = new cylatroObjectList<cylatroMerkmalwert>();
             lWerte.fillListFromDB("SELECT * FROM dbo.tMerkmalWert ORDER BY nSort, kMerkmalWert", true);
             List<DataRow> lNamen = DB.getDataRows("SELECT kMerkmal, kSprache, cName FROM dbo.tMerkmalSprache").Rows.Cast<DataRow>().ToList();
-            List<DataRow> lWertTexte = DB.getDataRows("SELECT kMerkmalWert, kSprache, cWert, cBeschreibung FROM dbo.tMerkmalWertSprache").Rows.Cast<DataRow>().ToList();
+            List<DataRow> lWertTexte = DB.getDataRows("SELECT kMerkmalWert, kSprache, " + string.Join(", ", MerkmalWert.Spalten) + " FROM dbo.tMerkmalWertSprache").Rows.Cast<DataRow>().ToList();
 
             ILookup<int, IWerteEditorModel> lWerteJeMerkmal = lWerte.ToLookup(w => w.kMerkmal, w =>
             {
                 List<DataRow> lTexte = lWertTexte.Where(r => Convert.ToInt32(r["kMerkmalWert"]) == w.kMerkmalWert).ToList();
                 return (IWerteEditorModel)new MerkmalWert(w, StandardSprache,
-                    lTexte.ToDictionary(r => Convert.ToInt32(r["kSprache"]), r => Convert.ToString(r["cWert"])),
-                    lTexte.ToDictionary(r => Convert.ToInt32(r["kSprache"]), r => Convert.ToString(r["cBeschreibung"])));
+                    lTexte.ToDictionary(r => Convert.ToInt32(r["kSprache"]), r => MerkmalWert.Spalten.ToDictionary(c => c, c => Convert.ToString(r[c]))));
             });
             return new MerkmalList(lMerkmale.Select(m => (IMerkmalEditorModel)new Merkmal(m, StandardSprache,
                 lNamen.Where(r => Convert.ToInt32(r["kMerkmal"]) == m.kMerkmal).ToDictionary(r => Convert.ToInt32(r["kSprache"]), r => Convert.ToString(r["cName"])),

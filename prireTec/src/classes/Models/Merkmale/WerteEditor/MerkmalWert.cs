@@ -1,35 +1,38 @@
 using System.Collections.Generic;
+using System.Linq;
 using CYLATRO.Shared.Patterns.Observable;
 using prireTec.classes.solsaTec;
 
 namespace prireTec.classes.Models.Merkmale.WerteEditor
 {
     /// <summary>
-    /// Ein Merkmalwert auf seinem Datensatz aus tMerkmalWert, mit Wert und Beschreibung je Sprache aus
+    /// Ein Merkmalwert auf seinem Datensatz aus tMerkmalWert, mit Wert, Beschreibung und Metadaten je Sprache aus
     /// tMerkmalWertSprache.
     /// </summary>
     public sealed class MerkmalWert : ObservableObject, IWerteEditorModel
     {
-        private readonly cylatroMerkmalWert _oWert;
+        /// <summary>Die Spalten von tMerkmalWertSprache, die der Wert je Sprache führt.</summary>
+        internal static readonly string[] Spalten = { "cWert", "cBeschreibung", "cMetaTitle", "cMetaKeywords", "cMetaDescription" };
+
+        private readonly cylatroMerkmalwert _oWert;
         private readonly int _kStandardSprache;
-        private readonly Dictionary<int, string> _dWerte;
-        private readonly Dictionary<int, string> _dBeschreibungen;
+        private readonly Dictionary<int, Dictionary<string, string>> _dTexte;
         private bool _bGeaendert;
         private int _kSprache;
 
-        internal MerkmalWert(cylatroMerkmalWert oWert, int kStandardSprache, Dictionary<int, string> dWerte, Dictionary<int, string> dBeschreibungen)
+        /// <param name="dTexte">Je Sprache die Texte nach ihrer Spalte (<see cref="Spalten"/>).</param>
+        internal MerkmalWert(cylatroMerkmalwert oWert, int kStandardSprache, Dictionary<int, Dictionary<string, string>> dTexte)
         {
             _oWert = oWert;
             _kStandardSprache = kStandardSprache;
             _kSprache = kStandardSprache;
-            _dWerte = dWerte;
-            _dBeschreibungen = dBeschreibungen;
+            _dTexte = dTexte;
             _bGeaendert = oWert.kMerkmalWert <= 0;
         }
 
         public int Pk => _oWert.kMerkmalWert;
 
-        public string StandardSpracheName => _dWerte.TryGetValue(_kStandardSprache, out string cWert) ? cWert : "";
+        public string StandardSpracheName => Text(_kStandardSprache, "cWert");
 
         public bool HasChanged => _bGeaendert;
 
@@ -43,19 +46,40 @@ namespace prireTec.classes.Models.Merkmale.WerteEditor
                 RaisePropertyChanged();
                 RaisePropertyChanged(nameof(Wert));
                 RaisePropertyChanged(nameof(Beschreibung));
+                RaisePropertyChanged(nameof(MetaTitle));
+                RaisePropertyChanged(nameof(MetaKeywords));
+                RaisePropertyChanged(nameof(MetaDescription));
             }
         }
 
         public string Wert
         {
-            get => _dWerte.TryGetValue(_kSprache, out string cWert) ? cWert : "";
-            set => Setzen(_dWerte, value);
+            get => Text(_kSprache, "cWert");
+            set => Setzen("cWert", value);
         }
 
         public string Beschreibung
         {
-            get => _dBeschreibungen.TryGetValue(_kSprache, out string cBeschreibung) ? cBeschreibung : "";
-            set => Setzen(_dBeschreibungen, value);
+            get => Text(_kSprache, "cBeschreibung");
+            set => Setzen("cBeschreibung", value);
+        }
+
+        public string MetaTitle
+        {
+            get => Text(_kSprache, "cMetaTitle");
+            set => Setzen("cMetaTitle", value);
+        }
+
+        public string MetaKeywords
+        {
+            get => Text(_kSprache, "cMetaKeywords");
+            set => Setzen("cMetaKeywords", value);
+        }
+
+        public string MetaDescription
+        {
+            get => Text(_kSprache, "cMetaDescription");
+            set => Setzen("cMetaDescription", value);
         }
 
         public int Sort
@@ -77,15 +101,11 @@ namespace prireTec.classes.Models.Merkmale.WerteEditor
             _oWert.kMerkmal = kMerkmal;
             _oWert.Save();
             var kMerkmalWert = new pelriTix("@kMerkmalWert", _oWert.kMerkmalWert);
-            var lSprachen = new HashSet<int>(_dWerte.Keys);
-            lSprachen.UnionWith(_dBeschreibungen.Keys);
-            foreach (int kSprache in lSprachen)
+            foreach (int kSprache in _dTexte.Keys)
             {
-                DB.executeCommandSQL(@"UPDATE dbo.tMerkmalWertSprache SET cWert = @cWert, cBeschreibung = @cBeschreibung WHERE kMerkmalWert = @kMerkmalWert AND kSprache = @kSprache;
-IF @@ROWCOUNT = 0 INSERT INTO dbo.tMerkmalWertSprache (kMerkmalWert, kSprache, cWert, cBeschreibung) VALUES (@kMerkmalWert, @kSprache, @cWert, @cBeschreibung);",
-                    kMerkmalWert, new pelriTix("@kSprache", kSprache),
-                    new pelriTix("@cWert", _dWerte.TryGetValue(kSprache, out string cWert) ? cWert : ""),
-                    new pelriTix("@cBeschreibung", _dBeschreibungen.TryGetValue(kSprache, out string cBeschreibung) ? cBeschreibung : ""));
+                DB.executeCommandSQL(@"UPDATE dbo.tMerkmalWertSprache SET cWert = @cWert, cBeschreibung = @cBeschreibung, cMetaTitle = @cMetaTitle, cMetaKeywords = @cMetaKeywords, cMetaDescription = @cMetaDescription WHERE kMerkmalWert = @kMerkmalWert AND kSprache = @kSprache;
+IF @@ROWCOUNT = 0 INSERT INTO dbo.tMerkmalWertSprache (kMerkmalWert, kSprache, cWert, cBeschreibung, cMetaTitle, cMetaKeywords, cMetaDescription) VALUES (@kMerkmalWert, @kSprache, @cWert, @cBeschreibung, @cMetaTitle, @cMetaKeywords, @cMetaDescription);",
+                    new[] { kMerkmalWert, new pelriTix("@kSprache", kSprache) }.Concat(Spalten.Select(c => new pelriTix("@" + c, Text(kSprache, c)))).ToArray());
             }
 
             _bGeaendert = false;
@@ -98,14 +118,20 @@ IF @@ROWCOUNT = 0 INSERT INTO dbo.tMerkmalWertSprache (kMerkmalWert, kSprache, c
             _oWert.Delete();
         }
 
-        private void Setzen(Dictionary<int, string> dTexte, string cText, [System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        private string Text(int kSprache, string cSpalte) =>
+            _dTexte.TryGetValue(kSprache, out Dictionary<string, string> dSprache) && dSprache.TryGetValue(cSpalte, out string cText) ? cText ?? "" : "";
+
+        private void Setzen(string cSpalte, string cText, [System.Runtime.CompilerServices.CallerMemberName] string cName = null)
         {
             cText ??= "";
-            if (dTexte.TryGetValue(_kSprache, out string cAlt) && cAlt == cText) return;
-            dTexte[_kSprache] = cText;
+            if (!_dTexte.TryGetValue(_kSprache, out Dictionary<string, string> dSprache))
+                _dTexte[_kSprache] = dSprache = new Dictionary<string, string>();
+            else if (dSprache.TryGetValue(cSpalte, out string cAlt) && cAlt == cText)
+                return;
+            dSprache[cSpalte] = cText;
             _bGeaendert = true;
             RaisePropertyChanged(cName);
-            if (_kSprache == _kStandardSprache)
+            if (_kSprache == _kStandardSprache && cSpalte == "cWert")
                 RaisePropertyChanged(nameof(StandardSpracheName));
         }
 

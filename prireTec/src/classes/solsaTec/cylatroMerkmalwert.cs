@@ -4,9 +4,9 @@ namespace prireTec.classes.solsaTec
     /// Ein Datensatz aus tMerkmalWert: ein Wert eines Merkmals in seiner Sortierung; seine Texte je Sprache stehen in
     /// tMerkmalWertSprache.
     /// </summary>
-    public partial class cylatroMerkmalWert : cylatroObject
+    public partial class cylatroMerkmalwert : cylatroObject
     {
-        public cylatroMerkmalWert()
+        public cylatroMerkmalwert()
             : base("tMerkmalWert", "kMerkmalWert")
         {
         }
