@@ -159,5 +159,19 @@ namespace melveFen.Tests
             var update = _fake.Sent("UPDATE Verkauf.tAuftrag SET kRueckhaltegrund = @kRueckhaltegrund WHERE kAuftrag IN (@k0, @k1)").Single();
             Assert.That(update, Is.EquivalentTo(new Dictionary<string, object> { ["@k0"] = 4, ["@k1"] = 9, ["@kRueckhaltegrund"] = 3 }));
         }
+
+        [Test]
+        public void SetPrioritaet_GivesTheOrdersOfTheKindTheDeliveryPriority()
+        {
+            Datenbank();
+            WawiKernStartup.Run(0, false);
+
+            DiContainer.Instance.GetInstance<IVerkaufAuftragActionService>()
+                .SetPrioritaet(new[] { new VerkaufAuftragKey(7) }, CYLATRO.Data.Contracts.TransferObjects.Verkauf.Auftragstyp.Auftrag, 2);
+
+            var update = _fake.Sent("UPDATE Verkauf.tAuftrag SET nLieferPrioritaet = @nLieferPrioritaet WHERE nType = @nType AND kAuftrag IN (@k0)").Single();
+            Assert.That(update, Is.EquivalentTo(new Dictionary<string, object> { ["@k0"] = 7, ["@nLieferPrioritaet"] = 2, ["@nType"] = 1 }));
+        }
+
     }
 }

@@ -375,7 +375,7 @@ namespace melveFen.Forms.Verkaufsverwaltung.Service
             // The colour is set for the customer-order type. A null colorId is passed through
             // unchanged.
             var auftragKeys = auftragIdList.Select(id => new VerkaufAuftragKey(id)).ToList();
-            _verkaufAufragActionService.SetFarbe(auftragKeys, Auftragstyp.Kundenauftrag, colorId);
+            _verkaufAufragActionService.SetFarbe(auftragKeys, Auftragstyp.Auftrag, colorId);
             return true;
         }
 

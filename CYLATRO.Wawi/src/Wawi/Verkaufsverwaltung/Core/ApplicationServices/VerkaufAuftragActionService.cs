@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Database;
 using CYLATRO.Entities.TableTypes.Verkauf;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
@@ -77,5 +78,22 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
         }
 
         public void EckdatenBerechnen(VerkaufAuftragKey auftrag) => EckdatenBerechnen(new[] { auftrag });
+
+        /// <summary>
+        /// Sets the delivery priority (Verkauf.tAuftrag.nLieferPrioritaet, which the order import writes and the transfers read) of
+        /// those of the documents that are of the kind (nType).
+        /// </summary>
+        public void SetPrioritaet(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, int prioritaet)
+        {
+            var aSchluessel = DB.CreateAnonymousParameters("k", auftraege.Select(auftrag => auftrag.kAuftrag).Distinct()).ToList();
+            if (aSchluessel.Count == 0)
+            {
+                return;
+            }
+
+            DB.executeCommandSQL("UPDATE Verkauf.tAuftrag SET nLieferPrioritaet = @nLieferPrioritaet WHERE nType = @nType AND kAuftrag IN ("
+                + string.Join(", ", aSchluessel.Select(oParameter => oParameter.ParameterName)) + ")",
+                aSchluessel.Concat(new[] { new pelriTix("@nLieferPrioritaet", prioritaet), new pelriTix("@nType", (int)typ) }).ToArray());
+        }
     }
 }

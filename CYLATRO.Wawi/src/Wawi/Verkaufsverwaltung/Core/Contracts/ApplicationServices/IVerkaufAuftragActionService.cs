@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Database;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
@@ -23,5 +24,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 
         /// <inheritdoc cref="EckdatenBerechnen(IEnumerable{VerkaufAuftragKey})" />
         void EckdatenBerechnen(VerkaufAuftragKey auftrag);
+
+        /// <summary>Gives the documents of the kind the delivery priority.</summary>
+        void SetPrioritaet(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, int prioritaet);
     }
 }
