@@ -59,8 +59,13 @@ public abstract class VerwaltungBase<TForm, TDataSource> : IVerwaltung
     /// <summary>Creates the area's window and joins its actions to the area.</summary>
     protected abstract TForm CreateForm();
 
-    /// <inheritdoc />
-    public abstract void RefreshView();
+    /// <summary>
+    /// Shows the area's current data when the main program brings its window to the front; the areas that reload
+    /// their data source then override it (the payment area declares none).
+    /// </summary>
+    public virtual void RefreshView()
+    {
+    }
 
     /// <summary>Keeps a subscription of <see cref="MessageHub"/>, which ends with the area.</summary>
     protected void RegisterMessage(Guid subscription)

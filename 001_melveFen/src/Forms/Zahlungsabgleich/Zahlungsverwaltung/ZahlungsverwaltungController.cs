@@ -346,7 +346,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung
             // when selected.
             var umsätze = args.Element
                 .Where(item => item.Sichtbar)
-                .Select(item => item.Entity)
+                .Select(item => (IZahlungsabgleichUmsatz)item.Entity)
                 .ToList();
 
             using (var logger = LoggerFactory.CreateDefaultZahlungsabgleich())
