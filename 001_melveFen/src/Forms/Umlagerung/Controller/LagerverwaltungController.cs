@@ -308,7 +308,7 @@ public class LagerverwaltungController : VerwaltungBase<UmlagerungsÜbersichtFor
             {
                 this.GetDependencyResolver()
                     .GetInstance<IVerkaufAuftragActionService>()
-                    .SetPrioritaet(new List<VerkaufAuftragKey> { umlagerung.Auftrag.AuftragKey }, Auftragstyp.Kundenauftrag, prioritaet);
+                    .SetPrioritaet(new List<VerkaufAuftragKey> { umlagerung.Auftrag.AuftragKey }, Auftragstyp.Auftrag, prioritaet);
             }
         }
     }
