@@ -1091,6 +1091,58 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_DhlGkvApi4_ShowsTheStoredProductAndBillingNumber_RefusesTheAgeCheckWithoutMinimumAge_AndOkWritesIt()
+        {
+            VergissSpalten("tShipperAccount");
+            VergissSpalten("tDHLEKP");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DhlGkvApi4ProductType", "cValue", "0"),
+                        FakeConnection.Row("cKey", "DhlGkvApi4ProductEkpId", "cValue", "21"), FakeConnection.Row("cKey", "DhlGkvApi4PersonenbezogeneZustellvorgabenEnabled", "cValue", "True"),
+                        FakeConnection.Row("cKey", "DhlGkvApi4PersonenbezogeneZustellvorgabenType", "cValue", "1"), FakeConnection.Row("cKey", "DhlGkvApi4InsuranceAmount", "cValue", "2500"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Versand", "nAccountType", 0)
+                : sql.StartsWith("SELECT * FROM tDHLEKP")
+                    ? Zeilen(FakeConnection.Row("kDHLEKP", 21, "kShipperAccount", 4, "kParentDHLEKP", 0, "cEkp", "123456789", "cAnmerkung", "Paket"),
+                        FakeConnection.Row("kDHLEKP", 22, "kShipperAccount", 4, "kParentDHLEKP", 0, "cEkp", "987654321", "cAnmerkung", "Retoure"))
+                : null);
+            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
+            var model = repository.Load(5);
+            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
+                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi4.Gkv4ShippingConfigurationViewModel(
+                model, accounts, "DHL", new prireTec.classes.Models.Shipping.Account.DhlEkpRepository(), kShipperAccount => { });
+            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
+                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Gkv4ShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+            {
+                form.Show();
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbProduct").SelectedItem).Value, Is.EqualTo(0));
+                Assert.That(viewModel.ProductViewModel.Ekp.Id, Is.EqualTo(21));
+
+                // The visual age check needs a minimum age, and a reference is needed: the dialog stays open and the warning
+                // names the product and the general tab.
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+                string warnung = _messages.ReceivedCalls().Select(c => c.GetArguments()[0] as string).Single();
+                StringAssert.Contains("ShippingConfiguration_DhlGkvApi4_ProductControl_DisplayName", warnung);
+                StringAssert.Contains("ShippingConfiguration_DhlGkvApi4_GeneralControl_DisplayName", warnung);
+
+                ComboBox minAge = Control<ComboBox>(form, "cbMinAge");
+                minAge.SelectedItem = minAge.Items.Cast<EnumValue>().Single(e => e.Value == 2);
+                form.Controls.Find("generalDataControl", true).Single().Controls.Find("tbReference", true).OfType<TextBox>().Single().Text = "{{ Auftrag.Nummer }}";
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            repository.Save(model);
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["DhlGkvApi4ProductType"], Is.EqualTo("0"));
+            Assert.That(saved["DhlGkvApi4ProductEkpId"], Is.EqualTo("21"));
+            Assert.That(saved["DhlGkvApi4PersonenbezogeneZustellvorgabenType"], Is.EqualTo("1"));
+            Assert.That(saved["DhlGkvApi4MinAge"], Is.EqualTo("2"));
+            Assert.That(saved["Reference"], Is.EqualTo("{{ Auftrag.Nummer }}"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
         private static T Control<T>(Form form, string name) where T : Control
         {
             return form.Controls.Find(name, true).OfType<T>().Single();

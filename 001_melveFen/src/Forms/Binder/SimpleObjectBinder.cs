@@ -120,9 +120,10 @@ namespace melveFen.Forms.Binder
         /// Binds a data property to a property of the binder's own control, named by lambdas such as
         /// <c>() =&gt; DataSource.Name</c> and <c>() =&gt; this.Name</c>; edits in <paramref name="controls"/> write it back.
         /// </summary>
-        public void Bind<TProp>(Expression<Func<TProp>> dataProperty, Expression<Func<TProp>> controlProperty, params Control[] controls)
+        public SimpleObjectBinder<TData> Bind<TProp>(Expression<Func<TProp>> dataProperty, Expression<Func<TProp>> controlProperty, params Control[] controls)
         {
             Bind(GetMemberName(dataProperty), (PropertyInfo)((MemberExpression)StripConvert(controlProperty.Body)).Member, controls);
+            return this;
         }
 
         /// <summary>

@@ -8,7 +8,9 @@ using prireTec.classes.Models.Shipping.Enum.DHLExpress;
 using prireTec.classes.Models.Shipping.Enum.DHLShared;
 using prireTec.classes.Models.Shipping.Enum.DPD;
 using prireTec.classes.Models.Shipping.Enum.DPDMeta;
+using prireTec.classes.Models.Shipping.Enum.DhlGkvApi4;
 using prireTec.classes.Models.Shipping.Enum.ParcelOne;
+using prireTec.classes.Models.Shipping.Enum.Rosy;
 using prireTec.classes.Models.Shipping.Enum.ExportDocuments.PostAt;
 using prireTec.classes.Models.Shipping.Enum.ExportDocuments;
 using prireTec.classes.Models.Shipping.Enum.GLS;
@@ -30,7 +32,7 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// </summary>
     public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties, IHermesProperties,
         IPostAtProperties, IPostAtExportDocumentSettings, IExportDocumentSettings, IReturnServiceAccount, ICodProperties, IBulkfreightProperties,
-        IWeightProperties, IExportTypeDescriptionProperties, IExportDocumentPositionCombinedProperties, IUpsProperties, IDpdMetaProperties, IExportMrnProperties, IParcelOneProperties
+        IWeightProperties, IExportTypeDescriptionProperties, IExportDocumentPositionCombinedProperties, IUpsProperties, IDpdMetaProperties, IExportMrnProperties, IParcelOneProperties, IDhlGkvApi4Properties, IRosyProperties
     {
         private IShippingServiceProviderModel _shippingServiceProvider;
         private ICylatroShipperAccountModel _shipperAccount;
@@ -660,6 +662,114 @@ namespace prireTec.classes.Models.Shipping.Configuration
         public string CertificateNumber { get => GetString(nameof(CertificateNumber)); set => Werte[nameof(CertificateNumber)] = value; }
 
         public string LicenceNumber { get => GetString(nameof(LicenceNumber)); set => Werte[nameof(LicenceNumber)] = value; }
+
+        /// <summary>Die Einstellungen der DHL Geschäftskunden-API 4; die Auswahlwerte und Abrechnungsnummern (kDHLEKP, -1: keine) als Zahl gespeichert.</summary>
+        public bool DhlGkvApi4AddressValidation { get => GetBool(nameof(DhlGkvApi4AddressValidation)); set => SetBool(nameof(DhlGkvApi4AddressValidation), value); }
+
+        public bool DoNotSendShipperData { get => GetBool(nameof(DoNotSendShipperData)); set => SetBool(nameof(DoNotSendShipperData), value); }
+
+        public Product DhlGkvApi4ProductType
+        {
+            get => (Product)(GetInt(nameof(DhlGkvApi4ProductType)) ?? 0);
+            set => Werte[nameof(DhlGkvApi4ProductType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public int DhlGkvApi4ProductEkpId
+        {
+            get => GetInt(nameof(DhlGkvApi4ProductEkpId)) ?? -1;
+            set => Werte[nameof(DhlGkvApi4ProductEkpId)] = value.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public int DhlGkvApi4ReturnEkpId
+        {
+            get => GetInt(nameof(DhlGkvApi4ReturnEkpId)) ?? -1;
+            set => Werte[nameof(DhlGkvApi4ReturnEkpId)] = value.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool DhlGkvApi4BulkFreight { get => GetBool(nameof(DhlGkvApi4BulkFreight)); set => SetBool(nameof(DhlGkvApi4BulkFreight), value); }
+
+        public bool DhlGkvApi4NoNeighbourDelivery { get => GetBool(nameof(DhlGkvApi4NoNeighbourDelivery)); set => SetBool(nameof(DhlGkvApi4NoNeighbourDelivery), value); }
+
+        public bool DhlGkvApi4ParcelOutletRouting { get => GetBool(nameof(DhlGkvApi4ParcelOutletRouting)); set => SetBool(nameof(DhlGkvApi4ParcelOutletRouting), value); }
+
+        public bool DhlGkvApi4PremiumEnabled { get => GetBool(nameof(DhlGkvApi4PremiumEnabled)); set => SetBool(nameof(DhlGkvApi4PremiumEnabled), value); }
+
+        public bool DhlGkvApi4EconomyEnabled { get => GetBool(nameof(DhlGkvApi4EconomyEnabled)); set => SetBool(nameof(DhlGkvApi4EconomyEnabled), value); }
+
+        public bool DhlGkvApi4CDPEnabled { get => GetBool(nameof(DhlGkvApi4CDPEnabled)); set => SetBool(nameof(DhlGkvApi4CDPEnabled), value); }
+
+        public bool DhlGkvApi4ImmediateReturn { get => GetBool(nameof(DhlGkvApi4ImmediateReturn)); set => SetBool(nameof(DhlGkvApi4ImmediateReturn), value); }
+
+        public bool DhlGkvApi4GoGreenPlusEnabled { get => GetBool(nameof(DhlGkvApi4GoGreenPlusEnabled)); set => SetBool(nameof(DhlGkvApi4GoGreenPlusEnabled), value); }
+
+        public bool DhlGkvApi4InsuranceEnabled { get => GetBool(nameof(DhlGkvApi4InsuranceEnabled)); set => SetBool(nameof(DhlGkvApi4InsuranceEnabled), value); }
+
+        public decimal DhlGkvApi4InsuranceAmount { get => GetDecimal(nameof(DhlGkvApi4InsuranceAmount)); set => SetDecimal(nameof(DhlGkvApi4InsuranceAmount), value); }
+
+        public bool DhlGkvApi4InsuranceAutoCalc { get => GetBool(nameof(DhlGkvApi4InsuranceAutoCalc)); set => SetBool(nameof(DhlGkvApi4InsuranceAutoCalc), value); }
+
+        public bool DhlGkvApi4InsuranceSelfSelection { get => GetBool(nameof(DhlGkvApi4InsuranceSelfSelection)); set => SetBool(nameof(DhlGkvApi4InsuranceSelfSelection), value); }
+
+        public DhlGkvInsuranceTypes DhlGkvApi4DhlGkvInsuranceType
+        {
+            get => (DhlGkvInsuranceTypes)(GetInt(nameof(DhlGkvApi4DhlGkvInsuranceType)) ?? 2500);
+            set => Werte[nameof(DhlGkvApi4DhlGkvInsuranceType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public CodAmountDistributionType DhlGkvApi4CodDistributionType
+        {
+            get => (CodAmountDistributionType)(GetInt(nameof(DhlGkvApi4CodDistributionType)) ?? 0);
+            set => Werte[nameof(DhlGkvApi4CodDistributionType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string DhlGkvApi4CodNote1 { get => GetString(nameof(DhlGkvApi4CodNote1)); set => Werte[nameof(DhlGkvApi4CodNote1)] = value; }
+
+        public string DhlGkvApi4CodNote2 { get => GetString(nameof(DhlGkvApi4CodNote2)); set => Werte[nameof(DhlGkvApi4CodNote2)] = value; }
+
+        public string DhlGkvApi4EnclosedReturnReference { get => GetString(nameof(DhlGkvApi4EnclosedReturnReference)); set => Werte[nameof(DhlGkvApi4EnclosedReturnReference)] = value; }
+
+        public bool DhlGkvApi4PersonenbezogeneZustellvorgabenEnabled { get => GetBool(nameof(DhlGkvApi4PersonenbezogeneZustellvorgabenEnabled)); set => SetBool(nameof(DhlGkvApi4PersonenbezogeneZustellvorgabenEnabled), value); }
+
+        public PersonenbezogeneZustellvorgabenType DhlGkvApi4PersonenbezogeneZustellvorgabenType
+        {
+            get => (PersonenbezogeneZustellvorgabenType)(GetInt(nameof(DhlGkvApi4PersonenbezogeneZustellvorgabenType)) ?? 0);
+            set => Werte[nameof(DhlGkvApi4PersonenbezogeneZustellvorgabenType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public MinAge DhlGkvApi4MinAge
+        {
+            get => (MinAge)(GetInt(nameof(DhlGkvApi4MinAge)) ?? 0);
+            set => Werte[nameof(DhlGkvApi4MinAge)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool DhlGkvApi4SenderRequirementEnabled { get => GetBool(nameof(DhlGkvApi4SenderRequirementEnabled)); set => SetBool(nameof(DhlGkvApi4SenderRequirementEnabled), value); }
+
+        public string DhlGkvApi4SenderRequirementText { get => GetString(nameof(DhlGkvApi4SenderRequirementText)); set => Werte[nameof(DhlGkvApi4SenderRequirementText)] = value; }
+
+        public EndorsementType DhlGkvApi4EndorsementType
+        {
+            get => (EndorsementType)(GetInt(nameof(DhlGkvApi4EndorsementType)) ?? 0);
+            set => Werte[nameof(DhlGkvApi4EndorsementType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Die Retourenscheine von DHL; ihre Art als Zahl gespeichert.</summary>
+        public DhlRosyReturnDocumentType ReturnDocumentType
+        {
+            get => (DhlRosyReturnDocumentType)(GetInt(nameof(ReturnDocumentType)) ?? 0);
+            set => Werte[nameof(ReturnDocumentType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string ReturnReference { get => GetString(nameof(ReturnReference)); set => Werte[nameof(ReturnReference)] = value; }
+
+        public bool IsEnabledForRosyBeilegeReturnService { get => GetBool(nameof(IsEnabledForRosyBeilegeReturnService)); set => SetBool(nameof(IsEnabledForRosyBeilegeReturnService), value); }
+
+        public DhlRosyReturnDocumentType RosyBeilegeReturnDocumentType
+        {
+            get => (DhlRosyReturnDocumentType)(GetInt(nameof(RosyBeilegeReturnDocumentType)) ?? 0);
+            set => Werte[nameof(RosyBeilegeReturnDocumentType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string RosyBeilegeReturnReference { get => GetString(nameof(RosyBeilegeReturnReference)); set => Werte[nameof(RosyBeilegeReturnReference)] = value; }
 
         private string GetString(string cKey)
         {

@@ -15,7 +15,7 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// tVersandschnittstellenkonfiguration stehen.
     /// </summary>
     public interface ICylatroShippingConfigurationModel : ISharedProperties, IDropShippingProperties, IEFilialeProperties, IIntrashipExportDocumentSettings,
-        IExportDocumentSettings, IExportMrnProperties, IExportDocumentPositionCombinedProperties, IDpdMetaProperties, IParcelOneProperties
+        IExportDocumentSettings, IExportMrnProperties, IExportDocumentPositionCombinedProperties, IDpdMetaProperties, IParcelOneProperties, IDhlGkvApi4Properties, IRosyProperties
     {
         int kVersandArt { get; }
 

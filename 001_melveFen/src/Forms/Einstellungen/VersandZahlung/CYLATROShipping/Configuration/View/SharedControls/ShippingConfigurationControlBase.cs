@@ -80,4 +80,10 @@ public class ShippingConfigurationControlBase : UserControl
         toolTip.ToolTipTitle = CYLATROShippingResources.ShippingConfiguration_ShippingConfigurationControlBase_DoNotSendCustomerInformation_ToolTip_Title;
         toolTip.SetToolTip(infoImage, string.Format(CYLATROShippingResources.ShippingConfiguration_ShippingConfigurationControlBase_DoNotSendCustomerInformation_ToolTip_TextTemplate, Environment.NewLine));
     }
+
+    /// <summary>Explains on the info image that the shipper's contact data are not sent to the carrier.</summary>
+    protected void SetDontShowShipperCommunicationInformationsToolTip(ToolTip toolTip, Control infoImage)
+    {
+        toolTip.SetToolTip(infoImage, CYLATROShippingResources.ShippingConfiguration_ShippingConfigurationControlBase_DoNotShowShipperCommunicationInformations_ToolTip_Text);
+    }
 }

@@ -52,13 +52,13 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 
         /// <summary>
         /// For the visual age check service, a minimum age is required while the service is
-        /// enabled. Leer counts as not chosen. An empty string means valid.
+        /// enabled. None counts as not chosen. An empty string means valid.
         /// </summary>
         public string ValidateIdentCheck()
         {
             if (Enabled
                 && Type == PersonenbezogeneZustellvorgabenType.Alterssichtpruefung
-                && MinAge == IdentCheckMinAge.Leer)
+                && MinAge == IdentCheckMinAge.None)
             {
                 return VersandklassenResources
                     .PersonenbezogeneZustellvorgabenViewModel_ValidateIdentCheck_Für_den_Service__Alterssichtprüfung__muss_ein_Mindestalter_gewählt_werden_;

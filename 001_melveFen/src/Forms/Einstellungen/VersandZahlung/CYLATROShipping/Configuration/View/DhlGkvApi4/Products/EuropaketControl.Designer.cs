@@ -25,8 +25,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         private void InitializeComponent()
         {
             this.tblProductPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.ctrlExportDocuments = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Products.ExportDocumentsSettingsControl();
-            this.ctrlInsurance = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Products.InsuranceControl();
+            this.ctrlExportDocuments = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.ExportDocumentsSettingsControl();
+            this.ctrlInsurance = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.InsuranceControl();
             this.gbDeliveryOptions = new System.Windows.Forms.GroupBox();
             this.tblDeliveryOptionsPanel = new System.Windows.Forms.TableLayoutPanel();
             this.cbBulkyGoods = new System.Windows.Forms.CheckBox();

@@ -182,10 +182,10 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             this.cbBulkyGoods = new System.Windows.Forms.CheckBox();
             this.cbGoGreen = new System.Windows.Forms.CheckBox();
             this.tblProductPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.ctrlInsurance = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Products.InsuranceControl();
-            this.ctrlIdentCheck = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Products.PersonenbezogeneZustellvorgabenControl();
-            this.ctrlCod = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Products.CodControl();
-            this.ctrlSenderRequirements = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Products.SenderRequirementsControl();
+            this.ctrlInsurance = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.InsuranceControl();
+            this.ctrlIdentCheck = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.PersonenbezogeneZustellvorgabenControl();
+            this.ctrlCod = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.CodControl();
+            this.ctrlSenderRequirements = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.SenderRequirementsControl();
             this.imgParcelOutletRouting = new System.Windows.Forms.PictureBox();
             this.ttParcelOutletRouting = new System.Windows.Forms.ToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();

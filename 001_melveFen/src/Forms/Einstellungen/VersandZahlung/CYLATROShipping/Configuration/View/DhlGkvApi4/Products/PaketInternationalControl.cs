@@ -182,9 +182,9 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             this.components = new System.ComponentModel.Container();
             this.imgCDP = new System.Windows.Forms.PictureBox();
             this.tblProductPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.ctrlExportDocuments = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Products.ExportDocumentsSettingsControl();
+            this.ctrlExportDocuments = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.ExportDocumentsSettingsControl();
             this.ctrlInsurance = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Products.InternationalInsuranceControl();
-            this.ctrlCod = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Products.CodControl();
+            this.ctrlCod = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.CodControl();
             this.gbShipmentTypes = new System.Windows.Forms.GroupBox();
             this.tblShipmentTypes = new System.Windows.Forms.TableLayoutPanel();
             this.rbEconomy = new System.Windows.Forms.RadioButton();
@@ -193,7 +193,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             this.gbDeliveryOptions = new System.Windows.Forms.GroupBox();
             this.tblDeliveryOptionsPanel = new System.Windows.Forms.TableLayoutPanel();
             this.cbBulkyGoods = new System.Windows.Forms.CheckBox();
-            this.ctrlEndorsement = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Products.EndorsementControl();
+            this.ctrlEndorsement = new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.EndorsementControl();
             this.cbPremium = new System.Windows.Forms.CheckBox();
             this.ttInfo = new System.Windows.Forms.ToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();

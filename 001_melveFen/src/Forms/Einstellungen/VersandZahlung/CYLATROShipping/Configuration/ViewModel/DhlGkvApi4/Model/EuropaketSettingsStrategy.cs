@@ -12,7 +12,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         protected override void MapToModel(ProductViewModel viewModel, ICylatroShippingConfigurationModel model)
         {
             // Writes BulkFreight, not DhlGkvApi4BulkFreight, which the Paket strategies use.
-            model.BulkFreight = viewModel.BulkFreight;
+            model.Bulkfreight = viewModel.BulkFreight;
             viewModel.InsuranceViewModel.WriteBackValues(model);
             viewModel.ExportDocumentsViewModel.WriteBackValues(model);
         }

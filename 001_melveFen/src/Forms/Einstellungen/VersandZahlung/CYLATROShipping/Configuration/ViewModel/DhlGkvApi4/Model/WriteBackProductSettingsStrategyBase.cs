@@ -51,7 +51,7 @@ internal abstract class WriteBackProductSettingsStrategyBase
 
 		model.DhlGkvApi4InsuranceAutoCalc = false;
 		// Cash-on-delivery distribution falls back to the total gross amount.
-		model.DhlGkvApi4CodDistributionType = CodAmountDistributionType.TotalGrossAmount;
+		model.DhlGkvApi4CodDistributionType = CodAmountDistributionType.WholeAmountAtFirstPackage;
 
 		model.DhlGkvApi4CodNote1 = string.Empty;
 		model.DhlGkvApi4CodNote2 = string.Empty;
