@@ -1,5 +1,5 @@
-// Stand-in: the workflow management dialog; the first commit does not hold this screen.
 using System.Windows.Forms;
+using melveFen.Forms.Workflows;
 
 namespace melveFen.ControllerClasses.Workflows
 {
@@ -13,7 +13,7 @@ namespace melveFen.ControllerClasses.Workflows
         /// </summary>
         public static void Run()
         {
-            using var frm = new Form { Text = nameof(WorkflowVerwaltungController) };
+            using var frm = new WorkflowVerwaltung();
             frm.ShowDialog();
         }
     }

@@ -19,6 +19,9 @@ public class WorkflowActionFactory : IWorkflowActionFactory
     /// <summary>Every action class of the program.</summary>
     private static readonly Type[] Aktionen = AktionsKlassen();
 
+    /// <summary>The action classes that a workflow may hold (the workflow management offers them as new actions).</summary>
+    public static Type[] AktionsTypen => (Type[])Aktionen.Clone();
+
     private static readonly DataContractSerializer Serializer = new DataContractSerializer(typeof(cylatroAktion), Aktionen);
 
     private static Type[] AktionsKlassen()
@@ -80,7 +83,13 @@ public class WorkflowActionFactory : IWorkflowActionFactory
 
     public cylatroAktion DeserializeAktion(evneRelaktion workflowaktion)
     {
-        var aktion = DeserializeAktion(workflowaktion.cAktion);
+        return DeserializeAktion(workflowaktion.cAktion, workflowaktion);
+    }
+
+    /// <summary>The action of the XML, kept in the record given (a copy of an action gets a new one).</summary>
+    public cylatroAktion DeserializeAktion(string xml, evneRelaktion workflowaktion)
+    {
+        var aktion = DeserializeAktion(xml);
         aktion.WorkflowAktion = workflowaktion;
         return aktion;
     }

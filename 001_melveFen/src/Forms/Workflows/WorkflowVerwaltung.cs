@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CYLATRO.Data.Contracts.TransferObjects.Workflow;
+using CYLATRO.Data.DataGateway.Gateways.Workflow;
+using melveFen.Forms.Workflows.Resources;
+using melveFen.Workflows.Aktionen;
+using melveFen.Workflows.Core;
+using melveFen.Workflows.Core.Aktionen;
+using prireTec;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Forms.Workflows;
+
+/// <summary>
+/// The workflow management: the tree of the object kinds with their events (the manual ones under the kind's manual
+/// branch) and the workflows of each event (tWorkflow); the actions of the chosen workflow (tWorkflowAktion) with the
+/// settings panel of the chosen action. Workflows are moved within their event or copied (right button) into another
+/// event of their kind by dragging (<see cref="WorkflowObjectDragOverRules"/>). Save writes the changes.
+/// </summary>
+public class WorkflowVerwaltung : Form
+{
+    private readonly WorkflowActionFactory _factory = new WorkflowActionFactory();
+
+    /// <summary>The actions of each workflow opened so far, in their order.</summary>
+    private readonly Dictionary<evneRel, BindingList<cylatroAktion>> _aktionen = new Dictionary<evneRel, BindingList<cylatroAktion>>();
+
+    /// <summary>Workflows moved or copied, to be saved.</summary>
+    private readonly HashSet<evneRel> _geaendert = new HashSet<evneRel>();
+
+    private readonly TreeView _tree = new TreeView { Name = "tvWorkflows", Dock = DockStyle.Fill, AllowDrop = true, HideSelection = false };
+    private readonly ListBox _aktionenListe = new ListBox { Name = "lbAktionen", Dock = DockStyle.Top, Height = 160 };
+    private readonly ComboBox _neueAktionTyp = new ComboBox { Name = "cbNeueAktion", DropDownStyle = ComboBoxStyle.DropDownList, Width = 260 };
+    private readonly Button _neueAktion = new Button { Name = "btnNeueAktion", Text = WorkflowVerwaltungResources.WorkflowAktionenListControl__NeueAktion, AutoSize = true };
+    private readonly Panel _konfigurator = new Panel { Name = "pnlKonfigurator", Dock = DockStyle.Fill };
+
+    public WorkflowVerwaltung()
+    {
+        Text = WorkflowVerwaltungResources.WorkflowVerwaltung_Workflowverwaltung;
+        Width = 1000;
+        Height = 650;
+        StartPosition = FormStartPosition.CenterScreen;
+
+        var neueAktionZeile = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        neueAktionZeile.Controls.Add(_neueAktionTyp);
+        neueAktionZeile.Controls.Add(_neueAktion);
+        var rechts = new Panel { Dock = DockStyle.Fill };
+        rechts.Controls.Add(_konfigurator);
+        rechts.Controls.Add(neueAktionZeile);
+        rechts.Controls.Add(_aktionenListe);
+        rechts.Controls.Add(new Label { Text = WorkflowVerwaltungResources.WorkflowBearbeitenControl_Aktionen, Dock = DockStyle.Top });
+        var teiler = new SplitContainer { Dock = DockStyle.Fill };
+        teiler.Panel1.Controls.Add(_tree);
+        teiler.Panel2.Controls.Add(rechts);
+
+        var speichern = new Button { Name = "btnSpeichern", Text = WorkflowVerwaltungResources.WorkflowVerwaltung_SpeichernButton_Text, AutoSize = true };
+        var abbrechen = new Button { Name = "btnAbbrechen", Text = WorkflowVerwaltungResources.WorkflowVerwaltung_AbbrechenButton_Text, AutoSize = true, DialogResult = DialogResult.Cancel };
+        var knoepfe = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
+        knoepfe.Controls.Add(abbrechen);
+        knoepfe.Controls.Add(speichern);
+        Controls.Add(teiler);
+        Controls.Add(knoepfe);
+        CancelButton = abbrechen;
+
+        _neueAktionTyp.DisplayMember = nameof(AktionsTyp.Name);
+        _neueAktionTyp.DataSource = WorkflowActionFactory.AktionsTypen
+            .Select(typ => new AktionsTyp(typ))
+            .OrderBy(typ => typ.Name, StringComparer.CurrentCulture)
+            .ToList();
+        _neueAktion.Enabled = false;
+
+        _tree.AfterSelect += (sender, e) => ZeigeWorkflow((e.Node as WorkflowObjektListTreeviewItem)?.Workflow);
+        _tree.ItemDrag += (sender, e) => _tree.DoDragDrop(e.Item, DragDropEffects.Move | DragDropEffects.Copy);
+        _tree.DragOver += (sender, e) => e.Effect = DragZiel(e) is { } ziel ? WorkflowObjectDragOverRules.OnDragOver(ziel, Gezogen(e), e) : DragDropEffects.None;
+        _tree.DragDrop += (sender, e) => Ablegen(DragZiel(e), Gezogen(e), e.Effect);
+        _aktionenListe.SelectedIndexChanged += (sender, e) => ZeigeKonfigurator();
+        _neueAktion.Click += (sender, e) => NeueAktion();
+        speichern.Click += (sender, e) => Speichern();
+
+        LadeBaum();
+    }
+
+    /// <summary>The workflow whose actions are shown.</summary>
+    public evneRel AktuellerWorkflow { get; private set; }
+
+    /// <summary>Top: each object kind and its manual branch; below them their events; below each event its workflows.</summary>
+    private void LadeBaum()
+    {
+        var manuell = WorkflowVerwaltungResources.WorkflowObjektListTreeviewItem_Manuell;
+        foreach (var objekt in Enum.GetValues(typeof(WorkflowObjectId)).Cast<WorkflowObjectId>().Distinct())
+        {
+            int nObjekt = (int)objekt;
+            var workflows = new evneRelList().FindCompleteBySql("nObjekt = @nObjekt", "nEvent, nPos, kWorkflow", new pelriTix("nObjekt", nObjekt));
+            var manuelleEvents = new WorkflowDataGateway(DB.DatabaseConnection).GetManuelleEvents(nObjekt).ToList();
+
+            var objektKnoten = new WorkflowObjektListTreeviewItem(WorkflowTreeviewItemType.WorkflowObject, nObjekt, 0, objekt.ToString());
+            foreach (var nEvent in workflows.Select(w => w.nEvent).Distinct().Where(n => manuelleEvents.All(m => m.Id != n)))
+            {
+                objektKnoten.Nodes.Add(EventKnoten(WorkflowTreeviewItemType.Event, nObjekt, nEvent, nEvent.ToString(), workflows));
+            }
+
+            var manuellKnoten = new WorkflowObjektListTreeviewItem(WorkflowTreeviewItemType.WorkflowObjectManuell, nObjekt, 0, $"{objekt} ({manuell})");
+            foreach (var manuellesEvent in manuelleEvents)
+            {
+                manuellKnoten.Nodes.Add(EventKnoten(WorkflowTreeviewItemType.EventManuell, nObjekt, manuellesEvent.Id, manuellesEvent.Name, workflows));
+            }
+
+            _tree.Nodes.Add(objektKnoten);
+            _tree.Nodes.Add(manuellKnoten);
+        }
+    }
+
+    private static WorkflowObjektListTreeviewItem EventKnoten(WorkflowTreeviewItemType typ, int nObjekt, int nEvent, string text, List<evneRel> workflows)
+    {
+        var eventKnoten = new WorkflowObjektListTreeviewItem(typ, nObjekt, nEvent, text);
+        foreach (var workflow in workflows.Where(w => w.nEvent == nEvent))
+        {
+            eventKnoten.Nodes.Add(WorkflowKnoten(workflow));
+        }
+
+        return eventKnoten;
+    }
+
+    private static WorkflowObjektListTreeviewItem WorkflowKnoten(evneRel workflow) =>
+        new WorkflowObjektListTreeviewItem(WorkflowTreeviewItemType.Workflow, workflow.nObjekt, workflow.nEvent, workflow.cName) { Workflow = workflow };
+
+    /// <summary>Shows the actions of the workflow (read from the database the first time); none for another node.</summary>
+    public void ZeigeWorkflow(evneRel workflow)
+    {
+        AktuellerWorkflow = workflow;
+        _neueAktion.Enabled = workflow != null;
+        _aktionenListe.DataSource = workflow == null ? null : Aktionen(workflow);
+        ZeigeKonfigurator();
+    }
+
+    private BindingList<cylatroAktion> Aktionen(evneRel workflow)
+    {
+        if (!_aktionen.TryGetValue(workflow, out var aktionen))
+        {
+            aktionen = new BindingList<cylatroAktion>(workflow.kWorkflow == 0
+                ? new List<cylatroAktion>()
+                : evneRelaktionList.FindByWorkflow(workflow.kWorkflow).Select(_factory.DeserializeAktion).ToList());
+            _aktionen[workflow] = aktionen;
+        }
+
+        return aktionen;
+    }
+
+    /// <summary>The settings panel of the chosen action, where its class names one.</summary>
+    private void ZeigeKonfigurator()
+    {
+        foreach (Control alt in _konfigurator.Controls.Cast<Control>().ToList())
+        {
+            alt.Dispose();
+        }
+
+        var aktion = _aktionenListe.SelectedItem as cylatroAktion;
+        var typ = aktion?.GetType().GetCustomAttribute<ConfiguratorAttribute>()?.ConfiguratorType;
+        if (typ != null)
+        {
+            var panel = (Control)Activator.CreateInstance(typ, AktuellerWorkflow, aktion);
+            panel.Dock = DockStyle.Fill;
+            _konfigurator.Controls.Add(panel);
+        }
+    }
+
+    /// <summary>Adds an action of the chosen kind at the end of the workflow's actions and shows its settings.</summary>
+    public cylatroAktion NeueAktion()
+    {
+        if (AktuellerWorkflow == null || !(_neueAktionTyp.SelectedItem is AktionsTyp typ))
+        {
+            return null;
+        }
+
+        var aktion = (cylatroAktion)Activator.CreateInstance(typ.Typ);
+        aktion.WorkflowAktion = new evneRelaktion { kWorkflow = AktuellerWorkflow.kWorkflow };
+        var aktionen = Aktionen(AktuellerWorkflow);
+        aktionen.Add(aktion);
+        _aktionenListe.SelectedItem = aktion;
+        return aktion;
+    }
+
+    private WorkflowObjektListTreeviewItem DragZiel(DragEventArgs e) =>
+        _tree.GetNodeAt(_tree.PointToClient(new System.Drawing.Point(e.X, e.Y))) as WorkflowObjektListTreeviewItem;
+
+    private static WorkflowObjektListTreeviewItem Gezogen(DragEventArgs e) =>
+        e.Data.GetData(typeof(WorkflowObjektListTreeviewItem)) as WorkflowObjektListTreeviewItem;
+
+    /// <summary>
+    /// A workflow dropped on another of its event takes that one's place (Move); copied into another event of its kind
+    /// (Copy), it is a new workflow of that event with copies of its actions.
+    /// </summary>
+    public void Ablegen(WorkflowObjektListTreeviewItem ziel, WorkflowObjektListTreeviewItem gezogen, DragDropEffects effekt)
+    {
+        if (ziel == null || gezogen?.Workflow == null)
+        {
+            return;
+        }
+
+        if (effekt == DragDropEffects.Move && ziel.ItemType == WorkflowTreeviewItemType.Workflow)
+        {
+            var eventKnoten = gezogen.Parent;
+            int index = ziel.Index;
+            eventKnoten.Nodes.Remove(gezogen);
+            eventKnoten.Nodes.Insert(index, gezogen);
+            foreach (WorkflowObjektListTreeviewItem knoten in eventKnoten.Nodes)
+            {
+                knoten.Workflow.nPos = knoten.Index + 1;
+                _geaendert.Add(knoten.Workflow);
+            }
+        }
+        else if (effekt == DragDropEffects.Copy)
+        {
+            var eventKnoten = ziel.ItemType == WorkflowTreeviewItemType.Workflow ? ziel.Parent : ziel;
+            var kopie = new evneRel
+            {
+                cName = gezogen.Workflow.cName,
+                nObjekt = gezogen.Workflow.nObjekt,
+                nEvent = eventKnoten.EventId,
+                nPos = eventKnoten.Nodes.Count + 1
+            };
+            _aktionen[kopie] = new BindingList<cylatroAktion>(Aktionen(gezogen.Workflow)
+                .Select(aktion => _factory.DeserializeAktion(_factory.SerializeAktion(aktion), new evneRelaktion()))
+                .ToList());
+            _geaendert.Add(kopie);
+            eventKnoten.Nodes.Add(WorkflowKnoten(kopie));
+        }
+    }
+
+    /// <summary>
+    /// Writes the moved and copied workflows and the actions of each workflow opened, in their order; an action whose
+    /// settings are not complete is shown with its message and nothing is written.
+    /// </summary>
+    public bool Speichern()
+    {
+        var unvollstaendig = _aktionen.SelectMany(w => w.Value.Select(aktion => new { Workflow = w.Key, Aktion = aktion }))
+            .FirstOrDefault(a => !a.Aktion.Validated);
+        if (unvollstaendig != null)
+        {
+            MessageBox.Show(this, unvollstaendig.Aktion.ErrorMsg, unvollstaendig.Workflow.cName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        foreach (var workflow in _geaendert)
+        {
+            workflow.Save();
+        }
+
+        foreach (var workflow in _aktionen)
+        {
+            int nPos = 0;
+            foreach (var aktion in workflow.Value)
+            {
+                aktion.WorkflowAktion.kWorkflow = workflow.Key.kWorkflow;
+                aktion.WorkflowAktion.nPos = ++nPos;
+                _factory.SerializeAktion(aktion, aktion.WorkflowAktion);
+                aktion.WorkflowAktion.Save();
+            }
+        }
+
+        DialogResult = DialogResult.OK;
+        return true;
+    }
+
+    /// <summary>An action class as the list of new actions offers it: by its display name.</summary>
+    private sealed class AktionsTyp
+    {
+        public AktionsTyp(Type typ)
+        {
+            Typ = typ;
+            Name = typ.GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ?? typ.Name;
+        }
+
+        public Type Typ { get; }
+
+        public string Name { get; }
+    }
+}

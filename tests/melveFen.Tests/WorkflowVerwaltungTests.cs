@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Data.Contracts.TransferObjects.Workflow;
+using CYLATRO.Database;
+using melveFen.Forms.Workflows;
+using melveFen.Workflows.Aktionen;
+using melveFen.Workflows.Core.Aktionen;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// Dragging in the workflow management's tree, by the first commit's rules (<see cref="WorkflowObjectDragOverRules"/>):
+    /// with the left button a workflow moves only among the workflows of its event, with the right button it is copied
+    /// only into another event of its kind; a move saves the new order, a copy a new workflow with copies of the actions.
+    /// </summary>
+    [TestFixture]
+    public class WorkflowVerwaltungTests
+    {
+        private static readonly string Aktion = new WorkflowActionFactory().SerializeAktion(new cylatroAktionPaketStatus());
+
+        private static DataTable Antwort(string sql, IDictionary<string, object> p)
+        {
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)p["@nObjekt"] == 6)
+            {
+                var workflows = FakeConnection.Row("kWorkflow", 3, "cName", "Erster", "nObjekt", 6, "nEvent", 7, "nPos", 1);
+                workflows.Rows.Add(4, "Zweiter", 6, 7, 2);
+                workflows.Rows.Add(5, "Anderes Ereignis", 6, 2, 1);
+                return workflows;
+            }
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)p["@nObjekt"] == 5)
+                return FakeConnection.Row("kWorkflow", 6, "cName", "Kundenworkflow", "nObjekt", 5, "nEvent", 1, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)p["@kWorkflow"] == 3)
+                return FakeConnection.Row("kWorkflowAktion", 8, "kWorkflow", 3, "nPos", 1, "cAktion", Aktion);
+            if (sql.StartsWith("SELECT TOP 0 * FROM tWorkflowAktion"))
+                return FakeConnection.Row("kWorkflowAktion", 0, "kWorkflow", 0, "nPos", 0, "cAktion", "");
+            if (sql.StartsWith("SELECT TOP 0 * FROM tWorkflow"))
+                return FakeConnection.Row("kWorkflow", 0, "cName", "", "nObjekt", 0, "nEvent", 0, "nPos", 0);
+            if (sql.StartsWith("SELECT COUNT(*)"))
+                return FakeConnection.Row("n", 1);
+            if (sql.StartsWith("INSERT INTO tWorkflow "))
+                return FakeConnection.Row("kWorkflow", 20);
+            if (sql.StartsWith("INSERT INTO tWorkflowAktion"))
+                return FakeConnection.Row("kWorkflowAktion", 21);
+            return null;
+        }
+
+        [Test]
+        public void DraggingAWorkflow_MovesItAmongItsEventsWorkflows_CopiesItIntoAnotherEventOfItsKind_AndNothingElse()
+        {
+            var fake = new FakeConnection(Antwort);
+            var verbindung = Substitute.For<IDatabaseConnection>();
+            verbindung.Query<WorkflowEventDto>(Arg.Any<string>(), Arg.Is<object>(o => o.ToString().Contains("6")), Arg.Any<int?>())
+                .Returns(new[] { new WorkflowEventDto { Id = 502, Name = "Versenden" } });
+            var datenbank = DB.DatabaseConnectionFactory;
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            DB.Verbindung = () => fake;
+            DB.DatabaseConnectionFactory = _ => verbindung;
+            try
+            {
+                using (var form = new WorkflowVerwaltung())
+                {
+                    var knoten = ((TreeView)form.Controls.Find("tvWorkflows", true).Single()).Nodes.Cast<WorkflowObjektListTreeviewItem>()
+                        .SelectMany(Alle).ToList();
+                    WorkflowObjektListTreeviewItem Knoten(string text) => knoten.Single(k => k.Text == text);
+                    DragDropEffects Ziehen(string was, string wohin, int taste) => WorkflowObjectDragOverRules.OnDragOver(Knoten(wohin), Knoten(was),
+                        new DragEventArgs(null, taste, 0, 0, DragDropEffects.All, DragDropEffects.None));
+
+                    Assert.That(Ziehen("Zweiter", "Erster", 1), Is.EqualTo(DragDropEffects.Move));
+                    Assert.That(Ziehen("Zweiter", "Anderes Ereignis", 1), Is.EqualTo(DragDropEffects.None));
+                    Assert.That(Ziehen("Erster", "Zweiter", 2), Is.EqualTo(DragDropEffects.None));
+                    Assert.That(Ziehen("Erster", "Versenden", 2), Is.EqualTo(DragDropEffects.Copy));
+                    Assert.That(Ziehen("Erster", "Kundenworkflow", 2), Is.EqualTo(DragDropEffects.None));
+                    Assert.That(Ziehen("Erster", "Versenden", 3), Is.EqualTo(DragDropEffects.None));
+
+                    form.Ablegen(Knoten("Erster"), Knoten("Zweiter"), DragDropEffects.Move);
+                    form.Ablegen(Knoten("Versenden"), Knoten("Erster"), DragDropEffects.Copy);
+                    Assert.That(form.Speichern(), Is.True);
+                }
+
+                var reihenfolge = fake.Sent("UPDATE tWorkflow SET").Select(u => u.Values.ToList()).ToList();
+                Assert.That(reihenfolge.Single(u => u.Contains("Zweiter")), Does.Contain(1));
+                Assert.That(reihenfolge.Single(u => u.Contains("Erster")), Does.Contain(2));
+                var kopie = fake.Sent("INSERT INTO tWorkflow ").Single().Values.ToList();
+                Assert.That(kopie, Does.Contain("Erster").And.Contain(502));
+                var aktion = fake.Sent("INSERT INTO tWorkflowAktion").Single().Values.ToList();
+                Assert.That(aktion, Does.Contain(20).And.Contain(Aktion));
+            }
+            finally
+            {
+                DB.Verbindung = DB.ConnectionFactory;
+                DB.DatabaseConnectionFactory = datenbank;
+            }
+        }
+
+        private static IEnumerable<WorkflowObjektListTreeviewItem> Alle(WorkflowObjektListTreeviewItem knoten) =>
+            new[] { knoten }.Concat(knoten.Nodes.Cast<WorkflowObjektListTreeviewItem>().SelectMany(Alle));
+    }
+}
