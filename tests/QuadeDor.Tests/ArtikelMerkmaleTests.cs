@@ -37,8 +37,12 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("cArtNr", "A-7", "cName", "Tasse", "fArtGewicht", 0m, "fGewicht", 0m, "fBreite", 0m, "fHoehe", 0m, "fLaenge", 0m, "fEKNetto", 0m);
                 if (sql.StartsWith("SELECT tArtikelMerkmal.kMerkmal", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kMerkmal", 3, "kMerkmalWert", 31, "cWert", "Rot");
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmalGruppe ORDER BY", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kMerkmalGruppe", 2, "cName", "Kleidung");
                 if (!sql.StartsWith("SELECT tMerkmal.kMerkmal", StringComparison.Ordinal))
                     return null;
+                if (sql.Contains("LIKE @cSuche") && parameters.ContainsKey("@cGruppe"))
+                    return Equals(parameters["@cGruppe"], "Kleidung") && Equals(parameters["@cSuche"], "%Gr%") ? Werte(new object[] { 5, "Größe", 43, "L" }) : Werte();
                 if (sql.Contains("LIKE @cSuche"))
                     return Equals(parameters["@cSuche"], "%Gr%") ? Werte(new object[] { 5, "Größe", 42, "XL" }, new object[] { 5, "Größe", 43, "L" }) : Werte();
                 return parameters.Values.Contains(31) ? Werte(new object[] { 3, "Farbe", 31, "Rot" }) : Werte();
@@ -96,6 +100,20 @@ namespace QuadeDor.Tests
             });
 
             Assert.That(merkmale, Is.EqualTo(new[] { new[] { 3, 31 }, new[] { 5, 42 } }));
+        }
+
+        [Test]
+        public void ArtikelMerkmaleZuweisen_TheSearchKeepsToTheChosenFeatureGroup()
+        {
+            List<int[]> merkmale = Zuweisen(dialog =>
+            {
+                Control<TextBox>(dialog, "tbSuche").Text = "Gr";
+                Control<ComboBox>(dialog, "cbGruppe").SelectedIndex = 1;
+                Control<ListView>(dialog, "lvSuchergebnisse").Items[0].Selected = true;
+                Control<Button>(dialog, "btnZuweisen").PerformClick();
+            });
+
+            Assert.That(merkmale, Is.EqualTo(new[] { new[] { 3, 31 }, new[] { 5, 43 } }));
         }
 
         [Test]

@@ -19,11 +19,17 @@ namespace prireTec.classes.Models.Artikeldetails.ArtikelMerkmal
             "LEFT JOIN dbo.tMerkmalWertSprache ON tMerkmalWertSprache.kMerkmalWert = tMerkmalWert.kMerkmalWert " +
             "AND tMerkmalWertSprache.kSprache = (SELECT TOP 1 kSprache FROM dbo.tSpracheUsed WHERE nStandard = 1) ";
 
-        public IList<Merkmale.ArtikelMerkmal> SucheMerkmalWerte(string cSuchbegriff)
+        public IList<Merkmale.ArtikelMerkmal> SucheMerkmalWerte(string cSuchbegriff, string cGruppe = null)
         {
-            return Lies(SelectMerkmalWerte + "WHERE tMerkmal.cName LIKE @cSuche OR tMerkmalWertSprache.cWert LIKE @cSuche ORDER BY tMerkmal.cName, cWert",
-                new pelriTix("@cSuche", "%" + (cSuchbegriff ?? string.Empty).Trim() + "%"));
+            var cSuche = new pelriTix("@cSuche", "%" + (cSuchbegriff ?? string.Empty).Trim() + "%");
+            if (string.IsNullOrEmpty(cGruppe))
+                return Lies(SelectMerkmalWerte + "WHERE tMerkmal.cName LIKE @cSuche OR tMerkmalWertSprache.cWert LIKE @cSuche ORDER BY tMerkmal.cName, cWert", cSuche);
+            return Lies(SelectMerkmalWerte + "WHERE (tMerkmal.cName LIKE @cSuche OR tMerkmalWertSprache.cWert LIKE @cSuche) AND tMerkmal.kMerkmal IN "
+                + "(SELECT gm.kMerkmal FROM dbo.tMerkmalGruppeMerkmal gm JOIN dbo.tMerkmalGruppe g ON g.kMerkmalGruppe = gm.kMerkmalGruppe WHERE g.cName = @cGruppe) "
+                + "ORDER BY tMerkmal.cName, cWert", cSuche, new pelriTix("@cGruppe", cGruppe));
         }
+
+        public IList<IMerkmalGruppe> GetMerkmalGruppen() => new MerkmalGruppen.MerkmalGruppenRepository().GetMerkmalGruppen().Cast<IMerkmalGruppe>().ToList();
 
         public IList<Merkmale.ArtikelMerkmal> FindMerkmalWerte(IEnumerable<int> kMerkmalWerte)
         {

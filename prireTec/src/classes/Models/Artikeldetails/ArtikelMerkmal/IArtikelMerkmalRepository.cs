@@ -9,8 +9,14 @@ namespace prireTec.classes.Models.Artikeldetails.ArtikelMerkmal
     /// </summary>
     public interface IArtikelMerkmalRepository
     {
-        /// <summary>Die Werte, deren Merkmalname oder Wert (in der Standardsprache) den Suchbegriff enthält.</summary>
-        IList<Merkmale.ArtikelMerkmal> SucheMerkmalWerte(string cSuchbegriff);
+        /// <summary>
+        /// Die Werte, deren Merkmalname oder Wert (in der Standardsprache) den Suchbegriff enthält; mit einer Gruppe nur die
+        /// ihrer Merkmale.
+        /// </summary>
+        IList<Merkmale.ArtikelMerkmal> SucheMerkmalWerte(string cSuchbegriff, string cGruppe = null);
+
+        /// <summary>Die Merkmalgruppen, nach denen die Suche filtern kann.</summary>
+        IList<IMerkmalGruppe> GetMerkmalGruppen();
 
         /// <summary>Die Werte unter den Schlüsseln (tMerkmalWert.kMerkmalWert) mit ihrem Merkmal.</summary>
         IList<Merkmale.ArtikelMerkmal> FindMerkmalWerte(IEnumerable<int> kMerkmalWerte);

@@ -6,7 +6,8 @@ using privaNix;
 namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Merkmale
 {
     /// <summary>
-    /// The feature assignment of an article: the search for feature values on the left, the article's features
+    /// The feature assignment of an article: the search for feature values (of a feature group, where one is chosen) on
+    /// the left, the article's features
     /// (<see cref="ArtikelMerkmaleControl"/>) on the right; its assign button adds the value chosen in the search. OK
     /// confirms.
     /// </summary>
@@ -15,6 +16,7 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Merkmale
         private readonly IArtikelMerkmaleAssignmentViewModel _viewModel;
         protected cylatroDialogHeader dialogHeader;
         private TextBox tbSuche;
+        private ComboBox cbGruppe;
         private Button btnSuchen;
         private ListView lvSuchergebnisse;
         private ArtikelMerkmaleControl artikelMerkmaleControl;
@@ -36,6 +38,14 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Merkmale
                     Suchen();
             };
             btnSuchen.Click += (sender, e) => Suchen();
+            cbGruppe.Items.Add("");
+            cbGruppe.Items.AddRange(viewModel.MerkmalSelectorViewModel.MerkmalGruppenList.Select(gruppe => (object)gruppe.Name).ToArray());
+            cbGruppe.SelectedIndex = 0;
+            cbGruppe.SelectedIndexChanged += (sender, e) =>
+            {
+                _viewModel.MerkmalSelectorViewModel.SelectedMerkmalGruppe = cbGruppe.SelectedIndex > 0 ? (string)cbGruppe.SelectedItem : null;
+                Suchen();
+            };
             tbSuche.KeyDown += (sender, e) =>
             {
                 if (e.KeyCode != Keys.Enter)
@@ -94,9 +104,11 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Merkmale
             lvSuchergebnisse = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, Name = nameof(lvSuchergebnisse) };
             lvSuchergebnisse.Columns.Add(Resources.Artikeldetails.TabMerkmale_VerwaltenDialog_Tabelle_Merkmal, 160);
             lvSuchergebnisse.Columns.Add(Resources.Artikeldetails.TabMerkmale_VerwaltenDialog_Tabelle_Wert, 160);
+            cbGruppe = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList, Name = nameof(cbGruppe) };
             var pnlSuchergebnisse = new Panel { Dock = DockStyle.Left, Width = 340 };
             pnlSuchergebnisse.Controls.Add(lvSuchergebnisse);
             pnlSuchergebnisse.Controls.Add(pnlSuche);
+            pnlSuchergebnisse.Controls.Add(cbGruppe);
             artikelMerkmaleControl = new ArtikelMerkmaleControl { Dock = DockStyle.Fill, Name = nameof(artikelMerkmaleControl) };
             dialogFooter = new cylatroDialogFooter { Dock = DockStyle.Bottom, Name = nameof(dialogFooter) };
             dialogFooter.Buttons.Add(new cylatroFooterItem(cylatroFooterType.OK, null));

@@ -7,8 +7,8 @@ using prireTec.Collections;
 namespace melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Merkmale
 {
     /// <summary>
-    /// The feature search: the feature values whose feature or value contains the search word. The feature groups stay
-    /// empty: no file names the table they are kept in.
+    /// The feature search: the feature values whose feature or value contains the search word, of the selected feature
+    /// group's features where one is selected.
     /// </summary>
     public class MerkmalSelectorViewModel : IMerkmalSelectorViewModel
     {
@@ -19,6 +19,8 @@ namespace melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Merkmale
         public MerkmalSelectorViewModel(IArtikelMerkmalRepository repository)
         {
             _repository = repository;
+            foreach (IMerkmalGruppe gruppe in repository.GetMerkmalGruppen())
+                MerkmalGruppenList.Add(gruppe);
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -50,7 +52,7 @@ namespace melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Merkmale
         public void SearchFor(string keyWord)
         {
             MerkmalSearchResults.Clear();
-            foreach (var wert in _repository.SucheMerkmalWerte(keyWord))
+            foreach (var wert in _repository.SucheMerkmalWerte(keyWord, SelectedMerkmalGruppe))
                 MerkmalSearchResults.Add(new MerkmalSelectorColumnDefinition(new MerkmalKey(wert.MerkmalKey), new MerkmalWertKey(wert.Pk), wert.MerkmalName, wert.StandardSpracheWert));
             SelectedMerkmalResult = null;
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(MerkmalSearchResults)));
