@@ -135,6 +135,49 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void VersandartenEdit_AmazonsPrimeSettings_OpenWithTheStoredOnes_AndAreSavedWithTheMethod()
+        {
+            var gespeichert = FakeConnection.Row("cKey", "SellerFulfilledPrime.PrintErrorLabels", "cValue", "True");
+            gespeichert.Rows.Add("Amazon.VersandartName", "Prime");
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tVersandArt WHERE") ? FakeConnection.Row("kVersandArt", 5, "cName", "Prime", "nVersandSchnittstelle", (int)cylatroVersandartBase.VersandSchnittstelle.VERSAND_ONLINE_BY_AMAZON)
+                : sql.StartsWith("SELECT TOP 0 * FROM tVersandArt") ? Tabelle("kVersandArt", "cName", "cAktiv", "fPrice", "fEKPreis", "nVersandSchnittstelle", "cAmazonCarrierCode", "kVersanddatenExportVorlage", "cZahlungsInfo")
+                : sql.StartsWith("SELECT * FROM tSpracheUsed") ? FakeConnection.Row("kSprache", 1, "cNameDeu", "Deutsch", "cISO", "ger", "nStandard", 1)
+                : sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration") ? gespeichert
+                : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", sql.Contains("cName = @cName") ? 0 : 1)
+                : null);
+            bool? geladen = null;
+            EventHandler einstellungen = (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<Forms.Einstellungen.VersandZahlung.Amazon.View.AmazonShippingLabelsConfigurationForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || geladen != null)
+                    return;
+                var fehleretiketten = (CheckBox)dialog.Controls.Find("_printErrorLabels", true)[0];
+                geladen = fehleretiketten.Checked;
+                fehleretiketten.Checked = false;
+                ((privaNix.cylatroDialogFooter)dialog.Controls.Find("cylatroInformationFooter", true)[0]).getButton(privaNix.cylatroFooterType.Apply).PerformClick();
+            };
+            using (var form = new VersandartenEdit(5))
+            {
+                form.Show();
+                Application.Idle += einstellungen;
+                try
+                {
+                    Control<Button>(form, "btnAmazonConfig").PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= einstellungen;
+                }
+                Control<Button>(form, "btSave").PerformClick();
+            }
+
+            Assert.That(geladen, Is.True, "the dialog shows the stored setting");
+            Assert.That(_fake.Sent("UPDATE tVersandschnittstellenkonfiguration SET cValue").Where(p => Equals(p["@cKey"], "SellerFulfilledPrime.PrintErrorLabels"))
+                .Select(p => p["@cValue"]), Is.EqualTo(new[] { "False" }));
+        }
+
+        [Test]
         public void VersandartenEdit_ShowsTheStoredExportTemplate_AndSavesTheChosenOne()
         {
             _fake = new FakeConnection((sql, parameters) =>

@@ -119,6 +119,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabels.IPrimeShippingLabelService, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.PrimeShippingLabelService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabels.ISellerFulfilledPrimeShippingConfigurationRepository, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.SellerFulfilledPrimeShippingConfigurationRepository>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Users.IAmazonLabelUserService, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.AmazonLabelUserService>();
+            // The carrier lookup of a shipping method's Prime settings (AmazonShippingLabelsConfigurationForm).
+            typeRegistrar.RegisterType<CYLATRO.Wawi.Amazon.ShippingLabel.UI.FindShippingPartnersViewDialogController>();
         }
 
         /// <summary>

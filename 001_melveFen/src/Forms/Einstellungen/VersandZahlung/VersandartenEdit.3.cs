@@ -233,7 +233,7 @@ public partial class VersandartenEdit
 
     /// <summary>
     /// Shows the controls that the chosen interface needs: the export and import templates, the carrier of
-    /// CYLATRO-Shipping or the cloud methods.
+    /// CYLATRO-Shipping or the cloud methods; Amazon's shipping labels (seller-fulfilled Prime) have their Prime settings.
     /// </summary>
     private void ShowHideControls()
     {
@@ -247,6 +247,7 @@ public partial class VersandartenEdit
         lblExportVorlage.Visible = cmbExportVorlage.Visible = lblImportVorlage.Visible = cmbImportVorlage.Visible = eZustand == ControlState.ImportExport;
         cbVersanddienstleister.Visible = eZustand == ControlState.SelectVersanddienstleister;
         cmbShippingCloudMethods.Visible = eZustand == ControlState.ShippingCloud;
+        btnAmazonConfig.Enabled = SelectedSchnittstelle is cylatroVersandartBase.VersandSchnittstelle.VERSAND_ONLINE_BY_AMAZON;
     }
 
     private void cbEnableFreightShipment_CheckedChanged(object sender, EventArgs e)
@@ -255,13 +256,20 @@ public partial class VersandartenEdit
     }
 
     /// <summary>
-    /// Stand-in: the dialog of the Prime settings (Amazon/View/AmazonShippingLabelsConfigurationForm) waits on the
-    /// Amazon client and stays out of the build; the button marks the method for Prime by the seller.
+    /// Opens the Prime settings of the method (Amazon/View/AmazonShippingLabelsConfigurationForm); with OK the method is
+    /// marked for Prime by the seller, its settings are saved with the method.
     /// </summary>
     private void btnConfigAmazonShipping_Click(object sender, EventArgs e)
     {
         ConfigureForAmazonPrime();
-        oVersandart.AmazonPrime = true;
+        using (var form = new Amazon.View.AmazonShippingLabelsConfigurationForm(_sellerFulfilledPrimeShippingConfiguration)
+               { DataSource = new Amazon.ViewModel.AmazonShippingConfigurationControlViewModel() })
+        {
+            if (form.ShowDialog(this) == DialogResult.OK)
+            {
+                oVersandart.AmazonPrime = true;
+            }
+        }
     }
 
     /// <summary>

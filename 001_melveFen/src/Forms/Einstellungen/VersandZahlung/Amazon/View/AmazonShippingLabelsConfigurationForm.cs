@@ -12,12 +12,12 @@ using melveFen.WawiKern;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Amazon.Client.Calls.Versand;
 using CYLATRO.Wawi.Amazon.Client.Calls.Versand.Model;
-using CYLATRO.Wawi.Amazon.ShippingLabel.ApplicationService;
-using CYLATRO.Wawi.Amazon.ShippingLabel.Domain.ShippingProvider;
+using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Models.ShippingLabels;
 using CYLATRO.Wawi.Amazon.ShippingLabel.UI;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
-using talteNor.Binding;
+using DialogResult = System.Windows.Forms.DialogResult;
+using melveFen.Forms.Binder;
 using prireTec.classes.Models.Shipping.Amazon;
 
 namespace melveFen.Forms.Einstellungen.VersandZahlung.Amazon.View
@@ -192,7 +192,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.Amazon.View
             _findShippingPartnersViewDialogController.SetPackageDimensions(packageDimensions);
             _findShippingPartnersViewDialogController.SetShippingServiceOptions(shippingServiceOptions);
             _findShippingPartnersViewDialogController.SetWeight(odWeight);
-            _findShippingPartnersViewDialogController.SetShippingMethodId(config.kVersandart);
+            _findShippingPartnersViewDialogController.SetShippingMethodId(config.kVersandArt);
             _findShippingPartnersViewDialogController.SetMaxPrice(_controlBinder.DataSource.WarnIfLabelCostExceeds);
 
             _dialogWindowSevice.ShowDialog(_findShippingPartnersViewDialogController,
