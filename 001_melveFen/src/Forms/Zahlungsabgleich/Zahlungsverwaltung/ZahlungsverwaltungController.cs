@@ -392,7 +392,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung
                 // The session manager keeps a transaction open for writing by one user at a time;
                 // it is disposed after each dialog so the lock is released before the next one
                 // opens.
-                using (var manager = new UniqueSessionManager.UniqueUmsatzuebersichtDetailsSessionManager(umsatz.Id))
+                using (var manager = new Classes.UniqueSessionManager.UniqueUmsatzuebersichtDetailsSessionManager(umsatz.Id))
                 {
                     var readWrite = manager.StartSession();
 
