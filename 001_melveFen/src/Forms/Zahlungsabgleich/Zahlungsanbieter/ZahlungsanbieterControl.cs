@@ -12,7 +12,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsanbieter;
 /// <summary>
 /// The list of the payment providers and banks set up (top) and the accounts of the one selected (bottom), in no file of the
 /// program: written from its form and its texts. "Konten anbinden" offers each module the program knows and hands a new one
-/// of the chosen kind on; edit and delete hand on the selected providers, link the selected accounts.
+/// of the chosen kind on; edit and delete hand on the selected providers, link the selected accounts; the list's context menu
+/// holds the selected provider's own commands.
 /// </summary>
 internal sealed class ZahlungsanbieterControl : UserControl
 {
