@@ -37,7 +37,7 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// The bank modules' account setup as the providers' window runs it (Anlegen, Bearbeiten): the FinTS module's
-    /// access dialog with its settings tabs, the EBICS module's two set-up phases; the providers list's menu of a bank's own commands; the FinTS account's fetch of its statements.
+    /// access dialog with its settings tabs, the EBICS module's two set-up phases; the providers list's menu of a bank's own commands; the FinTS account's fetch of its statements and its transfers.
     /// </summary>
     [TestFixture]
     public class ZahlungsabgleichBankModulTests
@@ -104,7 +104,7 @@ namespace melveFen.Tests
         private static FinTsModul GespeichertesFinTsModul()
         {
             var contact = new FinContact { ContactName = "Sparkasse", BankCode = "12030000", UserID = "anna", DefaultCustID = "anna", IsSynchronised = true };
-            contact.UPD.Add(new FinAcctInfo { AcctNo = "4711", BankCode = "12030000", IBAN = "DE02120300000000004711", AcctCcy = "EUR", AcctTypeClass = FinAcctTypeClass.Checking });
+            contact.UPD.Add(new FinAcctInfo { AcctNo = "4711", BankCode = "12030000", IBAN = "DE69120300000000004711", BIC = "BYLADEM1001", AcctCcy = "EUR", AcctTypeClass = FinAcctTypeClass.Checking });
             var modul = new FinTsModul();
             Assert.That(modul.Initialisieren(7, JsonConvert.SerializeObject(new FinTsAccountSettings(contact)), Enumerable.Empty<ZahlungsabgleichKontoEntity>()), Is.True);
             return modul;
@@ -248,6 +248,45 @@ namespace melveFen.Tests
                     konto.Empfangen(new ZahlungsabgleichStaticCredentialManager("12345"), hintergrund, Substitute.For<IZahlungsabgleichLogger>(), transaktionen));
                 Assert.That(fehler.Message, Does.Contain("12030000"));
                 transaktionen.DidNotReceive().AddNew();
+            }
+            finally
+            {
+                DB.Verbindung = DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void FinTsTransfer_SendsAllPaymentsInOneOrder_SoEachGetsTheBanksAnswer()
+        {
+            var verbindung = new FakeConnection((sql, parameters) => null);
+            DB.Verbindung = () => verbindung;
+            try
+            {
+                var modul = GespeichertesFinTsModul();
+                var konto = (IZahlungsabgleichZahlungsausgangKonto)modul.GetZahlungsabgleichKonten().Single();
+                IZahlungsabgleichZahlungsausgangRequest Zahlung(string empfaenger, string iban, decimal betrag)
+                {
+                    var request = Substitute.For<IZahlungsabgleichZahlungsausgangRequest>();
+                    request.Data.EmpfaengerName.Returns(empfaenger);
+                    request.Data.EmpfaengerKonto.Returns(iban);
+                    request.Data.EmpfaengerKontozusatz.Returns("INGDDEFFXXX");
+                    request.Data.Betrag.Returns(betrag);
+                    request.Data.Verwendungszweck.Returns("Rechnung " + empfaenger);
+                    return request;
+                }
+                var zahlungen = new[] { Zahlung("Anna", "DE44500105175407324931", 10m), Zahlung("Ben", "DE89370400440532013000", 20m) };
+                // A PIN/TAN access with its PIN stored sends without asking anyone.
+                var hintergrund = Substitute.For<IZahlungsabgleichContext>();
+                hintergrund.CanUseUi.Returns(false);
+
+                konto.Senden(new ZahlungsabgleichStaticCredentialManager("12345"), zahlungen, hintergrund, Substitute.For<IZahlungsabgleichAusgangLogger>());
+
+                // The order goes to the account's bank, which the banking SDK's stand-in does not reach: both payments fail with its answer.
+                foreach (var zahlung in zahlungen)
+                {
+                    zahlung.Result.Received(1).SetError(Arg.Is<Exception>(fehler => fehler.Message.Contains("Bank 12030000 ist nicht erreichbar")));
+                    zahlung.Result.DidNotReceive().SetSuccess(Arg.Any<string>());
+                }
             }
             finally
             {
