@@ -15,7 +15,7 @@ namespace QuadeDor.Tests
     /// <summary>
     /// The workflow management (CYLATRO_WorkflowsBearbeiten): the tree lists the workflows stored for each object kind
     /// by event, with the kind's manual events; a workflow shows its stored actions, and a new action is saved after them
-    /// in tWorkflowAktion as the engine reads it.
+    /// in tWorkflowAktion as the engine reads it; a workflow added at an event is saved with its actions.
     /// </summary>
     [TestFixture]
     public class WorkflowVerwaltungTests
@@ -33,10 +33,14 @@ namespace QuadeDor.Tests
                         fabrik.SerializeAktion(new cylatroAktionAuftragsSprache { SpracheId = 2, SpracheIso = "EN" }));
                 if (sql.StartsWith("SELECT TOP 0 * FROM tWorkflowAktion", StringComparison.Ordinal))
                     return FakeConnection.Row("kWorkflowAktion", 0, "kWorkflow", 0, "nPos", 0, "cAktion", "");
+                if (sql.StartsWith("SELECT TOP 0 * FROM tWorkflow", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWorkflow", 0, "cName", "", "nObjekt", 0, "nEvent", 0, "nPos", 0);
                 if (sql.StartsWith("SELECT COUNT(*) FROM tWorkflowAktion", StringComparison.Ordinal))
                     return FakeConnection.Row("n", 1);
                 if (sql.StartsWith("INSERT INTO tWorkflowAktion", StringComparison.Ordinal))
                     return FakeConnection.Row("kWorkflowAktion", 9);
+                if (sql.StartsWith("INSERT INTO tWorkflow ", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWorkflow", 20);
                 return null;
             });
             var verbindung = Substitute.For<IDatabaseConnection>();
@@ -62,6 +66,11 @@ namespace QuadeDor.Tests
                 var typ = (ComboBox)form.Controls.Find("cbNeueAktion", true).Single();
                 typ.SelectedIndex = typ.FindStringExact("Paket als zugestellt markieren");
                 ((Button)form.Controls.Find("btnNeueAktion", true).Single()).PerformClick();
+                // A new workflow at the manual event, renamed, with an action of its own.
+                tree.SelectedNode = auftrag[1].Nodes[0];
+                tree.ContextMenuStrip.Items["mnuWorkflowAnlegen"].PerformClick();
+                form.Controls.Find("txtName", true).Single().Text = "Versandmail";
+                ((Button)form.Controls.Find("btnNeueAktion", true).Single()).PerformClick();
                 ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
             };
             // Bound: a screen still open after a minute is closed, and the test fails on what is missing.
@@ -77,9 +86,10 @@ namespace QuadeDor.Tests
                 Assert.That(baum, Is.EqualTo("Auftrag: 1[Sprache setzen] | Auftrag (Manuell): Versenden[]"));
                 Assert.That(aktionen, Is.EqualTo("Auftragssprache auf \"EN\" ändern"));
                 Assert.That(panel, Is.EqualTo("cylatroAktionAuftragsSpracheKonfigurator"));
-                var neu = fake.Sent("INSERT INTO tWorkflowAktion").Single().Values.ToList();
-                Assert.That(neu, Does.Contain(3).And.Contain(2));
-                Assert.That(fabrik.DeserializeAktion(neu.OfType<string>().Single()), Is.TypeOf<cylatroAktionPaketStatus>());
+                Assert.That(fake.Sent("INSERT INTO tWorkflow ").Single().Values, Does.Contain("Versandmail").And.Contain(502).And.Contain(6));
+                var neu = fake.Sent("INSERT INTO tWorkflowAktion").Select(i => i.Values.ToList()).ToList();
+                Assert.That(neu.Select(i => i.OfType<int>().OrderBy(k => k)), Is.EquivalentTo(new[] { new[] { 2, 3 }, new[] { 1, 20 } }));
+                Assert.That(neu.Select(i => fabrik.DeserializeAktion(i.OfType<string>().Single())), Has.All.TypeOf<cylatroAktionPaketStatus>());
                 Assert.That(fake.Sent("UPDATE tWorkflowAktion SET").Single().Values, Does.Contain(8).And.Contain(1));
             }
             finally

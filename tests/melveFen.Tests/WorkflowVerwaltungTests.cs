@@ -16,7 +16,8 @@ namespace melveFen.Tests
     /// <summary>
     /// Dragging in the workflow management's tree, by the first commit's rules (<see cref="WorkflowObjectDragOverRules"/>):
     /// with the left button a workflow moves only among the workflows of its event, with the right button it is copied
-    /// only into another event of its kind; a move saves the new order, a copy a new workflow with copies of the actions.
+    /// only into another event of its kind; a move saves the new order, a copy a new workflow with copies of the actions;
+    /// a removed stored workflow or action is deleted.
     /// </summary>
     [TestFixture]
     public class WorkflowVerwaltungTests
@@ -50,7 +51,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void DraggingAWorkflow_MovesItAmongItsEventsWorkflows_CopiesItIntoAnotherEventOfItsKind_AndNothingElse()
+        public void DraggingAWorkflow_MovesItAmongItsEventsWorkflows_CopiesItIntoAnotherEventOfItsKind_AndNothingElse_RemovedOnesAreDeleted()
         {
             var fake = new FakeConnection(Antwort);
             var verbindung = Substitute.For<IDatabaseConnection>();
@@ -64,8 +65,9 @@ namespace melveFen.Tests
             {
                 using (var form = new WorkflowVerwaltung())
                 {
-                    var knoten = ((TreeView)form.Controls.Find("tvWorkflows", true).Single()).Nodes.Cast<WorkflowObjektListTreeviewItem>()
-                        .SelectMany(Alle).ToList();
+                    form.Show();
+                    var tree = (TreeView)form.Controls.Find("tvWorkflows", true).Single();
+                    var knoten = tree.Nodes.Cast<WorkflowObjektListTreeviewItem>().SelectMany(Alle).ToList();
                     WorkflowObjektListTreeviewItem Knoten(string text) => knoten.Single(k => k.Text == text);
                     DragDropEffects Ziehen(string was, string wohin, int taste) => WorkflowObjectDragOverRules.OnDragOver(Knoten(wohin), Knoten(was),
                         new DragEventArgs(null, taste, 0, 0, DragDropEffects.All, DragDropEffects.None));
@@ -79,6 +81,10 @@ namespace melveFen.Tests
 
                     form.Ablegen(Knoten("Erster"), Knoten("Zweiter"), DragDropEffects.Move);
                     form.Ablegen(Knoten("Versenden"), Knoten("Erster"), DragDropEffects.Copy);
+                    // Removed: the original's stored action and another stored workflow.
+                    tree.SelectedNode = Knoten("Erster");
+                    form.AktionEntfernen();
+                    form.WorkflowEntfernen(Knoten("Anderes Ereignis"));
                     Assert.That(form.Speichern(), Is.True);
                 }
 
@@ -89,6 +95,9 @@ namespace melveFen.Tests
                 Assert.That(kopie, Does.Contain("Erster").And.Contain(502));
                 var aktion = fake.Sent("INSERT INTO tWorkflowAktion").Single().Values.ToList();
                 Assert.That(aktion, Does.Contain(20).And.Contain(Aktion));
+                Assert.That(fake.Sent("DELETE FROM tWorkflowAktion").Single().Values, Is.EqualTo(new object[] { 8 }));
+                Assert.That(fake.Sent("DELETE FROM tWorkflow ").Single().Values, Is.EqualTo(new object[] { 5 }));
+                Assert.That(fake.Sent("UPDATE tWorkflowAktion"), Is.Empty);
             }
             finally
             {

@@ -18,8 +18,9 @@ namespace melveFen.Forms.Workflows;
 /// <summary>
 /// The workflow management: the tree of the object kinds with their events (the manual ones under the kind's manual
 /// branch) and the workflows of each event (tWorkflow); the actions of the chosen workflow (tWorkflowAktion) with the
-/// settings panel of the chosen action. Workflows are moved within their event or copied (right button) into another
-/// event of their kind by dragging (<see cref="WorkflowObjectDragOverRules"/>). Save writes the changes.
+/// settings panel of the chosen action. Workflows are added to an event, renamed and removed, and moved within their
+/// event or copied (right button) into another event of their kind by dragging (<see cref="WorkflowObjectDragOverRules"/>);
+/// actions are added and removed (Del). Save writes the changes.
 /// </summary>
 public class WorkflowVerwaltung : Form
 {
@@ -28,14 +29,19 @@ public class WorkflowVerwaltung : Form
     /// <summary>The actions of each workflow opened so far, in their order.</summary>
     private readonly Dictionary<evneRel, BindingList<cylatroAktion>> _aktionen = new Dictionary<evneRel, BindingList<cylatroAktion>>();
 
-    /// <summary>Workflows moved or copied, to be saved.</summary>
+    /// <summary>Workflows added, renamed, moved or copied, to be saved.</summary>
     private readonly HashSet<evneRel> _geaendert = new HashSet<evneRel>();
+
+    /// <summary>Stored workflows and actions removed, to be deleted.</summary>
+    private readonly List<evneRel> _entfernteWorkflows = new List<evneRel>();
+    private readonly List<evneRelaktion> _entfernteAktionen = new List<evneRelaktion>();
 
     private readonly TreeView _tree = new TreeView { Name = "tvWorkflows", Dock = DockStyle.Fill, AllowDrop = true, HideSelection = false };
     private readonly ListBox _aktionenListe = new ListBox { Name = "lbAktionen", Dock = DockStyle.Top, Height = 160 };
     private readonly ComboBox _neueAktionTyp = new ComboBox { Name = "cbNeueAktion", DropDownStyle = ComboBoxStyle.DropDownList, Width = 260 };
     private readonly Button _neueAktion = new Button { Name = "btnNeueAktion", Text = WorkflowVerwaltungResources.WorkflowAktionenListControl__NeueAktion, AutoSize = true };
     private readonly Panel _konfigurator = new Panel { Name = "pnlKonfigurator", Dock = DockStyle.Fill };
+    private readonly TextBox _name = new TextBox { Name = "txtName", Dock = DockStyle.Top, Enabled = false };
 
     public WorkflowVerwaltung()
     {
@@ -52,6 +58,8 @@ public class WorkflowVerwaltung : Form
         rechts.Controls.Add(neueAktionZeile);
         rechts.Controls.Add(_aktionenListe);
         rechts.Controls.Add(new Label { Text = WorkflowVerwaltungResources.WorkflowBearbeitenControl_Aktionen, Dock = DockStyle.Top });
+        rechts.Controls.Add(_name);
+        rechts.Controls.Add(new Label { Text = WorkflowVerwaltungResources.WorkflowBearbeitenControl_Name, Dock = DockStyle.Top });
         var teiler = new SplitContainer { Dock = DockStyle.Fill };
         teiler.Panel1.Controls.Add(_tree);
         teiler.Panel2.Controls.Add(rechts);
@@ -77,6 +85,34 @@ public class WorkflowVerwaltung : Form
         _tree.DragOver += (sender, e) => e.Effect = DragZiel(e) is { } ziel ? WorkflowObjectDragOverRules.OnDragOver(ziel, Gezogen(e), e) : DragDropEffects.None;
         _tree.DragDrop += (sender, e) => Ablegen(DragZiel(e), Gezogen(e), e.Effect);
         _aktionenListe.SelectedIndexChanged += (sender, e) => ZeigeKonfigurator();
+        _aktionenListe.KeyDown += (sender, e) =>
+        {
+            if (e.KeyCode == Keys.Delete)
+                AktionEntfernen();
+        };
+        _name.TextChanged += (sender, e) => Umbenennen(_name.Text);
+        var anlegen = new ToolStripMenuItem(WorkflowVerwaltungResources.WorkflowObjektlistTreeControl_WorkflowAnlegen) { Name = "mnuWorkflowAnlegen" };
+        var entfernen = new ToolStripMenuItem(WorkflowVerwaltungResources.WorkflowObjektlistTreeControl_WorkflowEntfernen) { Name = "mnuWorkflowEntfernen" };
+        anlegen.Click += (sender, e) => WorkflowAnlegen(_tree.SelectedNode as WorkflowObjektListTreeviewItem);
+        entfernen.Click += (sender, e) =>
+        {
+            if (MessageBox.Show(this, WorkflowVerwaltungResources.WorkflowObjektlistTreeControl_SollDerWorkflowEndgueltigGeloeschtWerden, entfernen.Text,
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                WorkflowEntfernen(_tree.SelectedNode as WorkflowObjektListTreeviewItem);
+        };
+        _tree.ContextMenuStrip = new ContextMenuStrip();
+        _tree.ContextMenuStrip.Items.AddRange(new ToolStripItem[] { anlegen, entfernen });
+        _tree.ContextMenuStrip.Opening += (sender, e) =>
+        {
+            var typ = (_tree.SelectedNode as WorkflowObjektListTreeviewItem)?.ItemType;
+            anlegen.Enabled = typ == WorkflowTreeviewItemType.Event || typ == WorkflowTreeviewItemType.EventManuell;
+            entfernen.Enabled = typ == WorkflowTreeviewItemType.Workflow;
+        };
+        _tree.NodeMouseClick += (sender, e) =>
+        {
+            if (e.Button == MouseButtons.Right)
+                _tree.SelectedNode = e.Node;
+        };
         _neueAktion.Click += (sender, e) => NeueAktion();
         speichern.Click += (sender, e) => Speichern();
 
@@ -130,6 +166,9 @@ public class WorkflowVerwaltung : Form
     /// <summary>Shows the actions of the workflow (read from the database the first time); none for another node.</summary>
     public void ZeigeWorkflow(evneRel workflow)
     {
+        AktuellerWorkflow = null;
+        _name.Text = workflow?.cName ?? string.Empty;
+        _name.Enabled = workflow != null;
         AktuellerWorkflow = workflow;
         _neueAktion.Enabled = workflow != null;
         _aktionenListe.DataSource = workflow == null ? null : Aktionen(workflow);
@@ -183,6 +222,71 @@ public class WorkflowVerwaltung : Form
         return aktion;
     }
 
+    /// <summary>Removes the chosen action from the workflow; a stored one is deleted on saving.</summary>
+    public void AktionEntfernen()
+    {
+        if (AktuellerWorkflow == null || !(_aktionenListe.SelectedItem is cylatroAktion aktion))
+        {
+            return;
+        }
+
+        Aktionen(AktuellerWorkflow).Remove(aktion);
+        if (aktion.WorkflowAktion.kWorkflowAktion > 0)
+        {
+            _entfernteAktionen.Add(aktion.WorkflowAktion);
+        }
+    }
+
+    /// <summary>A new workflow at the end of the event's workflows, named after the event, and chosen.</summary>
+    public WorkflowObjektListTreeviewItem WorkflowAnlegen(WorkflowObjektListTreeviewItem eventKnoten)
+    {
+        if (eventKnoten == null || (eventKnoten.ItemType != WorkflowTreeviewItemType.Event && eventKnoten.ItemType != WorkflowTreeviewItemType.EventManuell))
+        {
+            return null;
+        }
+
+        var workflow = new evneRel { cName = eventKnoten.Text, nObjekt = eventKnoten.ParentObjektId, nEvent = eventKnoten.EventId, nPos = eventKnoten.Nodes.Count + 1 };
+        _geaendert.Add(workflow);
+        var knoten = WorkflowKnoten(workflow);
+        eventKnoten.Nodes.Add(knoten);
+        _tree.SelectedNode = knoten;
+        return knoten;
+    }
+
+    /// <summary>Removes the workflow from the tree; a stored one is deleted with its actions on saving.</summary>
+    public void WorkflowEntfernen(WorkflowObjektListTreeviewItem workflowKnoten)
+    {
+        if (workflowKnoten?.Workflow == null)
+        {
+            return;
+        }
+
+        var workflow = workflowKnoten.Workflow;
+        _geaendert.Remove(workflow);
+        _aktionen.Remove(workflow);
+        if (workflow.kWorkflow > 0)
+        {
+            _entfernteWorkflows.Add(workflow);
+        }
+
+        workflowKnoten.Remove();
+    }
+
+    private void Umbenennen(string name)
+    {
+        if (AktuellerWorkflow == null || AktuellerWorkflow.cName == name)
+        {
+            return;
+        }
+
+        AktuellerWorkflow.cName = name;
+        _geaendert.Add(AktuellerWorkflow);
+        if (_tree.SelectedNode is WorkflowObjektListTreeviewItem knoten && knoten.Workflow == AktuellerWorkflow)
+        {
+            knoten.Text = name;
+        }
+    }
+
     private WorkflowObjektListTreeviewItem DragZiel(DragEventArgs e) =>
         _tree.GetNodeAt(_tree.PointToClient(new System.Drawing.Point(e.X, e.Y))) as WorkflowObjektListTreeviewItem;
 
@@ -231,8 +335,9 @@ public class WorkflowVerwaltung : Form
     }
 
     /// <summary>
-    /// Writes the moved and copied workflows and the actions of each workflow opened, in their order; an action whose
-    /// settings are not complete is shown with its message and nothing is written.
+    /// Deletes the removed workflows and actions, writes the added, renamed, moved and copied workflows and the actions
+    /// of each workflow opened, in their order; an action whose settings are not complete is shown with its message and
+    /// nothing is written.
     /// </summary>
     public bool Speichern()
     {
@@ -242,6 +347,21 @@ public class WorkflowVerwaltung : Form
         {
             MessageBox.Show(this, unvollstaendig.Aktion.ErrorMsg, unvollstaendig.Workflow.cName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return false;
+        }
+
+        foreach (var aktion in _entfernteAktionen)
+        {
+            aktion.Delete();
+        }
+
+        foreach (var workflow in _entfernteWorkflows)
+        {
+            foreach (var aktion in evneRelaktionList.FindByWorkflow(workflow.kWorkflow))
+            {
+                aktion.Delete();
+            }
+
+            workflow.Delete();
         }
 
         foreach (var workflow in _geaendert)
