@@ -15,6 +15,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
 /// </summary>
 internal sealed class OffenerUmsatz : IOffenerUmsatz
 {
+    /// <param name="postenScoringService">The scoring of the run that reads the transaction; the transaction's own values need none of it.</param>
     public OffenerUmsatz(cylatroVoffenerumsatz umsatz, IPostenScoringService postenScoringService, IZahlungsabgleichZahlungseingangKonto konto)
     {
         Id = umsatz.kZahlungsabgleichUmsatz;
@@ -38,7 +39,6 @@ internal sealed class OffenerUmsatz : IOffenerUmsatz
         Buchungstyp = (ZahlungsabgleichUmsatzBuchungstyp)umsatz.nBuchungstyp;
         Status = (ZahlungsabgleichUmsatzstatus)umsatz.nStatus;
         Sichtbar = umsatz.nSichtbar;
-        PostenScoringService = postenScoringService;
         ZahlungsabgleichKonto = konto;
 
         NormalisierterVerwendungszweck = new NormalizedString(Verwendungszweck);
@@ -90,9 +90,6 @@ internal sealed class OffenerUmsatz : IOffenerUmsatz
     public ZahlungsabgleichUmsatzstatus Status { get; set; }
 
     public bool Sichtbar { get; set; }
-
-    /// <summary>The scoring of the run that read the transaction.</summary>
-    public IPostenScoringService PostenScoringService { get; }
 
     public IZahlungsabgleichZahlungseingangKonto ZahlungsabgleichKonto { get; }
 
