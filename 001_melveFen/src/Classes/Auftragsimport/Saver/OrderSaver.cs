@@ -201,7 +201,7 @@ namespace melveFen.Classes.Auftragsimport.Saver
                 kSprache = inputOrder.LanguageId,
                 cExterneAuftragsnummer = inputOrder.ExternalOrderNumber,
                 kZahlungsart = inputOrder.PaymentModuleId,
-                KomplettAusgeliefertStatus = _updateStock ? KomplettAusgeliefertStatus.Unknown : KomplettAusgeliefertStatus.NotDelivered,
+                KomplettAusgeliefertStatus = _updateStock ? KomplettAusgeliefertStatus.Unknown : KomplettAusgeliefertStatus.Offen,
                 kKunde = customerNumber,
                 cKundenNr = _customerSaver.Customer.cKundenNr,
                 kKundengruppe = _customerSaver.Customer.kKundenGruppe,
