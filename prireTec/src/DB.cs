@@ -194,6 +194,12 @@ namespace prireTec
             }
         }
 
+        /// <summary>Führt einen fertigen Befehl eines anderen Anbieters (Text und Parameter) über <see cref="Verbindung"/> aus.</summary>
+        public static int executeNonQuery(DbCommand oBefehl)
+        {
+            return executeCommandSQL(oBefehl.CommandText, oBefehl.Parameters.Cast<DbParameter>().Select(oParameter => new pelriTix(oParameter.ParameterName, oParameter.Value)).ToArray());
+        }
+
         /// <summary>
         /// Öffnet eine <see cref="CYLATRO.Database.IDatabaseConnection"/> auf eine Verbindungszeichenfolge: die Verbindung,
         /// über die der Datenbankserver (<see cref="Maintenance.DBServer"/>) mit Sicherung und Wiederherstellung und das

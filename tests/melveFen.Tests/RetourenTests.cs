@@ -186,6 +186,19 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void RetoureService_RemovesAPositionAndTheWorkflowsQueuedForIt()
+        {
+            Datenbank(Retoure);
+
+            UpdateRetoureResult result = RetoureServiceSingleton.Instance.UpdateRetoure(
+                new UpdateRetoure(new RetoureId(5), new[] { new RemovePosition(new RetoureId(5), new RetourePosId(11)) }));
+
+            Assert.That(result.HasErrors, Is.False);
+            Assert.That(_connection.Sent("DELETE FROM tRMRetourePos"), Has.Count.EqualTo(1));
+            Assert.That(_connection.Statements.Single(s => s.Key.Contains("DELETE FROM tWorkflowQueue")).Value["@kObjektPk"], Is.EqualTo(11));
+        }
+
+        [Test]
         public void RetoureService_ReportsAReturnThatDoesNotExist()
         {
             Datenbank((sql, p) => sql.StartsWith("SELECT * FROM tRMRetoure WHERE") ? null : Retoure(sql, p));

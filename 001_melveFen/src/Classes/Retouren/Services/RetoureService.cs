@@ -95,6 +95,7 @@ namespace melveFen.Classes.Retouren.Services
                         break;
                     case RemovePosition remove:
                         GetPosition(remove).Delete();
+                        new RetoureCommandProcessorRetoure(retoure).UpdateWorkflowQueue(new[] { new RetourePosKey(remove.PositionId.kRmRetourePos) });
                         break;
                     case ChangeComment comment:
                         retoure.cKommentarExtern = comment.ExternerKommentar;
