@@ -1182,5 +1182,36 @@ namespace QuadeDor.Tests
             var texte = fake.Sent("UPDATE dbo.tMerkmalWertSprache").Select(p => p["@kSprache"] + ": " + p["@cWert"] + ", " + p["@cMetaTitle"]);
             Assert.That(texte, Is.EquivalentTo(new[] { "1: Rot, Rote Hemden", "2: Red, Red shirts" }));
         }
+
+        [Test]
+        public void MerkmalGruppenBearbeitung_DeletesARemovedGroupWithItsFeatureLinks()
+        {
+            WawiKernStartup.Run(0, false);
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.tMerkmalGruppe ORDER BY"))
+                    return Table(new[] { "kMerkmalGruppe", "cName" }, new object[] { 2, "Kleidung" });
+                if (sql.StartsWith("SELECT kMerkmalGruppe, kMerkmal FROM dbo.tMerkmalGruppeMerkmal"))
+                    return Table(new[] { "kMerkmalGruppe", "kMerkmal" }, new object[] { 2, 3 });
+                if (sql.StartsWith("SELECT kMerkmal, cName FROM dbo.tMerkmal"))
+                    return Table(new[] { "kMerkmal", "cName" }, new object[] { 3, "Farbe" });
+                return null;
+            };
+            bool auswahlGesperrt = false;
+            WhenShown<melveFen.Forms.Einstellungen.MerkmalGruppen.MerkmalGruppenForm>(form =>
+            {
+                ((Button)form.Controls.Find("btnGruppeLoeschen", true).Single()).PerformClick();
+                auswahlGesperrt = !form.Controls.Find("clbMerkmale", true).Single().Parent.Parent.Enabled;
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+            });
+
+            int result = new CQuadeDor().CYLATRO_MerkmalGruppenBearbeitung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(auswahlGesperrt, Is.True, "the removed group is no longer shown");
+            Assert.That(fake.Sent("DELETE FROM dbo.tMerkmalGruppeMerkmal").Single()["@kMerkmalGruppe"], Is.EqualTo(2));
+            Assert.That(fake.Sent("DELETE FROM tMerkmalGruppe WHERE").Single()["@pk0"], Is.EqualTo(2));
+            Assert.That(fake.Sent("INSERT INTO dbo.tMerkmalGruppeMerkmal"), Is.Empty);
+        }
     }
 }

@@ -43,6 +43,14 @@ namespace melveFen.Forms.Einstellungen.MerkmalGruppen
                     MerkmalSelector.SelectName();
             };
 
+            viewModel.MerkmalGruppen.ListChanged += (sender, e) =>
+            {
+                // Removing the last group selects none in its place: the selector lets go of the removed one.
+                if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemDeleted && _merkmalSelectorController.ViewModel?.Gruppe is IMerkmalGruppeModel gezeigt
+                    && !viewModel.MerkmalGruppen.Contains(gezeigt))
+                    _merkmalSelectorController.setDatasource(null!);
+            };
+
             var btnSpeichern = new Button { Name = "btnSpeichern", Text = MerkmaleEinstellungenResources.MerkmaleWerteForm_InitializeLocalizations_Speichern, AutoSize = true };
             btnSpeichern.Click += (sender, e) =>
             {
