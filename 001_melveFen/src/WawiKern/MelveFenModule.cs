@@ -61,7 +61,6 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<ICppConnectorService, CppConnectorService>();
             typeRegistrar.RegisterTypeInstance<IRechteService, RechteService>();
             typeRegistrar.RegisterTypeInstance<IRestoreDbService, RestoreDbService>();
-            typeRegistrar.RegisterTypeInstance<IUserAccountService, UserAccountService>();
             typeRegistrar.RegisterTypeInstance<IVersionClient, VersionClient>();
             // The updater's messages (categories CYLATRO.Updater…) go to the program's log.
             typeRegistrar.AddUpdaterClientLogging();
