@@ -70,5 +70,12 @@ namespace privaNix
             }
             Search?.Invoke(this, new SearchEventArgs(_suchtext));
         }
+
+        /// <summary>Forgets the text typed and the one searched last (a filter that was cleared), searching nothing.</summary>
+        public void ClearSearchCache()
+        {
+            _eingabe.Text = string.Empty;
+            _suchtext = string.Empty;
+        }
     }
 }

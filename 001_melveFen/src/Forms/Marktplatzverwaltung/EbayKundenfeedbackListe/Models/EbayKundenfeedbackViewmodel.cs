@@ -1,6 +1,6 @@
 using melveFen.Forms.Marktplatzverwaltung.Resources;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
-using melveFen.FormsBase.Models;
+using System.Windows.Forms;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Drawing;
