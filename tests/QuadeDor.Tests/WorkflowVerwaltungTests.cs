@@ -100,5 +100,38 @@ namespace QuadeDor.Tests
                 prireTec.DB.DatabaseConnectionFactory = datenbank;
             }
         }
+
+        [Test]
+        public void WorkflowsBearbeiten_WhileAllWorkflowsAreSwitchedOff_SaysSoAndOpensNoEditor()
+        {
+            var fake = new FakeConnection((sql, p) => sql.StartsWith("SELECT cKey, cValue FROM tOptions", StringComparison.Ordinal)
+                ? FakeConnection.Row("cKey", "WorkflowsDeaktivieren", "cValue", "1")
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            var offen = new System.Collections.Generic.List<string>();
+            var zeit = new Timer { Interval = 100 };
+            zeit.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    offen.Add(form.GetType().Name + ": " + form.Text);
+                    form.Close();
+                }
+            };
+            zeit.Start();
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_WorkflowsBearbeiten("127.0.0.1,1", "Wawi", "sa", "x", 1);
+
+                Assert.That(result, Is.EqualTo(0));
+                Assert.That(offen.Single(), Does.EndWith(": Workflows sind deaktiviert"));
+                Assert.That(fake.Sent("SELECT * FROM tWorkflow"), Is.Empty);
+            }
+            finally
+            {
+                zeit.Dispose();
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
     }
 }

@@ -22,10 +22,14 @@ namespace melveFen.Tests
     {
         private FakeConnection _connection;
 
+        /// <summary>"Alle Workflows deaktivieren" as tOptions holds it.</summary>
+        private static bool _deaktiviert;
+
         [SetUp]
         public void Verbinden()
         {
             WawiKernStartup.Run(0, false);
+            _deaktiviert = false;
             _connection = new FakeConnection(Antwort);
             DB.Verbindung = () => _connection;
         }
@@ -38,6 +42,8 @@ namespace melveFen.Tests
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            if (sql.StartsWith("SELECT cKey, cValue FROM tOptions") && _deaktiviert)
+                return FakeConnection.Row("cKey", "WorkflowsDeaktivieren", "cValue", "1");
             if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag"))
                 return FakeConnection.Row("kAuftrag", 42, "cAuftragsNr", "A-42");
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == 6 && (int)parameter["@nEvent"] == 1)
@@ -85,6 +91,21 @@ namespace melveFen.Tests
             Assert.That(_connection.Sent("SELECT * FROM tWorkflow WHERE nObjekt").Single()["@nObjekt"], Is.EqualTo(5));
             Assert.That(_connection.Inserted("tWorkflowLog", "kWorkflow"), Is.EqualTo(4));
             Assert.That(_connection.Inserted("tWorkflowLog", "kObjektPk"), Is.EqualTo(7));
+        }
+
+        [Test]
+        public void AllWorkflowsSwitchedOff_AnOrderCreatedRunsNone_AndTheQueuedOnesWait()
+        {
+            _deaktiviert = true;
+
+            DiContainer.Instance.GetInstance<IWorkflowDispatcherCoreConnector>().ExecuteWorkflowAuftragErstelltEvent(42);
+            CppHooks.Instance.StartWorkflowWorker();
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("SELECT cKey, cValue FROM tOptions"), Is.Not.Empty);
+            Assert.That(_connection.Sent("SELECT * FROM tWorkflowAktion"), Is.Empty);
+            Assert.That(_connection.Sent("INSERT INTO tWorkflowLog"), Is.Empty);
+            Assert.That(_connection.Sent("DELETE FROM dbo.tWorkflowQueue"), Is.Empty);
         }
 
         [Test]

@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using melveFen.Workflows.Core;
 using melveFen.Workflows.Core.Aktionen;
 using prireTec;
+using prireTec.classes.Models.GlobaleEinstellungen;
 using prireTec.classes.solsaTec;
 using cyteVo;
 using static prireTec.classes.solsaTec.evneRellogBase;
@@ -90,11 +91,17 @@ public class WorkflowDispatcherReceiver : IDispatcherReceiver
 
     /// <summary>
     /// Runs the workflows waiting in tWorkflowQueue, each on its object, in their order, and removes each entry once it
-    /// ran.
+    /// ran; while all workflows are switched off, the entries wait.
     /// </summary>
     public void WarteschlangeAbarbeiten()
     {
-        foreach (DataRow eintrag in DB.getDataRows("SELECT kWorkflowQueue, kWorkflow, kObjektPk FROM dbo.tWorkflowQueue ORDER BY kWorkflowQueue").Rows)
+        var eintraege = DB.getDataRows("SELECT kWorkflowQueue, kWorkflow, kObjektPk FROM dbo.tWorkflowQueue ORDER BY kWorkflowQueue").Rows;
+        if (eintraege.Count == 0 || WorkflowsDeaktiviert)
+        {
+            return;
+        }
+
+        foreach (DataRow eintrag in eintraege)
         {
             var workflow = new evneRel();
             if (workflow.fillFromDB(Convert.ToInt32(eintrag["kWorkflow"])))
@@ -111,6 +118,9 @@ public class WorkflowDispatcherReceiver : IDispatcherReceiver
         }
     }
 
+    /// <summary>"Alle Workflows deaktivieren" of the global settings (their debug page), read from tOptions.</summary>
+    private static bool WorkflowsDeaktiviert => new WawiOptions().WorkflowsDeaktivieren;
+
     public void Shutdown()
     {
         Scheduler.Cancel();
@@ -118,11 +128,11 @@ public class WorkflowDispatcherReceiver : IDispatcherReceiver
 
     /// <summary>
     /// Runs each workflow's actions in their order; a failing action ends its workflow (logged as an error), the
-    /// next workflow still runs.
+    /// next workflow still runs. While all workflows are switched off, none runs.
     /// </summary>
     private void Ausfuehren(List<evneRel> workflows, IDispatchableObjekt objekt, CustomNotificationData data)
     {
-        if (workflows.Count == 0)
+        if (workflows.Count == 0 || WorkflowsDeaktiviert)
         {
             return;
         }
