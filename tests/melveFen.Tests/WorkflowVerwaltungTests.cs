@@ -16,8 +16,8 @@ namespace melveFen.Tests
     /// <summary>
     /// Dragging in the workflow management's tree, by the first commit's rules (<see cref="WorkflowObjectDragOverRules"/>):
     /// with the left button a workflow moves only among the workflows of its event, with the right button it is copied
-    /// only into another event of its kind; a move saves the new order, a copy a new workflow with copies of the actions;
-    /// a removed stored workflow or action is deleted.
+    /// only into another event of its kind (duplicated, it stays in its own); a move saves the new order, a copy a new
+    /// workflow with copies of the actions; a removed stored workflow or action is deleted.
     /// </summary>
     [TestFixture]
     public class WorkflowVerwaltungTests
@@ -81,6 +81,7 @@ namespace melveFen.Tests
 
                     form.Ablegen(Knoten("Erster"), Knoten("Zweiter"), DragDropEffects.Move);
                     form.Ablegen(Knoten("Versenden"), Knoten("Erster"), DragDropEffects.Copy);
+                    form.WorkflowDuplizieren(Knoten("Zweiter"));
                     // Removed: the original's stored action and another stored workflow.
                     tree.SelectedNode = Knoten("Erster");
                     form.AktionEntfernen();
@@ -91,8 +92,9 @@ namespace melveFen.Tests
                 var reihenfolge = fake.Sent("UPDATE tWorkflow SET").Select(u => u.Values.ToList()).ToList();
                 Assert.That(reihenfolge.Single(u => u.Contains("Zweiter")), Does.Contain(1));
                 Assert.That(reihenfolge.Single(u => u.Contains("Erster")), Does.Contain(2));
-                var kopie = fake.Sent("INSERT INTO tWorkflow ").Single().Values.ToList();
-                Assert.That(kopie, Does.Contain("Erster").And.Contain(502));
+                var kopien = fake.Sent("INSERT INTO tWorkflow ").Select(i => i.Values.ToList()).ToList();
+                Assert.That(kopien.Single(k => k.Contains("Erster")), Does.Contain(502));
+                Assert.That(kopien.Single(k => k.Contains("Zweiter (Kopie)")), Does.Contain(7).And.Contain(3));
                 var aktion = fake.Sent("INSERT INTO tWorkflowAktion").Single().Values.ToList();
                 Assert.That(aktion, Does.Contain(20).And.Contain(Aktion));
                 Assert.That(fake.Sent("DELETE FROM tWorkflowAktion").Single().Values, Is.EqualTo(new object[] { 8 }));

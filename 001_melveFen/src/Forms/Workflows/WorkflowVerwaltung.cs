@@ -18,7 +18,7 @@ namespace melveFen.Forms.Workflows;
 /// <summary>
 /// The workflow management: the tree of the object kinds with their events (the manual ones under the kind's manual
 /// branch) and the workflows of each event (tWorkflow); the actions of the chosen workflow (tWorkflowAktion) with the
-/// settings panel of the chosen action. Workflows are added to an event, renamed and removed, and moved within their
+/// settings panel of the chosen action. Workflows are added to an event, duplicated, renamed and removed, and moved within their
 /// event or copied (right button) into another event of their kind by dragging (<see cref="WorkflowObjectDragOverRules"/>);
 /// actions are added and removed (Del). Save writes the changes.
 /// </summary>
@@ -93,6 +93,8 @@ public class WorkflowVerwaltung : Form
         _name.TextChanged += (sender, e) => Umbenennen(_name.Text);
         var anlegen = new ToolStripMenuItem(WorkflowVerwaltungResources.WorkflowObjektlistTreeControl_WorkflowAnlegen) { Name = "mnuWorkflowAnlegen" };
         var entfernen = new ToolStripMenuItem(WorkflowVerwaltungResources.WorkflowObjektlistTreeControl_WorkflowEntfernen) { Name = "mnuWorkflowEntfernen" };
+        var duplizieren = new ToolStripMenuItem(WorkflowVerwaltungResources.WorkflowObjektlistTreeControl_WorkflowDuplizieren) { Name = "mnuWorkflowDuplizieren" };
+        duplizieren.Click += (sender, e) => WorkflowDuplizieren(_tree.SelectedNode as WorkflowObjektListTreeviewItem);
         anlegen.Click += (sender, e) => WorkflowAnlegen(_tree.SelectedNode as WorkflowObjektListTreeviewItem);
         entfernen.Click += (sender, e) =>
         {
@@ -101,12 +103,12 @@ public class WorkflowVerwaltung : Form
                 WorkflowEntfernen(_tree.SelectedNode as WorkflowObjektListTreeviewItem);
         };
         _tree.ContextMenuStrip = new ContextMenuStrip();
-        _tree.ContextMenuStrip.Items.AddRange(new ToolStripItem[] { anlegen, entfernen });
+        _tree.ContextMenuStrip.Items.AddRange(new ToolStripItem[] { anlegen, duplizieren, entfernen });
         _tree.ContextMenuStrip.Opening += (sender, e) =>
         {
             var typ = (_tree.SelectedNode as WorkflowObjektListTreeviewItem)?.ItemType;
             anlegen.Enabled = typ == WorkflowTreeviewItemType.Event || typ == WorkflowTreeviewItemType.EventManuell;
-            entfernen.Enabled = typ == WorkflowTreeviewItemType.Workflow;
+            entfernen.Enabled = duplizieren.Enabled = typ == WorkflowTreeviewItemType.Workflow;
         };
         _tree.NodeMouseClick += (sender, e) =>
         {
@@ -318,20 +320,33 @@ public class WorkflowVerwaltung : Form
         }
         else if (effekt == DragDropEffects.Copy)
         {
-            var eventKnoten = ziel.ItemType == WorkflowTreeviewItemType.Workflow ? ziel.Parent : ziel;
-            var kopie = new evneRel
-            {
-                cName = gezogen.Workflow.cName,
-                nObjekt = gezogen.Workflow.nObjekt,
-                nEvent = eventKnoten.EventId,
-                nPos = eventKnoten.Nodes.Count + 1
-            };
-            _aktionen[kopie] = new BindingList<cylatroAktion>(Aktionen(gezogen.Workflow)
-                .Select(aktion => _factory.DeserializeAktion(_factory.SerializeAktion(aktion), new evneRelaktion()))
-                .ToList());
-            _geaendert.Add(kopie);
-            eventKnoten.Nodes.Add(WorkflowKnoten(kopie));
+            Kopieren(gezogen.Workflow, ziel.ItemType == WorkflowTreeviewItemType.Workflow ? ziel.Parent : ziel, gezogen.Workflow.cName);
         }
+    }
+
+    /// <summary>A copy of the workflow with its actions at the end of its own event's workflows, named as a copy.</summary>
+    public void WorkflowDuplizieren(WorkflowObjektListTreeviewItem workflowKnoten)
+    {
+        if (workflowKnoten?.Workflow != null)
+        {
+            Kopieren(workflowKnoten.Workflow, workflowKnoten.Parent, $"{workflowKnoten.Workflow.cName} {WorkflowVerwaltungResources.WorkflowVerwaltungController_Kopie}");
+        }
+    }
+
+    private void Kopieren(evneRel workflow, WorkflowObjektListTreeviewItem eventKnoten, string name)
+    {
+        var kopie = new evneRel
+        {
+            cName = name,
+            nObjekt = workflow.nObjekt,
+            nEvent = eventKnoten.EventId,
+            nPos = eventKnoten.Nodes.Count + 1
+        };
+        _aktionen[kopie] = new BindingList<cylatroAktion>(Aktionen(workflow)
+            .Select(aktion => _factory.DeserializeAktion(_factory.SerializeAktion(aktion), new evneRelaktion()))
+            .ToList());
+        _geaendert.Add(kopie);
+        eventKnoten.Nodes.Add(WorkflowKnoten(kopie));
     }
 
     /// <summary>
