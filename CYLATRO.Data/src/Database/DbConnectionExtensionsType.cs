@@ -47,5 +47,11 @@ namespace CYLATRO.Database
         {
             return DatabaseConnectionFactory(connection).FindAll<T>();
         }
+
+        /// <summary>All rows of the table of <typeparamref name="T"/>, on a connection handed on as <see cref="System.Data.IDbConnection"/> (a <see cref="SqlConnection"/>).</summary>
+        public static IList<T> FindAll<T>(System.Data.IDbConnection connection)
+        {
+            return FindAll<T>((SqlConnection)connection);
+        }
     }
 }
