@@ -14,10 +14,13 @@ namespace QuadeDor.Tests
     public class KategorieverwaltungTests
     {
         /// <summary>The category 5 "Tassen" below 2 "Küche"; <paramref name="bild"/> is its stored picture.</summary>
-        private static drariLin.Tests.FakeConnection Datenbank(byte[] bild = null)
+        private static drariLin.Tests.FakeConnection Datenbank(byte[] bild = null, Func<string, System.Collections.Generic.IDictionary<string, object>, System.Data.DataTable> weitere = null)
         {
             return new drariLin.Tests.FakeConnection((sql, parameters) =>
             {
+                var weitereAntwort = weitere?.Invoke(sql, parameters);
+                if (weitereAntwort != null)
+                    return weitereAntwort;
                 if (bild != null && sql.StartsWith("SELECT * FROM tkategoriepict", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kKategoriePict", 3, "pict", bild, "Inet", "Y");
                 if (sql == "SELECT TOP 0 * FROM tKategorie")
@@ -176,6 +179,58 @@ namespace QuadeDor.Tests
                 var update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tKategorie SET", StringComparison.Ordinal));
                 Assert.That(update.Value["@pk0"], Is.EqualTo(5));
                 Assert.That(update.Value.Values, Has.Member("Becher"));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void Kategorieverwaltung_OK_WritesTheCustomerGroupsVisibilityInTheShopsAndTheirRebatesAnew()
+        {
+            var fake = Datenbank(weitere: (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT tShop.kShop", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kShop", 7, "cName", "Webshop", "keyName", "Webshop", "aktiv", "Y", "VisExist", "Y");
+                if (sql.StartsWith("SELECT tKundenGruppe.kKundenGruppe", StringComparison.Ordinal))
+                {
+                    // In the Wawi: dealers get 5 %; in the shop: end customers don't see the category.
+                    bool wawi = (int)parameters["@kShop"] == 0;
+                    var gruppen = drariLin.Tests.FakeConnection.Row("kKundenGruppe", 1, "cName", "Endkunden", "Checked", wawi ? "Y" : "N", "inputRabatt", 0d);
+                    gruppen.Rows.Add(2, "Händler", "Y", wawi ? 5d : 0d);
+                    return gruppen;
+                }
+                if (sql == "SELECT TOP 0 * FROM tKategorieSichtbarkeit" || sql == "SELECT TOP 0 * FROM tKategorieRabatt")
+                {
+                    var spalten = drariLin.Tests.FakeConnection.Row("kKategorie", 0, "kKundenGruppe", 0, "kShop", 0, "fRabatt", 0d);
+                    spalten.Rows.Clear();
+                    return spalten;
+                }
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "formKategorieDetails");
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "gespeichert";
+                dialog.Controls.OfType<cylatroDialogFooter>().Single().getButton(cylatroFooterType.OK).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_Kategorieverwaltung("127.0.0.1,1", "Wawi", "sa", "x", 1, 5, 2);
+
+                Assert.That(fake.Sent("DELETE FROM tKategorieSichtbarkeit").Single()["@kKategorie"], Is.EqualTo(5));
+                Assert.That(fake.Sent("DELETE FROM tKategorieRabatt").Single()["@kKategorie"], Is.EqualTo(5));
+                Assert.That(fake.Sent("INSERT INTO tKategorieSichtbarkeit").Count, Is.EqualTo(1));
+                Assert.That(new[] { fake.Inserted("tKategorieSichtbarkeit", "kKategorie"), fake.Inserted("tKategorieSichtbarkeit", "kKundenGruppe"), fake.Inserted("tKategorieSichtbarkeit", "kShop") },
+                    Is.EqualTo(new object[] { 5, 1, 7 }));
+                Assert.That(fake.Sent("INSERT INTO tKategorieRabatt").Count, Is.EqualTo(1));
+                Assert.That(new[] { fake.Inserted("tKategorieRabatt", "kKundenGruppe"), fake.Inserted("tKategorieRabatt", "kShop"), fake.Inserted("tKategorieRabatt", "fRabatt") },
+                    Is.EqualTo(new object[] { 2, 0, 5d }));
             }
             finally
             {

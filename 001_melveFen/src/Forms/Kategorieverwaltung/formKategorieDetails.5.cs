@@ -166,10 +166,11 @@ namespace melveFen.Forms.Kategorieverwaltung
         }
 
         /// <summary>
-        /// Saves what the dialog binds, as the save of the older version (formKategorieDetails.3.cs) begins: a new category
-        /// is inserted first and its language rows take its key, then the category and its language rows are written. The
-        /// rest of that save (visibility, rebate, shops, attributes, picture and the articles) names controls and
-        /// procedures this version does not hold.
+        /// Saves what the dialog binds, as the save of the older version (formKategorieDetails.3.cs) does: a new category
+        /// is inserted first and its language rows take its key, then the category and its language rows are written,
+        /// then the customer groups' visibility (a row for each group unchecked in a shop) and rebate (a row for each
+        /// rebate not 0, in the Wawi too) anew. The rest of that save (shops, attributes, picture and the articles) names
+        /// controls and procedures this version does not hold.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -183,6 +184,22 @@ namespace melveFen.Forms.Kategorieverwaltung
                 }
             }
             oDataBindingHandler.saveObjectsInDB();
+
+            cylatroKategoriesichtbarkeit.deleteByKategorie(category.kKategorie);
+            cylatroKategorierabatt.deleteByKategorie(category.kKategorie);
+            foreach (var shopGruppen in kundengruppen)
+            {
+                int kShop = shopGruppen.Key is drameTor shop ? shop.kShop : 0;
+                foreach (cylatroKundengruppe gruppe in shopGruppen.Value)
+                {
+                    if (kShop != 0 && !gruppe.Checked)
+                        new cylatroKategoriesichtbarkeit { kKategorie = category.kKategorie, kKundenGruppe = gruppe.kKundenGruppe, kShop = kShop }.insertInDB();
+
+                    double fRabatt = cylatroLocalizer.LocalizeDouble(gruppe.get("inputRabatt", true));
+                    if (fRabatt != 0)
+                        new cylatroKategorierabatt { kKategorie = category.kKategorie, kKundenGruppe = gruppe.kKundenGruppe, kShop = kShop, fRabatt = fRabatt }.insertInDB();
+                }
+            }
         }
 
         /// <summary>A two-column table of label and field per row; a null label leaves its cell empty.</summary>
@@ -226,9 +243,13 @@ namespace melveFen.Forms.Kategorieverwaltung
             comboBoxVisibilityScope.SelectedIndex = 0;
         }
 
-        /// <summary>Shows the customer groups of the chosen shop (or of the Wawi) with their visibility and rebate.</summary>
+        /// <summary>
+        /// Shows the customer groups of the chosen shop (or of the Wawi) with their visibility and rebate; only a shop's
+        /// groups have a visibility box, as in the older version (formKategorieDetails.3.cs).
+        /// </summary>
         private void cboShops_SelectedIndexChanged(object sender, EventArgs e)
         {
+            listViewCustomerGroups.CYLATROCheckBoxes = comboBoxShops.SelectedItem is drameTor;
             listViewCustomerGroups.setDataObjectList(kundengruppen[(cylatroObject)comboBoxShops.SelectedItem], false);
         }
 
