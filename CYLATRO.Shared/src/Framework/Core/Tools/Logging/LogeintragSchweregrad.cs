@@ -19,6 +19,12 @@ namespace CYLATRO.Framework.Core.Tools.Logging
         Notice = Note,
         Warnung = Warning,
         Fehler = Error,
-        Schwerwiegend = Critical
+        Schwerwiegend = Critical,
+
+        // The names that the sync and payment log viewers' entry items use for the same weights.
+        Nachverfolgung = Trace,
+        Warn = Warning,
+        Fatal = Critical,
+        Katastrophal = Critical
     }
 }
