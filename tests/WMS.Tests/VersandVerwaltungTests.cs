@@ -75,6 +75,9 @@ namespace WMS.Tests
                 cbGruppe.SelectedIndex = 0;
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(cbGruppe, new object[] { new KeyEventArgs(Keys.Enter) });
                 ((Button)oView.Controls.Find("btnOK", true)[0]).PerformClick();
+                // A view that its button left open is closed, and the test fails on what is missing.
+                if (oView.Visible)
+                    oView.Close();
             };
             Application.Idle += eingabe;
             try

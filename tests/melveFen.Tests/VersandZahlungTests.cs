@@ -156,6 +156,9 @@ namespace melveFen.Tests
                 geladen = fehleretiketten.Checked;
                 fehleretiketten.Checked = false;
                 ((privaNix.cylatroDialogFooter)dialog.Controls.Find("cylatroInformationFooter", true)[0]).getButton(privaNix.cylatroFooterType.Apply).PerformClick();
+                // A dialog that its button left open is closed, and the test fails on what is missing.
+                if (dialog.Visible)
+                    dialog.Close();
             };
             using (var form = new VersandartenEdit(5))
             {
