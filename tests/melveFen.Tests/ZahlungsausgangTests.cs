@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using CYLATRO.Database;
+using CYLATRO.Entities.dbo.Table;
 using melveFen.Forms.Zahlungsabgleich;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using NSubstitute;
@@ -13,6 +17,38 @@ namespace melveFen.Tests
     [TestFixture]
     public class ZahlungsausgangTests
     {
+        [Test]
+        public void PaymentRecipientManager_OffersTheSuppliersBankDetailsWithAnIban_AndWritesBackWhatTheUserChanged()
+        {
+            var zahlungsausgang = Substitute.For<IZahlungsabgleichZahlungsausgang>();
+            zahlungsausgang.LieferantId.Returns(7);
+            zahlungsausgang.KundeId.Returns(9);
+            var connection = Substitute.For<IDatabaseConnection>();
+            connection.Select<KontodatenEntity>().Returns(_ => new SelectQuery<KontodatenEntity>(connection));
+            connection.Query<KontodatenEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<KontodatenEntity>
+            {
+                new() { Id = 1, LieferantId = 7, Inhaber = "Lieferant GmbH", IBAN = "DE89370400440532013000", BIC = "COBADEFFXXX" },
+                new() { Id = 2, LieferantId = 7, Inhaber = "Lieferant GmbH", IBAN = " " },
+                new() { Id = 3, LieferantId = 7, Inhaber = "Lieferant GmbH", IBAN = "DE02120300000000202051" },
+            });
+            var manager = new PaymentRecipientManager(connection, zahlungsausgang);
+
+            var recipients = manager.GetSEPARecipients();
+
+            // The supplier comes before the customer; bank details without an IBAN are no recipient.
+            connection.Received().Query<KontodatenEntity>(Arg.Is<string>(sql => sql.EndsWith("WHERE [kLieferant] = @p0")), Arg.Any<object>(), Arg.Any<int?>());
+            Assert.That(recipients.Select(r => r.Id), Is.EqualTo(new[] { 1, 3 }));
+
+            recipients[0].IBAN = "DE44500105175407324931";
+            recipients.RemoveAt(1);
+            recipients.Add(new SEPAPaymentRecipient(0, "Lieferant GmbH", "DE75512108001245126199", null, "Bank"));
+            manager.CommitSEPARecipients();
+
+            connection.Received(1).Delete(Arg.Is<IEnumerable<KontodatenEntity>>(l => l.Single().Id == 3));
+            connection.Received(1).Update(Arg.Is<IEnumerable<KontodatenEntity.ForUpdate>>(l => l.Single().Id == 1 && l.Single().IBAN == "DE44500105175407324931"));
+            connection.Received(1).Create(Arg.Is<IEnumerable<KontodatenEntity>>(l => l.Single().IBAN == "DE75512108001245126199"));
+        }
+
         [Test]
         public void Request_ApprovedByTheProvider_CarriesItsTransactionId_ARefusedOneTheCauseOnly()
         {
