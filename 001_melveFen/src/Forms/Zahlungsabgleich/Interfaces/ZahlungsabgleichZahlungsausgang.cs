@@ -1,4 +1,5 @@
 using CYLATRO.Entities.dbo.Table;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Identity.Abstractions;
 
 namespace melveFen.Forms.Zahlungsabgleich.Interfaces;
