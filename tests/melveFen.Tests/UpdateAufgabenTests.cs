@@ -138,6 +138,18 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ZahlungsabgleichFinTsTransaktionsIdKorrektur_RunsAfterTheUpdateThatPasses1_5_25_AsAVersionedTask()
+        {
+            var service = new melveFen.Classes.Update.Services.UpdateTaskService();
+            IPostUpdateTask[] Aufgaben(int vonPatch, int bisPatch) => service
+                .GetPostUpdateTasks(false, new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, 5, vonPatch, 0)), new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, 5, bisPatch, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is ZahlungsabgleichFinTsTransaktionsIdKorrektur_1_5_25_0).ToArray();
+
+            Assert.That(Aufgaben(24, 25).OfType<IPostVersionedUpdateTask>().Single().StartVersion, Is.EqualTo(new System.Version(1, 5, 25, 0)));
+            Assert.That(Aufgaben(25, 30), Is.Empty);
+        }
+
+        [Test]
         public void NoticeTask_ReadsItsTextsFromTheUpdatesResources()
         {
             var meldungen = Substitute.For<IMeldungsFramework>();

@@ -66,6 +66,20 @@ namespace CYLATRO.Database
         }
 
         /// <summary>
+        /// Runs <paramref name="commandText"/> on any other connection (the old core's <c>System.Data.SqlClient</c> one) in
+        /// the form that names a cancellation; the number of rows changed.
+        /// </summary>
+        public static int ExecuteNonQuery(this IDbConnection connection, string commandText, object parameters, CancellationToken cancellationToken, int? commandTimeout)
+        {
+            cancellationToken.ThrowIfCancellationRequested();
+            // Another client's connection is written through a SqlConnection of its own, closed again here.
+            using (var databaseConnection = new DatabaseConnection(connection, !(connection is SqlConnection)))
+            {
+                return databaseConnection.ExecuteNonQuery(commandText, parameters, commandTimeout);
+            }
+        }
+
+        /// <summary>
         /// The first column of the first row of <paramref name="sql"/>, converted to <typeparamref name="T"/>.
         /// </summary>
         public static T ExecuteScalar<T>(this SqlConnection connection, string sql, object parameters = null, int? commandTimeout = null)

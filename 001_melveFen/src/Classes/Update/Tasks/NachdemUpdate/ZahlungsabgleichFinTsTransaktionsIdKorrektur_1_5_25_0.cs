@@ -12,6 +12,8 @@ using prireTec.classes.solsaTec;
 using prireTec.DatabaseType;
 using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Helpers;
 using lanvaFen.Linq;
+using CYLATRO.Framework.Core.Tools.Linq;
+using melveFen.Classes.Auftragsimport;
 using System.IO;
 
 // ReSharper disable once CheckNamespace
@@ -141,7 +143,7 @@ public sealed class ZahlungsabgleichFinTsTransaktionsIdKorrektur_1_5_25_0 : IPos
         {
             // The new ID is set in memory before saving. If the save throws, the entry is deleted
             // below, so the generated ID is never stored.
-            umsatz.cTransaktionID = CustomTransactionIdService.GenerateTransactionId(umsatz);
+            umsatz.cTransaktionID = CustomTransactionIdExtensions.GenerateTransactionId(umsatz);
             try
             {
                 umsatz.Save();
