@@ -19,6 +19,8 @@ namespace QuadeDor.Tests
     {
         private drariLin.Tests.FakeConnection fake;
         private Func<string, IDictionary<string, object>, DataTable> answer;
+        private static readonly List<EventHandler> waiting = new List<EventHandler>();
+        private Timer bound;
 
         [SetUp]
         public void Database()
@@ -26,12 +28,20 @@ namespace QuadeDor.Tests
             answer = (sql, parameters) => null;
             fake = new drariLin.Tests.FakeConnection((sql, parameters) => answer(sql, parameters));
             prireTec.DB.Verbindung = () => fake;
+            // Bound: a dialog still open after a minute is closed, and the test fails on what is missing.
+            bound = new Timer { Interval = 60000 };
+            bound.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            bound.Start();
         }
 
         [TearDown]
         public void Reset()
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            bound.Dispose();
+            // A dialog that never showed leaves its handler: it goes with its test.
+            waiting.ForEach(idle => Application.Idle -= idle);
+            waiting.Clear();
         }
 
         /// <summary>Runs <paramref name="work"/> on the first shown form of type T, then lets the entry point return.</summary>
@@ -55,6 +65,7 @@ namespace QuadeDor.Tests
                 }
             };
             Application.Idle += idle;
+            waiting.Add(idle);
         }
 
         private static DataTable Table(string[] columns, params object[][] rows)
