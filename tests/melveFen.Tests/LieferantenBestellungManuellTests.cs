@@ -323,7 +323,7 @@ namespace melveFen.Tests
         [Test]
         public void EditOrder_InWorkOrOverdue_SavesTheOrderAndItsPositions_AndTheUsersLockIsSetAndLifted()
         {
-            var fake = BestehendeBestellung((int)galviVia.Status.Wartend);
+            var fake = BestehendeBestellung((int)galviVia.Status.BESTELLUNG_STATUS_OFFEN);
 
             Assert.That(Bearbeite(fake, "btnFreiposition", "btnBestellen"), Is.EqualTo(DialogResult.OK));
 

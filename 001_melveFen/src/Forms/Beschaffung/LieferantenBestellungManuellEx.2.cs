@@ -253,8 +253,8 @@ namespace melveFen.Forms.Beschaffung
             // Positions stay editable for a waiting order, for a placed order when the user may
             // edit its positions, or whenever the user holds the general right to edit positions.
             // Otherwise the whole form is locked and every list row is marked read-only.
-            if (lieferantenBestellung.nStatus == cylatroLieferantenbestellung.Status.Wartend ||
-                (lieferantenBestellung.nStatus == cylatroLieferantenbestellung.Status.BestellungAusgeloest &&
+            if (lieferantenBestellung.nStatus == cylatroLieferantenbestellung.Status.BESTELLUNG_STATUS_OFFEN ||
+                (lieferantenBestellung.nStatus == cylatroLieferantenbestellung.Status.Bestellt &&
                  Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.TabBestellungenPositionenProduktBearbeiten)) ||
                 Rechte.Instance.CheckRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.TabBestellungenProduktPositionenBearbeiten))
             {
@@ -268,9 +268,9 @@ namespace melveFen.Forms.Beschaffung
                 ttToolTip.SetToolTip(btnBestellen,                          LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_ToolTip_Interner_Kommentar);
                 btnBestellen.Text                   = LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_Button_Uebernehmen;
 
-                // Relies on the status order: every status from BestellungAusgeloest upward also
+                // Relies on the status order: every status from Bestellt upward also
                 // blocks approval.
-                if (lieferantenBestellung.nStatus >= cylatroLieferantenbestellung.Status.BestellungAusgeloest)
+                if (lieferantenBestellung.nStatus >= cylatroLieferantenbestellung.Status.Bestellt)
                 {
                     cbFreigabe.Enabled              = false;
                 }
@@ -278,7 +278,7 @@ namespace melveFen.Forms.Beschaffung
 
             // A stored order re-enables the output options and the save caption, even after the
             // form was locked above.
-            if (lieferantenBestellung.nStatus == cylatroLieferantenbestellung.Status.Speicherung)
+            if (lieferantenBestellung.nStatus == cylatroLieferantenbestellung.Status.InBearbeitung)
             {
                 cbDruck.Enabled                     = cbEmail.Enabled = cmbFormular.Enabled = cbFax.Enabled = true;
                 btnBestellen.Text                   = LieferantenBestellungManuellExResources.LieferantenBestellungManuellEx_Button_Speichern;

@@ -11,8 +11,8 @@ namespace prireTec.classes.solsaTec
         /// <summary>
         /// Die Stände einer Lieferantenbestellung (nStatus). Die Zahlen von KomplettGeliefert (600, so prüft die
         /// Eingangsrechnung), Preisanfrage (100, so öffnet die manuelle Bestellung eine Anfrage), Abgeschlossen (650, so prüft der Wareneingang), InBearbeitung (20), Teilgeliefert (30) und Ueberfaellig (50, die Parameter, mit
-        /// denen der Wareneingang die offenen Bestellungen liest), Wartend/BESTELLUNG_STATUS_OFFEN (0), BestellungAusgeloest (5)
-        /// und Speicherung (20, wie die beiden Fassungen der manuellen Bestellung beim Öffnen vergleichen) gibt der Code; die
+        /// denen der Wareneingang die offenen Bestellungen liest), BESTELLUNG_STATUS_OFFEN (0) und Bestellt (5, wie die
+        /// beiden Fassungen der manuellen Bestellung beim Öffnen vergleichen) gibt der Code; die
         /// übrigen nennt kein Code.
         /// </summary>
         public enum Status
@@ -25,8 +25,6 @@ namespace prireTec.classes.solsaTec
             Bestellt = 5,
             BestellungAbgeschlossen = 6,
             BestellungAbgeschlossenUnbeantwortet = 7,
-            /// <summary>Ausgelöst: freigegeben (5, wie Bestellt; so vergleicht die andere Fassung der manuellen Bestellung beim Öffnen).</summary>
-            BestellungAusgeloest = 5,
             BestellungInBearbeitung = 9,
             CompletelyRetoured = 10,
             Eingangsrechnung = 11,
@@ -45,15 +43,11 @@ namespace prireTec.classes.solsaTec
             /// <summary>Eine Preisanfrage (100: so erkennt sie die manuelle Bestellung, deren andere Fassung bei 100 als Anfrage öffnet).</summary>
             Preisanfrage = 100,
             PreisanfrageErstellt = 25,
-            /// <summary>Gespeichert und versandt (20, wie InBearbeitung; so gibt die andere Fassung der manuellen Bestellung beim Öffnen Ausgabe und Speichern frei).</summary>
-            Speicherung = 20,
             Storniert = 27,
             Streichung = 28,
             TeillieferungBeantwortet = 29,
             Teilgeliefert = 30,
             WaitForAuthorisation = 31,
-            /// <summary>Wartend: angelegt, nicht freigegeben (0, wie BESTELLUNG_STATUS_OFFEN; so ist die Bestellung in der anderen Fassung der manuellen Bestellung frei zu bearbeiten).</summary>
-            Wartend = 0,
             alle = 33,
             geliefertAbgeschlossen = 34,
             komplettBezahlt = 35,
