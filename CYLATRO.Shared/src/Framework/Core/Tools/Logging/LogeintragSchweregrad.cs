@@ -19,12 +19,6 @@ namespace CYLATRO.Framework.Core.Tools.Logging
         Notice = Note,
         Warnung = Warning,
         Fehler = Error,
-        Schwerwiegend = Critical,
-
-        // The names that the sync and payment log viewers' entry items use for the same weights.
-        Nachverfolgung = Trace,
-        Warn = Warning,
-        Fatal = Critical,
-        Katastrophal = Critical
+        Schwerwiegend = Critical
     }
 }
