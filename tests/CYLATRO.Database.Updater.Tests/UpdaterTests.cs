@@ -71,6 +71,7 @@ namespace CYLATRO.Database.Updater.Tests
         {
             var factory = DB.DatabaseConnectionFactory;
             DB.DatabaseConnectionFactory = _ => Substitute.For<IDatabaseConnection>();
+            var stand = new melveFen.Tests.Verbindungsstand();
             DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=srv;Initial Catalog=eazybusiness"));
             var meldungsFramework = new MeldungsFramework("eazybusiness");
             meldungsFramework.SetMessageWithStandardHtmlTemplate("Amazon", "Angebote", "Die Preise wurden &amp; korrigiert.");
@@ -98,6 +99,7 @@ namespace CYLATRO.Database.Updater.Tests
             {
                 DB.DatabaseConnectionFactory = factory;
                 Directory.Delete(Path.GetDirectoryName(Path.GetDirectoryName(meldungsFramework.MandantUpdateMeldung.UpdateMeldung.FilePaths[0])), true);
+                stand.Zuruecksetzen();
             }
         }
     }

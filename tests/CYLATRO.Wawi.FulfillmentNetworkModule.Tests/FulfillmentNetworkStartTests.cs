@@ -77,6 +77,14 @@ namespace CYLATRO.Wawi.FulfillmentNetworkModule.Tests
         /// <summary>
         /// The core's start, then the test's database and login: the network as the desktop container hands it out.
         /// </summary>
+        private melveFen.Tests.Verbindungsstand _stand;
+
+        [SetUp]
+        public void SetUp() => _stand = new melveFen.Tests.Verbindungsstand();
+
+        [TearDown]
+        public void TearDown() => _stand.Zuruecksetzen();
+
         private static IFulfillmentNetwork Starte(IDatabaseConnection connection)
         {
             WawiKernStartup.Run(0, false);

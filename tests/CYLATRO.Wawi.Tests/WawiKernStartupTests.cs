@@ -53,6 +53,14 @@ namespace CYLATRO.Wawi.Tests
             DiContainer.Instance.LoadModules(new[] { new TestDatenbankModule() });
         }
 
+        private melveFen.Tests.Verbindungsstand _stand;
+
+        [SetUp]
+        public void SetUp() => _stand = new melveFen.Tests.Verbindungsstand();
+
+        [TearDown]
+        public void TearDown() => _stand.Zuruecksetzen();
+
         [Test]
         public void Sammelkonten_TheScreenListsTheAccountsOfTheDatabase_LoadReadsThemAnew()
         {

@@ -41,9 +41,12 @@ namespace QuadeDor.Tests
         private IDatabaseConnection vorlagen;
         private Func<string, IDatabaseConnection> factory;
 
+        private melveFen.Tests.Verbindungsstand _stand;
+
         [SetUp]
         public void Database()
         {
+            _stand = new melveFen.Tests.Verbindungsstand();
             ordner = Path.Combine(Path.GetTempPath(), "AusgabeControlTests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(ordner);
             Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", Path.Combine(ordner, "drucker"));
@@ -61,6 +64,7 @@ namespace QuadeDor.Tests
         [TearDown]
         public void Reset()
         {
+            _stand.Zuruecksetzen();
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             prireTec.DB.DatabaseConnectionFactory = factory;
             VorlagensetRepository.ReadOnlyInstance.Refresh();

@@ -22,9 +22,12 @@ namespace QuadeDor.Tests
         private static readonly List<EventHandler> waiting = new List<EventHandler>();
         private Timer bound;
 
+        private melveFen.Tests.Verbindungsstand _stand;
+
         [SetUp]
         public void Database()
         {
+            _stand = new melveFen.Tests.Verbindungsstand();
             answer = (sql, parameters) => null;
             fake = new drariLin.Tests.FakeConnection((sql, parameters) => answer(sql, parameters));
             prireTec.DB.Verbindung = () => fake;
@@ -37,6 +40,7 @@ namespace QuadeDor.Tests
         [TearDown]
         public void Reset()
         {
+            _stand.Zuruecksetzen();
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             bound.Dispose();
             // A dialog that never showed leaves its handler: it goes with its test.

@@ -16,10 +16,16 @@ namespace QuadeDor.Tests
     {
         private FakeConnection fake;
 
+        private melveFen.Tests.Verbindungsstand _stand;
+
+        [SetUp]
+        public void SetUp() => _stand = new melveFen.Tests.Verbindungsstand();
+
         [TearDown]
         public void Reset()
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            _stand.Zuruecksetzen();
         }
 
         private void Database(Func<string, IDictionary<string, object>, DataTable> answer)

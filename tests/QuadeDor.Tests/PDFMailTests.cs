@@ -24,6 +24,7 @@ namespace QuadeDor.Tests
             var server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
             int port = ((IPEndPoint)server.LocalEndpoint).Port;
+            var stand = new melveFen.Tests.Verbindungsstand();
             prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
             prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) => Answer(sql, port));
             try
@@ -40,6 +41,7 @@ namespace QuadeDor.Tests
             {
                 server.Stop();
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                stand.Zuruecksetzen();
             }
         }
 

@@ -33,9 +33,12 @@ namespace WMS.Tests
         private FakeConnection fake;
         private Func<string, IDatabaseConnection> factory;
 
+        private melveFen.Tests.Verbindungsstand _stand;
+
         [SetUp]
         public void Database()
         {
+            _stand = new melveFen.Tests.Verbindungsstand();
             ordner = Path.Combine(Path.GetTempPath(), "wms-drucken-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", ordner);
             prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
@@ -74,6 +77,7 @@ namespace WMS.Tests
         [TearDown]
         public void Reset()
         {
+            _stand.Zuruecksetzen();
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             prireTec.DB.DatabaseConnectionFactory = factory;
             VorlagensetRepository.ReadOnlyInstance.Refresh();

@@ -18,9 +18,12 @@ namespace WMS.Tests
         private FakeConnection fake;
         private bool standardPlatz;
 
+        private melveFen.Tests.Verbindungsstand _stand;
+
         [SetUp]
         public void Database()
         {
+            _stand = new melveFen.Tests.Verbindungsstand();
             standardPlatz = true;
             fake = new FakeConnection(Answer);
             prireTec.DB.Verbindung = () => fake;
@@ -29,6 +32,7 @@ namespace WMS.Tests
         [TearDown]
         public void Reset()
         {
+            _stand.Zuruecksetzen();
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
         }
 

@@ -32,9 +32,12 @@ namespace WMS.Tests
         private Func<string, IDatabaseConnection> factory;
         private DataTable regeln;
 
+        private melveFen.Tests.Verbindungsstand _stand;
+
         [SetUp]
         public void Database()
         {
+            _stand = new melveFen.Tests.Verbindungsstand();
             ordner = Path.Combine(Path.GetTempPath(), "wms-versandkonfiguration-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", ordner);
             prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
@@ -64,6 +67,7 @@ namespace WMS.Tests
         [TearDown]
         public void Reset()
         {
+            _stand.Zuruecksetzen();
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             prireTec.DB.DatabaseConnectionFactory = factory;
             VorlagensetRepository.ReadOnlyInstance.Refresh();

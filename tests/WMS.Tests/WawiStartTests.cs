@@ -18,9 +18,12 @@ namespace WMS.Tests
     {
         private FakeConnection fake;
 
+        private melveFen.Tests.Verbindungsstand _stand;
+
         [SetUp]
         public void Database()
         {
+            _stand = new melveFen.Tests.Verbindungsstand();
             // As App.OnStartup: the core's modules hold the licence service.
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
             fake = new FakeConnection((sql, parameters) => sql.Contains("tBenutzer")
@@ -33,6 +36,7 @@ namespace WMS.Tests
         [TearDown]
         public void Reset()
         {
+            _stand.Zuruecksetzen();
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             GlobalWMS.Instance.AktivApplication = cyteVo.Applikation.WMS;
         }

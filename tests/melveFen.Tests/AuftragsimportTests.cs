@@ -51,9 +51,12 @@ namespace melveFen.Tests
             }
         }
 
+        private Verbindungsstand _stand;
+
         [SetUp]
         public void SetUp()
         {
+            _stand = new Verbindungsstand();
             _ordner = Path.Combine(Path.GetTempPath(), "auftragsimport-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_ordner);
             _fake = new FakeConnection((sql, parameters) =>
@@ -102,7 +105,7 @@ namespace melveFen.Tests
         public void TearDown()
         {
             DB.Verbindung = DB.ConnectionFactory;
-            DB.conString = "";
+            _stand.Zuruecksetzen();
             Directory.Delete(_ordner, true);
             // The program's own message windows again for the fixtures after this one (the core starts only once).
             _meldungen = new CYLATRO.Wawi.Windows.MessageWindowService();

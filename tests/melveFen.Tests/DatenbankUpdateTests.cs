@@ -144,9 +144,12 @@ namespace melveFen.Tests
 
         private bool Gesichert() => _connection.ReceivedCalls().Any(call => call.GetArguments().FirstOrDefault() is string sql && sql.StartsWith("BACKUP DATABASE"));
 
+        private Verbindungsstand _stand;
+
         [SetUp]
         public void SetUp()
         {
+            _stand = new Verbindungsstand();
             _lauf.Clear();
             _kontext = SynchronizationContext.Current;
             _factory = DB.DatabaseConnectionFactory;
@@ -219,7 +222,7 @@ namespace melveFen.Tests
             DB.DatabaseConnectionFactory = _factory;
             DbConnectionExtensionsType.DatabaseConnectionFactory = connection => new DatabaseConnection(connection, false);
             DB.Verbindung = _verbindung;
-            DB.conString = "";
+            _stand.Zuruecksetzen();
             DiContainer.Instance.LoadModules(_originale);
             SynchronizationContext.SetSynchronizationContext(_kontext);
         }

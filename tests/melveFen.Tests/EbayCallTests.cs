@@ -108,6 +108,7 @@ namespace melveFen.Tests
         {
             var factory = prireTec.DB.DatabaseConnectionFactory;
             var einstellungen = Einstellungen(dienst.Address);
+            var stand = new Verbindungsstand();
             CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
             prireTec.DB.DatabaseConnectionFactory = _ => einstellungen;
             prireTec.DB.Verbindung = () => fake;
@@ -119,6 +120,7 @@ namespace melveFen.Tests
             {
                 prireTec.DB.DatabaseConnectionFactory = factory;
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                stand.Zuruecksetzen();
             }
         }
 

@@ -46,9 +46,12 @@ namespace melveFen.Tests
             }
         }
 
+        private Verbindungsstand _stand;
+
         [SetUp]
         public void SetUp()
         {
+            _stand = new Verbindungsstand();
             WawiKernStartup.Run(0, false);
             DiContainer.Instance.LoadModules(new[] { new TestModule(_messages) });
             _messages.ClearReceivedCalls();
@@ -84,6 +87,7 @@ namespace melveFen.Tests
         [TearDown]
         public void TearDown()
         {
+            _stand.Zuruecksetzen();
             DB.Verbindung = DB.ConnectionFactory;
             // The program's own message windows again for the fixtures after this one (the core starts only once).
             DiContainer.Instance.LoadModules(new[] { new TestModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });

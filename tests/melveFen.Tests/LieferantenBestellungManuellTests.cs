@@ -40,9 +40,12 @@ namespace melveFen.Tests
             }
         }
 
+        private Verbindungsstand _stand;
+
         [SetUp]
         public void SetUp()
         {
+            _stand = new Verbindungsstand();
             // The user's rights are read again from the test's connection: none.
             melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
             WawiKernStartup.Run(0, false);
@@ -61,6 +64,7 @@ namespace melveFen.Tests
         [TearDown]
         public void TearDown()
         {
+            _stand.Zuruecksetzen();
             DB.Verbindung = DB.ConnectionFactory;
             DB.DatabaseConnectionFactory = _factory;
             melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();

@@ -115,6 +115,7 @@ namespace melveFen.Tests
         {
             var fake = Datenbank();
             var factory = prireTec.DB.DatabaseConnectionFactory;
+            var stand = new Verbindungsstand();
             DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=srv;Initial Catalog=eazybusiness"));
             using (var dienst = new AmazonDienst(antwort))
             {
@@ -130,6 +131,7 @@ namespace melveFen.Tests
                     AmazonCalls.RenvenixDomainAmazon = null;
                     prireTec.DB.DatabaseConnectionFactory = factory;
                     prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    stand.Zuruecksetzen();
                 }
             }
         }

@@ -33,9 +33,12 @@ namespace melveFen.Tests
         private readonly List<cylatroCryptovault> _vaults = new List<cylatroCryptovault>();
         private Func<string, IDatabaseConnection> _factory;
 
+        private Verbindungsstand _stand;
+
         [SetUp]
         public void SetUp()
         {
+            _stand = new Verbindungsstand();
             _slots.Clear();
             _vaults.Clear();
             var benutzer = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM tBenutzer")
@@ -54,7 +57,7 @@ namespace melveFen.Tests
         {
             DB.Verbindung = DB.ConnectionFactory;
             DB.DatabaseConnectionFactory = _factory;
-            DB.conString = "";
+            _stand.Zuruecksetzen();
             BenutzerManager.Current.DecryptedBenutzerPassword = null;
         }
 

@@ -46,9 +46,12 @@ namespace melveFen.Tests
             }
         }
 
+        private Verbindungsstand _stand;
+
         [SetUp]
         public void SetUp()
         {
+            _stand = new Verbindungsstand();
             _optionen.Clear();
             _factory = DB.DatabaseConnectionFactory;
             _connection = Substitute.For<IDatabaseConnection>();
@@ -70,7 +73,7 @@ namespace melveFen.Tests
         {
             DB.DatabaseConnectionFactory = _factory;
             DB.Verbindung = _verbindung;
-            DB.conString = "";
+            _stand.Zuruecksetzen();
             // The program's own message windows and connections again for the fixtures after this one (the core starts only once).
             _messages = new CYLATRO.Wawi.Windows.MessageWindowService();
             _connection = null;

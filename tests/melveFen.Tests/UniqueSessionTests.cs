@@ -22,9 +22,12 @@ namespace melveFen.Tests
         private Func<string, IDatabaseConnection> _dbFactory;
         private Func<SqlConnection, IDatabaseConnection> _sqlFactory;
 
+        private Verbindungsstand _stand;
+
         [SetUp]
         public void SetUp()
         {
+            _stand = new Verbindungsstand();
             _verbindung = Substitute.For<IDatabaseConnection>();
             _dbFactory = DB.DatabaseConnectionFactory;
             _sqlFactory = DbConnectionExtensionsType.DatabaseConnectionFactory;
@@ -38,7 +41,7 @@ namespace melveFen.Tests
         {
             DB.DatabaseConnectionFactory = _dbFactory;
             DbConnectionExtensionsType.DatabaseConnectionFactory = _sqlFactory;
-            DB.conString = "";
+            _stand.Zuruecksetzen();
         }
 
         [Test]

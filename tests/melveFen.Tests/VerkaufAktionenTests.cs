@@ -126,6 +126,7 @@ namespace melveFen.Tests
                     throw new InvalidOperationException("Auftrag 2 ist nicht storniert.");
                 return 0;
             });
+            var stand = new Verbindungsstand();
             DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
             var factory = DB.DatabaseConnectionFactory;
             DB.DatabaseConnectionFactory = _ => connection;
@@ -144,6 +145,7 @@ namespace melveFen.Tests
             finally
             {
                 DB.DatabaseConnectionFactory = factory;
+                stand.Zuruecksetzen();
             }
         }
 

@@ -59,6 +59,14 @@ namespace melveFen.Tests
             }
         }
 
+        private Verbindungsstand _stand;
+
+        [SetUp]
+        public void SetUp() => _stand = new Verbindungsstand();
+
+        [TearDown]
+        public void TearDown() => _stand.Zuruecksetzen();
+
         [Test]
         public void AmazonStornogrund_OffersTheReasonForAllOrdersOnlyWithSeveral_AndGivesThePreselectedReasonOnOk()
         {

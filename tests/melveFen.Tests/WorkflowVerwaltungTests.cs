@@ -58,6 +58,7 @@ namespace melveFen.Tests
             verbindung.Query<WorkflowEventDto>(Arg.Any<string>(), Arg.Is<object>(o => o.ToString().Contains("6")), Arg.Any<int?>())
                 .Returns(new[] { new WorkflowEventDto { Id = 502, Name = "Versenden" } });
             var datenbank = DB.DatabaseConnectionFactory;
+            var stand = new Verbindungsstand();
             DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
             DB.Verbindung = () => fake;
             DB.DatabaseConnectionFactory = _ => verbindung;
@@ -105,6 +106,7 @@ namespace melveFen.Tests
             {
                 DB.Verbindung = DB.ConnectionFactory;
                 DB.DatabaseConnectionFactory = datenbank;
+                stand.Zuruecksetzen();
             }
         }
 

@@ -147,6 +147,7 @@ namespace melveFen.Tests
                  .Returns(new List<GebuehrAuftragskostenzuordnungGateway.Fee> { new GebuehrAuftragskostenzuordnungGateway.Fee { OrderId = 7, Amount = -1.80m, Description = "Gebühr TX-1", ZahlungsabgleichUmsatzId = 8, Timestamp = DateTime.UtcNow } });
             var factory = DB.DatabaseConnectionFactory;
             DB.DatabaseConnectionFactory = _ => verbindung;
+            var stand = new Verbindungsstand();
             DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
             // As the payment area hands them over: the chosen rows of its transaction list (9 is open too, but not chosen).
             prireTec.BusinessLayer.Zahlungsabgleich.Umsatz Umsatz(int id, decimal betrag, prireTec.BusinessLayer.Zahlungsabgleich.ZahlungsabgleichUmsatzBuchungstyp buchungstyp = default) =>
@@ -159,7 +160,7 @@ namespace melveFen.Tests
             finally
             {
                 DB.DatabaseConnectionFactory = factory;
-                DB.conString = "";
+                stand.Zuruecksetzen();
             }
 
             Assert.That(_fake.Sent("SELECT * FROM Zahlungsabgleich.vOffenerUmsatz").Single()["@kZahlungsabgleichKonto"], Is.EqualTo(2));

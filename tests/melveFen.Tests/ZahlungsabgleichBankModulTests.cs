@@ -54,9 +54,12 @@ namespace melveFen.Tests
             public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_messages);
         }
 
+        private Verbindungsstand _stand;
+
         [SetUp]
         public void SetUp()
         {
+            _stand = new Verbindungsstand();
             _messages = Substitute.For<IMessageWindowService>();
             WawiKernStartup.Run(0, false);
             DiContainer.Instance.LoadModules(new[] { new MessagesModule(_messages) });
@@ -69,6 +72,7 @@ namespace melveFen.Tests
         [TearDown]
         public void TearDown()
         {
+            _stand.Zuruecksetzen();
             DB.DatabaseConnectionFactory = _factory;
             DiContainer.Instance.LoadModules(new[] { new MessagesModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
         }

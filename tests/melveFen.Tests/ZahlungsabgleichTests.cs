@@ -32,9 +32,12 @@ namespace melveFen.Tests
         private Func<string, IDatabaseConnection> _factory;
         private IZahlungenActionService _zahlungen;
 
+        private Verbindungsstand _stand;
+
         [SetUp]
         public void SetUp()
         {
+            _stand = new Verbindungsstand();
             _fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenEingangsrechnung")
                 ? Tabelle(new[] { "kEingangsrechnung", "cFremdbelegnummer", "cStandardWaehrungISO", "fWert", "fWertOffen", "fZahlung", "dErstellt" },
                     new object[] { 20, "LR-77", "EUR", 200.0, -200.0, 0.0, DateTime.Today },
@@ -72,7 +75,7 @@ namespace melveFen.Tests
         {
             DB.Verbindung = DB.ConnectionFactory;
             DB.DatabaseConnectionFactory = _factory;
-            DB.conString = "";
+            _stand.Zuruecksetzen();
         }
 
         [Test]

@@ -20,9 +20,12 @@ namespace melveFen.Tests
     {
         private Func<string, CYLATRO.Database.IDatabaseConnection> _factory;
 
+        private Verbindungsstand _stand;
+
         [SetUp]
         public void SetUp()
         {
+            _stand = new Verbindungsstand();
             // tOptions holds no setting, so the purposes are not compared.
             _factory = DB.DatabaseConnectionFactory;
             CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
@@ -32,6 +35,7 @@ namespace melveFen.Tests
         [TearDown]
         public void TearDown()
         {
+            _stand.Zuruecksetzen();
             DB.DatabaseConnectionFactory = _factory;
         }
 

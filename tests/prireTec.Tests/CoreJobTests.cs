@@ -19,6 +19,14 @@ namespace prireTec.Tests
             return new cylatroWarenlagereingang { kWarenLagerEingang = kWarenLagerEingang, fAnzahlAktuell = fAnzahlAktuell };
         }
 
+        private melveFen.Tests.Verbindungsstand _stand;
+
+        [SetUp]
+        public void SetUp() => _stand = new melveFen.Tests.Verbindungsstand();
+
+        [TearDown]
+        public void TearDown() => _stand.Zuruecksetzen();
+
         [Test]
         public void FiFoBooking_TakesTheOldestReceiptsFirst_AndNoMoreThanTheyHold()
         {
