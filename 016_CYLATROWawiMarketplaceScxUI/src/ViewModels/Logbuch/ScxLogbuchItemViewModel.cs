@@ -96,7 +96,7 @@ public class ScxLogbuchItemViewModel : ViewModelBase
     {
         return Severity switch
         {
-            LogeintragSchweregrad.Debug or LogeintragSchweregrad.Trace => System.Drawing.Color.Gainsboro,
+            LogeintragSchweregrad.Debug or LogeintragSchweregrad.Verbose => System.Drawing.Color.Gainsboro,
             LogeintragSchweregrad.Note => System.Drawing.Color.LightYellow,
             LogeintragSchweregrad.Error or LogeintragSchweregrad.Critical => System.Drawing.Color.OrangeRed,
             _ => System.Drawing.Color.Empty

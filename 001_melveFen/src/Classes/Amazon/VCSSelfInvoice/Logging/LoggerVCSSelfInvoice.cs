@@ -43,7 +43,7 @@ public class LoggerVCSSelfInvoice : VCSSelfInvoiceLogger<LoggerVCSSelfInvoice, V
     public override void Enqueue(string message, int? percentComplete, ILogEntryData data)
     {
         // Progress messages are always logged at information severity.
-        Enqueue(new VCSSelfInvoiceLogEntry(LogeintragSchweregrad.Information, message, percentComplete, data));
+        Enqueue(new VCSSelfInvoiceLogEntry(LogeintragSchweregrad.Info, message, percentComplete, data));
     }
 
     /// <inheritdoc/>

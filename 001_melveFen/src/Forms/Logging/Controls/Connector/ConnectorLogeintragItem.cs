@@ -23,8 +23,8 @@ public class ConnectorLogeintragItem : IListViewCustomRendering
     {
         LogeintragSchweregrad.Debug or LogeintragSchweregrad.Nachverfolgung => Color.Gray,
         LogeintragSchweregrad.Info => Color.Empty,
-        LogeintragSchweregrad.Warnung => Color.LightCoral,
-        LogeintragSchweregrad.Fehler or LogeintragSchweregrad.Katastrophal => Color.OrangeRed,
+        LogeintragSchweregrad.Warning => Color.LightCoral,
+        LogeintragSchweregrad.Error or LogeintragSchweregrad.Katastrophal => Color.OrangeRed,
         _ => Color.Empty
     };
 

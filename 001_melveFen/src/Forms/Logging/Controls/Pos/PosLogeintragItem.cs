@@ -22,7 +22,7 @@ public class PosLogeintragItem : IListViewCustomRendering
     /// </summary>
     private static Color GetColor(LogeintragSchweregrad severity) => severity switch
     {
-        LogeintragSchweregrad.Verbose or LogeintragSchweregrad.Information => Color.Gray,
+        LogeintragSchweregrad.Verbose or LogeintragSchweregrad.Info => Color.Gray,
         LogeintragSchweregrad.Warning => Color.Empty,
         LogeintragSchweregrad.Error => Color.LightCoral,
         LogeintragSchweregrad.Fatal or LogeintragSchweregrad.Critical => Color.OrangeRed,

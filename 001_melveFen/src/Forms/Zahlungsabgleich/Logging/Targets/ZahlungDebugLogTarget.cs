@@ -24,7 +24,7 @@ internal sealed class ZahlungDebugLogTarget : ILogTarget<ZahlungLogEntry>
                 Log.Logger.Info(entry.ToString());
                 break;
             // The log has no Notice level, so Notice is written as Info.
-            case LogeintragSchweregrad.Notice:
+            case LogeintragSchweregrad.Note:
                 Log.Logger.Info(entry.ToString());
                 break;
             case LogeintragSchweregrad.Warning:

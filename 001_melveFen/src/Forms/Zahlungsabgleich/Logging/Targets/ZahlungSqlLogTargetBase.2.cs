@@ -147,7 +147,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Logging.Targets
             {
                 case LogeintragSchweregrad.None:
                 case LogeintragSchweregrad.LogLevel:
-                case LogeintragSchweregrad.Information:
+                case LogeintragSchweregrad.Info:
                     Sitzung.nStatus = 16;
                     break;
                 case LogeintragSchweregrad.Warning:

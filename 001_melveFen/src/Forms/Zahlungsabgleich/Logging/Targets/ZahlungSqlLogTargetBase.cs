@@ -130,13 +130,13 @@ namespace melveFen.Forms.Zahlungsabgleich.Logging.Targets
                 case LogeintragSchweregrad.Verbose:
                     Sitzung.nStatus = 16;
                     break;
-                case LogeintragSchweregrad.Warnung:
+                case LogeintragSchweregrad.Warning:
                     Sitzung.nStatus = 64;
                     break;
-                case LogeintragSchweregrad.Fehler:
+                case LogeintragSchweregrad.Error:
                     Sitzung.nStatus = 129;
                     break;
-                case LogeintragSchweregrad.Schwerwiegend:
+                case LogeintragSchweregrad.Critical:
                     Sitzung.nStatus = 254;
                     break;
 
@@ -177,7 +177,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Logging.Targets
             // The session severity only rises. This relies on the enum values being ordered by
             // weight.
             _severity = (LogeintragSchweregrad)Math.Max((int)_severity, (int)entry.Severity);
-            if (entry.Severity == LogeintragSchweregrad.Fehler)
+            if (entry.Severity == LogeintragSchweregrad.Error)
             {
                 // A later error overwrites an earlier one, so the session keeps only the last
                 // error message. If the message is null, the exception text is used.

@@ -5,20 +5,12 @@ namespace CYLATRO.Framework.Core.Tools.Logging
     /// </summary>
     public enum LogeintragSchweregrad
     {
-        Trace,
+        Verbose,
         Debug,
-        Information,
+        Info,
         Note,
         Warning,
         Error,
-        Critical,
-
-        // The names that the payment matching's targets use for the same weights.
-        Verbose = Trace,
-        Info = Information,
-        Notice = Note,
-        Warnung = Warning,
-        Fehler = Error,
-        Schwerwiegend = Critical
+        Critical
     }
 }

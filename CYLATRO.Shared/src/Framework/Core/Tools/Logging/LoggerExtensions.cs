@@ -14,7 +14,7 @@ namespace CYLATRO.Framework.Core.Tools.Logging
 
         public static void Information(this ILogger logger, string message)
         {
-            logger.Enqueue(LogeintragSchweregrad.Information, message, logger.Data);
+            logger.Enqueue(LogeintragSchweregrad.Info, message, logger.Data);
         }
 
         public static void Warning(this ILogger logger, string message)

@@ -20,7 +20,7 @@ internal class VCSSelfInvoiceDebugLogTarget : ILogTarget<VCSSelfInvoiceLogEntry>
             case LogeintragSchweregrad.Verbose:
                 Log.Logger.Info(entry.ToString());
                 break;
-            case LogeintragSchweregrad.Information:
+            case LogeintragSchweregrad.Info:
                 Log.Logger.Info(entry.ToString());
                 break;
             case LogeintragSchweregrad.Warning:

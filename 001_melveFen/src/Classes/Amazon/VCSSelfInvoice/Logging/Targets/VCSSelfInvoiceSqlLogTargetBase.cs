@@ -164,7 +164,7 @@ internal class VCSSelfInvoiceSqlLogTargetBase<T> :
             case LogeintragSchweregrad.Info:
                 Sitzung.nStatus = 16;
                 break;
-            case LogeintragSchweregrad.Warnung:
+            case LogeintragSchweregrad.Warning:
                 Sitzung.nStatus = 64;
                 break;
             case LogeintragSchweregrad.Status:

@@ -33,7 +33,7 @@ namespace melveFen.Forms.Zahlungsabgleich.LogViewer.Controls.Zahlungsabgleich
         {
             return severity switch
             {
-                LogeintragSchweregrad.Trace => Color.LightGray,
+                LogeintragSchweregrad.Verbose => Color.LightGray,
                 LogeintragSchweregrad.Debug => Color.LightGray,
                 LogeintragSchweregrad.Info => Color.Empty,
                 LogeintragSchweregrad.Warning => Color.Gold,

@@ -140,7 +140,7 @@ public class ZahlungsausgangLogeintragItem : IListViewCustomRendering
     private static System.Drawing.Color GetColor(LogeintragSchweregrad severity) =>
         severity switch
         {
-            LogeintragSchweregrad.Trace => System.Drawing.Color.LightGray,
+            LogeintragSchweregrad.Verbose => System.Drawing.Color.LightGray,
             LogeintragSchweregrad.Debug => System.Drawing.Color.LightGray,
             LogeintragSchweregrad.Info => System.Drawing.Color.Empty,
             LogeintragSchweregrad.Warn => System.Drawing.Color.Gold,
