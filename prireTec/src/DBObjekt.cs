@@ -107,7 +107,7 @@ namespace prireTec
         /// Schreibt die gesetzten Spalten, die nicht zum Primärschlüssel gehören, in die Zeile des Primärschlüssels; der
         /// Schalter der alten Aufrufe ändert daran nichts. Gibt die Zahl der geschriebenen Zeilen zurück.
         /// </summary>
-        public int update(bool bSchalter)
+        public int update(bool bSchalter = false)
         {
             List<DBSpalte> lSpalten = Rows.Where(s => s.WertGesetzt && !s.Primaerschluessel).ToList();
             List<DBSpalte> lSchluessel = Rows.Where(s => s.Primaerschluessel).ToList();
@@ -132,7 +132,7 @@ namespace prireTec
         /// Schreibt die gesetzten Spalten als neue Zeile. Gibt die Zahl der geschriebenen Zeilen zurück,
         /// mit <paramref name="bIdentityZurueck"/> den neuen Identity-Wert der Tabelle.
         /// </summary>
-        public int insert(bool bIdentityZurueck)
+        public int insert(bool bIdentityZurueck = false)
         {
             List<DBSpalte> lSpalten = Rows.Where(s => s.WertGesetzt).ToList();
             string cSQL = "INSERT INTO " + Table + " (" + string.Join(", ", lSpalten.Select(s => "[" + s.getName() + "]")) + ") VALUES ("

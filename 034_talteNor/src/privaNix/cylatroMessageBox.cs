@@ -19,6 +19,12 @@ namespace privaNix
             return MessageBox.Show(cText, cTitel, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
+        /// <summary>Zeigt einen Fehler mit Titel, Text und einem Hinweis, was zu tun ist.</summary>
+        public static DialogResult ShowError(string cTitel, string cText, string cHinweis)
+        {
+            return MessageBox.Show(cText + System.Environment.NewLine + System.Environment.NewLine + cHinweis, cTitel, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
         /// <summary>Zeigt eine Meldung mit den angegebenen Schaltflächen und gibt die gewählte zurück.</summary>
         public static DialogResult Show(string cText, MessageBoxButtons eButtons = MessageBoxButtons.OK, MessageBoxIcon eIcon = MessageBoxIcon.None, MessageBoxDefaultButton eDefaultButton = MessageBoxDefaultButton.Button1)
         {

@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tAnsprechpartner.
     /// </summary>
-    public partial class cylatroAnsprechpartner : cylatroObject
+    public partial class cylatroAnsprechpartner : cylatroAnsprechpartnerBase
     {
         public cylatroAnsprechpartner()
             : base("tAnsprechpartner", "kAnsprechpartner")
@@ -32,12 +32,6 @@ namespace prireTec.classes.solsaTec
         {
             get { return get("cVorName", true); }
             set { set("cVorName", value); }
-        }
-
-        public int kAnsprechpartner
-        {
-            get { return getInt("kAnsprechpartner"); }
-            set { set("kAnsprechpartner", value); }
         }
 
         /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>

@@ -16,6 +16,13 @@ namespace prireTec.classes.solsaTec
             set { set("kKontoDaten", value); }
         }
 
+        /// <summary>Der Lieferant der Bankverbindung (0 bei der eines Kunden).</summary>
+        public int kLieferant
+        {
+            get { return getInt("kLieferant"); }
+            set { set("kLieferant", value); }
+        }
+
         public int kKunde
         {
             get { return getInt("kKunde"); }

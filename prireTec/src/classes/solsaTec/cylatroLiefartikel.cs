@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tLiefArtikel.
     /// </summary>
-    public partial class cylatroLiefartikel : cylatroObject
+    public partial class cylatroLiefartikel : cylatroLiefartikelBase
     {
         public cylatroLiefartikel()
             : base("tLiefArtikel", "kLiefArtikel")
@@ -64,12 +64,6 @@ namespace prireTec.classes.solsaTec
         {
             get { return getDouble("nAbnahmeIntervall"); }
             set { set("nAbnahmeIntervall", value); }
-        }
-
-        public short nDropShipping
-        {
-            get { return (short)getInt("nDropShipping"); }
-            set { set("nDropShipping", value); }
         }
 
         public int nDropShippingStandard

@@ -7,6 +7,12 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroLiefartikelList : cylatroObjectList<cylatroLiefartikel>
     {
+        /// <summary>Lädt die Artikel des Lieferanten (tLiefArtikel.tLieferant_kLieferant).</summary>
+        public void FillFromLieferant(int kLieferant, bool bLeeren)
+        {
+            fillListFromDB("SELECT * FROM tLiefArtikel WHERE tLieferant_kLieferant = @kLieferant", bLeeren, new pelriTix("@kLieferant", kLieferant));
+        }
+
         /// <summary>Bei wie vielen Artikeln der Lieferant der Standardlieferant ist (tLiefArtikel.nStandard = 1).</summary>
         public static int CountArtikelWhereLieferantIsStandard(int kLieferant)
         {

@@ -58,20 +58,6 @@ namespace prireTec.classes.solsaTec
             set { set("kSprache", value); }
         }
 
-        /// <summary>Die eigene Firma, die beim Lieferanten bestellt (Vorgabe der Bestellung).</summary>
-        public int nStandardFirma
-        {
-            get { return getInt("nStandardFirma"); }
-            set { set("nStandardFirma", value); }
-        }
-
-        /// <summary>Das Lager, in das der Lieferant liefert (Vorgabe der Bestellung; 0: keins).</summary>
-        public int nStandardLager
-        {
-            get { return getInt("nStandardLager"); }
-            set { set("nStandardLager", value); }
-        }
-
         /// <summary>Der Warenwert, ab dem der Lieferant ohne Frachtkosten liefert (0: nie).</summary>
         public double fVersandfreiAb
         {

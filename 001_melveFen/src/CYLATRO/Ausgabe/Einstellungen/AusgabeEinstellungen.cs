@@ -15,6 +15,12 @@ namespace CYLATRO.Ausgabe.Einstellungen
     /// </summary>
     public class AusgabeEinstellungen : NotificationObject
     {
+        /// <summary>Prints the element with its type's standard set.</summary>
+        public AusgabeEinstellungen(IAusgabeElement ausgabeElement)
+            : this(ausgabeElement, AusgabeModus.Drucken)
+        {
+        }
+
         public AusgabeEinstellungen(IAusgabeElement ausgabeElement, AusgabeModus modus)
             : this(ausgabeElement, modus, (IVorlagenset)null)
         {

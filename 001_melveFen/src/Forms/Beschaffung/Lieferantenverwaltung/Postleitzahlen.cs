@@ -83,12 +83,12 @@ namespace melveFen.Forms.Beschaffung.Lieferantenverwaltung
 			lvOrte.addFilter(helperFilter);
 
 			helperFilter = new(LieferantenverwaltungResources.Postleitzahlen_ListViewExHeader_PLZ, "tPLZ.cPLZ", "cPLZ", tbPlz)
-							{ Operation = cylatroListViewExFilterOperation.like };
+							{ Operation = cylatroListViewExFilterOperation.StringEnthält };
 
 			lvOrte.addFilter(helperFilter);
 
 			helperFilter = new(LieferantenverwaltungResources.Postleitzahlen_ListViewExHeader_Ort, "tPLZ.cOrt", "cOrt", tbOrt)
-							{ Operation = cylatroListViewExFilterOperation.startWith };
+							{ Operation = cylatroListViewExFilterOperation.StringFängtAnMit };
 			lvOrte.addFilter(helperFilter);
 
 			lvOrte.refreshData(false);

@@ -17,6 +17,7 @@ using lanvaFen.Linq;
 using CYLATRO.Ausgabe.Elemente;
 using CYLATRO.Ausgabe.Einstellungen;
 using melveFen.Classes.Ausgabe;
+using melveFen.Forms.Beschaffung.Lieferantenverwaltung;
 
 #endregion
 
@@ -32,37 +33,37 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         /// </summary>
         private void btnSpeichern_Click(object sender, System.EventArgs e)
         {
-            if (yAhHLQMFRQl())
+            if (CheckDataValid())
             {
                 // Reloads the supplier as it is stored now, before any form values are applied.
                 // The dropshipping and purchase-list checks below compare this stored state with
                 // the edited object.
-                cylatroLieferant gespeicherterLieferant = new cylatroLieferant(objH2Zqe75k.kLieferant);
+                cylatroLieferant gespeicherterLieferant = new cylatroLieferant(nativeLief.kLieferant);
                 cylatroLiefartikelList lieferantenArtikel = new cylatroLiefartikelList();
-                lieferantenArtikel.FillFromLieferant(objH2Zqe75k.kLieferant, false);
-                objH2Zqe75k.nStandardFirma = ((cylatroFirma) b4XHVjM7H02.SelectedValueObject).kFirma;
+                lieferantenArtikel.FillFromLieferant(nativeLief.kLieferant, false);
+                nativeLief.nStandardFirma = ((cylatroFirma) b4XHVjM7H02.SelectedValueObject).kFirma;
                 if (Wh2HZwbPUWt.SelectedValueObject != null)
                 {
-                    objH2Zqe75k.nStandardLager = ((cylatroWarenlager) Wh2HZwbPUWt.SelectedValueObject).kWarenLager;
+                    nativeLief.nStandardLager = ((cylatroWarenlager) Wh2HZwbPUWt.SelectedValueObject).kWarenLager;
                 }
 
                 // Dropshipping switched on: if any article of this supplier is not yet
                 // dropshipping, the user may set them all to 1. Answering No keeps the flag on the
                 // supplier but leaves the articles as they are.
-                if (gespeicherterLieferant.nDropshipping != 1 && zpFHZxD4VZG.Checked)
+                if (gespeicherterLieferant.nDropshipping != 1 && dropshippingSupport.Checked)
                 {
-                    if (lieferantenArtikel.Any((cylatroLiefartikel o) => o.nDropshipping != 1) && cylatroMessageBox.Show(Resources.LieferantStammdaten_Speichern_zusätzliche_Artikel_müssen_Dropshpping_zugewiesen_werden,
+                    if (lieferantenArtikel.Any((cylatroLiefartikel o) => o.nDropShipping != 1) && cylatroMessageBox.Show(Resources.LieferantStammdaten_Speichern_zusätzliche_Artikel_müssen_Dropshpping_zugewiesen_werden,
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) ==
                         DialogResult.Yes)
                     {
-                        objH2Zqe75k.setAlleLieferantenArtikelDropshipping(1);
+                        nativeLief.setAlleLieferantenArtikelDropshipping(1);
                     }
                 }
-                else if (gespeicherterLieferant.nDropshipping == 1 && !zpFHZxD4VZG.Checked)
+                else if (gespeicherterLieferant.nDropshipping == 1 && !dropshippingSupport.Checked)
                 {
                     if (lieferantenArtikel.Any(delegate(cylatroLiefartikel o)
                     {
-                        int nDropshipping = o.nDropshipping;
+                        int nDropshipping = o.nDropShipping;
                         return nDropshipping == 1;
                     }))
                     {
@@ -70,11 +71,11 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                                 MessageBoxDefaultButton.Button1) ==
                             DialogResult.Yes)
                         {
-                            objH2Zqe75k.setAlleLieferantenArtikelDropshipping(0);
+                            nativeLief.setAlleLieferantenArtikelDropshipping(0);
                         }
                         else
                         {
-                            objH2Zqe75k.nDropshipping = 1;
+                            nativeLief.nDropshipping = 1;
                         }
                     }
                 }
@@ -82,30 +83,30 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 // Clears the purchase list only when an already stored supplier (kLieferant > 0)
                 // becomes blocked by this edit. A new supplier, or one that was already blocked,
                 // is left alone.
-                if (gespeicherterLieferant.kLieferant > 0 && !gespeicherterLieferant.FürEinkaufslisteGesperrt && objH2Zqe75k.FürEinkaufslisteGesperrt)
+                if (gespeicherterLieferant.kLieferant > 0 && !gespeicherterLieferant.FürEinkaufslisteGesperrt && nativeLief.FürEinkaufslisteGesperrt)
                 {
-                    objH2Zqe75k.ClearFromEinkaufsliste();
+                    nativeLief.ClearFromEinkaufsliste();
                 }
 
-                objH2Zqe75k.DropshippingBeiNachnahme = Iu9HZfJBCSq.Checked;
-                if (objH2Zqe75k.FilledFromDB)
+                nativeLief.DropshippingBeiNachnahme = Iu9HZfJBCSq.Checked;
+                if (nativeLief.FilledFromDB)
                 {
-                    objH2Zqe75k.updateInDB();
+                    nativeLief.updateInDB();
                 }
                 else
                 {
                     // A new supplier takes its kAdresse from the current identity of the lieferant
                     // table, read before the insert.
-                    objH2Zqe75k.SetValue("kAdresse", DB.getScalar("SELECT IDENT_CURRENT('lieferant')"));
-                    objH2Zqe75k.insertInDB();
+                    nativeLief.SetValue("kAdresse", DB.getScalar("SELECT IDENT_CURRENT('lieferant')"));
+                    nativeLief.insertInDB();
                 }
 
                 // Tiers where either fAb or fRabatt is zero are skipped here. Such rows are either
                 // the blank entry row or were already queued for deletion by the grid edit
                 // handler.
-                foreach (cylatroLieferantrabattstaffel stammdatenRabattStaffel in objH2Zqe75k.RabattStaffel)
+                foreach (cylatroLieferantrabattstaffel stammdatenRabattStaffel in nativeLief.RabattStaffel)
                 {
-                    stammdatenRabattStaffel.kLieferant = objH2Zqe75k.kLieferant;
+                    stammdatenRabattStaffel.kLieferant = nativeLief.kLieferant;
                     if (stammdatenRabattStaffel.fAb > 0.0 && stammdatenRabattStaffel.fRabatt > 0.0)
                     {
                         if (stammdatenRabattStaffel.FilledFromDB)
@@ -119,9 +120,9 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                     }
                 }
 
-                foreach (cylatroAnsprechpartner ansprechpartner in objH2Zqe75k.Ansprechpartner)
+                foreach (cylatroAnsprechpartner ansprechpartner in nativeLief.Ansprechpartner)
                 {
-                    ansprechpartner.kLieferant = objH2Zqe75k.kLieferant;
+                    ansprechpartner.kLieferant = nativeLief.kLieferant;
                     if (ansprechpartner.FilledFromDB)
                     {
                         ansprechpartner.updateInDB();
@@ -132,9 +133,9 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                     }
                 }
 
-                foreach (cylatroKontodaten kontoDaten in objH2Zqe75k.KontoDaten)
+                foreach (cylatroKontodaten kontoDaten in nativeLief.KontoDaten)
                 {
-                    kontoDaten.kLieferant = objH2Zqe75k.kLieferant;
+                    kontoDaten.kLieferant = nativeLief.kLieferant;
                     if (kontoDaten.FilledFromDB)
                     {
                         kontoDaten.updateInDB();
@@ -167,7 +168,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 // setting its kLieferant to 0.
                 if (xSaH2lO5OJf)
                 {
-                    DB.executeCommandSQL("UPDATE Artikel SET kLieferant = 0 WHERE kLieferant = @kLieferant", new pelriTix("@kLieferant", objH2Zqe75k.kLieferant));
+                    DB.executeCommandSQL("UPDATE Artikel SET kLieferant = 0 WHERE kLieferant = @kLieferant", new pelriTix("@kLieferant", nativeLief.kLieferant));
                 }
 
                 // The allowed countries are replaced as a whole: all stored rows are deleted, then
@@ -175,7 +176,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 // skipped and the stored countries stay unchanged.
                 if (gxtHV67CoHq.CheckedCYLATROObjects.Count > 0)
                 {
-                    cylatroLieferanterlaubtelieferlaenderList bisherigeLieferlaender = cylatroLieferanterlaubtelieferlaenderList.FindByLieferant(objH2Zqe75k.kLieferant);
+                    cylatroLieferanterlaubtelieferlaenderList bisherigeLieferlaender = cylatroLieferanterlaubtelieferlaenderList.FindByLieferant(nativeLief.kLieferant);
                     if (bisherigeLieferlaender.Any())
                     {
                         bisherigeLieferlaender.deleteInDB(true);
@@ -186,7 +187,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                     {
                         cylatroLieferanterlaubtelieferlaender lieferland = new cylatroLieferanterlaubtelieferlaender();
                         lieferland.cIso = checkedCYLATROObject.GetStringOrDefault("cISO");
-                        lieferland.kLieferant = objH2Zqe75k.kLieferant;
+                        lieferland.kLieferant = nativeLief.kLieferant;
                         neueLieferlaender.Add(lieferland);
                     }
 
@@ -211,9 +212,9 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             Postleitzahlen postleitzahlen = new Postleitzahlen();
             if (postleitzahlen.ShowDialog() == DialogResult.OK)
             {
-                aA9HZ5yhns1.Text = postleitzahlen.cPLZ;
-                vXtHZss35RJ.Text = postleitzahlen.cOrt;
-                foreach (cylatroComboBoxFilterItem item in imBHVK9qb5a.Items)
+                textBoxPlz.Text = postleitzahlen.cPLZ;
+                textBoxOrt.Text = postleitzahlen.cOrt;
+                foreach (cylatroComboBoxFilterItem item in comboBoxLand.Items)
                 {
                     if (!string.Equals(item.Name, postleitzahlen.SelectedLand))
                     {
@@ -222,12 +223,12 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 
                     // The country is already selected, so there is nothing to switch and the
                     // follow-up call is skipped.
-                    if (imBHVK9qb5a.SelectedItem == item)
+                    if (comboBoxLand.SelectedItem == item)
                     {
                         break;
                     }
 
-                    imBHVK9qb5a.SelectedItem = item;
+                    comboBoxLand.SelectedItem = item;
                     CLTH2JkM1dB();
                     return;
                 }
@@ -236,7 +237,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 
         private void btnWebseiteOeffnen_Click(object sender, System.EventArgs e)
         {
-            if (string.IsNullOrEmpty(xVCHVahkoOu.Text))
+            if (string.IsNullOrEmpty(textBoxWebseite.Text))
             {
                 cylatroMessageBox.Show("Es wurde keine Email-Adresse angegeben.", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 return;
@@ -244,13 +245,13 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 
             try
             {
-                if (xVCHVahkoOu.Text.StartsWith("http://") || xVCHVahkoOu.Text.StartsWith("https://"))
+                if (textBoxWebseite.Text.StartsWith("http://") || textBoxWebseite.Text.StartsWith("https://"))
                 {
-                    Process.Start(xVCHVahkoOu.Text);
+                    Process.Start(textBoxWebseite.Text);
                 }
                 else
                 {
-                    Process.Start("http://" + xVCHVahkoOu.Text);
+                    Process.Start("http://" + textBoxWebseite.Text);
                 }
             }
             catch
@@ -265,8 +266,8 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             {
                 if (ansprechpartner.ShowDialog() == DialogResult.OK)
                 {
-                    objH2Zqe75k.Ansprechpartner.Add(ansprechpartner.myAnsprechpartner);
-                    pLjH2RONFC4.setDataObjectList(objH2Zqe75k.Ansprechpartner, blnReAdjustColumns: false);
+                    nativeLief.Ansprechpartner.Add(ansprechpartner.myAnsprechpartner);
+                    pLjH2RONFC4.setDataObjectList(nativeLief.Ansprechpartner, KeepOrderBy: false);
                 }
             }
         }
@@ -303,13 +304,13 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 
             // A stored contact is queued so the database row is deleted on save. An unsaved
             // contact just disappears from the list.
-            objH2Zqe75k.Ansprechpartner.Remove(ansprechpartner);
+            nativeLief.Ansprechpartner.Remove(ansprechpartner);
             if (ansprechpartner.FilledFromDB)
             {
                 MPMH2L7Lehu.Add(ansprechpartner);
             }
 
-            pLjH2RONFC4.setDataObjectList(objH2Zqe75k.Ansprechpartner, blnReAdjustColumns: false);
+            pLjH2RONFC4.setDataObjectList(nativeLief.Ansprechpartner, KeepOrderBy: false);
         }
 
         /// <summary>
@@ -346,36 +347,36 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                     staffelListe.Add(item);
                 }
 
-                objH2Zqe75k.RabattStaffel = staffelListe;
+                nativeLief.RabattStaffel = staffelListe;
             }
 
             // Makes sure there is always exactly one blank row at the end for typing a new tier. A
             // new row is added only when the last row is complete, or when the list is empty.
-            if (objH2Zqe75k.RabattStaffel.Count > 0)
+            if (nativeLief.RabattStaffel.Count > 0)
             {
-                staffel = objH2Zqe75k.RabattStaffel[objH2Zqe75k.RabattStaffel.Count - 1];
+                staffel = nativeLief.RabattStaffel[nativeLief.RabattStaffel.Count - 1];
                 if (staffel.fAb > 0.0 && staffel.fRabatt > 0.0)
                 {
                     cylatroLieferantrabattstaffel neueZeile = new cylatroLieferantrabattstaffel();
-                    objH2Zqe75k.RabattStaffel.Add(neueZeile);
+                    nativeLief.RabattStaffel.Add(neueZeile);
                 }
             }
             else
             {
                 cylatroLieferantrabattstaffel ersteZeile = new cylatroLieferantrabattstaffel();
-                objH2Zqe75k.RabattStaffel.Add(ersteZeile);
+                nativeLief.RabattStaffel.Add(ersteZeile);
             }
 
-            bDdH2a6lVkB.setDataObjectList(objH2Zqe75k.RabattStaffel, blnReAdjustColumns: false);
+            bDdH2a6lVkB.setDataObjectList(nativeLief.RabattStaffel, KeepOrderBy: false);
         }
 
         private void btnBankverbindungHinzufuegen_Click(object sender, System.EventArgs e)
         {
-            LieferantBankverbindungAdd lieferantBankverbindungAdd = new LieferantBankverbindungAdd(new cylatroKontodaten(), objH2Zqe75k.cFirma);
+            LieferantBankverbindungAdd lieferantBankverbindungAdd = new LieferantBankverbindungAdd(new cylatroKontodaten(), nativeLief.cFirma);
             if (lieferantBankverbindungAdd.ShowDialog() == DialogResult.OK)
             {
-                objH2Zqe75k.KontoDaten.Add(lieferantBankverbindungAdd.KontoDaten);
-                aJ3HZuIP9X6.setDataObjectList(objH2Zqe75k.KontoDaten, blnReAdjustColumns: false);
+                nativeLief.KontoDaten.Add(lieferantBankverbindungAdd.KontoDaten);
+                aJ3HZuIP9X6.setDataObjectList(nativeLief.KontoDaten, KeepOrderBy: false);
             }
         }
 
@@ -408,38 +409,38 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
                 return;
             }
 
-            objH2Zqe75k.KontoDaten.Remove(kontodaten);
+            nativeLief.KontoDaten.Remove(kontodaten);
             if (kontodaten.FilledFromDB)
             {
                 xtrH22Wch5U.Add(kontodaten);
             }
 
-            aJ3HZuIP9X6.setDataObjectList(objH2Zqe75k.KontoDaten, blnReAdjustColumns: false);
+            aJ3HZuIP9X6.setDataObjectList(nativeLief.KontoDaten, KeepOrderBy: false);
         }
 
         private void btnStatistik_Click(object sender, System.EventArgs e)
         {
             // Without the supplier statistics right, an information message is shown instead of
             // the statistics window.
-            if (!Rechteverwaltung.Rechte.Instance.CheckRecht(BenutzerRecht.Statistik_Einkauf_Artikel_Lieferantenstatistik))
+            if (!Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(BenutzerRecht.Statistik_Einkauf_Artikel_Lieferantenstatistik))
             {
                 cylatroMessageBox.Show($"Diese Funktionalität steht exklusiv für den Cylatro-Wawi Auto Sync Dienst von CYLATRO zur Verfügung. Diese ist unter der E-Mail-Adresse stammdatenpflege@vendor.example erhältlich.{Environment.NewLine}Für die Zugriffsrechte setzen Sie sich bitte mit dem Support von Cylatro - Software in Verbindung: www.vendor.example/support",
                     MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
             }
             else
             {
-                Statistik.Lieferantenstatistik lieferantenstatistik = new Statistik.Lieferantenstatistik(objH2Zqe75k.kLieferant);
+                Statistik.Lieferantenstatistik lieferantenstatistik = new Statistik.Lieferantenstatistik(nativeLief.kLieferant);
                 lieferantenstatistik.Show();
             }
         }
 
         private void btnDrucken_Click(object sender, System.EventArgs e)
         {
-            AddressAusgabeElement addressAusgabeElement = AddressAusgabeElement.CreateBySupplierId(objH2Zqe75k.kLieferant.Yield());
+            AddressAusgabeElement addressAusgabeElement = AddressAusgabeElement.CreateBySupplierId(nativeLief.kLieferant.Yield());
             AusgabeEinstellungen ausgabeEinstellungen = new AusgabeEinstellungen(addressAusgabeElement);
             // No template set: a notice is shown. Exactly one: output runs directly with it. More
             // than one: the extended output dialog opens so the user can choose.
-            switch (ausgabeEinstellungen.Drucken.VerfügbareVorlagensets.Count())
+            switch (ausgabeEinstellungen.Drucken.AvailableTemplateSets.Count())
             {
                 case 0:
                     cylatroMessageBox.Show(Resources.NokeineVorlage, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);

@@ -11,13 +11,13 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IstStandardFirma(cylatroFirma oFirma)
         {
-            return ((cylatroFirmaBase) oFirma).kFirma == ((cylatroLieferantBase) objH2Zqe75k).nStandardFirma;
+            return ((cylatroFirmaBase) oFirma).kFirma == ((cylatroLieferantBase) nativeLief).nStandardFirma;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IstStandardLager(cylatroWarenlager oWarenlager)
         {
-            return ((cylatroWarenlagerBase) oWarenlager).kWarenLager == ((cylatroLieferantBase) objH2Zqe75k)
+            return ((cylatroWarenlagerBase) oWarenlager).kWarenLager == ((cylatroLieferantBase) nativeLief)
                 .nStandardLager;
         }
 

@@ -1,5 +1,6 @@
 using talteNor.cylatroListViewEx;
 using melveFen.Forms.Versand;
+using melveFen.Forms.Beschaffung.Lieferantenverwaltung;
 using prireTec;
 using prireTec.classes.solsaTec;
 using System;
@@ -13,13 +14,13 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 	private void NachrichtVersendenClick(object a, EventArgs b)
 	{
 		List<string> list = new List<string>();
-		list.Add(((cylatroLieferantBase)objH2Zqe75k).kLieferant.ToString());
+		list.Add(((cylatroLieferantBase)nativeLief).kLieferant.ToString());
 		NachrichtVersenden val = new NachrichtVersenden();
 		List<cylatroObject> list2 = new List<cylatroObject>();
 		cylatroObject val2 = new cylatroObject();
 		// The currency comes from the default currency of the company with the lowest kFirma.
 		string scalar = DB.getScalar("SELECT cISO FROM tWaehrung WHERE kWaehrung = (SELECT tFirma.kStandardwaehrung FROM tFirma ORDER BY kFirma LIMIT 1)", new pelriTix[0]);
-		val2.AddVirtualProperty("kLieferant", (object)((cylatroLieferantBase)objH2Zqe75k).kLieferant);
+		val2.AddVirtualProperty("kLieferant", (object)((cylatroLieferantBase)nativeLief).kLieferant);
 		val2.AddVirtualProperty("cWaehrung", (object)scalar);
 		// Contact IDs are sent only when the contact tab is active and at least one contact is
 		// selected; otherwise the message goes to the supplier alone.
@@ -90,7 +91,7 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 		// tiers leave the list unchanged without a message.
 		if (val != null && ((cylatroLieferantrabattstaffelBase)val).fAb > 0.0 && ((cylatroLieferantrabattstaffelBase)val).fRabatt > 0.0)
 		{
-			((List<cylatroLieferantrabattstaffel>)objH2Zqe75k.RabattStaffel).Remove(val);
+			((List<cylatroLieferantrabattstaffel>)nativeLief.RabattStaffel).Remove(val);
 			// Tiers loaded from the database are kept in a separate list after removal, while
 			// tiers never stored are simply dropped.
 			if (((cylatroObject)val).FilledFromDB)
@@ -99,7 +100,7 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 			}
 			// The list view is rebound to the tier collection so the removed entry disappears from
 			// the display.
-			bDdH2a6lVkB.setDataObjectList<cylatroLieferantrabattstaffel>((cylatroObjectList<cylatroLieferantrabattstaffel>)objH2Zqe75k.RabattStaffel, false);
+			bDdH2a6lVkB.setDataObjectList<cylatroLieferantrabattstaffel>((cylatroObjectList<cylatroLieferantrabattstaffel>)nativeLief.RabattStaffel, false);
 		}
 	}
 
@@ -133,8 +134,8 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 	{
 		// Both dependent controls follow the option's checked state, and the first is also
 		// unchecked when the option is turned off, so no dependent setting stays active.
-		Iu9HZfJBCSq.Enabled = (hsVHVPJZhZo.Enabled = zpFHZxD4VZG.Checked);
-		if (!zpFHZxD4VZG.Checked)
+		Iu9HZfJBCSq.Enabled = (hsVHVPJZhZo.Enabled = dropshippingSupport.Checked);
+		if (!dropshippingSupport.Checked)
 		{
 			Iu9HZfJBCSq.Checked = false;
 		}
@@ -154,8 +155,8 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 			}
 			// Setting the collection to null before rebinding means the list shows the messages as
 			// they are after the deletes.
-			objH2Zqe75k.Nachrichten = null;
-			bqjH2eWb5Pu.setDataObjectList<cylatroMessages>((cylatroObjectList<cylatroMessages>)objH2Zqe75k.Nachrichten, false);
+			nativeLief.Nachrichten = null;
+			bqjH2eWb5Pu.setDataObjectList<cylatroMessages>((cylatroObjectList<cylatroMessages>)nativeLief.Nachrichten, false);
 		}
 	}
 
@@ -228,9 +229,9 @@ public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
 	{
 		// Text that does not parse as a decimal is reset to the value stored on the supplier;
 		// valid text is left as typed.
-		if (!decimal.TryParse(w3THV5PuSAZ.Text, out var _))
+		if (!decimal.TryParse(textBoxMwstFreiposition.Text, out var _))
 		{
-			w3THV5PuSAZ.Text = ((cylatroLieferantBase)objH2Zqe75k).fMwStFreiposition.ToString();
+			textBoxMwstFreiposition.Text = ((cylatroLieferantBase)nativeLief).fMwStFreiposition.ToString();
 		}
 	}
 

@@ -1,0 +1,376 @@
+// Written: the controls, constructors and loading of the supplier master data. The first commit's code parts read these
+// controls and fields, but its designer part (Lieferantenstammdaten.designer.cs) creates another version's controls and wires
+// handlers that no part defines; it stays out of the build.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using talteNor.cylatroListViewEx;
+using prireTec;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
+{
+    public partial class Lieferantenstammdaten : talteNor.cylatroForm.cylatroForm
+    {
+        private System.ComponentModel.IContainer oqrH2fB1qo2;
+
+        /// <summary>The supplier the dialog edits.</summary>
+        private cylatroLieferant nativeLief;
+
+        /// <summary>Stored discount tiers, contacts and bank accounts removed in the dialog; deleted on saving.</summary>
+        private readonly cylatroLieferantrabattstaffelList wHYH2VVcBkO = new cylatroLieferantrabattstaffelList();
+        private readonly List<cylatroAnsprechpartner> MPMH2L7Lehu = new List<cylatroAnsprechpartner>();
+        private readonly List<cylatroKontodaten> xtrH22Wch5U = new List<cylatroKontodaten>();
+
+        /// <summary>Set once the currency notice has been shown.</summary>
+        private bool xSaH2lO5OJf;
+
+        private melveFen.WPF.DialogHeader.DialogHeader wYYHVZ1ZLTV;
+        private TabControl euHH212dQTE;
+        private TabPage wbTHVlRN6Mp;
+        private TabPage pGCH2xOkUdc;
+        private TabPage IomH2tXhd7W;
+
+        private TextBox textBoxLiefNr;
+        private TextBox textBoxLiefNrExtern;
+        private TextBox textBoxFirma;
+        private TextBox textBoxFirmenzusatz;
+        private TextBox tbAnrede;
+        private TextBox tbFirstName;
+        private TextBox tbLastName;
+        private TextBox textBoxKontakt;
+        private TextBox textBoxStrasse;
+        private TextBox textBoxAdresszusatz;
+        private TextBox textBoxPlz;
+        private TextBox textBoxOrt;
+        private TextBox textBoxRegion;
+        private cylatroListViewExFilterComboBox comboBoxLand;
+        private cylatroListViewExFilterComboBox comboBoxLang;
+        private TextBox textBoxTelefon;
+        private TextBox textBoxTelDurchwahl;
+        private TextBox textBoxFax;
+        private TextBox textBoxEmail;
+        private TextBox textBoxWebseite;
+        private TextBox textBoxUStId;
+        private TextBox textBoxStatus;
+        private TextBox textBoxKreditorenNr;
+        private cylatroListViewExFilterComboBox b4XHVjM7H02;
+        private cylatroListViewExFilterComboBox Wh2HZwbPUWt;
+        private TextBox tbComment;
+        private CheckBox cbVSTfrei;
+        private CheckBox cbIsBlockedForPurchaseList;
+
+        private cylatroListViewExFilterComboBox cbCurrency;
+        private TextBox tbDeliveryTime;
+        private TextBox tbPaymentTerm;
+        private TextBox tbDays;
+        private TextBox tbDiscount;
+        private TextBox tbMinOrderValue;
+        private TextBox tbMinOrderExtra;
+        private TextBox tbFreight;
+        private CheckBox cbFreeShippingFrom;
+        private TextBox tbFreeShipping;
+        private TextBox textBoxNotesDelivery;
+        private TextBox textBoxMwstFreiposition;
+        private CheckBox dropshippingSupport;
+        private Label hsVHVPJZhZo;
+        private CheckBox Iu9HZfJBCSq;
+        private CheckBox cbDropshippingFreePosition;
+        private cylatroListViewEx bDdH2a6lVkB;
+        private cylatroListViewEx gxtHV67CoHq;
+
+        private cylatroListViewEx pLjH2RONFC4;
+        private cylatroListViewEx aJ3HZuIP9X6;
+        private cylatroListViewEx bqjH2eWb5Pu;
+
+        private Button btnSpeichern;
+        private Button btnCancel;
+
+        /// <summary>A new supplier.</summary>
+        public Lieferantenstammdaten()
+            : this(new cylatroLieferant())
+        {
+        }
+
+        /// <summary>The supplier with the key.</summary>
+        public Lieferantenstammdaten(int kLieferant)
+            : this(new cylatroLieferant(kLieferant))
+        {
+        }
+
+        private Lieferantenstammdaten(cylatroLieferant oLieferant)
+        {
+            nativeLief = oLieferant;
+            InitializeComponent();
+            LieferantAnzeigen();
+            // Wired after loading, so that only a change by the user shows the currency notice.
+            cbCurrency.SelectedIndexChanged += WaehrungGeaendert;
+        }
+
+        private void InitializeComponent()
+        {
+            oqrH2fB1qo2 = new System.ComponentModel.Container();
+            wYYHVZ1ZLTV = new melveFen.WPF.DialogHeader.DialogHeader { Dock = DockStyle.Top, HeaderTitle = "Lieferantenstammdaten" };
+            euHH212dQTE = new TabControl { Dock = DockStyle.Fill };
+            wbTHVlRN6Mp = new TabPage("Allgemein");
+            pGCH2xOkUdc = new TabPage("Konditionen");
+            IomH2tXhd7W = new TabPage("Ansprechpartner");
+            euHH212dQTE.TabPages.AddRange(new[] { wbTHVlRN6Mp, pGCH2xOkUdc, IomH2tXhd7W });
+            euHH212dQTE.SelectedIndexChanged += HilfeLinkAktualisieren;
+
+            TableLayoutPanel allgemein = Tabelle(wbTHVlRN6Mp);
+            Zeile(allgemein, "Lieferantennummer", textBoxLiefNr = new TextBox());
+            Zeile(allgemein, "Externe Nummer", textBoxLiefNrExtern = new TextBox());
+            Zeile(allgemein, "Firma", textBoxFirma = new TextBox());
+            Zeile(allgemein, "Firmenzusatz", textBoxFirmenzusatz = new TextBox());
+            Zeile(allgemein, "Anrede", tbAnrede = new TextBox());
+            Zeile(allgemein, "Vorname", tbFirstName = new TextBox());
+            Zeile(allgemein, "Nachname", tbLastName = new TextBox());
+            Zeile(allgemein, "Kontakt", textBoxKontakt = new TextBox());
+            Zeile(allgemein, "Straße", textBoxStrasse = new TextBox());
+            Zeile(allgemein, "Adresszusatz", textBoxAdresszusatz = new TextBox());
+            Zeile(allgemein, "PLZ", textBoxPlz = new TextBox(), Knopf("PLZ suchen", btnPlzSuche_Click));
+            Zeile(allgemein, "Ort", textBoxOrt = new TextBox());
+            Zeile(allgemein, "Region", textBoxRegion = new TextBox());
+            Zeile(allgemein, "Land", comboBoxLand = Auswahl());
+            Zeile(allgemein, "Sprache", comboBoxLang = Auswahl());
+            Zeile(allgemein, "Telefon", textBoxTelefon = new TextBox());
+            Zeile(allgemein, "Durchwahl", textBoxTelDurchwahl = new TextBox());
+            Zeile(allgemein, "Fax", textBoxFax = new TextBox());
+            Zeile(allgemein, "E-Mail", textBoxEmail = new TextBox());
+            Zeile(allgemein, "Webseite", textBoxWebseite = new TextBox(), Knopf("Öffnen", btnWebseiteOeffnen_Click));
+            Zeile(allgemein, "USt-ID", textBoxUStId = new TextBox());
+            Zeile(allgemein, "Status", textBoxStatus = new TextBox());
+            Zeile(allgemein, "Kreditorennummer", textBoxKreditorenNr = new TextBox());
+            Zeile(allgemein, "Standardfirma", b4XHVjM7H02 = Auswahl());
+            Zeile(allgemein, "Standardlager", Wh2HZwbPUWt = Auswahl());
+            Zeile(allgemein, "Anmerkung", tbComment = new TextBox { Multiline = true, Height = 60 });
+            Zeile(allgemein, string.Empty, cbVSTfrei = new CheckBox { Text = "Vorsteuerfrei", AutoSize = true });
+            Zeile(allgemein, string.Empty, cbIsBlockedForPurchaseList = new CheckBox { Text = "Für Einkaufsliste gesperrt", AutoSize = true });
+
+            TableLayoutPanel konditionen = Tabelle(pGCH2xOkUdc);
+            Zeile(konditionen, "Währung", cbCurrency = Auswahl());
+            Zeile(konditionen, "Lieferzeit (Tage)", tbDeliveryTime = new TextBox());
+            Zeile(konditionen, "Zahlungsziel (Tage)", tbPaymentTerm = new TextBox());
+            Zeile(konditionen, "Skonto (Tage)", tbDays = new TextBox());
+            Zeile(konditionen, "Skonto (%)", tbDiscount = new TextBox());
+            Zeile(konditionen, "Mindestbestellwert", tbMinOrderValue = new TextBox());
+            Zeile(konditionen, "Mindermengenzuschlag", tbMinOrderExtra = new TextBox());
+            Zeile(konditionen, "Frachtkosten", tbFreight = new TextBox());
+            Zeile(konditionen, string.Empty, cbFreeShippingFrom = new CheckBox { Text = "Versandkostenfrei ab", AutoSize = true }, tbFreeShipping = new TextBox());
+            Zeile(konditionen, "Hinweis Lieferbedingung", textBoxNotesDelivery = new TextBox());
+            Zeile(konditionen, "MwSt. Freiposition", textBoxMwstFreiposition = new TextBox());
+            textBoxMwstFreiposition.Validated += MwStFreipositionValidieren;
+            Zeile(konditionen, string.Empty, dropshippingSupport = new CheckBox { Text = "Dropshipping", AutoSize = true });
+            dropshippingSupport.CheckedChanged += OptionCheckedChanged;
+            Zeile(konditionen, string.Empty, hsVHVPJZhZo = new Label { Text = "Dropshipping-Optionen", AutoSize = true }, Iu9HZfJBCSq = new CheckBox { Text = "Dropshipping bei Nachnahme", AutoSize = true });
+            Zeile(konditionen, string.Empty, cbDropshippingFreePosition = new CheckBox { Text = "Freipositionen im Dropshipping", AutoSize = true });
+            Zeile(konditionen, "Rabattstaffel", bDdH2a6lVkB = Liste(false), Knopf("Löschen", RabattLoeschenClick));
+            bDdH2a6lVkB.SubItemEndEditing += lvRabattStaffel_SubItemEndEditing;
+            Zeile(konditionen, "Lieferländer", gxtHV67CoHq = Liste(true), Knopf("Alle", AlleAuswaehlenClick), Knopf("Keine", KeineAuswaehlenClick),
+                Knopf("Auftragsländer", AnzeigeAuftragAuswaehlenClick), Knopf("Übrige", KeineAnzeigeAuftragAuswaehlenClick));
+
+            TableLayoutPanel kontakte = Tabelle(IomH2tXhd7W);
+            Zeile(kontakte, "Ansprechpartner", pLjH2RONFC4 = Liste(false), Knopf("Hinzufügen", btnAnsprechpartnerHinzufuegen_Click),
+                Knopf("Bearbeiten", btnAnsprechpartnerBearbeiten_Click), Knopf("Löschen", btnAnsprechpartnerLoeschen_Click));
+            pLjH2RONFC4.MouseDoubleClick += AnsprechpartnerMouseDoubleClick;
+            Zeile(kontakte, "Bankverbindungen", aJ3HZuIP9X6 = Liste(false), Knopf("Hinzufügen", btnBankverbindungHinzufuegen_Click),
+                Knopf("Bearbeiten", btnBankverbindungBearbeiten_Click), Knopf("Löschen", btnBankverbindungLoeschen_Click));
+            aJ3HZuIP9X6.MouseDoubleClick += WeitereListeMouseDoubleClick;
+            Zeile(kontakte, "Nachrichten", bqjH2eWb5Pu = Liste(false), Knopf("Senden", NachrichtVersendenClick),
+                Knopf("Anzeigen", NachrichtAnzeigenClick), Knopf("Löschen", NachrichtenLoeschenClick));
+            bqjH2eWb5Pu.MouseDoubleClick += NachrichtenMouseDoubleClick;
+
+            FlowLayoutPanel knoepfe = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
+            knoepfe.Controls.Add(btnCancel = Knopf("Abbrechen", btnCancel_Click));
+            knoepfe.Controls.Add(btnSpeichern = Knopf("Speichern", btnSpeichern_Click));
+            knoepfe.Controls.Add(Knopf("Drucken", btnDrucken_Click));
+            knoepfe.Controls.Add(Knopf("Statistik", btnStatistik_Click));
+
+            Controls.Add(euHH212dQTE);
+            Controls.Add(wYYHVZ1ZLTV);
+            Controls.Add(knoepfe);
+            AcceptButton = btnSpeichern;
+            CancelButton = btnCancel;
+            ClientSize = new System.Drawing.Size(800, 720);
+            Name = nameof(Lieferantenstammdaten);
+            Text = "Lieferantenstammdaten";
+        }
+
+        private static TableLayoutPanel Tabelle(TabPage tabPage)
+        {
+            var tabelle = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+            tabelle.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 160));
+            tabelle.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            tabPage.Controls.Add(tabelle);
+            return tabelle;
+        }
+
+        private static void Zeile(TableLayoutPanel tabelle, string cBeschriftung, Control oFeld, params Control[] aWeitere)
+        {
+            oFeld.Width = oFeld is cylatroListViewEx ? 560 : 300;
+            Control oInhalt = oFeld;
+            if (aWeitere.Length > 0)
+            {
+                var zeile = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
+                zeile.Controls.Add(oFeld);
+                zeile.Controls.AddRange(aWeitere);
+                oInhalt = zeile;
+            }
+
+            tabelle.Controls.Add(new Label { Text = cBeschriftung, AutoSize = true, Anchor = AnchorStyles.Left });
+            tabelle.Controls.Add(oInhalt);
+        }
+
+        private static Button Knopf(string cText, EventHandler oKlick)
+        {
+            var knopf = new Button { Text = cText, AutoSize = true };
+            knopf.Click += oKlick;
+            return knopf;
+        }
+
+        private static cylatroListViewExFilterComboBox Auswahl()
+        {
+            return new cylatroListViewExFilterComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        }
+
+        private static cylatroListViewEx Liste(bool bCheckBoxes)
+        {
+            return new cylatroListViewEx { Height = 120, CYLATROCheckBoxes = bCheckBoxes };
+        }
+
+        /// <summary>Shows the supplier in the controls, the reverse of <see cref="CheckDataValid"/>.</summary>
+        private void LieferantAnzeigen()
+        {
+            textBoxLiefNr.Text = nativeLief.cLiefNr;
+            textBoxLiefNrExtern.Text = nativeLief.cLieferantID;
+            textBoxFirma.Text = nativeLief.cFirma;
+            textBoxFirmenzusatz.Text = nativeLief.cFirmenZusatz;
+            tbAnrede.Text = nativeLief.cAnrede;
+            tbFirstName.Text = nativeLief.cVorname;
+            tbLastName.Text = nativeLief.cNachname;
+            textBoxKontakt.Text = nativeLief.cKontakt;
+            textBoxStrasse.Text = nativeLief.cStrasse;
+            textBoxAdresszusatz.Text = nativeLief.cAdresszusatz;
+            textBoxPlz.Text = nativeLief.cPLZ;
+            textBoxOrt.Text = nativeLief.cOrt;
+            textBoxRegion.Text = nativeLief.cBundesland;
+            textBoxTelefon.Text = nativeLief.cTelZentralle;
+            textBoxTelDurchwahl.Text = nativeLief.cTelDurchwahl;
+            textBoxFax.Text = nativeLief.cFax;
+            textBoxEmail.Text = nativeLief.cEMail;
+            textBoxWebseite.Text = nativeLief.cWWW;
+            textBoxUStId.Text = nativeLief.cUstid;
+            textBoxStatus.Text = nativeLief.cStatus;
+            textBoxKreditorenNr.Text = nativeLief.nKreditorennr > 0 ? nativeLief.nKreditorennr.ToString() : string.Empty;
+            tbComment.Text = nativeLief.cAnmerkung;
+            cbVSTfrei.Checked = nativeLief.nVSTFrei == 1;
+            cbIsBlockedForPurchaseList.Checked = nativeLief.FürEinkaufslisteGesperrt;
+
+            tbDeliveryTime.Text = nativeLief.nLieferzeit.ToString();
+            tbPaymentTerm.Text = nativeLief.nZahlungsziel.ToString();
+            tbDays.Text = nativeLief.nSkontoTage.ToString();
+            tbDiscount.Text = nativeLief.fSkonto.ToString();
+            tbMinOrderValue.Text = nativeLief.fMindestbestellwert.ToString();
+            tbMinOrderExtra.Text = nativeLief.fMindermengenzuschlag.ToString();
+            tbFreight.Text = nativeLief.fFrachtkosten.ToString();
+            cbFreeShippingFrom.Checked = nativeLief.fVersandfreiAb > 0;
+            tbFreeShipping.Text = nativeLief.fVersandfreiAb.ToString();
+            textBoxNotesDelivery.Text = nativeLief.cHinweisLieferbedingung;
+            textBoxMwstFreiposition.Text = nativeLief.fMwStFreiposition.ToString();
+            dropshippingSupport.Checked = nativeLief.nDropshipping == 1;
+            Iu9HZfJBCSq.Checked = nativeLief.DropshippingBeiNachnahme;
+            cbDropshippingFreePosition.Checked = nativeLief.DropshippingFreipositionenMöglich;
+            OptionCheckedChanged(dropshippingSupport, EventArgs.Empty);
+
+            Auswaehlen(comboBoxLand, cylatroLandList.FindAll(), oLand => oLand.cName, oLand => oLand.cISO == nativeLief.cISO);
+            Auswaehlen(comboBoxLang, cylatroSpracheusedList.FindAll(), oSprache => oSprache.cNameDeu, oSprache => oSprache.kSprache == nativeLief.kSprache);
+            var lWaehrungen = new cylatroWaehrungList();
+            lWaehrungen.fillAllObjectsOrderByStandard();
+            Auswaehlen(cbCurrency, lWaehrungen, oWaehrung => oWaehrung.cName, oWaehrung => oWaehrung.cEAMapping == nativeLief.cWaehrungISO);
+            Auswaehlen(b4XHVjM7H02, cylatroFirmaList.FindByAktiv(true), oFirma => oFirma.cName, IstStandardFirma);
+            Auswaehlen(Wh2HZwbPUWt, cylatroWarenlagerList.FindAll(), oLager => oLager.cName, IstStandardLager);
+
+            if (nativeLief.RabattStaffel.Count == 0 || nativeLief.RabattStaffel[nativeLief.RabattStaffel.Count - 1].fAb > 0.0)
+            {
+                nativeLief.RabattStaffel.Add(new cylatroLieferantrabattstaffel());
+            }
+
+            bDdH2a6lVkB.setDataObjectList(nativeLief.RabattStaffel, KeepOrderBy: false);
+            var lLieferlaender = cylatroLieferanterlaubtelieferlaenderList.FindByLieferant(nativeLief.kLieferant);
+            var lLaender = new cylatroObjectList<cylatroObject>();
+            lLaender.fillListFromDB("SELECT * FROM tLand ORDER BY cName", true);
+            gxtHV67CoHq.setDataObjectList(lLaender, KeepOrderBy: false);
+            foreach (cylatroObject oLand in lLaender)
+            {
+                oLand.Checked = IstLieferlandErlaubt(lLieferlaender, oLand);
+            }
+
+            pLjH2RONFC4.setDataObjectList(nativeLief.Ansprechpartner, KeepOrderBy: false);
+            aJ3HZuIP9X6.setDataObjectList(nativeLief.KontoDaten, KeepOrderBy: false);
+            bqjH2eWb5Pu.setDataObjectList(nativeLief.Nachrichten, KeepOrderBy: false);
+        }
+
+        /// <summary>Fills the combo box with the records, selects the first that matches (else the first one).</summary>
+        private static void Auswaehlen<T>(cylatroListViewExFilterComboBox oAuswahl, IEnumerable<T> lObjekte, Func<T, string> oName, Func<T, bool> oGewaehlt)
+        {
+            oAuswahl.Items.Clear();
+            foreach (T oObjekt in lObjekte)
+            {
+                var oEintrag = new cylatroComboBoxFilterItem(oName(oObjekt), "0", oObjekt);
+                oAuswahl.Items.Add(oEintrag);
+                if (oAuswahl.SelectedItem == null && oGewaehlt(oObjekt))
+                {
+                    oAuswahl.SelectedItem = oEintrag;
+                }
+            }
+
+            if (oAuswahl.SelectedItem == null && oAuswahl.Items.Count > 0)
+            {
+                oAuswahl.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>Edits the contact or bank account selected in the list.</summary>
+        private void TWLHLmu2NEw(cylatroListViewEx oListe)
+        {
+            if (oListe == pLjH2RONFC4)
+            {
+                var oAnsprechpartner = (cylatroAnsprechpartner)oListe.GetObjectAt(oListe.SelectedIndices[0]);
+                using (var ansprechpartner = new Ansprechpartner(oAnsprechpartner))
+                {
+                    ansprechpartner.ShowDialog();
+                }
+            }
+            else if (oListe == aJ3HZuIP9X6)
+            {
+                var oKontodaten = (cylatroKontodaten)oListe.GetObjectAt(oListe.SelectedIndices[0]);
+                using (var bankverbindung = new melveFen.Forms.Beschaffung.Lieferantenverwaltung.LieferantBankverbindungAdd(oKontodaten, nativeLief.cFirma))
+                {
+                    bankverbindung.ShowDialog();
+                }
+            }
+
+            oListe.Refresh();
+        }
+
+        /// <summary>The step after the country has been changed to the postcode's country.</summary>
+        private void CLTH2JkM1dB()
+        {
+            // stand-in: what the first commit does after a country change is in no file; the selection itself is taken on saving.
+        }
+
+        /// <summary>The double click on a list that no part names.</summary>
+        private void XivHLeNAoR9(object sender, EventArgs e)
+        {
+            // stand-in: the list and what its double click opens are in no file.
+        }
+
+        /// <summary>True when the currency's code (cEAMapping) is not in the ISO currency list (tWaehrungIso).</summary>
+        private bool ContainsNonIsoCurrency(cylatroWaehrung oWaehrung)
+        {
+            return !cylatroWaehrungisoList.FindAll().Any(oIso => string.Equals(oIso.cISO, oWaehrung.cEAMapping, StringComparison.OrdinalIgnoreCase));
+        }
+    }
+}

@@ -1,0 +1,153 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using melveFen.Forms.Einkauf.Lieferantenverwaltung;
+using NUnit.Framework;
+using prireTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The supplier master data (Forms/Einkauf/Lieferantenverwaltung/Lieferantenstammdaten) as the supplier list opens it for a
+    /// supplier: shown, changed and saved through the record layer.
+    /// </summary>
+    [TestFixture]
+    public class LieferantenstammdatenTests
+    {
+        private Func<System.Data.Common.DbConnection> _verbindung;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _verbindung = DB.Verbindung;
+            VergissSpalten();
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DB.Verbindung = _verbindung;
+            VergissSpalten();
+        }
+
+        /// <summary>The record layer reads a table's columns once; the test's tables have columns of their own.</summary>
+        private static void VergissSpalten()
+        {
+            var columns = (IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            lock (columns)
+            {
+                columns.Remove("tLieferant");
+                columns.Remove("tLieferantRabattStaffel");
+            }
+        }
+
+        /// <summary>Supplier 4 (blocked for the purchase list as given), its own company 1, warehouse 2, Germany, German, euro.</summary>
+        private static FakeConnection Lieferant(int nKeineEinkaufsliste)
+        {
+            return new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("INSERT INTO tLieferantRabattStaffel (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantRabattStaffel", 8);
+                if (sql.StartsWith("SELECT TOP 0 * FROM tLieferantRabattStaffel", StringComparison.Ordinal))
+                    return LieferantenBestellungManuellTests.Spalten("kLieferantRabattStaffel", "kLieferant", "fAb", "fRabatt");
+                if (sql.StartsWith("SELECT TOP 0 * FROM tLieferant", StringComparison.Ordinal))
+                    return LieferantenBestellungManuellTests.Spalten("kLieferant", "cFirma", "cStrasse", "cPLZ", "cOrt", "cISO", "cLand", "kSprache", "cWaehrungISO",
+                        "nStandardFirma", "nStandardLager", "nKeineEinkaufsliste", "cAktiv", "nLieferzeit");
+                if (sql.StartsWith("SELECT * FROM tLieferant WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferant", 4, "cFirma", "Holz AG", "cStrasse", "Weg 1", "cPLZ", "53111", "cOrt", "Bonn", "cISO", "DE", "kSprache", 1,
+                        "cWaehrungISO", "EUR", "nStandardFirma", 1, "nStandardLager", 2, "nKeineEinkaufsliste", nKeineEinkaufsliste, "nLieferzeit", 7);
+                if (sql.StartsWith("SELECT * FROM tLand", StringComparison.Ordinal))
+                    return FakeConnection.Row("cISO", "DE", "cName", "Deutschland", "nAnzeigeAuftrag", 1);
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.OrdinalIgnoreCase))
+                    return FakeConnection.Row("kSpracheUsed", 1, "kSprache", 1, "cNameDeu", "Deutsch", "nStandard", 1);
+                if (sql.Contains("FROM tWaehrungIso"))
+                    return FakeConnection.Row("cISO", "EUR");
+                if (sql.Contains("FROM tWaehrung"))
+                    return FakeConnection.Row("kWaehrung", 1, "cName", "Euro", "cEAMapping", "EUR", "fFaktor", 1.0, "nStandard", 1);
+                if (sql.Contains("FROM tFirma"))
+                    return FakeConnection.Row("kFirma", 1, "cName", "Eigen GmbH");
+                if (sql.Contains("FROM tWarenLager"))
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Hauptlager");
+                return null;
+            });
+        }
+
+        /// <summary>Opens supplier 4 as the supplier list does, lets the change work on the form, then saves it.</summary>
+        private static DialogResult Speichere(FakeConnection fake, Action<Form> aenderung)
+        {
+            DB.Verbindung = () => fake;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<Lieferantenstammdaten>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                aenderung(form);
+                ((Button)form.AcceptButton).PerformClick();
+            };
+            Application.Idle += idle;
+            var zeit = new Timer { Interval = 30000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
+            try
+            {
+                using (var form = new Lieferantenstammdaten(4))
+                {
+                    return form.ShowDialog();
+                }
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= idle;
+            }
+        }
+
+        private static T Feld<T>(Form form, string name) where T : class
+        {
+            return (T)typeof(Lieferantenstammdaten).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Test]
+        public void EditedSupplier_IsSavedWithItsDefaults_AndANewDiscountTierUnderItsKey()
+        {
+            var fake = Lieferant(0);
+            DialogResult result = Speichere(fake, form =>
+            {
+                Feld<TextBox>(form, "textBoxFirma").Text = "Holz & Co";
+                Feld<TextBox>(form, "tbDeliveryTime").Text = "9";
+                var staffel = (prireTec.classes.solsaTec.cylatroLieferantrabattstaffel)Feld<talteNor.cylatroListViewEx.cylatroListViewEx>(form, "bDdH2a6lVkB").GetObjectAt(0);
+                staffel.fAb = 500;
+                staffel.fRabatt = 3;
+            });
+
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            Assert.That(fake.Sent("UPDATE tLieferant SET ").Single()["@pk0"], Is.EqualTo(4));
+            Assert.That(fake.Updated("tLieferant", "cFirma"), Is.EqualTo("Holz & Co"));
+            Assert.That(fake.Updated("tLieferant", "nLieferzeit"), Is.EqualTo(9));
+            Assert.That(fake.Updated("tLieferant", "nStandardFirma"), Is.EqualTo(1), "the company chosen in the dialog");
+            Assert.That(fake.Updated("tLieferant", "nStandardLager"), Is.EqualTo(2), "the warehouse chosen in the dialog");
+            Assert.That(fake.Updated("tLieferant", "cWaehrungISO"), Is.EqualTo("EUR"));
+            Assert.That(fake.Inserted("tLieferantRabattStaffel", "kLieferant"), Is.EqualTo(4));
+            Assert.That(fake.Inserted("tLieferantRabattStaffel", "fAb"), Is.EqualTo(500.0));
+            Assert.That(fake.Sent("DELETE FROM tArtikelEinkaufsliste"), Is.Empty, "not newly blocked for the purchase list");
+        }
+
+        [Test]
+        public void BlockingAStoredSupplierForThePurchaseList_TakesItsArticlesOffTheList_OnlyWhenNewlyBlocked()
+        {
+            var frei = Lieferant(0);
+            Assert.That(Speichere(frei, form => Feld<CheckBox>(form, "cbIsBlockedForPurchaseList").Checked = true), Is.EqualTo(DialogResult.OK));
+            Assert.That(frei.Sent("DELETE FROM tArtikelEinkaufsliste WHERE kLieferant = @kLieferant").Single()["@kLieferant"], Is.EqualTo(4));
+            Assert.That(frei.Updated("tLieferant", "nKeineEinkaufsliste"), Is.EqualTo(1));
+
+            var gesperrt = Lieferant(1);
+            Assert.That(Speichere(gesperrt, form => Feld<TextBox>(form, "textBoxFirma").Text = "Holz AG"), Is.EqualTo(DialogResult.OK));
+            Assert.That(gesperrt.Sent("DELETE FROM tArtikelEinkaufsliste"), Is.Empty, "already blocked");
+        }
+    }
+}
