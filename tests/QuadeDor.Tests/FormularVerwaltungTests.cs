@@ -445,6 +445,106 @@ namespace QuadeDor.Tests
             }
         }
 
+        [Test]
+        public void FormularVerwaltung_ExportingATemplate_WritesItsFileWithItsProject_AndImportingTheFileAddsACopyUnderNewIds()
+        {
+            Guid projekt = Guid.NewGuid();
+            var vorlage = new Vorlage("Rechnung mit Logo", Vorlagentypen.Drucken, Vorlagensettyp.Rechnung, new VorlageListLabel(projekt.ToString())) { VorlagensetId = 1, FirmaId = 1 };
+            var gespeichert = new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) },
+                new RepositoryItem { Id = projekt, Typ = RepositoryItemTyp.Projekt, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(new VorlageMetadata { UniqueId = projekt, Name = "Rechnung mit Logo" }), Data = System.Text.Encoding.UTF8.GetBytes("LL-Projekt") }
+            };
+            // The repository's rows: all of them, or the one whose key is asked for.
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
+                call.ArgAt<object>(1) == null
+                    ? gespeichert.Select(item => item.OhneDaten()).ToList()
+                    : gespeichert.Where(item => item.Id == (Guid)call.ArgAt<object>(1).GetType().GetProperty("id").GetValue(call.ArgAt<object>(1))).ToList());
+            var geschrieben = new List<(Guid Id, int Typ, string Descriptor, byte[] Data)>();
+            _connection.When(c => c.ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()))
+                .Do(call => geschrieben.Add(((Guid)Wert(call[1], "Id"), (int)Wert(call[1], "Typ"), (string)Wert(call[1], "Descriptor"), (byte[])Wert(call[1], "Data"))));
+            string ordner = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(ordner);
+            string datei = System.IO.Path.Combine(ordner, "Rechnung.vlg");
+
+            int schritt = 0;
+            Exception fehler = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                try
+                {
+                    // The file dialog of the export (step 1) and of the import (step 3): the file typed, then confirmed.
+                    Form dateidialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Name != "VorlagenverwaltungForm" && f.AcceptButton != null);
+                    if (dateidialog != null && (schritt == 1 || schritt == 3))
+                    {
+                        Dateiname(dateidialog).Text = datei;
+                        dateidialog.AcceptButton.PerformClick();
+                        return;
+                    }
+
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Enabled && f.Name == "VorlagenverwaltungForm");
+                    if (form == null)
+                        return;
+                    var tabs = (TabControl)form.Controls.Find("tcEinstellungen", true).Single();
+                    if (schritt == 0)
+                    {
+                        var tree = (TreeView)form.Controls.Find("tvVorlagensets", true).Single();
+                        tree.SelectedNode = Alle(tree.Nodes).Single(node => node.Text == "Rechnung").Nodes[0];
+                        tabs.SelectedTab = tabs.TabPages["tpDrucken"];
+                        ((ListView)tabs.SelectedTab.Controls.Find("lvVorlagen", true).Single()).Items[0].Selected = true;
+                        schritt = 1;
+                        ((Button)tabs.SelectedTab.Controls.Find("btnExport", true).Single()).PerformClick();
+                        schritt = 2;
+                        return;
+                    }
+
+                    if (schritt == 2)
+                    {
+                        schritt = 3;
+                        ((Button)tabs.SelectedTab.Controls.Find("btnImportieren", true).Single()).PerformClick();
+                        schritt = 4;
+                        return;
+                    }
+
+                    Application.Idle -= idle;
+                    ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                    Application.Idle -= idle;
+                    foreach (Form offen in Application.OpenForms.Cast<Form>().ToList()) offen.Close();
+                }
+            };
+            Application.Idle += idle;
+
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+                Assert.That(fehler, Is.Null, fehler?.ToString());
+                Assert.That(result, Is.EqualTo(0));
+                Assert.That(System.IO.File.Exists(datei), "the template file");
+                // The copy: the template under a new key, its print project under a new key with the content it had.
+                var kopie = geschrieben.Last(item => item.Typ == (int)RepositoryItemTyp.Vorlage && item.Descriptor.Contains("\"Name\":\"Rechnung mit Logo\""));
+                var kopieProjekt = geschrieben.Single(item => item.Typ == (int)RepositoryItemTyp.Projekt && kopie.Descriptor.Contains("\"Drucken\":{\"ListLabel\":{\"UniqueId\":\"" + item.Id + "\""));
+                Assert.That(new[] { kopie.Id, kopieProjekt.Id }, Has.None.EqualTo(vorlage.UniqueId).And.None.EqualTo(projekt));
+                Assert.That(Entpackt(kopieProjekt.Data), Is.EqualTo("LL-Projekt"));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(ordner, true);
+            }
+        }
+
+        private static object Wert(object parameter, string name) => parameter.GetType().GetProperty(name).GetValue(parameter);
+
+        /// <summary>The file name box of a file dialog (the editable one of its combo boxes).</summary>
+        private static ComboBox Dateiname(Control dialog) => dialog.Controls.Cast<Control>().SelectMany(Steuerelemente).OfType<ComboBox>().First(box => box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown);
+
+        private static IEnumerable<Control> Steuerelemente(Control control) => new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(Steuerelemente));
+
         private static string Entpackt(byte[] data)
         {
             using (var gzip = new System.IO.Compression.GZipStream(new System.IO.MemoryStream(data), System.IO.Compression.CompressionMode.Decompress))
