@@ -8,6 +8,7 @@ using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Rechnung;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.Beschaffung;
 using melveFen.Forms.Service.DialogMessage;
@@ -175,5 +176,65 @@ namespace melveFen.Tests
             Assert.That(update, Is.EquivalentTo(new Dictionary<string, object> { ["@k0"] = 7, ["@nLieferPrioritaet"] = 2, ["@nType"] = 1 }));
         }
 
+        /// <summary>The invoice record's side of the database: the orders' rows (9 has invoice 30), the invoice table and its number.</summary>
+        private void Rechnungsdatenbank()
+        {
+            _fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tBestellung WHERE"))
+                    return FakeConnection.Row("kBestellung", parameters["@pk0"], "cBestellNr", "AU-" + parameters["@pk0"], "tRechnung_kRechnung", Equals(parameters["@pk0"], 9) ? 30 : 0,
+                        "tKunde_kKunde", 8, "kFirma", 2, "cModulID", "", "kInetBestellung", 0);
+                if (sql == "SELECT TOP 0 * FROM tRechnung")
+                {
+                    var tabelle = new DataTable();
+                    foreach (string spalte in new[] { "kRechnung", "tBestellung_kBestellung", "tKunde_kKunde", "tBenutzer_kBenutzer", "kFirma", "cRechnungsNr", "dErstellt", "nZahlungsziel", "cBezahlt", "cErloeskonto" })
+                        tabelle.Columns.Add(spalte);
+                    return tabelle;
+                }
+                if (sql.StartsWith("SELECT cRechnungsnummer_last"))
+                    return FakeConnection.Row("cRechnungsnummer_last", "RE-100");
+                if (sql.StartsWith("INSERT INTO tRechnung ("))
+                    return FakeConnection.Row("kRechnung", 17);
+                return null;
+            });
+            DB.Verbindung = () => _fake;
+        }
+
+        [Test]
+        public void RechnungService_MakesTheInvoiceOfTheOrdersThroughTheInvoiceRecord_AndLinksTheOtherOrdersOfACollectiveInvoice()
+        {
+            Rechnungsdatenbank();
+            WawiKernStartup.Run(0, false);
+            var service = DiContainer.Instance.GetInstance<IRechnungService>();
+
+            RechnungCreateResult erstellt = service.CreateRechnung(new CreateRechnungParameter(new[] { new VerkaufAuftragKey(4), new VerkaufAuftragKey(6) }, false));
+            Assert.That(erstellt.HasError, Is.False);
+            Assert.That(_fake.Statements.Any(s => s.Key.StartsWith("INSERT") || s.Key.Contains("UPDATE")), Is.False);
+            RechnungSaveResult gespeichert = service.Save(erstellt.RechnungModel);
+
+            Assert.That(gespeichert.HasError, Is.False);
+            Assert.That(gespeichert.RechnungKey.kRechnung, Is.EqualTo(17));
+            Assert.That(_fake.Inserted("tRechnung", "tBestellung_kBestellung"), Is.EqualTo(4));
+            Assert.That(_fake.Inserted("tRechnung", "cRechnungsNr"), Is.EqualTo("RE-100"));
+            Assert.That(_fake.Statements.Count(s => System.Text.RegularExpressions.Regex.Replace(s.Key, @"\s+", " ").Contains("SET tRechnung_kRechnung = 17 WHERE kBestellung = 4")), Is.EqualTo(1));
+            var verknuepft = _fake.Sent("UPDATE tBestellung SET tRechnung_kRechnung = @kRechnung WHERE kBestellung = @kBestellung").Single();
+            Assert.That(verknuepft, Is.EquivalentTo(new Dictionary<string, object> { ["@kRechnung"] = 17, ["@kBestellung"] = 6 }));
+        }
+
+        [Test]
+        public void RechnungService_AnOrderThatHasAnInvoice_IsNotInvoicedAgain_AndNothingIsMade()
+        {
+            Rechnungsdatenbank();
+            WawiKernStartup.Run(0, false);
+
+            RechnungCreateResult erstellt = DiContainer.Instance.GetInstance<IRechnungService>()
+                .CreateRechnung(new CreateRechnungParameter(new[] { new VerkaufAuftragKey(4), new VerkaufAuftragKey(9) }, false));
+
+            Assert.That(erstellt.HasError, Is.True);
+            Assert.That(erstellt.RechnungModel, Is.Null);
+            Assert.That(erstellt.Errors.Single().AuftragKey.kAuftrag, Is.EqualTo(9));
+            Assert.That(erstellt.Errors.Single().Message, Does.Contain("AU-9"));
+            Assert.That(_fake.Statements.Any(s => s.Key.StartsWith("INSERT") || s.Key.Contains("UPDATE")), Is.False);
+        }
     }
 }

@@ -104,6 +104,8 @@ namespace melveFen.WawiKern
             // The new client's migration of the payment matching modules' stored settings into their accounts.
             typeRegistrar.RegisterTypeInstance<IZahlungsabgleichKontoMigrationService, ZahlungsabgleichKontoMigrationService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Zahlungen.IZahlungDialogService, melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.ZahlungDialogService>();
+            // The sales core's invoices made from orders (the sales actions' invoice creation).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IRechnungService, melveFen.Classes.Verkaufsverwaltung.RechnungService>();
             // The new client's ids of the payment matching's transactions that their provider sends without one.
             typeRegistrar.RegisterTypeInstance<ICustomTransactionIdService, CustomTransactionIdService>();
             // The new client's ids of the payment matching's SEPA transactions.

@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Linq;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Rechnung;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Rechnung;
+using melveFen.Classes.solsaTecEx;
+using prireTec;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Classes.Verkaufsverwaltung
+{
+    /// <summary>
+    /// The invoices of the sales core, made through the invoice record's own creation (<see cref="cylatroRechnungEx" />): an
+    /// order that already has an invoice is not invoiced again. A collective invoice is made from its first order and
+    /// the other orders are linked to it as that creation links its order.
+    /// </summary>
+    public class RechnungService : IRechnungService
+    {
+        public RechnungCreateResult CreateRechnung(CreateRechnungParameter parameter)
+        {
+            var result = new RechnungCreateResult();
+            foreach (VerkaufAuftragKey auftragKey in parameter.AuftragKeys)
+            {
+                var bestellung = new cylatroBestellung();
+                if (!bestellung.fillFromDB(auftragKey.kAuftrag))
+                {
+                    result.Errors.Add(new RechnungCreateError(auftragKey, $"Die Bestellung {auftragKey.kAuftrag} existiert nicht."));
+                }
+                else if (bestellung.tRechnung_kRechnung > 0)
+                {
+                    result.Errors.Add(new RechnungCreateError(auftragKey, $"Bestellung {bestellung.cBestellNr} hat bereits eine Rechnung."));
+                }
+            }
+
+            // The record's creation writes the invoice without positions, so NurGelieferteMenge has no quantity to limit.
+            if (!result.HasError && parameter.AuftragKeys.Count > 0)
+            {
+                result.RechnungModel = new RechnungModel(parameter.AuftragKeys);
+            }
+
+            return result;
+        }
+
+        public RechnungSaveResult Save(IRechnungModel rechnungModel)
+        {
+            var result = new RechnungSaveResult();
+            VerkaufAuftragKey ersterAuftrag = rechnungModel.AuftragKeys.First();
+            if (!new cylatroRechnungEx().ErstelleRechnung(ersterAuftrag.kAuftrag, out int kRechnung))
+            {
+                result.Errors.Add(new RechnungCreateError(ersterAuftrag, $"Zur Bestellung {ersterAuftrag.kAuftrag} wurde keine Rechnung erstellt."));
+                return result;
+            }
+
+            foreach (VerkaufAuftragKey auftragKey in rechnungModel.AuftragKeys.Skip(1))
+            {
+                DB.executeCommandSQL("UPDATE tBestellung SET tRechnung_kRechnung = @kRechnung WHERE kBestellung = @kBestellung",
+                    new pelriTix("@kRechnung", kRechnung), new pelriTix("@kBestellung", auftragKey.kAuftrag));
+            }
+
+            result.RechnungKey = new RechnungKey(kRechnung);
+            return result;
+        }
+
+        private sealed class RechnungModel : IRechnungModel
+        {
+            public RechnungModel(IReadOnlyList<VerkaufAuftragKey> auftragKeys)
+            {
+                AuftragKeys = auftragKeys;
+            }
+
+            public IReadOnlyList<VerkaufAuftragKey> AuftragKeys { get; }
+        }
+    }
+}

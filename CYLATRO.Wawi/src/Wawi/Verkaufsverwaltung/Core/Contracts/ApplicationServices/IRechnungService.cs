@@ -1,0 +1,21 @@
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Rechnung;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Rechnung;
+
+namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
+{
+    /// <summary>
+    /// The invoices of the sales core: an invoice is made from orders, then saved.
+    /// </summary>
+    public interface IRechnungService
+    {
+        /// <summary>
+        /// The one invoice of the orders, not saved yet; where an order cannot be invoiced, its error and no invoice.
+        /// </summary>
+        RechnungCreateResult CreateRechnung(CreateRechnungParameter parameter);
+
+        /// <summary>
+        /// Saves the invoice that <see cref="CreateRechnung" /> made: its key, or the errors.
+        /// </summary>
+        RechnungSaveResult Save(IRechnungModel rechnungModel);
+    }
+}
