@@ -150,6 +150,12 @@ namespace talteNor.cylatroListViewEx
                         InitWarenLager(bAlle, args == null ? 0 : (int)args[0]);
                     }
                     break;
+                case ComboBoxSelect.WarenlagerActive:
+                    {
+                        InitWarenLager(bAlle, args == null ? 0 : (int)args[0]);
+                        lRet.RemoveAll(o => o.ValueObject is cylatroWarenlager oWarenlager && !oWarenlager.Aktiv);
+                    }
+                    break;
                 case ComboBoxSelect.FeaturesForItem:
                     {
                         // Needs args[0] as the boxed int key of the item whose features are
@@ -1664,7 +1670,9 @@ namespace talteNor.cylatroListViewEx
             Einheiten,
             Default,
             TrueFalseDisplayID_ASC,
-            DisplayText_ASC
+            DisplayText_ASC,
+            /// <summary>Die aktiven Läger (nAktiv 1), args[0] wie bei <see cref="WarenLager"/> (die Picklistenvorlage der WMS).</summary>
+            WarenlagerActive
         };
         #endregion
     }

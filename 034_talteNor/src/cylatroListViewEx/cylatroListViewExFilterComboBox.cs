@@ -191,6 +191,20 @@ namespace talteNor.cylatroListViewEx
         }
 
         /// <summary>
+        /// Wie das Init oben; mit <paramref name="bAuswahl"/> steht zuerst <paramref name="cAuswahlText"/> (Wert "0") statt des
+        /// Eintrags für alle. So ruft die Picklistenvorlage der WMS sie auf.
+        /// </summary>
+        public void Init(ComboBoxDataSet.ComboBoxSelect select, bool bAuswahl, string cAuswahlText, string cSQLWhere, string cLabelMemberName, bool EmptyItem, object[] args, string cOperation)
+        {
+            this.Init(select, bAuswahl, cSQLWhere, cOperation ?? "21", cLabelMemberName, EmptyItem, args);
+            if (bAuswahl && cAuswahlText != null && this.Items.Count > 0 && this.Items[0] is cylatroComboBoxFilterItem oErster && oErster.ValueObject == null)
+            {
+                this.Items[0] = new cylatroComboBoxFilterItem(cAuswahlText, "0", null, null);
+                this.SelectedIndex = 0;
+            }
+        }
+
+        /// <summary>
         /// Macht fast das gleiche wie Init, nur das anstatt einer Auswahl aus der DB die Liste genommen wird.
         /// Die Liste wird dann angezeigt. Diese Methode ist dafür gedacht um <Alle> ggf. benutzen zu können.
         /// 

@@ -26,6 +26,13 @@ namespace prireTec.classes.solsaTec
                 "AND ISNULL(kRollendeKommissionierungPickwagen, 0) = 0 ORDER BY nQuickSlot", true, new pelriTix("@kWarenLager", kWarenLager));
         }
 
+        /// <summary>Füllt die Liste mit den gespeicherten Vorlagen des Lagers (nIstVorlage 1), nach Namen.</summary>
+        public void fillListVorlagen(int kWarenLager)
+        {
+            fillListFromDB("SELECT * FROM tPicklisteVorlage WHERE nIstVorlage = 1 AND kWarenlager = @kWarenLager ORDER BY cName", true,
+                new pelriTix("@kWarenLager", kWarenLager));
+        }
+
         /// <summary>
         /// Füllt die Liste mit den Vorlagen des Lagers auf einer Schnellwahltaste, aus denen die rollende Kommissionierung eine
         /// Pickliste für einen Pickwagen anlegt (Vorlagen für einen Auftrag und für einen Artikel ausgenommen), nach Taste.
