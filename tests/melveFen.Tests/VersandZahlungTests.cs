@@ -56,7 +56,13 @@ namespace melveFen.Tests
         {
             _messages.ClearReceivedCalls();
             _freight = Substitute.For<IDatabaseConnection>();
-            _fake = new FakeConnection((sql, parameters) =>
+            _fake = new FakeConnection(Versandart);
+            prireTec.DB.Verbindung = () => _fake;
+        }
+
+        /// <summary>The stored method 5 and what its editor reads beside it.</summary>
+        private static DataTable Versandart(string sql, IDictionary<string, object> parameters)
+        {
             {
                 if (sql.StartsWith("SELECT * FROM tVersandArt WHERE"))
                     return FakeConnection.Row("kVersandArt", 5, "cName", "DHL Paket", "cAktiv", "Y", "fPrice", 4.9, "nVersandSchnittstelle", 1, "cAmazonCarrierCode", "DHL");
@@ -69,8 +75,7 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT COUNT(*)"))
                     return FakeConnection.Row("n", sql.Contains("cName = @cName") ? 0 : 1);
                 return null;
-            });
-            prireTec.DB.Verbindung = () => _fake;
+            }
         }
 
         [TearDown]
@@ -612,22 +617,15 @@ namespace melveFen.Tests
         {
             VergissSpalten("tShipperAccount");
             bool neuesKonto = false;
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.Internetmarkev2, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "InternetmarkeV2EinschreibenNormal", "cValue", "True"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount")
                     ? Zeilen(new[] { FakeConnection.Row("kShipperAccount", 4, "cName", "Post Versand", "nAccountType", 0), FakeConnection.Row("kShipperAccount", 6, "cName", "Post Retouren", "nAccountType", 2) }
                         .Concat(neuesKonto ? new[] { FakeConnection.Row("kShipperAccount", 7, "cName", "Post Neu", "nAccountType", 0) } : new DataTable[0]).ToArray())
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.InternetmarkeV2.InternetmarkeV2ShippingConfigurationViewModel(model, accounts, "Brief");
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.InternetmarkeV2.InternetmarkeV2ShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
+                var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.InternetmarkeV2.InternetmarkeV2ShippingConfigurationViewModel)einstellungen;
                 // Only the account that creates labels is offered; the returns account is not.
                 Assert.That(Control<ComboBox>(form, "cbUserAccount").Items.Cast<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>().Select(a => a.DisplayName), Is.EqualTo(new[] { "Post Versand" }));
                 Assert.That(Control<ComboBox>(form, "cbUserAccount").SelectedIndex, Is.EqualTo(0));
@@ -665,8 +663,7 @@ namespace melveFen.Tests
                 Control<CheckBox>(form, "cbEinschreibenEinwurf").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["InternetmarkeV2EFilialeLabelType"], Is.EqualTo("2"));
             Assert.That(saved["InternetmarkeV2EinschreibenEinwurf"], Is.EqualTo("True"));
@@ -677,20 +674,13 @@ namespace melveFen.Tests
         public void CylatroShippingConfiguration_Internetmarke_ShowsTheStoredProduct_AndOkWritesItBackWithTheRegisteredMail()
         {
             VergissSpalten("tShipperAccount");
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.Internetmarke, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "EFilialeLabelType", "cValue", "13"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "Post Versand", "nAccountType", 0)
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Internetmarke.InternetmarkeShippingConfigurationViewModel(model, accounts, "Brief");
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Internetmarke.InternetmarkeShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
+                var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Internetmarke.InternetmarkeShippingConfigurationViewModel)einstellungen;
                 // The stored product 13 is the screen's StandardbriefInternational, which has that number too.
                 Assert.That(viewModel.InternetmarkeLabelType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Internetmarke.Enums.InternetmarkeLabelTypes.StandardbriefInternational));
                 Assert.That(Control<TextBox>(form, "tbSelectedServiceType").Text, Is.Not.Empty);
@@ -698,8 +688,7 @@ namespace melveFen.Tests
                 Control<CheckBox>(form, "cbEinschreibenRueckschein").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["EFilialeLabelType"], Is.EqualTo("13"));
             Assert.That(saved["EinschreibenRueckschein"], Is.EqualTo("True"));
@@ -709,21 +698,14 @@ namespace melveFen.Tests
         public void CylatroShippingConfiguration_DhlExpress_ShowsTheStoredProduct_RefusesAPackageWithoutSize_AndOkWritesTheSmallPackage()
         {
             VergissSpalten("tShipperAccount");
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlExpress, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DhlExpressType", "cValue", "8"),
                         FakeConnection.Row("cKey", "Weight", "cValue", "2.5"), FakeConnection.Row("cKey", "UseEMailNotification", "cValue", "True"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Express", "nAccountType", 0)
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLExpress.DhlExpressShippingConfigurationViewModel(model, accounts, "Express");
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlExpress.DhlExpressShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
+                var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLExpress.DhlExpressShippingConfigurationViewModel)einstellungen;
                 // The stored product 8 is the timed express, whose delivery time is shown; the fixed weight and the mail
                 // notice are the stored ones.
                 Assert.That(viewModel.DhlExpressType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLExpress.Enums.DhlExpressTypes.OnTime));
@@ -741,8 +723,7 @@ namespace melveFen.Tests
                 Control<RadioButton>(form, "rbWeightAutoCalc").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(new[] { saved["Height"], saved["Length"], saved["Width"] }, Is.EqualTo(new[] { "15", "30", "60" }));
             Assert.That(saved["AutoCalcWeight"], Is.EqualTo("True"));
@@ -756,23 +737,16 @@ namespace melveFen.Tests
             VergissSpalten("tShipperAccount");
             DataTable hermes = FakeConnection.Row("kShipperAccount", 4, "cName", "Hermes Versand", "nAccountType", 0);
             DataTable retouren = FakeConnection.Row("kShipperAccount", 6, "cName", "Hermes Retouren", "nAccountType", 2);
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.HermesHsi, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "IsEnabledForReturn", "cValue", "True"),
                         FakeConnection.Row("cKey", "ReturnServiceShipperAccount", "cValue", "6"), FakeConnection.Row("cKey", "HermesHsiSizeType", "cValue", "2"),
                         FakeConnection.Row("cKey", "UseSmsNotification", "cValue", "True"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount")
                     ? (parameters.Values.Any(v => Equals(Convert.ToString(v), "6")) ? retouren : parameters.Values.Any(v => Equals(Convert.ToString(v), "4")) ? hermes : Zeilen(hermes, retouren))
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.HermesHsi.HermesHsiShippingConfigurationViewModel(model, accounts, "Hermes");
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.HermesHsi.HermesHsiShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
+                var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.HermesHsi.HermesHsiShippingConfigurationViewModel)einstellungen;
                 // The returns account is offered among the returns accounts only, the sending one among the others.
                 ComboBox retourenkonto = form.Controls.Find("selectCylatroShippingReturnUserAccountControl", true).Single().Controls.Find("cbUserAccount", true).OfType<ComboBox>().Single();
                 Assert.That(retourenkonto.Items.Cast<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>().Select(a => a.DisplayName), Is.EqualTo(new[] { "Hermes Retouren" }));
@@ -789,8 +763,7 @@ namespace melveFen.Tests
                 Control<TextBox>(form, "tbCustomerReference1").Text = "{{ Auftrag.Nummer }}";
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["HermesHsiSizeType"], Is.EqualTo("1"));
             Assert.That(saved["ReturnServiceShipperAccount"], Is.EqualTo("6"));
@@ -803,21 +776,14 @@ namespace melveFen.Tests
         public void CylatroShippingConfiguration_Gls_NamesTheTabWhoseSettingsAreRefused_AndOkWritesTheReturnServiceAndIncoterms()
         {
             VergissSpalten("tShipperAccount");
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.Gls, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "GlsIncoterms", "cValue", "20"), FakeConnection.Row("cKey", "IsEnabledForReturn", "cValue", "True"),
                         FakeConnection.Row("cKey", "PickAndReturn", "cValue", "True"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "GLS Versand", "nAccountType", 0)
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.GLS.GlsShippingConfigurationViewModel(model, accounts, "GLS");
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.GLS.GlsSettingsControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
+                var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.GLS.GlsShippingConfigurationViewModel)einstellungen;
                 // The stored incoterms 20 are DAP, chosen in the other settings' list.
                 Assert.That(((EnumValue)Control<ComboBox>(form, "cbIncoterms").SelectedItem).Value, Is.EqualTo(20));
                 Assert.That(Control<RadioButton>(form, "rbPickAndReturn").Checked, Is.True);
@@ -836,8 +802,7 @@ namespace melveFen.Tests
                 Control<RadioButton>(form, "rbShopReturn").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["GlsIncoterms"], Is.EqualTo("10"));
             Assert.That(saved["PickAndReturn"], Is.EqualTo("False"));
@@ -850,23 +815,16 @@ namespace melveFen.Tests
         public void CylatroShippingConfiguration_DhlIntraship_RefusesExportDocumentsWithoutTheirGroupedPositionText_AndAMinimumAgeOfOne_ThenWritesThem()
         {
             VergissSpalten("tShipperAccount");
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlIntraship, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "CreateExportDocuments", "cValue", "True"),
                         FakeConnection.Row("cKey", "ExportType", "cValue", "0"), FakeConnection.Row("cKey", "UseMinimumAge", "cValue", "True"),
                         FakeConnection.Row("cKey", "MinimumAge", "cValue", "18"), FakeConnection.Row("cKey", "Height", "cValue", "10"),
                         FakeConnection.Row("cKey", "Length", "cValue", "20"), FakeConnection.Row("cKey", "Width", "cValue", "30"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Versand", "nAccountType", 0)
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLIntraship.DhlIntrashipShippingConfigurationViewModel(model, accounts, "DHL");
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Dhl.DhlIntraship.DhlIntrashipShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
+                var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLIntraship.DhlIntrashipShippingConfigurationViewModel)einstellungen;
                 Assert.That(Control<CheckBox>(form, "cbExportDocuments").Checked, Is.True);
                 Assert.That(Control<NumericUpDown>(form, "tbMinimumAge").Value, Is.EqualTo(18));
 
@@ -884,8 +842,7 @@ namespace melveFen.Tests
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 21;
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["GroupedPositionText"], Is.EqualTo("Waren"));
             Assert.That(saved["MinimumAge"], Is.EqualTo("21"));
@@ -894,24 +851,18 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void CylatroShippingConfiguration_Hermes_ShowsTheStoredSizeClass_NeedsAReturnsAccountWhileTheReturnsServiceIsOn_AndOkWritesItOff()
+        public void CylatroShippingConfiguration_Hermes_OpensFromTheMethodsEditor_ShowsTheStoredSizeClass_NeedsAReturnsAccountWhileTheReturnsServiceIsOn_AndIsSavedWithTheMethod()
         {
             VergissSpalten("tShipperAccount");
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.Hermes, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "HermesSizeType", "cValue", "3"),
                         FakeConnection.Row("cKey", "IsEnabledForReturn", "cValue", "True"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "Hermes Versand", "nAccountType", 0)
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Hermes.HermesShippingConfigurationViewModel(model, accounts, "Hermes");
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Hermes.HermesShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
+                // The carrier's panel from the evaluator.
+                Assert.That(form.Controls.OfType<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Hermes.HermesShippingControl>().Count(), Is.EqualTo(1));
                 Assert.That(((EnumValue)Control<ComboBox>(form, "cbHermesSizeType").SelectedItem).Value, Is.EqualTo(3));
                 Assert.That(Control<CheckBox>(form, "cbReturnServiceEnabled").Checked, Is.True);
 
@@ -923,34 +874,26 @@ namespace melveFen.Tests
                 Control<CheckBox>(form, "cbBulkfreight").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["IsEnabledForReturn"], Is.EqualTo("False"));
             Assert.That(saved["Bulkfreight"], Is.EqualTo("True"));
             Assert.That(saved["HermesSizeType"], Is.EqualTo("3"));
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+            Assert.That(saved["kShippingServiceProvider"], Is.EqualTo("3"));
         }
 
         [Test]
         public void CylatroShippingConfiguration_Dpd_WithholdsCustomerDataOnlyWithoutPredict_RefusesNoReference_AndOkWritesTheSettings()
         {
             VergissSpalten("tShipperAccount");
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.Dpd, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DpdExpressType", "cValue", "3"),
                         FakeConnection.Row("cKey", "Predict", "cValue", "True"), FakeConnection.Row("cKey", "Weight", "cValue", "2"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DPD Versand", "nAccountType", 0)
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DPD.DpdShippingConfigurationViewModel(model, accounts, "DPD");
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DPD.DpdShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
                 Assert.That(((EnumValue)Control<ComboBox>(form, "cbExpress").SelectedItem).Value, Is.EqualTo(3));
                 // Predict needs the customer data: they cannot be withheld while it is on.
                 Assert.That(Control<CheckBox>(form, "cbDoNotSendCustomerData").Enabled, Is.False);
@@ -964,8 +907,7 @@ namespace melveFen.Tests
                 Control<TextBox>(form, "tbReference1").Text = "{{ Auftrag.Nummer }}";
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["Reference"], Is.EqualTo("{{ Auftrag.Nummer }}"));
             Assert.That(saved["Predict"], Is.EqualTo("False"));
@@ -977,22 +919,15 @@ namespace melveFen.Tests
         public void CylatroShippingConfiguration_PostAt_ShowsTheExportDocumentsOfAnInternationalProduct_AndOkWritesTheirCounts()
         {
             VergissSpalten("tShipperAccount");
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.PostAt, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "PostAtProductType", "cValue", "41"),
                         FakeConnection.Row("cKey", "CreateExportDocuments", "cValue", "True"), FakeConnection.Row("cKey", "AmountOfInvoices", "cValue", "2"),
                         FakeConnection.Row("cKey", "CustomsOptions", "cValue", "1"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "Post AT Versand", "nAccountType", 0)
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.PostAt.PostAtShippingConfigurationViewModel(model, accounts, "Post AT");
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.PostAt.PostAtShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
+                var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.PostAt.PostAtShippingConfigurationViewModel)einstellungen;
                 // The stored product 41 is the international parcel: the export documents' tab is shown with their settings.
                 Assert.That(viewModel.PostAtProductTypes, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.PostAt.Enums.PostAtProductTypes.PaketInternational));
                 Assert.That(Control<TabControl>(form, "tabControlConfigurationGroup").TabPages.ContainsKey("tpExportdocuments"), Is.True);
@@ -1002,8 +937,7 @@ namespace melveFen.Tests
                 Control<NumericUpDown>(form, "nudInvoiceCount").Value = 3;
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["AmountOfInvoices"], Is.EqualTo("3"));
             Assert.That(saved["PostAtProductType"], Is.EqualTo("41"));
@@ -1015,21 +949,14 @@ namespace melveFen.Tests
         public void CylatroShippingConfiguration_Ups_ShowsTheStoredService_OffersTheCarbonNeutralSkipOnlyWithIt_RefusesNoAccount_AndOkWritesTheSettings()
         {
             VergissSpalten("tShipperAccount");
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.Ups, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "UpsShipmentType", "cValue", "2"), FakeConnection.Row("cKey", "CarbonNeutral", "cValue", "True"),
                         FakeConnection.Row("cKey", "CodDocumentCopies", "cValue", "2"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "UPS Versand", "nAccountType", 0)
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.UPS.UpsShippingConfigurationViewModel(model, accounts, "UPS");
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.UPS.UpsShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
+                var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.UPS.UpsShippingConfigurationViewModel)einstellungen;
                 Assert.That(((EnumValue)Control<ComboBox>(form, "cbDeliveryType").SelectedItem).Value, Is.EqualTo(2));
                 Assert.That(Control<CheckBox>(form, "cbSkipCarbonNeutral").Enabled, Is.True);
                 Control<CheckBox>(form, "cbCarbonNeutral").Checked = false;
@@ -1043,8 +970,7 @@ namespace melveFen.Tests
                 Control<NumericUpDown>(form, "nudCodDocumentCopies").Value = 3;
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["UpsShipmentType"], Is.EqualTo("2"));
             Assert.That(saved["CarbonNeutral"], Is.EqualTo("False"));
@@ -1056,22 +982,14 @@ namespace melveFen.Tests
         public void CylatroShippingConfiguration_DpdMeta_ShowsTheStoredProductLabelAndHazardousGoods_AndOkWritesTheServices()
         {
             VergissSpalten("tShipperAccount");
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DPDMeta, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DpdMetaProductType", "cValue", "5"),
                         FakeConnection.Row("cKey", "DpdMetaLabelSize", "cValue", "2"), FakeConnection.Row("cKey", "DpdMetaCodAmountType", "cValue", "2"),
                         FakeConnection.Row("cKey", "DpdMetaDpdMetaHazardousEnabled", "cValue", "True"), FakeConnection.Row("cKey", "DpdMetaHazardousIdentificationUnNo", "cValue", "1845"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DPD Versand", "nAccountType", 0)
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DPDMeta.DpdMetaShippingConfigurationViewModel(model, accounts, "DPD");
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DPDMeta.DpdMetaShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
                 // Stored product 5 is Express 12:00, label size 2 is A6, payment type 2 is the cheque.
                 Assert.That(((EnumValue)Control<ComboBox>(form, "cbProduct").SelectedItem).Value, Is.EqualTo(5));
                 Assert.That(((EnumValue)Control<ComboBox>(form, "cbLabelSize").SelectedItem).Value, Is.EqualTo(2));
@@ -1082,8 +1000,7 @@ namespace melveFen.Tests
                 Control<CheckBox>(form, "cbAdditionalSaturday").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["DpdMetaProductType"], Is.EqualTo("5"));
             Assert.That(saved["DpdMetaLabelSize"], Is.EqualTo("2"));
@@ -1098,22 +1015,14 @@ namespace melveFen.Tests
         public void CylatroShippingConfiguration_ParcelOne_ShowsTheStoredLetterWithItsRegisteredMail_AndOkWithAnotherProductClearsTheLetterOptions()
         {
             VergissSpalten("tShipperAccount");
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.ParcelOne, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "ParcelOneProductType", "cValue", "5"),
                         FakeConnection.Row("cKey", "Certified", "cValue", "True"), FakeConnection.Row("cKey", "ParcelOneLetterInsuranceType", "cValue", "2"),
                         FakeConnection.Row("cKey", "HubConfirmation", "cValue", "True"), FakeConnection.Row("cKey", "Weight", "cValue", "2"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "ParcelOne Versand", "nAccountType", 0)
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.ParcelOne.ParcelOneShippingConfigurationViewModel(model, accounts, "ParcelOne");
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.ParcelOne.ParcelOneShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
                 // Stored product 5 is the Plus letter: its panel shows the registered mail with the stored insurance 2 (I55).
                 Assert.That(((EnumValue)Control<ComboBox>(form, "cbProductType").SelectedItem).Value, Is.EqualTo(5));
                 Assert.That(Control<CheckBox>(form, "cbxCertified").Checked, Is.True);
@@ -1126,8 +1035,7 @@ namespace melveFen.Tests
                 Control<CheckBox>(form, "cbxTransportInsurance").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["ParcelOneProductType"], Is.EqualTo("0"));
             Assert.That(saved["TransportInsurance"], Is.EqualTo("True"));
@@ -1142,7 +1050,7 @@ namespace melveFen.Tests
         {
             VergissSpalten("tShipperAccount");
             VergissSpalten("tDHLEKP");
-            _fake = new FakeConnection((sql, parameters) =>
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi4, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DhlGkvApi4ProductType", "cValue", "0"),
                         FakeConnection.Row("cKey", "DhlGkvApi4ProductEkpId", "cValue", "21"), FakeConnection.Row("cKey", "DhlGkvApi4PersonenbezogeneZustellvorgabenEnabled", "cValue", "True"),
@@ -1151,17 +1059,9 @@ namespace melveFen.Tests
                 : sql.StartsWith("SELECT * FROM tDHLEKP")
                     ? Zeilen(FakeConnection.Row("kDHLEKP", 21, "kShipperAccount", 4, "kParentDHLEKP", 0, "cEkp", "123456789", "cAnmerkung", "Paket"),
                         FakeConnection.Row("kDHLEKP", 22, "kShipperAccount", 4, "kParentDHLEKP", 0, "cEkp", "987654321", "cAnmerkung", "Retoure"))
-                : null);
-            var repository = new prireTec.classes.Models.Shipping.Configuration.ShippingConfigurationModelRepository();
-            var model = repository.Load(5);
-            var accounts = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm.ReadShipperAccounts(
-                new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository());
-            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi4.Gkv4ShippingConfigurationViewModel(
-                model, accounts, "DHL", new prireTec.classes.Models.Shipping.Account.DhlEkpRepository(), kShipperAccount => { });
-            using (var form = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm(
-                new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi4.Gkv4ShippingControl(), viewModel, new prireTec.classes.Models.Shipping.Account.ShipperAccountRepository()))
+                : null, (form, einstellungen, model) =>
             {
-                form.Show();
+                var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi4.Gkv4ShippingConfigurationViewModel)einstellungen;
                 Assert.That(((EnumValue)Control<ComboBox>(form, "cbProduct").SelectedItem).Value, Is.EqualTo(0));
                 Assert.That(viewModel.ProductViewModel.Ekp.Id, Is.EqualTo(21));
 
@@ -1178,8 +1078,7 @@ namespace melveFen.Tests
                 form.Controls.Find("generalDataControl", true).Single().Controls.Find("tbReference", true).OfType<TextBox>().Single().Text = "{{ Auftrag.Nummer }}";
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
-            }
-            repository.Save(model);
+            });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["DhlGkvApi4ProductType"], Is.EqualTo("0"));
             Assert.That(saved["DhlGkvApi4ProductEkpId"], Is.EqualTo("21"));
@@ -1187,6 +1086,69 @@ namespace melveFen.Tests
             Assert.That(saved["DhlGkvApi4MinAge"], Is.EqualTo("2"));
             Assert.That(saved["Reference"], Is.EqualTo("{{ Auftrag.Nummer }}"));
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
+        /// <summary>
+        /// Opens the stored CYLATRO-Shipping method in its editor, as the shipping methods' list does, and its settings with
+        /// the button of the stored carrier (kShippingServiceProvider 3 of the given kind); the steps run in the settings'
+        /// dialog, then the method is saved. The test's answers come before the method's.
+        /// </summary>
+        private void ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType eTyp,
+            Func<string, IDictionary<string, object>, DataTable> antworten,
+            Action<Form, Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.ShippingConfigurationViewModelBase, prireTec.classes.Models.Shipping.Configuration.CylatroShippingConfigurationModel> schritte)
+        {
+            _fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tVersandArt WHERE") ? FakeConnection.Row("kVersandArt", 5, "cName", "Versand", "cAktiv", "Y", "nVersandSchnittstelle", (int)cylatroVersandartBase.VersandSchnittstelle.JTLSHIPPING)
+                : sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider") ? FakeConnection.Row("kShippingServiceProvider", 3, "cName", eTyp.ToString(), "nShippingServiceProviderType", (int)eTyp)
+                : Gespeichert(sql, antworten(sql, parameters)) ?? Versandart(sql, parameters));
+            using (var form = new VersandartenEdit(5))
+            {
+                form.Show();
+                Exception fehler = null;
+                bool geoeffnet = false;
+                EventHandler dialog = (sender, e) =>
+                {
+                    var einstellungen = Application.OpenForms.OfType<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm>().FirstOrDefault(f => f.Visible);
+                    if (einstellungen == null || geoeffnet)
+                        return;
+                    geoeffnet = true;
+                    try
+                    {
+                        schritte(einstellungen, einstellungen.Controls.OfType<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls.ShippingConfigurationControlBase>().Single().DataSource,
+                            (prireTec.classes.Models.Shipping.Configuration.CylatroShippingConfigurationModel)typeof(VersandartenEdit).GetField("_cylatroShippingConfigurationModel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                    }
+                    catch (Exception ex)
+                    {
+                        fehler = ex;
+                    }
+                    finally
+                    {
+                        einstellungen.Close();
+                    }
+                };
+                Application.Idle += dialog;
+                try
+                {
+                    Control<Button>(form, "btnConfigCylatroShipping").PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= dialog;
+                }
+                if (fehler != null)
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fehler).Throw();
+                Assert.That(geoeffnet, Is.True);
+                Control<Button>(form, "btSave").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+        }
+
+        /// <summary>The stored settings of the method name its carrier, kShippingServiceProvider 3.</summary>
+        private static DataTable Gespeichert(string sql, DataTable antwort)
+        {
+            if (antwort != null && sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration"))
+                antwort.Rows.Add("kShippingServiceProvider", "3");
+            return antwort;
         }
 
         private static T Control<T>(Form form, string name) where T : Control

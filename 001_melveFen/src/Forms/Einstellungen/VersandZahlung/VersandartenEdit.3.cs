@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using prireTec;
@@ -9,6 +10,15 @@ using prireTec.classes.Models.Shipping.Configuration.Amazon;
 using prireTec.classes.solsaTec;
 using talteNor;
 using melveFen.Forms.Einstellungen.VersandZahlung.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement;
+using prireTec.classes.Models.Shipping.Account;
+using prireTec.classes.Models.Shipping.ShippingServiceProvider;
+using prireTec.classes.solsaTec.Shipping;
 using CYLATRO.Ausgabe.Vorlagensets;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Framework.Core.Tools.Reflection;
@@ -37,6 +47,8 @@ public partial class VersandartenEdit
     private readonly ShippingCloudMethodsService _shippingCloudMethodsService = new ShippingCloudMethodsService();
     private readonly ShippingConfigurationModelRepository _shippingConfigurationModelRepository = new ShippingConfigurationModelRepository();
     private readonly AmazonShippingRepository _amazonRepository = new AmazonShippingRepository();
+    private readonly ShipperAccountRepository _shipperAccountRepository = new ShipperAccountRepository();
+    private readonly Button btnConfigCylatroShipping = new Button { Name = nameof(btnConfigCylatroShipping), AutoSize = true, Anchor = AnchorStyles.Right };
     private readonly ComboBoxBindingHelper<cylatroSteuerklasse, int> _cbSteuerklasseBinder = new ComboBoxBindingHelper<cylatroSteuerklasse, int>(oSteuerklasse => oSteuerklasse?.kSteuerklasse ?? 0);
     private readonly BindingSource oBinder = new BindingSource();
 
@@ -141,6 +153,16 @@ public partial class VersandartenEdit
         // Choosing no code clears the stored one; Save takes an own code from its text box.
         cmbAmazonCarrierCode.SelectedIndexChanged += (sender, e) => oVersandart.cAmazonCarrierCode = cmbAmazonCarrierCode.SelectedIndex == 0 ? "" : oVersandart.cAmazonCarrierCode;
         cmbEbayCarrierCode.SelectedIndexChanged += (sender, e) => oVersandart.cEbayCarrierCode = cmbEbayCarrierCode.SelectedIndex == 0 ? "" : oVersandart.cEbayCarrierCode;
+
+        // CYLATRO-Shipping's carrier (Shipping.tShippingServiceProvider) and the button that opens its settings; the
+        // designer creates the choice but places it nowhere: it takes the free cell below the export template.
+        cbVersanddienstleister.DisplayMember = nameof(IShippingServiceProviderModel.Name);
+        cbVersanddienstleister.Items.AddRange(_shipperAccountRepository.LoadShippingServiceProviders().Cast<object>().ToArray());
+        cbVersanddienstleister.SelectedIndexChanged += (sender, e) => btnConfigCylatroShipping.Text = string.Format(
+            CYLATROShippingResources.ShippingConfiguration_VersandartenEdit_BtnConfigCylatroShipping_TextTemplate, (cbVersanddienstleister.SelectedItem as IShippingServiceProviderModel)?.Name);
+        btnConfigCylatroShipping.Click += btnConfigCylatroShipping_Click;
+        tlpVerknuepfungen.Controls.Add(cbVersanddienstleister, 1, 7);
+        tlpVerknuepfungen.Controls.Add(btnConfigCylatroShipping, 0, 8);
     }
 
     /// <summary>
@@ -191,6 +213,8 @@ public partial class VersandartenEdit
         btConfigureFreightShipment.Enabled = cbEnableFreightShipment.Checked;
 
         _cylatroShippingConfigurationModel = _shippingConfigurationModelRepository.Load(kVersandArt);
+        int? kVersanddienstleister = _cylatroShippingConfigurationModel?.ShippingServiceProviderType?.kShippingServiceProvider;
+        cbVersanddienstleister.SelectedItem = cbVersanddienstleister.Items.Cast<IShippingServiceProviderModel>().FirstOrDefault(oVersanddienstleister => oVersanddienstleister.kShippingServiceProvider == kVersanddienstleister);
         _amazonShippingConfigurationModel = _amazonRepository.Load(kVersandArt);
         if (oVersandart.AmazonPrime)
         {
@@ -245,7 +269,7 @@ public partial class VersandartenEdit
             _ => ControlState.None
         };
         lblExportVorlage.Visible = cmbExportVorlage.Visible = lblImportVorlage.Visible = cmbImportVorlage.Visible = eZustand == ControlState.ImportExport;
-        cbVersanddienstleister.Visible = eZustand == ControlState.SelectVersanddienstleister;
+        cbVersanddienstleister.Visible = btnConfigCylatroShipping.Visible = eZustand == ControlState.SelectVersanddienstleister;
         cmbShippingCloudMethods.Visible = eZustand == ControlState.ShippingCloud;
         btnAmazonConfig.Enabled = SelectedSchnittstelle is cylatroVersandartBase.VersandSchnittstelle.VERSAND_ONLINE_BY_AMAZON;
     }
@@ -270,6 +294,73 @@ public partial class VersandartenEdit
                 oVersandart.AmazonPrime = true;
             }
         }
+    }
+
+    /// <summary>
+    /// Opens the CYLATRO-Shipping settings of the method for the chosen carrier: the carrier's panel from the
+    /// VersanddienstleisterEvaluator in CylatroShippingConfigurationForm. With OK they are the method's settings and are saved
+    /// with it; Cancel leaves the method's settings as they were.
+    /// </summary>
+    private void btnConfigCylatroShipping_Click(object sender, EventArgs e)
+    {
+        if (cbVersanddienstleister.SelectedItem is not IShippingServiceProviderModel oVersanddienstleister)
+        {
+            return;
+        }
+        ShippingConfigurationControlBase oPanel = new VersanddienstleisterEvaluator().Map(oVersanddienstleister);
+        ICylatroShippingConfigurationModel oModel = _cylatroShippingConfigurationModel ?? new CylatroShippingConfigurationModel(oVersandart.kVersandArt);
+        IShippingServiceProviderModel oBisher = oModel.ShippingServiceProviderType;
+        oModel.ShippingServiceProviderType = oVersanddienstleister;
+        var lKonten = CylatroShippingConfigurationForm.ReadShipperAccounts(new BindingList<SlimShipperAccountViewModel>(), _shipperAccountRepository);
+        using (var form = new CylatroShippingConfigurationForm(oPanel, CreateShippingConfigurationViewModel(oModel, lKonten, tbName.Text.Trim()), _shipperAccountRepository))
+        {
+            if (form.ShowDialog(this) == DialogResult.OK)
+            {
+                _cylatroShippingConfigurationModel = oModel;
+                return;
+            }
+        }
+        oModel.ShippingServiceProviderType = oBisher;
+    }
+
+    /// <summary>
+    /// The view model of the carrier's panel on the method's settings, for the carriers whose panel the
+    /// VersanddienstleisterEvaluator returns.
+    /// </summary>
+    private static ShippingConfigurationViewModelBase CreateShippingConfigurationViewModel(ICylatroShippingConfigurationModel oModel, BindingList<SlimShipperAccountViewModel> lKonten, string cVersandartName)
+    {
+        switch (oModel.ShippingServiceProviderType.nShippingServiceProviderType)
+        {
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlIntraship:
+                return new CYLATROShipping.Configuration.ViewModel.DHLIntraship.DhlIntrashipShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlExpress:
+                return new CYLATROShipping.Configuration.ViewModel.DHLExpress.DhlExpressShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Dpd:
+                return new CYLATROShipping.Configuration.ViewModel.DPD.DpdShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Hermes:
+                return new CYLATROShipping.Configuration.ViewModel.Hermes.HermesShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Internetmarke:
+                return new CYLATROShipping.Configuration.ViewModel.Internetmarke.InternetmarkeShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Internetmarkev2:
+                return new CYLATROShipping.Configuration.ViewModel.InternetmarkeV2.InternetmarkeV2ShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Ups:
+                return new CYLATROShipping.Configuration.ViewModel.UPS.UpsShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.HermesHsi:
+                return new CYLATROShipping.Configuration.ViewModel.HermesHsi.HermesHsiShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Gls:
+                return new CYLATROShipping.Configuration.ViewModel.GLS.GlsShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.PostAt:
+                return new CYLATROShipping.Configuration.ViewModel.PostAt.PostAtShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.ParcelOne:
+                return new CYLATROShipping.Configuration.ViewModel.ParcelOne.ParcelOneShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi4:
+                // The product's and the returns' billing numbers (EKP) of the account open in their management.
+                return new CYLATROShipping.Configuration.ViewModel.DhlGkvApi4.Gkv4ShippingConfigurationViewModel(oModel, lKonten, cVersandartName, new DhlEkpRepository(),
+                    kShipperAccount => new DhlEkpManagementController().ShowDialog(new DhlEkpRepository(), kShipperAccount));
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DPDMeta:
+                return new CYLATROShipping.Configuration.ViewModel.DPDMeta.DpdMetaShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+        }
+        throw new ArgumentOutOfRangeException(nameof(oModel.ShippingServiceProviderType.nShippingServiceProviderType));
     }
 
     /// <summary>

@@ -54,12 +54,14 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                     return new InternetmarkeV2ShippingControl();
                 case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Ups:
                     return new UpsShippingControl();
-                case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlVersenden:
-                    return new DhlVersendenShippingControl();
+                // Waits: the DHL Versenden, DHL Express GWS and DHL API 3 panels' parts are in no file (README); these
+                // three carriers reach the throw below.
+                // case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlVersenden:
+                //     return new DhlVersendenShippingControl();
                 // The GWS variant gets its own settings control, separate from the plain
                 // DhlExpress panel.
-                case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlExpressGws:
-                    return new DhlExpressGwsSettingsControl();
+                // case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlExpressGws:
+                //     return new DhlExpressGwsSettingsControl();
                 case cylatroShippingserviceproviderBase.ShippingServiceProviderType.HermesHsi:
                     return new HermesHsiShippingControl();
                 case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Gls:
@@ -68,10 +70,10 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                     return new PostAtShippingControl();
                 case cylatroShippingserviceproviderBase.ShippingServiceProviderType.ParcelOne:
                     return new ParcelOneShippingControl();
-                case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi3:
+                // case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi3:
                     // This class is written with its full namespace. The plain name
                     // ShippingControl would not say which provider's panel is meant.
-                    return new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi3.ShippingControl();
+                //     return new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi3.ShippingControl();
                 case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi4:
                     // Written with its full namespace like the DhlGkvApi3 case, so it stays
                     // clearly apart from that panel.
