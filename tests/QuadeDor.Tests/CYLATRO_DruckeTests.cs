@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
 using NUnit.Framework;
 
 namespace QuadeDor.Tests
@@ -81,6 +82,41 @@ namespace QuadeDor.Tests
             {
                 Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", null);
             }
+        }
+
+        [Test]
+        public void Drucke_WithTheDialog_OffersTheTemplatesOfTheType_AndPutsOutWithTheOneChosen()
+        {
+            var vorlagen = new DataTable();
+            vorlagen.Columns.Add("frmdesign_ID", typeof(int));
+            vorlagen.Columns.Add("frmdesign_Bezeichnung", typeof(string));
+            vorlagen.Rows.Add(5, "Rechnung Standard");
+            vorlagen.Rows.Add(6, "Rechnung mit Logo");
+            fake = new FakeConnection((sql, parameters) => sql.Contains("proc_ausgabeGetVorlagen") ? vorlagen : Answer(sql, parameters));
+            string datei = Path.Combine(ordner, "rechnung");
+            string[] angeboten = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "DruckVorlage");
+                if (dialog == null)
+                    return;
+                Application.Idle -= idle;
+                var liste = (ComboBox)dialog.Controls.Find("ComboBox", true).Single();
+                angeboten = liste.Items.Cast<object>().Select(Convert.ToString).ToArray();
+                liste.SelectedIndex = 1;
+                ((Button)dialog.Controls.Find("btnOK", true).Single()).PerformClick();
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_Drucke("127.0.0.1,1", "eazybusiness", "sa", "x", 1, Rechnung, "17", datei, Text, 1);
+
+            Application.Idle -= idle;
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(angeboten, Is.EqualTo(new[] { "Rechnung Standard", "Rechnung mit Logo" }));
+            // The template read for the output is the one chosen.
+            Assert.That(fake.Statements.Where(s => s.Key.Contains("tLLVorlage")).SelectMany(s => s.Value.Values), Has.Member(6).And.No.Member(5));
+            Assert.That(File.ReadAllText(datei, Encoding.UTF8), Does.Contain("RE-2024-17"));
         }
 
         [Test]
