@@ -31,7 +31,7 @@ namespace CYLATRO.Framework.Core.Tools
         }
 
         /// <summary>The description of an enum member: the text of its [Description] attribute, else the member's name.</summary>
-        public static string GetEnumDescription(Enum value)
+        public static string GetEnumDescription(this Enum value)
         {
             string name = value.ToString();
             FieldInfo field = value.GetType().GetField(name);
