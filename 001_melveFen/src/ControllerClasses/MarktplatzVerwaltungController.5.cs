@@ -201,7 +201,7 @@ public partial class MarktplatzVerwaltungController
                         .GetInstance<IRechnungskorrekturCoreConnector>();
 
                 rechnungskorrekturCoreConnector.Oeffnen(
-                    new CYLATRO.Data.Contracts.Keys.RechnungskorrekturKey((int)ereignis.EntityId));
+                    new CYLATRO.Data.Contracts.Keys.GutschriftKey((int)ereignis.EntityId));
                 break;
 
             // This dialog is opened without the event's entity id. Only the check above requires a

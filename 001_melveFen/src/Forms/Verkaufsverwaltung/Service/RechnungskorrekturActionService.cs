@@ -245,7 +245,7 @@ namespace melveFen.Forms.Verkaufsverwaltung.Service
             try
             {
                 new RefundInteractiveService(DbConnectionManager.Current.GetDatabaseConnection(), new BenutzerKey(BenutzerManager.Current.kAngemeldeterBenutzer))
-                    .Refund(new RechnungskorrekturKey(rechnungskorrekturId));
+                    .Refund(new GutschriftKey(rechnungskorrekturId));
             }
             catch (NoRefundsPossibleException)
             {

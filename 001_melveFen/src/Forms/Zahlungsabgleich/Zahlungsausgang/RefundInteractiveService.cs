@@ -110,7 +110,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsausgang
         /// <summary>
         /// Refunds the amount of an invoice correction.
         /// </summary>
-        internal bool Refund(RechnungskorrekturKey invoiceCorrection, IWin32Window parentWindow = null)
+        internal bool Refund(GutschriftKey invoiceCorrection, IWin32Window parentWindow = null)
 
         {
             if (!Rechte.Instance.CheckRecht(BenutzerRecht.ZahlungsabgleichAuszahlung))

@@ -169,6 +169,9 @@ namespace prireTec.classes.solsaTec.Verkauf
             set { set("nIstExterneRechnung", (int)value); }
         }
 
+        /// <summary>Ob die Rechnung des Auftrags außerhalb der Wawi erstellt wurde (<see cref="nIstExterneRechnung"/> nicht Nein).</summary>
+        public bool IstExterneRechnung => nIstExterneRechnung != ExterneRechnungTyp.Nein;
+
         public bool nInet
         {
             get { return getInt("nInet") != 0; }

@@ -17,7 +17,7 @@ internal class RechnungskorrekturPayloadFactory : IPayloadTypeFactory<Rechnungsk
         // Missing invoice or customer keys on the credit note become key 0.
         var gutschrift = new cylatroGutschrift(payload.IdentityKey);
         return new RechnungskorrekturPayload(payload.Event, 
-            new RechnungskorrekturKey(payload.IdentityKey),
+            new GutschriftKey(payload.IdentityKey),
             new RechnungKey(gutschrift.kRechnung ?? 0),
             new KundeKey(gutschrift.kKunde ?? 0));
     }

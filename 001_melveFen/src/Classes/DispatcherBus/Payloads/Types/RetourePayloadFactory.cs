@@ -21,6 +21,6 @@ internal class RetourePayloadFactory : IPayloadTypeFactory<RetourePayload>
         return new RetourePayload(payload.Event, 
             new RetoureKey(payload.IdentityKey),
             new KundeKey(retoure.kKunde),
-            new RechnungskorrekturKey(retoure.kGutschrift));
+            new GutschriftKey(retoure.kGutschrift));
     }
 }

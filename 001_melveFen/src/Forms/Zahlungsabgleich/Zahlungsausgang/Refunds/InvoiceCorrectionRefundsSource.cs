@@ -16,10 +16,10 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsausgang.Refunds;
 /// </summary>
 internal sealed class InvoiceCorrectionRefundsSource : IRefundsSource
 {
-    private readonly RechnungskorrekturKey _invoiceCorrection;
+    private readonly GutschriftKey _invoiceCorrection;
     private readonly BenutzerKey _currentUser;
 
-    public InvoiceCorrectionRefundsSource(RechnungskorrekturKey invoiceCorrection, BenutzerKey currentUser)
+    public InvoiceCorrectionRefundsSource(GutschriftKey invoiceCorrection, BenutzerKey currentUser)
     {
         _invoiceCorrection = invoiceCorrection;
         _currentUser = currentUser;

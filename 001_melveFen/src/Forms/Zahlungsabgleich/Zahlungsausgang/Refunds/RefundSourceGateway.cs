@@ -116,7 +116,7 @@ WHERE tEingangsrechnung.kEingangsrechnung = @apInvoice", new { apInvoice = apInv
                 new { orderId = order.kAuftrag }).FirstOrDefault();
     }
 
-    public RefundInvoiceCorrectionInfoEntity GetInvoiceCorrectionInfo(RechnungskorrekturKey invoiceCorrection)
+    public RefundInvoiceCorrectionInfoEntity GetInvoiceCorrectionInfo(GutschriftKey invoiceCorrection)
     {
         // Payment sums are negated so refunds booked as negative payments count as positive. The
         // name comes from the invoice's type-1 address when present, else the customer's default
