@@ -25,6 +25,12 @@ namespace privaNix
             return MessageBox.Show(cText + System.Environment.NewLine + System.Environment.NewLine + cHinweis, cTitel, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
+        /// <summary>Zeigt eine Meldung mit Titel und den angegebenen Schaltflächen und gibt die gewählte zurück.</summary>
+        public static DialogResult Show(string cText, string cTitel, MessageBoxButtons eButtons, MessageBoxIcon eIcon, MessageBoxDefaultButton eDefaultButton)
+        {
+            return MessageBox.Show(cText, cTitel, eButtons, eIcon, eDefaultButton);
+        }
+
         /// <summary>Zeigt eine Meldung mit den angegebenen Schaltflächen und gibt die gewählte zurück.</summary>
         public static DialogResult Show(string cText, MessageBoxButtons eButtons = MessageBoxButtons.OK, MessageBoxIcon eIcon = MessageBoxIcon.None, MessageBoxDefaultButton eDefaultButton = MessageBoxDefaultButton.Button1)
         {

@@ -1,3 +1,5 @@
+using System;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -21,6 +23,37 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("kLieferantenBestellungErinnerung"); }
             set { set("kLieferantenBestellungErinnerung", value); }
+        }
+
+        public int kLieferantenBestellung
+        {
+            get { return getInt("kLieferantenBestellung"); }
+            set { set("kLieferantenBestellung", value); }
+        }
+
+        public DateTime dErstellt
+        {
+            get { return getDate("dErstellt"); }
+            set { set("dErstellt", value); }
+        }
+
+        /// <summary>Die Positionen der Erinnerung.</summary>
+        public cylatroLieferantenbestellungerinnerungposList Mahnungspositionen
+        {
+            get
+            {
+                var lPositionen = new cylatroLieferantenbestellungerinnerungposList();
+                lPositionen.fillListFromDB("SELECT * FROM tLieferantenBestellungErinnerungPos WHERE kLieferantenBestellungErinnerung = @kLieferantenBestellungErinnerung", true,
+                    new pelriTix("@kLieferantenBestellungErinnerung", kLieferantenBestellungErinnerung));
+                return lPositionen;
+            }
+        }
+
+        /// <summary>Legt die Erinnerung zur Bestellung an, erstellt jetzt.</summary>
+        public void CreateFromLieferantenbestellung(cylatroLieferantenbestellung oBestellung)
+        {
+            kLieferantenBestellung = oBestellung.kLieferantenBestellung;
+            dErstellt = DateTime.Now;
         }
     }
 }

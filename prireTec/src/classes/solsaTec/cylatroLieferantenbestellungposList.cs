@@ -7,6 +7,13 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroLieferantenbestellungposList : cylatroObjectList<cylatroLieferantenbestellungpos>
     {
+        /// <summary>Füllt die Liste mit den offenen Positionen der Bestellung: bestellt mehr als geliefert.</summary>
+        public void FillWithOpenPositionsFromLieferantenBestellung(cylatroLieferantenbestellung oBestellung)
+        {
+            fillListFromDB("SELECT * FROM tLieferantenBestellungPos WHERE kLieferantenBestellung = @kLieferantenBestellung AND fMenge > ISNULL(fMengeGeliefert, 0) ORDER BY nSort",
+                true, new pelriTix("@kLieferantenBestellung", oBestellung.kLieferantenBestellung));
+        }
+
         /// <summary>Offene Positionen: bestellt mehr als geliefert, in Bestellungen für das Lager, des Lieferanten oder der Bestellung.</summary>
         private const string cOffenePositionen =
             "FROM tLieferantenBestellungPos JOIN tLieferantenBestellung ON tLieferantenBestellung.kLieferantenBestellung = tLieferantenBestellungPos.kLieferantenBestellung " +

@@ -22,6 +22,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
 
     using melveFen.Classes.Ausgabe;
     using melveFen.Classes.CppConnector;
+    using melveFen.Classes.plattformen.calls.CallHelperServices.ExecuteCall;
     using melveFen.Classes.Rechteverwaltung;
     using melveFen.Classes.Versand.VersanddatenImport.Handler;
     using melveFen.ControllerClasses.ArtikelDetails;
@@ -393,7 +394,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
                 erinnerungsausgabeElement,
                 new AusgabeEinstellungen(
                     erinnerungsausgabeElement,
-                    AusgabeModus.Oberflaeche,
+                    AusgabeModus.Drucken,
                     null,
                     null)))
             {
@@ -430,7 +431,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
             var keys = selectedItems.Select(x => new LieferantenBestellungKey(x.BestellungKey)).ToList();
             // The validation runs synchronously on the UI thread. Any error aborts the action for
             // the whole selection, so no order changes status.
-            var inboundValidationResult = AsyncExtensions.RunSync(() => Merchant.InboundService.ValidateLieferantenbestellungInBearbeitungSetzen(keys));
+            var inboundValidationResult = AsyncHelpers.RunSync(() => Merchant.InboundService.ValidateLieferantenbestellungInBearbeitungSetzen(keys));
             if (inboundValidationResult.HasErrors)
             {
                 cylatroMessageBox.Show(inboundValidationResult.GetErrorMessage(), Resources.BestellungListe_ActionCode_Cant_be_carried_out, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
