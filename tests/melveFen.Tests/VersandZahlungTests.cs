@@ -1088,6 +1088,41 @@ namespace melveFen.Tests
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
         }
 
+        [Test]
+        public void CylatroShippingConfiguration_DhlGkvApi3_ShowsTheStoredProductsPanel_AndOkResetsTheServicesOfAnotherProduct()
+        {
+            VergissSpalten("tShipperAccount");
+            VergissSpalten("tDHLEKP");
+            // Paket Connect, with a Paket-only service left from an earlier product.
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi3, (sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "ProductType", "cValue", "3"),
+                        FakeConnection.Row("cKey", "ProductEkpId", "cValue", "21"), FakeConnection.Row("cKey", "NoNeighbourDelivery", "cValue", "True"),
+                        FakeConnection.Row("cKey", "ShipmentNotification", "cValue", "True"), FakeConnection.Row("cKey", "Reference", "cValue", "{{ Auftrag.Nummer }}"),
+                        FakeConnection.Row("cKey", "InsuranceAmount", "cValue", "2500"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Versand", "nAccountType", 0)
+                : sql.StartsWith("SELECT * FROM tDHLEKP") ? FakeConnection.Row("kDHLEKP", 21, "kShipperAccount", 4, "kParentDHLEKP", 0, "cEkp", "123456789", "cAnmerkung", "Paket")
+                : null, (form, einstellungen, model) =>
+            {
+                var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi3.ShippingConfigurationViewModel)einstellungen;
+                Assert.That(((EnumValue)Control<ComboBox>(form, "cbProduct").SelectedItem).Value, Is.EqualTo(3));
+                Assert.That(viewModel.ProductViewModel.Ekp.Id, Is.EqualTo(21));
+                // The product's panel from ProductControlFactory.
+                Assert.That(form.Controls.Find("cbNoNeighbourDelivery", true), Is.Empty);
+                Assert.That(form.Controls.Find("cbShipmentNotification", true).OfType<CheckBox>().Single().Checked, Is.True);
+
+                form.Controls.Find("cbBulkyGoods", true).OfType<CheckBox>().Single().Checked = true;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            });
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["ProductType"], Is.EqualTo("3"));
+            Assert.That(saved["Bulkfreight"], Is.EqualTo("True"));
+            Assert.That(saved["ShipmentNotification"], Is.EqualTo("True"));
+            Assert.That(saved["NoNeighbourDelivery"], Is.EqualTo("False"));
+            Assert.That(saved["ProductEkpId"], Is.EqualTo("21"));
+        }
+
         /// <summary>
         /// Opens the stored CYLATRO-Shipping method in its editor, as the shipping methods' list does, and its settings with
         /// the button of the stored carrier (kShippingServiceProvider 3 of the given kind); the steps run in the settings'

@@ -353,6 +353,9 @@ public partial class VersandartenEdit
                 return new CYLATROShipping.Configuration.ViewModel.PostAt.PostAtShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
             case cylatroShippingserviceproviderBase.ShippingServiceProviderType.ParcelOne:
                 return new CYLATROShipping.Configuration.ViewModel.ParcelOne.ParcelOneShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi3:
+                return new CYLATROShipping.Configuration.ViewModel.DhlGkvApi3.ShippingConfigurationViewModel(oModel, lKonten, cVersandartName, new DhlEkpRepository(),
+                    kShipperAccount => new DhlEkpManagementController().ShowDialog(new DhlEkpRepository(), kShipperAccount));
             case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi4:
                 // The product's and the returns' billing numbers (EKP) of the account open in their management.
                 return new CYLATROShipping.Configuration.ViewModel.DhlGkvApi4.Gkv4ShippingConfigurationViewModel(oModel, lKonten, cVersandartName, new DhlEkpRepository(),

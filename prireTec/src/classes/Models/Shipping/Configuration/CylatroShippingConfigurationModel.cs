@@ -9,6 +9,7 @@ using prireTec.classes.Models.Shipping.Enum.DHLShared;
 using prireTec.classes.Models.Shipping.Enum.DPD;
 using prireTec.classes.Models.Shipping.Enum.DPDMeta;
 using prireTec.classes.Models.Shipping.Enum.DhlGkvApi4;
+using DhlGkvApi3 = prireTec.classes.Models.Shipping.Enum.DhlGkvApi3;
 using prireTec.classes.Models.Shipping.Enum.ParcelOne;
 using prireTec.classes.Models.Shipping.Enum.Rosy;
 using prireTec.classes.Models.Shipping.Enum.ExportDocuments.PostAt;
@@ -32,7 +33,8 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// </summary>
     public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties, IHermesProperties,
         IPostAtProperties, IPostAtExportDocumentSettings, IExportDocumentSettings, IReturnServiceAccount, ICodProperties, IBulkfreightProperties,
-        IWeightProperties, IExportTypeDescriptionProperties, IExportDocumentPositionCombinedProperties, IUpsProperties, IDpdMetaProperties, IExportMrnProperties, IParcelOneProperties, IDhlGkvApi4Properties, IRosyProperties
+        IWeightProperties, IExportTypeDescriptionProperties, IExportDocumentPositionCombinedProperties, IUpsProperties, IDpdMetaProperties, IExportMrnProperties, IParcelOneProperties, IDhlGkvApi4Properties, IRosyProperties,
+        IDhlGkvApi3Properties, IEnclosedReturn
     {
         private IShippingServiceProviderModel _shippingServiceProvider;
         private ICylatroShipperAccountModel _shipperAccount;
@@ -750,6 +752,99 @@ namespace prireTec.classes.Models.Shipping.Configuration
         {
             get => (EndorsementType)(GetInt(nameof(DhlGkvApi4EndorsementType)) ?? 0);
             set => Werte[nameof(DhlGkvApi4EndorsementType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Die Einstellungen der DHL Geschäftskunden-API 3; die Auswahlwerte und Abrechnungsnummern (kDHLEKP, -1: keine) als Zahl gespeichert.</summary>
+        public DhlGkvApi3.Product ProductType
+        {
+            get => (DhlGkvApi3.Product)(GetInt(nameof(ProductType)) ?? 0);
+            set => Werte[nameof(ProductType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public int ProductEkpId
+        {
+            get => GetInt(nameof(ProductEkpId)) ?? -1;
+            set => Werte[nameof(ProductEkpId)] = value.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public int ReturnEkpId
+        {
+            get => GetInt(nameof(ReturnEkpId)) ?? -1;
+            set => Werte[nameof(ReturnEkpId)] = value.ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool PackagingReturn { get => GetBool(nameof(PackagingReturn)); set => SetBool(nameof(PackagingReturn), value); }
+
+        public bool ShipmentNotification { get => GetBool(nameof(ShipmentNotification)); set => SetBool(nameof(ShipmentNotification), value); }
+
+        public bool NoNeighbourDelivery { get => GetBool(nameof(NoNeighbourDelivery)); set => SetBool(nameof(NoNeighbourDelivery), value); }
+
+        public bool ParcelOutletRouting { get => GetBool(nameof(ParcelOutletRouting)); set => SetBool(nameof(ParcelOutletRouting), value); }
+
+        public bool PremiumEnabled { get => GetBool(nameof(PremiumEnabled)); set => SetBool(nameof(PremiumEnabled), value); }
+
+        public bool EconomyEnabled { get => GetBool(nameof(EconomyEnabled)); set => SetBool(nameof(EconomyEnabled), value); }
+
+        public bool CDPEnabled { get => GetBool(nameof(CDPEnabled)); set => SetBool(nameof(CDPEnabled), value); }
+
+        public bool ImmediateReturn { get => GetBool(nameof(ImmediateReturn)); set => SetBool(nameof(ImmediateReturn), value); }
+
+        public bool InsuranceEnabled { get => GetBool(nameof(InsuranceEnabled)); set => SetBool(nameof(InsuranceEnabled), value); }
+
+        public decimal InsuranceAmount { get => GetDecimal(nameof(InsuranceAmount)); set => SetDecimal(nameof(InsuranceAmount), value); }
+
+        public bool InsuranceAutoCalc { get => GetBool(nameof(InsuranceAutoCalc)); set => SetBool(nameof(InsuranceAutoCalc), value); }
+
+        public bool InsuranceSelfSelection { get => GetBool(nameof(InsuranceSelfSelection)); set => SetBool(nameof(InsuranceSelfSelection), value); }
+
+        public DhlGkvApi3.DhlGkvInsuranceTypes DhlGkvInsuranceType
+        {
+            get => (DhlGkvApi3.DhlGkvInsuranceTypes)(GetInt(nameof(DhlGkvInsuranceType)) ?? 2500);
+            set => Werte[nameof(DhlGkvInsuranceType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public CodAmountDistributionType CodDistributionType
+        {
+            get => (CodAmountDistributionType)(GetInt(nameof(CodDistributionType)) ?? 0);
+            set => Werte[nameof(CodDistributionType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string CodNote1 { get => GetString(nameof(CodNote1)); set => Werte[nameof(CodNote1)] = value; }
+
+        public string CodNote2 { get => GetString(nameof(CodNote2)); set => Werte[nameof(CodNote2)] = value; }
+
+        public string EnclosedReturnReference { get => GetString(nameof(EnclosedReturnReference)); set => Werte[nameof(EnclosedReturnReference)] = value; }
+
+        public bool IdentCheckEnabled { get => GetBool(nameof(IdentCheckEnabled)); set => SetBool(nameof(IdentCheckEnabled), value); }
+
+        public DhlGkvApi3.IdentCheckType IdentCheckType
+        {
+            get => (DhlGkvApi3.IdentCheckType)(GetInt(nameof(IdentCheckType)) ?? 0);
+            set => Werte[nameof(IdentCheckType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool PersonenbezogeneZustellvorgabenEnabled { get => GetBool(nameof(PersonenbezogeneZustellvorgabenEnabled)); set => SetBool(nameof(PersonenbezogeneZustellvorgabenEnabled), value); }
+
+        public DhlGkvApi3.PersonenbezogeneZustellvorgabenType PersonenbezogeneZustellvorgabenType
+        {
+            get => (DhlGkvApi3.PersonenbezogeneZustellvorgabenType)(GetInt(nameof(PersonenbezogeneZustellvorgabenType)) ?? 0);
+            set => Werte[nameof(PersonenbezogeneZustellvorgabenType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public DhlGkvApi3.MinAge MinAge
+        {
+            get => (DhlGkvApi3.MinAge)(GetInt(nameof(MinAge)) ?? 0);
+            set => Werte[nameof(MinAge)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public bool SenderRequirementEnabled { get => GetBool(nameof(SenderRequirementEnabled)); set => SetBool(nameof(SenderRequirementEnabled), value); }
+
+        public string SenderRequirementText { get => GetString(nameof(SenderRequirementText)); set => Werte[nameof(SenderRequirementText)] = value; }
+
+        public DhlGkvApi3.EndorsementType EndorsementType
+        {
+            get => (DhlGkvApi3.EndorsementType)(GetInt(nameof(EndorsementType)) ?? 0);
+            set => Werte[nameof(EndorsementType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>Die Retourenscheine von DHL; ihre Art als Zahl gespeichert.</summary>

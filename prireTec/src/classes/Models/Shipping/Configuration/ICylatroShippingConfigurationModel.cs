@@ -15,7 +15,8 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// tVersandschnittstellenkonfiguration stehen.
     /// </summary>
     public interface ICylatroShippingConfigurationModel : ISharedProperties, IDropShippingProperties, IEFilialeProperties, IIntrashipExportDocumentSettings,
-        IExportDocumentSettings, IExportMrnProperties, IExportDocumentPositionCombinedProperties, IDpdMetaProperties, IParcelOneProperties, IDhlGkvApi4Properties, IRosyProperties
+        IExportDocumentSettings, IExportMrnProperties, IExportDocumentPositionCombinedProperties, IDpdMetaProperties, IParcelOneProperties, IDhlGkvApi4Properties, IRosyProperties,
+        IDhlGkvApi3Properties, IEnclosedReturn
     {
         int kVersandArt { get; }
 
@@ -57,9 +58,6 @@ namespace prireTec.classes.Models.Shipping.Configuration
         /// <summary>Das Gewicht wird aus den Artikeln berechnet, sonst gilt das feste Gewicht (Weight).</summary>
         bool AutoCalcWeight { get; set; }
 
-        /// <summary>Sperrgut.</summary>
-        bool Bulkfreight { get; set; }
-
         /// <summary>Die Maße des Pakets (cm).</summary>
         decimal Height { get; set; }
 
@@ -92,9 +90,6 @@ namespace prireTec.classes.Models.Shipping.Configuration
 
         /// <summary>Der Empfänger wird per SMS benachrichtigt.</summary>
         bool UseSmsNotification { get; set; }
-
-        /// <summary>Dem Paket liegt ein Retourenschein bei.</summary>
-        bool EnclosedReturnEnabled { get; set; }
 
         /// <summary>Die Einstellungen von GLS: Etikett, Referenzen, Zustell- und Retourenoptionen, Express.</summary>
         GlsLabelSizes GlsLabelSize { get; set; }

@@ -54,8 +54,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                     return new InternetmarkeV2ShippingControl();
                 case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Ups:
                     return new UpsShippingControl();
-                // Waits: the DHL Versenden, DHL Express GWS and DHL API 3 panels' parts are in no file (README); these
-                // three carriers reach the throw below.
+                // Waits: the DHL Versenden and DHL Express GWS panels' parts are in no file (README); these two carriers
+                // reach the throw below.
                 // case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlVersenden:
                 //     return new DhlVersendenShippingControl();
                 // The GWS variant gets its own settings control, separate from the plain
@@ -70,10 +70,10 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                     return new PostAtShippingControl();
                 case cylatroShippingserviceproviderBase.ShippingServiceProviderType.ParcelOne:
                     return new ParcelOneShippingControl();
-                // case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi3:
+                case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi3:
                     // This class is written with its full namespace. The plain name
                     // ShippingControl would not say which provider's panel is meant.
-                //     return new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi3.ShippingControl();
+                    return new melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlGkvApi3.ShippingControl();
                 case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi4:
                     // Written with its full namespace like the DhlGkvApi3 case, so it stays
                     // clearly apart from that panel.

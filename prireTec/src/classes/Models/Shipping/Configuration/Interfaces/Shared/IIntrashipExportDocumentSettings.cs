@@ -4,24 +4,12 @@ using prireTec.classes.Models.Shipping.Enum.ExportDocuments;
 namespace prireTec.classes.Models.Shipping.Configuration.Interfaces.Shared
 {
     /// <summary>
-    /// Die Einstellungen der Exportdokumente einer Versandart mit DHL (Intraship): Art der Ausfuhr, Lieferbedingungen,
-    /// Rechnung, Sprache und die zusammengefassten Positionen.
+    /// Die Einstellungen der Exportdokumente einer Versandart mit DHL (Intraship): die Beschreibung der Art der Ausfuhr und
+    /// die Art der Rechnung.
     /// </summary>
-    public interface IIntrashipExportDocumentSettings : IShrinkTaricCode
+    public interface IIntrashipExportDocumentSettings : IShrinkTaricCode, IExportDocumentSettings
     {
-        ExportDocumentExportTypes ExportType { get; set; }
-
         string ExportTypeDescription { get; set; }
-
-        ExportDocumentTermsOfTrade TermsOfTrade { get; set; }
-
-        bool WithElectronicExportNotification { get; set; }
-
-        bool UseDefaultExportLanguage { get; set; }
-
-        bool ShrinkArticleDescription { get; set; }
-
-        string GroupedPositionText { get; set; }
 
         ExportDocumentInvoiceTypes InvoiceType { get; set; }
     }

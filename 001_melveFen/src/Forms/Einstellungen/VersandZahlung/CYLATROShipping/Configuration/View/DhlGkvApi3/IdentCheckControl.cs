@@ -13,6 +13,7 @@ using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using melveFen.Forms.Einstellungen.VersandZahlung.Validation;
 using talteNor.Binding;
 using lanvaFen.Reflection;
+using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Wawi.Contracts;
 
 #endregion

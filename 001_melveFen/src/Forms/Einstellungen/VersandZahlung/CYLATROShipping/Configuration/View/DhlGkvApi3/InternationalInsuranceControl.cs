@@ -272,7 +272,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 			((System.Windows.Forms.Control)cbAdditionalInsuranceAmount).Size = new System.Drawing.Size(221, 24);
 			((System.Windows.Forms.Control)cbAdditionalInsuranceAmount).TabIndex = 1;
 			((System.Windows.Forms.Control)imgAdditionalInsuranceInfo).Dock = System.Windows.Forms.DockStyle.Left;
-			imgAdditionalInsuranceInfo.Image = (System.Drawing.Image)(object)Resources.info;
+			imgAdditionalInsuranceInfo.Image = (System.Drawing.Image)(object)melveFen.Properties.Resources.info;
 			((System.Windows.Forms.Control)imgAdditionalInsuranceInfo).Location = new System.Drawing.Point(306, 8);
 			((System.Windows.Forms.Control)imgAdditionalInsuranceInfo).Margin = new System.Windows.Forms.Padding(7, 6, 7, 6);
 			((System.Windows.Forms.Control)imgAdditionalInsuranceInfo).Name = "imgAdditionalInsuranceInfo";

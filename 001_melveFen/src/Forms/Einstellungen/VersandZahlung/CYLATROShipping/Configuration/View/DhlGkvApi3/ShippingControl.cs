@@ -8,6 +8,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi3;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;

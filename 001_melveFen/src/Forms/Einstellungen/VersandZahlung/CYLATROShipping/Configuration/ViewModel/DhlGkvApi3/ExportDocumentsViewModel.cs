@@ -148,7 +148,7 @@ public class ExportDocumentsViewModel : ValidatableViewModelBase, IExportDocumen
     /// </summary>
     public string ValidateExportTypeDescription()
     {
-        if (CreateExportDocuments && ExportType == ExportDocumentExportTypes.Sonstiges &&
+        if (CreateExportDocuments && ExportType == ExportDocumentExportTypes.Other &&
             string.IsNullOrWhiteSpace(ExportTypeDescription))
         {
             return CYLATROShippingResources.ShippingConfiguration_DhlVersendenInternationalViewModel_ExportTypeDescription_Empty_Error_Text;

@@ -117,7 +117,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         {
             // An invalid minimum age is rejected only when the check is on and the age check is
             // chosen; for the plain ident check any age passes.
-            if (this.Enabled && this.Type == IdentCheckType.Alterssichtpruefung && this.MinAge == IdentCheckMinAge.Invalid)
+            if (this.Enabled && this.Type == IdentCheckType.Alterssichtpruefung && this.MinAge == IdentCheckMinAge.None)
             {
                 return "Wenn die Identprüfung aktiv und die Identprüfung \"Altersprüfung\" ist, darf kein Mindestalter \"Ungültig\" sein!";
             }

@@ -53,7 +53,7 @@ public class PersonenbezogeneZustellvorgabenViewModel : ValidatableViewModelBase
     {
         if (Enabled)
         {
-            if (Type == PersonenbezogeneZustellvorgabenType.Alterssichtpruefung && MinAge == IdentCheckMinAge.Keine)
+            if (Type == PersonenbezogeneZustellvorgabenType.Alterssichtpruefung && MinAge == IdentCheckMinAge.None)
             {
                 return melveFen.Forms.Einstellungen.VersandZahlung.Resources.VersandklassenResources.PersonenbezogeneZustellvorgabenViewModel_ValidateIdentCheck_Für_den_Service__Alterssichtprüfung__muss_ein_Mindestalter_gewählt_werden_;
             }

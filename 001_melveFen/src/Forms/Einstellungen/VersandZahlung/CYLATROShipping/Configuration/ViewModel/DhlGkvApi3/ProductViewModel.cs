@@ -28,7 +28,7 @@ public class ProductViewModel : ValidatableViewModelBase
         _kShipperAccount = kShipperAccount;
         _openEkpManagementCommand = openEkpManagementCommand;
         ProductType = ProductTypeMapper.FromDb(_model.ProductType);
-        BulkFreight = _model.BulkFreight;
+        BulkFreight = _model.Bulkfreight;
         PackagingReturn = _model.PackagingReturn;
         ShipmentNotification = _model.ShipmentNotification;
         NoNeighbourDelivery = _model.NoNeighbourDelivery;

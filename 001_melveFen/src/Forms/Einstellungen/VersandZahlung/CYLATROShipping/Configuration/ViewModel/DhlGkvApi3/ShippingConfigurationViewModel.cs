@@ -47,7 +47,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             base(model, possibleShipperAccounts, versandartName)
         {
             DoNotSendShipperData = model.DoNotSendShipperData;
-            AddressValidation = model.AddressValidation;
+            AddressValidation = model.AdressValidation;
             // The notification is always started as false rather than loaded from the model;
             // ProductViewModel keeps its own ShipmentNotification, and the strategies write that
             // value.
@@ -99,7 +99,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             // The base values are written first, and the product and return view models come last
             // so their settings are applied on top.
             base.WriteBackValues();
-            _model.AddressValidation = AddressValidation;
+            _model.AdressValidation = AddressValidation;
             _model.DoNotSendShipperData = DoNotSendShipperData;
             WeightAndSizeViewModel.WriteBackValues(_model);
             // The product strategy and the return view model both write into the same model, so

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Windows.Forms;
 using melveFen.Classes.Templates.TemplateEditor;
 using melveFen.Forms.Binder;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.Enums;

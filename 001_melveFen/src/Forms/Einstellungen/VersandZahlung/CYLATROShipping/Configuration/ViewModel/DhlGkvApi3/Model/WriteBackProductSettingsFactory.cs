@@ -75,7 +75,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         {
             // The Austria connect product writes cod and insurance but no export documents, unlike
             // the international variant.
-            model.BulkFreight = viewModel.BulkFreight;
+            model.Bulkfreight = viewModel.BulkFreight;
             model.ShipmentNotification = viewModel.ShipmentNotification;
             viewModel.CodViewModel.WriteBackValues(model);
             viewModel.InsuranceViewModel.WriteBackValues(model);
@@ -90,7 +90,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         /// <inheritdoc />
         protected override void MapToModel(ProductViewModel viewModel, ICylatroShippingConfigurationModel model)
         {
-            model.BulkFreight = viewModel.BulkFreight;
+            model.Bulkfreight = viewModel.BulkFreight;
             model.ShipmentNotification = viewModel.ShipmentNotification;
             viewModel.EndorsementViewModel.WriteBackValues(model);
             viewModel.InsuranceViewModel.WriteBackValues(model);
@@ -106,7 +106,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         /// <inheritdoc />
         protected override void MapToModel(ProductViewModel viewModel, ICylatroShippingConfigurationModel model)
         {
-            model.BulkFreight = viewModel.BulkFreight;
+            model.Bulkfreight = viewModel.BulkFreight;
             model.ShipmentNotification = viewModel.ShipmentNotification;
             viewModel.CodViewModel.WriteBackValues(model);
             viewModel.InsuranceViewModel.WriteBackValues(model);
@@ -121,7 +121,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         /// <inheritdoc />
         protected override void MapToModel(ProductViewModel viewModel, ICylatroShippingConfigurationModel model)
         {
-            model.BulkFreight = viewModel.BulkFreight;
+            model.Bulkfreight = viewModel.BulkFreight;
             model.ShipmentNotification = viewModel.ShipmentNotification;
             viewModel.InsuranceViewModel.WriteBackValues(model);
         }
@@ -135,7 +135,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         /// <inheritdoc />
         protected override void MapToModel(ProductViewModel viewModel, ICylatroShippingConfigurationModel model)
         {
-            model.BulkFreight = viewModel.BulkFreight;
+            model.Bulkfreight = viewModel.BulkFreight;
             model.ShipmentNotification = viewModel.ShipmentNotification;
             // Only Paket International writes Economy and CDP; Warenpost International writes
             // Premium alone.
@@ -159,7 +159,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         {
             // Only Paket writes the packaging return, neighbour, immediate return, sender
             // requirements and personal delivery settings.
-            model.BulkFreight = viewModel.BulkFreight;
+            model.Bulkfreight = viewModel.BulkFreight;
             model.PackagingReturn = viewModel.PackagingReturn;
             model.ShipmentNotification = viewModel.ShipmentNotification;
             model.NoNeighbourDelivery = viewModel.NoNeighbourDelivery;

@@ -46,7 +46,7 @@ internal abstract class WriteBackProductSettingsStrategyBase
     /// </summary>
     internal void ResetProductSettings(ICylatroShippingConfigurationModel model)
     {
-        ((IDhlGkvApi3Properties)model).BulkFreight = false;
+        ((IDhlGkvApi3Properties)model).Bulkfreight = false;
         ((IDhlGkvApi3Properties)model).PackagingReturn = false;
         ((IDhlGkvApi3Properties)model).ShipmentNotification = false;
         ((IDhlGkvApi3Properties)model).NoNeighbourDelivery = false;
@@ -60,7 +60,7 @@ internal abstract class WriteBackProductSettingsStrategyBase
         ((IDhlGkvApi3Properties)model).InsuranceSelfSelection = false;
         ((IDhlGkvApi3Properties)model).InsuranceAmount = 0.0m;
         ((IDhlGkvApi3Properties)model).InsuranceAutoCalc = false;
-        ((IDhlGkvApi3Properties)model).CodDistributionType = CodAmountDistributionType.FirstPackage;
+        ((IDhlGkvApi3Properties)model).CodDistributionType = CodAmountDistributionType.WholeAmountAtFirstPackage;
         ((IDhlGkvApi3Properties)model).CodNote1 = string.Empty;
         ((IDhlGkvApi3Properties)model).CodNote2 = string.Empty;
         ((IEnclosedReturn)model).EnclosedReturnEnabled = false;
@@ -73,10 +73,10 @@ internal abstract class WriteBackProductSettingsStrategyBase
         ((IDhlGkvApi3Properties)model).EndorsementType = EndorsementType.Immediate;
         ((IExportDocumentSettings)model).CreateExportDocuments = false;
         ((IExportDocumentSettings)model).UseDefaultExportLanguage = false;
-        ((IExportDocumentSettings)model).ExportType = ExportDocumentExportTypes.Commercial;
+        ((IExportDocumentSettings)model).ExportType = ExportDocumentExportTypes.Undefined;
         ((IExportTypeDescriptionProperties)model).ExportTypeDescription = string.Empty;
         ((IExportDocumentSettings)model).GroupedPositionText = string.Empty;
-        ((IExportDocumentSettings)model).TermsOfTrade = ExportDocumentTermsOfTrade.S01;
+        ((IExportDocumentSettings)model).TermsOfTrade = ExportDocumentTermsOfTrade.None;
         ((IExportDocumentSettings)model).WithElectronicExportNotification = false;
         ((IExportDocumentSettings)model).ShrinkArticleDescription = false;
         ((IExportDocumentSettings)model).InvoiceNumber = string.Empty;
