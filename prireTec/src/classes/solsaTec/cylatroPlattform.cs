@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -37,6 +42,19 @@ namespace prireTec.classes.solsaTec
         {
             var oPlattform = new cylatroPlattform();
             return oPlattform.fillFromDB("SELECT * FROM tPlattform WHERE nPlattform = @nPlattform", new pelriTix("@nPlattform", nPlattform)) ? oPlattform.cName : string.Empty;
+        }
+
+        /// <summary>
+        /// Die Amazon-Marktplätze: die Plattformen aus tPlattform, deren Name mit "Amazon" beginnt (wie IAmazonPlattformService
+        /// sie liest).
+        /// </summary>
+        public static IEnumerable<PlattformTyp> AlleAmazonPlattformen
+        {
+            get
+            {
+                return DB.getDataRows("SELECT nPlattform FROM tPlattform WHERE cName LIKE 'Amazon%'").Rows.Cast<DataRow>()
+                         .Select(row => (PlattformTyp)Convert.ToInt32(row["nPlattform"])).ToList();
+            }
         }
 
         /// <summary>Lädt die Plattform der Wawi selbst (nPlattform 1), mit ihrem Namen als keyName.</summary>

@@ -1,6 +1,6 @@
 using System;
 using melveFen.Models.MVCModels.ViewModels;
-using prireTec.classes.solsaTec.Shipping.cylatroShippingmessageBase;
+using static prireTec.classes.solsaTec.Shipping.cylatroShippingmessageBase;
 using prireTec.classes.Models.Versand;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Framework.Core.Attributes;
@@ -18,8 +18,8 @@ namespace melveFen.Models.MVCModels.Versand
             {
                 CylatroShippingMessageSource.Unbekannt => ShippingMessageSource.Unknown,
                 CylatroShippingMessageSource.QuadeDor => ShippingMessageSource.QuadeDor,
-                CylatroShippingMessageSource.CylatroShipping => ShippingMessageSource.CYLATROShipping,
-                CylatroShippingMessageSource.Provider => ShippingMessageSource.Provider,
+                CylatroShippingMessageSource.connector => ShippingMessageSource.CYLATROShipping,
+                CylatroShippingMessageSource.versanddienstleister => ShippingMessageSource.Provider,
                 CylatroShippingMessageSource.CylatroShippingCloud => ShippingMessageSource.CYLATROShippingCloud,
                 _ => ShippingMessageSource.Unknown
             };
@@ -35,11 +35,11 @@ namespace melveFen.Models.MVCModels.Versand
         {
             return businessType switch
             {
-                CylatroShippingMessageType.Unbekannt => ShippingMessageType.Unknown,
-                CylatroShippingMessageType.Info => ShippingMessageType.Info,
+                CylatroShippingMessageType.Unkown => ShippingMessageType.Unknown,
+                CylatroShippingMessageType.Informational => ShippingMessageType.Info,
                 CylatroShippingMessageType.Warning => ShippingMessageType.Warning,
                 CylatroShippingMessageType.Error => ShippingMessageType.Error,
-                CylatroShippingMessageType.Fatal => ShippingMessageType.Fatal,
+                CylatroShippingMessageType.CriticalError => ShippingMessageType.Fatal,
                 _ => ShippingMessageType.Unknown
             };
         }

@@ -23,7 +23,11 @@ namespace prireTec.classes.solsaTec.Shipping
             Unbekannt = 0,
             connector = 1,
             versanddienstleister = 2,
-            AmazonSfp = 3
+            AmazonSfp = 3,
+            /// <summary>Die Wawi selbst (die Meldungsansicht zeigt "CYLATRO-Wawi").</summary>
+            QuadeDor = 4,
+            /// <summary>Shipping 2.0.</summary>
+            CylatroShippingCloud = 5
         }
 
         protected cylatroShippingmessageBase()
