@@ -376,6 +376,91 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void FormularVerwaltung_AMailTemplatesStoredFileChosenAsAttachment_IsSavedWithTheTemplate()
+        {
+            var vorlage = new Vorlage("Rechnung per Mail", Vorlagentypen.Mailen, Vorlagensettyp.Rechnung, new VorlageListLabel(Guid.NewGuid().ToString())) { VorlagensetId = 1, FirmaId = 1 };
+            var agb = new VorlageBinaer { UniqueId = Guid.NewGuid(), Name = "AGB.pdf", VorlagensettypId = Vorlagensettyp.Rechnung.Id };
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) },
+                // A stored file of the invoices' type.
+                new RepositoryItem { Id = agb.UniqueId, Typ = RepositoryItemTyp.Binaer, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(agb) }
+            });
+            var geschrieben = new List<string>();
+            _connection.When(c => c.ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()))
+                .Do(call => geschrieben.Add((string)call[1].GetType().GetProperty("Descriptor").GetValue(call[1])));
+
+            bool hinzufuegen = false, gewaehlt = false, gespeichert = false;
+            string[] angeboten = null;
+            Exception fehler = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                try
+                {
+                    Form auswahl = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "VorlagenverwaltungVorlageMailenAnhangSelectionDialog");
+                    if (auswahl != null && !gewaehlt)
+                    {
+                        // The attachment's choice: a stored file of the type.
+                        gewaehlt = true;
+                        var dateien = (ComboBox)auswahl.Controls.Find("cmbBinaer", true).Single();
+                        angeboten = dateien.Items.Cast<object>().Select(item => dateien.GetItemText(item)).ToArray();
+                        ((RadioButton)auswahl.Controls.Find("rbBinaer", true).Single()).Checked = true;
+                        dateien.SelectedIndex = 0;
+                        ((privaNix.cylatroDialogFooter)auswahl.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        return;
+                    }
+
+                    Form mail = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Enabled && f.Name == "VorlagenverwaltungVorlageMailenForm");
+                    if (mail != null && !hinzufuegen)
+                    {
+                        hinzufuegen = true;
+                        mail.Controls.Find("ctrlAttachment", true).Single().Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).OfType<Button>().Single(b => b.Text == "Hinzufügen").PerformClick();
+                        return;
+                    }
+
+                    if (mail != null && gewaehlt && !gespeichert)
+                    {
+                        gespeichert = true;
+                        ((privaNix.cylatroDialogFooter)mail.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Save).PerformClick();
+                        return;
+                    }
+
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Enabled && f.Name == "VorlagenverwaltungForm");
+                    if (form == null || mail != null)
+                        return;
+                    if (gespeichert)
+                    {
+                        Application.Idle -= idle;
+                        ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        return;
+                    }
+
+                    var tree = (TreeView)form.Controls.Find("tvVorlagensets", true).Single();
+                    tree.SelectedNode = Alle(tree.Nodes).Single(node => node.Text == "Rechnung").Nodes[0];
+                    var tabs = (TabControl)form.Controls.Find("tcEinstellungen", true).Single();
+                    tabs.SelectedTab = tabs.TabPages["tpMailen"];
+                    ((ListView)tabs.SelectedTab.Controls.Find("lvVorlagen", true).Single()).Items[0].Selected = true;
+                    ((Button)tabs.SelectedTab.Controls.Find("btnBearbeitenEx", true).Single()).PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                    Application.Idle -= idle;
+                    foreach (Form offen in Application.OpenForms.Cast<Form>().ToList()) offen.Close();
+                }
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(fehler, Is.Null, fehler?.ToString());
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(angeboten, Is.EqualTo(new[] { "AGB.pdf" }));
+            Assert.That(geschrieben.Where(descriptor => descriptor.Contains("\"Rechnung per Mail\"")).Last(), Does.Contain(agb.UniqueId.ToString()).And.Contain("VorlageAnhangBin"));
+        }
+
+        [Test]
         public void FormularVerwaltung_AddingAStoredFile_SavesTheFilesContentUnderItsNameWithTheFilesExtension()
         {
             _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>());
