@@ -1,10 +1,10 @@
 using System;
-using prireTec.classes.Models.Shipping.Tracking;
+using CYLATRO.Data.Contracts.TransferObjects.Shipping.Tracking;
 
 namespace melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Mapper
 {
     /// <summary>
-    /// Static class mapping prireTec.classes.Models.Shipping.Tracking.TrackingStatus to the list view's TrackingStatus and vice versa.
+    /// Static class mapping the stored TrackingStatus (CYLATRO.Data.Contracts.TransferObjects.Shipping.Tracking) to the list view's TrackingStatus and vice versa.
     /// </summary>
     public static class TrackingStatusMapper
     {

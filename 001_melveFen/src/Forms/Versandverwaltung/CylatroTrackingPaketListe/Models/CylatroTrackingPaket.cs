@@ -58,7 +58,7 @@ namespace melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Models
                 // The stored value is cast to the database enum and mapped by member name; a
                 // stored number with no matching case makes FromDb throw
                 // ArgumentOutOfRangeException and breaks the row.
-                return TrackingStatusMapper.FromDb((prireTec.classes.Models.Shipping.Tracking.TrackingStatus)Business.TrackingStatus.Value);
+                return TrackingStatusMapper.FromDb((CYLATRO.Data.Contracts.TransferObjects.Shipping.Tracking.TrackingStatus)Business.TrackingStatus.Value);
             }
         }
 
