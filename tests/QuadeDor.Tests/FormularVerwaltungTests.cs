@@ -110,6 +110,75 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void FormularVerwaltung_ANewSetMadeTheDefault_AndASetDeleted_AreWrittenOnOk()
+        {
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>());
+            var erstellt = new List<VorlagensetEntity>();
+            var geaendert = new List<VorlagensetEntity>();
+            var geloescht = new List<VorlagensetEntity>();
+            _connection.When(c => c.Create(Arg.Any<IEnumerable<VorlagensetEntity>>())).Do(call => erstellt.AddRange((IEnumerable<VorlagensetEntity>)call[0]));
+            _connection.When(c => c.Update(Arg.Any<IEnumerable<VorlagensetEntity>>())).Do(call => geaendert.AddRange((IEnumerable<VorlagensetEntity>)call[0]));
+            _connection.When(c => c.Delete(Arg.Any<IEnumerable<VorlagensetEntity>>())).Do(call => geloescht.AddRange((IEnumerable<VorlagensetEntity>)call[0]));
+
+            int schritt = 0;
+            string[] rechnungen = null, lieferscheine = null;
+            Exception fehler = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                try
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Enabled && f.Name == "VorlagenverwaltungForm");
+                    if (form == null)
+                        return;
+                    var tree = (TreeView)form.Controls.Find("tvVorlagensets", true).Single();
+                    Control sets = form.Controls.Find("ctrlVorlagensets", true).Single();
+                    Button Knopf(string name) => (Button)sets.Controls.Find(name, true).Single();
+                    TreeNode Typ(string name) => Alle(tree.Nodes).Single(node => node.Text == name);
+                    switch (schritt++)
+                    {
+                        case 0:
+                            // A new set of invoices; it is chosen in the tree.
+                            tree.SelectedNode = Typ("Rechnung");
+                            sets.Controls.Find("sbtnAdd", true).Single().ContextMenuStrip.Items["btnAddSingle"].PerformClick();
+                            break;
+                        case 1:
+                            Knopf("btnAsDefault").PerformClick();
+                            break;
+                        case 2:
+                            rechnungen = Typ("Rechnung").Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray();
+                            tree.SelectedNode = Typ("Lieferschein").Nodes[0];
+                            Knopf("btnDelete").PerformClick();
+                            break;
+                        default:
+                            Application.Idle -= idle;
+                            lieferscheine = Typ("Lieferschein").Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray();
+                            ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                            break;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                    Application.Idle -= idle;
+                    foreach (Form offen in Application.OpenForms.Cast<Form>().ToList()) offen.Close();
+                }
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(fehler, Is.Null, fehler?.ToString());
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(rechnungen, Is.EqualTo(new[] { "Standard", "Neues Vorlagenset - 1 (*)" }));
+            Assert.That(lieferscheine, Is.Empty);
+            Assert.That(erstellt.Select(set => set.Name + " " + set.Vorlagensettyp + " " + set.IstStandard), Is.EqualTo(new[] { "Neues Vorlagenset - 1 " + Vorlagensettyp.Rechnung.Id + " True" }));
+            Assert.That(geaendert.Where(set => set.Id == 1).Select(set => set.IstStandard), Is.EqualTo(new[] { false }));
+            Assert.That(geloescht.Select(set => set.Id), Is.EqualTo(new[] { 2 }));
+            _connection.Received().ExecuteNonQuery("DELETE FROM Report.tVorlagensetEinstellung WHERE kVorlagenset = @Id", Arg.Any<object>(), Arg.Any<int?>());
+        }
+
+        [Test]
         public void FormularVerwaltung_EditingAMailTemplate_OpensItsMailDialogAndOkSavesTheEditedTextAndKeepsItsAddresses()
         {
             var vorlage = new Vorlage("Rechnung per Mail", Vorlagentypen.Mailen, Vorlagensettyp.Rechnung, new VorlageListLabel(Guid.NewGuid().ToString())) { VorlagensetId = 1, FirmaId = 1 };
