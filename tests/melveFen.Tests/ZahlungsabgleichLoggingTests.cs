@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
 using melveFen.Forms.Zahlungsabgleich;
+using melveFen.Forms.Zahlungsabgleich.LogViewer;
+using melveFen.Forms.Zahlungsabgleich.LogViewer.Controls;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Logging;
 using CYLATRO.Framework.Core.Tools.Logging;
@@ -58,6 +63,63 @@ namespace melveFen.Tests
                 "[ZahlungsabgleichUmsatzAdapter] Hausbank Giro 3 Umsätze abgeholt",
                 "[ZahlungsabgleichUmsatzAdapter] Hausbank Giro Abruf abgeschlossen [100%]",
             }));
+        }
+
+        [Test]
+        public void LogViewer_ListsTheSessionsByKind_AndTheChosenSessionsEntriesFromItsSeverityOn()
+        {
+            var sitzungen = new DataTable();
+            foreach (var spalte in new[] { "kZahlungsabgleichLogsitzung", "nTyp", "kBenutzer", "nStatus" })
+                sitzungen.Columns.Add(spalte, typeof(int));
+            sitzungen.Columns.Add("cBenutzername", typeof(string));
+            sitzungen.Columns.Add("dStart", typeof(DateTime));
+            sitzungen.Columns.Add("dEnde", typeof(DateTime));
+            // A finished matching run with a warning and a send run still going (no end).
+            sitzungen.Rows.Add(11, 0, 2, 64, "Anna", DateTime.UtcNow.AddHours(-1), DateTime.UtcNow.AddMinutes(-50));
+            sitzungen.Rows.Add(12, 1, 2, 0, "Anna", DateTime.UtcNow.AddMinutes(-5), DBNull.Value);
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.Contains("FROM dbo.tZahlungsabgleichLogsitzung") ? sitzungen
+                : sql.StartsWith("SELECT COUNT(*) FROM dbo.tZahlungsabgleichLogeintrag") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT tZahlungsabgleichLogeintrag.") ? FakeConnection.Row("kZahlungsabgleichLogeintrag", 7, "dZeitpunkt", DateTime.UtcNow.AddMinutes(-55),
+                    "nSchweregrad", (byte)LogeintragSchweregrad.Warning, "cMeldung", "Konto Hausbank: 2 Umsätze doppelt")
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                using (var form = new LogViewerForm { DataSource = new LogViewerDataSource() })
+                {
+                    form.Show();
+                    var baum = form.Controls.Find("tvMain", true).OfType<TreeView>().Single();
+                    var abgleich = baum.Nodes["tnZahlungsabgleich"].Nodes.Cast<TreeNode>().Single();
+                    Assert.That(baum.Nodes["tnZahlungsausgänge"].Nodes.Cast<TreeNode>().Single().ImageKey, Is.EqualTo("task-ongoing"));
+                    Assert.That(abgleich.ImageKey, Is.EqualTo("task-attention"));
+
+                    baum.SelectedNode = abgleich;
+                    var liste = form.Controls.Find("lvEinträge", true).OfType<ListView>().First(l => l.Visible);
+                    Warten(() => liste.Items.Count > 0);
+
+                    Assert.That(liste.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text),
+                        Has.Member("Konto Hausbank: 2 Umsätze doppelt"));
+                    var abfrage = fake.Statements.ToArray().Last(s => s.Key.StartsWith("SELECT tZahlungsabgleichLogeintrag."));
+                    Assert.That(abfrage.Value["@kSitzung"], Is.EqualTo(11));
+                    Assert.That(abfrage.Value["@nSchweregrad"], Is.EqualTo((int)LogeintragSchweregrad.Info));
+                    Assert.That(form.Controls.Find("lblSitzungDurchgeführt", true).Single().Text, Does.EndWith("Anna"));
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(15);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
     }
 }

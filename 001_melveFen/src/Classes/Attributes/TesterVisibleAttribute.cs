@@ -24,6 +24,18 @@ namespace prireTec.Attributes
 		public string Name { get; }
 
 		/// <summary>
+		/// Visible to the testers of the given team.
+		/// </summary>
+		public TesterVisibleAttribute(TesterTeam team)
+			: this(true)
+		{
+			Team = team;
+		}
+
+		/// <summary>The testers' team, where one is given.</summary>
+		public TesterTeam? Team { get; }
+
+		/// <summary>
 		/// A bare attribute means visible.
 		/// </summary>
 		public TesterVisibleAttribute()

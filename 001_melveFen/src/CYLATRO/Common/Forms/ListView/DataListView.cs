@@ -53,6 +53,13 @@ namespace CYLATRO.Common.Forms.ListView
             HideSelection = false;
         }
 
+        /// <summary>The list drawn by its owner's handlers, or (false) by the system.</summary>
+        public DataListView(bool ownerDraw)
+            : this()
+        {
+            OwnerDraw = ownerDraw;
+        }
+
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public object DataSource

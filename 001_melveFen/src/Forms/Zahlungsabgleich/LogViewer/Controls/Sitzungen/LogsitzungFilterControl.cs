@@ -91,8 +91,8 @@ namespace melveFen.Forms.Zahlungsabgleich.LogViewer.Controls.Sitzungen
         /// </summary>
         private LogsitzungStatus Status
         {
-            // With no selection, the filter reads Gestartet.
-            get => this.cmbStatus.SelectedItem is EnumValue selected ? (LogsitzungStatus)selected.Value : LogsitzungStatus.Gestartet;
+            // With no selection, the filter reads Successfull.
+            get => this.cmbStatus.SelectedItem is EnumValue selected ? (LogsitzungStatus)selected.Value : LogsitzungStatus.Successfull;
             set => this.cmbStatus.SelectedItem =
                 this.AlleStatus.FirstOrDefault(item => item.Value == (int)value) ?? this.AlleStatus.First();
         }

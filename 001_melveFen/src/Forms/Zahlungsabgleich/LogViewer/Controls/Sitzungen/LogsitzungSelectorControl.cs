@@ -100,24 +100,24 @@ namespace melveFen.Forms.Zahlungsabgleich.LogViewer.Controls.Sitzungen
                 Tag = sitzung
             };
 
-            // Each key must match a name added in InitializetvStatusIcons. Started is shown with
-            // the "task-complete" icon, matching SetCurrentSitzung, which reports Started as
+            // Each key must match a name added in InitializetvStatusIcons. Successfull is shown with
+            // the "task-complete" icon, matching SetCurrentSitzung, which reports Successfull as
             // completed successfully.
             switch (sitzung.Status)
             {
-                case LogsitzungStatus.Started:
+                case LogsitzungStatus.Successfull:
                     result.ImageKey = "task-complete";
                     break;
-                case LogsitzungStatus.Warning:
+                case LogsitzungStatus.SuccessfulWithWarning:
                     result.ImageKey = "task-attention";
                     break;
-                case LogsitzungStatus.Running:
+                case LogsitzungStatus.Unknown:
                     result.ImageKey = "task-ongoing";
                     break;
                 case LogsitzungStatus.Cancelled:
                     result.ImageKey = "task-attempt";
                     break;
-                case LogsitzungStatus.Error:
+                case LogsitzungStatus.Failure:
                     result.ImageKey = "task-reject";
                     break;
                 default:
@@ -197,26 +197,26 @@ namespace melveFen.Forms.Zahlungsabgleich.LogViewer.Controls.Sitzungen
                 lblSitzungDurchgeführt.Text = ZahlungResources.LogsitzungSelectorControl_Laben_Durchgefuehrt_Von + sitzung.Benutzername;
                 lblSitzungDurchgeführtAuf.Text = ZahlungResources.LogsitzungSelectorControl_Label_Rechner + sitzung.Rechnername;
 
-                // None and Started are both shown as completed successfully. Any value not listed
+                // None and Successfull are both shown as completed successfully. Any value not listed
                 // throws, so a new status needs a case here and an icon key in
                 // BuildSitzungNodeCommon.
                 switch (sitzung.Status)
                 {
                     case LogsitzungStatus.None:
-                    case LogsitzungStatus.Started:
+                    case LogsitzungStatus.Successfull:
                         lblSitzungErgebnis.Text = ZahlungResources.LogsitzungSelectorControl_Label_Erfolgreich_Abgeschlossen;
                         break;
-                    case LogsitzungStatus.Warning:
+                    case LogsitzungStatus.SuccessfulWithWarning:
                         lblSitzungErgebnis.Text = ZahlungResources.LogsitzungSelectorControl_Label_Mit_Warnung_Abgeschlossen;
                         break;
-                    case LogsitzungStatus.Error:
+                    case LogsitzungStatus.Failure:
                         // Only the error text appends the session's Statusmeldung to the label.
                         lblSitzungErgebnis.Text = ZahlungResources.LogsitzungSelectorControl_Label_Fehler + sitzung.Statusmeldung;
                         break;
                     case LogsitzungStatus.Cancelled:
                         lblSitzungErgebnis.Text = ZahlungResources.LogsitzungSelectorControl_Label_Durch_Benutzer_Abgebrochen;
                         break;
-                    case LogsitzungStatus.Running:
+                    case LogsitzungStatus.Unknown:
                         lblSitzungErgebnis.Text = ZahlungResources.LogsitzungSelectorControl_Label_Vorgang_Laeuft;
                         break;
                     default:

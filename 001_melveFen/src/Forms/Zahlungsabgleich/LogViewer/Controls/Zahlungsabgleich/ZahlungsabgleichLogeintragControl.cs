@@ -4,21 +4,17 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CYLATRO.Ausgabe.Sql;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Framework.Core.Dispatcher;
-using CYLATRO.Framework.Core.Dispatcher.Async.BackgroundThread;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using CYLATRO.Wawi.Contracts;
 using melveFen.Classes.ListView;
-using melveFen.Forms.ListView.ListViewItems;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using prireTec.BusinessLayer.Zahlungsabgleich;
 using prireTec.DbaLayer.Zahlungsabgleich.Repository;
-using SortType = talteNor.ListView.SortType;
 
 namespace melveFen.Forms.Zahlungsabgleich.LogViewer.Controls.Zahlungsabgleich
 {

@@ -38,7 +38,7 @@ namespace melveFen.Forms.Zahlungsabgleich.LogViewer.Controls.Zahlungsabgleich
                 LogeintragSchweregrad.Info => Color.Empty,
                 LogeintragSchweregrad.Warning => Color.Gold,
                 LogeintragSchweregrad.Error => Color.Gold,
-                LogeintragSchweregrad.Fatal => Color.LightCoral,
+                LogeintragSchweregrad.Critical => Color.LightCoral,
                 _ => Color.Empty
             };
         }

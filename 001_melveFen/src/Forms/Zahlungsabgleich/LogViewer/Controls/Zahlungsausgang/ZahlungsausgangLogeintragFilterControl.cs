@@ -56,7 +56,7 @@ public partial class ZahlungsausgangLogeintragFilterControl : cylatroUserControl
             // Without the viewing right a non-null filter is dropped without a message and the
             // previous filter stays bound. Null is always accepted, so the binding can still be
             // cleared.
-            if (value != null && !Rechteverwaltung.Rechte.Instance.CheckRecht(BenutzerRecht.Zahlung_Ansehen_CYLATRO_Zahlungsabgleich_LogViewer_Ansehen))
+            if (value != null && !melveFen.Classes.Rechteverwaltung.Rechte.Instance.CheckRecht(BenutzerRecht.Zahlung_Ansehen_CYLATRO_Zahlungsabgleich_LogViewer_Ansehen))
             {
                 return;
             }

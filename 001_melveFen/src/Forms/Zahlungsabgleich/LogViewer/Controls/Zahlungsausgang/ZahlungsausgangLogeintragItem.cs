@@ -143,9 +143,9 @@ public class ZahlungsausgangLogeintragItem : IListViewCustomRendering
             LogeintragSchweregrad.Verbose => System.Drawing.Color.LightGray,
             LogeintragSchweregrad.Debug => System.Drawing.Color.LightGray,
             LogeintragSchweregrad.Info => System.Drawing.Color.Empty,
-            LogeintragSchweregrad.Warn => System.Drawing.Color.Gold,
+            LogeintragSchweregrad.Warning => System.Drawing.Color.Gold,
             LogeintragSchweregrad.Error => System.Drawing.Color.Gold,
-            LogeintragSchweregrad.Fatal => System.Drawing.Color.LightCoral,
+            LogeintragSchweregrad.Critical => System.Drawing.Color.LightCoral,
             _ => System.Drawing.Color.Empty
         };
 
