@@ -184,3 +184,18 @@ CREATE TABLE dbo.tZahlungsausgangLogeintrag (
     dBuchungsdatum DATETIME2 NOT NULL
 );
 GO
+
+-- The payment fetch's import filters: per module (0 for all), the kind of transaction, the column compared with the
+-- operator and the value, and the action (1 drop, 2 set invisible).
+IF OBJECT_ID(N'dbo.tZahlungsabgleichFilter', N'U') IS NULL
+CREATE TABLE dbo.tZahlungsabgleichFilter (
+    kZahlungsabgleichFilter INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kZahlungsabgleichModul INT NOT NULL,
+    cBeschreibung NVARCHAR(255) NULL,
+    nUmsatzart INT NOT NULL,
+    nFilterspalte INT NOT NULL,
+    nFilteroperator INT NOT NULL,
+    cFilterwert NVARCHAR(255) NULL,
+    nAktion INT NOT NULL
+);
+GO

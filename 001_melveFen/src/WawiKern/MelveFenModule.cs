@@ -108,6 +108,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IRechnungService, melveFen.Classes.Verkaufsverwaltung.RechnungService>();
             // The new client's ids of the payment matching's transactions that their provider sends without one.
             typeRegistrar.RegisterTypeInstance<ICustomTransactionIdService, CustomTransactionIdService>();
+            // The new client's silent payment fetch (import filters, automatic matching).
+            typeRegistrar.RegisterTypeInstance<IZahlungsablgleichService, melveFen.Classes.CppConnector.ZahlungsabgleichService>();
             // The new client's ids of the payment matching's SEPA transactions.
             typeRegistrar.RegisterTypeInstance<ISepaTransactionIdService, melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common.SepaTransactionIdService>();
             // The program's messages between its windows (a saved payment provider, …).

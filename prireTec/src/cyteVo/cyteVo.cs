@@ -16,6 +16,12 @@ namespace cyteVo
             Receiver?.Invoke(oObjekt, nEreignis, eArgumente);
         }
 
+        /// <summary>Gibt das Ereignis an alle Empfänger weiter.</summary>
+        public static void NotifyReceiver(object oObjekt, EventType eEreignis, NotifyArguments eArgumente)
+        {
+            NotifyReceiver(oObjekt, (int)eEreignis, eArgumente);
+        }
+
         /// <summary>Wer ein Ereignis meldet: die Packtische der WMS melden im Namen des Hauptprogramms (QUADEDOR).</summary>
         public enum Senders
         {

@@ -18,6 +18,24 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>
+        /// Während die Workflows einen abgerufenen Umsatz vor dem Einsortieren sehen, ist er noch nicht gespeichert:
+        /// <see cref="Save"/> schreibt ihn dann nicht.
+        /// </summary>
+        public bool DisallowSaving { get; set; }
+
+        /// <summary>Ein Workflow hat entschieden, den abgerufenen Umsatz nicht zu importieren.</summary>
+        public bool NichtImportieren { get; set; }
+
+        /// <summary>Speichert den Umsatz, außer während <see cref="DisallowSaving"/>.</summary>
+        public new void Save()
+        {
+            if (!DisallowSaving)
+            {
+                base.Save();
+            }
+        }
+
         public int kZahlungsabgleichUmsatz
         {
             get { return getInt("kZahlungsabgleichUmsatz"); }
