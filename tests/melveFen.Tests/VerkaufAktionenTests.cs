@@ -195,6 +195,14 @@ namespace melveFen.Tests
                     return FakeConnection.Row("cRechnungsnummer_last", "RE-100");
                 if (sql.StartsWith("INSERT INTO tRechnung ("))
                     return FakeConnection.Row("kRechnung", 17);
+                if (sql.StartsWith("SELECT kAuftrag FROM Verkauf.tAuftragRechnung"))
+                {
+                    var tabelle = new DataTable();
+                    tabelle.Columns.Add("kAuftrag", typeof(int));
+                    tabelle.Rows.Add(4);
+                    tabelle.Rows.Add(6);
+                    return tabelle;
+                }
                 return null;
             });
             DB.Verbindung = () => _fake;
@@ -219,6 +227,18 @@ namespace melveFen.Tests
             Assert.That(_fake.Statements.Count(s => System.Text.RegularExpressions.Regex.Replace(s.Key, @"\s+", " ").Contains("SET tRechnung_kRechnung = 17 WHERE kBestellung = 4")), Is.EqualTo(1));
             var verknuepft = _fake.Sent("UPDATE tBestellung SET tRechnung_kRechnung = @kRechnung WHERE kBestellung = @kBestellung").Single();
             Assert.That(verknuepft, Is.EquivalentTo(new Dictionary<string, object> { ["@kRechnung"] = 17, ["@kBestellung"] = 6 }));
+        }
+
+        [Test]
+        public void RechnungService_GivesTheOrdersThatTheInvoiceBills()
+        {
+            Rechnungsdatenbank();
+            WawiKernStartup.Run(0, false);
+
+            IList<VerkaufAuftragKey> auftraege = DiContainer.Instance.GetInstance<IRechnungService>().GetAuftragKeys(new RechnungKey(17));
+
+            Assert.That(auftraege.Select(auftrag => auftrag.kAuftrag), Is.EqualTo(new[] { 4, 6 }));
+            Assert.That(_fake.Sent("SELECT kAuftrag FROM Verkauf.tAuftragRechnung").Single()["@kRechnung"], Is.EqualTo(17));
         }
 
         [Test]

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYLATRO.Data.Contracts.Keys;
@@ -60,6 +61,16 @@ namespace melveFen.Classes.Verkaufsverwaltung
 
             result.RechnungKey = new RechnungKey(kRechnung);
             return result;
+        }
+
+        /// <summary>The orders that Verkauf.tAuftragRechnung links to the invoice (as the returns' queries join them).</summary>
+        public IList<VerkaufAuftragKey> GetAuftragKeys(RechnungKey rechnungKey)
+        {
+            return DB.getDataRows("SELECT kAuftrag FROM Verkauf.tAuftragRechnung WHERE kRechnung = @kRechnung ORDER BY kAuftrag",
+                    new pelriTix("@kRechnung", rechnungKey.kRechnung))
+                .Rows.Cast<System.Data.DataRow>()
+                .Select(zeile => new VerkaufAuftragKey(Convert.ToInt32(zeile["kAuftrag"])))
+                .ToList();
         }
 
         private sealed class RechnungModel : IRechnungModel

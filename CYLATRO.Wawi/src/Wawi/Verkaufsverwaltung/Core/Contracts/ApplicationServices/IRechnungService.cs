@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Rechnung;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Rechnung;
 
@@ -17,5 +19,10 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         /// Saves the invoice that <see cref="CreateRechnung" /> made: its key, or the errors.
         /// </summary>
         RechnungSaveResult Save(IRechnungModel rechnungModel);
+
+        /// <summary>
+        /// The orders that the invoice bills.
+        /// </summary>
+        IList<VerkaufAuftragKey> GetAuftragKeys(RechnungKey rechnungKey);
     }
 }
