@@ -12,6 +12,15 @@ namespace melveFen.Classes.Versand.VersanddatenImport.Handler
         /// <summary>Der Dienst für den Abschluss eines Versands mit seinen Standardeinstellungen.</summary>
         public static VersandabschlussService Default { get; } = new VersandabschlussService();
 
+        /// <summary>Ob der Abschluss die Versandmail sendet; Standard: wie eingestellt.</summary>
+        public TriStateBool VersandmailSenden { get; set; }
+
+        /// <summary>Schließt den Versand des Lieferscheins mit dem Schlüssel ab.</summary>
+        public void SetzeVersandabschluss(int kLieferschein)
+        {
+            SetzeVersandabschluss(new cylatroLieferschein(kLieferschein));
+        }
+
         /// <summary>
         /// Schließt den Versand des Lieferscheins ab, nachdem seine Pakete als versandt gespeichert sind.
         /// </summary>
