@@ -69,6 +69,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IRechnungskorrekturDialogService, RechnungskorrekturDialogService>();
             typeRegistrar.RegisterTypeInstance<IExternerBelegDetailsDialogService, ExternerBelegDetailsDialogService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Editors.Contracts.Repository.IFirmaDataGateway, CYLATRO.Wawi.Editors.Data.FirmaDataGateway>();
             typeRegistrar.RegisterTypeInstance<ILicenseService, LicenseService>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();

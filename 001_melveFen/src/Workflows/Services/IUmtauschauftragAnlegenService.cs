@@ -1,5 +1,5 @@
 using CYLATRO.Data.Contracts.Keys;
-using CYLATRO.Wawi.Retouren.Contracts.Models;
+using melveFen.Classes.Retouren.Business;
 using prireTec.classes.solsaTec;
 using cyteVo;
 using System.Collections.Generic;

@@ -9,7 +9,7 @@ namespace melveFen.Workflows.Services
     using CYLATRO.Wawi.Kundenverwaltung.Core.Contracts;
     using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
     using CYLATRO.Wawi.Editors.Contracts.Repository;
-    using CYLATRO.Wawi.Retouren.Contracts.Models;
+    using CYLATRO.Wawi.Kundenverwaltung.Contracts.Repository;
 
     using prireTec.classes.solsaTec;
     using prireTec.classes.solsaTec.Verkauf;
@@ -32,6 +32,16 @@ namespace melveFen.Workflows.Services
             _verkaufAuftragService = verkaufAuftragService;
             _kundeDataGateway = kundeDataGateway;
             _firmaDataGateway = firmaDataGateway;
+        }
+
+        /// <summary>
+        /// Mit den Diensten aus dem Container, den der Start baut: so legt der Ersatzdialog der WMS den Dienst an.
+        /// </summary>
+        public UmtauschauftragAnlegenService()
+            : this(melveFen.WawiKern.WawiCoreConnector.InstanceResolver.GetInstance<IVerkaufAuftragService>(),
+                melveFen.WawiKern.WawiCoreConnector.InstanceResolver.GetInstance<IKundeDataGateway>(),
+                melveFen.WawiKern.WawiCoreConnector.InstanceResolver.GetInstance<IFirmaDataGateway>())
+        {
         }
 
         /// <summary>

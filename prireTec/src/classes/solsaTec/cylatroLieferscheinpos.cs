@@ -21,5 +21,8 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kBestellPos"); }
             set { set("kBestellPos", value); }
         }
+
+        /// <summary>Die Auftragsposition der Lieferscheinposition (ihr Schlüssel ist der der Bestellposition).</summary>
+        public Verkauf.cylatroAuftragposition Auftragsposition => new Verkauf.cylatroAuftragposition(kBestellPos);
     }
 }

@@ -204,7 +204,7 @@ namespace melveFen.Classes.Auftragsimport.Saver
                 KomplettAusgeliefertStatus = _updateStock ? KomplettAusgeliefertStatus.Unknown : KomplettAusgeliefertStatus.Offen,
                 kKunde = customerNumber,
                 cKundenNr = _customerSaver.Customer.cKundenNr,
-                kKundengruppe = _customerSaver.Customer.kKundenGruppe,
+                kKundenGruppe = _customerSaver.Customer.kKundenGruppe,
                 kShop = inputOrder.ShopId,
                 kPlattform = (int)inputOrder.Plattform,
                 cEbayUsername = null,

@@ -1,4 +1,4 @@
-using prireTec.classes.Models.Retouren.ValueObjects;
+using CYLATRO.Data.Contracts.Keys;
 
 namespace melveFen.Classes.Retouren.Business
 {
@@ -7,8 +7,8 @@ namespace melveFen.Classes.Retouren.Business
     /// </summary>
     public interface IRetoureAuftragsPosition
     {
-        RetoureId RetoureId { get; }
-        ArtikelId ArtikelId { get; }
+        RetoureKey RetoureId { get; }
+        ArtikelKey ArtikelId { get; }
         decimal Quantity { get; }
         decimal VKPreis { get;  }
         decimal VkNetto { get; }

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
-using CYLATRO.Wawi.Kundenverwaltung.Core.Contracts.TransferObjects;
+using CYLATRO.Wawi.Kundenverwaltung.Contracts.TransferObjects;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Adressen;
 using prireTec;
 using prireTec.classes.solsaTec;

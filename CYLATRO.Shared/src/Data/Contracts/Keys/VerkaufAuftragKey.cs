@@ -22,6 +22,9 @@ namespace CYLATRO.Data.Contracts.Keys
             this.kAuftrag = kAuftrag;
         }
 
+        /// <summary>Kein Auftrag (Schlüssel 0).</summary>
+        public static VerkaufAuftragKey Empty => new VerkaufAuftragKey(0);
+
         [Key]
         [DataMember]
         public int kAuftrag { get; protected set; }

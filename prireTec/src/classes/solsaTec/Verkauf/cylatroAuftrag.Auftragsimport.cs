@@ -78,7 +78,7 @@ namespace prireTec.classes.solsaTec.Verkauf
             set { set("cKundenNr", value); }
         }
 
-        public int kKundengruppe
+        public int kKundenGruppe
         {
             get { return getInt("kKundengruppe"); }
             set { set("kKundengruppe", value); }

@@ -58,6 +58,17 @@ namespace prireTec.classes.solsaTec.Verkauf
             set { set("kFirma", value); }
         }
 
+        /// <summary>Die Lieferadresse des Auftrags (Verkauf.tAuftragAdresse, nTyp 0); leer, wenn er keine hat.</summary>
+        public cylatroAuftragadresse Lieferadresse
+        {
+            get
+            {
+                var oAdresse = new cylatroAuftragadresse();
+                oAdresse.fillFromDB(kAuftrag, (int)CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects.AdressTyp.Lieferadresse);
+                return oAdresse;
+            }
+        }
+
         /// <summary>Das Zahlungsmodul des Shops, über das der Auftrag bezahlt wird (seine ID).</summary>
         public string cShopZahlungsmodul
         {
