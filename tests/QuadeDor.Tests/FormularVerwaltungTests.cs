@@ -530,6 +530,63 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void FormularVerwaltung_AddingABuildingBlock_NamesItApartFromTheOneThatHasTheName_AndWritesItWithItsProject()
+        {
+            var vorhanden = new VorlageBaustein(new VorlageListLabel(Guid.NewGuid().ToString()), "Neuer Baustein") { VorlagensettypId = Vorlagensettyp.Rechnung.Id };
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorhanden.UniqueId, Typ = RepositoryItemTyp.Baustein, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorhanden) }
+            });
+            var geschrieben = new List<(Guid Id, int Typ, string Descriptor)>();
+            _connection.When(c => c.ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()))
+                .Do(call => geschrieben.Add(((Guid)Wert(call[1], "Id"), (int)Wert(call[1], "Typ"), (string)Wert(call[1], "Descriptor"))));
+
+            bool hinzugefuegt = false;
+            string[] bausteine = null;
+            Exception fehler = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                try
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Enabled && f.Name == "VorlagenverwaltungForm");
+                    if (form == null)
+                        return;
+                    var tabs = (TabControl)form.Controls.Find("tcEinstellungen", true).Single();
+                    if (hinzugefuegt)
+                    {
+                        Application.Idle -= idle;
+                        bausteine = ((ListView)tabs.SelectedTab.Controls.Find("lvVorlagen", true).Single()).Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
+                        ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        return;
+                    }
+
+                    var tree = (TreeView)form.Controls.Find("tvVorlagensets", true).Single();
+                    tree.SelectedNode = Alle(tree.Nodes).Single(node => node.Text == "Rechnung");
+                    tabs.SelectedTab = tabs.TabPages["tpBausteine"];
+                    hinzugefuegt = true;
+                    ((Button)tabs.SelectedTab.Controls.Find("btnAdd", true).Single()).PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                    Application.Idle -= idle;
+                    foreach (Form offen in Application.OpenForms.Cast<Form>().ToList()) offen.Close();
+                }
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(fehler, Is.Null, fehler?.ToString());
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(bausteine, Is.EquivalentTo(new[] { "Neuer Baustein", "Neuer Baustein (2)" }));
+            var neu = geschrieben.Last(item => item.Typ == (int)RepositoryItemTyp.Baustein && item.Descriptor.Contains("\"Name\":\"Neuer Baustein (2)\""));
+            var projekt = geschrieben.Single(item => item.Typ == (int)RepositoryItemTyp.Projekt);
+            Assert.That(neu.Descriptor, Does.Contain(projekt.Id.ToString()));
+        }
+
+        [Test]
         public void FormularVerwaltung_AddingAStoredFile_SavesTheFilesContentUnderItsNameWithTheFilesExtension()
         {
             _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>());
