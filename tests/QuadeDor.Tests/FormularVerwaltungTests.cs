@@ -179,6 +179,60 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void FormularVerwaltung_AddingATemplate_PutsTheFirstStandardTemplateIntoTheSetChosen()
+        {
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>());
+            var geschrieben = new List<(Guid Id, int Typ, string Descriptor)>();
+            _connection.When(c => c.ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()))
+                .Do(call => geschrieben.Add(((Guid)Wert(call[1], "Id"), (int)Wert(call[1], "Typ"), (string)Wert(call[1], "Descriptor"))));
+
+            bool hinzugefuegt = false;
+            string[] vorlagen = null;
+            Exception fehler = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                try
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Enabled && f.Name == "VorlagenverwaltungForm");
+                    if (form == null)
+                        return;
+                    var tabs = (TabControl)form.Controls.Find("tcEinstellungen", true).Single();
+                    if (hinzugefuegt)
+                    {
+                        Application.Idle -= idle;
+                        vorlagen = ((ListView)tabs.SelectedTab.Controls.Find("lvVorlagen", true).Single()).Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
+                        ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        return;
+                    }
+
+                    var tree = (TreeView)form.Controls.Find("tvVorlagensets", true).Single();
+                    tree.SelectedNode = Alle(tree.Nodes).Single(node => node.Text == "Rechnung").Nodes[0];
+                    tabs.SelectedTab = tabs.TabPages["tpDrucken"];
+                    hinzugefuegt = true;
+                    ((Button)tabs.SelectedTab.Controls.Find("btnAdd", true).Single()).PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                    Application.Idle -= idle;
+                    foreach (Form offen in Application.OpenForms.Cast<Form>().ToList()) offen.Close();
+                }
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(fehler, Is.Null, fehler?.ToString());
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(vorlagen, Is.EqualTo(new[] { "Leere Vorlage" }));
+            // The template, in the set chosen, and the project it prints with.
+            var vorlage = geschrieben.Last(item => item.Typ == (int)RepositoryItemTyp.Vorlage);
+            Assert.That(vorlage.Descriptor, Does.Contain("\"VorlagensetId\":1,"));
+            Assert.That(geschrieben.Where(item => item.Typ == (int)RepositoryItemTyp.Projekt).Select(item => item.Id.ToString()), Has.Some.Matches<string>(id => vorlage.Descriptor.Contains("\"Drucken\":{\"ListLabel\":{\"UniqueId\":\"" + id + "\"")));
+        }
+
+        [Test]
         public void FormularVerwaltung_EditingAMailTemplate_OpensItsMailDialogAndOkSavesTheEditedTextAndKeepsItsAddresses()
         {
             var vorlage = new Vorlage("Rechnung per Mail", Vorlagentypen.Mailen, Vorlagensettyp.Rechnung, new VorlageListLabel(Guid.NewGuid().ToString())) { VorlagensetId = 1, FirmaId = 1 };
