@@ -67,6 +67,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IUsageStatisticsConsentUiService, UsageStatisticsConsentUiService>();
             typeRegistrar.RegisterTypeInstance<IAuftragsdetailsDialogService, AuftragsdetailsDialogService>();
             typeRegistrar.RegisterTypeInstance<IRechnungskorrekturDialogService, RechnungskorrekturDialogService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Rechnungsdetails.IRechnungsdetailsDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Rechnungsdetails.RechnungsdetailsDialogService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.ErrorMessage.ICreateRechnungErrorDialogService, CYLATRO.Wawi.Verkaufsverwaltung.ErrorMessage.CreateRechnungErrorDialogService>();
             typeRegistrar.RegisterTypeInstance<IExternerBelegDetailsDialogService, ExternerBelegDetailsDialogService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
