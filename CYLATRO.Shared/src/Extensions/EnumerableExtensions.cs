@@ -25,6 +25,19 @@ namespace CYLATRO.Shared.Extensions
         }
 
         /// <summary>
+        /// Runs <paramref name="action"/> for each element, in their order, at once, and gives the sequence back.
+        /// </summary>
+        public static IEnumerable<T> Do<T>(this IEnumerable<T> source, System.Action<T> action)
+        {
+            foreach (T item in source)
+            {
+                action(item);
+            }
+
+            return source;
+        }
+
+        /// <summary>
         /// True for a missing sequence and for one without elements.
         /// </summary>
         public static bool IsNullOrEmpty<T>(this IEnumerable<T> source)

@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
-using CYLATRO.Wawi.FeatureFlags.Core.Contracts.Infrastructure;
-using CYLATRO.Wawi.License.Core.Contracts.Extensions;
 using CYLATRO.Wawi.Login.Contracts;
 
 namespace melveFen.Forms.Marktplatzverwaltung.CommonClasses;

@@ -30,6 +30,12 @@ namespace CYLATRO.Framework.Core.Tools
             return GetEnumDisplayValue(value);
         }
 
+        /// <summary>The attribute <typeparamref name="T"/> of an enum member; null when the member has none.</summary>
+        public static T GetCustomAttribute<T>(Enum value) where T : Attribute
+        {
+            return value.GetType().GetField(value.ToString())?.GetCustomAttribute<T>();
+        }
+
         /// <summary>The description of an enum member: the text of its [Description] attribute, else the member's name.</summary>
         public static string GetEnumDescription(this Enum value)
         {
