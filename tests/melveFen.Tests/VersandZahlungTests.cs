@@ -1089,14 +1089,13 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void CylatroShippingConfiguration_DhlGkvApi3_ShowsTheStoredProductsPanel_AndOkResetsTheServicesOfAnotherProduct()
+        public void CylatroShippingConfiguration_DhlGkvApi3_ShowsTheStoredPaket_AnotherProductSwapsItsPanel_AndOkResetsThePaketOnlyServices()
         {
             VergissSpalten("tShipperAccount");
             VergissSpalten("tDHLEKP");
-            // Paket Connect, with a Paket-only service left from an earlier product.
             ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi3, (sql, parameters) =>
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
-                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "ProductType", "cValue", "3"),
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "ProductType", "cValue", "0"),
                         FakeConnection.Row("cKey", "ProductEkpId", "cValue", "21"), FakeConnection.Row("cKey", "NoNeighbourDelivery", "cValue", "True"),
                         FakeConnection.Row("cKey", "ShipmentNotification", "cValue", "True"), FakeConnection.Row("cKey", "Reference", "cValue", "{{ Auftrag.Nummer }}"),
                         FakeConnection.Row("cKey", "InsuranceAmount", "cValue", "2500"))
@@ -1105,12 +1104,14 @@ namespace melveFen.Tests
                 : null, (form, einstellungen, model) =>
             {
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi3.ShippingConfigurationViewModel)einstellungen;
-                Assert.That(((EnumValue)Control<ComboBox>(form, "cbProduct").SelectedItem).Value, Is.EqualTo(3));
                 Assert.That(viewModel.ProductViewModel.Ekp.Id, Is.EqualTo(21));
-                // The product's panel from ProductControlFactory.
+                Assert.That(form.Controls.Find("cbNoNeighbourDelivery", true).OfType<CheckBox>().Single().Checked, Is.True);
+
+                // Paket Connect: its panel from ProductControlFactory takes the Paket's place.
+                ComboBox produkt = Control<ComboBox>(form, "cbProduct");
+                produkt.SelectedItem = produkt.Items.Cast<EnumValue>().Single(e => e.Value == 3);
                 Assert.That(form.Controls.Find("cbNoNeighbourDelivery", true), Is.Empty);
                 Assert.That(form.Controls.Find("cbShipmentNotification", true).OfType<CheckBox>().Single().Checked, Is.True);
-
                 form.Controls.Find("cbBulkyGoods", true).OfType<CheckBox>().Single().Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));

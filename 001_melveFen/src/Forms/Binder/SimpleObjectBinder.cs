@@ -132,7 +132,7 @@ namespace melveFen.Forms.Binder
         /// </summary>
         public void Bind(string dataProperty, PropertyInfo controlProperty, params Control[] controls)
         {
-            Add(dataProperty, () => controlProperty.GetValue(_control), v => controlProperty.SetValue(_control, Convert(v, controlProperty.PropertyType)), controls);
+            Add(dataProperty, () => controlProperty.GetValue(_control), v => controlProperty.SetValue(_control, Convert(v, controlProperty.PropertyType)), controls).WritesBackChoice = true;
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace melveFen.Forms.Binder
             }
         }
 
-        private void Add(string dataProperty, Func<object> readControl, Action<object> writeControl, params Control[] controls)
+        private BoundProperty Add(string dataProperty, Func<object> readControl, Action<object> writeControl, params Control[] controls)
         {
             var binding = new BoundProperty(dataProperty, readControl, writeControl);
             _bindings.Add(binding);
@@ -201,6 +201,7 @@ namespace melveFen.Forms.Binder
             }
 
             WriteToControl(binding);
+            return binding;
         }
 
         private void DataSourceOnPropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -213,8 +214,13 @@ namespace melveFen.Forms.Binder
 
         private void WriteToControl(BoundProperty binding)
         {
-            if (_dataSource == null || binding.Updating)
+            if (_dataSource == null)
             {
+                return;
+            }
+            if (binding.Updating)
+            {
+                binding.Changed = true;
                 return;
             }
 
@@ -236,6 +242,7 @@ namespace melveFen.Forms.Binder
                 return;
             }
 
+            binding.Changed = false;
             binding.Updating = true;
             try
             {
@@ -250,6 +257,14 @@ namespace melveFen.Forms.Binder
             finally
             {
                 binding.Updating = false;
+            }
+
+            // A choice in a combo box that the data object took up (it announced the change) goes back through the
+            // binder's control's property, whose setter may do more than select it (show the chosen product's panel).
+            if (binding.Changed && binding.WritesBackChoice && source is ComboBox)
+            {
+                binding.Changed = false;
+                WriteToControl(binding);
             }
         }
 
@@ -369,6 +384,12 @@ namespace melveFen.Forms.Binder
             public Action<object> WriteControl { get; }
 
             public bool Updating { get; set; }
+
+            /// <summary>The data object announced a change of the property while the control's value was written into it.</summary>
+            public bool Changed { get; set; }
+
+            /// <summary>The property is one of the binder's control's own, whose setter the choice goes back through.</summary>
+            public bool WritesBackChoice { get; set; }
         }
     }
 }
