@@ -89,6 +89,24 @@ namespace JalteVan.Tests
             Assert.That(engine._listLabelInstance.Variables.Cast<evrilix.ListLabel22.Variable>().Count(), Is.EqualTo(4 + erwartet.Length));
         }
 
+        /// <summary>jSet keeps a value for the print under its key (any case), jGet reads it back or its default.</summary>
+        [Test]
+        public void DesignerFunctions_JSetKeepsAValue_ThatJGetReadsBack_ElseItsDefault()
+        {
+            var engine = new ListLabelEngine();
+            DesignerFunction Funktion(string name) => engine._listLabelInstance.DesignerFunctions.Single(f => f.FunctionName == name);
+            object Aufruf(string name, object parameter1, object parameter2)
+            {
+                var aufruf = new EvaluateFunctionEventArgs { Parameter1 = parameter1, Parameter2 = parameter2 };
+                Funktion(name).OnEvaluateFunction(aufruf);
+                return aufruf.ResultValue;
+            }
+
+            Assert.That(Aufruf("jSet()", " Seitensumme ", 12.5), Is.EqualTo(12.5));
+            Assert.That(Aufruf("jGet()", "SEITENSUMME", 0), Is.EqualTo(12.5));
+            Assert.That(Aufruf("jGet()", "Übertrag", "keiner"), Is.EqualTo("keiner"));
+        }
+
         /// <summary>The designer functions run only SELECTs: other statements are refused before any connection is opened.</summary>
         [TestCase("CYLATRO_DirectQuery(sql)", "UPDATE tArtikel SET cName = ''", "CYLATRO_DirectQuery() Unerlaubtes SQL", 0)]
         [TestCase("CYLATRO_DirectTableQuery(sql,spalte,trenner)", "insert into tArtikel (cName) values ('x')", "CYLATRO_DirectTableQuery() Unerlaubtes SQL", 0)]
