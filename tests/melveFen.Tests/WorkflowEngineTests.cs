@@ -49,7 +49,7 @@ namespace melveFen.Tests
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == 6 && (int)parameter["@nEvent"] == 1)
                 return FakeConnection.Row("kWorkflow", 3, "cName", "Neuer Auftrag", "nObjekt", 6, "nEvent", 1, "nPos", 1);
             if (sql.StartsWith("SELECT * FROM tKunde"))
-                return FakeConnection.Row("kKunde", 7);
+                return FakeConnection.Row("kKunde", 7, "cKundenNr", "K-7");
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == 5 && (int)parameter["@nEvent"] == 1)
                 return FakeConnection.Row("kWorkflow", 4, "cName", "Neuer Kunde", "nObjekt", 5, "nEvent", 1, "nPos", 1);
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE [kWorkflow]"))
@@ -91,6 +91,8 @@ namespace melveFen.Tests
             Assert.That(_connection.Sent("SELECT * FROM tWorkflow WHERE nObjekt").Single()["@nObjekt"], Is.EqualTo(5));
             Assert.That(_connection.Inserted("tWorkflowLog", "kWorkflow"), Is.EqualTo(4));
             Assert.That(_connection.Inserted("tWorkflowLog", "kObjektPk"), Is.EqualTo(7));
+            // The workflows run on the customer's workflow object (KundendetailsProxy), which the log names by its number.
+            Assert.That(_connection.Inserted("tWorkflowLog", "cObjectId"), Is.EqualTo("K-7"));
         }
 
         [Test]

@@ -13,6 +13,7 @@ using CYLATRO.Wawi.Workflows.Core.Contracts.ExternalServices.Verkauf;
 using melveFen.Workflows.Services;
 using cyteVo;
 using prireTec.classes.virtualDBClasses;
+using melveFen.Models.PropertyProxy.Kunde;
 using CYLATRO.Wawi.CoreConnector.Contracts.UpdateTasks;
 using CYLATRO.Wawi.Login.Contracts.ApplicationServices;
 using CYLATRO.Wawi.UserManagement.Contracts;
@@ -131,7 +132,7 @@ namespace melveFen.WawiKern
         public override void Startup(IInstanceResolver instanceResolver)
         {
             evneRelObjektList.Instance.Register(WorkflowObjectId.Auftrag, kAuftrag => new DispatchableAuftrag(kAuftrag));
-            evneRelObjektList.Instance.Register(WorkflowObjectId.Kunde, kKunde => new cylatroKundendetails(kKunde));
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Kunde, kKunde => new KundendetailsProxy(kKunde));
             var workflows = instanceResolver.GetInstance<IDispatcherReceiverFactory>().CreateWorkflowDispatcherReceiver();
             cyteVo.cyteVo.Receiver += (objekt, eventId, arguments) =>
             {
