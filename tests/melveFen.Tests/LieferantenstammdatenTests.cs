@@ -55,10 +55,12 @@ namespace melveFen.Tests
                     return LieferantenBestellungManuellTests.Spalten("kLieferantRabattStaffel", "kLieferant", "fAb", "fRabatt");
                 if (sql.StartsWith("SELECT TOP 0 * FROM tLieferant", StringComparison.Ordinal))
                     return LieferantenBestellungManuellTests.Spalten("kLieferant", "cFirma", "cStrasse", "cPLZ", "cOrt", "cISO", "cLand", "kSprache", "cWaehrungISO",
-                        "nStandardFirma", "nStandardLager", "nKeineEinkaufsliste", "cAktiv", "nLieferzeit");
+                        "nStandardFirma", "nStandardLager", "nKeineEinkaufsliste", "cAktiv", "nLieferzeit", "nDropshipping");
                 if (sql.StartsWith("SELECT * FROM tLieferant WHERE", StringComparison.Ordinal))
                     return FakeConnection.Row("kLieferant", 4, "cFirma", "Holz AG", "cStrasse", "Weg 1", "cPLZ", "53111", "cOrt", "Bonn", "cISO", "DE", "kSprache", 1,
                         "cWaehrungISO", "EUR", "nStandardFirma", 1, "nStandardLager", 2, "nKeineEinkaufsliste", nKeineEinkaufsliste, "nLieferzeit", 7);
+                if (sql.StartsWith("SELECT * FROM tLiefArtikel WHERE tLieferant_kLieferant", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLiefArtikel", 30, "tArtikel_kArtikel", 12, "tLieferant_kLieferant", 4, "nDropShipping", 0);
                 if (sql.StartsWith("SELECT * FROM tLand", StringComparison.Ordinal))
                     return FakeConnection.Row("cISO", "DE", "cName", "Deutschland", "nAnzeigeAuftrag", 1);
                 if (sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.OrdinalIgnoreCase))
@@ -78,7 +80,20 @@ namespace melveFen.Tests
         /// <summary>Opens supplier 4 as the supplier list does, lets the change work on the form, then saves it.</summary>
         private static DialogResult Speichere(FakeConnection fake, Action<Form> aenderung)
         {
+            return Speichere(fake, aenderung, DialogResult.None);
+        }
+
+        /// <summary>As <see cref="Speichere(FakeConnection, Action{Form})"/>, each question of the dialog answered as given.</summary>
+        private static DialogResult Speichere(FakeConnection fake, Action<Form> aenderung, DialogResult antwort)
+        {
             DB.Verbindung = () => fake;
+            EventHandler frage = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    box.DialogResult = antwort;
+            };
+            if (antwort != DialogResult.None)
+                Application.Idle += frage;
             EventHandler idle = null;
             idle = (sender, e) =>
             {
@@ -104,6 +119,7 @@ namespace melveFen.Tests
             {
                 zeit.Dispose();
                 Application.Idle -= idle;
+                Application.Idle -= frage;
             }
         }
 
@@ -148,6 +164,20 @@ namespace melveFen.Tests
             var gesperrt = Lieferant(1);
             Assert.That(Speichere(gesperrt, form => Feld<TextBox>(form, "textBoxFirma").Text = "Holz AG"), Is.EqualTo(DialogResult.OK));
             Assert.That(gesperrt.Sent("DELETE FROM tArtikelEinkaufsliste"), Is.Empty, "already blocked");
+        }
+
+        [Test]
+        public void SwitchingDropshippingOn_WithArticlesWithoutIt_SetsThemAllOnlyWhenTheUserAgrees()
+        {
+            var ja = Lieferant(0);
+            Assert.That(Speichere(ja, form => Feld<CheckBox>(form, "dropshippingSupport").Checked = true, DialogResult.Yes), Is.EqualTo(DialogResult.OK));
+            Assert.That(ja.Sent("UPDATE tLiefArtikel SET nDropShipping = @nDropshipping").Single()["@nDropshipping"], Is.EqualTo(1));
+            Assert.That(ja.Updated("tLieferant", "nDropshipping"), Is.EqualTo(1));
+
+            var nein = Lieferant(0);
+            Assert.That(Speichere(nein, form => Feld<CheckBox>(form, "dropshippingSupport").Checked = true, DialogResult.No), Is.EqualTo(DialogResult.OK));
+            Assert.That(nein.Sent("UPDATE tLiefArtikel"), Is.Empty, "the articles stay as they are");
+            Assert.That(nein.Updated("tLieferant", "nDropshipping"), Is.EqualTo(1), "the supplier drop-ships all the same");
         }
     }
 }
