@@ -120,13 +120,17 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void VersandartenEdit_CylatroShippingWithoutItsSettings_IsNotSaved_AmazonSettingsDoNotCount()
+        public void VersandartenEdit_CylatroShippingWithoutItsSettings_IsNotSaved_AmazonSettingsDoNotCount_CancelledSettingsNeither_TheCarriersOnesAre()
         {
+            VergissSpalten("tShipperAccount");
             _fake = new FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT * FROM tVersandArt WHERE") ? FakeConnection.Row("kVersandArt", 5, "cName", "DHL Paket", "nVersandSchnittstelle", (int)cylatroVersandartBase.VersandSchnittstelle.JTLSHIPPING)
                 : sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration") ? FakeConnection.Row("cKey", "Amazon.VersandartName", "cValue", "DHL Paket")
                 : sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 0)
-                : null);
+                : sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider")
+                    ? FakeConnection.Row("kShippingServiceProvider", 3, "cName", "Hermes", "nShippingServiceProviderType", (int)prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.Hermes)
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "Hermes Versand", "nAccountType", 0)
+                : Versandart(sql, parameters));
             using (var form = new VersandartenEdit(5))
             {
                 form.Show();
@@ -136,6 +140,43 @@ namespace melveFen.Tests
                 Assert.That(_fake.Sent("UPDATE tVersandArt"), Is.Empty);
                 Assert.That(_messages.ReceivedCalls().Select(c => c.GetArguments()[0] as string),
                     Has.Some.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources.CYLATROShippingResources.ShippingConfiguration_VersandartenEdit_Save_ShippingConfigurationMissing_TextBox_Text));
+
+                // The carrier's settings dialog: cancelled, the settings are still missing; with OK the method is saved with them.
+                Control<ComboBox>(form, "cbVersanddienstleister").SelectedIndex = 0;
+                bool ok = false;
+                EventHandler dialog = (sender, e) =>
+                {
+                    var einstellungen = Application.OpenForms.OfType<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.CylatroShippingConfigurationForm>().FirstOrDefault(f => f.Visible);
+                    if (einstellungen == null)
+                        return;
+                    if (ok)
+                    {
+                        var konto = einstellungen.Controls.OfType<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls.ShippingConfigurationControlBase>().Single().DataSource.BaseShippingAccount;
+                        konto.ShipperAccount = konto.FilteredShipperAccounts.Single();
+                        Control<Button>(einstellungen, "btnOK").PerformClick();
+                    }
+                    else
+                        einstellungen.Close();
+                };
+                Application.Idle += dialog;
+                try
+                {
+                    Control<Button>(form, "btnConfigCylatroShipping").PerformClick();
+                    Control<Button>(form, "btSave").PerformClick();
+                    Assert.That(_fake.Sent("UPDATE tVersandArt"), Is.Empty);
+
+                    ok = true;
+                    Control<Button>(form, "btnConfigCylatroShipping").PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= dialog;
+                }
+                Control<Button>(form, "btSave").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+                Assert.That(saved["kShippingServiceProvider"], Is.EqualTo("3"));
+                Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
             }
         }
 
