@@ -41,6 +41,7 @@ namespace melveFen.Tests
             {
                 columns.Remove("tLieferant");
                 columns.Remove("tLieferantRabattStaffel");
+                columns.Remove("tkontodaten");
             }
         }
 
@@ -51,6 +52,10 @@ namespace melveFen.Tests
             {
                 if (sql.StartsWith("INSERT INTO tLieferantRabattStaffel (", StringComparison.Ordinal))
                     return FakeConnection.Row("kLieferantRabattStaffel", 8);
+                if (sql.StartsWith("SELECT TOP 0 * FROM tkontodaten", StringComparison.Ordinal))
+                    return LieferantenBestellungManuellTests.Spalten("kKontoDaten", "kLieferant", "kKunde", "cInhaber", "cBankName", "cIBAN", "cBIC");
+                if (sql.StartsWith("INSERT INTO tkontodaten (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kKontoDaten", 17);
                 if (sql.StartsWith("SELECT TOP 0 * FROM tLieferantRabattStaffel", StringComparison.Ordinal))
                     return LieferantenBestellungManuellTests.Spalten("kLieferantRabattStaffel", "kLieferant", "fAb", "fRabatt");
                 if (sql.StartsWith("SELECT TOP 0 * FROM tLieferant", StringComparison.Ordinal))
@@ -178,6 +183,35 @@ namespace melveFen.Tests
             Assert.That(Speichere(nein, form => Feld<CheckBox>(form, "dropshippingSupport").Checked = true, DialogResult.No), Is.EqualTo(DialogResult.OK));
             Assert.That(nein.Sent("UPDATE tLiefArtikel"), Is.Empty, "the articles stay as they are");
             Assert.That(nein.Updated("tLieferant", "nDropshipping"), Is.EqualTo(1), "the supplier drop-ships all the same");
+        }
+
+        [Test]
+        public void ABankAccountAddedInItsDialog_IsSavedUnderTheSupplier()
+        {
+            var fake = Lieferant(0);
+            DialogResult result = Speichere(fake, form =>
+            {
+                EventHandler bank = null;
+                bank = (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<melveFen.Forms.Beschaffung.Lieferantenverwaltung.LieferantBankverbindungAdd>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    Application.Idle -= bank;
+                    dialog.Controls.Find("tbInhaber", true).Single().Text = "Holz AG";
+                    dialog.Controls.Find("tbIBAN", true).Single().Text = "DE02120300000000202051";
+                    ((Button)dialog.Controls.Find("btnOK", true).Single()).PerformClick();
+                };
+                Application.Idle += bank;
+                typeof(Lieferantenstammdaten).GetMethod("btnBankverbindungHinzufuegen_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Application.Idle -= bank;
+            });
+
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            Assert.That(fake.Inserted("tkontodaten", "kLieferant"), Is.EqualTo(4));
+            Assert.That(fake.Inserted("tkontodaten", "cInhaber"), Is.EqualTo("Holz AG"));
+            Assert.That(fake.Inserted("tkontodaten", "cIBAN"), Is.EqualTo("DE02120300000000202051"));
         }
     }
 }
