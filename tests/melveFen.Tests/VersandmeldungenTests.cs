@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Data.Contracts.Keys;
 using melveFen.Forms.Versand.VersanddatenUebersicht;
+using melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models;
 using melveFen.Models.MVCModels.Versand;
 using NUnit.Framework;
 using prireTec;
@@ -16,7 +17,8 @@ namespace melveFen.Tests
     /// <summary>
     /// The shipping messages of a package (Shipping.tShippingMessage) in the messages viewer, built as the sales actions'
     /// VersandmeldungenAnzeigen builds it, on a faked connection: the package's messages are read by its key, and each row
-    /// shows the kind and source that the labels' connector stored.
+    /// shows the kind and source that the labels' connector stored; the delivery note list's messages list follows the
+    /// package its filter names and shows none without one.
     /// </summary>
     [TestFixture]
     public class VersandmeldungenTests
@@ -65,6 +67,22 @@ namespace melveFen.Tests
                 Assert.That(meldungen[0].MessageSource, Is.EqualTo(ShippingMessageSource.CYLATROShipping));
                 Assert.That(meldungen[1].GetFormatedMessage(), Does.Contain("Originalmeldung").And.Contain("ID: R-9"));
             }
+        }
+
+        [Test]
+        public void LieferscheinpaketMeldungenliste_ShowsNoMessagesWithoutAPackage_AndReloadsForThePackageTheFilterNames()
+        {
+            var dataSource = new LieferscheinpaketMeldungenlisteDataSource();
+            int neuGeladen = 0;
+            dataSource.DataChanged += (sender, args) => neuGeladen++;
+
+            Assert.That(dataSource.GetData(), Is.Empty);
+            Assert.That(_fake.Statements, Is.Empty, "without a package nothing is read");
+
+            dataSource.Filter.kVersand = 40;
+
+            Assert.That(neuGeladen, Is.EqualTo(1));
+            Assert.That(dataSource.GetData().Select(meldung => meldung.MessageContent), Is.EqualTo(new[] { "Etikett gedruckt", "Adresse ungültig" }));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using prireTec.BusinessLayer.Versandverwaltung.Lieferscheinliste;
 using prireTec.classes.solsaTec.Shipping;
 
 namespace prireTec.classes.Models.Versand
@@ -16,6 +17,12 @@ namespace prireTec.classes.Models.Versand
                 .FindCompleteBySql("kVersand = @kVersand", "dZeitstempel, kShippingMessage", new pelriTix("kVersand", kVersand))
                 .Cast<IVersandmeldungen>()
                 .ToList();
+        }
+
+        /// <summary>Die Meldungen des Pakets, das der Filter nennt; ohne Paket keine.</summary>
+        public IEnumerable<IVersandmeldungen> FindByFilter(CylatroShippingMessageFilter filter)
+        {
+            return filter.kVersand == 0 ? Enumerable.Empty<IVersandmeldungen>() : GetByKVersand(filter.kVersand);
         }
     }
 }
