@@ -3,13 +3,17 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using CYLATRO.Wawi.CoreConnector.Contracts.Zahlungen;
 using CYLATRO.Wawi.License.Core.Contracts.Domain.Request;
 using melveFen.Forms.Zahlungsabgleich;
 using melveFen.Forms.Zahlungsabgleich.Blacklists;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Logging;
+using melveFen.Forms.Zahlungsabgleich.Models;
 using melveFen.Forms.Zahlungsabgleich.Resources;
+using melveFen.Forms.Zahlungsabgleich.Views;
+using melveFen.Forms.Zahlungsabgleich.Views.Controls;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung;
 using melveFen.WawiKern;
 using NSubstitute;
@@ -104,6 +108,48 @@ namespace melveFen.Tests
             {
                 DB.Verbindung = DB.ConnectionFactory;
             }
+        }
+
+        [Test]
+        public void ImportFilterDialog_ListsTheStoredFilters_AndOkDeletesTheRemovedOneAndStoresTheNewOne()
+        {
+            var filter = new DataTable();
+            foreach (var spalte in new[] { "kZahlungsabgleichFilter", "kZahlungsabgleichModul", "nUmsatzart", "nFilterspalte", "nFilteroperator", "nAktion" })
+                filter.Columns.Add(spalte, typeof(int));
+            filter.Columns.Add("cFilterwert", typeof(string));
+            filter.Columns.Add("cBeschreibung", typeof(string));
+            filter.Rows.Add(4, 0, 0, 0, 0, (int)cylatroZahlungsabgleichfilter.Aktion.entfernen, "Rücklastschrift", "Rücklastschriften");
+            // The stored filters, and the table's columns that a new record writes.
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM dbo.tZahlungsabgleichFilter") ? filter
+                : sql.StartsWith("SELECT TOP 0 * FROM dbo.tZahlungsabgleichFilter") ? filter.Clone()
+                : sql.StartsWith("INSERT INTO dbo.tZahlungsabgleichFilter") ? FakeConnection.Row("kZahlungsabgleichFilter", 12) : null);
+            DB.Verbindung = () => fake;
+            try
+            {
+                var konten = new List<FilterKonto> { new FilterKonto(0, "Alle"), new FilterKonto(7, "PayPal Shop") };
+                var filterListe = new ZahlungsabgleichFilterDataSource(konten);
+                using (var dialog = new ZahlungsabgleichFilter { DataSource = filterListe })
+                {
+                    dialog.Show();
+                    var liste = dialog.Controls.Find("dataListView", true).OfType<ListView>().Single();
+                    Assert.That(liste.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text), Has.Member("Rücklastschrift"));
+                    Assert.That(filterListe.Single().Konto.Name, Is.EqualTo("Alle"));
+
+                    // As the dialog's New and Delete buttons do, then OK.
+                    filterListe.Remove(filterListe.Single());
+                    var neu = new ZahlungsabgleichFilterModel(filterListe.FilterKonten) { Konto = konten[1], Filterwert = "PayPal Europe", Aktion = cylatroZahlungsabgleichfilter.Aktion.unsichtbar };
+                    filterListe.Add(neu);
+                    filterListe.SyncToDatabase();
+                }
+            }
+            finally
+            {
+                DB.Verbindung = DB.ConnectionFactory;
+            }
+
+            Assert.That(fake.Sent("DELETE FROM dbo.tZahlungsabgleichFilter").Single()["@pk0"], Is.EqualTo(4));
+            Assert.That(new[] { fake.Inserted("dbo.tZahlungsabgleichFilter", "kZahlungsabgleichModul"), fake.Inserted("dbo.tZahlungsabgleichFilter", "cFilterwert"), fake.Inserted("dbo.tZahlungsabgleichFilter", "nAktion") },
+                Is.EqualTo(new object[] { 7, "PayPal Europe", (int)cylatroZahlungsabgleichfilter.Aktion.unsichtbar }));
         }
     }
 }

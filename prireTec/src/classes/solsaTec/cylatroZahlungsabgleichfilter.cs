@@ -94,5 +94,11 @@ namespace prireTec.classes.solsaTec
             get { return (Aktion)getInt("nAktion"); }
             set { set("nAktion", (int)value); }
         }
+
+        /// <summary>Löscht den Filter; wahr, wenn es ihn gab.</summary>
+        public new bool Delete()
+        {
+            return deleteInDB() > 0;
+        }
     }
 }
