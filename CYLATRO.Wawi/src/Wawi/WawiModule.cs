@@ -71,6 +71,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.ErrorMessage.ICreateRechnungErrorDialogService, CYLATRO.Wawi.Verkaufsverwaltung.ErrorMessage.CreateRechnungErrorDialogService>();
             typeRegistrar.RegisterTypeInstance<IExternerBelegDetailsDialogService, ExternerBelegDetailsDialogService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Editors.Contracts.Repository.IFirmaDataGateway, CYLATRO.Wawi.Editors.Data.FirmaDataGateway>();
             typeRegistrar.RegisterTypeInstance<ILicenseService, LicenseService>();
             typeRegistrar.RegisterTypeInstance<IGdprObfuscationProviderService, GdprObfuscationProviderService>();
             typeRegistrar.RegisterTypeInstance<IViewModelLocator, ViewModelLocator>();
