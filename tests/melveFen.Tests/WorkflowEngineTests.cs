@@ -52,6 +52,15 @@ namespace melveFen.Tests
                 return FakeConnection.Row("kKunde", 7, "cKundenNr", "K-7");
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == 5 && (int)parameter["@nEvent"] == 1)
                 return FakeConnection.Row("kWorkflow", 4, "cName", "Neuer Kunde", "nObjekt", 5, "nEvent", 1, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tArtikel"))
+                return FakeConnection.Row("kArtikel", 21);
+            if (sql.StartsWith("SELECT * FROM tLieferantenBestellung"))
+                return FakeConnection.Row("kLieferantenBestellung", 22);
+            if (sql.StartsWith("SELECT * FROM tLieferschein"))
+                return FakeConnection.Row("kLieferschein", 23);
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && new[] { 1, 3, 7 }.Contains((int)parameter["@nObjekt"]))
+                return FakeConnection.Row("kWorkflow", 10 + (int)parameter["@nObjekt"], "cName", "Fulfillment", "nObjekt", parameter["@nObjekt"],
+                    "nEvent", parameter["@nEvent"], "nPos", 1);
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE [kWorkflow]"))
                 return FakeConnection.Row("kWorkflow", 3, "cName", "Nachgeholt", "nObjekt", 6, "nEvent", 1, "nPos", 1);
             if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow"))
@@ -93,6 +102,22 @@ namespace melveFen.Tests
             Assert.That(_connection.Inserted("tWorkflowLog", "kObjektPk"), Is.EqualTo(7));
             // The workflows run on the customer's workflow object (KundendetailsProxy), which the log names by its number.
             Assert.That(_connection.Inserted("tWorkflowLog", "cObjectId"), Is.EqualTo("K-7"));
+        }
+
+        [Test]
+        public void FulfillmentNetworkEvents_RunTheWorkflowsStoredForArticlesSupplierOrdersAndDeliveryNotes()
+        {
+            var connector = DiContainer.Instance.GetInstance<IWorkflowDispatcherCoreConnector>();
+
+            connector.ExecuteWorkflowArtikelErstelltEvent(21);
+            connector.ExecuteWorkflowLieferantenBestellungErstelltEvent(22);
+            connector.ExecuteWorkflowLieferscheinGelöschtEvent(23);
+            CppHooks.Instance.ValidateClosing();
+
+            // The kinds as 026's WorkflowTrigger numbers them: articles 1, supplier orders 3, delivery notes 7.
+            Assert.That(_connection.Sent("SELECT * FROM tWorkflow WHERE nObjekt").Select(p => p["@nObjekt"] + ":" + p["@nEvent"]),
+                Is.EquivalentTo(new[] { "1:1", "3:1", "7:2" }));
+            Assert.That(_connection.Sent("SELECT * FROM tWorkflowAktion").Select(p => p["@kWorkflow"]), Is.EquivalentTo(new[] { 11, 13, 17 }));
         }
 
         [Test]

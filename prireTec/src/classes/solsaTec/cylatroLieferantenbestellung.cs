@@ -8,7 +8,7 @@ namespace prireTec.classes.solsaTec
     /// Ein Datensatz aus tLieferantenBestellung: eine Bestellung bei einem Lieferanten; dazu die Stände einer Bestellung
     /// und ihre Namen.
     /// </summary>
-    public partial class cylatroLieferantenbestellung : galviVia
+    public partial class cylatroLieferantenbestellung : galviVia, cyteVo.IDispatchableObjekt
     {
         public cylatroLieferantenbestellung()
             : base("tLieferantenBestellung", "kLieferantenBestellung")

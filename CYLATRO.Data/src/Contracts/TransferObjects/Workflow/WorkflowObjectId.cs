@@ -5,6 +5,7 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Workflow
     /// </summary>
     public enum WorkflowObjectId
     {
+        Artikel = 1,
         Lieferantenbestellung = 3,
         Kunde = 5,
         Auftrag = 6,
