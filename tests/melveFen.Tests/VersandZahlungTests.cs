@@ -892,6 +892,40 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void CylatroShippingConfiguration_DhlVersenden_ShowsItsSixTabs_RefusesAMinimumAgeOfOne_AndOkWritesTheSettings()
+        {
+            VergissSpalten("tShipperAccount");
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlVersenden, (sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "InsuranceType", "cValue", "1"),
+                        FakeConnection.Row("cKey", "UseMinimumAge", "cValue", "True"), FakeConnection.Row("cKey", "MinimumAge", "cValue", "18"),
+                        FakeConnection.Row("cKey", "UsePersonally", "cValue", "True"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Versand", "nAccountType", 0)
+                : null, (form, einstellungen, model) =>
+            {
+                var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlVersendenShippingConfigurationViewModel)einstellungen;
+                Assert.That(Control<TabControl>(form, "tcVersenden20").TabPages.Count, Is.EqualTo(6));
+                Assert.That(viewModel.InsuranceType, Is.EqualTo(CYLATRO.Shipping.CylatroShippingWebApi.Enums.DhlInsuranceType.UpTo2500));
+                Assert.That(viewModel.UsePersonally, Is.True);
+                Assert.That(Control<NumericUpDown>(form, "tbMinimumAge").Value, Is.EqualTo(18));
+
+                Control<NumericUpDown>(form, "tbMinimumAge").Value = 1;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.Visible, Is.True);
+
+                Control<NumericUpDown>(form, "tbMinimumAge").Value = 21;
+                viewModel.InsuranceType = CYLATRO.Shipping.CylatroShippingWebApi.Enums.DhlInsuranceType.UpTo25000;
+                Control<Button>(form, "btnOK").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            });
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["MinimumAge"], Is.EqualTo("21"));
+            Assert.That(saved["InsuranceType"], Is.EqualTo("2"));
+            Assert.That(saved["UsePersonally"], Is.EqualTo("True"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
+        [Test]
         public void CylatroShippingConfiguration_Hermes_OpensFromTheMethodsEditor_ShowsTheStoredSizeClass_NeedsAReturnsAccountWhileTheReturnsServiceIsOn_AndIsSavedWithTheMethod()
         {
             VergissSpalten("tShipperAccount");

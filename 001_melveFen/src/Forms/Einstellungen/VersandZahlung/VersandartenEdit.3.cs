@@ -360,6 +360,8 @@ public partial class VersandartenEdit
                 // The product's and the returns' billing numbers (EKP) of the account open in their management.
                 return new CYLATROShipping.Configuration.ViewModel.DhlGkvApi4.Gkv4ShippingConfigurationViewModel(oModel, lKonten, cVersandartName, new DhlEkpRepository(),
                     kShipperAccount => new DhlEkpManagementController().ShowDialog(new DhlEkpRepository(), kShipperAccount));
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlVersenden:
+                return new CYLATROShipping.Configuration.ViewModel.DhlVersendenShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
             case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DPDMeta:
                 return new CYLATROShipping.Configuration.ViewModel.DPDMeta.DpdMetaShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
         }

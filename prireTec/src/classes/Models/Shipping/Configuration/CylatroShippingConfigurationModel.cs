@@ -34,7 +34,7 @@ namespace prireTec.classes.Models.Shipping.Configuration
     public class CylatroShippingConfigurationModel : ICylatroShippingConfigurationModel, IInternetmarkeV2Properties, IDhlExpressProperties, IHermesHsiProperties, IHermesProperties,
         IPostAtProperties, IPostAtExportDocumentSettings, IExportDocumentSettings, IReturnServiceAccount, ICodProperties, IBulkfreightProperties,
         IWeightProperties, IExportTypeDescriptionProperties, IExportDocumentPositionCombinedProperties, IUpsProperties, IDpdMetaProperties, IExportMrnProperties, IParcelOneProperties, IDhlGkvApi4Properties, IRosyProperties,
-        IDhlGkvApi3Properties, IEnclosedReturn
+        IDhlGkvApi3Properties, IEnclosedReturn, IDhlVersendenProperties
     {
         private IShippingServiceProviderModel _shippingServiceProvider;
         private ICylatroShipperAccountModel _shipperAccount;
@@ -309,6 +309,17 @@ namespace prireTec.classes.Models.Shipping.Configuration
             get => (DhlInsuranceTypes)(GetInt(nameof(InsuranceType)) ?? 0);
             set => Werte[nameof(InsuranceType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
         }
+
+        /// <summary>DHL Versenden liest und schreibt die Versicherung als Zahl; gespeichert ist dieselbe Zahl.</summary>
+        int IDhlVersendenProperties.InsuranceType
+        {
+            get => (int)InsuranceType;
+            set => InsuranceType = (DhlInsuranceTypes)value;
+        }
+
+        public bool UsePersonally { get => GetBool(nameof(UsePersonally)); set => SetBool(nameof(UsePersonally), value); }
+
+        public bool UseReturnReceipe { get => GetBool(nameof(UseReturnReceipe)); set => SetBool(nameof(UseReturnReceipe), value); }
 
         public bool UseMinimumAge { get => GetBool(nameof(UseMinimumAge)); set => SetBool(nameof(UseMinimumAge), value); }
 

@@ -54,14 +54,12 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                     return new InternetmarkeV2ShippingControl();
                 case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Ups:
                     return new UpsShippingControl();
-                // Waits: the DHL Versenden and DHL Express GWS panels' parts are in no file (README); these two carriers
-                // reach the throw below.
-                // case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlVersenden:
-                //     return new DhlVersendenShippingControl();
+                case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlVersenden:
+                    return new DhlVersendenShippingControl();
                 // The GWS variant gets its own settings control, separate from the plain
                 // DhlExpress panel.
-                // case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlExpressGws:
-                //     return new DhlExpressGwsSettingsControl();
+                case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlExpressGws:
+                    return new DhlExpressGwsSettingsControl();
                 case cylatroShippingserviceproviderBase.ShippingServiceProviderType.HermesHsi:
                     return new HermesHsiShippingControl();
                 case cylatroShippingserviceproviderBase.ShippingServiceProviderType.Gls:

@@ -1,6 +1,8 @@
 using System.ComponentModel;
 using JetBrains.Annotations;
-using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Interfaces;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.Interfaces;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLShared;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared;
 using CYLATRO.Shipping.CylatroShippingWebApi.Enums;
 using CYLATRO.Shipping.CylatroShippingWebApi.Enums.TransportRelationTypes;
 using prireTec.classes.Models.Shipping.Configuration;
@@ -37,11 +39,21 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         {
         }
 
+        /// <summary>
+        /// The view models of the acceptance and identification, international and returns tabs that DhlVersendenShippingControl
+        /// hands on; written from that caller: no file holds the tabs' own view models, so each tab edits these settings.
+        /// </summary>
+        public ShippingConfigurationViewModelBase IdentificationViewModel => this;
+
+        public ShippingConfigurationViewModelBase InternationalViewModel => this;
+
+        public ShippingConfigurationViewModelBase ReturnViewModel => this;
+
         public DhlInsuranceType InsuranceType { get; set; }
         public bool UseReturnReceipe { get; set; }
         public bool UsePersonally { get; set; }
-        public override string Title => Resources.Gtng4kKMEx65i9OL_e("84ceRDwtq1pMBH9j181gac7RZaxPafqlc4nukpO/dbGKymVknFfvrwlQl81YXSMu98cAAPBrG8fB3DwQifjmAw==");
-        public override string HotLinkUrl => Resources.Gtng4kKMEx65i9OL_e("1B2tLmjgTJ5VbclxyJ98qX2oKGp4TCKChwb6vACHwGtK8Nyn1KDczlJ1c7a0KsdE+gA+0fQy9edBHYjPk4uzjg==");
+        public override string Title => Properties.Resources.Gtng4kKMEx65i9OL_e("84ceRDwtq1pMBH9j181gac7RZaxPafqlc4nukpO/dbGKymVknFfvrwlQl81YXSMu98cAAPBrG8fB3DwQifjmAw==");
+        public override string HotLinkUrl => Properties.Resources.Gtng4kKMEx65i9OL_e("1B2tLmjgTJ5VbclxyJ98qX2oKGp4TCKChwb6vACHwGtK8Nyn1KDczlJ1c7a0KsdE+gA+0fQy9edBHYjPk4uzjg==");
 
         public bool UseMinimumAge
         {
@@ -77,7 +89,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             {
                 // The accepted range is 2 to 99 inclusive: 1 and 0 fail, 2 and 99 pass, 100 fails.
                 if(MinimumAge <= 1 || MinimumAge > 99)
-                    return Resources.Gtng4kKMEx65i9OL_e("uC3MXKhT5P8oaWVQy85UGXb+9vuQhkIp/BPEvE1dnMzgm9d8JPnVfDvukKLu7cB51Nz11vP9N8mW/FsG0uKt+K6Dz8yW+9Aya7mJv6jTa4/PCYzVLH0Lf8OzAR3j3feT");
+                    return Properties.Resources.Gtng4kKMEx65i9OL_e("uC3MXKhT5P8oaWVQy85UGXb+9vuQhkIp/BPEvE1dnMzgm9d8JPnVfDvukKLu7cB51Nz11vP9N8mW/FsG0uKt+K6Dz8yW+9Aya7mJv6jTa4/PCYzVLH0Lf8OzAR3j3feT");
                 else
                     return "";
             }
