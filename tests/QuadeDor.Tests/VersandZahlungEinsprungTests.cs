@@ -151,6 +151,61 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void ZahlungsartenVerwalten_CreatesAPaymentMethodInItsEditor_WithTheReservedKey()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tZahlungsart WHERE nIstStandard") || sql.StartsWith("SELECT * FROM tZahlungsart ORDER BY"))
+                    return Table(new[] { "kZahlungsart", "cName", "nActive", "nIstStandard" }, new object[] { 1, "Vorkasse", 1, 1 });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tZahlungsart"))
+                    return Table(new[] { "kZahlungsart", "cName", "nLastschrift", "nActive" }, new object[] { 0, "", 0, 0 }).Clone();
+                if (sql.StartsWith("EXEC spGetAndUpdatePK 'tZahlungsart'"))
+                    return drariLin.Tests.FakeConnection.Row("n", 7);
+                if (sql.StartsWith("SELECT kSprache, cISO, nStandard FROM tSpracheUsed"))
+                    return drariLin.Tests.FakeConnection.Row("kSprache", 1, "cISO", "ger", "nStandard", 1);
+                return null;
+            };
+            bool angelegt = false, editorShown = false;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var editor = Application.OpenForms.OfType<melveFen.Forms.Einstellungen.VersandZahlung.ZahlungsartBearbeiten>().FirstOrDefault(f => f.Visible);
+                if (editor != null && !editorShown)
+                {
+                    editorShown = true;
+                    Control<TextBox>(editor, "tbZahlungsart").Text = "Rechnung";
+                    Control<CheckBox>(editor, "cbLastschrift").Checked = true;
+                    Control<Button>(editor, "btnSave").PerformClick();
+                    return;
+                }
+                var verwaltung = Application.OpenForms.OfType<melveFen.Forms.Einstellungen.VersandZahlung.ZahlungsartenVerwaltung>().FirstOrDefault(f => f.Visible);
+                if (verwaltung == null || angelegt)
+                    return;
+                angelegt = true;
+                try
+                {
+                    // The editor is shown modally from the button; this handler, still attached, fills it in.
+                    Control<Button>(verwaltung, "btnAnlegen").PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= idle;
+                    verwaltung.Close();
+                }
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_ZahlungsartenVerwalten("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Application.Idle -= idle;
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(editorShown, Is.True);
+            Assert.That(Convert.ToInt32(fake.Inserted("tZahlungsart", "kZahlungsart")), Is.EqualTo(8));
+            Assert.That(fake.Inserted("tZahlungsart", "cName"), Is.EqualTo("Rechnung"));
+            Assert.That(Convert.ToInt32(fake.Inserted("tZahlungsart", "nLastschrift")), Is.EqualTo(1));
+        }
+
+        [Test]
         public void VersandklassenBearbeiten_SavesANewClass_AndDeletesARemovedUnusedOne()
         {
             answer = (sql, parameters) =>
