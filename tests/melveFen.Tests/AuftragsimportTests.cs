@@ -254,6 +254,23 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ExternImport_AQuotationRunsTheWorkflowsStoredForQuotations()
+        {
+            // Workflows that earlier tests started in the background end first: they would read through this test's connection.
+            CppHooks.Instance.ValidateClosing();
+            using (var importer = new Importer())
+            {
+                Assert.That(importer.TryExternImport("<tBestellungen>" + FremdeBestellung("EX-4", "EUR").Replace("<kSprache>", "<cType>A</cType><kSprache>") + "</tBestellungen>",
+                    FremdeOptionen()), Is.True);
+            }
+
+            CppHooks.Instance.ValidateClosing();
+
+            // The quotation's create event at its kind (12, as 026's WorkflowTrigger numbers it).
+            Assert.That(_fake.Sent("SELECT * FROM tWorkflow WHERE nObjekt").Select(p => p["@nObjekt"] + ":" + p["@nEvent"]), Is.EqualTo(new[] { "12:1" }));
+        }
+
+        [Test]
         public void ExternImport_RefusesAFileWhoseOrderHasNoDeliveryAddress_BeforeAnythingIsWritten()
         {
             using (var importer = new Importer())
