@@ -2,15 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using CYLATRO.Data.Contracts.Keys;
-using CYLATRO.Wawi.Editors.Contracts.Repository;
-using CYLATRO.Wawi.Kundenverwaltung.Contracts.Repository;
-using CYLATRO.Wawi.Kundenverwaltung.Contracts.TransferObjects;
-using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using drariLin.Tests;
 using melveFen.Classes.Retouren.Business;
 using melveFen.Workflows.Services;
-using NSubstitute;
 using NUnit.Framework;
 using prireTec;
 using prireTec.classes.Models.Retouren.ValueObjects;
@@ -20,7 +14,8 @@ namespace WMS.Tests
     /// <summary>
     /// The replacement dialog's order (RetourenErsatz OK: 001's UmtauschauftragAnlegenService with its RetoureAuftragFactory): the
     /// return's replacement articles become an order of the return's customer with the chosen address, the order's shipping and
-    /// payment method and the company's VAT ID; a return without replacement articles makes none (faked connection and gateways).
+    /// payment method and the company's VAT ID; a return without replacement articles makes none (faked connection; the service
+    /// built as the dialog builds it, from the container that the start builds).
     /// </summary>
     [TestFixture]
     public class UmtauschauftragTests
@@ -54,6 +49,10 @@ namespace WMS.Tests
             if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag ", StringComparison.Ordinal))
                 return FakeConnection.Row("kAuftrag", 9, "cKundenNr", "K-7", "kKundengruppe", 2, "kSprache", 1, "cWaehrung", "EUR", "fFaktor", 1m,
                     "kVersandArt", 3, "kZahlungsart", 6);
+            if (sql.StartsWith("SELECT * FROM tKunde ", StringComparison.Ordinal))
+                return FakeConnection.Row("kKunde", 7, "cKundenNr", "K-7", "cVorname", "Eva", "cName", "Muster", "cISO", "AT");
+            if (sql.StartsWith("SELECT cUSTID FROM tFirma", StringComparison.Ordinal) && Equals(p["@kFirma"], 1))
+                return FakeConnection.Row("cUSTID", "ATU123");
             if (sql.StartsWith("SELECT * FROM tArtikel ", StringComparison.Ordinal))
                 return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5");
             if (sql.StartsWith("EXEC [spGetNextNummer]", StringComparison.Ordinal))
@@ -68,6 +67,7 @@ namespace WMS.Tests
         [SetUp]
         public void Database()
         {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
             bMitErsatzartikeln = true;
             fake = new FakeConnection(Answer);
             DB.Verbindung = () => fake;
@@ -79,13 +79,10 @@ namespace WMS.Tests
             DB.Verbindung = DB.ConnectionFactory;
         }
 
+        /// <summary>As the replacement dialog's OK builds it: its services from the container.</summary>
         private static UmtauschauftragAnlegenService Dienst()
         {
-            var kunden = Substitute.For<IKundeDataGateway>();
-            kunden.GetKunde(Arg.Is<KundeKey>(k => k.kKunde == 7)).Returns(new KundeDto { Vorname = "Eva", Name = "Muster", LandIso = "AT" });
-            var firmen = Substitute.For<IFirmaDataGateway>();
-            firmen.GetUstId(Arg.Is<FirmaKey>(k => k.kFirma == 1)).Returns("ATU123");
-            return new UmtauschauftragAnlegenService(Substitute.For<IVerkaufAuftragService>(), kunden, firmen);
+            return new UmtauschauftragAnlegenService();
         }
 
         [Test]
