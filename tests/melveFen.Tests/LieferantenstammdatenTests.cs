@@ -213,5 +213,47 @@ namespace melveFen.Tests
             Assert.That(fake.Inserted("tkontodaten", "cInhaber"), Is.EqualTo("Holz AG"));
             Assert.That(fake.Inserted("tkontodaten", "cIBAN"), Is.EqualTo("DE02120300000000202051"));
         }
+
+        [Test]
+        public void APostcodeChosenInTheChooser_FillsPostcodeAndTown()
+        {
+            var lieferant = Lieferant(0);
+            // The chooser's list reads tPLZ in pages, counted first.
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.Contains("FROM tPLZ") && sql.Contains("COUNT"))
+                    return FakeConnection.Row("nAnzahl", 1);
+                if (sql.Contains("FROM tPLZ"))
+                    return FakeConnection.Row("cPLZ", "53113", "cOrt", "Bonn-Mitte", "cLand", "Deutschland", "rownum", 1L);
+                return null;
+            });
+            string plz = null, ort = null;
+            DialogResult result = Speichere(lieferant, form =>
+            {
+                EventHandler wahl = null;
+                wahl = (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<melveFen.Forms.Beschaffung.Lieferantenverwaltung.Postleitzahlen>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    Application.Idle -= wahl;
+                    var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)dialog.Controls.Find("lvOrte", true).Single();
+                    liste.SelectedIndices.Add(0);
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                Application.Idle += wahl;
+                DB.Verbindung = () => fake;
+                typeof(Lieferantenstammdaten).GetMethod("btnPlzSuche_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                DB.Verbindung = () => lieferant;
+                Application.Idle -= wahl;
+                plz = Feld<TextBox>(form, "textBoxPlz").Text;
+                ort = Feld<TextBox>(form, "textBoxOrt").Text;
+            });
+
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            Assert.That(new[] { plz, ort }, Is.EqualTo(new[] { "53113", "Bonn-Mitte" }));
+            Assert.That(lieferant.Updated("tLieferant", "cPLZ"), Is.EqualTo("53113"));
+        }
     }
 }
