@@ -50,7 +50,9 @@ namespace WMS.Tests
                 return FakeConnection.Row("kAuftrag", 9, "cKundenNr", "K-7", "kKundengruppe", 2, "kSprache", 1, "cWaehrung", "EUR", "fFaktor", 1m,
                     "kVersandArt", 3, "kZahlungsart", 6);
             if (sql.StartsWith("SELECT * FROM tKunde ", StringComparison.Ordinal))
-                return FakeConnection.Row("kKunde", 7, "cKundenNr", "K-7", "cVorname", "Eva", "cName", "Muster", "cISO", "AT");
+                return FakeConnection.Row("kKunde", 7, "cKundenNr", "K-7");
+            if (sql.StartsWith("SELECT * FROM tAdresse WHERE kKunde = @kKunde AND nStandard = 1 AND nTyp = 1", StringComparison.Ordinal) && Equals(p["@kKunde"], 7))
+                return FakeConnection.Row("kAdresse", 8, "kKunde", 7, "cVorname", "Eva", "cName", "Muster", "cISO", "AT");
             if (sql.StartsWith("SELECT cUSTID FROM tFirma", StringComparison.Ordinal) && Equals(p["@kFirma"], 1))
                 return FakeConnection.Row("cUSTID", "ATU123");
             if (sql.StartsWith("SELECT * FROM tArtikel ", StringComparison.Ordinal))

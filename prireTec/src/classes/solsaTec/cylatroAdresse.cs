@@ -117,5 +117,17 @@ namespace prireTec.classes.solsaTec
             get { return get("cMail", true); }
             set { set("cMail", value); }
         }
+
+        public string cISO
+        {
+            get { return get("cISO", true); }
+            set { set("cISO", value); }
+        }
+
+        public string cUSTID
+        {
+            get { return get("cUSTID", true); }
+            set { set("cUSTID", value); }
+        }
     }
 }

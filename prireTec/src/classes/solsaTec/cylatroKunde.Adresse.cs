@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -108,6 +110,13 @@ namespace prireTec.classes.solsaTec
         {
             get { return get("cUSTID", true); }
             set { set("cUSTID", value); }
+        }
+
+        /// <summary>Die Standard-Rechnungsadresse des Kunden (tAdresse, nStandard 1, nTyp 1); null, wenn er keine hat.</summary>
+        public static cylatroAdresse GetRechnungsAdresse(int kKunde)
+        {
+            return new cylatroObjectList<cylatroAdresse>()
+                .FindCompleteBySql("kKunde = @kKunde AND nStandard = 1 AND nTyp = 1", "kAdresse", new pelriTix("@kKunde", kKunde)).FirstOrDefault();
         }
 
         /// <summary>Die Webseite.</summary>

@@ -9,33 +9,34 @@ using prireTec.classes.solsaTec;
 namespace CYLATRO.Wawi.Kundenverwaltung.Data
 {
     /// <summary>
-    /// Liest einen Kunden mit seiner Anschrift aus tKunde (in no file; written from its one caller in the build, the order
+    /// Liest einen Kunden aus tKunde mit seiner Standard-Rechnungsadresse aus tAdresse (in no file; written from its one caller in the build, the order
     /// that a return creates with the customer's billing address: <c>RetoureAuftragFactory</c>). The other members have no
     /// caller in the build.
     /// </summary>
     public class KundeDataGateway : IKundeDataGateway
     {
-        /// <summary>Der Kunde mit seiner Anschrift und seinen Kontaktdaten; ein unbekannter Schlüssel gibt einen leeren Kunden.</summary>
+        /// <summary>Der Kunde mit der Anschrift und den Kontaktdaten seiner Rechnungsadresse; ein unbekannter Schlüssel gibt einen leeren Kunden.</summary>
         public KundeDto GetKunde(KundeKey kunde)
         {
             var oKunde = new cylatroKunde(kunde.kKunde);
+            var oAdresse = cylatroKunde.GetRechnungsAdresse(kunde.kKunde) ?? new cylatroAdresse();
             return new KundeDto
             {
                 KundeKey = new KundeKey(oKunde.kKunde),
                 KundenNr = oKunde.cKundenNr,
-                Firma = oKunde.cFirma,
-                Vorname = oKunde.cVorname,
-                Name = oKunde.cName,
-                Strasse = oKunde.cStrasse,
-                AdresseZusatz = oKunde.cAdressZusatz,
-                Postleitzahl = oKunde.cPLZ,
-                Ort = oKunde.cOrt,
-                Bundesland = oKunde.cBundesland,
-                Land = oKunde.cLand,
-                LandIso = oKunde.cISO,
-                Telefon = oKunde.cTel,
-                EMailAdresse = oKunde.cMail,
-                UstId = oKunde.cUSTID
+                Firma = oAdresse.cFirma,
+                Vorname = oAdresse.cVorname,
+                Name = oAdresse.cName,
+                Strasse = oAdresse.cStrasse,
+                AdresseZusatz = oAdresse.cAdressZusatz,
+                Postleitzahl = oAdresse.cPLZ,
+                Ort = oAdresse.cOrt,
+                Bundesland = oAdresse.cBundesland,
+                Land = oAdresse.cLand,
+                LandIso = oAdresse.cISO,
+                Telefon = oAdresse.cTel,
+                EMailAdresse = oAdresse.cMail,
+                UstId = oAdresse.cUSTID
             };
         }
 
