@@ -9,6 +9,11 @@ using melveFen.Forms.Mahnwesen.Mahnlauf;
 using melveFen.Forms.Mahnwesen.Mahnstufen;
 using melveFen.Forms.Mahnwesen.OffenePosten;
 using melveFen.Workflows.Aktionen;
+using melveFen.Workflows.Core.Aktionen;
+using melveFen.Workflows.Services;
+using melveFen.WawiKern;
+using melveFen.Classes.CppConnector;
+using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 using melveFen.Workflows.Konfiguration;
 using NUnit.Framework;
 using prireTec.classes.solsaTec;
@@ -49,6 +54,14 @@ namespace melveFen.Tests
                     return Tabelle(new[] { "kZahlungsErinnerung", "kRechnung", "kMahnstufe", "kMahnung", "dMahndatum", "dZahlungsziel", "dZahlungsfrist", "fBrutto", "fGebuehr", "kBenutzer", "dErstellt", "cKommentar" });
                 if (sql == "SELECT TOP 0 * FROM tMahnstufe")
                     return Tabelle(new[] { "kMahnstufe", "kFirma", "kKundengruppe", "nStufe", "cName", "nZahlungsfrist", "nKarenzzeit", "fGebuehrPauschal", "fVerzugszinssatz" });
+                if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameters["@nObjekt"] == 8)
+                    return FakeConnection.Row("kWorkflow", 5, "cName", "Mahnen", "nObjekt", 8, "nEvent", parameters["@nEvent"], "nPos", 1);
+                if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow"))
+                    return FakeConnection.Row("kWorkflowAktion", 6, "kWorkflow", 5, "nPos", 1,
+                        "cAktion", new WorkflowActionFactory().SerializeAktion(new cylatroAktionMahnungErstellen()));
+                if (sql.StartsWith("SELECT TOP 0 * FROM tWorkflowLog"))
+                    return FakeConnection.Row("kWorkflowLog", 0, "kWorkflow", 0, "kWorkflowAktion", 0, "kObjektPk", 0, "kBenutzer", 0,
+                        "dDatum", DateTime.Now, "cLog", "", "cArbeitsplatz", "", "cObjectId", "", "nTyp", 0, "uniqueId", "");
                 if (sql.StartsWith("SELECT COUNT(*)"))
                     return FakeConnection.Row("n", 1);
                 return sql.StartsWith("INSERT INTO") ? FakeConnection.Row("k", 77) : null;
@@ -86,6 +99,19 @@ namespace melveFen.Tests
             Assert.That(new cylatroAktionMahnungErstellen().MahnlaufStarten(new[] { 10, 12 }, OffenePostenListView.ExportTyp.Keiner), Is.True);
 
             Assert.That(_fake.Sent("INSERT INTO tMahnung (").Count, Is.EqualTo(1));
+            Assert.That(Convert.ToInt32(_fake.Inserted("tMahnung", "kRechnung")), Is.EqualTo(10));
+        }
+
+        [Test]
+        public void MahnungErstellenAktion_RunsOnTheInvoiceOfItsWorkflow()
+        {
+            WawiKernStartup.Run(0, false);
+
+            // A manual workflow on invoice 10, as the main program's context menu starts one (CYLATRO_ExecuteCustomWorkflow).
+            new CustomWorkflowService(WorkflowObjectId.Rechnung).ExecuteCustomWorkflow(601, new[] { 10 });
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_fake.Sent("SELECT * FROM tWorkflowAktion").Single()["@kWorkflow"], Is.EqualTo(5));
             Assert.That(Convert.ToInt32(_fake.Inserted("tMahnung", "kRechnung")), Is.EqualTo(10));
         }
 

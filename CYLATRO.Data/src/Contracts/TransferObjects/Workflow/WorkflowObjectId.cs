@@ -10,6 +10,7 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Workflow
         Kunde = 5,
         Auftrag = 6,
         Lieferschein = 7,
+        Rechnung = 8,
         Angebot = 12,
 
         /// <summary>The customer as the contact management names it (kKunde): the same objects as <see cref="Kunde"/>.</summary>
