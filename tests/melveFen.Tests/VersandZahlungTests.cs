@@ -899,7 +899,8 @@ namespace melveFen.Tests
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "InsuranceType", "cValue", "1"),
                         FakeConnection.Row("cKey", "UseMinimumAge", "cValue", "True"), FakeConnection.Row("cKey", "MinimumAge", "cValue", "18"),
-                        FakeConnection.Row("cKey", "UsePersonally", "cValue", "True"))
+                        FakeConnection.Row("cKey", "UsePersonally", "cValue", "True"), FakeConnection.Row("cKey", "Height", "cValue", "10"),
+                        FakeConnection.Row("cKey", "Length", "cValue", "20"), FakeConnection.Row("cKey", "Width", "cValue", "30"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Versand", "nAccountType", 0)
                 : null, (form, einstellungen, model) =>
             {
@@ -908,6 +909,7 @@ namespace melveFen.Tests
                 Assert.That(viewModel.InsuranceType, Is.EqualTo(CYLATRO.Shipping.CylatroShippingWebApi.Enums.DhlInsuranceType.UpTo2500));
                 Assert.That(viewModel.UsePersonally, Is.True);
                 Assert.That(Control<NumericUpDown>(form, "tbMinimumAge").Value, Is.EqualTo(18));
+                Assert.That(Control<NumericUpDown>(form, "tbLength").Value, Is.EqualTo(20));
 
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 1;
                 Control<Button>(form, "btnOK").PerformClick();
