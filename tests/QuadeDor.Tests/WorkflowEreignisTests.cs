@@ -14,7 +14,7 @@ namespace QuadeDor.Tests
     public class WorkflowEreignisTests
     {
         [Test]
-        public void ExecuteWorkflow_RunsTheWorkflowsStoredForTheEventOnTheNamedOrder()
+        public void ExecuteWorkflow_RunsTheWorkflowsStoredForTheEventOnTheNamedOrderOrCreditNote()
         {
             WawiKernStartup.Run(0, false);
             var fake = new drariLin.Tests.FakeConnection((sql, p) =>
@@ -23,6 +23,10 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("kAuftrag", p["@pk0"], "cAuftragsNr", "A-42");
                 if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)p["@nObjekt"] == 6 && (int)p["@nEvent"] == 4)
                     return drariLin.Tests.FakeConnection.Row("kWorkflow", 9, "cName", "Bezahlt", "nObjekt", 6, "nEvent", 4, "nPos", 1);
+                if (sql.StartsWith("SELECT * FROM tgutschrift"))
+                    return drariLin.Tests.FakeConnection.Row("kGutschrift", p["@pk0"]);
+                if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)p["@nObjekt"] == 9 && (int)p["@nEvent"] == 1)
+                    return drariLin.Tests.FakeConnection.Row("kWorkflow", 9, "cName", "Gutschrift angelegt", "nObjekt", 9, "nEvent", 1, "nPos", 1);
                 if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow"))
                     return drariLin.Tests.FakeConnection.Row("kWorkflowAktion", 12, "kWorkflow", 9, "nPos", 1, "cAktion", "<keineAktion/>");
                 if (sql.StartsWith("INSERT INTO tWorkflowLog"))
@@ -43,6 +47,12 @@ namespace QuadeDor.Tests
                 Assert.That(fake.Sent("SELECT * FROM tWorkflowAktion").Single()["@kWorkflow"], Is.EqualTo(9));
                 Assert.That(fake.Inserted("tWorkflowLog", "kWorkflowAktion"), Is.EqualTo(12));
                 Assert.That(fake.Inserted("tWorkflowLog", "kObjektPk"), Is.EqualTo(42));
+
+                // A credit note (kind 9, as 026's WorkflowTrigger numbers it) is a workflow object too.
+                Assert.That(new CQuadeDor().CYLATRO_ExecuteWorkflow("127.0.0.1,1", "eazybusiness", "sa", "x", 3, 9, 55, 1, 0), Is.EqualTo(0));
+                CppHooks.Instance.ValidateClosing();
+                Assert.That(fake.Sent("SELECT * FROM tgutschrift").Single()["@pk0"], Is.EqualTo(55));
+                Assert.That(fake.Inserted("tWorkflowLog", "kObjektPk"), Is.EqualTo(55));
             }
             finally
             {

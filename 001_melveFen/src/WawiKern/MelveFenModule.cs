@@ -137,6 +137,7 @@ namespace melveFen.WawiKern
             evneRelObjektList.Instance.Register(WorkflowObjectId.Kunde, kKunde => new KundendetailsProxy(kKunde));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Angebot, kAuftrag => new DispatchableAngebot(kAuftrag));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Rechnung, kRechnung => new melveFen.Models.PropertyProxy.Rechnung.Rechnung(kRechnung));
+            evneRelObjektList.Instance.Register(WorkflowObjectId.Gutschrift, kGutschrift => new prireTec.classes.solsaTec.cylatroGutschrift(kGutschrift));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Artikel, kArtikel => new prireTec.classes.solsaTec.jallaZa(kArtikel));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Lieferantenbestellung, kLieferantenBestellung => new prireTec.classes.solsaTec.cylatroLieferantenbestellung(kLieferantenBestellung));
             evneRelObjektList.Instance.Register(WorkflowObjectId.Lieferschein, kLieferschein => new prireTec.classes.solsaTec.cylatroLieferschein(kLieferschein));

@@ -11,6 +11,7 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Workflow
         Auftrag = 6,
         Lieferschein = 7,
         Rechnung = 8,
+        Gutschrift = 9,
         Angebot = 12,
 
         /// <summary>The customer as the contact management names it (kKunde): the same objects as <see cref="Kunde"/>.</summary>
