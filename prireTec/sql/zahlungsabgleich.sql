@@ -199,3 +199,25 @@ CREATE TABLE dbo.tZahlungsabgleichFilter (
     nAktion INT NOT NULL
 );
 GO
+
+-- The outgoing payments' overview: each outgoing payment with the number of its credit note (else its incoming invoice),
+-- the amount and transaction id of the incoming transaction it pays back, and the order and invoice of the incoming
+-- payment it refunds.
+CREATE OR ALTER VIEW Zahlungsabgleich.lvZahlungsausganguebersicht AS
+SELECT tZahlungsabgleichAusgang.kZahlungsabgleichAusgang, tZahlungsabgleichAusgang.kZahlungsabgleichKonto,
+       tZahlungsabgleichAusgang.kAnlagebenutzer, tZahlungsabgleichAusgang.dAnlagedatum,
+       ISNULL(tGutschrift.cGutschriftNr, tEingangsrechnung.cFremdbelegnummer) AS cBelegNr, tZahlungsabgleichAusgang.fBetrag,
+       tZahlungsabgleichAusgang.kBuchungsbenutzer, tZahlungsabgleichAusgang.dBuchungsdatum, tZahlungsabgleichAusgang.kEingangsrechnung,
+       tZahlungsabgleichAusgang.cFehler, tZahlungsabgleichAusgang.dFehlerdatum, tZahlungsabgleichAusgang.kGutschrift,
+       tZahlungsabgleichAusgang.cInternerKommentar, tZahlungsabgleichAusgang.cKonto, tZahlungsabgleichAusgang.cKontozusatz,
+       tZahlungsabgleichAusgang.kKunde, tZahlungsabgleichAusgang.kLieferant, tZahlungsabgleichAusgang.cName,
+       Eingang.fBetrag AS fReferenzBetrag, Eingang.cTransaktionID AS cReferenzTransaktionID, tZahlungsabgleichAusgang.cTransaktionID,
+       tZahlungsabgleichAusgang.cVerwendungszweck, tZahlungsabgleichAusgang.cWaehrungISO, tZahlungsabgleichAusgang.kZahlungAusgang,
+       tZahlungsabgleichAusgang.kZahlungEingang, tZahlungsabgleichAusgang.kZahlungsabgleichUmsatzAusgang,
+       tZahlungsabgleichAusgang.kZahlungsabgleichUmsatzEingang, Zahlung.kBestellung AS kAuftrag, Zahlung.kRechnung
+FROM dbo.tZahlungsabgleichAusgang
+LEFT JOIN dbo.tGutschrift ON tGutschrift.kGutschrift = tZahlungsabgleichAusgang.kGutschrift
+LEFT JOIN dbo.tEingangsrechnung ON tEingangsrechnung.kEingangsrechnung = tZahlungsabgleichAusgang.kEingangsrechnung
+LEFT JOIN dbo.tZahlungsabgleichUmsatz AS Eingang ON Eingang.kZahlungsabgleichUmsatz = tZahlungsabgleichAusgang.kZahlungsabgleichUmsatzEingang
+LEFT JOIN dbo.tZahlung AS Zahlung ON Zahlung.kZahlung = tZahlungsabgleichAusgang.kZahlungEingang;
+GO

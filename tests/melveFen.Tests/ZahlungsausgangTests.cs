@@ -74,5 +74,36 @@ namespace melveFen.Tests
             Assert.That(request.Result.TransactionId, Is.EqualTo("TX-4711"));
             Assert.That(request.Result.ErrorText, Is.Null);
         }
+
+        [Test]
+        public void UpdateAfterSending_WritesTheApprovalsBookingAndTheRefusalsError_OnlyInTheirColumns_AndTheTransactionIdOnThePayment()
+        {
+            ZahlungsabgleichZahlungsausgangRequest Request(int id, int? zahlungId)
+            {
+                var zahlungsausgang = Substitute.For<IZahlungsabgleichZahlungsausgang>();
+                zahlungsausgang.Id.Returns(id);
+                zahlungsausgang.ZahlungAusgangId.Returns(zahlungId);
+                return new ZahlungsabgleichZahlungsausgangRequest(zahlungsausgang);
+            }
+            var genehmigt = Request(5, 77);
+            genehmigt.Result.SetSuccess("TX-4711");
+            var abgelehnt = Request(6, 78);
+            abgelehnt.Result.SetError(new InvalidOperationException("IBAN ungültig"));
+            var datenbank = Substitute.For<IDatabaseConnection>();
+            var ausgaenge = new List<ZahlungsabgleichAusgangEntity.ForUpdate>();
+            datenbank.Update(Arg.Do<IEnumerable<ZahlungsabgleichAusgangEntity.ForUpdate>>(e => ausgaenge.AddRange(e)));
+            var zahlungen = new List<ZahlungEntity.ForUpdate>();
+            datenbank.Update(Arg.Do<IEnumerable<ZahlungEntity.ForUpdate>>(e => zahlungen.AddRange(e)));
+
+            new ZahlungsabgleichZahlungsausgangGateway(datenbank, new CYLATRO.Data.Contracts.Keys.BenutzerKey(2))
+                .UpdateAfterSending(new List<IZahlungsabgleichZahlungsausgangRequest> { genehmigt, abgelehnt });
+
+            Assert.That(ausgaenge.Select(a => (a.Id, a.Buchungsdatum.HasValue, a.BuchungsbenutzerId, a.TransaktionID, a.Fehler, a.Fehlerdatum.HasValue)),
+                Is.EqualTo(new[] { (5, true, 2, "TX-4711", (string)null, false), (6, false, 0, "", "IBAN ungültig", true) }));
+            // The update writes the send's columns only: amount, recipient and purpose stay as they were.
+            Assert.That(ausgaenge[0], Is.InstanceOf<IPartialUpdate>());
+            Assert.That(ausgaenge[0].AssignedProperties, Is.EquivalentTo(new[] { "Id", "Buchungsdatum", "BuchungsbenutzerId", "TransaktionID", "Fehler", "Fehlerdatum" }));
+            Assert.That(zahlungen.Select(z => (z.Id, z.ExternalTransactionId)), Is.EqualTo(new[] { (77, "TX-4711") }));
+        }
     }
 }

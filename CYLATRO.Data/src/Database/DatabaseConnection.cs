@@ -195,7 +195,7 @@ namespace CYLATRO.Database
             var map = EntityMap.Get(typeof(T));
             foreach (var entity in entities)
             {
-                ExecuteNonQuery(map.UpdateSql, entity);
+                ExecuteNonQuery(entity is IPartialUpdate partial ? map.UpdateSqlFor(partial.AssignedProperties) : map.UpdateSql, entity);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
@@ -78,6 +79,14 @@ namespace CYLATRO.Database
         public string InsertSql { get; }
 
         public string UpdateSql { get; }
+
+        /// <summary>The UPDATE of the key's row that sets only the named properties' columns.</summary>
+        public string UpdateSqlFor(IEnumerable<string> properties)
+        {
+            var names = new HashSet<string>(properties);
+            return $"UPDATE {Table} SET {string.Join(", ", Properties.Where(p => p != Key && names.Contains(p.Name)).Select(p => $"[{Column(p)}] = @{p.Name}"))}"
+                   + $" WHERE [{Column(Key)}] = @{Key.Name}";
+        }
 
         public string DeleteSql { get; }
 

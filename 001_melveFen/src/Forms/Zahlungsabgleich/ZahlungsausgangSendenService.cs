@@ -17,6 +17,7 @@ using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Resources;
 using prireTec;
 using CYLATRO.Identity.Abstractions;
+using CYLATRO.Data.Contracts.Keys;
 
 namespace melveFen.Forms.Zahlungsabgleich;
 

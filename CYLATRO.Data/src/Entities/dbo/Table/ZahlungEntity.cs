@@ -30,5 +30,17 @@ namespace CYLATRO.Entities.dbo.Table
 
         [Column("kEingangsrechnung")]
         public int? EingangsrechnungId { get; set; }
+
+        /// <summary>The columns that the outgoing payment's send writes back, by the key: the provider's transaction id.</summary>
+        [Table("tZahlung", Schema = "dbo")]
+        public class ForUpdate
+        {
+            [Key]
+            [Column("kZahlung")]
+            public int Id { get; set; }
+
+            [Column("cExternalTransactionId")]
+            public string ExternalTransactionId { get; set; }
+        }
     }
 }

@@ -28,6 +28,12 @@ namespace CYLATRO.Framework.Core.Tools.Logging
             logger.Enqueue(LogeintragSchweregrad.Error, message, error, logger.Data);
         }
 
+        /// <summary>An error entry of the error alone, without a message of its own.</summary>
+        public static void Error(this ILogger logger, Exception exception)
+        {
+            logger.Enqueue(LogeintragSchweregrad.Error, null, exception, logger.Data);
+        }
+
         public static void ProgressLog(this ILogger logger, string message, int? progresspercentage = null)
         {
             logger.Enqueue(message, progresspercentage, logger.Data);

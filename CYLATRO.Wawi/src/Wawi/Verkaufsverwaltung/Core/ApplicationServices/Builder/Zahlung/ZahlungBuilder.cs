@@ -40,6 +40,18 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices.Builder.Zahlu
 
         public IZahlungBuilder WithTransaktionsId(string transaktionsId) => Set(zahlung => zahlung.TransaktionsId = transaktionsId);
 
+        public ICompleteZahlungBuilder WithoutTransaktionsId()
+        {
+            Set(zahlung => zahlung.TransaktionsId = null);
+            return this;
+        }
+
+        public IZahlungBuilder AssignToGutschrift(GutschriftKey gutschriftKey) => Set(zahlung => zahlung.GutschriftKey = gutschriftKey);
+
+        public IZahlungBuilder WithDatumNow() => Set(zahlung => zahlung.Datum = DateTime.Now);
+
+        public IZahlungBuilder WithoutZahlungsartBuchungskonto() => Set(zahlung => zahlung.Skr = string.Empty);
+
         public IZahlungBuilder AssignZahlungsabgleichUmsatz(ZahlungsabgleichUmsatzKey zahlungsabgleichUmsatzKey) => Set(zahlung => zahlung.ZahlungsabgleichUmsatzKey = zahlungsabgleichUmsatzKey);
 
         public IVorgangsZahlungModel Build()

@@ -6,6 +6,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen
     public enum Zahlungstyp
     {
         /// <summary>A payment of money on the document.</summary>
-        Regulaer = 0
+        Regulaer = 0,
+
+        /// <summary>A payment paid back to the customer (an outgoing payment's refund); no file gives its number.</summary>
+        AUSGANG = 2
     }
 }

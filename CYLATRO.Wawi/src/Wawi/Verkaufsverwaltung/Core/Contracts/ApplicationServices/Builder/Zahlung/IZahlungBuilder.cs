@@ -18,6 +18,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Bui
 
         IZahlungBuilder AssignToEingangsrechnung(EingangsrechnungKey eingangsrechnungKey);
 
+        IZahlungBuilder AssignToGutschrift(GutschriftKey gutschriftKey);
+
         IZahlungBuilder WithBetrag(decimal betrag);
 
         IZahlungBuilder WithZahlungsart(ZahlungsartKey zahlungsartKey);
@@ -30,12 +32,21 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Bui
 
         IZahlungBuilder WithDatum(DateTime datum);
 
+        /// <summary>The payment is dated now.</summary>
+        IZahlungBuilder WithDatumNow();
+
+        /// <summary>The payment has no accounting's account of its own.</summary>
+        IZahlungBuilder WithoutZahlungsartBuchungskonto();
+
         /// <summary>The logged-in user books the payment.</summary>
         IZahlungBuilder WithAktuellerBenutzer();
 
         IZahlungBuilder WithHinweis(string hinweis);
 
         IZahlungBuilder WithTransaktionsId(string transaktionsId);
+
+        /// <summary>The payment has no transaction id; the payment is complete.</summary>
+        ICompleteZahlungBuilder WithoutTransaktionsId();
 
         /// <summary>The turnover of the payment matching that the payment books.</summary>
         IZahlungBuilder AssignZahlungsabgleichUmsatz(ZahlungsabgleichUmsatzKey zahlungsabgleichUmsatzKey);
