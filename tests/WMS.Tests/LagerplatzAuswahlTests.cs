@@ -17,7 +17,7 @@ namespace WMS.Tests
         [SetUp]
         public void Database()
         {
-            fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT TOP (@nAnzahl) tWarenLagerPlatz.*")
+            fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT  tWarenLagerPlatz.*")
                 ? FakeConnection.Row("kWarenLagerPlatz", 31, "cName", "A-01", "cLagerPlatz", "A-01", "cMenge", "4")
                 : null);
             prireTec.DB.Verbindung = () => fake;
@@ -38,8 +38,10 @@ namespace WMS.Tests
 
             Assert.That(abfrage.cSQL, Does.Contain(" JOIN (SELECT kWarenLagerPlatz, SUM(fAnzahlAktuell)").And.Not.Contain("LEFT JOIN").And.Not.Contain("ORDER BY"));
             Assert.That(abfrage.Parameter.ToDictionary(p => p.ParameterName, p => p.Wert),
-                Is.EquivalentTo(fake.Sent("SELECT TOP (@nAnzahl) tWarenLagerPlatz.*").Single()));
-            Assert.That(fake.Sent("SELECT TOP (@nAnzahl)").Single()["@kArtikel"], Is.EqualTo(5));
+                Is.EquivalentTo(fake.Sent("SELECT  tWarenLagerPlatz.*").Single()));
+            // The dialog's 1 limits nothing: the list pages every bin that holds the article.
+            Assert.That(abfrage.cSQL, Does.Not.Contain("TOP"));
+            Assert.That(fake.Sent("SELECT  tWarenLagerPlatz.*").Single()["@kArtikel"], Is.EqualTo(5));
             Assert.That(plaetze.Single().kWarenLagerPlatz, Is.EqualTo(31));
         }
     }

@@ -62,16 +62,17 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>
         /// Die Plätze des Lagers mit Bestand des Artikels (mit <paramref name="bNurMitBestand"/> falsch auch die ohne), der
-        /// größte Bestand zuerst; <paramref name="nAnzahl"/> größer 0 begrenzt die Anzahl. Gibt die Abfrage ohne ORDER BY
-        /// zurück, wie die Liste der belegten Plätze (040 <c>cylatroLagerplatz</c>) sie seitenweise liest.
+        /// größte Bestand zuerst, alle: <paramref name="nAnzahl"/> begrenzt sie nicht (die Liste der belegten Plätze, 040
+        /// <c>cylatroLagerplatz</c>, gibt 1 und liest 120 Zeilen je Seite; 024 gibt 0). Gibt die Abfrage ohne ORDER BY
+        /// zurück, wie jene Liste sie seitenweise liest.
         /// </summary>
         public SqlAbfrage fillArtikelPlaetze(int kWarenLager, int kArtikel, int nAnzahl, bool bNurMitBestand)
         {
-            var oAbfrage = new SqlAbfrage(string.Format(cZielplatzSpalten, nAnzahl > 0 ? "TOP (@nAnzahl)" : "") +
+            var oAbfrage = new SqlAbfrage(string.Format(cZielplatzSpalten, "") +
                 (bNurMitBestand ? "JOIN" : "LEFT JOIN") + " (SELECT kWarenLagerPlatz, SUM(fAnzahlAktuell) AS fMenge FROM tWarenLagerEingang " +
                 "WHERE kArtikel = @kArtikel AND fAnzahlAktuell > 0 GROUP BY kWarenLagerPlatz) tBestand ON tBestand.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz " +
                 "WHERE tWarenLagerPlatz.kWarenLager = @kWarenLager",
-                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kArtikel", kArtikel), new pelriTix("@nAnzahl", nAnzahl));
+                new pelriTix("@kWarenLager", kWarenLager), new pelriTix("@kArtikel", kArtikel));
             fillListFromDB(oAbfrage.cSQL + " ORDER BY ISNULL(tBestand.fMenge, 0) DESC, tWarenLagerPlatz.cName", true, oAbfrage.Parameter);
             return oAbfrage;
         }
