@@ -133,6 +133,15 @@ namespace talteNor.Actions
             if (Enabled) OnRun();
         }
 
+        /// <summary>
+        /// The command form of <see cref="Fire"/> that screens call (the scale's port and rate changes, the log
+        /// book's refresh); <paramref name="parameter"/> is not used.
+        /// </summary>
+        public void Execute(object parameter)
+        {
+            Fire();
+        }
+
         protected abstract void OnRun();
 
         #endregion
