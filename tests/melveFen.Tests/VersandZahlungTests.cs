@@ -668,9 +668,9 @@ namespace melveFen.Tests
             {
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.InternetmarkeV2.InternetmarkeV2ShippingConfigurationViewModel)einstellungen;
                 // Only the account that creates labels is offered; the returns account is not.
-                Assert.That(Control<ComboBox>(form, "cbUserAccount").Items.Cast<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>().Select(a => a.DisplayName), Is.EqualTo(new[] { "Post Versand" }));
-                Assert.That(Control<ComboBox>(form, "cbUserAccount").SelectedIndex, Is.EqualTo(0));
-                Assert.That(Control<CheckBox>(form, "cbEinschreibenNormal").Checked, Is.True);
+                Erwarte(Control<ComboBox>(form, "cbUserAccount").Items.Cast<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>().Select(a => a.DisplayName), Is.EqualTo(new[] { "Post Versand" }));
+                Erwarte(Control<ComboBox>(form, "cbUserAccount").SelectedIndex, Is.EqualTo(0));
+                Erwarte(Control<CheckBox>(form, "cbEinschreibenNormal").Checked, Is.True);
 
                 // The account button opens the shipper accounts' management; an account added there is offered after it
                 // closes, and the chosen one stays chosen.
@@ -691,19 +691,19 @@ namespace melveFen.Tests
                 {
                     Application.Idle -= idle;
                 }
-                Assert.That(Control<ComboBox>(form, "cbUserAccount").Items.Cast<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>().Select(a => a.DisplayName),
+                Erwarte(Control<ComboBox>(form, "cbUserAccount").Items.Cast<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>().Select(a => a.DisplayName),
                     Is.EqualTo(new[] { "Post Versand", "Post Neu" }));
-                Assert.That(Control<ComboBox>(form, "cbUserAccount").Text, Is.EqualTo("Post Versand"));
+                Erwarte(Control<ComboBox>(form, "cbUserAccount").Text, Is.EqualTo("Post Versand"));
 
                 // No product is chosen: the dialog stays open and the settings keep their values.
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.Visible, Is.True);
-                Assert.That(model.Werte.ContainsKey("InternetmarkeV2EFilialeLabelType"), Is.False);
+                Erwarte(form.Visible, Is.True);
+                Erwarte(model.Werte.ContainsKey("InternetmarkeV2EFilialeLabelType"), Is.False);
 
                 viewModel.InternetmarkeV2LabelType = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.InternetmarkeV2.Enums.InternetmarkeV2LabelTypes.Standardbrief;
                 Control<CheckBox>(form, "cbEinschreibenEinwurf").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["InternetmarkeV2EFilialeLabelType"], Is.EqualTo("2"));
@@ -723,12 +723,12 @@ namespace melveFen.Tests
             {
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Internetmarke.InternetmarkeShippingConfigurationViewModel)einstellungen;
                 // The stored product 13 is the screen's StandardbriefInternational, which has that number too.
-                Assert.That(viewModel.InternetmarkeLabelType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Internetmarke.Enums.InternetmarkeLabelTypes.StandardbriefInternational));
-                Assert.That(Control<TextBox>(form, "tbSelectedServiceType").Text, Is.Not.Empty);
+                Erwarte(viewModel.InternetmarkeLabelType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Internetmarke.Enums.InternetmarkeLabelTypes.StandardbriefInternational));
+                Erwarte(Control<TextBox>(form, "tbSelectedServiceType").Text, Is.Not.Empty);
 
                 Control<CheckBox>(form, "cbEinschreibenRueckschein").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["EFilialeLabelType"], Is.EqualTo("13"));
@@ -749,21 +749,21 @@ namespace melveFen.Tests
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLExpress.DhlExpressShippingConfigurationViewModel)einstellungen;
                 // The stored product 8 is the timed express, whose delivery time is shown; the fixed weight and the mail
                 // notice are the stored ones.
-                Assert.That(viewModel.DhlExpressType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLExpress.Enums.DhlExpressTypes.OnTime));
-                Assert.That(Control<DateTimePicker>(form, "dtpExpressTime").Visible, Is.True);
-                Assert.That(Control<NumericUpDown>(form, "tbWeight").Value, Is.EqualTo(2.5m));
-                Assert.That(Control<NumericUpDown>(form, "tbWeight").Enabled, Is.True);
-                Assert.That(Control<CheckBox>(form, "cbEmailNotification").Checked, Is.True);
+                Erwarte(viewModel.DhlExpressType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLExpress.Enums.DhlExpressTypes.OnTime));
+                Erwarte(Control<DateTimePicker>(form, "dtpExpressTime").Visible, Is.True);
+                Erwarte(Control<NumericUpDown>(form, "tbWeight").Value, Is.EqualTo(2.5m));
+                Erwarte(Control<NumericUpDown>(form, "tbWeight").Enabled, Is.True);
+                Erwarte(Control<CheckBox>(form, "cbEmailNotification").Checked, Is.True);
 
                 // No package size is stored: the dialog stays open and the settings keep their values.
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.Visible, Is.True);
-                Assert.That(model.Werte.ContainsKey("Height"), Is.False);
+                Erwarte(form.Visible, Is.True);
+                Erwarte(model.Werte.ContainsKey("Height"), Is.False);
 
                 Control<Button>(form, "btnSmallPackage").PerformClick();
                 Control<RadioButton>(form, "rbWeightAutoCalc").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(new[] { saved["Height"], saved["Length"], saved["Width"] }, Is.EqualTo(new[] { "15", "30", "60" }));
@@ -790,20 +790,20 @@ namespace melveFen.Tests
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.HermesHsi.HermesHsiShippingConfigurationViewModel)einstellungen;
                 // The returns account is offered among the returns accounts only, the sending one among the others.
                 ComboBox retourenkonto = form.Controls.Find("selectCylatroShippingReturnUserAccountControl", true).Single().Controls.Find("cbUserAccount", true).OfType<ComboBox>().Single();
-                Assert.That(retourenkonto.Items.Cast<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>().Select(a => a.DisplayName), Is.EqualTo(new[] { "Hermes Retouren" }));
-                Assert.That(retourenkonto.Text, Is.EqualTo("Hermes Retouren"));
-                Assert.That(Control<CheckBox>(form, "cbSmsNotification").Checked, Is.True);
+                Erwarte(retourenkonto.Items.Cast<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>().Select(a => a.DisplayName), Is.EqualTo(new[] { "Hermes Retouren" }));
+                Erwarte(retourenkonto.Text, Is.EqualTo("Hermes Retouren"));
+                Erwarte(Control<CheckBox>(form, "cbSmsNotification").Checked, Is.True);
 
                 // 40 x 30 x 10 cm: the longest and the shortest side make 50 cm, class S.
                 Control<TextBox>(form, "tbLength").Text = "40";
                 Control<TextBox>(form, "tbWidth").Text = "30";
                 Control<TextBox>(form, "tbHeight").Text = "10";
-                Assert.That(viewModel.HermesHsiSizeType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.HermesHsi.Enums.HermesHsiSizeTypes.S));
+                Erwarte(viewModel.HermesHsiSizeType, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.HermesHsi.Enums.HermesHsiSizeTypes.S));
 
                 Control<CheckBox>(form, "cbUseEnclosedReturn").Checked = true;
                 Control<TextBox>(form, "tbCustomerReference1").Text = "{{ Auftrag.Nummer }}";
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["HermesHsiSizeType"], Is.EqualTo("1"));
@@ -826,15 +826,15 @@ namespace melveFen.Tests
             {
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.GLS.GlsShippingConfigurationViewModel)einstellungen;
                 // The stored incoterms 20 are DAP, chosen in the other settings' list.
-                Assert.That(((EnumValue)Control<ComboBox>(form, "cbIncoterms").SelectedItem).Value, Is.EqualTo(20));
-                Assert.That(Control<RadioButton>(form, "rbPickAndReturn").Checked, Is.True);
+                Erwarte(((EnumValue)Control<ComboBox>(form, "cbIncoterms").SelectedItem).Value, Is.EqualTo(20));
+                Erwarte(Control<RadioButton>(form, "rbPickAndReturn").Checked, Is.True);
 
                 // No account is stored: the dialog stays open, and the warning names the general tab only.
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.Visible, Is.True);
+                Erwarte(form.Visible, Is.True);
                 string warnung = _messages.ReceivedCalls().Select(c => c.GetArguments()[0] as string).Single();
-                StringAssert.Contains("ShippingConfiguration_GlsBasicSettingsControl_DisplayName", warnung);
-                StringAssert.DoesNotContain("ShippingConfiguration_GlsOtherSettingsControl_DisplayName", warnung);
+                Erwarte(warnung, Does.Contain("ShippingConfiguration_GlsBasicSettingsControl_DisplayName"));
+                Erwarte(warnung, Does.Not.Contain("ShippingConfiguration_GlsOtherSettingsControl_DisplayName"));
 
                 // The user picks the account (the picker writes only a choice made in it).
                 viewModel.BaseShippingAccount.ShipperAccount = viewModel.BaseShippingAccount.FilteredShipperAccounts.Single();
@@ -842,7 +842,7 @@ namespace melveFen.Tests
                 incoterms.SelectedItem = incoterms.Items.Cast<EnumValue>().Single(e => e.Value == 10);
                 Control<RadioButton>(form, "rbShopReturn").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["GlsIncoterms"], Is.EqualTo("10"));
@@ -866,23 +866,23 @@ namespace melveFen.Tests
                 : null, (form, einstellungen, model) =>
             {
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLIntraship.DhlIntrashipShippingConfigurationViewModel)einstellungen;
-                Assert.That(Control<CheckBox>(form, "cbExportDocuments").Checked, Is.True);
-                Assert.That(Control<NumericUpDown>(form, "tbMinimumAge").Value, Is.EqualTo(18));
+                Erwarte(Control<CheckBox>(form, "cbExportDocuments").Checked, Is.True);
+                Erwarte(Control<NumericUpDown>(form, "tbMinimumAge").Value, Is.EqualTo(18));
 
                 // Export documents are made, and no text names their grouped positions: the dialog stays open.
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.Visible, Is.True);
-                Assert.That(model.Werte.ContainsKey("GroupedPositionText"), Is.False);
+                Erwarte(form.Visible, Is.True);
+                Erwarte(model.Werte.ContainsKey("GroupedPositionText"), Is.False);
 
                 // With the text (as the export documents' dialog sets it) an age of 1 is still refused.
                 viewModel.IntrashipExportDocumentsSettingsViewModel.GroupedPositionText = "Waren";
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 1;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.Visible, Is.True);
+                Erwarte(form.Visible, Is.True);
 
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 21;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["GroupedPositionText"], Is.EqualTo("Waren"));
@@ -903,18 +903,18 @@ namespace melveFen.Tests
                 : null, (form, einstellungen, model) =>
             {
                 // The carrier's panel from the evaluator.
-                Assert.That(form.Controls.OfType<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Hermes.HermesShippingControl>().Count(), Is.EqualTo(1));
-                Assert.That(((EnumValue)Control<ComboBox>(form, "cbHermesSizeType").SelectedItem).Value, Is.EqualTo(3));
-                Assert.That(Control<CheckBox>(form, "cbReturnServiceEnabled").Checked, Is.True);
+                Erwarte(form.Controls.OfType<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Hermes.HermesShippingControl>().Count(), Is.EqualTo(1));
+                Erwarte(((EnumValue)Control<ComboBox>(form, "cbHermesSizeType").SelectedItem).Value, Is.EqualTo(3));
+                Erwarte(Control<CheckBox>(form, "cbReturnServiceEnabled").Checked, Is.True);
 
                 // The returns service is on and no returns account is chosen: the dialog stays open.
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.Visible, Is.True);
+                Erwarte(form.Visible, Is.True);
 
                 Control<CheckBox>(form, "cbReturnServiceEnabled").Checked = false;
                 Control<CheckBox>(form, "cbBulkfreight").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["IsEnabledForReturn"], Is.EqualTo("False"));
@@ -935,19 +935,19 @@ namespace melveFen.Tests
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DPD Versand", "nAccountType", 0)
                 : null, (form, einstellungen, model) =>
             {
-                Assert.That(((EnumValue)Control<ComboBox>(form, "cbExpress").SelectedItem).Value, Is.EqualTo(3));
+                Erwarte(((EnumValue)Control<ComboBox>(form, "cbExpress").SelectedItem).Value, Is.EqualTo(3));
                 // Predict needs the customer data: they cannot be withheld while it is on.
-                Assert.That(Control<CheckBox>(form, "cbDoNotSendCustomerData").Enabled, Is.False);
+                Erwarte(Control<CheckBox>(form, "cbDoNotSendCustomerData").Enabled, Is.False);
                 Control<CheckBox>(form, "cbPredict").Checked = false;
-                Assert.That(Control<CheckBox>(form, "cbDoNotSendCustomerData").Enabled, Is.True);
+                Erwarte(Control<CheckBox>(form, "cbDoNotSendCustomerData").Enabled, Is.True);
 
                 // No reference is stored: the dialog stays open.
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.Visible, Is.True);
+                Erwarte(form.Visible, Is.True);
 
                 Control<TextBox>(form, "tbReference1").Text = "{{ Auftrag.Nummer }}";
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["Reference"], Is.EqualTo("{{ Auftrag.Nummer }}"));
@@ -970,14 +970,14 @@ namespace melveFen.Tests
             {
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.PostAt.PostAtShippingConfigurationViewModel)einstellungen;
                 // The stored product 41 is the international parcel: the export documents' tab is shown with their settings.
-                Assert.That(viewModel.PostAtProductTypes, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.PostAt.Enums.PostAtProductTypes.PaketInternational));
-                Assert.That(Control<TabControl>(form, "tabControlConfigurationGroup").TabPages.ContainsKey("tpExportdocuments"), Is.True);
-                Assert.That(Control<NumericUpDown>(form, "nudInvoiceCount").Value, Is.EqualTo(2));
-                Assert.That(((EnumValue)Control<ComboBox>(form, "cbCustomOptions").SelectedItem).Value, Is.EqualTo(1));
+                Erwarte(viewModel.PostAtProductTypes, Is.EqualTo(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.PostAt.Enums.PostAtProductTypes.PaketInternational));
+                Erwarte(Control<TabControl>(form, "tabControlConfigurationGroup").TabPages.ContainsKey("tpExportdocuments"), Is.True);
+                Erwarte(Control<NumericUpDown>(form, "nudInvoiceCount").Value, Is.EqualTo(2));
+                Erwarte(((EnumValue)Control<ComboBox>(form, "cbCustomOptions").SelectedItem).Value, Is.EqualTo(1));
 
                 Control<NumericUpDown>(form, "nudInvoiceCount").Value = 3;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["AmountOfInvoices"], Is.EqualTo("3"));
@@ -998,19 +998,19 @@ namespace melveFen.Tests
                 : null, (form, einstellungen, model) =>
             {
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.UPS.UpsShippingConfigurationViewModel)einstellungen;
-                Assert.That(((EnumValue)Control<ComboBox>(form, "cbDeliveryType").SelectedItem).Value, Is.EqualTo(2));
-                Assert.That(Control<CheckBox>(form, "cbSkipCarbonNeutral").Enabled, Is.True);
+                Erwarte(((EnumValue)Control<ComboBox>(form, "cbDeliveryType").SelectedItem).Value, Is.EqualTo(2));
+                Erwarte(Control<CheckBox>(form, "cbSkipCarbonNeutral").Enabled, Is.True);
                 Control<CheckBox>(form, "cbCarbonNeutral").Checked = false;
-                Assert.That(Control<CheckBox>(form, "cbSkipCarbonNeutral").Enabled, Is.False);
+                Erwarte(Control<CheckBox>(form, "cbSkipCarbonNeutral").Enabled, Is.False);
 
                 // No account is stored: the dialog stays open.
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.Visible, Is.True);
+                Erwarte(form.Visible, Is.True);
 
                 viewModel.BaseShippingAccount.ShipperAccount = viewModel.BaseShippingAccount.FilteredShipperAccounts.Single();
                 Control<NumericUpDown>(form, "nudCodDocumentCopies").Value = 3;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["UpsShipmentType"], Is.EqualTo("2"));
@@ -1032,15 +1032,15 @@ namespace melveFen.Tests
                 : null, (form, einstellungen, model) =>
             {
                 // Stored product 5 is Express 12:00, label size 2 is A6, payment type 2 is the cheque.
-                Assert.That(((EnumValue)Control<ComboBox>(form, "cbProduct").SelectedItem).Value, Is.EqualTo(5));
-                Assert.That(((EnumValue)Control<ComboBox>(form, "cbLabelSize").SelectedItem).Value, Is.EqualTo(2));
-                Assert.That(((EnumValue)Control<ComboBox>(form, "cbCodAmountDistributionType").SelectedItem).Value, Is.EqualTo(2));
-                Assert.That(Control<TextBox>(form, "tbHazardousIdentificationUnNo").Text, Is.EqualTo("1845"));
+                Erwarte(((EnumValue)Control<ComboBox>(form, "cbProduct").SelectedItem).Value, Is.EqualTo(5));
+                Erwarte(((EnumValue)Control<ComboBox>(form, "cbLabelSize").SelectedItem).Value, Is.EqualTo(2));
+                Erwarte(((EnumValue)Control<ComboBox>(form, "cbCodAmountDistributionType").SelectedItem).Value, Is.EqualTo(2));
+                Erwarte(Control<TextBox>(form, "tbHazardousIdentificationUnNo").Text, Is.EqualTo("1845"));
 
                 Control<TextBox>(form, "tbHazardousWeight").Text = "12.5";
                 Control<CheckBox>(form, "cbAdditionalSaturday").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["DpdMetaProductType"], Is.EqualTo("5"));
@@ -1065,17 +1065,17 @@ namespace melveFen.Tests
                 : null, (form, einstellungen, model) =>
             {
                 // Stored product 5 is the Plus letter: its panel shows the registered mail with the stored insurance 2 (I55).
-                Assert.That(((EnumValue)Control<ComboBox>(form, "cbProductType").SelectedItem).Value, Is.EqualTo(5));
-                Assert.That(Control<CheckBox>(form, "cbxCertified").Checked, Is.True);
-                Assert.That(((EnumValue)Control<ComboBox>(form, "cmbInsuranceType").SelectedItem).Value, Is.EqualTo(2));
+                Erwarte(((EnumValue)Control<ComboBox>(form, "cbProductType").SelectedItem).Value, Is.EqualTo(5));
+                Erwarte(Control<CheckBox>(form, "cbxCertified").Checked, Is.True);
+                Erwarte(((EnumValue)Control<ComboBox>(form, "cmbInsuranceType").SelectedItem).Value, Is.EqualTo(2));
 
                 // The parcel Basic shows its own options instead.
                 var productType = Control<ComboBox>(form, "cbProductType");
                 productType.SelectedItem = productType.Items.Cast<EnumValue>().Single(item => item.Value == 0);
-                Assert.That(form.Controls.Find("cbxCertified", true), Is.Empty);
+                Erwarte(form.Controls.Find("cbxCertified", true), Is.Empty);
                 Control<CheckBox>(form, "cbxTransportInsurance").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["ParcelOneProductType"], Is.EqualTo("0"));
@@ -1103,22 +1103,22 @@ namespace melveFen.Tests
                 : null, (form, einstellungen, model) =>
             {
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi4.Gkv4ShippingConfigurationViewModel)einstellungen;
-                Assert.That(((EnumValue)Control<ComboBox>(form, "cbProduct").SelectedItem).Value, Is.EqualTo(0));
-                Assert.That(viewModel.ProductViewModel.Ekp.Id, Is.EqualTo(21));
+                Erwarte(((EnumValue)Control<ComboBox>(form, "cbProduct").SelectedItem).Value, Is.EqualTo(0));
+                Erwarte(viewModel.ProductViewModel.Ekp.Id, Is.EqualTo(21));
 
                 // The visual age check needs a minimum age, and a reference is needed: the dialog stays open and the warning
                 // names the product and the general tab.
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.Visible, Is.True);
+                Erwarte(form.Visible, Is.True);
                 string warnung = _messages.ReceivedCalls().Select(c => c.GetArguments()[0] as string).Single();
-                StringAssert.Contains("ShippingConfiguration_DhlGkvApi4_ProductControl_DisplayName", warnung);
-                StringAssert.Contains("ShippingConfiguration_DhlGkvApi4_GeneralControl_DisplayName", warnung);
+                Erwarte(warnung, Does.Contain("ShippingConfiguration_DhlGkvApi4_ProductControl_DisplayName"));
+                Erwarte(warnung, Does.Contain("ShippingConfiguration_DhlGkvApi4_GeneralControl_DisplayName"));
 
                 ComboBox minAge = Control<ComboBox>(form, "cbMinAge");
                 minAge.SelectedItem = minAge.Items.Cast<EnumValue>().Single(e => e.Value == 2);
                 form.Controls.Find("generalDataControl", true).Single().Controls.Find("tbReference", true).OfType<TextBox>().Single().Text = "{{ Auftrag.Nummer }}";
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["DhlGkvApi4ProductType"], Is.EqualTo("0"));
@@ -1145,17 +1145,17 @@ namespace melveFen.Tests
                 : null, (form, einstellungen, model) =>
             {
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlGkvApi3.ShippingConfigurationViewModel)einstellungen;
-                Assert.That(viewModel.ProductViewModel.Ekp.Id, Is.EqualTo(21));
-                Assert.That(form.Controls.Find("cbNoNeighbourDelivery", true).OfType<CheckBox>().Single().Checked, Is.True);
+                Erwarte(viewModel.ProductViewModel.Ekp.Id, Is.EqualTo(21));
+                Erwarte(form.Controls.Find("cbNoNeighbourDelivery", true).OfType<CheckBox>().Single().Checked, Is.True);
 
                 // Paket Connect: its panel from ProductControlFactory takes the Paket's place.
                 ComboBox produkt = Control<ComboBox>(form, "cbProduct");
                 produkt.SelectedItem = produkt.Items.Cast<EnumValue>().Single(e => e.Value == 3);
-                Assert.That(form.Controls.Find("cbNoNeighbourDelivery", true), Is.Empty);
-                Assert.That(form.Controls.Find("cbShipmentNotification", true).OfType<CheckBox>().Single().Checked, Is.True);
+                Erwarte(form.Controls.Find("cbNoNeighbourDelivery", true), Is.Empty);
+                Erwarte(form.Controls.Find("cbShipmentNotification", true).OfType<CheckBox>().Single().Checked, Is.True);
                 form.Controls.Find("cbBulkyGoods", true).OfType<CheckBox>().Single().Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["ProductType"], Is.EqualTo("3"));
@@ -1168,7 +1168,8 @@ namespace melveFen.Tests
         /// <summary>
         /// Opens the stored CYLATRO-Shipping method in its editor, as the shipping methods' list does, and its settings with
         /// the button of the stored carrier (kShippingServiceProvider 3 of the given kind); the steps run in the settings'
-        /// dialog, then the method is saved. The test's answers come before the method's.
+        /// dialog, then the method is saved. The test's answers come before the method's. What the steps read is checked
+        /// (<see cref="Erwarte"/>) after the dialog has closed.
         /// </summary>
         private void ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType eTyp,
             Func<string, IDictionary<string, object>, DataTable> antworten,
@@ -1178,6 +1179,7 @@ namespace melveFen.Tests
                 sql.StartsWith("SELECT * FROM tVersandArt WHERE") ? FakeConnection.Row("kVersandArt", 5, "cName", "Versand", "cAktiv", "Y", "nVersandSchnittstelle", (int)cylatroVersandartBase.VersandSchnittstelle.JTLSHIPPING)
                 : sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider") ? FakeConnection.Row("kShippingServiceProvider", 3, "cName", eTyp.ToString(), "nShippingServiceProviderType", (int)eTyp)
                 : Gespeichert(sql, antworten(sql, parameters)) ?? Versandart(sql, parameters));
+            _pruefungen.Clear();
             using (var form = new VersandartenEdit(5))
             {
                 form.Show();
@@ -1212,12 +1214,23 @@ namespace melveFen.Tests
                 {
                     Application.Idle -= dialog;
                 }
+                _pruefungen.ForEach(pruefung => pruefung());
                 if (fehler != null)
                     System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(fehler).Throw();
                 Assert.That(geoeffnet, Is.True);
                 Control<Button>(form, "btSave").PerformClick();
                 Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
             }
+        }
+
+        private readonly List<Action> _pruefungen = new List<Action>();
+
+        /// <summary>A value read in the settings' dialog (a list as it was then), checked once the dialog has closed.</summary>
+        private void Erwarte(object wert, NUnit.Framework.Constraints.IResolveConstraint bedingung, string meldung = null)
+        {
+            if (wert is System.Collections.IEnumerable liste && !(wert is string))
+                wert = liste.Cast<object>().ToList();
+            _pruefungen.Add(() => Assert.That(wert, bedingung, meldung));
         }
 
         /// <summary>The stored settings of the method name its carrier, kShippingServiceProvider 3.</summary>
