@@ -904,19 +904,19 @@ namespace melveFen.Tests
                 : null, (form, einstellungen, model) =>
             {
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlVersendenShippingConfigurationViewModel)einstellungen;
-                Assert.That(Control<TabControl>(form, "tcVersenden20").TabPages.Count, Is.EqualTo(6));
-                Assert.That(viewModel.InsuranceType, Is.EqualTo(CYLATRO.Shipping.CylatroShippingWebApi.Enums.DhlInsuranceType.UpTo2500));
-                Assert.That(viewModel.UsePersonally, Is.True);
-                Assert.That(Control<NumericUpDown>(form, "tbMinimumAge").Value, Is.EqualTo(18));
+                Erwarte(Control<TabControl>(form, "tcVersenden20").TabPages.Count, Is.EqualTo(6));
+                Erwarte(viewModel.InsuranceType, Is.EqualTo(CYLATRO.Shipping.CylatroShippingWebApi.Enums.DhlInsuranceType.UpTo2500));
+                Erwarte(viewModel.UsePersonally, Is.True);
+                Erwarte(Control<NumericUpDown>(form, "tbMinimumAge").Value, Is.EqualTo(18));
 
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 1;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.Visible, Is.True);
+                Erwarte(form.Visible, Is.True);
 
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 21;
                 viewModel.InsuranceType = CYLATRO.Shipping.CylatroShippingWebApi.Enums.DhlInsuranceType.UpTo25000;
                 Control<Button>(form, "btnOK").PerformClick();
-                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["MinimumAge"], Is.EqualTo("21"));
