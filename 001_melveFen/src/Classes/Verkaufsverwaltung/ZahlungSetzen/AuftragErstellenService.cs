@@ -13,6 +13,7 @@ using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using prireTec.classes.solsaTec.StoredProcedures;
 using prireTec.classes.virtualDBClasses;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Keys;
 using CYLATRO.Wawi.VoucherCloud.Contracts;
 
 namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen

@@ -411,6 +411,12 @@ namespace melveFen.Forms.Verkaufsverwaltung.Service;
             return ZusammenfassenInternal(auftragsKeys.ToList(), Auftragstyp.Auftrag);
         }
 
+        public bool AbonnementZusammenfassen(IEnumerable<VerkaufAuftragKey> auftragsKeys)
+        {
+            LogDebug(nameof(AbonnementZusammenfassen));
+            return ZusammenfassenInternal(auftragsKeys.ToList(), Auftragstyp.Subscription);
+        }
+
         /// <summary>
         /// Merging needs at least two orders. The first key becomes the target and the rest are
         /// merged into it.

@@ -31,7 +31,7 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Authorization
         Artikeldetails = 131,
         Artikelstatus_Bearbeiten = 9,
         Artikelverwaltung_Read = 132,
-        AufVerkaufsvorgang_L = 133,
+        AufVerkaufsvorgang_Löschen_20489 = 20489,
         AuftraegeLoeschen = 134,
         AuftragKundensummeAnzeigen = 135,
         Ausgaenge_Ansehen = 136,
