@@ -150,6 +150,35 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ZahlungsabgleichHbciTransaktionsIdErsetzen_GivesTheHbciModulesTurnoversTheHashOfTheirFieldsAsTransactionId()
+        {
+            var service = new melveFen.Classes.Update.Services.UpdateTaskService();
+            var aufgabe = service
+                .GetPostUpdateTasks(false, new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, 3, 15, 0)), new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, 3, 16, 0)))
+                .OfType<IPostVersionedUpdateTask>().Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is ZahlungsabgleichHbciTransaktionsIdErsetzen);
+            var umsatz = FakeConnection.Row("kZahlungsabgleichUmsatz", 11, "kZahlungsabgleichModul", 3, "cKonto", "DE02120300000000202051", "cKontozusatz", "",
+                "cName", "Muster GmbH", "dBuchungsdatum", new System.DateTime(2024, 3, 1), "fBetrag", 10m, "cWaehrungISO", "EUR", "cVerwendungszweck", "RE-1001", "cTransaktionID", "alt");
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("FROM dbo.tZahlungsabgleichModul WHERE cModulID") ? FakeConnection.Row("kZahlungsabgleichModul", 3, "cModulID", "Hbci")
+                : sql.StartsWith("SELECT COUNT(*) FROM dbo.tZahlungsabgleichUmsatz", System.StringComparison.Ordinal) ? FakeConnection.Row("nAnzahl", 1)
+                : sql.Contains("FROM dbo.tZahlungsabgleichUmsatz") ? umsatz
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                aufgabe.Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+
+            Assert.That(fake.Sent("SELECT * FROM dbo.tZahlungsabgleichModul").Single()["@cModulID"], Is.EqualTo("Hbci"));
+            Assert.That(fake.Sent("SELECT * FROM dbo.tZahlungsabgleichUmsatz WHERE kZahlungsabgleichModul IN").Single()["@k0"], Is.EqualTo(3));
+            Assert.That(fake.Updated("dbo.tZahlungsabgleichUmsatz", "cTransaktionID"),
+                Is.EqualTo(lanvaFen.HashFactory.GetHash("DE02120300000000202051Muster GmbH03/01/2024 00:00:0010EURRE-1001")));
+        }
+
+        [Test]
         public void NoticeTask_ReadsItsTextsFromTheUpdatesResources()
         {
             var meldungen = Substitute.For<IMeldungsFramework>();

@@ -19,5 +19,17 @@ namespace prireTec.classes.solsaTec
             : base(cTabelle, aPrimaerschluessel)
         {
         }
+
+        /// <summary>
+        /// Eine Zahlung, die nur ihren Schlüssel hält: <see cref="cylatroObject.updateInDB"/> schreibt danach nur die Werte,
+        /// die gesetzt werden.
+        /// </summary>
+        public static cylatroZahlung CreateForUpdate(int kZahlung)
+        {
+            var oZahlung = new cylatroZahlung();
+            oZahlung.kZahlung = kZahlung;
+            oZahlung.FilledFromDB = true;
+            return oZahlung;
+        }
     }
 }

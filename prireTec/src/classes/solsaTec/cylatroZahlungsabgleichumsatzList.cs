@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -12,6 +15,26 @@ namespace prireTec.classes.solsaTec
             lUmsaetze.fillListFromDB("SELECT * FROM dbo.tZahlungsabgleichUmsatz WHERE kZahlungsabgleichUmsatz = @kZahlungsabgleichUmsatz", true,
                 new pelriTix("@kZahlungsabgleichUmsatz", kZahlungsabgleichUmsatz));
             return lUmsaetze;
+        }
+
+        /// <summary>Die Umsätze der Module <paramref name="kZahlungsabgleichModule"/>.</summary>
+        public static cylatroZahlungsabgleichumsatzList FindByZahlungsabgleichModul(IEnumerable<int> kZahlungsabgleichModule)
+        {
+            var lUmsaetze = new cylatroZahlungsabgleichumsatzList();
+            var aParameter = kZahlungsabgleichModule.Distinct().Select((k, i) => new pelriTix("@k" + i, k)).ToArray();
+            if (aParameter.Length == 0)
+                return lUmsaetze;
+            lUmsaetze.fillListFromDB("SELECT * FROM dbo.tZahlungsabgleichUmsatz WHERE kZahlungsabgleichModul IN (" + string.Join(", ", aParameter.Select(p => p.Name)) + ")", true, aParameter);
+            return lUmsaetze;
+        }
+
+        /// <summary>Löscht die Umsätze <paramref name="kZahlungsabgleichUmsaetze"/>; die Zahl der gelöschten.</summary>
+        public static int DeleteUmsaetze(IEnumerable<int> kZahlungsabgleichUmsaetze)
+        {
+            var aParameter = kZahlungsabgleichUmsaetze.Distinct().Select((k, i) => new pelriTix("@k" + i, k)).ToArray();
+            if (aParameter.Length == 0)
+                return 0;
+            return DB.executeCommandSQL("DELETE FROM dbo.tZahlungsabgleichUmsatz WHERE kZahlungsabgleichUmsatz IN (" + string.Join(", ", aParameter.Select(p => p.Name)) + ")", aParameter);
         }
     }
 }

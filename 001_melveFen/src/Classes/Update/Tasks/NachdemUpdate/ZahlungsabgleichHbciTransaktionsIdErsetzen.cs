@@ -11,9 +11,15 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using CYLATRO.Database;
+using CYLATRO.Framework.Core.Tools.Linq;
+using prireTec.DatabaseType;
 
 namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 {
+    // Inside the namespace, so the payments' Update goes through the records ahead of CYLATRO.Database's (which reads Model).
+    using melveFen.Classes.Auftragsimport;
+
     /// <summary>
     /// Post-update task that recomputes the transaction ID of every entry belonging to an Hbci
     /// payment-reconciliation module. Entries that fail to save are deleted, and their payments are
@@ -73,7 +79,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
                 // UNION also drops rows that both branches return.
                 var sql = $"SELECT z.kZahlung AS {nameof(Model.ZahlungId)}, z.kZahlungsabgleichUmsatz AS {nameof(Model.ZahlungsabgleichUmsatzId)}, fr.fBetrag AS {nameof(Model.Betrag)}, f.cBestellNr AS {nameof(Model.BestellNr)} \r\nFROM tZahlung AS z \r\nINNER JOIN tForderung AS f ON z.kInetBestellung = f.kInetBestellung\r\nINNER JOIN tForderungRechnung AS fr ON f.kForderung = fr.kForderung AND z.kForderungRechnung = fr.kForderungRechnung\r\nWHERE z.kZahlungsabgleichUmsatz IN ({string.Join(",", parameters.Select(item => item.oParameter.ParameterName))})\r\nUNION\r\nSELECT z.kZahlung AS {nameof(Model.ZahlungId)}, z.kZahlungsabgleichUmsatz AS {nameof(Model.ZahlungsabgleichUmsatzId)}, fr.fBetrag AS {nameof(Model.Betrag)}, f.cBestellNr AS {nameof(Model.BestellNr)} \r\nFROM tZahlung AS z \r\nINNER JOIN tForderung AS f ON z.kBestellung = f.kBestellung\r\nINNER JOIN tForderungRechnung AS fr ON f.kForderung = fr.kForderung AND z.kForderungRechnung = fr.kForderungRechnung\r\nWHERE z.kZahlungsabgleichUmsatz IN ({string.Join(",", parameters.Select(item => item.oParameter.ParameterName))})";
 
-                return connection.Query<Model>(sql, parameters: parameters.Select(i => i.oParameter).Cast<IDbDataParameter>().ToArray());
+                return connection.Query<Model>(sql, parameters: parameters.GetDataParameter());
             }).ToList();
         }
 
