@@ -1,3 +1,4 @@
+// Stand-in: the obfuscator's string decoder that the first commit calls and holds in no file; it decodes nothing.
 namespace melveFen.Properties {
     
     

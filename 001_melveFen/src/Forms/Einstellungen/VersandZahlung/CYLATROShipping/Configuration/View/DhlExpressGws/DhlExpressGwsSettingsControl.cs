@@ -1,3 +1,4 @@
+// Stand-in: the DHL Express GWS settings panel, empty; its fields and view model are in no file and wait (README).
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls;
 
 namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.DhlExpressGws;

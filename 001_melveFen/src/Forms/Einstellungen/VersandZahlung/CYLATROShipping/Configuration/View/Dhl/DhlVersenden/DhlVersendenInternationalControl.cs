@@ -1,3 +1,4 @@
+// Stand-in: a DHL Versenden settings tab with only its name; its fields are in no file and wait (README).
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.SharedControls;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 
