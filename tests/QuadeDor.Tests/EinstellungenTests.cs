@@ -116,11 +116,11 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void SprachenVerwaltung_ShowsTheLanguagesInUse_StandardFirst_AndThoseNotYetInUse()
+        public void SprachenVerwaltung_ShowsTheLanguagesInUse_StandardFirst_AndSavesOneNotYetInUse()
         {
             answer = (sql, parameters) =>
             {
-                if (sql.StartsWith("SELECT * FROM tSpracheUsed ORDER BY nStandard DESC"))
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed ORDER BY nStandard DESC") || sql.StartsWith("SELECT TOP 0 * FROM tSpracheUsed"))
                     return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 }, new object[] { 2, "Englisch", 0 });
                 if (sql.StartsWith("SELECT * FROM tSprache ORDER BY"))
                     return Table(new[] { "kSprache", "cNameDeu" }, new object[] { 1, "Deutsch" }, new object[] { 2, "Englisch" }, new object[] { 3, "Französisch" });
@@ -131,6 +131,9 @@ namespace QuadeDor.Tests
             {
                 verwendet = ((ListBox)form.Controls["lbSprachenUsed"]).Items.Cast<object>().Select(((ListBox)form.Controls["lbSprachenUsed"]).GetItemText).ToArray();
                 verfuegbar = ((ListBox)form.Controls["lbSprachenVerfuegbar"]).Items.Cast<object>().Select(((ListBox)form.Controls["lbSprachenVerfuegbar"]).GetItemText).ToArray();
+                ((ListBox)form.Controls["lbSprachenVerfuegbar"]).SelectedIndex = 0;
+                ((Button)form.Controls["btnHinzufuegen"]).PerformClick();
+                ((Button)form.Controls["btnOK"]).PerformClick();
             }, "SprachenController");
 
             int result = new CQuadeDor().CYLATRO_SprachenVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
@@ -138,6 +141,7 @@ namespace QuadeDor.Tests
             Assert.That(result, Is.EqualTo(0));
             Assert.That(verwendet, Is.EqualTo(new[] { "Deutsch", "Englisch" }));
             Assert.That(verfuegbar, Is.EqualTo(new[] { "Französisch" }));
+            Assert.That(fake.Inserted("tSpracheUsed", "kSprache"), Is.EqualTo(3));
         }
 
         [Test]
