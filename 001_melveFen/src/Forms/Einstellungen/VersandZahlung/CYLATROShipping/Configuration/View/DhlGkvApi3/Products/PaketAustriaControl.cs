@@ -15,9 +15,9 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
     [ToolboxItem(false)]
     public class PaketAustriaControl : ProductControlBase
     {
-        private readonly GroupBox gbDeliveryOptions = new GroupBox { Name = nameof(gbDeliveryOptions), AutoSize = true, Dock = DockStyle.Top };
-        private readonly CheckBox cbBulkyGoods = new CheckBox { Name = nameof(cbBulkyGoods), AutoSize = true };
-        private readonly CheckBox cbShipmentNotification = new CheckBox { Name = nameof(cbShipmentNotification), AutoSize = true };
+        protected readonly GroupBox gbDeliveryOptions = new GroupBox { Name = nameof(gbDeliveryOptions), AutoSize = true, Dock = DockStyle.Top };
+        protected readonly CheckBox cbBulkyGoods = new CheckBox { Name = nameof(cbBulkyGoods), AutoSize = true };
+        protected readonly CheckBox cbShipmentNotification = new CheckBox { Name = nameof(cbShipmentNotification), AutoSize = true };
         private readonly CodControl ctrlCod = new CodControl { Name = nameof(ctrlCod), Dock = DockStyle.Top };
         private readonly InsuranceControl ctrlInsurance = new InsuranceControl { Name = nameof(ctrlInsurance), Dock = DockStyle.Top };
 
@@ -46,7 +46,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             }
         }
 
-        public sealed override void InitializeLocalizations()
+        public override void InitializeLocalizations()
         {
             gbDeliveryOptions.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_PaketAustriaControl_gbDeliveryOptions_Text;
             cbBulkyGoods.Text = CYLATROShippingResources.ShippingConfiguration_DhlGkvApi3_PaketAustriaControl_cbBulkyGoods_Text;
