@@ -190,7 +190,7 @@ public class AmazonAbrechnungsdatenPosViewmodel : ViewModelBase<AmazonAbrechnung
 
     /// <inheritdoc cref="BusinessBase.Id"/>
     [Display(ResourceType = typeof(MarktplatzAmazonResources), Name = nameof(MarktplatzAmazonResources.ListViewColumn_DisplayAttribute_))]
-    [ListViewColumn("", Visibility = ListViewColumnVisibility.Hidden, SortOrder = SortOrder.No)]
+    [ListViewColumn("", Visibility = ListViewColumnVisibility.Hidden, SortOrder = System.Windows.Forms.SortOrder.None)]
     public int Id => Business.Id;
 
     /// <see cref="IComparable.CompareTo"/>

@@ -97,7 +97,7 @@ public class AmazonAbrechnungsdatenViewModel : OverfillViewModelBase<AmazonAbrec
     /// Id der Abrechnungsdaten
     /// </summary>
     [Display(ResourceType = typeof(MarktplatzAmazonResources), Name = nameof(MarktplatzAmazonResources.ListViewColumn_DisplayAttribute_))]
-    [ListViewColumn("", Visibility = ListViewColumnVisibility.Hidden, SortOrder = SortOrder.No)]
+    [ListViewColumn("", Visibility = ListViewColumnVisibility.Hidden, SortOrder = System.Windows.Forms.SortOrder.None)]
     public long Id => Business.Id;
 
     /// <summary>
