@@ -226,7 +226,7 @@ namespace QuadeDor
                 DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
 
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer, 0);
-                melveFen.Classes.Einstellungen.Einheiten.Einheiten.Run();
+                EinheitenVerwaltungController.Run();
             }
             catch (Exception exc)
             {

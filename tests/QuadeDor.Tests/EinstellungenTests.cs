@@ -82,37 +82,138 @@ namespace QuadeDor.Tests
             return table;
         }
 
-        [Test]
-        public void EinheitenVerwalten_ShowsTheNamesPerLanguage_SavesANewUnitAndDeletesARemovedOne()
+        /// <summary>The units and languages of the unit management's tests: kg and g convert into each other, Bund is the user's own.</summary>
+        private DataTable Einheiten(string sql, IDictionary<string, object> parameters)
         {
-            answer = (sql, parameters) =>
+            if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 1"))
+                return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 });
+            if (sql.StartsWith("SELECT * FROM tSpracheUsed ORDER BY kSprache"))
+                return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 }, new object[] { 2, "Englisch", 0 });
+            if (sql.StartsWith("SELECT * FROM tEinheitSprache") || sql.StartsWith("SELECT TOP 0 * FROM tEinheitSprache"))
+                return Table(new[] { "kEinheit", "kSprache", "cName" }, new object[] { 1, 1, "Stück" }, new object[] { 1, 2, "piece" }, new object[] { 2, 1, "Paket" });
+            if (sql.StartsWith("SELECT * FROM tEinheit ORDER BY") || sql.StartsWith("SELECT TOP 0 * FROM tEinheit"))
+                return Table(new[] { "kEinheit", "cName", "cCode" }, new object[] { 1, "Stück", "" }, new object[] { 2, "Paket", "" });
+            if (sql.StartsWith("SELECT * FROM tMassEinheitSprache") || sql.StartsWith("SELECT TOP 0 * FROM tMassEinheitSprache"))
+                return Table(new[] { "kMassEinheit", "kSprache", "cName" }, new object[] { 1, 1, "Kilogramm" }, new object[] { 2, 1, "Gramm" }, new object[] { 3, 1, "Bund" });
+            if (sql.StartsWith("SELECT * FROM tMassEinheit ORDER BY") || sql.StartsWith("SELECT TOP 0 * FROM tMassEinheit"))
+                return Table(new[] { "kMassEinheit", "cCode", "cDisplayCode", "kBezugsMassEinheit", "fBezugsMassEinheitFaktor" },
+                    new object[] { 1, "KGM", "kg", 0, 1.0 }, new object[] { 2, "GRM", "g", 1, 0.001 }, new object[] { 3, "BND", "Bd", 0, 0.0 });
+            if (sql.StartsWith("SELECT COUNT(*) FROM"))
+                return drariLin.Tests.FakeConnection.Row("n", 0);
+            if (sql.StartsWith("INSERT INTO tEinheit "))
+                return drariLin.Tests.FakeConnection.Row("kEinheit", 3);
+            if (sql.StartsWith("INSERT INTO tMassEinheit "))
+                return drariLin.Tests.FakeConnection.Row("kMassEinheit", 4);
+            return null;
+        }
+
+        /// <summary>The list of one unit kind in the unit management.</summary>
+        private static ListView Einheitenliste(Form form, string view) => (ListView)form.Controls.Find(view, true)[0].Controls["lvEinheiten"];
+
+        private static void Auswaehlen(Form form, string view, string name)
+        {
+            ListView liste = Einheitenliste(form, view);
+            liste.SelectedItems.Clear();
+            liste.Items.Cast<ListViewItem>().Single(i => i.Text == name).Selected = true;
+        }
+
+        private static void Klicken(Form form, string view, string button) => ((Button)form.Controls.Find(view, true)[0].Controls.Find(button, true)[0]).PerformClick();
+
+        /// <summary>Each message shown, with Yes to every question.</summary>
+        private static List<string> MeldungenMitJa()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            var texte = new List<string>();
+            NSubstitute.SubstituteExtensions.Returns(meldungen.ShowMessage(NSubstitute.Arg.Do<string>(texte.Add), NSubstitute.Arg.Any<string>(),
+                NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton>(), NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>()),
+                CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            return texte;
+        }
+
+        [Test]
+        public void EinheitenVerwalten_ListsTheUnits_SavesANewSalesUnitWithItsNamesAndDeletesARemovedOne()
+        {
+            List<string> texte = MeldungenMitJa();
+            answer = Einheiten;
+            string[] verkaufseinheiten = null, masseinheiten = null;
+            WhenShown<melveFen.Forms.Einstellungen.Einheiten.EinheitenVerwaltungForm>(form =>
             {
-                if (sql.StartsWith("SELECT * FROM tEinheit") || sql.StartsWith("SELECT TOP 0 * FROM tEinheit"))
-                    return Table(new[] { "kEinheit", "cName" }, new object[] { 1, "Stück" }, new object[] { 2, "kg" });
-                if (sql.Contains("FROM tSpracheUsed s"))
-                    return Table(new[] { "kEinheit", "kSprache", "Sprache", "cName" },
-                        new object[] { parameters["@kEinheit"], 1, "Deutsch", "Stück" }, new object[] { parameters["@kEinheit"], 2, "Englisch", "piece" });
-                if (sql.StartsWith("INSERT INTO tEinheit"))
-                    return drariLin.Tests.FakeConnection.Row("kEinheit", 3);
-                return null;
-            };
-            string[] sprachen = null;
-            WhenShown<melveFen.Forms.Einstellungen.Einheiten.EinheitenForm>(form =>
-            {
-                var stueck = form.DataSource.First(e => e.kEinheit == 1);
-                sprachen = stueck.Sprachen.Select(s => s.Sprache + ": " + s.Einheit).ToArray();
-                form.EinheitDeleteAction.Fire(form.DataSource.First(e => e.kEinheit == 2));
-                form.EinheitAddAction.Fire();
-                form.DataSource.Last().cName = "Karton";
+                verkaufseinheiten = Einheitenliste(form, "VerkaufsEinheitenSelectorView").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                masseinheiten = Einheitenliste(form, "MassEinheitenSelectorView").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                Auswaehlen(form, "VerkaufsEinheitenSelectorView", "Paket");
+                Klicken(form, "VerkaufsEinheitenSelectorView", "btnLoeschen");
+                Klicken(form, "VerkaufsEinheitenSelectorView", "btnAnlegen");
+                var namen = form.ViewModel.VerkaufsEinheitEditorViewModel.VerkaufseinheitSprachenListViewItems;
+                namen[0].Name = "Karton";
+                namen[1].Name = "box";
+                ((TextBox)form.Controls.Find("tbVkUnitCode", true)[0]).Text = "KAR";
                 form.DialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
             });
 
-            int result = new CQuadeDor().CYLATRO_EinheitenVerwalten("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            try
+            {
+                Assert.That(new CQuadeDor().CYLATRO_EinheitenVerwalten("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
 
-            Assert.That(result, Is.EqualTo(0));
-            Assert.That(sprachen, Is.EqualTo(new[] { "Deutsch: Stück", "Englisch: piece" }));
+            Assert.That(verkaufseinheiten, Is.EqualTo(new[] { "Stück", "Paket" }));
+            Assert.That(masseinheiten, Is.EqualTo(new[] { "Kilogramm", "Gramm", "Bund" }));
+            Assert.That(texte.Single(), Does.StartWith("Sind Sie sicher"));
             Assert.That(fake.Inserted("tEinheit", "cName"), Is.EqualTo("Karton"));
+            Assert.That(fake.Inserted("tEinheit", "cCode"), Is.EqualTo("KAR"));
+            var namenGeschrieben = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO tEinheitSprache (")).Select(s => s.Value["@p0"] + "/" + s.Value["@p1"] + ": " + s.Value["@p2"]);
+            Assert.That(namenGeschrieben, Is.EquivalentTo(new[] { "3/1: Karton", "3/2: box" }));
+            Assert.That(fake.Sent("DELETE FROM tEinheitSprache WHERE kEinheit = @kEinheit").Single()["@kEinheit"], Is.EqualTo(2));
             Assert.That(fake.Sent("DELETE FROM tEinheit WHERE").Single()["@pk0"], Is.EqualTo(2));
+        }
+
+        [Test]
+        public void EinheitenVerwalten_KeepsAGivenMeasuringUnit_DeletesTheUsersOwn_AndSavesANewOneOnlyWithACode()
+        {
+            List<string> texte = MeldungenMitJa();
+            answer = Einheiten;
+            bool offenOhneKuerzel = false;
+            WhenShown<melveFen.Forms.Einstellungen.Einheiten.EinheitenVerwaltungForm>(form =>
+            {
+                ((TabControl)form.Controls.Find("tabEinheiten", true)[0]).SelectedIndex = 1;
+                Auswaehlen(form, "MassEinheitenSelectorView", "Gramm");
+                Klicken(form, "MassEinheitenSelectorView", "btnLoeschen");
+                Auswaehlen(form, "MassEinheitenSelectorView", "Bund");
+                Klicken(form, "MassEinheitenSelectorView", "btnLoeschen");
+                Klicken(form, "MassEinheitenSelectorView", "btnAnlegen");
+                var namen = form.ViewModel.MassEinheitEditorViewModel.MasseinheitSprachenListViewItems;
+                namen[0].Name = "Meter";
+                namen[1].Name = "metre";
+                ((TextBox)form.Controls.Find("tbDisplayCode", true)[0]).Text = "m";
+                form.DialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                offenOhneKuerzel = form.Visible;
+                ((TextBox)form.Controls.Find("tbMassUnitCode", true)[0]).Text = "MTR";
+                form.DialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            });
+
+            try
+            {
+                new CQuadeDor().CYLATRO_EinheitenVerwalten("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(texte, Is.EqualTo(new[] { "Vorgegebene Einheiten können nicht gelöscht werden.", "Sind Sie sicher, dass die ausgewählte Einheit gelöscht werden soll?",
+                "Der Einheit wurde kein Kürzel vergeben." }));
+            Assert.That(offenOhneKuerzel, Is.True);
+            Assert.That(fake.Sent("DELETE FROM tMassEinheitSprache WHERE kMassEinheit = @kMassEinheit").Single()["@kMassEinheit"], Is.EqualTo(3));
+            Assert.That(fake.Sent("DELETE FROM tMassEinheit WHERE").Single()["@pk0"], Is.EqualTo(3));
+            Assert.That(fake.Inserted("tMassEinheit", "cCode"), Is.EqualTo("MTR"));
+            Assert.That(fake.Inserted("tMassEinheit", "cDisplayCode"), Is.EqualTo("m"));
+            var namenGeschrieben = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO tMassEinheitSprache (")).Select(s => s.Value["@p0"] + "/" + s.Value["@p1"] + ": " + s.Value["@p2"]);
+            Assert.That(namenGeschrieben, Is.EquivalentTo(new[] { "4/1: Meter", "4/2: metre" }));
         }
 
         [Test]
