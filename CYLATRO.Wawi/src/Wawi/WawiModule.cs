@@ -101,6 +101,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IRechnungCreateService, RechnungCreateService>();
             typeRegistrar.RegisterTypeInstance<IVerkaufAuftragActionService, VerkaufAuftragActionService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.DMS.Core.Contracts.DMS.IDMSEventPublisher, CYLATRO.DMS.Core.Services.DMSEventPublisher>();
+            typeRegistrar.RegisterType<CYLATRO.Wawi.CustomerQueries.Contracts.IQueryTabContainerController, CYLATRO.Wawi.CustomerQueries.QueryTabContainerController>();
         }
     }
 }
