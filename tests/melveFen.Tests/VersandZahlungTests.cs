@@ -928,6 +928,67 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void CylatroShippingConfiguration_DhlExpressGws_ShowsTheStoredWorldwideProduct_RefusesNoCommodityDescription_AndOkWritesTheDomesticProductWithItsCode()
+        {
+            VergissSpalten("tShipperAccount");
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlExpressGws, (sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "ExpressProduct", "cValue", "1"),
+                        FakeConnection.Row("cKey", "DeliveryTime", "cValue", "3"), FakeConnection.Row("cKey", "PaymentInfo", "cValue", "5"),
+                        FakeConnection.Row("cKey", "DutiesAndTaxesPaid", "cValue", "True"), FakeConnection.Row("cKey", "EarlyDelivery8Am", "cValue", "True"),
+                        FakeConnection.Row("cKey", "Height", "cValue", "10"), FakeConnection.Row("cKey", "Length", "cValue", "20"), FakeConnection.Row("cKey", "Width", "cValue", "30"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Express", "nAccountType", 0)
+                : null, (form, einstellungen, model) =>
+            {
+                var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlExpressGws.DhlExpressGwsShippingConfigurationViewModel)einstellungen;
+                Control weltweit = Control<Control>(form, "dhlExpressWorldwideControl"), inland = Control<Control>(form, "dhlExpressDomesticControl");
+                // The stored worldwide product shows its own panel with its delivery time 10:30, and the export documents;
+                // the terms of trade are the stored DDP.
+                Erwarte(weltweit.Visible && !inland.Visible, Is.True);
+                Erwarte(weltweit.Controls.Find("cbDeliveryTime", true).OfType<ComboBox>().Single().SelectedIndex, Is.EqualTo(2));
+                Erwarte(weltweit.Controls.Find("cbDutiesAndTaxesPaid", true).OfType<CheckBox>().Single().Checked, Is.True);
+                Erwarte(Control<Control>(form, "exportDocumentsSettingsControl").Visible, Is.True);
+                Erwarte(Control<ComboBox>(form, "cbPaymentInfo").Text, Is.EqualTo("DDP"));
+                Erwarte(Control<NumericUpDown>(form, "tbLength").Value, Is.EqualTo(20));
+
+                // No commodity description: the dialog stays open.
+                Control<Button>(form, "btnOK").PerformClick();
+                Erwarte(form.Visible, Is.True);
+
+                Control<TextBox>(form, "tbCommodityDescription").Text = "Ersatzteile";
+                // Express Domestic has no 10:30: its panel starts without a delivery time; 9:00 is chosen.
+                Control<ComboBox>(form, "cbExpressType").SelectedIndex = 0;
+                ComboBox zustellzeit = inland.Controls.Find("cbDeliveryTime", true).OfType<ComboBox>().Single();
+                Erwarte(inland.Visible && !weltweit.Visible && !Control<Control>(form, "exportDocumentsSettingsControl").Visible, Is.True);
+                Erwarte(zustellzeit.SelectedIndex, Is.EqualTo(0));
+                zustellzeit.SelectedIndex = 1;
+                inland.Controls.Find("cbSundayHolidayDelivery", true).OfType<CheckBox>().Single().Checked = true;
+                Control<ComboBox>(form, "cbPaymentInfo").SelectedIndex = 7;
+                Control<Button>(form, "btnOK").PerformClick();
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            });
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            // Express Domestic at 9:00 is DOK; it keeps its own services and drops the worldwide ones.
+            Assert.That(new[] { saved["ExpressProduct"], saved["DeliveryTime"], saved["ProductCode"] }, Is.EqualTo(new[] { "0", "1", "DOK" }));
+            Assert.That(new[] { saved["SundayHolidayDelivery"], saved["EarlyDelivery8Am"], saved["DutiesAndTaxesPaid"] }, Is.EqualTo(new[] { "True", "True", "False" }));
+            Assert.That(saved["PaymentInfo"], Is.EqualTo("7"));
+            Assert.That(saved["CommodityDescription"], Is.EqualTo("Ersatzteile"));
+            Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
+        [Test]
+        public void DhlExpressGwsMappers_TakeEveryStoredTermOfTradeByName_AndRefuseAStoredDeliveryTimeTheyDoNotKnow()
+        {
+            foreach (prireTec.classes.Models.Shipping.Enum.DhlExpressGws.DhlExpressGwsPaymentInfo eGespeichert in Enum.GetValues(typeof(prireTec.classes.Models.Shipping.Enum.DhlExpressGws.DhlExpressGwsPaymentInfo)))
+            {
+                var eAuswahl = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlExpressGws.Mapper.DhlExpressGwsPaymentInfoMapper.FromDb(eGespeichert);
+                Assert.That(eAuswahl.ToString(), Is.EqualTo(eGespeichert.ToString()));
+                Assert.That(Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlExpressGws.Mapper.DhlExpressGwsPaymentInfoMapper.ToDb(eAuswahl), Is.EqualTo(eGespeichert));
+            }
+            Assert.Throws<ArgumentOutOfRangeException>(() => Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlExpressGws.Mapper.DhlExpressGwsTimesMapper.FromDb((prireTec.classes.Models.Shipping.Enum.DhlExpressGws.DhlExpressGwsTimes)7));
+        }
+
+        [Test]
         public void CylatroShippingConfiguration_Hermes_OpensFromTheMethodsEditor_ShowsTheStoredSizeClass_NeedsAReturnsAccountWhileTheReturnsServiceIsOn_AndIsSavedWithTheMethod()
         {
             VergissSpalten("tShipperAccount");

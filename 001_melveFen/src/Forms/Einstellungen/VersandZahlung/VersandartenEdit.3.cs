@@ -364,6 +364,8 @@ public partial class VersandartenEdit
                 return new CYLATROShipping.Configuration.ViewModel.DhlVersendenShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
             case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DPDMeta:
                 return new CYLATROShipping.Configuration.ViewModel.DPDMeta.DpdMetaShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
+            case cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlExpressGws:
+                return new CYLATROShipping.Configuration.ViewModel.DhlExpressGws.DhlExpressGwsShippingConfigurationViewModel(oModel, lKonten, cVersandartName);
         }
         throw new ArgumentOutOfRangeException(nameof(oModel.ShippingServiceProviderType.nShippingServiceProviderType));
     }

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 
 namespace melveFen.Forms.Einstellungen.VersandZahlung.Validation;
 
@@ -41,5 +42,11 @@ public class ValidatableControlBase : UserControl
     {
         errorProvider1.SetIconPadding(control, -control.Width + 1);
         return SetError(control, error);
+    }
+
+    /// <summary>The hint of the setting that sends the export documents electronically (paperless trade), on its info image.</summary>
+    protected void SetPaperlessTradeToolTip(ToolTip toolTip, Control infoImage)
+    {
+        toolTip.SetToolTip(infoImage, CYLATROShippingResources.ShippingConfiguration_ShippingConfigurationControlBase_PaperlessTrade_ToolTip_Text);
     }
 }

@@ -9,6 +9,7 @@ using prireTec.classes.Models.Shipping.Enum.DHLShared;
 using prireTec.classes.Models.Shipping.Enum.DPD;
 using prireTec.classes.Models.Shipping.Enum.DPDMeta;
 using prireTec.classes.Models.Shipping.Enum.DhlGkvApi4;
+using prireTec.classes.Models.Shipping.Enum.DhlExpressGws;
 using DhlGkvApi3 = prireTec.classes.Models.Shipping.Enum.DhlGkvApi3;
 using prireTec.classes.Models.Shipping.Enum.ParcelOne;
 using prireTec.classes.Models.Shipping.Enum.Rosy;
@@ -876,6 +877,53 @@ namespace prireTec.classes.Models.Shipping.Configuration
         }
 
         public string RosyBeilegeReturnReference { get => GetString(nameof(RosyBeilegeReturnReference)); set => Werte[nameof(RosyBeilegeReturnReference)] = value; }
+
+        /// <summary>Die Einstellungen von DHL Express (GWS): Produkt und Zustellzeit (als Zahl gespeichert), Produktcode, Zusatzleistungen, Versicherung, Lieferbedingung.</summary>
+        public DhlExpressGwsProducts ExpressProduct
+        {
+            get => (DhlExpressGwsProducts)(GetInt(nameof(ExpressProduct)) ?? 0);
+            set => Werte[nameof(ExpressProduct)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public DhlExpressGwsTimes DeliveryTime
+        {
+            get => (DhlExpressGwsTimes)(GetInt(nameof(DeliveryTime)) ?? 0);
+            set => Werte[nameof(DeliveryTime)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string ProductCode { get => GetString(nameof(ProductCode)); set => Werte[nameof(ProductCode)] = value; }
+
+        public bool IsDocuments { get => GetBool(nameof(IsDocuments)); set => SetBool(nameof(IsDocuments), value); }
+
+        public bool EarlyDelivery8Am { get => GetBool(nameof(EarlyDelivery8Am)); set => SetBool(nameof(EarlyDelivery8Am), value); }
+
+        public bool EveningDelivery5To10Pm { get => GetBool(nameof(EveningDelivery5To10Pm)); set => SetBool(nameof(EveningDelivery5To10Pm), value); }
+
+        public bool DocumentLiability { get => GetBool(nameof(DocumentLiability)); set => SetBool(nameof(DocumentLiability), value); }
+
+        public bool DutiesAndTaxesPaid { get => GetBool(nameof(DutiesAndTaxesPaid)); set => SetBool(nameof(DutiesAndTaxesPaid), value); }
+
+        public bool NeutralDeliveryService { get => GetBool(nameof(NeutralDeliveryService)); set => SetBool(nameof(NeutralDeliveryService), value); }
+
+        public bool SaturdayDelivery { get => GetBool(nameof(SaturdayDelivery)); set => SetBool(nameof(SaturdayDelivery), value); }
+
+        public bool SundayHolidayDelivery { get => GetBool(nameof(SundayHolidayDelivery)); set => SetBool(nameof(SundayHolidayDelivery), value); }
+
+        public bool UseInsurance { get => GetBool(nameof(UseInsurance)); set => SetBool(nameof(UseInsurance), value); }
+
+        public decimal InsuranceValue { get => GetDecimal(nameof(InsuranceValue)); set => SetDecimal(nameof(InsuranceValue), value); }
+
+        public bool AutoCalcInsuranceValue { get => GetBool(nameof(AutoCalcInsuranceValue)); set => SetBool(nameof(AutoCalcInsuranceValue), value); }
+
+        public DhlExpressGwsPaymentInfo PaymentInfo
+        {
+            get => (DhlExpressGwsPaymentInfo)(GetInt(nameof(PaymentInfo)) ?? 0);
+            set => Werte[nameof(PaymentInfo)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public string CommodityDescription { get => GetString(nameof(CommodityDescription)); set => Werte[nameof(CommodityDescription)] = value; }
+
+        public bool IsPaperlessTrade { get => GetBool(nameof(IsPaperlessTrade)); set => SetBool(nameof(IsPaperlessTrade), value); }
 
         private string GetString(string cKey)
         {
