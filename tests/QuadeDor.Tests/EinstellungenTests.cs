@@ -173,15 +173,16 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void EinheitenVerwalten_KeepsAGivenMeasuringUnit_DeletesTheUsersOwn_AndSavesANewOneOnlyWithACode()
+        public void EinheitenVerwalten_KeepsAGivenMeasuringUnitAndItsCodes_DeletesTheUsersOwn_AndSavesANewOneOnlyWithACode()
         {
             List<string> texte = MeldungenMitJa();
             answer = Einheiten;
-            bool offenOhneKuerzel = false;
+            bool offenOhneKuerzel = false, codesGesperrt = false;
             WhenShown<melveFen.Forms.Einstellungen.Einheiten.EinheitenVerwaltungForm>(form =>
             {
                 ((TabControl)form.Controls.Find("tabEinheiten", true)[0]).SelectedIndex = 1;
                 Auswaehlen(form, "MassEinheitenSelectorView", "Gramm");
+                codesGesperrt = ((TextBox)form.Controls.Find("tbMassUnitCode", true)[0]).ReadOnly;
                 Klicken(form, "MassEinheitenSelectorView", "btnLoeschen");
                 Auswaehlen(form, "MassEinheitenSelectorView", "Bund");
                 Klicken(form, "MassEinheitenSelectorView", "btnLoeschen");
@@ -208,6 +209,7 @@ namespace QuadeDor.Tests
             Assert.That(texte, Is.EqualTo(new[] { "Vorgegebene Einheiten können nicht gelöscht werden.", "Sind Sie sicher, dass die ausgewählte Einheit gelöscht werden soll?",
                 "Der Einheit wurde kein Kürzel vergeben." }));
             Assert.That(offenOhneKuerzel, Is.True);
+            Assert.That(codesGesperrt, Is.True);
             Assert.That(fake.Sent("DELETE FROM tMassEinheitSprache WHERE kMassEinheit = @kMassEinheit").Single()["@kMassEinheit"], Is.EqualTo(3));
             Assert.That(fake.Sent("DELETE FROM tMassEinheit WHERE").Single()["@pk0"], Is.EqualTo(3));
             Assert.That(fake.Inserted("tMassEinheit", "cCode"), Is.EqualTo("MTR"));

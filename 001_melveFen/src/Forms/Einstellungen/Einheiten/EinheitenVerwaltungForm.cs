@@ -73,6 +73,8 @@ namespace melveFen.Forms.Einstellungen.Einheiten
                     tbDisplayCode.Text = viewModel.MassEinheitEditorViewModel.DisplayCode;
                     tbMassUnitCode.Text = viewModel.MassEinheitEditorViewModel.UnitCode;
                     gbMassEditor.Enabled = viewModel.MassEinheitEditorViewModel.CurrentEinheit != null;
+                    // A unit given with the database keeps its codes: only its names are changed.
+                    tbDisplayCode.ReadOnly = tbMassUnitCode.ReadOnly = viewModel.MassEinheitEditorViewModel.CurrentEinheit?.IstVorgegeben == true;
                 });
             gbMassEditor.Enabled = false;
 
