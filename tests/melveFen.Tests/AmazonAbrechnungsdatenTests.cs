@@ -1,6 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Kundenverwaltung.Contracts.AppState;
+using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Forms;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Models;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
 using NUnit.Framework;
@@ -8,6 +15,7 @@ using prireTec;
 using prireTec.BusinessLayer;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonAbrechnungsdaten;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonGeneral;
+using melveFen.WawiKern;
 
 namespace melveFen.Tests
 {
@@ -38,6 +46,8 @@ namespace melveFen.Tests
                         "AmountType", "ItemPrice", "AmountDescription", "Principal", "Amount", 19.99m, "FulfillmentID", "AFN",
                         "PostedDateTime", new DateTime(2026, 3, 2), "OrderItemCode", "OI-1", "MerchantOrderItemID", "", "QuantityPurchased", 1,
                         "PromotionID", "", "SKU", "A-5", "dErstellt", new DateTime(2026, 3, 16));
+                if (sql.StartsWith("SELECT TOP(1) tAuftrag.* FROM Verkauf.tAuftrag"))
+                    return FakeConnection.Row("kAuftrag", 10, "kKunde", 42, "cExterneAuftragsnummer", "9001");
                 return null;
             });
             DB.Verbindung = () => fake;
@@ -78,6 +88,47 @@ namespace melveFen.Tests
             Assert.That(abfrage.Key, Does.Contain("AND pf_amazon_settlementpos.TransactionType = @p3)"));
             Assert.That(new[] { abfrage.Value["@p0"], abfrage.Value["@p1"], abfrage.Value["@p2"], abfrage.Value["@p3"] },
                 Is.EqualTo(new object[] { "haendler-de", new DateTime(2026, 3, 1), new DateTime(2026, 4, 1), "Refund" }));
+        }
+
+        [Test]
+        public void AmazonAbrechnungsdatenControl_ShowsTheSettlements_AndForTheChosenOneItsEntriesAndItsOrdersCustomer()
+        {
+            WawiKernStartup.Run(0, false);
+            var dataSource = new MarktplatzVerwaltungDatasource();
+            var kunden = new List<KundeKey>();
+            using (new InstanceResolver().GetInstance<IAppStateManager>().Subscribe(state => kunden.Add(state.WidgetKunde)))
+            using (var form = new Form())
+            {
+                var control = new AmazonAbrechnungsdatenControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = dataSource.AmazonAbrechnungsdaten;
+                dataSource.AmazonAbrechnungsdaten.Resume(true);
+                DataListView Liste(string name) => (DataListView)typeof(AmazonAbrechnungsdatenControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var abrechnungen = Liste("dataListViewAbrechnungsdaten");
+                var eintraege = Liste("dataListViewAbrechnungsdatenPos");
+                Warten(() => abrechnungen.Items.Count > 0);
+                Assert.That(abrechnungen.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text), Has.Member("haendler-de").And.Member("EUR"));
+
+                abrechnungen.Items[0].Selected = true;
+                Warten(() => eintraege.Items.Count > 0 && kunden.Count > 0);
+
+                Assert.That(eintraege.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text), Has.Member("302-1234567-7654321"));
+                Assert.That(fake.Sent("SELECT pf_amazon_settlementpos.").Last()["@p0"], Is.EqualTo(9001L));
+                var auftrag = fake.Sent("SELECT TOP(1) tAuftrag.* FROM Verkauf.tAuftrag").Last();
+                Assert.That(new[] { auftrag["@cOrderId"], auftrag["@kUser"] }, Is.EqualTo(new object[] { "9001", 2 }));
+                Assert.That(kunden.Last(), Is.EqualTo(new KundeKey(42)));
+            }
+        }
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(30);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
 
         [Test]

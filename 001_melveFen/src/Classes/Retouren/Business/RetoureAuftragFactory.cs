@@ -85,7 +85,7 @@ namespace melveFen.Classes.Retouren.Business
             {
                 new cylatroAuftragadresse
                 {
-                    kAuftrag = auftrag.kAuftrag, kKunde = auftrag.kKunde, Adresstyp = adressTyp,
+                    kAuftrag = auftrag.kAuftrag, kKunde = retoure.kKunde, Adresstyp = adressTyp,
                     cFirma = adresse.Firma, cAnrede = adresse.Anrede, cTitel = adresse.Titel, cVorname = adresse.Vorname, cName = adresse.Name,
                     cStrasse = adresse.Strasse, cAdressZusatz = adresse.AdresseZusatz, cPLZ = adresse.Postleitzahl, cOrt = adresse.Ort,
                     cBundesland = adresse.Bundesland, cLand = adresse.Land, cISO = adresse.LandIso, cTel = adresse.Telefon, cMobil = adresse.Mobil,

@@ -66,9 +66,9 @@ namespace prireTec.classes.solsaTec.Verkauf
             set { set("nKomplettAusgeliefert", (int)value); }
         }
 
-        public int kKunde
+        public int? kKunde
         {
-            get { return getInt("kKunde"); }
+            get { return string.IsNullOrEmpty(get("kKunde", true)) ? (int?)null : getInt("kKunde"); }
             set { set("kKunde", value); }
         }
 

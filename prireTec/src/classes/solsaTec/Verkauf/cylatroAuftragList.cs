@@ -27,6 +27,20 @@ namespace prireTec.classes.solsaTec.Verkauf
         /// <summary>Die Aufträge mit den Schlüsseln.</summary>
         public static cylatroAuftragList FindByAuftrag(IEnumerable<int> auftragIds) => FindByBestellung(auftragIds);
 
+        /// <summary>
+        /// Der Auftrag zur Amazon-Bestellung <paramref name="cOrderId"/> des Amazon-Kontos <paramref name="kUser"/> (pf_amazon_bestellung), über seine
+        /// externe Auftragsnummer; ohne einen solchen ein leerer Auftrag (ohne Kunde).
+        /// </summary>
+        public static cylatroAuftrag FindByAmazonBestellung(string cOrderId, int kUser)
+        {
+            var lAuftraege = new cylatroAuftragList();
+            lAuftraege.fillListFromDB(@"SELECT TOP(1) tAuftrag.* FROM Verkauf.tAuftrag
+                                        WHERE tAuftrag.cExterneAuftragsnummer = @cOrderId
+                                        AND EXISTS (SELECT 1 FROM dbo.pf_amazon_bestellung WHERE pf_amazon_bestellung.cOrderId = @cOrderId AND pf_amazon_bestellung.kUser = @kUser)",
+                true, new pelriTix("@cOrderId", cOrderId ?? string.Empty), new pelriTix("@kUser", kUser));
+            return lAuftraege.FirstOrDefault() ?? new cylatroAuftrag();
+        }
+
         /// <summary>Füllt die Liste mit den Aufträgen, die den Artikel enthalten und noch nicht ganz ausgeliefert sind (ohne stornierte).</summary>
         public void fillNichtOderTeillieferbarByArtikel(int kArtikel)
         {

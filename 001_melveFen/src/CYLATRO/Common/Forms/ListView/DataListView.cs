@@ -130,6 +130,13 @@ namespace CYLATRO.Common.Forms.ListView
 
         public bool AllowSerialization { get; set; }
 
+        /// <summary>How the list grows where it sizes itself (the control's own auto-size mode).</summary>
+        public System.Windows.Forms.AutoSizeMode AutoSizeMode
+        {
+            get => GetAutoSizeMode();
+            set => SetAutoSizeMode(value);
+        }
+
         /// <summary>Whether the list scrolls where its rows don't fit (the list view's own <see cref="System.Windows.Forms.ListView.Scrollable"/>).</summary>
         public bool AutoScroll
         {
