@@ -107,6 +107,10 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Zahlungen.IZahlungDialogService, melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.ZahlungDialogService>();
             // The sales core's invoices made from orders (the sales actions' invoice creation).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IRechnungService, melveFen.Classes.Verkaufsverwaltung.RechnungService>();
+            // The sales core's orders as a whole: an order's open quantity split off into a new order.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IAuftragsdetailsService, melveFen.Classes.Verkaufsverwaltung.AuftragsdetailsService>();
+            // The edit session of an order (the sales actions' address editing).
+            typeRegistrar.RegisterType<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.IVerkaufSessionManager<CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey>, melveFen.Classes.UniqueSessionManager.Verkauf.AuftragVerkaufSessionManager>();
             // The new client's ids of the payment matching's transactions that their provider sends without one.
             typeRegistrar.RegisterTypeInstance<ICustomTransactionIdService, CustomTransactionIdService>();
             // The new client's silent payment fetch (import filters, automatic matching).

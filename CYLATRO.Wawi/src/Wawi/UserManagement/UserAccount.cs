@@ -8,11 +8,14 @@ namespace CYLATRO.Wawi.UserManagement
     /// </summary>
     public class UserAccount : IUserAccount
     {
-        public UserAccount(BenutzerKey benutzerKey)
+        public UserAccount(BenutzerKey benutzerKey, string userDisplayName = null)
         {
             BenutzerKey = benutzerKey;
+            UserDisplayName = userDisplayName;
         }
 
         public BenutzerKey BenutzerKey { get; }
+
+        public string UserDisplayName { get; }
     }
 }

@@ -8,7 +8,7 @@ namespace melveFen.Classes.UniqueSessionManager.Verkauf;
 public abstract class VerkaufUniqueSessionManagerBase<TSessionInfo, TKey>(TKey key, TSessionInfo info, VerkaufUniqueSessionManagerBase<TSessionInfo, TKey>.SessionVorgangType typ)
     : UniqueSessionManager(JsonConvert.SerializeObject(info))
     where TSessionInfo : SessionInfos.SessionInfoBase, new()
-    where TKey : IdentityKeyBase<TKey>
+    where TKey : ISimpleIdentityKey
 {
     public enum SessionVorgangType
     {

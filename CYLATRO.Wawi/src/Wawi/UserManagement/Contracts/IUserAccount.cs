@@ -8,5 +8,8 @@ namespace CYLATRO.Wawi.UserManagement.Contracts
     public interface IUserAccount
     {
         BenutzerKey BenutzerKey { get; }
+
+        /// <summary>The user's name as others see it (the edit sessions name their holder by it).</summary>
+        string UserDisplayName { get; }
     }
 }

@@ -1,3 +1,5 @@
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+
 namespace CYLATRO.Wawi.UserManagement.Contracts
 {
     /// <summary>
@@ -6,5 +8,8 @@ namespace CYLATRO.Wawi.UserManagement.Contracts
     public interface IUserAccountService
     {
         IUserAccount CurrentUser { get; }
+
+        /// <summary>Whether the logged-in user holds the right.</summary>
+        bool AuthorizeCurrentUser(BenutzerRecht recht);
     }
 }

@@ -1,0 +1,16 @@
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Auftragssplit;
+
+namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
+{
+    /// <summary>
+    /// The orders of the sales core as a whole: an order's open quantity split off into a new order.
+    /// </summary>
+    public interface IAuftragsdetailsService
+    {
+        /// <summary>
+        /// Takes what the order has not delivered yet into a new order; the order keeps what it delivered.
+        /// </summary>
+        ISplitResult SplitAuftrag(VerkaufAuftragKey auftragKey, AuftragssplitOptionen auftragssplitOptionen);
+    }
+}
