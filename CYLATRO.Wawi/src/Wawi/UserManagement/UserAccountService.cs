@@ -20,7 +20,7 @@ namespace CYLATRO.Wawi.UserManagement
         }
 
         public IUserAccount CurrentUser => BenutzerManager.Current.kAngemeldeterBenutzer > 0
-            ? new UserAccount(new BenutzerKey(BenutzerManager.Current.kAngemeldeterBenutzer), BenutzerManager.Current.AngemeldeterBenutzer.cName)
+            ? new UserAccount(new BenutzerKey(BenutzerManager.Current.kAngemeldeterBenutzer), () => BenutzerManager.Current.AngemeldeterBenutzer.cName)
             : null;
 
         public bool AuthorizeCurrentUser(BenutzerRecht recht) => _rechteService.CheckRecht(recht);
