@@ -1,12 +1,25 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Database;
+using CYLATRO.Shared.Exceptions;
+using CYLATRO.Shared.Obfuscation;
 using CYLATRO.Entities.dbo.Table;
 using melveFen.Forms.Zahlungsabgleich;
+using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
+using melveFen.Forms.Zahlungsabgleich.Zahlungsausgang;
+using melveFen.Forms.Zahlungsabgleich.Zahlungsausgang.Refunds;
+using melveFen.Forms.Zahlungsabgleich.Zahlungsausgang.UI;
+using melveFen.WawiKern;
 using NSubstitute;
 using NUnit.Framework;
+using prireTec;
+using privaNix;
 
 namespace melveFen.Tests
 {
@@ -104,6 +117,103 @@ namespace melveFen.Tests
             Assert.That(ausgaenge[0], Is.InstanceOf<IPartialUpdate>());
             Assert.That(ausgaenge[0].AssignedProperties, Is.EquivalentTo(new[] { "Id", "Buchungsdatum", "BuchungsbenutzerId", "TransaktionID", "Fehler", "Fehlerdatum" }));
             Assert.That(zahlungen.Select(z => (z.Id, z.ExternalTransactionId)), Is.EqualTo(new[] { (77, "TX-4711") }));
+        }
+
+        [Test]
+        public void Refund_OfACreditNote_ThePreviewListsItsOpenAmount_AndSavingWithoutAProviderNamesTheEntry()
+        {
+            var datenbank = Gutschrift(betrag: 100m, erstattet: 40m);
+            string[] zeile = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<ZahlungsausgangVorschauForm>().FirstOrDefault(f => f.Visible);
+                var speichern = form?.Controls.OfType<cylatroDialogFooter>().Single().getButton(cylatroFooterType.Speichern);
+                // The footer is joined to the form once it is shown.
+                if (speichern?.DialogResult != DialogResult.OK || zeile != null)
+                    return;
+                var refund = form.DataSource.Items.Single();
+                zeile = new[] { refund.Zahlungsart.ToString(), refund.EmpfaengerName, refund.Verwendungszweck, refund.Zahlungsausgang.Betrag.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), refund.StatusText };
+                speichern.PerformClick();
+            };
+
+            Application.Idle += idle;
+            try
+            {
+                MitAuszahlungsrecht(datenbank, () =>
+                {
+                    var fehler = Assert.Throws<SolvableException>(() => new RefundInteractiveService(datenbank, new BenutzerKey(2)).Refund(new GutschriftKey(5)));
+                    // No provider is chosen, so nothing is written.
+                    Assert.That(fehler.Description, Does.Contain("Eintrag #1: Kein Zahlungsanbieter"));
+                });
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+
+            // The credit note's open 60.00 (100.00 less 40.00 paid back) is one refund to the customer, with no provider yet.
+            Assert.That(zeile, Is.EqualTo(new[] { "<kein Anbieter>", "Eva Muster", "Rückzahlung wegen Gutschrift GU-5 vom " + new DateTime(2026, 12, 1).ToString("d"), "60.00", "Kein Zahlungsanbieter" }));
+            datenbank.DidNotReceive().Create(Arg.Any<IEnumerable<ZahlungsabgleichAusgangEntity>>());
+        }
+
+        [Test]
+        public void Refund_OfACreditNotePaidBackInFull_ThrowsNoRefundsPossible_BeforeAnyDialogOpens()
+        {
+            var datenbank = Gutschrift(betrag: 100m, erstattet: 99.999m);
+
+            MitAuszahlungsrecht(datenbank, () =>
+                Assert.Throws<NoRefundsPossibleException>(() => new RefundInteractiveService(datenbank, new BenutzerKey(2)).Refund(new GutschriftKey(5))));
+
+            Assert.That(Application.OpenForms.OfType<ZahlungsausgangVorschauForm>(), Is.Empty);
+        }
+
+        /// <summary>A credit note GU-5 without an invoice and without payments, of the amount, of which the sum is paid back.</summary>
+        private static IDatabaseConnection Gutschrift(decimal betrag, decimal erstattet)
+        {
+            var datenbank = Substitute.For<IDatabaseConnection>();
+            datenbank.BeginSession().Returns(datenbank);
+            datenbank.BeginBatch().Returns(datenbank);
+            datenbank.Select<ZahlungsabgleichKontoEntity>().Returns(_ => new SelectQuery<ZahlungsabgleichKontoEntity>(datenbank));
+            datenbank.Query<ZahlungsabgleichKontoEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<ZahlungsabgleichKontoEntity>());
+            datenbank.Select<ZahlungEntity>().Returns(_ => new SelectQuery<ZahlungEntity>(datenbank));
+            datenbank.Query<ZahlungEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<ZahlungEntity>());
+            datenbank.Query<RefundInvoiceCorrectionInfoEntity>(Arg.Is<string>(sql => sql.Contains("FROM dbo.tgutschrift")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RefundInvoiceCorrectionInfoEntity>
+            {
+                new() { Amount = betrag, RefundedAmount = erstattet, ReceiptNo = "GU-5", CustomerId = 9, CurrencyIso = "EUR", CustomerInfo = "Eva Muster", CreatedAt = new DateTime(2026, 12, 1) },
+            });
+            return datenbank;
+        }
+
+        /// <summary>
+        /// Runs the refund for a user who holds the payout right; the account repository holds one PayPal module without
+        /// accounts (none again afterwards).
+        /// </summary>
+        private static void MitAuszahlungsrecht(IDatabaseConnection datenbank, Action lauf)
+        {
+            var module = new DataTable();
+            module.Columns.Add("kZahlungsabgleichModul", typeof(int));
+            module.Columns.Add("cModulID", typeof(string));
+            module.Columns.Add("cEinstellungen", typeof(string));
+            module.Rows.Add(3, "9634B03C-46FD-470D-BF85-5F640BB26F52", DefaultObfuscator.Instance.Obfuscate("{\"Username\":\"api1.shop.example.com\",\"Signature\":\"AFcW\"}"));
+            var verbindung = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kRecht FROM dbo.tRechte") ? FakeConnection.Row("kRecht", (int)BenutzerRecht.ZahlungsabgleichAuszahlung)
+                : sql.Contains("tZahlungsabgleichModul") ? module
+                : null);
+            WawiKernStartup.Run(0, false);
+            DB.Verbindung = () => verbindung;
+            Rechte.Instance.ClearRechte();
+            try
+            {
+                KontoRepository.Instance.Refresh(datenbank);
+                lauf();
+            }
+            finally
+            {
+                module.Rows.Clear();
+                KontoRepository.Instance.Refresh(datenbank);
+                Rechte.Instance.ClearRechte();
+                DB.Verbindung = DB.ConnectionFactory;
+            }
         }
     }
 }

@@ -5,7 +5,6 @@ using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using prireTec.BusinessLayer.Zahlungsabgleich;
 using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Entities.Verkauf.Table;
-using CYLATRO.Wawi.Contracts.Data;
 
 namespace melveFen.Forms.Zahlungsabgleich;
 

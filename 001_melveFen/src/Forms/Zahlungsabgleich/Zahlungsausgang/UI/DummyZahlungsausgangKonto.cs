@@ -2,7 +2,6 @@ using System.ComponentModel;
 using melveFen.Forms.Zahlungsabgleich.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Logging;
-using CYLATRO.Domain.Extensions;
 using CYLATRO.Entities.dbo.Table;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Shared.Extensions;

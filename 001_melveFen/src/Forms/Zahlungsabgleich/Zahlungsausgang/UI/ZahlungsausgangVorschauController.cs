@@ -13,13 +13,11 @@ using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using prireTec;
-using CYLATRO.Domain.Extensions;
 using talteNor.Actions;
 using CYLATRO.Domain.Base;
 using CYLATRO.Shared.Extensions;
 using prireTec.Collections;
 using CYLATRO.Shared.Exceptions;
-using CYLATRO.Entities.dbo.Enum;
 
 namespace melveFen.Forms.Zahlungsabgleich.Zahlungsausgang.UI
 {
@@ -216,7 +214,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsausgang.UI
 
 			foreach (var item in Items)
 			{
-				if (item.Status != OutgoingPaymentStatus.Valid)
+				if (item.Status != ZahlungsausgangVorschauListViewItemStatus.Ok)
 				{
 					errors.AppendLine($"  * Eintrag #{iPosition}: {item.StatusText}");
 				}

@@ -3,7 +3,6 @@
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
 using CYLATRO.Common.Forms.ListView.Common.EditModes;
-using CYLATRO.Common.Forms.ListView.CustomColumns;
 using CYLATRO.Domain.Base;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Infrastructure.Ioc;
@@ -14,14 +13,11 @@ using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using talteNor.Actions;
 using privaNix;
 using privaNix.Dialog;
-using privaNix.Services.GlobalCommands;
 using melveFen.Forms.Binder;
 using melveFen.Forms.Zahlungsabgleich.Common;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Modules.Common;
-using melveFen.Forms.Zahlungsabgleich.Modules.ZA1.ViewModel;
 using melveFen.Forms.Zahlungsabgleich.Resources;
-using melveFen.Forms.Zahlungsabgleich.ViewModels.ZAW1;
 using melveFen.WPF.DialogHeader;
 using mellaRel.Properties;
 using lanvaFen.Image;
@@ -109,11 +105,11 @@ public partial class ZahlungsausgangVorschauForm : ZaBaseForm, IForm<Zahlungsaus
 
 internal sealed class ZahlungsausgangVorschauListViewItem : NotificationObject, IListViewCustomEditing
 {
-    internal static readonly Bitmap SuccessImageSmall = Resources.task_complete;
+    internal static readonly Bitmap SuccessImageSmall = mellaRel.Properties.Resources.task_complete;
     internal static readonly byte[] SuccessPictureSmall = ImageHelper.GetImageData(SuccessImageSmall);
-    internal static readonly Bitmap ErrorImageSmall = Resources.task_attempt;
+    internal static readonly Bitmap ErrorImageSmall = mellaRel.Properties.Resources.task_attempt;
     internal static readonly byte[] ErrorPictureSmall = ImageHelper.GetImageData(ErrorImageSmall);
-    internal static readonly Bitmap WarningImageSmall = Resources.task_attention;
+    internal static readonly Bitmap WarningImageSmall = mellaRel.Properties.Resources.task_attention;
     internal static readonly byte[] WarningPictureSmall = ImageHelper.GetImageData(WarningImageSmall);
 
     private const string ColumnZahlungsart = "Zahlungsart";
