@@ -10,11 +10,11 @@ namespace privaNix
     {
         public MasterDetailTreeViewEventArgs(TreeNode node, Control detailsControl)
         {
-            Node = node;
+            SelectedNode = node;
             DetailsControl = detailsControl;
         }
 
-        public TreeNode Node { get; }
+        public TreeNode SelectedNode { get; }
 
         public Control DetailsControl { get; }
     }

@@ -162,10 +162,10 @@ LEFT JOIN dbo.tShopSubshop ON tShop.kShop = tShopSubshop.kShop" ).Select( item =
 
         // Only the storefront list gets an extra leading "None" on top of the one already in
         // konten, and it is ordered by name length, so shorter names come first.
-        PosEinträge = new PosLogeintragDataSource( konten.Where( item => item.ShopTyp == ShopTyp.Pos ) );
-        ScxEinträge = new ScxLogeintragDataSource( FilterKonto.None.Yield().Concat( konten.Where( item => item.ShopTyp == ShopTyp.Scx ).OrderBy( item => item.Name.Length ) ) );
-        DbesEinträge = new DbesLogeintragDataSource( konten.Where( item => item.ShopTyp == ShopTyp.Dbes ) );
-        ConnectorEinträge = new ConnectorLogeintragDataSource( konten.Where( item => item.ShopTyp == ShopTyp.Connector ) );
+        PosEinträge = new PosLogeintragDataSource( konten.Where( item => item.ShopTyp == ShopTyp.UX ) );
+        ScxEinträge = new ScxLogeintragDataSource( FilterKonto.None.Yield().Concat( konten.Where( item => item.ShopTyp == ShopTyp.SCX ).OrderBy( item => item.Name.Length ) ) );
+        DbesEinträge = new DbesLogeintragDataSource( konten.Where( item => item.ShopTyp == ShopTyp.DBES ) );
+        ConnectorEinträge = new ConnectorLogeintragDataSource( konten.Where( item => item.ShopTyp == ShopTyp.CONNECTOR ) );
 
         // Any filter change raises SitzungenChanged so bound lists re-read their sessions.
         Filter.PropertyChanged += FilterOnPropertyChanged;

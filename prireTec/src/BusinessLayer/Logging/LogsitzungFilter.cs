@@ -22,5 +22,8 @@ namespace prireTec.BusinessLayer.Logging
             get => _status;
             set => SetField(ref _status, value);
         }
+
+        /// <summary>Reports the criteria as changed without changing one: the sessions are read again.</summary>
+        public void Refresh() => OnPropertyChanged(string.Empty);
     }
 }

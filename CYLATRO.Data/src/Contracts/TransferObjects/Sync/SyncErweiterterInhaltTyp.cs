@@ -1,9 +1,11 @@
 namespace CYLATRO.Data.Contracts.TransferObjects.Sync
 {
     /// <summary>
-    /// The kind of a log entry's extended content (its stored code; shown as its number).
+    /// The kind of a log entry's extended content (its stored code; shown as its number). No file gives the codes: 0 is
+    /// none, Json (the sync log viewer shows it indented) is chosen as 1.
     /// </summary>
     public enum SyncErweiterterInhaltTyp
     {
+        Json = 1
     }
 }

@@ -54,7 +54,7 @@ namespace melveFen.Forms.Logging.Controls.Connector
             btnDeleteFilters.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             btnDeleteFilters.BackColor = SystemColors.Control;
             btnDeleteFilters.Dock = DockStyle.Fill;
-            btnDeleteFilters.Image = Resources.Abort;
+            btnDeleteFilters.Image = Properties.Resources.Abort;
             btnDeleteFilters.Location = new Point(1052, 4);
             btnDeleteFilters.Margin = new Padding(4);
             btnDeleteFilters.Name = "btnDeleteFilters";
@@ -131,7 +131,7 @@ namespace melveFen.Forms.Logging.Controls.Connector
             btnRefresh.AutoSize = true;
             btnRefresh.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             btnRefresh.Dock = DockStyle.Fill;
-            btnRefresh.Image = Resources.refresh;
+            btnRefresh.Image = Properties.Resources.refresh;
             btnRefresh.Location = new Point(1023, 3);
             btnRefresh.Name = "btnRefresh";
             btnRefresh.Size = new Size(22, 26);

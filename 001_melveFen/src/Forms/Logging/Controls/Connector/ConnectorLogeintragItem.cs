@@ -21,10 +21,10 @@ public class ConnectorLogeintragItem : IListViewCustomRendering
     /// </summary>
     private static Color GetColor(LogeintragSchweregrad severity) => severity switch
     {
-        LogeintragSchweregrad.Debug or LogeintragSchweregrad.Nachverfolgung => Color.Gray,
+        LogeintragSchweregrad.Debug or LogeintragSchweregrad.Verbose => Color.Gray,
         LogeintragSchweregrad.Info => Color.Empty,
         LogeintragSchweregrad.Warning => Color.LightCoral,
-        LogeintragSchweregrad.Error or LogeintragSchweregrad.Katastrophal => Color.OrangeRed,
+        LogeintragSchweregrad.Error or LogeintragSchweregrad.Critical => Color.OrangeRed,
         _ => Color.Empty
     };
 

@@ -54,7 +54,7 @@ public class DbesLogeintragItem : IListViewCustomRendering
             case LogeintragSchweregrad.Warning:
                 return Color.LightCoral;
             case LogeintragSchweregrad.Error:
-            case LogeintragSchweregrad.Fatal:
+            case LogeintragSchweregrad.Critical:
                 return Color.OrangeRed;
             default:
                 return Color.Empty;

@@ -8,7 +8,6 @@ using talteNor.Binding;
 using melveFen.Classes.Rechteverwaltung;
 using prireTec.BusinessLayer.Logging.Sync;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
-using CYLATRO.Framework.Core.Tools.Localization;
 using CYLATRO.Framework.Core.Tools.Logging;
 using CYLATRO.Framework.Core.Tools.Reflection;
 

@@ -25,7 +25,7 @@ public class PosLogeintragItem : IListViewCustomRendering
         LogeintragSchweregrad.Verbose or LogeintragSchweregrad.Info => Color.Gray,
         LogeintragSchweregrad.Warning => Color.Empty,
         LogeintragSchweregrad.Error => Color.LightCoral,
-        LogeintragSchweregrad.Fatal or LogeintragSchweregrad.Critical => Color.OrangeRed,
+        LogeintragSchweregrad.Critical => Color.OrangeRed,
         _ => Color.Empty
     };
 

@@ -73,10 +73,10 @@ namespace melveFen.Forms.Logging.Controls.Sitzungen
 
         private LogsitzungStatus Status
         {
-            // With nothing selected the getter reports Unbekannt.
+            // With nothing selected the getter reports Unknown.
             get => cmbStatus.SelectedItem is not null
                 ? (LogsitzungStatus)((EnumValue)cmbStatus.SelectedItem).Value
-                : LogsitzungStatus.Unbekannt;
+                : LogsitzungStatus.Unknown;
             set => cmbStatus.SelectedItem =
                 AlleStatus.FirstOrDefault(item => item.Value == (int)value) ?? AlleStatus.First();
         }
@@ -214,7 +214,7 @@ namespace melveFen.Forms.Logging.Controls.Sitzungen
             btnRefresh.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             btnRefresh.BackgroundImageLayout = ImageLayout.Center;
             btnRefresh.Dock = DockStyle.Fill;
-            btnRefresh.Image = Resources.refresh;
+            btnRefresh.Image = Properties.Resources.refresh;
             btnRefresh.Location = new System.Drawing.Point(175, 67);
             btnRefresh.Name = "btnRefresh";
             btnRefresh.Size = new System.Drawing.Size(22, 22);

@@ -111,23 +111,23 @@ public partial class LogsitzungSelectorControl : UserControl, ILocalizable
         {
             Tag = sitzung
         };
-        // Erfolg has no case here and falls to the "none" key, like any status not listed.
+        // None has no case here and falls to the "none" key, like any status not listed.
         switch(sitzung.Status){
-            case LogsitzungStatus.ErfolgMitNachricht:
+            case LogsitzungStatus.Successfull:
                 treeNodeToAdd.ImageKey = "task-complete";
                 break;
 
-            case LogsitzungStatus.Achtung:
+            case LogsitzungStatus.SuccessfulWithWarning:
                 treeNodeToAdd.ImageKey = "task-attention";
                 break;
 
-            case LogsitzungStatus.Fehler:
+            case LogsitzungStatus.Failure:
                 treeNodeToAdd.ImageKey = "task-reject";
                 break;
-            case LogsitzungStatus.Abgebrochen:
+            case LogsitzungStatus.Cancelled:
                 treeNodeToAdd.ImageKey = "task-attempt";
                 break;
-            case LogsitzungStatus.LaeuftNoch:
+            case LogsitzungStatus.Unknown:
                 treeNodeToAdd.ImageKey = "task-ongoing";
                 break;
             default:
@@ -240,7 +240,7 @@ public partial class LogsitzungSelectorControl : UserControl, ILocalizable
                 case ShopTyp.SCX:
                     detailControl = _scxLogeintragControl;
                     break;
-                case ShopTyp.WAWI:
+                case ShopTyp.Wawi:
                 case ShopTyp.SHOPMETA:
                 case ShopTyp.LIGHT:
                     break;
@@ -303,30 +303,30 @@ public partial class LogsitzungSelectorControl : UserControl, ILocalizable
             lblSitzungDurchgeführt.Text = "Durchgeführt von: " + sitzung.Benutzername;
             lblSitzungDurchgeführtAuf.Text = "Rechner: " + sitzung.Rechnername;
 
-            // Erfolg and ErfolgMitNachricht share one text. Any status not listed throws, so a new
+            // None and Successfull share one text. Any status not listed throws, so a new
             // status value must be added here as well as in BuildSitzungNodeCommon.
             switch (sitzung.Status)
             {
-                case LogsitzungStatus.Erfolg:
-                case LogsitzungStatus.ErfolgMitNachricht:
+                case LogsitzungStatus.None:
+                case LogsitzungStatus.Successfull:
                     lblSitzungErgebnis.Text = "Vorgang erfolgreich abgeschlossen";
                     break;
 
-                case LogsitzungStatus.Achtung:
+                case LogsitzungStatus.SuccessfulWithWarning:
                     lblSitzungErgebnis.Text = "Vorgang mit Warnungen abgeschlossen";
                     break;
 
-                case LogsitzungStatus.Fehler:
+                case LogsitzungStatus.Failure:
                     // For failures the session's own status message is appended so the cause is
                     // visible in the details panel.
                     lblSitzungErgebnis.Text = "Fehler: " + sitzung.Statusmeldung;
                     break;
 
-                case LogsitzungStatus.Abgebrochen:
+                case LogsitzungStatus.Cancelled:
                     lblSitzungErgebnis.Text = "Vorgang wurde durch Benutzer abgebrochen";
                     break;
 
-                case LogsitzungStatus.LaeuftNoch:
+                case LogsitzungStatus.Unknown:
                     lblSitzungErgebnis.Text = "Vorgang läuft noch";
                     break;
 
