@@ -44,7 +44,7 @@ namespace melveFen.Forms.Ebay.Modules
             this.groupBox1.Size = new System.Drawing.Size(238, 61);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
-            this.groupBox1.Text = Resources.Gtng4kKMEx65i9OL_e("gE8TjbzcD7mPjLpJaT6RmA==");
+            this.groupBox1.Text = Properties.Resources.Gtng4kKMEx65i9OL_e("gE8TjbzcD7mPjLpJaT6RmA==");
             // 
             // tableLayoutPanel1
             // 
@@ -87,7 +87,7 @@ namespace melveFen.Forms.Ebay.Modules
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoSize = true;
             this.Controls.Add(this.groupBox1);
-            this.Name = Resources.Gtng4kKMEx65i9OL_e("XvsZex5ZE2Seux47hKpi10wLiDNuFP6nigw6cTSsiQc=");
+            this.Name = Properties.Resources.Gtng4kKMEx65i9OL_e("XvsZex5ZE2Seux47hKpi10wLiDNuFP6nigw6cTSsiQc=");
             this.Size = new System.Drawing.Size(238, 61);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
