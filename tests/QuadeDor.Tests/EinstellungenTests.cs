@@ -219,6 +219,69 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Kundengruppenverwaltung_ListsTheGroups_MovesTheDefault_SavesANewOneWithItsNames_AndDeletesARemovedOne()
+        {
+            List<string> texte = MeldungenMitJa();
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 1"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 });
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed ORDER BY kSprache"))
+                    return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 }, new object[] { 2, "Englisch", 0 });
+                if (sql.StartsWith("SELECT kKundenGruppe, kSprache, cName FROM tKundenGruppeSprache"))
+                    return Table(new[] { "kKundenGruppe", "kSprache", "cName" }, new object[] { 1, 1, "Endkunden" }, new object[] { 1, 2, "Consumers" }, new object[] { 2, 1, "Händler" });
+                if (sql.StartsWith("SELECT * FROM tKundenGruppe ORDER BY cName") || sql.StartsWith("SELECT TOP 0 * FROM tKundenGruppe"))
+                    return Table(new[] { "kKundenGruppe", "cName", "fRabatt", "nStandard", "nNettoPreise", "kKundenDrucktext" },
+                        new object[] { 1, "Endkunden", 0.0, 1, 0, 0 }, new object[] { 2, "Händler", 10.0, 0, 1, 0 }, new object[] { 3, "Alt", 0.0, 0, 0, 0 });
+                if (sql.StartsWith("SELECT COUNT(*) FROM tKundenGruppe WHERE"))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("INSERT INTO tKundenGruppe "))
+                    return drariLin.Tests.FakeConnection.Row("kKundenGruppe", 4);
+                return null;
+            };
+            string[] liste = null;
+            WhenShown<melveFen.Classes.Einstellungen.Kundengruppen.KundengruppenverwaltungForm>(form =>
+            {
+                var gruppen = (ListView)form.Controls.Find("lvKundengruppen", true)[0];
+                liste = gruppen.Items.Cast<ListViewItem>().Select(i => string.Join(" | ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(t => t.Text))).ToArray();
+                gruppen.Items[1].Selected = true;
+                ((CheckBox)form.Controls.Find("cbStandard", true)[0]).Checked = true;
+                ((NumericUpDown)form.Controls.Find("nudRabatt", true)[0]).Value = 12.5m;
+                gruppen.SelectedItems.Clear();
+                gruppen.Items[2].Selected = true;
+                ((Button)form.Controls.Find("btnLoeschen", true)[0]).PerformClick();
+                ((Button)form.Controls.Find("btnNeu", true)[0]).PerformClick();
+                ((TextBox)form.Controls.Find("tbBezeichnung", true)[0]).Text = "Großkunden";
+                ((DataGridView)form.Controls.Find("dgvNamen", true)[0]).Rows[1].Cells[1].Value = "Key accounts";
+                form.DialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            });
+
+            try
+            {
+                Assert.That(new CQuadeDor().CYLATRO_Kundengruppenverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(liste, Is.EqualTo(new[] { "Endkunden | 0 | Ja | Ja", "Händler | 10 | Nein | Nein", "Alt | 0 | Nein | Nein" }));
+            Assert.That(texte.Single(), Does.Contain("\"Alt\""));
+            var geaendert = fake.Statements.Where(s => s.Key.StartsWith("UPDATE tKundenGruppe SET")).ToDictionary(s => s.Value["@pk0"], s => s);
+            string Wert(KeyValuePair<string, IDictionary<string, object>> update, string spalte) =>
+                Convert.ToString(update.Value["@p" + update.Key.Split(new[] { "SET ", " WHERE" }, StringSplitOptions.None)[1].Split(new[] { ", " }, StringSplitOptions.None)
+                    .ToList().FindIndex(z => z.StartsWith("[" + spalte + "]"))]);
+            Assert.That(Wert(geaendert[1], "nStandard"), Is.EqualTo("0"));
+            Assert.That(Wert(geaendert[2], "nStandard"), Is.EqualTo("1"));
+            Assert.That(decimal.Parse(Wert(geaendert[2], "fRabatt")), Is.EqualTo(12.5m));
+            Assert.That(fake.Inserted("tKundenGruppe", "cName"), Is.EqualTo("Großkunden"));
+            var namen = fake.Sent("INSERT INTO tKundenGruppeSprache").Select(p => p["@kKundenGruppe"] + "/" + p["@kSprache"] + ": " + p["@cName"]);
+            Assert.That(namen, Is.EquivalentTo(new[] { "4/1: Neue Kundengruppe", "4/2: Key accounts" }));
+            Assert.That(fake.Sent("DELETE FROM tKundenGruppeSprache WHERE kKundenGruppe = @kKundenGruppe").Select(p => p["@kKundenGruppe"]), Does.Contain(3));
+            Assert.That(fake.Sent("DELETE FROM tKundenGruppe WHERE").Single()["@pk0"], Is.EqualTo(3));
+        }
+
+        [Test]
         public void SprachenVerwaltung_ShowsTheLanguagesInUse_StandardFirst_AndSavesOneNotYetInUse()
         {
             answer = (sql, parameters) =>

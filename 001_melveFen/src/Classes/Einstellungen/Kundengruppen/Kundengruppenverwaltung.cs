@@ -1,15 +1,18 @@
-// Stand-in: the customer group management; the first commit does not hold this screen.
-using System.Windows.Forms;
+using melveFen.Classes.Einstellungen.Kundengruppen.Models;
 
 namespace melveFen.Classes.Einstellungen.Kundengruppen
 {
+    /// <summary>
+    /// The customer group management (036 CYLATRO_Kundengruppenverwaltung): the groups read and written through the
+    /// record layer.
+    /// </summary>
     public static class Kundengruppenverwaltung
     {
         public static void Run()
         {
-            using (var form = new Form { Text = nameof(Kundengruppenverwaltung) })
+            using (var form = new KundengruppenverwaltungForm(Kundengruppe.AlleLaden()))
             {
-                form.ShowDialog();
+                form.ShowDialog(CppConnector.CppConnector.Instance.MainWindow);
             }
         }
     }
