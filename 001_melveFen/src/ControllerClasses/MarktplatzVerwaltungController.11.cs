@@ -1,0 +1,66 @@
+using melveFen.Forms;
+using melveFen.Forms.Marktplatzverwaltung.CommonForms;
+using melveFen.Forms.Marktplatzverwaltung.CommonModels;
+
+namespace melveFen.ControllerClasses;
+
+/// <summary>
+/// The window's creation (in no file of the first commit; written from the controller's parts, whose
+/// <c>Initialize…Actions</c> each subscribe one list's actions and which nothing else calls).
+/// </summary>
+public partial class MarktplatzVerwaltungController : VerwaltungBase<MarktplatzVerwaltungForm, MarktplatzVerwaltungDatasource>
+{
+    /// <summary>Creates the window and joins the actions of its buttons and lists to the controller.</summary>
+    protected override MarktplatzVerwaltungForm CreateForm()
+    {
+        var marktplatzVerwaltungForm = new MarktplatzVerwaltungForm();
+
+        InitializeButtonActions(marktplatzVerwaltungForm);
+        InitializeEbayAngebotFunctionMapping();
+        InitializeEbayLaufendeAngeboteActions(marktplatzVerwaltungForm);
+        InitializeEbayMarketingActions(marktplatzVerwaltungForm);
+        InitializeEbayEinzustellendeAngeboteActions(marktplatzVerwaltungForm);
+        InitializeEbayNichtLaufendeAngeboteActions(marktplatzVerwaltungForm);
+        InitializeEbayZuAktualisierendeAngeboteActions(marktplatzVerwaltungForm);
+        InitializeEbayVorlagenActions(marktplatzVerwaltungForm);
+        InitializeEbayPreisvorschlaegeActions(marktplatzVerwaltungForm);
+        InitializeEbayKundenanfragenActions(marktplatzVerwaltungForm);
+        InitializeEbayKundenfeedbackActions(marktplatzVerwaltungForm);
+        InitializeEbayOffeneBestellungenActions(marktplatzVerwaltungForm);
+        InitializeEbayAbgeschlosseneBestellungenActions(marktplatzVerwaltungForm);
+        InitializeScxActions(marktplatzVerwaltungForm);
+        InitializeOnlineShopActions(marktplatzVerwaltungForm);
+        InitializeAmazonActions(marktplatzVerwaltungForm);
+
+        return marktplatzVerwaltungForm;
+    }
+
+    /// <summary>Subscribes the Amazon lists' actions (VCS bookings, IDU and VCS Lite uploads) to their handlers.</summary>
+    private void InitializeAmazonActions(MarktplatzVerwaltungForm marktplatzVerwaltungForm)
+    {
+        marktplatzVerwaltungForm.ActionAmazonVcsLiteBuchungsdatenOpenSalesOrder.Run += ActionAmazonVcsLiteBuchungsdatenOpenSalesOrderOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsLiteBuchungsdatenOpenExternalDocument.Run += ActionAmazonVcsLiteBuchungsdatenOpenExternalDocumentOnRun;
+        marktplatzVerwaltungForm.ActionAmazonBuchungsdatenOpenInvoice.Run += ActionAmazonBuchungsdatenOpenInvoiceOnRun;
+        marktplatzVerwaltungForm.ActionAmazonBuchungsdatenOpenExternalDocument.Run += ActionAmazonBuchungsdatenOpenExternalDocumentOnRun;
+        marktplatzVerwaltungForm.ActionAmazonBuchungsdatenOpenSalesOrder.Run += ActionAmazonBuchungsdatenOpenSalesOrderOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsLiteBuchungsdatenKorrekturAusgewaehlte.Run += ActionAmazonVcsLiteBuchungsdatenKorrekturAusgewaehlteOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsLiteBuchungsdatenActionManuellVerarbeiten.Run += ActionAmazonVcsLiteBuchungsdatenActionManuellVerarbeitenOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsLiteBuchungsdatenKorrekturAlleDurchfuehren.Run += ActionAmazonVcsLiteBuchungsdatenKorrekturAlleOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsBuchungsdatenKorrekturAusgewaehlte.Run += ActionAmazonVcsBuchungsdatenKorrekturAusgewaehlteOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsBuchungsdatenKorrekturAlleDurchfuehren.Run += ActionAmazonVcsBuchungsdatenKorrekturAlleOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsBuchungsdatenManuellVerarbeiten.Run += ActionAmazonVcsBuchungsdatenManuellVerarbeitenOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsBuchungsdatenAmazonUebersichtOeffnen.Run += ActionAmazonVcsBuchungsdatenAmazonUebersichtOeffnenOnRun;
+        marktplatzVerwaltungForm.ActionAmazonIduBeleguploadAgain.Run += ActionAmazonIduBeleguploadAgainOnRun;
+        marktplatzVerwaltungForm.ActionAmazonIduBeleguploadPrintAndUploadAgain.Run += ActionAmazonIduBeleguploadPrintAndUploadAgainOnRun;
+        marktplatzVerwaltungForm.ActionAmazonIduBeleguploadStartPrintingAusgewaehlteBackground.Run += ActionAmazonIduBeleguploadStartPrintingAusgewaehlteBackgroundOnRun;
+        marktplatzVerwaltungForm.ActionAmazonIduBeleguploadStartPrintingAusgewaehlteForeground.Run += ActionAmazonIduBeleguploadStartPrintingAusgewaehlteForegroundOnRun;
+        marktplatzVerwaltungForm.ActionAmazonIduBeleguploadStartPrintingAllBackground.Run += ActionAmazonIduBeleguploadStartPrintingAllBackgroundOnRun;
+        marktplatzVerwaltungForm.ActionAmazonIduBeleguploadStartPrintingAllForeground.Run += ActionAmazonIduBeleguploadStartPrintingAllForegroundOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsLiteBeleguploadAgain.Run += ActionAmazonVcsLiteBeleguploadAgainOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsLiteBeleguploadPrintAndUploadAgain.Run += ActionAmazonVcsLiteBeleguploadPrintAndUploadAgainOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsLiteBeleguploadStartPrintingAusgewaehlteBackground.Run += ActionAmazonVcsLiteBeleguploadStartPrintingAusgewaehlteBackgroundOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsLiteBeleguploadStartPrintingAusgewaehlteForeground.Run += ActionAmazonVcsLiteBeleguploadStartPrintingAusgewaehlteForegroundOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsLiteBeleguploadStartPrintingAllBackground.Run += ActionAmazonVcsLiteBeleguploadStartPrintingAllBackgroundOnRun;
+        marktplatzVerwaltungForm.ActionAmazonVcsLiteBeleguploadStartPrintingAllForeground.Run += ActionAmazonVcsLiteBeleguploadStartPrintingAllFouregroundOnRun;
+    }
+}
