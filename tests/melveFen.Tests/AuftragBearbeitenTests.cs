@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.UserManagement.Contracts;
@@ -21,7 +22,7 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// What the sales actions edit an order with, through the start's container: the order's edit session under the
-    /// logged-in user's name (held by one workstation at a time), the user's rights, and splitting an order's open quantity
+    /// logged-in user's name (held by one workstation at a time), the user's rights, the orders' colour, and splitting an order's open quantity
     /// off into a new order.
     /// </summary>
     [TestFixture]
@@ -110,6 +111,19 @@ namespace melveFen.Tests
             Assert.That(info.StartSession, Is.False);
             Assert.That(info.GetMessage(), Is.EqualTo("Die Rechnung des Auftrags wird bereits von Bernd (PC-2) bearbeitet."));
             Assert.That(Gesendet("DELETE FROM dbo.tUniqueSession"), Is.Empty);
+        }
+
+        [Test]
+        public void SetFarbe_GivesTheOrdersOfTheKindTheColourOnce_AndNoColourTakesItAway()
+        {
+            var service = DiContainer.Instance.GetInstance<IVerkaufAuftragActionService>();
+
+            service.SetFarbe(new[] { new VerkaufAuftragKey(4), new VerkaufAuftragKey(9), new VerkaufAuftragKey(4) }, Auftragstyp.Auftrag, 3);
+            service.SetFarbe(new[] { new VerkaufAuftragKey(4) }, Auftragstyp.Auftrag, null);
+
+            var gesetzt = Gesendet("UPDATE Verkauf.tAuftrag SET kColor = @kColor WHERE nType = @nType AND kAuftrag IN (@k0, @k1)").Single();
+            Assert.That(gesetzt, Is.EquivalentTo(new Dictionary<string, object> { ["@k0"] = 4, ["@k1"] = 9, ["@kColor"] = 3, ["@nType"] = (int)Auftragstyp.Auftrag }));
+            Assert.That(Gesendet("UPDATE Verkauf.tAuftrag SET kColor = @kColor WHERE nType = @nType AND kAuftrag IN (@k0)").Single()["@kColor"], Is.EqualTo(DBNull.Value));
         }
 
         [Test]

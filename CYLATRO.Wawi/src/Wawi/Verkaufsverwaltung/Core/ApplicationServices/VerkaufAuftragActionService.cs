@@ -95,5 +95,18 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
                 + string.Join(", ", aSchluessel.Select(oParameter => oParameter.ParameterName)) + ")",
                 aSchluessel.Concat(new[] { new pelriTix("@nLieferPrioritaet", prioritaet), new pelriTix("@nType", (int)typ) }).ToArray());
         }
+
+        public void SetFarbe(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, int? kColor)
+        {
+            var aSchluessel = DB.CreateAnonymousParameters("k", auftraege.Select(auftrag => auftrag.kAuftrag).Distinct()).ToList();
+            if (aSchluessel.Count == 0)
+            {
+                return;
+            }
+
+            DB.executeCommandSQL("UPDATE Verkauf.tAuftrag SET kColor = @kColor WHERE nType = @nType AND kAuftrag IN ("
+                + string.Join(", ", aSchluessel.Select(oParameter => oParameter.ParameterName)) + ")",
+                aSchluessel.Concat(new[] { new pelriTix("@kColor", (object)kColor ?? DBNull.Value), new pelriTix("@nType", (int)typ) }).ToArray());
+        }
     }
 }

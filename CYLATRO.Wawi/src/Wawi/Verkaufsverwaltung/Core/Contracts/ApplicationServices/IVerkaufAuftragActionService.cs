@@ -27,5 +27,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 
         /// <summary>Gives the documents of the kind the delivery priority.</summary>
         void SetPrioritaet(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, int prioritaet);
+
+        /// <summary>Gives the documents of the kind the colour (dbo.tBestellungColor); none takes their colour away.</summary>
+        void SetFarbe(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, int? kColor);
     }
 }
