@@ -222,7 +222,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung
             try
             {
                 var refundService = new RefundInteractiveService(DbConnectionManager.Current.GetDatabaseConnection(), new BenutzerKey(BenutzerManager.Current.kAngemeldeterBenutzer));
-                var refundSuccess = refundService.RefundOverpayment(new ZahlungsabgleichUmsatzKey(umsatz.Id), owner: this.Form);
+                var refundSuccess = refundService.RefundOverpayment(new ZahlungsabgleichUmsatzKey(umsatz.Id), parentWindow: this.Form);
                 // The lists are reloaded only after a successful refund; a declined refund leaves
                 // them as they are.
                 if (refundSuccess)
@@ -301,7 +301,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung
                             z,
                             recipientManager,
                             receiptInfo,
-                            referenzTransactionInfo: referenceTransaction))
+                            referenzTransaktion: referenceTransaction))
                     {
                         // The changes are written back only when the module's edit dialog returns
                         // true; on cancel nothing is saved and the list is not refreshed.
