@@ -139,7 +139,7 @@ namespace melveFen.Tests
             Application.Idle += idle;
             try
             {
-                MitAuszahlungsrecht(datenbank, () =>
+                MitRecht(BenutzerRecht.ZahlungsabgleichAuszahlung, datenbank, () =>
                 {
                     var fehler = Assert.Throws<SolvableException>(() => new RefundInteractiveService(datenbank, new BenutzerKey(2)).Refund(new GutschriftKey(5)));
                     // No provider is chosen, so nothing is written.
@@ -161,7 +161,7 @@ namespace melveFen.Tests
         {
             var datenbank = Gutschrift(betrag: 100m, erstattet: 99.999m);
 
-            MitAuszahlungsrecht(datenbank, () =>
+            MitRecht(BenutzerRecht.ZahlungsabgleichAuszahlung, datenbank, () =>
                 Assert.Throws<NoRefundsPossibleException>(() => new RefundInteractiveService(datenbank, new BenutzerKey(2)).Refund(new GutschriftKey(5))));
 
             Assert.That(Application.OpenForms.OfType<ZahlungsausgangVorschauForm>(), Is.Empty);
@@ -170,11 +170,7 @@ namespace melveFen.Tests
         /// <summary>A credit note GU-5 without an invoice and without payments, of the amount, of which the sum is paid back.</summary>
         private static IDatabaseConnection Gutschrift(decimal betrag, decimal erstattet)
         {
-            var datenbank = Substitute.For<IDatabaseConnection>();
-            datenbank.BeginSession().Returns(datenbank);
-            datenbank.BeginBatch().Returns(datenbank);
-            datenbank.Select<ZahlungsabgleichKontoEntity>().Returns(_ => new SelectQuery<ZahlungsabgleichKontoEntity>(datenbank));
-            datenbank.Query<ZahlungsabgleichKontoEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<ZahlungsabgleichKontoEntity>());
+            var datenbank = Datenbank();
             datenbank.Select<ZahlungEntity>().Returns(_ => new SelectQuery<ZahlungEntity>(datenbank));
             datenbank.Query<ZahlungEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<ZahlungEntity>());
             datenbank.Query<RefundInvoiceCorrectionInfoEntity>(Arg.Is<string>(sql => sql.Contains("FROM dbo.tgutschrift")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RefundInvoiceCorrectionInfoEntity>
@@ -184,11 +180,23 @@ namespace melveFen.Tests
             return datenbank;
         }
 
+        /// <summary>A connection whose sessions and batches are itself, without payment accounts.</summary>
+        internal static IDatabaseConnection Datenbank()
+        {
+            var datenbank = Substitute.For<IDatabaseConnection>();
+            datenbank.BeginSession().Returns(datenbank);
+            datenbank.BeginBatch().Returns(datenbank);
+            datenbank.Select<ZahlungsabgleichKontoEntity>().Returns(_ => new SelectQuery<ZahlungsabgleichKontoEntity>(datenbank));
+            datenbank.Query<ZahlungsabgleichKontoEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<ZahlungsabgleichKontoEntity>());
+            return datenbank;
+        }
+
         /// <summary>
-        /// Runs the refund for a user who holds the payout right; the account repository holds one PayPal module without
+        /// Runs <paramref name="lauf"/> for a user who holds <paramref name="recht"/>, on the record layer's faked connection
+        /// (its other answers from <paramref name="antwort"/>); the account repository holds one PayPal module without
         /// accounts (none again afterwards).
         /// </summary>
-        private static void MitAuszahlungsrecht(IDatabaseConnection datenbank, Action lauf)
+        internal static FakeConnection MitRecht(BenutzerRecht recht, IDatabaseConnection datenbank, Action lauf, Func<string, DataTable> antwort = null)
         {
             var module = new DataTable();
             module.Columns.Add("kZahlungsabgleichModul", typeof(int));
@@ -196,9 +204,9 @@ namespace melveFen.Tests
             module.Columns.Add("cEinstellungen", typeof(string));
             module.Rows.Add(3, "9634B03C-46FD-470D-BF85-5F640BB26F52", DefaultObfuscator.Instance.Obfuscate("{\"Username\":\"api1.shop.example.com\",\"Signature\":\"AFcW\"}"));
             var verbindung = new FakeConnection((sql, parameters) =>
-                sql.StartsWith("SELECT kRecht FROM dbo.tRechte") ? FakeConnection.Row("kRecht", (int)BenutzerRecht.ZahlungsabgleichAuszahlung)
+                sql.StartsWith("SELECT kRecht FROM dbo.tRechte") ? FakeConnection.Row("kRecht", (int)recht)
                 : sql.Contains("tZahlungsabgleichModul") ? module
-                : null);
+                : antwort?.Invoke(sql));
             WawiKernStartup.Run(0, false);
             DB.Verbindung = () => verbindung;
             Rechte.Instance.ClearRechte();
@@ -214,6 +222,7 @@ namespace melveFen.Tests
                 Rechte.Instance.ClearRechte();
                 DB.Verbindung = DB.ConnectionFactory;
             }
+            return verbindung;
         }
     }
 }

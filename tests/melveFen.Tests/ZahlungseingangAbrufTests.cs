@@ -111,7 +111,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void ImportFilterDialog_ListsTheStoredFilters_AndOkDeletesTheRemovedOneAndStoresTheNewOne()
+        public void ImportFilterDialog_ListsTheStoredFilters_AndSaveDeletesTheRemovedOneAndStoresTheNewOne()
         {
             var filter = new DataTable();
             foreach (var spalte in new[] { "kZahlungsabgleichFilter", "kZahlungsabgleichModul", "nUmsatzart", "nFilterspalte", "nFilteroperator", "nAktion" })
@@ -120,36 +120,42 @@ namespace melveFen.Tests
             filter.Columns.Add("cBeschreibung", typeof(string));
             filter.Rows.Add(4, 0, 0, 0, 0, (int)cylatroZahlungsabgleichfilter.Aktion.entfernen, "Rücklastschrift", "Rücklastschriften");
             // The stored filters, and the table's columns that a new record writes.
-            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM dbo.tZahlungsabgleichFilter") ? filter
+            Func<string, DataTable> antwort = sql => sql.StartsWith("SELECT * FROM dbo.tZahlungsabgleichFilter") ? filter
                 : sql.StartsWith("SELECT TOP 0 * FROM dbo.tZahlungsabgleichFilter") ? filter.Clone()
-                : sql.StartsWith("INSERT INTO dbo.tZahlungsabgleichFilter") ? FakeConnection.Row("kZahlungsabgleichFilter", 12) : null);
-            DB.Verbindung = () => fake;
+                : sql.StartsWith("INSERT INTO dbo.tZahlungsabgleichFilter") ? FakeConnection.Row("kZahlungsabgleichFilter", 12) : null;
+            string[] gelistet = null;
+            string konto = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ZahlungsabgleichFilter>().FirstOrDefault(f => f.Visible);
+                if (dialog == null || gelistet != null)
+                    return;
+                var liste = dialog.Controls.Find("dataListView", true).OfType<ListView>().Single();
+                gelistet = liste.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+                var filterListe = dialog.DataSource;
+                konto = filterListe.Single().Konto.Name;
+
+                // As the dialog's New and Delete buttons do, then Save (the footer's OK).
+                filterListe.Remove(filterListe.Single());
+                filterListe.Add(new ZahlungsabgleichFilterModel(filterListe.FilterKonten) { Konto = filterListe.FilterKonten[0], Filterwert = "PayPal Europe", Aktion = cylatroZahlungsabgleichfilter.Aktion.unsichtbar });
+                dialog.Controls.Find("cylatroDialogFooter1", true).OfType<privaNix.cylatroDialogFooter>().Single().getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            };
+            Application.Idle += idle;
+            FakeConnection fake;
             try
             {
-                var konten = new List<FilterKonto> { new FilterKonto(0, "Alle"), new FilterKonto(7, "PayPal Shop") };
-                var filterListe = new ZahlungsabgleichFilterDataSource(konten);
-                using (var dialog = new ZahlungsabgleichFilter { DataSource = filterListe })
-                {
-                    dialog.Show();
-                    var liste = dialog.Controls.Find("dataListView", true).OfType<ListView>().Single();
-                    Assert.That(liste.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text), Has.Member("Rücklastschrift"));
-                    Assert.That(filterListe.Single().Konto.Name, Is.EqualTo("Alle"));
-
-                    // As the dialog's New and Delete buttons do, then OK.
-                    filterListe.Remove(filterListe.Single());
-                    var neu = new ZahlungsabgleichFilterModel(filterListe.FilterKonten) { Konto = konten[1], Filterwert = "PayPal Europe", Aktion = cylatroZahlungsabgleichfilter.Aktion.unsichtbar };
-                    filterListe.Add(neu);
-                    filterListe.SyncToDatabase();
-                }
+                fake = ZahlungsausgangTests.MitRecht(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.ZAHLUNGSAGLEICH, ZahlungsausgangTests.Datenbank(), ZahlungsabgleichFilterController.Run, antwort);
             }
             finally
             {
-                DB.Verbindung = DB.ConnectionFactory;
+                Application.Idle -= idle;
             }
 
+            // The accounts' modules to choose from: "all" only, as no module has a visible account.
+            Assert.That(new object[] { gelistet.Contains("Rücklastschrift"), konto }, Is.EqualTo(new object[] { true, ZahlungResources.ZahlungsabgleichFilterController_Run_Alle }));
             Assert.That(fake.Sent("DELETE FROM dbo.tZahlungsabgleichFilter").Single()["@pk0"], Is.EqualTo(4));
             Assert.That(new[] { fake.Inserted("dbo.tZahlungsabgleichFilter", "kZahlungsabgleichModul"), fake.Inserted("dbo.tZahlungsabgleichFilter", "cFilterwert"), fake.Inserted("dbo.tZahlungsabgleichFilter", "nAktion") },
-                Is.EqualTo(new object[] { 7, "PayPal Europe", (int)cylatroZahlungsabgleichfilter.Aktion.unsichtbar }));
+                Is.EqualTo(new object[] { 0, "PayPal Europe", (int)cylatroZahlungsabgleichfilter.Aktion.unsichtbar }));
         }
     }
 }

@@ -54,6 +54,6 @@ public class ZahlungsabgleichFilterController : DialogController<Zahlungsabgleic
 
 		// The control is disposed once the dialog closes, so the handlers above live only as long
 		// as the dialog.
-		ShowDialog(controlErweiterteFilter, false);
+		ShowDialog(controlErweiterteFilter);
 	}
 }
