@@ -219,7 +219,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void Kundengruppenverwaltung_ListsTheGroups_MovesTheDefault_SavesANewOneWithItsNames_AndDeletesARemovedOne()
+        public void Kundengruppenverwaltung_ListsTheGroups_MovesTheDefault_SavesANewOneWithItsNamesAndPrintText_AndDeletesARemovedOne()
         {
             List<string> texte = MeldungenMitJa();
             answer = (sql, parameters) =>
@@ -237,7 +237,7 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("n", 1);
                 if (sql.StartsWith("INSERT INTO tKundenGruppe "))
                     return drariLin.Tests.FakeConnection.Row("kKundenGruppe", 4);
-                return null;
+                return Drucktexte(sql, parameters);
             };
             string[] liste = null;
             WhenShown<melveFen.Classes.Einstellungen.Kundengruppen.KundengruppenverwaltungForm>(form =>
@@ -252,6 +252,7 @@ namespace QuadeDor.Tests
                 ((Button)form.Controls.Find("btnLoeschen", true)[0]).PerformClick();
                 ((Button)form.Controls.Find("btnNeu", true)[0]).PerformClick();
                 ((TextBox)form.Controls.Find("tbBezeichnung", true)[0]).Text = "Großkunden";
+                ((ComboBox)form.Controls.Find("cbDrucktext", true)[0]).SelectedIndex = 2;
                 ((DataGridView)form.Controls.Find("dgvNamen", true)[0]).Rows[1].Cells[1].Value = "Key accounts";
                 form.DialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
             });
@@ -275,10 +276,88 @@ namespace QuadeDor.Tests
             Assert.That(Wert(geaendert[2], "nStandard"), Is.EqualTo("1"));
             Assert.That(decimal.Parse(Wert(geaendert[2], "fRabatt")), Is.EqualTo(12.5m));
             Assert.That(fake.Inserted("tKundenGruppe", "cName"), Is.EqualTo("Großkunden"));
+            Assert.That(fake.Inserted("tKundenGruppe", "kKundenDrucktext"), Is.EqualTo(2));
             var namen = fake.Sent("INSERT INTO tKundenGruppeSprache").Select(p => p["@kKundenGruppe"] + "/" + p["@kSprache"] + ": " + p["@cName"]);
             Assert.That(namen, Is.EquivalentTo(new[] { "4/1: Neue Kundengruppe", "4/2: Key accounts" }));
             Assert.That(fake.Sent("DELETE FROM tKundenGruppeSprache WHERE kKundenGruppe = @kKundenGruppe").Select(p => p["@kKundenGruppe"]), Does.Contain(3));
             Assert.That(fake.Sent("DELETE FROM tKundenGruppe WHERE").Single()["@pk0"], Is.EqualTo(3));
+        }
+
+        /// <summary>The print texts of the print text tests: "Skonto" in both languages, "Zahlungsziel" only in German.</summary>
+        private DataTable Drucktexte(string sql, IDictionary<string, object> parameters)
+        {
+            if (sql.StartsWith("SELECT * FROM tSpracheUsed ORDER BY kSprache"))
+                return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 }, new object[] { 2, "Englisch", 0 });
+            if (sql.StartsWith("SELECT * FROM tKundenDrucktextSprache"))
+                return Table(new[] { "kKundenDrucktext", "kSprache", "cAngebotstext", "cAuftragstext", "cGutschrifttext", "cLieferscheintext", "cRechnungstext" },
+                    new object[] { 1, 1, "", "", "", "", "2 % Skonto" }, new object[] { 1, 2, "", "", "", "", "2 % discount" }, new object[] { 2, 1, "", "", "", "", "30 Tage netto" });
+            if (sql.StartsWith("SELECT kKundenDrucktext, cName FROM tKundenDrucktext ORDER BY cName"))
+                return Table(new[] { "kKundenDrucktext", "cName" }, new object[] { 1, "Skonto" }, new object[] { 2, "Zahlungsziel" });
+            if (sql.StartsWith("INSERT INTO tKundenDrucktext (cName) OUTPUT"))
+                return drariLin.Tests.FakeConnection.Row("kKundenDrucktext", 5);
+            if (sql.StartsWith("SELECT * FROM tKunde WHERE"))
+                return Table(new[] { "kKunde", "kKundenDrucktext" }, new object[] { 7, 2 });
+            return null;
+        }
+
+        [Test]
+        public void KundenDrucktextverwaltung_ListsThePrintTexts_SavesTheirTextsPerLanguage_AndDeletesARemovedOne()
+        {
+            List<string> texte = MeldungenMitJa();
+            answer = Drucktexte;
+            string[] liste = null;
+            WhenShown<Form>(form =>
+            {
+                var drucktexte = (ListView)form.Controls.Find("lvDrucktexte", true)[0];
+                liste = drucktexte.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + " | " + i.SubItems[1].Text).ToArray();
+                drucktexte.Items[0].Selected = true;
+                ((Button)form.Controls.Find("btnLoeschen", true)[0]).PerformClick();
+                drucktexte.Items[0].Selected = true;
+                ((ComboBox)form.Controls.Find("cbSprache", true)[0]).SelectedIndex = 1;
+                ((TextBox)form.Controls.Find("tbRechnungstext", true)[0]).Text = "30 days net";
+                ((Button)form.Controls.Find("btnNeu", true)[0]).PerformClick();
+                ((TextBox)form.Controls.Find("tbBezeichnung", true)[0]).Text = "Vorkasse";
+                ((ComboBox)form.Controls.Find("cbSprache", true)[0]).SelectedIndex = 0;
+                ((TextBox)form.Controls.Find("tbAuftragstext", true)[0]).Text = "Lieferung nach Zahlungseingang";
+                form.Controls.OfType<privaNix.cylatroDialogFooter>().Single().getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            }, "Kundendrucktexte");
+
+            try
+            {
+                Assert.That(new CQuadeDor().CYLATRO_KundenDrucktextverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(liste, Is.EqualTo(new[] { "Skonto | Ja", "Zahlungsziel | Nein" }));
+            Assert.That(texte.Single(), Does.Contain("\"Skonto\""));
+            Assert.That(fake.Sent("DELETE FROM tKundenDrucktext WHERE").Single()["@kKundenDrucktext"], Is.EqualTo(1));
+            Assert.That(fake.Sent("INSERT INTO tKundenDrucktext (cName)").Single()["@cName"], Is.EqualTo("Vorkasse"));
+            var geschrieben = fake.Sent("INSERT INTO tKundenDrucktextSprache").Select(p => p["@kKundenDrucktext"] + "/" + p["@kSprache"] + ": " + p["@cAuftragstext"] + p["@cRechnungstext"]);
+            Assert.That(geschrieben, Is.EquivalentTo(new[] { "2/1: 30 Tage netto", "2/2: 30 days net", "5/1: Lieferung nach Zahlungseingang" }));
+        }
+
+        [Test]
+        public void KundenDrucktextAuswahl_ShowsTheCustomersPrintText_AndWritesTheChosenOne()
+        {
+            answer = Drucktexte;
+            object vorher = null;
+            WhenShown<Form>(form =>
+            {
+                var drucktexte = (ListBox)form.Controls["lbDrucktexte"];
+                vorher = drucktexte.GetItemText(drucktexte.SelectedItem);
+                drucktexte.SelectedIndex = 1;
+                form.Controls.OfType<privaNix.cylatroDialogFooter>().Single().getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            }, "Drucktext des Kunden");
+
+            Assert.That(new CQuadeDor().CYLATRO_KundenDrucktextAuswahl("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7), Is.EqualTo(0));
+
+            Assert.That(vorher, Is.EqualTo("Zahlungsziel"));
+            var gesetzt = fake.Sent("UPDATE tKunde SET kKundenDrucktext = @kKundenDrucktext WHERE kKunde = @kKunde").Single();
+            Assert.That(gesetzt["@kKundenDrucktext"], Is.EqualTo(1));
+            Assert.That(gesetzt["@kKunde"], Is.EqualTo(7));
         }
 
         [Test]

@@ -1,15 +1,18 @@
-// Stand-in: the customer print text management; the first commit does not hold this screen.
-using System.Windows.Forms;
+using melveFen.Classes.Einstellungen.KundenDrucktexte.Models;
+using prireTec.classes.solsaTec;
 
 namespace melveFen.Classes.Einstellungen.KundenDrucktexte
 {
+    /// <summary>
+    /// The customer print texts' management (036 CYLATRO_KundenDrucktextverwaltung).
+    /// </summary>
     public static class KundenDrucktextVerwaltung
     {
         public static void Run()
         {
-            using (var form = new Form { Text = nameof(KundenDrucktextVerwaltung) })
+            using (var form = new KundenDrucktextVerwaltungForm(KundenDrucktext.AlleLaden(), cylatroSpracheusedList.FindAll()))
             {
-                form.ShowDialog();
+                form.ShowDialog(CppConnector.CppConnector.Instance.MainWindow);
             }
         }
     }

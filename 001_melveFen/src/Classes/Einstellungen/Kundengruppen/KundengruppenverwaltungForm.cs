@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Classes.Einstellungen.KundenDrucktexte.Models;
+using melveFen.Classes.Einstellungen.KundenDrucktexte.Resources;
 using melveFen.Classes.Einstellungen.Kundengruppen.Models;
 using privaNix;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
@@ -16,7 +18,7 @@ namespace melveFen.Classes.Einstellungen.Kundengruppen
 {
     /// <summary>
     /// The customer groups in a list (left) and the selected group's name, rebate, default flag, net prices in the web
-    /// shop and names per language (right). Only one group is the default. OK deletes the removed groups and writes the
+    /// shop, print text and names per language (right). Only one group is the default. OK deletes the removed groups and writes the
     /// new and changed ones.
     /// </summary>
     public class KundengruppenverwaltungForm : talteNor.cylatroForm.cylatroForm
@@ -29,6 +31,7 @@ namespace melveFen.Classes.Einstellungen.Kundengruppen
         private readonly NumericUpDown _nudRabatt;
         private readonly CheckBox _cbStandard;
         private readonly CheckBox _cbNettopreise;
+        private readonly ComboBox _cbDrucktext;
         private readonly DataGridView _dgvNamen;
         private Kundengruppe _gruppe;
         private bool _bLaedt;
@@ -64,6 +67,10 @@ namespace melveFen.Classes.Einstellungen.Kundengruppen
             _cbStandard.CheckedChanged += (sender, e) => Uebernehmen(StandardSetzen);
             _cbNettopreise = new CheckBox { Name = "cbNettopreise", Text = "Nettopreise im Webshop anzeigen", Dock = DockStyle.Top, AutoSize = true };
             _cbNettopreise.CheckedChanged += (sender, e) => Uebernehmen(g => g.IstNettopreiseImWebShopAnzeigen = _cbNettopreise.Checked);
+            _cbDrucktext = new ComboBox { Name = "cbDrucktext", Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
+            _cbDrucktext.Items.Add(KundenDrucktexteResources.Auswahl_KeinDrucktext);
+            _cbDrucktext.Items.AddRange(KundenDrucktext.AlleLaden().Cast<object>().ToArray());
+            _cbDrucktext.SelectedIndexChanged += (sender, e) => Uebernehmen(g => g.InterneKundenDrucktextNummer = (_cbDrucktext.SelectedItem as KundenDrucktext)?.InterneKundenDrucktextNummer ?? 0);
             _dgvNamen = new DataGridView { Name = "dgvNamen", Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, AutoGenerateColumns = false };
             _dgvNamen.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(KundengruppeSprache.Sprache), HeaderText = "Sprache", ReadOnly = true, Width = 150 });
             _dgvNamen.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = nameof(KundengruppeSprache.Bezeichnung), HeaderText = "Bezeichnung", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
@@ -71,7 +78,7 @@ namespace melveFen.Classes.Einstellungen.Kundengruppen
             _gbKundengruppe = new GroupBox { Text = "Kundengruppe", Dock = DockStyle.Fill, Enabled = false };
             _gbKundengruppe.Controls.AddRange(new Control[]
             {
-                _dgvNamen, _cbNettopreise, _cbStandard, _nudRabatt, new Label { Text = "Rabatt (%)", Dock = DockStyle.Top, AutoSize = true }, _tbBezeichnung,
+                _dgvNamen, _cbDrucktext, new Label { Text = "Drucktext", Dock = DockStyle.Top, AutoSize = true }, _cbNettopreise, _cbStandard, _nudRabatt, new Label { Text = "Rabatt (%)", Dock = DockStyle.Top, AutoSize = true }, _tbBezeichnung,
                 new Label { Text = "Bezeichnung", Dock = DockStyle.Top, AutoSize = true }
             });
 
@@ -121,6 +128,7 @@ namespace melveFen.Classes.Einstellungen.Kundengruppen
             _nudRabatt.Value = Math.Min(Math.Max(gruppe?.Rabatt ?? 0, _nudRabatt.Minimum), _nudRabatt.Maximum);
             _cbStandard.Checked = gruppe?.IstStandard ?? false;
             _cbNettopreise.Checked = gruppe?.IstNettopreiseImWebShopAnzeigen ?? false;
+            _cbDrucktext.SelectedItem = _cbDrucktext.Items.OfType<KundenDrucktext>().FirstOrDefault(d => d.InterneKundenDrucktextNummer == gruppe?.InterneKundenDrucktextNummer) ?? _cbDrucktext.Items[0];
             _dgvNamen.DataSource = gruppe == null ? null : new BindingList<KundengruppeSprache>(gruppe.Namen);
             _gbKundengruppe.Enabled = gruppe != null;
             _bLaedt = false;
