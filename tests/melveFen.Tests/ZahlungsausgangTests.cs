@@ -167,6 +167,46 @@ namespace melveFen.Tests
             Assert.That(Application.OpenForms.OfType<ZahlungsausgangVorschauForm>(), Is.Empty);
         }
 
+        [Test]
+        public void InvoiceCorrectionRefund_IsSpreadOverTheInvoicesIncomingTransactions_LargestRefundableFirst_UpToTheOpenAmount()
+        {
+            // The invoice RE-8 was paid twice: 30.00 on transaction 1, 80.00 on transaction 2 (which brought 90.00, of
+            // which 10.00 went back already); a payment without a transaction has nothing to pay back through.
+            var zahlungen = new List<ZahlungEntity>
+            {
+                new() { Id = 11, Betrag = 30m, RechnungId = 8, ZahlungsabgleichUmsatzId = 1 },
+                new() { Id = 12, Betrag = 80m, RechnungId = 8, ZahlungsabgleichUmsatzId = 2 },
+                new() { Id = 13, Betrag = 15m, RechnungId = 8 },
+            };
+            var datenbank = Datenbank();
+            datenbank.Query<RefundInvoiceCorrectionInfoEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RefundInvoiceCorrectionInfoEntity>
+            {
+                new() { Amount = 100m, ReceiptNo = "GU-7", InvoiceId = 8, CustomerId = 9, CurrencyIso = "EUR", CustomerInfo = "Eva Muster", CreatedAt = new DateTime(2026, 12, 1) },
+            });
+            datenbank.Select<ZahlungEntity>().Returns(_ => new SelectQuery<ZahlungEntity>(datenbank));
+            datenbank.Query<ZahlungEntity>(Arg.Is<string>(sql => sql.EndsWith("[kRechnung] = @p0")), Arg.Any<object>(), Arg.Any<int?>()).Returns(zahlungen);
+            datenbank.Query<ZahlungEntity>(Arg.Is<string>(sql => sql.EndsWith("[kZahlungsabgleichUmsatz] = @p0")), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(call => zahlungen.Where(z => z.ZahlungsabgleichUmsatzId == ((Dapper.DynamicParameters)call[1]).Get<int>("p0")).ToList());
+            datenbank.Select<RefundBookingEntity>().Returns(_ => new SelectQuery<RefundBookingEntity>(datenbank));
+            datenbank.Query<RefundBookingEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RefundBookingEntity>
+            {
+                new() { Id = 1, Betrag = 30m, ZahlungsabgleichKontoId = 5, Name = "Eva Muster" },
+                new() { Id = 2, Betrag = 90m, ZahlungsabgleichKontoId = 5, Name = "Eva Muster" },
+            });
+            datenbank.Select<ZahlungsabgleichAusgangEntity>().Returns(_ => new SelectQuery<ZahlungsabgleichAusgangEntity>(datenbank));
+            datenbank.Query<ZahlungsabgleichAusgangEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<ZahlungsabgleichAusgangEntity>
+            {
+                new() { Id = 3, Betrag = 10m, ZahlungsabgleichUmsatzEingangId = 2 },
+            });
+
+            var refunds = new InvoiceCorrectionRefundsSource(new GutschriftKey(7), new BenutzerKey(2)).GetRefunds(datenbank);
+
+            // 80.00 back through transaction 2, the rest of the 100.00 (20.00) through transaction 1, none on its own.
+            Assert.That(refunds.Select(r => (r.Betrag, r.ZahlungsabgleichUmsatzEingangId, r.ZahlungEingangId, r.ZahlungsabgleichKontoId, r.GutschriftId)),
+                Is.EqualTo(new[] { (80m, (int?)2, (int?)12, 5, (int?)7), (20m, (int?)1, (int?)11, 5, (int?)7) }));
+            Assert.That(refunds.First().Verwendungszweck, Does.StartWith("Rückzahlung wegen Rechnungskorrektur GU-7"));
+        }
+
         /// <summary>A credit note GU-5 without an invoice and without payments, of the amount, of which the sum is paid back.</summary>
         private static IDatabaseConnection Gutschrift(decimal betrag, decimal erstattet)
         {
