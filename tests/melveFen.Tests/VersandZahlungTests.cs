@@ -977,6 +977,22 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void DhlExpressGws_EconomySelect_IsStoredWithoutDeliveryTimeAndWithoutTheExpressOnlyServices()
+        {
+            var model = new prireTec.classes.Models.Shipping.Configuration.CylatroShippingConfigurationModel(5);
+            model.Werte["DeliveryTime"] = "4";
+            model.Werte["SundayHolidayDelivery"] = "True";
+            var viewModel = new Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlExpressGws.DhlExpressGwsShippingConfigurationViewModel(
+                model, new System.ComponentModel.BindingList<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.SlimShipperAccountViewModel>(), "Versand");
+            viewModel.ExpressProduct = Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlExpressGws.Enums.DhlExpressGwsProducts.EconomySelect;
+
+            viewModel.WriteBackValues();
+
+            Assert.That(new[] { model.Werte["ExpressProduct"], model.Werte["DeliveryTime"], model.Werte["ProductCode"] }, Is.EqualTo(new[] { "2", "0", "ESU/ESI" }));
+            Assert.That(model.Werte["SundayHolidayDelivery"], Is.EqualTo("False"));
+        }
+
+        [Test]
         public void DhlExpressGwsMappers_TakeEveryStoredTermOfTradeByName_AndRefuseAStoredDeliveryTimeTheyDoNotKnow()
         {
             foreach (prireTec.classes.Models.Shipping.Enum.DhlExpressGws.DhlExpressGwsPaymentInfo eGespeichert in Enum.GetValues(typeof(prireTec.classes.Models.Shipping.Enum.DhlExpressGws.DhlExpressGwsPaymentInfo)))
