@@ -156,11 +156,31 @@ namespace melveFen.Tests
             });
         }
             [Test]
-        public void EbayAbgleich_SendsTheQueuedFeedback_AndFetchesTheUserMessages_UnderTheSyncSession()
+        public void EbayAbgleich_SendsTheQueuedFeedback_AndHandsTheFetchedUserMessagesToTheirHandlers_UnderTheSyncSession()
         {
-            using var dienst = new EbayDienst(path => path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"0\"></UserMessages>") : (200, "<ok/>"));
+            // The fetch's statements that store a message run on a SQL Server connection; the fake below holds the stored row.
+            using var dienst = new EbayDienst(path => path.EndsWith("getusermessages") ? (200, "<UserMessages anzahl=\"1\"></UserMessages>") : (200, "<ok/>"));
+            bool bearbeitet = false;
             var fake = new FakeConnection((sql, parameters) =>
             {
+                if (sql.StartsWith("SELECT TOP 1 * FROM ebay_usermessagequeue WHERE nDel=0 AND kEbayUser=3", StringComparison.Ordinal) && !bearbeitet)
+                {
+                    return FakeConnection.Row("kEbayDataUserOutputQueue", 42L, "kEbayUser", 3,
+                        "cMessage", "\"Feedback\";\n\"110011\";\"kaeufer1\";\"15\";\"Alles bestens\";\"2026-12-01T10:00:00\";\"Positive\";\"F1\";\"Buyer\";\"T1\";\n");
+                }
+                if (sql.StartsWith("UPDATE ebay_usermessagequeue SET nDel=", StringComparison.Ordinal))
+                {
+                    bearbeitet = true;
+                }
+                if (sql == "SELECT TOP 0 * FROM ebay_data_feedback_in")
+                {
+                    return FakeConnection.Row("kFeedbackIn", 1, "ItemID", "", "TransactionID", "", "CommentingUser", "", "CommentingUserScore", 0, "CommentText", "",
+                        "CommentTime", "", "CommentType", "", "FeedbackID", "", "FeedbackRole", "");
+                }
+                if (sql.StartsWith("INSERT INTO ebay_data_feedback_in", StringComparison.Ordinal))
+                {
+                    return FakeConnection.Row("kFeedbackIn", 12);
+                }
                 if (sql.Contains("MERGE dbo.tUniqueSession"))
                 {
                     return FakeConnection.Row("kSession", 4);
@@ -189,6 +209,14 @@ namespace melveFen.Tests
                     "POST /ebay/setfeedback", "POST /ebay/ackusermessages", "POST /ebay/getusermessages", "POST /ebay/ackusermessages",
                 }));
                 Assert.That(dienst.Requests[1], Does.Contain("name=\"UQA\";\r\n\r\n41"));
+                Assert.That(fake.Inserted("ebay_data_feedback_in", "ItemID"), Is.EqualTo("110011"), "the fetched rating is stored");
+                Assert.That(fake.Inserted("ebay_data_feedback_in", "CommentingUser"), Is.EqualTo("kaeufer1"));
+                Assert.That(fake.Inserted("ebay_data_feedback_in", "CommentingUserScore"), Is.EqualTo(15));
+                Assert.That(fake.Inserted("ebay_data_feedback_in", "CommentType"), Is.EqualTo("Positive"));
+                Assert.That(fake.Inserted("ebay_data_feedback_in", "TransactionID"), Is.EqualTo("T1"));
+                Assert.That(fake.Statements.Select(st => st.Key), Does.Contain("UPDATE ebay_usermessagequeue SET nDel=1 WHERE kEbayDataUserOutputQueue=42"));
+                Assert.That(fake.Sent("INSERT INTO dbo.ebay_log").Single()["@cLog"], Does.Contain("kaeufer1"));
+                Assert.That(dienst.Requests[3], Does.Contain("name=\"UQA\";\r\n\r\n42"), "the handled message is acknowledged");
                 Assert.That(fake.Sent("SELECT * FROM dbo.ebay_data_membermessage_out").Single()["@kEbayUser"], Is.EqualTo(3));
                 var session = fake.Statements.Where(st => st.Key.Contains("tUniqueSession")).ToList();
                 Assert.That(session.First().Key, Does.Contain("MERGE dbo.tUniqueSession"));

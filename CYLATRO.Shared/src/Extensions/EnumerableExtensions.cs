@@ -190,5 +190,18 @@ namespace CYLATRO.Shared.Extensions
                 yield return item;
             }
         }
+
+        private static readonly System.Random Randomizer = new System.Random();
+
+        /// <summary>
+        /// Up to <paramref name="count"/> elements of the sequence, chosen at random, each at most once.
+        /// </summary>
+        public static IEnumerable<T> PickRandom<T>(this IEnumerable<T> source, int count)
+        {
+            lock (Randomizer)
+            {
+                return source.OrderBy(item => Randomizer.Next()).Take(count).ToList();
+            }
+        }
     }
 }

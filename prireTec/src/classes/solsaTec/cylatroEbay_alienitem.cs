@@ -9,5 +9,17 @@ namespace prireTec.classes.solsaTec
             : base("ebay_alienitem", "kAlienItem")
         {
         }
+
+        public int kEbayuser
+        {
+            get { return getInt("kEbayuser"); }
+            set { set("kEbayuser", value); }
+        }
+
+        /// <summary>Lädt das fremde Angebot mit der eBay-Angebotsnummer.</summary>
+        public bool fillByItemID(string cItemID)
+        {
+            return fillFromDB("SELECT * FROM dbo.ebay_alienitem WHERE ebay_alienitem.ItemID = @ItemID", new pelriTix("@ItemID", cItemID));
+        }
     }
 }

@@ -9,5 +9,65 @@ namespace prireTec.classes.solsaTec
             : base("ebay_bestoffer", "kBestOffer")
         {
         }
+
+        public string BestOfferID
+        {
+            get { return get("BestOfferID", true); }
+            set { set("BestOfferID", value); }
+        }
+
+        public string ItemID
+        {
+            get { return get("ItemID", true); }
+            set { set("ItemID", value); }
+        }
+
+        public double Price
+        {
+            get { return getDouble("Price"); }
+            set { set("Price", value); }
+        }
+
+        public string Currency
+        {
+            get { return get("Currency", true); }
+            set { set("Currency", value); }
+        }
+
+        public int Quantity
+        {
+            get { return getInt("Quantity"); }
+            set { set("Quantity", value); }
+        }
+
+        public string UserID
+        {
+            get { return get("UserID", true); }
+            set { set("UserID", value); }
+        }
+
+        public string Email
+        {
+            get { return get("Email", true); }
+            set { set("Email", value); }
+        }
+
+        public int FeedbackScore
+        {
+            get { return getInt("FeedbackScore"); }
+            set { set("FeedbackScore", value); }
+        }
+
+        public string Message
+        {
+            get { return get("Message", true); }
+            set { set("Message", value); }
+        }
+
+        public System.DateTime ExpirationTime
+        {
+            get { return getDate("ExpirationTime"); }
+            set { set("ExpirationTime", value); }
+        }
     }
 }

@@ -9,5 +9,71 @@ namespace prireTec.classes.solsaTec
             : base("ebay_data_membermessage_in", "kMemberMessageIn")
         {
         }
+
+        public int kEbayuser
+        {
+            get { return getInt("kEbayuser"); }
+            set { set("kEbayuser", value); }
+        }
+
+        public string ItemID
+        {
+            get { return get("ItemID", true); }
+            set { set("ItemID", value); }
+        }
+
+        public string CreationDate
+        {
+            get { return get("CreationDate", true); }
+            set { set("CreationDate", value); }
+        }
+
+        public string QuestionBody
+        {
+            get { return get("QuestionBody", true); }
+            set { set("QuestionBody", value); }
+        }
+
+        public int QuestionDisplayToPublic
+        {
+            get { return getInt("QuestionDisplayToPublic"); }
+            set { set("QuestionDisplayToPublic", value); }
+        }
+
+        public string QuestionMessageID
+        {
+            get { return get("QuestionMessageID", true); }
+            set { set("QuestionMessageID", value); }
+        }
+
+        public string QuestionMessageType
+        {
+            get { return get("QuestionMessageType", true); }
+            set { set("QuestionMessageType", value); }
+        }
+
+        public string QuestionQuestionType
+        {
+            get { return get("QuestionQuestionType", true); }
+            set { set("QuestionQuestionType", value); }
+        }
+
+        public string QuestionRecipientID
+        {
+            get { return get("QuestionRecipientID", true); }
+            set { set("QuestionRecipientID", value); }
+        }
+
+        public string QuestionSenderID
+        {
+            get { return get("QuestionSenderID", true); }
+            set { set("QuestionSenderID", value); }
+        }
+
+        public string QuestionSubject
+        {
+            get { return get("QuestionSubject", true); }
+            set { set("QuestionSubject", value); }
+        }
     }
 }

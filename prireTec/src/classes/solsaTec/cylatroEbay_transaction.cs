@@ -9,5 +9,30 @@ namespace prireTec.classes.solsaTec
             : base("ebay_transaction", "kTransaction")
         {
         }
+
+        public string ItemID
+        {
+            get { return get("ItemID", true); }
+            set { set("ItemID", value); }
+        }
+
+        public string TransactionID
+        {
+            get { return get("TransactionID", true); }
+            set { set("TransactionID", value); }
+        }
+
+        public int kBuyer
+        {
+            get { return getInt("kBuyer"); }
+            set { set("kBuyer", value); }
+        }
+
+        /// <summary>Größer 0, wenn das Angebot ein fremdes ist (ebay_alienitem).</summary>
+        public int kAlien
+        {
+            get { return getInt("kAlien"); }
+            set { set("kAlien", value); }
+        }
     }
 }

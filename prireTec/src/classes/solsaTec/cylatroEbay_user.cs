@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt das eBay-Konto mit dem Schlüssel.</summary>
+        public cylatroEbay_user(int kEbayUser)
+            : this()
+        {
+            fillFromDB(kEbayUser);
+        }
+
         public string Name
         {
             get { return get("Name", true); }
@@ -48,6 +55,13 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("kEbayuser"); }
             set { set("kEbayuser", value); }
+        }
+
+        /// <summary>Kleiner 1: ein GTC-Angebot ohne Bestand wird beendet.</summary>
+        public int nOutOfStockControl
+        {
+            get { return getInt("nOutOfStockControl"); }
+            set { set("nOutOfStockControl", value); }
         }
     }
 }

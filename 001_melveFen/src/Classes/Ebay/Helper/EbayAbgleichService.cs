@@ -1,10 +1,13 @@
+using System;
 using System.Threading;
+using melveFen.Classes.Ebay.UserMessages;
 using melveFen.Classes.plattformen;
 using melveFen.Classes.plattformen.calls.ebay.Feedback;
 using melveFen.Classes.plattformen.calls.ebay.MemberMessage;
 using melveFen.Classes.plattformen.calls.ebay.UserMessages;
 using melveFen.Classes.UniqueSessionManager;
 using melveFen.Forms.Ebay.Resources;
+using melveFen.Forms.Marktplatzverwaltung.EbayForms.Abgleich.Logger;
 using prireTec;
 using prireTec.classes.solsaTec;
 
@@ -14,7 +17,8 @@ namespace melveFen.Classes.Ebay.Helper
     /// The eBay sync that the native main program starts (036's CYLATRO_EbayAbgleich), for every eBay account that is
     /// not locked and under the one eBay sync session: the steps of the first commit's sync (CallEbaySynchronize) whose
     /// calls are in the build, in its order: the queued member messages and feedback go to the eBay service, and the
-    /// account's user messages come into dbo.ebay_usermessagequeue, acknowledged up to the highest one stored.
+    /// account's user messages come into dbo.ebay_usermessagequeue, are handed to their handlers (MessageHandlerForwarder)
+    /// and acknowledged up to the last one handled.
     /// </summary>
     public static class EbayAbgleichService
     {
@@ -54,16 +58,34 @@ namespace melveFen.Classes.Ebay.Helper
 
         /// <summary>
         /// Fetches the account's user messages in batches until a batch is not full, acknowledging the highest message
-        /// stored before the first and after each batch.
+        /// stored before the first; after each batch the queued messages go to their handlers and the last one handled
+        /// is acknowledged. A failed batch is logged and ends the fetching.
         /// </summary>
         private static void HoleUserMessages(cylatroEbay_user ebayUser, IPlattformAbgleichOptionen options)
         {
+            var logManager = new LogManager();
             AckHighestUserMessageQueueId(ebayUser, options);
+            var groupedLogEntryCreator = new GroupedLogEntryCreator();
             while (true)
             {
                 var callEbayGetUserMsg = new CallEbayGetUserMsg(ebayUser, null, options);
-                callEbayGetUserMsg.Execute();
-                AckHighestUserMessageQueueId(ebayUser, options);
+                try
+                {
+                    callEbayGetUserMsg.Execute();
+                    if (callEbayGetUserMsg.MessageCount == 0 && callEbayGetUserMsg.ErrorMessage != null)
+                    {
+                        logManager.WriteLog(ebayUser.cName, callEbayGetUserMsg.ErrorMessage, LogEntry.Type.Error);
+                    }
+
+                    var messageId = new MessageHandlerForwarder(ebayUser, groupedLogEntryCreator).HandleMessages();
+                    new CallEbayAckUserMsg(messageId, ebayUser, null, options).Execute();
+                }
+                catch (Exception exception)
+                {
+                    logManager.WriteLog(ebayUser.cName, "Datenverarbeitung fehlgeschlagen: " + exception.Message, LogEntry.Type.Error);
+                    break;
+                }
+
                 if (callEbayGetUserMsg.MessageCount < UserMessageBatch)
                 {
                     break;
@@ -71,6 +93,8 @@ namespace melveFen.Classes.Ebay.Helper
 
                 Thread.Sleep(1000);
             }
+
+            groupedLogEntryCreator.WriteLogMessages(logManager, ebayUser.cName);
         }
 
         private static void AckHighestUserMessageQueueId(cylatroEbay_user ebayUser, IPlattformAbgleichOptionen options)

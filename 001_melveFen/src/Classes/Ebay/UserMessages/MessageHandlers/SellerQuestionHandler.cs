@@ -1,6 +1,5 @@
 using melveFen.Forms.Ebay.Resources;
 using prireTec.classes.solsaTec;
-using prireTec.Databases;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using melveFen.Classes.Ebay.UserMessages;
+using NUnit.Framework;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The user messages that the eBay sync has fetched into ebay_usermessagequeue, as the sync hands them on
+    /// (MessageHandlerForwarder): each goes to the handler of its kind and is marked done (nDel 1) or failed (nDel 2).
+    /// The record layer runs on a fake connection that holds the queue.
+    /// </summary>
+    [TestFixture]
+    public class EbayUserMessagesTests
+    {
+        /// <summary>Hands the queued messages (key, text) of account 3 on; the fake answers the other tables through <paramref name="answer"/>.</summary>
+        private static (long LastId, FakeConnection Fake) Forward(Func<string, IDictionary<string, object>, DataTable> answer, params (long Id, string Message)[] queue)
+        {
+            var offen = new Queue<(long Id, string Message)>(queue);
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT TOP 1 * FROM ebay_usermessagequeue WHERE nDel=0 AND kEbayUser=3", StringComparison.Ordinal))
+                {
+                    return offen.Count == 0 ? null : FakeConnection.Row("kEbayDataUserOutputQueue", offen.Peek().Id, "cMessage", offen.Peek().Message);
+                }
+                if (sql.StartsWith("UPDATE ebay_usermessagequeue SET nDel=", StringComparison.Ordinal))
+                {
+                    offen.Dequeue();
+                }
+                return answer(sql, parameters);
+            });
+            var stand = new Verbindungsstand();
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                long id = new MessageHandlerForwarder(new cylatroEbay_user { kEbayuser = 3 }, new GroupedLogEntryCreator()).HandleMessages();
+                return (id, fake);
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                stand.Zuruecksetzen();
+            }
+        }
+
+        [Test]
+        public void AMessageOfAnUnknownKind_IsMarkedFailed_AndTheNextOneIsStillHandled()
+        {
+            var (id, fake) = Forward((sql, parameters) => null, (5, "\"Unbekannt\";\n\"110011\";\n"), (6, "\"eBayCheckout\";\n\"110011\";\n"));
+
+            Assert.That(id, Is.EqualTo(6));
+            Assert.That(fake.Statements.Select(s => s.Key).Where(s => s.StartsWith("UPDATE ebay_usermessagequeue", StringComparison.Ordinal)), Is.EqualTo(new[]
+            {
+                "UPDATE ebay_usermessagequeue SET nDel=2 WHERE kEbayDataUserOutputQueue=5",
+                "UPDATE ebay_usermessagequeue SET nDel=1 WHERE kEbayDataUserOutputQueue=6",
+            }), "no handler takes the unknown kind; a kind that needs no work counts as done");
+        }
+
+        [Test]
+        public void APositiveRating_IsAnsweredWithOneOfTheAccountsTexts_OnlyWhenTheAccountRatesAfterTheCustomer()
+        {
+            foreach (int nOption in new[] { 1, 2 })
+            {
+                var (_, fake) = Forward((sql, parameters) =>
+                {
+                    if (sql.StartsWith("SELECT * FROM dbo.ebay_transaction", StringComparison.Ordinal))
+                        return FakeConnection.Row("kTransaction", 70, "ItemID", "110011", "TransactionID", "T1", "kBuyer", 8, "kAlien", 0);
+                    if (sql.StartsWith("SELECT TOP 1 * FROM dbo.ebay_item", StringComparison.Ordinal))
+                        return FakeConnection.Row("kItem", 4, "ItemID", "110011", "kEbayuser", 3);
+                    if (sql.StartsWith("SELECT * FROM dbo.ebay_data_feedbackmgr", StringComparison.Ordinal))
+                        return Equals(parameters["@EbayUser"], 3) ? FakeConnection.Row("kEbayUser", 3, "nOption", nOption) : null;
+                    if (sql.StartsWith("SELECT * FROM dbo.ebay_data_feedback_in", StringComparison.Ordinal))
+                        return FakeConnection.Row("kFeedbackIn", 12, "ItemID", "110011", "TransactionID", "T1", "CommentType", "Positive");
+                    if (sql.StartsWith("SELECT * FROM dbo.ebay_data_feedback WHERE", StringComparison.Ordinal))
+                        return Equals(parameters["@kEbayUser"], 3) ? FakeConnection.Row("kFeedback", 1, "kEbayUser", 3, "cString", "Gerne wieder") : null;
+                    if (sql.StartsWith("SELECT * FROM ebay_buyer", StringComparison.Ordinal))
+                        return Equals(parameters["@pk0"], 8) ? FakeConnection.Row("kBuyer", 8, "UserID", "kaeufer1") : null;
+                    if (sql == "SELECT TOP 0 * FROM ebay_data_feedback_out")
+                        return FakeConnection.Row("kFeedbackOut", 1, "ItemID", "", "TransactionID", "", "TargetUser", "", "CommentText", "", "CommentType", "", "Sent", "");
+                    if (sql == "SELECT TOP 0 * FROM ebay_data_feedback_in")
+                        return FakeConnection.Row("kFeedbackIn", 1, "ItemID", "", "TransactionID", "", "CommentingUser", "", "CommentingUserScore", 0, "CommentText", "",
+                            "CommentTime", "", "CommentType", "", "FeedbackID", "", "FeedbackRole", "");
+                    if (sql.StartsWith("INSERT INTO ebay_data_feedback", StringComparison.Ordinal))
+                        return FakeConnection.Row("kFeedback", 13);
+                    return null;
+                }, (9, "\"Feedback\";\n\"110011\";\"kaeufer1\";\"15\";\"Alles bestens\";\"2026-12-01T10:00:00\";\"Positive\";\"F1\";\"Buyer\";\"T1\";\n"));
+
+                Assert.That(fake.Statements.Select(s => s.Key), Does.Contain("UPDATE ebay_usermessagequeue SET nDel=1 WHERE kEbayDataUserOutputQueue=9"));
+                if (nOption == 2)
+                {
+                    Assert.That(fake.Sent("INSERT INTO ebay_data_feedback_out"), Is.Empty, "an account that rates after payment does not answer a rating");
+                    continue;
+                }
+                Assert.That(fake.Inserted("ebay_data_feedback_out", "TargetUser"), Is.EqualTo("kaeufer1"));
+                Assert.That(fake.Inserted("ebay_data_feedback_out", "CommentText"), Is.EqualTo("Gerne wieder"));
+                Assert.That(fake.Inserted("ebay_data_feedback_out", "CommentType"), Is.EqualTo("Positive"));
+                Assert.That(fake.Inserted("ebay_data_feedback_out", "Sent"), Is.EqualTo("N"), "the answer waits for the next sync to send it");
+                Assert.That(fake.Inserted("ebay_data_feedback_out", "TransactionID"), Is.EqualTo("T1"));
+            }
+        }
+    }
+}
