@@ -2,9 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
 using melveFen.Classes.CustomQueryOverview;
+using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste;
+using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
@@ -12,6 +16,7 @@ using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Models;
 using melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Forms;
 using NSubstitute;
+using talteNor.Actions;
 using NUnit.Framework;
 using prireTec.BusinessLayer;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste;
@@ -67,6 +72,14 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferantenBestellungErinnerungPos", 1, "kLieferantenBestellungErinnerung", 8, "cArtNr", "A-5", "cName", "Brett", "fAnzahl", 2m);
                 if (sql.StartsWith("SELECT kWarenLager, cName FROM tWarenLager"))
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Halle 2");
+                if (sql == "SELECT TOP 0 * FROM tLieferantenBestellung")
+                    return LieferantenBestellungManuellTests.Spalten(LieferantenBestellungManuellTests.Spaltenliste["tLieferantenBestellung"]);
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellung "))
+                {
+                    // Order 3 is sent to the supplier, order 4 is to be delivered to the customer (drop shipping).
+                    int kBestellung = p.Values.OfType<int>().Single();
+                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? 652 : 20, "nManuellAbgeschlossen", 0);
+                }
                 return null;
             });
             prireTec.DB.Verbindung = () => fake;
@@ -115,6 +128,56 @@ namespace melveFen.Tests
             Assert.That(sql, Does.Contain("tLieferantenBestellung.nStatus IN (44, 30, 43)"));
             Assert.That(sql, Does.Contain("tLieferantenBestellung.nStatus <> @p0"));
             Assert.That(new object[] { bestellung.Bestellnummer, bestellung.ProzentGeliefert, bestellung.Status }, Is.EqualTo(new object[] { "B-3", 25m, "Offen" }));
+        }
+
+        [Test]
+        public void Bestellungsliste_ClosingAnOrder_SetsItDeliveredByHand_ADropshippingOrderClosed_AndTheClosedCategoryListsIt()
+        {
+            var bereich = new EinkaufsverwaltungDataSource();
+            // The list control hosts the WPF query tab in an ElementHost, a type mono does not have, so neither it nor the
+            // controller's constructor, which takes it, loads here: the controller gets what its constructor keeps.
+            var controller = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));
+            Setze(controller, "_logger", log4net.LogManager.GetLogger("Einkaufsverwaltung"));
+            Setze(controller, "_bestellungslisteDataSource", bereich.BestellungBestellungsliste);
+            Setze(controller, "_positionslisteDataSource", bereich.BestellungPositionsliste);
+            EventHandler ja = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    box.DialogResult = DialogResult.Yes;
+            };
+            // The order's fulfilment inbound is looked up on the logged-in database's connection: none is sent.
+            FieldInfo anmeldung = typeof(CYLATRO.Database.DbConnectionManager).GetField("_parameters", BindingFlags.NonPublic | BindingFlags.Instance);
+            object angemeldet = anmeldung.GetValue(CYLATRO.Database.DbConnectionManager.Current);
+            var verbindungen = prireTec.DB.DatabaseConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Server=fake;Database=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = connectionString => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            Application.Idle += ja;
+            try
+            {
+                controller.ActionBestellungAbschliessenOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 3 }) }));
+                Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(651), "Geliefert");
+
+                controller.ActionBestellungAbschliessenOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 4 }) }));
+                Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(650), "Abgeschlossen");
+            }
+            finally
+            {
+                Application.Idle -= ja;
+                prireTec.DB.DatabaseConnectionFactory = verbindungen;
+                anmeldung.SetValue(CYLATRO.Database.DbConnectionManager.Current, angemeldet);
+            }
+
+            var liste = bereich.BestellungBestellungsliste;
+            liste.Resume(false);
+            liste.Filter.Modus = BestellungFilter.FilterModus.Abgeschlossen;
+            liste.GetData();
+            Assert.That(fake.Statements.Last().Key, Does.Contain("tLieferantenBestellung.nStatus IN (650, 6, 34, 600, 36, 651)"));
+            Assert.That(new BestellungViewModel(new BestellungBase { Status = prireTec.classes.solsaTec.galviVia.Status.Geliefert }).Status, Is.EqualTo("Geliefert"));
+        }
+
+        private static void Setze(object ziel, string feld, object wert)
+        {
+            ziel.GetType().GetField(feld, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ziel, wert);
         }
 
         [Test]

@@ -8,6 +8,11 @@ namespace talteNor.Actions
     /// </summary>
     public static class ActionFactory
     {
+        public static ElementAction<T> Create<T>()
+        {
+            return new ElementAction<T>();
+        }
+
         public static ElementAction<T> Create<T>(Func<T, bool> enabler)
         {
             return new ElementAction<T>(enabler);

@@ -31,6 +31,12 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@kLieferantenbestellung", kLieferantenbestellung), new pelriTix("@kEingangsrechnung", kEingangsrechnung)), out int nAnzahl) && nAnzahl > 0;
         }
 
+        /// <summary>Wahr, wenn eine der Bestellungen (ihre Schlüssel mit Kommas getrennt, wie die Bestellungsliste sie übergibt) schon in einer Eingangsrechnung steht.</summary>
+        public static bool isBereitsInEingangsrechnung(string cLieferantenbestellungen)
+        {
+            return cLieferantenbestellungen.Split(',').Any(cLieferantenbestellung => isBereitsInEingangsrechnung(int.Parse(cLieferantenbestellung), 0));
+        }
+
         /// <summary>Lädt die Positionen der Rechnung in ihrer Reihenfolge, jede mit der Bestellnummer ihrer Bestellung.</summary>
         public void FillByEingangsrechnung(cylatroEingangsrechnung oEingangsrechnung)
         {

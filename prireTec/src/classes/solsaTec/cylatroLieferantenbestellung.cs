@@ -87,6 +87,12 @@ namespace prireTec.classes.solsaTec
             { Status.LIEFERANTENBESTELLUNG_STATUS_ACK_OK, "Vom Lieferanten bestätigt" },
             { Status.Committed, "Zugesagt" },
             { Status.Confirmed, "Bestätigt" },
+            { Status.Geliefert, "Geliefert" },
+            { Status.Dropshipping, "Dropshipping" },
+            { Status.Versendet, "Versendet" },
+            { Status.NichtAbgeschlossen, "Nicht Abgeschlossen" },
+            { Status.offen_Bestätigt, "Offen Bestätigt" },
+            { Status.offen_Bestätigt_not_Gedruckt, "Offen Bestätigt nicht gedruckt" },
         };
 
         public int kLieferantenBestellung

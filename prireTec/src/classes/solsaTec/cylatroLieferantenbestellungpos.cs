@@ -5,6 +5,17 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public partial class cylatroLieferantenbestellungpos : cylatroLieferantenbestellungposBase
     {
+        /// <summary>
+        /// Die Arten von Positionen, die das Duplizieren einer Preisanfrage auslässt: Beschaffungsverwaltungs Fassung lässt an
+        /// derselben Stelle die Zahlen 11, 6 und 10 aus, Einkaufsverwaltungs Artikel, Gutschein und Ueberzahlung.
+        /// </summary>
+        public enum PosType
+        {
+            Gutschein = 6,
+            Ueberzahlung = 10,
+            Artikel = 11
+        }
+
         public cylatroLieferantenbestellungpos()
             : base("tLieferantenBestellungPos", "kLieferantenBestellungPos")
         {

@@ -79,7 +79,20 @@ namespace prireTec.classes.solsaTec
             /// <summary>Verbindlich zugesagt (die Bestellung ist dann nur noch zu lesen).</summary>
             Committed = 53,
             /// <summary>Vom Lieferanten bestätigt (die Bestellung ist dann nur noch zu lesen).</summary>
-            Confirmed = 54
+            Confirmed = 54,
+            // Die folgenden Stände nennt die Bestellungsliste der Einkaufsverwaltung; keine Datei gibt ihre Zahlen, sie folgen auf die höchste.
+            /// <summary>Von Hand abgeschlossen, ohne Streckengeschäft (so schließt die Bestellungsliste ab).</summary>
+            Geliefert = 651,
+            /// <summary>Streckengeschäft: an den Kunden zu liefern (eine solche Bestellung schließt die Bestellungsliste als Abgeschlossen ab).</summary>
+            Dropshipping = 652,
+            /// <summary>Freigegeben und verschickt (so gibt die Bestellungsliste frei).</summary>
+            Versendet = 653,
+            /// <summary>Wartet auf die Freigabe (so legt die Bestellungsliste an, wenn Bestellungen freizugeben sind).</summary>
+            NichtAbgeschlossen = 654,
+            /// <summary>Offen und vom Lieferanten bestätigt.</summary>
+            offen_Bestätigt = 655,
+            /// <summary>Offen, vom Lieferanten bestätigt und nicht gedruckt.</summary>
+            offen_Bestätigt_not_Gedruckt = 656
         }
 
         protected galviVia(string cTabelle, params string[] aPrimaerschluessel)

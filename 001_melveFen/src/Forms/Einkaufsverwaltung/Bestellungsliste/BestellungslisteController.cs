@@ -898,7 +898,7 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellungsliste
                 if (!cylatroEingangsrechnungposList.isBereitsInEingangsrechnung(invoiceData) ||
                     cylatroMessageBox.Show(string.Format(Resources.Bestellung_Eingangsrechnung_bereits_in_mindestens_einer_Eingangsrechnung_aufgefuehrt_, orderList.Count > 1 ? Resources.BestellungslisteController_ActionEingangsrechnung_Die_ausgewaehlten : Resources.BestellungslisteController_ActionEingangsrechnung_die_ausgewaehlte), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
-                    var eingangsrechnung = new Eingangsrechnung(invoiceData, useActualSupplierInvoiceDate);
+                    var eingangsrechnung = new Eingangsrechnung(orderList.ToList(), !useActualSupplierInvoiceDate);
                     eingangsrechnung.ShowDialog();
                     this.UpdateDropshippingVersand(orderList);
                 }

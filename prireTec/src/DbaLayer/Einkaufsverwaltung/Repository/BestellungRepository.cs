@@ -14,10 +14,10 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
     /// </summary>
     public class BestellungRepository
     {
-        private static readonly Status[] Offen = { Status.Offen, Status.offen_Anlegt, Status.offen_Best, Status.offen_Gedruckt, Status.Angelegt, Status.Erstellt };
+        private static readonly Status[] Offen = { Status.Offen, Status.offen_Anlegt, Status.offen_Best, Status.offen_Gedruckt, Status.Angelegt, Status.Erstellt, Status.NichtAbgeschlossen };
         private static readonly Status[] InBearbeitung = { Status.InBearbeitung, Status.Bearbeitung, Status.BestellungInBearbeitung };
         private static readonly Status[] Teilgeliefert = { Status.teilgeliefert, Status.Teilgeliefert, Status.restOffen };
-        private static readonly Status[] Abgeschlossen = { Status.Abgeschlossen, Status.BestellungAbgeschlossen, Status.geliefertAbgeschlossen, Status.KomplettGeliefert, Status.komplettGeliefert };
+        private static readonly Status[] Abgeschlossen = { Status.Abgeschlossen, Status.BestellungAbgeschlossen, Status.geliefertAbgeschlossen, Status.KomplettGeliefert, Status.komplettGeliefert, Status.Geliefert };
 
         /// <summary>The repository as the list uses it, reading from the program's database.</summary>
         public static BestellungRepository LoadUsingStandardImplementations()
@@ -55,7 +55,7 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                     Staende(abfrage, Offen);
                     break;
                 case Modus.Freigegeben:
-                    Staende(abfrage, new[] { Status.Bestellt });
+                    Staende(abfrage, new[] { Status.Bestellt, Status.Versendet });
                     break;
                 case Modus.InBearbeitung:
                     Staende(abfrage, InBearbeitung);

@@ -1,0 +1,25 @@
+using System.Windows.Controls;
+
+namespace melveFen.WawiKern
+{
+    /// <summary>
+    /// Creates the WPF content controls that the Windows Forms views host in an element host.
+    /// </summary>
+    public static class ContentControlFactory
+    {
+        /// <summary>
+        /// A content control for a view model, named <paramref name="name" /> where a caller names it.
+        /// Stand-in: the DevExpress theme is not applied; the DevExpress WPF controls are not part of this build.
+        /// </summary>
+        public static ContentControl CreateContentControlWithDevExpressTheme(string name = null)
+        {
+            var contentControl = new ContentControl();
+            if (!string.IsNullOrEmpty(name))
+            {
+                contentControl.Name = name;
+            }
+
+            return contentControl;
+        }
+    }
+}
