@@ -133,6 +133,40 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("SELECT * FROM Sync.tLogeintrag").Last().Keys, Is.EquivalentTo(new[] { "@nSchweregrad" }));
         }
 
+        [Test]
+        public void ScxEntries_ShowTheChosenEntrysJsonIndented_AndTheSessionsExportReadsAllItsEntries()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT COUNT(*) FROM SCX.tLogeintrag") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT * FROM SCX.tLogeintrag") ? FakeConnection.Row("kLogeintrag", 8, "kLogsitzung", 30, "dZeitpunkt", DateTime.UtcNow,
+                    "nSchweregrad", (int)LogeintragSchweregrad.Error, "nQuelle", 1, "kShop", 2, "cMeldung", "Angebot abgelehnt",
+                    "nErweiterterInhalt", (int)SyncErweiterterInhaltTyp.Json, "cErweiterteMeldung", "{\"sku\":\"A-1\"}")
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            var dataSource = new LogViewerDataSource();
+            var eintraege = dataSource.ScxEinträge;
+            Assert.That(eintraege.GetAllDataByLogsitzung(), Is.Null);
+
+            eintraege.Filter.Sitzung = new prireTec.BusinessLayer.Logging.Logsitzung { Id = 30, Typ = LogsitzungTyp.SCX };
+            eintraege.Filter.Schweregrad = LogeintragSchweregrad.Error;
+            using (var form = new Form())
+            using (var control = new Forms.Logging.Controls.Scx.ScxLogeintragControl { Dock = DockStyle.Fill })
+            {
+                form.Controls.Add(control);
+                control.DataSource = eintraege;
+                form.Show();
+                var json = form.Controls.Find("tbJson", true).Single();
+                Warten(() => json.Text.Length > 0);
+                Assert.That(json.Text, Is.EqualTo("{" + Environment.NewLine + "  \"sku\": \"A-1\"" + Environment.NewLine + "}"));
+            }
+
+            // The export of the whole session ignores the boxes' criteria.
+            Assert.That(eintraege.GetAllDataByLogsitzung().Single().Meldung, Is.EqualTo("Angebot abgelehnt"));
+            var export = fake.Sent("SELECT * FROM SCX.tLogeintrag").Last();
+            Assert.That(export["@kLogsitzung"], Is.EqualTo(30));
+            Assert.That(export["@nSchweregrad"], Is.EqualTo((int)LogeintragSchweregrad.Verbose));
+        }
+
         private static void Warten(Func<bool> bedingung)
         {
             var ende = DateTime.Now.AddSeconds(15);
