@@ -53,7 +53,9 @@ namespace talteNor
             WarenlagerOhneWMS,
             PreiskalkAmazonPreisAlt,
             /// <summary>"kein Marktplatz" (Wert "0"), dann die Amazon-Marktplätze, ihr Wert die Plattform (nPlattform).</summary>
-            AmazonAlleLager
+            AmazonAlleLager,
+            /// <summary>Die Warenlager, in die der Einkauf bestellt (sein einziger Aufrufer liest ihre Schlüssel); keine Datei sagt mehr.</summary>
+            RefreshOnly
         }
 
         private readonly Hashtable htLaender = new Hashtable();
@@ -227,6 +229,7 @@ namespace talteNor
                     break;
 
                 case cylatroComboBoxSelect.WarenLager:
+                case cylatroComboBoxSelect.RefreshOnly:
                     initWarenLager();
                     break;
 

@@ -720,7 +720,7 @@ namespace QuadeDor
             {
                 DebugOut(SRV, DBN, DBU, DBP, kBenutzer);
                 DB.SetupConnection(SRV, DBN, DBU, DBP, kBenutzer);
-                var diag = new melveFen.Forms.Einkauf.EinkaufVerwaltung();
+                var diag = new melveFen.Forms.Einkaufsverwaltung.Einkaufsverwaltung();
                 // The form is never shown here. Its window handle is given back to the host, which
                 // embeds or shows it itself.
                 diag.RemoveStyles();

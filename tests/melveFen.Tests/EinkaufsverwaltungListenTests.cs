@@ -12,6 +12,7 @@ using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
+using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste;
 using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Models;
 using melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Forms;
@@ -20,6 +21,7 @@ using talteNor.Actions;
 using NUnit.Framework;
 using prireTec.BusinessLayer;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste;
+using prireTec.BusinessLayer.Einkaufsverwaltung.Lieferantenliste;
 
 namespace melveFen.Tests
 {
@@ -72,6 +74,12 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferantenBestellungErinnerungPos", 1, "kLieferantenBestellungErinnerung", 8, "cArtNr", "A-5", "cName", "Brett", "fAnzahl", 2m);
                 if (sql.StartsWith("SELECT kWarenLager, cName FROM tWarenLager"))
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Halle 2");
+                if (sql.StartsWith("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant"))
+                    return FakeConnection.Row("nAnzahl", (int)p["@kLieferant"] == 7 ? 2 : 0);
+                if (sql.StartsWith("SELECT * FROM tLieferant "))
+                    return FakeConnection.Row("kLieferant", p.Values.OfType<int>().Single(), "cFirma", "Stein KG");
+                if (sql.StartsWith("SELECT COUNT(*) FROM tLiefArtikel WHERE tLieferant_kLieferant"))
+                    return FakeConnection.Row("nAnzahl", 0);
                 if (sql == "SELECT TOP 0 * FROM tLieferantenBestellung")
                     return LieferantenBestellungManuellTests.Spalten(LieferantenBestellungManuellTests.Spaltenliste["tLieferantenBestellung"]);
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellung "))
@@ -173,6 +181,37 @@ namespace melveFen.Tests
             liste.GetData();
             Assert.That(fake.Statements.Last().Key, Does.Contain("tLieferantenBestellung.nStatus IN (650, 6, 34, 600, 36, 651)"));
             Assert.That(new BestellungViewModel(new BestellungBase { Status = prireTec.classes.solsaTec.galviVia.Status.Geliefert }).Status, Is.EqualTo("Geliefert"));
+        }
+
+        [Test]
+        public void Lieferantenliste_DeletingSuppliers_SkipsOneWithOrdersNotClosed_AndMovesTheStandardOfTheOthersArticles()
+        {
+            var bereich = new EinkaufsverwaltungDataSource();
+            var control = new LieferantenlisteControl();
+            var controller = new LieferantenlisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), bereich.LieferantLieferantenliste, bereich.LieferantBestellungsliste);
+            EventHandler ja = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    box.DialogResult = DialogResult.Yes;
+            };
+            Application.Idle += ja;
+            try
+            {
+                controller.LieferantLoeschen(control, new ActionRunEventArgs<IList<Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>>(new List<Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>
+                {
+                    new Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new LieferantBase { Id = 7, Firma = "Holz AG" }),
+                    new Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new LieferantBase { Id = 8, Firma = "Stein KG" })
+                }));
+            }
+            finally
+            {
+                Application.Idle -= ja;
+            }
+
+            Assert.That(fake.Sent("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant = @kLieferant AND nStatus < @nStatusBis").Select(p => p["@nStatusBis"]), Is.EqualTo(new[] { 39, 39 }));
+            Assert.That(fake.Sent("DELETE FROM tLieferant ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }), "the supplier with open orders stays");
+            Assert.That(fake.Sent("UPDATE tLiefArtikel SET nStandard = 1").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }));
+            Assert.That(fake.Sent("DELETE FROM tLiefArtikel ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }));
         }
 
         private static void Setze(object ziel, string feld, object wert)

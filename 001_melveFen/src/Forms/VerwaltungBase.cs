@@ -56,6 +56,16 @@ public abstract class VerwaltungBase<TForm, TDataSource> : IVerwaltung
     /// <summary>Handle of the area's window (created on first use), which the main program embeds.</summary>
     public IntPtr Handle => Form.Handle;
 
+    /// <summary>
+    /// Lets the area's window be shown embedded by the main program: no minimum size, normal state and no border.
+    /// </summary>
+    public void RemoveStyles()
+    {
+        Form.MinimumSize = new System.Drawing.Size(0, 0);
+        Form.WindowState = FormWindowState.Normal;
+        Form.FormBorderStyle = FormBorderStyle.None;
+    }
+
     /// <summary>Creates the area's window and joins its actions to the area.</summary>
     protected abstract TForm CreateForm();
 

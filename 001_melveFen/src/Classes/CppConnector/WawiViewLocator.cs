@@ -57,8 +57,7 @@ internal class WawiViewLocator : IDisposable
 
     private int _wawiMainWindowHandle;
     private Dashboard? _dashBoard;
-    // Stand-in until the purchasing window Einkaufsverwaltung compiles (its area's issue): the area as the connector finds it by name.
-    private IVerwaltung? _einkauf;
+    private melveFen.Forms.Einkaufsverwaltung.Einkaufsverwaltung? _einkauf;
     // Stand-in until LagerverwaltungController compiles (its area's issue): the area as the connector finds it by name.
     private IVerwaltung? _lagerverwaltung;
     private IWin32Window? _mainWindow;
@@ -158,16 +157,14 @@ internal class WawiViewLocator : IDisposable
         get { return _dashBoard ?? (_dashBoard = Dashboard.CreateDashboard(Applikation.Wawi)); }
     }
 
-    // Stand-in until the purchasing window compiles: the area as IVerwaltung.
-    private IVerwaltung Beschaffung
+    // Of the purchasing area's two copies Einkaufsverwaltung is built; Beschaffungsverwaltung is the repeat.
+    private melveFen.Forms.Einkaufsverwaltung.Einkaufsverwaltung Beschaffung
     {
         get
         {
             if (_einkauf == null)
             {
-                // Stand-in until the purchasing window compiles: found by name, reported while it is not in the build; of its
-                // two copies Einkaufsverwaltung is the one that is built (Beschaffungsverwaltung is the repeat).
-            CppConnector.Bereich(ref _einkauf, "melveFen.Forms.Einkaufsverwaltung.Einkaufsverwaltung");
+                _einkauf = new melveFen.Forms.Einkaufsverwaltung.Einkaufsverwaltung();
                 _verwaltungen.Add(_einkauf);
             }
 

@@ -132,6 +132,21 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@nDropshipping", nDropshipping), new pelriTix("@kLieferant", kLieferant));
         }
 
+        /// <summary>
+        /// Löscht den Lieferanten mit seinen Lieferantenartikeln (tLiefArtikel). Wo er Standardlieferant eines Artikels war, wird ein
+        /// anderer Lieferant des Artikels Standard, wie die Lieferantenzuordnung des Artikels einen neuen zuweist, wenn keiner mehr Standard ist.
+        /// </summary>
+        public void DeleteAllAndUpdateStandard()
+        {
+            DB.executeCommandSQL(@"UPDATE tLiefArtikel SET nStandard = 1
+                WHERE kLiefArtikel IN (SELECT MIN(andere.kLiefArtikel) FROM tLiefArtikel AS andere
+                                       JOIN tLiefArtikel AS standard ON standard.tArtikel_kArtikel = andere.tArtikel_kArtikel
+                                       WHERE standard.tLieferant_kLieferant = @kLieferant AND standard.nStandard = 1 AND andere.tLieferant_kLieferant <> @kLieferant
+                                       GROUP BY andere.tArtikel_kArtikel)", new pelriTix("@kLieferant", kLieferant));
+            DB.executeCommandSQL("DELETE FROM tLiefArtikel WHERE tLieferant_kLieferant = @kLieferant", new pelriTix("@kLieferant", kLieferant));
+            DB.executeCommandSQL("DELETE FROM tLieferant WHERE kLieferant = @kLieferant", new pelriTix("@kLieferant", kLieferant));
+        }
+
         /// <summary>Nimmt die Artikel, die der Lieferant auf der Einkaufsliste liefern soll, von der Liste.</summary>
         public void ClearFromEinkaufsliste()
         {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace prireTec.classes.solsaTec
@@ -44,6 +45,16 @@ namespace prireTec.classes.solsaTec
                                          AND tLieferantenBestellungPos.kArtikel = @kArtikel
                                          AND ISNULL(tLieferantenBestellungPos.fMenge, 0.0) > ISNULL(tLieferantenBestellungPos.fMengeGeliefert, 0.0))", true,
                 new pelriTix("@kArtikel", kArtikel));
+        }
+
+        /// <summary>
+        /// Die Zahl der Bestellungen des Lieferanten, deren Stand unter <paramref name="nStatusBis"/> liegt. Die Lieferantenliste fragt
+        /// so mit 39 nach den noch nicht abgeschlossenen; keine Datei sagt mehr über die Zahl.
+        /// </summary>
+        public static int CountByLieferant(int kLieferant, int nStatusBis)
+        {
+            return Convert.ToInt32(DB.getScalar("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant = @kLieferant AND nStatus < @nStatusBis",
+                new pelriTix("@kLieferant", kLieferant), new pelriTix("@nStatusBis", nStatusBis)));
         }
 
         /// <summary>Die Lieferantenbestellungen mit der eigenen Bestellnummer.</summary>

@@ -31,7 +31,12 @@ namespace prireTec.classes.solsaTec
             /// <summary>Die Frachtkosten des Lieferanten.</summary>
             Versandkosten = 3,
             /// <summary>Der Zuschlag des Lieferanten unter seinem Mindestbestellwert.</summary>
-            Mindermengenzuschlag = 4
+            Mindermengenzuschlag = 4,
+            // Keine Datei gibt die Zahlen der beiden folgenden; sie folgen auf die höchste, ohne die 6, die PosType Gutschein gibt.
+            /// <summary>Eine Position, die die Bestellung aus der Einkaufsliste dazulegt (die Fracht).</summary>
+            Sonderposition = 5,
+            /// <summary>Der Rabatt der Rabattstaffel des Lieferanten, ein negativer Preis.</summary>
+            Rabatt = 7
         }
     }
 }
