@@ -133,11 +133,12 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void EinheitenVerwalten_ListsTheUnits_SavesANewSalesUnitWithItsNamesAndDeletesARemovedOne()
+        public void EinheitenVerwalten_ListsTheUnits_SavesANewSalesUnitWithItsNamesOnlyOnceTheyAreUnique_AndDeletesARemovedOne()
         {
             List<string> texte = MeldungenMitJa();
             answer = Einheiten;
             string[] verkaufseinheiten = null, masseinheiten = null;
+            bool offenMitDoppeltemNamen = false;
             WhenShown<melveFen.Forms.Einstellungen.Einheiten.EinheitenVerwaltungForm>(form =>
             {
                 verkaufseinheiten = Einheitenliste(form, "VerkaufsEinheitenSelectorView").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
@@ -147,8 +148,11 @@ namespace QuadeDor.Tests
                 Klicken(form, "VerkaufsEinheitenSelectorView", "btnAnlegen");
                 var namen = form.ViewModel.VerkaufsEinheitEditorViewModel.VerkaufseinheitSprachenListViewItems;
                 namen[0].Name = "Karton";
-                namen[1].Name = "box";
+                namen[1].Name = "piece";
                 ((TextBox)form.Controls.Find("tbVkUnitCode", true)[0]).Text = "KAR";
+                form.DialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                offenMitDoppeltemNamen = form.Visible;
+                namen[1].Name = "box";
                 form.DialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
             });
 
@@ -163,7 +167,9 @@ namespace QuadeDor.Tests
 
             Assert.That(verkaufseinheiten, Is.EqualTo(new[] { "Stück", "Paket" }));
             Assert.That(masseinheiten, Is.EqualTo(new[] { "Kilogramm", "Gramm", "Bund" }));
-            Assert.That(texte.Single(), Does.StartWith("Sind Sie sicher"));
+            Assert.That(texte, Is.EqualTo(new[] { "Sind Sie sicher, dass die ausgewählte Einheit gelöscht werden soll? Produkte denen diese Einheit bei der Bestellung oder beim Verkauf zugewiesen wurde werden anschließend als Stück angesehen.",
+                "Die Einheit für die gleiche Sprache existiert mehrfach." }));
+            Assert.That(offenMitDoppeltemNamen, Is.True);
             Assert.That(fake.Inserted("tEinheit", "cName"), Is.EqualTo("Karton"));
             Assert.That(fake.Inserted("tEinheit", "cCode"), Is.EqualTo("KAR"));
             var namenGeschrieben = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO tEinheitSprache (")).Select(s => s.Value["@p0"] + "/" + s.Value["@p1"] + ": " + s.Value["@p2"]);
