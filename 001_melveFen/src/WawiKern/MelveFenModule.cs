@@ -115,6 +115,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<ICustomTransactionIdService, CustomTransactionIdService>();
             // The new client's silent payment fetch (import filters, automatic matching).
             typeRegistrar.RegisterTypeInstance<IZahlungsablgleichService, melveFen.Classes.CppConnector.ZahlungsabgleichService>();
+            // The new client's change of the payment modules' stored logins to the modules' instance ids.
+            typeRegistrar.RegisterTypeInstance<IHbciIdentifzierungsWechselService, melveFen.Services.HbciIdentitfizierungsWechselService>();
             // The new client's ids of the payment matching's SEPA transactions.
             typeRegistrar.RegisterTypeInstance<ISepaTransactionIdService, melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common.SepaTransactionIdService>();
             // The program's messages between its windows (a saved payment provider, …).

@@ -14,6 +14,12 @@ namespace melveFen.Forms.Zahlungsabgleich.Verschlüsselung
             Status = CredentialStatus.Valid;
         }
 
+        /// <summary>A login moved to another id keeps its status (the HBCI identification change).</summary>
+        public CredentialData(string id, string passwort, CredentialStatus status) : this(id, passwort)
+        {
+            Status = status;
+        }
+
         public string Id { get; }
         public string Passwort { get; }
 
