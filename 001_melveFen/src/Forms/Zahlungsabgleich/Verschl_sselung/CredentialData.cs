@@ -6,6 +6,8 @@ namespace melveFen.Forms.Zahlungsabgleich.Verschlüsselung
     [Serializable]
     public class CredentialData : ICredentialData
     {
+        // The vault reads stored logins through this constructor (its Status then as stored).
+        [Newtonsoft.Json.JsonConstructor]
         public CredentialData(string id, string passwort)
         {
             this.Id = id;
