@@ -101,5 +101,37 @@ namespace melveFen.Tests
                 Assert.That(fake.Inserted("ebay_data_feedback_out", "TransactionID"), Is.EqualTo("T1"));
             }
         }
+    
+
+        [Test]
+        public void AnEndedGtcListingWithoutStock_IsMarkedOutOfStock_OnlyWhenTheAccountDoesNotKeepItRunning()
+        {
+            foreach (int nOutOfStockControl in new[] { 0, 1 })
+            {
+                var (_, fake) = Forward((sql, parameters) =>
+                {
+                    if (sql.StartsWith("SELECT TOP 1 * FROM dbo.ebay_item", StringComparison.Ordinal))
+                        return Equals(parameters["@ItemID"], "110011")
+                            ? FakeConnection.Row("kItem", 4, "ItemID", "110011", "kEbayuser", 3, "Title", "Lampe", "Status", 3, "Quantity", 0, "ListingDuration", "GTC", "nVariationenAktiv", 1)
+                            : null;
+                    if (sql == "SELECT TOP 0 * FROM ebay_item")
+                        return FakeConnection.Row("kItem", 0, "ItemID", "", "kEbayuser", 0, "Title", "", "Status", 0, "Quantity", 0, "ListingDuration", "", "nVariationenAktiv", 0);
+                    if (sql.StartsWith("SELECT * FROM dbo.ebay_item2kombi WHERE ebay_item2kombi.kItem = '4'", StringComparison.Ordinal))
+                    {
+                        var kombis = FakeConnection.Row("kItem", 4, "kEigenschaftKombi", 1, "fAnzahl", 0.0);
+                        kombis.Rows.Add(4, 2, 0.0);
+                        return kombis;
+                    }
+                    if (sql.StartsWith("SELECT * FROM ebay_user", StringComparison.Ordinal))
+                        return Equals(parameters["@pk0"], 3) ? FakeConnection.Row("kEbayUser", 3, "nOutOfStockControl", nOutOfStockControl) : null;
+                    return null;
+                }, (11, "\"Auktionsende\";\n\"110011\";\n"));
+
+                Assert.That(fake.Updated("ebay_item", "Status"), Is.EqualTo(nOutOfStockControl == 0 ? 4 : 5),
+                    "no variation has stock: ended out of stock, unless the account keeps GTC listings running");
+                Assert.That(fake.Sent("INSERT INTO dbo.ebay_log").Select(p => (string)p["@cLog"]), Has.Some.Contains("Lampe"));
+                Assert.That(fake.Statements.Select(st => st.Key), Does.Contain("UPDATE ebay_usermessagequeue SET nDel=1 WHERE kEbayDataUserOutputQueue=11"));
+            }
+        }
     }
 }
