@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
+using CYLATRO.Framework.Core.Tools.Serialization.Layout;
+using melveFen.Classes.CustomQueryOverview;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBuchungsdaten.Models;
+using melveFen.Forms.Marktplatzverwaltung.CommonModels;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Models;
@@ -18,12 +22,33 @@ using talteNor.Actions;
 namespace melveFen.Forms.Marktplatzverwaltung.CommonForms;
 
 /// <summary>
-/// The window's actions and its details area (in no file of the first commit; written from the constructor, which wraps
-/// each list's action into its field, from the controller, which subscribes to the <c>Action…</c> properties, and from
-/// the node handler, which shows the chosen node's list in <see cref="DetailsControl"/>).
+/// The window's data source, actions and details area (in no file of the first commit; written from the constructor,
+/// which wraps each list's action into its field, from the controller, which subscribes to the <c>Action…</c>
+/// properties, from the node handler, which shows the chosen node's list in <see cref="DetailsControl"/>, and from the
+/// interfaces the window implements).
 /// </summary>
 public partial class MarktplatzVerwaltungForm
 {
+    private MarktplatzVerwaltungDatasource _dataSource;
+
+    /// <summary>
+    /// The window's data source: each of its lists goes to its list control; null unbinds them. The area sets it once
+    /// it has created the window.
+    /// </summary>
+    public MarktplatzVerwaltungDatasource DataSource
+    {
+        get => _dataSource;
+        set
+        {
+            _dataSource = value;
+            _amazonAbrechnungsdatenControl.DataSource = value?.AmazonAbrechnungsdaten;
+            _ebayKundenfeedbackControl.DataSource = value?.EbayKundenfeedback;
+        }
+    }
+
+    /// <summary>The window's controls and its custom lists, whose layout is kept.</summary>
+    IEnumerable<object> ILayoutSerializableChildren.Children => Controls.Cast<Control>().Concat(_customListViews.Values.Select(view => view.Control)).Distinct();
+
     /// <summary>The list shown beside the tree; none: the area stays empty.</summary>
     private Control? DetailsControl
     {
@@ -369,4 +394,21 @@ public partial class MarktplatzVerwaltungForm
     internal CombinedElementAction<IList<VcsLiteBeleguploadViewModel>> ActionAmazonVcsLiteBeleguploadStartPrintingAusgewaehlteBackground => _actionAmazonVcsLiteBeleguploadStartPrintingAusgewaehlteBackground;
 
     internal CombinedElementAction<IList<VcsLiteBeleguploadViewModel>> ActionAmazonVcsLiteBeleguploadStartPrintingAusgewaehlteForeground => _actionAmazonVcsLiteBeleguploadStartPrintingAusgewaehlteForeground;
+
+    /// <summary>
+    /// Pairs a custom query overview with the list control created for it (as the other areas' windows do); the
+    /// overview's Id is the key of <c>_customListViews</c>.
+    /// </summary>
+    internal struct CustomListViewInternal
+    {
+        public CustomListViewInternal(ICustomQueryOverview overview, Control detailsControl)
+        {
+            Overview = overview;
+            Control = detailsControl;
+        }
+
+        public ICustomQueryOverview Overview { get; }
+
+        public Control Control { get; }
+    }
 }
