@@ -654,7 +654,8 @@ namespace prireTec
                     && lTabellenSpalten.Contains(m.getName()))
                 .ToList();
             List<cylatroMember> lSchluessel = getPKs();
-            if (lSpalten.Count == 0)
+            // Ohne Schlüssel (ein Datensatz, der nicht geladen wurde) gibt es keine Zeile zu ändern.
+            if (lSpalten.Count == 0 || lSchluessel.Count < aPrimaerschluessel.Length)
                 return 0;
             string cSQL = "UPDATE " + cTabelle + " SET " + string.Join(", ", lSpalten.Select((m, i) => "[" + m.getName() + "] = @p" + i))
                 + " WHERE " + string.Join(" AND ", lSchluessel.Select((m, i) => "[" + m.getName() + "] = @pk" + i));

@@ -46,6 +46,10 @@ namespace melveFen.Tests
             }
         }
 
+        /// <summary>The columns of ebay_item that the handlers write (the record layer keeps them once per table).</summary>
+        private static DataTable ItemSpalten() => FakeConnection.Row("kItem", 0, "ItemID", "", "kEbayuser", 0, "Title", "", "Status", 0, "Quantity", 0,
+            "ListingDuration", "", "nVariationenAktiv", 0, "SS_BidCount", 0, "SS_BidderCount", 0, "SS_CurrentPrice", 0.0, "SS_HighBidderUserId", "");
+
         [Test]
         public void AMessageOfAnUnknownKind_IsMarkedFailed_AndTheNextOneIsStillHandled()
         {
@@ -115,7 +119,7 @@ namespace melveFen.Tests
                             ? FakeConnection.Row("kItem", 4, "ItemID", "110011", "kEbayuser", 3, "Title", "Lampe", "Status", 3, "Quantity", 0, "ListingDuration", "GTC", "nVariationenAktiv", 1)
                             : null;
                     if (sql == "SELECT TOP 0 * FROM ebay_item")
-                        return FakeConnection.Row("kItem", 0, "ItemID", "", "kEbayuser", 0, "Title", "", "Status", 0, "Quantity", 0, "ListingDuration", "", "nVariationenAktiv", 0);
+                        return ItemSpalten();
                     if (sql.StartsWith("SELECT * FROM dbo.ebay_item2kombi WHERE ebay_item2kombi.kItem = '4'", StringComparison.Ordinal))
                     {
                         var kombis = FakeConnection.Row("kItem", 4, "kEigenschaftKombi", 1, "fAnzahl", 0.0);
@@ -132,6 +136,29 @@ namespace melveFen.Tests
                 Assert.That(fake.Sent("INSERT INTO dbo.ebay_log").Select(p => (string)p["@cLog"]), Has.Some.Contains("Lampe"));
                 Assert.That(fake.Statements.Select(st => st.Key), Does.Contain("UPDATE ebay_usermessagequeue SET nDel=1 WHERE kEbayDataUserOutputQueue=11"));
             }
+        }
+    
+
+        [Test]
+        public void TheBidFiguresOfAListing_AreWrittenToIt_AndAListingThatIsNotStoredDoesNotHoldUpTheQueue()
+        {
+            var (_, fake) = Forward((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT TOP 1 * FROM dbo.ebay_item", StringComparison.Ordinal))
+                    return Equals(parameters["@ItemID"], "110011") ? FakeConnection.Row("kItem", 4, "ItemID", "110011", "kEbayuser", 3) : null;
+                if (sql == "SELECT TOP 0 * FROM ebay_item")
+                    return ItemSpalten();
+                return null;
+            }, (12, "\"GETMYEBAYSELLING\";\n\"ItemID\";\"Preis\";\n\"999\";\"1.00\";\"1\";\"1\";\"bieter2\";\n\"110011\";\"12.50\";\"3\";\"5\";\"bieter1\";\n"));
+
+            var update = fake.Sent("UPDATE ebay_item SET ").Single();
+            Assert.That(update["@pk0"], Is.EqualTo(4));
+            Assert.That(fake.Updated("ebay_item", "SS_CurrentPrice"), Is.EqualTo(12.5));
+            Assert.That(fake.Updated("ebay_item", "SS_BidderCount"), Is.EqualTo(3));
+            Assert.That(fake.Updated("ebay_item", "SS_BidCount"), Is.EqualTo(5));
+            Assert.That(fake.Updated("ebay_item", "SS_HighBidderUserId"), Is.EqualTo("bieter1"));
+            Assert.That(fake.Statements.Select(st => st.Key), Does.Contain("UPDATE ebay_usermessagequeue SET nDel=1 WHERE kEbayDataUserOutputQueue=12"),
+                "the listing 999 is not stored: nothing to update, and the message is done");
         }
     }
 }
