@@ -10,6 +10,7 @@ using melveFen.Classes.CustomQueryOverview;
 using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste;
 using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms;
+using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste;
@@ -72,6 +73,14 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferantenBestellungErinnerung", 8, "cEigeneBestellnummer", "B-3", "cLieferant", "Holz AG", "kLieferant", 7, "nStatus", 21);
                 if (sql.StartsWith("SELECT kLieferantenBestellungErinnerungPos"))
                     return FakeConnection.Row("kLieferantenBestellungErinnerungPos", 1, "kLieferantenBestellungErinnerung", 8, "cArtNr", "A-5", "cName", "Brett", "fAnzahl", 2m);
+                if (sql.StartsWith("SELECT * FROM tWarenLager"))
+                {
+                    var table = FakeConnection.Row("kWarenLager", 1, "cName", "Halle 1");
+                    table.Rows.Add(2, "Halle 2");
+                    if (sql.Contains("WHERE"))
+                        table.Rows.RemoveAt(p.Values.OfType<int>().Single() == 2 ? 0 : 1);
+                    return table;
+                }
                 if (sql.StartsWith("SELECT kWarenLager, cName FROM tWarenLager"))
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Halle 2");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant"))
@@ -212,6 +221,44 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("DELETE FROM tLieferant ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }), "the supplier with open orders stays");
             Assert.That(fake.Sent("UPDATE tLiefArtikel SET nStandard = 1").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }));
             Assert.That(fake.Sent("DELETE FROM tLiefArtikel ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }));
+        }
+
+        [Test]
+        public void Einkaufsliste_OrderingOpensTheOrderingDialog_WithTheWarehouseTheUserOrderedIntoLast()
+        {
+            var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
+            liste.Resume(false);
+            var control = new EinkaufslisteControl();
+            new EinkaufslisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), liste);
+            string gemerkt = lanvaFen.SettingsStore.Read("EinkaufWarenlagerauswahl.Warenlager", lanvaFen.NodePath.Settings);
+            lanvaFen.SettingsStore.Write("EinkaufWarenlagerauswahl.Warenlager", "2", lanvaFen.NodePath.Settings);
+            string gewaehlt = null;
+            EventHandler ansehen = null;
+            ansehen = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ArtikelEinkaufslisteBestellen>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= ansehen;
+                gewaehlt = ((ComboBox)typeof(ArtikelEinkaufslisteBestellen).GetField("jtlcbWarenlager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text;
+                dialog.Close();
+            };
+            Application.Idle += ansehen;
+            var zeit = new Timer { Interval = 30000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
+            try
+            {
+                ((BaseAction)control.ActionBestellungErzeugen).Fire();
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= ansehen;
+                lanvaFen.SettingsStore.Write("EinkaufWarenlagerauswahl.Warenlager", gemerkt, lanvaFen.NodePath.Settings);
+            }
+
+            Assert.That(gewaehlt, Is.EqualTo("Halle 2"));
         }
 
         private static void Setze(object ziel, string feld, object wert)
