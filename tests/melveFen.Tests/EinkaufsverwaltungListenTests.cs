@@ -151,12 +151,7 @@ namespace melveFen.Tests
         public void Bestellungsliste_ClosingAnOrder_SetsItDeliveredByHand_ADropshippingOrderClosed_AndTheClosedCategoryListsIt()
         {
             var bereich = new EinkaufsverwaltungDataSource();
-            // The list control hosts the WPF query tab in an ElementHost, a type mono does not have, so neither it nor the
-            // controller's constructor, which takes it, loads here: the controller gets what its constructor keeps.
-            var controller = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));
-            Setze(controller, "_logger", log4net.LogManager.GetLogger("Einkaufsverwaltung"));
-            Setze(controller, "_bestellungslisteDataSource", bereich.BestellungBestellungsliste);
-            Setze(controller, "_positionslisteDataSource", bereich.BestellungPositionsliste);
+            var controller = Bestellungsliste(bereich);
             EventHandler ja = (sender, e) =>
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
@@ -259,6 +254,35 @@ namespace melveFen.Tests
             }
 
             Assert.That(gewaehlt, Is.EqualTo("Halle 2"));
+        }
+
+        [Test]
+        public void Bestellungsliste_Releasing_SendsOnlyTheOrdersAwaitingRelease()
+        {
+            var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
+
+            controller.ActionBestellungFreigebenOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel>
+            {
+                new BestellungViewModel(new BestellungBase { Id = 4, Status = prireTec.classes.solsaTec.galviVia.Status.Offen }),
+                new BestellungViewModel(new BestellungBase { Id = 3, Status = prireTec.classes.solsaTec.galviVia.Status.NichtAbgeschlossen })
+            }));
+
+            Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }));
+            Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(653), "Versendet");
+        }
+
+        /// <summary>
+        /// The order list's controller as the window makes it. Its control hosts the WPF query tab in an ElementHost, a type
+        /// mono does not have, so neither the control nor the controller's constructor, which takes it, loads here: the
+        /// controller gets what its constructor keeps.
+        /// </summary>
+        private static BestellungslisteController Bestellungsliste(EinkaufsverwaltungDataSource bereich)
+        {
+            var controller = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));
+            Setze(controller, "_logger", log4net.LogManager.GetLogger("Einkaufsverwaltung"));
+            Setze(controller, "_bestellungslisteDataSource", bereich.BestellungBestellungsliste);
+            Setze(controller, "_positionslisteDataSource", bereich.BestellungPositionsliste);
+            return controller;
         }
 
         private static void Setze(object ziel, string feld, object wert)
