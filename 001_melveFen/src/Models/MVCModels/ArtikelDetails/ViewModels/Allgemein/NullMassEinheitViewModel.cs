@@ -2,7 +2,7 @@ namespace melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Allgemein;
 
 using System;
 using CYLATRO.Shared.Patterns.Observable;
-using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.SelectionData;
+using prireTec.classes.Models.Einheit.Mass;
 
 /// <summary>
 /// Placeholder measurement unit: it never saves or deletes, and it equals only other placeholders.
@@ -31,6 +31,14 @@ internal class NullMassEinheitViewModel : ObservableObject, IMassEinheit
     public string StandardSpracheName { get; set; }
 
     public string Beschreibung { get; }
+
+    public bool IstVorgegeben => false;
+
+    public string GetName(int kSprache) => string.Empty;
+
+    public void SetName(int kSprache, string cName)
+    {
+    }
 
     public bool Equals(IMassEinheit other)
     {
