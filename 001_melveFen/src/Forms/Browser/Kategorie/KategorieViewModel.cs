@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Mvvm.ViewModels;
+using CYLATRO.Mvvm.ViewModel;
 
 namespace melveFen.Forms.Browser.Kategorie;
 
