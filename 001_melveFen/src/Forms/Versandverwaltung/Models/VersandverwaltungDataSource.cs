@@ -1,0 +1,68 @@
+using System.Collections.Generic;
+using melveFen.Classes.ListView;
+using melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Models;
+using melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models;
+
+namespace melveFen.Forms.Versandverwaltung.Models;
+
+/// <summary>
+/// The data source of the shipping window (<c>VersandverwaltungForm</c>): the detail lists that the window's selections
+/// filter, one fixed set and one set per custom list view (its id), as the purchasing window's data source keeps them.
+/// It holds the lists whose data sources are in the build (see README).
+/// </summary>
+public class VersandverwaltungDataSource : IRefreshable
+{
+    private readonly Dictionary<string, LieferscheinpositionslisteDataSource> _lieferscheinpositionslisteCustom = new();
+    private readonly Dictionary<string, LieferscheinpaketlisteDataSource> _lieferscheinpaketlisteCustom = new();
+    private readonly Dictionary<string, LieferscheinpaketMeldungenlisteDataSource> _lieferscheinpaketMeldungenlisteCustom = new();
+    private readonly Dictionary<string, CylatroTrackingDetailDataSource> _cylatroTrackingDetailCustom = new();
+    private readonly Dictionary<string, CylatroTrackingMessageDataSource> _cylatroTrackingMessageCustom = new();
+
+    public LieferscheinpositionslisteDataSource Lieferscheinpositionen { get; } = new();
+
+    /// <summary>The packages of the chosen delivery note, which the window's package actions count and reload.</summary>
+    public LieferscheinpaketlisteDataSource Lieferscheinpositionspakete { get; } = new();
+
+    public LieferscheinpaketMeldungenlisteDataSource LieferscheinpaketMeldungen { get; } = new();
+
+    public CylatroTrackingDetailDataSource CylatroTrackingDetails { get; } = new();
+
+    public CylatroTrackingMessageDataSource CylatroTrackingMessages { get; } = new();
+
+    /// <summary>A null id gives the fixed list; any other id one list kept per id.</summary>
+    public LieferscheinpositionslisteDataSource RequestLieferscheinpositionslisteDataSource(string? id) => Request(id, Lieferscheinpositionen, _lieferscheinpositionslisteCustom);
+
+    public LieferscheinpaketlisteDataSource RequestLieferscheinpaketlisteDataSource(string? id) => Request(id, Lieferscheinpositionspakete, _lieferscheinpaketlisteCustom);
+
+    public LieferscheinpaketMeldungenlisteDataSource RequestLieferscheinpaketMeldungenlisteDataSource(string? id) => Request(id, LieferscheinpaketMeldungen, _lieferscheinpaketMeldungenlisteCustom);
+
+    public CylatroTrackingDetailDataSource RequestCylatroTrackingDetailDataSource(string? id) => Request(id, CylatroTrackingDetails, _cylatroTrackingDetailCustom);
+
+    public CylatroTrackingMessageDataSource RequestCylatroTrackingMessageDataSource(string? id) => Request(id, CylatroTrackingMessages, _cylatroTrackingMessageCustom);
+
+    /// <summary>Loads the fixed lists and those of the custom list views again.</summary>
+    public void Refresh()
+    {
+        Lieferscheinpositionen.Refresh();
+        Lieferscheinpositionspakete.Refresh();
+        CylatroTrackingDetails.Refresh();
+        CylatroTrackingMessages.Refresh();
+        foreach (var liste in _lieferscheinpositionslisteCustom.Values) liste.Refresh();
+        foreach (var liste in _lieferscheinpaketlisteCustom.Values) liste.Refresh();
+        foreach (var liste in _cylatroTrackingDetailCustom.Values) liste.Refresh();
+        foreach (var liste in _cylatroTrackingMessageCustom.Values) liste.Refresh();
+    }
+
+    private static T Request<T>(string? id, T fest, Dictionary<string, T> custom) where T : new()
+    {
+        if (id is null) return fest;
+
+        if (!custom.TryGetValue(id, out var liste))
+        {
+            liste = new T();
+            custom.Add(id, liste);
+        }
+
+        return liste;
+    }
+}
