@@ -10,6 +10,7 @@ using melveFen.Classes.CustomQueryOverview;
 using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste;
 using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms;
+using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste;
@@ -72,6 +73,14 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferantenBestellungErinnerung", 8, "cEigeneBestellnummer", "B-3", "cLieferant", "Holz AG", "kLieferant", 7, "nStatus", 21);
                 if (sql.StartsWith("SELECT kLieferantenBestellungErinnerungPos"))
                     return FakeConnection.Row("kLieferantenBestellungErinnerungPos", 1, "kLieferantenBestellungErinnerung", 8, "cArtNr", "A-5", "cName", "Brett", "fAnzahl", 2m);
+                if (sql.StartsWith("SELECT * FROM tWarenLager"))
+                {
+                    var table = FakeConnection.Row("kWarenLager", 1, "cName", "Halle 1");
+                    table.Rows.Add(2, "Halle 2");
+                    if (sql.Contains("WHERE"))
+                        table.Rows.RemoveAt(p.Values.OfType<int>().Single() == 2 ? 0 : 1);
+                    return table;
+                }
                 if (sql.StartsWith("SELECT kWarenLager, cName FROM tWarenLager"))
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Halle 2");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant"))
@@ -142,12 +151,7 @@ namespace melveFen.Tests
         public void Bestellungsliste_ClosingAnOrder_SetsItDeliveredByHand_ADropshippingOrderClosed_AndTheClosedCategoryListsIt()
         {
             var bereich = new EinkaufsverwaltungDataSource();
-            // The list control hosts the WPF query tab in an ElementHost, a type mono does not have, so neither it nor the
-            // controller's constructor, which takes it, loads here: the controller gets what its constructor keeps.
-            var controller = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));
-            Setze(controller, "_logger", log4net.LogManager.GetLogger("Einkaufsverwaltung"));
-            Setze(controller, "_bestellungslisteDataSource", bereich.BestellungBestellungsliste);
-            Setze(controller, "_positionslisteDataSource", bereich.BestellungPositionsliste);
+            var controller = Bestellungsliste(bereich);
             EventHandler ja = (sender, e) =>
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
@@ -212,6 +216,73 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("DELETE FROM tLieferant ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }), "the supplier with open orders stays");
             Assert.That(fake.Sent("UPDATE tLiefArtikel SET nStandard = 1").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }));
             Assert.That(fake.Sent("DELETE FROM tLiefArtikel ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }));
+        }
+
+        [Test]
+        public void Einkaufsliste_OrderingOpensTheOrderingDialog_WithTheWarehouseTheUserOrderedIntoLast()
+        {
+            var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
+            liste.Resume(false);
+            var control = new EinkaufslisteControl();
+            new EinkaufslisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), liste);
+            string gemerkt = lanvaFen.SettingsStore.Read("EinkaufWarenlagerauswahl.Warenlager", lanvaFen.NodePath.Settings);
+            lanvaFen.SettingsStore.Write("EinkaufWarenlagerauswahl.Warenlager", "2", lanvaFen.NodePath.Settings);
+            string gewaehlt = null;
+            EventHandler ansehen = null;
+            ansehen = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ArtikelEinkaufslisteBestellen>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= ansehen;
+                gewaehlt = ((ComboBox)typeof(ArtikelEinkaufslisteBestellen).GetField("jtlcbWarenlager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text;
+                dialog.Close();
+            };
+            Application.Idle += ansehen;
+            var zeit = new Timer { Interval = 30000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
+            try
+            {
+                ((BaseAction)control.ActionBestellungErzeugen).Fire();
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= ansehen;
+                lanvaFen.SettingsStore.Write("EinkaufWarenlagerauswahl.Warenlager", gemerkt, lanvaFen.NodePath.Settings);
+            }
+
+            Assert.That(gewaehlt, Is.EqualTo("Halle 2"));
+        }
+
+        [Test]
+        public void Bestellungsliste_Releasing_SendsOnlyTheOrdersAwaitingRelease()
+        {
+            var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
+
+            controller.ActionBestellungFreigebenOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel>
+            {
+                new BestellungViewModel(new BestellungBase { Id = 4, Status = prireTec.classes.solsaTec.galviVia.Status.Offen }),
+                new BestellungViewModel(new BestellungBase { Id = 3, Status = prireTec.classes.solsaTec.galviVia.Status.NichtAbgeschlossen })
+            }));
+
+            Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }));
+            Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(653), "Versendet");
+        }
+
+        /// <summary>
+        /// The order list's controller as the window makes it. Its control hosts the WPF query tab in an ElementHost, a type
+        /// mono does not have, so neither the control nor the controller's constructor, which takes it, loads here: the
+        /// controller gets what its constructor keeps.
+        /// </summary>
+        private static BestellungslisteController Bestellungsliste(EinkaufsverwaltungDataSource bereich)
+        {
+            var controller = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));
+            Setze(controller, "_logger", log4net.LogManager.GetLogger("Einkaufsverwaltung"));
+            Setze(controller, "_bestellungslisteDataSource", bereich.BestellungBestellungsliste);
+            Setze(controller, "_positionslisteDataSource", bereich.BestellungPositionsliste);
+            return controller;
         }
 
         private static void Setze(object ziel, string feld, object wert)
