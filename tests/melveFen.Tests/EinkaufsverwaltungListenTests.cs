@@ -16,6 +16,8 @@ using melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste;
 using melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Models;
+using melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste;
+using melveFen.Forms.Einkaufsverwaltung.Preisanfragenliste.Models;
 using melveFen.Forms.Einkaufsverwaltung.Rückstandserinnerungen.Forms;
 using NSubstitute;
 using talteNor.Actions;
@@ -23,6 +25,7 @@ using NUnit.Framework;
 using prireTec.BusinessLayer;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste;
 using prireTec.BusinessLayer.Einkaufsverwaltung.Lieferantenliste;
+using prireTec.BusinessLayer.Einkaufsverwaltung.Preisanfragenliste;
 
 namespace melveFen.Tests
 {
@@ -269,6 +272,29 @@ namespace melveFen.Tests
 
             Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }));
             Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(653), "Versendet");
+        }
+
+        [Test]
+        public void Preisanfragenliste_ConfirmingPriceRequests_SavesOnlyThoseNotConfirmedYet()
+        {
+            var bereich = new EinkaufsverwaltungDataSource();
+            // As the order list's, the price request list's control hosts the WPF query tab: the controller gets what its constructor keeps.
+            var controller = (PreisanfragenlisteController)FormatterServices.GetUninitializedObject(typeof(PreisanfragenlisteController));
+            Setze(controller, "m_logger", log4net.LogManager.GetLogger("Einkaufsverwaltung"));
+            Setze(controller, "m_preisanfragelisteDataSource", bereich.Preisanfragenliste);
+            Setze(controller, "m_preisanfragePositionslisteDataSource", bereich.PreisanfragePositionslisteDataSource);
+
+            typeof(PreisanfragenlisteController).GetMethod("PreisanfrageBestaetigtSetzten", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controller, new object[]
+            {
+                this, new ActionRunEventArgs<IList<PreisanfrageViewModel>>(new List<PreisanfrageViewModel>
+                {
+                    new PreisanfrageViewModel(new PreisanfrageBase { Id = 4, Bestaetigt = true }),
+                    new PreisanfrageViewModel(new PreisanfrageBase { Id = 3 })
+                })
+            });
+
+            Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }));
+            Assert.That(fake.Updated("tLieferantenBestellung", "nBestaetigt"), Is.EqualTo(1));
         }
 
         /// <summary>

@@ -88,7 +88,7 @@ namespace melveFen.Tests
             { "tLieferantenBestellungRA", new[] { "kLieferantenBestellungRA", "cFirma", "cStrasse", "cPLZ", "cOrt" } },
             { "tLieferantenBestellung", new[] { "kLieferantenBestellung", "kLieferant", "kLieferantenBestellungLieferant", "kLieferantenBestellungLA", "kLieferantenBestellungRA",
                 "cEigeneBestellnummer", "nStatus", "kLager", "kKunde", "kFirma", "cWaehrungISO", "fFaktor", "kBenutzer", "dErstellt", "dLieferdatum", "cInternerKommentar",
-                "cBezugsAuftragsNummer" } },
+                "cBezugsAuftragsNummer", "nBestaetigt" } },
             { "tLieferantenBestellungPos", new[] { "kLieferantenBestellungPos", "kLieferantenBestellung", "nPosTyp", "kArtikel", "cArtNr", "cLieferantenArtNr", "cName", "fMenge", "fEKNetto", "nSort" } },
             { "tLieferantenBestellungLock", new[] { "kLieferantenBestellungLock", "kLieferantenBestellung", "kBenutzer", "nSperreDurch", "dZeitstempel" } },
         };
