@@ -10,6 +10,12 @@ namespace melveFen.ControllerClasses;
 /// </summary>
 public partial class MarktplatzVerwaltungController : VerwaltungBase<MarktplatzVerwaltungForm, MarktplatzVerwaltungDatasource>
 {
+    /// <summary>Shows the area's current data: the shown list reloads (as the other areas do).</summary>
+    public override void RefreshView()
+    {
+        DataSource?.Refresh();
+    }
+
     /// <summary>Creates the window and joins the actions of its buttons and lists to the controller.</summary>
     protected override MarktplatzVerwaltungForm CreateForm()
     {

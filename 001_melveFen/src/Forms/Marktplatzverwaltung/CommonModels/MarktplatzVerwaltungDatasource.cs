@@ -24,6 +24,13 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         [IsSetting("EbayKundenfeedback")]
         public EbayKundenfeedbackDataSource EbayKundenfeedback { get; }
 
+        /// <summary>Reloads the lists; a suspended list drops the request, so only the shown one loads.</summary>
+        public void Refresh()
+        {
+            AmazonAbrechnungsdaten.Refresh();
+            EbayKundenfeedback.Refresh();
+        }
+
         /// <summary>Suspends every list, so only the one resumed next loads.</summary>
         public void Suspend()
         {
