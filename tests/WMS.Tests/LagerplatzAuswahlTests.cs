@@ -44,5 +44,15 @@ namespace WMS.Tests
             Assert.That(fake.Sent("SELECT  tWarenLagerPlatz.*").Single()["@kArtikel"], Is.EqualTo(5));
             Assert.That(plaetze.Single().kWarenLagerPlatz, Is.EqualTo(31));
         }
+
+        [Test]
+        public void TheArticlesEmptyBins_AreAtMost25_AsTheDialogsHeadingSays()
+        {
+            new cylatroWarenlagerplatzList().fillArtikelLeerePlaetze(2, 5, 0);
+
+            var gesendet = fake.Sent("SELECT TOP (@nAnzahl) tWarenLagerPlatz.*").Single();
+            Assert.That(gesendet["@nAnzahl"], Is.EqualTo(25));
+            Assert.That(gesendet["@kArtikel"], Is.EqualTo(5));
+        }
     }
 }

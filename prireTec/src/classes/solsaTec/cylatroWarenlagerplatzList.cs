@@ -91,10 +91,15 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@cCharge", cCharge ?? ""), new pelriTix("@dMHD", dMHD > DateTime.MinValue ? (object)dMHD.Date : DBNull.Value));
         }
 
-        /// <summary>Die leeren Plätze des Lagers, die dem Artikel zugeordnet sind (tWarenLagerPlatzArtikel).</summary>
+        /// <summary>
+        /// Die leeren Plätze des Lagers, die dem Artikel zugeordnet sind (tWarenLagerPlatzArtikel), höchstens 25 (die Überschrift
+        /// des Platzdialogs, 040 <c>cylatroLagerplatz.LoadLeerePlaetze</c>; alle Aufrufer geben 0), oder <paramref name="nAnzahl"/>.
+        /// </summary>
         public void fillArtikelLeerePlaetze(int kWarenLager, int kArtikel, int nAnzahl)
         {
-            fillListFromDB(string.Format(cZielplatzSpalten, nAnzahl > 0 ? "TOP (@nAnzahl)" : "") +
+            if (nAnzahl <= 0)
+                nAnzahl = 25;
+            fillListFromDB(string.Format(cZielplatzSpalten, "TOP (@nAnzahl)") +
                 "JOIN tWarenLagerPlatzArtikel ON tWarenLagerPlatzArtikel.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz AND tWarenLagerPlatzArtikel.kArtikel = @kArtikel " +
                 "LEFT JOIN (SELECT kWarenLagerPlatz, SUM(fAnzahlAktuell) AS fMenge FROM tWarenLagerEingang WHERE fAnzahlAktuell > 0 GROUP BY kWarenLagerPlatz) tBestand " +
                 "ON tBestand.kWarenLagerPlatz = tWarenLagerPlatz.kWarenLagerPlatz " +
