@@ -160,11 +160,29 @@ namespace melveFen.Tests
         public void Refund_OfACreditNotePaidBackInFull_ThrowsNoRefundsPossible_BeforeAnyDialogOpens()
         {
             var datenbank = Gutschrift(betrag: 100m, erstattet: 99.999m);
+            // A preview that opens all the same is closed, so that the test fails instead of waiting on it.
+            bool geoeffnet = false;
+            EventHandler idle = (sender, e) =>
+            {
+                foreach (var form in Application.OpenForms.OfType<ZahlungsausgangVorschauForm>().Where(f => f.Visible).ToList())
+                {
+                    geoeffnet = true;
+                    form.Close();
+                }
+            };
 
-            MitRecht(BenutzerRecht.ZahlungsabgleichAuszahlung, datenbank, () =>
-                Assert.Throws<NoRefundsPossibleException>(() => new RefundInteractiveService(datenbank, new BenutzerKey(2)).Refund(new GutschriftKey(5))));
+            Application.Idle += idle;
+            try
+            {
+                MitRecht(BenutzerRecht.ZahlungsabgleichAuszahlung, datenbank, () =>
+                    Assert.Throws<NoRefundsPossibleException>(() => new RefundInteractiveService(datenbank, new BenutzerKey(2)).Refund(new GutschriftKey(5))));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
 
-            Assert.That(Application.OpenForms.OfType<ZahlungsausgangVorschauForm>(), Is.Empty);
+            Assert.That(geoeffnet, Is.False);
         }
 
         [Test]
