@@ -9,7 +9,8 @@ namespace melveFen.Tests
     /// <summary>
     /// The shipping window's data source on a faked connection, filtered as the window's delivery note selection filters it
     /// (LieferscheinId of the one chosen note, Reset for none or several): the note's positions (a bill of materials'
-    /// component under its parent) and its packages with their shipping method, from dbo.tLieferscheinPos and dbo.tVersand.
+    /// component under its parent) and its packages with their shipping method, from dbo.tLieferscheinPos and dbo.tVersand;
+    /// likewise a chosen pick list's positions (dbo.tPicklistePos).
     /// </summary>
     [TestFixture]
     public class VersandverwaltungLieferscheinTests
@@ -37,6 +38,8 @@ namespace melveFen.Tests
                     pakete.Columns.Add("dVersendet", typeof(DateTime));
                     return pakete;
                 }
+                if (sql.StartsWith("SELECT tPicklistePos.kPicklistePos", StringComparison.Ordinal))
+                    return FakeConnection.Row("kPicklistePos", 41, "kArtikel", 500, "cArtNr", "SET-1", "cWarenlagerplatz", "A-01-03", "fAnzahl", 3.0, "nStatus", 20);
                 return null;
             });
             DB.Verbindung = () => _fake;
@@ -77,6 +80,19 @@ namespace melveFen.Tests
             Assert.That(positionen.GetData(), Is.Empty);
             Assert.That(pakete.GetData(), Is.Empty);
             Assert.That(_fake.Statements.Count, Is.EqualTo(2));
+        }
+
+        [Test]
+        public void ChosenPickList_ShowsItsPositionsWithTheirState()
+        {
+            var positionen = new VersandverwaltungDataSource().RequestWawiPicklistenpositionslisteDataSource(null);
+            Assert.That(positionen.GetData(), Is.Empty);
+
+            positionen.Filter.PicklisteId = 9;
+            var position = positionen.GetData().Single();
+            Assert.That(new object[] { position.kPicklistePos, position.Artikelnummer, position.Warenlagerplatz, position.Anzahl, position.Status },
+                Is.EqualTo(new object[] { 41, "SET-1", "A-01-03", 3m, "Gepickt" }));
+            Assert.That(_fake.Sent("SELECT tPicklistePos.kPicklistePos").Select(p => p["@kPickliste"]), Is.EqualTo(new object[] { 9 }));
         }
     }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using melveFen.Classes.ListView;
 using melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Models;
 using melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models;
+using melveFen.Forms.Versandverwaltung.Pickliste.Models;
 
 namespace melveFen.Forms.Versandverwaltung.Models;
 
@@ -17,6 +18,8 @@ public class VersandverwaltungDataSource : IRefreshable
     private readonly Dictionary<string, LieferscheinpaketMeldungenlisteDataSource> _lieferscheinpaketMeldungenlisteCustom = new();
     private readonly Dictionary<string, CylatroTrackingDetailDataSource> _cylatroTrackingDetailCustom = new();
     private readonly Dictionary<string, CylatroTrackingMessageDataSource> _cylatroTrackingMessageCustom = new();
+    private readonly Dictionary<string, PicklistenpositionslisteDataSource> _wawiPicklistenpositionslisteCustom = new();
+    private readonly Dictionary<string, PicklistenpositionslisteDataSource> _wmsPicklistenpositionslisteCustom = new();
 
     public LieferscheinpositionslisteDataSource Lieferscheinpositionen { get; } = new();
 
@@ -29,6 +32,12 @@ public class VersandverwaltungDataSource : IRefreshable
 
     public CylatroTrackingMessageDataSource CylatroTrackingMessages { get; } = new();
 
+    /// <summary>The positions of the chosen pick list of the program's own pick lists.</summary>
+    public PicklistenpositionslisteDataSource WawiPicklistenpositionen { get; } = new();
+
+    /// <summary>The positions of the chosen pick list of the WMS pick lists.</summary>
+    public PicklistenpositionslisteDataSource WmsPicklistenpositionen { get; } = new();
+
     /// <summary>A null id gives the fixed list; any other id one list kept per id.</summary>
     public LieferscheinpositionslisteDataSource RequestLieferscheinpositionslisteDataSource(string? id) => Request(id, Lieferscheinpositionen, _lieferscheinpositionslisteCustom);
 
@@ -40,6 +49,10 @@ public class VersandverwaltungDataSource : IRefreshable
 
     public CylatroTrackingMessageDataSource RequestCylatroTrackingMessageDataSource(string? id) => Request(id, CylatroTrackingMessages, _cylatroTrackingMessageCustom);
 
+    public PicklistenpositionslisteDataSource RequestWawiPicklistenpositionslisteDataSource(string? id) => Request(id, WawiPicklistenpositionen, _wawiPicklistenpositionslisteCustom);
+
+    public PicklistenpositionslisteDataSource RequestWmsPicklistenpositionslisteDataSource(string? id) => Request(id, WmsPicklistenpositionen, _wmsPicklistenpositionslisteCustom);
+
     /// <summary>Loads the fixed lists and those of the custom list views again.</summary>
     public void Refresh()
     {
@@ -47,10 +60,14 @@ public class VersandverwaltungDataSource : IRefreshable
         Lieferscheinpositionspakete.Refresh();
         CylatroTrackingDetails.Refresh();
         CylatroTrackingMessages.Refresh();
+        WawiPicklistenpositionen.Refresh();
+        WmsPicklistenpositionen.Refresh();
         foreach (var liste in _lieferscheinpositionslisteCustom.Values) liste.Refresh();
         foreach (var liste in _lieferscheinpaketlisteCustom.Values) liste.Refresh();
         foreach (var liste in _cylatroTrackingDetailCustom.Values) liste.Refresh();
         foreach (var liste in _cylatroTrackingMessageCustom.Values) liste.Refresh();
+        foreach (var liste in _wawiPicklistenpositionslisteCustom.Values) liste.Refresh();
+        foreach (var liste in _wmsPicklistenpositionslisteCustom.Values) liste.Refresh();
     }
 
     private static T Request<T>(string? id, T fest, Dictionary<string, T> custom) where T : new()
