@@ -11,6 +11,7 @@ using melveFen.Models.PropertyProxy.Versand;
 using melveFen.WawiKern;
 using melveFen.Workflows.Aktionen;
 using melveFen.Workflows.Core.Aktionen;
+using melveFen.Workflows.Services;
 using melveFen.Workflows.Konfiguration;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
@@ -28,6 +29,9 @@ namespace melveFen.Tests
     public class WorkflowAktionenTests
     {
         private const int Versandart = 9102;
+
+        /// <summary>The user's own event that the split workflows are stored for.</summary>
+        private const int Splitten = 601;
 
         private static readonly ITrackingService Tracking = Substitute.For<ITrackingService>();
 
@@ -61,6 +65,15 @@ namespace melveFen.Tests
                 return FakeConnection.Row("kVersand", 55, "cIdentCode", "00340434");
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == Versandart)
                 return FakeConnection.Row("kWorkflow", 4, "cName", "Zugestellt", "nObjekt", Versandart, "nEvent", 2, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Splitten)
+                return FakeConnection.Row("kWorkflow", 7, "cName", "Splitten", "nObjekt", parameter["@nObjekt"], "nEvent", Splitten, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 7)
+                return FakeConnection.Row("kWorkflowAktion", 10, "kWorkflow", 7, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
+                    new cylatroAktionAuftragSplitten { MitVersandpositionen = true }));
+            if (sql.StartsWith("SELECT * FROM tLieferschein"))
+                return FakeConnection.Row("kLieferschein", 23, "kBestellung", 4);
+            if (sql.StartsWith("SET XACT_ABORT ON;"))
+                return FakeConnection.Row("kNeu", Equals(parameter["@kBestellung"], 4) ? 12 : 0);
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == 6)
                 return FakeConnection.Row("kWorkflow", 3, "cName", "Auftragssprache", "nObjekt", 6, "nEvent", 1, "nPos", 1);
             if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 3)
@@ -72,7 +85,7 @@ namespace melveFen.Tests
             if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag"))
                 return FakeConnection.Row("kAuftrag", 42, "cAuftragsNr", "EN");
             if (sql.StartsWith("SELECT * FROM tBestellung"))
-                return FakeConnection.Row("kBestellung", 42);
+                return FakeConnection.Row("kBestellung", parameter["@pk0"]);
             if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE cISO2") && (string)parameter["@cISO2"] == "EN")
                 return FakeConnection.Row("kSprache", 2, "cNameDeu", "Englisch");
             if (sql.StartsWith("INSERT INTO tWorkflowLog"))
@@ -106,6 +119,46 @@ namespace melveFen.Tests
             Assert.That(update["@kSprache"], Is.EqualTo(2));
             Assert.That(update["@kAuftrag"], Is.EqualTo(42));
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void AuftragSplitten_SplitsTheOrderOfTheDeliveryNote_AndCopiesItsShippingPositions()
+        {
+            // A manual workflow on delivery note 23 of order 4, as the main program's context menu starts one.
+            new CustomWorkflowService(WorkflowObjectId.Lieferschein).ExecuteCustomWorkflow(Splitten, new[] { 23 });
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("SET XACT_ABORT ON;").Single()["@kBestellung"], Is.EqualTo(4));
+            var kopie = _connection.Sent("DECLARE @cSpalten").Single();
+            Assert.That(new[] { kopie["@kBestellung"], kopie["@kNeu"], kopie["@nType"] }, Is.EqualTo(new object[] { 4, 12, 2 }));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void AuftragSplitten_AnOrderWithNothingToSplit_FailsTheActionWithTheSplitsMessage()
+        {
+            new CustomWorkflowService(WorkflowObjectId.Auftrag).ExecuteCustomWorkflow(Splitten, new[] { 42 });
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("SET XACT_ABORT ON;").Single()["@kBestellung"], Is.EqualTo(42));
+            Assert.That(_connection.Sent("UPDATE dbo.tBestellpos"), Is.Empty);
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.EqualTo(3));
+            Assert.That((string)_connection.Inserted("tWorkflowLog", "cLog"), Does.StartWith("Auftrag splitten - "));
+        }
+
+        [Test]
+        public void AuftragSplittenKonfigurator_ShowsTheActionsChoice_AndWritesTheCheckBoxBack()
+        {
+            var aktion = new cylatroAktionAuftragSplitten { MitVersandpositionen = true };
+            using (var konfigurator = new cylatroAktionAuftragSplittenKonfigurator(new evneRel(), aktion))
+            {
+                var checkBox = (System.Windows.Forms.CheckBox)konfigurator.Controls.Find("MitVersandposition", true).Single();
+                Assert.That(checkBox.Checked, Is.True);
+                checkBox.Checked = false;
+            }
+
+            Assert.That(aktion.MitVersandpositionen, Is.False);
+            Assert.That(aktion.ToString(), Does.Contain("(ohne Versandposition)"));
         }
 
         [Test]

@@ -19,6 +19,9 @@ public class WorkflowAktionConfigurator : UserControl
     /// <summary>The number fields of the settings, by their name.</summary>
     protected readonly Dictionary<string, NumericUpDown> _numericUpDowns = new Dictionary<string, NumericUpDown>();
 
+    /// <summary>The check boxes of the settings, by their name.</summary>
+    protected readonly Dictionary<string, CheckBox> _checkBoxes = new Dictionary<string, CheckBox>();
+
     private readonly TableLayoutPanel _zeilen = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
 
     /// <summary>Reads each control's value into the action.</summary>
@@ -67,6 +70,16 @@ public class WorkflowAktionConfigurator : UserControl
         _numericUpDowns[name] = numericUpDown;
         AddRow(labeltext, numericUpDown);
         Bind(aktionProperty, configuratorProperty, handler => numericUpDown.ValueChanged += handler);
+    }
+
+    /// <summary>A check box for the action's yes/no property.</summary>
+    protected void BindCheckBox(string name, string labeltext, Expression<Func<bool>> aktionProperty,
+        Expression<Func<bool>> configuratorProperty)
+    {
+        var checkBox = new CheckBox { Name = name, AutoSize = true };
+        _checkBoxes[name] = checkBox;
+        AddRow(labeltext, checkBox);
+        Bind(aktionProperty, configuratorProperty, handler => checkBox.CheckedChanged += handler);
     }
 
     /// <summary>

@@ -72,7 +72,7 @@ public class cylatroAktionAuftragSplitten : cylatroAuftragAktion
         var service = resolver.GetInstance<IAuftragsdetailsService>();
         // Only two modes exist: the flag picks shipping lines in, otherwise the standard split.
         var splitOptions = MitVersandpositionen ? AuftragssplitOptionen.CreateVersandArtikel : AuftragssplitOptionen.None;
-        var result = service.SplitAuftrag(key, splitOptions, null);
+        var result = service.SplitAuftrag(key, splitOptions);
         // A failed split is not silent: title and message are joined into the workflow exception,
         // for example "Title - Message".
         if (result.HasError)

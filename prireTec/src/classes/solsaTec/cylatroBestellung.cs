@@ -22,6 +22,9 @@ namespace prireTec.classes.solsaTec
             set { set("kBestellung", value); }
         }
 
+        /// <summary>Der Schlüssel des Auftrags, wie Workflows ihn lesen (der Auftrag eines Lieferscheins).</summary>
+        public int BrowsePK => kBestellung;
+
         /// <summary>Die Farbe, mit der der Auftrag markiert ist (0: keine).</summary>
         public int kColor
         {
