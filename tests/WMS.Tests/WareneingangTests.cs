@@ -47,6 +47,9 @@ namespace WMS.Tests
                 return FakeConnection.Row("kLieferantenBestellungPos", 70, "kArtikel", 5, "fOffen", 10.0, "fEKNetto", 1.5);
             if (sql.StartsWith("INSERT INTO tWarenLagerEingang", StringComparison.Ordinal))
                 return FakeConnection.Row("k", nextReceipt++);
+            if (sql.StartsWith("SELECT COUNT(*) FROM tWarenLagerEingang WHERE kArtikel = @kArtikel AND kWarenLagerPlatz", StringComparison.Ordinal))
+                // The bin holds article 5 only as batch A1.
+                return FakeConnection.Row("n", (string)parameters["@cCharge"] == "A1" ? 0 : 1);
             return null;
         }
 
@@ -101,6 +104,16 @@ namespace WMS.Tests
             string select = fake.Statements.First(s => s.Key.StartsWith("SELECT * FROM tWarenLagerEingang WHERE kArtikel", StringComparison.Ordinal)).Key;
             Assert.That(select, Does.Contain("AND kLHM = @kLHM"));
             Assert.That(fake.Sent("SELECT * FROM tWarenLagerEingang WHERE kArtikel").Single()["@kLHM"], Is.EqualTo(9));
+        }
+
+        [Test]
+        public void GoodsInWithABatch_GoesOnlyOntoABinThatHoldsTheArticleUnderNoOtherBatchOrBestBeforeDate()
+        {
+            string mhd = new DateTime(2027, 3, 1).ToShortDateString();
+
+            Assert.That(cylatroWarenlagereingang.checkObZielplatzErlaubtWMS(5, 3, "A1", mhd), Is.EqualTo(0));
+            Assert.That(cylatroWarenlagereingang.checkObZielplatzErlaubtWMS(5, 3, "B2", mhd), Is.EqualTo(203000080));
+            Assert.That(fake.Sent("SELECT COUNT(*) FROM tWarenLagerEingang").First()["@dMHD"], Is.EqualTo(new DateTime(2027, 3, 1)));
         }
 
         [TestCase(6, false, 0)]
