@@ -167,6 +167,42 @@ namespace melveFen.Tests
             Assert.That(() => SecureVault.Instance.GrantAcces<ZahlungsabgleichTresor>(2, "falsch"), Throws.InstanceOf<melveFen.Classes.Encryption.Exceptions.ValidateLoginException>());
         }
 
+        [Test]
+        public void HbciIdentifizierungsWechsel_MovesAFinTsModulesStoredLoginFromItsBankCodeAndCustomerToTheModulesKey_AndLeavesTheOthers()
+        {
+            var zugang = new ZahlungsabgleichTresor();
+            zugang.Data.Add(new CredentialData("12030000_ANNA", "PIN 12345", CredentialStatus.WrongPassword));
+            zugang.Data.Add(new CredentialData("Konto-4711", "PIN 54321"));
+            SecureVault.Instance.Set(zugang);
+            // The active FinTS module 7 of bank code 12030000 and customer anna; the service's account repository reads the
+            // modules on a SQL Server connection of its own, so it is handed one that holds this module.
+            var contact = new Galvira.FinTS.FinContact { ContactName = "Sparkasse", BankCode = "12030000", UserID = "anna", DefaultCustID = "anna", IsSynchronised = true };
+            var modul = new melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.FinTsModul();
+            Assert.That(modul.Initialisieren(7, Newtonsoft.Json.JsonConvert.SerializeObject(new melveFen.Forms.Zahlungsabgleich.Modules.Sepa.FinTS.FinTsAccountSettings(contact)),
+                Enumerable.Empty<CYLATRO.Entities.dbo.Table.ZahlungsabgleichKontoEntity>()), Is.True);
+            var konten = Substitute.For<melveFen.Forms.Zahlungsabgleich.IKontoRepository>();
+            konten.GetAktiveModule().Returns(new IZahlungsabgleichModul[] { modul });
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var wechsel = CYLATRO.Infrastructure.Ioc.DiContainer.Instance.GetInstance<CYLATRO.Wawi.CoreConnector.Contracts.Zahlungen.IHbciIdentifzierungsWechselService>();
+            var repository = wechsel.GetType().GetField("_kontoRepositoryLazy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            object eigenes = repository.GetValue(wechsel);
+            repository.SetValue(wechsel, new Lazy<melveFen.Forms.Zahlungsabgleich.IKontoRepository>(() => konten));
+            try
+            {
+                Assert.That(wechsel.HasModules(), Is.True);
+                wechsel.ExecuteChange();
+                wechsel.ExecuteChange();
+            }
+            finally
+            {
+                repository.SetValue(wechsel, eigenes);
+            }
+
+            Assert.That(SecureVault.Instance.TryGet(out ZahlungsabgleichTresor gelesen), Is.True);
+            Assert.That(gelesen.Data.Select(data => (data.Id, data.Passwort, data.Status)),
+                Is.EquivalentTo(new[] { ("7", "PIN 12345", CredentialStatus.WrongPassword), ("Konto-4711", "PIN 54321", CredentialStatus.Valid) }));
+        }
+
         /// <summary>The vault's two tables, kept in the lists, answered as SQL Server would.</summary>
         private IDatabaseConnection Tresor()
         {

@@ -36,8 +36,6 @@ namespace melveFen.Tests
         {
             WawiKernStartup.Run(0, false);
             Assert.That(CYLATRO.Infrastructure.Ioc.DiContainer.Instance.GetInstance<IZahlungsablgleichService>(), Is.InstanceOf<melveFen.Classes.CppConnector.ZahlungsabgleichService>());
-            // So does the new client's change of the modules' stored logins (it reads the modules from SQL Server).
-            Assert.That(CYLATRO.Infrastructure.Ioc.DiContainer.Instance.GetInstance<IHbciIdentifzierungsWechselService>(), Is.InstanceOf<melveFen.Services.HbciIdentitfizierungsWechselService>());
 
             var modul = Substitute.For<IZahlungsabgleichModul>();
             modul.RequiredLicense.Returns(typeof(ZahlungsabgleichFreeRequest));
