@@ -1,5 +1,5 @@
 // Stand-in for the banking SDK's SEPA XML document (not served by NuGet): reads camt.052/053/054 statements, reports and
-// notifications into their statements and entries, and writes pain.001 credit transfer initiations.
+// notifications into their statements and entries, and writes pain.001 credit transfer and pain.008 direct debit initiations.
 using System;
 using System.Globalization;
 using System.IO;
@@ -310,32 +310,86 @@ namespace Galvira.Sepa
             return child == null ? null : child.Value.Trim();
         }
 
-        /// <summary>Writes the document as XML (UTF-8). Only credit transfer initiations (pain.001) are written.</summary>
+        /// <summary>Writes the document as XML (UTF-8). Only credit transfer (pain.001) and direct debit (pain.008)
+        /// initiations are written.</summary>
         public void WriteDocument(Stream stream)
         {
-            if (!(Message is SepaCreditTransferPaymentInitiation pain))
+            XNamespace ns = MessageInfo.Namespace;
+            var messageId = "MSG" + DateTime.Now.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture);
+            XElement message;
+            if (Message is SepaCreditTransferPaymentInitiation pain)
+            {
+                var transactions = pain.PaymentInformations.SelectMany(p => p.TransactionInformations).ToList();
+                message = new XElement(ns + "CstmrCdtTrfInitn",
+                    WriteGroupHeader(ns, messageId, transactions.Count, transactions.Sum(t => t.Amount), pain.InitiatingParty),
+                    pain.PaymentInformations.Select((p, i) => WritePaymentInformation(ns, p, messageId + "-" + (i + 1))));
+            }
+            else if (Message is SepaDirectDebitPaymentInitiation debit)
+            {
+                var transactions = debit.PaymentInformations.SelectMany(p => p.TransactionInformations).ToList();
+                message = new XElement(ns + "CstmrDrctDbtInitn",
+                    WriteGroupHeader(ns, messageId, transactions.Count, transactions.Sum(t => t.Amount), debit.InitiatingParty),
+                    debit.PaymentInformations.Select((p, i) => WriteDirectDebitInformation(ns, p, messageId + "-" + (i + 1))));
+            }
+            else
             {
                 throw new NotSupportedException("Writing " + MessageType + " is not supported");
             }
 
-            XNamespace ns = MessageInfo.Namespace;
-            var transactions = pain.PaymentInformations.SelectMany(p => p.TransactionInformations).ToList();
-            var messageId = "MSG" + DateTime.Now.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture);
-            var root = new XElement(ns + "Document",
-                new XElement(ns + "CstmrCdtTrfInitn",
-                    new XElement(ns + "GrpHdr",
-                        new XElement(ns + "MsgId", messageId),
-                        new XElement(ns + "CreDtTm", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)),
-                        new XElement(ns + "NbOfTxs", transactions.Count),
-                        new XElement(ns + "CtrlSum", FormatAmount(transactions.Sum(t => t.Amount))),
-                        new XElement(ns + "InitgPty", new XElement(ns + "Nm", pain.InitiatingParty.Name))),
-                    pain.PaymentInformations.Select((p, i) => WritePaymentInformation(ns, p, messageId + "-" + (i + 1)))));
-
             var settings = new XmlWriterSettings { Encoding = new UTF8Encoding(false), Indent = true };
             using (var writer = XmlWriter.Create(stream, settings))
             {
-                new XDocument(new XDeclaration("1.0", "UTF-8", null), root).Save(writer);
+                new XDocument(new XDeclaration("1.0", "UTF-8", null), new XElement(ns + "Document", message)).Save(writer);
             }
+        }
+
+        private static XElement WriteGroupHeader(XNamespace ns, string messageId, int count, decimal sum, SepaPartyIdentification initiatingParty)
+        {
+            return new XElement(ns + "GrpHdr",
+                new XElement(ns + "MsgId", messageId),
+                new XElement(ns + "CreDtTm", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)),
+                new XElement(ns + "NbOfTxs", count),
+                new XElement(ns + "CtrlSum", FormatAmount(sum)),
+                new XElement(ns + "InitgPty", new XElement(ns + "Nm", initiatingParty.Name)));
+        }
+
+        private static XElement WriteAgent(XNamespace ns, string name, SepaBIC bic)
+        {
+            return new XElement(ns + name, new XElement(ns + "FinInstnId", bic == SepaBIC.NullBIC
+                ? new XElement(ns + "Othr", new XElement(ns + "Id", "NOTPROVIDED"))
+                : new XElement(ns + "BIC", bic.BIC)));
+        }
+
+        private static XElement WriteDirectDebitInformation(XNamespace ns, SepaDirectDebitPaymentInformation payment, string id)
+        {
+            return new XElement(ns + "PmtInf",
+                new XElement(ns + "PmtInfId", id),
+                new XElement(ns + "PmtMtd", "DD"),
+                payment.BatchBooking == SepaTriState.Default ? null : new XElement(ns + "BtchBookg", payment.BatchBooking == SepaTriState.True ? "true" : "false"),
+                new XElement(ns + "NbOfTxs", payment.TransactionInformations.Count),
+                new XElement(ns + "CtrlSum", FormatAmount(payment.TransactionInformations.Sum(t => t.Amount))),
+                new XElement(ns + "PmtTpInf",
+                    new XElement(ns + "SvcLvl", new XElement(ns + "Cd", "SEPA")),
+                    new XElement(ns + "LclInstrm", new XElement(ns + "Cd", "CORE")),
+                    new XElement(ns + "SeqTp", payment.SequenceType.ToString())),
+                new XElement(ns + "ReqdColltnDt", payment.RequestedCollectionDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)),
+                new XElement(ns + "Cdtr", new XElement(ns + "Nm", payment.Creditor.Name)),
+                new XElement(ns + "CdtrAcct", new XElement(ns + "Id", new XElement(ns + "IBAN", payment.CreditorAccountIBAN.IBAN))),
+                WriteAgent(ns, "CdtrAgt", payment.CreditorAgentBIC),
+                new XElement(ns + "ChrgBr", "SLEV"),
+                new XElement(ns + "CdtrSchmeId", new XElement(ns + "Id", new XElement(ns + "PrvtId", new XElement(ns + "Othr",
+                    new XElement(ns + "Id", payment.CreditorSchemeIdentification),
+                    new XElement(ns + "SchmeNm", new XElement(ns + "Prtry", "SEPA")))))),
+                payment.TransactionInformations.Select(t => new XElement(ns + "DrctDbtTxInf",
+                    new XElement(ns + "PmtId", new XElement(ns + "EndToEndId", string.IsNullOrEmpty(t.EndToEndId) ? "NOTPROVIDED" : t.EndToEndId)),
+                    new XElement(ns + "InstdAmt", new XAttribute("Ccy", t.AmountCurrency ?? "EUR"), FormatAmount(t.Amount)),
+                    new XElement(ns + "DrctDbtTx", new XElement(ns + "MndtRltdInf",
+                        new XElement(ns + "MndtId", t.MandateIdentification),
+                        new XElement(ns + "DtOfSgntr", t.MandateDateOfSignature.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture)))),
+                    WriteAgent(ns, "DbtrAgt", t.DebtorAgentBIC),
+                    new XElement(ns + "Dbtr", new XElement(ns + "Nm", t.Debtor.Name)),
+                    new XElement(ns + "DbtrAcct", new XElement(ns + "Id", new XElement(ns + "IBAN", t.DebtorAccountIBAN.IBAN))),
+                    string.IsNullOrEmpty(t.RemittanceInformation) ? null : new XElement(ns + "RmtInf", new XElement(ns + "Ustrd", t.RemittanceInformation)))));
         }
 
         private static XElement WritePaymentInformation(XNamespace ns, SepaCreditTransferPaymentInformation payment, string id)

@@ -65,6 +65,8 @@ namespace Galvira.Sepa
             {
                 case SepaMessageType.CustomerCreditTransferInitiation:
                     return new SepaCreditTransferPaymentInitiation();
+                case SepaMessageType.CustomerDirectDebitInitiation:
+                    return new SepaDirectDebitPaymentInitiation();
                 case SepaMessageType.BankToCustomerStatement:
                 case SepaMessageType.BankToCustomerAccountReport:
                 case SepaMessageType.BankToCustomerDebitCreditNotification:
