@@ -74,6 +74,9 @@ namespace melveFen.Tests
                         "nAnzahlung", "nKeinExport", "cHinweis", "cSKRManuell", "cExternalTransactionId", "nZahlungstyp", "nZuweisungstyp", "cZuweisungsinfo", "nZuweisungswertung");
                 if (sql.StartsWith("INSERT INTO tZahlung"))
                     return FakeConnection.Row("kZahlung", 501);
+                // Invoice 20 of order 7 has 30.50 open, invoice 21 is paid.
+                if (sql.StartsWith("SELECT ISNULL((SELECT tRechnungEckdaten.fVkBruttoGesamt"))
+                    return Equals(parameters["@kRechnung"], 20) ? FakeConnection.Row("fOffen", 30.50m, "kAuftrag", 7) : FakeConnection.Row("fOffen", 0m, "kAuftrag", 8);
                 if (sql.StartsWith("SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl"))
                     return FakeConnection.Row("fOffen", _offenerAuftragswert);
                 return null;
@@ -169,6 +172,20 @@ namespace melveFen.Tests
             Assert.That(_fake.Inserted("tZahlung", "kZahlungsabgleichUmsatz"), Is.EqualTo(5));
             Assert.That(Convert.ToDecimal(_fake.Inserted("tZahlung", "fBetrag"), CultureInfo.InvariantCulture), Is.EqualTo(119m));
             batch.Received(1).Create(Arg.Is<IEnumerable<AuftragkostenEntity>>(kosten => kosten.Single().AuftragId == 7 && kosten.Single().Kostentyp == 8 && kosten.Single().Summe == -1.80m && kosten.Single().ZahlungsabgleichUmsatzId == 8));
+        }
+
+        [Test]
+        public void KomplettBezahlen_PaysWhatIsOpenOfEachInvoiceWithItsTransactionId_AndNothingOfAPaidOne()
+        {
+            // As RechnungActionService.Sepa marks the invoices that the SEPA run collected.
+            DiContainer.Instance.GetInstance<IZahlungenActionService>().KomplettBezahlen(new[] { 20, 21 }
+                .Select(k => (IKomplettBezahlenSetting)new KomplettBezahlenSetting { RechnungKey = new RechnungKey(k), TransaktionsId = "SEPA" }));
+
+            Assert.That(_fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(1));
+            Assert.That(_fake.Inserted("tZahlung", "kRechnung"), Is.EqualTo(20));
+            Assert.That(_fake.Inserted("tZahlung", "kBestellung"), Is.EqualTo(7));
+            Assert.That(Convert.ToDecimal(_fake.Inserted("tZahlung", "fBetrag"), CultureInfo.InvariantCulture), Is.EqualTo(30.50m));
+            Assert.That(_fake.Inserted("tZahlung", "cExternalTransactionId"), Is.EqualTo("SEPA"));
         }
 
         [Test]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
@@ -25,6 +26,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
         private static readonly ILog Logger = LogManager.GetLogger(typeof(ZahlungenActionService));
 
         /// <summary>The value of the order's positions less its payments, as the payment matching's open items count it.</summary>
+        /// <summary>The invoice's gross total less its payments, and its first order.</summary>
+        private const string OffenerRechnungswertQuery = @"SELECT ISNULL((SELECT tRechnungEckdaten.fVkBruttoGesamt FROM Rechnung.tRechnungEckdaten WHERE tRechnungEckdaten.kRechnung = @kRechnung), 0)
+    - ISNULL((SELECT SUM(tZahlung.fBetrag) FROM dbo.tZahlung WHERE tZahlung.kRechnung = @kRechnung), 0) AS fOffen,
+    (SELECT MIN(tAuftragRechnung.kAuftrag) FROM Verkauf.tAuftragRechnung WHERE tAuftragRechnung.kRechnung = @kRechnung) AS kAuftrag";
+
         private const string OffenerAuftragswertQuery = @"SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl * tBestellpos.fVKPreis) FROM dbo.tbestellpos WHERE tBestellpos.tBestellung_kBestellung = @kBestellung), 0)
     - ISNULL((SELECT SUM(tZahlung.fBetrag) FROM dbo.tZahlung WHERE tZahlung.kBestellung = @kBestellung), 0)";
 
@@ -137,6 +143,35 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
             using (var connection = DbConnectionManager.Current.GetDatabaseConnection())
             {
                 connection.Create(voucherEinloesungen.ToList());
+            }
+        }
+
+        /// <summary>
+        /// Pays each invoice's open value (its gross total less its payments) with a payment dated now by the logged-in user,
+        /// on the invoice and its first order, carrying the setting's transaction id; an invoice with nothing open gets none.
+        /// </summary>
+        public void KomplettBezahlen(IEnumerable<IKomplettBezahlenSetting> settings)
+        {
+            foreach (var setting in settings)
+            {
+                DataTable tabelle = DB.getDataRows(OffenerRechnungswertQuery, new pelriTix("@kRechnung", setting.RechnungKey.kRechnung));
+                DataRow rechnung = tabelle.Rows.Count > 0 ? tabelle.Rows[0] : null;
+                decimal offen = rechnung == null || rechnung.IsNull("fOffen") ? 0m : Convert.ToDecimal(rechnung["fOffen"]);
+                if (offen <= 0m)
+                {
+                    continue;
+                }
+
+                Speichern(new VorgangsZahlungModel
+                {
+                    RechnungKey = setting.RechnungKey,
+                    AuftragKey = rechnung.IsNull("kAuftrag") ? null : new VerkaufAuftragKey(Convert.ToInt32(rechnung["kAuftrag"])),
+                    Betrag = offen,
+                    Datum = DateTime.Now,
+                    BenutzerKey = new BenutzerKey(BenutzerManager.Current.kAngemeldeterBenutzer),
+                    TransaktionsId = setting.TransaktionsId,
+                    ZahlungsartModel = new ZahlungsartModel()
+                });
             }
         }
 

@@ -32,6 +32,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         /// <summary>A payment to save, from the payment record <paramref name="zahlung" /> (paid by the voucher redeemed, where there is one).</summary>
         IVorgangsZahlungModel CreateZahlung(prireTec.classes.solsaTec.cylatroZahlung zahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung);
 
+        /// <summary>Pays each invoice's open value in full, the payment carrying the setting's transaction id.</summary>
+        void KomplettBezahlen(System.Collections.Generic.IEnumerable<IKomplettBezahlenSetting> settings);
+
         /// <summary>Saves the redemptions of vouchers on order positions.</summary>
         void CreateVoucherEinloesungen(System.Collections.Generic.IEnumerable<CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity> voucherEinloesungen);
     }
