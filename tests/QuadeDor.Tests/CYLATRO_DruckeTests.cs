@@ -65,6 +65,33 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Drucke_ADeliveryNote_ExportsItWithTheCompanyLanguageAndCustomerGroupOfItsOrder()
+        {
+            const int Lieferschein = 7;
+            fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.Contains("tLLVorlage"))
+                    return FakeConnection.Row("kLLVorlage", 5, "nTyp", Lieferschein, "cName", "Lieferschein Standard", "bData", Encoding.Unicode.GetBytes("V1.0\r\nV__Firma.Name\r\n"));
+                if (sql.Contains("tLieferschein"))
+                    return FakeConnection.Row("kLieferschein", 23, "cLieferscheinNr", "LS-2024-23", "kBestellung", 3);
+                if (sql.Contains("tBestellung"))
+                    return FakeConnection.Row("kBestellung", 3, "kSprache", 5, "kFirma", 2, "tKunde_kKunde", 4);
+                if (sql.Contains("tKunde"))
+                    return FakeConnection.Row("kKunde", 4, "kKundenGruppe", 6, "kSprache", 1);
+                return Answer(sql, parameters);
+            });
+            string datei = Path.Combine(ordner, "lieferschein");
+
+            int result = new CQuadeDor().CYLATRO_Drucke("127.0.0.1,1", "eazybusiness", "sa", "x", 1, Lieferschein, "23", datei, Text, 0);
+
+            Assert.That(result, Is.EqualTo(0));
+            string[] zeilen = File.ReadAllLines(datei, Encoding.UTF8);
+            Assert.That(zeilen, Has.Some.Contains("LS-2024-23"));
+            // The engine's variables: the order's company and language, its customer's group.
+            Assert.That(zeilen, Has.Member("kFirma: 2").And.Member("kSprache: 5").And.Member("kKundenGruppe: 6"));
+        }
+
+        [Test]
         public void Drucke_ToThePrinter_InvoiceTwiceWhereTheSettingsSaySo()
         {
             Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", ordner);
