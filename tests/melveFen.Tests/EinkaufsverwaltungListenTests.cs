@@ -38,9 +38,17 @@ namespace melveFen.Tests
     {
         private FakeConnection fake;
 
+        /// <summary>The states of each supplier's orders, as the supplier list counts them.</summary>
+        private Dictionary<int, prireTec.classes.solsaTec.galviVia.Status[]> Bestellstaende;
+
         [SetUp]
         public void Database()
         {
+            Bestellstaende = new Dictionary<int, prireTec.classes.solsaTec.galviVia.Status[]>
+            {
+                { 7, new[] { prireTec.classes.solsaTec.galviVia.Status.InBearbeitung, prireTec.classes.solsaTec.galviVia.Status.Teilgeliefert } },
+                { 8, new[] { prireTec.classes.solsaTec.galviVia.Status.Geliefert, prireTec.classes.solsaTec.galviVia.Status.Abgeschlossen } }
+            };
             fake = new FakeConnection((sql, p) =>
             {
                 if (sql.StartsWith("SELECT tLieferant.kLieferant"))
@@ -87,7 +95,7 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT kWarenLager, cName FROM tWarenLager"))
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Halle 2");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant"))
-                    return FakeConnection.Row("nAnzahl", (int)p["@kLieferant"] == 7 ? 2 : 0);
+                    return FakeConnection.Row("nAnzahl", Bestellstaende.TryGetValue((int)p["@kLieferant"], out var staende) ? staende.Count(s => (int)s < (int)p["@nStatusBis"]) : 0);
                 if (sql.StartsWith("SELECT * FROM tLieferant "))
                     return FakeConnection.Row("kLieferant", p.Values.OfType<int>().Single(), "cFirma", "Stein KG");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tLiefArtikel WHERE tLieferant_kLieferant"))
@@ -98,7 +106,7 @@ namespace melveFen.Tests
                 {
                     // Order 3 is sent to the supplier, order 4 is to be delivered to the customer (drop shipping).
                     int kBestellung = p.Values.OfType<int>().Single();
-                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? 652 : 20, "nManuellAbgeschlossen", 0);
+                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? 32 : 20, "nManuellAbgeschlossen", 0);
                 }
                 return null;
             });
@@ -222,6 +230,44 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Lieferantenliste_DeletingASupplier_IsRefusedWhileAnOrderIsInAnOpenState()
+        {
+            var offen = new[] { prireTec.classes.solsaTec.galviVia.Status.NichtAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.Versendet, prireTec.classes.solsaTec.galviVia.Status.offen_Bestätigt,
+                prireTec.classes.solsaTec.galviVia.Status.offen_Bestätigt_not_Gedruckt, prireTec.classes.solsaTec.galviVia.Status.Dropshipping };
+            var lieferanten = new List<Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>();
+            for (int i = 0; i < offen.Length; i++)
+            {
+                Bestellstaende[11 + i] = new[] { prireTec.classes.solsaTec.galviVia.Status.Geliefert, offen[i] };
+                lieferanten.Add(new Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new LieferantBase { Id = 11 + i, Firma = offen[i].ToString() }));
+            }
+            lieferanten.Add(new Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new LieferantBase { Id = 8, Firma = "Stein KG" }));
+            var bereich = new EinkaufsverwaltungDataSource();
+            var control = new LieferantenlisteControl();
+            var controller = new LieferantenlisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), bereich.LieferantLieferantenliste, bereich.LieferantBestellungsliste);
+            var meldungen = new List<string>();
+            EventHandler ja = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    meldungen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = DialogResult.Yes;
+                }
+            };
+            Application.Idle += ja;
+            try
+            {
+                controller.LieferantLoeschen(control, new ActionRunEventArgs<IList<Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>>(lieferanten));
+            }
+            finally
+            {
+                Application.Idle -= ja;
+            }
+
+            Assert.That(fake.Sent("DELETE FROM tLieferant ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }), "only the supplier whose orders are all closed goes");
+            Assert.That(meldungen.Count(m => m.Contains("1 Bestellung(en) die noch nicht abgeschlossen sind")), Is.EqualTo(offen.Length), string.Join(" | ", meldungen));
+        }
+
+        [Test]
         public void Einkaufsliste_OrderingOpensTheOrderingDialog_WithTheWarehouseTheUserOrderedIntoLast()
         {
             var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
@@ -271,7 +317,7 @@ namespace melveFen.Tests
             }));
 
             Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }));
-            Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(653), "Versendet");
+            Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(17), "Versendet");
         }
 
         [Test]

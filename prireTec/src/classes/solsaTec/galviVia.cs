@@ -80,19 +80,21 @@ namespace prireTec.classes.solsaTec
             Committed = 53,
             /// <summary>Vom Lieferanten bestätigt (die Bestellung ist dann nur noch zu lesen).</summary>
             Confirmed = 54,
-            // Die folgenden Stände nennt die Bestellungsliste der Einkaufsverwaltung; keine Datei gibt ihre Zahlen, sie folgen auf die höchste.
+            // Die folgenden Stände nennt die Bestellungsliste der Einkaufsverwaltung; keine Datei gibt ihre Zahlen. Die offenen liegen unter 39
+            // (so zählt die Lieferantenliste die nicht abgeschlossenen, CountByLieferant(k, 39)), Dropshipping als höchster: die manuelle
+            // Bestellung hebt jeden Stand bis Dropshipping auf Dropshipping; Geliefert ist abgeschlossen und folgt auf die höchste.
             /// <summary>Von Hand abgeschlossen, ohne Streckengeschäft (so schließt die Bestellungsliste ab).</summary>
             Geliefert = 651,
             /// <summary>Streckengeschäft: an den Kunden zu liefern (eine solche Bestellung schließt die Bestellungsliste als Abgeschlossen ab).</summary>
-            Dropshipping = 652,
+            Dropshipping = 32,
             /// <summary>Freigegeben und verschickt (so gibt die Bestellungsliste frei).</summary>
-            Versendet = 653,
+            Versendet = 17,
             /// <summary>Wartet auf die Freigabe (so legt die Bestellungsliste an, wenn Bestellungen freizugeben sind).</summary>
-            NichtAbgeschlossen = 654,
+            NichtAbgeschlossen = 8,
             /// <summary>Offen und vom Lieferanten bestätigt.</summary>
-            offen_Bestätigt = 655,
+            offen_Bestätigt = 24,
             /// <summary>Offen, vom Lieferanten bestätigt und nicht gedruckt.</summary>
-            offen_Bestätigt_not_Gedruckt = 656
+            offen_Bestätigt_not_Gedruckt = 26
         }
 
         protected galviVia(string cTabelle, params string[] aPrimaerschluessel)
