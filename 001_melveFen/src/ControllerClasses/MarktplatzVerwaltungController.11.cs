@@ -1,6 +1,7 @@
 using melveFen.Forms;
 using melveFen.Forms.Marktplatzverwaltung.CommonForms;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
+using melveFen.Forms.Marktplatzverwaltung.LogViewer;
 
 namespace melveFen.ControllerClasses;
 
@@ -14,6 +15,12 @@ public partial class MarktplatzVerwaltungController : VerwaltungBase<MarktplatzV
     public override void RefreshView()
     {
         DataSource?.Refresh();
+    }
+
+    /// <summary>The IDU/VCS log book button: the marketplace log viewer with the VCS self-invoice runs.</summary>
+    private void LogbuchEinsehen(object? sender, System.EventArgs e)
+    {
+        DialogControllerAsync<MarktplatzLogViewer, Forms.Marktplatzverwaltung.LogViewer.Controls.LogViewerForm, LogViewerDataSource>.Run();
     }
 
     /// <summary>Creates the window and joins the actions of its buttons and lists to the controller.</summary>

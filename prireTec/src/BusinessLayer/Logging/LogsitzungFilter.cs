@@ -10,6 +10,7 @@ namespace prireTec.BusinessLayer.Logging
     {
         private LogsitzungZeitraum _zeitraum = LogsitzungZeitraum.Woche;
         private LogsitzungStatus _status = LogsitzungStatus.None;
+        private LogsitzungDarstellungstyp _darstellungstyp = LogsitzungDarstellungstyp.Sitzung;
 
         public LogsitzungZeitraum Zeitraum
         {
@@ -21,6 +22,13 @@ namespace prireTec.BusinessLayer.Logging
         {
             get => _status;
             set => SetField(ref _status, value);
+        }
+
+        /// <summary>What the marketplace log viewer's tree shows.</summary>
+        public LogsitzungDarstellungstyp Darstellungstyp
+        {
+            get => _darstellungstyp;
+            set => SetField(ref _darstellungstyp, value);
         }
 
         /// <summary>Reports the criteria as changed without changing one: the sessions are read again.</summary>

@@ -1,7 +1,7 @@
 namespace prireTec.BusinessLayer.Zahlungsabgleich
 {
     /// <summary>
-    /// An account to choose in a payment matching list's filter: <see cref="None"/> (id 0) restricts to no account.
+    /// An account to choose in a payment matching list's filter (or an Amazon account in the marketplace log viewer's): <see cref="None"/> (id 0) restricts to no account.
     /// </summary>
     public class FilterKonto
     {

@@ -29,6 +29,12 @@ namespace prireTec.classes.solsaTec
             set { set("kUser", value); }
         }
 
+        public int nAktiv
+        {
+            get { return getInt("nAktiv"); }
+            set { set("nAktiv", value); }
+        }
+
         public int nEU
         {
             get { return getInt("nEU"); }

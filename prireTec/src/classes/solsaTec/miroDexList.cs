@@ -12,5 +12,13 @@ namespace prireTec.classes.solsaTec
             lUser.fillListFromDB("SELECT * FROM pf_user WHERE kFirma = @kFirma", true, new pelriTix("@kFirma", oFirma.kFirma));
             return lUser;
         }
+
+        /// <summary>Alle Amazon-Konten.</summary>
+        public static miroDexList FindAll()
+        {
+            var lUser = new miroDexList();
+            lUser.getAllObjects();
+            return lUser;
+        }
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using CYLATRO.Data.Contracts.TransferObjects.Sync;
 using prireTec.BusinessLayer.Logging;
-using prireTec.BusinessLayer.Marktplatzverwaltung.Logging;
+using prireTec.BusinessLayer.Zahlungsabgleich;
 using prireTec.classes.solsaTec;
 using prireTec.Collections;
 using prireTec.DbaLayer.Marktplatzverwaltung.Repository;

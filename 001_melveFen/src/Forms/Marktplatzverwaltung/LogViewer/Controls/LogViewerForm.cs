@@ -97,10 +97,10 @@ internal sealed partial class LogViewerForm : cylatroForm, IViewFor<LogViewerDat
       return;
     ilIcons.ImageSize = new System.Drawing.Size(16, 16);
     ilIcons.ColorDepth = ColorDepth.Depth8Bit;
-    ilIcons.Images.Add(Resources.LogViewerForm_ilIcons_0);
-    ilIcons.Images.Add(Resources.LogViewerForm_ilIcons_1);
-    ilIcons.Images.Add(Resources.LogViewerForm_ilIcons_2);
-    ilIcons.Images.Add(Resources.LogViewerForm_ilIcons_3);
+    ilIcons.Images.Add(Properties.Resources.LogViewerForm_ilIcons_0);
+    ilIcons.Images.Add(Properties.Resources.LogViewerForm_ilIcons_1);
+    ilIcons.Images.Add(Properties.Resources.LogViewerForm_ilIcons_2);
+    ilIcons.Images.Add(Properties.Resources.LogViewerForm_ilIcons_3);
   }
 
   #endregion

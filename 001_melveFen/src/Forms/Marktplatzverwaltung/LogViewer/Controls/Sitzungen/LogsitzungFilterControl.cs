@@ -90,9 +90,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.LogViewer.Controls.Sitzungen
 
         private LogsitzungZeitraum Zeitraum
         {
-            // With no selection, returns Anhaltend rather than throwing, so the binder always gets
+            // With no selection, returns Woche rather than throwing, so the binder always gets
             // a valid enum value.
-            get => cmbZeitraum.SelectedItem is not null ? (LogsitzungZeitraum)((EnumValue)cmbZeitraum.SelectedItem).Value : LogsitzungZeitraum.Anhaltend;
+            get => cmbZeitraum.SelectedItem is not null ? (LogsitzungZeitraum)((EnumValue)cmbZeitraum.SelectedItem).Value : LogsitzungZeitraum.Woche;
             // Maps the enum to its EnumValue item by numeric value; a value with no matching item
             // selects the first entry instead of clearing the selection.
             set => cmbZeitraum.SelectedItem = AlleZeiträume.FirstOrDefault(item => item.Value == (int)value) ?? AlleZeiträume.First();
@@ -100,7 +100,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.LogViewer.Controls.Sitzungen
 
         private LogsitzungStatus Status
         {
-            get => cmbStatus.SelectedItem is not null ? (LogsitzungStatus)((EnumValue)cmbStatus.SelectedItem).Value : LogsitzungStatus.All;
+            get => cmbStatus.SelectedItem is not null ? (LogsitzungStatus)((EnumValue)cmbStatus.SelectedItem).Value : LogsitzungStatus.None;
             set => cmbStatus.SelectedItem = AlleStatus.FirstOrDefault(item => item.Value == (int)value) ?? AlleStatus.First();
         }
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using melveFen.Entities.Marktplatzverwaltung.LogViewer;
 using melveFen.Forms.Marktplatzverwaltung.LogViewer.Controls.VCSSelfInvoice;
 
 namespace melveFen.Forms.Marktplatzverwaltung.LogViewer.Controls.Sitzungen
@@ -60,23 +59,23 @@ namespace melveFen.Forms.Marktplatzverwaltung.LogViewer.Controls.Sitzungen
                        };
             switch (sitzung.Status)
             {
-                case LogsitzungStatus.Completed:
+                case LogsitzungStatus.Successfull:
                     node.ImageKey = @"task-complete";
                     break;
 
-                case LogsitzungStatus.CompleteWithWarnings:
+                case LogsitzungStatus.SuccessfulWithWarning:
                     node.ImageKey = @"task-attention";
                     break;
 
-                case LogsitzungStatus.Rejected:
+                case LogsitzungStatus.Failure:
                     node.ImageKey = @"task-reject";
                     break;
 
-                case LogsitzungStatus.Failed:
+                case LogsitzungStatus.Cancelled:
                     node.ImageKey = @"task-attempt";
                     break;
 
-                case LogsitzungStatus.Ongoing:
+                case LogsitzungStatus.Unknown:
                     node.ImageKey = @"task-ongoing";
                     break;
 
@@ -138,24 +137,24 @@ namespace melveFen.Forms.Marktplatzverwaltung.LogViewer.Controls.Sitzungen
                 lblSitzungDurchgeführtAuf.Text = @"Rechner: " + sitzung.Rechnername;
                 switch (sitzung.Status)
                 {
-                    case LogsitzungStatus.Ok:
-                    case LogsitzungStatus.Completed:
+                    case LogsitzungStatus.None:
+                    case LogsitzungStatus.Successfull:
                         lblSitzungErgebnis.Text = @"Vorgang erfolgreich abgeschlossen";
                         break;
 
-                    case LogsitzungStatus.CompleteWithWarnings:
+                    case LogsitzungStatus.SuccessfulWithWarning:
                         lblSitzungErgebnis.Text = @"Vorgang mit Warnungen abgeschlossen";
                         break;
 
-                    case LogsitzungStatus.Rejected:
+                    case LogsitzungStatus.Failure:
                         lblSitzungErgebnis.Text = @"Fehler: " + sitzung.Statusmeldung;
                         break;
 
-                    case LogsitzungStatus.Failed:
+                    case LogsitzungStatus.Cancelled:
                         lblSitzungErgebnis.Text = @"Vorgang wurde durch Benutzer abgebrochen";
                         break;
 
-                    case LogsitzungStatus.Ongoing:
+                    case LogsitzungStatus.Unknown:
                         lblSitzungErgebnis.Text = @"Vorgang läuft noch";
                         break;
 

@@ -7,6 +7,7 @@ using System.Linq;
 using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using melveFen.Classes.ListView;
 using prireTec.BusinessLayer.Marktplatzverwaltung.Logging;
+using prireTec.BusinessLayer.Zahlungsabgleich;
 using prireTec.DbaLayer.Marktplatzverwaltung.Repository;
 
 #endregion

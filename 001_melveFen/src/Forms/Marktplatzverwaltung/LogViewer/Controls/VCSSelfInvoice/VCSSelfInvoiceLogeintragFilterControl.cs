@@ -9,6 +9,7 @@ using CYLATRO.Framework.Core.Tools.Reflection;
 using talteNor.Binding;
 using privaNix;
 using prireTec.BusinessLayer.Marktplatzverwaltung.Logging;
+using prireTec.BusinessLayer.Zahlungsabgleich;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Properties;
 
@@ -91,10 +92,10 @@ internal class VCSSelfInvoiceLogeintragFilterControl : cylatroUserControl
 
     private LogeintragSchweregrad Schweregrad
     {
-        // An empty selection counts as Alle, so the filter then matches every severity.
+        // An empty selection counts as Verbose, so the filter then matches every severity.
         get => cmbSchweregrad.SelectedItem != null
             ? (LogeintragSchweregrad) ((EnumValue) cmbSchweregrad.SelectedItem).Value
-            : LogeintragSchweregrad.Alle;
+            : LogeintragSchweregrad.Verbose;
 
         // An enum value that has no entry in the list falls back to the first entry, or to null
         // when the list is empty.
@@ -146,7 +147,7 @@ internal class VCSSelfInvoiceLogeintragFilterControl : cylatroUserControl
         btnDeleteFilters.AutoSizeMode = AutoSizeMode.GrowAndShrink;
         btnDeleteFilters.BackColor = SystemColors.Control;
         btnDeleteFilters.Dock = DockStyle.Fill;
-        btnDeleteFilters.Image         = Resources.Abort;
+        btnDeleteFilters.Image         = Properties.Resources.Abort;
         btnDeleteFilters.Location      = new Point(771, 3);
         btnDeleteFilters.Name          = "btnDeleteFilters";
         btnDeleteFilters.Size          = new Size(22, 22);

@@ -22,16 +22,15 @@ public class VCSSelfInvoiceLogeintragItem : IListViewCustomRendering
 
     private static Color GetColor(LogeintragSchweregrad severity)
     {
-        // Verbose and Info share one grey, and Error and Fatal share one red, so only three levels
+        // Verbose and Info share one grey, and Error and Critical share one red, so only three levels
         // can be told apart by colour.
         return severity switch
         {
             LogeintragSchweregrad.Verbose => Color.Gainsboro,
             LogeintragSchweregrad.Info    => Color.Gainsboro,
-            LogeintragSchweregrad.Alle    => Color.Empty,
             LogeintragSchweregrad.Warning => Color.LightYellow,
             LogeintragSchweregrad.Error   => Color.OrangeRed,
-            LogeintragSchweregrad.Fatal   => Color.OrangeRed,
+            LogeintragSchweregrad.Critical => Color.OrangeRed,
             _                             => Color.Empty
         };
     }
