@@ -9,6 +9,15 @@ CREATE TABLE dbo.tLLVorlage (
     bData VARBINARY(MAX) NULL
 );
 
+-- The templates of a form type (tLLVorlage.nTyp) that 001's DruckVorlage offers and 036 CYLATRO_Drucke takes the first of.
+IF OBJECT_ID(N'dbo.proc_ausgabeGetVorlagen', N'P') IS NULL
+    EXEC(N'CREATE PROCEDURE dbo.proc_ausgabeGetVorlagen @nFormType INT
+AS
+SELECT kLLVorlage AS frmdesign_ID, cName AS frmdesign_Bezeichnung
+FROM dbo.tLLVorlage
+WHERE nTyp = @nFormType
+ORDER BY kLLVorlage;');
+
 IF OBJECT_ID(N'dbo.tDruckvorlage', N'U') IS NULL
 CREATE TABLE dbo.tDruckvorlage (
     kDruckvorlage INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
