@@ -218,6 +218,69 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void Umsatzdetails_ListsTheInvoiceAndOrderTheTransactionPays_DeletingOneAssignmentLeavesItPartlyAssigned_AndSaveDeletesThatPayment()
+        {
+            // Transaction 4 brought 50.00: 30.00 went to invoice 8 (manually), 20.00 to order 6 (automatically).
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tZahlung WHERE kZahlungsabgleichUmsatz") ? Zahlungen()
+                : sql.StartsWith("SELECT * FROM tRechnung ") ? FakeConnection.Row("kRechnung", 8, "tBestellung_kBestellung", 6, "fSkonto", 0m)
+                : sql.StartsWith("SELECT * FROM Rechnung.tRechnungEckdaten") ? FakeConnection.Row("kRechnung", 8, "fVkBruttoGesamt", 100m, "fOffenerWert", 70m, "nRechnungTyp", 0, "nMahnstufe", 1)
+                : sql.StartsWith("SELECT * FROM tZahlungserinnerung") ? FakeConnection.Row("kZahlungsErinnerung", 1, "kRechnung", 8, "nMahnstufeAktuell", 1, "fGebuehr", 5m)
+                : sql.StartsWith("SELECT * FROM tBestellung") ? FakeConnection.Row("kBestellung", 6)
+                : sql.StartsWith("SELECT * FROM Verkauf.tAuftrag ") ? FakeConnection.Row("kAuftrag", 6, "kBestellung", 6, "fSkonto", 2m)
+                : sql.StartsWith("SELECT fOffenerWert, fWertBrutto FROM Verkauf.tAuftragEckdaten") ? FakeConnection.Row("fOffenerWert", 40m, "fWertBrutto", 60m)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            var umsatz = new prireTec.BusinessLayer.Zahlungsabgleich.Umsatz { Id = 4, Name = "Eva Muster", Betrag = 50m, Waehrung = "EUR", SummeZahlungszuweisungen = 50m, ZahlungsabgleichKontoName = "PayPal" };
+            string[][] zeilen = null;
+            string[] hinweise = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<melveFen.Forms.Zahlungsabgleich.Umsatzdetails.UmsatzdetailsForm>().FirstOrDefault(f => f.Visible);
+                if (form == null || zeilen != null)
+                    return;
+                var liste = form.Controls.Find("lvZuordnungen", true).OfType<ListView>().Single();
+                zeilen = form.DataSource.Zuordnungen.Select(z => new[] { z.RechnungId.ToString(), z.BestellungId.ToString(), z.Betrag.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), z.OffenerBetrag.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), z.Status }).ToArray();
+                string vorher = form.DataSource.Status.Message;
+                // The user selects the order's row and deletes it, then saves.
+                liste.SelectedIndices.Clear();
+                liste.Items[1].Selected = true;
+                form.Controls.Find("btnLoeschen", true).OfType<Button>().Single().PerformClick();
+                hinweise = new[] { vorher, form.DataSource.Status.Message, form.DataSource.Status.Severity.ToString() };
+                form.SpeichernButton.PerformClick();
+            };
+
+            Application.Idle += idle;
+            try
+            {
+                var ergebnis = melveFen.Forms.Zahlungsabgleich.UmsatzuebersichtDetailsController.CreateReadWrite(umsatz, null).Execute(false);
+                Assert.That(ergebnis, Is.EqualTo(DialogResult.OK));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+
+            // The invoice is open 70.00 of 100.00; the order 40.00 of 60.00.
+            Assert.That(zeilen, Is.EqualTo(new[]
+            {
+                new[] { "8", "6", "30.00", "70.00", "Manuell zugewiesen" },
+                new[] { "0", "6", "20.00", "40.00", "Maschinell zugewiesen" },
+            }));
+            Assert.That(hinweise, Is.EqualTo(new[] { "Zahlungseingang ist vollständig zugewiesen", "Zahlungseingang ist nicht vollständig zugewiesen", "Warning" }));
+            Assert.That(fake.Sent("DELETE FROM tZahlung ").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 12 }));
+        }
+
+        private static System.Data.DataTable Zahlungen()
+        {
+            var zahlungen = FakeConnection.Row("kZahlung", 11, "fBetrag", 30m, "kRechnung", 8, "kBestellung", 6, "kZahlungsabgleichUmsatz", 4, "nZuweisungstyp", 1);
+            zahlungen.Rows.Add(12, 20m, DBNull.Value, 6, 4, 2);
+            return zahlungen;
+        }
+
         private static void Warten(Func<bool> bedingung)
         {
             var ende = DateTime.Now.AddSeconds(15);

@@ -17,6 +17,15 @@ namespace prireTec.classes.solsaTec
             return lZahlungen;
         }
 
+        /// <summary>Die Zahlungen, denen der Umsatz zugewiesen ist, nach Datum.</summary>
+        public static cylatroZahlungList FindByZahlungsabgleichUmsatz(int kZahlungsabgleichUmsatz)
+        {
+            var lZahlungen = new cylatroZahlungList();
+            lZahlungen.fillListFromDB("SELECT * FROM tZahlung WHERE kZahlungsabgleichUmsatz = @kZahlungsabgleichUmsatz ORDER BY dDatum, kZahlung", true,
+                new pelriTix("@kZahlungsabgleichUmsatz", kZahlungsabgleichUmsatz));
+            return lZahlungen;
+        }
+
         /// <summary>Löscht die Datensätze mit den Schlüsseln <paramref name="kZahlungen"/> (keine, wenn die Aufzählung leer ist).</summary>
         public static int DeleteBy(IEnumerable<int> kZahlungen)
         {

@@ -12,6 +12,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt den Umsatz mit dem Schlüssel.</summary>
+        public cylatroZahlungsabgleichumsatz(int kZahlungsabgleichUmsatz)
+            : this()
+        {
+            fillFromDB(kZahlungsabgleichUmsatz);
+        }
+
         /// <summary>Ein Umsatz aus einer Sicht auf tZahlungsabgleichUmsatz.</summary>
         protected cylatroZahlungsabgleichumsatz(string table, string key)
             : base(table, key)

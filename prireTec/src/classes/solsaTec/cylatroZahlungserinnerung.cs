@@ -30,6 +30,13 @@ namespace prireTec.classes.solsaTec
             set { set("kMahnstufe", value); }
         }
 
+        /// <summary>Die Mahnstufe der Rechnung, als die Mahnung erstellt wurde.</summary>
+        public int nMahnstufeAktuell
+        {
+            get { return getInt("nMahnstufeAktuell"); }
+            set { set("nMahnstufeAktuell", value); }
+        }
+
         /// <summary>Das Mahnschreiben (tMahnung), das die Mahnung ausgibt.</summary>
         public int kMahnung
         {

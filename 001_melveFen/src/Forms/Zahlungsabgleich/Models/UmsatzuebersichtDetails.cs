@@ -1,3 +1,4 @@
+using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Rechnung;
 using prireTec.classes.solsaTec.Verkauf;
 using System.Linq;

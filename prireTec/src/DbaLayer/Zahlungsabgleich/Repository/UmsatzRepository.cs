@@ -38,6 +38,13 @@ namespace prireTec.DbaLayer.Zahlungsabgleich.Repository
             return Convert.ToInt32(DB.getScalar("SELECT COUNT(*)" + Von + Where(filter, parameter), parameter.ToArray()));
         }
 
+        /// <summary>The transaction with the key; null if there is none.</summary>
+        public Umsatz FindById(int id)
+        {
+            return Lesen(Spalten + Von + " WHERE tZahlungsabgleichUmsatz.kZahlungsabgleichUmsatz = @kUmsatz",
+                new List<pelriTix> { new pelriTix("@kUmsatz", id) }).FirstOrDefault();
+        }
+
         /// <summary>The transactions of the account with the transaction id.</summary>
         public IEnumerable<Umsatz> FindByTransaktionId(int kontoId, string transaktionId)
         {
