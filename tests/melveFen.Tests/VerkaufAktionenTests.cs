@@ -191,6 +191,12 @@ namespace melveFen.Tests
                         tabelle.Columns.Add(spalte);
                     return tabelle;
                 }
+                // Draft invoice 40 and invoice 41 (RE-7) of company 2, which has invoice numbers; draft 42 of company 5, which has none.
+                if (sql.StartsWith("SELECT kFirma, cRechnungsnr FROM Rechnung.tRechnung"))
+                    return Equals(parameters["@kRechnung"], 41) ? FakeConnection.Row("kFirma", 2, "cRechnungsnr", "RE-7")
+                        : FakeConnection.Row("kFirma", Equals(parameters["@kRechnung"], 42) ? 5 : 2, "cRechnungsnr", "");
+                if (sql.StartsWith("UPDATE tLaufendeNummern SET nNummer = nNummer + 1") && Equals(parameters["@kFirma"], 2) && Equals(parameters["@cName"], "Rechnung"))
+                    return FakeConnection.Row("cNummer", "RE-101");
                 if (sql.StartsWith("SELECT cRechnungsnummer_last"))
                     return FakeConnection.Row("cRechnungsnummer_last", "RE-100");
                 if (sql.StartsWith("INSERT INTO tRechnung ("))
@@ -239,6 +245,23 @@ namespace melveFen.Tests
 
             Assert.That(auftraege.Select(auftrag => auftrag.kAuftrag), Is.EqualTo(new[] { 4, 6 }));
             Assert.That(_fake.Sent("SELECT kAuftrag FROM Verkauf.tAuftragRechnung").Single()["@kRechnung"], Is.EqualTo(17));
+        }
+
+        [Test]
+        public void RechnungFestschreiben_GivesADraftTheNextNumberOfItsCompanysInvoices_AndLeavesAFinalisedOneAndOneWithoutNumbers()
+        {
+            Rechnungsdatenbank();
+            WawiKernStartup.Run(0, false);
+
+            var ergebnis = DiContainer.Instance.GetInstance<IRechnungService>().RechnungFestschreiben(new[] { new RechnungKey(40), new RechnungKey(41), new RechnungKey(42) });
+
+            Assert.That(ergebnis.Results.Select(r => r.HasError), Is.EqualTo(new[] { false, true, true }));
+            Assert.That(ergebnis.HasError, Is.True);
+            Assert.That(ergebnis.Results[0].Nummer, Is.EqualTo("RE-101"));
+            Assert.That(ergebnis.GetResultMessage(), Does.Contain("RE-7"));
+            var festgeschrieben = _fake.Sent("UPDATE Rechnung.tRechnung SET cRechnungsnr = @cRechnungsnr").Single();
+            Assert.That(festgeschrieben, Is.EquivalentTo(new Dictionary<string, object> { ["@cRechnungsnr"] = "RE-101", ["@kRechnung"] = 40 }));
+            Assert.That(_fake.Sent("UPDATE tLaufendeNummern").Select(p => p["@kFirma"]), Is.EqualTo(new object[] { 2, 5 }));
         }
 
         [Test]

@@ -80,8 +80,9 @@ namespace melveFen.Classes.Ausgabe
         /// Opens the extended output settings ("Erweitert…") for the element; true where the user confirmed them and the
         /// element was put out with them.
         /// </summary>
-        public bool Erweitert(IAusgabeElement ausgabeElement, AusgabeEinstellungen einstellungen)
+        public bool Erweitert(IAusgabeElement ausgabeElement, AusgabeEinstellungen einstellungen = null)
         {
+            einstellungen ??= new AusgabeEinstellungen(ausgabeElement);
             if (!AusgabeEinstellungenAuswahl.Run(einstellungen, ausgabeElement))
             {
                 return false;

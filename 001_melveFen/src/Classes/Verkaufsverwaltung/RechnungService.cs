@@ -5,6 +5,7 @@ using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Rechnung;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Rechnung;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Result;
 using melveFen.Classes.solsaTecEx;
 using prireTec;
 using prireTec.classes.solsaTec;
@@ -71,6 +72,48 @@ namespace melveFen.Classes.Verkaufsverwaltung
                 .Rows.Cast<System.Data.DataRow>()
                 .Select(zeile => new VerkaufAuftragKey(Convert.ToInt32(zeile["kAuftrag"])))
                 .ToList();
+        }
+
+        /// <summary>
+        /// Gives each draft invoice of Rechnung.tRechnung (one without cRechnungsnr) the next number of its company's
+        /// invoice numbers (tLaufendeNummern "Rechnung", as the number settings and the payment matching name them), drawn
+        /// one by one as the credit notes' update task draws theirs; an invoice that is missing, that has its number, or
+        /// whose company has no invoice numbers is not finalised.
+        /// </summary>
+        public IFestschreibenResultset<IFestschreibenResult<RechnungKey>, RechnungKey> RechnungFestschreiben(IList<RechnungKey> rechnungKeys)
+        {
+            var resultset = new FestschreibenResultset<IFestschreibenResult<RechnungKey>, RechnungKey>();
+            foreach (RechnungKey rechnungKey in rechnungKeys)
+            {
+                System.Data.DataTable rechnung = DB.getDataRows("SELECT kFirma, cRechnungsnr FROM Rechnung.tRechnung WHERE kRechnung = @kRechnung",
+                    new pelriTix("@kRechnung", rechnungKey.kRechnung));
+                if (rechnung.Rows.Count == 0)
+                {
+                    resultset.Add(new FestschreibenResult<RechnungKey>(rechnungKey, null, true, $"Die Rechnung {rechnungKey.kRechnung} existiert nicht."));
+                    continue;
+                }
+
+                string cRechnungsnr = Convert.ToString(rechnung.Rows[0]["cRechnungsnr"]);
+                if (!string.IsNullOrWhiteSpace(cRechnungsnr))
+                {
+                    resultset.Add(new FestschreibenResult<RechnungKey>(rechnungKey, cRechnungsnr, true, $"Die Rechnung {cRechnungsnr} ist bereits festgeschrieben."));
+                    continue;
+                }
+
+                int kFirma = rechnung.Rows[0].IsNull("kFirma") ? 0 : Convert.ToInt32(rechnung.Rows[0]["kFirma"]);
+                string nummer = cylatroLaufendenummern.GetNextLaufendeNummer(kFirma, "Rechnung", true);
+                if (string.IsNullOrEmpty(nummer))
+                {
+                    resultset.Add(new FestschreibenResult<RechnungKey>(rechnungKey, null, true, $"Die Firma {kFirma} hat keine laufende Nummer für Rechnungen."));
+                    continue;
+                }
+
+                DB.executeCommandSQL("UPDATE Rechnung.tRechnung SET cRechnungsnr = @cRechnungsnr WHERE kRechnung = @kRechnung",
+                    new pelriTix("@cRechnungsnr", nummer), new pelriTix("@kRechnung", rechnungKey.kRechnung));
+                resultset.Add(new FestschreibenResult<RechnungKey>(rechnungKey, nummer, false, $"Die Rechnung {nummer} wurde festgeschrieben."));
+            }
+
+            return resultset;
         }
 
         private sealed class RechnungModel : IRechnungModel

@@ -63,5 +63,13 @@ namespace prireTec.classes.solsaTec
                 : "SELECT ISNULL(cPrefix, '') + CONVERT(NVARCHAR(20), nNummer + 1) + ISNULL(cSuffix, '') FROM tLaufendeNummern ") + "WHERE cName = @cName",
                 new pelriTix("@cName", cName ?? ""));
         }
+
+        /// <summary>Wie <see cref="GetNextLaufendeNummer(string, bool)"/>, die laufende Nummer der Firma.</summary>
+        public static string GetNextLaufendeNummer(int kFirma, string cName, bool bVergeben)
+        {
+            return DB.getScalar((bVergeben ? "UPDATE tLaufendeNummern SET nNummer = nNummer + 1 OUTPUT ISNULL(INSERTED.cPrefix, '') + CONVERT(NVARCHAR(20), INSERTED.nNummer) + ISNULL(INSERTED.cSuffix, '') "
+                : "SELECT ISNULL(cPrefix, '') + CONVERT(NVARCHAR(20), nNummer + 1) + ISNULL(cSuffix, '') FROM tLaufendeNummern ") + "WHERE cName = @cName AND kFirma = @kFirma",
+                new pelriTix("@cName", cName ?? ""), new pelriTix("@kFirma", kFirma));
+        }
     }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Rechnung;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Rechnung;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Result;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 {
@@ -24,5 +25,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         /// The orders that the invoice bills.
         /// </summary>
         IList<VerkaufAuftragKey> GetAuftragKeys(RechnungKey rechnungKey);
+
+        /// <summary>Gives each draft invoice (one without a number) the next number of its company's invoice numbers.</summary>
+        IFestschreibenResultset<IFestschreibenResult<RechnungKey>, RechnungKey> RechnungFestschreiben(IList<RechnungKey> rechnungKeys);
     }
 }
