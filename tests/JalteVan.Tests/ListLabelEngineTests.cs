@@ -107,6 +107,31 @@ namespace JalteVan.Tests
             Assert.That(Aufruf("jGet()", "Übertrag", "keiner"), Is.EqualTo("keiner"));
         }
 
+        /// <summary>
+        /// CYLATRO_IstDatum and CYLATRO_DatumAlsText take a date only after the empty date (30.12.1899); the empty date and a
+        /// value that is no date (the designer's sample text) give false and no text.
+        /// </summary>
+        [Test]
+        public void DesignerFunctions_TakeOnlyADateAfterTheEmptyDate()
+        {
+            var engine = new ListLabelEngine();
+            object Aufruf(string name, object wert)
+            {
+                var aufruf = new EvaluateFunctionEventArgs { Parameter1 = wert };
+                engine._listLabelInstance.DesignerFunctions.Single(f => f.FunctionName == name).OnEvaluateFunction(aufruf);
+                return aufruf.ResultValue;
+            }
+
+            var datum = new DateTime(2024, 3, 1);
+            Assert.That(Aufruf("CYLATRO_IstDatum(mCellvalue)", datum), Is.True);
+            Assert.That(Aufruf("CYLATRO_DatumAlsText(mCellvalue)", datum), Is.EqualTo(datum.ToShortDateString()));
+            foreach (object leer in new object[] { new DateTime(1899, 12, 30), "0.0" })
+            {
+                Assert.That(Aufruf("CYLATRO_IstDatum(mCellvalue)", leer), Is.False);
+                Assert.That(Aufruf("CYLATRO_DatumAlsText(mCellvalue)", leer), Is.EqualTo(""));
+            }
+        }
+
         /// <summary>The designer functions run only SELECTs: other statements are refused before any connection is opened.</summary>
         [TestCase("CYLATRO_DirectQuery(sql)", "UPDATE tArtikel SET cName = ''", "CYLATRO_DirectQuery() Unerlaubtes SQL", 0)]
         [TestCase("CYLATRO_DirectTableQuery(sql,spalte,trenner)", "insert into tArtikel (cName) values ('x')", "CYLATRO_DirectTableQuery() Unerlaubtes SQL", 0)]
