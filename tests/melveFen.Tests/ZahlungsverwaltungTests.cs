@@ -274,6 +274,39 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("DELETE FROM tZahlung ").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 12 }));
         }
 
+        [Test]
+        public void UmsatzdetailsStatus_AnAssignmentBeyondTheAmountIsAnError_AndSoIsOneAgainstTheTransactionsDirection()
+        {
+            decimal[] betraege = null;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (!sql.StartsWith("SELECT * FROM tZahlung WHERE kZahlungsabgleichUmsatz"))
+                    return null;
+                var zahlungen = FakeConnection.Row("kZahlung", 1, "fBetrag", betraege[0], "kBestellung", 6);
+                foreach (var betrag in betraege.Skip(1))
+                    zahlungen.Rows.Add(zahlungen.Rows.Count + 1, betrag, 6);
+                return zahlungen;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                string Hinweis(decimal umsatz, params decimal[] zahlungen)
+                {
+                    betraege = zahlungen;
+                    var status = new melveFen.Forms.Zahlungsabgleich.Umsatzdetails.UmsatzdetailsDataSource(new prireTec.BusinessLayer.Zahlungsabgleich.Umsatz { Id = 4, Betrag = umsatz }).Status;
+                    return status.Severity + ": " + status.Message;
+                }
+
+                Assert.That(Hinweis(50m, 30m, 40m), Is.EqualTo("Error: Zahlungseingang ist nicht ausreichend"));
+                Assert.That(Hinweis(-30m, 20m), Is.EqualTo("Error: Zahlungsausgang passt nicht zum zugewiesenem Betrag"));
+                Assert.That(Hinweis(-30m, -30m), Is.EqualTo("Information: Zahlungsausgang ist vollständig zugewiesen"));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
         private static System.Data.DataTable Zahlungen()
         {
             var zahlungen = FakeConnection.Row("kZahlung", 11, "fBetrag", 30m, "kRechnung", 8, "kBestellung", 6, "kZahlungsabgleichUmsatz", 4, "nZuweisungstyp", 1);
