@@ -1,5 +1,3 @@
-using melveFen.Resources;
-
 namespace melveFen.Classes.Ausgabe.Mailen.Factories.HtmlProcessor;
 
 /// <summary>
