@@ -2,14 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using melveFen.Classes.Retouren;
 using melveFen.Classes.Retouren.Business;
 using melveFen.Classes.Retouren.Commands;
 using melveFen.Classes.Retouren.Repository;
 using melveFen.Classes.Retouren.Services;
+using melveFen.Classes.Rechteverwaltung;
+using melveFen.Forms.Retouren;
 using melveFen.Workflows.Konfiguration;
 using NUnit.Framework;
+using privaNix;
 using prireTec;
 using prireTec.classes.Models.Retouren.ValueObjects;
 
@@ -35,6 +40,7 @@ namespace melveFen.Tests
         {
             DB.Verbindung = DB.ConnectionFactory;
             RetoureStatusWorkflowDataSoruce.Flush();
+            Rechte.Instance.ClearRechte();
         }
 
         [Test]
@@ -208,6 +214,181 @@ namespace melveFen.Tests
 
             Assert.That(result.HasErrors, Is.True);
             Assert.That(_connection.Sent("UPDATE tRMRetoure"), Is.Empty);
+        }
+
+        /// <summary>
+        /// Order 6 of customer 2, whose delivery note LS-1 delivered articles 42 and 43 (lines 8 and 9), return reason 4, the statuses
+        /// 1 and 2, condition 1, warehouse 1, and its saved return 5 with position 11; the user may book goods in.
+        /// </summary>
+        private static DataTable Bearbeiten(string sql, IDictionary<string, object> p)
+        {
+            if (sql.StartsWith("SELECT * FROM tRMGrund"))
+                return FakeConnection.Row("kRMGrund", 4);
+            if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE"))
+                return FakeConnection.Row("kAuftrag", 6, "cAuftragsNr", "AU-6", "kKunde", 2, "kFirma", 1);
+            if (sql.StartsWith("SELECT tLieferscheinPos.kLieferscheinPos"))
+            {
+                var table = FakeConnection.Row("kLieferscheinPos", 8, "kArtikel", 42, "fAnzahl", 2.0, "cLieferscheinNr", "LS-1", "cArtNr", "A-42", "cName", "Tasse");
+                table.Rows.Add(9, 43, 1.0, "LS-1", "A-43", "Teller");
+                return table;
+            }
+            if (sql.StartsWith("SELECT tRMGrund.kRMGrund"))
+                return FakeConnection.Row("kRMGrund", 4, "cName", "defekt", "cFarbe", "", "nWmsSichtbar", 1);
+            if (sql.StartsWith("SELECT tRMStatus.*"))
+            {
+                var table = FakeConnection.Row("kRMStatus", 1, "nAktiv", 1, "cName", "Angemeldet");
+                table.Rows.Add(2, 1, "Eingetroffen");
+                return table;
+            }
+            if (sql.StartsWith("SELECT tZustand.*"))
+                return FakeConnection.Row("kZustand", 1, "cName", "B-Ware");
+            if (sql.StartsWith("SELECT * FROM tWarenLager"))
+                return FakeConnection.Row("kWarenLager", 1, "cName", "Lager1");
+            if (sql.StartsWith("SELECT tRMRetourePos.*,") || sql.StartsWith("SELECT * FROM tRMRetourePos WHERE"))
+                return FakeConnection.Row("kRMRetourePos", 11, "kRMRetoure", 5, "kArtikel", 42, "kLieferscheinPos", 8, "fAnzahl", 1.0, "kRMGrund", 4, "kRMStatus", 1,
+                    "kZustand", 0, "cKommentar", "", "cZustandKommentar", "", "cArtNr", "A-42", "cName", "Tasse");
+            if (sql.StartsWith("SELECT * FROM tRMRetoure WHERE"))
+                return FakeConnection.Row("kRMRetoure", 5, "cRetoureNr", "R-7", "kBestellung", 6, "kWarenlager", 1, "kKunde", 2, "kFirma", 1,
+                    "cKommentarIntern", "", "cKommentarExtern", "");
+            if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
+                return FakeConnection.Row("kRecht", (int)BenutzerRecht.WARENEINGANG);
+            return Retoure(sql, p);
+        }
+
+        /// <summary>Runs the action; each window that opens modally meanwhile is handed to the look once and closed. The windows' titles.</summary>
+        private static List<string> Fenster(Action action, Action<Form> look)
+        {
+            var titel = new List<string>();
+            var gesehen = Application.OpenForms.Cast<Form>().ToList();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !gesehen.Contains(f)).ToList())
+                {
+                    gesehen.Add(form);
+                    titel.Add(form.Text.Length > 0 ? form.Text : form.GetType().Name);
+                    // Out of the tick: a window that the look opens runs its own loop, where the timer ticks again.
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        if (form is RetoureBearbeiten)
+                            look(form);
+                        if (form.Visible)
+                            form.Close();
+                    }));
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return titel;
+        }
+
+        private static DataGridView Positionen(Form form) => (DataGridView)form.Controls.Find("dgvPositionen", true).Single();
+
+        private static Button Knopf(Form form, cylatroFooterType type) => ((cylatroDialogFooter)form.Controls.Find("dialogFooter", true).Single()).getButton(type);
+
+        [Test]
+        public void RetoureBearbeitenController_Run_CreatesTheOrdersReturnFromTheDeliveredLinesThatComeBack()
+        {
+            Datenbank(Bearbeiten);
+            string[] artikel = null;
+
+            List<string> titel = Fenster(() => RetoureBearbeitenController.Run(6), form =>
+            {
+                artikel = Positionen(form).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ArtNr"].Value + " " + r.Cells["AnzahlLieferschein"].Value).ToArray();
+                Positionen(form).Rows[1].Cells["Anzahl"].Value = 1m;
+                Knopf(form, cylatroFooterType.SpeichernSchliessen).PerformClick();
+            });
+
+            Assert.That(titel, Is.EqualTo(new[] { "neue Retoure anlegen" }));
+            Assert.That(artikel, Is.EqualTo(new[] { "A-42 2", "A-43 1" }));
+            Assert.That(_connection.Inserted("tRMRetoure", "kBestellung"), Is.EqualTo(6));
+            Assert.That(_connection.Inserted("tRMRetoure", "kKunde"), Is.EqualTo(2));
+            Assert.That(_connection.Inserted("tRMRetoure", "kWarenlager"), Is.EqualTo(1));
+            Assert.That(_connection.Sent("INSERT INTO tRMRetourePos"), Has.Count.EqualTo(1), "only the line that comes back");
+            Assert.That(_connection.Inserted("tRMRetourePos", "kLieferscheinPos"), Is.EqualTo(9));
+            Assert.That(_connection.Inserted("tRMRetourePos", "kArtikel"), Is.EqualTo(43));
+            Assert.That(_connection.Inserted("tRMRetourePos", "kRMGrund"), Is.EqualTo(4), "the article's first reason");
+        }
+
+        [Test]
+        public void RetoureBearbeitenController_Run_RefusesWithoutReturnReasonsAndSavesNoReturnWithoutAQuantity()
+        {
+            Datenbank((sql, p) => sql.StartsWith("SELECT * FROM tRMGrund") ? null : Bearbeiten(sql, p));
+            List<string> titel = Fenster(() => RetoureBearbeitenController.Run(6), form => { });
+            Assert.That(titel, Is.EqualTo(new[] { "Fehler" }), "the set-up error instead of the window");
+
+            Datenbank(Bearbeiten);
+            bool offen = false;
+            titel = Fenster(() => RetoureBearbeitenController.Run(6), form =>
+            {
+                Knopf(form, cylatroFooterType.Speichern).PerformClick();
+                offen = form.Visible;
+            });
+            Assert.That(titel, Is.EqualTo(new[] { "neue Retoure anlegen", "Fehler" }));
+            Assert.That(offen, Is.True);
+            Assert.That(_connection.Sent("INSERT INTO tRMRetoure"), Is.Empty);
+        }
+
+        [Test]
+        public void RetoureBearbeitenController_EditRetoure_SavesAnArrivedPositionsConditionAndBooksItInThroughTheGoodsIn()
+        {
+            bool gespeichert = false;
+            Datenbank((sql, p) =>
+            {
+                gespeichert |= sql.StartsWith("UPDATE tRMRetourePos SET");
+                return gespeichert && sql.StartsWith("SELECT tRMRetourePos.*,")
+                    ? FakeConnection.Row("kRMRetourePos", 11, "kRMRetoure", 5, "kArtikel", 42, "kLieferscheinPos", 8, "fAnzahl", 1.0, "kRMGrund", 4, "kRMStatus", 2,
+                        "kZustand", 1, "cKommentar", "", "cZustandKommentar", "Kratzer", "cArtNr", "A-42", "cName", "Tasse")
+                    : Bearbeiten(sql, p);
+            });
+            Rechte.Instance.ClearRechte();
+
+            List<string> titel = Fenster(() => RetoureBearbeitenController.EditRetoure(5, true), form =>
+            {
+                DataGridViewRow position = Positionen(form).Rows[0];
+                position.Cells["kRMStatus"].Value = 2;
+                position.Cells["kZustand"].Value = 1;
+                position.Cells["ZustandKommentar"].Value = "Kratzer";
+                form.Controls.Find("tbKommentarIntern", true).Single().Text = "geprüft";
+                Knopf(form, cylatroFooterType.Speichern).PerformClick();
+                ((Button)form.Controls.Find("btnWareneingang", true).Single()).PerformClick();
+            });
+
+            Assert.That(titel, Is.EqualTo(new[] { "Retoure: R-7 bearbeiten - AU-6", "Wareneingang" }));
+            Assert.That(_connection.Updated("tRMRetoure", "cKommentarIntern"), Is.EqualTo("geprüft"));
+            var positionen = _connection.Sent("UPDATE tRMRetourePos SET").SelectMany(u => u.Values).ToList();
+            Assert.That(positionen, Has.Member(2).And.Member("Kratzer"), "arrived, with the condition's comment");
+            Assert.That(_connection.Updated("tRMRetourePos", "kZustand"), Is.EqualTo(1));
+            Assert.That(_connection.Statements.Where(s => s.Key.Contains("FROM tRMRetourePos") && s.Value.ContainsKey("@db0")).Select(s => s.Value["@db0"]),
+                Has.Member(11), "the goods in loads the arrived position");
+        }
+
+        [Test]
+        public void RetoureBearbeitenController_EditRetoure_RefusesAnArrivedPositionWithoutConditionAndAConditionBeforeArrival()
+        {
+            Datenbank(Bearbeiten);
+            var fehler = new List<string>();
+
+            foreach (var (kStatus, kZustand) in new[] { (2, 0), (1, 1) })
+            {
+                fehler.AddRange(Fenster(() => RetoureBearbeitenController.EditRetoure(5, true), form =>
+                {
+                    Positionen(form).Rows[0].Cells["kRMStatus"].Value = kStatus;
+                    Positionen(form).Rows[0].Cells["kZustand"].Value = kZustand;
+                    Knopf(form, cylatroFooterType.Speichern).PerformClick();
+                }).Skip(1));
+            }
+
+            Assert.That(fehler, Is.EqualTo(new[] { "Fehler", "Fehler" }));
+            Assert.That(_connection.Sent("UPDATE tRMRetourePos"), Is.Empty);
+            Assert.That(_connection.Sent("UPDATE tRMRetoure "), Is.Empty);
         }
     }
 }

@@ -1225,7 +1225,7 @@ namespace melveFen.Forms.Retouren.Resources {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die Retoure: {0} bearbeiten - {1) ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die Retoure: {0} bearbeiten - {1} ähnelt.
         /// </summary>
         public static string RetoureBearbeiten_SetControlStates_Retoure__0__bearbeiten___1__ {
             get {
