@@ -264,39 +264,39 @@ namespace melveFen.Forms.Versandverwaltung
             }
 
             // The output modes start empty and are combined bit by bit. For example,
-            // FulfillmentAuftragDrucken | LieferscheinSenden gives the order kDrucken and the
-            // delivery note kMailen.
-            var auftragAusgabeModus = AusgabeModus.kNichts;
-            var lieferscheinAusgabeModus = AusgabeModus.kNichts;
+            // FulfillmentAuftragDrucken | LieferscheinSenden gives the order Drucken and the
+            // delivery note Email.
+            var auftragAusgabeModus = AusgabeModus.Keine;
+            var lieferscheinAusgabeModus = AusgabeModus.Keine;
 
             if ((oOption & FulfillmentAuftragSenden.FulfillmentAuftragDrucken) != 0)
             {
-                auftragAusgabeModus |= AusgabeModus.kDrucken;
+                auftragAusgabeModus |= AusgabeModus.Drucken;
             }
             if ((oOption & FulfillmentAuftragSenden.FulfillmentAuftragFaxen) != 0)
             {
-                auftragAusgabeModus |= AusgabeModus.kFaxen;
+                auftragAusgabeModus |= AusgabeModus.Fax;
             }
             if ((oOption & FulfillmentAuftragSenden.FulfillmentAuftragSenden) != 0)
             {
-                auftragAusgabeModus |= AusgabeModus.kMailen;
+                auftragAusgabeModus |= AusgabeModus.Email;
             }
             if ((oOption & FulfillmentAuftragSenden.LieferscheinDrucken) != 0)
             {
-                lieferscheinAusgabeModus |= AusgabeModus.kDrucken;
+                lieferscheinAusgabeModus |= AusgabeModus.Drucken;
             }
             if ((oOption & FulfillmentAuftragSenden.LieferscheinFaxen) != 0)
             {
-                lieferscheinAusgabeModus |= AusgabeModus.kFaxen;
+                lieferscheinAusgabeModus |= AusgabeModus.Fax;
             }
             if ((oOption & FulfillmentAuftragSenden.LieferscheinSenden) != 0)
             {
-                lieferscheinAusgabeModus |= AusgabeModus.kMailen;
+                lieferscheinAusgabeModus |= AusgabeModus.Email;
             }
 
             // Each document is output only when at least one mode was requested for it. The form
             // ids come from the warehouse's fulfillment service provider.
-            if (auftragAusgabeModus != AusgabeModus.kNichts)
+            if (auftragAusgabeModus != AusgabeModus.Keine)
             {
                 var auftragAusgabeElement = new CYLATRO.Ausgabe.Elemente.FulfillmentauftragAusgabeElement(
                     oFulfillmentAuftrag);
@@ -308,7 +308,7 @@ namespace melveFen.Forms.Versandverwaltung
                 AusgabeController.Instance.Execute(auftragAusgabeElement, auftragAusgabeEinstellungen);
             }
 
-            if (lieferscheinAusgabeModus != AusgabeModus.kNichts)
+            if (lieferscheinAusgabeModus != AusgabeModus.Keine)
             {
                 var lieferscheinAusgabeElement =
                     new CYLATRO.Ausgabe.Elemente.LieferscheinAusgabeElement(oFulfillmentAuftrag.Lieferschein);
@@ -318,7 +318,7 @@ namespace melveFen.Forms.Versandverwaltung
                             .kFormularLieferschein);
 
                 // Mailed delivery notes go to the warehouse contact's address rather than to the
-                // recipient the settings would otherwise use. Mailen is only set when kMailen was
+                // recipient the settings would otherwise use. Mailen is only set when Email was
                 // requested.
                 if (lieferscheinAusgabeEinstellungen.Mailen is not null)
                 {

@@ -21,5 +21,15 @@ public enum AuslieferungContextSerializationContext
     Umlagerung,
     GutscheinAuftrag,
     AuftragAufPickliste,
-    AuftragAufPicklisteEinWarenlager
+    AuftragAufPicklisteEinWarenlager,
+    // The shipping window's smart pick list filters (Versandverwaltung.ActionAusliefern), in no other file: added last,
+    // so the stored values of the members above stay.
+    AuftragAllgemeinTeilweisePickbar,
+    AuftragAllgemeinTeilweisePickbarStEndkontrollLagerspezifisch,
+    AuftragAllgemeinStorno,
+    AuftragAllgemeinStornoLagerspezifisch,
+    AuftragAufteilenAuffuellen,
+    AuftragAufteilenAuffuellenLagerspezifisch,
+    Sonstige,
+    SonstigeLagerspezifisch
 }

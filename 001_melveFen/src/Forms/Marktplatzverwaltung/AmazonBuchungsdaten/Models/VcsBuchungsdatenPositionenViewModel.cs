@@ -4,6 +4,7 @@ global using CYLATRO.Data.Contracts;
 global using CYLATRO.Database;
 global using CYLATRO.Database.Tables;
 global using CYLATRO.Database.Views;
+global using CYLATRO.Wawi.Delivery.Contracts.Domain;
 global using CYLATRO.Wawi.Editors.Contracts;
 global using CYLATRO.Wawi.FeatureFlags.Core.Contracts;
 global using CYLATRO.Wawi.Login.Contracts;

@@ -1,0 +1,30 @@
+using System.Windows.Forms;
+using melveFen.Forms.Versandverwaltung.Models;
+
+namespace melveFen.Forms.Versandverwaltung.Forms;
+
+/// <summary>
+/// The shipping window (in no file of the first commit; written from the area's parts, which read its
+/// <see cref="CurrentCustomListViewId"/>, and from the list controls that a file holds: only the delivery note list).
+/// The order, pick list, fulfilment and tracking parcel lists, and the custom lists built on them, are in no file,
+/// so the window holds none of them (see README).
+/// </summary>
+public partial class VersandverwaltungForm : Form, IVerwaltungForm<VersandverwaltungDataSource>
+{
+    public VersandverwaltungForm()
+    {
+        InitializeComponent();
+    }
+
+    /// <summary>The area's data source.</summary>
+    public VersandverwaltungDataSource DataSource { get; set; }
+
+    /// <summary>
+    /// The id of the custom list shown, whose detail lists the area's handlers ask the data source for; null: the
+    /// window's own lists (the only ones, as no custom list's control is in a file).
+    /// </summary>
+    public string? CurrentCustomListViewId { get; private set; }
+
+    /// <summary>The delivery note list.</summary>
+    internal Lieferscheinliste.Forms.LieferscheinlisteControl LieferscheinlisteControl => lieferscheinlisteControl;
+}
