@@ -4,6 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Data.Contracts.TransferObjects.Sync;
 using CYLATRO.Framework.Core.Tools.Logging;
+using melveFen.Classes.Amazon.VCSSelfInvoice.Logging;
+using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Models;
 using melveFen.Forms.Marktplatzverwaltung.LogViewer;
 using melveFen.Forms.Marktplatzverwaltung.LogViewer.Controls;
 using NUnit.Framework;
@@ -12,7 +14,8 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// The marketplace log viewer (Forms/Marktplatzverwaltung/LogViewer), which the window's IDU/VCS log book button opens:
-    /// the VCS self-invoice runs that its SQL log target writes to dbo.tAmazonabgleichLogsitzung, and their entries.
+    /// the VCS self-invoice runs that its SQL log target writes to dbo.tAmazonabgleichLogsitzung, and their entries; and the
+    /// VCS self-invoice log (Classes/Amazon/VCSSelfInvoice/Logging) that writes them.
     /// </summary>
     [TestFixture]
     public class MarktplatzLogViewerTests
@@ -74,6 +77,48 @@ namespace melveFen.Tests
                     dataSource.Filter.Status = LogsitzungStatus.Unknown;
                     Assert.That(fake.Statements.Last(s => s.Key.StartsWith("SELECT tAmazonabgleichLogsitzung.")).Key, Does.Contain("dEnde IS NULL"));
                 }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void VcsLog_WritesTheRunAndItsEntries_AndClosesItWithTheStatusOfItsWorstEntry()
+        {
+            var spalten = new DataTable();
+            foreach (var spalte in new[] { "kAmazonabgleichLogsitzung", "cRechnername", "kBenutzer", "nTyp", "dStart", "dEnde", "nStatus", "cStatusMeldung",
+                         "kVcsSelfInvoiceLogeintrag", "kUser", "dZeitpunkt", "cMeldung", "nSchweregrad" })
+                spalten.Columns.Add(spalte);
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT TOP 0 * FROM") ? spalten
+                : sql.StartsWith("INSERT INTO dbo.tAmazonabgleichLogsitzung") ? FakeConnection.Row("k", 31)
+                : sql.StartsWith("INSERT INTO dbo.tVcsSelfInvoiceLogeintrag") ? FakeConnection.Row("k", 1)
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var fehler = new InvalidOperationException("Rechnung für 302-1 fehlt");
+                var logger = LoggerFactory.CreateSilentVCSSelfInvoice(4);
+                // The invoice service's messages, as the window's VCS correction hands them to the logger.
+                logger.Convert(new AmazonLogChangedEventArgs(AmazonLoglevel.Information, "2 Rechnungen geprüft"));
+                logger.Convert(new AmazonLogChangedEventArgs(AmazonLoglevel.Warning, "Steuersatz fehlt"));
+                logger.Convert(new AmazonLogChangedEventArgs(AmazonLoglevel.Error, "Rechnung für 302-1 fehlt", fehler));
+
+                // The silent log throws the collected errors once the run is written and closed.
+                var thrown = Assert.Throws<AggregateException>(() => logger.Dispose());
+                Assert.That(thrown.InnerExceptions, Is.EqualTo(new[] { fehler }));
+
+                Assert.That(fake.Inserted("dbo.tAmazonabgleichLogsitzung", "nTyp"), Is.EqualTo(3));
+                var eintraege = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO dbo.tVcsSelfInvoiceLogeintrag")).ToList();
+                Assert.That(eintraege, Has.Count.EqualTo(3));
+                Assert.That(fake.Inserted("dbo.tVcsSelfInvoiceLogeintrag", "kAmazonabgleichLogsitzung"), Is.EqualTo(31));
+                Assert.That(fake.Inserted("dbo.tVcsSelfInvoiceLogeintrag", "kUser"), Is.EqualTo(4));
+                Assert.That(fake.Inserted("dbo.tVcsSelfInvoiceLogeintrag", "nSchweregrad"), Is.EqualTo((int)LogeintragSchweregrad.Error));
+                // An error closes the run as failed (129, which the viewer shows as "Fehler: …") with its message.
+                Assert.That(fake.Updated("dbo.tAmazonabgleichLogsitzung", "nStatus"), Is.EqualTo(129));
+                Assert.That(fake.Updated("dbo.tAmazonabgleichLogsitzung", "cStatusMeldung"), Is.EqualTo("Rechnung für 302-1 fehlt"));
             }
             finally
             {

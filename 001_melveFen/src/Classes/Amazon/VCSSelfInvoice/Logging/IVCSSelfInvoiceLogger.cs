@@ -1,4 +1,3 @@
-using melveFen.Resources;
 
 namespace melveFen.Classes.Amazon.VCSSelfInvoice.Logging;
 

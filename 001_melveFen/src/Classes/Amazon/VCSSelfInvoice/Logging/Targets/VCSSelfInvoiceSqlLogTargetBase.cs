@@ -124,7 +124,7 @@ internal class VCSSelfInvoiceSqlLogTargetBase<T> :
         _severity = (LogeintragSchweregrad)Math.Max((int)_severity, (int)entry.Severity);
 
         // Prüfe, ob es sich um die letzte Statusmeldung handelt.
-        if (entry.Severity == LogeintragSchweregrad.Status)
+        if (entry.Severity == LogeintragSchweregrad.Error)
         {
             // Only the most recent Status entry's message survives; it becomes the session's
             // status message.
@@ -167,10 +167,10 @@ internal class VCSSelfInvoiceSqlLogTargetBase<T> :
             case LogeintragSchweregrad.Warning:
                 Sitzung.nStatus = 64;
                 break;
-            case LogeintragSchweregrad.Status:
+            case LogeintragSchweregrad.Error:
                 Sitzung.nStatus = 129;
                 break;
-            case LogeintragSchweregrad.Error:
+            case LogeintragSchweregrad.Critical:
                 Sitzung.nStatus = 254;
                 break;
             default:
