@@ -16,7 +16,7 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class CYLATRO_DruckeTests
     {
-        private const int Rechnung = 2, Druck = 0, Pdf = 4, Text = 7;
+        private const int Rechnung = 2, Druck = 0, Pdf = 4, Fax = 5, Text = 7;
 
         private FakeConnection fake;
         private string ordner;
@@ -104,6 +104,25 @@ namespace QuadeDor.Tests
                 string[] auftraege = Directory.GetFiles(ordner);
                 Assert.That(auftraege, Has.Length.EqualTo(2));
                 Assert.That(auftraege.Select(File.ReadAllText), Has.All.Contain("Kopien: 1").And.All.Contain("cylatroRechnung.cRechnungsNr: RE-2024-17"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", null);
+            }
+        }
+
+        [Test]
+        public void Drucke_AsFax_SendsTheInvoiceToTheFaxPrinter()
+        {
+            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", ordner);
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_Drucke("127.0.0.1,1", "eazybusiness", "sa", "x", 1, Rechnung, "17", "", Fax, 0);
+
+                Assert.That(result, Is.EqualTo(0));
+                string[] auftraege = Directory.GetFiles(ordner);
+                Assert.That(auftraege, Has.Length.EqualTo(1));
+                Assert.That(File.ReadAllLines(auftraege[0]), Has.Member("cylatroRechnung.cRechnungsNr: RE-2024-17").And.Member("Ausgabe.FaxSendung.Faxnummer: "));
             }
             finally
             {

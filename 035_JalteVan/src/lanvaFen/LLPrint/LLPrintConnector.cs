@@ -54,8 +54,7 @@ namespace lanvaFen.LLPrint
                 }
                 else if (cGeraet == "FAX")
                 {
-                    if (string.IsNullOrEmpty(cFaxnummer))
-                        return -22;
+                    // The print manager (LLDrucke) hands no number: the fax goes to the fax printer with the recipient variables empty.
                     oConnector.DruckerName = cPfad ?? "";
                     oConnector.fax(aVorlage, oBeleg, cFaxnummer, cFaxEmpfaenger);
                 }
