@@ -112,6 +112,34 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Drucke_AWarehousePackingList_PrintsTheOrder()
+        {
+            const int LagerPackliste = 21;
+            fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.Contains("tLLVorlage"))
+                    return FakeConnection.Row("kLLVorlage", 5, "nTyp", LagerPackliste, "cName", "Lagerpackliste", "bData", Encoding.Unicode.GetBytes("V1.0\r\nV__Firma.Name\r\n"));
+                if (sql.Contains("tBestellung"))
+                    return FakeConnection.Row("kBestellung", 3, "cBestellNr", "AU-2024-3", "kFirma", 1, "tKunde_kKunde", 4);
+                return Answer(sql, parameters);
+            });
+            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", ordner);
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_Drucke("127.0.0.1,1", "eazybusiness", "sa", "x", 1, LagerPackliste, "3", "", Druck, 0);
+
+                Assert.That(result, Is.EqualTo(0));
+                string[] auftraege = Directory.GetFiles(ordner);
+                Assert.That(auftraege, Has.Length.EqualTo(1));
+                Assert.That(File.ReadAllLines(auftraege[0]), Has.Member("Daten: 3").And.Some.Contains("AU-2024-3"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", null);
+            }
+        }
+
+        [Test]
         public void Drucke_AsFax_SendsTheInvoiceToTheFaxPrinter()
         {
             Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", ordner);

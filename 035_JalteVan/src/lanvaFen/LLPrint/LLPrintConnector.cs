@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using JalteVan;
@@ -25,11 +26,31 @@ namespace lanvaFen.LLPrint
             if (!File.Exists(cVorlagenPfad))
                 return -5;
 
-            cylatroObject oBeleg = Beleg((cylatroDruckvorlage.VorlagenTypen)nFormType);
-            if (oBeleg == null)
-                return -200;
-            if (!oBeleg.fillFromDB(InternalKey))
-                return -2;
+            object oBeleg;
+            if ((cylatroDruckvorlage.VorlagenTypen)nFormType == cylatroDruckvorlage.VorlagenTypen.LagerPackliste)
+            {
+                // A warehouse packing list has no document key: it prints the orders whose keys the print data holds.
+                var lBestellungen = new List<cylatroBestellung>();
+                foreach (string cKey in (cData ?? "").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    var oBestellung = new cylatroBestellung();
+                    if (!int.TryParse(cKey, out int kBestellung) || !oBestellung.fillFromDB(kBestellung))
+                        return -2;
+                    lBestellungen.Add(oBestellung);
+                }
+                if (lBestellungen.Count == 0)
+                    return -21;
+                oBeleg = lBestellungen;
+            }
+            else
+            {
+                cylatroObject oDokument = Beleg((cylatroDruckvorlage.VorlagenTypen)nFormType);
+                if (oDokument == null)
+                    return -200;
+                if (!oDokument.fillFromDB(InternalKey))
+                    return -2;
+                oBeleg = oDokument;
+            }
 
             string cConnectionString = new SqlConnectionStringBuilder { DataSource = cDBserver, InitialCatalog = cDBname, UserID = cDBuser, Password = cDBpassword }.ConnectionString;
             var oConnector = new cylatroLLConnector(() => new SqlConnection(cConnectionString), ProjectType.melveFen);
