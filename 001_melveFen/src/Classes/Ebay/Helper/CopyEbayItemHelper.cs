@@ -5,8 +5,10 @@ using System.Windows.Forms;
 using melveFen.Forms.Ebay.CopyEbayItem;
 using melveFen.Forms.Ebay.Resources;
 using prireTec;
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe;
 using prireTec.classes.solsaTec;
 using privaNix;
+using prireTec.DbaLayer.Marktplatzverwaltung.Repository.Enums;
 
 namespace melveFen.Classes.Ebay.Helper
 {
@@ -118,6 +120,14 @@ namespace melveFen.Classes.Ebay.Helper
             }
 
             return kNeu;
+        }
+
+        /// <summary>
+        /// True for an ended listing that eBay can list again: it was on eBay, so it has an eBay number to relist.
+        /// </summary>
+        public static bool IstWiedereinstellbar(EbayAngebotBase angebot)
+        {
+            return angebot.StatusInfo.RawState == EbayAngebotsRawState.NichtLaufend && !string.IsNullOrEmpty(angebot.ItemId);
         }
     }
 }

@@ -24,7 +24,7 @@ internal class EbayEinzustellendesAngebotViewModel : EbayAngebotViewmodelBase
     (    ResourceType = typeof(MarktplatzEbayResources),
          Name = nameof(MarktplatzEbayResources.ListViewColumn_DisplayAttribute_Angebotstitel)
     )]
-    [ListViewColumn("Angebotstitel", Width = 325, DisplayIndex = 1, SortOrder = SortOrder.asc)]
+    [ListViewColumn("Angebotstitel", Width = 325, DisplayIndex = 1, SortOrder = System.Windows.Forms.SortOrder.Ascending)]
     public override string Title => base.Title;
 
     [Display
@@ -135,7 +135,7 @@ internal class EbayEinzustellendesAngebotViewModel : EbayAngebotViewmodelBase
         // background.
         if (this.EbayAngebotBase.StatusInfo.FineState == EbayAngebotsFineState.InvalidListing)
         {
-            args.BackgroundColor = CustomColors.Cyan;
+            args.BackgroundColor = MyColors.MyCyan;
         }
     }
 }

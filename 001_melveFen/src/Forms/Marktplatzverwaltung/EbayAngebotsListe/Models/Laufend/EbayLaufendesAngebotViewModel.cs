@@ -26,7 +26,7 @@ internal class EbayLaufendesAngebotViewModel : EbayAngebotViewmodelBase
     (    ResourceType = typeof(MarktplatzEbayResources),
          Name = nameof(MarktplatzEbayResources.ListViewColumn_DisplayAttribute_Angebotstitel)
     )]
-    [ListViewColumn("Angebotstitel", Width = 325, DisplayIndex = 1, SortOrder = SortOrder.asc)]
+    [ListViewColumn("Angebotstitel", Width = 325, DisplayIndex = 1, SortOrder = System.Windows.Forms.SortOrder.Ascending)]
     public override string Title => base.Title;
 
     [Display

@@ -16,7 +16,7 @@ internal class EbayMarketingAngebotViewModel : EbayAngebotViewmodelBase
     {
     }
 
-    [ListViewColumn("Angebotstitel", Width = 325, DisplayIndex = 1, SortOrder = SortOrder.Ascending)]
+    [ListViewColumn("Angebotstitel", Width = 325, DisplayIndex = 1, SortOrder = System.Windows.Forms.SortOrder.Ascending)]
     public override string Title => base.Title;
 
     [ListViewColumn("Artikelnummer", Width = 100, DisplayIndex = 2)]

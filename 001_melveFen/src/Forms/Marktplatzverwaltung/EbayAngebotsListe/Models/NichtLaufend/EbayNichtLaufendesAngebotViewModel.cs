@@ -23,7 +23,7 @@ internal class EbayNichtLaufendesAngebotViewModel : EbayAngebotViewmodelBase
         ResourceType = typeof(MarktplatzEbayResources),
         Name = nameof(MarktplatzEbayResources.ListViewColumn_DisplayAttribute_Angebotstitel)
     )]
-    [ListViewColumn("Angebotstitel", Width = 325, DisplayIndex = 1, SortOrder = SortOrder.Ascending)]
+    [ListViewColumn("Angebotstitel", Width = 325, DisplayIndex = 1, SortOrder = System.Windows.Forms.SortOrder.Ascending)]
     public override string Title => base.Title;
 
     [Display

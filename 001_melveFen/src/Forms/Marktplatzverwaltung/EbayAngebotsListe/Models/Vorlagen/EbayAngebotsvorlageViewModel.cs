@@ -28,7 +28,7 @@ internal class EbayAngebotsvorlageViewModel : EbayAngebotViewmodelBase
         ResourceType = typeof(MarktplatzEbayResources),
         Name = nameof(MarktplatzEbayResources.ListViewColumn_DisplayAttribute_Vorlagenname)
     )]
-    [ListViewColumn("Vorlagenname", Width = 325, DisplayIndex = 1, SortOrder = SortOrder.Ascending)]
+    [ListViewColumn("Vorlagenname", Width = 325, DisplayIndex = 1, SortOrder = System.Windows.Forms.SortOrder.Ascending)]
     public override string TemplateName => base.TemplateName;
 
     [Display
@@ -167,7 +167,7 @@ internal class EbayAngebotsvorlageViewModel : EbayAngebotViewmodelBase
             }
             else if (EbayAngebotBase.VariationenAktiv)
             {
-                args.BackgroundColor = CustomColors.Cyan;
+                args.BackgroundColor = MyColors.MyCyan;
             }
         }
         else if (args.ColumnName == "Menge" && EbayAngebotBase.BestandReserviert)

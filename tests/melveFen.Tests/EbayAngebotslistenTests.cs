@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Laufend;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Marketing;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.NichtLaufend;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Vorlagen;
+using NUnit.Framework;
+using prireTec;
+using prireTec.DbaLayer.Marktplatzverwaltung.Repository.Enums;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The eBay listing lists of the marketplace management (running, ended, marketing, templates) on a faked connection:
+    /// each list reads only the listings of its node, and its rows show and colour them by the first commit's rules.
+    /// </summary>
+    [TestFixture]
+    public class EbayAngebotslistenTests
+    {
+        private Func<System.Data.Common.DbConnection> _verbindung;
+        private FakeConnection fake;
+        private DataTable angebote;
+
+        [SetUp]
+        public void Database()
+        {
+            _verbindung = DB.Verbindung;
+            angebote = new DataTable();
+            fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT COUNT(*)"))
+                    return FakeConnection.Row("n", angebote.Rows.Count);
+                return sql.StartsWith("SELECT ebay_item.kItem") ? angebote : null;
+            });
+            DB.Verbindung = () => fake;
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            DB.Verbindung = _verbindung;
+        }
+
+        /// <summary>A listing row as the repository reads it; ListingType is eBay's name, Status and the rest as given.</summary>
+        private void Angebot(int kItem, string itemId, string listingType, int variationen = 0, decimal reserviert = 0, string title = "Tischlampe")
+        {
+            var werte = new Dictionary<string, object>
+            {
+                ["kItem"] = kItem, ["kArtikel"] = 7, ["SiteID"] = 77, ["ItemID"] = (object)itemId ?? DBNull.Value, ["Title"] = title,
+                ["TemplateName"] = "Lampen", ["nAngebotsmenge"] = 5, ["Quantity"] = 9, ["nVariationenAktiv"] = variationen,
+                ["fVerfuegbarMinusPuffer"] = 12.0m, ["fReserviert"] = reserviert, ["StartPrice"] = 19.99m, ["SS_CurrentPrice"] = 4.5m,
+                ["SS_HighBidderUserId"] = "bieter1", ["SS_BidCount"] = 3, ["Zusatzoptionen"] = DBNull.Value, ["Currency"] = "EUR",
+                ["StartTime"] = new DateTime(2026, 3, 1), ["EndTime"] = new DateTime(2026, 3, 31), ["cPlannedStartTime"] = DBNull.Value,
+                ["ListingDuration"] = "GTC", ["ListingType"] = listingType, ["TotalFees"] = 0.35m, ["cArtNr"] = "A-5",
+                ["cEbayUserName"] = "haendler1", ["TopLevelDomain"] = "ebay.de"
+            };
+            if (angebote.Columns.Count == 0)
+                foreach (var name in werte.Keys)
+                    angebote.Columns.Add(name, typeof(object));
+            angebote.Rows.Add(werte.Values.ToArray());
+        }
+
+        private static Color Farbe(EbayAngebotViewmodelBase zeile, string spalte = "Angebotstitel")
+        {
+            var args = new ListViewRenderArgs { ColumnName = spalte };
+            zeile.BeforeRender(args);
+            return args.BackgroundColor;
+        }
+
+        [Test]
+        public void TheRunningListings_AreReadForTheirNode_AndShowTheCurrentBidOnlyForAuctions()
+        {
+            Angebot(1, "110011", "Chinese");
+            Angebot(2, "110022", "FixedPriceItem");
+            var dataSource = new EbayLaufendeAngeboteDataSource();
+            dataSource.Resume(false);
+
+            var zeilen = dataSource.GetData().ToList();
+
+            Assert.That(dataSource.GetCount(), Is.EqualTo(2));
+            var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT ebay_item.kItem")).Key;
+            Assert.That(abfrage, Does.Contain("ebay_item.Type = 'L' AND ebay_item.Status = 3 AND ebay_item.Sent = 'Y' AND ebay_item.kPlanung = 0 AND ebay_item.ItemID IS NOT NULL"));
+            Assert.That(zeilen.Select(z => z.ListingType), Is.EqualTo(new[] { ListingType.Auktion, ListingType.FixedPriceItem }));
+            Assert.That(zeilen.Select(z => z.CurrentPrice), Is.EqualTo(new[] { 4.5m.ToString("N2"), string.Empty }));
+            Assert.That(zeilen[0].Business.StatusInfo.RawState, Is.EqualTo(EbayAngebotsRawState.Laufend));
+            Assert.That(new object[] { zeilen[0].Title, zeilen[0].Artikelnummer, zeilen[0].EbayUserName, zeilen[0].Plattform, zeilen[0].Verfuegbar },
+                Is.EqualTo(new object[] { "Tischlampe", "A-5", "haendler1", "ebay.de", 12.0m }));
+            Assert.That(Farbe(zeilen[0]), Is.EqualTo(Color.Empty));
+        }
+
+        [Test]
+        public void AnEndedListing_IsMarkedRelistableOnlyWithItsEbayNumber_AndTheMarketingListAsksForFixedPriceListingsOnly()
+        {
+            Angebot(1, "110011", "FixedPriceItem");
+            Angebot(2, null, "FixedPriceItem");
+            var beendet = new EbayNichtLaufendeAngeboteDataSource();
+            beendet.Resume(false);
+
+            var zeilen = beendet.GetData().ToList();
+
+            Assert.That(zeilen.Select(z => Farbe(z)), Is.EqualTo(new[] { Color.Lime, Color.Empty }));
+            Assert.That(zeilen[0].BeendetUtc, Is.EqualTo(new DateTime(2026, 3, 31)));
+            Assert.That(fake.Statements.Last().Key, Does.Contain("ebay_item.Status <> 3"));
+
+            var marketing = new EbayMarketingAngeboteDataSource();
+            marketing.Resume(false);
+            marketing.GetData().ToList();
+
+            var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT ebay_item.kItem"));
+            Assert.That(abfrage.Key, Does.Contain("ebay_item.ListingType = @ListingType"));
+            Assert.That(abfrage.Value["@ListingType"], Is.EqualTo("FixedPriceItem"));
+        }
+
+        [Test]
+        public void ATemplatesName_IsLimeForAnAuction_ElseCyanWithVariations_AndItsQuantityYellowWhenStockIsReserved()
+        {
+            Angebot(1, null, "Chinese", variationen: 1);
+            Angebot(2, null, "FixedPriceItem", variationen: 1, reserviert: 2m);
+            Angebot(3, null, "StoresFixedPrice");
+            var vorlagen = new EbayAngebotsvorlagenDataSource();
+            vorlagen.Resume(false);
+
+            var zeilen = vorlagen.GetData().ToList();
+
+            Assert.That(fake.Statements.Last().Key, Does.Contain("ebay_item.Type = 'V' AND ebay_item.Status < 3 AND ebay_item.Sent = 'N'"));
+            Assert.That(zeilen.Select(z => Farbe(z, "Vorlagenname")), Is.EqualTo(new[] { Color.Lime, melveFen.Classes.MyColors.MyCyan, Color.Empty }));
+            Assert.That(zeilen.Select(z => Farbe(z, "Menge")), Is.EqualTo(new[] { Color.Empty, Color.Yellow, Color.Empty }));
+        }
+    }
+}
