@@ -1,0 +1,27 @@
+using System.ComponentModel.DataAnnotations;
+using System.Runtime.Serialization;
+using CYLATRO.Shared.TransferObject.Identity;
+
+namespace CYLATRO.Wawi.Marketplace.Scx.Types.Keys
+{
+    /// <summary>
+    /// Key of an SCX offer (SCX.tOffer).
+    /// </summary>
+    [DataContract]
+    public class ScxOfferKey : SimpleIdentityKey
+    {
+        public ScxOfferKey(int kOffer)
+        {
+            this.kOffer = kOffer;
+        }
+
+        [Key]
+        [DataMember]
+        public int kOffer { get; protected set; }
+
+        public override int GetIdentifier()
+        {
+            return this.kOffer;
+        }
+    }
+}
