@@ -100,6 +100,23 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferant", p.Values.OfType<int>().Single(), "cFirma", "Stein KG");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tLiefArtikel WHERE tLieferant_kLieferant"))
                     return FakeConnection.Row("nAnzahl", 0);
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungPos WHERE [kLieferantenBestellungPos]"))
+                {
+                    // Position 21 is an article with 3 of 5 still open, 22 is of type 2, 23 is delivered in full.
+                    int kPos = p.Values.OfType<int>().Single();
+                    return FakeConnection.Row("kLieferantenBestellungPos", kPos, "kLieferantenBestellung", 3, "nPosTyp", kPos == 22 ? 2 : 0, "cArtNr", "A-" + kPos, "cName", "Brett",
+                        "fMenge", 5.0, "fMengeGeliefert", kPos == 23 ? 5.0 : 2.0, "fEKNetto", 10.0);
+                }
+                if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungErinnerung")
+                    return LieferantenBestellungManuellTests.Spalten(new[] { "kLieferantenBestellungErinnerung", "kLieferantenBestellung", "dErstellt" });
+                if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungErinnerungPos")
+                    return LieferantenBestellungManuellTests.Spalten(new[] { "kLieferantenBestellungErinnerungPos", "kLieferantenBestellungErinnerung", "cArtNr", "cLieferantenArtNr", "cName", "fUST", "fAnzahl", "fEKNetto", "cHinweis" });
+                if (sql.StartsWith("INSERT INTO tLieferantenBestellungErinnerungPos ("))
+                    return FakeConnection.Row("kLieferantenBestellungErinnerungPos", 42);
+                if (sql.StartsWith("INSERT INTO tLieferantenBestellungErinnerung ("))
+                    return FakeConnection.Row("kLieferantenBestellungErinnerung", 41);
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungErinnerungPos WHERE kLieferantenBestellungErinnerung"))
+                    return FakeConnection.Row("kLieferantenBestellungErinnerungPos", 42, "kLieferantenBestellungErinnerung", 41, "cArtNr", "A-21", "fAnzahl", 3.0);
                 if (sql == "SELECT TOP 0 * FROM tLieferantenBestellung")
                     return LieferantenBestellungManuellTests.Spalten(LieferantenBestellungManuellTests.Spaltenliste["tLieferantenBestellung"]);
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellung "))
@@ -318,6 +335,47 @@ namespace melveFen.Tests
 
             Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }));
             Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(17), "Versendet");
+        }
+
+        [Test]
+        public void Bestellungsliste_ABackOrderReminder_TakesTheOpenArticlePositions_AndCancellingItsOutputTakesItBack()
+        {
+            var bereich = new EinkaufsverwaltungDataSource();
+            var controller = Bestellungsliste(bereich);
+            bereich.BestellungPositionsliste.SelectedItems = new[] { 21, 22, 23 }
+                .Select(k => new BestellungPositionViewModel(new prireTec.DbaLayer.Beschaffungsverwaltung.Entity.BestellPositionenEntity { kBestellungPos = k })).ToList();
+            EventHandler abbrechen = (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "AusgabeEinstellungenAuswahlForm");
+                if (form != null)
+                    ((privaNix.cylatroDialogFooter)form.Controls.Find("footer", true).Single()).getButton(privaNix.cylatroFooterType.CancelButton).PerformClick();
+                // "No open position selected: take all of the order's?" would end the action.
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    box.DialogResult = DialogResult.No;
+            };
+            // The output's template sets are read on the logged-in database's connection: none there.
+            FieldInfo anmeldung = typeof(CYLATRO.Database.DbConnectionManager).GetField("_parameters", BindingFlags.NonPublic | BindingFlags.Instance);
+            object angemeldet = anmeldung.GetValue(CYLATRO.Database.DbConnectionManager.Current);
+            var verbindungen = prireTec.DB.DatabaseConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Server=fake;Database=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = connectionString => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            Application.Idle += abbrechen;
+            try
+            {
+                controller.ActionBestellungRueckstandserinnerungOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 3 }) }));
+            }
+            finally
+            {
+                Application.Idle -= abbrechen;
+                prireTec.DB.DatabaseConnectionFactory = verbindungen;
+                anmeldung.SetValue(CYLATRO.Database.DbConnectionManager.Current, angemeldet);
+            }
+
+            Assert.That(fake.Inserted("tLieferantenBestellungErinnerung", "kLieferantenBestellung"), Is.EqualTo(3));
+            Assert.That(fake.Sent("INSERT INTO tLieferantenBestellungErinnerungPos (").Count, Is.EqualTo(1), "only the article position still open");
+            Assert.That(new[] { fake.Inserted("tLieferantenBestellungErinnerungPos", "cArtNr"), fake.Inserted("tLieferantenBestellungErinnerungPos", "fAnzahl") }, Is.EqualTo(new object[] { "A-21", 3.0 }));
+            Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungErinnerungPos ").Count, Is.EqualTo(1), "cancelled: its positions go");
+            Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungErinnerung ").Count, Is.EqualTo(1), "and the reminder");
         }
 
         [Test]
