@@ -69,6 +69,7 @@ namespace melveFen.Tests
                     Assert.That(abfrage["@kSitzung"], Is.EqualTo(21));
                     Assert.That(abfrage["@nSchweregrad"], Is.EqualTo((int)LogeintragSchweregrad.Verbose));
                     Assert.That(form.Controls.Find("lblSitzungErgebnis", true).Single().Text, Is.EqualTo("Fehler: Bestellung 302-1 ohne Rechnung"));
+                    Assert.That(form.Controls.Find("lblSitzungName", true).Single().Text, Is.EqualTo("VCS-Abgleich"));
                     Assert.That(dataSource.VcsSelfInvoiceEintraege.Filter.AlleKonten.Select(k => k.Name), Is.EqualTo(new[] { "Alle Konten", "Amazon DE" }));
 
                     // The status filter goes to SQL Server as a parameter; a running one asks for the runs without an end.

@@ -122,7 +122,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.LogViewer.Controls.Sitzungen
         {
             if (sitzung != null)
             {
-                if (sitzung.Typ == LogsitzungTyp.RevenueAmazon)
+                if (sitzung.Typ == LogsitzungTyp.VcsSelfInvoice)
                 {
                     lblSitzungName.Text = @"VCS-Abgleich";
                 }
