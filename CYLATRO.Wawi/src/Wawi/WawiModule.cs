@@ -69,6 +69,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IRechnungskorrekturDialogService, RechnungskorrekturDialogService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Rechnungsdetails.IRechnungsdetailsDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Rechnungsdetails.RechnungsdetailsDialogService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.ErrorMessage.ICreateRechnungErrorDialogService, CYLATRO.Wawi.Verkaufsverwaltung.ErrorMessage.CreateRechnungErrorDialogService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Validation.IValidationErrorsDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Validation.ValidationErrorsDialogService>();
             typeRegistrar.RegisterTypeInstance<IExternerBelegDetailsDialogService, ExternerBelegDetailsDialogService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Editors.Contracts.Repository.IFirmaDataGateway, CYLATRO.Wawi.Editors.Data.FirmaDataGateway>();

@@ -11,7 +11,7 @@ namespace cyteVo
         public static event Action<object, int, NotifyArguments> Receiver;
 
         /// <summary>Gibt das Ereignis an alle Empfänger weiter.</summary>
-        public static void NotifyReceiver(object oObjekt, int nEreignis, NotifyArguments eArgumente)
+        public static void NotifyReceiver(object oObjekt, int nEreignis, NotifyArguments eArgumente = NotifyArguments.None)
         {
             Receiver?.Invoke(oObjekt, nEreignis, eArgumente);
         }

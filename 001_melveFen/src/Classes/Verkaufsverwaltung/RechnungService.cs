@@ -116,6 +116,98 @@ namespace melveFen.Classes.Verkaufsverwaltung
             return resultset;
         }
 
+        /// <summary>
+        /// Gives each position of the invoices (Rechnung.tRechnungPosition) the German sales tax key of its tax class's rate
+        /// (tSteuerklasse.kSteuersatz, tSteuersatz.kSteuerschluesselVerkaufDe), the tables and columns that the first
+        /// commit's tax migration joins for invoices.
+        /// </summary>
+        public void UpdateSteuerschluessel(IEnumerable<RechnungKey> rechnungKeys)
+        {
+            foreach (RechnungKey rechnungKey in rechnungKeys)
+            {
+                DB.executeCommandSQL("UPDATE p SET p.kSteuerschluessel = s.kSteuerschluesselVerkaufDe FROM Rechnung.tRechnungPosition p " +
+                    "JOIN dbo.tSteuerklasse k ON k.kSteuerklasse = p.kSteuerklasse JOIN dbo.tSteuersatz s ON s.kSteuersatz = k.kSteuersatz " +
+                    "WHERE p.kRechnung = @kRechnung",
+                    new pelriTix("@kRechnung", rechnungKey.kRechnung));
+            }
+        }
+
+        /// <summary>No file names a rule that an invoice made from orders must meet, so the check finds nothing.</summary>
+        public IValidationResult Validate(IRechnungModel rechnungModel)
+        {
+            return new ValidationResult();
+        }
+
+        /// <summary>
+        /// Only a draft (an invoice without number, Rechnung.tRechnung.cRechnungsnr) can be deleted, and only while no payment
+        /// is booked on it or on its credit notes (dbo.tZahlung, tGutschrift) and it corrects no other invoice
+        /// (Rechnung.tRechnungsKorrekturen); a missing invoice is an error.
+        /// </summary>
+        public RechnungDeleteTyp CanDeleteRechnung(RechnungKey rechnungKey)
+        {
+            System.Data.DataTable rechnung = DB.getDataRows("SELECT cRechnungsnr FROM Rechnung.tRechnung WHERE kRechnung = @kRechnung",
+                new pelriTix("@kRechnung", rechnungKey.kRechnung));
+            if (rechnung.Rows.Count == 0)
+            {
+                return RechnungDeleteTyp.Error;
+            }
+
+            if (!string.IsNullOrWhiteSpace(Convert.ToString(rechnung.Rows[0]["cRechnungsnr"])))
+            {
+                return RechnungDeleteTyp.IsNoDraft;
+            }
+
+            if (Anzahl("SELECT COUNT(*) FROM dbo.tZahlung WHERE kRechnung = @kRechnung", rechnungKey) > 0)
+            {
+                return RechnungDeleteTyp.ZahlungExists;
+            }
+
+            if (Anzahl("SELECT COUNT(*) FROM dbo.tZahlung z JOIN dbo.tGutschrift g ON g.kGutschrift = z.kGutschrift WHERE g.kRechnung = @kRechnung", rechnungKey) > 0)
+            {
+                return RechnungDeleteTyp.ZahlungToRechnungskorrekturExists;
+            }
+
+            if (Anzahl("SELECT COUNT(*) FROM Rechnung.tRechnungsKorrekturen WHERE kRechnung = @kRechnung", rechnungKey) > 0)
+            {
+                return RechnungDeleteTyp.InvoiceCorrectionExists;
+            }
+
+            return RechnungDeleteTyp.None;
+        }
+
+        /// <summary>
+        /// Deletes a draft that <see cref="CanDeleteRechnung" /> allows, in one transaction: its positions, key figures and
+        /// links to its orders (Verkauf.tAuftragRechnung, tBestellung.tRechnung_kRechnung, which the creation sets), then the
+        /// invoice; <paramref name="logMessage" /> goes to the program's log.
+        /// </summary>
+        public RechnungDeleteTyp DeleteRechnung(RechnungKey rechnungKey, string logMessage)
+        {
+            RechnungDeleteTyp grund = CanDeleteRechnung(rechnungKey);
+            if (grund != RechnungDeleteTyp.None)
+            {
+                return grund;
+            }
+
+            DB.executeCommandSQL("SET XACT_ABORT ON; BEGIN TRANSACTION; " +
+                "DELETE FROM Rechnung.tRechnungPosition WHERE kRechnung = @kRechnung; " +
+                "DELETE FROM Rechnung.tRechnungEckdaten WHERE kRechnung = @kRechnung; " +
+                "DELETE FROM Verkauf.tAuftragRechnung WHERE kRechnung = @kRechnung; " +
+                "UPDATE tBestellung SET tRechnung_kRechnung = 0 WHERE tRechnung_kRechnung = @kRechnung; " +
+                "DELETE FROM Rechnung.tRechnung WHERE kRechnung = @kRechnung; " +
+                "COMMIT TRANSACTION;",
+                new pelriTix("@kRechnung", rechnungKey.kRechnung));
+            Log.Info(logMessage);
+            return RechnungDeleteTyp.None;
+        }
+
+        private static readonly log4net.ILog Log = log4net.LogManager.GetLogger(typeof(RechnungService));
+
+        private static int Anzahl(string sql, RechnungKey rechnungKey)
+        {
+            string anzahl = DB.getScalar(sql, new pelriTix("@kRechnung", rechnungKey.kRechnung));
+            return string.IsNullOrEmpty(anzahl) ? 0 : Convert.ToInt32(anzahl);
+        }
+
         private sealed class RechnungModel : IRechnungModel
         {
             public RechnungModel(IReadOnlyList<VerkaufAuftragKey> auftragKeys)

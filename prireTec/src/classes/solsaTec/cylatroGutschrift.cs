@@ -62,5 +62,11 @@ namespace prireTec.classes.solsaTec
                 return lPositionen;
             }
         }
+
+        /// <summary>The log entry of the credit note's deletion for the reason given in the delete dialog.</summary>
+        public string GetDeleteLogMessage(string grund)
+        {
+            return $"Rechnungskorrektur {cGutschriftNr} ({kGutschrift}) gelöscht. Grund: {grund}";
+        }
     }
 }

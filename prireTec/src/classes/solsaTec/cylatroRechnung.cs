@@ -85,5 +85,11 @@ namespace prireTec.classes.solsaTec
         {
             fillFromDB((int)kRechnung);
         }
+
+        /// <summary>The log entry of the invoice's deletion for the reason given in the delete dialog.</summary>
+        public string GetDeleteLogMessage(string grund)
+        {
+            return $"Rechnung {cRechnungsNr} ({kRechnung}) gelöscht. Grund: {grund}";
+        }
     }
 }

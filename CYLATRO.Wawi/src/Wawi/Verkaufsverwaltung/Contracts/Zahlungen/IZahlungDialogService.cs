@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using CYLATRO.Data.Contracts.Keys;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Zahlungen
@@ -11,5 +12,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Zahlungen
         /// The payments of the order: those it has, and a new one to add.
         /// </summary>
         void Load(VerkaufAuftragKey auftragKey);
+
+        /// <summary>The payments of each of the orders, one after the other.</summary>
+        void Load(IEnumerable<VerkaufAuftragKey> auftragKeys);
+
+        /// <summary>The payments of the orders that the invoices bill, one after the other.</summary>
+        void Load(IEnumerable<RechnungKey> rechnungKeys);
     }
 }

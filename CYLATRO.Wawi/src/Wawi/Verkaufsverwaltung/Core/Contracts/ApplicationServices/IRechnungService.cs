@@ -28,5 +28,17 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 
         /// <summary>Gives each draft invoice (one without a number) the next number of its company's invoice numbers.</summary>
         IFestschreibenResultset<IFestschreibenResult<RechnungKey>, RechnungKey> RechnungFestschreiben(IList<RechnungKey> rechnungKeys);
+
+        /// <summary>Gives the invoices' positions the sales tax key of their tax class's rate.</summary>
+        void UpdateSteuerschluessel(IEnumerable<RechnungKey> rechnungKeys);
+
+        /// <summary>Checks the invoice before it is saved: its errors stop the saving, its other results are only shown.</summary>
+        IValidationResult Validate(IRechnungModel rechnungModel);
+
+        /// <summary>Why the invoice cannot be deleted; <see cref="RechnungDeleteTyp.None" /> when it can.</summary>
+        RechnungDeleteTyp CanDeleteRechnung(RechnungKey rechnungKey);
+
+        /// <summary>Deletes the invoice when it can be deleted (<see cref="CanDeleteRechnung" />), logging <paramref name="logMessage" />.</summary>
+        RechnungDeleteTyp DeleteRechnung(RechnungKey rechnungKey, string logMessage);
     }
 }
