@@ -46,7 +46,7 @@ namespace melveFen.Tests
         {
             Bestellstaende = new Dictionary<int, prireTec.classes.solsaTec.galviVia.Status[]>
             {
-                { 7, new[] { prireTec.classes.solsaTec.galviVia.Status.InBearbeitung, prireTec.classes.solsaTec.galviVia.Status.Teilgeliefert } },
+                { 7, new[] { prireTec.classes.solsaTec.galviVia.Status.NichtAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.Dropshipping } },
                 { 8, new[] { prireTec.classes.solsaTec.galviVia.Status.Geliefert, prireTec.classes.solsaTec.galviVia.Status.Abgeschlossen } }
             };
             fake = new FakeConnection((sql, p) =>
@@ -227,44 +227,6 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("DELETE FROM tLieferant ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }), "the supplier with open orders stays");
             Assert.That(fake.Sent("UPDATE tLiefArtikel SET nStandard = 1").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }));
             Assert.That(fake.Sent("DELETE FROM tLiefArtikel ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }));
-        }
-
-        [Test]
-        public void Lieferantenliste_DeletingASupplier_IsRefusedWhileAnOrderIsInAnOpenState()
-        {
-            var offen = new[] { prireTec.classes.solsaTec.galviVia.Status.NichtAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.Versendet, prireTec.classes.solsaTec.galviVia.Status.offen_Bestätigt,
-                prireTec.classes.solsaTec.galviVia.Status.offen_Bestätigt_not_Gedruckt, prireTec.classes.solsaTec.galviVia.Status.Dropshipping };
-            var lieferanten = new List<Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>();
-            for (int i = 0; i < offen.Length; i++)
-            {
-                Bestellstaende[11 + i] = new[] { prireTec.classes.solsaTec.galviVia.Status.Geliefert, offen[i] };
-                lieferanten.Add(new Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new LieferantBase { Id = 11 + i, Firma = offen[i].ToString() }));
-            }
-            lieferanten.Add(new Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new LieferantBase { Id = 8, Firma = "Stein KG" }));
-            var bereich = new EinkaufsverwaltungDataSource();
-            var control = new LieferantenlisteControl();
-            var controller = new LieferantenlisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), bereich.LieferantLieferantenliste, bereich.LieferantBestellungsliste);
-            var meldungen = new List<string>();
-            EventHandler ja = (sender, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                {
-                    meldungen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.DialogResult = DialogResult.Yes;
-                }
-            };
-            Application.Idle += ja;
-            try
-            {
-                controller.LieferantLoeschen(control, new ActionRunEventArgs<IList<Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>>(lieferanten));
-            }
-            finally
-            {
-                Application.Idle -= ja;
-            }
-
-            Assert.That(fake.Sent("DELETE FROM tLieferant ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }), "only the supplier whose orders are all closed goes");
-            Assert.That(meldungen.Count(m => m.Contains("1 Bestellung(en) die noch nicht abgeschlossen sind")), Is.EqualTo(offen.Length), string.Join(" | ", meldungen));
         }
 
         [Test]

@@ -1,11 +1,9 @@
-// Stand-in for the banking SDK's sequence of a direct debit (not served by NuGet): first, recurring, final or one-off.
+// Stand-in for the banking SDK's sequence of a direct debit (not served by NuGet): first or recurring.
 namespace Galvira.Sepa
 {
     public enum SepaSequenceType
     {
         FRST,
         RCUR,
-        FNAL,
-        OOFF,
     }
 }

@@ -9,7 +9,6 @@ namespace Galvira.Sepa
         pain_001_003_03,
         pain_001_001_09,
         pain_008_001_02,
-        pain_008_003_02,
         camt_052_001_02,
         camt_053_001_02,
         camt_054_001_02,

@@ -25,12 +25,12 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
     {
         private static readonly ILog Logger = LogManager.GetLogger(typeof(ZahlungenActionService));
 
-        /// <summary>The value of the order's positions less its payments, as the payment matching's open items count it.</summary>
         /// <summary>The invoice's gross total less its payments, and its first order.</summary>
         private const string OffenerRechnungswertQuery = @"SELECT ISNULL((SELECT tRechnungEckdaten.fVkBruttoGesamt FROM Rechnung.tRechnungEckdaten WHERE tRechnungEckdaten.kRechnung = @kRechnung), 0)
     - ISNULL((SELECT SUM(tZahlung.fBetrag) FROM dbo.tZahlung WHERE tZahlung.kRechnung = @kRechnung), 0) AS fOffen,
     (SELECT MIN(tAuftragRechnung.kAuftrag) FROM Verkauf.tAuftragRechnung WHERE tAuftragRechnung.kRechnung = @kRechnung) AS kAuftrag";
 
+        /// <summary>The value of the order's positions less its payments, as the payment matching's open items count it.</summary>
         private const string OffenerAuftragswertQuery = @"SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl * tBestellpos.fVKPreis) FROM dbo.tbestellpos WHERE tBestellpos.tBestellung_kBestellung = @kBestellung), 0)
     - ISNULL((SELECT SUM(tZahlung.fBetrag) FROM dbo.tZahlung WHERE tZahlung.kBestellung = @kBestellung), 0)";
 
