@@ -1,0 +1,18 @@
+using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonGeneral;
+
+namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayGeneral
+{
+    /// <summary>
+    /// The criteria of an eBay list narrowed to a period (<see cref="AmazonZeitraum.Default"/>: all).
+    /// </summary>
+    public abstract class EbayZeitraumFilterBase : FilterBase
+    {
+        private AmazonZeitraum _timePeriod;
+
+        public AmazonZeitraum TimePeriod
+        {
+            get => _timePeriod;
+            set => SetField(ref _timePeriod, value);
+        }
+    }
+}

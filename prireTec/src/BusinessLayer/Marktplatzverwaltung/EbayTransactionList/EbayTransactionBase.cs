@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using prireTec.DbaLayer.Marktplatzverwaltung.Repository.Enums;
+
+namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList
+{
+    /// <summary>
+    /// A row of the eBay order lists: a sale (ebay_transaction, key kTransaction) with its listing, buyer, checkout, the
+    /// Wawi's order and the buyer's rating.
+    /// </summary>
+    public class EbayTransactionBase : BusinessBase<int>, IOverfillProxy
+    {
+        /// <summary>None: the lists have no custom query, so a row has no further columns.</summary>
+        public IEnumerable<string> GetOverfillPropertyNames() => Enumerable.Empty<string>();
+
+        public object GetValue(string name) => null;
+
+        public int kBuyer { get; set; }
+
+        public int kBestellung { get; set; }
+
+        public string ItemId { get; set; }
+
+        public string TransactionId { get; set; }
+
+        public string Title { get; set; }
+
+        public string Sku { get; set; }
+
+        public int QuantityPurchased { get; set; }
+
+        public decimal AmountPaid { get; set; }
+
+        public string Zusatzoptionen { get; set; }
+
+        public string Kundenname { get; set; }
+
+        public string EbayNameKaeufer { get; set; }
+
+        public DateTime? Kaufdatum { get; set; }
+
+        public DateTime? KaufabwicklungErstelltAm { get; set; }
+
+        public DateTime? AbgeschlossenAm { get; set; }
+
+        public string BestellNr { get; set; }
+
+        public DateTime? Versendet { get; set; }
+
+        public DateTime? BezahltAbgeschlossen { get; set; }
+
+        public string CommentTextIn { get; set; }
+
+        public string CommentTypeIn { get; set; }
+
+        public bool Konflikt { get; set; }
+
+        public VersandZahlung VersandZahlungStatus { get; set; }
+
+        public string Plattform { get; set; }
+
+        public string EbayUserName { get; set; }
+    }
+}

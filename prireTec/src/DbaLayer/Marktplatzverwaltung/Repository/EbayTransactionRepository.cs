@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList;
+
+namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
+{
+    /// <summary>
+    /// Reads the eBay sales (ebay_transaction) with the columns and joins of 001's order lists (EbayHelper's order
+    /// headers and cSqlTableBaseExtensionBestellungen): listing, buyer, checkout, the Wawi's order with its latest
+    /// shipment, and the buyer's rating. Closed orders are those turned into an order (kBestellung), open ones the rest;
+    /// the period narrows the purchase date; the values go as parameters.
+    /// </summary>
+    public class EbayTransactionRepository
+    {
+        public IEnumerable<EbayTransactionBase> FindAll(EbayTransactionFilter filter)
+        {
+            var bedingungen = new List<string>
+            {
+                filter.OrderState == OrderState.Abgeschlossen ? "ISNULL(ebay_transaction.kBestellung, 0) > 0" : "ISNULL(ebay_transaction.kBestellung, 0) = 0"
+            };
+            var parameter = new List<pelriTix>();
+            if (filter.TimePeriod.Von is DateTime von)
+            {
+                bedingungen.Add("ebay_transaction.CreateDate >= @Von");
+                parameter.Add(new pelriTix("@Von", von));
+            }
+            if (filter.TimePeriod.Bis is DateTime bis)
+            {
+                bedingungen.Add("ebay_transaction.CreateDate < @Bis");
+                parameter.Add(new pelriTix("@Bis", bis));
+            }
+
+            var sql = @"SELECT ebay_transaction.kTransaction, ebay_transaction.kBuyer, ebay_transaction.kBestellung, ebay_transaction.ItemID,
+                      ebay_transaction.TransactionID, ebay_item.Title, ebay_transaction.SKU, ebay_transaction.QuantityPurchased, ebay_transaction.AmountPaid,
+                      CASE WHEN ISNULL(ebay_item.nPremium, 0) > 0 THEN 'Premium'
+                          WHEN ISNULL(ebay_item.GalleryType, 'Gallery') = 'Plus' THEN 'Galerie Plus'
+                          ELSE NULL END AS Zusatzoptionen,
+                      ebay_buyer.Name AS cEbayBuyerName, ebay_buyer.UserID, ebay_transaction.CreateDate, ebay_checkout.dErstelltAm,
+                      ebay_checkout.dAbgeschlossenAm, tBestellung.cBestellNr,
+                      (SELECT MAX(tversand.dVersendet) FROM dbo.tLieferschein JOIN dbo.tversand ON tversand.kLieferschein = tLieferschein.kLieferschein
+                          WHERE tLieferschein.kBestellung = ebay_transaction.kBestellung) AS dVersendet,
+                      CASE WHEN ebay_checkout.cZahlungsart = 'PayPal'
+                          THEN CASE WHEN ebay_checkout.cPaymentStatus = 'NoPaymentFailure' THEN ebay_checkout.dErstelltAm ELSE NULL END
+                          ELSE tbestellung.dBezahlt END AS dMyBezahlt,
+                      ebay_data_feedback_in.CommentText AS cBewertungKunde, ebay_data_feedback_in.CommentType, ebay_transaction.nKonflikt,
+                      ebay_user.Name AS cEbayUserName, ebay_sites.TopLevelDomain
+                  FROM dbo.ebay_transaction
+                  LEFT JOIN dbo.ebay_item ON ebay_item.ItemID = ebay_transaction.ItemID
+                  JOIN dbo.ebay_buyer ON ebay_transaction.kBuyer = ebay_buyer.kBuyer
+                  LEFT JOIN dbo.tbestellung ON ebay_transaction.kBestellung = tbestellung.kBestellung
+                  LEFT JOIN dbo.ebay_checkoutpos ON ebay_checkoutpos.ItemID = ebay_transaction.ItemID
+                      AND ebay_checkoutpos.TransactionID = ebay_transaction.TransactionID
+                  LEFT JOIN dbo.ebay_checkout ON ebay_checkout.kEbayCheckout = ebay_checkoutpos.kEbayCheckout
+                  LEFT JOIN dbo.ebay_data_feedback_in ON ebay_transaction.ItemID = ebay_data_feedback_in.ItemID
+                      AND ebay_transaction.TransactionID = ebay_data_feedback_in.TransactionID
+                  LEFT JOIN dbo.ebay_user ON ebay_user.kEbayUser = ebay_transaction.kEbayuser
+                  LEFT JOIN dbo.ebay_sites ON ebay_sites.SiteId = ebay_user.SiteId
+                  WHERE " + string.Join(" AND ", bedingungen) + " ORDER BY ebay_transaction.CreateDate DESC";
+
+            return DB.getDataRows(sql, parameter.ToArray()).Rows.Cast<DataRow>().Select(row => new EbayTransactionBase
+            {
+                Id = Zahl(row["kTransaction"]),
+                kBuyer = Zahl(row["kBuyer"]),
+                kBestellung = Zahl(row["kBestellung"]),
+                ItemId = row["ItemID"] as string,
+                TransactionId = row["TransactionID"] as string,
+                Title = row["Title"] as string,
+                Sku = row["SKU"] as string,
+                QuantityPurchased = Zahl(row["QuantityPurchased"]),
+                AmountPaid = row["AmountPaid"] is DBNull ? 0m : Convert.ToDecimal(row["AmountPaid"]),
+                Zusatzoptionen = row["Zusatzoptionen"] as string,
+                Kundenname = row["cEbayBuyerName"] as string,
+                EbayNameKaeufer = row["UserID"] as string,
+                Kaufdatum = row["CreateDate"] as DateTime?,
+                KaufabwicklungErstelltAm = row["dErstelltAm"] as DateTime?,
+                AbgeschlossenAm = row["dAbgeschlossenAm"] as DateTime?,
+                BestellNr = row["cBestellNr"] as string,
+                Versendet = row["dVersendet"] as DateTime?,
+                BezahltAbgeschlossen = row["dMyBezahlt"] as DateTime?,
+                CommentTextIn = row["cBewertungKunde"] as string,
+                CommentTypeIn = row["CommentType"] as string,
+                Konflikt = Zahl(row["nKonflikt"]) != 0,
+                EbayUserName = row["cEbayUserName"] as string,
+                Plattform = row["TopLevelDomain"] as string
+            }).ToList();
+        }
+
+        private static int Zahl(object wert) => wert is DBNull || wert == null ? 0 : Convert.ToInt32(wert);
+    }
+}

@@ -1,0 +1,94 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
+using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Geschlossen;
+using NUnit.Framework;
+using prireTec;
+using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonGeneral;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The closed eBay orders list of the marketplace management on a faked connection: it reads the sales turned into an
+    /// order, in the chosen period, and colours the buyer's rating and a conflicting sale by the first commit's rules.
+    /// </summary>
+    [TestFixture]
+    public class EbayBestellungslistenTests
+    {
+        private Func<System.Data.Common.DbConnection> _verbindung;
+        private FakeConnection fake;
+        private DataTable verkaeufe;
+
+        [SetUp]
+        public void Database()
+        {
+            _verbindung = DB.Verbindung;
+            verkaeufe = new DataTable();
+            foreach (var name in new[] { "kTransaction", "kBuyer", "kBestellung", "ItemID", "TransactionID", "Title", "SKU", "QuantityPurchased", "AmountPaid",
+                "Zusatzoptionen", "cEbayBuyerName", "UserID", "CreateDate", "dErstelltAm", "dAbgeschlossenAm", "cBestellNr", "dVersendet", "dMyBezahlt",
+                "cBewertungKunde", "CommentType", "nKonflikt", "cEbayUserName", "TopLevelDomain" })
+                verkaeufe.Columns.Add(name, typeof(object));
+            fake = new FakeConnection((sql, p) => sql.StartsWith("SELECT ebay_transaction.kTransaction") ? verkaeufe : null);
+            DB.Verbindung = () => fake;
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            DB.Verbindung = _verbindung;
+        }
+
+        private void Verkauf(int kTransaction, object commentType, int konflikt)
+        {
+            verkaeufe.Rows.Add(kTransaction, 3, 500 + kTransaction, "110011", "T-" + kTransaction, "Tischlampe", "A-5", 2, 39.98m, DBNull.Value,
+                "Erika Muster", "kaeufer1", new DateTime(2026, 3, 2), new DateTime(2026, 3, 2), new DateTime(2026, 3, 3), "AU-" + kTransaction,
+                new DateTime(2026, 3, 4), new DateTime(2026, 3, 3), "Alles bestens", commentType, konflikt, "haendler1", "ebay.de");
+        }
+
+        private static Color Farbe(EbayAbgeschlosseneBestellungViewModel zeile, string spalte)
+        {
+            var args = new ListViewRenderArgs { ColumnName = spalte };
+            zeile.BeforeRender(args);
+            return args.BackgroundColor;
+        }
+
+        [Test]
+        public void TheClosedOrders_AreTheSalesTurnedIntoAnOrderInThePeriod_AndColourTheirRatingAndAConflict()
+        {
+            Verkauf(1, "Positive", 0);
+            Verkauf(2, DBNull.Value, 1);
+            var dataSource = new EbayAbgeschlosseneBestellungenDataSource();
+            dataSource.Filter.TimePeriod = new AmazonZeitraum(AmazonZeitraum.ZeitraumModus.Monat, new DateTime(2026, 3, 15));
+            dataSource.Resume(false);
+
+            var zeilen = dataSource.GetData().ToList();
+
+            var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT ebay_transaction.kTransaction"));
+            Assert.That(abfrage.Key, Does.Contain("WHERE ISNULL(ebay_transaction.kBestellung, 0) > 0 AND ebay_transaction.CreateDate >= @Von AND ebay_transaction.CreateDate < @Bis"));
+            Assert.That(new[] { abfrage.Value["@Von"], abfrage.Value["@Bis"] }, Is.EqualTo(new object[] { new DateTime(2026, 3, 1), new DateTime(2026, 4, 1) }));
+            Assert.That(new object[] { zeilen[0].BestellNr, zeilen[0].Kundenname, zeilen[0].Versendet, zeilen[0].CommentTextIn, zeilen[0].Plattform },
+                Is.EqualTo(new object[] { "AU-1", "Erika Muster", new DateTime(2026, 3, 4), "Alles bestens", "ebay.de" }));
+
+            Assert.That(Farbe(zeilen[0], "Kundenbewertung"), Is.EqualTo(Color.Lime));
+            Assert.That(Farbe(zeilen[0], "Angebotstitel"), Is.EqualTo(Color.Empty));
+            Assert.That(Farbe(zeilen[1], "Kundenbewertung"), Is.EqualTo(Color.Empty));
+            Assert.That(Farbe(zeilen[1], "Angebotstitel"), Is.EqualTo(Color.Red));
+            Assert.That(Farbe(zeilen[1], "Zusatzoptionen"), Is.EqualTo(Color.Empty));
+        }
+
+        [Test]
+        public void ARatingOfAnUnknownKind_FailsTheRowsRendering()
+        {
+            Verkauf(1, "Withdrawn", 0);
+            var dataSource = new EbayAbgeschlosseneBestellungenDataSource();
+            dataSource.Resume(false);
+
+            var zeile = dataSource.GetData().Single();
+
+            Assert.That(fake.Statements.Last().Key, Does.Not.Contain("@Von"));
+            Assert.Throws<NotImplementedException>(() => Farbe(zeile, "Kundenbewertung"));
+        }
+    }
+}
