@@ -135,6 +135,7 @@ namespace melveFen.Classes.Verkaufsverwaltung
         /// <summary>No file names a rule that an invoice made from orders must meet, so the check finds nothing.</summary>
         public IValidationResult Validate(IRechnungModel rechnungModel)
         {
+            // stand-in: no file names a rule that an invoice made from orders must meet, so the check finds nothing.
             return new ValidationResult();
         }
 
