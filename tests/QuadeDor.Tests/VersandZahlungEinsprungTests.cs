@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.WawiKern;
@@ -449,6 +450,49 @@ namespace QuadeDor.Tests
 
             Assert.That(quadeDor.CYLATRO_CreateNextMahnungForRechnung("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 11, 0), Is.EqualTo(1));
             Assert.That(fake.Sent("INSERT INTO tMahnung"), Has.Count.EqualTo(1));
+        }
+
+        [Test]
+        public void CreateNextMahnungForRechnung_PrintsTheDunningLetterWithTheFirstDunningTemplate()
+        {
+            string ordner = Path.Combine(Path.GetTempPath(), "QuadeDorTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(ordner);
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tMahnstufe"))
+                    return Table(new[] { "kMahnstufe", "kFirma", "kKundengruppe", "nStufe", "nZahlungsfrist", "fGebuehrPauschal", "fVerzugszinssatz" },
+                        new object[] { 1, 0, 0, 1, 14, 5m, 0m });
+                if (sql.StartsWith("SELECT * FROM lvOffenePosten"))
+                    return Table(new[] { "kRechnung", "dZahlungsziel", "fBrutto", "fOffen", "kMahnstufe", "nMahnstopp" },
+                        new object[] { 10, new DateTime(2024, 1, 1), 119m, 100m, 0, 0 });
+                if (sql.StartsWith("SELECT * FROM tRechnung WHERE"))
+                    return drariLin.Tests.FakeConnection.Row("kRechnung", 10, "cRechnungsNr", "RE-10", "kFirma", 0, "kKundenGruppe", 0, "tBestellung_kBestellung", 0);
+                if (sql == "SELECT TOP 0 * FROM tMahnung")
+                    return Table(new[] { "kMahnung", "kRechnung", "nStufe", "kSprache", "kFirma" }, new object[] { 0, 0, 0, 0, 0 }).Clone();
+                if (sql.StartsWith("SELECT * FROM tMahnung WHERE"))
+                    return Table(new[] { "kMahnung", "kRechnung", "nStufe", "kSprache", "kFirma" }, new object[] { 77, 10, 1, 0, 0 });
+                if (sql == "SELECT TOP 0 * FROM tZahlungserinnerung")
+                    return Table(new[] { "kZahlungsErinnerung", "kRechnung", "kMahnstufe", "kMahnung", "dMahndatum", "fGebuehr" }, new object[] { 0, 0, 0, 0, DateTime.Today, 0m }).Clone();
+                if (sql.Contains("proc_ausgabeGetVorlagen"))
+                    return drariLin.Tests.FakeConnection.Row("frmdesign_ID", 9, "frmdesign_Bezeichnung", "Mahnung Standard");
+                if (sql.Contains("tLLVorlage"))
+                    return drariLin.Tests.FakeConnection.Row("kLLVorlage", 9, "nTyp", 5, "cName", "Mahnung Standard", "bData", System.Text.Encoding.Unicode.GetBytes("V1.0\r\nV__Firma.Name\r\n"));
+                return sql.StartsWith("INSERT INTO") ? drariLin.Tests.FakeConnection.Row("k", 77) : null;
+            };
+            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", ordner);
+            try
+            {
+                Assert.That(new CQuadeDor().CYLATRO_CreateNextMahnungForRechnung("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 10, (int)melveFen.Forms.Mahnwesen.OffenePosten.OffenePostenListView.ExportTyp.Drucken), Is.EqualTo(0));
+
+                string[] auftraege = Directory.GetFiles(ordner);
+                Assert.That(auftraege, Has.Length.EqualTo(1));
+                Assert.That(File.ReadAllLines(auftraege[0]), Has.Member("cylatroMahnung.kMahnung: 77").And.Member("cylatroMahnung.kRechnung: 10"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", null);
+                Directory.Delete(ordner, true);
+            }
         }
     }
 }

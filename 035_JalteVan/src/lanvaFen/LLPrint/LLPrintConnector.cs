@@ -110,6 +110,8 @@ namespace lanvaFen.LLPrint
                     return new cylatroGutschrift();
                 case cylatroDruckvorlage.VorlagenTypen.Lieferschein:
                     return new cylatroLieferschein();
+                case cylatroDruckvorlage.VorlagenTypen.Mahnung:
+                    return new cylatroMahnung();
                 case cylatroDruckvorlage.VorlagenTypen.Angebot:
                 case cylatroDruckvorlage.VorlagenTypen.Auftrag:
                 case cylatroDruckvorlage.VorlagenTypen.Packliste:
