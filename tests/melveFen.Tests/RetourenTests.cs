@@ -337,6 +337,28 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void RetoureBearbeitenController_Run_ShowsTheWrittenReturnWhenALineCannotBeWritten_SoThatSavingAgainWritesNoSecond()
+        {
+            Datenbank((sql, p) => sql.StartsWith("SELECT tLieferscheinPos.kLieferscheinPos")
+                ? FakeConnection.Row("kLieferscheinPos", 9, "kArtikel", 0, "fAnzahl", 1.0, "cLieferscheinNr", "LS-1", "cArtNr", "", "cName", "Text")
+                : sql.StartsWith("SELECT kArtikel FROM tLieferscheinPos") ? null : Bearbeiten(sql, p));
+            string danach = null;
+
+            List<string> titel = Fenster(() => RetoureBearbeitenController.Run(6), form =>
+            {
+                Positionen(form).Rows[0].Cells["Anzahl"].Value = 1m;
+                Knopf(form, cylatroFooterType.Speichern).PerformClick();
+                danach = form.Text;
+                Knopf(form, cylatroFooterType.Speichern).PerformClick();
+            });
+
+            Assert.That(titel, Is.EqualTo(new[] { "neue Retoure anlegen", "Fehler" }));
+            Assert.That(danach, Is.EqualTo("Retoure: R-7 bearbeiten - AU-6"));
+            Assert.That(_connection.Sent("INSERT INTO tRMRetoure "), Has.Count.EqualTo(1));
+            Assert.That(_connection.Sent("INSERT INTO tRMRetourePos"), Is.Empty);
+        }
+
+        [Test]
         public void RetoureBearbeitenController_EditRetoure_SavesAnArrivedPositionsConditionAndBooksItInThroughTheGoodsIn()
         {
             bool gespeichert = false;

@@ -211,8 +211,9 @@ namespace melveFen.Classes.Retouren
             }
             catch (InvalidBookingException ex)
             {
+                // The return stands already: the window shows it, so that saving again does not write a second one.
                 ShowErrorPopup(ex.Message);
-                return null;
+                return Laden(ex.RetoureId.kRmRetoure);
             }
         }
 
