@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Geschlossen;
+using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Models;
 using NUnit.Framework;
 using prireTec;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonGeneral;
@@ -11,8 +12,9 @@ using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonGeneral;
 namespace melveFen.Tests
 {
     /// <summary>
-    /// The closed eBay orders list of the marketplace management on a faked connection: it reads the sales turned into an
-    /// order, in the chosen period, and colours the buyer's rating and a conflicting sale by the first commit's rules.
+    /// The closed eBay orders list and the customer questions list of the marketplace management on a faked connection:
+    /// the orders list reads the sales turned into an order, in the chosen period, and colours the buyer's rating and a
+    /// conflicting sale by the first commit's rules; the questions list reads the questions with listing and account.
     /// </summary>
     [TestFixture]
     public class EbayBestellungslistenTests
@@ -30,7 +32,14 @@ namespace melveFen.Tests
                 "Zusatzoptionen", "cEbayBuyerName", "UserID", "CreateDate", "dErstelltAm", "dAbgeschlossenAm", "cBestellNr", "dVersendet", "dMyBezahlt",
                 "cBewertungKunde", "CommentType", "nKonflikt", "cEbayUserName", "TopLevelDomain" })
                 verkaeufe.Columns.Add(name, typeof(object));
-            fake = new FakeConnection((sql, p) => sql.StartsWith("SELECT ebay_transaction.kTransaction") ? verkaeufe : null);
+            fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT ebay_data_membermessage_in.kMemberMessageIn"))
+                    return FakeConnection.Row("kMemberMessageIn", 12, "ItemID", "110011", "Title", "Tischlampe", "cArtNr", "A-5", "QuestionSenderID", "kaeufer1",
+                        "QuestionSubject", "Versand nach AT?", "CreationDate", new DateTime(2026, 3, 5), "StartPrice", 19.99m, "verfuegbarMinusPuffer", 7m,
+                        "cPlattform", "ebay.de (Sandbox)", "cEbayUserName", "haendler1");
+                return sql.StartsWith("SELECT ebay_transaction.kTransaction") ? verkaeufe : null;
+            });
             DB.Verbindung = () => fake;
         }
 
@@ -89,6 +98,19 @@ namespace melveFen.Tests
 
             Assert.That(fake.Statements.Last().Key, Does.Not.Contain("@Von"));
             Assert.Throws<NotImplementedException>(() => Farbe(zeile, "Kundenbewertung"));
+        }
+
+        [Test]
+        public void TheCustomerQuestions_AreReadWithTheirListingAndAccount_NewestFirst()
+        {
+            var dataSource = new EbayKundenanfragenDataSource();
+            dataSource.Resume(false);
+
+            var zeile = dataSource.GetData().Single();
+
+            Assert.That(fake.Statements.Last().Key, Does.EndWith("ORDER BY ebay_data_membermessage_in.kMemberMessageIn DESC"));
+            Assert.That(new object[] { zeile.Id, zeile.Title, zeile.Artikelnummer, zeile.Absender, zeile.Betreff, zeile.Verfuegbar, zeile.Plattform, zeile.EbayUserName },
+                Is.EqualTo(new object[] { 12, "Tischlampe", "A-5", "kaeufer1", "Versand nach AT?", 7m, "ebay.de (Sandbox)", "haendler1" }));
         }
     }
 }
