@@ -1,3 +1,6 @@
+using melveFen.Classes;
+using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails;
+using melveFen.ControllerClasses.ArtikelDetails;
 using melveFen.Forms;
 using melveFen.Forms.Marktplatzverwaltung.CommonForms;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
@@ -15,6 +18,25 @@ public partial class MarktplatzVerwaltungController : VerwaltungBase<MarktplatzV
     public override void RefreshView()
     {
         DataSource?.Refresh();
+    }
+
+    /// <summary>After a reconcile that changed Amazon data: the area's Amazon lists reload (the shown one at once).</summary>
+    private void RefreshAmazon()
+    {
+        DataSource.AmazonAbrechnungsdaten.Refresh();
+    }
+
+    /// <summary>After a reconcile that changed eBay data: the area's eBay lists reload (the shown one at once).</summary>
+    private void RefreshEbay()
+    {
+        DataSource.EbayKundenfeedback.Refresh();
+    }
+
+    /// <summary>Opens the article of a list's row in the article details, then reloads the shown list.</summary>
+    private void ArtikelOeffnen(int kArtikel)
+    {
+        ArtikelDetailsController.Run(kArtikel, ArtikeldetailsTabPage.Allgemein);
+        RefreshView();
     }
 
     /// <summary>The IDU/VCS log book button: the marketplace log viewer with the VCS self-invoice runs.</summary>
