@@ -275,6 +275,83 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Umsatzdetails_AssignsTheRemainderToTheOpenInvoiceFoundBySearch_AndSaveWritesThePayment()
+        {
+            // Transaction 4 brought 50.00, of which 30.00 went to invoice 8; the search finds invoice RE-9 with 25.00 open.
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tZahlung WHERE kZahlungsabgleichUmsatz"))
+                    return FakeConnection.Row("kZahlung", 11, "fBetrag", 30m, "kRechnung", 8, "kZahlungsabgleichUmsatz", 4, "nZuweisungstyp", 1);
+                if (sql.StartsWith("SELECT TOP 100 * FROM Zahlungsabgleich.vOffenerPostenRechnung"))
+                    return FakeConnection.Row("kRechnung", 9, "cRechnungsnr", "RE-9", "cKundenNr", "K-1", "cRechnungsadresseName", "Muster", "fWertOffen", 25.0,
+                        "fSkontoBetrag", 0.0, "fMahngebuehr", 0.0, "dErstellt", new DateTime(2026, 12, 1));
+                if (sql == "SELECT TOP 0 * FROM tZahlung")
+                {
+                    var spalten = new System.Data.DataTable();
+                    foreach (var spalte in new[] { "kZahlung", "fBetrag", "kRechnung", "kBestellung", "kZahlungsabgleichUmsatz", "nZuweisungstyp" })
+                        spalten.Columns.Add(spalte);
+                    return spalten;
+                }
+
+                return sql.StartsWith("INSERT INTO tZahlung") ? FakeConnection.Row("kZahlung", 13) : null;
+            });
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            var umsatz = new prireTec.BusinessLayer.Zahlungsabgleich.Umsatz { Id = 4, Name = "Eva Muster", Betrag = 50m, Waehrung = "EUR" };
+            var zahlungFactory = Substitute.For<melveFen.Forms.Zahlungsabgleich.IZahlungFactory>();
+            zahlungFactory.CreateZahlungenManuell(Arg.Is<melveFen.Forms.Zahlungsabgleich.ViewModels.IUmsatzzuordnung>(z => z.InternerSchluessel == 9), umsatz, 20m)
+                .Returns(new List<prireTec.classes.solsaTec.cylatroZahlung>
+                {
+                    new prireTec.classes.solsaTec.cylatroZahlung { kRechnung = 9, fBetrag = 20m, kZahlungsabgleichUmsatz = 4, nZuweisungstyp = prireTec.classes.solsaTec.cylatroZahlung.Zuweisungstyp.Manuell }
+                });
+            string[] hinweise = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var suche = Application.OpenForms.OfType<melveFen.Forms.Zahlungsabgleich.Umsatzdetails.UmsatzzuordnungForm>().FirstOrDefault(f => f.Visible);
+                if (suche != null)
+                {
+                    // The user types the invoice number, searches and assigns the invoice found.
+                    suche.Controls.Find("txtNummer", true).Single().Text = "RE-9";
+                    suche.Suchen();
+                    var posten = suche.Controls.Find("lvPosten", true).OfType<ListView>().Single();
+                    _ = posten.Handle;
+                    posten.Items[0].Selected = true;
+                    suche.Controls.OfType<cylatroDialogFooter>().Single().getButton(cylatroFooterType.OK).PerformClick();
+                    return;
+                }
+
+                var form = Application.OpenForms.OfType<melveFen.Forms.Zahlungsabgleich.Umsatzdetails.UmsatzdetailsForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                if (hinweise == null)
+                {
+                    hinweise = new[] { form.DataSource.Status.Message, null };
+                    form.Controls.Find("btnAssign", true).OfType<Button>().Single().PerformClick();
+                    return;
+                }
+
+                hinweise[1] = form.DataSource.Status.Message;
+                form.SpeichernButton.PerformClick();
+            };
+
+            Application.Idle += idle;
+            try
+            {
+                melveFen.Forms.Zahlungsabgleich.UmsatzuebersichtDetailsController.CreateReadWrite(umsatz, zahlungFactory).Execute(false);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+
+            Assert.That(hinweise, Is.EqualTo(new[] { "Zahlungseingang ist nicht vollständig zugewiesen", "Zahlungseingang ist vollständig zugewiesen" }));
+            var abfrage = fake.Statements.First(s => s.Key.StartsWith("SELECT TOP 100 * FROM Zahlungsabgleich.vOffenerPostenRechnung"));
+            Assert.That(new[] { abfrage.Value["@cNummer"], abfrage.Value["@cKunde"] }, Is.EqualTo(new object[] { "%RE-9%", "%%" }));
+            Assert.That(new[] { fake.Inserted("tZahlung", "kRechnung"), fake.Inserted("tZahlung", "kZahlungsabgleichUmsatz") }, Is.EqualTo(new object[] { 9, 4 }));
+        }
+
+        [Test]
         public void UmsatzdetailsStatus_AnAssignmentBeyondTheAmountIsAnError_AndSoIsOneAgainstTheTransactionsDirection()
         {
             decimal[] betraege = null;

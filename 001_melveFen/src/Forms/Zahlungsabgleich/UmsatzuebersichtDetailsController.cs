@@ -24,27 +24,29 @@ namespace melveFen.Forms.Zahlungsabgleich
     internal sealed class UmsatzuebersichtDetailsController
     {
         private readonly Umsatz _umsatz;
+        private readonly IZahlungFactory _zahlungFactory;
         private readonly bool _bearbeitbar;
 
-        private UmsatzuebersichtDetailsController(Umsatz umsatz, bool bearbeitbar)
+        private UmsatzuebersichtDetailsController(Umsatz umsatz, IZahlungFactory zahlungFactory, bool bearbeitbar)
         {
             _umsatz = umsatz;
+            _zahlungFactory = zahlungFactory;
             _bearbeitbar = bearbeitbar;
         }
 
         /// <summary>
-        /// Der Dialog zum Bearbeiten des Umsatzes. <paramref name="zahlungFactory"/> legt die Zahlungen einer Zuweisung an,
-        /// die "Zuweisen…" sucht; den Dialog dieser Suche hält keine Datei, so führt die Schaltfläche nichts aus.
+        /// Der Dialog zum Bearbeiten des Umsatzes; <paramref name="zahlungFactory"/> legt die Zahlungen an, die "Zuweisen…"
+        /// einer gesuchten Rechnung oder einem gesuchten Auftrag zuweist.
         /// </summary>
         public static UmsatzuebersichtDetailsController CreateReadWrite(Umsatz umsatz, IZahlungFactory zahlungFactory)
         {
-            return new UmsatzuebersichtDetailsController(umsatz, bearbeitbar: true);
+            return new UmsatzuebersichtDetailsController(umsatz, zahlungFactory, bearbeitbar: true);
         }
 
         /// <summary>Der Dialog, der den Umsatz nur zeigt.</summary>
         public static UmsatzuebersichtDetailsController CreateReadOnly(Umsatz umsatz, IZahlungFactory zahlungFactory)
         {
-            return new UmsatzuebersichtDetailsController(umsatz, bearbeitbar: false);
+            return new UmsatzuebersichtDetailsController(umsatz, zahlungFactory, bearbeitbar: false);
         }
 
         /// <summary>Öffnet den Umsatz mit dem Schlüssel, schreibgeschützt, wenn ein anderer Benutzer ihn bearbeitet.</summary>
@@ -77,6 +79,7 @@ namespace melveFen.Forms.Zahlungsabgleich
                 form.Title = _umsatz.ZahlungsabgleichKontoName;
                 form.IsEditable = _bearbeitbar;
 
+                form.AssignAction.Run += (sender, e) => Zuweisen(dataSource, form);
                 form.DeleteAction.Run += (sender, e) =>
                 {
                     foreach (var item in e.Element.ToList())
@@ -101,6 +104,28 @@ namespace melveFen.Forms.Zahlungsabgleich
                 }
 
                 return result;
+            }
+        }
+
+        /// <summary>
+        /// Sucht einen offenen Auftrag oder eine offene Rechnung und weist ihm den Betrag zu, der vom Umsatz noch nicht
+        /// zugewiesen ist, höchstens seinen offenen Wert; geschrieben wird die Zahlung mit "Speichern".
+        /// </summary>
+        private void Zuweisen(UmsatzdetailsDataSource dataSource, UmsatzdetailsForm form)
+        {
+            using (var suche = new UmsatzzuordnungForm())
+            {
+                if (suche.ShowDialog(form) != System.Windows.Forms.DialogResult.OK || suche.Auswahl is null)
+                    return;
+
+                decimal betrag = Math.Min(dataSource.NichtZugewiesen, suche.Auswahl.OffenerWert);
+                if (betrag <= 0m)
+                    return;
+
+                foreach (var zahlung in _zahlungFactory.CreateZahlungenManuell(suche.Auswahl, _umsatz, betrag))
+                {
+                    dataSource.Zuordnen(zahlung);
+                }
             }
         }
 

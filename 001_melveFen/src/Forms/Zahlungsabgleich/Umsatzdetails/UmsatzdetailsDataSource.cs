@@ -23,14 +23,12 @@ public class UmsatzdetailsDataSource
     public UmsatzdetailsDataSource(Umsatz umsatz)
     {
         Details = umsatz;
-        var zahlungen = cylatroZahlungList.FindByZahlungsabgleichUmsatz(umsatz.Id);
         var zuordnungen = new Dictionary<cylatroZahlung, UmsatzuebersichtDetails>();
-        foreach (var zahlung in zahlungen)
+        foreach (var zahlung in cylatroZahlungList.FindByZahlungsabgleichUmsatz(umsatz.Id))
         {
-            if (zahlung.kRechnung > 0)
-                zuordnungen.Add(zahlung, new UmsatzuebersichtDetails(new cylatroRechnung(zahlung.kRechnung.Value)));
-            else if (zahlung.kBestellung > 0)
-                zuordnungen.Add(zahlung, new UmsatzuebersichtDetails(new cylatroAuftrag(zahlung.kBestellung.Value)));
+            var details = DetailsDerZahlung(zahlung);
+            if (details != null)
+                zuordnungen.Add(zahlung, details);
             else
                 _andereZahlungen += zahlung.fBetrag;
         }
@@ -45,6 +43,15 @@ public class UmsatzdetailsDataSource
     public StatusViewModel Status { get; } = new StatusViewModel();
 
     public UmsatzdetailsZuordnungDataSource Zuordnungen { get; }
+
+    /// <summary>Der Betrag des Umsatzes, der keiner Zahlung zugewiesen ist.</summary>
+    public decimal NichtZugewiesen => Details.Betrag - Zuordnungen.Sum(item => item.Betrag) - _andereZahlungen;
+
+    /// <summary>Nimmt eine neu angelegte Zahlung auf eine Rechnung oder einen Auftrag in die Zuordnungen auf.</summary>
+    public void Zuordnen(cylatroZahlung zahlung)
+    {
+        Zuordnungen.Add(new UmsatzdetailsZuordnungItem(zahlung, DetailsDerZahlung(zahlung)));
+    }
 
     /// <summary>
     /// Der Hinweis: ob der Betrag des Umsatzes nicht, teilweise, ganz oder zu viel zugewiesen ist, oder ob die
@@ -73,6 +80,13 @@ public class UmsatzdetailsDataSource
     public void SyncToDatabase()
     {
         Zuordnungen.SyncToDatabase();
+    }
+
+    private static UmsatzuebersichtDetails DetailsDerZahlung(cylatroZahlung zahlung)
+    {
+        if (zahlung.kRechnung > 0)
+            return new UmsatzuebersichtDetails(new cylatroRechnung(zahlung.kRechnung.Value));
+        return zahlung.kBestellung > 0 ? new UmsatzuebersichtDetails(new cylatroAuftrag(zahlung.kBestellung.Value)) : null;
     }
 
     private void Setze(StatusSeverity severity, string format, string art)

@@ -22,5 +22,18 @@ namespace prireTec.classes.solsaTec.Zahlungsabgleich
                 new pelriTix("@dStart", dStart));
             return lPosten;
         }
+
+        /// <summary>
+        /// Die offenen Aufträge, deren Nummer <paramref name="cNummer"/> und deren Kundennummer, Name oder Firma
+        /// <paramref name="cKunde"/> enthält (ein leerer Text schränkt nicht ein), die neuesten zuerst.
+        /// </summary>
+        public static cylatroVoffenerpostenauftragList FindByNummerUndKunde(string cNummer, string cKunde)
+        {
+            var lPosten = new cylatroVoffenerpostenauftragList();
+            lPosten.fillListFromDB("SELECT TOP 100 * FROM Zahlungsabgleich.vOffenerPostenAuftrag WHERE (@cNummer = '%%' OR cBestellNr LIKE @cNummer)"
+                + " AND (@cKunde = '%%' OR cKundenNr LIKE @cKunde OR cRechnungsadresseName LIKE @cKunde OR cRechnungsadresseFirma LIKE @cKunde) ORDER BY dErstellt DESC", true,
+                new pelriTix("@cNummer", "%" + cNummer + "%"), new pelriTix("@cKunde", "%" + cKunde + "%"));
+            return lPosten;
+        }
     }
 }
