@@ -38,9 +38,17 @@ namespace melveFen.Tests
     {
         private FakeConnection fake;
 
+        /// <summary>The states of each supplier's orders, as the supplier list counts them.</summary>
+        private Dictionary<int, prireTec.classes.solsaTec.galviVia.Status[]> Bestellstaende;
+
         [SetUp]
         public void Database()
         {
+            Bestellstaende = new Dictionary<int, prireTec.classes.solsaTec.galviVia.Status[]>
+            {
+                { 7, new[] { prireTec.classes.solsaTec.galviVia.Status.NichtAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.Dropshipping } },
+                { 8, new[] { prireTec.classes.solsaTec.galviVia.Status.Geliefert, prireTec.classes.solsaTec.galviVia.Status.Abgeschlossen } }
+            };
             fake = new FakeConnection((sql, p) =>
             {
                 if (sql.StartsWith("SELECT tLieferant.kLieferant"))
@@ -87,7 +95,7 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT kWarenLager, cName FROM tWarenLager"))
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Halle 2");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant"))
-                    return FakeConnection.Row("nAnzahl", (int)p["@kLieferant"] == 7 ? 2 : 0);
+                    return FakeConnection.Row("nAnzahl", Bestellstaende.TryGetValue((int)p["@kLieferant"], out var staende) ? staende.Count(s => (int)s < (int)p["@nStatusBis"]) : 0);
                 if (sql.StartsWith("SELECT * FROM tLieferant "))
                     return FakeConnection.Row("kLieferant", p.Values.OfType<int>().Single(), "cFirma", "Stein KG");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tLiefArtikel WHERE tLieferant_kLieferant"))
@@ -98,7 +106,7 @@ namespace melveFen.Tests
                 {
                     // Order 3 is sent to the supplier, order 4 is to be delivered to the customer (drop shipping).
                     int kBestellung = p.Values.OfType<int>().Single();
-                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? 652 : 20, "nManuellAbgeschlossen", 0);
+                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? 32 : 20, "nManuellAbgeschlossen", 0);
                 }
                 return null;
             });
@@ -271,7 +279,7 @@ namespace melveFen.Tests
             }));
 
             Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }));
-            Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(653), "Versendet");
+            Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(17), "Versendet");
         }
 
         [Test]
