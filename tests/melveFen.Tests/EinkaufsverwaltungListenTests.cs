@@ -41,9 +41,13 @@ namespace melveFen.Tests
         /// <summary>The states of each supplier's orders, as the supplier list counts them.</summary>
         private Dictionary<int, prireTec.classes.solsaTec.galviVia.Status[]> Bestellstaende;
 
+        /// <summary>The rights of the logged-in user.</summary>
+        private int[] Rechte;
+
         [SetUp]
         public void Database()
         {
+            Rechte = new int[0];
             Bestellstaende = new Dictionary<int, prireTec.classes.solsaTec.galviVia.Status[]>
             {
                 { 7, new[] { prireTec.classes.solsaTec.galviVia.Status.NichtAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.Dropshipping } },
@@ -117,6 +121,14 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferantenBestellungErinnerung", 41);
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellungErinnerungPos WHERE kLieferantenBestellungErinnerung"))
                     return FakeConnection.Row("kLieferantenBestellungErinnerungPos", 42, "kLieferantenBestellungErinnerung", 41, "cArtNr", "A-21", "fAnzahl", 3.0);
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
+                {
+                    var table = FakeConnection.Row("kRecht", 0);
+                    table.Rows.Clear();
+                    foreach (int kRecht in Rechte)
+                        table.Rows.Add(kRecht);
+                    return table;
+                }
                 if (sql == "SELECT TOP 0 * FROM tLieferantenBestellung")
                     return LieferantenBestellungManuellTests.Spalten(LieferantenBestellungManuellTests.Spaltenliste["tLieferantenBestellung"]);
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellung "))
@@ -338,6 +350,47 @@ namespace melveFen.Tests
             Assert.That(new[] { fake.Inserted("tLieferantenBestellungErinnerungPos", "cArtNr"), fake.Inserted("tLieferantenBestellungErinnerungPos", "fAnzahl") }, Is.EqualTo(new object[] { "A-21", 3.0 }));
             Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungErinnerungPos ").Count, Is.EqualTo(1), "cancelled: its positions go");
             Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungErinnerung ").Count, Is.EqualTo(1), "and the reminder");
+        }
+
+        [Test]
+        public void Bestellungsliste_Deleting_LeavesAnOrderPastPartlyDeliveredToTheDeleteRight()
+        {
+            var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
+            var bestellungen = new List<BestellungViewModel>
+            {
+                new BestellungViewModel(new BestellungBase { Id = 3, Status = prireTec.classes.solsaTec.galviVia.Status.InBearbeitung }),
+                new BestellungViewModel(new BestellungBase { Id = 4, Status = prireTec.classes.solsaTec.galviVia.Status.Dropshipping })
+            };
+            EventHandler ja = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    box.DialogResult = DialogResult.Yes;
+            };
+            // The orders' fulfilment inbounds are looked up on the logged-in database's connection: none there.
+            FieldInfo anmeldung = typeof(CYLATRO.Database.DbConnectionManager).GetField("_parameters", BindingFlags.NonPublic | BindingFlags.Instance);
+            object angemeldet = anmeldung.GetValue(CYLATRO.Database.DbConnectionManager.Current);
+            var verbindungen = prireTec.DB.DatabaseConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Server=fake;Database=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = connectionString => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            Application.Idle += ja;
+            try
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                controller.ActionBestellungLoeschenOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(bestellungen));
+                Assert.That(fake.Sent("EXEC Lieferantenbestellung.spLieferantenBestellungLoeschen").Select(p => p["@kLieferantenBestellung"]), Is.EqualTo(new[] { 3 }), "without the right");
+
+                Rechte = new[] { (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.LieferantenbestellungLoeschen };
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                controller.ActionBestellungLoeschenOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(bestellungen));
+                Assert.That(fake.Sent("EXEC Lieferantenbestellung.spLieferantenBestellungLoeschen").Select(p => p["@kLieferantenBestellung"]), Is.EqualTo(new[] { 3, 3, 4 }), "with it");
+            }
+            finally
+            {
+                Application.Idle -= ja;
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                prireTec.DB.DatabaseConnectionFactory = verbindungen;
+                anmeldung.SetValue(CYLATRO.Database.DbConnectionManager.Current, angemeldet);
+            }
         }
 
         [Test]
