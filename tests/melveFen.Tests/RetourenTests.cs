@@ -270,10 +270,16 @@ namespace melveFen.Tests
                     // Out of the tick: a window that the look opens runs its own loop, where the timer ticks again.
                     form.BeginInvoke(new Action(() =>
                     {
-                        if (form is RetoureBearbeiten)
-                            look(form);
-                        if (form.Visible)
-                            form.Close();
+                        try
+                        {
+                            if (form is RetoureBearbeiten)
+                                look(form);
+                        }
+                        finally
+                        {
+                            if (form.Visible)
+                                form.Close();
+                        }
                     }));
                 }
             };
