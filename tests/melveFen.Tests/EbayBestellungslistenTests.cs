@@ -5,6 +5,7 @@ using System.Linq;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Geschlossen;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Models;
+using melveFen.Forms.Marktplatzverwaltung.EbayPreisvorschlagsListe.Models;
 using NUnit.Framework;
 using prireTec;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonGeneral;
@@ -12,9 +13,10 @@ using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonGeneral;
 namespace melveFen.Tests
 {
     /// <summary>
-    /// The closed eBay orders list and the customer questions list of the marketplace management on a faked connection:
+    /// The closed eBay orders, customer questions and price proposals lists of the marketplace management on a faked connection:
     /// the orders list reads the sales turned into an order, in the chosen period, and colours the buyer's rating and a
-    /// conflicting sale by the first commit's rules; the questions list reads the questions with listing and account.
+    /// conflicting sale by the first commit's rules; the questions and price proposals lists read theirs with listing and
+    /// account.
     /// </summary>
     [TestFixture]
     public class EbayBestellungslistenTests
@@ -38,6 +40,11 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kMemberMessageIn", 12, "ItemID", "110011", "Title", "Tischlampe", "cArtNr", "A-5", "QuestionSenderID", "kaeufer1",
                         "QuestionSubject", "Versand nach AT?", "CreationDate", new DateTime(2026, 3, 5), "StartPrice", 19.99m, "verfuegbarMinusPuffer", 7m,
                         "cPlattform", "ebay.de (Sandbox)", "cEbayUserName", "haendler1");
+                if (sql.StartsWith("SELECT ebay_bestoffer.kBestOffer"))
+                    return FakeConnection.Row("kBestOffer", 8, "kArtikel", 7, "ItemID", "110011", "Title", "Tischlampe", "StartPrice", 19.99m, "Price", 15m,
+                        "CounterPrice", 17.5m, "Currency", "EUR", "Quantity", 1, "CounterQuantity", 1, "ExpirationTime", new DateTime(2026, 3, 7),
+                        "UserID", "kaeufer1", "FeedbackScore", 42, "Email", "k@example.org", "cPlattform", "ebay.de", "Message", "Geht es guenstiger?",
+                        "BestOfferID", "5001");
                 return sql.StartsWith("SELECT ebay_transaction.kTransaction") ? verkaeufe : null;
             });
             DB.Verbindung = () => fake;
@@ -111,6 +118,19 @@ namespace melveFen.Tests
             Assert.That(fake.Statements.Last().Key, Does.EndWith("ORDER BY ebay_data_membermessage_in.kMemberMessageIn DESC"));
             Assert.That(new object[] { zeile.Id, zeile.Title, zeile.Artikelnummer, zeile.Absender, zeile.Betreff, zeile.Verfuegbar, zeile.Plattform, zeile.EbayUserName },
                 Is.EqualTo(new object[] { 12, "Tischlampe", "A-5", "kaeufer1", "Versand nach AT?", 7m, "ebay.de (Sandbox)", "haendler1" }));
+        }
+
+        [Test]
+        public void ThePriceProposals_AreReadWithTheirListing_NewestFirst()
+        {
+            var dataSource = new EbayPreisvorschlaegeDataSource();
+            dataSource.Resume(false);
+
+            var zeile = dataSource.GetData().Single();
+
+            Assert.That(fake.Statements.Last().Key, Does.EndWith("ORDER BY ebay_bestoffer.BestOfferID DESC"));
+            Assert.That(new object[] { zeile.Id, zeile.Business.kArtikel, zeile.Title, zeile.StartPrice, zeile.Price, zeile.CounterPrice, zeile.UserId, zeile.BestOfferId },
+                Is.EqualTo(new object[] { 8, 7, "Tischlampe", 19.99m, 15m, 17.5m, "kaeufer1", "5001" }));
         }
     }
 }
