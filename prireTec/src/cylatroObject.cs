@@ -355,9 +355,10 @@ namespace prireTec
             foreach (cylatroMember oMember in dMembers.Values.Concat(getVirtuelleMemberNamen().Where(c => !dMembers.ContainsKey(c)).Select(getVirtuellenMember)))
             {
                 Type tSpalte = ClrTypVon(oMember.getSqlDbTyp());
-                oTabelle.Columns.Add(oMember.getName(), tSpalte);
+                // A member without a name gets a column named by the table ("Column1"), so the value goes by the column.
+                DataColumn oSpalte = oTabelle.Columns.Add(oMember.getName(), tSpalte);
                 object oWert = oMember.getDbWert();
-                oZeile[oMember.getName()] = oWert is string && tSpalte != typeof(string) ? DBNull.Value : oWert;
+                oZeile[oSpalte] = oWert is string && tSpalte != typeof(string) ? DBNull.Value : oWert;
             }
             // A column of the expression evaluates functions such as IIF on the row (Compute takes aggregates only).
             object oErgebnis = oZeile[oTabelle.Columns.Add(Guid.NewGuid().ToString("N"), typeof(object), cAusdruck)];

@@ -100,6 +100,8 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Halle 2");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant"))
                     return FakeConnection.Row("nAnzahl", Bestellstaende.TryGetValue((int)p["@kLieferant"], out var staende) ? staende.Count(s => (int)s < (int)p["@nStatusBis"]) : 0);
+                if (sql.StartsWith("SELECT * FROM tLieferant") && sql.EndsWith("ORDER BY cFirma"))
+                    return FakeConnection.Row("kLieferant", 7, "cFirma", "Holz AG");
                 if (sql.StartsWith("SELECT * FROM tLieferant "))
                     return FakeConnection.Row("kLieferant", p.Values.OfType<int>().Single(), "cFirma", "Stein KG");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tLiefArtikel WHERE tLieferant_kLieferant"))
@@ -699,6 +701,37 @@ namespace melveFen.Tests
                 Assert.That(liste.Filter.NurUnbestaetigte, Is.False);
                 Assert.That(fake.Statements.Last().Value.Values, Has.No.Member("%K-1%"));
                 Assert.That(fake.Statements.Last().Key, Does.Not.Contain("ISNULL(tLieferantenBestellung.nBestaetigt, 0) = 0"));
+            }
+        }
+
+        /// <summary>
+        /// The purchase suggestions as the purchasing window creates them: rows with the suggestion query's columns (the
+        /// query itself names its parameters with hidden strings, so it is not run here) colour the sold-in-period cell.
+        /// </summary>
+        [Test]
+        public void Bestellvorschlaege_ColourTheSoldInPeriodCellRed_OnlyWhereTheStockIsBelowTheMinimumStock()
+        {
+            using (var form = new Form())
+            {
+                var control = new melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt.WarenLagerBestellVorschlaegeALT(null) { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                var listView = form.Controls.Find("gkrGlobaleBestellvorschlaegeArtikelliste", true).OfType<talteNor.cylatroListViewEx.cylatroListViewEx>().Single();
+                var zeilen = FakeConnection.Row("kArtikel", 5, "cNamep", "Brett", "fBestandp", 2.0, "fMindestbestandp", 5.0);
+                zeilen.Rows.Add(6, "Leiste", 9.0, 5.0);
+                var artikel = new prireTec.classes.solsaTec.jallaZaList();
+                foreach (DataRow zeile in zeilen.Rows)
+                {
+                    var eintrag = new prireTec.classes.solsaTec.jallaZa();
+                    eintrag.fillFromDataRow(zeile);
+                    artikel.Add(eintrag);
+                }
+                listView.setDataObjectList(artikel, true);
+                int spalte = listView.GetHeaderByID(7).Sort;
+
+                Assert.That(listView.VirtualListSize, Is.EqualTo(2));
+                Assert.That(listView.getLVI(0).SubItems[spalte].BackColor, Is.EqualTo(System.Drawing.Color.Red));
+                Assert.That(listView.getLVI(1).SubItems[spalte].BackColor, Is.Not.EqualTo(System.Drawing.Color.Red));
             }
         }
 

@@ -250,9 +250,9 @@ namespace melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt
             item2.Member = "WAWI";
             this.listView.addFilter(item2);
             List<talteNor.cylatroListViewEx.cylatroListViewExColor> list2 = new List<talteNor.cylatroListViewEx.cylatroListViewExColor>();
-            // Colours rows red by the "im Zeitraum verkauft" column found at position. The rule
-            // text says it flags stock below minimum stock.
-            talteNor.cylatroListViewEx.cylatroListViewExColor cylatroListViewExColor = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, position, this.listView.ListViewID, "im Zeitraum verkauft", "", "Bestand kleiner als als Mindest-Bestand!");
+            // Colours the "im Zeitraum verkauft" cell (header at position) red when the row's stock
+            // is below its minimum stock: the expression gives 0 then, the sub-colour's value.
+            talteNor.cylatroListViewEx.cylatroListViewExColor cylatroListViewExColor = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, position, this.listView.ListViewID, "im Zeitraum verkauft", "", "IIF(fBestandp < fMindestbestandp, 0, 1)");
             cylatroListViewExColor.lSubColors.Add(new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, Color.Red, "0", "im Zeitraum verkauft"));
             list2.Add(cylatroListViewExColor);
             this.listView.setListViewColors(list2);
