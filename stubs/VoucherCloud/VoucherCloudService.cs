@@ -1,6 +1,7 @@
 // Stand-in for the voucher cloud (the vendor's server, not reachable here): every call answers that it cannot be reached.
 using System;
 using System.Threading.Tasks;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
 
 namespace VoucherCloud
@@ -10,6 +11,26 @@ namespace VoucherCloud
         public Task KorrigiereEinzweckgutscheineOhneMwStInVoucherCloudAsync()
         {
             return Task.FromException(new InvalidOperationException("Die Voucher-Cloud ist nicht erreichbar."));
+        }
+
+        /// <summary>No voucher article: the cloud's settings cannot be read.</summary>
+        public ArtikelKey GetArtikelGutscheinKey()
+        {
+            return null;
+        }
+
+        public void ReloadSettings()
+        {
+        }
+
+        public bool HasClientSettings()
+        {
+            return false;
+        }
+
+        public GutscheinartikelDaten GetGutscheinartikelDaten()
+        {
+            throw new InvalidOperationException("Die Voucher-Cloud ist nicht erreichbar.");
         }
     }
 }

@@ -79,6 +79,7 @@ namespace melveFen.WawiKern
             // The voucher cloud (its stand-in), which two start-up hooks ask about the single-purpose vouchers.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudService, VoucherCloud.VoucherCloudService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.Features.EinzweckgutscheinEinloesungKorrektur.IEinzweckgutscheinEinloesungKorrekturService, VoucherCloud.EinzweckgutscheinEinloesungKorrekturService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Contracts.IVoucherEinrichtungMessageService, VoucherCloud.VoucherEinrichtungMessageService>();
             // The tracking cloud (its stand-in), which the tracking worker, the shipping window and the package status action use.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.TrackAndTrace.Contracts.ITrackingService, TrackingCloud.TrackingService>();
             // The start-up hooks of the program, run at login.
@@ -107,6 +108,7 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Zahlungen.IZahlungDialogService, melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.ZahlungDialogService>();
             // The sales core's invoices made from orders (the sales actions' invoice creation).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IRechnungService, melveFen.Classes.Verkaufsverwaltung.RechnungService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IRechnungskorrekturService, melveFen.Classes.Verkaufsverwaltung.RechnungskorrekturService>();
             // The sales core's orders as a whole: an order's open quantity split off into a new order.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IAuftragsdetailsService, melveFen.Classes.Verkaufsverwaltung.AuftragsdetailsService>();
             // The edit session of an order (the sales actions' address editing).

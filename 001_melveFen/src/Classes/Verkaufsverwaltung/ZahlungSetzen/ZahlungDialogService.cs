@@ -34,5 +34,17 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
             var rechnungService = WawiCoreConnector.InstanceResolver.GetInstance<IRechnungService>();
             Load(rechnungKeys.SelectMany(rechnungKey => rechnungService.GetAuftragKeys(rechnungKey)).GroupBy(auftragKey => auftragKey.kAuftrag).Select(gruppe => gruppe.First()).ToList());
         }
+
+        /// <summary>
+        /// Decision: the window sets an order's payments and no file holds one for a credit note's, so a credit note's are
+        /// set on the orders of the invoice it corrects (<c>tGutschrift.kRechnung</c>); one without invoice opens nothing.
+        /// </summary>
+        public void Load(IEnumerable<GutschriftKey> gutschriftKeys)
+        {
+            Load(gutschriftKeys.Select(gutschriftKey => new prireTec.classes.solsaTec.cylatroGutschrift(gutschriftKey.kGutschrift).kRechnung ?? 0)
+                .Where(kRechnung => kRechnung > 0)
+                .Select(kRechnung => new RechnungKey(kRechnung))
+                .ToList());
+        }
     }
 }

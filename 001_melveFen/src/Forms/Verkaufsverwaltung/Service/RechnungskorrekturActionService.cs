@@ -16,8 +16,6 @@ using melveFen.Forms.Zahlungsabgleich.Zahlungsausgang;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsausgang.UI;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.classes.Shopimport.Shared;
-using CYLATRO.Data.Contracts.Defaults.VoucherCloud;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Distribution;
 using CYLATRO.Database;

@@ -38,7 +38,24 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
             IsDefault = isDefault;
         }
 
+        /// <summary>
+        /// A button with its kind; <paramref name="diagnosticsTracking" />: its presses are counted for the usage
+        /// statistics; <paramref name="hitSelectsActiveControl" />: a press first takes the input of the dialog's active control.
+        /// </summary>
+        public DialogCommandViewModel(string text, ICommand command, bool isCloseCommand = false, bool isDefault = false, bool isCancel = false,
+            bool diagnosticsTracking = true, bool hitSelectsActiveControl = false)
+            : this(text, command, isCloseCommand, isDefault)
+        {
+            IsCancel = isCancel;
+            DiagnosticsTracking = diagnosticsTracking;
+            HitSelectsActiveControl = hitSelectsActiveControl;
+        }
+
         public string Text { get; }
+
+        public bool DiagnosticsTracking { get; } = true;
+
+        public bool HitSelectsActiveControl { get; }
 
         public ICommand Command { get; }
 

@@ -18,5 +18,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Zahlungen
 
         /// <summary>The payments of the orders that the invoices bill, one after the other.</summary>
         void Load(IEnumerable<RechnungKey> rechnungKeys);
+
+        /// <summary>The payments of the orders whose invoices the credit notes correct, one after the other.</summary>
+        void Load(IEnumerable<GutschriftKey> gutschriftKeys);
     }
 }
