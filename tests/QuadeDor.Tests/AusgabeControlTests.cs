@@ -374,10 +374,12 @@ namespace QuadeDor.Tests
         [TestCase("Preisanfrage", 17)]
         [TestCase("Auftrag", 3)]
         [TestCase("Gutschrift", 4)]
+        [TestCase("Lieferantenbestellungerinnerung", 18)]
         public void Execute_EachElement_PrintsWithTheTemplatesOfItsOwnType(string art, int formulartyp)
         {
             var fake = new FakeConnection((sql, parameters) =>
-                sql.Contains("tLieferantenBestellung") ? FakeConnection.Row("kLieferantenBestellung", 8, "kFirma", 1, "kSprache", 1)
+                sql.Contains("tLieferantenBestellungErinnerung") ? FakeConnection.Row("kLieferantenBestellungErinnerung", 8, "kLieferantenBestellung", 8)
+                : sql.Contains("tLieferantenBestellung") ? FakeConnection.Row("kLieferantenBestellung", 8, "kFirma", 1, "kSprache", 1)
                 : sql.Contains("tgutschrift") ? FakeConnection.Row("kGutschrift", 8, "kFirma", 1, "kKunde", 4)
                 : sql.Contains("tBestellung") ? FakeConnection.Row("kBestellung", 8, "kFirma", 1, "tKunde_kKunde", 4)
                 : Answer(sql, parameters));
@@ -385,6 +387,7 @@ namespace QuadeDor.Tests
             IAusgabeElement element = art == "Lieferantenbestellung" ? new LieferantenbestellungAusgabeElement(new[] { 8 })
                 : art == "Preisanfrage" ? new LieferantenPreisanfrageAusgabeElement(new[] { 8 })
                 : art == "Auftrag" ? new AuftragAusgabeElement(new[] { 8 })
+                : art == "Lieferantenbestellungerinnerung" ? new LieferantenbestellungerinnerungAusgabeElement(new[] { 8 })
                 : (IAusgabeElement)new GutschriftAusgabeElement(new[] { 8 });
 
             AusgabeController.Instance.Execute(element, new AusgabeEinstellungen(element, AusgabeModus.Drucken));

@@ -78,6 +78,11 @@ public static class CppAusgabeConnector
             case cylatroDruckvorlage.VorlagenTypen.LagerPackliste:
                 cylatroDruckManager.DruckeLagerPackliste(kBeleg.ToString(), kLLVorlage, eGeraet);
                 break;
+            case cylatroDruckvorlage.VorlagenTypen.Rueckstandserinnerung:
+                // A supplier's back-order reminder (kLieferantenBestellungErinnerung) prints with its supplier order.
+                var oErinnerung = new cylatroLieferantenbestellungerinnerung(kBeleg);
+                cylatroDruckManager.DruckeRueckstandserinnerung(new cylatroLieferantenbestellung(oErinnerung.kLieferantenBestellung), oErinnerung, kLLVorlage, eGeraet);
+                break;
             default:
                 throw new CppException("Ausgabe (Formular " + (int)eTyp + "): für diesen Formulartyp gibt es keine Ausgabe.");
         }
