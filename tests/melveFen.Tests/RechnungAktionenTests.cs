@@ -143,5 +143,14 @@ namespace melveFen.Tests
             Assert.That(geloescht.Single().Key, Does.Contain("DELETE FROM tGutschriftPos WHERE tGutschrift_kGutschrift = @kGutschrift"));
             _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("Zahlung_existiert")), true);
         }
+
+        [Test]
+        public void UpdateSteuerschluessel_GivesEachInvoicesPositionsTheTaxKeyOfTheirClasssRate()
+        {
+            RechnungActionService.GetDefaultInstance().UpdateSteuerschluessel(new[] { new CYLATRO.Data.Contracts.Keys.RechnungKey(40), new CYLATRO.Data.Contracts.Keys.RechnungKey(41) });
+
+            var gesetzt = _fake.Sent("UPDATE p SET p.kSteuerschluessel = s.kSteuerschluesselVerkaufDe FROM Rechnung.tRechnungPosition p");
+            Assert.That(gesetzt.Select(p => p["@kRechnung"]), Is.EqualTo(new object[] { 40, 41 }));
+        }
     }
 }

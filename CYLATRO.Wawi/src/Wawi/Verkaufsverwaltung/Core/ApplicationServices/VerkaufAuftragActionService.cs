@@ -108,5 +108,24 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
                 + string.Join(", ", aSchluessel.Select(oParameter => oParameter.ParameterName)) + ")",
                 aSchluessel.Concat(new[] { new pelriTix("@kColor", (object)kColor ?? DBNull.Value), new pelriTix("@nType", (int)typ) }).ToArray());
         }
+
+        /// <summary>
+        /// Gives the orders' positions (Verkauf.tAuftragPosition) the sales tax key of their tax class's rate
+        /// (tSteuerklasse.kSteuersatz, tSteuersatz.kSteuerschluesselVerkauf), the columns the first commit's tax migration
+        /// joins for orders.
+        /// </summary>
+        public void UpdateSteuerschluessel(IEnumerable<VerkaufAuftragKey> auftraege)
+        {
+            var aSchluessel = DB.CreateAnonymousParameters("k", auftraege.Select(auftrag => auftrag.kAuftrag).Distinct()).ToList();
+            if (aSchluessel.Count == 0)
+            {
+                return;
+            }
+
+            DB.executeCommandSQL("UPDATE p SET p.kSteuerschluessel = s.kSteuerschluesselVerkauf FROM Verkauf.tAuftragPosition p "
+                + "JOIN dbo.tSteuerklasse k ON k.kSteuerklasse = p.kSteuerklasse JOIN dbo.tSteuersatz s ON s.kSteuersatz = k.kSteuersatz "
+                + "WHERE p.kAuftrag IN (" + string.Join(", ", aSchluessel.Select(oParameter => oParameter.ParameterName)) + ")",
+                aSchluessel.ToArray());
+        }
     }
 }

@@ -30,5 +30,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 
         /// <summary>Gives the documents of the kind the colour (dbo.tBestellungColor); none takes their colour away.</summary>
         void SetFarbe(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, int? kColor);
+
+        /// <summary>Gives the orders' positions the sales tax key of their tax class's rate.</summary>
+        void UpdateSteuerschluessel(IEnumerable<VerkaufAuftragKey> auftraege);
     }
 }
