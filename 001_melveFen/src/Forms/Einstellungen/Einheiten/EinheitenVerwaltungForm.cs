@@ -8,6 +8,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using melveFen.Forms.Einstellungen.Einheiten.Selector;
+using prireTec.classes.Models.Einheit.Mass;
 using privaNix;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 
@@ -74,7 +75,7 @@ namespace melveFen.Forms.Einstellungen.Einheiten
                     tbMassUnitCode.Text = viewModel.MassEinheitEditorViewModel.UnitCode;
                     gbMassEditor.Enabled = viewModel.MassEinheitEditorViewModel.CurrentEinheit != null;
                     // A unit given with the database keeps its codes: only its names are changed.
-                    tbDisplayCode.ReadOnly = tbMassUnitCode.ReadOnly = viewModel.MassEinheitEditorViewModel.CurrentEinheit?.IstVorgegeben == true;
+                    tbDisplayCode.ReadOnly = tbMassUnitCode.ReadOnly = (viewModel.MassEinheitEditorViewModel.CurrentEinheit as MassEinheit)?.IstVorgegeben == true;
                 });
             gbMassEditor.Enabled = false;
 

@@ -8,10 +8,10 @@ namespace melveFen.Forms.Einstellungen.Einheiten.Editor
     /// </summary>
     public class MassEinheitEditorColumnDefinition
     {
-        private readonly IMassEinheit _einheit;
+        private readonly MassEinheit _einheit;
         private readonly cylatroSpracheused _sprache;
 
-        public MassEinheitEditorColumnDefinition(IMassEinheit einheit, cylatroSpracheused sprache)
+        public MassEinheitEditorColumnDefinition(MassEinheit einheit, cylatroSpracheused sprache)
         {
             _einheit = einheit;
             _sprache = sprache;

@@ -30,7 +30,7 @@ namespace melveFen.Forms.Einstellungen.Einheiten.Editor
                 _currentEinheit = value;
                 MasseinheitSprachenListViewItems.Clear();
                 if (value != null)
-                    MasseinheitSprachenListViewItems.AddRange(_sprachen.Select(s => new MassEinheitEditorColumnDefinition(value, s)));
+                    MasseinheitSprachenListViewItems.AddRange(_sprachen.Select(s => new MassEinheitEditorColumnDefinition((MassEinheit)value, s)));
                 OnPropertyChanged(nameof(CurrentEinheit));
                 OnPropertyChanged(nameof(DisplayCode));
                 OnPropertyChanged(nameof(UnitCode));

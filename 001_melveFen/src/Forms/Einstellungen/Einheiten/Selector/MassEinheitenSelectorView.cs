@@ -44,7 +44,7 @@ namespace melveFen.Forms.Einstellungen.Einheiten.Selector
         protected override bool LoeschenBestaetigt(IList<IMassEinheit> einheiten)
         {
             var meldungen = ObjectExtensions.DefaultDependencyResolver.GetInstance<IMessageWindowService>();
-            if (einheiten.Any(e => e.IstVorgegeben))
+            if (einheiten.OfType<MassEinheit>().Any(e => e.IstVorgegeben))
             {
                 meldungen.ShowMessage(EinheitenVerwaltungRessources.MassEinheitenSelector_ButtonLoeschenClick_MessageBox_VorgegebeneNichtLoeschen,
                     EinheitenVerwaltungRessources.InitializeLocalizations_Dialog_Ueberschrift, MessageBoxButton.OK, MessageBoxIcon.Warning);

@@ -81,9 +81,9 @@ namespace melveFen.Forms.Einstellungen.Einheiten.Selector
         {
             if (_einheitList.Where(e => e.HasChanged).Any(e => string.IsNullOrWhiteSpace(e.Code)))
                 return EinheitenVerwaltungRessources.MasseinheitenValidationError_Baloon_Message_KeinKuerzelVergeben;
-            if (_einheitList.Where(e => e.HasChanged).Any(e => _sprachen.Any(s => string.IsNullOrWhiteSpace(e.GetName(s.kSprache)))))
+            if (_einheitList.Where(e => e.HasChanged).Any(e => _sprachen.Any(s => string.IsNullOrWhiteSpace(((MassEinheit)e).GetName(s.kSprache)))))
                 return EinheitenVerwaltungRessources.MasseinheitenValidationError_Baloon_Message_EinheitOhneNamen;
-            if (_sprachen.Any(s => _einheitList.Select(e => e.GetName(s.kSprache)).Where(n => !string.IsNullOrWhiteSpace(n))
+            if (_sprachen.Any(s => _einheitList.Cast<MassEinheit>().Select(e => e.GetName(s.kSprache)).Where(n => !string.IsNullOrWhiteSpace(n))
                     .GroupBy(n => n.Trim(), System.StringComparer.OrdinalIgnoreCase).Any(g => g.Count() > 1)))
                 return EinheitenVerwaltungRessources.MasseinheitenValidationError_Baloon_Message_EinheitMehrfach;
             return string.Empty;

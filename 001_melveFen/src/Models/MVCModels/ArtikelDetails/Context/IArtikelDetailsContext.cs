@@ -5,8 +5,6 @@ using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.OldArtikeldetailsStructure;
 using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.ApplicationServices.ShopActivation;
 using prireTec.classes.Models.Attribute;
-using prireTec.classes.Models.Einheit;
-using prireTec.classes.Models.Einheit.Mass;
 using CYLATRO.Wawi.Scx.Core.Contracts.Entities;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.Allgemein;

@@ -2,7 +2,6 @@ using melveFen.Properties;
 using CYLATRO.Wawi.ArtikelVerwaltung.Types;
 using prireTec.classes.Models.DataModels.Artikel;
 using prireTec.classes.Models.Einheit.Mass;
-using melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Allgemein;
 
 namespace melveFen.Models.PropertyProxy.Artikel.Allgemein;
 
@@ -128,7 +127,7 @@ internal sealed class GrundPreisRechner
 			&& !double.IsInfinity(_artikelVm.GrundpreisWert)
 			&& Math.Abs(_artikelVm.GrundpreisWert) != 0
 			&& einheitGrundPreise is not null
-			&& einheitGrundPreise is not NullMassEinheitViewModel)
+			&& einheitGrundPreise is not NullMassEinheit)
 		{
 			// The {0} and {1} placeholders stay in the text to be filled later, and a reference
 			// quantity of 1 is left out, giving "/ kg" rather than "/1 kg".
@@ -138,13 +137,13 @@ internal sealed class GrundPreisRechner
 		{
 			// With no price unit but a packaging unit set, the packaging unit is shown instead,
 			// and this counts as invalid with no error text.
-			if ((einheitGrundPreise is null || einheitGrundPreise is NullMassEinheitViewModel) && _artikelVm.HasVPE && _artikelVm.VpeWert > 0)
+			if ((einheitGrundPreise is null || einheitGrundPreise is NullMassEinheit) && _artikelVm.HasVPE && _artikelVm.VpeWert > 0)
 			{
 				errorMessage = string.Empty;
 				_artikelVm.GrundPreis = $"{Resources.GrundPreisRechner_EmptyGrundPreisText} ({_artikelVm.VpeWert} {_artikelVm.VpeEinheit.StandardSpracheName})";
 				return false;
 			}
-			if (einheitGrundPreise is null || einheitGrundPreise is NullMassEinheitViewModel)
+			if (einheitGrundPreise is null || einheitGrundPreise is NullMassEinheit)
 			{
 				errorMessage = Resources.GrundPreisRechner_Validierung_KeineGrundpreisEinheit;
 				_artikelVm.GrundPreis = Resources.GrundPreisRechner_EmptyGrundPreisText;
@@ -168,7 +167,7 @@ internal sealed class GrundPreisRechner
 			return false;
 		}
 
-		if (einheitMasse is null || einheitMasse is NullMassEinheitViewModel)
+		if (einheitMasse is null || einheitMasse is NullMassEinheit)
 		{
 			errorMessage = Resources.GrundPreisRechner_Validierung_KeineMasseinheit;
 			_artikelVm.GrundPreis = Resources.GrundPreisRechner_EmptyGrundPreisText;

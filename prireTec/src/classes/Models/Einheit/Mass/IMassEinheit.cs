@@ -28,14 +28,6 @@ namespace prireTec.classes.Models.Einheit.Mass
         /// <summary>The name in the standard language.</summary>
         string StandardSpracheName { get; }
 
-        /// <summary>The name in the language (kSprache); empty where it has none.</summary>
-        string GetName(int kSprache);
-
-        void SetName(int kSprache, string cName);
-
-        /// <summary>A unit given with the database (one that converts into another, or that another converts into): it cannot be deleted.</summary>
-        bool IstVorgegeben { get; }
-
         /// <summary>True when the unit is new or something was changed since loading or saving.</summary>
         bool HasChanged { get; }
 

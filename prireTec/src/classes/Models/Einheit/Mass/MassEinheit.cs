@@ -77,8 +77,10 @@ namespace prireTec.classes.Models.Einheit.Mass
 
         public string StandardSpracheName => GetName(_kStandardSprache);
 
+        /// <summary>A unit given with the database (one that converts into another, or that another converts into): it cannot be deleted.</summary>
         public bool IstVorgegeben => BezugsEinheit != null || _bIstBezugsEinheit;
 
+        /// <summary>The name in the language (kSprache); empty where it has none.</summary>
         public string GetName(int kSprache)
         {
             return _namen.TryGetValue(kSprache, out string cName) ? cName : "";

@@ -32,14 +32,6 @@ internal class NullMassEinheitViewModel : ObservableObject, IMassEinheit
 
     public string Beschreibung { get; }
 
-    public bool IstVorgegeben => false;
-
-    public string GetName(int kSprache) => string.Empty;
-
-    public void SetName(int kSprache, string cName)
-    {
-    }
-
     public bool Equals(IMassEinheit other)
     {
         if (other == null)

@@ -1,6 +1,5 @@
 using System.ComponentModel;
-using prireTec.classes.Models.Einheit;
-using prireTec.classes.Models.Einheit.Mass;
+using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ArtikelDetails.SelectionData;
 
 namespace melveFen.Models.MVCModels.ArtikelDetails.ViewModels.Allgemein.Interface
 {
