@@ -29,6 +29,12 @@ namespace QuadeDor.Tests
                     spalten.Rows.Clear();
                     return spalten;
                 }
+                if (sql == "SELECT TOP 0 * FROM tKategorieSprache")
+                {
+                    var spalten = drariLin.Tests.FakeConnection.Row("kKategorie", 0, "kSprache", 0, "cName", "", "cBeschreibung", "", "cTitleTag", "");
+                    spalten.Rows.Clear();
+                    return spalten;
+                }
                 if (sql.StartsWith("SELECT COUNT(*) FROM tKategorie WHERE", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("n", 1);
                 if (!sql.StartsWith("SELECT * FROM tKategorie WHERE", StringComparison.Ordinal))
@@ -179,6 +185,47 @@ namespace QuadeDor.Tests
                 var update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tKategorie SET", StringComparison.Ordinal));
                 Assert.That(update.Value["@pk0"], Is.EqualTo(5));
                 Assert.That(update.Value.Values, Has.Member("Becher"));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void Kategorieverwaltung_OKOnANewCategory_InsertsItBelowItsParent_ThenWritesItsNameAndLanguageRowsUnderTheNewKey()
+        {
+            var fake = Datenbank(weitere: (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT *, kSprache AS kSpracheUsed", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kSprache", 2, "kSpracheUsed", 2, "cNameDeutsch", "Englisch", "nStandard", 0);
+                if (sql.StartsWith("INSERT INTO tKategorie (", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kKategorie", 9);
+                if (sql.StartsWith("SELECT COUNT(*) FROM tKategorieSprache WHERE", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("n", 0);
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "formKategorieDetails");
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "gespeichert";
+                dialog.Controls.Find("textBoxName", true).Single().Text = "Becher";
+                dialog.Controls.OfType<cylatroDialogFooter>().Single().getButton(cylatroFooterType.OK).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_Kategorieverwaltung("127.0.0.1,1", "Wawi", "sa", "x", 1, 0, 2);
+
+                Assert.That(fake.Inserted("tKategorie", "kOberKategorie"), Is.EqualTo(2));
+                var update = fake.Statements.Single(st => st.Key.StartsWith("UPDATE tKategorie SET", StringComparison.Ordinal));
+                Assert.That(update.Value["@pk0"], Is.EqualTo(9));
+                Assert.That(update.Value.Values, Has.Member("Becher"));
+                Assert.That(fake.Inserted("tKategorieSprache", "kKategorie"), Is.EqualTo(9));
+                Assert.That(fake.Inserted("tKategorieSprache", "kSprache"), Is.EqualTo(2));
             }
             finally
             {
