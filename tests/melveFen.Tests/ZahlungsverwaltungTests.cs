@@ -7,6 +7,10 @@ using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Umsatzliste;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Zahlungsausgangsliste;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.Zahlungsliste;
 using NSubstitute;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Rechnungsdetails;
+using Microsoft.Extensions.DependencyInjection;
 using melveFen.WawiKern;
 using NUnit.Framework;
 using privaNix;
@@ -219,7 +223,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void Umsatzdetails_ListsTheInvoiceAndOrderTheTransactionPays_DeletingOneAssignmentLeavesItPartlyAssigned_AndSaveDeletesThatPayment()
+        public void Umsatzdetails_ListsTheInvoiceAndOrderTheTransactionPays_OpensTheInvoice_DeletingOneAssignmentLeavesItPartlyAssigned_AndSaveDeletesThatPayment()
         {
             // Transaction 4 brought 50.00: 30.00 went to invoice 8 (manually), 20.00 to order 6 (automatically).
             var fake = new FakeConnection((sql, parameters) =>
@@ -232,6 +236,8 @@ namespace melveFen.Tests
                 : sql.StartsWith("SELECT fOffenerWert, fWertBrutto FROM Verkauf.tAuftragEckdaten") ? FakeConnection.Row("fOffenerWert", 40m, "fWertBrutto", 60m)
                 : null);
             WawiKernStartup.Run(0, false);
+            var rechnungsdetails = Substitute.For<IRechnungsdetailsDialogService>();
+            DiContainer.Instance.LoadModules(new[] { new Rechnungsdetails(rechnungsdetails) });
             prireTec.DB.Verbindung = () => fake;
             var umsatz = new prireTec.BusinessLayer.Zahlungsabgleich.Umsatz { Id = 4, Name = "Eva Muster", Betrag = 50m, Waehrung = "EUR", SummeZahlungszuweisungen = 50m, ZahlungsabgleichKontoName = "PayPal" };
             string[][] zeilen = null;
@@ -244,7 +250,10 @@ namespace melveFen.Tests
                 var liste = form.Controls.Find("lvZuordnungen", true).OfType<ListView>().Single();
                 zeilen = form.DataSource.Zuordnungen.Select(z => new[] { z.RechnungId.ToString(), z.BestellungId.ToString(), z.Betrag.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), z.OffenerBetrag.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), z.Status }).ToArray();
                 string vorher = form.DataSource.Status.Message;
-                // The user selects the order's row and deletes it, then saves.
+                // The user opens the invoice of the first row; then selects the order's row and deletes it, and saves.
+                _ = liste.Handle;
+                liste.Items[0].Selected = true;
+                form.Controls.Find("btnRechnung", true).OfType<Button>().Single().PerformClick();
                 liste.SelectedIndices.Clear();
                 liste.Items[1].Selected = true;
                 form.Controls.Find("btnLoeschen", true).OfType<Button>().Single().PerformClick();
@@ -262,8 +271,10 @@ namespace melveFen.Tests
             {
                 Application.Idle -= idle;
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                WawiKernStartup.Run(0, false);
             }
 
+            rechnungsdetails.Received(1).EditRechnung(Arg.Is<CYLATRO.Data.Contracts.Keys.RechnungKey>(k => k.kRechnung == 8));
             // The invoice is open 70.00 of 100.00; the order 40.00 of 60.00.
             Assert.That(zeilen, Is.EqualTo(new[]
             {
@@ -382,6 +393,15 @@ namespace melveFen.Tests
             {
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             }
+        }
+
+        private sealed class Rechnungsdetails : ModuleBase
+        {
+            private readonly IRechnungsdetailsDialogService _dialog;
+
+            public Rechnungsdetails(IRechnungsdetailsDialogService dialog) => _dialog = dialog;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_dialog);
         }
 
         private static System.Data.DataTable Zahlungen()

@@ -7,6 +7,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using melveFen.Classes.UniqueSessionManager;
+using melveFen.Forms.Verkaufsverwaltung.Service;
 using melveFen.Forms.Zahlungsabgleich.Umsatzdetails;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsausgang;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsausgang.UI;
@@ -87,6 +88,7 @@ namespace melveFen.Forms.Zahlungsabgleich
                         dataSource.Zuordnungen.Remove(item);
                     }
                 };
+                form.RechnungBearbeitenAction.Run += (sender, e) => RechnungActionService.GetDefaultInstance().Oeffnen(e.Element.RechnungId);
                 form.RueckbuchungUmsatzAction.Run += (sender, e) =>
                     Rueckbuchen(service => service.RefundOverpayment(new ZahlungsabgleichUmsatzKey(_umsatz.Id), form));
                 form.RueckbuchungBestellungAction.Run += (sender, e) =>
