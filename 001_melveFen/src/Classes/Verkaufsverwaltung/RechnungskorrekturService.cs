@@ -26,6 +26,7 @@ namespace melveFen.Classes.Verkaufsverwaltung
             var resultset = new FestschreibenResultset<IFestschreibenResult<GutschriftKey>, GutschriftKey>();
             foreach (GutschriftKey gutschriftKey in gutschriftKeys)
             {
+                // stand-in: the credit notes' running number is named only in hidden strings, so no draft gets a number.
                 string nummer = DB.getScalar("SELECT cGutschriftNr FROM tGutschrift WHERE kGutschrift = @kGutschrift", new pelriTix("@kGutschrift", gutschriftKey.kGutschrift));
                 resultset.Add(string.IsNullOrWhiteSpace(nummer)
                     ? new FestschreibenResult<GutschriftKey>(gutschriftKey, null, true, $"Die Rechnungskorrektur {gutschriftKey.kGutschrift} wurde nicht festgeschrieben: keine Datei nennt die laufende Nummer der Rechnungskorrekturen.")
