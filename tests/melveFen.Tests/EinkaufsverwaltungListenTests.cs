@@ -148,6 +148,7 @@ namespace melveFen.Tests
         public void Reset()
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
         }
 
         [Test]
@@ -704,35 +705,59 @@ namespace melveFen.Tests
             }
         }
 
-        /// <summary>
-        /// The purchase suggestions as the purchasing window creates them: rows with the suggestion query's columns (the
-        /// query itself names its parameters with hidden strings, so it is not run here) colour the sold-in-period cell.
-        /// </summary>
         [Test]
         public void Bestellvorschlaege_ColourTheSoldInPeriodCellRed_OnlyWhereTheStockIsBelowTheMinimumStock()
         {
             using (var form = new Form())
             {
-                var control = new melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt.WarenLagerBestellVorschlaegeALT(null) { Dock = DockStyle.Fill };
-                form.Controls.Add(control);
-                form.Show();
-                var listView = form.Controls.Find("gkrGlobaleBestellvorschlaegeArtikelliste", true).OfType<talteNor.cylatroListViewEx.cylatroListViewEx>().Single();
-                var zeilen = FakeConnection.Row("kArtikel", 5, "cNamep", "Brett", "fBestandp", 2.0, "fMindestbestandp", 5.0);
-                zeilen.Rows.Add(6, "Leiste", 9.0, 5.0);
-                var artikel = new prireTec.classes.solsaTec.jallaZaList();
-                foreach (DataRow zeile in zeilen.Rows)
-                {
-                    var eintrag = new prireTec.classes.solsaTec.jallaZa();
-                    eintrag.fillFromDataRow(zeile);
-                    artikel.Add(eintrag);
-                }
-                listView.setDataObjectList(artikel, true);
+                var listView = Bestellvorschlaege(form);
                 int spalte = listView.GetHeaderByID(7).Sort;
 
                 Assert.That(listView.VirtualListSize, Is.EqualTo(2));
                 Assert.That(listView.getLVI(0).SubItems[spalte].BackColor, Is.EqualTo(System.Drawing.Color.Red));
                 Assert.That(listView.getLVI(1).SubItems[spalte].BackColor, Is.Not.EqualTo(System.Drawing.Color.Red));
             }
+        }
+
+        [Test]
+        public void Bestellvorschlaege_NeverSuggesting_MarksTheChosenArticleNotOrderable_AndTakesItFromTheList()
+        {
+            using (var form = new Form())
+            {
+                var listView = Bestellvorschlaege(form);
+                listView.SelectedIndices.Add(0);
+                // The menu's click, as a click on the entry raises it (mono's PerformClick does not reach ItemClicked).
+                typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(listView.ContextMenuStrip, new object[] { new ToolStripItemClickedEventArgs(listView.ContextMenuStrip.Items["tsb_nie_vorschlagen"]) });
+
+                Assert.That(fake.Statements.Where(s => s.Key == "UPDATE tArtikel SET nNichtBestellbar = 1 WHERE kArtikel = @kArtikel").Select(s => s.Value["@kArtikel"]), Is.EqualTo(new[] { 5 }));
+                Assert.That(listView.VirtualListSize, Is.EqualTo(1));
+                Assert.That(((prireTec.cylatroObject)listView.getLVI(0).Tag).GetInt32OrDefault("kArtikel", -1), Is.EqualTo(6));
+            }
+        }
+
+        /// <summary>
+        /// The purchase suggestions as the purchasing window creates them, showing two rows with the suggestion query's columns
+        /// in the list's own article list (the query names its parameters with hidden strings, so it is not run): article 5
+        /// below its minimum stock, article 6 above it.
+        /// </summary>
+        private static talteNor.cylatroListViewEx.cylatroListViewEx Bestellvorschlaege(Form form)
+        {
+            var control = new melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt.WarenLagerBestellVorschlaegeALT(null) { Dock = DockStyle.Fill };
+            form.Controls.Add(control);
+            form.Show();
+            var listView = form.Controls.Find("gkrGlobaleBestellvorschlaegeArtikelliste", true).OfType<talteNor.cylatroListViewEx.cylatroListViewEx>().Single();
+            var artikel = (prireTec.classes.solsaTec.jallaZaList)control.GetType().GetField("artikelList", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+            var zeilen = FakeConnection.Row("kArtikel", 5, "cNamep", "Brett", "fBestandp", 2.0, "fMindestbestandp", 5.0);
+            zeilen.Rows.Add(6, "Leiste", 9.0, 5.0);
+            foreach (DataRow zeile in zeilen.Rows)
+            {
+                var eintrag = new prireTec.classes.solsaTec.jallaZa();
+                eintrag.fillFromDataRow(zeile);
+                artikel.Add(eintrag);
+            }
+            listView.setDataObjectList(artikel, true);
+            return listView;
         }
 
         /// <summary>Lets the window work until the condition holds (at most thirty seconds, so that a loaded machine is waited for).</summary>
