@@ -343,12 +343,11 @@ namespace QuadeDor.Tests
                 string mail = empfangen.Result;
                 Assert.That(mail, Does.Contain("MAIL FROM:<rechnung-RE-2024-17@firma.de>").And.Contain("RCPT TO:<kunde-RE-2024-17@beispiel.de>").And.Contain("Subject: Ihre Rechnung RE-2024-17").And.Contain("RCPT TO:<vertrieb@firma.de>").And.Contain("Reply-To: buchhaltung-RE-2024-17@firma.de")
                     .And.Contain("application/pdf; name=\"Rechnung RE-2024-17.pdf\"").And.Contain("AGB.txt").And.Contain(Convert.ToBase64String(Encoding.ASCII.GetBytes("Es gelten unsere AGB."))));
-                Assert.That(fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen"), Is.Empty, "the set's mail template, not the form type's");
-                Assert.That(fake.Statements.Select(s => s.Key), Has.None.Contains("tMailTexte"), "not the mail texts of PDFMail");
-
-                // The mail's files wait in a folder of their own under the temporary folder: it goes once the mail is sent.
+                // The mail's files wait in a folder of their own under the temporary folder: it goes once the mail is sent (and logged).
                 var prozess = MailQueue.Instance.Prozesse.OfType<MailProzess>().Last(p => p.Description.EndsWith("Ihre Rechnung RE-2024-17"));
                 Assert.That(prozess.Task.ContinueWith(t => { }).Wait(30000), Is.True);
+                Assert.That(fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen"), Is.Empty, "the set's mail template, not the form type's");
+                Assert.That(fake.Statements.Select(s => s.Key), Has.None.Contains("tMailTexte"), "not the mail texts of PDFMail");
                 var nachricht = ((IMailMessage)typeof(MailProzess).GetField("_message", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(prozess)).Nachricht;
                 Assert.That(Directory.Exists(Path.GetDirectoryName(((FileStream)nachricht.Attachments.First().ContentStream).Name)), Is.False, "the mail's folder is removed once it is sent");
             }

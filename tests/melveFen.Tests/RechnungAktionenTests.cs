@@ -64,6 +64,9 @@ namespace melveFen.Tests
                     return FakeConnection.Row("cRechnungsnr", Equals(parameters["@kRechnung"], 41) ? "RE-7" : "");
                 if (sql.StartsWith("SELECT cGutschriftNr FROM tGutschrift"))
                     return FakeConnection.Row("cGutschriftNr", "");
+                // Draft invoice 43 has a payment.
+                if (sql.StartsWith("SELECT COUNT(*) FROM dbo.tZahlung WHERE kRechnung"))
+                    return FakeConnection.Row("n", Equals(parameters["@kRechnung"], 43) ? 1 : 0);
                 if (sql.StartsWith("SELECT COUNT(*) FROM dbo.tZahlung WHERE kGutschrift"))
                     return FakeConnection.Row("n", Equals(parameters["@kGutschrift"], 51) ? 1 : 0);
                 return null;
@@ -108,16 +111,17 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void Loeschen_DeletesTheDraftInvoice_AndListsTheFinalisedOneAsNotDeleted()
+        public void Loeschen_DeletesTheDraftInvoiceWithItsPositionsAndOrderLinks_AndListsTheFinalisedOneAndOneWithAPaymentAsNotDeleted()
         {
             _rechte = new[] { BenutzerRecht.Verkauf_Delete };
 
-            bool gelaufen = MitGrund(() => RechnungActionService.GetDefaultInstance().Loeschen(new[] { 40, 41 }));
+            bool gelaufen = MitGrund(() => RechnungActionService.GetDefaultInstance().Loeschen(new[] { 40, 41, 43 }));
 
             Assert.That(gelaufen, Is.True);
-            var geloescht = _fake.Statements.Where(s => s.Key.Contains("DELETE FROM Rechnung.tRechnung WHERE")).ToList();
+            var geloescht = _fake.Statements.Where(s => s.Key.Contains("DELETE")).ToList();
             Assert.That(geloescht.Select(s => s.Value["@kRechnung"]), Is.EqualTo(new object[] { 40 }));
-            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("Rechnung_ist_kein_Rechnungsentwurf")), true);
+            Assert.That(geloescht.Single().Key, Does.Contain("DELETE FROM Rechnung.tRechnungPosition").And.Contain("DELETE FROM Verkauf.tAuftragRechnung").And.Contain("DELETE FROM Rechnung.tRechnung WHERE"));
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("Rechnung_ist_kein_Rechnungsentwurf") && text.Contains("Zahlung_existiert")), true);
         }
 
         [Test]

@@ -195,11 +195,6 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT kFirma, cRechnungsnr FROM Rechnung.tRechnung"))
                     return Equals(parameters["@kRechnung"], 41) ? FakeConnection.Row("kFirma", 2, "cRechnungsnr", "RE-7")
                         : FakeConnection.Row("kFirma", Equals(parameters["@kRechnung"], 42) ? 5 : 2, "cRechnungsnr", "");
-                if (sql.StartsWith("SELECT cRechnungsnr FROM Rechnung.tRechnung"))
-                    return Equals(parameters["@kRechnung"], 41) ? FakeConnection.Row("cRechnungsnr", "RE-7") : FakeConnection.Row("cRechnungsnr", "");
-                // Draft 43 has a payment.
-                if (sql.StartsWith("SELECT COUNT(*) FROM dbo.tZahlung WHERE kRechnung"))
-                    return FakeConnection.Row("n", Equals(parameters["@kRechnung"], 43) ? 1 : 0);
                 if (sql.StartsWith("UPDATE tLaufendeNummern SET nNummer = nNummer + 1") && Equals(parameters["@kFirma"], 2) && Equals(parameters["@cName"], "Rechnung"))
                     return FakeConnection.Row("cNummer", "RE-101");
                 if (sql.StartsWith("SELECT cRechnungsnummer_last"))
@@ -267,23 +262,6 @@ namespace melveFen.Tests
             var festgeschrieben = _fake.Sent("UPDATE Rechnung.tRechnung SET cRechnungsnr = @cRechnungsnr").Single();
             Assert.That(festgeschrieben, Is.EquivalentTo(new Dictionary<string, object> { ["@cRechnungsnr"] = "RE-101", ["@kRechnung"] = 40 }));
             Assert.That(_fake.Sent("UPDATE tLaufendeNummern").Select(p => p["@kFirma"]), Is.EqualTo(new object[] { 2, 5 }));
-        }
-
-        [Test]
-        public void DeleteRechnung_DeletesADraftWithItsPositionsAndOrderLinks_AndRefusesAFinalisedOneAndOneWithAPayment()
-        {
-            Rechnungsdatenbank();
-            WawiKernStartup.Run(0, false);
-            var service = DiContainer.Instance.GetInstance<IRechnungService>();
-
-            Assert.That(service.DeleteRechnung(new RechnungKey(41), "Rechnung RE-7"), Is.EqualTo(RechnungDeleteTyp.IsNoDraft));
-            Assert.That(service.DeleteRechnung(new RechnungKey(43), "Entwurf 43"), Is.EqualTo(RechnungDeleteTyp.ZahlungExists));
-            Assert.That(_fake.Statements.Any(s => s.Key.Contains("DELETE")), Is.False);
-            Assert.That(service.DeleteRechnung(new RechnungKey(40), "Entwurf 40"), Is.EqualTo(RechnungDeleteTyp.None));
-
-            var geloescht = _fake.Statements.Single(s => s.Key.Contains("DELETE"));
-            Assert.That(geloescht.Key, Does.Contain("DELETE FROM Rechnung.tRechnungPosition").And.Contain("DELETE FROM Verkauf.tAuftragRechnung").And.Contain("DELETE FROM Rechnung.tRechnung WHERE"));
-            Assert.That(geloescht.Value["@kRechnung"], Is.EqualTo(40));
         }
 
         [Test]
