@@ -127,7 +127,7 @@ namespace melveFen.Tests
         [Test]
         public void Loeschen_WithoutTheDeleteRight_ShowsTheMissingRight_AndDeletesNothing()
         {
-            bool gelaufen = RechnungActionService.GetDefaultInstance().Loeschen(new[] { 40 });
+            bool gelaufen = MitGrund(() => RechnungActionService.GetDefaultInstance().Loeschen(new[] { 40 }));
 
             Assert.That(gelaufen, Is.False);
             Assert.That(_fake.Statements.Any(s => s.Key.Contains("DELETE")), Is.False);
