@@ -179,6 +179,37 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EbayMemberMessageOutUserHydrator_GivesAMessageWithoutAccountTheAccountOfItsListing_IfThatAccountExists()
+        {
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, 5, 31, 0)), new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, 5, 32, 0)))
+                .OfType<IPostVersionedUpdateTask>().Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is EbayMemberMessageOutUserHydrator);
+            var nachrichten = FakeConnection.Row("kMemberMessageOut", 1, "kEbayuser", 0, "ItemID", "110");
+            nachrichten.Rows.Add(2, 0, "220");
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("FROM ebay_data_membermessage_out") ? nachrichten
+                : sql.Contains("FROM dbo.ebay_item WHERE") ? FakeConnection.Row("kItem", 7, "kEbayuser", (string)parameters["@ItemID"] == "110" ? 5 : 9)
+                : sql.Contains("FROM ebay_user WHERE") && (int)parameters["@pk0"] == 5 ? FakeConnection.Row("kEbayUser", 5)
+                : null);
+            string conString = prireTec.DB.conString;
+            prireTec.DB.conString = "Data Source=localhost;Initial Catalog=Test";
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                aufgabe.Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                prireTec.DB.conString = conString;
+            }
+
+            var konten = fake.Statements.Where(s => s.Key.StartsWith("UPDATE ebay_data_membermessage_out SET ", System.StringComparison.Ordinal))
+                .ToDictionary(s => s.Value["@pk0"], s => s.Value["@p" + s.Key.Split(new[] { " SET " }, System.StringSplitOptions.None)[1]
+                    .Split(new[] { ", " }, System.StringSplitOptions.None).ToList().FindIndex(a => a.StartsWith("[kEbayuser]", System.StringComparison.Ordinal))]);
+            Assert.That(konten, Is.EqualTo(new Dictionary<object, object> { { 1, 5 }, { 2, 0 } }));
+        }
+
+        [Test]
         public void NoticeTask_ReadsItsTextsFromTheUpdatesResources()
         {
             var meldungen = Substitute.For<IMeldungsFramework>();

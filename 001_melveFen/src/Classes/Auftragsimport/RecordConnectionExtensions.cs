@@ -58,6 +58,12 @@ internal static class RecordConnectionExtensions
         }
     }
 
+    /// <summary>Writes each record into its row, as <see cref="Update{T}(IDbConnection, IEnumerable{T})"/>: the record layer keeps its own time-out, and nothing is logged.</summary>
+    public static void Update<T>(this IDbConnection connection, IEnumerable<T> records, int? commandTimeout, CYLATRO.Database.DbLoggingOptions loggingOptions) where T : cylatroObject
+    {
+        connection.Update(records);
+    }
+
     /// <summary>Writes each record: as a new row while its key is unset or has no row, else into its row.</summary>
     public static void CreateOrUpdate<T>(this IDbConnection connection, IEnumerable<T> records) where T : cylatroObject
     {

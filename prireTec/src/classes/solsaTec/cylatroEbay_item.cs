@@ -106,6 +106,12 @@ namespace prireTec.classes.solsaTec
             set { set("QuestionCount", value); }
         }
 
+        /// <summary>Lädt das Angebot mit der eBay-Angebotsnummer.</summary>
+        public bool fillByItemID(string cItemID)
+        {
+            return fillFromDB("SELECT * FROM dbo.ebay_item WHERE ebay_item.ItemID = @ItemID", new pelriTix("@ItemID", cItemID));
+        }
+
         /// <summary>
         /// Lädt das Angebot mit der eBay-Angebotsnummer oder, wenn es keins gibt, das Angebot, das unter ihr zuletzt
         /// wieder eingestellt wurde (cRelistedItemID).

@@ -1,3 +1,4 @@
+using melveFen.Classes.Auftragsimport;
 using melveFen.Classes.Update.Interface;
 using melveFen.Classes.Update.Resources;
 using CYLATRO.Database;
