@@ -63,6 +63,14 @@ namespace QuadeDor.Tests
                         ? drariLin.Tests.FakeConnection.Row("nAutomatischeLiefertageberechnung", true, "nLiefertageWennAusverkauft", 3, "kLieferStatus", 2, "nBearbeitungszeit", 1, "dErscheinungsdatum", new DateTime(2027, 1, 15))
                         : drariLin.Tests.FakeConnection.Row("nAutomatischeLiefertageberechnung", false, "nLiefertageWennAusverkauft", 5, "kLieferStatus", 1, "nBearbeitungszeit", 0, "dErscheinungsdatum", new DateTime(2020, 6, 1));
                 }
+                if (sql == "SELECT * FROM tSpracheUsed ORDER BY kSprache")
+                {
+                    var sprachen = drariLin.Tests.FakeConnection.Row("kSprache", 1, "cNameDeu", "Deutsch");
+                    sprachen.Rows.Add(2, "Englisch");
+                    return sprachen;
+                }
+                if (sql.StartsWith("SELECT kSprache, kPlattform, kShop, cName, cBeschreibung", StringComparison.Ordinal))
+                    return Beschreibungen((int)parameters["@kArtikel"]);
                 if (!sql.StartsWith("SELECT tArtikel.cArtNr", StringComparison.Ordinal))
                     return null;
                 int kArtikel = (int)parameters["@kArtikel"];
@@ -95,8 +103,28 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>
+        /// The texts of the source 7 (the Wawi's in German, the shop 3's in German and English) and of the target 8 (the
+        /// Wawi's in German, with a title); the target 9 has none.
+        /// </summary>
+        private static System.Data.DataTable Beschreibungen(int kArtikel)
+        {
+            var table = drariLin.Tests.FakeConnection.Row("kSprache", 0, "kPlattform", 0, "kShop", 0, "cName", "", "cBeschreibung", "", "cKurzBeschreibung", "",
+                "cTitleTag", "", "cMetaKeywords", "", "cMetaDescription", "", "cUrlPfad", "");
+            table.Rows.Clear();
+            if (kArtikel == 7)
+            {
+                table.Rows.Add(1, 1, 0, "Tasse", "Aus Porzellan", "Weiß", "", "", "", "tasse");
+                table.Rows.Add(1, 2, 3, "Tasse", "Im Shop", "Shop kurz", "", "", "", "tasse");
+                table.Rows.Add(2, 2, 3, "Cup", "Porcelain", "White", "", "", "", "cup");
+            }
+            if (kArtikel == 8)
+                table.Rows.Add(1, 1, 0, "Becher", "Alt", "alt", "Becher kaufen", "", "", "becher");
+            return table;
+        }
+
+        /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -289,6 +317,31 @@ namespace QuadeDor.Tests
                 Assert.That(updates.Select(u => u["@kArtikel"]), Is.EqualTo(new object[] { 8, 9 }));
                 Assert.That(updates[0].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value),
                     Is.EqualTo(new[] { "@kHersteller=3", "@kWarengruppe=", "@kSteuerklasse=1", "@kVersandklasse=2" }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_DescriptionTexts_ReplaceTheTargetsTexts_AndAddTheSourcesOtherChannels_FromTheTargetsOwnTextInThatLanguage()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(7, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8");
+
+                var update = fake.Sent("UPDATE dbo.tArtikelBeschreibung SET cName = @cName, cBeschreibung").Single();
+                Assert.That(new[] { update["@kArtikel"], update["@kPlattform"], update["@kSprache"], update["@cName"], update["@cBeschreibung"], update["@cKurzBeschreibung"] },
+                    Is.EqualTo(new object[] { 8, 1, 1, "Becher", "Aus Porzellan", "Weiß" }));
+                var neu = fake.Sent("INSERT INTO dbo.tArtikelBeschreibung");
+                Assert.That(neu.Select(n => n["@kArtikel"] + " " + n["@kPlattform"] + "/" + n["@kShop"] + " " + n["@kSprache"] + ": " + n["@cName"] + ", " + n["@cBeschreibung"] + ", " + n["@cTitleTag"]),
+                    Is.EqualTo(new[] { "8 2/3 1: Becher, Im Shop, Becher kaufen", "8 2/3 2: , Porcelain, " }));
+                Assert.That(fake.Sent("UPDATE dbo.tArtikel "), Is.Empty);
             }
             finally
             {

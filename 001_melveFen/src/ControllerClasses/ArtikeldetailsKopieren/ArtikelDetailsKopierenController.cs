@@ -34,6 +34,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
             Artikel oQuelle = Artikel.Laden(kQuellArtikel);
             if (oQuelle == null)
                 return;
+            var oSerialisierung = new prireTec.Tools.ArtikelCloningHelper.ArtikelSerializationOptions();
             var oViewModel = new ArtikelDetailsKopierenViewModel(oQuelle, new IArtikelDetailCopyStrategy[]
             {
                 new CopyMassGewichtStrategy(),
@@ -43,6 +44,10 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyLageroptionenStrategy(),
                 new CopyCrossSellingStrategy(),
                 new CopyStammdatenStrategy(),
+                new CopyBeschreibungenStrategy(oSerialisierung),
+                new CopyNamenStrategy(oSerialisierung),
+                new CopyMetadatenStrategy(oSerialisierung),
+                new CopyUrlStrategy(oSerialisierung),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

@@ -86,6 +86,7 @@ namespace prireTec.classes.Models.Artikeldetails
 
         private string _barcode;
         private IList<IArtikelbild> _bilder;
+        private IList<ArtikeDetaillBeschreibung.IArtikelBeschreibung> _beschreibungen;
 
         /// <summary>Die Schlüssel der Stammdaten, wie gelesen oder gesetzt (null: leer).</summary>
         private readonly Dictionary<string, object> dStammdaten = new Dictionary<string, object>();
@@ -139,6 +140,66 @@ namespace prireTec.classes.Models.Artikeldetails
         public IList<IArtikelbild> Bilder => _bilder ?? (_bilder = kArtikel > 0 ? ArtikelbildDeltaList.GetByArtikel(kArtikel).Cast<IArtikelbild>().ToList() : new List<IArtikelbild>());
 
         public double VkNetto { get => Zahl(); set => SetzeZahl(value); }
+
+        /// <summary>Die Texte des Artikels (tArtikelBeschreibung) mit ihrem Ausgabeweg und ihrer Sprache, beim ersten Lesen geladen.</summary>
+        public IList<ArtikeDetaillBeschreibung.IArtikelBeschreibung> ArtikelBeschreibungen => _beschreibungen ?? (_beschreibungen = BeschreibungenLaden());
+
+        private List<ArtikeDetaillBeschreibung.IArtikelBeschreibung> BeschreibungenLaden()
+        {
+            var lBeschreibungen = new List<ArtikeDetaillBeschreibung.IArtikelBeschreibung>();
+            if (kArtikel <= 0)
+                return lBeschreibungen;
+            Dictionary<int, cylatroSpracheused> dSprachen = cylatroSpracheusedList.FindAll().ToDictionary(s => s.kSprache);
+            foreach (DataRow oZeile in DB.getDataRows(
+                "SELECT kSprache, kPlattform, kShop, cName, cBeschreibung, cKurzBeschreibung, cTitleTag, cMetaKeywords, cMetaDescription, cUrlPfad " +
+                "FROM dbo.tArtikelBeschreibung WHERE kArtikel = @kArtikel ORDER BY kPlattform, kShop, kSprache",
+                new pelriTix("@kArtikel", kArtikel)).Rows)
+            {
+                int kSprache = Convert.ToInt32(oZeile["kSprache"]);
+                lBeschreibungen.Add(new ArtikeDetaillBeschreibung.ArtikelBeschreibung
+                {
+                    Pk = kArtikel,
+                    AusgabeWeg = new AusgabeWege.AusgabeWeg(Convert.ToInt32(oZeile["kPlattform"]), Convert.ToInt32(oZeile["kShop"])),
+                    SprachePK = kSprache,
+                    Sprache = dSprachen.TryGetValue(kSprache, out cylatroSpracheused oSprache) ? oSprache : null,
+                    Name = oZeile["cName"] as string,
+                    Beschreibung = oZeile["cBeschreibung"] as string,
+                    KurzBeschreibung = oZeile["cKurzBeschreibung"] as string,
+                    TitleTag = oZeile["cTitleTag"] as string,
+                    MetaKeywords = oZeile["cMetaKeywords"] as string,
+                    MetaDescription = oZeile["cMetaDescription"] as string,
+                    UrlPfad = oZeile["cUrlPfad"] as string,
+                });
+            }
+            return lBeschreibungen;
+        }
+
+        /// <summary>
+        /// Schreibt die gelesenen Texte: die unter diesem Artikel gelesenen werden geändert, die neuen (auch kopierte)
+        /// unter ihm angelegt.
+        /// </summary>
+        private void BeschreibungenSpeichern()
+        {
+            foreach (ArtikeDetaillBeschreibung.IArtikelBeschreibung oText in _beschreibungen)
+            {
+                var aWerte = new[]
+                {
+                    new pelriTix("@kArtikel", kArtikel), new pelriTix("@kSprache", oText.SprachePK), new pelriTix("@kPlattform", oText.AusgabeWeg.PlattformTyp),
+                    new pelriTix("@kShop", oText.AusgabeWeg.ShopPk), new pelriTix("@cName", oText.Name ?? ""), new pelriTix("@cBeschreibung", oText.Beschreibung ?? ""),
+                    new pelriTix("@cKurzBeschreibung", oText.KurzBeschreibung ?? ""), new pelriTix("@cTitleTag", oText.TitleTag ?? ""),
+                    new pelriTix("@cMetaKeywords", oText.MetaKeywords ?? ""), new pelriTix("@cMetaDescription", oText.MetaDescription ?? ""), new pelriTix("@cUrlPfad", oText.UrlPfad ?? ""),
+                };
+                DB.executeCommandSQL(oText.Pk == kArtikel
+                    ? "UPDATE dbo.tArtikelBeschreibung SET cName = @cName, cBeschreibung = @cBeschreibung, cKurzBeschreibung = @cKurzBeschreibung, cTitleTag = @cTitleTag, " +
+                      "cMetaKeywords = @cMetaKeywords, cMetaDescription = @cMetaDescription, cUrlPfad = @cUrlPfad " +
+                      "WHERE kArtikel = @kArtikel AND kSprache = @kSprache AND kPlattform = @kPlattform AND kShop = @kShop"
+                    : "INSERT INTO dbo.tArtikelBeschreibung (kArtikel, kSprache, kPlattform, kShop, cName, cBeschreibung, cKurzBeschreibung, cTitleTag, cMetaKeywords, cMetaDescription, cUrlPfad) " +
+                      "VALUES (@kArtikel, @kSprache, @kPlattform, @kShop, @cName, @cBeschreibung, @cKurzBeschreibung, @cTitleTag, @cMetaKeywords, @cMetaDescription, @cUrlPfad)",
+                    aWerte);
+                if (oText is ArtikeDetaillBeschreibung.ArtikelBeschreibung oGespeichert)
+                    oGespeichert.Pk = kArtikel;
+            }
+        }
 
         /// <summary>Die EAN (tArtikel.cBarcode).</summary>
         public string Barcode
@@ -262,7 +323,7 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>
         /// Schreibt die geänderten Merkmale in tArtikelMerkmal, die geänderten Konfigurationsgruppen in
-        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
+        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
         /// Artikel als unverändert.
         /// </summary>
         public void Save()
@@ -318,6 +379,8 @@ namespace prireTec.classes.Models.Artikeldetails
                     lXSells.SelectMany((x, i) => new[] { new pelriTix("@kXSellArtikel" + i, x.kXSellArtikel), new pelriTix("@kXSellGruppe" + i, x.kXSellGruppe) }).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
                 lXSellsGespeichert = lXSells;
             }
+            if (_beschreibungen != null)
+                BeschreibungenSpeichern();
             if (lGeaendert.Remove(nameof(Name)))
             {
                 DB.executeCommandSQL("UPDATE dbo.tArtikelBeschreibung SET cName = @cName WHERE kArtikel = @kArtikel AND kPlattform = 1 " +

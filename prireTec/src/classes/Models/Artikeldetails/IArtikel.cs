@@ -55,6 +55,11 @@ namespace prireTec.classes.Models.Artikeldetails
         IList<Bilder.IArtikelbild> Bilder { get; }
 
         /// <summary>
+        /// Die Texte des Artikels je Ausgabeweg und Sprache (tArtikelBeschreibung).
+        /// </summary>
+        IList<ArtikeDetaillBeschreibung.IArtikelBeschreibung> ArtikelBeschreibungen { get; }
+
+        /// <summary>
         /// Die Merkmale des Artikels mit ihren Werten (tArtikelMerkmal).
         /// </summary>
         IList<IArtikelMerkmal> ArtikelMerkmale { get; }

@@ -1,5 +1,5 @@
 using prireTec.classes.Models.Artikeldetails;
-using prireTec.Tools.ArtikelCloningHelper;
+using static prireTec.Tools.ArtikelCloningHelper;
 using System.Linq;
 namespace melveFen.Models.MVCModels.ArtikeldetailsKopieren.CopyStrategies
 {

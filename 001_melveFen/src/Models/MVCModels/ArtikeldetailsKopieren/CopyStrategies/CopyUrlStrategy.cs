@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using prireTec.classes.Models;
 using prireTec.classes.Models.Artikeldetails;
-using prireTec.Tools.ArtikelCloningHelper;
-using Jtleuro.Models.Artikeldetails;
+using static prireTec.Tools.ArtikelCloningHelper;
 
 namespace melveFen.Models.MVCModels.ArtikeldetailsKopieren.CopyStrategies
 {

@@ -22,7 +22,18 @@ namespace prireTec.classes.Models.Artikeldetails.AusgabeWege
             ShopTyp = shopTyp;
         }
 
+        /// <summary>The channel of an article's texts (tArtikelBeschreibung): its platform and its shop (0: none).</summary>
+        public AusgabeWeg(int kPlattform, int kShop)
+            : this(kShop, string.Empty, false)
+        {
+            PlattformTyp = kPlattform;
+        }
+
         public int Pk { get; }
+
+        public int PlattformTyp { get; }
+
+        public bool IsTypeWawi => PlattformTyp == 1;
 
         public string Name { get; }
 

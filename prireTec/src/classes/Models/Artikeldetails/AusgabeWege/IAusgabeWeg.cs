@@ -14,6 +14,12 @@ namespace prireTec.classes.Models.Artikeldetails.AusgabeWege
         /// <summary>Whether the channel is an eBay account (Pk is its kEbayuser), not a shop.</summary>
         bool IsTypeEbay { get; }
 
+        /// <summary>The platform (tArtikelBeschreibung.kPlattform; 1: the Wawi itself) where the channel was read with an article's texts, else 0.</summary>
+        int PlattformTyp { get; }
+
+        /// <summary>Whether the channel is the Wawi itself (platform 1).</summary>
+        bool IsTypeWawi { get; }
+
         /// <summary>The shop's key (tShop.kShop); the same as Pk for a shop.</summary>
         int ShopPk { get; }
 
