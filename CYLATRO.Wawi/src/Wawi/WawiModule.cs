@@ -66,6 +66,8 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IAutoHideStatusService, AutoHideStatusService>();
             typeRegistrar.RegisterTypeInstance<IUsageStatisticsConsentUiService, UsageStatisticsConsentUiService>();
             typeRegistrar.RegisterTypeInstance<IAuftragsdetailsDialogService, AuftragsdetailsDialogService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.IVersandinfoDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Versandinfo.VersandinfoDialogService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Editors.Contracts.Adresse.IAdresseEditorService, CYLATRO.Wawi.Editors.Adresse.AdresseEditorService>();
             typeRegistrar.RegisterTypeInstance<IRechnungskorrekturDialogService, RechnungskorrekturDialogService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Rechnungsdetails.IRechnungsdetailsDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Rechnungsdetails.RechnungsdetailsDialogService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.ErrorMessage.ICreateRechnungErrorDialogService, CYLATRO.Wawi.Verkaufsverwaltung.ErrorMessage.CreateRechnungErrorDialogService>();

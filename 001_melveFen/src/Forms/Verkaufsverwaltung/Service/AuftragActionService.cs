@@ -23,6 +23,7 @@ using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.BearbeiterWechseln;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Zahlungen;
+using CYLATRO.Wawi.Delivery.Contracts.Domain;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Auftrag;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Auftragssplit;

@@ -5,9 +5,12 @@ using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Database;
 using CYLATRO.Entities.TableTypes.Verkauf;
+using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Auftrag;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using prireTec;
 using prireTec.classes.solsaTec;
+using prireTec.classes.solsaTec.Verkauf;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
 {
@@ -126,6 +129,83 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
                 + "JOIN dbo.tSteuerklasse k ON k.kSteuerklasse = p.kSteuerklasse JOIN dbo.tSteuersatz s ON s.kSteuersatz = k.kSteuersatz "
                 + "WHERE p.kAuftrag IN (" + string.Join(", ", aSchluessel.Select(oParameter => oParameter.ParameterName)) + ")",
                 aSchluessel.ToArray());
+        }
+
+        public TypisierteAdresseDto LoadAuftragAdresse(VerkaufAuftragKey auftrag, AdressTyp adressTyp)
+        {
+            var oAdresse = cylatroAuftragadresseList.FindByAuftrag(auftrag.kAuftrag).FirstOrDefault(adresse => adresse.Adresstyp == adressTyp);
+            if (oAdresse == null)
+            {
+                return new TypisierteAdresseDto { AdressTyp = adressTyp };
+            }
+
+            return new TypisierteAdresseDto
+            {
+                AdressTyp = adressTyp,
+                Firma = oAdresse.cFirma,
+                FirmaZusatz = oAdresse.cZusatz,
+                Anrede = oAdresse.cAnrede,
+                Titel = oAdresse.cTitel,
+                Vorname = oAdresse.cVorname,
+                Name = oAdresse.cName,
+                Strasse = oAdresse.cStrasse,
+                AdresseZusatz = oAdresse.cAdressZusatz,
+                Postleitzahl = oAdresse.cPLZ,
+                Ort = oAdresse.cOrt,
+                Bundesland = oAdresse.cBundesland,
+                Land = oAdresse.cLand,
+                LandIso = oAdresse.cISO,
+                Telefon = oAdresse.cTel,
+                Mobil = oAdresse.cMobil,
+                Fax = oAdresse.cFax,
+                EMailAdresse = oAdresse.cMail,
+                UstId = oAdresse.cUstId
+            };
+        }
+
+        /// <summary>
+        /// Writes the order's address row of the type (Verkauf.tAuftragAdresse, added with the order's customer where the order
+        /// has none). With <see cref="SaveAddressOption.KopienRegistriert" /> a copy goes to the order's customer's addresses
+        /// (dbo.tAdresse, not as standard) unless one of the type with the same first name, name, street and postcode is stored,
+        /// the match the order import's address lookup uses.
+        /// </summary>
+        public void SaveAuftragAdresse(ITypisierteAdresse adresse, VerkaufAuftragKey auftrag, AdressTyp adressTyp, SaveAddressOption option)
+        {
+            object Wert(string text) => (object)text ?? DBNull.Value;
+            var aParameter = new[]
+            {
+                new pelriTix("@kAuftrag", auftrag.kAuftrag), new pelriTix("@nTyp", (int)adressTyp),
+                new pelriTix("@cFirma", Wert(adresse.Firma)), new pelriTix("@cZusatz", Wert(adresse.FirmaZusatz)),
+                new pelriTix("@cAnrede", Wert(adresse.Anrede)), new pelriTix("@cTitel", Wert(adresse.Titel)),
+                new pelriTix("@cVorname", Wert(adresse.Vorname)), new pelriTix("@cName", Wert(adresse.Name)),
+                new pelriTix("@cStrasse", Wert(adresse.Strasse)), new pelriTix("@cAdressZusatz", Wert(adresse.AdresseZusatz)),
+                new pelriTix("@cPLZ", Wert(adresse.Postleitzahl)), new pelriTix("@cOrt", Wert(adresse.Ort)),
+                new pelriTix("@cBundesland", Wert(adresse.Bundesland)), new pelriTix("@cLand", Wert(adresse.Land)),
+                new pelriTix("@cISO", Wert(adresse.LandIso)), new pelriTix("@cTel", Wert(adresse.Telefon)),
+                new pelriTix("@cMobil", Wert(adresse.Mobil)), new pelriTix("@cFax", Wert(adresse.Fax)),
+                new pelriTix("@cMail", Wert(adresse.EMailAdresse)), new pelriTix("@cUstId", Wert(adresse.UstId))
+            };
+            const string cSpalten = "cFirma, cZusatz, cAnrede, cTitel, cVorname, cName, cStrasse, cAdressZusatz, cPLZ, cOrt, cBundesland, cLand, cISO, cTel, cMobil, cFax, cMail";
+            const string cWerte = "@cFirma, @cZusatz, @cAnrede, @cTitel, @cVorname, @cName, @cStrasse, @cAdressZusatz, @cPLZ, @cOrt, @cBundesland, @cLand, @cISO, @cTel, @cMobil, @cFax, @cMail";
+            DB.executeCommandSQL("IF EXISTS (SELECT 1 FROM Verkauf.tAuftragAdresse WHERE kAuftrag = @kAuftrag AND nTyp = @nTyp) "
+                + "UPDATE Verkauf.tAuftragAdresse SET cFirma = @cFirma, cZusatz = @cZusatz, cAnrede = @cAnrede, cTitel = @cTitel, cVorname = @cVorname, "
+                + "cName = @cName, cStrasse = @cStrasse, cAdressZusatz = @cAdressZusatz, cPLZ = @cPLZ, cOrt = @cOrt, cBundesland = @cBundesland, "
+                + "cLand = @cLand, cISO = @cISO, cTel = @cTel, cMobil = @cMobil, cFax = @cFax, cMail = @cMail, cUstId = @cUstId "
+                + "WHERE kAuftrag = @kAuftrag AND nTyp = @nTyp "
+                + "ELSE INSERT INTO Verkauf.tAuftragAdresse (kAuftrag, kKunde, nTyp, " + cSpalten + ", cUstId) "
+                + "SELECT kAuftrag, kKunde, @nTyp, " + cWerte + ", @cUstId FROM Verkauf.tAuftrag WHERE kAuftrag = @kAuftrag",
+                aParameter);
+
+            if (option != SaveAddressOption.KopienRegistriert)
+            {
+                return;
+            }
+
+            DB.executeCommandSQL("INSERT INTO dbo.tAdresse (kKunde, nTyp, nStandard, " + cSpalten + ", cUSTID) "
+                + "SELECT a.kKunde, @nTyp, 0, " + cWerte + ", @cUstId FROM Verkauf.tAuftrag a WHERE a.kAuftrag = @kAuftrag AND a.kKunde > 0 "
+                + "AND NOT EXISTS (SELECT 1 FROM dbo.tAdresse WHERE kKunde = a.kKunde AND nTyp = @nTyp AND ISNULL(cVorname, '') = ISNULL(@cVorname, '') "
+                + "AND ISNULL(cName, '') = ISNULL(@cName, '') AND ISNULL(cStrasse, '') = ISNULL(@cStrasse, '') AND ISNULL(cPLZ, '') = ISNULL(@cPLZ, ''))",
+                aParameter);
         }
     }
 }

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Database;
+using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Auftrag;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 {
@@ -33,5 +35,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 
         /// <summary>Gives the orders' positions the sales tax key of their tax class's rate.</summary>
         void UpdateSteuerschluessel(IEnumerable<VerkaufAuftragKey> auftraege);
+
+        /// <summary>The order's address of the type (Verkauf.tAuftragAdresse); an empty one of the type where the order has none.</summary>
+        TypisierteAdresseDto LoadAuftragAdresse(VerkaufAuftragKey auftrag, AdressTyp adressTyp);
+
+        /// <summary>Writes the order's address of the type; <paramref name="option" /> says what happens to the customer's addresses.</summary>
+        void SaveAuftragAdresse(ITypisierteAdresse adresse, VerkaufAuftragKey auftrag, AdressTyp adressTyp, SaveAddressOption option);
     }
 }

@@ -1,0 +1,33 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus pf_amazon_bestellung: eine Bestellung eines Amazon-Kontos.
+    /// </summary>
+    public partial class cylatroPf_amazon_bestellung : cylatroObject
+    {
+        public cylatroPf_amazon_bestellung()
+            : base("pf_amazon_bestellung", "kAmazonBestellung")
+        {
+        }
+
+        public int kAmazonBestellung
+        {
+            get { return getInt("kAmazonBestellung"); }
+            set { set("kAmazonBestellung", value); }
+        }
+
+        /// <summary>Die Bestellnummer bei Amazon.</summary>
+        public string cOrderId
+        {
+            get { return get("cOrderId", true); }
+            set { set("cOrderId", value); }
+        }
+
+        /// <summary>Das Amazon-Konto (pf_user.kUser).</summary>
+        public int kUser
+        {
+            get { return getInt("kUser"); }
+            set { set("kUser", value); }
+        }
+    }
+}

@@ -1,0 +1,244 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using CYLATRO.Database;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Delivery.Contracts.ApplicationServices;
+using CYLATRO.Wawi.Delivery.Contracts.Domain;
+using CYLATRO.Wawi.Editors.Adresse;
+using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
+using CYLATRO.Wawi.Verkaufsverwaltung.Versandinfo;
+using melveFen.Classes.Rechteverwaltung;
+using melveFen.Forms.Verkaufsverwaltung.Service;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The orders' actions of the sales area (<see cref="AuftragActionService" />, built as the area's window builds it) on
+    /// the start's container: editing an order's address, its shipping information, delivering.
+    /// </summary>
+    [TestFixture]
+    public class AuftragAktionenTests
+    {
+        private FakeConnection _fake;
+        private Verbindungsstand _stand;
+        private Func<string, IDatabaseConnection> _dbFactory;
+        private BenutzerRecht[] _rechte;
+        private IDeliveryUiService _auslieferung;
+        private IMessageWindowService _messages;
+
+        private sealed class TestModule : ModuleBase
+        {
+            private readonly IDeliveryUiService _auslieferung;
+            private readonly IMessageWindowService _messages;
+
+            public TestModule(IDeliveryUiService auslieferung, IMessageWindowService messages)
+            {
+                _auslieferung = auslieferung;
+                _messages = messages;
+            }
+
+            /// <summary>Without a delivery dialog the test's is taken out again: the program registers none.</summary>
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                if (_auslieferung == null)
+                    typeRegistrar.RemoveAll<IDeliveryUiService>();
+                else
+                    typeRegistrar.AddSingleton(_auslieferung);
+                typeRegistrar.AddSingleton(_messages);
+            }
+        }
+
+        [SetUp]
+        public void SetUp()
+        {
+            _stand = new Verbindungsstand();
+            _dbFactory = DB.DatabaseConnectionFactory;
+            DB.DatabaseConnectionFactory = _ => Substitute.For<IDatabaseConnection>();
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            DB.kAngemeldeterBenutzer = 5;
+            _rechte = new[] { BenutzerRecht.VerkaufAuftragAendern };
+            _fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tBenutzer WHERE"))
+                    return FakeConnection.Row("kBenutzer", 5, "cName", "Anna", "cLogin", "anna");
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
+                {
+                    var tabelle = new DataTable();
+                    tabelle.Columns.Add("kRecht", typeof(int));
+                    foreach (var recht in _rechte)
+                        tabelle.Rows.Add((int)recht);
+                    return tabelle;
+                }
+                if (sql.TrimStart().StartsWith("MERGE dbo.tUniqueSession"))
+                    return FakeConnection.Row("kSession", "3");
+                // Order 7's delivery address (nTyp 0) and billing address (nTyp 1).
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragAdresse WHERE kAuftrag"))
+                {
+                    var tabelle = new DataTable();
+                    foreach (var spalte in new[] { "cFirma", "cZusatz", "cAnrede", "cTitel", "cVorname", "cAdressZusatz", "cBundesland", "cLand", "cISO",
+                                 "cTel", "cMobil", "cFax", "cMail", "cUstId", "cName", "cStrasse", "cPLZ", "cOrt" })
+                        tabelle.Columns.Add(spalte);
+                    tabelle.Columns.Add("kAuftrag", typeof(int));
+                    tabelle.Columns.Add("nTyp", typeof(int));
+                    tabelle.Rows.Add("", "", "", "", "Max", "", "", "Deutschland", "DE", "", "", "", "", "", "Muster", "Alte Gasse 1", "10115", "Berlin", 7, 0);
+                    tabelle.Rows.Add("", "", "", "", "Max", "", "", "Deutschland", "DE", "", "", "", "", "", "Muster", "Hauptstr. 2", "10115", "Berlin", 7, 1);
+                    return tabelle;
+                }
+                // Order 8 is delivered completely (nKomplettAusgeliefert 1), 9 is open.
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE kAuftrag IN"))
+                {
+                    var tabelle = FakeConnection.Row("kAuftrag", 8, "nKomplettAusgeliefert", 1);
+                    tabelle.Rows.Add(9, 0);
+                    return tabelle;
+                }
+                if (sql.StartsWith("SELECT a.cAuftragsNr, l.cLieferscheinNr"))
+                    return FakeConnection.Row("cAuftragsNr", "AU-7", "cLieferscheinNr", "LS-3", "dErstellt", new DateTime(2026, 3, 2), "cVersandart", "DHL",
+                        "cIdentCode", "00340434", "dVersendet", new DateTime(2026, 3, 3), "cVersandInfo", "Paket 1");
+                return null;
+            });
+            DB.Verbindung = () => _fake;
+            Rechte.Instance.ClearRechte();
+            _auslieferung = Substitute.For<IDeliveryUiService>();
+            _messages = Substitute.For<IMessageWindowService>();
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new TestModule(_auslieferung, _messages) });
+            _fake.Statements.Clear();
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DB.Verbindung = DB.ConnectionFactory;
+            DB.DatabaseConnectionFactory = _dbFactory;
+            Rechte.Instance.ClearRechte();
+            DiContainer.Instance.LoadModules(new[] { new TestModule(null, new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            _stand.Zuruecksetzen();
+        }
+
+        /// <summary>Runs the action while the dialog of the type, once shown, is handed to <paramref name="bedienen" />.</summary>
+        private static void MitDialog<TForm>(Action<TForm> bedienen, Action aktion) where TForm : Form
+        {
+            EventHandler eingabe = null;
+            eingabe = (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<TForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= eingabe;
+                bedienen(dialog);
+            };
+            Application.Idle += eingabe;
+            try
+            {
+                aktion();
+            }
+            finally
+            {
+                Application.Idle -= eingabe;
+            }
+        }
+
+        private List<IDictionary<string, object>> Gesendet(string anfang) =>
+            _fake.Statements.Where(s => s.Key.TrimStart().StartsWith(anfang, StringComparison.Ordinal)).Select(s => s.Value).ToList();
+
+        [Test]
+        public void AdresseBearbeiten_Lieferadresse_SavesTheEditedAddressOnTheOrder_AndRegistersACopyWithTheCustomer()
+        {
+            string strasse = null;
+            MitDialog<AdresseEditorForm>(dialog =>
+                {
+                    strasse = dialog.Controls.Find("tbStrasse", true).Single().Text;
+                    Assert.That(dialog.Controls.Find("tbLand", true).Single().Enabled, Is.False);
+                    dialog.Controls.Find("tbStrasse", true).Single().Text = "Neue Gasse 5";
+                    dialog.DialogResult = DialogResult.OK;
+                },
+                () => AuftragActionService.GetDefaultInstance().AdresseBearbeiten(new KundeKey(3), new VerkaufAuftragKey(7), AdressTyp.Lieferadresse));
+
+            Assert.That(strasse, Is.EqualTo("Alte Gasse 1"));
+            var auftrag = Gesendet("IF EXISTS (SELECT 1 FROM Verkauf.tAuftragAdresse").Single();
+            Assert.That(auftrag["@kAuftrag"], Is.EqualTo(7));
+            Assert.That(auftrag["@nTyp"], Is.EqualTo(0));
+            Assert.That(auftrag["@cStrasse"], Is.EqualTo("Neue Gasse 5"));
+            Assert.That(auftrag["@cName"], Is.EqualTo("Muster"));
+            Assert.That(Gesendet("INSERT INTO dbo.tAdresse").Single()["@cStrasse"], Is.EqualTo("Neue Gasse 5"));
+            Assert.That(Gesendet("DELETE FROM dbo.tUniqueSession"), Has.Count.EqualTo(1));
+        }
+
+        [Test]
+        public void AdresseBearbeiten_Rechnungsadresse_SavesOnlyTheOrdersAddress_UnchangedOrCancelledNothing_AndWithoutTheRightNoEditorOpens()
+        {
+            MitDialog<AdresseEditorForm>(dialog =>
+                {
+                    dialog.Controls.Find("tbOrt", true).Single().Text = "Potsdam";
+                    dialog.DialogResult = DialogResult.OK;
+                },
+                () => AuftragActionService.GetDefaultInstance().AdresseBearbeiten(new KundeKey(3), new VerkaufAuftragKey(7), AdressTyp.Rechnungsadresse));
+            Assert.That(Gesendet("IF EXISTS (SELECT 1 FROM Verkauf.tAuftragAdresse").Single()["@cOrt"], Is.EqualTo("Potsdam"));
+            Assert.That(Gesendet("INSERT INTO dbo.tAdresse"), Is.Empty);
+
+            _fake.Statements.Clear();
+            MitDialog<AdresseEditorForm>(dialog => dialog.DialogResult = DialogResult.OK,
+                () => AuftragActionService.GetDefaultInstance().AdresseBearbeiten(new KundeKey(3), new VerkaufAuftragKey(7), AdressTyp.Rechnungsadresse));
+            MitDialog<AdresseEditorForm>(dialog =>
+                {
+                    dialog.Controls.Find("tbOrt", true).Single().Text = "Potsdam";
+                    dialog.DialogResult = DialogResult.Cancel;
+                },
+                () => AuftragActionService.GetDefaultInstance().AdresseBearbeiten(new KundeKey(3), new VerkaufAuftragKey(7), AdressTyp.Rechnungsadresse));
+            Assert.That(Gesendet("IF EXISTS"), Is.Empty);
+
+            _rechte = new BenutzerRecht[0];
+            Rechte.Instance.ClearRechte();
+            AuftragActionService.GetDefaultInstance().AdresseBearbeiten(new KundeKey(3), new VerkaufAuftragKey(7), AdressTyp.Rechnungsadresse);
+            Assert.That(Gesendet("MERGE dbo.tUniqueSession"), Has.Count.EqualTo(2));
+        }
+
+        [Test]
+        public void VersandinfoOeffnen_ShowsTheOrdersDeliveryNotesWithTheirPackages()
+        {
+            string[] zeile = null;
+            MitDialog<VersandinfoForm>(dialog =>
+                {
+                    var liste = (ListView)dialog.Controls.Find("lvVersand", true).Single();
+                    zeile = liste.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();
+                    dialog.Close();
+                },
+                () => Assert.That(AuftragActionService.GetDefaultInstance().VersandinfoOeffnen(7), Is.True));
+
+            Assert.That(zeile[0], Is.EqualTo("AU-7"));
+            Assert.That(zeile[1], Is.EqualTo("LS-3"));
+            Assert.That(zeile[4], Is.EqualTo("00340434"));
+            Assert.That(Gesendet("SELECT a.cAuftragsNr").Single()["@kAuftrag"], Is.EqualTo(7));
+        }
+
+        [Test]
+        public void Ausliefern_HandsOnlyTheOpenOrdersToTheDeliveryDialog_AndWithoutTheRightNone()
+        {
+            _rechte = new[] { BenutzerRecht.VerkaufAuftragZuretourenSetzen };
+
+            Assert.That(AuftragActionService.GetDefaultInstance().Ausliefern(new[] { 8, 9 }), Is.True);
+
+            _auslieferung.Received(1).ShowAuftragAuslieferDialogAsync(Arg.Is<IReadOnlyCollection<int>>(ids => ids.SequenceEqual(new[] { 9 })), 0,
+                AuslieferungContextSerializationContext.AuftragVerkauf, false);
+
+            _auslieferung.ClearReceivedCalls();
+            _rechte = new BenutzerRecht[0];
+            Rechte.Instance.ClearRechte();
+            Assert.That(AuftragActionService.GetDefaultInstance().Ausliefern(new[] { 9 }), Is.False);
+            _auslieferung.DidNotReceiveWithAnyArgs().ShowAuftragAuslieferDialogAsync(default, default, default, default);
+        }
+    }
+}
