@@ -210,6 +210,52 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EpidVonArtikelAufMarktplaetzeVerteilen_GivesEachEbaySiteTheArticlesTrimmedEpid_AndClearsItOnTheArticle()
+        {
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, 3, 18, 0)), new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, 3, 19, 0)))
+                .OfType<IPostVersionedUpdateTask>().Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is EpidVonArtikelAufMarktplaetzeVerteilen);
+            var seiten = FakeConnection.Row("SiteID", 3);
+            seiten.Rows.Add(77);
+            var fake = new FakeConnection((sql, parameters) => sql == "SELECT TOP 0 * FROM tArtikelEpid" ? FakeConnection.Row("kArtikel", 0, "kSiteId", 0, "cEpid", "")
+                : sql.Contains("FROM tArtikel WHERE ISNULL(cEPID, '') <> ''") || sql == "SELECT TOP 0 * FROM tArtikel" ? FakeConnection.Row("kArtikel", 7, "cEPID", " 123 ")
+                : sql.StartsWith("SELECT COUNT(*) FROM tArtikelEpid", System.StringComparison.Ordinal) ? FakeConnection.Row("n", 0)
+                : sql.StartsWith("SELECT COUNT(*) FROM tArtikel", System.StringComparison.Ordinal) ? FakeConnection.Row("n", 1)
+                : sql.Contains("FROM ebay_xx_sites") ? seiten
+                : null);
+            VergissSpalten();
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                aufgabe.Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                VergissSpalten();
+            }
+
+            var epids = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO tArtikelEpid (", System.StringComparison.Ordinal)).Select(s =>
+            {
+                var spalten = s.Key.Split('(', ')')[1].Split(new[] { ", " }, System.StringSplitOptions.None).ToList();
+                return (s.Value["@p" + spalten.IndexOf("[kArtikel]")], s.Value["@p" + spalten.IndexOf("[kSiteId]")], s.Value["@p" + spalten.IndexOf("[cEpid]")]);
+            });
+            Assert.That(epids, Is.EquivalentTo(new[] { ((object)7, (object)3, (object)"123"), (7, 77, "123") }));
+            Assert.That(fake.Updated("tArtikel", "cEPID"), Is.EqualTo(System.DBNull.Value));
+        }
+
+        /// <summary>The record layer reads a table's columns once; the test's tables have columns of their own.</summary>
+        private static void VergissSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+            {
+                spalten.Remove("tArtikel");
+                spalten.Remove("tArtikelEpid");
+            }
+        }
+
+        [Test]
         public void NoticeTask_ReadsItsTextsFromTheUpdatesResources()
         {
             var meldungen = Substitute.For<IMeldungsFramework>();

@@ -159,6 +159,13 @@ namespace prireTec.classes.solsaTec
             set { set("cASIN", value); }
         }
 
+        /// <summary>Die ePID des Artikels aus der Zeit vor den ePIDs je eBay-Seite (tArtikelEpid).</summary>
+        public string cEPID
+        {
+            get { return get("cEPID", true); }
+            set { set("cEPID", value); }
+        }
+
         public string cISBN
         {
             get { return get("cISBN", true); }

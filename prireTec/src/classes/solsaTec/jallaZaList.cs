@@ -53,6 +53,14 @@ namespace prireTec.classes.solsaTec
             return lArtikel;
         }
 
+        /// <summary>Die Artikel, die noch eine ePID haben (cEPID nicht leer).</summary>
+        public static jallaZaList fillByEpid_EpidHasValue()
+        {
+            var lArtikel = new jallaZaList();
+            lArtikel.fillListFromDB("SELECT * FROM tArtikel WHERE ISNULL(cEPID, '') <> ''", true);
+            return lArtikel;
+        }
+
         public void AddRange(IEnumerable<jallaZa> lArtikel)
         {
             lObject.AddRange(lArtikel);
