@@ -71,6 +71,34 @@ namespace QuadeDor.Tests
                 }
                 if (sql.StartsWith("SELECT kSprache, kPlattform, kShop, cName, cBeschreibung", StringComparison.Ordinal))
                     return Beschreibungen((int)parameters["@kArtikel"]);
+                if (sql == "SELECT * FROM tArtikelSonderpreis WHERE kArtikel = @kArtikel")
+                {
+                    // The source 7 has an active special price from March 2027 up to a stock of 5, the target 8 an
+                    // inactive one up to a date; the target 9 has none.
+                    if ((int)parameters["@kArtikel"] == 9)
+                        return null;
+                    var sonderpreis = (int)parameters["@kArtikel"] == 7
+                        ? drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 70, "kArtikel", 7, "nAktiv", 1, "dStart", new DateTime(2027, 3, 1), "dEnde", new DateTime(2000, 1, 1), "nIstDatum", 0, "nAnzahl", 5, "nIstAnzahl", 1)
+                        : drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 80, "kArtikel", 8, "nAktiv", 0, "dStart", new DateTime(2020, 1, 1), "dEnde", new DateTime(2020, 2, 1), "nIstDatum", 1, "nAnzahl", 0, "nIstAnzahl", 0);
+                    if ((int)parameters["@kArtikel"] == 7)
+                        sonderpreis.Rows[0]["dEnde"] = DBNull.Value;
+                    return sonderpreis;
+                }
+                if (sql == "SELECT * FROM tSonderpreise WHERE kArtikelSonderpreis = @kArtikelSonderpreis")
+                {
+                    var preise = drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 70, "kKundenGruppe", 1, "kShop", 0, "fNettoPreis", 9.99m);
+                    if ((int)parameters["@kArtikelSonderpreis"] == 70)
+                        preise.Rows.Add(70, 2, 3, 8.5m);
+                    else
+                        preise.Rows[0].ItemArray = new object[] { 80, 1, 0, 12m };
+                    return preise;
+                }
+                if (sql == "SELECT TOP 0 * FROM tArtikelSonderpreis")
+                    return drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 0, "kArtikel", 0, "nAktiv", 0, "dStart", DateTime.Now, "dEnde", DateTime.Now, "nIstDatum", 0, "nAnzahl", 0, "nIstAnzahl", 0);
+                if (sql.StartsWith("SELECT COUNT(*) FROM tArtikelSonderpreis", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("INSERT INTO tArtikelSonderpreis", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 90);
                 if (!sql.StartsWith("SELECT tArtikel.cArtNr", StringComparison.Ordinal))
                     return null;
                 int kArtikel = (int)parameters["@kArtikel"];
@@ -124,7 +152,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -342,6 +370,33 @@ namespace QuadeDor.Tests
                 Assert.That(neu.Select(n => n["@kArtikel"] + " " + n["@kPlattform"] + "/" + n["@kShop"] + " " + n["@kSprache"] + ": " + n["@cName"] + ", " + n["@cBeschreibung"] + ", " + n["@cTitleTag"]),
                     Is.EqualTo(new[] { "8 2/3 1: Becher, Im Shop, Becher kaufen", "8 2/3 2: , Porcelain, " }));
                 Assert.That(fake.Sent("UPDATE dbo.tArtikel "), Is.Empty);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_SpecialPrices_ReplaceTheTargetsSettingsAndPrices_AndATargetWithoutOneGetsItsOwn()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(11, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9");
+
+                var einstellungen = fake.Sent("UPDATE tArtikelSonderpreis").Single();
+                Assert.That(einstellungen["@pk0"], Is.EqualTo(80));
+                Assert.That(einstellungen.Values, Is.SupersetOf(new object[] { 8, 1, new DateTime(2027, 3, 1), DBNull.Value, 0, 5 }));
+                Assert.That(fake.Inserted("tArtikelSonderpreis", "kArtikel"), Is.EqualTo(9));
+                Assert.That(fake.Inserted("tArtikelSonderpreis", "nIstAnzahl"), Is.EqualTo(1));
+                var preise = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tSonderpreise");
+                Assert.That(preise.Select(p => p["@kArtikelSonderpreis"]), Is.EqualTo(new object[] { 80, 90 }));
+                Assert.That(preise[1].Where(p => p.Key != "@kArtikelSonderpreis").Select(p => p.Key + "=" + p.Value),
+                    Is.EqualTo(new[] { "@kKundenGruppe0=1", "@kShop0=0", "@fNettoPreis0=9.99", "@kKundenGruppe1=2", "@kShop1=3", "@fNettoPreis1=8.5" }));
             }
             finally
             {

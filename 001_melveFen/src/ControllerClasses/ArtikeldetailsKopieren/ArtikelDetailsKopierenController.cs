@@ -48,6 +48,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyNamenStrategy(oSerialisierung),
                 new CopyMetadatenStrategy(oSerialisierung),
                 new CopyUrlStrategy(oSerialisierung),
+                new CopySonderpreiseStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

@@ -87,6 +87,8 @@ namespace prireTec.classes.Models.Artikeldetails
         private string _barcode;
         private IList<IArtikelbild> _bilder;
         private IList<ArtikeDetaillBeschreibung.IArtikelBeschreibung> _beschreibungen;
+        private ArtikelSonderpreisEinstellungen _sonderpreisEinstellungen;
+        private cylatroSonderpreiseList _sonderpreisPreise;
 
         /// <summary>Die Schlüssel der Stammdaten, wie gelesen oder gesetzt (null: leer).</summary>
         private readonly Dictionary<string, object> dStammdaten = new Dictionary<string, object>();
@@ -143,6 +145,58 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>Die Texte des Artikels (tArtikelBeschreibung) mit ihrem Ausgabeweg und ihrer Sprache, beim ersten Lesen geladen.</summary>
         public IList<ArtikeDetaillBeschreibung.IArtikelBeschreibung> ArtikelBeschreibungen => _beschreibungen ?? (_beschreibungen = BeschreibungenLaden());
+
+        /// <summary>Die Einstellungen des Sonderpreises (tArtikelSonderpreis), beim ersten Lesen geladen; ohne Zeile leer.</summary>
+        public ArtikelSonderpreisEinstellungen SonderpreisEinstellungen
+        {
+            get
+            {
+                if (_sonderpreisEinstellungen == null)
+                {
+                    var oSonderpreis = new jallaZasonderpreis();
+                    if (kArtikel <= 0 || !oSonderpreis.fillFromDB("WHERE kArtikel = @kArtikel", true, new pelriTix("@kArtikel", kArtikel)))
+                        oSonderpreis = new jallaZasonderpreis();
+                    _sonderpreisEinstellungen = new ArtikelSonderpreisEinstellungen(oSonderpreis);
+                }
+                return _sonderpreisEinstellungen;
+            }
+        }
+
+        /// <summary>Die Preise des Sonderpreises (tSonderpreise), beim ersten Lesen geladen.</summary>
+        public cylatroSonderpreiseList SonderpreisPreise
+        {
+            get
+            {
+                if (_sonderpreisPreise == null)
+                {
+                    var lPreise = new cylatroSonderpreiseList();
+                    if (SonderpreisEinstellungen.Datensatz.kArtikelSonderpreis > 0)
+                        lPreise.FillByArtikelSonderpreis(SonderpreisEinstellungen.Datensatz.kArtikelSonderpreis);
+                    _sonderpreisPreise = lPreise;
+                }
+                return _sonderpreisPreise;
+            }
+        }
+
+        /// <summary>
+        /// Schreibt die gelesenen Einstellungen des Sonderpreises (eine neue Zeile, wenn der Artikel keinen hatte) und seine
+        /// gelesenen Preise neu unter ihm.
+        /// </summary>
+        private void SonderpreisSpeichern()
+        {
+            jallaZasonderpreis oSonderpreis = _sonderpreisEinstellungen.Datensatz;
+            oSonderpreis.kArtikel = kArtikel;
+            oSonderpreis.saveInDB();
+            if (_sonderpreisPreise == null)
+                return;
+            DB.executeCommandSQL(
+                "SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tSonderpreise WHERE kArtikelSonderpreis = @kArtikelSonderpreis; " +
+                string.Concat(_sonderpreisPreise.Select((p, i) => "INSERT INTO dbo.tSonderpreise (kArtikelSonderpreis, kKundenGruppe, kShop, fNettoPreis) " +
+                    "VALUES (@kArtikelSonderpreis, @kKundenGruppe" + i + ", @kShop" + i + ", @fNettoPreis" + i + "); ")) +
+                "COMMIT;",
+                _sonderpreisPreise.SelectMany((p, i) => new[] { new pelriTix("@kKundenGruppe" + i, p.kKundenGruppe), new pelriTix("@kShop" + i, p.kShop), new pelriTix("@fNettoPreis" + i, p.fNettoPreis) })
+                    .Concat(new[] { new pelriTix("@kArtikelSonderpreis", oSonderpreis.kArtikelSonderpreis) }).ToArray());
+        }
 
         private List<ArtikeDetaillBeschreibung.IArtikelBeschreibung> BeschreibungenLaden()
         {
@@ -323,7 +377,7 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>
         /// Schreibt die geänderten Merkmale in tArtikelMerkmal, die geänderten Konfigurationsgruppen in
-        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
+        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung, den gelesenen Sonderpreis in tArtikelSonderpreis und tSonderpreise und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
         /// Artikel als unverändert.
         /// </summary>
         public void Save()
@@ -381,6 +435,8 @@ namespace prireTec.classes.Models.Artikeldetails
             }
             if (_beschreibungen != null)
                 BeschreibungenSpeichern();
+            if (_sonderpreisEinstellungen != null)
+                SonderpreisSpeichern();
             if (lGeaendert.Remove(nameof(Name)))
             {
                 DB.executeCommandSQL("UPDATE dbo.tArtikelBeschreibung SET cName = @cName WHERE kArtikel = @kArtikel AND kPlattform = 1 " +

@@ -60,6 +60,16 @@ namespace prireTec.classes.Models.Artikeldetails
         IList<ArtikeDetaillBeschreibung.IArtikelBeschreibung> ArtikelBeschreibungen { get; }
 
         /// <summary>
+        /// Die Einstellungen des Sonderpreises des Artikels (tArtikelSonderpreis).
+        /// </summary>
+        ArtikelSonderpreisEinstellungen SonderpreisEinstellungen { get; }
+
+        /// <summary>
+        /// Die Preise des Sonderpreises je Kundengruppe und Shop (tSonderpreise).
+        /// </summary>
+        prireTec.classes.solsaTec.cylatroSonderpreiseList SonderpreisPreise { get; }
+
+        /// <summary>
         /// Die Merkmale des Artikels mit ihren Werten (tArtikelMerkmal).
         /// </summary>
         IList<IArtikelMerkmal> ArtikelMerkmale { get; }
