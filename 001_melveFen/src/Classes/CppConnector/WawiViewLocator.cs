@@ -70,8 +70,7 @@ internal class WawiViewLocator : IDisposable
     // Stand-in until Versandverwaltung compiles (its area's issue): the area as the connector finds it by name.
     private IVerwaltung? _versandverwaltung;
     private IWin32Window? _wawiMainWindow;
-    // Stand-in until ZahlungsverwaltungController compiles (its area's issue): the area as the connector finds it by name.
-    private IVerwaltung? _zahlungsabgleich;
+    private ZahlungsverwaltungController? _zahlungsabgleich;
     /// <summary>
     /// Every area built by the lazy properties is added once so Dispose can release it.
     /// </summary>
@@ -100,8 +99,7 @@ internal class WawiViewLocator : IDisposable
         private set { _mainWindow = value; }
     }
 
-    // Stand-in until ZahlungsverwaltungController compiles: the area as IVerwaltung.
-    internal IVerwaltung Zahlungsabgleich
+    internal ZahlungsverwaltungController Zahlungsabgleich
     {
         get
         {
@@ -109,8 +107,7 @@ internal class WawiViewLocator : IDisposable
             // follow the same pattern.
             if (_zahlungsabgleich == null)
             {
-                // Stand-in until ZahlungsverwaltungController compiles: found by name, reported while it is not in the build.
-            CppConnector.Bereich(ref _zahlungsabgleich, "melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung.ZahlungsverwaltungController");
+                _zahlungsabgleich = new ZahlungsverwaltungController();
                 _verwaltungen.Add(_zahlungsabgleich);
             }
 

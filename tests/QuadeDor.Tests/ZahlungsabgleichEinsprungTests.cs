@@ -1,0 +1,260 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using CYLATRO.Database;
+using CYLATRO.Entities.dbo.Table;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Shared.Obfuscation;
+using CYLATRO.Wawi.Contracts.Windows;
+using melveFen.Classes.CppConnector;
+using melveFen.Forms.Zahlungsabgleich.Umsatzdetails;
+using melveFen.Forms.Zahlungsabgleich.Zahlungsverwaltung;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using NUnit.Framework;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The payment matching window as the main program asks for it (CYLATRO_Zahlungsabgleich hands back the window of the
+    /// first commit's ZahlungsverwaltungController under the main window), worked through its actions on the record
+    /// layer's faked connection.
+    /// </summary>
+    [TestFixture]
+    public class ZahlungsabgleichEinsprungTests
+    {
+        private IMessageWindowService meldungen;
+        private EventHandler idle;
+        private Form hauptfenster;
+        private melveFen.Tests.Verbindungsstand verbindungsstand;
+        private IDatabaseConnection datenbank;
+
+        private sealed class Meldungen : ModuleBase
+        {
+            private readonly IMessageWindowService _meldungen;
+
+            public Meldungen(IMessageWindowService meldungen) => _meldungen = meldungen;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_meldungen);
+        }
+
+        [SetUp]
+        public void Start()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            meldungen = Substitute.For<IMessageWindowService>();
+            DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            verbindungsstand = new melveFen.Tests.Verbindungsstand();
+            // The account repository reads the modules and accounts through the data layer's connection.
+            datenbank = Substitute.For<IDatabaseConnection>();
+            datenbank.BeginSession().Returns(datenbank);
+            datenbank.BeginBatch().Returns(datenbank);
+            datenbank.Select<ZahlungsabgleichKontoEntity>().Returns(_ => new SelectQuery<ZahlungsabgleichKontoEntity>(datenbank));
+            datenbank.Query<ZahlungsabgleichKontoEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<ZahlungsabgleichKontoEntity>());
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            Application.Idle -= idle;
+            CppConnector.Instance.SetMainWindowHandle(0);
+            hauptfenster?.Dispose();
+            // The account repository holds no module again.
+            prireTec.DB.Verbindung = () => new drariLin.Tests.FakeConnection((sql, parameters) => null);
+            KontenLesen();
+            verbindungsstand.Zuruecksetzen();
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+        }
+
+        [Test]
+        public void Zahlungsabgleich_ManualAssignmentOfTheSelectedTransaction_OpensItsDetails_AndSavingDeletesTheAssignmentRemoved()
+        {
+            // Transaction 4 brought 50.00: 30.00 went to invoice 8, 20.00 to order 6.
+            var fake = Datenbank(sitzungFrei: true, zugewiesen: 50m);
+            bool[] speichernAktiv = null;
+            idle = (sender, e) =>
+            {
+                var details = Application.OpenForms.OfType<UmsatzdetailsForm>().FirstOrDefault(f => f.Visible);
+                if (details == null || speichernAktiv != null)
+                    return;
+                speichernAktiv = new[] { details.SpeichernButton.Enabled };
+                var liste = details.Controls.Find("lvZuordnungen", true).OfType<ListView>().Single();
+                liste.Items[1].Selected = true;
+                details.Controls.Find("btnLoeschen", true).OfType<Button>().Single().PerformClick();
+                details.SpeichernButton.PerformClick();
+            };
+            Application.Idle += idle;
+
+            var fenster = Oeffnen(fake);
+            ((talteNor.Actions.BaseAction)fenster.ActionManuellZuweisen).Fire();
+
+            Assert.That(speichernAktiv, Is.EqualTo(new[] { true }));
+            Assert.That(fake.Sent("DELETE FROM tZahlung ").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 12 }));
+            // The session of the transaction was taken for its details and given back after them.
+            var sitzung = fake.Statements.Where(s => s.Key.Contains("tUniqueSession") && s.Value.Values.Contains("Umsatzdetails 4")).Select(s => s.Key.Trim().Split(' ')[0]);
+            Assert.That(sitzung, Is.EqualTo(new[] { "MERGE", "DELETE" }));
+        }
+
+        [Test]
+        public void Zahlungsabgleich_ATransactionAnotherUserEdits_OpensReadOnlyAfterANotice_TheLogBookNeedsItsRight_AndARefundAModuleThatPaysOut()
+        {
+            // 20.00 of the transaction are not assigned; its PayPal module has no account that pays out.
+            var fake = Datenbank(sitzungFrei: false, zugewiesen: 30m, BenutzerRecht.AccZahlungsabgleichEingang);
+            bool[] speichernAktiv = null;
+            idle = (sender, e) =>
+            {
+                var details = Application.OpenForms.OfType<UmsatzdetailsForm>().FirstOrDefault(f => f.Visible);
+                if (details == null || speichernAktiv != null)
+                    return;
+                speichernAktiv = new[] { details.SpeichernButton.Enabled };
+                details.Close();
+            };
+            Application.Idle += idle;
+
+            var fenster = Oeffnen(fake);
+            ((talteNor.Actions.BaseAction)fenster.ActionManuellZuweisen).Fire();
+            ((talteNor.Actions.BaseAction)fenster.ActionLogbuchEinsehen).Fire();
+            ((talteNor.Actions.BaseAction)fenster.ActionRueckbuchungRestbetrag).Fire();
+
+            Assert.That(speichernAktiv, Is.EqualTo(new[] { false }));
+            meldungen.Received(1).ShowMessage(melveFen.Forms.Zahlungsabgleich.Resources.ZahlungResources.ZahlungsverwaltungController_ActionManuellZuweisenOnRun_Der_Umsatz_wird_bereits_von_einem_anderen_Benutzer_bearbeitet__Er_wird_schreibgeschützt_geöffnet_);
+            meldungen.Received(1).ShowMissingAccessAuthorization(BenutzerRecht.RecZahlungsabgleichLog);
+            meldungen.Received(1).ShowMessage("Modul kann keinen Zahlungsausgang", "Interner Fehler", CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Error);
+            Assert.That(fake.Statements.Any(s => s.Key.StartsWith("DELETE FROM tZahlung ")), Is.False);
+        }
+
+        [Test]
+        public void Zahlungsabgleich_TheLogBook_OpensTheLogViewerWithTheRuns()
+        {
+            var fake = Datenbank(sitzungFrei: true, zugewiesen: 50m, BenutzerRecht.RecZahlungsabgleichLog);
+            string[] laeufe = null;
+            idle = (sender, e) =>
+            {
+                var viewer = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().FullName == "melveFen.Forms.Zahlungsabgleich.LogViewer.Controls.LogViewerForm");
+                if (viewer == null || laeufe != null)
+                    return;
+                var baum = viewer.Controls.Find("tvMain", true).OfType<TreeView>().Single();
+                laeufe = baum.Nodes["tnZahlungsabgleich"].Nodes.Cast<TreeNode>().Select(n => n.ImageKey).ToArray();
+                viewer.Close();
+            };
+            Application.Idle += idle;
+
+            var fenster = Oeffnen(fake);
+            ((talteNor.Actions.BaseAction)fenster.ActionLogbuchEinsehen).Fire();
+
+            // The matching run with a warning.
+            Assert.That(laeufe, Is.EqualTo(new[] { "task-attention" }));
+            meldungen.DidNotReceiveWithAnyArgs().ShowMissingAccessAuthorization(default);
+        }
+
+        [Test]
+        public void Zahlungsabgleich_DeletingAnOutgoingPaymentNotSent_DeletesItsPaymentAndItsRecord()
+        {
+            var fake = Datenbank(sitzungFrei: true, zugewiesen: 50m, BenutzerRecht.Ausgaenge_Ansehen, BenutzerRecht.AccZahlungsabgleichEingang);
+
+            var fenster = Oeffnen(fake, "auszahlungen/nichtGesendet", "lvAusgangszahlungen");
+            ((talteNor.Actions.BaseAction)fenster.ActionZahlungsausgangDelete).Fire();
+
+            Assert.That(fake.Sent("DELETE FROM tZahlung WHERE kZahlung IN").Select(p => p["@k0"]), Is.EqualTo(new object[] { 9 }));
+            Assert.That(fake.Sent("DELETE FROM dbo.tZahlungsabgleichAusgang").Select(p => p["@k0"]), Is.EqualTo(new object[] { 5 }));
+        }
+
+        /// <summary>
+        /// The user may read the transactions (no log book); transaction 4 of 50.00 is listed with its two payments; the
+        /// transaction's session is free or held by another user.
+        /// </summary>
+        private static drariLin.Tests.FakeConnection Datenbank(bool sitzungFrei, decimal zugewiesen, params BenutzerRecht[] weitereRechte)
+        {
+            return new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
+                {
+                    var rechte = drariLin.Tests.FakeConnection.Row("kRecht", (int)BenutzerRecht.Zahlungsverwaltung_Lesen);
+                    rechte.Rows.Add((int)BenutzerRecht.Zahlungsabgleich_Umsatzmanager_Ansehen);
+                    foreach (var recht in weitereRechte)
+                        rechte.Rows.Add((int)recht);
+                    return rechte;
+                }
+
+                if (sql.Contains("tZahlungsabgleichModul"))
+                {
+                    var module = drariLin.Tests.FakeConnection.Row("kZahlungsabgleichModul", 3, "cModulID", "9634B03C-46FD-470D-BF85-5F640BB26F52",
+                        "cEinstellungen", DefaultObfuscator.Instance.Obfuscate("{\"Username\":\"api1.shop.example.com\",\"Signature\":\"AFcW\"}"));
+                    return module;
+                }
+
+                if (sql.StartsWith("SELECT COUNT(*)"))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("SELECT tZahlungsabgleichUmsatz.kZahlungsabgleichUmsatz"))
+                    return drariLin.Tests.FakeConnection.Row("kZahlungsabgleichUmsatz", 4, "kZahlungsabgleichKonto", 3, "cName", "Eva Muster", "fBetrag", 50m,
+                        "cWaehrungISO", "EUR", "dBuchungsdatum", new DateTime(2026, 12, 1), "nSichtbar", 1, "nStatus", 0, "nBuchungstyp", 0, "cKontoName", "PayPal", "fSumme", zugewiesen);
+                if (sql.StartsWith("SELECT tZahlungsabgleichAusgang.kZahlungsabgleichAusgang"))
+                    return drariLin.Tests.FakeConnection.Row("kZahlungsabgleichAusgang", 5, "kZahlungsabgleichKonto", 3, "kZahlungAusgang", 9, "fBetrag", 25m,
+                        "cWaehrungISO", "EUR", "cName", "Holz AG", "kAnlagebenutzer", 2, "dAnlagedatum", new DateTime(2026, 12, 1), "cKontoName", "PayPal");
+                if (sql.Contains("MERGE dbo.tUniqueSession"))
+                    return sitzungFrei ? drariLin.Tests.FakeConnection.Row("kSession", 1) : null;
+                if (sql.StartsWith("SELECT * FROM tZahlung WHERE kZahlungsabgleichUmsatz"))
+                {
+                    var zahlungen = drariLin.Tests.FakeConnection.Row("kZahlung", 11, "fBetrag", 30m, "kRechnung", 8, "kBestellung", 6, "kZahlungsabgleichUmsatz", 4, "nZuweisungstyp", 1);
+                    zahlungen.Rows.Add(12, 20m, DBNull.Value, 6, 4, 2);
+                    return zahlungen;
+                }
+
+                if (sql.Contains("FROM dbo.tZahlungsabgleichLogsitzung"))
+                    return drariLin.Tests.FakeConnection.Row("kZahlungsabgleichLogsitzung", 11, "nTyp", 0, "kBenutzer", 2, "nStatus", 64, "cBenutzername", "Anna",
+                        "dStart", DateTime.UtcNow.AddHours(-1), "dEnde", DateTime.UtcNow.AddMinutes(-50));
+
+                return sql.StartsWith("SELECT * FROM tRechnung ") ? drariLin.Tests.FakeConnection.Row("kRechnung", 8, "tBestellung_kBestellung", 6)
+                    : sql.StartsWith("SELECT * FROM Verkauf.tAuftrag ") ? drariLin.Tests.FakeConnection.Row("kAuftrag", 6, "kBestellung", 6)
+                    : null;
+            });
+        }
+
+        /// <summary>The payment modules and accounts read again into the account repository (internal to melveFen).</summary>
+        private void KontenLesen()
+        {
+            var konten = typeof(CppConnector).Assembly.GetType("melveFen.Forms.Zahlungsabgleich.KontoRepository");
+            var instanz = konten.GetProperty("Instance").GetValue(null);
+            konten.GetMethod("Refresh").Invoke(instanz, new object[] { datenbank });
+        }
+
+        /// <summary>The window that CYLATRO_Zahlungsabgleich hands back under the main window, the list of its area loaded and its one row selected.</summary>
+        private ZahlungsverwaltungForm Oeffnen(drariLin.Tests.FakeConnection fake, string bereich = "kontobewegungen", string listenname = "lvPayments")
+        {
+            prireTec.DB.Verbindung = () => fake;
+            // The account repository holds one PayPal module without accounts (so it does not ask SQL Server again).
+            KontenLesen();
+            hauptfenster = new Form();
+            CppConnector.Instance.SetMainWindowHandle(hauptfenster.Handle.ToInt32());
+
+            IntPtr hWnd = IntPtr.Zero;
+            Assert.That(new CQuadeDor().CYLATRO_Zahlungsabgleich("127.0.0.1,1", "eazybusiness", "sa", "x", 2, ref hWnd), Is.EqualTo(0));
+            var fenster = (ZahlungsverwaltungForm)Control.FromHandle(hWnd);
+            Assert.That(fenster.Handle, Is.EqualTo(CppConnector.Instance.Zahlungsabgleich.Handle));
+
+            // Not shown (its OnShown scales the splitters with Control.LogicalToDeviceUnits, which mono's WinForms lacks):
+            // the tree's handle is made so that choosing a node selects it.
+            var baum = fenster.Controls.Find("tvBereiche", true).OfType<TreeView>().Single();
+            _ = baum.Handle;
+            baum.SelectedNode = bereich.Split('/').Skip(1).Aggregate(baum.Nodes[bereich.Split('/')[0]], (knoten, name) => knoten.Nodes[name]);
+            var liste = fenster.Controls.Find(listenname, true).OfType<ListView>().Single();
+            var ende = DateTime.Now.AddSeconds(15);
+            while (liste.Items.Count == 0 && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+
+            _ = liste.Handle;
+            liste.Items[0].Selected = true;
+            return fenster;
+        }
+    }
+}
