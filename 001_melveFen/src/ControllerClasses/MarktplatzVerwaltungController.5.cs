@@ -1,18 +1,11 @@
 using System;
 using System.Linq;
 using CYLATRO.Database;
-using CYLATRO.Database.Entities.SCX;
-using CYLATRO.Database.Repositories.SCX;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows;
-using CYLATRO.Wawi.CoreConnector.Contracts.Artikel;
-using CYLATRO.Wawi.CoreConnector.Contracts.Verkaufsverwaltung;
 using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
-using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification;
 using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
-using CYLATRO.Wawi.Scx.Contracts;
-using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Services;
 
 namespace melveFen.ControllerClasses;
 
