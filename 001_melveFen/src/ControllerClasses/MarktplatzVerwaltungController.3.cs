@@ -6,6 +6,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Shared;
 using CYLATRO.Shared.Extensions;
 using talteNor;
+using Actions = talteNor.Actions;
 using melveFen.Classes.Marktplatzverwaltung.Ebay;
 using melveFen.Classes.Tools;
 using melveFen.Forms;

@@ -9,7 +9,7 @@ namespace CYLATRO.Infrastructure.Ioc
     /// The container of the desktop program. Its host hands the modules to <see cref="LoadModules" />:
     /// every module registers its types (Configure, then Initialize), then the container is built and each module started.
     /// </summary>
-    public sealed class DiContainer : IInstanceResolver
+    public sealed class DiContainer : IDependencyResolver
     {
         private readonly TypeRegistrar _typeRegistrar = new TypeRegistrar();
 
@@ -44,6 +44,11 @@ namespace CYLATRO.Infrastructure.Ioc
         {
             instance = ServiceProvider.GetService<T>();
             return instance != null;
+        }
+
+        public object GetInstance(Type type)
+        {
+            return ServiceProvider.GetRequiredService(type);
         }
 
         private IServiceProvider ServiceProvider

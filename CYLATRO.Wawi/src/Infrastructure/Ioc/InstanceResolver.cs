@@ -1,9 +1,11 @@
+using System;
+
 namespace CYLATRO.Infrastructure.Ioc
 {
     /// <summary>
     /// Resolves from the container of the desktop program.
     /// </summary>
-    public class InstanceResolver : IInstanceResolver
+    public class InstanceResolver : IDependencyResolver
     {
         public T GetInstance<T>()
         {
@@ -13,6 +15,11 @@ namespace CYLATRO.Infrastructure.Ioc
         public bool TryGetInstance<T>(out T instance)
         {
             return DiContainer.Instance.TryGetInstance(out instance);
+        }
+
+        public object GetInstance(Type type)
+        {
+            return DiContainer.Instance.GetInstance(type);
         }
     }
 }

@@ -10,18 +10,18 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Types.Keys
     [DataContract]
     public class ScxOfferKey : SimpleIdentityKey
     {
-        public ScxOfferKey(int kOffer)
+        public ScxOfferKey(long kOffer)
         {
             this.kOffer = kOffer;
         }
 
         [Key]
         [DataMember]
-        public int kOffer { get; protected set; }
+        public long kOffer { get; protected set; }
 
         public override int GetIdentifier()
         {
-            return this.kOffer;
+            return checked((int)this.kOffer);
         }
     }
 }
