@@ -1,6 +1,7 @@
 using melveFen.Forms.Verkaufsverwaltung.Service;
 using melveFen.Forms.Versandverwaltung.Forms;
 using melveFen.Forms.Versandverwaltung.Models;
+using melveFen.Forms.Versandverwaltung.Service;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Kundenverwaltung.Contracts.AppState;
@@ -10,13 +11,13 @@ namespace melveFen.Forms.Versandverwaltung;
 
 /// <summary>
 /// The area's core (in no file of the first commit; written from the uses in the other parts): the services the
-/// handlers use, the window's creation and its refresh. Not written: <c>_actionService</c> (its <c>Pakete</c> and
-/// <c>Lieferscheine</c> actions), <c>_cylatroShippingConnector</c>, <c>_shippingCloudLabelsConnector</c> and
-/// <c>_purchasePrimeShippingLabelCommand</c>, whose types no file holds.
+/// handlers use, the window's creation and its refresh. Not written: <c>_cylatroShippingConnector</c>,
+/// <c>_shippingCloudLabelsConnector</c> and <c>_purchasePrimeShippingLabelCommand</c>, whose types no file holds.
 /// </summary>
 public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, VersandverwaltungDataSource>
 {
     private readonly IMessageWindowService _messageWindowService;
+    private readonly VersandverwaltungActionService _actionService;
     private readonly AuftragActionService _auftragActionService;
     private readonly IAppStateManager _appStateManager;
     private readonly ISteuerermittlungService _steuerermittlungService;
@@ -25,6 +26,7 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
     {
         _messageWindowService = this.GetDependencyResolver().GetInstance<IMessageWindowService>();
         _auftragActionService = AuftragActionService.GetDefaultInstance();
+        _actionService = VersandverwaltungActionService.GetDefaultInstance();
         _appStateManager = this.GetDependencyResolver().GetInstance<IAppStateManager>();
         _steuerermittlungService = this.GetDependencyResolver().GetInstance<ISteuerermittlungService>();
     }

@@ -1,0 +1,32 @@
+using melveFen.Forms.Service.Base;
+using melveFen.Forms.Service.DialogMessage;
+using melveFen.Forms.Service.Logging;
+
+namespace melveFen.Forms.Versandverwaltung.Service;
+
+/// <summary>
+/// The shipping window's actions by what they act on (in no file of the first commit; written from the window's calls,
+/// as the sales window's <c>VerkaufsverwaltungActionService</c> groups its own): the packages. Its delivery notes
+/// (<c>Lieferscheine.LieferscheinOeffnen</c>) wait on the delivery engine that opens a delivery note
+/// (<c>AuslieferungLieferscheinUi</c>'s context and controller, in no file).
+/// </summary>
+public class VersandverwaltungActionService : ServiceBase
+{
+    public PaketeActionService Pakete { get; }
+
+    public VersandverwaltungActionService(ILoggingFacade logger, IDialogMessageFacade dialogMessage)
+        : base(logger, dialogMessage)
+    {
+        Pakete = new PaketeActionService(logger, dialogMessage);
+    }
+
+    /// <summary>
+    /// Builds the service with a log4net logger named after the service and WPF message boxes.
+    /// </summary>
+    public static VersandverwaltungActionService GetDefaultInstance()
+    {
+        return new VersandverwaltungActionService(
+            new Log4NetFacade(log4net.LogManager.GetLogger(typeof(VersandverwaltungActionService))),
+            new WpfMessageBoxFacade());
+    }
+}
