@@ -1,5 +1,5 @@
 using prireTec.BusinessLayer.Zahlungsabgleich;
-using lanvaFen.Logging;
+using CYLATRO.Framework.Core.Tools.Logging;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
