@@ -1,20 +1,11 @@
-using System;
-using CYLATRO.Framework.Core.Tools.Logging;
+using prireTec.BusinessLayer.Logging;
 
 namespace prireTec.BusinessLayer.Zahlungsabgleich
 {
     /// <summary>
     /// An entry of a payment matching log session (dbo.tZahlungsabgleichLogeintrag) as the log viewer lists it.
     /// </summary>
-    public class ZahlungsabgleichLogeintrag
+    public class ZahlungsabgleichLogeintrag : Logeintrag
     {
-        public int Id { get; set; }
-
-        /// <summary>UTC.</summary>
-        public DateTime Zeitpunkt { get; set; }
-
-        public LogeintragSchweregrad Schweregrad { get; set; }
-
-        public string Meldung { get; set; }
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using CYLATRO.Framework.Core.Tools.Logging;
 using prireTec.BusinessLayer.Logging;
 
@@ -9,50 +8,11 @@ namespace prireTec.BusinessLayer.Zahlungsabgleich
     /// The criteria of the log viewer's payment matching entries: the session chosen in the tree (none: all sessions), a
     /// text in the message, the account and the least severity shown.
     /// </summary>
-    public class ZahlungsabgleichLogeintragFilter : FilterBase
+    public class ZahlungsabgleichLogeintragFilter : LogeintragFilter<FilterKonto>
     {
-        private Logsitzung _sitzung;
-        private string _nachricht;
-        private FilterKonto _konto = FilterKonto.None;
-        private LogeintragSchweregrad _schweregrad = LogeintragSchweregrad.Info;
-
         public ZahlungsabgleichLogeintragFilter(IEnumerable<FilterKonto> alleKonten)
+            : base(alleKonten, FilterKonto.None, LogeintragSchweregrad.Info)
         {
-            AlleKonten = alleKonten.ToList();
-        }
-
-        public IList<FilterKonto> AlleKonten { get; }
-
-        public Logsitzung Sitzung
-        {
-            get => _sitzung;
-            set => SetField(ref _sitzung, value);
-        }
-
-        public string Nachricht
-        {
-            get => _nachricht;
-            set => SetField(ref _nachricht, value);
-        }
-
-        public FilterKonto Konto
-        {
-            get => _konto;
-            set => SetField(ref _konto, value ?? FilterKonto.None);
-        }
-
-        public LogeintragSchweregrad Schweregrad
-        {
-            get => _schweregrad;
-            set => SetField(ref _schweregrad, value);
-        }
-
-        /// <summary>Clears the criteria of the filter boxes; the chosen session stays.</summary>
-        public void Reset()
-        {
-            Nachricht = null;
-            Konto = FilterKonto.None;
-            Schweregrad = LogeintragSchweregrad.Info;
         }
     }
 }

@@ -1,9 +1,5 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
-using System.Linq;
 using CYLATRO.Data.Contracts.TransferObjects.Sync;
-using prireTec.BusinessLayer.Logging;
+using prireTec.DbaLayer.Zahlungsabgleich.Repository;
 
 namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
 {
@@ -12,54 +8,14 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
     /// its SQL log target writes them) with their user's name, newest first, as the marketplace log viewer's filter narrows
     /// them. A session without an end is still running (<see cref="LogsitzungStatus.Unknown"/>).
     /// </summary>
-    public class AmazonLogsitzungRepository
+    public class AmazonLogsitzungRepository : LogsitzungRepository
     {
         /// <summary>The nTyp the VCS self-invoice log target gives its sessions.</summary>
         private const int VcsSelfInvoiceTyp = 3;
 
-        public IEnumerable<Logsitzung> FindAll(LogsitzungFilter filter)
+        public AmazonLogsitzungRepository()
+            : base("tAmazonabgleichLogsitzung", nTyp => nTyp == VcsSelfInvoiceTyp ? LogsitzungTyp.VcsSelfInvoice : LogsitzungTyp.RevenueAmazon)
         {
-            var parameter = new List<pelriTix>
-            {
-                new pelriTix("@dVon", filter.Zeitraum == LogsitzungZeitraum.Monat ? DateTime.UtcNow.AddMonths(-1) : DateTime.UtcNow.AddDays(-7))
-            };
-            string sql = @"SELECT tAmazonabgleichLogsitzung.kAmazonabgleichLogsitzung, tAmazonabgleichLogsitzung.nTyp, tAmazonabgleichLogsitzung.kBenutzer,
-                    tBenutzer.cName AS cBenutzername, tAmazonabgleichLogsitzung.cRechnername, tAmazonabgleichLogsitzung.dStart, tAmazonabgleichLogsitzung.dEnde,
-                    tAmazonabgleichLogsitzung.nStatus, tAmazonabgleichLogsitzung.cStatusMeldung
-                FROM dbo.tAmazonabgleichLogsitzung
-                LEFT JOIN dbo.tBenutzer ON tBenutzer.kBenutzer = tAmazonabgleichLogsitzung.kBenutzer
-                WHERE tAmazonabgleichLogsitzung.dStart >= @dVon";
-            if (filter.Status == LogsitzungStatus.Unknown)
-            {
-                sql += " AND tAmazonabgleichLogsitzung.dEnde IS NULL";
-            }
-            else if (filter.Status != LogsitzungStatus.None)
-            {
-                sql += " AND tAmazonabgleichLogsitzung.dEnde IS NOT NULL AND tAmazonabgleichLogsitzung.nStatus = @nStatus";
-                parameter.Add(new pelriTix("@nStatus", (int)filter.Status));
-            }
-
-            DataTable tabelle = DB.getDataRows(sql + " ORDER BY tAmazonabgleichLogsitzung.dStart DESC", parameter.ToArray());
-            return tabelle.Rows.Cast<DataRow>().Select(row =>
-            {
-                DateTime? ende = row.Table.Columns.Contains("dEnde") && !row.IsNull("dEnde") ? Convert.ToDateTime(row["dEnde"]) : (DateTime?)null;
-                return new Logsitzung
-                {
-                    Id = Convert.ToInt32(row["kAmazonabgleichLogsitzung"]),
-                    Typ = Convert.ToInt32(row["nTyp"]) == VcsSelfInvoiceTyp ? LogsitzungTyp.VcsSelfInvoice : LogsitzungTyp.RevenueAmazon,
-                    BenutzerId = Zahl(row, "kBenutzer"),
-                    Benutzername = Text(row, "cBenutzername"),
-                    Rechnername = Text(row, "cRechnername"),
-                    Start = DateTime.SpecifyKind(Convert.ToDateTime(row["dStart"]), DateTimeKind.Utc),
-                    Ende = ende.HasValue ? DateTime.SpecifyKind(ende.Value, DateTimeKind.Utc) : (DateTime?)null,
-                    Status = ende.HasValue ? (LogsitzungStatus)Zahl(row, "nStatus") : LogsitzungStatus.Unknown,
-                    Statusmeldung = Text(row, "cStatusMeldung")
-                };
-            }).ToList();
         }
-
-        private static string Text(DataRow row, string spalte) => row.Table.Columns.Contains(spalte) && !row.IsNull(spalte) ? Convert.ToString(row[spalte]) : null;
-
-        private static int Zahl(DataRow row, string spalte) => row.Table.Columns.Contains(spalte) && !row.IsNull(spalte) ? Convert.ToInt32(row[spalte]) : 0;
     }
 }
