@@ -1,12 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using CYLATRO.Entities.dbo.Table;
+using melveFen.Forms.Zahlungsabgleich;
 using melveFen.Forms.Zahlungsabgleich.Credentials;
+using melveFen.Forms.Zahlungsabgleich.Exceptions;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.Mollie;
@@ -23,11 +27,15 @@ namespace melveFen.Tests
     [TestFixture]
     public class ZahlungsabgleichMollieTests
     {
-        /// <summary>Mollie's API on this machine: answers each path with its JSON, else 404 as Mollie does; keeps the requests.</summary>
+        /// <summary>
+        /// Mollie's API on this machine: answers each path with its JSON (an error body of Mollie's with its status), else 404 as
+        /// Mollie does; keeps the requests, and what was posted with its idempotency key.
+        /// </summary>
         private sealed class MollieDienst : IDisposable
         {
             private readonly HttpListener _listener = new HttpListener();
             public readonly List<string> Anfragen = new List<string>();
+            public readonly List<string> Gesendet = new List<string>();
 
             public MollieDienst(Dictionary<string, string> antworten)
             {
@@ -45,8 +53,12 @@ namespace melveFen.Tests
                         try { context = _listener.GetContext(); } catch (HttpListenerException) { return; } catch (ObjectDisposedException) { return; }
                         var pfad = context.Request.Url.AbsolutePath.Substring("/v2/".Length);
                         lock (Anfragen) Anfragen.Add(pfad + "|" + context.Request.Headers["Authorization"]);
+                        if (context.Request.HttpMethod == "POST")
+                            using (var inhalt = new StreamReader(context.Request.InputStream))
+                                lock (Gesendet) Gesendet.Add(pfad + "|" + context.Request.Headers["Idempotency-Key"] + "|" + inhalt.ReadToEnd());
                         var gefunden = antworten.TryGetValue(pfad, out var antwort);
-                        context.Response.StatusCode = gefunden ? 200 : 404;
+                        var fehler = gefunden ? Regex.Match(antwort, "^\\{\"status\":(\\d{3}),") : Match.Empty;
+                        context.Response.StatusCode = !gefunden ? 404 : fehler.Success ? int.Parse(fehler.Groups[1].Value) : 200;
                         var bytes = Encoding.UTF8.GetBytes(gefunden ? antwort : "{\"status\":404,\"title\":\"Not Found\",\"detail\":\"No resource " + pfad + "\"}");
                         context.Response.ContentType = "application/hal+json";
                         context.Response.OutputStream.Write(bytes, 0, bytes.Length);
@@ -127,6 +139,53 @@ namespace melveFen.Tests
             Assert.That((added[4].Betrag, added[4].Buchungstyp, added[4].StatusText), Is.EqualTo((-100.00m, ZahlungsabgleichUmsatzBuchungstyp.Ruecklastschrift, "AC01 - Konto falsch")));
             // The pending payment kept from an earlier fetch is paid now.
             Assert.That((offen.Status, offen.Betrag, offen.Buchungsdatum), Is.EqualTo((ZahlungsabgleichUmsatzstatus.Erzeugt, 30.00m, DateTime.Today.AddHours(8.5))));
+        }
+
+        [Test]
+        public void Senden_RefundsEachPaymentWithItsRequestsKey_AndOneMollieHasRefundedAlreadyFailsOnItsOwn()
+        {
+            var antworten = new Dictionary<string, string>
+            {
+                ["payments/tr_paid/refunds"] = "{\"resource\":\"refund\",\"id\":\"re_neu\",\"paymentId\":\"tr_paid\",\"status\":\"pending\",\"amount\":{\"currency\":\"EUR\",\"value\":\"19.00\"}}",
+                // Mollie answers a refund that it already made under this key with 409.
+                ["payments/tr_alt/refunds"] = "{\"status\":409,\"title\":\"Conflict\",\"detail\":\"A request with this idempotency key was already made\"}",
+            };
+            IZahlungsabgleichZahlungsausgangRequest Erstattung(string zahlung, string schluessel)
+            {
+                var anfrage = Substitute.For<IZahlungsabgleichZahlungsausgangRequest>();
+                anfrage.Data.ReferenzTransaktionId.Returns(zahlung);
+                anfrage.Data.Betrag.Returns(19.00m);
+                anfrage.Data.WaehrungIso.Returns("EUR");
+                anfrage.Data.Verwendungszweck.Returns("Erstattung AU-4711");
+                anfrage.UniqueId.Returns(schluessel);
+                anfrage.Result.Returns(new ZahlungsabgleichZahlungsausgangRequestResult());
+                return anfrage;
+            }
+            var erstattung = Erstattung("tr_paid", "rk-1");
+            var doppelt = Erstattung("tr_alt", "rk-2");
+
+            using var dienst = new MollieDienst(antworten);
+            Endpunkt(dienst.Adresse);
+            try
+            {
+                var modul = new MollieModul();
+                Assert.That(modul.Initialisieren(8, "{\"UseSandbox\":false,\"IgnorePayPalTransactions\":false,\"ExtendedLogging\":false}", new List<ZahlungsabgleichKontoEntity>()), Is.True);
+                var konto = (IZahlungsabgleichZahlungsausgangKonto)modul.GetZahlungsabgleichKonten().Single();
+
+                konto.Senden(new ZahlungsabgleichStaticCredentialManager("{\"Token\":\"access_test\"}"), new[] { erstattung, doppelt },
+                    Substitute.For<IZahlungsabgleichContext>(), Substitute.For<IZahlungsabgleichAusgangLogger>());
+            }
+            finally
+            {
+                Endpunkt(null);
+            }
+
+            Assert.That(dienst.Gesendet, Has.Count.EqualTo(2));
+            Assert.That(dienst.Gesendet[0], Does.StartWith("payments/tr_paid/refunds|rk-1|").And.Contains("\"value\":\"19.00\"").And.Contains("\"currency\":\"EUR\"").And.Contains("Erstattung AU-4711"));
+            Assert.That((erstattung.Result.Success, erstattung.Result.TransactionId), Is.EqualTo((true, "re_neu")));
+            // The repeated refund is told apart from other errors: the amount was refunded already.
+            Assert.That(dienst.Gesendet[1], Does.StartWith("payments/tr_alt/refunds|rk-2|"));
+            Assert.That((doppelt.Result.Success, doppelt.Result.ErrorText), Is.EqualTo((false, new AlreadyRefundedException(doppelt).Message)));
         }
 
         [Test]

@@ -96,10 +96,9 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Mollie
 
             try
             {
-                // Blocking on .Result here is tolerated because Senden is reached from the
-                // synchronous public Senden. An exception from the task surfaces as an
-                // AggregateException, so it is not caught by the DuplicateApiCallException handler
-                // below.
+                // Blocking here is tolerated because Senden is reached from the synchronous public
+                // Senden. GetResult rethrows the task's own exception, so a repeated refund reaches
+                // the DuplicateApiCallException handler below.
                 var response = _client.Execute(client =>
                     client.CreateRefundAsync(
                         request.Data.ReferenzTransaktionId,
@@ -108,7 +107,7 @@ namespace melveFen.Forms.Zahlungsabgleich.Modules.Mollie
                         request.Data.Verwendungszweck,
                         request.UniqueId,
                         logger
-                    )).Result;
+                    )).GetAwaiter().GetResult();
                 // A response without an ID is treated as not sent, even when no exception was
                 // raised.
                 if (string.IsNullOrEmpty(response.Id))
