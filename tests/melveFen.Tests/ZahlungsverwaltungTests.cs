@@ -10,6 +10,7 @@ using NSubstitute;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Rechnungsdetails;
+using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails;
 using Microsoft.Extensions.DependencyInjection;
 using melveFen.WawiKern;
 using NUnit.Framework;
@@ -223,7 +224,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void Umsatzdetails_ListsTheInvoiceAndOrderTheTransactionPays_OpensTheInvoice_DeletingOneAssignmentLeavesItPartlyAssigned_AndSaveDeletesThatPayment()
+        public void Umsatzdetails_ListsTheInvoiceAndOrderTheTransactionPays_OpensTheInvoiceAndTheOrder_DeletingOneAssignmentLeavesItPartlyAssigned_AndSaveDeletesThatPayment()
         {
             // Transaction 4 brought 50.00: 30.00 went to invoice 8 (manually), 20.00 to order 6 (automatically).
             var fake = new FakeConnection((sql, parameters) =>
@@ -237,7 +238,8 @@ namespace melveFen.Tests
                 : null);
             WawiKernStartup.Run(0, false);
             var rechnungsdetails = Substitute.For<IRechnungsdetailsDialogService>();
-            DiContainer.Instance.LoadModules(new[] { new Rechnungsdetails(rechnungsdetails) });
+            var auftragsdetails = Substitute.For<IAuftragsdetailsDialogService>();
+            DiContainer.Instance.LoadModules(new[] { new Rechnungsdetails(rechnungsdetails, auftragsdetails) });
             prireTec.DB.Verbindung = () => fake;
             var umsatz = new prireTec.BusinessLayer.Zahlungsabgleich.Umsatz { Id = 4, Name = "Eva Muster", Betrag = 50m, Waehrung = "EUR", SummeZahlungszuweisungen = 50m, ZahlungsabgleichKontoName = "PayPal" };
             string[][] zeilen = null;
@@ -250,12 +252,13 @@ namespace melveFen.Tests
                 var liste = form.Controls.Find("lvZuordnungen", true).OfType<ListView>().Single();
                 zeilen = form.DataSource.Zuordnungen.Select(z => new[] { z.RechnungId.ToString(), z.BestellungId.ToString(), z.Betrag.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), z.OffenerBetrag.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), z.Status }).ToArray();
                 string vorher = form.DataSource.Status.Message;
-                // The user opens the invoice of the first row; then selects the order's row and deletes it, and saves.
+                // The user opens the invoice of the first row; then selects the order's row, opens the order, deletes it, and saves.
                 _ = liste.Handle;
                 liste.Items[0].Selected = true;
                 form.Controls.Find("btnRechnung", true).OfType<Button>().Single().PerformClick();
                 liste.SelectedIndices.Clear();
                 liste.Items[1].Selected = true;
+                form.Controls.Find("btnAuftrag", true).OfType<Button>().Single().PerformClick();
                 form.Controls.Find("btnLoeschen", true).OfType<Button>().Single().PerformClick();
                 hinweise = new[] { vorher, form.DataSource.Status.Message, form.DataSource.Status.Severity.ToString() };
                 form.SpeichernButton.PerformClick();
@@ -275,6 +278,7 @@ namespace melveFen.Tests
             }
 
             rechnungsdetails.Received(1).EditRechnung(Arg.Is<CYLATRO.Data.Contracts.Keys.RechnungKey>(k => k.kRechnung == 8));
+            auftragsdetails.Received(1).EditModel(Arg.Is<CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey>(k => k.kAuftrag == 6), Arg.Any<nint>(), Arg.Any<bool>());
             // The invoice is open 70.00 of 100.00; the order 40.00 of 60.00.
             Assert.That(zeilen, Is.EqualTo(new[]
             {
@@ -398,10 +402,19 @@ namespace melveFen.Tests
         private sealed class Rechnungsdetails : ModuleBase
         {
             private readonly IRechnungsdetailsDialogService _dialog;
+            private readonly IAuftragsdetailsDialogService _auftrag;
 
-            public Rechnungsdetails(IRechnungsdetailsDialogService dialog) => _dialog = dialog;
+            public Rechnungsdetails(IRechnungsdetailsDialogService dialog, IAuftragsdetailsDialogService auftrag)
+            {
+                _dialog = dialog;
+                _auftrag = auftrag;
+            }
 
-            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_dialog);
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(_dialog);
+                typeRegistrar.AddSingleton(_auftrag);
+            }
         }
 
         private static System.Data.DataTable Zahlungen()

@@ -89,6 +89,7 @@ namespace melveFen.Forms.Zahlungsabgleich
                     }
                 };
                 form.RechnungBearbeitenAction.Run += (sender, e) => RechnungActionService.GetDefaultInstance().Oeffnen(e.Element.RechnungId);
+                form.AuftragBearbeitenAction.Run += (sender, e) => AuftragActionService.GetDefaultInstance().Bearbeiten(new VerkaufAuftragKey(e.Element.BestellungId));
                 form.RueckbuchungUmsatzAction.Run += (sender, e) =>
                     Rueckbuchen(service => service.RefundOverpayment(new ZahlungsabgleichUmsatzKey(_umsatz.Id), form));
                 form.RueckbuchungBestellungAction.Run += (sender, e) =>
