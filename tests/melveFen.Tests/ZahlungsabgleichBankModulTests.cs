@@ -37,7 +37,7 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// The bank modules' account setup as the providers' window runs it (Anlegen, Bearbeiten): the FinTS module's
-    /// access dialog with its settings tabs, the EBICS module's two set-up phases; the providers list's menu of a bank's own commands; the FinTS account's fetch of its statements and its transfers.
+    /// access dialog with its settings tabs, the EBICS module's two set-up phases; the providers list's menu of a bank's own commands; the FinTS account's fetch of its statements and its transfers; the EBICS account's in the background.
     /// </summary>
     [TestFixture]
     public class ZahlungsabgleichBankModulTests
@@ -296,6 +296,25 @@ namespace melveFen.Tests
             {
                 DB.Verbindung = DB.ConnectionFactory;
             }
+        }
+
+        [Test]
+        public void EbicsKonto_InTheBackground_ASmartCardAccessStopsTheImportAsAskingForInteraction_ButLeavesTransfersForTheNextRun()
+        {
+            var contact = new EbicsContact { SecurityMediumType = EbicsSecurityMediumType.NPKIRING };
+            var konto = new EbicsKonto(new EbicsModul(), new EbicsAccountSettings(contact), new EbicsAccountInfo { IBAN = "DE02120300000000202051", BIC = "BYLADEM1001" },
+                new ZahlungsabgleichKontoEntity { Name = "Hausbank" });
+            var hintergrund = Substitute.For<IZahlungsabgleichContext>();
+            hintergrund.CanUseUi.Returns(false);
+            var transaktionen = Substitute.For<IZahlungsabgleichTransaktionList>();
+
+            Assert.Throws<InteractionRequiredException>(() => konto.Empfangen(new ZahlungsabgleichStaticCredentialManager(null), hintergrund, Substitute.For<IZahlungsabgleichLogger>(), transaktionen));
+            transaktionen.DidNotReceive().AddNew();
+
+            // A transfer gets no result: it stays unsent, not failed, for a run where the card can be used.
+            var zahlung = Substitute.For<IZahlungsabgleichZahlungsausgangRequest>();
+            konto.Senden(new ZahlungsabgleichStaticCredentialManager(null), new[] { zahlung }, hintergrund, Substitute.For<IZahlungsabgleichAusgangLogger>());
+            Assert.That(zahlung.Result.ReceivedCalls(), Is.Empty);
         }
     }
 }

@@ -3,12 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using melveFen.Forms.Zahlungsabgleich;
+using melveFen.Forms.Zahlungsabgleich.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
+using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.Common;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.Common.UI.Edit;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.Client;
 using melveFen.Forms.Zahlungsabgleich.Modules.Sepa.XS2A.UI.Account;
+using melveFen.Forms.Zahlungsabgleich.Resources;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Entities.dbo.Table;
 using Newtonsoft.Json.Linq;
@@ -18,8 +21,8 @@ using NUnit.Framework;
 namespace melveFen.Tests
 {
     /// <summary>
-    /// The XS2A bank access module (Forms/Zahlungsabgleich/Modules/Sepa/XS2A): its account dialog and the login data
-    /// that it keeps between fetches.
+    /// The XS2A bank access module (Forms/Zahlungsabgleich/Modules/Sepa/XS2A): its account dialog, the login data
+    /// that it keeps between fetches, its statement import and its transfers.
     /// </summary>
     [TestFixture]
     public class ZahlungsabgleichXs2aModulTests
@@ -239,6 +242,48 @@ namespace melveFen.Tests
             Assert.That(erstattbar, Does.StartWith(50m.ToString("N2")));
             Assert.That(ausgang.Verwendungszweck, Is.EqualTo("Erstattung 4711"));
             Assert.That(ausgang.EmpfaengerKonto, Is.EqualTo("DE89370400440532013000"));
+        }
+
+        private static Xs2aKonto Hausbank(Xs2aModul modul, Xs2aAccountSettings settings) =>
+            new Xs2aKonto(modul, settings, new ZahlungsabgleichKontoEntity { Name = "Hausbank", Inhaber = "Muster GmbH" });
+
+        [Test]
+        public void Empfangen_LogsInAtTheAccountsBank_NoBankServiceTakesItsIban_SoNothingIsImported_AndTheAccountStaysUnsynchronised()
+        {
+            var settings = new Xs2aAccountSettings { AccountType = Xs2aKontotyp.Girokonto, IBAN = "DE02120300000000202051", BIC = "BYLADEM1001", UserId = "kunde1", IsSynchronized = true };
+            var modul = new Xs2aModul();
+            var konto = Hausbank(modul, settings);
+            // The account's first fetch: no transaction yet.
+            var transaktionen = Substitute.For<IZahlungsabgleichTransaktionList>();
+            transaktionen.GetLatestTransaction().Returns((IZahlungsabgleichTransaktion)null);
+
+            var fehler = Assert.Throws<Xs2aException>(() => konto.Empfangen(new ZahlungsabgleichStaticCredentialManager(null),
+                Substitute.For<IZahlungsabgleichContext>(), Substitute.For<IZahlungsabgleichLogger>(), transaktionen));
+
+            // The scraper stand-in serves no bank: the login names IBAN and BIC to check.
+            Assert.That(fehler.Message, Is.EqualTo(ZahlungResources.Xs2aClient_LoginSession_Es_wurde_kein_Scraper_für_den_angegebenen_Account_gefunden__Bitte_prüfen_Sie_in_den_XS2A_Kontoeinstellungen_die_angegebene_IBAN_und_BIC_auf_Korrektheit_));
+            Assert.That(settings.IsSynchronized, Is.False);
+            // The module is saved with the account's state even though the fetch failed.
+            Assert.That(modul.IsDirty, Is.True);
+            transaktionen.DidNotReceive().AddNew();
+        }
+
+        [Test]
+        public void Senden_OfAnAccountWhoseBankTakesNoTransfers_FailsEveryPayment_BeforeLoggingIn()
+        {
+            var konto = Hausbank(new Xs2aModul(), new Xs2aAccountSettings { AccountType = Xs2aKontotyp.Girokonto, IBAN = "DE02120300000000202051", BIC = "BYLADEM1001", CanHandlePayments = false });
+            var credentials = Substitute.For<IZahlungsabgleichCredentialManager>();
+            var zahlungen = Enumerable.Range(0, 2).Select(_ =>
+            {
+                var zahlung = Substitute.For<IZahlungsabgleichZahlungsausgangRequest>();
+                zahlung.Result.Returns(new ZahlungsabgleichZahlungsausgangRequestResult());
+                return zahlung;
+            }).ToList();
+
+            konto.Senden(credentials, zahlungen, Substitute.For<IZahlungsabgleichContext>(), Substitute.For<IZahlungsabgleichAusgangLogger>());
+
+            Assert.That(zahlungen.Select(z => (z.Result.Success, z.Result.ErrorText)), Has.All.EqualTo((false, "Das Konto unterstützt keine Zahlungsausgänge")));
+            credentials.DidNotReceiveWithAnyArgs().TryGet(out _);
         }
     }
 }
