@@ -41,7 +41,7 @@ namespace melveFen.ControllerClasses
 
             using (LoggerVCSSelfInvoice logger = LoggerFactory.CreateDefaultVCSSelfInvoice())
             {
-                logger.LoggingInfo = new(vcsLiteBuchungsdaten.UserId);
+                logger.LoggingInfo = new LoggingInfo(vcsLiteBuchungsdaten.UserId);
                 // The handler is attached to a resolved service and never detached, so the logger
                 // must stay alive only while processing; events raised after disposal would reach
                 // a disposed logger.
@@ -193,7 +193,7 @@ namespace melveFen.ControllerClasses
 
             using (LoggerVCSSelfInvoice logger = LoggerFactory.CreateDefaultVCSSelfInvoice())
             {
-                logger.LoggingInfo = new(vcsBuchungsdaten.UserId);
+                logger.LoggingInfo = new LoggingInfo(vcsBuchungsdaten.UserId);
                 vcsInvoiceCreationService.LogChanged += (_, args) => logger.Convert(args);
 
                 if (vcsBuchungsdaten.IsIdentifierInvoiceNumber)
