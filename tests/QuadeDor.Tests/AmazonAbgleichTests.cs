@@ -13,12 +13,127 @@ namespace QuadeDor.Tests
 {
     /// <summary>
     /// The Amazon sync as the host starts it (CYLATRO_AmazonAbgleich): every active Amazon account is signed in at the
-    /// Amazon service whose address the settings give, its pending cancellations are read for the feed and its unsent
-    /// shipping confirmations are sent.
+    /// Amazon service whose address the settings give, its pending cancellations are read for the feed, its unsent
+    /// shipping confirmations are sent and its settlements fetched.
     /// </summary>
     [TestFixture]
     public class AmazonAbgleichTests
     {
+        [SetUp]
+        public void Kern()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+        }
+
+        /// <summary>A connection of the database in version 1.9.6.2, which the calls post.</summary>
+        private static IDatabaseConnection Datenbank()
+        {
+            var connection = Substitute.For<IDatabaseConnection>();
+            connection.ExecuteScalar<string>("SELECT cVersion FROM dbo.tversion").Returns("1.9.6.2");
+            return connection;
+        }
+
+        private static byte[] Gzip(string text)
+        {
+            using (var ziel = new System.IO.MemoryStream())
+            {
+                using (var gzip = new System.IO.Compression.GZipStream(ziel, System.IO.Compression.CompressionMode.Compress))
+                {
+                    byte[] bytes = Encoding.UTF8.GetBytes(text);
+                    gzip.Write(bytes, 0, bytes.Length);
+                }
+
+                return ziel.ToArray();
+            }
+        }
+
+        [Test]
+        public void CYLATRO_AmazonAbgleich_HoltDieAbrechnungenDesKontos_UndSpeichertSieMitReparierterSku()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM pf_user", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kUser", 7, "cName", "Konto", "cAuthToken", "geheim", "nAktiv", 1);
+                if (sql.StartsWith("SELECT MAX(kMessageId)", StringComparison.Ordinal) && !sql.Contains("pf_amazon_settlementpos"))
+                    return drariLin.Tests.FakeConnection.Row("kMessageId", 41L);
+                if (sql == "SELECT TOP 0 * FROM pf_amazon_settlement")
+                    return drariLin.Tests.FakeConnection.Row("kAmazonSettlement", 0, "kMessageId", 0L, "kUser", 0, "ReportID", 0L, "SettlementID", 0L,
+                        "SettlementStartDate", DateTime.Now, "SettlementEndDate", DateTime.Now, "DepositDate", DateTime.Now, "TotalAmount", 0m, "Currency", "");
+                if (sql == "SELECT TOP 0 * FROM pf_amazon_settlementpos")
+                    return drariLin.Tests.FakeConnection.Row("kAmazonSettlementPos", 0, "kMessageId", 0L, "kUser", 0, "SettlementID", 0L, "TransactionType", "",
+                        "OrderID", "", "AmountType", "", "Amount", 0m, "SKU", "");
+                if (sql.StartsWith("INSERT INTO pf_amazon_settlement", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("k", 1);
+                return null;
+            });
+            const string abrechnungen = "{\"cResult\":\"SUCCESS\",\"oData\":{\"nKeineWeiterenDatenVorhanden\":0,"
+                + "\"oSettlement_arr\":[{\"kMessageId\":42,\"ReportID\":900,\"SettlementID\":12345,\"TotalAmount\":99.5,\"Currency\":\"EUR\"}],"
+                + "\"oSettlementPos_arr\":[{\"kMessageId\":43,\"SettlementID\":12345,\"TransactionType\":\"Order\",\"OrderID\":\"302-1234567-1234567\","
+                + "\"AmountType\":\"ItemPrice\",\"Amount\":19.99,\"SKU\":\"Gr\u00c3\u00bcn-1\"}]}}";
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            using (var dienst = new AmazonDienst(pfad => pfad == "/holSettlement.php"
+                ? Gzip(abrechnungen)
+                : Encoding.UTF8.GetBytes("<response><Result>SUCCESS</Result></response>")))
+            {
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    prireTec.DB.DatabaseConnectionFactory = _ => Datenbank();
+                    AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+
+                    int result = new CQuadeDor().CYLATRO_AmazonAbgleich("srv", "eazybusiness", "sa", "x", 1, 1, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    Assert.That(dienst.Anfragen.Select(a => a.Split('|')[0]), Is.EqualTo(new[] { "/init.php", "/holSettlement.php" }));
+                    StringAssert.Contains("name=\"kMessageId\";\r\n\r\n41\r\n", dienst.Anfragen[1]);
+                    StringAssert.Contains("name=\"kMessageId2\";\r\n\r\n0\r\n", dienst.Anfragen[1]);
+                    Assert.That(fake.Inserted("pf_amazon_settlement", "kUser"), Is.EqualTo(7));
+                    Assert.That(fake.Inserted("pf_amazon_settlement", "SettlementID"), Is.EqualTo(12345L));
+                    Assert.That(fake.Inserted("pf_amazon_settlementpos", "kUser"), Is.EqualTo(7));
+                    Assert.That(fake.Inserted("pf_amazon_settlementpos", "SKU"), Is.EqualTo("Grün-1"));
+                }
+                finally
+                {
+                    AmazonCalls.RenvenixDomainAmazon = null;
+                    prireTec.DB.DatabaseConnectionFactory = factory;
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+
+        [Test]
+        public void CYLATRO_AmazonAbgleich_AbrechnungenOhneJsonAntwort_SchreibtDenFehlerInsLogbuch_UndSpeichertNichts()
+        {
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM pf_user", StringComparison.Ordinal)
+                ? FakeConnection.Row("kUser", 7, "cName", "Konto", "cAuthToken", "geheim", "nAktiv", 1)
+                : null);
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            using (var dienst = new AmazonDienst(pfad => pfad == "/holSettlement.php"
+                ? Gzip("Wartungsarbeiten")
+                : Encoding.UTF8.GetBytes("<response><Result>SUCCESS</Result></response>")))
+            {
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    prireTec.DB.DatabaseConnectionFactory = _ => Datenbank();
+                    AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+
+                    int result = new CQuadeDor().CYLATRO_AmazonAbgleich("srv", "eazybusiness", "sa", "x", 1, 1, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    var eintrag = fake.Sent("INSERT INTO pf_logbuch").Single();
+                    Assert.That(eintrag["@cBereich"], Is.EqualTo("Empfange Abrechnungsdaten"));
+                    Assert.That(eintrag["@cDetails"], Is.EqualTo("Exception beim Read von JSON bei Abrechnungsdaten: Die Antwort ist kein JSON: Wartungsarbeiten"));
+                    Assert.That(fake.Sent("INSERT INTO pf_amazon_settlement"), Is.Empty);
+                }
+                finally
+                {
+                    AmazonCalls.RenvenixDomainAmazon = null;
+                    prireTec.DB.DatabaseConnectionFactory = factory;
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
         [Test]
         public void CYLATRO_AmazonAbgleich_MeldetJedesAktiveKontoBeimDienstAn_UndLiestDessenStornos()
         {
@@ -31,13 +146,13 @@ namespace QuadeDor.Tests
                 try
                 {
                     prireTec.DB.Verbindung = () => fake;
-                    prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<IDatabaseConnection>();
+                    prireTec.DB.DatabaseConnectionFactory = _ => Datenbank();
                     AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
 
                     int result = new CQuadeDor().CYLATRO_AmazonAbgleich("srv", "eazybusiness", "sa", "x", 1, 1, 0);
 
                     Assert.That(result, Is.EqualTo(0));
-                    Assert.That(dienst.Anfragen.Count, Is.EqualTo(1));
+                    Assert.That(dienst.Anfragen.Select(a => a.Split('|')[0]), Is.EqualTo(new[] { "/init.php", "/holSettlement.php" }));
                     string[] anfrage = dienst.Anfragen[0].Split('|');
                     Assert.That(anfrage[0], Is.EqualTo("/init.php"));
                     Assert.That(anfrage[1], Is.EqualTo("Basic " + Convert.ToBase64String(Encoding.GetEncoding("ISO-8859-1").GetBytes("Konto:geheim"))));
@@ -72,13 +187,13 @@ namespace QuadeDor.Tests
                 try
                 {
                     prireTec.DB.Verbindung = () => fake;
-                    prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<IDatabaseConnection>();
+                    prireTec.DB.DatabaseConnectionFactory = _ => Datenbank();
                     AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
 
                     int result = new CQuadeDor().CYLATRO_AmazonAbgleich("srv", "eazybusiness", "sa", "x", 1, 1, 0);
 
                     Assert.That(result, Is.EqualTo(0));
-                    Assert.That(dienst.Anfragen.Select(a => a.Split('|')[0]), Is.EqualTo(new[] { "/init.php", "/setzeFeed.php" }));
+                    Assert.That(dienst.Anfragen.Select(a => a.Split('|')[0]), Is.EqualTo(new[] { "/init.php", "/setzeFeed.php", "/holSettlement.php" }));
                     StringAssert.Contains("SHIPPING_AB_099785", dienst.Anfragen[1]);
                     byte[] body = dienst.Rohdaten[1];
                     int start = Enumerable.Range(0, body.Length - 1).First(i => body[i] == 0x1f && body[i + 1] == 0x8b);

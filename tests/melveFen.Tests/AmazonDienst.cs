@@ -18,6 +18,12 @@ namespace melveFen.Tests
         public readonly List<byte[]> Rohdaten = new List<byte[]>();
 
         public AmazonDienst(string antwort)
+            : this(pfad => Encoding.UTF8.GetBytes(antwort))
+        {
+        }
+
+        /// <summary>A service that answers each request with the bytes that <paramref name="antwort"/> gives for its path.</summary>
+        public AmazonDienst(Func<string, byte[]> antwort)
         {
             var port = new TcpListener(IPAddress.Loopback, 0);
             port.Start();
@@ -40,7 +46,7 @@ namespace melveFen.Tests
                             Rohdaten.Add(body.ToArray());
                         }
                     }
-                    var bytes = Encoding.UTF8.GetBytes(antwort);
+                    var bytes = antwort(context.Request.Url.AbsolutePath);
                     context.Response.ContentType = "text/xml";
                     context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                     context.Response.Close();

@@ -127,6 +127,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.DeleteArtikel.IArtikelDeleteService, melveFen.Forms.ArtikelLoeschen.ArtikelDeleteService>();
             // The Amazon marketplaces (the price calculation's EU marketplaces, an Amazon order opened in Seller Central).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Plattform.IAmazonPlattformService, melveFen.Classes.Amazon.AmazonPlattformService>();
+            // The repair of the SKUs in Amazon's reports (the sync's settlement call).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Core.Contracts.Domain.Services.IMarktplatzCharacterRepairService, melveFen.Classes.plattformen.calls.amazon.AmazonSpecialCharacterService>();
             // Amazon's seller-fulfilled Prime labels (AmazonSfpConnector): the label purchase (its stand-in), the shipping methods' settings, the orders' seller accounts.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabels.IPrimeShippingLabelService, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.PrimeShippingLabelService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabels.ISellerFulfilledPrimeShippingConfigurationRepository, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.SellerFulfilledPrimeShippingConfigurationRepository>();

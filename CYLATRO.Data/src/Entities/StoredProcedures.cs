@@ -43,6 +43,15 @@ namespace CYLATRO.Entities
         }
 
         /// <summary>
+        /// Builds the return positions of the Amazon account from its stored settlements (Amazon.spErstelleFbaRetourePositionen),
+        /// after the sync fetched them; on the connection given, else on a new one.
+        /// </summary>
+        public static void Amazon_spErstelleFbaRetourePositionen(int kUser, IDatabaseConnection connection)
+        {
+            Execute("EXEC Amazon.spErstelleFbaRetourePositionen @kUser", new { kUser }, connection);
+        }
+
+        /// <summary>
         /// Books the stock of the article of a condition that is being deleted over to the article that takes its place, with
         /// the comment in the article's history (Artikel.spWarenbestaendeUmbuchenNachLoeschenVonZustand); its return value,
         /// 0 on success. On the connection given, else on a new one.

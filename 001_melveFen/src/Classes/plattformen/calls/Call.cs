@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Threading;
 using melveFen.Classes.plattformen.calls.CallHelperServices;
 using melveFen.Classes.plattformen.calls.CallHelperServices.ExecuteCall;
 using melveFen.Classes.plattformen.calls.CallHelperServices.ExecuteCall.CallRequest;
@@ -73,6 +74,18 @@ namespace melveFen.Classes.plattformen.calls
 
         /// <summary>The standard fields of a JSON reply (Result, Proceed, MessageType, ShowError).</summary>
         public StdCallResponse oStdCallResponse { get; protected set; }
+
+        /// <summary>
+        /// The text that <see cref="ProcessJsonResult"/> gives <see cref="Error"/> when the reply reports a failure ({0}: the
+        /// service's error); unset, the error is left as it is.
+        /// </summary>
+        public string GenericResponseErrorMessage { get; set; }
+
+        /// <summary>
+        /// The text that <see cref="ProcessJsonResult"/> gives <see cref="Error"/> when the reply cannot be read as JSON ({0}:
+        /// why); unset, the error is left as it is.
+        /// </summary>
+        public string GenericJsonReadErrorMessage { get; set; }
 
         /// <summary>Whether <see cref="Execute"/> hands a successful reply to <see cref="WorkOnResult"/>.</summary>
         public bool bWorkOnResultAutomatisch { get; set; } = true;
@@ -154,7 +167,7 @@ namespace melveFen.Classes.plattformen.calls
                 return false;
             }
 
-            if (ReadJsonResult() && oStdCallResponse.IsFailed)
+            if (ReadJsonResult(out _) && oStdCallResponse.IsFailed)
             {
                 Error = oStdCallResponse.ShowError;
                 return false;
@@ -163,10 +176,37 @@ namespace melveFen.Classes.plattformen.calls
             return true;
         }
 
+        /// <summary><see cref="ExecuteCall()"/>, unless <paramref name="cancellationToken"/> is cancelled before it starts.</summary>
+        public bool ExecuteCall(CancellationToken cancellationToken)
+        {
+            cancellationToken.ThrowIfCancellationRequested();
+            return ExecuteCall();
+        }
+
         /// <summary>Whether the reply is JSON and does not report a failure.</summary>
         public bool ProcessJsonResult()
         {
-            return ReadJsonResult() && !oStdCallResponse.IsFailed;
+            if (!ReadJsonResult(out string readError))
+            {
+                if (GenericJsonReadErrorMessage != null)
+                {
+                    Error = string.Format(GenericJsonReadErrorMessage, readError);
+                }
+
+                return false;
+            }
+
+            if (oStdCallResponse.IsFailed)
+            {
+                if (GenericResponseErrorMessage != null)
+                {
+                    Error = string.Format(GenericResponseErrorMessage, oStdCallResponse.ShowError);
+                }
+
+                return false;
+            }
+
+            return true;
         }
 
         protected DialogResult ShowMessage(string message, string caption, MessageBoxButton buttons, MessageBoxIcon icon)
@@ -174,11 +214,12 @@ namespace melveFen.Classes.plattformen.calls
             return this.GetDependencyResolver().GetInstance<IMessageWindowService>().ShowMessage(message, caption, buttons, icon, false);
         }
 
-        private bool ReadJsonResult()
+        private bool ReadJsonResult(out string readError)
         {
             string cText = Output?.Trim();
             if (string.IsNullOrEmpty(cText) || cText[0] != '{')
             {
+                readError = "Die Antwort ist kein JSON: " + cText;
                 return false;
             }
 
@@ -186,10 +227,13 @@ namespace melveFen.Classes.plattformen.calls
             {
                 oResultJSONObject = JObject.Parse(cText);
             }
-            catch (Newtonsoft.Json.JsonReaderException)
+            catch (Newtonsoft.Json.JsonReaderException ex)
             {
+                readError = ex.Message;
                 return false;
             }
+
+            readError = null;
 
             oStdCallResponse = StdCallResponse.FromJson(oResultJSONObject);
             return true;

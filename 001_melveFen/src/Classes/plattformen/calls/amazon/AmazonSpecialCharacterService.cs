@@ -1,7 +1,18 @@
+using CYLATRO.Wawi.Marktplatz.Core.Contracts.Domain.Services;
+
 namespace melveFen.Classes.plattformen.calls.amazon
 {
-    public static class AmazonSpecialCharacterService
+    public class AmazonSpecialCharacterService : IMarktplatzCharacterRepairService
     {
+        /// <summary>
+        /// <see cref="RepairSku"/> for the calls that resolve the repair from the container; an empty value is
+        /// handed back as it is (a settlement's fee rows carry no SKU).
+        /// </summary>
+        public string RepairCharacters(string value)
+        {
+            return string.IsNullOrEmpty(value) ? value : RepairSku(value);
+        }
+
         /// <summary>
         /// HTML entities are decoded first, so text that decodes to one of the repaired pairs is
         /// fixed in the same call.

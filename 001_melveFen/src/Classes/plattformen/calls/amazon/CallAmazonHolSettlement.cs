@@ -16,6 +16,7 @@ using prireTec.classes.solsaTecOLD;
 using prireTec.classes.Models.Amazon.Retouren;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using StoredProcedures = CYLATRO.Entities.StoredProcedures;
 
 namespace melveFen.Classes.plattformen.calls.amazon
 {

@@ -8,7 +8,8 @@ namespace melveFen.Classes.plattformen.calls.amazon;
 
 /// <summary>
 /// The first call of an Amazon account's sync: it signs the account in at the Amazon service and,
-/// when the service lets the run go on, queues the account's further calls in the overall progress.
+/// when the service lets the run go on, queues the account's further calls in the overall progress
+/// (its cancellations and shipping confirmations, then the fetch of its settlements).
 /// </summary>
 public class CallAmazonInit : AmazonCall
 {
@@ -72,6 +73,7 @@ public class CallAmazonInit : AmazonCall
         {
             _oGesamtprogress.enqueue(new CallAmazonSendeStorno(oUser, CallProgress, PlattformAbgleichOptionen, null));
             _oGesamtprogress.enqueue(new CallAmazonSendeVersand(oUser, CallProgress, PlattformAbgleichOptionen, null));
+            _oGesamtprogress.enqueue(new CallAmazonHolSettlement(oUser, CallProgress, PlattformAbgleichOptionen, null));
         }
 
         return true;

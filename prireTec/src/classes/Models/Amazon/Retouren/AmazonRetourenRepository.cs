@@ -25,6 +25,14 @@ namespace prireTec.classes.Models.Amazon.Retouren
         }
 
         /// <summary>
+        /// As <see cref="CreateGutschriftOrStornoForAllRetouren()"/>, with the invoice service that the sync's settlement call
+        /// hands in; there are none here.
+        /// </summary>
+        public void CreateGutschriftOrStornoForAllRetouren(IRechnungCreateService rechnungCreateService)
+        {
+        }
+
+        /// <summary>
         /// The credit notes the return should have had; without the returns data none is made, and
         /// <paramref name="exist"/> says none exists.
         /// </summary>
