@@ -99,6 +99,19 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("n", 1);
                 if (sql.StartsWith("INSERT INTO tArtikelSonderpreis", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 90);
+                if (sql == "SELECT * FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel" || sql == "SELECT TOP 0 * FROM tLiefArtikel")
+                {
+                    // The source 7 is delivered by the supplier 3, the target 8 by the supplier 4; the target 9 has none.
+                    var lieferanten = drariLin.Tests.FakeConnection.Row("kLiefArtikel", 71, "tArtikel_kArtikel", 7, "tLieferant_kLieferant", 3, "cLiefArtNr", "L-7", "cName", "Tasse beim Lieferanten", "fEKNetto", 2.5m);
+                    int kZiel = parameters.TryGetValue("@kArtikel", out object oK) ? (int)oK : 0;
+                    if (kZiel == 8)
+                        lieferanten.Rows[0].ItemArray = new object[] { 81, 8, 4, "L-8", "Becher", 1m };
+                    else if (kZiel != 7)
+                        lieferanten.Rows.Clear();
+                    return lieferanten;
+                }
+                if (sql.StartsWith("INSERT INTO tLiefArtikel", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kLiefArtikel", 100);
                 if (!sql.StartsWith("SELECT tArtikel.cArtNr", StringComparison.Ordinal))
                     return null;
                 int kArtikel = (int)parameters["@kArtikel"];
@@ -152,7 +165,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -397,6 +410,28 @@ namespace QuadeDor.Tests
                 Assert.That(preise.Select(p => p["@kArtikelSonderpreis"]), Is.EqualTo(new object[] { 80, 90 }));
                 Assert.That(preise[1].Where(p => p.Key != "@kArtikelSonderpreis").Select(p => p.Key + "=" + p.Value),
                     Is.EqualTo(new[] { "@kKundenGruppe0=1", "@kShop0=0", "@fNettoPreis0=9.99", "@kKundenGruppe1=2", "@kShop1=3", "@fNettoPreis1=8.5" }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_Suppliers_ReplaceTheTargetsOwn_WithoutTheSuppliersNumberAndName()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(12, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9");
+
+                Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tLiefArtikelPreis").Select(d => d["@kLiefArtikel"]), Is.EqualTo(new object[] { 81 }));
+                Assert.That(fake.Sent("INSERT INTO tLiefArtikel").Count, Is.EqualTo(2));
+                Assert.That(new[] { "tArtikel_kArtikel", "tLieferant_kLieferant", "cLiefArtNr", "cName", "fEKNetto" }.Select(c => fake.Inserted("tLiefArtikel", c)),
+                    Is.EqualTo(new object[] { 9, 3, "", "", 2.5m }));
             }
             finally
             {

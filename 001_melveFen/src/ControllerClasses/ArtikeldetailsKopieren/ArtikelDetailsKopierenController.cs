@@ -49,6 +49,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyMetadatenStrategy(oSerialisierung),
                 new CopyUrlStrategy(oSerialisierung),
                 new CopySonderpreiseStrategy(),
+                new CopyLiefArtikelStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

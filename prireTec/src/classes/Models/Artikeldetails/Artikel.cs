@@ -89,6 +89,8 @@ namespace prireTec.classes.Models.Artikeldetails
         private IList<ArtikeDetaillBeschreibung.IArtikelBeschreibung> _beschreibungen;
         private ArtikelSonderpreisEinstellungen _sonderpreisEinstellungen;
         private cylatroSonderpreiseList _sonderpreisPreise;
+        private IList<Lieferantenzuordnung.ILiefArtikel> _liefArtikel;
+        private List<Lieferantenzuordnung.LiefArtikel> lLiefArtikelGespeichert;
 
         /// <summary>Die Schlüssel der Stammdaten, wie gelesen oder gesetzt (null: leer).</summary>
         private readonly Dictionary<string, object> dStammdaten = new Dictionary<string, object>();
@@ -145,6 +147,55 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>Die Texte des Artikels (tArtikelBeschreibung) mit ihrem Ausgabeweg und ihrer Sprache, beim ersten Lesen geladen.</summary>
         public IList<ArtikeDetaillBeschreibung.IArtikelBeschreibung> ArtikelBeschreibungen => _beschreibungen ?? (_beschreibungen = BeschreibungenLaden());
+
+        /// <summary>Die Lieferanten des Artikels (tLiefArtikel), beim ersten Lesen geladen.</summary>
+        public IList<Lieferantenzuordnung.ILiefArtikel> LiefArtikel
+        {
+            get
+            {
+                if (_liefArtikel == null)
+                {
+                    var lZeilen = new cylatroLiefartikelList();
+                    if (kArtikel > 0)
+                        lZeilen.fillListFromDB("SELECT * FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel", true, new pelriTix("@kArtikel", kArtikel));
+                    lLiefArtikelGespeichert = lZeilen.Select(z => new Lieferantenzuordnung.LiefArtikel(z)).ToList();
+                    _liefArtikel = lLiefArtikelGespeichert.Cast<Lieferantenzuordnung.ILiefArtikel>().ToList();
+                }
+                return _liefArtikel;
+            }
+        }
+
+        /// <summary>
+        /// Schreibt die gelesenen Lieferanten: die entfernten Zeilen (mit ihren Staffelpreisen) werden gelöscht, die eigenen
+        /// geändert, die eines anderen Artikels als neue Zeilen unter diesem angelegt.
+        /// </summary>
+        private void LiefArtikelSpeichern()
+        {
+            List<Lieferantenzuordnung.LiefArtikel> lAktuell = _liefArtikel.OfType<Lieferantenzuordnung.LiefArtikel>().ToList();
+            foreach (Lieferantenzuordnung.LiefArtikel oEntfernt in lLiefArtikelGespeichert.Where(l => !lAktuell.Contains(l)))
+            {
+                DB.executeCommandSQL("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tLiefArtikelPreis WHERE kLiefArtikel = @kLiefArtikel; " +
+                    "DELETE FROM dbo.tLiefArtikel WHERE kLiefArtikel = @kLiefArtikel; COMMIT;", new pelriTix("@kLiefArtikel", oEntfernt.Datensatz.kLiefArtikel));
+            }
+            var lNeu = new List<Lieferantenzuordnung.LiefArtikel>();
+            foreach (Lieferantenzuordnung.LiefArtikel oLiefArtikel in lAktuell)
+            {
+                if (oLiefArtikel.Datensatz.tArtikel_kArtikel == kArtikel)
+                {
+                    oLiefArtikel.Datensatz.saveInDB();
+                    lNeu.Add(oLiefArtikel);
+                    continue;
+                }
+                // The assignment of another article (a copy's source) becomes a row of its own under this article.
+                var oKopie = new cylatroLiefartikel();
+                oKopie.fillFromCylatroObject(oLiefArtikel.Datensatz, cylatroObject.CopyOptions.IgnorePrimaryKey);
+                oKopie.tArtikel_kArtikel = kArtikel;
+                oKopie.insertInDB();
+                lNeu.Add(new Lieferantenzuordnung.LiefArtikel(oKopie));
+            }
+            lLiefArtikelGespeichert = lNeu;
+            _liefArtikel = lNeu.Cast<Lieferantenzuordnung.ILiefArtikel>().ToList();
+        }
 
         /// <summary>Die Einstellungen des Sonderpreises (tArtikelSonderpreis), beim ersten Lesen geladen; ohne Zeile leer.</summary>
         public ArtikelSonderpreisEinstellungen SonderpreisEinstellungen
@@ -377,7 +428,7 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>
         /// Schreibt die geänderten Merkmale in tArtikelMerkmal, die geänderten Konfigurationsgruppen in
-        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung, den gelesenen Sonderpreis in tArtikelSonderpreis und tSonderpreise und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
+        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung, den gelesenen Sonderpreis in tArtikelSonderpreis und tSonderpreise, die gelesenen Lieferanten in tLiefArtikel und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
         /// Artikel als unverändert.
         /// </summary>
         public void Save()
@@ -437,6 +488,8 @@ namespace prireTec.classes.Models.Artikeldetails
                 BeschreibungenSpeichern();
             if (_sonderpreisEinstellungen != null)
                 SonderpreisSpeichern();
+            if (_liefArtikel != null)
+                LiefArtikelSpeichern();
             if (lGeaendert.Remove(nameof(Name)))
             {
                 DB.executeCommandSQL("UPDATE dbo.tArtikelBeschreibung SET cName = @cName WHERE kArtikel = @kArtikel AND kPlattform = 1 " +

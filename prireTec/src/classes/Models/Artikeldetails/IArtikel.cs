@@ -70,6 +70,11 @@ namespace prireTec.classes.Models.Artikeldetails
         prireTec.classes.solsaTec.cylatroSonderpreiseList SonderpreisPreise { get; }
 
         /// <summary>
+        /// Die Lieferanten des Artikels (tLiefArtikel).
+        /// </summary>
+        IList<Lieferantenzuordnung.ILiefArtikel> LiefArtikel { get; }
+
+        /// <summary>
         /// Die Merkmale des Artikels mit ihren Werten (tArtikelMerkmal).
         /// </summary>
         IList<IArtikelMerkmal> ArtikelMerkmale { get; }
