@@ -5,13 +5,17 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using CYLATRO.Entities.dbo.Table;
+using melveFen.Forms.Zahlungsabgleich;
 using melveFen.Forms.Zahlungsabgleich.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Exceptions;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
+using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.Credentials;
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.UI.SettlementList;
+using melveFen.Forms.Zahlungsabgleich.Resources;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
@@ -212,6 +216,35 @@ namespace melveFen.Tests
 
             Assert.That(rohdaten, Does.Contain("GetReports (503) - ServiceUnavailable"));
             Assert.That(exportOffen, Is.False);
+        }
+
+        [Test]
+        public void Senden_EachRefundGoesToAmazonPayOnItsOwn_OneWithoutTheChargeOrInACurrencyAmazonPayLacksFailsBeforeTheCall()
+        {
+            var konto = new AmazonPayKonto(new AmazonPayModul(), new AmazonPayAccountSettings("PUBKEY", AmazonPayRegion.Europa, false, false),
+                new ZahlungsabgleichKontoEntity { Name = "Amazon Pay Shop" });
+            IZahlungsabgleichZahlungsausgangRequest Erstattung(string charge, string waehrung)
+            {
+                var anfrage = Substitute.For<IZahlungsabgleichZahlungsausgangRequest>();
+                anfrage.Data.ReferenzTransaktionId.Returns(charge);
+                anfrage.Data.Betrag.Returns(19.00m);
+                anfrage.Data.WaehrungIso.Returns(waehrung);
+                anfrage.UniqueId.Returns(Guid.NewGuid().ToString());
+                anfrage.Result.Returns(new ZahlungsabgleichZahlungsausgangRequestResult());
+                return anfrage;
+            }
+            var ohneCharge = Erstattung(null, "EUR");
+            var fremdeWaehrung = Erstattung("S02-1234567-1234567-C000001", "XTS");
+            var erstattung = Erstattung("S02-1234567-1234567-C000002", "EUR");
+
+            konto.Senden(new ZahlungsabgleichStaticCredentialManager(new AmazonPayCredentials("-----BEGIN PRIVATE KEY-----").Serialize()),
+                new[] { ohneCharge, fremdeWaehrung, erstattung }, Substitute.For<IZahlungsabgleichContext>(), Substitute.For<IZahlungsabgleichAusgangLogger>());
+
+            Assert.That(ohneCharge.Result.ErrorText, Is.EqualTo(new MissingReferenceTransactionIdException(ohneCharge).Message));
+            Assert.That(fremdeWaehrung.Result.ErrorText, Is.EqualTo(string.Format(ZahlungResources.AmazonPayApiClient_GetCurrencyApiVersion2_Es_konnte_kein_Amazon_Pay_Währungscode_für_die_Währung___0___gefunden_werden_, "XTS")));
+            // The refund in euros is asked of Amazon Pay, which this build does not reach: Amazon's error answer is kept with it.
+            Assert.That(erstattung.Result.ErrorText, Does.StartWith("CreateRefund (503) - ServiceUnavailable"));
+            Assert.That(new[] { ohneCharge, fremdeWaehrung, erstattung }.Select(a => a.Result.Success), Has.All.False);
         }
     }
 }
