@@ -24,6 +24,18 @@ namespace prireTec
             return cGanz + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + c.Substring(nTrenner + 1);
         }
 
+        /// <summary>Die Zahl so, wie SQL Server sie in einem Befehlstext liest (Punkt als Dezimaltrennzeichen).</summary>
+        public static string LocalizeToSQLServerKompatibleDecimalString(decimal nWert)
+        {
+            return nWert.ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Die Zahl so, wie SQL Server sie in einem Befehlstext liest (Punkt als Dezimaltrennzeichen).</summary>
+        public static string LocalizeToSQLServerKompatibleFloatString(double dWert)
+        {
+            return dWert.ToString("R", CultureInfo.InvariantCulture);
+        }
+
         /// <summary>Das Dezimaltrennzeichen der Oberfläche, mit dem <see cref="LocalizeString"/> schreibt.</summary>
         public static string GetNachKommaZeichen()
         {

@@ -151,6 +151,25 @@ namespace prireTec
                 oObject.addOrSetMember("rownum", lObject.Count);
         }
 
+        /// <summary>
+        /// Übernimmt die Objekte einer anderen Liste nach den eigenen; mit <paramref name="bReferenzen"/> dieselben Objekte,
+        /// sonst Kopien ihrer Werte, die sich unabhängig vom Original ändern (etwa ihr <see cref="cylatroObject.Checked"/>).
+        /// </summary>
+        public void copyFrom(cylatroObjectList<T> lQuelle, bool bReferenzen)
+        {
+            foreach (T oQuelle in lQuelle.lObject)
+            {
+                if (bReferenzen)
+                {
+                    Add(oQuelle);
+                    continue;
+                }
+                var oKopie = new T();
+                oKopie.fillFromCylatroObject(oQuelle, cylatroObject.CopyOptions.Nothing);
+                Add(oKopie);
+            }
+        }
+
         /// <summary>Fügt das Objekt an der Stelle ein (0: an den Anfang).</summary>
         public void Insert(int nIndex, T oObject)
         {

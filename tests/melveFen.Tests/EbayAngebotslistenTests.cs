@@ -73,6 +73,23 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void TheMassChangeOfRunningListings_PutsTemplateArticleAndListingNumberUpFront_AndOffersEveryOtherColumnHiddenOnce()
+        {
+            using (var lv = new talteNor.cylatroListViewEx.cylatroListViewEx { cylatroObjectType = typeof(prireTec.classes.solsaTec.cylatroEbay_item) })
+            {
+                new melveFen.Classes.EbayHelper.HeaderHelper(new melveFen.Classes.EbayHelper.Mode { bMassenAenderung = true, bAngeboteLaufende = true }, lv);
+
+                var spalten = lv.getAvailableHeader();
+                Assert.That(spalten.Skip(7).Take(3).Select(h => h.Name), Is.EqualTo(new[] { "Vorlagenname", "Artikelnummer", "Angebotsnummer" }));
+                var preis = spalten.Single(h => h.Name == "Angebotspreis");
+                Assert.That(preis.EditMode, Is.EqualTo(talteNor.cylatroListViewEx.cylatroListViewExHeader.cylatroListViewExHeaderSelect.Alphanumeric));
+                Assert.That(spalten.Select(h => h.HeaderID), Is.Unique);
+                int sichtbar = spalten.TakeWhile(h => h.StdVisible).Count();
+                Assert.That(spalten.Skip(sichtbar).Select(h => h.StdVisible), Has.None.True.And.Not.Empty, string.Join(",", spalten.Select(h => h.StdVisible ? "1" : "0")));
+            }
+        }
+
+        [Test]
         public void TheRunningListings_AreReadForTheirNode_AndShowTheCurrentBidOnlyForAuctions()
         {
             Angebot(1, "110011", "Chinese");

@@ -79,6 +79,18 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void ARatingsListing_IsLookedUpByItsEbayNumber_AndANumberWithNoListingGivesNone()
+        {
+            var fakeListing = new FakeConnection((sql, p) => sql.StartsWith("SELECT dbo.ebay_item.kItem") && (string)p["@ItemId"] == "110022" ? FakeConnection.Row("kItem", 31) : null);
+            DB.Verbindung = () => fakeListing;
+
+            Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayKundenfeedbackTools.GetEbayItem(new prireTec.BusinessLayer.Marktplatzverwaltung.EbayKundenfeedbackListe.EbayKundenfeedbackBase { ItemId = "110022" }), Is.EqualTo(31));
+            Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayKundenfeedbackTools.GetEbayItem(new prireTec.BusinessLayer.Marktplatzverwaltung.EbayKundenfeedbackListe.EbayKundenfeedbackBase { ItemId = "999" }), Is.EqualTo(0));
+            var mode = melveFen.Classes.Marktplatzverwaltung.Ebay.EbayKundenfeedbackTools.GetEbayMode();
+            Assert.That(mode.cDescriptionForPlatformNode, Is.EqualTo("Kundenfeedback"));
+        }
+
         private static void Warten(Func<bool> bedingung)
         {
             var ende = DateTime.Now.AddSeconds(30);

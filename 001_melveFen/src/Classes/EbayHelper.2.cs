@@ -1,6 +1,4 @@
 using System.Linq;
-using talteNor.Dialogs;
-using talteNor.Language;
 using prireTec;
 using prireTec.classes.solsaTec;
 using talteNor.cylatroListViewEx;

@@ -3,19 +3,9 @@ namespace melveFen.Classes
     using privaNix;
     using prireTec;
     using prireTec.classes.solsaTec;
-    using prireTec.cylatroDBSQL;
-    using prireTec.Queries;
-    using prireTec.Queries.Commands;
     using lormeDor;
-    using cylatroEvents;
-    using cylatroExceptions;
-    using cylatroListView.classes;
-    using cylatroListView.classes.exception;
-    using cylatroListView.Columns;
-    using cylatroModules;
     using lanvaFen;
     using mellaRel;
-    using ListViewExTypeDefinitions;
     using Microsoft.Win32;
     using System;
     using System.Collections.Generic;
@@ -29,7 +19,6 @@ namespace melveFen.Classes
     using talteNor;
     using talteNor.cylatroListViewEx;
     using talteNor.cylatroForm;
-    using talteNor.cylatroForm.cylatroFormEbay;
 
 
     public partial class EbayHelper

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using melveFen.Forms.Ebay.Plattform.MassenAenderung;
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.Tools;
 using lanvaFen;
 
 namespace melveFen.Classes
@@ -402,7 +401,7 @@ WHERE ebay_item.kItem IN {0}
 
                 if (bFeldSetted)
                 {
-                    sbSql.Append(oEncapsulator.oVersanddatenZahlungsmethoden.getSqlForLinkingTables());
+                    sbSql.Append(oEncapsulator.oVersanddatenZahlungsmethoden.getSqlForLinkingTables(lPksEbayItem));
                 }
 
                 if (oMode.bAngeboteLaufende && sbSql.Length != 0)

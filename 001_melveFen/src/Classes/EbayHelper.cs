@@ -4,7 +4,7 @@
 
 using prireTec;
 using prireTec.classes.solsaTec;
-using prireTec.Tools;
+using lanvaFen;
 
 #endregion
 
@@ -380,6 +380,7 @@ namespace melveFen.Classes
         AngeboteGeplante,
         AngebotePreisvorschlaege,
         AngeboteKundenanfragen,
+        AngeboteKundenfeedback,
         Bestellungen,
         BestellungenOffene,
         BestellungenAbgeschlossene,
@@ -678,6 +679,21 @@ namespace melveFen.Classes
         }
       }
 
+      /// <summary>
+      /// The buyer feedback list of the marketplace window (EbayKundenfeedbackTools sets it).
+      /// </summary>
+      public bool bAngeboteKundenfeedback
+      {
+        get
+        {
+          return get(Modes.AngeboteKundenfeedback);
+        }
+        set
+        {
+          set(Modes.AngeboteKundenfeedback, value);
+        }
+      }
+
       public bool bBestellungen
       {
         get
@@ -843,6 +859,10 @@ namespace melveFen.Classes
           if (bAngeboteKundenanfragen)
           {
             return "Kundenanfragen";
+          }
+          if (bAngeboteKundenfeedback)
+          {
+            return "Kundenfeedback";
           }
           if (bBestellungen)
           {

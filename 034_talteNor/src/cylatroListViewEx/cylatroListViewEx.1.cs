@@ -344,6 +344,12 @@ namespace talteNor.cylatroListViewEx
             lOverFillMember.Add(new cylatroListViewExSQLOverfillMember(cSQL, bPK, bAggregation, nHeaderID));
         }
 
+        /// <summary>Die Spalte des Headers wird zusätzlich gelesen, auch wenn er nicht in der Liste steht.</summary>
+        public void addSqlOverfillMember(cylatroListViewExHeader oHeader)
+        {
+            addSqlOverfillMember(oHeader.SQL);
+        }
+
         /// <summary>Ein Teil des Primärschlüssels der Zeilen.</summary>
         public void addSQLPK(string cSQL)
         {

@@ -48,7 +48,9 @@ namespace talteNor.cylatroListViewEx
             /// <summary>A text of several lines edited in the extended text box.</summary>
             TextStringMultiLine = TextBoxExtended,
             /// <summary>A date edited in the date picker.</summary>
-            TextDateString = DateTimePicker
+            TextDateString = DateTimePicker,
+            /// <summary>A value typed as text in the text box (numbers checked by the column's type).</summary>
+            Alphanumeric = TextBox
         }
 
         public enum DateTimeFormat
@@ -57,10 +59,14 @@ namespace talteNor.cylatroListViewEx
             Date,
             DateAndTime,
             /// <summary>The date with the short time, as <see cref="DateAndTime"/> shows it.</summary>
-            FullDateShortTimeFormat = DateAndTime
+            FullDateShortTimeFormat = DateAndTime,
+            /// <summary>The date with hours and minutes, as <see cref="DateAndTime"/> shows it.</summary>
+            dateAndTimeMinuteWithHourSeparator = DateAndTime
         }
 
-        public enum NumberValidation  { None, ZahlGroesserGleich, ZahlGroesser, ZahlKleinerGleich, ZahlKleiner, ZahlNotSet}
+        public enum NumberValidation  { None, ZahlGroesserGleich, ZahlGroesser, ZahlKleinerGleich, ZahlKleiner, ZahlNotSet,
+            /// <summary>A number with two decimals: the column's SQL type checks it, with no bound.</summary>
+            Decimal2 = None }
 
         /// <summary>
         /// Headers are equal when their HeaderIDs match. A null x paired with a non-null y gives

@@ -42,6 +42,9 @@ namespace privaNix
         /// <summary>Die zweite eigene Schaltfläche (<see cref="cylatroFooterType.Custom2"/>) wurde geklickt.</summary>
         public event EventHandler ClickedCustom2;
 
+        /// <summary>Die Schließen-Schaltfläche (<see cref="cylatroFooterType.Close"/>) wurde geklickt.</summary>
+        public event EventHandler ClickedClose;
+
         /// <summary>Die Schaltfläche der Art; sie wird beim ersten Abruf angelegt.</summary>
         public Button getButton(cylatroFooterType eTyp)
         {
@@ -159,6 +162,10 @@ namespace privaNix
             else if (eTyp == cylatroFooterType.Custom2)
             {
                 ClickedCustom2?.Invoke(this, e);
+            }
+            else if (eTyp == cylatroFooterType.Close)
+            {
+                ClickedClose?.Invoke(this, e);
             }
         }
     }

@@ -38,6 +38,17 @@ namespace lanvaFen
             prepend(cText);
         }
 
+        /// <summary>The parts joined as <see cref="append"/> joins them.</summary>
+        public static string concat(params string[] aTeile)
+        {
+            var builder = new LogMessageBuilder();
+            foreach (string cTeil in aTeile)
+            {
+                builder.append(cTeil);
+            }
+            return builder.ToString();
+        }
+
         public override string ToString()
         {
             string cTeile = string.Join(", ", _lTeile);

@@ -6,6 +6,11 @@ namespace prireTec.classes.solsaTec
     public class cylatroEbay_shippingprofilesList : cylatroObjectList<cylatroEbay_shippingprofiles>
     {
 
+        public void getAllOrderByName()
+        {
+            fillListFromDB("SELECT * FROM ebay_shippingprofiles ORDER BY DiscountProfileName", true);
+        }
+
         public void getAllForEbayUserOrderByName(int kEbayUser)
         {
             fillListFromDB("SELECT * FROM ebay_shippingprofiles WHERE kEbayUser = @kEbayUser ORDER BY DiscountProfileName", true, new pelriTix("@kEbayUser", kEbayUser));

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using melveFen.Classes.Ebay.EbayHelper;
+using Validation = melveFen.Classes.EbayHelper.Validation;
 using talteNor.cylatroForm;
 using privaNix;
 using talteNor.cylatroListViewEx;
@@ -44,7 +44,7 @@ namespace melveFen.Forms.Ebay.Plattform.MassenAenderung
 
             public void fillControls(VersanddatenZahlungsmethoden oParent, prireTec.classes.solsaTec.cylatroEbay_de_versandlaenderList oShippingLocationList)
             {
-                oServiceComboBoxForShipping.Init(oDataBindingProperty == ShippingType.Home ? ComboBoxDataSet.ComboBoxSelect.ForHomeDeshippingOptions : ComboBoxDataSet.ComboBoxSelect.ForInternationalShippingOptions, false, null, null, "Versandoption wählen", true, null);
+                oServiceComboBoxForShipping.Init(oDataBindingProperty == ShippingType.Home ? ComboBoxDataSet.ComboBoxSelect.EbayShippingTypesHome : ComboBoxDataSet.ComboBoxSelect.EbayShippingTypesInternational, false, null, null, "Versandoption wählen", true, null);
 
                 // These fee boxes accept only positive double input. They are checked again for
                 // values of at least zero on OK.
@@ -66,7 +66,7 @@ namespace melveFen.Forms.Ebay.Plattform.MassenAenderung
                     throw new ArgumentException("Nicht unterstützter Enum Wert für oDataBindingProperty. (SingleOption)");
 
                 oDataBindingObjectForControls.addBoundObject(oObject);
-                oDataBindingObjectForControls.bindControl(oServiceComboBoxForShipping, "ActiveObject", "ShippingServiceID", "ShippingServiceID", cylatroDataBindingControl.comboBoxMode.ID);
+                oDataBindingObjectForControls.bindControl(oServiceComboBoxForShipping, "ActiveObject", "ShippingServiceID", "ShippingServiceID", cylatroDataBindingControl.comboBoxMode.Simple);
                 oDataBindingObjectForControls.bindControl(oServiceFeeBox, "ShippingServiceCost", 2);
                 oDataBindingObjectForControls.bindControl(oServiceAdditionalFeeBox, "ShippingServiceAdditionalCost", 2);
 
@@ -95,8 +95,8 @@ namespace melveFen.Forms.Ebay.Plattform.MassenAenderung
                 // text.
                 if (controlsEmpty(parent))
                 {
-                    melveFen.Classes.Ebay.EbayHelper.Validation.validateNumericTextBoxBase(oServiceFeeBox, melveFen.Classes.Ebay.EbayHelper.Validation.ValidationType.GreaterEqualZero, oDataBindingObjectForControls);
-                    melveFen.Classes.Ebay.EbayHelper.Validation.validateNumericTextBoxBase(oServiceAdditionalFeeBox, melveFen.Classes.Ebay.EbayHelper.Validation.ValidationType.GreaterEqualZero, oDataBindingObjectForControls);
+                    melveFen.Classes.EbayHelper.Validation.validateNumericTextBoxBase(oServiceFeeBox, melveFen.Classes.EbayHelper.Validation.ValidationType.GreaterEqualZero, oDataBindingObjectForControls);
+                    melveFen.Classes.EbayHelper.Validation.validateNumericTextBoxBase(oServiceAdditionalFeeBox, melveFen.Classes.EbayHelper.Validation.ValidationType.GreaterEqualZero, oDataBindingObjectForControls);
                 }
             }
         }

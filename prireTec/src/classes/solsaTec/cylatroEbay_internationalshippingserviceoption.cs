@@ -1,0 +1,51 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus xEbay_InternationalShippingServiceOption: eine internationale Versandoption eines
+    /// eBay-Angebots mit den Ländern, in die sie versendet (die Spalten, die die Massenänderung der Versanddaten schreibt).
+    /// </summary>
+    public partial class cylatroEbay_internationalshippingserviceoption : cylatroObject
+    {
+        public cylatroEbay_internationalshippingserviceoption()
+            : base("xEbay_InternationalShippingServiceOption", "pk")
+        {
+        }
+
+        public int fkEbayItem
+        {
+            get { return getInt("fkEbayItem"); }
+            set { set("fkEbayItem", value); }
+        }
+
+        public int ShippingServiceID
+        {
+            get { return getInt("ShippingServiceID"); }
+            set { set("ShippingServiceID", value); }
+        }
+
+        public double ShippingServiceCost
+        {
+            get { return getDouble("ShippingServiceCost"); }
+            set { set("ShippingServiceCost", value); }
+        }
+
+        public double ShippingServiceAdditionalCost
+        {
+            get { return getDouble("ShippingServiceAdditionalCost"); }
+            set { set("ShippingServiceAdditionalCost", value); }
+        }
+
+        public int ShippingServicePriority
+        {
+            get { return getInt("ShippingServicePriority"); }
+            set { set("ShippingServicePriority", value); }
+        }
+
+        /// <summary>Die Länder, durch Komma getrennt (Spalte ShipToLocations).</summary>
+        public string ShipToLocation
+        {
+            get { return get("ShipToLocations", true); }
+            set { set("ShipToLocations", value); }
+        }
+    }
+}

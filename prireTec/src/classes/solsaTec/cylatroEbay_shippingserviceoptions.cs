@@ -1,0 +1,44 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus xEbay_ShippingServiceOptions: eine Inlands-Versandoption eines eBay-Angebots (die Spalten,
+    /// die die Massenänderung der Versanddaten schreibt).
+    /// </summary>
+    public partial class cylatroEbay_shippingserviceoptions : cylatroObject
+    {
+        public cylatroEbay_shippingserviceoptions()
+            : base("xEbay_ShippingServiceOptions", "pk")
+        {
+        }
+
+        public int fkEbayItem
+        {
+            get { return getInt("fkEbayItem"); }
+            set { set("fkEbayItem", value); }
+        }
+
+        public int ShippingServiceID
+        {
+            get { return getInt("ShippingServiceID"); }
+            set { set("ShippingServiceID", value); }
+        }
+
+        public double ShippingServiceCost
+        {
+            get { return getDouble("ShippingServiceCost"); }
+            set { set("ShippingServiceCost", value); }
+        }
+
+        public double ShippingServiceAdditionalCost
+        {
+            get { return getDouble("ShippingServiceAdditionalCost"); }
+            set { set("ShippingServiceAdditionalCost", value); }
+        }
+
+        public int ShippingServicePriority
+        {
+            get { return getInt("ShippingServicePriority"); }
+            set { set("ShippingServicePriority", value); }
+        }
+    }
+}
