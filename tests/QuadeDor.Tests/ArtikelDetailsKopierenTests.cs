@@ -63,6 +63,42 @@ namespace QuadeDor.Tests
                         ? drariLin.Tests.FakeConnection.Row("nAutomatischeLiefertageberechnung", true, "nLiefertageWennAusverkauft", 3, "kLieferStatus", 2, "nBearbeitungszeit", 1, "dErscheinungsdatum", new DateTime(2027, 1, 15))
                         : drariLin.Tests.FakeConnection.Row("nAutomatischeLiefertageberechnung", false, "nLiefertageWennAusverkauft", 5, "kLieferStatus", 1, "nBearbeitungszeit", 0, "dErscheinungsdatum", new DateTime(2020, 6, 1));
                 }
+                if (sql == "SELECT * FROM tSpracheUsed ORDER BY kSprache")
+                {
+                    var sprachen = drariLin.Tests.FakeConnection.Row("kSprache", 1, "cNameDeu", "Deutsch");
+                    sprachen.Rows.Add(2, "Englisch");
+                    return sprachen;
+                }
+                if (sql.StartsWith("SELECT kSprache, kPlattform, kShop, cName, cBeschreibung", StringComparison.Ordinal))
+                    return Beschreibungen((int)parameters["@kArtikel"]);
+                if (sql == "SELECT * FROM tArtikelSonderpreis WHERE kArtikel = @kArtikel")
+                {
+                    // The source 7 has an active special price from March 2027 up to a stock of 5, the target 8 an
+                    // inactive one up to a date; the target 9 has none.
+                    if ((int)parameters["@kArtikel"] == 9)
+                        return null;
+                    var sonderpreis = (int)parameters["@kArtikel"] == 7
+                        ? drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 70, "kArtikel", 7, "nAktiv", 1, "dStart", new DateTime(2027, 3, 1), "dEnde", new DateTime(2000, 1, 1), "nIstDatum", 0, "nAnzahl", 5, "nIstAnzahl", 1)
+                        : drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 80, "kArtikel", 8, "nAktiv", 0, "dStart", new DateTime(2020, 1, 1), "dEnde", new DateTime(2020, 2, 1), "nIstDatum", 1, "nAnzahl", 0, "nIstAnzahl", 0);
+                    if ((int)parameters["@kArtikel"] == 7)
+                        sonderpreis.Rows[0]["dEnde"] = DBNull.Value;
+                    return sonderpreis;
+                }
+                if (sql == "SELECT * FROM tSonderpreise WHERE kArtikelSonderpreis = @kArtikelSonderpreis")
+                {
+                    var preise = drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 70, "kKundenGruppe", 1, "kShop", 0, "fNettoPreis", 9.99m);
+                    if ((int)parameters["@kArtikelSonderpreis"] == 70)
+                        preise.Rows.Add(70, 2, 3, 8.5m);
+                    else
+                        preise.Rows[0].ItemArray = new object[] { 80, 1, 0, 12m };
+                    return preise;
+                }
+                if (sql == "SELECT TOP 0 * FROM tArtikelSonderpreis")
+                    return drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 0, "kArtikel", 0, "nAktiv", 0, "dStart", DateTime.Now, "dEnde", DateTime.Now, "nIstDatum", 0, "nAnzahl", 0, "nIstAnzahl", 0);
+                if (sql.StartsWith("SELECT COUNT(*) FROM tArtikelSonderpreis", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                if (sql.StartsWith("INSERT INTO tArtikelSonderpreis", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 90);
                 if (!sql.StartsWith("SELECT tArtikel.cArtNr", StringComparison.Ordinal))
                     return null;
                 int kArtikel = (int)parameters["@kArtikel"];
@@ -95,8 +131,28 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>
+        /// The texts of the source 7 (the Wawi's in German, the shop 3's in German and English) and of the target 8 (the
+        /// Wawi's in German, with a title); the target 9 has none.
+        /// </summary>
+        private static System.Data.DataTable Beschreibungen(int kArtikel)
+        {
+            var table = drariLin.Tests.FakeConnection.Row("kSprache", 0, "kPlattform", 0, "kShop", 0, "cName", "", "cBeschreibung", "", "cKurzBeschreibung", "",
+                "cTitleTag", "", "cMetaKeywords", "", "cMetaDescription", "", "cUrlPfad", "");
+            table.Rows.Clear();
+            if (kArtikel == 7)
+            {
+                table.Rows.Add(1, 1, 0, "Tasse", "Aus Porzellan", "Weiß", "", "", "", "tasse");
+                table.Rows.Add(1, 2, 3, "Tasse", "Im Shop", "Shop kurz", "", "", "", "tasse");
+                table.Rows.Add(2, 2, 3, "Cup", "Porcelain", "White", "", "", "", "cup");
+            }
+            if (kArtikel == 8)
+                table.Rows.Add(1, 1, 0, "Becher", "Alt", "alt", "Becher kaufen", "", "", "becher");
+            return table;
+        }
+
+        /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -289,6 +345,58 @@ namespace QuadeDor.Tests
                 Assert.That(updates.Select(u => u["@kArtikel"]), Is.EqualTo(new object[] { 8, 9 }));
                 Assert.That(updates[0].Where(p => p.Key != "@kArtikel").Select(p => p.Key + "=" + p.Value),
                     Is.EqualTo(new[] { "@kHersteller=3", "@kWarengruppe=", "@kSteuerklasse=1", "@kVersandklasse=2" }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_DescriptionTexts_ReplaceTheTargetsTexts_AndAddTheSourcesOtherChannels_FromTheTargetsOwnTextInThatLanguage()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(7, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8");
+
+                var update = fake.Sent("UPDATE dbo.tArtikelBeschreibung SET cName = @cName, cBeschreibung").Single();
+                Assert.That(new[] { update["@kArtikel"], update["@kPlattform"], update["@kSprache"], update["@cName"], update["@cBeschreibung"], update["@cKurzBeschreibung"] },
+                    Is.EqualTo(new object[] { 8, 1, 1, "Becher", "Aus Porzellan", "Weiß" }));
+                var neu = fake.Sent("INSERT INTO dbo.tArtikelBeschreibung");
+                Assert.That(neu.Select(n => n["@kArtikel"] + " " + n["@kPlattform"] + "/" + n["@kShop"] + " " + n["@kSprache"] + ": " + n["@cName"] + ", " + n["@cBeschreibung"] + ", " + n["@cTitleTag"]),
+                    Is.EqualTo(new[] { "8 2/3 1: Becher, Im Shop, Becher kaufen", "8 2/3 2: , Porcelain, " }));
+                Assert.That(fake.Sent("UPDATE dbo.tArtikel "), Is.Empty);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_SpecialPrices_ReplaceTheTargetsSettingsAndPrices_AndATargetWithoutOneGetsItsOwn()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(11, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9");
+
+                var einstellungen = fake.Sent("UPDATE tArtikelSonderpreis").Single();
+                Assert.That(einstellungen["@pk0"], Is.EqualTo(80));
+                Assert.That(einstellungen.Values, Is.SupersetOf(new object[] { 8, 1, new DateTime(2027, 3, 1), DBNull.Value, 0, 5 }));
+                Assert.That(fake.Inserted("tArtikelSonderpreis", "kArtikel"), Is.EqualTo(9));
+                Assert.That(fake.Inserted("tArtikelSonderpreis", "nIstAnzahl"), Is.EqualTo(1));
+                var preise = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tSonderpreise");
+                Assert.That(preise.Select(p => p["@kArtikelSonderpreis"]), Is.EqualTo(new object[] { 80, 90 }));
+                Assert.That(preise[1].Where(p => p.Key != "@kArtikelSonderpreis").Select(p => p.Key + "=" + p.Value),
+                    Is.EqualTo(new[] { "@kKundenGruppe0=1", "@kShop0=0", "@fNettoPreis0=9.99", "@kKundenGruppe1=2", "@kShop1=3", "@fNettoPreis1=8.5" }));
             }
             finally
             {
