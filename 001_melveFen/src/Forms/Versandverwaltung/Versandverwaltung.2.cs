@@ -14,7 +14,7 @@ using melveFen.Forms.Versandverwaltung.Resources;
 using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang;
 using talteNor.Actions;
 using prireTec.classes.solsaTec;
-using CYLATRO.Framework.Core.ErrorHandling.Extensions;
+using CYLATRO.Framework.Core.Tools.Linq;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Shared.Outbound;
 using CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Draderio.Shared;
@@ -251,7 +251,7 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         }
         catch (Exception ex)
         {
-            _messageWindowService.ShowMessage(ex.AllMessages(), VersandverwaltungResources.Versandverwaltung_DeleteFulfillmentAuftragCylatro_Es_ist_ein_Fehler_aufgetreten, MessageBoxButton.Ok, MessageBoxIcon.Warning, false);
+            _messageWindowService.ShowMessage(ex.GetAllMessages(), VersandverwaltungResources.Versandverwaltung_DeleteFulfillmentAuftragCylatro_Es_ist_ein_Fehler_aufgetreten, MessageBoxButton.Ok, MessageBoxIcon.Warning, false);
         }
     }
 

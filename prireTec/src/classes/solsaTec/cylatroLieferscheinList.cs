@@ -29,6 +29,20 @@ namespace prireTec.classes.solsaTec
             return lLieferscheine.lObject;
         }
 
+        /// <summary>Die Lieferscheine mit den Schlüsseln (kLieferschein), als Liste der Lieferscheine (<see cref="FindByPK"/>).</summary>
+        public static cylatroLieferscheinList FindByLieferschein(IEnumerable<int> lSchluessel)
+        {
+            var lLieferscheine = new cylatroLieferscheinList();
+            lLieferscheine.AddRange(FindByPK(lSchluessel));
+            return lLieferscheine;
+        }
+
+        /// <summary>Der Lieferschein mit dem Schlüssel, als Liste: leer, wenn es keinen gibt.</summary>
+        public static cylatroLieferscheinList FindByLieferschein(int kLieferschein)
+        {
+            return FindByLieferschein(new[] { kLieferschein });
+        }
+
         /// <summary>Die Lieferscheine des Auftrags, der älteste zuerst.</summary>
         public static cylatroLieferscheinList FindByBestellung(int kBestellung)
         {

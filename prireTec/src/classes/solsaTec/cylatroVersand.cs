@@ -11,6 +11,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt das Paket mit dem Schlüssel.</summary>
+        public cylatroVersand(int kVersand)
+            : this()
+        {
+            fillFromDB(kVersand);
+        }
+
         public int kVersand
         {
             get { return getInt("kVersand"); }

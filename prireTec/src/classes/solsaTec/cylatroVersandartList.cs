@@ -15,6 +15,14 @@ namespace prireTec.classes.solsaTec
             return lVersandarten.lObject;
         }
 
+        /// <summary>Die Versandarten mit dem Namen.</summary>
+        public static cylatroVersandartList FindByName(string cName)
+        {
+            var lVersandarten = new cylatroVersandartList();
+            lVersandarten.fillListFromDB("SELECT * FROM tVersandArt WHERE cName = @cName", true, new pelriTix("@cName", cName));
+            return lVersandarten;
+        }
+
         /// <summary>Die Versandarten mit dem Amazon-Prime-Kennzeichen (nAmazonPrime).</summary>
         public static IEnumerable<cylatroVersandart> FindByAmazonPrime(int nAmazonPrime)
         {
