@@ -166,6 +166,29 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM dbo.tZahlungsabgleichAusgang").Select(p => p["@k0"]), Is.EqualTo(new object[] { 5 }));
         }
 
+        [Test]
+        public void Zahlungsabgleich_StartingTheFetchOfTheAccounts_AsksForTheBankingLicenceFirst_WhichIsRefused_SoNoAccountIsFetched()
+        {
+            // The PayPal module has one account.
+            datenbank.Query<ZahlungsabgleichKontoEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<ZahlungsabgleichKontoEntity>
+            {
+                new() { Id = 3, ZahlungsabgleichModulId = 3, KontoIdentifikation = "api1.shop.example.com", Name = "PayPal", Sichtbar = true },
+            });
+            var fake = Datenbank(sitzungFrei: true, zugewiesen: 50m, BenutzerRecht.AccZahlungsabgleich);
+            var fenster = Oeffnen(fake);
+
+            // "Abgleich starten" below the accounts' tree fetches all accounts (the window is not shown, so its handler is run).
+            typeof(ZahlungsverwaltungForm).GetMethod("sbAbgleichStarten_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(fenster, new object[] { null, EventArgs.Empty });
+
+            // The licence server's stand-in refuses the banking licence: the run ends with that error, before the progress
+            // dialog in which the accounts would be fetched.
+            var fehler = meldungen.ReceivedCalls().Where(call => call.GetMethodInfo().Name == nameof(IMessageWindowService.ShowMultipleErrors))
+                .SelectMany(call => ((AggregateException)call.GetArguments()[0]).InnerExceptions).Select(e => e.Message);
+            Assert.That(fehler, Is.EqualTo(new[] { "Für diese Funktion liegt keine gültige Lizenz vor." }));
+            Assert.That(meldungen.ReceivedCalls().Select(call => call.GetMethodInfo().Name), Has.None.EqualTo(nameof(IMessageWindowService.HandleTask)));
+        }
+
         /// <summary>
         /// The user may read the transactions (no log book); transaction 4 of 50.00 is listed with its two payments; the
         /// transaction's session is free or held by another user.
