@@ -95,6 +95,20 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void TheOpenOrders_AreTheSalesNotYetTurnedIntoAnOrder()
+        {
+            Verkauf(1, "Positive", 0);
+            var dataSource = new melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Offen.EbayBestellungslisteOffenDatasource();
+            dataSource.Resume(false);
+
+            var zeile = dataSource.GetData().Single();
+
+            Assert.That(fake.Statements.Last(s => s.Key.StartsWith("SELECT ebay_transaction.kTransaction")).Key, Does.Contain("WHERE ISNULL(ebay_transaction.kBestellung, 0) = 0"));
+            Assert.That(new object[] { zeile.Title, zeile.Kundenname, zeile.BezahltAbgeschlossen, zeile.EbayUserName },
+                Is.EqualTo(new object[] { "Tischlampe", "Erika Muster", new DateTime(2026, 3, 3), "haendler1" }));
+        }
+
+        [Test]
         public void ARatingOfAnUnknownKind_FailsTheRowsRendering()
         {
             Verkauf(1, "Withdrawn", 0);
