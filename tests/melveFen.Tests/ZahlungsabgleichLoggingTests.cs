@@ -66,7 +66,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void LogViewer_ListsTheSessionsByKind_AndTheChosenSessionsEntriesFromItsSeverityOn()
+        public void LogViewer_ListsTheSessionsByKind_AndTheChosenSessionsEntriesFromItsSeverityOn_TheSendRunsWithTheirAccounts()
         {
             var sitzungen = new DataTable();
             foreach (var spalte in new[] { "kZahlungsabgleichLogsitzung", "nTyp", "kBenutzer", "nStatus" })
@@ -82,8 +82,13 @@ namespace melveFen.Tests
                 : sql.StartsWith("SELECT COUNT(*) FROM dbo.tZahlungsabgleichLogeintrag") ? FakeConnection.Row("n", 1)
                 : sql.StartsWith("SELECT tZahlungsabgleichLogeintrag.") ? FakeConnection.Row("kZahlungsabgleichLogeintrag", 7, "dZeitpunkt", DateTime.UtcNow.AddMinutes(-55),
                     "nSchweregrad", (byte)LogeintragSchweregrad.Warning, "cMeldung", "Konto Hausbank: 2 Umsätze doppelt")
+                : sql.StartsWith("SELECT COUNT(*) FROM dbo.tZahlungsausgangLogeintrag") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT tZahlungsausgangLogeintrag.") ? FakeConnection.Row("kZahlungsausgangLogeintrag", 9, "dZeitpunkt", DateTime.UtcNow.AddMinutes(-4),
+                    "nSchweregrad", (byte)LogeintragSchweregrad.Error, "cMeldung", "IBAN ungültig", "cKundenNr", "K-1001")
+                : sql.StartsWith("SELECT kRecht FROM dbo.tRechte") ? FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.Zahlung_Ansehen_CYLATRO_Zahlungsabgleich_LogViewer_Ansehen)
                 : null);
             prireTec.DB.Verbindung = () => fake;
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
             try
             {
                 using (var form = new LogViewerForm { DataSource = new LogViewerDataSource() })
@@ -104,13 +109,27 @@ namespace melveFen.Tests
                     Assert.That(abfrage.Value["@kSitzung"], Is.EqualTo(11));
                     Assert.That(abfrage.Value["@nSchweregrad"], Is.EqualTo((int)LogeintragSchweregrad.Info));
                     Assert.That(form.Controls.Find("lblSitzungDurchgeführt", true).Single().Text, Does.EndWith("Anna"));
+
+                    // The send run: its outgoing payment entries, and the accounts to choose in their filter.
+                    baum.SelectedNode = baum.Nodes["tnZahlungsausgänge"].Nodes.Cast<TreeNode>().Single();
+                    var ausgang = Alle(form).OfType<melveFen.Forms.Zahlungsabgleich.LogViewer.Controls.Zahlungsausgang.ZahlungsausgangLogeintragControl>().Single();
+                    var ausgaenge = Alle(ausgang).OfType<ListView>().Single(l => l.Name == "lvEinträge");
+                    Warten(() => ausgaenge.Items.Count > 0);
+
+                    Assert.That(ausgaenge.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text),
+                        Has.Member("IBAN ungültig").And.Member("K-1001"));
+                    Assert.That(fake.Statements.ToArray().Last(s => s.Key.StartsWith("SELECT tZahlungsausgangLogeintrag.")).Value["@kSitzung"], Is.EqualTo(12));
+                    Assert.That(Alle(ausgang).OfType<ComboBox>().Single(c => c.Name == "cmbKonten").Items.Cast<object>().Select(k => k.ToString()), Has.Member("Alle Konten"));
                 }
             }
             finally
             {
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
             }
         }
+
+        private static IEnumerable<Control> Alle(Control control) => control.Controls.Cast<Control>().SelectMany(kind => new[] { kind }.Concat(Alle(kind)));
 
         private static void Warten(Func<bool> bedingung)
         {
