@@ -3,18 +3,21 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using CYLATRO.Wawi.Delivery.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Delivery.Contracts.Domain;
 using CYLATRO.Wawi.Editors.Adresse;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Wawi.Verkaufsverwaltung.Versandinfo;
 using melveFen.Classes.Rechteverwaltung;
+using melveFen.Forms.Verkaufsverwaltung.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Service;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
@@ -100,10 +103,13 @@ namespace melveFen.Tests
                 // Order 8 is delivered completely (nKomplettAusgeliefert 1), 9 is open.
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE kAuftrag IN"))
                 {
-                    var tabelle = FakeConnection.Row("kAuftrag", 8, "nKomplettAusgeliefert", 1);
-                    tabelle.Rows.Add(9, 0);
+                    var tabelle = FakeConnection.Row("kAuftrag", 8, "nKomplettAusgeliefert", 1, "cAuftragsNr", "AU-8");
+                    tabelle.Rows.Add(9, 0, "AU-9");
                     return tabelle;
                 }
+                // Order 8 has invoice 40.
+                if (sql.StartsWith("SELECT tRechnung.* FROM tRechnung JOIN Verkauf.tAuftragRechnung"))
+                    return Equals(parameters["@kAuftrag"], 8) ? FakeConnection.Row("kRechnung", 40) : null;
                 if (sql.StartsWith("SELECT a.cAuftragsNr, l.cLieferscheinNr"))
                     return FakeConnection.Row("cAuftragsNr", "AU-7", "cLieferscheinNr", "LS-3", "dErstellt", new DateTime(2026, 3, 2), "cVersandart", "DHL",
                         "cIdentCode", "00340434", "dVersendet", new DateTime(2026, 3, 3), "cVersandInfo", "Paket 1");
@@ -149,6 +155,13 @@ namespace melveFen.Tests
             {
                 Application.Idle -= eingabe;
             }
+        }
+
+        /// <summary>Gives the delete dialog its reason and chooses "Löschen".</summary>
+        private static void Loeschen(VerkaufVorgangLoeschenForm dialog)
+        {
+            dialog.Controls.Find("tbGrund", true).Single().Text = "Doppelt erfasst";
+            dialog.DialogResult = DialogResult.Yes;
         }
 
         private List<IDictionary<string, object>> Gesendet(string anfang) =>
@@ -239,6 +252,39 @@ namespace melveFen.Tests
             Rechte.Instance.ClearRechte();
             Assert.That(AuftragActionService.GetDefaultInstance().Ausliefern(new[] { 9 }), Is.False);
             _auslieferung.DidNotReceiveWithAnyArgs().ShowAuftragAuslieferDialogAsync(default, default, default, default);
+        }
+
+        [Test]
+        public void Loeschen_DeletesTheOrderWithoutInvoice_AndNamesTheOneWithAnInvoice()
+        {
+            _rechte = new[] { BenutzerRecht.AuftraegeLoeschen };
+
+            bool geloescht = false;
+            MitDialog<VerkaufVorgangLoeschenForm>(Loeschen, () => geloescht = AuftragActionService.GetDefaultInstance().Loeschen(new[] { 8, 9 }));
+
+            Assert.That(geloescht, Is.True);
+            Assert.That(Gesendet("DELETE FROM Verkauf.tAuftragPosition WHERE kAuftrag = @kBestellung").Select(p => p["@kBestellung"]), Is.EqualTo(new[] { 9 }));
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("Auftrag AU-8 - Rechnung existiert.") && !text.Contains("AU-9")),
+                Arg.Any<string>(), Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
+        }
+
+        [Test]
+        public void AngebotLoeschen_DeletesTheOffers_AndWithoutTheRightOpensNoDialog()
+        {
+            _rechte = new[] { BenutzerRecht.Entity_Delete_Angebot_395 };
+
+            bool geloescht = false;
+            MitDialog<VerkaufVorgangLoeschenForm>(Loeschen, () => geloescht = VerkaufsverwaltungActionService.GetDefaultInstance().Angebot.Loeschen(new[] { 20, 21 }));
+
+            Assert.That(geloescht, Is.True);
+            Assert.That(Gesendet("DELETE FROM Verkauf.tAuftragPosition WHERE kAuftrag = @kBestellung").Select(p => p["@kBestellung"]), Is.EqualTo(new[] { 20, 21 }));
+
+            _fake.Statements.Clear();
+            _rechte = new BenutzerRecht[0];
+            Rechte.Instance.ClearRechte();
+            Assert.That(VerkaufsverwaltungActionService.GetDefaultInstance().Angebot.Loeschen(new[] { 20 }), Is.False);
+            Assert.That(Gesendet("DELETE"), Is.Empty);
+            _messages.Received(1).ShowMessage(Arg.Any<string>(), "Fehlendes Recht", Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
         }
     }
 }
