@@ -227,8 +227,8 @@ public class CppConnector
     public void Warengruppenverwaltung() => HauptprogrammFenster(nameof(Warengruppenverwaltung));
 
     /// <summary>
-    /// Opens the order for editing in the order details dialog, as the sales area's <c>AuftragActionService.Bearbeiten</c>
-    /// does; the lists of purchasing, shipping and the marketplaces name the window they open it from.
+    /// Opens the order for editing through the sales area's <c>AuftragActionService.Bearbeiten</c> (the order details
+    /// dialog); the lists of purchasing, shipping and the marketplaces name the window they open it from.
     /// </summary>
     public void AuftragBearbeiten(int kBestellung, SourceWindow sourceWindow)
     {
@@ -236,8 +236,8 @@ public class CppConnector
         {
             return;
         }
-        DiContainer.Instance.GetInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails.IAuftragsdetailsDialogService>()
-            .EditModel(new CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey(kBestellung));
+        melveFen.Forms.Verkaufsverwaltung.Service.AuftragActionService.GetDefaultInstance()
+            .Bearbeiten(new CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey(kBestellung));
     }
 
     /// <summary>Sets the payments of the order (the first commit's <c>ZahlungenActionService.OpenZahlungSetzten</c>).</summary>
