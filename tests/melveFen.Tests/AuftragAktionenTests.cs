@@ -17,6 +17,7 @@ using CYLATRO.Wawi.Editors.Adresse;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Wawi.Verkaufsverwaltung.Versandinfo;
 using melveFen.Classes.Rechteverwaltung;
+using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Service;
 using melveFen.WawiKern;
@@ -103,10 +104,20 @@ namespace melveFen.Tests
                 // Order 8 is delivered completely (nKomplettAusgeliefert 1), 9 is open.
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE kAuftrag IN"))
                 {
-                    var tabelle = FakeConnection.Row("kAuftrag", 8, "nKomplettAusgeliefert", 1, "cAuftragsNr", "AU-8");
-                    tabelle.Rows.Add(9, 0, "AU-9");
+                    var tabelle = FakeConnection.Row("kAuftrag", 8, "nKomplettAusgeliefert", 1, "cAuftragsNr", "AU-8", "kPlattform", "");
+                    tabelle.Rows.Add(9, 0, "AU-9", "");
+                    // Order 10 came from Amazon, 11 the procedure refuses.
+                    tabelle.Rows.Add(10, 0, "AU-10", "51");
+                    tabelle.Rows.Add(11, 0, "AU-11", "");
+                    foreach (DataRow zeile in tabelle.Select().Where(z => !parameters.Values.Select(Convert.ToString).Contains(Convert.ToString(z["kAuftrag"]))))
+                        tabelle.Rows.Remove(zeile);
                     return tabelle;
                 }
+                // Platform 51 is Amazon's.
+                if (sql.StartsWith("SELECT nPlattform FROM tPlattform WHERE cName LIKE 'Amazon%'"))
+                    return FakeConnection.Row("nPlattform", 51);
+                if (sql.StartsWith("DECLARE @returnValue INT; EXEC Verkauf.spAuftragStorno") && Equals(parameters["@kAuftrag"], 11))
+                    throw new InvalidOperationException("Der Auftrag ist bereits ausgeliefert.");
                 // Order 8 has invoice 40.
                 if (sql.StartsWith("SELECT tRechnung.* FROM tRechnung JOIN Verkauf.tAuftragRechnung"))
                     return Equals(parameters["@kAuftrag"], 8) ? FakeConnection.Row("kRechnung", 40) : null;
@@ -285,6 +296,31 @@ namespace melveFen.Tests
             Assert.That(VerkaufsverwaltungActionService.GetDefaultInstance().Angebot.Loeschen(new[] { 20 }), Is.False);
             Assert.That(Gesendet("DELETE"), Is.Empty);
             _messages.Received(1).ShowMessage(Arg.Any<string>(), "Fehlendes Recht", Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
+        }
+
+        [Test]
+        public void Stornieren_CancelsTheOrders_AsksTheAmazonOrdersReason_AndNamesTheOrdersTheProcedureRefuses()
+        {
+            int amazonDialoge = 0;
+            MitDialog<AmazonStornogrundForm>(dialog =>
+                {
+                    amazonDialoge++;
+                    dialog.DialogResult = DialogResult.OK;
+                },
+                () => VerkaufsverwaltungActionService.GetDefaultInstance().Storno.Stornieren(new[] { 9, 10, 11 }));
+
+            Assert.That(amazonDialoge, Is.EqualTo(1));
+            var storniert = Gesendet("DECLARE @returnValue INT; EXEC Verkauf.spAuftragStorno");
+            Assert.That(storniert.Select(p => p["@kAuftrag"]), Is.EqualTo(new[] { 9, 10, 11 }));
+            Assert.That(storniert.Select(p => p["@kBenutzer"]).Distinct(), Is.EqualTo(new[] { 5 }));
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("AU-11: Der Auftrag ist bereits ausgeliefert.") && !text.Contains("AU-9")),
+                Arg.Any<string>(), Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
+
+            // The Amazon reason dialog cancelled, the Amazon order stays.
+            _fake.Statements.Clear();
+            MitDialog<AmazonStornogrundForm>(dialog => dialog.DialogResult = DialogResult.Cancel,
+                () => VerkaufsverwaltungActionService.GetDefaultInstance().Storno.Stornieren(new[] { 10 }));
+            Assert.That(Gesendet("DECLARE @returnValue INT; EXEC Verkauf.spAuftragStorno"), Is.Empty);
         }
     }
 }
