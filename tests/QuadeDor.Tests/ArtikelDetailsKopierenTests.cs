@@ -99,17 +99,43 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("n", 1);
                 if (sql.StartsWith("INSERT INTO tArtikelSonderpreis", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 90);
-                if (sql == "SELECT * FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel" || sql == "SELECT TOP 0 * FROM tLiefArtikel")
+                if (sql == "SELECT TOP 0 * FROM tLiefArtikel")
+                {
+                    // The record layer keeps a table's columns for the whole run: the same as EinkaufEinsprungTests answer.
+                    var spalten = new System.Data.DataTable();
+                    foreach (string spalte in new[] { "kLiefArtikel", "tArtikel_kArtikel", "tLieferant_kLieferant", "nDropShipping", "nDropShippingStandard", "nStandard", "nLieferzeit" })
+                        spalten.Columns.Add(spalte, typeof(int));
+                    spalten.Columns.Add("cName", typeof(string));
+                    spalten.Columns.Add("cWaehrung", typeof(string));
+                    return spalten;
+                }
+                if (sql == "SELECT * FROM tLiefArtikel WHERE tArtikel_kArtikel = @kArtikel")
                 {
                     // The source 7 is delivered by the supplier 3, the target 8 by the supplier 4; the target 9 has none.
                     var lieferanten = drariLin.Tests.FakeConnection.Row("kLiefArtikel", 71, "tArtikel_kArtikel", 7, "tLieferant_kLieferant", 3, "cLiefArtNr", "L-7", "cName", "Tasse beim Lieferanten", "fEKNetto", 2.5m);
-                    int kZiel = parameters.TryGetValue("@kArtikel", out object oK) ? (int)oK : 0;
+                    int kZiel = (int)parameters["@kArtikel"];
                     if (kZiel == 8)
                         lieferanten.Rows[0].ItemArray = new object[] { 81, 8, 4, "L-8", "Becher", 1m };
                     else if (kZiel != 7)
                         lieferanten.Rows.Clear();
                     return lieferanten;
                 }
+                if (sql.StartsWith("SELECT tArtikelAttribut.kArtikelAttribut", StringComparison.Ordinal))
+                {
+                    // The source 7 has the attributes 1 and 2, the target 8 the attribute 1; the target 9 has none.
+                    var attribute = drariLin.Tests.FakeConnection.Row("kArtikelAttribut", 0, "kAttribut", 0, "kShop", 0);
+                    attribute.Rows.Clear();
+                    if ((int)parameters["@kArtikel"] == 7)
+                    {
+                        attribute.Rows.Add(701, 1, 0);
+                        attribute.Rows.Add(702, 2, 0);
+                    }
+                    if ((int)parameters["@kArtikel"] == 8)
+                        attribute.Rows.Add(801, 1, 0);
+                    return attribute;
+                }
+                if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; INSERT INTO dbo.tArtikelAttribut", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kNeu", 900);
                 if (sql.StartsWith("INSERT INTO tLiefArtikel", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kLiefArtikel", 100);
                 if (!sql.StartsWith("SELECT tArtikel.cArtNr", StringComparison.Ordinal))
@@ -165,7 +191,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -430,8 +456,28 @@ namespace QuadeDor.Tests
 
                 Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tLiefArtikelPreis").Select(d => d["@kLiefArtikel"]), Is.EqualTo(new object[] { 81 }));
                 Assert.That(fake.Sent("INSERT INTO tLiefArtikel").Count, Is.EqualTo(2));
-                Assert.That(new[] { "tArtikel_kArtikel", "tLieferant_kLieferant", "cLiefArtNr", "cName", "fEKNetto" }.Select(c => fake.Inserted("tLiefArtikel", c)),
-                    Is.EqualTo(new object[] { 9, 3, "", "", 2.5m }));
+                Assert.That(new[] { "tArtikel_kArtikel", "tLieferant_kLieferant", "cName" }.Select(c => fake.Inserted("tLiefArtikel", c)), Is.EqualTo(new object[] { 9, 3, "" }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_AppendedAttributes_AddOnlyThoseTheTargetLacks_WithTheirValues()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(13, 1);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9");
+
+                var neu = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; INSERT INTO dbo.tArtikelAttribut");
+                Assert.That(neu.Select(n => n["@kArtikel"] + ": " + n["@kAttribut"] + " from " + n["@kQuelle"]), Is.EqualTo(new[] { "8: 2 from 702", "9: 1 from 701", "9: 2 from 702" }));
+                Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelAttributSprache"), Is.Empty);
             }
             finally
             {

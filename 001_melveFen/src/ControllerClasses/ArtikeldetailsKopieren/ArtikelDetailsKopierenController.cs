@@ -50,6 +50,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyUrlStrategy(oSerialisierung),
                 new CopySonderpreiseStrategy(),
                 new CopyLiefArtikelStrategy(),
+                new CopyAttributeStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

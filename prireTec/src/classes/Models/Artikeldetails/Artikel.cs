@@ -90,6 +90,8 @@ namespace prireTec.classes.Models.Artikeldetails
         private ArtikelSonderpreisEinstellungen _sonderpreisEinstellungen;
         private cylatroSonderpreiseList _sonderpreisPreise;
         private IList<Lieferantenzuordnung.ILiefArtikel> _liefArtikel;
+        private IList<ArtikelAttribut.IArtikelAttribut> _attribute;
+        private List<ArtikelAttribut.ArtikelAttributEintrag> lAttributeGespeichert;
         private List<Lieferantenzuordnung.LiefArtikel> lLiefArtikelGespeichert;
 
         /// <summary>Die Schlüssel der Stammdaten, wie gelesen oder gesetzt (null: leer).</summary>
@@ -147,6 +149,66 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>Die Texte des Artikels (tArtikelBeschreibung) mit ihrem Ausgabeweg und ihrer Sprache, beim ersten Lesen geladen.</summary>
         public IList<ArtikeDetaillBeschreibung.IArtikelBeschreibung> ArtikelBeschreibungen => _beschreibungen ?? (_beschreibungen = BeschreibungenLaden());
+
+        /// <summary>Die Attribute des Artikels, die keine eigenen Felder sind (tArtikelAttribut), beim ersten Lesen geladen.</summary>
+        public IList<ArtikelAttribut.IArtikelAttribut> ArtikelAttribute
+        {
+            get
+            {
+                if (_attribute == null)
+                {
+                    lAttributeGespeichert = new List<ArtikelAttribut.ArtikelAttributEintrag>();
+                    if (kArtikel > 0)
+                    {
+                        foreach (DataRow oZeile in DB.getDataRows(
+                            "SELECT tArtikelAttribut.kArtikelAttribut, tArtikelAttribut.kAttribut, tArtikelAttribut.kShop FROM dbo.tArtikelAttribut " +
+                            "JOIN dbo.tAttribut ON tAttribut.kAttribut = tArtikelAttribut.kAttribut " +
+                            "WHERE tArtikelAttribut.kArtikel = @kArtikel AND tAttribut.nIstFreifeld = 0 ORDER BY tArtikelAttribut.kArtikelAttribut",
+                            new pelriTix("@kArtikel", kArtikel)).Rows)
+                        {
+                            lAttributeGespeichert.Add(new ArtikelAttribut.ArtikelAttributEintrag(Convert.ToInt32(oZeile["kArtikelAttribut"]), kArtikel,
+                                new CYLATRO.Data.Contracts.Keys.AttributKey(Convert.ToInt32(oZeile["kAttribut"])), Convert.ToInt32(oZeile["kShop"])));
+                        }
+                    }
+                    _attribute = lAttributeGespeichert.Cast<ArtikelAttribut.IArtikelAttribut>().ToList();
+                }
+                return _attribute;
+            }
+        }
+
+        /// <summary>
+        /// Schreibt die gelesenen Attribute: die entfernten werden mit ihren Werten gelöscht, die eines anderen Artikels
+        /// mit ihren Werten je Sprache unter diesem angelegt.
+        /// </summary>
+        private void AttributeSpeichern()
+        {
+            List<ArtikelAttribut.ArtikelAttributEintrag> lAktuell = _attribute.OfType<ArtikelAttribut.ArtikelAttributEintrag>().ToList();
+            foreach (ArtikelAttribut.ArtikelAttributEintrag oEntfernt in lAttributeGespeichert.Where(a => !lAktuell.Contains(a)))
+            {
+                DB.executeCommandSQL("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelAttributSprache WHERE kArtikelAttribut = @kArtikelAttribut; " +
+                    "DELETE FROM dbo.tArtikelAttribut WHERE kArtikelAttribut = @kArtikelAttribut; COMMIT;", new pelriTix("@kArtikelAttribut", oEntfernt.kArtikelAttribut));
+            }
+            var lNeu = new List<ArtikelAttribut.ArtikelAttributEintrag>();
+            foreach (ArtikelAttribut.ArtikelAttributEintrag oAttribut in lAktuell)
+            {
+                if (oAttribut.kArtikel == kArtikel)
+                {
+                    lNeu.Add(oAttribut);
+                    continue;
+                }
+                // An attribute of another article (a copy's source) becomes a row of its own, with its values in every language.
+                int kNeu = Convert.ToInt32(DB.getScalar(
+                    "SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; " +
+                    "INSERT INTO dbo.tArtikelAttribut (kArtikel, kAttribut, kShop) VALUES (@kArtikel, @kAttribut, @kShop); SET @kNeu = SCOPE_IDENTITY(); " +
+                    "SELECT * INTO #Sprache FROM dbo.tArtikelAttributSprache WHERE kArtikelAttribut = @kQuelle; UPDATE #Sprache SET kArtikelAttribut = @kNeu; " +
+                    "INSERT INTO dbo.tArtikelAttributSprache SELECT * FROM #Sprache; DROP TABLE #Sprache; COMMIT; SELECT @kNeu;",
+                    new pelriTix("@kArtikel", kArtikel), new pelriTix("@kAttribut", oAttribut.AttributKey.kAttribut), new pelriTix("@kShop", oAttribut.kShop),
+                    new pelriTix("@kQuelle", oAttribut.kArtikelAttribut)), CultureInfo.InvariantCulture);
+                lNeu.Add(new ArtikelAttribut.ArtikelAttributEintrag(kNeu, kArtikel, oAttribut.AttributKey, oAttribut.kShop));
+            }
+            lAttributeGespeichert = lNeu;
+            _attribute = lNeu.Cast<ArtikelAttribut.IArtikelAttribut>().ToList();
+        }
 
         /// <summary>Die Lieferanten des Artikels (tLiefArtikel), beim ersten Lesen geladen.</summary>
         public IList<Lieferantenzuordnung.ILiefArtikel> LiefArtikel
@@ -428,7 +490,7 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>
         /// Schreibt die geänderten Merkmale in tArtikelMerkmal, die geänderten Konfigurationsgruppen in
-        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung, den gelesenen Sonderpreis in tArtikelSonderpreis und tSonderpreise, die gelesenen Lieferanten in tLiefArtikel und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
+        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung, den gelesenen Sonderpreis in tArtikelSonderpreis und tSonderpreise, die gelesenen Lieferanten in tLiefArtikel, die gelesenen Attribute in tArtikelAttribut und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
         /// Artikel als unverändert.
         /// </summary>
         public void Save()
@@ -490,6 +552,8 @@ namespace prireTec.classes.Models.Artikeldetails
                 SonderpreisSpeichern();
             if (_liefArtikel != null)
                 LiefArtikelSpeichern();
+            if (_attribute != null)
+                AttributeSpeichern();
             if (lGeaendert.Remove(nameof(Name)))
             {
                 DB.executeCommandSQL("UPDATE dbo.tArtikelBeschreibung SET cName = @cName WHERE kArtikel = @kArtikel AND kPlattform = 1 " +

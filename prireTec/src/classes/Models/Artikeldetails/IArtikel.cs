@@ -75,6 +75,11 @@ namespace prireTec.classes.Models.Artikeldetails
         IList<Lieferantenzuordnung.ILiefArtikel> LiefArtikel { get; }
 
         /// <summary>
+        /// Die Attribute des Artikels, die keine eigenen Felder sind (tArtikelAttribut).
+        /// </summary>
+        IList<ArtikelAttribut.IArtikelAttribut> ArtikelAttribute { get; }
+
+        /// <summary>
         /// Die Merkmale des Artikels mit ihren Werten (tArtikelMerkmal).
         /// </summary>
         IList<IArtikelMerkmal> ArtikelMerkmale { get; }
