@@ -90,6 +90,32 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void TheMassChangesShippingDialog_OpensWithCountriesAndPayments_AndWithNoServiceChosenOnlyClearsTheListingsOptions()
+        {
+            var dialogDaten = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM ebay_de_versandlaender"))
+                    return FakeConnection.Row("kEbay_de_versandlaender", 1, "ShippingLocation", "AT", "Description", "Österreich");
+                if (sql.StartsWith("SELECT PaymentOption, DisplayText FROM ebay_de_zahlungsmethoden"))
+                    return FakeConnection.Row("PaymentOption", "PayPal", "DisplayText", "PayPal");
+                return null;
+            });
+            DB.Verbindung = () => dialogDaten;
+            using (var dialog = new melveFen.Forms.Ebay.Plattform.MassenAenderung.VersanddatenZahlungsmethoden(new List<int> { 5, 6 }))
+            {
+                dialog.Show();
+                var zahlungen = (System.Windows.Forms.TableLayoutPanel)dialog.Controls.Find("oPaymentTableLayoutPanel", true).Single();
+                Assert.That(zahlungen.Controls.Cast<System.Windows.Forms.Control>().Select(c => c.Text), Is.EqualTo(new[] { "PayPal" }));
+                var laender = (talteNor.cylatroListViewEx.cylatroListViewEx)dialog.Controls.Find("oShippingLocationsListView", true).Single();
+                Assert.That(laender.DataObjectList.Count, Is.EqualTo(1));
+
+                Assert.That(dialog.getSqlForLinkingTables(new List<int> { 5, 6 }), Is.EqualTo("DELETE FROM xEbay_ShippingServiceOptions WHERE fkEbayItem IN (5,6);"
+                    + "exec dbo.setCalculatedShippingCostInEbayItemsFromShippingServiceOptionsTableCOALESCE ;"));
+                Assert.That(dialogDaten.Statements.Select(st => st.Key), Has.None.Contains("SELECT TOP"));
+            }
+        }
+
+        [Test]
         public void TheRunningListings_AreReadForTheirNode_AndShowTheCurrentBidOnlyForAuctions()
         {
             Angebot(1, "110011", "Chinese");

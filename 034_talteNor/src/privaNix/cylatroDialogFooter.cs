@@ -42,7 +42,7 @@ namespace privaNix
         /// <summary>Die zweite eigene Schaltfläche (<see cref="cylatroFooterType.Custom2"/>) wurde geklickt.</summary>
         public event EventHandler ClickedCustom2;
 
-        /// <summary>Die Schließen-Schaltfläche (<see cref="cylatroFooterType.Close"/>) wurde geklickt.</summary>
+        /// <summary>Eine Schaltfläche, die den Dialog abschließt, wurde geklickt: OK oder Speichern (nach <see cref="ClickedOK"/>) oder <see cref="cylatroFooterType.Close"/>.</summary>
         public event EventHandler ClickedClose;
 
         /// <summary>Die Schaltfläche der Art; sie wird beim ersten Abruf angelegt.</summary>
@@ -141,6 +141,7 @@ namespace privaNix
                 || eTyp == cylatroFooterType.SpeichernSchliessen || eTyp == cylatroFooterType.Accept || eTyp == cylatroFooterType.cylatroButtonOk)
             {
                 ClickedOK?.Invoke(this, e);
+                ClickedClose?.Invoke(this, e);
             }
             else if (eTyp == cylatroFooterType.Cancel || eTyp == cylatroFooterType.CANCEL || eTyp == cylatroFooterType.Abbrechen
                 || eTyp == cylatroFooterType.Abort || eTyp == cylatroFooterType.CancelButton)

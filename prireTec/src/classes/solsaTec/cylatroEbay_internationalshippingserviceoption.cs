@@ -9,6 +9,11 @@ namespace prireTec.classes.solsaTec
         public cylatroEbay_internationalshippingserviceoption()
             : base("xEbay_InternationalShippingServiceOption", "pk")
         {
+            // A new option is bound to the dialog's service box and fee boxes before it holds a value, so its columns
+            // stand from the start.
+            addOrSetMember("ShippingServiceID", 0);
+            addOrSetMember("ShippingServiceCost", 0.0);
+            addOrSetMember("ShippingServiceAdditionalCost", 0.0);
         }
 
         public int fkEbayItem
