@@ -50,8 +50,8 @@ namespace melveFen.Tests
             Rechte = new int[0];
             Bestellstaende = new Dictionary<int, prireTec.classes.solsaTec.galviVia.Status[]>
             {
-                { 7, new[] { prireTec.classes.solsaTec.galviVia.Status.NichtAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.Dropshipping } },
-                { 8, new[] { prireTec.classes.solsaTec.galviVia.Status.Geliefert, prireTec.classes.solsaTec.galviVia.Status.Abgeschlossen } }
+                { 7, new[] { prireTec.classes.solsaTec.galviVia.Status.NichtAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.Dropshipping, prireTec.classes.solsaTec.galviVia.Status.offen_Gedruckt, prireTec.classes.solsaTec.galviVia.Status.offen_Refused, prireTec.classes.solsaTec.galviVia.Status.restOffen, prireTec.classes.solsaTec.galviVia.Status.Geliefert } },
+                { 8, new[] { prireTec.classes.solsaTec.galviVia.Status.Geliefert, prireTec.classes.solsaTec.galviVia.Status.Abgeschlossen, prireTec.classes.solsaTec.galviVia.Status.geliefertAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.komplettBezahlt, prireTec.classes.solsaTec.galviVia.Status.komplettGeliefert } }
             };
             fake = new FakeConnection((sql, p) =>
             {
@@ -185,7 +185,7 @@ namespace melveFen.Tests
             var bestellung = liste.GetData().Single();
 
             var sql = fake.Statements.Last().Key;
-            Assert.That(sql, Does.Contain("tLieferantenBestellung.nStatus IN (44, 30, 43)"));
+            Assert.That(sql, Does.Contain("tLieferantenBestellung.nStatus IN (44, 30, 36)"));
             Assert.That(sql, Does.Contain("tLieferantenBestellung.nStatus <> @p0"));
             Assert.That(new object[] { bestellung.Bestellnummer, bestellung.ProzentGeliefert, bestellung.Status }, Is.EqualTo(new object[] { "B-3", 25m, "Offen" }));
         }
@@ -226,7 +226,7 @@ namespace melveFen.Tests
             liste.Resume(false);
             liste.Filter.Modus = BestellungFilter.FilterModus.Abgeschlossen;
             liste.GetData();
-            Assert.That(fake.Statements.Last().Key, Does.Contain("tLieferantenBestellung.nStatus IN (650, 6, 34, 600, 36, 651)"));
+            Assert.That(fake.Statements.Last().Key, Does.Contain("tLieferantenBestellung.nStatus IN (650, 6, 39, 600, 43, 651)"));
             Assert.That(new BestellungViewModel(new BestellungBase { Status = prireTec.classes.solsaTec.galviVia.Status.Geliefert }).Status, Is.EqualTo("Geliefert"));
         }
 
@@ -236,10 +236,14 @@ namespace melveFen.Tests
             var bereich = new EinkaufsverwaltungDataSource();
             var control = new LieferantenlisteControl();
             var controller = new LieferantenlisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), bereich.LieferantLieferantenliste, bereich.LieferantBestellungsliste);
+            var meldungen = new List<string>();
             EventHandler ja = (sender, e) =>
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    meldungen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
                     box.DialogResult = DialogResult.Yes;
+                }
             };
             Application.Idle += ja;
             try
@@ -257,6 +261,7 @@ namespace melveFen.Tests
 
             Assert.That(fake.Sent("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant = @kLieferant AND nStatus < @nStatusBis").Select(p => p["@nStatusBis"]), Is.EqualTo(new[] { 39, 39 }));
             Assert.That(fake.Sent("DELETE FROM tLieferant ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }), "the supplier with open orders stays");
+            Assert.That(meldungen, Has.Some.Contains("'Holz AG' hat 5 Bestellung(en) die noch nicht abgeschlossen sind"), "printed, refused and rest-open orders are open too");
             Assert.That(fake.Sent("UPDATE tLiefArtikel SET nStandard = 1").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }));
             Assert.That(fake.Sent("DELETE FROM tLiefArtikel ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }));
         }
