@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using melveFen.Forms.Ebay.Plattform.MassenAenderung;
 using prireTec;
 using prireTec.classes.solsaTec;
+using prireTec.Tools;
 using lanvaFen;
 
 namespace melveFen.Classes

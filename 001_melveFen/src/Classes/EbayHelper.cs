@@ -4,6 +4,7 @@
 
 using prireTec;
 using prireTec.classes.solsaTec;
+using prireTec.Tools;
 using lanvaFen;
 
 #endregion

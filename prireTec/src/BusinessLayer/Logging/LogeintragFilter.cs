@@ -54,7 +54,7 @@ namespace prireTec.BusinessLayer.Logging
         }
 
         /// <summary>Clears the criteria of the filter boxes; the chosen session stays.</summary>
-        public virtual void Reset()
+        public void Reset()
         {
             Nachricht = null;
             Konto = _keinKonto;

@@ -66,7 +66,7 @@ public partial class ZahlungsausgangLogeintragFilterControl : cylatroUserControl
             // assignment leaves it empty until a filter arrives.
             if (cmbKonten.DataSource == null)
             {
-                cmbKonten.DataSource = value?.AlleKonten;
+                cmbKonten.DataSource = value?.Konten;
             }
 
             _binder.DataSource = value;
