@@ -122,16 +122,20 @@ namespace QuadeDor.Tests
                 }
                 if (sql.StartsWith("SELECT tArtikelAttribut.kArtikelAttribut", StringComparison.Ordinal))
                 {
-                    // The source 7 has the attributes 1 and 2, the target 8 the attribute 1; the target 9 has none.
+                    // The source 7 has the attributes 1 and 2 and the custom field 6, the target 8 the attribute 1 and the
+                    // custom field 5; the target 9 has none.
                     var attribute = drariLin.Tests.FakeConnection.Row("kArtikelAttribut", 0, "kAttribut", 0, "kShop", 0);
                     attribute.Rows.Clear();
-                    if ((int)parameters["@kArtikel"] == 7)
+                    bool bFreifelder = (int)parameters["@nIstFreifeld"] == 1;
+                    if ((int)parameters["@kArtikel"] == 7 && !bFreifelder)
                     {
                         attribute.Rows.Add(701, 1, 0);
                         attribute.Rows.Add(702, 2, 0);
                     }
+                    if ((int)parameters["@kArtikel"] == 7 && bFreifelder)
+                        attribute.Rows.Add(706, 6, 0);
                     if ((int)parameters["@kArtikel"] == 8)
-                        attribute.Rows.Add(801, 1, 0);
+                        attribute.Rows.Add(bFreifelder ? 805 : 801, bFreifelder ? 5 : 1, 0);
                     return attribute;
                 }
                 if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; INSERT INTO dbo.tArtikelAttribut", StringComparison.Ordinal))
@@ -191,7 +195,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -478,6 +482,27 @@ namespace QuadeDor.Tests
                 var neu = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; INSERT INTO dbo.tArtikelAttribut");
                 Assert.That(neu.Select(n => n["@kArtikel"] + ": " + n["@kAttribut"] + " from " + n["@kQuelle"]), Is.EqualTo(new[] { "8: 2 from 702", "9: 1 from 701", "9: 2 from 702" }));
                 Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelAttributSprache"), Is.Empty);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_CustomFields_ReplaceTheTargetsOwnWithTheSourcesAndTheirValues()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(14, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8;9");
+
+                Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelAttributSprache").Select(d => d["@kArtikelAttribut"]), Is.EqualTo(new object[] { 805 }));
+                var neu = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; INSERT INTO dbo.tArtikelAttribut");
+                Assert.That(neu.Select(n => n["@kArtikel"] + ": " + n["@kAttribut"] + " from " + n["@kQuelle"]), Is.EqualTo(new[] { "8: 6 from 706", "9: 6 from 706" }));
             }
             finally
             {

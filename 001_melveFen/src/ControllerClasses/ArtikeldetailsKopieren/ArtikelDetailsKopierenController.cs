@@ -51,6 +51,7 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopySonderpreiseStrategy(),
                 new CopyLiefArtikelStrategy(),
                 new CopyAttributeStrategy(),
+                new CopyEigeneFelderStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

@@ -92,6 +92,8 @@ namespace prireTec.classes.Models.Artikeldetails
         private IList<Lieferantenzuordnung.ILiefArtikel> _liefArtikel;
         private IList<ArtikelAttribut.IArtikelAttribut> _attribute;
         private List<ArtikelAttribut.ArtikelAttributEintrag> lAttributeGespeichert;
+        private IList<ArtikelFreifeld.IArtikelFreifeld> _freifelder;
+        private List<ArtikelAttribut.ArtikelAttributEintrag> lFreifelderGespeichert;
         private List<Lieferantenzuordnung.LiefArtikel> lLiefArtikelGespeichert;
 
         /// <summary>Die Schlüssel der Stammdaten, wie gelesen oder gesetzt (null: leer).</summary>
@@ -151,39 +153,39 @@ namespace prireTec.classes.Models.Artikeldetails
         public IList<ArtikeDetaillBeschreibung.IArtikelBeschreibung> ArtikelBeschreibungen => _beschreibungen ?? (_beschreibungen = BeschreibungenLaden());
 
         /// <summary>Die Attribute des Artikels, die keine eigenen Felder sind (tArtikelAttribut), beim ersten Lesen geladen.</summary>
-        public IList<ArtikelAttribut.IArtikelAttribut> ArtikelAttribute
+        public IList<ArtikelAttribut.IArtikelAttribut> ArtikelAttribute =>
+            _attribute ?? (_attribute = AttributeLaden(false, out lAttributeGespeichert).Cast<ArtikelAttribut.IArtikelAttribut>().ToList());
+
+        /// <summary>Die eigenen Felder des Artikels (tArtikelAttribut), beim ersten Lesen geladen.</summary>
+        public IList<ArtikelFreifeld.IArtikelFreifeld> ArtikelFreifelder =>
+            _freifelder ?? (_freifelder = AttributeLaden(true, out lFreifelderGespeichert).Cast<ArtikelFreifeld.IArtikelFreifeld>().ToList());
+
+        /// <summary>Die Attribute des Artikels, die eigene Felder sind oder nicht.</summary>
+        private List<ArtikelAttribut.ArtikelAttributEintrag> AttributeLaden(bool bFreifelder, out List<ArtikelAttribut.ArtikelAttributEintrag> lGespeichert)
         {
-            get
+            lGespeichert = new List<ArtikelAttribut.ArtikelAttributEintrag>();
+            if (kArtikel <= 0)
+                return lGespeichert;
+            foreach (DataRow oZeile in DB.getDataRows(
+                "SELECT tArtikelAttribut.kArtikelAttribut, tArtikelAttribut.kAttribut, tArtikelAttribut.kShop FROM dbo.tArtikelAttribut " +
+                "JOIN dbo.tAttribut ON tAttribut.kAttribut = tArtikelAttribut.kAttribut " +
+                "WHERE tArtikelAttribut.kArtikel = @kArtikel AND tAttribut.nIstFreifeld = @nIstFreifeld ORDER BY tArtikelAttribut.kArtikelAttribut",
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@nIstFreifeld", bFreifelder ? 1 : 0)).Rows)
             {
-                if (_attribute == null)
-                {
-                    lAttributeGespeichert = new List<ArtikelAttribut.ArtikelAttributEintrag>();
-                    if (kArtikel > 0)
-                    {
-                        foreach (DataRow oZeile in DB.getDataRows(
-                            "SELECT tArtikelAttribut.kArtikelAttribut, tArtikelAttribut.kAttribut, tArtikelAttribut.kShop FROM dbo.tArtikelAttribut " +
-                            "JOIN dbo.tAttribut ON tAttribut.kAttribut = tArtikelAttribut.kAttribut " +
-                            "WHERE tArtikelAttribut.kArtikel = @kArtikel AND tAttribut.nIstFreifeld = 0 ORDER BY tArtikelAttribut.kArtikelAttribut",
-                            new pelriTix("@kArtikel", kArtikel)).Rows)
-                        {
-                            lAttributeGespeichert.Add(new ArtikelAttribut.ArtikelAttributEintrag(Convert.ToInt32(oZeile["kArtikelAttribut"]), kArtikel,
-                                new CYLATRO.Data.Contracts.Keys.AttributKey(Convert.ToInt32(oZeile["kAttribut"])), Convert.ToInt32(oZeile["kShop"])));
-                        }
-                    }
-                    _attribute = lAttributeGespeichert.Cast<ArtikelAttribut.IArtikelAttribut>().ToList();
-                }
-                return _attribute;
+                lGespeichert.Add(new ArtikelAttribut.ArtikelAttributEintrag(Convert.ToInt32(oZeile["kArtikelAttribut"]), kArtikel,
+                    new CYLATRO.Data.Contracts.Keys.AttributKey(Convert.ToInt32(oZeile["kAttribut"])), Convert.ToInt32(oZeile["kShop"])));
             }
+            return lGespeichert;
         }
 
         /// <summary>
-        /// Schreibt die gelesenen Attribute: die entfernten werden mit ihren Werten gelöscht, die eines anderen Artikels
-        /// mit ihren Werten je Sprache unter diesem angelegt.
+        /// Schreibt gelesene Attribute oder eigene Felder: die entfernten werden mit ihren Werten gelöscht, die eines anderen
+        /// Artikels mit ihren Werten je Sprache unter diesem angelegt; gibt die danach gespeicherten zurück.
         /// </summary>
-        private void AttributeSpeichern()
+        private List<ArtikelAttribut.ArtikelAttributEintrag> AttributeSpeichern(System.Collections.IEnumerable lListe, List<ArtikelAttribut.ArtikelAttributEintrag> lGespeichert)
         {
-            List<ArtikelAttribut.ArtikelAttributEintrag> lAktuell = _attribute.OfType<ArtikelAttribut.ArtikelAttributEintrag>().ToList();
-            foreach (ArtikelAttribut.ArtikelAttributEintrag oEntfernt in lAttributeGespeichert.Where(a => !lAktuell.Contains(a)))
+            List<ArtikelAttribut.ArtikelAttributEintrag> lAktuell = lListe.OfType<ArtikelAttribut.ArtikelAttributEintrag>().ToList();
+            foreach (ArtikelAttribut.ArtikelAttributEintrag oEntfernt in lGespeichert.Where(a => !lAktuell.Contains(a)))
             {
                 DB.executeCommandSQL("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelAttributSprache WHERE kArtikelAttribut = @kArtikelAttribut; " +
                     "DELETE FROM dbo.tArtikelAttribut WHERE kArtikelAttribut = @kArtikelAttribut; COMMIT;", new pelriTix("@kArtikelAttribut", oEntfernt.kArtikelAttribut));
@@ -206,8 +208,7 @@ namespace prireTec.classes.Models.Artikeldetails
                     new pelriTix("@kQuelle", oAttribut.kArtikelAttribut)), CultureInfo.InvariantCulture);
                 lNeu.Add(new ArtikelAttribut.ArtikelAttributEintrag(kNeu, kArtikel, oAttribut.AttributKey, oAttribut.kShop));
             }
-            lAttributeGespeichert = lNeu;
-            _attribute = lNeu.Cast<ArtikelAttribut.IArtikelAttribut>().ToList();
+            return lNeu;
         }
 
         /// <summary>Die Lieferanten des Artikels (tLiefArtikel), beim ersten Lesen geladen.</summary>
@@ -490,7 +491,7 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>
         /// Schreibt die geänderten Merkmale in tArtikelMerkmal, die geänderten Konfigurationsgruppen in
-        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung, den gelesenen Sonderpreis in tArtikelSonderpreis und tSonderpreise, die gelesenen Lieferanten in tLiefArtikel, die gelesenen Attribute in tArtikelAttribut und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
+        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung, den gelesenen Sonderpreis in tArtikelSonderpreis und tSonderpreise, die gelesenen Lieferanten in tLiefArtikel, die gelesenen Attribute und eigenen Felder in tArtikelAttribut und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
         /// Artikel als unverändert.
         /// </summary>
         public void Save()
@@ -553,7 +554,15 @@ namespace prireTec.classes.Models.Artikeldetails
             if (_liefArtikel != null)
                 LiefArtikelSpeichern();
             if (_attribute != null)
-                AttributeSpeichern();
+            {
+                lAttributeGespeichert = AttributeSpeichern(_attribute, lAttributeGespeichert);
+                _attribute = lAttributeGespeichert.Cast<ArtikelAttribut.IArtikelAttribut>().ToList();
+            }
+            if (_freifelder != null)
+            {
+                lFreifelderGespeichert = AttributeSpeichern(_freifelder, lFreifelderGespeichert);
+                _freifelder = lFreifelderGespeichert.Cast<ArtikelFreifeld.IArtikelFreifeld>().ToList();
+            }
             if (lGeaendert.Remove(nameof(Name)))
             {
                 DB.executeCommandSQL("UPDATE dbo.tArtikelBeschreibung SET cName = @cName WHERE kArtikel = @kArtikel AND kPlattform = 1 " +

@@ -80,6 +80,11 @@ namespace prireTec.classes.Models.Artikeldetails
         IList<ArtikelAttribut.IArtikelAttribut> ArtikelAttribute { get; }
 
         /// <summary>
+        /// Die eigenen Felder des Artikels (tArtikelAttribut der Attribute mit tAttribut.nIstFreifeld = 1).
+        /// </summary>
+        IList<ArtikelFreifeld.IArtikelFreifeld> ArtikelFreifelder { get; }
+
+        /// <summary>
         /// Die Merkmale des Artikels mit ihren Werten (tArtikelMerkmal).
         /// </summary>
         IList<IArtikelMerkmal> ArtikelMerkmale { get; }

@@ -3,10 +3,10 @@ using CYLATRO.Data.Contracts.Keys;
 namespace prireTec.classes.Models.Artikeldetails.ArtikelAttribut
 {
     /// <summary>
-    /// Ein Attribut eines Artikels, wie es in tArtikelAttribut steht; seine Werte je Sprache stehen unter seinem Schlüssel
-    /// in tArtikelAttributSprache.
+    /// Ein Attribut oder eigenes Feld eines Artikels, wie es in tArtikelAttribut steht; seine Werte je Sprache stehen unter
+    /// seinem Schlüssel in tArtikelAttributSprache.
     /// </summary>
-    public class ArtikelAttributEintrag : IArtikelAttribut
+    public class ArtikelAttributEintrag : IArtikelAttribut, ArtikelFreifeld.IArtikelFreifeld
     {
         public ArtikelAttributEintrag(int kArtikelAttribut, int kArtikel, AttributKey attributKey, int kShop)
         {
