@@ -101,7 +101,6 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("kArtikelSonderpreis", 90);
                 if (sql == "SELECT TOP 0 * FROM tLiefArtikel")
                 {
-                    // The record layer keeps a table's columns for the whole run: the same as EinkaufEinsprungTests answer.
                     var spalten = new System.Data.DataTable();
                     foreach (string spalte in new[] { "kLiefArtikel", "tArtikel_kArtikel", "tLieferant_kLieferant", "nDropShipping", "nDropShippingStandard", "nStandard", "nLieferzeit" })
                         spalten.Columns.Add(spalte, typeof(int));
@@ -226,6 +225,19 @@ namespace QuadeDor.Tests
         public void Reset()
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            VergissSpalten();
+        }
+
+        /// <summary>The record layer reads a table's columns once: this fixture answers its own, before and after each test.</summary>
+        [SetUp]
+        public void VergissSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+            {
+                spalten.Remove("tLiefArtikel");
+                spalten.Remove("tArtikelSonderpreis");
+            }
         }
 
         [Test]
