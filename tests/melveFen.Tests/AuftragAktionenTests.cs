@@ -113,11 +113,28 @@ namespace melveFen.Tests
                         tabelle.Rows.Remove(zeile);
                     return tabelle;
                 }
-                // Platform 51 is Amazon's.
+                // Platforms 51 and 61 are Amazon's.
                 if (sql.StartsWith("SELECT nPlattform FROM tPlattform WHERE cName LIKE 'Amazon%'"))
-                    return FakeConnection.Row("nPlattform", 51);
+                {
+                    var tabelle = FakeConnection.Row("nPlattform", 51);
+                    tabelle.Rows.Add(61);
+                    return tabelle;
+                }
                 if (sql.StartsWith("DECLARE @returnValue INT; EXEC Verkauf.spAuftragStorno") && Equals(parameters["@kAuftrag"], 11))
                     throw new InvalidOperationException("Der Auftrag ist bereits ausgeliefert.");
+                // Order 12 is Amazon order 702-1 of the account 7 on Amazon.ca.
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE"))
+                    return FakeConnection.Row("kAuftrag", 12, "cExterneAuftragsnummer", "702-1", "kPlattform", "61");
+                if (sql.StartsWith("SELECT * FROM pf_amazon_bestellung WHERE cOrderId = @cOrderId"))
+                    return Equals(parameters["@cOrderId"], "702-1") ? FakeConnection.Row("kAmazonBestellung", 3, "cOrderId", "702-1", "kUser", 7) : null;
+                if (sql.StartsWith("SELECT nPlattform FROM dbo.pf_user WHERE kUser"))
+                    return FakeConnection.Row("nPlattform", Equals(parameters["@kUser"], 7) ? 61 : 51);
+                if (sql.StartsWith("SELECT nPlattform, cName, cWaehrung FROM tPlattform WHERE cName LIKE 'Amazon%'"))
+                {
+                    var tabelle = FakeConnection.Row("nPlattform", 51, "cName", "Amazon.de", "cWaehrung", "EUR");
+                    tabelle.Rows.Add(61, "Amazon.ca", "CAD");
+                    return tabelle;
+                }
                 // Order 8 has invoice 40.
                 if (sql.StartsWith("SELECT tRechnung.* FROM tRechnung JOIN Verkauf.tAuftragRechnung"))
                     return Equals(parameters["@kAuftrag"], 8) ? FakeConnection.Row("kRechnung", 40) : null;
@@ -321,6 +338,18 @@ namespace melveFen.Tests
             MitDialog<AmazonStornogrundForm>(dialog => dialog.DialogResult = DialogResult.Cancel,
                 () => VerkaufsverwaltungActionService.GetDefaultInstance().Storno.Stornieren(new[] { 10 }));
             Assert.That(Gesendet("DECLARE @returnValue INT; EXEC Verkauf.spAuftragStorno"), Is.Empty);
+        }
+
+        [Test]
+        public void AuftragImSellerCentralOeffnen_FindsTheOrdersAmazonAccountByItsExternalNumber_WhichOnAmazonCaCannotBeOpened()
+        {
+            var service = AuftragActionService.GetDefaultInstance();
+
+            Assert.That(service.CanOpenInSellerCentral(12), Is.True);
+            Assert.That(service.AuftragImSellerCentralOeffnen(12), Is.True);
+
+            Assert.That(Gesendet("SELECT nPlattform FROM dbo.pf_user WHERE kUser").Single()["@kUser"], Is.EqualTo(7));
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("USA oder Kanada")), false);
         }
     }
 }
