@@ -50,6 +50,8 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyUrlStrategy(oSerialisierung),
                 new CopySonderpreiseStrategy(),
                 new CopyLiefArtikelStrategy(),
+                new CopyAttributeStrategy(),
+                new CopyEigeneFelderStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

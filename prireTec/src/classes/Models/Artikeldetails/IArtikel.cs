@@ -75,6 +75,16 @@ namespace prireTec.classes.Models.Artikeldetails
         IList<Lieferantenzuordnung.ILiefArtikel> LiefArtikel { get; }
 
         /// <summary>
+        /// Die Attribute des Artikels, die keine eigenen Felder sind (tArtikelAttribut).
+        /// </summary>
+        IList<ArtikelAttribut.IArtikelAttribut> ArtikelAttribute { get; }
+
+        /// <summary>
+        /// Die eigenen Felder des Artikels (tArtikelAttribut der Attribute mit tAttribut.nIstFreifeld = 1).
+        /// </summary>
+        IList<ArtikelFreifeld.IArtikelFreifeld> ArtikelFreifelder { get; }
+
+        /// <summary>
         /// Die Merkmale des Artikels mit ihren Werten (tArtikelMerkmal).
         /// </summary>
         IList<IArtikelMerkmal> ArtikelMerkmale { get; }
