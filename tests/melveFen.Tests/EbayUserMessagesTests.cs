@@ -46,9 +46,10 @@ namespace melveFen.Tests
             }
         }
 
-        /// <summary>The columns of ebay_item that the handlers write (the record layer keeps them once per table).</summary>
-        private static DataTable ItemSpalten() => FakeConnection.Row("kItem", 0, "ItemID", "", "kEbayuser", 0, "Title", "", "Status", 0, "Quantity", 0,
-            "ListingDuration", "", "nVariationenAktiv", 0, "SS_BidCount", 0, "SS_BidderCount", 0, "SS_CurrentPrice", 0.0, "SS_HighBidderUserId", "");
+        /// <summary>The columns of ebay_item that the handlers and the error view write (the record layer keeps them once per table).</summary>
+        internal static DataTable ItemSpalten() => FakeConnection.Row("kItem", 0, "ItemID", "", "kEbayuser", 0, "Title", "", "Status", 0, "Quantity", 0,
+            "ListingDuration", "", "nVariationenAktiv", 0, "SS_BidCount", 0, "SS_BidderCount", 0, "SS_CurrentPrice", 0.0, "SS_HighBidderUserId", "",
+            "kArtikel", 0, "SiteID", 0, "PrimaryCategoryId", 0, "nAngebotVorbefuellen", 0);
 
         [Test]
         public void AMessageOfAnUnknownKind_IsMarkedFailed_AndTheNextOneIsStillHandled()

@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -12,6 +14,23 @@ namespace prireTec.classes.solsaTec
                     ? "SELECT * FROM ebay_xx_categories WHERE SiteID = @SiteID AND CategoryLevel = 1 ORDER BY CategoryName"
                     : "SELECT * FROM ebay_xx_categories WHERE SiteID = @SiteID AND CategoryParentId = @CategoryParentId AND CategoryId <> CategoryParentId ORDER BY CategoryName",
                 true, new pelriTix("@SiteID", nSiteId), new pelriTix("@CategoryParentId", nCategoryParentId));
+        }
+
+        /// <summary>Die Kategorien mit den Nummern im Marktplatz.</summary>
+        public static System.Collections.Generic.IList<cylatroEbay_xx_categories> FindByCategoryIds(System.Collections.Generic.IEnumerable<int> aCategoryIds, int nSiteId)
+        {
+            var lKategorien = new cylatroEbay_xx_categoriesList();
+            var aParameter = new System.Collections.Generic.List<pelriTix> { new pelriTix("@SiteID", nSiteId) };
+            foreach (int nCategoryId in aCategoryIds)
+            {
+                aParameter.Add(new pelriTix("@c" + aParameter.Count, nCategoryId));
+            }
+            if (aParameter.Count > 1)
+            {
+                lKategorien.fillListFromDB("SELECT * FROM ebay_xx_categories WHERE SiteID = @SiteID AND CategoryId IN ("
+                    + string.Join(", ", aParameter.Skip(1).Select(p => p.Name)) + ")", true, aParameter.ToArray());
+            }
+            return lKategorien.lObject;
         }
 
         /// <summary>Die Kategorie mit der Nummer im Marktplatz und ihre Oberkategorien bis zur Hauptkategorie, von oben nach unten.</summary>

@@ -7,6 +7,7 @@ using melveFen.Forms.Marktplatzverwaltung.EbayFehleransicht.ProductBaseShopping.
 using melveFen.Forms.Marktplatzverwaltung.EbayFehleransicht.ProductBaseShopping.ViewModel;
 using prireTec.classes.solsaTec;
 using CYLATRO.Shared.Extensions;
+using CYLATRO.Framework.Core.Tools.Linq;
 using Newtonsoft.Json;
 
 namespace melveFen.Forms.Marktplatzverwaltung.EbayFehleransicht
