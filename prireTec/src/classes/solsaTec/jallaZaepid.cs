@@ -1,7 +1,8 @@
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
-    /// Ein Datensatz aus tArtikelEpid: die eBay-Produktnummer (ePID) eines Artikels auf einem eBay-Marktplatz.
+    /// Ein Datensatz aus tArtikelEpid (der Name folgt den Datensätzen des Artikels, tArtikel…): die ePID eines Artikels
+    /// auf einer eBay-Seite, eine je Artikel und Seite.
     /// </summary>
     public class jallaZaepid : cylatroObject
     {
@@ -16,6 +17,7 @@ namespace prireTec.classes.solsaTec
             set { set("kArtikel", value); }
         }
 
+        /// <summary>Die eBay-Seite (ebay_xx_sites.SiteID).</summary>
         public int kSiteId
         {
             get { return getInt("kSiteId"); }
