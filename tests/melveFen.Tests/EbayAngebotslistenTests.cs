@@ -116,6 +116,32 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void TheMassChangesShippingDialog_WritesAChosenDomesticServiceForEveryListing_UnderTheNextKeys()
+        {
+            var dialogDaten = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM ebay_de_versandarten WHERE InternationalService = 0"))
+                    return FakeConnection.Row("ShippingServiceID", 7, "Description", "DHL Paket", "InternationalService", 0);
+                // As SQL Server names the column: by its alias, else not at all.
+                if (sql.StartsWith("SELECT TOP 2 pk + 1"))
+                    return FakeConnection.Row(sql.Contains(" AS pk ") ? "pk" : "", 41);
+                return null;
+            });
+            DB.Verbindung = () => dialogDaten;
+            using (var dialog = new melveFen.Forms.Ebay.Plattform.MassenAenderung.VersanddatenZahlungsmethoden(new List<int> { 5, 6 }))
+            {
+                dialog.Show();
+                ((System.Windows.Forms.RadioButton)dialog.Controls.Find("rWithOwnShippingOptions", true).Single()).Checked = true;
+                ((System.Windows.Forms.ComboBox)dialog.Controls.Find("oFirstServiceComboBox", true).Single()).SelectedIndex = 1;
+
+                string sql = dialog.getSqlForLinkingTables(new List<int> { 5, 6 });
+
+                Assert.That(sql, Does.Contain("INSERT INTO xEbay_ShippingServiceOptions(pk,fkEbayItem,ShippingServiceID,ShippingServiceAdditionalCost,ShippingServiceCost,ShippingServicePriority) VALUES(41, 5, ")
+                    .And.Contain("VALUES(42, 6, "));
+            }
+        }
+
+        [Test]
         public void TheRunningListings_AreReadForTheirNode_AndShowTheCurrentBidOnlyForAuctions()
         {
             Angebot(1, "110011", "Chinese");

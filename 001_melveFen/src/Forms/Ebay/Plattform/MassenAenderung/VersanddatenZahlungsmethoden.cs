@@ -463,7 +463,7 @@ namespace melveFen.Forms.Ebay.Plattform.MassenAenderung
             cylatroObject oObject = new cylatroObject();
             // Sorting descending with TOP n means the first row returned holds the current highest
             // pk plus one.
-            oObject.fillFromDB(string.Format("SELECT TOP {1} pk + 1 FROM {0} ORDER BY pk DESC;", sTableName, iCountOfRowsToInsert), true, new pelriTix[0]);
+            oObject.fillFromDB(string.Format("SELECT TOP {1} pk + 1 AS pk FROM {0} ORDER BY pk DESC;", sTableName, iCountOfRowsToInsert), true, new pelriTix[0]);
             return oObject.getInt("pk", false);
         }
         #endregion
