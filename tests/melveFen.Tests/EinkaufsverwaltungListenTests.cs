@@ -111,8 +111,12 @@ namespace melveFen.Tests
                     // Position 21 is an article with 3 of 5 still open, 22 is of type 2, 23 is delivered in full.
                     int kPos = p.Values.OfType<int>().Single();
                     return FakeConnection.Row("kLieferantenBestellungPos", kPos, "kLieferantenBestellung", 3, "nPosTyp", kPos == 22 ? 2 : 0, "cArtNr", "A-" + kPos, "cName", "Brett",
-                        "fMenge", 5.0, "fMengeGeliefert", kPos == 23 ? 5.0 : 2.0, "fEKNetto", 10.0);
+                        "fMenge", 5.0, "fMengeGeliefert", kPos == 23 ? 5.0 : 2.0, "fEKNetto", 10.0, "kArtikel", kPos == 21 ? 5 : 0);
                 }
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE") || sql == "SELECT TOP 0 * FROM tArtikel")
+                    return FakeConnection.Row("kArtikel", 5, "cBestellbar", "Y");
+                if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungPos")
+                    return LieferantenBestellungManuellTests.Spalten(LieferantenBestellungManuellTests.Spaltenliste["tLieferantenBestellungPos"]);
                 if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungErinnerung")
                     return LieferantenBestellungManuellTests.Spalten(new[] { "kLieferantenBestellungErinnerung", "kLieferantenBestellung", "dErstellt" });
                 if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungErinnerungPos")
@@ -358,6 +362,44 @@ namespace melveFen.Tests
             Assert.That(new[] { fake.Inserted("tLieferantenBestellungErinnerungPos", "cArtNr"), fake.Inserted("tLieferantenBestellungErinnerungPos", "fAnzahl") }, Is.EqualTo(new object[] { "A-21", 3.0 }));
             Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungErinnerungPos ").Count, Is.EqualTo(1), "cancelled: its positions go");
             Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungErinnerung ").Count, Is.EqualTo(1), "and the reminder");
+        }
+
+        [Test]
+        public void Bestellungsliste_ReducingPositions_CutsTheOrderedQuantityToTheDelivered_AndOnRequestMakesTheArticleNotOrderable()
+        {
+            var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
+            EventHandler ja = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    box.DialogResult = DialogResult.Yes;
+            };
+            // The record layer reads a table's columns once: these two come from this fixture's answers.
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Action vergiss = () => { lock (spalten) { spalten.Remove("tArtikel"); spalten.Remove("tLieferantenBestellungPos"); } };
+            vergiss();
+            Application.Idle += ja;
+            try
+            {
+                // Position 21 has 2 of 5 delivered, position 23 all 5.
+                controller.ActionBestellmengeReduzierenOnRun(this, new ActionRunEventArgs<IList<BestellungPositionViewModel>>(new List<BestellungPositionViewModel>
+                {
+                    new BestellungPositionViewModel(new prireTec.DbaLayer.Beschaffungsverwaltung.Entity.BestellPositionenEntity { kBestellungPos = 21, kBestellung = 3 }),
+                    new BestellungPositionViewModel(new prireTec.DbaLayer.Beschaffungsverwaltung.Entity.BestellPositionenEntity { kBestellungPos = 23, kBestellung = 3 })
+                }));
+            }
+            finally
+            {
+                Application.Idle -= ja;
+                vergiss();
+            }
+
+            var erste = fake.Statements.First(s => s.Key.StartsWith("UPDATE tLieferantenBestellungPos SET "));
+            string menge = erste.Key.Split(new[] { " SET ", " WHERE " }, StringSplitOptions.None)[1].Split(new[] { ", " }, StringSplitOptions.None).Single(a => a.StartsWith("[fMenge] = "));
+            Assert.That(fake.Sent("UPDATE tLieferantenBestellungPos SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 21, 23 }));
+            Assert.That(fake.Updated("tLieferantenBestellungPos", "fMenge"), Is.EqualTo(5.0), "the delivered position keeps its quantity");
+            Assert.That(erste.Value[menge.Substring(menge.IndexOf('@'))], Is.EqualTo(2.0), "the open position is cut to the delivered 2");
+            Assert.That(fake.Updated("tArtikel", "cBestellbar"), Is.EqualTo("N"));
+            Assert.That(fake.Sent("EXEC Lieferantenbestellung.spLieferantenBestellungStatusUpdate").Select(p => p["@kLieferantenBestellung"]), Is.EqualTo(new[] { 3 }));
         }
 
         [Test]
