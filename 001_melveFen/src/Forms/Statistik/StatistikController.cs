@@ -1,4 +1,5 @@
 // Stand-in: the statistics area of the main program; the first commit does not hold it (nor the statistics engine it shows).
+// Its window in the first commit is GlobaleStatistikverwaltungForm (IVerwaltungForm<StatistikDataSource>, for a VerwaltungBase area), out until the engine CYLATRO.Statistik.* is written.
 using System;
 
 namespace melveFen.Forms.Statistik;
