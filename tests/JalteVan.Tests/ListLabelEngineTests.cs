@@ -36,11 +36,27 @@ namespace JalteVan.Tests
             PrintObject = new Auftrag { Nummer = "A-1", Summe = 12.5m, Positionen = { new Position { Artikel = "Tisch", Menge = 2 } } }
         };
 
+        /// <summary>Each test's own folder for what it writes and prints, removed after it.</summary>
+        private string ordner;
+
+        [SetUp]
+        public void Ordner()
+        {
+            ordner = Path.Combine(Path.GetTempPath(), "JalteVanTests-" + Guid.NewGuid());
+            Directory.CreateDirectory(ordner);
+            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", Path.Combine(ordner, "drucker"));
+        }
+
+        [TearDown]
+        public void Aufraeumen()
+        {
+            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", null);
+            Directory.Delete(ordner, true);
+        }
+
         [Test]
         public void BuildStructure_WritesTablesRelationsAndVariables()
         {
-            string ordner = Path.Combine(Path.GetTempPath(), "JalteVanTests", Guid.NewGuid().ToString());
-
             Engine().BuildStructure(ordner);
 
             Assert.That(File.ReadAllLines(Path.Combine(ordner, "jAuftrag.csv")), Does.Contain("Summe;System.Decimal;\"Summe brutto\""));
@@ -62,7 +78,7 @@ namespace JalteVan.Tests
         public void Export_TellsTheTemplateTheExportTarget_AndWritesTheFile()
         {
             var engine = Engine();
-            string datei = Path.Combine(Path.GetTempPath(), "JalteVanTests", Guid.NewGuid() + ".html");
+            string datei = Path.Combine(ordner, "Export.html");
 
             engine.Export(new ExportSettings(FileTypes.Html, datei));
 
@@ -76,7 +92,7 @@ namespace JalteVan.Tests
         [TestCase("Kopf\r\nV1.0\r\nX", new string[0])]
         public void Print_FixMissingVariables_AddsTheProjectsVariables(string projekt, string[] erwartet)
         {
-            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".lst");
+            string datei = Path.Combine(ordner, "Projekt.lst");
             File.WriteAllBytes(datei, System.Text.Encoding.Unicode.GetBytes(projekt));
             var engine = Engine();
             engine.ProjectFile = datei;
