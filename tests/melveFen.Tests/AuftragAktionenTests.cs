@@ -199,16 +199,18 @@ namespace melveFen.Tests
         public void AdresseBearbeiten_Lieferadresse_SavesTheEditedAddressOnTheOrder_AndRegistersACopyWithTheCustomer()
         {
             string strasse = null;
+            bool? landAenderbar = null;
             MitDialog<AdresseEditorForm>(dialog =>
                 {
                     strasse = dialog.Controls.Find("tbStrasse", true).Single().Text;
-                    Assert.That(dialog.Controls.Find("tbLand", true).Single().Enabled, Is.False);
+                    landAenderbar = dialog.Controls.Find("tbLand", true).Single().Enabled;
                     dialog.Controls.Find("tbStrasse", true).Single().Text = "Neue Gasse 5";
                     dialog.DialogResult = DialogResult.OK;
                 },
                 () => AuftragActionService.GetDefaultInstance().AdresseBearbeiten(new KundeKey(3), new VerkaufAuftragKey(7), AdressTyp.Lieferadresse));
 
             Assert.That(strasse, Is.EqualTo("Alte Gasse 1"));
+            Assert.That(landAenderbar, Is.False);
             var auftrag = Gesendet("IF EXISTS (SELECT 1 FROM Verkauf.tAuftragAdresse").Single();
             Assert.That(auftrag["@kAuftrag"], Is.EqualTo(7));
             Assert.That(auftrag["@nTyp"], Is.EqualTo(0));
@@ -243,7 +245,14 @@ namespace melveFen.Tests
 
             _rechte = new BenutzerRecht[0];
             Rechte.Instance.ClearRechte();
-            AuftragActionService.GetDefaultInstance().AdresseBearbeiten(new KundeKey(3), new VerkaufAuftragKey(7), AdressTyp.Rechnungsadresse);
+            bool geoeffnet = false;
+            MitDialog<AdresseEditorForm>(dialog =>
+                {
+                    geoeffnet = true;
+                    dialog.DialogResult = DialogResult.Cancel;
+                },
+                () => AuftragActionService.GetDefaultInstance().AdresseBearbeiten(new KundeKey(3), new VerkaufAuftragKey(7), AdressTyp.Rechnungsadresse));
+            Assert.That(geoeffnet, Is.False);
             Assert.That(Gesendet("MERGE dbo.tUniqueSession"), Has.Count.EqualTo(2));
         }
 
@@ -310,7 +319,15 @@ namespace melveFen.Tests
             _fake.Statements.Clear();
             _rechte = new BenutzerRecht[0];
             Rechte.Instance.ClearRechte();
-            Assert.That(VerkaufsverwaltungActionService.GetDefaultInstance().Angebot.Loeschen(new[] { 20 }), Is.False);
+            bool geoeffnet = false;
+            MitDialog<VerkaufVorgangLoeschenForm>(dialog =>
+                {
+                    geoeffnet = true;
+                    dialog.DialogResult = DialogResult.Cancel;
+                },
+                () => geloescht = VerkaufsverwaltungActionService.GetDefaultInstance().Angebot.Loeschen(new[] { 20 }));
+            Assert.That(geloescht, Is.False);
+            Assert.That(geoeffnet, Is.False);
             Assert.That(Gesendet("DELETE"), Is.Empty);
             _messages.Received(1).ShowMessage(Arg.Any<string>(), "Fehlendes Recht", Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
         }

@@ -66,6 +66,10 @@ namespace melveFen.Tests
         {
             DB.Verbindung = _verbindung;
             _anmeldung.SetValue(DbConnectionManager.Current, _angemeldet);
+            // The record layer read the message table's columns from the test's answer once: they are forgotten again.
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                spalten.Remove("Shipping.tShippingMessage");
         }
 
         [Test]
