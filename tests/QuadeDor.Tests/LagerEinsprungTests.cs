@@ -35,7 +35,7 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>Closes each modal window that opens while the action runs, after handing it to the look; returns their types' names.</summary>
-        private static List<string> SchliesseDialoge(Action action, Action<Form> look = null)
+        internal static List<string> SchliesseDialoge(Action action, Action<Form> look = null)
         {
             var geschlossen = new List<string>();
             var schonOffen = Application.OpenForms.Cast<Form>().ToList();

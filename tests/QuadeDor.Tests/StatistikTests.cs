@@ -6,7 +6,8 @@ namespace QuadeDor.Tests
 {
     /// <summary>
     /// The statistics area as the main program asks for it: with the right to the statistics, CYLATRO_Statistikverwaltung
-    /// hands back the handle of the area's window (a stand-in, as the area's controller is not in the first commit).
+    /// hands back the handle of the area's window (a stand-in, as the area's controller is not in the first commit);
+    /// without it, a message and no window.
     /// </summary>
     [TestFixture]
     public class StatistikTests
@@ -30,6 +31,33 @@ namespace QuadeDor.Tests
             finally
             {
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void Statistikverwaltung_WithoutTheRight_ShowsTheMissingRightAndHandsBackNoWindow()
+        {
+            var stand = new melveFen.Tests.Verbindungsstand();
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) => null);
+            prireTec.DB.Verbindung = () => fake;
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            try
+            {
+                IntPtr hWnd = IntPtr.Zero;
+                int result = 1;
+                var dialoge = LagerEinsprungTests.SchliesseDialoge(() =>
+                    result = new CQuadeDor().CYLATRO_Statistikverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 5, ref hWnd));
+
+                Assert.That(result, Is.EqualTo(0));
+                Assert.That(hWnd, Is.EqualTo(IntPtr.Zero));
+                Assert.That(dialoge, Is.EqualTo(new[] { "MessageBoxForm" }));
+                Assert.That(fake.Sent("SELECT kRecht FROM dbo.tRechte")[0].Values, Has.Member(5));
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                stand.Zuruecksetzen();
             }
         }
     }
