@@ -31,6 +31,23 @@ namespace JalteVan.Tests
 
     public class ListLabelEngineTests
     {
+        private string _ordner;
+
+        /// <summary>Each test's files and the printer stand-in's jobs go into a folder of its own, removed afterwards.</summary>
+        [SetUp]
+        public void OrdnerAnlegen()
+        {
+            _ordner = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "JalteVanTests-" + Guid.NewGuid())).FullName;
+            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", Path.Combine(_ordner, "drucker"));
+        }
+
+        [TearDown]
+        public void OrdnerEntfernen()
+        {
+            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", null);
+            Directory.Delete(_ordner, true);
+        }
+
         private static ListLabelEngine Engine() => new ListLabelEngine
         {
             PrintObject = new Auftrag { Nummer = "A-1", Summe = 12.5m, Positionen = { new Position { Artikel = "Tisch", Menge = 2 } } }
@@ -39,7 +56,7 @@ namespace JalteVan.Tests
         [Test]
         public void BuildStructure_WritesTablesRelationsAndVariables()
         {
-            string ordner = Path.Combine(Path.GetTempPath(), "JalteVanTests", Guid.NewGuid().ToString());
+            string ordner = Path.Combine(_ordner, "struktur");
 
             Engine().BuildStructure(ordner);
 
@@ -62,7 +79,7 @@ namespace JalteVan.Tests
         public void Export_TellsTheTemplateTheExportTarget_AndWritesTheFile()
         {
             var engine = Engine();
-            string datei = Path.Combine(Path.GetTempPath(), "JalteVanTests", Guid.NewGuid() + ".html");
+            string datei = Path.Combine(_ordner, "export.html");
 
             engine.Export(new ExportSettings(FileTypes.Html, datei));
 
@@ -76,7 +93,7 @@ namespace JalteVan.Tests
         [TestCase("Kopf\r\nV1.0\r\nX", new string[0])]
         public void Print_FixMissingVariables_AddsTheProjectsVariables(string projekt, string[] erwartet)
         {
-            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".lst");
+            string datei = Path.Combine(_ordner, "projekt.lst");
             File.WriteAllBytes(datei, System.Text.Encoding.Unicode.GetBytes(projekt));
             var engine = Engine();
             engine.ProjectFile = datei;
