@@ -31,33 +31,32 @@ namespace JalteVan.Tests
 
     public class ListLabelEngineTests
     {
-        private string _ordner;
-
-        /// <summary>Each test's files and the printer stand-in's jobs go into a folder of its own, removed afterwards.</summary>
-        [SetUp]
-        public void OrdnerAnlegen()
-        {
-            _ordner = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "JalteVanTests-" + Guid.NewGuid())).FullName;
-            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", Path.Combine(_ordner, "drucker"));
-        }
-
-        [TearDown]
-        public void OrdnerEntfernen()
-        {
-            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", null);
-            Directory.Delete(_ordner, true);
-        }
-
         private static ListLabelEngine Engine() => new ListLabelEngine
         {
             PrintObject = new Auftrag { Nummer = "A-1", Summe = 12.5m, Positionen = { new Position { Artikel = "Tisch", Menge = 2 } } }
         };
 
+        /// <summary>Each test's own folder for what it writes and prints, removed after it.</summary>
+        private string ordner;
+
+        [SetUp]
+        public void Ordner()
+        {
+            ordner = Path.Combine(Path.GetTempPath(), "JalteVanTests-" + Guid.NewGuid());
+            Directory.CreateDirectory(ordner);
+            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", Path.Combine(ordner, "drucker"));
+        }
+
+        [TearDown]
+        public void Aufraeumen()
+        {
+            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", null);
+            Directory.Delete(ordner, true);
+        }
+
         [Test]
         public void BuildStructure_WritesTablesRelationsAndVariables()
         {
-            string ordner = Path.Combine(_ordner, "struktur");
-
             Engine().BuildStructure(ordner);
 
             Assert.That(File.ReadAllLines(Path.Combine(ordner, "jAuftrag.csv")), Does.Contain("Summe;System.Decimal;\"Summe brutto\""));
@@ -79,7 +78,7 @@ namespace JalteVan.Tests
         public void Export_TellsTheTemplateTheExportTarget_AndWritesTheFile()
         {
             var engine = Engine();
-            string datei = Path.Combine(_ordner, "export.html");
+            string datei = Path.Combine(ordner, "Export.html");
 
             engine.Export(new ExportSettings(FileTypes.Html, datei));
 
@@ -93,7 +92,7 @@ namespace JalteVan.Tests
         [TestCase("Kopf\r\nV1.0\r\nX", new string[0])]
         public void Print_FixMissingVariables_AddsTheProjectsVariables(string projekt, string[] erwartet)
         {
-            string datei = Path.Combine(_ordner, "projekt.lst");
+            string datei = Path.Combine(ordner, "Projekt.lst");
             File.WriteAllBytes(datei, System.Text.Encoding.Unicode.GetBytes(projekt));
             var engine = Engine();
             engine.ProjectFile = datei;
