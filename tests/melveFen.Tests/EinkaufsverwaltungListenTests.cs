@@ -113,6 +113,9 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferantenBestellungPos", kPos, "kLieferantenBestellung", 3, "nPosTyp", kPos == 22 ? 2 : 0, "cArtNr", "A-" + kPos, "cName", "Brett",
                         "fMenge", 5.0, "fMengeGeliefert", kPos == 23 ? 5.0 : 2.0, "fEKNetto", 10.0, "kArtikel", kPos == 21 ? 5 : 0);
                 }
+                if (sql.Contains("WHERE tLieferantenBestellung.cEigeneBestellnummer =  @cBestellNummer"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-21", "cArtikelbezeichnung", "Brett", "nBestellmenge", 5.0, "nBereitsGeliefert", 2.0, "nNichtUebernommen", 3.0,
+                        "nMenge", 5.0, "kWarenlager", 1, "cBestellnummer", "B-3", "kLieferantenBestellungPos", 21, "nLagerInaktiv", 0);
                 if (sql.StartsWith("SELECT * FROM tArtikel WHERE") || sql == "SELECT TOP 0 * FROM tArtikel")
                     return FakeConnection.Row("kArtikel", 5, "cBestellbar", "Y");
                 if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungPos")
@@ -139,9 +142,9 @@ namespace melveFen.Tests
                     return LieferantenBestellungManuellTests.Spalten(LieferantenBestellungManuellTests.Spaltenliste["tLieferantenBestellung"]);
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellung "))
                 {
-                    // Order 3 is sent to the supplier, order 4 is to be delivered to the customer (drop shipping).
-                    int kBestellung = p.Values.OfType<int>().Single();
-                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? 32 : 20, "nManuellAbgeschlossen", 0);
+                    // Order 3 is sent to the supplier, order 4 is to be delivered to the customer (drop shipping); the goods-in finds them by number.
+                    int kBestellung = p.Values.OfType<int>().Any() ? p.Values.OfType<int>().Single() : int.Parse(p.Values.OfType<string>().Single().Substring(2));
+                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? 32 : 20, "nManuellAbgeschlossen", 0, "cEigeneBestellnummer", "B-" + kBestellung);
                 }
                 return null;
             });
@@ -400,6 +403,64 @@ namespace melveFen.Tests
             Assert.That(erste.Value[menge.Substring(menge.IndexOf('@'))], Is.EqualTo(2.0), "the open position is cut to the delivered 2");
             Assert.That(fake.Updated("tArtikel", "cBestellbar"), Is.EqualTo("N"));
             Assert.That(fake.Sent("EXEC Lieferantenbestellung.spLieferantenBestellungStatusUpdate").Select(p => p["@kLieferantenBestellung"]), Is.EqualTo(new[] { 3 }));
+        }
+
+        [Test]
+        public void Bestellungsliste_GoodsIn_OpensTheGoodsInForTheOrdersOwnNumber_AndAsksForExactlyOneOrder()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
+            Rechte = new[] { (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.WARENEINGANG };
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            string bestellnummer = null;
+            List<int> positionen = null;
+            var meldungen = new List<string>();
+            EventHandler schliessen = (sender, e) =>
+            {
+                var boxen = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList();
+                foreach (Form box in boxen)
+                {
+                    meldungen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = DialogResult.OK;
+                }
+                if (boxen.Any())
+                    return;
+                var wareneingang = Application.OpenForms.OfType<melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.Wareneingang>().FirstOrDefault(f => f.Visible);
+                if (wareneingang != null)
+                {
+                    var auswahl = (talteNor.cylatroListViewEx.cylatroListViewEx)typeof(melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.Wareneingang)
+                        .GetField("lvAuswahl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wareneingang);
+                    positionen = ((List<prireTec.cylatroObject>)auswahl.DataObjectList).Select(o => o.getInt("kLieferantenBestellungPos")).ToList();
+                    // The selection loads once the window is shown.
+                    if (!positionen.Any())
+                        return;
+                    bestellnummer = wareneingang.Bestellnummer;
+                    wareneingang.Close();
+                }
+            };
+            Application.Idle += schliessen;
+            var zeit = new Timer { Interval = 30000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
+            try
+            {
+                controller.ActionBestellungWareneingangOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 3 }) }));
+                Assert.That(bestellnummer, Is.EqualTo("B-3"));
+                Assert.That(positionen, Is.EqualTo(new[] { 21 }), "the order's open position to take in");
+                Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET "), Is.Empty, "a cancelled goods-in leaves the order unconfirmed");
+                meldungen.Clear();
+
+                controller.ActionBestellungWareneingangOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel>
+                {
+                    new BestellungViewModel(new BestellungBase { Id = 3 }), new BestellungViewModel(new BestellungBase { Id = 4 })
+                }));
+                Assert.That(meldungen, Is.EqualTo(new[] { melveFen.Properties.Resources.BestellungslisteController_ActionWareneingang_Es_darf_genau_eine_Bestellung_gewaehlt_werden }));
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= schliessen;
+            }
         }
 
         [Test]
