@@ -249,7 +249,7 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
                 if (Model.UmlagerungUebersichtMode == UmlagerungUebersichtMode.AusgehendeUmlagerungenAlle ||
                     Model.UmlagerungUebersichtMode == UmlagerungUebersichtMode.AusgehendeUmlagerungenKomplettLieferbar ||
                     Model.UmlagerungUebersichtMode == UmlagerungUebersichtMode.AusgehendeUmlagerungenNichtLieferbar ||
-                    Model.UmlagerungUebersichtMode == UmlagerungUebersichtMode.AusgehendeUmlagerungenTeilLieferbar ||
+                    Model.UmlagerungUebersichtMode == UmlagerungUebersichtMode.AusgehendeUmlagerungenTeillieferbar ||
                     Model.UmlagerungUebersichtMode == UmlagerungUebersichtMode.AusgehendeUmlagerungenAufPickliste ||
                     Model.UmlagerungUebersichtMode == UmlagerungUebersichtMode.AusgehendeUmlagerungenVersendet
                     )

@@ -1,6 +1,7 @@
 #region Imports
 
 using System.ComponentModel;
+using System.Windows.Forms;
 using CYLATRO.Framework.Core.Tools.Serialization.Layout;
 using talteNor.Actions;
 using melveFen.Forms.Umlagerung.Controller;
