@@ -7,6 +7,7 @@ using CYLATRO.Database;
 using melveFen.Forms.Workflows;
 using melveFen.Workflows.Aktionen;
 using melveFen.Workflows.Core.Aktionen;
+using melveFen.Workflows.Konfiguration;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
@@ -50,64 +51,98 @@ namespace melveFen.Tests
             return null;
         }
 
-        [Test]
-        public void DraggingAWorkflow_MovesItAmongItsEventsWorkflows_CopiesItIntoAnotherEventOfItsKind_AndNothingElse_RemovedOnesAreDeleted()
+        private FakeConnection fake;
+        private System.Func<string, IDatabaseConnection> datenbank;
+        private Verbindungsstand stand;
+
+        [SetUp]
+        public void Verbinden()
         {
-            var fake = new FakeConnection(Antwort);
+            fake = new FakeConnection(Antwort);
             var verbindung = Substitute.For<IDatabaseConnection>();
             verbindung.Query<WorkflowEventDto>(Arg.Any<string>(), Arg.Is<object>(o => o.ToString().Contains("6")), Arg.Any<int?>())
                 .Returns(new[] { new WorkflowEventDto { Id = 502, Name = "Versenden" } });
-            var datenbank = DB.DatabaseConnectionFactory;
-            var stand = new Verbindungsstand();
+            datenbank = DB.DatabaseConnectionFactory;
+            stand = new Verbindungsstand();
             DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
             DB.Verbindung = () => fake;
             DB.DatabaseConnectionFactory = _ => verbindung;
-            try
+        }
+
+        [TearDown]
+        public void Trennen()
+        {
+            DB.Verbindung = DB.ConnectionFactory;
+            DB.DatabaseConnectionFactory = datenbank;
+            stand.Zuruecksetzen();
+        }
+
+        [Test]
+        public void DraggingAWorkflow_MovesItAmongItsEventsWorkflows_CopiesItIntoAnotherEventOfItsKind_AndNothingElse_RemovedOnesAreDeleted()
+        {
+            using (var form = new WorkflowVerwaltung())
             {
-                using (var form = new WorkflowVerwaltung())
-                {
-                    form.Show();
-                    var tree = (TreeView)form.Controls.Find("tvWorkflows", true).Single();
-                    var knoten = tree.Nodes.Cast<WorkflowObjektListTreeviewItem>().SelectMany(Alle).ToList();
-                    WorkflowObjektListTreeviewItem Knoten(string text) => knoten.Single(k => k.Text == text);
-                    DragDropEffects Ziehen(string was, string wohin, int taste) => WorkflowObjectDragOverRules.OnDragOver(Knoten(wohin), Knoten(was),
-                        new DragEventArgs(null, taste, 0, 0, DragDropEffects.All, DragDropEffects.None));
+                form.Show();
+                var tree = (TreeView)form.Controls.Find("tvWorkflows", true).Single();
+                var knoten = tree.Nodes.Cast<WorkflowObjektListTreeviewItem>().SelectMany(Alle).ToList();
+                WorkflowObjektListTreeviewItem Knoten(string text) => knoten.Single(k => k.Text == text);
+                DragDropEffects Ziehen(string was, string wohin, int taste) => WorkflowObjectDragOverRules.OnDragOver(Knoten(wohin), Knoten(was),
+                    new DragEventArgs(null, taste, 0, 0, DragDropEffects.All, DragDropEffects.None));
 
-                    Assert.That(Ziehen("Zweiter", "Erster", 1), Is.EqualTo(DragDropEffects.Move));
-                    Assert.That(Ziehen("Zweiter", "Anderes Ereignis", 1), Is.EqualTo(DragDropEffects.None));
-                    Assert.That(Ziehen("Erster", "Zweiter", 2), Is.EqualTo(DragDropEffects.None));
-                    Assert.That(Ziehen("Erster", "Versenden", 2), Is.EqualTo(DragDropEffects.Copy));
-                    Assert.That(Ziehen("Erster", "Kundenworkflow", 2), Is.EqualTo(DragDropEffects.None));
-                    Assert.That(Ziehen("Erster", "Versenden", 3), Is.EqualTo(DragDropEffects.None));
+                Assert.That(Ziehen("Zweiter", "Erster", 1), Is.EqualTo(DragDropEffects.Move));
+                Assert.That(Ziehen("Zweiter", "Anderes Ereignis", 1), Is.EqualTo(DragDropEffects.None));
+                Assert.That(Ziehen("Erster", "Zweiter", 2), Is.EqualTo(DragDropEffects.None));
+                Assert.That(Ziehen("Erster", "Versenden", 2), Is.EqualTo(DragDropEffects.Copy));
+                Assert.That(Ziehen("Erster", "Kundenworkflow", 2), Is.EqualTo(DragDropEffects.None));
+                Assert.That(Ziehen("Erster", "Versenden", 3), Is.EqualTo(DragDropEffects.None));
 
-                    form.Ablegen(Knoten("Erster"), Knoten("Zweiter"), DragDropEffects.Move);
-                    form.Ablegen(Knoten("Versenden"), Knoten("Erster"), DragDropEffects.Copy);
-                    form.WorkflowDuplizieren(Knoten("Zweiter"));
-                    // Removed: the original's stored action and another stored workflow.
-                    tree.SelectedNode = Knoten("Erster");
-                    form.AktionEntfernen();
-                    form.WorkflowEntfernen(Knoten("Anderes Ereignis"));
-                    Assert.That(form.Speichern(), Is.True);
-                }
-
-                var reihenfolge = fake.Sent("UPDATE tWorkflow SET").Select(u => u.Values.ToList()).ToList();
-                Assert.That(reihenfolge.Single(u => u.Contains("Zweiter")), Does.Contain(1));
-                Assert.That(reihenfolge.Single(u => u.Contains("Erster")), Does.Contain(2));
-                var kopien = fake.Sent("INSERT INTO tWorkflow ").Select(i => i.Values.ToList()).ToList();
-                Assert.That(kopien.Single(k => k.Contains("Erster")), Does.Contain(502));
-                Assert.That(kopien.Single(k => k.Contains("Zweiter (Kopie)")), Does.Contain(7).And.Contain(3));
-                var aktion = fake.Sent("INSERT INTO tWorkflowAktion").Single().Values.ToList();
-                Assert.That(aktion, Does.Contain(20).And.Contain(Aktion));
-                Assert.That(fake.Sent("DELETE FROM tWorkflowAktion").Single().Values, Is.EqualTo(new object[] { 8 }));
-                Assert.That(fake.Sent("DELETE FROM tWorkflow ").Single().Values, Is.EqualTo(new object[] { 5 }));
-                Assert.That(fake.Sent("UPDATE tWorkflowAktion"), Is.Empty);
+                form.Ablegen(Knoten("Erster"), Knoten("Zweiter"), DragDropEffects.Move);
+                form.Ablegen(Knoten("Versenden"), Knoten("Erster"), DragDropEffects.Copy);
+                form.WorkflowDuplizieren(Knoten("Zweiter"));
+                // Removed: the original's stored action and another stored workflow.
+                tree.SelectedNode = Knoten("Erster");
+                form.AktionEntfernen();
+                form.WorkflowEntfernen(Knoten("Anderes Ereignis"));
+                Assert.That(form.Speichern(), Is.True);
             }
-            finally
+
+            var reihenfolge = fake.Sent("UPDATE tWorkflow SET").Select(u => u.Values.ToList()).ToList();
+            Assert.That(reihenfolge.Single(u => u.Contains("Zweiter")), Does.Contain(1));
+            Assert.That(reihenfolge.Single(u => u.Contains("Erster")), Does.Contain(2));
+            var kopien = fake.Sent("INSERT INTO tWorkflow ").Select(i => i.Values.ToList()).ToList();
+            Assert.That(kopien.Single(k => k.Contains("Erster")), Does.Contain(502));
+            Assert.That(kopien.Single(k => k.Contains("Zweiter (Kopie)")), Does.Contain(7).And.Contain(3));
+            var aktion = fake.Sent("INSERT INTO tWorkflowAktion").Single().Values.ToList();
+            Assert.That(aktion, Does.Contain(20).And.Contain(Aktion));
+            Assert.That(fake.Sent("DELETE FROM tWorkflowAktion").Single().Values, Is.EqualTo(new object[] { 8 }));
+            Assert.That(fake.Sent("DELETE FROM tWorkflow ").Single().Values, Is.EqualTo(new object[] { 5 }));
+            Assert.That(fake.Sent("UPDATE tWorkflowAktion"), Is.Empty);
+        }
+
+        [Test]
+        public void AWorkflowAddedAtAnEvent_TakesANewActionSetInItsPanel_AndIsSavedWithIt()
+        {
+            using (var form = new WorkflowVerwaltung())
             {
-                DB.Verbindung = DB.ConnectionFactory;
-                DB.DatabaseConnectionFactory = datenbank;
-                stand.Zuruecksetzen();
+                form.Show();
+                var tree = (TreeView)form.Controls.Find("tvWorkflows", true).Single();
+                form.WorkflowAnlegen(tree.Nodes.Cast<WorkflowObjektListTreeviewItem>().SelectMany(Alle).Single(k => k.Text == "Versenden"));
+                var typen = (ComboBox)form.Controls.Find("cbNeueAktion", true).Single();
+                typen.SelectedItem = typen.Items.Cast<object>().Single(t => typen.GetItemText(t) == "Mehrwertsteuersatz ersetzen");
+
+                var aktion = (cylatroAktionMehrwertsteuer)form.NeueAktion();
+                var panel = (cylatroAktionMehrwertsteuerKonfigurator)form.Controls.Find("pnlKonfigurator", true).Single().Controls.Cast<Control>().Single();
+                panel.VonSteuersatz = 19m;
+                panel.NachSteuersatz = 7m;
+                Assert.That(form.Speichern(), Is.True);
+                Assert.That(aktion.NachSteuersatz, Is.EqualTo(7m));
             }
+
+            Assert.That(fake.Sent("INSERT INTO tWorkflow ").Single().Values, Does.Contain("Versenden").And.Contain(502).And.Contain(6));
+            var gespeichert = fake.Sent("INSERT INTO tWorkflowAktion").Single().Values.ToList();
+            Assert.That(gespeichert, Does.Contain(20));
+            Assert.That(new WorkflowActionFactory().DeserializeAktion(gespeichert.OfType<string>().Single(v => v.Contains("<"))),
+                Is.InstanceOf<cylatroAktionMehrwertsteuer>().With.Property(nameof(cylatroAktionMehrwertsteuer.NachSteuersatz)).EqualTo(7m));
         }
 
         private static IEnumerable<WorkflowObjektListTreeviewItem> Alle(WorkflowObjektListTreeviewItem knoten) =>
