@@ -97,10 +97,13 @@ namespace melveFen.Classes.Verkaufsverwaltung
             }
         }
 
+        // stand-in: cancels nothing (NichtImBuild).
         public bool RechnungStornieren(IEnumerable<RechnungKey> rechnungen) => NichtImBuild();
 
+        // stand-in: cancels nothing (NichtImBuild).
         public bool RechnungStornierenUndNeuAusstellen(RechnungKey rechnung) => NichtImBuild();
 
+        // stand-in: cancels nothing (NichtImBuild).
         public bool RechnungskorrekturStornieren(IEnumerable<GutschriftKey> rechnungskorrekturen) => NichtImBuild();
 
         private static bool IstAmazonAuftrag(cylatroAuftrag auftrag) =>
