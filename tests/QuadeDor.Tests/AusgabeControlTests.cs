@@ -47,7 +47,7 @@ namespace QuadeDor.Tests
         public void Database()
         {
             _stand = new melveFen.Tests.Verbindungsstand();
-            ordner = Path.Combine(Path.GetTempPath(), "AusgabeControlTests", Guid.NewGuid().ToString("N"));
+            ordner = Path.Combine(Path.GetTempPath(), "AusgabeControlTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(ordner);
             Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", Path.Combine(ordner, "drucker"));
             prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "x", 1);

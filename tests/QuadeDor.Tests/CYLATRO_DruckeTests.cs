@@ -24,7 +24,7 @@ namespace QuadeDor.Tests
         [SetUp]
         public void Database()
         {
-            ordner = Path.Combine(Path.GetTempPath(), "QuadeDorTests", Guid.NewGuid().ToString("N"));
+            ordner = Path.Combine(Path.GetTempPath(), "QuadeDorTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(ordner);
             fake = new FakeConnection(Answer);
             prireTec.DB.Verbindung = () => fake;

@@ -455,7 +455,7 @@ namespace QuadeDor.Tests
         [Test]
         public void CreateNextMahnungForRechnung_PrintsTheDunningLetterWithTheFirstDunningTemplate()
         {
-            string ordner = Path.Combine(Path.GetTempPath(), "QuadeDorTests", Guid.NewGuid().ToString("N"));
+            string ordner = Path.Combine(Path.GetTempPath(), "QuadeDorTests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(ordner);
             answer = (sql, parameters) =>
             {
