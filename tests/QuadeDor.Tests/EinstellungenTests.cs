@@ -796,6 +796,86 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM tRechtBenutzerGruppe WHERE").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 10 }));
         }
 
+        [Test]
+        public void RechteVerwaltung_CreatesAUserWithHisPasswordChecksumAndGroups_RefusingATakenLoginAnUnrepeatedPasswordAndNoGroup_AndKeepsTheStoredPasswordOnChange()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tBenutzer ORDER BY cLogin"))
+                    return Table(new[] { "kBenutzer", "cLogin", "cName", "cPasswort" }, new object[] { 1, "anna", "Anna", "alt" });
+                if (sql.StartsWith("SELECT * FROM tRechtBenutzerGruppe ORDER BY cName"))
+                    return Table(new[] { "kRechtBenutzerGruppe", "cName" }, new object[] { 10, "Lager" });
+                if (sql.StartsWith("SELECT kRechtBenutzerGruppe FROM dbo.tRechtBenutzerGruppenZuordnung WHERE kBenutzer") && (int)parameters["@kBenutzer"] == 1)
+                    return Table(new[] { "kRechtBenutzerGruppe" }, new object[] { 10 });
+                if (sql.StartsWith("SELECT COUNT(*) FROM dbo.tBenutzer WHERE cLogin"))
+                    return drariLin.Tests.FakeConnection.Row("n", (string)parameters["@cWert"] == "anna" && (int)parameters["@kBenutzer"] != 1 ? 1 : 0);
+                if (sql.StartsWith("SELECT COUNT(*) FROM"))
+                    return drariLin.Tests.FakeConnection.Row("n", sql.StartsWith("SELECT COUNT(*) FROM tBenutzer WHERE") ? 1 : 0);
+                if (sql == "SELECT TOP 0 * FROM tBenutzer")
+                    return Table(new[] { "kBenutzer", "cLogin", "cName", "cAbteilung", "cEMail", "cTel", "cMobil", "cHinweis", "nAktiv", "cPasswort" });
+                if (sql.StartsWith("INSERT INTO tBenutzer ("))
+                    return drariLin.Tests.FakeConnection.Row("kBenutzer", 3);
+                if (sql.StartsWith("SELECT TOP 0 * FROM tRechtBenutzerGruppenZuordnung"))
+                    return Table(new[] { "kBenutzer", "kRechtBenutzerGruppe" });
+                return null;
+            };
+            bool neu = true;
+            WhenShown<melveFen.Forms.Rechteverwaltung.NeuerBenutzer>(dialog =>
+            {
+                Action<string, string> setze = (feld, text) => dialog.Controls.Find(feld, true)[0].Text = text;
+                var speichern = (Button)dialog.Controls.Find("btnSpeichern", true)[0];
+                setze("txtLogin", "anna");
+                speichern.PerformClick();
+                setze("txtLogin", "carl");
+                setze("txtName", "Carl");
+                setze("txtPasswort", "geheim");
+                setze("txtPasswortWiederholen", "anders");
+                speichern.PerformClick();
+                setze("txtPasswortWiederholen", "geheim");
+                speichern.PerformClick();
+                ((ListView)dialog.Controls.Find("lvGruppen", true)[0]).Items[0].Checked = true;
+                speichern.PerformClick();
+                neu = false;
+                // The second dialog: anna, changed without a password.
+                WhenShown<melveFen.Forms.Rechteverwaltung.NeuerBenutzer>(aendern =>
+                {
+                    aendern.Controls.Find("txtAbteilung", true)[0].Text = "Lager";
+                    ((Button)aendern.Controls.Find("btnSpeichern", true)[0]).PerformClick();
+                });
+            });
+            WhenShown<melveFen.Forms.Rechteverwaltung.Rechteverwaltung>(form =>
+            {
+                ((Button)form.Controls.Find("btnBenutzerAnlegen", true)[0]).PerformClick();
+                ((ListView)form.Controls.Find("lvBenutzer", true)[0]).Items[0].Selected = true;
+                ((Button)form.Controls.Find("btnBenutzerBearbeiten", true)[0]).PerformClick();
+            });
+
+            try
+            {
+                new CQuadeDor().CYLATRO_RechteVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            var texte = melveFen.Forms.Rechteverwaltung.Resources.RechteverwaltungResources.ResourceManager;
+            Assert.That(neu, Is.False);
+            Assert.That(NSubstitute.SubstituteExtensions.ReceivedCalls(meldungen).Select(c => c.GetArguments()[0]),
+                Is.EqualTo(new[] { "NeuerBenutzer_Message_Benutzername_Bereits_Verwendet", "NeuerBenutzer_Message_Passwortbestaetigung_Ungleich_Passwort", "NeuerBenutzer_Message_Benutzer_Keine_Benutzergruppe" }.Select(texte.GetString)));
+            Assert.That(fake.Sent("INSERT INTO tBenutzer (").Count, Is.EqualTo(1));
+            Assert.That(new[] { "cLogin", "cName", "nAktiv", "cPasswort" }.Select(c => Convert.ToString(fake.Inserted("tBenutzer", c))),
+                Is.EqualTo(new[] { "carl", "Carl", "1", lanvaFen.HashFactory.GetHash("geheim") }));
+            Assert.That(fake.Sent("INSERT INTO tRechtBenutzerGruppenZuordnung (").Select(p => string.Join("/", p.Values)), Is.EqualTo(new[] { "3/10", "1/10" }));
+            var aenderung = fake.Sent("UPDATE tBenutzer SET").Single();
+            string update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tBenutzer SET")).Key;
+            Assert.That(aenderung["@p" + update.Split(',').ToList().FindIndex(t => t.Contains("[cPasswort]"))], Is.EqualTo("alt"));
+            Assert.That(fake.Sent("DELETE FROM dbo.tRechtBenutzerGruppenZuordnung WHERE kBenutzer").Select(p => p["@kBenutzer"]), Is.EqualTo(new object[] { 3, 1 }));
+        }
+
         private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
         {
             private readonly CYLATRO.Wawi.Contracts.Windows.IMessageWindowService _meldungen;

@@ -18,7 +18,7 @@ namespace melveFen.Forms.Rechteverwaltung
     /// <summary>
     /// The user rights management (the first commit holds only its texts, <see cref="RechteverwaltungResources"/>).
     /// Rights belong to rights groups (tRechte, active or not), users to groups (tRechtBenutzerGruppenZuordnung): the
-    /// menu's Benutzer page lists the users with their groups, its Benutzergruppe page the groups (created, changed and
+    /// menu's Benutzer page lists the users with their groups (created and changed, <see cref="NeuerBenutzer"/>), its Benutzergruppe page the groups (created, changed and
     /// deleted with their users and rights, <see cref="NeueBenutzergruppe"/>), its Rechte page the rights (tRecht, as a tree by their
     /// parent) of the marked group, whose ticks Speichern writes.
     /// </summary>
@@ -57,6 +57,18 @@ namespace melveFen.Forms.Rechteverwaltung
             _lvBenutzer.Columns.Add(RechteverwaltungResources.NeuerBenutzer_GroupBox_Benutzergruppen, 250);
             _pnlBenutzer = new Panel { Dock = DockStyle.Fill, Name = "pnlBenutzer" };
             _pnlBenutzer.Controls.Add(_lvBenutzer);
+            var pnlBenutzerButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
+            foreach (var (cName, cText, oAktion) in new (string, string, Action)[]
+            {
+                ("btnBenutzerAnlegen", RechteverwaltungResources.Benutzer_Button_Anlegen, () => BenutzerBearbeiten(new cylatroBenutzer())),
+                ("btnBenutzerBearbeiten", RechteverwaltungResources.Benutzer_Button_Bearbeiten, () => { if (_lvBenutzer.SelectedItems.Count == 1) BenutzerBearbeiten((cylatroBenutzer)_lvBenutzer.SelectedItems[0].Tag); })
+            })
+            {
+                var oButton = new Button { Text = cText, AutoSize = true, Name = cName };
+                oButton.Click += (sender, e) => oAktion();
+                pnlBenutzerButtons.Controls.Add(oButton);
+            }
+            _pnlBenutzer.Controls.Add(pnlBenutzerButtons);
 
             _lvGruppen = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false, Name = "lvGruppen" };
             _lvGruppen.Columns.Add(RechteverwaltungResources.NeueBenutzergruppe_Label_Name, 200);
@@ -142,6 +154,15 @@ namespace melveFen.Forms.Rechteverwaltung
             _pnlBenutzer.Visible = cSeite == "Benutzer";
             _pnlRechte.Visible = cSeite == "Rechte";
             _pnlGruppen.Visible = cSeite == "Benutzergruppe";
+        }
+
+        private void BenutzerBearbeiten(cylatroBenutzer oBenutzer)
+        {
+            using (var oDialog = new NeuerBenutzer(oBenutzer))
+            {
+                if (oDialog.ShowDialog(this) == DialogResult.OK)
+                    Laden();
+            }
         }
 
         private void GruppeBearbeiten(cylatroRechtbenutzergruppe oGruppe)

@@ -125,6 +125,7 @@ namespace prireTec.classes.solsaTec
                 string cWert = get("nAktiv", true);
                 return cWert == "1" || string.Equals(cWert, "True", System.StringComparison.OrdinalIgnoreCase);
             }
+            set { set("nAktiv", value ? 1 : 0); }
         }
 
         /// <summary>Wahr, wenn der Benutzer Administrator ist (nAdmin).</summary>
