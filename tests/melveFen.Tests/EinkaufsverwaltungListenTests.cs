@@ -464,6 +464,20 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Bestellungsliste_Confirming_SavesOnlyTheOrdersNotConfirmedYet()
+        {
+            var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
+
+            controller.ActionBestellungBestaetigtSetztenOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel>
+            {
+                new BestellungViewModel(new BestellungBase { Id = 3 }), new BestellungViewModel(new BestellungBase { Id = 4, Bestaetigt = true })
+            }));
+
+            Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }));
+            Assert.That(fake.Updated("tLieferantenBestellung", "nBestaetigt"), Is.EqualTo(1));
+        }
+
+        [Test]
         public void Bestellungsliste_Deleting_LeavesAnOrderPastPartlyDeliveredToTheDeleteRight()
         {
             var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
