@@ -876,6 +876,46 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM dbo.tRechtBenutzerGruppenZuordnung WHERE kBenutzer").Select(p => p["@kBenutzer"]), Is.EqualTo(new object[] { 3, 1 }));
         }
 
+        [Test]
+        public void RechteVerwaltung_DeletesTheMarkedUserWithHisGroupMembership_OnlyOnceConfirmed_AndAsksToMarkOneFirst()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            NSubstitute.SubstituteExtensions.Returns(meldungen.ShowMessage(NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<string>(),
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>()),
+                CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            answer = (sql, parameters) => sql.StartsWith("SELECT * FROM tBenutzer ORDER BY cLogin")
+                ? Table(new[] { "kBenutzer", "cLogin", "cName" }, new object[] { 1, "anna", "Anna" }, new object[] { 2, "ben", "Ben" })
+                : null;
+            WhenShown<melveFen.Forms.Rechteverwaltung.Rechteverwaltung>(form =>
+            {
+                var loeschen = (Button)form.Controls.Find("btnBenutzerLoeschen", true)[0];
+                loeschen.PerformClick();
+                ((ListView)form.Controls.Find("lvBenutzer", true)[0]).Items[1].Selected = true;
+                loeschen.PerformClick();
+                loeschen.PerformClick();
+            });
+
+            try
+            {
+                new CQuadeDor().CYLATRO_RechteVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(NSubstitute.SubstituteExtensions.ReceivedCalls(meldungen).Select(c => c.GetArguments()[0]), Is.EqualTo(new[]
+            {
+                melveFen.Forms.Rechteverwaltung.Resources.RechteverwaltungResources.Benutzer_Message_Benutzer_Auswaehlen,
+                melveFen.Forms.Rechteverwaltung.Resources.RechteverwaltungResources.Benutzer_Question_Benutzer_Loeschen,
+                melveFen.Forms.Rechteverwaltung.Resources.RechteverwaltungResources.Benutzer_Question_Benutzer_Loeschen
+            }));
+            Assert.That(fake.Sent("DELETE FROM dbo.tRechtBenutzerGruppenZuordnung WHERE kBenutzer").Select(p => p["@kBenutzer"]), Is.EqualTo(new object[] { 2 }));
+            Assert.That(fake.Sent("DELETE FROM tBenutzer WHERE").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 2 }));
+        }
+
         private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
         {
             private readonly CYLATRO.Wawi.Contracts.Windows.IMessageWindowService _meldungen;

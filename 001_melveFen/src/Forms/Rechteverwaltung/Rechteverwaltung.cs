@@ -18,7 +18,7 @@ namespace melveFen.Forms.Rechteverwaltung
     /// <summary>
     /// The user rights management (the first commit holds only its texts, <see cref="RechteverwaltungResources"/>).
     /// Rights belong to rights groups (tRechte, active or not), users to groups (tRechtBenutzerGruppenZuordnung): the
-    /// menu's Benutzer page lists the users with their groups (created and changed, <see cref="NeuerBenutzer"/>), its Benutzergruppe page the groups (created, changed and
+    /// menu's Benutzer page lists the users with their groups (created and changed, <see cref="NeuerBenutzer"/>, and deleted), its Benutzergruppe page the groups (created, changed and
     /// deleted with their users and rights, <see cref="NeueBenutzergruppe"/>), its Rechte page the rights (tRecht, as a tree by their
     /// parent) of the marked group, whose ticks Speichern writes.
     /// </summary>
@@ -61,7 +61,8 @@ namespace melveFen.Forms.Rechteverwaltung
             foreach (var (cName, cText, oAktion) in new (string, string, Action)[]
             {
                 ("btnBenutzerAnlegen", RechteverwaltungResources.Benutzer_Button_Anlegen, () => BenutzerBearbeiten(new cylatroBenutzer())),
-                ("btnBenutzerBearbeiten", RechteverwaltungResources.Benutzer_Button_Bearbeiten, () => { if (_lvBenutzer.SelectedItems.Count == 1) BenutzerBearbeiten((cylatroBenutzer)_lvBenutzer.SelectedItems[0].Tag); })
+                ("btnBenutzerBearbeiten", RechteverwaltungResources.Benutzer_Button_Bearbeiten, () => { if (MarkierterBenutzer != null) BenutzerBearbeiten(MarkierterBenutzer); }),
+                ("btnBenutzerLoeschen", RechteverwaltungResources.Benutzer_Button_Loeschen, BenutzerLoeschen)
             })
             {
                 var oButton = new Button { Text = cText, AutoSize = true, Name = cName };
@@ -163,6 +164,31 @@ namespace melveFen.Forms.Rechteverwaltung
                 if (oDialog.ShowDialog(this) == DialogResult.OK)
                     Laden();
             }
+        }
+
+        /// <summary>The user marked on the Benutzer page; without one, asks to mark one and is null.</summary>
+        private cylatroBenutzer MarkierterBenutzer
+        {
+            get
+            {
+                if (_lvBenutzer.SelectedItems.Count == 1)
+                    return (cylatroBenutzer)_lvBenutzer.SelectedItems[0].Tag;
+                DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(RechteverwaltungResources.Benutzer_Message_Benutzer_Auswaehlen, Text);
+                return null;
+            }
+        }
+
+        /// <summary>Deletes the marked user with his membership in the groups, once confirmed.</summary>
+        private void BenutzerLoeschen()
+        {
+            cylatroBenutzer oBenutzer = MarkierterBenutzer;
+            if (oBenutzer == null || DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(RechteverwaltungResources.Benutzer_Question_Benutzer_Loeschen,
+                    Text, MessageBoxButton.YesNo, MessageBoxIcon.Question) != CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes)
+                return;
+            DB.executeCommandSQL("DELETE FROM dbo.tRechtBenutzerGruppenZuordnung WHERE kBenutzer = @kBenutzer", new pelriTix("@kBenutzer", oBenutzer.kBenutzer));
+            oBenutzer.Delete();
+            Rechte.Instance.ClearRechte();
+            Laden();
         }
 
         private void GruppeBearbeiten(cylatroRechtbenutzergruppe oGruppe)
