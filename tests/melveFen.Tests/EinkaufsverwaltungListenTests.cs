@@ -116,6 +116,15 @@ namespace melveFen.Tests
                 if (sql.Contains("WHERE tLieferantenBestellung.cEigeneBestellnummer =  @cBestellNummer"))
                     return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-21", "cArtikelbezeichnung", "Brett", "nBestellmenge", 5.0, "nBereitsGeliefert", 2.0, "nNichtUebernommen", 3.0,
                         "nMenge", 5.0, "kWarenlager", 1, "cBestellnummer", "B-3", "kLieferantenBestellungPos", 21, "nLagerInaktiv", 0);
+                if (sql.StartsWith("SELECT tLieferantenBestellungPos.*, CASE WHEN tArtikel.cLagerAktiv"))
+                {
+                    // Order 3: article 5 with 2 of 5 delivered, article 6 delivered in full.
+                    var table = FakeConnection.Row("kLieferantenBestellungPos", 21, "kLieferantenBestellung", 3, "kArtikel", 5, "fMenge", 5.0, "fMengeGeliefert", 2.0);
+                    table.Rows.Add(23, 3, 6, 5.0, 5.0);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT tArtikel.*, ISNULL(ArtikelEinkaufsliste.fAnzahl,0) AS fAnzDB"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cAktiv", "Y", "cTeilbar", "N", "nIstVater", 0, "kStueckliste", 0, "cLagerVariation", "N", "fAnzDB", 0.0);
                 if (sql.StartsWith("SELECT * FROM tArtikel WHERE") || sql == "SELECT TOP 0 * FROM tArtikel")
                     return FakeConnection.Row("kArtikel", 5, "cBestellbar", "Y");
                 if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungPos")
@@ -370,6 +379,7 @@ namespace melveFen.Tests
         [Test]
         public void Bestellungsliste_ReducingPositions_CutsTheOrderedQuantityToTheDelivered_AndOnRequestMakesTheArticleNotOrderable()
         {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
             var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
             EventHandler ja = (sender, e) =>
             {
@@ -403,6 +413,7 @@ namespace melveFen.Tests
             Assert.That(erste.Value[menge.Substring(menge.IndexOf('@'))], Is.EqualTo(2.0), "the open position is cut to the delivered 2");
             Assert.That(fake.Updated("tArtikel", "cBestellbar"), Is.EqualTo("N"));
             Assert.That(fake.Sent("EXEC Lieferantenbestellung.spLieferantenBestellungStatusUpdate").Select(p => p["@kLieferantenBestellung"]), Is.EqualTo(new[] { 3 }));
+            WorkflowsGefragt();
         }
 
         [Test]
@@ -466,6 +477,7 @@ namespace melveFen.Tests
         [Test]
         public void Bestellungsliste_Confirming_SavesOnlyTheOrdersNotConfirmedYet()
         {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
             var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
 
             controller.ActionBestellungBestaetigtSetztenOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel>
@@ -475,6 +487,51 @@ namespace melveFen.Tests
 
             Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }));
             Assert.That(fake.Updated("tLieferantenBestellung", "nBestaetigt"), Is.EqualTo(1));
+            WorkflowsGefragt();
+        }
+
+        /// <summary>The program's workflows learn of a changed order on a thread of their own: waits for their lookup, so none reaches the next test.</summary>
+        private void WorkflowsGefragt()
+        {
+            Warten(() => fake.Sent("SELECT * FROM tWorkflow WHERE nObjekt").Any());
+            Assert.That(fake.Sent("SELECT * FROM tWorkflow WHERE nObjekt"), Is.Not.Empty, "the change goes to the workflows");
+        }
+
+        [Test]
+        public void Bestellungsliste_NotDeliveredOntoThePurchaseList_OffersTheOpenQuantityOfEachArticle()
+        {
+            var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
+            List<object[]> zeilen = null;
+            EventHandler bedienen = (sender, e) =>
+            {
+                // Not reducing the ordered quantities.
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    box.DialogResult = DialogResult.No;
+                var dialog = Application.OpenForms.OfType<Forms.Beschaffung.ArtikelEinkaufslisteAddMultiArtikel>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)typeof(Forms.Beschaffung.ArtikelEinkaufslisteAddMultiArtikel)
+                    .GetField("lvArtikelEinkaufsListe", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                zeilen = liste.DataObjectList.Cast<prireTec.classes.solsaTec.jallaZaeinkaufsliste>().Select(z => new object[] { z.kArtikel, z.fAnzahl }).ToList();
+                dialog.Close();
+            };
+            Application.Idle += bedienen;
+            var zeit = new Timer { Interval = 30000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
+            try
+            {
+                controller.ActionNichtGelieferteAufEinkaufslisteOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 3 }) }));
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= bedienen;
+            }
+
+            Assert.That(zeilen, Is.EqualTo(new[] { new object[] { 5, 3.0 } }), "article 5 with its 3 not delivered");
+            Assert.That(fake.Sent("UPDATE tLieferantenBestellungPos SET "), Is.Empty);
+            Assert.That(fake.Sent("EXEC Lieferantenbestellung.spLieferantenBestellungStatusUpdate").Select(p => p["@kLieferantenBestellung"]), Is.EqualTo(new[] { 3 }));
         }
 
         [Test]
