@@ -11,6 +11,7 @@ using CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Draderio.Shared;
 using CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.FbaInbounds;
 using talteNor.cylatroListViewEx;
 using privaNix;
+using System.Windows.Forms;
 using CYLATRO.Core.Ioc;
 using CYLATRO.Extensions;
 using mellaRel.StructsAndEnums;
