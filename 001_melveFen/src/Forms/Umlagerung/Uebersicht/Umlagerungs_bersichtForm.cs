@@ -5,36 +5,42 @@ using talteNor.Actions;
 using prireTec;
 using melveFen.Forms.Umlagerung.Controller;
 using melveFen.Models.MVCModels.Umlagerung;
+using R = melveFen.Forms.Umlagerung.Resources.UmlagerungenResources;
 
 namespace melveFen.Forms.Umlagerung.Uebersicht;
 
 /// <summary>
 /// The warehouse area's window (<see cref="LagerverwaltungController"/>): the overviews' tree on the left, the transfer
 /// list on the right. It is in no file of the first commit; it is written on its base from the controller's uses, the
-/// list's actions passed on, the tree as the older <see cref="UmlagerungsUebersicht"/> has it. The fulfilment network
-/// adds its nodes through <see cref="ITreeHost"/>.
+/// list's actions passed on, the tree from its texts in UmlagerungenResources. The fulfilment network adds its nodes
+/// through <see cref="ITreeHost"/>.
 /// </summary>
 public class UmlagerungsÜbersichtForm : UmlagerungsÜbersichtFormBase, ITreeHost
 {
     private readonly SplitContainer _splitContainer = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1, SplitterDistance = 200 };
-    private readonly TreeView _treeView = new TreeView { Dock = DockStyle.Fill, FullRowSelect = true, HideSelection = false, ItemHeight = 30 };
+    private readonly TreeView _treeView = new TreeView { Dock = DockStyle.Fill, FullRowSelect = true, HideSelection = false, ItemHeight = 30, ShowNodeToolTips = true };
 
     public UmlagerungsÜbersichtForm()
     {
-        Text = "Lagerverwaltung";
+        Text = R.UmlagerungsÜbersichtForm_InitializeComponent_Umlagerungsübersicht;
         UmlagerungDataListView = new UmlagerungDataListView { Dock = DockStyle.Fill };
-        _treeView.Nodes.Add(ModeNode("Ausgehende Umlagerungen", UmlagerungUebersichtMode.AusgehendeUmlagerungenKomplettLieferbar,
-            ModeNode("Komplett lieferbar", UmlagerungUebersichtMode.AusgehendeUmlagerungenKomplettLieferbar),
-            ModeNode("Teillieferbar", UmlagerungUebersichtMode.AusgehendeUmlagerungenTeillieferbar),
-            ModeNode("Nicht lieferbar", UmlagerungUebersichtMode.AusgehendeUmlagerungenNichtLieferbar),
-            ModeNode("Versendet", UmlagerungUebersichtMode.AusgehendeUmlagerungenVersendet)));
-        _treeView.Nodes.Add(ModeNode("Eingehende Umlagerungen", UmlagerungUebersichtMode.EingehendeUmlagerungenOffen,
-            ModeNode("Offen", UmlagerungUebersichtMode.EingehendeUmlagerungenOffen),
-            ModeNode("Nicht versendet", UmlagerungUebersichtMode.EingehendeUmlagerungenNichtversendet),
-            ModeNode("Teilgeliefert", UmlagerungUebersichtMode.EingehendeUmlagerungenTeilgeliefert),
-            ModeNode("Abgeschlossen", UmlagerungUebersichtMode.EingehendeUmlagerungenAbgeschlossen)));
-        _treeView.Nodes.Add(ModeNode("Streckenlager-Ware", UmlagerungUebersichtMode.StreckenlagerWare));
-        _treeView.Nodes.Add(ModeNode("Picklisten", UmlagerungUebersichtMode.Picklisten));
+        // The texts are the form's own (UmlagerungenResources); a parent node shows all of its transfers.
+        _treeView.Nodes.Add(ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_Ausgehende_Umlagerungen, UmlagerungUebersichtMode.AusgehendeUmlagerungenAlle,
+            R.UmlagerungsÜbersichtForm_InitializeComponent_Übersicht_aller_ausgehenden_Umlagerungen,
+            ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_Lieferbar, UmlagerungUebersichtMode.AusgehendeUmlagerungenKomplettLieferbar),
+            ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_Teillieferbar, UmlagerungUebersichtMode.AusgehendeUmlagerungenTeillieferbar),
+            ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_Nicht_lieferbar, UmlagerungUebersichtMode.AusgehendeUmlagerungenNichtLieferbar),
+            ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_AufPickliste, UmlagerungUebersichtMode.AusgehendeUmlagerungenAufPickliste),
+            ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_Versendet, UmlagerungUebersichtMode.AusgehendeUmlagerungenVersendet)));
+        _treeView.Nodes.Add(ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_Eingehende_Umlagerungen, UmlagerungUebersichtMode.EingehendeUmlagerungenAlle,
+            R.UmlagerungsÜbersichtForm_InitializeComponent_Übersicht_aller_eingehenden_Umlagerungen,
+            ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_In_Bearbeitung, UmlagerungUebersichtMode.EingehendeUmlagerungenOffen),
+            ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_Noch_nicht_versendet, UmlagerungUebersichtMode.EingehendeUmlagerungenNichtversendet),
+            ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_Teilgeliefert, UmlagerungUebersichtMode.EingehendeUmlagerungenTeilgeliefert),
+            ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_Abgeschlossen, UmlagerungUebersichtMode.EingehendeUmlagerungenAbgeschlossen)));
+        _treeView.Nodes.Add(ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_Ware_im_Streckenlager, UmlagerungUebersichtMode.StreckenlagerWare));
+        _treeView.Nodes.Add(ModeNode(R.UmlagerungsÜbersichtForm_InitializeComponent_Picklisten, UmlagerungUebersichtMode.Picklisten,
+            R.UmlagerungsÜbersichtForm_InitializeComponent_Übersicht_aller_Wawi_Picklisten));
         _treeView.ExpandAll();
         // A node that carries a mode switches the overview; the fulfilment network's nodes carry none.
         _treeView.AfterSelect += (sender, e) =>
@@ -87,5 +93,12 @@ public class UmlagerungsÜbersichtForm : UmlagerungsÜbersichtFormBase, ITreeHos
     private static TreeNode ModeNode(string text, UmlagerungUebersichtMode mode, params TreeNode[] children)
     {
         return new TreeNode(text, children) { Name = mode.ToString(), Tag = mode };
+    }
+
+    private static TreeNode ModeNode(string text, UmlagerungUebersichtMode mode, string toolTip, params TreeNode[] children)
+    {
+        var node = ModeNode(text, mode, children);
+        node.ToolTipText = toolTip;
+        return node;
     }
 }
