@@ -797,7 +797,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void RechteVerwaltung_CreatesAUserWithHisPasswordChecksumAndGroups_RefusingATakenLoginAnUnrepeatedPasswordAndNoGroup_AndKeepsTheStoredPasswordOnChange()
+        public void RechteVerwaltung_CreatesAUserWithHisPasswordChecksumAndGroups_RefusingATakenLoginAnUnrepeatedOrTooLongPasswordAndNoGroup_AndKeepsTheStoredPasswordOnChange()
         {
             WawiKernStartup.Run(0, false);
             var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
@@ -820,6 +820,8 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("kBenutzer", 3);
                 if (sql.StartsWith("SELECT TOP 0 * FROM tRechtBenutzerGruppenZuordnung"))
                     return Table(new[] { "kBenutzer", "kRechtBenutzerGruppe" });
+                if (sql.StartsWith("SELECT cKey, cValue FROM tOptions"))
+                    return Table(new[] { "cKey", "cValue" }, new object[] { "PasswordComlexityMaximumLength", "6" });
                 return null;
             };
             bool neu = true;
@@ -834,6 +836,10 @@ namespace QuadeDor.Tests
                 setze("txtPasswort", "geheim");
                 setze("txtPasswortWiederholen", "anders");
                 speichern.PerformClick();
+                setze("txtPasswort", "geheimer");
+                setze("txtPasswortWiederholen", "geheimer");
+                speichern.PerformClick();
+                setze("txtPasswort", "geheim");
                 setze("txtPasswortWiederholen", "geheim");
                 speichern.PerformClick();
                 ((ListView)dialog.Controls.Find("lvGruppen", true)[0]).Items[0].Checked = true;
@@ -865,7 +871,7 @@ namespace QuadeDor.Tests
             var texte = melveFen.Forms.Rechteverwaltung.Resources.RechteverwaltungResources.ResourceManager;
             Assert.That(neu, Is.False);
             Assert.That(NSubstitute.SubstituteExtensions.ReceivedCalls(meldungen).Select(c => c.GetArguments()[0]),
-                Is.EqualTo(new[] { "NeuerBenutzer_Message_Benutzername_Bereits_Verwendet", "NeuerBenutzer_Message_Passwortbestaetigung_Ungleich_Passwort", "NeuerBenutzer_Message_Benutzer_Keine_Benutzergruppe" }.Select(texte.GetString)));
+                Is.EqualTo(new[] { "NeuerBenutzer_Message_Benutzername_Bereits_Verwendet", "NeuerBenutzer_Message_Passwortbestaetigung_Ungleich_Passwort", "NeuerBenutzer_Message_Passwort_Maximal_Laenge", "NeuerBenutzer_Message_Benutzer_Keine_Benutzergruppe" }.Select(texte.GetString)));
             Assert.That(fake.Sent("INSERT INTO tBenutzer (").Count, Is.EqualTo(1));
             Assert.That(new[] { "cLogin", "cName", "nAktiv", "cPasswort" }.Select(c => Convert.ToString(fake.Inserted("tBenutzer", c))),
                 Is.EqualTo(new[] { "carl", "Carl", "1", lanvaFen.HashFactory.GetHash("geheim") }));

@@ -90,7 +90,8 @@ namespace melveFen.Forms.Rechteverwaltung
 
         /// <summary>
         /// Refuses a user without login or name, with another user's login or name, a new one without a password, a
-        /// password not repeated alike and a user in no group; else writes the user with its groups.
+        /// password not repeated alike or longer than the global settings allow and a user in no group; else writes the
+        /// user with its groups.
         /// </summary>
         private void Speichern()
         {
@@ -101,6 +102,7 @@ namespace melveFen.Forms.Rechteverwaltung
                 : AndererBenutzerMit("cName", cName) ? RechteverwaltungResources.NeuerBenutzer_Message_Name_Bereits_Verwendet
                 : cPasswort.Length == 0 && _benutzer.kBenutzer <= 0 ? RechteverwaltungResources.NeuerBenutzer_Message_Kein_Passwort
                 : cPasswort != _felder["txtPasswortWiederholen"].Text ? RechteverwaltungResources.NeuerBenutzer_Message_Passwortbestaetigung_Ungleich_Passwort
+                : ZuLang(cPasswort) ? RechteverwaltungResources.NeuerBenutzer_Message_Passwort_Maximal_Laenge
                 : _lvGruppen.CheckedItems.Count == 0 ? RechteverwaltungResources.NeuerBenutzer_Message_Benutzer_Keine_Benutzergruppe
                 : null;
             if (cFehler != null)
@@ -125,6 +127,13 @@ namespace melveFen.Forms.Rechteverwaltung
                 new cylatroRechtbenutzergruppenzuordnung { kBenutzer = _benutzer.kBenutzer, kRechtBenutzerGruppe = (int)oItem.Tag }.insertInDB();
             Rechte.Instance.ClearRechte();
             DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>Longer than the global settings' maximum length of a password (PasswordComlexityMaximumLength), where one is set.</summary>
+        private static bool ZuLang(string cPasswort)
+        {
+            int nMaximum = new prireTec.classes.Models.GlobaleEinstellungen.WawiOptions().PasswordComlexityMaximumLength;
+            return nMaximum > 0 && cPasswort.Length > nMaximum;
         }
 
         private bool AndererBenutzerMit(string cSpalte, string cWert)
