@@ -797,7 +797,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void RechteVerwaltung_CreatesAUserWithHisPasswordChecksumAndGroups_RefusingATakenLoginAnUnrepeatedPasswordAndNoGroup_AndKeepsTheStoredPasswordOnChange()
+        public void RechteVerwaltung_CreatesAUserWithHisPasswordChecksumAndGroups_RefusingATakenLoginAnUnrepeatedOrTooLongPasswordAndNoGroup_AndKeepsTheStoredPasswordOnChange()
         {
             WawiKernStartup.Run(0, false);
             var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
@@ -820,6 +820,8 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("kBenutzer", 3);
                 if (sql.StartsWith("SELECT TOP 0 * FROM tRechtBenutzerGruppenZuordnung"))
                     return Table(new[] { "kBenutzer", "kRechtBenutzerGruppe" });
+                if (sql.StartsWith("SELECT cKey, cValue FROM tOptions"))
+                    return Table(new[] { "cKey", "cValue" }, new object[] { "PasswordComlexityMaximumLength", "6" });
                 return null;
             };
             bool neu = true;
@@ -834,6 +836,10 @@ namespace QuadeDor.Tests
                 setze("txtPasswort", "geheim");
                 setze("txtPasswortWiederholen", "anders");
                 speichern.PerformClick();
+                setze("txtPasswort", "geheimer");
+                setze("txtPasswortWiederholen", "geheimer");
+                speichern.PerformClick();
+                setze("txtPasswort", "geheim");
                 setze("txtPasswortWiederholen", "geheim");
                 speichern.PerformClick();
                 ((ListView)dialog.Controls.Find("lvGruppen", true)[0]).Items[0].Checked = true;
@@ -865,7 +871,7 @@ namespace QuadeDor.Tests
             var texte = melveFen.Forms.Rechteverwaltung.Resources.RechteverwaltungResources.ResourceManager;
             Assert.That(neu, Is.False);
             Assert.That(NSubstitute.SubstituteExtensions.ReceivedCalls(meldungen).Select(c => c.GetArguments()[0]),
-                Is.EqualTo(new[] { "NeuerBenutzer_Message_Benutzername_Bereits_Verwendet", "NeuerBenutzer_Message_Passwortbestaetigung_Ungleich_Passwort", "NeuerBenutzer_Message_Benutzer_Keine_Benutzergruppe" }.Select(texte.GetString)));
+                Is.EqualTo(new[] { "NeuerBenutzer_Message_Benutzername_Bereits_Verwendet", "NeuerBenutzer_Message_Passwortbestaetigung_Ungleich_Passwort", "NeuerBenutzer_Message_Passwort_Maximal_Laenge", "NeuerBenutzer_Message_Benutzer_Keine_Benutzergruppe" }.Select(texte.GetString)));
             Assert.That(fake.Sent("INSERT INTO tBenutzer (").Count, Is.EqualTo(1));
             Assert.That(new[] { "cLogin", "cName", "nAktiv", "cPasswort" }.Select(c => Convert.ToString(fake.Inserted("tBenutzer", c))),
                 Is.EqualTo(new[] { "carl", "Carl", "1", lanvaFen.HashFactory.GetHash("geheim") }));
@@ -874,6 +880,46 @@ namespace QuadeDor.Tests
             string update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tBenutzer SET")).Key;
             Assert.That(aenderung["@p" + update.Split(',').ToList().FindIndex(t => t.Contains("[cPasswort]"))], Is.EqualTo("alt"));
             Assert.That(fake.Sent("DELETE FROM dbo.tRechtBenutzerGruppenZuordnung WHERE kBenutzer").Select(p => p["@kBenutzer"]), Is.EqualTo(new object[] { 3, 1 }));
+        }
+
+        [Test]
+        public void RechteVerwaltung_DeletesTheMarkedUserWithHisGroupMembership_OnlyOnceConfirmed_AndAsksToMarkOneFirst()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            NSubstitute.SubstituteExtensions.Returns(meldungen.ShowMessage(NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<string>(),
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>()),
+                CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            answer = (sql, parameters) => sql.StartsWith("SELECT * FROM tBenutzer ORDER BY cLogin")
+                ? Table(new[] { "kBenutzer", "cLogin", "cName" }, new object[] { 1, "anna", "Anna" }, new object[] { 2, "ben", "Ben" })
+                : null;
+            WhenShown<melveFen.Forms.Rechteverwaltung.Rechteverwaltung>(form =>
+            {
+                var loeschen = (Button)form.Controls.Find("btnBenutzerLoeschen", true)[0];
+                loeschen.PerformClick();
+                ((ListView)form.Controls.Find("lvBenutzer", true)[0]).Items[1].Selected = true;
+                loeschen.PerformClick();
+                loeschen.PerformClick();
+            });
+
+            try
+            {
+                new CQuadeDor().CYLATRO_RechteVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(NSubstitute.SubstituteExtensions.ReceivedCalls(meldungen).Select(c => c.GetArguments()[0]), Is.EqualTo(new[]
+            {
+                melveFen.Forms.Rechteverwaltung.Resources.RechteverwaltungResources.Benutzer_Message_Benutzer_Auswaehlen,
+                melveFen.Forms.Rechteverwaltung.Resources.RechteverwaltungResources.Benutzer_Question_Benutzer_Loeschen,
+                melveFen.Forms.Rechteverwaltung.Resources.RechteverwaltungResources.Benutzer_Question_Benutzer_Loeschen
+            }));
+            Assert.That(fake.Sent("DELETE FROM dbo.tRechtBenutzerGruppenZuordnung WHERE kBenutzer").Select(p => p["@kBenutzer"]), Is.EqualTo(new object[] { 2 }));
+            Assert.That(fake.Sent("DELETE FROM tBenutzer WHERE").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 2 }));
         }
 
         private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
