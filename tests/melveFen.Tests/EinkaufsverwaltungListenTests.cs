@@ -126,7 +126,7 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT tArtikel.*, ISNULL(ArtikelEinkaufsliste.fAnzahl,0) AS fAnzDB"))
                     return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cAktiv", "Y", "cTeilbar", "N", "nIstVater", 0, "kStueckliste", 0, "cLagerVariation", "N", "fAnzDB", 0.0);
                 if (sql.StartsWith("SELECT * FROM tArtikel WHERE") || sql == "SELECT TOP 0 * FROM tArtikel")
-                    return FakeConnection.Row("kArtikel", 5, "cBestellbar", "Y");
+                    return FakeConnection.Row("kArtikel", 5, "nNichtBestellbar", 0);
                 if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungPos")
                     return LieferantenBestellungManuellTests.Spalten(LieferantenBestellungManuellTests.Spaltenliste["tLieferantenBestellungPos"]);
                 if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungErinnerung")
@@ -411,7 +411,7 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("UPDATE tLieferantenBestellungPos SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 21, 23 }));
             Assert.That(fake.Updated("tLieferantenBestellungPos", "fMenge"), Is.EqualTo(5.0), "the delivered position keeps its quantity");
             Assert.That(erste.Value[menge.Substring(menge.IndexOf('@'))], Is.EqualTo(2.0), "the open position is cut to the delivered 2");
-            Assert.That(fake.Updated("tArtikel", "cBestellbar"), Is.EqualTo("N"));
+            Assert.That(fake.Updated("tArtikel", "nNichtBestellbar"), Is.EqualTo(1), "left out of the purchase suggestions");
             Assert.That(fake.Sent("EXEC Lieferantenbestellung.spLieferantenBestellungStatusUpdate").Select(p => p["@kLieferantenBestellung"]), Is.EqualTo(new[] { 3 }));
             WorkflowsGefragt();
         }

@@ -103,11 +103,11 @@ namespace prireTec.classes.solsaTec
             set { set("cTopArtikel", value ? "Y" : "N"); }
         }
 
-        /// <summary>Wahr, wenn der Artikel bestellt werden kann (cBestellbar = "Y").</summary>
+        /// <summary>Wahr, wenn der Artikel bestellt werden kann (nNichtBestellbar nicht 1, wie die Bestellvorschläge lesen).</summary>
         public bool IstBestellbar
         {
-            get { return get("cBestellbar", true) == "Y"; }
-            set { set("cBestellbar", value ? "Y" : "N"); }
+            get { return getInt("nNichtBestellbar") != 1; }
+            set { set("nNichtBestellbar", value ? 0 : 1); }
         }
 
         /// <summary>Wahr, wenn der Grundpreis angezeigt wird (cVPE = "Y").</summary>
