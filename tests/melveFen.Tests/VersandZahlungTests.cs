@@ -928,6 +928,38 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void CylatroShippingConfiguration_DhlVersenden_CourierAccount_RefusesNoHandlingAndNoDays_AndOkWritesTheCourierSettings()
+        {
+            VergissSpalten("tShipperAccount");
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlVersenden, (sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DHLVersendenEndorsmentType", "cValue", "2"),
+                        FakeConnection.Row("cKey", "DHLVersendenDeliveryTimeFrameType", "cValue", "3"), FakeConnection.Row("cKey", "Height", "cValue", "10"),
+                        FakeConnection.Row("cKey", "Length", "cValue", "20"), FakeConnection.Row("cKey", "Width", "cValue", "30"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Kurier", "nAccountType", 0, "cEkp", "22222222220111")
+                : null, (form, einstellungen, model) =>
+            {
+                // The couriers' panel on the general tab shows the stored endorsement and time frame.
+                Erwarte(Control<ComboBox>(form, "cbEndorsment").SelectedIndex, Is.EqualTo(2));
+                Erwarte(Control<ComboBox>(form, "cbTimeFrame").SelectedIndex, Is.EqualTo(3));
+
+                // The account's EKP ends in 0111, a courier account: without the handling and the days the dialog stays open.
+                Control<Button>(form, "btnOK").PerformClick();
+                Erwarte(form.Visible, Is.True);
+
+                Control<ComboBox>(form, "cbShipmentHandlingType").SelectedIndex = 2;
+                Control<TextBox>(form, "tbDaysFromNow").Text = "3";
+                Control<Button>(form, "btnOK").PerformClick();
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            });
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["DHLVersendenShipmentHandlingType"], Is.EqualTo("2"));
+            Assert.That(saved["DaysFromNow"], Is.EqualTo("3"));
+            Assert.That(saved["DHLVersendenEndorsmentType"], Is.EqualTo("2"));
+            Assert.That(saved["DHLVersendenDeliveryTimeFrameType"], Is.EqualTo("3"));
+        }
+
+        [Test]
         public void CylatroShippingConfiguration_DhlExpressGws_ShowsTheStoredWorldwideProduct_RefusesNoCommodityDescription_AndOkWritesTheDomesticProductWithItsCode()
         {
             VergissSpalten("tShipperAccount");

@@ -30,6 +30,14 @@ public abstract class ValidatableViewModelBase : INotifyPropertyChanged, IValida
     }
 
     /// <summary>
+    /// Meldet die Änderung der Eigenschaft, die <paramref name="property"/> liest.
+    /// </summary>
+    protected void RaisePropertyChanged<T>(Expression<Func<T>> property)
+    {
+        RaisePropertyChanged(((MemberExpression)property.Body).Member.Name);
+    }
+
+    /// <summary>
     /// Meldet die Änderung der genannten Eigenschaften; ohne Namen die aller Eigenschaften.
     /// </summary>
     protected void RaisePropertiesChanged(params string[] propertyNames)

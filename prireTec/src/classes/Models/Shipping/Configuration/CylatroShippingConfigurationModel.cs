@@ -6,6 +6,7 @@ using prireTec.classes.Models.Shipping.Configuration.Interfaces;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces.Shared;
 using prireTec.classes.Models.Shipping.Enum.DHLExpress;
 using prireTec.classes.Models.Shipping.Enum.DHLShared;
+using prireTec.classes.Models.Shipping.Enum.DHLVersenden;
 using prireTec.classes.Models.Shipping.Enum.DPD;
 using prireTec.classes.Models.Shipping.Enum.DPDMeta;
 using prireTec.classes.Models.Shipping.Enum.DhlGkvApi4;
@@ -321,6 +322,30 @@ namespace prireTec.classes.Models.Shipping.Configuration
         public bool UsePersonally { get => GetBool(nameof(UsePersonally)); set => SetBool(nameof(UsePersonally), value); }
 
         public bool UseReturnReceipe { get => GetBool(nameof(UseReturnReceipe)); set => SetBool(nameof(UseReturnReceipe), value); }
+
+        public DHLVersendenShipmentHandlingType DHLVersendenShipmentHandlingType
+        {
+            get => (DHLVersendenShipmentHandlingType)(GetInt(nameof(DHLVersendenShipmentHandlingType)) ?? 0);
+            set => Werte[nameof(DHLVersendenShipmentHandlingType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public DHLVersendenDeliveryTimeFrameType DHLVersendenDeliveryTimeFrameType
+        {
+            get => (DHLVersendenDeliveryTimeFrameType)(GetInt(nameof(DHLVersendenDeliveryTimeFrameType)) ?? 0);
+            set => Werte[nameof(DHLVersendenDeliveryTimeFrameType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public DHLVersendenEndorsmentType DHLVersendenEndorsmentType
+        {
+            get => (DHLVersendenEndorsmentType)(GetInt(nameof(DHLVersendenEndorsmentType)) ?? 0);
+            set => Werte[nameof(DHLVersendenEndorsmentType)] = ((int)value).ToString(CultureInfo.InvariantCulture);
+        }
+
+        public int DaysFromNow
+        {
+            get => GetInt(nameof(DaysFromNow)) ?? 0;
+            set => Werte[nameof(DaysFromNow)] = value.ToString(CultureInfo.InvariantCulture);
+        }
 
         public bool UseMinimumAge { get => GetBool(nameof(UseMinimumAge)); set => SetBool(nameof(UseMinimumAge), value); }
 

@@ -16,7 +16,7 @@ namespace prireTec.classes.Models.Shipping.Configuration
     /// </summary>
     public interface ICylatroShippingConfigurationModel : ISharedProperties, IDropShippingProperties, IEFilialeProperties, IIntrashipExportDocumentSettings,
         IExportDocumentSettings, IExportMrnProperties, IExportDocumentPositionCombinedProperties, IDpdMetaProperties, IParcelOneProperties, IDhlGkvApi4Properties, IRosyProperties,
-        IDhlGkvApi3Properties, IEnclosedReturn, IDhlExpressGwsProperties, IDhlExpressGwsSharedProperties
+        IDhlGkvApi3Properties, IEnclosedReturn, IDhlExpressGwsProperties, IDhlExpressGwsSharedProperties, ICourierProperties
     {
         int kVersandArt { get; }
 

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using JetBrains.Annotations;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.Interfaces;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLShared;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLVersenden;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared;
 using CYLATRO.Shipping.CylatroShippingWebApi.Enums;
 using CYLATRO.Shipping.CylatroShippingWebApi.Enums.TransportRelationTypes;
@@ -31,6 +32,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             MinimumAge = ((IDhlVersendenProperties) model).MinimumAge;
             UsePersonally = ((IDhlVersendenProperties) model).UsePersonally;
             UseReturnReceipe = ((IDhlVersendenProperties) model).UseReturnReceipe;
+            KurierdiensteViewModel = new DhlVersendenKurierdiensteViewModel(model, BaseShippingAccount);
         }
 
         public DhlVersendenShippingConfigurationViewModel([NotNull] ICylatroShippingConfigurationModel model,
@@ -48,6 +50,12 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         public ShippingConfigurationViewModelBase InternationalViewModel => this;
 
         public ShippingConfigurationViewModelBase ReturnViewModel => this;
+
+        /// <summary>
+        /// The couriers' settings (the first commit's DhlVersendenKurierdiensteViewModel on the model's ICourierProperties),
+        /// checked for a DHL courier account of the chosen account; the general tab shows them.
+        /// </summary>
+        public DhlVersendenKurierdiensteViewModel KurierdiensteViewModel { get; }
 
         public DhlInsuranceType InsuranceType { get; set; }
         public bool UseReturnReceipe { get; set; }
@@ -111,6 +119,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             ((IDhlVersendenProperties)_model).MinimumAge = MinimumAge;
             ((IDhlVersendenProperties)_model).UsePersonally = UsePersonally;
             ((IDhlVersendenProperties)_model).UseReturnReceipe = UseReturnReceipe;
+            KurierdiensteViewModel.WriteBackValues();
         }
     }
 }

@@ -1,9 +1,9 @@
 using System;
 using melveFen.Forms.Einstellungen.VersandZahlung.Validation;
-using prireTec.classes.DataBase.ShippingAccount;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared;
 using prireTec.classes.Models.Shipping.Configuration;
 using prireTec.classes.Models.Shipping.Configuration.Interfaces.Shared;
-using prireTec.classes.Models.Shipping.Enum;
+using prireTec.classes.Models.Shipping.Enum.DHLVersenden;
 
 namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLVersenden
 {
@@ -90,8 +90,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         public void ResetKurierDiensteSettings()
         {
             DHLVersendenShipmentHandlingType = default(DHLVersendenShipmentHandlingType);
-            DHLVersendenDeliveryTimeFrameType = DHLVersendenDeliveryTimeFrameType.JustBeforeDeliveryDepot;
-            DHLVersendenEndorsmentType = DHLVersendenEndorsmentType.Incomplete;
+            DHLVersendenDeliveryTimeFrameType = DHLVersendenDeliveryTimeFrameType.None;
+            DHLVersendenEndorsmentType = DHLVersendenEndorsmentType.None;
             DaysFromNow = 0;
         }
 
@@ -105,9 +105,9 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 
         public string ValidateDeliveryTimeFrame()
         {
-            // JustBeforeDeliveryDepot counts as "no time window chosen", but only when the
+            // None counts as "no time window chosen", but only when the
             // selected account is a courier account.
-            if (ValidateCourierProperties && DHLVersendenDeliveryTimeFrameType == DHLVersendenDeliveryTimeFrameType.JustBeforeDeliveryDepot) 
+            if (ValidateCourierProperties && DHLVersendenDeliveryTimeFrameType == DHLVersendenDeliveryTimeFrameType.None) 
                 return "Bitte wählen Sie ein Zeitfenster aus in dem die Zustellung erfolgen soll.";
 
             return String.Empty;
@@ -124,7 +124,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 
         public string ValidateEndorsement()
         {
-            if (ValidateCourierProperties && DHLVersendenEndorsmentType == DHLVersendenEndorsmentType.Incomplete)
+            if (ValidateCourierProperties && DHLVersendenEndorsmentType == DHLVersendenEndorsmentType.None)
                 return "Bitte wählen Sie eine Art der Vorausverfügung aus.";
 
             return String.Empty;

@@ -7,8 +7,8 @@ using melveFen.Forms.Binder;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLVersenden;
 using melveFen.Forms.Einstellungen.VersandZahlung.Validation;
 using talteNor;
-using prireTec.classes.Models.Shipping.Enum;
-using lanvaFen.Reflection;
+using prireTec.classes.Models.Shipping.Enum.DHLVersenden;
+using CYLATRO.Framework.Core.Tools.Reflection;
 
 namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Dhl.DhlVersenden
 {
@@ -91,9 +91,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                         return (DHLVersendenEndorsmentType)val.Value;
                 }
 
-                // This fallback is OnlyValidIdentCheck, while the view model's reset value is
-                // Incomplete, so an empty combo does not read back as the reset value.
-                return DHLVersendenEndorsmentType.OnlyValidIdentCheck;
+                return DHLVersendenEndorsmentType.None;
             }
 
             // The enum value is used as the list index; a value of 2 selects the third entry.
@@ -111,7 +109,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                         return (DHLVersendenShipmentHandlingType)val.Value;
                 }
 
-                return DHLVersendenShipmentHandlingType.ShipmentHandlingAllowed;
+                return DHLVersendenShipmentHandlingType.None;
             }
 
             set { cbShipmentHandlingType.SelectedIndex = (int)value; }
@@ -128,7 +126,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                         return (DHLVersendenDeliveryTimeFrameType)val.Value;
                 }
 
-                return DHLVersendenDeliveryTimeFrameType.JustBeforeDeliveryDepot;
+                return DHLVersendenDeliveryTimeFrameType.None;
             }
 
             set { cbTimeFrame.SelectedIndex = (int)value; }
