@@ -1,19 +1,24 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using melveFen.Classes.Rechteverwaltung;
+using melveFen.Classes.Sync.Vcs;
 using melveFen.Forms.Service.DialogMessage;
 using melveFen.Forms.Service.Logging;
 using melveFen.Forms.Verkaufsverwaltung.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Service;
 using melveFen.WawiKern;
+using Microsoft.Data.SqlClient;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
@@ -69,6 +74,24 @@ namespace melveFen.Tests
                     return FakeConnection.Row("n", Equals(parameters["@kRechnung"], 43) ? 1 : 0);
                 if (sql.StartsWith("SELECT COUNT(*) FROM dbo.tZahlung WHERE kGutschrift"))
                     return FakeConnection.Row("n", Equals(parameters["@kGutschrift"], 51) ? 1 : 0);
+                // Invoice 40 bills order 4, which the invoice record creates invoice 17 of.
+                if (sql.StartsWith("SELECT kAuftrag FROM Verkauf.tAuftragRechnung"))
+                    return FakeConnection.Row("kAuftrag", 4);
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE kAuftrag IN"))
+                    return FakeConnection.Row("kAuftrag", 4, "cAuftragsNr", "AU-4");
+                if (sql.StartsWith("SELECT * FROM tBestellung WHERE"))
+                    return FakeConnection.Row("kBestellung", 4, "cBestellNr", "AU-4", "tRechnung_kRechnung", 0, "tKunde_kKunde", 8, "kFirma", 2, "cModulID", "", "kInetBestellung", 0);
+                if (sql == "SELECT TOP 0 * FROM tRechnung")
+                {
+                    var tabelle = new DataTable();
+                    foreach (string spalte in new[] { "kRechnung", "tBestellung_kBestellung", "tKunde_kKunde", "tBenutzer_kBenutzer", "kFirma", "cRechnungsNr", "dErstellt", "nZahlungsziel", "cBezahlt", "cErloeskonto" })
+                        tabelle.Columns.Add(spalte);
+                    return tabelle;
+                }
+                if (sql.StartsWith("SELECT cRechnungsnummer_last"))
+                    return FakeConnection.Row("cRechnungsnummer_last", "RE-100");
+                if (sql.StartsWith("INSERT INTO tRechnung ("))
+                    return FakeConnection.Row("kRechnung", 17);
                 return null;
             });
             DB.Verbindung = () => _fake;
@@ -146,6 +169,78 @@ namespace melveFen.Tests
             Assert.That(geloescht.Select(s => s.Value["@kGutschrift"]), Is.EqualTo(new object[] { 50 }));
             Assert.That(geloescht.Single().Key, Does.Contain("DELETE FROM tGutschriftPos WHERE tGutschrift_kGutschrift = @kGutschrift"));
             _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("Zahlung_existiert")), true);
+        }
+
+        /// <summary>
+        /// Runs the action on a faked connection of the program's factory (DB.DatabaseConnection) where invoice 41 is cancelled
+        /// already; the statements it writes, each with its parameters by name.
+        /// </summary>
+        private static List<KeyValuePair<string, Dictionary<string, object>>> MitVerbindung(Action<IDatabaseConnection> aktion)
+        {
+            var connection = Substitute.For<IDatabaseConnection>();
+            connection.ExecuteScalar<int>(Arg.Is<string>(sql => sql.Contains("FROM Rechnung.tRechnungStorno WHERE kRechnung = @rec")), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(call => Equals(((SqlParameter)call.ArgAt<object>(1)).Value, 41) ? 1 : 0);
+            var stand = new Verbindungsstand();
+            var factory = DB.DatabaseConnectionFactory;
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            DB.DatabaseConnectionFactory = _ => connection;
+            DB.kAngemeldeterBenutzer = 5;
+            try
+            {
+                aktion(connection);
+            }
+            finally
+            {
+                DB.DatabaseConnectionFactory = factory;
+                stand.Zuruecksetzen();
+            }
+
+            return connection.ReceivedCalls().Where(call => call.GetMethodInfo().Name == nameof(IDatabaseConnection.ExecuteNonQuery))
+                .Select(call => new KeyValuePair<string, Dictionary<string, object>>((string)call.GetArguments()[0],
+                    ((object[])call.GetArguments()[1]).Cast<SqlParameter>().ToDictionary(p => p.ParameterName, p => p.Value)))
+                .ToList();
+        }
+
+        [Test]
+        public void RechnungStornieren_WritesTheCancellationAsTheUser_FreesTheOrders_AndNamesTheInvoiceCancelledAlready()
+        {
+            bool storniert = false;
+            var geschrieben = MitVerbindung(_ => storniert = RechnungActionService.GetDefaultInstance().Stornieren(new[] { new RechnungKey(40), new RechnungKey(41) }));
+
+            Assert.That(storniert, Is.True);
+            Assert.That(geschrieben.Single().Key, Does.Contain("INSERT INTO Rechnung.tRechnungStorno (kRechnung, kRechnungStornogrund, cKommentar, kBenutzer, dErstellt)")
+                .And.Contain("UPDATE tBestellung SET tRechnung_kRechnung = 0 WHERE tRechnung_kRechnung = @kRechnung"));
+            Assert.That(geschrieben.Single().Value, Is.EquivalentTo(new Dictionary<string, object>
+                { ["@kRechnung"] = 40, ["@kRechnungStornogrund"] = 1, ["@cKommentar"] = DBNull.Value, ["@kBenutzer"] = 5 }));
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("bereits storniert") && text.Contains("RE-7")),
+                Arg.Any<string>(), Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
+
+            // Only the invoice cancelled already: nothing is written, nothing reported cancelled.
+            geschrieben = MitVerbindung(_ => storniert = RechnungActionService.GetDefaultInstance().Stornieren(new[] { new RechnungKey(41) }));
+            Assert.That(storniert, Is.False);
+            Assert.That(geschrieben, Is.Empty);
+        }
+
+        [Test]
+        public void VcsInvoiceDuplicateService_CancelsTheInvoicesWithTheReasonOtherAndItsComment()
+        {
+            var geschrieben = MitVerbindung(connection => new VcsInvoiceDuplicateService(connection).CancellInvoice(new[] { 40 }));
+
+            Assert.That(geschrieben.Single().Value["@kRechnungStornogrund"], Is.EqualTo(1));
+            Assert.That(geschrieben.Single().Value["@cKommentar"], Is.EqualTo("Es existieren VCS Daten, die Rechnung wurde manuell storniert."));
+        }
+
+        [Test]
+        public void NeuAusstellen_CancelsTheInvoice_AndInvoicesItsOrderAgain()
+        {
+            _rechte = new[] { BenutzerRecht.CreateRechnung };
+
+            bool neu = false;
+            var geschrieben = MitVerbindung(_ => neu = RechnungActionService.GetDefaultInstance().NeuAusstellen(new RechnungKey(40)));
+
+            Assert.That(neu, Is.True);
+            Assert.That(geschrieben.Single().Value["@kRechnung"], Is.EqualTo(40));
+            Assert.That(_fake.Inserted("tRechnung", "tBestellung_kBestellung"), Is.EqualTo(4));
         }
 
         [Test]

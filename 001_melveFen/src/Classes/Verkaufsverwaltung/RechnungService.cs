@@ -2,11 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Database;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Rechnung;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Rechnung;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Result;
 using melveFen.Classes.solsaTecEx;
+using melveFen.Workflows.Services;
+using Microsoft.Data.SqlClient;
 using prireTec;
 using prireTec.classes.solsaTec;
 
@@ -199,6 +202,38 @@ namespace melveFen.Classes.Verkaufsverwaltung
                 new pelriTix("@kRechnung", rechnungKey.kRechnung));
             Log.Info(logMessage);
             return RechnungDeleteTyp.None;
+        }
+
+        /// <summary>
+        /// Cancels each invoice that is not cancelled yet, in one transaction each: its row in Rechnung.tRechnungStorno (the table
+        /// whose rows the credit notes' workflow counts to know an invoice cancelled) with the reason, the comment, the
+        /// logged-in user and the time, and its orders freed (tBestellung.tRechnung_kRechnung, which the creation sets and
+        /// checks) so that they can be invoiced anew.
+        /// </summary>
+        public IList<RechnungKey> Stornieren(IDatabaseConnection connection, IEnumerable<RechnungKey> rechnungKeys, RechnungStornogrundKey stornogrund, string kommentar)
+        {
+            var storniert = new List<RechnungKey>();
+            foreach (RechnungKey rechnungKey in rechnungKeys)
+            {
+                if (connection.ExecuteScalar<int>(GutschriftErstellenRepoQueries.IstRechnungStorniert,
+                        new SqlParameter(GutschriftErstellenRepoQueries.RechnungParam, rechnungKey.kRechnung)) > 0)
+                {
+                    continue;
+                }
+
+                connection.ExecuteNonQuery("SET XACT_ABORT ON; BEGIN TRANSACTION; " +
+                    "INSERT INTO Rechnung.tRechnungStorno (kRechnung, kRechnungStornogrund, cKommentar, kBenutzer, dErstellt) " +
+                    "VALUES (@kRechnung, @kRechnungStornogrund, @cKommentar, @kBenutzer, GETDATE()); " +
+                    "UPDATE tBestellung SET tRechnung_kRechnung = 0 WHERE tRechnung_kRechnung = @kRechnung; " +
+                    "COMMIT TRANSACTION;",
+                    new SqlParameter("@kRechnung", rechnungKey.kRechnung),
+                    new SqlParameter("@kRechnungStornogrund", stornogrund.kRechnungStornogrund),
+                    new SqlParameter("@cKommentar", (object)kommentar ?? DBNull.Value),
+                    new SqlParameter("@kBenutzer", BenutzerManager.Current.kAngemeldeterBenutzer));
+                storniert.Add(rechnungKey);
+            }
+
+            return storniert;
         }
 
         private static readonly log4net.ILog Log = log4net.LogManager.GetLogger(typeof(RechnungService));

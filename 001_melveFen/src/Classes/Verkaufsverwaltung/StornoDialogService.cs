@@ -7,8 +7,10 @@ using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Storno;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Parameter;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
+using melveFen.Forms.Verkaufsverwaltung.Service;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsausgang;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsausgang.UI;
 using prireTec;
@@ -97,11 +99,44 @@ namespace melveFen.Classes.Verkaufsverwaltung
             }
         }
 
-        // stand-in: cancels nothing (NichtImBuild).
-        public bool RechnungStornieren(IEnumerable<RechnungKey> rechnungen) => NichtImBuild();
+        /// <summary>
+        /// Cancels the invoices through <see cref="IRechnungService.Stornieren" /> with the reason "other", as the logged-in user;
+        /// the invoices cancelled already are named together.
+        /// </summary>
+        public bool RechnungStornieren(IEnumerable<RechnungKey> rechnungen)
+        {
+            var lRechnungen = rechnungen.ToList();
+            IList<RechnungKey> storniert;
+            using (IDatabaseConnection connection = DB.DatabaseConnection())
+            {
+                storniert = DiContainer.Instance.GetInstance<IRechnungService>().Stornieren(connection, lRechnungen, RechnungStornogrundKey.Sonstiges, null);
+            }
 
-        // stand-in: cancels nothing (NichtImBuild).
-        public bool RechnungStornierenUndNeuAusstellen(RechnungKey rechnung) => NichtImBuild();
+            var abgelehnt = lRechnungen.Where(rechnung => storniert.All(item => item.kRechnung != rechnung.kRechnung)).ToList();
+            if (abgelehnt.Any())
+            {
+                DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage("Folgende Rechnungen sind bereits storniert:" + Environment.NewLine
+                    + string.Join(Environment.NewLine, abgelehnt.Select(rechnung => new cylatroRechnung(rechnung.kRechnung).cRechnungsNr)));
+            }
+
+            return storniert.Any();
+        }
+
+        /// <summary>
+        /// Cancels the invoice (<see cref="RechnungStornieren" />), then invoices its orders again through the sales area's
+        /// invoice creation (one invoice of all of them, as the cancelled one was).
+        /// </summary>
+        public bool RechnungStornierenUndNeuAusstellen(RechnungKey rechnung)
+        {
+            IList<VerkaufAuftragKey> auftraege = DiContainer.Instance.GetInstance<IRechnungService>().GetAuftragKeys(rechnung);
+            if (!RechnungStornieren(new[] { rechnung }))
+            {
+                return false;
+            }
+
+            RechnungActionService.GetDefaultInstance().Erstellen(auftraege.Select(auftrag => auftrag.kAuftrag), sammelRechnung: auftraege.Count > 1);
+            return true;
+        }
 
         // stand-in: cancels nothing (NichtImBuild).
         public bool RechnungskorrekturStornieren(IEnumerable<GutschriftKey> rechnungskorrekturen) => NichtImBuild();
@@ -111,8 +146,8 @@ namespace melveFen.Classes.Verkaufsverwaltung
 
         private static bool NichtImBuild()
         {
-            // stand-in: no file says what cancelling an invoice or an invoice correction writes; nothing is cancelled.
-            DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage("Das Stornieren von Rechnungen und Rechnungskorrekturen ist in diesem Build nicht enthalten.");
+            // stand-in: no file says what cancelling an invoice correction writes; nothing is cancelled.
+            DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage("Das Stornieren von Rechnungskorrekturen ist in diesem Build nicht enthalten.");
             return false;
         }
     }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Database;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Rechnung;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Rechnung;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Result;
@@ -40,5 +41,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 
         /// <summary>Deletes the invoice when it can be deleted (<see cref="CanDeleteRechnung" />), logging <paramref name="logMessage" />.</summary>
         RechnungDeleteTyp DeleteRechnung(RechnungKey rechnungKey, string logMessage);
+
+        /// <summary>
+        /// Cancels the invoices on <paramref name="connection" /> with the reason and the comment; an invoice that is cancelled
+        /// already is refused. The invoices cancelled.
+        /// </summary>
+        IList<RechnungKey> Stornieren(IDatabaseConnection connection, IEnumerable<RechnungKey> rechnungKeys, RechnungStornogrundKey stornogrund, string kommentar);
     }
 }
