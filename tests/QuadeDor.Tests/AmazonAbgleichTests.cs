@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Text;
 using CYLATRO.Database;
@@ -214,6 +215,113 @@ namespace QuadeDor.Tests
                     prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
                 }
             }
+        }
+        /// <summary>
+        /// A fake of the database with the account and one return of order 11 (two pieces of SKU-1) that has no credit
+        /// note yet; the order's positions are <paramref name="positionen"/>, its invoice 71.
+        /// </summary>
+        private static drariLin.Tests.FakeConnection RetourenDatenbank(params DataTable[] positionen)
+        {
+            DataTable retoure = drariLin.Tests.FakeConnection.Row("kAmazonRetourPos", 31, "kBestellung", 11, "cOrderId", "302-7654321-7654321", "cSellerSKU", "SKU-1",
+                                                   "nMenge", 2, "nGutschriftStatus", 0, "kBenutzer", 5, "kZahlungsart", 4, "nFulfillmentStatus", 0);
+            return new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM pf_user", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kUser", 7, "cName", "Konto", "cAuthToken", "geheim", "nAktiv", 1);
+                if (sql.StartsWith("SELECT * FROM Amazon.vRetouren", StringComparison.Ordinal))
+                    return retoure;
+                if (sql.StartsWith("SELECT * FROM tBenutzer", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kBenutzer", 5);
+                if (sql.StartsWith("SELECT COUNT(*) FROM Amazon.tRetourPosGutschriftMapping", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("n", 0);
+                if (sql.StartsWith("SELECT * FROM tbestellpos WHERE tBestellung_kBestellung", StringComparison.Ordinal) && Equals(parameters["@kBestellung"], 11)
+                    && Equals(parameters["@cArtNr"], "SKU-1"))
+                {
+                    DataTable tabelle = positionen.Length == 0 ? new DataTable() : positionen[0].Clone();
+                    foreach (DataTable position in positionen)
+                        tabelle.ImportRow(position.Rows[0]);
+                    return tabelle;
+                }
+                if (sql.StartsWith("SELECT tRechnung.* FROM tRechnung", StringComparison.Ordinal) && Equals(parameters["@kAuftrag"], 11))
+                    return drariLin.Tests.FakeConnection.Row("kRechnung", 71, "tKunde_kKunde", 81, "kFirma", 1);
+                if (sql == "SELECT TOP 0 * FROM tgutschrift")
+                    return drariLin.Tests.FakeConnection.Row("kGutschrift", 0, "kRechnung", 0, "kKunde", 0, "kFirma", 0, "kBenutzer", 0, "dErstellt", DateTime.Now,
+                                              "fPreis", 0m, "cGutschriftNr", "", "cText", "");
+                if (sql == "SELECT TOP 0 * FROM tGutschriftPos")
+                    return drariLin.Tests.FakeConnection.Row("kGutschriftPos", 0, "tGutschrift_kGutschrift", 0, "tArtikel_kArtikel", 0, "kBestellpos", 0, "cArtNr", "",
+                                              "cString", "", "nAnzahl", 0m, "fVKPreis", 0m, "fVKNetto", 0m, "fMwSt", 0m);
+                if (sql == "SELECT TOP 0 * FROM Amazon.tRetourPosGutschriftMapping")
+                    return drariLin.Tests.FakeConnection.Row("kAmazonRetourPos", 0, "kGutschrift", 0);
+                if (sql.StartsWith("INSERT INTO tgutschrift", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("k", 91);
+                if (sql.StartsWith("INSERT INTO tGutschriftPos", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("k", 101);
+                if (sql.StartsWith("UPDATE tLaufendeNummern", StringComparison.Ordinal) && Equals(parameters["@cName"], "Gutschrift") && Equals(parameters["@kFirma"], 1))
+                    return drariLin.Tests.FakeConnection.Row("n", "GS-1001");
+                return null;
+            });
+        }
+
+        private static DataTable Position(int kBestellPos, decimal nAnzahl)
+        {
+            return drariLin.Tests.FakeConnection.Row("kBestellPos", kBestellPos, "tArtikel_kArtikel", 61, "cArtNr", "SKU-1", "cString", "Shirt", "nAnzahl", nAnzahl,
+                                      "fVKPreis", 11.9m, "fVKNetto", 10m, "fMwSt", 19m);
+        }
+
+        private static int AbgleichMitRetourGutschriften(drariLin.Tests.FakeConnection fake)
+        {
+            var factory = prireTec.DB.DatabaseConnectionFactory;
+            using (var dienst = new AmazonDienst("<response><Result>SUCCESS</Result></response>"))
+            {
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    prireTec.DB.DatabaseConnectionFactory = _ => Datenbank();
+                    AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+
+                    return new CQuadeDor().CYLATRO_AmazonAbgleich("srv", "eazybusiness", "sa", "x", 1, 1, 1);
+                }
+                finally
+                {
+                    AmazonCalls.RenvenixDomainAmazon = null;
+                    prireTec.DB.DatabaseConnectionFactory = factory;
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+
+        [Test]
+        public void CYLATRO_AmazonAbgleich_MitRetourGutschriften_SchreibtDieRetoureAufDieRechnungIhresAuftragsGut()
+        {
+            // The two pieces come from the order's positions in their order: one from the first, one from the second.
+            drariLin.Tests.FakeConnection fake = RetourenDatenbank(Position(51, 1m), Position(52, 3m));
+
+            Assert.That(AbgleichMitRetourGutschriften(fake), Is.EqualTo(0));
+
+            Assert.That(fake.Inserted("tgutschrift", "kRechnung"), Is.EqualTo(71));
+            Assert.That(fake.Inserted("tgutschrift", "kKunde"), Is.EqualTo(81));
+            Assert.That(fake.Inserted("tgutschrift", "fPreis"), Is.EqualTo(23.8m));
+            var positionen = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO tGutschriftPos (", StringComparison.Ordinal)).ToList();
+            Assert.That(positionen, Has.Count.EqualTo(2));
+            Assert.That(fake.Inserted("tGutschriftPos", "kBestellpos"), Is.EqualTo(52));
+            Assert.That(fake.Inserted("tGutschriftPos", "nAnzahl"), Is.EqualTo(1m));
+            Assert.That(fake.Inserted("tGutschriftPos", "tGutschrift_kGutschrift"), Is.EqualTo(91));
+            Assert.That(fake.Inserted("Amazon.tRetourPosGutschriftMapping", "kAmazonRetourPos"), Is.EqualTo(31));
+            Assert.That(fake.Inserted("Amazon.tRetourPosGutschriftMapping", "kGutschrift"), Is.EqualTo(91));
+            Assert.That(fake.Sent("UPDATE dbo.pf_amazon_retourpos SET nGutschriftStatus = 1").Single()["@kAmazonRetourPos"], Is.EqualTo(31));
+            Assert.That(fake.Sent("UPDATE tgutschrift SET").Single().Values, Has.Member("GS-1001"));
+        }
+
+        [Test]
+        public void CYLATRO_AmazonAbgleich_MitRetourGutschriften_OhneAuftragspositionDerSku_SchreibtNichtsGut()
+        {
+            drariLin.Tests.FakeConnection fake = RetourenDatenbank();
+
+            Assert.That(AbgleichMitRetourGutschriften(fake), Is.EqualTo(0));
+
+            Assert.That(fake.Sent("INSERT INTO tgutschrift"), Is.Empty);
+            Assert.That(fake.Sent("UPDATE dbo.pf_amazon_retourpos"), Is.Empty);
+            Assert.That(fake.Sent("UPDATE tLaufendeNummern"), Is.Empty);
         }
     }
 }

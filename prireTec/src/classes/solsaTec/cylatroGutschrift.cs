@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace prireTec.classes.solsaTec
@@ -28,6 +29,24 @@ namespace prireTec.classes.solsaTec
         {
             get { return string.IsNullOrEmpty(get("kRechnung", true)) ? (int?)null : getInt("kRechnung"); }
             set { set("kRechnung", value); }
+        }
+
+        public int kBenutzer
+        {
+            get { return getInt("kBenutzer"); }
+            set { set("kBenutzer", value); }
+        }
+
+        public int kZahlungsart
+        {
+            get { return getInt("kZahlungsart"); }
+            set { set("kZahlungsart", value); }
+        }
+
+        public DateTime dErstellt
+        {
+            get { return GetDateTimeOrDefault("dErstellt"); }
+            set { set("dErstellt", value); }
         }
 
         public decimal fPreis

@@ -12,6 +12,50 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        public int tGutschrift_kGutschrift
+        {
+            get { return getInt("tGutschrift_kGutschrift"); }
+            set { set("tGutschrift_kGutschrift", value); }
+        }
+
+        /// <summary>Die Auftragsposition, die die Position gutschreibt.</summary>
+        public int kBestellpos
+        {
+            get { return getInt("kBestellpos"); }
+            set { set("kBestellpos", value); }
+        }
+
+        public string cArtNr
+        {
+            get { return get("cArtNr", true); }
+            set { set("cArtNr", value); }
+        }
+
+        public string cString
+        {
+            get { return get("cString", true); }
+            set { set("cString", value); }
+        }
+
+        /// <summary>Der Preis je Stück, brutto.</summary>
+        public decimal fVKPreis
+        {
+            get { return GetDecimalOrDefault("fVKPreis"); }
+            set { set("fVKPreis", value); }
+        }
+
+        public decimal fVKNetto
+        {
+            get { return GetDecimalOrDefault("fVKNetto"); }
+            set { set("fVKNetto", value); }
+        }
+
+        public decimal fMwSt
+        {
+            get { return GetDecimalOrDefault("fMwSt"); }
+            set { set("fMwSt", value); }
+        }
+
         public int tArtikel_kArtikel
         {
             get { return getInt("tArtikel_kArtikel"); }

@@ -41,5 +41,32 @@ namespace prireTec.classes.solsaTec.Amazon
             get { return getInt("kBenutzer"); }
             set { set("kBenutzer", value); }
         }
+
+        /// <summary>Die Amazon-Bestellnummer der Retoure.</summary>
+        public string cOrderId
+        {
+            get { return get("cOrderId", true); }
+            set { set("cOrderId", value); }
+        }
+
+        /// <summary>Die SKU des zurückgegebenen Artikels bei Amazon.</summary>
+        public string cSellerSKU
+        {
+            get { return get("cSellerSKU", true); }
+            set { set("cSellerSKU", value); }
+        }
+
+        public int nMenge
+        {
+            get { return getInt("nMenge"); }
+            set { set("nMenge", value); }
+        }
+
+        /// <summary>0, solange die Retoure keine Gutschrift hat; 1, wenn sie erstellt ist (wie die FBA-Rechnungskorrektur sie setzt).</summary>
+        public int nGutschriftStatus
+        {
+            get { return getInt("nGutschriftStatus"); }
+            set { set("nGutschriftStatus", value); }
+        }
     }
 }

@@ -18,6 +18,14 @@ namespace prireTec.classes.Models.Amazon.Retouren
 
         public int kAmazonRetourPos => _retoure.kAmazonRetourPos;
 
+        /// <summary>Die Bestellung (der Auftrag) der Retoure; 0, wenn sie keiner zugeordnet ist.</summary>
+        public int kBestellung => _retoure.kBestellung;
+
+        public string OrderId => _retoure.cOrderId;
+
+        /// <summary>Die SKU des zurückgegebenen Artikels, die Artikelnummer seiner Auftragsposition.</summary>
+        public string cArtNr => _retoure.cSellerSKU;
+
         /// <summary>Die Zahlungsart, die der Benutzer für die Gutschriften gewählt hat.</summary>
         public int kZahlungsartFromUser => _retoure.kZahlungsart;
 
