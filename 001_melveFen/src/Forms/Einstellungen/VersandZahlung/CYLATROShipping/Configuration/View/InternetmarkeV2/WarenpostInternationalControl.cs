@@ -10,7 +10,7 @@ using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.Enums;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using CYLATRO.Framework.Core.Tools.Reflection;
-using talteNor.Binding;
+using melveFen.Forms.Binder;
 using CYLATRO.Wawi.Contracts;
 
 namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.InternetmarkeV2
