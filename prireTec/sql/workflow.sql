@@ -7,7 +7,8 @@ CREATE TABLE dbo.tWorkflow (
     cName NVARCHAR(255) NOT NULL DEFAULT '',
     nObjekt INT NOT NULL,
     nEvent INT NOT NULL,
-    nPos INT NOT NULL DEFAULT 0
+    nPos INT NOT NULL DEFAULT 0,
+    nBedingungVerknuepfung INT NOT NULL DEFAULT 0
 );
 
 IF OBJECT_ID(N'dbo.tWorkflowAktion', N'U') IS NULL
@@ -16,6 +17,17 @@ CREATE TABLE dbo.tWorkflowAktion (
     kWorkflow INT NOT NULL,
     nPos INT NOT NULL DEFAULT 0,
     cAktion NVARCHAR(MAX) NOT NULL
+);
+
+-- The conditions of the workflows: the property path (cEigenschaft, the XML of the path's steps), the operator and the
+-- comparison value; tWorkflow.nBedingungVerknuepfung says which must hold.
+IF OBJECT_ID(N'dbo.tWorkflowBedingung', N'U') IS NULL
+CREATE TABLE dbo.tWorkflowBedingung (
+    kWorkflowBedingung INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kWorkflow INT NOT NULL,
+    cEigenschaft NVARCHAR(MAX) NULL,
+    nOperator INT NOT NULL DEFAULT 0,
+    cVergleichswert NVARCHAR(MAX) NULL
 );
 
 IF OBJECT_ID(N'dbo.tWorkflowLog', N'U') IS NULL

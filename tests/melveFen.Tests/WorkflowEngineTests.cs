@@ -7,8 +7,10 @@ using melveFen.Classes.CppConnector;
 using melveFen.Classes.Startup;
 using melveFen.Classes.Tools;
 using melveFen.WawiKern;
+using melveFen.Workflows.Core;
 using NUnit.Framework;
 using prireTec;
+using prireTec.classes.virtualDBClasses;
 
 namespace melveFen.Tests
 {
@@ -25,11 +27,15 @@ namespace melveFen.Tests
         /// <summary>"Alle Workflows deaktivieren" as tOptions holds it.</summary>
         private static bool _deaktiviert;
 
+        /// <summary>The comparison value of the order workflow's condition on its order number; null: it has none.</summary>
+        private static string _vergleichswert;
+
         [SetUp]
         public void Verbinden()
         {
             WawiKernStartup.Run(0, false);
             _deaktiviert = false;
+            _vergleichswert = null;
             _connection = new FakeConnection(Antwort);
             DB.Verbindung = () => _connection;
         }
@@ -44,6 +50,9 @@ namespace melveFen.Tests
         {
             if (sql.StartsWith("SELECT cKey, cValue FROM tOptions") && _deaktiviert)
                 return FakeConnection.Row("cKey", "WorkflowsDeaktivieren", "cValue", "1");
+            if (sql.StartsWith("SELECT cEigenschaft, nOperator, cVergleichswert FROM dbo.tWorkflowBedingung") && (int)parameter["@kWorkflow"] == 3 && _vergleichswert != null)
+                return FakeConnection.Row("cEigenschaft", new WorkflowEigenschaftList { new WorkflowEigenschaft("cAuftragsNr", typeof(DispatchableAuftrag).FullName) }.ToXml(),
+                    "nOperator", (int)WorkflowBedingungOperator.Gleich, "cVergleichswert", _vergleichswert);
             if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag"))
                 return FakeConnection.Row("kAuftrag", 42, "cAuftragsNr", "A-42");
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == 6 && (int)parameter["@nEvent"] == 1)
@@ -86,6 +95,19 @@ namespace melveFen.Tests
             Assert.That(_connection.Inserted("tWorkflowLog", "kWorkflowAktion"), Is.EqualTo(8));
             Assert.That(_connection.Inserted("tWorkflowLog", "kObjektPk"), Is.EqualTo(42));
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.EqualTo(3));
+        }
+
+        [TestCase("A-41;A-42", true)]
+        [TestCase("A-43", false)]
+        public void OrderCreated_RunsTheStoredWorkflowOnlyWhereItsConditionOnTheOrderNumberHolds(string vergleichswert, bool laeuft)
+        {
+            _vergleichswert = vergleichswert;
+
+            DiContainer.Instance.GetInstance<IWorkflowDispatcherCoreConnector>().ExecuteWorkflowAuftragErstelltEvent(42);
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("SELECT cEigenschaft").Single()["@kWorkflow"], Is.EqualTo(3));
+            Assert.That(_connection.Sent("SELECT * FROM tWorkflowAktion").Count, Is.EqualTo(laeuft ? 1 : 0));
         }
 
         [Test]

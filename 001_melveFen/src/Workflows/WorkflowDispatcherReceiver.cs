@@ -26,6 +26,7 @@ public class WorkflowDispatcherReceiver : IDispatcherReceiver
 
     private readonly bool _forceSynchronousExecution;
     private readonly WorkflowActionFactory _actionFactory = new WorkflowActionFactory();
+    private readonly WorkflowBedingungenContainerFactory _bedingungenFactory = new WorkflowBedingungenContainerFactory();
     private int _laufend;
 
     public WorkflowDispatcherReceiver(bool forceSynchronousExecution = false)
@@ -127,8 +128,8 @@ public class WorkflowDispatcherReceiver : IDispatcherReceiver
     }
 
     /// <summary>
-    /// Runs each workflow's actions in their order; a failing action ends its workflow (logged as an error), the
-    /// next workflow still runs. While all workflows are switched off, none runs.
+    /// Runs each workflow whose conditions hold for the object with its actions in their order; a failing action ends its
+    /// workflow (logged as an error), the next workflow still runs. While all workflows are switched off, none runs.
     /// </summary>
     private void Ausfuehren(List<evneRel> workflows, IDispatchableObjekt objekt, CustomNotificationData data)
     {
@@ -144,6 +145,11 @@ public class WorkflowDispatcherReceiver : IDispatcherReceiver
         {
             foreach (var workflow in workflows)
             {
+                if (!BedingungenErfuellt(workflow, objekt, logger))
+                {
+                    continue;
+                }
+
                 foreach (var workflowAktion in evneRelaktionList.FindByWorkflow(workflow.kWorkflow))
                 {
                     try
@@ -166,6 +172,20 @@ public class WorkflowDispatcherReceiver : IDispatcherReceiver
             logger.Flush();
             Interlocked.Decrement(ref _laufend);
             StatusChangedAction?.Invoke(new WorkflowEngineExecutionFinishedEventArgs(state, data));
+        }
+    }
+
+    /// <summary>Whether the workflow's conditions hold for the object; a condition that can't be read is logged as an error.</summary>
+    private bool BedingungenErfuellt(evneRel workflow, IDispatchableObjekt objekt, WorkflowLogger logger)
+    {
+        try
+        {
+            return _bedingungenFactory.GetWorkflowBedingungenContainer(workflow, objekt).IsTrue;
+        }
+        catch (Exception ex)
+        {
+            logger.Log(LogLevel.Error, ex.Message, objekt, workflow.kWorkflow, 0);
+            return false;
         }
     }
 }

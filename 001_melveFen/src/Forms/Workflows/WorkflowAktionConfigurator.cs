@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
+using CYLATRO.Framework.Core.Tools.Attributes;
+using cyteVo;
 using melveFen.Workflows.Aktionen;
 using prireTec.classes.solsaTec;
 using talteNor;
@@ -21,6 +23,12 @@ public class WorkflowAktionConfigurator : UserControl
 
     /// <summary>The check boxes of the settings, by their name.</summary>
     protected readonly Dictionary<string, CheckBox> _checkBoxes = new Dictionary<string, CheckBox>();
+
+    /// <summary>The property pickers of the settings, by their name.</summary>
+    protected readonly Dictionary<string, WorkflowPropertiesComboBox> _workflowPropertiesComboBox = new Dictionary<string, WorkflowPropertiesComboBox>();
+
+    /// <summary>The labels of the rows, by the name of their control.</summary>
+    protected readonly Dictionary<string, Label> _labels = new Dictionary<string, Label>();
 
     private readonly TableLayoutPanel _zeilen = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
 
@@ -96,6 +104,24 @@ public class WorkflowAktionConfigurator : UserControl
     }
 
     /// <summary>
+    /// A property path of the action (<see cref="WorkflowPropertiesComboBox.NodePath"/>), picked among the properties of
+    /// the workflow's object whose <see cref="VisibleAttribute"/> names one of the modes.
+    /// </summary>
+    protected void BindWorkflowPropertiesComboBox(string name, string labeltext, Expression<Func<string>> aktionProperty,
+        Expression<Func<string>> configuratorProperty, VisibleAttributeModes modes = VisibleAttributeModes.All)
+    {
+        var comboBox = new WorkflowPropertiesComboBox(modes)
+        {
+            Name = name,
+            Dock = DockStyle.Fill,
+            WorkflowObject = evneRelObjektList.Instance.GetWorkflowObjektTyp(Workflow.WorkflowObjectId)
+        };
+        _workflowPropertiesComboBox[name] = comboBox;
+        AddRow(labeltext, comboBox);
+        Bind(aktionProperty, configuratorProperty, handler => comboBox.PropertyNodeChanged += handler);
+    }
+
+    /// <summary>
     /// A text of the action that may be a template: a text field for it and a check box whether the action renders it
     /// against the object of the event; both write straight into the action.
     /// </summary>
@@ -137,7 +163,9 @@ public class WorkflowAktionConfigurator : UserControl
 
     private void AddRow(string labeltext, Control control)
     {
-        _zeilen.Controls.Add(new Label { Text = labeltext, AutoSize = true, Anchor = AnchorStyles.Left });
+        var label = new Label { Text = labeltext, AutoSize = true, Anchor = AnchorStyles.Left };
+        _labels[control.Name] = label;
+        _zeilen.Controls.Add(label);
         _zeilen.Controls.Add(control);
     }
 

@@ -43,6 +43,13 @@ namespace prireTec.classes.solsaTec
             set { set("nPos", value); }
         }
 
+        /// <summary>Welche seiner Bedingungen erfüllt sein müssen: 0 alle, 1 mindestens eine, 2 keine.</summary>
+        public int nBedingungVerknuepfung
+        {
+            get { return getInt("nBedingungVerknuepfung"); }
+            set { set("nBedingungVerknuepfung", value); }
+        }
+
         /// <summary>Die Objektart, an der der Workflow läuft.</summary>
         public WorkflowObjectId WorkflowObjectId
         {
