@@ -8,7 +8,7 @@ using melveFen.Models.MVCModels.Umlagerung;
 
 namespace melveFen.Forms.Umlagerung.Uebersicht
 {
-    public class UmlagerungsUebersicht : cylatroForm
+    public partial class UmlagerungsÜbersichtForm : UmlagerungsÜbersichtFormBase
     {
         public cylatroAction<UmlagerungUebersichtMode> ActionSwitchUmlagerungUebersichtMode;
 
@@ -62,12 +62,13 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             }
         }
 
-        public UmlagerungsUebersicht()
+        public UmlagerungsÜbersichtForm()
         {
             // Created before InitializeComponent so the field is set before any tree selection can
             // fire it.
             ActionSwitchUmlagerungUebersichtMode = cylatroActionFactory.ForAnyArguments<UmlagerungUebersichtMode>();
             InitializeComponent();
+            UmlagerungDataListView = rUmlagerungListView;
             if (!DesignMode)
             {
                 // ExpandAll runs after InitializeComponent because the nodes exist only then; it
@@ -170,7 +171,7 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
         private void InitializeComponent()
         {
             components = new Container();
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(UmlagerungsUebersicht));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(UmlagerungsÜbersichtForm));
             TreeNode treeNode1 = new TreeNode("Komplett lieferbar");
             TreeNode treeNode2 = new TreeNode("Teillieferbar");
             TreeNode treeNode3 = new TreeNode("Nicht lieferbar");
