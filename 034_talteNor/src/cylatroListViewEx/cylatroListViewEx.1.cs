@@ -388,6 +388,15 @@ namespace talteNor.cylatroListViewEx
             EndEditing(true);
         }
 
+        /// <summary>
+        /// Baut das Spaltenmenü beim nächsten Öffnen aus den aktuellen Spalten neu auf (nach setListViewHeader, wenn die
+        /// Liste andere Spalten bekommt).
+        /// </summary>
+        public void RefreshContextMenu()
+        {
+            CmsHeaderSettings.Items.Clear();
+        }
+
         #endregion
     }
 }

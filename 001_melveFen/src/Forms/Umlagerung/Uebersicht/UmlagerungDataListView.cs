@@ -29,7 +29,7 @@ using CYLATRO.Wawi.License.Core.Contracts.Domain.Request;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
 using System.Globalization;
 using prireTec.classes.solsaTec;
-using melveFen.Components.Listviews;
+using CYLATRO.Enums;
 using melveFen.Forms.Umlagerung.Presenter;
 using CYLATRO.Wawi.Customers.Types.Models.Customers.Order;
 
@@ -62,11 +62,11 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             // removed from the panel before the field is reassigned, so two lists never occupy the
             // same cell. lListViews must contain a list with this ID, because Find returns null
             // otherwise and the following calls on UmlagerungUebersichtListView would throw.
-            if (UmlagerungUebersichtListView.ListViewID != (int)LVHelper.ListViews.UMLAGER_STREEKLAGER_ARTIKEL_UMLAGERUNG)
+            if (UmlagerungUebersichtListView.ListViewID != (int)CYLATROListViews.jlvUmlagerungStreckenlagerArtikel)
             {
                 UmlagerungListeTableLayoutPanel.Controls.Remove(UmlagerungUebersichtListView);
                 UmlagerungUebersichtListView = null;
-                UmlagerungUebersichtListView = lListViews.Find(o => o.ListViewID == (int)LVHelper.ListViews.UMLAGER_STREEKLAGER_ARTIKEL_UMLAGERUNG);
+                UmlagerungUebersichtListView = lListViews.Find(o => o.ListViewID == (int)CYLATROListViews.jlvUmlagerungStreckenlagerArtikel);
                 // Column 0, row 1 of the layout panel is the slot for the overview list.
                 UmlagerungListeTableLayoutPanel.Controls.Add(UmlagerungUebersichtListView, 0, 1);
             }
@@ -80,7 +80,7 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             UmlagerungPositionenListView.ClearDataSet();
 
             // The ID is set before the header so the header is applied to this list view ID.
-            UmlagerungPositionenListView.ListViewID = (int)LVHelper.ListViews.UMLAGER_STREEKLAGER_ARTIKEL_POSITIONEN;
+            UmlagerungPositionenListView.ListViewID = (int)CYLATROListViews.jlvUmlagerungStreckenlagerArtikelPositionen;
             UmlagerungPositionenListView.setListViewHeader(StreckenLagerArtikelPositionenListViewHeader);
 
             // Extra query fields and the context menu are refreshed after the header, so the menu
@@ -118,11 +118,11 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             btFBAHistorie.Visible = false;
             // Same swap as in the drop-shipping mode, here for the pick list view. lListViews must
             // contain a list with this ID.
-            if (UmlagerungUebersichtListView.ListViewID != (int)LVHelper.ListViews.UMLAGER_PICKLISTEN)
+            if (UmlagerungUebersichtListView.ListViewID != (int)CYLATROListViews.jlvUmlagerungPicklisten)
             {
                 UmlagerungListeTableLayoutPanel.Controls.Remove(UmlagerungUebersichtListView);
                 UmlagerungUebersichtListView = null;
-                UmlagerungUebersichtListView = lListViews.Find(o => o.ListViewID == (int)LVHelper.ListViews.UMLAGER_PICKLISTEN);
+                UmlagerungUebersichtListView = lListViews.Find(o => o.ListViewID == (int)CYLATROListViews.jlvUmlagerungPicklisten);
                 UmlagerungListeTableLayoutPanel.Controls.Add(UmlagerungUebersichtListView, 0, 1);
             }
 
@@ -133,7 +133,7 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             // drop-shipping mode.
             UmlagerungPositionenListView.ClearDataSet();
 
-            UmlagerungPositionenListView.ListViewID = (int)LVHelper.ListViews.UMLAGER_PICKLISTEN_POS;
+            UmlagerungPositionenListView.ListViewID = (int)CYLATROListViews.jlvUmlagerungPicklistenPositionen;
             UmlagerungPositionenListView.setListViewHeader(PicklistenPositionenListViewHeader);
 
             SetPicklistenPositionenListViewOverfill();
@@ -154,7 +154,7 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             lHeader.Add(new cylatroListViewExHeader(1, lHeader.Count, Properties.Resources.HeaderNameErstelltam, "tAuftrag.dErstellt")
             {
                 PropertyType = typeof(DateTime),
-                DateFormat = cylatroListViewExHeader.DateTimeFormat.Fulldate24h
+                DateFormat = cylatroListViewExHeader.DateTimeFormat.DateAndTime
             });
 
             lHeader.Add(new cylatroListViewExHeader(2, lHeader.Count, Properties.Resources.HeaderNameUmlagerung, "tAuftrag.cAuftragsNr")
@@ -258,7 +258,7 @@ namespace melveFen.Forms.Umlagerung.Uebersicht
             lHeader.Add(new cylatroListViewExHeader(38, lHeader.Count, Properties.Resources.HeaderNameVorLieferdatum, "tAuftrag.dVoraussichtlichesLieferdatum")
             {
                 PropertyType = typeof(DateTime),
-                DateFormat = cylatroListViewExHeader.DateTimeFormat.ShortDate,
+                DateFormat = cylatroListViewExHeader.DateTimeFormat.Date,
                 StdVisible = false
             });
             // This is the age in whole days. DATEDIFF with dd counts day boundaries, so an order
