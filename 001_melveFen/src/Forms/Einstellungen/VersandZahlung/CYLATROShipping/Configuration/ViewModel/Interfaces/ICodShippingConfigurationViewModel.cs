@@ -1,4 +1,4 @@
-using prireTec.classes.Models.Shipping.Enum;
+using prireTec.classes.Models.Shipping.Enum.Shared;
 using System.ComponentModel;
 
 namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Interfaces
