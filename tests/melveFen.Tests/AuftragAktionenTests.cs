@@ -11,8 +11,6 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
-using CYLATRO.Wawi.Delivery.Contracts.ApplicationServices;
-using CYLATRO.Wawi.Delivery.Contracts.Domain;
 using CYLATRO.Wawi.Editors.Adresse;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Wawi.Verkaufsverwaltung.Versandinfo;
@@ -20,6 +18,7 @@ using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Service;
+using melveFen.Forms.Versand.Auslieferung.Auftrag.Ausliefern;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.DependencyInjection.Extensions;
@@ -40,27 +39,19 @@ namespace melveFen.Tests
         private Verbindungsstand _stand;
         private Func<string, IDatabaseConnection> _dbFactory;
         private BenutzerRecht[] _rechte;
-        private IDeliveryUiService _auslieferung;
         private IMessageWindowService _messages;
 
         private sealed class TestModule : ModuleBase
         {
-            private readonly IDeliveryUiService _auslieferung;
             private readonly IMessageWindowService _messages;
 
-            public TestModule(IDeliveryUiService auslieferung, IMessageWindowService messages)
+            public TestModule(IMessageWindowService messages)
             {
-                _auslieferung = auslieferung;
                 _messages = messages;
             }
 
-            /// <summary>Without a delivery dialog the test's is taken out again: the program registers none.</summary>
             public override void Configure(ITypeRegistrar typeRegistrar)
             {
-                if (_auslieferung == null)
-                    typeRegistrar.RemoveAll<IDeliveryUiService>();
-                else
-                    typeRegistrar.AddSingleton(_auslieferung);
                 typeRegistrar.AddSingleton(_messages);
             }
         }
@@ -109,6 +100,9 @@ namespace melveFen.Tests
                     // Order 10 came from Amazon, 11 the procedure refuses.
                     tabelle.Rows.Add(10, 0, "AU-10", "51");
                     tabelle.Rows.Add(11, 0, "AU-11", "");
+                    // Order 13 is cancelled.
+                    tabelle.Columns.Add("nStorno", typeof(int));
+                    tabelle.Rows.Add(13, 0, "AU-13", "", 1);
                     foreach (DataRow zeile in tabelle.Select().Where(z => !parameters.Values.Select(Convert.ToString).Contains(Convert.ToString(z["kAuftrag"]))))
                         tabelle.Rows.Remove(zeile);
                     return tabelle;
@@ -138,6 +132,21 @@ namespace melveFen.Tests
                 // Order 8 has invoice 40.
                 if (sql.StartsWith("SELECT tRechnung.* FROM tRechnung JOIN Verkauf.tAuftragRechnung"))
                     return Equals(parameters["@kAuftrag"], 8) ? FakeConnection.Row("kRechnung", 40) : null;
+                // Orders 9 and 13 have 4 of 10 of article 500 delivered (the others have nothing open); warehouse 2 holds it on place 21.
+                if (sql.StartsWith("SELECT tbestellpos.*, ISNULL(Geliefert.fAnzahl, 0) AS fAnzahlGeliefert"))
+                    return new[] { 9, 13 }.Contains((int)parameters["@kBestellung"]) ? FakeConnection.Row("kBestellPos", 90, "nAnzahl", 10.0, "fAnzahlGeliefert", 4.0, "tArtikel_kArtikel", 500) : null;
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE nAktiv = 1"))
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Hauptlager");
+                if (sql.StartsWith("SELECT b.cBestellNr + '-'"))
+                    return FakeConnection.Row("cLieferscheinNr", "AU-9-2");
+                if (sql.StartsWith("EXEC dbo.spLieferscheinErstellen"))
+                    return FakeConnection.Row("kLieferschein", 33);
+                if (sql.StartsWith("EXEC dbo.spLieferscheinPosErstellen"))
+                    return FakeConnection.Row("kLieferscheinPos", 330);
+                if (sql.StartsWith("SELECT tWarenLagerEingang.kWarenLagerPlatz FROM tWarenLagerEingang") && Equals(parameters["@kWarenLager"], 2))
+                    return FakeConnection.Row("kWarenLagerPlatz", 21);
+                if (sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang"))
+                    return FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", 20.0);
                 if (sql.StartsWith("SELECT a.cAuftragsNr, l.cLieferscheinNr"))
                     return FakeConnection.Row("cAuftragsNr", "AU-7", "cLieferscheinNr", "LS-3", "dErstellt", new DateTime(2026, 3, 2), "cVersandart", "DHL",
                         "cIdentCode", "00340434", "dVersendet", new DateTime(2026, 3, 3), "cVersandInfo", "Paket 1");
@@ -145,10 +154,9 @@ namespace melveFen.Tests
             });
             DB.Verbindung = () => _fake;
             Rechte.Instance.ClearRechte();
-            _auslieferung = Substitute.For<IDeliveryUiService>();
             _messages = Substitute.For<IMessageWindowService>();
             WawiKernStartup.Run(0, false);
-            DiContainer.Instance.LoadModules(new[] { new TestModule(_auslieferung, _messages) });
+            DiContainer.Instance.LoadModules(new[] { new TestModule(_messages) });
             _fake.Statements.Clear();
         }
 
@@ -158,7 +166,7 @@ namespace melveFen.Tests
             DB.Verbindung = DB.ConnectionFactory;
             DB.DatabaseConnectionFactory = _dbFactory;
             Rechte.Instance.ClearRechte();
-            DiContainer.Instance.LoadModules(new[] { new TestModule(null, new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            DiContainer.Instance.LoadModules(new[] { new TestModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
             _stand.Zuruecksetzen();
         }
 
@@ -274,21 +282,49 @@ namespace melveFen.Tests
             Assert.That(Gesendet("SELECT a.cAuftragsNr").Single()["@kAuftrag"], Is.EqualTo(7));
         }
 
+        /// <summary>Chooses the warehouse by its name in the delivery dialog and confirms it.</summary>
+        private static Action<AuslieferungAuftragAusliefernForm> AusliefernAus(string lager) => dialog =>
+        {
+            var auswahl = (ComboBox)dialog.Controls.Find("cbWarenlager", true).Single();
+            auswahl.SelectedItem = auswahl.Items.Cast<object>().Single(eintrag => eintrag.ToString() == lager);
+            dialog.DialogResult = DialogResult.OK;
+        };
+
         [Test]
-        public void Ausliefern_HandsOnlyTheOpenOrdersToTheDeliveryDialog_AndWithoutTheRightNone()
+        public void Ausliefern_WritesADeliveryNoteOfTheOpenOrderWithItsOpenQuantity_FromTheChosenWarehouse_AndWithoutTheRightNone()
         {
             _rechte = new[] { BenutzerRecht.VerkaufAuftragZuretourenSetzen };
 
-            Assert.That(AuftragActionService.GetDefaultInstance().Ausliefern(new[] { 8, 9 }), Is.True);
+            bool ausgeliefert = false;
+            MitDialog(AusliefernAus("Hauptlager"), () => ausgeliefert = AuftragActionService.GetDefaultInstance().Ausliefern(new[] { 8, 9 }));
 
-            _auslieferung.Received(1).ShowAuftragAuslieferDialogAsync(Arg.Is<IReadOnlyCollection<int>>(ids => ids.SequenceEqual(new[] { 9 })), 0,
-                AuslieferungContextSerializationContext.AuftragVerkauf, false);
+            Assert.That(ausgeliefert, Is.True);
+            var lieferschein = Gesendet("EXEC dbo.spLieferscheinErstellen").Single();
+            Assert.That(new[] { lieferschein["@kBestellung"], lieferschein["@cLieferscheinNr"], lieferschein["@kBenutzer"] }, Is.EqualTo(new object[] { 9, "AU-9-2", 5 }));
+            var position = Gesendet("EXEC dbo.spLieferscheinPosErstellen").Single();
+            Assert.That(new[] { position["@kLieferschein"], position["@kBestellPos"], position["@fAnzahl"] }, Is.EqualTo(new object[] { 33, 90, 6m }));
+            var ausgang = Gesendet("UPDATE tWarenLagerEingang SET fAnzahlAktuell").Single();
+            Assert.That(new[] { ausgang["@kWarenLagerEingang"], ausgang["@fAnzahl"], ausgang["@kLieferscheinPos"], ausgang["@kBuchungsart"] },
+                Is.EqualTo(new object[] { 700, 6.0, 330, 20 }));
+            _messages.DidNotReceiveWithAnyArgs().ShowMessage(default(string), default(string), default, default, default);
 
-            _auslieferung.ClearReceivedCalls();
+            _fake.Statements.Clear();
             _rechte = new BenutzerRecht[0];
             Rechte.Instance.ClearRechte();
             Assert.That(AuftragActionService.GetDefaultInstance().Ausliefern(new[] { 9 }), Is.False);
-            _auslieferung.DidNotReceiveWithAnyArgs().ShowAuftragAuslieferDialogAsync(default, default, default, default);
+            Assert.That(Gesendet("EXEC dbo.spLieferscheinErstellen"), Is.Empty);
+        }
+
+        [Test]
+        public void Ausliefern_GivesACancelledOrderAndOneWithNothingOpenNoNote_AndNamesBothInOneMessage()
+        {
+            _rechte = new[] { BenutzerRecht.VerkaufAuftragZuretourenSetzen };
+
+            MitDialog(AusliefernAus(""), () => AuftragActionService.GetDefaultInstance().Ausliefern(new[] { 10, 13 }));
+
+            Assert.That(Gesendet("EXEC dbo.spLieferscheinErstellen"), Is.Empty);
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("AU-10: ") && text.Contains("AU-13: ")),
+                Arg.Any<string>(), Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
         }
 
         [Test]

@@ -113,9 +113,16 @@ namespace melveFen.Tests
             public override void Prepare() { }
             protected override DbParameter CreateDbParameter() => new SqlParameter();
 
+            /// <summary>An output parameter takes the answer's column of its name (without the @).</summary>
             public override int ExecuteNonQuery()
             {
-                connection.Run(this);
+                DataTable table = connection.Run(this);
+                foreach (DbParameter parameter in Parameters)
+                {
+                    string column = parameter.ParameterName.TrimStart('@');
+                    if (parameter.Direction != ParameterDirection.Input && table.Rows.Count > 0 && table.Columns.Contains(column))
+                        parameter.Value = table.Rows[0][column];
+                }
                 return 1;
             }
 

@@ -113,6 +113,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IAuftragsdetailsService, melveFen.Classes.Verkaufsverwaltung.AuftragsdetailsService>();
             // The sales window's cancellation of orders.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Storno.IStornoDialogService, melveFen.Classes.Verkaufsverwaltung.StornoDialogService>();
+            // The delivery of orders (the sales and shipping windows' and the transfers' "Ausliefern").
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Delivery.Contracts.ApplicationServices.IDeliveryUiService, melveFen.Classes.Versand.Auslieferung.DeliveryUiService>();
             // The edit session of an order (the sales actions' address editing).
             typeRegistrar.RegisterType<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.IVerkaufSessionManager<CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey>, melveFen.Classes.UniqueSessionManager.Verkauf.AuftragVerkaufSessionManager>();
             // The new client's ids of the payment matching's transactions that their provider sends without one.

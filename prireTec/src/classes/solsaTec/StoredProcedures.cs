@@ -213,11 +213,14 @@ namespace prireTec.classes.solsaTec
         {
             var oAusgabe = new SqlParameter(cAusgabe, SqlDbType.Int) { Direction = ParameterDirection.Output };
             string cSQL = "EXEC " + cProzedur + " " + string.Join(", ", Array.ConvertAll(aWerte, p => p.ParameterName)) + ", " + cAusgabe + " OUTPUT";
-            SqlConnection oConnection = oTransaktion?.Connection ?? DB.ConnectionFactory();
+            // Ohne Transaktion über DB.Verbindung, wie die Abfragen und Befehle von DB.
+            System.Data.Common.DbConnection oConnection = (System.Data.Common.DbConnection)oTransaktion?.Connection ?? DB.Verbindung();
             try
             {
-                using (var oBefehl = new SqlCommand(cSQL, oConnection, oTransaktion))
+                using (var oBefehl = oConnection.CreateCommand())
                 {
+                    oBefehl.CommandText = cSQL;
+                    oBefehl.Transaction = oTransaktion;
                     oBefehl.Parameters.AddRange(aWerte);
                     oBefehl.Parameters.Add(oAusgabe);
                     if (oConnection.State != ConnectionState.Open)

@@ -5,5 +5,7 @@ namespace prireTec.BusinessLayer.Versandverwaltung.Auftragsliste
     /// </summary>
     public class Auftrag
     {
+        /// <summary>Der Auftrag (kAuftrag), wie die Versandverwaltung ihn ausliefert (ActionAusliefern).</summary>
+        public int Id { get; set; }
     }
 }
