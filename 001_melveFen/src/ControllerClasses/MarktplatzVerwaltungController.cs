@@ -1,6 +1,7 @@
 using CYLATRO;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Amazon.Contracts.AmazonAuftragauswahl.UI;
 using melveFen.ControllerClasses.Amazon;
 using melveFen.Forms;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;

@@ -67,6 +67,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IUsageStatisticsConsentUiService, UsageStatisticsConsentUiService>();
             typeRegistrar.RegisterTypeInstance<IAuftragsdetailsDialogService, AuftragsdetailsDialogService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.IVersandinfoDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Versandinfo.VersandinfoDialogService>();
+            typeRegistrar.RegisterType<CYLATRO.Wawi.Amazon.Contracts.AmazonAuftragauswahl.UI.IAmazonAuftragsauswahlDialogService, CYLATRO.Wawi.Amazon.AmazonAuftragauswahl.UI.AmazonAuftragsauswahlDialogService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Editors.Contracts.Adresse.IAdresseEditorService, CYLATRO.Wawi.Editors.Adresse.AdresseEditorService>();
             typeRegistrar.RegisterTypeInstance<IRechnungskorrekturDialogService, RechnungskorrekturDialogService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Rechnungsdetails.IRechnungsdetailsDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Rechnungsdetails.RechnungsdetailsDialogService>();
