@@ -50,8 +50,8 @@ namespace melveFen.Tests
             Rechte = new int[0];
             Bestellstaende = new Dictionary<int, prireTec.classes.solsaTec.galviVia.Status[]>
             {
-                { 7, new[] { prireTec.classes.solsaTec.galviVia.Status.NichtAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.Dropshipping, prireTec.classes.solsaTec.galviVia.Status.offen_Gedruckt, prireTec.classes.solsaTec.galviVia.Status.offen_Refused, prireTec.classes.solsaTec.galviVia.Status.restOffen, prireTec.classes.solsaTec.galviVia.Status.Geliefert } },
-                { 8, new[] { prireTec.classes.solsaTec.galviVia.Status.Geliefert, prireTec.classes.solsaTec.galviVia.Status.Abgeschlossen, prireTec.classes.solsaTec.galviVia.Status.geliefertAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.komplettBezahlt, prireTec.classes.solsaTec.galviVia.Status.komplettGeliefert } }
+                { 7, new[] { prireTec.classes.solsaTec.galviVia.Status.BESTELLUNG_STATUS_OFFEN, prireTec.classes.solsaTec.galviVia.Status.Bestellt, prireTec.classes.solsaTec.galviVia.Status.NichtAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.Versendet, prireTec.classes.solsaTec.galviVia.Status.InBearbeitung, prireTec.classes.solsaTec.galviVia.Status.offen_Bestätigt, prireTec.classes.solsaTec.galviVia.Status.offen_Bestätigt_not_Gedruckt, prireTec.classes.solsaTec.galviVia.Status.Committed, prireTec.classes.solsaTec.galviVia.Status.Confirmed, prireTec.classes.solsaTec.galviVia.Status.Teilgeliefert, prireTec.classes.solsaTec.galviVia.Status.offen_Storniert, prireTec.classes.solsaTec.galviVia.Status.offen_Gedruckt, prireTec.classes.solsaTec.galviVia.Status.offen_Refused, prireTec.classes.solsaTec.galviVia.Status.restOffen, prireTec.classes.solsaTec.galviVia.Status.offen_Anlegt, prireTec.classes.solsaTec.galviVia.Status.offen_Best, prireTec.classes.solsaTec.galviVia.Status.Ueberfaellig, prireTec.classes.solsaTec.galviVia.Status.Dropshipping, prireTec.classes.solsaTec.galviVia.Status.Geliefert } },
+                { 8, new[] { prireTec.classes.solsaTec.galviVia.Status.Geliefert, prireTec.classes.solsaTec.galviVia.Status.Abgeschlossen, prireTec.classes.solsaTec.galviVia.Status.geliefertAbgeschlossen, prireTec.classes.solsaTec.galviVia.Status.komplettBezahlt, prireTec.classes.solsaTec.galviVia.Status.komplettGeliefert, prireTec.classes.solsaTec.galviVia.Status.KomplettGeliefert, prireTec.classes.solsaTec.galviVia.Status.Storniert, prireTec.classes.solsaTec.galviVia.Status.Streichung, prireTec.classes.solsaTec.galviVia.Status.BestellungAbgeschlossen } }
             };
             fake = new FakeConnection((sql, p) =>
             {
@@ -99,7 +99,7 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT kWarenLager, cName FROM tWarenLager"))
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Halle 2");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant"))
-                    return FakeConnection.Row("nAnzahl", Bestellstaende.TryGetValue((int)p["@kLieferant"], out var staende) ? staende.Count(s => (int)s < (int)p["@nStatusBis"]) : 0);
+                    return FakeConnection.Row("nAnzahl", Bestellstaende.TryGetValue((int)p["@kLieferant"], out var staende) ? staende.Count(s => (int)s < (int)p["@nStatusBis"] || (int)s == (int)p["@nUeberfaellig"] || (int)s == (int)p["@nDropshipping"]) : 0);
                 if (sql.StartsWith("SELECT * FROM tLieferant") && sql.EndsWith("ORDER BY cFirma"))
                     return FakeConnection.Row("kLieferant", 7, "cFirma", "Holz AG");
                 if (sql.StartsWith("SELECT * FROM tLieferant "))
@@ -149,11 +149,19 @@ namespace melveFen.Tests
                 }
                 if (sql == "SELECT TOP 0 * FROM tLieferantenBestellung")
                     return LieferantenBestellungManuellTests.Spalten(LieferantenBestellungManuellTests.Spaltenliste["tLieferantenBestellung"]);
+                if (sql.StartsWith("SELECT tLieferschein.* FROM tLieferschein JOIN tLieferantenBestellung"))
+                    return (int)p["@kLieferantenBestellung"] == 4 ? FakeConnection.Row("kLieferschein", 60) : null;
+                if (sql.StartsWith("SELECT COUNT(*) FROM tVersand WHERE kLieferschein"))
+                    return FakeConnection.Row("nAnzahl", 0);
+                if (sql.StartsWith("SELECT * FROM tVersand WHERE kLieferschein"))
+                    return FakeConnection.Row("kVersand", 70, "kLieferschein", 60);
+                if (sql == "SELECT TOP 0 * FROM tVersand")
+                    return LieferantenBestellungManuellTests.Spalten("kVersand", "kLieferschein", "dVersendet");
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellung "))
                 {
                     // Order 3 is sent to the supplier, order 4 is to be delivered to the customer (drop shipping); the goods-in finds them by number.
                     int kBestellung = p.Values.OfType<int>().Any() ? p.Values.OfType<int>().Single() : int.Parse(p.Values.OfType<string>().Single().Substring(2));
-                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? 32 : 20, "nManuellAbgeschlossen", 0, "cEigeneBestellnummer", "B-" + kBestellung);
+                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? GespeicherterStand(4, 650) : 20, "nManuellAbgeschlossen", 0, "cEigeneBestellnummer", "B-" + kBestellung);
                 }
                 return null;
             });
@@ -201,7 +209,7 @@ namespace melveFen.Tests
             var bestellung = liste.GetData().Single();
 
             var sql = fake.Statements.Last().Key;
-            Assert.That(sql, Does.Contain("tLieferantenBestellung.nStatus IN (44, 30, 36)"));
+            Assert.That(sql, Does.Contain("tLieferantenBestellung.nStatus IN (30, 36)"));
             Assert.That(sql, Does.Contain("tLieferantenBestellung.nStatus <> @p0"));
             Assert.That(new object[] { bestellung.Bestellnummer, bestellung.ProzentGeliefert, bestellung.Status }, Is.EqualTo(new object[] { "B-3", 25m, "Offen" }));
         }
@@ -222,18 +230,26 @@ namespace melveFen.Tests
             var verbindungen = prireTec.DB.DatabaseConnectionFactory;
             CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Server=fake;Database=eazybusiness"));
             prireTec.DB.DatabaseConnectionFactory = connectionString => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            // The record layer reads a table's columns once: tVersand's come from this fixture's answer.
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Action vergiss = () => { lock (spalten) spalten.Remove("tVersand"); };
+            vergiss();
             Application.Idle += ja;
             try
             {
                 controller.ActionBestellungAbschliessenOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 3 }) }));
                 Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(651), "Geliefert");
 
+                // In the category of sent drop shipping (the list's mode 650), the closed order's delivery note is booked as shipped on request.
+                bereich.BestellungBestellungsliste.Filter.Modus = BestellungFilter.FilterModus.DropShippingGesendet;
                 controller.ActionBestellungAbschliessenOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 4 }) }));
-                Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(650), "Abgeschlossen");
+                Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(700), "Abgeschlossen");
+                Assert.That(fake.Updated("tVersand", "dVersendet"), Is.Not.Null, "the drop-shipping delivery note's package is sent");
             }
             finally
             {
                 Application.Idle -= ja;
+                vergiss();
                 prireTec.DB.DatabaseConnectionFactory = verbindungen;
                 anmeldung.SetValue(CYLATRO.Database.DbConnectionManager.Current, angemeldet);
             }
@@ -242,7 +258,7 @@ namespace melveFen.Tests
             liste.Resume(false);
             liste.Filter.Modus = BestellungFilter.FilterModus.Abgeschlossen;
             liste.GetData();
-            Assert.That(fake.Statements.Last().Key, Does.Contain("tLieferantenBestellung.nStatus IN (650, 6, 39, 600, 43, 651)"));
+            Assert.That(fake.Statements.Last().Key, Does.Contain("tLieferantenBestellung.nStatus IN (700, 41, 39, 600, 43, 651)"));
             Assert.That(new BestellungViewModel(new BestellungBase { Status = prireTec.classes.solsaTec.galviVia.Status.Geliefert }).Status, Is.EqualTo("Geliefert"));
         }
 
@@ -275,9 +291,9 @@ namespace melveFen.Tests
                 Application.Idle -= ja;
             }
 
-            Assert.That(fake.Sent("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant = @kLieferant AND nStatus < @nStatusBis").Select(p => p["@nStatusBis"]), Is.EqualTo(new[] { 39, 39 }));
+            Assert.That(fake.Sent("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant = @kLieferant AND (nStatus < @nStatusBis OR nStatus IN (@nUeberfaellig, @nDropshipping))").Select(p => p["@nStatusBis"]), Is.EqualTo(new[] { 39, 39 }));
             Assert.That(fake.Sent("DELETE FROM tLieferant ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }), "the supplier with open orders stays");
-            Assert.That(meldungen, Has.Some.Contains("'Holz AG' hat 5 Bestellung(en) die noch nicht abgeschlossen sind"), "printed, refused and rest-open orders are open too");
+            Assert.That(meldungen, Has.Some.Contains("'Holz AG' hat 18 Bestellung(en) die noch nicht abgeschlossen sind"), "every open state counts, the overdue and drop-shipping ones above 39 too");
             Assert.That(fake.Sent("UPDATE tLiefArtikel SET nStandard = 1").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }));
             Assert.That(fake.Sent("DELETE FROM tLiefArtikel ").Select(p => p["@kLieferant"]), Is.EqualTo(new[] { 8 }));
         }
@@ -603,6 +619,14 @@ namespace melveFen.Tests
         /// mono does not have, so neither the control nor the controller's constructor, which takes it, loads here: the
         /// controller gets what its constructor keeps.
         /// </summary>
+        /// <summary>The state that the last update of the order wrote, else <paramref name="nStatus"/>.</summary>
+        private int GespeicherterStand(int kBestellung, int nStatus)
+        {
+            var update = fake.Statements.LastOrDefault(s => s.Key.StartsWith("UPDATE tLieferantenBestellung SET ", StringComparison.Ordinal) && Equals(s.Value["@pk0"], kBestellung));
+            var zuweisung = update.Key == null ? null : System.Text.RegularExpressions.Regex.Match(update.Key, @"\[nStatus\] = (@p\d+)");
+            return zuweisung != null && zuweisung.Success ? (int)update.Value[zuweisung.Groups[1].Value] : nStatus;
+        }
+
         private static BestellungslisteController Bestellungsliste(EinkaufsverwaltungDataSource bereich)
         {
             var controller = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));

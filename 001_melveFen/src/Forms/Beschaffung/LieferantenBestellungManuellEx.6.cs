@@ -515,9 +515,9 @@ public partial class LieferantenBestellungManuellEx : cylatroForm, ILocalizable
             if (rbKunde.Checked)
             {
                 if (oLieferantenBestellung.nStatus <=
-                    galviVia.Status.KUNDENAUFTRAG_UEBERTRAGEN)
+                    galviVia.Status.Dropshipping)
                 {
-                    oLieferantenBestellung.SetStatus(galviVia.Status.KUNDENAUFTRAG_UEBERTRAGEN);
+                    oLieferantenBestellung.SetStatus(galviVia.Status.Dropshipping);
                 }
                 if (cbEmail.Checked
                     || cbDruck.Checked

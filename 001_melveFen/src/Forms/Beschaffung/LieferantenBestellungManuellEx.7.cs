@@ -238,7 +238,7 @@ namespace melveFen.Forms.Beschaffung
         {
             // Only orders whose form status is "sent to supplier" or "acknowledged OK" can prompt
             // to close open direct-delivery notes; any other status leaves every note untouched.
-            if (new[] {Status.LIEFERANTENBESTELLUNG_STATUS_AN_LIEFERANT, Status.LIEFERANTENBESTELLUNG_STATUS_ACK_OK}
+            if (new[] {Status.KomplettGeliefert, Status.Dropshipping}
                 .Contains(eStatus))
             {
                 // Each order's status is reloaded from the database by its key, so an order

@@ -78,13 +78,9 @@ namespace prireTec.classes.solsaTec
             { Status.offen_Storniert, "Offen Storniert" },
             { Status.restGeliefert, "Rest Geliefert" },
             { Status.restOffen, "Rest Offen" },
-            { Status.teilgeliefert, "Teilgeliefert" },
             { Status.BESTELLUNG_STATUS_OFFEN, "Offen" },
             { Status.InBearbeitung, "In Bearbeitung" },
             { Status.Ueberfaellig, "Überfällig" },
-            { Status.KUNDENAUFTRAG_UEBERTRAGEN, "Kundenauftrag übertragen" },
-            { Status.LIEFERANTENBESTELLUNG_STATUS_AN_LIEFERANT, "An Lieferant übermittelt" },
-            { Status.LIEFERANTENBESTELLUNG_STATUS_ACK_OK, "Vom Lieferanten bestätigt" },
             { Status.Committed, "Zugesagt" },
             { Status.Confirmed, "Bestätigt" },
             { Status.Geliefert, "Geliefert" },
@@ -220,7 +216,6 @@ namespace prireTec.classes.solsaTec
         public static readonly Dictionary<Status, System.Drawing.Color> StatusColorList = new Dictionary<Status, System.Drawing.Color>
         {
             { Status.Offen, System.Drawing.Color.Transparent },
-            { Status.teilgeliefert, System.Drawing.Color.LightYellow },
             { Status.Teilgeliefert, System.Drawing.Color.LightYellow },
             { Status.Abgeschlossen, System.Drawing.Color.LightGreen },
             { Status.KomplettGeliefert, System.Drawing.Color.LightGreen },

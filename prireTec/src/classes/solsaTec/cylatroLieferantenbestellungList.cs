@@ -48,13 +48,15 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>
-        /// Die Zahl der Bestellungen des Lieferanten, deren Stand unter <paramref name="nStatusBis"/> liegt. Die Lieferantenliste fragt
+        /// Die Zahl der Bestellungen des Lieferanten, deren Stand unter <paramref name="nStatusBis"/> liegt oder überfällig oder ein
+        /// Streckengeschäft ist (die offenen Stände, deren Zahlen 50 und 650 der Code über der Grenze gibt). Die Lieferantenliste fragt
         /// so mit 39 nach den noch nicht abgeschlossenen; keine Datei sagt mehr über die Zahl.
         /// </summary>
         public static int CountByLieferant(int kLieferant, int nStatusBis)
         {
-            return Convert.ToInt32(DB.getScalar("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant = @kLieferant AND nStatus < @nStatusBis",
-                new pelriTix("@kLieferant", kLieferant), new pelriTix("@nStatusBis", nStatusBis)));
+            return Convert.ToInt32(DB.getScalar("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant = @kLieferant AND (nStatus < @nStatusBis OR nStatus IN (@nUeberfaellig, @nDropshipping))",
+                new pelriTix("@kLieferant", kLieferant), new pelriTix("@nStatusBis", nStatusBis),
+                new pelriTix("@nUeberfaellig", (int)galviVia.Status.Ueberfaellig), new pelriTix("@nDropshipping", (int)galviVia.Status.Dropshipping)));
         }
 
         /// <summary>Die Lieferantenbestellungen mit der eigenen Bestellnummer.</summary>

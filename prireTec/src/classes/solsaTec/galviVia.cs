@@ -10,7 +10,9 @@ namespace prireTec.classes.solsaTec
     {
         /// <summary>
         /// Die Stände einer Lieferantenbestellung (nStatus). Die Zahlen von KomplettGeliefert (600, so prüft die
-        /// Eingangsrechnung), Preisanfrage (100, so öffnet die manuelle Bestellung eine Anfrage), Abgeschlossen (650, so prüft der Wareneingang), InBearbeitung (20), Teilgeliefert (30) und Ueberfaellig (50, die Parameter, mit
+        /// Eingangsrechnung), Preisanfrage (100, so öffnet die manuelle Bestellung eine Anfrage), Dropshipping (650: die Bestellungsliste vergleicht ihren Modus mit 650, wo ihr Controller Dropshipping nennt; der Wareneingang
+        /// liest 650 als gesendetes Streckengeschäft), Abgeschlossen (700, der dritte Stand des Streckengeschäfts, 600/650/700 in der
+        /// alten manuellen Bestellung; die Bestellungsliste schließt Dropshipping so ab), InBearbeitung (20), Teilgeliefert (30) und Ueberfaellig (50, die Parameter, mit
         /// denen der Wareneingang die offenen Bestellungen liest), BESTELLUNG_STATUS_OFFEN (0) und Bestellt (5, wie die
         /// beiden Fassungen der manuellen Bestellung beim Öffnen vergleichen) gibt der Code; die
         /// übrigen nennt kein Code.
@@ -18,15 +20,15 @@ namespace prireTec.classes.solsaTec
         public enum Status
         {
             Abgelehnt = 48,
-            Abgeschlossen = 650,
+            Abgeschlossen = 700,
             Angeboten = 2,
             Angelegt = 3,
             Bearbeitung = 4,
             Bestellt = 5,
-            BestellungAbgeschlossen = 6,
-            BestellungAbgeschlossenUnbeantwortet = 7,
+            BestellungAbgeschlossen = 41,
+            BestellungAbgeschlossenUnbeantwortet = 44,
             BestellungInBearbeitung = 9,
-            CompletelyRetoured = 10,
+            CompletelyRetoured = 49,
             Eingangsrechnung = 11,
             Entwurf = 12,
             Erstellt = 13,
@@ -43,13 +45,15 @@ namespace prireTec.classes.solsaTec
             /// <summary>Eine Preisanfrage (100: so erkennt sie die manuelle Bestellung, deren andere Fassung bei 100 als Anfrage öffnet).</summary>
             Preisanfrage = 100,
             PreisanfrageErstellt = 25,
-            Storniert = 27,
-            Streichung = 28,
+            Storniert = 53,
+            Streichung = 54,
             TeillieferungBeantwortet = 29,
             Teilgeliefert = 30,
             WaitForAuthorisation = 31,
             alle = 33,
-            // Offen (offen_Gedruckt, offen_Refused, restOffen) liegt unter 39, abgeschlossen darüber (so zählt die Lieferantenliste, CountByLieferant(k, 39));
+            // Offen (offen_Gedruckt, offen_Refused, restOffen, offen_Storniert, Committed, Confirmed) liegt unter 39, abgeschlossen (auch Storniert, Streichung,
+            // BestellungAbgeschlossen, wie die Kategorie Abgeschlossen der Bestellungsliste, BestellungAbgeschlossenUnbeantwortet, CompletelyRetoured) darüber (so zählt die
+            // Lieferantenliste, CountByLieferant(k, 39), die auch die offenen Ueberfaellig und Dropshipping zählt, deren Zahlen der Code gibt);
             // komplettGeliefert folgt auf restGeliefert (die alte Bestellliste liest die überfälligen von restGeliefert bis komplettGeliefert).
             geliefertAbgeschlossen = 39,
             komplettBezahlt = 40,
@@ -58,10 +62,9 @@ namespace prireTec.classes.solsaTec
             offen_Best = 38,
             offen_Gedruckt = 34,
             offen_Refused = 35,
-            offen_Storniert = 41,
+            offen_Storniert = 32,
             restGeliefert = 42,
             restOffen = 36,
-            teilgeliefert = 44,
             Suggestion = 45,
             SpeculativeBooking = 46,
             InPlanning = 47,
@@ -72,23 +75,17 @@ namespace prireTec.classes.solsaTec
             InBearbeitung = 20,
             /// <summary>Überfällig (50: so liest der Wareneingang die offenen Bestellungen, @nLiefBestellTypUeberfaellig).</summary>
             Ueberfaellig = 50,
-            /// <summary>In einen Kundenauftrag übertragen.</summary>
-            KUNDENAUFTRAG_UEBERTRAGEN = 49,
-            /// <summary>Elektronisch an den Lieferanten übermittelt.</summary>
-            LIEFERANTENBESTELLUNG_STATUS_AN_LIEFERANT = 51,
-            /// <summary>Vom Lieferanten bestätigt.</summary>
-            LIEFERANTENBESTELLUNG_STATUS_ACK_OK = 52,
             /// <summary>Verbindlich zugesagt (die Bestellung ist dann nur noch zu lesen).</summary>
-            Committed = 53,
+            Committed = 27,
             /// <summary>Vom Lieferanten bestätigt (die Bestellung ist dann nur noch zu lesen).</summary>
-            Confirmed = 54,
+            Confirmed = 28,
             // Die folgenden Stände nennt die Bestellungsliste der Einkaufsverwaltung; keine Datei gibt ihre Zahlen. Die offenen liegen unter 39
-            // (so zählt die Lieferantenliste die nicht abgeschlossenen, CountByLieferant(k, 39)), Dropshipping als höchster: die manuelle
-            // Bestellung hebt jeden Stand bis Dropshipping auf Dropshipping; Geliefert ist abgeschlossen und folgt auf die höchste.
+            // (so zählt die Lieferantenliste die nicht abgeschlossenen, CountByLieferant(k, 39)); Dropshipping siehe oben: die manuelle
+            // Bestellung hebt jeden Stand bis Dropshipping auf Dropshipping; Geliefert ist abgeschlossen und folgt auf Dropshipping.
             /// <summary>Von Hand abgeschlossen, ohne Streckengeschäft (so schließt die Bestellungsliste ab).</summary>
             Geliefert = 651,
             /// <summary>Streckengeschäft: an den Kunden zu liefern (eine solche Bestellung schließt die Bestellungsliste als Abgeschlossen ab).</summary>
-            Dropshipping = 32,
+            Dropshipping = 650,
             /// <summary>Freigegeben und verschickt (so gibt die Bestellungsliste frei).</summary>
             Versendet = 17,
             /// <summary>Wartet auf die Freigabe (so legt die Bestellungsliste an, wenn Bestellungen freizugeben sind).</summary>

@@ -16,7 +16,8 @@ namespace prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste
             Abgeschlossen,
             Überfällig,
             DropShippingOffen,
-            DropShippingGesendet,
+            /// <summary>650: the list compares its mode with 650 where its controller compares it with the order state Dropshipping (650, goods-in's sent drop shipping).</summary>
+            DropShippingGesendet = 650,
             DropShippingAbgeschlossen
         }
 

@@ -16,7 +16,7 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
     {
         private static readonly Status[] Offen = { Status.Offen, Status.offen_Anlegt, Status.offen_Best, Status.offen_Gedruckt, Status.Angelegt, Status.Erstellt, Status.NichtAbgeschlossen };
         private static readonly Status[] InBearbeitung = { Status.InBearbeitung, Status.Bearbeitung, Status.BestellungInBearbeitung };
-        private static readonly Status[] Teilgeliefert = { Status.teilgeliefert, Status.Teilgeliefert, Status.restOffen };
+        private static readonly Status[] Teilgeliefert = { Status.Teilgeliefert, Status.restOffen };
         private static readonly Status[] Abgeschlossen = { Status.Abgeschlossen, Status.BestellungAbgeschlossen, Status.geliefertAbgeschlossen, Status.KomplettGeliefert, Status.komplettGeliefert, Status.Geliefert };
 
         /// <summary>The repository as the list uses it, reading from the program's database.</summary>
@@ -76,7 +76,7 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                     break;
                 case Modus.DropShippingGesendet:
                     abfrage.Wo("tLieferantenBestellung.nDropShipping = 1");
-                    Staende(abfrage, InBearbeitung.Concat(Teilgeliefert));
+                    Staende(abfrage, InBearbeitung.Concat(Teilgeliefert).Concat(new[] { Status.Dropshipping }));
                     break;
                 case Modus.DropShippingAbgeschlossen:
                     abfrage.Wo("tLieferantenBestellung.nDropShipping = 1");
