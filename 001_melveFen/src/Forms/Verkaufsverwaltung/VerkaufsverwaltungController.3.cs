@@ -17,7 +17,6 @@ using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Rechnungskorrektur;
 using talteNor.Actions;
 using melveFen.Classes.CppConnector;
 using melveFen.Classes.Rechteverwaltung;
-using melveFen.Common.Verwaltung;
 using melveFen.Forms.Service.DialogMessage;
 using melveFen.Forms.Verkaufsverwaltung.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Models;
