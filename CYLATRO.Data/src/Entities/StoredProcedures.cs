@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using CYLATRO.Database;
+using CYLATRO.Entities.TableTypes.Rechnung;
 
 namespace CYLATRO.Entities
 {
@@ -91,6 +93,63 @@ namespace CYLATRO.Entities
             {
                 negativ = newConnection.ExecuteScalar<int?>(sql, parameters);
             }
+        }
+
+        /// <summary>
+        /// Hands the invoices to the Amazon upload (Amazon.spIduUploadWawiRechnung), one after another; on the connection given,
+        /// else on a new one.
+        /// </summary>
+        public static void Amazon_spIduUploadWawiRechnung(IEnumerable<UploadWawiRechnungParam> rechnungen, IDatabaseConnection connection)
+        {
+            foreach (var rechnung in rechnungen)
+            {
+                Execute("EXEC Amazon.spIduUploadWawiRechnung @kRechnung", new { rechnung.kRechnung }, connection);
+            }
+        }
+
+        /// <summary>
+        /// Hands the credit notes to the Amazon upload (Amazon.spIduUploadWawiGutschrift), one after another; on the connection
+        /// given, else on a new one.
+        /// </summary>
+        public static void Amazon_spIduUploadWawiGutschrift(IEnumerable<UploadWawiGutschriftParam> gutschriften, IDatabaseConnection connection)
+        {
+            foreach (var gutschrift in gutschriften)
+            {
+                Execute("EXEC Amazon.spIduUploadWawiGutschrift @kGutschrift", new { gutschrift.kGutschrift }, connection);
+            }
+        }
+
+        /// <summary>
+        /// Hands the invoices to the further sales channels' upload (SCX.spUploadWawiRechnung), one after another; on the
+        /// connection given, else on a new one.
+        /// </summary>
+        public static void SCX_spUploadWawiRechnung(IEnumerable<UploadWawiRechnungParam> rechnungen, IDatabaseConnection connection)
+        {
+            foreach (var rechnung in rechnungen)
+            {
+                Execute("EXEC SCX.spUploadWawiRechnung @kRechnung", new { rechnung.kRechnung }, connection);
+            }
+        }
+
+        /// <summary>
+        /// Hands the credit notes to the further sales channels' upload (SCX.spUploadWawiGutschrift), one after another; on the
+        /// connection given, else on a new one.
+        /// </summary>
+        public static void SCX_spUploadWawiGutschrift(IEnumerable<UploadWawiGutschriftParam> gutschriften, IDatabaseConnection connection)
+        {
+            foreach (var gutschrift in gutschriften)
+            {
+                Execute("EXEC SCX.spUploadWawiGutschrift @kGutschrift", new { gutschrift.kGutschrift }, connection);
+            }
+        }
+
+        /// <summary>
+        /// Works out the tax data of the external document anew (Rechnung.spExternerBelegSteuerdatenAktualisieren); on the
+        /// connection given, else on a new one.
+        /// </summary>
+        public static void Rechnung_spExternerBelegSteuerdatenAktualisieren(int kExternerBeleg, IDatabaseConnection connection)
+        {
+            Execute("EXEC Rechnung.spExternerBelegSteuerdatenAktualisieren @kExternerBeleg", new { kExternerBeleg }, connection);
         }
 
         private static void Execute(string sql, object parameters = null, IDatabaseConnection connection = null)

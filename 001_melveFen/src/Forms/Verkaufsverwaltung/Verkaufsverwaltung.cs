@@ -70,5 +70,29 @@ namespace melveFen.Forms.Verkaufsverwaltung {
         return ResourceManager.GetString("RechnungKorrigiert_Message_Titel", resourceCulture);
       }
     }
+    
+    public static string VerkaufsverwaltungController_Rechnung_Festschreiben {
+      get {
+        return ResourceManager.GetString("VerkaufsverwaltungController_Rechnung_Festschreiben", resourceCulture);
+      }
+    }
+    
+    public static string VerkaufsverwaltungController_Rechnung_Festschreiben_Titel {
+      get {
+        return ResourceManager.GetString("VerkaufsverwaltungController_Rechnung_Festschreiben_Titel", resourceCulture);
+      }
+    }
+    
+    public static string VerkaufsverwaltungController_Rechnungskorrektur_Festschreiben {
+      get {
+        return ResourceManager.GetString("VerkaufsverwaltungController_Rechnungskorrektur_Festschreiben", resourceCulture);
+      }
+    }
+    
+    public static string VerkaufsverwaltungController_Rechnungskorrektur_Festschreiben_Titel {
+      get {
+        return ResourceManager.GetString("VerkaufsverwaltungController_Rechnungskorrektur_Festschreiben_Titel", resourceCulture);
+      }
+    }
   }
 }

@@ -27,7 +27,7 @@ using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Zahlungen;
 using talteNor.Actions;
-using VerkaufsverwaltungLocalization = CYLATRO.Wawi.Editors.Core.Localization.Resources.Verkaufsverwaltung;
+using VerkaufsverwaltungLocalization = melveFen.Forms.Verkaufsverwaltung.Verkaufsverwaltung;
 
 namespace melveFen.Forms.Verkaufsverwaltung
 {
@@ -43,8 +43,8 @@ namespace melveFen.Forms.Verkaufsverwaltung
                 {
                     _logger.Debug("Sonstiges bearbeiten");
                     // The single selected order is wrapped in a list because the service takes
-                    // several keys. Its Sonstiges text is stored as the Otherinfo note.
-                    this.GetDependencyResolver().GetInstance<IVerkaufAuftragActionService>().SetTextHinweis(new List<VerkaufAuftragKey>() { actionRunEventArgs.Element.AuftragKey }, Auftragstyp.Otherinfo, actionRunEventArgs.Element.Sonstiges);
+                    // several keys. Its Sonstiges text is stored as the order's note (Hinweis).
+                    this.GetDependencyResolver().GetInstance<IVerkaufAuftragActionService>().SetTextHinweis(new List<VerkaufAuftragKey>() { actionRunEventArgs.Element.AuftragKey }, Auftragstyp.Auftrag, actionRunEventArgs.Element.Sonstiges);
                     // The order list is reloaded so the grid shows the changed note.
                     DataSource.RefreshAuftrag();
                 }
@@ -250,7 +250,7 @@ namespace melveFen.Forms.Verkaufsverwaltung
             var messageWindowService = this.GetInstanceResolver().GetInstance<IMessageWindowService>();
             // The confirmation defaults to No. Only an explicit No aborts, so any other dialog
             // result goes on to finalise the whole selection.
-            var dialogResult = messageWindowService.ShowMessage(VerkaufsverwaltungLocalization.VerkaufsverwaltungController_Rechnungskorrektur_Festschreiben, VerkaufsverwaltungLocalization.VerkaufsverwaltungController_Rechnungskorrektur_Festschreiben_Titel, MessageBoxButton.YesNo, MessageBoxIcon.Question, DialogResult.No, MessageBoxAutoHideMode.AutoHideAndСancel, new MessageBoxAutoHideKey("RechnungskorrekturFestschreibenAutoHideKey"), false);
+            var dialogResult = messageWindowService.ShowMessage(VerkaufsverwaltungLocalization.VerkaufsverwaltungController_Rechnungskorrektur_Festschreiben, VerkaufsverwaltungLocalization.VerkaufsverwaltungController_Rechnungskorrektur_Festschreiben_Titel, MessageBoxButton.YesNo, MessageBoxIcon.Question, DialogResult.No, MessageBoxAutoHideMode.NotDefaultButton, new MessageBoxAutoHideKey("RechnungskorrekturFestschreibenAutoHideKey"), false);
             if (dialogResult == DialogResult.No)
             {
                 return;

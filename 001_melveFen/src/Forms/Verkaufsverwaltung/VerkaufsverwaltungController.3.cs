@@ -26,7 +26,7 @@ using melveFen.Forms.Verkaufsverwaltung.Service;
 using melveFen.Forms.Verkaufsverwaltung.Service.Model;
 using melveFen.Forms.Verkaufsverwaltung.Stornobelegliste.Models;
 using prireTec;
-using VerkaufsverwaltungTexte = melveFen.Properties.Strings.Verkaufsverwaltung;
+using VerkaufsverwaltungTexte = melveFen.Forms.Verkaufsverwaltung.Verkaufsverwaltung;
 
 namespace melveFen.Forms.Verkaufsverwaltung;
 
@@ -192,7 +192,7 @@ public partial class VerkaufsverwaltungController : VerwaltungBase<Verkaufsverwa
 		_logger.Debug(("ActionRechnungFestschreibenOnRun"));
 		// The prompt defaults to Cancel and can be auto-hidden under its own key. Only an explicit
 		// Cancel stops here; any other result goes on to finalise every selected invoice.
-		DialogResult dialogResult = ((IDependencyResolver)(this as IIocObject).GetInstanceResolver()).GetInstance<IMessageWindowService>().ShowMessage(VerkaufsverwaltungTexte.VerkaufsverwaltungController_Rechnung_Festschreiben, VerkaufsverwaltungTexte.VerkaufsverwaltungController_Rechnung_Festschreiben_Titel, MessageBoxButton.OKCancel, MessageBoxIcon.Question, DialogResult.Cancel, MessageBoxAutoHideMode.Enabled, new MessageBoxAutoHideKey(("RechnungFestschreibenAutoHide")), false);
+		DialogResult dialogResult = ((IDependencyResolver)(this as IIocObject).GetInstanceResolver()).GetInstance<IMessageWindowService>().ShowMessage(VerkaufsverwaltungTexte.VerkaufsverwaltungController_Rechnung_Festschreiben, VerkaufsverwaltungTexte.VerkaufsverwaltungController_Rechnung_Festschreiben_Titel, MessageBoxButton.OKCancel, MessageBoxIcon.Question, DialogResult.Cancel, MessageBoxAutoHideMode.DeactivatableWithKey, new MessageBoxAutoHideKey(("RechnungFestschreibenAutoHide")), false);
 		if (dialogResult == DialogResult.Cancel)
 		{
 			return;

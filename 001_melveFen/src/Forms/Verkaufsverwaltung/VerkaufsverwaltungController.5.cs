@@ -52,7 +52,7 @@ using CYLATRO.Wawi.Taxes.Types;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.MessageHub;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Rechnungsdetails;
-using Verkaufsverwaltung = melveFen.Forms.Verkaufsverwaltung.Resources.Verkaufsverwaltung;
+using Verkaufsverwaltung = melveFen.Forms.Verkaufsverwaltung.Verkaufsverwaltung;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
 
@@ -442,12 +442,12 @@ namespace melveFen.Forms.Verkaufsverwaltung
         /// </summary>
         private class KorrigierenMessageParameter : IMessageParameter
         {
-            public string Message { get; } = Resources.Verkaufsverwaltung.RechnungKorrigiert_Message_Text;
-            public string Titel { get; } = Resources.Verkaufsverwaltung.RechnungKorrigiert_Message_Titel;
+            public string Message { get; } = Verkaufsverwaltung.RechnungKorrigiert_Message_Text;
+            public string Titel { get; } = Verkaufsverwaltung.RechnungKorrigiert_Message_Titel;
             public MessageBoxButton Button { get; }
             public MessageBoxIcon Icon { get; } = MessageBoxIcon.Exclamation;
             public DialogResult DialogResult { get; } = DialogResult.Yes;
-            public MessageBoxAutoHideMode MessageBoxAutoHideMode { get; } = MessageBoxAutoHideMode.Yes;
+            public MessageBoxAutoHideMode MessageBoxAutoHideMode { get; } = MessageBoxAutoHideMode.NotDefaultButton;
             public MessageBoxAutoHideKey MessageBoxAutoHideKey { get; } = new MessageBoxAutoHideKey("RechnungKorrigierenAutoHide");
         }
 

@@ -468,14 +468,14 @@ public partial class VerkaufsverwaltungController : VerwaltungBase<Verkaufsverwa
       {
         _logger.Debug($"Anmerkungen bearbeiten");
 
-        // The notes are written to exactly one order, always as an own order type, and replace the
+        // The notes are written to exactly one order, always as an order, and replace the
         // text held by the action.
         ObjectExtensions.GetDependencyResolver(this).GetInstance<IVerkaufAuftragActionService>().SetTextAnmerkung(
           new List<VerkaufAuftragKey>()
     {
       actionRunEventArgs.Element.AuftragKey
     },
-          Auftragstyp.Eigen,
+          Auftragstyp.Auftrag,
           actionRunEventArgs.Element.Anmerkungen);
 
         DataSource.RefreshAuftrag();

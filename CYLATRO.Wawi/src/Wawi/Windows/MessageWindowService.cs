@@ -130,7 +130,7 @@ namespace CYLATRO.Wawi.Windows
                 caption ?? exception.GetType().Name, MessageBoxButton.OK, MessageBoxIcon.Error);
         }
 
-        public bool HandleTask(Action task, string caption = null, string message = null, bool keepOpen = false, IProgress progress = null)
+        public bool HandleTask(Action task, string caption = null, string message = null, bool keepOpen = false, IProgress progress = null, bool showMessagesIfCanceled = false)
         {
             Exception error = null;
             bool running = true;

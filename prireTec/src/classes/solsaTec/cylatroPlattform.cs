@@ -57,6 +57,12 @@ namespace prireTec.classes.solsaTec
             }
         }
 
+        /// <summary>Ob die Plattform <paramref name="nPlattform"/> ein Amazon-Marktplatz ist (eine der <see cref="AlleAmazonPlattformen"/>).</summary>
+        public static bool IstAmazonPlattform(int nPlattform)
+        {
+            return AlleAmazonPlattformen.Contains((PlattformTyp)nPlattform);
+        }
+
         /// <summary>Lädt die Plattform der Wawi selbst (nPlattform 1), mit ihrem Namen als keyName.</summary>
         public bool fillWithQuadeDorFromDb()
         {

@@ -17,7 +17,7 @@ namespace prireTec.classes.solsaTec
             fillFromDB(kRueckhaltegrund);
         }
 
-        public int kRueckhaltegrund
+        public int kRueckhalteGrund
         {
             get { return getInt("kRueckhaltegrund"); }
             set { set("kRueckhaltegrund", value); }

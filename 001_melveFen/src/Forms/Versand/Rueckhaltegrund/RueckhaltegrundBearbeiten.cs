@@ -70,7 +70,7 @@ namespace melveFen.Forms.Versand.Rueckhaltegrund
             if (!(lbGruende.SelectedItem is cylatroRueckhaltegrund oGrund))
                 return;
             lGruende.Remove(oGrund);
-            if (oGrund.kRueckhaltegrund > 0)
+            if (oGrund.kRueckhalteGrund > 0)
                 lGeloeschte.Add(oGrund);
             Anzeigen(null);
         }

@@ -62,9 +62,10 @@ namespace CYLATRO.Wawi.Contracts.Windows
         /// <summary>
         /// Runs <paramref name="task" /> while a waiting window shows <paramref name="caption" />, <paramref name="message" />
         /// and, when given, <paramref name="progress" />; an exception of the task is thrown to the caller. With
-        /// <paramref name="keepOpen" /> the window stays open after the task until the user closes it.
+        /// <paramref name="keepOpen" /> the window stays open after the task until the user closes it. The action cannot be
+        /// cancelled, so <paramref name="showMessagesIfCanceled" /> changes nothing.
         /// </summary>
-        bool HandleTask(Action task, string caption = null, string message = null, bool keepOpen = false, IProgress progress = null);
+        bool HandleTask(Action task, string caption = null, string message = null, bool keepOpen = false, IProgress progress = null, bool showMessagesIfCanceled = false);
 
         /// <summary>
         /// Shows a waiting window with <paramref name="caption" />, <paramref name="message" /> and, when given,

@@ -112,6 +112,27 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
                 aSchluessel.Concat(new[] { new pelriTix("@kColor", (object)kColor ?? DBNull.Value), new pelriTix("@nType", (int)typ) }).ToArray());
         }
 
+        public void SetTextHinweis(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, string text) => SetText(auftraege, typ, "cHinweis", text);
+
+        public void SetTextAnmerkung(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, string text) => SetText(auftraege, typ, "cAnmerkung", text);
+
+        /// <summary>
+        /// Sets the column of the texts (Verkauf.tAuftragText, where the order import writes the note and the remark) of those of
+        /// the documents that are of the kind (nType).
+        /// </summary>
+        private static void SetText(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, string spalte, string text)
+        {
+            var aSchluessel = DB.CreateAnonymousParameters("k", auftraege.Select(auftrag => auftrag.kAuftrag).Distinct()).ToList();
+            if (aSchluessel.Count == 0)
+            {
+                return;
+            }
+
+            DB.executeCommandSQL("UPDATE t SET t." + spalte + " = @cText FROM Verkauf.tAuftragText t JOIN Verkauf.tAuftrag a ON a.kAuftrag = t.kAuftrag "
+                + "WHERE a.nType = @nType AND t.kAuftrag IN (" + string.Join(", ", aSchluessel.Select(oParameter => oParameter.ParameterName)) + ")",
+                aSchluessel.Concat(new[] { new pelriTix("@cText", (object)text ?? DBNull.Value), new pelriTix("@nType", (int)typ) }).ToArray());
+        }
+
         /// <summary>
         /// Gives the orders' positions (Verkauf.tAuftragPosition) the sales tax key of their tax class's rate
         /// (tSteuerklasse.kSteuersatz, tSteuersatz.kSteuerschluesselVerkauf), the columns the first commit's tax migration

@@ -33,6 +33,12 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         /// <summary>Gives the documents of the kind the colour (dbo.tBestellungColor); none takes their colour away.</summary>
         void SetFarbe(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, int? kColor);
 
+        /// <summary>Gives the documents of the kind the note (Hinweis) of their texts.</summary>
+        void SetTextHinweis(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, string text);
+
+        /// <summary>Gives the documents of the kind the remark (Anmerkung) of their texts.</summary>
+        void SetTextAnmerkung(IEnumerable<VerkaufAuftragKey> auftraege, Auftragstyp typ, string text);
+
         /// <summary>Gives the orders' positions the sales tax key of their tax class's rate.</summary>
         void UpdateSteuerschluessel(IEnumerable<VerkaufAuftragKey> auftraege);
 
