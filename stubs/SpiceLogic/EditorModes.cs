@@ -3,6 +3,9 @@ namespace SpiceLogic.HtmlEditorControl.Domain.BOs
 {
     public enum EditorModes
     {
-        WYSIWYG_MODE
+        WYSIWYG_MODE,
+
+        // the older version's name (LegacyHtmlEditForm)
+        Design = WYSIWYG_MODE
     }
 }

@@ -4,6 +4,10 @@ namespace SpiceLogic.HtmlEditorControl.Domain.BOs
     public enum HtmlContentTypes
     {
         FragmentHtml,
-        HtmlDocument
+        HtmlDocument,
+
+        // the older version's names (LegacyHtmlEditForm): a fragment, and a document whose head the caller fills
+        Fragment = FragmentHtml,
+        Manual = HtmlDocument
     }
 }

@@ -17,12 +17,16 @@ namespace melveFen.Tests
     /// <summary>
     /// The HTML editor (Forms/HTMLEdit) as its callers open it through <see cref="HtmlEditorSelector"/>: the stylesheets
     /// of the display settings (tOptions) to choose from, and the text handed back on OK or Cancel. The editor page runs
-    /// in WebView2, which does not start here; the dialog says so and keeps the text it was given.
+    /// in WebView2, which does not start here; the dialog says so and keeps the text it was given. Where the editor page is
+    /// missing, the selector opens the older editor (<see cref="LegacyHtmlEditForm"/>).
     /// </summary>
     [TestFixture]
     public class HtmlEditorTests
     {
         private IMessageWindowService _messages;
+
+        /// <summary>The editor page that the option HtmlEditEditorPath names; null: no option, and no page beside the program.</summary>
+        private string _editorSeite;
 
         private sealed class MessagesModule : ModuleBase
         {
@@ -49,6 +53,9 @@ namespace melveFen.Tests
                     return table;
                 }
 
+                if (sql.StartsWith("SELECT * FROM tOptions WHERE cKey = @cKey") && Equals(parameters["@cKey"], "HtmlEditEditorPath"))
+                    return _editorSeite == null ? null : FakeConnection.Row("cKey", "HtmlEditEditorPath", "cValue", _editorSeite);
+
                 return sql.StartsWith("SELECT cValue FROM tOptions") && Equals(parameters["@cKey"], "Basispfad") ? FakeConnection.Row("cValue", "https://shop.example/") : null;
             });
             _messages = Substitute.For<IMessageWindowService>();
@@ -60,6 +67,9 @@ namespace melveFen.Tests
         public void TearDown()
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            if (_editorSeite != null)
+                System.IO.File.Delete(_editorSeite);
+            _editorSeite = null;
             // The program's own message windows again for the fixtures after this one (the core starts only once).
             DiContainer.Instance.LoadModules(new[] { new MessagesModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
         }
@@ -69,7 +79,7 @@ namespace melveFen.Tests
             EventHandler idle = null;
             idle = (sender, e) =>
             {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is HtmlEditForm);
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is IHtmlEditor);
                 if (form == null)
                     return;
                 Application.Idle -= idle;
@@ -82,6 +92,7 @@ namespace melveFen.Tests
         [Test]
         public void ShowHtmlEditor_OffersTheStylesheetsOfTheSettings_OkHandsBackTheTextAsDocument_CancelTheTextGiven()
         {
+            _editorSeite = System.IO.Path.GetTempFileName();
             string[] stylesheets = null;
             string dokument = Bearbeiten("<p>Versandfrei</p>", HtmlEditReturnType.DocumentHtml, form =>
             {
@@ -95,6 +106,22 @@ namespace melveFen.Tests
             Assert.That(dokument.Replace("\r\n", "\n"), Does.StartWith("<!DOCTYPE HTML").And.Contains("<body>\n        <p>Versandfrei</p>\n    </body>"));
             Assert.That(abgebrochen, Is.EqualTo("<p>Versandfrei</p>"));
             _messages.Received().ShowError(Arg.Any<Exception>());
+        }
+
+        [Test]
+        public void ShowHtmlEditor_WithoutTheEditorPage_TheOlderEditorHandsBackTheTextWithEntities()
+        {
+            Form editor = null;
+            string text = Bearbeiten("<p>Größe&nbsp;XL für 5 €</p>", HtmlEditReturnType.BodyHtml, form =>
+            {
+                editor = form;
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            });
+
+#pragma warning disable CS0618
+            Assert.That(editor, Is.InstanceOf<LegacyHtmlEditForm>());
+#pragma warning restore CS0618
+            Assert.That(text, Is.EqualTo("<p>Gr&ouml;&szlig;e&nbsp;XL f&uuml;r 5 &euro;</p>"));
         }
     }
 }

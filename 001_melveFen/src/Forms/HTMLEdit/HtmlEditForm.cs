@@ -118,7 +118,7 @@ namespace melveFen.Forms.HTMLEdit
             }
         }
 
-        private string DbEditorLayoutFilepath
+        private static string DbEditorLayoutFilepath
         {
             // SingleOrDefault throws if the option key occurs more than once, and yields null when
             // it is absent.
@@ -127,6 +127,9 @@ namespace melveFen.Forms.HTMLEdit
                 ?.cValue;
         }
 
+        /// <summary>Whether the editor page that the dialog runs is there (the option's path, else the file beside the program).</summary>
+        internal static bool EditorLayoutExists => File.Exists(DbEditorLayoutFilepath ?? EditorLayoutFilepath);
+
         private string DbPreviewLayoutFilepath
         {
             get => cylatroOptionsList.FindByKey(PreviewLayoutDbOptionName)
@@ -134,7 +137,7 @@ namespace melveFen.Forms.HTMLEdit
                 ?.cValue;
         }
 
-        private string EditorLayoutFilepath
+        private static string EditorLayoutFilepath
         {
             get => Path.Combine(GetEditorDirectoryPath(), EditorLayoutFileName);
         }
@@ -529,7 +532,10 @@ namespace melveFen.Forms.HTMLEdit
         /// <param name="requestedReturnType">Die gewünschte Rückgabe des Editors (siehe HtmlEditReturnType).</param>
         private static IHtmlEditor GetEditor(HtmlEditReturnType requestedReturnType)
         {
-            return new HtmlEditForm(requestedReturnType);
+            // Where the editor page is missing, the older editor on SpiceLogic's control (LegacyHtmlEditForm) edits the text.
+#pragma warning disable CS0618
+            return HtmlEditForm.EditorLayoutExists ? new HtmlEditForm(requestedReturnType) : new LegacyHtmlEditForm(requestedReturnType);
+#pragma warning restore CS0618
         }
 
         /// <summary>

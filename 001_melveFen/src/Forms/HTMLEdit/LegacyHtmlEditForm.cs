@@ -5,7 +5,7 @@ using privaNix;
 using SpiceLogic.WinHTMLEditor.WinForm;
 using lormeDor;
 using talteNor.cylatroListViewEx;
-using talteNor.cylatroListViewEx.ComboBoxDataSet;
+using static talteNor.cylatroListViewEx.ComboBoxDataSet;
 using System.Collections.Generic;
 using System;
 
@@ -86,7 +86,7 @@ public class LegacyHtmlEditForm : cylatroForm, IHtmlEditor
 
         // SetCss reads the selected item straight away, so Init must have filled the list and
         // selected an entry first.
-        cbCSS.Init(ComboBoxSelect.LISTBOXTYPE_CSS, true, null, "21", null, false, null, null);
+        cbCSS.Init(ComboBoxSelect.CSSDateien, true, null, "21", null, false, null);
         SetCss(((cylatroComboBoxFilterItem)cbCSS.SelectedItem).Value);
         this.pnMain.Controls.Add(oWinFormHtmlEditor);
 
