@@ -32,6 +32,9 @@ namespace privaNix
         /// <summary>The search is to be run.</summary>
         public event EventHandler<SearchEventArgs> Search;
 
+        /// <summary>The user asked for the search (Enter in the box), raised with <see cref="Search"/>.</summary>
+        public event EventHandler ButtonClick;
+
         /// <summary>The hint of what the box searches.</summary>
         [DefaultValue(null)]
         public string CueText
@@ -69,6 +72,7 @@ namespace privaNix
                 OnTextChanged(EventArgs.Empty);
             }
             Search?.Invoke(this, new SearchEventArgs(_suchtext));
+            ButtonClick?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Forgets the text typed and the one searched last (a filter that was cleared), searching nothing.</summary>

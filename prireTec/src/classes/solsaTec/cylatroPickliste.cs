@@ -90,6 +90,9 @@ namespace prireTec.classes.solsaTec
             set { set("kWarenLager", value); }
         }
 
+        /// <summary>Das Lager der Pickliste (kWarenLager).</summary>
+        public cylatroWarenlager Warenlager => new cylatroWarenlager(kWarenLager);
+
         /// <summary>Die Vorlage, aus der die Pickliste entstand.</summary>
         public cylatroPicklistevorlage Picklistenvorlage
         {

@@ -303,7 +303,7 @@ public partial class UmlagerungDataListView : cylatroUserControl, ILocalizable
         // Takes the first selected row, and the cast throws unless it is a pick list. The caller
         // guarantees exactly one row.
         var pickliste = (prireTec.classes.solsaTec.cylatroPickliste)UmlagerungUebersichtListView.SelectedCYLATROObjects[0];
-        ActionPicklistePacktisch.Fire(new Tuple<int, int>(pickliste.kPickliste, pickliste.kWarenlager));
+        ActionPicklistePacktisch.Fire(new Tuple<int, int>(pickliste.kPickliste, pickliste.kWarenLager));
     }
 
     private void ctrlZeitraumPicker_ValueChanged(object? sender, EventArgs e)
@@ -705,7 +705,7 @@ public partial class UmlagerungDataListView : cylatroUserControl, ILocalizable
         }
         // The inbound is found through the supplier order with the same order number as the
         // outgoing order.
-        var lb = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(order.cBestellNr);
+        var lb = new prireTec.classes.solsaTec.cylatroLieferantenbestellung(order.cAuftragsNr);
 
         await InboundUiService.ShowInboundDetails(lb.kLieferantenBestellung);
     }
