@@ -2,15 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reactive.Linq;
-using DevExpress.XtraBars;
 using talteNor.Actions;
-using talteNor.Actions.Providers;
-using talteNor.Attributes;
-using talteNor.DevExpress;
-using talteNor.Messages;
-using CYLATRO.Common.Forms.ListView.DevExpress;
-using CYLATRO.Common.Forms.ListView.DevExpress.Windows.Dialog;
 using CYLATRO.Data.Contracts;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects;
@@ -18,121 +10,36 @@ using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Database;
 using CYLATRO.Database.Entities.Rechnung;
-using CYLATRO.Framework.Core.Extensions;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Keys;
 using CYLATRO.Shared;
 using CYLATRO.Wawi.Amazon.Contracts.BuchungsdatenUebersicht;
-using CYLATRO.Wawi.Assets.Visibility;
 using CYLATRO.Wawi.Common;
-using CYLATRO.Wawi.Common.Contracts.Exports;
-using CYLATRO.Wawi.Common.Contracts.Exports.TransferObjects;
-using CYLATRO.Wawi.Common.Export;
-using CYLATRO.Wawi.Common.ListView;
-using CYLATRO.Wawi.Common.ListView.Model;
-using CYLATRO.Wawi.Common.TransferObjects.Enums;
 using CYLATRO.Wawi.Contracts.Windows;
-using CYLATRO.Wawi.Sales.Core.Contracts.ApplicationServices;
-using CYLATRO.Wawi.Sales.Types.Document;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Auftragssplit;
-using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Workflow.PositionGruppieren;
-using talteNor.DevExpress.ListView.ViewModels;
-using talteNor.Extensions;
 using melveFen.Classes;
-using melveFen.Classes.Frontend;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Forms;
-using melveFen.Forms.Bestellung.Models;
-using melveFen.Forms.Finanzverwaltung.Models;
-using melveFen.Forms.DrameTor;
-using melveFen.Forms.Lieferung;
 using melveFen.Forms.Service.DialogMessage;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models;
-using melveFen.Forms.Verkaufsverwaltung.Chainview.Models;
-using melveFen.Forms.Verkaufsverwaltung.Chainview.Models.AufPoEntities;
-using melveFen.Forms.Verkaufsverwaltung.ChainView;
-using melveFen.Forms.Verkaufsverwaltung.Einkaufsliste.Models;
 using melveFen.Forms.Verkaufsverwaltung.ExterneRechnungsliste.Models;
 using melveFen.Forms.Verkaufsverwaltung.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Models;
-using melveFen.Forms.Verkaufsverwaltung.PositionsBuilder;
-using melveFen.Forms.Verkaufsverwaltung.Preispositionsliste.Models;
 using melveFen.Forms.Verkaufsverwaltung.Resources;
 using melveFen.Forms.Verkaufsverwaltung.Service;
-using melveFen.Forms.Verkaufsverwaltung.Stuecklistenbildner.Models;
-using melveFen.Forms.Verkaufsverwaltung.TeilbezahlteRechnungsliste.Models;
-using melveFen.Forms.Verkaufsverwaltung.VersandlisteVersandzeilen.Models;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Zahlungsabgleich;
 using log4net;
-using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.ApplicationServices;
-using CYLATRO.Wawi.ContactManagement.Core.Contracts.ApplicationService;
-using CYLATRO.Wawi.Contracts.Auftrag;
 using CYLATRO.Wawi.FeatureFlags.Core.Contracts;
-using CYLATRO.Wawi.Finances.Contracts.ApplicationServices;
-using CYLATRO.Wawi.Finances.Contracts.Models;
-using CYLATRO.Wawi.Finances.Core.ApplicationServices.Deposit;
-using CYLATRO.Wawi.Finances.Core.Contracts.ApplicationServices;
-using CYLATRO.Wawi.Finances.Core.Contracts.TransferObjects;
-using CYLATRO.Wawi.Finances.Ui.v2.Contracts.Dialogs;
-using CYLATRO.Wawi.Finances.Ui.v2.Models;
-using CYLATRO.Wawi.Finances.Ui.v2.Verrechnungskonto.Forms;
 using melveFen.Interfaces;
-using CYLATRO.Wawi.Kundenverwaltung.Core.Contracts.Converters;
-using CYLATRO.Wawi.Kundenverwaltung.Core.Contracts.TransferObjects;
-using CYLATRO.Wawi.Lieferung.Core.Contracts.ApplicationServices;
-using CYLATRO.Wawi.Lieferung.Core.Contracts.ApplicationServices.Enums;
-using CYLATRO.Wawi.Lieferung.Core.Contracts.TransferObjects.Workflows;
-using CYLATRO.Wawi.Retouren.Contracts.Services;
-using CYLATRO.Wawi.Retouren.Contracts.Services.Forms;
-using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Verrechnung;
-using CYLATRO.Wawi.Workflows.Core.Contracts.ApplicationServices;
-using CYLATRO.Wawi.Workflows.EventBus.Contracts;
-using prireTec.artikel;
-using prireTec.blaetter;
-using prireTec.kunde;
-using presenter.Events.Killswitch;
-using melveFen.Forms.Verkaufsverwaltung.ArtikelverlistenGenerator.Forms;
-using melveFen.Forms.Verkaufsverwaltung.ArtikelverlistenGenerator.Models;
-using melveFen.Forms.Verkaufsverwaltung.Rechnungsliste.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Rechnungsliste.Models;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Ui;
 using CYLATRO.Wawi.Delivery.Contracts.ApplicationServices;
-using CYLATRO.Wawi.Delivery.Contracts.ApplicationServices.QueryHandlers;
-using CYLATRO.Wawi.Delivery.Core.Contracts.DomainServices;
-using CYLATRO.Wawi.Delivery.Lists.Models.Grids;
-using CYLATRO.Wawi.Delivery.Lists.Models.Grids.Columns.Export.Extensions;
-using CYLATRO.Wawi.Delivery.Lists.Services;
-using melveFen.Forms.Lieferung.Liefersperrartikelübersicht.Forms;
-using melveFen.Forms.Verkaufsverwaltung.Lists.Packstuecksgenerator.Activities;
-using melveFen.Forms.Verkaufsverwaltung.Lists.Packstuecksgenerator.Forms;
-using melveFen.Forms.Verkaufsverwaltung.Lists.Packstuecksgenerator.Models;
-using melveFen.Forms.Verkaufsverwaltung.Lists.Packstuecksgenerator.Spaltenübersicht.Models;
-using melveFen.Forms.Verkaufsverwaltung.Mahnstufenübersicht.Forms;
-using melveFen.Forms.Verkaufsverwaltung.Mahnstufenübersicht.Models;
-using melveFen.Forms.Verkaufsverwaltung.Packstuecksliste.Models;
-using CYLATRO.Wawi.SalesRepresentative.UI.v2.FrontendData.DialogManager;
-using CYLATRO.Wawi.SalesRepresentative.UI.v2.Models;
-using privaNix.Grid.DataSourceFactories;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Toolkit.Mvvm.DependencyInjection;
-using presenter.UI.Common.Controller;
-using presenter.UI.Common.View;
-using Service.Auftragsabwicklung.API.Services.Contracts.Boms;
-using Service.Auftragsabwicklung.API.Services.Contracts.Boms.Dtos;
-using Service.Auftragsabwicklung.API.Services.Contracts.Lieferungen;
-using WPFDataGrid.Models;
-using Xceed.Wpf.Toolkit;
-using melveFen.Forms.Verkaufsverwaltung.Lists.Trackingupload.Forms;
-using CYLATRO.Wawi.Abrechnung.Core.Contracts.ApplicationServices;
-using CYLATRO.Wawi.Retouren.Contracts.Services.WorkflowInitializer;
-using CYLATRO.Wawi.Verkaufkanaele.EventHandler.MercadoLibre;
-using CYLATRO.Wawi.Verkaufkanaele.Types.FeatureModels;
-using Microsoft.Reporting.WinForms;
 
 namespace melveFen.Forms.Verkaufsverwaltung;
 
@@ -561,14 +468,14 @@ public partial class VerkaufsverwaltungController : VerwaltungBase<Verkaufsverwa
       {
         _logger.Debug($"Anmerkungen bearbeiten");
 
-        // The notes are written to exactly one order, always as an own order type, and replace the
+        // The notes are written to exactly one order, always as an order, and replace the
         // text held by the action.
         ObjectExtensions.GetDependencyResolver(this).GetInstance<IVerkaufAuftragActionService>().SetTextAnmerkung(
           new List<VerkaufAuftragKey>()
     {
       actionRunEventArgs.Element.AuftragKey
     },
-          Auftragstyp.Eigen,
+          Auftragstyp.Auftrag,
           actionRunEventArgs.Element.Anmerkungen);
 
         DataSource.RefreshAuftrag();
