@@ -10,6 +10,7 @@ using melveFen.Classes.CppConnector;
 using melveFen.Models.PropertyProxy.Versand;
 using melveFen.WawiKern;
 using melveFen.Workflows.Aktionen;
+using melveFen.Workflows.Core;
 using melveFen.Workflows.Core.Aktionen;
 using melveFen.Workflows.Services;
 using melveFen.Workflows.Konfiguration;
@@ -18,6 +19,7 @@ using NSubstitute;
 using NUnit.Framework;
 using prireTec;
 using prireTec.classes.solsaTec;
+using prireTec.classes.virtualDBClasses;
 
 namespace melveFen.Tests
 {
@@ -32,6 +34,11 @@ namespace melveFen.Tests
 
         /// <summary>The user's own event that the split workflows are stored for.</summary>
         private const int Splitten = 601;
+
+        /// <summary>The user's own event that the web request workflows are stored for, and the address they call.</summary>
+        private const int WebRequest = 602;
+
+        private static string _webRequestUri;
 
         private static readonly ITrackingService Tracking = Substitute.For<ITrackingService>();
 
@@ -65,6 +72,18 @@ namespace melveFen.Tests
                 return FakeConnection.Row("kVersand", 55, "cIdentCode", "00340434");
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == Versandart)
                 return FakeConnection.Row("kWorkflow", 4, "cName", "Zugestellt", "nObjekt", Versandart, "nEvent", 2, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == WebRequest)
+                return FakeConnection.Row("kWorkflow", 12, "cName", "Melden", "nObjekt", 6, "nEvent", WebRequest, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 12)
+                return FakeConnection.Row("kWorkflowAktion", 13, "kWorkflow", 12, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
+                    new cylatroAktionWebRequest
+                    {
+                        Method = (int)cylatroAktionWebRequest.WebRequestMethod.GET, UriString = _webRequestUri, UseDotLiquidUriString = true, WaitForResponse = true,
+                        SetWert = true, WriteHeaderValues = false,
+                        NodePath = new WorkflowEigenschaftList { new WorkflowEigenschaft("cAuftragsNr", typeof(DispatchableAuftrag).FullName) }.ToXml()
+                    }));
+            if (sql.StartsWith("SELECT TOP 0 * FROM Verkauf.tAuftrag"))
+                return FakeConnection.Row("kAuftrag", 0, "cAuftragsNr", "");
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Splitten)
                 return FakeConnection.Row("kWorkflow", 7, "cName", "Splitten", "nObjekt", parameter["@nObjekt"], "nEvent", Splitten, "nPos", 1);
             if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 7)
@@ -122,6 +141,32 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void WebRequest_CallsTheUrlWhoseTemplateTheOrderNumberFillsIn_AndWritesTheAnswerIntoTheOrder()
+        {
+            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            port.Start();
+            _webRequestUri = $"http://localhost:{((System.Net.IPEndPoint)port.LocalEndpoint).Port}/auftraege/{{{{ Vorgang.cAuftragsNr }}}}";
+            port.Stop();
+            using var server = new System.Net.HttpListener();
+            server.Prefixes.Add(_webRequestUri.Substring(0, _webRequestUri.IndexOf("auftraege", System.StringComparison.Ordinal)));
+            server.Start();
+            var pfad = server.GetContextAsync().ContinueWith(anfrage =>
+            {
+                anfrage.Result.Response.Close(System.Text.Encoding.UTF8.GetBytes("B-42"), false);
+                return anfrage.Result.Request.Url.AbsolutePath;
+            });
+
+            // A manual workflow on order 42, whose number the fixture gives as "EN".
+            new CustomWorkflowService(WorkflowObjectId.Auftrag).ExecuteCustomWorkflow(WebRequest, new[] { 42 });
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(pfad.Wait(10000), Is.True);
+            Assert.That(pfad.Result, Is.EqualTo("/auftraege/EN"));
+            Assert.That(_connection.Sent("UPDATE Verkauf.tAuftrag SET [cAuftragsNr] = @p0").Single()["@p0"], Is.EqualTo("B-42"));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
         public void AuftragSplitten_SplitsTheOrderOfTheDeliveryNote_AndCopiesItsShippingPositions()
         {
             // A manual workflow on delivery note 23 of order 4, as the main program's context menu starts one.
@@ -144,6 +189,26 @@ namespace melveFen.Tests
             Assert.That(_connection.Sent("UPDATE dbo.tBestellpos"), Is.Empty);
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.EqualTo(3));
             Assert.That((string)_connection.Inserted("tWorkflowLog", "cLog"), Does.StartWith("Auftrag splitten - "));
+        }
+
+        [Test]
+        public void WebRequestKonfigurator_ShowsTheActionsSettings_AndChoosingGetDropsTheBody()
+        {
+            var pfad = new WorkflowEigenschaftList { new WorkflowEigenschaft("cAuftragsNr", typeof(DispatchableAuftrag).FullName) }.ToXml();
+            var aktion = new cylatroAktionWebRequest
+            {
+                Method = (int)cylatroAktionWebRequest.WebRequestMethod.POST, UriString = "http://localhost/auftraege", Body = "{}", WaitForResponse = true,
+                SetWert = true, NodePath = pfad
+            };
+            using (var konfigurator = new cylatroAktionWebRequestKonfigurator(new evneRel { nObjekt = (int)WorkflowObjectId.Auftrag }, aktion))
+            {
+                Assert.That(konfigurator.Uri, Is.EqualTo("http://localhost/auftraege"));
+                Assert.That(konfigurator.NodePath, Is.EqualTo(pfad));
+                ((System.Windows.Forms.ComboBox)konfigurator.Controls.Find("Method", true).Single()).SelectedIndex = (int)cylatroAktionWebRequest.WebRequestMethod.GET;
+            }
+
+            Assert.That(aktion.Method, Is.EqualTo((int)cylatroAktionWebRequest.WebRequestMethod.GET));
+            Assert.That(aktion.Body, Is.Empty);
         }
 
         [Test]

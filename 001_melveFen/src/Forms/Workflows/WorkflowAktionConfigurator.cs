@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using CYLATRO.Framework.Core.Tools.Attributes;
 using cyteVo;
 using melveFen.Workflows.Aktionen;
+using melveFen.Workflows.KonfigurationItems;
 using prireTec.classes.solsaTec;
 using talteNor;
 
@@ -29,6 +30,12 @@ public class WorkflowAktionConfigurator : UserControl
 
     /// <summary>The labels of the rows, by the name of their control.</summary>
     protected readonly Dictionary<string, Label> _labels = new Dictionary<string, Label>();
+
+    /// <summary>The text fields of the template settings, by their name.</summary>
+    protected readonly Dictionary<string, TextBox> _textBoxen = new Dictionary<string, TextBox>();
+
+    /// <summary>The template settings (text and switch), by their name.</summary>
+    protected readonly Dictionary<string, DotLiquidDialogItem> _dotLiquidDialogItems = new Dictionary<string, DotLiquidDialogItem>();
 
     private readonly TableLayoutPanel _zeilen = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
 
@@ -55,6 +62,9 @@ public class WorkflowAktionConfigurator : UserControl
 
     /// <summary>The action whose settings are shown.</summary>
     public cylatroAktion DataSource { get; }
+
+    /// <summary>A bound control changed, and its value is written into the action.</summary>
+    public event EventHandler OnControlChanged;
 
     /// <summary>Makes the rows of the settings; the derived panels add theirs after the base's.</summary>
     protected virtual void initializeBindings()
@@ -140,6 +150,35 @@ public class WorkflowAktionConfigurator : UserControl
         AddRow(labeltext, zeile);
     }
 
+    /// <summary>
+    /// A text of the action that may be a template rendered against the object of the event (of the class
+    /// <paramref name="workflowObjektTyp"/>): its text field and its switch, each bound to the panel's and the action's
+    /// properties.
+    /// </summary>
+    protected void BindDotLiquidTextbox(string name, string labeltext, Type workflowObjektTyp, Expression<Func<string>> aktionProperty,
+        Expression<Func<string>> configuratorProperty, Expression<Func<bool>> aktionUseDotLiquidProperty,
+        Expression<Func<bool>> configuratorUseDotLiquidProperty)
+    {
+        var item = new DotLiquidDialogItem { Name = name, Dock = DockStyle.Fill };
+        _textBoxen[name] = item.stringTextBox;
+        _dotLiquidDialogItems[name] = item;
+        AddRow(labeltext, item);
+        Bind(aktionProperty, configuratorProperty, handler => item.stringTextBox.TextChanged += handler);
+        Bind(aktionUseDotLiquidProperty, configuratorUseDotLiquidProperty, handler => item.IsLiquidChanged += handler);
+    }
+
+    /// <summary>A row of a label (its text aligned as given, bold where asked) and a control that shows no setting.</summary>
+    protected void AddControlWithLabel(string labeltext, string name, Control control, bool bold, System.Drawing.ContentAlignment alignment)
+    {
+        control.Name = name;
+        AddRow(labeltext, control);
+        _labels[name].TextAlign = alignment;
+        if (bold)
+        {
+            _labels[name].Font = new System.Drawing.Font(_labels[name].Font, System.Drawing.FontStyle.Bold);
+        }
+    }
+
     /// <summary>A line of text over both columns; bold where it is to stand out.</summary>
     protected void AddLabel(string text, string name, bool bold)
     {
@@ -188,6 +227,7 @@ public class WorkflowAktionConfigurator : UserControl
             if (geladen)
             {
                 aktionWert.Property.SetValue(aktionWert.Owner(), panelWert.Property.GetValue(panelWert.Owner()));
+                OnControlChanged?.Invoke(this, EventArgs.Empty);
             }
         });
     }

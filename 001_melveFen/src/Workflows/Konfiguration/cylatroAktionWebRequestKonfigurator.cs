@@ -7,6 +7,7 @@ using melveFen.Properties;
 using melveFen.Workflows.Aktionen;
 using melveFen.Workflows.Core;
 using talteNor;
+using cyteVo;
 using prireTec.classes.solsaTec;
 using CYLATRO.Framework.Core.Tools.Attributes;
 using CYLATRO.Framework.Core.Tools.Reflection;
@@ -183,7 +184,7 @@ namespace melveFen.Workflows.Konfiguration
 
             var pictureBox1 = new PictureBox();
             pictureBox1.Dock = DockStyle.Left;
-            pictureBox1.Image = Resources.info;
+            pictureBox1.Image = Properties.Resources.info;
             pictureBox1.Name = "HeaderPicture";
             pictureBox1.Size = new Size(18, 20);
             pictureBox1.SizeMode = PictureBoxSizeMode.AutoSize;

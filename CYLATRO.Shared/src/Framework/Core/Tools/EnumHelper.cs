@@ -36,6 +36,20 @@ namespace CYLATRO.Framework.Core.Tools
             return value.GetType().GetField(value.ToString())?.GetCustomAttribute<T>();
         }
 
+        /// <summary>The member of <typeparamref name="T"/> whose description (as <see cref="GetEnumDescription"/> gives it) is the text.</summary>
+        public static T GetEnumFromDescription<T>(string description) where T : struct, Enum
+        {
+            foreach (T member in Enum.GetValues(typeof(T)))
+            {
+                if (GetEnumDescription(member) == description)
+                {
+                    return member;
+                }
+            }
+
+            throw new ArgumentException($"{typeof(T).Name} hat kein Element {description}.", nameof(description));
+        }
+
         /// <summary>The description of an enum member: the text of its [Description] attribute, else the member's name.</summary>
         public static string GetEnumDescription(this Enum value)
         {
