@@ -892,7 +892,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void CylatroShippingConfiguration_DhlVersenden_ShowsItsSixTabs_RefusesAMinimumAgeOfOne_AndOkWritesTheSettings()
+        public void CylatroShippingConfiguration_DhlVersenden_ShowsItsSixTabs_RefusesAMinimumAgeOfOne_AndOkWritesTheSettingsWithTheCashOnDelivery()
         {
             VergissSpalten("tShipperAccount");
             ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlVersenden, (sql, parameters) =>
@@ -900,7 +900,8 @@ namespace melveFen.Tests
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "InsuranceType", "cValue", "1"),
                         FakeConnection.Row("cKey", "UseMinimumAge", "cValue", "True"), FakeConnection.Row("cKey", "MinimumAge", "cValue", "18"),
                         FakeConnection.Row("cKey", "UsePersonally", "cValue", "True"), FakeConnection.Row("cKey", "Height", "cValue", "10"),
-                        FakeConnection.Row("cKey", "Length", "cValue", "20"), FakeConnection.Row("cKey", "Width", "cValue", "30"))
+                        FakeConnection.Row("cKey", "Length", "cValue", "20"), FakeConnection.Row("cKey", "Width", "cValue", "30"),
+                        FakeConnection.Row("cKey", "CodAmountDistributionType", "cValue", "1"), FakeConnection.Row("cKey", "CodReference", "cValue", "Rechnung"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Versand", "nAccountType", 0)
                 : null, (form, einstellungen, model) =>
             {
@@ -910,12 +911,17 @@ namespace melveFen.Tests
                 Erwarte(viewModel.UsePersonally, Is.True);
                 Erwarte(Control<NumericUpDown>(form, "tbMinimumAge").Value, Is.EqualTo(18));
                 Erwarte(Control<NumericUpDown>(form, "tbLength").Value, Is.EqualTo(20));
+                // The cash on delivery tab shows the stored split (equally distributed) and reference.
+                Erwarte(Control<ComboBox>(form, "cbCodAmountDistributionType").SelectedIndex, Is.EqualTo(1));
+                Erwarte(Control<TextBox>(form, "tbNote1").Text, Is.EqualTo("Rechnung"));
 
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 1;
                 Control<Button>(form, "btnOK").PerformClick();
                 Erwarte(form.Visible, Is.True);
 
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 21;
+                Control<ComboBox>(form, "cbCodAmountDistributionType").SelectedIndex = 0;
+                Control<TextBox>(form, "tbNote2").Text = "Kunde";
                 viewModel.InsuranceType = CYLATRO.Shipping.CylatroShippingWebApi.Enums.DhlInsuranceType.UpTo25000;
                 Control<Button>(form, "btnOK").PerformClick();
                 Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
@@ -925,6 +931,9 @@ namespace melveFen.Tests
             Assert.That(saved["InsuranceType"], Is.EqualTo("2"));
             Assert.That(saved["UsePersonally"], Is.EqualTo("True"));
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+            Assert.That(saved["CodAmountDistributionType"], Is.EqualTo("0"));
+            Assert.That(saved["CodReference"], Is.EqualTo("Rechnung"));
+            Assert.That(saved["CodReference2"], Is.EqualTo("Kunde"));
         }
 
         [Test]
