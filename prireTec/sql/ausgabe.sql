@@ -80,6 +80,19 @@ CREATE TABLE dbo.tMailTexteAnhang (
     bPDF VARBINARY(MAX) NULL
 );
 
+-- The mail templates of a mail type (cylatroMailvorlage; 2: the shipping mail) in a language; nAKTIV holds the platform
+-- they serve (1: all). The first commit's shipping closing names the table and kMailVorlage, kMailTyp, kSprache, nAKTIV.
+IF OBJECT_ID(N'dbo.tMailvorlage', N'U') IS NULL
+CREATE TABLE dbo.tMailvorlage (
+    kMailVorlage INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kMailTyp INT NOT NULL,
+    kSprache INT NOT NULL DEFAULT 0,
+    nAKTIV INT NOT NULL DEFAULT 1,
+    cSubject NVARCHAR(1000) NOT NULL DEFAULT N'',
+    cText NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    cHTML NVARCHAR(MAX) NOT NULL DEFAULT N''
+);
+
 -- The templates of the exports to file (cylatroExportvorlage), e.g. of the shipping data.
 IF OBJECT_ID(N'dbo.tExportvorlage', N'U') IS NULL
 CREATE TABLE dbo.tExportvorlage (

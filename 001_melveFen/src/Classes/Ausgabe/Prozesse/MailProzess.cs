@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Net.Mail;
 using melveFen.Classes.Ausgabe.Queues;
@@ -38,7 +39,17 @@ namespace melveFen.Classes.Ausgabe.Prozesse
                     anhang.ContentStream.Position = 0;
                 }
 
-                oMailer.Send(_message.Nachricht);
+                try
+                {
+                    oMailer.Send(_message.Nachricht);
+                }
+                catch (Exception ex)
+                {
+                    _message.OnSent(ex);
+                    throw;
+                }
+
+                _message.OnSent(null);
                 _message.Dispose();
                 ProgressMessage = string.Empty;
             });

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Net.Mail;
 using CYLATRO.Ausgabe.Vorlagen;
@@ -18,6 +19,11 @@ namespace CYLATRO.Ausgabe.Mailen.Factories
     public abstract class MailFactoryBase
     {
         private readonly TemporaryDirectory _baseDirectory;
+
+        /// <summary>A factory whose mail has no files of its own (the shipping mail).</summary>
+        protected MailFactoryBase()
+        {
+        }
 
         protected MailFactoryBase(DefaultMailingOptions defaultMailingOptions, TemporaryDirectory baseDirectory, VorlageMailenSignatur signaturMethoden)
         {
@@ -83,6 +89,13 @@ namespace CYLATRO.Ausgabe.Mailen.Factories
             public MailMessage Nachricht { get; }
 
             public int FirmaId { get; }
+
+            public event EventHandler<AsyncCompletedEventArgs> Sent;
+
+            public void OnSent(Exception error)
+            {
+                Sent?.Invoke(this, new AsyncCompletedEventArgs(error, false, null));
+            }
 
             public void Dispose()
             {

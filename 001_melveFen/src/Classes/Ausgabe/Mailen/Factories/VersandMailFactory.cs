@@ -7,7 +7,7 @@ using melveFen.Classes.Tools;
 using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.Models.Ausgabe.EMail;
-using mellaRel.Logging;
+using CYLATRO.Ausgabe.Mailen.Factories;
 
 namespace melveFen.Classes.Ausgabe.Mailen.Factories
 {

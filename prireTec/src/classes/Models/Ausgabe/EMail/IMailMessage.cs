@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Net.Mail;
 
 namespace prireTec.classes.Models.Ausgabe.EMail
@@ -14,5 +15,11 @@ namespace prireTec.classes.Models.Ausgabe.EMail
 
         /// <summary>Die Firma, über deren Mail-Einstellungen die Mail verschickt wird.</summary>
         int FirmaId { get; }
+
+        /// <summary>Nach dem Versuch, die Mail zu verschicken; <see cref="AsyncCompletedEventArgs.Error"/> hält den Fehler, wenn er misslang.</summary>
+        event EventHandler<AsyncCompletedEventArgs> Sent;
+
+        /// <summary>Meldet <see cref="Sent"/>: <paramref name="error"/> null, wenn die Mail verschickt ist.</summary>
+        void OnSent(Exception error);
     }
 }
