@@ -20,54 +20,31 @@ using melveFen.Forms.Verkaufsverwaltung.Rechnungskorrekturliste.Models;
 using melveFen.Forms.Verkaufsverwaltung.Rechnungsliste.Models;
 using melveFen.Forms.Verkaufsverwaltung.Resources;
 using melveFen.Forms.Verkaufsverwaltung.Service;
-using melveFen.Forms.Verkaufsverwaltung.Service.Actions;
 using melveFen.Forms.Verkaufsverwaltung.Stornobelegliste.Models;
 using melveFen.Forms.Versand;
 using melveFen.Workflows;
 using melveFen.Workflows.Services;
-using melveFen.Workflows.Triggers;
 using prireTec;
-using CYLATRO.Backend.Help.Atributes;
-using CYLATRO.Backend.Help.Contracts;
-using CYLATRO.Data.Contracts.Cdn;
 using CYLATRO.Data.Contracts.Keys;
-using CYLATRO.Data.Contracts.TransferObjectRights;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
-using CYLATRO.Data.Contracts.TransferObjects.Customers;
 using CYLATRO.Data.Contracts.TransferObjects.MessageHub;
-using CYLATRO.Data.Contracts.TransferObjects.Sales;
 using CYLATRO.Data.DTO.Messages;
 using CYLATRO.Data.Entities.MessageHub;
-using CYLATRO.Data.Enums;
-using CYLATRO.Data.Enums.Messages;
-using CYLATRO.Data.Enums.Sales;
 using CYLATRO.Data.Interfaces.Messages;
 using CYLATRO.Entities.TableTypes.Rechnung;
 using CYLATRO.Framework.Core.Dispatcher;
-using CYLATRO.Framework.Core.Dispatcher.Messages;
 using CYLATRO.Framework.Core.Tools.Attributes;
 using CYLATRO.Framework.Core.Tools.Reflection;
-using CYLATRO.Framework.UI.WPF.Mvvm.Abstractions.Cqs;
-using CYLATRO.Framework.UI.WPF.Mvvm.Abstractions.Services;
 using CYLATRO.Infrastructure.Ioc;
-using CYLATRO.IronMan.Core;
 using CYLATRO.Keys;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
-using CYLATRO.Wawi.ContactManagement.Core.Contacts.Commands;
-using CYLATRO.Wawi.ContactManagement.Core.Contacts.Queries;
-using CYLATRO.Wawi.ContactManagement.Types;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Customers.Types;
 using CYLATRO.Wawi.Delivery.Types;
-using CYLATRO.Wawi.Editors.Contracts.Queries.AdressGetAuftrag;
-using CYLATRO.Wawi.Editors.Contracts.Queries.AdressGetRechnung;
-using CYLATRO.Wawi.Editors.Core.Contracts.Queries.Address;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Wawi.FeatureFlags.Core.Contracts;
 using CYLATRO.Wawi.Kundenverwaltung.Contracts.KundeBearbeiten;
-using CYLATRO.Wawi.Kundenverwaltung.Core.Contracts.Queries.Customers;
-using CYLATRO.Wawi.License.Core.Contracts.Queries.CheckSubfunctionLicense;
 using CYLATRO.Wawi.Login.Contracts;
 using CYLATRO.Wawi.Retouren.Contracts;
 using CYLATRO.Wawi.Sales.Types;
@@ -75,14 +52,7 @@ using CYLATRO.Wawi.Taxes.Types;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.MessageHub;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Rechnungsdetails;
-using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Queries.GetAuftraegeByKunde;
-using melveFen.Forms.TimeTracking;
-using CYLATRO.Abstractions.Http.Contracts;
-using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Events;
-using CYLATRO.Wawi.Verkaufskanaele.Types;
-using AlleNachrichtenController = melveFen.Classes.Messages.AlleNachrichtenController;
-using IRechteController = melveFen.Lib.Interfaces.IRechteController;
-using Verkaufsverwaltung = melveFen.Forms.Verkaufsverwaltung.Resources.Verkaufsverwaltung;
+using Verkaufsverwaltung = melveFen.Forms.Verkaufsverwaltung.Verkaufsverwaltung;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
 
@@ -472,12 +442,12 @@ namespace melveFen.Forms.Verkaufsverwaltung
         /// </summary>
         private class KorrigierenMessageParameter : IMessageParameter
         {
-            public string Message { get; } = Resources.Verkaufsverwaltung.RechnungKorrigiert_Message_Text;
-            public string Titel { get; } = Resources.Verkaufsverwaltung.RechnungKorrigiert_Message_Titel;
+            public string Message { get; } = Verkaufsverwaltung.RechnungKorrigiert_Message_Text;
+            public string Titel { get; } = Verkaufsverwaltung.RechnungKorrigiert_Message_Titel;
             public MessageBoxButton Button { get; }
             public MessageBoxIcon Icon { get; } = MessageBoxIcon.Exclamation;
             public DialogResult DialogResult { get; } = DialogResult.Yes;
-            public MessageBoxAutoHideMode MessageBoxAutoHideMode { get; } = MessageBoxAutoHideMode.Yes;
+            public MessageBoxAutoHideMode MessageBoxAutoHideMode { get; } = MessageBoxAutoHideMode.NotDefaultButton;
             public MessageBoxAutoHideKey MessageBoxAutoHideKey { get; } = new MessageBoxAutoHideKey("RechnungKorrigierenAutoHide");
         }
 
