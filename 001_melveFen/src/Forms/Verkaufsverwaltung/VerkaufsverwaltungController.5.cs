@@ -33,6 +33,7 @@ using CYLATRO.Data.Entities.MessageHub;
 using CYLATRO.Data.Interfaces.Messages;
 using CYLATRO.Entities.TableTypes.Rechnung;
 using CYLATRO.Framework.Core.Dispatcher;
+using CYLATRO.Framework.Core.Dispatcher.Messages;
 using CYLATRO.Framework.Core.Tools.Attributes;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Infrastructure.Ioc;
@@ -369,7 +370,7 @@ namespace melveFen.Forms.Verkaufsverwaltung
                 // to open.
                 if (artikel.kArtikel > 0)
                 {
-                    ArtikelDetailsController.Edit(artikel.kArtikel, CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails.ArtikeldetailsTabPage.ArtikelDetails, false, true);
+                    ArtikelDetailsController.Edit(artikel.kArtikel, CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails.ArtikeldetailsTabPage.Allgemein, false, true);
                 }
                 else
                 {
