@@ -243,10 +243,10 @@ namespace QuadeDor.Tests
                     return tabelle;
                 }
                 if (sql.StartsWith("SELECT tRechnung.* FROM tRechnung", StringComparison.Ordinal) && Equals(parameters["@kAuftrag"], 11))
-                    return drariLin.Tests.FakeConnection.Row("kRechnung", 71, "tKunde_kKunde", 81, "kFirma", 1);
+                    return drariLin.Tests.FakeConnection.Row("kRechnung", 71, "tKunde_kKunde", 81, "kFirma", 1, "cWaehrung", "EUR");
                 if (sql == "SELECT TOP 0 * FROM tgutschrift")
                     return drariLin.Tests.FakeConnection.Row("kGutschrift", 0, "kRechnung", 0, "kKunde", 0, "kFirma", 0, "kBenutzer", 0, "dErstellt", DateTime.Now,
-                                              "fPreis", 0m, "cGutschriftNr", "", "cText", "");
+                                              "fPreis", 0m, "cGutschriftNr", "", "cText", "", "cWaehrung", "");
                 if (sql == "SELECT TOP 0 * FROM tGutschriftPos")
                     return drariLin.Tests.FakeConnection.Row("kGutschriftPos", 0, "tGutschrift_kGutschrift", 0, "tArtikel_kArtikel", 0, "kBestellpos", 0, "cArtNr", "",
                                               "cString", "", "nAnzahl", 0m, "fVKPreis", 0m, "fVKNetto", 0m, "fMwSt", 0m);
@@ -301,6 +301,7 @@ namespace QuadeDor.Tests
             Assert.That(fake.Inserted("tgutschrift", "kRechnung"), Is.EqualTo(71));
             Assert.That(fake.Inserted("tgutschrift", "kKunde"), Is.EqualTo(81));
             Assert.That(fake.Inserted("tgutschrift", "fPreis"), Is.EqualTo(23.8m));
+            Assert.That(fake.Inserted("tgutschrift", "cWaehrung"), Is.EqualTo("EUR"));
             var positionen = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO tGutschriftPos (", StringComparison.Ordinal)).ToList();
             Assert.That(positionen, Has.Count.EqualTo(2));
             Assert.That(fake.Inserted("tGutschriftPos", "kBestellpos"), Is.EqualTo(52));

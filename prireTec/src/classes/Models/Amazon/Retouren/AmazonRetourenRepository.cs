@@ -19,6 +19,12 @@ namespace prireTec.classes.Models.Amazon.Retouren
         /// <summary>Der Name der laufenden Nummer der Gutschriften (tLaufendeNummern), je Firma.</summary>
         private const string LaufendeNummerGutschrift = "Gutschrift";
 
+        /// <summary>Die Spalten, die eine Gutschrift von ihrem Beleg übernimmt.</summary>
+        private static readonly string[] BelegSpalten =
+        {
+            "kRechnungsAdresse", "kSprache", "kPlattform", "cWaehrung", "fFaktor", "cVersandlandWaehrung", "fVersandlandWaehrungFaktor"
+        };
+
         public AmazonRetourenRepository()
         {
         }
@@ -122,6 +128,13 @@ namespace prireTec.classes.Models.Amazon.Retouren
                 cText = "Amazon-Retoure " + amazonRetoure.OrderId,
             };
 
+            // Adresse, Sprache, Plattform und Währung wie die Rechnungskorrekturen aus Amazons VCS-Daten, hier von der Rechnung.
+            foreach (string cSpalte in BelegSpalten.Where(oRechnung.memberExists))
+            {
+                cylatroMember oWert = oRechnung.getMember(cSpalte);
+                oGutschrift.addOrSetMember(cSpalte, oWert.getWert(), oWert.getSqlDbTyp());
+            }
+
             // Die zurückgegebene Menge wird auf die Positionen mit der SKU verteilt, jede höchstens mit ihrer Menge.
             var lGutschriftPositionen = new List<cylatroGutschriftpos>();
             decimal nOffen = oRetoure.nMenge;
@@ -182,8 +195,7 @@ namespace prireTec.classes.Models.Amazon.Retouren
             List<cylatroGutschriftpos> lPositionen = oOriginal.Positionen.Select(oPosition =>
             {
                 var oUmgekehrt = new cylatroGutschriftpos();
-                oUmgekehrt.fillFromCylatroObject(oPosition);
-                oUmgekehrt.unset("kGutschriftPos");
+                oUmgekehrt.fillFromCylatroObject(oPosition, cylatroObject.CopyOptions.IgnorePrimaryKey);
                 oUmgekehrt.nAnzahl = -oPosition.nAnzahl;
                 return oUmgekehrt;
             }).ToList();
