@@ -892,7 +892,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void CylatroShippingConfiguration_DhlVersenden_ShowsItsSixTabs_RefusesAMinimumAgeOfOne_AndOkWritesTheSettingsWithTheCashOnDelivery()
+        public void CylatroShippingConfiguration_DhlVersenden_ShowsItsSixTabs_RefusesAMinimumAgeOfOne_AndOkWritesTheSettingsWithCashOnDeliveryAndExportDocuments()
         {
             VergissSpalten("tShipperAccount");
             ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlVersenden, (sql, parameters) =>
@@ -901,7 +901,8 @@ namespace melveFen.Tests
                         FakeConnection.Row("cKey", "UseMinimumAge", "cValue", "True"), FakeConnection.Row("cKey", "MinimumAge", "cValue", "18"),
                         FakeConnection.Row("cKey", "UsePersonally", "cValue", "True"), FakeConnection.Row("cKey", "Height", "cValue", "10"),
                         FakeConnection.Row("cKey", "Length", "cValue", "20"), FakeConnection.Row("cKey", "Width", "cValue", "30"),
-                        FakeConnection.Row("cKey", "CodAmountDistributionType", "cValue", "1"), FakeConnection.Row("cKey", "CodReference", "cValue", "Rechnung"))
+                        FakeConnection.Row("cKey", "CodAmountDistributionType", "cValue", "1"), FakeConnection.Row("cKey", "CodReference", "cValue", "Rechnung"),
+                        FakeConnection.Row("cKey", "GroupedPositionText", "cValue", "Waren"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Versand", "nAccountType", 0)
                 : null, (form, einstellungen, model) =>
             {
@@ -914,6 +915,8 @@ namespace melveFen.Tests
                 // The cash on delivery tab shows the stored split (equally distributed) and reference.
                 Erwarte(Control<ComboBox>(form, "cbCodAmountDistributionType").SelectedIndex, Is.EqualTo(1));
                 Erwarte(Control<TextBox>(form, "tbNote1").Text, Is.EqualTo("Rechnung"));
+                // The international tab shows the stored export documents' settings.
+                Erwarte(Control<TextBox>(form, "tbGroupedPositionText").Text, Is.EqualTo("Waren"));
 
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 1;
                 Control<Button>(form, "btnOK").PerformClick();
@@ -922,6 +925,7 @@ namespace melveFen.Tests
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 21;
                 Control<ComboBox>(form, "cbCodAmountDistributionType").SelectedIndex = 0;
                 Control<TextBox>(form, "tbNote2").Text = "Kunde";
+                Control<TextBox>(form, "tbExportTypeDescription").Text = "Ersatzteile";
                 viewModel.InsuranceType = CYLATRO.Shipping.CylatroShippingWebApi.Enums.DhlInsuranceType.UpTo25000;
                 Control<Button>(form, "btnOK").PerformClick();
                 Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
@@ -934,6 +938,8 @@ namespace melveFen.Tests
             Assert.That(saved["CodAmountDistributionType"], Is.EqualTo("0"));
             Assert.That(saved["CodReference"], Is.EqualTo("Rechnung"));
             Assert.That(saved["CodReference2"], Is.EqualTo("Kunde"));
+            Assert.That(saved["ExportTypeDescription"], Is.EqualTo("Ersatzteile"));
+            Assert.That(saved["GroupedPositionText"], Is.EqualTo("Waren"));
         }
 
         [Test]
@@ -944,7 +950,8 @@ namespace melveFen.Tests
                 sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
                     ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DHLVersendenEndorsmentType", "cValue", "2"),
                         FakeConnection.Row("cKey", "DHLVersendenDeliveryTimeFrameType", "cValue", "3"), FakeConnection.Row("cKey", "Height", "cValue", "10"),
-                        FakeConnection.Row("cKey", "Length", "cValue", "20"), FakeConnection.Row("cKey", "Width", "cValue", "30"))
+                        FakeConnection.Row("cKey", "Length", "cValue", "20"), FakeConnection.Row("cKey", "Width", "cValue", "30"),
+                        FakeConnection.Row("cKey", "GroupedPositionText", "cValue", "Waren"))
                 : sql.StartsWith("SELECT * FROM tShipperAccount") ? FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Kurier", "nAccountType", 0, "cEkp", "22222222220111")
                 : null, (form, einstellungen, model) =>
             {

@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using JetBrains.Annotations;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared.Interfaces;
+using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLIntraship;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLShared;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DHLVersenden;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared;
@@ -33,6 +34,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             UsePersonally = ((IDhlVersendenProperties) model).UsePersonally;
             UseReturnReceipe = ((IDhlVersendenProperties) model).UseReturnReceipe;
             KurierdiensteViewModel = new DhlVersendenKurierdiensteViewModel(model, BaseShippingAccount);
+            ExportDocumentsViewModel = new IntrashipExportDocumentsSettingsViewModel(model);
         }
 
         public DhlVersendenShippingConfigurationViewModel([NotNull] ICylatroShippingConfigurationModel model,
@@ -56,6 +58,12 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         /// checked for a DHL courier account of the chosen account; the general tab shows them.
         /// </summary>
         public DhlVersendenKurierdiensteViewModel KurierdiensteViewModel { get; }
+
+        /// <summary>
+        /// The export documents of international shipments (the first commit's DHL export documents' view model on the
+        /// model's settings), which the international tab shows.
+        /// </summary>
+        public IntrashipExportDocumentsSettingsViewModel ExportDocumentsViewModel { get; }
 
         public DhlInsuranceType InsuranceType { get; set; }
         public bool UseReturnReceipe { get; set; }
@@ -120,6 +128,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             ((IDhlVersendenProperties)_model).UsePersonally = UsePersonally;
             ((IDhlVersendenProperties)_model).UseReturnReceipe = UseReturnReceipe;
             KurierdiensteViewModel.WriteBackValues();
+            ExportDocumentsViewModel.WriteBackValues();
         }
     }
 }
