@@ -27,7 +27,7 @@ namespace melveFen.Classes.Versand.Auslieferung
     /// creation event, then <c>spLieferscheinPosErstellen</c> for each position not yet delivered, with its open quantity.
     /// With a warehouse chosen, each position's article leaves that warehouse's stock for the note position, the oldest
     /// entries first, as the WMS's shipping books the picked stock (<c>Versand_Controller.bucheBestaende</c>: sale, with the
-    /// note position). An order that does not exist, is cancelled, or has nothing left to deliver gets no note; these are
+    /// note position). An order that does not exist, is cancelled or held back, or has nothing left to deliver gets no note; these are
     /// named together in one message. No pick list is made (the picking contexts are in no file); no dialog settings are
     /// stored under the serialization context (no file says where).
     /// </summary>
@@ -159,7 +159,9 @@ namespace melveFen.Classes.Versand.Auslieferung
                     return;
                 }
 
-                if (auftrag.getInt("nStorno") > 0)
+                // Cancelled as the old shipping order list reads it (kStorno or nStorno); held back (a hold reason) as 007's
+                // cancelled error names it.
+                if (auftrag.getInt("kStorno") > 0 || auftrag.getInt("nStorno") > 0 || auftrag.getInt("kRueckhalteGrund") > 0)
                 {
                     Fehler = new DeliverySalesOrdersCanceledException();
                     return;
