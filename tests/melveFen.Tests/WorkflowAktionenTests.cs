@@ -7,6 +7,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.TrackAndTrace.Contracts;
 using melveFen.Classes.CppConnector;
+using melveFen.Models.PropertyProxy;
 using melveFen.Models.PropertyProxy.Versand;
 using melveFen.WawiKern;
 using melveFen.Workflows.Aktionen;
@@ -40,6 +41,24 @@ namespace melveFen.Tests
 
         private static string _webRequestUri;
 
+        /// <summary>A kind of workflow object whose objects hold a list of orders, and the manual event of the orders it starts.</summary>
+        private const int Sammelobjekt = 9103;
+
+        private const int Nachfolge = 603;
+
+        private static readonly string AuftraegePfad = new WorkflowEigenschaftList
+        {
+            new WorkflowEigenschaft(nameof(Sammlung.Auftraege), typeof(Sammlung).FullName),
+            new WorkflowEigenschaft("Bezugsobjekt", typeof(ObjektListProxy<DispatchableAuftrag>).FullName)
+        }.ToXml();
+
+        private class Sammlung : IDispatchableObjekt
+        {
+            public int BrowsePK { get; set; }
+
+            public ObjektListProxy<DispatchableAuftrag> Auftraege => new ObjektListProxy<DispatchableAuftrag>(new List<DispatchableAuftrag> { new DispatchableAuftrag(42) });
+        }
+
         private static readonly ITrackingService Tracking = Substitute.For<ITrackingService>();
 
         private FakeConnection _connection;
@@ -72,6 +91,13 @@ namespace melveFen.Tests
                 return FakeConnection.Row("kVersand", 55, "cIdentCode", "00340434");
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == Versandart)
                 return FakeConnection.Row("kWorkflow", 4, "cName", "Zugestellt", "nObjekt", Versandart, "nEvent", 2, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == Sammelobjekt)
+                return FakeConnection.Row("kWorkflow", 14, "cName", "Weiter", "nObjekt", Sammelobjekt, "nEvent", 1, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 14)
+                return FakeConnection.Row("kWorkflowAktion", 15, "kWorkflow", 14, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
+                    new cylatroAktionWorkflowStarten { NodePath = AuftraegePfad, WorkflowEvent = Nachfolge }));
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Nachfolge)
+                return FakeConnection.Row("kWorkflow", 16, "cName", "Nachfolge", "nObjekt", 6, "nEvent", Nachfolge, "nPos", 1);
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == WebRequest)
                 return FakeConnection.Row("kWorkflow", 12, "cName", "Melden", "nObjekt", 6, "nEvent", WebRequest, "nPos", 1);
             if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 12)
@@ -164,6 +190,51 @@ namespace melveFen.Tests
             Assert.That(pfad.Result, Is.EqualTo("/auftraege/EN"));
             Assert.That(_connection.Sent("UPDATE Verkauf.tAuftrag SET [cAuftragsNr] = @p0").Single()["@p0"], Is.EqualTo("B-42"));
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void WorkflowStarten_StartsTheManualEventsWorkflowsOnEachOrderOfTheListItsPathNames()
+        {
+            evneRelObjektList.Instance.Register((WorkflowObjectId)Sammelobjekt, pk => new Sammlung { BrowsePK = pk });
+
+            cyteVo.cyteVo.NotifyReceiver(new Sammlung { BrowsePK = 5 }, 1, NotifyArguments.None);
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("SELECT * FROM tWorkflow WHERE nObjekt").Select(p => p["@nObjekt"] + ":" + p["@nEvent"]),
+                Is.EqualTo(new[] { Sammelobjekt + ":1", "6:" + Nachfolge }));
+            Assert.That(_connection.Sent("SELECT * FROM tWorkflowAktion").Select(p => p["@kWorkflow"]), Is.EqualTo(new[] { 14, 16 }));
+        }
+
+        [Test]
+        public void WorkflowStartenKonfigurator_OffersTheManualEventsOfTheKindItsPathNames_AndShowsTheActionsEvent()
+        {
+            evneRelObjektList.Instance.Register((WorkflowObjectId)Sammelobjekt, pk => new Sammlung { BrowsePK = pk });
+            var datenbank = DB.DatabaseConnectionFactory;
+            var stand = new Verbindungsstand();
+            var verbindung = Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            verbindung.Query<WorkflowEventDto>(Arg.Any<string>(), Arg.Is<object>(o => o.ToString().Contains("6")), Arg.Any<int?>())
+                .Returns(new[] { new WorkflowEventDto { Id = 502, Name = "Versenden" }, new WorkflowEventDto { Id = Nachfolge, Name = "Nachfolge" } });
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            DB.DatabaseConnectionFactory = _ => verbindung;
+            try
+            {
+                var aktion = new cylatroAktionWorkflowStarten { NodePath = AuftraegePfad, WorkflowEvent = Nachfolge };
+                using (var konfigurator = new cylatroAktionWorkflowStartenKonfigurator(new evneRel { nObjekt = Sammelobjekt }, aktion))
+                {
+                    var ereignisse = (System.Windows.Forms.ComboBox)konfigurator.Controls.Find("WorkflowEvent", true).Single();
+                    Assert.That(ereignisse.Items.Cast<pelneVel>().Select(e => e.cDisplayName), Is.EqualTo(new[] { "Bitte wählen", "Versenden", "Nachfolge" }));
+                    Assert.That(konfigurator.WorkflowEvent, Is.EqualTo(Nachfolge));
+                    ereignisse.SelectedIndex = 1;
+                }
+
+                Assert.That(aktion.WorkflowEvent, Is.EqualTo(502));
+                Assert.That(aktion.NodePath, Is.EqualTo(AuftraegePfad));
+            }
+            finally
+            {
+                DB.DatabaseConnectionFactory = datenbank;
+                stand.Zuruecksetzen();
+            }
         }
 
         [Test]

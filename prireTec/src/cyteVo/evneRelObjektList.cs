@@ -46,6 +46,13 @@ namespace cyteVo
             return dTypen.TryGetValue((int)eObjekt, out tTyp) ? tTyp : null;
         }
 
+        /// <summary>Ein leeres Objekt der Art, an dem sich Eigenschaftspfade ohne Datensatz lesen lassen; null ohne angemeldete Klasse.</summary>
+        public IDispatchableObjekt GetDummyDispatchableObjekt(WorkflowObjectId eObjekt)
+        {
+            Type tTyp = GetWorkflowObjektTyp(eObjekt);
+            return tTyp?.GetConstructor(Type.EmptyTypes) == null ? null : (IDispatchableObjekt)Activator.CreateInstance(tTyp);
+        }
+
         public IDispatchableObjekt GetDispatchableObjekt(WorkflowObjectId eObjekt, int nObjektPk)
         {
             return GetDispatchableObjekt((int)eObjekt, nObjektPk);

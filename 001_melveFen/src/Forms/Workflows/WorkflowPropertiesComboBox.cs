@@ -85,14 +85,23 @@ public class WorkflowPropertiesComboBox : UserControl, IPropertiesComboBox
 
     public event EventHandler DropDownClosed;
 
-    /// <summary>The chosen path as XML; empty where none is chosen.</summary>
+    /// <summary>The chosen path as XML; empty where none is chosen. Another path set is reported as chosen.</summary>
     public string NodePath
     {
         get => _eigenschaften.Count == 0 ? string.Empty : _eigenschaften.ToXml();
         set
         {
+            if (NodePath == (value ?? string.Empty))
+            {
+                return;
+            }
+
             _eigenschaften = WorkflowEigenschaftList.FromXml(value);
             _anzeige.Text = Stage;
+            if (!_freeze)
+            {
+                PropertyNodeChanged?.Invoke(this, EventArgs.Empty);
+            }
         }
     }
 

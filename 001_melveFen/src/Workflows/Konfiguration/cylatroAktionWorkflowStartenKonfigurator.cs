@@ -1,6 +1,7 @@
 namespace melveFen.Workflows.Konfiguration
 {
     using talteNor;
+    using cyteVo;
 
     using melveFen.Extensions;
     using melveFen.Forms.Workflows;
