@@ -976,6 +976,44 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void CylatroShippingConfiguration_DhlVersenden_ReturnService_RefusesNoReceiverName_AndOkWritesTheReturnSettings()
+        {
+            VergissSpalten("tShipperAccount");
+            DataTable Konto(object kShipperAccount) => Equals(kShipperAccount, 5)
+                ? FakeConnection.Row("kShipperAccount", 5, "cName", "DHL Retoure", "nAccountType", 2)
+                : FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Versand", "nAccountType", 0);
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlVersenden, (sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "GroupedPositionText", "cValue", "Waren"),
+                        FakeConnection.Row("cKey", "Height", "cValue", "10"), FakeConnection.Row("cKey", "Length", "cValue", "20"), FakeConnection.Row("cKey", "Width", "cValue", "30"),
+                        FakeConnection.Row("cKey", "IsEnabledForReturn", "cValue", "True"), FakeConnection.Row("cKey", "ReturnPortalId", "cValue", "P1"),
+                        FakeConnection.Row("cKey", "ReturnServiceShipperAccount", "cValue", "5"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount WHERE") ? Konto(parameters["@pk0"])
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? Zeilen(Konto(4), Konto(5))
+                : null, (form, einstellungen, model) =>
+            {
+                // The returns tab shows the stored portal id and returns account.
+                Control retouren = Control<Control>(form, "dhlVersendenRetourenControl");
+                Erwarte(retouren.Controls.Find("tbPortalId", true).Single().Text, Is.EqualTo("P1"));
+                Erwarte(retouren.Controls.Find("cbUserAccount", true).OfType<ComboBox>().Single().Text, Is.EqualTo("DHL Retoure"));
+
+                // The return service is on: without the receiver's name the dialog stays open.
+                Control<Button>(form, "btnOK").PerformClick();
+                Erwarte(form.Visible, Is.True);
+
+                Control<TextBox>(form, "tbReturnReceiverName").Text = "Lager";
+                Control<CheckBox>(form, "cbBeilegeretoure").Checked = true;
+                Control<Button>(form, "btnOK").PerformClick();
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            });
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["ReturnReceiverId"], Is.EqualTo("Lager"));
+            Assert.That(saved["ReturnPortalId"], Is.EqualTo("P1"));
+            Assert.That(saved["ReturnServiceShipperAccount"], Is.EqualTo("5"));
+            Assert.That(saved["EnclosedReturnEnabled"], Is.EqualTo("True"));
+        }
+
+        [Test]
         public void CylatroShippingConfiguration_DhlExpressGws_ShowsTheStoredWorldwideProduct_RefusesNoCommodityDescription_AndOkWritesTheDomesticProductWithItsCode()
         {
             VergissSpalten("tShipperAccount");

@@ -35,6 +35,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             UseReturnReceipe = ((IDhlVersendenProperties) model).UseReturnReceipe;
             KurierdiensteViewModel = new DhlVersendenKurierdiensteViewModel(model, BaseShippingAccount);
             ExportDocumentsViewModel = new IntrashipExportDocumentsSettingsViewModel(model);
+            ReturnViewModel = new DhlVersendenReturnViewModel(model, possibleShipperAccounts);
         }
 
         public DhlVersendenShippingConfigurationViewModel([NotNull] ICylatroShippingConfigurationModel model,
@@ -45,13 +46,14 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 
         /// <summary>
         /// The view models of the acceptance and identification, international and returns tabs that DhlVersendenShippingControl
-        /// hands on; written from that caller: no file holds the tabs' own view models, so each tab edits these settings.
+        /// hands on; written from that caller: no file holds the first two tabs' own view models, so they edit these settings;
+        /// the returns tab's is DhlVersendenReturnViewModel (named by its resources).
         /// </summary>
         public ShippingConfigurationViewModelBase IdentificationViewModel => this;
 
         public ShippingConfigurationViewModelBase InternationalViewModel => this;
 
-        public ShippingConfigurationViewModelBase ReturnViewModel => this;
+        public DhlVersendenReturnViewModel ReturnViewModel { get; }
 
         /// <summary>
         /// The couriers' settings (the first commit's DhlVersendenKurierdiensteViewModel on the model's ICourierProperties),
@@ -129,6 +131,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             ((IDhlVersendenProperties)_model).UseReturnReceipe = UseReturnReceipe;
             KurierdiensteViewModel.WriteBackValues();
             ExportDocumentsViewModel.WriteBackValues();
+            ReturnViewModel.WriteBackValues();
         }
     }
 }
