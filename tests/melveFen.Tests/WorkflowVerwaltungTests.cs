@@ -6,6 +6,7 @@ using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 using CYLATRO.Database;
 using melveFen.Forms.Workflows;
 using melveFen.Workflows.Aktionen;
+using melveFen.Workflows.Core;
 using melveFen.Workflows.Core.Aktionen;
 using melveFen.Workflows.Konfiguration;
 using NSubstitute;
@@ -23,6 +24,8 @@ namespace melveFen.Tests
     [TestFixture]
     public class WorkflowVerwaltungTests
     {
+        private static readonly string AuftragsNr = new WorkflowEigenschaftList { new WorkflowEigenschaft("cAuftragsNr", typeof(prireTec.classes.virtualDBClasses.DispatchableAuftrag).FullName) }.ToXml();
+
         private static readonly string Aktion = new WorkflowActionFactory().SerializeAktion(new cylatroAktionPaketStatus());
 
         private static DataTable Antwort(string sql, IDictionary<string, object> p)
@@ -41,7 +44,9 @@ namespace melveFen.Tests
             if (sql.StartsWith("SELECT TOP 0 * FROM tWorkflowAktion"))
                 return FakeConnection.Row("kWorkflowAktion", 0, "kWorkflow", 0, "nPos", 0, "cAktion", "");
             if (sql.StartsWith("SELECT TOP 0 * FROM tWorkflow"))
-                return FakeConnection.Row("kWorkflow", 0, "cName", "", "nObjekt", 0, "nEvent", 0, "nPos", 0);
+                return FakeConnection.Row("kWorkflow", 0, "cName", "", "nObjekt", 0, "nEvent", 0, "nPos", 0, "nBedingungVerknuepfung", 0);
+            if (sql.StartsWith("SELECT cEigenschaft, nOperator, cVergleichswert FROM dbo.tWorkflowBedingung") && (int)p["@kWorkflow"] == 3)
+                return FakeConnection.Row("cEigenschaft", AuftragsNr, "nOperator", (int)WorkflowBedingungOperator.IstNichtLeer, "cVergleichswert", "");
             if (sql.StartsWith("SELECT COUNT(*)"))
                 return FakeConnection.Row("n", 1);
             if (sql.StartsWith("INSERT INTO tWorkflow "))
@@ -143,6 +148,32 @@ namespace melveFen.Tests
             Assert.That(gespeichert, Does.Contain(20));
             Assert.That(new WorkflowActionFactory().DeserializeAktion(gespeichert.OfType<string>().Single(v => v.Contains("<"))),
                 Is.InstanceOf<cylatroAktionMehrwertsteuer>().With.Property(nameof(cylatroAktionMehrwertsteuer.NachSteuersatz)).EqualTo(7m));
+        }
+
+        [Test]
+        public void AConditionAddedToAStoredWorkflow_IsSavedAfterItsStoredOne_WithWhichOfThemMustHold()
+        {
+            using (var form = new WorkflowVerwaltung())
+            {
+                form.Show();
+                var tree = (TreeView)form.Controls.Find("tvWorkflows", true).Single();
+                tree.SelectedNode = tree.Nodes.Cast<WorkflowObjektListTreeviewItem>().SelectMany(Alle).Single(k => k.Text == "Erster");
+                var bedingungen = (ListBox)form.Controls.Find("lbBedingungen", true).Single();
+                Assert.That(bedingungen.Items.Count, Is.EqualTo(1));
+
+                ((WorkflowPropertiesComboBox)form.Controls.Find("cbBedingungEigenschaft", true).Single()).NodePath = AuftragsNr;
+                ((ComboBox)form.Controls.Find("cbBedingungOperator", true).Single()).SelectedItem = WorkflowBedingungOperator.BeginntMit;
+                form.Controls.Find("txtBedingungWert", true).Single().Text = "A-";
+                ((Button)form.Controls.Find("btnNeueBedingung", true).Single()).PerformClick();
+                ((ComboBox)form.Controls.Find("cbVerknuepfung", true).Single()).SelectedIndex = (int)WorkflowBedingungVerknuepfung.MindestensEine;
+                Assert.That(form.Speichern(), Is.True);
+            }
+
+            Assert.That(fake.Sent("DELETE FROM dbo.tWorkflowBedingung").Single()["@kWorkflow"], Is.EqualTo(3));
+            Assert.That(fake.Sent("INSERT INTO dbo.tWorkflowBedingung").Select(b => b["@kWorkflow"] + ":" + b["@nOperator"] + ":" + b["@cVergleichswert"]),
+                Is.EqualTo(new[] { "3:14:", "3:8:A-" }));
+            Assert.That(fake.Sent("INSERT INTO dbo.tWorkflowBedingung").Select(b => b["@cEigenschaft"]), Is.All.EqualTo(AuftragsNr));
+            Assert.That(fake.Sent("UPDATE tWorkflow SET").Single().Values, Does.Contain(1).And.Contain(3));
         }
 
         private static IEnumerable<WorkflowObjektListTreeviewItem> Alle(WorkflowObjektListTreeviewItem knoten) =>

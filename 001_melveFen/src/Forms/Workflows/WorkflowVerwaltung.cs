@@ -12,6 +12,7 @@ using melveFen.Workflows.Core;
 using melveFen.Workflows.Core.Aktionen;
 using prireTec;
 using prireTec.classes.solsaTec;
+using cyteVo;
 
 namespace melveFen.Forms.Workflows;
 
@@ -20,7 +21,8 @@ namespace melveFen.Forms.Workflows;
 /// branch) and the workflows of each event (tWorkflow); the actions of the chosen workflow (tWorkflowAktion) with the
 /// settings panel of the chosen action. Workflows are added to an event, duplicated, renamed and removed, and moved within their
 /// event or copied (right button) into another event of their kind by dragging (<see cref="WorkflowObjectDragOverRules"/>);
-/// actions are added and removed (Del). Save writes the changes.
+/// actions are added and removed (Del), and so are the workflow's conditions (<see cref="WorkflowBedingung"/>, tWorkflowBedingung)
+/// with which of them must hold. Save writes the changes.
 /// </summary>
 public class WorkflowVerwaltung : Form
 {
@@ -43,6 +45,16 @@ public class WorkflowVerwaltung : Form
     private readonly Panel _konfigurator = new Panel { Name = "pnlKonfigurator", Dock = DockStyle.Fill };
     private readonly TextBox _name = new TextBox { Name = "txtName", Dock = DockStyle.Top, Enabled = false };
 
+    /// <summary>The conditions of each workflow opened, as they are to be saved.</summary>
+    private readonly Dictionary<evneRel, BindingList<WorkflowBedingung>> _bedingungen = new Dictionary<evneRel, BindingList<WorkflowBedingung>>();
+    private readonly WorkflowBedingungenContainerFactory _bedingungenFactory = new WorkflowBedingungenContainerFactory();
+    private readonly ComboBox _verknuepfung = new ComboBox { Name = "cbVerknuepfung", DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
+    private readonly ListBox _bedingungenListe = new ListBox { Name = "lbBedingungen", Dock = DockStyle.Top, Height = 80 };
+    private readonly WorkflowPropertiesComboBox _bedingungEigenschaft = new WorkflowPropertiesComboBox { Name = "cbBedingungEigenschaft", Width = 260 };
+    private readonly ComboBox _bedingungOperator = new ComboBox { Name = "cbBedingungOperator", DropDownStyle = ComboBoxStyle.DropDownList, Width = 130 };
+    private readonly TextBox _bedingungWert = new TextBox { Name = "txtBedingungWert", Width = 160 };
+    private readonly Button _neueBedingung = new Button { Name = "btnNeueBedingung", Text = WorkflowVerwaltungResources.WorkflowBedingungenListControl_NeueBedingung, AutoSize = true, Enabled = false };
+
     public WorkflowVerwaltung()
     {
         Text = WorkflowVerwaltungResources.WorkflowVerwaltung_Workflowverwaltung;
@@ -58,6 +70,12 @@ public class WorkflowVerwaltung : Form
         rechts.Controls.Add(neueAktionZeile);
         rechts.Controls.Add(_aktionenListe);
         rechts.Controls.Add(new Label { Text = WorkflowVerwaltungResources.WorkflowBearbeitenControl_Aktionen, Dock = DockStyle.Top });
+        var neueBedingungZeile = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        neueBedingungZeile.Controls.AddRange(new Control[] { _bedingungEigenschaft, _bedingungOperator, _bedingungWert, _neueBedingung });
+        rechts.Controls.Add(neueBedingungZeile);
+        rechts.Controls.Add(_bedingungenListe);
+        rechts.Controls.Add(_verknuepfung);
+        rechts.Controls.Add(new Label { Text = WorkflowVerwaltungResources.WorkflowBearbeitenControl_Bedingungen, Dock = DockStyle.Top });
         rechts.Controls.Add(_name);
         rechts.Controls.Add(new Label { Text = WorkflowVerwaltungResources.WorkflowBearbeitenControl_Name, Dock = DockStyle.Top });
         var teiler = new SplitContainer { Dock = DockStyle.Fill };
@@ -79,6 +97,27 @@ public class WorkflowVerwaltung : Form
             .OrderBy(typ => typ.Name, StringComparer.CurrentCulture)
             .ToList();
         _neueAktion.Enabled = false;
+        _verknuepfung.Items.AddRange(new object[]
+        {
+            WorkflowVerwaltungResources.WorkflowBearbeitenControl_AlleBedingungenErfuellen,
+            WorkflowVerwaltungResources.WorkflowBearbeitenControl_MindestensEineBedingungErfuellen,
+            WorkflowVerwaltungResources.WorkflowBearbeitenControl_KeineBedingungErfuellt
+        });
+        _bedingungOperator.DataSource = Enum.GetValues(typeof(WorkflowBedingungOperator));
+        _verknuepfung.SelectedIndexChanged += (sender, e) =>
+        {
+            if (AktuellerWorkflow != null && AktuellerWorkflow.nBedingungVerknuepfung != _verknuepfung.SelectedIndex)
+            {
+                AktuellerWorkflow.nBedingungVerknuepfung = _verknuepfung.SelectedIndex;
+                _geaendert.Add(AktuellerWorkflow);
+            }
+        };
+        _neueBedingung.Click += (sender, e) => NeueBedingung();
+        _bedingungenListe.KeyDown += (sender, e) =>
+        {
+            if (e.KeyCode == Keys.Delete && AktuellerWorkflow != null && _bedingungenListe.SelectedItem is WorkflowBedingung bedingung)
+                Bedingungen(AktuellerWorkflow).Remove(bedingung);
+        };
 
         _tree.AfterSelect += (sender, e) => ZeigeWorkflow((e.Node as WorkflowObjektListTreeviewItem)?.Workflow);
         _tree.ItemDrag += (sender, e) => _tree.DoDragDrop(e.Item, DragDropEffects.Move | DragDropEffects.Copy);
@@ -171,8 +210,11 @@ public class WorkflowVerwaltung : Form
         AktuellerWorkflow = null;
         _name.Text = workflow?.cName ?? string.Empty;
         _name.Enabled = workflow != null;
+        _verknuepfung.SelectedIndex = workflow?.nBedingungVerknuepfung ?? 0;
+        _bedingungEigenschaft.WorkflowObject = workflow == null ? null : evneRelObjektList.Instance.GetWorkflowObjektTyp(workflow.WorkflowObjectId);
+        _bedingungenListe.DataSource = workflow == null ? null : Bedingungen(workflow);
         AktuellerWorkflow = workflow;
-        _neueAktion.Enabled = workflow != null;
+        _neueAktion.Enabled = _neueBedingung.Enabled = workflow != null;
         _aktionenListe.DataSource = workflow == null ? null : Aktionen(workflow);
         ZeigeKonfigurator();
     }
@@ -188,6 +230,34 @@ public class WorkflowVerwaltung : Form
         }
 
         return aktionen;
+    }
+
+    private BindingList<WorkflowBedingung> Bedingungen(evneRel workflow)
+    {
+        if (!_bedingungen.TryGetValue(workflow, out var bedingungen))
+        {
+            bedingungen = new BindingList<WorkflowBedingung>(workflow.kWorkflow == 0
+                ? new List<WorkflowBedingung>()
+                : _bedingungenFactory.GetWorkflowBedingungen(workflow));
+            _bedingungen[workflow] = bedingungen;
+        }
+
+        return bedingungen;
+    }
+
+    /// <summary>Adds the condition of the row (property, operator, value) to the workflow; without a property none.</summary>
+    public WorkflowBedingung NeueBedingung()
+    {
+        if (AktuellerWorkflow == null || string.IsNullOrEmpty(_bedingungEigenschaft.NodePath))
+        {
+            MessageBox.Show(this, WorkflowVerwaltungResources.WorkflowBedingungenListItemControl_EsMuessenAlleFelderAusgewaehltSein, Text);
+            return null;
+        }
+
+        var bedingung = new WorkflowBedingung(WorkflowEigenschaftList.FromXml(_bedingungEigenschaft.NodePath),
+            (WorkflowBedingungOperator)_bedingungOperator.SelectedItem, _bedingungWert.Text);
+        Bedingungen(AktuellerWorkflow).Add(bedingung);
+        return bedingung;
     }
 
     /// <summary>The settings panel of the chosen action, where its class names one.</summary>
@@ -342,6 +412,8 @@ public class WorkflowVerwaltung : Form
             nEvent = eventKnoten.EventId,
             nPos = eventKnoten.Nodes.Count + 1
         };
+        kopie.nBedingungVerknuepfung = workflow.nBedingungVerknuepfung;
+        _bedingungen[kopie] = new BindingList<WorkflowBedingung>(Bedingungen(workflow).ToList());
         _aktionen[kopie] = new BindingList<cylatroAktion>(Aktionen(workflow)
             .Select(aktion => _factory.DeserializeAktion(_factory.SerializeAktion(aktion), new evneRelaktion()))
             .ToList());
@@ -376,6 +448,7 @@ public class WorkflowVerwaltung : Form
                 aktion.Delete();
             }
 
+            DB.executeNonQuery("DELETE FROM dbo.tWorkflowBedingung WHERE kWorkflow = @kWorkflow", new pelriTix("kWorkflow", workflow.kWorkflow));
             workflow.Delete();
         }
 
@@ -393,6 +466,17 @@ public class WorkflowVerwaltung : Form
                 aktion.WorkflowAktion.nPos = ++nPos;
                 _factory.SerializeAktion(aktion, aktion.WorkflowAktion);
                 aktion.WorkflowAktion.Save();
+            }
+        }
+
+        foreach (var workflow in _bedingungen)
+        {
+            DB.executeNonQuery("DELETE FROM dbo.tWorkflowBedingung WHERE kWorkflow = @kWorkflow", new pelriTix("kWorkflow", workflow.Key.kWorkflow));
+            foreach (var bedingung in workflow.Value)
+            {
+                DB.executeNonQuery("INSERT INTO dbo.tWorkflowBedingung (kWorkflow, cEigenschaft, nOperator, cVergleichswert) VALUES (@kWorkflow, @cEigenschaft, @nOperator, @cVergleichswert)",
+                    new pelriTix("kWorkflow", workflow.Key.kWorkflow), new pelriTix("cEigenschaft", bedingung.Eigenschaft.ToXml()),
+                    new pelriTix("nOperator", (int)bedingung.Operator), new pelriTix("cVergleichswert", bedingung.Vergleichswert));
             }
         }
 

@@ -26,6 +26,11 @@ public class WorkflowBedingung
 
     public string Vergleichswert { get; }
 
+    public override string ToString()
+    {
+        return $"{Eigenschaft.GetDisplayValues()} {Operator} {Vergleichswert}";
+    }
+
     /// <summary>Whether the condition holds for the object.</summary>
     public bool IsTrue(object objekt)
     {

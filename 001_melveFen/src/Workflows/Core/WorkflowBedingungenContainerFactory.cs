@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using melveFen.Workflows.Core.Interfaces;
@@ -15,12 +16,17 @@ public class WorkflowBedingungenContainerFactory : IWorkflowBedingungenContainer
 {
     public WorkflowBedingungenContainer GetWorkflowBedingungenContainer(evneRel workflowdaten, IDispatchableObjekt objekt)
     {
-        var bedingungen = DB.getDataRows("SELECT cEigenschaft, nOperator, cVergleichswert FROM dbo.tWorkflowBedingung WHERE kWorkflow = @kWorkflow ORDER BY kWorkflowBedingung",
+        return new WorkflowBedingungenContainer((WorkflowBedingungVerknuepfung)workflowdaten.nBedingungVerknuepfung, GetWorkflowBedingungen(workflowdaten), objekt);
+    }
+
+    /// <summary>The stored conditions of the workflow, in their order.</summary>
+    public List<WorkflowBedingung> GetWorkflowBedingungen(evneRel workflowdaten)
+    {
+        return DB.getDataRows("SELECT cEigenschaft, nOperator, cVergleichswert FROM dbo.tWorkflowBedingung WHERE kWorkflow = @kWorkflow ORDER BY kWorkflowBedingung",
                 new pelriTix("kWorkflow", workflowdaten.kWorkflow))
             .Rows.Cast<DataRow>()
             .Select(zeile => new WorkflowBedingung(WorkflowEigenschaftList.FromXml(Convert.ToString(zeile["cEigenschaft"])),
                 (WorkflowBedingungOperator)Convert.ToInt32(zeile["nOperator"]), Convert.ToString(zeile["cVergleichswert"])))
             .ToList();
-        return new WorkflowBedingungenContainer((WorkflowBedingungVerknuepfung)workflowdaten.nBedingungVerknuepfung, bedingungen, objekt);
     }
 }
