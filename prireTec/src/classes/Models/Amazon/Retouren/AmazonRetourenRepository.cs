@@ -48,7 +48,8 @@ namespace prireTec.classes.Models.Amazon.Retouren
 
         /// <summary>
         /// Erstellt die Gutschriften aller Retouren, die einem Auftrag zugeordnet sind und noch keine Gutschrift haben
-        /// (Gutschriftstatus 0).
+        /// (Gutschriftstatus 0). Storniert wird nichts: keine Datei sagt, wann eine Retoure storniert statt gutgeschrieben
+        /// wird.
         /// </summary>
         public void CreateGutschriftOrStornoForAllRetouren(IRechnungCreateService rechnungCreateService)
         {
@@ -61,7 +62,8 @@ namespace prireTec.classes.Models.Amazon.Retouren
         /// Erstellt zu jeder Retoure ihre Gutschrift mit der nächsten Gutschriftsnummer der Firma; was nicht ging, steht in
         /// <see cref="GutSchriftStornoReturnObjekt.lFehler"/>. Eine Retoure ohne Auftragsposition mit ihrer SKU zählt als
         /// <see cref="GutSchriftStornoReturnObjekt.Fehler.KeineAuftragsPos"/>, eine ohne Rechnung ihres Auftrags als
-        /// <see cref="GutSchriftStornoReturnObjekt.Fehler.ErstellungGutschriftFehlgeschlagen"/>.
+        /// <see cref="GutSchriftStornoReturnObjekt.Fehler.ErstellungGutschriftFehlgeschlagen"/>; eine Rechnung wird dafür nicht
+        /// erstellt, <paramref name="rechnungCreateService"/> wird nicht gebraucht.
         /// </summary>
         public GutSchriftStornoReturnObjekt CreateGutschrift(List<AmazonRetoure> lRetouren, IRechnungCreateService rechnungCreateService)
         {
