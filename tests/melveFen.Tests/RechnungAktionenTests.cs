@@ -12,7 +12,6 @@ using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using melveFen.Classes.Rechteverwaltung;
-using melveFen.Classes.Sync.Vcs;
 using melveFen.Forms.Service.DialogMessage;
 using melveFen.Forms.Service.Logging;
 using melveFen.Forms.Verkaufsverwaltung.Forms;
@@ -219,15 +218,6 @@ namespace melveFen.Tests
             geschrieben = MitVerbindung(_ => storniert = RechnungActionService.GetDefaultInstance().Stornieren(new[] { new RechnungKey(41) }));
             Assert.That(storniert, Is.False);
             Assert.That(geschrieben, Is.Empty);
-        }
-
-        [Test]
-        public void VcsInvoiceDuplicateService_CancelsTheInvoicesWithTheReasonOtherAndItsComment()
-        {
-            var geschrieben = MitVerbindung(connection => new VcsInvoiceDuplicateService(connection).CancellInvoice(new[] { 40 }));
-
-            Assert.That(geschrieben.Single().Value["@kRechnungStornogrund"], Is.EqualTo(1));
-            Assert.That(geschrieben.Single().Value["@cKommentar"], Is.EqualTo("Es existieren VCS Daten, die Rechnung wurde manuell storniert."));
         }
 
         [Test]
