@@ -221,6 +221,46 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Erweitert_Speichern_WritesThePdfIntoTheFolderChosenInTheFolderDialog()
+        {
+            ZweiRechnungsVorlagensets();
+            string ziel = Path.Combine(ordner, "Belege");
+            bool gewaehlt = false;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "TemplateFolderDialog");
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "AusgabeEinstellungenAuswahlForm");
+                if (dialog != null)
+                {
+                    dialog.Controls.Find("txtOrdner", true).Single().Text = ziel;
+                    ((privaNix.cylatroDialogFooter)dialog.Controls.Find("footer", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                }
+                else if (form != null && !gewaehlt)
+                {
+                    gewaehlt = true;
+                    var speichern = form.Controls.Find("ctrlSpeichern", true).Single();
+                    ((Button)speichern.Controls.Find("ctrlOrdner", true).Single().Controls.Find("btnDurchsuchen", true).Single()).PerformClick();
+                    ((privaNix.cylatroDialogFooter)form.Controls.Find("footer", true).Single()).getButton(privaNix.cylatroFooterType.OKButton).PerformClick();
+                }
+            };
+            Application.Idle += idle;
+            var element = new RechnungAusgabeElement(new[] { 17 });
+            try
+            {
+                Assert.That(AusgabeController.Instance.Erweitert(element, new AusgabeEinstellungen(element, AusgabeModus.Speichern)), Is.True);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+
+            string pdf = Directory.GetFiles(ziel).Single();
+            Assert.That(Path.GetFileName(pdf), Does.EndWith("_17.pdf"));
+            Assert.That(File.ReadAllText(pdf, Encoding.GetEncoding(1252)), Does.StartWith("%PDF-1.4").And.Contain("RE-2024-17"));
+        }
+
+        [Test]
         public void Erweitert_Cancelled_PutsNothingOut_AndAnActiveWayWithoutATemplateSetIsInvalid()
         {
             var element = new RechnungAusgabeElement(new[] { 17 });

@@ -169,7 +169,7 @@ namespace melveFen.Classes.Ausgabe
                 }
                 if (aktiv(einstellungen.Speichern))
                 {
-                    string datei = Datei(einstellungen.Pfad, ausgabeElement, kBeleg, belege.Count, ".pdf");
+                    string datei = Datei(string.IsNullOrEmpty(einstellungen.Pfad) ? Ordner(einstellungen.Speichern.Ordner, beleg) : einstellungen.Pfad, ausgabeElement, kBeleg, belege.Count, ".pdf");
                     if (speicherprojekt != null)
                         Connector().export(speicherprojekt, beleg, FileTypes.Pdf, datei);
                     else
@@ -321,6 +321,20 @@ namespace melveFen.Classes.Ausgabe
         }
 
         /// <summary>The file of one document: the one named, the folder named with the element's name and the key, or the name with the key where there are several documents.</summary>
+        /// <summary>The save settings' folder (<see cref="AusgabeEinstellungenSpeichern.Ordner"/>), its template filled in from the document; made where it is missing.</summary>
+        private static string Ordner(string ordner, cylatroObject beleg)
+        {
+            if (string.IsNullOrEmpty(ordner))
+            {
+                return ordner;
+            }
+
+            var template = new prireTec.Templates.Template(ordner);
+            string pfad = template.Render(AusgabeRenderDataFactory.GetRenderData(beleg, false), out string text) ? text : throw new InvalidOperationException(template.Errors.First().Message);
+            Directory.CreateDirectory(pfad);
+            return pfad;
+        }
+
         private static string Datei(string pfad, IAusgabeElement ausgabeElement, int kBeleg, int anzahl, string endung)
         {
             if (string.IsNullOrEmpty(pfad) || Directory.Exists(pfad))

@@ -2,6 +2,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using melveFen.Forms.Binder;
+using melveFen.Forms.Templates;
+using melveFen.Forms.Templates.Resources;
 using melveFen.Forms.Einstellungen.Ausgabe.Arbeitsplatz.Resources;
 using talteNor.Actions;
 using CYLATRO.Ausgabe.Einstellungen;
@@ -24,6 +26,8 @@ internal sealed class AusgabeEinstellungenAuswahlSpeichernControl : privaNix.cyl
     private Label lblVorlagenset;
     private ComboBox cmbVorlagenset;
     private Button btnVorschau;
+    private Label lblOrdner;
+    private SelectFolderTemplateControl ctrlOrdner;
 
     private readonly SimpleAction _actionVorschau = new SimpleAction();
 
@@ -55,7 +59,8 @@ internal sealed class AusgabeEinstellungenAuswahlSpeichernControl : privaNix.cyl
         binder.Bind(_actionVorschau, btnVorschau);
         binder.Bind(ds => ds.IstAktiv, cbIstAktiv);
         binder.Bind<IVorlagenset>(ds => ds.Vorlagenset, cmbVorlagenset, ds => ds.AvailableTemplateSets, nameof(IVorlagenset.Name));
-        binder.BindEnabled(cbIstAktiv, lblVorlagenset, cmbVorlagenset, btnVorschau);
+        binder.Bind(ds => ds.Ordner, ctrlOrdner);
+        binder.BindEnabled(cbIstAktiv, lblVorlagenset, cmbVorlagenset, btnVorschau, lblOrdner, ctrlOrdner);
     }
 
     public void InitializeLocalizations()
@@ -63,6 +68,7 @@ internal sealed class AusgabeEinstellungenAuswahlSpeichernControl : privaNix.cyl
         cbIstAktiv.Text = ArbeitsplatzverwaltungResources.AusgabeEinstellungenAuswahlSpeichernControl_CheckBox_Speichern;
         lblVorlagenset.Text = ArbeitsplatzverwaltungResources.AusgabeEinstellungenAuswahlSpeichernControl_Label_Vorlagenset;
         btnVorschau.Text = ArbeitsplatzverwaltungResources.AusgabeEinstellungenAuswahlSpeichernControl_Button_Vorschau;
+        lblOrdner.Text = TemplatesResources.TemplateFolderDialog_VerzeichnisnameFestlegen;
     }
 
     private void InitializeComponent()
@@ -73,6 +79,8 @@ internal sealed class AusgabeEinstellungenAuswahlSpeichernControl : privaNix.cyl
         lblVorlagenset = new Label();
         cmbVorlagenset = new ComboBox();
         btnVorschau = new Button();
+        lblOrdner = new Label();
+        ctrlOrdner = new SelectFolderTemplateControl();
         tlpMain.SuspendLayout();
         SuspendLayout();
         // 
@@ -89,9 +97,12 @@ internal sealed class AusgabeEinstellungenAuswahlSpeichernControl : privaNix.cyl
         tlpMain.Controls.Add(lblVorlagenset, 1, 1);
         tlpMain.Controls.Add(cmbVorlagenset, 2, 1);
         tlpMain.Controls.Add(btnVorschau, 3, 1);
+        tlpMain.Controls.Add(lblOrdner, 1, 2);
+        tlpMain.Controls.Add(ctrlOrdner, 2, 2);
         tlpMain.Dock = DockStyle.Fill;
         tlpMain.Name = "tlpMain";
-        tlpMain.RowCount = 2;
+        tlpMain.RowCount = 3;
+        tlpMain.RowStyles.Add(new RowStyle());
         tlpMain.RowStyles.Add(new RowStyle());
         tlpMain.RowStyles.Add(new RowStyle());
         tlpMain.Size = new Size(338, 52);
@@ -135,6 +146,21 @@ internal sealed class AusgabeEinstellungenAuswahlSpeichernControl : privaNix.cyl
         btnVorschau.Size = new Size(75, 23);
         btnVorschau.TabIndex = 4;
         btnVorschau.UseVisualStyleBackColor = true;
+        // 
+        // lblOrdner
+        // 
+        lblOrdner.AutoSize = true;
+        lblOrdner.Dock = DockStyle.Fill;
+        lblOrdner.Name = "lblOrdner";
+        lblOrdner.TabIndex = 5;
+        lblOrdner.TextAlign = ContentAlignment.MiddleRight;
+        // 
+        // ctrlOrdner
+        // 
+        tlpMain.SetColumnSpan(ctrlOrdner, 2);
+        ctrlOrdner.Dock = DockStyle.Fill;
+        ctrlOrdner.Name = "ctrlOrdner";
+        ctrlOrdner.TabIndex = 6;
         // 
         // AusgabeEinstellungenAuswahlSpeichernControl
         // 
