@@ -35,7 +35,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
             UseReturnReceipe = ((IDhlVersendenProperties) model).UseReturnReceipe;
             KurierdiensteViewModel = new DhlVersendenKurierdiensteViewModel(model, BaseShippingAccount);
             ExportDocumentsViewModel = new IntrashipExportDocumentsSettingsViewModel(model);
-            ReturnViewModel = new DhlVersendenReturnViewModel(model, possibleShipperAccounts);
+            ReturnViewModel = new DhlVersendenReturnViewModel(model, this);
         }
 
         public DhlVersendenShippingConfigurationViewModel([NotNull] ICylatroShippingConfigurationModel model,

@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.Shared;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Resources;
 using melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.ViewModel.Enums;
@@ -11,24 +10,29 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 /// The returns of a DHL Versenden method, which its returns tab (DhlVersendenRetourenControl) edits. No file holds this
 /// view model: it is written from its resources (ShippingConfiguration_DhlVersendenReturnViewModel_*: the checks of the
 /// portal id and the receiver's name) and the returns tab's, on the model's return settings as the first commit's DHL
-/// Intraship view model reads and writes them (return service, returns account, portal id, receiver as ReturnReceiverId)
-/// and its enclosed return (IEnclosedReturn).
+/// Intraship view model reads and writes them (returns account, portal id, receiver as ReturnReceiverId) and its enclosed
+/// return (IEnclosedReturn); the return service is the settings' own (ShippingConfigurationViewModelBase), which they write.
 /// </summary>
 public class DhlVersendenReturnViewModel : ValidatableViewModelBase
 {
     private readonly ICylatroShippingConfigurationModel _model;
+    private readonly ShippingConfigurationViewModelBase _settings;
 
-    public DhlVersendenReturnViewModel(ICylatroShippingConfigurationModel model, BindingList<SlimShipperAccountViewModel> possibleShipperAccounts)
+    public DhlVersendenReturnViewModel(ICylatroShippingConfigurationModel model, ShippingConfigurationViewModelBase settings)
     {
         _model = model;
-        IsEnabledForReturnService = model.IsEnabledForReturn;
+        _settings = settings;
         ReturnPortalId = model.ReturnPortalId;
         ReturnReceiverName = model.ReturnReceiverId;
         EnclosedReturnEnabled = model.EnclosedReturnEnabled;
-        ReturnServiceShipperAccount = new SelectShipperAccountViewModel(possibleShipperAccounts, model.ReturnServiceShipperAccount, new[] { AccountTypes.Return });
+        ReturnServiceShipperAccount = new SelectShipperAccountViewModel(settings.PossibleShipperAccounts, model.ReturnServiceShipperAccount, new[] { AccountTypes.Return });
     }
 
-    public bool IsEnabledForReturnService { get; set; }
+    public bool IsEnabledForReturnService
+    {
+        get => _settings.IsEnabledForReturnService;
+        set => _settings.IsEnabledForReturnService = value;
+    }
 
     public SelectShipperAccountViewModel ReturnServiceShipperAccount { get; }
 
@@ -60,7 +64,6 @@ public class DhlVersendenReturnViewModel : ValidatableViewModelBase
     /// </summary>
     public void WriteBackValues()
     {
-        _model.IsEnabledForReturn = IsEnabledForReturnService;
         _model.EnclosedReturnEnabled = EnclosedReturnEnabled;
         if (IsEnabledForReturnService)
         {
