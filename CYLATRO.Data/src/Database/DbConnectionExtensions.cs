@@ -17,7 +17,7 @@ namespace CYLATRO.Database
         /// </summary>
         public static IEnumerable<T> Query<T>(this SqlConnection connection, string sql, MissingPropertiesAction missingPropertiesAction = default, MultipleResultSetsOption multipleResultSetsOption = default, params SqlParameter[] parameters)
         {
-            return new DatabaseConnection(connection, false).Query<T>(sql, (object)parameters);
+            return DbConnectionExtensionsType.DatabaseConnectionFactory(connection).Query<T>(sql, (object)parameters);
         }
 
         /// <summary>
