@@ -368,7 +368,7 @@ public partial class VerkaufsverwaltungController : VerwaltungBase<Verkaufsverwa
 
     var auftragIds = actionRunEventArgs.Element.Aufträge;
     // A missing colour yields a null id, which is passed on unchanged to the service.
-    var farbeId = actionRunEventArgs.Element.Farbe?.kFarbe;
+    var farbeId = actionRunEventArgs.Element.Farbe?.kColor;
 
     var result = _actionService.Auftrag.FarbeAendern(auftragIds, farbeId);
 

@@ -176,11 +176,11 @@ public class UmlagerungEditorController : IDisposable
         Model.AddPositionsFromBrowser(ArtikelMitMengeList);
     }
 
-    private void ActionSelectedColorChanged_Run(object? sender, cylatroActionRunEventArgs<cylatroFarbe?> e)
+    private void ActionSelectedColorChanged_Run(object? sender, cylatroActionRunEventArgs<cylatroBestellungcolor?> e)
     {
         if (e.SelectedItem is not null)
         {
-            Model.SelectedUmlagerungColorId = e.SelectedItem.kFarbe;
+            Model.SelectedUmlagerungColorId = e.SelectedItem.kColor;
         }
     }
 

@@ -477,7 +477,7 @@ public partial class UmlagerungDataListView : cylatroUserControl, ILocalizable
     private void CreateListViews()
     {
         // collect necessary general information
-        _farben = prireTec.classes.solsaTec.cylatroFarbeList.FindAll();
+        _farben = prireTec.classes.solsaTec.cylatroBestellungcolorList.FindAll();
 
         // Initialize listviews
         // Eingang

@@ -9,7 +9,7 @@ namespace melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
 /// </summary>
 public class AuftragFarbeÄndernAction
 {
-    public AuftragFarbeÄndernAction(IEnumerable<int> aufträge, cylatroFarbe farbe)
+    public AuftragFarbeÄndernAction(IEnumerable<int> aufträge, cylatroBestellungcolor farbe)
     {
         Aufträge = aufträge;
         Farbe = farbe;
@@ -17,5 +17,5 @@ public class AuftragFarbeÄndernAction
 
     public IEnumerable<int> Aufträge { get; set; }
 
-    public cylatroFarbe Farbe { get; set; }
+    public cylatroBestellungcolor Farbe { get; set; }
 }

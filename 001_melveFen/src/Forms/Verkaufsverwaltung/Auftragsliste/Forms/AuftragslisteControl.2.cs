@@ -291,11 +291,11 @@ public partial class AuftragslisteControl : cylatroUserControl
     private void InitializeFarbe()
     {
         // The menu is emptied before it is filled again, so the entries always match the colours
-        // currently returned by cylatroFarbeList. Without this, calling it again would append
+        // currently returned by cylatroBestellungcolorList. Without this, calling it again would append
         // duplicates.
         cmsFarbe.Items.Clear();
 
-        AuftragsfarbeMenuItem[] farbenItems = cylatroFarbeList
+        AuftragsfarbeMenuItem[] farbenItems = cylatroBestellungcolorList
             .FindAll()
             .Select(f => new AuftragsfarbeMenuItem(f))
             .ToArray();
