@@ -8,7 +8,8 @@ namespace QuadeDor.Tests
 {
     /// <summary>
     /// The manufacturers' management (CYLATRO_HerstellerVerwalten): the screen lists tHersteller with the texts of the
-    /// chosen language, and Speichern writes the changed and the new manufacturer and the texts.
+    /// chosen language, and Speichern writes the changed and the new manufacturer and the texts; its HTML editor is the older
+    /// one (LegacyHtmlEditForm) where the editor page is missing.
     /// </summary>
     [TestFixture]
     public class HerstellerVerwaltungTests
@@ -67,6 +68,51 @@ namespace QuadeDor.Tests
                 Application.Idle -= idle;
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             }
+        }
+
+        [Test]
+        public void HerstellerVerwalten_HtmlEditor_WithoutTheEditorPage_TheOlderEditorHandsBackTheDescriptionWithEntities()
+        {
+            prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tSpracheUsed", StringComparison.Ordinal) ? FakeConnection.Row("kSprache", 1, "cNameDeu", "Deutsch", "nStandard", 1)
+                : sql.StartsWith("SELECT * FROM tHersteller", StringComparison.Ordinal) ? FakeConnection.Row("kHersteller", 3, "cName", "Acme", "cHomepage", "", "nSortNr", (short)2)
+                : null);
+            Form editor = null;
+            string beschreibung = null;
+            EventHandler idle = (sender, e) =>
+            {
+                Form offen = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is melveFen.Forms.HTMLEdit.IHtmlEditor);
+                var form = Application.OpenForms.OfType<melveFen.Forms.Einstellungen.Hersteller.HerstellerForm>().FirstOrDefault(f => f.Visible);
+                if (offen != null)
+                {
+                    editor = offen;
+                    ((privaNix.cylatroDialogFooter)offen.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                }
+                else if (form != null && beschreibung == null)
+                {
+                    ((TabControl)form.Controls.Find("tcHersteller", true).Single()).SelectedIndex = 1;
+                    var text = (TextBox)form.Controls.Find("txtBeschreibung", true).Single();
+                    text.Text = "<p>Größe&nbsp;XL für 5 €</p>";
+                    ((Button)form.Controls.Find("btnHTMLEditor", true).Single()).PerformClick();
+                    beschreibung = text.Text;
+                    form.Close();
+                }
+            };
+            Application.Idle += idle;
+            try
+            {
+                Assert.That(new CQuadeDor().CYLATRO_HerstellerVerwalten("127.0.0.1,1", "Wawi", "sa", "x", 1), Is.EqualTo(0));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+
+#pragma warning disable CS0618
+            Assert.That(editor, Is.InstanceOf<melveFen.Forms.HTMLEdit.LegacyHtmlEditForm>());
+#pragma warning restore CS0618
+            Assert.That(beschreibung, Is.EqualTo("<p>Gr&ouml;&szlig;e&nbsp;XL f&uuml;r 5 &euro;</p>"));
         }
     }
 }

@@ -17,8 +17,8 @@ namespace melveFen.Tests
     /// <summary>
     /// The HTML editor (Forms/HTMLEdit) as its callers open it through <see cref="HtmlEditorSelector"/>: the stylesheets
     /// of the display settings (tOptions) to choose from, and the text handed back on OK or Cancel. The editor page runs
-    /// in WebView2, which does not start here; the dialog says so and keeps the text it was given. Where the editor page is
-    /// missing, the selector opens the older editor (<see cref="LegacyHtmlEditForm"/>).
+    /// in WebView2, which does not start here; the dialog says so and keeps the text it was given. The editor page is named
+    /// by the option HtmlEditEditorPath here; without it the selector opens the older editor (HerstellerVerwaltungTests).
     /// </summary>
     [TestFixture]
     public class HtmlEditorTests
@@ -79,7 +79,7 @@ namespace melveFen.Tests
             EventHandler idle = null;
             idle = (sender, e) =>
             {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is IHtmlEditor);
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f is HtmlEditForm);
                 if (form == null)
                     return;
                 Application.Idle -= idle;
@@ -106,22 +106,6 @@ namespace melveFen.Tests
             Assert.That(dokument.Replace("\r\n", "\n"), Does.StartWith("<!DOCTYPE HTML").And.Contains("<body>\n        <p>Versandfrei</p>\n    </body>"));
             Assert.That(abgebrochen, Is.EqualTo("<p>Versandfrei</p>"));
             _messages.Received().ShowError(Arg.Any<Exception>());
-        }
-
-        [Test]
-        public void ShowHtmlEditor_WithoutTheEditorPage_TheOlderEditorHandsBackTheTextWithEntities()
-        {
-            Form editor = null;
-            string text = Bearbeiten("<p>Größe&nbsp;XL für 5 €</p>", HtmlEditReturnType.BodyHtml, form =>
-            {
-                editor = form;
-                ((privaNix.cylatroDialogFooter)form.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.OK).PerformClick();
-            });
-
-#pragma warning disable CS0618
-            Assert.That(editor, Is.InstanceOf<LegacyHtmlEditForm>());
-#pragma warning restore CS0618
-            Assert.That(text, Is.EqualTo("<p>Gr&ouml;&szlig;e&nbsp;XL f&uuml;r 5 &euro;</p>"));
         }
     }
 }
