@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
-using melveFen.Classes.Ebay.Helper;
+using melveFen.Classes;
 using melveFen.Classes.Marktplatzverwaltung.Ebay;
 using melveFen.Forms.Ebay.EbayItemForm.Resources;
 using talteNor.cylatroForm;

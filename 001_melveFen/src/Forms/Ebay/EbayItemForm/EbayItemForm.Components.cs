@@ -1,23 +1,15 @@
 using CYLATRO;
-using CYLATRO.Framework.Core.I18n;
 using CYLATRO.Wawi.Contracts;
-using melveFen.Staticfunctions;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Data.SqlClient;
-using melveFen.Ebay;
-using eBayIntegration;
 using System.Xml;
 using talteNor.cylatroForm;
 using System.Xml.Serialization;
-using melveFen.Obrs.SearchPlugins.Ausgabe;
-using melveFen.Staticfunctions.Ebay;
 using CYLATRO.Framework.Core.Dispatcher;
 using System.Security.Cryptography;
-using melveFen.Settings;
-using melveFen.EbayConnection;
 
 namespace melveFen.Forms.Ebay.EbayItemForm
 {

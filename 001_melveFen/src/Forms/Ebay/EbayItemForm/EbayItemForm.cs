@@ -9,7 +9,7 @@ using CYLATRO.Wawi.Contracts;
 using prireTec.classes.solsaTec;
 using prireTec.Ebay.ChangeTracking;
 using prireTec.Tools;
-using melveFen.Classes.Ebay.Helper;
+using melveFen.Classes;
 using melveFen.Forms.Ebay.EbayItemForm.Resources;
 using solsaTec = prireTec.classes.solsaTec;
 
@@ -116,15 +116,15 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
             // A parent item takes its start price from its variants below, so its own start price
             // field is not checked and counts as Ok.
             if (!this.oArtikel.IstVaterartikel)
-              formStartPrice = validation.validateNumericTextBoxMessage(this.tbStartPrice, this.rbChinese.Checked ? EbayHelper.Validation.NumericValidationType.GreaterEqualZero : this._numericValidationTypeForStartPriceWhenFixedPriceItem, this.deleteLastCharacter(this.lblStartPrice.Text), this.oDataBindingEbayItem, true);
+              formStartPrice = validation.validateNumericTextBoxMessage(this.tbStartPrice, this.rbChinese.Checked ? EbayHelper.Validation.ValidationType.GreaterEqualZero : this._numericValidationTypeForStartPriceWhenFixedPriceItem, this.deleteLastCharacter(this.lblStartPrice.Text), this.oDataBindingEbayItem, true);
             EbayHelper.Validation.NumericTextBoxValidationResult formReservePrice = (EbayHelper.Validation.NumericTextBoxValidationResult) null;
             if (!this.rbFixedPriceItem.Checked)
-              formReservePrice = validation.validateNumericTextBoxMessage(this.tbReservePrice, EbayHelper.Validation.NumericValidationType.GreaterEqualZero, this.deleteLastCharacter(this.lblReservePrice.Text), this.oDataBindingEbayItem, true);
+              formReservePrice = validation.validateNumericTextBoxMessage(this.tbReservePrice, EbayHelper.Validation.ValidationType.GreaterEqualZero, this.deleteLastCharacter(this.lblReservePrice.Text), this.oDataBindingEbayItem, true);
             EbayHelper.Validation.NumericTextBoxValidationResult formBuyItNowPrice = (EbayHelper.Validation.NumericTextBoxValidationResult) null;
             if (!this.rbFixedPriceItem.Checked)
-              formBuyItNowPrice = validation.validateNumericTextBoxMessage(this.tbBuyItNowPrice, EbayHelper.Validation.NumericValidationType.GreaterEqualZero, this.deleteLastCharacter(this.lblBuyItNowPrice.Text), this.oDataBindingEbayItem, true);
-            validation.validateNumericTextBoxMessage(this.tbVatPercent, EbayHelper.Validation.NumericValidationType.GreaterEqualZero, this.deleteLastCharacter(this.lblVatPercent.Text), this.oDataBindingEbayItem, true);
-            validation.validateNumericTextBoxMessage(this.tbStreichpreis, EbayHelper.Validation.NumericValidationType.GreaterEqualZero, this.deleteLastCharacter(this.lblStreichpreis.Text), this.oDataBindingEbayItem, true);
+              formBuyItNowPrice = validation.validateNumericTextBoxMessage(this.tbBuyItNowPrice, EbayHelper.Validation.ValidationType.GreaterEqualZero, this.deleteLastCharacter(this.lblBuyItNowPrice.Text), this.oDataBindingEbayItem, true);
+            validation.validateNumericTextBoxMessage(this.tbVatPercent, EbayHelper.Validation.ValidationType.GreaterEqualZero, this.deleteLastCharacter(this.lblVatPercent.Text), this.oDataBindingEbayItem, true);
+            validation.validateNumericTextBoxMessage(this.tbStreichpreis, EbayHelper.Validation.ValidationType.GreaterEqualZero, this.deleteLastCharacter(this.lblStreichpreis.Text), this.oDataBindingEbayItem, true);
             bool flag1 = false;
             // flag2 is never set, so the buy-it-now comparison runs only when the reserve
             // comparison returned true.
@@ -136,7 +136,7 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
             // The quantity must be positive unless the account's out-of-stock control is on, which
             // allows zero.
             if (!this.oArtikel.IstVaterartikel && this.oEbayUser.nOutOfStockControl == 0)
-              validation.validateNumericTextBoxMessage(this.tbQuantity, EbayHelper.Validation.NumericValidationType.GreaterZero, this.deleteLastCharacter(this.lblQuantity.Text), this.oDataBindingEbayItem, true);
+              validation.validateNumericTextBoxMessage(this.tbQuantity, EbayHelper.Validation.ValidationType.GreaterZero, this.deleteLastCharacter(this.lblQuantity.Text), this.oDataBindingEbayItem, true);
             decimal result1;
             decimal result2;
             // Only a warning: asking eBay for more than is available on a stock item that cannot
@@ -154,9 +154,9 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
                   validation.appendWarningMessage(string.Format(EbayItemFormResources.EbayItemForm_Warning_VarKombi_Lagerartikel_Menge_Ungueltig, (object) Environment.NewLine, (object) variation.GetStringOrDefault("NameStandardSprache", ""), (object) variation.cArtNr));
               }
             }
-            EbayHelper.Validation.validateNumericTextBoxBase(this.tbLotSize, EbayHelper.Validation.NumericValidationType.GreaterEqualZero, this.oDataBindingEbayItem);
-            EbayHelper.Validation.NumericTextBoxValidationResult boxValidationResult1 = EbayHelper.Validation.validateNumericTextBoxBase(this.tbMaxQuantity, EbayHelper.Validation.NumericValidationType.GreaterEqualZero, this.oDataBindingEbayItem);
-            EbayHelper.Validation.validateNumericTextBoxBase(this.tbMinQuantity, EbayHelper.Validation.NumericValidationType.GreaterEqualZero, this.oDataBindingEbayItem);
+            EbayHelper.Validation.validateNumericTextBoxBase(this.tbLotSize, EbayHelper.Validation.ValidationType.GreaterEqualZero, this.oDataBindingEbayItem);
+            EbayHelper.Validation.NumericTextBoxValidationResult boxValidationResult1 = EbayHelper.Validation.validateNumericTextBoxBase(this.tbMaxQuantity, EbayHelper.Validation.ValidationType.GreaterEqualZero, this.oDataBindingEbayItem);
+            EbayHelper.Validation.validateNumericTextBoxBase(this.tbMinQuantity, EbayHelper.Validation.ValidationType.GreaterEqualZero, this.oDataBindingEbayItem);
             // A maximum quantity of 0 with the box checked and enabled means fill in the amount
             // automatically, and the user is warned about it.
             if (boxValidationResult1.eValidationResultType == EbayHelper.Validation.ValidationResultType.Ok && boxValidationResult1.dValue == 0.0 && this.cbMaxQuantity.Checked && this.cbMaxQuantity.Enabled)
@@ -168,10 +168,10 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
               validation.appendErrorMessage(EbayItemFormResources.EbayItemForm_Error_Keine_Informationen_Zum_Standort);
             EbayHelper.Validation.NumericTextBoxValidationResult boxValidationResult2 = (EbayHelper.Validation.NumericTextBoxValidationResult) null;
             if (this.cbBestOfferEnabled.Checked)
-              boxValidationResult2 = validation.validateNumericTextBoxMessage(this.tbBestOfferMinPrice, EbayHelper.Validation.NumericValidationType.GreaterEqualZero, this.deleteLastCharacterAndQuote(this.lblBestOfferMinPrice.Text), this.oDataBindingEbayItem, true);
+              boxValidationResult2 = validation.validateNumericTextBoxMessage(this.tbBestOfferMinPrice, EbayHelper.Validation.ValidationType.GreaterEqualZero, this.deleteLastCharacterAndQuote(this.lblBestOfferMinPrice.Text), this.oDataBindingEbayItem, true);
             EbayHelper.Validation.NumericTextBoxValidationResult boxValidationResult3 = (EbayHelper.Validation.NumericTextBoxValidationResult) null;
             if (this.cbBestOfferEnabled.Checked)
-              boxValidationResult3 = validation.validateNumericTextBoxMessage(this.tbBestOfferAutoAcceptPrice, EbayHelper.Validation.NumericValidationType.GreaterEqualZero, this.deleteLastCharacterAndQuote(this.lblBestOfferAutoAcceptPrice.Text), this.oDataBindingEbayItem, true);
+              boxValidationResult3 = validation.validateNumericTextBoxMessage(this.tbBestOfferAutoAcceptPrice, EbayHelper.Validation.ValidationType.GreaterEqualZero, this.deleteLastCharacterAndQuote(this.lblBestOfferAutoAcceptPrice.Text), this.oDataBindingEbayItem, true);
             // The best offer minimum must be less than or equal to the auto-accept price, and this
             // is only checked when an auto-accept price above 0 is set.
             if (boxValidationResult3 != null && boxValidationResult3.eValidationResultType == EbayHelper.Validation.ValidationResultType.Ok && boxValidationResult3.dValue > 0.0)
