@@ -909,6 +909,8 @@ namespace melveFen.Tests
                 var viewModel = (Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlVersendenShippingConfigurationViewModel)einstellungen;
                 Erwarte(Control<TabControl>(form, "tcVersenden20").TabPages.Count, Is.EqualTo(6));
                 Erwarte(viewModel.InsuranceType, Is.EqualTo(CYLATRO.Shipping.CylatroShippingWebApi.Enums.DhlInsuranceType.UpTo2500));
+                // The general tab shows the stored insurance.
+                Erwarte(Control<ComboBox>(form, "cbInsurance").Text, Is.EqualTo("UpTo2500"));
                 Erwarte(viewModel.UsePersonally, Is.True);
                 Erwarte(Control<NumericUpDown>(form, "tbMinimumAge").Value, Is.EqualTo(18));
                 Erwarte(Control<NumericUpDown>(form, "tbLength").Value, Is.EqualTo(20));
@@ -926,13 +928,15 @@ namespace melveFen.Tests
                 Control<ComboBox>(form, "cbCodAmountDistributionType").SelectedIndex = 0;
                 Control<TextBox>(form, "tbNote2").Text = "Kunde";
                 Control<TextBox>(form, "tbExportTypeDescription").Text = "Ersatzteile";
-                viewModel.InsuranceType = CYLATRO.Shipping.CylatroShippingWebApi.Enums.DhlInsuranceType.UpTo25000;
+                Control<ComboBox>(form, "cbInsurance").SelectedIndex = 2;
+                Control<CheckBox>(form, "cbValidateAdress").Checked = true;
                 Control<Button>(form, "btnOK").PerformClick();
                 Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
             var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
             Assert.That(saved["MinimumAge"], Is.EqualTo("21"));
             Assert.That(saved["InsuranceType"], Is.EqualTo("2"));
+            Assert.That(saved["AdressValidation"], Is.EqualTo("True"));
             Assert.That(saved["UsePersonally"], Is.EqualTo("True"));
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
             Assert.That(saved["CodAmountDistributionType"], Is.EqualTo("0"));
