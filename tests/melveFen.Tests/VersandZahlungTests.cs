@@ -911,7 +911,7 @@ namespace melveFen.Tests
                 Erwarte(viewModel.InsuranceType, Is.EqualTo(CYLATRO.Shipping.CylatroShippingWebApi.Enums.DhlInsuranceType.UpTo2500));
                 // The general tab shows the stored insurance.
                 Erwarte(Control<ComboBox>(form, "cbInsurance").Text, Is.EqualTo("UpTo2500"));
-                Erwarte(viewModel.UsePersonally, Is.True);
+                Erwarte(Control<CheckBox>(form, "cbNamedPersonOnly").Checked, Is.True);
                 Erwarte(Control<NumericUpDown>(form, "tbMinimumAge").Value, Is.EqualTo(18));
                 Erwarte(Control<NumericUpDown>(form, "tbLength").Value, Is.EqualTo(20));
                 // The cash on delivery tab shows the stored split (equally distributed) and reference.
@@ -930,6 +930,7 @@ namespace melveFen.Tests
                 Control<TextBox>(form, "tbExportTypeDescription").Text = "Ersatzteile";
                 Control<ComboBox>(form, "cbInsurance").SelectedIndex = 2;
                 Control<CheckBox>(form, "cbValidateAdress").Checked = true;
+                Control<CheckBox>(form, "cbNamedPersonOnly").Checked = false;
                 Control<Button>(form, "btnOK").PerformClick();
                 Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
             });
@@ -937,7 +938,7 @@ namespace melveFen.Tests
             Assert.That(saved["MinimumAge"], Is.EqualTo("21"));
             Assert.That(saved["InsuranceType"], Is.EqualTo("2"));
             Assert.That(saved["AdressValidation"], Is.EqualTo("True"));
-            Assert.That(saved["UsePersonally"], Is.EqualTo("True"));
+            Assert.That(saved["UsePersonally"], Is.EqualTo("False"));
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
             Assert.That(saved["CodAmountDistributionType"], Is.EqualTo("0"));
             Assert.That(saved["CodReference"], Is.EqualTo("Rechnung"));
