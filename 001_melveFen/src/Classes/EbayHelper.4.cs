@@ -298,6 +298,46 @@ namespace melveFen.Classes
                 GreaterEqualZero = 2,
             }
 
+            public enum NumericInequalityType
+            {
+                LessThan = 0,
+                LessThanOrEqualTo = 1,
+            }
+
+            private readonly List<string> lErrorMessages = new List<string>();
+            private readonly List<string> lWarningMessages = new List<string>();
+
+            /// <summary>
+            /// An error fails the run like appendMessage; a warning is only shown.
+            /// </summary>
+            public void appendErrorMessage(string cErrorMessage)
+            {
+                lErrorMessages.Add(cErrorMessage);
+                appendMessage(cErrorMessage);
+            }
+
+            public void appendWarningMessage(string cWarningMessage)
+            {
+                lWarningMessages.Add(cWarningMessage);
+            }
+
+            /// <summary>
+            /// The counts, then the errors and the warnings, one "* " line each; empty when there are none.
+            /// </summary>
+            public string GetErrorAndWarningMessages()
+            {
+                if (lErrorMessages.Count == 0 && lWarningMessages.Count == 0)
+                {
+                    return String.Empty;
+                }
+                StringBuilder oBuilder = new StringBuilder(String.Format(melveFen.Forms.Ebay.Resources.EbayResources.Validation_GetErrorAndWarningMessages_, lErrorMessages.Count, lWarningMessages.Count).Trim());
+                foreach (string cMessage in lErrorMessages.Concat(lWarningMessages))
+                {
+                    oBuilder.Append(Environment.NewLine + "* " + cMessage);
+                }
+                return oBuilder.ToString();
+            }
+
             /// <summary>
             /// Any appended message marks the run as failed, including the note added below.
             /// </summary>
@@ -423,7 +463,7 @@ namespace melveFen.Classes
                 return oResult;
             }
 
-            public bool validateNumericTextBoxCompare(NumericTextBoxValidationResult oNumericTextBoxValidationResult1, string cLabelTextBox1, NumericTextBoxValidationResult oNumericTextBoxValidationResult2, string cLabelTextBox2)
+            public bool validateNumericTextBoxCompare(NumericTextBoxValidationResult oNumericTextBoxValidationResult1, string cLabelTextBox1, NumericTextBoxValidationResult oNumericTextBoxValidationResult2, string cLabelTextBox2, NumericInequalityType eNumericInequalityType = NumericInequalityType.LessThan)
             {
                 // A missing or invalid value skips the comparison and counts as passed; its own
                 // error was already reported.
@@ -438,6 +478,10 @@ namespace melveFen.Classes
                 // The check is strictly less than, so equal values fail, e.g. 5 and 5.
                 if (!(oNumericTextBoxValidationResult1.dValue < oNumericTextBoxValidationResult2.dValue))
                 {
+                    if (eNumericInequalityType == NumericInequalityType.LessThanOrEqualTo && oNumericTextBoxValidationResult1.dValue == oNumericTextBoxValidationResult2.dValue)
+                    {
+                        return true;
+                    }
                     appendMessage(cLabelTextBox1 + " muss kleiner sein als " + cLabelTextBox2 + ".");
                     return false;
                 }

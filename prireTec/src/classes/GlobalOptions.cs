@@ -115,6 +115,13 @@ namespace prireTec.classes
         /// </summary>
         public static bool UseEazyauctionDomainEbay => IstAn("UseEazyauctionDomainEbay");
 
+        /// <summary>Wahr, wenn die eBay-Shopkategorien nach Namen statt nach ihrer Reihenfolge sortiert werden (cKey = 'EbaySortShopCategoriesAlphabetically').</summary>
+        public static bool EbaySortShopCategoriesAlphabetically
+        {
+            get => IstAn("EbaySortShopCategoriesAlphabetically");
+            set => Setzen("EbaySortShopCategoriesAlphabetically", value ? "Y" : "N");
+        }
+
         /// <summary>
         /// Wahr, wenn die Beträge der Verkaufslisten auf 0,05 gerundet werden: die Einstellung, die die globalen
         /// Einstellungen als RappenrundungAktivieren speichern (<see cref="Models.GlobaleEinstellungen.WawiOptions"/>).

@@ -122,6 +122,19 @@ namespace prireTec.classes.solsaTec
                 + " ORDER BY CASE WHEN ebay_item.ItemID = @ItemID THEN 0 ELSE 1 END", new pelriTix("@ItemID", cItemID));
         }
 
+        /// <summary>Wahr, wenn es eine Vorlage der Art <paramref name="cType"/> ("V" Standard, "G" global) mit dem Namen gibt.</summary>
+        public static bool existsTemplateNameInDb(string cTemplateName, string cType)
+        {
+            return DB.getScalar("SELECT COUNT(*) FROM dbo.ebay_item WHERE TemplateName = @TemplateName AND Type = @Type",
+                new pelriTix("@TemplateName", cTemplateName ?? ""), new pelriTix("@Type", cType)) != "0";
+        }
+
+        /// <summary>Löscht das Angebot mit dem Schlüssel; die Zahl der gelöschten Zeilen.</summary>
+        public static int deleteByKey(int kItem)
+        {
+            return DB.executeCommandSQL("DELETE FROM dbo.ebay_item WHERE kItem = @kItem", new pelriTix("@kItem", kItem));
+        }
+
         /// <summary>Schreibt das Angebot mit seinem Status ins eBay-Protokoll.</summary>
         public void logInsertInDb()
         {

@@ -22,7 +22,8 @@ namespace prireTec.classes.solsaTec
             UserErstellt = 1,
             SHOP = 2,
             /// <summary>eBay Plus; die Nummer nennt keine Datei.</summary>
-            eBayPlus = 3
+            eBayPlus = 3,
+            eBay = 30
         }
 
         public string cName

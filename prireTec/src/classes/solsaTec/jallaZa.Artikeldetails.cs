@@ -70,6 +70,13 @@ namespace prireTec.classes.solsaTec
         }
 
         /// <summary>Grundpreis (Wert der Verpackungseinheit).</summary>
+        /// <summary>1, wenn der Grundpreis des Artikels angegeben wird (Verpackungseinheit).</summary>
+        public int nVPE
+        {
+            get { return getInt("nVPE"); }
+            set { set("nVPE", value); }
+        }
+
         public double fVPEWert
         {
             get { return getDouble("fVPEWert"); }

@@ -69,6 +69,19 @@ namespace prireTec.classes.solsaTec
             get { return get("cLagerAktiv", true) == "Y"; }
         }
 
+        /// <summary>Wahr, wenn der Bestand des Artikels unter null gehen darf (cLagerKleinerNull = "Y").</summary>
+        public bool IstUeberverkaufMoeglich
+        {
+            get { return cLagerKleinerNull == "Y"; }
+        }
+
+        /// <summary>Die Variationskombination, die der Artikel als Kind darstellt (0 ohne).</summary>
+        public int kEigenschaftKombi
+        {
+            get { return getInt("kEigenschaftKombi"); }
+            set { set("kEigenschaftKombi", value); }
+        }
+
         /// <summary>"Y" bei einem Artikel mit Seriennummern.</summary>
         public string cLagerArtikel
         {

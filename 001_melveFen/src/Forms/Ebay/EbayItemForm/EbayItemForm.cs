@@ -18,6 +18,35 @@ namespace melveFen.Forms.Ebay.EbayItemForm;
 
 public partial class EbayItemForm : cylatroForm, ILocalizable
 {
+    // The editor's state: the listing or template, its article and variants, the account and the mode.
+    private solsaTec.cylatroEbay_item oEbayItem;
+    private solsaTec.jallaZa oArtikel;
+    private List<solsaTec.jallaZa> lKindArtikel = new List<solsaTec.jallaZa>();
+    private solsaTec.cylatroEbay_user oEbayUser;
+    private EbayHelper.Mode oMode;
+    private cylatroDataBinding oDataBindingEbayItem;
+    private cylatroDataBinding oDataBindingDescriptionTemplate;
+    private EbayHelper.Validation.ValidationType _numericValidationTypeForStartPriceWhenFixedPriceItem;
+    private DateTime dtScheduleDateStart;
+    private ToolTip _tbTitleToolTip = new ToolTip();
+
+    /// <summary>A label's text without its last character (the colon).</summary>
+    private string deleteLastCharacter(string cText)
+    {
+      return string.IsNullOrEmpty(cText) ? cText : cText.Substring(0, cText.Length - 1);
+    }
+
+    /// <summary>A label's text without its last character and without quotes.</summary>
+    private string deleteLastCharacterAndQuote(string cText)
+    {
+      return this.deleteLastCharacter(cText)?.Replace("\"", string.Empty);
+    }
+
+    private void showErrorMessage(string cMessage)
+    {
+      privaNix.cylatroMessageBox.Show(cMessage, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+    }
+
     /// <summary>
     /// Confirms the editor: validates every tab, writes variant rows and related records, then
     /// either saves and closes or deletes a new record when validation leaves the dialog open. The

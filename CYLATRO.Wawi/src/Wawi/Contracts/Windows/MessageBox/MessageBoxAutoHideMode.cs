@@ -25,6 +25,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         Automatically,
 
         /// <summary>The user may hide the message under its key; hidden, it answers with its default button.</summary>
-        NotDefaultButton
+        NotDefaultButton,
+
+        /// <summary>The user may hide the message under its key; hidden, it answers with the default option that he configured.</summary>
+        AutomaticallyAnswerWithConfiguredDefaultOption
     }
 }
