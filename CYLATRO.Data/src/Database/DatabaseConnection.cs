@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Linq;
 using Dapper;
 using Microsoft.Data.SqlClient;
@@ -8,29 +9,37 @@ using Microsoft.Data.SqlClient;
 namespace CYLATRO.Database
 {
     /// <summary>
-    /// <see cref="IDatabaseConnection"/> on a <see cref="Microsoft.Data.SqlClient.SqlConnection"/>.
+    /// <see cref="IDatabaseConnection"/> on a <see cref="Microsoft.Data.SqlClient.SqlConnection"/> (or on the connection that
+    /// <see cref="DbConnectionManager.ConnectionFactory"/> makes).
     /// </summary>
     public class DatabaseConnection : IDatabaseConnection
     {
         private readonly Shared _shared;
         private readonly bool _ownsConnection;
         private readonly bool _isBatch;
-        private readonly SqlTransaction _batchTransaction;
+        private readonly DbTransaction _batchTransaction;
         private bool _disposed;
 
         /// <summary>What all views of one connection share.</summary>
         private sealed class Shared
         {
-            public SqlConnection Connection;
-            public SqlTransaction Transaction;
+            public DbConnection Connection;
+            public DbTransaction Transaction;
             public bool Failed;
 
-            public SqlTransaction ActiveTransaction => Transaction?.Connection != null ? Transaction : null;
+            public DbTransaction ActiveTransaction => Transaction?.Connection != null ? Transaction : null;
         }
 
         /// <summary>A connection of its own to the database of <see cref="DbConnectionManager.Current"/>, closed on dispose.</summary>
         public DatabaseConnection()
-            : this(DbConnectionManager.Current.GetDbConnection(), true)
+            : this(DbConnectionManager.ConnectionFactory(DbConnectionManager.Current.ConnectionString), true)
+        {
+        }
+
+        /// <param name="connection">A connection from <see cref="DbConnectionManager.ConnectionFactory"/>; opened when first needed.</param>
+        /// <param name="autoClose">True: disposing this closes and disposes <paramref name="connection"/>.</param>
+        internal DatabaseConnection(DbConnection connection, bool autoClose)
+            : this(new Shared { Connection = connection ?? throw new ArgumentNullException(nameof(connection)) }, autoClose, false)
         {
         }
 
@@ -74,7 +83,10 @@ namespace CYLATRO.Database
 
         public ConnectionState State => _shared.Connection.State;
 
-        public SqlConnection SqlConnection
+        /// <summary>The connection as SQL Server's, opened; null where it is another (a test's faked one).</summary>
+        public SqlConnection SqlConnection => Connection as SqlConnection;
+
+        private DbConnection Connection
         {
             get
             {
@@ -98,7 +110,7 @@ namespace CYLATRO.Database
         /// <summary>A command on the connection, in its running transaction.</summary>
         public IDbCommand CreateCommand()
         {
-            var command = SqlConnection.CreateCommand();
+            var command = Connection.CreateCommand();
             command.Transaction = _shared.ActiveTransaction;
             return command;
         }
@@ -106,18 +118,18 @@ namespace CYLATRO.Database
         public IList<T> Query<T>(string sql, object parameters = null, int? commandTimeout = null)
         {
             EntityMap.Register(typeof(T));
-            return Run(() => SqlConnection.Query<T>(sql, DatabaseParameters.From(parameters), _shared.ActiveTransaction, true, commandTimeout).ToList());
+            return Run(() => Connection.Query<T>(sql, DatabaseParameters.From(parameters), _shared.ActiveTransaction, true, commandTimeout).ToList());
         }
 
         public IList<T> Query<T>(string sql, params object[] parameters) => Query<T>(sql, (object)parameters);
 
         public int ExecuteNonQuery(string sql, object parameters = null, int? commandTimeout = null) =>
-            Run(() => SqlConnection.Execute(sql, DatabaseParameters.From(parameters), _shared.ActiveTransaction, commandTimeout));
+            Run(() => Connection.Execute(sql, DatabaseParameters.From(parameters), _shared.ActiveTransaction, commandTimeout));
 
         public int ExecuteNonQuery(string sql, params object[] parameters) => ExecuteNonQuery(sql, (object)parameters);
 
         public T ExecuteScalar<T>(string sql, object parameters = null, int? commandTimeout = null) =>
-            Run(() => SqlConnection.ExecuteScalar<T>(sql, DatabaseParameters.From(parameters), _shared.ActiveTransaction, commandTimeout));
+            Run(() => Connection.ExecuteScalar<T>(sql, DatabaseParameters.From(parameters), _shared.ActiveTransaction, commandTimeout));
 
         public T ExecuteScalar<T>(string sql, params object[] parameters) => ExecuteScalar<T>(sql, (object)parameters);
 

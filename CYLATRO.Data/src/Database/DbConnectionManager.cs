@@ -1,4 +1,5 @@
 using System;
+using System.Data.Common;
 using Microsoft.Data.SqlClient;
 
 namespace CYLATRO.Database
@@ -10,6 +11,12 @@ namespace CYLATRO.Database
     public class DbConnectionManager
     {
         private DbConnectionParameters _parameters;
+
+        /// <summary>
+        /// Makes the connections of <see cref="GetDatabaseConnection"/> from a connection string: SQL Server's, unless someone
+        /// sets another (a test sets a faked one and puts this back).
+        /// </summary>
+        public static Func<string, DbConnection> ConnectionFactory = connectionString => new SqlConnection(connectionString);
 
         /// <summary>The manager of the database the program is logged in to.</summary>
         public static DbConnectionManager Current { get; } = new DbConnectionManager();
@@ -39,7 +46,7 @@ namespace CYLATRO.Database
         public SqlConnection GetDbConnection() => new SqlConnection(ConnectionString);
 
         /// <summary>A new connection that is closed when the result is disposed.</summary>
-        public DatabaseConnection GetDatabaseConnection() => new DatabaseConnection(GetDbConnection(), true);
+        public DatabaseConnection GetDatabaseConnection() => new DatabaseConnection(ConnectionFactory(ConnectionString), true);
 
         /// <summary>Opens and closes a connection; throws when the database can't be reached.</summary>
         public void TestConnection()
