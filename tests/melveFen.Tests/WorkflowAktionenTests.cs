@@ -198,6 +198,8 @@ namespace melveFen.Tests
             evneRelObjektList.Instance.Register((WorkflowObjectId)Sammelobjekt, pk => new Sammlung { BrowsePK = pk });
 
             cyteVo.cyteVo.NotifyReceiver(new Sammlung { BrowsePK = 5 }, 1, NotifyArguments.None);
+            // The first wait ends with the collection's workflow, which queued the orders' one; the second waits for that.
+            CppHooks.Instance.ValidateClosing();
             CppHooks.Instance.ValidateClosing();
 
             Assert.That(_connection.Sent("SELECT * FROM tWorkflow WHERE nObjekt").Select(p => p["@nObjekt"] + ":" + p["@nEvent"]),

@@ -159,7 +159,7 @@ namespace melveFen.Tests
                 var tree = (TreeView)form.Controls.Find("tvWorkflows", true).Single();
                 tree.SelectedNode = tree.Nodes.Cast<WorkflowObjektListTreeviewItem>().SelectMany(Alle).Single(k => k.Text == "Erster");
                 var bedingungen = (ListBox)form.Controls.Find("lbBedingungen", true).Single();
-                Assert.That(bedingungen.Items.Count, Is.EqualTo(1));
+                Assert.That(bedingungen.Items.Cast<object>().Select(bedingungen.GetItemText), Is.EqualTo(new[] { "cAuftragsNr ist nicht leer" }));
 
                 ((WorkflowPropertiesComboBox)form.Controls.Find("cbBedingungEigenschaft", true).Single()).NodePath = AuftragsNr;
                 ((ComboBox)form.Controls.Find("cbBedingungOperator", true).Single()).SelectedItem = WorkflowBedingungOperator.BeginntMit;

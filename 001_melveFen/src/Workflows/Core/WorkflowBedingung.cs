@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
+using melveFen.Forms.Background.Resources;
 using melveFen.Workflows.Helper;
 
 namespace melveFen.Workflows.Core;
@@ -26,9 +27,49 @@ public class WorkflowBedingung
 
     public string Vergleichswert { get; }
 
+    /// <summary>The condition as the workflow management lists it: "{property} {operator} {value}" in the texts of its operator.</summary>
     public override string ToString()
     {
-        return $"{Eigenschaft.GetDisplayValues()} {Operator} {Vergleichswert}";
+        return string.Format(CultureInfo.CurrentCulture, Text(), Eigenschaft.GetDisplayValues(), Vergleichswert);
+    }
+
+    private string Text()
+    {
+        switch (Operator)
+        {
+            case WorkflowBedingungOperator.Gleich:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__gleich__1_;
+            case WorkflowBedingungOperator.Ungleich:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__ungleich__1_;
+            case WorkflowBedingungOperator.GroesserAls:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__größer_als__1_;
+            case WorkflowBedingungOperator.GroesserGleich:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__größer_gleich__1_;
+            case WorkflowBedingungOperator.KleinerAls:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__kleiner_als__1_;
+            case WorkflowBedingungOperator.KleinerGleich:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__kleiner_gleich__1_;
+            case WorkflowBedingungOperator.Enthaelt:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__enthält__1_;
+            case WorkflowBedingungOperator.EnthaeltNicht:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__enthält_nicht__1_;
+            case WorkflowBedingungOperator.BeginntMit:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__beginnt_mit__1_;
+            case WorkflowBedingungOperator.BeginntNichtMit:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__beginnt_nicht_mit__1_;
+            case WorkflowBedingungOperator.EndetMit:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__endet_mit__1_;
+            case WorkflowBedingungOperator.EndetNichtMit:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__endet_nicht_mit__1_;
+            case WorkflowBedingungOperator.Entspricht:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__entspricht__1_;
+            case WorkflowBedingungOperator.IstLeer:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__ist_leer;
+            case WorkflowBedingungOperator.IstNichtLeer:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue__0__ist_nicht_leer;
+            default:
+                return HintergrundProzesseResources.WorkflowBedingungProxy_DisplayValue_Fehlerhafter_Eintrag_;
+        }
     }
 
     /// <summary>Whether the condition holds for the object.</summary>
