@@ -614,11 +614,6 @@ namespace melveFen.Tests
             Assert.That(fake.Updated("tLieferantenBestellung", "nBestaetigt"), Is.EqualTo(1));
         }
 
-        /// <summary>
-        /// The order list's controller as the window makes it. Its control hosts the WPF query tab in an ElementHost, a type
-        /// mono does not have, so neither the control nor the controller's constructor, which takes it, loads here: the
-        /// controller gets what its constructor keeps.
-        /// </summary>
         /// <summary>The state that the last update of the order wrote, else <paramref name="nStatus"/>.</summary>
         private int GespeicherterStand(int kBestellung, int nStatus)
         {
@@ -627,6 +622,11 @@ namespace melveFen.Tests
             return zuweisung != null && zuweisung.Success ? (int)update.Value[zuweisung.Groups[1].Value] : nStatus;
         }
 
+        /// <summary>
+        /// The order list's controller as the window makes it. Its control hosts the WPF query tab in an ElementHost, a type
+        /// mono does not have, so neither the control nor the controller's constructor, which takes it, loads here: the
+        /// controller gets what its constructor keeps.
+        /// </summary>
         private static BestellungslisteController Bestellungsliste(EinkaufsverwaltungDataSource bereich)
         {
             var controller = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));

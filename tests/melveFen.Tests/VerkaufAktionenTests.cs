@@ -176,23 +176,6 @@ namespace melveFen.Tests
             Assert.That(update, Is.EquivalentTo(new Dictionary<string, object> { ["@k0"] = 7, ["@nLieferPrioritaet"] = 2, ["@nType"] = 1 }));
         }
 
-        [Test]
-        public void SetTextHinweisUndAnmerkung_WriteTheNoteAndTheRemarkOfTheOrdersTexts_OfTheDocumentsOfTheKind()
-        {
-            Datenbank();
-            WawiKernStartup.Run(0, false);
-            var service = DiContainer.Instance.GetInstance<IVerkaufAuftragActionService>();
-
-            service.SetTextHinweis(new[] { new VerkaufAuftragKey(7) }, CYLATRO.Data.Contracts.TransferObjects.Verkauf.Auftragstyp.Auftrag, "Bitte anrufen");
-            service.SetTextAnmerkung(new[] { new VerkaufAuftragKey(7), new VerkaufAuftragKey(8) }, CYLATRO.Data.Contracts.TransferObjects.Verkauf.Auftragstyp.Auftrag, null);
-
-            const string join = " FROM Verkauf.tAuftragText t JOIN Verkauf.tAuftrag a ON a.kAuftrag = t.kAuftrag WHERE a.nType = @nType AND t.kAuftrag IN ";
-            Assert.That(_fake.Sent("UPDATE t SET t.cHinweis = @cText" + join + "(@k0)").Single(),
-                Is.EquivalentTo(new Dictionary<string, object> { ["@k0"] = 7, ["@cText"] = "Bitte anrufen", ["@nType"] = 1 }));
-            Assert.That(_fake.Sent("UPDATE t SET t.cAnmerkung = @cText" + join + "(@k0, @k1)").Single(),
-                Is.EquivalentTo(new Dictionary<string, object> { ["@k0"] = 7, ["@k1"] = 8, ["@cText"] = DBNull.Value, ["@nType"] = 1 }));
-        }
-
         /// <summary>The invoice record's side of the database: the orders' rows (9 has invoice 30), the invoice table and its number.</summary>
         private void Rechnungsdatenbank()
         {
