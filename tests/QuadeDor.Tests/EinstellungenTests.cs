@@ -1609,5 +1609,30 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM tMerkmalGruppe WHERE").Single()["@pk0"], Is.EqualTo(2));
             Assert.That(fake.Sent("INSERT INTO dbo.tMerkmalGruppeMerkmal"), Is.Empty);
         }
+
+        [Test]
+        public void GetSteuersatz_GivesADomesticSaleAndAnEuCustomerWithoutVatIdTheirZonesRate_AnEuCustomerWithVatIdAndAThirdCountryNone()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT tLand.cISO, tFirma.cUSTID FROM tFirma"))
+                    return drariLin.Tests.FakeConnection.Row("cISO", "DE", "cUSTID", "DE123456789");
+                if (sql.StartsWith("SELECT nEU FROM tLand"))
+                    return drariLin.Tests.FakeConnection.Row("nEU", (string)parameters["@cISO"] == "AT" ? 1 : 0);
+                if (sql.StartsWith("SELECT cUSTID FROM tKunde"))
+                    return drariLin.Tests.FakeConnection.Row("cUSTID", (int)parameters["@kKunde"] == 8 ? "ATU12345678" : "");
+                if (sql.StartsWith("SELECT TOP 1 tSteuersatz.fSteuersatz") && (int)parameters["@kSteuerklasse"] == 1)
+                    return drariLin.Tests.FakeConnection.Row("fSteuersatz", (string)parameters["@cISO"] == "DE" ? 19m : 20m);
+                return null;
+            };
+            var faelle = new[] { new { kKunde = 9, cLand = "DE", fSatz = 19.0, nKennzeichen = 0 }, new { kKunde = 9, cLand = "AT", fSatz = 20.0, nKennzeichen = 0 },
+                new { kKunde = 8, cLand = "AT", fSatz = 0.0, nKennzeichen = 10 }, new { kKunde = 9, cLand = "CH", fSatz = 0.0, nKennzeichen = 20 } };
+            foreach (var fall in faelle)
+            {
+                Assert.That(new CQuadeDor().CYLATRO_GetSteuersatz("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 2, "", fall.kKunde, fall.cLand, "", 1,
+                    out double dSteuersatz, out int steuerkennzeichen, out string cUstId), Is.EqualTo(0));
+                Assert.That(new object[] { dSteuersatz, steuerkennzeichen, cUstId }, Is.EqualTo(new object[] { fall.fSatz, fall.nKennzeichen, "DE123456789" }), fall.cLand);
+            }
+        }
     }
 }

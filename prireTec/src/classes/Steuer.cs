@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Globalization;
 
 namespace prireTec.classes
@@ -51,6 +52,45 @@ namespace prireTec.classes
                 "WHERE tFirma.kFirma = @kFirma AND tSteuersatz.kSteuerklasse = @kSteuerklasse ORDER BY tSteuersatz.nPrio DESC",
                 new pelriTix("@kFirma", kFirma), new pelriTix("@kSteuerklasse", kSteuerklasse));
             return string.IsNullOrEmpty(cSatz) ? 0 : Convert.ToDouble(cSatz, CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>
+        /// Die Steuer eines Verkaufs der Firma <paramref name="kFirma"/> aus dem Versandland <paramref name="cVersandlandISO"/>
+        /// (ohne: dem Land der Firma) an die Lieferadresse in <paramref name="cISO"/> (<paramref name="cBundesland"/>): in ein
+        /// anderes Land außerhalb der EU steuerfrei, in ein anderes EU-Land an einen Kunden mit Umsatzsteuer-ID als
+        /// innergemeinschaftliche Lieferung, beides zu 0 %; sonst der Satz der Steuerklasse in der Steuerzone der Firma, die
+        /// das Land (und Bundesland) hält, die des Versandlands zuerst.
+        /// </summary>
+        public static SteuerErgebnis GetSteuersatz(int kFirma, string cVersandlandISO, int kKunde, string cISO, string cBundesland, int kSteuerklasse)
+        {
+            DataRow oFirma = DB.getSingleDataRow("SELECT tLand.cISO, tFirma.cUSTID FROM tFirma LEFT JOIN tLand ON tLand.cName = tFirma.cLand WHERE tFirma.kFirma = @kFirma",
+                new pelriTix("@kFirma", kFirma));
+            string cAbgangsland = !string.IsNullOrEmpty(cVersandlandISO) ? cVersandlandISO : oFirma?["cISO"] as string ?? "";
+            string cZielland = !string.IsNullOrEmpty(cISO) ? cISO : cAbgangsland;
+            var oErgebnis = new SteuerErgebnis { UstId = oFirma?["cUSTID"] as string ?? "" };
+            if (!string.Equals(cZielland, cAbgangsland, StringComparison.OrdinalIgnoreCase))
+            {
+                if (DB.getScalar("SELECT nEU FROM tLand WHERE cISO = @cISO", new pelriTix("@cISO", cZielland)) != "1")
+                {
+                    oErgebnis.Steuerkennzeichen = 20;
+                    return oErgebnis;
+                }
+                if (!string.IsNullOrWhiteSpace(DB.getScalar("SELECT cUSTID FROM tKunde WHERE kKunde = @kKunde", new pelriTix("@kKunde", kKunde))))
+                {
+                    oErgebnis.Steuerkennzeichen = 10;
+                    return oErgebnis;
+                }
+            }
+            string cSatz = DB.getScalar("SELECT TOP 1 tSteuersatz.fSteuersatz FROM tSteuersatz " +
+                "JOIN tSteuerzone ON tSteuerzone.kSteuerzone = tSteuersatz.kSteuerzone " +
+                "JOIN tSteuerzoneLand ON tSteuerzoneLand.kSteuerzone = tSteuerzone.kSteuerzone " +
+                "WHERE tSteuerzone.kFirma = @kFirma AND tSteuerzoneLand.cISO = @cISO AND tSteuersatz.kSteuerklasse = @kSteuerklasse " +
+                "AND (ISNULL(tSteuerzoneLand.cBundesland, '') = '' OR tSteuerzoneLand.cBundesland = @cBundesland) " +
+                "ORDER BY CASE WHEN tSteuerzone.cAbgangslandISO = @cAbgangslandISO THEN 0 ELSE 1 END, tSteuersatz.nPrio DESC",
+                new pelriTix("@kFirma", kFirma), new pelriTix("@cISO", cZielland), new pelriTix("@kSteuerklasse", kSteuerklasse),
+                new pelriTix("@cBundesland", cBundesland ?? ""), new pelriTix("@cAbgangslandISO", cAbgangsland));
+            oErgebnis.Steuersatz = string.IsNullOrEmpty(cSatz) ? 0 : Convert.ToDouble(cSatz, CultureInfo.CurrentCulture);
+            return oErgebnis;
         }
     }
 }

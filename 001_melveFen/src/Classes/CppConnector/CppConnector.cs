@@ -408,10 +408,12 @@ public class CppConnector
     // Stand-in: a window of the native main program that the first commit does not hold.
     public void DBProtocolCleanUp() => HauptprogrammFenster(nameof(DBProtocolCleanUp));
 
-    // Stand-in: the tax calculation of the native main program is not in this build.
     public void GetSteuersatz(int kFirma, string cVersandlandIso, int kKunde, string cLandIso, string cBundeslandKuerzel, int kSteuerklasse, out double dSteuersatz, out int steuerkennzeichen, out string cUstId)
     {
-        throw new CppException(nameof(GetSteuersatz) + ": die Steuerermittlung ist nicht im Build.");
+        var oSteuer = prireTec.classes.Steuer.GetSteuersatz(kFirma, cVersandlandIso, kKunde, cLandIso, cBundeslandKuerzel, kSteuerklasse);
+        dSteuersatz = oSteuer.Steuersatz;
+        steuerkennzeichen = oSteuer.Steuerkennzeichen;
+        cUstId = oSteuer.UstId;
     }
 
     /// <summary>Stand-in: opens a plain window titled with the name of a window that this build does not hold (the main program's, or one in no file).</summary>
