@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Database;
@@ -189,6 +191,54 @@ namespace QuadeDor.Tests
             Assert.That(meldungen.ReceivedCalls().Select(call => call.GetMethodInfo().Name), Has.None.EqualTo(nameof(IMessageWindowService.HandleTask)));
         }
 
+        [Test]
+        public void Zahlungsabgleich_SendingAnOutgoingPayment_ReadsItUnbookedWithItsAccount_ThenTheRefusedBankingLicenceStopsIt_AndTheLogSaysSo()
+        {
+            // Outgoing payment 5 of 25.00 from PayPal account 3 is not sent yet.
+            var fake = Datenbank(sitzungFrei: true, zugewiesen: 50m, BenutzerRecht.Ausgaenge_Ansehen, BenutzerRecht.AccZahlungsabgleichEingang,
+                BenutzerRecht.AccZahlungsabgleichAusgang, BenutzerRecht.ZahlungsVersenden);
+            // The data layer's connections (the send's, its log's, the account repository's) are the faked one; on the old
+            // core's own one (prireTec.DB.DatabaseConnection) the database-wide lock of the payment matching is free.
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            var eigene = prireTec.DB.DatabaseConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            var kern = Substitute.For<IDatabaseConnection>();
+            kern.ExecuteScalar<int>(Arg.Is<string>(sql => sql.Contains("MERGE dbo.tUniqueSession")), Arg.Any<object>(), Arg.Any<int?>()).Returns(1);
+            prireTec.DB.DatabaseConnectionFactory = _ => kern;
+            // The progress dialog runs the send while it is shown.
+            meldungen.HandleTask(Arg.Any<Task>(), Arg.Any<string>(), Arg.Any<string>(), Arg.Any<bool>(), Arg.Any<CancellationTokenSource>(),
+                Arg.Any<CYLATRO.Shared.IProgress>(), Arg.Any<bool>()).Returns(call =>
+            {
+                ((Task)call[0]).RunSynchronously();
+                return true;
+            });
+            try
+            {
+                var fenster = Oeffnen(fake, "auszahlungen/nichtGesendet", "lvAusgangszahlungen");
+                ((talteNor.Actions.BaseAction)fenster.ActionZahlungsausgangSenden).Fire();
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                prireTec.DB.DatabaseConnectionFactory = eigene;
+            }
+
+            const string lizenz = "Für diese Funktion liegt keine gültige Lizenz vor.";
+            kern.Received(1).ExecuteScalar<int>(Arg.Is<string>(sql => sql.Contains("MERGE dbo.tUniqueSession")), Arg.Any<object>(), Arg.Any<int?>());
+            Assert.That(fake.Sent("SELECT [kZahlungsabgleichAusgang]").Select(p => p.Values.Single()), Is.EqualTo(new object[] { 5 }), "the selected payment, if not booked");
+            List<IDictionary<string, object>> eintraege = fake.Sent("INSERT INTO [dbo].[tZahlungsausgangLogeintrag]");
+            Assert.That(eintraege.Select(e => e["Meldung"]), Does.Contain("[ZahlungsausgangSendenService] Senden für Konto PayPal (PayPal)")
+                .And.Contain("[ZahlungsausgangSendenService] Lizenzprüfung"));
+            Assert.That(eintraege.Last()["Meldung"], Is.EqualTo("[ZahlungsausgangSendenService] " + lizenz));
+            Assert.That(eintraege.Select(e => e["ZahlungsabgleichLogsitzungId"]).Distinct(), Is.EqualTo(new object[] { 21 }));
+            // The send's log session ends as failed (129) with the licence's message; nothing was sent or booked.
+            kern.Received(1).Update(Arg.Is<IEnumerable<prireTec.classes.solsaTec.cylatroZahlungsabgleichlogsitzung>>(sitzungen =>
+                sitzungen.Single().kZahlungsabgleichLogsitzung == 21 && sitzungen.Single().nTyp == 1 && sitzungen.Single().nStatus == 129
+                && sitzungen.Single().cStatusMeldung.Contains(lizenz)));
+            Assert.That(fake.Sent("UPDATE [dbo].[tZahlungsabgleichAusgang]"), Is.Empty);
+            meldungen.Received(1).ShowMultipleErrors(Arg.Is<AggregateException>(e => e.InnerExceptions.Single().Message == lizenz), Arg.Any<string>());
+        }
+
         /// <summary>
         /// The user may read the transactions (no log book); transaction 4 of 50.00 is listed with its two payments; the
         /// transaction's session is free or held by another user.
@@ -218,6 +268,17 @@ namespace QuadeDor.Tests
                 if (sql.StartsWith("SELECT tZahlungsabgleichUmsatz.kZahlungsabgleichUmsatz"))
                     return drariLin.Tests.FakeConnection.Row("kZahlungsabgleichUmsatz", 4, "kZahlungsabgleichKonto", 3, "cName", "Eva Muster", "fBetrag", 50m,
                         "cWaehrungISO", "EUR", "dBuchungsdatum", new DateTime(2026, 12, 1), "nSichtbar", 1, "nStatus", 0, "nBuchungstyp", 0, "cKontoName", "PayPal", "fSumme", zugewiesen);
+                // The outgoing payment not booked, its PayPal account, and the key of the send's log session (the data layer's reads).
+                if (sql.Contains("FROM [Zahlungsabgleich].[lvZahlungsausganguebersicht]"))
+                    return drariLin.Tests.FakeConnection.Row("kZahlungsabgleichAusgang", 5, "kZahlungsabgleichKonto", 3, "kZahlungAusgang", 9, "fBetrag", 25m,
+                        "cWaehrungISO", "EUR", "cName", "Holz AG", "kAnlagebenutzer", 2, "dAnlagedatum", new DateTime(2026, 12, 1));
+                if (sql.Contains("FROM [dbo].[tZahlungsabgleichKonto]"))
+                    return drariLin.Tests.FakeConnection.Row("kZahlungsabgleichKonto", 3, "kZahlungsabgleichModul", 3, "cKontoIdentifikation", "api1.shop.example.com",
+                        "cName", "PayPal", "nSichtbar", true);
+                if (sql.StartsWith("INSERT INTO [dbo].[tZahlungsabgleichLogsitzung]"))
+                    return drariLin.Tests.FakeConnection.Row("kZahlungsabgleichLogsitzung", 21);
+                if (sql.StartsWith("INSERT INTO [dbo].[tZahlungsausgangLogeintrag]"))
+                    return drariLin.Tests.FakeConnection.Row("kZahlungsausgangLogeintrag", 22);
                 if (sql.StartsWith("SELECT tZahlungsabgleichAusgang.kZahlungsabgleichAusgang"))
                     return drariLin.Tests.FakeConnection.Row("kZahlungsabgleichAusgang", 5, "kZahlungsabgleichKonto", 3, "kZahlungAusgang", 9, "fBetrag", 25m,
                         "cWaehrungISO", "EUR", "cName", "Holz AG", "kAnlagebenutzer", 2, "dAnlagedatum", new DateTime(2026, 12, 1), "cKontoName", "PayPal");

@@ -346,6 +346,27 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void EditOrder_DropShippingSent_IsSaved_AndItsStateIsSetAnewByTheStatusProcedure_WithTheOrdersKey()
+        {
+            // 650: drop shipping sent (goods-in's @nLiefBestellTypDropshippingGesendet). The procedure runs on the data layer's connection.
+            var fake = BestehendeBestellung(650);
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                Assert.That(Bearbeite(fake, "btnBestellen"), Is.EqualTo(DialogResult.OK));
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            Assert.That(fake.Updated("tLieferantenBestellung", "cInternerKommentar"), Is.EqualTo("neu"));
+            Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(650));
+            Assert.That(fake.Sent("EXEC Lieferantenbestellung.spLieferantenBestellungStatusUpdate").Select(p => p["kLieferantenBestellung"]), Is.EqualTo(new object[] { 21 }));
+        }
+
+        [Test]
         public void EditOrder_AnOrderNotReleased_OpensToEdit_AReleasedOneLocked_ASentOneOffersOutputAgain()
         {
             // The states as the other copy of this dialog compares them on opening (Forms/Einkauf/LieferantenBestellungManuellEx):
