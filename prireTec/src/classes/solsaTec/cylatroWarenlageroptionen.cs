@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tWarenLagerOptionen: die Arbeitsweise eines Lagers (Versandboxen, rollende Kommissionierung, …).
     /// </summary>
-    public partial class cylatroWarenlageroptionen : cylatroWarenlageroptionenBase
+    public partial class cylatroWarenlageroptionen : cylatroWarenlageroptionenBase, System.ComponentModel.INotifyPropertyChanged
     {
         public cylatroWarenlageroptionen()
         {
@@ -127,12 +127,14 @@ namespace prireTec.classes.solsaTec
         public bool istEazyShippingFreiPosButtons
         {
             get { return getInt("nEazyShippingFreiPosButtons") == 1; }
+            set { set("nEazyShippingFreiPosButtons", value ? 1 : 0); }
         }
 
         /// <summary>Wahr, wenn Artikel beim Verpacken eine Schaltfläche bekommen (nEazyShippingArtikelButton = 1).</summary>
         public bool istEazyShippingArtikelButton
         {
             get { return getInt("nEazyShippingArtikelButton") == 1; }
+            set { set("nEazyShippingArtikelButton", value ? 1 : 0); }
         }
 
         /// <summary>Der Platz, auf dem die Ladungsträger der Picklisten in Bearbeitung stehen.</summary>
@@ -254,6 +256,7 @@ namespace prireTec.classes.solsaTec
         public bool IstDirektBuchenAktiv
         {
             get { return getInt("nDirektBuchenAktiv") == 1; }
+            set { set("nDirektBuchenAktiv", value ? 1 : 0); }
         }
 
         public bool IstKommentarPflichtMinusbuchung
@@ -299,16 +302,19 @@ namespace prireTec.classes.solsaTec
         public bool istEazyShippingKeineRechnungBeiNullEuro
         {
             get { return getInt("nEazyShippingKeineRechnungBeiNullEuro") == 1; }
+            set { set("nEazyShippingKeineRechnungBeiNullEuro", value ? 1 : 0); }
         }
 
         public bool istEazyShippingKeinenRechnungOhneDruck
         {
             get { return getInt("nEazyShippingKeinenRechnungOhneDruck") == 1; }
+            set { set("nEazyShippingKeinenRechnungOhneDruck", value ? 1 : 0); }
         }
 
         public bool istEazyShippingSplittAuftrag
         {
             get { return getInt("nEazyShippingSplittAuftrag") == 1; }
+            set { set("nEazyShippingSplittAuftrag", value ? 1 : 0); }
         }
 
         public bool istKeineLiefNachfrage
@@ -340,6 +346,7 @@ namespace prireTec.classes.solsaTec
         public bool istWAVerpackteArtikelNachUnten
         {
             get { return getInt("nWAVerpackteArtikelNachUnten") == 1; }
+            set { set("nWAVerpackteArtikelNachUnten", value ? 1 : 0); }
         }
 
         public bool istWEFremdeWarenlagerAnzeigen
@@ -406,6 +413,50 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("nPickenOhneScan"); }
             set { set("nPickenOhneScan", value); }
+        }
+
+        public bool IstVerpackenMehrMengeErlaubt
+        {
+            get { return getInt("nVerpackenMehrMengeErlaubt") == 1; }
+            set { set("nVerpackenMehrMengeErlaubt", value ? 1 : 0); }
+        }
+
+        public bool istPacktischMHDChargeNichtScannen
+        {
+            get { return getInt("nPacktischMHDChargeNichtScannen") == 1; }
+            set { set("nPacktischMHDChargeNichtScannen", value ? 1 : 0); }
+        }
+
+        public bool IstWADirektAusWE1Artikel
+        {
+            get { return getInt("nWADirektAusWE1Artikel") == 1; }
+            set { set("nWADirektAusWE1Artikel", value ? 1 : 0); }
+        }
+
+        public bool IstTeilrechnungEazyshipping
+        {
+            get { return getInt("nTeilrechnungEazyshipping") == 1; }
+            set { set("nTeilrechnungEazyshipping", value ? 1 : 0); }
+        }
+
+        public bool IstKartonagenabfrageVerpflichtend
+        {
+            get { return getInt("nKartonagenabfrageVerpflichtend") == 1; }
+            set { set("nKartonagenabfrageVerpflichtend", value ? 1 : 0); }
+        }
+
+        public bool IstWADirektWE1ArtikelMengenCheck
+        {
+            get { return getInt("nWADirektWE1ArtikelMengenCheck") == 1; }
+            set { set("nWADirektWE1ArtikelMengenCheck", value ? 1 : 0); }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>Meldet die gesetzte Spalte der gebundenen Oberfläche.</summary>
+        protected override void OnMemberChanged(string cName)
+        {
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(cName));
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using talteNor.Binding;
 using privaNix;
 using prireTec.classes.solsaTec;
+using melveFen.Forms.Binder;
 
 namespace melveFen.Forms.Einstellungen.Lager
 {
