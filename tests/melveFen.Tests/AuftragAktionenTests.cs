@@ -132,21 +132,42 @@ namespace melveFen.Tests
                 // Order 8 has invoice 40.
                 if (sql.StartsWith("SELECT tRechnung.* FROM tRechnung JOIN Verkauf.tAuftragRechnung"))
                     return Equals(parameters["@kAuftrag"], 8) ? FakeConnection.Row("kRechnung", 40) : null;
-                // Orders 9 and 13 have 4 of 10 of article 500 delivered (the others have nothing open); warehouse 2 holds it on place 21.
+                // Orders 9 and 13 have 4 of 10 of article 500 delivered (the others have nothing open).
                 if (sql.StartsWith("SELECT tbestellpos.*, ISNULL(Geliefert.fAnzahl, 0) AS fAnzahlGeliefert"))
                     return new[] { 9, 13 }.Contains((int)parameters["@kBestellung"]) ? FakeConnection.Row("kBestellPos", 90, "nAnzahl", 10.0, "fAnzahlGeliefert", 4.0, "tArtikel_kArtikel", 500) : null;
                 if (sql.StartsWith("SELECT * FROM tWarenLager WHERE nAktiv = 1"))
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Hauptlager");
-                if (sql.StartsWith("SELECT b.cBestellNr + '-'"))
-                    return FakeConnection.Row("cLieferscheinNr", "AU-9-2");
-                if (sql.StartsWith("EXEC dbo.spLieferscheinErstellen"))
+                // The delivery process: order 9 (tBestellung) with position 90 of article 500 (a stock article); the reservation left 6 on
+                // pick position 77 (picked, 20) from entry 700 of warehouse 2; the order has no note yet and 6 open.
+                if (sql.StartsWith("SELECT * FROM tBestellung WHERE [kBestellung]"))
+                    return FakeConnection.Row("kBestellung", parameters["@pk0"], "cBestellNr", "AU-" + parameters["@pk0"]);
+                if (sql.StartsWith("SELECT * FROM tbestellpos WHERE tBestellung_kBestellung") || sql.StartsWith("SELECT * FROM tbestellpos WHERE [kBestellPos]"))
+                    return FakeConnection.Row("kBestellPos", 90, "tBestellung_kBestellung", 9, "tArtikel_kArtikel", 500, "nAnzahl", 10.0);
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE [kAuftragPosition]"))
+                    return FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 500, "fAnzahl", 10m);
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE [kArtikel]"))
+                    return FakeConnection.Row("kArtikel", 500, "cLagerAktiv", "Y");
+                if (sql.StartsWith("SELECT tPicklistePos.*, tWarenLagerPlatz.kWarenLager FROM tPicklistePos") && Equals(parameters["@nStatus"], 20))
+                    return FakeConnection.Row("kPicklistePos", 77, "kPickliste", 0, "kArtikel", 500, "kBestellPos", 90, "kWarenlagereingang", 700, "fAnzahl", 6.0,
+                        "kWarenLager", 2, "nStatus", 20);
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE [kWarenLager]"))
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Hauptlager");
+                if (sql.StartsWith("SELECT ISNULL(SUM(Versand.vBestellPosLieferInfo.fAnzahlOffen), 0)"))
+                    return FakeConnection.Row("fAnzahlOffen", 6.0);
+                if (sql == "SELECT TOP 0 * FROM tLieferschein")
+                    return FakeConnection.Row("kLieferschein", 0, "kBestellung", 0, "cLieferscheinNr", "", "dErstellt", DateTime.MinValue);
+                if (sql == "SELECT TOP 0 * FROM tLieferscheinPos")
+                    return FakeConnection.Row("kLieferscheinPos", 0, "kLieferschein", 0, "kBestellPos", 0, "fAnzahl", 0.0);
+                if (sql.StartsWith("INSERT INTO tLieferschein ("))
                     return FakeConnection.Row("kLieferschein", 33);
-                if (sql.StartsWith("EXEC dbo.spLieferscheinPosErstellen"))
+                if (sql.StartsWith("INSERT INTO tLieferscheinPos ("))
                     return FakeConnection.Row("kLieferscheinPos", 330);
-                if (sql.StartsWith("SELECT tWarenLagerEingang.kWarenLagerPlatz FROM tWarenLagerEingang") && Equals(parameters["@kWarenLager"], 2))
-                    return FakeConnection.Row("kWarenLagerPlatz", 21);
+                if (sql.StartsWith("SELECT * FROM tWarenLagerEingang WHERE [kWarenLagerEingang]"))
+                    return FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", 20.0);
                 if (sql.StartsWith("SELECT kWarenLagerEingang, kArtikel, kWarenLagerPlatz, fAnzahlAktuell FROM tWarenLagerEingang"))
                     return FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", 20.0);
+                if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kStatus INT; INSERT INTO tPicklistePosStatus"))
+                    return FakeConnection.Row("kStatus", 901);
                 if (sql.StartsWith("SELECT a.cAuftragsNr, l.cLieferscheinNr"))
                     return FakeConnection.Row("cAuftragsNr", "AU-7", "cLieferscheinNr", "LS-3", "dErstellt", new DateTime(2026, 3, 2), "cVersandart", "DHL",
                         "cIdentCode", "00340434", "dVersendet", new DateTime(2026, 3, 3), "cVersandInfo", "Paket 1");
@@ -291,7 +312,7 @@ namespace melveFen.Tests
         };
 
         [Test]
-        public void Ausliefern_WritesADeliveryNoteOfTheOpenOrderWithItsOpenQuantity_FromTheChosenWarehouse_AndWithoutTheRightNone()
+        public void Ausliefern_DeliversTheOpenOrderThroughTheDeliveryProcess_FromTheChosenWarehouse_AndWithoutTheRightNot()
         {
             _rechte = new[] { BenutzerRecht.VerkaufAuftragZuretourenSetzen };
 
@@ -299,20 +320,24 @@ namespace melveFen.Tests
             MitDialog(AusliefernAus("Hauptlager"), () => ausgeliefert = AuftragActionService.GetDefaultInstance().Ausliefern(new[] { 8, 9 }));
 
             Assert.That(ausgeliefert, Is.True);
-            var lieferschein = Gesendet("EXEC dbo.spLieferscheinErstellen").Single();
-            Assert.That(new[] { lieferschein["@kBestellung"], lieferschein["@cLieferscheinNr"], lieferschein["@kBenutzer"] }, Is.EqualTo(new object[] { 9, "AU-9-2", 5 }));
-            var position = Gesendet("EXEC dbo.spLieferscheinPosErstellen").Single();
-            Assert.That(new[] { position["@kLieferschein"], position["@kBestellPos"], position["@fAnzahl"] }, Is.EqualTo(new object[] { 33, 90, 6m }));
+            var reserviert = Gesendet("EXEC dbo.spDeliveryProcess_BestellungReservieren").Single();
+            Assert.That(new[] { reserviert["@kBestellung"], reserviert["@nPrio"], reserviert["@nLagerTyp"], reserviert["@kWarenlager"], reserviert["@kBenutzer"] },
+                Is.EqualTo(new object[] { 9L, (byte)1, (byte)0, 2, 5 }));
+            Assert.That(new[] { _fake.Inserted("tLieferschein", "kBestellung"), _fake.Inserted("tLieferschein", "cLieferscheinNr") }, Is.EqualTo(new object[] { 9, "AU-9-1" }));
+            Assert.That(new[] { _fake.Inserted("tLieferscheinPos", "kLieferschein"), _fake.Inserted("tLieferscheinPos", "kBestellPos"), _fake.Inserted("tLieferscheinPos", "fAnzahl") },
+                Is.EqualTo(new object[] { 33, 90, 6.0 }));
             var ausgang = Gesendet("UPDATE tWarenLagerEingang SET fAnzahlAktuell").Single();
             Assert.That(new[] { ausgang["@kWarenLagerEingang"], ausgang["@fAnzahl"], ausgang["@kLieferscheinPos"], ausgang["@kBuchungsart"] },
-                Is.EqualTo(new object[] { 700, 6.0, 330, 20 }));
+                Is.EqualTo(new object[] { 700, 6.0, 330, 3 }));
+            var pickposition = Gesendet("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kStatus INT; INSERT INTO tPicklistePosStatus").Single();
+            Assert.That(new[] { pickposition["@kPicklistePos"], pickposition["@nStatus"] }, Is.EqualTo(new object[] { 77, 40 }));
             _messages.DidNotReceiveWithAnyArgs().ShowMessage(default(string), default(string), default, default, default);
 
             _fake.Statements.Clear();
             _rechte = new BenutzerRecht[0];
             Rechte.Instance.ClearRechte();
             Assert.That(AuftragActionService.GetDefaultInstance().Ausliefern(new[] { 9 }), Is.False);
-            Assert.That(Gesendet("EXEC dbo.spLieferscheinErstellen"), Is.Empty);
+            Assert.That(Gesendet("EXEC dbo.spDeliveryProcess_BestellungReservieren"), Is.Empty);
         }
 
         [Test]
@@ -322,7 +347,8 @@ namespace melveFen.Tests
 
             MitDialog(AusliefernAus(""), () => AuftragActionService.GetDefaultInstance().Ausliefern(new[] { 10, 13 }));
 
-            Assert.That(Gesendet("EXEC dbo.spLieferscheinErstellen"), Is.Empty);
+            Assert.That(Gesendet("EXEC dbo.spDeliveryProcess_BestellungReservieren"), Is.Empty);
+            Assert.That(Gesendet("INSERT INTO tLieferschein"), Is.Empty);
             _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("AU-10: ") && text.Contains("AU-13: ")),
                 Arg.Any<string>(), Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
         }

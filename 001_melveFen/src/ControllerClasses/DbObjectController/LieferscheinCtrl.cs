@@ -1,11 +1,9 @@
 namespace melveFen.ControllerClasses.DbObjectController
 {
     using talteNor;
-    using talteNor.cylatro.MessageBoxen;
     using prireTec;
     using prireTec.Collections;
     using prireTec.classes.solsaTec;
-    using prireTec.enums;
     using lanvaFen;
     using System;
     using System.Data;

@@ -147,7 +147,7 @@ namespace melveFen.ControllerClasses.DbObjectController
                 cylatroPicklisteposList l = new cylatroPicklisteposList();
                 // Only entries already in the retrieved status are read, so the parts reflect what
                 // the reservation call has taken from stock.
-                l.fillByAuftragsPosition(oLieferscheinPos.kBestellPos, cylatroPicklisteposstatus.Status.ausgelagert);
+                l.fillByAuftragsPosition(oLieferscheinPos.kBestellPos, cylatroPicklisteposstatus.Status.Gepickt);
 
                 Dictionary<int, Dictionary<int, cylatroPicklisteposList>> AuslieferungsPositionen = new Dictionary<int, Dictionary<int, cylatroPicklisteposList>>();
                 foreach (var v in l)

@@ -223,7 +223,7 @@ namespace melveFen.ControllerClasses.DbObjectController
                     cylatroBuchungsart.Buchungsart.Auslieferung, fWarenLagerAusgang.kLieferscheinPos, DB.kAngemeldeterBenutzer);
 
                 PicklistenPosition.kLieferscheinPos = fWarenLagerAusgang.kLieferscheinPos;
-                PicklistenPosition.StatusAendern(cylatroPicklisteposstatus.Status.Finished);
+                PicklistenPosition.StatusAendern(cylatroPicklisteposstatus.Status.Ausgeliefert);
             }
         }
 
@@ -247,7 +247,7 @@ namespace melveFen.ControllerClasses.DbObjectController
         {
             if (fWarenLagerAusgang.Artikel.Lagerartikel)
             {
-                PicklistenPosition.StatusAendern(cylatroPicklisteposstatus.Status.Ready);
+                PicklistenPosition.StatusAendern(cylatroPicklisteposstatus.Status.Angelegt);
             }
         }
     }

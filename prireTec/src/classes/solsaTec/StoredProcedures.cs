@@ -56,6 +56,30 @@ namespace prireTec.classes.solsaTec
         {
             DB.executeCommandSQL("EXEC dbo.spVersandBoxenWarenlagerPruefen @kBestellung", new pelriTix("@kBestellung", kBestellung));
         }
+
+        /// <summary>
+        /// Reserviert den Bestand für den Auftrag (spDeliveryProcess_BestellungReservieren) vor dem Ausliefern: nach der Priorität
+        /// (LieferscheinCtrl.DeliveryPrioType) aus den Lagern der Art (LieferscheinCtrl.DeliveryWarehouseType), mit dem Lager, wo eines
+        /// gewählt ist; der Benutzer steht im Protokoll.
+        /// </summary>
+        public static void spDeliveryProcess_BestellungReservieren(long kBestellung, byte nPrio, byte nLagerTyp, int kWarenlager, int kBenutzer)
+        {
+            DB.executeCommandSQL("EXEC dbo.spDeliveryProcess_BestellungReservieren @kBestellung, @nPrio, @nLagerTyp, @kWarenlager, @kBenutzer",
+                new pelriTix("@kBestellung", kBestellung), new pelriTix("@nPrio", nPrio), new pelriTix("@nLagerTyp", nLagerTyp),
+                new pelriTix("@kWarenlager", kWarenlager), new pelriTix("@kBenutzer", kBenutzer));
+        }
+
+        /// <summary>
+        /// Reserviert die Menge des Artikels für die Auftragsposition (spDeliveryProcess_BestellPosReservieren), wie
+        /// <see cref="spDeliveryProcess_BestellungReservieren"/> mit Priorität und Lagerart (die Aufrufer geben 0 und 1: manuell, das
+        /// Lager der Position) und dem Lager.
+        /// </summary>
+        public static void spDeliveryProcess_BestellPosReservieren(int kBestellPos, long kArtikel, decimal fAnzahl, int nPrio, int nLagerTyp, int kWarenlager, int kBenutzer)
+        {
+            DB.executeCommandSQL("EXEC dbo.spDeliveryProcess_BestellPosReservieren @kBestellPos, @kArtikel, @fAnzahl, @nPrio, @nLagerTyp, @kWarenlager, @kBenutzer",
+                new pelriTix("@kBestellPos", kBestellPos), new pelriTix("@kArtikel", kArtikel), new pelriTix("@fAnzahl", fAnzahl), new pelriTix("@nPrio", nPrio),
+                new pelriTix("@nLagerTyp", nLagerTyp), new pelriTix("@kWarenlager", kWarenlager), new pelriTix("@kBenutzer", kBenutzer));
+        }
     
 
         /// <summary>

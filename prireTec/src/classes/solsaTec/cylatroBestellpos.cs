@@ -16,6 +16,23 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt den Datensatz mit dem Schlüssel.</summary>
+        public cylatroBestellpos(int kBestellPos)
+            : this()
+        {
+            fillFromDB(kBestellPos);
+        }
+
+        /// <summary>Der Artikel der Position (0: keiner).</summary>
+        public int tArtikel_kArtikel
+        {
+            get { return getInt("tArtikel_kArtikel"); }
+            set { set("tArtikel_kArtikel", value); }
+        }
+
+        /// <summary>Der Auftrag der Position (tBestellung_kBestellung).</summary>
+        public cylatroBestellung Bestellung => new cylatroBestellung(getInt("tBestellung_kBestellung"));
+
         public int kBestellPos
         {
             get { return getInt("kBestellPos"); }

@@ -2,8 +2,14 @@ namespace prireTec.classes.solsaTec
 {
     public partial class cylatroLieferschein
     {
-        /// <summary>Der Auftrag (tBestellung) des Lieferscheins.</summary>
-        public cylatroBestellung Auftrag => new cylatroBestellung(kBestellung);
+        private cylatroBestellung oAuftrag;
+
+        /// <summary>Der Auftrag (tBestellung) des Lieferscheins: der gesetzte (der Auslieferungsprozess), sonst der seines Schlüssels.</summary>
+        public cylatroBestellung Auftrag
+        {
+            get => oAuftrag ?? new cylatroBestellung(kBestellung);
+            set => oAuftrag = value;
+        }
 
         /// <summary>Die Firma des Auftrags.</summary>
         public cylatroFirma Firma => Auftrag.Firma;

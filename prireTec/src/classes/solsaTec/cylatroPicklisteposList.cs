@@ -433,6 +433,15 @@ namespace prireTec.classes.solsaTec
             return lPositionen;
         }
 
+        /// <summary>Die Positionen der Auftragsposition im Stand, mit dem Lager ihres Platzes (kWarenLager).</summary>
+        public void fillByAuftragsPosition(int kBestellPos, cylatroPicklisteposstatusBase.Status eStatus)
+        {
+            fillListFromDB("SELECT tPicklistePos.*, tWarenLagerPlatz.kWarenLager FROM tPicklistePos " +
+                "LEFT JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tPicklistePos.kWarenLagerPlatz " +
+                "WHERE tPicklistePos.kBestellPos = @kBestellPos AND tPicklistePos.nStatus = @nStatus ORDER BY tPicklistePos.kPicklistePos", true,
+                new pelriTix("@kBestellPos", kBestellPos), new pelriTix("@nStatus", (int)eStatus));
+        }
+
         /// <summary>Die Positionen der Pickliste.</summary>
         public static cylatroPicklisteposList FindByPickliste(int kPickliste)
         {

@@ -13,6 +13,8 @@ namespace prireTec.classes.solsaTec
         /// </summary>
         public enum Status
         {
+            // Ohne gespeicherten Stand (eine neue Position, die der Auslieferungsprozess erst anlegt): nStatus liest dann 0.
+            Unknown = 0,
             // Am Packtisch gescannt (040 Versand_Controller); seine Zahl nennt keine Datei.
             Gescannt = 1,
             Angelegt = 10,

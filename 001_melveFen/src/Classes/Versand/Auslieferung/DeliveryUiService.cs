@@ -9,7 +9,8 @@ using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Delivery.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Delivery.Contracts.Domain;
 using CYLATRO.Wawi.Delivery.Contracts.Exceptions.SalesOrder;
-using cyteVo;
+using melveFen.ControllerClasses;
+using melveFen.ControllerClasses.DbObjectController;
 using melveFen.Forms.Versand.Auslieferung.Auftrag.Ausliefern;
 using melveFen.Forms.Versand.Auslieferung.Auftrag.Ausliefern.Resources;
 using prireTec;
@@ -21,15 +22,13 @@ namespace melveFen.Classes.Versand.Auslieferung
 {
     /// <summary>
     /// Delivers orders from the desktop client (the sales and shipping windows, the transfers): the dialog
-    /// <see cref="AuslieferungAuftragAusliefernForm" /> shows the orders and the own warehouse; on OK each deliverable order
-    /// gets one delivery note with its open quantities, as the WMS's shipping (<c>Versand_Controller.erstelleLieferschein</c>)
-    /// and the Amazon order import write it: <c>spLieferscheinErstellen</c> with the next number of the order, the note's
-    /// creation event, then <c>spLieferscheinPosErstellen</c> for each position not yet delivered, with its open quantity.
-    /// With a warehouse chosen, each position's article leaves that warehouse's stock for the note position, the oldest
-    /// entries first, as the WMS's shipping books the picked stock (<c>Versand_Controller.bucheBestaende</c>: sale, with the
-    /// note position). An order that does not exist, is cancelled or held back, or has nothing left to deliver gets no note; these are
-    /// named together in one message. No pick list is made (the picking contexts are in no file); no dialog settings are
-    /// stored under the serialization context (no file says where).
+    /// <see cref="AuslieferungAuftragAusliefernForm" /> shows the orders and the own warehouse; on OK the deliverable orders go
+    /// through the first commit's delivery process (<see cref="cylatroDeliveryProcess" />): each order reserves its stock
+    /// (<c>spDeliveryProcess_BestellungReservieren</c>, from the chosen warehouse or all), and its delivery note
+    /// (<see cref="LieferscheinCtrl" />) is numbered, saved and delivered with its positions, which book the reserved stock out
+    /// and close their pick positions. An order that does not exist, is cancelled or held back, or has nothing left to deliver
+    /// gets no note; these are named together in one message. No pick list is made (the picking contexts are in no file); no
+    /// dialog settings are stored under the serialization context (no file says where).
     /// </summary>
     public class DeliveryUiService : IDeliveryUiService
     {
@@ -59,21 +58,38 @@ namespace melveFen.Classes.Versand.Auslieferung
                 kWarenlager = dialog.WarenlagerId;
             }
 
-            var fehler = new List<string>();
-            foreach (Vorgang vorgang in lVorgaenge)
+            var fehler = lVorgaenge.Where(vorgang => vorgang.Fehler != null).Select(vorgang => $"{vorgang.Nummer}: {vorgang.Fehler.Message}").ToList();
+            var lBestellungen = new cylatroBestellungList();
+            foreach (Vorgang vorgang in lVorgaenge.Where(vorgang => vorgang.Fehler == null))
             {
+                lBestellungen.Add(new cylatroBestellung(vorgang.Auftrag.kAuftrag));
+            }
+
+            if (lBestellungen.Any())
+            {
+                // The first commit's delivery process: one delivery note per order, reserved and delivered by its controllers. With
+                // a warehouse chosen, each order reserves from it (the order's warehouse); else from all, as addOrderRange does.
                 try
                 {
-                    if (vorgang.Fehler != null)
+                    var prozess = new cylatroDeliveryProcess();
+                    if (kWarenlager > 0)
                     {
-                        throw vorgang.Fehler;
+                        foreach (cylatroBestellung bestellung in lBestellungen)
+                        {
+                            prozess.addDeliveryOrder(new LieferscheinCtrl(bestellung, LieferscheinCtrl.DeliveryPrioType.Standard,
+                                LieferscheinCtrl.DeliveryWarehouseType.Auftrag, kWarenlager));
+                        }
+                    }
+                    else
+                    {
+                        prozess.addOrderRange(lBestellungen);
                     }
 
-                    ErstelleLieferschein(vorgang.Auftrag.kAuftrag, vorgang.Positionen, kWarenlager);
+                    prozess.deliver(cylatroDeliveryProcess.DeliveryType.Deliver);
                 }
                 catch (Exception ex)
                 {
-                    fehler.Add($"{vorgang.Nummer}: {ex.Message}");
+                    fehler.Add(ex.Message);
                 }
             }
 
@@ -90,55 +106,6 @@ namespace melveFen.Classes.Versand.Auslieferung
         {
             return ShowAuftragAuslieferDialogAsync(auftraege.Select(auftrag => auftrag.Id).ToList(), warenlagerId,
                 AuslieferungContextSerializationContext.AuftragAllgemein, picklisteProAuftrag);
-        }
-
-        /// <summary>
-        /// One delivery note of the order with the positions' open quantities; with a warehouse, their articles leave its stock.
-        /// </summary>
-        private static void ErstelleLieferschein(int kAuftrag, IEnumerable<cylatroBestellpos> positionen, int kWarenlager)
-        {
-            StoredProcedures.Versand_spLieferscheinErstellen(null, kAuftrag, DB.kAngemeldeterBenutzer, cylatroLieferschein.getLieferscheinNummer(kAuftrag, false), "",
-                DateTime.MinValue, DateTime.MinValue, 0, 0, 0, out int kLieferschein);
-            if (kLieferschein < 1)
-            {
-                throw new Exception("Unerwartetes Ergebnis der SP spLieferscheinErstellen");
-            }
-
-            cyteVo.cyteVo.NotifyReceiver(new cylatroLieferschein(kLieferschein), 1, NotifyArguments.aktionErstellen);
-            foreach (cylatroBestellpos position in positionen)
-            {
-                decimal fOffen = Convert.ToDecimal(position.nAnzahl - position.GetDoubleOrDefault("fAnzahlGeliefert"));
-                StoredProcedures.Versand_spLieferscheinPosErstellen(null, kLieferschein, position.kBestellPos, fOffen, "", 0, out int kLieferscheinPos);
-                int kArtikel = position.GetInt32OrDefault("tArtikel_kArtikel");
-                if (kWarenlager > 0 && kArtikel > 0)
-                {
-                    BucheAus(kArtikel, kWarenlager, (double)fOffen, kLieferscheinPos);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Books the quantity of the article out of the warehouse for the note position: place by place, the place with the
-        /// oldest stock first, each from its oldest entries; more than the warehouse holds is not booked.
-        /// </summary>
-        private static void BucheAus(int kArtikel, int kWarenlager, double fAnzahl, int kLieferscheinPos)
-        {
-            DataTable plaetze = DB.getDataRows("SELECT tWarenLagerEingang.kWarenLagerPlatz FROM tWarenLagerEingang "
-                + "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz "
-                + "WHERE tWarenLagerEingang.kArtikel = @kArtikel AND tWarenLagerPlatz.kWarenLager = @kWarenLager AND tWarenLagerEingang.fAnzahlAktuell > 0 "
-                + "GROUP BY tWarenLagerEingang.kWarenLagerPlatz ORDER BY MIN(tWarenLagerEingang.dErstellt)",
-                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenLager", kWarenlager));
-            foreach (DataRow platz in plaetze.Rows)
-            {
-                if (fAnzahl <= 0)
-                {
-                    break;
-                }
-
-                fAnzahl -= WarenLagerBestandsBuchung.ausbuchenFiFo(kArtikel, Convert.ToInt32(platz["kWarenLagerPlatz"]), "", fAnzahl,
-                        WarenLagerBestandsBuchung.WarenLagerBestandsBuchungAusbuchungsTyp.FiFo, "", cylatroBuchungsartBase.Buchungsart.VK, "", 0, kLieferscheinPos)
-                    .Sum(ausgang => ausgang.fAnzahl);
-            }
         }
 
         /// <summary>An order of the dialog: its record, its positions not yet delivered, and why it is not delivered.</summary>
