@@ -174,6 +174,7 @@ namespace melveFen.Tests
                 return null;
             });
             DB.Verbindung = () => _fake;
+            VergissSpalten();
             Rechte.Instance.ClearRechte();
             _messages = Substitute.For<IMessageWindowService>();
             WawiKernStartup.Run(0, false);
@@ -185,10 +186,22 @@ namespace melveFen.Tests
         public void TearDown()
         {
             DB.Verbindung = DB.ConnectionFactory;
+            VergissSpalten();
             DB.DatabaseConnectionFactory = _dbFactory;
             Rechte.Instance.ClearRechte();
             DiContainer.Instance.LoadModules(new[] { new TestModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
             _stand.Zuruecksetzen();
+        }
+
+        /// <summary>The record layer reads a table's columns once; the delivery's tables have columns of their own here.</summary>
+        private static void VergissSpalten()
+        {
+            var columns = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (columns)
+            {
+                columns.Remove("tLieferschein");
+                columns.Remove("tLieferscheinPos");
+            }
         }
 
         /// <summary>Runs the action while the dialog of the type, once shown, is handed to <paramref name="bedienen" />.</summary>
