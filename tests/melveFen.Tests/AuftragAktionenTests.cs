@@ -40,6 +40,8 @@ namespace melveFen.Tests
         private Func<string, IDatabaseConnection> _dbFactory;
         private BenutzerRecht[] _rechte;
         private IMessageWindowService _messages;
+        private string _lagerAktiv;
+        private string _lieferscheinNr;
 
         private sealed class TestModule : ModuleBase
         {
@@ -65,6 +67,8 @@ namespace melveFen.Tests
             DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
             DB.kAngemeldeterBenutzer = 5;
             _rechte = new[] { BenutzerRecht.VerkaufAuftragAendern };
+            _lagerAktiv = "Y";
+            _lieferscheinNr = null;
             _fake = new FakeConnection((sql, parameters) =>
             {
                 if (sql.StartsWith("SELECT * FROM tBenutzer WHERE"))
@@ -146,12 +150,16 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE [kAuftragPosition]"))
                     return FakeConnection.Row("kAuftragPosition", 90, "kAuftrag", 9, "kArtikel", 500, "fAnzahl", 10m);
                 if (sql.StartsWith("SELECT * FROM tArtikel WHERE [kArtikel]"))
-                    return FakeConnection.Row("kArtikel", 500, "cLagerAktiv", "Y");
+                    return FakeConnection.Row("kArtikel", 500, "cLagerAktiv", _lagerAktiv);
                 if (sql.StartsWith("SELECT tPicklistePos.*, tWarenLagerPlatz.kWarenLager FROM tPicklistePos") && Equals(parameters["@nStatus"], 20))
                     return FakeConnection.Row("kPicklistePos", 77, "kPickliste", 0, "kArtikel", 500, "kBestellPos", 90, "kWarenlagereingang", 700, "fAnzahl", 6.0,
                         "kWarenLager", 2, "nStatus", 20);
                 if (sql.StartsWith("SELECT * FROM tWarenLager WHERE [kWarenLager]"))
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Hauptlager");
+                if (sql.StartsWith("SELECT * FROM tLieferschein WHERE kBestellung") && _lieferscheinNr != null)
+                    return FakeConnection.Row("kLieferschein", 31, "kBestellung", 9, "cLieferscheinNr", _lieferscheinNr);
+                if (sql.StartsWith("SELECT ISNULL((SELECT SUM(fAnzahlOffen) FROM Versand.vBestellPosLieferInfo"))
+                    return FakeConnection.Row("fZuBearbeiten", 4.0);
                 if (sql.StartsWith("SELECT ISNULL(SUM(Versand.vBestellPosLieferInfo.fAnzahlOffen), 0)"))
                     return FakeConnection.Row("fAnzahlOffen", 6.0);
                 if (sql == "SELECT TOP 0 * FROM tLieferschein")
@@ -351,6 +359,23 @@ namespace melveFen.Tests
             Rechte.Instance.ClearRechte();
             Assert.That(AuftragActionService.GetDefaultInstance().Ausliefern(new[] { 9 }), Is.False);
             Assert.That(Gesendet("EXEC dbo.spDeliveryProcess_BestellungReservieren"), Is.Empty);
+        }
+
+        [Test]
+        public void Ausliefern_WithoutAWarehouse_ReservesFromAll_NumbersAfterTheTakenNumber_AndDeliversANonStockArticlesOpenQuantityWithoutBooking()
+        {
+            _rechte = new[] { BenutzerRecht.VerkaufAuftragZuretourenSetzen };
+            _lagerAktiv = "N";
+            _lieferscheinNr = "AU-9-2";
+
+            MitDialog(AusliefernAus(""), () => AuftragActionService.GetDefaultInstance().Ausliefern(new[] { 9 }));
+
+            var reserviert = Gesendet("EXEC dbo.spDeliveryProcess_BestellungReservieren").Single();
+            Assert.That(new[] { reserviert["@nLagerTyp"], reserviert["@kWarenlager"] }, Is.EqualTo(new object[] { (byte)2, 0 }));
+            Assert.That(_fake.Inserted("tLieferschein", "cLieferscheinNr"), Is.EqualTo("AU-9-3"));
+            Assert.That(_fake.Inserted("tLieferscheinPos", "fAnzahl"), Is.EqualTo(4.0));
+            Assert.That(Gesendet("UPDATE tWarenLagerEingang"), Is.Empty);
+            Assert.That(Gesendet("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kStatus INT; INSERT INTO tPicklistePosStatus"), Is.Empty);
         }
 
         [Test]
