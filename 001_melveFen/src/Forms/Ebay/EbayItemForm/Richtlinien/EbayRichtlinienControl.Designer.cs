@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+
 namespace melveFen.Forms.Ebay.EbayItemForm.Richtlinien;
 
 partial class EbayRichtlinienControl

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Windows.Forms;
 using CYLATRO.Database.Entities.Ebay;
 using CYLATRO.Framework.Core.Tools.Linq;
 using CYLATRO.Wawi.Contracts;
