@@ -292,6 +292,7 @@ namespace prireTec.classes.solsaTec
         public bool istArtikelAnmerkungenPackhinweis
         {
             get { return getInt("nArtikelAnmerkungenPackhinweis") == 1; }
+            set { set("nArtikelAnmerkungenPackhinweis", value ? 1 : 0); }
         }
 
         public bool istEazyShippingArtikelDetails
@@ -449,6 +450,36 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("nWADirektWE1ArtikelMengenCheck") == 1; }
             set { set("nWADirektWE1ArtikelMengenCheck", value ? 1 : 0); }
+        }
+
+        public bool AllePackHinweiseAlsPopUp
+        {
+            get { return getInt("nAllePackHinweiseAlsPopUp") == 1; }
+            set { set("nAllePackHinweiseAlsPopUp", value ? 1 : 0); }
+        }
+
+        public bool IstVerpackenAnmerkung
+        {
+            get { return getInt("nVerpackenAnmerkung") == 1; }
+            set { set("nVerpackenAnmerkung", value ? 1 : 0); }
+        }
+
+        public bool IstVerpackenBestellhinweis
+        {
+            get { return getInt("nVerpackenBestellhinweis") == 1; }
+            set { set("nVerpackenBestellhinweis", value ? 1 : 0); }
+        }
+
+        public int nKundeEigenesFeld
+        {
+            get { return getInt("nKundeEigenesFeld"); }
+            set { set("nKundeEigenesFeld", value); }
+        }
+
+        public int nWAHintDisappearAfterXSeconds
+        {
+            get { return getInt("nWAHintDisappearAfterXSeconds"); }
+            set { set("nWAHintDisappearAfterXSeconds", value); }
         }
 
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;

@@ -7,6 +7,7 @@ using talteNor;
 using System.Linq.Expressions;
 using talteNor.Binding;
 using privaNix;
+using melveFen.Forms.Binder;
 
 namespace melveFen.Forms.Einstellungen.Lager
 {
