@@ -38,7 +38,8 @@ internal sealed class ZahlungsanbieterControl : UserControl
 
         btnAnbinden.Click += (_, _) => ShowModuleMenu(btnAnbinden);
         btnBearbeiten.Click += (_, _) => PaymentProviderEditAction.Fire(PaymentProviderEditAction.Element);
-        btnLoeschen.Click += (_, _) => PaymentProviderDeleteAction.Fire(PaymentProviderDeleteAction.Element);
+        // A copy of the selection: removing the rows changes the selection, which the controller's RemoveAll runs through.
+        btnLoeschen.Click += (_, _) => PaymentProviderDeleteAction.Fire(PaymentProviderDeleteAction.Element?.ToList());
         btnVerknuepfen.Click += (_, _) => AccountLinkAction.Fire(AccountLinkAction.Element);
         // The actions hold the selection: their enablers decide from it whether they run.
         dlvZahlungsanbieter.SelectionChanged += (_, _) =>
