@@ -385,6 +385,8 @@ namespace melveFen.Classes
         Bestellungen,
         BestellungenOffene,
         BestellungenAbgeschlossene,
+        InsertInDbVorlageStandardAusGlobal,
+        KopiereDbVorlageGlobal,
         
         DEPRECATEDFremdAngebote,
         DEPRECATEDAbgeschlosseneKaufabwicklung,
@@ -439,6 +441,36 @@ namespace melveFen.Classes
         get
         {
           return bInsertInDbVorlageStandard || bInsertInDbVorlageGlobal || bInsertInDbAngebot;
+        }
+      }
+
+      /// <summary>
+      /// Inserting a standard template made from a global one.
+      /// </summary>
+      public bool bInsertInDbVorlageStandardAusGlobal
+      {
+        get
+        {
+          return get(Modes.InsertInDbVorlageStandardAusGlobal);
+        }
+        set
+        {
+          set(Modes.InsertInDbVorlageStandardAusGlobal, value);
+        }
+      }
+
+      /// <summary>
+      /// Copying a global template: its shipping rows are copied before the item takes them over.
+      /// </summary>
+      public bool bKopiereDbVorlageGlobal
+      {
+        get
+        {
+          return get(Modes.KopiereDbVorlageGlobal);
+        }
+        set
+        {
+          set(Modes.KopiereDbVorlageGlobal, value);
         }
       }
 
