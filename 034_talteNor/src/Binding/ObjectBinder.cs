@@ -150,6 +150,45 @@ namespace talteNor.Binding
             }
         }
 
+        /// <summary>
+        /// Binds a check box to a data property of type bool: the box shows the value, a tick writes it back.
+        /// </summary>
+        public void Bind(Expression<Func<TData, bool>> dataProperty, CheckBox checkBox)
+        {
+            var property = PropertyAccessHelper<TData>.GetPropertyInfo(dataProperty);
+            Action transfer = null;
+            transfer = () =>
+            {
+                if (checkBox.InvokeRequired)
+                {
+                    checkBox.BeginInvoke(transfer);
+                    return;
+                }
+
+                _transferring = true;
+                try
+                {
+                    checkBox.Checked = (bool)property.GetValue(_dataSource);
+                }
+                finally
+                {
+                    _transferring = false;
+                }
+            };
+            checkBox.CheckedChanged += (sender, e) =>
+            {
+                if (_dataSource != null && !_transferring)
+                {
+                    property.SetValue(_dataSource, checkBox.Checked);
+                }
+            };
+            _auswahlBindings.Add(new KeyValuePair<PropertyInfo, Action>(property, transfer));
+            if (_dataSource != null)
+            {
+                transfer();
+            }
+        }
+
         private void DataSourceOnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             foreach (var binding in _auswahlBindings)

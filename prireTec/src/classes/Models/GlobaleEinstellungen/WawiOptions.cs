@@ -13,7 +13,7 @@ namespace prireTec.classes.Models.GlobaleEinstellungen
     /// geändert und mit <see cref="SyncToDatabase"/> zurückgeschrieben. Jede Einstellung steht unter ihrem Namen, die
     /// auch anderswo gelesenen (cylatroOptions, GlobalOptions) unter dem Namen, den ihre Leser verwenden (<see cref="KeyNames"/>).
     /// </summary>
-    public sealed class WawiOptions
+    public sealed class WawiOptions : System.ComponentModel.INotifyPropertyChanged
     {
         /// <summary>
         /// Die Einstellungen, die tOptions unter einem anderen Namen führt als ihre Eigenschaft.
@@ -71,6 +71,20 @@ namespace prireTec.classes.Models.GlobaleEinstellungen
         public int AmazonProtokollBereinigungsintervall { get => GetInt(); set => Set(value); }
         public bool AmazonZeigeSkuInAuftragsBestellposition { get => GetBool(); set => Set(value); }
         public string AuftragPositionBeschreibung { get => GetString(); set => Set(value); }
+        public bool ArtikelEigenschaftArtNummer { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftArtikelName { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftEAN { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftNotStuecklistenEAN { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftGebindeEAN { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftHAN { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftISBN { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftLieferantenArtNummer { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftFNSKU { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftUPC { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftASIN { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftGebindeUPC { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftJTLFPID { get => GetBool(); set => Set(value); }
+        public bool ArtikelEigenschaftSubsetNumber { get => GetBool(); set => Set(value); }
         public bool AuftragshistorieAbAuftragsabschluss { get => GetBool(); set => Set(value); }
         public bool AuftragshistorieAktivieren { get => GetBool(); set => Set(value); }
         public int AuftragshistorieProtokollBereinigungsintervall { get => GetInt(); set => Set(value); }
@@ -188,7 +202,10 @@ namespace prireTec.classes.Models.GlobaleEinstellungen
         private void Set(string cWert, [CallerMemberName] string cName = null)
         {
             _werte[KeyNames.TryGetValue(cName, out string cKey) ? cKey : cName] = cWert;
+            PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(cName));
         }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         private void Set(bool bWert, [CallerMemberName] string cName = null) => Set(bWert ? "1" : "0", cName);
 
