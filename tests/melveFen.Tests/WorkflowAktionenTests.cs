@@ -198,9 +198,13 @@ namespace melveFen.Tests
             evneRelObjektList.Instance.Register((WorkflowObjectId)Sammelobjekt, pk => new Sammlung { BrowsePK = pk });
 
             cyteVo.cyteVo.NotifyReceiver(new Sammlung { BrowsePK = 5 }, 1, NotifyArguments.None);
-            // The first wait ends with the collection's workflow, which queued the orders' one; the second waits for that.
-            CppHooks.Instance.ValidateClosing();
-            CppHooks.Instance.ValidateClosing();
+            // Each wait ends with the workflows running then; the collection's workflow queues the orders' one, so wait until
+            // both have read their actions (at most 20 waits).
+            for (int i = 0; i < 20 && _connection.Sent("SELECT * FROM tWorkflowAktion").Count() < 2; i++)
+            {
+                CppHooks.Instance.ValidateClosing();
+                System.Threading.Thread.Sleep(50);
+            }
 
             Assert.That(_connection.Sent("SELECT * FROM tWorkflow WHERE nObjekt").Select(p => p["@nObjekt"] + ":" + p["@nEvent"]),
                 Is.EqualTo(new[] { Sammelobjekt + ":1", "6:" + Nachfolge }));
