@@ -58,6 +58,13 @@ namespace prireTec
         /// <summary>Wahr bei einem neuen Datensatz und bei einem geladenen, dessen Werte sich geändert haben.</summary>
         public bool HasChanged => !FilledFromDB || dMembers.Values.Any(m => m.Geaendert);
 
+        /// <summary>Markiert alle Werte als geändert, so dass ein Update jede Spalte schreibt.</summary>
+        public void MarkAllPropertiesDirty()
+        {
+            foreach (cylatroMember oMember in dMembers.Values)
+                oMember.Geaendert = true;
+        }
+
         /// <summary>Alle Werte nach Name.</summary>
         public Dictionary<string, cylatroMember> Members => dMembers;
 
