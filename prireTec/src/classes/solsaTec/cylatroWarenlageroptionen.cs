@@ -482,6 +482,24 @@ namespace prireTec.classes.solsaTec
             set { set("nWAHintDisappearAfterXSeconds", value); }
         }
 
+        public bool istArtikelbezeichnungAusArtikel
+        {
+            get { return getInt("nArtikelbezeichnungAusArtikel") == 1; }
+            set { set("nArtikelbezeichnungAusArtikel", value ? 1 : 0); }
+        }
+
+        /// <summary>Teilmengen (nTeilmengen 1) erlaubt.</summary>
+        public bool nTeilmengen
+        {
+            get { return getInt("nTeilmengen") == 1; }
+            set { set("nTeilmengen", value ? 1 : 0); }
+        }
+
+        private prireTec.classes.Models.GlobaleEinstellungen.WawiOptions _wawiOptions;
+
+        /// <summary>Die globalen Einstellungen (tOptions), die mit den Lageroptionen gezeigt werden; beim ersten Lesen geladen.</summary>
+        public prireTec.classes.Models.GlobaleEinstellungen.WawiOptions WawiOptions => _wawiOptions ?? (_wawiOptions = new prireTec.classes.Models.GlobaleEinstellungen.WawiOptions());
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>Meldet die gesetzte Spalte der gebundenen Oberfläche.</summary>

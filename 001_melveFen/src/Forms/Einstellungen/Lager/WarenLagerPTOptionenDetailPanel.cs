@@ -6,6 +6,7 @@ using talteNor.Binding;
 using talteNorWPF;
 using melveFen.Forms.WMS;
 using prireTec.classes.solsaTec;
+using melveFen.Forms.Binder;
 
 namespace melveFen.Forms.Einstellungen.Lager
 {
