@@ -1,7 +1,13 @@
 namespace melveFen.Properties {
     
-    // The texts of the warehouse deletion dialog (WarenlagerLoeschen); the first commit holds neither them nor their keys in a resource file.
+    // The texts of the warehouse deletion dialog (WarenlagerLoeschen) and the warehouse options' splash screen; the first commit holds neither them nor their keys in a resource file.
     public partial class Resources {
+
+        public static string Lageroptionen_SplashScreen_LadeWarenlageroptionen {
+            get {
+                return ResourceManager.GetString("Lageroptionen_SplashScreen_LadeWarenlageroptionen", resourceCulture);
+            }
+        }
         
         public static string WarenLagerWMS_WarenLagerLöschen_Message_WarenlagerXLöschen {
             get {
