@@ -73,6 +73,8 @@ namespace QuadeDor.Tests
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            // The program's own message windows again for the fixtures after this one (the core starts only once).
+            DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
         }
 
         [Test]
@@ -100,7 +102,10 @@ namespace QuadeDor.Tests
             Assert.That(speichernAktiv, Is.EqualTo(new[] { true }));
             Assert.That(fake.Sent("DELETE FROM tZahlung ").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 12 }));
             // The session of the transaction was taken for its details and given back after them.
-            var sitzung = fake.Statements.Where(s => s.Key.Contains("tUniqueSession") && s.Value.Values.Contains("Umsatzdetails 4")).Select(s => s.Key.Trim().Split(' ')[0]);
+            // Read under the fake's lock: other threads of the window may still send statements.
+            List<string> sitzung;
+            lock (fake.Statements)
+                sitzung = fake.Statements.Where(s => s.Key.Contains("tUniqueSession") && s.Value.Values.Contains("Umsatzdetails 4")).Select(s => s.Key.Trim().Split(' ')[0]).ToList();
             Assert.That(sitzung, Is.EqualTo(new[] { "MERGE", "DELETE" }));
         }
 
@@ -129,7 +134,7 @@ namespace QuadeDor.Tests
             meldungen.Received(1).ShowMessage(melveFen.Forms.Zahlungsabgleich.Resources.ZahlungResources.ZahlungsverwaltungController_ActionManuellZuweisenOnRun_Der_Umsatz_wird_bereits_von_einem_anderen_Benutzer_bearbeitet__Er_wird_schreibgeschützt_geöffnet_);
             meldungen.Received(1).ShowMissingAccessAuthorization(BenutzerRecht.RecZahlungsabgleichLog);
             meldungen.Received(1).ShowMessage("Modul kann keinen Zahlungsausgang", "Interner Fehler", CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Error);
-            Assert.That(fake.Statements.Any(s => s.Key.StartsWith("DELETE FROM tZahlung ")), Is.False);
+            Assert.That(fake.Sent("DELETE FROM tZahlung "), Is.Empty);
         }
 
         [Test]

@@ -37,6 +37,8 @@ namespace QuadeDor.Tests
             Application.Idle -= _idle;
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            // The program's own message windows again for the fixtures after this one (the core starts only once).
+            DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
         }
 
         [Test]

@@ -205,6 +205,8 @@ namespace melveFen.Tests
                 CppHooks.Instance.ValidateClosing();
                 System.Threading.Thread.Sleep(50);
             }
+            // The orders' workflow has read its actions: its end is waited for, so that its log goes into this test's connection.
+            CppHooks.Instance.ValidateClosing();
 
             Assert.That(_connection.Sent("SELECT * FROM tWorkflow WHERE nObjekt").Select(p => p["@nObjekt"] + ":" + p["@nEvent"]),
                 Is.EqualTo(new[] { Sammelobjekt + ":1", "6:" + Nachfolge }));
