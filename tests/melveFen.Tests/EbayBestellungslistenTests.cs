@@ -1,21 +1,30 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
+using melveFen.WawiKern;
+using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Forms;
+using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Offen;
 using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Geschlossen;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayPreisvorschlagsListe.Models;
 using NUnit.Framework;
 using prireTec;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonGeneral;
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList;
 
 namespace melveFen.Tests
 {
     /// <summary>
-    /// The closed eBay orders, customer questions and price proposals lists of the marketplace management on a faked connection:
-    /// the orders list reads the sales turned into an order, in the chosen period, and colours the buyer's rating and a
-    /// conflicting sale by the first commit's rules; the questions and price proposals lists read theirs with listing and
+    /// The eBay orders, customer questions and price proposals lists of the marketplace management on a faked connection:
+    /// the closed orders list reads the sales turned into an order, in the chosen period, and colours the buyer's rating and a
+    /// conflicting sale by the first commit's rules; the open orders list shows the others, narrowed by its filter control's
+    /// choices as parameters, and finds a chosen sale's buyer among the customers; the questions and price proposals lists read theirs with listing and
     /// account.
     /// </summary>
     [TestFixture]
@@ -95,17 +104,52 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void TheOpenOrders_AreTheSalesNotYetTurnedIntoAnOrder()
+        public void TheOpenOrdersList_ShowsTheSalesNotYetTurnedIntoAnOrder_FiltersByParameter_AndLooksTheBuyerUpByEbayName()
         {
             Verkauf(1, "Positive", 0);
-            var dataSource = new melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Offen.EbayBestellungslisteOffenDatasource();
-            dataSource.Resume(false);
+            WawiKernStartup.Run(0, false);
+            var dataSource = new EbayBestellungslisteOffenDatasource();
+            using (var form = new Form())
+            {
+                var control = new EbayOffeneBestellungenControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = dataSource;
+                dataSource.Resume(true);
+                var listView = (DataListView)typeof(EbayOffeneBestellungenControl).GetField("dataListView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count > 0);
 
-            var zeile = dataSource.GetData().Single();
+                var zeile = listView.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text).ToList();
+                Assert.That(zeile, Has.Member("Tischlampe").And.Member("Erika Muster").And.Member("kaeufer1"));
+                Assert.That(Anweisungen().Last(s => s.Key.StartsWith("SELECT ebay_transaction.kTransaction")).Key, Does.Contain("WHERE ISNULL(ebay_transaction.kBestellung, 0) = 0"));
 
-            Assert.That(fake.Statements.Last(s => s.Key.StartsWith("SELECT ebay_transaction.kTransaction")).Key, Does.Contain("WHERE ISNULL(ebay_transaction.kBestellung, 0) = 0"));
-            Assert.That(new object[] { zeile.Title, zeile.Kundenname, zeile.BezahltAbgeschlossen, zeile.EbayUserName },
-                Is.EqualTo(new object[] { "Tischlampe", "Erika Muster", new DateTime(2026, 3, 3), "haendler1" }));
+                dataSource.Filter.CheckoutState = CheckoutState.NichtAbgeschlossen;
+                dataSource.Filter.EbayNameKaeufer = "kaeufer";
+                Warten(() => Anweisungen().Any(s => s.Key.Contains("ebay_buyer.UserID LIKE @p1")));
+
+                var abfrage = Anweisungen().Last(s => s.Key.Contains("ebay_buyer.UserID LIKE @p1"));
+                Assert.That(abfrage.Key, Does.Contain("AND ISNULL(ebay_transaction.nCheckout, 0) = @p0 AND ebay_buyer.UserID LIKE @p1 ORDER BY"));
+                Assert.That(new[] { abfrage.Value["@p0"], abfrage.Value["@p1"] }, Is.EqualTo(new object[] { 0, "%kaeufer%" }));
+
+                Warten(() => Anweisungen().Any(s => s.Key.StartsWith("SELECT * FROM tKunde WHERE cEbayName")));
+                Assert.That(Anweisungen().Last(s => s.Key.StartsWith("SELECT * FROM tKunde WHERE cEbayName")).Value["@cEbayName"], Is.EqualTo("kaeufer1"));
+            }
+        }
+
+        private KeyValuePair<string, IDictionary<string, object>>[] Anweisungen()
+        {
+            lock (fake.Statements)
+                return fake.Statements.ToArray();
+        }
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(30);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
 
         [Test]

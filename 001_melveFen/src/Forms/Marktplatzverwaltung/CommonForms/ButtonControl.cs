@@ -23,5 +23,13 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonForms
             _panel.Controls.Add(button);
             return button;
         }
+
+        /// <summary>Adds a button as <see cref="AddButton"/> does, at the place <paramref name="index"/> from the left (after the others where fewer stand).</summary>
+        public Button AddButtonAtIndex(int index, string text, int breite)
+        {
+            var button = AddButton(text, breite);
+            _panel.Controls.SetChildIndex(button, System.Math.Min(index, _panel.Controls.Count - 1));
+            return button;
+        }
     }
 }

@@ -5,7 +5,7 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayGeneral
     /// <summary>
     /// The criteria of an eBay list narrowed to a period (<see cref="AmazonZeitraum.Default"/>: all).
     /// </summary>
-    public abstract class EbayZeitraumFilterBase : FilterBase
+    public abstract class EbayZeitraumFilterBase : EbayFilterBase
     {
         private AmazonZeitraum _timePeriod;
 

@@ -1,7 +1,5 @@
 using System.Collections;
-using System.Collections.Generic;
-using System.Data;
-using System.Linq;
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayGeneral;
 using prireTec.DbaLayer.Marktplatzverwaltung.Repository.Enums;
 
 namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayKundenfeedbackListe
@@ -10,44 +8,10 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayKundenfeedbackListe
     /// The buyer feedback list's criteria: the eBay marketplace and account (none chosen: all), the rating, and the searches
     /// for article number, listing title and listing number.
     /// </summary>
-    public class EbayKundenfeedbackFilter : FilterBase
+    public class EbayKundenfeedbackFilter : EbayFilterBase
     {
-        /// <summary>The marketplaces of the eBay accounts (ebay_sites.TopLevelDomain), to choose from.</summary>
-        public List<string> EbayMarktplaetze { get; }
-
-        /// <summary>The names of the eBay accounts, to choose from.</summary>
-        public List<string> EbayUsers { get; }
-
         /// <summary>None: the rating's choice box is filled by its enum binder.</summary>
         public IEnumerable KundenfeedbackBewertungList => null;
-
-        public EbayKundenfeedbackFilter()
-        {
-            EbayMarktplaetze = Namen("SELECT DISTINCT ebay_sites.TopLevelDomain FROM dbo.ebay_user JOIN dbo.ebay_sites ON ebay_sites.SiteId = ebay_user.SiteId ORDER BY ebay_sites.TopLevelDomain");
-            EbayUsers = Namen("SELECT ebay_user.Name FROM dbo.ebay_user ORDER BY ebay_user.Name");
-        }
-
-        private static List<string> Namen(string sql)
-        {
-            return (DB.getDataRows(sql)?.Rows.Cast<DataRow>() ?? Enumerable.Empty<DataRow>())
-                .Select(row => row[0] as string).Where(name => !string.IsNullOrEmpty(name)).ToList();
-        }
-
-        private object _ebayMarktplatz;
-
-        public object EbayMarktplatzForBinding
-        {
-            get => _ebayMarktplatz;
-            set => SetField(ref _ebayMarktplatz, value);
-        }
-
-        private object _ebayUser;
-
-        public object EbayUserForBinding
-        {
-            get => _ebayUser;
-            set => SetField(ref _ebayUser, value);
-        }
 
         private KundenfeedbackBewertung _kundenfeedbackBewertung;
 

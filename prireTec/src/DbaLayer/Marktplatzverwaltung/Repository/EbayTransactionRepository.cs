@@ -10,7 +10,7 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
     /// Reads the eBay sales (ebay_transaction) with the columns and joins of 001's order lists (EbayHelper's order
     /// headers and cSqlTableBaseExtensionBestellungen): listing, buyer, checkout, the Wawi's order with its latest
     /// shipment, and the buyer's rating. Closed orders are those turned into an order (kBestellung), open ones the rest;
-    /// the period narrows the purchase date; the values go as parameters.
+    /// the period narrows the purchase date, the filter control's choices and searches the rest; the values go as parameters.
     /// </summary>
     public class EbayTransactionRepository
     {
@@ -31,6 +31,31 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                 bedingungen.Add("ebay_transaction.CreateDate < @Bis");
                 parameter.Add(new pelriTix("@Bis", bis));
             }
+            void Wo(string bedingung, object wert)
+            {
+                var name = "@p" + parameter.Count;
+                parameter.Add(new pelriTix(name, wert));
+                bedingungen.Add(string.Format(bedingung, name));
+            }
+
+            if (filter.EbayMarktplatzForBinding is string marktplatz)
+                Wo("ebay_sites.TopLevelDomain = {0}", marktplatz);
+            if (filter.EbayUserForBinding is string ebayUser)
+                Wo("ebay_user.Name = {0}", ebayUser);
+            if (filter.CheckoutState != CheckoutState.Alle)
+                Wo("ISNULL(ebay_transaction.nCheckout, 0) = {0}", filter.CheckoutState == CheckoutState.Abgeschlossen ? 1 : 0);
+            if (!string.IsNullOrEmpty(filter.Artikelnummer))
+                Wo("ebay_transaction.SKU LIKE {0}", "%" + filter.Artikelnummer + "%");
+            if (!string.IsNullOrEmpty(filter.Angebotstitel))
+                Wo("ebay_item.Title LIKE {0}", "%" + filter.Angebotstitel + "%");
+            if (!string.IsNullOrEmpty(filter.Angebotsnummer))
+                Wo("ebay_transaction.ItemID LIKE {0}", "%" + filter.Angebotsnummer + "%");
+            if (!string.IsNullOrEmpty(filter.EbayNameKaeufer))
+                Wo("ebay_buyer.UserID LIKE {0}", "%" + filter.EbayNameKaeufer + "%");
+            if (!string.IsNullOrEmpty(filter.EbayVerwendungszweck))
+                Wo("ebay_checkout.cVerwendungszweck LIKE {0}", "%" + filter.EbayVerwendungszweck + "%");
+            if (!string.IsNullOrEmpty(filter.EbayTransaktionsnummer))
+                Wo("ebay_transaction.TransactionID LIKE {0}", "%" + filter.EbayTransaktionsnummer + "%");
 
             var sql = @"SELECT ebay_transaction.kTransaction, ebay_transaction.kBuyer, ebay_transaction.kBestellung, ebay_transaction.ItemID,
                       ebay_transaction.TransactionID, ebay_item.Title, ebay_transaction.SKU, ebay_transaction.QuantityPurchased, ebay_transaction.AmountPaid,

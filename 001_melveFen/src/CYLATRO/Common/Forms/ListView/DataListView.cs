@@ -30,7 +30,7 @@ namespace CYLATRO.Common.Forms.ListView
         private Control _editor;
         private EventHandler<BrightIdeasSoftware.ToolTipShowingEventArgs> _cellToolTipShowing;
 
-        public event EventHandler SelectionChanged;
+        public event EventHandler<EventArgs> SelectionChanged;
 
         /// <summary>The columns of the marked properties are made: the handlers may add virtual columns.</summary>
         public event EventHandler<ColumnsGeneratedEventArgs> ColumnsGenerated;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using talteNor.Extensions;
 using privaNix;
 using melveFen.Forms.Marktplatzverwaltung.CommonForms;
 using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models;

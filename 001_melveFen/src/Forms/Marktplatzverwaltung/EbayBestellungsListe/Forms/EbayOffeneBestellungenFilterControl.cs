@@ -4,7 +4,6 @@ using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonGeneral;
 using prireTec.BusinessLayer.Marktplatzverwaltung.EbayGeneral;
 using prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList;
 using melveFen.Classes;
-using melveFen.Classes.Observers;
 using melveFen.Forms.Marktplatzverwaltung.Resources;
 using CYLATRO.Wawi.Contracts;
 using System;

@@ -22,6 +22,9 @@ public abstract class EbayTransactionViewmodelBase : OverfillViewModelBase<EbayT
     /// <summary>The sale's key (ebay_transaction.kTransaction).</summary>
     public int Id => Business.Id;
 
+    /// <summary>The buyer's eBay name (ebay_buyer.UserID), by which the buyer's customer is found.</summary>
+    public string UserId => Business.EbayNameKaeufer;
+
     /// <summary>True where the sale conflicts with its order (ebay_transaction.nKonflikt).</summary>
     public bool Konflikt => Business.Konflikt;
 
