@@ -31,7 +31,7 @@ namespace melveFen.Tests
         {
             "kKunde", "cKundenNr", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "cISO", "cLand", "cMail", "kAuftrag", "cAuftragsNr",
             "kFirma", "cWaehrung", "nType", "kSprache", "kZahlungsart", "kVersandArt", "cExterneAuftragsnummer", "fFaktor", "kAuftragPosition",
-            "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "fRabatt", "kSteuerklasse", "nTyp", "cDrucktext", "cHinweis", "cAnmerkung"
+            "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "fRabatt", "kSteuerklasse", "nTyp", "cDrucktext", "cHinweis", "cAnmerkung", "nSteuereinstellung"
         };
 
         private FakeConnection _fake;
@@ -72,19 +72,29 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT COUNT(*)"))
                     return FakeConnection.Row("n", 0);
                 if (sql == "SELECT * FROM tLand")
-                    return FakeConnection.Row("cISO", "DE", "cISO3", "DEU", "cName", "Deutschland", "cNameEng", "Germany", "cNameFra", "Allemagne", "cWaehrung", "EUR");
+                {
+                    DataTable laender = FakeConnection.Row("cISO", "DE", "cISO3", "DEU", "cName", "Deutschland", "cNameEng", "Germany", "cNameFra", "Allemagne", "cWaehrung", "EUR");
+                    laender.Rows.Add("AT", "AUT", "Österreich", "Austria", "Autriche", "EUR");
+                    laender.Rows.Add("CH", "CHE", "Schweiz", "Switzerland", "Suisse", "CHF");
+                    return laender;
+                }
+                // The tax determination: the company's country and VAT id, and which countries are in the EU.
+                if (sql.StartsWith("SELECT tLand.cISO, tFirma.cUSTID FROM tFirma"))
+                    return FakeConnection.Row("cISO", "DE", "cUSTID", "DE123456789");
+                if (sql.StartsWith("SELECT nEU FROM tLand"))
+                    return FakeConnection.Row("nEU", (string)parameters["@cISO"] == "CH" ? 0 : 1);
                 if (sql == "SELECT * FROM tSpracheUsed")
                     return FakeConnection.Row("kSprache", 1, "cISO", "ger", "nStandard", 1);
                 if (sql == "SELECT * FROM tZahlungsart")
                     return FakeConnection.Row("kZahlungsart", 4, "cName", "Rechnung");
                 if (sql == "SELECT * FROM tVersandArt")
                     return FakeConnection.Row("kVersandArt", 6, "cName", "DHL Paket");
-                if (sql.StartsWith("SELECT * FROM tFirma WHERE cAktiv"))
+                if (sql.StartsWith("SELECT * FROM tFirma WHERE cAktiv") || sql.StartsWith("SELECT * FROM tFirma WHERE kFirma") && Equals(parameters["@kFirma"], 1))
                     return FakeConnection.Row("kFirma", 1, "cName", "Muster GmbH", "cLandISO", "DE");
                 if (sql.StartsWith("SELECT TOP(1) * FROM [tfirma]"))
                     return FakeConnection.Row("kFirma", 1, "cName", "Muster GmbH", "cLandISO", "DE");
                 if (sql.StartsWith("SELECT TOP(1) * FROM [Kunde].[lvKundenDaten] WHERE [Kunde].[lvKundenDaten].kKunde") && Equals(parameters["@Id"], 11))
-                    return FakeConnection.Row("kKunde", 11, "cKundenNr", "K-11", "cName", "Maier", "cISO", "DE", "cLand", "Deutschland");
+                    return FakeConnection.Row("kKunde", 11, "cKundenNr", "K-11", "cName", "Maier", "cISO", "DE", "cLand", "Deutschland", "cUSTID", "ATU12345678");
                 if (sql.StartsWith("SELECT TOP(1) * FROM [tWaehrung]") && Equals(parameters["@Iso"], "EUR"))
                     return FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR", "fFaktor", 1.0);
                 if (sql.StartsWith("SELECT TOP(1) * FROM [tArtikel] WHERE [tArtikel].kArtikel") && Equals(parameters["@Id"], 5))
@@ -251,6 +261,34 @@ namespace melveFen.Tests
             Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftrag", "kKunde")), Is.EqualTo(11));
             Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftrag", "nType")), Is.EqualTo(1));
             Assert.That(Convert.ToDecimal(_fake.Inserted("Verkauf.tAuftragPosition", "fAnzahl")), Is.EqualTo(3m));
+        }
+
+        [Test]
+        public void ExternImport_StoresTheTaxSettingThatTheDeliveryCountryAndTheCustomersVatIdGive()
+        {
+            // The stored customer 11 has a VAT id; the company 1 sells from Germany. An unknown country is the company's country.
+            var faelle = new[] { new { Land = "AT", ReverseCharge = 0, Einstellung = 10 }, new { Land = "CH", ReverseCharge = 0, Einstellung = 20 },
+                new { Land = "DE", ReverseCharge = 0, Einstellung = 0 }, new { Land = "XX", ReverseCharge = 0, Einstellung = 0 }, new { Land = "AT", ReverseCharge = 1, Einstellung = 15 } };
+            foreach (var fall in faelle)
+            {
+                using (var importer = new Importer())
+                {
+                    Assert.That(importer.TryExternImport("<tBestellungen>" + FremdeBestellung("EX-5", "EUR").Replace("<cISO>DE</cISO>", "<cISO>" + fall.Land + "</cISO>")
+                        .Replace("kFirma=\"1\"", "kFirma=\"1\" nIsReverseCharge=\"" + fall.ReverseCharge + "\"") + "</tBestellungen>", FremdeOptionen()), Is.True, fall.Land);
+                }
+
+                Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftrag", "nSteuereinstellung")), Is.EqualTo(fall.Einstellung), fall.Land + ", reverse charge " + fall.ReverseCharge);
+            }
+
+            // An unknown country of a company that does not exist: the file is refused before anything is written.
+            int geschrieben = _fake.Statements.Count(statement => statement.Key.StartsWith("INSERT"));
+            using (var importer = new Importer())
+            {
+                Assert.Throws<CountryNotFoundException>(() => importer.TryExternImport("<tBestellungen>" + FremdeBestellung("EX-6", "EUR").Replace("<cISO>DE</cISO>", "<cISO>XX</cISO>")
+                    .Replace("kFirma=\"1\"", "kFirma=\"2\"") + "</tBestellungen>", FremdeOptionen()));
+            }
+
+            Assert.That(_fake.Statements.Count(statement => statement.Key.StartsWith("INSERT")), Is.EqualTo(geschrieben));
         }
 
         [Test]

@@ -63,6 +63,13 @@ namespace prireTec.classes
         /// </summary>
         public static SteuerErgebnis GetSteuersatz(int kFirma, string cVersandlandISO, int kKunde, string cISO, string cBundesland, int kSteuerklasse)
         {
+            return GetSteuersatz(kFirma, cVersandlandISO, DB.getScalar("SELECT cUSTID FROM tKunde WHERE kKunde = @kKunde", new pelriTix("@kKunde", kKunde)),
+                cISO, cBundesland, kSteuerklasse);
+        }
+
+        /// <summary>Wie oben, für einen Kunden mit der Umsatzsteuer-ID <paramref name="cUstIdKunde"/> (leer: ohne).</summary>
+        public static SteuerErgebnis GetSteuersatz(int kFirma, string cVersandlandISO, string cUstIdKunde, string cISO, string cBundesland, int kSteuerklasse)
+        {
             DataRow oFirma = DB.getSingleDataRow("SELECT tLand.cISO, tFirma.cUSTID FROM tFirma LEFT JOIN tLand ON tLand.cName = tFirma.cLand WHERE tFirma.kFirma = @kFirma",
                 new pelriTix("@kFirma", kFirma));
             string cAbgangsland = !string.IsNullOrEmpty(cVersandlandISO) ? cVersandlandISO : oFirma?["cISO"] as string ?? "";
@@ -75,7 +82,7 @@ namespace prireTec.classes
                     oErgebnis.Steuerkennzeichen = 20;
                     return oErgebnis;
                 }
-                if (!string.IsNullOrWhiteSpace(DB.getScalar("SELECT cUSTID FROM tKunde WHERE kKunde = @kKunde", new pelriTix("@kKunde", kKunde))))
+                if (!string.IsNullOrWhiteSpace(cUstIdKunde))
                 {
                     oErgebnis.Steuerkennzeichen = 10;
                     return oErgebnis;

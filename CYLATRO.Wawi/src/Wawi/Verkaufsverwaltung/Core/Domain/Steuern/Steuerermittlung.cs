@@ -2,8 +2,10 @@ using System;
 using System.Globalization;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
+using CYLATRO.Wawi.Sales.Types.Shared;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
 using prireTec;
+using prireTec.classes;
 using prireTec.classes.solsaTec.Verkauf;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
@@ -12,19 +14,27 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
     /// The tax of a sale from the company's home country: the tax zone of the company (tSteuerzone) that holds the
     /// company's country (tSteuerzoneLand), and the rates of the tax classes in it (tSteuersatz, highest priority first).
     /// A position takes its article's tax class (tArtikel), else the class it comes with or that of its rate; a shipping
-    /// position the class of the order's shipping method (tversandart). Reverse charge makes the sale one where the
-    /// customer owes the tax.
+    /// position the class of the order's shipping method (tversandart). How the sale is taxed is decided by prireTec's
+    /// <see cref="Steuer.GetSteuersatz(int, string, string, string, string, int)"/> from the parameter's countries and VAT id.
     /// </summary>
     public class Steuerermittlung : ISteuerermittlung
     {
         private readonly Lazy<int> _kSteuerzone;
 
-        private readonly Steuersonderbehandlung _steuersonderbehandlung;
+        private readonly SteuerermittlungParameter _parameter;
 
-        /// <param name="steuersonderbehandlung">Reverse charge makes the sale one where the customer owes the tax.</param>
-        public Steuerermittlung(int kFirma, Steuersonderbehandlung steuersonderbehandlung = Steuersonderbehandlung.Normal)
+        private readonly Lazy<SteuerErgebnis> _steuer;
+
+        public Steuerermittlung(SteuerermittlungParameter parameter)
         {
-            _steuersonderbehandlung = steuersonderbehandlung;
+            _parameter = parameter;
+            int kFirma = parameter.FirmaKey?.kFirma ?? 0;
+            // The billing address decides where the taxes refer to it, else the delivery address (without a country: the billing one).
+            bool rechnungsadresse = parameter.Steuerbezug == TaxReference.Billing || string.IsNullOrEmpty(parameter.LieferadresseLandIso);
+            _steuer = new Lazy<SteuerErgebnis>(() => Steuer.GetSteuersatz(kFirma, parameter.VersandlandIso,
+                rechnungsadresse ? parameter.RechnungsadresseUstId : parameter.LieferadresseUstId,
+                rechnungsadresse ? parameter.RechnungsadresseLandIso : parameter.LieferadresseLandIso,
+                rechnungsadresse ? parameter.RechnungsadresseBundeslandKuerzel : parameter.LieferadresseBundeslandKuerzel, 0));
             _kSteuerzone = new Lazy<int>(() =>
             {
                 string cZone = DB.getScalar("SELECT TOP 1 z.kSteuerzone FROM tSteuerzone z " +
@@ -53,7 +63,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
             return new SteuerklasseKey(string.IsNullOrEmpty(cKlasse) ? 0 : Convert.ToInt32(cKlasse, CultureInfo.InvariantCulture));
         }
     
-        public Steuertyp Steuertyp => _steuersonderbehandlung == Steuersonderbehandlung.ReverseCharge ? Steuertyp.ReverseCharge : Steuertyp.Steuerpflichtig;
+        /// <summary>Reverse charge; else an intra-community delivery, tax free (third country) or taxable, as prireTec's Steuer decides.</summary>
+        public Steuertyp Steuertyp => _parameter.Steuersonderbehandlung == Steuersonderbehandlung.ReverseCharge ? Steuertyp.ReverseCharge : (Steuertyp)_steuer.Value.Steuerkennzeichen;
 
         public ArtikelpositionSteuerermittlungParameter CreateArtikelpositionSteuerermittlungParameter(ArtikelKey artikel, SteuerklasseKey steuerklasse, Positionstyp positionstyp)
         {

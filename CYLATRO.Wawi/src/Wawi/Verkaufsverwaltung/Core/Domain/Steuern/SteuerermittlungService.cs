@@ -11,17 +11,17 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
     {
         public ISteuerermittlung CreateSteuerermittlungForCurrentUser()
         {
-            return new Steuerermittlung(DB.AngemeldeterBenutzer.Firma.kFirma);
+            return new Steuerermittlung(new SteuerermittlungParameter { FirmaKey = new FirmaKey(DB.AngemeldeterBenutzer.Firma.kFirma) });
         }
 
         public ISteuerermittlung CreateSteuerermittlungForCompany(FirmaKey firma)
         {
-            return new Steuerermittlung(firma?.kFirma ?? 0);
+            return new Steuerermittlung(new SteuerermittlungParameter { FirmaKey = firma });
         }
 
         public ISteuerermittlung CreateSteuerermittlung(SteuerermittlungParameter parameter)
         {
-            return new Steuerermittlung(parameter.FirmaKey?.kFirma ?? 0, parameter.Steuersonderbehandlung);
+            return new Steuerermittlung(parameter);
         }
     }
 }
