@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using cyteVo;
+using melveFen.Workflows.Core;
 using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 using melveFen.Workflows.Services;
 using NUnit.Framework;

@@ -541,7 +541,7 @@ namespace melveFen.Tests
             var erhalten = new List<string>();
             Action<object, int, cyteVo.NotifyArguments> empfaenger = (objekt, ereignis, argumente) => erhalten.Add(((Kunde)objekt).BrowsePK + ":" + ereignis + ":" + argumente);
             // The start registers the customers (KundendetailsProxy); here they are objects that load nothing.
-            cyteVo.evneRelObjektList.Instance.Register(WorkflowObjectId.Kunde, kKunde => new Kunde(kKunde));
+            melveFen.Workflows.Core.evneRelObjektList.Instance.Register(WorkflowObjectId.Kunde, kKunde => new Kunde(kKunde));
             cyteVo.cyteVo.Receiver += empfaenger;
             try
             {
@@ -551,7 +551,7 @@ namespace melveFen.Tests
             finally
             {
                 cyteVo.cyteVo.Receiver -= empfaenger;
-                cyteVo.evneRelObjektList.Instance.Register(WorkflowObjectId.Kunde, kKunde => new melveFen.Models.PropertyProxy.Kunde.KundendetailsProxy(kKunde));
+                melveFen.Workflows.Core.evneRelObjektList.Instance.Register(WorkflowObjectId.Kunde, kKunde => new melveFen.Models.PropertyProxy.Kunde.KundendetailsProxy(kKunde));
             }
 
             Assert.That(erhalten, Is.EqualTo(new[] { "42:1:NavigationRefresh" }));

@@ -12,6 +12,7 @@ using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 using CYLATRO.Wawi.Workflows.Core.Contracts.ExternalServices.Verkauf;
 using melveFen.Workflows.Services;
 using cyteVo;
+using melveFen.Workflows.Core;
 using prireTec.classes.virtualDBClasses;
 using melveFen.Models.PropertyProxy.Kunde;
 using CYLATRO.Wawi.CoreConnector.Contracts.UpdateTasks;

@@ -1,3 +1,5 @@
+using melveFen.Workflows.Core;
+
 namespace cyteVo
 {
     /// <summary>

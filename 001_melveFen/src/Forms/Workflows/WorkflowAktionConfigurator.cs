@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CYLATRO.Framework.Core.Tools.Attributes;
 using cyteVo;
+using melveFen.Workflows.Core;
 using melveFen.Workflows.Aktionen;
 using melveFen.Workflows.KonfigurationItems;
 using prireTec.classes.solsaTec;

@@ -7,7 +7,6 @@ using melveFen.Properties;
 using melveFen.Workflows.Aktionen;
 using melveFen.Workflows.Core;
 using talteNor;
-using cyteVo;
 using prireTec.classes.solsaTec;
 using CYLATRO.Framework.Core.Tools.Attributes;
 using CYLATRO.Framework.Core.Tools.Reflection;

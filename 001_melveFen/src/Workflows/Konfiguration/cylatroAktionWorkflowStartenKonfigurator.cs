@@ -1,7 +1,6 @@
 namespace melveFen.Workflows.Konfiguration
 {
     using talteNor;
-    using cyteVo;
 
     using melveFen.Extensions;
     using melveFen.Forms.Workflows;

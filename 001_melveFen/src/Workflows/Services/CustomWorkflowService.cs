@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using cyteVo;
+using melveFen.Workflows.Core;
 using melveFen.Classes.CppConnector;
 using melveFen.Classes.Rechteverwaltung;
 using prireTec.classes.solsaTec;

@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using CYLATRO.Data.Contracts.TransferObjects.Workflow;
+using cyteVo;
 
-namespace cyteVo
+namespace melveFen.Workflows.Core
 {
     /// <summary>
     /// Die Arten von Workflow-Objekten: je Objektart (Nummer) erzeugt die angemeldete Fabrik das Objekt zu einem Schlüssel.
