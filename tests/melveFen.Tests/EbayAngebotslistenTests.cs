@@ -3,8 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Einzustellend;
+using melveFen.Forms.Marktplatzverwaltung.Resources;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Laufend;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Marketing;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.NichtLaufend;
@@ -16,8 +22,9 @@ using prireTec.DbaLayer.Marktplatzverwaltung.Repository.Enums;
 namespace melveFen.Tests
 {
     /// <summary>
-    /// The eBay listing lists of the marketplace management (running, ended, marketing, templates) on a faked connection:
-    /// each list reads only the listings of its node, and its rows show and colour them by the first commit's rules.
+    /// The eBay listing lists of the marketplace management (running, ended, marketing, templates, to be listed) on a faked
+    /// connection: each list reads only the listings of its node, narrowed by its filter control's fields as parameters, and
+    /// its rows show and colour them by the first commit's rules.
     /// </summary>
     [TestFixture]
     public class EbayAngebotslistenTests
@@ -160,6 +167,54 @@ namespace melveFen.Tests
             Assert.That(new object[] { zeilen[0].Title, zeilen[0].Artikelnummer, zeilen[0].EbayUserName, zeilen[0].Plattform, zeilen[0].Verfuegbar },
                 Is.EqualTo(new object[] { "Tischlampe", "A-5", "haendler1", "ebay.de", 12.0m }));
             Assert.That(Farbe(zeilen[0]), Is.EqualTo(Color.Empty));
+        }
+
+        [Test]
+        public void TheListingsToBeListed_ShowInTheirList_ASearchForArticleOrEbayNumberGoesAsParameter_AndOneChosenListingCanBeEdited()
+        {
+            Angebot(1, null, "FixedPriceItem");
+            var dataSource = new EbayEinzustellendeAngeboteDataSource();
+            using (var form = new Form())
+            {
+                var control = new EbayEinzustellendeAngeboteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = dataSource;
+                dataSource.Resume(true);
+                var listView = (DataListView)typeof(EbayAngebotsListeControlBase).GetField("dataListView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count > 0);
+
+                Assert.That(listView.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text), Has.Member("Tischlampe"));
+                listView.Items[0].Selected = true;
+                Assert.That(((talteNor.Actions.ElementAction<IList<EbayAngebotViewmodelBase>>)control.ActionAngebotBearbeiten).Enabled, Is.True);
+
+                var suche = Alle(control).OfType<privaNix.SearchTextBox>().Single(s => s.CueText == MarktplatzEbayResources.EbayAngebotsListeFilterControl_SearchTextBox_Angebotsnummer);
+                suche.Text = "A-5";
+                suche.Suchen();
+                Warten(() => Anweisungen().Any(a => a.Key.StartsWith("SELECT ebay_item.kItem") && a.Key.Contains("@p0")));
+
+                var abfrage = Anweisungen().Last(a => a.Key.StartsWith("SELECT ebay_item.kItem") && a.Key.Contains("@p0"));
+                Assert.That(abfrage.Key, Does.EndWith("ebay_item.Type = 'L' AND ebay_item.Sent = 'N' AND ebay_item.kPlanung = 0 AND (tArtikel.cArtNr LIKE @p0 OR ebay_item.ItemID LIKE @p0)"));
+                Assert.That(abfrage.Value["@p0"], Is.EqualTo("%A-5%"));
+            }
+        }
+
+        private KeyValuePair<string, IDictionary<string, object>>[] Anweisungen()
+        {
+            lock (fake.Statements)
+                return fake.Statements.ToArray();
+        }
+
+        private static IEnumerable<Control> Alle(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Alle(c)));
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(30);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
 
         [Test]

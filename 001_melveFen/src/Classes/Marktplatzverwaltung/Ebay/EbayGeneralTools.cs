@@ -1,3 +1,6 @@
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models;
+using prireTec.DbaLayer.Marktplatzverwaltung.Repository.Enums;
+
 namespace melveFen.Classes.Marktplatzverwaltung.Ebay;
 
 /// <summary>
@@ -12,5 +15,14 @@ internal static class EbayGeneralTools
     internal static EbayHelper.Mode GetMarktplatzDefaultEbayMode()
     {
         return new EbayHelper.Mode { bPlattform = true };
+    }
+
+    /// <summary>
+    /// Whether the listing may be changed from the lists: not while it is being updated on eBay (its state
+    /// <see cref="EbayAngebotsRawState.WIRD_AKTUALISIERT"/>; chosen, no file gives the rule).
+    /// </summary>
+    internal static bool IsEditable(this EbayAngebotViewmodelBase angebot)
+    {
+        return angebot.StatusInfo.RawState != EbayAngebotsRawState.WIRD_AKTUALISIERT;
     }
 }

@@ -16,18 +16,18 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonForms
             Controls.Add(_panel);
         }
 
-        /// <summary>Adds a button with the text, <paramref name="breite"/> pixels wide at least, after the others.</summary>
-        public Button AddButton(string text, int breite)
+        /// <summary>Adds a button with the text, <paramref name="buttonWidth"/> pixels wide at least, after the others.</summary>
+        public Button AddButton(string text, int buttonWidth)
         {
-            var button = new Button { Text = text, AutoSize = true, MinimumSize = new System.Drawing.Size(breite, 0) };
+            var button = new Button { Text = text, AutoSize = true, MinimumSize = new System.Drawing.Size(buttonWidth, 0) };
             _panel.Controls.Add(button);
             return button;
         }
 
         /// <summary>Adds a button as <see cref="AddButton"/> does, at the place <paramref name="index"/> from the left (after the others where fewer stand).</summary>
-        public Button AddButtonAtIndex(int index, string text, int breite)
+        public Button AddButtonAtIndex(int index, string text, int buttonWidth)
         {
-            var button = AddButton(text, breite);
+            var button = AddButton(text, buttonWidth);
             _panel.Controls.SetChildIndex(button, System.Math.Min(index, _panel.Controls.Count - 1));
             return button;
         }

@@ -1,9 +1,12 @@
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayGeneral;
+
 namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe
 {
     /// <summary>
-    /// The criteria of an eBay listing list: the node whose listings it shows.
+    /// The criteria of an eBay listing list: the node whose listings it shows, and the fields its filter control offers
+    /// (the eBay account, the searches for template name, listing title, and article number or eBay number).
     /// </summary>
-    public class EbayAngeboteFilter : FilterBase
+    public class EbayAngeboteFilter : EbayFilterBase
     {
         private MarktplatzKnotenTyp _modus;
 
@@ -11,6 +14,56 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe
         {
             get => _modus;
             set => SetField(ref _modus, value);
+        }
+
+        private string _vorlagenname;
+
+        public string Vorlagenname
+        {
+            get => _vorlagenname;
+            set => SetField(ref _vorlagenname, value);
+        }
+
+        private string _angebotstitel;
+
+        public string Angebotstitel
+        {
+            get => _angebotstitel;
+            set => SetField(ref _angebotstitel, value);
+        }
+
+        private string _angebotsnummer;
+
+        /// <summary>Searched in the article number (SKU) and the listing's eBay number.</summary>
+        public string Angebotsnummer
+        {
+            get => _angebotsnummer;
+            set => SetField(ref _angebotsnummer, value);
+        }
+
+        /// <summary>Clears the filter control's criteria: all listings of the node again.</summary>
+        public void ClearFilter()
+        {
+            Suspended = true;
+            try
+            {
+                EbayMarktplatzForBinding = null;
+                EbayUserForBinding = null;
+                Vorlagenname = null;
+                Angebotstitel = null;
+                Angebotsnummer = null;
+            }
+            finally
+            {
+                Suspended = false;
+            }
+            OnSearch();
+        }
+
+        /// <summary>Loads the list again with the same criteria.</summary>
+        public void Refresh()
+        {
+            OnSearch();
         }
     }
 }

@@ -12,7 +12,7 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
     /// Reads the eBay listings (ebay_item) of one node of the marketplace window with their article, stock, eBay account
     /// and marketplace. Which listings a node holds follows 001's EbayHelper filters: templates are of type V, not sent,
     /// status below 3 and not planned; running listings are of type L, sent, status 3, not planned and have an eBay
-    /// number.
+    /// number. The filter control's account and searches narrow them, their values as parameters.
     /// </summary>
     public abstract class EbayAngeboteRepositoryBase
     {
@@ -53,9 +53,36 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                 : new pelriTix[0];
         }
 
+        /// <summary>The node's condition with the filter control's criteria, their values as parameters.</summary>
+        private static string Bedingung(EbayAngeboteFilter filter, out pelriTix[] parameter)
+        {
+            var bedingungen = new List<string> { Bedingung(filter.Modus) };
+            var werte = Parameter(filter.Modus).ToList();
+            void Wo(string bedingung, object wert)
+            {
+                var name = "@p" + werte.Count;
+                werte.Add(new pelriTix(name, wert));
+                bedingungen.Add(string.Format(bedingung, name));
+            }
+
+            if (filter.EbayMarktplatzForBinding is string marktplatz)
+                Wo("ebay_sites.TopLevelDomain = {0}", marktplatz);
+            if (filter.EbayUserForBinding is string ebayUser)
+                Wo("ebay_user.Name = {0}", ebayUser);
+            if (!string.IsNullOrEmpty(filter.Vorlagenname))
+                Wo("ebay_item.TemplateName LIKE {0}", "%" + filter.Vorlagenname + "%");
+            if (!string.IsNullOrEmpty(filter.Angebotstitel))
+                Wo("ebay_item.Title LIKE {0}", "%" + filter.Angebotstitel + "%");
+            if (!string.IsNullOrEmpty(filter.Angebotsnummer))
+                Wo("(tArtikel.cArtNr LIKE {0} OR ebay_item.ItemID LIKE {0})", "%" + filter.Angebotsnummer + "%");
+            parameter = werte.ToArray();
+            return string.Join(" AND ", bedingungen);
+        }
+
         public int Count(EbayAngeboteFilter filter)
         {
-            return Convert.ToInt32(DB.getScalar("SELECT COUNT(*)" + Tabellen + " WHERE " + Bedingung(filter.Modus), Parameter(filter.Modus)));
+            var bedingung = Bedingung(filter, out var parameter);
+            return Convert.ToInt32(DB.getScalar("SELECT COUNT(*)" + Tabellen + " WHERE " + bedingung, parameter));
         }
 
         public IEnumerable<EbayAngebotBase> FindAll(EbayAngeboteFilter filter)
@@ -73,10 +100,10 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                           ELSE ebay_item.ScheduleDate + ' ' + ebay_item.ScheduleTime END AS cPlannedStartTime,
                       ebay_item.ListingDuration, ebay_item.ListingType, ebay_item.TotalFees, tArtikel.cArtNr, ebay_user.Name AS cEbayUserName,
                       ebay_sites.TopLevelDomain"
-                      + Tabellen + " WHERE " + Bedingung(filter.Modus);
+                      + Tabellen + " WHERE " + Bedingung(filter, out var parameter);
 
             var rawState = RawState(filter.Modus);
-            return DB.getDataRows(sql, Parameter(filter.Modus)).Rows.Cast<DataRow>().Select(row =>
+            return DB.getDataRows(sql, parameter).Rows.Cast<DataRow>().Select(row =>
             {
                 var angebot = new EbayAngebotBase
                 {

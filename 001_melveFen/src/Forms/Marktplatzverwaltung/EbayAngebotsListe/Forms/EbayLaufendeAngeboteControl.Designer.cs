@@ -1,10 +1,6 @@
 using CYLATRO.Common.Forms.ListView.Common;
-using CYLATRO.Common.Forms.ListView.Controls;
-using talteNor.Controls.Button;
-using talteNor.Controls.FooterControl;
 using melveFen.Forms.Marktplatzverwaltung.Resources;
 using Button = System.Windows.Forms.Button;
-using ListView = CYLATRO.Common.Forms.ListView.Controls.ListView;
 using Environment = System.Environment;
 
 namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms

@@ -1,9 +1,6 @@
-using talteNor.Controls.Button;
-using CYLATRO.Common.Forms.ListView.Controls;
 using talteNor.Actions;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Marketing;
-using talteNor.Controls.FooterControl;
 using prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe;
 using System.Collections.Generic;
 using Button = System.Windows.Forms.Button;

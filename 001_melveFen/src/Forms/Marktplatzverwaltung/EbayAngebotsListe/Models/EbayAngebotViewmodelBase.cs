@@ -21,6 +21,9 @@ public abstract class EbayAngebotViewmodelBase : OverfillViewModelBase<EbayAngeb
     /// <summary>The listing's key (ebay_item.kItem).</summary>
     public int Id => Business.Id;
 
+    /// <summary>Where the listing stands and its fault; the lists' actions are enabled by it.</summary>
+    public EbayAngebotsStatusInfo StatusInfo => Business.StatusInfo;
+
     public virtual string Title => Business.Title;
 
     public virtual string TemplateName => Business.TemplateName;

@@ -9,6 +9,7 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository.Enums
         InvalidData = 1,
         InvalidListing = 2,
         RollbackException = 3,
-        StatusFehler = 4
+        StatusFehler = 4,
+        Error = 5
     }
 }

@@ -1,0 +1,89 @@
+using System.Drawing;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
+using CYLATRO.Wawi.Contracts;
+using melveFen.Forms.Marktplatzverwaltung.CommonForms;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models;
+using melveFen.Forms.Marktplatzverwaltung.Resources;
+using privaNix;
+
+namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
+{
+    /// <summary>
+    /// The frame of the eBay listing lists of the marketplace window: the filter row on top, the list of listings with the
+    /// count below it, the listing's errors (a list that shows none removes them) and the button row. Each list adds its
+    /// filter fields and buttons and hands its data source to the list.
+    /// </summary>
+    internal abstract class EbayAngebotsListeControlBase : cylatroUserControl, ILocalizable
+    {
+        protected readonly DataListView dataListView;
+        protected readonly Label labelCount;
+        private readonly TableLayoutPanel _tableLayoutPanel;
+        private readonly EbayAngebotsListeFilterControl _filterControl;
+        private readonly TabControl _tabControl;
+        private readonly TabPage _tabPageAngebotsfehler;
+        private readonly TextBox _textBoxAngebotsfehler;
+        private readonly ButtonControl _buttonControl;
+
+        protected EbayAngebotsListeControlBase()
+        {
+            _tableLayoutPanel = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 5 };
+            _filterControl = new EbayAngebotsListeFilterControl { Dock = DockStyle.Fill };
+            dataListView = new DataListView { Dock = DockStyle.Fill, MultiSelect = true, Name = "dataListView" };
+            labelCount = new Label { Anchor = AnchorStyles.Top | AnchorStyles.Right, AutoSize = true };
+            _textBoxAngebotsfehler = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, TabStop = false };
+            _tabPageAngebotsfehler = new TabPage();
+            _tabPageAngebotsfehler.Controls.Add(_textBoxAngebotsfehler);
+            _tabControl = new TabControl { Dock = DockStyle.Fill, Height = 100 };
+            _tabControl.TabPages.Add(_tabPageAngebotsfehler);
+            _buttonControl = new ButtonControl { Dock = DockStyle.Fill, Height = 50 };
+
+            _tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
+            _tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            _tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+            _tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            _tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 100F));
+            _tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 56F));
+            _tableLayoutPanel.Controls.Add(_filterControl, 0, 0);
+            _tableLayoutPanel.Controls.Add(dataListView, 0, 1);
+            _tableLayoutPanel.Controls.Add(labelCount, 0, 2);
+            _tableLayoutPanel.Controls.Add(_tabControl, 0, 3);
+            _tableLayoutPanel.Controls.Add(_buttonControl, 0, 4);
+            Controls.Add(_tableLayoutPanel);
+            Size = new Size(800, 500);
+
+            TypedDataListView = new TypedDataListView<EbayAngebotViewmodelBase>(dataListView);
+            _tabPageAngebotsfehler.Text = MarktplatzEbayResources.EbayAngebotsListeControlBase_TabPage_Angebotsfehler;
+        }
+
+        /// <summary>The list's rows as listings; the actions take its selection.</summary>
+        protected TypedDataListView<EbayAngebotViewmodelBase> TypedDataListView { get; }
+
+        /// <summary>The errors of the chosen listing, shown under the list.</summary>
+        internal string Angebotsfehler
+        {
+            get => _textBoxAngebotsfehler.Text;
+            set => _textBoxAngebotsfehler.Text = value;
+        }
+
+        protected DataListView GetDataListView() => dataListView;
+
+        protected ButtonControl GetButtonFooterControl() => _buttonControl;
+
+        protected EbayAngebotsListeFilterControl GetEbayAngebotsListeFilterControl() => _filterControl;
+
+        /// <summary>For a list whose listings have no errors to show: the errors' place goes.</summary>
+        protected void RemoveAngebotsfehler()
+        {
+            _tableLayoutPanel.Controls.Remove(_tabControl);
+            _tableLayoutPanel.RowStyles[3] = new RowStyle(SizeType.Absolute, 0F);
+        }
+
+        /// <summary>The frame's texts; a list that adds its buttons here calls this first.</summary>
+        public virtual void InitializeLocalizations()
+        {
+            _tabPageAngebotsfehler.Text = MarktplatzEbayResources.EbayAngebotsListeControlBase_TabPage_Angebotsfehler;
+            dataListView.EmptyListMessage = MarktplatzEbayResources.EbayZuAktualisierendeAngebotsListeControl_DataListView_EmptyListMessage;
+        }
+    }
+}
