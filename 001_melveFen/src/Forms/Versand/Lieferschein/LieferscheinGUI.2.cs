@@ -438,7 +438,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     // The best-before date is picked from a calendar and shown as a date only.
                     talteNor.cylatroListViewEx.cylatroListViewExHeader header = new talteNor.cylatroListViewEx.cylatroListViewExHeader(3, 2,mellaRel.StringResources.MHD, "");
                     header.EditMode = talteNor.cylatroListViewEx.cylatroListViewExHeader.cylatroListViewExHeaderSelect.Kalenderansicht;
-                    header.DateFormat = talteNor.cylatroListViewEx.cylatroListViewExHeader.DateTimeFormat.Datum;
+                    header.DateFormat = talteNor.cylatroListViewEx.cylatroListViewExHeader.DateTimeFormat.Date;
                     versandHeader.Add(header);
                 }
 
@@ -470,7 +470,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     talteNor.cylatroListViewEx.cylatroListViewExHeader header =
                         new talteNor.cylatroListViewEx.cylatroListViewExHeader(2, 1,mellaRel.StringResources.Aktualisierungszeit,
                             mellaRel.StringResources.Aktualisierungszeit);
-                    header.DateFormat = talteNor.cylatroListViewEx.cylatroListViewExHeader.DateTimeFormat.Datum;
+                    header.DateFormat = talteNor.cylatroListViewEx.cylatroListViewExHeader.DateTimeFormat.Date;
                     scannungHeader.Add(header);
                 }
 
@@ -525,11 +525,11 @@ namespace melveFen.Forms.Versand.Lieferschein
             {
                 // The key is checked first, so a missing setting leaves the designer value
                 // unchanged.
-                if (privaNix.cylatroRegistry.SubKeyExists(mellaRel.StringResources.PickEmptyUnpicked))
+                if (lanvaFen.cylatroRegistry.SubKeyExists(mellaRel.StringResources.PickEmptyUnpicked))
                 {
                     // Both sides go through ToUpper, so the stored value matches regardless of
                     // letter case. Any other value unchecks the box.
-                    this.chkPickEmptyUnpicked.Checked = privaNix.cylatroRegistry.Get(mellaRel.StringResources.PickEmptyUnpicked).ToUpper() == mellaRel.StringResources.YES.ToUpper();
+                    this.chkPickEmptyUnpicked.Checked = lanvaFen.cylatroRegistry.Get(mellaRel.StringResources.PickEmptyUnpicked).ToUpper() == mellaRel.StringResources.YES.ToUpper();
                 }
             }
             catch { }

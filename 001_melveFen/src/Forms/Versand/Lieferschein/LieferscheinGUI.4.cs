@@ -9,31 +9,11 @@ using privaNix;
 using talteNor;
 using talteNor.cylatroForm;
 using talteNor.cylatroListViewEx;
-using cylatroListView;
 using prireTec;
-using prireTec.classes.cylatroHelper;
 using prireTec.classes.solsaTec;
-using prireTec.classes.melveFenObjects;
 using lormeDor;
 using lanvaFen;
-using melveFen.Forms.Artikel.Taxes;
-using melveFen.Forms.Auftrag;
-using melveFen.Forms.Datev;
-using melveFen.Forms.Datev.MetaClasses;
-using melveFen.Forms.Google;
 using melveFen.Forms.Mail;
-using melveFen.Forms.NotUsed;
-using melveFen.Forms.Shop;
-using melveFen.Forms.Standard;
-using melveFen.Forms.Varianten;
-using melveFen.Forms.Versand.Lieferadresse;
-using melveFen.Forms.Versand.Versenden;
-using melveFen.Forms.Wawi.einstellungen;
-using melveFen.Forms.Wawi.Update;
-using prireTec.classes.solsaTec.JoinObjects;
-using prireTec.classes.solsaTec.Lieferschein;
-using prireTec.problems.DBProblems.MissingDBStructur;
-using prireTec.status.update;
 
 namespace melveFen.Forms.Versand.Lieferschein {
 	public partial class LieferscheinGUI : cylatroForm {

@@ -1,7 +1,6 @@
 using talteNor.cylatroForm;
 using talteNor.cylatroListViewEx;
 using prireTec.classes.solsaTec;
-using lanvaFen.tools;
 using System;
 using System.Diagnostics;
 using System.Linq;

@@ -162,7 +162,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     return false;
                 // The medium is resolved twice, once for the length and once for the element; the
                 // length test must stay first so that indexing [0] never runs on an empty result.
-                return ((IEnumerable<prireTec.classes.solsaTec.cylatroFormular>) this.GetFormulare3()).Any<prireTec.classes.solsaTec.cylatroFormular>((Func<prireTec.classes.solsaTec.cylatroFormular, bool>) (formular => formular.Typ == prireTec.classes.solsaTec.cylatroFormular.TypID.Lieferschein && cylatroApi.w8mjCsgaMyBJ5Asvruk((List<int>) null, formular.Medium).Length == 1 && cylatroApi.w8mjCsgaMyBJ5Asvruk((List<int>) null, formular.Medium)[0] == 0));
+                return ((IEnumerable<prireTec.classes.solsaTec.cylatroFormular>) this.GetFormulare3()).Any<prireTec.classes.solsaTec.cylatroFormular>((Func<prireTec.classes.solsaTec.cylatroFormular, bool>) (formular => formular.nTyp == prireTec.classes.solsaTec.cylatroFormular.Typen.Lieferschein && cylatroApi.w8mjCsgaMyBJ5Asvruk((List<int>) null, formular.Medium).Length == 1 && cylatroApi.w8mjCsgaMyBJ5Asvruk((List<int>) null, formular.Medium)[0] == 0));
             }))();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -197,7 +197,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 // here leaves the picker and its options disabled.
                 if (this.GetFormulare4() == null)
                     return false;
-                return ((IEnumerable<prireTec.classes.solsaTec.cylatroFormular>) this.GetFormulare4()).Any<prireTec.classes.solsaTec.cylatroFormular>((Func<prireTec.classes.solsaTec.cylatroFormular, bool>) (formular => formular.Typ == prireTec.classes.solsaTec.cylatroFormular.TypID.Lieferschein && cylatroApi.w8mjCsgaMyBJ5Asvruk((List<int>) null, formular.Medium).Length == 1 && cylatroApi.w8mjCsgaMyBJ5Asvruk((List<int>) null, formular.Medium)[0] == 0));
+                return ((IEnumerable<prireTec.classes.solsaTec.cylatroFormular>) this.GetFormulare4()).Any<prireTec.classes.solsaTec.cylatroFormular>((Func<prireTec.classes.solsaTec.cylatroFormular, bool>) (formular => formular.nTyp == prireTec.classes.solsaTec.cylatroFormular.Typen.Lieferschein && cylatroApi.w8mjCsgaMyBJ5Asvruk((List<int>) null, formular.Medium).Length == 1 && cylatroApi.w8mjCsgaMyBJ5Asvruk((List<int>) null, formular.Medium)[0] == 0));
             }))();
             // The chained flags only carry the one result of the test into the three controls; the
             // order of assignment has no other effect.
