@@ -97,7 +97,11 @@ namespace melveFen.Tests
                 return FakeConnection.Row("kWorkflowAktion", 15, "kWorkflow", 14, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
                     new cylatroAktionWorkflowStarten { NodePath = AuftraegePfad, WorkflowEvent = Nachfolge }));
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Nachfolge)
+            {
+                // The orders' workflow, which the collection's one starts, takes a while: a closing that does not wait for it ends first.
+                System.Threading.Thread.Sleep(300);
                 return FakeConnection.Row("kWorkflow", 16, "cName", "Nachfolge", "nObjekt", 6, "nEvent", Nachfolge, "nPos", 1);
+            }
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == WebRequest)
                 return FakeConnection.Row("kWorkflow", 12, "cName", "Melden", "nObjekt", 6, "nEvent", WebRequest, "nPos", 1);
             if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 12)
@@ -198,14 +202,7 @@ namespace melveFen.Tests
             evneRelObjektList.Instance.Register((WorkflowObjectId)Sammelobjekt, pk => new Sammlung { BrowsePK = pk });
 
             cyteVo.cyteVo.NotifyReceiver(new Sammlung { BrowsePK = 5 }, 1, NotifyArguments.None);
-            // Each wait ends with the workflows running then; the collection's workflow queues the orders' one, so wait until
-            // both have read their actions (at most 20 waits).
-            for (int i = 0; i < 20 && _connection.Sent("SELECT * FROM tWorkflowAktion").Count() < 2; i++)
-            {
-                CppHooks.Instance.ValidateClosing();
-                System.Threading.Thread.Sleep(50);
-            }
-            // The orders' workflow has read its actions: its end is waited for, so that its log goes into this test's connection.
+            // The host's closing waits also for the orders' workflow, which the collection's workflow queues while it runs.
             CppHooks.Instance.ValidateClosing();
 
             Assert.That(_connection.Sent("SELECT * FROM tWorkflow WHERE nObjekt").Select(p => p["@nObjekt"] + ":" + p["@nEvent"]),

@@ -77,14 +77,18 @@ public sealed class WorkflowContext
     }
 
     /// <summary>
-    /// Completes when all collected tasks finish or after 30 minutes, whichever is first. It never
+    /// Completes when all collected tasks finish, also those added while it waits (workflows that a
+    /// running workflow starts), or after 30 minutes, whichever is first. It never
     /// throws for faulted tasks or cancellation, since WhenAny returns the winner without observing
     /// it. Tasks are removed before waiting, so a later call only sees tasks added afterwards.
     /// </summary>
-    public Task WaitPendingWorkflowsAsync(CancellationToken ct)
+    public async Task WaitPendingWorkflowsAsync(CancellationToken ct)
     {
-        return Task.WhenAny(Task.WhenAll(GetAndClearTasks()),
-            Task.Delay(TimeSpan.FromMinutes(30), ct)
-        );
+        var timeout = Task.Delay(TimeSpan.FromMinutes(30), ct);
+        Task[] tasks;
+        while ((tasks = GetAndClearTasks()).Length > 0
+            && await Task.WhenAny(Task.WhenAll(tasks), timeout).ConfigureAwait(false) != timeout)
+        {
+        }
     }
 }
