@@ -238,13 +238,12 @@ namespace QuadeDor.Tests
             quadeDor.CYLATRO_TestDLL(out _, 0, out _, 0);
 
             int result = quadeDor.CYLATRO_StartTrackingWorker("srv", "eazybusiness", "sa", "x", 1);
+            // The host's closing waits for the worker's pass.
+            int schliessen = quadeDor.CYLATRO_ValidateClosing("srv", "eazybusiness", "sa", "x", 1);
 
-            var worker = melveFen.Classes.CppConnector.CppHooks.Instance.TrackingWorker;
-            var ende = DateTime.Now.AddSeconds(60);
-            while (worker.IsRunning && DateTime.Now < ende)
-                System.Threading.Thread.Sleep(50);
             Assert.That(result, Is.EqualTo(0));
-            Assert.That(worker.IsRunning, Is.False);
+            Assert.That(schliessen, Is.EqualTo(0));
+            Assert.That(melveFen.Classes.CppConnector.CppHooks.Instance.TrackingWorker.IsRunning, Is.False);
             Assert.That(fake.Sent("SELECT * FROM Shipping.tPackage WHERE kPackageServer")[0]["@kPackageServer"], Is.EqualTo(0));
         }
 
