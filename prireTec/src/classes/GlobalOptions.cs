@@ -134,6 +134,12 @@ namespace prireTec.classes
         /// <summary>Wie viele Sekunden ein Marktplatz-Call höchstens blockiert (cKey = 'AmazonAbgleichTimeoutTask', sonst 120).</summary>
         public static int AmazonAbgleichTimeoutTask => Sekunden("AmazonAbgleichTimeoutTask", 120);
 
+        /// <summary>Wie oft die Amazon-Belegupload-Listen das Drucken eines Belegs versuchen (cKey = 'AmazonBuchungsdatenPdfMaxAusgabeVersuche', sonst 3).</summary>
+        public static int AmazonBuchungsdatenPdfMaxAusgabeVersuche => Sekunden("AmazonBuchungsdatenPdfMaxAusgabeVersuche", 3);
+
+        /// <summary>Wie oft die Amazon-Belegupload-Listen das Hochladen eines Belegs versuchen (cKey = 'AmazonBuchungsdatenPdfMaxUploadVersuche', sonst 3).</summary>
+        public static int AmazonBuchungsdatenPdfMaxUploadVersuche => Sekunden("AmazonBuchungsdatenPdfMaxUploadVersuche", 3);
+
         private static int Sekunden(string cName, int nStandard)
         {
             int nSekunden;

@@ -1,5 +1,6 @@
 using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Models;
+using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenfeedbackListe.Models;
 
 namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
@@ -24,11 +25,22 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         [IsSetting("EbayKundenfeedback")]
         public EbayKundenfeedbackDataSource EbayKundenfeedback { get; }
 
-        /// <summary>Reloads the lists; a suspended list drops the request, so only the shown one loads.</summary>
+        private VcsLiteBeleguploadDatasource _amazonVcsLiteBeleguploadDatasource;
+
+        /// <summary>
+        /// The VCS-Lite upload queue, on a connection to the logged-in database made when the list is first used; the
+        /// controller's print and upload actions run on the same connection.
+        /// </summary>
+        [IsSetting("AmazonVcsLiteBelegupload")]
+        public VcsLiteBeleguploadDatasource AmazonVcsLiteBeleguploadDatasource =>
+            _amazonVcsLiteBeleguploadDatasource ??= new VcsLiteBeleguploadDatasource(prireTec.DB.DatabaseConnection());
+
+        /// <summary>Reloads the lists; a suspended list drops the request, so only the shown one loads (a list not yet used has nothing to reload).</summary>
         public void Refresh()
         {
             AmazonAbrechnungsdaten.Refresh();
             EbayKundenfeedback.Refresh();
+            _amazonVcsLiteBeleguploadDatasource?.Refresh();
         }
 
         /// <summary>Suspends every list, so only the one resumed next loads.</summary>
@@ -36,6 +48,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten.Suspend();
             EbayKundenfeedback.Suspend();
+            _amazonVcsLiteBeleguploadDatasource?.Suspend();
         }
     }
 }

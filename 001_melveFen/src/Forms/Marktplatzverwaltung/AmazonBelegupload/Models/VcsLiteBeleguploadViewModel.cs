@@ -2,7 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using melveFen.Forms.Marktplatzverwaltung.Resources;
 using CYLATRO.Data.Contracts.TransferObjects.Amazon.Buchungsdaten;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
-using prireTec.BusinessLayer.Common;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonBelegupload;
 using prireTec.classes;
 using System;
@@ -59,7 +58,7 @@ public class VcsLiteBeleguploadViewModel : ViewModelBase<VcsLiteBeleguploadBase>
     public int ExterneRechnungId => _business.ExternerBelegId;
 
     [Display(ResourceType = typeof(MarktplatzAmazonResources), Name = nameof(MarktplatzAmazonResources.AmazonVcsLiteBelegupload_ListViewColumn_DisplayAttribute_OrderId))]
-    [ListViewColumn<string?>(OrderIdColumn, Width = 120)]
+    [ListViewColumn<string>(OrderIdColumn, Width = 120)]
     public string? OrderId => _business.OrderId;
 
     [Display(ResourceType = typeof(MarktplatzAmazonResources), Name = nameof(MarktplatzAmazonResources.AmazonVcsLiteBelegupload_ListViewColumn_DisplayAttribute_Belegtyp))]
@@ -67,7 +66,7 @@ public class VcsLiteBeleguploadViewModel : ViewModelBase<VcsLiteBeleguploadBase>
     public AmazonUploadQueueBelegtyp Belegtyp => _business.Belegtyp;
 
     [Display(ResourceType = typeof(MarktplatzAmazonResources), Name = nameof(MarktplatzAmazonResources.AmazonVcsLiteBelegupload_ListViewColumn_DisplayAttribute_Belegnummer))]
-    [ListViewColumn<string?>(BelegnummerColumn, Width = 90)]
+    [ListViewColumn<string>(BelegnummerColumn, Width = 90)]
     public string? Belegnummer => _business.Belegnummer;
 
     [Display(ResourceType = typeof(MarktplatzAmazonResources), Name = nameof(MarktplatzAmazonResources.AmazonVcsLiteBelegupload_ListViewColumn_DisplayAttribute_Belegdatum))]

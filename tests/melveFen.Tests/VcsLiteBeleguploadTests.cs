@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using CYLATRO.Data.Contracts.TransferObjects.Amazon.Buchungsdaten;
+using CYLATRO.Database;
+using melveFen.Forms.Marktplatzverwaltung.CommonModels;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonBelegupload;
+using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonGeneral;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The VCS-Lite upload list of the marketplace window on a faked connection: the window's data source loads it only
+    /// when it is shown, each queue entry comes with its state, kind and remaining tries, and the filter's choices reach
+    /// the query as parameters.
+    /// </summary>
+    [TestFixture]
+    public class VcsLiteBeleguploadTests
+    {
+        private Func<string, IDatabaseConnection> _factory;
+        private Func<System.Data.Common.DbConnection> _recordVerbindung;
+        private readonly System.Reflection.FieldInfo _anmeldung = typeof(DbConnectionManager).GetField("_parameters", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        private object _angemeldet;
+        private IDatabaseConnection _verbindung;
+        private readonly List<(string Sql, Dictionary<string, object> Werte)> _abfragen = new List<(string, Dictionary<string, object>)>();
+
+        [SetUp]
+        public void Database()
+        {
+            _factory = DB.DatabaseConnectionFactory;
+            _recordVerbindung = DB.Verbindung;
+            _angemeldet = _anmeldung.GetValue(DbConnectionManager.Current);
+            // The settlement list beside it reads its accounts through the record layer: none.
+            DB.Verbindung = () => new FakeConnection((sql, p) => null);
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            _verbindung = Substitute.For<IDatabaseConnection>();
+            _verbindung.Query<VcsLiteBeleguploadBase>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
+            {
+                _abfragen.Add((call.ArgAt<string>(0), new Dictionary<string, object>((Dictionary<string, object>)call.ArgAt<object>(1))));
+                return new List<VcsLiteBeleguploadBase>
+                {
+                    new VcsLiteBeleguploadBase
+                    {
+                        VcsLiteUploadQueueId = 11, ExternerBelegId = 70, UserId = 2, OrderId = "302-1234567-7654321",
+                        Belegtyp = AmazonUploadQueueBelegtyp.Gutschrift, Belegnummer = "GU-5", BelegdatumUtc = new DateTime(2026, 3, 2, 8, 0, 0, DateTimeKind.Utc),
+                        UiStatus = AmazonBeleguploadUiStatus.UploadError, Meldung = "Upload abgelehnt", AusgabeVersuche = 1, UploadVersuche = 5
+                    }
+                };
+            });
+            _verbindung.ExecuteScalar<string>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns((string)null);
+            DB.DatabaseConnectionFactory = _ => _verbindung;
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            DB.DatabaseConnectionFactory = _factory;
+            DB.Verbindung = _recordVerbindung;
+            _anmeldung.SetValue(DbConnectionManager.Current, _angemeldet);
+        }
+
+        [Test]
+        public void MarktplatzVerwaltungDatasource_LoadsTheVcsLiteQueueOnlyWhenShown_WithStateAndRemainingTries_FilteredByParameter()
+        {
+            var dataSource = new MarktplatzVerwaltungDatasource();
+            dataSource.Suspend();
+            var liste = dataSource.AmazonVcsLiteBeleguploadDatasource;
+            Assert.That(liste.GetData(), Is.Empty);
+            Assert.That(_abfragen, Is.Empty);
+            Assert.That(liste.Connection, Is.SameAs(_verbindung));
+
+            liste.Resume(true);
+            var beleg = liste.GetData().Single();
+            Assert.That(new object[] { beleg.VcsLiteUploadQueueId, beleg.ExterneRechnungId, beleg.OrderId, beleg.Belegtyp, beleg.Belegnummer, beleg.UiStatus, beleg.Meldung },
+                Is.EqualTo(new object[] { 11, 70, "302-1234567-7654321", AmazonUploadQueueBelegtyp.Gutschrift, "GU-5", AmazonBeleguploadUiStatus.UploadError, "Upload abgelehnt" }));
+            // Three tries each where no option is set: two prints left, no upload left (never below none).
+            Assert.That((beleg.AusgabeVersuche, beleg.UploadVersuche), Is.EqualTo((2, 0)));
+            Assert.That(_abfragen.Single().Sql, Does.Contain("FROM Amazon.tVcsLiteUploadQueue").And.Not.Contain("WHERE"));
+
+            var filter = liste.Filter;
+            filter.AmazonUserForBinding = "haendler-de";
+            filter.BeleguploadUiStatus = AmazonBeleguploadUiStatus.UploadError;
+            filter.Belegtyp = filter.AlleBelegtypen.Single(typ => typ.Value == (int)AmazonUploadQueueBelegtyp.Gutschrift);
+            filter.AmazonZeitraum = new AmazonZeitraum(AmazonZeitraum.ZeitraumModus.Monat, new DateTime(2026, 3, 20));
+            filter.SearchText = "GU-";
+            liste.GetData().ToList();
+
+            var abfrage = _abfragen.Last();
+            Assert.That(abfrage.Sql, Does.Contain("WHERE pf_user.cName = @p0 AND tVcsLiteUploadQueue.nStatus = @p1 AND tVcsLiteUploadQueue.nBelegtyp = @p2"
+                + " AND tVcsLiteUploadQueue.dBelegdatumUtc >= @p3 AND tVcsLiteUploadQueue.dBelegdatumUtc < @p4"
+                + " AND (tVcsLiteUploadQueue.cOrderId LIKE @p5 OR tVcsLiteUploadQueue.cBelegnummer LIKE @p5)"));
+            Assert.That(abfrage.Werte.Values, Is.EqualTo(new object[] { "haendler-de", 6, 1, new DateTime(2026, 3, 1), new DateTime(2026, 4, 1), "%GU-%" }));
+
+            filter.ClearFilter();
+            liste.GetData().ToList();
+            Assert.That(_abfragen.Last().Sql, Does.Not.Contain("WHERE"));
+        }
+    }
+}
