@@ -31,12 +31,15 @@ namespace melveFen.Tests
         {
             "kKunde", "cKundenNr", "cVorname", "cName", "cStrasse", "cPLZ", "cOrt", "cISO", "cLand", "cMail", "kAuftrag", "cAuftragsNr",
             "kFirma", "cWaehrung", "nType", "kSprache", "kZahlungsart", "kVersandArt", "cExterneAuftragsnummer", "fFaktor", "kAuftragPosition",
-            "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "fRabatt", "kSteuerklasse", "nTyp", "cDrucktext", "cHinweis", "cAnmerkung", "nSteuereinstellung"
+            "kArtikel", "cArtNr", "fAnzahl", "fVkNetto", "fMwSt", "fRabatt", "kSteuerklasse", "nTyp", "cDrucktext", "cHinweis", "cAnmerkung", "nSteuereinstellung", "kSteuerschluessel"
         };
 
         private FakeConnection _fake;
         private string _ordner;
         private IMessageWindowService _meldungen;
+
+        /// <summary>The country of the saved order's addresses (none: no address is read back).</summary>
+        private string _adressland;
 
         /// <summary>The messages go to the test instead of a window.</summary>
         private sealed class TestModule : ModuleBase
@@ -57,6 +60,7 @@ namespace melveFen.Tests
         public void SetUp()
         {
             _stand = new Verbindungsstand();
+            _adressland = null;
             _ordner = Path.Combine(Path.GetTempPath(), "auftragsimport-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_ordner);
             _fake = new FakeConnection((sql, parameters) =>
@@ -83,6 +87,13 @@ namespace melveFen.Tests
                     return FakeConnection.Row("cISO", "DE", "cUSTID", "DE123456789");
                 if (sql.StartsWith("SELECT nEU FROM tLand"))
                     return FakeConnection.Row("nEU", (string)parameters["@cISO"] == "CH" ? 0 : 1);
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragAdresse") && _adressland != null)
+                    return FakeConnection.Row("kAuftrag", 21, "cISO", _adressland, "cBundesland", "", "cUstId", "");
+                if (sql.StartsWith("SELECT cUSTID FROM tKunde"))
+                    return FakeConnection.Row("cUSTID", "ATU12345678");
+                // The rate's tax keys: taxable, intra-community, third country, reverse charge.
+                if (sql.StartsWith("SELECT TOP 1 s.kSteuerschluessel"))
+                    return FakeConnection.Row("kSteuerschluessel", 1, "kSteuerschluesselIG", 2, "kSteuerschluesselDrittland", 3, "kSteuerschluesselReverseCharge", 4);
                 if (sql == "SELECT * FROM tSpracheUsed")
                     return FakeConnection.Row("kSprache", 1, "cISO", "ger", "nStandard", 1);
                 if (sql == "SELECT * FROM tZahlungsart")
@@ -264,13 +275,15 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void ExternImport_StoresTheTaxSettingThatTheDeliveryCountryAndTheCustomersVatIdGive()
+        public void ExternImport_StoresTheTaxSettingThatTheDeliveryCountryAndTheCustomersVatIdGive_AndThePositionsTaxKeyForIt()
         {
             // The stored customer 11 has a VAT id; the company 1 sells from Germany. An unknown country is the company's country.
-            var faelle = new[] { new { Land = "AT", ReverseCharge = 0, Einstellung = 10 }, new { Land = "CH", ReverseCharge = 0, Einstellung = 20 },
-                new { Land = "DE", ReverseCharge = 0, Einstellung = 0 }, new { Land = "XX", ReverseCharge = 0, Einstellung = 0 }, new { Land = "AT", ReverseCharge = 1, Einstellung = 15 } };
+            var faelle = new[] { new { Land = "AT", ReverseCharge = 0, Einstellung = 10, Schluessel = 2 }, new { Land = "CH", ReverseCharge = 0, Einstellung = 20, Schluessel = 3 },
+                new { Land = "DE", ReverseCharge = 0, Einstellung = 0, Schluessel = 1 }, new { Land = "XX", ReverseCharge = 0, Einstellung = 0, Schluessel = 1 },
+                new { Land = "AT", ReverseCharge = 1, Einstellung = 15, Schluessel = 4 } };
             foreach (var fall in faelle)
             {
+                _adressland = fall.Land == "XX" ? "DE" : fall.Land;
                 using (var importer = new Importer())
                 {
                     Assert.That(importer.TryExternImport("<tBestellungen>" + FremdeBestellung("EX-5", "EUR").Replace("<cISO>DE</cISO>", "<cISO>" + fall.Land + "</cISO>")
@@ -278,6 +291,9 @@ namespace melveFen.Tests
                 }
 
                 Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftrag", "nSteuereinstellung")), Is.EqualTo(fall.Einstellung), fall.Land + ", reverse charge " + fall.ReverseCharge);
+                Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftragPosition", "kSteuerschluessel")), Is.EqualTo(fall.Schluessel), fall.Land + ", reverse charge " + fall.ReverseCharge);
+                // A taxable sale's key is that of the delivery country's zone, any other's that of the departure country's.
+                Assert.That(_fake.Sent("SELECT TOP 1 s.kSteuerschluessel").Last()["@cISO"], Is.EqualTo(fall.Einstellung == 0 ? _adressland : "DE"));
             }
 
             // An unknown country of a company that does not exist: the file is refused before anything is written.

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Globalization;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
@@ -25,15 +26,20 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
 
         private readonly Lazy<SteuerErgebnis> _steuer;
 
+        private readonly int _kFirma;
+
+        /// <summary>The country of the address that decides.</summary>
+        private readonly string _cLandIso;
+
         public Steuerermittlung(SteuerermittlungParameter parameter)
         {
             _parameter = parameter;
-            int kFirma = parameter.FirmaKey?.kFirma ?? 0;
+            int kFirma = _kFirma = parameter.FirmaKey?.kFirma ?? 0;
             // The billing address decides where the taxes refer to it, else the delivery address (without a country: the billing one).
             bool rechnungsadresse = parameter.Steuerbezug == TaxReference.Billing || string.IsNullOrEmpty(parameter.LieferadresseLandIso);
+            _cLandIso = rechnungsadresse ? parameter.RechnungsadresseLandIso : parameter.LieferadresseLandIso;
             _steuer = new Lazy<SteuerErgebnis>(() => Steuer.GetSteuersatz(kFirma, parameter.VersandlandIso,
-                rechnungsadresse ? parameter.RechnungsadresseUstId : parameter.LieferadresseUstId,
-                rechnungsadresse ? parameter.RechnungsadresseLandIso : parameter.LieferadresseLandIso,
+                rechnungsadresse ? parameter.RechnungsadresseUstId : parameter.LieferadresseUstId, _cLandIso,
                 rechnungsadresse ? parameter.RechnungsadresseBundeslandKuerzel : parameter.LieferadresseBundeslandKuerzel, 0));
             _kSteuerzone = new Lazy<int>(() =>
             {
@@ -73,7 +79,7 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
 
         /// <summary>
         /// The article's tax class (tArtikel.kSteuerklasse); for a position without an article, the class it comes with, else
-        /// the class of the rate <paramref name="steuersatz" />. No class is an error.
+        /// the class of the rate <paramref name="steuersatz" />; the tax key of the class for how the sale is taxed. No class is an error.
         /// </summary>
         public ISteuerermittlungResult GetSteuerdaten(decimal steuersatz, ArtikelpositionSteuerermittlungParameter position)
         {
@@ -82,29 +88,54 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
             int kSteuerklasse = !string.IsNullOrEmpty(cKlasse) ? Convert.ToInt32(cKlasse, CultureInfo.InvariantCulture)
                 : position?.SteuerklasseKey?.kSteuerklasse > 0 ? position.SteuerklasseKey.kSteuerklasse
                 : GetSteuerklasseForNewArtikel(steuersatz).kSteuerklasse;
-            return new SteuerermittlungResult(kSteuerklasse);
+            return new SteuerermittlungResult(kSteuerklasse, GetSteuerschluessel(kSteuerklasse));
         }
 
-        /// <summary>The tax class of the order's shipping method (tversandart.kSteuerklasse); none is an error.</summary>
+        /// <summary>The tax class of the order's shipping method (tversandart.kSteuerklasse) with its tax key; none is an error.</summary>
         public ISteuerermittlungResult GetVersandpositionSteuerdaten(cylatroAuftrag auftrag)
         {
             string cKlasse = DB.getScalar("SELECT kSteuerklasse FROM tversandart WHERE kVersandArt = @kVersandArt", new pelriTix("@kVersandArt", auftrag.kVersandArt ?? 0));
-            return new SteuerermittlungResult(string.IsNullOrEmpty(cKlasse) ? 0 : Convert.ToInt32(cKlasse, CultureInfo.InvariantCulture));
+            int kSteuerklasse = string.IsNullOrEmpty(cKlasse) ? 0 : Convert.ToInt32(cKlasse, CultureInfo.InvariantCulture);
+            return new SteuerermittlungResult(kSteuerklasse, GetSteuerschluessel(kSteuerklasse));
         }
 
-        /// <summary>The tax class found (no tax key); none is an error.</summary>
+        /// <summary>
+        /// The tax key of the class's rate for how the sale is taxed (tSteuersatz: kSteuerschluessel, kSteuerschluesselIG,
+        /// kSteuerschluesselDrittland, kSteuerschluesselReverseCharge): a taxable sale's in the company's zone that holds the
+        /// country of the address that decides, any other's in the zone of the departure country, the departure country's
+        /// zone first; without such a zone in the company's home zone. None where the rate names none.
+        /// </summary>
+        private SteuerschluesselKey GetSteuerschluessel(int kSteuerklasse)
+        {
+            if (kSteuerklasse <= 0)
+                return null;
+            Steuertyp steuertyp = Steuertyp;
+            DataRow oSatz = DB.getSingleDataRow("SELECT TOP 1 s.kSteuerschluessel, s.kSteuerschluesselIG, s.kSteuerschluesselDrittland, s.kSteuerschluesselReverseCharge " +
+                "FROM tSteuersatz s JOIN tSteuerzone z ON z.kSteuerzone = s.kSteuerzone " +
+                "LEFT JOIN tSteuerzoneLand zl ON zl.kSteuerzone = z.kSteuerzone AND zl.cISO = @cISO " +
+                "WHERE z.kFirma = @kFirma AND s.kSteuerklasse = @kSteuerklasse AND (zl.cISO IS NOT NULL OR z.kSteuerzone = @kSteuerzone) " +
+                "ORDER BY CASE WHEN zl.cISO IS NULL THEN 1 ELSE 0 END, CASE WHEN z.cAbgangslandISO = @cAbgangslandISO THEN 0 ELSE 1 END, s.nPrio DESC",
+                new pelriTix("@cISO", (steuertyp == Steuertyp.Steuerpflichtig ? _cLandIso : _parameter.VersandlandIso) ?? ""), new pelriTix("@kFirma", _kFirma),
+                new pelriTix("@kSteuerklasse", kSteuerklasse), new pelriTix("@kSteuerzone", _kSteuerzone.Value), new pelriTix("@cAbgangslandISO", _parameter.VersandlandIso ?? ""));
+            object oSchluessel = oSatz?[steuertyp == Steuertyp.InnergemeinschaftlicheLieferung ? "kSteuerschluesselIG" : steuertyp == Steuertyp.Steuerfrei ? "kSteuerschluesselDrittland"
+                : steuertyp == Steuertyp.ReverseCharge ? "kSteuerschluesselReverseCharge" : "kSteuerschluessel"];
+            return oSchluessel == null || oSchluessel is DBNull ? null : new SteuerschluesselKey(Convert.ToInt32(oSchluessel, CultureInfo.InvariantCulture));
+        }
+
+        /// <summary>The tax class found with its tax key (none where the rate names none); no class is an error.</summary>
         private sealed class SteuerermittlungResult : ISteuerermittlungResult
         {
-            public SteuerermittlungResult(int kSteuerklasse)
+            public SteuerermittlungResult(int kSteuerklasse, SteuerschluesselKey steuerschluessel)
             {
                 SteuerklasseKey = new SteuerklasseKey(kSteuerklasse);
+                SteuerschluesselKey = steuerschluessel;
             }
 
             public bool HasError => SteuerklasseKey.kSteuerklasse <= 0;
 
             public SteuerklasseKey SteuerklasseKey { get; }
 
-            public SteuerschluesselKey SteuerschluesselKey => null;
+            public SteuerschluesselKey SteuerschluesselKey { get; }
         }
     }
 }

@@ -1,5 +1,7 @@
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Wawi.Sales.Types.Shared;
+using prireTec;
 using prireTec.classes.solsaTec.Verkauf;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
@@ -9,14 +11,28 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
     /// </summary>
     public static class AuftragSteuerermittlungExtensions
     {
-        /// <summary>The order's company, shipping country (which decides) and special treatment.</summary>
+        /// <summary>
+        /// The order's company, departure country, its delivery address (which decides) and billing address
+        /// (Verkauf.tAuftragAdresse) with the VAT id of the billing address, else the customer's (tKunde.cUSTID), and
+        /// special treatment; an address the order does not have gives nothing.
+        /// </summary>
         public static SteuerermittlungParameter GetSteuerermittlungParameter(this cylatroAuftrag auftrag)
         {
+            cylatroAuftragadresse oLieferadresse = auftrag.Lieferadresse;
+            var oRechnungsadresse = new cylatroAuftragadresse();
+            oRechnungsadresse.fillFromDB(auftrag.kAuftrag, (int)AdressTyp.Rechnungsadresse);
+            string cUstId = !string.IsNullOrWhiteSpace(oRechnungsadresse.getSafe("cUstId")) ? oRechnungsadresse.getSafe("cUstId")
+                : DB.getScalar("SELECT cUSTID FROM tKunde WHERE kKunde = @kKunde", new pelriTix("@kKunde", auftrag.kKunde ?? 0));
             return new SteuerermittlungParameter
             {
                 FirmaKey = new FirmaKey(auftrag.kFirma),
                 VersandlandIso = auftrag.cVersandlandISO,
-                LieferadresseLandIso = auftrag.cVersandlandISO,
+                RechnungsadresseUstId = cUstId,
+                RechnungsadresseLandIso = oRechnungsadresse.getSafe("cISO"),
+                RechnungsadresseBundeslandKuerzel = oRechnungsadresse.getSafe("cBundesland"),
+                LieferadresseUstId = cUstId,
+                LieferadresseLandIso = oLieferadresse.getSafe("cISO"),
+                LieferadresseBundeslandKuerzel = oLieferadresse.getSafe("cBundesland"),
                 Steuerbezug = TaxReference.Shipping,
                 Steuersonderbehandlung = auftrag.Steuersonderbehandlung
             };
