@@ -11,6 +11,7 @@ using melveFen.WawiKern;
 using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Forms;
 using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Offen;
 using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Geschlossen;
+using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Forms;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayPreisvorschlagsListe.Models;
 using NUnit.Framework;
@@ -22,10 +23,11 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// The eBay orders, customer questions and price proposals lists of the marketplace management on a faked connection:
-    /// the closed orders list reads the sales turned into an order, in the chosen period, and colours the buyer's rating and a
-    /// conflicting sale by the first commit's rules; the open orders list shows the others, narrowed by its filter control's
-    /// choices as parameters, and finds a chosen sale's buyer among the customers; the questions and price proposals lists read theirs with listing and
-    /// account.
+    /// the closed orders list reads the sales turned into an order, in the chosen period, and colours the buyer's rating
+    /// and a conflicting sale by the first commit's rules; the open orders list shows the others, narrowed by its filter
+    /// control's choices as parameters, and finds a chosen sale's buyer among the customers; the questions list shows its
+    /// questions with listing and account, searches the sender as a parameter and finds a chosen question's buyer; the
+    /// price proposals list reads its proposals with their listing.
     /// </summary>
     [TestFixture]
     public class EbayBestellungslistenTests
@@ -166,16 +168,33 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void TheCustomerQuestions_AreReadWithTheirListingAndAccount_NewestFirst()
+        public void TheCustomerQuestionsList_ShowsTheQuestionsWithListingAndAccount_SearchesTheSenderByParameter_AndLooksTheBuyerUp()
         {
+            WawiKernStartup.Run(0, false);
             var dataSource = new EbayKundenanfragenDataSource();
-            dataSource.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new EbayKundenanfragenControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = dataSource;
+                dataSource.Resume(true);
+                var listView = (DataListView)typeof(EbayKundenanfragenControl).GetField("dataListView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count > 0);
 
-            var zeile = dataSource.GetData().Single();
+                Assert.That(Anweisungen().Last(a => a.Key.StartsWith("SELECT ebay_data_membermessage_in.kMemberMessageIn")).Key, Does.EndWith("ORDER BY ebay_data_membermessage_in.kMemberMessageIn DESC"));
+                Assert.That(listView.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text).ToList(),
+                    Has.Member("Tischlampe").And.Member("A-5").And.Member("kaeufer1").And.Member("Versand nach AT?").And.Member("ebay.de (Sandbox)").And.Member("haendler1"));
+                Warten(() => fake.Sent("SELECT * FROM tKunde WHERE cEbayName").Count > 0);
+                Assert.That(fake.Sent("SELECT * FROM tKunde WHERE cEbayName").Last()["@cEbayName"], Is.EqualTo("kaeufer1"));
 
-            Assert.That(fake.Statements.Last().Key, Does.EndWith("ORDER BY ebay_data_membermessage_in.kMemberMessageIn DESC"));
-            Assert.That(new object[] { zeile.Id, zeile.Title, zeile.Artikelnummer, zeile.Absender, zeile.Betreff, zeile.Verfuegbar, zeile.Plattform, zeile.EbayUserName },
-                Is.EqualTo(new object[] { 12, "Tischlampe", "A-5", "kaeufer1", "Versand nach AT?", 7m, "ebay.de (Sandbox)", "haendler1" }));
+                dataSource.Filter.Absender = "kaeufer";
+                Warten(() => fake.Sent("SELECT ebay_data_membermessage_in.kMemberMessageIn").Any(p => p.ContainsKey("@Absender")));
+
+                var abfrage = Anweisungen().Last(a => a.Key.StartsWith("SELECT ebay_data_membermessage_in.kMemberMessageIn"));
+                Assert.That(abfrage.Key, Does.EndWith("WHERE ebay_data_membermessage_in.QuestionSenderID LIKE @Absender ORDER BY ebay_data_membermessage_in.kMemberMessageIn DESC"));
+                Assert.That(abfrage.Value["@Absender"], Is.EqualTo("%kaeufer%"));
+            }
         }
 
         [Test]

@@ -9,13 +9,15 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
     /// <summary>
     /// Reads the buyers' questions received from eBay (ebay_data_membermessage_in) with the columns 001's EbayHelper gives
     /// the customer questions list: listing title, article number, sender, subject, date, price, available stock less
-    /// buffer, marketplace (sandbox accounts marked) and account; the newest question first.
+    /// buffer, marketplace (sandbox accounts marked) and account; the newest question first; the filter's sender search
+    /// as a parameter.
     /// </summary>
     public class EbayKundenanfrageRepository
     {
         public IEnumerable<EbayKundenanfrageBase> FindAll(EbayKundenanfrageFilter filter)
         {
-            const string sql = @"SELECT ebay_data_membermessage_in.kMemberMessageIn, ebay_data_membermessage_in.ItemID, ebay_item.Title, tArtikel.cArtNr,
+            var absender = !string.IsNullOrEmpty(filter.Absender);
+            var sql = @"SELECT ebay_data_membermessage_in.kMemberMessageIn, ebay_data_membermessage_in.ItemID, ebay_item.Title, tArtikel.cArtNr,
                       ebay_data_membermessage_in.QuestionSenderID, ebay_data_membermessage_in.QuestionSubject, ebay_data_membermessage_in.CreationDate,
                       ebay_item.StartPrice, vLagerBestandEx.fVerfuegbar - tArtikel.nPuffer AS verfuegbarMinusPuffer,
                       ebay_xx_sites.www + CASE WHEN ebay_user.Umgebung = 'Sandbox' THEN ' (Sandbox)' ELSE '' END AS cPlattform,
@@ -25,10 +27,12 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                   LEFT JOIN dbo.tArtikel ON tArtikel.kArtikel = ebay_item.kArtikel
                   LEFT JOIN dbo.vLagerbestandEx ON vLagerbestandEx.kArtikel = ebay_item.kArtikel
                   LEFT JOIN dbo.ebay_user ON ebay_user.kEbayUser = ebay_data_membermessage_in.kEbayuser
-                  LEFT JOIN dbo.ebay_xx_sites ON ebay_xx_sites.SiteID = ebay_user.SiteId
-                  ORDER BY ebay_data_membermessage_in.kMemberMessageIn DESC";
+                  LEFT JOIN dbo.ebay_xx_sites ON ebay_xx_sites.SiteID = ebay_user.SiteId"
+                      + (absender ? " WHERE ebay_data_membermessage_in.QuestionSenderID LIKE @Absender" : string.Empty)
+                      + " ORDER BY ebay_data_membermessage_in.kMemberMessageIn DESC";
 
-            return DB.getDataRows(sql).Rows.Cast<DataRow>().Select(row => new EbayKundenanfrageBase
+            var parameter = absender ? new[] { new pelriTix("@Absender", "%" + filter.Absender + "%") } : new pelriTix[0];
+            return DB.getDataRows(sql, parameter).Rows.Cast<DataRow>().Select(row => new EbayKundenanfrageBase
             {
                 Id = row["kMemberMessageIn"] is DBNull ? 0 : Convert.ToInt32(row["kMemberMessageIn"]),
                 ItemId = row["ItemID"] as string,

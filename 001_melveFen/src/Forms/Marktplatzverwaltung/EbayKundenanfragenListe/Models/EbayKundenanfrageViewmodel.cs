@@ -16,6 +16,12 @@ public class EbayKundenanfrageViewmodel : OverfillViewModelBase<EbayKundenanfrag
     /// <summary>The question's key (ebay_data_membermessage_in.kMemberMessageIn).</summary>
     public int Id => Business.Id;
 
+    /// <summary>The eBay number of the listing asked about.</summary>
+    public string ItemId => Business.ItemId;
+
+    /// <summary>The sender's eBay name, by which the buyer's customer is found.</summary>
+    public string SenderId => Business.Absender;
+
     [ListViewColumn("Angebotstitel", Width = 325, DisplayIndex = 1)]
     public string Title => Business.Title;
 
