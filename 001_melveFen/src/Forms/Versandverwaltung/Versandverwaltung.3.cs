@@ -357,7 +357,7 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         _actionService.Pakete.PaketOnlineAufrufen(kVersand);
     }
 
-    private List<cylatroObject> GetKundenObjekteFuerNachrichtSenden(IList<Auftragsliste.Models.Auftrag> auftraege)
+    private List<cylatroObject> GetKundenObjekteFuerNachrichtSenden(IList<prireTec.BusinessLayer.Versandverwaltung.Auftragsliste.Auftrag> auftraege)
     {
         var objectList = new cylatroObjectList<cylatroObject>();
         var auftragIds = auftraege.Select(auftrag => auftrag.Id);

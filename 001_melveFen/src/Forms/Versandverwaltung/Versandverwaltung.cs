@@ -16,6 +16,8 @@ using prireTec.classes.solsaTec.Artikel;
 using prireTec.classes.solsaTec.Rechnung;
 using prireTec.classes.solsaTec.Verkauf;
 using prireTec.classes.virtualDBClasses;
+using cylatroAuftrag = prireTec.classes.solsaTec.Verkauf.cylatroAuftrag;
+using cylatroAuftragList = prireTec.classes.solsaTec.Verkauf.cylatroAuftragList;
 using cyteVo;
 using melveFen.Classes;
 using melveFen.Classes.Email;
@@ -41,6 +43,7 @@ using melveFen.Forms.Versandverwaltung.Auftragsliste.Models;
 using melveFen.Forms.Versandverwaltung.Auftragsliste.Prioritaet;
 using melveFen.Forms.Verkaufsverwaltung;
 using melveFen.Forms.Verkaufsverwaltung.Service;
+using CYLATRO.Wawi.Delivery.Contracts.Domain;
 using CYLATRO.Data.Contracts.Enums.Api;
 using CYLATRO.Data.Contracts.Enums.Documents;
 using CYLATRO.Data.Contracts.Enums.Packaging;
@@ -239,7 +242,7 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
                                               kSteuerschluessel = steuerdaten.SteuerschluesselKey?.kSteuerschluessel,
                                               kSteuerklasse = steuerdaten.SteuerklasseKey?.kSteuerklasse,
                                               fMwSt = steuerdaten.Steuersatz,
-                                              Positionstyp = Positionstyp.Versandposition
+                                              Positionstyp = Positionstyp.Versand
                                           };
                     }
                     else

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using melveFen.Classes.ListView;
+using melveFen.Forms.Versandverwaltung.Auftragsliste.Models;
 using melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Models;
 using melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models;
 using melveFen.Forms.Versandverwaltung.Pickliste.Models;
@@ -13,6 +14,7 @@ namespace melveFen.Forms.Versandverwaltung.Models;
 /// </summary>
 public class VersandverwaltungDataSource : IRefreshable
 {
+    private readonly Dictionary<string, AuftragslisteDataSource> _auftragslisteCustom = new();
     private readonly Dictionary<string, LieferscheinpositionslisteDataSource> _lieferscheinpositionslisteCustom = new();
     private readonly Dictionary<string, LieferscheinpaketlisteDataSource> _lieferscheinpaketlisteCustom = new();
     private readonly Dictionary<string, LieferscheinpaketMeldungenlisteDataSource> _lieferscheinpaketMeldungenlisteCustom = new();
@@ -20,6 +22,9 @@ public class VersandverwaltungDataSource : IRefreshable
     private readonly Dictionary<string, CylatroTrackingMessageDataSource> _cylatroTrackingMessageCustom = new();
     private readonly Dictionary<string, PicklistenpositionslisteDataSource> _wawiPicklistenpositionslisteCustom = new();
     private readonly Dictionary<string, PicklistenpositionslisteDataSource> _wmsPicklistenpositionslisteCustom = new();
+
+    /// <summary>The order list, whose filter names the warehouse and smart pick list that the window delivers and picks from.</summary>
+    public AuftragslisteDataSource Auftraege { get; } = new();
 
     public LieferscheinpositionslisteDataSource Lieferscheinpositionen { get; } = new();
 
@@ -39,6 +44,8 @@ public class VersandverwaltungDataSource : IRefreshable
     public PicklistenpositionslisteDataSource WmsPicklistenpositionen { get; } = new();
 
     /// <summary>A null id gives the fixed list; any other id one list kept per id.</summary>
+    public AuftragslisteDataSource RequestAuftragslisteDataSource(string? id) => Request(id, Auftraege, _auftragslisteCustom);
+
     public LieferscheinpositionslisteDataSource RequestLieferscheinpositionslisteDataSource(string? id) => Request(id, Lieferscheinpositionen, _lieferscheinpositionslisteCustom);
 
     public LieferscheinpaketlisteDataSource RequestLieferscheinpaketlisteDataSource(string? id) => Request(id, Lieferscheinpositionspakete, _lieferscheinpaketlisteCustom);
@@ -56,12 +63,14 @@ public class VersandverwaltungDataSource : IRefreshable
     /// <summary>Loads the fixed lists and those of the custom list views again.</summary>
     public void Refresh()
     {
+        Auftraege.Refresh();
         Lieferscheinpositionen.Refresh();
         Lieferscheinpositionspakete.Refresh();
         CylatroTrackingDetails.Refresh();
         CylatroTrackingMessages.Refresh();
         WawiPicklistenpositionen.Refresh();
         WmsPicklistenpositionen.Refresh();
+        foreach (var liste in _auftragslisteCustom.Values) liste.Refresh();
         foreach (var liste in _lieferscheinpositionslisteCustom.Values) liste.Refresh();
         foreach (var liste in _lieferscheinpaketlisteCustom.Values) liste.Refresh();
         foreach (var liste in _cylatroTrackingDetailCustom.Values) liste.Refresh();
