@@ -170,7 +170,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void TheListingsToBeListed_ShowInTheirList_ASearchForArticleOrEbayNumberGoesAsParameter_AndOneChosenListingCanBeEdited()
+        public void TheListingsToBeListed_ShowInTheirList_AChosenOneIsReportedAndCanBeEdited_AndASearchForArticleOrEbayNumberGoesAsParameter()
         {
             Angebot(1, null, "FixedPriceItem");
             var dataSource = new EbayEinzustellendeAngeboteDataSource();
@@ -185,7 +185,11 @@ namespace melveFen.Tests
                 Warten(() => listView.Items.Count > 0);
 
                 Assert.That(listView.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text), Has.Member("Tischlampe"));
+                var gewaehlt = new List<int>();
+                control.ActionAngeboteSelectionChanged.Run += (sender, e) => gewaehlt = e.Element.Select(a => a.Id).ToList();
+                listView.SelectedItems.Clear();
                 listView.Items[0].Selected = true;
+                Assert.That(gewaehlt, Is.EqualTo(new[] { 1 }));
                 Assert.That(((talteNor.Actions.ElementAction<IList<EbayAngebotViewmodelBase>>)control.ActionAngebotBearbeiten).Enabled, Is.True);
 
                 var suche = Alle(control).OfType<privaNix.SearchTextBox>().Single(s => s.CueText == MarktplatzEbayResources.EbayAngebotsListeFilterControl_SearchTextBox_Angebotsnummer);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
@@ -6,6 +7,7 @@ using melveFen.Forms.Marktplatzverwaltung.CommonForms;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.Resources;
 using privaNix;
+using talteNor.Actions;
 
 namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
 {
@@ -53,11 +55,16 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
             Size = new Size(800, 500);
 
             TypedDataListView = new TypedDataListView<EbayAngebotViewmodelBase>(dataListView);
+            ActionAngeboteSelectionChanged.Element = TypedDataListView.SelectedItems;
+            dataListView.SelectionChanged += (sender, e) => ActionAngeboteSelectionChanged.Fire();
             _tabPageAngebotsfehler.Text = MarktplatzEbayResources.EbayAngebotsListeControlBase_TabPage_Angebotsfehler;
         }
 
         /// <summary>The list's rows as listings; the actions take its selection.</summary>
         protected TypedDataListView<EbayAngebotViewmodelBase> TypedDataListView { get; }
+
+        /// <summary>The selection changed: runs with the chosen listings (the marketplace window shows the chosen one's errors).</summary>
+        internal ElementAction<IList<EbayAngebotViewmodelBase>> ActionAngeboteSelectionChanged { get; } = ActionFactory.ForAnyArguments<EbayAngebotViewmodelBase>();
 
         /// <summary>The errors of the chosen listing, shown under the list.</summary>
         internal string Angebotsfehler
