@@ -179,6 +179,13 @@ namespace talteNor.cylatroListViewEx
             set { setSQLFrame(value); }
         }
 
+        /// <summary>Die Werte der @Namen in <see cref="SQLFrame"/>; jede Abfrage der Liste übergibt sie.</summary>
+        public prireTec.pelriTix[] SQLParameters
+        {
+            get { return oSQLHandler.aParameter; }
+            set { oSQLHandler.aParameter = value; }
+        }
+
         /// <summary>Spalten, die zusätzlich gelesen, aber nicht angezeigt werden.</summary>
         public List<string> SQLOverFill
         {

@@ -20,6 +20,7 @@ namespace talteNor.cylatroListViewEx
         internal string cGroupBySQL = null;     // von #GROUPBY# von #SELECT#
         internal string cPKSQL = null;          // Zusammengebrauter PK
         internal string cTempTable = null;      // SQL für Temporäre Tabellen
+        internal pelriTix[] aParameter = null;  // Werte der @Namen im Rahmen, an jede Abfrage übergeben
         internal int nTopLimit = 0;
         internal int nNumHeaderSQLs = 0;        // Anzahl an Überschriftenzellen
         internal int nNumColorsSQLs = 0;        // Anzahl an Color Felder
@@ -154,7 +155,7 @@ namespace talteNor.cylatroListViewEx
             if (!string.IsNullOrEmpty(cTempTable))
                 cSQL = string.Format("{1}\r\n{0}", cSQL, cTempTable); //TemporäreTabelle für diese Session anlegen
 
-            string cCountMaster = DB.getScalar(cSQL);
+            string cCountMaster = DB.getScalar(cSQL, aParameter);
 
             if (!string.IsNullOrEmpty(cCountMaster))
             {
@@ -257,7 +258,7 @@ namespace talteNor.cylatroListViewEx
 
             cSQL = "SELECT " + cSQLOuterSelect + " FROM (" + cSQL + ") countTable";
 
-            DataRow oDataRow = DB.getSingleDataRow(cSQL);
+            DataRow oDataRow = DB.getSingleDataRow(cSQL, aParameter);
 
             return oDataRow;
         }
@@ -398,7 +399,7 @@ namespace talteNor.cylatroListViewEx
                 cResultSQL = string.Format("{1}\r\n{0}", cResultSQL, cTempTable); //TemporäreTabelle für diese Session anlegen
 
             cylatroObjectList<cylatroObject> oObjectList = new cylatroObjectList<cylatroObject>();
-            oObjectList.fillListFromDB(cResultSQL);
+            oObjectList.fillListFromDB(cResultSQL, false, aParameter);
 
             oDataSet.fill<cylatroObject>(oObjectList, false, t);
 

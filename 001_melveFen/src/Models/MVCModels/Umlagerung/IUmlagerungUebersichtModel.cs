@@ -27,6 +27,11 @@ internal interface IUmlagerungUebersichtModel : INotifyPropertyChanged
     /// </summary>
     string GetCurrentParentUmlagerungenSqlFrame();
     string GetCurrentChildUmlagerungPositionenSqlFrame();
+    /// <summary>
+    /// The values of the frames' @names, which the list view hands to its lists with the frames.
+    /// </summary>
+    pelriTix[] GetCurrentParentParameter();
+    pelriTix[] GetCurrentChildParameter();
     cylatroObject CurrentSelectedParentItem { get; set; }
     DateTime CurrentFilterMonth { get; set; }
     VersandZeitraum Zeitraum { get; set; }
