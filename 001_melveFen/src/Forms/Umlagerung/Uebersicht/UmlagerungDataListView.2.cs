@@ -10,8 +10,6 @@ using talteNor.cylatroListViewEx;
 
 using melveFen.Forms.Umlagerung.Resources;
 using melveFen.ControllerClasses.ArtikelDetails;
-using melveFen.Models.MVCModels.AuftragAbgeschlossen;
-using melveFen.Models.MVCModels.Lieferschein;
 using melveFen.Models.MVCModels.Umlagerung;
 using melveFen.Properties;
 
@@ -24,24 +22,17 @@ using cylatroDbNamings;
 
 using CYLATRO;
 using CYLATRO.Ausgabe.Elemente;
+using melveFen.Classes.Ausgabe.Elemente;
 using CYLATRO.Data.Contracts.Keys;
-using CYLATRO.FBA;
-using CYLATRO.FBA.Inbound;
 using CYLATRO.Framework.Core.Dispatcher;
-using CYLATRO.Infrastructure.DependencyInjection;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
-using CYLATRO.Wawi.Delivery.Contracts.Contracts;
-using CYLATRO.Wawi.Delivery.Contracts.ViewModels;
 using CYLATRO.Wawi.Login.Contracts;
-using CYLATRO.Wawi.Sales.Contracts.Contracts;
 using CYLATRO.Wawi.Workflows.Core.Contracts;
-using CYLATRO.Wawi.Workflows.Core.Contracts.RequestObjects;
-using CYLATRO.Wawi.Workflows.Core.Tracker;
 
 using DialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
 using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;

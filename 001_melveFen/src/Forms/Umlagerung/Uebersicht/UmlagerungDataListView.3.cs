@@ -3,17 +3,12 @@ namespace melveFen.Forms.Umlagerung.Uebersicht;
 using Classes.Versand.VersanddatenExport;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Enums;
-using CYLATRO.FulfillmentNetwork.UI.Contracts.Draderio.Inbounds;
-using CYLATRO.FulfillmentNetwork.UI.Contracts.Draderio.Inbounds.Shared.QueryParameters;
-using CYLATRO.FulfillmentNetwork.UI.Contracts.Draderio.Shared;
 using CYLATRO.Wawi.Contracts;
-using CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Draderio.Shared;
+using static CYLATRO.Wawi.FulfillmentNetwork.Contracts.Draderio.Shared;
 using CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.FbaInbounds;
 using talteNor.cylatroListViewEx;
 using privaNix;
 using System.Windows.Forms;
-using CYLATRO.Core.Ioc;
-using CYLATRO.Extensions;
 using mellaRel.StructsAndEnums;
 using Wawi = CYLATRO.Wawi;
 
@@ -275,13 +270,13 @@ public partial class UmlagerungDataListView : cylatroUserControl, ILocalizable
         switch (Model.UmlagerungUebersichtMode)
         {
             case Models.MVCModels.Umlagerung.UmlagerungUebersichtMode.AusgehendeUmlagerungenKomplettLieferbar:
-                umlagerungAuslieferungsObjekt.oAuslieferungContext = Classes.Versand.Auslieferung.AuslieferungContextSerializationContext.AuftragLieferbarEinWarenlager;
+                umlagerungAuslieferungsObjekt.oAuslieferungContext = CYLATRO.Wawi.Delivery.Contracts.Domain.AuslieferungContextSerializationContext.AuftragLieferbarEinWarenlager;
                 break;
             case Models.MVCModels.Umlagerung.UmlagerungUebersichtMode.AusgehendeUmlagerungenAlle:
-                umlagerungAuslieferungsObjekt.oAuslieferungContext = Classes.Versand.Auslieferung.AuslieferungContextSerializationContext.AuftragLieferbarEinWarenlager;
+                umlagerungAuslieferungsObjekt.oAuslieferungContext = CYLATRO.Wawi.Delivery.Contracts.Domain.AuslieferungContextSerializationContext.AuftragLieferbarEinWarenlager;
                 break;
             case Models.MVCModels.Umlagerung.UmlagerungUebersichtMode.AusgehendeUmlagerungenTeillieferbar:
-                umlagerungAuslieferungsObjekt.oAuslieferungContext = Classes.Versand.Auslieferung.AuslieferungContextSerializationContext.AuftragTeillieferbarEinWarenlager;
+                umlagerungAuslieferungsObjekt.oAuslieferungContext = CYLATRO.Wawi.Delivery.Contracts.Domain.AuslieferungContextSerializationContext.AuftragTeillieferbarEinWarenlager;
                 break;
             default:
                 throw new ArgumentOutOfRangeException();

@@ -1,20 +1,10 @@
 using CYLATRO.Database;
 using CYLATRO.Wawi;
-using CYLATRO.Wawi.Abrechnung.Core.Contracts.Domain;
-using CYLATRO.Wawi.ContactManagement.Core.Contracts.Filters.Search;
-using CYLATRO.Wawi.ContactManagement.Core.Contracts.QueryObjects;
-using CYLATRO.Wawi.ContactManagement.Types.Models.Addresses;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Ui;
-using CYLATRO.Wawi.Customers.Types.Enum;
-using CYLATRO.Wawi.Customers.Types.Models.Customers;
-using CYLATRO.Wawi.Delivery.Types.Models.Deliveries;
-using CYLATRO.Wawi.Editors.Contracts.Service;
-using cylatroCommon.Classes;
 using talteNor;
 using talteNor.cylatroListViewEx;
 using privaNix;
-using melveFen.Dto.Umlagerung;
 using melveFen.Forms.Umlagerung.Resources;
 using melveFen.Models.MVCModels.Umlagerung;
 using System;
@@ -22,16 +12,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CYLATRO;
-using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.Filters.Search;
 using CYLATRO.Wawi.Kundenverwaltung.Core.Contracts;
-using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.QueryObjects;
 using CYLATRO.Wawi.License.Core.Contracts.Domain.Request;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
 using System.Globalization;
 using prireTec.classes.solsaTec;
 using CYLATRO.Enums;
-using melveFen.Forms.Umlagerung.Presenter;
-using CYLATRO.Wawi.Customers.Types.Models.Customers.Order;
 
 namespace melveFen.Forms.Umlagerung.Uebersicht
 {

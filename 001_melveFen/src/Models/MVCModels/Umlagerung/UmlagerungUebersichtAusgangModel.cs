@@ -9,7 +9,7 @@ namespace melveFen.Models.MVCModels.Umlagerung;
 /// <summary>
 /// The outgoing transfers: the orders (Verkauf.tAuftrag) that ship a transfer's goods out of its source warehouse, and
 /// the selected one's positions with their stock (<see cref="UmlagerungUebersichtAbfrage" />), and the outgoing side's
-/// actions. In no file of the first commit.
+/// actions; closing is the base's. In no file of the first commit.
 /// </summary>
 internal class UmlagerungUebersichtAusgangModel : UmlagerungUebersichtModelBase, IUmlagerungUebersichtAusgangModel
 {
@@ -60,23 +60,4 @@ internal class UmlagerungUebersichtAusgangModel : UmlagerungUebersichtModelBase,
     /// Amazon.
     /// </summary>
     public bool IsAngemeldeteFBAUmlagerung() => false;
-
-    /// <summary>
-    /// Closes the goods-out: the goods of the transfer's last delivery note are booked into its drop-ship warehouse and the
-    /// transfer is sent (<see cref="cylatroUmlagerung.UmlagerungAusQuelleAusbuchen" />). Without a delivery note nothing left the
-    /// source warehouse, and the transfer stays as it is.
-    /// </summary>
-    public void AbschließenUmlagerung(int kUmlagerung)
-    {
-        var umlagerung = new cylatroUmlagerung(kUmlagerung);
-        string kLieferschein = DB.getScalar(
-            "SELECT MAX(tLieferschein.kLieferschein) FROM dbo.tLieferschein WHERE tLieferschein.kBestellung = @kBestellung",
-            new pelriTix("@kBestellung", umlagerung.kBestellung));
-        if (string.IsNullOrEmpty(kLieferschein))
-        {
-            return;
-        }
-
-        umlagerung.UmlagerungAusQuelleAusbuchen(int.Parse(kLieferschein));
-    }
 }

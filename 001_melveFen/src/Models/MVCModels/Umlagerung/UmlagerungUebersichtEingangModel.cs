@@ -36,19 +36,4 @@ internal class UmlagerungUebersichtEingangModel : UmlagerungUebersichtModelBase,
             ActionRequestWareneingangDialog.Fire(lieferantenbestellung.cEigeneBestellnummer);
         }
     }
-
-    /// <summary>Closes the transfer's supplier order (state 700); its change of state is reported as for any order.</summary>
-    public void AbschließenUmlagerung(int kUmlagerung)
-    {
-        var umlagerung = new cylatroUmlagerung(kUmlagerung);
-        var lieferantenbestellung = new cylatroLieferantenbestellung(umlagerung.kLieferantenBestellung);
-        if (lieferantenbestellung.kLieferantenBestellung <= 0)
-        {
-            return;
-        }
-
-        lieferantenbestellung.SetStatus(cylatroLieferantenbestellung.Status.Abgeschlossen);
-        lieferantenbestellung.Save();
-        lieferantenbestellung.DispatchStatusChange();
-    }
 }

@@ -176,6 +176,16 @@ internal abstract class UmlagerungUebersichtModelBase : IUmlagerungUebersichtMod
         return parameter.ToArray();
     }
 
+    /// <summary>
+    /// Closes the transfer as its editor does: the first commit's procedure [Streckenlager].[spUmlagerungAbschließen] with
+    /// the logged-in user and an empty comment (the outgoing and the incoming overview close alike).
+    /// </summary>
+    public void AbschließenUmlagerung(int kUmlagerung)
+    {
+        DB.executeCommandSQL(@"EXEC [Streckenlager].[spUmlagerungAbschließen] @kUmlagerung = @kUmlagerung, @kBenutzer = @kBenutzer , @cKommentar = '' ",
+            new pelriTix("@kUmlagerung", kUmlagerung), new pelriTix("@kBenutzer", BenutzerManager.Current.kAngemeldeterBenutzer));
+    }
+
     /// <summary>A key of the selected parent row, or 0 without a selection or without the column.</summary>
     protected int GetSelectedParentKey(string spalte) => _abfrage.GetSelectedKey(spalte);
 
