@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Data.Contracts.TransferObjects.Amazon.Buchungsdaten;
 using CYLATRO.Database;
+using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Forms;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
 using NSubstitute;
 using NUnit.Framework;
@@ -26,6 +29,7 @@ namespace melveFen.Tests
         private object _angemeldet;
         private IDatabaseConnection _verbindung;
         private readonly List<(string Sql, Dictionary<string, object> Werte)> _abfragen = new List<(string, Dictionary<string, object>)>();
+        private List<VcsLiteBeleguploadBase> _zeilen;
 
         [SetUp]
         public void Database()
@@ -39,17 +43,19 @@ namespace melveFen.Tests
             _verbindung = Substitute.For<IDatabaseConnection>();
             _verbindung.Query<VcsLiteBeleguploadBase>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
             {
-                _abfragen.Add((call.ArgAt<string>(0), new Dictionary<string, object>((Dictionary<string, object>)call.ArgAt<object>(1))));
-                return new List<VcsLiteBeleguploadBase>
-                {
-                    new VcsLiteBeleguploadBase
-                    {
-                        VcsLiteUploadQueueId = 11, ExternerBelegId = 70, UserId = 2, OrderId = "302-1234567-7654321",
-                        Belegtyp = AmazonUploadQueueBelegtyp.Gutschrift, Belegnummer = "GU-5", BelegdatumUtc = new DateTime(2026, 3, 2, 8, 0, 0, DateTimeKind.Utc),
-                        UiStatus = AmazonBeleguploadUiStatus.UploadError, Meldung = "Upload abgelehnt", AusgabeVersuche = 1, UploadVersuche = 5
-                    }
-                };
+                lock (_abfragen)
+                    _abfragen.Add((call.ArgAt<string>(0), new Dictionary<string, object>((Dictionary<string, object>)call.ArgAt<object>(1))));
+                return _zeilen.ToList();
             });
+            _zeilen = new List<VcsLiteBeleguploadBase>
+            {
+                new VcsLiteBeleguploadBase
+                {
+                    VcsLiteUploadQueueId = 11, ExternerBelegId = 70, UserId = 2, OrderId = "302-1234567-7654321",
+                    Belegtyp = AmazonUploadQueueBelegtyp.Gutschrift, Belegnummer = "GU-5", BelegdatumUtc = new DateTime(2026, 3, 2, 8, 0, 0, DateTimeKind.Utc),
+                    UiStatus = AmazonBeleguploadUiStatus.UploadError, Meldung = "Upload abgelehnt", AusgabeVersuche = 1, UploadVersuche = 5
+                }
+            };
             _verbindung.ExecuteScalar<string>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns((string)null);
             DB.DatabaseConnectionFactory = _ => _verbindung;
         }
@@ -97,6 +103,53 @@ namespace melveFen.Tests
             filter.ClearFilter();
             liste.GetData().ToList();
             Assert.That(_abfragen.Last().Sql, Does.Not.Contain("WHERE"));
+        }
+
+        [Test]
+        public void VcsLiteBeleguploadControl_ShowsTheQueue_OffersTheActionsTheChosenDocumentsStateAllows_AndItsMessage()
+        {
+            _zeilen.Add(new VcsLiteBeleguploadBase
+            {
+                VcsLiteUploadQueueId = 12, ExternerBelegId = 71, UserId = 2, OrderId = "302-7654321-1234567", Belegtyp = AmazonUploadQueueBelegtyp.Rechnung,
+                Belegnummer = "RE-9", BelegdatumUtc = new DateTime(2026, 3, 3, 8, 0, 0, DateTimeKind.Utc), UiStatus = AmazonBeleguploadUiStatus.Printed
+            });
+            var dataSource = new MarktplatzVerwaltungDatasource();
+            using (var form = new Form())
+            {
+                var control = new VcsLiteBeleguploadControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = dataSource.AmazonVcsLiteBeleguploadDatasource;
+                dataSource.AmazonVcsLiteBeleguploadDatasource.Resume(true);
+                T Feld<T>(string name) => (T)typeof(VcsLiteBeleguploadControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var liste = Feld<DataListView>("dlvBuchungsdaten");
+                Warten(() => liste.Items.Count == 2);
+                Assert.That(Feld<Label>("lblAnzahlBuchungsdaten").Text, Does.Contain("2"));
+
+                // A failed upload may be uploaded again, not printed again.
+                liste.SelectedItems.Clear();
+                liste.Items.Cast<ListViewItem>().Single(item => item.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(x => x.Text == "GU-5")).Selected = true;
+                Warten(() => Feld<RichTextBox>("rtbMessage").Text.Length > 0);
+                Assert.That(Feld<RichTextBox>("rtbMessage").Text, Is.EqualTo("Upload abgelehnt"));
+                Assert.That((Feld<Button>("btnUpload").Enabled, Feld<Button>("btnPrintAndUpload").Enabled), Is.EqualTo((true, false)));
+
+                // A printed document may be printed and uploaded again; starting its printing is not offered.
+                liste.SelectedItems.Clear();
+                liste.Items.Cast<ListViewItem>().Single(item => item.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(x => x.Text == "RE-9")).Selected = true;
+                Warten(() => Feld<Button>("btnPrintAndUpload").Enabled);
+                Assert.That((Feld<Button>("btnUpload").Enabled, Feld<Button>("btnPrintAndUpload").Enabled), Is.EqualTo((false, true)));
+                Assert.That(Feld<ToolStripMenuItem>("tsmiPrintingAusgewaehlteForeground").Enabled, Is.False);
+            }
+        }
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(30);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
     }
 }

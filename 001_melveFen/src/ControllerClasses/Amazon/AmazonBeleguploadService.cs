@@ -1,7 +1,6 @@
 using CYLATRO.Ausgabe.PdfCreator.Contracts;
 using CYLATRO.Database;
 using CYLATRO.Database.Repositories.Amazon;
-using CYLATRO.Data.Contracts.TransferObjects.Amazon.Belegupload;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using melveFen.Classes.UniqueSessionManager;

@@ -1,4 +1,3 @@
-using melveFen.Classes.UniqueSessionManager.Exceptions;
 using CYLATRO.Ausgabe.PdfCreator.Contracts;
 using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
@@ -58,7 +57,7 @@ internal static class BeleguploadService
             {
                 token.Dispose();
             }
-        }, message, subtitel, shouldShowProgressInformation: true, cancellationTokenSource, progress);
+        }, message, subtitel, displayProgressBar: true, cancellationTokenSource, progress);
     }
 
     /// <summary>
