@@ -968,6 +968,20 @@ namespace melveFen.Tests
                 Control<Button>(form, "btnOK").PerformClick();
                 Erwarte(form.Visible, Is.True);
 
+                // An emptied endorsement list reads back as OnlyValidIdentCheck, which the check takes; the reset value is Incomplete, which it refuses.
+                var kurier = ((Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlVersendenShippingConfigurationViewModel)einstellungen).KurierdiensteViewModel;
+                // (A bound list takes -1 only the second time.)
+                Control<ComboBox>(form, "cbEndorsment").SelectedIndex = -1;
+                Control<ComboBox>(form, "cbEndorsment").SelectedIndex = -1;
+                Erwarte(kurier.DHLVersendenEndorsmentType, Is.EqualTo(prireTec.classes.Models.Shipping.Enum.DHLVersenden.DHLVersendenEndorsmentType.OnlyValidIdentCheck));
+                Erwarte(kurier.ValidateEndorsement(), Is.Empty);
+                kurier.ResetKurierDiensteSettings();
+                Erwarte(Control<ComboBox>(form, "cbEndorsment").SelectedItem.ToString(), Is.EqualTo("Incomplete"));
+                Erwarte(kurier.ValidateEndorsement(), Is.Not.Empty);
+                Erwarte(kurier.ValidateDeliveryTimeFrame(), Is.Not.Empty);
+
+                Control<ComboBox>(form, "cbEndorsment").SelectedIndex = 2;
+                Control<ComboBox>(form, "cbTimeFrame").SelectedIndex = 3;
                 Control<ComboBox>(form, "cbShipmentHandlingType").SelectedIndex = 2;
                 Control<TextBox>(form, "tbDaysFromNow").Text = "3";
                 Control<Button>(form, "btnOK").PerformClick();

@@ -90,8 +90,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
         public void ResetKurierDiensteSettings()
         {
             DHLVersendenShipmentHandlingType = default(DHLVersendenShipmentHandlingType);
-            DHLVersendenDeliveryTimeFrameType = DHLVersendenDeliveryTimeFrameType.None;
-            DHLVersendenEndorsmentType = DHLVersendenEndorsmentType.None;
+            DHLVersendenDeliveryTimeFrameType = DHLVersendenDeliveryTimeFrameType.JustBeforeDeliveryDepot;
+            DHLVersendenEndorsmentType = DHLVersendenEndorsmentType.Incomplete;
             DaysFromNow = 0;
         }
 
@@ -105,9 +105,9 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 
         public string ValidateDeliveryTimeFrame()
         {
-            // None counts as "no time window chosen", but only when the
+            // JustBeforeDeliveryDepot counts as "no time window chosen", but only when the
             // selected account is a courier account.
-            if (ValidateCourierProperties && DHLVersendenDeliveryTimeFrameType == DHLVersendenDeliveryTimeFrameType.None) 
+            if (ValidateCourierProperties && DHLVersendenDeliveryTimeFrameType == DHLVersendenDeliveryTimeFrameType.JustBeforeDeliveryDepot) 
                 return "Bitte wählen Sie ein Zeitfenster aus in dem die Zustellung erfolgen soll.";
 
             return String.Empty;
@@ -124,7 +124,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
 
         public string ValidateEndorsement()
         {
-            if (ValidateCourierProperties && DHLVersendenEndorsmentType == DHLVersendenEndorsmentType.None)
+            if (ValidateCourierProperties && DHLVersendenEndorsmentType == DHLVersendenEndorsmentType.Incomplete)
                 return "Bitte wählen Sie eine Art der Vorausverfügung aus.";
 
             return String.Empty;

@@ -91,7 +91,9 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                         return (DHLVersendenEndorsmentType)val.Value;
                 }
 
-                return DHLVersendenEndorsmentType.None;
+                // This fallback is OnlyValidIdentCheck, while the view model's reset value is
+                // Incomplete, so an empty combo does not read back as the reset value.
+                return DHLVersendenEndorsmentType.OnlyValidIdentCheck;
             }
 
             // The enum value is used as the list index; a value of 2 selects the third entry.
@@ -109,7 +111,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                         return (DHLVersendenShipmentHandlingType)val.Value;
                 }
 
-                return DHLVersendenShipmentHandlingType.None;
+                return DHLVersendenShipmentHandlingType.ShipmentHandlingAllowed;
             }
 
             set { cbShipmentHandlingType.SelectedIndex = (int)value; }
@@ -126,7 +128,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configurat
                         return (DHLVersendenDeliveryTimeFrameType)val.Value;
                 }
 
-                return DHLVersendenDeliveryTimeFrameType.None;
+                return DHLVersendenDeliveryTimeFrameType.JustBeforeDeliveryDepot;
             }
 
             set { cbTimeFrame.SelectedIndex = (int)value; }
