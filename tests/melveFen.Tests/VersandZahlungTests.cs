@@ -874,8 +874,25 @@ namespace melveFen.Tests
                 Erwarte(form.Visible, Is.True);
                 Erwarte(model.Werte.ContainsKey("GroupedPositionText"), Is.False);
 
-                // With the text (as the export documents' dialog sets it) an age of 1 is still refused.
-                viewModel.IntrashipExportDocumentsSettingsViewModel.GroupedPositionText = "Waren";
+                // The export documents' dialog opens from its button and, with OK, gives the text; an age of 1 is still refused.
+                EventHandler exportDokumente = (sender, e) =>
+                {
+                    var dokumente = Application.OpenForms.OfType<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Dhl.DhlIntraship.DhlExportDocumentsSettingsForm>().FirstOrDefault(f => f.Visible);
+                    if (dokumente == null || dokumente.DialogResult == DialogResult.OK)
+                        return;
+                    Control<TextBox>(dokumente, "tbGroupedPositionText").Text = "Waren";
+                    dokumente.DialogResult = DialogResult.OK;
+                };
+                Application.Idle += exportDokumente;
+                try
+                {
+                    Control<Button>(form, "btnConfigureExportDocuments").PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= exportDokumente;
+                }
+                Erwarte(viewModel.IntrashipExportDocumentsSettingsViewModel.GroupedPositionText, Is.EqualTo("Waren"));
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 1;
                 Control<Button>(form, "btnOK").PerformClick();
                 Erwarte(form.Visible, Is.True);
