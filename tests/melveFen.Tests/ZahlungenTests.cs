@@ -175,6 +175,103 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Umsatzdetails_SuggestsTheInvoiceThePurposeNames_AndTakingTheSuggestionBooksItsPaymentManually()
+        {
+            var konto = Substitute.For<IZahlungsabgleichZahlungseingangKonto>();
+            konto.InternerZahlungsartenschluesselUeberweisung.Returns(3);
+            var konten = Substitute.For<IKontoRepository>();
+            konten.GetKonto(Arg.Any<prireTec.BusinessLayer.Zahlungsabgleich.IZahlungsabgleichUmsatz>()).Returns(konto);
+            var umsatz = new prireTec.BusinessLayer.Zahlungsabgleich.Umsatz { Id = 5, ZahlungsabgleichKontoId = 2, Name = "Anna Schmidt", Betrag = 119m, Waehrung = "EUR",
+                Buchungsdatum = new DateTime(2024, 3, 1), TransaktionId = "TX-1", Verwendungszweck = "Rechnung RE-1001 vielen Dank" };
+            string[] vorschlaege = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var suche = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Zahlungsabgleich.Umsatzdetails.UmsatzzuordnungForm>().FirstOrDefault(f => f.Visible);
+                if (suche != null)
+                {
+                    // The user takes the first suggestion.
+                    var liste = suche.Controls.Find("lvVorschlaege", true).OfType<System.Windows.Forms.ListView>().Single();
+                    _ = liste.Handle;
+                    vorschlaege = liste.Items.Cast<System.Windows.Forms.ListViewItem>().Select(item => item.Text).ToArray();
+                    liste.Items[0].Selected = true;
+                    suche.Controls.OfType<privaNix.cylatroDialogFooter>().Single().getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                    return;
+                }
+
+                var details = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Zahlungsabgleich.Umsatzdetails.UmsatzdetailsForm>().FirstOrDefault(f => f.Visible);
+                if (details == null)
+                    return;
+                if (vorschlaege == null)
+                    details.Controls.Find("btnAssign", true).OfType<System.Windows.Forms.Button>().Single().PerformClick();
+                else
+                    details.SpeichernButton.PerformClick();
+            };
+
+            System.Windows.Forms.Application.Idle += idle;
+            try
+            {
+                MitOptionen(() => UmsatzuebersichtDetailsController.CreateReadWrite(umsatz, new ZahlungFactory(konten)).Execute(false));
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= idle;
+            }
+
+            // RE-1001, which the purpose names, first; the other two only for their numbers' likeness to it.
+            Assert.That(vorschlaege.First(), Is.EqualTo("RE-1001"));
+            Assert.That(vorschlaege, Is.EquivalentTo(new[] { "RE-1001", "RE-1002", "RE-1003" }));
+            // The suggestion reads its order's value, date, payment method and user.
+            Assert.That(_fake.Sent("SELECT tAuftrag.dErstellt").Single()["@kAuftrag"], Is.EqualTo(7));
+            Assert.That(new[] { _fake.Inserted("tZahlung", "kRechnung"), _fake.Inserted("tZahlung", "kBestellung"), _fake.Inserted("tZahlung", "kZahlungsabgleichUmsatz") }, Is.EqualTo(new object[] { 10, 7, 5 }));
+            Assert.That(Convert.ToDecimal(_fake.Inserted("tZahlung", "fBetrag"), CultureInfo.InvariantCulture), Is.EqualTo(119m));
+            Assert.That(Convert.ToInt32(_fake.Inserted("tZahlung", "nZuweisungstyp")), Is.EqualTo((int)Zuweisungstyp.Manuell));
+        }
+
+        [Test]
+        public void Vorschlaege_RankTheInvoicesByHowAlikeTheirNumberIsToTheOneAfterTheKeyword_AndSuggestNothingForATransactionWithNothingOpen()
+        {
+            var scoring = new PostenScoringServiceVorschlag();
+            var engine = new RechnungUmsatzzuordnungServiceVorschlag(Substitute.For<ILogger>(), Substitute.For<IZahlungFactory>(), scoring);
+            // "RE-1O01" (a letter O) is no invoice's number: it is most like RE-1001, less like RE-1002 and RE-1003.
+            List<IOffenerUmsatz> Umsatz(decimal offen) => new List<IOffenerUmsatz>
+            {
+                new OffenerUmsatz(new cylatroVoffenerumsatz { kZahlungsabgleichUmsatz = 6, cName = "Max Muster", fBetrag = 70m, fBetragOffen = offen, cVerwendungszweck = "Rechnungsnr. RE-1O01" }, scoring, null)
+            };
+
+            List<IUmsatzPostenScoring> vorschlaege = null, keine = null;
+            MitOptionen(() =>
+            {
+                vorschlaege = engine.GetScorings(Umsatz(70m)).OrderByDescending(item => item.PostenScoring.Quality).ToList();
+                keine = engine.GetScorings(Umsatz(0m)).ToList();
+            });
+
+            Assert.That(vorschlaege.Select(item => ((IOffenerPostenRechnung)item.PostenScoring.Posten).RechnungId), Is.EqualTo(new[] { 10, 11, 12 }).Or.EqualTo(new[] { 10, 12, 11 }));
+            Assert.That(vorschlaege[0].PostenScoring.Zuweisungsinfo, Does.Contain("RechnungsNrKeywordMatchVorschlagRule"));
+            Assert.That(vorschlaege[0].PostenScoring.Quality, Is.GreaterThan(vorschlaege[1].PostenScoring.Quality));
+            Assert.That(keine, Is.Empty);
+        }
+
+        /// <summary>Runs the matching with the option of open items of the last 30 days, read through DB.DatabaseConnection.</summary>
+        internal static void MitOptionen(Action aktion)
+        {
+            var verbindung = Substitute.For<IDatabaseConnection>();
+            verbindung.ExecuteScalar<string>(Arg.Any<string>(), Arg.Is<object>(o => o.ToString().Contains("AutomatischeZuweisungMaximalesAlter"))).Returns("30");
+            var factory = DB.DatabaseConnectionFactory;
+            DB.DatabaseConnectionFactory = _ => verbindung;
+            var stand = new Verbindungsstand();
+            DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "geheim", 1);
+            try
+            {
+                aktion();
+            }
+            finally
+            {
+                DB.DatabaseConnectionFactory = factory;
+                stand.Zuruecksetzen();
+            }
+        }
+
+        [Test]
         public void KomplettBezahlen_PaysWhatIsOpenOfEachInvoiceWithItsTransactionId_AndNothingOfAPaidOne()
         {
             // As RechnungActionService.Sepa marks the invoices that the SEPA run collected.

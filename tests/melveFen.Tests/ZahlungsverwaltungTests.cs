@@ -352,7 +352,8 @@ namespace melveFen.Tests
             Application.Idle += idle;
             try
             {
-                melveFen.Forms.Zahlungsabgleich.UmsatzuebersichtDetailsController.CreateReadWrite(umsatz, zahlungFactory).Execute(false);
+                // The search opens with the suggestions for the transaction, read with the option of the open items' age.
+                ZahlungenTests.MitOptionen(() => melveFen.Forms.Zahlungsabgleich.UmsatzuebersichtDetailsController.CreateReadWrite(umsatz, zahlungFactory).Execute(false));
             }
             finally
             {

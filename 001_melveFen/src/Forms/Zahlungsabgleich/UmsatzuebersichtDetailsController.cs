@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
@@ -8,12 +9,16 @@ using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using melveFen.Classes.UniqueSessionManager;
 using melveFen.Forms.Verkaufsverwaltung.Service;
+using melveFen.Forms.Zahlungsabgleich.Logging;
 using melveFen.Forms.Zahlungsabgleich.Umsatzdetails;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsausgang;
 using melveFen.Forms.Zahlungsabgleich.Zahlungsausgang.UI;
+using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung;
+using melveFen.Forms.Zahlungsabgleich.Zahlungszuordnung.Services;
 using prireTec;
 using prireTec.BusinessLayer.Zahlungsabgleich;
 using prireTec.DbaLayer.Zahlungsabgleich.Repository;
+using prireTec.classes.solsaTec.Zahlungsabgleich;
 
 namespace melveFen.Forms.Zahlungsabgleich
 {
@@ -111,12 +116,12 @@ namespace melveFen.Forms.Zahlungsabgleich
         }
 
         /// <summary>
-        /// Sucht einen offenen Auftrag oder eine offene Rechnung und weist ihm den Betrag zu, der vom Umsatz noch nicht
-        /// zugewiesen ist, höchstens seinen offenen Wert; geschrieben wird die Zahlung mit "Speichern".
+        /// Schlägt offene Rechnungen und Aufträge vor oder sucht sie und weist dem gewählten den Betrag zu, der vom Umsatz
+        /// noch nicht zugewiesen ist, höchstens seinen offenen Wert; geschrieben wird die Zahlung mit "Speichern".
         /// </summary>
         private void Zuweisen(UmsatzdetailsDataSource dataSource, UmsatzdetailsForm form)
         {
-            using (var suche = new UmsatzzuordnungForm())
+            using (var suche = new UmsatzzuordnungForm(Vorschlaege(dataSource.NichtZugewiesen)))
             {
                 if (suche.ShowDialog(form) != System.Windows.Forms.DialogResult.OK || suche.Auswahl is null)
                     return;
@@ -129,6 +134,37 @@ namespace melveFen.Forms.Zahlungsabgleich
                 {
                     dataSource.Zuordnen(zahlung);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Die offenen Rechnungen und Aufträge (auch stornierte), die die Regeln der Vorschläge für den noch nicht
+        /// zugewiesenen Betrag des Umsatzes relevant werten, die besten zuerst; keine, wenn nichts offen ist.
+        /// </summary>
+        private IList<UmsatzzuordnungVorschlagItem> Vorschlaege(decimal nichtZugewiesen)
+        {
+            var postenScoringService = new PostenScoringServiceVorschlag();
+            var offenerUmsatz = new cylatroVoffenerumsatz
+            {
+                kZahlungsabgleichUmsatz = _umsatz.Id,
+                kZahlungsabgleichKonto = _umsatz.ZahlungsabgleichKontoId,
+                dBuchungsdatum = _umsatz.Buchungsdatum,
+                cName = _umsatz.Name,
+                fBetrag = _umsatz.Betrag,
+                fBetragOffen = nichtZugewiesen,
+                cWaehrungISO = _umsatz.Waehrung,
+                cTransaktionID = _umsatz.TransaktionId,
+                cVerwendungszweck = _umsatz.Verwendungszweck,
+                nBuchungstyp = (int)_umsatz.Buchungstyp,
+            };
+            var umsaetze = new List<IOffenerUmsatz> { new OffenerUmsatz(offenerUmsatz, postenScoringService, null) };
+            using (var logger = LoggerFactory.CreateZahlungZuweisenManuell())
+            {
+                return new RechnungUmsatzzuordnungServiceVorschlag(logger, _zahlungFactory, postenScoringService).GetScorings(umsaetze)
+                    .Concat(new OrdersUmsatzzuordnungServiceVorschlag(logger, _zahlungFactory, postenScoringService).GetScoringsIncludeStorno(umsaetze))
+                    .OrderByDescending(scoring => scoring.PostenScoring.Quality)
+                    .Select(scoring => new UmsatzzuordnungVorschlagItem(scoring.PostenScoring))
+                    .ToList();
             }
         }
 

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
 using melveFen.Forms.Zahlungsabgleich.Resources;
+using melveFen.Forms.Zahlungsabgleich.ViewModels;
 using privaNix;
 using prireTec.BusinessLayer.Zahlungsabgleich.Zuordnung;
 using prireTec.classes.solsaTec.Zahlungsabgleich;
@@ -10,8 +11,9 @@ using prireTec.classes.solsaTec.Zahlungsabgleich;
 namespace melveFen.Forms.Zahlungsabgleich.Umsatzdetails;
 
 /// <summary>
-/// Die Suche der Zuweisung ("Zuweisen…" der Details eines Umsatzes): die offenen Aufträge und Rechnungen, deren Nummer
-/// und deren Kunde die Eingaben enthalten; "Zuweisen" gibt den gewählten zurück (<see cref="Auswahl"/>).
+/// Die Suche der Zuweisung ("Zuweisen…" der Details eines Umsatzes): über ihr die Vorschläge, die die Regeln für den
+/// Umsatz fanden, darunter die offenen Aufträge und Rechnungen, deren Nummer und deren Kunde die Eingaben enthalten;
+/// "Zuweisen" gibt den gewählten Vorschlag oder Posten zurück (<see cref="Auswahl"/>).
 /// </summary>
 public class UmsatzzuordnungForm : talteNor.cylatroForm.cylatroForm
 {
@@ -20,9 +22,21 @@ public class UmsatzzuordnungForm : talteNor.cylatroForm.cylatroForm
     private readonly Button _btnSuchen = new Button { Name = "btnSuchen", Text = "&Suchen", AutoSize = true };
     private readonly DataListView _lvPosten = new DataListView { Name = "lvPosten", Dock = DockStyle.Fill, MultiSelect = false };
     private readonly TypedDataListView<UmsatzzuordnungItem> _posten;
+    private readonly DataListView _lvVorschlaege = new DataListView
+    {
+        Name = "lvVorschlaege", Dock = DockStyle.Top, Height = 140, MultiSelect = false,
+        EmptyListMessage = ZahlungResources.UmsatzzuordnungControl_ListView_EmptyListMessage
+    };
+    private readonly TypedDataListView<UmsatzzuordnungVorschlagItem> _vorschlaege;
     private readonly cylatroDialogFooter _footer = new cylatroDialogFooter { Dock = DockStyle.Bottom };
 
     public UmsatzzuordnungForm()
+        : this(new List<UmsatzzuordnungVorschlagItem>())
+    {
+    }
+
+    /// <summary>Die Suche mit den Vorschlägen für den Umsatz, die besten zuerst.</summary>
+    internal UmsatzzuordnungForm(IList<UmsatzzuordnungVorschlagItem> vorschlaege)
     {
         var header = new cylatroDialogHeader
         {
@@ -46,6 +60,8 @@ public class UmsatzzuordnungForm : talteNor.cylatroForm.cylatroForm
 
         Controls.Add(_lvPosten);
         Controls.Add(suche);
+        Controls.Add(_lvVorschlaege);
+        Controls.Add(new Label { Text = ZahlungResources.UmsatzzuordnungControl_Label_Vorschlaege, Dock = DockStyle.Top, AutoSize = true });
         Controls.Add(header);
         Controls.Add(_footer);
         Text = ZahlungResources.UmsatzzuordnungForm_String_Text_Zahlung;
@@ -53,12 +69,17 @@ public class UmsatzzuordnungForm : talteNor.cylatroForm.cylatroForm
         Height = 480;
 
         _posten = new TypedDataListView<UmsatzzuordnungItem>(_lvPosten);
+        _vorschlaege = new TypedDataListView<UmsatzzuordnungVorschlagItem>(_lvVorschlaege);
+        _lvVorschlaege.DataSource = vorschlaege;
+        // Gewählt ist, was zuletzt angeklickt wurde: ein Vorschlag oder ein gefundener Posten.
+        _lvVorschlaege.SelectedIndexChanged += (sender, e) => { if (_lvVorschlaege.SelectedIndices.Count > 0) _lvPosten.SelectedIndices.Clear(); };
+        _lvPosten.SelectedIndexChanged += (sender, e) => { if (_lvPosten.SelectedIndices.Count > 0) _lvVorschlaege.SelectedIndices.Clear(); };
         _btnSuchen.Click += (sender, e) => Suchen();
         AcceptButton = _btnSuchen;
     }
 
-    /// <summary>Der gewählte Auftrag oder die gewählte Rechnung; null ohne Auswahl.</summary>
-    public UmsatzzuordnungItem Auswahl => _posten.SelectedItems.FirstOrDefault();
+    /// <summary>Der gewählte Vorschlag oder der gewählte gefundene Auftrag oder die gewählte Rechnung; null ohne Auswahl.</summary>
+    public IUmsatzzuordnung Auswahl => (IUmsatzzuordnung)_posten.SelectedItems.FirstOrDefault() ?? _vorschlaege.SelectedItems.FirstOrDefault();
 
     /// <summary>Sucht die offenen Aufträge und Rechnungen zu den Eingaben.</summary>
     public void Suchen()

@@ -28,6 +28,12 @@ internal interface IOffenerUmsatz : IZahlungsabgleichUmsatz
     /// <summary>Words that follow an order keyword in the purpose text: numbers the payer may have meant for an order.</summary>
     IReadOnlyCollection<string> MoeglicheAuftraege { get; }
 
+    /// <summary>Words that follow an invoice keyword in the purpose text: numbers the payer may have meant for an invoice.</summary>
+    IReadOnlyCollection<string> MoeglicheRechnungen { get; }
+
+    /// <summary>Words that follow a credit note keyword in the purpose text: numbers the payer may have meant for a credit note.</summary>
+    IReadOnlyCollection<string> MoeglicheGutschriften { get; }
+
     /// <summary>The account the transaction was fetched from; none where the caller did not name it.</summary>
     IZahlungsabgleichZahlungseingangKonto ZahlungsabgleichKonto { get; }
 

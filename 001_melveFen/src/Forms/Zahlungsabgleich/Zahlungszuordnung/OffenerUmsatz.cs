@@ -47,6 +47,8 @@ internal sealed class OffenerUmsatz : IOffenerUmsatz
         Gutschriften = Nummern(affixe.RegexSafeGutschriften.SelectMany(regex => regex.Matches(Verwendungszweck)));
         Auftraege = Nummern(affixe.RegexSafeAuftraege.SelectMany(regex => regex.Matches(Verwendungszweck)));
         MoeglicheAuftraege = Nummern(affixe.RegexKeywordAuftraege.SelectMany(regex => regex.Matches(Verwendungszweck)));
+        MoeglicheRechnungen = Nummern(affixe.RegexKeywordRechnungen.SelectMany(regex => regex.Matches(Verwendungszweck)));
+        MoeglicheGutschriften = Nummern(affixe.RegexKeywordGutschriften.SelectMany(regex => regex.Matches(Verwendungszweck)));
     }
 
     public int Id { get; set; }
@@ -102,6 +104,10 @@ internal sealed class OffenerUmsatz : IOffenerUmsatz
     public IReadOnlyCollection<string> Gutschriften { get; }
 
     public IReadOnlyCollection<string> MoeglicheAuftraege { get; }
+
+    public IReadOnlyCollection<string> MoeglicheRechnungen { get; }
+
+    public IReadOnlyCollection<string> MoeglicheGutschriften { get; }
 
     public void ApplyZahlung(decimal betrag)
     {
