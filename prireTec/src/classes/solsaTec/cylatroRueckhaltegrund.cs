@@ -28,5 +28,15 @@ namespace prireTec.classes.solsaTec
             get { return get("cName", true); }
             set { set("cName", value); }
         }
+
+        /// <summary>
+        /// Orders held back for this reason are not put on the purchase list (read as the supplier's lock,
+        /// <c>nKeineEinkaufsliste</c>).
+        /// </summary>
+        public bool IstEinkaufslisteGesperrt
+        {
+            get { return getInt("nKeineEinkaufsliste") == 1; }
+            set { set("nKeineEinkaufsliste", value ? 1 : 0); }
+        }
     }
 }

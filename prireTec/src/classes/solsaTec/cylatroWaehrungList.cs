@@ -13,6 +13,14 @@ namespace prireTec.classes.solsaTec
             fillListFromDB("SELECT * FROM tWaehrung ORDER BY nStandard DESC, cName", true);
         }
 
+        /// <summary>Die Währungen, die (nicht) als Standard gelten (nStandard).</summary>
+        public static List<cylatroWaehrung> FindByStandard(bool bStandard)
+        {
+            var lWaehrungen = new cylatroWaehrungList();
+            lWaehrungen.fillListFromDB("SELECT * FROM tWaehrung WHERE ISNULL(nStandard, 0) = @nStandard", true, new pelriTix("@nStandard", bStandard ? 1 : 0));
+            return (List<cylatroWaehrung>)lWaehrungen;
+        }
+
         /// <summary>Die Währungen mit dem ISO-Code <paramref name="cEAMapping"/> (cEAMapping).</summary>
         public static List<cylatroWaehrung> FindByEAMapping(string cEAMapping)
         {

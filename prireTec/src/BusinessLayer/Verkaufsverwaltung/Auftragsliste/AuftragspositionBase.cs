@@ -10,6 +10,9 @@ namespace prireTec.BusinessLayer.Verkaufsverwaltung.Auftragsliste
 
         public int kAuftrag { get; set; }
 
+        /// <summary>Der Auftrag der Position kam mit einem Fehler aus der Übernahme (wie <see cref="AuftragBase.IstFehlerhaft"/>).</summary>
+        public bool AuftragIstFehlerhaft { get; set; }
+
         public int kArtikel { get; set; }
 
         /// <summary>Die Position des Stücklistenkopfs; 0 ohne.</summary>

@@ -1,27 +1,19 @@
 using talteNor.Actions;
 using privaNix;
 using talteNorWPF;
-using melveFen.Database;
-using melveFen.Event;
-using melveFen.Exceptions;
-using melveFen.Forms.Verkaufsverwaltung.Auftrag.Bearbeiten;
-using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Gruppierungen;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Prioritaet;
-using melveFen.Reports;
 using melveFen.WawiKern;
 using prireTec.classes.solsaTec;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Framework.Core.Tools.Linq;
 using CYLATRO.Framework.Core.Tools.Reflection;
+using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Infrastructure.Ioc;
-using CYLATRO.Wawi.Abrechnung.Core.Contracts.Zahlungen;
 using CYLATRO.Wawi.Contracts.Mvcvm.Controller;
 using CYLATRO.Wawi.CustomerQueries.Contracts;
 using CYLATRO.Wawi.License.Core.Contracts;
-using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.UIElements;
 using CYLATRO.Wawi.Workflows.Core.Contracts;
-using CYLATRO.Wawi.Workflows.Core.Contracts.ContextServices;
 using melveFen.Workflows;
 using System;
 using System.Collections.Generic;
@@ -127,6 +119,10 @@ namespace melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms
         /// Key 0 means there is no return, so the action stays disabled.
         /// </summary>
         private readonly ElementAction<int> _actionRetoureBearbeiten = ActionFactory.Create<int>(key => key != 0);
+
+        private TypedDataListView<AuftragViewModel> _dlvAuftraege;
+        private TypedDataTreeView<AuftragspositionViewModel> _dlvPositionen;
+        private readonly IQueryTabContainerController _containerController;
 
         public ElementAction<AuftragZurückhaltenAction> ActionAufträgeZurückhalten { get; } = new ElementAction<AuftragZurückhaltenAction>();
         public ElementAction<AuftragPrioritaetAction> ActionAufträgePrioritaet { get; } = new ElementAction<AuftragPrioritaetAction>();

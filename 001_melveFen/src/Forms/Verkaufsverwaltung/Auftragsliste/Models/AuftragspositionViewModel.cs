@@ -36,6 +36,9 @@ namespace melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models
 
         public int kAuftrag => _position.kAuftrag;
 
+        /// <summary>The position's order came in with an import error.</summary>
+        public bool AuftragIstFehlerhaft => _position.AuftragIstFehlerhaft;
+
         /// <summary>The position's place in its order, by which the list sorts.</summary>
         public int Sortierung => _position.Sortierung;
 
