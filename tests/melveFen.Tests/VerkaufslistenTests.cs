@@ -299,6 +299,36 @@ namespace melveFen.Tests
             }
         }
 
+        /// <summary>
+        /// The order list's hold-back menu (<c>AuftragslisteControl.cmsZurueckhalten</c>; the list itself hosts a WPF
+        /// ElementHost, which mono lacks, so it is not created here).
+        /// </summary>
+        [Test]
+        public void RueckhaltegrundMenu_OffersTheReleaseFirst_ThenTheReasonsOfTRueckhaltegrund()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql == "SELECT * FROM tRueckhaltegrund ORDER BY cName" ? FakeConnection.Row("kRueckhaltegrund", 3, "cName", "Adresse prüfen") : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                using (var menue = new melveFen.Forms.Versand.Rueckhaltegrund.Controls.RueckhaltegrundMenuStrip())
+                {
+                    menue.Initialize();
+
+                    var eintraege = menue.Items.Cast<ZurückhaltenMenuItem>().ToList();
+                    Assert.That(eintraege.Select(e => new { e.Text, e.Rückhaltegrund.kRueckhalteGrund }), Is.EqualTo(new[]
+                    {
+                        new { Text = melveFen.Forms.Verkaufsverwaltung.Resources.VerkaufsverwaltungResources.ZurückhaltenMenuItem_ZurückhaltenMenuItem_Auftrag_freigegeben, kRueckhalteGrund = 0 },
+                        new { Text = "Adresse prüfen", kRueckhalteGrund = 3 }
+                    }));
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
         [Test]
         public void Rechnungsliste_SearchesOnlyTheChosenFields_AndPositionsThroughTheirInvoice()
         {
