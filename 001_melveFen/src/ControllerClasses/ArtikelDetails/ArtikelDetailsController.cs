@@ -42,5 +42,15 @@ namespace melveFen.ControllerClasses.ArtikelDetails
         {
             return DbObjectController.ArtikelDetailsController.Run(kArtikel);
         }
+
+        /// <summary>
+        /// Opens the article details of the article on the page asked for, as <see cref="Edit(int, ArtikeldetailsTabPage)"/>;
+        /// the callers' <paramref name="readOnly"/> and <paramref name="updateExisting"/> leave it as it is: the dialog
+        /// always edits and saves the article it loaded.
+        /// </summary>
+        public static bool Edit(int kArtikel, ArtikeldetailsTabPage eTabPage, bool readOnly, bool updateExisting)
+        {
+            return Edit(kArtikel, eTabPage);
+        }
     }
 }
