@@ -15,4 +15,10 @@ public abstract class ViewModelBase<TBusiness> : System.ComponentModel.INotifyPr
 
     /// <summary>The wrapped record.</summary>
     public TBusiness Business { get; }
+
+    /// <summary>Reports that the row's property changed, so the list shows it anew.</summary>
+    protected void OnPropertyChanged(string propertyName)
+    {
+        PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+    }
 }

@@ -35,12 +35,23 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         public VcsLiteBeleguploadDatasource AmazonVcsLiteBeleguploadDatasource =>
             _amazonVcsLiteBeleguploadDatasource ??= new VcsLiteBeleguploadDatasource(prireTec.DB.DatabaseConnection());
 
+        private IduBeleguploadDatasource _amazonIduBeleguploadDatasource;
+
+        /// <summary>
+        /// The IDU upload queue, on a connection to the logged-in database made when the list is first used; the
+        /// controller's print and upload actions run on the same connection.
+        /// </summary>
+        [IsSetting("AmazonIduBelegupload")]
+        public IduBeleguploadDatasource AmazonIduBeleguploadDatasource =>
+            _amazonIduBeleguploadDatasource ??= new IduBeleguploadDatasource(prireTec.DB.DatabaseConnection());
+
         /// <summary>Reloads the lists; a suspended list drops the request, so only the shown one loads (a list not yet used has nothing to reload).</summary>
         public void Refresh()
         {
             AmazonAbrechnungsdaten.Refresh();
             EbayKundenfeedback.Refresh();
             _amazonVcsLiteBeleguploadDatasource?.Refresh();
+            _amazonIduBeleguploadDatasource?.Refresh();
         }
 
         /// <summary>Suspends every list, so only the one resumed next loads.</summary>
@@ -49,6 +60,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             AmazonAbrechnungsdaten.Suspend();
             EbayKundenfeedback.Suspend();
             _amazonVcsLiteBeleguploadDatasource?.Suspend();
+            _amazonIduBeleguploadDatasource?.Suspend();
         }
     }
 }

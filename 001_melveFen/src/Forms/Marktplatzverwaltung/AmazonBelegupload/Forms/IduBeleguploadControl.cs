@@ -14,7 +14,6 @@ using talteNor.Actions;
 using privaNix;
 using Models;
 using Resources;
-using CYLATRO.Common.Forms.ListView.Collections;
 
 /// <inheritdoc cref="cylatroUserControl" />
 /// <inheritdoc cref="ILocalizable" />

@@ -51,7 +51,7 @@ public class IduBeleguploadViewModel : ViewModelBase<prireTec.BusinessLayer.Mark
     public int BelegId => _business.BelegId;
 
     [Display(ResourceType = typeof(MarktplatzAmazonResources), Name = nameof(MarktplatzAmazonResources.AmazonIduBelegupload_ListViewColumn_DisplayAttribute_OrderId))]
-    [ListViewColumn<string?>(OrderIdColumn, Width = 120)]
+    [ListViewColumn<string>(OrderIdColumn, Width = 120)]
     public string? OrderId => _business.OrderId;
 
     [Display(ResourceType = typeof(MarktplatzAmazonResources), Name = nameof(MarktplatzAmazonResources.AmazonIduBelegupload_ListViewColumn_DisplayAttribute_Konto))]
@@ -76,7 +76,7 @@ public class IduBeleguploadViewModel : ViewModelBase<prireTec.BusinessLayer.Mark
     public AmazonUploadQueueBelegtyp Belegtyp => _business.Belegtyp;
 
     [Display(ResourceType = typeof(MarktplatzAmazonResources), Name = nameof(MarktplatzAmazonResources.AmazonIduBelegupload_ListViewColumn_DisplayAttribute_Belegnummer))]
-    [ListViewColumn<string?>(BelegnummerColumn, Width = 90)]
+    [ListViewColumn<string>(BelegnummerColumn, Width = 90)]
     public string Belegnummer => _business.Belegnummer;
 
     [Display(ResourceType = typeof(MarktplatzAmazonResources), Name = nameof(MarktplatzAmazonResources.AmazonIduBelegupload_ListViewColumn_DisplayAttribute_Belegdatum))]

@@ -3,9 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
+using CYLATRO.Common.Forms.ListView.Common.EditModes;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Data.Contracts.TransferObjects.Amazon.Buchungsdaten;
 using CYLATRO.Database;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Forms;
+using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
 using NSubstitute;
 using NUnit.Framework;
@@ -16,12 +19,13 @@ using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonGeneral;
 namespace melveFen.Tests
 {
     /// <summary>
-    /// The VCS-Lite upload list of the marketplace window on a faked connection: the window's data source loads it only
-    /// when it is shown, each queue entry comes with its state, kind and remaining tries, and the filter's choices reach
-    /// the query as parameters.
+    /// The Amazon document upload lists (VCS Lite and IDU) of the marketplace window on a faked connection: the window's
+    /// data source loads a list only when it is shown, each queue entry comes with its state, kind and remaining tries,
+    /// the filter's choices reach the query as parameters, the actions follow the chosen document's state, and a
+    /// document without an account gets one once.
     /// </summary>
     [TestFixture]
-    public class VcsLiteBeleguploadTests
+    public class AmazonBeleguploadTests
     {
         private Func<string, IDatabaseConnection> _factory;
         private Func<System.Data.Common.DbConnection> _recordVerbindung;
@@ -139,6 +143,64 @@ namespace melveFen.Tests
                 Warten(() => Feld<Button>("btnPrintAndUpload").Enabled);
                 Assert.That((Feld<Button>("btnUpload").Enabled, Feld<Button>("btnPrintAndUpload").Enabled), Is.EqualTo((false, true)));
                 Assert.That(Feld<ToolStripMenuItem>("tsmiPrintingAusgewaehlteForeground").Enabled, Is.False);
+            }
+        }
+
+        [Test]
+        public void IduBeleguploadControl_ShowsTheQueue_OffersTheAccountsForADocumentWithoutOne_AndWritesTheChosenOne_OnlyOnce()
+        {
+            _verbindung.Query<IduBeleguploadBase>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<IduBeleguploadBase>
+            {
+                new IduBeleguploadBase { IduUploadQueueId = 21, BelegId = 80, UserId = 0, OrderId = "302-1", Belegnummer = "RE-1", UiStatus = AmazonBeleguploadUiStatus.UploadError },
+                new IduBeleguploadBase { IduUploadQueueId = 22, BelegId = 81, UserId = 2, OrderId = "302-2", Belegnummer = "RE-2", UiStatus = AmazonBeleguploadUiStatus.UploadOk }
+            });
+            _verbindung.Query<AmazonKonto>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<AmazonKonto>
+            {
+                new AmazonKonto { Id = 2, Name = "haendler-de" }, new AmazonKonto { Id = 5, Name = "haendler-fr" }
+            });
+            var datenbank = new FakeConnection((sql, p) => null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => datenbank;
+            try
+            {
+                var liste = new MarktplatzVerwaltungDatasource().AmazonIduBeleguploadDatasource;
+                List<IduBeleguploadViewModel> belege;
+                using (var form = new Form())
+                {
+                    var control = new IduBeleguploadControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    control.DataSource = liste;
+                    liste.Resume(true);
+                    var zeilen = (DataListView)typeof(IduBeleguploadControl).GetField("dlvBuchungsdaten", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                    Warten(() => zeilen.Items.Count == 2);
+                    belege = zeilen.Objects.Cast<IduBeleguploadViewModel>().ToList();
+                }
+                var ohneKonto = belege.Single(beleg => beleg.IduUploadQueueId == 21);
+                var mitKonto = belege.Single(beleg => beleg.IduUploadQueueId == 22);
+                Assert.That((ohneKonto.Konto.Name, mitKonto.Konto.Name), Is.EqualTo((string.Empty, "haendler-de")));
+
+                var bearbeiten = new ListViewBeforeEditArgs("cKontoname");
+                ohneKonto.BeforeEdit(bearbeiten);
+                var konten = ((RestrictedValuesEditMode)bearbeiten.EditMode).Values.Cast<AmazonKonto>().ToList();
+                Assert.That(konten.Select(konto => konto.Name), Is.EqualTo(new[] { string.Empty, "haendler-de", "haendler-fr" }));
+                var gesperrt = new ListViewBeforeEditArgs("cKontoname");
+                mitKonto.BeforeEdit(gesperrt);
+                Assert.That(gesperrt.EditMode, Is.Null);
+
+                ohneKonto.Konto = konten[2];
+                var update = datenbank.Sent("UPDATE Amazon.tIduUploadQueue").Single();
+                Assert.That(update.Values, Is.EquivalentTo(new object[] { 5, 21 }));
+                Assert.That(ohneKonto.UserId, Is.EqualTo(5));
+                // An assigned account stays: choosing another writes nothing.
+                ohneKonto.Konto = konten[1];
+                mitKonto.Konto = konten[2];
+                Assert.That(datenbank.Sent("UPDATE Amazon.tIduUploadQueue"), Has.Count.EqualTo(1));
+                Assert.That((ohneKonto.UserId, mitKonto.UserId), Is.EqualTo((5, 2)));
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
             }
         }
 
