@@ -311,7 +311,7 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
                 dataSource.Filter.Reset();
                 break;
             case 1:
-                dataSource.Filter.OrderId = args.Element.First().Id;
+                dataSource.Filter.kBestellung = args.Element.First().Id;
                 _appStateManager.Actions.ActivateKundeInWidget(new KundeKey(args.Element.First().KundeId));
                 break;
             default:

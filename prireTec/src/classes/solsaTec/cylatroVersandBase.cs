@@ -11,6 +11,8 @@ namespace prireTec.classes.solsaTec
         /// </summary>
         public enum CylatroShippingVersandStatus
         {
+            /// <summary>Ein neues Paket, noch nicht übertragen (0: wie ein Paket ohne gespeicherten Stand liest).</summary>
+            Nichts = 0,
             UEBERTRAGUNGSFEHLER = 1,
             Fehler = 2,
             Versendet = 3

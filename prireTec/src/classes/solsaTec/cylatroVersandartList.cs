@@ -23,6 +23,15 @@ namespace prireTec.classes.solsaTec
             return lVersandarten;
         }
 
+        /// <summary>Die eigenen Versandarten (nEigeneVersandart gesetzt) oder die übrigen.</summary>
+        public static IEnumerable<cylatroVersandart> FindByEigeneVersandart(bool bEigene)
+        {
+            var lVersandarten = new cylatroVersandartList();
+            lVersandarten.fillListFromDB("SELECT * FROM tVersandArt WHERE CASE WHEN ISNULL(nEigeneVersandart, 0) <> 0 THEN 1 ELSE 0 END = @nEigene", true,
+                new pelriTix("@nEigene", bEigene ? 1 : 0));
+            return lVersandarten.lObject;
+        }
+
         /// <summary>Die Versandarten mit dem Amazon-Prime-Kennzeichen (nAmazonPrime).</summary>
         public static IEnumerable<cylatroVersandart> FindByAmazonPrime(int nAmazonPrime)
         {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using melveFen.Classes.ListView;
 using melveFen.Forms.Versandverwaltung.Auftragsliste.Models;
+using AuftragspositionenlisteDataSource = melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models.AuftragspositionenlisteDataSource;
 using melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Models;
 using melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models;
 using melveFen.Forms.Versandverwaltung.Pickliste.Models;
@@ -15,6 +16,7 @@ namespace melveFen.Forms.Versandverwaltung.Models;
 public class VersandverwaltungDataSource : IRefreshable
 {
     private readonly Dictionary<string, AuftragslisteDataSource> _auftragslisteCustom = new();
+    private readonly Dictionary<string, AuftragspositionenlisteDataSource> _auftragspositionenlisteCustom = new();
     private readonly Dictionary<string, LieferscheinpositionslisteDataSource> _lieferscheinpositionslisteCustom = new();
     private readonly Dictionary<string, LieferscheinpaketlisteDataSource> _lieferscheinpaketlisteCustom = new();
     private readonly Dictionary<string, LieferscheinpaketMeldungenlisteDataSource> _lieferscheinpaketMeldungenlisteCustom = new();
@@ -25,6 +27,9 @@ public class VersandverwaltungDataSource : IRefreshable
 
     /// <summary>The order list, whose filter names the warehouse and smart pick list that the window delivers and picks from.</summary>
     public AuftragslisteDataSource Auftraege { get; } = new();
+
+    /// <summary>The positions of the chosen order (the first commit's order positions list, as the sales window's).</summary>
+    public AuftragspositionenlisteDataSource Auftragspositionen { get; } = new();
 
     public LieferscheinpositionslisteDataSource Lieferscheinpositionen { get; } = new();
 
@@ -46,6 +51,8 @@ public class VersandverwaltungDataSource : IRefreshable
     /// <summary>A null id gives the fixed list; any other id one list kept per id.</summary>
     public AuftragslisteDataSource RequestAuftragslisteDataSource(string? id) => Request(id, Auftraege, _auftragslisteCustom);
 
+    public AuftragspositionenlisteDataSource RequestAuftragspositionenlisteDataSource(string? id) => Request(id, Auftragspositionen, _auftragspositionenlisteCustom);
+
     public LieferscheinpositionslisteDataSource RequestLieferscheinpositionslisteDataSource(string? id) => Request(id, Lieferscheinpositionen, _lieferscheinpositionslisteCustom);
 
     public LieferscheinpaketlisteDataSource RequestLieferscheinpaketlisteDataSource(string? id) => Request(id, Lieferscheinpositionspakete, _lieferscheinpaketlisteCustom);
@@ -64,6 +71,7 @@ public class VersandverwaltungDataSource : IRefreshable
     public void Refresh()
     {
         Auftraege.Refresh();
+        Auftragspositionen.Refresh();
         Lieferscheinpositionen.Refresh();
         Lieferscheinpositionspakete.Refresh();
         CylatroTrackingDetails.Refresh();
@@ -71,6 +79,7 @@ public class VersandverwaltungDataSource : IRefreshable
         WawiPicklistenpositionen.Refresh();
         WmsPicklistenpositionen.Refresh();
         foreach (var liste in _auftragslisteCustom.Values) liste.Refresh();
+        foreach (var liste in _auftragspositionenlisteCustom.Values) liste.Refresh();
         foreach (var liste in _lieferscheinpositionslisteCustom.Values) liste.Refresh();
         foreach (var liste in _lieferscheinpaketlisteCustom.Values) liste.Refresh();
         foreach (var liste in _cylatroTrackingDetailCustom.Values) liste.Refresh();

@@ -12,5 +12,11 @@ namespace prireTec.BusinessLayer.Verkaufsverwaltung.Auftragsliste
             get => _kBestellung;
             set => SetField(ref _kBestellung, value);
         }
+
+        /// <summary>Kein Auftrag gewählt: die Liste leert sich.</summary>
+        public void Reset()
+        {
+            kBestellung = 0;
+        }
     }
 }

@@ -12,6 +12,9 @@ namespace prireTec.classes.solsaTec.Verkauf
             set { nType = (int)value; }
         }
 
+        /// <summary>Speichert die Position auch in einem schreibgeschützten Auftrag (nIstReadOnly): Save prüft den Schreibschutz nicht.</summary>
+        public void SaveReadOnly() => Save();
+
         /// <summary>Wahr bei einem Gutschein.</summary>
         public bool IstGutschein
         {
