@@ -874,8 +874,25 @@ namespace melveFen.Tests
                 Erwarte(form.Visible, Is.True);
                 Erwarte(model.Werte.ContainsKey("GroupedPositionText"), Is.False);
 
-                // With the text (as the export documents' dialog sets it) an age of 1 is still refused.
-                viewModel.IntrashipExportDocumentsSettingsViewModel.GroupedPositionText = "Waren";
+                // The export documents' dialog opens from its button and, with OK, gives the text; an age of 1 is still refused.
+                EventHandler exportDokumente = (sender, e) =>
+                {
+                    var dokumente = Application.OpenForms.OfType<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Dhl.DhlIntraship.DhlExportDocumentsSettingsForm>().FirstOrDefault(f => f.Visible);
+                    if (dokumente == null || dokumente.DialogResult == DialogResult.OK)
+                        return;
+                    Control<TextBox>(dokumente, "tbGroupedPositionText").Text = "Waren";
+                    dokumente.DialogResult = DialogResult.OK;
+                };
+                Application.Idle += exportDokumente;
+                try
+                {
+                    Control<Button>(form, "btnConfigureExportDocuments").PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= exportDokumente;
+                }
+                Erwarte(viewModel.IntrashipExportDocumentsSettingsViewModel.GroupedPositionText, Is.EqualTo("Waren"));
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 1;
                 Control<Button>(form, "btnOK").PerformClick();
                 Erwarte(form.Visible, Is.True);
@@ -968,6 +985,20 @@ namespace melveFen.Tests
                 Control<Button>(form, "btnOK").PerformClick();
                 Erwarte(form.Visible, Is.True);
 
+                // An emptied endorsement list reads back as OnlyValidIdentCheck, which the check takes; the reset value is Incomplete, which it refuses.
+                var kurier = ((Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlVersendenShippingConfigurationViewModel)einstellungen).KurierdiensteViewModel;
+                // (A bound list takes -1 only the second time.)
+                Control<ComboBox>(form, "cbEndorsment").SelectedIndex = -1;
+                Control<ComboBox>(form, "cbEndorsment").SelectedIndex = -1;
+                Erwarte(kurier.DHLVersendenEndorsmentType, Is.EqualTo(prireTec.classes.Models.Shipping.Enum.DHLVersenden.DHLVersendenEndorsmentType.OnlyValidIdentCheck));
+                Erwarte(kurier.ValidateEndorsement(), Is.Empty);
+                kurier.ResetKurierDiensteSettings();
+                Erwarte(Control<ComboBox>(form, "cbEndorsment").SelectedItem.ToString(), Is.EqualTo("Incomplete"));
+                Erwarte(kurier.ValidateEndorsement(), Is.Not.Empty);
+                Erwarte(kurier.ValidateDeliveryTimeFrame(), Is.Not.Empty);
+
+                Control<ComboBox>(form, "cbEndorsment").SelectedIndex = 2;
+                Control<ComboBox>(form, "cbTimeFrame").SelectedIndex = 3;
                 Control<ComboBox>(form, "cbShipmentHandlingType").SelectedIndex = 2;
                 Control<TextBox>(form, "tbDaysFromNow").Text = "3";
                 Control<Button>(form, "btnOK").PerformClick();
