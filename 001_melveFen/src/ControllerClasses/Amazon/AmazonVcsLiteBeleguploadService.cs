@@ -8,7 +8,6 @@ using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using melveFen.Classes.UniqueSessionManager;
-using melveFen.Controllers.Marktplatzverwaltung.AmazonBelegupload;
 using melveFen.ControllerClasses.Marktplatz;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
 using melveFen.Forms.Marktplatzverwaltung.Resources;
