@@ -20,13 +20,13 @@ namespace talteNor
             oCheckBox.CheckedChanged += (sender, e) =>
             {
                 SperreControls();
-                CheckedChanged?.Invoke(this, e);
+                CheckedChanged?.Invoke(sender, e);
             };
             Controls.Add(oCheckBox);
             SperreControls();
         }
 
-        /// <summary>Wenn der Haken wechselt.</summary>
+        /// <summary>Wenn der Haken wechselt; der Sender ist das Kontrollkästchen (die Handler lesen es als <see cref="CheckBox"/>).</summary>
         public event EventHandler CheckedChanged;
 
         /// <summary>Die Überschrift, am Kontrollkästchen.</summary>

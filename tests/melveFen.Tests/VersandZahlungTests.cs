@@ -1365,6 +1365,49 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void CylatroShippingConfiguration_DhlGkvApi4_RosyReturns_ShowTheStoredDocumentType_RefuseNoReceiver_AndOkWritesThem()
+        {
+            VergissSpalten("tShipperAccount");
+            VergissSpalten("tDHLEKP");
+            DataTable Konto(object kShipperAccount) => Equals(kShipperAccount, 5)
+                ? FakeConnection.Row("kShipperAccount", 5, "cName", "DHL Retoure", "nAccountType", 2)
+                : FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Versand", "nAccountType", 0);
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi4, (sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DhlGkvApi4ProductType", "cValue", "0"),
+                        FakeConnection.Row("cKey", "DhlGkvApi4ProductEkpId", "cValue", "21"), FakeConnection.Row("cKey", "Reference", "cValue", "R"),
+                        FakeConnection.Row("cKey", "DhlGkvApi4InsuranceAmount", "cValue", "2500"),
+                        FakeConnection.Row("cKey", "IsEnabledForReturn", "cValue", "True"), FakeConnection.Row("cKey", "ReturnServiceShipperAccount", "cValue", "5"),
+                        FakeConnection.Row("cKey", "ReturnReceiverId", "cValue", "deu"), FakeConnection.Row("cKey", "ReturnDocumentType", "cValue", "1"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount WHERE") ? Konto(parameters["@pk0"])
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? Zeilen(Konto(4), Konto(5))
+                : sql.StartsWith("SELECT * FROM tDHLEKP") ? FakeConnection.Row("kDHLEKP", 21, "kShipperAccount", 4, "kParentDHLEKP", 0, "cEkp", "123456789", "cAnmerkung", "Paket")
+                : null, (form, einstellungen, model) =>
+            {
+                // The returns tab's DHL returns panel shows the stored receiver and document type (QR).
+                Control rosy = form.Controls.Find("gbReturnService", true).Single().Controls.Find("RosyRetourenControl", true).Single();
+                TextBox empfaenger = rosy.Controls.Find("tbReturnReceiverId", true).OfType<TextBox>().Single();
+                ComboBox dokument = rosy.Controls.Find("cbDocumentType", true).OfType<ComboBox>().Single();
+                Erwarte(empfaenger.Text, Is.EqualTo("deu"));
+                Erwarte(dokument.SelectedIndex, Is.EqualTo(1));
+
+                // Without a receiver the dialog stays open.
+                empfaenger.Text = "";
+                Control<Button>(form, "btnOK").PerformClick();
+                Erwarte(form.Visible, Is.True);
+
+                empfaenger.Text = "DE-R";
+                dokument.SelectedIndex = 2;
+                Control<Button>(form, "btnOK").PerformClick();
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            });
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["ReturnReceiverId"], Is.EqualTo("DE-R"));
+            Assert.That(saved["ReturnDocumentType"], Is.EqualTo("2"));
+            Assert.That(saved["ReturnServiceShipperAccount"], Is.EqualTo("5"));
+        }
+
+        [Test]
         public void CylatroShippingConfiguration_DhlGkvApi3_ShowsTheStoredPaket_AnotherProductSwapsItsPanel_AndOkResetsThePaketOnlyServices()
         {
             VergissSpalten("tShipperAccount");
