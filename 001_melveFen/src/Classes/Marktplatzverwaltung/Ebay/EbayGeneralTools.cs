@@ -18,6 +18,32 @@ internal static class EbayGeneralTools
     }
 
     /// <summary>
+    /// The mode of the listing list of the state: the marketplace default with the list's flag (templates, to be listed,
+    /// ended; running for the running, active and updating states), as the marketplace window opens and mass-updates
+    /// its listings in.
+    /// </summary>
+    internal static EbayHelper.Mode GetEbayMode(EbayAngebotsRawState ebayAngebotsRawState)
+    {
+        EbayHelper.Mode ebayMode = GetMarktplatzDefaultEbayMode();
+        switch (ebayAngebotsRawState)
+        {
+            case EbayAngebotsRawState.Vorlage:
+                ebayMode.bAngeboteVorlagen = true;
+                break;
+            case EbayAngebotsRawState.Einzustellen:
+                ebayMode.bAngeboteEinzustellende = true;
+                break;
+            case EbayAngebotsRawState.NichtLaufend:
+                ebayMode.bAngeboteAbgelaufene = true;
+                break;
+            default:
+                ebayMode.bAngeboteLaufende = true;
+                break;
+        }
+        return ebayMode;
+    }
+
+    /// <summary>
     /// Whether the listing may be changed from the lists: not while it is being updated on eBay (its state
     /// <see cref="EbayAngebotsRawState.WIRD_AKTUALISIERT"/>; chosen, no file gives the rule).
     /// </summary>
