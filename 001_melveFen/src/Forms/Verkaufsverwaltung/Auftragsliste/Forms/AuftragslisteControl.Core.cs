@@ -176,9 +176,11 @@ public partial class AuftragslisteControl
     public IElementAction<IList<AuftragViewModel>> ActionAuftragWMSSperren => _actionAuftragWMSSperren;
 
     /// <summary>
-    /// Warehouse management runs when an active warehouse has bin management (a WMS warehouse).
+    /// Warehouse management runs with the WMS licence (as the shipping's order list asks it) when an active warehouse has
+    /// bin management (a WMS warehouse).
     /// </summary>
-    private static bool IsWmsAktiv => cylatroWarenlagerList.FindByLagerplatzVerwaltung(true).Any();
+    private static bool IsWmsAktiv => melveFen.Classes.License.Handler.HasLicense(melveFen.Classes.License.Config.Applications.APP_WMS)
+        && cylatroWarenlagerList.FindByLagerplatzVerwaltung(true).Any();
 
     /// <summary>
     /// Orders can be delivered unless one of them is faulty or not yet confirmed by its sales channel.
