@@ -2,15 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Threading;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using prireTec.BusinessLayer.Versandverwaltung.Auftragsliste;
 
 namespace prireTec.DbaLayer.Versandverwaltung.Repository
 {
     /// <summary>
-    /// Liest die Aufträge der Auftragsliste der Versandverwaltung: die nicht stornierten Aufträge (Verkauf.tAuftrag, kStorno und
-    /// nStorno wie in der alten Auftragsliste des Versands) mit offener Menge (Versand.vBestellPosLieferInfo), mit dem Namen
-    /// ihrer Versandart; mit einem Lager nur die, von deren offenen Artikeln das Lager Bestand hat. Welche Aufträge die
-    /// einzelnen Smart-Picklisten zeigen, sagt keine Datei: die Aufträge tragen den Modus des Filters.
+    /// Liest die Aufträge der Auftragsliste der Versandverwaltung: die nicht stornierten, nicht ganz ausgelieferten Aufträge
+    /// (Verkauf.tAuftrag, nType Auftrag) mit dem Namen ihrer Versandart; mit einem Lager nur die, von deren offenen Artikeln
+    /// (Versand.vBestellPosLieferInfo) das Lager Bestand hat. Welche Aufträge die einzelnen Smart-Picklisten zeigen, sagt keine
+    /// Datei: die Aufträge tragen den Modus des Filters.
     /// </summary>
     public class AuftragRepository
     {
@@ -20,16 +21,15 @@ namespace prireTec.DbaLayer.Versandverwaltung.Repository
             DataTable tabelle = DB.getDataRows(@"SELECT tAuftrag.kAuftrag, tAuftrag.kKunde, tVersandArt.cName AS cVersandartName
                                                 FROM Verkauf.tAuftrag
                                                 LEFT JOIN dbo.tVersandArt ON tVersandArt.kVersandArt = tAuftrag.kVersandArt
-                                                WHERE NOT (ISNULL(tAuftrag.kStorno, 0) > 0 OR ISNULL(tAuftrag.nStorno, 0) > 0)
-                                                AND EXISTS (SELECT 1 FROM Verkauf.tAuftragPosition
-                                                            JOIN Versand.vBestellPosLieferInfo ON vBestellPosLieferInfo.kBestellPos = tAuftragPosition.kAuftragPosition
-                                                            WHERE tAuftragPosition.kAuftrag = tAuftrag.kAuftrag AND vBestellPosLieferInfo.fAnzahlOffen > 0
-                                                            AND (@kWarenlager = 0 OR EXISTS (SELECT 1 FROM dbo.tWarenLagerEingang
-                                                                 JOIN dbo.tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz
-                                                                 WHERE tWarenLagerEingang.kArtikel = tAuftragPosition.kArtikel
-                                                                 AND tWarenLagerPlatz.kWarenLager = @kWarenlager AND tWarenLagerEingang.fAnzahlAktuell > 0)))
+                                                WHERE tAuftrag.nType = @nType AND tAuftrag.nStorno = 0 AND tAuftrag.nKomplettAusgeliefert = 0
+                                                AND (@kWarenlager = 0 OR EXISTS (SELECT 1 FROM Verkauf.tAuftragPosition
+                                                     JOIN Versand.vBestellPosLieferInfo ON vBestellPosLieferInfo.kBestellPos = tAuftragPosition.kAuftragPosition
+                                                     JOIN dbo.tWarenLagerEingang ON tWarenLagerEingang.kArtikel = tAuftragPosition.kArtikel AND tWarenLagerEingang.fAnzahlAktuell > 0
+                                                     JOIN dbo.tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerEingang.kWarenLagerPlatz
+                                                     WHERE tAuftragPosition.kAuftrag = tAuftrag.kAuftrag AND vBestellPosLieferInfo.fAnzahlOffen > 0
+                                                     AND tWarenLagerPlatz.kWarenLager = @kWarenlager))
                                                 ORDER BY tAuftrag.kAuftrag",
-                new pelriTix("@kWarenlager", filter.WarenlagerId));
+                new pelriTix("@nType", (int)Auftragstyp.Auftrag), new pelriTix("@kWarenlager", filter.WarenlagerId));
             foreach (DataRow row in tabelle.Rows)
             {
                 cancellationToken.ThrowIfCancellationRequested();
