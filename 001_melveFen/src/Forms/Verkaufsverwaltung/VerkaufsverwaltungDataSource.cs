@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models;
+using melveFen.Forms.Verkaufsverwaltung.Rechnungsliste.Models;
+
+namespace melveFen.Forms.Verkaufsverwaltung;
+
+/// <summary>
+/// The sales window's lists (its area's data source, as <c>BeschaffungsverwaltungDataSource</c> is the purchasing
+/// area's): the orders and invoices with the positions of the chosen one. A list view of the user's own (an id) gets its
+/// own positions list, kept per id; without an id the window's fixed list is meant.
+/// </summary>
+public class VerkaufsverwaltungDataSource : IDisposable
+{
+    private readonly Dictionary<string, AuftragspositionenlisteDataSource> _auftragspositionenlisteCustom = new();
+    private readonly Dictionary<string, RechnungspositionenlisteDataSource> _rechnungspositionenlisteCustom = new();
+
+    public AuftragslisteDataSource Auftragsliste { get; } = new AuftragslisteDataSource();
+
+    public AuftragspositionenlisteDataSource Auftragspositionenliste { get; } = new AuftragspositionenlisteDataSource();
+
+    public RechnungslisteDataSource Rechnungsliste { get; } = new RechnungslisteDataSource();
+
+    public RechnungspositionenlisteDataSource Rechnungspositionenliste { get; } = new RechnungspositionenlisteDataSource();
+
+    /// <summary>The order positions of the list view <paramref name="id"/>; null gives the window's fixed list.</summary>
+    public AuftragspositionenlisteDataSource RequestAuftragspositionenlisteDataSource(string? id)
+    {
+        if (id is null) return Auftragspositionenliste;
+
+        if (!_auftragspositionenlisteCustom.TryGetValue(id, out var customListe))
+        {
+            customListe = new AuftragspositionenlisteDataSource();
+            _auftragspositionenlisteCustom.Add(id, customListe);
+        }
+
+        return customListe;
+    }
+
+    /// <summary>The invoice positions of the list view <paramref name="id"/>; null gives the window's fixed list.</summary>
+    public RechnungspositionenlisteDataSource RequestRechnungspositionenlisteDataSource(string? id)
+    {
+        if (id is null) return Rechnungspositionenliste;
+
+        if (!_rechnungspositionenlisteCustom.TryGetValue(id, out var customListe))
+        {
+            customListe = new RechnungspositionenlisteDataSource();
+            _rechnungspositionenlisteCustom.Add(id, customListe);
+        }
+
+        return customListe;
+    }
+
+    /// <summary>Loads the orders again (after an action changed them).</summary>
+    public void RefreshAuftrag()
+    {
+        Auftragsliste.Refresh();
+    }
+
+    /// <summary>Loads the invoices again (after an action changed them).</summary>
+    public void RefreshRechnung()
+    {
+        Rechnungsliste.Refresh();
+    }
+
+    /// <summary>Loads every list again.</summary>
+    public void Refresh()
+    {
+        RefreshAuftrag();
+        RefreshRechnung();
+    }
+
+    public void Dispose()
+    {
+        Auftragsliste.Dispose();
+        Rechnungsliste.Dispose();
+        Auftragspositionenliste.Dispose();
+        Rechnungspositionenliste.Dispose();
+        foreach (var liste in _auftragspositionenlisteCustom.Values) liste.Dispose();
+        foreach (var liste in _rechnungspositionenlisteCustom.Values) liste.Dispose();
+    }
+}

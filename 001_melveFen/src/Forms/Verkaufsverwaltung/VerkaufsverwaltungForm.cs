@@ -1,0 +1,58 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
+
+namespace melveFen.Forms.Verkaufsverwaltung;
+
+/// <summary>
+/// The sales window (<see cref="VerkaufsverwaltungController"/>'s form): it shows the order list on the area's data
+/// source. The first commit holds no other list control of the area (offers, invoices, corrections), so the window
+/// hosts the orders alone.
+/// </summary>
+public sealed class VerkaufsverwaltungForm : Form, IVerwaltungForm<VerkaufsverwaltungDataSource>
+{
+    private readonly AuftragslisteControl _auftragsliste = new AuftragslisteControl { Dock = DockStyle.Fill, Name = "auftragsliste" };
+    private VerkaufsverwaltungDataSource? _dataSource;
+
+    public VerkaufsverwaltungForm()
+    {
+        Name = nameof(VerkaufsverwaltungForm);
+        Text = "Verkauf";
+        ClientSize = new System.Drawing.Size(1063, 510);
+        Controls.Add(_auftragsliste);
+    }
+
+    /// <summary>The order list, whose actions the area handles.</summary>
+    internal AuftragslisteControl Auftragsliste => _auftragsliste;
+
+    /// <summary>The list view of the user's own that the window shows; null: its fixed lists (it offers no other).</summary>
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    public string? CurrentCustomListViewId => null;
+
+    /// <summary>Whether the chosen order's notes may be edited.</summary>
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    public bool DarfAuftragsHinweiseBearbeiten
+    {
+        set => _auftragsliste.DarfHinweiseBearbeiten = value;
+    }
+
+    /// <summary>
+    /// Whether the chosen invoice's notes may be edited.
+    /// stand-in: kept only; the invoice list that would show the notes is in no file.
+    /// </summary>
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    public bool DarfRechnungsHinweiseBearbeiten { get; set; }
+
+    /// <summary>The area's lists; the order list follows its orders and their positions.</summary>
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    public VerkaufsverwaltungDataSource? DataSource
+    {
+        get => _dataSource;
+        set
+        {
+            _dataSource = value;
+            _auftragsliste.Aufträge = value?.Auftragsliste;
+            _auftragsliste.Positionen = value?.Auftragspositionenliste;
+        }
+    }
+}
