@@ -56,6 +56,10 @@ namespace melveFen.Tests
                         new object[] { 10, 7, "RE-1001", "K-1", "", "Schmidt", "Anna", "EUR", 119.0, 0.0, 0.0, DateTime.Today },
                         new object[] { 11, 0, "RE-1002", "K-2", "", "Maier", "Bernd", "EUR", 50.0, 0.0, 0.0, DateTime.Today },
                         new object[] { 12, 0, "RE-1003", "K-3", "", "Klein", "Carla", "EUR", 50.0, 0.0, 0.0, DateTime.Today });
+                // The matching's open orders since a date: AU-77, cancelled.
+                if (sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenAuftrag WHERE dErstellt >="))
+                    return FakeConnection.Row("kBestellung", 77, "nStorno", true, "cBestellNr", "AU-77", "cKundenNr", "K-7", "cRechnungsadresseName", "Wolf", "cWaehrungIso", "EUR",
+                        "fWertOffen", 30.0, "fSkontoBetrag", 0.0, "fMahngebuehr", 0.0, "dErstellt", DateTime.Today);
                 if (sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerUmsatz"))
                     return ZahlungsabgleichTests.Tabelle(new[] { "kZahlungsabgleichUmsatz", "kZahlungsabgleichKonto", "kBenutzer", "dAbgleichszeitpunkt", "dBuchungsdatum", "cName", "cKonto", "cKontozusatz", "fBetrag", "fBetragOffen",
                             "cWaehrungISO", "cTransaktionID", "cReferenzTransaktionID", "cVerwendungszweck", "cInternerKommentar", "cZusatzinformationen", "cReferenz", "cStatusText", "nBuchungstyp", "nStatus", "nSichtbar" },
@@ -228,27 +232,30 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void Vorschlaege_RankTheInvoicesByHowAlikeTheirNumberIsToTheOneAfterTheKeyword_AndSuggestNothingForATransactionWithNothingOpen()
+        public void Vorschlaege_RankTheInvoicesByHowAlikeTheirNumberIsToTheOneAfterTheKeyword_SuggestACancelledOrderTheKeywordNames_AndNothingForATransactionWithNothingOpen()
         {
             var scoring = new PostenScoringServiceVorschlag();
             var engine = new RechnungUmsatzzuordnungServiceVorschlag(Substitute.For<ILogger>(), Substitute.For<IZahlungFactory>(), scoring);
             // "RE-1O01" (a letter O) is no invoice's number: it is most like RE-1001, less like RE-1002 and RE-1003.
-            List<IOffenerUmsatz> Umsatz(decimal offen) => new List<IOffenerUmsatz>
+            List<IOffenerUmsatz> Umsatz(decimal offen, string verwendungszweck = "Rechnungsnr. RE-1O01") => new List<IOffenerUmsatz>
             {
-                new OffenerUmsatz(new cylatroVoffenerumsatz { kZahlungsabgleichUmsatz = 6, cName = "Max Muster", fBetrag = 70m, fBetragOffen = offen, cVerwendungszweck = "Rechnungsnr. RE-1O01" }, scoring, null)
+                new OffenerUmsatz(new cylatroVoffenerumsatz { kZahlungsabgleichUmsatz = 6, cName = "Max Muster", fBetrag = 70m, fBetragOffen = offen, cVerwendungszweck = verwendungszweck }, scoring, null)
             };
 
-            List<IUmsatzPostenScoring> vorschlaege = null, keine = null;
+            List<IUmsatzPostenScoring> vorschlaege = null, keine = null, auftraege = null;
             MitOptionen(() =>
             {
                 vorschlaege = engine.GetScorings(Umsatz(70m)).OrderByDescending(item => item.PostenScoring.Quality).ToList();
                 keine = engine.GetScorings(Umsatz(0m)).ToList();
+                auftraege = new OrdersUmsatzzuordnungServiceVorschlag(Substitute.For<ILogger>(), Substitute.For<IZahlungFactory>(), scoring).GetScoringsIncludeStorno(Umsatz(70m, "Auftragsnr. AU-77")).ToList();
             });
 
             Assert.That(vorschlaege.Select(item => ((IOffenerPostenRechnung)item.PostenScoring.Posten).RechnungId), Is.EqualTo(new[] { 10, 11, 12 }).Or.EqualTo(new[] { 10, 12, 11 }));
             Assert.That(vorschlaege[0].PostenScoring.Zuweisungsinfo, Does.Contain("RechnungsNrKeywordMatchVorschlagRule"));
             Assert.That(vorschlaege[0].PostenScoring.Quality, Is.GreaterThan(vorschlaege[1].PostenScoring.Quality));
             Assert.That(keine, Is.Empty);
+            Assert.That(auftraege.Select(item => item.PostenScoring.Posten.BestellungId), Is.EqualTo(new[] { 77 }));
+            Assert.That(auftraege[0].PostenScoring.Zuweisungsinfo, Does.Contain("BestellNrKeywordMatchVorschlagRule"));
         }
 
         /// <summary>Runs the matching with the option of open items of the last 30 days, read through DB.DatabaseConnection.</summary>
