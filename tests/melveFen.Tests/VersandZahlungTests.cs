@@ -106,6 +106,25 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void VersandartenEdit_StoredFreightSettings_AreSavedAgainWithTheMethod()
+        {
+            _freight.Query<CYLATRO.Wawi.Delivery.Core.FreightShipment.Models.FreightShipmentConfig>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(new[] { new CYLATRO.Wawi.Delivery.Core.FreightShipment.Models.FreightShipmentConfig { Note = "Avis" } });
+            using (var form = new VersandartenEdit(5))
+            {
+                form.Show();
+                Assert.That(Control<CheckBox>(form, "cbEnableFreightShipment").Checked, Is.True);
+
+                Control<Button>(form, "btSave").PerformClick();
+                Assert.That(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            }
+            // Freight shipment is on: its settings go through the core's mediator to 007's repository as an update.
+            object[] update = _freight.ReceivedCalls().Single(c => c.GetMethodInfo().Name == nameof(IDatabaseConnection.ExecuteNonQuery)).GetArguments();
+            Assert.That((string)update[0], Does.StartWith("UPDATE dbo.tVersandArtSpedition"));
+            Assert.That(update[1].GetType().GetProperty("cHinweis").GetValue(update[1]), Is.EqualTo("Avis"));
+        }
+
+        [Test]
         public void VersandartenEdit_FreightSettingsThatFailToSave_KeepTheDialogOpen()
         {
             _freight.When(connection => connection.ExecuteNonQuery(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()))
