@@ -4,7 +4,7 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe
 {
     /// <summary>
     /// The criteria of an eBay listing list: the node whose listings it shows, and the fields its filter control offers
-    /// (the eBay account, the searches for template name, listing title, and article number or eBay number).
+    /// (the eBay account, the searches for template name, listing title, article number or eBay number, and error).
     /// </summary>
     public class EbayAngeboteFilter : EbayFilterBase
     {
@@ -41,6 +41,15 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe
             set => SetField(ref _angebotsnummer, value);
         }
 
+        private string _fehler;
+
+        /// <summary>Searched in the messages of the listing's revise errors (ebay_item_reviseerror).</summary>
+        public string Fehler
+        {
+            get => _fehler;
+            set => SetField(ref _fehler, value);
+        }
+
         /// <summary>Clears the filter control's criteria: all listings of the node again.</summary>
         public void ClearFilter()
         {
@@ -52,6 +61,7 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe
                 Vorlagenname = null;
                 Angebotstitel = null;
                 Angebotsnummer = null;
+                Fehler = null;
             }
             finally
             {

@@ -75,6 +75,9 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                 Wo("ebay_item.Title LIKE {0}", "%" + filter.Angebotstitel + "%");
             if (!string.IsNullOrEmpty(filter.Angebotsnummer))
                 Wo("(tArtikel.cArtNr LIKE {0} OR ebay_item.ItemID LIKE {0})", "%" + filter.Angebotsnummer + "%");
+            if (!string.IsNullOrEmpty(filter.Fehler))
+                Wo("EXISTS (SELECT 1 FROM dbo.ebay_item_reviseerror WHERE ebay_item_reviseerror.kItem = ebay_item.kItem"
+                   + " AND (ebay_item_reviseerror.ShortMessage LIKE {0} OR ebay_item_reviseerror.LongMessage LIKE {0}))", "%" + filter.Fehler + "%");
             parameter = werte.ToArray();
             return string.Join(" AND ", bedingungen);
         }

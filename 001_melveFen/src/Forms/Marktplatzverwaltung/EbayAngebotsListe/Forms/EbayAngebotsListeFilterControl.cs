@@ -12,8 +12,8 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
     /// The filter row above an eBay listing list (<see cref="EbayAngebotsListeControlBase"/>): each list adds the groups of
     /// fields it offers (<see cref="AddFilterStyle"/>), which set the criteria of its <see cref="EbayAngeboteFilter"/>; the
     /// buttons load the list again or clear the criteria. The account is chosen from the filter's eBay accounts; the template
-    /// name, the title, and the article number or eBay number are searched. The groups whose fields no file names
-    /// (Zustand, Angeboteinstellungen, AngeboteinstellungenLoeschen, Abrechnung, Fehler, Berichtszeitraum, NichtLaufend)
+    /// name, the title, the article number or eBay number, and the listing's errors are searched. The groups whose fields no
+    /// file names (Zustand, Angeboteinstellungen, AngeboteinstellungenLoeschen, Abrechnung, Berichtszeitraum, NichtLaufend)
     /// add none.
     /// </summary>
     [ToolboxItem(false)]
@@ -28,6 +28,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
         private SearchTextBox _searchTextBoxVorlagenname;
         private SearchTextBox _searchTextBoxAngebotstitel;
         private SearchTextBox _searchTextBoxAngebotsnummer;
+        private SearchTextBox _searchTextBoxFehler;
         private EbayAngeboteFilter _dataSource;
 
         public EbayAngebotsListeFilterControl()
@@ -66,6 +67,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
                 case EbayAngebotsFilterStyle.SKUMarketplaceItemID:
                     _searchTextBoxAngebotsnummer = Suchfeld(MarktplatzEbayResources.EbayAngebotsListeFilterControl_SearchTextBox_Angebotsnummer, text => _dataSource.Angebotsnummer = text);
                     break;
+                case EbayAngebotsFilterStyle.Fehler:
+                    _searchTextBoxFehler = Suchfeld(MarktplatzEbayResources.EbayAngebotsListeFilterControl_SearchTextBox_Fehler, text => _dataSource.Fehler = text);
+                    break;
             }
         }
 
@@ -85,6 +89,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
                 Zeigen(_searchTextBoxVorlagenname, value?.Vorlagenname);
                 Zeigen(_searchTextBoxAngebotstitel, value?.Angebotstitel);
                 Zeigen(_searchTextBoxAngebotsnummer, value?.Angebotsnummer);
+                Zeigen(_searchTextBoxFehler, value?.Fehler);
             }
         }
 
