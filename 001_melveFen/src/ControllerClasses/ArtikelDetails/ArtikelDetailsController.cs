@@ -42,5 +42,14 @@ namespace melveFen.ControllerClasses.ArtikelDetails
         {
             return DbObjectController.ArtikelDetailsController.Run(kArtikel);
         }
+
+        /// <summary>
+        /// As <see cref="Edit(int, ArtikeldetailsTabPage)"/>; the callers also say whether the details open read-only and whether
+        /// an open one is updated, which the details dialog that the first commit holds does not take.
+        /// </summary>
+        public static bool Edit(int kArtikel, ArtikeldetailsTabPage eTabPage, bool readOnly, bool updateExisting)
+        {
+            return Edit(kArtikel, eTabPage);
+        }
     }
 }

@@ -91,6 +91,13 @@ namespace prireTec.classes.solsaTec
             { Status.offen_Bestätigt_not_Gedruckt, "Offen Bestätigt nicht gedruckt" },
         };
 
+        /// <summary>
+        /// Die Stände einer eingehenden Umlagerung (ihrer Bestellung) mit ihren Namen: offen, wie der Wareneingang sie liest (20, 30,
+        /// 50), und abgeschlossen.
+        /// </summary>
+        public static readonly Dictionary<Status, string> WEUmlagerungStatusList = new[] { Status.InBearbeitung, Status.Teilgeliefert, Status.Ueberfaellig, Status.Abgeschlossen }
+            .ToDictionary(eStatus => eStatus, eStatus => StatusList[eStatus]);
+
         public int kLieferantenBestellung
         {
             get { return getInt("kLieferantenBestellung"); }

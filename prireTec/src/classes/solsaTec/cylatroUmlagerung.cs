@@ -8,7 +8,7 @@ namespace prireTec.classes.solsaTec
     /// Ein Datensatz aus tUmlagerung: eine Umlagerung zwischen Warenlagern, versandt über einen Auftrag (kBestellung) in das
     /// Streckenlager und eingebucht über eine Lieferantenbestellung (kLieferantenBestellung).
     /// </summary>
-    public partial class cylatroUmlagerung : cylatroObject
+    public partial class cylatroUmlagerung : cylatroUmlagerungBase
     {
         public cylatroUmlagerung()
             : base("tUmlagerung", "kUmlagerung")
@@ -103,12 +103,6 @@ namespace prireTec.classes.solsaTec
             }
             var dEingaenge = new Dictionary<int, List<cylatroWarenlagereingang>>();
             ArtikelAusStreckenlagerAusbuchen(kLieferantenBestellung, lPositionen, ref dEingaenge);
-        }
-
-        /// <summary>Der Stand einer Umlagerung (nStatus): 2 versandt (in das Streckenlager ausgeliefert).</summary>
-        public enum UmlagerungStatus
-        {
-            Sent = 2
         }
 
         /// <summary>Der Auftrag, der die Ware in das Streckenlager ausliefert.</summary>

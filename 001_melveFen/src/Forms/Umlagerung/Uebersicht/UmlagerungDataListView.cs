@@ -13,6 +13,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CYLATRO;
 using CYLATRO.Wawi.Kundenverwaltung.Core.Contracts;
+using CYLATRO.Wawi.License.Core.Contracts;
 using CYLATRO.Wawi.License.Core.Contracts.Domain.Request;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
 using System.Globalization;

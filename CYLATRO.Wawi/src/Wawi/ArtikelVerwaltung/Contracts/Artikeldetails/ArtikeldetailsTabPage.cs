@@ -7,6 +7,9 @@ namespace CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails
     {
         Vorlaufzeiten,
         Allgemein,
-        Lieferant
+        Lieferant,
+
+        /// <summary>The article's overview (the transfer overview's positions open it).</summary>
+        Uebersicht
     }
 }

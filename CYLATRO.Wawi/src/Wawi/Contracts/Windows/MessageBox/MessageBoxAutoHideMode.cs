@@ -28,6 +28,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         NotDefaultButton,
 
         /// <summary>The user may hide the message under its key; hidden, it answers with the default option that he configured.</summary>
-        AutomaticallyAnswerWithConfiguredDefaultOption
+        AutomaticallyAnswerWithConfiguredDefaultOption,
+
+        /// <summary>The user may hide the message under its key; hidden, it answers Yes (the transfer overview's questions).</summary>
+        Yes
     }
 }

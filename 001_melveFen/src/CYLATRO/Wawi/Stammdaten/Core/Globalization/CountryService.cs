@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
 using prireTec;
 
@@ -23,6 +25,16 @@ namespace CYLATRO.Wawi.Stammdaten.Core.Globalization
                 return null;
             }
 
+            return ToCountry(oLand, culture);
+        }
+
+        public IEnumerable<ICountry> GetAllCountries(CultureInfo culture = null)
+        {
+            return DB.getDataRows("SELECT cISO, cName, cDeutsch FROM dbo.tLand").Rows.Cast<DataRow>().Select(oLand => ToCountry(oLand, culture)).ToList();
+        }
+
+        private static ICountry ToCountry(DataRow oLand, CultureInfo culture)
+        {
             string cName = culture?.TwoLetterISOLanguageName == "de" && !(oLand["cDeutsch"] is System.DBNull) ? (string)oLand["cDeutsch"] : oLand["cName"] as string;
             return new Country((string)oLand["cISO"], cName);
         }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Globalization;
 
 namespace CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
@@ -12,4 +13,9 @@ public interface ICountryService
     /// data hold it (German), else under its name; null for an unknown code.
     /// </summary>
     ICountry GetCountryByIso2(string iso2, CultureInfo culture = null);
+
+    /// <summary>
+    /// All countries of the master data, named as <see cref="GetCountryByIso2"/> names them.
+    /// </summary>
+    IEnumerable<ICountry> GetAllCountries(CultureInfo culture = null);
 }
