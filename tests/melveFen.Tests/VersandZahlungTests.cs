@@ -874,8 +874,25 @@ namespace melveFen.Tests
                 Erwarte(form.Visible, Is.True);
                 Erwarte(model.Werte.ContainsKey("GroupedPositionText"), Is.False);
 
-                // With the text (as the export documents' dialog sets it) an age of 1 is still refused.
-                viewModel.IntrashipExportDocumentsSettingsViewModel.GroupedPositionText = "Waren";
+                // The export documents' dialog opens from its button and, with OK, gives the text; an age of 1 is still refused.
+                EventHandler exportDokumente = (sender, e) =>
+                {
+                    var dokumente = Application.OpenForms.OfType<Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.View.Dhl.DhlIntraship.DhlExportDocumentsSettingsForm>().FirstOrDefault(f => f.Visible);
+                    if (dokumente == null || dokumente.DialogResult == DialogResult.OK)
+                        return;
+                    Control<TextBox>(dokumente, "tbGroupedPositionText").Text = "Waren";
+                    dokumente.DialogResult = DialogResult.OK;
+                };
+                Application.Idle += exportDokumente;
+                try
+                {
+                    Control<Button>(form, "btnConfigureExportDocuments").PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= exportDokumente;
+                }
+                Erwarte(viewModel.IntrashipExportDocumentsSettingsViewModel.GroupedPositionText, Is.EqualTo("Waren"));
                 Control<NumericUpDown>(form, "tbMinimumAge").Value = 1;
                 Control<Button>(form, "btnOK").PerformClick();
                 Erwarte(form.Visible, Is.True);
@@ -968,6 +985,20 @@ namespace melveFen.Tests
                 Control<Button>(form, "btnOK").PerformClick();
                 Erwarte(form.Visible, Is.True);
 
+                // An emptied endorsement list reads back as OnlyValidIdentCheck, which the check takes; the reset value is Incomplete, which it refuses.
+                var kurier = ((Forms.Einstellungen.VersandZahlung.CYLATROShipping.Configuration.ViewModel.DhlVersendenShippingConfigurationViewModel)einstellungen).KurierdiensteViewModel;
+                // (A bound list takes -1 only the second time.)
+                Control<ComboBox>(form, "cbEndorsment").SelectedIndex = -1;
+                Control<ComboBox>(form, "cbEndorsment").SelectedIndex = -1;
+                Erwarte(kurier.DHLVersendenEndorsmentType, Is.EqualTo(prireTec.classes.Models.Shipping.Enum.DHLVersenden.DHLVersendenEndorsmentType.OnlyValidIdentCheck));
+                Erwarte(kurier.ValidateEndorsement(), Is.Empty);
+                kurier.ResetKurierDiensteSettings();
+                Erwarte(Control<ComboBox>(form, "cbEndorsment").SelectedItem.ToString(), Is.EqualTo("Incomplete"));
+                Erwarte(kurier.ValidateEndorsement(), Is.Not.Empty);
+                Erwarte(kurier.ValidateDeliveryTimeFrame(), Is.Not.Empty);
+
+                Control<ComboBox>(form, "cbEndorsment").SelectedIndex = 2;
+                Control<ComboBox>(form, "cbTimeFrame").SelectedIndex = 3;
                 Control<ComboBox>(form, "cbShipmentHandlingType").SelectedIndex = 2;
                 Control<TextBox>(form, "tbDaysFromNow").Text = "3";
                 Control<Button>(form, "btnOK").PerformClick();
@@ -1331,6 +1362,49 @@ namespace melveFen.Tests
             Assert.That(saved["DhlGkvApi4MinAge"], Is.EqualTo("2"));
             Assert.That(saved["Reference"], Is.EqualTo("{{ Auftrag.Nummer }}"));
             Assert.That(saved["kShipperAccount"], Is.EqualTo("4"));
+        }
+
+        [Test]
+        public void CylatroShippingConfiguration_DhlGkvApi4_RosyReturns_ShowTheStoredDocumentType_RefuseNoReceiver_AndOkWritesThem()
+        {
+            VergissSpalten("tShipperAccount");
+            VergissSpalten("tDHLEKP");
+            DataTable Konto(object kShipperAccount) => Equals(kShipperAccount, 5)
+                ? FakeConnection.Row("kShipperAccount", 5, "cName", "DHL Retoure", "nAccountType", 2)
+                : FakeConnection.Row("kShipperAccount", 4, "cName", "DHL Versand", "nAccountType", 0);
+            ImEinstellungsdialog(prireTec.classes.solsaTec.Shipping.cylatroShippingserviceproviderBase.ShippingServiceProviderType.DhlGkvApi4, (sql, parameters) =>
+                sql.StartsWith("SELECT cKey, cValue FROM tVersandschnittstellenkonfiguration")
+                    ? Zeilen(FakeConnection.Row("cKey", "kShipperAccount", "cValue", "4"), FakeConnection.Row("cKey", "DhlGkvApi4ProductType", "cValue", "0"),
+                        FakeConnection.Row("cKey", "DhlGkvApi4ProductEkpId", "cValue", "21"), FakeConnection.Row("cKey", "Reference", "cValue", "R"),
+                        FakeConnection.Row("cKey", "DhlGkvApi4InsuranceAmount", "cValue", "2500"),
+                        FakeConnection.Row("cKey", "IsEnabledForReturn", "cValue", "True"), FakeConnection.Row("cKey", "ReturnServiceShipperAccount", "cValue", "5"),
+                        FakeConnection.Row("cKey", "ReturnReceiverId", "cValue", "deu"), FakeConnection.Row("cKey", "ReturnDocumentType", "cValue", "1"))
+                : sql.StartsWith("SELECT * FROM tShipperAccount WHERE") ? Konto(parameters["@pk0"])
+                : sql.StartsWith("SELECT * FROM tShipperAccount") ? Zeilen(Konto(4), Konto(5))
+                : sql.StartsWith("SELECT * FROM tDHLEKP") ? FakeConnection.Row("kDHLEKP", 21, "kShipperAccount", 4, "kParentDHLEKP", 0, "cEkp", "123456789", "cAnmerkung", "Paket")
+                : null, (form, einstellungen, model) =>
+            {
+                // The returns tab's DHL returns panel shows the stored receiver and document type (QR).
+                Control rosy = form.Controls.Find("gbReturnService", true).Single().Controls.Find("RosyRetourenControl", true).Single();
+                TextBox empfaenger = rosy.Controls.Find("tbReturnReceiverId", true).OfType<TextBox>().Single();
+                ComboBox dokument = rosy.Controls.Find("cbDocumentType", true).OfType<ComboBox>().Single();
+                Erwarte(empfaenger.Text, Is.EqualTo("deu"));
+                Erwarte(dokument.SelectedIndex, Is.EqualTo(1));
+
+                // Without a receiver the dialog stays open.
+                empfaenger.Text = "";
+                Control<Button>(form, "btnOK").PerformClick();
+                Erwarte(form.Visible, Is.True);
+
+                empfaenger.Text = "DE-R";
+                dokument.SelectedIndex = 2;
+                Control<Button>(form, "btnOK").PerformClick();
+                Erwarte(form.DialogResult, Is.EqualTo(DialogResult.OK));
+            });
+            var saved = _fake.Sent("UPDATE tVersandschnittstellenkonfiguration").ToDictionary(p => (string)p["@cKey"], p => p["@cValue"]);
+            Assert.That(saved["ReturnReceiverId"], Is.EqualTo("DE-R"));
+            Assert.That(saved["ReturnDocumentType"], Is.EqualTo("2"));
+            Assert.That(saved["ReturnServiceShipperAccount"], Is.EqualTo("5"));
         }
 
         [Test]

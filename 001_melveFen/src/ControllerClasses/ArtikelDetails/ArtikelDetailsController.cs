@@ -44,8 +44,9 @@ namespace melveFen.ControllerClasses.ArtikelDetails
         }
 
         /// <summary>
-        /// As <see cref="Edit(int, ArtikeldetailsTabPage)"/>; the callers also say whether the details open read-only and whether
-        /// an open one is updated, which the details dialog that the first commit holds does not take.
+        /// Opens the article details of the article on the page asked for, as <see cref="Edit(int, ArtikeldetailsTabPage)"/>;
+        /// the callers' <paramref name="readOnly"/> and <paramref name="updateExisting"/> leave it as it is: the dialog
+        /// always edits and saves the article it loaded.
         /// </summary>
         public static bool Edit(int kArtikel, ArtikeldetailsTabPage eTabPage, bool readOnly, bool updateExisting)
         {
