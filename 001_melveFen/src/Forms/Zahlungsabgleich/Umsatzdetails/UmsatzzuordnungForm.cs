@@ -30,11 +30,6 @@ public class UmsatzzuordnungForm : talteNor.cylatroForm.cylatroForm
     private readonly TypedDataListView<UmsatzzuordnungVorschlagItem> _vorschlaege;
     private readonly cylatroDialogFooter _footer = new cylatroDialogFooter { Dock = DockStyle.Bottom };
 
-    public UmsatzzuordnungForm()
-        : this(new List<UmsatzzuordnungVorschlagItem>())
-    {
-    }
-
     /// <summary>Die Suche mit den Vorschlägen für den Umsatz, die besten zuerst.</summary>
     internal UmsatzzuordnungForm(IList<UmsatzzuordnungVorschlagItem> vorschlaege)
     {
@@ -66,7 +61,7 @@ public class UmsatzzuordnungForm : talteNor.cylatroForm.cylatroForm
         Controls.Add(_footer);
         Text = ZahlungResources.UmsatzzuordnungForm_String_Text_Zahlung;
         Width = 760;
-        Height = 480;
+        Height = 600;
 
         _posten = new TypedDataListView<UmsatzzuordnungItem>(_lvPosten);
         _vorschlaege = new TypedDataListView<UmsatzzuordnungVorschlagItem>(_lvVorschlaege);
