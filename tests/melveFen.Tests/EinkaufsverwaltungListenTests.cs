@@ -159,9 +159,9 @@ namespace melveFen.Tests
                     return LieferantenBestellungManuellTests.Spalten("kVersand", "kLieferschein", "dVersendet");
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellung "))
                 {
-                    // Order 3 is sent to the supplier, order 4 is to be delivered to the customer (drop shipping); the goods-in finds them by number.
+                    // Order 3 is sent to the supplier, order 4 is to be delivered to the customer (drop shipping), order 5 is created (37); the goods-in finds them by number.
                     int kBestellung = p.Values.OfType<int>().Any() ? p.Values.OfType<int>().Single() : int.Parse(p.Values.OfType<string>().Single().Substring(2));
-                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? GespeicherterStand(4, 650) : 20, "nManuellAbgeschlossen", 0, "cEigeneBestellnummer", "B-" + kBestellung);
+                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? GespeicherterStand(4, 650) : kBestellung == 5 ? 37 : 20, "nManuellAbgeschlossen", 0, "cEigeneBestellnummer", "B-" + kBestellung);
                 }
                 return null;
             });
@@ -504,6 +504,48 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }));
             Assert.That(fake.Updated("tLieferantenBestellung", "nBestaetigt"), Is.EqualTo(1));
             WorkflowsGefragt();
+        }
+
+        [Test]
+        public void Bestellungsliste_SettingInProcess_WritesTheState_AndAnOrderInTheFulfilmentNetworkStopsIt()
+        {
+            var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
+            int meldungen = 0;
+            EventHandler ok = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    meldungen++;
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            // The orders' fulfilment inbounds are looked up on the logged-in database's connection (FulfillmentNetwork.tInboundRef).
+            FieldInfo anmeldung = typeof(CYLATRO.Database.DbConnectionManager).GetField("_parameters", BindingFlags.NonPublic | BindingFlags.Instance);
+            object angemeldet = anmeldung.GetValue(CYLATRO.Database.DbConnectionManager.Current);
+            var verbindungen = prireTec.DB.DatabaseConnectionFactory;
+            var inbound = Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Server=fake;Database=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = connectionString => inbound;
+            Application.Idle += ok;
+            try
+            {
+                var auswahl = new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 5 }) });
+                controller.ActionBestellungInBearbeitungSetzenOnRun(this, auswahl);
+                Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 5 }));
+                Assert.That(fake.Updated("tLieferantenBestellung", "nStatus"), Is.EqualTo(20), "InBearbeitung");
+
+                // An order whose inbound the network holds is set by the network: the user is told, nothing is written.
+                inbound.ExecuteScalar<int>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(1);
+                controller.ActionBestellungInBearbeitungSetzenOnRun(this, auswahl);
+                Assert.That(meldungen, Is.EqualTo(1));
+                Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Count, Is.EqualTo(1));
+            }
+            finally
+            {
+                Application.Idle -= ok;
+                prireTec.DB.DatabaseConnectionFactory = verbindungen;
+                anmeldung.SetValue(CYLATRO.Database.DbConnectionManager.Current, angemeldet);
+            }
         }
 
         /// <summary>The program's workflows learn of a changed order on a thread of their own: waits for their lookup, so none reaches the next test.</summary>

@@ -221,10 +221,11 @@ namespace prireTec.classes.solsaTec
             return oPosition;
         }
 
-        /// <summary>Setzt die Bestellung in den Stand "in Bearbeitung" (an den Lieferanten geschickt).</summary>
+        /// <summary>Setzt die Bestellung in den Stand "in Bearbeitung" (an den Lieferanten geschickt) und schreibt sie.</summary>
         public void setzeStatusInBearbeitung()
         {
             SetStatus(Status.InBearbeitung);
+            StoredProceduresWrapper.SpLieferantenBestellungBearbeiten(this);
         }
 
         /// <summary>Meldet die neu angelegte Bestellung an die Empfänger der Ereignisse (Workflows); mit <paramref name="bStatus"/> auch ihren Stand.</summary>
