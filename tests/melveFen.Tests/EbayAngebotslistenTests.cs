@@ -170,7 +170,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void TheListingsToBeListed_ShowInTheirList_AChosenOneIsReportedAndCanBeEdited_AndASearchForArticleOrEbayNumberGoesAsParameter()
+        public void TheListingsToBeListed_ShowInTheirList_AChosenOneIsReportedCanBeEditedAndGoesToTheMenusHandler_AndASearchForArticleOrEbayNumberGoesAsParameter()
         {
             Angebot(1, null, "FixedPriceItem");
             var dataSource = new EbayEinzustellendeAngeboteDataSource();
@@ -191,6 +191,11 @@ namespace melveFen.Tests
                 listView.Items[0].Selected = true;
                 Assert.That(gewaehlt, Is.EqualTo(new[] { 1 }));
                 Assert.That(((talteNor.Actions.ElementAction<IList<EbayAngebotViewmodelBase>>)control.ActionAngebotBearbeiten).Enabled, Is.True);
+
+                object menueArgs = null;
+                control.InitializeContextMenuOptions(new Dictionary<EbayAngebotContextMenuOption, EventHandler> { [EbayAngebotContextMenuOption.ArtikelOeffnen] = (sender, e) => menueArgs = e });
+                listView.ContextMenuStrip.Items[0].PerformClick();
+                Assert.That(((talteNor.Actions.ActionRunEventArgs<IList<EbayAngebotViewmodelBase>>)menueArgs).Element.Select(a => a.Id), Is.EqualTo(new[] { 1 }));
 
                 var suche = Alle(control).OfType<privaNix.SearchTextBox>().Single(s => s.CueText == MarktplatzEbayResources.EbayAngebotsListeFilterControl_SearchTextBox_Angebotsnummer);
                 suche.Text = "A-5";

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -84,6 +85,60 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Forms
         {
             _tableLayoutPanel.Controls.Remove(_tabControl);
             _tableLayoutPanel.RowStyles[3] = new RowStyle(SizeType.Absolute, 0F);
+        }
+
+        /// <summary>
+        /// The list's context menu: an entry for each option the marketplace window hands in, with the option's text, enabled
+        /// with at least one listing chosen; choosing it runs the window's handler with the chosen listings
+        /// (<see cref="ActionRunEventArgs{T}"/>, as the handlers take them).
+        /// </summary>
+        internal void InitializeContextMenuOptions(IDictionary<EbayAngebotContextMenuOption, EventHandler> contextMenuOptions)
+        {
+            var contextMenuStrip = new ContextMenuStrip();
+            foreach (KeyValuePair<EbayAngebotContextMenuOption, EventHandler> contextMenuOption in contextMenuOptions)
+            {
+                var toolStripMenuItem = new ToolStripMenuItem(ContextMenuOptionText(contextMenuOption.Key));
+                ElementAction<IList<EbayAngebotViewmodelBase>> action = ActionFactory.ForAtLeastOneArgument<EbayAngebotViewmodelBase>();
+                action.Element = TypedDataListView.SelectedItems;
+                action.Bind(toolStripMenuItem);
+                EventHandler handler = contextMenuOption.Value;
+                action.Run += (sender, e) => handler(sender, e);
+                contextMenuStrip.Items.Add(toolStripMenuItem);
+            }
+            dataListView.ContextMenuStrip = contextMenuStrip;
+        }
+
+        /// <summary>The option's text (<c>EbayAngebotsListeControlBase_ContextMenuOptionInfo_…</c>); one without a text shows its name.</summary>
+        private static string ContextMenuOptionText(EbayAngebotContextMenuOption option)
+        {
+            switch (option)
+            {
+                case EbayAngebotContextMenuOption.ArtikelOeffnen: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Artikel_Oeffnen;
+                case EbayAngebotContextMenuOption.VorlageOeffnen: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Vorlage_Oeffnen;
+                case EbayAngebotContextMenuOption.AngebotOeffnen: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Angebot_Oeffnen;
+                case EbayAngebotContextMenuOption.NeueKategorieZuweisen: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Neue_Kategorie_Zuweisen;
+                case EbayAngebotContextMenuOption.KategorieAttributeAktualisieren: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Kategorieattribute_Aktualisieren;
+                case EbayAngebotContextMenuOption.NeueDesignvorlageZuweisen: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Designvorlage_Zuweisen;
+                case EbayAngebotContextMenuOption.MaximaleMengeSetzen: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Maximale_Menge_Setzen;
+                case EbayAngebotContextMenuOption.MaximaleMengeGleichVerfuegbar: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Maximale_Menge_Gleich_Verfuegbar;
+                case EbayAngebotContextMenuOption.MinimaleMengeSetzen: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Minimale_Menge_Setzen;
+                case EbayAngebotContextMenuOption.MarkeHanHinterlegen: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Marke_HAN_Hinterlegen;
+                case EbayAngebotContextMenuOption.ProduktkennzeichnungenNeuSenden: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Produktkennzeichnungen_Neu_Senden;
+                case EbayAngebotContextMenuOption.NeueRahmenbedingungenZuweisen: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Neue_Rahmenbedingungen_Zuweisen;
+                case EbayAngebotContextMenuOption.VersandartenBearbeiten: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Versandarten_Bearbeiten;
+                case EbayAngebotContextMenuOption.ArtikelmerkmaleHinzufuegen: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Artikelmerkmale_Hinzufuegen;
+                case EbayAngebotContextMenuOption.GrundpreisAnAngebotstitelAnfang: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Grundpreis_An_Den_Anfang_Haengen;
+                case EbayAngebotContextMenuOption.GrundpreisAnAngebotstitelEnde: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Grundpreis_An_Das_Ende_Haengen;
+                case EbayAngebotContextMenuOption.GrundpreisAusAngebotstitelEntfernen: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Grundpreis_Aus_Artikel_Entfernen;
+                case EbayAngebotContextMenuOption.GrundpreisAlsKategorieattribut: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Grundpreis_Als_Kategorieattribut;
+                case EbayAngebotContextMenuOption.GlobaleVorlageAusVorlageAngebotErstellen: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Globale_Vorlage_Erstellen;
+                case EbayAngebotContextMenuOption.QuellAngebotsvorlageMitAngebotUeberschreiben: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Quell_Angebotsvorlage_Mit_Angebot_Ueberschreiben;
+                case EbayAngebotContextMenuOption.EbaySkuAktualisieren: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Ebay_SKU_Aktualisieren;
+                case EbayAngebotContextMenuOption.BilderBeschreibungenAktualisieren: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Bilder_Beschreibung_Aktualisieren;
+                case EbayAngebotContextMenuOption.AngeboteKomplettAktualisieren: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Angebote_Komplett_Aktualisieren;
+                case EbayAngebotContextMenuOption.EbayKontoWechseln: return MarktplatzEbayResources.EbayAngebotsListeControlBase_ContextMenuOptionInfo_Ebay_Konto_Wechseln;
+                default: return option.ToString();
+            }
         }
 
         /// <summary>The frame's texts; a list that adds its buttons here calls this first.</summary>
