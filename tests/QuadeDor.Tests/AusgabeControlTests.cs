@@ -398,6 +398,57 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Execute_Email_WithAnAttachmentFromTheChildElement_AttachesTheDeliveryNotesInvoiceSavedWithItsSetsProject()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            int port = ((IPEndPoint)server.LocalEndpoint).Port;
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.Contains("tFirmaMailEinstellung") ? FakeConnection.Row("kFirma", 1, "cMailAdresse", "versand@firma.de", "cBCC", "", "cSMTPServer", "127.0.0.1", "nPort", port, "nSecure", 0, "cBenutzerName", "", "cPass", "")
+                : sql.Contains("tLieferschein") ? FakeConnection.Row("kLieferschein", 23, "cLieferscheinNr", "LS-2024-23", "kBestellung", 3, "kFirma", 1)
+                : Answer(sql, parameters));
+            prireTec.DB.Verbindung = () => fake;
+            vorlagen.FindAll<VorlagensetEntity>().Returns(new List<VorlagensetEntity>
+            {
+                new VorlagensetEntity { Id = 1, Name = "Standard", Vorlagensettyp = Vorlagensettyp.Lieferschein.Id, IstStandard = true },
+                new VorlagensetEntity { Id = 2, Name = "Standard", Vorlagensettyp = Vorlagensettyp.Rechnung.Id, IstStandard = true }
+            });
+            // The attachment as the mail template's dialog offers it: the delivery note type's child element (its invoices), saved with the invoices' set.
+            IAusgabeKindElement rechnungen = Vorlagensettyp.Lieferschein.AusgabeElementFactory.GetEmpty(null).GetKindElemente().Single();
+            Guid projekt = Guid.NewGuid();
+            var mail = new Vorlage("Lieferschein per Mail", Vorlagentypen.Mailen, Vorlagensettyp.Lieferschein, null) { VorlagensetId = 1 };
+            mail.Mailen.To = "kunde@beispiel.de";
+            mail.Mailen.Template.Subject = "Ihr Lieferschein {{cLieferscheinNr}}";
+            mail.Mailen.Attachments.Add(new VorlageAnhangAusVorgang("Rechnung (Standard) [Speichern]", VorlageAnhangAusgabetyp.Speichern, rechnungen.InterneId, 2));
+            var rechnung = new Vorlage("Rechnung", Vorlagentypen.Drucken, Vorlagensettyp.Rechnung, new VorlageListLabel(projekt.ToString())) { VorlagensetId = 2 };
+            var einstellungen = new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto };
+            var items = new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = mail.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Lieferschein.Id, Descriptor = JsonConvert.SerializeObject(mail, einstellungen) },
+                new RepositoryItem { Id = rechnung.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(rechnung, einstellungen) },
+                new RepositoryItem { Id = projekt, Typ = RepositoryItemTyp.Projekt, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = "{}", Data = Encoding.Unicode.GetBytes("V1.0\r\n"), Geaendert = DateTime.Now }
+            };
+            vorlagen.Query<RepositoryItem>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(call => ((string)call[0]).Contains("WHERE kVorlage") ? items.Where(item => item.Id.Equals(call[1].GetType().GetProperty("id").GetValue(call[1]))).ToList() : items.Where(item => item.Typ == RepositoryItemTyp.Vorlage).ToList());
+            try
+            {
+                var element = new LieferscheinAusgabeElement(new[] { 23 });
+                Task<string> empfangen = Task.Run(() => CYLATRO_SendMailTests.Receive(server));
+
+                AusgabeController.Instance.Execute(element, new AusgabeEinstellungen(element, AusgabeModus.Email, 1));
+
+                Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
+                Assert.That(empfangen.Result, Does.Contain("Subject: Ihr Lieferschein LS-2024-23").And.Contain("application/pdf; name=Rechnungen_17.pdf"));
+                var prozess = MailQueue.Instance.Prozesse.OfType<MailProzess>().Last(p => p.Description.EndsWith("Ihr Lieferschein LS-2024-23"));
+                Assert.That(prozess.Task.ContinueWith(t => { }).Wait(30000), Is.True);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Test]
         public void Execute_Speichern_WritesAFileForEachInvoice_NamedWithItsKey()
         {
             var element = new RechnungAusgabeElement(new[] { 17, 18 });

@@ -268,9 +268,59 @@ namespace melveFen.Classes.Ausgabe
                     File.WriteAllBytes(pfad, Vorlagen.GetContent(binaer.VorlageBinaerId) ?? new byte[0]);
                     factory.Attachments.Add(new AttachmentNonTemporaryFile(pfad));
                 }
+                else if (anhang is VorlageAnhangAusVorgang vorgang)
+                {
+                    foreach (string pfad in Kinddokumente(vorgang, Einzeln(ausgabeElement, beleg), Datei))
+                    {
+                        factory.Attachments.Add(new AttachmentNonTemporaryFile(pfad));
+                    }
+                }
             }
 
             MailQueue.Instance.Enqueue(factory.Create());
+        }
+
+        /// <summary>The element of the one document, built with the element's constructor of one business object; the element itself where it has none.</summary>
+        private static IAusgabeElement Einzeln(IAusgabeElement ausgabeElement, cylatroObject beleg)
+        {
+            System.Reflection.ConstructorInfo konstruktor = ausgabeElement.GetType().GetConstructor(new[] { beleg.GetType() });
+            return konstruktor == null ? ausgabeElement : (IAusgabeElement)konstruktor.Invoke(new object[] { beleg });
+        }
+
+        /// <summary>
+        /// The files of a mail's attachment made from a child element of the document (the invoices of a delivery note, …): each
+        /// of its documents saved as PDF or exported as text with the project of the attachment's template set (else the
+        /// standard set of the child's type), else with the template of the child's form type.
+        /// </summary>
+        private IEnumerable<string> Kinddokumente(VorlageAnhangAusVorgang vorgang, IAusgabeElement ausgabeElement, Func<string, string> datei)
+        {
+            IAusgabeKindElement kind = ausgabeElement.GetKindElemente().FirstOrDefault(element => element.InterneId == vorgang.KindElementId);
+            if (kind == null)
+            {
+                yield break;
+            }
+
+            bool speichern = vorgang.Ausgabetyp == VorlageAnhangAusgabetyp.Speichern;
+            IVorlagenset vorlagenset = VorlagensetRepository.ReadOnlyInstance.FindAll().FirstOrDefault(set => set.Id == vorgang.VorlagensetId) ?? StandardVorlagenset(kind);
+            byte[] projekt = Projekt(kind, vorlagenset, vorlage => speichern ? vorlage.Speichern.ListLabel : vorlage.Exportieren.ListLabel);
+            foreach (cylatroObject beleg in kind.GetBusinessTransactions<cylatroObject>(false))
+            {
+                int kBeleg = Convert.ToInt32(beleg.GetIdentificationValue());
+                string pfad = datei(kind + "_" + kBeleg + (speichern ? ".pdf" : ".txt"));
+                if (projekt != null)
+                {
+                    Connector().export(projekt, beleg, speichern ? FileTypes.Pdf : FileTypes.Text, pfad);
+                }
+                else if (Formulartypen.TryGetValue(kind.Vorlagensettyp, out cylatroDruckvorlage.VorlagenTypen formulartyp))
+                {
+                    CppAusgabeConnector.Ausgeben(formulartyp, kBeleg, CppAusgabeConnector.Vorlage((int)formulartyp, false), speichern ? DruckVorgang.PDF : DruckVorgang.TEXT, pfad);
+                }
+
+                if (File.Exists(pfad))
+                {
+                    yield return pfad;
+                }
+            }
         }
 
         /// <summary>Prints the document with the project on the printer (none, or no copies: nothing).</summary>

@@ -31,6 +31,9 @@ namespace CYLATRO.Ausgabe.Elemente
             return objekt != null;
         }
 
-        public IAusgabeElement GetEmpty(IDatabaseConnection connection) => new VorgangAusgabeElement(_vorlagensettyp, new IOutputable[0]);
+        /// <summary>The element without business objects; for delivery notes the program's element, whose child (their invoices) mail templates attach.</summary>
+        public IAusgabeElement GetEmpty(IDatabaseConnection connection) => _vorlagensettyp == Vorlagensettyp.Lieferschein
+            ? new melveFen.Classes.Ausgabe.Elemente.LieferscheinAusgabeElement(new int[0])
+            : new VorgangAusgabeElement(_vorlagensettyp, new IOutputable[0]);
     }
 }
