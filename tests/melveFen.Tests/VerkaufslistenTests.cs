@@ -378,6 +378,43 @@ namespace melveFen.Tests
             }
         }
 
+        /// <summary>The invoice corrections as the sales window's data source gives them to its controller.</summary>
+        [Test]
+        public void Rechnungskorrekturen_ShowTheirCorrectedInvoice_AndTheChosenOnesPositionsNamedByTheInvoicePosition()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT tGutschrift.kGutschrift") ? FakeConnection.Row("kGutschrift", 4, "cGutschriftNr", "GU-4", "fPreis", 23.80m, "kRechnung", 9, "cRechnungsnr", "RE-9")
+                : sql.StartsWith("SELECT tGutschriftPos.kGutschriftPos") && Equals(parameters["@kGutschrift"], 4)
+                    ? FakeConnection.Row("kGutschriftPos", 41, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nAnzahl", 2.0)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                using (var bereich = new melveFen.Forms.Verkaufsverwaltung.VerkaufsverwaltungDataSource())
+                {
+                    bereich.Rechnungskorrekturliste.Resume(false);
+                    bereich.Rechnungskorrekturliste.Filter.VorgangSuche = new prireTec.BusinessLayer.SearchParameter("RE-9");
+                    var korrektur = bereich.Rechnungskorrekturliste.GetData().Single();
+                    var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT tGutschrift.kGutschrift"));
+
+                    Assert.That(new object[] { korrektur.Rechnungskorrekturnummer, korrektur.kRechnung, korrektur.Rechnungsnummer }, Is.EqualTo(new object[] { "GU-4", 9, "RE-9" }));
+                    Assert.That(abfrage.Key, Does.Contain("(tGutschrift.cGutschriftNr LIKE @p0 OR tRechnung.cRechnungsnr LIKE @p0)"));
+                    Assert.That(abfrage.Value["@p0"], Is.EqualTo("%RE-9%"));
+
+                    var positionen = bereich.RequestRechnungskorrekturpositionenlisteDataSource(null);
+                    Assert.That(positionen.GetData(), Is.Empty);
+                    positionen.Filter.kRechnungskorrektur = korrektur.Id;
+                    var position = positionen.GetData().Single();
+                    Assert.That(new object[] { position.Artikelnummer, position.Name, position.kArtikel, position.Anzahl }, Is.EqualTo(new object[] { "A-5", "Schraube", 5, 2m }));
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
         [Test]
         public void ExternerBeleg_ShowsItsPlatformAndCompanyByName_AndIsMarkedOnlyWithAnError()
         {

@@ -1,19 +1,21 @@
 using System;
 using System.Collections.Generic;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models;
+using melveFen.Forms.Verkaufsverwaltung.Rechnungskorrekturliste.Models;
 using melveFen.Forms.Verkaufsverwaltung.Rechnungsliste.Models;
 
 namespace melveFen.Forms.Verkaufsverwaltung;
 
 /// <summary>
 /// The sales window's lists (its area's data source, as <c>BeschaffungsverwaltungDataSource</c> is the purchasing
-/// area's): the orders and invoices with the positions of the chosen one. A list view of the user's own (an id) gets its
+/// area's): the orders, invoices and invoice corrections with the positions of the chosen one. A list view of the user's own (an id) gets its
 /// own positions list, kept per id; without an id the window's fixed list is meant.
 /// </summary>
 public class VerkaufsverwaltungDataSource : IDisposable
 {
     private readonly Dictionary<string, AuftragspositionenlisteDataSource> _auftragspositionenlisteCustom = new();
     private readonly Dictionary<string, RechnungspositionenlisteDataSource> _rechnungspositionenlisteCustom = new();
+    private readonly Dictionary<string, RechnungskorrekturpositionenlisteDataSource> _rechnungskorrekturpositionenlisteCustom = new();
 
     public AuftragslisteDataSource Auftragsliste { get; } = new AuftragslisteDataSource();
 
@@ -22,6 +24,10 @@ public class VerkaufsverwaltungDataSource : IDisposable
     public RechnungslisteDataSource Rechnungsliste { get; } = new RechnungslisteDataSource();
 
     public RechnungspositionenlisteDataSource Rechnungspositionenliste { get; } = new RechnungspositionenlisteDataSource();
+
+    public RechnungskorrekturlisteDataSource Rechnungskorrekturliste { get; } = new RechnungskorrekturlisteDataSource();
+
+    public RechnungskorrekturpositionenlisteDataSource Rechnungskorrekturpositionenliste { get; } = new RechnungskorrekturpositionenlisteDataSource();
 
     /// <summary>The order positions of the list view <paramref name="id"/>; null gives the window's fixed list.</summary>
     public AuftragspositionenlisteDataSource RequestAuftragspositionenlisteDataSource(string? id)
@@ -51,6 +57,20 @@ public class VerkaufsverwaltungDataSource : IDisposable
         return customListe;
     }
 
+    /// <summary>The invoice correction positions of the list view <paramref name="id"/>; null gives the window's fixed list.</summary>
+    public RechnungskorrekturpositionenlisteDataSource RequestRechnungskorrekturpositionenlisteDataSource(string? id)
+    {
+        if (id is null) return Rechnungskorrekturpositionenliste;
+
+        if (!_rechnungskorrekturpositionenlisteCustom.TryGetValue(id, out var customListe))
+        {
+            customListe = new RechnungskorrekturpositionenlisteDataSource();
+            _rechnungskorrekturpositionenlisteCustom.Add(id, customListe);
+        }
+
+        return customListe;
+    }
+
     /// <summary>Loads the orders again (after an action changed them).</summary>
     public void RefreshAuftrag()
     {
@@ -63,11 +83,18 @@ public class VerkaufsverwaltungDataSource : IDisposable
         Rechnungsliste.Refresh();
     }
 
+    /// <summary>Loads the invoice corrections again (after an action changed them).</summary>
+    public void RefreshRechnungskorrektur()
+    {
+        Rechnungskorrekturliste.Refresh();
+    }
+
     /// <summary>Loads every list again.</summary>
     public void Refresh()
     {
         RefreshAuftrag();
         RefreshRechnung();
+        RefreshRechnungskorrektur();
     }
 
     public void Dispose()
@@ -76,7 +103,10 @@ public class VerkaufsverwaltungDataSource : IDisposable
         Rechnungsliste.Dispose();
         Auftragspositionenliste.Dispose();
         Rechnungspositionenliste.Dispose();
+        Rechnungskorrekturliste.Dispose();
+        Rechnungskorrekturpositionenliste.Dispose();
         foreach (var liste in _auftragspositionenlisteCustom.Values) liste.Dispose();
         foreach (var liste in _rechnungspositionenlisteCustom.Values) liste.Dispose();
+        foreach (var liste in _rechnungskorrekturpositionenlisteCustom.Values) liste.Dispose();
     }
 }
