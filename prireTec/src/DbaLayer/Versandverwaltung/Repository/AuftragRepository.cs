@@ -9,8 +9,8 @@ namespace prireTec.DbaLayer.Versandverwaltung.Repository
     /// <summary>
     /// Liest die Aufträge der Auftragsliste der Versandverwaltung: die nicht stornierten Aufträge (Verkauf.tAuftrag, kStorno und
     /// nStorno wie in der alten Auftragsliste des Versands) mit offener Menge (Versand.vBestellPosLieferInfo), mit dem Namen
-    /// ihrer Versandart; mit einem Lager nur die, von deren offenen Artikeln das Lager Bestand hat. Welche Aufträge die
-    /// einzelnen Smart-Picklisten zeigen, sagt keine Datei: die Aufträge tragen den Modus des Filters.
+    /// ihrer Versandart; mit einem Lager nur die, von deren offenen Artikeln das Lager Bestand hat.
+    /// stand-in: welche Aufträge die einzelnen Smart-Picklisten zeigen, sagt keine Datei: jeder Modus liest dieselben Aufträge, sie tragen den Modus des Filters.
     /// </summary>
     public class AuftragRepository
     {
