@@ -204,6 +204,28 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void PrintAgainAndUploadAgain_RequeueTheChosenDocumentsOnASessionOfTheListsConnection()
+        {
+            var sitzung = Substitute.For<IDatabaseConnection>();
+            var gesendet = new List<(string Sql, object Werte)>();
+            sitzung.ExecuteNonQuery(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
+            {
+                gesendet.Add((call.ArgAt<string>(0), call.ArgAt<object>(1)));
+                return 1;
+            });
+            _verbindung.BeginSession().Returns(sitzung);
+
+            melveFen.ControllerClasses.Amazon.AmazonBeleguploadService.VcsLiteUploadAgain(_verbindung, new[] { 11, 12 });
+            melveFen.ControllerClasses.Amazon.AmazonBeleguploadService.IduPrintAgain(_verbindung, new[] { 21 });
+
+            object Wert(object werte, string name) => werte.GetType().GetProperty(name).GetValue(werte);
+            Assert.That(gesendet.Select(g => g.Sql.Split('\n')[0].Trim()), Is.EqualTo(new[] { "UPDATE Amazon.tVcsLiteUploadQueue", "UPDATE Amazon.tIduUploadQueue" }));
+            Assert.That(gesendet.Select(g => (Wert(g.Werte, "Status"), string.Join(",", (IEnumerable<int>)Wert(g.Werte, "Ids")))),
+                Is.EqualTo(new[] { ((object)3, "11,12"), ((object)0, "21") }));
+            sitzung.Received(2).Dispose();
+        }
+
         private static void Warten(Func<bool> bedingung)
         {
             var ende = DateTime.Now.AddSeconds(30);
