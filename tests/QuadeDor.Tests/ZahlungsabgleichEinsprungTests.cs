@@ -110,6 +110,75 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Zahlungsabgleich_ManualAssignment_SuggestsTheInvoiceThePurposeNames_AndTakingTheSuggestionBooksItsPayment()
+        {
+            // Transaction 4 of 50.00 ("Rechnung RE-9") has no payment yet; invoice RE-9 of order 6 has 50.00 open.
+            var fake = Datenbank(sitzungFrei: true, zugewiesen: 0m, sql =>
+                sql.StartsWith("SELECT * FROM tZahlung WHERE kZahlungsabgleichUmsatz") ? new DataTable()
+                : sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnung") ? drariLin.Tests.FakeConnection.Row("kRechnung", 9, "kAuftrag", 6, "cRechnungsnr", "RE-9",
+                    "cKundenNr", "K-1", "cRechnungsadresseName", "Muster", "cWaehrungIso", "EUR", "fWertOffen", 50.0, "fSkontoBetrag", 0.0, "fMahngebuehr", 0.0, "dErstellt", DateTime.Today)
+                : sql == "SELECT TOP 0 * FROM tZahlung" ? Spalten("kZahlung", "cName", "dDatum", "fBetrag", "kBestellung", "kRechnung", "kBenutzer", "kZahlungsart", "kZahlungsabgleichUmsatz",
+                    "cHinweis", "cExternalTransactionId", "nZahlungstyp", "nZuweisungstyp")
+                : sql.StartsWith("INSERT INTO tZahlung") ? drariLin.Tests.FakeConnection.Row("kZahlung", 13)
+                : null);
+            // The account the payment is booked for is read on the data layer's connection; the open items' age on the old core's.
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            var eigene = prireTec.DB.DatabaseConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            var kern = Substitute.For<IDatabaseConnection>();
+            kern.ExecuteScalar<string>(Arg.Any<string>(), Arg.Is<object>(o => o.ToString().Contains("AutomatischeZuweisungMaximalesAlter"))).Returns("30");
+            prireTec.DB.DatabaseConnectionFactory = _ => kern;
+            string[] vorschlaege = null;
+            idle = (sender, e) =>
+            {
+                var suche = Application.OpenForms.OfType<UmsatzzuordnungForm>().FirstOrDefault(f => f.Visible);
+                if (suche != null)
+                {
+                    var liste = suche.Controls.Find("lvVorschlaege", true).OfType<ListView>().Single();
+                    _ = liste.Handle;
+                    vorschlaege = liste.Items.Cast<ListViewItem>().Select(item => item.Text).ToArray();
+                    liste.Items[0].Selected = true;
+                    suche.Controls.OfType<privaNix.cylatroDialogFooter>().Single().getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                    return;
+                }
+
+                var details = Application.OpenForms.OfType<UmsatzdetailsForm>().FirstOrDefault(f => f.Visible);
+                if (details == null)
+                    return;
+                if (vorschlaege == null)
+                    details.Controls.Find("btnAssign", true).OfType<Button>().Single().PerformClick();
+                else
+                    details.SpeichernButton.PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                var fenster = Oeffnen(fake);
+                ((talteNor.Actions.BaseAction)fenster.ActionManuellZuweisen).Fire();
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                prireTec.DB.DatabaseConnectionFactory = eigene;
+            }
+
+            Assert.That(vorschlaege, Is.EqualTo(new[] { "RE-9" }));
+            // The suggestion reads its order's value, date, payment method and user.
+            Assert.That(fake.Sent("SELECT tAuftrag.dErstellt").Single()["@kAuftrag"], Is.EqualTo(6));
+            Assert.That(new[] { fake.Inserted("tZahlung", "kRechnung"), fake.Inserted("tZahlung", "kBestellung"), fake.Inserted("tZahlung", "kZahlungsabgleichUmsatz") }, Is.EqualTo(new object[] { 9, 6, 4 }));
+            Assert.That(Convert.ToDecimal(fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(50m));
+            Assert.That(Convert.ToInt32(fake.Inserted("tZahlung", "nZuweisungstyp")), Is.EqualTo((int)prireTec.classes.solsaTec.cylatroZahlung.Zuweisungstyp.Manuell));
+        }
+
+        private static DataTable Spalten(params string[] spalten)
+        {
+            var tabelle = new DataTable();
+            foreach (var spalte in spalten)
+                tabelle.Columns.Add(spalte);
+            return tabelle;
+        }
+
+        [Test]
         public void Zahlungsabgleich_ATransactionAnotherUserEdits_OpensReadOnlyAfterANotice_TheLogBookNeedsItsRight_AndARefundAModuleThatPaysOut()
         {
             // 20.00 of the transaction are not assigned; its PayPal module has no account that pays out.
@@ -248,10 +317,17 @@ namespace QuadeDor.Tests
         /// The user may read the transactions (no log book); transaction 4 of 50.00 is listed with its two payments; the
         /// transaction's session is free or held by another user.
         /// </summary>
-        private static drariLin.Tests.FakeConnection Datenbank(bool sitzungFrei, decimal zugewiesen, params BenutzerRecht[] weitereRechte)
+        private static drariLin.Tests.FakeConnection Datenbank(bool sitzungFrei, decimal zugewiesen, params BenutzerRecht[] weitereRechte) =>
+            Datenbank(sitzungFrei, zugewiesen, sql => null, weitereRechte);
+
+        /// <param name="zuerst">Answers a statement before the others do (none where it gives null).</param>
+        private static drariLin.Tests.FakeConnection Datenbank(bool sitzungFrei, decimal zugewiesen, Func<string, DataTable> zuerst, params BenutzerRecht[] weitereRechte)
         {
             return new drariLin.Tests.FakeConnection((sql, parameters) =>
             {
+                var antwort = zuerst(sql);
+                if (antwort != null)
+                    return antwort;
                 if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
                 {
                     var rechte = drariLin.Tests.FakeConnection.Row("kRecht", (int)BenutzerRecht.Zahlungsverwaltung_Lesen);
@@ -272,7 +348,8 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("n", 1);
                 if (sql.StartsWith("SELECT tZahlungsabgleichUmsatz.kZahlungsabgleichUmsatz"))
                     return drariLin.Tests.FakeConnection.Row("kZahlungsabgleichUmsatz", 4, "kZahlungsabgleichKonto", 3, "cName", "Eva Muster", "fBetrag", 50m,
-                        "cWaehrungISO", "EUR", "dBuchungsdatum", new DateTime(2026, 12, 1), "nSichtbar", 1, "nStatus", 0, "nBuchungstyp", 0, "cKontoName", "PayPal", "fSumme", zugewiesen);
+                        "cWaehrungISO", "EUR", "dBuchungsdatum", new DateTime(2026, 12, 1), "nSichtbar", 1, "nStatus", 0, "nBuchungstyp", 0, "cKontoName", "PayPal", "fSumme", zugewiesen,
+                        "cVerwendungszweck", "Rechnung RE-9");
                 // The outgoing payment not booked, its PayPal account, and the key of the send's log session (the data layer's reads).
                 if (sql.Contains("FROM [Zahlungsabgleich].[lvZahlungsausganguebersicht]"))
                     return drariLin.Tests.FakeConnection.Row("kZahlungsabgleichAusgang", 5, "kZahlungsabgleichKonto", 3, "kZahlungAusgang", 9, "fBetrag", 25m,

@@ -179,59 +179,6 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void Umsatzdetails_SuggestsTheInvoiceThePurposeNames_AndTakingTheSuggestionBooksItsPaymentManually()
-        {
-            var konto = Substitute.For<IZahlungsabgleichZahlungseingangKonto>();
-            konto.InternerZahlungsartenschluesselUeberweisung.Returns(3);
-            var konten = Substitute.For<IKontoRepository>();
-            konten.GetKonto(Arg.Any<prireTec.BusinessLayer.Zahlungsabgleich.IZahlungsabgleichUmsatz>()).Returns(konto);
-            var umsatz = new prireTec.BusinessLayer.Zahlungsabgleich.Umsatz { Id = 5, ZahlungsabgleichKontoId = 2, Name = "Anna Schmidt", Betrag = 119m, Waehrung = "EUR",
-                Buchungsdatum = new DateTime(2024, 3, 1), TransaktionId = "TX-1", Verwendungszweck = "Rechnung RE-1001 vielen Dank" };
-            string[] vorschlaege = null;
-            EventHandler idle = (sender, e) =>
-            {
-                var suche = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Zahlungsabgleich.Umsatzdetails.UmsatzzuordnungForm>().FirstOrDefault(f => f.Visible);
-                if (suche != null)
-                {
-                    // The user takes the first suggestion.
-                    var liste = suche.Controls.Find("lvVorschlaege", true).OfType<System.Windows.Forms.ListView>().Single();
-                    _ = liste.Handle;
-                    vorschlaege = liste.Items.Cast<System.Windows.Forms.ListViewItem>().Select(item => item.Text).ToArray();
-                    liste.Items[0].Selected = true;
-                    suche.Controls.OfType<privaNix.cylatroDialogFooter>().Single().getButton(privaNix.cylatroFooterType.OK).PerformClick();
-                    return;
-                }
-
-                var details = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Zahlungsabgleich.Umsatzdetails.UmsatzdetailsForm>().FirstOrDefault(f => f.Visible);
-                if (details == null)
-                    return;
-                if (vorschlaege == null)
-                    details.Controls.Find("btnAssign", true).OfType<System.Windows.Forms.Button>().Single().PerformClick();
-                else
-                    details.SpeichernButton.PerformClick();
-            };
-
-            System.Windows.Forms.Application.Idle += idle;
-            try
-            {
-                MitOptionen(() => UmsatzuebersichtDetailsController.CreateReadWrite(umsatz, new ZahlungFactory(konten)).Execute(false));
-            }
-            finally
-            {
-                System.Windows.Forms.Application.Idle -= idle;
-            }
-
-            // RE-1001, which the purpose names, first; the other two only for their numbers' likeness to it.
-            Assert.That(vorschlaege.First(), Is.EqualTo("RE-1001"));
-            Assert.That(vorschlaege, Is.EquivalentTo(new[] { "RE-1001", "RE-1002", "RE-1003" }));
-            // The suggestion reads its order's value, date, payment method and user.
-            Assert.That(_fake.Sent("SELECT tAuftrag.dErstellt").Single()["@kAuftrag"], Is.EqualTo(7));
-            Assert.That(new[] { _fake.Inserted("tZahlung", "kRechnung"), _fake.Inserted("tZahlung", "kBestellung"), _fake.Inserted("tZahlung", "kZahlungsabgleichUmsatz") }, Is.EqualTo(new object[] { 10, 7, 5 }));
-            Assert.That(Convert.ToDecimal(_fake.Inserted("tZahlung", "fBetrag"), CultureInfo.InvariantCulture), Is.EqualTo(119m));
-            Assert.That(Convert.ToInt32(_fake.Inserted("tZahlung", "nZuweisungstyp")), Is.EqualTo((int)Zuweisungstyp.Manuell));
-        }
-
-        [Test]
         public void Vorschlaege_RankTheInvoicesByHowAlikeTheirNumberIsToTheOneAfterTheKeyword_SuggestACancelledOrderTheKeywordNames_AndNothingForATransactionWithNothingOpen()
         {
             var scoring = new PostenScoringServiceVorschlag();
