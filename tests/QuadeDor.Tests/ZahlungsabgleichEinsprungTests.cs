@@ -128,6 +128,8 @@ namespace QuadeDor.Tests
             var kern = Substitute.For<IDatabaseConnection>();
             kern.ExecuteScalar<string>(Arg.Any<string>(), Arg.Is<object>(o => o.ToString().Contains("AutomatischeZuweisungMaximalesAlter"))).Returns("30");
             prireTec.DB.DatabaseConnectionFactory = _ => kern;
+            // The record layer reads a table's columns once per process: tZahlung's are read from this test's connection.
+            VergissSpalten("tZahlung");
             string[] vorschlaege = null;
             idle = (sender, e) =>
             {
@@ -160,6 +162,7 @@ namespace QuadeDor.Tests
             {
                 DbConnectionManager.ConnectionFactory = verbindungen;
                 prireTec.DB.DatabaseConnectionFactory = eigene;
+                VergissSpalten("tZahlung");
             }
 
             Assert.That(vorschlaege, Is.EqualTo(new[] { "RE-9" }));
@@ -168,6 +171,13 @@ namespace QuadeDor.Tests
             Assert.That(new[] { fake.Inserted("tZahlung", "kRechnung"), fake.Inserted("tZahlung", "kBestellung"), fake.Inserted("tZahlung", "kZahlungsabgleichUmsatz") }, Is.EqualTo(new object[] { 9, 6, 4 }));
             Assert.That(Convert.ToDecimal(fake.Inserted("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(50m));
             Assert.That(Convert.ToInt32(fake.Inserted("tZahlung", "nZuweisungstyp")), Is.EqualTo((int)prireTec.classes.solsaTec.cylatroZahlung.Zuweisungstyp.Manuell));
+        }
+
+        private static void VergissSpalten(string tabelle)
+        {
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                spalten.Remove(tabelle);
         }
 
         private static DataTable Spalten(params string[] spalten)
