@@ -499,22 +499,22 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void FormularVerwaltung_AMailTemplatesStoredFileChosenAsAttachment_IsSavedWithTheTemplate()
+        public void FormularVerwaltung_AMailTemplatesAttachment_OffersTheStoredFilesAndTheChildElements_AndTheChildChosenIsSavedWithTheTemplate()
         {
-            var vorlage = new Vorlage("Rechnung per Mail", Vorlagentypen.Mailen, Vorlagensettyp.Rechnung, new VorlageListLabel(Guid.NewGuid().ToString())) { VorlagensetId = 1, FirmaId = 1 };
-            var agb = new VorlageBinaer { UniqueId = Guid.NewGuid(), Name = "AGB.pdf", VorlagensettypId = Vorlagensettyp.Rechnung.Id };
+            var vorlage = new Vorlage("Lieferschein per Mail", Vorlagentypen.Mailen, Vorlagensettyp.Lieferschein, new VorlageListLabel(Guid.NewGuid().ToString())) { VorlagensetId = 2, FirmaId = 1 };
+            var agb = new VorlageBinaer { UniqueId = Guid.NewGuid(), Name = "AGB.pdf", VorlagensettypId = Vorlagensettyp.Lieferschein.Id };
             _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<RepositoryItem>
             {
-                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) },
-                // A stored file of the invoices' type.
-                new RepositoryItem { Id = agb.UniqueId, Typ = RepositoryItemTyp.Binaer, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(agb) }
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Lieferschein.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) },
+                // A stored file of the delivery notes' type.
+                new RepositoryItem { Id = agb.UniqueId, Typ = RepositoryItemTyp.Binaer, VorlagensettypId = Vorlagensettyp.Lieferschein.Id, Descriptor = JsonConvert.SerializeObject(agb) }
             });
             var geschrieben = new List<string>();
             _connection.When(c => c.ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()))
                 .Do(call => geschrieben.Add((string)call[1].GetType().GetProperty("Descriptor").GetValue(call[1])));
 
             bool hinzufuegen = false, gewaehlt = false, gespeichert = false;
-            string[] angeboten = null;
+            string[] angeboten = null, kinder = null;
             Exception fehler = null;
             EventHandler idle = null;
             idle = (sender, e) =>
@@ -524,12 +524,14 @@ namespace QuadeDor.Tests
                     Form auswahl = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "VorlagenverwaltungVorlageMailenAnhangSelectionDialog");
                     if (auswahl != null && !gewaehlt)
                     {
-                        // The attachment's choice: a stored file of the type.
+                        // The attachment's choice: a stored file of the type, or a document of a child element (the delivery note's invoices) saved or exported with a set of its type.
                         gewaehlt = true;
                         var dateien = (ComboBox)auswahl.Controls.Find("cmbBinaer", true).Single();
                         angeboten = dateien.Items.Cast<object>().Select(item => dateien.GetItemText(item)).ToArray();
-                        ((RadioButton)auswahl.Controls.Find("rbBinaer", true).Single()).Checked = true;
-                        dateien.SelectedIndex = 0;
+                        var vorgaenge = (ComboBox)auswahl.Controls.Find("cmbKindElement", true).Single();
+                        kinder = vorgaenge.Items.Cast<object>().Select(item => vorgaenge.GetItemText(item)).ToArray();
+                        ((RadioButton)auswahl.Controls.Find("rbAusgabe", true).Single()).Checked = true;
+                        vorgaenge.SelectedIndex = 0;
                         ((privaNix.cylatroDialogFooter)auswahl.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
                         return;
                     }
@@ -560,7 +562,7 @@ namespace QuadeDor.Tests
                     }
 
                     var tree = (TreeView)form.Controls.Find("tvVorlagensets", true).Single();
-                    tree.SelectedNode = Alle(tree.Nodes).Single(node => node.Text == "Rechnung").Nodes[0];
+                    tree.SelectedNode = Alle(tree.Nodes).Single(node => node.Text == "Lieferschein").Nodes[0];
                     var tabs = (TabControl)form.Controls.Find("tcEinstellungen", true).Single();
                     tabs.SelectedTab = tabs.TabPages["tpMailen"];
                     ((ListView)tabs.SelectedTab.Controls.Find("lvVorlagen", true).Single()).Items[0].Selected = true;
@@ -580,7 +582,8 @@ namespace QuadeDor.Tests
             Assert.That(fehler, Is.Null, fehler?.ToString());
             Assert.That(result, Is.EqualTo(0));
             Assert.That(angeboten, Is.EqualTo(new[] { "AGB.pdf" }));
-            Assert.That(geschrieben.Where(descriptor => descriptor.Contains("\"Rechnung per Mail\"")).Last(), Does.Contain(agb.UniqueId.ToString()).And.Contain("VorlageAnhangBin"));
+            Assert.That(kinder, Is.EqualTo(new[] { "Rechnung (Standard) [Speichern]", "Rechnung (Standard) [Export]" }));
+            Assert.That(geschrieben.Where(descriptor => descriptor.Contains("\"Lieferschein per Mail\"")).Last(), Does.Contain("VorlageAnhangAusVorgang").And.Contain("\"KindElementId\":1").And.Contain("\"VorlagensetId\":1"));
         }
 
         [Test]
