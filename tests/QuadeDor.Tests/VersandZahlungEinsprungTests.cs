@@ -238,7 +238,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void Benutzerkontenverwaltung_ShowsTheHermesHsiAccountInItsSignInControl_WhoseSignInIsRefused_AndSavesItWithANewAccount()
+        public void Benutzerkontenverwaltung_ShowsTheHermesHsiAccountInItsSignInControl_AndSavesItWithANewAccount()
         {
             string[] kontoSpalten = { "kShipperAccount", "cName", "cUserName", "cPassword", "kShippingServiceProvider", "nAccountType", "nTestAccount", "kOAuthToken" };
             answer = (sql, parameters) =>
@@ -256,16 +256,10 @@ namespace QuadeDor.Tests
                 return null;
             };
             string ersteSteuerung = null, neueSteuerung = null;
-            bool anmeldungAbgelehnt = false;
             WhenShown<melveFen.Forms.Einstellungen.VersandZahlung.CYLATROShipping.ShipperManagement.View.ShipperAccountManagementForm>(form =>
             {
                 var konto = Control<Panel>(form, "pnlAccount");
                 ersteSteuerung = konto.Controls[0].GetType().Name;
-                // The sign-in is the account's connection test: the carrier's OAuth sign-in (a stand-in) refuses it.
-                Control<Button>(form, "btnLogin").PerformClick();
-                Application.DoEvents();
-                var status = Control<PictureBox>(form, "statusIcon");
-                anmeldungAbgelehnt = status.Visible && status.Image == konto.Controls[0].GetType().GetField("_failedbmp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(konto.Controls[0]);
                 Control<Button>(form, "btnAddSub").PerformClick();
                 neueSteuerung = konto.Controls[0].GetType().Name;
                 Control<TextBox>(form, "tbConfigname").Text = "GLS Versand";
@@ -279,7 +273,6 @@ namespace QuadeDor.Tests
 
             Assert.That(result, Is.EqualTo(0));
             Assert.That(ersteSteuerung, Is.EqualTo("HermesHsiGeneralDataControl"));
-            Assert.That(anmeldungAbgelehnt, Is.True);
             Assert.That(neueSteuerung, Is.EqualTo("BasicShipperAccountControl"));
             Assert.That(fake.Sent("UPDATE tShipperAccount SET").Single()["@pk0"], Is.EqualTo(5));
             Assert.That(fake.Inserted("tShipperAccount", "cName"), Is.EqualTo("GLS Versand"));

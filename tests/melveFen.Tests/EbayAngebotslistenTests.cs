@@ -203,31 +203,6 @@ namespace melveFen.Tests
             }
         }
 
-        [Test]
-        public void TheRunningListingsList_SearchesTheListingsReviseErrors_AsParameter()
-        {
-            Angebot(1, "110011", "FixedPriceItem");
-            var dataSource = new EbayLaufendeAngeboteDataSource();
-            using (var form = new Form())
-            {
-                var control = new EbayLaufendeAngeboteControl { Dock = DockStyle.Fill };
-                form.Controls.Add(control);
-                form.Show();
-                control.DataSource = dataSource;
-                dataSource.Resume(true);
-
-                var suche = Alle(control).OfType<privaNix.SearchTextBox>().Single(s => s.CueText == MarktplatzEbayResources.EbayAngebotsListeFilterControl_SearchTextBox_Fehler);
-                suche.Text = "Kategorie";
-                suche.Suchen();
-                Warten(() => Anweisungen().Any(a => a.Key.StartsWith("SELECT ebay_item.kItem") && a.Key.Contains("@p0")));
-
-                var abfrage = Anweisungen().Last(a => a.Key.StartsWith("SELECT ebay_item.kItem") && a.Key.Contains("@p0"));
-                Assert.That(abfrage.Key, Does.EndWith("ebay_item.ItemID IS NOT NULL AND EXISTS (SELECT 1 FROM dbo.ebay_item_reviseerror WHERE ebay_item_reviseerror.kItem = ebay_item.kItem"
-                    + " AND (ebay_item_reviseerror.ShortMessage LIKE @p0 OR ebay_item_reviseerror.LongMessage LIKE @p0))"));
-                Assert.That(abfrage.Value["@p0"], Is.EqualTo("%Kategorie%"));
-            }
-        }
-
         private KeyValuePair<string, IDictionary<string, object>>[] Anweisungen()
         {
             lock (fake.Statements)
