@@ -10,8 +10,8 @@ namespace prireTec.DbaLayer.Versandverwaltung.Repository
     /// <summary>
     /// Liest die Aufträge der Auftragsliste der Versandverwaltung: die nicht stornierten, nicht ganz ausgelieferten Aufträge
     /// (Verkauf.tAuftrag, nType Auftrag) mit dem Namen ihrer Versandart; mit einem Lager nur die, von deren offenen Artikeln
-    /// (Versand.vBestellPosLieferInfo) das Lager Bestand hat. Welche Aufträge die einzelnen Smart-Picklisten zeigen, sagt keine
-    /// Datei: die Aufträge tragen den Modus des Filters.
+    /// (Versand.vBestellPosLieferInfo) das Lager Bestand hat.
+    /// stand-in: welche Aufträge die einzelnen Smart-Picklisten zeigen, sagt keine Datei: jeder Modus liest dieselben Aufträge, sie tragen den Modus des Filters.
     /// </summary>
     public class AuftragRepository
     {
