@@ -189,12 +189,20 @@ namespace prireTec
 
         /// <summary>
         /// Hängt für jede Zeile der Abfrage ein Objekt an, mit seiner Zeilennummer wie <see cref="Add"/>; mit
-        /// <paramref name="bLeeren"/> wird die Liste vorher geleert.
+        /// <paramref name="bLeeren"/> wird die Liste vorher geleert. Ein leerer Text oder einer, der mit WHERE beginnt, wird
+        /// an SELECT * FROM Tabelle gehängt, eine bloße Bedingung (mehr als ein Wort, das erste keine Anweisung) an
+        /// SELECT * FROM Tabelle WHERE; jeder andere Text ist die Abfrage selbst.
         /// </summary>
         public void fillListFromDB(string cSQL, bool bLeeren = false, params pelriTix[] aParameter)
         {
             if (bLeeren)
                 lObject.Clear();
+            string cErstes = System.Text.RegularExpressions.Regex.Match(cSQL ?? "", @"^\s*(\w+|\S)").Groups[1].Value.ToUpperInvariant();
+            if (cErstes == "" || cErstes == "WHERE")
+                cSQL = "SELECT * FROM " + new T().Tabelle + " " + cSQL;
+            else if (cSQL.Trim().Split((char[])null, System.StringSplitOptions.RemoveEmptyEntries).Length > 1
+                     && !new[] { "SELECT", "WITH", "DECLARE", "EXEC", "EXECUTE", "SET", "SHOW", "IF", "(", ";" }.Contains(cErstes))
+                cSQL = "SELECT * FROM " + new T().Tabelle + " WHERE " + cSQL;
             foreach (DataRow oRow in DB.getDataRows(cSQL, aParameter).Rows)
             {
                 var oObject = new T();

@@ -139,6 +139,21 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferantenBestellungErinnerung", 41);
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellungErinnerungPos WHERE kLieferantenBestellungErinnerung"))
                     return FakeConnection.Row("kLieferantenBestellungErinnerungPos", 42, "kLieferantenBestellungErinnerung", 41, "cArtNr", "A-21", "fAnzahl", 3.0);
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungPos WHERE kLieferantenBestellung ="))
+                {
+                    // Each order holds a position of each type 0, 2, 6, 10 and 11 (article number A-<type>); the server keeps those that the condition names.
+                    var table = FakeConnection.Row("kLieferantenBestellungPos", 0, "kLieferantenBestellung", 3, "nPosTyp", 0, "cArtNr", "A-0");
+                    table.Rows.Clear();
+                    foreach (int nPosTyp in new[] { 0, 2, 6, 10, 11 }.Where(t => (!sql.Contains("nPosTyp<11") || t < 11) && !sql.Contains("nPosTyp<>" + t + " ") && !sql.EndsWith("nPosTyp<>" + t)))
+                        table.Rows.Add(30 + nPosTyp, 3, nPosTyp, "A-" + nPosTyp);
+                    return table;
+                }
+                if (sql.StartsWith("SELECT TOP 0 * FROM tLieferantenBestellung") && LieferantenBestellungManuellTests.Spaltenliste.ContainsKey(sql.Substring("SELECT TOP 0 * FROM ".Length)))
+                    return LieferantenBestellungManuellTests.Spalten(LieferantenBestellungManuellTests.Spaltenliste[sql.Substring("SELECT TOP 0 * FROM ".Length)]);
+                if (sql.StartsWith("INSERT INTO tLieferantenBestellung"))
+                    return FakeConnection.Row("k" + sql.Substring("INSERT INTO ".Length, sql.IndexOf(" (", StringComparison.Ordinal) - "INSERT INTO ".Length), 50);
+                if (sql.StartsWith("UPDATE tLaufendeNummern SET"))
+                    return FakeConnection.Row("cNummer", "B-1001");
                 if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
                 {
                     var table = FakeConnection.Row("kRecht", 0);
@@ -631,6 +646,50 @@ namespace melveFen.Tests
                 prireTec.DB.DatabaseConnectionFactory = verbindungen;
                 anmeldung.SetValue(CYLATRO.Database.DbConnectionManager.Current, angemeldet);
             }
+        }
+
+        [Test]
+        public void Bestellungsliste_Duplicating_CopiesTheOrderWithItsPositionsBelowType11_Except6And10()
+        {
+            var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
+            // The release option is read on the logged-in database's connection: not set there.
+            FieldInfo anmeldung = typeof(CYLATRO.Database.DbConnectionManager).GetField("_parameters", BindingFlags.NonPublic | BindingFlags.Instance);
+            object angemeldet = anmeldung.GetValue(CYLATRO.Database.DbConnectionManager.Current);
+            var verbindungen = prireTec.DB.DatabaseConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Server=fake;Database=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = connectionString => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            // Two copies are reported in a message (a single one opens in the order's edit window).
+            int meldungen = 0;
+            EventHandler ok = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    meldungen++;
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            Application.Idle += ok;
+            try
+            {
+                controller.ActionBestellungDuplizierenOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel>
+                {
+                    new BestellungViewModel(new BestellungBase { Id = 3 }), new BestellungViewModel(new BestellungBase { Id = 5 })
+                }));
+            }
+            finally
+            {
+                Application.Idle -= ok;
+                prireTec.DB.DatabaseConnectionFactory = verbindungen;
+                anmeldung.SetValue(CYLATRO.Database.DbConnectionManager.Current, angemeldet);
+            }
+
+            Assert.That(fake.Sent("INSERT INTO tLieferantenBestellung ("), Is.Not.Empty, "the copy is saved");
+            Assert.That(meldungen, Is.EqualTo(1), "the copies are reported");
+            var positionen = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO tLieferantenBestellungPos (", StringComparison.Ordinal)).ToList();
+            Func<KeyValuePair<string, IDictionary<string, object>>, string, object> wert = (insert, spalte) =>
+                insert.Value["@p" + insert.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf("[" + spalte + "]")];
+            Assert.That(positionen.Select(insert => wert(insert, "cArtNr")), Is.EqualTo(new[] { "A-0", "A-2", "A-0", "A-2" }));
+            Assert.That(positionen.Select(insert => wert(insert, "kLieferantenBestellung")), Is.All.EqualTo(50), "onto the copy");
         }
 
         [Test]
