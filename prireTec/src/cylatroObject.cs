@@ -482,9 +482,15 @@ namespace prireTec
             IgnorePrimaryKey = 1
         }
 
-        /// <summary>Übernimmt die Werte eines anderen Objekts, mit <see cref="CopyOptions.IgnorePrimaryKey"/> ohne seinen Primärschlüssel.</summary>
+        /// <summary>
+        /// Übernimmt die Werte eines anderen Objekts, mit <see cref="CopyOptions.IgnorePrimaryKey"/> ohne seinen Primärschlüssel und
+        /// ohne den eigenen (eine wiederverwendete Kopie wird wieder als neuer Datensatz gespeichert).
+        /// </summary>
         public void fillFromCylatroObject(cylatroObject oQuelle, CopyOptions eOptionen)
         {
+            if (eOptionen == CopyOptions.IgnorePrimaryKey)
+                foreach (string cSchluessel in dMembers.Keys.Where(n => aPrimaerschluessel.Contains(n, StringComparer.OrdinalIgnoreCase)).ToList())
+                    unset(cSchluessel);
             foreach (cylatroMember oMember in oQuelle.Members.Values)
             {
                 if (eOptionen == CopyOptions.IgnorePrimaryKey && aPrimaerschluessel.Contains(oMember.getName(), StringComparer.OrdinalIgnoreCase))

@@ -683,7 +683,7 @@ namespace melveFen.Tests
                 anmeldung.SetValue(CYLATRO.Database.DbConnectionManager.Current, angemeldet);
             }
 
-            Assert.That(fake.Sent("INSERT INTO tLieferantenBestellung ("), Is.Not.Empty, "the copy is saved");
+            Assert.That(fake.Sent("INSERT INTO tLieferantenBestellung (").Count, Is.EqualTo(2), "each order's copy is saved as a new order");
             Assert.That(meldungen, Is.EqualTo(1), "the copies are reported");
             var positionen = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO tLieferantenBestellungPos (", StringComparison.Ordinal)).ToList();
             Func<KeyValuePair<string, IDictionary<string, object>>, string, object> wert = (insert, spalte) =>
