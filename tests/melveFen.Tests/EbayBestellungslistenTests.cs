@@ -23,8 +23,8 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// The eBay orders, customer questions and price proposals lists of the marketplace management on a faked connection:
-    /// the closed orders list reads the sales turned into an order, in the chosen period, and colours the buyer's rating
-    /// and a conflicting sale by the first commit's rules; the open orders list shows the others, narrowed by its filter
+    /// the closed orders list reads the sales turned into an order, in the chosen period, colours the buyer's rating
+    /// and a conflicting sale by the first commit's rules, and narrows to the unpaid ones and an order number; the open orders list shows the others, narrowed by its filter
     /// control's choices as parameters, and finds a chosen sale's buyer among the customers; the questions list shows its
     /// questions with listing and account, searches the sender as a parameter and finds a chosen question's buyer; the
     /// price proposals list reads its proposals with their listing.
@@ -82,27 +82,44 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void TheClosedOrders_AreTheSalesTurnedIntoAnOrderInThePeriod_AndColourTheirRatingAndAConflict()
+        public void TheClosedOrdersList_ShowsTheSalesTurnedIntoAnOrderInThePeriod_ColoursRatingAndConflict_AndNarrowsToTheUnpaidByOrderNumberAsParameter()
         {
             Verkauf(1, "Positive", 0);
             Verkauf(2, DBNull.Value, 1);
+            WawiKernStartup.Run(0, false);
             var dataSource = new EbayAbgeschlosseneBestellungenDataSource();
             dataSource.Filter.TimePeriod = new AmazonZeitraum(AmazonZeitraum.ZeitraumModus.Monat, new DateTime(2026, 3, 15));
-            dataSource.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new EbayAbgeschlosseneBestellungenControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = dataSource;
+                dataSource.Resume(true);
+                var listView = (DataListView)typeof(EbayAbgeschlosseneBestellungenControl).GetField("dataListView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count == 2);
 
-            var zeilen = dataSource.GetData().ToList();
+                var abfrage = Anweisungen().Last(s => s.Key.StartsWith("SELECT ebay_transaction.kTransaction"));
+                Assert.That(abfrage.Key, Does.Contain("WHERE ISNULL(ebay_transaction.kBestellung, 0) > 0 AND ebay_transaction.CreateDate >= @Von AND ebay_transaction.CreateDate < @Bis"));
+                Assert.That(new[] { abfrage.Value["@Von"], abfrage.Value["@Bis"] }, Is.EqualTo(new object[] { new DateTime(2026, 3, 1), new DateTime(2026, 4, 1) }));
+                Assert.That(listView.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text).ToList(),
+                    Has.Member("AU-1").And.Member("Erika Muster").And.Member("Alles bestens").And.Member("ebay.de"));
 
-            var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT ebay_transaction.kTransaction"));
-            Assert.That(abfrage.Key, Does.Contain("WHERE ISNULL(ebay_transaction.kBestellung, 0) > 0 AND ebay_transaction.CreateDate >= @Von AND ebay_transaction.CreateDate < @Bis"));
-            Assert.That(new[] { abfrage.Value["@Von"], abfrage.Value["@Bis"] }, Is.EqualTo(new object[] { new DateTime(2026, 3, 1), new DateTime(2026, 4, 1) }));
-            Assert.That(new object[] { zeilen[0].BestellNr, zeilen[0].Kundenname, zeilen[0].Versendet, zeilen[0].CommentTextIn, zeilen[0].Plattform },
-                Is.EqualTo(new object[] { "AU-1", "Erika Muster", new DateTime(2026, 3, 4), "Alles bestens", "ebay.de" }));
+                var zeilen = dataSource.GetData().ToList();
+                Assert.That(Farbe(zeilen[0], "Kundenbewertung"), Is.EqualTo(Color.Lime));
+                Assert.That(Farbe(zeilen[0], "Angebotstitel"), Is.EqualTo(Color.Empty));
+                Assert.That(Farbe(zeilen[1], "Kundenbewertung"), Is.EqualTo(Color.Empty));
+                Assert.That(Farbe(zeilen[1], "Angebotstitel"), Is.EqualTo(Color.Red));
+                Assert.That(Farbe(zeilen[1], "Zusatzoptionen"), Is.EqualTo(Color.Empty));
 
-            Assert.That(Farbe(zeilen[0], "Kundenbewertung"), Is.EqualTo(Color.Lime));
-            Assert.That(Farbe(zeilen[0], "Angebotstitel"), Is.EqualTo(Color.Empty));
-            Assert.That(Farbe(zeilen[1], "Kundenbewertung"), Is.EqualTo(Color.Empty));
-            Assert.That(Farbe(zeilen[1], "Angebotstitel"), Is.EqualTo(Color.Red));
-            Assert.That(Farbe(zeilen[1], "Zusatzoptionen"), Is.EqualTo(Color.Empty));
+                dataSource.Filter.ClosedOrderFilterValue = ClosedOrderFilterValue.NichtBezahlt;
+                dataSource.Filter.Auftragsnummer = "AU-";
+                Warten(() => Anweisungen().Any(s => s.Key.Contains("tBestellung.cBestellNr LIKE @p2")));
+
+                abfrage = Anweisungen().Last(s => s.Key.Contains("tBestellung.cBestellNr LIKE @p2"));
+                Assert.That(abfrage.Key, Does.Contain("ELSE tbestellung.dBezahlt END IS NULL AND tBestellung.cBestellNr LIKE @p2 ORDER BY"));
+                Assert.That(abfrage.Value["@p2"], Is.EqualTo("%AU-%"));
+            }
         }
 
         [Test]

@@ -42,6 +42,14 @@ public partial class MarktplatzVerwaltungForm
             _dataSource = value;
             _amazonAbrechnungsdatenControl.DataSource = value?.AmazonAbrechnungsdaten;
             _ebayKundenfeedbackControl.DataSource = value?.EbayKundenfeedback;
+            _ebayLaufendeAngeboteControl.DataSource = value?.EbayLaufendeAngebote;
+            _ebayMarketingAngeboteControl.DataSource = value?.EbayMarketingAngebote;
+            _ebayEinzustellendeAngeboteControl.DataSource = value?.EbayEinzustellendeAngebote;
+            _ebayNichtLaufendeAngeboteControl.DataSource = value?.EbayNichtLaufendeAngebote;
+            _ebayAngebotsvorlagenControl.DataSource = value?.EbayAngebotsvorlagen;
+            _ebayKundenanfragenControl.DataSource = value?.EbayKundenanfragen;
+            _ebayOffeneBestellungenControl.DataSource = value?.EbayOffeneBestellungen;
+            _ebayAbgeschlosseneBestellungenControl.DataSource = value?.EbayAbgeschlosseneBestellungen;
         }
     }
 

@@ -1,7 +1,16 @@
 using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Einzustellend;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Laufend;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Marketing;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.NichtLaufend;
+using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Vorlagen;
+using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Geschlossen;
+using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Offen;
+using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenfeedbackListe.Models;
+using melveFen.Forms.Marktplatzverwaltung.EbayPreisvorschlagsListe.Models;
 
 namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 {
@@ -17,6 +26,15 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten = new AmazonAbrechnungsdatenDatasource();
             EbayKundenfeedback = new EbayKundenfeedbackDataSource();
+            EbayLaufendeAngebote = new EbayLaufendeAngeboteDataSource();
+            EbayMarketingAngebote = new EbayMarketingAngeboteDataSource();
+            EbayEinzustellendeAngebote = new EbayEinzustellendeAngeboteDataSource();
+            EbayNichtLaufendeAngebote = new EbayNichtLaufendeAngeboteDataSource();
+            EbayAngebotsvorlagen = new EbayAngebotsvorlagenDataSource();
+            EbayPreisvorschlaege = new EbayPreisvorschlaegeDataSource();
+            EbayKundenanfragen = new EbayKundenanfragenDataSource();
+            EbayOffeneBestellungen = new EbayBestellungslisteOffenDatasource();
+            EbayAbgeschlosseneBestellungen = new EbayAbgeschlosseneBestellungenDataSource();
         }
 
         [IsSetting("AmazonAbrechnungsdaten")]
@@ -24,6 +42,33 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 
         [IsSetting("EbayKundenfeedback")]
         public EbayKundenfeedbackDataSource EbayKundenfeedback { get; }
+
+        [IsSetting("EbayLaufendeAngebote")]
+        internal EbayLaufendeAngeboteDataSource EbayLaufendeAngebote { get; }
+
+        [IsSetting("EbayMarketingAngebote")]
+        internal EbayMarketingAngeboteDataSource EbayMarketingAngebote { get; }
+
+        [IsSetting("EbayEinzustellendeAngebote")]
+        internal EbayEinzustellendeAngeboteDataSource EbayEinzustellendeAngebote { get; }
+
+        [IsSetting("EbayNichtLaufendeAngebote")]
+        internal EbayNichtLaufendeAngeboteDataSource EbayNichtLaufendeAngebote { get; }
+
+        [IsSetting("EbayAngebotsvorlagen")]
+        internal EbayAngebotsvorlagenDataSource EbayAngebotsvorlagen { get; }
+
+        [IsSetting("EbayPreisvorschlaege")]
+        public EbayPreisvorschlaegeDataSource EbayPreisvorschlaege { get; }
+
+        [IsSetting("EbayKundenanfragen")]
+        public EbayKundenanfragenDataSource EbayKundenanfragen { get; }
+
+        [IsSetting("EbayOffeneBestellungen")]
+        public EbayBestellungslisteOffenDatasource EbayOffeneBestellungen { get; }
+
+        [IsSetting("EbayAbgeschlosseneBestellungen")]
+        public EbayAbgeschlosseneBestellungenDataSource EbayAbgeschlosseneBestellungen { get; }
 
         private VcsLiteBeleguploadDatasource _amazonVcsLiteBeleguploadDatasource;
 
@@ -50,6 +95,15 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten.Refresh();
             EbayKundenfeedback.Refresh();
+            EbayLaufendeAngebote.Refresh();
+            EbayMarketingAngebote.Refresh();
+            EbayEinzustellendeAngebote.Refresh();
+            EbayNichtLaufendeAngebote.Refresh();
+            EbayAngebotsvorlagen.Refresh();
+            EbayPreisvorschlaege.Refresh();
+            EbayKundenanfragen.Refresh();
+            EbayOffeneBestellungen.Refresh();
+            EbayAbgeschlosseneBestellungen.Refresh();
             _amazonVcsLiteBeleguploadDatasource?.Refresh();
             _amazonIduBeleguploadDatasource?.Refresh();
         }
@@ -59,6 +113,15 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten.Suspend();
             EbayKundenfeedback.Suspend();
+            EbayLaufendeAngebote.Suspend();
+            EbayMarketingAngebote.Suspend();
+            EbayEinzustellendeAngebote.Suspend();
+            EbayNichtLaufendeAngebote.Suspend();
+            EbayAngebotsvorlagen.Suspend();
+            EbayPreisvorschlaege.Suspend();
+            EbayKundenanfragen.Suspend();
+            EbayOffeneBestellungen.Suspend();
+            EbayAbgeschlosseneBestellungen.Suspend();
             _amazonVcsLiteBeleguploadDatasource?.Suspend();
             _amazonIduBeleguploadDatasource?.Suspend();
         }

@@ -28,6 +28,26 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList
             set => SetField(ref _checkoutState, value);
         }
 
+        /// <summary>None: the closed orders' choice box is filled by its enum binder.</summary>
+        public IEnumerable ClosedOrderFilterValues => null;
+
+        private ClosedOrderFilterValue _closedOrderFilterValue;
+
+        public ClosedOrderFilterValue ClosedOrderFilterValue
+        {
+            get => _closedOrderFilterValue;
+            set => SetField(ref _closedOrderFilterValue, value);
+        }
+
+        private string _auftragsnummer;
+
+        /// <summary>The Wawi order number of a closed order (tBestellung.cBestellNr).</summary>
+        public string Auftragsnummer
+        {
+            get => _auftragsnummer;
+            set => SetField(ref _auftragsnummer, value);
+        }
+
         private string _artikelnummer;
 
         public string Artikelnummer
@@ -85,6 +105,8 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList
                 EbayMarktplatzForBinding = null;
                 EbayUserForBinding = null;
                 CheckoutState = CheckoutState.Alle;
+                ClosedOrderFilterValue = ClosedOrderFilterValue.Alle;
+                Auftragsnummer = null;
                 Artikelnummer = null;
                 Angebotstitel = null;
                 Angebotsnummer = null;

@@ -54,6 +54,12 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                 Wo("ebay_buyer.UserID LIKE {0}", "%" + filter.EbayNameKaeufer + "%");
             if (!string.IsNullOrEmpty(filter.EbayVerwendungszweck))
                 Wo("ebay_checkout.cVerwendungszweck LIKE {0}", "%" + filter.EbayVerwendungszweck + "%");
+            if (filter.ClosedOrderFilterValue == ClosedOrderFilterValue.NichtBezahlt)
+                bedingungen.Add(Bezahlt + " IS NULL");
+            if (filter.ClosedOrderFilterValue == ClosedOrderFilterValue.NichtVersendet)
+                bedingungen.Add(Versendet + " IS NULL");
+            if (!string.IsNullOrEmpty(filter.Auftragsnummer))
+                Wo("tBestellung.cBestellNr LIKE {0}", "%" + filter.Auftragsnummer + "%");
             if (!string.IsNullOrEmpty(filter.EbayTransaktionsnummer))
                 Wo("ebay_transaction.TransactionID LIKE {0}", "%" + filter.EbayTransaktionsnummer + "%");
 
@@ -64,11 +70,8 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                           ELSE NULL END AS Zusatzoptionen,
                       ebay_buyer.Name AS cEbayBuyerName, ebay_buyer.UserID, ebay_transaction.CreateDate, ebay_checkout.dErstelltAm,
                       ebay_checkout.dAbgeschlossenAm, tBestellung.cBestellNr,
-                      (SELECT MAX(tversand.dVersendet) FROM dbo.tLieferschein JOIN dbo.tversand ON tversand.kLieferschein = tLieferschein.kLieferschein
-                          WHERE tLieferschein.kBestellung = ebay_transaction.kBestellung) AS dVersendet,
-                      CASE WHEN ebay_checkout.cZahlungsart = 'PayPal'
-                          THEN CASE WHEN ebay_checkout.cPaymentStatus = 'NoPaymentFailure' THEN ebay_checkout.dErstelltAm ELSE NULL END
-                          ELSE tbestellung.dBezahlt END AS dMyBezahlt,
+                      " + Versendet + @" AS dVersendet,
+                      " + Bezahlt + @" AS dMyBezahlt,
                       ebay_data_feedback_in.CommentText AS cBewertungKunde, ebay_data_feedback_in.CommentType, ebay_transaction.nKonflikt,
                       ebay_user.Name AS cEbayUserName, ebay_sites.TopLevelDomain
                   FROM dbo.ebay_transaction
@@ -111,6 +114,15 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                 Plattform = row["TopLevelDomain"] as string
             }).ToList();
         }
+
+        /// <summary>The latest shipment of the sale's order.</summary>
+        private const string Versendet = @"(SELECT MAX(tversand.dVersendet) FROM dbo.tLieferschein JOIN dbo.tversand ON tversand.kLieferschein = tLieferschein.kLieferschein
+                          WHERE tLieferschein.kBestellung = ebay_transaction.kBestellung)";
+
+        /// <summary>When the sale was paid: PayPal's checkout without a payment failure, else the order's payment date.</summary>
+        private const string Bezahlt = @"CASE WHEN ebay_checkout.cZahlungsart = 'PayPal'
+                          THEN CASE WHEN ebay_checkout.cPaymentStatus = 'NoPaymentFailure' THEN ebay_checkout.dErstelltAm ELSE NULL END
+                          ELSE tbestellung.dBezahlt END";
 
         private static int Zahl(object wert) => wert is DBNull || wert == null ? 0 : Convert.ToInt32(wert);
     }
