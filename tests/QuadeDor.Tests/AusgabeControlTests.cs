@@ -398,7 +398,7 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void Execute_Email_WithAnAttachmentFromTheChildElement_AttachesTheDeliveryNotesInvoiceSavedWithItsSetsProject()
+        public void Execute_Email_WithAnAttachmentFromTheChildElement_AttachesTheDeliveryNotesInvoiceSavedWithItsSetsSaveTemplate_UnderItsFileName()
         {
             var server = new TcpListener(IPAddress.Loopback, 0);
             server.Start();
@@ -420,7 +420,8 @@ namespace QuadeDor.Tests
             mail.Mailen.To = "kunde@beispiel.de";
             mail.Mailen.Template.Subject = "Ihr Lieferschein {{cLieferscheinNr}}";
             mail.Mailen.Attachments.Add(new VorlageAnhangAusVorgang("Rechnung (Standard) [Speichern]", VorlageAnhangAusgabetyp.Speichern, rechnungen.InterneId, 2));
-            var rechnung = new Vorlage("Rechnung", Vorlagentypen.Drucken, Vorlagensettyp.Rechnung, new VorlageListLabel(projekt.ToString())) { VorlagensetId = 2 };
+            var rechnung = new Vorlage("Rechnung als PDF", Vorlagentypen.Speichern, Vorlagensettyp.Rechnung, new VorlageListLabel(projekt.ToString())) { VorlagensetId = 2 };
+            rechnung.Speichern.Dateiname = "Rechnung {{cRechnungsNr}}";
             var einstellungen = new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto };
             var items = new List<RepositoryItem>
             {
@@ -438,7 +439,7 @@ namespace QuadeDor.Tests
                 AusgabeController.Instance.Execute(element, new AusgabeEinstellungen(element, AusgabeModus.Email, 1));
 
                 Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
-                Assert.That(empfangen.Result, Does.Contain("Subject: Ihr Lieferschein LS-2024-23").And.Contain("application/pdf; name=Rechnungen_17.pdf"));
+                Assert.That(empfangen.Result, Does.Contain("Subject: Ihr Lieferschein LS-2024-23").And.Contain("application/pdf; name=\"Rechnung RE-2024-17.pdf\""));
                 var prozess = MailQueue.Instance.Prozesse.OfType<MailProzess>().Last(p => p.Description.EndsWith("Ihr Lieferschein LS-2024-23"));
                 Assert.That(prozess.Task.ContinueWith(t => { }).Wait(30000), Is.True);
             }

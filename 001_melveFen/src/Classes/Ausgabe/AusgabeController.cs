@@ -270,7 +270,7 @@ namespace melveFen.Classes.Ausgabe
                 }
                 else if (anhang is VorlageAnhangAusVorgang vorgang)
                 {
-                    foreach (string pfad in Kinddokumente(vorgang, Einzeln(ausgabeElement, beleg), Datei))
+                    foreach (string pfad in Kinddokumente(vorgang, Einzeln(ausgabeElement, kBeleg), Datei))
                     {
                         factory.Attachments.Add(new AttachmentNonTemporaryFile(pfad));
                     }
@@ -280,17 +280,18 @@ namespace melveFen.Classes.Ausgabe
             MailQueue.Instance.Enqueue(factory.Create());
         }
 
-        /// <summary>The element of the one document, built with the element's constructor of one business object; the element itself where it has none.</summary>
-        private static IAusgabeElement Einzeln(IAusgabeElement ausgabeElement, cylatroObject beleg)
+        /// <summary>The element of the one document, from the factory of the element's type (as the template management gets the element of its design object); the element itself where the factory gives none.</summary>
+        private static IAusgabeElement Einzeln(IAusgabeElement ausgabeElement, int kBeleg)
         {
-            System.Reflection.ConstructorInfo konstruktor = ausgabeElement.GetType().GetConstructor(new[] { beleg.GetType() });
-            return konstruktor == null ? ausgabeElement : (IAusgabeElement)konstruktor.Invoke(new object[] { beleg });
+            return ausgabeElement.Vorlagensettyp.AusgabeElementFactory.TryGetAusgabeElement(null, new AusgabeVorgang(kBeleg, ausgabeElement.Vorlagensettyp), out IAusgabeElement einzeln) ? einzeln : ausgabeElement;
         }
 
         /// <summary>
         /// The files of a mail's attachment made from a child element of the document (the invoices of a delivery note, …): each
         /// of its documents saved as PDF or exported as text with the project of the attachment's template set (else the
-        /// standard set of the child's type), else with the template of the child's form type.
+        /// standard set of the child's type), else with the template of the child's form type; saved with the set's save
+        /// template where it has one, under the file name that template gives (filled in from the document), else under the
+        /// child's name and the key.
         /// </summary>
         private IEnumerable<string> Kinddokumente(VorlageAnhangAusVorgang vorgang, IAusgabeElement ausgabeElement, Func<string, string> datei)
         {
@@ -302,11 +303,16 @@ namespace melveFen.Classes.Ausgabe
 
             bool speichern = vorgang.Ausgabetyp == VorlageAnhangAusgabetyp.Speichern;
             IVorlagenset vorlagenset = VorlagensetRepository.ReadOnlyInstance.FindAll().FirstOrDefault(set => set.Id == vorgang.VorlagensetId) ?? StandardVorlagenset(kind);
-            byte[] projekt = Projekt(kind, vorlagenset, vorlage => speichern ? vorlage.Speichern.ListLabel : vorlage.Exportieren.ListLabel);
+            IVorlage speichervorlage = speichern ? Vorlage(kind, vorlagenset, Vorlagentypen.Speichern) : null;
+            byte[] projekt = speichervorlage?.Speichern.ListLabel != null
+                ? Vorlagen.GetContent(speichervorlage.Speichern.ListLabel.UniqueId)
+                : Projekt(kind, vorlagenset, vorlage => speichern ? vorlage.Speichern.ListLabel : vorlage.Exportieren.ListLabel);
             foreach (cylatroObject beleg in kind.GetBusinessTransactions<cylatroObject>(false))
             {
                 int kBeleg = Convert.ToInt32(beleg.GetIdentificationValue());
-                string pfad = datei(kind + "_" + kBeleg + (speichern ? ".pdf" : ".txt"));
+                string name = string.IsNullOrEmpty(speichervorlage?.Speichern.Dateiname) ? kind + "_" + kBeleg : Path.GetFileName(Fuellen(speichervorlage.Speichern.Dateiname, beleg));
+                string endung = speichern ? ".pdf" : ".txt";
+                string pfad = datei(name.EndsWith(endung, StringComparison.OrdinalIgnoreCase) ? name : name + endung);
                 if (projekt != null)
                 {
                     Connector().export(projekt, beleg, speichern ? FileTypes.Pdf : FileTypes.Text, pfad);
@@ -370,7 +376,6 @@ namespace melveFen.Classes.Ausgabe
             return cylatroAuftragadresseList.FindByAuftrag(kAuftrag).FirstOrDefault(adresse => adresse.Adresstyp == AdressTyp.Rechnungsadresse)?.cMail ?? string.Empty;
         }
 
-        /// <summary>The file of one document: the one named, the folder named with the element's name and the key, or the name with the key where there are several documents.</summary>
         /// <summary>The save settings' folder (<see cref="AusgabeEinstellungenSpeichern.Ordner"/>), its template filled in from the document; made where it is missing.</summary>
         private static string Ordner(string ordner, cylatroObject beleg)
         {
@@ -379,12 +384,19 @@ namespace melveFen.Classes.Ausgabe
                 return ordner;
             }
 
-            var template = new prireTec.Templates.Template(ordner);
-            string pfad = template.Render(AusgabeRenderDataFactory.GetRenderData(beleg, false), out string text) ? text : throw new InvalidOperationException(template.Errors.First().Message);
+            string pfad = Fuellen(ordner, beleg);
             Directory.CreateDirectory(pfad);
             return pfad;
         }
 
+        /// <summary>The template filled in from the document.</summary>
+        private static string Fuellen(string vorlage, cylatroObject beleg)
+        {
+            var template = new prireTec.Templates.Template(vorlage);
+            return template.Render(AusgabeRenderDataFactory.GetRenderData(beleg, false), out string text) ? text : throw new InvalidOperationException(template.Errors.First().Message);
+        }
+
+        /// <summary>The file of one document: the one named, the folder named with the element's name and the key, or the name with the key where there are several documents.</summary>
         private static string Datei(string pfad, IAusgabeElement ausgabeElement, int kBeleg, int anzahl, string endung)
         {
             if (string.IsNullOrEmpty(pfad) || Directory.Exists(pfad))

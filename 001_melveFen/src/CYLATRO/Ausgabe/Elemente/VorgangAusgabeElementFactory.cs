@@ -25,9 +25,12 @@ namespace CYLATRO.Ausgabe.Elemente
 
         public IOutputable GetDummyDesignObjekt(IDatabaseConnection connection) => new AusgabeVorgang(0, _vorlagensettyp);
 
+        /// <summary>The element of the object; for a delivery note the program's element of its key, with its invoices as child.</summary>
         public bool TryGetAusgabeElement(IDatabaseConnection connection, IOutputable objekt, out IAusgabeElement element)
         {
-            element = new VorgangAusgabeElement(_vorlagensettyp, objekt == null ? new IOutputable[0] : new[] { objekt });
+            element = objekt != null && _vorlagensettyp == Vorlagensettyp.Lieferschein
+                ? new melveFen.Classes.Ausgabe.Elemente.LieferscheinAusgabeElement(objekt.Id)
+                : new VorgangAusgabeElement(_vorlagensettyp, objekt == null ? new IOutputable[0] : new[] { objekt });
             return objekt != null;
         }
 

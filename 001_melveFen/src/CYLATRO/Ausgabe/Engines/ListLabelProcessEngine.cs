@@ -45,7 +45,8 @@ namespace CYLATRO.Ausgabe.Engines
                     _repository.LoadItem(VorlageId.ToString(), ziel, CancellationToken.None);
                 }
 
-                var engine = new ListLabelEngine { ProjectFile = datei, PrintObject = AusgabeObjekt, DesignerTitle = Titel };
+                // The designer functions (CYLATRO_DirectQuery, …) query the program's database, as 001's jalteVan hands it.
+                var engine = new ListLabelEngine { ProjectFile = datei, PrintObject = AusgabeObjekt, DesignerTitle = Titel, ConnectionFactory = prireTec.DB.ConnectionFactory };
                 Configure(engine);
                 if (!engine.Design())
                 {
