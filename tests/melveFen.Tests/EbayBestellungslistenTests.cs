@@ -13,10 +13,12 @@ using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Offen;
 using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Geschlossen;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Forms;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Models;
+using melveFen.Forms.Marktplatzverwaltung.EbayPreisvorschlagsListe.Forms;
 using melveFen.Forms.Marktplatzverwaltung.EbayPreisvorschlagsListe.Models;
 using NUnit.Framework;
 using prireTec;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonGeneral;
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayPreisvorschlagsListe;
 using prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList;
 
 namespace melveFen.Tests
@@ -27,7 +29,7 @@ namespace melveFen.Tests
     /// and a conflicting sale by the first commit's rules, and narrows to the unpaid ones and an order number; the open orders list shows the others, narrowed by its filter
     /// control's choices as parameters, and finds a chosen sale's buyer among the customers; the questions list shows its
     /// questions with listing and account, searches the sender as a parameter and finds a chosen question's buyer; the
-    /// price proposals list reads its proposals with their listing.
+    /// price proposals list shows its proposals with their listing and narrows them by kind and buyer as parameters.
     /// </summary>
     [TestFixture]
     public class EbayBestellungslistenTests
@@ -215,16 +217,32 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void ThePriceProposals_AreReadWithTheirListing_NewestFirst()
+        public void ThePriceProposalsList_ShowsTheProposalsWithTheirListing_NewestFirst_AndNarrowsToTheCounteredByBuyerAsParameter()
         {
             var dataSource = new EbayPreisvorschlaegeDataSource();
-            dataSource.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new EbayPreisvorschlaegeControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = dataSource;
+                dataSource.Resume(true);
+                var listView = (DataListView)typeof(EbayPreisvorschlaegeControl).GetField("dataListView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count > 0);
 
-            var zeile = dataSource.GetData().Single();
+                Assert.That(Anweisungen().Last(a => a.Key.StartsWith("SELECT ebay_bestoffer.kBestOffer")).Key, Does.EndWith("kArtikel = ebay_item.kArtikel ORDER BY ebay_bestoffer.BestOfferID DESC"));
+                var zeile = dataSource.GetData().Single();
+                Assert.That(new object[] { zeile.Id, zeile.Business.kArtikel, zeile.Title, zeile.StartPrice, zeile.Price, zeile.CounterPrice, zeile.UserId, zeile.BestOfferId },
+                    Is.EqualTo(new object[] { 8, 7, "Tischlampe", 19.99m, 15m, 17.5m, "kaeufer1", "5001" }));
 
-            Assert.That(fake.Statements.Last().Key, Does.EndWith("ORDER BY ebay_bestoffer.BestOfferID DESC"));
-            Assert.That(new object[] { zeile.Id, zeile.Business.kArtikel, zeile.Title, zeile.StartPrice, zeile.Price, zeile.CounterPrice, zeile.UserId, zeile.BestOfferId },
-                Is.EqualTo(new object[] { 8, 7, "Tischlampe", 19.99m, 15m, 17.5m, "kaeufer1", "5001" }));
+                dataSource.Filter.PreisvorschlagsTyp = PreisvorschlagsTyp.MitGegenvorschlag;
+                dataSource.Filter.EbayNameKaeufer = "kaeufer";
+                Warten(() => Anweisungen().Any(a => a.Key.Contains("ebay_bestoffer.UserID LIKE @p0")));
+
+                var abfrage = Anweisungen().Last(a => a.Key.Contains("ebay_bestoffer.UserID LIKE @p0"));
+                Assert.That(abfrage.Key, Does.Contain("WHERE ISNULL(ebay_bestoffer.CounterPrice, 0) > 0 AND ebay_bestoffer.UserID LIKE @p0 ORDER BY"));
+                Assert.That(abfrage.Value["@p0"], Is.EqualTo("%kaeufer%"));
+            }
         }
     }
 }

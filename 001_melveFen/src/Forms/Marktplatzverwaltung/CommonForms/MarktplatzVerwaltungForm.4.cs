@@ -47,6 +47,7 @@ public partial class MarktplatzVerwaltungForm
             _ebayEinzustellendeAngeboteControl.DataSource = value?.EbayEinzustellendeAngebote;
             _ebayNichtLaufendeAngeboteControl.DataSource = value?.EbayNichtLaufendeAngebote;
             _ebayAngebotsvorlagenControl.DataSource = value?.EbayAngebotsvorlagen;
+            _ebayPreisvorschlaegeControl.DataSource = value?.EbayPreisvorschlaege;
             _ebayKundenanfragenControl.DataSource = value?.EbayKundenanfragen;
             _ebayOffeneBestellungenControl.DataSource = value?.EbayOffeneBestellungen;
             _ebayAbgeschlosseneBestellungenControl.DataSource = value?.EbayAbgeschlosseneBestellungen;
