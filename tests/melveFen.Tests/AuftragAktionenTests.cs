@@ -14,7 +14,11 @@ using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using CYLATRO.Wawi.Editors.Adresse;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Wawi.Verkaufsverwaltung.Versandinfo;
+using CYLATRO.Wawi.Delivery.Contracts.Domain;
 using melveFen.Classes.Rechteverwaltung;
+using melveFen.Classes.Versand.Auslieferung;
+using melveFen.Classes.Versand.Auslieferung.Warenlager;
+using melveFen.Forms.Versand.Auslieferung;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Service;
@@ -30,7 +34,8 @@ namespace melveFen.Tests
 {
     /// <summary>
     /// The orders' actions of the sales area (<see cref="AuftragActionService" />, built as the area's window builds it) on
-    /// the start's container: editing an order's address, its shipping information, delivering.
+    /// the start's container: editing an order's address, its shipping information, delivering; and the shipping window's picking
+    /// of orders and delivering of a pick list.
     /// </summary>
     [TestFixture]
     public class AuftragAktionenTests
@@ -176,6 +181,26 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", 20.0);
                 if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kStatus INT; INSERT INTO tPicklistePosStatus"))
                     return FakeConnection.Row("kStatus", 901);
+                // Picking (the shipping window's and the transfers' action): order 11 has the order list's lock; the open
+                // positions of orders 9 (6 of article 500) and 10 (2 of article 501); warehouse 2 has 20 of article 500 free in entry 700.
+                if (sql.StartsWith("SELECT tAuftrag.* FROM Verkauf.tAuftrag JOIN dbo.tBestellungWMSFreigabe"))
+                    return parameters.Values.Contains(11) ? FakeConnection.Row("kAuftrag", 11, "cAuftragsNr", "AU-11") : null;
+                if (sql.StartsWith("SELECT Pos.kBestellPos, Pos.tBestellung_kBestellung AS kBestellung"))
+                {
+                    var tabelle = FakeConnection.Row("kBestellPos", 90, "kBestellung", 9, "kArtikel", 500, "fOffen", 6.0);
+                    tabelle.Rows.Add(100, 10, 501, 2.0);
+                    return tabelle;
+                }
+                if (sql.StartsWith("SELECT Eingang.kWarenLagerEingang, Eingang.kArtikel, Eingang.kWarenLagerPlatz"))
+                    return FakeConnection.Row("kWarenLagerEingang", 700, "kArtikel", 500, "kWarenLagerPlatz", 21, "fAnzahlAktuell", 20.0);
+                if (sql.StartsWith("INSERT INTO tPickliste (kPicklistenVorlage"))
+                    return FakeConnection.Row("kPickliste", 50);
+                // Pick list 50 of warehouse 2 holds order 9's 6 of article 500 from entry 700.
+                if (sql.StartsWith("SELECT * FROM tPickliste WHERE [kPickliste]"))
+                    return FakeConnection.Row("kPickliste", 50, "kWarenLager", 2, "nStatus", 20);
+                if (sql.StartsWith("SELECT * FROM tPicklistePos WHERE kPickliste = @kPickliste"))
+                    return FakeConnection.Row("kPicklistePos", 77, "kPickliste", 50, "kBestellung", 9, "kBestellPos", 90, "kArtikel", 500, "kWarenlagereingang", 700,
+                        "fAnzahl", 6.0, "nStatus", 20);
                 if (sql.StartsWith("SELECT a.cAuftragsNr, l.cLieferscheinNr"))
                     return FakeConnection.Row("cAuftragsNr", "AU-7", "cLieferscheinNr", "LS-3", "dErstellt", new DateTime(2026, 3, 2), "cVersandart", "DHL",
                         "cIdentCode", "00340434", "dVersendet", new DateTime(2026, 3, 3), "cVersandInfo", "Paket 1");
@@ -389,6 +414,42 @@ namespace melveFen.Tests
             Assert.That(Gesendet("INSERT INTO tLieferschein"), Is.Empty);
             _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("AU-10: ") && text.Contains("AU-13: ")),
                 Arg.Any<string>(), Arg.Any<MessageBoxButton>(), Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
+        }
+
+        [Test]
+        public void Picken_PutsTheCoveredOrderOnAPickListOfTheFirstWarehouse_LeavesTheLockedOneOut_AndNamesTheOneWithoutStock()
+        {
+            var warenlager = AuslieferungWarenlagerFactory.Instance.GetAllFuerPicken().ToList();
+            using (var context = AuslieferungPickenContext.CreateForAufträge(warenlager, new[] { 9, 10, 11 }, AuslieferungContextSerializationContext.AuftragPicken))
+            {
+                AuslieferungAuftragPickenController.Run(context);
+            }
+
+            var offen = Gesendet("SELECT Pos.kBestellPos, Pos.tBestellung_kBestellung AS kBestellung").Single();
+            Assert.That(offen.Where(p => p.Key.StartsWith("@kAuftrag")).Select(p => p.Value), Is.EquivalentTo(new[] { 9, 10 }));
+            Assert.That(Gesendet("INSERT INTO tPickliste (kPicklistenVorlage").Single()["@kWarenLager"], Is.EqualTo(2));
+            var position = Gesendet("INSERT INTO tPicklistePos").Single();
+            Assert.That(new[] { position["@kPickliste"], position["@kBestellung"], position["@kWarenLagerEingang"], position["@fAnzahl"] },
+                Is.EqualTo(new object[] { 50, 9, 700, 6.0m }));
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("AU-10: ") && !text.Contains("AU-9") && !text.Contains("AU-11")), Arg.Any<string>());
+        }
+
+        [Test]
+        public void PicklisteAusliefern_DeliversThePickListsOrderThroughTheDeliveryProcess_AndBooksItsPickedStockOut()
+        {
+            using (var context = AuslieferungAusliefernContext.CreateForPickliste(50, AuslieferungContextSerializationContext.Picklisten))
+            {
+                context.LadeBestände();
+                AuslieferungPicklisteAusliefernController.Run(context);
+            }
+
+            Assert.That(new[] { _fake.Inserted("tLieferschein", "kBestellung"), _fake.Inserted("tLieferscheinPos", "kBestellPos"), _fake.Inserted("tLieferscheinPos", "fAnzahl") },
+                Is.EqualTo(new object[] { 9, 90, 6.0 }));
+            var ausgang = Gesendet("UPDATE tWarenLagerEingang SET fAnzahlAktuell").Single();
+            Assert.That(new[] { ausgang["@kWarenLagerEingang"], ausgang["@fAnzahl"], ausgang["@kLieferscheinPos"] }, Is.EqualTo(new object[] { 700, 6.0, 330 }));
+            var pickposition = Gesendet("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kStatus INT; INSERT INTO tPicklistePosStatus").Single();
+            Assert.That(new[] { pickposition["@kPicklistePos"], pickposition["@nStatus"] }, Is.EqualTo(new object[] { 77, 40 }));
+            _messages.DidNotReceiveWithAnyArgs().ShowMessage(default(string), default(string), default, default, default);
         }
 
         [Test]

@@ -216,7 +216,8 @@ namespace prireTec.classes.solsaTec
                 "FROM tbestellpos Pos JOIN tBestellung ON tBestellung.kBestellung = Pos.tBestellung_kBestellung " +
                 "JOIN tArtikel ON tArtikel.kArtikel = Pos.tArtikel_kArtikel AND tArtikel.cLagerArtikel = 'Y' " +
                 "WHERE tBestellung.nKomplettAusgeliefert = 0 AND ISNULL(tBestellung.kRueckhalteGrund, 0) = 0 AND (@kBestellung = 0 OR tBestellung.kBestellung = @kBestellung) " +
-                "ORDER BY tBestellung.kBestellung, Pos.kBestellPos", true, new pelriTix("@kBestellung", kBestellNr));
+                AuftraegeBedingung(out pelriTix[] aAuftraege) +
+                "ORDER BY tBestellung.kBestellung, Pos.kBestellPos", true, new[] { new pelriTix("@kBestellung", kBestellNr) }.Concat(aAuftraege).ToArray());
             var lFrei = new cylatroWarenlagereingangList();
             lFrei.fillListFromDB(
                 "SELECT Eingang.kWarenLagerEingang, Eingang.kArtikel, Eingang.kWarenLagerPlatz, CONVERT(FLOAT, Eingang.fAnzahlAktuell - Eingang.fAnzahlReserviertPickpos) AS fAnzahlAktuell " +

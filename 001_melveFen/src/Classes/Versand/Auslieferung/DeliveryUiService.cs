@@ -27,7 +27,7 @@ namespace melveFen.Classes.Versand.Auslieferung
     /// (<c>spDeliveryProcess_BestellungReservieren</c>, from the chosen warehouse or all), and its delivery note
     /// (<see cref="LieferscheinCtrl" />) is numbered, saved and delivered with its positions, which book the reserved stock out
     /// and close their pick positions. An order that does not exist, is cancelled or held back, or has nothing left to deliver
-    /// gets no note; these are named together in one message. No pick list is made (the picking contexts are in no file); no
+    /// gets no note; these are named together in one message. No pick list is made; no
     /// dialog settings are stored under the serialization context (no file says where).
     /// </summary>
     public class DeliveryUiService : IDeliveryUiService

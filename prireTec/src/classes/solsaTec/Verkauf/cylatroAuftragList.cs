@@ -21,6 +21,23 @@ namespace prireTec.classes.solsaTec.Verkauf
             return lAuftraege;
         }
 
+        /// <summary>
+        /// Die Aufträge unter den Schlüsseln, die für das Picken gesperrt sind: ihre aktive WMS-Freigabe (tBestellungWMSFreigabe) hat
+        /// die Sperre, die die Aktion "Sperren" der Auftragsliste setzt (<see cref="cylatroBestellungwmsfreigabe.SetzeSperre"/>).
+        /// </summary>
+        public static cylatroAuftragList FindGesperrteBestellungen(IEnumerable<int> auftragIds)
+        {
+            var lAuftraege = new cylatroAuftragList();
+            var aParameter = auftragIds.Distinct().Select((kAuftrag, i) => new pelriTix("@k" + i, kAuftrag)).ToArray();
+            if (aParameter.Length > 0)
+            {
+                lAuftraege.fillListFromDB("SELECT tAuftrag.* FROM Verkauf.tAuftrag JOIN dbo.tBestellungWMSFreigabe Freigabe ON Freigabe.kBestellung = tAuftrag.kAuftrag " +
+                    "AND Freigabe.nAktiv = 1 AND Freigabe.nSperre = 1 WHERE tAuftrag.kAuftrag IN (" + string.Join(", ", aParameter.Select(oParameter => oParameter.ParameterName)) + ")",
+                    true, aParameter);
+            }
+            return lAuftraege;
+        }
+
         /// <summary>Der Auftrag mit dem Schlüssel; ohne Schlüssel keiner.</summary>
         public static cylatroAuftragList FindByAuftrag(int kAuftrag) => FindByBestellung(new[] { kAuftrag }.Where(k => k != 0));
 
