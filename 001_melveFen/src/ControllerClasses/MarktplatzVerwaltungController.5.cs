@@ -4,6 +4,7 @@ using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.CoreConnector.Contracts.Artikel;
 using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
 using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
 

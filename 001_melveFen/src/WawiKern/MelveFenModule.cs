@@ -74,6 +74,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<ITaxManagementService, TaxManagementService>();
             typeRegistrar.RegisterTypeInstance<ITaxClassManagementService, TaxClassManagementService>();
             typeRegistrar.RegisterTypeInstance<ITaxKeyManagementService, TaxKeyManagementService>();
+            // The article details opened from the marketplace window's further channels.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.Artikel.IArtikelDetailsCoreConnector, ArtikelDetailsCoreConnector>();
             // The sessions that let one client at a time run the eBay and the Amazon sync.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.MarktplatzEbayCom.IEbaySyncSessionService, EbaySyncSessionService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.IAmazonSyncSessionService, AmazonSyncSessionService>();

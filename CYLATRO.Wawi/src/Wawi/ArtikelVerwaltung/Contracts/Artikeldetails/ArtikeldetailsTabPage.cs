@@ -10,6 +10,9 @@ namespace CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails
         Lieferant,
 
         /// <summary>The article's overview (the transfer overview's positions open it).</summary>
-        Uebersicht
+        Uebersicht,
+
+        /// <summary>The article's sales channels (the marketplace window's further channels' offers and events open it).</summary>
+        Verkaufskanaele
     }
 }
