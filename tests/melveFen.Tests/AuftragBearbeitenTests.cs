@@ -144,6 +144,34 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ManuellerSplitt_AsksWhetherTheShippingPositionsGoToo_SplitsAsAnswered_NotOnCancel_AndShowsTheSplitsError()
+        {
+            Assert.That(DiContainer.Instance.GetInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IManuellerSplittDialogService>(),
+                Is.InstanceOf<CYLATRO.Wawi.Verkaufsverwaltung.Auftragssplit.ManuellerSplittDialogService>());
+            var meldungen = Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            var auftraege = Substitute.For<IAuftragsdetailsService>();
+            auftraege.SplitAuftrag(Arg.Any<VerkaufAuftragKey>(), AuftragssplitOptionen.None).Returns(new SplitResult("Auftrag splitten", "nichts zu teilen"));
+            auftraege.SplitAuftrag(Arg.Any<VerkaufAuftragKey>(), AuftragssplitOptionen.CreateVersandArtikel).Returns(new SplitResult());
+            var dialog = new CYLATRO.Wawi.Verkaufsverwaltung.Auftragssplit.ManuellerSplittDialogService(meldungen, auftraege);
+            void Antwort(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult antwort) =>
+                meldungen.ShowMessage(Arg.Any<string>(), "Auftrag splitten", CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNoCancel, Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), false).Returns(antwort);
+
+            Antwort(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Cancel);
+            dialog.SplitAuftrag(new VerkaufAuftragKey(4));
+            Assert.That(auftraege.ReceivedCalls(), Is.Empty);
+
+            Antwort(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            dialog.SplitAuftrag(new VerkaufAuftragKey(4));
+            auftraege.Received(1).SplitAuftrag(Arg.Is<VerkaufAuftragKey>(key => key.kAuftrag == 4), AuftragssplitOptionen.CreateVersandArtikel);
+            meldungen.DidNotReceive().ShowMessage("nichts zu teilen", Arg.Any<string>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), false);
+
+            Antwort(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No);
+            dialog.SplitAuftrag(new VerkaufAuftragKey(4));
+            auftraege.Received(1).SplitAuftrag(Arg.Is<VerkaufAuftragKey>(key => key.kAuftrag == 4), AuftragssplitOptionen.None);
+            meldungen.Received(1).ShowMessage("nichts zu teilen", "Auftrag splitten", CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Error, false);
+        }
+
+        [Test]
         public void SplitAuftrag_WithoutAnOrder_OrWithNothingOpenBesideADelivery_ReportsItsError_AndChangesNothing()
         {
             var service = DiContainer.Instance.GetInstance<IAuftragsdetailsService>();

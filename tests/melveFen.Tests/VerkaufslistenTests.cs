@@ -444,5 +444,105 @@ namespace melveFen.Tests
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             }
         }
+
+        [Test]
+        public void Stornobelege_ShowTheCancelledInvoiceAndTheReason_AndTheChosenOnesPositionsAreTheInvoicePositions()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT tRechnungStorno.kRechnungStorno") ? FakeConnection.Row("kRechnungStorno", 6, "cStornobelegNr", "ST-6", "kRechnung", 9, "cRechnungsnr", "RE-9",
+                    "cStornogrund", "Doppelt", "cKommentar", "Kunde", "fVkBruttoGesamt", 11.90m, "kKunde", 3, "RacName", "Muster")
+                : sql.StartsWith("SELECT tRechnungPosition.kRechnungPosition") && Equals(parameters["@kRechnungStorno"], 6)
+                    ? FakeConnection.Row("kRechnungPosition", 91, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "fAnzahl", 2.0)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                using (var bereich = new melveFen.Forms.Verkaufsverwaltung.VerkaufsverwaltungDataSource())
+                {
+                    bereich.Stornobelegliste.Resume(false);
+                    bereich.Stornobelegliste.Filter.VorgangSuche = new prireTec.BusinessLayer.SearchParameter("RE-9");
+                    var beleg = bereich.Stornobelegliste.GetData().Single();
+                    var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT tRechnungStorno.kRechnungStorno"));
+
+                    Assert.That(new object[] { beleg.Id, beleg.Stornobelegnummer, beleg.kRechnung, beleg.Rechnungsnummer, beleg.PreisBrutto, beleg.kKunde, beleg.RechnungsadresseNachname },
+                        Is.EqualTo(new object[] { 6, "ST-6", 9, "RE-9", 11.90m, 3, "Muster" }));
+                    Assert.That(abfrage.Key, Does.Contain("(tRechnungStorno.cStornobelegNr LIKE @p0 OR tRechnung.cRechnungsnr LIKE @p0)"));
+                    Assert.That(abfrage.Value["@p0"], Is.EqualTo("%RE-9%"));
+
+                    var positionen = bereich.RequestStornobelegPositionenlisteDataSource(null);
+                    Assert.That(positionen.GetData(), Is.Empty);
+                    positionen.Filter.kStornobeleg = beleg.Id;
+                    var position = positionen.GetData().Single();
+                    Assert.That(new object[] { position.NodeId, position.Artikelnummer, position.Beschreibung, position.kArtikel, position.Anzahl }, Is.EqualTo(new object[] { 91, "A-5", "Schraube", 5, 2m }));
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void ExterneRechnungen_AreThoseOfTheAmazonMarketplaces_AndTheChosenOnesPositionsFollowIt()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT nPlattform, cName, cWaehrung FROM tPlattform") ? FakeConnection.Row("nPlattform", 51, "cName", "Amazon.de", "cWaehrung", "EUR")
+                : sql.StartsWith("SELECT kExternerBeleg, dBelegdatumUtc") ? FakeConnection.Row("kExternerBeleg", 12, "dBelegdatumUtc", new DateTime(2026, 3, 1), "cBelegnummer", "EB-12", "fSummeBrutto", 30m, "kPlattform", 51, "nFehlercode", 0)
+                : sql.StartsWith("SELECT kExternerBelegPosition") && Equals(parameters["@kExternerBeleg"], 12)
+                    ? FakeConnection.Row("kExternerBelegPosition", 121, "cArtNr", "A-1", "fAnzahl", 3m, "fSummeBrutto", 30m)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                using (var bereich = new melveFen.Forms.Verkaufsverwaltung.VerkaufsverwaltungDataSource())
+                {
+                    bereich.ExterneRechnungsliste.Resume(false);
+                    var beleg = bereich.ExterneRechnungsliste.GetData().Single();
+                    var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT kExternerBeleg, dBelegdatumUtc"));
+
+                    Assert.That(new object[] { beleg.Id, beleg.Belegnummer, beleg.BelegwertBrutto }, Is.EqualTo(new object[] { 12, "EB-12", 30m }));
+                    Assert.That(abfrage.Key, Does.Contain("WHERE kPlattform IN (@p0)"));
+                    Assert.That(abfrage.Value["@p0"], Is.EqualTo(51));
+
+                    bereich.ExterneRechnungspositionen.Filter.kExternerBeleg = beleg.Id;
+                    var position = bereich.ExterneRechnungspositionen.GetData().Single();
+                    Assert.That(new object[] { position.Id, position.Artikelnummer, position.Menge, position.WertBrutto }, Is.EqualTo(new object[] { 121, "A-1", 3m, 30m }));
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void BuchungsdatenUebersicht_ListsTheTransactionsOfTheOrderNumbersOnce_WithTheirReceipt()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT t.cExterneAuftragsnummer") ? FakeConnection.Row("cExterneAuftragsnummer", "302-1", "kExternerBeleg", 12, "cBelegnummer", "EB-12", "dBelegdatumUtc", new DateTime(2026, 3, 1, 12, 0, 0)) : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var uebersicht = new CYLATRO.Wawi.Amazon.BuchungsdatenUebersicht.BuchungsdatenUebersichtDialogService();
+                Assert.That(uebersicht.Lesen(new List<string>()).Rows, Is.Empty);
+                Assert.That(fake.Statements, Is.Empty);
+
+                var transaktionen = uebersicht.Lesen(new List<string> { "302-1", "302-2", "302-1" });
+                var abfrage = fake.Statements.Single();
+                Assert.That(abfrage.Key, Does.Contain("WHERE t.cExterneAuftragsnummer IN (@p0, @p1)"));
+                Assert.That(new[] { abfrage.Value["@p0"], abfrage.Value["@p1"] }, Is.EqualTo(new[] { "302-1", "302-2" }));
+                using (var form = new CYLATRO.Wawi.Amazon.BuchungsdatenUebersicht.BuchungsdatenUebersichtForm(transaktionen))
+                {
+                    var zeile = form.Controls.Find("lvBuchungsdaten", true).OfType<System.Windows.Forms.ListView>().Single().Items.Cast<ListViewItem>().Single();
+                    Assert.That(zeile.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(zelle => zelle.Text), Is.EqualTo(new[] { "302-1", "12", "EB-12", new DateTime(2026, 3, 1, 12, 0, 0, DateTimeKind.Utc).ToLocalTime().ToString("g") }));
+                }
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
     }
 }

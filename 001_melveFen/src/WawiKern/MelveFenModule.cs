@@ -79,6 +79,7 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.IAmazonSyncSessionService, AmazonSyncSessionService>();
             // The voucher cloud (its stand-in), which two start-up hooks ask about the single-purpose vouchers.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudService, VoucherCloud.VoucherCloudService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudAusgabeService, VoucherCloud.VoucherCloudAusgabeService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.Features.EinzweckgutscheinEinloesungKorrektur.IEinzweckgutscheinEinloesungKorrekturService, VoucherCloud.EinzweckgutscheinEinloesungKorrekturService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Contracts.IVoucherEinrichtungMessageService, VoucherCloud.VoucherEinrichtungMessageService>();
             // The tracking cloud (its stand-in), which the tracking worker, the shipping window and the package status action use.

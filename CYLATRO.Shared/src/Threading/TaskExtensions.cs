@@ -18,5 +18,17 @@ namespace CYLATRO.Shared.Threading
         {
             return Task.Run(() => task).GetAwaiter().GetResult();
         }
+
+        /// <summary>Starts the task away from the calling thread's synchronization context and waits for it, as <see cref="RunSync(Task)" />.</summary>
+        public static void RunSync(this System.Func<Task> func)
+        {
+            Task.Run(func).GetAwaiter().GetResult();
+        }
+
+        /// <inheritdoc cref="RunSync(System.Func{Task})" />
+        public static T RunSync<T>(this System.Func<Task<T>> func)
+        {
+            return Task.Run(func).GetAwaiter().GetResult();
+        }
     }
 }

@@ -24,4 +24,7 @@ public class AmazonPlattform : IAmazonPlattform
     public AmazonPlattformRegion Region { get; }
 
     public string Waehrung { get; }
+
+    /// <summary>Amazon: the service lists only the platforms named "Amazon…".</summary>
+    public CYLATRO.Data.Contracts.TransferObjects.Verkauf.Plattform Plattform => CYLATRO.Data.Contracts.TransferObjects.Verkauf.Plattform.Amazon;
 }

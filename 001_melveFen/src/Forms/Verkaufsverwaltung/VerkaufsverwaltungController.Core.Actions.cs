@@ -1,6 +1,7 @@
 using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Kundenverwaltung.Contracts.AppState;
+using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.MessageHub;
 using log4net;
 using melveFen.Classes.Versand.Auslieferung;
@@ -13,13 +14,14 @@ namespace melveFen.Forms.Verkaufsverwaltung;
 /// <summary>
 /// The window's start, which no part of the first commit holds: the constructor that sets the fields of the core part
 /// (<c>VerkaufsverwaltungController.Core.cs</c>) and the two whose types were out of the build (the action services'
-/// facade and the shipping vouchers' service), <see cref="CreateForm"/>, which joins the order list's actions to the
+/// facade, the shipping vouchers' service and the manual split dialog), <see cref="CreateForm"/>, which joins the order list's actions to the
 /// parts' handlers, and <see cref="RefreshView"/>. Laid out as the payment area's <c>ZahlungsverwaltungController</c>.
 /// </summary>
 public partial class VerkaufsverwaltungController
 {
     private readonly VerkaufsverwaltungActionService _actionService;
     private readonly VersandVoucherCloudService _versandVoucherCloudService;
+    private readonly IManuellerSplittDialogService _manuellerSplittDialogService;
 
     public VerkaufsverwaltungController()
     {
@@ -31,6 +33,7 @@ public partial class VerkaufsverwaltungController
         _rechnungWorkflowService = new CustomWorkflowService(WorkflowObjectId.Rechnung);
         _rechnungskorrekturWorkflowService = new CustomWorkflowService(WorkflowObjectId.Gutschrift);
         _versandVoucherCloudService = new VersandVoucherCloudService();
+        _manuellerSplittDialogService = this.GetDependencyResolver().GetInstance<IManuellerSplittDialogService>();
 
         // Orders changed elsewhere reload the window while it is the one last focused.
         RegisterMessage(MessageHub.Subscribe<AuftragMessage>(HandleAuftragMessageHub));

@@ -7,9 +7,9 @@ namespace melveFen.Forms.Verkaufsverwaltung;
 
 /// <summary>
 /// The fields that the window's handlers in the other parts use and that no part declares (the types that the
-/// parts' calls name). <c>_manuellerSplittDialogService</c> is missing: no file holds its type. The constructor that
-/// sets them, <c>CreateForm</c> and <c>RefreshView</c>, with the fields of the action services' facade and the shipping
-/// vouchers' service, are in <c>VerkaufsverwaltungController.Core.Actions.cs</c>, out of the build with the parts.
+/// parts' calls name). The constructor that sets them, <c>CreateForm</c> and <c>RefreshView</c>, with the fields of the
+/// action services' facade, the shipping vouchers' service and the manual split dialog, are in
+/// <c>VerkaufsverwaltungController.Core.Actions.cs</c>.
 /// </summary>
 public partial class VerkaufsverwaltungController
 {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using CYLATRO.Data.Contracts.Keys;
 
@@ -24,5 +25,20 @@ namespace CYLATRO.Wawi.VoucherCloud.Core.Contracts
 
         /// <summary>The data of the article that <see cref="GetArtikelGutscheinKey" /> names.</summary>
         GutscheinartikelDaten GetGutscheinartikelDaten();
+
+        /// <summary>Activates the vouchers of the positions delivered; gives them back with their voucher numbers.</summary>
+        Task<IList<IVoucherPosition>> AktiviereVoucherAsync(IEnumerable<IVoucherPosition> voucherPositionen);
+
+        /// <summary>Deactivates the vouchers of the positions (a delivery taken back).</summary>
+        Task DeaktiviereVoucherAsync(IEnumerable<IVoucherPosition> voucherPositionen);
+
+        /// <summary>The vouchers of the delivery note to put out.</summary>
+        IList<IVoucherAusgabe> GetVoucherAusgaben(LieferscheinKey lieferscheinKey);
+
+        /// <summary>The vouchers of the order to put out.</summary>
+        IList<IVoucherAusgabe> GetVoucherAusgaben(VerkaufAuftragKey auftragKey);
+
+        /// <summary>The vouchers of an order position, as the cloud takes them.</summary>
+        IVoucherPosition CreateVoucherPosition(VerkaufAuftragPositionKey key, decimal anzahlGeliefert, IList<string> gutscheinnummern);
     }
 }

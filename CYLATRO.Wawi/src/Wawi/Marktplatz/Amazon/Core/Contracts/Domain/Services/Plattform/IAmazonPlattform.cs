@@ -15,5 +15,8 @@ namespace CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Plattfor
         AmazonPlattformRegion Region { get; }
 
         string Waehrung { get; }
+
+        /// <summary>The sales channel of the marketplace.</summary>
+        CYLATRO.Data.Contracts.TransferObjects.Verkauf.Plattform Plattform { get; }
     }
 }
