@@ -15,6 +15,8 @@ using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Laufend;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Marketing;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.NichtLaufend;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Vorlagen;
+using melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe.Forms;
+using melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe.Models;
 using NUnit.Framework;
 using prireTec;
 using prireTec.DbaLayer.Marktplatzverwaltung.Repository.Enums;
@@ -24,7 +26,8 @@ namespace melveFen.Tests
     /// <summary>
     /// The eBay listing lists of the marketplace management (running, ended, marketing, templates, to be listed) on a faked
     /// connection: each list reads only the listings of its node, narrowed by its filter control's fields as parameters, and
-    /// its rows show and colour them by the first commit's rules.
+    /// its rows show and colour them by the first commit's rules; the offers-to-update list shows the queued listings with
+    /// their change groups.
     /// </summary>
     [TestFixture]
     public class EbayAngebotslistenTests
@@ -204,6 +207,55 @@ namespace melveFen.Tests
 
                 var abfrage = Anweisungen().Last(a => a.Key.StartsWith("SELECT ebay_item.kItem") && a.Key.Contains("@p0"));
                 Assert.That(abfrage.Key, Does.EndWith("ebay_item.Type = 'L' AND ebay_item.Sent = 'N' AND ebay_item.kPlanung = 0 AND (tArtikel.cArtNr LIKE @p0 OR ebay_item.ItemID LIKE @p0)"));
+                Assert.That(abfrage.Value["@p0"], Is.EqualTo("%A-5%"));
+            }
+        }
+
+        [Test]
+        public void TheOffersToUpdate_ShowTheQueuedListingsChangeGroups_OfferTheErrorViewOnlyForOneWithReviseErrors_AndSearchArticleOrHanAsParameter()
+        {
+            var zeilen = new DataTable();
+            foreach (var name in new[] { "kItem", "ItemID", "Title", "cArtNr", "TopLevelDomain", "cEbayUserName", "nVariationenAktiv", "nFehler", "nPreise",
+                "nAngebotsmenge", "nKategorie", "nVersand", "nRueckgabe", "nZahlungsarten", "nBilderOderBeschreibung", "nVarkombisPreis", "nVarkombisNichtPreis",
+                "nFahrzeugverwendungsliste", "nRest" })
+                zeilen.Columns.Add(name, typeof(object));
+            zeilen.Rows.Add(1, "110011", "Tischlampe", "A-5", "ebay.de", "haendler1", 0, 1, 1, 0, 0, 0, 0, 0, 0, 1, 0, 0, 0);
+            zeilen.Rows.Add(2, "110012", "Stehlampe", "A-6", "ebay.de", "haendler1", 1, 0, DBNull.Value, 0, 0, 1, 0, 0, 0, 1, 0, 0, 0);
+            fake = new FakeConnection((sql, p) => sql.StartsWith("SELECT ebay_item.kItem, ebay_item.ItemID, ebay_item.Title, tArtikel.cArtNr") ? zeilen : null);
+            var dataSource = new EbayZuAktualisierendeAngebotListeDatasource();
+            using (var form = new Form())
+            {
+                var control = new EbayZuAktualisierendeAngeboteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = dataSource;
+                dataSource.Resume(true);
+                var listView = (DataListView)typeof(EbayZuAktualisierendeAngeboteControl).GetField("dataListView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count == 2);
+
+                Assert.That(Anweisungen().Last().Key, Does.Contain("FROM dbo.ebay_geaenderte_laufende_angebote").And.Contain("JOIN dbo.ebay_item ON ebay_item.kItem = ebay_geaenderte_laufende_angebote.kItem"));
+                var angebote = dataSource.GetData().OrderBy(a => a.Id).ToList();
+                Assert.That(new[] { angebote[0].Preise, angebote[0].VarkombisPreis, angebote[0].Versand }, Is.EqualTo(new[] { true, false, false }));
+                Assert.That(new[] { angebote[1].Preise, angebote[1].VarkombisPreis, angebote[1].Versand }, Is.EqualTo(new[] { false, true, true }));
+                var args = new ListViewRenderArgs { ColumnName = "Angebotstitel" };
+                angebote[0].BeforeRender(args);
+                Assert.That(args.BackgroundColor, Is.EqualTo(Color.Red));
+
+                var fehleransicht = (talteNor.Actions.ElementAction<IList<EbayZuAktualisierendesAngebotViewModel>>)control.ActionFehleransicht;
+                foreach (var kItem in new[] { 1, 2 })
+                {
+                    listView.SelectedItems.Clear();
+                    listView.Items.Cast<ListViewItem>().Single(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(x => x.Text == (kItem == 1 ? "Tischlampe" : "Stehlampe"))).Selected = true;
+                    Assert.That(fehleransicht.Enabled, Is.EqualTo(kItem == 1));
+                }
+
+                var suche = Alle(control).OfType<privaNix.SearchTextBox>().Single(s => s.CueText == MarktplatzEbayResources.EbayZuAktualisierendeAngebotsListeFilterControl_SearchTextBox_ArtikelnummerHan);
+                suche.Text = "A-5";
+                suche.Suchen();
+                Warten(() => Anweisungen().Any(a => a.Key.Contains("@p0")));
+
+                var abfrage = Anweisungen().Last(a => a.Key.Contains("@p0"));
+                Assert.That(abfrage.Key, Does.EndWith("WHERE (tArtikel.cArtNr LIKE @p0 OR tArtikel.cHAN LIKE @p0) ORDER BY ebay_item.Title"));
                 Assert.That(abfrage.Value["@p0"], Is.EqualTo("%A-5%"));
             }
         }

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace melveFen.Forms.Marktplatzverwaltung.CommonForms
@@ -16,11 +17,22 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonForms
             Controls.Add(_panel);
         }
 
-        /// <summary>Adds a button with the text, <paramref name="buttonWidth"/> pixels wide at least, after the others.</summary>
-        public Button AddButton(string text, int buttonWidth)
+        /// <summary>
+        /// Adds a button with the text, <paramref name="buttonWidth"/> pixels wide at least, after the others; with a
+        /// <paramref name="buttonOrder"/>, before the first button of a higher order.
+        /// </summary>
+        public Button AddButton(string text, int buttonWidth = 100, int? buttonOrder = null)
         {
-            var button = new Button { Text = text, AutoSize = true, MinimumSize = new System.Drawing.Size(buttonWidth, 0) };
+            var button = new Button { Text = text, AutoSize = true, MinimumSize = new System.Drawing.Size(buttonWidth, 0), Tag = buttonOrder };
             _panel.Controls.Add(button);
+            if (buttonOrder is int order)
+            {
+                var danach = _panel.Controls.Cast<Control>().FirstOrDefault(control => control.Tag is int andere && andere > order);
+                if (danach != null)
+                {
+                    _panel.Controls.SetChildIndex(button, _panel.Controls.GetChildIndex(danach));
+                }
+            }
             return button;
         }
 

@@ -46,6 +46,7 @@ public partial class MarktplatzVerwaltungForm
             _ebayMarketingAngeboteControl.DataSource = value?.EbayMarketingAngebote;
             _ebayEinzustellendeAngeboteControl.DataSource = value?.EbayEinzustellendeAngebote;
             _ebayNichtLaufendeAngeboteControl.DataSource = value?.EbayNichtLaufendeAngebote;
+            _ebayZuAktualisierendeAngeboteControl.DataSource = value?.EbayZuAktualisierendeAngebote;
             _ebayAngebotsvorlagenControl.DataSource = value?.EbayAngebotsvorlagen;
             _ebayPreisvorschlaegeControl.DataSource = value?.EbayPreisvorschlaege;
             _ebayKundenanfragenControl.DataSource = value?.EbayKundenanfragen;

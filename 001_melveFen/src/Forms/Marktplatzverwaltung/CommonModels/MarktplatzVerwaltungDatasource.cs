@@ -11,6 +11,7 @@ using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Offen;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenfeedbackListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayPreisvorschlagsListe.Models;
+using melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe.Models;
 
 namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 {
@@ -30,6 +31,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             EbayMarketingAngebote = new EbayMarketingAngeboteDataSource();
             EbayEinzustellendeAngebote = new EbayEinzustellendeAngeboteDataSource();
             EbayNichtLaufendeAngebote = new EbayNichtLaufendeAngeboteDataSource();
+            EbayZuAktualisierendeAngebote = new EbayZuAktualisierendeAngebotListeDatasource();
             EbayAngebotsvorlagen = new EbayAngebotsvorlagenDataSource();
             EbayPreisvorschlaege = new EbayPreisvorschlaegeDataSource();
             EbayKundenanfragen = new EbayKundenanfragenDataSource();
@@ -54,6 +56,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 
         [IsSetting("EbayNichtLaufendeAngebote")]
         internal EbayNichtLaufendeAngeboteDataSource EbayNichtLaufendeAngebote { get; }
+
+        [IsSetting("EbayZuAktualisierendeAngebote")]
+        public EbayZuAktualisierendeAngebotListeDatasource EbayZuAktualisierendeAngebote { get; }
 
         [IsSetting("EbayAngebotsvorlagen")]
         internal EbayAngebotsvorlagenDataSource EbayAngebotsvorlagen { get; }
@@ -99,6 +104,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             EbayMarketingAngebote.Refresh();
             EbayEinzustellendeAngebote.Refresh();
             EbayNichtLaufendeAngebote.Refresh();
+            EbayZuAktualisierendeAngebote.Refresh();
             EbayAngebotsvorlagen.Refresh();
             EbayPreisvorschlaege.Refresh();
             EbayKundenanfragen.Refresh();
@@ -117,6 +123,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             EbayMarketingAngebote.Suspend();
             EbayEinzustellendeAngebote.Suspend();
             EbayNichtLaufendeAngebote.Suspend();
+            EbayZuAktualisierendeAngebote.Suspend();
             EbayAngebotsvorlagen.Suspend();
             EbayPreisvorschlaege.Suspend();
             EbayKundenanfragen.Suspend();

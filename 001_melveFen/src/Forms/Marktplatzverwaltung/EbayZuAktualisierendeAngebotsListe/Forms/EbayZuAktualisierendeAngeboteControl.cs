@@ -1,16 +1,10 @@
 using talteNor.Actions;
-using talteNor.Bindings;
-using talteNor.Messages;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Common;
 using melveFen.Classes.ListView;
 using melveFen.Forms.Marktplatzverwaltung.CommonForms;
 using melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.Resources;
-using CYLATRO.Wawi.ArtikelVerwaltung.Types;
-using melveFen.Helpers;
-using melveFen.Helpers.TransactionAction;
-using melveFen.Helpers.UserPermissions.Models;
 using CYLATRO.Wawi.Contracts;
 using System;
 using System.Collections.Generic;

@@ -5,6 +5,7 @@ using prireTec.BusinessLayer;
 using prireTec.BusinessLayer.Marktplatzverwaltung.EbayZuAktualisierendeAngeboteListe;
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Windows.Forms;
 
 namespace melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe.Models;
 
