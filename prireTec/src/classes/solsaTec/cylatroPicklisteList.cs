@@ -5,7 +5,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Eine Liste von Datensätzen aus tPickliste.
     /// </summary>
-    public class cylatroPicklisteList : cylatroObjectList<cylatroPickliste>
+    public partial class cylatroPicklisteList : cylatroObjectList<cylatroPickliste>
     {
         /// <summary>Welche Picklisten das mobile Picken zeigt, nach dem Stand ihrer Positionen.</summary>
         public enum PicklistenStatusMde
