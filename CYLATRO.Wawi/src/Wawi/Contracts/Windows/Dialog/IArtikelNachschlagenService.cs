@@ -1,0 +1,11 @@
+namespace CYLATRO.Wawi.Contracts.Windows.Dialog
+{
+    /// <summary>
+    /// The article lookup: a dialog in which the user searches for articles and chooses them.
+    /// </summary>
+    public interface IArtikelNachschlagenService
+    {
+        /// <summary>The lookup of the marketplace window, which assigns the chosen article to an offer.</summary>
+        ArtikelNachschlagenDialogResult ShowDialogForMarktplatzverwaltung(ArtikelNachschlagenOptions options);
+    }
+}
