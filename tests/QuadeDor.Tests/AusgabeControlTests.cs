@@ -221,6 +221,32 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Execute_Speichern_WithTheSetsSaveTemplate_WritesThePdfWithItsProjectUnderItsFileNameIntoTheFolder()
+        {
+            var fake = new FakeConnection(Answer);
+            prireTec.DB.Verbindung = () => fake;
+            vorlagen.FindAll<VorlagensetEntity>().Returns(new List<VorlagensetEntity> { new VorlagensetEntity { Id = 1, Name = "Standard", Vorlagensettyp = Vorlagensettyp.Rechnung.Id, IstStandard = true } });
+            Guid projekt = Guid.NewGuid();
+            var vorlage = new Vorlage("Rechnung als PDF", Vorlagentypen.Speichern, Vorlagensettyp.Rechnung, new VorlageListLabel(projekt.ToString())) { VorlagensetId = 1 };
+            vorlage.Speichern.Dateiname = "Rechnung {{cRechnungsNr}}";
+            var items = new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) },
+                new RepositoryItem { Id = projekt, Typ = RepositoryItemTyp.Projekt, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = "{}", Data = Encoding.Unicode.GetBytes("V1.0\r\n"), Geaendert = DateTime.Now }
+            };
+            vorlagen.Query<RepositoryItem>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(call => ((string)call[0]).Contains("WHERE kVorlage") ? items.Skip(1).ToList() : items.Take(1).ToList());
+            var element = new RechnungAusgabeElement(new[] { 17 });
+            var einstellungen = new AusgabeEinstellungen(element, AusgabeModus.Speichern, 1);
+            einstellungen.Speichern.Ordner = ordner;
+
+            AusgabeController.Instance.Execute(element, einstellungen);
+
+            Assert.That(File.ReadAllText(Path.Combine(ordner, "Rechnung RE-2024-17.pdf"), Encoding.GetEncoding(1252)), Does.StartWith("%PDF-1.4").And.Contain("RE-2024-17"));
+            Assert.That(fake.Sent("EXEC dbo.proc_ausgabeGetVorlagen"), Is.Empty, "the set's save template saves, not the form type's");
+        }
+
+        [Test]
         public void Erweitert_Speichern_WritesThePdfIntoTheFolderChosenInTheFolderDialog()
         {
             ZweiRechnungsVorlagensets();

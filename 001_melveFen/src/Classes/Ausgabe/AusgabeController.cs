@@ -105,10 +105,11 @@ namespace melveFen.Classes.Ausgabe
         /// <summary>
         /// Puts out each business object of the element in each mode of the settings that is on. A print, a preview or a
         /// save goes through the List &amp; Label project of the first template of the mode's template set where the set
-        /// has one, to the printers and copies of the settings; else, and for fax, export and mail, through the template
-        /// of the form type: the settings' one, or else the first one of the element's type. A save or an export writes
-        /// one file a document: the settings' file where there is one document, else that name with the document's
-        /// key, or into the folder the settings name; a mail goes to the settings' recipient or else to the document's.
+        /// has one (a save: the set's save template's, where it has one), to the printers and copies of the settings; else,
+        /// and for fax, export and mail, through the template of the form type: the settings' one, or else the first one
+        /// of the element's type. A save or an export writes one file a document: the settings' file where there is one
+        /// document, else that name with the document's key, or into the folder the settings name (a save under the file
+        /// name that the set's save template gives); a mail goes to the settings' recipient or else to the document's.
         /// </summary>
         public void Execute(IAusgabeElement ausgabeElement, AusgabeEinstellungen einstellungen)
         {
@@ -132,7 +133,8 @@ namespace melveFen.Classes.Ausgabe
             byte[] druckprojekt = aktiv(einstellungen.Drucken) || einstellungen.Modus.HasFlag(AusgabeModus.Preview)
                 ? Projekt(ausgabeElement, einstellungen.Drucken?.Vorlagenset ?? StandardVorlagenset(ausgabeElement), vorlage => vorlage.Drucken.ListLabel)
                 : null;
-            byte[] speicherprojekt = aktiv(einstellungen.Speichern) ? Projekt(ausgabeElement, einstellungen.Speichern.Vorlagenset, vorlage => vorlage.Speichern.ListLabel) : null;
+            IVorlage speichervorlage = aktiv(einstellungen.Speichern) ? Vorlage(ausgabeElement, einstellungen.Speichern.Vorlagenset, Vorlagentypen.Speichern) : null;
+            byte[] speicherprojekt = aktiv(einstellungen.Speichern) ? Speicherprojekt(ausgabeElement, einstellungen.Speichern.Vorlagenset, speichervorlage, vorlage => vorlage.Speichern.ListLabel) : null;
             IVorlage mailvorlage = aktiv(einstellungen.Mailen) ? Vorlage(ausgabeElement, einstellungen.Mailen.Vorlagenset, Vorlagentypen.Mailen) : null;
             bool formularvorlage = (aktiv(einstellungen.Drucken) || einstellungen.Modus.HasFlag(AusgabeModus.Preview)) && druckprojekt == null
                                    || aktiv(einstellungen.Speichern) && speicherprojekt == null
@@ -169,7 +171,7 @@ namespace melveFen.Classes.Ausgabe
                 }
                 if (aktiv(einstellungen.Speichern))
                 {
-                    string datei = Datei(string.IsNullOrEmpty(einstellungen.Pfad) ? Ordner(einstellungen.Speichern.Ordner, beleg) : einstellungen.Pfad, ausgabeElement, kBeleg, belege.Count, ".pdf");
+                    string datei = Datei(string.IsNullOrEmpty(einstellungen.Pfad) ? Ordner(einstellungen.Speichern.Ordner, beleg) : einstellungen.Pfad, ausgabeElement, kBeleg, belege.Count, ".pdf", Dateiname(speichervorlage, beleg));
                     if (speicherprojekt != null)
                         Connector().export(speicherprojekt, beleg, FileTypes.Pdf, datei);
                     else
@@ -202,6 +204,19 @@ namespace melveFen.Classes.Ausgabe
             IVorlage vorlage = Vorlage(ausgabeElement, vorlagenset, art);
             VorlageListLabel projekt = vorlage == null ? null : listLabel(vorlage);
             return projekt == null ? null : Vorlagen.GetContent(projekt.UniqueId);
+        }
+
+        /// <summary>The project a document is saved with: that of the set's save template where it has one, else the one of the set's print template.</summary>
+        private byte[] Speicherprojekt(IAusgabeElement ausgabeElement, IVorlagenset vorlagenset, IVorlage speichervorlage, Func<IVorlage, VorlageListLabel> listLabel)
+        {
+            return speichervorlage?.Speichern.ListLabel != null ? Vorlagen.GetContent(speichervorlage.Speichern.ListLabel.UniqueId) : Projekt(ausgabeElement, vorlagenset, listLabel);
+        }
+
+        /// <summary>The file name that the save template gives, filled in from the document, as a PDF; null where it gives none.</summary>
+        private static string Dateiname(IVorlage speichervorlage, cylatroObject beleg)
+        {
+            string name = string.IsNullOrEmpty(speichervorlage?.Speichern.Dateiname) ? null : Fuellen(speichervorlage.Speichern.Dateiname, beleg);
+            return name == null || name.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase) ? name : name + ".pdf";
         }
 
         /// <summary>The set's first template of the kind for the element's type; null where there is none.</summary>
@@ -304,15 +319,12 @@ namespace melveFen.Classes.Ausgabe
             bool speichern = vorgang.Ausgabetyp == VorlageAnhangAusgabetyp.Speichern;
             IVorlagenset vorlagenset = VorlagensetRepository.ReadOnlyInstance.FindAll().FirstOrDefault(set => set.Id == vorgang.VorlagensetId) ?? StandardVorlagenset(kind);
             IVorlage speichervorlage = speichern ? Vorlage(kind, vorlagenset, Vorlagentypen.Speichern) : null;
-            byte[] projekt = speichervorlage?.Speichern.ListLabel != null
-                ? Vorlagen.GetContent(speichervorlage.Speichern.ListLabel.UniqueId)
-                : Projekt(kind, vorlagenset, vorlage => speichern ? vorlage.Speichern.ListLabel : vorlage.Exportieren.ListLabel);
+            byte[] projekt = Speicherprojekt(kind, vorlagenset, speichervorlage, vorlage => speichern ? vorlage.Speichern.ListLabel : vorlage.Exportieren.ListLabel);
             foreach (cylatroObject beleg in kind.GetBusinessTransactions<cylatroObject>(false))
             {
                 int kBeleg = Convert.ToInt32(beleg.GetIdentificationValue());
-                string name = string.IsNullOrEmpty(speichervorlage?.Speichern.Dateiname) ? kind + "_" + kBeleg : Path.GetFileName(Fuellen(speichervorlage.Speichern.Dateiname, beleg));
-                string endung = speichern ? ".pdf" : ".txt";
-                string pfad = datei(name.EndsWith(endung, StringComparison.OrdinalIgnoreCase) ? name : name + endung);
+                string name = Dateiname(speichervorlage, beleg);
+                string pfad = datei(name == null ? kind + "_" + kBeleg + (speichern ? ".pdf" : ".txt") : Path.GetFileName(name));
                 if (projekt != null)
                 {
                     Connector().export(projekt, beleg, speichern ? FileTypes.Pdf : FileTypes.Text, pfad);
@@ -396,12 +408,12 @@ namespace melveFen.Classes.Ausgabe
             return template.Render(AusgabeRenderDataFactory.GetRenderData(beleg, false), out string text) ? text : throw new InvalidOperationException(template.Errors.First().Message);
         }
 
-        /// <summary>The file of one document: the one named, the folder named with the element's name and the key, or the name with the key where there are several documents.</summary>
-        private static string Datei(string pfad, IAusgabeElement ausgabeElement, int kBeleg, int anzahl, string endung)
+        /// <summary>The file of one document: the one named, the folder named (else the temporary one) with the name given or the element's name and the key, or the name with the key where there are several documents.</summary>
+        private static string Datei(string pfad, IAusgabeElement ausgabeElement, int kBeleg, int anzahl, string endung, string name = null)
         {
             if (string.IsNullOrEmpty(pfad) || Directory.Exists(pfad))
             {
-                return Path.Combine(string.IsNullOrEmpty(pfad) ? Path.GetTempPath() : pfad, ausgabeElement + "_" + kBeleg + endung);
+                return Path.Combine(string.IsNullOrEmpty(pfad) ? Path.GetTempPath() : pfad, name ?? ausgabeElement + "_" + kBeleg + endung);
             }
 
             return anzahl == 1 ? pfad : Path.Combine(Path.GetDirectoryName(Path.GetFullPath(pfad)), Path.GetFileNameWithoutExtension(pfad) + "_" + kBeleg + Path.GetExtension(pfad));
