@@ -138,6 +138,11 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabels.IPrimeShippingLabelService, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.PrimeShippingLabelService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabels.ISellerFulfilledPrimeShippingConfigurationRepository, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.SellerFulfilledPrimeShippingConfigurationRepository>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Users.IAmazonLabelUserService, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.AmazonLabelUserService>();
+            // The FBA inbounds of the stock transfers (the warehouse window), their dialog and Amazon's inbound service (stubs/AmazonFbaInbound).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.FbaInbounds.IFbaInboundService, melveFen.Classes.Amazon.FbaInbounds.FbaInboundService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.FbaInbounds.IFbaInboundUiService, melveFen.Classes.Amazon.FbaInbounds.FbaInboundUiService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.MessageBox.IMarktplatzMessageBoxService, melveFen.Classes.Amazon.FbaInbounds.MarktplatzMessageBoxService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Abgleich.Contracts.ApplicationServices.FbaInbounds.IAmazonFbaInboundCallService, AmazonFbaInbound.AmazonFbaInboundCallService>();
             // The carrier lookup of a shipping method's Prime settings (AmazonShippingLabelsConfigurationForm).
             typeRegistrar.RegisterType<CYLATRO.Wawi.Amazon.ShippingLabel.UI.FindShippingPartnersViewDialogController>();
         }

@@ -1,5 +1,3 @@
-using System.Linq;
-using melveFen.Classes.Templates.Renderer;
 using melveFen.Classes.Versand.VersanddatenExport;
 using prireTec.classes.solsaTec;
 
@@ -14,16 +12,7 @@ namespace WMS.Core.Controller
     {
         public void Export(cylatroLieferschein oLieferschein)
         {
-            foreach (var lPakete in oLieferschein.Versand.GroupBy(oPaket => oPaket.kVersandArt))
-            {
-                var oVersandart = new cylatroVersandart();
-                if (!oVersandart.fillFromDB(lPakete.Key) || oVersandart.kVersanddatenExportVorlage <= 0)
-                    continue;
-                var oVorlage = new cylatroExportvorlage();
-                if (!oVorlage.fillFromDB(oVersandart.kVersanddatenExportVorlage))
-                    continue;
-                new VersanddatenExportWriter(oVorlage).Write(new[] { new VersanddatenRenderData(oLieferschein, lPakete.ToArray()) });
-            }
+            new VersanddatenExport().Export(new[] { oLieferschein });
         }
     }
 }

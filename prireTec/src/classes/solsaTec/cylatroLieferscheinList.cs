@@ -29,6 +29,9 @@ namespace prireTec.classes.solsaTec
             return lLieferscheine.lObject;
         }
 
+        /// <summary>Die Lieferscheine mit den Schlüsseln (kLieferschein), wie <see cref="FindByPK"/>.</summary>
+        public static List<cylatroLieferschein> FindComplete(IEnumerable<int> lSchluessel) => FindByPK(lSchluessel);
+
         /// <summary>Die Lieferscheine mit den Schlüsseln (kLieferschein), als Liste der Lieferscheine (<see cref="FindByPK"/>).</summary>
         public static cylatroLieferscheinList FindByLieferschein(IEnumerable<int> lSchluessel)
         {

@@ -14,6 +14,7 @@ using CYLATRO.Wawi.Amazon.Client.Contracts.Dtos.FbaInbounds.ShipmentPlans;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using CYLATRO.Wawi.Delivery.Contracts.Domain;
 using CYLATRO.Wawi.FeatureFlags.Core.Contracts.ApplicationsServices;
 using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Models.Enums.FbaInbounds;
 using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.FbaInbounds;

@@ -14,6 +14,9 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Workflow
         Gutschrift = 9,
         Angebot = 12,
 
+        /// <summary>Stock transfers between warehouses (kUmlagerung): chosen, the number after 026's WorkflowTrigger's highest (Retoure = 15), as no file numbers them.</summary>
+        Umlagerung = 16,
+
         /// <summary>The customer as the contact management names it (kKunde): the same objects as <see cref="Kunde"/>.</summary>
         ContactManagement_Contact = Kunde,
     }
