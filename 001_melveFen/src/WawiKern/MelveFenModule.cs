@@ -74,11 +74,14 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<ITaxManagementService, TaxManagementService>();
             typeRegistrar.RegisterTypeInstance<ITaxClassManagementService, TaxClassManagementService>();
             typeRegistrar.RegisterTypeInstance<ITaxKeyManagementService, TaxKeyManagementService>();
+            // The article details opened from the marketplace window's further channels.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.Artikel.IArtikelDetailsCoreConnector, ArtikelDetailsCoreConnector>();
             // The sessions that let one client at a time run the eBay and the Amazon sync.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.MarktplatzEbayCom.IEbaySyncSessionService, EbaySyncSessionService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.IAmazonSyncSessionService, AmazonSyncSessionService>();
             // The voucher cloud (its stand-in), which two start-up hooks ask about the single-purpose vouchers.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudService, VoucherCloud.VoucherCloudService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudAusgabeService, VoucherCloud.VoucherCloudAusgabeService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.Features.EinzweckgutscheinEinloesungKorrektur.IEinzweckgutscheinEinloesungKorrekturService, VoucherCloud.EinzweckgutscheinEinloesungKorrekturService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Contracts.IVoucherEinrichtungMessageService, VoucherCloud.VoucherEinrichtungMessageService>();
             // The tracking cloud (its stand-in), which the tracking worker, the shipping window and the package status action use.
