@@ -43,7 +43,7 @@ namespace melveFen.Tests
         {
             _verbindung = DB.Verbindung;
             verkaeufe = new DataTable();
-            foreach (var name in new[] { "kTransaction", "kBuyer", "kBestellung", "ItemID", "TransactionID", "Title", "SKU", "QuantityPurchased", "AmountPaid",
+            foreach (var name in new[] { "kTransaction", "kBuyer", "kBestellung", "ItemID", "kItem", "kArtikel", "TransactionID", "Title", "SKU", "QuantityPurchased", "AmountPaid",
                 "Zusatzoptionen", "cEbayBuyerName", "UserID", "CreateDate", "dErstelltAm", "dAbgeschlossenAm", "cBestellNr", "dVersendet", "dMyBezahlt",
                 "cBewertungKunde", "CommentType", "nKonflikt", "cEbayUserName", "TopLevelDomain" })
                 verkaeufe.Columns.Add(name, typeof(object));
@@ -71,7 +71,7 @@ namespace melveFen.Tests
 
         private void Verkauf(int kTransaction, object commentType, int konflikt)
         {
-            verkaeufe.Rows.Add(kTransaction, 3, 500 + kTransaction, "110011", "T-" + kTransaction, "Tischlampe", "A-5", 2, 39.98m, DBNull.Value,
+            verkaeufe.Rows.Add(kTransaction, 3, 500 + kTransaction, "110011", 40, 7, "T-" + kTransaction, "Tischlampe", "A-5", 2, 39.98m, DBNull.Value,
                 "Erika Muster", "kaeufer1", new DateTime(2026, 3, 2), new DateTime(2026, 3, 2), new DateTime(2026, 3, 3), "AU-" + kTransaction,
                 new DateTime(2026, 3, 4), new DateTime(2026, 3, 3), "Alles bestens", commentType, konflikt, "haendler1", "ebay.de");
         }

@@ -208,7 +208,7 @@ namespace melveFen.ControllerClasses
         /// without an error.
         /// </summary>
         private Dictionary<EbayAngebotContextMenuOption, EventHandler> GetRestrictedEbayAngebotContextMenuFunctionMapping(
-            IList<EbayAngebotContextMenuOption> ebayAngebotContextMenuOptions)
+            params EbayAngebotContextMenuOption[] ebayAngebotContextMenuOptions)
         {
             return _ebayAngebotContextMenuFunctionMapping
                 .Where(kvp => ebayAngebotContextMenuOptions.Contains(kvp.Key))

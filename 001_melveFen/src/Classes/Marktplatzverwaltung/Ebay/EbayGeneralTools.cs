@@ -1,4 +1,9 @@
+using System;
+using System.Linq;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models;
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe;
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayZuAktualisierendeAngeboteListe;
+using prireTec.classes.solsaTec;
 using prireTec.DbaLayer.Marktplatzverwaltung.Repository.Enums;
 
 namespace melveFen.Classes.Marktplatzverwaltung.Ebay;
@@ -50,5 +55,20 @@ internal static class EbayGeneralTools
     internal static bool IsEditable(this EbayAngebotViewmodelBase angebot)
     {
         return angebot.StatusInfo.RawState != EbayAngebotsRawState.WIRD_AKTUALISIERT;
+    }
+
+    /// <summary>
+    /// The errors eBay gave for the listing, shown beside its list: those of its listing (ebay_item_adderror) and of its
+    /// updates (ebay_item_reviseerror), a line each with the short and the long message; empty without any.
+    /// </summary>
+    internal static string GetAngebotsfehler(EbayAngebotBase angebot) => GetAngebotsfehler(angebot.Id);
+
+    internal static string GetAngebotsfehler(EbayZuAktualisierendesAngebotBase angebot) => GetAngebotsfehler(angebot.Id);
+
+    private static string GetAngebotsfehler(int kItem)
+    {
+        var fehler = cylatroEbay_item_adderrorList.FindByItem(kItem).Select(f => f.ShortMessage + ": " + f.LongMessage)
+            .Concat(cylatroEbay_item_reviseerrorList.FindByItem(kItem).Select(f => f.ShortMessage + ": " + f.LongMessage));
+        return string.Join(Environment.NewLine, fehler);
     }
 }

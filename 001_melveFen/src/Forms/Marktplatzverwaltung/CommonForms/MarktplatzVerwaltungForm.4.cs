@@ -404,6 +404,38 @@ public partial class MarktplatzVerwaltungForm
 
     internal CombinedElementAction<IList<VcsLiteBeleguploadViewModel>> ActionAmazonVcsLiteBeleguploadStartPrintingAusgewaehlteForeground => _actionAmazonVcsLiteBeleguploadStartPrintingAusgewaehlteForeground;
 
+    /// <summary>The errors eBay gave for the chosen running listing, shown beside its list (set by the controller).</summary>
+    internal string EbayLaufendesAngebotFehler
+    {
+        get => _ebayLaufendeAngeboteControl.Angebotsfehler;
+        set => _ebayLaufendeAngeboteControl.Angebotsfehler = value;
+    }
+
+    /// <summary>The errors eBay gave for the chosen listing to be listed, shown beside its list.</summary>
+    internal string EbayEinzustellendesAngebotFehler
+    {
+        get => _ebayEinzustellendeAngeboteControl.Angebotsfehler;
+        set => _ebayEinzustellendeAngeboteControl.Angebotsfehler = value;
+    }
+
+    /// <summary>The errors eBay gave for the chosen listing to update, shown beside its list.</summary>
+    internal string EbayZuAktualisierendesAngebotFehler
+    {
+        get => _ebayZuAktualisierendeAngeboteControl.Angebotsfehler;
+        set => _ebayZuAktualisierendeAngeboteControl.Angebotsfehler = value;
+    }
+
+    /// <summary>The context menus of the eBay listing lists: each list offers the options the controller hands it.</summary>
+    internal void InitializeEbayLaufendContextMenuOptions(IDictionary<EbayAngebotContextMenuOption, EventHandler> mapping) => _ebayLaufendeAngeboteControl.InitializeContextMenuOptions(mapping);
+
+    internal void InitializeEbayMarketingContextMenuOptions(IDictionary<EbayAngebotContextMenuOption, EventHandler> mapping) => _ebayMarketingAngeboteControl.InitializeContextMenuOptions(mapping);
+
+    internal void InitializeEbayEinzustellendContextMenuOptions(IDictionary<EbayAngebotContextMenuOption, EventHandler> mapping) => _ebayEinzustellendeAngeboteControl.InitializeContextMenuOptions(mapping);
+
+    internal void InitializeEbayNichtLaufendContextMenuOptions(IDictionary<EbayAngebotContextMenuOption, EventHandler> mapping) => _ebayNichtLaufendeAngeboteControl.InitializeContextMenuOptions(mapping);
+
+    internal void InitializeEbayVorlagenContextMenuOptions(IDictionary<EbayAngebotContextMenuOption, EventHandler> mapping) => _ebayAngebotsvorlagenControl.InitializeContextMenuOptions(mapping);
+
     /// <summary>
     /// Pairs a custom query overview with the list control created for it (as the other areas' windows do); the
     /// overview's Id is the key of <c>_customListViews</c>.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayGeneral;
 using prireTec.DbaLayer.Marktplatzverwaltung.Repository.Enums;
 
 namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe

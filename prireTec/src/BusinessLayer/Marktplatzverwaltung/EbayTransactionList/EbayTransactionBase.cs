@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayGeneral;
 using prireTec.DbaLayer.Marktplatzverwaltung.Repository.Enums;
 
 namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList
@@ -9,7 +10,7 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList
     /// A row of the eBay order lists: a sale (ebay_transaction, key kTransaction) with its listing, buyer, checkout, the
     /// Wawi's order and the buyer's rating.
     /// </summary>
-    public class EbayTransactionBase : BusinessBase<int>, IOverfillProxy
+    public class EbayTransactionBase : BusinessBase<int>, IOverfillProxy, IEbayCanRelist
     {
         /// <summary>None: the lists have no custom query, so a row has no further columns.</summary>
         public IEnumerable<string> GetOverfillPropertyNames() => Enumerable.Empty<string>();
@@ -17,6 +18,12 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList
         public object GetValue(string name) => null;
 
         public int kBuyer { get; set; }
+
+        /// <summary>The sold listing (ebay_item.kItem), 0 where the Wawi holds none (a listing not made by it).</summary>
+        public int kEbayItem { get; set; }
+
+        /// <summary>The listing's article (ebay_item.kArtikel).</summary>
+        public int kArtikel { get; set; }
 
         public int kBestellung { get; set; }
 

@@ -1,4 +1,4 @@
-namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe
+namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayGeneral
 {
     /// <summary>
     /// A row that can be listed on eBay again: the listing (ebay_item.kItem) it stands for, 0 where it has none.
