@@ -6,6 +6,14 @@ namespace CYLATRO.Shared.Extensions
     public static class EnumerableExtensions
     {
         /// <summary>
+        /// The elements, taken at once, as a list that cannot be changed.
+        /// </summary>
+        public static IReadOnlyList<T> ToReadOnly<T>(this IEnumerable<T> source)
+        {
+            return source.ToList().AsReadOnly();
+        }
+
+        /// <summary>
         /// Leaves out the elements that are of type <typeparamref name="TExclude"/>.
         /// </summary>
         public static IEnumerable<T> NotOfType<T, TExclude>(this IEnumerable<T> source)

@@ -41,7 +41,7 @@ public partial class VerkaufsverwaltungController
 
     protected override string SerializationIdentifier => "Verkaufsverwaltung";
 
-    /// <summary>Creates the window and joins the order list's actions to their handlers.</summary>
+    /// <summary>Creates the window and joins the order and cancellation lists' actions to their handlers.</summary>
     protected override VerkaufsverwaltungForm CreateForm()
     {
         var form = new VerkaufsverwaltungForm();
@@ -96,6 +96,17 @@ public partial class VerkaufsverwaltungController
         auftragsliste.ActionAuftragSonstigesBearbeiten.Run += ActionAuftragSonstigesBearbeiten;
         auftragsliste.ActionAuftragAnmerkungenBearbeiten.Run += ActionAuftragAnmerkungenBearbeiten;
         auftragsliste.ActionAuftragRetoureErstellen.Run += ActionAuftragRetoureErstellenOnRun;
+        var stornobelegliste = form.Stornobelegliste;
+        stornobelegliste.ActionStornobelegÖffnen.Run += ActionStornobelegÖffnenOnRun;
+        stornobelegliste.ActionStornobelegSelectionChanged.Run += ActionStornobelegSelectionChangedOnRun;
+        stornobelegliste.ActionStornobelegKundeÖffnen.Run += ActionStornobelegKundeÖffnenOnRun;
+        stornobelegliste.ActionStornobelegKundeStatistik.Run += ActionStornobelegKundeStatistikOnRun;
+        stornobelegliste.ActionStornobelegKundeNachrichtSenden.Run += ActionStornobelegKundeNachrichtSendenOnRun;
+        stornobelegliste.ActionStornobelegKundeRechnungsadresseKopieren.Run += ActionStornobelegKundeRechnungsadresseKopierenOnRun;
+        stornobelegliste.ActionStornobelegKundeLieferadresseKopieren.Run += ActionStornobelegKundeLieferadresseKopierenOnRun;
+        stornobelegliste.ActionStornobelegKundeAlleNachrichten.Run += ActionStornobelegKundeAlleNachrichtenOnRun;
+        stornobelegliste.ActionPositionArtikelÖffnen.Run += ActionStornobelegPositionArtikelÖffnenOnRun;
+        stornobelegliste.ActionStornobelegAnAmazonSenden.Run += ActionStornobelegAnAmazonSenden;
         return form;
     }
 

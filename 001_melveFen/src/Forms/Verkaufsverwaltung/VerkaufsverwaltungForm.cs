@@ -1,17 +1,19 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
+using melveFen.Forms.Verkaufsverwaltung.Stornobelegliste.Forms;
 
 namespace melveFen.Forms.Verkaufsverwaltung;
 
 /// <summary>
-/// The sales window (<see cref="VerkaufsverwaltungController"/>'s form): it shows the order list on the area's data
-/// source. The first commit holds no other list control of the area (offers, invoices, corrections), so the window
-/// hosts the orders alone.
+/// The sales window (<see cref="VerkaufsverwaltungController"/>'s form): it shows the order list and the cancellation
+/// documents' list, one tab each, on the area's data source. The first commit holds no other list control of the area
+/// that compiles (offers, invoices, corrections, external receipts are in no file), so the window hosts these two.
 /// </summary>
 public sealed class VerkaufsverwaltungForm : Form, IVerwaltungForm<VerkaufsverwaltungDataSource>
 {
     private readonly AuftragslisteControl _auftragsliste = new AuftragslisteControl { Dock = DockStyle.Fill, Name = "auftragsliste" };
+    private readonly StornobeleglisteControl _stornobelegliste = new StornobeleglisteControl { Dock = DockStyle.Fill, Name = "stornobelegliste" };
     private VerkaufsverwaltungDataSource? _dataSource;
 
     public VerkaufsverwaltungForm()
@@ -19,11 +21,17 @@ public sealed class VerkaufsverwaltungForm : Form, IVerwaltungForm<Verkaufsverwa
         Name = nameof(VerkaufsverwaltungForm);
         Text = "Verkauf";
         ClientSize = new System.Drawing.Size(1063, 510);
-        Controls.Add(_auftragsliste);
+        var bereiche = new TabControl { Dock = DockStyle.Fill, Name = "tabBereiche" };
+        bereiche.TabPages.Add(new TabPage("Aufträge") { Name = "tabAuftraege", Controls = { _auftragsliste } });
+        bereiche.TabPages.Add(new TabPage("Stornobelege") { Name = "tabStornobelege", Controls = { _stornobelegliste } });
+        Controls.Add(bereiche);
     }
 
     /// <summary>The order list, whose actions the area handles.</summary>
     internal AuftragslisteControl Auftragsliste => _auftragsliste;
+
+    /// <summary>The cancellation documents' list, whose actions the area handles.</summary>
+    internal StornobeleglisteControl Stornobelegliste => _stornobelegliste;
 
     /// <summary>The list view of the user's own that the window shows; null: its fixed lists (it offers no other).</summary>
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -43,7 +51,7 @@ public sealed class VerkaufsverwaltungForm : Form, IVerwaltungForm<Verkaufsverwa
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public bool DarfRechnungsHinweiseBearbeiten { get; set; }
 
-    /// <summary>The area's lists; the order list follows its orders and their positions.</summary>
+    /// <summary>The area's lists; the order and cancellation lists follow theirs and their positions.</summary>
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public VerkaufsverwaltungDataSource? DataSource
     {
@@ -53,6 +61,8 @@ public sealed class VerkaufsverwaltungForm : Form, IVerwaltungForm<Verkaufsverwa
             _dataSource = value;
             _auftragsliste.Aufträge = value?.Auftragsliste;
             _auftragsliste.Positionen = value?.Auftragspositionenliste;
+            _stornobelegliste.Stornobelege = value?.Stornobelegliste;
+            _stornobelegliste.Positionen = value?.Stornobelegpositionenliste;
         }
     }
 }

@@ -8,17 +8,17 @@ namespace melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms {
     using privaNix;
     using prireTec.BusinessLayer;
     using prireTec.BusinessLayer.Verkaufsverwaltung;
-    using prireTec.BusinessLayer.Verkaufsverwaltung.Auftragsliste;
 
     /// <summary>
-    /// Filter bar for the order list, laid out and bound like the subscription list's: every input is bound to an
-    /// AuftragFilter through the ObjectBinder. The order list searches the same columns of Verkauf.tAuftrag as the
-    /// subscription list (AuftragRepository), so the search boxes offer the same fields.
+    /// Filter bar for the order list, laid out and bound like the subscription list's: every input is bound to the
+    /// list's filter (a <see cref="VorgangFilter"/>) through the ObjectBinder. The order list searches the same columns of
+    /// Verkauf.tAuftrag as the subscription list (AuftragRepository), so the search boxes offer the same fields; a list
+    /// on other tables (the cancellations') offers none and searches its own columns.
     /// </summary>
     [ToolboxItem(false)]
     public class FilterControl : cylatroUserControl
     {
-        private readonly ObjectBinder<FilterControl, AuftragFilter> binder;
+        private readonly ObjectBinder<FilterControl, VorgangFilter> binder;
         private readonly ErrorProvider errorProvider = new ErrorProvider();
         private readonly ComboBox cbFirma = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList, Name = nameof(cbFirma) };
         private readonly ComboBox cbZahlungsart = new ComboBox { Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList, Name = nameof(cbZahlungsart) };
@@ -29,7 +29,11 @@ namespace melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms {
         private readonly Button btnRefresh = new Button { Image = Properties.Resources.refresh, Size = new Size(20, 21), Name = nameof(btnRefresh) };
         private readonly Button btnClearFilter = new Button { Text = "X", Size = new Size(20, 21), Name = nameof(btnClearFilter) };
 
-        public FilterControl() {
+        public FilterControl() : this(true) {
+        }
+
+        /// <param name="auftragsSuchfelder">Whether the search boxes offer the order tables' fields.</param>
+        protected FilterControl(bool auftragsSuchfelder) {
             var tableLayoutPanel = new TableLayoutPanel { AutoSize = true, Dock = DockStyle.Fill, ColumnCount = 5, RowCount = 2 };
             var flowLayoutPanelButtons = new FlowLayoutPanel { Dock = DockStyle.Fill, Margin = new Padding(0) };
             flowLayoutPanelButtons.Controls.AddRange(new Control[] { btnRefresh, btnClearFilter });
@@ -52,7 +56,7 @@ namespace melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms {
             txtKundeSuche.Search += (sender, e) => DataSource.Refresh();
             txtPositionSuche.Search += (sender, e) => DataSource.Refresh();
 
-            this.binder = new ObjectBinder<FilterControl, AuftragFilter>(this, this.errorProvider);
+            this.binder = new ObjectBinder<FilterControl, VorgangFilter>(this, this.errorProvider);
             if (!base.DesignMode) {
                 this.binder.Bind<object>(vmfilter => vmfilter.FirmaForBinding, d => d.Firma, this.cbFirma);
                 this.binder.Bind<VerkaufZeitraum>(vmfilter => vmfilter.Zeitraum, d => d.Zeitraum, this.zeitraumPicker);
@@ -60,6 +64,8 @@ namespace melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms {
                 this.binder.Bind<SearchParameter>(vmfilter => vmfilter.KundeSuche, d => d.Kunde, this.txtKundeSuche);
                 this.binder.Bind<SearchParameter>(vmfilter => vmfilter.PositionSuche, d => d.Position, this.txtPositionSuche);
                 this.binder.Bind<SearchParameter>(vmfilter => vmfilter.VorgangSuche, d => d.Vorgang, this.txtVorgangSuche);
+            }
+            if (!base.DesignMode && auftragsSuchfelder) {
                 this.txtVorgangSuche.SearchFields = VorgangSuchfeld.Abonnementsliste;
                 this.txtKundeSuche.SearchFields = KundeSuchfeld.Abonnementsliste;
                 this.txtPositionSuche.SearchFields = PositionSuchfeld.AbonnementslisteInit;
@@ -67,9 +73,9 @@ namespace melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms {
         }
 
         /// <summary>
-        /// The order list's filter; setting it fills the company and payment method lists from it (null empties them).
+        /// The list's filter; setting it fills the company and payment method lists from it (null empties them).
         /// </summary>
-        internal AuftragFilter DataSource
+        internal VorgangFilter DataSource
         {
             get => this.binder.DataSource;
             set {
