@@ -65,7 +65,7 @@ namespace melveFen.Tests
         {
             fake = new FakeConnection(Antwort);
             var verbindung = Substitute.For<IDatabaseConnection>();
-            verbindung.Query<WorkflowEventDto>(Arg.Any<string>(), Arg.Is<object>(o => o.ToString().Contains("6")), Arg.Any<int?>())
+            verbindung.Query<WorkflowEventDto>(Arg.Any<string>(), Arg.Is<object>(o => o.ToString() == "{ nObjekt = 6 }"), Arg.Any<int?>())
                 .Returns(new[] { new WorkflowEventDto { Id = 502, Name = "Versenden" } });
             datenbank = DB.DatabaseConnectionFactory;
             stand = new Verbindungsstand();
