@@ -5,6 +5,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.CoreConnector.Contracts.Artikel;
+using CYLATRO.Wawi.CoreConnector.Contracts.Verkauf;
 using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
 using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
 

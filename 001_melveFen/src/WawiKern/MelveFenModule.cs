@@ -76,6 +76,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<ITaxKeyManagementService, TaxKeyManagementService>();
             // The article details opened from the marketplace window's further channels.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.Artikel.IArtikelDetailsCoreConnector, ArtikelDetailsCoreConnector>();
+            // The invoice corrections opened from the marketplace window's further channels' events.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.Verkauf.IRechnungskorrekturCoreConnector, RechnungskorrekturCoreConnector>();
             // The article lookup (the article picker), with which the marketplace window assigns an article to an offer.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Contracts.Windows.Dialog.IArtikelNachschlagenService, melveFen.Forms.Browser.ArtikelNachschlagenService>();
             // The sessions that let one client at a time run the eBay and the Amazon sync.
