@@ -90,6 +90,16 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         public IduBeleguploadDatasource AmazonIduBeleguploadDatasource =>
             _amazonIduBeleguploadDatasource ??= new IduBeleguploadDatasource(prireTec.DB.DatabaseConnection());
 
+        private ScxVerwaltungDatasource _scxDatasource;
+
+        /// <summary>
+        /// The further channels' lists, on a connection to the logged-in database made when they are first used; the
+        /// controller's further channels' actions and the platform reconcile run on the same connection.
+        /// </summary>
+        [IsSetting("Scx")]
+        public ScxVerwaltungDatasource ScxDatasource =>
+            _scxDatasource ??= new ScxVerwaltungDatasource(prireTec.DB.DatabaseConnection());
+
         /// <summary>Reloads the lists; a suspended list drops the request, so only the shown one loads (a list not yet used has nothing to reload).</summary>
         public void Refresh()
         {
@@ -106,6 +116,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             EbayAbgeschlosseneBestellungen.Refresh();
             _amazonVcsLiteBeleguploadDatasource?.Refresh();
             _amazonIduBeleguploadDatasource?.Refresh();
+            _scxDatasource?.Refresh();
         }
 
         /// <summary>Suspends every list, so only the one resumed next loads.</summary>
@@ -124,6 +135,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             EbayAbgeschlosseneBestellungen.Suspend();
             _amazonVcsLiteBeleguploadDatasource?.Suspend();
             _amazonIduBeleguploadDatasource?.Suspend();
+            _scxDatasource?.Suspend();
         }
     }
 }

@@ -1,0 +1,37 @@
+using CYLATRO.Database;
+using CYLATRO.Framework.Core.Tools.Serialization.Settings;
+using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Models;
+
+namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
+{
+    /// <summary>
+    /// The further channels' part of the marketplace window's data source (<c>MarktplatzVerwaltungDatasource.ScxDatasource</c>,
+    /// in no file; written from the window's and its controller's uses): the connection their actions and the platform
+    /// reconcile run on, and the offer list, whose mode the window's nodes set.
+    /// </summary>
+    [HasSettings("Scx")]
+    public class ScxVerwaltungDatasource
+    {
+        public ScxVerwaltungDatasource(IDatabaseConnection connection)
+        {
+            Connection = connection;
+            ScxAngebote = new SCXAngeboteDatasource(connection);
+        }
+
+        public IDatabaseConnection Connection { get; }
+
+        [IsSetting("ScxAngebote")]
+        public SCXAngeboteDatasource ScxAngebote { get; }
+
+        /// <summary>Reloads the offer list; suspended, it drops the request.</summary>
+        public void Refresh()
+        {
+            ScxAngebote.Refresh();
+        }
+
+        public void Suspend()
+        {
+            ScxAngebote.Suspend();
+        }
+    }
+}
