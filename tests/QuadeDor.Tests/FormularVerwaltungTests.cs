@@ -806,6 +806,80 @@ namespace QuadeDor.Tests
             }
         }
 
+        /// <summary>
+        /// A print template opens in List &amp; Label's designer (035's engine, through the stand-in) on its project from the
+        /// repository; the design object is one not stored, which the user confirms; the project comes back with its design
+        /// path made relative (the first commit's RemoveDesignPathsFromProject) and is written to the repository.
+        /// </summary>
+        [Test]
+        public void FormularVerwaltung_EditingAPrintTemplate_RunsTheDesignerOnItsProject_AndWritesItBackWithItsDesignPathMadeRelative()
+        {
+            // The question comes through the container that the program's start builds.
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            Guid projekt = Guid.NewGuid();
+            var vorlage = new Vorlage("Rechnung mit Logo", Vorlagentypen.Drucken, Vorlagensettyp.Rechnung, new VorlageListLabel(projekt.ToString())) { VorlagensetId = 1, FirmaId = 1 };
+            var gespeichert = new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) },
+                new RepositoryItem { Id = projekt, Typ = RepositoryItemTyp.Projekt, VorlagensettypId = Vorlagensettyp.Rechnung.Id, Descriptor = JsonConvert.SerializeObject(new VorlageMetadata { UniqueId = projekt, Name = "Rechnung mit Logo" }), Data = System.Text.Encoding.Unicode.GetBytes("::P::c:logo.png\r\nV1.0\r\n") }
+            };
+            _connection.Query<RepositoryItem>(Arg.Is<string>(sql => sql.Contains("FROM Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
+                call.ArgAt<object>(1) == null
+                    ? gespeichert.Select(item => item.OhneDaten()).ToList()
+                    : gespeichert.Where(item => item.Id == (Guid)call.ArgAt<object>(1).GetType().GetProperty("id").GetValue(call.ArgAt<object>(1))).ToList());
+            var geschrieben = new List<(Guid Id, byte[] Data)>();
+            _connection.When(c => c.ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE Report.tVorlage")), Arg.Any<object>(), Arg.Any<int?>()))
+                .Do(call => geschrieben.Add(((Guid)Wert(call[1], "Id"), (byte[])Wert(call[1], "Data"))));
+
+            bool bearbeitet = false, gefragt = false;
+            Exception fehler = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                try
+                {
+                    // The question whether to design without a stored document: confirmed.
+                    foreach (Form frage in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    {
+                        gefragt = true;
+                        frage.DialogResult = DialogResult.OK;
+                    }
+
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Enabled && f.Name == "VorlagenverwaltungForm");
+                    if (form == null)
+                        return;
+                    if (bearbeitet)
+                    {
+                        Application.Idle -= idle;
+                        ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                        return;
+                    }
+
+                    var tree = (TreeView)form.Controls.Find("tvVorlagensets", true).Single();
+                    tree.SelectedNode = Alle(tree.Nodes).Single(node => node.Text == "Rechnung").Nodes[0];
+                    var tabs = (TabControl)form.Controls.Find("tcEinstellungen", true).Single();
+                    tabs.SelectedTab = tabs.TabPages["tpDrucken"];
+                    ((ListView)tabs.SelectedTab.Controls.Find("lvVorlagen", true).Single()).Items[0].Selected = true;
+                    bearbeitet = true;
+                    ((Button)tabs.SelectedTab.Controls.Find("btnBearbeitenEx", true).Single()).PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                    Application.Idle -= idle;
+                    foreach (Form offen in Application.OpenForms.Cast<Form>().ToList()) offen.Close();
+                }
+            };
+            Application.Idle += idle;
+
+            int result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+            Assert.That(fehler, Is.Null, fehler?.ToString());
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(gefragt, Is.True, "the question about the design object not stored");
+            Assert.That(geschrieben.Where(item => item.Id == projekt).Select(item => Entpackt(item.Data)).Single(), Does.StartWith("::P::::R::logo.png\r\nV1.0"));
+        }
+
         private static object Wert(object parameter, string name) => parameter.GetType().GetProperty(name).GetValue(parameter);
 
         /// <summary>The file name box of a file dialog (the editable one of its combo boxes).</summary>
