@@ -7,6 +7,7 @@ using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.CoreConnector.Contracts.Artikel;
 using CYLATRO.Wawi.CoreConnector.Contracts.Verkauf;
 using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification;
 using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
 
 namespace melveFen.ControllerClasses;

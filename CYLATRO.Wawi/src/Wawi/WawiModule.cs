@@ -96,6 +96,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IErrorDialogService, ErrorDialogService>();
             typeRegistrar.RegisterTypeInstance<IScxLogbuchDbContext, ScxLogbuchDbContext>();
             typeRegistrar.RegisterTypeInstance<IScxOfferService, ScxOfferService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification.IScxNotificationService, CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Notification.ScxNotificationService>();
             typeRegistrar.RegisterTypeInstance<IScxLogbuchLoggingConfigurationService, ScxLogbuchLoggingConfigurationService>();
             typeRegistrar.RegisterTypeInstance<IUserAccountService, UserAccountService>();
             typeRegistrar.RegisterTypeInstance<IUserSettingsDataGateway, UserSettingsDataGateway>();

@@ -1,13 +1,14 @@
 using CYLATRO.Database;
 using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Models;
+using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.WichtigeEreignisse.Models;
 
 namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 {
     /// <summary>
     /// The further channels' part of the marketplace window's data source (<c>MarktplatzVerwaltungDatasource.ScxDatasource</c>,
     /// in no file; written from the window's and its controller's uses): the connection their actions and the platform
-    /// reconcile run on, and the offer list, whose mode the window's nodes set.
+    /// reconcile run on, the offer list, whose mode the window's nodes set, and the events list.
     /// </summary>
     [HasSettings("Scx")]
     public class ScxVerwaltungDatasource
@@ -16,6 +17,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             Connection = connection;
             ScxAngebote = new SCXAngeboteDatasource(connection);
+            ScxWichtigeEreignisse = new ScxWichtigeEreignisseDataSource(connection);
         }
 
         public IDatabaseConnection Connection { get; }
@@ -23,15 +25,20 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         [IsSetting("ScxAngebote")]
         public SCXAngeboteDatasource ScxAngebote { get; }
 
-        /// <summary>Reloads the offer list; suspended, it drops the request.</summary>
+        [IsSetting("ScxWichtigeEreignisse")]
+        public ScxWichtigeEreignisseDataSource ScxWichtigeEreignisse { get; }
+
+        /// <summary>Reloads the lists; a suspended list drops the request.</summary>
         public void Refresh()
         {
             ScxAngebote.Refresh();
+            ScxWichtigeEreignisse.Refresh();
         }
 
         public void Suspend()
         {
             ScxAngebote.Suspend();
+            ScxWichtigeEreignisse.Suspend();
         }
     }
 }

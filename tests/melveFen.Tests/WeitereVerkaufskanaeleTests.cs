@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
+using CYLATRO.Database;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
+using melveFen.Forms.Marktplatzverwaltung.CommonModels;
+using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.WichtigeEreignisse.Forms;
+using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.WichtigeEreignisse.Models;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec;
+using prireTec.BusinessLayer.Marktplatzverwaltung.SCXAngeboteListe;
+using prireTec.BusinessLayer.Marktplatzverwaltung.ScxWichtigeEreignisse;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The further channels' lists of the marketplace window on a faked connection: the window's data source loads the
+    /// offers only when shown, the node's mode reaches the query as a parameter, and the chosen offer's errors are read
+    /// for it alone; the events list shows the events, its filter bar's choices reach the query as parameters, choosing
+    /// an unread event marks it read, and only an event with a record may be opened.
+    /// </summary>
+    [TestFixture]
+    public class WeitereVerkaufskanaeleTests
+    {
+        private Func<string, IDatabaseConnection> _factory;
+        private Func<System.Data.Common.DbConnection> _recordVerbindung;
+        private readonly System.Reflection.FieldInfo _anmeldung = typeof(DbConnectionManager).GetField("_parameters", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+        private object _angemeldet;
+        private IDatabaseConnection _verbindung;
+        private readonly List<(string Sql, Dictionary<string, object> Werte)> _abfragen = new List<(string, Dictionary<string, object>)>();
+
+        [SetUp]
+        public void Database()
+        {
+            _factory = DB.DatabaseConnectionFactory;
+            _recordVerbindung = DB.Verbindung;
+            _angemeldet = _anmeldung.GetValue(DbConnectionManager.Current);
+            // The settlement list beside them reads its accounts through the record layer: none.
+            DB.Verbindung = () => new FakeConnection((sql, p) => null);
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            _verbindung = Substitute.For<IDatabaseConnection>();
+            DB.DatabaseConnectionFactory = _ => _verbindung;
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            DB.DatabaseConnectionFactory = _factory;
+            DB.Verbindung = _recordVerbindung;
+            _anmeldung.SetValue(DbConnectionManager.Current, _angemeldet);
+        }
+
+        private void Liefert<T>(params T[] zeilen)
+        {
+            _verbindung.Query<T>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
+            {
+                lock (_abfragen)
+                    _abfragen.Add((call.ArgAt<string>(0), new Dictionary<string, object>(call.ArgAt<object>(1) as Dictionary<string, object> ?? new Dictionary<string, object>())));
+                return zeilen.ToList();
+            });
+        }
+
+        [Test]
+        public void MarktplatzVerwaltungDatasource_LoadsTheOffersOfTheNodesMode_AndTheChosenOffersErrors()
+        {
+            Liefert(new SCXAngeboteBase { Id = 4, kOffer = 4, SKU = "SKU-4", Channel = "Kaufland", ArtikelId = 9, Status = (byte)ScxAngebotStatus.Liste, WawiStatus = (int)ScxAngebotWawiStatus.Fehler });
+            Liefert(new ScxAngeboteFehlerBase { kOffer = 4, Code = "E-1", Message = "EAN fehlt" });
+
+            var dataSource = new MarktplatzVerwaltungDatasource();
+            dataSource.Suspend();
+            var angebote = dataSource.ScxDatasource.ScxAngebote;
+            Assert.That(dataSource.ScxDatasource.Connection, Is.SameAs(_verbindung));
+            Assert.That(angebote.GetData(), Is.Empty);
+            Assert.That(_abfragen, Is.Empty);
+
+            // As the window's "active offers" node does.
+            angebote.Filter.Modus = ScxAngebotModus.Active;
+            angebote.Resume(true);
+            var angebot = angebote.GetData().Single();
+
+            Assert.That((angebot.kOffer, angebot.SKU, angebot.AngebotStatus, angebot.ArtikelId), Is.EqualTo((4L, "SKU-4", ScxAngebotStatus.Liste, (int?)9)));
+            Assert.That(_abfragen.Single().Sql, Does.Contain("FROM SCX.tOffer").And.Contain("WHERE tOffer.nStatus = @nStatus"));
+            Assert.That(_abfragen.Single().Werte["@nStatus"], Is.EqualTo((byte)ScxAngebotStatus.Liste));
+
+            angebote.Filter.Modus = ScxAngebotModus.All;
+            angebote.GetData().ToList();
+            Assert.That(_abfragen.Last().Sql, Does.Not.Contain("WHERE"));
+
+            var fehler = angebote.ScxAngeboteFehlerDatasource;
+            Assert.That(fehler.GetData(), Is.Empty, "no offer chosen");
+            fehler.Filter.OfferId = angebot.kOffer;
+            Assert.That(fehler.GetData().Single().Message, Is.EqualTo("EAN fehlt"));
+            Assert.That(_abfragen.Last().Werte["@kOffer"], Is.EqualTo(4L));
+        }
+
+        [Test]
+        public void SCXWichtigeEreignisseControl_ShowsTheEvents_FiltersByParameter_MarksAChosenUnreadOneRead_OpensOnlyOneWithARecord()
+        {
+            Liefert(
+                new ScxWichtigesEreignisBase { Id = 7, Typ = (byte)ScxNotificationType.NotificationIncomingOrder, Severity = (byte)ScxNotificationSeverity.Error, EntityId = 0, Referenz = "B-7", Meldung = "Adresse fehlt", Gelesen = true },
+                new ScxWichtigesEreignisBase { Id = 8, Typ = (byte)ScxNotificationType.NotificationIncomingOrder, Severity = (byte)ScxNotificationSeverity.Warning, EntityId = 44, Referenz = "B-8", Meldung = "Neu" });
+            Liefert("Kaufland", "Otto");
+            var liste = new MarktplatzVerwaltungDatasource().ScxDatasource.ScxWichtigeEreignisse;
+            var gelesen = new List<int>();
+            using (var form = new Form())
+            {
+                var control = new SCXWichtigeEreignisseControl { Dock = DockStyle.Fill };
+                control.ActionAlsGelesenMarkieren.Run += (sender, e) => gelesen.AddRange(e.Element.Select(ereignis => ereignis.Id));
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste;
+                liste.Resume(true);
+                T Feld<T>(string name) => (T)typeof(SCXWichtigeEreignisseControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var zeilen = Feld<DataListView>("lvEreignisse");
+                Warten(() => zeilen.Items.Count == 2);
+                Assert.That(_abfragen.First(a => a.Sql.Contains("FROM SCX.tNotification")).Sql, Does.Contain("AS Meldung ORDER BY"), "no criterion");
+
+                // The read event without a record: nothing to mark, nothing to open.
+                zeilen.SelectedItems.Clear();
+                Warten(() => !Feld<Button>("btnDetailsOeffnen").Enabled);
+                gelesen.Clear();
+                zeilen.Items.Cast<ListViewItem>().Single(item => item.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(x => x.Text == "B-7")).Selected = true;
+                Warten(() => Feld<Button>("btnDetailsOeffnen").Enabled);
+                Assert.That((Feld<Button>("btnOpen").Enabled, string.Join(",", gelesen)), Is.EqualTo((false, "")));
+
+                // The unread event of an order is marked read when chosen, and may be opened.
+                zeilen.SelectedItems.Clear();
+                zeilen.Items.Cast<ListViewItem>().Single(item => item.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(x => x.Text == "B-8")).Selected = true;
+                Warten(() => gelesen.Count > 0);
+                Assert.That(gelesen, Is.EqualTo(new[] { 8 }));
+                Assert.That(Feld<Button>("btnOpen").Enabled, Is.True);
+
+                // The filter bar's choices reach the query as parameters.
+                var filter = liste.Filter;
+                var filterBar = Feld<SCXWichtigeEreignisseFilterControl>("scxWichtigeEreignisseFilterControl");
+                Assert.That(filterBar.ScxChannels.Cast<string>(), Is.EqualTo(new[] { "Kaufland", "Otto" }));
+                filter.Channel = "Otto";
+                filter.Severity = ScxNotificationSeverity.Error;
+                filter.Suchtext = "B-";
+                liste.GetData().ToList();
+                var abfrage = _abfragen.Last();
+                Assert.That(abfrage.Sql, Does.Contain("WHERE tShopScx.cChannel = @p0 AND tNotification.nSeverity = @p1 AND (tNotification.cReferenz LIKE @p2 OR Meldung.cNachricht LIKE @p2)"));
+                Assert.That(abfrage.Werte.Values, Is.EqualTo(new object[] { "Otto", (byte)ScxNotificationSeverity.Error, "%B-%" }));
+            }
+        }
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(30);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+    }
+}
