@@ -253,6 +253,32 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Zahlungsabgleich_HidingTheSelectedTransaction_WritesOnlyItsVisibility_AndShowingOneAlreadyVisibleWritesNothing()
+        {
+            var fake = Datenbank(sitzungFrei: true, zugewiesen: 50m, BenutzerRecht.AccZahlungsabgleichUebersicht);
+            // The window writes on the old core's connection (DB.ConnectionFactory()), which the data layer opens through its factory.
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                var fenster = Oeffnen(fake);
+                ((talteNor.Actions.BaseAction)fenster.ActionBuchungSichtbarSetzen).Fire();
+                Assert.That(fake.Sent("UPDATE"), Is.Empty);
+
+                ((talteNor.Actions.BaseAction)fenster.ActionBuchungUnsichtbarSetzen).Fire();
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            var update = fake.Sent("UPDATE").Single();
+            Assert.That(fake.Statements.Single(s => s.Key.StartsWith("UPDATE")).Key, Does.Contain("tZahlungsabgleichUmsatz] SET [nSichtbar] = @nSichtbar WHERE"));
+            Assert.That(new[] { update["kZahlungsabgleichUmsatz"], update["nSichtbar"] }, Is.EqualTo(new object[] { 4, false }));
+            meldungen.DidNotReceiveWithAnyArgs().ShowError(default(Exception));
+        }
+
+        [Test]
         public void Zahlungsabgleich_StartingTheFetchOfTheAccounts_AsksForTheBankingLicenceFirst_WhichIsRefused_SoNoAccountIsFetched()
         {
             // The PayPal module has one account.
