@@ -127,6 +127,113 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM tZahlungsabgleichModul").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 3 }));
         }
 
+        [Test]
+        public void ZahlungsabgleichZahlungsanbieter_LinkingAnAccountTheBankNoLongerReports_OffersTheReportedOnes_ShowsTheDuplicatesPaid_AndMovesItsDataToTheChosenOne()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var meldungen = Substitute.For<IMessageWindowService>();
+            // "Verknüpfen" is chosen in the question.
+            meldungen.ShowCustomMessage(default, default, default).ReturnsForAnyArgs(call => ((IEnumerable<CYLATRO.Wawi.Contracts.Windows.Dialog.IDialogCommandViewModel>)call[2]).First());
+            DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            // The EBICS module 4 reports the account DE02… (stored as 7); its stored account 8 (DE44…) is no longer reported.
+            bool doppelt = true;
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                sql.Contains("tBenutzer") ? drariLin.Tests.FakeConnection.Row("kBenutzer", 5, "cName", "Chefin", "nAdmin", 1)
+                : sql.Contains("tZahlungsabgleichModul") ? drariLin.Tests.FakeConnection.Row("kZahlungsabgleichModul", 4, "cModulID", "A3F37A6D-FAA6-495E-974F-BDA62B16A35E",
+                    "cEinstellungen", DefaultObfuscator.Instance.Obfuscate("{\"Accounts\":[\"<EbicsAccountInfo IBAN='DE02120300000000202051' AcctNo='202051' Currency='EUR' AccountHolder='Anna Schmidt'/>\"]}"))
+                : sql.Contains("FROM [dbo].[tZahlungsabgleichKonto]") ? Konten()
+                : sql.Contains("ZahlungAusDoppelterTransaktionExists") ? drariLin.Tests.FakeConnection.Row("b", doppelt)
+                : sql.Contains("JOIN dbo.tZahlung ON") ? drariLin.Tests.FakeConnection.Row("kZahlungsabgleichUmsatzAlt", 31, "cTransaktionID", "TX-1", "kZahlung", 12, "fBetragZahlung", 20m, "cRechnungsnr", "RE-9")
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            // The secure vault (read when the module is saved) holds no credentials of the module.
+            var eigene = prireTec.DB.DatabaseConnectionFactory;
+            prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<IDatabaseConnection>();
+            string[] angeboten = null;
+            int doppelteZeilen = -1;
+            int schritt = 0;
+            bool imLauf = false;
+            _idle = (sender, e) =>
+            {
+                var auswahl = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "KontoauswahlForm");
+                if (auswahl != null)
+                {
+                    var konten = auswahl.Controls.Find("dlvAccounts", true).OfType<ListView>().Single();
+                    angeboten = konten.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                    konten.Items[0].Selected = true;
+                    Application.DoEvents();
+                    GetAllControls(auswahl).OfType<Button>().First(b => b.DialogResult == DialogResult.OK).PerformClick();
+                    return;
+                }
+
+                var duplikate = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DoppelteTransaktionenForm");
+                if (duplikate != null)
+                {
+                    doppelteZeilen = duplikate.Controls.Find("dlvPayments", true).OfType<ListView>().Single().Items.Count;
+                    // Cancelled: the link stops before anything is moved.
+                    GetAllControls(duplikate).OfType<Button>().First(b => b.DialogResult == DialogResult.Cancel).PerformClick();
+                    return;
+                }
+
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "ZahlungsanbieterForm");
+                if (form == null || imLauf)
+                    return;
+                if (schritt == 2)
+                {
+                    form.Close();
+                    return;
+                }
+
+                // DoEvents raises Idle again: this branch runs once at a time.
+                imLauf = true;
+                // First with a duplicate that has a payment (cancelled in its dialog), then without one.
+                schritt++;
+                doppelt = schritt == 1;
+                form.Controls.Find("dlvZahlungsanbieter", true).OfType<ListView>().Single().Items[0].Selected = true;
+                Application.DoEvents();
+                form.Controls.Find("dlvKonten", true).OfType<ListView>().Single().Items[1].Selected = true;
+                Application.DoEvents();
+                form.Controls.Find("btnVerknuepfen", true).OfType<Button>().Single().PerformClick();
+                imLauf = false;
+            };
+            Application.Idle += _idle;
+            try
+            {
+                Assert.That(new CQuadeDor().CYLATRO_ZahlungsabgleichZahlungsanbieter("127.0.0.1,1", "eazybusiness", "sa", "x", 5), Is.EqualTo(0));
+            }
+            finally
+            {
+                var leer = new drariLin.Tests.FakeConnection((sql, parameters) => null);
+                prireTec.DB.Verbindung = () => leer;
+                DbConnectionManager.ConnectionFactory = _ => leer;
+                var konto = typeof(melveFen.Classes.CppConnector.CppConnector).Assembly.GetType("melveFen.Forms.Zahlungsabgleich.KontoRepository");
+                konto.GetMethod("Refresh").Invoke(konto.GetProperty("Instance").GetValue(null), new object[] { null });
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                prireTec.DB.DatabaseConnectionFactory = eigene;
+            }
+
+            Assert.That(schritt, Is.EqualTo(2));
+            Assert.That(angeboten, Is.EqualTo(new[] { "Girokonto" }), "only the account the bank reports");
+            Assert.That(doppelteZeilen, Is.EqualTo(1), "the duplicate's payment");
+            // Only the second link moved the transactions, outgoing payments and log entries of 8 to 7.
+            List<IDictionary<string, object>> verschoben;
+            lock (fake.Statements)
+                verschoben = fake.Statements.Where(s => s.Key.Contains("SET kZahlungsabgleichKonto = @kZahlungsabgleichKontoNeu")).Select(s => s.Value).ToList();
+            Assert.That(verschoben.Select(p => new[] { p["kZahlungsabgleichKontoAlt"], p["kZahlungsabgleichKontoNeu"] }), Is.EqualTo(new[] { new object[] { 8, 7 } }));
+            // Saved at once: the module with its accounts, 8 deleted.
+            Assert.That(fake.Statements.Where(s => s.Key.StartsWith("DELETE") && s.Key.Contains("tZahlungsabgleichKonto")).Select(s => s.Value.Values.Single()), Is.EqualTo(new object[] { 8 }));
+            Assert.That(meldungen.ReceivedCalls().Select(call => call.GetMethodInfo().Name), Is.All.EqualTo(nameof(IMessageWindowService.ShowCustomMessage)));
+        }
+
+        private static System.Data.DataTable Konten()
+        {
+            var konten = drariLin.Tests.FakeConnection.Row("kZahlungsabgleichKonto", 7, "kZahlungsabgleichModul", 4, "cKontoIdentifikation", "DE02120300000000202051", "cName", "Girokonto", "nSichtbar", true);
+            konten.Rows.Add(8, 4, "DE44500105175407324931", "Altes Konto", true);
+            return konten;
+        }
+
         private static IEnumerable<Control> GetAllControls(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(GetAllControls(c)));
     }
 }

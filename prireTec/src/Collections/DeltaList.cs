@@ -17,6 +17,10 @@ namespace prireTec.Collections
         public DeltaList(IList<T> list)
             : base(new List<T>(list))
         {
+            foreach (var item in this)
+            {
+                Beobachten(item, true);
+            }
         }
 
         protected List<T> AddedItemsList { get; } = new List<T>();
@@ -34,12 +38,14 @@ namespace prireTec.Collections
         {
             base.InsertItem(index, item);
             AddedItemsList.Add(item);
+            Beobachten(item, true);
         }
 
         protected override void RemoveItem(int index)
         {
             var item = this[index];
             base.RemoveItem(index);
+            Beobachten(item, false);
             // A row added since loading leaves no trace; a loaded one is to be deleted.
             if (!AddedItemsList.Remove(item))
             {
@@ -53,14 +59,42 @@ namespace prireTec.Collections
         {
             if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < Count)
             {
-                var item = this[e.NewIndex];
-                if (!AddedItemsList.Contains(item) && !ModifiedItemsList.Contains(item))
-                {
-                    ModifiedItemsList.Add(item);
-                }
+                Geaendert(this[e.NewIndex]);
             }
 
             base.OnListChanged(e);
+        }
+
+        /// <summary>
+        /// Ein Eintrag, der alle Eigenschaften als geändert meldet (ohne Namen), gilt auch als geändert: die BindingList meldet
+        /// dafür nur, dass sich die ganze Liste geändert hat.
+        /// </summary>
+        private void Beobachten(T item, bool beobachten)
+        {
+            if (item is INotifyPropertyChanged eintrag)
+            {
+                eintrag.PropertyChanged -= EintragGeaendert;
+                if (beobachten)
+                {
+                    eintrag.PropertyChanged += EintragGeaendert;
+                }
+            }
+        }
+
+        private void EintragGeaendert(object sender, PropertyChangedEventArgs e)
+        {
+            if (string.IsNullOrEmpty(e.PropertyName))
+            {
+                Geaendert((T)sender);
+            }
+        }
+
+        private void Geaendert(T item)
+        {
+            if (!AddedItemsList.Contains(item) && !ModifiedItemsList.Contains(item))
+            {
+                ModifiedItemsList.Add(item);
+            }
         }
     }
 }
