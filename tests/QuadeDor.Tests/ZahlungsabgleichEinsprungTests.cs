@@ -272,9 +272,12 @@ namespace QuadeDor.Tests
                 DbConnectionManager.ConnectionFactory = verbindungen;
             }
 
-            var update = fake.Sent("UPDATE").Single();
-            Assert.That(fake.Statements.Single(s => s.Key.StartsWith("UPDATE")).Key, Does.Contain("tZahlungsabgleichUmsatz] SET [nSichtbar] = @nSichtbar WHERE"));
-            Assert.That(new[] { update["kZahlungsabgleichUmsatz"], update["nSichtbar"] }, Is.EqualTo(new object[] { 4, false }));
+            // Read under the fake's lock: the list is read again on another thread.
+            KeyValuePair<string, IDictionary<string, object>> update;
+            lock (fake.Statements)
+                update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE"));
+            Assert.That(update.Key, Does.Contain("tZahlungsabgleichUmsatz] SET [nSichtbar] = @nSichtbar WHERE"));
+            Assert.That(new[] { update.Value["kZahlungsabgleichUmsatz"], update.Value["nSichtbar"] }, Is.EqualTo(new object[] { 4, false }));
             meldungen.DidNotReceiveWithAnyArgs().ShowError(default(Exception));
         }
 

@@ -218,12 +218,16 @@ namespace QuadeDor.Tests
             Assert.That(angeboten, Is.EqualTo(new[] { "Girokonto" }), "only the account the bank reports");
             Assert.That(doppelteZeilen, Is.EqualTo(1), "the duplicate's payment");
             // Only the second link moved the transactions, outgoing payments and log entries of 8 to 7.
-            List<IDictionary<string, object>> verschoben;
+            List<IDictionary<string, object>> verschoben, geloescht;
             lock (fake.Statements)
+            {
                 verschoben = fake.Statements.Where(s => s.Key.Contains("SET kZahlungsabgleichKonto = @kZahlungsabgleichKontoNeu")).Select(s => s.Value).ToList();
+                geloescht = fake.Statements.Where(s => s.Key.StartsWith("DELETE") && s.Key.Contains("tZahlungsabgleichKonto")).Select(s => s.Value).ToList();
+            }
+
             Assert.That(verschoben.Select(p => new[] { p["kZahlungsabgleichKontoAlt"], p["kZahlungsabgleichKontoNeu"] }), Is.EqualTo(new[] { new object[] { 8, 7 } }));
             // Saved at once: the module with its accounts, 8 deleted.
-            Assert.That(fake.Statements.Where(s => s.Key.StartsWith("DELETE") && s.Key.Contains("tZahlungsabgleichKonto")).Select(s => s.Value.Values.Single()), Is.EqualTo(new object[] { 8 }));
+            Assert.That(geloescht.Select(p => p.Values.Single()), Is.EqualTo(new object[] { 8 }));
             Assert.That(meldungen.ReceivedCalls().Select(call => call.GetMethodInfo().Name), Is.All.EqualTo(nameof(IMessageWindowService.ShowCustomMessage)));
         }
 
