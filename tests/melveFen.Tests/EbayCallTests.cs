@@ -312,5 +312,66 @@ namespace melveFen.Tests
                 Assert.That(fake.Sent("DELETE FROM dbo.ebay_xx_is"), Is.Empty, "a refused call leaves the category's names");
             });
         }
+
+        /// <summary>Clicks the dialog's OK while a timer closes each message box that opens; returns their titles.</summary>
+        private static List<string> OkMitMeldungen(System.Windows.Forms.Form dialog)
+        {
+            var meldungen = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    {
+                        meldungen.Add(box.Text);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                dialog.Controls.OfType<privaNix.cylatroDialogFooter>().Single().getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                timer.Stop();
+            }
+            return meldungen;
+        }
+
+        [Test]
+        public void Gegenvorschlag_SendsTheCounterOfferToTheService_AndKeepsIt_ButRefusesMoreThanTheBuyerAskedFor()
+        {
+            using var dienst = new EbayDienst(path => (200, "{\"Result\":\"SUCCESS\"}"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM ebay_bestoffer", StringComparison.Ordinal) || sql == "SELECT TOP 0 * FROM ebay_bestoffer")
+                    return FakeConnection.Row("kBestOffer", 8, "BestOfferID", "5001", "ItemID", "110011", "Price", 15.0, "Currency", "EUR", "Quantity", 2,
+                        "UserID", "kaeufer1", "Message", "Geht es guenstiger?", "CounterPrice", 0.0, "CounterQuantity", 0);
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_item", StringComparison.Ordinal))
+                    return FakeConnection.Row("kItem", 40, "ItemID", "110011", "Title", "Tischlampe", "StartPrice", 19.99, "kEbayuser", 3);
+                if (sql.StartsWith("SELECT * FROM ebay_user", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbayUser", 3, "Login", "haendler", "Passwort", "geheim");
+                return null;
+            });
+            MitDatenbank(dienst, fake, () =>
+            {
+                using var dialog = new melveFen.Forms.Ebay.Plattform.Gegenvorschlag(8);
+                dialog.Show();
+                var preis = dialog.Controls.Find("tbPreis", true).Single();
+                var anzahl = dialog.Controls.Find("tbAnzahl", true).Single();
+                Assert.That(preis.Text, Does.StartWith("15"), "the counter-offer starts from the buyer's offer");
+
+                preis.Text = "17";
+                anzahl.Text = "3";
+                Assert.That(OkMitMeldungen(dialog), Has.Count.EqualTo(1), "more than the buyer asked for is refused with a message");
+                Assert.That(dienst.Requests, Is.Empty);
+
+                anzahl.Text = "1";
+                Assert.That(OkMitMeldungen(dialog), Has.Count.EqualTo(1), "the sent counter-offer is reported");
+
+                Assert.That(dienst.Requests.Single(), Does.StartWith("POST /ebay/respondtobestoffer\n"));
+                Assert.That(dienst.Requests.Single(), Does.Contain("name=\"euser\";\r\n\r\nhaendler").And.Contain("name=\"BestOfferID\";\r\n\r\n5001")
+                    .And.Contain("name=\"Action\";\r\n\r\nCounter").And.Contain("name=\"CounterOfferPrice\";\r\n\r\n17").And.Contain("name=\"CounterOfferQuantity\";\r\n\r\n1"));
+                var gespeichert = fake.Sent("UPDATE ebay_bestoffer").Single();
+                Assert.That(gespeichert.Values, Does.Contain(17.0).And.Contain(1).And.Contain(8));
+                Assert.That(dialog.SendingSuccessful, Is.True);
+            });
+        }
 }
 }

@@ -40,6 +40,19 @@ namespace prireTec.classes.solsaTec
             set { set("Quantity", value); }
         }
 
+        /// <summary>The seller's counter-offer (the price proposals list's columns ebay_bestoffer.CounterPrice/CounterQuantity).</summary>
+        public double CounterPrice
+        {
+            get { return getDouble("CounterPrice"); }
+            set { set("CounterPrice", value); }
+        }
+
+        public int CounterQuantity
+        {
+            get { return getInt("CounterQuantity"); }
+            set { set("CounterQuantity", value); }
+        }
+
         public string UserID
         {
             get { return get("UserID", true); }

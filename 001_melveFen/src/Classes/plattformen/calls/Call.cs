@@ -90,8 +90,14 @@ namespace melveFen.Classes.plattformen.calls
         /// <summary>Whether <see cref="Execute"/> hands a successful reply to <see cref="WorkOnResult"/>.</summary>
         public bool bWorkOnResultAutomatisch { get; set; } = true;
 
-        /// <summary>Message boxes are shown unless the options ask for none (a sync run by the worker).</summary>
-        public bool ShowMessageBoxes => PlattformAbgleichOptionen == null || !PlattformAbgleichOptionen.KeineMessageboxenAnzeigen;
+        /// <summary>Whether the call may show its message boxes; a caller that reports the outcome itself turns them off.</summary>
+        public bool ShowMessageBox { get; set; } = true;
+
+        /// <summary>Message boxes are shown unless the caller or the options ask for none (a sync run by the worker).</summary>
+        public bool ShowMessageBoxes => ShowMessageBox && (PlattformAbgleichOptionen == null || !PlattformAbgleichOptionen.KeineMessageboxenAnzeigen);
+
+        /// <summary>Whether the last <see cref="execute"/> succeeded.</summary>
+        public bool Successful { get; private set; }
 
         public Encoding Encoding
         {
@@ -139,7 +145,7 @@ namespace melveFen.Classes.plattformen.calls
             return !bWorkOnResultAutomatisch || WorkOnResult();
         }
 
-        public bool execute() => Execute();
+        public bool execute() => Successful = Execute();
 
         /// <summary>Works on <see cref="Output"/> after a successful call.</summary>
         public abstract bool WorkOnResult();

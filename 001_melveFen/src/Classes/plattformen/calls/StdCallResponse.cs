@@ -12,6 +12,9 @@ namespace melveFen.Classes.plattformen.calls
 
         public string ShowError { get; protected set; }
 
+        /// <summary>The service's error text, as the older callers ask for it.</summary>
+        public string getShowError() => ShowError;
+
         /// <summary>
         /// The length check repeats what IsNullOrEmpty already covers, so any non-empty ShowError
         /// counts as an error.

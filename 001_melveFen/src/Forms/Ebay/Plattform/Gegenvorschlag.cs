@@ -38,7 +38,7 @@ namespace melveFen.Forms.Ebay.Plattform
         private Label lblAnzahl;
         private Label label5;
 
-        public Gegenvorschlag(string cEbayBestOfferId)
+        public Gegenvorschlag(int cEbayBestOfferId)
         {
             InitializeComponent();
 
@@ -115,7 +115,7 @@ namespace melveFen.Forms.Ebay.Plattform
                 }
 
                 //Aufruf vorbereiten...
-                var client = new melveFen.Classes.plattformen.calls.ebay.CallEbayRespondToBestOffer(new cylatroEbay_user(oEbayItem.kEbayuser), oEbayBestOffer.ItemID, oEbayBestOffer.BestOfferID, "Counter", oEbayBestOffer.Currency, dPreis, nAnzahl, "") { ShowMessageBox = false };
+                var client = new melveFen.Classes.plattformen.calls.ebay.CallEbayRespondToBestOffer(new cylatroEbay_user(oEbayItem.kEbayuser), oEbayBestOffer.ItemID, oEbayBestOffer.BestOfferID, "Counter", oEbayBestOffer.Currency, dPreis, nAnzahl, null, null, "") { ShowMessageBox = false };
 
                 client.execute();
 
