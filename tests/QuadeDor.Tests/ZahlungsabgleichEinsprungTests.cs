@@ -173,6 +173,61 @@ namespace QuadeDor.Tests
             Assert.That(Convert.ToInt32(fake.Inserted("tZahlung", "nZuweisungstyp")), Is.EqualTo((int)prireTec.classes.solsaTec.cylatroZahlung.Zuweisungstyp.Manuell));
         }
 
+        [Test]
+        public void Zahlungsabgleich_AutomaticAssignmentOfTheSelectedTransaction_BooksItOnTheInvoiceItsPurposeNames()
+        {
+            // Transaction 4 of 50.00 ("Rechnung RE-9") is open; of the open invoices, RE-9 of order 6 has 50.00 open.
+            var fake = Datenbank(sitzungFrei: true, zugewiesen: 0m, sql =>
+                sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerUmsatz") ? drariLin.Tests.FakeConnection.Row("kZahlungsabgleichUmsatz", 4, "kZahlungsabgleichKonto", 3,
+                    "dBuchungsdatum", new DateTime(2026, 12, 1), "cName", "Eva Muster", "fBetrag", 50m, "fBetragOffen", 50m, "cWaehrungISO", "EUR", "cTransaktionID", "TX-4",
+                    "cVerwendungszweck", "Rechnung RE-9", "nBuchungstyp", 0, "nStatus", 0, "nSichtbar", 1)
+                : sql.StartsWith("SELECT * FROM tLaufendeNummern") ? drariLin.Tests.FakeConnection.Row("kLaufendeNummer", 1, "cName", "Rechnung", "cPrefix", "RE-", "nNummer", 9L, "cSuffix", "", "kFirma", 0)
+                : sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnung WHERE dErstellt >=") ? OffeneRechnungen()
+                : sql == "SELECT TOP 0 * FROM tZahlung" ? Spalten("kZahlung", "cName", "dDatum", "fBetrag", "kBestellung", "kRechnung", "kBenutzer", "kZahlungsart", "kZahlungsabgleichUmsatz",
+                    "cHinweis", "cExternalTransactionId", "nZahlungstyp", "nZuweisungstyp")
+                : sql.StartsWith("INSERT INTO tZahlung") ? drariLin.Tests.FakeConnection.Row("kZahlung", 13)
+                : null, BenutzerRecht.AccZahlungsabgleichUebersicht);
+            // The account the payment is booked for is read on the data layer's connection; the open items' age on the old core's.
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            var eigene = prireTec.DB.DatabaseConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            var kern = Substitute.For<IDatabaseConnection>();
+            kern.ExecuteScalar<string>(Arg.Any<string>(), Arg.Is<object>(o => o.ToString().Contains("AutomatischeZuweisungMaximalesAlter"))).Returns("30");
+            prireTec.DB.DatabaseConnectionFactory = _ => kern;
+            VergissSpalten("tZahlung");
+            // The waiting window runs the matching.
+            meldungen.HandleTask(Arg.Any<Action>(), Arg.Any<string>(), Arg.Any<string>(), Arg.Any<bool>(), Arg.Any<CYLATRO.Shared.IProgress>(), Arg.Any<bool>()).Returns(call =>
+            {
+                ((Action)call[0])();
+                return true;
+            });
+            try
+            {
+                var fenster = Oeffnen(fake);
+                ((talteNor.Actions.BaseAction)fenster.ActionAutomatischeZuweisung).Fire();
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                prireTec.DB.DatabaseConnectionFactory = eigene;
+                VergissSpalten("tZahlung");
+            }
+
+            Assert.That(fake.Sent("SELECT * FROM Zahlungsabgleich.vOffenerUmsatz").Select(p => p["@kZahlungsabgleichKonto"]), Is.EqualTo(new object[] { 3 }));
+            Assert.That(fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(1));
+            Assert.That(new[] { fake.Inserted("tZahlung", "kRechnung"), fake.Inserted("tZahlung", "kBestellung"), fake.Inserted("tZahlung", "kZahlungsabgleichUmsatz") }, Is.EqualTo(new object[] { 9, 6, 4 }));
+            Assert.That(Convert.ToInt32(fake.Inserted("tZahlung", "nZuweisungstyp")), Is.EqualTo((int)prireTec.classes.solsaTec.cylatroZahlung.Zuweisungstyp.AutomatischeZuweisung));
+        }
+
+        /// <summary>RE-9 of order 6 and RE-10 of another customer, 50.00 open each.</summary>
+        private static DataTable OffeneRechnungen()
+        {
+            var rechnungen = drariLin.Tests.FakeConnection.Row("kRechnung", 9, "kAuftrag", 6, "cRechnungsnr", "RE-9", "cKundenNr", "K-1", "cRechnungsadresseName", "Muster",
+                "cWaehrungIso", "EUR", "fWertOffen", 50.0, "fSkontoBetrag", 0.0, "fMahngebuehr", 0.0, "dErstellt", DateTime.Today);
+            rechnungen.Rows.Add(10, 7, "RE-10", "K-2", "Maier", "EUR", 50.0, 0.0, 0.0, DateTime.Today);
+            return rechnungen;
+        }
+
         private static void VergissSpalten(string tabelle)
         {
             var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
