@@ -16,7 +16,7 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class CYLATRO_DruckeTests
     {
-        private const int Rechnung = 2, Druck = 0, Pdf = 4, Fax = 5, Text = 7;
+        private const int Rechnung = 2, Druck = 0, Vorschau = 1, Pdf = 4, Fax = 5, Text = 7;
 
         private FakeConnection fake;
         private string ordner;
@@ -104,6 +104,24 @@ namespace QuadeDor.Tests
                 string[] auftraege = Directory.GetFiles(ordner);
                 Assert.That(auftraege, Has.Length.EqualTo(2));
                 Assert.That(auftraege.Select(File.ReadAllText), Has.All.Contain("Kopien: 1").And.All.Contain("cylatroRechnung.cRechnungsNr: RE-2024-17"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", null);
+            }
+        }
+
+        /// <summary>The preview shows the invoice (List &amp; Label's stand-in keeps it as a job of the device "Vorschau") and prints nothing.</summary>
+        [Test]
+        public void Drucke_AsPreview_ShowsTheInvoice()
+        {
+            Environment.SetEnvironmentVariable("LISTLABEL_DRUCKORDNER", ordner);
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_Drucke("127.0.0.1,1", "eazybusiness", "sa", "x", 1, Rechnung, "17", "", Vorschau, 0);
+
+                Assert.That(result, Is.EqualTo(0));
+                Assert.That(Directory.GetFiles(ordner).Select(File.ReadAllText), Has.One.Items.And.All.Contain("Drucker: Vorschau").And.All.Contain("cylatroRechnung.cRechnungsNr: RE-2024-17"));
             }
             finally
             {

@@ -1,4 +1,4 @@
-// Stand-in for List & Label 22 (the report engine behind JalteVan): the engine object; designer and preview are not rebuilt, they only raise the print-options event; printing hands the job to the printer's stand-in (Drucker), on the printer set in the project file or named; export writes a plain file of the asked type with the variables and the rows of the data handed in.
+// Stand-in for List & Label 22 (the report engine behind JalteVan): the engine object; designer and preview are not rebuilt: they raise the print-options event, and the preview is kept as a job of the device "Vorschau" by the printer's stand-in (Drucker) in place of its window; printing hands the job to the printer's stand-in (Drucker), on the printer set in the project file or named; export writes a plain file of the asked type with the variables and the rows of the data handed in.
 using System;
 using System.Collections.Generic;
 using evrilix.ListLabel22.DataProviders;
@@ -61,6 +61,8 @@ namespace evrilix.ListLabel22
         public void Print(LlProject projectType, string projectFile, bool showFileSelect, LlPrintMode printMode)
         {
             DefinePrintOptions?.Invoke(this, EventArgs.Empty);
+            if (printMode == LlPrintMode.Preview)
+                Drucker.Drucke("Vorschau", 1, Variables, DataSource as IDataProvider, DataMember);
         }
 
         public void Export(ExportConfiguration configuration)
