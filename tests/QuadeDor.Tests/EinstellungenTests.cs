@@ -1634,5 +1634,19 @@ namespace QuadeDor.Tests
                 Assert.That(new object[] { dSteuersatz, steuerkennzeichen, cUstId }, Is.EqualTo(new object[] { fall.fSatz, fall.nKennzeichen, "DE123456789" }), fall.cLand);
             }
         }
+
+        [Test]
+        public void PruefeRecht_GrantsTheRightOnlyWhenAGroupOfThePassedUserHoldsItActive()
+        {
+            answer = (sql, parameters) => sql.StartsWith("SELECT COUNT(*) FROM dbo.tRechte r JOIN dbo.tRechtBenutzerGruppenZuordnung")
+                && sql.Contains("r.nAktiv = 1") && (int)parameters["@kBenutzer"] == 5 && (int)parameters["@kRecht"] == 42
+                ? drariLin.Tests.FakeConnection.Row("n", 1) : drariLin.Tests.FakeConnection.Row("n", 0);
+            var faelle = new[] { new { kBenutzer = 5, nRecht = 42, bGesetzt = 1 }, new { kBenutzer = 5, nRecht = 43, bGesetzt = 0 }, new { kBenutzer = 6, nRecht = 42, bGesetzt = 0 } };
+            foreach (var fall in faelle)
+            {
+                Assert.That(new CQuadeDor().CYLATRO_PruefeRecht("127.0.0.1,1", "eazybusiness", "sa", "x", fall.kBenutzer, fall.nRecht, out int bRechtGesetzt), Is.EqualTo(0));
+                Assert.That(bRechtGesetzt, Is.EqualTo(fall.bGesetzt), fall.kBenutzer + "/" + fall.nRecht);
+            }
+        }
     }
 }
