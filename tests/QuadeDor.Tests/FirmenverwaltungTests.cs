@@ -2,12 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using melveFen.Classes.Einstellungen.Firmen;
+using melveFen.Forms.Einstellungen.Firma;
 using melveFen.Forms.Einstellungen.Firmen;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
@@ -231,6 +235,80 @@ namespace QuadeDor.Tests
             Assert.That(_fake.Inserted("tFirmaMailEinstellung", "kFirma"), Is.EqualTo(4));
             Assert.That(_fake.Inserted("tFirmaMailEinstellung", "cSMTPServer"), Is.EqualTo("smtp.neu.de"));
             Assert.That(_fake.Sent("INSERT INTO tFirmaMailEinstellung").Count, Is.EqualTo(1));
+        }
+
+        [Test]
+        public void FirmenEinstellungen_SendsATestMailWithTheEnteredMailSettings_ToTheRecipientGivenInTheMailTest()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            int port = ((IPEndPoint)server.LocalEndpoint).Port;
+            Task<string> empfangen = Task.Run(() => CYLATRO_SendMailTests.Receive(server));
+            string status = null;
+            EventHandler idle = null, test = null, gesendet = null;
+            // Once sent, the mail test is enabled again and shows its status.
+            gesendet = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<EmailTestForm>().SingleOrDefault();
+                if (form == null || !form.Enabled)
+                    return;
+                Application.Idle -= gesendet;
+                status = form.Controls.Find("lblProgress", true).Single().Text;
+                form.Close();
+            };
+            test = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<EmailTestForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= test;
+                form.Controls.Find("tbEmpfaenger", true).Single().Text = "pruefer@beispiel.de";
+                Application.Idle += gesendet;
+                // Sends as its OK does once the recipient is checked: under mono that check never ends (mono's ErrorProvider
+                // adds an icon window to each control it is asked about, and the check walks the controls it adds).
+                typeof(EmailTestForm).GetMethod("backgroundWorker_Execute", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null);
+            };
+            idle = (sender, e) =>
+            {
+                var form = Application.OpenForms.OfType<FirmenverwaltungForm>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                form.Controls.OfType<TabControl>().Single().SelectedIndex = 2;
+                form.Controls.Find("tbcSMTPServer", true).Single().Text = "127.0.0.1";
+                ((NumericUpDown)form.Controls.Find("numPort", true).Single()).Value = port;
+                Application.Idle += test;
+                // The mail test is modal: this returns once it is closed; closing without Speichern saves nothing.
+                ((Button)form.Controls.Find("btnVerbindungTesten", true).Single()).PerformClick();
+                form.Close();
+            };
+            using (var timer = new Timer { Interval = 60000 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    timer.Stop();
+                    foreach (var form in Application.OpenForms.OfType<Form>().ToList())
+                        form.Close();
+                };
+                Application.Idle += idle;
+                timer.Start();
+                try
+                {
+                    Assert.That(new CQuadeDor().CYLATRO_FirmenEinstellungen("localhost", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+                }
+                finally
+                {
+                    Application.Idle -= idle;
+                    Application.Idle -= test;
+                    Application.Idle -= gesendet;
+                    server.Stop();
+                }
+            }
+
+            Assert.That(status, Is.EqualTo("Mail erfolgreich gesendet."));
+            Assert.That(empfangen.Wait(10000), Is.True, "no mail reached the server");
+            Assert.That(empfangen.Result, Does.Contain("MAIL FROM:<info@alpha.de>").And.Contain("RCPT TO:<pruefer@beispiel.de>"));
+            Assert.That(_fake.Sent("UPDATE tFirmaMailEinstellung"), Is.Empty, "the test saves nothing");
         }
     }
 }

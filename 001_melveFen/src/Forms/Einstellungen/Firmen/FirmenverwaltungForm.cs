@@ -1,9 +1,14 @@
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using lormeDor;
 using melveFen.Classes.Einstellungen.Firmen;
+using melveFen.Classes.Exceptions;
+using melveFen.Classes.Mail;
+using melveFen.Forms.Einstellungen.Firma;
 using melveFen.Forms.Einstellungen.Firmen.ViewModels;
 using melveFen.Forms.Einstellungen.Resources;
+using melveFen.Models.Mail;
 using prireTec.classes.solsaTec;
 using privaNix;
 
@@ -12,7 +17,8 @@ namespace melveFen.Forms.Einstellungen.Firmen
     /// <summary>
     /// The companies' list (<see cref="FirmenEinstellungenResources" />: Firmen, Anlegen, Löschen) with the chosen
     /// company's settings (address, contact, tax number, bank, carriers' customer numbers) as columns of tFirma and its
-    /// VAT ids per country and mail settings; Speichern saves through <see cref="FirmenVerwaltungController" />.
+    /// VAT ids per country and mail settings, which the first commit's <see cref="EmailTestForm" /> tests as entered;
+    /// Speichern saves through <see cref="FirmenVerwaltungController" />.
     /// </summary>
     public class FirmenverwaltungForm : talteNor.cylatroForm.cylatroForm
     {
@@ -93,7 +99,33 @@ namespace melveFen.Forms.Einstellungen.Firmen
                     _controller.UstIdNummerLoeschen(_firma, nummer);
                 }
             };
+            btnVerbindungTesten.Click += (sender, e) => MailTesten();
             Text = FirmenEinstellungenResources.Form_Title;
+        }
+
+        /// <summary>
+        /// Sends test mails with the shown company's mail settings as entered, in the first commit's
+        /// <see cref="EmailTestForm" />; settings that give no valid sender show their error instead.
+        /// </summary>
+        private void MailTesten()
+        {
+            Uebernehmen();
+            var mail = _controller.MailEinstellung(_firma);
+            MailEinstellungen einstellungen;
+            try
+            {
+                einstellungen = new MailEinstellungen(mail.cMailAdresse, mail.cBCC, mail.cSMTPServer, mail.nPort, mail.nSecure != 0, mail.cBenutzerName, mail.cPass);
+            }
+            catch (SettingsException ex)
+            {
+                cylatroErrorHandler.Show(ex);
+                return;
+            }
+
+            using (var test = new EmailTestForm { Mailer = new Mailer(einstellungen) })
+            {
+                test.ShowDialog(this);
+            }
         }
 
         /// <summary>Writes the edited settings into the shown company.</summary>
@@ -182,6 +214,7 @@ namespace melveFen.Forms.Einstellungen.Firmen
         private TableLayoutPanel pnlMail;
         private NumericUpDown numPort;
         private CheckBox chkVerschluesselung;
+        private Button btnVerbindungTesten;
         private Panel pnlUStIdNr;
         private DataGridView dgvUStIdNr;
         private GroupBox gbUStIdNrNeu;
@@ -260,6 +293,9 @@ namespace melveFen.Forms.Einstellungen.Firmen
             pnlMail.Controls.Add(numPort);
             pnlMail.Controls.Add(new Label { Text = FirmenEinstellungenResources.EMailEinstellungen_Label_Verschluesselung, AutoSize = true, Anchor = AnchorStyles.Left });
             pnlMail.Controls.Add(chkVerschluesselung);
+            btnVerbindungTesten = new Button { AutoSize = true, Text = FirmenEinstellungenResources.EMailEinstellungen_Button_Verbindung_Testen, Name = "btnVerbindungTesten" };
+            pnlMail.Controls.Add(btnVerbindungTesten);
+            pnlMail.SetColumnSpan(btnVerbindungTesten, 2);
             tpEMail = new TabPage(FirmenEinstellungenResources.TabPage_EMailEinstellungen);
             tpEMail.Controls.Add(pnlMail);
             tabControl.TabPages.Add(tpEMail);
