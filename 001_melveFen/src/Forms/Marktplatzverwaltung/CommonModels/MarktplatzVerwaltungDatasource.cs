@@ -11,6 +11,7 @@ using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models.Offen;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenfeedbackListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayPreisvorschlagsListe.Models;
+using melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe.Models;
 
 namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 {
@@ -30,6 +31,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             EbayMarketingAngebote = new EbayMarketingAngeboteDataSource();
             EbayEinzustellendeAngebote = new EbayEinzustellendeAngeboteDataSource();
             EbayNichtLaufendeAngebote = new EbayNichtLaufendeAngeboteDataSource();
+            EbayZuAktualisierendeAngebote = new EbayZuAktualisierendeAngebotListeDatasource();
             EbayAngebotsvorlagen = new EbayAngebotsvorlagenDataSource();
             EbayPreisvorschlaege = new EbayPreisvorschlaegeDataSource();
             EbayKundenanfragen = new EbayKundenanfragenDataSource();
@@ -54,6 +56,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 
         [IsSetting("EbayNichtLaufendeAngebote")]
         internal EbayNichtLaufendeAngeboteDataSource EbayNichtLaufendeAngebote { get; }
+
+        [IsSetting("EbayZuAktualisierendeAngebote")]
+        public EbayZuAktualisierendeAngebotListeDatasource EbayZuAktualisierendeAngebote { get; }
 
         [IsSetting("EbayAngebotsvorlagen")]
         internal EbayAngebotsvorlagenDataSource EbayAngebotsvorlagen { get; }
@@ -90,6 +95,16 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         public IduBeleguploadDatasource AmazonIduBeleguploadDatasource =>
             _amazonIduBeleguploadDatasource ??= new IduBeleguploadDatasource(prireTec.DB.DatabaseConnection());
 
+        private ScxVerwaltungDatasource _scxDatasource;
+
+        /// <summary>
+        /// The further channels' lists, on a connection to the logged-in database made when they are first used; the
+        /// controller's further channels' actions and the platform reconcile run on the same connection.
+        /// </summary>
+        [IsSetting("Scx")]
+        public ScxVerwaltungDatasource ScxDatasource =>
+            _scxDatasource ??= new ScxVerwaltungDatasource(prireTec.DB.DatabaseConnection());
+
         /// <summary>Reloads the lists; a suspended list drops the request, so only the shown one loads (a list not yet used has nothing to reload).</summary>
         public void Refresh()
         {
@@ -99,6 +114,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             EbayMarketingAngebote.Refresh();
             EbayEinzustellendeAngebote.Refresh();
             EbayNichtLaufendeAngebote.Refresh();
+            EbayZuAktualisierendeAngebote.Refresh();
             EbayAngebotsvorlagen.Refresh();
             EbayPreisvorschlaege.Refresh();
             EbayKundenanfragen.Refresh();
@@ -106,6 +122,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             EbayAbgeschlosseneBestellungen.Refresh();
             _amazonVcsLiteBeleguploadDatasource?.Refresh();
             _amazonIduBeleguploadDatasource?.Refresh();
+            _scxDatasource?.Refresh();
         }
 
         /// <summary>Suspends every list, so only the one resumed next loads.</summary>
@@ -117,6 +134,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             EbayMarketingAngebote.Suspend();
             EbayEinzustellendeAngebote.Suspend();
             EbayNichtLaufendeAngebote.Suspend();
+            EbayZuAktualisierendeAngebote.Suspend();
             EbayAngebotsvorlagen.Suspend();
             EbayPreisvorschlaege.Suspend();
             EbayKundenanfragen.Suspend();
@@ -124,6 +142,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             EbayAbgeschlosseneBestellungen.Suspend();
             _amazonVcsLiteBeleguploadDatasource?.Suspend();
             _amazonIduBeleguploadDatasource?.Suspend();
+            _scxDatasource?.Suspend();
         }
     }
 }
