@@ -1,7 +1,10 @@
 using talteNor.Actions;
 using prireTec;
 using prireTec.classes.solsaTec;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.CustomerQueries.Contracts;
+using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.FbaInbounds;
 using melveFen.Forms.Verkaufsverwaltung.Service;
 
 namespace melveFen.Models.MVCModels.Umlagerung;
@@ -55,9 +58,7 @@ internal class UmlagerungUebersichtAusgangModel : UmlagerungUebersichtModelBase,
         }
     }
 
-    /// <summary>
-    /// stand-in: the FBA inbound store (Amazon FBA inbound contracts) is in no file, so no transfer counts as announced to
-    /// Amazon.
-    /// </summary>
-    public bool IsAngemeldeteFBAUmlagerung() => false;
+    /// <summary>The selected transfer is announced to Amazon FBA: it has an FBA inbound (<see cref="IFbaInboundService.FbaInboundExists" />).</summary>
+    public bool IsAngemeldeteFBAUmlagerung() =>
+        this.GetDependencyResolver().GetInstance<IFbaInboundService>().FbaInboundExists(new UmlagerungKey(CurrentSelectedUmlagerungId));
 }
