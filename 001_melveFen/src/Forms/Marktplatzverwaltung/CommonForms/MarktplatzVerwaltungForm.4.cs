@@ -16,6 +16,7 @@ using melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe.Mod
 using melveFen.Forms.Marktplatzverwaltung.Onlineshops.FehlerhafteBestellungen;
 using melveFen.Forms.Marktplatzverwaltung.Onlineshops.Kunden;
 using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Models;
+using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.WichtigeEreignisse.Models;
 using talteNor.Actions;
 
 namespace melveFen.Forms.Marktplatzverwaltung.CommonForms;

@@ -42,6 +42,7 @@ using melveFen.Forms.Marktplatzverwaltung.Onlineshops.Kunden;
 using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Forms;
 using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Models;
 using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.WichtigeEreignisse.Forms;
+using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.WichtigeEreignisse.Models;
 using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Bestellungen;
 using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Belegupload;
 using talteNor;
