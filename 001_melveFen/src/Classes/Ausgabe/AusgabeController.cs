@@ -171,7 +171,7 @@ namespace melveFen.Classes.Ausgabe
                 }
                 if (aktiv(einstellungen.Speichern))
                 {
-                    string datei = Datei(string.IsNullOrEmpty(einstellungen.Pfad) ? Ordner(einstellungen.Speichern.Ordner, beleg) : einstellungen.Pfad, ausgabeElement, kBeleg, belege.Count, ".pdf", Dateiname(speichervorlage, beleg));
+                    string datei = Datei(string.IsNullOrEmpty(einstellungen.Pfad) ? Ordner(einstellungen.Speichern.Ordner, beleg) : einstellungen.Pfad, ausgabeElement, kBeleg, belege.Count, ".pdf", () => Dateiname(speichervorlage, beleg));
                     if (speicherprojekt != null)
                         Connector().export(speicherprojekt, beleg, FileTypes.Pdf, datei);
                     else
@@ -408,12 +408,12 @@ namespace melveFen.Classes.Ausgabe
             return template.Render(AusgabeRenderDataFactory.GetRenderData(beleg, false), out string text) ? text : throw new InvalidOperationException(template.Errors.First().Message);
         }
 
-        /// <summary>The file of one document: the one named, the folder named (else the temporary one) with the name given or the element's name and the key, or the name with the key where there are several documents.</summary>
-        private static string Datei(string pfad, IAusgabeElement ausgabeElement, int kBeleg, int anzahl, string endung, string name = null)
+        /// <summary>The file of one document: the one named, the folder named (else the temporary one) with the name given (asked only there) or the element's name and the key, or the name with the key where there are several documents.</summary>
+        private static string Datei(string pfad, IAusgabeElement ausgabeElement, int kBeleg, int anzahl, string endung, Func<string> name = null)
         {
             if (string.IsNullOrEmpty(pfad) || Directory.Exists(pfad))
             {
-                return Path.Combine(string.IsNullOrEmpty(pfad) ? Path.GetTempPath() : pfad, name ?? ausgabeElement + "_" + kBeleg + endung);
+                return Path.Combine(string.IsNullOrEmpty(pfad) ? Path.GetTempPath() : pfad, name?.Invoke() ?? ausgabeElement + "_" + kBeleg + endung);
             }
 
             return anzahl == 1 ? pfad : Path.Combine(Path.GetDirectoryName(Path.GetFullPath(pfad)), Path.GetFileNameWithoutExtension(pfad) + "_" + kBeleg + Path.GetExtension(pfad));
