@@ -1,5 +1,6 @@
 using prireTec.classes.solsaTecOLD;
 using System.ComponentModel.DataAnnotations;
+using System.Windows.Forms;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.KonfigurationsGruppen.Resources;
 

@@ -1,11 +1,12 @@
 // Written: the management of the configurator groups; the first commit does not hold this screen, only its texts
-// (KonfigurationsGruppenVerwaltungResources, KonfigurationsGruppenVerwaltungView_*): it lists every group, opens the
+// (KonfigurationsGruppenVerwaltungResources, KonfigurationsGruppenVerwaltungView_*) and its rows (KonfigGruppeColumnDefinition): it lists every group, opens the
 // group editor (ConfigGroupsEditDlg) and the group's components (ConfigGroupItemsDlg), and deletes the marked groups.
 using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Forms.KonfigurationsGruppen;
 using melveFen.Forms.KonfigurationsGruppen.Resources;
 using melveFen.Forms.KonfigurationsGruppen.Services;
 using privaNix;
@@ -71,13 +72,16 @@ namespace melveFen.Forms.Konfigurator
             Load += (sender, e) => Laden();
         }
 
-        /// <summary>Reads every configurator group with its name in the standard language.</summary>
+        /// <summary>Reads every configurator group with its name in the standard language, each as the first commit's row <see cref="KonfigGruppeColumnDefinition"/>.</summary>
         private void Laden()
         {
             _lvGruppen.BeginUpdate();
             _lvGruppen.Items.Clear();
             foreach (dbKonfiggruppe oGruppe in new dbKonfiggruppe().fetchAll(0))
-                _lvGruppen.Items.Add(new ListViewItem(new[] { oGruppe.Name, oGruppe.get("kKonfiggruppe", true), oGruppe.get("cKommentar", true) }) { Tag = oGruppe });
+            {
+                var oZeile = new KonfigGruppeColumnDefinition(oGruppe);
+                _lvGruppen.Items.Add(new ListViewItem(new[] { oZeile.Gruppe, oZeile.kKonfigGruppe.ToString(), oZeile.Kommentar }) { Tag = oGruppe });
+            }
             _lvGruppen.EndUpdate();
         }
 

@@ -22,6 +22,18 @@ namespace prireTec.classes.solsaTecOLD
             get { return get("cName", true); }
         }
 
+        /// <summary>Der Kommentar der Gruppe.</summary>
+        public string Kommentar
+        {
+            get { return get("cKommentar", true); }
+        }
+
+        /// <summary>Der Schlüssel der Gruppe (kKonfiggruppe).</summary>
+        public int KonfigGruppeKey
+        {
+            get { return getInt("kKonfiggruppe"); }
+        }
+
         /// <summary>Alle Konfiguratorgruppen (<paramref name="kArtikel"/> 0), sonst die dem Artikel zugeordneten (tArtikelKonfiggruppe).</summary>
         public ArrayList fetchAll(int kArtikel)
         {
