@@ -337,6 +337,47 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Zahlungsabgleich_EditingAnOutgoingPaymentNotSent_OpensItsAccountsDialog_AndWritesTheAmountChangedBack()
+        {
+            // Outgoing payment 5 of 25.00 from PayPal account 3 is not sent yet.
+            datenbank.Query<ZahlungsabgleichKontoEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<ZahlungsabgleichKontoEntity>
+            {
+                new() { Id = 3, ZahlungsabgleichModulId = 3, KontoIdentifikation = "api1.shop.example.com", Name = "PayPal", Sichtbar = true },
+            });
+            // It refunds 25.00 of a payment of 50.00 that PayPal received.
+            var fake = Datenbank(sitzungFrei: true, zugewiesen: 50m, sql => sql.Contains("FROM [Zahlungsabgleich].[lvZahlungsausganguebersicht]")
+                ? drariLin.Tests.FakeConnection.Row("kZahlungsabgleichAusgang", 5, "kZahlungsabgleichKonto", 3, "kZahlungAusgang", 9, "fBetrag", 25m, "fReferenzBetrag", 50m,
+                    "cReferenzTransaktionID", "8MC585209K746392H", "cWaehrungISO", "EUR", "cName", "Holz AG", "kAnlagebenutzer", 2, "dAnlagedatum", new DateTime(2026, 12, 1))
+                : null, BenutzerRecht.Ausgaenge_Ansehen, BenutzerRecht.AccZahlungsabgleichEingang);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            string empfaenger = null;
+            idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "PayPalEditRefundForm");
+                if (dialog == null || empfaenger != null)
+                    return;
+                empfaenger = dialog.Controls.Find("tbSender", true)[0].Text;
+                dialog.Controls.Find("tbAmountRefund", true)[0].Text = "20";
+                ((Button)dialog.AcceptButton).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                var fenster = Oeffnen(fake, "auszahlungen/nichtGesendet", "lvAusgangszahlungen");
+                ((talteNor.Actions.BaseAction)fenster.ActionZahlungsausgangEdit).Fire();
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            Assert.That(empfaenger, Does.StartWith("Holz AG"));
+            var update = fake.Sent("UPDATE [dbo].[tZahlungsabgleichAusgang]").Single();
+            Assert.That(new[] { update["Id"], update["Betrag"] }, Is.EqualTo(new object[] { 5, 20m }));
+        }
+
+        [Test]
         public void Zahlungsabgleich_StartingTheFetchOfTheAccounts_AsksForTheBankingLicenceFirst_WhichIsRefused_SoNoAccountIsFetched()
         {
             // The PayPal module has one account.
