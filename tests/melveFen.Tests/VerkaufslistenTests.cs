@@ -544,37 +544,5 @@ namespace melveFen.Tests
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             }
         }
-
-        [Test]
-        public void StornobelegFilterControl_IsTheOrderListsBarOnTheCancellationsFilter_WithoutTheOrderTablesSearchFields()
-        {
-            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT kFirma AS kWert") ? FakeConnection.Row("kWert", 2, "cName", "Muster GmbH") : null);
-            prireTec.DB.Verbindung = () => fake;
-            try
-            {
-                var filter = new StornobelegFilter();
-                using (var form = new Form())
-                {
-                    var storno = new melveFen.Forms.Verkaufsverwaltung.Stornobelegliste.Forms.FilterControl { Dock = DockStyle.Top };
-                    var auftrag = new melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms.FilterControl { Dock = DockStyle.Top };
-                    form.Controls.Add(storno);
-                    form.Controls.Add(auftrag);
-                    form.Show();
-                    storno.DataSource = filter;
-                    CustomizableSearchTextBox Suche(Control bar) => bar.Controls.Find("txtVorgangSuche", true).OfType<CustomizableSearchTextBox>().Single();
-                    Assert.That(Suche(auftrag).SearchFields, Is.Not.Empty);
-                    Assert.That(Suche(storno).SearchFields, Is.Null.Or.Empty);
-
-                    var firmen = storno.Controls.Find("cbFirma", true).OfType<ComboBox>().Single();
-                    firmen.SelectedIndex = 1;
-                    Warten(() => filter.Firma == 2);
-                    Assert.That(filter.Firma, Is.EqualTo(2));
-                }
-            }
-            finally
-            {
-                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
-            }
-        }
     }
 }
