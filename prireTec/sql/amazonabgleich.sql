@@ -23,3 +23,30 @@ CREATE TABLE dbo.tVcsSelfInvoiceLogeintrag (
     cMeldung NVARCHAR(MAX) NULL
 );
 GO
+
+-- The VCS Lite upload queue that the marketplace window's upload list reads and requeues (VcsLiteBeleguploadRepository,
+-- CYLATRO.Data's VcsLiteUploadQueueRepository). No file names it (it follows Amazon.tIduUploadQueue): created where a
+-- database lacks it, with the columns those two read and write.
+IF SCHEMA_ID(N'Amazon') IS NULL
+    EXEC(N'CREATE SCHEMA Amazon');
+GO
+
+IF OBJECT_ID(N'Amazon.tVcsLiteUploadQueue', N'U') IS NULL
+CREATE TABLE Amazon.tVcsLiteUploadQueue (
+    kVcsLiteUploadQueue INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kExternerBeleg INT NOT NULL,
+    kUser INT NOT NULL,
+    cOrderId NVARCHAR(255) NULL,
+    nBelegtyp INT NOT NULL DEFAULT 0,
+    cBelegnummer NVARCHAR(255) NULL,
+    dBelegdatumUtc DATETIME NOT NULL,
+    dLetzteStatusAenderung DATETIME NULL,
+    nStatus INT NOT NULL DEFAULT 0,
+    dAusgabeGestartetUtc DATETIME NULL,
+    dAusgabeBeendetUtc DATETIME NULL,
+    dUploadErfolgtUtc DATETIME NULL,
+    cMeldung NVARCHAR(MAX) NULL,
+    nAusgabeVersuche INT NOT NULL DEFAULT 0,
+    nUploadVersuche INT NOT NULL DEFAULT 0
+);
+GO
