@@ -96,6 +96,12 @@ namespace melveFen.Tests
                         table.Rows.RemoveAt(p.Values.OfType<int>().Single() == 2 ? 0 : 1);
                     return table;
                 }
+                if (sql == "SELECT Warenlager = kWarenlager, Name = cName FROM tWarenlager")
+                {
+                    var table = FakeConnection.Row("Warenlager", 1, "Name", "Halle 1");
+                    table.Rows.Add(2, "Halle 2");
+                    return table;
+                }
                 if (sql.StartsWith("SELECT kWarenLager, cName FROM tWarenLager"))
                     return FakeConnection.Row("kWarenLager", 2, "cName", "Halle 2");
                 if (sql.StartsWith("SELECT COUNT(*) FROM tLieferantenBestellung WHERE kLieferant"))
@@ -690,6 +696,59 @@ namespace melveFen.Tests
                 insert.Value["@p" + insert.Key.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf("[" + spalte + "]")];
             Assert.That(positionen.Select(insert => wert(insert, "cArtNr")), Is.EqualTo(new[] { "A-0", "A-2", "A-0", "A-2" }));
             Assert.That(positionen.Select(insert => wert(insert, "kLieferantenBestellung")), Is.All.EqualTo(50), "onto the copy");
+        }
+
+        [Test]
+        public void Bestellungsliste_ChangingTheWarehouse_WritesTheChosenWarehouseIntoTheOrdersNotPartlyDeliveredYet()
+        {
+            var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
+            // The warehouse chooser reads the warehouses on the old core's connection, through CYLATRO.Data's connection factory.
+            string anmeldung = prireTec.DB.conString;
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            prireTec.DB.conString = "Server=fake;Database=eazybusiness";
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = connectionString => fake;
+            var meldungen = new List<string>();
+            EventHandler waehlen = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    meldungen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = DialogResult.OK;
+                }
+                var dialog = Application.OpenForms.OfType<melveFen.Forms.Einkauf.Lagerauswahl.LagerauswahlForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                var lager = (CYLATRO.Common.Forms.ListView.DataListView)dialog.Controls.Find("dataListView_Lager", true).Single();
+                // The second warehouse is chosen, then confirmed.
+                if (lager.Items.Count == 2 && dialog.DataSource.SelectedLager != lager.Items[1].Tag)
+                    lager.SelectedItem = lager.Items[1].Tag;
+                else if (lager.Items.Count == 2)
+                    dialog.DialogResult = DialogResult.OK;
+            };
+            Application.Idle += waehlen;
+            var zeit = new Timer { Interval = 30000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            zeit.Start();
+            try
+            {
+                controller.ActionBestellungLagerAendernOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel>
+                {
+                    new BestellungViewModel(new BestellungBase { Id = 3, Status = prireTec.classes.solsaTec.galviVia.Status.Bestellt }),
+                    new BestellungViewModel(new BestellungBase { Id = 4, Status = prireTec.classes.solsaTec.galviVia.Status.Teilgeliefert })
+                }));
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= waehlen;
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                prireTec.DB.conString = anmeldung;
+            }
+
+            Assert.That(meldungen, Is.EqualTo(new[] { melveFen.Properties.Resources.BestellungsListeController_ActionBestellungLagerAendern_Lagerwechsel_von_freigegebenen_Bestellungen_nicht_moeglich_ }));
+            Assert.That(fake.Sent("SELECT Warenlager = kWarenlager, Name = cName FROM tWarenlager"), Has.Count.EqualTo(1));
+            Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }), "the partly delivered order keeps its warehouse");
+            Assert.That(fake.Updated("tLieferantenBestellung", "kLager"), Is.EqualTo(2));
         }
 
         [Test]

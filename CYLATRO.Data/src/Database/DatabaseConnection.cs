@@ -51,10 +51,10 @@ namespace CYLATRO.Database
         }
 
         /// <param name="connection">A connection of another SQL client (prireTec's DB.ConnectionFactory()); a connection
-        /// on its connection string is used.</param>
+        /// from <see cref="DbConnectionManager.ConnectionFactory"/> on its connection string is used.</param>
         /// <param name="autoClose">True: disposing this closes and disposes the connection used.</param>
         public DatabaseConnection(IDbConnection connection, bool autoClose)
-            : this(connection as SqlConnection ?? new SqlConnection(connection?.ConnectionString), autoClose)
+            : this(connection as SqlConnection ?? DbConnectionManager.ConnectionFactory(connection?.ConnectionString), autoClose)
         {
         }
 

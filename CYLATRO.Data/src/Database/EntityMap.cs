@@ -64,7 +64,8 @@ namespace CYLATRO.Database
             if (Properties.Any(p => p.GetCustomAttribute<ColumnAttribute>() != null))
             {
                 SqlMapper.SetTypeMap(type, new CustomPropertyTypeMap(type, (t, column) =>
-                    Properties.FirstOrDefault(p => string.Equals(Column(p), column, StringComparison.OrdinalIgnoreCase))));
+                    Properties.FirstOrDefault(p => string.Equals(Column(p), column, StringComparison.OrdinalIgnoreCase))
+                    ?? Properties.FirstOrDefault(p => string.Equals(p.Name, column, StringComparison.OrdinalIgnoreCase))));
             }
         }
 
@@ -92,7 +93,7 @@ namespace CYLATRO.Database
 
         public static EntityMap Get(Type type) => Maps.GetOrAdd(type, t => new EntityMap(t));
 
-        /// <summary>Lets Dapper read the [Column] names of an entity class in plain queries too.</summary>
+        /// <summary>Lets Dapper read the [Column] names of an entity class in plain queries too (else the property's name).</summary>
         public static void Register(Type type)
         {
             if (type.IsClass && type != typeof(string) && type != typeof(object) && !type.IsArray)
