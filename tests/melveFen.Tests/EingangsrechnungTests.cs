@@ -2,18 +2,25 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using melveFen.Forms.Beschaffung.Eingangsrechnung;
+using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste;
+using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models;
+using melveFen.Forms.Einkaufsverwaltung.Models;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
 using privaNix;
 using prireTec;
+using prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste;
 using prireTec.classes.solsaTec;
+using talteNor.Actions;
 
 namespace melveFen.Tests
 {
@@ -63,12 +70,14 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void FromSupplierOrders_TakesOverTheDeliveredPositions_AndSavesTheInvoiceWithThem()
+        public void FromSupplierOrders_TakesOverTheDeliveredPositions_AndSavesTheInvoiceWithThem_OnlyForOneSuppliersOrders()
         {
             var fake = new FakeConnection((sql, p) =>
             {
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellung WHERE", StringComparison.Ordinal))
-                    return FakeConnection.Row("kLieferantenBestellung", 21, "kLieferant", 4, "kLieferantenBestellungLieferant", 9, "cEigeneBestellnummer", "B-21",
+                    // Order 22 is another supplier's.
+                    return p.Values.OfType<int>().Contains(22) ? FakeConnection.Row("kLieferantenBestellung", 22, "kLieferant", 5)
+                        : FakeConnection.Row("kLieferantenBestellung", 21, "kLieferant", 4, "kLieferantenBestellungLieferant", 9, "cEigeneBestellnummer", "B-21",
                         "nStatus", 5, "dLieferdatum", new DateTime(2026, 3, 1));
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellungPos WHERE", StringComparison.Ordinal))
                 {
@@ -102,8 +111,14 @@ namespace melveFen.Tests
             DB.Verbindung = () => fake;
             string[] aZeilen = null;
             string cZahlungsziel = null;
+            int nMeldungen = 0;
             EventHandler idle = (sender, e) =>
             {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    nMeldungen++;
+                    box.DialogResult = DialogResult.OK;
+                }
                 var form = Application.OpenForms.OfType<Eingangsrechnung>().FirstOrDefault(f => f.Visible);
                 if (form == null)
                     return;
@@ -112,13 +127,21 @@ namespace melveFen.Tests
                 cZahlungsziel = ((DateTimePicker)form.Controls.Find("dtpZahlungsziel", true).Single()).Value.ToString("yyyy-MM-dd");
                 ((cylatroDialogFooter)form.Controls.Find("dfDialogFooter", true).Single()).getButton(cylatroFooterType.OK).PerformClick();
             };
+            // The supplier orders list's "incoming invoice of the delivered quantities" for the chosen orders, as the purchasing window wires it.
+            var liste = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));
+            typeof(BestellungslisteController).GetField("_logger", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(liste, log4net.LogManager.GetLogger("Einkaufsverwaltung"));
+            typeof(BestellungslisteController).GetField("_bestellungslisteDataSource", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(liste, new EinkaufsverwaltungDataSource().BestellungBestellungsliste);
+            Func<int[], ActionRunEventArgs<IList<BestellungViewModel>>> bestellungen = keys =>
+                new ActionRunEventArgs<IList<BestellungViewModel>>(keys.Select(k => new BestellungViewModel(new BestellungBase { Id = k })).ToList());
             Application.Idle += idle;
             try
             {
-                using (var form = new Eingangsrechnung(new[] { new cylatroLieferantenbestellung(21) }, true))
-                {
-                    Assert.That(form.ShowDialog(), Is.EqualTo(DialogResult.OK));
-                }
+                liste.ActionCreateEingangsrechnungNurGeliefertOnRun(this, bestellungen(new[] { 21 }));
+
+                // Orders of two suppliers make no invoice.
+                liste.ActionCreateEingangsrechnungNurGeliefertOnRun(this, bestellungen(new[] { 21, 22 }));
+                Assert.That(nMeldungen, Is.EqualTo(1));
+                Assert.That(fake.Sent("INSERT INTO tEingangsrechnung (").Count, Is.EqualTo(1));
             }
             finally
             {
