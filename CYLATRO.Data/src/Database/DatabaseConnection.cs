@@ -51,7 +51,7 @@ namespace CYLATRO.Database
         }
 
         /// <param name="connection">A connection of another SQL client (prireTec's DB.ConnectionFactory()); a connection
-        /// from <see cref="DbConnectionManager.ConnectionFactory"/> on its connection string is used.</param>
+        /// that <see cref="DbConnectionManager.ConnectionFactory"/> makes on its connection string is used.</param>
         /// <param name="autoClose">True: disposing this closes and disposes the connection used.</param>
         public DatabaseConnection(IDbConnection connection, bool autoClose)
             : this(connection as SqlConnection ?? DbConnectionManager.ConnectionFactory(connection?.ConnectionString), autoClose)
