@@ -1636,6 +1636,40 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void GlobaleEinstellungen_WritesOnOkTheOptionThatWasChanged_AndNothingOnCancel()
+        {
+            // The saved settings' notice answered without a window.
+            MeldungenMitJa();
+            var factory = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            answer = (sql, parameters) => sql.StartsWith("SELECT cKey, cValue FROM tOptions")
+                ? Table(new[] { "cKey", "cValue" }, new object[] { "PasswortComlexityNeedNumerics", "0" }, new object[] { "PasswordMainExpireDays", "90" }, new object[] { "DrameTorLogzipfilePath", "" }) : null;
+            try
+            {
+                foreach (bool ok in new[] { false, true })
+                {
+                    if (ok)
+                        Assert.That(fake.Sent("UPDATE tOptions"), Is.Empty, "Abbrechen writes nothing");
+                    WhenShown<melveFen.Forms.Einstellungen.Globale.GlobaleEinstellungenForm>(form =>
+                    {
+                        ((CheckBox)form.Controls.Find("cbNeedDigit", true).Single()).Checked = true;
+                        ((Button)(ok ? form.AcceptButton : form.CancelButton)).PerformClick();
+                    });
+
+                    Assert.That(new CQuadeDor().CYLATRO_GlobaleEinstellungen("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+                }
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = factory;
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            var geschrieben = fake.Sent("UPDATE tOptions SET cValue = @cValue WHERE cKey = @cKey");
+            Assert.That(geschrieben.Select(p => p["@cKey"] + "=" + p["@cValue"]).ToArray(), Is.EqualTo(new[] { "PasswortComlexityNeedNumerics=1" }));
+        }
+
+        [Test]
         public void PruefeRecht_GrantsTheRightOnlyWhenAGroupOfThePassedUserHoldsItActive()
         {
             answer = (sql, parameters) => sql.StartsWith("SELECT COUNT(*) FROM dbo.tRechte r JOIN dbo.tRechtBenutzerGruppenZuordnung")

@@ -12,10 +12,11 @@ namespace CYLATRO.Database.Maintenance
     {
         private readonly IDbConnection _connection;
 
-        /// <param name="connection">The connection to the database; opened for each query when it is closed.</param>
+        /// <param name="connection">The connection to the database; its queries go through the data layer's
+        /// <see cref="DbConnectionManager.ConnectionFactory"/> on that database, opened for each query.</param>
         public DatabaseInformation(IDbConnection connection)
         {
-            _connection = connection;
+            _connection = DbConnectionManager.ConnectionFactory(connection.ConnectionString);
         }
 
         /// <summary>
