@@ -4,6 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Database;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using Microsoft.Extensions.DependencyInjection;
+using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification;
+using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
+using melveFen.WawiKern;
 using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
 using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.WichtigeEreignisse.Forms;
@@ -20,7 +26,8 @@ namespace melveFen.Tests
     /// The further channels' lists of the marketplace window on a faked connection: the window's data source loads the
     /// offers only when shown, the node's mode reaches the query as a parameter, and the chosen offer's errors are read
     /// for it alone; the events list shows the events, its filter bar's choices reach the query as parameters, choosing
-    /// an unread event marks it read, and only an event with a record may be opened.
+    /// an unread event marks it read, and only an event with a record may be opened; the events' service, as the core's
+    /// container hands it out, marks the chosen events read and deletes them with their details.
     /// </summary>
     [TestFixture]
     public class WeitereVerkaufskanaeleTests
@@ -144,6 +151,45 @@ namespace melveFen.Tests
                 var abfrage = _abfragen.Last();
                 Assert.That(abfrage.Sql, Does.Contain("WHERE tShopScx.cChannel = @p0 AND tNotification.nSeverity = @p1 AND (tNotification.cReferenz LIKE @p2 OR Meldung.cNachricht LIKE @p2)"));
                 Assert.That(abfrage.Werte.Values, Is.EqualTo(new object[] { "Otto", (byte)ScxNotificationSeverity.Error, "%B-%" }));
+            }
+        }
+
+        private sealed class VerbindungsModul : ModuleBase
+        {
+            private readonly Func<IDatabaseConnection> _connectionFactory;
+
+            public VerbindungsModul(Func<IDatabaseConnection> connectionFactory) => _connectionFactory = connectionFactory;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_connectionFactory);
+        }
+
+        [Test]
+        public void ScxNotificationService_FromTheCoresContainer_MarksTheChosenEventsRead_AndDeletesThemWithTheirDetails()
+        {
+            var befehle = new List<(string Sql, int Ereignis)>();
+            _verbindung.BeginBatch().Returns(_verbindung);
+            _verbindung.When(v => v.ExecuteNonQuery(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()))
+                .Do(call => befehle.Add((call.ArgAt<string>(0), (int)call.ArgAt<object>(1).GetType().GetProperty("kNotification").GetValue(call.ArgAt<object>(1)))));
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new VerbindungsModul(() => _verbindung) });
+            try
+            {
+                var service = DiContainer.Instance.GetInstance<IScxNotificationService>();
+
+                service.AlsGelesenSetzen(new[] { new ScxNotificationKey(8), new ScxNotificationKey(9) });
+                Assert.That(befehle, Is.EqualTo(new[] { ("UPDATE SCX.tNotification SET nGelesen = 1 WHERE kNotification = @kNotification", 8), ("UPDATE SCX.tNotification SET nGelesen = 1 WHERE kNotification = @kNotification", 9) }));
+
+                befehle.Clear();
+                service.DeleteById(new[] { new ScxNotificationKey(7) });
+                Assert.That(befehle.Select(b => b.Sql.Split(' ')[2] + " " + b.Ereignis), Is.EqualTo(new[] { "SCX.tNotificationDetail 7", "SCX.tNotification 7" }));
+
+                service.DeleteById(Enumerable.Empty<ScxNotificationKey>());
+                Assert.That(befehle.Count, Is.EqualTo(2), "nothing chosen, nothing written");
+            }
+            finally
+            {
+                // The program's own connections again for the fixtures after this one (the core starts only once).
+                DiContainer.Instance.LoadModules(new[] { new VerbindungsModul(() => DbConnectionManager.Current.GetDatabaseConnection()) });
             }
         }
 
