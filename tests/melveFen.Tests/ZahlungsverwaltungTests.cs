@@ -275,6 +275,7 @@ namespace melveFen.Tests
                 Application.Idle -= idle;
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
                 WawiKernStartup.Run(0, false);
+                DiContainer.Instance.LoadModules(new[] { new Rechnungsdetails(null, null) });
             }
 
             rechnungsdetails.Received(1).EditRechnung(Arg.Is<CYLATRO.Data.Contracts.Keys.RechnungKey>(k => k.kRechnung == 8));
@@ -411,8 +412,16 @@ namespace melveFen.Tests
                 _auftrag = auftrag;
             }
 
+            /// <summary>The substitutes; without them, the program's own services again (as WawiModule registers them).</summary>
             public override void Configure(ITypeRegistrar typeRegistrar)
             {
+                if (_dialog == null)
+                {
+                    typeRegistrar.RegisterTypeInstance<IRechnungsdetailsDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Rechnungsdetails.RechnungsdetailsDialogService>();
+                    typeRegistrar.RegisterTypeInstance<IAuftragsdetailsDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Auftragsdetails.AuftragsdetailsDialogService>();
+                    return;
+                }
+
                 typeRegistrar.AddSingleton(_dialog);
                 typeRegistrar.AddSingleton(_auftrag);
             }
