@@ -7,8 +7,13 @@ using CYLATRO.Data.Contracts.TransferObjects.Authorization;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
+using Microsoft.Extensions.DependencyInjection;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.Dialog;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using CYLATRO.Wawi.UserManagement.Contracts;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts;
+using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Auftragssplit;
 using melveFen.Classes.Rechteverwaltung;
@@ -126,65 +131,64 @@ namespace melveFen.Tests
             Assert.That(Gesendet("UPDATE Verkauf.tAuftrag SET kColor = @kColor WHERE nType = @nType AND kAuftrag IN (@k0)").Single()["@kColor"], Is.EqualTo(DBNull.Value));
         }
 
-        [Test]
-        public void SplitAuftrag_TakesTheOpenQuantityIntoANewOrder_TheShippingPositionsStay_AndTheOptionCopiesThem()
+        private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
         {
-            var service = DiContainer.Instance.GetInstance<IAuftragsdetailsService>();
+            private readonly IMessageWindowService _meldungen;
 
-            ISplitResult ohne = service.SplitAuftrag(new VerkaufAuftragKey(4), AuftragssplitOptionen.None);
-            Assert.That(ohne.HasError, Is.False);
-            Assert.That(Gesendet("DECLARE @cSpalten"), Is.Empty);
+            public Meldungen(IMessageWindowService meldungen) => _meldungen = meldungen;
 
-            ISplitResult mit = service.SplitAuftrag(new VerkaufAuftragKey(4), AuftragssplitOptionen.CreateVersandArtikel);
-            Assert.That(mit.HasError, Is.False);
-            var erwartet = new Dictionary<string, object> { ["@kBestellung"] = 4, ["@kNeu"] = 12, ["@nType"] = 2 };
-            Assert.That(Gesendet("UPDATE dbo.tBestellpos SET tBestellung_kBestellung = @kBestellung WHERE tBestellung_kBestellung = @kNeu AND nType = @nType"),
-                Is.EqualTo(new[] { erwartet, erwartet }));
-            Assert.That(Gesendet("DECLARE @cSpalten").Single(), Is.EquivalentTo(erwartet));
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_meldungen);
         }
 
         [Test]
-        public void ManuellerSplitt_AsksWhetherTheShippingPositionsGoToo_SplitsAsAnswered_NotOnCancel_AndShowsTheSplitsError()
+        public void ManuellerSplitt_AsksWhetherTheShippingPositionsGoToo_TakesTheOpenQuantityIntoANewOrderAsAnswered_NotOnCancel_AndShowsTheSplitsError()
         {
-            Assert.That(DiContainer.Instance.GetInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IManuellerSplittDialogService>(),
-                Is.InstanceOf<CYLATRO.Wawi.Verkaufsverwaltung.Auftragssplit.ManuellerSplittDialogService>());
-            var meldungen = Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
-            var auftraege = Substitute.For<IAuftragsdetailsService>();
-            auftraege.SplitAuftrag(Arg.Any<VerkaufAuftragKey>(), AuftragssplitOptionen.None).Returns(new SplitResult("Auftrag splitten", "nichts zu teilen"));
-            auftraege.SplitAuftrag(Arg.Any<VerkaufAuftragKey>(), AuftragssplitOptionen.CreateVersandArtikel).Returns(new SplitResult());
-            var dialog = new CYLATRO.Wawi.Verkaufsverwaltung.Auftragssplit.ManuellerSplittDialogService(meldungen, auftraege);
-            void Antwort(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult antwort) =>
-                meldungen.ShowMessage(Arg.Any<string>(), "Auftrag splitten", CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNoCancel, Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), false).Returns(antwort);
+            // The sales window's manual split, as its controller takes it from the container.
+            var meldungen = Substitute.For<IMessageWindowService>();
+            DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            try
+            {
+                var dialog = DiContainer.Instance.GetInstance<IManuellerSplittDialogService>();
+                void Splitten(int kAuftrag, DialogResult antwort)
+                {
+                    meldungen.ShowMessage(default, default, MessageBoxButton.YesNoCancel, default, default).ReturnsForAnyArgs(antwort);
+                    dialog.SplitAuftrag(new VerkaufAuftragKey(kAuftrag));
+                }
 
-            Antwort(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Cancel);
-            dialog.SplitAuftrag(new VerkaufAuftragKey(4));
-            Assert.That(auftraege.ReceivedCalls(), Is.Empty);
+                Splitten(4, DialogResult.Cancel);
+                Assert.That(_fake.Statements, Is.Empty);
 
-            Antwort(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
-            dialog.SplitAuftrag(new VerkaufAuftragKey(4));
-            auftraege.Received(1).SplitAuftrag(Arg.Is<VerkaufAuftragKey>(key => key.kAuftrag == 4), AuftragssplitOptionen.CreateVersandArtikel);
-            meldungen.DidNotReceive().ShowMessage("nichts zu teilen", Arg.Any<string>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), false);
+                Splitten(4, DialogResult.No);
+                Assert.That(Gesendet("SET XACT_ABORT ON;").Single()["@kBestellung"], Is.EqualTo(4));
+                Assert.That(Gesendet("DECLARE @cSpalten"), Is.Empty);
 
-            Antwort(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No);
-            dialog.SplitAuftrag(new VerkaufAuftragKey(4));
-            auftraege.Received(1).SplitAuftrag(Arg.Is<VerkaufAuftragKey>(key => key.kAuftrag == 4), AuftragssplitOptionen.None);
-            meldungen.Received(1).ShowMessage("nichts zu teilen", "Auftrag splitten", CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Error, false);
+                Splitten(4, DialogResult.Yes);
+                var erwartet = new Dictionary<string, object> { ["@kBestellung"] = 4, ["@kNeu"] = 12, ["@nType"] = 2 };
+                Assert.That(Gesendet("UPDATE dbo.tBestellpos SET tBestellung_kBestellung = @kBestellung WHERE tBestellung_kBestellung = @kNeu AND nType = @nType"),
+                    Is.EqualTo(new[] { erwartet, erwartet }));
+                Assert.That(Gesendet("DECLARE @cSpalten").Single(), Is.EquivalentTo(erwartet));
+                meldungen.DidNotReceive().ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.OK, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
+
+                // Order 9 has nothing open beside a delivery.
+                Splitten(9, DialogResult.Yes);
+                meldungen.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("nichts zu teilen")), "Auftrag splitten", MessageBoxButton.OK, MessageBoxIcon.Error, false);
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
         }
 
         [Test]
-        public void SplitAuftrag_WithoutAnOrder_OrWithNothingOpenBesideADelivery_ReportsItsError_AndChangesNothing()
+        public void SplitAuftrag_WithoutAnOrder_ReportsItsError_AndChangesNothing()
         {
             var service = DiContainer.Instance.GetInstance<IAuftragsdetailsService>();
 
             ISplitResult ohneAuftrag = service.SplitAuftrag(null, AuftragssplitOptionen.None);
-            ISplitResult nichtsOffen = service.SplitAuftrag(new VerkaufAuftragKey(9), AuftragssplitOptionen.CreateVersandArtikel);
 
             Assert.That(ohneAuftrag.HasError, Is.True);
             Assert.That(ohneAuftrag.GetErrorTitel(), Is.EqualTo("Auftrag splitten"));
-            Assert.That(nichtsOffen.HasError, Is.True);
-            Assert.That(nichtsOffen.GetErrorMessage(), Does.Contain("nichts zu teilen"));
-            Assert.That(Gesendet("SET XACT_ABORT ON;").Single()["@kBestellung"], Is.EqualTo(9));
-            Assert.That(_fake.Statements.Count, Is.EqualTo(1));
+            Assert.That(_fake.Statements, Is.Empty);
         }
     }
 }
