@@ -522,27 +522,45 @@ namespace melveFen.Tests
         {
             var fake = new FakeConnection((sql, parameters) =>
                 sql.StartsWith("SELECT t.cExterneAuftragsnummer") ? FakeConnection.Row("cExterneAuftragsnummer", "302-1", "kExternerBeleg", 12, "cBelegnummer", "EB-12", "dBelegdatumUtc", new DateTime(2026, 3, 1, 12, 0, 0)) : null);
+            WawiKernStartup.Run(0, false);
             prireTec.DB.Verbindung = () => fake;
+            // Each overview shown: its rows are noted and it is closed.
+            var gezeigt = new List<string[][]>();
+            EventHandler idle = (sender, e) =>
+            {
+                foreach (var form in Application.OpenForms.OfType<CYLATRO.Wawi.Amazon.BuchungsdatenUebersicht.BuchungsdatenUebersichtForm>().Where(f => f.Visible).ToList())
+                {
+                    gezeigt.Add(form.Controls.Find("lvBuchungsdaten", true).OfType<System.Windows.Forms.ListView>().Single().Items.Cast<ListViewItem>()
+                        .Select(zeile => zeile.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(zelle => zelle.Text).ToArray()).ToArray());
+                    form.Close();
+                }
+            };
+            var zeit = new Timer { Interval = 30000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
+            Application.Idle += idle;
+            zeit.Start();
             try
             {
-                var uebersicht = new CYLATRO.Wawi.Amazon.BuchungsdatenUebersicht.BuchungsdatenUebersichtDialogService();
-                Assert.That(uebersicht.Lesen(new List<string>()).Rows, Is.Empty);
+                // As the sales and marketplace windows' actions call it.
+                var uebersicht = CYLATRO.Infrastructure.Ioc.DiContainer.Instance.GetInstance<CYLATRO.Wawi.Amazon.Contracts.BuchungsdatenUebersicht.IBuchungsdatenUebersichtDialogService>();
+                uebersicht.ShowBuchungsdatenUebersicht(new List<string>());
                 Assert.That(fake.Statements, Is.Empty);
 
-                var transaktionen = uebersicht.Lesen(new List<string> { "302-1", "302-2", "302-1" });
-                var abfrage = fake.Statements.Single();
-                Assert.That(abfrage.Key, Does.Contain("WHERE t.cExterneAuftragsnummer IN (@p0, @p1)"));
-                Assert.That(new[] { abfrage.Value["@p0"], abfrage.Value["@p1"] }, Is.EqualTo(new[] { "302-1", "302-2" }));
-                using (var form = new CYLATRO.Wawi.Amazon.BuchungsdatenUebersicht.BuchungsdatenUebersichtForm(transaktionen))
-                {
-                    var zeile = form.Controls.Find("lvBuchungsdaten", true).OfType<System.Windows.Forms.ListView>().Single().Items.Cast<ListViewItem>().Single();
-                    Assert.That(zeile.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(zelle => zelle.Text), Is.EqualTo(new[] { "302-1", "12", "EB-12", new DateTime(2026, 3, 1, 12, 0, 0, DateTimeKind.Utc).ToLocalTime().ToString("g") }));
-                }
+                uebersicht.ShowBuchungsdatenUebersicht(new List<string> { "302-1", "302-2", "302-1" });
             }
             finally
             {
+                zeit.Dispose();
+                Application.Idle -= idle;
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             }
+
+            var abfrage = fake.Statements.Single();
+            Assert.That(abfrage.Key, Does.Contain("WHERE t.cExterneAuftragsnummer IN (@p0, @p1)"));
+            Assert.That(new[] { abfrage.Value["@p0"], abfrage.Value["@p1"] }, Is.EqualTo(new[] { "302-1", "302-2" }));
+            Assert.That(gezeigt, Has.Count.EqualTo(2));
+            Assert.That(gezeigt[0], Is.Empty);
+            Assert.That(gezeigt[1].Single(), Is.EqualTo(new[] { "302-1", "12", "EB-12", new DateTime(2026, 3, 1, 12, 0, 0, DateTimeKind.Utc).ToLocalTime().ToString("g") }));
         }
     }
 }
