@@ -93,7 +93,7 @@ namespace melveFen.Tests
                     return FakeConnection.Row("cUSTID", "ATU12345678");
                 // The rate's tax keys: taxable, intra-community, third country, reverse charge.
                 if (sql.StartsWith("SELECT TOP 1 s.kSteuerschluessel"))
-                    return FakeConnection.Row("kSteuerschluessel", 1, "kSteuerschluesselIG", 2, "kSteuerschluesselDrittland", 3, "kSteuerschluesselReverseCharge", 4);
+                    return FakeConnection.Row("kSteuerschluessel", 1, "kSteuerschluesselIG", 2, "kSteuerschluesselDrittland", 3, "kSteuerschluesselReverseCharge", 4, "fSteuersatz", 19m);
                 if (sql == "SELECT * FROM tSpracheUsed")
                     return FakeConnection.Row("kSprache", 1, "cISO", "ger", "nStandard", 1);
                 if (sql == "SELECT * FROM tZahlungsart")
@@ -305,6 +305,22 @@ namespace melveFen.Tests
             }
 
             Assert.That(_fake.Statements.Count(statement => statement.Key.StartsWith("INSERT")), Is.EqualTo(geschrieben));
+        }
+
+        [Test]
+        public void ThePositionsTax_CarriesTheRateOfItsTaxKeysRate_ForATaxableSaleOnly()
+        {
+            // As the shipping window's change of shipping method asks it: the company 1 sells from Germany, the article 5 has class 1 at 19 %.
+            foreach (var fall in new[] { new { Land = "DE", UstId = "", Satz = 19m }, new { Land = "AT", UstId = "ATU12345678", Satz = 0m } })
+            {
+                var steuerermittlung = DiContainer.Instance.GetInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern.ISteuerermittlungService>().CreateSteuerermittlung(
+                    new CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern.SteuerermittlungParameter { FirmaKey = new CYLATRO.Data.Contracts.Keys.FirmaKey(1), VersandlandIso = "DE",
+                        RechnungsadresseLandIso = fall.Land, RechnungsadresseUstId = fall.UstId, LieferadresseLandIso = fall.Land, LieferadresseUstId = fall.UstId });
+                var ergebnis = steuerermittlung.GetSteuerdaten(19m, steuerermittlung.CreateArtikelpositionSteuerermittlungParameter(new CYLATRO.Data.Contracts.Keys.ArtikelKey(5), null,
+                    CYLATRO.Data.Contracts.TransferObjects.Verkauf.Positionstyp.Artikel));
+
+                Assert.That(ergebnis.Steuersatz, Is.EqualTo(fall.Satz), fall.Land);
+            }
         }
 
         [Test]

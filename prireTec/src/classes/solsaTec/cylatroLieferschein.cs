@@ -68,6 +68,9 @@ namespace prireTec.classes.solsaTec
             }
         }
 
+        /// <summary>Die Positionen des Lieferscheins, wie <see cref="PositionenAlt"/> sie liest.</summary>
+        public cylatroLieferscheinposList Positionen => PositionenAlt;
+
         /// <summary>Lädt den neuesten Lieferschein, den der Benutzer zum Auftrag erstellt hat.</summary>
         public void fillByNewestOfBestellung(int kBestellung, int kBenutzer)
         {

@@ -88,7 +88,7 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
             int kSteuerklasse = !string.IsNullOrEmpty(cKlasse) ? Convert.ToInt32(cKlasse, CultureInfo.InvariantCulture)
                 : position?.SteuerklasseKey?.kSteuerklasse > 0 ? position.SteuerklasseKey.kSteuerklasse
                 : GetSteuerklasseForNewArtikel(steuersatz).kSteuerklasse;
-            return new SteuerermittlungResult(kSteuerklasse, GetSteuerschluessel(kSteuerklasse));
+            return new SteuerermittlungResult(kSteuerklasse, GetSteuerschluessel(kSteuerklasse, out decimal fSteuersatz), fSteuersatz);
         }
 
         /// <summary>The tax class of the order's shipping method (tversandart.kSteuerklasse) with its tax key; none is an error.</summary>
@@ -96,7 +96,7 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
         {
             string cKlasse = DB.getScalar("SELECT kSteuerklasse FROM tversandart WHERE kVersandArt = @kVersandArt", new pelriTix("@kVersandArt", auftrag.kVersandArt ?? 0));
             int kSteuerklasse = string.IsNullOrEmpty(cKlasse) ? 0 : Convert.ToInt32(cKlasse, CultureInfo.InvariantCulture);
-            return new SteuerermittlungResult(kSteuerklasse, GetSteuerschluessel(kSteuerklasse));
+            return new SteuerermittlungResult(kSteuerklasse, GetSteuerschluessel(kSteuerklasse, out decimal fSteuersatz), fSteuersatz);
         }
 
         /// <summary>
@@ -104,32 +104,39 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
         /// kSteuerschluesselDrittland, kSteuerschluesselReverseCharge): a taxable sale's in the company's zone that holds the
         /// country of the address that decides, any other's in the zone of the departure country, the departure country's
         /// zone first; without such a zone in the company's home zone. None where the rate names none.
+        /// <paramref name="fSteuersatz"/> is that rate's percentage for a taxable sale, else 0.
         /// </summary>
-        private SteuerschluesselKey GetSteuerschluessel(int kSteuerklasse)
+        private SteuerschluesselKey GetSteuerschluessel(int kSteuerklasse, out decimal fSteuersatz)
         {
+            fSteuersatz = 0;
             if (kSteuerklasse <= 0)
                 return null;
             Steuertyp steuertyp = Steuertyp;
-            DataRow oSatz = DB.getSingleDataRow("SELECT TOP 1 s.kSteuerschluessel, s.kSteuerschluesselIG, s.kSteuerschluesselDrittland, s.kSteuerschluesselReverseCharge " +
+            DataRow oSatz = DB.getSingleDataRow("SELECT TOP 1 s.kSteuerschluessel, s.kSteuerschluesselIG, s.kSteuerschluesselDrittland, s.kSteuerschluesselReverseCharge, s.fSteuersatz " +
                 "FROM tSteuersatz s JOIN tSteuerzone z ON z.kSteuerzone = s.kSteuerzone " +
                 "LEFT JOIN tSteuerzoneLand zl ON zl.kSteuerzone = z.kSteuerzone AND zl.cISO = @cISO " +
                 "WHERE z.kFirma = @kFirma AND s.kSteuerklasse = @kSteuerklasse AND (zl.cISO IS NOT NULL OR z.kSteuerzone = @kSteuerzone) " +
                 "ORDER BY CASE WHEN zl.cISO IS NULL THEN 1 ELSE 0 END, CASE WHEN z.cAbgangslandISO = @cAbgangslandISO THEN 0 ELSE 1 END, s.nPrio DESC",
                 new pelriTix("@cISO", (steuertyp == Steuertyp.Steuerpflichtig ? _cLandIso : _parameter.VersandlandIso) ?? ""), new pelriTix("@kFirma", _kFirma),
                 new pelriTix("@kSteuerklasse", kSteuerklasse), new pelriTix("@kSteuerzone", _kSteuerzone.Value), new pelriTix("@cAbgangslandISO", _parameter.VersandlandIso ?? ""));
+            if (steuertyp == Steuertyp.Steuerpflichtig && oSatz?["fSteuersatz"] is object oRate && !(oRate is DBNull))
+                fSteuersatz = Convert.ToDecimal(oRate, CultureInfo.InvariantCulture);
             object oSchluessel = oSatz?[steuertyp == Steuertyp.InnergemeinschaftlicheLieferung ? "kSteuerschluesselIG" : steuertyp == Steuertyp.Steuerfrei ? "kSteuerschluesselDrittland"
                 : steuertyp == Steuertyp.ReverseCharge ? "kSteuerschluesselReverseCharge" : "kSteuerschluessel"];
             return oSchluessel == null || oSchluessel is DBNull ? null : new SteuerschluesselKey(Convert.ToInt32(oSchluessel, CultureInfo.InvariantCulture));
         }
 
-        /// <summary>The tax class found with its tax key (none where the rate names none); no class is an error.</summary>
+        /// <summary>The tax class found with its tax key (none where the rate names none) and rate; no class is an error.</summary>
         private sealed class SteuerermittlungResult : ISteuerermittlungResult
         {
-            public SteuerermittlungResult(int kSteuerklasse, SteuerschluesselKey steuerschluessel)
+            public SteuerermittlungResult(int kSteuerklasse, SteuerschluesselKey steuerschluessel, decimal steuersatz)
             {
                 SteuerklasseKey = new SteuerklasseKey(kSteuerklasse);
                 SteuerschluesselKey = steuerschluessel;
+                Steuersatz = steuersatz;
             }
+
+            public decimal Steuersatz { get; }
 
             public bool HasError => SteuerklasseKey.kSteuerklasse <= 0;
 

@@ -12,5 +12,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
         SteuerklasseKey SteuerklasseKey { get; }
 
         SteuerschluesselKey SteuerschluesselKey { get; }
+
+        /// <summary>The rate in percent (fMwSt): that of the tax key's rate for a taxable sale, else 0.</summary>
+        decimal Steuersatz { get; }
     }
 }
