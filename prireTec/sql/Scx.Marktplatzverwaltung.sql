@@ -35,3 +35,58 @@ CREATE TABLE SCX.tOfferFehler (
     cNachrichtLang NVARCHAR(MAX) NULL,
     dErstelltUtc DATETIME NOT NULL DEFAULT GETUTCDATE()
 );
+
+-- The columns the further channels' offer list reads (SCXAngeboteRepository) beyond those the first commit's SQL names,
+-- named after the list's row; added where a database lacks them.
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'cTitel') IS NULL
+    ALTER TABLE SCX.tOffer ADD cTitel NVARCHAR(255) NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'fNettoPreis') IS NULL
+    ALTER TABLE SCX.tOffer ADD fNettoPreis DECIMAL(25,13) NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'fMenge') IS NULL
+    ALTER TABLE SCX.tOffer ADD fMenge DECIMAL(25,13) NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'nStatus') IS NULL
+    ALTER TABLE SCX.tOffer ADD nStatus TINYINT NOT NULL DEFAULT 0;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'nWawiStatus') IS NULL
+    ALTER TABLE SCX.tOffer ADD nWawiStatus INT NOT NULL DEFAULT 0;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'dAblaufdatum') IS NULL
+    ALTER TABLE SCX.tOffer ADD dAblaufdatum DATETIME NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'cChannelKategorieId') IS NULL
+    ALTER TABLE SCX.tOffer ADD cChannelKategorieId NVARCHAR(255) NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'cChannelKategorieName') IS NULL
+    ALTER TABLE SCX.tOffer ADD cChannelKategorieName NVARCHAR(255) NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'dAktivSeit') IS NULL
+    ALTER TABLE SCX.tOffer ADD dAktivSeit DATETIME NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'nBearbeitungszeit') IS NULL
+    ALTER TABLE SCX.tOffer ADD nBearbeitungszeit INT NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'nAngebotstyp') IS NULL
+    ALTER TABLE SCX.tOffer ADD nAngebotstyp TINYINT NOT NULL DEFAULT 0;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'nIstGelistet') IS NULL
+    ALTER TABLE SCX.tOffer ADD nIstGelistet BIT NOT NULL DEFAULT 0;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'cListingUrl') IS NULL
+    ALTER TABLE SCX.tOffer ADD cListingUrl NVARCHAR(1024) NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'nType') IS NULL
+    ALTER TABLE SCX.tOffer ADD nType TINYINT NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'kKategorie') IS NULL
+    ALTER TABLE SCX.tOffer ADD kKategorie INT NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'dLetzterUpload') IS NULL
+    ALTER TABLE SCX.tOffer ADD dLetzterUpload DATETIME NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'dMengeAktualisiert') IS NULL
+    ALTER TABLE SCX.tOffer ADD dMengeAktualisiert DATETIME NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'dPreisAktualisiertUtc') IS NULL
+    ALTER TABLE SCX.tOffer ADD dPreisAktualisiertUtc DATETIME NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'dStatusErhaltenUtc') IS NULL
+    ALTER TABLE SCX.tOffer ADD dStatusErhaltenUtc DATETIME NULL;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'nBestandsaktualisierung') IS NULL
+    ALTER TABLE SCX.tOffer ADD nBestandsaktualisierung BIT NOT NULL DEFAULT 1;
+IF OBJECT_ID(N'SCX.tOffer', N'U') IS NOT NULL AND COL_LENGTH(N'SCX.tOffer', N'kVerkaufskanalArtikelData') IS NULL
+    ALTER TABLE SCX.tOffer ADD kVerkaufskanalArtikelData INT NOT NULL DEFAULT 0;
+IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'cChannel') IS NULL
+    ALTER TABLE dbo.tShopScx ADD cChannel NVARCHAR(255) NULL;
+IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'cWaehrung') IS NULL
+    ALTER TABLE dbo.tShopScx ADD cWaehrung NVARCHAR(3) NULL;
+IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'nLoeschintervallSchwebendAngebot') IS NULL
+    ALTER TABLE dbo.tShopScx ADD nLoeschintervallSchwebendAngebot INT NOT NULL DEFAULT 0;
+IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'kKundenGruppe') IS NULL
+    ALTER TABLE dbo.tShopScx ADD kKundenGruppe INT NOT NULL DEFAULT 0;
+IF OBJECT_ID(N'dbo.tlagerbestand', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tlagerbestand', N'dZulaufVerfuegbarAm') IS NULL
+    ALTER TABLE dbo.tlagerbestand ADD dZulaufVerfuegbarAm DATETIME NULL;
