@@ -188,7 +188,7 @@ namespace prireTec
         }
 
         /// <summary>
-        /// Hängt für jede Zeile der Abfrage ein Objekt an, mit seiner Zeilennummer wie <see cref="Add"/>; mit
+        /// Hängt für jede Zeile der Abfrage ein Objekt an (als aus der Datenbank gefüllt, <see cref="cylatroObject.FilledFromDB"/>), mit seiner Zeilennummer wie <see cref="Add"/>; mit
         /// <paramref name="bLeeren"/> wird die Liste vorher geleert. Ein leerer Text oder einer, der mit WHERE beginnt, wird
         /// an SELECT * FROM Tabelle gehängt, eine bloße Bedingung (mehr als ein Wort, das erste keine Anweisung) an
         /// SELECT * FROM Tabelle WHERE; jeder andere Text ist die Abfrage selbst.
@@ -207,6 +207,7 @@ namespace prireTec
             {
                 var oObject = new T();
                 oObject.fillFromDataRow(oRow);
+                oObject.FilledFromDB = true;
                 Add(oObject);
             }
         }

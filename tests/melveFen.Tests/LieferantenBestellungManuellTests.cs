@@ -9,12 +9,18 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using melveFen.Forms.Beschaffung;
+using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste;
+using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models;
+using melveFen.Forms.Einkaufsverwaltung.Models;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
+using prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste;
 using prireTec.classes.solsaTec;
+using System.Runtime.Serialization;
+using talteNor.Actions;
 
 namespace melveFen.Tests
 {
@@ -211,10 +217,11 @@ namespace melveFen.Tests
             return Bearbeite(fake, null, buttons);
         }
 
-        /// <summary>Opens order 21 for editing, hands the form to the look, notes a comment and clicks the buttons.</summary>
+        /// <summary>Opens order 21 for editing from the supplier orders list, hands the form to the look, notes a comment and clicks the buttons.</summary>
         private static DialogResult Bearbeite(FakeConnection fake, Action<Form> look, params string[] buttons)
         {
             DB.Verbindung = () => fake;
+            var ergebnis = DialogResult.None;
             EventHandler idle = null;
             idle = (sender, e) =>
             {
@@ -222,6 +229,7 @@ namespace melveFen.Tests
                 if (form == null)
                     return;
                 Application.Idle -= idle;
+                form.FormClosed += (closed, args) => ergebnis = ((Form)closed).DialogResult;
                 look?.Invoke(form);
                 ((TextBox)form.Controls.Find("tbInternerKommentar", true).Single()).Text = "neu";
                 foreach (string button in buttons)
@@ -234,10 +242,14 @@ namespace melveFen.Tests
             zeit.Start();
             try
             {
-                using (var form = LieferantenBestellungManuellEx.CreateEditInstance(new cylatroLieferantenbestellung(21)))
-                {
-                    return form.ShowDialog();
-                }
+                // The list's "edit" as the purchasing window wires it.
+                var bereich = new EinkaufsverwaltungDataSource();
+                var liste = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));
+                foreach (var feld in new Dictionary<string, object> { { "_logger", log4net.LogManager.GetLogger("Einkaufsverwaltung") },
+                             { "_bestellungslisteDataSource", bereich.BestellungBestellungsliste }, { "_positionslisteDataSource", bereich.BestellungPositionsliste } })
+                    typeof(BestellungslisteController).GetField(feld.Key, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(liste, feld.Value);
+                liste.ActionBestellungBearbeitenOnRun(null, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 21 }) }));
+                return ergebnis;
             }
             finally
             {
