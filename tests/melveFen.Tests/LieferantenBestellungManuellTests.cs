@@ -138,6 +138,7 @@ namespace melveFen.Tests
                 return Stammdaten(sql);
             });
             DB.Verbindung = () => fake;
+            DialogResult result = DialogResult.None;
             EventHandler idle = null;
             idle = (sender, e) =>
             {
@@ -145,6 +146,7 @@ namespace melveFen.Tests
                 if (form == null)
                     return;
                 Application.Idle -= idle;
+                form.FormClosed += (closed, args) => result = ((Form)closed).DialogResult;
                 ((Button)form.Controls.Find("btnFreiposition", true).Single()).PerformClick();
                 ((Button)form.Controls.Find("btnBestellen", true).Single()).PerformClick();
             };
@@ -153,13 +155,14 @@ namespace melveFen.Tests
             var zeit = new Timer { Interval = 60000 };
             zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
             zeit.Start();
-            DialogResult result;
             try
             {
-                using (var form = LieferantenBestellungManuellEx.CreateOrderInstance(new cylatroLieferant(4)))
-                {
-                    result = form.ShowDialog();
-                }
+                // The supplier list's "order", as the purchasing window wires it, for supplier 4.
+                var bereich = new EinkaufsverwaltungDataSource();
+                var lieferanten = new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.LieferantenlisteController(new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms.LieferantenlisteControl(),
+                    log4net.LogManager.GetLogger("Einkaufsverwaltung"), bereich.LieferantLieferantenliste, bereich.LieferantBestellungsliste);
+                lieferanten.LieferantBestellen(null, new ActionRunEventArgs<IList<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>>(
+                    new List<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel> { new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new prireTec.BusinessLayer.Einkaufsverwaltung.Lieferantenliste.LieferantBase { Id = 4 }) }));
             }
             finally
             {
