@@ -9,12 +9,18 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using melveFen.Forms.Beschaffung;
+using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste;
+using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models;
+using melveFen.Forms.Einkaufsverwaltung.Models;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
+using prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste;
 using prireTec.classes.solsaTec;
+using System.Runtime.Serialization;
+using talteNor.Actions;
 
 namespace melveFen.Tests
 {
@@ -132,6 +138,7 @@ namespace melveFen.Tests
                 return Stammdaten(sql);
             });
             DB.Verbindung = () => fake;
+            DialogResult result = DialogResult.None;
             EventHandler idle = null;
             idle = (sender, e) =>
             {
@@ -139,6 +146,7 @@ namespace melveFen.Tests
                 if (form == null)
                     return;
                 Application.Idle -= idle;
+                form.FormClosed += (closed, args) => result = ((Form)closed).DialogResult;
                 ((Button)form.Controls.Find("btnFreiposition", true).Single()).PerformClick();
                 ((Button)form.Controls.Find("btnBestellen", true).Single()).PerformClick();
             };
@@ -147,13 +155,14 @@ namespace melveFen.Tests
             var zeit = new Timer { Interval = 60000 };
             zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
             zeit.Start();
-            DialogResult result;
             try
             {
-                using (var form = LieferantenBestellungManuellEx.CreateOrderInstance(new cylatroLieferant(4)))
-                {
-                    result = form.ShowDialog();
-                }
+                // The supplier list's "order", as the purchasing window wires it, for supplier 4.
+                var bereich = new EinkaufsverwaltungDataSource();
+                var lieferanten = new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.LieferantenlisteController(new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms.LieferantenlisteControl(),
+                    log4net.LogManager.GetLogger("Einkaufsverwaltung"), bereich.LieferantLieferantenliste, bereich.LieferantBestellungsliste);
+                lieferanten.LieferantBestellen(null, new ActionRunEventArgs<IList<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>>(
+                    new List<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel> { new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new prireTec.BusinessLayer.Einkaufsverwaltung.Lieferantenliste.LieferantBase { Id = 4 }) }));
             }
             finally
             {
@@ -211,10 +220,11 @@ namespace melveFen.Tests
             return Bearbeite(fake, null, buttons);
         }
 
-        /// <summary>Opens order 21 for editing, hands the form to the look, notes a comment and clicks the buttons.</summary>
+        /// <summary>Opens order 21 for editing from the supplier orders list, hands the form to the look, notes a comment and clicks the buttons.</summary>
         private static DialogResult Bearbeite(FakeConnection fake, Action<Form> look, params string[] buttons)
         {
             DB.Verbindung = () => fake;
+            var ergebnis = DialogResult.None;
             EventHandler idle = null;
             idle = (sender, e) =>
             {
@@ -222,6 +232,7 @@ namespace melveFen.Tests
                 if (form == null)
                     return;
                 Application.Idle -= idle;
+                form.FormClosed += (closed, args) => ergebnis = ((Form)closed).DialogResult;
                 look?.Invoke(form);
                 ((TextBox)form.Controls.Find("tbInternerKommentar", true).Single()).Text = "neu";
                 foreach (string button in buttons)
@@ -234,10 +245,14 @@ namespace melveFen.Tests
             zeit.Start();
             try
             {
-                using (var form = LieferantenBestellungManuellEx.CreateEditInstance(new cylatroLieferantenbestellung(21)))
-                {
-                    return form.ShowDialog();
-                }
+                // The list's "edit" as the purchasing window wires it.
+                var bereich = new EinkaufsverwaltungDataSource();
+                var liste = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));
+                foreach (var feld in new Dictionary<string, object> { { "_logger", log4net.LogManager.GetLogger("Einkaufsverwaltung") },
+                             { "_bestellungslisteDataSource", bereich.BestellungBestellungsliste }, { "_positionslisteDataSource", bereich.BestellungPositionsliste } })
+                    typeof(BestellungslisteController).GetField(feld.Key, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(liste, feld.Value);
+                liste.ActionBestellungBearbeitenOnRun(null, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 21 }) }));
+                return ergebnis;
             }
             finally
             {
