@@ -871,8 +871,16 @@ namespace QuadeDor.Tests
                 }
             };
             Application.Idle += idle;
-
-            int result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            int result;
+            try
+            {
+                result = new CQuadeDor().CYLATRO_FormularVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                // Left registered, it would answer the message boxes of the tests after this one.
+                Application.Idle -= idle;
+            }
 
             Assert.That(fehler, Is.Null, fehler?.ToString());
             Assert.That(result, Is.EqualTo(0));
