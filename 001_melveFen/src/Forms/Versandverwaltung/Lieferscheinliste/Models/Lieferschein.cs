@@ -1,0 +1,51 @@
+using System;
+using prireTec.BusinessLayer.Versandverwaltung.Lieferscheinliste;
+using melveFen.Forms.Versandverwaltung.Resources;
+
+namespace melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models
+{
+    /// <summary>
+    /// Row of the delivery note list; every value reads through to the wrapped note (dbo.tLieferschein).
+    /// </summary>
+    public class Lieferschein
+    {
+        private readonly LieferscheinBase _lieferschein;
+
+        public Lieferschein(LieferscheinBase lieferschein)
+        {
+            _lieferschein = lieferschein;
+        }
+
+        public int Id => _lieferschein.kLieferschein;
+
+        public string LieferscheinNr => _lieferschein.cLieferscheinNr;
+
+        public int nAnzahlVersendetePakete => _lieferschein.nAnzahlVersendetePakete;
+
+        public bool IstDropshipping => _lieferschein.IstDropshipping;
+
+        public bool IstFulfillment => _lieferschein.IstFulfillment;
+
+        public bool IstCylatroFulfillment => _lieferschein.IstCylatroFulfillment;
+
+        /// <summary>
+        /// Whether the note may be deleted: not a dropshipping or fulfilment note with a shipped package, not returned, and
+        /// without a CYLATRO fulfilment order. Otherwise <paramref name="meldung"/> gives the reason with the note's number,
+        /// ending in a line break, so that the reasons of several notes can be shown together.
+        /// </summary>
+        public bool IstLöschbar(out string meldung)
+        {
+            string vorlage = IstDropshipping && nAnzahlVersendetePakete > 0
+                ? VersandverwaltungResources.Lieferschein_IstLöschbar_Der_Lieferschein__0__ist_ein_Dropshipping_Lieferschein__der_bereits_versendet_ist_und_deshalb_nicht_gelöscht_werden_kann__1_
+                : IstFulfillment && nAnzahlVersendetePakete > 0
+                    ? VersandverwaltungResources.Lieferschein_IstLöschbar_Der_Lieferschein__0__ist_ein_Fulfillment_Lieferschein__der_bereits_versendet_ist_und_deshalb_nicht_gelöscht_werden_kann__1_
+                    : _lieferschein.IstRetourniert
+                        ? VersandverwaltungResources.Lieferschein_IstLöschbar_Der_Lieferschein__0__ist_retourniert_und_kann_deshalb_nicht_gelöscht_werden__1_
+                        : IstCylatroFulfillment
+                            ? VersandverwaltungResources.Lieferschein_IstLöschbar_Zu_dem_Lieferschein__0__existiert_ein_CYLATRO_Fulfillment_Auftrag_und_kann_deshalb_nicht_gelöscht_werden__1_
+                            : null;
+            meldung = vorlage == null ? string.Empty : string.Format(vorlage, LieferscheinNr, Environment.NewLine);
+            return vorlage == null;
+        }
+    }
+}
