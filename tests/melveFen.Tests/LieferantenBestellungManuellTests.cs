@@ -117,7 +117,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void NewOrder_WithAFreePosition_IsSavedReleasedWithItsSupplierAddressesNumberAndPosition()
+        public void NewOrder_WithAFreePosition_IsSavedReleasedWithItsSupplierAddressesNumberAndPosition_APriceRequestAsARequest()
         {
             var fake = new FakeConnection((sql, p) =>
             {
@@ -135,6 +135,8 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferantenBestellungPos", 31);
                 if (sql.StartsWith("UPDATE tLaufendeNummern SET", StringComparison.Ordinal) && (string)p["@cName"] == "Lieferantenbestellung")
                     return FakeConnection.Row("cNummer", "B-1001");
+                if (sql.StartsWith("UPDATE tLaufendeNummern SET", StringComparison.Ordinal) && (string)p["@cName"] == "Preisanfrage")
+                    return FakeConnection.Row("cNummer", "P-1001");
                 return Stammdaten(sql);
             });
             DB.Verbindung = () => fake;
@@ -155,18 +157,18 @@ namespace melveFen.Tests
             var zeit = new Timer { Interval = 60000 };
             zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
             zeit.Start();
+            // The supplier list's "order", as the purchasing window wires it, for supplier 4.
+            var bereich = new EinkaufsverwaltungDataSource();
+            var lieferanten = new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.LieferantenlisteController(new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms.LieferantenlisteControl(),
+                log4net.LogManager.GetLogger("Einkaufsverwaltung"), bereich.LieferantLieferantenliste, bereich.LieferantBestellungsliste);
+            var lieferant4 = new ActionRunEventArgs<IList<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>>(
+                new List<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel> { new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new prireTec.BusinessLayer.Einkaufsverwaltung.Lieferantenliste.LieferantBase { Id = 4 }) });
             try
             {
-                // The supplier list's "order", as the purchasing window wires it, for supplier 4.
-                var bereich = new EinkaufsverwaltungDataSource();
-                var lieferanten = new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.LieferantenlisteController(new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms.LieferantenlisteControl(),
-                    log4net.LogManager.GetLogger("Einkaufsverwaltung"), bereich.LieferantLieferantenliste, bereich.LieferantBestellungsliste);
-                lieferanten.LieferantBestellen(null, new ActionRunEventArgs<IList<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>>(
-                    new List<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel> { new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new prireTec.BusinessLayer.Einkaufsverwaltung.Lieferantenliste.LieferantBase { Id = 4 }) }));
+                lieferanten.LieferantBestellen(null, lieferant4);
             }
             finally
             {
-                zeit.Dispose();
                 Application.Idle -= idle;
             }
 
@@ -186,6 +188,22 @@ namespace melveFen.Tests
             Assert.That(fake.Inserted("tLieferantenBestellungPos", "kLieferantenBestellung"), Is.EqualTo(21));
             Assert.That(fake.Inserted("tLieferantenBestellungPos", "nPosTyp"), Is.EqualTo(0), "a free position, as goods-in and the WMS read it (nPosTyp IN (0, 1))");
             Assert.That(fake.Sent("INSERT INTO tLieferantenBestellungPos (").Count, Is.EqualTo(1));
+
+            // The supplier list's "price request": saved as a request under the requests' numbers, never released.
+            result = DialogResult.None;
+            Application.Idle += idle;
+            try
+            {
+                lieferanten.LieferantPreisanfrage(null, lieferant4);
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= idle;
+            }
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            Assert.That(fake.Inserted("tLieferantenBestellung", "cEigeneBestellnummer"), Is.EqualTo("P-1001"));
+            Assert.That(fake.Inserted("tLieferantenBestellung", "nStatus"), Is.EqualTo((int)galviVia.Status.Preisanfrage));
         }
 
         /// <summary>Order 21 (state <paramref name="nStatus"/>) of supplier 4 into warehouse 2 with position 31, saved under the keys given.</summary>
