@@ -4,6 +4,7 @@ using melveFen.Forms;
 using melveFen.Forms.Marktplatzverwaltung.CommonForms;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
 using melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Models;
+using melveFen.Forms.Ebay.Plattform;
 using melveFen.Forms.Marktplatzverwaltung.EbayForms;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenfeedbackListe.Models;
