@@ -82,7 +82,7 @@ namespace melveFen.Tests
             });
         }
 
-        /// <summary>Opens supplier 4 as the supplier list does, lets the change work on the form, then saves it.</summary>
+        /// <summary>Opens supplier 4 from the supplier list, lets the change work on the form, then saves it.</summary>
         private static DialogResult Speichere(FakeConnection fake, Action<Form> aenderung)
         {
             return Speichere(fake, aenderung, DialogResult.None);
@@ -99,6 +99,7 @@ namespace melveFen.Tests
             };
             if (antwort != DialogResult.None)
                 Application.Idle += frage;
+            var ergebnis = DialogResult.None;
             EventHandler idle = null;
             idle = (sender, e) =>
             {
@@ -106,6 +107,7 @@ namespace melveFen.Tests
                 if (form == null)
                     return;
                 Application.Idle -= idle;
+                form.FormClosed += (closed, args) => ergebnis = ((Form)closed).DialogResult;
                 aenderung(form);
                 ((Button)form.AcceptButton).PerformClick();
             };
@@ -115,10 +117,13 @@ namespace melveFen.Tests
             zeit.Start();
             try
             {
-                using (var form = new Lieferantenstammdaten(4))
-                {
-                    return form.ShowDialog();
-                }
+                // The supplier list's "edit", as the purchasing window wires it.
+                var bereich = new melveFen.Forms.Einkaufsverwaltung.Models.EinkaufsverwaltungDataSource();
+                var liste = new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.LieferantenlisteController(new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms.LieferantenlisteControl(),
+                    log4net.LogManager.GetLogger("Einkaufsverwaltung"), bereich.LieferantLieferantenliste, bereich.LieferantBestellungsliste);
+                liste.LieferantBearbeiten(null, new talteNor.Actions.ActionRunEventArgs<System.Collections.Generic.IList<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>>(
+                    new System.Collections.Generic.List<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel> { new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new prireTec.BusinessLayer.Einkaufsverwaltung.Lieferantenliste.LieferantBase { Id = 4 }) }));
+                return ergebnis;
             }
             finally
             {
