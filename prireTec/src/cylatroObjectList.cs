@@ -134,6 +134,12 @@ namespace prireTec
             return lObject.RemoveAll(oBedingung);
         }
 
+        /// <summary>Die Objekte, auf die die Bedingung zutrifft.</summary>
+        public List<T> FindAll(System.Predicate<T> oBedingung)
+        {
+            return lObject.FindAll(oBedingung);
+        }
+
         /// <summary>Wandelt jedes Objekt der Liste um.</summary>
         public List<TAusgabe> ConvertAll<TAusgabe>(System.Converter<T, TAusgabe> oUmwandlung)
         {

@@ -66,5 +66,12 @@ namespace prireTec.classes.solsaTec
         }
 
         public cylatroLieferschein Lieferschein => new cylatroLieferschein(kLieferschein);
+
+        /// <summary>Der Fulfillment-Dienstleister des Auftrags (tFulfillmentAuftrag.nFulfillmentDienstleister).</summary>
+        public int nFulfillmentDienstleister
+        {
+            get { return getInt("nFulfillmentDienstleister"); }
+            set { set("nFulfillmentDienstleister", value); }
+        }
     }
 }
