@@ -305,6 +305,55 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Zusatzkosten_ACostUsedOnAnInvoiceIsNotRemoved_AnUnusedOneIsDeletedOnOK()
+        {
+            // The stored additional cost 2; first used on an invoice's position, then not.
+            string benutzt = "1";
+            _weitere = sql => sql.StartsWith("SELECT * FROM tEingangsrechnungZusatzkosten", StringComparison.Ordinal)
+                ? FakeConnection.Row("kEingangsrechnungZusatzkosten", 2, "cName", "Zoll", "nGLD", 1, "nPreis", 1)
+                : sql.StartsWith("SELECT COUNT(*) FROM tEingangsrechnungPosZusatzkosten WHERE kZusatzkosten", StringComparison.Ordinal) ? FakeConnection.Row("nAnzahl", benutzt)
+                : sql.StartsWith("SELECT COUNT(*) FROM tEingangsrechnungZusatzkosten WHERE", StringComparison.Ordinal) ? FakeConnection.Row("nAnzahl", "1") : null;
+            int zeilen = -1;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ZusatzkostenVerwaltung>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= idle;
+                var kosten = (talteNor.cylatroListViewEx.cylatroListViewEx)dialog.Controls.Find("lvZusatzkosten", true).Single();
+                kosten.SelectedIndices.Add(0);
+                ((Button)dialog.Controls.Find("btnDelete", true).Single()).PerformClick();
+                benutzt = "0";
+                ((Button)dialog.Controls.Find("btnDelete", true).Single()).PerformClick();
+                zeilen = kosten.VirtualListSize;
+                ((privaNix.cylatroDialogFooter)dialog.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            };
+            using (var form = new Form())
+            {
+                var (control, _) = Liste(form);
+                Application.Idle += idle;
+                var ende = new System.Windows.Forms.Timer { Interval = 30000 };
+                ende.Tick += (sender, e) => Application.OpenForms.OfType<ZusatzkostenVerwaltung>().ToList().ForEach(f => f.Close());
+                ende.Start();
+                try
+                {
+                    ((talteNor.Actions.SimpleAction)control.ActionZusatzkostenOeffnen).Fire();
+                }
+                finally
+                {
+                    ende.Stop();
+                    Application.Idle -= idle;
+                }
+            }
+
+            _messages.Received(1).ShowMessage(melveFen.Forms.Beschaffung.Eingangsrechnung.Resources.EingangsrechnungResource.ZusatzkostenVerwaltung_MessageBox_Zusatzkosten_In_Eingangsrechnungen,
+                Arg.Any<string>(), Arg.Any<MessageBoxButton>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), Arg.Any<bool>());
+            Assert.That(zeilen, Is.EqualTo(0), "the unused cost is taken from the list");
+            Assert.That(_fake.Sent("DELETE FROM tEingangsrechnungZusatzkosten").Single()["@pk0"], Is.EqualTo(2));
+        }
+
+        [Test]
         public void APaymentWithAnOutgoingPayment_IsNeitherChangedNorRemoved()
         {
             _zahlungen = FakeConnection.Row("kZahlung", 77, "kEingangsrechnung", 9, "fBetrag", -119m, "cName", "Überweisung");
