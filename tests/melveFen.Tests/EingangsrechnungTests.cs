@@ -134,6 +134,10 @@ namespace melveFen.Tests
             Func<int[], ActionRunEventArgs<IList<BestellungViewModel>>> bestellungen = keys =>
                 new ActionRunEventArgs<IList<BestellungViewModel>>(keys.Select(k => new BestellungViewModel(new BestellungBase { Id = k })).ToList());
             Application.Idle += idle;
+            // Bound: an invoice still open after half a minute is closed, and the test fails on what is missing.
+            var ende = new Timer { Interval = 30000 };
+            ende.Tick += (sender, e) => Application.OpenForms.OfType<Eingangsrechnung>().ToList().ForEach(f => f.Close());
+            ende.Start();
             try
             {
                 liste.ActionCreateEingangsrechnungNurGeliefertOnRun(this, bestellungen(new[] { 21 }));
@@ -145,6 +149,7 @@ namespace melveFen.Tests
             }
             finally
             {
+                ende.Dispose();
                 Application.Idle -= idle;
             }
 

@@ -169,6 +169,8 @@ namespace melveFen.Tests
             }
             finally
             {
+                // Stopped between the two dialogs: a failed assertion below must not leave it to close a later test's forms.
+                zeit.Stop();
                 Application.Idle -= idle;
             }
 
@@ -192,6 +194,7 @@ namespace melveFen.Tests
             // The supplier list's "price request": saved as a request under the requests' numbers, never released.
             result = DialogResult.None;
             Application.Idle += idle;
+            zeit.Start();
             try
             {
                 lieferanten.LieferantPreisanfrage(null, lieferant4);
