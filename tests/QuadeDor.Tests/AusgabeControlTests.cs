@@ -513,6 +513,39 @@ namespace QuadeDor.Tests
             Assert.That(Directory.GetFiles(Path.Combine(ordner, "drucker")), Has.Length.EqualTo(1));
         }
 
+        /// <summary>
+        /// A bin label, which the print connector has no record for, prints from 036's CYLATRO_Drucke through the template of
+        /// its type's set; where the set holds none, the output controller's fallback to the form type's template ends in the
+        /// connector's throw (with the first commit's text), not back in the controller.
+        /// </summary>
+        [Test]
+        public void Drucke_ABinLabel_PrintsWithItsSetsTemplate_AndWithoutOneFailsWithTheUnknownTypesText()
+        {
+            prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) =>
+                sql.Contains("tWarenLagerPlatz") ? FakeConnection.Row("kWarenLagerPlatz", 31, "cName", "A-01-03") : Answer(sql, parameters));
+            var element = new LagerplatzetikettAusgabeElement(new prireTec.classes.solsaTec.cylatroWarenlagerplatzList { new prireTec.classes.solsaTec.cylatroWarenlagerplatz { kWarenLagerPlatz = 31, cName = "A-01-03" } });
+            Assert.That(() => AusgabeController.Instance.Execute(element, new AusgabeEinstellungen(element, AusgabeModus.Drucken)),
+                Throws.TypeOf<melveFen.Classes.CppConnector.CppException>().With.Message.Contains("Ausgabe_Ausgeben_Error_Unbekannter_VorlagenTyp_"));
+
+            vorlagen.FindAll<VorlagensetEntity>().Returns(new List<VorlagensetEntity> { new VorlagensetEntity { Id = 7, Name = "Lagerplatz 62x29", Vorlagensettyp = Vorlagensettyp.Lagerplatzetikett.Id, IstStandard = true } });
+            var projekt = Guid.NewGuid();
+            var vorlage = new Vorlage("Lagerplatz", Vorlagentypen.Etiketten, Vorlagensettyp.Lagerplatzetikett, new VorlageListLabel(projekt.ToString())) { VorlagensetId = 7 };
+            var items = new List<RepositoryItem>
+            {
+                new RepositoryItem { Id = vorlage.UniqueId, Typ = RepositoryItemTyp.Vorlage, VorlagensettypId = Vorlagensettyp.Lagerplatzetikett.Id, Descriptor = JsonConvert.SerializeObject(vorlage, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto }) },
+                new RepositoryItem { Id = projekt, Typ = RepositoryItemTyp.Projekt, VorlagensettypId = Vorlagensettyp.Lagerplatzetikett.Id, Descriptor = "{}", Data = Encoding.Unicode.GetBytes("V1.0\r\nV__Lagerplatz\r\n"), Geaendert = DateTime.Now }
+            };
+            vorlagen.Query<RepositoryItem>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(call => ((string)call[0]).Contains("WHERE kVorlage") ? items.Skip(1).ToList() : items.Take(1).ToList());
+            VorlagensetRepository.ReadOnlyInstance.Refresh();
+
+            int result = new CQuadeDor().CYLATRO_Drucke("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 320, "31", "Etikettendrucker", 0, 0);
+
+            Assert.That(result, Is.EqualTo(0));
+            string auftrag = File.ReadAllText(Directory.GetFiles(Path.Combine(ordner, "drucker")).Single());
+            Assert.That(auftrag, Does.Contain("Etikettendrucker").And.Contain("cylatroWarenlagerplatz.cName: A-01-03"));
+        }
+
         [Test]
         public void Execute_WithoutATemplateOfTheType_Fails()
         {

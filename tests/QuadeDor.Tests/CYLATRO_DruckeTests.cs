@@ -91,6 +91,31 @@ namespace QuadeDor.Tests
             Assert.That(zeilen, Has.Member("kFirma: 2").And.Member("kSprache: 5").And.Member("kKundenGruppe: 6"));
         }
 
+        /// <summary>An offer (an order's record) puts out with its form type's template and its company, language and customer's group.</summary>
+        [Test]
+        public void Drucke_AnOffer_ExportsItWithTheCompanyLanguageAndCustomerGroupOfTheOffer()
+        {
+            const int Angebot = 1;
+            fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.Contains("tLLVorlage"))
+                    return FakeConnection.Row("kLLVorlage", 5, "nTyp", Angebot, "cName", "Angebot Standard", "bData", Encoding.Unicode.GetBytes("V1.0\r\nV__Firma.Name\r\n"));
+                if (sql.Contains("tBestellung"))
+                    return FakeConnection.Row("kBestellung", 9, "cBestellNr", "AN-2024-9", "kSprache", 5, "kFirma", 2, "tKunde_kKunde", 4);
+                if (sql.Contains("tKunde"))
+                    return FakeConnection.Row("kKunde", 4, "kKundenGruppe", 6, "kSprache", 1);
+                return Answer(sql, parameters);
+            });
+            string datei = Path.Combine(ordner, "angebot");
+
+            int result = new CQuadeDor().CYLATRO_Drucke("127.0.0.1,1", "eazybusiness", "sa", "x", 1, Angebot, "9", datei, Text, 0);
+
+            Assert.That(result, Is.EqualTo(0));
+            string[] zeilen = File.ReadAllLines(datei, Encoding.UTF8);
+            Assert.That(zeilen, Has.Some.Contains("AN-2024-9"));
+            Assert.That(zeilen, Has.Member("kFirma: 2").And.Member("kSprache: 5").And.Member("kKundenGruppe: 6"));
+        }
+
         [Test]
         public void Drucke_ToThePrinter_InvoiceTwiceWhereTheSettingsSaySo()
         {

@@ -190,6 +190,35 @@ namespace melveFen.Classes.Ausgabe
             }
         }
 
+        /// <summary>
+        /// Puts out one document of a form type from its record through the first template of the standard set of the form
+        /// type's type of template sets, as <see cref="Execute"/> does where a set holds one: to the printer named (empty: the
+        /// workplace's), the preview, the fax printer or the file named; false where the type has no type of template sets
+        /// or its set no template.
+        /// </summary>
+        internal bool Ausgeben(cylatroDruckvorlage.VorlagenTypen formulartyp, cylatroObject beleg, DruckVorgang geraet, string ziel)
+        {
+            Vorlagensettyp typ = Formulartypen.FirstOrDefault(paar => paar.Value == formulartyp).Key;
+            IAusgabeElement element = typ?.AusgabeElementFactory.GetEmpty(null);
+            byte[] projekt = element == null ? null : Projekt(element, StandardVorlagenset(element), vorlage => vorlage.Drucken.ListLabel);
+            if (projekt == null)
+            {
+                return false;
+            }
+
+            cylatroLLConnector connector = Connector();
+            connector.DruckerName = ziel ?? string.Empty;
+            if (geraet == DruckVorgang.Vorschau)
+                connector.preview(projekt, beleg);
+            else if (geraet == DruckVorgang.Fax)
+                connector.fax(projekt, beleg, string.Empty, string.Empty);
+            else if (geraet == DruckVorgang.PDF || geraet == DruckVorgang.MHTML || geraet == DruckVorgang.TEXT)
+                connector.export(projekt, beleg, geraet == DruckVorgang.PDF ? FileTypes.Pdf : geraet == DruckVorgang.MHTML ? FileTypes.Mhtml : FileTypes.Text, ziel);
+            else
+                connector.print(projekt, beleg);
+            return true;
+        }
+
         /// <summary>The template set that the element's type uses unless another is chosen: its standard set, else its first.</summary>
         private static IVorlagenset StandardVorlagenset(IAusgabeElement ausgabeElement)
         {

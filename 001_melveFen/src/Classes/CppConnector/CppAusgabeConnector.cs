@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using melveFen.Classes.Ausgabe;
 using melveFen.ControllerClasses;
 using melveFen.Forms.Ausgabe.Drucken;
 using prireTec;
@@ -38,8 +39,9 @@ public static class CppAusgabeConnector
     }
 
     /// <summary>
-    /// Puts out one document of the form type with the template through <see cref="cylatroDruckManager"/>; for a print
-    /// the additional data names the printer (empty: the workplace's), for a file output the file.
+    /// Puts out one document of the form type with the template through <see cref="cylatroDruckManager"/> (a label through
+    /// its type's template set); for a print the additional data names the printer (empty: the workplace's), for a file
+    /// output the file. Other form types have no output: they throw.
     /// </summary>
     internal static void Ausgeben(cylatroDruckvorlage.VorlagenTypen eTyp, int kBeleg, int kLLVorlage, DruckVorgang eGeraet, string cAdditionalData)
     {
@@ -83,8 +85,22 @@ public static class CppAusgabeConnector
                 var oErinnerung = new cylatroLieferantenbestellungerinnerung(kBeleg);
                 cylatroDruckManager.DruckeRueckstandserinnerung(new cylatroLieferantenbestellung(oErinnerung.kLieferantenBestellung), oErinnerung, kLLVorlage, eGeraet);
                 break;
+            case cylatroDruckvorlage.VorlagenTypen.Angebot:
+                // An offer (an order's record) prints from its key with its company, language and customer's group, as PDFMail reads them.
+                var oAngebot = new cylatroBestellung(kBeleg);
+                cylatroDruckManager.LLDrucke(eTyp, kLLVorlage, kBeleg, oAngebot.kFirma, oAngebot.kSprache, cylatroDruckManager.GetDruckDeviceString(eGeraet), cAdditionalData, oAngebot.Kunde.kKundenGruppe, cylatroDruckManager.GetSteuerzone(), string.Empty);
+                break;
+            case cylatroDruckvorlage.VorlagenTypen.Mahnung:
+                var oMahnung = new cylatroMahnung(kBeleg);
+                cylatroDruckManager.LLDrucke(eTyp, kLLVorlage, kBeleg, oMahnung.kFirma, oMahnung.kSprache, cylatroDruckManager.GetDruckDeviceString(eGeraet), cAdditionalData, oMahnung.Kunde.kKundenGruppe, cylatroDruckManager.GetSteuerzone(), string.Empty);
+                break;
             default:
-                throw new CppException("Ausgabe (Formular " + (int)eTyp + "): für diesen Formulartyp gibt es keine Ausgabe.");
+                // The print connector has no record for the labels: a bin's or an article's label prints from its key through its type's template set.
+                cylatroObject oEtikett = eTyp == cylatroDruckvorlage.VorlagenTypen.Lagerplatz ? new cylatroWarenlagerplatz(kBeleg)
+                    : eTyp == cylatroDruckvorlage.VorlagenTypen.Artikel ? new jallaZaetikett(new sArtikeletikettParams(kBeleg, 1, 0, "", "", "")) : null;
+                if (oEtikett == null || !AusgabeController.Instance.Ausgeben(eTyp, oEtikett, eGeraet, cAdditionalData))
+                    throw new CppException(CoreAusgabeResources.Ausgabe_Ausgeben_Error_Unbekannter_VorlagenTyp_ + eTyp);
+                break;
         }
     }
 
