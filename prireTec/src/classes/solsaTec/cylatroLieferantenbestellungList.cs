@@ -8,6 +8,14 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroLieferantenbestellungList : cylatroObjectList<cylatroLieferantenbestellung>
     {
+        /// <summary>Die Lieferantenbestellungen, die den Lieferschein als Streckengeschäft (Dropshipping) tragen (tLieferantenBestellung.kLieferschein).</summary>
+        public static cylatroLieferantenbestellungList FindByLieferschein(int kLieferschein)
+        {
+            var lBestellungen = new cylatroLieferantenbestellungList();
+            lBestellungen.fillListFromDB("SELECT * FROM tLieferantenBestellung WHERE kLieferschein = @kLieferschein", true, new pelriTix("@kLieferschein", kLieferschein));
+            return lBestellungen;
+        }
+
         /// <summary>
         /// Füllt die Liste mit den Bestellungen für das Lager, die zu jeder (mit <paramref name="bEineGenuegt"/>: zu einer) der
         /// gescannten Nummern (tArtikelSpeicher) eine offene Position haben (bestellt mehr als geliefert), mit der Firma des
