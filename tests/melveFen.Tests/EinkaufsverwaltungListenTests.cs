@@ -96,6 +96,12 @@ namespace melveFen.Tests
                         table.Rows.RemoveAt(p.Values.OfType<int>().Single() == 2 ? 0 : 1);
                     return table;
                 }
+                if (sql.StartsWith("SELECT a.kLieferant, MIN(a.cFirma) cFirma", StringComparison.Ordinal))
+                {
+                    var table = FakeConnection.Row("kLieferant", 7, "cFirma", "Holz AG");
+                    table.Rows.Add(8, "Stein KG");
+                    return table;
+                }
                 if (sql == "SELECT Warenlager = kWarenlager, Name = cName FROM tWarenlager")
                 {
                     var table = FakeConnection.Row("Warenlager", 1, "Name", "Halle 1");
@@ -355,6 +361,62 @@ namespace melveFen.Tests
             }
 
             Assert.That(gewaehlt, Is.EqualTo("Halle 2"));
+        }
+
+        [Test]
+        public void Einkaufsliste_SettingTheSupplierByHand_OffersTheSuppliersOfEveryArticle_AndSetsTheChosenOne()
+        {
+            var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
+            liste.Resume(false);
+            // The supplier chooser reads the suppliers on the old core's connection, through CYLATRO.Data's connection factory.
+            string anmeldung = prireTec.DB.conString;
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            prireTec.DB.conString = "Server=fake;Database=eazybusiness";
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = connectionString => fake;
+            EventHandler waehlen = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<melveFen.Forms.Beschaffung.Lieferantenauswahl.LieferantenauswahlForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                var lieferanten = (DataListView)dialog.Controls.Find("dlvLieferantenAuswahl", true).Single();
+                // The second supplier is chosen, then confirmed.
+                if (lieferanten.Items.Count == 2 && dialog.DataSource.SelectedLieferant != lieferanten.Items[1].Tag)
+                    lieferanten.SelectedItem = lieferanten.Items[1].Tag;
+                else if (lieferanten.Items.Count == 2)
+                    dialog.DialogResult = DialogResult.OK;
+            };
+            var zeit = new Timer { Interval = 30000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.OfType<melveFen.Forms.Beschaffung.Lieferantenauswahl.LieferantenauswahlForm>().ToList().ForEach(f => f.Close());
+            using (var form = new Form())
+            {
+                var control = new EinkaufslisteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste;
+                new EinkaufslisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), liste);
+                var listView = (DataListView)typeof(EinkaufslisteControl).GetField("lvwLieferartikel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count == 2);
+                listView.Items.Cast<ListViewItem>().ToList().ForEach(item => item.Selected = false);
+                Warten(() => listView.SelectedItems.Count == 0);
+                Application.Idle += waehlen;
+                zeit.Start();
+                try
+                {
+                    ((BaseAction)control.ActionManuellLieferantSetzten).Fire();
+                }
+                finally
+                {
+                    zeit.Dispose();
+                    Application.Idle -= waehlen;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                    prireTec.DB.conString = anmeldung;
+                }
+            }
+
+            Assert.That(fake.Statements.Single(s => s.Key.StartsWith("SELECT a.kLieferant", StringComparison.Ordinal)).Key,
+                Does.Contain("b.tArtikel_kArtikel IN (5,6)").And.Contain("HAVING COUNT(*) = 2"), "only suppliers of both articles");
+            Assert.That(fake.Sent("UPDATE tArtikelEinkaufsliste SET kLieferant").Select(p => new[] { p["@kArtikel"], p["@kLieferant"] }),
+                Is.EqualTo(new[] { new object[] { 5, 8 }, new object[] { 6, 8 } }));
         }
 
         [Test]
