@@ -13,8 +13,9 @@ if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then exec xvfb-run -
 export MONO_IOMAP=all
 dotnet build Wawi.sln -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 passed=0; failed=0; out=$(mktemp -d); trap 'rm -rf "$out"' EXIT
-# The programs' settings and data folders are this run's own: runs side by side don't share their files.
-export XDG_CONFIG_HOME="$out/config" XDG_DATA_HOME="$out/data"; mkdir -p "$XDG_CONFIG_HOME" "$XDG_DATA_HOME" "$out/home"
+# The programs' settings, data and temp folders are this run's own: runs side by side don't share their files (the print
+# templates' project files, CYLATRO/LLVorlagen in the temp folder, are written, read and removed by each run).
+export XDG_CONFIG_HOME="$out/config" XDG_DATA_HOME="$out/data" TMPDIR="$out/tmp"; mkdir -p "$XDG_CONFIG_HOME" "$XDG_DATA_HOME" "$out/home" "$TMPDIR"
 # A private copy of the runner: programs under test that keep files beside their exe write them there, not into the
 # shared NuGet folder that other runs use at the same time.
 console=""
