@@ -984,6 +984,81 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("INSERT INTO tKonfiggruppeShop").Count, Is.EqualTo(2));
         }
         [Test]
+        public void KonfigItemList_AddsAComponentInItsDialog_RefusingItWithoutAName_ThenSavingItsNameQuantityNetDefaultPriceAndGroupPrice()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT TOP 1 kSprache FROM tSpracheUsed"))
+                    return drariLin.Tests.FakeConnection.Row("kSprache", 1);
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
+                    return Table(new[] { "kSprache", "cNameDeu", "cISO", "nStandard" }, new object[] { 1, "Deutsch", "de", 1 });
+                if (sql.StartsWith("SELECT g.*, n.cName FROM tKonfiggruppe g"))
+                    return Table(new[] { "kKonfiggruppe", "nTyp", "cName" }, new object[] { 4, 0, "Farbe" });
+                if (sql.StartsWith("SELECT kSteuerklasse, cName, nStandard FROM tSteuerklasse"))
+                    return Table(new[] { "kSteuerklasse", "cName", "nStandard" }, new object[] { 1, "Normal", 1 });
+                if (sql.StartsWith("SELECT TOP 1 fSteuersatz FROM tSteuersatz"))
+                    return drariLin.Tests.FakeConnection.Row("fSteuersatz", 19m);
+                if (sql.StartsWith("SELECT kKundenGruppe, cName, fRabatt, 0 as kShop"))
+                    return Table(new[] { "kKundenGruppe", "cName", "fRabatt", "kShop" }, new object[] { 1, "Endkunden", 0m, 0 });
+                if (sql == "SELECT TOP 0 * FROM tKonfigitem")
+                    return Table(new[] { "kKonfigitem", "kKonfiggruppe", "kArtikel", "nPosTyp", "bName", "bPreis", "fMin", "fMax", "fInitial", "fStandardpreis", "nSort" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKonfigitemsprache"))
+                    return Table(new[] { "kKonfigitem", "kSprache", "cName", "cBeschreibung" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKonfigitempreis"))
+                    return Table(new[] { "kKonfigitem", "kKundengruppe", "kSteuerklasse", "nTyp", "kShop", "fPreis" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKonfiggruppeShop"))
+                    return Table(new[] { "kKonfiggruppe", "kShop", "cInet", "cDelInet" });
+                if (sql.StartsWith("INSERT INTO tKonfigitem ("))
+                    return drariLin.Tests.FakeConnection.Row("kKonfigitem", 42);
+                return null;
+            };
+            // The customer groups are read on the data layer's connection.
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            int gespeichertOhneNamen = -1;
+            WhenShown<melveFen.Forms.KonfigurationsGruppen.EditKomponenteView>(dialog =>
+            {
+                var ok = ((privaNix.cylatroDialogFooter)dialog.Controls.Find("DialogFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok);
+                ok.PerformClick();
+                gespeichertOhneNamen = fake.Sent("INSERT INTO tKonfigitem (").Count;
+                ((TextBox)dialog.Controls.Find("tbName", true).Single()).Text = "Rot";
+                ((NumericUpDown)dialog.Controls.Find("mengeMaximum", true).Single()).Value = 3;
+                ((TextBox)dialog.Controls.Find("tbDefprice", true).Single()).Text = 11.9.ToString(System.Globalization.CultureInfo.CurrentCulture);
+                var gruppe = ((ListView)dialog.Controls.Find("lvPrice", true).Single()).Items[0];
+                ((melveFen.Classes.Tools.PreisItemKonfig)gruppe.Tag).fVKBrutto = 5.95;
+                ok.PerformClick();
+            });
+            WhenShown<melveFen.Forms.Konfigurator.ConfigGroupItemsDlg>(form => ((Button)form.Controls.Find("btnHinzufuegen", true).Single()).PerformClick());
+
+            try
+            {
+                new CQuadeDor().CYLATRO_KonfigItemList("127.0.0.1,1", "eazybusiness", "sa", "x", 4, 1);
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            // Without a name in the standard language the validator shows its message and nothing is written.
+            Assert.That(gespeichertOhneNamen, Is.EqualTo(0));
+            NSubstitute.SubstituteExtensions.Received(meldungen, 1).ShowMessage(melveFen.Forms.KonfigurationsGruppen.Resources.KonfigurationsGruppenVerwaltungResources.EditKomponenteView_NameFehlt_MessageBox_Message,
+                null, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.Ok, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Error);
+            Assert.That(fake.Sent("INSERT INTO tKonfigitem (").Count, Is.EqualTo(1));
+            Assert.That(new[] { "kKonfiggruppe", "nPosTyp", "fMax" }.Select(c => fake.Inserted("tKonfigitem", c)), Is.EqualTo(new object[] { 4, 1, 3.0 }));
+            // The default price is entered gross and stored net at the tax class's 19 %; so is the customer group's price.
+            Assert.That(Convert.ToDouble(fake.Inserted("tKonfigitem", "fStandardpreis")), Is.EqualTo(10.0).Within(0.001));
+            Assert.That(new[] { "kKonfigitem", "kSprache", "cName" }.Select(c => fake.Inserted("tKonfigitemsprache", c)), Is.EqualTo(new object[] { 42, 1, "Rot" }));
+            Assert.That(fake.Sent("INSERT INTO tKonfigitempreis").Count, Is.EqualTo(1));
+            Assert.That(new[] { "kKonfigitem", "kKundengruppe", "kSteuerklasse", "kShop" }.Select(c => fake.Inserted("tKonfigitempreis", c)), Is.EqualTo(new object[] { 42, 1, 1, 0 }));
+            Assert.That(Convert.ToDouble(fake.Inserted("tKonfigitempreis", "fPreis")), Is.EqualTo(5.0).Within(0.001));
+            Assert.That(fake.Sent("UPDATE tArtikelShop SET cInet = 'Y' WHERE kArtikel IN").Single()["@kKonfiggruppe"], Is.EqualTo(4));
+        }
+
+        [Test]
         public void Konfig_ListsTheGroups_CreatesANewOneWithItsNames_AndDeletesTheMarkedOneWithItsComponentsNamesAndLinks_OnlyOnceConfirmed()
         {
             WawiKernStartup.Run(0, false);

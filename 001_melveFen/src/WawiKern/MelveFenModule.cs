@@ -74,6 +74,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<ITaxManagementService, TaxManagementService>();
             typeRegistrar.RegisterTypeInstance<ITaxClassManagementService, TaxClassManagementService>();
             typeRegistrar.RegisterTypeInstance<ITaxKeyManagementService, TaxKeyManagementService>();
+            // The customer groups and category discounts that the configuration groups' component dialog shows prices for.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.KonfigurationsGruppen.IKundenGruppenRepository, melveFen.Forms.KonfigurationsGruppen.Repository.KundenGruppenRepository>();
             // The article details opened from the marketplace window's further channels.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.CoreConnector.Contracts.Artikel.IArtikelDetailsCoreConnector, ArtikelDetailsCoreConnector>();
             // The invoice corrections opened from the marketplace window's further channels' events.

@@ -14,8 +14,20 @@ namespace lanvaFen
             DropDownStyle = ComboBoxStyle.DropDownList;
         }
 
+        /// <summary>Ob die Einträge ein Kästchen zum Abhaken zeigen; die Liste zeichnet keines.</summary>
+        public bool CheckBoxes { get; set; }
+
+        /// <summary>Hintergrund des gewählten Eintrags; leer: die Farbe des Systems.</summary>
+        public Color SelectBackColor { get; set; }
+
+        /// <summary>Schrift des gewählten Eintrags; leer: die Farbe des Systems.</summary>
+        public Color SelectForeColor { get; set; }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
+            bool bGewaehlt = (e.State & DrawItemState.Selected) != 0;
+            if (bGewaehlt && !SelectBackColor.IsEmpty)
+                e = new DrawItemEventArgs(e.Graphics, e.Font, e.Bounds, e.Index, e.State, SelectForeColor.IsEmpty ? e.ForeColor : SelectForeColor, SelectBackColor);
             e.DrawBackground();
             if (e.Index >= 0 && e.Index < Items.Count)
             {

@@ -15,7 +15,16 @@ namespace lanvaFen
             Fett = bFett;
         }
 
+        public cylatroComboBoxItem(string cText, int nId)
+            : this(cText, nId, null, false)
+        {
+        }
+
         public string Text { get; set; }
+
+        /// <summary>Der Schlüssel des Eintrags (<see cref="Id"/>).</summary>
+        public object Data => Id;
+
 
         public int Id { get; set; }
 

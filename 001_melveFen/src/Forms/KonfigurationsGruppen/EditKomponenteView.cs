@@ -21,6 +21,8 @@ using melveFen.Forms.HTMLEdit;
 using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTecOLD;
+using cylatroComboBox = lanvaFen.cylatroComboBox;
+using cylatroComboBoxItem = lanvaFen.cylatroComboBoxItem;
 using lanvaFen.Image;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;

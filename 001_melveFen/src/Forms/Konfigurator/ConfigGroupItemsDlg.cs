@@ -1,12 +1,13 @@
 // Stand-in: the component list of a configurator group; the first commit does not hold this screen, only its texts
 // (KonfigurationsGruppenVerwaltungResources, KonfigurationsGruppeKomponentenView_*) and the dialog its Hinzufügen and
-// Bearbeiten would open (EditKomponenteView, not in the build yet): it lists the group's components and deletes the
-// marked ones through the first commit's component services.
+// Bearbeiten open (EditKomponenteView): it lists the group's components, adds and edits them in that dialog, and deletes
+// the marked ones through the first commit's component services.
 using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Forms.KonfigurationsGruppen;
 using melveFen.Forms.KonfigurationsGruppen.Resources;
 using melveFen.Forms.KonfigurationsGruppen.Services;
 using privaNix;
@@ -41,12 +42,18 @@ namespace melveFen.Forms.Konfigurator
             _lvKomponenten = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, Name = "lvKomponenten" };
             _lvKomponenten.Columns.Add(KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_ListView_Columns_Header_Name, 400);
 
+            var btnHinzufuegen = new Button { Text = KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_Buttons_Hinzufuegen, AutoSize = true, Name = "btnHinzufuegen" };
+            btnHinzufuegen.Click += (sender, e) => Bearbeiten(0);
+            var btnBearbeiten = new Button { Text = KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_Buttons_Bearbeiten, AutoSize = true, Name = "btnBearbeiten" };
+            btnBearbeiten.Click += (sender, e) => Bearbeiten(_lvKomponenten.SelectedItems.Count > 0 ? ((dbKonfigitem)_lvKomponenten.SelectedItems[0].Tag).getInt("kKonfigitem") : -1);
             var btnLoeschen = new Button { Text = KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_Buttons_Loeschen, AutoSize = true, Name = "btnLoeschen" };
             btnLoeschen.Click += (sender, e) => Loeschen();
             var btnSchliessen = new Button { Text = KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_Buttons_Schließen, AutoSize = true, Name = "btnSchliessen", DialogResult = DialogResult.Cancel };
             var pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
             pnlButtons.Controls.Add(btnSchliessen);
             pnlButtons.Controls.Add(btnLoeschen);
+            pnlButtons.Controls.Add(btnBearbeiten);
+            pnlButtons.Controls.Add(btnHinzufuegen);
             CancelButton = btnSchliessen;
 
             Controls.Add(_lvKomponenten);
@@ -67,6 +74,17 @@ namespace melveFen.Forms.Konfigurator
             foreach (dbKonfigitem oKomponente in new dbKonfigitem().fetchAll(_kKonfiggruppe, kSprache))
                 _lvKomponenten.Items.Add(new ListViewItem(oKomponente.getName()) { Tag = oKomponente });
             _lvKomponenten.EndUpdate();
+        }
+
+        /// <summary>Opens the component dialog for a new component (0) or the marked one, and reads the list anew after it.</summary>
+        private void Bearbeiten(int kKonfigitem)
+        {
+            if (kKonfigitem < 0)
+                return;
+
+            using (var oDialog = new EditKomponenteView(_kKonfiggruppe, kKonfigitem))
+                oDialog.ShowDialog(this);
+            Laden();
         }
 
         /// <summary>Deletes the marked components with their names and prices, once the user has confirmed.</summary>

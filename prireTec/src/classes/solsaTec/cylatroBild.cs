@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt das Bild <paramref name="kBild"/>; <see cref="cylatroObject.FilledFromDB"/> sagt, ob es es gibt.</summary>
+        public cylatroBild(int kBild)
+            : this()
+        {
+            fillFromDB(kBild);
+        }
+
         public int kBild
         {
             get { return getInt("kBild"); }

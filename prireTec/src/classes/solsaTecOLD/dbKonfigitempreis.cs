@@ -11,6 +11,13 @@ namespace prireTec.classes.solsaTecOLD
         {
         }
 
+        /// <summary>Lädt die Zeile zu den gesetzten Werten der drei Spalten; false, wenn es keine gibt.</summary>
+        public bool select3PK(string cSpalte1, string cSpalte2, string cSpalte3)
+        {
+            return fillFromDB("SELECT * FROM tKonfigitempreis WHERE [" + cSpalte1 + "] = @nWert1 AND [" + cSpalte2 + "] = @nWert2 AND [" + cSpalte3 + "] = @nWert3",
+                new pelriTix("@nWert1", getInt(cSpalte1)), new pelriTix("@nWert2", getInt(cSpalte2)), new pelriTix("@nWert3", getInt(cSpalte3)));
+        }
+
         /// <summary>Schreibt die gesetzten Werte als neue Zeile; der Schalter der alten Aufrufe ändert daran nichts.</summary>
         public int insert(bool bSchalter)
         {

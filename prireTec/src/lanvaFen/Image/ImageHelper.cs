@@ -9,6 +9,9 @@ namespace lanvaFen.Image
     /// </summary>
     public static class ImageHelper
     {
+        /// <summary>Der Filter der Dateidialoge, die ein Bild öffnen.</summary>
+        public const string ConstImageFileFilter = "Bilder|*.jpg;*.jpeg;*.png;*.gif;*.bmp;*.tif;*.tiff;*.webp|Alle Dateien|*.*";
+
         /// <summary>
         /// Das Format der Bilddaten nach ihren ersten Bytes: "PNG", "JPEG", "GIF", "BMP" oder "TIFF"; leer, wenn keines passt.
         /// </summary>

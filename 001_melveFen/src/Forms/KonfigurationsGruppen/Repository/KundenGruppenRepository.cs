@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data;
 using System.Linq;
+using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
+using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.KonfigurationsGruppen;
 
 namespace melveFen.Forms.KonfigurationsGruppen.Repository;
 
@@ -38,8 +40,12 @@ public sealed class KundenGruppenObject
     public int Shop { get; set; }
 }
 
-public sealed class KundenGruppenRepository
+public sealed class KundenGruppenRepository : IKundenGruppenRepository
 {
+    public IEnumerable<KundenGruppenObject> GetKundenGruppen(ShopKey shop) => GetKundenGruppen(shop.kShop);
+
+    public decimal GetKategorieRabatt(ArtikelKey artikel, KundenGruppeKey kundenGruppe, ShopKey shop) => GetKategorieRabatt(artikel.kArtikel, kundenGruppe.kKundenGruppe, shop.kShop);
+
     /// <summary>
     /// A shop key of zero or below returns every customer group with Shop set to 0; a positive key
     /// returns only the groups linked to that web shop.

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
 using prireTec;
@@ -22,6 +24,18 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
         public ISteuerermittlung CreateSteuerermittlung(SteuerermittlungParameter parameter)
         {
             return new Steuerermittlung(parameter);
+        }
+
+        public System.Collections.Generic.IEnumerable<Steuerklasse> GetSteuerklassen()
+        {
+            return DB.getDataRows("SELECT kSteuerklasse, cName, nStandard FROM tSteuerklasse ORDER BY cName").Rows.Cast<System.Data.DataRow>()
+                .Select(oZeile => new Steuerklasse
+                {
+                    SteuerklasseKey = new SteuerklasseKey(Convert.ToInt32(oZeile["kSteuerklasse"])),
+                    Steuerklassename = Convert.ToString(oZeile["cName"]),
+                    IstStandard = oZeile["nStandard"] != DBNull.Value && Convert.ToInt32(oZeile["nStandard"]) == 1
+                })
+                .ToList();
         }
     }
 }

@@ -14,5 +14,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
 
         /// <summary>The tax determination of a sale: the company, addresses and special treatment of <paramref name="parameter" />.</summary>
         ISteuerermittlung CreateSteuerermittlung(SteuerermittlungParameter parameter);
+
+        /// <summary>All tax classes, by name.</summary>
+        System.Collections.Generic.IEnumerable<Steuerklasse> GetSteuerklassen();
     }
 }
