@@ -9,12 +9,18 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using melveFen.Forms.Beschaffung;
+using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste;
+using melveFen.Forms.Einkaufsverwaltung.Bestellungsliste.Models;
+using melveFen.Forms.Einkaufsverwaltung.Models;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
+using prireTec.BusinessLayer.Einkaufsverwaltung.Bestellungsliste;
 using prireTec.classes.solsaTec;
+using System.Runtime.Serialization;
+using talteNor.Actions;
 
 namespace melveFen.Tests
 {
@@ -111,7 +117,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void NewOrder_WithAFreePosition_IsSavedReleasedWithItsSupplierAddressesNumberAndPosition()
+        public void NewOrder_WithAFreePosition_IsSavedReleasedWithItsSupplierAddressesNumberAndPosition_APriceRequestAsARequest()
         {
             var fake = new FakeConnection((sql, p) =>
             {
@@ -129,9 +135,12 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferantenBestellungPos", 31);
                 if (sql.StartsWith("UPDATE tLaufendeNummern SET", StringComparison.Ordinal) && (string)p["@cName"] == "Lieferantenbestellung")
                     return FakeConnection.Row("cNummer", "B-1001");
+                if (sql.StartsWith("UPDATE tLaufendeNummern SET", StringComparison.Ordinal) && (string)p["@cName"] == "Preisanfrage")
+                    return FakeConnection.Row("cNummer", "P-1001");
                 return Stammdaten(sql);
             });
             DB.Verbindung = () => fake;
+            DialogResult result = DialogResult.None;
             EventHandler idle = null;
             idle = (sender, e) =>
             {
@@ -139,6 +148,7 @@ namespace melveFen.Tests
                 if (form == null)
                     return;
                 Application.Idle -= idle;
+                form.FormClosed += (closed, args) => result = ((Form)closed).DialogResult;
                 ((Button)form.Controls.Find("btnFreiposition", true).Single()).PerformClick();
                 ((Button)form.Controls.Find("btnBestellen", true).Single()).PerformClick();
             };
@@ -147,17 +157,18 @@ namespace melveFen.Tests
             var zeit = new Timer { Interval = 60000 };
             zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
             zeit.Start();
-            DialogResult result;
+            // The supplier list's "order", as the purchasing window wires it, for supplier 4.
+            var bereich = new EinkaufsverwaltungDataSource();
+            var lieferanten = new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.LieferantenlisteController(new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms.LieferantenlisteControl(),
+                log4net.LogManager.GetLogger("Einkaufsverwaltung"), bereich.LieferantLieferantenliste, bereich.LieferantBestellungsliste);
+            var lieferant4 = new ActionRunEventArgs<IList<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>>(
+                new List<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel> { new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new prireTec.BusinessLayer.Einkaufsverwaltung.Lieferantenliste.LieferantBase { Id = 4 }) });
             try
             {
-                using (var form = LieferantenBestellungManuellEx.CreateOrderInstance(new cylatroLieferant(4)))
-                {
-                    result = form.ShowDialog();
-                }
+                lieferanten.LieferantBestellen(null, lieferant4);
             }
             finally
             {
-                zeit.Dispose();
                 Application.Idle -= idle;
             }
 
@@ -177,6 +188,22 @@ namespace melveFen.Tests
             Assert.That(fake.Inserted("tLieferantenBestellungPos", "kLieferantenBestellung"), Is.EqualTo(21));
             Assert.That(fake.Inserted("tLieferantenBestellungPos", "nPosTyp"), Is.EqualTo(0), "a free position, as goods-in and the WMS read it (nPosTyp IN (0, 1))");
             Assert.That(fake.Sent("INSERT INTO tLieferantenBestellungPos (").Count, Is.EqualTo(1));
+
+            // The supplier list's "price request": saved as a request under the requests' numbers, never released.
+            result = DialogResult.None;
+            Application.Idle += idle;
+            try
+            {
+                lieferanten.LieferantPreisanfrage(null, lieferant4);
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= idle;
+            }
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            Assert.That(fake.Inserted("tLieferantenBestellung", "cEigeneBestellnummer"), Is.EqualTo("P-1001"));
+            Assert.That(fake.Inserted("tLieferantenBestellung", "nStatus"), Is.EqualTo((int)galviVia.Status.Preisanfrage));
         }
 
         /// <summary>Order 21 (state <paramref name="nStatus"/>) of supplier 4 into warehouse 2 with position 31, saved under the keys given.</summary>
@@ -211,10 +238,11 @@ namespace melveFen.Tests
             return Bearbeite(fake, null, buttons);
         }
 
-        /// <summary>Opens order 21 for editing, hands the form to the look, notes a comment and clicks the buttons.</summary>
+        /// <summary>Opens order 21 for editing from the supplier orders list, hands the form to the look, notes a comment and clicks the buttons.</summary>
         private static DialogResult Bearbeite(FakeConnection fake, Action<Form> look, params string[] buttons)
         {
             DB.Verbindung = () => fake;
+            var ergebnis = DialogResult.None;
             EventHandler idle = null;
             idle = (sender, e) =>
             {
@@ -222,6 +250,7 @@ namespace melveFen.Tests
                 if (form == null)
                     return;
                 Application.Idle -= idle;
+                form.FormClosed += (closed, args) => ergebnis = ((Form)closed).DialogResult;
                 look?.Invoke(form);
                 ((TextBox)form.Controls.Find("tbInternerKommentar", true).Single()).Text = "neu";
                 foreach (string button in buttons)
@@ -234,10 +263,14 @@ namespace melveFen.Tests
             zeit.Start();
             try
             {
-                using (var form = LieferantenBestellungManuellEx.CreateEditInstance(new cylatroLieferantenbestellung(21)))
-                {
-                    return form.ShowDialog();
-                }
+                // The list's "edit" as the purchasing window wires it.
+                var bereich = new EinkaufsverwaltungDataSource();
+                var liste = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));
+                foreach (var feld in new Dictionary<string, object> { { "_logger", log4net.LogManager.GetLogger("Einkaufsverwaltung") },
+                             { "_bestellungslisteDataSource", bereich.BestellungBestellungsliste }, { "_positionslisteDataSource", bereich.BestellungPositionsliste } })
+                    typeof(BestellungslisteController).GetField(feld.Key, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(liste, feld.Value);
+                liste.ActionBestellungBearbeitenOnRun(null, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 21 }) }));
+                return ergebnis;
             }
             finally
             {
