@@ -10,6 +10,9 @@ namespace prireTec.BusinessLayer.Versandverwaltung.Lieferscheinliste
 
         public string cLieferscheinNr { get; set; }
 
+        /// <summary>Der Kunde des Auftrags, zu dem der Lieferschein gehört.</summary>
+        public int kKunde { get; set; }
+
         public int nAnzahlVersendetePakete { get; set; }
 
         public bool IstDropshipping { get; set; }

@@ -20,6 +20,8 @@ namespace melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models
 
         public string LieferscheinNr => _lieferschein.cLieferscheinNr;
 
+        public int KundeId => _lieferschein.kKunde;
+
         public int nAnzahlVersendetePakete => _lieferschein.nAnzahlVersendetePakete;
 
         public bool IstDropshipping => _lieferschein.IstDropshipping;
