@@ -121,6 +121,19 @@ namespace melveFen.Tests
                     new cylatroAktionAuftragSplitten { MitVersandpositionen = true }));
             if (sql.StartsWith("SELECT * FROM tLieferschein"))
                 return FakeConnection.Row("kLieferschein", 23, "kBestellung", 4);
+            // Offer 70's workflow on its creation makes an order of it, the order 51; offer 71 is none.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == (int)WorkflowObjectId.Angebot)
+                return FakeConnection.Row("kWorkflow", 17, "cName", "Bestellt", "nObjekt", parameter["@nObjekt"], "nEvent", 1, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 17)
+                return FakeConnection.Row("kWorkflowAktion", 18, "kWorkflow", 17, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(new cylatroAktionAuftragAusAngebot()));
+            if (sql.StartsWith("SELECT kFirma FROM Verkauf.tAuftrag"))
+                return Equals(parameter["@kAngebot"], 70) && Equals(parameter["@nAngebot"], 0) ? FakeConnection.Row("kFirma", 1) : null;
+            if (sql.StartsWith("UPDATE tLaufendeNummern"))
+                return FakeConnection.Row("cNummer", "AU-1001");
+            if (sql.StartsWith("SET XACT_ABORT ON;") && parameter.ContainsKey("@kAngebot"))
+                return FakeConnection.Row("kNeu", 51);
+            if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag") && parameter.TryGetValue("@pk0", out object pk) && (Equals(pk, 70) || Equals(pk, 71) || Equals(pk, 51)))
+                return FakeConnection.Row("kAuftrag", pk, "cAuftragsNr", "EN");
             if (sql.StartsWith("SET XACT_ABORT ON;"))
                 return FakeConnection.Row("kNeu", Equals(parameter["@kBestellung"], 4) ? 12 : 0);
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == 6)
@@ -265,6 +278,30 @@ namespace melveFen.Tests
             Assert.That(_connection.Sent("UPDATE dbo.tBestellpos"), Is.Empty);
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.EqualTo(3));
             Assert.That((string)_connection.Inserted("tWorkflowLog", "cLog"), Does.StartWith("Auftrag splitten - "));
+        }
+
+        [Test]
+        public void AuftragAusAngebot_MakesAnOrderOfTheCreatedOffer_WhoseCreationRunsTheOrdersWorkflows()
+        {
+            cyteVo.cyteVo.NotifyReceiver(new DispatchableAngebot(70), 1, NotifyArguments.Insert);
+            CppHooks.Instance.ValidateClosing();
+
+            var kopie = _connection.Sent("SET XACT_ABORT ON;").Single();
+            Assert.That(new[] { kopie["@kAngebot"], kopie["@nAuftrag"], kopie["@cAuftragsNr"] }, Is.EqualTo(new object[] { 70, 1, "AU-1001" }));
+            Assert.That(_connection.Sent("UPDATE tLaufendeNummern").Single()["@kFirma"], Is.EqualTo(1));
+            // The new order's creation event runs the orders' workflows on it (here the language action).
+            Assert.That(_connection.Sent("UPDATE Verkauf.tAuftrag SET kSprache").Single()["@kAuftrag"], Is.EqualTo(51));
+        }
+
+        [Test]
+        public void AuftragAusAngebot_OnAKeyThatIsNoOffer_CreatesNothing()
+        {
+            cyteVo.cyteVo.NotifyReceiver(new DispatchableAngebot(71), 1, NotifyArguments.Insert);
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("SELECT kFirma FROM Verkauf.tAuftrag").Single()["@kAngebot"], Is.EqualTo(71));
+            Assert.That(_connection.Sent("UPDATE tLaufendeNummern"), Is.Empty);
+            Assert.That(_connection.Sent("SET XACT_ABORT ON;"), Is.Empty);
         }
 
         [Test]

@@ -1,9 +1,12 @@
+using System.Globalization;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Keys;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Auftragssplit;
 using prireTec;
 using prireTec.classes.solsaTec;
+using prireTec.classes.virtualDBClasses;
 
 namespace melveFen.Classes.Verkaufsverwaltung
 {
@@ -11,7 +14,7 @@ namespace melveFen.Classes.Verkaufsverwaltung
     /// The orders of the sales core. A split goes through the program's order split (<see cref="cylatroOrderSplit" />):
     /// what is delivered stays, what is open goes into a copy of the order. The order's shipping positions (type 2, as the
     /// order import writes them) stay with it; with <see cref="AuftragssplitOptionen.CreateVersandArtikel" /> the new order
-    /// gets a copy of them.
+    /// gets a copy of them. An order from an offer is a copy of the offer's head, addresses, texts and positions.
     /// </summary>
     public class AuftragsdetailsService : IAuftragsdetailsService
     {
@@ -45,6 +48,65 @@ EXEC sp_executesql @cSQL, N'@kBestellung int, @kNeu int, @nType int', @kBestellu
             }
 
             return new SplitResult();
+        }
+
+        /// <summary>
+        /// The order takes the offer's company's next order number (tLaufendeNummern "Auftrag") and, with the setting
+        /// "Auftrag aus Angebot als neu abspeichern", today's date instead of the offer's. The positions keep their bills of
+        /// materials (kAuftragStueckliste points at the order's own position). Nothing is shown, so no window is used.
+        /// </summary>
+        public VerkaufAuftragKey CreateAndSaveAuftragFromAngebot(VerkaufAuftragKey angebotKey, nint? ownerWindowHandle)
+        {
+            string cFirma = angebotKey.IsNullOrNew() ? null
+                : DB.getScalar("SELECT kFirma FROM Verkauf.tAuftrag WHERE kAuftrag = @kAngebot AND nType = @nAngebot",
+                    new pelriTix("@kAngebot", angebotKey.kAuftrag), new pelriTix("@nAngebot", (int)Auftragstyp.Angebot));
+            if (string.IsNullOrEmpty(cFirma))
+            {
+                return null;
+            }
+
+            string cAuftragsNr = cylatroLaufendenummern.GetNextLaufendeNummer(int.Parse(cFirma, CultureInfo.InvariantCulture), "Auftrag", true);
+            string cNeu = DB.getScalar(@"SET XACT_ABORT ON;
+BEGIN TRANSACTION;
+DECLARE @cSpalten nvarchar(max) = STUFF((SELECT N', ' + QUOTENAME(name) FROM sys.columns
+    WHERE object_id = OBJECT_ID(N'Verkauf.tAuftrag') AND is_identity = 0 AND is_computed = 0
+      AND name NOT IN (N'nType', N'cAuftragsNr', N'dErstellt') FOR XML PATH('')), 1, 2, N'');
+DECLARE @cSQL nvarchar(max) = N'INSERT INTO Verkauf.tAuftrag (nType, cAuftragsNr, dErstellt, ' + @cSpalten + N') SELECT @nAuftrag, @cAuftragsNr, '
+    + N'CASE WHEN @nHeute = 1 THEN GETDATE() ELSE dErstellt END, ' + @cSpalten + N' FROM Verkauf.tAuftrag WHERE kAuftrag = @k; SET @kNeu = CAST(SCOPE_IDENTITY() AS int);';
+DECLARE @kNeu int;
+EXEC sp_executesql @cSQL, N'@k int, @nAuftrag int, @cAuftragsNr nvarchar(255), @nHeute int, @kNeu int OUTPUT',
+    @k = @kAngebot, @nAuftrag = @nAuftrag, @cAuftragsNr = @cAuftragsNr, @nHeute = @nHeute, @kNeu = @kNeu OUTPUT;
+DECLARE @cTabelle nvarchar(128);
+DECLARE cTabellen CURSOR LOCAL FAST_FORWARD FOR SELECT cName FROM (VALUES (N'Verkauf.tAuftragAdresse'), (N'Verkauf.tAuftragText')) AS t (cName);
+OPEN cTabellen;
+FETCH NEXT FROM cTabellen INTO @cTabelle;
+WHILE @@FETCH_STATUS = 0
+BEGIN
+    SET @cSpalten = STUFF((SELECT N', ' + QUOTENAME(name) FROM sys.columns
+        WHERE object_id = OBJECT_ID(@cTabelle) AND is_identity = 0 AND is_computed = 0 AND name <> N'kAuftrag' FOR XML PATH('')), 1, 2, N'');
+    SET @cSQL = N'INSERT INTO ' + @cTabelle + N' (kAuftrag, ' + @cSpalten + N') SELECT @kNeu, ' + @cSpalten + N' FROM ' + @cTabelle + N' WHERE kAuftrag = @k;';
+    EXEC sp_executesql @cSQL, N'@k int, @kNeu int', @k = @kAngebot, @kNeu = @kNeu;
+    FETCH NEXT FROM cTabellen INTO @cTabelle;
+END
+CLOSE cTabellen;
+CREATE TABLE #tPosition (kAlt int, kNeu int);
+SET @cSpalten = STUFF((SELECT N', ' + QUOTENAME(name) FROM sys.columns
+    WHERE object_id = OBJECT_ID(N'Verkauf.tAuftragPosition') AND is_identity = 0 AND is_computed = 0 AND name <> N'kAuftrag' FOR XML PATH('')), 1, 2, N'');
+SET @cSQL = N'MERGE Verkauf.tAuftragPosition USING (SELECT kAuftragPosition AS kAlt, ' + @cSpalten + N' FROM Verkauf.tAuftragPosition WHERE kAuftrag = @k) AS p ON 1 = 0 '
+    + N'WHEN NOT MATCHED THEN INSERT (kAuftrag, ' + @cSpalten + N') VALUES (@kNeu, p.' + REPLACE(@cSpalten, N', ', N', p.') + N') OUTPUT p.kAlt, INSERTED.kAuftragPosition INTO #tPosition;';
+EXEC sp_executesql @cSQL, N'@k int, @kNeu int', @k = @kAngebot, @kNeu = @kNeu;
+UPDATE p SET kAuftragStueckliste = m.kNeu FROM Verkauf.tAuftragPosition p JOIN #tPosition m ON m.kAlt = p.kAuftragStueckliste WHERE p.kAuftrag = @kNeu;
+COMMIT;
+SELECT @kNeu;", new pelriTix("@kAngebot", angebotKey.kAuftrag), new pelriTix("@nAuftrag", (int)Auftragstyp.Auftrag),
+                new pelriTix("@cAuftragsNr", cAuftragsNr ?? ""), new pelriTix("@nHeute", cylatroOptions.AuftragAusAngebotNeu ? 1 : 0));
+            if (string.IsNullOrEmpty(cNeu))
+            {
+                return null;
+            }
+
+            var auftragKey = new VerkaufAuftragKey(int.Parse(cNeu, CultureInfo.InvariantCulture));
+            cyteVo.cyteVo.NotifyReceiver(new DispatchableAuftrag(auftragKey.kAuftrag), 1, cyteVo.NotifyArguments.Insert);
+            return auftragKey;
         }
     }
 }

@@ -1,8 +1,8 @@
 namespace CYLATRO.Data.Contracts.TransferObjects.Verkauf
 {
     /// <summary>
-    /// The kind of a sales document in Verkauf.tAuftrag (nType). Only the order's number is given: the order import looks
-    /// orders up by nType = 1; the others follow it.
+    /// The kind of a sales document in Verkauf.tAuftrag (nType), numbered as the workflows' order types (melveFen's
+    /// AuftragTyp: offer 0, order 1, transfer 2, subscription 3).
     /// </summary>
     public enum Auftragstyp
     {
@@ -10,7 +10,7 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Verkauf
         Auftrag = 1,
 
         /// <summary>An offer.</summary>
-        Angebot = 2,
+        Angebot = 0,
 
         /// <summary>A subscription (a recurring order).</summary>
         Subscription = 3

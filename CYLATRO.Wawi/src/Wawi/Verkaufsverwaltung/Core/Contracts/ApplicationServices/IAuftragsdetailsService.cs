@@ -4,7 +4,8 @@ using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Auftragsspl
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 {
     /// <summary>
-    /// The orders of the sales core as a whole: an order's open quantity split off into a new order.
+    /// The orders of the sales core as a whole: an order's open quantity split off into a new order; an order made from an
+    /// offer.
     /// </summary>
     public interface IAuftragsdetailsService
     {
@@ -12,5 +13,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         /// Takes what the order has not delivered yet into a new order; the order keeps what it delivered.
         /// </summary>
         ISplitResult SplitAuftrag(VerkaufAuftragKey auftragKey, AuftragssplitOptionen auftragssplitOptionen);
+
+        /// <summary>
+        /// Saves a new order with the offer's head, addresses, texts and positions, without a dialog; the key of the new
+        /// order, or null where the key is no offer.
+        /// </summary>
+        VerkaufAuftragKey CreateAndSaveAuftragFromAngebot(VerkaufAuftragKey angebotKey, nint? ownerWindowHandle);
     }
 }
