@@ -1059,6 +1059,79 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void KonfigItemList_EditsTheMarkedComponent_ShowingItsStoredGrossPrices_AndWritesItBackUnderItsKeyWithTheNewName()
+        {
+            WawiKernStartup.Run(0, false);
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT TOP 1 kSprache FROM tSpracheUsed"))
+                    return drariLin.Tests.FakeConnection.Row("kSprache", 1);
+                if (sql.StartsWith("SELECT i.*, n.cName") && parameters.ContainsKey("@kKonfiggruppe"))
+                    return Table(new[] { "kKonfigitem", "kKonfiggruppe", "cName" }, new object[] { 40, 4, "Rot" });
+                if (sql.StartsWith("SELECT * FROM tKonfigitem WHERE [kKonfigitem] = @nWert") && (int)parameters["@nWert"] == 40)
+                    return Table(new[] { "kKonfigitem", "kKonfiggruppe", "kArtikel", "nPosTyp", "fMin", "fMax", "fInitial", "fStandardpreis", "nSort" },
+                        new object[] { 40, 4, 0, 1, 1.0, 2.0, 1.0, 10.0, 5 });
+                if (sql.StartsWith("SELECT * FROM tKonfigitemsprache WHERE") && (int)parameters["@nWert1"] == 40 && (int)parameters["@nWert2"] == 1)
+                    return Table(new[] { "kKonfigitem", "kSprache", "cName", "cBeschreibung" }, new object[] { 40, 1, "Rot", "" });
+                if (sql.StartsWith("SELECT * FROM tKonfigitempreis WHERE") && (int)parameters["@nWert1"] == 40)
+                    return Table(new[] { "kKonfigitem", "kKundengruppe", "kSteuerklasse", "nTyp", "kShop", "fPreis" }, new object[] { 40, 1, 1, 0, 0, 5.0 });
+                if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
+                    return Table(new[] { "kSprache", "cNameDeu", "cISO", "nStandard" }, new object[] { 1, "Deutsch", "de", 1 });
+                if (sql.StartsWith("SELECT g.*, n.cName FROM tKonfiggruppe g"))
+                    return Table(new[] { "kKonfiggruppe", "nTyp", "cName" }, new object[] { 4, 0, "Farbe" });
+                if (sql.StartsWith("SELECT kSteuerklasse, cName, nStandard FROM tSteuerklasse"))
+                    return Table(new[] { "kSteuerklasse", "cName", "nStandard" }, new object[] { 1, "Normal", 1 });
+                if (sql.StartsWith("SELECT TOP 1 fSteuersatz FROM tSteuersatz"))
+                    return drariLin.Tests.FakeConnection.Row("fSteuersatz", 19m);
+                if (sql.StartsWith("SELECT kKundenGruppe, cName, fRabatt, 0 as kShop"))
+                    return Table(new[] { "kKundenGruppe", "cName", "fRabatt", "kShop" }, new object[] { 1, "Endkunden", 0m, 0 });
+                if (sql == "SELECT TOP 0 * FROM tKonfigitem")
+                    return Table(new[] { "kKonfigitem", "kKonfiggruppe", "kArtikel", "nPosTyp", "bName", "bPreis", "fMin", "fMax", "fInitial", "fStandardpreis", "nSort" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKonfigitemsprache"))
+                    return Table(new[] { "kKonfigitem", "kSprache", "cName", "cBeschreibung" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKonfigitempreis"))
+                    return Table(new[] { "kKonfigitem", "kKundengruppe", "kSteuerklasse", "nTyp", "kShop", "fPreis" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKonfiggruppeShop"))
+                    return Table(new[] { "kKonfiggruppe", "kShop", "cInet", "cDelInet" });
+                return null;
+            };
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            string standardpreis = null, gruppenpreis = null;
+            WhenShown<melveFen.Forms.KonfigurationsGruppen.EditKomponenteView>(dialog =>
+            {
+                standardpreis = ((TextBox)dialog.Controls.Find("tbDefprice", true).Single()).Text;
+                gruppenpreis = ((ListView)dialog.Controls.Find("lvPrice", true).Single()).Items[0].SubItems[1].Text;
+                ((TextBox)dialog.Controls.Find("tbName", true).Single()).Text = "Rosso";
+                ((privaNix.cylatroDialogFooter)dialog.Controls.Find("DialogFooter", true).Single()).getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+            });
+            WhenShown<melveFen.Forms.Konfigurator.ConfigGroupItemsDlg>(form =>
+            {
+                ((ListView)form.Controls["lvKomponenten"]).Items[0].Selected = true;
+                ((Button)form.Controls.Find("btnBearbeiten", true).Single()).PerformClick();
+            });
+
+            try
+            {
+                new CQuadeDor().CYLATRO_KonfigItemList("127.0.0.1,1", "eazybusiness", "sa", "x", 4, 1);
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            Assert.That(new[] { standardpreis, gruppenpreis }, Is.EqualTo(new[] { 11.9.ToString("0.00"), 5.95.ToString("0.00") }));
+            Assert.That(fake.Sent("INSERT INTO tKonfigitem ("), Is.Empty);
+            var update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tKonfigitem SET"));
+            Assert.That(update.Value["@pk0"], Is.EqualTo(40));
+            string Gesetzt(string spalte) => update.Key.Split(new[] { "[" + spalte + "] = " }, StringSplitOptions.None)[1].Split(',', ' ')[0];
+            Assert.That(Convert.ToDouble(update.Value[Gesetzt("fStandardpreis")]), Is.EqualTo(10.0).Within(0.001));
+            Assert.That(update.Value[Gesetzt("nSort")], Is.EqualTo(5));
+            Assert.That(new[] { "kKonfigitem", "cName" }.Select(c => fake.Inserted("tKonfigitemsprache", c)), Is.EqualTo(new object[] { 40, "Rosso" }));
+            Assert.That(Convert.ToDouble(fake.Inserted("tKonfigitempreis", "fPreis")), Is.EqualTo(5.0).Within(0.001));
+        }
+
+        [Test]
         public void Konfig_ListsTheGroups_CreatesANewOneWithItsNames_AndDeletesTheMarkedOneWithItsComponentsNamesAndLinks_OnlyOnceConfirmed()
         {
             WawiKernStartup.Run(0, false);
