@@ -1,5 +1,5 @@
 using CYLATRO.Data.Contracts.Keys;
-using CYLATRO.Shared.Converters;
+using CYLATRO.Database.Converter;
 
 namespace melveFen.Classes.Versand.Auslieferung.DataGateway.Converter;
 
