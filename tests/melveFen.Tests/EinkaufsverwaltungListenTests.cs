@@ -371,8 +371,6 @@ namespace melveFen.Tests
             // The supplier chooser reads the suppliers on the old core's connection, through CYLATRO.Data's connection factory.
             string anmeldung = prireTec.DB.conString;
             var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
-            prireTec.DB.conString = "Server=fake;Database=eazybusiness";
-            CYLATRO.Database.DbConnectionManager.ConnectionFactory = connectionString => fake;
             EventHandler waehlen = (sender, e) =>
             {
                 var dialog = Application.OpenForms.OfType<melveFen.Forms.Beschaffung.Lieferantenauswahl.LieferantenauswahlForm>().FirstOrDefault(f => f.Visible);
@@ -400,6 +398,8 @@ namespace melveFen.Tests
                 Warten(() => listView.SelectedItems.Count == 0);
                 Application.Idle += waehlen;
                 zeit.Start();
+                prireTec.DB.conString = "Server=fake;Database=eazybusiness";
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = connectionString => fake;
                 try
                 {
                     ((BaseAction)control.ActionManuellLieferantSetzten).Fire();
