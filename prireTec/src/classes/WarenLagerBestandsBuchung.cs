@@ -235,6 +235,47 @@ namespace prireTec.classes
             return oEingang;
         }
 
+        /// <summary>Was <see cref="ErzeugeWareneingang"/> einbucht: Artikel, Menge und Lagerplatz, mit der Buchungsart.</summary>
+        public class ErzeugeWareneingangParams
+        {
+            public ErzeugeWareneingangParams(int kArtikel, double fAnzahl, int kWarenLagerPlatz)
+            {
+                this.kArtikel = kArtikel;
+                this.fAnzahl = fAnzahl;
+                this.kWarenLagerPlatz = kWarenLagerPlatz;
+            }
+
+            public int kArtikel { get; }
+
+            public double fAnzahl { get; }
+
+            public int kWarenLagerPlatz { get; }
+
+            public cylatroBuchungsartBase.Buchungsart Buchungsart { get; set; } = cylatroBuchungsartBase.Buchungsart.Wareneingang;
+
+            /// <summary>Legt für jedes ganze eingebuchte Stück einen Eintrag ohne Seriennummer (<see cref="bririLia.LeereSeriennummer"/>) im Lager des Platzes an.</summary>
+            public bool GenerateSerialNumbers { get; set; }
+        }
+
+        /// <summary>
+        /// Bucht die Menge als neuen Wareneingang auf den Lagerplatz ein (wie erzeugeWareneingang, mit der Buchungsart);
+        /// mit <see cref="ErzeugeWareneingangParams.GenerateSerialNumbers"/> bekommt jedes ganze Stück einen leeren Seriennummerneintrag.
+        /// </summary>
+        public static cylatroWarenlagereingang ErzeugeWareneingang(ErzeugeWareneingangParams oParams)
+        {
+            var oEingang = erzeugeWareneingang(oParams.kArtikel, oParams.fAnzahl, oParams.kWarenLagerPlatz, "", "", "", 0, 0, 0, DB.kAngemeldeterBenutzer, 0, "", "",
+                false, false, 1, oParams.Buchungsart);
+            for (var i = 0; oParams.GenerateSerialNumbers && i < (int)oParams.fAnzahl; i++)
+            {
+                DB.executeCommandSQL("INSERT INTO tLagerArtikel (kArtikel, kWarenlager, cSeriennr, kBestellPos, kLieferscheinPos, kPicklistePos) " +
+                    "SELECT @kArtikel, kWarenLager, @cSeriennr, 0, 0, 0 FROM tWarenLagerPlatz WHERE kWarenLagerPlatz = @kWarenLagerPlatz",
+                    new pelriTix("@kArtikel", oParams.kArtikel),
+                    new pelriTix("@cSeriennr", bririLia.LeereSeriennummer),
+                    new pelriTix("@kWarenLagerPlatz", oParams.kWarenLagerPlatz));
+            }
+            return oEingang;
+        }
+
         /// <summary>
         /// Bucht eine von Hand erfasste Menge auf dem Lagerplatz: eine positive Menge als neuen Wareneingang (siehe
         /// <see cref="erzeugeWareneingang"/>), eine negative aus den Wareneingängen des Platzes aus, die ältesten zuerst (siehe

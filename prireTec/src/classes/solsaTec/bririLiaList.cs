@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace prireTec.classes.solsaTec
 {
@@ -77,6 +78,58 @@ namespace prireTec.classes.solsaTec
                     new pelriTix("@kWarenlager", kWarenlager),
                     new pelriTix("@cSeriennr", cSeriennr));
             }
+        }
+
+        /// <summary>Die Seriennummern, die die Picklistenposition reserviert.</summary>
+        public static bririLiaList FindByPicklistePos(int kPicklistePos)
+        {
+            var lSeriennummern = new bririLiaList();
+            lSeriennummern.fillListFromDB("SELECT * FROM tLagerArtikel WHERE kPicklistePos = @kPicklistePos ORDER BY kLagerArtikel", true, new pelriTix("@kPicklistePos", kPicklistePos));
+            return lSeriennummern;
+        }
+
+        /// <summary>Die Seriennummern des Artikels im Lager, die frei sind: weder Auftrag noch Lieferschein noch Picklistenposition.</summary>
+        public static bririLiaList FindVerfuegbar(int kArtikel, int kWarenlager)
+        {
+            var lSeriennummern = new bririLiaList();
+            lSeriennummern.fillListFromDB("SELECT * FROM tLagerArtikel WHERE kArtikel = @kArtikel AND kWarenlager = @kWarenlager " +
+                "AND kBestellPos = 0 AND kLieferscheinPos = 0 AND ISNULL(kPicklistePos, 0) = 0 ORDER BY kLagerArtikel", true,
+                new pelriTix("@kArtikel", kArtikel), new pelriTix("@kWarenlager", kWarenlager));
+            return lSeriennummern;
+        }
+
+        /// <summary>Die Einträge (kLagerArtikel) haben danach keine Seriennummer mehr (<see cref="bririLia.LeereSeriennummer"/>).</summary>
+        public static void SetEmptyMagicValue(IEnumerable<int> lagerArtikelIds)
+        {
+            ExecuteFuerListe("UPDATE tLagerArtikel SET cSeriennr = @cSeriennr WHERE kLagerArtikel IN ({0})", lagerArtikelIds,
+                new pelriTix("@cSeriennr", bririLia.LeereSeriennummer));
+        }
+
+        /// <summary>Gibt die Seriennummern frei, die die Picklistenpositionen (kPicklistePos) reservieren.</summary>
+        public static void ReleaseByPicklistePos(IEnumerable<int> picklistePosIds)
+        {
+            ExecuteFuerListe("UPDATE tLagerArtikel SET kPicklistePos = 0 WHERE kPicklistePos IN ({0})", picklistePosIds);
+        }
+
+        /// <summary>Die Einträge des Artikels mit diesen Seriennummern haben danach keine mehr (<see cref="bririLia.LeereSeriennummer"/>).</summary>
+        public static void ResetLagerartikel(int kArtikel, IEnumerable<string> seriennummern)
+        {
+            var aParameter = seriennummern.Distinct().Select((cSeriennr, i) => new pelriTix("@c" + i, cSeriennr)).ToList();
+            if (aParameter.Count == 0)
+                return;
+            DB.executeCommandSQL("UPDATE tLagerArtikel SET cSeriennr = @cLeer WHERE kArtikel = @kArtikel AND cSeriennr IN (" +
+                string.Join(", ", aParameter.Select(oParameter => oParameter.ParameterName)) + ")",
+                aParameter.Concat(new[] { new pelriTix("@cLeer", bririLia.LeereSeriennummer), new pelriTix("@kArtikel", kArtikel) }).ToArray());
+        }
+
+        /// <summary>Führt den Befehl für die Schlüssel aus, jeder ein Parameter in der Liste ({0}); ohne Schlüssel nicht.</summary>
+        private static void ExecuteFuerListe(string cSql, IEnumerable<int> schluessel, params pelriTix[] aWeitere)
+        {
+            var aParameter = schluessel.Distinct().Select((k, i) => new pelriTix("@k" + i, k)).ToList();
+            if (aParameter.Count == 0)
+                return;
+            DB.executeCommandSQL(string.Format(cSql, string.Join(", ", aParameter.Select(oParameter => oParameter.ParameterName))),
+                aParameter.Concat(aWeitere).ToArray());
         }
     }
 }

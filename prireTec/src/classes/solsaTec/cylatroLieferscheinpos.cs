@@ -24,5 +24,8 @@ namespace prireTec.classes.solsaTec
 
         /// <summary>Die Auftragsposition der Lieferscheinposition (ihr Schlüssel ist der der Bestellposition).</summary>
         public Verkauf.cylatroAuftragposition Auftragsposition => new Verkauf.cylatroAuftragposition(kBestellPos);
+
+        /// <summary>Die Seriennummern, die mit der Position geliefert wurden (tLagerArtikel.kLieferscheinPos).</summary>
+        public bririLiaList Seriennummern => bririLiaList.FindByLieferscheinPos(kLieferscheinPos);
     }
 }

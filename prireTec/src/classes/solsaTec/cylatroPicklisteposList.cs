@@ -433,6 +433,15 @@ namespace prireTec.classes.solsaTec
             return lPositionen;
         }
 
+        /// <summary>Die Picklistenpositionen des Auftrags (kBestellung), die noch nicht ausgeliefert sind (Stand unter 40), mit dem Lager ihrer Pickliste (kWarenLager).</summary>
+        public static cylatroPicklisteposList FindOffeneByBestellung(int kBestellung)
+        {
+            var lPositionen = new cylatroPicklisteposList();
+            lPositionen.fillListFromDB("SELECT tPicklistePos.*, tPickliste.kWarenLager FROM tPicklistePos JOIN tPickliste ON tPickliste.kPickliste = tPicklistePos.kPickliste " +
+                "WHERE tPicklistePos.kBestellung = @kBestellung AND tPicklistePos.nStatus < 40 ORDER BY tPicklistePos.kPicklistePos", true, new pelriTix("@kBestellung", kBestellung));
+            return lPositionen;
+        }
+
         /// <summary>Die Positionen der Auftragsposition im Stand, mit dem Lager ihres Platzes (kWarenLager).</summary>
         public void fillByAuftragsPosition(int kBestellPos, cylatroPicklisteposstatusBase.Status eStatus)
         {

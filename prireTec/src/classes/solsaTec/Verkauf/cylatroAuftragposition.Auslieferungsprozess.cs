@@ -5,6 +5,11 @@ namespace prireTec.classes.solsaTec.Verkauf
 {
     public partial class cylatroAuftragposition
     {
+        /// <summary>Die Menge, die noch nicht geliefert ist (Versand.vBestellPosLieferInfo.fAnzahlOffen).</summary>
+        public decimal MengeOffen => Convert.ToDecimal(DB.getScalar(
+            "SELECT ISNULL((SELECT SUM(fAnzahlOffen) FROM Versand.vBestellPosLieferInfo WHERE kBestellPos = @kBestellPos), 0)",
+            new pelriTix("@kBestellPos", kAuftragPosition)), CultureInfo.InvariantCulture);
+
         /// <summary>
         /// Die Menge, die noch zu bearbeiten ist: die nicht gelieferte (Versand.vBestellPosLieferInfo.fAnzahlOffen) ohne die, die auf
         /// Picklistenpositionen vor dem Ausliefern (Status unter 40) liegt, wie der Wareneingang der WMS die offene Menge rechnet.

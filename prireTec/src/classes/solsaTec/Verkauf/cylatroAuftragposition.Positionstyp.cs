@@ -21,6 +21,15 @@ namespace prireTec.classes.solsaTec.Verkauf
             get { return Positionstyp == Positionstyp.Gutschein; }
         }
 
+        /// <summary>
+        /// Wahr bei einem digitalen Gutschein: einem Gutschein, dessen Artikel Seriennummern führt, die die Gutscheinnummern aufnehmen
+        /// (keine Datei sagt, wo ein Artikel sonst als digitaler Gutschein steht).
+        /// </summary>
+        public bool IstGutscheinDigital
+        {
+            get { return IstGutschein && Artikel.IstSeriennummernartikel; }
+        }
+
         /// <summary>Der Schlüssel der Position unter dem Namen der alten Bestellposition (derselbe wie kAuftragPosition).</summary>
         public int kBestellPos
         {

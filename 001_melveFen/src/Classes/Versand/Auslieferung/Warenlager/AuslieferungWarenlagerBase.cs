@@ -16,5 +16,8 @@ namespace melveFen.Classes.Versand.Auslieferung.Warenlager
         public cylatroWarenlager Warenlager { get; }
 
         public int WarenlagerId => Warenlager.kWarenLager;
+
+        /// <summary>Der Schlüssel des Lagers.</summary>
+        public AuslieferungWarenlagerId Id => new AuslieferungWarenlagerId(WarenlagerId);
     }
 }
