@@ -46,7 +46,8 @@ CREATE TABLE dbo.tFulfillmentAuftrag (
     kBestellung INT NOT NULL DEFAULT 0,
     kFirma INT NOT NULL DEFAULT 0,
     kSprache INT NOT NULL DEFAULT 0,
-    cLieferscheinnummer NVARCHAR(255) NOT NULL DEFAULT N''
+    cLieferscheinnummer NVARCHAR(255) NOT NULL DEFAULT N'',
+    nFulfillmentDienstleister INT NOT NULL DEFAULT 0
 );
 
 -- The dunning notices (cylatroMahnung) that the documents' mails name.

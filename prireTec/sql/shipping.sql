@@ -168,3 +168,9 @@ CREATE TABLE dbo.tVersandKonfigurationArtikelZustand (
     kZustand INT NOT NULL,
     PRIMARY KEY (kVersandKonfiguration, kZustand)
 );
+
+-- The tracking parcel list (001's CylatroTrackingPaketRepository): when a package was queued for tracking (set by the
+-- queue's insert), when the carrier is asked next and the carrier that tracks it (TrackAndTraceProvider: 1 DHL, 2 DPD,
+-- 3 GLS; 0 none). Chosen, as no file names these columns.
+IF COL_LENGTH(N'Shipping.tPackage', N'dRegistriert') IS NULL
+ALTER TABLE Shipping.tPackage ADD dRegistriert DATETIME NOT NULL DEFAULT GETDATE(), dNaechsteAbfrage DATETIME NULL, nTrackAndTraceProvider INT NOT NULL DEFAULT 0;

@@ -151,6 +151,45 @@ namespace talteNor.Binding
         }
 
         /// <summary>
+        /// Binds a search box: it shows the data property's search; a search run in the box writes the box's search back.
+        /// </summary>
+        public void Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, privaNix.CustomizableSearchTextBox searchBox)
+        {
+            var property = PropertyAccessHelper<TData>.GetPropertyInfo(dataProperty);
+            Action transfer = null;
+            transfer = () =>
+            {
+                if (searchBox.InvokeRequired)
+                {
+                    searchBox.BeginInvoke(transfer);
+                    return;
+                }
+
+                _transferring = true;
+                try
+                {
+                    searchBox.Parameter = property.GetValue(_dataSource) as prireTec.BusinessLayer.SearchParameter;
+                }
+                finally
+                {
+                    _transferring = false;
+                }
+            };
+            searchBox.Search += (sender, e) =>
+            {
+                if (_dataSource != null && !_transferring)
+                {
+                    property.SetValue(_dataSource, searchBox.Parameter);
+                }
+            };
+            _auswahlBindings.Add(new KeyValuePair<PropertyInfo, Action>(property, transfer));
+            if (_dataSource != null)
+            {
+                transfer();
+            }
+        }
+
+        /// <summary>
         /// Binds a check box to a data property of type bool: the box shows the value, a tick writes it back.
         /// </summary>
         public void Bind(Expression<Func<TData, bool>> dataProperty, CheckBox checkBox)

@@ -19,5 +19,13 @@ namespace prireTec.BusinessLayer.Verkaufsverwaltung
             new KundeSuchfeld("Firma", "tAdresse.cFirma"),
             new KundeSuchfeld("Name", "tAdresse.cName")
         };
+
+        /// <summary>The tracking parcel list of the shipping window.</summary>
+        public static readonly List<KundeSuchfeld> CylatroTrackingliste = new List<KundeSuchfeld>
+        {
+            new KundeSuchfeld("Kundennummer", "tKunde.cKundenNr"),
+            new KundeSuchfeld("Firma", "Rechnungsadresse.cFirma"),
+            new KundeSuchfeld("Name", "Rechnungsadresse.cName")
+        };
     }
 }

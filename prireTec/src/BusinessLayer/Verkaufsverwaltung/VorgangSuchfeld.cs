@@ -18,5 +18,13 @@ namespace prireTec.BusinessLayer.Verkaufsverwaltung
             new VorgangSuchfeld("Auftragsnummer", "tAuftrag.cAuftragsNr"),
             new VorgangSuchfeld("Externe Auftragsnummer", "tAuftrag.cExterneAuftragsnummer")
         };
+
+        /// <summary>The tracking parcel list of the shipping window.</summary>
+        public static readonly List<VorgangSuchfeld> CylatroTrackingliste = new List<VorgangSuchfeld>
+        {
+            new VorgangSuchfeld("Sendungsnummer", "tVersand.cIdentCode"),
+            new VorgangSuchfeld("Lieferscheinnummer", "tLieferschein.cLieferscheinNr"),
+            new VorgangSuchfeld("Auftragsnummer", "tAuftrag.cAuftragsNr")
+        };
     }
 }

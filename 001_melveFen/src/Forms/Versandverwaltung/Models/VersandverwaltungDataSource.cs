@@ -3,6 +3,7 @@ using melveFen.Classes.ListView;
 using melveFen.Forms.Versandverwaltung.Auftragsliste.Models;
 using AuftragspositionenlisteDataSource = melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models.AuftragspositionenlisteDataSource;
 using melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Models;
+using melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Models;
 using melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models;
 using melveFen.Forms.Versandverwaltung.Pickliste.Models;
 
@@ -22,6 +23,8 @@ public class VersandverwaltungDataSource : IRefreshable
     private readonly Dictionary<string, LieferscheinpaketMeldungenlisteDataSource> _lieferscheinpaketMeldungenlisteCustom = new();
     private readonly Dictionary<string, CylatroTrackingDetailDataSource> _cylatroTrackingDetailCustom = new();
     private readonly Dictionary<string, CylatroTrackingMessageDataSource> _cylatroTrackingMessageCustom = new();
+    private readonly Dictionary<string, CylatroTrackingPaketlisteDataSource> _cylatroTrackingPaketlisteCustom = new();
+    private readonly Dictionary<string, FulfillmentauftragslisteDataSource> _fulfillmentauftragslisteCustom = new();
     private readonly Dictionary<string, PicklistenpositionslisteDataSource> _wawiPicklistenpositionslisteCustom = new();
     private readonly Dictionary<string, PicklistenpositionslisteDataSource> _wmsPicklistenpositionslisteCustom = new();
 
@@ -63,6 +66,16 @@ public class VersandverwaltungDataSource : IRefreshable
 
     public CylatroTrackingMessageDataSource RequestCylatroTrackingMessageDataSource(string? id) => Request(id, CylatroTrackingMessages, _cylatroTrackingMessageCustom);
 
+    /// <summary>The packages that the tracking worker registered, as the tracking parcel list's filter narrows them.</summary>
+    public CylatroTrackingPaketlisteDataSource CylatroTrackingPakete { get; } = new();
+
+    /// <summary>The fulfilment orders.</summary>
+    public FulfillmentauftragslisteDataSource Fulfillmentauftraege { get; } = new();
+
+    public CylatroTrackingPaketlisteDataSource RequestCylatroTrackingPaketlisteDataSource(string? id) => Request(id, CylatroTrackingPakete, _cylatroTrackingPaketlisteCustom);
+
+    public FulfillmentauftragslisteDataSource RequestFulfillmentauftragslisteDataSource(string? id) => Request(id, Fulfillmentauftraege, _fulfillmentauftragslisteCustom);
+
     public PicklistenpositionslisteDataSource RequestWawiPicklistenpositionslisteDataSource(string? id) => Request(id, WawiPicklistenpositionen, _wawiPicklistenpositionslisteCustom);
 
     public PicklistenpositionslisteDataSource RequestWmsPicklistenpositionslisteDataSource(string? id) => Request(id, WmsPicklistenpositionen, _wmsPicklistenpositionslisteCustom);
@@ -76,6 +89,8 @@ public class VersandverwaltungDataSource : IRefreshable
         Lieferscheinpositionspakete.Refresh();
         CylatroTrackingDetails.Refresh();
         CylatroTrackingMessages.Refresh();
+        CylatroTrackingPakete.Refresh();
+        Fulfillmentauftraege.Refresh();
         WawiPicklistenpositionen.Refresh();
         WmsPicklistenpositionen.Refresh();
         foreach (var liste in _auftragslisteCustom.Values) liste.Refresh();
@@ -84,6 +99,8 @@ public class VersandverwaltungDataSource : IRefreshable
         foreach (var liste in _lieferscheinpaketlisteCustom.Values) liste.Refresh();
         foreach (var liste in _cylatroTrackingDetailCustom.Values) liste.Refresh();
         foreach (var liste in _cylatroTrackingMessageCustom.Values) liste.Refresh();
+        foreach (var liste in _cylatroTrackingPaketlisteCustom.Values) liste.Refresh();
+        foreach (var liste in _fulfillmentauftragslisteCustom.Values) liste.Refresh();
         foreach (var liste in _wawiPicklistenpositionslisteCustom.Values) liste.Refresh();
         foreach (var liste in _wmsPicklistenpositionslisteCustom.Values) liste.Refresh();
     }

@@ -43,6 +43,9 @@ namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
 
         public pelriTix[] Parameter => _parameter.ToArray();
 
+        /// <summary>Eine Bedingung der Liste selbst; {0} nimmt den Wert als Parameter.</summary>
+        public void Und(string bedingung, object wert) => Wo(bedingung, wert);
+
         private void Wo(string bedingung, object wert)
         {
             var name = "@p" + _parameter.Count;

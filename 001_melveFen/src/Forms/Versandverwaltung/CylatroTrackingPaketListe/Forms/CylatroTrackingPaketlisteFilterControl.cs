@@ -8,6 +8,7 @@ using privaNix;
 using prireTec.BusinessLayer;
 using prireTec.BusinessLayer.Versandverwaltung;
 using prireTec.BusinessLayer.Versandverwaltung.CylatroTrackingPaket;
+using prireTec.BusinessLayer.Verkaufsverwaltung;
 using melveFen.Forms.Versandverwaltung.Resources;
 
 namespace melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms

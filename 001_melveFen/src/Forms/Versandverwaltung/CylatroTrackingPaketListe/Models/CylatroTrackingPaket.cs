@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
-using CYLATRO.Wawi.Retouren.Contracts.UI;
 using CYLATRO.Wawi.TrackAndTrace.Configuration.Contract;
 using melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Enums;
 using melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Mapper;

@@ -1,6 +1,5 @@
 using prireTec.BusinessLayer.Versandverwaltung.Fulfillmentauftragsliste;
 using prireTec.DbaLayer.Versandverwaltung.Repository;
-using prireTec.DbaLayer.Versandverwaltung.Repository.Business;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;

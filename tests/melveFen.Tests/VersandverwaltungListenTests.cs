@@ -1,0 +1,104 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Wawi.TrackAndTrace.Configuration.Contract;
+using melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms;
+using melveFen.Forms.Versandverwaltung.Models;
+using NUnit.Framework;
+using prireTec;
+using TrackingStatus = melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Enums.TrackingStatus;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The shipping window's lists (Forms/Versandverwaltung/*liste) loaded through the window's data source
+    /// (<see cref="VersandverwaltungDataSource"/>) on a faked connection.
+    /// </summary>
+    [TestFixture]
+    public class VersandverwaltungListenTests
+    {
+        private Func<System.Data.Common.DbConnection> _verbindung;
+
+        [SetUp]
+        public void Verbindung() => _verbindung = DB.Verbindung;
+
+        [TearDown]
+        public void Zuruecksetzen() => DB.Verbindung = _verbindung;
+
+        [Test]
+        public void TrackingPaketliste_ListsTheRegisteredPackages_AsItsFilterBarNarrowsThem_AndItsClearButtonWidensThemAgain()
+        {
+            var fake = new FakeConnection((sql, p) =>
+                sql.StartsWith("SELECT tVersand.kVersand, tVersand.kLieferschein", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kVersand", 12, "kLieferschein", 4, "kBestellung", 6, "kKunde", 9, "cIdentCode", "00340434", "nTrackingStatus", 50,
+                        "nTrackAndTraceProvider", 1, "cLieferscheinNr", "LS-4", "cAuftragsNr", "AU-6", "cVersandart", "DHL Paket", "LacName", "Muster", "RacOrt", "Berlin",
+                        "dNaechsteAbfrage", new DateTime(2026, 3, 3, 8, 0, 0, DateTimeKind.Utc))
+                : sql.StartsWith("SELECT kVersandArt AS kWert", StringComparison.Ordinal) ? FakeConnection.Row("kWert", 3, "cName", "DHL Paket")
+                : null);
+            DB.Verbindung = () => fake;
+            var pakete = new VersandverwaltungDataSource().RequestCylatroTrackingPaketlisteDataSource(null);
+            using (var form = new Form())
+            {
+                var filterBar = new CylatroTrackingPaketlisteFilterControl { Dock = DockStyle.Fill };
+                form.Controls.Add(filterBar);
+                form.Show();
+                filterBar.DataSource = pakete.Filter;
+                pakete.Resume();
+
+                var paket = pakete.GetData().Single();
+                Assert.That(new object[] { paket.kVersand, paket.kLieferschein, paket.kBestellung, paket.kKunde, paket.TrackingId, paket.Lieferscheinnummer, paket.Auftragsnummer },
+                    Is.EqualTo(new object[] { 12, 4, 6, 9, "00340434", "LS-4", "AU-6" }));
+                Assert.That(new object[] { paket.TrackingStatus, paket.TrackingServiceProvider, paket.Versandart, paket.LieferadresseNachname, paket.RechnungsadresseOrt },
+                    Is.EqualTo(new object[] { TrackingStatus.Delivered, TrackAndTraceProvider.DHL, "DHL Paket", "Muster", "Berlin" }));
+                // A delivered package is asked no more.
+                Assert.That(paket.NextUpdateAttempt, Is.Null);
+
+                // The carrier, the status and the shipping method chosen in the filter bar narrow the query, as parameters.
+                Auswahl(filterBar, "cmbVersanddienstleister", "DPD");
+                Auswahl(filterBar, "cmbSendungsZustand", "Problem");
+                Auswahl(filterBar, "cmbVersandart", "DHL Paket");
+                pakete.GetData().ToList();
+                var abfrage = fake.Statements.Last(s => s.Key.Contains("FROM Shipping.tPackage"));
+                Assert.That(abfrage.Key, Does.Contain("tVersand.kVersandArt = @p0").And.Contain("tPackage.nTrackAndTraceProvider = @p1").And.Contain("tPackage.nTrackingStatus = @p2"));
+                Assert.That(new[] { abfrage.Value["@p0"], abfrage.Value["@p1"], abfrage.Value["@p2"] }, Is.EqualTo(new object[] { 3, 2, 100 }));
+
+                Knopf(filterBar, "btnDeleteFilters").PerformClick();
+                pakete.GetData().ToList();
+                Assert.That(fake.Statements.Last(s => s.Key.Contains("FROM Shipping.tPackage")).Key, Does.Not.Contain("WHERE"));
+                Assert.That(Auswahl(filterBar, "cmbVersanddienstleister").SelectedItem.ToString(), Is.EqualTo("Alle Versanddienstleister"));
+            }
+        }
+
+        [Test]
+        public void Fulfillmentauftragsliste_ListsTheFulfilmentOrders_WithTheirOrdersNumberAndDeliveryAddress()
+        {
+            var fake = new FakeConnection((sql, p) =>
+                sql.StartsWith("SELECT tFulfillmentAuftrag.kFulfillmentAuftrag", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kFulfillmentAuftrag", 7, "kLieferschein", 4, "cLieferscheinnummer", "LS-4", "kBestellung", 6, "nFulfillmentDienstleister", 2,
+                        "cAuftragsNr", "AU-6", "LacFirma", "Muster GmbH", "LacVorname", "Eva", "LacName", "Muster", "LacPLZ", "10115", "LacOrt", "Berlin")
+                    : null);
+            DB.Verbindung = () => fake;
+            var auftraege = new VersandverwaltungDataSource().RequestFulfillmentauftragslisteDataSource(null);
+            auftraege.Resume();
+
+            var auftrag = auftraege.GetData().Single();
+
+            Assert.That(new object[] { auftrag.Id, auftrag.kLieferschein, auftrag.cLieferscheinnummer, auftrag.cAuftragsNr, auftrag.nFulfillmentDienstleister },
+                Is.EqualTo(new object[] { 7, 4, "LS-4", "AU-6", 2 }));
+            Assert.That(new[] { auftrag.LieferadresseFirma, auftrag.LieferadresseVorname, auftrag.LieferadresseNachname, auftrag.LieferadressePlz, auftrag.LieferadresseOrt },
+                Is.EqualTo(new[] { "Muster GmbH", "Eva", "Muster", "10115", "Berlin" }));
+            Assert.That(fake.Statements.Single(s => s.Key.Contains("FROM dbo.tFulfillmentAuftrag")).Key,
+                Does.Contain("LEFT JOIN Verkauf.tAuftragAdresse AS Lieferadresse ON Lieferadresse.kAuftrag = tFulfillmentAuftrag.kBestellung AND Lieferadresse.nTyp = 0"));
+        }
+
+        private static ComboBox Auswahl(Control control, string name) => (ComboBox)control.Controls.Find(name, true).Single();
+
+        private static Button Knopf(Control control, string name) => (Button)control.Controls.Find(name, true).Single();
+
+        private static void Auswahl(Control control, string name, string eintrag)
+        {
+            var box = Auswahl(control, name);
+            box.SelectedItem = box.Items.Cast<object>().Single(item => item.ToString() == eintrag);
+        }
+    }
+}
