@@ -65,8 +65,7 @@ internal class WawiViewLocator : IDisposable
     private IVerwaltung? _marktplatzVerwaltungController;
     private Retourenverwaltung? _retourenverwaltung;
     private StatistikController? _statistik;
-    // Stand-in until VerkaufsverwaltungController compiles (its area's issue): the area as the connector finds it by name.
-    private IVerwaltung? _verkaufsverwaltung;
+    private VerkaufsverwaltungController? _verkaufsverwaltung;
     // Stand-in until Versandverwaltung compiles (its area's issue): the area as the connector finds it by name.
     private IVerwaltung? _versandverwaltung;
     private IWin32Window? _wawiMainWindow;
@@ -131,15 +130,13 @@ internal class WawiViewLocator : IDisposable
         }
     }
 
-    // Stand-in until VerkaufsverwaltungController compiles: the area as IVerwaltung.
-    internal IVerwaltung Verkaufsverwaltung
+    internal VerkaufsverwaltungController Verkaufsverwaltung
     {
         get
         {
             if (_verkaufsverwaltung == null)
             {
-                // Stand-in until VerkaufsverwaltungController compiles: found by name, reported while it is not in the build.
-            CppConnector.Bereich(ref _verkaufsverwaltung, "melveFen.Forms.Verkaufsverwaltung.VerkaufsverwaltungController");
+                _verkaufsverwaltung = new VerkaufsverwaltungController();
                 _verwaltungen.Add(_verkaufsverwaltung);
             }
 

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
+using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
+using melveFen.Classes.CppConnector;
+using melveFen.Forms;
+using melveFen.Forms.Verkaufsverwaltung;
+using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using NUnit.Framework;
+using talteNor.Actions;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The sales area as the main program asks for it (036's CYLATRO_Verkaufsverwaltung and CYLATRO_VerkaufverwaltungFocus reach it
+    /// through CppConnector's WawiViewLocator), on the record layer's faked connection. Its window hosts the order list, whose WPF
+    /// query tab sits in an ElementHost, a type mono does not have: the lists are taken from the area's data source, which the
+    /// window would be handed, and resumed as its list controls resume them.
+    /// </summary>
+    [TestFixture]
+    public class VerkaufsverwaltungTests
+    {
+        private Verbindungsstand _stand;
+
+        private sealed class Dienste : ModuleBase
+        {
+            private readonly IVoucherCloudService _voucherCloud;
+            private readonly IVoucherCloudAusgabeService _ausgabe;
+            private readonly IMessageWindowService _meldungen;
+
+            public Dienste(IVoucherCloudService voucherCloud, IVoucherCloudAusgabeService ausgabe, IMessageWindowService meldungen)
+            {
+                _voucherCloud = voucherCloud;
+                _ausgabe = ausgabe;
+                _meldungen = meldungen;
+            }
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(_voucherCloud);
+                typeRegistrar.AddSingleton(_ausgabe);
+                typeRegistrar.AddSingleton(_meldungen);
+            }
+        }
+
+        private Func<string, CYLATRO.Database.IDatabaseConnection> _datenbank;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _stand = new Verbindungsstand();
+            _datenbank = prireTec.DB.DatabaseConnectionFactory;
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            prireTec.DB.DatabaseConnectionFactory = _datenbank;
+            _stand.Zuruecksetzen();
+            // The program's own services again for the fixtures after this one (the core starts only once).
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new Dienste(new VoucherCloud.VoucherCloudService(), new VoucherCloud.VoucherCloudAusgabeService(), new CYLATRO.Wawi.Windows.MessageWindowService()) });
+        }
+
+        private static VerkaufsverwaltungDataSource Listen(IVerwaltung bereich) =>
+            (VerkaufsverwaltungDataSource)typeof(VerwaltungBase<VerkaufsverwaltungForm, VerkaufsverwaltungDataSource>)
+                .GetProperty("DataSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bereich);
+
+        [Test]
+        public void Verkaufsverwaltung_FromTheStart_IsTheFirstCommitsArea_AndFocusingItLoadsItsOrdersAndCancellationDocuments()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT tAuftrag.kAuftrag") ? FakeConnection.Row("kAuftrag", 6, "cAuftragsNr", "AU-6", "fWertNetto", 10.0m, "fWertBrutto", 11.90m, "cKundenNr", "K-1")
+                : sql.StartsWith("SELECT tRechnungStorno.kRechnungStorno") ? FakeConnection.Row("kRechnungStorno", 4, "cStornobelegNr", "ST-4", "kRechnung", 9, "cRechnungsnr", "RE-9",
+                    "cStornogrund", "Doppelt", "fVkBruttoGesamt", 11.90m, "kKunde", 3, "RacName", "Muster")
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            // The order list reads the rounding setting (tOptions) on the data layer's connection: not set.
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+
+            var bereich = CppConnector.Instance.Verkaufsverwaltung;
+            Assert.That(bereich, Is.InstanceOf<VerkaufsverwaltungController>());
+            Assert.That(CppConnector.Instance.Verkaufsverwaltung, Is.SameAs(bereich));
+
+            var listen = Listen(bereich);
+            listen.Auftragsliste.Resume(false);
+            listen.Stornobelegliste.Resume(false);
+            int geladen = 0;
+            listen.Auftragsliste.DataChanged += (sender, e) => geladen++;
+            listen.Stornobelegliste.DataChanged += (sender, e) => geladen++;
+            // As 036's CYLATRO_VerkaufverwaltungFocus: the main program brings the area to the front.
+            bereich.RefreshView();
+
+            Assert.That(geladen, Is.EqualTo(2));
+            Assert.That(listen.Auftragsliste.GetData().Select(auftrag => auftrag.Auftragsnummer), Is.EqualTo(new[] { "AU-6" }));
+            Assert.That(listen.Stornobelegliste.GetData().Select(beleg => new { beleg.Stornobelegnummer, beleg.Rechnungsnummer }),
+                Is.EqualTo(new[] { new { Stornobelegnummer = "ST-4", Rechnungsnummer = "RE-9" } }));
+        }
+
+        [Test]
+        public void GutscheineErneutAusgeben_PutsOutTheOrdersVouchers_AndSaysSoWhenTheOrderHasNone()
+        {
+            var cloud = Substitute.For<IVoucherCloudService>();
+            var ausgabe = Substitute.For<IVoucherCloudAusgabeService>();
+            var meldungen = Substitute.For<IMessageWindowService>();
+            var gutschein = Substitute.For<IVoucherAusgabe>();
+            cloud.GetVoucherAusgaben(new VerkaufAuftragKey(6)).Returns(new List<IVoucherAusgabe> { gutschein });
+            cloud.GetVoucherAusgaben(new VerkaufAuftragKey(7)).Returns(new List<IVoucherAusgabe>());
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new Dienste(cloud, ausgabe, meldungen) });
+            prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) => null);
+            var bereich = new VerkaufsverwaltungController();
+            var handler = typeof(VerkaufsverwaltungController).GetMethod("ActionAuftragGutscheineErneutAusgebenOnRun", BindingFlags.Instance | BindingFlags.NonPublic);
+
+            foreach (var kAuftrag in new[] { 6, 7 })
+            {
+                var auftrag = new AuftragViewModel(new prireTec.BusinessLayer.Verkaufsverwaltung.Auftragsliste.AuftragBase { Id = kAuftrag }, false, Substitute.For<ICountryService>());
+                handler.Invoke(bereich, new object[] { this, new ActionRunEventArgs<IList<AuftragViewModel>>(new List<AuftragViewModel> { auftrag }) });
+            }
+
+            ausgabe.Received(1).OutputVoucher(Arg.Is<IList<IVoucherAusgabe>>(liste => liste.Single() == gutschein));
+            var keine = GutscheinAusgabeResult.CreateResult(GutscheinAusgabeResult.GutscheinAusgabeResultType.KeineGutscheine);
+            meldungen.Received(1).ShowMessage(keine.GetMessage(), keine.GetMessageTitel(), false);
+        }
+    }
+}
