@@ -88,5 +88,3 @@ IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', 
     ALTER TABLE dbo.tShopScx ADD nLoeschintervallSchwebendAngebot INT NOT NULL DEFAULT 0;
 IF OBJECT_ID(N'dbo.tShopScx', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tShopScx', N'kKundenGruppe') IS NULL
     ALTER TABLE dbo.tShopScx ADD kKundenGruppe INT NOT NULL DEFAULT 0;
-IF OBJECT_ID(N'dbo.tlagerbestand', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tlagerbestand', N'dZulaufVerfuegbarAm') IS NULL
-    ALTER TABLE dbo.tlagerbestand ADD dZulaufVerfuegbarAm DATETIME NULL;

@@ -51,7 +51,7 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                       tlagerbestand.fVerfuegbar AS Verfuegbar, tlagerbestand.fInAuftraegen AS InAuftraegen, tlagerbestand.fZulauf AS Zulauf,
                       tArtikel.cBarcode AS GTIN, tArtikel.fGewicht AS ArtGewicht, tArtikel.cHAN AS HAN, tArtikel.cISBN AS ISBN,
                       tArtikel.cASIN AS ASIN, tArtikel.cHersteller AS Hersteller, tArtikel.fEKNetto AS EKNetto, tOffer.dAktivSeit AS ActiveSince,
-                      tOffer.nBearbeitungszeit AS Bearbeitungszeit, tlagerbestand.dZulaufVerfuegbarAm AS ZulaufVerfuegbarAm, tOffer.nAngebotstyp AS Angebotstyp,
+                      tOffer.nBearbeitungszeit AS Bearbeitungszeit, tArtikel.dZulaufVerfuegbarAm AS ZulaufVerfuegbarAm, tOffer.nAngebotstyp AS Angebotstyp,
                       tOffer.nIstGelistet AS IsListed, tOffer.cListingUrl AS ListingUrl, tOffer.nType, tOffer.kShop AS ShopId,
                       tShopScx.kShopScx AS ShopScxId, tOffer.kArtikel AS ArtikelId, tOffer.kKategorie AS CategoryId,
                       tShopScx.nLoeschintervallSchwebendAngebot AS LoeschintervallSchwebendAngebot, tShop.cName AS Shopname,
