@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Sync;
@@ -10,6 +11,8 @@ using CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Offer;
 using CYLATRO.Wawi.Marketplace.Scx.Core.Persistence;
 using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Contracts.Domain.Dtos.Logbuch;
 using CYLATRO.Wawi.Marketplace.Scx.Logger.Core.Domain.Services.Logbuch;
+using CYLATRO.Wawi.Marketplace.Scx.Types.Exceptions.Offers;
+using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
 using CYLATRO.Wawi.Marketplace.Scx.UI.ApplicationServices.Logbuch;
 using NSubstitute;
 using NUnit.Framework;
@@ -77,6 +80,36 @@ namespace CYLATRO.Wawi.Marketplace.Scx.UI.Tests
             _connection.Received(2).ExecuteNonQuery(Arg.Is<string>(s => s.StartsWith("UPDATE SCX.tOffer")),
                 Arg.Is<object>(p => (int?)p.GetType().GetProperty("nMaximalerBestand").GetValue(p) == 20 && p.GetType().GetProperty("nMindestBestand").GetValue(p) == null),
                 Arg.Any<int?>());
+        }
+
+        [Test]
+        public async Task Offers_EndMarksOnlyTheShopsOffers_DeleteRemovesTheirDataOnlyWhenAsked()
+        {
+            var service = new ScxOfferService(() => _connection);
+            var keys = new[] { new ScxOfferKey(7), new ScxOfferKey(8) };
+
+            await service.SetOfferToEndAsync(new ShopKey(3), keys, CancellationToken.None);
+            await service.DeleteOfferAsync(keys.Take(1), false);
+            await service.DeleteOfferAsync(keys.Skip(1), true);
+
+            _connection.Received(2).ExecuteNonQuery("UPDATE SCX.tOffer SET nWawiStatus = @nWawiStatus WHERE kOffer = @kOffer AND kShop = @kShop",
+                Arg.Is<object>(p => (int)p.GetType().GetProperty("kShop").GetValue(p) == 3 && (int)p.GetType().GetProperty("nWawiStatus").GetValue(p) == 2),
+                Arg.Any<int?>());
+            _connection.DidNotReceive().ExecuteNonQuery(Arg.Is<string>(s => s.StartsWith("DELETE FROM SCX.tOfferFehler") || s.StartsWith("DELETE FROM SCX.tExternOffer")),
+                Arg.Is<object>(p => (long)p.GetType().GetProperty("kOffer").GetValue(p) == 7), Arg.Any<int?>());
+            _connection.Received(2).ExecuteNonQuery("DELETE FROM SCX.tOffer WHERE kOffer = @kOffer", Arg.Any<object>(), Arg.Any<int?>());
+            _connection.Received(2).ExecuteNonQuery(Arg.Is<string>(s => s.StartsWith("DELETE FROM SCX.tOfferFehler") || s.StartsWith("DELETE FROM SCX.tExternOffer")),
+                Arg.Is<object>(p => (long)p.GetType().GetProperty("kOffer").GetValue(p) == 8), Arg.Any<int?>());
+        }
+
+        [Test]
+        public void OfferAssignment_AnOfferNoRowHoldsFails()
+        {
+            _connection.ExecuteNonQuery(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(0);
+            var service = new ScxOfferItemAssignmentService(() => _connection);
+
+            Assert.ThrowsAsync<MarketplaceOfferAssignmentFailedException>(() =>
+                service.AssignItemToOfferAsync(new ScxOfferKey(9), new ArtikelKey(5), new ScxCategoryKey(2), CancellationToken.None));
         }
     }
 }

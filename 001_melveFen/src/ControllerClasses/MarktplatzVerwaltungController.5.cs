@@ -9,6 +9,7 @@ using CYLATRO.Wawi.CoreConnector.Contracts.Verkauf;
 using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
 using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification;
 using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
+using CYLATRO.Wawi.Scx.Contracts;
 
 namespace melveFen.ControllerClasses;
 

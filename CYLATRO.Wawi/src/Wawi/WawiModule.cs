@@ -96,6 +96,8 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IErrorDialogService, ErrorDialogService>();
             typeRegistrar.RegisterTypeInstance<IScxLogbuchDbContext, ScxLogbuchDbContext>();
             typeRegistrar.RegisterTypeInstance<IScxOfferService, ScxOfferService>();
+            typeRegistrar.RegisterTypeInstance<IScxExternalOfferService, ScxExternalOfferService>();
+            typeRegistrar.RegisterTypeInstance<IScxOfferItemAssignmentService, ScxOfferItemAssignmentService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification.IScxNotificationService, CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Notification.ScxNotificationService>();
             typeRegistrar.RegisterTypeInstance<IScxLogbuchLoggingConfigurationService, ScxLogbuchLoggingConfigurationService>();
             typeRegistrar.RegisterTypeInstance<IUserAccountService, UserAccountService>();
