@@ -46,7 +46,13 @@ CREATE TABLE dbo.tFulfillmentAuftrag (
     kBestellung INT NOT NULL DEFAULT 0,
     kFirma INT NOT NULL DEFAULT 0,
     kSprache INT NOT NULL DEFAULT 0,
-    cLieferscheinnummer NVARCHAR(255) NOT NULL DEFAULT N''
+    cLieferscheinnummer NVARCHAR(255) NOT NULL DEFAULT N'',
+    kWarenlager INT NOT NULL DEFAULT 0,
+    nFulfillmentDienstleister INT NOT NULL DEFAULT 0,
+    nStatus INT NOT NULL DEFAULT 1,
+    dInBearbeitung DATETIME NULL,
+    cBestellnummer NVARCHAR(255) NOT NULL DEFAULT N'',
+    cKommentar NVARCHAR(MAX) NOT NULL DEFAULT N''
 );
 
 -- The dunning notices (cylatroMahnung) that the documents' mails name.

@@ -22,6 +22,15 @@ namespace cyteVo
             NotifyReceiver(oObjekt, (int)eEreignis, eArgumente);
         }
 
+        /// <summary>
+        /// Die Nummern der Ereignisse, die ein Objekt an die Empfänger meldet. Keine Datei nennt die Nummer des Löschens: gewählt
+        /// wie <c>jallaZa.ArtikelEvents.OnDelete</c> (3, nach Anlegen 1 und Ändern 2).
+        /// </summary>
+        public enum DispatchFunctions
+        {
+            Delete = 3
+        }
+
         /// <summary>Wer ein Ereignis meldet: die Packtische der WMS melden im Namen des Hauptprogramms (QUADEDOR).</summary>
         public enum Senders
         {

@@ -3,7 +3,11 @@ using System.Linq;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Shipping.CYLATROShippingWebAPI;
 using CYLATRO.Shipping.Shared.Logging;
+using CYLATRO.Wawi.Druckerverwaltung.Contracts;
 using CYLATRO.Wawi.License.Core.Contracts;
+using melveFen.Classes.CylatroShippingService.Printing;
+using melveFen.Classes.CylatroShippingService.Printing.Configuration;
+using prireTec.classes.Models.Shipping.Enum;
 using prireTec.classes.Models.Shipping;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Shipping;
@@ -43,6 +47,22 @@ namespace melveFen.Classes.CylatroShippingService
                 CylatroShippingLogger.LogMessage(NichtErreichbar, package.kVersand, cylatroShippingmessageBase.CylatroShippingMessageType.Error);
                 package.nStatus = cylatroVersandBase.CylatroShippingVersandStatus.UEBERTRAGUNGSFEHLER;
                 package.Save();
+            }
+        }
+
+        /// <summary>
+        /// Prints the package's stored shipping documents again (every one where no type is given, else those of the type)
+        /// on the printers set up for its shipping method's carrier; a missing licence throws, logged for the package.
+        /// </summary>
+        public void RePrintPackageLabel(int kVersand, ShippingDocumentType? documentType)
+        {
+            var versand = cylatroVersandList.FindByVersand(kVersand).First();
+            _licenseValidator.CheckForShippingLicense(versand);
+
+            var printer = new CylatroShippingDocumentPrinter(new ShippingLabelPrinterConfigProvider(this.GetDependencyResolver().GetInstance<IShippingDruckEinstellungenRepository>()));
+            foreach (var document in cylatroShippingdocumentList.FindByKVersand(kVersand).Where(document => documentType == null || document.DocumentType == documentType))
+            {
+                printer.PrintDocument(document.DocumentType, document.bData, versand.kVersandArt, versand.Auftrag.cAuftragsNr, kVersand);
             }
         }
 

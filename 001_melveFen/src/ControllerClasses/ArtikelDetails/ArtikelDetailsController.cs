@@ -52,5 +52,11 @@ namespace melveFen.ControllerClasses.ArtikelDetails
         {
             return Edit(kArtikel, eTabPage);
         }
+
+        /// <summary>Opens the article details of the article, as <see cref="Edit(int, ArtikeldetailsTabPage)"/>.</summary>
+        public static bool Edit(prireTec.classes.solsaTec.jallaZa oArtikel, ArtikeldetailsTabPage eTabPage)
+        {
+            return Edit(oArtikel.kArtikel, eTabPage);
+        }
     }
 }

@@ -16,6 +16,7 @@ using prireTec.classes.solsaTec;
 using CYLATRO.Ausgabe.Einstellungen;
 using CYLATRO.Ausgabe.Elemente;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Delivery.Contracts.Domain;
 using CYLATRO.Framework.Core.Tools.Linq;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using melveFen.Forms.Versandverwaltung.Forms;
 using melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models;
 using melveFen.Forms.Versandverwaltung.Models;
-using melveFen.Forms.VerwaltungsManager;
 using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Inventur;
 using melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang;
 using prireTec.classes.solsaTec;
@@ -15,7 +14,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Fulfiller;
-using CYLATRO.Wawi.Workflows.CapabilityModel;
+using talteNor.Actions;
 using VersandverwaltungContract = melveFen.Forms.Versandverwaltung.Resources.VersandverwaltungResources;
 
 namespace melveFen.Forms.Versandverwaltung
@@ -28,7 +27,7 @@ namespace melveFen.Forms.Versandverwaltung
         /// is cleaned up in its own way. The view is refreshed at the end unless the user stops
         /// early.
         /// </summary>
-        public async Task DeleteAsync(IWorkflowBindingContext args)
+        public async Task DeleteAsync(ActionRunEventArgs<IList<Lieferschein>> args)
         {
             // With an empty selection nothing happens: no rights check, no prompt and no refresh.
             if (args.Element.Any())

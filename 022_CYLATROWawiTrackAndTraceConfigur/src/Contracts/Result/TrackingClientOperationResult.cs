@@ -13,6 +13,9 @@ public class TrackingClientOperationResult
     /// <summary>What the call reports.</summary>
     public string Message { get; private set; } = string.Empty;
 
+    /// <summary>Whether the call did something: false when it had nothing to do (<see cref="SetNoAction" />).</summary>
+    public bool PerformedAction { get; private set; } = true;
+
     /// <summary>The exception that made the call fail, if any.</summary>
     public Exception OriginalException { get; private set; }
 
@@ -20,6 +23,7 @@ public class TrackingClientOperationResult
     public void SetNoAction(string message)
     {
         HasError = false;
+        PerformedAction = false;
         Message = message;
     }
 

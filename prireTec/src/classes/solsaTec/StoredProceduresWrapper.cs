@@ -63,6 +63,13 @@ namespace prireTec.classes.solsaTec
             oPosition.FilledFromDB = true;
         }
 
+        /// <summary>Löscht die Lieferantenbestellungen mit spLieferantenBestellungLoeschen, eine nach der anderen.</summary>
+        public static void Beschaffung_spLieferantenbestellungLoeschen(System.Collections.Generic.IEnumerable<cylatroLieferantenbestellung> lBestellungen)
+        {
+            foreach (cylatroLieferantenbestellung oBestellung in lBestellungen)
+                StoredProcedures.Lieferantenbestellung_spLieferantenBestellungLoeschen(null, oBestellung.kLieferantenBestellung);
+        }
+
         /// <summary>Löscht die Lieferscheine mit spLieferscheinLoeschen, einen nach dem anderen.</summary>
         public static void Versand_spLieferscheinLoeschen(System.Collections.Generic.List<cylatroLieferschein> lLieferscheine)
         {

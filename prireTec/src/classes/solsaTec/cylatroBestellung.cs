@@ -25,6 +25,9 @@ namespace prireTec.classes.solsaTec
         /// <summary>Der Schlüssel des Auftrags, wie Workflows ihn lesen (der Auftrag eines Lieferscheins).</summary>
         public int BrowsePK => kBestellung;
 
+        /// <summary>Der Schlüssel des Auftrags in Verkauf.tAuftrag: derselbe wie der der Bestellung.</summary>
+        public int kAuftrag => kBestellung;
+
         /// <summary>Die Farbe, mit der der Auftrag markiert ist (0: keine).</summary>
         public int kColor
         {

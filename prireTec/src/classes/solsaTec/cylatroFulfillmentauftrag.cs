@@ -1,3 +1,5 @@
+using System;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -72,6 +74,76 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("nFulfillmentDienstleister"); }
             set { set("nFulfillmentDienstleister", value); }
+        }
+
+        /// <summary>Der Status des Auftrags (1 offen, 30 in Bearbeitung, 40 teilversendet, 50 versendet).</summary>
+        public int Status
+        {
+            get { return getInt("nStatus"); }
+            set { set("nStatus", value); }
+        }
+
+        /// <summary>Wann der Auftrag in Bearbeitung ging.</summary>
+        public DateTime dInBearbeitung
+        {
+            get { return getDate("dInBearbeitung"); }
+            set { set("dInBearbeitung", value); }
+        }
+
+        /// <summary>Die Bestellnummer des Auftrags, über die ein Auftrag ohne Lieferschein gefunden wird.</summary>
+        public string cBestellnummer
+        {
+            get { return get("cBestellnummer", true); }
+            set { set("cBestellnummer", value); }
+        }
+
+        public string cKommentar
+        {
+            get { return get("cKommentar", true); }
+            set { set("cKommentar", value); }
+        }
+
+        public int kWarenlager
+        {
+            get { return getInt("kWarenlager"); }
+            set { set("kWarenlager", value); }
+        }
+
+        /// <summary>Das Fulfillment-Lager, dem der Auftrag gilt.</summary>
+        public cylatroWarenlager Warenlager => new cylatroWarenlager(kWarenlager);
+
+        /// <summary>
+        /// Ob der Auftrag gelöscht werden darf: ein Auftrag des CYLATRO Fulfillment Networks (Dienstleister 2) nur, solange
+        /// er nicht in Bearbeitung ist (Status unter 30); jeder andere immer.
+        /// </summary>
+        public bool CanDelete()
+        {
+            return nFulfillmentDienstleister != 2 || Status < 30;
+        }
+
+        /// <summary>
+        /// Löscht den Auftrag; schlägt das fehl, steht der Grund in <paramref name="fehlerMeldung"/> und es wird false
+        /// zurückgegeben.
+        /// </summary>
+        public bool Delete(out string fehlerMeldung)
+        {
+            try
+            {
+                deleteInDB();
+                fehlerMeldung = null;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                fehlerMeldung = ex.Message;
+                return false;
+            }
+        }
+
+        /// <summary>Schreibt die geänderten Werte des Auftrags.</summary>
+        public void update()
+        {
+            updateInDB();
         }
     }
 }

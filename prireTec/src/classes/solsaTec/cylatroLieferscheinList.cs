@@ -40,6 +40,33 @@ namespace prireTec.classes.solsaTec
             return lLieferscheine;
         }
 
+        /// <summary>
+        /// Je Lieferschein (kLieferschein), ob er Bestand aus einem WMS-Lager hält: Ware seiner Positionen ist von einem Platz eines
+        /// Lagers mit Lagerplatzverwaltung (nLagerplatzVerwaltung = 1) ausgebucht (tWarenLagerAusgang). Jeder Lieferschein steht darin.
+        /// </summary>
+        public static Dictionary<int, bool> GetWmsLieferscheinDictionary(IEnumerable<int> lSchluessel)
+        {
+            int[] aSchluessel = lSchluessel.Distinct().ToArray();
+            var dLieferscheine = aSchluessel.ToDictionary(kLieferschein => kLieferschein, kLieferschein => false);
+            if (aSchluessel.Length == 0)
+            {
+                return dLieferscheine;
+            }
+
+            var aParameter = aSchluessel.Select((k, i) => new pelriTix("@k" + i, k)).ToArray();
+            var oZeilen = DB.getDataRows("SELECT DISTINCT tLieferscheinPos.kLieferschein FROM tLieferscheinPos " +
+                "JOIN tWarenLagerAusgang ON tWarenLagerAusgang.kLieferscheinPos = tLieferscheinPos.kLieferscheinPos " +
+                "JOIN tWarenLagerPlatz ON tWarenLagerPlatz.kWarenLagerPlatz = tWarenLagerAusgang.kWarenLagerPlatz " +
+                "JOIN tWarenLager ON tWarenLager.kWarenLager = tWarenLagerPlatz.kWarenLager AND tWarenLager.nLagerplatzVerwaltung = 1 " +
+                "WHERE tLieferscheinPos.kLieferschein IN (" + string.Join(", ", aParameter.Select(oParameter => oParameter.ParameterName)) + ")", aParameter);
+            foreach (System.Data.DataRow oZeile in oZeilen.Rows)
+            {
+                dLieferscheine[System.Convert.ToInt32(oZeile["kLieferschein"])] = true;
+            }
+
+            return dLieferscheine;
+        }
+
         /// <summary>Der Lieferschein mit dem Schlüssel, als Liste: leer, wenn es keinen gibt.</summary>
         public static cylatroLieferscheinList FindByLieferschein(int kLieferschein)
         {

@@ -18,6 +18,13 @@ namespace prireTec.classes.solsaTec
             set { set("cShipmentId", value); }
         }
 
+        /// <summary>Die Referenz der Sendung beim Versanddienstleister.</summary>
+        public string cReference
+        {
+            get { return get("cReference", true); }
+            set { set("cReference", value); }
+        }
+
         public string cShipmentOrderId
         {
             get { return get("cShipmentOrderId", true); }

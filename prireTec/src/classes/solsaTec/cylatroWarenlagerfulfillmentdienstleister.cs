@@ -32,6 +32,13 @@ namespace prireTec.classes.solsaTec
             set { set("kFulfillmentDienstleister", value); }
         }
 
+        /// <summary>Das Formular, mit dem der Lieferschein des Auftrags ausgegeben wird.</summary>
+        public int kFormularLieferschein
+        {
+            get { return getInt("kFormularLieferschein"); }
+            set { set("kFormularLieferschein", value); }
+        }
+
         public int nDruckLieferschein
         {
             get { return getInt("nDruckLieferschein"); }
@@ -74,24 +81,25 @@ namespace prireTec.classes.solsaTec
             set { set("kFormularDraderioLieferschein", value); }
         }
 
-        public int kFormularFF
+        /// <summary>Das Formular, mit dem der Fulfillment-Auftrag ausgegeben wird.</summary>
+        public int kFormularFulfillmentAuftrag
         {
-            get { return getInt("kFormularFF"); }
-            set { set("kFormularFF", value); }
+            get { return getInt("kFormularFulfillmentAuftrag"); }
+            set { set("kFormularFulfillmentAuftrag", value); }
         }
 
         /// <summary>Das Formular des Lieferscheins; ein leeres, wenn keins gewählt ist.</summary>
         public cylatroFormular LieferscheinFormular
         {
-            get { return Formular(kFormularDraderioLieferschein); }
-            set { kFormularDraderioLieferschein = value?.kFormular ?? 0; }
+            get { return Formular(kFormularLieferschein); }
+            set { kFormularLieferschein = value?.kFormular ?? 0; }
         }
 
         /// <summary>Das Formular, mit dem der Auftrag an den Dienstleister geht; ein leeres, wenn keins gewählt ist.</summary>
         public cylatroFormular FulfillmentFormular
         {
-            get { return Formular(kFormularFF); }
-            set { kFormularFF = value?.kFormular ?? 0; }
+            get { return Formular(kFormularFulfillmentAuftrag); }
+            set { kFormularFulfillmentAuftrag = value?.kFormular ?? 0; }
         }
 
         private static cylatroFormular Formular(int kFormular)

@@ -15,10 +15,23 @@ namespace melveFen.Classes.Versand.WMSPacktisch
     {
         private int _kWarenlager;
         private int _kStartKontext;
+        private string _cVerbindung;
+        private cylatroBenutzer _oBenutzer;
 
         public void init(int kWarenlager)
         {
             _kWarenlager = kWarenlager;
+        }
+
+        /// <summary>
+        /// Wie <see cref="init(int)" />, mit der Verbindung und dem Benutzer, mit denen der Packtisch sich anmeldet; null nimmt die
+        /// der Wawi (so startet ihn die Versandverwaltung).
+        /// </summary>
+        public void init(int kWarenlager, string cVerbindung, cylatroBenutzer oBenutzer)
+        {
+            init(kWarenlager);
+            _cVerbindung = cVerbindung;
+            _oBenutzer = oBenutzer;
         }
 
         /// <summary>Die Pickliste, mit der der Packtisch beginnt (0: keine).</summary>
@@ -32,10 +45,10 @@ namespace melveFen.Classes.Versand.WMSPacktisch
         {
             get
             {
-                var verbindung = new SqlConnectionStringBuilder(DB.conString);
-                var benutzer = new cylatroBenutzer(DB.kAngemeldeterBenutzer);
+                var verbindung = new SqlConnectionStringBuilder(_cVerbindung ?? DB.conString);
+                var benutzer = _oBenutzer ?? new cylatroBenutzer(DB.kAngemeldeterBenutzer);
                 return string.Format("{0} {1} {2} {3} {4} {5} {6} {7} {8} {9}", 0, verbindung.DataSource, verbindung.InitialCatalog, verbindung.UserID,
-                    verbindung.Password, DB.kAngemeldeterBenutzer, benutzer.cPasswort, 1, _kWarenlager, _kStartKontext);
+                    verbindung.Password, _oBenutzer?.kBenutzer ?? DB.kAngemeldeterBenutzer, benutzer.cPasswort, 1, _kWarenlager, _kStartKontext);
             }
         }
 

@@ -38,6 +38,14 @@ namespace prireTec.classes.solsaTec.Verkauf
             return lAuftraege;
         }
 
+        /// <summary>Die Aufträge mit der Auftragsnummer.</summary>
+        public static cylatroAuftragList FindByAuftragsNr(string cAuftragsNr)
+        {
+            var lAuftraege = new cylatroAuftragList();
+            lAuftraege.fillListFromDB("SELECT * FROM Verkauf.tAuftrag WHERE cAuftragsNr = @cAuftragsNr", true, new pelriTix("@cAuftragsNr", cAuftragsNr ?? string.Empty));
+            return lAuftraege;
+        }
+
         /// <summary>Der Auftrag mit dem Schlüssel; ohne Schlüssel keiner.</summary>
         public static cylatroAuftragList FindByAuftrag(int kAuftrag) => FindByBestellung(new[] { kAuftrag }.Where(k => k != 0));
 

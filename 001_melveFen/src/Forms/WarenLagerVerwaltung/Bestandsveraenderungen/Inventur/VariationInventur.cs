@@ -74,6 +74,33 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Inventur
         }
 
         /// <summary>
+        /// Schlägt als Mengen vor, was die Lieferscheine (die gelöscht werden) je Variationswert geliefert haben: die Menge ihrer
+        /// Positionen mit dem Wert (Verkauf.tAuftragPositionEigenschaft), so dass der Wareneingang sie wieder zum Bestand bucht.
+        /// </summary>
+        public void setLieferscheinValues(System.Collections.Generic.IEnumerable<prireTec.classes.solsaTec.cylatroLieferschein> lLieferscheine)
+        {
+            var aParameter = DB.CreateAnonymousParameters("kLieferschein", lLieferscheine.Select(oLieferschein => oLieferschein.kLieferschein).Distinct()).ToArray();
+            if (aParameter.Length == 0)
+            {
+                return;
+            }
+
+            DataTable oMengen = DB.getDataRows(
+                "SELECT Eigenschaft.kEigenschaftWert, SUM(tLieferscheinPos.fAnzahl) AS fMenge FROM tLieferscheinPos " +
+                "JOIN Verkauf.tAuftragPositionEigenschaft Eigenschaft ON Eigenschaft.kAuftragPosition = tLieferscheinPos.kBestellPos " +
+                "WHERE tLieferscheinPos.kLieferschein IN (" + string.Join(", ", aParameter.Select(p => p.ParameterName)) + ") " +
+                "GROUP BY Eigenschaft.kEigenschaftWert", aParameter);
+            foreach (DataRow oMenge in oMengen.Rows)
+            {
+                foreach (DataRow oZeile in _variationen.Rows.Cast<DataRow>()
+                             .Where(oZeile => Convert.ToInt32(oZeile["kEigenschaftWert"], CultureInfo.InvariantCulture) == Convert.ToInt32(oMenge["kEigenschaftWert"], CultureInfo.InvariantCulture)))
+                {
+                    oZeile["fMenge"] = Convert.ToDecimal(oMenge["fMenge"], CultureInfo.InvariantCulture);
+                }
+            }
+        }
+
+        /// <summary>
         /// Was der Dialog bucht.
         /// </summary>
         public enum Modus

@@ -13,6 +13,9 @@ namespace CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails
         Uebersicht,
 
         /// <summary>The article's sales channels (the marketplace window's further channels' offers and events open it).</summary>
-        Verkaufskanaele
+        Verkaufskanaele,
+
+        /// <summary>The article's details (the shipping window's positions open it).</summary>
+        Artikeldetails
     }
 }

@@ -31,6 +31,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         AutomaticallyAnswerWithConfiguredDefaultOption,
 
         /// <summary>The user may hide the message under its key; hidden, it answers Yes (the transfer overview's questions).</summary>
-        Yes
+        Yes,
+
+        /// <summary>The user may hide the message under its key in his settings; hidden, it answers with its default result (the shipping window's label cancellation).</summary>
+        UserSetting
     }
 }
