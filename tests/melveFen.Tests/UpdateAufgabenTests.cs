@@ -150,6 +150,19 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void HinweisKeinLagerbestandMehrInVariationen_RunsBeforeTheUpdateThatPasses1_6_0_AsAVersionedTask()
+        {
+            var service = new melveFen.Classes.Update.Services.UpdateTaskService();
+            IPreUpdateTask[] Aufgaben(int vonMinor, int bisMinor) => service
+                .GetPreUpdateTasks(false, new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, vonMinor, 0, 0)), new CYLATRO.Shared.Versioning.NugetVersion(new System.Version(1, bisMinor, 0, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PreUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.VordemUpdate.HinweisKeinLagerbestandMehrInVariationen_1_6_0_0).ToArray();
+
+            Assert.That(Aufgaben(5, 6).OfType<IPreVersionedUpdateTask>().Single().StartVersion, Is.EqualTo(new System.Version(1, 6, 0, 0)));
+            Assert.That(Aufgaben(6, 7), Is.Empty);
+            Assert.That(melveFen.Classes.Update.Resources.DatabaseUpdateMessages.HinweisKeinLagerbestandMehrInVariationen_Select_Query, Does.Contain("teigenschaftwert.fLagerbestand <> 0"));
+        }
+
+        [Test]
         public void ZahlungsabgleichHbciTransaktionsIdErsetzen_GivesTheHbciModulesTurnoversTheHashOfTheirFieldsAsTransactionId()
         {
             var service = new melveFen.Classes.Update.Services.UpdateTaskService();

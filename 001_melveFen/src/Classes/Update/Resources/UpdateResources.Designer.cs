@@ -215,6 +215,12 @@ namespace melveFen.Classes.Update.Resources {
             }
         }
         
+        public static string HinweisKeinLagerbestandMehrInVariationen_ExportedFileName {
+            get {
+                return ResourceManager.GetString("HinweisKeinLagerbestandMehrInVariationen_ExportedFileName", resourceCulture);
+            }
+        }
+        
         public static string HinweisKeinLagerbestandMehrInVariationen_UpdateMessage_HeadLine {
             get {
                 return ResourceManager.GetString("HinweisKeinLagerbestandMehrInVariationen_UpdateMessage_HeadLine", resourceCulture);
