@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Wawi.TrackAndTrace.Configuration.Contract;
 using melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms;
+using melveFen.Forms.Versandverwaltung.Lieferscheinliste.Forms;
 using melveFen.Forms.Versandverwaltung.Models;
 using NUnit.Framework;
 using prireTec;
@@ -89,6 +90,45 @@ namespace melveFen.Tests
                 Is.EqualTo(new[] { "Muster GmbH", "Eva", "Muster", "10115", "Berlin" }));
             Assert.That(fake.Statements.Single(s => s.Key.Contains("FROM dbo.tFulfillmentAuftrag")).Key,
                 Does.Contain("LEFT JOIN Verkauf.tAuftragAdresse AS Lieferadresse ON Lieferadresse.kAuftrag = tFulfillmentAuftrag.kBestellung AND Lieferadresse.nTyp = 0"));
+        }
+
+        /// <summary>
+        /// The delivery note list's data source with its filter bar (the list control itself hosts a WPF ElementHost, which
+        /// mono lacks, so it is not created here): the company chosen narrows the query, as a parameter; a note reads what
+        /// keeps it from being deleted and how far its order is invoiced.
+        /// </summary>
+        [Test]
+        public void Lieferscheinliste_ListsTheNotesItsFilterBarNarrows_WithWhatKeepsANoteFromBeingDeleted()
+        {
+            var fake = new FakeConnection((sql, p) =>
+                sql.StartsWith("SELECT tLieferschein.kLieferschein", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kLieferschein", 4, "cLieferscheinNr", "LS-4", "kKunde", 9, "cAuftragsNr", "AU-6", "nRechnungStatus", 2, "nAnzahlVersendetePakete", 1,
+                        "nIstDropshipping", 1, "LacName", "Muster")
+                : sql.StartsWith("SELECT kFirma AS kWert", StringComparison.Ordinal) ? FakeConnection.Row("kWert", 2, "cName", "Muster GmbH")
+                : null);
+            DB.Verbindung = () => fake;
+            var lieferscheine = new VersandverwaltungDataSource().RequestLieferscheinlisteDataSource(null);
+            using (var form = new Form())
+            {
+                var filterBar = new FilterControl { Dock = DockStyle.Fill };
+                form.Controls.Add(filterBar);
+                form.Show();
+                filterBar.DataSource = lieferscheine.Filter;
+                lieferscheine.Resume();
+
+                Auswahl(filterBar, "cbFirma", "Muster GmbH");
+                var lieferschein = lieferscheine.GetData().Single();
+
+                var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT tLieferschein.kLieferschein"));
+                Assert.That(abfrage.Key, Does.Contain("Beleg.kFirma = @p0"));
+                Assert.That(abfrage.Value["@p0"], Is.EqualTo(2));
+                Assert.That(new object[] { lieferschein.Id, lieferschein.LieferscheinNr, lieferschein.Auftragsnummer, lieferschein.KundeId, lieferschein.LieferadresseNachname },
+                    Is.EqualTo(new object[] { 4, "LS-4", "AU-6", 9, "Muster" }));
+                Assert.That(lieferschein.RechnungStatusLieferschein, Is.EqualTo(melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models.RechnungStatus.RechnungErstellt));
+                // A shipped dropshipping note stays, as the window's deletion asks the row.
+                Assert.That(lieferschein.IstLöschbar(out var meldung), Is.False);
+                Assert.That(meldung, Does.Contain("Dropshipping"));
+            }
         }
 
         private static ComboBox Auswahl(Control control, string name) => (ComboBox)control.Controls.Find(name, true).Single();

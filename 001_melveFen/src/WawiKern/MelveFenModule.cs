@@ -152,6 +152,7 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.FbaInbounds.IFbaInboundUiService, melveFen.Classes.Amazon.FbaInbounds.FbaInboundUiService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.MessageBox.IMarktplatzMessageBoxService, melveFen.Classes.Amazon.FbaInbounds.MarktplatzMessageBoxService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Abgleich.Contracts.ApplicationServices.FbaInbounds.IAmazonFbaInboundCallService, AmazonFbaInbound.AmazonFbaInboundCallService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.PrimeLabels.IPurchasePrimeShippingLabelCommand, melveFen.Classes.CylatroShippingService.PurchasePrimeShippingLabelCommand>();
             // The carrier lookup of a shipping method's Prime settings (AmazonShippingLabelsConfigurationForm).
             typeRegistrar.RegisterType<CYLATRO.Wawi.Amazon.ShippingLabel.UI.FindShippingPartnersViewDialogController>();
         }

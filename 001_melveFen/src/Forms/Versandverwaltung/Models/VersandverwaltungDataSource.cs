@@ -18,6 +18,7 @@ public class VersandverwaltungDataSource : IRefreshable
 {
     private readonly Dictionary<string, AuftragslisteDataSource> _auftragslisteCustom = new();
     private readonly Dictionary<string, AuftragspositionenlisteDataSource> _auftragspositionenlisteCustom = new();
+    private readonly Dictionary<string, LieferscheinlisteDataSource> _lieferscheinlisteCustom = new();
     private readonly Dictionary<string, LieferscheinpositionslisteDataSource> _lieferscheinpositionslisteCustom = new();
     private readonly Dictionary<string, LieferscheinpaketlisteDataSource> _lieferscheinpaketlisteCustom = new();
     private readonly Dictionary<string, LieferscheinpaketMeldungenlisteDataSource> _lieferscheinpaketMeldungenlisteCustom = new();
@@ -66,6 +67,11 @@ public class VersandverwaltungDataSource : IRefreshable
 
     public CylatroTrackingMessageDataSource RequestCylatroTrackingMessageDataSource(string? id) => Request(id, CylatroTrackingMessages, _cylatroTrackingMessageCustom);
 
+    /// <summary>The delivery notes, as the delivery note list's filter bar narrows them.</summary>
+    public LieferscheinlisteDataSource Lieferscheine { get; } = new();
+
+    public LieferscheinlisteDataSource RequestLieferscheinlisteDataSource(string? id) => Request(id, Lieferscheine, _lieferscheinlisteCustom);
+
     /// <summary>The packages that the tracking worker registered, as the tracking parcel list's filter narrows them.</summary>
     public CylatroTrackingPaketlisteDataSource CylatroTrackingPakete { get; } = new();
 
@@ -85,6 +91,7 @@ public class VersandverwaltungDataSource : IRefreshable
     {
         Auftraege.Refresh();
         Auftragspositionen.Refresh();
+        Lieferscheine.Refresh();
         Lieferscheinpositionen.Refresh();
         Lieferscheinpositionspakete.Refresh();
         CylatroTrackingDetails.Refresh();
@@ -95,6 +102,7 @@ public class VersandverwaltungDataSource : IRefreshable
         WmsPicklistenpositionen.Refresh();
         foreach (var liste in _auftragslisteCustom.Values) liste.Refresh();
         foreach (var liste in _auftragspositionenlisteCustom.Values) liste.Refresh();
+        foreach (var liste in _lieferscheinlisteCustom.Values) liste.Refresh();
         foreach (var liste in _lieferscheinpositionslisteCustom.Values) liste.Refresh();
         foreach (var liste in _lieferscheinpaketlisteCustom.Values) liste.Refresh();
         foreach (var liste in _cylatroTrackingDetailCustom.Values) liste.Refresh();

@@ -17,6 +17,9 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Workflow
         /// <summary>Stock transfers between warehouses (kUmlagerung): chosen, the number after 026's WorkflowTrigger's highest (Retoure = 15), as no file numbers them.</summary>
         Umlagerung = 16,
 
+        /// <summary>The packages of the delivery notes (dbo.tVersand, kVersand): chosen, the number after <see cref="Umlagerung"/>, as no file numbers them.</summary>
+        Versand = 17,
+
         /// <summary>The customer as the contact management names it (kKunde): the same objects as <see cref="Kunde"/>.</summary>
         ContactManagement_Contact = Kunde,
     }

@@ -22,5 +22,24 @@ namespace prireTec.BusinessLayer.Versandverwaltung.Lieferscheinliste
         public bool IstCylatroFulfillment { get; set; }
 
         public bool IstRetourniert { get; set; }
+
+        public System.DateTime? dErstellt { get; set; }
+
+        public string cAuftragsNr { get; set; }
+
+        public string cKundenNr { get; set; }
+
+        /// <summary>Wie weit der Auftrag des Lieferscheins berechnet ist (Verkauf.tAuftragEckdaten.nRechnungStatus: 0 offen, 1 teilweise, 2 erstellt).</summary>
+        public int nRechnungStatus { get; set; }
+
+        public string LieferadresseFirma { get; set; }
+
+        public string LieferadresseVorname { get; set; }
+
+        public string LieferadresseNachname { get; set; }
+
+        public string LieferadresseOrt { get; set; }
+
+        public string LieferadresseLand { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using prireTec.BusinessLayer.Versandverwaltung.Lieferscheinliste;
 using melveFen.Forms.Versandverwaltung.Resources;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 
 namespace melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models
 {
@@ -18,10 +19,39 @@ namespace melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models
 
         public int Id => _lieferschein.kLieferschein;
 
+        [ListViewColumn("Lieferscheinnummer", DisplayIndex = 0, Width = -1)]
         public string LieferscheinNr => _lieferschein.cLieferscheinNr;
+
+        [ListViewColumn("Erstellt", DisplayIndex = 1, Width = -1)]
+        public DateTime? Erstellt => _lieferschein.dErstellt;
+
+        [ListViewColumn("Auftragsnummer", DisplayIndex = 2, Width = -1)]
+        public string Auftragsnummer => _lieferschein.cAuftragsNr;
+
+        [ListViewColumn("Kundennummer", DisplayIndex = 3, Width = -1)]
+        public string Kundennummer => _lieferschein.cKundenNr;
+
+        [ListViewColumn("Firma", DisplayIndex = 4, Width = -1)]
+        public string LieferadresseFirma => _lieferschein.LieferadresseFirma;
+
+        [ListViewColumn("Vorname", DisplayIndex = 5, Width = -1)]
+        public string LieferadresseVorname => _lieferschein.LieferadresseVorname;
+
+        [ListViewColumn("Nachname", DisplayIndex = 6, Width = -1)]
+        public string LieferadresseNachname => _lieferschein.LieferadresseNachname;
+
+        [ListViewColumn("Ort", DisplayIndex = 7, Width = -1)]
+        public string LieferadresseOrt => _lieferschein.LieferadresseOrt;
+
+        [ListViewColumn("Land", DisplayIndex = 8, Width = -1)]
+        public string LieferadresseLand => _lieferschein.LieferadresseLand;
+
+        /// <summary>How far the note's order is invoiced; a note of an invoiced order offers no invoice creation.</summary>
+        public RechnungStatus RechnungStatusLieferschein => (RechnungStatus)_lieferschein.nRechnungStatus;
 
         public int KundeId => _lieferschein.kKunde;
 
+        [ListViewColumn("Versendete Pakete", DisplayIndex = 9, Width = -1)]
         public int nAnzahlVersendetePakete => _lieferschein.nAnzahlVersendetePakete;
 
         public bool IstDropshipping => _lieferschein.IstDropshipping;
