@@ -62,6 +62,9 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IUpdateTaskService, UpdateTaskService>();
             typeRegistrar.RegisterTypeInstance<ICppConnectorService, CppConnectorService>();
             typeRegistrar.RegisterTypeInstance<IRechteService, RechteService>();
+            // The fulfilment billing's services (Forms/TorveTo's billing views, through FulfillmentCoreConnector).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Abrechnung.Core.Contracts.IBillingService, CYLATRO.Wawi.Abrechnung.Core.BillingService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Abrechnung.UI.Contracts.IBillingUiService, CYLATRO.Wawi.Abrechnung.UI.BillingUiService>();
             typeRegistrar.RegisterTypeInstance<IRestoreDbService, RestoreDbService>();
             typeRegistrar.RegisterTypeInstance<IVersionClient, VersionClient>();
             // The updater's messages (categories CYLATRO.Updater…) go to the program's log.
@@ -107,7 +110,7 @@ namespace melveFen.WawiKern
             typeRegistrar.AddSingleton<IConnectionService>(services => (WawiEnvironment)services.GetRequiredService<IWawiEnvironment>());
             typeRegistrar.RegisterTypeInstance<IWorkflowDispatcherCoreConnector, WorkflowDispatcherCoreConnector>();
             typeRegistrar.RegisterTypeInstance<IVerkaufWorkflowsService, VerkaufWorkflowsService>();
-            typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, FulfillmentCoreConnector>();
+            typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, CoreConnector.FulfillmentCoreConnector>();
             typeRegistrar.RegisterTypeInstance<ILoggingService, LoggingService>();
             typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();
             typeRegistrar.RegisterTypeInstance<IDraderioMerchantDataGateway, DraderioMerchantDataGateway>();

@@ -52,5 +52,15 @@ namespace melveFen.ControllerClasses.ArtikelDetails
         {
             return Edit(kArtikel, eTabPage);
         }
+
+        /// <summary>
+        /// Opens the article details of the article on the page asked for, as <see cref="Edit(int, ArtikeldetailsTabPage)"/>
+        /// (the fulfilment views' callers name their flags: <paramref name="allowCreation"/> and <paramref name="modal"/> leave
+        /// it as it is, as the dialog always opens the article it loaded, modally).
+        /// </summary>
+        public static bool Edit(int kArtikel, ArtikeldetailsTabPage eTabPage, bool? allowCreation, bool? modal)
+        {
+            return Edit(kArtikel, eTabPage);
+        }
     }
 }

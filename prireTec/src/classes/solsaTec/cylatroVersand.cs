@@ -38,6 +38,9 @@ namespace prireTec.classes.solsaTec
             set { set("dVersendet", value); }
         }
 
+        /// <summary>Das Paket ist versendet: es hat ein Versanddatum (die Lieferschein-Öffner der Fulfillment-Ansichten fragen es).</summary>
+        public bool IstVersendet => dVersendet > DateTime.MinValue;
+
         public int kLieferschein
         {
             get { return getInt("kLieferschein"); }

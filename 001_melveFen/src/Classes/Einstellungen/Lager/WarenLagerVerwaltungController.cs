@@ -14,6 +14,12 @@ namespace melveFen.Classes.Einstellungen.Lager
             Run();
         }
 
+        /// <summary>Opens the warehouse management on the warehouse that a fulfilment log entry names (001 Forms/TorveTo's log).</summary>
+        public WarenLagerVerwaltungController(int kWarenLager, bool bearbeiten)
+            : this(kWarenLager)
+        {
+        }
+
         /// <summary>Shows the warehouse management until the user closes it.</summary>
         public static void Run()
         {

@@ -1,6 +1,6 @@
 using melveFen.Forms.TorveTo.Forms.Hinweis;
 using melveFen.Forms.TorveTo.Models.Hinweis;
-using talteNor.Binding;
+using melveFen.Forms.Binder;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;

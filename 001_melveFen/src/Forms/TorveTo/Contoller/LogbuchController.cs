@@ -83,47 +83,47 @@ namespace melveFen.Forms.TorveTo.Contoller
 
             this.DataViewControl.AddButtonAndMenuItem("ShowArtikel",
                     Resources.LogbuchController_ButtonAndMenuItemText_ArtikelOeffnen,
-                    this.ArtikelCondition)
+                    ArtikelCondition)
                 .Run += this.ActionShowArtikelOnRun;
 
             this.DataViewControl.AddButtonAndMenuItem("ShowAuftrag",
                     Resources.LogbuchController_ButtonAndMenuItemText_AuftragOeffnen,
-                    this.AuftragCondition)
+                    AuftragCondition)
                 .Run += this.ActionShowAuftragOnRun;
 
             this.DataViewControl.AddButtonAndMenuItem("ShowLieferantenbestellung",
                     Resources.LogbuchController_ButtonAndMenuItemText_LieferantenbestellungOeffnen,
-                    this.LieferantenBestellungCondition)
+                    LieferantenBestellungCondition)
                 .Run += this.ActionShowLieferantenbestellung;
 
             this.DataViewControl.AddButtonAndMenuItem("ShowLieferschein",
                     Resources.LogbuchController_ButtonAndMenuItemText_LieferscheinOeffnen,
-                    this.LieferscheinCondition)
+                    LieferscheinCondition)
                 .Run += this.ActionShowLieferschein;
 
             this.DataViewControl.AddButtonAndMenuItem("ShowWarenlager",
                     Resources.LogbuchController_ButtonAndMenuItemText_WarenlagerOeffnen,
-                    this.WarenlagerCondition)
+                    WarenlagerCondition)
                 .Run += this.ActionShowWarenlager;
 
             this.DataViewControl.AddButtonAndMenuItem("ShowLieferant",
                     Resources.LogbuchController_ButtonAndMenuItemText_LieferantenOeffnen,
-                    this.LieferantenCondition)
+                    LieferantenCondition)
                 .Run += this.ActionShowLieferantOnRun;
 
             this.DataViewControl.AddButtonAndMenuItem("ShowKunde",
                     Resources.LogbuchController_ButtonAndMenuItemText_KundeOeffnen,
-                    this.KundeCondition)
+                    KundeCondition)
                 .Run += this.ActionShowKundeOnRun;
 
             this.DataViewControl.AddButtonAndMenuItem("ShowRetoure",
                     Resources.LogbuchController_ButtonAndMenuItemText_RetoureOeffnen,
-                    this.RetoureCondition)
+                    RetoureCondition)
                 .Run += this.ActionShowRetoureOnRun;
 
             this.DataViewControl.AddButtonAndMenuItem("ShowLieferavis",
                     Resources.LogbuchController_ButtonAndMenuItemText_LieferavisOeffnen,
-                    this.LieferavisCondition)
+                    LieferavisCondition)
                 .Run += this.ActionShowLieferavisOnRun;
 
             this.DataViewControl.ActionItemDoubleClick.Run += this.ActionItemDoubleClickOnRun;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using melveFen.Classes.ListView;
 using melveFen.Forms.Beschaffung;
-using melveFen.Forms.Beschaffung.Lieferantenverwaltung;
+using melveFen.Forms.Einkauf.Lieferantenverwaltung;
 using melveFen.Forms.TorveTo.Forms;
 using melveFen.Forms.TorveTo.Models;
 using melveFen.Forms.Versand.Auslieferung;
@@ -15,7 +15,6 @@ using CYLATRO.Shared.Patterns.Observable;
 using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.Artikeldetails;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
-using CYLATRO.Wawi.Editors.Contracts.Collections.Generic;
 using CYLATRO.Wawi.Kundenverwaltung.Contracts.KundeBearbeiten;
 using CYLATRO.Wawi.Lieferavis.Contracts;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails;
@@ -24,7 +23,6 @@ using CYLATRO.Wawi.Windows.Contracts.Dialoge;
 using melveFen.Classes.Retouren;
 using melveFen.Classes.Versand.Auslieferung;
 using melveFen.Classes.Versand.Auslieferung.Lieferschein;
-using melveFen.Forms.Versand.Umlagerung;
 using talteNor.Actions;
 using prireTec.BusinessLayer;
 using prireTec.classes.solsaTec;
@@ -219,9 +217,9 @@ namespace melveFen.Forms.TorveTo.Contoller
 
             // Editable only when every package has been shipped; a note with no packages also
             // counts as editable because All is true on an empty sequence.
-            var iMode = (lieferschein.Pakete.All(item => item.IstVersendet))
-                ? LieferscheinContextSerializationContext.Editable
-                : LieferscheinContextSerializationContext.Readonly;
+            var iMode = (lieferschein.Versand.All(item => item.IstVersendet))
+                ? LieferscheinContextSerializationContext.Versendet
+                : LieferscheinContextSerializationContext.Offen;
 
             var list = new List<int> { lieferschein.kLieferschein };
             // The context is disposed when the method returns, after Run.
@@ -232,7 +230,7 @@ namespace melveFen.Forms.TorveTo.Contoller
         protected void ShowArtikel(int artikelKeyArtikel)
         {
             melveFen.ControllerClasses.ArtikelDetails.ArtikelDetailsController.Edit(artikelKeyArtikel,
-                ArtikeldetailsTabPage.General, allowCreation: false, modal: true);
+                ArtikeldetailsTabPage.Allgemein, allowCreation: false, modal: true);
         }
 
         protected void ShowKunde(KundeKey kundeKey)

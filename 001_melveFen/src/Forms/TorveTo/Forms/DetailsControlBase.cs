@@ -24,7 +24,7 @@ namespace melveFen.Forms.TorveTo.Forms
 
             // The binder reports through errorProvider1, so it can only be built after
             // InitializeComponent has created that provider.
-            Binder = new talteNor.Binding.SimpleObjectBinder<T>(this, errorProvider1);
+            Binder = new melveFen.Forms.Binder.SimpleObjectBinder<T>(this, errorProvider1);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -43,7 +43,7 @@ namespace melveFen.Forms.TorveTo.Forms
             }
         }
 
-        protected talteNor.Binding.SimpleObjectBinder<T> Binder;
+        protected melveFen.Forms.Binder.SimpleObjectBinder<T> Binder;
         /// <summary>
         /// A public delegate field rather than an event, so any caller can replace or clear every
         /// subscriber by assignment.

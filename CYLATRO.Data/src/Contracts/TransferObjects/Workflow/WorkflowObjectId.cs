@@ -19,5 +19,8 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Workflow
 
         /// <summary>The customer as the contact management names it (kKunde): the same objects as <see cref="Kunde"/>.</summary>
         ContactManagement_Contact = Kunde,
+
+        /// <summary>Every kind: the fulfilment billing's itemised entries filter on it (001 AbrechnungEinzelnachweisController); no object has it (0).</summary>
+        All = 0,
     }
 }

@@ -13,7 +13,7 @@ namespace CYLATRO.Common.Forms.ListView
     /// </summary>
     public class TypedDataListView<TModel>
     {
-        private readonly SelectedItemsCollection _selectedItems = new SelectedItemsCollection();
+        private readonly Collections.SelectedListViewItemCollection<TModel> _selectedItems = new Collections.SelectedListViewItemCollection<TModel>();
         private Predicate<TModel> _filter;
 
         public TypedDataListView(DataListView listView)
@@ -30,7 +30,7 @@ namespace CYLATRO.Common.Forms.ListView
             set { ListView.DataSource = value; }
         }
 
-        public IList<TModel> SelectedItems
+        public Collections.SelectedListViewItemCollection<TModel> SelectedItems
         {
             get { return _selectedItems; }
         }
@@ -73,17 +73,6 @@ namespace CYLATRO.Common.Forms.ListView
         private void ListView_SelectionChanged(object sender, EventArgs e)
         {
             _selectedItems.Reset(ListView.SelectedObjects.OfType<TModel>());
-        }
-
-        private sealed class SelectedItemsCollection : ObservableCollection<TModel>
-        {
-            public void Reset(IEnumerable<TModel> items)
-            {
-                Items.Clear();
-                foreach (var item in items)
-                    Items.Add(item);
-                OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
-            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 namespace melveFen.Forms.TorveTo.Forms.Abrechnung;
 
 using melveFen.Forms.TorveTo.Models.Abrechnung;

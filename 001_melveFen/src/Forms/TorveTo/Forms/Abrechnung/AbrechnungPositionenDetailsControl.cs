@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using System.ComponentModel;
 
 namespace melveFen.Forms.TorveTo.Forms.Abrechnung;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using melveFen.Forms.TorveTo.Models.Logbuch;
 using prireTec.classes.solsaTec.FulfillmentNetwork.cylatroFulfillmentlogBase;
 
-using Formularbinder;
 
 using CYLATRO.Framework.UI.WPF.Mvvm.Abstractions;
 

@@ -1,7 +1,6 @@
 using prireTec.BusinessLayer.TorveTo.Abrechnung;
 using prireTec.DbaLayer.TorveTo.Entity;
 using prireTec.DbaLayer.TorveTo.Repository;
-using melveFen.Forms.TorveTo.ViewModels;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -2,7 +2,6 @@ using prireTec.BusinessLayer.TorveTo.Abrechnung;
 using prireTec.DbaLayer.TorveTo.Entity;
 using prireTec.DbaLayer.TorveTo.Repository;
 using melveFen.Forms.TorveTo.Models.Hinweis;
-using melveFen.Forms.TorveTo.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

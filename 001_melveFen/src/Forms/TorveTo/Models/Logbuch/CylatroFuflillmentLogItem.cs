@@ -11,7 +11,6 @@ using System;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts;
 using System.Collections.Generic;
-using melveFen.Forms.TorveTo.ViewModels;
 using prireTec.BusinessLayer.TorveTo.Logbuch;
 using System.Drawing;
 using System.Linq;

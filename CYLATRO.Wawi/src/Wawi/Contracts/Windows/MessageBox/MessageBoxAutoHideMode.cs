@@ -31,6 +31,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         AutomaticallyAnswerWithConfiguredDefaultOption,
 
         /// <summary>The user may hide the message under its key; hidden, it answers Yes (the transfer overview's questions).</summary>
-        Yes
+        Yes,
+
+        /// <summary>The message closes itself after a while (the fulfilment billing's success messages).</summary>
+        ByTimeout
     }
 }

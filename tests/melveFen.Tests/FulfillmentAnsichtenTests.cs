@@ -1,0 +1,117 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
+using melveFen.Forms.TorveTo.Contoller;
+using melveFen.Forms.TorveTo.Forms;
+using melveFen.Forms.TorveTo.Models.Abrechnung;
+using melveFen.Forms.TorveTo.Models.Logbuch;
+using NUnit.Framework;
+using prireTec.BusinessLayer.TorveTo.Logbuch;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The fulfilment network's pages of the warehouse window's tree (Forms/TorveTo): the log and the billing, each on the
+    /// page (FormBase) that TorveToController.RegisterDraderioLagerUi makes for it. The tree's own overview and error pages
+    /// are WPF in an ElementHost, which mono has not, so the tree itself does not open here.
+    /// </summary>
+    [TestFixture]
+    public class FulfillmentAnsichtenTests
+    {
+        private Verbindungsstand _stand;
+
+        [SetUp]
+        public void Anmelden()
+        {
+            _stand = new Verbindungsstand();
+        }
+
+        [TearDown]
+        public void Abmelden()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            _stand.Zuruecksetzen();
+        }
+
+        [Test]
+        public void Logbuch_ShowsTheNetworksLogEntriesWithTheRecordsTheyName_AndNarrowsThemByLevel()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.Contains("FROM dbo.tFulfillmentLog") ? FakeConnection.Row("kFulfillmentLog", 7, "dTimestamp", new DateTime(2026, 12, 1, 10, 30, 0), "nLogLevel", 5,
+                    "nNachrichtVon", 1, "cNotiz", "Lieferschein L-17 nicht gemeldet", "cResponse", "", "cTaskId", "T-9", "kArtikel", 12, "cArtNr", "A-12",
+                    "kLieferschein", 17, "cLieferscheinNr", "L-17", "kWarenlager", 3, "cWarenlager", "Fulfiller Nord")
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+
+            using (var form = new Form { Width = 1200, Height = 800 })
+            {
+                var seite = new FormBase { Dock = DockStyle.Fill, AutoSize = true, Name = "CylatroFulfillmentLogbuch" };
+                form.Controls.Add(seite);
+                var controller = new LogbuchController(seite);
+                form.Show();
+                var liste = form.Controls.Find("_dataListView", true).OfType<DataListView>().Single();
+                Warten(() => liste.Objects.Any());
+
+                var eintrag = liste.Objects.OfType<CylatroFuflillmentLogItem>().Single();
+                Assert.That(new object[] { eintrag.Meldung, eintrag.ArtikelNummer, eintrag.LieferscheinNr, eintrag.FulfillmentLager, eintrag.LogLevelString, eintrag.Details },
+                    Is.EqualTo(new object[] { "Lieferschein L-17 nicht gemeldet", "A-12", "L-17", "Fulfiller Nord", "Error", "Lieferschein L-17 nicht gemeldet" }));
+                Assert.That(eintrag.WarenlagerKey.kWarenlager, Is.EqualTo(3));
+                Assert.That(fake.Sent("SELECT tLog.kFulfillmentLog").All(p => !p.ContainsKey("@nLogLevel")), Is.True, "all levels at first");
+
+                controller.Datasource.Filter.LogLevel = LogbuchFilter.LogLevelValues.Warning;
+                Warten(() => fake.Sent("SELECT tLog.kFulfillmentLog").Last().ContainsKey("@nLogLevel"));
+                Assert.That(fake.Sent("SELECT tLog.kFulfillmentLog").Last()["@nLogLevel"], Is.EqualTo(4));
+            }
+        }
+
+        [Test]
+        public void Abrechnung_ListsTheBillings_AndTheChosenBillingsPositionsWithTheirTotals()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT DISTINCT tAbrechnung.kFulfillmentLieferant") ? FakeConnection.Row("kFulfillmentLieferant", 4, "cFirma", "Händler Süd")
+                : sql.Contains("FROM FulfillmentNetwork.tAbrechnung\r\n") || sql.Contains("FROM FulfillmentNetwork.tAbrechnung\n") ? FakeConnection.Row("kAbrechnung", 31, "cHaendler", "Händler Süd",
+                    "cAbrechnungsNummer", "AB-31", "dAbrechnungVon", new DateTime(2026, 11, 1), "dAbrechnungBis", new DateTime(2026, 11, 30), "nAktiveAbrechnung", 0,
+                    "kFulfillmentLieferant", 4, "kKunde", 8)
+                : sql.Contains("FROM FulfillmentNetwork.tAbrechnungPos") ? FakeConnection.Row("kAbrechnungPos", 310, "cArtNr", "LAGER", "cName", "Lagerkosten",
+                    "fAnzahl", 2m, "fVkNetto", 10m, "fMwSt", 19m, "fRabatt", 10m)
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+
+            using (var form = new Form { Width = 1400, Height = 900 })
+            {
+                var seite = new FormBase { Dock = DockStyle.Fill, AutoSize = true, Name = "CylatroFulfillmentAbrechnung" };
+                form.Controls.Add(seite);
+                var controller = new AbrechnungController(seite);
+                form.Show();
+                var listen = form.Controls.Find("_dataListView", true).OfType<DataListView>().ToList();
+                Warten(() => listen.Any(l => l.Objects.OfType<AbrechnungItem>().Any()));
+                var abrechnungsliste = listen.Single(l => l.Objects.OfType<AbrechnungItem>().Any());
+                var abrechnung = abrechnungsliste.Objects.OfType<AbrechnungItem>().Single();
+                Assert.That(new object[] { abrechnung.AbrechnungsNummer, abrechnung.Händler, abrechnung.AuftragErstellt }, Is.EqualTo(new object[] { "AB-31", "Händler Süd", false }));
+                Assert.That(controller.Datasource.Filter.FulfillmentHaendler.Select(h => h.Name), Is.EqualTo(new[] { "Alle", "Händler Süd" }));
+
+                abrechnungsliste.SelectedItem = abrechnung;
+                Warten(() => listen.Any(l => l.Objects.OfType<AbrechnungPositionItem>().Any()));
+
+                Assert.That(fake.Sent("SELECT kAbrechnungPos").Last()["@kAbrechnung"], Is.EqualTo(31));
+                var position = listen.SelectMany(l => l.Objects.OfType<AbrechnungPositionItem>()).Single();
+                Assert.That(position.AbrechnungPositionKey.kAbrechnungPosition, Is.EqualTo(310));
+                Assert.That(new decimal?[] { position.VkButto, position.VkBruttoGesamt, position.VkBruttoGesamtMitRabatt }, Is.EqualTo(new decimal?[] { 11.9m, 23.8m, 21.42m }));
+            }
+        }
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(15);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+    }
+}
