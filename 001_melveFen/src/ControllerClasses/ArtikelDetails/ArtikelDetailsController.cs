@@ -53,7 +53,6 @@ namespace melveFen.ControllerClasses.ArtikelDetails
             return Edit(kArtikel, eTabPage);
         }
 
-<<<<<<< HEAD
         /// <summary>
         /// Opens the article details of the article on the page asked for, as <see cref="Edit(int, ArtikeldetailsTabPage)"/>
         /// (the fulfilment views' callers name their flags: <paramref name="allowCreation"/> and <paramref name="modal"/> leave
@@ -62,12 +61,12 @@ namespace melveFen.ControllerClasses.ArtikelDetails
         public static bool Edit(int kArtikel, ArtikeldetailsTabPage eTabPage, bool? allowCreation, bool? modal)
         {
             return Edit(kArtikel, eTabPage);
-=======
+        }
+
         /// <summary>Opens the article details of the article, as <see cref="Edit(int, ArtikeldetailsTabPage)"/>.</summary>
         public static bool Edit(prireTec.classes.solsaTec.jallaZa oArtikel, ArtikeldetailsTabPage eTabPage)
         {
             return Edit(oArtikel.kArtikel, eTabPage);
->>>>>>> main
         }
     }
 }

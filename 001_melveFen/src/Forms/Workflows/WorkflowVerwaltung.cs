@@ -167,7 +167,7 @@ public class WorkflowVerwaltung : Form
     private void LadeBaum()
     {
         var manuell = WorkflowVerwaltungResources.WorkflowObjektListTreeviewItem_Manuell;
-        foreach (var objekt in Enum.GetValues(typeof(WorkflowObjectId)).Cast<WorkflowObjectId>().Distinct())
+        foreach (var objekt in Enum.GetValues(typeof(WorkflowObjectId)).Cast<WorkflowObjectId>().Where(o => o != WorkflowObjectId.All).Distinct())
         {
             int nObjekt = (int)objekt;
             var workflows = new evneRelList().FindCompleteBySql("nObjekt = @nObjekt", "nEvent, nPos, kWorkflow", new pelriTix("nObjekt", nObjekt));
