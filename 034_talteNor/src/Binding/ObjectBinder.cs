@@ -15,7 +15,7 @@ namespace talteNor.Binding
     /// changed, on the control's thread. A value the control refuses is shown on the error provider.
     /// </summary>
     public class ObjectBinder<TControl, TData>
-        where TControl : Control where TData : class, INotifyPropertyChanged
+        where TControl : Control where TData : class
     {
         private readonly TControl _control;
         private readonly ErrorProvider _errorProvider;
@@ -35,9 +35,9 @@ namespace talteNor.Binding
             get => _dataSource;
             set
             {
-                if (_dataSource != null)
+                if (_dataSource is INotifyPropertyChanged bisher)
                 {
-                    _dataSource.PropertyChanged -= DataSourceOnPropertyChanged;
+                    bisher.PropertyChanged -= DataSourceOnPropertyChanged;
                 }
 
                 _dataSource = value;
@@ -46,7 +46,12 @@ namespace talteNor.Binding
                     return;
                 }
 
-                _dataSource.PropertyChanged += DataSourceOnPropertyChanged;
+                // A data object that reports no changes (a list's data source with plain flags) shows its values once.
+                if (_dataSource is INotifyPropertyChanged neu)
+                {
+                    neu.PropertyChanged += DataSourceOnPropertyChanged;
+                }
+
                 foreach (var binding in _bindings)
                 {
                     Transfer(binding);

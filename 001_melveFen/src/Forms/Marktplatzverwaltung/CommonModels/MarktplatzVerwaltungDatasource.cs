@@ -12,6 +12,9 @@ using melveFen.Forms.Marktplatzverwaltung.EbayKundenanfragenListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayKundenfeedbackListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayPreisvorschlagsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayZuAktualisierendeAngebotsListe.Models;
+using melveFen.Forms.Marktplatzverwaltung.Onlineshops;
+using melveFen.Forms.Marktplatzverwaltung.Onlineshops.FehlerhafteBestellungen;
+using melveFen.Forms.Marktplatzverwaltung.Onlineshops.Kunden;
 
 namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 {
@@ -105,6 +108,19 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         public ScxVerwaltungDatasource ScxDatasource =>
             _scxDatasource ??= new ScxVerwaltungDatasource(prireTec.DB.DatabaseConnection());
 
+        private OnlineshopDataSource _onlineshopDatasource;
+
+        /// <summary>
+        /// The shops' lists (the first commit's <see cref="OnlineshopDataSource"/>: faulty orders and new customers), on
+        /// the connection it makes when they are first used; the controller's shop actions run on the same connection.
+        /// </summary>
+        [IsSetting("Onlineshop")]
+        public OnlineshopDataSource OnlineshopDatasource => _onlineshopDatasource ??= new OnlineshopDataSource();
+
+        internal OnlineshopFehlerhafteBestellungenDataSource OnlineShopFehlerhafteBestellungen => OnlineshopDatasource.OnlineShopFehlerhafteBestellungen;
+
+        internal OnlineshopKundenDataSource OnlineshopKunden => OnlineshopDatasource.OnlineshopKunden;
+
         /// <summary>Reloads the lists; a suspended list drops the request, so only the shown one loads (a list not yet used has nothing to reload).</summary>
         public void Refresh()
         {
@@ -123,6 +139,8 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             _amazonVcsLiteBeleguploadDatasource?.Refresh();
             _amazonIduBeleguploadDatasource?.Refresh();
             _scxDatasource?.Refresh();
+            _onlineshopDatasource?.OnlineShopFehlerhafteBestellungen.Refresh();
+            _onlineshopDatasource?.OnlineshopKunden.Refresh();
         }
 
         /// <summary>Suspends every list, so only the one resumed next loads.</summary>
@@ -143,6 +161,8 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             _amazonVcsLiteBeleguploadDatasource?.Suspend();
             _amazonIduBeleguploadDatasource?.Suspend();
             _scxDatasource?.Suspend();
+            _onlineshopDatasource?.OnlineShopFehlerhafteBestellungen.Suspend();
+            _onlineshopDatasource?.OnlineshopKunden.Suspend();
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using melveFen.Classes.ListView;
-using melveFen.Classes.Mvvm;
 using melveFen.Forms.Marktplatzverwaltung.Resources;
 using talteNor.Actions;
 using CYLATRO.Common.Forms.ListView;

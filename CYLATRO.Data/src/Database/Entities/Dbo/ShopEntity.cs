@@ -1,0 +1,19 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace CYLATRO.Database.Entities.Dbo
+{
+    /// <summary>
+    /// A shop (dbo.tShop) as the marketplace window's shop lists choose it: key and name.
+    /// </summary>
+    [Table("tShop", Schema = "dbo")]
+    public class ShopEntity
+    {
+        [Key]
+        [Column("kShop")]
+        public int ShopId { get; set; }
+
+        [Column("cName")]
+        public string Name { get; set; }
+    }
+}
