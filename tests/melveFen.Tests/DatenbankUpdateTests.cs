@@ -710,6 +710,28 @@ namespace melveFen.Tests
                 MessageBoxIcon.Error);
         }
 
+        [Test]
+        public void AbonnementsFaelligCheck_ShowsTheDueSubscriptionsDialog_OnlyWhenItsActionRunsAfterTheLogin()
+        {
+            var dialog = Substitute.For<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IAbonnementStartUpDialogService>();
+            DiContainer.Instance.LoadModules(new[] { new ServiceModule<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IAbonnementStartUpDialogService>(dialog) });
+            try
+            {
+                var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "AbonnementsFaelligCheck");
+
+                var danach = hook.Run();
+                dialog.DidNotReceive().Show();
+
+                danach();
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new ServiceModule<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IAbonnementStartUpDialogService>(new melveFen.Classes.Verkaufsverwaltung.AbonnementStartUpDialogService()) });
+            }
+
+            dialog.Received(1).Show();
+        }
+
         /// <summary>The rows of Report.tVorlagenset the update writes, and the templates it writes to Report.tVorlage.</summary>
         private (List<VorlagensetEntity> Sets, Dictionary<Guid, string> Vorlagen) Vorlagenverwaltung(params VorlagensetEntity[] vorhanden)
         {

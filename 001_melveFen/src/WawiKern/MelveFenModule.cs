@@ -121,6 +121,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IRechnungskorrekturService, melveFen.Classes.Verkaufsverwaltung.RechnungskorrekturService>();
             // The sales core's orders as a whole: an order's open quantity split off into a new order.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IAuftragsdetailsService, melveFen.Classes.Verkaufsverwaltung.AuftragsdetailsService>();
+            // The dialog of the due subscriptions, which a start-up hook shows after the login (a stand-in).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IAbonnementStartUpDialogService, melveFen.Classes.Verkaufsverwaltung.AbonnementStartUpDialogService>();
             // The sales window's cancellation of orders.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Storno.IStornoDialogService, melveFen.Classes.Verkaufsverwaltung.StornoDialogService>();
             // The delivery of orders (the sales and shipping windows' and the transfers' "Ausliefern").

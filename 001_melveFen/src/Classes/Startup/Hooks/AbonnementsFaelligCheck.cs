@@ -1,5 +1,4 @@
 using System;
-using melveFen.Startup;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge;
 
