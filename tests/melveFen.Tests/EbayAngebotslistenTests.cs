@@ -61,7 +61,7 @@ namespace melveFen.Tests
         {
             var werte = new Dictionary<string, object>
             {
-                ["kItem"] = kItem, ["kArtikel"] = 7, ["SiteID"] = 77, ["ItemID"] = (object)itemId ?? DBNull.Value, ["Title"] = title,
+                ["kItem"] = kItem, ["kArtikel"] = 7, ["kTemplate"] = 0, ["SiteID"] = 77, ["ItemID"] = (object)itemId ?? DBNull.Value, ["Title"] = title,
                 ["TemplateName"] = "Lampen", ["nAngebotsmenge"] = 5, ["Quantity"] = 9, ["nVariationenAktiv"] = variationen,
                 ["fVerfuegbarMinusPuffer"] = 12.0m, ["fReserviert"] = reserviert, ["StartPrice"] = 19.99m, ["SS_CurrentPrice"] = 4.5m,
                 ["SS_HighBidderUserId"] = "bieter1", ["SS_BidCount"] = 3, ["Zusatzoptionen"] = DBNull.Value, ["Currency"] = "EUR",

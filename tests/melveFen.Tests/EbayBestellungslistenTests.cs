@@ -45,7 +45,7 @@ namespace melveFen.Tests
             verkaeufe = new DataTable();
             foreach (var name in new[] { "kTransaction", "kBuyer", "kBestellung", "ItemID", "kItem", "kArtikel", "TransactionID", "Title", "SKU", "QuantityPurchased", "AmountPaid",
                 "Zusatzoptionen", "cEbayBuyerName", "UserID", "CreateDate", "dErstelltAm", "dAbgeschlossenAm", "cBestellNr", "dVersendet", "dMyBezahlt",
-                "cBewertungKunde", "CommentType", "nKonflikt", "cEbayUserName", "TopLevelDomain" })
+                "cBewertungKunde", "CommentType", "nKonflikt", "cEbayUserName", "TopLevelDomain", "kTemplate" })
                 verkaeufe.Columns.Add(name, typeof(object));
             fake = new FakeConnection((sql, p) =>
             {

@@ -9,6 +9,8 @@ using System.Text;
 using System.Threading;
 using melveFen.Classes.plattformen;
 using melveFen.Classes.plattformen.calls.ebay.Feedback;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
 using NUnit.Framework;
 using prireTec.classes.solsaTec;
 using FakeConnection = drariLin.Tests.FakeConnection;
@@ -371,6 +373,156 @@ namespace melveFen.Tests
                 var gespeichert = fake.Sent("UPDATE ebay_bestoffer").Single();
                 Assert.That(gespeichert.Values, Does.Contain(17.0).And.Contain(1).And.Contain(8));
                 Assert.That(dialog.SendingSuccessful, Is.True);
+            });
+        }
+        /// <summary>A stand-in for the program's message windows: every question is answered with the answer given.</summary>
+        private sealed class NachrichtenModul : CYLATRO.Infrastructure.Modularity.ModuleBase
+        {
+            private readonly CYLATRO.Wawi.Contracts.Windows.IMessageWindowService nachrichten;
+
+            public NachrichtenModul(CYLATRO.Wawi.Contracts.Windows.IMessageWindowService nachrichten) => this.nachrichten = nachrichten;
+
+            public override void Configure(CYLATRO.Infrastructure.Ioc.ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(nachrichten);
+        }
+
+        /// <summary>Runs the test as <see cref="MitDatenbank"/> with the program's messages answering each question with the answer given.</summary>
+        private static void MitAntwort(EbayDienst dienst, FakeConnection fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult antwort,
+            Action<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService> test)
+        {
+            var nachrichten = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            NSubstitute.SubstituteExtensions.Returns(nachrichten.ShowMessage(NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<string>(),
+                NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton>(), NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(),
+                NSubstitute.Arg.Any<bool>()), antwort);
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new NachrichtenModul(nachrichten) });
+            try
+            {
+                MitDatenbank(dienst, fake, () => test(nachrichten));
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new NachrichtenModul(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+        }
+
+        private static FakeConnection EbayKonten() => new FakeConnection((sql, parameters) =>
+        {
+            if (sql.StartsWith("SELECT * FROM dbo.ebay_item", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM ebay_item", StringComparison.Ordinal))
+            {
+                object kItem = parameters.Values.FirstOrDefault();
+                return FakeConnection.Row("kItem", kItem ?? 40, "ItemID", "1100" + kItem, "kEbayuser", Equals(kItem, 42) ? 4 : 3, "SiteID", 77);
+            }
+            if (sql.StartsWith("SELECT * FROM ebay_user", StringComparison.Ordinal))
+                return Equals(parameters.Values.FirstOrDefault(), 4) ? FakeConnection.Row("kEbayUser", 4, "Login", "zweitkonto", "Passwort", "geheim")
+                    : FakeConnection.Row("kEbayUser", 3, "Login", "haendler", "Passwort", "geheim");
+            if (sql.StartsWith("SELECT www FROM dbo.ebay_xx_sites", StringComparison.Ordinal))
+                return FakeConnection.Row("www", "www.ebay.de");
+            if (sql.StartsWith("SELECT Umgebung FROM dbo.ebay_user", StringComparison.Ordinal))
+                return FakeConnection.Row("Umgebung", "Sandbox");
+            return null;
+        });
+
+        private static prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe.EbayAngebotBase Angebot(int kItem, string itemId) =>
+            new prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe.EbayAngebotBase { Id = kItem, ItemId = itemId };
+
+        [Test]
+        public void PreisvorschlagAnnehmen_AnswersTheBuyersProposalThroughTheService_AndAFailedAnswerIsShown()
+        {
+            bool ablehnen = false;
+            using var dienst = new EbayDienst(path => ablehnen ? (500, "Fehler") : (200, "{\"Result\":\"SUCCESS\"}"));
+            var proposal = new prireTec.BusinessLayer.Marktplatzverwaltung.EbayPreisvorschlagsListe.EbayPreisvorschlagBase
+            {
+                Id = 8, ItemId = "110011", BestOfferId = "5001", Price = 15m, Currency = "EUR", Quantity = 2, UserId = "kaeufer1",
+            };
+            MitAntwort(dienst, EbayKonten(), CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes, nachrichten =>
+            {
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayPreisvorschlagTools.PreisvorschlagAnnehmen(proposal), Is.EqualTo(System.Windows.Forms.DialogResult.None));
+                Assert.That(dienst.Requests.Single(), Does.StartWith("POST /ebay/respondtobestoffer\n").And.Contain("name=\"euser\";\r\n\r\nhaendler")
+                    .And.Contain("name=\"BestOfferID\";\r\n\r\n5001").And.Contain("name=\"Action\";\r\n\r\nAccept").And.Contain("name=\"CounterOfferQuantity\";\r\n\r\n2"));
+
+                ablehnen = true;
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayPreisvorschlagTools.PreisvorschlagAblehnen(proposal), Is.EqualTo(System.Windows.Forms.DialogResult.Abort));
+                Assert.That(dienst.Requests.Last(), Does.Contain("name=\"Action\";\r\n\r\nDecline"));
+                nachrichten.Received().ShowMessage(NSubstitute.Arg.Any<string>(), null, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK,
+                    CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Error, false);
+            });
+        }
+
+        [Test]
+        public void AngeboteBeendenInteraktiv_EndsEachListingOnEbayUnderItsAccount_OnlyAfterTheUserAgrees()
+        {
+            using var dienst = new EbayDienst(path => (200, "<ok/>"));
+            var angebote = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe.IEbayAngebotBase> { Angebot(41, "110041"), Angebot(42, "110042"), Angebot(43, null) };
+            MitAntwort(dienst, EbayKonten(), CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.No, nachrichten =>
+            {
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayAngeboteBeendenTools.AngeboteBeendenInteraktiv(angebote), Is.EqualTo(System.Windows.Forms.DialogResult.Cancel));
+                Assert.That(dienst.Requests, Is.Empty);
+            });
+            MitAntwort(dienst, EbayKonten(), CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes, nachrichten =>
+            {
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayAngeboteBeendenTools.AngeboteBeendenInteraktiv(angebote), Is.EqualTo(System.Windows.Forms.DialogResult.OK));
+                Assert.That(dienst.Requests, Has.Count.EqualTo(2), "the listing without an eBay number is not on eBay");
+                Assert.That(dienst.Requests[0], Does.StartWith("POST /ebay/enditem\n").And.Contain("name=\"ItemID\";\r\n\r\n110041").And.Contain("name=\"euser\";\r\n\r\nhaendler"));
+                Assert.That(dienst.Requests[1], Does.Contain("name=\"ItemID\";\r\n\r\n110042").And.Contain("name=\"euser\";\r\n\r\nzweitkonto"));
+            });
+        }
+
+        [Test]
+        public void LaufzeitPruefen_AsksEbayOnceAnAccountForItsListingsNumbers()
+        {
+            using var dienst = new EbayDienst(path => (200, "<ok/>"));
+            var angebote = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe.IEbayAngebotBase> { Angebot(41, "110041"), Angebot(42, "110042"), Angebot(44, "110044") };
+            MitAntwort(dienst, EbayKonten(), CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes, nachrichten =>
+            {
+                melveFen.Classes.Marktplatzverwaltung.Ebay.EbayGeneralOptionsTools.LaufzeitPruefen(angebote);
+
+                Assert.That(dienst.Requests, Has.Count.EqualTo(2));
+                Assert.That(dienst.Requests[0], Does.StartWith("POST /ebay/checkitemended\n").And.Contain("name=\"euser\";\r\n\r\nhaendler").And.Contain("name=\"items\";\r\n\r\n110041%0a110044"));
+                Assert.That(dienst.Requests[1], Does.Contain("name=\"euser\";\r\n\r\nzweitkonto").And.Contain("name=\"items\";\r\n\r\n110042"));
+            });
+        }
+
+        [Test]
+        public void EbayListings_QueuedForTheUpdate_RelistedAndTheirAddressOnEbay()
+        {
+            using var dienst = new EbayDienst(path => (200, "<ok/>"));
+            var fake = EbayKonten();
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes, nachrichten =>
+            {
+                var angebote = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe.IEbayAngebotBase> { Angebot(41, "110041"), Angebot(43, null) };
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayNeuVersendenTools.EbaySkuAktualisieren(angebote), Is.EqualTo(System.Windows.Forms.DialogResult.OK));
+                var eingereiht = fake.Statements.Single(st => st.Key.Contains("ebay_geaenderte_laufende_angebote"));
+                Assert.That(eingereiht.Key, Does.Contain("INSERT INTO dbo.ebay_geaenderte_laufende_angebote (kItem) VALUES (@kItem)").And.EndWith("SET nRest = 1 WHERE kItem = @kItem"));
+                Assert.That(eingereiht.Value["@kItem"], Is.EqualTo(41), "only a listing on eBay is updated");
+
+                var verkauf = new prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList.EbayTransactionBase { kEbayItem = 41, ItemId = "110041" };
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayNeuWiederEinstellenTools.NeuEinstellen(verkauf), Is.EqualTo(System.Windows.Forms.DialogResult.None));
+                var wieder = fake.Statements.Last();
+                Assert.That(wieder.Key, Does.StartWith("UPDATE dbo.ebay_item SET cRelistedItemID = ItemID, ItemID = NULL, Sent = 'N'"));
+                Assert.That(wieder.Value["@kItem"], Is.EqualTo(41));
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayNeuWiederEinstellenTools.NeuEinstellen(
+                    new prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList.EbayTransactionBase()), Is.EqualTo(System.Windows.Forms.DialogResult.Cancel));
+
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayBestellungsTools.GetListingUrl(verkauf), Is.EqualTo("https://www.sandbox.ebay.de/itm/110041"));
+            });
+        }
+
+        [Test]
+        public void OffeneBestellungenLoeschen_DeletesOnlyTheSalesWithoutAnOrder_AfterTheUserAgrees()
+        {
+            using var dienst = new EbayDienst(path => (200, "<ok/>"));
+            var fake = EbayKonten();
+            var verkaeufe = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList.EbayTransactionBase>
+            {
+                new prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList.EbayTransactionBase { Id = 70 },
+                new prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList.EbayTransactionBase { Id = 71, kBestellung = 9 },
+            };
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes, nachrichten =>
+            {
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayBestellungsTools.OffeneBestellungenLoeschen(verkaeufe), Is.EqualTo(System.Windows.Forms.DialogResult.OK));
+                Assert.That(fake.Sent("DELETE FROM dbo.ebay_transaction").Select(p => p["@kTransaction"]), Is.EqualTo(new object[] { 70 }));
+                nachrichten.Received(1).ShowMessage(NSubstitute.Arg.Is<string>(text => text.StartsWith("1 markierte")), null,
+                    CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Question, false);
             });
         }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models;
+using prireTec;
 using prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe;
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList;
 using prireTec.BusinessLayer.Marktplatzverwaltung.EbayZuAktualisierendeAngeboteListe;
 using prireTec.classes.solsaTec;
 using prireTec.DbaLayer.Marktplatzverwaltung.Repository.Enums;
@@ -64,6 +66,36 @@ internal static class EbayGeneralTools
     internal static string GetAngebotsfehler(EbayAngebotBase angebot) => GetAngebotsfehler(angebot.Id);
 
     internal static string GetAngebotsfehler(EbayZuAktualisierendesAngebotBase angebot) => GetAngebotsfehler(angebot.Id);
+
+    /// <summary>The errors of the sale's listing (its <see cref="EbayTransactionBase.kEbayItem"/>), as for a listing.</summary>
+    internal static string GetAngebotsfehler(EbayTransactionBase transaktion) => GetAngebotsfehler(transaktion.kEbayItem);
+
+    /// <summary>
+    /// The address of a listing on eBay that no template of the Wawi made: the page <c>/itm/</c> with its eBay number on
+    /// the host of its marketplace (<c>ebay_xx_sites.www</c>), the sandbox's host for an account of the sandbox
+    /// (<c>ebay_user.Umgebung</c>). Chosen: no file gives the address.
+    /// </summary>
+    internal static string GetAlienListingUrl(string itemId, int siteId, int kEbayUser)
+    {
+        string host = DB.getScalar("SELECT www FROM dbo.ebay_xx_sites WHERE SiteID = @SiteID", new pelriTix("@SiteID", siteId));
+        if (string.IsNullOrEmpty(host))
+        {
+            host = "www.ebay.de";
+        }
+        if (DB.getScalar("SELECT Umgebung FROM dbo.ebay_user WHERE kEbayUser = @kEbayUser", new pelriTix("@kEbayUser", kEbayUser)) == "Sandbox")
+        {
+            host = host.Replace("ebay.", "sandbox.ebay.");
+        }
+        return "https://" + host + "/itm/" + itemId;
+    }
+
+    /// <summary>The address of the listing (kItem) on eBay, as <see cref="GetAlienListingUrl"/> gives it for its number, marketplace and account.</summary>
+    internal static string GetListingUrl(int kItem)
+    {
+        var item = new cylatroEbay_item();
+        item.fillFromDB(kItem);
+        return GetAlienListingUrl(item.ItemID, item.SiteID, item.kEbayuser);
+    }
 
     private static string GetAngebotsfehler(int kItem)
     {

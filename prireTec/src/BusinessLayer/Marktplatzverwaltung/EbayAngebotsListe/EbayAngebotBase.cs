@@ -21,6 +21,9 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe
 
         public int kArtikel { get; set; }
 
+        /// <summary>The template the listing was made from (ebay_item.kTemplate).</summary>
+        public int kEbayVorlage { get; set; }
+
         public int SiteId { get; set; }
 
         public string ItemId { get; set; }

@@ -5,5 +5,10 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe
     /// </summary>
     public interface IEbayAngebotBase
     {
+        /// <summary>The listing in the Wawi (ebay_item.kItem).</summary>
+        int kEbayItem { get; }
+
+        /// <summary>Its number on eBay, empty while it is not listed.</summary>
+        string ItemId { get; }
     }
 }

@@ -25,6 +25,9 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList
         /// <summary>The listing's article (ebay_item.kArtikel).</summary>
         public int kArtikel { get; set; }
 
+        /// <summary>The template of the sale's listing (ebay_item.kTemplate).</summary>
+        public int kEbayTemplate { get; set; }
+
         public int kBestellung { get; set; }
 
         public string ItemId { get; set; }

@@ -90,7 +90,7 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
 
         public IEnumerable<EbayAngebotBase> FindAll(EbayAngeboteFilter filter)
         {
-            var sql = @"SELECT ebay_item.kItem, ebay_item.kArtikel, ebay_item.SiteID, ebay_item.ItemID, ebay_item.Title, ebay_item.TemplateName,
+            var sql = @"SELECT ebay_item.kItem, ebay_item.kArtikel, ebay_item.kTemplate, ebay_item.SiteID, ebay_item.ItemID, ebay_item.Title, ebay_item.TemplateName,
                       CASE WHEN ebay_item.nVariationenAktiv = 0 THEN ebay_item.Quantity
                           ELSE (SELECT SUM(ebay_item2kombi.fAnzahl) FROM dbo.ebay_item2kombi WHERE ebay_item2kombi.kItem = ebay_item.kItem) END AS nAngebotsmenge,
                       ebay_item.Quantity, ebay_item.nVariationenAktiv, vLagerbestandEx.fVerfuegbar - tArtikel.nPuffer AS fVerfuegbarMinusPuffer,
@@ -112,6 +112,7 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                 {
                     Id = Zahl(row["kItem"]),
                     kArtikel = Zahl(row["kArtikel"]),
+                    kEbayVorlage = Zahl(row["kTemplate"]),
                     SiteId = Zahl(row["SiteID"]),
                     ItemId = row["ItemID"] as string,
                     Title = row["Title"] as string,

@@ -64,7 +64,7 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                 Wo("ebay_transaction.TransactionID LIKE {0}", "%" + filter.EbayTransaktionsnummer + "%");
 
             var sql = @"SELECT ebay_transaction.kTransaction, ebay_transaction.kBuyer, ebay_transaction.kBestellung, ebay_transaction.ItemID,
-                      ebay_item.kItem, ebay_item.kArtikel,
+                      ebay_item.kItem, ebay_item.kArtikel, ebay_item.kTemplate,
                       ebay_transaction.TransactionID, ebay_item.Title, ebay_transaction.SKU, ebay_transaction.QuantityPurchased, ebay_transaction.AmountPaid,
                       CASE WHEN ISNULL(ebay_item.nPremium, 0) > 0 THEN 'Premium'
                           WHEN ISNULL(ebay_item.GalleryType, 'Gallery') = 'Plus' THEN 'Galerie Plus'
@@ -95,6 +95,7 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                 kBestellung = Zahl(row["kBestellung"]),
                 kEbayItem = Zahl(row["kItem"]),
                 kArtikel = Zahl(row["kArtikel"]),
+                kEbayTemplate = Zahl(row["kTemplate"]),
                 ItemId = row["ItemID"] as string,
                 TransactionId = row["TransactionID"] as string,
                 Title = row["Title"] as string,

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using prireTec;
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList;
+using prireTec.classes.solsaTec;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
+using WawiDialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
+
+namespace melveFen.Classes.Marktplatzverwaltung.Ebay;
+
+/// <summary>
+/// The order lists' actions (named by the marketplace controller, in no file): the sale's listing on eBay and deleting
+/// open sales.
+/// </summary>
+internal static class EbayBestellungsTools
+{
+    /// <summary>The address of the sale's listing on eBay (the listing with its number, or that it was relisted under).</summary>
+    internal static string GetListingUrl(EbayTransactionBase transaktion)
+    {
+        var item = new cylatroEbay_item();
+        item.fillByItemIDOrRelistedID(transaktion.ItemId);
+        return EbayGeneralTools.GetAlienListingUrl(transaktion.ItemId, item.SiteID, item.kEbayuser);
+    }
+
+    /// <summary>
+    /// Deletes the open sales from the Wawi (<c>ebay_transaction</c>) after the user confirms it;
+    /// <see cref="DialogResult.OK"/> when they are deleted. A sale already turned into an order (its
+    /// <see cref="EbayTransactionBase.kBestellung"/>) is kept.
+    /// </summary>
+    internal static DialogResult OffeneBestellungenLoeschen(List<EbayTransactionBase> transaktionen)
+    {
+        var offene = transaktionen.Where(transaktion => transaktion.kBestellung == 0).ToList();
+        if (offene.Count == 0 || DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(
+                string.Format("{0} markierte offene Bestellungen wirklich löschen?", offene.Count), null,
+                MessageBoxButton.YesNo, MessageBoxIcon.Question, false) != WawiDialogResult.Yes)
+        {
+            return DialogResult.Cancel;
+        }
+        foreach (var transaktion in offene)
+        {
+            DB.executeCommandSQL("DELETE FROM dbo.ebay_transaction WHERE kTransaction = @kTransaction AND ISNULL(kBestellung, 0) = 0",
+                new pelriTix("@kTransaction", transaktion.Id));
+        }
+        return DialogResult.OK;
+    }
+}

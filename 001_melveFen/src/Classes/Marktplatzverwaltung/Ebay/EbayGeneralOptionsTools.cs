@@ -1,0 +1,69 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Classes.plattformen.calls.ebay;
+using prireTec;
+using prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe;
+using prireTec.classes.solsaTec;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
+using WawiDialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
+
+namespace melveFen.Classes.Marktplatzverwaltung.Ebay;
+
+/// <summary>
+/// The options of the listing lists of the marketplace window (named by the marketplace controller, in no file): the
+/// listing on eBay, deleting listings and checking the running ones' durations with eBay.
+/// </summary>
+internal static class EbayGeneralOptionsTools
+{
+    /// <summary>The address of the listing on eBay.</summary>
+    internal static string GetListingUrl(EbayAngebotBase angebot) => EbayGeneralTools.GetListingUrl(angebot.kEbayItem);
+
+    /// <summary>
+    /// Deletes the listings from the Wawi (<c>ebay_item</c>, and their place in the queue of listings to update) after
+    /// the user confirms it; <see cref="DialogResult.OK"/> when they are deleted. eBay is not told: a running listing
+    /// is ended with <see cref="EbayAngeboteBeendenTools"/>.
+    /// </summary>
+    internal static DialogResult AngeboteLoeschen(List<IEbayAngebotBase> angebote)
+    {
+        if (angebote.Count == 0 || DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(
+                string.Format("{0} markierte Angebote wirklich löschen?", angebote.Count), null,
+                MessageBoxButton.YesNo, MessageBoxIcon.Question, false) != WawiDialogResult.Yes)
+        {
+            return DialogResult.Cancel;
+        }
+        foreach (var angebot in angebote)
+        {
+            DB.executeCommandSQL("DELETE FROM dbo.ebay_geaenderte_laufende_angebote WHERE kItem = @kItem", new pelriTix("@kItem", angebot.kEbayItem));
+            cylatroEbay_item.deleteByKey(angebot.kEbayItem);
+        }
+        return DialogResult.OK;
+    }
+
+    /// <summary>
+    /// Asks eBay to check whether the listings have ended (the first commit's <see cref="CallEbayCheckItemEnded"/>, which
+    /// nothing else sends): one call an account with the eBay numbers of its listings; the listings' state follows
+    /// with eBay's messages of the next sync. A refused call is shown with its error.
+    /// </summary>
+    internal static void LaufzeitPruefen(List<IEbayAngebotBase> angebote)
+    {
+        var nachKonto = angebote.Where(angebot => !string.IsNullOrEmpty(angebot.ItemId)).GroupBy(angebot =>
+        {
+            var item = new cylatroEbay_item();
+            item.fillFromDB(angebot.kEbayItem);
+            return item.kEbayuser;
+        });
+        foreach (var konto in nachKonto)
+        {
+            var call = new CallEbayCheckItemEnded(new cylatroEbay_user(konto.Key), konto.Select(angebot => angebot.ItemId).ToArray(), null, null) { ShowMessageBox = false };
+            call.execute();
+            if (!call.Successful)
+            {
+                DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(call.Error ?? call.Callname, null, MessageBoxButton.OK, MessageBoxIcon.Error, false);
+            }
+        }
+    }
+}
