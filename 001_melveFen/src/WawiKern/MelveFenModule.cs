@@ -152,6 +152,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.FbaInbounds.IFbaInboundUiService, melveFen.Classes.Amazon.FbaInbounds.FbaInboundUiService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.MessageBox.IMarktplatzMessageBoxService, melveFen.Classes.Amazon.FbaInbounds.MarktplatzMessageBoxService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Abgleich.Contracts.ApplicationServices.FbaInbounds.IAmazonFbaInboundCallService, AmazonFbaInbound.AmazonFbaInboundCallService>();
+            // Amazon's label and prep owner values of the transfer editor's FBA shipments.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Umlagerung.IAmazonInboundService, melveFen.Classes.Amazon.FbaInbounds.AmazonInboundService>();
             // The carrier lookup of a shipping method's Prime settings (AmazonShippingLabelsConfigurationForm).
             typeRegistrar.RegisterType<CYLATRO.Wawi.Amazon.ShippingLabel.UI.FindShippingPartnersViewDialogController>();
         }

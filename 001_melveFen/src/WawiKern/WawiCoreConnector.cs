@@ -36,6 +36,12 @@ namespace melveFen.WawiKern
         {
         }
 
+        /// <summary>Tells the new shell that the articles' stock has changed (a transfer was saved).</summary>
+        // Stand-in: the new shell is a host program that this build does not hold.
+        public static void ArtikelChanged(System.Collections.Generic.List<ArtikelKey> artikelKeys)
+        {
+        }
+
         /// <summary>Tells the new shell that the categories have changed.</summary>
         // Stand-in: the new shell is a host program that this build does not hold.
         public static void KategorienChanged()

@@ -8,6 +8,16 @@ namespace prireTec.classes
         /// <summary>Wahr, wenn Pick-by-Light eingeschaltet ist (wie <see cref="solsaTec.cylatroOptions.PickByLight"/>); dann gibt es auch Regeln für die Waage.</summary>
         public static bool PickByLight => solsaTec.cylatroOptions.PickByLight;
 
+        /// <summary>Welche Artikelbeschreibung neue Auftragspositionen übernehmen (cKey = 'AuftragPositionBeschreibung': 0 keine, 1 kurz, 2 lang).</summary>
+        public static CYLATRO.Data.Contracts.TransferObjects.Verkauf.Artikelbeschreibungstyp AuftragPositionBeschreibung
+        {
+            get
+            {
+                int nTyp;
+                return int.TryParse(Wert("AuftragPositionBeschreibung"), out nTyp) ? (CYLATRO.Data.Contracts.TransferObjects.Verkauf.Artikelbeschreibungstyp)nTyp : CYLATRO.Data.Contracts.TransferObjects.Verkauf.Artikelbeschreibungstyp.Kein;
+            }
+        }
+
         /// <summary>Wahr, wenn Eingangsrechnungen genutzt werden (cKey = 'EingangsrechnungNutzen').</summary>
         public static bool EingangsrechnungNutzen => IstAn("EingangsrechnungNutzen");
 

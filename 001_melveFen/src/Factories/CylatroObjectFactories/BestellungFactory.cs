@@ -31,8 +31,8 @@ public class BestellungFactory : IBestellungFactory
         // the expected delivery date set five days after creation.
         var ret = new cylatroAuftrag
         {
-            Auftragstyp = Auftragstyp.Standard,
-            KomplettAusgeliefertStatus = KomplettAusgeliefertStatus.NichtKomplett,
+            Auftragstyp = Auftragstyp.Auftrag,
+            KomplettAusgeliefertStatus = KomplettAusgeliefertStatus.Offen,
             kSprache = kSprache,
             kPlattform = 1,
             kBenutzer = kBenutzer,

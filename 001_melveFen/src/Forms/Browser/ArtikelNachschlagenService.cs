@@ -20,14 +20,31 @@ namespace melveFen.Forms.Browser
                 browser.SelectedArtikel.Select(artikel => (ISelectedArtikel)new SelectedArtikel(new ArtikelKey(artikel.kArtikel))).ToList());
         }
 
+        /// <summary>
+        /// The transfer editor's lookup: several articles, each with the quantity entered beside it in the picker's
+        /// selection, starting with the search given.
+        /// </summary>
+        public ArtikelNachschlagenDialogResult ShowDialogForUmlagerung(ArtikelNachschlagenOptions options)
+        {
+            using var browser = new BrowserGen(new BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode.Artikel) { ArtNr = options?.Suchbegriff, WarenkorbAnzeigen = true });
+            var confirmed = browser.ShowDialog() == System.Windows.Forms.DialogResult.OK;
+
+            return new ArtikelNachschlagenDialogResult(
+                confirmed,
+                browser.SelectedArtikel.Select(artikel => (ISelectedArtikel)new SelectedArtikel(new ArtikelKey(artikel.kArtikel), artikel.GetDoubleOrDefault("fAnzahl", 1.0))).ToList());
+        }
+
         private sealed class SelectedArtikel : ISelectedArtikel
         {
-            public SelectedArtikel(ArtikelKey artikelKey)
+            public SelectedArtikel(ArtikelKey artikelKey, double anzahl = 1.0)
             {
                 ArtikelKey = artikelKey;
+                Anzahl = anzahl;
             }
 
             public ArtikelKey ArtikelKey { get; }
+
+            public double Anzahl { get; }
         }
     }
 }

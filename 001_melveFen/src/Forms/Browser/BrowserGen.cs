@@ -267,6 +267,7 @@ namespace melveFen.Forms.Browser
                     switch (oGewaehlt.Key)
                     {
                         case jallaZa oArtikel:
+                            oArtikel.addOrSetMember("fAnzahl", oGewaehlt.Value);
                             SelectedArtikel.Add(oArtikel);
                             break;
                         case cylatroKunde oKunde:

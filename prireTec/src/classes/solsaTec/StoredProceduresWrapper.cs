@@ -20,6 +20,24 @@ namespace prireTec.classes.solsaTec
             return DB.getScalar(cAufruf, aParameter);
         }
 
+        /// <summary>Löscht die Lieferantenbestellung mit ihren Positionen (Beschaffung.spLieferantenbestellungLoeschen).</summary>
+        public static void Beschaffung_spLieferantenbestellungLoeschen(cylatroLieferantenbestellung oBestellung)
+        {
+            StoredProcedures.SpLieferantenBestellungLoeschen(oBestellung);
+        }
+
+        /// <summary>Schreibt die Position als neue Position der Lieferantenbestellung, wie <see cref="StoredProcedures.SpLieferantenBestellungPosErstellen"/>.</summary>
+        public static void SpLieferantenBestellungPosErstellen(cylatroLieferantenbestellung oBestellung, cylatroLieferantenbestellungpos oPosition)
+        {
+            StoredProcedures.SpLieferantenBestellungPosErstellen(oBestellung, oPosition);
+        }
+
+        /// <summary>Schreibt die geänderte Position, wie <see cref="StoredProcedures.SpLieferantenBestellungPosBearbeiten"/>.</summary>
+        public static void SpLieferantenBestellungPosBearbeiten(cylatroLieferantenbestellungpos oPosition)
+        {
+            StoredProcedures.SpLieferantenBestellungPosBearbeiten(oPosition);
+        }
+
         /// <summary>
         /// Schreibt die gelieferte Menge und das Lieferdatum der Position zusammen mit ihrer Bestätigung (Menge, Liefertermin, Preis,
         /// bestätigt) in tLieferantenBestellungPos.

@@ -150,6 +150,12 @@ namespace prireTec.classes.solsaTec
         /// <summary>Der Auftrag der Umlagerung (Verkauf.tAuftrag unter dem Schlüssel der Bestellung kBestellung).</summary>
         public Verkauf.cylatroAuftrag Auftrag => new Verkauf.cylatroAuftrag(kBestellung);
 
+        /// <summary>Ob die Umlagerung noch geändert werden darf: solange sie weder versandt noch abgeschlossen ist.</summary>
+        public bool IsEligibleForChanges()
+        {
+            return nStatus != UmlagerungStatus.Sent && nStatus != UmlagerungStatus.geschlossen;
+        }
+
         public UmlagerungStatus nStatus
         {
             get { return (UmlagerungStatus)getInt("nStatus"); }

@@ -15,13 +15,17 @@ namespace prireTec.classes.solsaTec
         /// <summary>Der Stand einer Umlagerung (nStatus): 2 versandt (in das Streckenlager ausgeliefert).</summary>
         public enum UmlagerungStatus
         {
-            Sent = 2
+            Sent = 2,
+
+            /// <summary>Abgeschlossen (wie spUmlagerungAbschließen sie schließt); die Zahl nennt keine Datei, gewählt nach Sent.</summary>
+            geschlossen = 3
         }
 
         /// <summary>Die Namen der Stände.</summary>
         public static readonly Dictionary<UmlagerungStatus, string> StatusList = new Dictionary<UmlagerungStatus, string>
         {
-            { UmlagerungStatus.Sent, "Versendet" }
+            { UmlagerungStatus.Sent, "Versendet" },
+            { UmlagerungStatus.geschlossen, "Abgeschlossen" }
         };
     }
 }

@@ -209,9 +209,10 @@ namespace prireTec.classes.solsaTec.Verkauf
             set { set("fVersandlandWaehrungFaktor", value); }
         }
 
-        public DateTime dVoraussichtlichesLieferdatum
+        /// <summary>Das voraussichtliche Lieferdatum; null, wenn keins gesetzt ist (wie der Umlagerungseditor es liest).</summary>
+        public DateTime? dVoraussichtlichesLieferdatum
         {
-            get { return getDate("dVoraussichtlichesLieferdatum"); }
+            get { return string.IsNullOrEmpty(get("dVoraussichtlichesLieferdatum", true)) ? (DateTime?)null : getDate("dVoraussichtlichesLieferdatum"); }
             set { set("dVoraussichtlichesLieferdatum", value); }
         }
     }

@@ -16,6 +16,15 @@ namespace prireTec.classes.solsaTec.Verkauf
             return lPositionen;
         }
 
+        /// <summary>Die Positionen, die zur Stückliste mit dem Kopf kAuftragStueckliste gehören (der Kopf selbst eingeschlossen).</summary>
+        public static cylatroAuftragpositionList FindByAuftragStueckliste(int? kAuftragStueckliste)
+        {
+            var lPositionen = new cylatroAuftragpositionList();
+            lPositionen.fillListFromDB("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftragStueckliste = @kAuftragStueckliste", true,
+                new pelriTix("@kAuftragStueckliste", kAuftragStueckliste ?? 0));
+            return lPositionen;
+        }
+
         /// <summary>Die Versandposition (<see cref="Positionstyp.Versand"/>); ohne eine eine neue, ungespeicherte Position.</summary>
         public cylatroAuftragposition Versandposition
         {

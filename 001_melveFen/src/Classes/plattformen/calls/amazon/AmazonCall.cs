@@ -22,6 +22,9 @@ public abstract class AmazonCall : Call
     {
     }
 
+    /// <summary>A JSON reply (<see cref="ResponseEnum.JSON" />), as the calls name it for <see cref="Call.ResponseMode" />.</summary>
+    protected const int JSON = ResponseEnum.JSON;
+
     /// <summary>
     /// The Amazon account (pf_user) the call is made for.
     /// </summary>

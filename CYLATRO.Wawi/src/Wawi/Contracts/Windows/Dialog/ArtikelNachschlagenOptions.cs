@@ -1,3 +1,5 @@
+using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.ArtikelSelector;
+
 namespace CYLATRO.Wawi.Contracts.Windows.Dialog
 {
     /// <summary>
@@ -10,6 +12,19 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
             Suchbegriff = suchbegriff;
         }
 
+        /// <summary>The lookup of a transfer: its warehouses, the text it searches for first, and whether it searches at once.</summary>
+        public ArtikelNachschlagenOptions(UmlagerungsOptions umlagerung, string suchbegriff, bool sucheSofort)
+            : this(suchbegriff)
+        {
+            Umlagerung = umlagerung;
+            SucheSofort = sucheSofort;
+        }
+
         public string Suchbegriff { get; }
+
+        /// <summary>The warehouses of the transfer; none outside a transfer.</summary>
+        public UmlagerungsOptions Umlagerung { get; }
+
+        public bool SucheSofort { get; }
     }
 }

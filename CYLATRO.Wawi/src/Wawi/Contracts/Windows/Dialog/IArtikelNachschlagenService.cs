@@ -7,5 +7,8 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
     {
         /// <summary>The lookup of the marketplace window, which assigns the chosen article to an offer.</summary>
         ArtikelNachschlagenDialogResult ShowDialogForMarktplatzverwaltung(ArtikelNachschlagenOptions options);
+
+        /// <summary>The lookup of the transfer editor, which adds the chosen articles with their quantities as positions.</summary>
+        ArtikelNachschlagenDialogResult ShowDialogForUmlagerung(ArtikelNachschlagenOptions options);
     }
 }

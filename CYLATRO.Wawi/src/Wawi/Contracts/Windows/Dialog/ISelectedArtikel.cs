@@ -8,5 +8,8 @@ namespace CYLATRO.Wawi.Contracts.Windows.Dialog
     public interface ISelectedArtikel
     {
         ArtikelKey ArtikelKey { get; }
+
+        /// <summary>The quantity chosen with it.</summary>
+        double Anzahl { get; }
     }
 }

@@ -31,6 +31,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         AutomaticallyAnswerWithConfiguredDefaultOption,
 
         /// <summary>The user may hide the message under its key; hidden, it answers Yes (the transfer overview's questions).</summary>
-        Yes
+        Yes,
+
+        /// <summary>The user may hide the message under its key once he has answered it with its default button (the transfer editor's questions).</summary>
+        UntilDialogIsAccepted
     }
 }
