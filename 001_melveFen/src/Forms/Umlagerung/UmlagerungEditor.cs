@@ -18,7 +18,7 @@ namespace melveFen.Forms.Umlagerung
     /// <see cref="Controller.UmlagerungEditorController" /> reads: its actions, which the controller handles, and
     /// <see cref="ActionSetGuiAfterUnlockUmlagerung" />; its texts are <see cref="Resources.UmlagerungenResources" />'.
     /// </summary>
-    internal partial class UmlagerungEditor : talteNor.cylatroForm.cylatroForm
+    public partial class UmlagerungEditor : talteNor.cylatroForm.cylatroForm
     {
         private UmlagerungEditorModel _model;
         private bool _fuelltListe;

@@ -1,0 +1,216 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Windows;
+using NSubstitute;
+using NUnit.Framework;
+using Microsoft.Extensions.DependencyInjection;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// Stock transfers between warehouses: the first commit's transfer editor (UmlagerungEditorController) as the transfer
+    /// list's "new transfer" button runs it, on the container that the start builds and the record layer's faked connection.
+    /// </summary>
+    [TestFixture]
+    public class UmlagerungTests
+    {
+        private static readonly string[] Tabellen = { "Verkauf.tAuftrag", "Verkauf.tAuftragPosition", "tLieferantenBestellung", "tLieferantenBestellungPos", "tUmlagerung" };
+
+        private IMessageWindowService meldungen;
+        private melveFen.Tests.Verbindungsstand verbindungsstand;
+        private EventHandler idle;
+        private Func<string, CYLATRO.Database.IDatabaseConnection> datenschicht;
+
+        private sealed class Meldungen : ModuleBase
+        {
+            private readonly IMessageWindowService _meldungen;
+
+            public Meldungen(IMessageWindowService meldungen) => _meldungen = meldungen;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_meldungen);
+        }
+
+        [SetUp]
+        public void Start()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            meldungen = Substitute.For<IMessageWindowService>();
+            DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            verbindungsstand = new melveFen.Tests.Verbindungsstand();
+            // Signed in as the entry points sign in; the settings (tOptions) are read on the data layer's connection.
+            prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 0);
+            datenschicht = prireTec.DB.DatabaseConnectionFactory;
+            prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            VergissSpalten();
+        }
+
+        [TearDown]
+        public void Reset()
+        {
+            Application.Idle -= idle;
+            VergissSpalten();
+            prireTec.DB.DatabaseConnectionFactory = datenschicht;
+            verbindungsstand.Zuruecksetzen();
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+        }
+
+        [Test]
+        public void NeueUmlagerung_FromTheSourceIntoTheTargetWarehouse_SavesItsOrderSupplierOrderPositionsAndTheTransfer()
+        {
+            var fake = Datenbank();
+            idle = Bearbeite(editor =>
+            {
+                Waehle(editor, "cbQuellLager", "Hauptlager");
+                Waehle(editor, "cbZielLager", "Filiale");
+                Suche(editor, "A-5");
+                Klicke(editor, "btnOk");
+            });
+            Application.Idle += idle;
+
+            melveFen.Forms.Umlagerung.Controller.UmlagerungEditorController.Run();
+
+            // The order ships the goods out under the next transfer number, its position is the article with its quantity.
+            Assert.That(fake.Inserted("Verkauf.tAuftrag", "cAuftragsNr"), Is.EqualTo("UM-8"));
+            Assert.That(new[] { fake.Inserted("Verkauf.tAuftragPosition", "kAuftrag"), fake.Inserted("Verkauf.tAuftragPosition", "kArtikel"), fake.Inserted("Verkauf.tAuftragPosition", "cArtNr") },
+                Is.EqualTo(new object[] { 30, 5, "A-5" }));
+            // The supplier order books them into the target warehouse, its position mirrors the order's.
+            Assert.That(new[] { fake.Inserted("tLieferantenBestellung", "kLager"), fake.Inserted("tLieferantenBestellung", "cEigeneBestellnummer") }, Is.EqualTo(new object[] { 2, "UM-8" }));
+            Assert.That(new[] { fake.Inserted("tLieferantenBestellungPos", "kLieferantenBestellung"), fake.Inserted("tLieferantenBestellungPos", "kArtikel") }, Is.EqualTo(new object[] { 40, 5 }));
+            // The transfer joins both, from warehouse 1 through the drop-ship warehouse 9 into warehouse 2.
+            Assert.That(new[] { "kBestellung", "kLieferantenBestellung", "kQuellLager", "kZielLager", "kStreckenLager" }.Select(spalte => fake.Inserted("tUmlagerung", spalte)),
+                Is.EqualTo(new object[] { 30, 40, 1, 2, 9 }));
+        }
+
+        [Test]
+        public void NeueUmlagerung_IntoTheSameWarehouse_IsRefusedAndSavesNothing()
+        {
+            var fake = Datenbank();
+            idle = Bearbeite(editor =>
+            {
+                Waehle(editor, "cbQuellLager", "Hauptlager");
+                Waehle(editor, "cbZielLager", "Hauptlager");
+                Suche(editor, "A-5");
+                Klicke(editor, "btnOk");
+                Klicke(editor, "btnAbbrechen");
+            });
+            Application.Idle += idle;
+
+            melveFen.Forms.Umlagerung.Controller.UmlagerungEditorController.Run();
+
+            meldungen.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("zwei verschiedene Warenlager")), "Fehler", icon: CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Error);
+            Assert.That(fake.Statements.Select(s => s.Key), Has.None.StartsWith("INSERT INTO"));
+        }
+
+        /// <summary>Works the editor once it is shown: the step runs on the first idle moment the editor is visible.</summary>
+        private static EventHandler Bearbeite(Action<Form> schritt)
+        {
+            bool erledigt = false;
+            return (sender, e) =>
+            {
+                var editor = Application.OpenForms.OfType<melveFen.Forms.Umlagerung.UmlagerungEditor>().FirstOrDefault(f => f.Visible);
+                if (editor == null || erledigt)
+                    return;
+                erledigt = true;
+                schritt(editor);
+            };
+        }
+
+        private static void Waehle(Form editor, string name, string lager)
+        {
+            var auswahl = editor.Controls.Find(name, true).OfType<ComboBox>().Single();
+            auswahl.SelectedItem = auswahl.Items.Cast<prireTec.classes.solsaTec.cylatroWarenlager>().Single(l => l.cName == lager);
+        }
+
+        private static void Suche(Form editor, string artikelNr)
+        {
+            editor.Controls.Find("txtArtikelSuche", true).OfType<TextBox>().Single().Text = artikelNr;
+            Klicke(editor, "btnArtikelSuchen");
+        }
+
+        private static void Klicke(Form editor, string name) => editor.Controls.Find(name, true).OfType<Button>().Single().PerformClick();
+
+        /// <summary>
+        /// Two warehouses (1 Hauptlager, 2 Filiale) with the drop-ship warehouse 9 between them, article 5, the transfer
+        /// numbers at UM-7, and the keys SQL Server gives the new rows (order 30, supplier order 40).
+        /// </summary>
+        private static drariLin.Tests.FakeConnection Datenbank()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE nAktiv = 1 ORDER BY cName"))
+                    return Lager(Tuple.Create(2, "Filiale"), Tuple.Create(1, "Hauptlager"));
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE [kWarenLager]"))
+                    return (int)p["@pk0"] == 1 ? Lager(Tuple.Create(1, "Hauptlager")) : Lager(Tuple.Create(2, "Filiale"));
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE kQuellLager = @kQuellLager AND kZielLager = @kZielLager"))
+                    return Lager(Tuple.Create(9, "Strecke Hauptlager - Filiale"));
+                if (sql.StartsWith("SELECT TOP 1 kArtikel FROM dbo.tArtikel WHERE cArtNr = @cArtNr"))
+                    return (string)p["@cArtNr"] == "A-5" ? drariLin.Tests.FakeConnection.Row("kArtikel", 5) : null;
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "kStueckliste", 0);
+                if (sql.StartsWith("UPDATE tLaufendeNummern SET nNummer = nNummer + 1"))
+                    return (string)p["@cName"] == "Umlagerung" ? drariLin.Tests.FakeConnection.Row("cNummer", "UM-8") : null;
+                if (sql == "SELECT TOP 0 * FROM Verkauf.tAuftrag")
+                    return Spalten("kAuftrag", "cAuftragsNr", "cExterneAuftragsnummer", "kBenutzer", "kFirma", "kSprache", "dErstellt", "kVersandArt", "kRueckhaltegrund");
+                if (sql == "SELECT TOP 0 * FROM Verkauf.tAuftragPosition")
+                    return Spalten("kAuftragPosition", "kAuftrag", "kArtikel", "cArtNr", "cName", "fAnzahl", "nType", "nSort", "kAuftragStueckliste");
+                if (sql == "SELECT TOP 0 * FROM tLieferantenBestellung")
+                    return Spalten("kLieferantenBestellung", "kLager", "nStatus", "cEigeneBestellnummer", "kBenutzer", "dErstellt", "dLieferdatum");
+                if (sql == "SELECT TOP 0 * FROM tLieferantenBestellungPos")
+                    return Spalten("kLieferantenBestellungPos", "kLieferantenBestellung", "kArtikel", "cArtNr", "cName", "fMenge", "nPosTyp", "nSort");
+                if (sql == "SELECT TOP 0 * FROM tUmlagerung")
+                    return Spalten("kUmlagerung", "kBestellung", "kLieferantenBestellung", "kQuellLager", "kZielLager", "kStreckenLager", "nStatus");
+                if (sql.StartsWith("INSERT INTO Verkauf.tAuftrag "))
+                    return drariLin.Tests.FakeConnection.Row("kAuftrag", 30);
+                if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition "))
+                    return drariLin.Tests.FakeConnection.Row("kAuftragPosition", 31);
+                if (sql.StartsWith("INSERT INTO tLieferantenBestellung "))
+                    return drariLin.Tests.FakeConnection.Row("kLieferantenBestellung", 40);
+                if (sql.StartsWith("INSERT INTO tLieferantenBestellungPos "))
+                    return drariLin.Tests.FakeConnection.Row("kLieferantenBestellungPos", 41);
+                if (sql.StartsWith("INSERT INTO tUmlagerung "))
+                    return drariLin.Tests.FakeConnection.Row("kUmlagerung", 50);
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            return fake;
+        }
+
+        private static DataTable Lager(params Tuple<int, string>[] lager)
+        {
+            var table = new DataTable();
+            table.Columns.Add("kWarenLager", typeof(int));
+            table.Columns.Add("cName", typeof(string));
+            table.Columns.Add("nAktiv", typeof(int));
+            table.Columns.Add("nFulfillment", typeof(int));
+            foreach (var eintrag in lager)
+                table.Rows.Add(eintrag.Item1, eintrag.Item2, 1, 0);
+            return table;
+        }
+
+        private static DataTable Spalten(params string[] spalten)
+        {
+            var table = new DataTable();
+            foreach (string spalte in spalten)
+                table.Columns.Add(spalte, spalte.StartsWith("c") ? typeof(string) : typeof(int));
+            return table;
+        }
+
+        /// <summary>The record layer keeps a table's columns for the whole run: this fixture's tables are read from its connection.</summary>
+        private static void VergissSpalten()
+        {
+            var spalten = (IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+            {
+                foreach (string tabelle in Tabellen)
+                    spalten.Remove(tabelle);
+            }
+        }
+    }
+}
