@@ -34,6 +34,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         Yes,
 
         /// <summary>The user may hide the message under its key once he has answered it with its default button (the transfer editor's questions).</summary>
-        UntilDialogIsAccepted
+        UntilDialogIsAccepted,
+
+        /// <summary>The user may hide the message under its key in his settings; hidden, it answers with its default result (the shipping window's label cancellation).</summary>
+        UserSetting
     }
 }
