@@ -37,6 +37,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         UntilDialogIsAccepted,
 
         /// <summary>The user may hide the message under its key in his settings; hidden, it answers with its default result (the shipping window's label cancellation).</summary>
-        UserSetting
+        UserSetting,
+
+        /// <summary>The message closes itself after a while (the fulfilment billing's success messages).</summary>
+        ByTimeout
     }
 }
