@@ -16,6 +16,8 @@ namespace QuadeDor.Tests
     /// <summary>
     /// Stock transfers between warehouses: the first commit's transfer editor (UmlagerungEditorController) as the transfer
     /// list's "new transfer" button runs it, on the container that the start builds and the record layer's faked connection.
+    /// The warehouse area (CYLATRO_Lagerverwaltung, the first commit's LagerverwaltungController) cannot be created under mono:
+    /// its transfer list holds the WPF query tab in an ElementHost, and mono has no WindowsFormsIntegration to load it from.
     /// </summary>
     [TestFixture]
     public class UmlagerungTests

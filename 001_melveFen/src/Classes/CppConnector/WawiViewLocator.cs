@@ -58,8 +58,7 @@ internal class WawiViewLocator : IDisposable
     private int _wawiMainWindowHandle;
     private Dashboard? _dashBoard;
     private melveFen.Forms.Einkaufsverwaltung.Einkaufsverwaltung? _einkauf;
-    // Stand-in until LagerverwaltungController compiles (its area's issue): the area as the connector finds it by name.
-    private IVerwaltung? _lagerverwaltung;
+    private LagerverwaltungController? _lagerverwaltung;
     private IWin32Window? _mainWindow;
     // Stand-in until MarktplatzVerwaltungController compiles (its area's issue): the area as the connector finds it by name.
     private IVerwaltung? _marktplatzVerwaltungController;
@@ -194,15 +193,13 @@ internal class WawiViewLocator : IDisposable
         }
     }
 
-    // Stand-in until LagerverwaltungController compiles: the area as IVerwaltung.
-    internal IVerwaltung Lagerverwaltung
+    internal LagerverwaltungController Lagerverwaltung
     {
         get
         {
             if (_lagerverwaltung == null)
             {
-                // Stand-in until LagerverwaltungController compiles: found by name, reported while it is not in the build.
-            CppConnector.Bereich(ref _lagerverwaltung, "melveFen.Forms.Umlagerung.Controller.LagerverwaltungController");
+                _lagerverwaltung = new LagerverwaltungController();
                 _verwaltungen.Add(_lagerverwaltung);
             }
 
