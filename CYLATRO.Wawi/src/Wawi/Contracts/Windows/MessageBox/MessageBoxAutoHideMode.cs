@@ -33,6 +33,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         /// <summary>The user may hide the message under its key; hidden, it answers Yes (the transfer overview's questions).</summary>
         Yes,
 
+        /// <summary>The user may hide the message under its key once he has answered it with its default button (the transfer editor's questions).</summary>
+        UntilDialogIsAccepted,
+
         /// <summary>The user may hide the message under its key in his settings; hidden, it answers with its default result (the shipping window's label cancellation).</summary>
         UserSetting,
 
