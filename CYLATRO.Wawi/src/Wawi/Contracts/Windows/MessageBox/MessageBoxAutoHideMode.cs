@@ -34,6 +34,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         Yes,
 
         /// <summary>The user may hide the message under its key in his settings; hidden, it answers with its default result (the shipping window's label cancellation).</summary>
-        UserSetting
+        UserSetting,
+
+        /// <summary>The message closes itself after a while (the fulfilment billing's success messages).</summary>
+        ByTimeout
     }
 }
