@@ -732,6 +732,54 @@ namespace melveFen.Tests
             dialog.Received(1).Show();
         }
 
+        [Test]
+        public void Versionsnutzungsstatistik_AtLogin_HandsTheMaintenanceChannelsAndTheSettingsReadInOneSessionToTheUsageService()
+        {
+            var kanaele = FakeConnection.Row("cName", "Stabil");
+            kanaele.Rows.Add("Beta");
+            var sitzungen = new List<FakeConnection>();
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ =>
+            {
+                var fake = new FakeConnection((sql, parameters) => sql == "SELECT * FROM dbo.tWartungChannels" ? kanaele
+                    : sql == "SELECT * FROM dbo.tOptions" ? FakeConnection.Row("cKey", "Waehrung", "cValue", "EUR")
+                    : null);
+                lock (sitzungen)
+                {
+                    sitzungen.Add(fake);
+                }
+
+                return fake;
+            };
+            var nutzung = Substitute.For<CYLATRO.Wawi.UsageData.Core.Contracts.IUsageService>();
+            CYLATRO.Wawi.UsageData.Core.Contracts.Domain.UsageDataVersion daten = null;
+            var erhalten = new ManualResetEventSlim();
+            nutzung.When(n => n.AddUsage(Arg.Any<CYLATRO.Wawi.UsageData.Core.Contracts.Domain.UsageDataVersion>())).Do(call =>
+            {
+                daten = (CYLATRO.Wawi.UsageData.Core.Contracts.Domain.UsageDataVersion)call[0];
+                erhalten.Set();
+            });
+            DiContainer.Instance.LoadModules(new[] { new ServiceModule<CYLATRO.Wawi.UsageData.Core.Contracts.IUsageService>(nutzung) });
+            try
+            {
+                var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "Versionsnutzungsstatistik");
+
+                hook.Run()();
+
+                // The statistics are read on a timer of their own; the login does not wait for them.
+                Assert.That(erhalten.Wait(TimeSpan.FromSeconds(30)), Is.True);
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                DiContainer.Instance.LoadModules(new[] { new ServiceModule<CYLATRO.Wawi.UsageData.Core.Contracts.IUsageService>(new CYLATRO.Wawi.UsageData.Core.Contracts.UsageService()) });
+            }
+
+            Assert.That(daten.Channels, Has.Count.EqualTo(2));
+            Assert.That(daten.Settings.Select(o => (o.cKey, o.cValue)), Is.EqualTo(new[] { ("Waehrung", "EUR") }));
+            Assert.That(sitzungen.Single().Statements.Select(s => s.Key), Is.EqualTo(new[] { "SELECT * FROM dbo.tWartungChannels", "SELECT * FROM dbo.tOptions" }));
+        }
+
         /// <summary>The rows of Report.tVorlagenset the update writes, and the templates it writes to Report.tVorlage.</summary>
         private (List<VorlagensetEntity> Sets, Dictionary<Guid, string> Vorlagen) Vorlagenverwaltung(params VorlagensetEntity[] vorhanden)
         {

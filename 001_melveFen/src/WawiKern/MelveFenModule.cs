@@ -92,6 +92,9 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Contracts.IVoucherEinrichtungMessageService, VoucherCloud.VoucherEinrichtungMessageService>();
             // The tracking cloud (its stand-in), which the tracking worker, the shipping window and the package status action use.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.TrackAndTrace.Contracts.ITrackingService, TrackingCloud.TrackingService>();
+            // The usage data of the installed version, which a start-up hook reads once a day, and the vendor's service that takes them (a stand-in).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.UsageData.Core.Repository.Contracts.IDatabaseContext, CYLATRO.Wawi.UsageData.Core.Repository.DatabaseContext>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.UsageData.Core.Contracts.IUsageService, CYLATRO.Wawi.UsageData.Core.Contracts.UsageService>();
             // The start-up hooks of the program, run at login.
             foreach (var hook in AssemblyHelper.GetImplementationsOf<IStartupHook>(typeof(IStartupHook).Assembly))
             {
