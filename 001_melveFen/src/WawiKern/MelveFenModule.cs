@@ -92,6 +92,9 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Contracts.IVoucherEinrichtungMessageService, VoucherCloud.VoucherEinrichtungMessageService>();
             // The tracking cloud (its stand-in), which the tracking worker, the shipping window and the package status action use.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.TrackAndTrace.Contracts.ITrackingService, TrackingCloud.TrackingService>();
+            // The shipping window's deletion of the fulfillment network's delivery notes and its purchase of a Prime label above the limit.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Fulfiller.IDraderioFulfillerDeliveryUiService, CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Fulfiller.DraderioFulfillerDeliveryUiService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.PrimeLabels.IPurchasePrimeShippingLabelCommand, melveFen.Classes.CylatroShippingService.PurchasePrimeShippingLabelCommand>();
             // The start-up hooks of the program, run at login.
             foreach (var hook in AssemblyHelper.GetImplementationsOf<IStartupHook>(typeof(IStartupHook).Assembly))
             {

@@ -47,6 +47,23 @@ internal class VorgangAdresse
         UstId = auftragadresse.cUstId;
     }
 
+    /// <summary>An address as the shipping window's lists copy it (built in memory, not saved).</summary>
+    public VorgangAdresse(prireTec.classes.solsaTec.cylatroAdresse adresse)
+    {
+        Firma = adresse.cFirma;
+        Zusatz = adresse.cZusatz;
+        Anrede = adresse.cAnrede;
+        Vorname = adresse.cVorname;
+        Name = adresse.cName;
+        Strasse = adresse.cStrasse;
+        AdressZusatz = adresse.cAdressZusatz;
+        Plz = adresse.cPLZ;
+        Ort = adresse.cOrt;
+        Bundesland = adresse.cBundesland;
+        Land = adresse.cLand;
+        UstId = adresse.cUSTID;
+    }
+
     public VorgangAdresse(cylatroRechnungadresse rechnungadresse)
     {
         Firma = rechnungadresse.cFirma;

@@ -15,6 +15,7 @@ using prireTec.BusinessLayer.Versandverwaltung.Pickliste;
 using prireTec.classes.solsaTec;
 using CYLATRO.Ausgabe.Einstellungen;
 using CYLATRO.Ausgabe.Elemente;
+using melveFen.Classes.Ausgabe.Elemente;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Delivery.Contracts.Domain;
 using CYLATRO.Framework.Core.Tools.Linq;

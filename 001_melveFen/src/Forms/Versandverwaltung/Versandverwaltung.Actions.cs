@@ -25,17 +25,13 @@ using melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Models;
 using melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models;
 using melveFen.Forms.Versandverwaltung.Models;
 using melveFen.Forms.Versandverwaltung.Resources;
-using talteNor.Models.Ui;
 using melveFen.Models.MVCModels.Versand;
 using melveFen.Properties;
 using prireTec.Attributes;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Verkauf;
-using prireTec.Core.Models.CustomerSettings;
-using CYLATRO.Framework.UI.WPF.Mvvm.Models;
 using CYLATRO.Wawi.Contracts.Ui;
 using CYLATRO.Wawi.Contracts.Windows;
-using CYLATRO.Wawi.Verkaufskanaele.Types;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -298,7 +294,7 @@ namespace melveFen.Forms.Versandverwaltung
             // ids come from the warehouse's fulfillment service provider.
             if (auftragAusgabeModus != AusgabeModus.Keine)
             {
-                var auftragAusgabeElement = new CYLATRO.Ausgabe.Elemente.FulfillmentauftragAusgabeElement(
+                var auftragAusgabeElement = new melveFen.Classes.Ausgabe.Elemente.FulfillmentauftragAusgabeElement(
                     oFulfillmentAuftrag);
                 var auftragAusgabeEinstellungen =
                     new AusgabeEinstellungen(auftragAusgabeElement, auftragAusgabeModus,
@@ -311,7 +307,7 @@ namespace melveFen.Forms.Versandverwaltung
             if (lieferscheinAusgabeModus != AusgabeModus.Keine)
             {
                 var lieferscheinAusgabeElement =
-                    new CYLATRO.Ausgabe.Elemente.LieferscheinAusgabeElement(oFulfillmentAuftrag.Lieferschein);
+                    new melveFen.Classes.Ausgabe.Elemente.LieferscheinAusgabeElement(oFulfillmentAuftrag.Lieferschein);
                 var lieferscheinAusgabeEinstellungen =
                     new AusgabeEinstellungen(lieferscheinAusgabeElement, lieferscheinAusgabeModus,
                         oFulfillmentAuftrag.Warenlager.FulfillmentDienstleister

@@ -1,8 +1,21 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using melveFen.Classes.Ausgabe.Mailen.Factories;
+using melveFen.Classes.Ausgabe.Queues;
+using melveFen.Classes.CylatroShippingService;
+using melveFen.Classes.Versand.VersanddatenExport;
+using melveFen.Classes.Versand.VersanddatenImport.Handler;
+using melveFen.Forms.Verkaufsverwaltung;
+using melveFen.Forms.Verkaufsverwaltung.Resources;
 using melveFen.Forms.Verkaufsverwaltung.Service;
 using melveFen.Forms.Versandverwaltung.Forms;
 using melveFen.Forms.Versandverwaltung.Models;
 using melveFen.Forms.Versandverwaltung.Service;
+using prireTec.classes.solsaTec;
 using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.ShippingCloud.Core.Contracts;
+using CYLATRO.Wawi.Amazon.Contracts.PrimeLabels;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Kundenverwaltung.Contracts.AppState;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
@@ -10,9 +23,9 @@ using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern;
 namespace melveFen.Forms.Versandverwaltung;
 
 /// <summary>
-/// The area's core (in no file of the first commit; written from the uses in the other parts): the services the
-/// handlers use, the window's creation and its refresh. Not written: <c>_cylatroShippingConnector</c>,
-/// <c>_shippingCloudLabelsConnector</c> and <c>_purchasePrimeShippingLabelCommand</c>, whose types no file holds.
+/// The area's core (in no file of the first commit; written from the uses in the other parts): the services and connectors
+/// the handlers use, the window's creation and its refresh, and the steps the handlers call on delivery notes (copying an
+/// address, cancelling labels, deleting notes, sending shipping mails, exporting and reprinting shipping data).
 /// </summary>
 public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, VersandverwaltungDataSource>
 {
@@ -21,6 +34,9 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
     private readonly AuftragActionService _auftragActionService;
     private readonly IAppStateManager _appStateManager;
     private readonly ISteuerermittlungService _steuerermittlungService;
+    private readonly CylatroShippingConnector _cylatroShippingConnector;
+    private readonly ShippingCloudLabelsConnector _shippingCloudLabelsConnector;
+    private readonly IPurchasePrimeShippingLabelCommand _purchasePrimeShippingLabelCommand;
 
     public Versandverwaltung()
     {
@@ -29,6 +45,9 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         _actionService = VersandverwaltungActionService.GetDefaultInstance();
         _appStateManager = this.GetDependencyResolver().GetInstance<IAppStateManager>();
         _steuerermittlungService = this.GetDependencyResolver().GetInstance<ISteuerermittlungService>();
+        _cylatroShippingConnector = new CylatroShippingConnector();
+        _shippingCloudLabelsConnector = new ShippingCloudLabelsConnector();
+        _purchasePrimeShippingLabelCommand = this.GetDependencyResolver().GetInstance<IPurchasePrimeShippingLabelCommand>();
     }
 
     /// <inheritdoc/>
@@ -37,9 +56,100 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         DataSource?.Refresh();
     }
 
-    /// <summary>Creates the window with its delivery note list, the only list control a file holds.</summary>
+    /// <summary>Creates the window (see <see cref="VersandverwaltungForm"/> for the lists it holds).</summary>
     protected override VersandverwaltungForm CreateForm()
     {
         return new VersandverwaltungForm();
+    }
+
+    /// <summary>Copies the address, one line a part, to the clipboard, as the sales window copies its addresses.</summary>
+    private void AdresseKopieren(cylatroAdresse adresse)
+    {
+        try
+        {
+            System.Windows.Forms.Clipboard.SetText(new VorgangAdresse(adresse).BuildAdresseString());
+        }
+        catch (Exception)
+        {
+            _messageWindowService.ShowMessage(VerkaufsverwaltungResources.VerkaufsverwaltungController_AdresseKopieren_Es_ist_ein_Fehler_beim_Kopieren_in_die_Zwischenablage_aufgetreten_);
+        }
+    }
+
+    /// <summary>
+    /// Cancels the labels of the notes' packages before the notes are deleted: Amazon's Prime labels through the Amazon label
+    /// connector, those the shipping service made (a shipment id) through the shipping connector.
+    /// </summary>
+    private void DeleteLabels(cylatroLieferscheinList lieferscheine)
+    {
+        new AmazonSfpConnector().DeleteLabels(lieferscheine);
+        foreach (var versand in lieferscheine.SelectMany(lieferschein => cylatroVersandList.FindByLieferschein(lieferschein.kLieferschein))
+                     .Where(versand => versand.VersandSchnittstelle == cylatroVersandartBase.VersandSchnittstelle.JTLSHIPPING && !string.IsNullOrEmpty(versand.cShipmentId)))
+        {
+            _cylatroShippingConnector.DeleteLabel(versand);
+        }
+    }
+
+    /// <summary>Deletes the delivery notes with spLieferscheinLoeschen.</summary>
+    private static void LieferscheineLoeschen(cylatroLieferscheinList lieferscheine)
+    {
+        StoredProceduresWrapper.Versand_spLieferscheinLoeschen(lieferscheine.ToList());
+    }
+
+    /// <summary>Sends the shipping state of the shipped notes: the closing steps of their shipment.</summary>
+    private static void VersandstatusSenden(IEnumerable<int> lieferscheinIds)
+    {
+        foreach (var lieferschein in cylatroLieferscheinList.FindByLieferschein(lieferscheinIds).Where(lieferschein => lieferschein.Versendet))
+        {
+            VersandabschlussService.Default.SetzeVersandabschluss(lieferschein);
+        }
+    }
+
+    /// <summary>Sends the shipping mail of the shipped notes whose mail has not gone out yet.</summary>
+    private static void VersandMailSenden(IEnumerable<int> lieferscheinIds)
+    {
+        SendeVersandmails(cylatroLieferscheinList.FindByLieferschein(lieferscheinIds).Where(lieferschein => lieferschein.dMailVersand == DateTime.MinValue));
+    }
+
+    /// <summary>Sends the shipping mail of the shipped notes again, also where it went out before.</summary>
+    private static void VersandmailSendenErzwingen(IEnumerable<int> lieferscheinIds)
+    {
+        SendeVersandmails(cylatroLieferscheinList.FindByLieferschein(lieferscheinIds));
+    }
+
+    private static void SendeVersandmails(IEnumerable<cylatroLieferschein> lieferscheine)
+    {
+        foreach (var lieferschein in lieferscheine.Where(lieferschein => lieferschein.Versendet))
+        {
+            var mail = new VersandMailFactory(lieferschein).Create();
+            if (mail != null)
+            {
+                MailQueue.Instance.Enqueue(mail);
+            }
+        }
+    }
+
+    /// <summary>Exports the notes' shipping data once every note has data to export (the user is told which have none).</summary>
+    private static void CheckLieferscheinIdsAndExportVersanddaten(List<int> lieferscheinIds)
+    {
+        if (VersanddatenExportShippingValidator.CheckLieferscheine(lieferscheinIds, VersanddatenExportShippingValidator.ValidationMode.All))
+        {
+            new VersanddatenExport().Export(cylatroLieferscheinList.FindByLieferschein(lieferscheinIds));
+        }
+    }
+
+    /// <summary>Prints the stored shipping documents of the notes' packages again, through the connector of each package's interface.</summary>
+    private void CheckLieferscheinIdsAndNachdruckVersanddaten(List<int> lieferscheinIds)
+    {
+        foreach (var versand in lieferscheinIds.SelectMany(kLieferschein => cylatroVersandList.FindByLieferschein(kLieferschein)))
+        {
+            if (versand.VersandSchnittstelle == cylatroVersandartBase.VersandSchnittstelle.CLOUD)
+            {
+                _shippingCloudLabelsConnector.RePrintPackageLabel(versand.kVersand, null);
+            }
+            else
+            {
+                _cylatroShippingConnector.RePrintPackageLabel(versand.kVersand, null);
+            }
+        }
     }
 }

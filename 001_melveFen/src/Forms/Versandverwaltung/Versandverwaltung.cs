@@ -61,7 +61,7 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         // Shipping cloud accounts need their own connector and a converted document type; all
         // other interfaces go through the regular shipping connector. If no shipment matches
         // kVersand, versand is null here and this line throws.
-        if (versand.VersandSchnittstelle == cylatroVersandartBase.VersandSchnittstelle.ShippingcloudAccount) {
+        if (versand.VersandSchnittstelle == cylatroVersandartBase.VersandSchnittstelle.CLOUD) {
             _shippingCloudLabelsConnector.RePrintPackageLabel(e.Element.kVersand, e.Element.nType.ParseShippingDocumentTypeToShippingCloudDocumentType());
             return;
         }

@@ -24,6 +24,9 @@ namespace prireTec.classes.solsaTec
             set { set("kVersand", value); }
         }
 
+        /// <summary>Der Schlüssel des Pakets, unter dem die Listen es führen.</summary>
+        public int BrowsePK => kVersand;
+
         /// <summary>Die Sendungsnummer.</summary>
         public string cIdentCode
         {

@@ -59,6 +59,28 @@ namespace melveFen.Classes.Versand.Auslieferung
             return new AuslieferungPickenContext(warenlager.ToList(), auftraege, status, serializationContext, picklisteProAuftrag);
         }
 
+        /// <summary>Die Pickliste, deren Aufträge der Kontext hält (<see cref="CreateForPickliste" />); sonst keine.</summary>
+        public cylatroPickliste Pickliste { get; private set; }
+
+        /// <summary>Die Positionen der Pickliste, wie <see cref="LadeBestände" /> sie las; davor keine.</summary>
+        public IReadOnlyList<cylatroPicklistepos> Positionen { get; private set; } = new List<cylatroPicklistepos>();
+
+        /// <summary>Der Kontext für die Aufträge auf der Pickliste, aus ihrem Lager (Bearbeiten einer Pickliste).</summary>
+        public static AuslieferungPickenContext CreateForPickliste(int kPickliste, AuslieferungContextSerializationContext serializationContext)
+        {
+            var pickliste = new cylatroPickliste(kPickliste);
+            var auftragIds = pickliste.Positionen.Select(position => position.kBestellung).Where(kBestellung => kBestellung > 0);
+            var context = CreateForAufträge(AuslieferungWarenlagerFactory.Instance.GetFuerPicken(pickliste.kWarenLager), auftragIds, serializationContext);
+            context.Pickliste = pickliste;
+            return context;
+        }
+
+        /// <summary>Liest die Positionen der Pickliste; ein Kontext ohne Pickliste hat keine.</summary>
+        public void LadeBestände()
+        {
+            Positionen = Pickliste?.Positionen.ToList() ?? new List<cylatroPicklistepos>();
+        }
+
         /// <summary>Hält keine Verbindung und keine Sperre: es gibt nichts freizugeben.</summary>
         public void Dispose()
         {

@@ -25,6 +25,7 @@ public class VersandverwaltungDataSource : IRefreshable
     private readonly Dictionary<string, CylatroTrackingMessageDataSource> _cylatroTrackingMessageCustom = new();
     private readonly Dictionary<string, CylatroTrackingPaketlisteDataSource> _cylatroTrackingPaketlisteCustom = new();
     private readonly Dictionary<string, FulfillmentauftragslisteDataSource> _fulfillmentauftragslisteCustom = new();
+    private readonly Dictionary<string, FulfillmentauftragspositionslisteDataSource> _fulfillmentauftragspositionslisteCustom = new();
     private readonly Dictionary<string, PicklistenpositionslisteDataSource> _wawiPicklistenpositionslisteCustom = new();
     private readonly Dictionary<string, PicklistenpositionslisteDataSource> _wmsPicklistenpositionslisteCustom = new();
 
@@ -72,9 +73,14 @@ public class VersandverwaltungDataSource : IRefreshable
     /// <summary>The fulfilment orders.</summary>
     public FulfillmentauftragslisteDataSource Fulfillmentauftraege { get; } = new();
 
+    /// <summary>The chosen fulfilment order's positions.</summary>
+    public FulfillmentauftragspositionslisteDataSource Fulfillmentauftragspositionen { get; } = new();
+
     public CylatroTrackingPaketlisteDataSource RequestCylatroTrackingPaketlisteDataSource(string? id) => Request(id, CylatroTrackingPakete, _cylatroTrackingPaketlisteCustom);
 
     public FulfillmentauftragslisteDataSource RequestFulfillmentauftragslisteDataSource(string? id) => Request(id, Fulfillmentauftraege, _fulfillmentauftragslisteCustom);
+
+    public FulfillmentauftragspositionslisteDataSource RequestFulfillmentauftragspositionslisteDataSource(string? id) => Request(id, Fulfillmentauftragspositionen, _fulfillmentauftragspositionslisteCustom);
 
     public PicklistenpositionslisteDataSource RequestWawiPicklistenpositionslisteDataSource(string? id) => Request(id, WawiPicklistenpositionen, _wawiPicklistenpositionslisteCustom);
 
@@ -91,6 +97,7 @@ public class VersandverwaltungDataSource : IRefreshable
         CylatroTrackingMessages.Refresh();
         CylatroTrackingPakete.Refresh();
         Fulfillmentauftraege.Refresh();
+        Fulfillmentauftragspositionen.Refresh();
         WawiPicklistenpositionen.Refresh();
         WmsPicklistenpositionen.Refresh();
         foreach (var liste in _auftragslisteCustom.Values) liste.Refresh();
@@ -101,6 +108,7 @@ public class VersandverwaltungDataSource : IRefreshable
         foreach (var liste in _cylatroTrackingMessageCustom.Values) liste.Refresh();
         foreach (var liste in _cylatroTrackingPaketlisteCustom.Values) liste.Refresh();
         foreach (var liste in _fulfillmentauftragslisteCustom.Values) liste.Refresh();
+        foreach (var liste in _fulfillmentauftragspositionslisteCustom.Values) liste.Refresh();
         foreach (var liste in _wawiPicklistenpositionslisteCustom.Values) liste.Refresh();
         foreach (var liste in _wmsPicklistenpositionslisteCustom.Values) liste.Refresh();
     }

@@ -6,18 +6,19 @@ namespace melveFen.Forms.Versandverwaltung.Service;
 
 /// <summary>
 /// The shipping window's actions by what they act on (in no file of the first commit; written from the window's calls,
-/// as the sales window's <c>VerkaufsverwaltungActionService</c> groups its own): the packages. Its delivery notes
-/// (<c>Lieferscheine.LieferscheinOeffnen</c>) wait on the delivery engine that opens a delivery note
-/// (<c>AuslieferungLieferscheinUi</c>'s context and controller, in no file).
+/// as the sales window's <c>VerkaufsverwaltungActionService</c> groups its own): the packages and the delivery notes.
 /// </summary>
 public class VersandverwaltungActionService : ServiceBase
 {
     public PaketeActionService Pakete { get; }
 
+    public LieferscheineActionService Lieferscheine { get; }
+
     public VersandverwaltungActionService(ILoggingFacade logger, IDialogMessageFacade dialogMessage)
         : base(logger, dialogMessage)
     {
         Pakete = new PaketeActionService(logger, dialogMessage);
+        Lieferscheine = new LieferscheineActionService(logger, dialogMessage);
     }
 
     /// <summary>

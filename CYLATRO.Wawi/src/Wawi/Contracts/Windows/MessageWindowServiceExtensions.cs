@@ -37,6 +37,16 @@ namespace CYLATRO.Wawi.Contracts.Windows
         }
 
         /// <summary>
+        /// Shows the message without a caption as the form with <paramref name="autoHideKey"/> does, in the form the shipping
+        /// window calls it (the buttons, icon and hiding named).
+        /// </summary>
+        public static DialogResult ShowMessage(this IMessageWindowService messageWindowService, string message, MessageBoxButton buttons, MessageBoxIcon icon,
+            DialogResult defaultResult, MessageBoxAutoHideMode autoHideMode, CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey autoHideKey)
+        {
+            return messageWindowService.ShowMessage(message, null, buttons, icon, defaultResult, autoHideMode, autoHideKey);
+        }
+
+        /// <summary>
         /// Waits for <paramref name="task"/> under a progress window titled <paramref name="progressDisplayText"/> (with
         /// <paramref name="message"/> beneath, where given), which cannot cancel it.
         /// </summary>

@@ -30,6 +30,21 @@ namespace melveFen.Classes.Versand.VersanddatenImport.Handler
         }
 
         /// <summary>
+        /// Bucht den Lieferschein eines Fulfillment-Auftrags als versandt (der Dienstleister hat ihn verschickt): ein Paket ohne
+        /// Sendungsnummer mit dem Zeitpunkt jetzt, dann der Abschluss; ein schon versandter Lieferschein bleibt, wie er ist.
+        /// </summary>
+        public void SetzeVersandFulfillment(cylatroLieferschein oLieferschein)
+        {
+            if (oLieferschein == null || oLieferschein.kLieferschein <= 0 || oLieferschein.Versendet)
+            {
+                return;
+            }
+
+            SetzeVersandDropshipping(oLieferschein, string.Empty);
+            SetzeVersandabschluss(oLieferschein);
+        }
+
+        /// <summary>
         /// Bucht den Lieferschein eines Streckengeschäfts als versandt: ein Paket mit der Bestellnummer beim Lieferanten als
         /// Sendungsnummer und dem Zeitpunkt jetzt; ein schon versandter Lieferschein bleibt, wie er ist.
         /// </summary>

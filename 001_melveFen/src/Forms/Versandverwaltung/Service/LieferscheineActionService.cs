@@ -1,0 +1,33 @@
+using melveFen.Forms.Service.Base;
+using melveFen.Forms.Service.DialogMessage;
+using melveFen.Forms.Service.Logging;
+using prireTec.classes.solsaTec;
+
+namespace melveFen.Forms.Versandverwaltung.Service;
+
+/// <summary>
+/// The shipping window's delivery note actions (in no file of the first commit; written from the window's calls): opening a
+/// note, which the first commit does through <c>AuslieferungLieferscheinUi.OpenLieferschein</c> (the delivery note dialog, out).
+/// </summary>
+public class LieferscheineActionService : ServiceBase
+{
+    public LieferscheineActionService(ILoggingFacade logger, IDialogMessageFacade dialogMessage)
+        : base(logger, dialogMessage)
+    {
+        ServiceName = "LieferscheineActionService";
+    }
+
+    /// <summary>Opens the delivery note.</summary>
+    public void LieferscheinOeffnen(cylatroLieferschein lieferschein)
+    {
+        LieferscheinOeffnen(lieferschein.kLieferschein);
+    }
+
+    /// <summary>Opens the delivery note with the key.</summary>
+    public void LieferscheinOeffnen(int kLieferschein)
+    {
+        LogDebug(nameof(LieferscheinOeffnen));
+        // Stand-in: the delivery note dialog that AuslieferungLieferscheinUi opens (AuslieferungLieferscheineController, LieferscheinGUI) is out of the build; the note's number is shown.
+        DialogMessage.Show("Lieferschein " + new cylatroLieferschein(kLieferschein).cLieferscheinNr);
+    }
+}
