@@ -62,6 +62,9 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IUpdateTaskService, UpdateTaskService>();
             typeRegistrar.RegisterTypeInstance<ICppConnectorService, CppConnectorService>();
             typeRegistrar.RegisterTypeInstance<IRechteService, RechteService>();
+            // The fulfilment billing's services (Forms/TorveTo's billing views, through FulfillmentCoreConnector).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Abrechnung.Core.Contracts.IBillingService, CYLATRO.Wawi.Abrechnung.Core.BillingService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Abrechnung.UI.Contracts.IBillingUiService, CYLATRO.Wawi.Abrechnung.UI.BillingUiService>();
             typeRegistrar.RegisterTypeInstance<IRestoreDbService, RestoreDbService>();
             typeRegistrar.RegisterTypeInstance<IVersionClient, VersionClient>();
             // The updater's messages (categories CYLATRO.Updater…) go to the program's log.
@@ -110,7 +113,7 @@ namespace melveFen.WawiKern
             typeRegistrar.AddSingleton<IConnectionService>(services => (WawiEnvironment)services.GetRequiredService<IWawiEnvironment>());
             typeRegistrar.RegisterTypeInstance<IWorkflowDispatcherCoreConnector, WorkflowDispatcherCoreConnector>();
             typeRegistrar.RegisterTypeInstance<IVerkaufWorkflowsService, VerkaufWorkflowsService>();
-            typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, FulfillmentCoreConnector>();
+            typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, CoreConnector.FulfillmentCoreConnector>();
             typeRegistrar.RegisterTypeInstance<ILoggingService, LoggingService>();
             typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();
             typeRegistrar.RegisterTypeInstance<IDraderioMerchantDataGateway, DraderioMerchantDataGateway>();
@@ -124,6 +127,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IRechnungskorrekturService, melveFen.Classes.Verkaufsverwaltung.RechnungskorrekturService>();
             // The sales core's orders as a whole: an order's open quantity split off into a new order.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IAuftragsdetailsService, melveFen.Classes.Verkaufsverwaltung.AuftragsdetailsService>();
+            // The dialog of the due subscriptions, which a start-up hook shows after the login (a stand-in).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IAbonnementStartUpDialogService, melveFen.Classes.Verkaufsverwaltung.AbonnementStartUpDialogService>();
             // The sales window's cancellation of orders.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Storno.IStornoDialogService, melveFen.Classes.Verkaufsverwaltung.StornoDialogService>();
             // The delivery of orders (the sales and shipping windows' and the transfers' "Ausliefern").
