@@ -66,8 +66,7 @@ internal class WawiViewLocator : IDisposable
     private Retourenverwaltung? _retourenverwaltung;
     private StatistikController? _statistik;
     private VerkaufsverwaltungController? _verkaufsverwaltung;
-    // Stand-in until Versandverwaltung compiles (its area's issue): the area as the connector finds it by name.
-    private IVerwaltung? _versandverwaltung;
+    private Versandverwaltung? _versandverwaltung;
     private IWin32Window? _wawiMainWindow;
     private ZahlungsverwaltungController? _zahlungsabgleich;
     /// <summary>
@@ -114,15 +113,13 @@ internal class WawiViewLocator : IDisposable
         }
     }
 
-    // Stand-in until Versandverwaltung compiles: the area as IVerwaltung.
-    internal IVerwaltung Versandverwaltung
+    internal Versandverwaltung Versandverwaltung
     {
         get
         {
             if (_versandverwaltung == null)
             {
-                // Stand-in until Versandverwaltung compiles: found by name, reported while it is not in the build.
-            CppConnector.Bereich(ref _versandverwaltung, "melveFen.Forms.Versandverwaltung.Versandverwaltung");
+                _versandverwaltung = new Versandverwaltung();
                 _verwaltungen.Add(_versandverwaltung);
             }
 

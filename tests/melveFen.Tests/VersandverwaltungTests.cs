@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.Dialog;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Classes.CppConnector;
+using melveFen.Forms.Versandverwaltung;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
+using NUnit.Framework;
+using prireTec.BusinessLayer.Versandverwaltung.Pickliste;
+using talteNor.Actions;
+using Pickliste = melveFen.Forms.Versandverwaltung.Pickliste.Models.Pickliste;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The shipping area as the main program asks for it (036's CYLATRO_Versandverwaltung reaches it through CppConnector's
+    /// WawiViewLocator): the first commit's Versandverwaltung, its window, and its actions on the record layer's faked connection.
+    /// </summary>
+    [TestFixture]
+    public class VersandverwaltungTests
+    {
+        private Verbindungsstand _stand;
+        private IMessageWindowService _meldungen;
+
+        private sealed class Meldungen : ModuleBase
+        {
+            private readonly IMessageWindowService _meldungen;
+
+            public Meldungen(IMessageWindowService meldungen) => _meldungen = meldungen;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_meldungen);
+        }
+
+        [SetUp]
+        public void SetUp()
+        {
+            _stand = new Verbindungsstand();
+            WawiKernStartup.Run(0, false);
+            _meldungen = Substitute.For<IMessageWindowService>();
+            _meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>()).Returns(DialogResult.Yes);
+            DiContainer.Instance.LoadModules(new[] { new Meldungen(_meldungen) });
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            _stand.Zuruecksetzen();
+            // The program's own message windows again for the fixtures after this one (the core starts only once).
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+        }
+
+        [Test]
+        public void Versandverwaltung_FromTheStart_IsTheFirstCommitsArea_AndItsWindowOpens()
+        {
+            prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) => null);
+
+            var bereich = CppConnector.Instance.Versandverwaltung;
+
+            Assert.That(bereich, Is.InstanceOf<Versandverwaltung>());
+            Assert.That(CppConnector.Instance.Versandverwaltung, Is.SameAs(bereich));
+            Assert.That(bereich.Handle, Is.Not.EqualTo(IntPtr.Zero));
+        }
+
+        [Test]
+        public void PicklisteLoeschen_DeletesTheChosenPickLists_ButNotThoseTheWmsIsWorkingOn_AndSaysSo()
+        {
+            // The WMS is packing pick list 6.
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tWMSVersandLock") ? FakeConnection.Row("kWMSVersandLock", 1, "kPickliste", 6, "kBestellung", 3) : null);
+            prireTec.DB.Verbindung = () => fake;
+            var bereich = new Versandverwaltung();
+            var picklisten = new[] { 5, 6, 7 }.Select(kPickliste => new Pickliste(new PicklisteBase { kPickliste = kPickliste })).ToList();
+
+            typeof(Versandverwaltung).GetMethod("ActionPicklisteLoeschenOnRun", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(bereich, new object[] { this, new ActionRunEventArgs<IList<Pickliste>>(picklisten) });
+
+            var geloescht = fake.Sent("SET XACT_ABORT ON").Single();
+            Assert.That(geloescht.Values, Is.EqualTo(new object[] { 5, 7 }));
+            // One question, then the notice of the pick lists left.
+            _meldungen.Received(1).ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
+            _meldungen.Received(1).ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.OK, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
+        }
+    }
+}
