@@ -7,19 +7,14 @@ using prireTec.classes.solsaTec;
 namespace melveFen.Classes.CylatroShippingService
 {
     /// <summary>
-    /// Buys the package's seller-fulfilled Prime label through the Amazon label connector without the price warning
-    /// (the user confirmed the price), as the sales window's label actions create labels.
+    /// Buys the package's Prime label through the Amazon label connector without its price warning, which the user has already
+    /// answered (the shipping window's package messages).
     /// </summary>
     public class PurchasePrimeShippingLabelCommand : IPurchasePrimeShippingLabelCommand
     {
         public void Execute(int kVersand)
         {
             var pakete = cylatroVersandList.FindByVersand(kVersand).Cast<IShippingVersandPaket>().ToList();
-            if (pakete.Count == 0)
-            {
-                return;
-            }
-
             new AmazonSfpConnector().CreateAndPrintLabel(pakete, false);
         }
     }
