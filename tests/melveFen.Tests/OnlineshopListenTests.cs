@@ -40,7 +40,7 @@ namespace melveFen.Tests
             _verbindung = Substitute.For<IDatabaseConnection>();
             _verbindung.BeginSession().Returns(_verbindung);
             _verbindung.Query<ShopEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
-                .Returns(new List<ShopEntity> { new ShopEntity { ShopId = 3, Name = "Shop A" }, new ShopEntity { ShopId = 4, Name = "Shop B" } });
+                .Returns(new List<ShopEntity> { new ShopEntity { Id = 3, Name = "Shop A" }, new ShopEntity { Id = 4, Name = "Shop B" } });
             DB.DatabaseConnectionFactory = _ => _verbindung;
         }
 

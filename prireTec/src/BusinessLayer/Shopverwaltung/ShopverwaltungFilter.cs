@@ -18,7 +18,7 @@ namespace prireTec.BusinessLayer.Shopverwaltung
         /// <summary>The shops (dbo.tShop) to choose from, read from the logged-in database when the filter bar first asks.</summary>
         public List<FilterValue<int>> Shops => _shops ??= new[] { AlleShopsWert }
             .Concat(DB.DatabaseConnection().Query<ShopEntity>("SELECT tShop.kShop, tShop.cName FROM dbo.tShop ORDER BY tShop.cName")
-                .Select(shop => new FilterValue<int>(shop.ShopId, shop.Name)))
+                .Select(shop => new FilterValue<int>(shop.Id, shop.Name)))
             .ToList();
 
         private FilterValue<int> _shop = AlleShopsWert;
