@@ -922,6 +922,70 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM tBenutzer WHERE").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 2 }));
         }
 
+        [Test]
+        public void RechteVerwaltung_Sicherheit_ListsTheUsersVaultSlotsOfEveryTenant_AndSpeichernDeletesTheRevokedOneInItsTenantsDatabaseOnly()
+        {
+            answer = (sql, parameters) =>
+                sql.StartsWith("SELECT * FROM eazybusiness.dbo.tMandant")
+                    ? Table(new[] { "kMandant", "cDB", "cName" }, new object[] { 1, "eazybusiness", "Firma A" }, new object[] { 2, "eazybusiness_tm2", "Firma B" })
+                : sql == "SELECT * FROM tBenutzer"
+                    ? Table(new[] { "kBenutzer", "cLogin", "cName" }, new object[] { 1, "anna", "Anna" }, new object[] { 2, "ben", "Ben" }, new object[] { 3, "carl", "Carl" })
+                : sql.StartsWith("SELECT * FROM tBenutzer WHERE kBenutzer = @kBenutzer")
+                    ? Table(new[] { "kBenutzer", "cLogin", "cName" }, new object[] { parameters["@kBenutzer"], "x", (int)parameters["@kBenutzer"] == 1 ? "Anna" : "Ben" })
+                : null;
+            // The vault slots are read and deleted on the data layer's connection to each tenant's database.
+            string katalog = null;
+            var geloescht = new List<string>();
+            var tresor = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.tCryptoSlot"))
+                    return katalog == "eazybusiness"
+                        ? Table(new[] { "kCryptoSlot", "kBenutzer", "nSlotId", "kBenutzerZugewiesenDurch" }, new object[] { 1, 1, 0, 2 }, new object[] { 2, 2, 0, 1 })
+                        : Table(new[] { "kCryptoSlot", "kBenutzer", "nSlotId", "kBenutzerZugewiesenDurch" }, new object[] { 1, 1, 1, 2 });
+                if (sql.StartsWith("DELETE FROM dbo.tCryptoSlot"))
+                    geloescht.Add(katalog + ":" + parameters["kBenutzer"] + "/" + parameters["nSlotId"]);
+                return null;
+            });
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs =>
+            {
+                katalog = new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(cs).InitialCatalog;
+                return tresor;
+            };
+            string[] benutzer = null, fuerAnna = null, nachher = null;
+            WhenShown<melveFen.Forms.Rechteverwaltung.Rechteverwaltung>(form =>
+            {
+                var menu = (TreeView)form.Controls.Find("tvMenu", true)[0];
+                menu.SelectedNode = menu.Nodes["Sicherheit"];
+                var liste = (ListView)form.Controls.Find("dlvBenutzer", true)[0];
+                benutzer = liste.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                liste.Items.Cast<ListViewItem>().Single(i => i.Text == "anna").Selected = true;
+                var rechte = (ListView)form.Controls.Find("dlvBerechtigungen", true)[0];
+                string Zeile(ListViewItem i) => string.Join(" | ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(t => t.Text));
+                fuerAnna = rechte.Items.Cast<ListViewItem>().Select(Zeile).OrderBy(z => z).ToArray();
+                rechte.SelectedItems.Clear();
+                rechte.Items.Cast<ListViewItem>().Single(i => Zeile(i).Contains("Firma B")).Selected = true;
+                ((Button)form.Controls.Find("btnBerechtigungEntfernen", true)[0]).PerformClick();
+                nachher = rechte.Items.Cast<ListViewItem>().Select(Zeile).ToArray();
+                ((Button)form.Controls.Find("btnSicherheitSpeichern", true)[0]).PerformClick();
+                ((Button)form.Controls.Find("btnSicherheitSpeichern", true)[0]).PerformClick();
+            });
+
+            try
+            {
+                new CQuadeDor().CYLATRO_RechteVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            Assert.That(benutzer, Is.EquivalentTo(new[] { "anna", "ben" }));
+            Assert.That(fuerAnna, Is.EqualTo(new[] { "Email | Ben | Firma B", "Zahlungsabgleich | Ben | Firma A" }));
+            Assert.That(nachher, Is.EqualTo(new[] { "Zahlungsabgleich | Ben | Firma A" }));
+            Assert.That(geloescht, Is.EqualTo(new[] { "eazybusiness_tm2:1/1" }));
+        }
+
         private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
         {
             private readonly CYLATRO.Wawi.Contracts.Windows.IMessageWindowService _meldungen;

@@ -7,7 +7,9 @@ using melveFen.Classes.Rechteverwaltung;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Forms.Rechteverwaltung.Controls;
 using melveFen.Forms.Rechteverwaltung.Resources;
+using melveFen.Forms.Rechteverwaltung.ViewModel;
 using privaNix;
 using prireTec;
 using prireTec.classes.solsaTec;
@@ -20,7 +22,8 @@ namespace melveFen.Forms.Rechteverwaltung
     /// Rights belong to rights groups (tRechte, active or not), users to groups (tRechtBenutzerGruppenZuordnung): the
     /// menu's Benutzer page lists the users with their groups (created and changed, <see cref="NeuerBenutzer"/>, and deleted), its Benutzergruppe page the groups (created, changed and
     /// deleted with their users and rights, <see cref="NeueBenutzergruppe"/>), its Rechte page the rights (tRecht, as a tree by their
-    /// parent) of the marked group, whose ticks Speichern writes.
+    /// parent) of the marked group, whose ticks Speichern writes; its Sicherheit page the users' data vault slots in every
+    /// tenant (<see cref="RechteverwaltungEncryption"/>), of which the marked ones are revoked and Speichern deletes them.
     /// </summary>
     public class Rechteverwaltung : talteNor.cylatroForm.cylatroForm
     {
@@ -32,6 +35,8 @@ namespace melveFen.Forms.Rechteverwaltung
         private readonly TreeView _tvRechte;
         private readonly Panel _pnlBenutzer;
         private readonly Panel _pnlRechte;
+        private readonly Panel _pnlSicherheit;
+        private readonly RechteverwaltungEncryption _ctrlSicherheit;
 
         public Rechteverwaltung()
         {
@@ -48,6 +53,7 @@ namespace melveFen.Forms.Rechteverwaltung
             _tvMenu.Nodes.Add("Benutzer", RechteverwaltungResources.Rechteverwaltung_TreeNode_Menu_Node_Benutzer);
             _tvMenu.Nodes.Add("Benutzergruppe", RechteverwaltungResources.Rechteverwaltung_TreeNode_Menu_Node_Benutzergruppe);
             _tvMenu.Nodes.Add("Rechte", RechteverwaltungResources.Rechteverwaltung_TreeNode_Menu_Node_Rechte);
+            _tvMenu.Nodes.Add("Sicherheit", RechteverwaltungResources.Rechteverwaltung_TreeNode_Menu_Node_Sicherheit);
             _tvMenu.AfterSelect += (sender, e) => SeiteZeigen(e.Node.Name);
 
             _lvBenutzer = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, Name = "lvBenutzer" };
@@ -101,6 +107,14 @@ namespace melveFen.Forms.Rechteverwaltung
             _pnlRechte.Controls.Add(btnSpeichern);
             _pnlRechte.Controls.Add(_lvBenutzergruppen);
 
+            _ctrlSicherheit = new RechteverwaltungEncryption { Dock = DockStyle.Fill, Name = "ctrlSicherheit" };
+            _ctrlSicherheit.ActionBerechtigungEntfernen.Run += (sender, e) => BerechtigungenEntziehen(e.Element);
+            var btnSicherheitSpeichern = new Button { Text = RechteverwaltungResources.Rechte_Button_Speichern, AutoSize = true, Dock = DockStyle.Bottom, Name = "btnSicherheitSpeichern" };
+            btnSicherheitSpeichern.Click += (sender, e) => SicherheitSpeichern();
+            _pnlSicherheit = new Panel { Dock = DockStyle.Fill, Name = "pnlSicherheit", Visible = false };
+            _pnlSicherheit.Controls.Add(_ctrlSicherheit);
+            _pnlSicherheit.Controls.Add(btnSicherheitSpeichern);
+
             var btnSchliessen = new Button { Text = RechteverwaltungResources.Rechteverwaltung_Footer_Button_Schließen, AutoSize = true, Name = "btnSchliessen", DialogResult = DialogResult.Cancel };
             var pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
             pnlButtons.Controls.Add(btnSchliessen);
@@ -109,6 +123,7 @@ namespace melveFen.Forms.Rechteverwaltung
             Controls.Add(_pnlBenutzer);
             Controls.Add(_pnlRechte);
             Controls.Add(_pnlGruppen);
+            Controls.Add(_pnlSicherheit);
             Controls.Add(_tvMenu);
             Controls.Add(pnlButtons);
             Controls.Add(oHeader);
@@ -155,6 +170,23 @@ namespace melveFen.Forms.Rechteverwaltung
             _pnlBenutzer.Visible = cSeite == "Benutzer";
             _pnlRechte.Visible = cSeite == "Rechte";
             _pnlGruppen.Visible = cSeite == "Benutzergruppe";
+            _pnlSicherheit.Visible = cSeite == "Sicherheit";
+            if (cSeite == "Sicherheit" && _ctrlSicherheit.DatasourceBenutzer == null)
+                _ctrlSicherheit.DatasourceBenutzer = new EncryptionDatahelper().GetBenutzer();
+        }
+
+        /// <summary>Takes the marked vault slots from the user they belong to; Speichern deletes them in their tenant's database.</summary>
+        private void BerechtigungenEntziehen(IList<BerechtigungenViewModel> lBerechtigungen)
+        {
+            foreach (BerechtigungenViewModel oBerechtigung in lBerechtigungen.ToList())
+                _ctrlSicherheit.DatasourceBenutzer.Select(b => b.Berechtigungen).FirstOrDefault(b => b.Contains(oBerechtigung))?.Remove(oBerechtigung);
+        }
+
+        /// <summary>Deletes the revoked vault slots of every user, each in the database of its tenant.</summary>
+        private void SicherheitSpeichern()
+        {
+            foreach (BenutzerViewModel oBenutzer in _ctrlSicherheit.DatasourceBenutzer ?? Enumerable.Empty<BenutzerViewModel>())
+                oBenutzer.Berechtigungen.SyncToDatabase();
         }
 
         private void BenutzerBearbeiten(cylatroBenutzer oBenutzer)

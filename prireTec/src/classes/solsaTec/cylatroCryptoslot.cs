@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using CYLATRO.Database;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace prireTec.classes.solsaTec
@@ -20,5 +21,14 @@ namespace prireTec.classes.solsaTec
         public byte[] bCryptedSlotkey { get; set; }
 
         public int kBenutzerZugewiesenDurch { get; set; }
+
+        /// <summary>Nimmt dem Benutzer dieses Fach in der Datenbank <paramref name="cDB"/> des Mandanten; die Fächer anderer Mandanten bleiben.</summary>
+        public void DeleteByMandant(string cDB)
+        {
+            using (IDatabaseConnection oConnection = DbConnectionManager.CreateConnectionManager(cDB).GetDatabaseConnection())
+            {
+                oConnection.ExecuteNonQuery("DELETE FROM dbo.tCryptoSlot WHERE kBenutzer = @kBenutzer AND nSlotId = @nSlotId", new { kBenutzer, nSlotId });
+            }
+        }
     }
 }

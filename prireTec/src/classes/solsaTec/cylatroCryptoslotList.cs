@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using CYLATRO.Database;
+using prireTec.classes.Models.Rechteverwaltung;
 
 namespace prireTec.classes.solsaTec
 {
@@ -15,6 +17,22 @@ namespace prireTec.classes.solsaTec
             {
                 return oConnection.Query<cylatroCryptoslot>("SELECT * FROM dbo.tCryptoSlot WHERE kBenutzer = @kBenutzer", new { kBenutzer });
             }
+        }
+
+        /// <summary>Die Fächer aller Benutzer in den Datenbanken aller Mandanten (eazybusiness.dbo.tMandant), jedes mit seinem Mandanten.</summary>
+        public static IList<CryptoSlotMandant> FillListFromAllTorsatorn()
+        {
+            var oMandanten = new cylatroMandantList();
+            oMandanten.fillListFromDB("SELECT * FROM eazybusiness.dbo.tMandant", true);
+            var lSlots = new List<CryptoSlotMandant>();
+            foreach (cylatroMandant oMandant in oMandanten)
+            {
+                using (IDatabaseConnection oConnection = DbConnectionManager.CreateConnectionManager(oMandant.cDB).GetDatabaseConnection())
+                {
+                    lSlots.AddRange(oConnection.Query<cylatroCryptoslot>("SELECT * FROM dbo.tCryptoSlot").Select(oSlot => new CryptoSlotMandant(oSlot, oMandant)));
+                }
+            }
+            return lSlots;
         }
 
         /// <summary>Das Fach <paramref name="nSlotId"/> des Benutzers (keins oder eins).</summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
+using System.Windows.Forms;
 using melveFen.Classes.Encryption;
 using melveFen.Forms.Rechteverwaltung.Resources;
 using prireTec.Collections;
