@@ -62,6 +62,9 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IUpdateTaskService, UpdateTaskService>();
             typeRegistrar.RegisterTypeInstance<ICppConnectorService, CppConnectorService>();
             typeRegistrar.RegisterTypeInstance<IRechteService, RechteService>();
+            // The fulfilment billing's services (Forms/TorveTo's billing views, through FulfillmentCoreConnector).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Abrechnung.Core.Contracts.IBillingService, CYLATRO.Wawi.Abrechnung.Core.BillingService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Abrechnung.UI.Contracts.IBillingUiService, CYLATRO.Wawi.Abrechnung.UI.BillingUiService>();
             typeRegistrar.RegisterTypeInstance<IRestoreDbService, RestoreDbService>();
             typeRegistrar.RegisterTypeInstance<IVersionClient, VersionClient>();
             // The updater's messages (categories CYLATRO.Updater…) go to the program's log.
@@ -107,7 +110,7 @@ namespace melveFen.WawiKern
             typeRegistrar.AddSingleton<IConnectionService>(services => (WawiEnvironment)services.GetRequiredService<IWawiEnvironment>());
             typeRegistrar.RegisterTypeInstance<IWorkflowDispatcherCoreConnector, WorkflowDispatcherCoreConnector>();
             typeRegistrar.RegisterTypeInstance<IVerkaufWorkflowsService, VerkaufWorkflowsService>();
-            typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, FulfillmentCoreConnector>();
+            typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, CoreConnector.FulfillmentCoreConnector>();
             typeRegistrar.RegisterTypeInstance<ILoggingService, LoggingService>();
             typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();
             typeRegistrar.RegisterTypeInstance<IDraderioMerchantDataGateway, DraderioMerchantDataGateway>();
@@ -154,6 +157,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.FbaInbounds.IFbaInboundUiService, melveFen.Classes.Amazon.FbaInbounds.FbaInboundUiService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.MessageBox.IMarktplatzMessageBoxService, melveFen.Classes.Amazon.FbaInbounds.MarktplatzMessageBoxService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Abgleich.Contracts.ApplicationServices.FbaInbounds.IAmazonFbaInboundCallService, AmazonFbaInbound.AmazonFbaInboundCallService>();
+            // Amazon's label and prep owner values of the transfer editor's FBA shipments.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Umlagerung.IAmazonInboundService, melveFen.Classes.Amazon.FbaInbounds.AmazonInboundService>();
             // The carrier lookup of a shipping method's Prime settings (AmazonShippingLabelsConfigurationForm).
             typeRegistrar.RegisterType<CYLATRO.Wawi.Amazon.ShippingLabel.UI.FindShippingPartnersViewDialogController>();
         }
