@@ -67,6 +67,15 @@ namespace melveFen.Tests
                 pakete.GetData().ToList();
                 Assert.That(fake.Statements.Last(s => s.Key.Contains("FROM Shipping.tPackage")).Key, Does.Not.Contain("WHERE"));
                 Assert.That(Auswahl(filterBar, "cmbVersanddienstleister").SelectedItem.ToString(), Is.EqualTo("Alle Versanddienstleister"));
+
+                // A search run in the filter bar's process box searches the parcel's, the note's and the order's numbers.
+                var vorgangSuche = (privaNix.CustomizableSearchTextBox)filterBar.Controls.Find("stbVorgang", true).Single();
+                vorgangSuche.Parameter = new prireTec.BusinessLayer.SearchParameter("0034");
+                vorgangSuche.Suchen();
+                pakete.GetData().ToList();
+                abfrage = fake.Statements.Last(s => s.Key.Contains("FROM Shipping.tPackage"));
+                Assert.That(abfrage.Key, Does.Contain("(tVersand.cIdentCode LIKE @p0 OR tLieferschein.cLieferscheinNr LIKE @p0 OR tAuftrag.cAuftragsNr LIKE @p0)"));
+                Assert.That(abfrage.Value["@p0"], Is.EqualTo("%0034%"));
             }
         }
 
