@@ -350,6 +350,13 @@ namespace prireTec
             getMember(cName).IstVirtuell = true;
         }
 
+        /// <summary>Setzt einen Wert nur im Speicher, wie <see cref="AddVirtualProperty(string, object)"/>, mit seinem SQL-Typ (für Farbausdrücke der Listen).</summary>
+        public void AddVirtualProperty(string cName, string cWert, SqlDbType oSqlDbTyp)
+        {
+            addOrSetMember(cName, cWert, oSqlDbTyp);
+            getMember(cName).IstVirtuell = true;
+        }
+
         /// <summary>
         /// Wertet einen Ausdruck über die Werte aus (Syntax der DataColumn-Ausdrücke, Werte mit ihrem
         /// Namen, z.B. "IIF(nStatus > 2, 1, 0)") und gibt das Ergebnis als Zahl zurück.

@@ -525,5 +525,83 @@ namespace melveFen.Tests
                     CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Question, false);
             });
         }
+        [Test]
+        public void KundenanfrageBeantworten_QueuesTheAnswerToTheBuyersQuestion_AndMarksItAnswered_AnEmptyAnswerIsRefused()
+        {
+            using var dienst = new EbayDienst(path => (200, "<ok/>"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM ebay_data_membermessage_in", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM dbo.ebay_data_membermessage_in", StringComparison.Ordinal))
+                {
+                    var anfragen = FakeConnection.Row("kMemberMessageIn", 12, "ItemID", "110011", "CreationDate", "05.03.2026 10:00:00", "QuestionMessageID", "M1",
+                        "QuestionSenderID", "kaeufer1", "QuestionSubject", "Versand nach AT?", "QuestionBody", "Liefern Sie nach Österreich?", "Status", 0);
+                    if (sql.Contains("QuestionSenderID = @QuestionSenderID"))
+                        anfragen.Rows.Add(13, "110011", "06.03.2026 10:00:00", "M2", "kaeufer1", "Und?", "Spaetere Frage", 0);
+                    return anfragen;
+                }
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_data_membermessage_out WHERE ParentMessageID IN (@ParentMessageID0)", StringComparison.Ordinal))
+                    return FakeConnection.Row("kMemberMessageOut", 30, "ParentMessageID", "M1", "Subject", "Versand nach AT?", "Body", "Ja.");
+                if (sql.StartsWith("INSERT INTO ebay_data_membermessage_out", StringComparison.Ordinal))
+                    return FakeConnection.Row("kMemberMessageOut", 31);
+                if (sql == "SELECT TOP 0 * FROM ebay_data_membermessage_out")
+                    return FakeConnection.Row("kMemberMessageOut", 0, "kEbayuser", 0, "ItemID", "", "EmailCopyToSender", 0, "Body", "", "DisplayToPublic", 0,
+                        "MessageID", "", "MessageType", "", "QuestionType", "", "ParentMessageID", "", "RecipientID", "", "Subject", "", "Sent", "", "cStatus", "");
+                if (sql == "SELECT TOP 0 * FROM ebay_data_membermessage_in")
+                    return FakeConnection.Row("kMemberMessageIn", 0, "ItemID", "", "Status", 0);
+                return null;
+            });
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes, nachrichten =>
+            {
+                using (var dialog = new melveFen.Forms.Ebay.Plattform.KundenanfrageBeantworten(12))
+                {
+                    dialog.Show();
+                    var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)dialog.Controls.Find("lv", true).Single();
+                    Assert.That(liste.Items.Count, Is.EqualTo(2), "the question and its earlier answer; the later question is left out");
+                    var ok = ((privaNix.cylatroDialogFooter)dialog.Controls.Find("df", true).Single()).getButton(privaNix.cylatroFooterType.Ok);
+                    Assert.That(ZaehleMeldungen(ok.PerformClick), Is.EqualTo(1), "an empty answer is refused");
+                    Assert.That(fake.Statements.Where(st => st.Key.StartsWith("INSERT", StringComparison.Ordinal)), Is.Empty);
+
+                    dialog.Controls.Find("tbAntwort", true).Single().Text = "Ja, auch nach Österreich.";
+                    ok.PerformClick();
+
+                    Assert.That(fake.Inserted("ebay_data_membermessage_out", "Body"), Is.EqualTo("Ja, auch nach Österreich."));
+                    Assert.That(fake.Inserted("ebay_data_membermessage_out", "ParentMessageID"), Is.EqualTo("M1"));
+                    Assert.That(fake.Inserted("ebay_data_membermessage_out", "RecipientID"), Is.EqualTo("kaeufer1"));
+                    Assert.That(fake.Inserted("ebay_data_membermessage_out", "Sent"), Is.EqualTo("N"), "queued for the sync's member messages");
+                    Assert.That(fake.Sent("UPDATE ebay_data_membermessage_in").Single().Values, Does.Contain(1).And.Contain(12), "the question is answered");
+                    Assert.That(dialog.DialogResult, Is.EqualTo(System.Windows.Forms.DialogResult.OK));
+                }
+
+                var anfrage = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayKundenanfragenListe.EbayKundenanfrageBase>
+                {
+                    new prireTec.BusinessLayer.Marktplatzverwaltung.EbayKundenanfragenListe.EbayKundenanfrageBase { Id = 13 },
+                };
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayKundenanfrageTools.KundenanfragenAlsBeantwortetMarkieren(anfrage), Is.EqualTo(System.Windows.Forms.DialogResult.OK));
+                Assert.That(fake.Sent("UPDATE dbo.ebay_data_membermessage_in SET Status = @Status").Single()["@kMemberMessageIn"], Is.EqualTo(13));
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayKundenanfrageTools.KundenanfragenLoeschen(anfrage), Is.EqualTo(System.Windows.Forms.DialogResult.OK));
+                Assert.That(fake.Sent("DELETE FROM dbo.ebay_data_membermessage_in").Single()["@kMemberMessageIn"], Is.EqualTo(13));
+            });
+        }
+
+        /// <summary>Runs the action while a timer closes each message box that opens; returns how many opened.</summary>
+        private static int ZaehleMeldungen(Action aktion)
+        {
+            int meldungen = 0;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    {
+                        meldungen++;
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                aktion();
+                timer.Stop();
+            }
+            return meldungen;
+        }
 }
 }

@@ -43,7 +43,10 @@ namespace melveFen.Tests
         }
 
         /// <summary>Opens the dialog from the main program and lets the test work it; message boxes are answered with OK.</summary>
-        private static int Setze(string items, int laufend, Action<EbayKategorienAuswaehlen> bearbeite)
+        private static int Setze(string items, int laufend, Action<EbayKategorienAuswaehlen> bearbeite) =>
+            Oeffne(() => CppConnector.Instance.EbayKategorienSetzen(items, 77, laufend), bearbeite);
+
+        private static int Oeffne(Action oeffnen, Action<EbayKategorienAuswaehlen> bearbeite)
         {
             int meldungen = 0;
             bool bearbeitet = false;
@@ -76,7 +79,7 @@ namespace melveFen.Tests
                     }
                 };
                 timer.Start();
-                CppConnector.Instance.EbayKategorienSetzen(items, 77, laufend);
+                oeffnen();
                 timer.Stop();
             }
             return meldungen;
@@ -124,6 +127,35 @@ namespace melveFen.Tests
                 Assert.That((primaer["@CategoryId"], primaer["@kItem0"], primaer["@kItem1"]), Is.EqualTo((1010, 5, 6)));
                 Assert.That(fake.Sent("UPDATE ebay_item SET SecondaryCategoryId = @CategoryId").Single()["@CategoryId"], Is.EqualTo(0));
                 Assert.That(fake.Sent("DELETE FROM ebay_geaenderte_laufende_angebote"), Has.Count.EqualTo(2), "the running listings are queued for eBay");
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void NeueKategorieZuweisen_FromTheMarketplaceListings_SetsTheCategoryOfTheChosenListings_AndQueuesThoseOnEbay()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                var angebote = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe.IEbayAngebotBase>
+                {
+                    new prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe.EbayAngebotBase { Id = 5, SiteId = 77, ItemId = "110005" },
+                };
+                DialogResult ergebnis = DialogResult.None;
+                Oeffne(() => ergebnis = melveFen.Classes.Marktplatzverwaltung.Ebay.EbayGeneralOptionsTools.NeueKategorieZuweisen(angebote), dialog =>
+                {
+                    Waehle(Modul(dialog, 1), "1000", "1010");
+                    Bestaetige(dialog);
+                });
+
+                Assert.That(ergebnis, Is.EqualTo(DialogResult.OK));
+                var primaer = fake.Sent("UPDATE ebay_item SET PrimaryCategoryId = @CategoryId WHERE kItem IN (@kItem0)").Single();
+                Assert.That((primaer["@CategoryId"], primaer["@kItem0"]), Is.EqualTo((1010, 5)));
+                Assert.That(fake.Sent("DELETE FROM ebay_geaenderte_laufende_angebote"), Has.Count.EqualTo(1), "the listing on eBay is queued");
             }
             finally
             {

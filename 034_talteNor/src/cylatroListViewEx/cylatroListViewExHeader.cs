@@ -60,6 +60,8 @@ namespace talteNor.cylatroListViewEx
             DateAndTime,
             /// <summary>The date with the short time, as <see cref="DateAndTime"/> shows it.</summary>
             FullDateShortTimeFormat = DateAndTime,
+            /// <summary>The date with the time, as <see cref="DateAndTime"/> shows it (the eBay answer dialog's name).</summary>
+            DateTime = DateAndTime,
             /// <summary>The date with hours and minutes, as <see cref="DateAndTime"/> shows it.</summary>
             dateAndTimeMinuteWithHourSeparator = DateAndTime
         }

@@ -10,6 +10,19 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        public int kMemberMessageIn
+        {
+            get { return getInt("kMemberMessageIn"); }
+            set { set("kMemberMessageIn", value); }
+        }
+
+        /// <summary>Der Stand der Anfrage (<see cref="eStatus"/>): beantwortet, sobald eine Antwort eingereiht ist.</summary>
+        public int Status
+        {
+            get { return getInt("Status"); }
+            set { set("Status", value); }
+        }
+
         public int kEbayuser
         {
             get { return getInt("kEbayuser"); }

@@ -29,9 +29,9 @@ namespace prireTec.classes.solsaTec
             set { set("ItemID", value); }
         }
 
-        public string EmailCopyToSender
+        public int EmailCopyToSender
         {
-            get { return get("EmailCopyToSender", true); }
+            get { return getInt("EmailCopyToSender"); }
             set { set("EmailCopyToSender", value); }
         }
 
@@ -41,9 +41,9 @@ namespace prireTec.classes.solsaTec
             set { set("Body", value); }
         }
 
-        public string DisplayToPublic
+        public int DisplayToPublic
         {
-            get { return get("DisplayToPublic", true); }
+            get { return getInt("DisplayToPublic"); }
             set { set("DisplayToPublic", value); }
         }
 
@@ -82,6 +82,13 @@ namespace prireTec.classes.solsaTec
         {
             get { return get("Sent", true); }
             set { set("Sent", value); }
+        }
+
+        /// <summary>Die Nummer, die eBay der gesendeten Nachricht gibt; leer, solange sie eingereiht ist.</summary>
+        public string MessageID
+        {
+            get { return get("MessageID", true); }
+            set { set("MessageID", value); }
         }
 
         public string cStatus

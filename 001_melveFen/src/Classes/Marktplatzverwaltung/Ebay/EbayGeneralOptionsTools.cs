@@ -15,12 +15,36 @@ namespace melveFen.Classes.Marktplatzverwaltung.Ebay;
 
 /// <summary>
 /// The options of the listing lists of the marketplace window (named by the marketplace controller, in no file): the
-/// listing on eBay, deleting listings and checking the running ones' durations with eBay.
+/// listing on eBay, new categories, deleting listings and checking the running ones' durations with eBay.
 /// </summary>
 internal static class EbayGeneralOptionsTools
 {
     /// <summary>The address of the listing on eBay.</summary>
     internal static string GetListingUrl(EbayAngebotBase angebot) => EbayGeneralTools.GetListingUrl(angebot.kEbayItem);
+
+    /// <summary>
+    /// Opens the first commit's category dialog <see cref="melveFen.Forms.Ebay.Plattform.EbayKategorienAuswaehlen"/> for the
+    /// listings on the marketplace of the first one, as 036's CYLATRO_EbayKategorienSetzen does; listings on eBay are
+    /// queued for the update. Its result, <see cref="DialogResult.Cancel"/> without a listing.
+    /// </summary>
+    internal static DialogResult NeueKategorieZuweisen(List<IEbayAngebotBase> angebote)
+    {
+        if (angebote.Count == 0)
+        {
+            return DialogResult.Cancel;
+        }
+        var mode = new melveFen.Classes.Ebay.EbayHelper.Mode { bPlattform = true };
+        if (angebote.Any(angebot => !string.IsNullOrEmpty(angebot.ItemId)))
+        {
+            mode.bAngeboteLaufende = true;
+        }
+        else
+        {
+            mode.bAngeboteVorlagen = true;
+        }
+        using var dialog = new melveFen.Forms.Ebay.Plattform.EbayKategorienAuswaehlen(angebote.Select(angebot => angebot.kEbayItem).ToList(), angebote[0].SiteId, mode);
+        return dialog.ShowDialog();
+    }
 
     /// <summary>
     /// Deletes the listings from the Wawi (<c>ebay_item</c>, and their place in the queue of listings to update) after

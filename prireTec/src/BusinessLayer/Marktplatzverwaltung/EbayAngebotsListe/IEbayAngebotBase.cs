@@ -10,5 +10,8 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe
 
         /// <summary>Its number on eBay, empty while it is not listed.</summary>
         string ItemId { get; }
+
+        /// <summary>Its eBay marketplace (ebay_item.SiteID).</summary>
+        int SiteId { get; }
     }
 }
