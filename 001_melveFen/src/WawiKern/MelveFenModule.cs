@@ -95,6 +95,9 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Contracts.IVoucherEinrichtungMessageService, VoucherCloud.VoucherEinrichtungMessageService>();
             // The tracking cloud (its stand-in), which the tracking worker, the shipping window and the package status action use.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.TrackAndTrace.Contracts.ITrackingService, TrackingCloud.TrackingService>();
+            // The usage data of the installed version, which a start-up hook reads once a day, and the vendor's service that takes them (a stand-in).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.UsageData.Core.Repository.Contracts.IDatabaseContext, CYLATRO.Wawi.UsageData.Core.Repository.DatabaseContext>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.UsageData.Core.Contracts.IUsageService, CYLATRO.Wawi.UsageData.Core.Contracts.UsageService>();
             // The start-up hooks of the program, run at login.
             foreach (var hook in AssemblyHelper.GetImplementationsOf<IStartupHook>(typeof(IStartupHook).Assembly))
             {
@@ -157,6 +160,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.FbaInbounds.IFbaInboundUiService, melveFen.Classes.Amazon.FbaInbounds.FbaInboundUiService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.MessageBox.IMarktplatzMessageBoxService, melveFen.Classes.Amazon.FbaInbounds.MarktplatzMessageBoxService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Abgleich.Contracts.ApplicationServices.FbaInbounds.IAmazonFbaInboundCallService, AmazonFbaInbound.AmazonFbaInboundCallService>();
+            // Amazon's label and prep owner values of the transfer editor's FBA shipments.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Umlagerung.IAmazonInboundService, melveFen.Classes.Amazon.FbaInbounds.AmazonInboundService>();
             // The carrier lookup of a shipping method's Prime settings (AmazonShippingLabelsConfigurationForm).
             typeRegistrar.RegisterType<CYLATRO.Wawi.Amazon.ShippingLabel.UI.FindShippingPartnersViewDialogController>();
         }
