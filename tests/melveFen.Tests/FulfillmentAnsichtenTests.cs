@@ -3,10 +3,19 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Infrastructure.Modularity;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using MessageBoxIcon = CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon;
 using melveFen.Forms.TorveTo.Contoller;
 using melveFen.Forms.TorveTo.Forms;
 using melveFen.Forms.TorveTo.Models.Abrechnung;
 using melveFen.Forms.TorveTo.Models.Logbuch;
+using melveFen.Properties;
+using melveFen.WawiKern;
+using Microsoft.Extensions.DependencyInjection;
+using NSubstitute;
 using NUnit.Framework;
 using prireTec.BusinessLayer.TorveTo.Logbuch;
 
@@ -102,6 +111,83 @@ namespace melveFen.Tests
                 Assert.That(position.AbrechnungPositionKey.kAbrechnungPosition, Is.EqualTo(310));
                 Assert.That(new decimal?[] { position.VkButto, position.VkBruttoGesamt, position.VkBruttoGesamtMitRabatt }, Is.EqualTo(new decimal?[] { 11.9m, 23.8m, 21.42m }));
             }
+        }
+
+        private class MeldungenModule : ModuleBase
+        {
+            private readonly IMessageWindowService _messages;
+
+            public MeldungenModule(IMessageWindowService messages) => _messages = messages;
+
+            public override void Configure(ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(_messages);
+            }
+        }
+
+        [Test]
+        public void Abrechnung_DeletingTheBillingsOrder_KeepsAnInvoicedOrder_AndDeletesOneWithoutInvoice()
+        {
+            // The billing service as the start registers it; the messages the page shows are recorded.
+            WawiKernStartup.Run(0, false);
+            var meldungen = Substitute.For<IMessageWindowService>();
+            DiContainer.Instance.LoadModules(new[] { new MeldungenModule(meldungen) });
+            bool rechnung = true;
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT tAbrechnung.kBestellung, tBestellung.cBestellNr") ? Bestellung(rechnung)
+                : sql.StartsWith("SELECT tAbrechnung.kAbrechnung") ? FakeConnection.Row("kAbrechnung", 31, "cAbrechnungsNummer", "AB-31", "nAktiveAbrechnung", 0, "kBestellung", 77,
+                    "dAuftragErstellt", new DateTime(2026, 12, 1), "kFulfillmentLieferant", 4, "kKunde", 8)
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                using (var form = new Form { Width = 1400, Height = 900 })
+                {
+                    var seite = new FormBase { Dock = DockStyle.Fill, AutoSize = true, Name = "CylatroFulfillmentAbrechnung" };
+                    form.Controls.Add(seite);
+                    new AbrechnungController(seite);
+                    form.Show();
+                    var listen = form.Controls.Find("_dataListView", true).OfType<DataListView>().ToList();
+                    Warten(() => listen.Any(l => l.Objects.OfType<AbrechnungItem>().Any()));
+                    var abrechnungsliste = listen.Single(l => l.Objects.OfType<AbrechnungItem>().Any());
+                    abrechnungsliste.SelectedItem = abrechnungsliste.Objects.OfType<AbrechnungItem>().Single();
+                    var loeschen = (Button)form.Controls.Find("btnbtnDeleteAuftrag", true).Single(c => c is Button);
+                    Warten(() => loeschen.Enabled);
+
+                    loeschen.PerformClick();
+                    Assert.That(fake.Sent("DELETE FROM Verkauf.tAuftragPosition"), Is.Empty, "an invoiced order stays");
+                    meldungen.Received(1).ShowMessage(Arg.Is<string>(t => t.StartsWith(Resources.AbrechnungController_DeleteAuftrag_ErrorMessageText)), Arg.Any<string>(),
+                        Arg.Any<MessageBoxButton>(), Arg.Is(MessageBoxIcon.Error), Arg.Any<bool>());
+
+                    // The page loads the list again after each try: the billing is chosen again.
+                    rechnung = false;
+                    Warten(() => abrechnungsliste.Objects.OfType<AbrechnungItem>().Any());
+                    abrechnungsliste.SelectedItem = abrechnungsliste.Objects.OfType<AbrechnungItem>().Single();
+                    Warten(() => loeschen.Enabled);
+                    loeschen.PerformClick();
+                    Assert.That(fake.Sent("DELETE FROM Verkauf.tAuftragPosition").Single()["@kBestellung"], Is.EqualTo(77));
+                    Assert.That(fake.Sent("UPDATE FulfillmentNetwork.tAbrechnung SET kBestellung = NULL").Single()["@kAbrechnung"], Is.EqualTo(31), "the billing is open again");
+                    meldungen.Received(1).ShowMessage(Arg.Is(Resources.AbrechnungController_DeleteAuftrag_SuccessMessageText), Arg.Any<string>(), Arg.Any<MessageBoxButton>(),
+                        Arg.Is(MessageBoxIcon.Info), Arg.Any<CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult>(), Arg.Is(MessageBoxAutoHideMode.ByTimeout),
+                        Arg.Any<CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey>(), Arg.Any<bool>());
+                }
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new MeldungenModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+        }
+
+        /// <summary>The billing's order AU-77 (77), invoiced (invoice 5) or not.</summary>
+        private static DataTable Bestellung(bool rechnung)
+        {
+            var table = new DataTable();
+            table.Columns.Add("kBestellung", typeof(int));
+            table.Columns.Add("cBestellNr", typeof(string));
+            table.Columns.Add("kRechnung", typeof(int));
+            table.Rows.Add(77, "AU-77", rechnung ? (object)5 : DBNull.Value);
+            return table;
         }
 
         private static void Warten(Func<bool> bedingung)
