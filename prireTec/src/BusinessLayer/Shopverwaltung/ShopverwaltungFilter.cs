@@ -16,10 +16,18 @@ namespace prireTec.BusinessLayer.Shopverwaltung
         private List<FilterValue<int>> _shops;
 
         /// <summary>The shops (dbo.tShop) to choose from, read from the logged-in database when the filter bar first asks.</summary>
-        public List<FilterValue<int>> Shops => _shops ??= new[] { AlleShopsWert }
-            .Concat(DB.DatabaseConnection().Query<ShopEntity>("SELECT tShop.kShop, tShop.cName FROM dbo.tShop ORDER BY tShop.cName")
-                .Select(shop => new FilterValue<int>(shop.Id, shop.Name)))
-            .ToList();
+        public List<FilterValue<int>> Shops => _shops ??= LadeShops();
+
+        private static List<FilterValue<int>> LadeShops()
+        {
+            using (var verbindung = DB.DatabaseConnection())
+            {
+                return new[] { AlleShopsWert }
+                    .Concat(verbindung.Query<ShopEntity>("SELECT tShop.kShop, tShop.cName FROM dbo.tShop ORDER BY tShop.cName")
+                        .Select(shop => new FilterValue<int>(shop.Id, shop.Name)))
+                    .ToList();
+            }
+        }
 
         private FilterValue<int> _shop = AlleShopsWert;
 
