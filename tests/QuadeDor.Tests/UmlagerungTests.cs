@@ -110,6 +110,55 @@ namespace QuadeDor.Tests
             Assert.That(fake.Statements.Select(s => s.Key), Has.None.StartsWith("INSERT INTO"));
         }
 
+        [Test]
+        public void UmlagerungBearbeiten_AChangedQuantity_IsSavedOnTheOrderPositionAndItsSupplierOrderPosition()
+        {
+            var fake = Datenbank(vorhanden: true);
+            idle = Bearbeite(editor =>
+            {
+                var positionen = editor.Controls.Find("lvPositionen", true).OfType<ListView>().Single();
+                _ = positionen.Handle;
+                positionen.Items[0].Selected = true;
+                editor.Controls.Find("nudMenge", true).OfType<NumericUpDown>().Single().Value = 7;
+                Klicke(editor, "btnOk");
+            });
+            Application.Idle += idle;
+
+            Oeffne(50);
+
+            // The stored position keeps its key; the supplier order's position that mirrors it takes the new quantity.
+            var auftragsposition = fake.Sent("UPDATE Verkauf.tAuftragPosition SET").Last();
+            Assert.That(new[] { auftragsposition["@pk0"], Convert.ToDecimal(auftragsposition.Single(w => w.Key != "@pk0" && Convert.ToString(w.Value) == "7").Value) }, Is.EqualTo(new object[] { 31, 7m }));
+            var eingang = fake.Sent("UPDATE tLieferantenBestellungPos SET").Single();
+            Assert.That(eingang["@pk0"], Is.EqualTo(41));
+            Assert.That(eingang.Values.Select(Convert.ToString), Has.Some.EqualTo("7"));
+            Assert.That(fake.Statements.Select(s => s.Key), Has.None.StartsWith("INSERT INTO tUmlagerung").And.None.StartsWith("INSERT INTO tLieferantenBestellungPos"));
+        }
+
+        [Test]
+        public void UmlagerungAbschliessen_OfATransferNotClosed_RunsTheClosingProcedureForItAndTheUser_OnceConfirmed()
+        {
+            var fake = Datenbank(vorhanden: true);
+            meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(),
+                Arg.Any<CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxAutoHideMode>(), Arg.Any<CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey>(), Arg.Any<bool>())
+                .Returns(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            idle = Bearbeite(editor => Klicke(editor, "btnEntsperren"));
+            Application.Idle += idle;
+
+            Oeffne(50);
+
+            var abschluss = fake.Sent("EXEC [Streckenlager].[spUmlagerungAbschließen]").Single();
+            Assert.That(new[] { abschluss["@kUmlagerung"], abschluss["@kBenutzer"] }, Is.EqualTo(new object[] { 50, 1 }));
+        }
+
+        /// <summary>Opens a stored transfer in the editor as the warehouse area's open action does.</summary>
+        private static void Oeffne(int kUmlagerung)
+        {
+            using var editor = new melveFen.Forms.Umlagerung.Controller.UmlagerungEditorController();
+            editor.InitView();
+            editor.ShowDialog(new melveFen.Models.MVCModels.Umlagerung.UmlagerungEditorModel(kUmlagerung));
+        }
+
         /// <summary>Works the editor once it is shown: the step runs on the first idle moment the editor is visible.</summary>
         private static EventHandler Bearbeite(Action<Form> schritt)
         {
@@ -140,12 +189,23 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Two warehouses (1 Hauptlager, 2 Filiale) with the drop-ship warehouse 9 between them, article 5, the transfer
-        /// numbers at UM-7, and the keys SQL Server gives the new rows (order 30, supplier order 40).
+        /// numbers at UM-7, and the keys SQL Server gives the new rows (order 30, supplier order 40); with
+        /// <paramref name="vorhanden" />, transfer 50 from 1 into 2 (not sent) is stored with them and 2 pieces of A-5.
         /// </summary>
-        private static drariLin.Tests.FakeConnection Datenbank()
+        private static drariLin.Tests.FakeConnection Datenbank(bool vorhanden = false)
         {
             var fake = new drariLin.Tests.FakeConnection((sql, p) =>
             {
+                if (vorhanden && sql.StartsWith("SELECT * FROM tUmlagerung WHERE [kUmlagerung]"))
+                    return drariLin.Tests.FakeConnection.Row("kUmlagerung", 50, "kBestellung", 30, "kLieferantenBestellung", 40, "kQuellLager", 1, "kZielLager", 2, "kStreckenLager", 9, "nStatus", 0);
+                if (vorhanden && sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE [kAuftrag]"))
+                    return drariLin.Tests.FakeConnection.Row("kAuftrag", 30, "cAuftragsNr", "UM-8");
+                if (vorhanden && sql.StartsWith("SELECT * FROM tLieferantenBestellung WHERE [kLieferantenBestellung]"))
+                    return drariLin.Tests.FakeConnection.Row("kLieferantenBestellung", 40, "kLager", 2, "cEigeneBestellnummer", "UM-8");
+                if (vorhanden && sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag = @kAuftrag"))
+                    return drariLin.Tests.FakeConnection.Row("kAuftragPosition", 31, "kAuftrag", 30, "kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "fAnzahl", 2m, "nType", 1, "nSort", 1);
+                if (vorhanden && sql.StartsWith("SELECT * FROM tLieferantenBestellungPos WHERE kLieferantenBestellung = @kLieferantenBestellung"))
+                    return drariLin.Tests.FakeConnection.Row("kLieferantenBestellungPos", 41, "kLieferantenBestellung", 40, "kArtikel", 5, "cArtNr", "A-5", "fMenge", 2.0, "nPosTyp", 1, "nSort", 1);
                 if (sql.StartsWith("SELECT * FROM tWarenLager WHERE nAktiv = 1 ORDER BY cName"))
                     return Lager(Tuple.Create(2, "Filiale"), Tuple.Create(1, "Hauptlager"));
                 if (sql.StartsWith("SELECT * FROM tWarenLager WHERE [kWarenLager]"))
