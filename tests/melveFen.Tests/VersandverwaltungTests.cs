@@ -8,7 +8,10 @@ using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
 using melveFen.Classes.CppConnector;
+using melveFen.Forms;
 using melveFen.Forms.Versandverwaltung;
+using melveFen.Forms.Versandverwaltung.Forms;
+using melveFen.Forms.Versandverwaltung.Models;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
@@ -59,15 +62,28 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void Versandverwaltung_FromTheStart_IsTheFirstCommitsArea_AndItsWindowOpens()
+        public void Versandverwaltung_FromTheStart_IsTheFirstCommitsArea_AndFocusingItReloadsItsLists()
         {
-            prireTec.DB.Verbindung = () => new FakeConnection((sql, parameters) => null);
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT tFulfillmentAuftrag.kFulfillmentAuftrag", StringComparison.Ordinal) ? FakeConnection.Row("kFulfillmentAuftrag", 7, "cLieferscheinnummer", "LS-4") : null);
+            prireTec.DB.Verbindung = () => fake;
 
             var bereich = CppConnector.Instance.Versandverwaltung;
-
             Assert.That(bereich, Is.InstanceOf<Versandverwaltung>());
             Assert.That(CppConnector.Instance.Versandverwaltung, Is.SameAs(bereich));
-            Assert.That(bereich.Handle, Is.Not.EqualTo(IntPtr.Zero));
+
+            // Its window hosts the delivery note list, whose WPF query tab sits in an ElementHost, a type mono does not have:
+            // the lists are taken from the area's data source, which the window would be handed.
+            var listen = (VersandverwaltungDataSource)typeof(VerwaltungBase<VersandverwaltungForm, VersandverwaltungDataSource>)
+                .GetProperty("DataSource", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bereich);
+            listen.Fulfillmentauftraege.Resume(false);
+            int geladen = 0;
+            listen.Fulfillmentauftraege.DataChanged += (sender, e) => geladen++;
+            // As 036's CYLATRO_VersandverwaltungFocus: the main program brings the area to the front.
+            bereich.RefreshView();
+
+            Assert.That(geladen, Is.EqualTo(1));
+            Assert.That(listen.Fulfillmentauftraege.GetData().Select(auftrag => auftrag.cLieferscheinnummer), Is.EqualTo(new[] { "LS-4" }));
         }
 
         [Test]
