@@ -1048,6 +1048,31 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("INSERT INTO tKonfiggruppeShop").Count, Is.EqualTo(2));
         }
         [Test]
+        public void KonfigItemList_WithoutAGroup_SaysSo_AndOffersNoComponentToAddEditOrDelete()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            bool[] aktiv = null;
+            WhenShown<melveFen.Forms.Konfigurator.ConfigGroupItemsDlg>(form =>
+                aktiv = new[] { "btnHinzufuegen", "btnBearbeiten", "btnLoeschen" }.Select(b => form.Controls.Find(b, true).Single().Enabled).ToArray());
+
+            try
+            {
+                new CQuadeDor().CYLATRO_KonfigItemList("127.0.0.1,1", "eazybusiness", "sa", "x", 0, 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(aktiv, Is.EqualTo(new[] { false, false, false }));
+            NSubstitute.SubstituteExtensions.Received(meldungen, 1).ShowMessage(melveFen.Forms.KonfigurationsGruppen.Resources.KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_KonfigurationsGruppeFehlt_MessageBox_Message,
+                NSubstitute.Arg.Any<string>(), CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>());
+            Assert.That(fake.Sent("SELECT i.*, n.cName"), Is.Empty);
+        }
+
+        [Test]
         public void KonfigItemList_AddsAComponentInItsDialog_RefusingItWithoutAName_ThenSavingItsNameQuantityNetDefaultPriceAndGroupPrice()
         {
             WawiKernStartup.Run(0, false);
@@ -1297,13 +1322,16 @@ namespace QuadeDor.Tests
                     return Table(new[] { "kKonfiggruppe", "kShop", "cInet", "cDelInet" });
                 return null;
             };
-            string typ = null, englisch = null;
+            string typ = null, englisch = null, beispiele = null;
             int namenNachLeerem = -1;
             WhenShown<melveFen.Forms.Konfigurator.ConfigGroupsEditDlg>(form =>
             {
                 var sprache = (ComboBox)form.Controls.Find("cbSprache", true).Single();
                 var name = (TextBox)form.Controls.Find("tbName", true).Single();
                 typ = ((ComboBox)form.Controls.Find("cbTyp", true).Single()).Text;
+                // The display type's help button shows the first commit's examples of the display types.
+                WhenShown<melveFen.Forms.KonfigurationsGruppen.KonfigurationsGruppeAuswahlBeispieleView>(b => beispiele = b.Text);
+                ((Button)form.Controls.Find("btnHelpOptions", true).Single()).PerformClick();
                 name.Text = " ";
                 ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
                 namenNachLeerem = fake.Sent("IF EXISTS").Count + fake.Sent("UPDATE tKonfiggruppe SET").Count;
@@ -1326,6 +1354,7 @@ namespace QuadeDor.Tests
 
             Assert.That(result, Is.EqualTo(0));
             Assert.That(typ, Is.EqualTo("Radiobutton"));
+            Assert.That(beispiele, Is.EqualTo(melveFen.Forms.KonfigurationsGruppen.Resources.KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeAuswahlBeispieleView_Dialog_Window_Title));
             Assert.That(englisch, Is.EqualTo("Colour"));
             Assert.That(namenNachLeerem, Is.EqualTo(0));
             NSubstitute.SubstituteExtensions.Received(meldungen, 1).ShowMessage(melveFen.Forms.KonfigurationsGruppen.Resources.KonfigurationsGruppenVerwaltungResources.EditKonfigurationsGruppeView_NameNotGiven_MessageBox_Message,

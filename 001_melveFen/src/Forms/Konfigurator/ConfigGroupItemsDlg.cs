@@ -1,4 +1,4 @@
-// Stand-in: the component list of a configurator group; the first commit does not hold this screen, only its texts
+// Written: the component list of a configurator group; the first commit does not hold this screen, only its texts
 // (KonfigurationsGruppenVerwaltungResources, KonfigurationsGruppeKomponentenView_*) and the dialog its Hinzufügen and
 // Bearbeiten open (EditKomponenteView): it lists the group's components, adds and edits them in that dialog, and deletes
 // the marked ones through the first commit's component services.
@@ -20,12 +20,13 @@ namespace melveFen.Forms.Konfigurator
     /// <summary>
     /// The components of a configurator group (tKonfigitem with their names in the standard language); Löschen
     /// deletes the marked ones with their names and prices, once the user has confirmed, and links the group anew
-    /// to every shop.
+    /// to every shop. The list's context menu offers the same; opened without a group, it says so and manages nothing.
     /// </summary>
     public class ConfigGroupItemsDlg : talteNor.cylatroForm.cylatroForm
     {
         private readonly int _kKonfiggruppe;
         private readonly ListView _lvKomponenten;
+        private readonly Control[] _aAktionen;
 
         public ConfigGroupItemsDlg(int kKonfiggruppe)
         {
@@ -49,6 +50,12 @@ namespace melveFen.Forms.Konfigurator
             var btnLoeschen = new Button { Text = KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_Buttons_Loeschen, AutoSize = true, Name = "btnLoeschen" };
             btnLoeschen.Click += (sender, e) => Loeschen();
             var btnSchliessen = new Button { Text = KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_Buttons_Schließen, AutoSize = true, Name = "btnSchliessen", DialogResult = DialogResult.Cancel };
+            var cmsKomponenten = new ContextMenuStrip { Name = "cmsKomponenten" };
+            cmsKomponenten.Items.Add(KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_ContextMenu_Neu, null, (sender, e) => btnHinzufuegen.PerformClick());
+            cmsKomponenten.Items.Add(KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_ContextMenu_Bearbeiten, null, (sender, e) => btnBearbeiten.PerformClick());
+            cmsKomponenten.Items.Add(KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_ContextMenu_Loeschen, null, (sender, e) => btnLoeschen.PerformClick());
+            _lvKomponenten.ContextMenuStrip = cmsKomponenten;
+            _aAktionen = new Control[] { btnHinzufuegen, btnBearbeiten, btnLoeschen };
             var pnlButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
             pnlButtons.Controls.Add(btnSchliessen);
             pnlButtons.Controls.Add(btnLoeschen);
@@ -60,7 +67,22 @@ namespace melveFen.Forms.Konfigurator
             Controls.Add(pnlButtons);
             Controls.Add(oHeader);
 
-            Load += (sender, e) => Laden();
+            Load += (sender, e) => Oeffnen();
+        }
+
+        /// <summary>Reads the components; without a group there are none to manage, which the user is told.</summary>
+        private void Oeffnen()
+        {
+            if (_kKonfiggruppe > 0)
+            {
+                Laden();
+                return;
+            }
+            foreach (Control oAktion in _aAktionen)
+                oAktion.Enabled = false;
+            _lvKomponenten.ContextMenuStrip = null;
+            ObjectExtensions.DefaultDependencyResolver.GetInstance<IMessageWindowService>().ShowMessage(
+                KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_KonfigurationsGruppeFehlt_MessageBox_Message, Text, MessageBoxButton.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>Reads the group's components in their order, named in the standard language.</summary>

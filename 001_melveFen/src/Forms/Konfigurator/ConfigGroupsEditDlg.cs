@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Forms.KonfigurationsGruppen;
 using melveFen.Forms.KonfigurationsGruppen.Constants;
 using melveFen.Forms.KonfigurationsGruppen.Resources;
 using melveFen.Forms.KonfigurationsGruppen.Services;
@@ -21,7 +22,8 @@ namespace melveFen.Forms.Konfigurator
     /// <summary>
     /// A configurator group (tKonfiggruppe; <paramref name="kKonfiggruppe"/> 0: a new one): its name and description
     /// per language in use (tKonfiggruppeSprache), comment, display type (<see cref="ViewType"/>), least and most
-    /// components to choose and sort order. Speichern refuses a group without a name in the standard language, writes
+    /// components to choose and sort order (its help button opens the examples of the display types,
+    /// <see cref="KonfigurationsGruppeAuswahlBeispieleView"/>). Speichern refuses a group without a name in the standard language, writes
     /// the group and its names and links it anew to every shop, as a component's save does. The host hands the article
     /// in; the texts give it no use here. The group's image (EditKonfigurationsGruppeView_Buttons_BilderDurchsuchen)
     /// is not written: no file says where it is kept.
@@ -77,7 +79,17 @@ namespace melveFen.Forms.Konfigurator
             _nudMin = new NumericUpDown { Name = "nudMin", Maximum = 9999 };
             _nudMax = new NumericUpDown { Name = "nudMax", Maximum = 9999 };
             _nudSort = new NumericUpDown { Name = "nudSort", Maximum = 999999 };
-            Zeile(tlpOptionen, KonfigurationsGruppenVerwaltungResources.EditKonfigurationsGruppeView_Label_AnzeigeTyp, _cbTyp);
+            // Beside the display type, its help button shows the first commit's examples of every display type.
+            var btnHelpOptions = new Button { Text = "?", AutoSize = true, Name = "btnHelpOptions" };
+            new ToolTip().SetToolTip(btnHelpOptions, KonfigurationsGruppenVerwaltungResources.EditKonfigurationsGruppeView_ButtonHelpOptions_ToolTip);
+            btnHelpOptions.Click += (sender, e) =>
+            {
+                using (var oBeispiele = new KonfigurationsGruppeAuswahlBeispieleView())
+                    oBeispiele.ShowDialog(this);
+            };
+            var pnlTyp = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = Padding.Empty };
+            pnlTyp.Controls.AddRange(new Control[] { _cbTyp, btnHelpOptions });
+            Zeile(tlpOptionen, KonfigurationsGruppenVerwaltungResources.EditKonfigurationsGruppeView_Label_AnzeigeTyp, pnlTyp);
             Zeile(tlpOptionen, KonfigurationsGruppenVerwaltungResources.EditKonfigurationsGruppeView_Label_Mindestens, _nudMin);
             Zeile(tlpOptionen, KonfigurationsGruppenVerwaltungResources.EditKonfigurationsGruppeView_Label_Maximal, _nudMax);
             Zeile(tlpOptionen, KonfigurationsGruppenVerwaltungResources.EditKonfigurationsGruppeView_Label_Sortierung, _nudSort);
