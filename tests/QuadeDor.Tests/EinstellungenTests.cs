@@ -922,6 +922,70 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM tBenutzer WHERE").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 2 }));
         }
 
+        [Test]
+        public void RechteVerwaltung_Sicherheit_ListsTheUsersVaultSlotsOfEveryTenant_AndSpeichernDeletesTheRevokedOneInItsTenantsDatabaseOnly()
+        {
+            answer = (sql, parameters) =>
+                sql.StartsWith("SELECT * FROM eazybusiness.dbo.tMandant")
+                    ? Table(new[] { "kMandant", "cDB", "cName" }, new object[] { 1, "eazybusiness", "Firma A" }, new object[] { 2, "eazybusiness_tm2", "Firma B" })
+                : sql == "SELECT * FROM tBenutzer"
+                    ? Table(new[] { "kBenutzer", "cLogin", "cName" }, new object[] { 1, "anna", "Anna" }, new object[] { 2, "ben", "Ben" }, new object[] { 3, "carl", "Carl" })
+                : sql.StartsWith("SELECT * FROM tBenutzer WHERE kBenutzer = @kBenutzer")
+                    ? Table(new[] { "kBenutzer", "cLogin", "cName" }, new object[] { parameters["@kBenutzer"], "x", (int)parameters["@kBenutzer"] == 1 ? "Anna" : "Ben" })
+                : null;
+            // The vault slots are read and deleted on the data layer's connection to each tenant's database.
+            string katalog = null;
+            var geloescht = new List<string>();
+            var tresor = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM dbo.tCryptoSlot"))
+                    return katalog == "eazybusiness"
+                        ? Table(new[] { "kCryptoSlot", "kBenutzer", "nSlotId", "kBenutzerZugewiesenDurch" }, new object[] { 1, 1, 0, 2 }, new object[] { 2, 2, 0, 1 })
+                        : Table(new[] { "kCryptoSlot", "kBenutzer", "nSlotId", "kBenutzerZugewiesenDurch" }, new object[] { 1, 1, 1, 2 });
+                if (sql.StartsWith("DELETE FROM dbo.tCryptoSlot"))
+                    geloescht.Add(katalog + ":" + parameters["kBenutzer"] + "/" + parameters["nSlotId"]);
+                return null;
+            });
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs =>
+            {
+                katalog = new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(cs).InitialCatalog;
+                return tresor;
+            };
+            string[] benutzer = null, fuerAnna = null, nachher = null;
+            WhenShown<melveFen.Forms.Rechteverwaltung.Rechteverwaltung>(form =>
+            {
+                var menu = (TreeView)form.Controls.Find("tvMenu", true)[0];
+                menu.SelectedNode = menu.Nodes["Sicherheit"];
+                var liste = (ListView)form.Controls.Find("dlvBenutzer", true)[0];
+                benutzer = liste.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                liste.Items.Cast<ListViewItem>().Single(i => i.Text == "anna").Selected = true;
+                var rechte = (ListView)form.Controls.Find("dlvBerechtigungen", true)[0];
+                string Zeile(ListViewItem i) => string.Join(" | ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(t => t.Text));
+                fuerAnna = rechte.Items.Cast<ListViewItem>().Select(Zeile).OrderBy(z => z).ToArray();
+                rechte.SelectedItems.Clear();
+                rechte.Items.Cast<ListViewItem>().Single(i => Zeile(i).Contains("Firma B")).Selected = true;
+                ((Button)form.Controls.Find("btnBerechtigungEntfernen", true)[0]).PerformClick();
+                nachher = rechte.Items.Cast<ListViewItem>().Select(Zeile).ToArray();
+                ((Button)form.Controls.Find("btnSicherheitSpeichern", true)[0]).PerformClick();
+                ((Button)form.Controls.Find("btnSicherheitSpeichern", true)[0]).PerformClick();
+            });
+
+            try
+            {
+                new CQuadeDor().CYLATRO_RechteVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            Assert.That(benutzer, Is.EquivalentTo(new[] { "anna", "ben" }));
+            Assert.That(fuerAnna, Is.EqualTo(new[] { "Email | Ben | Firma B", "Zahlungsabgleich | Ben | Firma A" }));
+            Assert.That(nachher, Is.EqualTo(new[] { "Zahlungsabgleich | Ben | Firma A" }));
+            Assert.That(geloescht, Is.EqualTo(new[] { "eazybusiness_tm2:1/1" }));
+        }
+
         private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
         {
             private readonly CYLATRO.Wawi.Contracts.Windows.IMessageWindowService _meldungen;
@@ -983,6 +1047,31 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM tKonfiggruppeShop").Single()["@kKonfiggruppe"], Is.EqualTo(4));
             Assert.That(fake.Sent("INSERT INTO tKonfiggruppeShop").Count, Is.EqualTo(2));
         }
+        [Test]
+        public void KonfigItemList_WithoutAGroup_SaysSo_AndOffersNoComponentToAddEditOrDelete()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            bool[] aktiv = null;
+            WhenShown<melveFen.Forms.Konfigurator.ConfigGroupItemsDlg>(form =>
+                aktiv = new[] { "btnHinzufuegen", "btnBearbeiten", "btnLoeschen" }.Select(b => form.Controls.Find(b, true).Single().Enabled).ToArray());
+
+            try
+            {
+                new CQuadeDor().CYLATRO_KonfigItemList("127.0.0.1,1", "eazybusiness", "sa", "x", 0, 1);
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(aktiv, Is.EqualTo(new[] { false, false, false }));
+            NSubstitute.SubstituteExtensions.Received(meldungen, 1).ShowMessage(melveFen.Forms.KonfigurationsGruppen.Resources.KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeKomponentenView_KonfigurationsGruppeFehlt_MessageBox_Message,
+                NSubstitute.Arg.Any<string>(), CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.OK, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>());
+            Assert.That(fake.Sent("SELECT i.*, n.cName"), Is.Empty);
+        }
+
         [Test]
         public void KonfigItemList_AddsAComponentInItsDialog_RefusingItWithoutAName_ThenSavingItsNameQuantityNetDefaultPriceAndGroupPrice()
         {
@@ -1233,13 +1322,16 @@ namespace QuadeDor.Tests
                     return Table(new[] { "kKonfiggruppe", "kShop", "cInet", "cDelInet" });
                 return null;
             };
-            string typ = null, englisch = null;
+            string typ = null, englisch = null, beispiele = null;
             int namenNachLeerem = -1;
             WhenShown<melveFen.Forms.Konfigurator.ConfigGroupsEditDlg>(form =>
             {
                 var sprache = (ComboBox)form.Controls.Find("cbSprache", true).Single();
                 var name = (TextBox)form.Controls.Find("tbName", true).Single();
                 typ = ((ComboBox)form.Controls.Find("cbTyp", true).Single()).Text;
+                // The display type's help button shows the first commit's examples of the display types.
+                WhenShown<melveFen.Forms.KonfigurationsGruppen.KonfigurationsGruppeAuswahlBeispieleView>(b => beispiele = b.Text);
+                ((Button)form.Controls.Find("btnHelpOptions", true).Single()).PerformClick();
                 name.Text = " ";
                 ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
                 namenNachLeerem = fake.Sent("IF EXISTS").Count + fake.Sent("UPDATE tKonfiggruppe SET").Count;
@@ -1262,6 +1354,7 @@ namespace QuadeDor.Tests
 
             Assert.That(result, Is.EqualTo(0));
             Assert.That(typ, Is.EqualTo("Radiobutton"));
+            Assert.That(beispiele, Is.EqualTo(melveFen.Forms.KonfigurationsGruppen.Resources.KonfigurationsGruppenVerwaltungResources.KonfigurationsGruppeAuswahlBeispieleView_Dialog_Window_Title));
             Assert.That(englisch, Is.EqualTo("Colour"));
             Assert.That(namenNachLeerem, Is.EqualTo(0));
             NSubstitute.SubstituteExtensions.Received(meldungen, 1).ShowMessage(melveFen.Forms.KonfigurationsGruppen.Resources.KonfigurationsGruppenVerwaltungResources.EditKonfigurationsGruppeView_NameNotGiven_MessageBox_Message,
