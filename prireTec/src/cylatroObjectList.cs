@@ -264,6 +264,12 @@ namespace prireTec
             fillListFromDB("SELECT * FROM " + new T().Tabelle + " ORDER BY cName", bLeeren);
         }
 
+        /// <summary>Sortiert die Objekte mit dem Vergleich.</summary>
+        public void Sort(System.Comparison<T> oVergleich)
+        {
+            lObject.Sort(oVergleich);
+        }
+
         /// <summary>Schreibt jedes Objekt als neue Zeile.</summary>
         public void insertInDB()
         {

@@ -603,5 +603,60 @@ namespace melveFen.Tests
             }
             return meldungen;
         }
+        [Test]
+        public void Feedback_FromTheOrdersList_QueuesAPositiveRatingForEachSale_WithTheCommentChosen()
+        {
+            using var dienst = new EbayDienst(path => (200, "<ok/>"));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT ebay_transaction.*, ebay_buyer.UserID FROM dbo.ebay_transaction", StringComparison.Ordinal))
+                {
+                    int kTransaction = (int)parameters["@kTransaction"];
+                    return FakeConnection.Row("kTransaction", kTransaction, "ItemID", "110011", "TransactionID", "T" + kTransaction, "kEbayuser", 3, "UserID", "kaeufer" + kTransaction);
+                }
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_data_feedback WHERE ebay_data_feedback.kEbayUser IN (@kEbayUser0)", StringComparison.Ordinal))
+                {
+                    var texte = FakeConnection.Row("kFeedback", 1, "cString", "Schnelle Zahlung, gerne wieder");
+                    texte.Rows.Add(2, "Alles bestens");
+                    return texte;
+                }
+                if (sql == "SELECT TOP 0 * FROM ebay_data_feedback_out")
+                    return FakeConnection.Row("kFeedbackOut", 0, "FeedbackID", "", "ItemID", "", "TransactionID", "", "TargetUser", "", "CommentText", "", "CommentType", "", "Sent", "");
+                if (sql.StartsWith("INSERT INTO ebay_data_feedback_out", StringComparison.Ordinal))
+                    return FakeConnection.Row("kFeedbackOut", 50);
+                return null;
+            });
+            var verkaeufe = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList.EbayTransactionBase>
+            {
+                new prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList.EbayTransactionBase { Id = 70 },
+                new prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList.EbayTransactionBase { Id = 71 },
+            };
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes, nachrichten =>
+            {
+                List<string> texte = null;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        var dialog = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.Ebay.Plattform.BewertungAbgeben>().SingleOrDefault(f => f.Visible);
+                        if (dialog == null || texte != null)
+                            return;
+                        var auswahl = (System.Windows.Forms.ComboBox)dialog.Controls.Find("cmb", true).Single();
+                        texte = auswahl.Items.Cast<object>().Select(o => o.ToString()).ToList();
+                        dialog.Controls.Find("tb", true).Single().Text = "Alles bestens";
+                        ((privaNix.cylatroDialogFooter)dialog.Controls.Find("df", true).Single()).getButton(privaNix.cylatroFooterType.Custom).PerformClick();
+                    };
+                    timer.Start();
+                    Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayBestellungsTools.Feedback(verkaeufe), Is.EqualTo(System.Windows.Forms.DialogResult.OK));
+                    timer.Stop();
+                }
+
+                Assert.That(texte, Is.EqualTo(new[] { "", "Alles bestens", "Schnelle Zahlung, gerne wieder" }), "the account's rating texts, sorted");
+                var bewertungen = fake.Statements.Where(st => st.Key.StartsWith("INSERT INTO ebay_data_feedback_out", StringComparison.Ordinal)).Select(st => st.Value).ToList();
+                Assert.That(bewertungen, Has.Count.EqualTo(2));
+                Assert.That(bewertungen.Select(b => b.Values.OfType<string>().ToList()), Has.All.Contains("Alles bestens").And.All.Contains("Positive").And.All.Contains("N"));
+                Assert.That(bewertungen[1].Values, Does.Contain("kaeufer71").And.Contain("T71"));
+            });
+        }
 }
 }

@@ -10,5 +10,17 @@ namespace prireTec.classes.solsaTec
         {
             fillListFromDB("SELECT * FROM dbo.ebay_data_feedback WHERE ebay_data_feedback.kEbayUser = @kEbayUser", true, new pelriTix("@kEbayUser", kEbayUser));
         }
+
+        /// <summary>Die Bewertungstexte der eBay-Konten.</summary>
+        public void fillByEbayUsers(System.Collections.Generic.IEnumerable<int> lEbayUsers)
+        {
+            pelriTix[] aKonten = System.Linq.Enumerable.ToArray(DB.CreateAnonymousParameters("kEbayUser", System.Linq.Enumerable.Distinct(lEbayUsers)));
+            if (aKonten.Length == 0)
+            {
+                return;
+            }
+            fillListFromDB("SELECT * FROM dbo.ebay_data_feedback WHERE ebay_data_feedback.kEbayUser IN ("
+                + string.Join(", ", System.Linq.Enumerable.Select(aKonten, p => p.ParameterName)) + ")", true, aKonten);
+        }
     }
 }

@@ -16,6 +16,13 @@ namespace prireTec.classes.solsaTec
             set { set("kFeedbackOut", value); }
         }
 
+        /// <summary>Die Nummer, die eBay der abgegebenen Bewertung gibt; leer (NULL), solange sie eingereiht ist.</summary>
+        public string FeedbackID
+        {
+            get { return get("FeedbackID", true); }
+            set { set("FeedbackID", value); }
+        }
+
         public string ItemID
         {
             get { return get("ItemID", true); }

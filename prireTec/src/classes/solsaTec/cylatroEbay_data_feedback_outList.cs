@@ -5,6 +5,16 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroEbay_data_feedback_outList : cylatroObjectList<cylatroEbay_data_feedback_out>
     {
+        public cylatroEbay_data_feedback_outList()
+        {
+        }
+
+        /// <summary>Eine Liste aus den Bewertungen.</summary>
+        public cylatroEbay_data_feedback_outList(System.Collections.Generic.IEnumerable<cylatroEbay_data_feedback_out> lFeedbacks)
+        {
+            lObject.AddRange(lFeedbacks);
+        }
+
         /// <summary>Die Bewertungen zu den Angeboten des eBay-Kontos mit dem Sendestatus cSent ('Y' oder 'N').</summary>
         public void fillByEbayUserId(int kEbayUser, string cSent)
         {

@@ -13,8 +13,8 @@ using WawiDialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
 namespace melveFen.Classes.Marktplatzverwaltung.Ebay;
 
 /// <summary>
-/// The order lists' actions (named by the marketplace controller, in no file): the sale's listing on eBay and deleting
-/// open sales.
+/// The order lists' actions (named by the marketplace controller, in no file): the sale's listing on eBay, deleting
+/// open sales and rating the buyers.
 /// </summary>
 internal static class EbayBestellungsTools
 {
@@ -46,5 +46,23 @@ internal static class EbayBestellungsTools
                 new pelriTix("@kTransaction", transaktion.Id));
         }
         return DialogResult.OK;
+    }
+
+    /// <summary>
+    /// Opens the first commit's rating dialog <see cref="melveFen.Forms.Ebay.Plattform.BewertungAbgeben"/> for the sales
+    /// (each with its account and its buyer's eBay name), which queues one positive rating a sale for the sync.
+    /// </summary>
+    internal static DialogResult Feedback(List<EbayTransactionBase> transaktionen)
+    {
+        var verkaeufe = transaktionen.Select(transaktion =>
+        {
+            var verkauf = new cylatroEbay_transaction();
+            verkauf.fillFromDB("SELECT ebay_transaction.*, ebay_buyer.UserID FROM dbo.ebay_transaction"
+                + " LEFT JOIN dbo.ebay_buyer ON ebay_buyer.kBuyer = ebay_transaction.kBuyer WHERE ebay_transaction.kTransaction = @kTransaction",
+                new pelriTix("@kTransaction", transaktion.Id));
+            return verkauf;
+        }).ToList();
+        using var dialog = new melveFen.Forms.Ebay.Plattform.BewertungAbgeben(verkaeufe, null);
+        return dialog.ShowDialog();
     }
 }
