@@ -56,10 +56,37 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         DataSource?.Refresh();
     }
 
-    /// <summary>Creates the window (see <see cref="VersandverwaltungForm"/> for the lists it holds).</summary>
+    /// <summary>
+    /// Creates the window with its delivery note list (see <see cref="VersandverwaltungForm"/> for the lists it holds) and joins
+    /// the list's actions to the area's handlers.
+    /// </summary>
     protected override VersandverwaltungForm CreateForm()
     {
-        return new VersandverwaltungForm();
+        var form = new VersandverwaltungForm();
+        var lieferscheine = form.LieferscheinlisteControl;
+        lieferscheine.ActionLieferscheinLoeschen.Run += async (sender, args) => await DeleteAsync(args);
+        lieferscheine.ActionLieferscheinVersanddatenExportieren.Run += ActionLieferscheinVersanddatenExportierenOnRun;
+        lieferscheine.ActionLieferscheinVersanddatenStornieren.Run += ActionLieferscheinVersanddatenStornierenOnRun;
+        lieferscheine.ActionLieferscheinVersanddatenNachdruck.Run += ActionLieferscheinVersanddatenNachdruckOnRun;
+        lieferscheine.ActionLieferscheinVersanddatenImportieren.Run += ActionLieferscheinVersanddatenImportierenOnRun;
+        lieferscheine.ActionLieferscheinVersandstatusSenden.Run += ActionLieferscheinVersandstatusSendenOnRun;
+        lieferscheine.ActionLieferscheinVersandmailSenden.Run += ActionLieferscheinVersandmailSendenOnRun;
+        lieferscheine.ActionLieferscheinVersandmailSendenErzwingen.Run += ActionLieferscheinVersandmailSendenErzwingenOnRun;
+        lieferscheine.ActionLieferscheineSelectionChanged.Run += ActionLieferscheineSelectionChangedOnRun;
+        lieferscheine.ActionLieferscheinKundeOeffnen.Run += ActionKundeOeffnenOnRun;
+        lieferscheine.ActionLieferscheinPaketSelectionOrDataChanged.Run += ActionLieferscheinPaketSelectionOrDataChangedOnRun;
+        lieferscheine.ActionPaketBearbeiten.Run += ActionLieferscheinpositionspaketBearbeitenOnRun;
+        lieferscheine.ActionPaketOnlineAufrufen.Run += ActionLieferscheinpositionspaketOnlineAufrufenOnRun;
+        lieferscheine.ActionPaketHinzufuegen.Run += ActionPaketHinzufuegenOnRun;
+        lieferscheine.ActionPaketEntfernen.Run += ActionPaketEntfernenOnRun;
+        lieferscheine.ActionPaketExport.Run += ActionPaketExportOnRun;
+        lieferscheine.ActionPaketStornieren.Run += ActionPaketStornierenOnRun;
+        lieferscheine.ActionPaketNachdruck.Run += ActionPaketNachdruckOnRun;
+        lieferscheine.ActionRegisterPaketForTracking.Run += ActionRegisterPaketForTrackingOnRun;
+        lieferscheine.ActionVersandmeldungenAufrufen.Run += ActionVersandmeldungenAufrufenOnRun;
+        lieferscheine.ActionCopyMessageToClipboard.Run += ActionCopyMessageToClipboard_Run;
+        lieferscheine.ActionBuyPrimeLabel.Run += ActionBuyPrimeLabelRun;
+        return form;
     }
 
     /// <summary>Copies the address, one line a part, to the clipboard, as the sales window copies its addresses.</summary>

@@ -28,18 +28,30 @@ namespace melveFen.Forms.Versandverwaltung.Forms
         /// </summary>
         private void InitializeComponent()
         {
+            lieferscheinlisteControl = new melveFen.Forms.Versandverwaltung.Lieferscheinliste.Forms.LieferscheinlisteControl();
             SuspendLayout();
+            // 
+            // lieferscheinlisteControl
+            // 
+            lieferscheinlisteControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            lieferscheinlisteControl.Location = new System.Drawing.Point(0, 0);
+            lieferscheinlisteControl.Name = "lieferscheinlisteControl";
+            lieferscheinlisteControl.Size = new System.Drawing.Size(1184, 761);
+            lieferscheinlisteControl.TabIndex = 0;
             // 
             // VersandverwaltungForm
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(1184, 761);
+            Controls.Add(lieferscheinlisteControl);
             Name = "VersandverwaltungForm";
             Text = "Versandverwaltung";
             ResumeLayout(false);
         }
 
         #endregion
+
+        private melveFen.Forms.Versandverwaltung.Lieferscheinliste.Forms.LieferscheinlisteControl lieferscheinlisteControl;
     }
 }

@@ -5,9 +5,9 @@ namespace melveFen.Forms.Versandverwaltung.Forms;
 
 /// <summary>
 /// The shipping window (in no file of the first commit; written from the area's parts, which read its
-/// <see cref="CurrentCustomListViewId"/>). It holds no list yet: the delivery note list (LieferscheinlisteControl) is out of
-/// the build, and the order, pick list, fulfilment and tracking parcel list controls, and the custom lists built on them,
-/// are in no file (see README).
+/// <see cref="CurrentCustomListViewId"/>, and from the list controls that a file holds: only the delivery note list).
+/// The order, pick list, fulfilment and tracking parcel list controls, and the custom lists built on them, are in no file,
+/// so the window holds none of them (see README).
 /// </summary>
 public partial class VersandverwaltungForm : Form, IVerwaltungForm<VersandverwaltungDataSource>
 {
@@ -24,4 +24,7 @@ public partial class VersandverwaltungForm : Form, IVerwaltungForm<Versandverwal
     /// window's own lists (the only ones, as no custom list's control is in a file).
     /// </summary>
     public string? CurrentCustomListViewId { get; private set; }
+
+    /// <summary>The delivery note list.</summary>
+    internal Lieferscheinliste.Forms.LieferscheinlisteControl LieferscheinlisteControl => lieferscheinlisteControl;
 }
