@@ -217,6 +217,8 @@ namespace melveFen.Models.MVCModels.Umlagerung
 		public void AddPositionByFreiposition()
 		{
 			var position = NeuePosition();
+			// No article: 0, as the supplier order's mirrored position takes it (kArtikel.Value).
+			position.kArtikel = 0;
 			position.nType = (int)CYLATRO.Data.Contracts.TransferObjects.Verkauf.Positionstyp.Freitext;
 			position.Menge = 1;
 			UmlagerungAusgangPositionen.Add(position);
@@ -480,6 +482,8 @@ namespace melveFen.Models.MVCModels.Umlagerung
 
 		private bool Speichern(bool mitFba)
 		{
+			// The first commit's part reads the target warehouse's field.
+			_ = ZielLager;
 			if (QuellLagerId <= 0 || ZielLagerId <= 0 || QuellLagerId == ZielLagerId)
 			{
 				ActionRequestShowNotificationError.Fire("Bitte wählen Sie zwei verschiedene Warenlager für die Umlagerung.");

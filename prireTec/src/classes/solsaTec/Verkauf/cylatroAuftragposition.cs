@@ -22,10 +22,10 @@ namespace prireTec.classes.solsaTec.Verkauf
             set { set("kAuftrag", value); }
         }
 
-        /// <summary>Der Artikel (leer bei einer Position ohne Artikel).</summary>
+        /// <summary>Der Artikel (leer bei einer Position ohne Artikel; 0, wenn er so gesetzt ist, wie der Umlagerungseditor Freipositionen anlegt und liest).</summary>
         public int? kArtikel
         {
-            get { return getInt("kArtikel") > 0 ? getInt("kArtikel") : (int?)null; }
+            get { return string.IsNullOrEmpty(get("kArtikel", true)) ? (int?)null : getInt("kArtikel"); }
             set { set("kArtikel", value); }
         }
 
