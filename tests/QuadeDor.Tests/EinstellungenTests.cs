@@ -986,6 +986,79 @@ namespace QuadeDor.Tests
             Assert.That(geloescht, Is.EqualTo(new[] { "eazybusiness_tm2:1/1" }));
         }
 
+        [Test]
+        public void GlobaleTexteVerwaltung_ShowsTheGroupsContentsPerLanguage_RefusesAContentNameTwiceInAGroup_AndSavesDroppingEmptyGroupsOnceConfirmed()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = NSubstitute.Substitute.For<CYLATRO.Wawi.Contracts.Windows.IMessageWindowService>();
+            NSubstitute.SubstituteExtensions.Returns(meldungen.ShowMessage(NSubstitute.Arg.Any<string>(), NSubstitute.Arg.Any<string>(),
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, NSubstitute.Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), NSubstitute.Arg.Any<bool>()),
+                CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            answer = (sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tSpracheUsed ORDER BY nStandard DESC")
+                    ? Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 }, new object[] { 2, "Englisch", 0 })
+                : sql.StartsWith("SELECT kGlobaleTexteGruppe, cName FROM dbo.tGlobaleTexteGruppe")
+                    ? Table(new[] { "kGlobaleTexteGruppe", "cName" }, new object[] { 5, "Versand" })
+                : sql.StartsWith("SELECT kGlobaleTexteInhalt, kGlobaleTexteGruppe, cName, cBeschreibung FROM dbo.tGlobaleTexteInhalt")
+                    ? Table(new[] { "kGlobaleTexteInhalt", "kGlobaleTexteGruppe", "cName", "cBeschreibung" }, new object[] { 8, 5, "Hinweis", "Kurz" })
+                : sql.StartsWith("SELECT kGlobaleTexteInhalt, kSprache, cWert FROM dbo.tGlobaleTexteInhaltSprache")
+                    ? Table(new[] { "kGlobaleTexteInhalt", "kSprache", "cWert" }, new object[] { 8, 1, "Danke" }, new object[] { 8, 2, "Thanks" })
+                : sql.StartsWith("INSERT INTO dbo.tGlobaleTexteInhalt ")
+                    ? drariLin.Tests.FakeConnection.Row("k", 12)
+                : null;
+            string[] baum = null;
+            string beschreibung = null, deutsch = null, englisch = null;
+            int nachDoppeltem = -1;
+            WhenShown<melveFen.Forms.Einstellungen.GlobaleTexte.GlobaleTexteVerwaltungView>(form =>
+            {
+                var texte = (TreeView)form.Controls.Find("tvTexte", true).Single();
+                baum = texte.Nodes.Cast<TreeNode>().Select(n => n.Text + string.Concat(n.Nodes.Cast<TreeNode>().Select(k => " / " + k.Text))).ToArray();
+                texte.SelectedNode = texte.Nodes[0].Nodes[0];
+                beschreibung = form.Controls.Find("tbBeschreibung", true).Single().Text;
+                deutsch = form.Controls.Find("tbWert", true).Single().Text;
+                ((ComboBox)form.Controls.Find("cbSprache", true).Single()).SelectedIndex = 1;
+                englisch = form.Controls.Find("tbWert", true).Single().Text;
+                form.Controls.Find("tbWert", true).Single().Text = "Thank you";
+                void Klick(string name) => ((Button)form.Controls.Find(name, true).Single()).PerformClick();
+                Klick("btnGruppeAnlegen");
+                texte.SelectedNode = texte.Nodes[0];
+                Klick("btnInhaltAnlegen");
+                texte.SelectedNode = texte.Nodes[0];
+                Klick("btnInhaltAnlegen");
+                Klick("btnSpeichern");
+                nachDoppeltem = fake.Statements.Count(st => !st.Key.StartsWith("SELECT"));
+                texte.SelectedNode = texte.Nodes[0].Nodes[2];
+                Klick("btnLoeschen");
+                Klick("btnSpeichern");
+            });
+
+            try
+            {
+                Assert.That(new CQuadeDor().CYLATRO_GlobaleTexteVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+            }
+            finally
+            {
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(baum, Is.EqualTo(new[] { "Versand / Hinweis" }));
+            Assert.That(new[] { beschreibung, deutsch, englisch }, Is.EqualTo(new[] { "Kurz", "Danke", "Thanks" }));
+            Assert.That(nachDoppeltem, Is.EqualTo(0));
+            // The screen's texts (an internal resource class of 001), read as the screen reads them.
+            var texteDerMeldungen = new System.Resources.ResourceManager("melveFen.Forms.Einstellungen.GlobaleTexte.Resources.GlobaleTextBausteineResources",
+                typeof(melveFen.Forms.Einstellungen.GlobaleTexte.GlobaleTexteVerwaltungView).Assembly);
+            Assert.That(NSubstitute.SubstituteExtensions.ReceivedCalls(meldungen).Select(c => c.GetArguments()[0]), Is.EqualTo(new[]
+            {
+                texteDerMeldungen.GetString("GlobaleTexteVerwaltungView_SaveChanges_Globale_Texte_sind_inkonsistent"),
+                texteDerMeldungen.GetString("GlobaleTexteVerwaltungView_SaveChanges_Leere_Gruppen_werden_nicht_gespeichert_sondern_werden_verworfen__Möchten_Sie_fortfahren_")
+            }));
+            Assert.That(fake.Sent("INSERT INTO dbo.tGlobaleTexteGruppe"), Is.Empty);
+            Assert.That(fake.Sent("INSERT INTO dbo.tGlobaleTexteInhalt ").Select(p => p["@kGruppe"] + ":" + p["@cName"]), Is.EqualTo(new[] { "5:" + texteDerMeldungen.GetString("GlobaleTexteBrowserView_InitializeLocalizations_Inhalt_anlegen") }));
+            Assert.That(fake.Sent("INSERT INTO dbo.tGlobaleTexteInhaltSprache").Select(p => p["@kInhalt"] + ":" + p["@kSprache"] + ":" + p["@cWert"]), Is.EqualTo(new[] { "8:1:Danke", "8:2:Thank you" }));
+            Assert.That(fake.Sent("DELETE FROM dbo.tGlobaleTexteInhaltSprache").Select(p => p["@kInhalt"]), Is.EqualTo(new object[] { 8, 12 }));
+        }
+
         private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
         {
             private readonly CYLATRO.Wawi.Contracts.Windows.IMessageWindowService _meldungen;

@@ -1,6 +1,5 @@
-// Stand-in: the management dialog for global texts; the first commit does not hold this screen.
-using System.Windows.Forms;
-
+// Written: opens the management of the global text building blocks (GlobaleTexteVerwaltungView); the first commit does
+// not hold this controller, only the screen's texts.
 namespace melveFen.Forms.Einstellungen.GlobaleTexte
 {
     /// <summary>
@@ -13,8 +12,8 @@ namespace melveFen.Forms.Einstellungen.GlobaleTexte
         /// </summary>
         public static void Run()
         {
-            using var frm = new Form { Text = nameof(GlobaleTexteVerwaltungController) };
-            frm.ShowDialog();
+            using var frm = new GlobaleTexteVerwaltungView();
+            frm.ShowDialog(melveFen.Classes.CppConnector.CppConnector.Instance.MainWindow);
         }
     }
 }
