@@ -51,7 +51,7 @@ namespace melveFen.Classes.Update
             this.dialogHeader.HeaderTitle = "Hinweise zum Update auf die Wawi 1.0";
             this.dialogHeader.HotlinkTitle = "Die Seite wird nicht korrekt dargestellt?";
             this.dialogHeader.HotlinkUrl = "http://handbuch.example/Checkliste:_Der_Umstieg_auf_Wawi_1.0";
-            this.dialogHeader.IconImage = Resources.jtlicon;
+            this.dialogHeader.IconImage = Properties.Resources.jtlicon;
             this.dialogHeader.Location = new Point(0, 0);
             this.dialogHeader.MaximumSize = new Size(4000, 50);
             this.dialogHeader.Name = "dialogHeader";
