@@ -16,6 +16,8 @@ using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
+using melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models;
+using prireTec.BusinessLayer.Versandverwaltung.Lieferscheinliste;
 using prireTec.BusinessLayer.Versandverwaltung.Pickliste;
 using talteNor.Actions;
 using Pickliste = melveFen.Forms.Versandverwaltung.Pickliste.Models.Pickliste;
@@ -84,6 +86,28 @@ namespace melveFen.Tests
 
             Assert.That(geladen, Is.EqualTo(1));
             Assert.That(listen.Fulfillmentauftraege.GetData().Select(auftrag => auftrag.cLieferscheinnummer), Is.EqualTo(new[] { "LS-4" }));
+        }
+
+        [Test]
+        public void DeleteAsync_DeletesTheChosenNotes_ButOneHoldingWmsStockOnlyAfterItsOwnQuestion()
+        {
+            // Note 5's goods were booked out of a WMS bin; the user may delete (4 and 5), then keeps 5 at the second question.
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kRecht FROM dbo.tRechte") ? FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.Lieferscheinverwaltung_Loeschen)
+                : sql.StartsWith("SELECT DISTINCT tLieferscheinPos.kLieferschein") ? FakeConnection.Row("kLieferschein", 5)
+                : sql.StartsWith("SELECT * FROM tLieferschein WHERE kLieferschein IN") ? FakeConnection.Row("kLieferschein", parameters.Values.First(), "cLieferscheinNr", "LS-" + parameters.Values.First())
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            _meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>()).Returns(DialogResult.Yes, DialogResult.No);
+            var lieferscheine = new[] { 4, 5 }.Select(kLieferschein => new Lieferschein(new LieferscheinBase { kLieferschein = kLieferschein, cLieferscheinNr = "LS-" + kLieferschein })).ToList();
+
+            new Versandverwaltung().DeleteAsync(new ActionRunEventArgs<IList<Lieferschein>>(lieferscheine)).GetAwaiter().GetResult();
+
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            Assert.That(fake.Sent("EXEC Versand.spLieferscheinLoeschen").Select(p => p["@kLieferschein"]), Is.EqualTo(new object[] { 4 }));
+            _meldungen.Received(2).ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
         }
 
         [Test]
