@@ -167,6 +167,166 @@ namespace melveFen.Tests
             Assert.That(fake.Sent("INSERT INTO tEingangsrechnungPos (").Count, Is.EqualTo(1));
         }
 
+        [Test]
+        public void OrderLookup_ListsTheSuppliersOpenOrders_AndTakesOverTheChosenOnesPositions()
+        {
+            VergissSpalten();
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT tLieferantenBestellung.kLieferantenBestellung, tLieferantenBestellung.cEigeneBestellnummer", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellung", 23, "cEigeneBestellnummer", "B-23", "cFremdbelegnummer", "", "dErstellt", new DateTime(2026, 3, 2),
+                        "nStatus", 5, "cLieferant", "Holz AG", "cLager", "Hauptlager");
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellung WHERE", StringComparison.Ordinal))
+                    return p.Values.OfType<int>().Contains(23)
+                        ? FakeConnection.Row("kLieferantenBestellung", 23, "kLieferant", 4, "cEigeneBestellnummer", "B-23", "nStatus", 5, "dLieferdatum", new DateTime(2026, 3, 2))
+                        : FakeConnection.Row("kLieferantenBestellung", 21, "kLieferant", 4, "cEigeneBestellnummer", "B-21", "nStatus", 5, "dLieferdatum", new DateTime(2026, 3, 1));
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungPos WHERE", StringComparison.Ordinal))
+                    return p.Values.OfType<int>().Contains(23)
+                        ? FakeConnection.Row("kLieferantenBestellungPos", 33, "kLieferantenBestellung", 23, "kArtikel", 0, "cArtNr", "A-3", "cName", "Dübel",
+                            "fMenge", 4.0, "fMengeGeliefert", 4.0, "fEKNetto", 0.5, "fUST", 19.0)
+                        : FakeConnection.Row("kLieferantenBestellungPos", 31, "kLieferantenBestellung", 21, "kArtikel", 0, "cArtNr", "A-1", "cName", "Schraube",
+                            "fMenge", 5.0, "fMengeGeliefert", 3.0, "fEKNetto", 2.0, "fUST", 19.0);
+                if (sql.StartsWith("SELECT * FROM tLieferant WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferant", 4, "cFirma", "Holz AG", "cLiefNr", "K-77", "cWaehrungISO", "EUR", "nZahlungsziel", 14);
+                if (sql.StartsWith("SELECT TOP 1 * FROM tWaehrung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR", "fFaktor", 1.0, "nStandard", 1);
+                return null;
+            });
+            DB.Verbindung = () => fake;
+            string[] aGefunden = null;
+            string[] aZeilen = null;
+            bool bGesucht = false;
+            EventHandler idle = (sender, e) =>
+            {
+                var suche = Application.OpenForms.OfType<melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen>().FirstOrDefault(f => f.Visible);
+                if (suche != null)
+                {
+                    var bestellungen = suche.Controls.OfType<ListView>().Single();
+                    aGefunden = bestellungen.Items.Cast<ListViewItem>().Select(z => z.Text).ToArray();
+                    bestellungen.Items[0].Selected = true;
+                    suche.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single(k => k.Text == "OK").PerformClick();
+                    return;
+                }
+                var form = Application.OpenForms.OfType<Eingangsrechnung>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                if (!bGesucht)
+                {
+                    bGesucht = true;
+                    ((Button)form.Controls.Find("btnBestellungSuchen", true).Single()).PerformClick();
+                    return;
+                }
+                var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvPositionen", true).Single();
+                aZeilen = liste.DataObjectList.Cast<cylatroEingangsrechnungpos>().Select(z => z.cArtNr + " " + z.fMenge).ToArray();
+                form.Close();
+            };
+            // The supplier orders list's "incoming invoice of the delivered quantities" for order 21, then its "find order".
+            var liste = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));
+            typeof(BestellungslisteController).GetField("_logger", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(liste, log4net.LogManager.GetLogger("Einkaufsverwaltung"));
+            typeof(BestellungslisteController).GetField("_bestellungslisteDataSource", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(liste, new EinkaufsverwaltungDataSource().BestellungBestellungsliste);
+            Application.Idle += idle;
+            var ende = new Timer { Interval = 30000 };
+            ende.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f is Eingangsrechnung || f is melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen).ToList().ForEach(f => f.Close());
+            ende.Start();
+            try
+            {
+                liste.ActionCreateEingangsrechnungNurGeliefertOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 21 }) }));
+            }
+            finally
+            {
+                ende.Dispose();
+                Application.Idle -= idle;
+            }
+
+            // The invoice's supplier's open orders (neither cancelled nor closed).
+            var abfrage = fake.Sent("SELECT tLieferantenBestellung.kLieferantenBestellung, tLieferantenBestellung.cEigeneBestellnummer").Single();
+            Assert.That(abfrage["@kLieferant"], Is.EqualTo(4));
+            Assert.That(aGefunden, Is.EqualTo(new[] { "B-23" }));
+            Assert.That(aZeilen, Is.EqualTo(new[] { "A-1 3", "A-3 4" }), "the chosen order's delivered position joins the invoice");
+        }
+
+        [Test]
+        public void ExtraCosts_OpensWithTheDefinedCostTypes_AndCancellingLeavesThePositionsWithoutCosts()
+        {
+            VergissSpalten();
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.Contains("FROM tEingangsrechnungZusatzkosten"))
+                {
+                    var table = FakeConnection.Row("kEingangsrechnungZusatzkosten", 1, "kZusatzkosten", 1, "cName", "Fracht");
+                    table.Rows.Add(2, 2, "Zoll");
+                    return table;
+                }
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellung WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellung", 21, "kLieferant", 4, "cEigeneBestellnummer", "B-21", "nStatus", 5, "dLieferdatum", new DateTime(2026, 3, 1));
+                if (sql.StartsWith("SELECT * FROM tLieferantenBestellungPos WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferantenBestellungPos", 31, "kLieferantenBestellung", 21, "kArtikel", 0, "cArtNr", "A-1", "cName", "Schraube",
+                        "fMenge", 5.0, "fMengeGeliefert", 3.0, "fEKNetto", 2.0, "fUST", 19.0);
+                if (sql.StartsWith("SELECT * FROM tLieferant WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferant", 4, "cFirma", "Holz AG", "cLiefNr", "K-77", "cWaehrungISO", "EUR", "nZahlungsziel", 14);
+                if (sql.StartsWith("SELECT TOP 1 * FROM tWaehrung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR", "fFaktor", 1.0, "nStandard", 1);
+                return null;
+            });
+            DB.Verbindung = () => fake;
+            int nKostenarten = -1;
+            double dKosten = -1;
+            bool bVerteilt = false;
+            EventHandler idle = (sender, e) =>
+            {
+                var verteilen = Application.OpenForms.OfType<ZusatzkostenVerteilen>().FirstOrDefault(f => f.Visible);
+                if (verteilen != null)
+                {
+                    nKostenarten = verteilen.Count;
+                    ((cylatroDialogFooter)verteilen.Controls.Find("dfFooter", true).Single()).getButton(cylatroFooterType.Cancel).PerformClick();
+                    return;
+                }
+                var form = Application.OpenForms.OfType<Eingangsrechnung>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                if (!bVerteilt)
+                {
+                    bVerteilt = true;
+                    ((Button)form.Controls.Find("btnKostenVerteilen", true).Single()).PerformClick();
+                    return;
+                }
+                var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvPositionen", true).Single();
+                dKosten = liste.DataObjectList.Cast<cylatroEingangsrechnungpos>().Sum(z => z.PosZusatzkosten.Count);
+                form.Close();
+            };
+            // The supplier orders list's "incoming invoice of the delivered quantities" for order 21, then its "spread extra costs".
+            var liste = (BestellungslisteController)FormatterServices.GetUninitializedObject(typeof(BestellungslisteController));
+            typeof(BestellungslisteController).GetField("_logger", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(liste, log4net.LogManager.GetLogger("Einkaufsverwaltung"));
+            typeof(BestellungslisteController).GetField("_bestellungslisteDataSource", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(liste, new EinkaufsverwaltungDataSource().BestellungBestellungsliste);
+            Application.Idle += idle;
+            var ende = new Timer { Interval = 30000 };
+            ende.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f is Eingangsrechnung || f is ZusatzkostenVerteilen).ToList().ForEach(f => f.Close());
+            ende.Start();
+            try
+            {
+                liste.ActionCreateEingangsrechnungNurGeliefertOnRun(this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 21 }) }));
+            }
+            finally
+            {
+                ende.Dispose();
+                Application.Idle -= idle;
+            }
+
+            Assert.That(nKostenarten, Is.EqualTo(2), "a row for each defined cost type");
+            Assert.That(dKosten, Is.EqualTo(0), "cancelled: no costs spread");
+        }
+
+        /// <summary>The record layer reads a table's columns once; these tests' orders have columns of their own.</summary>
+        private static void VergissSpalten()
+        {
+            var columns = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            lock (columns)
+            {
+                foreach (string table in new[] { "tLieferantenBestellung", "tLieferantenBestellungPos", "tLieferant", "tEingangsrechnung", "tEingangsrechnungPos" })
+                    columns.Remove(table);
+            }
+        }
+
         private static cylatroEingangsrechnungpos Position(int kArtikel, double fMenge, double fEKNetto)
         {
             return new cylatroEingangsrechnungpos { kArtikel = kArtikel, fMenge = fMenge, fEKNetto = fEKNetto };

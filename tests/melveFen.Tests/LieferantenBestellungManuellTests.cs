@@ -283,6 +283,49 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void FreePositionWithNumberAndName_OnConfirmingOpensTheNewArticlesDialog_CancellingKeepsItAFreePosition()
+        {
+            // The question whether the edited free position becomes an article: yes.
+            var meldungen = Substitute.For<IMessageWindowService>();
+            meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton>(),
+                Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(), Arg.Any<bool>()).Returns(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            DiContainer.Instance.LoadModules(new[] { new TestModule(meldungen) });
+            var fake = BestehendeBestellung((int)galviVia.Status.InBearbeitung);
+            bool dialog = false;
+            EventHandler neuerArtikel = (sender, e) =>
+            {
+                var offen = Application.OpenForms.OfType<melveFen.Forms.Amazon.PlattformVerwaltung.AmazonAngebotExArtikelImport>().FirstOrDefault(f => f.Visible);
+                if (offen == null)
+                    return;
+                dialog = true;
+                offen.DialogResult = DialogResult.Cancel;
+            };
+            cylatroLieferantenbestellungpos position = null;
+            Application.Idle += neuerArtikel;
+            try
+            {
+                Bearbeite(fake, form =>
+                {
+                    // The position list's end of editing the free position's name, as the list raises it.
+                    var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvBestellPos", true).Single();
+                    var zeile = liste.Items[0];
+                    position = (cylatroLieferantenbestellungpos)zeile.Tag;
+                    var kopf = liste.getEnabledHeader().First(h => h.Member == "cName");
+                    var ende = new talteNor.cylatroListViewEx.cylatroSubItemEndEditingEventArgs(zeile, liste.getEnabledHeader().IndexOf(kopf), "Holz", "Holz", false, kopf);
+                    typeof(talteNor.cylatroListViewEx.cylatroListViewEx).GetMethod("OnAfterCylatroSubItemEndEditing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(liste, new object[] { ende });
+                }, "btnAbbrechen");
+            }
+            finally
+            {
+                Application.Idle -= neuerArtikel;
+            }
+
+            Assert.That(dialog, Is.True, "the new article's dialog opened");
+            Assert.That(position.nPosTyp, Is.EqualTo(cylatroLieferantenbestellungpos.Positionstypen.Freiposition), "cancelled: still a free position");
+            Assert.That(fake.Sent("INSERT INTO tArtikel ("), Is.Empty);
+        }
+
+        [Test]
         public void AddArticle_ThePickerFindsTheSuppliersArticle_AndItsGatheredQuantityIsOrdered()
         {
             var fake = new FakeConnection((sql, p) =>
