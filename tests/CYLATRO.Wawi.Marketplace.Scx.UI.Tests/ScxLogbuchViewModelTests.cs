@@ -57,6 +57,9 @@ namespace CYLATRO.Wawi.Marketplace.Scx.UI.Tests
             Assert.That(logbuch.SitzungenVm, Is.Not.Null);
             Assert.That(ActivatorUtilities.CreateInstance<ScxLogbuchAdvancedSettingsViewModel>(container), Is.Not.Null);
             Assert.That(ActivatorUtilities.CreateInstance<SetMinMaxStockViewModel>(container), Is.Not.Null);
+            // The marketplace window's offer actions resolve these from the same container.
+            Assert.That(new object[] { container.GetService<IScxOfferService>(), container.GetService<IScxExternalOfferService>(), container.GetService<IScxOfferItemAssignmentService>() },
+                Has.None.Null);
         }
 
         [TestCase(true, false)]
