@@ -116,12 +116,19 @@ namespace melveFen.Tests
         private class MeldungenModule : ModuleBase
         {
             private readonly IMessageWindowService _messages;
+            private readonly CYLATRO.Wawi.Contracts.FulfillmentNetwork.IFulfillmentNetwork _netzwerk;
 
-            public MeldungenModule(IMessageWindowService messages) => _messages = messages;
+            public MeldungenModule(IMessageWindowService messages, CYLATRO.Wawi.Contracts.FulfillmentNetwork.IFulfillmentNetwork netzwerk = null)
+            {
+                _messages = messages;
+                _netzwerk = netzwerk;
+            }
 
             public override void Configure(ITypeRegistrar typeRegistrar)
             {
                 typeRegistrar.AddSingleton(_messages);
+                if (_netzwerk != null)
+                    typeRegistrar.AddSingleton(_netzwerk);
             }
         }
 
@@ -177,6 +184,62 @@ namespace melveFen.Tests
             {
                 DiContainer.Instance.LoadModules(new[] { new MeldungenModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
             }
+        }
+
+        [Test]
+        public void Logbuch_ManualSync_RunsTheWorkerUnderTheNetworksSession_AndOnlyWarnsWhileAnotherComponentHoldsIt()
+        {
+            WawiKernStartup.Run(0, false);
+            var meldungen = Substitute.For<IMessageWindowService>();
+            // The network service (029's, which needs the network's server) as the container hands it out.
+            var netzwerk = Substitute.For<CYLATRO.Wawi.Contracts.FulfillmentNetwork.IFulfillmentNetwork>();
+            netzwerk.WorkerCall().Returns(System.Threading.Tasks.Task.CompletedTask);
+            DiContainer.Instance.LoadModules(new[] { new MeldungenModule(meldungen, netzwerk) });
+            bool frei = false;
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 0)
+                : sql.Contains("MERGE dbo.tUniqueSession") ? (frei ? FakeConnection.Row("kSession", 9) : null)
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                using (var form = new Form { Width = 1200, Height = 800 })
+                {
+                    var seite = new FormBase { Dock = DockStyle.Fill, AutoSize = true, Name = "CylatroFulfillmentLogbuch" };
+                    form.Controls.Add(seite);
+                    new LogbuchController(seite);
+                    form.Show();
+                    var abgleich = (Button)form.Controls.Find("btnStartSync", true).Single(c => c is Button);
+
+                    // Another workstation holds the network's session: a warning, and no session of this one to give back.
+                    abgleich.PerformClick();
+                    Warten(() => meldungen.ReceivedCalls().Any());
+                    meldungen.Received(1).ShowMessage(Arg.Is(Resources.LogbuchController_StartSyncActionOnRunError_KeinAbgleichDaAndereKomponenteAktiv), Arg.Any<string>(),
+                        Arg.Any<MessageBoxButton>(), Arg.Is(MessageBoxIcon.Warning), Arg.Any<bool>());
+                    Assert.That(Gesendet(fake, "MERGE dbo.tUniqueSession").Single()["@cContext"], Is.EqualTo("TorveToAbgleich"));
+                    Assert.That(Gesendet(fake, "DELETE FROM dbo.tUniqueSession"), Is.Empty);
+                    netzwerk.DidNotReceive().WorkerCall();
+
+                    // Free: the worker runs under the session, which is given back afterwards.
+                    frei = true;
+                    Warten(() => abgleich.Enabled);
+                    abgleich.PerformClick();
+                    Warten(() => Gesendet(fake, "DELETE FROM dbo.tUniqueSession").Any());
+                    Assert.That(Gesendet(fake, "DELETE FROM dbo.tUniqueSession").Single()["@cContext"], Is.EqualTo("TorveToAbgleich"));
+                    netzwerk.Received(1).WorkerCall();
+                    Assert.That(meldungen.ReceivedCalls().Count(c => c.GetMethodInfo().Name == "ShowMessage" && Equals(c.GetArguments()[0], Resources.LogbuchController_StartSyncActionOnRunError_KeinAbgleichDaAndereKomponenteAktiv)), Is.EqualTo(1));
+                }
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new MeldungenModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+        }
+
+        /// <summary>The parameters of the statements that hold the text (the session's statements begin with a line break).</summary>
+        private static System.Collections.Generic.List<System.Collections.Generic.IDictionary<string, object>> Gesendet(FakeConnection fake, string text)
+        {
+            return fake.Statements.Where(s => s.Key.Contains(text)).Select(s => s.Value).ToList();
         }
 
         /// <summary>The billing's order AU-77 (77), invoiced (invoice 5) or not.</summary>

@@ -2,26 +2,37 @@ using System.Threading.Tasks;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.FulfillmentNetwork;
 using CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Shared.Sync;
+using melveFen.Classes.TorveTo;
 
 namespace CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio
 {
     /// <summary>
     /// Starts the sync with the fulfilment network by hand (the log view's buttons), through the network service the
-    /// start registers (029's FulfillmentNetwork).
+    /// start registers (029's FulfillmentNetwork), under the network's exclusive session (<see cref="TorveToSessionManager"/>;
+    /// the retry under its own, <see cref="TorveToRetrySessionManager"/>): while another component holds it, or the
+    /// network's worker is running, nothing starts.
     /// </summary>
     public static class SyncService
     {
-        /// <summary>Runs the network's worker once, unless it is running already.</summary>
+        /// <summary>Runs the network's worker once, unless another component is syncing.</summary>
         public static async Task<DraderioSyncResult> SynchroniseAsync()
         {
             var fulfillmentNetwork = DiContainer.Instance.GetInstance<IFulfillmentNetwork>();
-            if (fulfillmentNetwork.IsWorking)
+            var session = new TorveToSessionManager();
+            if (fulfillmentNetwork.IsWorking || !session.StartUniqueFulfillmentSession())
             {
                 return DraderioSyncResult.OtherComponentActive;
             }
 
-            await fulfillmentNetwork.WorkerCall();
-            return DraderioSyncResult.Success;
+            try
+            {
+                await fulfillmentNetwork.WorkerCall();
+                return DraderioSyncResult.Success;
+            }
+            finally
+            {
+                session.EndUniqueFulfillmentSession();
+            }
         }
 
         /// <summary>The number of failed tasks that can be run again.</summary>
@@ -31,11 +42,26 @@ namespace CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio
             return Task.FromResult(0);
         }
 
-        /// <summary>Runs the failed tasks again.</summary>
-        public static Task<DraderioSyncResult> RetryFailedAsync()
+        /// <summary>Runs the failed tasks again, unless another component is retrying.</summary>
+        public static async Task<DraderioSyncResult> RetryFailedAsync()
         {
-            // Stand-in: see GetFailedCountAsync; the worker runs again, which asks the network for the tasks it has not done.
-            return SynchroniseAsync();
+            var fulfillmentNetwork = DiContainer.Instance.GetInstance<IFulfillmentNetwork>();
+            var session = new TorveToRetrySessionManager();
+            if (fulfillmentNetwork.IsWorking || !session.StartUniqueFulfillmentRetrySession())
+            {
+                return DraderioSyncResult.OtherComponentActive;
+            }
+
+            try
+            {
+                // Stand-in: see GetFailedCountAsync; the worker runs again, which asks the network for the tasks it has not done.
+                await fulfillmentNetwork.WorkerCall();
+                return DraderioSyncResult.Success;
+            }
+            finally
+            {
+                session.EndUniqueFulfillmentRetrySession();
+            }
         }
     }
 }
