@@ -244,5 +244,39 @@ namespace melveFen.Tests
                 Assert.That(abfrage.Value["@p0"], Is.EqualTo("%kaeufer%"));
             }
         }
-    }
+            [Test]
+        public void AngebotsDetails_OfASale_ShowsItsListingBuyerTransactionAndShipping_InColouredSections()
+        {
+            var details = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT ebay_transaction.*, (SELECT TOP 1 ebay_xx_versandarten.cDescription", StringComparison.Ordinal))
+                    return FakeConnection.Row("kTransaction", 70, "ItemID", "110011", "TransactionID", "T70", "kBuyer", 8, "QuantityPurchased", 2,
+                        "AmountPaid", 44.97, "ConvertedTransactionPrice", 39.98, "SSS_ShippingServiceCost", 4.99, "SSS_ShippingServiceDescription", "DHL Paket");
+                if (sql.StartsWith("SELECT * FROM dbo.ebay_item WHERE ebay_item.ItemID = @ItemID", StringComparison.Ordinal))
+                    return FakeConnection.Row("kItem", 40, "ItemID", "110011", "Title", "Tischlampe", "TotalFees", 1.25, "SS_BidCount", 0);
+                if (sql.StartsWith("SELECT * FROM ebay_buyer", StringComparison.Ordinal))
+                    return FakeConnection.Row("kBuyer", 8, "UserID", "kaeufer1", "Name", "Erika Muster", "CityName", "Köln", "SA_Name", "Erika Muster");
+                return null;
+            });
+            DB.Verbindung = () => details;
+            using (var dialog = new melveFen.Forms.Ebay.Plattform.AngebotsDetails(70))
+            {
+                dialog.Show();
+                var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)dialog.Controls.Find("lv", true).Single();
+                var zeilen = Enumerable.Range(0, liste.VirtualListSize).Select(liste.getLVI).ToList();
+                string Wert(string schluessel) => zeilen.Single(z => z.SubItems[0].Text == schluessel).SubItems[1].Text;
+
+                Assert.That(Wert("Angebotsnummer"), Is.EqualTo("110011"));
+                Assert.That(Wert("Gebühren"), Does.StartWith("1"));
+                Assert.That(Wert("eBay-Name"), Is.EqualTo("kaeufer1"));
+                Assert.That(Wert("Ort"), Is.EqualTo("Köln"));
+                Assert.That(Wert("Menge"), Is.EqualTo("2"));
+                Assert.That(Wert("Versandart"), Is.EqualTo("DHL Paket"), "the description of the sale's shipping service");
+                var kaeufer = zeilen.Single(z => z.SubItems[0].Text == "KÄUFER");
+                Assert.That(kaeufer.BackColor, Is.EqualTo(melveFen.Classes.MyColors.MyRed), "a section's header takes its colour");
+                Assert.That(zeilen.Single(z => z.SubItems[0].Text == "Name").SubItems[1].BackColor, Is.Not.EqualTo(kaeufer.BackColor).And.Not.EqualTo(Color.Transparent),
+                    "its rows a lighter shade");
+            }
+        }
+}
 }

@@ -40,6 +40,13 @@ namespace prireTec.classes.solsaTec
             set { set("Status", value); }
         }
 
+        /// <summary>Die Gebühren des Angebots (ebay_item.TotalFees).</summary>
+        public double Totalfees
+        {
+            get { return getDouble("TotalFees"); }
+            set { set("TotalFees", value); }
+        }
+
         public int Quantity
         {
             get { return getInt("Quantity"); }

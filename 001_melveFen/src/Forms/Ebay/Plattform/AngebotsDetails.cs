@@ -140,7 +140,7 @@ namespace melveFen.Forms.Ebay.Plattform
                     lvi.setBackColor(MyColors.light(level1));
                 }
             }
-            lv.ContextMenu = new ContextMenu(new MenuItem[]
+            lv.ContextMenu = new System.Windows.Forms.ContextMenu(new MenuItem[]
             {
                 new MenuItem("Copy", listView_Copy)
             });
