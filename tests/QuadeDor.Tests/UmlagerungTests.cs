@@ -151,6 +151,50 @@ namespace QuadeDor.Tests
             Assert.That(new[] { abschluss["@kUmlagerung"], abschluss["@kBenutzer"] }, Is.EqualTo(new object[] { 50, 1 }));
         }
 
+        [Test]
+        public void AmazonSku_OfAPositionForAnFbaWarehouse_IsChosenFromTheAccountsOffersMappedToTheWarehouse()
+        {
+            var fake = Datenbank(fbaZiel: true);
+            string[] zeile = null;
+            bool editorErledigt = false;
+            idle = (sender, e) =>
+            {
+                var auswahl = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "UmlagerungFBA_SKUAuswahl");
+                if (auswahl != null)
+                {
+                    var liste = auswahl.Controls.Find("lvAmazonSKU", true).OfType<ListView>().Single();
+                    _ = liste.Handle;
+                    liste.Items[0].Selected = true;
+                    auswahl.DialogResult = DialogResult.OK;
+                    return;
+                }
+
+                var editor = Application.OpenForms.OfType<melveFen.Forms.Umlagerung.UmlagerungEditor>().FirstOrDefault(f => f.Visible);
+                if (editor == null)
+                    return;
+                if (!editorErledigt)
+                {
+                    editorErledigt = true;
+                    Waehle(editor, "cbQuellLager", "Hauptlager");
+                    Waehle(editor, "cbZielLager", "Amazon FBA");
+                    Suche(editor, "A-5");
+                    var positionen = editor.Controls.Find("lvPositionen", true).OfType<ListView>().Single();
+                    _ = positionen.Handle;
+                    positionen.Items[0].Selected = true;
+                    Klicke(editor, "btnAmazonSku");
+                    zeile = positionen.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(z => z.Text).ToArray();
+                    Klicke(editor, "btnAbbrechen");
+                }
+            };
+            Application.Idle += idle;
+
+            melveFen.Forms.Umlagerung.Controller.UmlagerungEditorController.Run();
+
+            Assert.That(zeile.Skip(5), Is.EqualTo(new[] { "SKU-5", "X00-5" }));
+            // The offers of the article (5) for the target warehouse's account (3) mapped to its region, as the first commit reads them.
+            Assert.That(fake.Statements.Select(s => s.Key), Has.Some.Contains("pf_amazon_angebot_mapping.kArtikel = 5").And.Contains("pf_amazon_angebot_mapping.kUser = 3").And.Contains("WarenlagerMarktplatzMapping.kWarenlager = 2"));
+        }
+
         /// <summary>Opens a stored transfer in the editor as the warehouse area's open action does.</summary>
         private static void Oeffne(int kUmlagerung)
         {
@@ -192,10 +236,18 @@ namespace QuadeDor.Tests
         /// numbers at UM-7, and the keys SQL Server gives the new rows (order 30, supplier order 40); with
         /// <paramref name="vorhanden" />, transfer 50 from 1 into 2 (not sent) is stored with them and 2 pieces of A-5.
         /// </summary>
-        private static drariLin.Tests.FakeConnection Datenbank(bool vorhanden = false)
+        private static drariLin.Tests.FakeConnection Datenbank(bool vorhanden = false, bool fbaZiel = false)
         {
             var fake = new drariLin.Tests.FakeConnection((sql, p) =>
             {
+                if (fbaZiel && sql.StartsWith("SELECT * FROM tWarenLager WHERE nAktiv = 1 ORDER BY cName"))
+                    return Lager(Tuple.Create(2, "Amazon FBA"), Tuple.Create(1, "Hauptlager"));
+                if (fbaZiel && sql.StartsWith("SELECT * FROM tWarenLager WHERE [kWarenLager]") && (int)p["@pk0"] == 2)
+                    return drariLin.Tests.FakeConnection.Row("kWarenLager", 2, "cName", "Amazon FBA", "nAktiv", 1, "nFulfillment", 2, "kUser", 3);
+                if (fbaZiel && sql.Contains("FROM dbo.pf_amazon_angebot_mapping"))
+                    return drariLin.Tests.FakeConnection.Row("cSellerSKU", "SKU-5", "cFNSKU", "X00-5", "fAnzahl", 12.0);
+                if (fbaZiel && sql.StartsWith("SELECT TOP 1 cFNSKU FROM dbo.pf_amazon_angebot_fba"))
+                    return (string)p["@cSellerSKU"] == "SKU-5" && (int)p["@kUser"] == 3 ? drariLin.Tests.FakeConnection.Row("cFNSKU", "X00-5") : null;
                 if (vorhanden && sql.StartsWith("SELECT * FROM tUmlagerung WHERE [kUmlagerung]"))
                     return drariLin.Tests.FakeConnection.Row("kUmlagerung", 50, "kBestellung", 30, "kLieferantenBestellung", 40, "kQuellLager", 1, "kZielLager", 2, "kStreckenLager", 9, "nStatus", 0);
                 if (vorhanden && sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE [kAuftrag]"))
