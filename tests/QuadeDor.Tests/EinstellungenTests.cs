@@ -1059,6 +1059,36 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("DELETE FROM dbo.tGlobaleTexteInhaltSprache").Select(p => p["@kInhalt"]), Is.EqualTo(new object[] { 8, 12 }));
         }
 
+        [Test]
+        public void Verfuegbarkeitsanfragen_ListsTheOpenRequestsWithTheirArticle_AndSpeichernDeletesTheRemovedOneOnce()
+        {
+            answer = (sql, parameters) => sql.StartsWith("SELECT a.kVerfuegbarkeitsAnfrage")
+                ? Table(new[] { "kVerfuegbarkeitsAnfrage", "kArtikel", "nStatus", "cMail", "dErstellt", "cArtNr", "cName" },
+                    new object[] { 3, 7, 0, "a@example.org", new DateTime(2026, 5, 2), "A-7", "Tasse" },
+                    new object[] { 2, 8, 1, "b@example.org", new DateTime(2026, 4, 1), "A-8", "Teller" },
+                    new object[] { 1, 7, 0, "c@example.org", new DateTime(2026, 3, 1), "A-7", "Tasse" })
+                : null;
+            string[] offen = null, alle = null;
+            WhenShown<melveFen.Classes.Einstellungen.Verfügbarkeitsanfragen.VerfuegbarkeitsanfragenForm>(form =>
+            {
+                var liste = (ListView)form.Controls.Find("lvAnfragen", true).Single();
+                string[] Zeilen() => liste.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text + " " + i.SubItems[4].Text).ToArray();
+                offen = Zeilen();
+                ((CheckBox)form.Controls.Find("cbNurOffene", true).Single()).Checked = false;
+                alle = Zeilen();
+                liste.Items[2].Selected = true;
+                ((Button)form.Controls.Find("btnLoeschen", true).Single()).PerformClick();
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+                ((Button)form.Controls.Find("btnSpeichern", true).Single()).PerformClick();
+            });
+
+            Assert.That(new CQuadeDor().CYLATRO_Verfuegbarkeitsanfragen("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+
+            Assert.That(offen, Is.EqualTo(new[] { "A-7 a@example.org offen", "A-7 c@example.org offen" }));
+            Assert.That(alle, Is.EqualTo(new[] { "A-7 a@example.org offen", "A-8 b@example.org erledigt", "A-7 c@example.org offen" }));
+            Assert.That(fake.Sent("DELETE FROM tVerfuegbarkeitsAnfrage").Select(p => p["@kVerfuegbarkeitsAnfrage"]), Is.EqualTo(new object[] { 1 }));
+        }
+
         private sealed class Meldungen : CYLATRO.Infrastructure.Modularity.ModuleBase
         {
             private readonly CYLATRO.Wawi.Contracts.Windows.IMessageWindowService _meldungen;

@@ -1,15 +1,14 @@
-// Stand-in: the availability request settings; the first commit does not hold this screen.
-using System.Windows.Forms;
-
+// Written: opens the availability requests' window (VerfuegbarkeitsanfragenForm); the first commit does not hold this
+// controller, only the window's list.
 namespace melveFen.Classes.Einstellungen.Verfügbarkeitsanfragen
 {
     public static class VerfuegbarkeitsanfragenController
     {
         public static void Run()
         {
-            using (var form = new Form { Text = nameof(VerfuegbarkeitsanfragenController) })
+            using (var form = new VerfuegbarkeitsanfragenForm())
             {
-                form.ShowDialog();
+                form.ShowDialog(melveFen.Classes.CppConnector.CppConnector.Instance.MainWindow);
             }
         }
     }
