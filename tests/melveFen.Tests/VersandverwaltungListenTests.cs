@@ -79,6 +79,56 @@ namespace melveFen.Tests
             }
         }
 
+        /// <summary>
+        /// The tracking parcel list control, wired as the window wires it: choosing a parcel reports it, and "mark as
+        /// delivered" runs with the chosen parcels.
+        /// </summary>
+        [Test]
+        public void TrackingPaketlisteControl_ShowsTheParcels_AndMarksTheChosenOneAsDelivered()
+        {
+            var fake = new FakeConnection((sql, p) =>
+                sql.StartsWith("SELECT tVersand.kVersand, tVersand.kLieferschein", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kVersand", 12, "kLieferschein", 4, "cIdentCode", "00340434", "nTrackingStatus", 100, "cLieferscheinNr", "LS-4")
+                    : null);
+            DB.Verbindung = () => fake;
+            var bereich = new VersandverwaltungDataSource();
+            var gewaehlt = new System.Collections.Generic.List<int>();
+            var zugestellt = new System.Collections.Generic.List<int>();
+            using (var form = new Form())
+            {
+                var liste = new CylatroTrackingPaketlisteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(liste);
+                form.Show();
+                liste.TrackingPakete = bereich.RequestCylatroTrackingPaketlisteDataSource(null);
+                liste.TrackingDetails = bereich.RequestCylatroTrackingDetailDataSource(null);
+                liste.TrackingMessages = bereich.RequestCylatroTrackingMessageDataSource(null);
+                liste.ActionSelectionChanged.Run += (sender, e) => gewaehlt.AddRange(e.Element.Select(paket => paket.kVersand));
+                liste.ActionMarkAsDelivered.Run += (sender, e) => zugestellt.AddRange(e.Element.Select(paket => paket.kVersand));
+                bereich.CylatroTrackingPakete.Resume();
+                var pakete = (CYLATRO.Common.Forms.ListView.DataListView)liste.Controls.Find("lvCylatroTrackingPakete", true).Single();
+                Warten(() => pakete.Items.Count > 0);
+                var zustellen = Knopf(liste, "btnMarkAsDelivered");
+                Assert.That(zustellen.Enabled, Is.False);
+
+                pakete.Items[0].Selected = true;
+                Warten(() => gewaehlt.Count > 0);
+                zustellen.PerformClick();
+
+                Assert.That(gewaehlt.Last(), Is.EqualTo(12));
+                Assert.That(zugestellt, Is.EqualTo(new[] { 12 }));
+            }
+        }
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(30);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
         [Test]
         public void Fulfillmentauftragsliste_ListsTheFulfilmentOrders_WithTheirOrdersNumberAndDeliveryAddress()
         {
