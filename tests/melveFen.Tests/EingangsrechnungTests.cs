@@ -196,6 +196,7 @@ namespace melveFen.Tests
             string[] aGefunden = null;
             string[] aZeilen = null;
             bool bGesucht = false;
+            bool bUebernommen = false;
             EventHandler idle = (sender, e) =>
             {
                 var suche = Application.OpenForms.OfType<melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.LieferantenbestellungNachschlagen>().FirstOrDefault(f => f.Visible);
@@ -213,9 +214,13 @@ namespace melveFen.Tests
                 if (!bGesucht)
                 {
                     bGesucht = true;
+                    // Returns once the lookup is closed and the chosen order taken over.
                     ((Button)form.Controls.Find("btnBestellungSuchen", true).Single()).PerformClick();
+                    bUebernommen = true;
                     return;
                 }
+                if (!bUebernommen)
+                    return;
                 var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvPositionen", true).Single();
                 aZeilen = liste.DataObjectList.Cast<cylatroEingangsrechnungpos>().Select(z => z.cArtNr + " " + z.fMenge).ToArray();
                 form.Close();
@@ -272,6 +277,7 @@ namespace melveFen.Tests
             int nKostenarten = -1;
             double dKosten = -1;
             bool bVerteilt = false;
+            bool bGeschlossen = false;
             EventHandler idle = (sender, e) =>
             {
                 var verteilen = Application.OpenForms.OfType<ZusatzkostenVerteilen>().FirstOrDefault(f => f.Visible);
@@ -287,9 +293,13 @@ namespace melveFen.Tests
                 if (!bVerteilt)
                 {
                     bVerteilt = true;
+                    // Returns once the dialog is closed.
                     ((Button)form.Controls.Find("btnKostenVerteilen", true).Single()).PerformClick();
+                    bGeschlossen = true;
                     return;
                 }
+                if (!bGeschlossen)
+                    return;
                 var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvPositionen", true).Single();
                 dKosten = liste.DataObjectList.Cast<cylatroEingangsrechnungpos>().Sum(z => z.PosZusatzkosten.Count);
                 form.Close();
