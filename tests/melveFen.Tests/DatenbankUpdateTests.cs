@@ -777,7 +777,14 @@ namespace melveFen.Tests
 
             Assert.That(daten.Channels, Has.Count.EqualTo(2));
             Assert.That(daten.Settings.Select(o => (o.cKey, o.cValue)), Is.EqualTo(new[] { ("Waehrung", "EUR") }));
-            Assert.That(sitzungen.Single().Statements.Select(s => s.Key), Is.EqualTo(new[] { "SELECT * FROM dbo.tWartungChannels", "SELECT * FROM dbo.tOptions" }));
+            // Other work of the program may open connections meanwhile: the session is the one that read the channels.
+            FakeConnection sitzung;
+            lock (sitzungen)
+            {
+                sitzung = sitzungen.Single(s => s.Sent("SELECT * FROM dbo.tWartungChannels").Any());
+            }
+
+            Assert.That(sitzung.Statements.Select(s => s.Key), Is.EqualTo(new[] { "SELECT * FROM dbo.tWartungChannels", "SELECT * FROM dbo.tOptions" }));
         }
 
         /// <summary>The rows of Report.tVorlagenset the update writes, and the templates it writes to Report.tVorlage.</summary>
