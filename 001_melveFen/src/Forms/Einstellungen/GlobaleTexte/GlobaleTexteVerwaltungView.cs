@@ -21,7 +21,8 @@ namespace melveFen.Forms.Einstellungen.GlobaleTexte
     /// description), each with a value per language in use (tGlobaleTexteInhaltSprache); tables chosen, no file names
     /// them. The tree (left) adds groups and contents, renames them in place (a group's name only once) and deletes
     /// them (a group with its contents once confirmed); the editor (right) shows the marked content's description and
-    /// its value in the chosen language. Speichern refuses contents without a name or with a name twice in a group,
+    /// its value in the chosen language. Speichern refuses a group name twice (two new groups keep the name they were
+    /// added with) and contents without a name or with a name twice in a group,
     /// drops empty groups once confirmed and writes everything; Abbrechen asks before losing changes.
     /// </summary>
     public class GlobaleTexteVerwaltungView : talteNor.cylatroForm.cylatroForm
@@ -252,13 +253,14 @@ namespace melveFen.Forms.Einstellungen.GlobaleTexte
         }
 
         /// <summary>
-        /// Writes the changes: refused while a content has no name or a name twice in its group; empty groups are
+        /// Writes the changes: refused while two groups share a name or a content has no name or a name twice in its group; empty groups are
         /// dropped once the user agrees. Deleted groups and contents go first, then each group with its contents and
         /// their values (the values of a content are written anew).
         /// </summary>
         public bool Speichern()
         {
-            if (_gruppen.Any(g => g.Inhalte.Any(i => string.IsNullOrWhiteSpace(i.Name)) || g.Inhalte.GroupBy(i => i.Name.Trim().ToLowerInvariant()).Any(n => n.Count() > 1)))
+            if (_gruppen.GroupBy(g => g.Name.Trim().ToLowerInvariant()).Any(n => n.Count() > 1)
+                || _gruppen.Any(g => g.Inhalte.Any(i => string.IsNullOrWhiteSpace(i.Name)) || g.Inhalte.GroupBy(i => i.Name.Trim().ToLowerInvariant()).Any(n => n.Count() > 1)))
             {
                 Meldungen.ShowMessage(GlobaleTextBausteineResources.GlobaleTexteVerwaltungView_SaveChanges_Globale_Texte_sind_inkonsistent, Text, MessageBoxButton.OK, MessageBoxIcon.Warning);
                 return false;
