@@ -195,6 +195,87 @@ namespace QuadeDor.Tests
             Assert.That(fake.Statements.Select(s => s.Key), Has.Some.Contains("pf_amazon_angebot_mapping.kArtikel = 5").And.Contains("pf_amazon_angebot_mapping.kUser = 3").And.Contains("WarenlagerMarktplatzMapping.kWarenlager = 2"));
         }
 
+        [Test]
+        public void FbaUmlagerung_AsksAmazonForTheShipmentPlan_AndCreatesItsShipment_BeforeTheTransferIsSaved()
+        {
+            var fake = Datenbank(fbaZiel: true);
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            // The offers' ASIN and condition are read on the data layer's connection.
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            // The waiting window waits for the call, as the program's does.
+            meldungen.When(m => m.HandleTask(Arg.Any<System.Threading.Tasks.Task>(), Arg.Any<string>(), Arg.Any<string>(), Arg.Any<bool>(), Arg.Any<System.Threading.CancellationTokenSource>(),
+                Arg.Any<CYLATRO.Shared.IProgress>(), Arg.Any<bool>())).Do(aufruf => ((System.Threading.Tasks.Task)aufruf[0]).Wait());
+            bool editorErledigt = false, planErledigt = false, ansichtErledigt = false;
+            idle = (sender, e) =>
+            {
+                var offen = Application.OpenForms.OfType<Form>().Where(f => f.Visible).ToList();
+                var auswahl = offen.FirstOrDefault(f => f.GetType().Name == "UmlagerungFBA_SKUAuswahl");
+                var plan = offen.FirstOrDefault(f => f.GetType().Name == "AnlieferungsPlanErstellen");
+                var ansicht = offen.FirstOrDefault(f => f.GetType().Name == "UmlagerungFBAView");
+                var editor = offen.OfType<melveFen.Forms.Umlagerung.UmlagerungEditor>().FirstOrDefault();
+                if (auswahl != null)
+                {
+                    var liste = auswahl.Controls.Find("lvAmazonSKU", true).OfType<ListView>().Single();
+                    _ = liste.Handle;
+                    liste.Items[0].Selected = true;
+                    auswahl.DialogResult = DialogResult.OK;
+                }
+                else if (ansicht != null && !ansichtErledigt)
+                {
+                    ansichtErledigt = true;
+                    Klicke(ansicht, "btnOk");
+                }
+                else if (plan != null && !planErledigt)
+                {
+                    planErledigt = true;
+                    var land = plan.Controls.Find("cbZielland", true).OfType<ComboBox>().Single();
+                    land.SelectedItem = "DE";
+                    Klicke(plan, "btnErstellen");
+                }
+                else if (editor != null && !editorErledigt)
+                {
+                    editorErledigt = true;
+                    Waehle(editor, "cbQuellLager", "Hauptlager");
+                    Waehle(editor, "cbZielLager", "Amazon FBA");
+                    var versandart = editor.Controls.Find("cbVersandart", true).OfType<ComboBox>().Single();
+                    versandart.SelectedIndex = 0;
+                    Suche(editor, "A-5");
+                    var positionen = editor.Controls.Find("lvPositionen", true).OfType<ListView>().Single();
+                    _ = positionen.Handle;
+                    positionen.Items[0].Selected = true;
+                    Klicke(editor, "btnAmazonSku");
+                    Klicke(editor, "btnAnlieferungsplan");
+                }
+            };
+            Application.Idle += idle;
+            string planAntwort = "{\"cResult\":\"SUCCESS\",\"oData\":{\"InboundShipmentPlan_arr\":\"[{\\\"ShipmentId\\\":\\\"FBA15\\\",\\\"DestinationFulfillmentCenterId\\\":\\\"LEJ1\\\","
+                + "\\\"ShipToAddress\\\":{\\\"Name\\\":\\\"Amazon LEJ1\\\",\\\"City\\\":\\\"Leipzig\\\"},\\\"InboundShipmentPlanItems\\\":[{\\\"SellerSku\\\":\\\"SKU-5\\\","
+                + "\\\"FulfillmentNetworkSku\\\":\\\"X00-5\\\",\\\"Quantity\\\":1}]}]\"}}";
+            string anlieferung = "{\"cResult\":\"SUCCESS\",\"oData\":{\"ShipmentConfirmationId\":\"FBA15\"}}";
+            try
+            {
+                using (var dienst = new melveFen.Tests.AmazonDienst(pfad => System.Text.Encoding.UTF8.GetBytes(pfad.EndsWith("Plan.php") ? planAntwort : anlieferung)))
+                {
+                    melveFen.Classes.Amazon.AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+
+                    melveFen.Forms.Umlagerung.Controller.UmlagerungEditorController.Run();
+
+                    Assert.That(dienst.Anfragen.Select(anfrage => anfrage.Split('|')[0]), Is.EqualTo(new[] { "/setzeFBAInboundCreateShipmentPlan.php", "/setzeFBAInboundCreateShipment.php" }));
+                    StringAssert.Contains("FBA15", dienst.Anfragen[1]);
+                }
+            }
+            finally
+            {
+                melveFen.Classes.Amazon.AmazonCalls.RenvenixDomainAmazon = null;
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            // The transfer into the FBA warehouse carries the shipment's id; Amazon's warehouse takes no supplier order.
+            Assert.That(fake.Inserted("Verkauf.tAuftrag", "cExterneAuftragsnummer"), Is.EqualTo("FBA15"));
+            Assert.That(new[] { fake.Inserted("tUmlagerung", "kZielLager"), fake.Inserted("tUmlagerung", "kLieferantenBestellung") }, Is.EqualTo(new object[] { 2, 0 }));
+            Assert.That(fake.Statements.Select(s => s.Key), Has.None.StartsWith("INSERT INTO tLieferantenBestellung"));
+        }
+
         /// <summary>Opens a stored transfer in the editor as the warehouse area's open action does.</summary>
         private static void Oeffne(int kUmlagerung)
         {
@@ -246,6 +327,17 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("kWarenLager", 2, "cName", "Amazon FBA", "nAktiv", 1, "nFulfillment", 2, "kUser", 3);
                 if (fbaZiel && sql.Contains("FROM dbo.pf_amazon_angebot_mapping"))
                     return drariLin.Tests.FakeConnection.Row("cSellerSKU", "SKU-5", "cFNSKU", "X00-5", "fAnzahl", 12.0);
+                if (fbaZiel && sql.StartsWith("SELECT * FROM tWarenLager WHERE [kWarenLager]") && (int)p["@pk0"] == 1)
+                    return drariLin.Tests.FakeConnection.Row("kWarenLager", 1, "cName", "Hauptlager", "nAktiv", 1, "nFulfillment", 0, "cStrasse", "Am Markt 1", "cPLZ", "12345",
+                        "cOrt", "Musterstadt", "cLand", "Deutschland");
+                if (fbaZiel && sql.StartsWith("SELECT * FROM tLand"))
+                    return drariLin.Tests.FakeConnection.Row("cISO", "DE", "cName", "Deutschland");
+                if (fbaZiel && sql.StartsWith("SELECT kVersandArt, cName FROM dbo.tVersandArt"))
+                    return drariLin.Tests.FakeConnection.Row("kVersandArt", 4, "cName", "DHL");
+                if (fbaZiel && sql.StartsWith("SELECT * FROM pf_user WHERE [kUser]"))
+                    return drariLin.Tests.FakeConnection.Row("kUser", 3, "cName", "Konto", "cAuthToken", "geheim");
+                if (fbaZiel && sql.Contains("pf_amazon_angebot_fba.cConditionType"))
+                    return drariLin.Tests.FakeConnection.Row("cASIN1", "B00X", "cConditionType", "NewItem");
                 if (fbaZiel && sql.StartsWith("SELECT TOP 1 cFNSKU FROM dbo.pf_amazon_angebot_fba"))
                     return (string)p["@cSellerSKU"] == "SKU-5" && (int)p["@kUser"] == 3 ? drariLin.Tests.FakeConnection.Row("cFNSKU", "X00-5") : null;
                 if (vorhanden && sql.StartsWith("SELECT * FROM tUmlagerung WHERE [kUmlagerung]"))
