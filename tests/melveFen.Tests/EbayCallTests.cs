@@ -497,8 +497,10 @@ namespace melveFen.Tests
 
                 var verkauf = new prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList.EbayTransactionBase { kEbayItem = 41, ItemId = "110041" };
                 Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayNeuWiederEinstellenTools.NeuEinstellen(verkauf), Is.EqualTo(System.Windows.Forms.DialogResult.None));
+                Assert.That(fake.Statements.Last().Key, Does.StartWith("UPDATE dbo.ebay_item SET ItemID = NULL, Sent = 'N' WHERE kItem = @kItem AND Type = 'L'"));
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayNeuWiederEinstellenTools.WiederEinstellen(Angebot(41, "110041")), Is.EqualTo(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.OK));
                 var wieder = fake.Statements.Last();
-                Assert.That(wieder.Key, Does.StartWith("UPDATE dbo.ebay_item SET cRelistedItemID = ItemID, ItemID = NULL, Sent = 'N'"));
+                Assert.That(wieder.Key, Does.StartWith("UPDATE dbo.ebay_item SET cRelistedItemID = ItemID, ItemID = NULL, Sent = 'N'"), "a relisted listing keeps its last number");
                 Assert.That(wieder.Value["@kItem"], Is.EqualTo(41));
                 Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayNeuWiederEinstellenTools.NeuEinstellen(
                     new prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList.EbayTransactionBase()), Is.EqualTo(System.Windows.Forms.DialogResult.Cancel));
@@ -508,7 +510,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void OffeneBestellungenLoeschen_DeletesOnlyTheSalesWithoutAnOrder_AfterTheUserAgrees()
+        public void OffeneBestellungenLoeschen_DeletesOnlyTheSalesWithoutAnOrder_AndKonfliktMelden_MarksEachSale_AfterTheUserAgrees()
         {
             using var dienst = new EbayDienst(path => (200, "<ok/>"));
             var fake = EbayKonten();
@@ -523,6 +525,9 @@ namespace melveFen.Tests
                 Assert.That(fake.Sent("DELETE FROM dbo.ebay_transaction").Select(p => p["@kTransaction"]), Is.EqualTo(new object[] { 70 }));
                 nachrichten.Received(1).ShowMessage(NSubstitute.Arg.Is<string>(text => text.StartsWith("1 markierte")), null,
                     CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Question, false);
+
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayBestellungsTools.KonfliktMelden(verkaeufe), Is.EqualTo(System.Windows.Forms.DialogResult.OK));
+                Assert.That(fake.Sent("UPDATE dbo.ebay_transaction SET nKonflikt = 1").Select(p => p["@kTransaction"]), Is.EqualTo(new object[] { 70, 71 }));
             });
         }
         [Test]

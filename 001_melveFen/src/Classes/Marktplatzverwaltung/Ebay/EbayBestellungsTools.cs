@@ -14,7 +14,7 @@ namespace melveFen.Classes.Marktplatzverwaltung.Ebay;
 
 /// <summary>
 /// The order lists' actions (named by the marketplace controller, in no file): the sale's listing on eBay, deleting
-/// open sales and rating the buyers.
+/// open sales, marking conflicts, a message to the buyer and rating the buyers.
 /// </summary>
 internal static class EbayBestellungsTools
 {
@@ -64,5 +64,35 @@ internal static class EbayBestellungsTools
         }).ToList();
         using var dialog = new melveFen.Forms.Ebay.Plattform.BewertungAbgeben(verkaeufe, null);
         return dialog.ShowDialog();
+    }
+
+    /// <summary>
+    /// Marks the sales as in conflict with the buyer (<c>ebay_transaction.nKonflikt</c>, which the orders lists colour)
+    /// after the user confirms it; <see cref="DialogResult.OK"/> when marked. eBay is not told: the first commit holds no
+    /// call for a dispute.
+    /// </summary>
+    internal static DialogResult KonfliktMelden(List<EbayTransactionBase> transaktionen)
+    {
+        if (transaktionen.Count == 0 || DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(
+                string.Format("Für {0} markierte Bestellungen einen Konflikt melden?", transaktionen.Count), null,
+                MessageBoxButton.YesNo, MessageBoxIcon.Question, false) != WawiDialogResult.Yes)
+        {
+            return DialogResult.Cancel;
+        }
+        foreach (var transaktion in transaktionen)
+        {
+            DB.executeCommandSQL("UPDATE dbo.ebay_transaction SET nKonflikt = 1 WHERE kTransaction = @kTransaction", new pelriTix("@kTransaction", transaktion.Id));
+        }
+        return DialogResult.OK;
+    }
+
+    /// <summary>Opens the program's message dialog for the buyer (its <c>ebay_buyer</c> record).</summary>
+    internal static void NachrichtSenden(int kBuyer)
+    {
+        var kaeufer = new cylatroEbay_buyer();
+        kaeufer.fillFromDB(kBuyer);
+        using var dialog = new melveFen.Forms.Versand.NachrichtVersenden();
+        dialog.PushDataList(new List<cylatroObject> { kaeufer });
+        dialog.ShowDialog();
     }
 }
