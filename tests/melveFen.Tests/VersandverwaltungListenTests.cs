@@ -129,8 +129,12 @@ namespace melveFen.Tests
             }
         }
 
+        /// <summary>
+        /// The fulfilment order list control, wired as the window wires it: it shows the orders with their order's number and
+        /// delivery address, and "finished" in its state menu runs with the chosen order.
+        /// </summary>
         [Test]
-        public void Fulfillmentauftragsliste_ListsTheFulfilmentOrders_WithTheirOrdersNumberAndDeliveryAddress()
+        public void Fulfillmentauftragsliste_ListsTheFulfilmentOrders_AndSetsTheChosenOnesStateFinished()
         {
             var fake = new FakeConnection((sql, p) =>
                 sql.StartsWith("SELECT tFulfillmentAuftrag.kFulfillmentAuftrag", StringComparison.Ordinal)
@@ -138,17 +142,35 @@ namespace melveFen.Tests
                         "cAuftragsNr", "AU-6", "LacFirma", "Muster GmbH", "LacVorname", "Eva", "LacName", "Muster", "LacPLZ", "10115", "LacOrt", "Berlin")
                     : null);
             DB.Verbindung = () => fake;
-            var auftraege = new VersandverwaltungDataSource().RequestFulfillmentauftragslisteDataSource(null);
-            auftraege.Resume();
+            var bereich = new VersandverwaltungDataSource();
+            var abgeschlossen = new System.Collections.Generic.List<int>();
+            using (var form = new Form())
+            {
+                var liste = new melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Forms.FulfillmentauftragslisteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(liste);
+                form.Show();
+                liste.Fulfillmentauftraege = bereich.RequestFulfillmentauftragslisteDataSource(null);
+                liste.ActionStatusAbgeschlossen.Run += (sender, e) => abgeschlossen.AddRange(e.Element.Select(auftrag => auftrag.Id));
+                bereich.Fulfillmentauftraege.Resume();
+                var auftraege = (CYLATRO.Common.Forms.ListView.DataListView)liste.Controls.Find("lvFulfillmentauftraege", true).Single();
+                Warten(() => auftraege.Items.Count > 0);
 
-            var auftrag = auftraege.GetData().Single();
+                var auftrag = bereich.Fulfillmentauftraege.GetData().Single();
+                Assert.That(new object[] { auftrag.Id, auftrag.kLieferschein, auftrag.cLieferscheinnummer, auftrag.cAuftragsNr, auftrag.nFulfillmentDienstleister },
+                    Is.EqualTo(new object[] { 7, 4, "LS-4", "AU-6", 2 }));
+                Assert.That(new[] { auftrag.LieferadresseFirma, auftrag.LieferadresseVorname, auftrag.LieferadresseNachname, auftrag.LieferadressePlz, auftrag.LieferadresseOrt },
+                    Is.EqualTo(new[] { "Muster GmbH", "Eva", "Muster", "10115", "Berlin" }));
+                Assert.That(fake.Statements.Last(s => s.Key.Contains("FROM dbo.tFulfillmentAuftrag")).Key,
+                    Does.Contain("LEFT JOIN Verkauf.tAuftragAdresse AS Lieferadresse ON Lieferadresse.kAuftrag = tFulfillmentAuftrag.kBestellung AND Lieferadresse.nTyp = 0"));
 
-            Assert.That(new object[] { auftrag.Id, auftrag.kLieferschein, auftrag.cLieferscheinnummer, auftrag.cAuftragsNr, auftrag.nFulfillmentDienstleister },
-                Is.EqualTo(new object[] { 7, 4, "LS-4", "AU-6", 2 }));
-            Assert.That(new[] { auftrag.LieferadresseFirma, auftrag.LieferadresseVorname, auftrag.LieferadresseNachname, auftrag.LieferadressePlz, auftrag.LieferadresseOrt },
-                Is.EqualTo(new[] { "Muster GmbH", "Eva", "Muster", "10115", "Berlin" }));
-            Assert.That(fake.Statements.Single(s => s.Key.Contains("FROM dbo.tFulfillmentAuftrag")).Key,
-                Does.Contain("LEFT JOIN Verkauf.tAuftragAdresse AS Lieferadresse ON Lieferadresse.kAuftrag = tFulfillmentAuftrag.kBestellung AND Lieferadresse.nTyp = 0"));
+                auftraege.Items[0].Selected = true;
+                var status = (ContextMenuStrip)typeof(melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Forms.FulfillmentauftragslisteControl)
+                    .GetField("cmsStatus", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(liste);
+                Warten(() => status.Items["tsmiAbgeschlossen"].Enabled);
+                status.Items["tsmiAbgeschlossen"].PerformClick();
+
+                Assert.That(abgeschlossen, Is.EqualTo(new[] { 7 }));
+            }
         }
 
         /// <summary>
