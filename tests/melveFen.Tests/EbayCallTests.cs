@@ -663,5 +663,34 @@ namespace melveFen.Tests
                 Assert.That(bewertungen[1].Values, Does.Contain("kaeufer71").And.Contain("T71"));
             });
         }
+        [Test]
+        public void EbayKategorieAttributeAktualisieren_FetchesEachCategorysSpecificsOnce_AndThrowsTheRefusedOnesTogether()
+        {
+            int aufrufe = 0;
+            using var dienst = new EbayDienst(path => ++aufrufe == 1
+                ? (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"oNameRecommendation_arr\":\"[{\\\"Name\\\":\\\"Marke\\\",\\\"MaxValues\\\":1}]\"}}")
+                : (500, ""));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM ebay_item", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM dbo.ebay_item", StringComparison.Ordinal))
+                    return FakeConnection.Row("kItem", parameters.Values.First(), "kEbayuser", 3, "PrimaryCategoryId", Equals(parameters.Values.First(), 44) ? 20000 : 9355);
+                if (sql.StartsWith("SELECT * FROM ebay_user", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "SiteId", 77);
+                if (sql.StartsWith("SELECT kName FROM dbo.ebay_xx_isglobalname", StringComparison.Ordinal))
+                    return FakeConnection.Row("kName", 8);
+                return null;
+            });
+            var angebote = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe.IEbayAngebotBase> { Angebot(41, "110041"), Angebot(42, "110042"), Angebot(44, "110044") };
+            MitDatenbank(dienst, fake, () =>
+            {
+                var fehler = Assert.Throws<AggregateException>(() => melveFen.Classes.Marktplatzverwaltung.Ebay.EbayGeneralOptionsTools.EbayKategorieAttributeAktualisieren(angebote));
+
+                Assert.That(dienst.Requests, Has.Count.EqualTo(2), "one call a category");
+                Assert.That(dienst.Requests[0], Does.StartWith("POST /ebay/getcategoryspecifics\n").And.Contain("name=\"CategoryID\";\r\n\r\n9355"));
+                Assert.That(dienst.Requests[1], Does.Contain("name=\"CategoryID\";\r\n\r\n20000"));
+                Assert.That(fake.Sent("DELETE FROM dbo.ebay_xx_is WHERE").Single()["@CategoryId"], Is.EqualTo(9355), "the fetched category's names are in place");
+                Assert.That(fehler.InnerExceptions.Single().Message, Does.StartWith("20000: "));
+            });
+        }
 }
 }

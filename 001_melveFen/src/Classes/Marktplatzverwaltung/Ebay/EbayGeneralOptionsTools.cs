@@ -15,7 +15,7 @@ namespace melveFen.Classes.Marktplatzverwaltung.Ebay;
 
 /// <summary>
 /// The options of the listing lists of the marketplace window (named by the marketplace controller, in no file): the
-/// listing on eBay, new categories, deleting listings and checking the running ones' durations with eBay.
+/// listing on eBay, new categories and their item specifics, deleting listings and checking the running ones' durations with eBay.
 /// </summary>
 internal static class EbayGeneralOptionsTools
 {
@@ -44,6 +44,35 @@ internal static class EbayGeneralOptionsTools
         }
         using var dialog = new melveFen.Forms.Ebay.Plattform.EbayKategorienAuswaehlen(angebote.Select(angebot => angebot.kEbayItem).ToList(), angebote[0].SiteId, mode);
         return dialog.ShowDialog();
+    }
+
+    /// <summary>
+    /// Fetches the item specifics eBay recommends for the listings' first categories (the first commit's
+    /// <see cref="melveFen.Classes.plattformen.calls.ebay.CallEbayGetCategorySpecifics"/>, as 036's
+    /// CYLATRO_EbayGetCategorySpecifics does): one call a category and account. The refused calls' errors are thrown
+    /// together, after the others ran.
+    /// </summary>
+    internal static void EbayKategorieAttributeAktualisieren(List<IEbayAngebotBase> angebote)
+    {
+        var kategorien = angebote.Select(angebot =>
+        {
+            var item = new cylatroEbay_item();
+            item.fillFromDB(angebot.kEbayItem);
+            return (item.kEbayuser, item.PrimaryCategoryId);
+        }).Where(kategorie => kategorie.PrimaryCategoryId > 0).Distinct().ToList();
+        var fehler = new List<System.Exception>();
+        foreach (var (kEbayUser, categoryId) in kategorien)
+        {
+            var call = new melveFen.Classes.plattformen.calls.ebay.CallEbayGetCategorySpecifics(new cylatroEbay_user(kEbayUser), categoryId, null) { ShowMessageBox = false };
+            if (!call.Execute())
+            {
+                fehler.Add(new System.Exception(categoryId + ": " + (call.Error ?? call.Callname)));
+            }
+        }
+        if (fehler.Count > 0)
+        {
+            throw new System.AggregateException(fehler);
+        }
     }
 
     /// <summary>
