@@ -1,3 +1,4 @@
+// Stand-in: the shipping data import that the shipping window starts (the first commit's window Forms/WawiSettings/VersanddatenImport is out of the build); a message says so.
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 

@@ -1,3 +1,4 @@
+// Stand-in: the dialog that edits a pick list, which no file holds; it names the pick list's orders and open positions.
 using System;
 using System.Linq;
 using CYLATRO.Infrastructure.Ioc;

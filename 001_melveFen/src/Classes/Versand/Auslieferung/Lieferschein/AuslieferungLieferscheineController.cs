@@ -1,3 +1,4 @@
+// Stand-in: the delivery engine's window of a context's delivery notes (the first commit's Forms/Versand/Lieferschein/LieferscheinGUI, out of the build with the engine); it opens nothing.
 namespace melveFen.Classes.Versand.Auslieferung.Lieferschein;
 
 /// <summary>

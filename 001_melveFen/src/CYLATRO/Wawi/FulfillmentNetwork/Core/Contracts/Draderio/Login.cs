@@ -1,3 +1,4 @@
+// Stand-in: the login to the fulfilment network, which no file performs or keeps; nobody is logged in.
 using System;
 using System.Reactive.Linq;
 using CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Shared;
