@@ -133,10 +133,6 @@ public partial class LieferscheinlisteControl
         }
     }
 
-    public IElementAction<IList<Lieferschein>> ActionLieferscheinBearbeiten => _actionLieferscheinBearbeiten;
-
-    public IElementAction<IList<Lieferschein>> ActionAuftragBearbeiten => _actionAuftragBearbeiten;
-
     public IElementAction<IList<Lieferschein>> ActionLieferscheinLoeschen => _actionLieferscheinLoeschen;
 
     public IElementAction<IList<Lieferschein>> ActionLieferscheinVersanddatenExportieren => _actionLieferscheinVersanddatenExportieren;
@@ -171,8 +167,6 @@ public partial class LieferscheinlisteControl
 
     public IElementAction<IList<Lieferscheinpaket>> ActionVersandmeldungenAufrufen => _actionVersandmeldungenAufrufen;
 
-    public IElementAction<IList<Lieferscheinpaket>> ActionPaketVersanddaten => _actionPaketVersanddaten;
-
     public IElementAction<IList<Lieferscheinpaket>> ActionPaketExport => _actionPaketExport;
 
     public IElementAction<IList<Lieferscheinpaket>> ActionPaketStornieren => _actionPaketStornieren;
@@ -181,33 +175,7 @@ public partial class LieferscheinlisteControl
 
     public IElementAction<Nachdruck> ActionPaketNachdruck => _actionPaketNachdruck;
 
-    public IElementAction<IList<Lieferschein>> ActionRechnungErstellen => _actionRechnungErstellen;
-
-    public IElementAction<IList<Lieferschein>> ActionRechnungErstellenMitAusgabe => _actionRechnungErstellenMitAusgabe;
-
-    public IElementAction<IList<Lieferschein>> ActionRechnungErstellenBearbeiten => _actionRechnungErstellenBearbeiten;
-
-    public IElementAction<IList<Lieferschein>> ActionRechnungErstellenGeliefert => _actionRechnungErstellenGeliefert;
-
-    public IElementAction<IList<Lieferschein>> ActionRechnungErstellenGeliefertMitAusgabe => _actionRechnungErstellenGeliefertMitAusgabe;
-
-    public IElementAction<IList<Lieferschein>> ActionRechnungErstellenGeliefertBearbeiten => _actionRechnungErstellenGeliefertBearbeiten;
-
     public IElementAction<Lieferscheinpaket> ActionLieferscheinPaketSelectionOrDataChanged => _actionLieferscheinPaketSelectionOrDataChanged;
-
-    public IElementAction<int> ActionPositionBearbeiten => _actionPositionBearbeiten;
-
-    public IElementAction<IList<Lieferscheinposition>> ActionPositionenSelectionChanged => _actionPositionenSelectionChanged;
-
-    public IElementAction<IList<Lieferschein>> ActionLieferscheinGutscheineAusgeben => _actionLieferscheinGutscheineAusgeben;
-
-    public IElementAction<IList<Lieferschein>> ActionLieferadresseKopieren => _actionLieferadresseKopieren;
-
-    public IElementAction<WorkflowItems> ActionLieferscheinWorkflowAusfuehren => _actionLieferscheinWorkflowAusfuehren;
-
-    public IElementAction<WorkflowItems> ActionPaketWorkflowAusfuehren => _actionPaketWorkflowAusfuehren;
-
-    public IElementAction<IList<Lieferschein>> ActionDraderioDetaillierteInformationOeffnen => _actionDraderioDetaillierteInformationOeffnen;
 
     /// <summary>
     /// A label is bought for exactly one message that names the two amounts the purchase's warning reads (the configured
