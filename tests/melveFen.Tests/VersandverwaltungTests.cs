@@ -16,7 +16,13 @@ using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
+using System.Threading.Tasks;
+using CYLATRO.Wawi.Contracts.FulfillmentNetwork;
+using CYLATRO.Web.B2BNetzwerk.DataContracts;
+using CYLATRO.Web.B2BNetzwerk.DataContracts.ApiProtocols.FulfillmentResponse;
+using melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Models;
 using melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models;
+using prireTec.BusinessLayer.Versandverwaltung.Fulfillmentauftragsliste;
 using prireTec.BusinessLayer.Versandverwaltung.Lieferscheinliste;
 using prireTec.BusinessLayer.Versandverwaltung.Pickliste;
 using talteNor.Actions;
@@ -108,6 +114,50 @@ namespace melveFen.Tests
             melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
             Assert.That(fake.Sent("EXEC Versand.spLieferscheinLoeschen").Select(p => p["@kLieferschein"]), Is.EqualTo(new object[] { 4 }));
             _meldungen.Received(2).ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
+        }
+
+        private sealed class Netzwerk : ModuleBase
+        {
+            private readonly IFulfillmentNetwork _netzwerk;
+
+            public Netzwerk(IFulfillmentNetwork netzwerk) => _netzwerk = netzwerk;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_netzwerk);
+        }
+
+        [Test]
+        public void FulfillmentauftragLoeschen_CancelsANetworkOrderAtTheNetwork_AndDeletesHereOnlyOneTheNetworkNeverGot()
+        {
+            // Orders 7 and 8 of the CYLATRO Fulfillment Network (provider 2): 7's order was sent there (tOutboundRef), 8's not.
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tFulfillmentAuftrag") ? FakeConnection.Row("kFulfillmentAuftrag", parameters.Values.First(), "kLieferschein", (int)parameters.Values.First() - 3,
+                    "kBestellung", (int)parameters.Values.First() == 7 ? 6 : 9, "nFulfillmentDienstleister", 2, "nStatus", 1, "cLieferscheinnummer", "LS-" + parameters.Values.First())
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            // The goods receipt dialog that the network's deletion prepares reads the data layer's connection.
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            var datenbank = prireTec.DB.DatabaseConnectionFactory;
+            var kern = Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            kern.ExecuteScalar<int>(Arg.Is<string>(sql => sql.Contains("FulfillmentNetwork.tOutboundRef")), Arg.Is<object>(o => (int)o.GetType().GetProperty("kBestellung").GetValue(o) == 6)).Returns(1);
+            prireTec.DB.DatabaseConnectionFactory = _ => kern;
+            var netzwerk = Substitute.For<IFulfillmentNetwork>();
+            netzwerk.DeleteFulfillentOrder(7).Returns(Task.FromResult(new DeleteOutboundResponse { Result = CallResult.Failed, ShowError = "Der Fulfiller packt den Auftrag schon." }));
+            DiContainer.Instance.LoadModules(new[] { new Netzwerk(netzwerk) });
+            var auftraege = new[] { 7, 8 }.Select(id => new Fulfillmentauftrag(new FulfillmentauftragBase { kFulfillmentAuftrag = id, nFulfillmentDienstleister = 2 })).ToList();
+            try
+            {
+                typeof(Versandverwaltung).GetMethod("ActionFulfillmentauftragLoeschenOnRun", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(new Versandverwaltung(), new object[] { this, new ActionRunEventArgs<IList<Fulfillmentauftrag>>(auftraege) });
+            }
+            finally
+            {
+                prireTec.DB.DatabaseConnectionFactory = datenbank;
+            }
+
+            netzwerk.Received(1).DeleteFulfillentOrder(7);
+            netzwerk.DidNotReceive().DeleteFulfillentOrder(8);
+            _meldungen.Received(1).ShowMessage(Arg.Is<string>(text => text.EndsWith("Der Fulfiller packt den Auftrag schon.")), Arg.Any<string>(), MessageBoxButton.Ok, MessageBoxIcon.Warning, false);
+            Assert.That(fake.Sent("DELETE FROM tFulfillmentAuftrag").Select(p => p.Values.Single()), Is.EqualTo(new object[] { 8 }));
         }
 
         [Test]

@@ -42,5 +42,8 @@ namespace CYLATRO.Wawi.Contracts.FulfillmentNetwork
         Task<FindFulfillmentProductResponse> FindProduct(string jfpid);
 
         Task<GetFulfillmentStockResponse> GetStock(string jfpid);
+
+        /// <summary>Cancels the fulfilment order's outbound at the network (the merchant deletes it) and marks it deleted here.</summary>
+        Task<DeleteOutboundResponse> DeleteFulfillentOrder(int kFulfillmentAuftrag);
     }
 }

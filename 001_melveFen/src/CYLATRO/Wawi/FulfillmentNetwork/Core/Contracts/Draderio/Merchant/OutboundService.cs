@@ -1,5 +1,8 @@
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Database;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Contracts.FulfillmentNetwork;
+using CYLATRO.Web.B2BNetzwerk.DataContracts;
 using CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Shared.Outbound;
 using prireTec.classes.solsaTec;
 
@@ -7,7 +10,8 @@ namespace CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant
 {
     /// <summary>
     /// The merchant's side of a fulfilment order's outbound in the fulfillment network: its order was sent there when the network
-    /// sync holds a reference for it (FulfillmentNetwork.tOutboundRef, by the order's key).
+    /// sync holds a reference for it (FulfillmentNetwork.tOutboundRef, by the order's key); it is cancelled through the first
+    /// commit's network service (029's FulfillmentNetwork.DeleteFulfillentOrder).
     /// </summary>
     public static class OutboundService
     {
@@ -33,8 +37,10 @@ namespace CYLATRO.Wawi.FulfillmentNetwork.Core.Contracts.Draderio.Merchant
                 throw new OutboundNotFoundException("Der Fulfillment-Auftrag " + key.kFulfillmentAuftrag + " ist im Fulfillment-Netzwerk nicht angemeldet.");
             }
 
-            // Stand-in: the cancellation goes to the fulfillment network's cloud, which does not run here; the result says so.
-            return new CancelOutboundResult { HasError = true, Message = "Das Fulfillment-Netzwerk ist nicht erreichbar." };
+            var response = DiContainer.Instance.GetInstance<IFulfillmentNetwork>().DeleteFulfillentOrder(key.kFulfillmentAuftrag).Result;
+            return response.Result == CallResult.Success
+                ? new CancelOutboundResult()
+                : new CancelOutboundResult { HasError = true, Message = response.ShowError ?? response.Exception?.Message ?? response.Result.ToString() };
         }
     }
 }

@@ -26,7 +26,7 @@ namespace CYLATRO.Wawi.FulfillmentNetwork.UI.Contracts.Draderio.Shared
         /// <summary>Compares the fulfilment orders with their outbounds in the network.</summary>
         public static Task ShowMerchantOutboundSync(IEnumerable<FulfillmentAuftragKey> keys)
         {
-            // Stand-in: the comparison reads the fulfillment network's cloud, which does not run here; the message says so.
+            // Stand-in: no file says what the outbound sync compares; the message says it was not run.
             cylatroMessageBox.Show("Das Fulfillment-Netzwerk ist nicht erreichbar: " + keys.Count() + " Fulfillment-Aufträge wurden nicht abgeglichen.",
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return Task.CompletedTask;
