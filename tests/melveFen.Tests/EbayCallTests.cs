@@ -497,8 +497,10 @@ namespace melveFen.Tests
 
                 var verkauf = new prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList.EbayTransactionBase { kEbayItem = 41, ItemId = "110041" };
                 Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayNeuWiederEinstellenTools.NeuEinstellen(verkauf), Is.EqualTo(System.Windows.Forms.DialogResult.None));
+                Assert.That(fake.Statements.Last().Key, Does.StartWith("UPDATE dbo.ebay_item SET ItemID = NULL, Sent = 'N' WHERE kItem = @kItem AND Type = 'L'"));
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayNeuWiederEinstellenTools.WiederEinstellen(Angebot(41, "110041")), Is.EqualTo(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.OK));
                 var wieder = fake.Statements.Last();
-                Assert.That(wieder.Key, Does.StartWith("UPDATE dbo.ebay_item SET cRelistedItemID = ItemID, ItemID = NULL, Sent = 'N'"));
+                Assert.That(wieder.Key, Does.StartWith("UPDATE dbo.ebay_item SET cRelistedItemID = ItemID, ItemID = NULL, Sent = 'N'"), "a relisted listing keeps its last number");
                 Assert.That(wieder.Value["@kItem"], Is.EqualTo(41));
                 Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayNeuWiederEinstellenTools.NeuEinstellen(
                     new prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList.EbayTransactionBase()), Is.EqualTo(System.Windows.Forms.DialogResult.Cancel));
@@ -508,7 +510,7 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void OffeneBestellungenLoeschen_DeletesOnlyTheSalesWithoutAnOrder_AfterTheUserAgrees()
+        public void OffeneBestellungenLoeschen_DeletesOnlyTheSalesWithoutAnOrder_AndKonfliktMelden_MarksEachSale_AfterTheUserAgrees()
         {
             using var dienst = new EbayDienst(path => (200, "<ok/>"));
             var fake = EbayKonten();
@@ -523,6 +525,9 @@ namespace melveFen.Tests
                 Assert.That(fake.Sent("DELETE FROM dbo.ebay_transaction").Select(p => p["@kTransaction"]), Is.EqualTo(new object[] { 70 }));
                 nachrichten.Received(1).ShowMessage(NSubstitute.Arg.Is<string>(text => text.StartsWith("1 markierte")), null,
                     CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Question, false);
+
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayBestellungsTools.KonfliktMelden(verkaeufe), Is.EqualTo(System.Windows.Forms.DialogResult.OK));
+                Assert.That(fake.Sent("UPDATE dbo.ebay_transaction SET nKonflikt = 1").Select(p => p["@kTransaction"]), Is.EqualTo(new object[] { 70, 71 }));
             });
         }
         [Test]
@@ -656,6 +661,35 @@ namespace melveFen.Tests
                 Assert.That(bewertungen, Has.Count.EqualTo(2));
                 Assert.That(bewertungen.Select(b => b.Values.OfType<string>().ToList()), Has.All.Contains("Alles bestens").And.All.Contains("Positive").And.All.Contains("N"));
                 Assert.That(bewertungen[1].Values, Does.Contain("kaeufer71").And.Contain("T71"));
+            });
+        }
+        [Test]
+        public void EbayKategorieAttributeAktualisieren_FetchesEachCategorysSpecificsOnce_AndThrowsTheRefusedOnesTogether()
+        {
+            int aufrufe = 0;
+            using var dienst = new EbayDienst(path => ++aufrufe == 1
+                ? (200, "{\"cResult\":\"SUCCESS\",\"oData\":{\"oNameRecommendation_arr\":\"[{\\\"Name\\\":\\\"Marke\\\",\\\"MaxValues\\\":1}]\"}}")
+                : (500, ""));
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM ebay_item", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM dbo.ebay_item", StringComparison.Ordinal))
+                    return FakeConnection.Row("kItem", parameters.Values.First(), "kEbayuser", 3, "PrimaryCategoryId", Equals(parameters.Values.First(), 44) ? 20000 : 9355);
+                if (sql.StartsWith("SELECT * FROM ebay_user", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM dbo.ebay_user", StringComparison.Ordinal))
+                    return FakeConnection.Row("kEbayuser", 3, "Login", "haendler", "Passwort", "geheim", "SiteId", 77);
+                if (sql.StartsWith("SELECT kName FROM dbo.ebay_xx_isglobalname", StringComparison.Ordinal))
+                    return FakeConnection.Row("kName", 8);
+                return null;
+            });
+            var angebote = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe.IEbayAngebotBase> { Angebot(41, "110041"), Angebot(42, "110042"), Angebot(44, "110044") };
+            MitDatenbank(dienst, fake, () =>
+            {
+                var fehler = Assert.Throws<AggregateException>(() => melveFen.Classes.Marktplatzverwaltung.Ebay.EbayGeneralOptionsTools.EbayKategorieAttributeAktualisieren(angebote));
+
+                Assert.That(dienst.Requests, Has.Count.EqualTo(2), "one call a category");
+                Assert.That(dienst.Requests[0], Does.StartWith("POST /ebay/getcategoryspecifics\n").And.Contain("name=\"CategoryID\";\r\n\r\n9355"));
+                Assert.That(dienst.Requests[1], Does.Contain("name=\"CategoryID\";\r\n\r\n20000"));
+                Assert.That(fake.Sent("DELETE FROM dbo.ebay_xx_is WHERE").Single()["@CategoryId"], Is.EqualTo(9355), "the fetched category's names are in place");
+                Assert.That(fehler.InnerExceptions.Single().Message, Does.StartWith("20000: "));
             });
         }
 }
