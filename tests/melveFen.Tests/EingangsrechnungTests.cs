@@ -284,6 +284,10 @@ namespace melveFen.Tests
                 if (verteilen != null)
                 {
                     nKostenarten = verteilen.Count;
+                    // A freight amount entered, as an edit of its row enters it, then cancelled.
+                    var fracht = ((talteNor.cylatroListViewEx.cylatroListViewEx)verteilen.Controls.Find("lvZusatzkosten", true).Single()).DataObjectList.Cast<cylatroEingangsrechnungposzusatzkosten>().First();
+                    fracht.dWert = 5.0;
+                    fracht.Checked = true;
                     ((cylatroDialogFooter)verteilen.Controls.Find("dfFooter", true).Single()).getButton(cylatroFooterType.Cancel).PerformClick();
                     return;
                 }
