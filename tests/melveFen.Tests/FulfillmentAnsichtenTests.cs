@@ -232,7 +232,8 @@ namespace melveFen.Tests
             }
             finally
             {
-                DiContainer.Instance.LoadModules(new[] { new MeldungenModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+                // The program's own message windows and network service again for the tests after this one.
+                DiContainer.Instance.LoadModules(new ModuleBase[] { new MeldungenModule(new CYLATRO.Wawi.Windows.MessageWindowService()), new CYLATRO.Wawi.FulfillmentNetworkModule.FulfillmentNetworkModule() });
             }
         }
 

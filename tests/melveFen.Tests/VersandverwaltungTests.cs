@@ -109,9 +109,15 @@ namespace melveFen.Tests
             _meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>()).Returns(DialogResult.Yes, DialogResult.No);
             var lieferscheine = new[] { 4, 5 }.Select(kLieferschein => new Lieferschein(new LieferscheinBase { kLieferschein = kLieferschein, cLieferscheinNr = "LS-" + kLieferschein })).ToList();
 
-            new Versandverwaltung().DeleteAsync(new ActionRunEventArgs<IList<Lieferschein>>(lieferscheine)).GetAwaiter().GetResult();
+            try
+            {
+                new Versandverwaltung().DeleteAsync(new ActionRunEventArgs<IList<Lieferschein>>(lieferscheine)).GetAwaiter().GetResult();
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
 
-            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
             Assert.That(fake.Sent("EXEC Versand.spLieferscheinLoeschen").Select(p => p["@kLieferschein"]), Is.EqualTo(new object[] { 4 }));
             _meldungen.Received(2).ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
         }
@@ -152,6 +158,8 @@ namespace melveFen.Tests
             finally
             {
                 prireTec.DB.DatabaseConnectionFactory = datenbank;
+                // The program's own network service again for the tests after this one.
+                DiContainer.Instance.LoadModules(new ModuleBase[] { new CYLATRO.Wawi.FulfillmentNetworkModule.FulfillmentNetworkModule() });
             }
 
             netzwerk.Received(1).DeleteFulfillentOrder(7);
