@@ -113,6 +113,61 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void Abrechnung_APositionsNoteEditedInTheNoteDialog_IsSavedUnderThePosition()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT COUNT(*)") ? FakeConnection.Row("n", 1)
+                : sql.StartsWith("SELECT tAbrechnung.kAbrechnung") ? FakeConnection.Row("kAbrechnung", 31, "cAbrechnungsNummer", "AB-31", "nAktiveAbrechnung", 0,
+                    "kFulfillmentLieferant", 4, "kKunde", 8)
+                : sql.StartsWith("SELECT kAbrechnungPos") ? FakeConnection.Row("kAbrechnungPos", 310, "cArtNr", "LAGER", "cName", "Lagerkosten", "cHinweis", "",
+                    "fAnzahl", 2m, "fVkNetto", 10m, "fMwSt", 19m, "fRabatt", 0m)
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler hinweis = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<melveFen.Forms.TorveTo.Forms.Hinweis.HinweisView>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                dialog.Controls.Find("txtHinweis", true).Single().Text = "Palette fehlt";
+                ((privaNix.cylatroDialogFooter)dialog.Controls.Find("cylatroDialogFooter1", true).Single()).getButton(privaNix.cylatroFooterType.Auftrag_Uebernehmen).PerformClick();
+            };
+            Application.Idle += hinweis;
+            // Bound: a note dialog still open after 20 seconds is closed, and the test fails on what is missing.
+            var ende = new Timer { Interval = 20000 };
+            ende.Tick += (sender, e) => Application.OpenForms.OfType<melveFen.Forms.TorveTo.Forms.Hinweis.HinweisView>().ToList().ForEach(f => f.Close());
+            ende.Start();
+            try
+            {
+                using (var form = new Form { Width = 1400, Height = 900 })
+                {
+                    var seite = new FormBase { Dock = DockStyle.Fill, AutoSize = true, Name = "CylatroFulfillmentAbrechnung" };
+                    form.Controls.Add(seite);
+                    new AbrechnungController(seite);
+                    form.Show();
+                    var listen = form.Controls.Find("_dataListView", true).OfType<DataListView>().ToList();
+                    Warten(() => listen.Any(l => l.Objects.OfType<AbrechnungItem>().Any()));
+                    var abrechnungsliste = listen.Single(l => l.Objects.OfType<AbrechnungItem>().Any());
+                    abrechnungsliste.SelectedItem = abrechnungsliste.Objects.OfType<AbrechnungItem>().Single();
+                    Warten(() => listen.Any(l => l.Objects.OfType<AbrechnungPositionItem>().Any()));
+                    var positionen = listen.Single(l => l.Objects.OfType<AbrechnungPositionItem>().Any());
+                    positionen.SelectedItem = positionen.Objects.OfType<AbrechnungPositionItem>().Single();
+                    var bearbeiten = (Button)positionen.Parent.Parent.Controls.Find("btnbtnEditHinweis", true).Single(c => c is Button);
+                    Warten(() => bearbeiten.Enabled);
+
+                    bearbeiten.PerformClick();
+                }
+            }
+            finally
+            {
+                ende.Dispose();
+                Application.Idle -= hinweis;
+            }
+
+            var gespeichert = fake.Sent("UPDATE FulfillmentNetwork.tAbrechnungPos SET cHinweis").Single();
+            Assert.That(new[] { gespeichert["@cHinweis"], gespeichert["@kAbrechnungPos"] }, Is.EqualTo(new object[] { "Palette fehlt", 310 }));
+        }
+
         private class MeldungenModule : ModuleBase
         {
             private readonly IMessageWindowService _messages;
