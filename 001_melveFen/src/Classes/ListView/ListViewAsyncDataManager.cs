@@ -47,6 +47,13 @@ public sealed class ListViewAsyncDataManager<T> : IDisposable
         {
             if (_disposed || loadNumber != _loadNumber || _listView.IsDisposed)
                 return;
+            // The source cancels a query still running when the next starts (VerwaltungDataSourceBase): an older load whose
+            // query started after this one's cancelled it, and its own result is dropped, so this load runs again.
+            if (task.IsCanceled || task.IsFaulted && task.Exception.GetBaseException() is OperationCanceledException)
+            {
+                Load();
+                return;
+            }
             _listView.IsLoading = false;
             if (task.IsFaulted)
                 throw task.Exception.GetBaseException();
