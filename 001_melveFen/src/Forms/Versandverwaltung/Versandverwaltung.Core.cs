@@ -57,13 +57,17 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
     }
 
     /// <summary>
-    /// Creates the window with its delivery note list (see <see cref="VersandverwaltungForm"/> for the lists it holds) and joins
-    /// the list's actions to the area's handlers.
+    /// Creates the window with its delivery note and tracking parcel lists (see <see cref="VersandverwaltungForm"/>), hands them
+    /// the data source's lists and joins their actions to the area's handlers.
     /// </summary>
     protected override VersandverwaltungForm CreateForm()
     {
         var form = new VersandverwaltungForm();
         var lieferscheine = form.LieferscheinlisteControl;
+        lieferscheine.Lieferscheine = DataSource.Lieferscheine;
+        lieferscheine.Positionen = DataSource.Lieferscheinpositionen;
+        lieferscheine.Pakete = DataSource.Lieferscheinpositionspakete;
+        lieferscheine.Meldungen = DataSource.LieferscheinpaketMeldungen;
         lieferscheine.ActionLieferscheinLoeschen.Run += async (sender, args) => await DeleteAsync(args);
         lieferscheine.ActionLieferscheinVersanddatenExportieren.Run += ActionLieferscheinVersanddatenExportierenOnRun;
         lieferscheine.ActionLieferscheinVersanddatenStornieren.Run += ActionLieferscheinVersanddatenStornierenOnRun;
@@ -86,6 +90,18 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         lieferscheine.ActionVersandmeldungenAufrufen.Run += ActionVersandmeldungenAufrufenOnRun;
         lieferscheine.ActionCopyMessageToClipboard.Run += ActionCopyMessageToClipboard_Run;
         lieferscheine.ActionBuyPrimeLabel.Run += ActionBuyPrimeLabelRun;
+
+        var tracking = form.CylatroTrackingPaketlisteControl;
+        tracking.TrackingPakete = DataSource.CylatroTrackingPakete;
+        tracking.TrackingDetails = DataSource.CylatroTrackingDetails;
+        tracking.TrackingMessages = DataSource.CylatroTrackingMessages;
+        tracking.ActionAuftragOeffnen.Run += ActionAuftragZuCylatroShippingPaketBearbeiten_Run;
+        tracking.ActionKundendatenOeffnen.Run += ActionKundendatenZuCylatroShippingPaketAnzeigen_Run;
+        tracking.ActionLieferscheinOeffnen.Run += ActionLieferscheinZuCylatroShippingPaketBearbeiten_Run;
+        tracking.ActionOnlineAufrufen.Run += ActionActionOnlineAufrufen_Run;
+        tracking.ActionLieferadresseKopieren.Run += ActionTrackingPaketLieferadresseKopierenOnRun;
+        tracking.ActionMarkAsDelivered.Run += ActionCylatroShippingPaketResolveError_Run;
+        tracking.ActionSelectionChanged.Run += ActionCylatroShippingPaketeSelectionChanged_Run;
         return form;
     }
 

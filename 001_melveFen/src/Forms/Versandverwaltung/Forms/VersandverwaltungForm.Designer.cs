@@ -28,30 +28,69 @@ namespace melveFen.Forms.Versandverwaltung.Forms
         /// </summary>
         private void InitializeComponent()
         {
+            tcVersand = new System.Windows.Forms.TabControl();
+            tpLieferscheine = new System.Windows.Forms.TabPage();
+            tpTracking = new System.Windows.Forms.TabPage();
             lieferscheinlisteControl = new melveFen.Forms.Versandverwaltung.Lieferscheinliste.Forms.LieferscheinlisteControl();
+            cylatroTrackingPaketlisteControl = new melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms.CylatroTrackingPaketlisteControl();
+            tcVersand.SuspendLayout();
+            tpLieferscheine.SuspendLayout();
+            tpTracking.SuspendLayout();
             SuspendLayout();
+            // 
+            // tcVersand
+            // 
+            tcVersand.Controls.Add(tpLieferscheine);
+            tcVersand.Controls.Add(tpTracking);
+            tcVersand.Dock = System.Windows.Forms.DockStyle.Fill;
+            tcVersand.Name = "tcVersand";
+            tcVersand.SelectedIndex = 0;
+            tcVersand.TabIndex = 0;
+            // 
+            // tpLieferscheine
+            // 
+            tpLieferscheine.Controls.Add(lieferscheinlisteControl);
+            tpLieferscheine.Name = "tpLieferscheine";
+            tpLieferscheine.Text = "Lieferscheine";
+            // 
+            // tpTracking
+            // 
+            tpTracking.Controls.Add(cylatroTrackingPaketlisteControl);
+            tpTracking.Name = "tpTracking";
+            tpTracking.Text = "Tracking";
             // 
             // lieferscheinlisteControl
             // 
             lieferscheinlisteControl.Dock = System.Windows.Forms.DockStyle.Fill;
-            lieferscheinlisteControl.Location = new System.Drawing.Point(0, 0);
             lieferscheinlisteControl.Name = "lieferscheinlisteControl";
-            lieferscheinlisteControl.Size = new System.Drawing.Size(1184, 761);
             lieferscheinlisteControl.TabIndex = 0;
+            // 
+            // cylatroTrackingPaketlisteControl
+            // 
+            cylatroTrackingPaketlisteControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            cylatroTrackingPaketlisteControl.Name = "cylatroTrackingPaketlisteControl";
+            cylatroTrackingPaketlisteControl.TabIndex = 0;
             // 
             // VersandverwaltungForm
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(1184, 761);
-            Controls.Add(lieferscheinlisteControl);
+            Controls.Add(tcVersand);
             Name = "VersandverwaltungForm";
             Text = "Versandverwaltung";
+            tpTracking.ResumeLayout(false);
+            tpLieferscheine.ResumeLayout(false);
+            tcVersand.ResumeLayout(false);
             ResumeLayout(false);
         }
 
         #endregion
 
+        private System.Windows.Forms.TabControl tcVersand;
+        private System.Windows.Forms.TabPage tpLieferscheine;
+        private System.Windows.Forms.TabPage tpTracking;
         private melveFen.Forms.Versandverwaltung.Lieferscheinliste.Forms.LieferscheinlisteControl lieferscheinlisteControl;
+        private melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms.CylatroTrackingPaketlisteControl cylatroTrackingPaketlisteControl;
     }
 }
