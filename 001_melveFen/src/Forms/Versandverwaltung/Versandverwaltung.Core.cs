@@ -6,12 +6,14 @@ using melveFen.Classes.Ausgabe.Queues;
 using melveFen.Classes.CylatroShippingService;
 using melveFen.Classes.Versand.VersanddatenExport;
 using melveFen.Classes.Versand.VersanddatenImport.Handler;
+using melveFen.Forms.Fulfillment;
 using melveFen.Forms.Verkaufsverwaltung;
 using melveFen.Forms.Verkaufsverwaltung.Resources;
 using melveFen.Forms.Verkaufsverwaltung.Service;
 using melveFen.Forms.Versandverwaltung.Forms;
 using melveFen.Forms.Versandverwaltung.Models;
 using melveFen.Forms.Versandverwaltung.Service;
+using prireTec.Attributes;
 using prireTec.classes.solsaTec;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.ShippingCloud.Core.Contracts;
@@ -57,7 +59,7 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
     }
 
     /// <summary>
-    /// Creates the window with its delivery note and tracking parcel lists (see <see cref="VersandverwaltungForm"/>), hands them
+    /// Creates the window with its delivery note, tracking parcel and fulfilment order lists (see <see cref="VersandverwaltungForm"/>), hands them
     /// the data source's lists and joins their actions to the area's handlers.
     /// </summary>
     protected override VersandverwaltungForm CreateForm()
@@ -102,6 +104,25 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         tracking.ActionLieferadresseKopieren.Run += ActionTrackingPaketLieferadresseKopierenOnRun;
         tracking.ActionMarkAsDelivered.Run += ActionCylatroShippingPaketResolveError_Run;
         tracking.ActionSelectionChanged.Run += ActionCylatroShippingPaketeSelectionChanged_Run;
+
+        var fulfillment = form.FulfillmentauftragslisteControl;
+        fulfillment.Fulfillmentauftraege = DataSource.Fulfillmentauftraege;
+        fulfillment.Positionen = DataSource.Fulfillmentauftragspositionen;
+        fulfillment.ActionSelectionChanged.Run += ActionFulfillmentauftraegeSelectionChangedOnRun;
+        fulfillment.ActionLieferscheinOeffnen.Run += ActionAuftragLieferscheinÖffnenOnRun;
+        fulfillment.ActionAuftragOeffnen.Run += ActionAuftragAuftragÖffnenOnRun;
+        fulfillment.ActionAnAmazonSenden.Run += ActionFulfillmentauftragAnAmazonSendenOnRun;
+        fulfillment.ActionLoeschen.Run += ActionFulfillmentauftragLoeschenOnRun;
+        fulfillment.ActionStatusOffen.Run += (sender, args) => ActionFulfillmentauftragStatusAendernOnRun(sender, args, 1);
+        fulfillment.ActionStatusInBearbeitung.Run += (sender, args) => ActionFulfillmentauftragStatusAendernOnRun(sender, args, 30);
+        fulfillment.ActionStatusAbgeschlossen.Run += (sender, args) => ActionFulfillmentauftragStatusAendernOnRun(sender, args, 50);
+        fulfillment.ActionAuftragAlsEmail.Run += (sender, args) => ActionFulfillmentauftragAusgabeOnRun(sender, args, FulfillmentAuftragSenden.FulfillmentAuftragSenden);
+        fulfillment.ActionAuftragAlsFax.Run += (sender, args) => ActionFulfillmentauftragAusgabeOnRun(sender, args, FulfillmentAuftragSenden.FulfillmentAuftragFaxen);
+        fulfillment.ActionAuftragDrucken.Run += (sender, args) => ActionFulfillmentauftragAusgabeOnRun(sender, args, FulfillmentAuftragSenden.FulfillmentAuftragDrucken);
+        fulfillment.ActionLieferscheinDrucken.Run += (sender, args) => ActionFulfillmentauftragAusgabeOnRun(sender, args, FulfillmentAuftragSenden.LieferscheinDrucken);
+        fulfillment.ActionAuftragSpeichern.Run += (sender, args) => ActionFulfillmentauftragAusgabeSpeichernOderExportierenOnRun(sender, args, AusgabeModus.Speichern);
+        fulfillment.ActionAuftragExportieren.Run += (sender, args) => ActionFulfillmentauftragAusgabeSpeichernOderExportierenOnRun(sender, args, AusgabeModus.Export);
+        fulfillment.ActionLieferadresseKopieren.Run += ActionFulfillmentauftragLieferadresseKopierenOnRun;
         return form;
     }
 

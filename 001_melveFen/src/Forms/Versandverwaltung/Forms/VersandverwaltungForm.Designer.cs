@@ -31,17 +31,21 @@ namespace melveFen.Forms.Versandverwaltung.Forms
             tcVersand = new System.Windows.Forms.TabControl();
             tpLieferscheine = new System.Windows.Forms.TabPage();
             tpTracking = new System.Windows.Forms.TabPage();
+            tpFulfillment = new System.Windows.Forms.TabPage();
             lieferscheinlisteControl = new melveFen.Forms.Versandverwaltung.Lieferscheinliste.Forms.LieferscheinlisteControl();
             cylatroTrackingPaketlisteControl = new melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms.CylatroTrackingPaketlisteControl();
+            fulfillmentauftragslisteControl = new melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Forms.FulfillmentauftragslisteControl();
             tcVersand.SuspendLayout();
             tpLieferscheine.SuspendLayout();
             tpTracking.SuspendLayout();
+            tpFulfillment.SuspendLayout();
             SuspendLayout();
             // 
             // tcVersand
             // 
             tcVersand.Controls.Add(tpLieferscheine);
             tcVersand.Controls.Add(tpTracking);
+            tcVersand.Controls.Add(tpFulfillment);
             tcVersand.Dock = System.Windows.Forms.DockStyle.Fill;
             tcVersand.Name = "tcVersand";
             tcVersand.SelectedIndex = 0;
@@ -59,6 +63,12 @@ namespace melveFen.Forms.Versandverwaltung.Forms
             tpTracking.Name = "tpTracking";
             tpTracking.Text = "Tracking";
             // 
+            // tpFulfillment
+            // 
+            tpFulfillment.Controls.Add(fulfillmentauftragslisteControl);
+            tpFulfillment.Name = "tpFulfillment";
+            tpFulfillment.Text = "Fulfillment";
+            // 
             // lieferscheinlisteControl
             // 
             lieferscheinlisteControl.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -71,6 +81,12 @@ namespace melveFen.Forms.Versandverwaltung.Forms
             cylatroTrackingPaketlisteControl.Name = "cylatroTrackingPaketlisteControl";
             cylatroTrackingPaketlisteControl.TabIndex = 0;
             // 
+            // fulfillmentauftragslisteControl
+            // 
+            fulfillmentauftragslisteControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            fulfillmentauftragslisteControl.Name = "fulfillmentauftragslisteControl";
+            fulfillmentauftragslisteControl.TabIndex = 0;
+            // 
             // VersandverwaltungForm
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -79,6 +95,7 @@ namespace melveFen.Forms.Versandverwaltung.Forms
             Controls.Add(tcVersand);
             Name = "VersandverwaltungForm";
             Text = "Versandverwaltung";
+            tpFulfillment.ResumeLayout(false);
             tpTracking.ResumeLayout(false);
             tpLieferscheine.ResumeLayout(false);
             tcVersand.ResumeLayout(false);
@@ -90,7 +107,9 @@ namespace melveFen.Forms.Versandverwaltung.Forms
         private System.Windows.Forms.TabControl tcVersand;
         private System.Windows.Forms.TabPage tpLieferscheine;
         private System.Windows.Forms.TabPage tpTracking;
+        private System.Windows.Forms.TabPage tpFulfillment;
         private melveFen.Forms.Versandverwaltung.Lieferscheinliste.Forms.LieferscheinlisteControl lieferscheinlisteControl;
         private melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms.CylatroTrackingPaketlisteControl cylatroTrackingPaketlisteControl;
+        private melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Forms.FulfillmentauftragslisteControl fulfillmentauftragslisteControl;
     }
 }
