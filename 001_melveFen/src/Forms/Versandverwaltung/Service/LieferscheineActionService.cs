@@ -1,13 +1,15 @@
 using melveFen.Forms.Service.Base;
 using melveFen.Forms.Service.DialogMessage;
 using melveFen.Forms.Service.Logging;
+using CYLATRO.Data.Contracts.Keys;
+using melveFen.Classes.Versand.Auslieferung.Lieferschein;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.Forms.Versandverwaltung.Service;
 
 /// <summary>
 /// The shipping window's delivery note actions (in no file of the first commit; written from the window's calls): opening a
-/// note, which the first commit does through <c>AuslieferungLieferscheinUi.OpenLieferschein</c> (the delivery note dialog, out).
+/// note through the first commit's <see cref="AuslieferungLieferscheinUi"/>.
 /// </summary>
 public class LieferscheineActionService : ServiceBase
 {
@@ -27,7 +29,6 @@ public class LieferscheineActionService : ServiceBase
     public void LieferscheinOeffnen(int kLieferschein)
     {
         LogDebug(nameof(LieferscheinOeffnen));
-        // Stand-in: the delivery note dialog that AuslieferungLieferscheinUi opens (AuslieferungLieferscheineController, LieferscheinGUI) is out of the build; the note's number is shown.
-        DialogMessage.Show("Lieferschein " + new cylatroLieferschein(kLieferschein).cLieferscheinNr);
+        AuslieferungLieferscheinUi.OpenLieferschein(new LieferscheinKey(kLieferschein));
     }
 }

@@ -16,9 +16,9 @@ public static class AuslieferungLieferscheinUi
         // unshipped, or the note has no parcels (All is true on empty), see the rule: empty counts
         // as all shipped.
         var serialisierterKontext =
-            lieferschein.Pakete.All(item => item.IstVersendet)
-                ? LieferscheinContextSerializationContext.AddToExistingLieferschein
-                : LieferscheinContextSerializationContext.New;
+            lieferschein.Versand.All(item => item.IstVersendet)
+                ? LieferscheinContextSerializationContext.Versendet
+                : LieferscheinContextSerializationContext.Offen;
 
         var lieferscheinKeys =
             new List<int>
