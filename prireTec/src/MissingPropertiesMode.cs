@@ -12,6 +12,8 @@ namespace prireTec
         /// <summary>Wie <see cref="Ignore"/>: die Werte aus der Datenbank bleiben alle erhalten.</summary>
         IgnoreWithDataFromDb,
         /// <summary>Eine solche Spalte ist ein Fehler: das Laden wirft eine Ausnahme, die sie nennt.</summary>
-        Exception
+        Exception,
+        /// <summary>Ungeprüft: solche Spalten (etwa die einer verbundenen Tabelle) werden wie alle anderen als Werte übernommen.</summary>
+        NoCheck
     }
 }

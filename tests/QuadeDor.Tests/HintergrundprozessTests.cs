@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -80,6 +82,73 @@ namespace QuadeDor.Tests
             finally
             {
                 server.Stop();
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        /// <summary>
+        /// Below the mails, the workflows' log: a run of a workflow on an order is listed with the workflow's name and the
+        /// object, its entries numbered in the order they were written (the query returns them newest first), each with its
+        /// action's name; the log is read for the last seven days up to the end of today.
+        /// </summary>
+        [Test]
+        public void HintergrundprozessVerwaltung_ShowsTheWorkflowLog_ARunWithItsEntriesInTheOrderWritten()
+        {
+            Guid lauf = Guid.NewGuid();
+            string aktion = new melveFen.Workflows.Core.Aktionen.WorkflowActionFactory().SerializeAktion(new melveFen.Workflows.Aktionen.cylatroAktionPaketStatus());
+            var connection = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.Contains("FROM tWorkflowLog"))
+                {
+                    DataTable eintraege = FakeConnection.Row("kWorkflowLog", 12, "kWorkflow", 5, "kWorkflowAktion", 0, "kObjektPk", 7, "kBenutzer", 1, "dDatum", DateTime.Today.AddHours(9).AddSeconds(1),
+                        "cLog", "Workflow beendet", "cArbeitsplatz", "PC", "cObjectId", "AU-2024-7", "nTyp", 1, "uniqueId", lauf, "cAktion", "", "WorkflowName", "Versand melden");
+                    eintraege.Rows.Add(11, 5, 40, 7, 1, DateTime.Today.AddHours(9), "Paket zugestellt", "PC", "AU-2024-7", 3, lauf, aktion, "Versand melden");
+                    return eintraege;
+                }
+                return sql.Contains("FROM tWorkflow") ? FakeConnection.Row("kWorkflow", 5, "cName", "Versand melden", "nObjekt", 2, "nEvent", 1, "nPos", 0, "nBedingungVerknuepfung", 0) : null;
+            });
+            prireTec.DB.Verbindung = () => connection;
+            try
+            {
+                string[] laeufe = null;
+                string[][] details = null;
+                EventHandler idle = null;
+                idle = (sender, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "BackgroundQueueForm");
+                    var liste = (ListView)form?.Controls.Find("listWorkflows", true).SingleOrDefault();
+                    if (liste == null || liste.Items.Count == 0)
+                        return;
+                    Application.Idle -= idle;
+                    laeufe = liste.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text + " | " + item.SubItems[2].Text).ToArray();
+                    liste.Items[0].Selected = true;
+                    details = ((ListView)form.Controls.Find("listDetails", true).Single()).Items.Cast<ListViewItem>()
+                        .Select(item => item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text).ToArray()).ToArray();
+                    ((Button)form.Controls.Find("btnOk", true).Single()).PerformClick();
+                };
+                var zeit = new Timer { Interval = 60000 };
+                zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                Application.Idle += idle;
+                zeit.Start();
+                try
+                {
+                    Assert.That(new CQuadeDor().CYLATRO_HintergrundprozessVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+                }
+                finally
+                {
+                    zeit.Dispose();
+                    Application.Idle -= idle;
+                }
+
+                Assert.That(laeufe, Is.EqualTo(new[] { "Versand melden | AU-2024-7" }), "the workflow log shows no run");
+                Assert.That(details.Select(zeile => zeile[0] + " " + zeile[2] + " " + zeile[3] + " " + zeile[4]),
+                    Is.EqualTo(new[] { "1 Paket als zugestellt markieren Error Paket zugestellt", "2  Info Workflow beendet" }));
+                IDictionary<string, object> filter = connection.Statements.Single(s => s.Key.Contains("FROM tWorkflowLog")).Value;
+                Assert.That(filter["@from"], Is.EqualTo(DateTime.Today.AddDays(-7)));
+                Assert.That(filter["@to"], Is.EqualTo(DateTime.Today.AddDays(1).AddSeconds(-1)));
+            }
+            finally
+            {
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             }
         }

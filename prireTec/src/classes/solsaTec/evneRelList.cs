@@ -13,5 +13,11 @@ namespace prireTec.classes.solsaTec
             return new evneRelList().FindCompleteBySql("nObjekt = @nObjekt AND nEvent = @nEvent", "nPos, kWorkflow",
                 new pelriTix("nObjekt", nObjekt), new pelriTix("nEvent", nEvent));
         }
+
+        /// <summary>Alle Workflows, nach Namen (die Filter des Workflow-Logbuchs und der Warteschlange bieten sie an).</summary>
+        public static List<evneRel> FindAll()
+        {
+            return new evneRelList().FindCompleteBySql("1 = 1", "cName, kWorkflow");
+        }
     }
 }
