@@ -1,3 +1,4 @@
+// Stand-in: the billing's check of the merchants' storage cost rules, which no table any file names holds: nothing to check.
 using System.Collections.Generic;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Wawi.Abrechnung.UI.Contracts;
