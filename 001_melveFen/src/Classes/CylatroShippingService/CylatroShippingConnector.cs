@@ -58,11 +58,16 @@ namespace melveFen.Classes.CylatroShippingService
         {
             var versand = cylatroVersandList.FindByVersand(kVersand).First();
             _licenseValidator.CheckForShippingLicense(versand);
+            DruckeDokumente(versand, type => documentType == null || type == documentType);
+        }
 
-            var printer = new CylatroShippingDocumentPrinter(new ShippingLabelPrinterConfigProvider(this.GetDependencyResolver().GetInstance<IShippingDruckEinstellungenRepository>()));
-            foreach (var document in cylatroShippingdocumentList.FindByKVersand(kVersand).Where(document => documentType == null || document.DocumentType == documentType))
+        /// <summary>Prints the package's stored documents of the types chosen on the printers set up for its shipping method's carrier.</summary>
+        internal static void DruckeDokumente(cylatroVersand versand, System.Func<ShippingDocumentType, bool> gewaehlt)
+        {
+            var printer = new CylatroShippingDocumentPrinter(new ShippingLabelPrinterConfigProvider(DiContainer.Instance.GetInstance<IShippingDruckEinstellungenRepository>()));
+            foreach (var document in cylatroShippingdocumentList.FindByKVersand(versand.kVersand).Where(document => gewaehlt(document.DocumentType)))
             {
-                printer.PrintDocument(document.DocumentType, document.bData, versand.kVersandArt, versand.Auftrag.cAuftragsNr, kVersand);
+                printer.PrintDocument(document.DocumentType, document.bData, versand.kVersandArt, versand.Auftrag.cAuftragsNr, versand.kVersand);
             }
         }
 

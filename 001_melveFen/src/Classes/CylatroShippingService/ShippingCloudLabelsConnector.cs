@@ -1,12 +1,6 @@
 using System.Linq;
-using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.ShippingCloud.Core.Contracts;
-using CYLATRO.Wawi.Druckerverwaltung.Contracts;
-using melveFen.Classes.CylatroShippingService.Printing;
-using melveFen.Classes.CylatroShippingService.Printing.Configuration;
-using prireTec.classes.Models.Shipping;
 using prireTec.classes.solsaTec;
-using prireTec.classes.solsaTec.Shipping;
 
 namespace melveFen.Classes.CylatroShippingService
 {
@@ -19,12 +13,7 @@ namespace melveFen.Classes.CylatroShippingService
         /// </summary>
         public void RePrintPackageLabel(int kVersand, ShippingCloudDocumentType? documentType)
         {
-            var versand = cylatroVersandList.FindByVersand(kVersand).First();
-            var printer = new CylatroShippingDocumentPrinter(new ShippingLabelPrinterConfigProvider(this.GetDependencyResolver().GetInstance<IShippingDruckEinstellungenRepository>()));
-            foreach (var document in cylatroShippingdocumentList.FindByKVersand(kVersand).Where(document => documentType == null || (int)document.DocumentType == (int)documentType))
-            {
-                printer.PrintDocument(document.DocumentType, document.bData, versand.kVersandArt, versand.Auftrag.cAuftragsNr, kVersand);
-            }
+            CylatroShippingConnector.DruckeDokumente(cylatroVersandList.FindByVersand(kVersand).First(), type => documentType == null || (int)type == (int)documentType);
         }
     }
 }
