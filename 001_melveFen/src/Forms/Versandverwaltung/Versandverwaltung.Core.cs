@@ -6,12 +6,14 @@ using melveFen.Classes.Ausgabe.Queues;
 using melveFen.Classes.CylatroShippingService;
 using melveFen.Classes.Versand.VersanddatenExport;
 using melveFen.Classes.Versand.VersanddatenImport.Handler;
+using melveFen.Forms.Fulfillment;
 using melveFen.Forms.Verkaufsverwaltung;
 using melveFen.Forms.Verkaufsverwaltung.Resources;
 using melveFen.Forms.Verkaufsverwaltung.Service;
 using melveFen.Forms.Versandverwaltung.Forms;
 using melveFen.Forms.Versandverwaltung.Models;
 using melveFen.Forms.Versandverwaltung.Service;
+using prireTec.Attributes;
 using prireTec.classes.solsaTec;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.ShippingCloud.Core.Contracts;
@@ -57,13 +59,17 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
     }
 
     /// <summary>
-    /// Creates the window with its delivery note list (see <see cref="VersandverwaltungForm"/> for the lists it holds) and joins
-    /// the list's actions to the area's handlers.
+    /// Creates the window with its delivery note, tracking parcel and fulfilment order lists (see <see cref="VersandverwaltungForm"/>), hands them
+    /// the data source's lists and joins their actions to the area's handlers.
     /// </summary>
     protected override VersandverwaltungForm CreateForm()
     {
         var form = new VersandverwaltungForm();
         var lieferscheine = form.LieferscheinlisteControl;
+        lieferscheine.Lieferscheine = DataSource.Lieferscheine;
+        lieferscheine.Positionen = DataSource.Lieferscheinpositionen;
+        lieferscheine.Pakete = DataSource.Lieferscheinpositionspakete;
+        lieferscheine.Meldungen = DataSource.LieferscheinpaketMeldungen;
         lieferscheine.ActionLieferscheinLoeschen.Run += async (sender, args) => await DeleteAsync(args);
         lieferscheine.ActionLieferscheinVersanddatenExportieren.Run += ActionLieferscheinVersanddatenExportierenOnRun;
         lieferscheine.ActionLieferscheinVersanddatenStornieren.Run += ActionLieferscheinVersanddatenStornierenOnRun;
@@ -86,6 +92,37 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         lieferscheine.ActionVersandmeldungenAufrufen.Run += ActionVersandmeldungenAufrufenOnRun;
         lieferscheine.ActionCopyMessageToClipboard.Run += ActionCopyMessageToClipboard_Run;
         lieferscheine.ActionBuyPrimeLabel.Run += ActionBuyPrimeLabelRun;
+
+        var tracking = form.CylatroTrackingPaketlisteControl;
+        tracking.TrackingPakete = DataSource.CylatroTrackingPakete;
+        tracking.TrackingDetails = DataSource.CylatroTrackingDetails;
+        tracking.TrackingMessages = DataSource.CylatroTrackingMessages;
+        tracking.ActionAuftragOeffnen.Run += ActionAuftragZuCylatroShippingPaketBearbeiten_Run;
+        tracking.ActionKundendatenOeffnen.Run += ActionKundendatenZuCylatroShippingPaketAnzeigen_Run;
+        tracking.ActionLieferscheinOeffnen.Run += ActionLieferscheinZuCylatroShippingPaketBearbeiten_Run;
+        tracking.ActionOnlineAufrufen.Run += ActionActionOnlineAufrufen_Run;
+        tracking.ActionLieferadresseKopieren.Run += ActionTrackingPaketLieferadresseKopierenOnRun;
+        tracking.ActionMarkAsDelivered.Run += ActionCylatroShippingPaketResolveError_Run;
+        tracking.ActionSelectionChanged.Run += ActionCylatroShippingPaketeSelectionChanged_Run;
+
+        var fulfillment = form.FulfillmentauftragslisteControl;
+        fulfillment.Fulfillmentauftraege = DataSource.Fulfillmentauftraege;
+        fulfillment.Positionen = DataSource.Fulfillmentauftragspositionen;
+        fulfillment.ActionSelectionChanged.Run += ActionFulfillmentauftraegeSelectionChangedOnRun;
+        fulfillment.ActionLieferscheinOeffnen.Run += ActionAuftragLieferscheinÖffnenOnRun;
+        fulfillment.ActionAuftragOeffnen.Run += ActionAuftragAuftragÖffnenOnRun;
+        fulfillment.ActionAnAmazonSenden.Run += ActionFulfillmentauftragAnAmazonSendenOnRun;
+        fulfillment.ActionLoeschen.Run += ActionFulfillmentauftragLoeschenOnRun;
+        fulfillment.ActionStatusOffen.Run += (sender, args) => ActionFulfillmentauftragStatusAendernOnRun(sender, args, 1);
+        fulfillment.ActionStatusInBearbeitung.Run += (sender, args) => ActionFulfillmentauftragStatusAendernOnRun(sender, args, 30);
+        fulfillment.ActionStatusAbgeschlossen.Run += (sender, args) => ActionFulfillmentauftragStatusAendernOnRun(sender, args, 50);
+        fulfillment.ActionAuftragAlsEmail.Run += (sender, args) => ActionFulfillmentauftragAusgabeOnRun(sender, args, FulfillmentAuftragSenden.FulfillmentAuftragSenden);
+        fulfillment.ActionAuftragAlsFax.Run += (sender, args) => ActionFulfillmentauftragAusgabeOnRun(sender, args, FulfillmentAuftragSenden.FulfillmentAuftragFaxen);
+        fulfillment.ActionAuftragDrucken.Run += (sender, args) => ActionFulfillmentauftragAusgabeOnRun(sender, args, FulfillmentAuftragSenden.FulfillmentAuftragDrucken);
+        fulfillment.ActionLieferscheinDrucken.Run += (sender, args) => ActionFulfillmentauftragAusgabeOnRun(sender, args, FulfillmentAuftragSenden.LieferscheinDrucken);
+        fulfillment.ActionAuftragSpeichern.Run += (sender, args) => ActionFulfillmentauftragAusgabeSpeichernOderExportierenOnRun(sender, args, AusgabeModus.Speichern);
+        fulfillment.ActionAuftragExportieren.Run += (sender, args) => ActionFulfillmentauftragAusgabeSpeichernOderExportierenOnRun(sender, args, AusgabeModus.Export);
+        fulfillment.ActionLieferadresseKopieren.Run += ActionFulfillmentauftragLieferadresseKopierenOnRun;
         return form;
     }
 
