@@ -276,6 +276,33 @@ namespace QuadeDor.Tests
             Assert.That(fake.Statements.Select(s => s.Key), Has.None.StartsWith("INSERT INTO tLieferantenBestellung"));
         }
 
+        [Test]
+        public void UmlagerungSplittenNachLagerbestand_SavesWhatTheSourceStockCovers_AndMovesTheRestIntoASecondTransfer()
+        {
+            var fake = Datenbank();
+            meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon>(),
+                Arg.Any<CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxAutoHideMode>(), Arg.Any<CYLATRO.Data.Contracts.Keys.MessageBoxAutoHideKey>(), Arg.Any<bool>())
+                .Returns(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            idle = Bearbeite(editor =>
+            {
+                Waehle(editor, "cbQuellLager", "Hauptlager");
+                Waehle(editor, "cbZielLager", "Filiale");
+                Suche(editor, "A-5");
+                Suche(editor, "A-6");
+                // The split button's menu entry "by stock" fires this action.
+                editor.Controls.Find("sbUmlagerungTeilenMain", true).Single().ContextMenuStrip.Items["miSplitLagerbestand"].PerformClick();
+            });
+            Application.Idle += idle;
+
+            melveFen.Forms.Umlagerung.Controller.UmlagerungEditorController.Run();
+
+            // Two transfers from 1 into 2: A-5 (10 in stock) in the first order, A-6 (none) in the second.
+            Assert.That(fake.Sent("INSERT INTO tUmlagerung ").Count, Is.EqualTo(2));
+            var positionen = fake.Statements.Where(s => s.Key.StartsWith("INSERT INTO Verkauf.tAuftragPosition ")).Select(s => s.Value.Values.ToList()).ToList();
+            Assert.That(positionen.Select(werte => new[] { werte.Contains(30) ? 30 : werte.Contains(130) ? 130 : 0, werte.Contains(5) ? 5 : werte.Contains(6) ? 6 : 0 }),
+                Is.EqualTo(new[] { new[] { 30, 5 }, new[] { 130, 6 } }));
+        }
+
         /// <summary>Opens a stored transfer in the editor as the warehouse area's open action does.</summary>
         private static void Oeffne(int kUmlagerung)
         {
@@ -319,6 +346,7 @@ namespace QuadeDor.Tests
         /// </summary>
         private static drariLin.Tests.FakeConnection Datenbank(bool vorhanden = false, bool fbaZiel = false)
         {
+            int auftraege = 0;
             var fake = new drariLin.Tests.FakeConnection((sql, p) =>
             {
                 if (fbaZiel && sql.StartsWith("SELECT * FROM tWarenLager WHERE nAktiv = 1 ORDER BY cName"))
@@ -357,9 +385,22 @@ namespace QuadeDor.Tests
                 if (sql.StartsWith("SELECT * FROM tWarenLager WHERE kQuellLager = @kQuellLager AND kZielLager = @kZielLager"))
                     return Lager(Tuple.Create(9, "Strecke Hauptlager - Filiale"));
                 if (sql.StartsWith("SELECT TOP 1 kArtikel FROM dbo.tArtikel WHERE cArtNr = @cArtNr"))
-                    return (string)p["@cArtNr"] == "A-5" ? drariLin.Tests.FakeConnection.Row("kArtikel", 5) : null;
+                    return (string)p["@cArtNr"] == "A-5" ? drariLin.Tests.FakeConnection.Row("kArtikel", 5) : (string)p["@cArtNr"] == "A-6" ? drariLin.Tests.FakeConnection.Row("kArtikel", 6) : null;
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE") && p.Values.Contains(6))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 6, "cArtNr", "A-6", "cName", "Mutter", "kStueckliste", 0);
                 if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
                     return drariLin.Tests.FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "kStueckliste", 0);
+                if (sql.Contains("dbo.vLagerbestandProLager AS Quelle"))
+                {
+                    // The source warehouse has 10 of A-5 and none of A-6.
+                    var bestand = new DataTable();
+                    bestand.Columns.Add("kArtikel", typeof(int));
+                    bestand.Columns.Add("fBestandQuelle", typeof(double));
+                    bestand.Columns.Add("fBestandZiel", typeof(double));
+                    foreach (int kArtikel in p.Where(w => w.Key.StartsWith("@kArtikel")).Select(w => (int)w.Value))
+                        bestand.Rows.Add(kArtikel, kArtikel == 5 ? 10.0 : 0.0, 0.0);
+                    return bestand;
+                }
                 if (sql.StartsWith("UPDATE tLaufendeNummern SET nNummer = nNummer + 1"))
                     return (string)p["@cName"] == "Umlagerung" ? drariLin.Tests.FakeConnection.Row("cNummer", "UM-8") : null;
                 if (sql == "SELECT TOP 0 * FROM Verkauf.tAuftrag")
@@ -373,7 +414,7 @@ namespace QuadeDor.Tests
                 if (sql == "SELECT TOP 0 * FROM tUmlagerung")
                     return Spalten("kUmlagerung", "kBestellung", "kLieferantenBestellung", "kQuellLager", "kZielLager", "kStreckenLager", "nStatus");
                 if (sql.StartsWith("INSERT INTO Verkauf.tAuftrag "))
-                    return drariLin.Tests.FakeConnection.Row("kAuftrag", 30);
+                    return drariLin.Tests.FakeConnection.Row("kAuftrag", 30 + 100 * auftraege++);
                 if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition "))
                     return drariLin.Tests.FakeConnection.Row("kAuftragPosition", 31);
                 if (sql.StartsWith("INSERT INTO tLieferantenBestellung "))

@@ -260,6 +260,7 @@ namespace melveFen.Forms.Umlagerung
             this.btnZwischenspeichern.Name = "btnZwischenspeichern";
             this.btnZwischenspeichern.Size = new System.Drawing.Size(120, 26);
             this.btnZwischenspeichern.Text = Resources.UmlagerungenResources.UmlagerungEditor_InitializeLocalizations_Custom3Button_Text_Zurückhalten;
+            this.sbUmlagerungTeilenMain.ContextMenuStrip = this.cmsUmlagerungTeilen;
             this.sbUmlagerungTeilenMain.Name = "sbUmlagerungTeilenMain";
             this.sbUmlagerungTeilenMain.Size = new System.Drawing.Size(120, 26);
             this.sbUmlagerungTeilenMain.Text = Resources.UmlagerungenResources.UmlagerungEditor_InitializeComponent_sbUmlagerungTeilenMain_Text;
