@@ -243,7 +243,7 @@ public class CppConnector
     /// <summary>Sets the payments of the order (the first commit's <c>ZahlungenActionService.OpenZahlungSetzten</c>).</summary>
     public void ZahlungSetzenDialog(int kBestellung) => melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.ZahlungenActionService.OpenZahlungSetzten(new CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey(kBestellung));
 
-    // Stand-in: until the first commit's delivery note screen Forms/Versand/Lieferschein/LieferscheinGUI comes in (its parts wait on the delivery note records and the output system).
+    // Stand-in: until the first commit's delivery note screen Forms/Versand/Lieferschein/LieferscheinGUI comes in with issue 24 (its parts wait on the delivery note records and the output system).
     public void OpenLieferschein(string kBestellung) => HauptprogrammFenster(nameof(OpenLieferschein));
 
     /// <summary>The payment providers' and banks' settings (the first commit's <c>ZahlungsanbieterController.Run</c>; admins only).</summary>
@@ -264,7 +264,7 @@ public class CppConnector
 
     public void SteuerschluesselverwaltungShow() => DiContainer.Instance.GetInstance<ITaxKeyManagementService>().OpenDialogAsync().GetAwaiter().GetResult();
 
-    /// <summary>The eBay listing import (WawiViewLocator.EbayLeecher: a stand-in until EbayLeecherController compiles).</summary>
+    /// <summary>The eBay listing import (WawiViewLocator.EbayLeecher: a stand-in until EbayLeecherController compiles, issue 32).</summary>
     public void EbayLeecher() => ViewLocator.EbayLeecher();
 
     /// <summary>
@@ -317,7 +317,7 @@ public class CppConnector
     /// <summary>Fetches the shipping discount profiles of every eBay account that is not locked from the eBay service.</summary>
     public void EbayShippingDiscountProfilesUpdate() => new melveFen.Classes.plattformen.calls.EbayShippingDiscountProfilesUpdate();
 
-    // Stand-in: until the first commit's Classes/Marktplatzverwaltung/Ebay/EbayAuftragErstellenTools compiles (the eBay area).
+    // Stand-in: until the first commit's Classes/Marktplatzverwaltung/Ebay/EbayAuftragErstellenTools compiles (the eBay area, issue 32).
     public int EbayErstelleAuftragAusCheckout(int kEbayCheckout)
     {
         EbayDienst(nameof(EbayErstelleAuftragAusCheckout));

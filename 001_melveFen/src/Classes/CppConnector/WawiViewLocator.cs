@@ -60,7 +60,7 @@ internal class WawiViewLocator : IDisposable
     private melveFen.Forms.Einkaufsverwaltung.Einkaufsverwaltung? _einkauf;
     private LagerverwaltungController? _lagerverwaltung;
     private IWin32Window? _mainWindow;
-    // Stand-in until MarktplatzVerwaltungController compiles (its area's issue): the area as the connector finds it by name.
+    // Stand-in until MarktplatzVerwaltungController compiles (issue 31, the marketplace area): the area as the connector finds it by name.
     private IVerwaltung? _marktplatzVerwaltungController;
     private Retourenverwaltung? _retourenverwaltung;
     private StatistikController? _statistik;
@@ -204,14 +204,14 @@ internal class WawiViewLocator : IDisposable
         }
     }
 
-    // Stand-in until MarktplatzVerwaltungController compiles: the area as IVerwaltung.
+    // Stand-in until MarktplatzVerwaltungController compiles (issue 31): the area as IVerwaltung.
     internal IVerwaltung MarktplatzVerwaltungController
     {
         get
         {
             if (_marktplatzVerwaltungController == null)
             {
-                // Stand-in until MarktplatzVerwaltungController compiles: found by name, reported while it is not in the build.
+                // Stand-in until MarktplatzVerwaltungController compiles (issue 31): found by name, reported while it is not in the build.
             CppConnector.Bereich(ref _marktplatzVerwaltungController, "melveFen.ControllerClasses.MarktplatzVerwaltungController");
                 _verwaltungen.Add(_marktplatzVerwaltungController);
             }
@@ -283,13 +283,13 @@ internal class WawiViewLocator : IDisposable
 
     internal void RefreshAmazonMarktplatz()
     {
-        // Stand-in until MarktplatzVerwaltungController compiles: reloads the whole area instead of its Amazon part (RefreshAmazon).
+        // Stand-in until MarktplatzVerwaltungController compiles (issue 31): reloads the whole area instead of its Amazon part (RefreshAmazon).
         _marktplatzVerwaltungController?.RefreshView();
     }
 
     internal void EbayLeecher()
     {
-        // Stand-in until ControllerClasses/Ebay/EbayLeecherController compiles (the eBay area): a plain window titled
+        // Stand-in until ControllerClasses/Ebay/EbayLeecherController compiles (the eBay area, issue 32): a plain window titled
         // with its name, which inserts no categories (its KategorienInserted, reported through WawiCoreConnector.KategorienChanged).
         using var ebayLeecher = new Form { Text = "EbayLeecherController" };
         ebayLeecher.ShowDialog(MainWindow);
@@ -307,7 +307,7 @@ internal class WawiViewLocator : IDisposable
 
     internal void RefreshEbayMarktplatz()
     {
-        // Stand-in until MarktplatzVerwaltungController compiles: reloads the whole area instead of its eBay part (RefreshEbay).
+        // Stand-in until MarktplatzVerwaltungController compiles (issue 31): reloads the whole area instead of its eBay part (RefreshEbay).
         _marktplatzVerwaltungController?.RefreshView();
     }
 
