@@ -41,7 +41,8 @@ namespace QuadeDor.Tests
         private DataTable Run(DbCommand command)
         {
             IDictionary<string, object> parameters = command.Parameters.Cast<DbParameter>().ToDictionary(p => p.ParameterName, p => p.Value);
-            Statements.Add(new KeyValuePair<string, IDictionary<string, object>>(command.CommandText, parameters));
+            lock (Statements)
+                Statements.Add(new KeyValuePair<string, IDictionary<string, object>>(command.CommandText, parameters));
             return answer(command.CommandText, parameters) ?? new DataTable();
         }
 

@@ -152,5 +152,68 @@ namespace QuadeDor.Tests
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             }
         }
+
+        /// <summary>
+        /// The log's filter: choosing a workflow and typing part of an object's id reads the log again for that workflow
+        /// and the objects whose id contains the text.
+        /// </summary>
+        [Test]
+        public void HintergrundprozessVerwaltung_WorkflowLogFilter_ReadsTheChosenWorkflowsRunsOnTheObjectsNamed()
+        {
+            var connection = new FakeConnection((sql, parameters) => sql.Contains("FROM tWorkflow") && !sql.Contains("FROM tWorkflowLog")
+                ? FakeConnection.Row("kWorkflow", 5, "cName", "Versand melden", "nObjekt", 2, "nEvent", 1, "nPos", 0, "nBedingungVerknuepfung", 0)
+                : null);
+            Func<List<KeyValuePair<string, IDictionary<string, object>>>> abfragen = () =>
+            {
+                lock (connection.Statements)
+                    return connection.Statements.Where(s => s.Key.Contains("FROM tWorkflowLog")).ToList();
+            };
+            prireTec.DB.Verbindung = () => connection;
+            try
+            {
+                bool gefiltert = false;
+                EventHandler idle = null;
+                idle = (sender, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "BackgroundQueueForm");
+                    var workflow = (ComboBox)form?.Controls.Find("cmbWorkflow", true).SingleOrDefault();
+                    if (workflow == null || workflow.Items.Count == 0 || abfragen().Count == 0)
+                        return;
+                    if (!gefiltert)
+                    {
+                        gefiltert = true;
+                        workflow.SelectedIndex = 1;
+                        form.Controls.Find("txtObjekt", true).Single().Text = "AU-2024";
+                        return;
+                    }
+                    if (!abfragen().Any(s => s.Value.ContainsKey("@objectId")))
+                        return;
+                    Application.Idle -= idle;
+                    ((Button)form.Controls.Find("btnOk", true).Single()).PerformClick();
+                };
+                var zeit = new Timer { Interval = 60000 };
+                zeit.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                Application.Idle += idle;
+                zeit.Start();
+                try
+                {
+                    Assert.That(new CQuadeDor().CYLATRO_HintergrundprozessVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+                }
+                finally
+                {
+                    zeit.Dispose();
+                    Application.Idle -= idle;
+                }
+
+                Assert.That(abfragen().First().Key, Does.Not.Contain("AND tWorkflowLog.kWorkflow ="), "all workflows at first");
+                KeyValuePair<string, IDictionary<string, object>> letzte = abfragen().Last(s => s.Value.ContainsKey("@objectId"));
+                Assert.That(letzte.Key, Does.Contain("AND tWorkflowLog.kWorkflow = 5"));
+                Assert.That(letzte.Value["@objectId"], Is.EqualTo("%AU-2024%"));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
     }
 }
