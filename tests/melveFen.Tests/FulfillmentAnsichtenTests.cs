@@ -85,6 +85,9 @@ namespace melveFen.Tests
                 : sql.Contains("FROM FulfillmentNetwork.tAbrechnung\r\n") || sql.Contains("FROM FulfillmentNetwork.tAbrechnung\n") ? FakeConnection.Row("kAbrechnung", 31, "cHaendler", "Händler Süd",
                     "cAbrechnungsNummer", "AB-31", "dAbrechnungVon", new DateTime(2026, 11, 1), "dAbrechnungBis", new DateTime(2026, 11, 30), "nAktiveAbrechnung", 0,
                     "kFulfillmentLieferant", 4, "kKunde", 8)
+                : sql.StartsWith("SELECT DISTINCT nObjekt") ? FakeConnection.Row("nObjekt", 7)
+                : sql.StartsWith("SELECT kAbrechnungEinzelnachweis") ? FakeConnection.Row("kAbrechnungEinzelnachweis", 3100, "cName", "Lieferschein L-17", "cHinweis", "",
+                    "fAnzahl", 1m, "dErstellt", new DateTime(2026, 11, 3), "nObjekt", 7, "kObjektPk", 17)
                 : sql.Contains("FROM FulfillmentNetwork.tAbrechnungPos") ? FakeConnection.Row("kAbrechnungPos", 310, "cArtNr", "LAGER", "cName", "Lagerkosten",
                     "fAnzahl", 2m, "fVkNetto", 10m, "fMwSt", 19m, "fRabatt", 10m)
                 : null);
@@ -110,6 +113,15 @@ namespace melveFen.Tests
                 var position = listen.SelectMany(l => l.Objects.OfType<AbrechnungPositionItem>()).Single();
                 Assert.That(position.AbrechnungPositionKey.kAbrechnungPosition, Is.EqualTo(310));
                 Assert.That(new decimal?[] { position.VkButto, position.VkBruttoGesamt, position.VkBruttoGesamtMitRabatt }, Is.EqualTo(new decimal?[] { 11.9m, 23.8m, 21.42m }));
+
+                // The chosen position's itemised entries: the delivery note it was charged for.
+                var positionen = listen.Single(l => l.Objects.OfType<AbrechnungPositionItem>().Any());
+                positionen.SelectedItem = position;
+                Warten(() => listen.Any(l => l.Objects.OfType<AbrechnungEinzelnachweisItem>().Any()));
+                var eintrag = listen.SelectMany(l => l.Objects.OfType<AbrechnungEinzelnachweisItem>()).Single();
+                Assert.That(new object[] { eintrag.Bezeichnung, eintrag.nObjekt, eintrag.kObjektPk },
+                    Is.EqualTo(new object[] { "Lieferschein L-17", CYLATRO.Data.Contracts.TransferObjects.Workflow.WorkflowObjectId.Lieferschein, 17 }));
+                Assert.That(fake.Sent("SELECT kAbrechnungEinzelnachweis").Last()["@kAbrechnungPos"], Is.EqualTo(310));
             }
         }
 
