@@ -26,6 +26,39 @@ CREATE TABLE dbo.tSendungsdatenImportVorlage (
     nSpalteVersandInfo INT NOT NULL DEFAULT 0
 );
 
+-- The templates of the first commit's shipping data import window (Forms/WawiSettings/VersanddatenImport, cylatroVersandvorlage):
+-- the carrier (kLogistik), the separator, the first data line and the columns (from 1; 0: none) of the delivery note number, its
+-- key, the shipping date (in cDateFormat), the tracking number and the note; nStandard 1 is the one the window chooses. Chosen,
+-- as no file names the table or its columns beyond the window's reads.
+IF OBJECT_ID(N'dbo.tVersandvorlage', N'U') IS NULL
+CREATE TABLE dbo.tVersandvorlage (
+    kVersandvorlage INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cName NVARCHAR(255) NOT NULL,
+    kLogistik INT NOT NULL DEFAULT 0,
+    nStandard TINYINT NOT NULL DEFAULT 0,
+    cTrennzeichen NVARCHAR(5) NOT NULL DEFAULT N';',
+    nAbZeile INT NOT NULL DEFAULT 1,
+    nLieferscheinNr INT NOT NULL DEFAULT 0,
+    nIntKey INT NOT NULL DEFAULT 0,
+    nVersandt INT NOT NULL DEFAULT 0,
+    cDateFormat NVARCHAR(50) NULL,
+    nIdentcode INT NOT NULL DEFAULT 0,
+    nVersandInfo INT NOT NULL DEFAULT 0,
+    cCSVVorlage NVARCHAR(MAX) NOT NULL DEFAULT N''
+);
+
+-- The shop sync's queue (cylatroQueue): what to sync (cName, e.g. speedshipping for a delivery note's shipping notice), which
+-- record (kWert) of which shop (kShop) and how (nAction 1: insert or update). Chosen, as no file names the table.
+IF OBJECT_ID(N'dbo.tQueue', N'U') IS NULL
+CREATE TABLE dbo.tQueue (
+    kQueue INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kShop INT NOT NULL DEFAULT 0,
+    kPlattform INT NOT NULL DEFAULT 0,
+    cName NVARCHAR(255) NOT NULL,
+    kWert INT NOT NULL DEFAULT 0,
+    nAction SMALLINT NOT NULL DEFAULT 0
+);
+
 -- The user variables of the export templates (cylatroExportnutzervariable) and their values per company (kFirma 0: all).
 IF OBJECT_ID(N'dbo.tExportNutzerVariable', N'U') IS NULL
 CREATE TABLE dbo.tExportNutzerVariable (

@@ -371,7 +371,16 @@ namespace prireTec
                 Type tSpalte = ClrTypVon(oMember.getSqlDbTyp());
                 // A member without a name gets a column named by the table ("Column1"), so the value goes by the column.
                 DataColumn oSpalte = oTabelle.Columns.Add(oMember.getName(), tSpalte);
-                object oWert = oMember.getDbWert();
+                // A text that is no value of the member's type (the shipping data import's check result, kept as Int) counts as empty.
+                object oWert;
+                try
+                {
+                    oWert = oMember.getDbWert();
+                }
+                catch (FormatException)
+                {
+                    oWert = DBNull.Value;
+                }
                 oZeile[oSpalte] = oWert is string && tSpalte != typeof(string) ? DBNull.Value : oWert;
             }
             // A column of the expression evaluates functions such as IIF on the row (Compute takes aggregates only).

@@ -15,6 +15,16 @@ namespace melveFen.Forms.Versand
         }
 
         /// <summary>
+        /// Der Dialog, wie der Versanddatenimport und die Auftragsliste ihn für ihre Mails erstellen (<paramref name="bAutomatisch"/>:
+        /// ohne Rückfrage senden; die Bedeutung des zweiten Werts nennt keine Datei).
+        /// </summary>
+        public NachrichtVersenden(bool bAutomatisch, bool bOptionen)
+            : this()
+        {
+            // Stand-in: the dialog is in no file; the records handed to it are kept, no mail is sent.
+        }
+
+        /// <summary>
         /// Hands over the records (customer, supplier, order, …) the message is about.
         /// </summary>
         public void PushDataList(List<cylatroObject> lData)

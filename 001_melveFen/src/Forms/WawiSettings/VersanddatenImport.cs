@@ -280,7 +280,7 @@ namespace melveFen.Forms.WawiSettings
             this.InitializeComponent();
             talteNor.cylatroListViewEx.ComboBoxDataSet.Clear();
             this.cylatroDialogHeader.HelpUrl = "01_Datenimport/Neugeneriert/Versanddatenimport.htm";
-            this.CMBoXCSV.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.Versandadapter, false, null, "AND NOT cCSVVorlage = ''", null, false, null);
+            this.CMBoXCSV.Init(talteNor.cylatroListViewEx.ComboBoxDataSet.ComboBoxSelect.VersanddatenVorlage, false, null, "AND NOT cCSVVorlage = ''", null, false, null);
             foreach (talteNor.cylatroListViewEx.cylatroComboBoxFilterItem item in this.CMBoXCSV.Items)
             {
                 prireTec.classes.solsaTec.cylatroVersandvorlage tag = (prireTec.classes.solsaTec.cylatroVersandvorlage) item.ValueObject;
@@ -293,16 +293,16 @@ namespace melveFen.Forms.WawiSettings
             this.LVCSV.ListViewID = 0x76;
             this.LVCSV.SettingsColumnAvailable = mellaRel.StructsAndEnums.SettingsColumn.SaveAllForGrid;
             List<talteNor.cylatroListViewEx.cylatroListViewExHeader> myListViewExHeaderList = new List<talteNor.cylatroListViewEx.cylatroListViewExHeader>();
-            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(1, 0, "LieferscheinNr", "GettypeDummy"));
-            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(2, 1, "Versendet", "GettypeDummy"));
-            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(3, 2, "IdentCode", "GettypeDummy"));
-            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(4, 3, "Versandinfo", "GettypeDummy"));
-            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(5, 4, "", "GettypeDummy"));
-            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(6, 5, "Versandstatus", "GettypeDummy"));
-            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(7, 6, "VersandStatusMail", "GettypeDummy"));
+            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(1, 0, "LieferscheinNr", "cLieferscheinNr"));
+            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(2, 1, "Versendet", "dVersendet"));
+            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(3, 2, "IdentCode", "cIdentCode"));
+            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(4, 3, "Versandinfo", "cHinweis"));
+            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(5, 4, "", "cPlatform"));
+            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(6, 5, "Versandstatus", "cCheckResult"));
+            myListViewExHeaderList.Add(new talteNor.cylatroListViewEx.cylatroListViewExHeader(7, 6, "VersandStatusMail", "cMail"));
             this.LVCSV.setListViewHeader(myListViewExHeaderList);
             List<talteNor.cylatroListViewEx.cylatroListViewExColor> colorList = new List<talteNor.cylatroListViewEx.cylatroListViewExColor>();
-            talteNor.cylatroListViewEx.cylatroListViewExColor colorItem = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 0, this.LVCSV.ListViewID, null, "", "ActionExceptions") {
+            talteNor.cylatroListViewEx.cylatroListViewExColor colorItem = new talteNor.cylatroListViewEx.cylatroListViewExColor(1, 0, this.LVCSV.ListViewID, null, "", "IIF(cIdentCode = '', 1, 3)") {
                 lSubColors = { 
                     new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(1, Color.LightGreen, null, "Nicht vorhandene Importdaten werden so scheinen."),
                     new talteNor.cylatroListViewEx.cylatroListViewExSubColorObject(2, Color.LightSalmon, null, "Versand bereits im System hinterlegt"),

@@ -51,5 +51,33 @@ namespace prireTec.classes.solsaTec
             get { return getDouble("fVKPreis"); }
             set { set("fVKPreis", value); }
         }
+
+        /// <summary>Die eBay-Artikelnummer der Position (ein eBay-Auftrag).</summary>
+        public string cItemID
+        {
+            get { return get("cItemID", true); }
+            set { set("cItemID", value); }
+        }
+
+        /// <summary>Die eBay-Transaktionsnummer der Position.</summary>
+        public string cTransactionID
+        {
+            get { return get("cTransactionID", true); }
+            set { set("cTransactionID", value); }
+        }
+
+        /// <summary>Die Amazon-Bestellposition (pf_amazon_bestellungpos) der Position; 0: keine.</summary>
+        public int kAmazonBestellungPos
+        {
+            get { return getInt("kAmazonBestellungPos"); }
+            set { set("kAmazonBestellungPos", value); }
+        }
+
+        /// <summary>Die Amazon-Positionsnummer der Position.</summary>
+        public string cOrderItemId
+        {
+            get { return get("cOrderItemId", true); }
+            set { set("cOrderItemId", value); }
+        }
     }
 }

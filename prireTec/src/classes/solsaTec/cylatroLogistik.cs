@@ -21,5 +21,19 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kLogistik"); }
             set { set("kLogistik", value); }
         }
+
+        /// <summary>Der Versendercode, den eBay für den Logistiker kennt.</summary>
+        public string cEbayCC
+        {
+            get { return get("cEbayCC", true); }
+            set { set("cEbayCC", value); }
+        }
+
+        /// <summary>Der Versendercode, den Amazon für den Logistiker kennt.</summary>
+        public string cAmazonCC
+        {
+            get { return get("cAmazonCC", true); }
+            set { set("cAmazonCC", value); }
+        }
     }
 }

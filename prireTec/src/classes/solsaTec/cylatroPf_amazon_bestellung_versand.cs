@@ -10,5 +10,54 @@ namespace prireTec.classes.solsaTec
             : base("pf_amazon_bestellung_versand", "kAmazonBestellungVersand")
         {
         }
+
+        /// <summary>Die versandte Amazon-Bestellposition.</summary>
+        public int kAmazonBestellungPos
+        {
+            get { return getInt("kAmazonBestellungPos"); }
+            set { set("kAmazonBestellungPos", value); }
+        }
+
+        /// <summary>Der Lieferschein des Versands.</summary>
+        public int kLieferschein
+        {
+            get { return getInt("kLieferschein"); }
+            set { set("kLieferschein", value); }
+        }
+
+        /// <summary>Der Benutzer, der den Versand bucht.</summary>
+        public int kBenutzer
+        {
+            get { return getInt("kBenutzer"); }
+            set { set("kBenutzer", value); }
+        }
+
+        /// <summary>Der Versendercode für Amazon ("Other": der Name steht in cCarrierName).</summary>
+        public string cCarrierCode
+        {
+            get { return get("cCarrierCode", true); }
+            set { set("cCarrierCode", value); }
+        }
+
+        /// <summary>Der Name des Versenders, wenn der Code "Other" ist.</summary>
+        public string cCarrierName
+        {
+            get { return get("cCarrierName", true); }
+            set { set("cCarrierName", value); }
+        }
+
+        /// <summary>Die Sendungsnummer.</summary>
+        public string cTrackingNumber
+        {
+            get { return get("cTrackingNumber", true); }
+            set { set("cTrackingNumber", value); }
+        }
+
+        /// <summary>Die versandte Menge.</summary>
+        public int nQuantity
+        {
+            get { return getInt("nQuantity"); }
+            set { set("nQuantity", value); }
+        }
     }
 }

@@ -1,0 +1,50 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Ein Datensatz aus tQueue: ein Auftrag an den Abgleich mit einem Shop (was: cName, welcher Datensatz: kWert, wie: nAction).
+    /// Keine Datei nennt die Tabelle; ihr Schema steht in prireTec/sql/shipping.sql.
+    /// </summary>
+    public class cylatroQueue : cylatroObject
+    {
+        public cylatroQueue()
+            : base("tQueue", "kQueue")
+        {
+        }
+
+        public int kQueue
+        {
+            get { return getInt("kQueue"); }
+            set { set("kQueue", value); }
+        }
+
+        public int kShop
+        {
+            get { return getInt("kShop"); }
+            set { set("kShop", value); }
+        }
+
+        public int kPlattform
+        {
+            get { return getInt("kPlattform"); }
+            set { set("kPlattform", value); }
+        }
+
+        public string cName
+        {
+            get { return get("cName", true); }
+            set { set("cName", value); }
+        }
+
+        public int kWert
+        {
+            get { return getInt("kWert"); }
+            set { set("kWert", value); }
+        }
+
+        public short nAction
+        {
+            get { return (short)getInt("nAction"); }
+            set { set("nAction", value); }
+        }
+    }
+}
