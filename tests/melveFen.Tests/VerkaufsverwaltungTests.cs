@@ -12,11 +12,14 @@ using melveFen.Classes.CppConnector;
 using melveFen.Forms;
 using melveFen.Forms.Verkaufsverwaltung;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models;
+using melveFen.Forms.Verkaufsverwaltung.ExterneRechnungsliste.Forms;
+using melveFen.Forms.Verkaufsverwaltung.ExterneRechnungsliste.Models;
 using melveFen.WawiKern;
 using Microsoft.Extensions.DependencyInjection;
 using NSubstitute;
 using NUnit.Framework;
 using talteNor.Actions;
+using Form = System.Windows.Forms.Form;
 
 namespace melveFen.Tests
 {
@@ -107,6 +110,76 @@ namespace melveFen.Tests
             Assert.That(listen.Auftragsliste.GetData().Select(auftrag => auftrag.Auftragsnummer), Is.EqualTo(new[] { "AU-6" }));
             Assert.That(listen.Stornobelegliste.GetData().Select(beleg => new { beleg.Stornobelegnummer, beleg.Rechnungsnummer }),
                 Is.EqualTo(new[] { new { Stornobelegnummer = "ST-4", Rechnungsnummer = "RE-9" } }));
+        }
+
+        /// <summary>
+        /// The external receipts' list as the window hosts it, on the area's data source and joined to the area's handlers as
+        /// its CreateForm joins them: the Amazon marketplaces' receipts, the chosen one's positions following it, and "update
+        /// tax data" running the procedure for the chosen receipt on the data layer's connection.
+        /// </summary>
+        [Test]
+        public void ExterneBelegliste_ShowsTheAreasReceipts_ItsPositionsFollowTheChoice_AndTheTaxDataOfTheChosenOneAreUpdated()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT nPlattform, cName, cWaehrung FROM tPlattform") ? FakeConnection.Row("nPlattform", 51, "cName", "Amazon.de", "cWaehrung", "EUR")
+                : sql.StartsWith("SELECT kExternerBeleg, dBelegdatumUtc") ? FakeConnection.Row("kExternerBeleg", 12, "dBelegdatumUtc", new DateTime(2026, 3, 1), "cBelegnummer", "EB-12", "fSummeBrutto", 30m, "kPlattform", 51, "nFehlercode", 0)
+                : sql.StartsWith("SELECT kExternerBelegPosition") && Equals(parameters["@kExternerBeleg"], 12)
+                    ? FakeConnection.Row("kExternerBelegPosition", 121, "cArtNr", "A-1", "fAnzahl", 3m, "fSummeBrutto", 30m)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                // A window of its own: the area CppConnector keeps has built its receipts list with an earlier fixture's marketplaces.
+                var bereich = new VerkaufsverwaltungController();
+                var listen = Listen(bereich);
+                using (var form = new Form())
+                {
+                    var liste = new ExterneBeleglisteControl { Dock = System.Windows.Forms.DockStyle.Fill };
+                    form.Controls.Add(liste);
+                    form.Show();
+                    liste.ExterneBelege = listen.ExterneRechnungsliste;
+                    liste.Positionen = listen.ExterneRechnungspositionen;
+                    Verbinden(liste.ActionExterneRechnungSelectionChanged, bereich, "ActionExterneRechnungSelectionChangedOnRun");
+                    Verbinden(liste.ActionExternerBelegSteuerdatenAktualisieren, bereich, "ActionExternerBelegSteuerdatenAktualisierenOnRun");
+                    listen.ExterneRechnungsliste.Resume(false);
+                    // As 036's CYLATRO_VerkaufverwaltungFocus: the main program brings the area to the front.
+                    bereich.RefreshView();
+                    var belege = (CYLATRO.Common.Forms.ListView.DataListView)liste.Controls.Find("lvExterneBelege", true).Single();
+                    var positionen = (CYLATRO.Common.Forms.ListView.DataListView)liste.Controls.Find("tvPositionen", true).Single();
+                    Warten(() => belege.Items.Count > 0);
+                    var aktualisieren = (System.Windows.Forms.Button)liste.Controls.Find("btnSteuerdatenAktualisieren", true).Single();
+                    Assert.That(aktualisieren.Enabled, Is.False);
+
+                    belege.Items[0].Selected = true;
+                    Warten(() => positionen.Items.Count > 0);
+                    aktualisieren.PerformClick();
+
+                    Assert.That(listen.ExterneRechnungspositionen.GetData().Select(position => position.Artikelnummer), Is.EqualTo(new[] { "A-1" }));
+                    Assert.That(fake.Sent("EXEC Rechnung.spExternerBelegSteuerdatenAktualisieren").Single().Values, Is.EqualTo(new object[] { 12 }));
+                }
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+        }
+
+        private static void Verbinden(ElementAction<IList<ExternerBelegViewModel>> aktion, IVerwaltung bereich, string handler) =>
+            aktion.Run += (EventHandler<ActionRunEventArgs<IList<ExternerBelegViewModel>>>)Delegate.CreateDelegate(typeof(EventHandler<ActionRunEventArgs<IList<ExternerBelegViewModel>>>), bereich,
+                typeof(VerkaufsverwaltungController).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic));
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(30);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
 
         [Test]

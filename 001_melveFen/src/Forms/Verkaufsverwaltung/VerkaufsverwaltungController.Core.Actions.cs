@@ -107,6 +107,11 @@ public partial class VerkaufsverwaltungController
         stornobelegliste.ActionStornobelegKundeAlleNachrichten.Run += ActionStornobelegKundeAlleNachrichtenOnRun;
         stornobelegliste.ActionPositionArtikelÖffnen.Run += ActionStornobelegPositionArtikelÖffnenOnRun;
         stornobelegliste.ActionStornobelegAnAmazonSenden.Run += ActionStornobelegAnAmazonSenden;
+        var externeBelegliste = form.ExterneBelegliste;
+        externeBelegliste.ActionExterneRechnungSelectionChanged.Run += ActionExterneRechnungSelectionChangedOnRun;
+        externeBelegliste.ActionExterneRechnungOeffnen.Run += ActionExterneRechnungOeffnenOnRun;
+        externeBelegliste.ActionExternerBelegAmazonUebersichtOeffnen.Run += ActionExternerBelegAmazonUebersichtOeffnenOnRun;
+        externeBelegliste.ActionExternerBelegSteuerdatenAktualisieren.Run += ActionExternerBelegSteuerdatenAktualisierenOnRun;
         return form;
     }
 

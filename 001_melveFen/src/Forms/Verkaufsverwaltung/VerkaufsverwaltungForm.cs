@@ -1,19 +1,22 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Forms;
+using melveFen.Forms.Verkaufsverwaltung.ExterneRechnungsliste.Forms;
 using melveFen.Forms.Verkaufsverwaltung.Stornobelegliste.Forms;
 
 namespace melveFen.Forms.Verkaufsverwaltung;
 
 /// <summary>
-/// The sales window (<see cref="VerkaufsverwaltungController"/>'s form): it shows the order list and the cancellation
-/// documents' list, one tab each, on the area's data source. The first commit holds no other list control of the area
-/// that compiles (offers, invoices, corrections, external receipts are in no file), so the window hosts these two.
+/// The sales window (<see cref="VerkaufsverwaltungController"/>'s form): it shows the order list, the cancellation
+/// documents' list and the external receipts' list, one tab each, on the area's data source. The first commit holds no
+/// other list control of the area that compiles (invoices and corrections are in no file; the offers' is a WPF host of an
+/// overview model that no file holds), so the window hosts these three.
 /// </summary>
 public sealed class VerkaufsverwaltungForm : Form, IVerwaltungForm<VerkaufsverwaltungDataSource>
 {
     private readonly AuftragslisteControl _auftragsliste = new AuftragslisteControl { Dock = DockStyle.Fill, Name = "auftragsliste" };
     private readonly StornobeleglisteControl _stornobelegliste = new StornobeleglisteControl { Dock = DockStyle.Fill, Name = "stornobelegliste" };
+    private readonly ExterneBeleglisteControl _externeBelegliste = new ExterneBeleglisteControl { Dock = DockStyle.Fill, Name = "externeBelegliste" };
     private VerkaufsverwaltungDataSource? _dataSource;
 
     public VerkaufsverwaltungForm()
@@ -24,6 +27,7 @@ public sealed class VerkaufsverwaltungForm : Form, IVerwaltungForm<Verkaufsverwa
         var bereiche = new TabControl { Dock = DockStyle.Fill, Name = "tabBereiche" };
         bereiche.TabPages.Add(new TabPage("Aufträge") { Name = "tabAuftraege", Controls = { _auftragsliste } });
         bereiche.TabPages.Add(new TabPage("Stornobelege") { Name = "tabStornobelege", Controls = { _stornobelegliste } });
+        bereiche.TabPages.Add(new TabPage(Resources.VerkaufsverwaltungResources.Verkauf_Kategorie_Externe_Belege) { Name = "tabExterneBelege", Controls = { _externeBelegliste } });
         Controls.Add(bereiche);
     }
 
@@ -32,6 +36,9 @@ public sealed class VerkaufsverwaltungForm : Form, IVerwaltungForm<Verkaufsverwa
 
     /// <summary>The cancellation documents' list, whose actions the area handles.</summary>
     internal StornobeleglisteControl Stornobelegliste => _stornobelegliste;
+
+    /// <summary>The external receipts' list, whose actions the area handles.</summary>
+    internal ExterneBeleglisteControl ExterneBelegliste => _externeBelegliste;
 
     /// <summary>The list view of the user's own that the window shows; null: its fixed lists (it offers no other).</summary>
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -51,7 +58,7 @@ public sealed class VerkaufsverwaltungForm : Form, IVerwaltungForm<Verkaufsverwa
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public bool DarfRechnungsHinweiseBearbeiten { get; set; }
 
-    /// <summary>The area's lists; the order and cancellation lists follow theirs and their positions.</summary>
+    /// <summary>The area's lists; the order, cancellation and external receipts' lists follow theirs and their positions.</summary>
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public VerkaufsverwaltungDataSource? DataSource
     {
@@ -63,6 +70,8 @@ public sealed class VerkaufsverwaltungForm : Form, IVerwaltungForm<Verkaufsverwa
             _auftragsliste.Positionen = value?.Auftragspositionenliste;
             _stornobelegliste.Stornobelege = value?.Stornobelegliste;
             _stornobelegliste.Positionen = value?.Stornobelegpositionenliste;
+            _externeBelegliste.ExterneBelege = value?.ExterneRechnungsliste;
+            _externeBelegliste.Positionen = value?.ExterneRechnungspositionen;
         }
     }
 }
