@@ -161,6 +161,40 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Picklistenliste_ShowsTheWmsWarehousesPickLists_AndDeletesTheChosenOne()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT tPickliste.kPickliste", StringComparison.Ordinal) && (int)parameters["@nLagerplatzVerwaltung"] == 1
+                    ? FakeConnection.Row("kPickliste", 9, "kWarenLager", 2, "nStatus", 20, "nLagerplatzVerwaltung", 1)
+                    : null);
+            prireTec.DB.Verbindung = () => fake;
+            var listen = new VersandverwaltungDataSource();
+            var geloescht = new List<int>();
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var liste = new melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(liste);
+                form.Show();
+                liste.Picklisten = listen.RequestWmsPicklistelisteDataSource(null);
+                liste.ActionLoeschen.Run += (sender, e) => geloescht.AddRange(e.Element.Select(pickliste => pickliste.PicklisteId));
+                listen.WmsPicklisten.Resume();
+                var picklisten = (CYLATRO.Common.Forms.ListView.DataListView)liste.Controls.Find("lvPicklisten", true).Single();
+                var ende = DateTime.Now.AddSeconds(30);
+                while (picklisten.Items.Count == 0 && DateTime.Now < ende)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+
+                picklisten.Items[0].Selected = true;
+                System.Windows.Forms.Application.DoEvents();
+                ((System.Windows.Forms.Button)liste.Controls.Find("btnLoeschen", true).Single()).PerformClick();
+            }
+
+            Assert.That(geloescht, Is.EqualTo(new[] { 9 }));
+            Assert.That(listen.WawiPicklisten.Filter.WMS, Is.False);
+        }
+
+        [Test]
         public void PicklisteLoeschen_DeletesTheChosenPickLists_ButNotThoseTheWmsIsWorkingOn_AndSaysSo()
         {
             // The WMS is packing pick list 6.

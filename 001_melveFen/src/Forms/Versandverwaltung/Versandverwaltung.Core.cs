@@ -59,7 +59,7 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
     }
 
     /// <summary>
-    /// Creates the window with its delivery note, tracking parcel and fulfilment order lists (see <see cref="VersandverwaltungForm"/>), hands them
+    /// Creates the window with its delivery note, pick list, tracking parcel and fulfilment order lists (see <see cref="VersandverwaltungForm"/>), hands them
     /// the data source's lists and joins their actions to the area's handlers.
     /// </summary>
     protected override VersandverwaltungForm CreateForm()
@@ -92,6 +92,24 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         lieferscheine.ActionVersandmeldungenAufrufen.Run += ActionVersandmeldungenAufrufenOnRun;
         lieferscheine.ActionCopyMessageToClipboard.Run += ActionCopyMessageToClipboard_Run;
         lieferscheine.ActionBuyPrimeLabel.Run += ActionBuyPrimeLabelRun;
+
+        var picklisten = form.PicklistelisteControl;
+        picklisten.Picklisten = DataSource.WawiPicklisten;
+        picklisten.Positionen = DataSource.WawiPicklistenpositionen;
+        picklisten.ActionSelectionChanged.Run += ActionWawiPicklistenSelectionChangedOnRun;
+        picklisten.ActionLoeschen.Run += ActionPicklisteLoeschenOnRun;
+        var wmsPicklisten = form.WmsPicklistelisteControl;
+        wmsPicklisten.Picklisten = DataSource.WmsPicklisten;
+        wmsPicklisten.Positionen = DataSource.WmsPicklistenpositionen;
+        wmsPicklisten.ActionSelectionChanged.Run += ActionWmsPicklistenSelectionChangedOnRun;
+        wmsPicklisten.ActionLoeschen.Run += ActionWMSPicklisteLoeschenOnRun;
+        foreach (var liste in new[] { picklisten, wmsPicklisten })
+        {
+            liste.ActionAusliefern.Run += ActionPicklisteAusliefernOnRun;
+            liste.ActionBearbeiten.Run += ActionPicklisteBearbeitenOnRun;
+            liste.ActionPacktisch.Run += ActionPicklistePacktischOnRun;
+            liste.ActionPositionenSelectionChanged.Run += ActionPicklistenpositionenSelectionChangedOnRun;
+        }
 
         var tracking = form.CylatroTrackingPaketlisteControl;
         tracking.TrackingPakete = DataSource.CylatroTrackingPakete;

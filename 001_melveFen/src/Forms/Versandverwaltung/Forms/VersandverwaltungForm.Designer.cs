@@ -32,18 +32,26 @@ namespace melveFen.Forms.Versandverwaltung.Forms
             tpLieferscheine = new System.Windows.Forms.TabPage();
             tpTracking = new System.Windows.Forms.TabPage();
             tpFulfillment = new System.Windows.Forms.TabPage();
+            tpPicklisten = new System.Windows.Forms.TabPage();
+            tpWmsPicklisten = new System.Windows.Forms.TabPage();
             lieferscheinlisteControl = new melveFen.Forms.Versandverwaltung.Lieferscheinliste.Forms.LieferscheinlisteControl();
             cylatroTrackingPaketlisteControl = new melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms.CylatroTrackingPaketlisteControl();
             fulfillmentauftragslisteControl = new melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Forms.FulfillmentauftragslisteControl();
+            picklistelisteControl = new melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl();
+            wmsPicklistelisteControl = new melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl();
             tcVersand.SuspendLayout();
             tpLieferscheine.SuspendLayout();
             tpTracking.SuspendLayout();
             tpFulfillment.SuspendLayout();
+            tpPicklisten.SuspendLayout();
+            tpWmsPicklisten.SuspendLayout();
             SuspendLayout();
             // 
             // tcVersand
             // 
             tcVersand.Controls.Add(tpLieferscheine);
+            tcVersand.Controls.Add(tpPicklisten);
+            tcVersand.Controls.Add(tpWmsPicklisten);
             tcVersand.Controls.Add(tpTracking);
             tcVersand.Controls.Add(tpFulfillment);
             tcVersand.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -68,6 +76,30 @@ namespace melveFen.Forms.Versandverwaltung.Forms
             tpFulfillment.Controls.Add(fulfillmentauftragslisteControl);
             tpFulfillment.Name = "tpFulfillment";
             tpFulfillment.Text = "Fulfillment";
+            // 
+            // tpPicklisten
+            // 
+            tpPicklisten.Controls.Add(picklistelisteControl);
+            tpPicklisten.Name = "tpPicklisten";
+            tpPicklisten.Text = "Picklisten";
+            // 
+            // tpWmsPicklisten
+            // 
+            tpWmsPicklisten.Controls.Add(wmsPicklistelisteControl);
+            tpWmsPicklisten.Name = "tpWmsPicklisten";
+            tpWmsPicklisten.Text = "WMS-Picklisten";
+            // 
+            // picklistelisteControl
+            // 
+            picklistelisteControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            picklistelisteControl.Name = "picklistelisteControl";
+            picklistelisteControl.TabIndex = 0;
+            // 
+            // wmsPicklistelisteControl
+            // 
+            wmsPicklistelisteControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            wmsPicklistelisteControl.Name = "wmsPicklistelisteControl";
+            wmsPicklistelisteControl.TabIndex = 0;
             // 
             // lieferscheinlisteControl
             // 
@@ -96,6 +128,8 @@ namespace melveFen.Forms.Versandverwaltung.Forms
             Name = "VersandverwaltungForm";
             Text = "Versandverwaltung";
             tpFulfillment.ResumeLayout(false);
+            tpWmsPicklisten.ResumeLayout(false);
+            tpPicklisten.ResumeLayout(false);
             tpTracking.ResumeLayout(false);
             tpLieferscheine.ResumeLayout(false);
             tcVersand.ResumeLayout(false);
@@ -108,8 +142,12 @@ namespace melveFen.Forms.Versandverwaltung.Forms
         private System.Windows.Forms.TabPage tpLieferscheine;
         private System.Windows.Forms.TabPage tpTracking;
         private System.Windows.Forms.TabPage tpFulfillment;
+        private System.Windows.Forms.TabPage tpPicklisten;
+        private System.Windows.Forms.TabPage tpWmsPicklisten;
         private melveFen.Forms.Versandverwaltung.Lieferscheinliste.Forms.LieferscheinlisteControl lieferscheinlisteControl;
         private melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms.CylatroTrackingPaketlisteControl cylatroTrackingPaketlisteControl;
         private melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Forms.FulfillmentauftragslisteControl fulfillmentauftragslisteControl;
+        private melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl picklistelisteControl;
+        private melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl wmsPicklistelisteControl;
     }
 }

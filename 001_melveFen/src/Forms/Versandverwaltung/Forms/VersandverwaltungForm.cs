@@ -5,9 +5,9 @@ namespace melveFen.Forms.Versandverwaltung.Forms;
 
 /// <summary>
 /// The shipping window (in no file of the first commit; written from the area's parts, which read its
-/// <see cref="CurrentCustomListViewId"/>, and from the list controls that a file holds): the delivery note, tracking parcel
-/// and fulfilment order lists, one tab each. The order and pick list controls, and the custom lists built on them, are in
-/// no file, so the window holds none of them (see README).
+/// <see cref="CurrentCustomListViewId"/>, and from the list controls that a file holds): the delivery notes, the program's and
+/// the WMS's pick lists, the tracking parcels and the fulfilment orders, one tab each. The order list control, and the custom
+/// lists built on them, are in no file, so the window holds none of them (see README).
 /// </summary>
 public partial class VersandverwaltungForm : Form, IVerwaltungForm<VersandverwaltungDataSource>
 {
@@ -30,6 +30,12 @@ public partial class VersandverwaltungForm : Form, IVerwaltungForm<Versandverwal
 
     /// <summary>The tracking parcel list.</summary>
     internal CylatroTrackingPaketListe.Forms.CylatroTrackingPaketlisteControl CylatroTrackingPaketlisteControl => cylatroTrackingPaketlisteControl;
+
+    /// <summary>The pick lists of the warehouses without bins.</summary>
+    internal Pickliste.Forms.PicklistelisteControl PicklistelisteControl => picklistelisteControl;
+
+    /// <summary>The pick lists of the WMS warehouses.</summary>
+    internal Pickliste.Forms.PicklistelisteControl WmsPicklistelisteControl => wmsPicklistelisteControl;
 
     /// <summary>The fulfilment order list.</summary>
     internal Fulfillmentauftragsliste.Forms.FulfillmentauftragslisteControl FulfillmentauftragslisteControl => fulfillmentauftragslisteControl;

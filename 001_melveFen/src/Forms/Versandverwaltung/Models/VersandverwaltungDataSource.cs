@@ -28,6 +28,8 @@ public class VersandverwaltungDataSource : IRefreshable
     private readonly Dictionary<string, FulfillmentauftragslisteDataSource> _fulfillmentauftragslisteCustom = new();
     private readonly Dictionary<string, FulfillmentauftragspositionslisteDataSource> _fulfillmentauftragspositionslisteCustom = new();
     private readonly Dictionary<string, PicklistenpositionslisteDataSource> _wawiPicklistenpositionslisteCustom = new();
+    private readonly Dictionary<string, PicklistelisteDataSource> _wawiPicklistelisteCustom = new();
+    private readonly Dictionary<string, PicklistelisteDataSource> _wmsPicklistelisteCustom = new();
     private readonly Dictionary<string, PicklistenpositionslisteDataSource> _wmsPicklistenpositionslisteCustom = new();
 
     /// <summary>The order list, whose filter names the warehouse and smart pick list that the window delivers and picks from.</summary>
@@ -88,6 +90,23 @@ public class VersandverwaltungDataSource : IRefreshable
 
     public FulfillmentauftragspositionslisteDataSource RequestFulfillmentauftragspositionslisteDataSource(string? id) => Request(id, Fulfillmentauftragspositionen, _fulfillmentauftragspositionslisteCustom);
 
+    /// <summary>The pick lists of the warehouses without bins (the program's).</summary>
+    public PicklistelisteDataSource WawiPicklisten { get; } = new();
+
+    /// <summary>The pick lists of the WMS warehouses.</summary>
+    public PicklistelisteDataSource WmsPicklisten { get; } = WmsListe();
+
+    public PicklistelisteDataSource RequestWawiPicklistelisteDataSource(string? id) => Request(id, WawiPicklisten, _wawiPicklistelisteCustom);
+
+    public PicklistelisteDataSource RequestWmsPicklistelisteDataSource(string? id) => WmsListe(Request(id, WmsPicklisten, _wmsPicklistelisteCustom));
+
+    private static PicklistelisteDataSource WmsListe(PicklistelisteDataSource? liste = null)
+    {
+        liste ??= new PicklistelisteDataSource();
+        liste.Filter.WMS = true;
+        return liste;
+    }
+
     public PicklistenpositionslisteDataSource RequestWawiPicklistenpositionslisteDataSource(string? id) => Request(id, WawiPicklistenpositionen, _wawiPicklistenpositionslisteCustom);
 
     public PicklistenpositionslisteDataSource RequestWmsPicklistenpositionslisteDataSource(string? id) => Request(id, WmsPicklistenpositionen, _wmsPicklistenpositionslisteCustom);
@@ -106,6 +125,8 @@ public class VersandverwaltungDataSource : IRefreshable
         Fulfillmentauftraege.Refresh();
         Fulfillmentauftragspositionen.Refresh();
         WawiPicklistenpositionen.Refresh();
+        WawiPicklisten.Refresh();
+        WmsPicklisten.Refresh();
         WmsPicklistenpositionen.Refresh();
         foreach (var liste in _auftragslisteCustom.Values) liste.Refresh();
         foreach (var liste in _auftragspositionenlisteCustom.Values) liste.Refresh();
@@ -118,6 +139,8 @@ public class VersandverwaltungDataSource : IRefreshable
         foreach (var liste in _fulfillmentauftragslisteCustom.Values) liste.Refresh();
         foreach (var liste in _fulfillmentauftragspositionslisteCustom.Values) liste.Refresh();
         foreach (var liste in _wawiPicklistenpositionslisteCustom.Values) liste.Refresh();
+        foreach (var liste in _wawiPicklistelisteCustom.Values) liste.Refresh();
+        foreach (var liste in _wmsPicklistelisteCustom.Values) liste.Refresh();
         foreach (var liste in _wmsPicklistenpositionslisteCustom.Values) liste.Refresh();
     }
 

@@ -1,10 +1,11 @@
 using prireTec.BusinessLayer.Versandverwaltung.Pickliste;
+using prireTec.classes.solsaTec;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 
 namespace melveFen.Forms.Versandverwaltung.Pickliste.Models;
 
 /// <summary>
-/// Row of the pick list lists; every value reads through to the wrapped pick list (dbo.tPickliste). The list control that
-/// would show the rows is in no file.
+/// Row of the pick list lists; every value reads through to the wrapped pick list (dbo.tPickliste).
 /// </summary>
 public class Pickliste
 {
@@ -15,6 +16,7 @@ public class Pickliste
         _pickliste = pickliste;
     }
 
+    [ListViewColumn("Pickliste", DisplayIndex = 0, Width = 100)]
     public int PicklisteId => _pickliste.kPickliste;
 
     public int WarenlagerId => _pickliste.kWarenlager;
@@ -23,4 +25,8 @@ public class Pickliste
     public bool LagerplatzVerwaltung => _pickliste.LagerplatzVerwaltung;
 
     public PicklisteBase.Picklistenstatus Status => (PicklisteBase.Picklistenstatus)_pickliste.nStatus;
+
+    /// <summary>The state's text as the transfer list shows it; a state it does not name (deleted) shows empty.</summary>
+    [ListViewColumn("Status", DisplayIndex = 1, Width = 120)]
+    public string StatusText => cylatroPicklistestatusBase.dctStatus.TryGetValue((cylatroPicklistestatusBase.Status)_pickliste.nStatus, out var text) ? text : string.Empty;
 }
