@@ -7,6 +7,7 @@ using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Zahlungen;
 using melveFen.Classes.CppConnector;
 using melveFen.Forms;
 using melveFen.Forms.Versandverwaltung;
@@ -47,6 +48,17 @@ namespace melveFen.Tests
             public Meldungen(IMessageWindowService meldungen) => _meldungen = meldungen;
 
             public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_meldungen);
+        }
+
+        /// <summary>Puts one service into the container: a fake, or the program's own again.</summary>
+        private sealed class Dienst<TService> : ModuleBase
+            where TService : class
+        {
+            private readonly TService _dienst;
+
+            public Dienst(TService dienst) => _dienst = dienst;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_dienst);
         }
 
         [SetUp]
@@ -200,6 +212,53 @@ namespace melveFen.Tests
 
             Assert.That(geloescht, Is.EqualTo(new[] { 9 }));
             Assert.That(listen.WawiPicklisten.Filter.WMS, Is.False);
+        }
+
+        [Test]
+        public void Auftragsliste_ShowsTheOpenOrdersWithTheirNumbers_AndItsPaymentButtonRunsTheWindowsHandler()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT tAuftrag.kAuftrag", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kAuftrag", 5, "kKunde", 3, "cVersandartName", "DHL Paket", "cAuftragsNr", "AU-5", "cKundenNr", "K-3")
+                    : null);
+            prireTec.DB.Verbindung = () => fake;
+            var zahlungen = Substitute.For<IZahlungDialogService>();
+            DiContainer.Instance.LoadModules(new[] { new Dienst<IZahlungDialogService>(zahlungen) });
+            var bereich = new Versandverwaltung();
+            var handler = typeof(Versandverwaltung).GetMethod("ActionAuftragZahlungSetzenOnRun", BindingFlags.Instance | BindingFlags.NonPublic);
+            var listen = new VersandverwaltungDataSource();
+            string[] zeile;
+            try
+            {
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var liste = new melveFen.Forms.Versandverwaltung.Auftragsliste.Forms.AuftragslisteControl { Dock = System.Windows.Forms.DockStyle.Fill };
+                    form.Controls.Add(liste);
+                    form.Show();
+                    liste.Auftraege = listen.RequestAuftragslisteDataSource(null);
+                    liste.ActionZahlungSetzen.Run += (sender, e) => handler.Invoke(bereich, new object[] { sender, e });
+                    listen.Auftraege.Refresh();
+                    var auftraege = (CYLATRO.Common.Forms.ListView.DataListView)liste.Controls.Find("lvAuftraege", true).Single();
+                    var ende = DateTime.Now.AddSeconds(30);
+                    while (auftraege.Items.Count == 0 && DateTime.Now < ende)
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                    }
+
+                    zeile = auftraege.Columns.Cast<System.Windows.Forms.ColumnHeader>().Where(spalte => spalte.Width > 0)
+                        .Select(spalte => auftraege.Items[0].SubItems[spalte.Index].Text).ToArray();
+                    auftraege.Items[0].Selected = true;
+                    System.Windows.Forms.Application.DoEvents();
+                    ((System.Windows.Forms.Button)liste.Controls.Find("btnZahlung", true).Single()).PerformClick();
+                }
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new Dienst<IZahlungDialogService>(new melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.ZahlungDialogService()) });
+            }
+
+            Assert.That(zeile, Is.EquivalentTo(new[] { "AU-5", "K-3", "DHL Paket" }));
+            zahlungen.Received(1).Load(Arg.Is<IEnumerable<CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey>>(keys => keys.Single().Equals(new CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey(5))));
         }
 
         [Test]

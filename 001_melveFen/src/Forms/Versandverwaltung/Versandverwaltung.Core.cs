@@ -59,12 +59,28 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
     }
 
     /// <summary>
-    /// Creates the window with its delivery note, pick list, tracking parcel and fulfilment order lists (see <see cref="VersandverwaltungForm"/>), hands them
+    /// Creates the window with its order, delivery note, pick list, tracking parcel and fulfilment order lists (see <see cref="VersandverwaltungForm"/>), hands them
     /// the data source's lists and joins their actions to the area's handlers.
     /// </summary>
     protected override VersandverwaltungForm CreateForm()
     {
         var form = new VersandverwaltungForm();
+        var auftraege = form.AuftragslisteControl;
+        auftraege.Auftraege = DataSource.Auftraege;
+        auftraege.Positionen = DataSource.Auftragspositionen;
+        auftraege.ActionSelectionChanged.Run += ActionAuftraegeSelectionChangedOnRun;
+        auftraege.ActionAusliefern.Run += ActionAuftragAusliefernOnRun;
+        auftraege.ActionAusliefernProAuftrag.Run += ActionAuftragAusliefernProAuftragOnRun;
+        auftraege.ActionPicken.Run += ActionAuftragPickenOnRun;
+        auftraege.ActionPickenProAuftrag.Run += ActionAuftragPickenProAuftragOnRun;
+        auftraege.ActionBearbeiten.Run += ActionAuftragBearbeitenOnRun;
+        auftraege.ActionZahlungSetzen.Run += ActionAuftragZahlungSetzenOnRun;
+        auftraege.ActionNachrichtSenden.Run += ActionAuftragNachrichtSendenOnRun;
+        auftraege.ActionKundeOeffnen.Run += ActionKundeOeffnenOnRun;
+        auftraege.ActionPrioritaetAendern.Run += ActionAuftragPrioritaetAendernOnRun;
+        auftraege.ActionVersandartAendern.Run += ActionAuftragVersandartAendernOnRun;
+        auftraege.ActionZurueckhalten.Run += ActionAuftragZurückhalten;
+
         var lieferscheine = form.LieferscheinlisteControl;
         lieferscheine.Lieferscheine = DataSource.Lieferscheine;
         lieferscheine.Positionen = DataSource.Lieferscheinpositionen;

@@ -32,23 +32,27 @@ namespace melveFen.Forms.Versandverwaltung.Forms
             tpLieferscheine = new System.Windows.Forms.TabPage();
             tpTracking = new System.Windows.Forms.TabPage();
             tpFulfillment = new System.Windows.Forms.TabPage();
+            tpAuftraege = new System.Windows.Forms.TabPage();
             tpPicklisten = new System.Windows.Forms.TabPage();
             tpWmsPicklisten = new System.Windows.Forms.TabPage();
             lieferscheinlisteControl = new melveFen.Forms.Versandverwaltung.Lieferscheinliste.Forms.LieferscheinlisteControl();
             cylatroTrackingPaketlisteControl = new melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms.CylatroTrackingPaketlisteControl();
             fulfillmentauftragslisteControl = new melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Forms.FulfillmentauftragslisteControl();
+            auftragslisteControl = new melveFen.Forms.Versandverwaltung.Auftragsliste.Forms.AuftragslisteControl();
             picklistelisteControl = new melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl();
             wmsPicklistelisteControl = new melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl();
             tcVersand.SuspendLayout();
             tpLieferscheine.SuspendLayout();
             tpTracking.SuspendLayout();
             tpFulfillment.SuspendLayout();
+            tpAuftraege.SuspendLayout();
             tpPicklisten.SuspendLayout();
             tpWmsPicklisten.SuspendLayout();
             SuspendLayout();
             // 
             // tcVersand
             // 
+            tcVersand.Controls.Add(tpAuftraege);
             tcVersand.Controls.Add(tpLieferscheine);
             tcVersand.Controls.Add(tpPicklisten);
             tcVersand.Controls.Add(tpWmsPicklisten);
@@ -76,6 +80,18 @@ namespace melveFen.Forms.Versandverwaltung.Forms
             tpFulfillment.Controls.Add(fulfillmentauftragslisteControl);
             tpFulfillment.Name = "tpFulfillment";
             tpFulfillment.Text = "Fulfillment";
+            // 
+            // tpAuftraege
+            // 
+            tpAuftraege.Controls.Add(auftragslisteControl);
+            tpAuftraege.Name = "tpAuftraege";
+            tpAuftraege.Text = "Aufträge";
+            // 
+            // auftragslisteControl
+            // 
+            auftragslisteControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            auftragslisteControl.Name = "auftragslisteControl";
+            auftragslisteControl.TabIndex = 0;
             // 
             // tpPicklisten
             // 
@@ -130,6 +146,7 @@ namespace melveFen.Forms.Versandverwaltung.Forms
             tpFulfillment.ResumeLayout(false);
             tpWmsPicklisten.ResumeLayout(false);
             tpPicklisten.ResumeLayout(false);
+            tpAuftraege.ResumeLayout(false);
             tpTracking.ResumeLayout(false);
             tpLieferscheine.ResumeLayout(false);
             tcVersand.ResumeLayout(false);
@@ -142,11 +159,13 @@ namespace melveFen.Forms.Versandverwaltung.Forms
         private System.Windows.Forms.TabPage tpLieferscheine;
         private System.Windows.Forms.TabPage tpTracking;
         private System.Windows.Forms.TabPage tpFulfillment;
+        private System.Windows.Forms.TabPage tpAuftraege;
         private System.Windows.Forms.TabPage tpPicklisten;
         private System.Windows.Forms.TabPage tpWmsPicklisten;
         private melveFen.Forms.Versandverwaltung.Lieferscheinliste.Forms.LieferscheinlisteControl lieferscheinlisteControl;
         private melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms.CylatroTrackingPaketlisteControl cylatroTrackingPaketlisteControl;
         private melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Forms.FulfillmentauftragslisteControl fulfillmentauftragslisteControl;
+        private melveFen.Forms.Versandverwaltung.Auftragsliste.Forms.AuftragslisteControl auftragslisteControl;
         private melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl picklistelisteControl;
         private melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl wmsPicklistelisteControl;
     }

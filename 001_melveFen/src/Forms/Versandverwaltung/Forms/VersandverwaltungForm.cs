@@ -5,9 +5,9 @@ namespace melveFen.Forms.Versandverwaltung.Forms;
 
 /// <summary>
 /// The shipping window (in no file of the first commit; written from the area's parts, which read its
-/// <see cref="CurrentCustomListViewId"/>, and from the list controls that a file holds): the delivery notes, the program's and
-/// the WMS's pick lists, the tracking parcels and the fulfilment orders, one tab each. The order list control, and the custom
-/// lists built on them, are in no file, so the window holds none of them (see README).
+/// <see cref="CurrentCustomListViewId"/>, and from the list controls): the orders, the delivery notes, the program's and
+/// the WMS's pick lists, the tracking parcels and the fulfilment orders, one tab each. The custom lists built on them are in
+/// no file, so the window holds none of them (see README).
 /// </summary>
 public partial class VersandverwaltungForm : Form, IVerwaltungForm<VersandverwaltungDataSource>
 {
@@ -24,6 +24,9 @@ public partial class VersandverwaltungForm : Form, IVerwaltungForm<Versandverwal
     /// window's own lists (the only ones, as no custom list's control is in a file).
     /// </summary>
     public string? CurrentCustomListViewId { get; private set; }
+
+    /// <summary>The order list.</summary>
+    internal Auftragsliste.Forms.AuftragslisteControl AuftragslisteControl => auftragslisteControl;
 
     /// <summary>The delivery note list.</summary>
     internal Lieferscheinliste.Forms.LieferscheinlisteControl LieferscheinlisteControl => lieferscheinlisteControl;

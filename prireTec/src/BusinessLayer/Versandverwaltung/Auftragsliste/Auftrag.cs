@@ -16,5 +16,11 @@ namespace prireTec.BusinessLayer.Versandverwaltung.Auftragsliste
 
         /// <summary>Die Smart-Pickliste, in der die Liste den Auftrag geladen hat.</summary>
         public AuftragFilter.FilterModus FilterModus { get; set; }
+
+        /// <summary>Die Auftragsnummer (cAuftragsNr), die die Auftragsliste zeigt.</summary>
+        public string Nummer { get; set; }
+
+        /// <summary>Die Kundennummer (tKunde.cKundenNr), die die Auftragsliste zeigt.</summary>
+        public string KundenNummer { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace prireTec.DbaLayer.Versandverwaltung.Repository
     /// <summary>
     /// Liest die Aufträge der Auftragsliste der Versandverwaltung: die nicht stornierten, nicht ganz ausgelieferten Aufträge
     /// (Verkauf.tAuftrag, nType Auftrag) mit dem Namen ihrer Versandart; mit einem Lager nur die, von deren offenen Artikeln
-    /// (Versand.vBestellPosLieferInfo) das Lager Bestand hat.
+    /// (Versand.vBestellPosLieferInfo) das Lager Bestand hat; dazu Auftrags- und Kundennummer für die Spalten der Liste.
     /// stand-in: welche Aufträge die einzelnen Smart-Picklisten zeigen, sagt keine Datei: jeder Modus liest dieselben Aufträge, sie tragen den Modus des Filters.
     /// </summary>
     public class AuftragRepository
@@ -18,8 +18,9 @@ namespace prireTec.DbaLayer.Versandverwaltung.Repository
         public IEnumerable<Auftrag> FindAll(AuftragFilter filter, CancellationToken cancellationToken)
         {
             var auftraege = new List<Auftrag>();
-            DataTable tabelle = DB.getDataRows(@"SELECT tAuftrag.kAuftrag, tAuftrag.kKunde, tVersandArt.cName AS cVersandartName
+            DataTable tabelle = DB.getDataRows(@"SELECT tAuftrag.kAuftrag, tAuftrag.kKunde, tVersandArt.cName AS cVersandartName, tAuftrag.cAuftragsNr, tKunde.cKundenNr
                                                 FROM Verkauf.tAuftrag
+                                                LEFT JOIN dbo.tKunde ON tKunde.kKunde = tAuftrag.kKunde
                                                 LEFT JOIN dbo.tVersandArt ON tVersandArt.kVersandArt = tAuftrag.kVersandArt
                                                 WHERE tAuftrag.nType = @nType AND tAuftrag.nStorno = 0 AND tAuftrag.nKomplettAusgeliefert = 0
                                                 AND (@kWarenlager = 0 OR EXISTS (SELECT 1 FROM Verkauf.tAuftragPosition
@@ -38,7 +39,9 @@ namespace prireTec.DbaLayer.Versandverwaltung.Repository
                     Id = Convert.ToInt32(row["kAuftrag"]),
                     KundeId = row.IsNull("kKunde") ? 0 : Convert.ToInt32(row["kKunde"]),
                     VersandartName = row.IsNull("cVersandartName") ? string.Empty : Convert.ToString(row["cVersandartName"]),
-                    FilterModus = filter.Modus
+                    FilterModus = filter.Modus,
+                    Nummer = row.IsNull("cAuftragsNr") ? string.Empty : Convert.ToString(row["cAuftragsNr"]),
+                    KundenNummer = row.IsNull("cKundenNr") ? string.Empty : Convert.ToString(row["cKundenNr"])
                 });
             }
             return auftraege;
