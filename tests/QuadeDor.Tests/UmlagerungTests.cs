@@ -196,6 +196,44 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void FbaVorschlaege_ForTheTargetWarehousesAccount_AreTakenOverAsPositionsWithTheQuantityToTransfer()
+        {
+            var fake = Datenbank(fbaZiel: true);
+            string[] zeile = null;
+            bool editorErledigt = false, dialogErledigt = false;
+            idle = (sender, e) =>
+            {
+                var offen = Application.OpenForms.OfType<Form>().Where(f => f.Visible).ToList();
+                var dialog = offen.FirstOrDefault(f => f.GetType().Name == "UmlagerungFBAVorschlaege");
+                var editor = offen.OfType<melveFen.Forms.Umlagerung.UmlagerungEditor>().FirstOrDefault();
+                if (dialog != null && !dialogErledigt)
+                {
+                    dialogErledigt = true;
+                    Klicke(dialog, "btVorschlaegeGenerieren");
+                    Klicke(dialog, "btnUebernehmen");
+                }
+                else if (editor != null && !editorErledigt)
+                {
+                    editorErledigt = true;
+                    Waehle(editor, "cbQuellLager", "Hauptlager");
+                    Waehle(editor, "cbZielLager", "Amazon FBA");
+                    Klicke(editor, "btnFbaVorschlaege");
+                    var positionen = editor.Controls.Find("lvPositionen", true).OfType<ListView>().Single();
+                    zeile = positionen.Items.Cast<ListViewItem>().Single().SubItems.Cast<ListViewItem.ListViewSubItem>().Select(z => z.Text).ToArray();
+                    Klicke(editor, "btnAbbrechen");
+                }
+            };
+            Application.Idle += idle;
+
+            melveFen.Forms.Umlagerung.Controller.UmlagerungEditorController.Run();
+
+            // 20 sold in the last 30 days make a demand of 20 for the next 30; Amazon holds 2, 1 is on its way: 17, but the source has only 8.
+            Assert.That(zeile.Take(3), Is.EqualTo(new[] { "A-5", "Schraube", "8" }));
+            var abfrage = fake.Statements.Single(s => s.Key.Contains("AS fBestandUmlauf")).Value;
+            Assert.That(new[] { "@kUser", "@kQuellLager", "@kZielLager" }.Select(name => abfrage[name]), Is.EqualTo(new object[] { 3, 1, 2 }));
+        }
+
+        [Test]
         public void FbaUmlagerung_AsksAmazonForTheShipmentPlan_AndCreatesItsShipment_BeforeTheTransferIsSaved()
         {
             var fake = Datenbank(fbaZiel: true);
@@ -353,6 +391,8 @@ namespace QuadeDor.Tests
                     return Lager(Tuple.Create(2, "Amazon FBA"), Tuple.Create(1, "Hauptlager"));
                 if (fbaZiel && sql.StartsWith("SELECT * FROM tWarenLager WHERE [kWarenLager]") && (int)p["@pk0"] == 2)
                     return drariLin.Tests.FakeConnection.Row("kWarenLager", 2, "cName", "Amazon FBA", "nAktiv", 1, "nFulfillment", 2, "kUser", 3);
+                if (fbaZiel && sql.Contains("AS fBestandUmlauf"))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "cBarcode", "400", "fVerkauft", 20.0, "fBestandZiel", 2.0, "fBestandUmlauf", 1.0, "fBestandQuelle", 8.0);
                 if (fbaZiel && sql.Contains("FROM dbo.pf_amazon_angebot_mapping"))
                     return drariLin.Tests.FakeConnection.Row("cSellerSKU", "SKU-5", "cFNSKU", "X00-5", "fAnzahl", 12.0);
                 if (fbaZiel && sql.StartsWith("SELECT * FROM tWarenLager WHERE [kWarenLager]") && (int)p["@pk0"] == 1)

@@ -165,6 +165,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Abgleich.Contracts.ApplicationServices.FbaInbounds.IAmazonFbaInboundCallService, AmazonFbaInbound.AmazonFbaInboundCallService>();
             // Amazon's label and prep owner values of the transfer editor's FBA shipments.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Umlagerung.IAmazonInboundService, melveFen.Classes.Amazon.FbaInbounds.AmazonInboundService>();
+            // The transfer editor's FBA suggestions dialog.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.Umlagerung.IAmazonUmlagerungvorschlaegeUiService, melveFen.Classes.Amazon.FbaInbounds.AmazonUmlagerungvorschlaegeUiService>();
             // The carrier lookup of a shipping method's Prime settings (AmazonShippingLabelsConfigurationForm).
             typeRegistrar.RegisterType<CYLATRO.Wawi.Amazon.ShippingLabel.UI.FindShippingPartnersViewDialogController>();
         }
