@@ -78,6 +78,67 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void VersanddatenImportieren_AFileWhoseDateIsNotInTheTemplatesFormat_StopsTheImportWithAMessage_AndNothingIsBooked()
+        {
+            string datei = Path.Combine(Path.GetTempPath(), "versanddaten-" + Guid.NewGuid().ToString("N") + ".csv");
+            File.WriteAllText(datei, "LieferscheinNr;IdentCode;Versendet;Info\r\nLS-100;00340434161;2026-03-02;Nachbar\r\n", Encoding.GetEncoding("iso-8859-1"));
+            var fake = new FakeConnection((sql, p) =>
+                sql.StartsWith("SELECT * FROM tVersandvorlage", StringComparison.Ordinal) ? Vorlagen()
+                : sql == "SELECT kLieferschein FROM tlieferschein WHERE cLieferscheinNr = 'LS-100'" ? FakeConnection.Row("kLieferschein", 100)
+                : null);
+            var verbindung = DB.Verbindung;
+            var stand = new Verbindungsstand();
+            int zeilen = -1;
+            bool meldung = false;
+            melveFen.Forms.WawiSettings.VersanddatenImport geoeffnet = null;
+            EventHandler idle = (sender, e) =>
+            {
+                // The message about the date: closed as the user would.
+                var box = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f != geoeffnet && f.Modal && !(f is melveFen.Forms.WawiSettings.VersanddatenImport));
+                if (box != null && geoeffnet != null)
+                {
+                    meldung = true;
+                    box.Close();
+                    return;
+                }
+                var fenster = Application.OpenForms.OfType<melveFen.Forms.WawiSettings.VersanddatenImport>().FirstOrDefault(f => f.Visible);
+                if (fenster == null || geoeffnet != null)
+                    return;
+                geoeffnet = fenster;
+                var liste = (talteNor.cylatroListViewEx.cylatroListViewEx)fenster.Controls.Find("LVCSV", true).Single();
+                fenster.Controls.Find("TBCSVFilename", true).Single().Text = datei;
+                ((Button)fenster.Controls.Find("btnVersandartFilterSelect", true).Single()).PerformClick();
+                zeilen = liste.DataObjectList.Count;
+                ((Button)fenster.Controls.Find("btnSave", true).Single()).PerformClick();
+            };
+            var zeit = new Timer { Interval = 60000 };
+            zeit.Tick += (sender, e) => Application.OpenForms.OfType<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+            Application.Idle += idle;
+            zeit.Start();
+            try
+            {
+                DB.Verbindung = () => fake;
+                WawiKernStartup.Run(0, false);
+                var bereich = CppConnector.Instance.Versandverwaltung;
+
+                typeof(Versandverwaltung).GetMethod("ActionLieferscheinVersanddatenImportierenOnRun", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(bereich, new object[] { this, EventArgs.Empty });
+
+                Assert.That(meldung, Is.True);
+                Assert.That(zeilen, Is.EqualTo(0));
+                Assert.That(fake.Sent("INSERT INTO tVersand"), Is.Empty);
+            }
+            finally
+            {
+                zeit.Dispose();
+                Application.Idle -= idle;
+                DB.Verbindung = verbindung;
+                stand.Zuruecksetzen();
+                File.Delete(datei);
+            }
+        }
+
         /// <summary>Two import templates of tVersandvorlage; the second is the standard one (DHL's file: number, code, date, note).</summary>
         private static System.Data.DataTable Vorlagen()
         {
