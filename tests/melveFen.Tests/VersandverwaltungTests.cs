@@ -109,9 +109,15 @@ namespace melveFen.Tests
             _meldungen.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>()).Returns(DialogResult.Yes, DialogResult.No);
             var lieferscheine = new[] { 4, 5 }.Select(kLieferschein => new Lieferschein(new LieferscheinBase { kLieferschein = kLieferschein, cLieferscheinNr = "LS-" + kLieferschein })).ToList();
 
-            new Versandverwaltung().DeleteAsync(new ActionRunEventArgs<IList<Lieferschein>>(lieferscheine)).GetAwaiter().GetResult();
+            try
+            {
+                new Versandverwaltung().DeleteAsync(new ActionRunEventArgs<IList<Lieferschein>>(lieferscheine)).GetAwaiter().GetResult();
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
 
-            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
             Assert.That(fake.Sent("EXEC Versand.spLieferscheinLoeschen").Select(p => p["@kLieferschein"]), Is.EqualTo(new object[] { 4 }));
             _meldungen.Received(2).ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
         }
@@ -152,12 +158,48 @@ namespace melveFen.Tests
             finally
             {
                 prireTec.DB.DatabaseConnectionFactory = datenbank;
+                // The program's own network service again for the tests after this one.
+                DiContainer.Instance.LoadModules(new ModuleBase[] { new CYLATRO.Wawi.FulfillmentNetworkModule.FulfillmentNetworkModule() });
             }
 
             netzwerk.Received(1).DeleteFulfillentOrder(7);
             netzwerk.DidNotReceive().DeleteFulfillentOrder(8);
             _meldungen.Received(1).ShowMessage(Arg.Is<string>(text => text.EndsWith("Der Fulfiller packt den Auftrag schon.")), Arg.Any<string>(), MessageBoxButton.Ok, MessageBoxIcon.Warning, false);
             Assert.That(fake.Sent("DELETE FROM tFulfillmentAuftrag").Select(p => p.Values.Single()), Is.EqualTo(new object[] { 8 }));
+        }
+
+        [Test]
+        public void Picklistenliste_ShowsTheWmsWarehousesPickLists_AndDeletesTheChosenOne()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT tPickliste.kPickliste", StringComparison.Ordinal) && (int)parameters["@nLagerplatzVerwaltung"] == 1
+                    ? FakeConnection.Row("kPickliste", 9, "kWarenLager", 2, "nStatus", 20, "nLagerplatzVerwaltung", 1)
+                    : null);
+            prireTec.DB.Verbindung = () => fake;
+            var listen = new VersandverwaltungDataSource();
+            var geloescht = new List<int>();
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var liste = new melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(liste);
+                form.Show();
+                liste.Picklisten = listen.RequestWmsPicklistelisteDataSource(null);
+                liste.ActionLoeschen.Run += (sender, e) => geloescht.AddRange(e.Element.Select(pickliste => pickliste.PicklisteId));
+                listen.WmsPicklisten.Resume();
+                var picklisten = (CYLATRO.Common.Forms.ListView.DataListView)liste.Controls.Find("lvPicklisten", true).Single();
+                var ende = DateTime.Now.AddSeconds(30);
+                while (picklisten.Items.Count == 0 && DateTime.Now < ende)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+
+                picklisten.Items[0].Selected = true;
+                System.Windows.Forms.Application.DoEvents();
+                ((System.Windows.Forms.Button)liste.Controls.Find("btnLoeschen", true).Single()).PerformClick();
+            }
+
+            Assert.That(geloescht, Is.EqualTo(new[] { 9 }));
+            Assert.That(listen.WawiPicklisten.Filter.WMS, Is.False);
         }
 
         [Test]
