@@ -20,6 +20,14 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class HintergrundprozessTests
     {
+        /// <summary>
+        /// The program starts its core before the main program calls an entry point; so here, before the workflows' action
+        /// classes are looked up (all of 001's types, which under mono leaves the classes that use WPF unloadable for the
+        /// fixtures after this one).
+        /// </summary>
+        [SetUp]
+        public void Start() => melveFen.WawiKern.WawiKernStartup.Run(0, false);
+
         [Test]
         public void HintergrundprozessVerwaltung_ListsTheSentMailAndTheFailedOneWithItsError()
         {
