@@ -59,12 +59,28 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
     }
 
     /// <summary>
-    /// Creates the window with its delivery note, tracking parcel and fulfilment order lists (see <see cref="VersandverwaltungForm"/>), hands them
+    /// Creates the window with its order, delivery note, pick list, tracking parcel and fulfilment order lists (see <see cref="VersandverwaltungForm"/>), hands them
     /// the data source's lists and joins their actions to the area's handlers.
     /// </summary>
     protected override VersandverwaltungForm CreateForm()
     {
         var form = new VersandverwaltungForm();
+        var auftraege = form.AuftragslisteControl;
+        auftraege.Auftraege = DataSource.Auftraege;
+        auftraege.Positionen = DataSource.Auftragspositionen;
+        auftraege.ActionSelectionChanged.Run += ActionAuftraegeSelectionChangedOnRun;
+        auftraege.ActionAusliefern.Run += ActionAuftragAusliefernOnRun;
+        auftraege.ActionAusliefernProAuftrag.Run += ActionAuftragAusliefernProAuftragOnRun;
+        auftraege.ActionPicken.Run += ActionAuftragPickenOnRun;
+        auftraege.ActionPickenProAuftrag.Run += ActionAuftragPickenProAuftragOnRun;
+        auftraege.ActionBearbeiten.Run += ActionAuftragBearbeitenOnRun;
+        auftraege.ActionZahlungSetzen.Run += ActionAuftragZahlungSetzenOnRun;
+        auftraege.ActionNachrichtSenden.Run += ActionAuftragNachrichtSendenOnRun;
+        auftraege.ActionKundeOeffnen.Run += ActionKundeOeffnenOnRun;
+        auftraege.ActionPrioritaetAendern.Run += ActionAuftragPrioritaetAendernOnRun;
+        auftraege.ActionVersandartAendern.Run += ActionAuftragVersandartAendernOnRun;
+        auftraege.ActionZurueckhalten.Run += ActionAuftragZurückhalten;
+
         var lieferscheine = form.LieferscheinlisteControl;
         lieferscheine.Lieferscheine = DataSource.Lieferscheine;
         lieferscheine.Positionen = DataSource.Lieferscheinpositionen;
@@ -92,6 +108,24 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         lieferscheine.ActionVersandmeldungenAufrufen.Run += ActionVersandmeldungenAufrufenOnRun;
         lieferscheine.ActionCopyMessageToClipboard.Run += ActionCopyMessageToClipboard_Run;
         lieferscheine.ActionBuyPrimeLabel.Run += ActionBuyPrimeLabelRun;
+
+        var picklisten = form.PicklistelisteControl;
+        picklisten.Picklisten = DataSource.WawiPicklisten;
+        picklisten.Positionen = DataSource.WawiPicklistenpositionen;
+        picklisten.ActionSelectionChanged.Run += ActionWawiPicklistenSelectionChangedOnRun;
+        picklisten.ActionLoeschen.Run += ActionPicklisteLoeschenOnRun;
+        var wmsPicklisten = form.WmsPicklistelisteControl;
+        wmsPicklisten.Picklisten = DataSource.WmsPicklisten;
+        wmsPicklisten.Positionen = DataSource.WmsPicklistenpositionen;
+        wmsPicklisten.ActionSelectionChanged.Run += ActionWmsPicklistenSelectionChangedOnRun;
+        wmsPicklisten.ActionLoeschen.Run += ActionWMSPicklisteLoeschenOnRun;
+        foreach (var liste in new[] { picklisten, wmsPicklisten })
+        {
+            liste.ActionAusliefern.Run += ActionPicklisteAusliefernOnRun;
+            liste.ActionBearbeiten.Run += ActionPicklisteBearbeitenOnRun;
+            liste.ActionPacktisch.Run += ActionPicklistePacktischOnRun;
+            liste.ActionPositionenSelectionChanged.Run += ActionPicklistenpositionenSelectionChangedOnRun;
+        }
 
         var tracking = form.CylatroTrackingPaketlisteControl;
         tracking.TrackingPakete = DataSource.CylatroTrackingPakete;
