@@ -146,6 +146,7 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         fulfillment.ActionLieferscheinOeffnen.Run += ActionAuftragLieferscheinÖffnenOnRun;
         fulfillment.ActionAuftragOeffnen.Run += ActionAuftragAuftragÖffnenOnRun;
         fulfillment.ActionAnAmazonSenden.Run += ActionFulfillmentauftragAnAmazonSendenOnRun;
+        fulfillment.ActionAnCylatroFulfillment.Run += ActionDraderioOutboundSyncOeffnenOnRun;
         fulfillment.ActionLoeschen.Run += ActionFulfillmentauftragLoeschenOnRun;
         fulfillment.ActionStatusOffen.Run += (sender, args) => ActionFulfillmentauftragStatusAendernOnRun(sender, args, 1);
         fulfillment.ActionStatusInBearbeitung.Run += (sender, args) => ActionFulfillmentauftragStatusAendernOnRun(sender, args, 30);
