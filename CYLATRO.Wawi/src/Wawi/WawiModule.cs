@@ -75,6 +75,8 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Validation.IValidationErrorsDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Validation.ValidationErrorsDialogService>();
             typeRegistrar.RegisterTypeInstance<IExternerBelegDetailsDialogService, ExternerBelegDetailsDialogService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.BuchungsdatenUebersicht.IBuchungsdatenUebersichtDialogService, CYLATRO.Wawi.Amazon.BuchungsdatenUebersicht.BuchungsdatenUebersichtDialogService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.BuchungsdatenKorrekturWizard.IVcsKorrekturWizardService, CYLATRO.Wawi.Amazon.BuchungsdatenKorrekturWizard.VcsKorrekturWizardService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.BuchungsdatenKorrekturWizard.IVcsLiteKorrekturWizardService, CYLATRO.Wawi.Amazon.BuchungsdatenKorrekturWizard.VcsLiteKorrekturWizardService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IManuellerSplittDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Auftragssplit.ManuellerSplittDialogService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Editors.Contracts.Repository.IFirmaDataGateway, CYLATRO.Wawi.Editors.Data.FirmaDataGateway>();

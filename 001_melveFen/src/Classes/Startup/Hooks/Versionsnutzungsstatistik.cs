@@ -5,6 +5,7 @@ using melveFen.WawiKern;
 using CYLATRO.Wawi.UsageData.Core.Contracts;
 using CYLATRO.Wawi.UsageData.Core.Contracts.Domain;
 using CYLATRO.Wawi.UsageData.Core.Repository.Contracts;
+using IDatabaseContext = CYLATRO.Wawi.UsageData.Core.Repository.Contracts.IDatabaseContext;
 
 namespace melveFen.Classes.Startup.Hooks
 {

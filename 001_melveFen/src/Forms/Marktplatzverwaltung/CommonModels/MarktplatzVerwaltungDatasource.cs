@@ -1,6 +1,7 @@
 using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
+using melveFen.Forms.Marktplatzverwaltung.AmazonBuchungsdaten.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Einzustellend;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Laufend;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Marketing;
@@ -98,6 +99,16 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         public IduBeleguploadDatasource AmazonIduBeleguploadDatasource =>
             _amazonIduBeleguploadDatasource ??= new IduBeleguploadDatasource(prireTec.DB.DatabaseConnection());
 
+        private AmazonBuchungsdatenDatasource _amazonBuchungsdatenDatasource;
+
+        /// <summary>
+        /// The VCS and VCS Lite bookings lists, on a connection to the logged-in database made when they are first used;
+        /// the controller's booking actions and corrections run on the same connection.
+        /// </summary>
+        [IsSetting("AmazonBuchungsdaten")]
+        public AmazonBuchungsdatenDatasource AmazonBuchungsdatenDatasource =>
+            _amazonBuchungsdatenDatasource ??= new AmazonBuchungsdatenDatasource(prireTec.DB.DatabaseConnection());
+
         private ScxVerwaltungDatasource _scxDatasource;
 
         /// <summary>
@@ -138,6 +149,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             EbayAbgeschlosseneBestellungen.Refresh();
             _amazonVcsLiteBeleguploadDatasource?.Refresh();
             _amazonIduBeleguploadDatasource?.Refresh();
+            _amazonBuchungsdatenDatasource?.Refresh();
             _scxDatasource?.Refresh();
             _onlineshopDatasource?.OnlineShopFehlerhafteBestellungen.Refresh();
             _onlineshopDatasource?.OnlineshopKunden.Refresh();
@@ -160,6 +172,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             EbayAbgeschlosseneBestellungen.Suspend();
             _amazonVcsLiteBeleguploadDatasource?.Suspend();
             _amazonIduBeleguploadDatasource?.Suspend();
+            _amazonBuchungsdatenDatasource?.Suspend();
             _scxDatasource?.Suspend();
             _onlineshopDatasource?.OnlineShopFehlerhafteBestellungen.Suspend();
             _onlineshopDatasource?.OnlineshopKunden.Suspend();

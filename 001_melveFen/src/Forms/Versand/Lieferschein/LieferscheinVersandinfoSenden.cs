@@ -1,6 +1,7 @@
 using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.utils;
+using Queue = prireTec.classes.solsaTec.utils.Queue;
 
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client.Converter;
+using DecimalConverter = melveFen.Forms.Zahlungsabgleich.Modules.AmazonPay.Client.Converter.DecimalConverter;
 using CsvHelper;
 using CsvHelper.Configuration;
 using System;
