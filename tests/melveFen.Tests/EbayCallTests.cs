@@ -692,5 +692,40 @@ namespace melveFen.Tests
                 Assert.That(fehler.InnerExceptions.Single().Message, Does.StartWith("20000: "));
             });
         }
+        [Test]
+        public void GrundpreisAnAngebotstitel_PutsTheUnitPriceTokenIntoTheTitles_ShortensAFullOneAfterTheUserAgrees_AndTheUploadReplacesIt()
+        {
+            using var dienst = new EbayDienst(path => (200, "<ok/>"));
+            string lang = new string('x', 75);
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM ebay_item", StringComparison.Ordinal) || sql.StartsWith("SELECT * FROM dbo.ebay_item", StringComparison.Ordinal))
+                    return Equals(parameters.Values.First(), 41)
+                        ? FakeConnection.Row("kItem", 41, "ItemID", "110041", "Title", "Kaffee 500 g", "kArtikel", 7, "StartPrice", 9.99, "Currency", "EUR")
+                        : FakeConnection.Row("kItem", 42, "ItemID", "", "Title", lang, "kArtikel", 7, "StartPrice", 9.99, "Currency", "EUR");
+                if (sql.StartsWith("SELECT * FROM tArtikel", StringComparison.Ordinal))
+                    return Equals(parameters.Values.First(), 7) ? FakeConnection.Row("kArtikel", 7, "nVPE", 1, "fVPEWert", 0.5, "cVPEEinheit", "kg") : FakeConnection.Row("kArtikel", 8);
+                return null;
+            });
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes, nachrichten =>
+            {
+                var angebote = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe.IEbayAngebotBase> { Angebot(41, "110041"), Angebot(42, null) };
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayGrundpreisTools.GrundpreisAnAngebotstitel(angebote,
+                    melveFen.Classes.Marktplatzverwaltung.Ebay.EbayGrundpreisTools.GrundpreisPosition.Ende), Is.EqualTo(System.Windows.Forms.DialogResult.OK));
+                var titel = fake.Sent("UPDATE dbo.ebay_item SET Title = @Title");
+                Assert.That(titel.Select(p => p["@Title"]), Is.EqualTo(new object[] { "Kaffee 500 g #ARTGRUNDPREIS#", new string('x', 64) + " #ARTGRUNDPREIS#" }), "a full title is cut to 80 characters with the token");
+                Assert.That(fake.Sent("IF NOT EXISTS (SELECT 1 FROM dbo.ebay_geaenderte_laufende_angebote").Single()["@kItem"], Is.EqualTo(41), "only the listing on eBay is queued");
+                nachrichten.Received(1).ShowMessage(NSubstitute.Arg.Any<string>(), null, CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton.YesNo,
+                    CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Question, false);
+
+                melveFen.Classes.Marktplatzverwaltung.Ebay.EbayGrundpreisTools.GrundpreisAlsKategorieattribut(angebote);
+                Assert.That(fake.Sent("DELETE FROM dbo.ebay_specific WHERE kItem = @kItem AND cName = @cName;").Select(p => p["@cValue"]), Is.EqualTo(new object[] { "19,98 EUR / kg", "19,98 EUR / kg" }));
+
+                var upload = new cylatroEbay_item { Title = "#ARTGRUNDPREIS# Kaffee", kArtikel = 7, StartPrice = 9.99, Currency = "EUR" };
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayGrundpreisTools.TokenErsetzen(upload), Is.EqualTo("19,98 EUR / kg Kaffee"));
+                upload.kArtikel = 8;
+                Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayGrundpreisTools.TokenErsetzen(upload), Is.EqualTo("Kaffee"), "without a unit price the token goes");
+            });
+        }
 }
 }
