@@ -73,6 +73,30 @@ namespace melveFen.Forms.ArtikelVerwaltung.Resources {
             }
         }
         
+        public static string StuecklisteArtikelauswahl_FehlerInDerAuswahl_Inaktiv {
+            get {
+                return ResourceManager.GetString("StuecklisteArtikelauswahl_FehlerInDerAuswahl_Inaktiv", resourceCulture);
+            }
+        }
+        
+        public static string StuecklisteArtikelauswahl_FehlerInDerAuswahl_KonfiArtikel {
+            get {
+                return ResourceManager.GetString("StuecklisteArtikelauswahl_FehlerInDerAuswahl_KonfiArtikel", resourceCulture);
+            }
+        }
+        
+        public static string StuecklisteArtikelauswahl_FehlerInDerAuswahl_Stuecklistenvater {
+            get {
+                return ResourceManager.GetString("StuecklisteArtikelauswahl_FehlerInDerAuswahl_Stuecklistenvater", resourceCulture);
+            }
+        }
+        
+        public static string StuecklisteArtikelauswahl_FehlerInDerAuswahl_VarkombiVater {
+            get {
+                return ResourceManager.GetString("StuecklisteArtikelauswahl_FehlerInDerAuswahl_VarkombiVater", resourceCulture);
+            }
+        }
+        
         public static string TabAllgemein_DetailTabUeberverkaeufe_Tabelle_SpaltePlattform_Ueberschrift {
             get {
                 return ResourceManager.GetString("TabAllgemein_DetailTabUeberverkaeufe_Tabelle_SpaltePlattform_Ueberschrift", resourceCulture);
