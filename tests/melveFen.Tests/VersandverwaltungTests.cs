@@ -262,6 +262,44 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Versandkategorien_AWarehousesPartlyDeliverableOrders_NarrowTheOrderListToThatWarehouse_AndTheOrdersCarryTheirSmartPickList()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT * FROM tWarenLager WHERE nAktiv = 1", StringComparison.Ordinal) ? FakeConnection.Row("kWarenLager", 2, "cName", "Halle 2")
+                : sql.StartsWith("SELECT tAuftrag.kAuftrag", StringComparison.Ordinal) && (int)parameters["@kWarenlager"] == 2
+                    ? FakeConnection.Row("kAuftrag", 5, "kKunde", 3, "cVersandartName", "DHL Paket", "cAuftragsNr", "AU-5", "cKundenNr", "K-3")
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            var listen = new VersandverwaltungDataSource();
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var kategorien = new VersandkategorienControl { Dock = System.Windows.Forms.DockStyle.Left };
+                var liste = new melveFen.Forms.Versandverwaltung.Auftragsliste.Forms.AuftragslisteControl { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(liste);
+                form.Controls.Add(kategorien);
+                form.Show();
+                // As the window's CreateForm hands them over.
+                liste.Auftraege = listen.Auftraege;
+                kategorien.Auftraege = listen.Auftraege;
+                kategorien.InitializeWarenlager(melveFen.Classes.Versand.Auslieferung.Warenlager.AuslieferungWarenlagerFactory.Instance.GetAllFuerPicken());
+                var baum = (System.Windows.Forms.TreeView)kategorien.Controls.Find("kategorienTree", true).Single();
+                baum.SelectedNode = baum.Nodes["Auftraege"].Nodes["Teillieferbar"].Nodes["Teillieferbar_Warenlager_2"];
+                var auftraege = (CYLATRO.Common.Forms.ListView.DataListView)liste.Controls.Find("lvAuftraege", true).Single();
+                var ende = DateTime.Now.AddSeconds(30);
+                while (auftraege.Items.Count == 0 && DateTime.Now < ende)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                }
+
+                Assert.That(baum.SelectedNode.Text, Is.EqualTo("Halle 2"));
+                Assert.That(auftraege.Items.Count, Is.EqualTo(1));
+            }
+
+            Assert.That(listen.Auftraege.Filter.WarenlagerId, Is.EqualTo(2));
+            Assert.That(listen.Auftraege.GetData().Single().FilterModus, Is.EqualTo(prireTec.BusinessLayer.Versandverwaltung.Auftragsliste.AuftragFilter.FilterModus.SmartPicklisteTeilweise));
+        }
+
+        [Test]
         public void PicklisteLoeschen_DeletesTheChosenPickLists_ButNotThoseTheWmsIsWorkingOn_AndSaysSo()
         {
             // The WMS is packing pick list 6.

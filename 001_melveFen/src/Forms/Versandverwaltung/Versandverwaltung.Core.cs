@@ -4,6 +4,7 @@ using System.Linq;
 using melveFen.Classes.Ausgabe.Mailen.Factories;
 using melveFen.Classes.Ausgabe.Queues;
 using melveFen.Classes.CylatroShippingService;
+using melveFen.Classes.Versand.Auslieferung.Warenlager;
 using melveFen.Classes.Versand.VersanddatenExport;
 using melveFen.Classes.Versand.VersanddatenImport.Handler;
 using melveFen.Forms.Fulfillment;
@@ -59,7 +60,7 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
     }
 
     /// <summary>
-    /// Creates the window with its order, delivery note, pick list, tracking parcel and fulfilment order lists (see <see cref="VersandverwaltungForm"/>), hands them
+    /// Creates the window with its category tree, order, delivery note, pick list, tracking parcel and fulfilment order lists (see <see cref="VersandverwaltungForm"/>), hands them
     /// the data source's lists and joins their actions to the area's handlers.
     /// </summary>
     protected override VersandverwaltungForm CreateForm()
@@ -80,6 +81,9 @@ public partial class Versandverwaltung : VerwaltungBase<VersandverwaltungForm, V
         auftraege.ActionPrioritaetAendern.Run += ActionAuftragPrioritaetAendernOnRun;
         auftraege.ActionVersandartAendern.Run += ActionAuftragVersandartAendernOnRun;
         auftraege.ActionZurueckhalten.Run += ActionAuftragZurückhalten;
+        var kategorien = form.VersandkategorienControl;
+        kategorien.Auftraege = DataSource.Auftraege;
+        kategorien.InitializeWarenlager(AuslieferungWarenlagerFactory.Instance.GetAllFuerPicken());
 
         var lieferscheine = form.LieferscheinlisteControl;
         lieferscheine.Lieferscheine = DataSource.Lieferscheine;

@@ -39,6 +39,8 @@ namespace melveFen.Forms.Versandverwaltung.Forms
             cylatroTrackingPaketlisteControl = new melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms.CylatroTrackingPaketlisteControl();
             fulfillmentauftragslisteControl = new melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Forms.FulfillmentauftragslisteControl();
             auftragslisteControl = new melveFen.Forms.Versandverwaltung.Auftragsliste.Forms.AuftragslisteControl();
+            scAuftraege = new System.Windows.Forms.SplitContainer();
+            versandkategorienControl = new melveFen.Forms.Versandverwaltung.Forms.VersandkategorienControl();
             picklistelisteControl = new melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl();
             wmsPicklistelisteControl = new melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl();
             tcVersand.SuspendLayout();
@@ -83,9 +85,24 @@ namespace melveFen.Forms.Versandverwaltung.Forms
             // 
             // tpAuftraege
             // 
-            tpAuftraege.Controls.Add(auftragslisteControl);
+            tpAuftraege.Controls.Add(scAuftraege);
             tpAuftraege.Name = "tpAuftraege";
             tpAuftraege.Text = "Aufträge";
+            // 
+            // scAuftraege
+            // 
+            scAuftraege.Dock = System.Windows.Forms.DockStyle.Fill;
+            scAuftraege.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            scAuftraege.Name = "scAuftraege";
+            scAuftraege.Panel1.Controls.Add(versandkategorienControl);
+            scAuftraege.Panel2.Controls.Add(auftragslisteControl);
+            scAuftraege.SplitterDistance = 220;
+            // 
+            // versandkategorienControl
+            // 
+            versandkategorienControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            versandkategorienControl.Name = "versandkategorienControl";
+            versandkategorienControl.TabIndex = 0;
             // 
             // auftragslisteControl
             // 
@@ -166,6 +183,8 @@ namespace melveFen.Forms.Versandverwaltung.Forms
         private melveFen.Forms.Versandverwaltung.CylatroTrackingPaketListe.Forms.CylatroTrackingPaketlisteControl cylatroTrackingPaketlisteControl;
         private melveFen.Forms.Versandverwaltung.Fulfillmentauftragsliste.Forms.FulfillmentauftragslisteControl fulfillmentauftragslisteControl;
         private melveFen.Forms.Versandverwaltung.Auftragsliste.Forms.AuftragslisteControl auftragslisteControl;
+        private System.Windows.Forms.SplitContainer scAuftraege;
+        private melveFen.Forms.Versandverwaltung.Forms.VersandkategorienControl versandkategorienControl;
         private melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl picklistelisteControl;
         private melveFen.Forms.Versandverwaltung.Pickliste.Forms.PicklistelisteControl wmsPicklistelisteControl;
     }

@@ -25,6 +25,9 @@ public partial class VersandverwaltungForm : Form, IVerwaltungForm<Versandverwal
     /// </summary>
     public string? CurrentCustomListViewId { get; private set; }
 
+    /// <summary>The category tree beside the order list, which sets the order list's warehouse and smart pick list.</summary>
+    internal VersandkategorienControl VersandkategorienControl => versandkategorienControl;
+
     /// <summary>The order list.</summary>
     internal Auftragsliste.Forms.AuftragslisteControl AuftragslisteControl => auftragslisteControl;
 
