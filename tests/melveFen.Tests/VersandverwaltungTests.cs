@@ -181,6 +181,69 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void FulfillmentauftragAnAmazonSenden_SendsAnOpenOrderWithItsAccountsSkus_AndNamesOneWhoseStateAllowsNoSending()
+        {
+            // Orders 7 (open) and 8 (finished) of Amazon's fulfilment (provider 1) in the FBA warehouse 2 of Amazon account 3.
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                // The order's columns also answer the record layer's question for the table's columns.
+                if (sql.StartsWith("SELECT * FROM tFulfillmentAuftrag", StringComparison.Ordinal) || sql.StartsWith("SELECT TOP 0 * FROM tFulfillmentAuftrag", StringComparison.Ordinal))
+                {
+                    var auftraege = FakeConnection.Row("kFulfillmentAuftrag", 7, "kLieferschein", 4, "kBestellung", 6, "kWarenlager", 2, "nFulfillmentDienstleister", 1, "nStatus", 1, "cLieferscheinnummer", "LS-7");
+                    auftraege.Rows.Add(8, 5, 9, 2, 1, 50, "LS-8");
+                    return auftraege;
+                }
+
+                return sql.StartsWith("SELECT * FROM tWarenLager", StringComparison.Ordinal) ? FakeConnection.Row("kWarenLager", 2, "kUser", 3)
+                    : sql.StartsWith("SELECT * FROM pf_user", StringComparison.Ordinal) ? FakeConnection.Row("kUser", 3, "cName", "konto", "cAuthToken", "t")
+                    : sql.StartsWith("SELECT tLieferscheinPos.fAnzahl", StringComparison.Ordinal) && (int)parameters["@kUser"] == 3 && (int)parameters["@kLieferschein"] == 4
+                        ? FakeConnection.Row("fAnzahl", 2.0, "cArtNr", "A-1", "cSellerSKU", "SKU-1")
+                    : sql.StartsWith("SELECT cFirma, cVorname", StringComparison.Ordinal) && (int)parameters["@kAuftrag"] == 6
+                        ? FakeConnection.Row("cFirma", "", "cVorname", "Eva", "cName", "Muster", "cStrasse", "Weg 1", "cAdressZusatz", "", "cPLZ", "12345", "cOrt", "Ort", "cBundesland", "", "cISO", "DE", "cTel", "")
+                    : null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            var auftraege = new[] { 7, 8 }.Select(id => new Fulfillmentauftrag(new FulfillmentauftragBase { kFulfillmentAuftrag = id, nFulfillmentDienstleister = 1 })).ToList();
+            string gesendet;
+            // The call's debug log reads the data layer's connection.
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            var datenbank = prireTec.DB.DatabaseConnectionFactory;
+            prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            using (var dienst = new AmazonDienst("{\"cResult\":\"SUCCESS\"}"))
+            {
+                try
+                {
+                    melveFen.Classes.Amazon.AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+                    // The fulfilment order list's "an Amazon senden" runs this handler of the window.
+                    typeof(Versandverwaltung).GetMethod("ActionFulfillmentauftragAnAmazonSendenOnRun", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(new Versandverwaltung(), new object[] { this, new ActionRunEventArgs<IList<Fulfillmentauftrag>>(auftraege) });
+                }
+                finally
+                {
+                    melveFen.Classes.Amazon.AmazonCalls.RenvenixDomainAmazon = null;
+                    prireTec.DB.DatabaseConnectionFactory = datenbank;
+                }
+
+                Assert.That(dienst.Anfragen.Select(anfrage => anfrage.Split('|')[0]), Is.EqualTo(new[] { "/setzeFBAOutbound.php" }));
+                var roh = dienst.Rohdaten.Single();
+                var start = Enumerable.Range(0, roh.Length - 1).First(i => roh[i] == 0x1f && roh[i + 1] == 0x8b);
+                using (var gzip = new System.IO.Compression.GZipStream(new System.IO.MemoryStream(roh, start, roh.Length - start), System.IO.Compression.CompressionMode.Decompress))
+                using (var leser = new System.IO.StreamReader(gzip))
+                {
+                    gesendet = leser.ReadToEnd();
+                }
+            }
+
+            var auftrag = Newtonsoft.Json.Linq.JObject.Parse(gesendet);
+            Assert.That((string)auftrag["SellerFulfillmentOrderId"], Is.EqualTo("LS-7"));
+            Assert.That(auftrag["Items"].Select(item => (string)item["SellerSKU"] + " x" + (int)item["Quantity"]), Is.EqualTo(new[] { "SKU-1 x2" }));
+            Assert.That((string)auftrag["DestinationAddress"]["PostalCode"], Is.EqualTo("12345"));
+            Assert.That(fake.Updated("tFulfillmentAuftrag", "nStatus"), Is.EqualTo(30));
+            Assert.That(_meldungen.ReceivedCalls().SelectMany(call => call.GetArguments()).OfType<string>()
+                .Count(text => text.StartsWith("LS-8: Der Fulfillmentauftrag befindet sich in einem Status", StringComparison.Ordinal)), Is.EqualTo(1));
+        }
+
+        [Test]
         public void Picklistenliste_ShowsTheWmsWarehousesPickLists_AndDeletesTheChosenOne()
         {
             var fake = new FakeConnection((sql, parameters) =>

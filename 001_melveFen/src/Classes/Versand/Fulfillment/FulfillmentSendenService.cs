@@ -15,14 +15,13 @@ namespace melveFen.Classes.Versand.Fulfillment;
 /// </summary>
 public class FulfillmentSendenService
 {
-    /// <summary>The service with the program's handlers.</summary>
-    public static FulfillmentSendenService Default { get; } = new FulfillmentSendenService(Array.Empty<IFulfillmentHandler>());
+    /// <summary>The service with the program's handler: Amazon's fulfilment (the CYLATRO Fulfillment Network's orders go out through its own sync).</summary>
+    public static FulfillmentSendenService Default { get; } = new FulfillmentSendenService(new IFulfillmentHandler[] { new AmazonFulfillmentHandler() });
 
     private readonly IReadOnlyList<IFulfillmentHandler> _handler;
 
     internal FulfillmentSendenService(IEnumerable<IFulfillmentHandler> handler)
     {
-        // Stand-in: no file holds a handler (the providers' interfaces, among them Amazon's fulfilment API, are not reached), so the program's list is empty.
         _handler = handler.ToList();
     }
 
