@@ -7,10 +7,14 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
+using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails;
+using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Verwaltung;
 using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
 using melveFen.Classes.CppConnector;
 using melveFen.Forms;
 using melveFen.Forms.Verkaufsverwaltung;
+using melveFen.Forms.Verkaufsverwaltung.Abonnementliste;
+using melveFen.Forms.Verkaufsverwaltung.Angebotsliste;
 using melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Models;
 using melveFen.Forms.Verkaufsverwaltung.ExterneRechnungsliste.Forms;
 using melveFen.Forms.Verkaufsverwaltung.ExterneRechnungsliste.Models;
@@ -39,12 +43,15 @@ namespace melveFen.Tests
             private readonly IVoucherCloudService _voucherCloud;
             private readonly IVoucherCloudAusgabeService _ausgabe;
             private readonly IMessageWindowService _meldungen;
+            private readonly IAuftragsdetailsDialogService _auftragsdetails;
 
-            public Dienste(IVoucherCloudService voucherCloud, IVoucherCloudAusgabeService ausgabe, IMessageWindowService meldungen)
+            public Dienste(IVoucherCloudService voucherCloud, IVoucherCloudAusgabeService ausgabe, IMessageWindowService meldungen,
+                IAuftragsdetailsDialogService auftragsdetails = null)
             {
                 _voucherCloud = voucherCloud;
                 _ausgabe = ausgabe;
                 _meldungen = meldungen;
+                _auftragsdetails = auftragsdetails ?? new CYLATRO.Wawi.Verkaufsverwaltung.Auftragsdetails.AuftragsdetailsDialogService();
             }
 
             public override void Configure(ITypeRegistrar typeRegistrar)
@@ -52,6 +59,7 @@ namespace melveFen.Tests
                 typeRegistrar.AddSingleton(_voucherCloud);
                 typeRegistrar.AddSingleton(_ausgabe);
                 typeRegistrar.AddSingleton(_meldungen);
+                typeRegistrar.AddSingleton(_auftragsdetails);
             }
         }
 
@@ -166,6 +174,64 @@ namespace melveFen.Tests
             {
                 CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
             }
+        }
+
+        /// <summary>
+        /// The offers' overview that the window shows in the first commit's host AngebotNeu, as the container gives it: the offers
+        /// of Verkauf.tAuftrag (the offer kind, not the orders), and "Auftrag erstellen" opens the order of the chosen offer
+        /// (the first commit's AngebotActionService).
+        /// </summary>
+        [Test]
+        public void Angebotsuebersicht_ListsTheOffers_AndOpensTheOrderOfTheChosenOne()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT tAuftrag.kAuftrag") && sql.Contains("tAuftrag.nType = 0") ? FakeConnection.Row("kAuftrag", 5, "cAuftragsNr", "AN-5", "fWertBrutto", 11.90m)
+                : sql.StartsWith("SELECT tAuftrag.kAuftrag") ? FakeConnection.Row("kAuftrag", 6, "cAuftragsNr", "AU-6")
+                : null);
+            var auftragsdetails = Substitute.For<IAuftragsdetailsDialogService>();
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new Dienste(new VoucherCloud.VoucherCloudService(), new VoucherCloud.VoucherCloudAusgabeService(), new CYLATRO.Wawi.Windows.MessageWindowService(), auftragsdetails) });
+            prireTec.DB.Verbindung = () => fake;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+
+            var uebersicht = (AngebotOverviewModel)DiContainer.Instance.GetInstance<IAngebotOverviewModel>().ViewModel;
+            Assert.That(uebersicht.Angebote.Select(angebot => angebot.Auftragsnummer), Is.EqualTo(new[] { "AN-5" }));
+            uebersicht.Ausgewaehlt = uebersicht.Angebote.Single();
+            uebersicht.AuftragErstellenCommand.Execute(null);
+
+            auftragsdetails.Received(1).CreateAuftragFromAngebot(new VerkaufAuftragKey(5));
+        }
+
+        /// <summary>
+        /// The subscriptions' overview that the window shows in the first commit's host AbonnementNeu, as the container gives it:
+        /// the subscriptions of Verkauf.tAuftrag (the subscription kind), and "Auftrag erstellen" saves the chosen one's order
+        /// through the first commit's AbonnementActionService: a copy of the subscription as an order with the company's next
+        /// order number, dated today.
+        /// </summary>
+        [Test]
+        public void Abonnementuebersicht_ListsTheSubscriptions_AndSavesAnOrderOfTheChosenOneDatedToday()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT tAuftrag.kAuftrag") && sql.Contains("tAuftrag.nType = 3") ? FakeConnection.Row("kAuftrag", 8, "cAuftragsNr", "AB-8", "cZahlungsart", "Rechnung")
+                : sql.StartsWith("SELECT tAuftrag.kAuftrag") ? FakeConnection.Row("kAuftrag", 6, "cAuftragsNr", "AU-6")
+                : sql.StartsWith("SELECT kFirma FROM Verkauf.tAuftrag") ? (Equals(parameters["@kAngebot"], 8) && Equals(parameters["@nAngebot"], 3) ? FakeConnection.Row("kFirma", 1) : null)
+                : sql.StartsWith("UPDATE tLaufendeNummern") ? FakeConnection.Row("cNummer", "AU-1002")
+                : sql.StartsWith("SET XACT_ABORT ON;") ? FakeConnection.Row("kNeu", 21)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+
+            var uebersicht = (AbonnementOverviewModel)DiContainer.Instance.GetInstance<IAbonnementOverviewModel>().ViewModel;
+            Assert.That(uebersicht.Abonnements.Select(abonnement => new { abonnement.Abonnementsnummer, abonnement.Zahlungsartname }),
+                Is.EqualTo(new[] { new { Abonnementsnummer = "AB-8", Zahlungsartname = "Rechnung" } }));
+            uebersicht.Ausgewaehlt = uebersicht.Abonnements.Single();
+            uebersicht.AuftragErstellenCommand.Execute(null);
+
+            var kopie = fake.Sent("SET XACT_ABORT ON;").Single();
+            Assert.That(new[] { kopie["@kAngebot"], kopie["@nAuftrag"], kopie["@cAuftragsNr"], kopie["@nHeute"] }, Is.EqualTo(new object[] { 8, 1, "AU-1002", 1 }));
         }
 
         private static void Verbinden(ElementAction<IList<ExternerBelegViewModel>> aktion, IVerwaltung bereich, string handler) =>

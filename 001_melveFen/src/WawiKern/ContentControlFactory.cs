@@ -3,7 +3,8 @@ using System.Windows.Controls;
 namespace melveFen.WawiKern
 {
     /// <summary>
-    /// Creates the WPF content controls that the Windows Forms views host in an element host.
+    /// Creates the WPF content controls that the Windows Forms views host in an element host; they know the views of the sales
+    /// window's overviews (<see cref="Forms.Verkaufsverwaltung.VerkaufsuebersichtVorlagen"/>).
     /// </summary>
     public static class ContentControlFactory
     {
@@ -18,6 +19,9 @@ namespace melveFen.WawiKern
             {
                 contentControl.Name = name;
             }
+
+            // The views of the sales window's overviews, which no file holds.
+            Forms.Verkaufsverwaltung.VerkaufsuebersichtVorlagen.Hinzufuegen(contentControl.Resources);
 
             return contentControl;
         }

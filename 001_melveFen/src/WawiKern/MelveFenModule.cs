@@ -130,6 +130,9 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IRechnungskorrekturService, melveFen.Classes.Verkaufsverwaltung.RechnungskorrekturService>();
             // The sales core's orders as a whole: an order's open quantity split off into a new order.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.IAuftragsdetailsService, melveFen.Classes.Verkaufsverwaltung.AuftragsdetailsService>();
+            // The sales window's overviews of the offers and the subscriptions (shown by the first commit's hosts AngebotNeu/AbonnementNeu).
+            typeRegistrar.RegisterType<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Verwaltung.IAngebotOverviewModel, melveFen.Forms.Verkaufsverwaltung.Angebotsliste.AngebotOverviewModel>();
+            typeRegistrar.RegisterType<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Verwaltung.IAbonnementOverviewModel, melveFen.Forms.Verkaufsverwaltung.Abonnementliste.AbonnementOverviewModel>();
             // The dialog of the due subscriptions, which a start-up hook shows after the login (a stand-in).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IAbonnementStartUpDialogService, melveFen.Classes.Verkaufsverwaltung.AbonnementStartUpDialogService>();
             // The sales window's cancellation of orders.

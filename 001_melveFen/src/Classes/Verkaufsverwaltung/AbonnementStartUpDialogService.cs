@@ -1,4 +1,4 @@
-// Stand-in: the dialog of the due subscriptions; the subscriptions with their due dates are in no file (the subscription list's AbonnementRepository is missing), so it has nothing to show.
+// Stand-in: the dialog of the due subscriptions; no file names the subscriptions' due dates (the subscription list's AbonnementRepository reads none), so it has nothing to show.
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge;
 
 namespace melveFen.Classes.Verkaufsverwaltung

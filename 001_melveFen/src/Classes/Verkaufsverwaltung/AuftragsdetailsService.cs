@@ -1,9 +1,12 @@
+using System;
+using System.Collections.Generic;
 using System.Globalization;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
 using CYLATRO.Keys;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Auftragssplit;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Result;
 using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.virtualDBClasses;
@@ -21,6 +24,8 @@ namespace melveFen.Classes.Verkaufsverwaltung
         private const string SplitTitel = "Auftrag splitten";
 
         private const int VersandPosTyp = 2;
+
+        private static readonly log4net.ILog Log = log4net.LogManager.GetLogger(typeof(AuftragsdetailsService));
 
         public ISplitResult SplitAuftrag(VerkaufAuftragKey auftragKey, AuftragssplitOptionen auftragssplitOptionen)
         {
@@ -55,11 +60,42 @@ EXEC sp_executesql @cSQL, N'@kBestellung int, @kNeu int, @nType int', @kBestellu
         /// "Auftrag aus Angebot als neu abspeichern", today's date instead of the offer's. The positions keep their bills of
         /// materials (kAuftragStueckliste points at the order's own position). Nothing is shown, so no window is used.
         /// </summary>
-        public VerkaufAuftragKey CreateAndSaveAuftragFromAngebot(VerkaufAuftragKey angebotKey, nint? ownerWindowHandle)
+        public VerkaufAuftragKey CreateAndSaveAuftragFromAngebot(VerkaufAuftragKey angebotKey, nint? ownerWindowHandle) =>
+            angebotKey.IsNullOrNew() ? null : AuftragAusVorlage(angebotKey, Auftragstyp.Angebot, cylatroOptions.AuftragAusAngebotNeu);
+
+        /// <summary>
+        /// The run of due subscriptions: each subscription becomes an order as an offer does, dated today. A subscription that
+        /// gives no order (no longer a subscription) or whose order fails marks the result's error; the others still run.
+        /// </summary>
+        public AbonnementAnlegenResult CreateAndSaveAuftraegForAbonnements(IEnumerable<VerkaufAuftragKey> abonnementKeys)
         {
-            string cFirma = angebotKey.IsNullOrNew() ? null
-                : DB.getScalar("SELECT kFirma FROM Verkauf.tAuftrag WHERE kAuftrag = @kAngebot AND nType = @nAngebot",
-                    new pelriTix("@kAngebot", angebotKey.kAuftrag), new pelriTix("@nAngebot", (int)Auftragstyp.Angebot));
+            var result = new AbonnementAnlegenResult();
+            foreach (VerkaufAuftragKey abonnementKey in abonnementKeys)
+            {
+                VerkaufAuftragKey auftragKey = null;
+                try
+                {
+                    auftragKey = abonnementKey.IsNullOrNew() ? null : AuftragAusVorlage(abonnementKey, Auftragstyp.Subscription, true);
+                }
+                catch (Exception ex)
+                {
+                    Log.Error("Auftrag aus Abonnement " + abonnementKey?.kAuftrag, ex);
+                }
+
+                if (auftragKey == null)
+                    result.HasError = true;
+                else
+                    result.AngelegteAuftragKeys.Add(auftragKey);
+            }
+
+            return result;
+        }
+
+        /// <summary>A new order copied from the sales document <paramref name="angebotKey"/> of the kind <paramref name="typ"/>; null where it is none.</summary>
+        private static VerkaufAuftragKey AuftragAusVorlage(VerkaufAuftragKey angebotKey, Auftragstyp typ, bool heute)
+        {
+            string cFirma = DB.getScalar("SELECT kFirma FROM Verkauf.tAuftrag WHERE kAuftrag = @kAngebot AND nType = @nAngebot",
+                    new pelriTix("@kAngebot", angebotKey.kAuftrag), new pelriTix("@nAngebot", (int)typ));
             if (string.IsNullOrEmpty(cFirma))
             {
                 return null;
@@ -98,7 +134,7 @@ EXEC sp_executesql @cSQL, N'@k int, @kNeu int', @k = @kAngebot, @kNeu = @kNeu;
 UPDATE p SET kAuftragStueckliste = m.kNeu FROM Verkauf.tAuftragPosition p JOIN #tPosition m ON m.kAlt = p.kAuftragStueckliste WHERE p.kAuftrag = @kNeu;
 COMMIT;
 SELECT @kNeu;", new pelriTix("@kAngebot", angebotKey.kAuftrag), new pelriTix("@nAuftrag", (int)Auftragstyp.Auftrag),
-                new pelriTix("@cAuftragsNr", cAuftragsNr ?? ""), new pelriTix("@nHeute", cylatroOptions.AuftragAusAngebotNeu ? 1 : 0));
+                new pelriTix("@cAuftragsNr", cAuftragsNr ?? ""), new pelriTix("@nHeute", heute ? 1 : 0));
             if (string.IsNullOrEmpty(cNeu))
             {
                 return null;

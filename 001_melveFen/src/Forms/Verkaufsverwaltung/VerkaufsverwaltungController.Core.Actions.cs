@@ -3,6 +3,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Kundenverwaltung.Contracts.AppState;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.MessageHub;
+using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Verwaltung;
 using log4net;
 using melveFen.Classes.Versand.Auslieferung;
 using melveFen.Forms.Service.DialogMessage;
@@ -112,6 +113,9 @@ public partial class VerkaufsverwaltungController
         externeBelegliste.ActionExterneRechnungOeffnen.Run += ActionExterneRechnungOeffnenOnRun;
         externeBelegliste.ActionExternerBelegAmazonUebersichtOeffnen.Run += ActionExternerBelegAmazonUebersichtOeffnenOnRun;
         externeBelegliste.ActionExternerBelegSteuerdatenAktualisieren.Run += ActionExternerBelegSteuerdatenAktualisierenOnRun;
+        // The offers' and subscriptions' overviews, which hold their actions themselves.
+        form.Angebote.Model = this.GetDependencyResolver().GetInstance<IAngebotOverviewModel>();
+        form.Abonnements.Model = this.GetDependencyResolver().GetInstance<IAbonnementOverviewModel>();
         return form;
     }
 

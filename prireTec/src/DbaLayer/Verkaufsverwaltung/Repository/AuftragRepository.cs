@@ -12,13 +12,17 @@ namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
     /// </summary>
     public class AuftragRepository
     {
-        public IEnumerable<AuftragBase> FindAll(AuftragFilter filter, CancellationToken cancellationToken)
+        public IEnumerable<AuftragBase> FindAll(AuftragFilter filter, CancellationToken cancellationToken) =>
+            FindAll(filter, Auftragstyp.Auftrag, cancellationToken);
+
+        /// <summary>Die Vorgänge der Art <paramref name="typ"/> (die Angebote der Angebotsübersicht: <see cref="Auftragstyp.Angebot"/>).</summary>
+        public IEnumerable<AuftragBase> FindAll(AuftragFilter filter, Auftragstyp typ, CancellationToken cancellationToken)
         {
             var abfrage = new VorgangAbfrage(filter, "tAuftrag",
                 new[] { "tAuftrag.cAuftragsNr", "tAuftrag.cExterneAuftragsnummer" },
                 new[] { "tKunde.cKundenNr", "Rechnungsadresse.cFirma", "Rechnungsadresse.cName" },
                 "SELECT 1 FROM Verkauf.tAuftragPosition WHERE tAuftragPosition.kAuftrag = tAuftrag.kAuftrag AND {0}",
-                "tAuftrag.nType = " + (int)Auftragstyp.Auftrag);
+                "tAuftrag.nType = " + (int)typ);
             DataTable tabelle = DB.getDataRows(@"SELECT tAuftrag.kAuftrag, tAuftrag.cAuftragsNr, tAuftrag.dErstellt, tAuftrag.kKunde, tKunde.cKundenNr, tAuftrag.kFirma,
                     tAuftrag.cWaehrung, tAuftrag.kPlattform, tAuftrag.kRueckhalteGrund, tAuftrag.nIstReadOnly, tAuftrag.nIstExterneRechnung,
                     tAuftragText.cAnmerkung, tAuftragText.cHinweis, tAuftragEckdaten.fWertNetto, tAuftragEckdaten.fWertBrutto, tAuftragEckdaten.nRechnungStatus, "

@@ -3,6 +3,7 @@ using prireTec.BusinessLayer.Verkaufsverwaltung.Abonnementliste;
 using prireTec.classes;
 using prireTec.DbaLayer.Verkaufsverwaltung.Repository;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -15,7 +16,12 @@ namespace melveFen.Forms.Verkaufsverwaltung.Abonnementliste.Models;
 public class AbonnementlisteDataSource: ListViewDataSourceBase<AbonnementViewModel, AbonnementFilter>,
 										IListViewSortableCollection
 {
-	private readonly AbonnementRepository _abonnementRepository;
+	private readonly AbonnementRepository _abonnementRepository = new AbonnementRepository();
+
+
+    public AbonnementlisteDataSource() : base(new AbonnementFilter())
+    {
+    }
 
 
     protected override IEnumerable<AbonnementViewModel> GetDataInternal()

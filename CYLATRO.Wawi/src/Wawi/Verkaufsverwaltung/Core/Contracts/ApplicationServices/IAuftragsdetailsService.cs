@@ -1,11 +1,13 @@
 using CYLATRO.Data.Contracts.Keys;
+using System.Collections.Generic;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Auftragssplit;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Result;
 
 namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
 {
     /// <summary>
     /// The orders of the sales core as a whole: an order's open quantity split off into a new order; an order made from an
-    /// offer.
+    /// offer; the orders made from subscriptions.
     /// </summary>
     public interface IAuftragsdetailsService
     {
@@ -19,5 +21,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         /// order, or null where the key is no offer.
         /// </summary>
         VerkaufAuftragKey CreateAndSaveAuftragFromAngebot(VerkaufAuftragKey angebotKey, nint? ownerWindowHandle);
+
+        /// <summary>
+        /// Saves an order from each subscription, without a dialog (the subscriptions' "Auftrag erstellen"): the orders made,
+        /// and whether one failed.
+        /// </summary>
+        AbonnementAnlegenResult CreateAndSaveAuftraegForAbonnements(IEnumerable<VerkaufAuftragKey> abonnementKeys);
     }
 }
