@@ -1,11 +1,5 @@
 using System.Windows.Forms;
-using melveFen.DatenBank;
-using melveFen.EntityBrokers;
-using melveFen.Entities;
-using melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Anzahlpreis;
-using melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Beschreibung.Helpers;
 using melveFen.Helper;
-using melveFen.Utilities;
 
 namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Beschreibung
 {

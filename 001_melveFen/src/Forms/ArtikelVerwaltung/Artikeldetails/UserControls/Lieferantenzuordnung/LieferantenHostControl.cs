@@ -1,8 +1,8 @@
 using CYLATRO.Mvvm.ViewModels;
-using CYLATRO.Wawi.Editors.Core.Contracts.Lieferanten.ViewModel;
 using CYLATRO.WPF.Extensions;
 using melveFen.WawiKern;
 using System.ComponentModel;
+using System.Windows.Forms;
 using ElementHost = System.Windows.Forms.Integration.ElementHost;
 
 namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Lieferantenzuordnung
