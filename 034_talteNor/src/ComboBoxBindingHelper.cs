@@ -53,6 +53,9 @@ namespace talteNor
             _comboBox.DataSource = _eintraege;
         }
 
+        /// <summary>The bound combo box, null before <see cref="Bind(ComboBox, string)"/>.</summary>
+        public ComboBox ComboBox => _comboBox;
+
         public TItem SelectedItem
         {
             get { return _comboBox != null && _comboBox.SelectedItem is TItem eintrag ? eintrag : default(TItem); }

@@ -1,22 +1,43 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Statistik.Oeffentlich.Models;
+using melveFen.Forms.Statistik.Form.Models.Logik.Struktur;
+using melveFen.Forms.Statistik.Form.VorlagenPicker;
+using melveFen.Forms.Statistik.GlobaleStatistik;
 using NUnit.Framework;
+using talteNor.Actions;
 
 namespace QuadeDor.Tests
 {
     /// <summary>
     /// The statistics area as the main program asks for it: with the right to the statistics, CYLATRO_Statistikverwaltung
-    /// hands back the handle of the area's window (a stand-in, as the area's controller is not in the first commit);
-    /// without it, a message and no window.
+    /// hands back the handle of the statistics window, where a stored template is chosen and evaluated against the
+    /// database; without the right, a message and no window.
     /// </summary>
     [TestFixture]
     public class StatistikTests
     {
         [Test]
-        public void Statistikverwaltung_WithTheRight_HandsBackTheAreasWindow()
+        public void Statistikverwaltung_WithTheRight_OpensTheStatisticsWindow_ATemplateRunsAgainstTheDatabase()
         {
             var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
-                sql.Contains("tRechte") ? drariLin.Tests.FakeConnection.Row("kRecht", 107) : null);
+            {
+                if (sql.Contains("tRechte"))
+                    return drariLin.Tests.FakeConnection.Row("kRecht", 107);
+                if (sql.Contains("FROM dbo.tStatistikVorlageOrdner"))
+                    return drariLin.Tests.FakeConnection.Row("kStatistikVorlageOrdner", 4, "kOberordner", 0, "cName", "Verkauf");
+                if (sql.Contains("FROM dbo.tStatistikvorlage"))
+                    return drariLin.Tests.FakeConnection.Row("kStatistikVorlage", 9, "kStatistikAuswertungstyp", 1002, "kStatistikVorlageOrdner", 4,
+                        "cName", "Umsatz je Firma", "cBeschreibung", "", "cSpaltennameX", "Monat", "cSpaltennameSeries", "Firma", "cZeitraum", "LetzterMonat");
+                if (!sql.StartsWith("SELECT Werte.Gruppe", StringComparison.Ordinal))
+                    return null;
+                var werte = drariLin.Tests.FakeConnection.Row("Gruppe", "2026-11", "Serie", "Beispiel AG", "Wert", 30m);
+                werte.Rows.Add("2026-11", "Muster GmbH", 120.5m);
+                return werte;
+            });
             prireTec.DB.Verbindung = () => fake;
             try
             {
@@ -25,13 +46,39 @@ namespace QuadeDor.Tests
 
                 Assert.That(result, Is.EqualTo(0));
                 Assert.That(hWnd, Is.EqualTo(melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.Handle));
-                Assert.That(hWnd, Is.Not.EqualTo(IntPtr.Zero));
                 Assert.That(fake.Sent("SELECT kRecht FROM dbo.tRechte")[0].Values, Has.Member(3));
+                var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
+
+                // The picker holds the stored template in its folder; choosing it gives the settings tab its grouping.
+                var picker = Alle(form).OfType<VorlagenPickerControl>().Single();
+                var knoten = picker.DataSource.VorlagenOrdnerKnoten.OfType<VorlageKnoten>().Single();
+                Assert.That(knoten.ParentNodeId, Is.EqualTo(picker.DataSource.VorlagenOrdnerKnoten.OfType<OrdnerKnoten>().Single().NodeId));
+                ((ElementAction<BaumKnoten, StatistikAuswertungsVorlage>)form.SelektierterVorlageChangedAction).Fire(knoten);
+                Assert.That(form.AllgemeineEinstellungenModel.Gruppierung.Name, Is.EqualTo("Monat"));
+                Assert.That(form.AllgemeineEinstellungenModel.Auffaecherung.Name, Is.EqualTo("Firma"));
+
+                ((SimpleAction)form.AuswertungStartenAction).Fire();
+
+                var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT Werte.Gruppe", StringComparison.Ordinal));
+                Assert.That(abfrage.Key, Does.Contain("FROM dbo.tBestellung JOIN dbo.tbestellpos").And.Contain("SUM(Werte.Wert)"));
+                var ersterTag = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+                Assert.That(abfrage.Value["@Von"], Is.EqualTo(ersterTag.AddMonths(-1)));
+                Assert.That(abfrage.Value["@Bis"], Is.EqualTo(ersterTag));
+                var matrix = form.DataSource.ErgebnisVorlage.SerienInhalte.Matrix;
+                Assert.That(matrix.Rows.Single().EindeutigeId, Is.EqualTo("2026-11"));
+                Assert.That(matrix.Columns.Skip(1).Select(spalte => spalte.Name), Is.EqualTo(new[] { "Beispiel AG", "Muster GmbH" }));
+                Assert.That(matrix.Columns.Skip(1).Select(spalte => matrix.GetWertOrDefault(matrix.Rows[0], spalte)), Is.EqualTo(new[] { 30m, 120.5m }));
+                Assert.That(form.DataSource.IsExecuting, Is.False);
             }
             finally
             {
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             }
+        }
+
+        private static IEnumerable<Control> Alle(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(kind => new[] { kind }.Concat(Alle(kind)));
         }
 
         [Test]

@@ -34,6 +34,15 @@ namespace talteNor.Actions
             }
         }
 
+        /// <summary>
+        /// Takes the given element and runs with what the converter makes of it, while the action is enabled for it.
+        /// </summary>
+        public void Fire(TIn element)
+        {
+            Element = element;
+            Fire();
+        }
+
         protected override TOut CurrentElement
         {
             get { return _converter(_element); }

@@ -1,25 +1,94 @@
-// Stand-in: the statistics area of the main program; the first commit does not hold it (nor the statistics engine it shows).
-// Its window in the first commit is GlobaleStatistikverwaltungForm (IVerwaltungForm<StatistikDataSource>, for a VerwaltungBase area), out until the engine CYLATRO.Statistik.* is written.
+// Written: the statistics area of the main program, which the first commit does not hold; its window is the first commit's GlobaleStatistikverwaltungForm on the engine CYLATRO.Statistik.* (README: the statistics engine).
 using System;
+using System.Linq;
+using CYLATRO.Statistik.Logik.Auswertung;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.Module;
+using CYLATRO.Statistik.Oeffentlich.Models;
+using melveFen.Forms.Statistik.Form.Models;
+using melveFen.Forms.Statistik.Form.Verwaltung.Models;
+using melveFen.Forms.Statistik.GlobaleStatistik;
+using melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedList;
+using talteNor.Actions;
 
 namespace melveFen.Forms.Statistik;
 
 /// <summary>
-/// The statistics area: a plain window titled with its name, which the main program embeds.
+/// The statistics area: its window shows the evaluation modules and the stored templates; a template or a module's
+/// formula chosen there gets its settings and filters, and the evaluation's result goes to the chart and its list.
 /// </summary>
-public sealed class StatistikController : IVerwaltung
+public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwaltungForm, StatistikDataSource>
 {
-    private readonly System.Windows.Forms.Form _fenster = new System.Windows.Forms.Form { Text = nameof(StatistikController) };
+    private StatistikAuswertungsVorlage _vorlage;
 
-    public IntPtr Handle => _fenster.Handle;
-
-    /// <summary>Stand-in: the window holds no data to reload.</summary>
-    public void RefreshView()
+    protected override GlobaleStatistikverwaltungForm CreateForm()
     {
+        var form = new GlobaleStatistikverwaltungForm();
+        // The templates are loaded once the window exists, when its settings tabs take a template's settings.
+        form.HandleCreated += (_, _) => DataSource.VorlagenDs.Lade();
+        form.SelektierterVorlageChangedAction.Run += (_, e) => WaehleVorlage(e.Element);
+        form.SelektierteFormelChangedAction.Run += (_, e) => WaehleFormel(e.Element);
+        form.AktualisiereVorlage.Run += (_, e) => EigeneVorlagenVerwaltung.Instance.SaveVorlage(e.Element);
+        form.AuswertungStartenAction.Run += (_, _) => Auswerten();
+        // Stand-in: the template manager (VorlagenVerwaltungForm), the name dialog of a new template (InputBoxForm), the export and the details are in no file; their buttons do nothing.
+        return form;
     }
 
-    public void Dispose()
+    /// <summary>Shows the stored templates again when the main program brings the window to the front.</summary>
+    public override void RefreshView()
     {
-        _fenster.Dispose();
+        DataSource.VorlagenDs.Lade();
+    }
+
+    /// <summary>A formula of the module tree starts a new template with the standard settings.</summary>
+    private void WaehleFormel(BausteinStatistikFormel formel)
+    {
+        if (formel == null)
+        {
+            return;
+        }
+
+        WaehleVorlage(new StatistikAuswertungsVorlage(0)
+        {
+            Name = formel.Name,
+            Auswertungsformel = formel,
+            OptionaleEinstellungen = BaukastenAuswertungsModule.LadeOptionalVerfuegbareEinstellungen(formel)
+        });
+    }
+
+    private void WaehleVorlage(StatistikAuswertungsVorlage vorlage)
+    {
+        if (vorlage == null || vorlage == _vorlage)
+        {
+            return;
+        }
+
+        _vorlage = vorlage;
+        DataSource.FilterSource.FilterGruppierungen = vorlage.IsBroken ? null : new VerfuegbareVorlagenFilterList(vorlage.Auswertungsformel.Modul);
+        Form.AllgemeineEinstellungenModel = new AllgemeineEinstellungenModel(vorlage);
+        Form.ChartTitel = vorlage.Name;
+        DataSource.KannAuswertungStarten = !vorlage.IsBroken;
+    }
+
+    /// <summary>Evaluates the chosen template with the filters set on the filter tab.</summary>
+    private void Auswerten()
+    {
+        DataSource.IsExecuting = true;
+        DataSource.StatusText = _vorlage.Name;
+        try
+        {
+            _vorlage.FilterList.Clear();
+            _vorlage.FilterList.AddRange(DataSource.FilterSource.FilterGruppierungen?.AusgewaehlteFilter() ?? Enumerable.Empty<CYLATRO.Statistik.Logik.Filter.AusgewaehlterFilter>());
+            var ergebnis = AuswertungsVorlageFactory.StarteAuswertung(_vorlage);
+            var zeitraum = _vorlage.BausteinZeitlicheEinschraenkung;
+            DataSource.ErgebnisVorlage.DetaillierteInformationen = _vorlage.Auswertungsformel.Modul.Name + ": " + _vorlage.Auswertungsformel.Name
+                + Environment.NewLine + zeitraum.Von(DateTime.Today).ToShortDateString() + " – " + zeitraum.Bis(DateTime.Today).ToShortDateString();
+            DataSource.ErgebnisVorlage.SerienInhalte = new XBasedMatrixList(ergebnis);
+        }
+        finally
+        {
+            DataSource.StatusText = string.Empty;
+            DataSource.IsExecuting = false;
+        }
     }
 }

@@ -12,6 +12,7 @@ using CYLATRO.Statistik.Oeffentlich.Bausteine.Auswahl;
 using CYLATRO.Statistik.Oeffentlich.Models;
 using CYLATRO.Wawi.Contracts;
 using melveFen.Forms.Statistik.Form.Models;
+using melveFen.Forms.Statistik.Form.Verwaltung;
 using melveFen.Forms.Statistik.Form.Verwaltung.Models;
 using melveFen.Forms.Statistik.Form.VorlagenPicker;
 using melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen;

@@ -294,6 +294,14 @@ namespace CYLATRO.Common.Forms.ListView
         }
 
         /// <summary>
+        /// Drops the columns, which <see cref="RebuildColumns"/> then makes anew.
+        /// </summary>
+        public void ResetColumns()
+        {
+            Columns.Clear();
+        }
+
+        /// <summary>
         /// Makes the columns anew from the rows' type and the handlers of <see cref="ColumnsGenerated"/>.
         /// </summary>
         public void RebuildColumns()

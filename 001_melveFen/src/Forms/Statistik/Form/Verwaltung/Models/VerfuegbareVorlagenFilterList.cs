@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Linq;
+using CYLATRO.Framework.Core.Tools.Reflection;
+using CYLATRO.Statistik.Logik.Filter;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.Module;
+using melveFen.Forms.Statistik.Schablonen;
+using talteNor.Actions;
+
+namespace melveFen.Forms.Statistik.Form.Verwaltung.Models;
+
+/// <summary>
+/// The filters of the catalogue (<see cref="FilterSchablone"/>) that restrict a module, by their groups; a change of a
+/// filter's mode or values fires <see cref="FilterChangedAction"/> with it.
+/// </summary>
+public class VerfuegbareVorlagenFilterList
+{
+    private readonly ElementAction<BasisFilterViewModel> _filterChangedAction = new();
+
+    public VerfuegbareVorlagenFilterList(BausteinAuswertungsModul modul)
+    {
+        Gruppen = FilterSchablone.Instance
+            .Where(filter => modul.Filterspalten.ContainsKey(filter.Typ))
+            .GroupBy(filter => filter.GruppeTyp)
+            .Select(gruppe => new FilterGruppierungViewModel(gruppe.Key.GetDisplayName(), gruppe))
+            .ToList();
+        foreach (var filter in AlleFilter)
+        {
+            filter.CollectionChanged += (_, _) => _filterChangedAction.Fire(filter);
+            ((System.ComponentModel.INotifyPropertyChanged)filter).PropertyChanged += (_, _) => _filterChangedAction.Fire(filter);
+        }
+    }
+
+    public List<FilterGruppierungViewModel> Gruppen { get; }
+
+    public ElementAction<BasisFilterViewModel> FilterChangedAction => _filterChangedAction;
+
+    private IEnumerable<BasisFilterViewModel> AlleFilter =>
+        Gruppen.SelectMany(gruppe => gruppe.ListenFilterList.Cast<BasisFilterViewModel>().Concat(gruppe.GuiFilter));
+
+    /// <summary>The filters that are on, with their values, as the evaluation applies them.</summary>
+    public List<AusgewaehlterFilter> AusgewaehlteFilter()
+    {
+        return AlleFilter
+            .Where(filter => !filter.Ignorieren && filter.Count > 0)
+            .Select(filter => new AusgewaehlterFilter(filter.Filter.Typ, filter.Select(wert => wert.Id), filter.Ausschliessen))
+            .ToList();
+    }
+}

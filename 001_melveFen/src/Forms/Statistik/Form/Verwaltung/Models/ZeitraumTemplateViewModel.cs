@@ -1,0 +1,52 @@
+using CYLATRO.Domain.Base;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.Zeitraeume.Dynamisch;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.ZeitraumTemplates;
+
+namespace melveFen.Forms.Statistik.Form.Verwaltung.Models;
+
+/// <summary>
+/// The period of a template as the settings' period box and period control show it; changes go to the template.
+/// </summary>
+public class ZeitraumTemplateViewModel : NotificationObject
+{
+    public ZeitraumTemplateViewModel(BausteinZeitlicheEinschraenkung einschraenkung)
+    {
+        Einschraenkung = einschraenkung;
+    }
+
+    public BausteinZeitlicheEinschraenkung Einschraenkung { get; }
+
+    public ZeitraumTemplateTyp ZeitraumTemplateTyp
+    {
+        get => Einschraenkung.ZeitraumTemplateTyp;
+        set
+        {
+            var typ = Einschraenkung.ZeitraumTemplateTyp;
+            Set(ref typ, value);
+            Einschraenkung.ZeitraumTemplateTyp = typ;
+        }
+    }
+
+    public DynamischeTypen DynamischerTyp
+    {
+        get => Einschraenkung.DynamischerTyp;
+        set
+        {
+            var typ = Einschraenkung.DynamischerTyp;
+            Set(ref typ, value);
+            Einschraenkung.DynamischerTyp = typ;
+        }
+    }
+
+    public int DynamischeAnzahl
+    {
+        get => Einschraenkung.DynamischeAnzahl;
+        set
+        {
+            var anzahl = Einschraenkung.DynamischeAnzahl;
+            Set(ref anzahl, value);
+            Einschraenkung.DynamischeAnzahl = anzahl;
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using System.Linq;
+using CYLATRO.Domain.Base;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten;
+using melveFen.Forms.Statistik.Form.Models.Logik.Struktur;
+
+namespace melveFen.Forms.Statistik.Form.VorlagenPicker;
+
+/// <summary>
+/// The picker's template tree: the folders, and the stored templates in their folders (at the top where their folder
+/// is gone).
+/// </summary>
+public class VorlagenPickerDataSource : NotificationObject
+{
+    private List<BaumKnoten> _vorlagenOrdnerKnoten = new();
+
+    public List<BaumKnoten> VorlagenOrdnerKnoten { get => _vorlagenOrdnerKnoten; private set => Set(ref _vorlagenOrdnerKnoten, value); }
+
+    /// <summary>Loads the folders and templates from the database.</summary>
+    public void Lade()
+    {
+        var ordner = EigeneOrdnerVerwaltung.Instance.GetOrdner();
+        var knoten = ordner.Select(o => (BaumKnoten)new OrdnerKnoten(o)).ToList();
+        knoten.AddRange(EigeneVorlagenVerwaltung.Instance.GetVorlagen()
+            .Select(v => new VorlageKnoten(v, ordner.Any(o => o.kStatistikBenutzerordner == v.OrdnerId))));
+        VorlagenOrdnerKnoten = knoten;
+    }
+}
