@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Text;
 using drariLin.Tests;
 using melveFen.Tests;
 using NUnit.Framework;
@@ -104,6 +106,66 @@ namespace QuadeDor.Tests
                     StringAssert.Contains("\"zipCode\":\"12345\",\"city\":\"Musterstadt\"", push);
                     StringAssert.Contains("\"eMail\":\"erika@example.org\"", push);
                     StringAssert.Contains("\"discount\":2.5", push);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_SpeichertDasCrossSellingDesShops_UndBestaetigtDemConnectorDieSchluessel()
+        {
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":["
+                    + "{\"id\":{\"endpoint\":\"xs-7\"},\"productId\":{\"host\":7,\"endpoint\":\"p-7\"},\"items\":[{\"crossSellingGroupId\":null,\"productIds\":[{\"host\":8},{\"host\":9}]}]},"
+                    + "{\"id\":{\"endpoint\":\"xs-neu\"},\"productId\":{\"host\":0,\"endpoint\":\"p-neu\"},\"items\":[]}"
+                    + "],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    if (sql == "SELECT * FROM tXSell")
+                        return drariLin.Tests.FakeConnection.Row("kXSell", 3, "kArtikel", 7, "kXSellArtikel", 8, "kXSellGruppe", 5);
+                    if (sql == "SELECT TOP 0 * FROM tXSell")
+                        return drariLin.Tests.FakeConnection.Row("kXSell", 0, "kArtikel", 0, "kXSellArtikel", 0, "kXSellGruppe", 0);
+                    if (sql.StartsWith("SELECT TOP 0 * FROM tXSellGruppe", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kXSellGruppe", 0, "kSprache", 0, "cName", "");
+                    if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 1", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1);
+                    if (sql.StartsWith("EXEC spGetAndUpdatePK", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kNeu", 11);
+                    if (sql.StartsWith("INSERT INTO tXSell (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kXSell", 21);
+                    return null;
+                });
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    Assert.That(connector.Anfragen.Select(a => a.Split('|')[1]).Distinct(), Is.EqualTo(new[] { "Bearer shoptoken" }));
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[1]);
+                    // The shop has no cross-selling groups: the saver makes one named after the shop system its connector names.
+                    Assert.That(fake.Sent("EXEC spGetAndUpdatePK").Single().Values, Is.EqualTo(new object[] { "tXSellGruppe" }));
+                    Assert.That(fake.Inserted("tXSellGruppe", "cName"), Is.EqualTo("Nordwind-Shop-CrossSelling"));
+                    // Product 7 already offers 8: only 9 is added; the product the Wawi does not know is left out.
+                    Assert.That(fake.Statements.Count(s => s.Key.StartsWith("INSERT INTO tXSell (", StringComparison.Ordinal)), Is.EqualTo(1));
+                    Assert.That(fake.Inserted("tXSell", "kArtikel"), Is.EqualTo(7));
+                    Assert.That(fake.Inserted("tXSell", "kXSellArtikel"), Is.EqualTo(9));
+                    Assert.That(fake.Inserted("tXSell", "kXSellGruppe"), Is.EqualTo(11));
+                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[2]);
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[2]);
+                    StringAssert.Contains("CrossSelling: 1 von 2 gespeichert", sProtokoll);
+                    StringAssert.Contains("Cross-Selling-Gruppe 'Nordwind-Shop-CrossSelling' wurde in der Wawi angelegt", sProtokoll);
                 }
                 finally
                 {

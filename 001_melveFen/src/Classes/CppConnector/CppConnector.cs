@@ -396,11 +396,18 @@ public class CppConnector
     // Stand-in: the connector shop's configuration dialog is in no file of the first commit: a plain window titled with its name.
     public bool ConnectorKonfiguration(int kShop, int nFormHandle) => HauptprogrammFenster(nameof(ConnectorKonfiguration)) == DialogResult.OK;
 
-    // Stand-in: the connector sync (AbgleichController, its pull and push tasks, the connector model) is in no file.
+    // Stand-in: the connector sync's dialog (AbgleichController.StartForm, which OnlineshopVerwaltungServices calls) is in no file.
     public string ConnectorAbgleichWithDialog(int kShop, int nFormHandle) => throw ShopDienst(nameof(ConnectorAbgleichWithDialog));
 
-    // Stand-in: the connector sync (AbgleichController, its pull and push tasks, the connector model) is in no file.
-    public string ConnectorAbgleich(int kShop) => throw ShopDienst(nameof(ConnectorAbgleich));
+    /// <summary>
+    /// Runs the sync of the connector shop and returns its protocol: what was synced, then the warnings, then the errors.
+    /// </summary>
+    public string ConnectorAbgleich(int kShop)
+    {
+        var oAbgleich = new ControllerClasses.Connector.Abgleich.AbgleichController(Verbinde(kShop));
+        oAbgleich.AbgleichWorker();
+        return oAbgleich.SyncProtokoll + oAbgleich.WarningProtokoll + oAbgleich.ErrorProtokoll;
+    }
 
     // Stand-in: ShopKonfigurationHelper and DefaultAttributeCreator, which ConnectorGlobalDataSaver calls, are in no file.
     public void SetGlobalData(int kShop) => throw ShopDienst(nameof(SetGlobalData));

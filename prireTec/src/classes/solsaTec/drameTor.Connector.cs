@@ -25,5 +25,11 @@ namespace prireTec.classes.solsaTec
             get { return get("cPasswortWeb", true); }
             set { set("cPasswortWeb", value); }
         }
+
+        /// <summary>
+        /// Die Art des Shopsystems, wie der Connector des Shops sie nennt; gesetzt, wenn die Verbindung zum Connector
+        /// aufgebaut wird (keine Spalte von tShop: keine Datei nennt eine).
+        /// </summary>
+        public string ConnectorShoptypName { get; set; }
     }
 }

@@ -5,6 +5,8 @@ using System.Net.Http.Headers;
 using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using melveFen.ControllerClasses.Connector.Abgleich.SaveClasses;
+using prireTec.classes.ConnectorClasses;
 using prireTec.classes.ConnectorClasses.Exceptions;
 using prireTec.classes.solsaTec;
 
@@ -89,6 +91,33 @@ public class Connector
             { "websiteUrl", kunde.cWWW },
             { "discount", kunde.fRabatt }
         }));
+    }
+
+    /// <summary>The entities of a kind that the shop has new or changed for the Wawi (call &lt;kind&gt;.pull).</summary>
+    public List<T> Pull<T>(string cArt)
+        where T : BaseConnectorModel
+    {
+        return Call(cArt + ".pull", null).ToObject<List<T>>() ?? new List<T>();
+    }
+
+    /// <summary>
+    /// Tells the connector the Wawi's keys of the entities saved, per kind the pairs of host and endpoint id, and the
+    /// checksums (call connector.ack); nothing is sent when there is nothing to acknowledge.
+    /// </summary>
+    public void Ack(AckData ackData)
+    {
+        if (ackData.Data.Count == 0 && ackData.Checksums.Count == 0)
+        {
+            return;
+        }
+
+        var identities = new JObject();
+        foreach (KeyValuePair<EntityType, List<Identity>> art in ackData.Data)
+        {
+            identities.Add(art.Key.ToString(), JArray.FromObject(art.Value));
+        }
+
+        Call("connector.ack", new JObject { { "identities", identities }, { "checksums", JArray.FromObject(ackData.Checksums) } });
     }
 
     /// <summary>Sends one call to the connector and returns its result.</summary>

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using melveFen.ControllerClasses.Connector.Abgleich.SaveClasses;
+using prireTec.classes.ConnectorClasses;
+
+namespace melveFen.ControllerClasses.Connector.Abgleich;
+
+/// <summary>
+/// The sync of a connector shop: fetches from the shop's connector what the shop has new or changed, saves it in the
+/// Wawi through the savers and acknowledges the Wawi's keys to the connector; the protocols collect what was synced,
+/// the warnings and the errors. In no file of the first commit: written from its callers (SyncAbgleichService runs
+/// it for each connector shop, OnlineshopVerwaltungServices reads its protocols, CppConnector runs it for one shop).
+/// </summary>
+public class AbgleichController
+{
+    private readonly Connector _connector;
+    private readonly StringBuilder _sync = new StringBuilder();
+    private readonly StringBuilder _warnungen = new StringBuilder();
+    private readonly StringBuilder _fehler = new StringBuilder();
+
+    /// <summary>The sync of the shop whose connector this is.</summary>
+    public AbgleichController(Connector connector)
+    {
+        _connector = connector ?? throw new ArgumentNullException(nameof(connector));
+    }
+
+    /// <summary>What was synced, a line for each kind.</summary>
+    public string SyncProtokoll => _sync.ToString();
+
+    /// <summary>The savers' warnings (texts too long, groups created), a line each.</summary>
+    public string WarningProtokoll => _warnungen.ToString();
+
+    /// <summary>The entities that could not be saved, a line each.</summary>
+    public string ErrorProtokoll => _fehler.ToString();
+
+    /// <summary>Runs the sync of the shop.</summary>
+    public void AbgleichWorker()
+    {
+        // Stand-in: only the cross-selling pull runs: the other pulls (manufacturers, specifics, categories, products,
+        // customers, orders, payments, images) wait on their savers and on the first commit's dispatcher Saver, which
+        // needs them all; the pushes (IPushTask) have no task in any file.
+        CrossSellingAbgleichen();
+    }
+
+    /// <summary>The cross-selling of the shop's products, saved by the first commit's CrossSellingSaver.</summary>
+    private void CrossSellingAbgleichen()
+    {
+        List<CrossSelling> crossSellings = _connector.Pull<CrossSelling>("crossSelling");
+        if (crossSellings.Count == 0)
+        {
+            return;
+        }
+
+        int nGespeichert = 0;
+        var saver = new CrossSellingSaver();
+        saver.OnEntitySaved += (sender, args) => nGespeichert++;
+        saver.OnWarningEvent += (sender, warnung) => _warnungen.Append(warnung);
+        saver.OnDebugEvent += (sender, text) => _sync.Append(text);
+        saver.SetShop(_connector.Shop);
+
+        AckData ackData = saver.Save(crossSellings, out List<Exception> exceptions);
+        foreach (Exception exception in exceptions)
+        {
+            _fehler.AppendLine("CrossSelling - " + exception.Message);
+        }
+
+        _connector.Ack(ackData);
+        _sync.AppendLine("CrossSelling: " + nGespeichert + " von " + crossSellings.Count + " gespeichert");
+    }
+}
