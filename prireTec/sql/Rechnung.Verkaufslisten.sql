@@ -15,7 +15,9 @@ CREATE TABLE Rechnung.tExternerBeleg (
     cWaehrungIso NVARCHAR(3) NULL,
     kPlattform INT NOT NULL,
     kFirma INT NOT NULL DEFAULT 0,
-    nFehlercode INT NOT NULL DEFAULT 0
+    nFehlercode INT NOT NULL DEFAULT 0,
+    kPfUser INT NOT NULL DEFAULT 0,
+    kShopScx INT NOT NULL DEFAULT 0
 );
 
 IF OBJECT_ID(N'Rechnung.tExternerBelegPosition', N'U') IS NULL
@@ -24,6 +26,7 @@ CREATE TABLE Rechnung.tExternerBelegPosition (
     kExternerBeleg INT NOT NULL,
     kExternerBelegPositionVater INT NOT NULL DEFAULT 0,
     cArtNr NVARCHAR(255) NULL,
+    cName NVARCHAR(255) NULL,
     fAnzahl DECIMAL(25, 13) NOT NULL DEFAULT 0,
     fSummeBrutto DECIMAL(25, 13) NOT NULL DEFAULT 0
 );

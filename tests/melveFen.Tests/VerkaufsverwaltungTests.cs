@@ -234,6 +234,40 @@ namespace melveFen.Tests
             Assert.That(new[] { kopie["@kAngebot"], kopie["@nAuftrag"], kopie["@cAuftragsNr"], kopie["@nHeute"] }, Is.EqualTo(new object[] { 8, 1, "AU-1002", 1 }));
         }
 
+        /// <summary>
+        /// The external receipts' filter bar (the first commit's FilterControl) in the list: choosing a marketplace and the status
+        /// "Mit Fehler" loads the receipts again, narrowed to that marketplace and to those with an error code.
+        /// </summary>
+        [Test]
+        public void ExterneBelegliste_FilterBar_NarrowsTheReceiptsToTheChosenMarketplaceAndStatus()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT nPlattform, cName, cWaehrung FROM tPlattform") ? FakeConnection.Row("nPlattform", 51, "cName", "Amazon.de", "cWaehrung", "EUR")
+                : sql.StartsWith("SELECT nPlattform AS kWert, cName FROM tPlattform") && Equals(parameters["@p0"], 51) ? FakeConnection.Row("kWert", 51, "cName", "Amazon.de")
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+            var belege = new ExternerBeleglisteDataSource();
+            using (var form = new Form())
+            {
+                var liste = new ExterneBeleglisteControl { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(liste);
+                form.Show();
+                liste.ExterneBelege = belege;
+                belege.Resume(false);
+                var plattform = (System.Windows.Forms.ComboBox)liste.Controls.Find("cmbPlattform", true).Single();
+                var status = (System.Windows.Forms.ComboBox)liste.Controls.Find("cmbFehlercode", true).Single();
+
+                plattform.SelectedIndex = 1;
+                status.SelectedIndex = 2;
+                Warten(() => fake.Sent("SELECT kExternerBeleg").Any(abfrage => abfrage.Count == 3));
+
+                var letzte = fake.Statements.Last(statement => statement.Key.StartsWith("SELECT kExternerBeleg"));
+                Assert.That(letzte.Key, Does.Contain("tExternerBeleg.kPlattform = @p1").And.Contain("tExternerBeleg.nFehlercode <> @p2"));
+                Assert.That(letzte.Value.Values, Is.EqualTo(new object[] { 51, 51, 0 }));
+            }
+        }
+
         private static void Verbinden(ElementAction<IList<ExternerBelegViewModel>> aktion, IVerwaltung bereich, string handler) =>
             aktion.Run += (EventHandler<ActionRunEventArgs<IList<ExternerBelegViewModel>>>)Delegate.CreateDelegate(typeof(EventHandler<ActionRunEventArgs<IList<ExternerBelegViewModel>>>), bereich,
                 typeof(VerkaufsverwaltungController).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic));

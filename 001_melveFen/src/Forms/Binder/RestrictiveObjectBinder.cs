@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Reflection;
@@ -59,6 +60,16 @@ namespace melveFen.Forms.Binder
         public new RestrictiveObjectBinder<TControl, TData> Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, Control control)
         {
             base.Bind(dataProperty, control);
+            return this;
+        }
+
+        /// <summary>
+        /// Binds the given <paramref name="dataProperty"/> to the item chosen in <paramref name="comboBox"/>, which offers the
+        /// list <paramref name="availableValues"/> of the data object, each shown by its <paramref name="displayMember"/>.
+        /// </summary>
+        public new RestrictiveObjectBinder<TControl, TData> Bind<TProp>(Expression<Func<TData, TProp>> dataProperty, ComboBox comboBox, Expression<Func<TData, IList<TProp>>> availableValues, string displayMember)
+        {
+            base.Bind(dataProperty, comboBox, availableValues, displayMember);
             return this;
         }
     }

@@ -18,5 +18,12 @@ namespace prireTec.BusinessLayer.Verkaufsverwaltung
             new PositionSuchfeld("Artikelnummer", "tAuftragPosition.cArtNr"),
             new PositionSuchfeld("Name", "tAuftragPosition.cName")
         };
+
+        /// <summary>The external receipts' list: the positions' item number and name.</summary>
+        public static readonly List<PositionSuchfeld> ExterneRechnungsliste = new List<PositionSuchfeld>
+        {
+            new PositionSuchfeld("Artikelnummer", "tExternerBelegPosition.cArtNr"),
+            new PositionSuchfeld("Name", "tExternerBelegPosition.cName")
+        };
     }
 }

@@ -103,10 +103,11 @@ namespace prireTec.BusinessLayer.Verkaufsverwaltung
             OnSearch();
         }
 
-        private static IList<FilterValue<int>> Laden(string alle, string sql)
+        /// <summary>The choices that <paramref name="sql"/> gives (kWert, cName), after the one (key 0) for all.</summary>
+        protected static IList<FilterValue<int>> Laden(string alle, string sql, params pelriTix[] parameter)
         {
             var werte = new List<FilterValue<int>> { new FilterValue<int>(0, alle) };
-            foreach (DataRow row in DB.getDataRows(sql).Rows)
+            foreach (DataRow row in DB.getDataRows(sql, parameter).Rows)
             {
                 werte.Add(new FilterValue<int>((int)row["kWert"], row["cName"] as string));
             }

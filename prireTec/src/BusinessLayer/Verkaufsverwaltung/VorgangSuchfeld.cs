@@ -19,6 +19,12 @@ namespace prireTec.BusinessLayer.Verkaufsverwaltung
             new VorgangSuchfeld("Externe Auftragsnummer", "tAuftrag.cExterneAuftragsnummer")
         };
 
+        /// <summary>The external receipts' list: the receipt's number.</summary>
+        public static readonly List<VorgangSuchfeld> ExterneRechnungsliste = new List<VorgangSuchfeld>
+        {
+            new VorgangSuchfeld("Belegnummer", "tExternerBeleg.cBelegnummer")
+        };
+
         /// <summary>The tracking parcel list of the shipping window.</summary>
         public static readonly List<VorgangSuchfeld> CylatroTrackingliste = new List<VorgangSuchfeld>
         {

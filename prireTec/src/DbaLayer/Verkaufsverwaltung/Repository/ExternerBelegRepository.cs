@@ -9,9 +9,11 @@ using prireTec.BusinessLayer.Verkaufsverwaltung.ExterneRechnungsliste;
 namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
 {
     /// <summary>
-    /// Liest die externen Belege der Marktplätze, die der Filter nennt, neueste zuerst. Keine Datei nennt ihre Tabelle, nur
-    /// Rechnung.tExternerBelegTransaktion mit kExternerBeleg: Rechnung.tExternerBeleg und ihre Spalten (kExternerBeleg,
-    /// dBelegdatumUtc, cBelegnummer, fSummeBrutto, cWaehrungIso, kPlattform, kFirma, nFehlercode) sind gewählt.
+    /// Liest die externen Belege der Marktplätze, die der Filter nennt, neueste zuerst, wie seine Leiste sie eingrenzt (Zeitraum
+    /// nach dem Belegdatum, Belegnummer, Position, Firma, Marktplatz, Amazon-Konto, SCX-Shop, Status nach dem Fehlercode). Keine
+    /// Datei nennt ihre Tabelle, nur Rechnung.tExternerBelegTransaktion mit kExternerBeleg: Rechnung.tExternerBeleg und ihre
+    /// Spalten (kExternerBeleg, dBelegdatumUtc, cBelegnummer, fSummeBrutto, cWaehrungIso, kPlattform, kFirma, nFehlercode,
+    /// kPfUser, kShopScx) sind gewählt.
     /// </summary>
     public class ExternerBelegRepository
     {
@@ -21,10 +23,23 @@ namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
             if (filter.AlleAmazonPlattformen.Count == 0)
                 return belege;
 
-            var parameter = filter.AlleAmazonPlattformen.Select((kPlattform, index) => new pelriTix("@p" + index, kPlattform)).ToArray();
-            DataTable tabelle = DB.getDataRows(@"SELECT kExternerBeleg, dBelegdatumUtc, cBelegnummer, fSummeBrutto, cWaehrungIso, kPlattform, kFirma, nFehlercode
-                FROM Rechnung.tExternerBeleg WHERE kPlattform IN (" + string.Join(", ", parameter.Select(item => item.Name)) + ") ORDER BY dBelegdatumUtc DESC",
-                parameter);
+            var abfrage = new VorgangAbfrage(filter, "Beleg", new[] { "tExternerBeleg.cBelegnummer" }, new string[0],
+                "SELECT 1 FROM Rechnung.tExternerBelegPosition WHERE tExternerBelegPosition.kExternerBeleg = tExternerBeleg.kExternerBeleg AND {0}");
+            abfrage.UndIn("tExternerBeleg.kPlattform", filter.AlleAmazonPlattformen);
+            if (filter.Plattform != 0)
+                abfrage.Und("tExternerBeleg.kPlattform = {0}", filter.Plattform);
+            if (filter.PfUser != 0)
+                abfrage.Und("tExternerBeleg.kPfUser = {0}", filter.PfUser);
+            if (filter.ScxShop != 0)
+                abfrage.Und("tExternerBeleg.kShopScx = {0}", filter.ScxShop);
+            if (filter.Belegstatus == ExternerBelegFilter.ExternerBelegstatus.Fehlerfrei)
+                abfrage.Und("tExternerBeleg.nFehlercode = {0}", (int)ExternerBelegFehlercode.KeinFehler);
+            else if (filter.Belegstatus == ExternerBelegFilter.ExternerBelegstatus.Fehlerhaft)
+                abfrage.Und("tExternerBeleg.nFehlercode <> {0}", (int)ExternerBelegFehlercode.KeinFehler);
+            DataTable tabelle = DB.getDataRows(@"SELECT kExternerBeleg, dBelegdatumUtc, cBelegnummer, fSummeBrutto, cWaehrungIso, kPlattform, tExternerBeleg.kFirma, nFehlercode
+                FROM Rechnung.tExternerBeleg
+                CROSS APPLY (SELECT tExternerBeleg.dBelegdatumUtc AS dErstellt, tExternerBeleg.kFirma, 0 AS kZahlungsart) AS Beleg"
+                + abfrage.Where + " ORDER BY dBelegdatumUtc DESC", abfrage.Parameter);
             foreach (DataRow row in tabelle.Rows)
             {
                 cancellationToken.ThrowIfCancellationRequested();

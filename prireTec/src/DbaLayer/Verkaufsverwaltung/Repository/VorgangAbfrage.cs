@@ -46,6 +46,19 @@ namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
         /// <summary>Eine Bedingung der Liste selbst; {0} nimmt den Wert als Parameter.</summary>
         public void Und(string bedingung, object wert) => Wo(bedingung, wert);
 
+        /// <summary>Eine Bedingung der Liste selbst: <paramref name="spalte"/> ist einer der Werte, jeder als Parameter.</summary>
+        public void UndIn(string spalte, IEnumerable<int> werte)
+        {
+            var namen = new List<string>();
+            foreach (int wert in werte)
+            {
+                var name = "@p" + _parameter.Count;
+                _parameter.Add(new pelriTix(name, wert));
+                namen.Add(name);
+            }
+            _bedingungen.Add(spalte + " IN (" + string.Join(", ", namen) + ")");
+        }
+
         private void Wo(string bedingung, object wert)
         {
             var name = "@p" + _parameter.Count;

@@ -21,7 +21,8 @@ namespace melveFen.Forms.Verkaufsverwaltung.ExterneRechnungsliste.Forms;
 /// <summary>
 /// The sales window's list of external receipts (in no file of the first commit; written from its texts, the
 /// <c>Externer_Beleg_…</c> and <c>ExterneBeleglisteControl_…</c> keys of <see cref="VerkaufsverwaltungResources"/>, and from
-/// the window's handlers of its actions): the receipts of the Amazon marketplaces with the chosen one's positions below and
+/// the window's handlers of its actions): the receipts of the Amazon marketplaces, narrowed by the first commit's filter bar
+/// <see cref="FilterControl"/> above them, with the chosen one's positions below and
 /// the sum of the listed receipts. Its buttons and menu open the receipt, open the Amazon booking data overview of the
 /// chosen receipts and update their tax data; the window handles each action. Laid out in code as the shipping window's
 /// tracking parcel list is.
@@ -29,6 +30,7 @@ namespace melveFen.Forms.Verkaufsverwaltung.ExterneRechnungsliste.Forms;
 [ToolboxItem(false)]
 public class ExterneBeleglisteControl : cylatroUserControl, ILocalizable
 {
+    private readonly FilterControl filterControl = new() { Dock = DockStyle.Top, Name = nameof(filterControl) };
     private readonly DataListView lvExterneBelege = new() { Dock = DockStyle.Fill, Name = nameof(lvExterneBelege) };
     private readonly DataTreeView tvPositionen = new() { Dock = DockStyle.Fill, Name = nameof(tvPositionen) };
     private readonly Button btnExternerBelegOeffnen = new() { AutoSize = true, Name = nameof(btnExternerBelegOeffnen) };
@@ -71,6 +73,7 @@ public class ExterneBeleglisteControl : cylatroUserControl, ILocalizable
         tlpMain.Controls.Add(pnlButtons, 0, 1);
         tlpMain.Controls.Add(gbPositionen, 0, 2);
         Controls.Add(tlpMain);
+        Controls.Add(filterControl);
         Size = new Size(1200, 700);
 
         cmsExterneBelege.Items.AddRange(new ToolStripItem[] { tsmiExternerBelegOeffnen, tsmiAmazonUebersichtOeffnen, tsmiSteuerdatenAktualisieren });
@@ -99,6 +102,7 @@ public class ExterneBeleglisteControl : cylatroUserControl, ILocalizable
         set
         {
             _externeBelege = value;
+            filterControl.DataSource = value?.Filter;
             if (_belegeManager != null)
             {
                 _belegeManager.ActionDataCompleted.Run -= ActionDataCompletedOnRun;
