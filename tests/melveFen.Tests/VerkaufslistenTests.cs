@@ -503,7 +503,7 @@ namespace melveFen.Tests
                     var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT kExternerBeleg, dBelegdatumUtc"));
 
                     Assert.That(new object[] { beleg.Id, beleg.Belegnummer, beleg.BelegwertBrutto }, Is.EqualTo(new object[] { 12, "EB-12", 30m }));
-                    Assert.That(abfrage.Key, Does.Contain("WHERE kPlattform IN (@p0)"));
+                    Assert.That(abfrage.Key, Does.Contain("WHERE tExternerBeleg.kPlattform IN (@p0)"));
                     Assert.That(abfrage.Value["@p0"], Is.EqualTo(51));
 
                     bereich.ExterneRechnungspositionen.Filter.kExternerBeleg = beleg.Id;
