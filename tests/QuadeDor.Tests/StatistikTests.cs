@@ -48,6 +48,8 @@ namespace QuadeDor.Tests
                 Assert.That(hWnd, Is.EqualTo(melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.Handle));
                 Assert.That(fake.Sent("SELECT kRecht FROM dbo.tRechte")[0].Values, Has.Member(3));
                 var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
+                // The main program has the area show its current data when it brings the window to the front.
+                melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.RefreshView();
 
                 // The picker holds the stored template in its folder; choosing it gives the settings tab its grouping.
                 var picker = Alle(form).OfType<VorlagenPickerControl>().Single();
@@ -69,6 +71,42 @@ namespace QuadeDor.Tests
                 Assert.That(matrix.Columns.Skip(1).Select(spalte => spalte.Name), Is.EqualTo(new[] { "Beispiel AG", "Muster GmbH" }));
                 Assert.That(matrix.Columns.Skip(1).Select(spalte => matrix.GetWertOrDefault(matrix.Rows[0], spalte)), Is.EqualTo(new[] { 30m, 120.5m }));
                 Assert.That(form.DataSource.IsExecuting, Is.False);
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void Statistikverwaltung_AFormulasSettings_AreStoredAsANewTemplateUnderTheGivenName()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                sql.Contains("tRechte") ? drariLin.Tests.FakeConnection.Row("kRecht", 107)
+                : sql.StartsWith("INSERT INTO dbo.tStatistikvorlage", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("k", 12) : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                IntPtr hWnd = IntPtr.Zero;
+                new CQuadeDor().CYLATRO_Statistikverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd);
+                var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
+
+                // The user picks the purchase orders' count in the module tree and saves it as a template.
+                var baum = Alle(form).OfType<CYLATRO.Common.Forms.ListView.DataTreeView>()
+                    .Single(b => b.DataSource is IEnumerable<ITreeNode> knoten && knoten.OfType<FormelTreeNode>().Any());
+                Assert.That(baum.Handle, Is.Not.EqualTo(IntPtr.Zero));
+                baum.SelectedItem = ((IEnumerable<ITreeNode>)baum.DataSource).OfType<FormelTreeNode>().Single(k => k.Formel.Id == 1003);
+                var dialoge = LagerEinsprungTests.SchliesseDialoge(() => ((SimpleAction)form.SpeichereNeueVorlage).Fire(), dialog =>
+                {
+                    Alle(dialog).OfType<TextBox>().Single().Text = "Bestellungen je Monat";
+                    Alle(dialog).OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
+                });
+
+                Assert.That(dialoge, Is.EqualTo(new[] { "InputBoxForm" }));
+                var gespeichert = fake.Sent("INSERT INTO dbo.tStatistikvorlage").Single();
+                Assert.That(new[] { gespeichert["@cName"], gespeichert["@kStatistikAuswertungstyp"], gespeichert["@cSpaltennameX"], gespeichert["@cZeitraum"] },
+                    Is.EqualTo(new object[] { "Bestellungen je Monat", 1003, "Monat", "DieserMonat" }));
+                Assert.That(fake.Statements.Last().Key, Does.Contain("FROM dbo.tStatistikvorlage"));
             }
             finally
             {

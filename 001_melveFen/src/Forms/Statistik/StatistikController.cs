@@ -7,6 +7,7 @@ using CYLATRO.Statistik.Oeffentlich.Baukaesten.Module;
 using CYLATRO.Statistik.Oeffentlich.Models;
 using melveFen.Forms.Statistik.Form.Models;
 using melveFen.Forms.Statistik.Form.Verwaltung.Models;
+using melveFen.Forms.Statistik.Form.VorlagenVerwaltung;
 using melveFen.Forms.Statistik.GlobaleStatistik;
 using melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedList;
 using talteNor.Actions;
@@ -29,8 +30,9 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         form.SelektierterVorlageChangedAction.Run += (_, e) => WaehleVorlage(e.Element);
         form.SelektierteFormelChangedAction.Run += (_, e) => WaehleFormel(e.Element);
         form.AktualisiereVorlage.Run += (_, e) => EigeneVorlagenVerwaltung.Instance.SaveVorlage(e.Element);
+        form.SpeichereNeueVorlage.Run += (_, _) => SpeichereNeueVorlage();
         form.AuswertungStartenAction.Run += (_, _) => Auswerten();
-        // Stand-in: the template manager (VorlagenVerwaltungForm), the name dialog of a new template (InputBoxForm), the export and the details are in no file; their buttons do nothing.
+        // Stand-in: the template manager (VorlagenVerwaltungForm), the export and the details are in no file; their buttons do nothing.
         return form;
     }
 
@@ -68,6 +70,32 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         Form.AllgemeineEinstellungenModel = new AllgemeineEinstellungenModel(vorlage);
         Form.ChartTitel = vorlage.Name;
         DataSource.KannAuswertungStarten = !vorlage.IsBroken;
+    }
+
+    /// <summary>Stores the chosen settings as a new template under the name the user gives, and shows it in the picker.</summary>
+    private void SpeichereNeueVorlage()
+    {
+        if (_vorlage == null || !InputBoxForm.LadeVorlagenname(out var name, _vorlage.Name))
+        {
+            return;
+        }
+
+        var zeitraum = _vorlage.BausteinZeitlicheEinschraenkung;
+        EigeneVorlagenVerwaltung.Instance.SaveVorlage(new StatistikAuswertungsVorlage(0)
+        {
+            Name = name,
+            OrdnerId = _vorlage.OrdnerId,
+            Auswertungsformel = _vorlage.Auswertungsformel,
+            GewaehlteGruppierung = _vorlage.GewaehlteGruppierung,
+            GewaehlteAuffaecherung = _vorlage.GewaehlteAuffaecherung,
+            BausteinZeitlicheEinschraenkung = new BausteinZeitlicheEinschraenkung(zeitraum.ZeitraumTemplateTyp)
+            {
+                DynamischerTyp = zeitraum.DynamischerTyp,
+                DynamischeAnzahl = zeitraum.DynamischeAnzahl
+            },
+            OptionaleEinstellungen = _vorlage.OptionaleEinstellungen
+        });
+        DataSource.VorlagenDs.Lade();
     }
 
     /// <summary>Evaluates the chosen template with the filters set on the filter tab.</summary>
