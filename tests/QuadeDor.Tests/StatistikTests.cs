@@ -25,13 +25,9 @@ namespace QuadeDor.Tests
         {
             var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
             {
-                if (sql.Contains("tRechte"))
-                    return drariLin.Tests.FakeConnection.Row("kRecht", 107);
-                if (sql.Contains("FROM dbo.tStatistikVorlageOrdner"))
-                    return drariLin.Tests.FakeConnection.Row("kStatistikVorlageOrdner", 4, "kOberordner", 0, "cName", "Verkauf");
-                if (sql.Contains("FROM dbo.tStatistikvorlage"))
-                    return drariLin.Tests.FakeConnection.Row("kStatistikVorlage", 9, "kStatistikAuswertungstyp", 1002, "kStatistikVorlageOrdner", 4,
-                        "cName", "Umsatz je Firma", "cBeschreibung", "", "cSpaltennameX", "Monat", "cSpaltennameSeries", "Firma", "cZeitraum", "LetzterMonat");
+                var gespeichert = GespeicherteVorlage(sql);
+                if (gespeichert != null)
+                    return gespeichert;
                 if (!sql.StartsWith("SELECT Werte.Gruppe", StringComparison.Ordinal))
                     return null;
                 var werte = drariLin.Tests.FakeConnection.Row("Gruppe", "2026-11", "Serie", "Beispiel AG", "Wert", 30m);
@@ -112,6 +108,46 @@ namespace QuadeDor.Tests
             {
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             }
+        }
+
+        [Test]
+        public void Statistikverwaltung_Zuruecksetzen_GivesTheChosenTemplateItsStoredSettingsAgain()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) => GespeicherteVorlage(sql));
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                IntPtr hWnd = IntPtr.Zero;
+                new CQuadeDor().CYLATRO_Statistikverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd);
+                var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
+                melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.RefreshView();
+                var picker = Alle(form).OfType<VorlagenPickerControl>().Single();
+                var knoten = picker.DataSource.VorlagenOrdnerKnoten.OfType<VorlageKnoten>().Single();
+                ((ElementAction<BaumKnoten, StatistikAuswertungsVorlage>)form.SelektierterVorlageChangedAction).Fire(knoten);
+                form.AllgemeineEinstellungenModel.Gruppierung = CYLATRO.Statistik.Oeffentlich.Baukaesten.BaukastenAuswaehlbareFelder.Jahr;
+
+                ((SimpleAction)form.AuswahlZuruecksetzenAction).Fire();
+
+                Assert.That(form.AllgemeineEinstellungenModel.Gruppierung.Name, Is.EqualTo("Monat"));
+                Assert.That(knoten.Vorlage.GewaehlteGruppierung.Name, Is.EqualTo("Monat"));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        /// <summary>The right to the statistics, a folder and a stored template in it (orders' net sum by month and company, last month).</summary>
+        private static DataTable GespeicherteVorlage(string sql)
+        {
+            if (sql.Contains("tRechte"))
+                return drariLin.Tests.FakeConnection.Row("kRecht", 107);
+            if (sql.Contains("FROM dbo.tStatistikVorlageOrdner"))
+                return drariLin.Tests.FakeConnection.Row("kStatistikVorlageOrdner", 4, "kOberordner", 0, "cName", "Verkauf");
+            if (sql.Contains("FROM dbo.tStatistikvorlage"))
+                return drariLin.Tests.FakeConnection.Row("kStatistikVorlage", 9, "kStatistikAuswertungstyp", 1002, "kStatistikVorlageOrdner", 4,
+                    "cName", "Umsatz je Firma", "cBeschreibung", "", "cSpaltennameX", "Monat", "cSpaltennameSeries", "Firma", "cZeitraum", "LetzterMonat");
+            return null;
         }
 
         private static IEnumerable<Control> Alle(Control control)

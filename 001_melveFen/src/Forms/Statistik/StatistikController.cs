@@ -32,6 +32,7 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         form.AktualisiereVorlage.Run += (_, e) => EigeneVorlagenVerwaltung.Instance.SaveVorlage(e.Element);
         form.SpeichereNeueVorlage.Run += (_, _) => SpeichereNeueVorlage();
         form.AuswertungStartenAction.Run += (_, _) => Auswerten();
+        form.AuswahlZuruecksetzenAction.Run += (_, _) => VerwirfAenderungen();
         // Stand-in: the template manager (VorlagenVerwaltungForm), the export and the details are in no file; their buttons do nothing.
         return form;
     }
@@ -70,6 +71,41 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         Form.AllgemeineEinstellungenModel = new AllgemeineEinstellungenModel(vorlage);
         Form.ChartTitel = vorlage.Name;
         DataSource.KannAuswertungStarten = !vorlage.IsBroken;
+    }
+
+    /// <summary>
+    /// Discards the changes to the chosen template's settings: a stored template gets its stored settings again, a
+    /// formula's new template the standard ones.
+    /// </summary>
+    private void VerwirfAenderungen()
+    {
+        var vorlage = _vorlage;
+        if (vorlage == null || vorlage.IsBroken)
+        {
+            return;
+        }
+
+        _vorlage = null;
+        var gespeichert = vorlage.EigeneVorlagenId > 0
+            ? EigeneVorlagenVerwaltung.Instance.GetVorlagen().FirstOrDefault(v => v.EigeneVorlagenId == vorlage.EigeneVorlagenId)
+            : null;
+        if (gespeichert == null)
+        {
+            WaehleFormel(vorlage.Auswertungsformel);
+            return;
+        }
+
+        vorlage.Name = gespeichert.Name;
+        vorlage.EigeneBeschreibung = gespeichert.EigeneBeschreibung;
+        vorlage.Auswertungsformel = gespeichert.Auswertungsformel;
+        vorlage.GewaehlteGruppierung = gespeichert.GewaehlteGruppierung;
+        vorlage.GewaehlteAuffaecherung = gespeichert.GewaehlteAuffaecherung;
+        vorlage.BausteinZeitlicheEinschraenkung = gespeichert.BausteinZeitlicheEinschraenkung;
+        vorlage.OptionaleEinstellungen = gespeichert.OptionaleEinstellungen;
+        vorlage.SortierungsTyp = gespeichert.SortierungsTyp;
+        vorlage.Anzahl = gespeichert.Anzahl;
+        vorlage.AlleDatenAusgeben = gespeichert.AlleDatenAusgeben;
+        WaehleVorlage(vorlage);
     }
 
     /// <summary>Stores the chosen settings as a new template under the name the user gives, and shows it in the picker.</summary>
