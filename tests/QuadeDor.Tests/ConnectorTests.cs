@@ -119,6 +119,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":["
                     + "{\"id\":{\"endpoint\":\"xs-7\"},\"productId\":{\"host\":7,\"endpoint\":\"p-7\"},\"items\":[{\"crossSellingGroupId\":null,\"productIds\":[{\"host\":8},{\"host\":9}]}]},"
                     + "{\"id\":{\"endpoint\":\"xs-neu\"},\"productId\":{\"host\":0,\"endpoint\":\"p-neu\"},\"items\":[]}"
@@ -153,7 +154,7 @@ namespace QuadeDor.Tests
 
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(connector.Anfragen.Select(a => a.Split('|')[1]).Distinct(), Is.EqualTo(new[] { "Bearer shoptoken" }));
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[1]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[2]);
                     // The shop has no cross-selling groups: the saver makes one named after the shop system its connector names.
                     Assert.That(fake.Sent("EXEC spGetAndUpdatePK").Single().Values, Is.EqualTo(new object[] { "tXSellGruppe" }));
                     Assert.That(fake.Inserted("tXSellGruppe", "cName"), Is.EqualTo("Nordwind-Shop-CrossSelling"));
@@ -162,10 +163,95 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tXSell", "kArtikel"), Is.EqualTo(7));
                     Assert.That(fake.Inserted("tXSell", "kXSellArtikel"), Is.EqualTo(9));
                     Assert.That(fake.Inserted("tXSell", "kXSellGruppe"), Is.EqualTo(11));
-                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[2]);
-                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[2]);
+                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[3]);
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[3]);
                     StringAssert.Contains("CrossSelling: 1 von 2 gespeichert", sProtokoll);
                     StringAssert.Contains("Cross-Selling-Gruppe 'Nordwind-Shop-CrossSelling' wurde in der Wawi angelegt", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_LegtNeueMerkmaleMitIhrenWertenAn_UndNimmtVorhandeneNachNameUndWerten()
+        {
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":["
+                    + "{\"id\":{\"endpoint\":\"sp-farbe\"},\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Farbe\"}],"
+                    + "\"values\":[{\"id\":{\"endpoint\":\"v-rot\"},\"i18ns\":[{\"languageISO\":\"ger\",\"value\":\"rot\"}]}]},"
+                    + "{\"id\":{\"endpoint\":\"sp-material\"},\"sort\":2,\"type\":\"SELECTBOX\","
+                    + "\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Material\"},{\"languageISO\":\"xyz\",\"name\":\"Stoff\"}],"
+                    + "\"values\":[{\"id\":{\"endpoint\":\"v-holz\"},\"sort\":1,\"i18ns\":[{\"languageISO\":\"ger\",\"value\":\"Holz\",\"description\":\"massiv\"}]}]}"
+                    + "],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    object wert = parameters.Values.FirstOrDefault();
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 1", StringComparison.Ordinal)
+                        || (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE cISO", StringComparison.Ordinal) && "ger".Equals(wert)))
+                        return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1, "cISO", "ger");
+                    // The Wawi's feature 3 "Farbe" with the values rot and blau.
+                    if (sql.StartsWith("SELECT * FROM tMerkmalSprache WHERE kSprache", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kMerkmal", 3, "kSprache", 1, "cName", "Farbe");
+                    if (sql.StartsWith("SELECT * FROM tMerkmal WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kMerkmal", 3, "nSort", 0);
+                    if (sql.StartsWith("SELECT * FROM tMerkmalWert WHERE kMerkmal", StringComparison.Ordinal) && 3.Equals(wert))
+                    {
+                        var werte = drariLin.Tests.FakeConnection.Row("kMerkmalWert", 30, "kMerkmal", 3, "nSort", 0);
+                        werte.Rows.Add(31, 3, 1);
+                        return werte;
+                    }
+                    if (sql.StartsWith("SELECT * FROM tMerkmalWertSprache WHERE kMerkmalWert", StringComparison.Ordinal) && (30.Equals(wert) || 31.Equals(wert)))
+                        return drariLin.Tests.FakeConnection.Row("kMerkmalWert", wert, "kSprache", 1, "cWert", 30.Equals(wert) ? "rot" : "blau");
+                    if (sql == "SELECT TOP 0 * FROM tMerkmal")
+                        return drariLin.Tests.FakeConnection.Row("kMerkmal", 0, "nSort", 0, "nGlobal", 0, "cTyp", "", "nVerwendungszweck", 0);
+                    if (sql == "SELECT TOP 0 * FROM tMerkmalSprache")
+                        return drariLin.Tests.FakeConnection.Row("kMerkmal", 0, "kSprache", 0, "cName", "");
+                    if (sql == "SELECT TOP 0 * FROM tMerkmalWert")
+                        return drariLin.Tests.FakeConnection.Row("kMerkmalWert", 0, "kMerkmal", 0, "nSort", 0);
+                    if (sql == "SELECT TOP 0 * FROM tMerkmalWertSprache")
+                        return drariLin.Tests.FakeConnection.Row("kMerkmalWert", 0, "kSprache", 0, "cWert", "", "cBeschreibung", "");
+                    if (sql.StartsWith("SELECT COUNT(*) FROM", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("n", 0);
+                    if (sql.StartsWith("INSERT INTO tMerkmal (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kMerkmal", 40);
+                    if (sql.StartsWith("INSERT INTO tMerkmalWert (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kMerkmalWert", 50);
+                    return null;
+                });
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[1]);
+                    // "Farbe" with the value rot is the Wawi's feature 3: only "Material" is created, with its one known language and its value.
+                    Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tMerkmal (", StringComparison.Ordinal)), Is.EqualTo(1));
+                    Assert.That(fake.Inserted("tMerkmal", "nSort"), Is.EqualTo(2));
+                    Assert.That(fake.Inserted("tMerkmal", "cTyp"), Is.EqualTo("SELECTBOX"));
+                    Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tMerkmalSprache (", StringComparison.Ordinal)), Is.EqualTo(1));
+                    Assert.That(fake.Inserted("tMerkmalSprache", "kMerkmal"), Is.EqualTo(40));
+                    Assert.That(fake.Inserted("tMerkmalSprache", "cName"), Is.EqualTo("Material"));
+                    Assert.That(fake.Inserted("tMerkmalWert", "kMerkmal"), Is.EqualTo(40));
+                    Assert.That(fake.Inserted("tMerkmalWertSprache", "kMerkmalWert"), Is.EqualTo(50));
+                    Assert.That(fake.Inserted("tMerkmalWertSprache", "cWert"), Is.EqualTo("Holz"));
+                    Assert.That(fake.Inserted("tMerkmalWertSprache", "cBeschreibung"), Is.EqualTo("massiv"));
+                    StringAssert.Contains("\"identities\":{\"Specific\":[{\"host\":3,\"endpoint\":\"sp-farbe\"},{\"host\":40,\"endpoint\":\"sp-material\"}],"
+                        + "\"SpecificValue\":[{\"host\":50,\"endpoint\":\"v-holz\"}]}", connector.Anfragen[2]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[3]);
+                    StringAssert.Contains("Merkmale: 2 von 2 gespeichert", sProtokoll);
                 }
                 finally
                 {

@@ -12,5 +12,7 @@ namespace prireTec.classes.ConnectorClasses
         ProductImage,
         Versandarten,
         Zahlung,
+        Specific,
+        SpecificValue,
     }
 }

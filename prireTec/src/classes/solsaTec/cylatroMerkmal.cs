@@ -4,7 +4,7 @@ namespace prireTec.classes.solsaTec
     /// Ein Datensatz aus tMerkmal: ein Merkmal mit seinem Namen (cName, der Name in der Standardsprache), seiner
     /// Sortierung und ob ein Artikel mehrere seiner Werte haben kann.
     /// </summary>
-    public partial class cylatroMerkmal : cylatroObject
+    public partial class cylatroMerkmal : cylatroMerkmalBase
     {
         public cylatroMerkmal()
             : base("tMerkmal", "kMerkmal")

@@ -37,35 +37,41 @@ public class AbgleichController
     /// <summary>Runs the sync of the shop.</summary>
     public void AbgleichWorker()
     {
-        // Stand-in: only the cross-selling pull runs: the other pulls (manufacturers, specifics, categories, products,
-        // customers, orders, payments, images) wait on their savers and on the first commit's dispatcher Saver, which
-        // needs them all; the pushes (IPushTask) have no task in any file.
-        CrossSellingAbgleichen();
+        // Stand-in: only the pulls whose savers are in the build run (specifics, cross-selling): the other pulls
+        // (manufacturers, categories, products, customers, orders, payments, images) wait on their savers and on the
+        // first commit's dispatcher Saver, which needs them all; the pushes (IPushTask) have no task in any file.
+        Abgleichen<Specific, SpecificSaver>("specific", "Merkmale", (saver, specifics) => (saver.Save(specifics), new List<Exception>()));
+        Abgleichen<CrossSelling, CrossSellingSaver>("crossSelling", "CrossSelling", (saver, crossSellings) => (saver.Save(crossSellings, out var exceptions), exceptions));
     }
 
-    /// <summary>The cross-selling of the shop's products, saved by the first commit's CrossSellingSaver.</summary>
-    private void CrossSellingAbgleichen()
+    /// <summary>
+    /// Fetches the entities of a kind that the shop has new or changed, saves them through the first commit's saver
+    /// of that kind and acknowledges the Wawi's keys to the connector.
+    /// </summary>
+    private void Abgleichen<T, TSaver>(string cArt, string cName, Func<TSaver, List<T>, (AckData, List<Exception>)> speichern)
+        where T : BaseConnectorModel
+        where TSaver : EntitySaver, new()
     {
-        List<CrossSelling> crossSellings = _connector.Pull<CrossSelling>("crossSelling");
-        if (crossSellings.Count == 0)
+        List<T> entitaeten = _connector.Pull<T>(cArt);
+        if (entitaeten.Count == 0)
         {
             return;
         }
 
         int nGespeichert = 0;
-        var saver = new CrossSellingSaver();
+        var saver = new TSaver();
         saver.OnEntitySaved += (sender, args) => nGespeichert++;
         saver.OnWarningEvent += (sender, warnung) => _warnungen.Append(warnung);
         saver.OnDebugEvent += (sender, text) => _sync.Append(text);
         saver.SetShop(_connector.Shop);
 
-        AckData ackData = saver.Save(crossSellings, out List<Exception> exceptions);
+        (AckData ackData, List<Exception> exceptions) = speichern(saver, entitaeten);
         foreach (Exception exception in exceptions)
         {
-            _fehler.AppendLine("CrossSelling - " + exception.Message);
+            _fehler.AppendLine(cName + " - " + exception.Message);
         }
 
         _connector.Ack(ackData);
-        _sync.AppendLine("CrossSelling: " + nGespeichert + " von " + crossSellings.Count + " gespeichert");
+        _sync.AppendLine(cName + ": " + nGespeichert + " von " + entitaeten.Count + " gespeichert");
     }
 }

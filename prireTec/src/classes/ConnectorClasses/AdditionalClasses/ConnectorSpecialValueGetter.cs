@@ -1,0 +1,29 @@
+using System.Collections;
+using System.Linq;
+using prireTec.classes.solsaTec;
+
+namespace prireTec.classes.ConnectorClasses.AdditionalClasses
+{
+    /// <summary>
+    /// Finds the Wawi's values for what the shop connector names by its own codes. Only the members that the built
+    /// savers call.
+    /// </summary>
+    public class ConnectorSpecialValueGetter
+    {
+        public static ConnectorSpecialValueGetter Instance { get; } = new ConnectorSpecialValueGetter();
+
+        /// <summary>
+        /// The key of the language that the Wawi uses (tSpracheUsed) under the ISO code, 0 where it uses none. The texts
+        /// that some callers hand on beside the code change nothing: no file says what they would.
+        /// </summary>
+        public int GetLanguageKey(string languageIso, IEnumerable texte = null)
+        {
+            if (string.IsNullOrWhiteSpace(languageIso))
+            {
+                return 0;
+            }
+
+            return cylatroSpracheusedList.FindByISO(languageIso.Trim()).FirstOrDefault()?.kSprache ?? 0;
+        }
+    }
+}

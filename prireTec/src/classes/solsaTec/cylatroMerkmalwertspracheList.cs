@@ -1,0 +1,16 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus tMerkmalWertSprache.
+    /// </summary>
+    public class cylatroMerkmalwertspracheList : cylatroObjectList<cylatroMerkmalwertsprache>
+    {
+        /// <summary>Die Texte des Merkmalwerts in allen Sprachen.</summary>
+        public static cylatroMerkmalwertspracheList FindByMerkmalWert(int kMerkmalWert)
+        {
+            var lTexte = new cylatroMerkmalwertspracheList();
+            lTexte.fillListFromDB("SELECT * FROM tMerkmalWertSprache WHERE kMerkmalWert = @kMerkmalWert", true, new pelriTix("@kMerkmalWert", kMerkmalWert));
+            return lTexte;
+        }
+    }
+}
