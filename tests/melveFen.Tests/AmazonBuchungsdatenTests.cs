@@ -8,6 +8,8 @@ using CYLATRO.Database;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Amazon.Contracts.BuchungsdatenKorrekturWizard;
 using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Models.Enums.Documents;
+using CYLATRO.Common.Forms.ListView;
+using melveFen.Forms.Marktplatzverwaltung.AmazonBuchungsdaten.Forms;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
 using melveFen.WawiKern;
 using NUnit.Framework;
@@ -54,6 +56,8 @@ namespace melveFen.Tests
                     belege.Rows[0]["FehlgeschlagenUtc"] = new DateTime(2026, 3, 2);
                     return belege;
                 }
+                if (sql.StartsWith("SELECT pf_user.cName", StringComparison.Ordinal))
+                    return FakeConnection.Row("cName", "haendler-de");
                 return sql.StartsWith("SELECT tVcs.OrderID", StringComparison.Ordinal)
                     ? FakeConnection.Row("OrderID", "302-1", "SKU", "A-1", "Quantity", 2, "TaxInclusivePrice", 119m, "ErstelltUtc", new DateTime(2026, 3, 1))
                     : null;
@@ -120,6 +124,34 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void VcsBuchungsdatenControl_ShowsTheDocuments_AndForTheChosenOneItsPositionsAndTheActionsItsStateAllows()
+        {
+            var dataSource = new MarktplatzVerwaltungDatasource();
+            var liste = dataSource.AmazonBuchungsdatenDatasource.VcsBuchungsdaten;
+            using (var form = new Form())
+            {
+                var control = new VcsBuchungsdatenControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste;
+                liste.Resume(true);
+                T Feld<T>(string name) => (T)typeof(VcsBuchungsdatenControl).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                var belege = Feld<DataListView>("dlvBuchungsdaten");
+                Warten(() => belege.Items.Count == 1);
+                // The filter bar offers the accounts.
+                var konten = control.Controls.Find("cbAmazonUser", true).OfType<ComboBox>().Single();
+                Assert.That(konten.Items.Cast<object>(), Is.EqualTo(new[] { "haendler-de" }));
+
+                belege.Items[0].Selected = true;
+                var positionen = Feld<DataListView>("dlvPositionen");
+                Warten(() => positionen.Items.Count == 1);
+                Assert.That(positionen.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(zelle => zelle.Text), Does.Contain("A-1"));
+                // A failed document may be corrected; as it is to be processed by hand, that is offered too.
+                Assert.That((Feld<ToolStripMenuItem>("tsmiKorrekturMarkierte").Enabled, Feld<Button>("btnManuellVerarbeiten").Enabled), Is.EqualTo((true, true)));
+            }
+        }
+
+        [Test]
         public void VcsLiteKorrekturWizard_FromTheCoreStart_ClearsTheErrorOfTheTickedDocuments_OrLeavesThemToBeProcessedByHand()
         {
             WawiKernStartup.Run(0, false);
@@ -159,6 +191,16 @@ namespace melveFen.Tests
                 "UPDATE Amazon.tVcsLite SET nIgnoriereFehlerVerarbeiteManuell = 1, dStatusAktualisiertUtc = SYSUTCDATETIME() WHERE kVcsLite IN (@p0, @p1, @p2)"
             }));
             Assert.That(_fake.Statements.Select(s => s.Value.Values.Cast<long>()), Is.EqualTo(new[] { new long[] { 11, 12 }, new long[] { 11, 12, 13 } }));
+        }
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(30);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
 
         /// <summary>A failed document as the marketplace window hands it on.</summary>

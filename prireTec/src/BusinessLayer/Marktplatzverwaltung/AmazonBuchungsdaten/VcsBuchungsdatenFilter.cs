@@ -46,5 +46,27 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.AmazonBuchungsdaten
             get => _sorting;
             set => SetField(ref _sorting, value);
         }
+
+        /// <summary>Clears the criteria: all documents again.</summary>
+        public void ClearFilter()
+        {
+            Suspended = true;
+            try
+            {
+                AmazonUserForBinding = null;
+                SearchText = null;
+            }
+            finally
+            {
+                Suspended = false;
+            }
+            OnSearch();
+        }
+
+        /// <summary>Loads the list again with the same criteria.</summary>
+        public void Refresh()
+        {
+            OnSearch();
+        }
     }
 }

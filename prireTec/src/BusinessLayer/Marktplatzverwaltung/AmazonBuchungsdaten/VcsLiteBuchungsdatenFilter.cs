@@ -1,50 +1,15 @@
-using System.Collections.Generic;
-using System.Linq;
 using CYLATRO.Database;
 
 namespace prireTec.BusinessLayer.Marktplatzverwaltung.AmazonBuchungsdaten
 {
     /// <summary>
-    /// The VCS Lite bookings list's criteria: the Amazon account (none chosen: all), a search for an Amazon order number or
-    /// document number (the filter bar's search box), and the order of the rows.
+    /// The VCS Lite bookings list's criteria: the VCS bookings list's (account, order or document number, sorting), as
+    /// both lists' filter bars offer the same.
     /// </summary>
-    public class VcsLiteBuchungsdatenFilter : FilterBase, IFilterSupportsSorting
+    public class VcsLiteBuchungsdatenFilter : VcsBuchungsdatenFilter
     {
-        private readonly IDatabaseConnection _connection;
-
-        public VcsLiteBuchungsdatenFilter(IDatabaseConnection connection)
+        public VcsLiteBuchungsdatenFilter(IDatabaseConnection connection) : base(connection)
         {
-            _connection = connection;
-        }
-
-        private List<string> _amazonUsers;
-
-        /// <summary>The names of the Amazon accounts, to choose from; read when the filter bar first asks.</summary>
-        public List<string> AmazonUsers => _amazonUsers ??= _connection.Query<string>("SELECT pf_user.cName FROM dbo.pf_user ORDER BY pf_user.cName")
-            .Where(name => !string.IsNullOrEmpty(name)).ToList();
-
-        private object _amazonUser;
-
-        public object AmazonUserForBinding
-        {
-            get => _amazonUser;
-            set => SetField(ref _amazonUser, value);
-        }
-
-        private string _searchText;
-
-        public string SearchText
-        {
-            get => _searchText;
-            set => SetField(ref _searchText, value);
-        }
-
-        private IEnumerable<FilterSortInfo> _sorting = Enumerable.Empty<FilterSortInfo>();
-
-        public IEnumerable<FilterSortInfo> Sorting
-        {
-            get => _sorting;
-            set => SetField(ref _sorting, value);
         }
     }
 }
