@@ -45,7 +45,8 @@ namespace melveFen.Tests
             verkaeufe = new DataTable();
             foreach (var name in new[] { "kTransaction", "kBuyer", "kBestellung", "ItemID", "kItem", "kArtikel", "TransactionID", "Title", "SKU", "QuantityPurchased", "AmountPaid",
                 "Zusatzoptionen", "cEbayBuyerName", "UserID", "CreateDate", "dErstelltAm", "dAbgeschlossenAm", "cBestellNr", "dVersendet", "dMyBezahlt",
-                "cBewertungKunde", "CommentType", "nKonflikt", "cEbayUserName", "TopLevelDomain", "kTemplate" })
+                "cBewertungKunde", "CommentType", "nKonflikt", "cEbayUserName", "TopLevelDomain", "kTemplate", "SiteID", "nCheckout", "kEigenschaftKombi",
+                "VariationTitle", "TransactionPrice", "SSS_ShippingService", "SSS_ShippingServiceCost", "SSS_ShippingServiceAdditionalCost" })
                 verkaeufe.Columns.Add(name, typeof(object));
             fake = new FakeConnection((sql, p) =>
             {

@@ -390,7 +390,8 @@ namespace melveFen.Classes
         
         DEPRECATEDFremdAngebote,
         DEPRECATEDAbgeschlosseneKaufabwicklung,
-        DEPRECATEDKomplettErledigt
+        DEPRECATEDKomplettErledigt,
+        MassenUpdateFilter
       }
 
       #endregion
@@ -625,6 +626,21 @@ namespace melveFen.Classes
         set
         {
           set(Modes.MassenUpdate, value);
+        }
+      }
+
+      /// <summary>
+      /// The listings are filtered for the mass update (the marketplace window's filter dialog).
+      /// </summary>
+      public bool bMassenUpdateFilter
+      {
+        get
+        {
+          return get(Modes.MassenUpdateFilter);
+        }
+        set
+        {
+          set(Modes.MassenUpdateFilter, value);
         }
       }
 

@@ -10,7 +10,7 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList
     /// A row of the eBay order lists: a sale (ebay_transaction, key kTransaction) with its listing, buyer, checkout, the
     /// Wawi's order and the buyer's rating.
     /// </summary>
-    public class EbayTransactionBase : BusinessBase<int>, IOverfillProxy, IEbayCanRelist
+    public class EbayTransactionBase : BusinessBase<int>, IOverfillProxy, IEbayCanRelist, ICanCreateEbayAuftrag
     {
         /// <summary>None: the lists have no custom query, so a row has no further columns.</summary>
         public IEnumerable<string> GetOverfillPropertyNames() => Enumerable.Empty<string>();
@@ -71,5 +71,26 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.EbayTransactionList
         public string Plattform { get; set; }
 
         public string EbayUserName { get; set; }
+
+        /// <summary>The sale (<see cref="BusinessBase{T}.Id"/>).</summary>
+        public int kTransaction => Id;
+
+        public int SiteId { get; set; }
+
+        DateTime? ICanCreateEbayAuftrag.CreateDate => Kaufdatum;
+
+        public bool CheckOut { get; set; }
+
+        public int kEigenschaftKombi { get; set; }
+
+        public string VariationTitle { get; set; }
+
+        public decimal TransactionPrice { get; set; }
+
+        public string SSS_ShippingService { get; set; }
+
+        public decimal SSS_ShippingServiceCost { get; set; }
+
+        public decimal SSS_ShippingServiceAdditionalCost { get; set; }
     }
 }

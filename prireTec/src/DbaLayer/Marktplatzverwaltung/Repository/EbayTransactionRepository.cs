@@ -74,7 +74,9 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                       " + Versendet + @" AS dVersendet,
                       " + Bezahlt + @" AS dMyBezahlt,
                       ebay_data_feedback_in.CommentText AS cBewertungKunde, ebay_data_feedback_in.CommentType, ebay_transaction.nKonflikt,
-                      ebay_user.Name AS cEbayUserName, ebay_sites.TopLevelDomain
+                      ebay_user.Name AS cEbayUserName, ebay_sites.TopLevelDomain, ebay_transaction.SiteID, ebay_transaction.nCheckout,
+                      ebay_transaction.kEigenschaftKombi, ebay_transaction.VariationTitle, ebay_transaction.TransactionPrice,
+                      ebay_transaction.SSS_ShippingService, ebay_transaction.SSS_ShippingServiceCost, ebay_transaction.SSS_ShippingServiceAdditionalCost
                   FROM dbo.ebay_transaction
                   LEFT JOIN dbo.ebay_item ON ebay_item.ItemID = ebay_transaction.ItemID
                   JOIN dbo.ebay_buyer ON ebay_transaction.kBuyer = ebay_buyer.kBuyer
@@ -101,7 +103,7 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                 Title = row["Title"] as string,
                 Sku = row["SKU"] as string,
                 QuantityPurchased = Zahl(row["QuantityPurchased"]),
-                AmountPaid = row["AmountPaid"] is DBNull ? 0m : Convert.ToDecimal(row["AmountPaid"]),
+                AmountPaid = Betrag(row["AmountPaid"]),
                 Zusatzoptionen = row["Zusatzoptionen"] as string,
                 Kundenname = row["cEbayBuyerName"] as string,
                 EbayNameKaeufer = row["UserID"] as string,
@@ -115,7 +117,15 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                 CommentTypeIn = row["CommentType"] as string,
                 Konflikt = Zahl(row["nKonflikt"]) != 0,
                 EbayUserName = row["cEbayUserName"] as string,
-                Plattform = row["TopLevelDomain"] as string
+                Plattform = row["TopLevelDomain"] as string,
+                SiteId = Zahl(row["SiteID"]),
+                CheckOut = Zahl(row["nCheckout"]) != 0,
+                kEigenschaftKombi = Zahl(row["kEigenschaftKombi"]),
+                VariationTitle = row["VariationTitle"] as string,
+                TransactionPrice = Betrag(row["TransactionPrice"]),
+                SSS_ShippingService = row["SSS_ShippingService"] as string,
+                SSS_ShippingServiceCost = Betrag(row["SSS_ShippingServiceCost"]),
+                SSS_ShippingServiceAdditionalCost = Betrag(row["SSS_ShippingServiceAdditionalCost"])
             }).ToList();
         }
 
@@ -129,5 +139,7 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                           ELSE tbestellung.dBezahlt END";
 
         private static int Zahl(object wert) => wert is DBNull || wert == null ? 0 : Convert.ToInt32(wert);
+
+        private static decimal Betrag(object wert) => wert is DBNull || wert == null ? 0m : Convert.ToDecimal(wert);
     }
 }
