@@ -305,5 +305,57 @@ namespace QuadeDor.Tests
                 Application.Idle -= idle;
             }
         }
+
+        [Test]
+        public void ArtikelDetails_TheOtherInformation_ShowsTheArticlesTaric_SavingWritesTheNewCountryOfOrigin()
+        {
+            // The record layer reads a table's columns once: this test answers its own tArtikel columns.
+            VergissArtikelSpalten();
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 7, "cArtNr", "A-1", "cName", "Tasse", "cAktiv", "Y", "cTaric", "69120010", "cHerkunftsland", "DE");
+                if (sql.StartsWith("SELECT TOP 0 * FROM tArtikel", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "cName", "", "cAktiv", "", "cTaric", "", "cHerkunftsland", "");
+                if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string cTaric = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ArtikelDetailsForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= idle;
+                cTaric = dialog.Controls.Find("TaricTextBox", true).Single().Text;
+                dialog.Controls.Find("HerkunftslandTextBox", true).Single().Text = "CN";
+                ((cylatroDialogFooter)dialog.Controls.Find("pnlFooter", true).Single()).getButton(cylatroFooterType.Save).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetails("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, 0);
+
+                Assert.That(cTaric, Is.EqualTo("69120010"));
+                Assert.That(fake.Sent("UPDATE tArtikel").Single().Values, Has.Member("CN"));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                VergissArtikelSpalten();
+            }
+        }
+
+        private static void VergissArtikelSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+            {
+                spalten.Remove("tArtikel");
+            }
+        }
     }
 }

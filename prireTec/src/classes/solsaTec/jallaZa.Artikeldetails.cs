@@ -33,6 +33,41 @@ namespace prireTec.classes.solsaTec
             set { set("cHersteller", value); }
         }
 
+        /// <summary>Die Anmerkung zum Artikel.</summary>
+        public string cAnmerkung
+        {
+            get { return get("cAnmerkung", true); }
+            set { set("cAnmerkung", value); }
+        }
+
+        /// <summary>Die Suchbegriffe des Artikels im Online-Shop.</summary>
+        public string cSuchbegriffe
+        {
+            get { return get("cSuchbegriffe", true); }
+            set { set("cSuchbegriffe", value); }
+        }
+
+        /// <summary>Die Zolltarifnummer (TARIC) des Artikels.</summary>
+        public string cTaric
+        {
+            get { return get("cTaric", true); }
+            set { set("cTaric", value); }
+        }
+
+        /// <summary>Das Herkunftsland des Artikels.</summary>
+        public string cHerkunftsland
+        {
+            get { return get("cHerkunftsland", true); }
+            set { set("cHerkunftsland", value); }
+        }
+
+        /// <summary>Die Serie des Artikels.</summary>
+        public string cSerie
+        {
+            get { return get("cSerie", true); }
+            set { set("cSerie", value); }
+        }
+
         public int nSort
         {
             get { return getInt("nSort"); }
