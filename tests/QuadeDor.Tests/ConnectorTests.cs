@@ -259,5 +259,44 @@ namespace QuadeDor.Tests
                 }
             }
         }
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_MitDialog_GleichtAbWaehrendDasFensterOffenIst()
+        {
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":3}",
+            });
+            var offen = new List<string>();
+            using (var connector = new AmazonDienst(pfad =>
+            {
+                offen.Add(string.Join(",", System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).Select(f => f.Text)));
+                return Encoding.UTF8.GetBytes(antworten.Dequeue());
+            }))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) => sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal)
+                    ? drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken")
+                    : null);
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 1, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    Assert.That(sProtokoll, Is.Empty);
+                    StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[1]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[2]);
+                    // The pulls run while the sync's window is open; it is closed afterwards.
+                    Assert.That(offen[1], Does.Contain("AbgleichController"));
+                    Assert.That(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "AbgleichController"), Is.False);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
     }
 }

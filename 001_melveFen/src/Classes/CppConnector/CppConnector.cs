@@ -397,8 +397,16 @@ public class CppConnector
     // Stand-in: the connector shop's configuration dialog is in no file of the first commit: a plain window titled with its name.
     public bool ConnectorKonfiguration(int kShop, int nFormHandle) => HauptprogrammFenster(nameof(ConnectorKonfiguration)) == DialogResult.OK;
 
-    // Stand-in: the connector sync's dialog (AbgleichController.StartForm, which OnlineshopVerwaltungServices calls) is in no file.
-    public string ConnectorAbgleichWithDialog(int kShop, int nFormHandle) => throw ShopDienst(nameof(ConnectorAbgleichWithDialog));
+    /// <summary>
+    /// Runs the sync of the connector shop while its dialog shows (AbgleichController.StartForm) and returns its protocol:
+    /// what was synced, then the warnings, then the errors.
+    /// </summary>
+    public string ConnectorAbgleichWithDialog(int kShop, int nFormHandle)
+    {
+        var oAbgleich = new ControllerClasses.Connector.Abgleich.AbgleichController(Verbinde(kShop));
+        oAbgleich.StartForm();
+        return oAbgleich.SyncProtokoll + oAbgleich.WarningProtokoll + oAbgleich.ErrorProtokoll;
+    }
 
     /// <summary>
     /// Runs the sync of the connector shop and returns its protocol: what was synced, then the warnings, then the errors.

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.ExceptionServices;
 using System.Text;
+using System.Windows.Forms;
 using melveFen.ControllerClasses.Connector.Abgleich.SaveClasses;
 using prireTec.classes.ConnectorClasses;
 
@@ -42,6 +44,38 @@ public class AbgleichController
         // first commit's dispatcher Saver, which needs them all; the pushes (IPushTask) have no task in any file.
         Abgleichen<Specific, SpecificSaver>("specific", "Merkmale", (saver, specifics) => (saver.Save(specifics), new List<Exception>()));
         Abgleichen<CrossSelling, CrossSellingSaver>("crossSelling", "CrossSelling", (saver, crossSellings) => (saver.Save(crossSellings, out var exceptions), exceptions));
+    }
+
+    /// <summary>Runs the sync of the shop while its dialog shows, and returns when the sync has ended.</summary>
+    public void StartForm()
+    {
+        // Stand-in: the sync's dialog is in no file of the first commit: a plain window titled with its name shows while
+        // the sync runs.
+        Exception fehler = null;
+        using (var frm = new Form { Text = nameof(AbgleichController) })
+        {
+            frm.Shown += (sender, args) =>
+            {
+                try
+                {
+                    AbgleichWorker();
+                }
+                catch (Exception ex)
+                {
+                    fehler = ex;
+                }
+                finally
+                {
+                    frm.Close();
+                }
+            };
+            frm.ShowDialog();
+        }
+
+        if (fehler != null)
+        {
+            ExceptionDispatchInfo.Capture(fehler).Throw();
+        }
     }
 
     /// <summary>
