@@ -639,6 +639,57 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void WarenLagerEdit_WareneingangOptionen_SavesTheWmsWarehousesChangedOptionWithTheOthersAsTheyWere()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE"))
+                    return FakeConnection.Row("kWarenLager", 4, "cName", "Halle 2", "nLagerplatzVerwaltung", 1);
+                // The list's query is a hidden string: the record layer sends its placeholder.
+                if (sql.StartsWith("SELECT COUNT(*) FROM (#544894)"))
+                    return FakeConnection.Row("n", 1);
+                if (sql.Contains("#544894"))
+                    return FakeConnection.Row("#544844", 4, "#545224", "Halle 2", "#545288", "H2", "#545342", "WMS", "#545406", "");
+                if (sql == "SELECT TOP 0 * FROM tWarenLagerOptionen")
+                    return Spalten("kWarenLager", "nUseScannerImWE", "nUeberlieferung", "nUeberlieferungNachfragen", "nWEFremdeWarenlagerAnzeigen", "nWePlatzSortierung");
+                if (sql.StartsWith("SELECT COUNT(*) FROM tWarenLagerOptionen"))
+                    return FakeConnection.Row("n", 1);
+                if (sql.Contains("FROM tWarenLagerOptionen"))
+                    return FakeConnection.Row("kWarenLager", 4, "nUseScannerImWE", 0, "nUeberlieferung", 1, "nUeberlieferungNachfragen", 1, "nWEFremdeWarenlagerAnzeigen", 0, "nWePlatzSortierung", 4);
+                return null;
+            });
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            int result = 1;
+
+            var bearbeiten = new List<string>();
+            var optionen = new List<string>();
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_WarenLager("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                liste => bearbeiten.AddRange(SchliesseDialoge(
+                    () =>
+                    {
+                        Alle<talteNor.cylatroListView>(liste).Single().SelectedIndices.Add(0);
+                        ((Button)liste.GetType().GetField("buttonEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(liste)).PerformClick();
+                    },
+                    edit => optionen.AddRange(SchliesseDialoge(
+                        () => Alle<Button>(edit).Single(b => b.Name == "btnWareneingangOptionen").PerformClick(),
+                        dialog =>
+                        {
+                            var wms = Alle<TabPage>(dialog).Single(t => t.Name == "tabWMS");
+                            Assert.That(((TabControl)wms.Parent).SelectedTab, Is.SameAs(wms));
+                            Assert.That(Alle<RadioButton>(wms).Single(r => r.Name == "rbUeberlieferungQuestion").Checked, Is.True);
+                            Alle<CheckBox>(wms).Single(c => c.Name == "cbWEAusFremdenLaegern").Checked = true;
+                            Alle<Button>(dialog).Single(b => b.Name == "btnOK").PerformClick();
+                        })))));
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(new[] { dialoge, bearbeiten, optionen }, Is.EqualTo(new[] { new[] { "WarenLagerVerwaltung" }, new[] { "WarenLagerEdit" }, new[] { "WarenLagerOptionenWareneingangDialog" } }));
+            var update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tWarenLagerOptionen SET", StringComparison.Ordinal));
+            object Wert(string spalte) => update.Value[System.Text.RegularExpressions.Regex.Match(update.Key, @"\[" + spalte + @"\] = (@p\d+)").Groups[1].Value];
+            Assert.That(new[] { update.Value["@pk0"], Wert("nWEFremdeWarenlagerAnzeigen"), Wert("nUeberlieferungNachfragen"), Wert("nWePlatzSortierung") },
+                Is.EqualTo(new object[] { 4, 1, 1, 4 }));
+        }
+
+        [Test]
         public void WarenLagerPlatzUebersicht_OpensTheBinWizardWhichCreatesTheBinsOfTheRange()
         {
             var plaetze = LagerplatzAssistent(new object[] { "Zahlen_NachVorne", "J", "Zahlen_NachVorne_Typ", "numerisch", "Zahlen_NachVorne_Anzahl_Stellen", "2", "GangPraefix", "G" },

@@ -1,7 +1,13 @@
 namespace melveFen.Properties {
     
-    // The texts of the warehouse deletion dialog (WarenlagerLoeschen) and the warehouse options' splash screen; the first commit holds neither them nor their keys in a resource file.
+    // The texts of the warehouse deletion dialog (WarenlagerLoeschen), the warehouse options' splash screen and the WMS goods-in options' placeholder bin; the first commit holds neither them nor their keys in a resource file.
     public partial class Resources {
+
+        public static string WarenLagerWMS_WareneingangOptionen_Labels_DummyPlatzName {
+            get {
+                return ResourceManager.GetString("WarenLagerWMS_WareneingangOptionen_Labels_DummyPlatzName", resourceCulture);
+            }
+        }
 
         public static string Lageroptionen_SplashScreen_LadeWarenlageroptionen {
             get {

@@ -91,6 +91,8 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<ILayoutDataGateway, LayoutDataGateway>();
             typeRegistrar.RegisterTypeInstance<IWindowService, WindowService>();
             typeRegistrar.RegisterTypeInstance<IDialogWindowService, DialogWindowService>();
+            typeRegistrar.RegisterType<CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.Kategoriedetails.IKategorienSelectorDialogController, CYLATRO.Wawi.ArtikelVerwaltung.KategorienSelector.KategorienSelectorDialogController>();
+            typeRegistrar.RegisterType<CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.Kategoriedetails.IKategoriedetailsService, CYLATRO.Wawi.ArtikelVerwaltung.Core.Kategoriedetails.KategoriedetailsService>();
             typeRegistrar.RegisterType<IFileOpenDialogService, FileOpenDialogService>();
             typeRegistrar.RegisterType<IFileSaveDialogService, FileSaveDialogService>();
             typeRegistrar.RegisterTypeInstance<IErrorDialogService, ErrorDialogService>();

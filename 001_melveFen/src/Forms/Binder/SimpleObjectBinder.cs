@@ -127,6 +127,16 @@ namespace melveFen.Forms.Binder
         }
 
         /// <summary>
+        /// Binds a data property to a property of the binder's own control of another type (a number shown as the member
+        /// of an enum); the value is converted each way.
+        /// </summary>
+        public SimpleObjectBinder<TData> Bind(Expression<Func<object>> dataProperty, Expression<Func<object>> controlProperty, params Control[] controls)
+        {
+            Bind(GetMemberName(dataProperty), (PropertyInfo)((MemberExpression)StripConvert(controlProperty.Body)).Member, controls);
+            return this;
+        }
+
+        /// <summary>
         /// Binds the data property named <paramref name="dataProperty"/> to the property <paramref name="controlProperty"/>
         /// of the binder's own control; edits in <paramref name="controls"/> write it back, without them it is shown only.
         /// </summary>

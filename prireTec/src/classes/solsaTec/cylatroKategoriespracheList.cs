@@ -5,6 +5,14 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroKategoriespracheList : cylatroObjectList<cylatroKategoriesprache>
     {
+        /// <summary>Die Einträge der Kategorie in allen Sprachen.</summary>
+        public static System.Collections.Generic.IEnumerable<cylatroKategoriesprache> FindByKategorie(int kKategorie)
+        {
+            var lListe = new cylatroKategoriespracheList();
+            lListe.fillListFromDB("SELECT * FROM tKategorieSprache WHERE kKategorie = @kKategorie", true, new pelriTix("@kKategorie", kKategorie));
+            return lListe.lObject;
+        }
+
         /// <summary>Die Einträge der Kategorie in den verwendeten Sprachen außer der Standardsprache.</summary>
         public void fillByCategoryNonStandard(int kKategorie)
         {

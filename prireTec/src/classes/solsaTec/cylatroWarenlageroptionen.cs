@@ -108,6 +108,7 @@ namespace prireTec.classes.solsaTec
         public bool istWeAufVorgabeplatz
         {
             get { return getInt("nWeAufVorgabeplatz") == 1; }
+            set { set("nWeAufVorgabeplatz", value ? 1 : 0); }
         }
 
         /// <summary>Wahr, wenn die Versandart im Warenausgang gescannt wird (nWAVersandartScan = 1).</summary>
@@ -282,6 +283,7 @@ namespace prireTec.classes.solsaTec
         public bool IstUseScannerImWE
         {
             get { return getInt("nUseScannerImWE") == 1; }
+            set { set("nUseScannerImWE", value ? 1 : 0); }
         }
 
         public bool MobilerPacktischMengeBestaetigen
@@ -353,6 +355,7 @@ namespace prireTec.classes.solsaTec
         public bool istWEFremdeWarenlagerAnzeigen
         {
             get { return getInt("nWEFremdeWarenlagerAnzeigen") == 1; }
+            set { set("nWEFremdeWarenlagerAnzeigen", value ? 1 : 0); }
         }
 
         public bool istWEInLeereBoxenNurBeiVorkomm
@@ -493,6 +496,97 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("nTeilmengen") == 1; }
             set { set("nTeilmengen", value ? 1 : 0); }
+        }
+
+        /// <summary>Wahr, wenn Ware mit abgelaufenem MHD nicht eingebucht wird (nAbgelaufenesMHDNichtEinbuchen = 1).</summary>
+        public bool IstAbgelaufenesMHDNichtEinbuchen
+        {
+            get { return getInt("nAbgelaufenesMHDNichtEinbuchen") == 1; }
+            set { set("nAbgelaufenesMHDNichtEinbuchen", value ? 1 : 0); }
+        }
+
+        /// <summary>Wahr, wenn die Menge aus eckigen Klammern im Artikelfeld gelesen wird (nWEMengeInArtField = 1).</summary>
+        public bool IstWEMengeInArtField
+        {
+            get { return getInt("nWEMengeInArtField") == 1; }
+            set { set("nWEMengeInArtField", value ? 1 : 0); }
+        }
+
+        /// <summary>Wahr, wenn Überlieferung erlaubt ist (nUeberlieferung = 1).</summary>
+        public bool IstUeberlieferung
+        {
+            get { return getInt("nUeberlieferung") == 1; }
+            set { set("nUeberlieferung", value ? 1 : 0); }
+        }
+
+        /// <summary>Wahr, wenn bei Überlieferung nachgefragt wird (nUeberlieferungNachfragen = 1).</summary>
+        public bool IstUeberlieferungNachfragen
+        {
+            get { return getInt("nUeberlieferungNachfragen") == 1; }
+            set { set("nUeberlieferungNachfragen", value ? 1 : 0); }
+        }
+
+        /// <summary>Wahr, wenn nicht zugeordnete Artikel im Wareneingang angelegt werden (nWENeuenArtikelAnlegen = 1).</summary>
+        public bool IstWENeuenArtikelAnlegen
+        {
+            get { return getInt("nWENeuenArtikelAnlegen") == 1; }
+            set { set("nWENeuenArtikelAnlegen", value ? 1 : 0); }
+        }
+
+        /// <summary>Wahr, wenn der Wareneingang die offenen Bestellmengen zeigt (nWEOffeneBestellungsmengenZeigen = 1).</summary>
+        public bool IstWEOffeneBestellungsmengenZeigen
+        {
+            get { return getInt("nWEOffeneBestellungsmengenZeigen") == 1; }
+            set { set("nWEOffeneBestellungsmengenZeigen", value ? 1 : 0); }
+        }
+
+        /// <summary>Wahr, wenn im freien Wareneingang der Lieferantenartikel selbst zugeordnet wird (nFreierWeLieferantenArtikelAutoZuordnung = 1).</summary>
+        public bool istFreierWeLieferantenArtikelAutoZuordnung
+        {
+            get { return getInt("nFreierWeLieferantenArtikelAutoZuordnung") == 1; }
+            set { set("nFreierWeLieferantenArtikelAutoZuordnung", value ? 1 : 0); }
+        }
+
+        /// <summary>Woher der freie Wareneingang den Einkaufspreis nimmt, wenn er unbekannt ist.</summary>
+        public FreierWeEKUnbekanntHandling nFreierWeEKUnbekanntHandling
+        {
+            get { return (FreierWeEKUnbekanntHandling)getInt("nFreierWeEKUnbekanntHandling"); }
+            set { set("nFreierWeEKUnbekanntHandling", (int)value); }
+        }
+
+        /// <summary>Ob der Wareneingang nach dem Lieferanten fragt (1: nie, wie <see cref="istKeineLiefNachfrage"/>).</summary>
+        public KeineLiefNachfrage nKeineLiefNachfrage
+        {
+            get { return (KeineLiefNachfrage)getInt("nKeineLiefNachfrage"); }
+            set { set("nKeineLiefNachfrage", (int)value); }
+        }
+
+        /// <summary>Wahr, wenn der Wareneingang die Artikel nach dem Einbuchdatum sortiert (nWESortArtikelByEinbuchdatum = 1).</summary>
+        public bool istWESortArtikelByEinbuchdatum
+        {
+            get { return getInt("nWESortArtikelByEinbuchdatum") == 1; }
+            set { set("nWESortArtikelByEinbuchdatum", value ? 1 : 0); }
+        }
+
+        /// <summary>In welcher Reihenfolge der Wareneingang die Plätze vorschlägt.</summary>
+        public WePlatzSortierung nWePlatzSortierung
+        {
+            get { return (WePlatzSortierung)getInt("nWePlatzSortierung"); }
+            set { set("nWePlatzSortierung", (int)value); }
+        }
+
+        /// <summary>Wahr, wenn Retouren auf den vorgegebenen Platz gebucht werden (Spalte nRetoureAufVorgabeplatz = 1).</summary>
+        public bool nRetoureAufVorgabeplatz
+        {
+            get { return getInt("nRetoureAufVorgabeplatz") == 1; }
+            set { set("nRetoureAufVorgabeplatz", value ? 1 : 0); }
+        }
+
+        /// <summary>Wahr, wenn MHD und Charge an beliebiger Stelle erfasst werden dürfen (nMHDChargeAnywhere = 1).</summary>
+        public bool IstMHDChargeAnywhere
+        {
+            get { return getInt("nMHDChargeAnywhere") == 1; }
+            set { set("nMHDChargeAnywhere", value ? 1 : 0); }
         }
 
         private prireTec.classes.Models.GlobaleEinstellungen.WawiOptions _wawiOptions;

@@ -42,5 +42,39 @@ namespace prireTec.classes.solsaTec
             Keine = 0,
             EingangAusgang = 1
         }
+
+        /// <summary>
+        /// Woher der freie Wareneingang den Einkaufspreis nimmt, wenn er unbekannt ist (nFreierWeEKUnbekanntHandling).
+        /// Namen und Zahlen aus den Schlüsseln der Texte (EinstellungenLagerResources: Aufzählung_Name_Zahl).
+        /// </summary>
+        public enum FreierWeEKUnbekanntHandling
+        {
+            EKManuellErfassen = 0,
+            DEKVerwenden = 1,
+            EKAusLiefArt = 2,
+            EKAusLiefBest = 3
+        }
+
+        /// <summary>
+        /// Ob der Wareneingang nach dem Lieferanten fragt (nKeineLiefNachfrage); Zahlen aus den Schlüsseln der Texte,
+        /// 1 (der Text LiefNachfrageDeaktiv) heißt wie in der WMS-Seite der Lageroptionen.
+        /// </summary>
+        public enum KeineLiefNachfrage
+        {
+            LiefNachfrageKann = 0,
+            Immer = 1,
+            LiefNachfrageMuss = 2
+        }
+
+        /// <summary>In welcher Reihenfolge der Wareneingang die Plätze vorschlägt (nWePlatzSortierung); aus den Schlüsseln der Texte.</summary>
+        public enum WePlatzSortierung
+        {
+            Zufall = 0,
+            BisherigeBevorzugt = 1,
+            Lagerplatzbezeichnung_aufsteigend = 2,
+            Lagerplatzbezeichnung_absteigend = 3,
+            Sortiernummer_aufsteigend = 4,
+            Sortiernummer_absteigend = 5
+        }
     }
 }

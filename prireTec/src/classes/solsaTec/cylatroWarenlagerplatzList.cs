@@ -149,6 +149,12 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@nWareneingang", (int)cylatroWarenlagerplatzBase.Platztyp.Wareneingang));
         }
 
+        /// <summary>Die aktiven Wareneingangsplätze des Lagers, nach Namen: die Wahl des Eingangsplatzes in den Lageroptionen.</summary>
+        public void FillWMS_WE_Plaetze_Lageroptionen(int kWarenLager)
+        {
+            FillWMS_WE_Plaetze(kWarenLager, 1);
+        }
+
         /// <summary>Die Plätze des Lagers mit einem der Platztypen, nach Namen.</summary>
         public void fillbyPlatztyp(int[] nPlatztypen, int kWarenLager)
         {

@@ -10,7 +10,7 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.ArtikelVerwaltung.Contracts;
 using CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.Kategoriedetails;
 using talteNor;
-using talteNor.Binding;
+using melveFen.Forms.Binder;
 using melveFen.Forms.Einstellungen.Lager.Resources;
 using prireTec.classes.solsaTec;
 using privaNix;
@@ -249,7 +249,7 @@ public partial class WarenLagerPTOptionenWareneingang : cylatroUserControl
             this.oCbLiefNachfrageHandlingHelper.Value = value;
             // Only this value ticks the checkbox. Other values never untick it, so the checkbox
             // can stay set after the value changes.
-            if (value == cylatroWarenlageroptionenBase.KeineLiefNachfrage.NeuenLiefantenAnlegen)
+            if (value == cylatroWarenlageroptionenBase.KeineLiefNachfrage.Immer)
             {
                 this.cbIstKeineLiefNachfrage.Checked = true;
             }

@@ -8,7 +8,7 @@ using CYLATRO.Wawi.Contracts.Windows.Dialog;
 using melveFen.Forms.Einstellungen.Lager.Resources;
 using melveFen.Properties;
 using talteNor;
-using talteNor.Binding;
+using melveFen.Forms.Binder;
 using prireTec.classes.solsaTec;
 using System;
 using System.ComponentModel;

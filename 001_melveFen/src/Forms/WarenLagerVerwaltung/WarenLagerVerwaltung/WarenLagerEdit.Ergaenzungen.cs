@@ -43,6 +43,23 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             grpFulfillment.Enabled = oTyp != null && oTyp.Value == "FF";
         }
 
+        /// <summary>
+        /// Opens the goods-in options of the stored warehouse (the first commit's option panels in their written dialog);
+        /// a new warehouse has none before it is stored.
+        /// </summary>
+        private void wareneingangOptionenClick(object sender, EventArgs e)
+        {
+            if (warenlager.kWarenLager <= 0)
+            {
+                return;
+            }
+
+            using (var oDialog = new melveFen.Forms.Einstellungen.Lager.WarenLagerOptionenWareneingangDialog(warenlager))
+            {
+                oDialog.ShowDialog(this);
+            }
+        }
+
         // Stand-in: prints the label of the article or bin through the output (List & Label), which does not run here.
         private void vnldYGcSx5X(int kSchluessel)
         {

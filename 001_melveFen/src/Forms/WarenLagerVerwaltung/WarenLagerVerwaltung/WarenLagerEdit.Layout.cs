@@ -99,6 +99,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
         private System.Windows.Forms.CheckBox chkbestaetigen;
         private System.Windows.Forms.CheckBox chkChargenAktiv;
         private System.Windows.Forms.CheckBox chkMHDAktiv;
+        private System.Windows.Forms.Button btnWareneingangOptionen;
         private System.Windows.Forms.GroupBox grpWarenausgang;
         private System.Windows.Forms.TableLayoutPanel tblWarenausgang;
         private System.Windows.Forms.CheckBox chkRollendeKommissionierung;
@@ -254,6 +255,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             this.chkbestaetigen = new System.Windows.Forms.CheckBox();
             this.chkChargenAktiv = new System.Windows.Forms.CheckBox();
             this.chkMHDAktiv = new System.Windows.Forms.CheckBox();
+            this.btnWareneingangOptionen = new System.Windows.Forms.Button();
             this.grpWarenausgang = new System.Windows.Forms.GroupBox();
             this.tblWarenausgang = new System.Windows.Forms.TableLayoutPanel();
             this.chkRollendeKommissionierung = new System.Windows.Forms.CheckBox();
@@ -329,7 +331,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             this.tblLager.ColumnCount = 2;
             this.tblLager.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tblLager.Name = "tblLager";
-            this.tblLager.RowCount = 7;
+            this.tblLager.RowCount = 8;
             this.lblTxtName.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.lblTxtName.AutoSize = true;
             this.lblTxtName.Name = "lblTxtName";
@@ -378,6 +380,10 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             this.btnMengenmodell.AutoSize = true;
             this.btnMengenmodell.Text = "Mengenmodell";
             this.tblLager.Controls.Add(this.btnMengenmodell, 1, 6);
+            this.btnWareneingangOptionen.Name = "btnWareneingangOptionen";
+            this.btnWareneingangOptionen.AutoSize = true;
+            this.btnWareneingangOptionen.Text = "Wareneingangsoptionen";
+            this.tblLager.Controls.Add(this.btnWareneingangOptionen, 1, 7);
             this.flowStammdaten.Controls.Add(this.grpLager);
             // grpAnsprechpartner
             this.grpAnsprechpartner.AutoSize = true;
@@ -940,6 +946,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             this.chkDirektAuslagerung.CheckedChanged += new System.EventHandler(this.inventurOptionCheckedChanged);
             this.chkDirektAuslagerungLeereBoxenBelegen.CheckedChanged += new System.EventHandler(this.inventurDetailCheckedChanged);
             this.chkMHDAktiv.CheckedChanged += new System.EventHandler(this.mhdCheckedChanged);
+            this.btnWareneingangOptionen.Click += new System.EventHandler(this.wareneingangOptionenClick);
             this.chkChargenAktiv.CheckedChanged += new System.EventHandler(this.chargeCheckedChanged);
             this.chkNichtZugeordneteArtikelInArtikelanlegen.CheckedChanged += new System.EventHandler(this.filterCheckedChanged);
             this.chkEazyShipping.CheckedChanged += new System.EventHandler(this.optionGroupCheckedChanged);

@@ -1,7 +1,10 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Reflection;
+using System.Resources;
 using CYLATRO.Shared.Extensions;
 
 namespace CYLATRO.Framework.Core.Tools.Reflection
@@ -24,6 +27,29 @@ namespace CYLATRO.Framework.Core.Tools.Reflection
             where T : struct, Enum
         {
             return Enum.GetValues(typeof(T)).Cast<Enum>().Select(GetEnumValue).ToList();
+        }
+
+        /// <summary>
+        /// Every member of the enum, in the order of their numbers, named by the text of <paramref name="resourceManager" />
+        /// whose key is the enum's name, the member's name and its number (<c>Platzarten_NurWareneingang_0</c>); where no key
+        /// names the member, the text of the key with the enum's name and the member's number; else its display name.
+        /// </summary>
+        public static List<EnumValue> GetValues<T>(ResourceManager resourceManager)
+            where T : struct, Enum
+        {
+            var keys = resourceManager.GetResourceSet(CultureInfo.InvariantCulture, true, true)?.Cast<DictionaryEntry>()
+                .Select(entry => (string)entry.Key).ToList() ?? new List<string>();
+            return Enum.GetValues(typeof(T)).Cast<Enum>().Select(member =>
+            {
+                var number = Convert.ToInt32(member);
+                var key = typeof(T).Name + "_" + member + "_" + number;
+                if (!keys.Contains(key))
+                {
+                    key = keys.FirstOrDefault(k => k.StartsWith(typeof(T).Name + "_", StringComparison.Ordinal) && k.EndsWith("_" + number, StringComparison.Ordinal)) ?? key;
+                }
+
+                return new EnumValue(number, resourceManager.GetString(key) ?? member.GetDisplayValue()) { EnumInstance = member };
+            }).ToList();
         }
 
         /// <summary>
