@@ -39,6 +39,13 @@ public partial class MarktplatzVerwaltungController : VerwaltungBase<MarktplatzV
         RefreshView();
     }
 
+    /// <summary>The Amazon/eBay log book button: the log book of the Amazon calls.</summary>
+    private void Logbuch(object? sender, System.EventArgs e)
+    {
+        using var logbuch = new Forms.Amazon.fLogbuch();
+        logbuch.ShowDialog();
+    }
+
     /// <summary>The IDU/VCS log book button: the marketplace log viewer with the VCS self-invoice runs.</summary>
     private void LogbuchEinsehen(object? sender, System.EventArgs e)
     {
