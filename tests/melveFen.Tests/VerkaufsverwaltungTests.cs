@@ -9,6 +9,7 @@ using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Stammdaten.Core.Contracts.Globalization;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails;
 using CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Verwaltung;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.VoucherCloud.Core.Contracts;
 using melveFen.Classes.CppConnector;
 using melveFen.Forms;
@@ -232,6 +233,29 @@ namespace melveFen.Tests
 
             var kopie = fake.Sent("SET XACT_ABORT ON;").Single();
             Assert.That(new[] { kopie["@kAngebot"], kopie["@nAuftrag"], kopie["@cAuftragsNr"], kopie["@nHeute"] }, Is.EqualTo(new object[] { 8, 1, "AU-1002", 1 }));
+        }
+
+        /// <summary>
+        /// The orders from subscriptions (the sales core's service that the subscriptions' "Auftrag erstellen" runs): a key that
+        /// is no subscription gives no order and marks the result's error, and the other subscriptions still get theirs.
+        /// </summary>
+        [Test]
+        public void AuftraegeAusAbonnements_OneThatIsNoSubscription_MarksTheError_AndTheOthersStillGetTheirOrder()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kFirma FROM Verkauf.tAuftrag") ? (Equals(parameters["@kAngebot"], 8) && Equals(parameters["@nAngebot"], 3) ? FakeConnection.Row("kFirma", 1) : null)
+                : sql.StartsWith("UPDATE tLaufendeNummern") ? FakeConnection.Row("cNummer", "AU-1002")
+                : sql.StartsWith("SET XACT_ABORT ON;") ? FakeConnection.Row("kNeu", 21)
+                : null);
+            WawiKernStartup.Run(0, false);
+            prireTec.DB.Verbindung = () => fake;
+
+            var ergebnis = DiContainer.Instance.GetInstance<IAuftragsdetailsService>()
+                .CreateAndSaveAuftraegForAbonnements(new[] { new VerkaufAuftragKey(9), new VerkaufAuftragKey(8) });
+
+            Assert.That(ergebnis.HasError, Is.True);
+            Assert.That(ergebnis.AngelegteAuftragKeys, Is.EqualTo(new[] { new VerkaufAuftragKey(21) }));
+            Assert.That(fake.Sent("SET XACT_ABORT ON;").Select(kopie => kopie["@kAngebot"]), Is.EqualTo(new object[] { 8 }));
         }
 
         /// <summary>
