@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.Filter;
 using CYLATRO.Statistik.Oeffentlich.Models;
 using melveFen.Forms.Statistik.Form.Models.Logik.Struktur;
 using melveFen.Forms.Statistik.Form.VorlagenPicker;
@@ -28,6 +29,8 @@ namespace QuadeDor.Tests
                 var gespeichert = GespeicherteVorlage(sql);
                 if (gespeichert != null)
                     return gespeichert;
+                if (sql.StartsWith("SELECT Werte.Id", StringComparison.Ordinal) && sql.Contains("FROM dbo.tFirma"))
+                    return drariLin.Tests.FakeConnection.Row("Id", 2, "DisplayValue", "Muster GmbH");
                 if (!sql.StartsWith("SELECT Werte.Gruppe", StringComparison.Ordinal))
                     return null;
                 var werte = drariLin.Tests.FakeConnection.Row("Gruppe", "2026-11", "Serie", "Beispiel AG", "Wert", 30m);
@@ -54,11 +57,18 @@ namespace QuadeDor.Tests
                 ((ElementAction<BaumKnoten, StatistikAuswertungsVorlage>)form.SelektierterVorlageChangedAction).Fire(knoten);
                 Assert.That(form.AllgemeineEinstellungenModel.Gruppierung.Name, Is.EqualTo("Monat"));
                 Assert.That(form.AllgemeineEinstellungenModel.Auffaecherung.Name, Is.EqualTo("Firma"));
+                // Only the orders of the checked company count.
+                var firma = form.DataSource.FilterSource.FilterGruppierungen.Gruppen.SelectMany(g => g.ListenFilterList)
+                    .Single(f => f.Filter.Typ == BaukastenVerfuegbareFilter.BestellungFirmaFilter);
+                firma.Einschliessen = true;
+                firma.Single().Ausgewaehlt = true;
 
                 ((SimpleAction)form.AuswertungStartenAction).Fire();
 
                 var abfrage = fake.Statements.Last(s => s.Key.StartsWith("SELECT Werte.Gruppe", StringComparison.Ordinal));
-                Assert.That(abfrage.Key, Does.Contain("FROM dbo.tBestellung JOIN dbo.tbestellpos").And.Contain("SUM(Werte.Wert)"));
+                Assert.That(abfrage.Key, Does.Contain("FROM dbo.tBestellung JOIN dbo.tbestellpos").And.Contain("SUM(Werte.Wert)")
+                    .And.Contain("tBestellung.kFirma IN (@Filter2_0)"));
+                Assert.That(abfrage.Value["@Filter2_0"], Is.EqualTo(2));
                 var ersterTag = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
                 Assert.That(abfrage.Value["@Von"], Is.EqualTo(ersterTag.AddMonths(-1)));
                 Assert.That(abfrage.Value["@Bis"], Is.EqualTo(ersterTag));

@@ -189,6 +189,8 @@ namespace melveFen.Tests
                     Assert.That(((RadioButton)mahnstufen.Controls.Find("rbIgnorieren", true)[0]).Checked, Is.True);
                     ((RadioButton)mahnstufen.Controls.Find("rbAusschließen", true)[0]).Checked = true;
                     Assert.That((gruppe.ListenFilterList[0].Ignorieren, gruppe.ListenFilterList[0].Ausschliessen), Is.EqualTo((false, true)));
+                    werte.Items[1].Checked = true;
+                    Assert.That(gruppe.ListenFilterList[0].Where(w => w.Ausgewaehlt).Select(w => w.Name), Is.EqualTo(new[] { "2. Mahnstufe" }));
 
                     var auswahl = tabs.TabPages[0].Controls.OfType<ExtendedFilterControl>().Single();
                     var hinzufuegen = (Button)auswahl.Controls.Find("btnAuswahlAendern", true)[0];

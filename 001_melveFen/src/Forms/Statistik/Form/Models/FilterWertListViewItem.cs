@@ -22,4 +22,7 @@ public class FilterWertListViewItem
 
     [ListViewColumn("Beschreibung")]
     public string? Beschreibung => Wert.Beschreibung;
+
+    /// <summary>The user checked the value in a list filter: the filter keeps (or leaves out) the checked values.</summary>
+    public bool Ausgewaehlt { get; set; }
 }

@@ -115,5 +115,6 @@ public partial class StandartFilterControl : cylatroUserControl, ILocalizable
         this._binder.Bind(ds => ds.BesitztRechte, ctrl => ctrl.BesitztRechte);
         // A bound model's message replaces the localized default set in InitializeLocalizations.
         this._binder.Bind(ds => ds.ListViewEmptyMessage, ctrl => ctrl.ListViewText);
+        this.dlvItems.ItemChecked += (sender, e) => ((FilterWertListViewItem)e.Item.Tag).Ausgewaehlt = e.Item.Checked;
     }
 }

@@ -38,12 +38,17 @@ public class VerfuegbareVorlagenFilterList
     private IEnumerable<BasisFilterViewModel> AlleFilter =>
         Gruppen.SelectMany(gruppe => gruppe.ListenFilterList.Cast<BasisFilterViewModel>().Concat(gruppe.GuiFilter));
 
-    /// <summary>The filters that are on, with their values, as the evaluation applies them.</summary>
+    /// <summary>
+    /// The filters that are on, with their values, as the evaluation applies them: a list filter's checked values, a
+    /// picked filter's values.
+    /// </summary>
     public List<AusgewaehlterFilter> AusgewaehlteFilter()
     {
         return AlleFilter
-            .Where(filter => !filter.Ignorieren && filter.Count > 0)
-            .Select(filter => new AusgewaehlterFilter(filter.Filter.Typ, filter.Select(wert => wert.Id), filter.Ausschliessen))
+            .Where(filter => !filter.Ignorieren)
+            .Select(filter => new AusgewaehlterFilter(filter.Filter.Typ,
+                filter.Where(wert => filter is not ListenFilterViewModel || wert.Ausgewaehlt).Select(wert => wert.Id), filter.Ausschliessen))
+            .Where(filter => filter.Werte.Count > 0)
             .ToList();
     }
 }
