@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -31,8 +30,6 @@ public class VersandkategorienControl : cylatroUserControl
         ShowNodeToolTips = true
     };
 
-    private AuftragslisteDataSource _auftraege;
-
     public VersandkategorienControl()
     {
         var lieferbar = Knoten("Lieferbar", VersandverwaltungResources.TreeNode_Versand_Lieferbar, VersandverwaltungResources.ToolTipText_TreeNode_Versand_Lieferbar, AuftragFilter.FilterModus.SmartPicklisteVollstaendig);
@@ -49,19 +46,13 @@ public class VersandkategorienControl : cylatroUserControl
     }
 
     /// <summary>The order list whose filter the tree sets.</summary>
-    public AuftragslisteDataSource Auftraege
-    {
-        get => _auftraege;
-        set => _auftraege = value;
-    }
+    public AuftragslisteDataSource Auftraege { get; set; }
 
     /// <summary>The smart pick list of the chosen node.</summary>
     internal AuftragFilter.FilterModus Modus => ((VSKAT)kategorienTree.SelectedNode.Tag).Modus;
 
     /// <summary>The warehouse of the chosen node; 0: all.</summary>
     internal int WarenlagerId => ((VSKAT)kategorienTree.SelectedNode.Tag).WarenlagerId;
-
-    public event EventHandler SelectionChanged;
 
     /// <summary>
     /// Puts one node per warehouse under the smart pick lists that have a warehouse's variant (all but drop shipping, which
@@ -86,12 +77,6 @@ public class VersandkategorienControl : cylatroUserControl
         }
     }
 
-    /// <summary>Chooses the orders (all deliverable orders of all warehouses).</summary>
-    public void SelectFirst()
-    {
-        kategorienTree.SelectedNode = kategorienTree.Nodes["Auftraege"];
-    }
-
     private static TreeNode Knoten(string name, string text, string toolTip, AuftragFilter.FilterModus modus)
     {
         return new TreeNode(text) { Name = name, ToolTipText = toolTip, Tag = new VSKAT(modus, 0) };
@@ -99,13 +84,11 @@ public class VersandkategorienControl : cylatroUserControl
 
     private void kategorienTree_AfterSelect(object sender, TreeViewEventArgs e)
     {
-        if (_auftraege != null)
+        if (Auftraege != null)
         {
-            _auftraege.Filter.Modus = Modus;
-            _auftraege.Filter.WarenlagerId = WarenlagerId;
+            Auftraege.Filter.Modus = Modus;
+            Auftraege.Filter.WarenlagerId = WarenlagerId;
         }
-
-        SelectionChanged?.Invoke(this, EventArgs.Empty);
     }
 
     /// <summary>The smart pick list and warehouse of a node.</summary>
