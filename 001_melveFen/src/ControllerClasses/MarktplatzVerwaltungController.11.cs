@@ -24,6 +24,7 @@ public partial class MarktplatzVerwaltungController : VerwaltungBase<MarktplatzV
     private void RefreshAmazon()
     {
         DataSource.AmazonAbrechnungsdaten.Refresh();
+        DataSource.AmazonBuchungsdatenDatasource.Refresh();
     }
 
     /// <summary>After a reconcile that changed eBay data: the area's eBay lists reload (the shown one at once).</summary>

@@ -53,6 +53,12 @@ public partial class MarktplatzVerwaltungForm
             _ebayKundenanfragenControl.DataSource = value?.EbayKundenanfragen;
             _ebayOffeneBestellungenControl.DataSource = value?.EbayOffeneBestellungen;
             _ebayAbgeschlosseneBestellungenControl.DataSource = value?.EbayAbgeschlosseneBestellungen;
+            _vcsBuchungsdatenControl.DataSource = value?.AmazonBuchungsdatenDatasource.VcsBuchungsdaten;
+            _vcsLiteBuchungsdatenControl.DataSource = value?.AmazonBuchungsdatenDatasource.VcsLiteBuchungsdaten;
+            _vcsLiteBeleguploadControl.DataSource = value?.AmazonVcsLiteBeleguploadDatasource;
+            _iduBeleguploadControl.DataSource = value?.AmazonIduBeleguploadDatasource;
+            _onlineshopFehlerhafteBestellungenControl.DataSource = value?.OnlineShopFehlerhafteBestellungen;
+            _onlineshopKundeControl.DataSource = value?.OnlineshopKunden;
         }
     }
 

@@ -155,6 +155,14 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             _onlineshopDatasource?.OnlineshopKunden.Refresh();
         }
 
+        /// <summary>
+        /// Resumes the custom list of the id. The window creates no custom list (no line adds one to its custom lists), so
+        /// no id names one here and nothing resumes, as the other areas' data sources do for an unknown id.
+        /// </summary>
+        public void ResumeCustom(string id)
+        {
+        }
+
         /// <summary>Suspends every list, so only the one resumed next loads.</summary>
         public void Suspend()
         {
