@@ -289,8 +289,8 @@ namespace melveFen.Tests
                 // As the window's "copy billing address" action copies it.
                 Assert.That(new melveFen.Forms.Verkaufsverwaltung.VorgangAdresse(auftrag, CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects.AdressTyp.Rechnungsadresse).BuildAdresseString(),
                     Does.StartWith(string.Join(Environment.NewLine, "Muster GmbH (DE123)", "Frau Eva Muster", "Weg 1", "Hinterhaus")));
-                Assert.That(abfrage.Key, Does.Contain("tAuftrag.nType = 1").And.Contain("tAuftrag.kFirma = @p0").And.Contain("tAuftrag.cAuftragsNr LIKE @p1 OR tAuftrag.cExterneAuftragsnummer LIKE @p1"));
-                Assert.That(new[] { abfrage.Value["@p0"], abfrage.Value["@p1"] }, Is.EqualTo(new object[] { 2, "%AU-6%" }));
+                Assert.That(abfrage.Key, Does.Contain("tAuftrag.nType = @p2").And.Contain("tAuftrag.kFirma = @p0").And.Contain("tAuftrag.cAuftragsNr LIKE @p1 OR tAuftrag.cExterneAuftragsnummer LIKE @p1"));
+                Assert.That(new[] { abfrage.Value["@p0"], abfrage.Value["@p1"], abfrage.Value["@p2"] }, Is.EqualTo(new object[] { 2, "%AU-6%", 1 }));
             }
             finally
             {

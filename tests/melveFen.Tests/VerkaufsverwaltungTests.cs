@@ -186,7 +186,7 @@ namespace melveFen.Tests
         public void Angebotsuebersicht_ListsTheOffers_AndOpensTheOrderOfTheChosenOne()
         {
             var fake = new FakeConnection((sql, parameters) =>
-                sql.StartsWith("SELECT tAuftrag.kAuftrag") && sql.Contains("tAuftrag.nType = 0") ? FakeConnection.Row("kAuftrag", 5, "cAuftragsNr", "AN-5", "fWertBrutto", 11.90m)
+                sql.StartsWith("SELECT tAuftrag.kAuftrag") && sql.Contains("tAuftrag.nType = @p0") && Equals(parameters["@p0"], 0) ? FakeConnection.Row("kAuftrag", 5, "cAuftragsNr", "AN-5", "fWertBrutto", 11.90m)
                 : sql.StartsWith("SELECT tAuftrag.kAuftrag") ? FakeConnection.Row("kAuftrag", 6, "cAuftragsNr", "AU-6")
                 : null);
             var auftragsdetails = Substitute.For<IAuftragsdetailsDialogService>();
@@ -214,7 +214,7 @@ namespace melveFen.Tests
         public void Abonnementuebersicht_ListsTheSubscriptions_AndSavesAnOrderOfTheChosenOneDatedToday()
         {
             var fake = new FakeConnection((sql, parameters) =>
-                sql.StartsWith("SELECT tAuftrag.kAuftrag") && sql.Contains("tAuftrag.nType = 3") ? FakeConnection.Row("kAuftrag", 8, "cAuftragsNr", "AB-8", "cZahlungsart", "Rechnung")
+                sql.StartsWith("SELECT tAuftrag.kAuftrag") && sql.Contains("tAuftrag.nType = @p0") && Equals(parameters["@p0"], 3) ? FakeConnection.Row("kAuftrag", 8, "cAuftragsNr", "AB-8", "cZahlungsart", "Rechnung")
                 : sql.StartsWith("SELECT tAuftrag.kAuftrag") ? FakeConnection.Row("kAuftrag", 6, "cAuftragsNr", "AU-6")
                 : sql.StartsWith("SELECT kFirma FROM Verkauf.tAuftrag") ? (Equals(parameters["@kAngebot"], 8) && Equals(parameters["@nAngebot"], 3) ? FakeConnection.Row("kFirma", 1) : null)
                 : sql.StartsWith("UPDATE tLaufendeNummern") ? FakeConnection.Row("cNummer", "AU-1002")

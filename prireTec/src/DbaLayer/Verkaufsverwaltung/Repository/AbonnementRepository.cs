@@ -17,8 +17,8 @@ namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
             var abfrage = new VorgangAbfrage(filter, "tAuftrag",
                 new[] { "tAuftrag.cAuftragsNr" },
                 new[] { "tKunde.cKundenNr", "Rechnungsadresse.cFirma", "Rechnungsadresse.cName" },
-                "SELECT 1 FROM Verkauf.tAuftragPosition WHERE tAuftragPosition.kAuftrag = tAuftrag.kAuftrag AND {0}",
-                "tAuftrag.nType = " + (int)Auftragstyp.Subscription);
+                "SELECT 1 FROM Verkauf.tAuftragPosition WHERE tAuftragPosition.kAuftrag = tAuftrag.kAuftrag AND {0}");
+            abfrage.Und("tAuftrag.nType = {0}", (int)Auftragstyp.Subscription);
             DataTable tabelle = DB.getDataRows(@"SELECT tAuftrag.kAuftrag, tAuftrag.cAuftragsNr, tAuftrag.dErstellt, tAuftrag.kKunde, tKunde.cKundenNr, tAuftrag.kFirma,
                     tFirma.cName AS cFirmenname, tAuftrag.cWaehrung, tVersandArt.cName AS cVersandart, tZahlungsart.cName AS cZahlungsart,
                     tAuftragText.cAnmerkung, tAuftragText.cHinweis, tAuftragEckdaten.fWertNetto, tAuftragEckdaten.fWertBrutto, "

@@ -21,8 +21,8 @@ namespace prireTec.DbaLayer.Verkaufsverwaltung.Repository
             var abfrage = new VorgangAbfrage(filter, "tAuftrag",
                 new[] { "tAuftrag.cAuftragsNr", "tAuftrag.cExterneAuftragsnummer" },
                 new[] { "tKunde.cKundenNr", "Rechnungsadresse.cFirma", "Rechnungsadresse.cName" },
-                "SELECT 1 FROM Verkauf.tAuftragPosition WHERE tAuftragPosition.kAuftrag = tAuftrag.kAuftrag AND {0}",
-                "tAuftrag.nType = " + (int)typ);
+                "SELECT 1 FROM Verkauf.tAuftragPosition WHERE tAuftragPosition.kAuftrag = tAuftrag.kAuftrag AND {0}");
+            abfrage.Und("tAuftrag.nType = {0}", (int)typ);
             DataTable tabelle = DB.getDataRows(@"SELECT tAuftrag.kAuftrag, tAuftrag.cAuftragsNr, tAuftrag.dErstellt, tAuftrag.kKunde, tKunde.cKundenNr, tAuftrag.kFirma,
                     tAuftrag.cWaehrung, tAuftrag.kPlattform, tAuftrag.kRueckhalteGrund, tAuftrag.nIstReadOnly, tAuftrag.nIstExterneRechnung,
                     tAuftragText.cAnmerkung, tAuftragText.cHinweis, tAuftragEckdaten.fWertNetto, tAuftragEckdaten.fWertBrutto, tAuftragEckdaten.nRechnungStatus, "
