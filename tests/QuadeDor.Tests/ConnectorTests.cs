@@ -120,6 +120,7 @@ namespace QuadeDor.Tests
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":["
                     + "{\"id\":{\"endpoint\":\"xs-7\"},\"productId\":{\"host\":7,\"endpoint\":\"p-7\"},\"items\":[{\"crossSellingGroupId\":null,\"productIds\":[{\"host\":8},{\"host\":9}]}]},"
                     + "{\"id\":{\"endpoint\":\"xs-neu\"},\"productId\":{\"host\":0,\"endpoint\":\"p-neu\"},\"items\":[]}"
@@ -154,7 +155,7 @@ namespace QuadeDor.Tests
 
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(connector.Anfragen.Select(a => a.Split('|')[1]).Distinct(), Is.EqualTo(new[] { "Bearer shoptoken" }));
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[2]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[3]);
                     // The shop has no cross-selling groups: the saver makes one named after the shop system its connector names.
                     Assert.That(fake.Sent("EXEC spGetAndUpdatePK").Single().Values, Is.EqualTo(new object[] { "tXSellGruppe" }));
                     Assert.That(fake.Inserted("tXSellGruppe", "cName"), Is.EqualTo("Nordwind-Shop-CrossSelling"));
@@ -163,8 +164,8 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tXSell", "kArtikel"), Is.EqualTo(7));
                     Assert.That(fake.Inserted("tXSell", "kXSellArtikel"), Is.EqualTo(9));
                     Assert.That(fake.Inserted("tXSell", "kXSellGruppe"), Is.EqualTo(11));
-                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[3]);
-                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[3]);
+                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[4]);
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[4]);
                     StringAssert.Contains("CrossSelling: 1 von 2 gespeichert", sProtokoll);
                     StringAssert.Contains("Cross-Selling-Gruppe 'Nordwind-Shop-CrossSelling' wurde in der Wawi angelegt", sProtokoll);
                 }
@@ -180,6 +181,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":["
                     + "{\"id\":{\"endpoint\":\"sp-farbe\"},\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Farbe\"}],"
                     + "\"values\":[{\"id\":{\"endpoint\":\"v-rot\"},\"i18ns\":[{\"languageISO\":\"ger\",\"value\":\"rot\"}]}]},"
@@ -214,7 +216,7 @@ namespace QuadeDor.Tests
                     if (sql.StartsWith("SELECT * FROM tMerkmalWertSprache WHERE kMerkmalWert", StringComparison.Ordinal) && (30.Equals(wert) || 31.Equals(wert)))
                         return drariLin.Tests.FakeConnection.Row("kMerkmalWert", wert, "kSprache", 1, "cWert", 30.Equals(wert) ? "rot" : "blau");
                     if (sql == "SELECT TOP 0 * FROM tMerkmal")
-                        return drariLin.Tests.FakeConnection.Row("kMerkmal", 0, "nSort", 0, "nGlobal", 0, "cTyp", "", "nVerwendungszweck", 0);
+                        return drariLin.Tests.FakeConnection.Row("kMerkmal", 0, "cName", "", "nSort", 0, "nMehrfachauswahl", 0, "nGlobal", 0, "cTyp", "", "nVerwendungszweck", 0);
                     if (sql == "SELECT TOP 0 * FROM tMerkmalSprache")
                         return drariLin.Tests.FakeConnection.Row("kMerkmal", 0, "kSprache", 0, "cName", "");
                     if (sql == "SELECT TOP 0 * FROM tMerkmalWert")
@@ -236,7 +238,7 @@ namespace QuadeDor.Tests
                     int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
 
                     Assert.That(result, Is.EqualTo(0));
-                    StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[1]);
+                    StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[2]);
                     // "Farbe" with the value rot is the Wawi's feature 3: only "Material" is created, with its one known language and its value.
                     Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tMerkmal (", StringComparison.Ordinal)), Is.EqualTo(1));
                     Assert.That(fake.Inserted("tMerkmal", "nSort"), Is.EqualTo(2));
@@ -249,8 +251,8 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tMerkmalWertSprache", "cWert"), Is.EqualTo("Holz"));
                     Assert.That(fake.Inserted("tMerkmalWertSprache", "cBeschreibung"), Is.EqualTo("massiv"));
                     StringAssert.Contains("\"identities\":{\"Specific\":[{\"host\":3,\"endpoint\":\"sp-farbe\"},{\"host\":40,\"endpoint\":\"sp-material\"}],"
-                        + "\"SpecificValue\":[{\"host\":50,\"endpoint\":\"v-holz\"}]}", connector.Anfragen[2]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[3]);
+                        + "\"SpecificValue\":[{\"host\":50,\"endpoint\":\"v-holz\"}]}", connector.Anfragen[3]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[4]);
                     StringAssert.Contains("Merkmale: 2 von 2 gespeichert", sProtokoll);
                 }
                 finally
@@ -265,6 +267,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":3}",
             });
@@ -286,11 +289,65 @@ namespace QuadeDor.Tests
 
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(sProtokoll, Is.Empty);
-                    StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[1]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[2]);
+                    StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[2]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[3]);
                     // The pulls run while the sync's window is open; it is closed afterwards.
                     Assert.That(offen[1], Does.Contain("AbgleichController"));
                     Assert.That(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "AbgleichController"), Is.False);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_VerknuepftBekannteHersteller_UndLegtNeueMitIhrenTextenAn()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":["
+                    + "{\"id\":{\"endpoint\":\"m-acme\"},\"name\":\"ACME\"},"
+                    + "{\"id\":{\"endpoint\":\"m-neu\"},\"name\":\"Nordlicht\",\"urlPath\":\"https://nordlicht.example\","
+                    + "\"i18ns\":[{\"languageISO\":\"ger\",\"description\":\"Leuchten\",\"metaDescription\":\"md\",\"metaKeywords\":\"mk\",\"titleTag\":\"tt\"}]}"
+                    + "],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE cISO", StringComparison.Ordinal) && "ger".Equals(parameters.Values.FirstOrDefault()))
+                        return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1, "cISO", "ger");
+                    if (sql.StartsWith("SELECT kHersteller, cName, cHomepage, nSortNr FROM dbo.tHersteller", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kHersteller", 3, "cName", "Acme", "cHomepage", "", "nSortNr", (short)0);
+                    if (sql.StartsWith("INSERT INTO dbo.tHersteller (cName)", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kHersteller", 12);
+                    return null;
+                });
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    StringAssert.Contains("\"method\":\"manufacturer.pull\"", connector.Anfragen[1]);
+                    // ACME is the Wawi's Acme (the name ignoring case): only Nordlicht is created, with its home page and its texts.
+                    Assert.That(fake.Sent("INSERT INTO dbo.tHersteller (cName)").Single()["@cName"], Is.EqualTo("Nordlicht"));
+                    var hersteller = fake.Sent("UPDATE dbo.tHersteller SET").Single();
+                    Assert.That(new[] { hersteller["@kHersteller"], hersteller["@cHomepage"] }, Is.EqualTo(new object[] { 12, "https://nordlicht.example" }));
+                    var texte = fake.Sent("INSERT INTO dbo.tHerstellerSprache").Single();
+                    Assert.That(new[] { texte["@kHersteller"], texte["@kSprache"], texte["@cBeschreibung"], texte["@cMetaTitle"], texte["@cMetaKeywords"], texte["@cMetaDescription"] },
+                        Is.EqualTo(new object[] { 12, 1, "Leuchten", "tt", "mk", "md" }));
+                    StringAssert.Contains("\"identities\":{\"Manufacturer\":[{\"host\":3,\"endpoint\":\"m-acme\"},{\"host\":12,\"endpoint\":\"m-neu\"}]}", connector.Anfragen[2]);
+                    StringAssert.Contains("Hersteller: 2 von 2 gespeichert", sProtokoll);
                 }
                 finally
                 {

@@ -1655,7 +1655,7 @@ namespace QuadeDor.Tests
                 if (sql.StartsWith("SELECT * FROM tSpracheUsed"))
                     return Table(new[] { "kSprache", "cNameDeu", "nStandard" }, new object[] { 1, "Deutsch", 1 });
                 if (sql.StartsWith("SELECT * FROM dbo.tMerkmal ORDER BY") || sql.StartsWith("SELECT TOP 0 * FROM tMerkmal"))
-                    return Table(new[] { "kMerkmal", "cName", "nSort", "nMehrfachauswahl" }, new object[] { 3, "Farbe", 1, 0 });
+                    return Table(new[] { "kMerkmal", "cName", "nSort", "nMehrfachauswahl", "nGlobal", "cTyp", "nVerwendungszweck" }, new object[] { 3, "Farbe", 1, 0, 0, "", 0 });
                 if (sql.StartsWith("SELECT * FROM dbo.tMerkmalWert ORDER BY") || sql.StartsWith("SELECT TOP 0 * FROM tMerkmalWert"))
                     return Table(new[] { "kMerkmalWert", "kMerkmal", "nSort" }, new object[] { 7, 3, 1 });
                 if (sql.StartsWith("SELECT kMerkmal, kSprache, cName FROM dbo.tMerkmalSprache"))

@@ -63,6 +63,7 @@ namespace CYLATRO.Wawi
         public override void Configure(ITypeRegistrar typeRegistrar)
         {
             typeRegistrar.RegisterTypeInstance<IMessageWindowService, MessageWindowService>();
+            typeRegistrar.RegisterType<CYLATRO.Wawi.ContactManagement.Core.Contracts.Hersteller.IHerstellerService, CYLATRO.Wawi.ContactManagement.Core.ApplicationServices.HerstellerService>();
             typeRegistrar.RegisterTypeInstance<IAutoHideStatusService, AutoHideStatusService>();
             typeRegistrar.RegisterTypeInstance<IUsageStatisticsConsentUiService, UsageStatisticsConsentUiService>();
             typeRegistrar.RegisterTypeInstance<IAuftragsdetailsDialogService, AuftragsdetailsDialogService>();

@@ -16,6 +16,14 @@ namespace CYLATRO.Infrastructure.Ioc
         }
 
         /// <summary>
+        /// Creates the services that <paramref name="obj" /> asks for, from the container of the desktop program.
+        /// </summary>
+        public static TypeFactory GetTypeFactory(this object obj)
+        {
+            return new TypeFactory(DiContainer.Instance);
+        }
+
+        /// <summary>
         /// The container of the desktop program, as <see cref="GetDependencyResolver"/>.
         /// </summary>
         public static IInstanceResolver GetInstanceResolver(this object obj)

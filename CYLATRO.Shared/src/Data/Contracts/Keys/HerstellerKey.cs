@@ -1,0 +1,27 @@
+using System.ComponentModel.DataAnnotations;
+using System.Runtime.Serialization;
+using CYLATRO.Shared.TransferObject.Identity;
+
+namespace CYLATRO.Data.Contracts.Keys
+{
+    /// <summary>
+    /// Key of a manufacturer (tHersteller).
+    /// </summary>
+    [DataContract]
+    public class HerstellerKey : SimpleIdentityKey
+    {
+        public HerstellerKey(int kHersteller)
+        {
+            this.kHersteller = kHersteller;
+        }
+
+        [Key]
+        [DataMember]
+        public int kHersteller { get; protected set; }
+
+        public override int GetIdentifier()
+        {
+            return this.kHersteller;
+        }
+    }
+}
