@@ -14,8 +14,8 @@ namespace melveFen.Forms.Verkaufsverwaltung.Abonnementliste;
 
 /// <summary>
 /// The sales window's overview of the subscriptions, which the first commit's host <see cref="AbonnementNeu"/> shows (in no file;
-/// it is its own view model): the subscriptions of the first commit's <see cref="AbonnementlisteDataSource"/>, narrowed by its
-/// filter, and their actions of the first commit's <see cref="AbonnementActionService"/>, among them the orders of the chosen
+/// it is its own view model): the subscriptions of the first commit's <see cref="AbonnementlisteDataSource"/> (its filter left
+/// empty: the overview offers no criteria), and their actions of the first commit's <see cref="AbonnementActionService"/>, among them the orders of the chosen
 /// subscription ("Auftrag erstellen"). The subscriptions are read when first shown and again on <see cref="Laden"/>.
 /// </summary>
 public class AbonnementOverviewModel : IAbonnementOverviewModel, INotifyPropertyChanged
@@ -30,7 +30,6 @@ public class AbonnementOverviewModel : IAbonnementOverviewModel, INotifyProperty
         var dialogMessage = new WpfMessageBoxFacade();
         _actionService = new AbonnementActionService(logger, dialogMessage, new ZusammenfassenService(logger, dialogMessage));
         _liste.Resume(false);
-        _liste.DataChanged += (sender, e) => Laden();
         LadenCommand = new DelegateCommand(Laden);
         AuftragErstellenCommand = new DelegateCommand(AuftragErstellen);
         LoeschenCommand = new DelegateCommand(Loeschen);
@@ -40,8 +39,6 @@ public class AbonnementOverviewModel : IAbonnementOverviewModel, INotifyProperty
 
     /// <summary>The host's data context and content: this overview.</summary>
     public object ViewModel => this;
-
-    public prireTec.BusinessLayer.Verkaufsverwaltung.Abonnementliste.AbonnementFilter Filter => _liste.Filter;
 
     public IList<AbonnementViewModel> Abonnements => _abonnements ??= _liste.GetData().ToList();
 

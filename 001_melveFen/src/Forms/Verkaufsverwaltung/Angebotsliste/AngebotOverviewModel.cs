@@ -20,18 +20,18 @@ namespace melveFen.Forms.Verkaufsverwaltung.Angebotsliste;
 /// <summary>
 /// The sales window's overview of the offers, which the first commit's host <see cref="AngebotNeu"/> shows (in no file; it is
 /// its own view model): the offers of Verkauf.tAuftrag (nType <see cref="Auftragstyp.Angebot"/>) read as the order list reads
-/// its orders, narrowed by a sales list's criteria, and the offers' actions of the first commit's <see cref="AngebotActionService"/>.
+/// its orders (all of them: the overview offers no criteria), and the offers' actions of the first commit's <see cref="AngebotActionService"/>.
 /// The offers are read when first shown and again on <see cref="Laden"/>.
 /// </summary>
 public class AngebotOverviewModel : IAngebotOverviewModel, INotifyPropertyChanged
 {
     private readonly AuftragRepository _repository = new AuftragRepository();
+    private readonly AuftragFilter _filter = new AuftragFilter();
     private readonly AngebotActionService _actionService = VerkaufsverwaltungActionService.GetDefaultInstance().Angebot;
     private IList<AuftragViewModel> _angebote;
 
     public AngebotOverviewModel()
     {
-        Filter.Search += (sender, e) => Laden();
         LadenCommand = new DelegateCommand(Laden);
         AuftragErstellenCommand = new DelegateCommand(AuftragErstellen);
         LoeschenCommand = new DelegateCommand(Loeschen);
@@ -41,8 +41,6 @@ public class AngebotOverviewModel : IAngebotOverviewModel, INotifyPropertyChange
 
     /// <summary>The host's data context and content: this overview.</summary>
     public object ViewModel => this;
-
-    public AuftragFilter Filter { get; } = new AuftragFilter();
 
     public IList<AuftragViewModel> Angebote => _angebote ??= Lesen();
 
@@ -78,7 +76,7 @@ public class AngebotOverviewModel : IAngebotOverviewModel, INotifyPropertyChange
     {
         bool rappenrundung = GlobalOptions.Rappenrundung;
         var countryService = ObjectExtensions.DefaultDependencyResolver.GetInstance<ICountryService>();
-        return _repository.FindAll(Filter, Auftragstyp.Angebot, CancellationToken.None)
+        return _repository.FindAll(_filter, Auftragstyp.Angebot, CancellationToken.None)
             .Select(angebot => new AuftragViewModel(angebot, rappenrundung, countryService)).ToList();
     }
 }
