@@ -381,6 +381,23 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void BestellLieferInfos_ShowsTheOrdersDeliveryNotesWithTheirPackages()
+        {
+            answer = (sql, parameters) => sql.StartsWith("SELECT a.cAuftragsNr, l.cLieferscheinNr") && Equals(parameters["@kAuftrag"], 7)
+                ? Table(new[] { "cAuftragsNr", "cLieferscheinNr", "dErstellt", "cVersandart", "cIdentCode", "dVersendet", "cVersandInfo" },
+                    new object[] { "AU-7", "LS-7-1", new DateTime(2024, 5, 2), "DHL Paket", "00340434", new DateTime(2024, 5, 3), "" })
+                : null;
+            string[] zeile = null;
+            WhenShown<melveFen.Forms.Bestellungen.LieferscheinInfo>(form =>
+                zeile = Control<ListView>(form, "lvVersand").Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Take(5).Select(zelle => zelle.Text).ToArray());
+
+            int result = new CQuadeDor().CYLATRO_BestellLieferInfos("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 7);
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(zeile, Is.EqualTo(new[] { "AU-7", "LS-7-1", new DateTime(2024, 5, 2).ToString("g"), "DHL Paket", "00340434" }));
+        }
+
+        [Test]
         public void ZahlungSetzen_ShowsTheOrdersPaymentsAndOpenValue_AndSavesTheNewPaymentThatPaysTheOrder()
         {
             answer = (sql, parameters) =>

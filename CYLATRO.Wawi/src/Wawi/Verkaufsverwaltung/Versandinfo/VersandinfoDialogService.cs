@@ -19,8 +19,11 @@ LEFT JOIN dbo.tVersand v ON v.kLieferschein = l.kLieferschein
 LEFT JOIN dbo.tversandart va ON va.kVersandArt = v.kVersandArt
 WHERE ";
 
-        public void LoadData(VerkaufAuftragKey auftragKey) =>
-            Zeigen(DB.getDataRows(Abfrage + "l.kBestellung = @kAuftrag ORDER BY l.dErstellt, v.kVersand", new pelriTix("@kAuftrag", auftragKey.kAuftrag)));
+        public void LoadData(VerkaufAuftragKey auftragKey) => Zeigen(Lesen(auftragKey));
+
+        /// <summary>The delivery notes of the order with their packages, as the form shows them.</summary>
+        public static DataTable Lesen(VerkaufAuftragKey auftragKey) =>
+            DB.getDataRows(Abfrage + "l.kBestellung = @kAuftrag ORDER BY l.dErstellt, v.kVersand", new pelriTix("@kAuftrag", auftragKey.kAuftrag));
 
         public void LoadData(RechnungKey rechnungKey) =>
             Zeigen(DB.getDataRows(Abfrage + "l.kBestellung IN (SELECT kAuftrag FROM Verkauf.tAuftragRechnung WHERE kRechnung = @kRechnung) "
