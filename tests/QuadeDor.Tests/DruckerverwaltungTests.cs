@@ -82,5 +82,46 @@ namespace QuadeDor.Tests
                 Is.EqualTo(new[] { "1 Buero x1 " + Environment.MachineName, "3 <AusVorlage> x3 " + Environment.MachineName }));
             Assert.That(gespeichert.Select(e => e.Id), Is.EqualTo(new[] { 9, 0 }));
         }
+
+        [Test]
+        public void Druckerverwaltung_Waage_SavesTheScalesRateAndLineEndingForThisComputer()
+        {
+            var connection = Substitute.For<IDatabaseConnection>();
+            connection.FindAll<VorlagensetEntity>().Returns(new List<VorlagensetEntity>());
+            connection.FindAllWhere<VorlagensetEinstellungEntity>(Arg.Any<string>(), Arg.Any<object>()).Returns(new List<VorlagensetEinstellungEntity>());
+            prireTec.DB.DatabaseConnectionFactory = _ => connection;
+            var datei = new melveFen.Forms.Einstellungen.Waage.SaveLoad.ScaleSaveLoad();
+            string vorher = System.IO.File.Exists(datei.FilePath) ? System.IO.File.ReadAllText(datei.FilePath) : null;
+
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "ArbeitsplatzverwaltungForm");
+                if (form == null)
+                    return;
+                Application.Idle -= idle;
+                var seite = (TabPage)form.Controls.Find("tpWaage", true).Single();
+                ((TabControl)seite.Parent).SelectedTab = seite;
+                ((ComboBox)form.Controls.Find("cbBaudrate", true).Single()).SelectedItem = 19200;
+                ((RadioButton)form.Controls.Find("rbCRLF", true).Single()).Checked = true;
+                ((privaNix.cylatroDialogFooter)form.Controls.Find("ctrlFooter", true).Single()).getButton(privaNix.cylatroFooterType.Save).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_Druckerverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+                Assert.That(result, Is.EqualTo(0));
+                var waage = datei.LoadSettings();
+                Assert.That(new[] { waage.Baudrate, waage.Command }, Is.EqualTo(new[] { "19200", @"\r\n" }));
+            }
+            finally
+            {
+                if (vorher == null)
+                    System.IO.File.Delete(datei.FilePath);
+                else
+                    System.IO.File.WriteAllText(datei.FilePath, vorher);
+            }
+        }
     }
 }

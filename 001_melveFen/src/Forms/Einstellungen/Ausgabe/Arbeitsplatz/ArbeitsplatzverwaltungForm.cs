@@ -9,7 +9,8 @@ namespace melveFen.Forms.Einstellungen.Ausgabe.Arbeitsplatz;
 
 /// <summary>
 /// The workstation management: the printers of the template sets for the signed-in user on this computer, on the page
-/// "Drucken/Faxen"; saved with the footer's save button.
+/// "Drucken/Faxen", and the serial settings of its scale (the first commit's scale controls) on the page "Waage"; saved
+/// with the footer's save button.
 /// </summary>
 internal sealed class ArbeitsplatzverwaltungForm : BaseForm
 {
@@ -17,6 +18,9 @@ internal sealed class ArbeitsplatzverwaltungForm : BaseForm
     private TabControl tcMain;
     private TabPage tpDruckenFaxen;
     private ArbeitsplatzverwaltungAusgabeControl ctrlAusgabe;
+    private TabPage tpWaage;
+    private Waage.Controls.ScaleInterface ctrlWaageSchnittstelle;
+    private Waage.Controls.SendCommand ctrlWaageBefehl;
     private cylatroDialogFooter ctrlFooter;
 
     public ArbeitsplatzverwaltungForm()
@@ -37,6 +41,18 @@ internal sealed class ArbeitsplatzverwaltungForm : BaseForm
         set => ctrlAusgabe.DataSource = value;
     }
 
+    /// <summary>The scale's settings that the page "Waage" shows and edits.</summary>
+    [Browsable(false)]
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    public Waage.ScaleDatasource WaageDataSource
+    {
+        get => ctrlWaageSchnittstelle.DataSource;
+        set => ctrlWaageSchnittstelle.DataSource = ctrlWaageBefehl.DataSource = value;
+    }
+
+    /// <summary>The line ending chosen on the page "Waage" (its control does not write it back).</summary>
+    public string WaageBefehl => ctrlWaageBefehl.Command;
+
     internal cylatroDialogFooter DialogFooter => ctrlFooter;
 
     private void InitializeComponent()
@@ -46,6 +62,9 @@ internal sealed class ArbeitsplatzverwaltungForm : BaseForm
         tpDruckenFaxen = new TabPage(ArbeitsplatzverwaltungResources.ArbeitsplatzverwaltungForm_TapPage_Drucken_Faxen);
         ctrlAusgabe = new ArbeitsplatzverwaltungAusgabeControl();
         ctrlFooter = new cylatroDialogFooter();
+        tpWaage = new TabPage("Waage");
+        ctrlWaageSchnittstelle = new Waage.Controls.ScaleInterface();
+        ctrlWaageBefehl = new Waage.Controls.SendCommand();
         SuspendLayout();
 
         ctrlHeader.Dock = DockStyle.Top;
@@ -61,6 +80,15 @@ internal sealed class ArbeitsplatzverwaltungForm : BaseForm
         tcMain.Dock = DockStyle.Fill;
         tcMain.Name = "tcMain";
         tcMain.TabPages.Add(tpDruckenFaxen);
+
+        ctrlWaageBefehl.Dock = DockStyle.Top;
+        ctrlWaageBefehl.Name = "ctrlWaageBefehl";
+        ctrlWaageSchnittstelle.Dock = DockStyle.Top;
+        ctrlWaageSchnittstelle.Name = "ctrlWaageSchnittstelle";
+        tpWaage.Name = "tpWaage";
+        tpWaage.Controls.Add(ctrlWaageBefehl);
+        tpWaage.Controls.Add(ctrlWaageSchnittstelle);
+        tcMain.TabPages.Add(tpWaage);
 
         ctrlFooter.Dock = DockStyle.Bottom;
         ctrlFooter.Name = "ctrlFooter";
