@@ -611,6 +611,20 @@ namespace prireTec
             return true;
         }
 
+        /// <summary>
+        /// Lädt die erste Zeile der Tabelle, deren Spalten die gesetzten Werte haben (bei einem nicht geladenen Datensatz
+        /// alle, sonst die geänderten); wahr, wenn es eine gibt.
+        /// </summary>
+        public bool fillByChangedProperties()
+        {
+            PruefeTabelle();
+            List<cylatroMember> lWerte = dMembers.Values.Where(m => !m.IstVirtuell && (!FilledFromDB || m.Geaendert)).ToList();
+            if (lWerte.Count == 0)
+                return false;
+            return fillFromDB("SELECT TOP 1 * FROM " + cTabelle + " WHERE " + string.Join(" AND ", lWerte.Select((m, i) => "[" + m.getName() + "] = @p" + i)),
+                lWerte.Select((m, i) => new pelriTix("@p" + i, m.getDbWert())).ToArray());
+        }
+
         #endregion
 
         #region Speichern

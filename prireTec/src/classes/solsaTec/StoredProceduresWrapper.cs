@@ -115,5 +115,11 @@ namespace prireTec.classes.solsaTec
         {
             oBestellung.updateInDB();
         }
+
+        /// <summary>Schreibt die gesetzten Werte des eBay-Verkaufs (etwa Auftrag und Status) in seine Zeile von ebay_transaction.</summary>
+        public static void SpEbayTransactionAendern(cylatroEbay_transaction oTransaction)
+        {
+            oTransaction.updateInDB();
+        }
     }
 }

@@ -3,10 +3,9 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus ebay_buyer: ein Käufer bei eBay.
     /// </summary>
-    public class cylatroEbay_buyer : cylatroObject
+    public class cylatroEbay_buyer : cylatroEbay_buyerBase
     {
         public cylatroEbay_buyer()
-            : base("ebay_buyer", "kBuyer")
         {
         }
 
@@ -117,12 +116,6 @@ namespace prireTec.classes.solsaTec
         {
             get { return get("FeedbackRatingStar", true); }
             set { set("FeedbackRatingStar", value); }
-        }
-
-        public string UserID
-        {
-            get { return get("UserID", true); }
-            set { set("UserID", value); }
         }
     }
 }

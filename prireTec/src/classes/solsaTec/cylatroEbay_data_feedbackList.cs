@@ -11,6 +11,14 @@ namespace prireTec.classes.solsaTec
             fillListFromDB("SELECT * FROM dbo.ebay_data_feedback WHERE ebay_data_feedback.kEbayUser = @kEbayUser", true, new pelriTix("@kEbayUser", kEbayUser));
         }
 
+        /// <summary>Die Bewertungstexte des eBay-Kontos.</summary>
+        public static cylatroEbay_data_feedbackList FindByEbayUser(int kEbayUser)
+        {
+            var lTexte = new cylatroEbay_data_feedbackList();
+            lTexte.fillByEbayUser(kEbayUser);
+            return lTexte;
+        }
+
         /// <summary>Die Bewertungstexte der eBay-Konten.</summary>
         public void fillByEbayUsers(System.Collections.Generic.IEnumerable<int> lEbayUsers)
         {

@@ -59,5 +59,12 @@ namespace prireTec.classes.solsaTec
             get { return get("Sent", true); }
             set { set("Sent", value); }
         }
+
+        /// <summary>Ob eBay die Bewertung angenommen hat (<see cref="Sent"/> 'Y'); nicht gesendet wird sie in die Warteschlange gestellt ('N').</summary>
+        public bool Gesendet
+        {
+            get { return Sent == "Y"; }
+            set { Sent = value ? "Y" : "N"; }
+        }
     }
 }

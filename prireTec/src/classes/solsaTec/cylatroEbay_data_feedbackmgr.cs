@@ -1,35 +1,10 @@
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
-    /// Ein Datensatz aus ebay_data_feedbackmgr: die Bewertungsstrategie eines eBay-Kontos, wann es selbst bewertet.
+    /// Ein Datensatz aus ebay_data_feedbackmgr: die Bewertungsstrategie eines eBay-Kontos, wann es selbst bewertet
+    /// (Spalten und Strategien in <see cref="cylatroEbay_data_feedbackmgrBase"/>).
     /// </summary>
-    public class cylatroEbay_data_feedbackmgr : cylatroObject
+    public class cylatroEbay_data_feedbackmgr : cylatroEbay_data_feedbackmgrBase
     {
-        /// <summary>Wann das Konto den Käufer bewertet.</summary>
-        public enum Option
-        {
-            /// <summary>Nachdem der Käufer bewertet hat.</summary>
-            _1 = 1,
-
-            /// <summary>Nachdem die Zahlung eingegangen ist.</summary>
-            _2 = 2
-        }
-
-        public cylatroEbay_data_feedbackmgr()
-            : base("ebay_data_feedbackmgr", "kEbayUser")
-        {
-        }
-
-        public int kEbayUser
-        {
-            get { return getInt("kEbayUser"); }
-            set { set("kEbayUser", value); }
-        }
-
-        public Option nOption
-        {
-            get { return (Option)getInt("nOption"); }
-            set { set("nOption", (int)value); }
-        }
     }
 }

@@ -9,6 +9,22 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public partial class cylatroEbay_transaction : ICanCreateEbayAuftrag
     {
+        /// <summary>Lädt den Verkauf mit dem Schlüssel.</summary>
+        public cylatroEbay_transaction(int kTransaction)
+            : this()
+        {
+            fillFromDB(kTransaction);
+        }
+
+        /// <summary>The sale's state; the order creation sets 6 once the sale has its order.</summary>
+        public int Status
+        {
+            get { return getInt("Status"); }
+            set { set("Status", value); }
+        }
+
+        public string TransactionId => TransactionID;
+
         public int kTransaction
         {
             get { return getInt("kTransaction"); }
@@ -82,9 +98,50 @@ namespace prireTec.classes.solsaTec
             set { set("SSS_ShippingServiceAdditionalCost", value); }
         }
 
-        string ICanCreateEbayAuftrag.ItemId => ItemID;
+        /// <summary>
+        /// The sales that the order creation may join into one order: the same buyer with the same shipping country and
+        /// address (the buyer's, as a sale without checkout ships to it).
+        /// </summary>
+        public sealed class AuftragGroupKey : IEquatable<AuftragGroupKey>
+        {
+            public AuftragGroupKey(int kBuyer, string cLand, string cAdresse)
+            {
+                this.kBuyer = kBuyer;
+                this.cLand = cLand ?? string.Empty;
+                this.cAdresse = cAdresse ?? string.Empty;
+            }
 
-        string ICanCreateEbayAuftrag.TransactionId => TransactionID;
+            public int kBuyer { get; }
+
+            public string cLand { get; }
+
+            public string cAdresse { get; }
+
+            public bool Equals(AuftragGroupKey other) => other != null && other.kBuyer == kBuyer && other.cLand == cLand && other.cAdresse == cAdresse;
+
+            public override bool Equals(object obj) => Equals(obj as AuftragGroupKey);
+
+            public override int GetHashCode() => (kBuyer, cLand, cAdresse).GetHashCode();
+        }
+
+        /// <summary>The order group of the sale: its buyer, the buyer's country and address.</summary>
+        public static AuftragGroupKey GetAuftragGroupKey(ICanCreateEbayAuftrag oVerkauf)
+        {
+            var oKaeufer = new cylatroEbay_buyer();
+            oKaeufer.fillFromDB(oVerkauf.kBuyer);
+            return new AuftragGroupKey(oVerkauf.kBuyer, oKaeufer.CountryName,
+                string.Join("|", oKaeufer.Name, oKaeufer.Street, oKaeufer.Street1, oKaeufer.Street2, oKaeufer.PostalCode, oKaeufer.CityName));
+        }
+
+        /// <summary>The checkout (ebay_checkoutpos.kEbayCheckout) of the sale; a <see cref="FormatException"/> when it has none.</summary>
+        public static int GetEbayCheckout(int kTransaction)
+        {
+            return int.Parse(DB.getScalar("SELECT TOP 1 ebay_checkoutpos.kEbayCheckout FROM dbo.ebay_transaction"
+                + " JOIN dbo.ebay_checkoutpos ON ebay_checkoutpos.ItemID = ebay_transaction.ItemID AND ebay_checkoutpos.TransactionID = ebay_transaction.TransactionID"
+                + " WHERE ebay_transaction.kTransaction = @kTransaction", new pelriTix("@kTransaction", kTransaction)), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        string ICanCreateEbayAuftrag.ItemId => ItemID;
 
         /// <summary>The listing's title where the sale was loaded with it (a column Title), else empty.</summary>
         string ICanCreateEbayAuftrag.Title => get("Title", true);

@@ -15,5 +15,12 @@ namespace prireTec.classes.solsaTec
             get { return getInt("SiteID"); }
             set { set("SiteID", value); }
         }
+
+        /// <summary>Die Sprache der Seite (ISO, wie tSpracheUsed.cISO).</summary>
+        public string cSprachISO
+        {
+            get { return get("cSprachISO", true); }
+            set { set("cSprachISO", value); }
+        }
     }
 }

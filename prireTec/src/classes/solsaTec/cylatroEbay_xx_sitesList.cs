@@ -12,5 +12,13 @@ namespace prireTec.classes.solsaTec
             lSeiten.fillListFromDB("SELECT * FROM ebay_xx_sites", true);
             return lSeiten;
         }
+
+        /// <summary>Die eBay-Seite mit der Nummer (keine oder eine).</summary>
+        public static cylatroEbay_xx_sitesList FindBySiteID(int nSiteId)
+        {
+            var lSeiten = new cylatroEbay_xx_sitesList();
+            lSeiten.fillListFromDB("SELECT * FROM ebay_xx_sites WHERE SiteID = @SiteID", true, new pelriTix("@SiteID", nSiteId));
+            return lSeiten;
+        }
     }
 }
