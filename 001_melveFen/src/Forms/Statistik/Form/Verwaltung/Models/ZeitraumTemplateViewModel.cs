@@ -22,9 +22,8 @@ public class ZeitraumTemplateViewModel : NotificationObject
         get => Einschraenkung.ZeitraumTemplateTyp;
         set
         {
-            var typ = Einschraenkung.ZeitraumTemplateTyp;
-            Set(ref typ, value);
-            Einschraenkung.ZeitraumTemplateTyp = typ;
+            Einschraenkung.ZeitraumTemplateTyp = value;
+            OnPropertyChanged();
         }
     }
 
@@ -33,9 +32,8 @@ public class ZeitraumTemplateViewModel : NotificationObject
         get => Einschraenkung.DynamischerTyp;
         set
         {
-            var typ = Einschraenkung.DynamischerTyp;
-            Set(ref typ, value);
-            Einschraenkung.DynamischerTyp = typ;
+            Einschraenkung.DynamischerTyp = value;
+            OnPropertyChanged();
         }
     }
 
@@ -44,9 +42,8 @@ public class ZeitraumTemplateViewModel : NotificationObject
         get => Einschraenkung.DynamischeAnzahl;
         set
         {
-            var anzahl = Einschraenkung.DynamischeAnzahl;
-            Set(ref anzahl, value);
-            Einschraenkung.DynamischeAnzahl = anzahl;
+            Einschraenkung.DynamischeAnzahl = value;
+            OnPropertyChanged();
         }
     }
 }
