@@ -18,6 +18,8 @@ namespace prireTec.classes.solsaTec
         /// <summary>Die Art einer Plattform (nPlattform, kPlattform der Artikelbilder).</summary>
         public enum PlattformTyp
         {
+            /// <summary>No marketplace given (the offers to reconcile show it for an offer without one); the number is chosen.</summary>
+            KeinTyp = 0,
             /// <summary>Von Hand erstellt (der Auftragsimport aus einer XML-Datei).</summary>
             UserErstellt = 1,
             SHOP = 2,

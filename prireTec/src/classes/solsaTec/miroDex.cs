@@ -1,3 +1,6 @@
+using System.Data;
+using System.Linq;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -45,6 +48,17 @@ namespace prireTec.classes.solsaTec
         {
             get { return getInt("nPlattform"); }
             set { set("nPlattform", value); }
+        }
+
+        /// <summary>
+        /// The Amazon site of the account's marketplace (its tPlattform name in lower case, e.g. "amazon.de"), which the
+        /// offer and order links put after "http://www."; empty for an account without one.
+        /// </summary>
+        public static string getPlattformIDByUser(int kUser)
+        {
+            var name = DB.getDataRows("SELECT tPlattform.cName FROM dbo.pf_user JOIN dbo.tPlattform ON tPlattform.nPlattform = pf_user.nPlattform WHERE pf_user.kUser = @kUser",
+                new pelriTix("@kUser", kUser)).Rows.Cast<DataRow>().Select(zeile => zeile[0] as string).FirstOrDefault();
+            return (name ?? string.Empty).ToLowerInvariant();
         }
     }
 }

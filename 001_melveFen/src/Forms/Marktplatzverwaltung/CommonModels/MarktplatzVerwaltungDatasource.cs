@@ -1,4 +1,5 @@
 using CYLATRO.Framework.Core.Tools.Serialization.Settings;
+using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBuchungsdaten.Models;
@@ -30,6 +31,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         public MarktplatzVerwaltungDatasource()
         {
             AmazonAbrechnungsdaten = new AmazonAbrechnungsdatenDatasource();
+            AmazonAbgleichAngebote = new AmazonAbgleichAngeboteDataSource();
             EbayKundenfeedback = new EbayKundenfeedbackDataSource();
             EbayLaufendeAngebote = new EbayLaufendeAngeboteDataSource();
             EbayMarketingAngebote = new EbayMarketingAngeboteDataSource();
@@ -45,6 +47,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 
         [IsSetting("AmazonAbrechnungsdaten")]
         public AmazonAbrechnungsdatenDatasource AmazonAbrechnungsdaten { get; }
+
+        [IsSetting("AmazonAbgleichAngebote")]
+        public AmazonAbgleichAngeboteDataSource AmazonAbgleichAngebote { get; }
 
         [IsSetting("EbayKundenfeedback")]
         public EbayKundenfeedbackDataSource EbayKundenfeedback { get; }
@@ -136,6 +141,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         public void Refresh()
         {
             AmazonAbrechnungsdaten.Refresh();
+            AmazonAbgleichAngebote.Refresh();
             EbayKundenfeedback.Refresh();
             EbayLaufendeAngebote.Refresh();
             EbayMarketingAngebote.Refresh();
@@ -167,6 +173,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         public void Suspend()
         {
             AmazonAbrechnungsdaten.Suspend();
+            AmazonAbgleichAngebote.Suspend();
             EbayKundenfeedback.Suspend();
             EbayLaufendeAngebote.Suspend();
             EbayMarketingAngebote.Suspend();

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
+using SortOrder = System.Windows.Forms.SortOrder;
 
 using prireTec.classes.solsaTec;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonAbgleichAngebotsListe;
-using prireTec.DbaLayer.Marktplatzverwaltung.Repository.SqlBuilder;
+using prireTec.DbaLayer.Marktplatzverwaltung.Repository;
 
 using melveFen.Classes.ListView;
 
