@@ -45,6 +45,12 @@ namespace prireTec.classes
                 new pelriTix("@cKey", "FbaRechnungskorrektur"), new pelriTix("@cValue", value ? "1" : "0"));
         }
 
+        /// <summary>Wahr, wenn eBay-Auftragspositionen eines Angebots in Posten die Menge mit der Postengröße malnehmen (cKey = 'EbayArtikelMitMengeAuftragMultiplizieren', wie die globalen Einstellungen sie schreiben).</summary>
+        public static bool EbayArtikelMitMengeAuftragMultiplizieren => IstAn("EbayArtikelMitMengeAuftragMultiplizieren");
+
+        /// <summary>Wahr, wenn die Bezeichnung einer eBay-Auftragsposition die Angebotsnummer trägt (cKey = 'EbayAngebotsNrInPositionsbezeichnung').</summary>
+        public static bool EbayAngebotsNrInPositionsbezeichnung => IstAn("EbayAngebotsNrInPositionsbezeichnung");
+
         /// <summary>Die Adresse des Dienstes, über den der Amazon-Abgleich läuft (cKey = 'RenvenixDomainAmazon'); leer, wenn keine eingestellt ist.</summary>
         public static string RenvenixDomainAmazon => Wert("RenvenixDomainAmazon");
 

@@ -1,6 +1,7 @@
 using melveFen.Classes.Adressen;
 using melveFen.Classes.Marktplatzverwaltung.EnumsAndStructs;
 using melveFen.Forms.Modules.Berichtscontainer;
+using melveFen.Forms.Modules.LoggingDisplayForm;
 using melveFen.Workflows.Core;
 using prireTec;
 using prireTec.BusinessLayer.Marktplatzverwaltung.EbayGeneral;

@@ -18,6 +18,14 @@ namespace melveFen.Classes.Marktplatzverwaltung.Ebay;
 /// </summary>
 internal static class EbayBestellungsTools
 {
+    /// <summary>The mode of the closed orders list (the marketplace default with its flag), whose description the order creation logs.</summary>
+    internal static EbayHelper.Mode GetEbayModeAbgeschlossen()
+    {
+        EbayHelper.Mode ebayMode = EbayGeneralTools.GetMarktplatzDefaultEbayMode();
+        ebayMode.bBestellungenAbgeschlossene = true;
+        return ebayMode;
+    }
+
     /// <summary>The address of the sale's listing on eBay (the listing with its number, or that it was relisted under).</summary>
     internal static string GetListingUrl(EbayTransactionBase transaktion)
     {

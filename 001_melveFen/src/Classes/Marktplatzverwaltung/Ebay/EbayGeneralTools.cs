@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models;
 using prireTec;
@@ -63,6 +64,18 @@ internal static class EbayGeneralTools
     /// The errors eBay gave for the listing, shown beside its list: those of its listing (ebay_item_adderror) and of its
     /// updates (ebay_item_reviseerror), a line each with the short and the long message; empty without any.
     /// </summary>
+    /// <summary>
+    /// The first commit's log window (<see cref="melveFen.Forms.Modules.LoggingDisplayForm.LoggingDisplayForm"/>) with the
+    /// listings' titles and their messages under the heading, closed with OK.
+    /// </summary>
+    internal static melveFen.Forms.Modules.LoggingDisplayForm.LoggingDisplayForm ShowEbayItemTitlesErrorMessages(
+        List<melveFen.Forms.Modules.LoggingDisplayForm.TitleMessagePair> meldungen, string ueberschrift)
+    {
+        var form = new melveFen.Forms.Modules.LoggingDisplayForm.LoggingDisplayForm(privaNix.cylatroFooterType.Ok);
+        form.addListeTitelMeldungen(ueberschrift, ueberschrift, string.Empty, meldungen, "Titel", "Meldung");
+        return form;
+    }
+
     internal static string GetAngebotsfehler(EbayAngebotBase angebot) => GetAngebotsfehler(angebot.Id);
 
     internal static string GetAngebotsfehler(EbayZuAktualisierendesAngebotBase angebot) => GetAngebotsfehler(angebot.Id);
