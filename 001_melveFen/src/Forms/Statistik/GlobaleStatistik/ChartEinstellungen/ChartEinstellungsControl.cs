@@ -9,30 +9,24 @@ using privaNix;
 namespace melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen;
 
 /// <summary>
-/// The chart settings tab: the chart type and the trend line of the view, and the 3D settings
+/// The chart settings tab: the chart type of the view, and the 3D settings
 /// (<see cref="DreiDEinstellungenControl"/>).
 /// </summary>
 [ToolboxItem(false)]
 public class ChartEinstellungsControl : cylatroUserControl
 {
     private readonly ComboBox _cbDiagrammTyp = new() { DropDownStyle = ComboBoxStyle.DropDownList, Dock = DockStyle.Top };
-    private readonly CheckBox _cbTrendlinie = new() { Text = "Trendlinie", Dock = DockStyle.Top };
     private readonly DreiDEinstellungenControl _dreiD = new() { Dock = DockStyle.Fill };
     private BausteinDiagrammAnsicht _allgemeineEinstellungen;
 
     public ChartEinstellungsControl()
     {
         Controls.Add(_dreiD);
-        Controls.Add(_cbTrendlinie);
         Controls.Add(_cbDiagrammTyp);
         _cbDiagrammTyp.DataSource = Diagrammtypen.BaukastenDiagrammTypen.Alle.ToList();
         _cbDiagrammTyp.SelectedIndexChanged += (_, _) =>
         {
             if (_allgemeineEinstellungen != null && _cbDiagrammTyp.SelectedItem is BausteinDiagrammTyp typ) _allgemeineEinstellungen.GlobalerDiagrammTyp = typ;
-        };
-        _cbTrendlinie.CheckedChanged += (_, _) =>
-        {
-            if (_allgemeineEinstellungen != null) _allgemeineEinstellungen.TrendlinieAnzeigen = _cbTrendlinie.Checked;
         };
     }
 
@@ -43,11 +37,7 @@ public class ChartEinstellungsControl : cylatroUserControl
         set
         {
             _allgemeineEinstellungen = null;
-            if (value != null)
-            {
-                _cbDiagrammTyp.SelectedItem = value.GlobalerDiagrammTyp;
-                _cbTrendlinie.Checked = value.TrendlinieAnzeigen;
-            }
+            if (value != null) _cbDiagrammTyp.SelectedItem = value.GlobalerDiagrammTyp;
 
             _allgemeineEinstellungen = value;
         }

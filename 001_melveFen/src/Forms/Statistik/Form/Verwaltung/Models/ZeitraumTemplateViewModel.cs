@@ -10,39 +10,39 @@ namespace melveFen.Forms.Statistik.Form.Verwaltung.Models;
 /// </summary>
 public class ZeitraumTemplateViewModel : NotificationObject
 {
+    private readonly BausteinZeitlicheEinschraenkung _einschraenkung;
+
     public ZeitraumTemplateViewModel(BausteinZeitlicheEinschraenkung einschraenkung)
     {
-        Einschraenkung = einschraenkung;
+        _einschraenkung = einschraenkung;
     }
-
-    public BausteinZeitlicheEinschraenkung Einschraenkung { get; }
 
     public ZeitraumTemplateTyp ZeitraumTemplateTyp
     {
-        get => Einschraenkung.ZeitraumTemplateTyp;
+        get => _einschraenkung.ZeitraumTemplateTyp;
         set
         {
-            Einschraenkung.ZeitraumTemplateTyp = value;
+            _einschraenkung.ZeitraumTemplateTyp = value;
             OnPropertyChanged();
         }
     }
 
     public DynamischeTypen DynamischerTyp
     {
-        get => Einschraenkung.DynamischerTyp;
+        get => _einschraenkung.DynamischerTyp;
         set
         {
-            Einschraenkung.DynamischerTyp = value;
+            _einschraenkung.DynamischerTyp = value;
             OnPropertyChanged();
         }
     }
 
     public int DynamischeAnzahl
     {
-        get => Einschraenkung.DynamischeAnzahl;
+        get => _einschraenkung.DynamischeAnzahl;
         set
         {
-            Einschraenkung.DynamischeAnzahl = value;
+            _einschraenkung.DynamischeAnzahl = value;
             OnPropertyChanged();
         }
     }
