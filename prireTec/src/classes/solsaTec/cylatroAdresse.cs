@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tAdresse: eine Anschrift eines Kunden (Liefer- oder Rechnungsadresse).
     /// </summary>
-    public class cylatroAdresse : cylatroObject
+    public partial class cylatroAdresse : cylatroObject
     {
         public cylatroAdresse()
             : base("tAdresse", "kAdresse")
