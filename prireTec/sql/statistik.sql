@@ -69,3 +69,26 @@ CREATE TABLE dbo.tStatistikSteuerelement (
     cName NVARCHAR(255) NOT NULL,          -- name of the filter control
     cValue NVARCHAR(MAX) NOT NULL DEFAULT N''
 );
+
+-- The new statistics' folders (cylatroStatistikbenutzerordner) and templates (CYLATRO.Statistik's EigeneVorlagenVerwaltung, a
+-- template's key kStatistikvorlagenserialisierung), apart from the old statistics' ones above; the columns beside the keys and
+-- names are chosen (README: the statistics engine).
+IF OBJECT_ID(N'dbo.tStatistikbenutzerordner', N'U') IS NULL
+CREATE TABLE dbo.tStatistikbenutzerordner (
+    kStatistikBenutzerordner INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kStatistikBenutzerordnerVater INT NOT NULL DEFAULT 0,
+    cName NVARCHAR(255) NOT NULL
+);
+
+IF OBJECT_ID(N'dbo.tStatistikvorlagenserialisierung', N'U') IS NULL
+CREATE TABLE dbo.tStatistikvorlagenserialisierung (
+    kStatistikvorlagenserialisierung INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kStatistikAuswertungstyp INT NOT NULL,     -- the formula's key in the engine's catalogue (from 1001)
+    kStatistikBenutzerordner INT NOT NULL DEFAULT 0,
+    kBenutzer INT NOT NULL DEFAULT 0,
+    cName NVARCHAR(255) NOT NULL,
+    cBeschreibung NVARCHAR(MAX) NOT NULL DEFAULT N'',
+    cSpaltennameX NVARCHAR(255) NOT NULL,      -- the grouping (Tag, Monat, Jahr, Firma)
+    cSpaltennameSeries NVARCHAR(255) NOT NULL, -- the fanning out (Keine or a grouping)
+    cZeitraum NVARCHAR(255) NOT NULL           -- the period's type; the last n units "Dynamisch;unit;n"
+);

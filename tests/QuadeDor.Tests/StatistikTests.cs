@@ -89,7 +89,7 @@ namespace QuadeDor.Tests
         {
             var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 sql.Contains("tRechte") ? drariLin.Tests.FakeConnection.Row("kRecht", 107)
-                : sql.StartsWith("INSERT INTO dbo.tStatistikvorlage", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("k", 12) : null);
+                : sql.StartsWith("INSERT INTO dbo.tStatistikvorlagenserialisierung", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("k", 12) : null);
             prireTec.DB.Verbindung = () => fake;
             try
             {
@@ -109,10 +109,10 @@ namespace QuadeDor.Tests
                 });
 
                 Assert.That(dialoge, Is.EqualTo(new[] { "InputBoxForm" }));
-                var gespeichert = fake.Sent("INSERT INTO dbo.tStatistikvorlage").Single();
+                var gespeichert = fake.Sent("INSERT INTO dbo.tStatistikvorlagenserialisierung").Single();
                 Assert.That(new[] { gespeichert["@cName"], gespeichert["@kStatistikAuswertungstyp"], gespeichert["@cSpaltennameX"], gespeichert["@cZeitraum"] },
                     Is.EqualTo(new object[] { "Bestellungen je Monat", 1003, "Monat", "DieserMonat" }));
-                Assert.That(fake.Statements.Last().Key, Does.Contain("FROM dbo.tStatistikvorlage"));
+                Assert.That(fake.Statements.Last().Key, Does.Contain("FROM dbo.tStatistikvorlagenserialisierung"));
             }
             finally
             {
@@ -152,10 +152,10 @@ namespace QuadeDor.Tests
         {
             if (sql.Contains("tRechte"))
                 return drariLin.Tests.FakeConnection.Row("kRecht", 107);
-            if (sql.Contains("FROM dbo.tStatistikVorlageOrdner"))
-                return drariLin.Tests.FakeConnection.Row("kStatistikVorlageOrdner", 4, "kOberordner", 0, "cName", "Verkauf");
-            if (sql.Contains("FROM dbo.tStatistikvorlage"))
-                return drariLin.Tests.FakeConnection.Row("kStatistikVorlage", 9, "kStatistikAuswertungstyp", 1002, "kStatistikVorlageOrdner", 4,
+            if (sql.Contains("FROM dbo.tStatistikbenutzerordner"))
+                return drariLin.Tests.FakeConnection.Row("kStatistikBenutzerordner", 4, "kStatistikBenutzerordnerVater", 0, "cName", "Verkauf");
+            if (sql.Contains("FROM dbo.tStatistikvorlagenserialisierung"))
+                return drariLin.Tests.FakeConnection.Row("kStatistikvorlagenserialisierung", 9, "kStatistikAuswertungstyp", 1002, "kStatistikBenutzerordner", 4,
                     "cName", "Umsatz je Firma", "cBeschreibung", "", "cSpaltennameX", "Monat", "cSpaltennameSeries", "Firma", "cZeitraum", "LetzterMonat");
             return null;
         }

@@ -2,7 +2,7 @@ namespace prireTec.classes.solsaTec
 {
     /// <summary>
     /// A folder of the statistics' own templates, under its parent folder (0: top level). The new statistics keep their
-    /// folders in tStatistikVorlageOrdner (README: the statistics engine).
+    /// folders in tStatistikbenutzerordner (README: the statistics engine).
     /// </summary>
     public class cylatroStatistikbenutzerordner
     {

@@ -7,7 +7,8 @@ using prireTec.classes.solsaTec;
 namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
 {
     /// <summary>
-    /// The folders of the statistics' templates, from dbo.tStatistikVorlageOrdner.
+    /// The folders of the statistics' templates, from dbo.tStatistikbenutzerordner (the old statistics keep theirs apart, in
+    /// tStatistikVorlageOrdner).
     /// </summary>
     public sealed class EigeneOrdnerVerwaltung
     {
@@ -15,12 +16,12 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
 
         public List<cylatroStatistikbenutzerordner> GetOrdner()
         {
-            return DB.getDataRows("SELECT kStatistikVorlageOrdner, kOberordner, cName FROM dbo.tStatistikVorlageOrdner ORDER BY cName")
+            return DB.getDataRows("SELECT kStatistikBenutzerordner, kStatistikBenutzerordnerVater, cName FROM dbo.tStatistikbenutzerordner ORDER BY cName")
                 .Rows.Cast<DataRow>()
                 .Select(zeile => new cylatroStatistikbenutzerordner
                 {
-                    kStatistikBenutzerordner = (int)zeile["kStatistikVorlageOrdner"],
-                    kStatistikBenutzerordnerVater = (int)zeile["kOberordner"],
+                    kStatistikBenutzerordner = (int)zeile["kStatistikBenutzerordner"],
+                    kStatistikBenutzerordnerVater = (int)zeile["kStatistikBenutzerordnerVater"],
                     cName = zeile["cName"].ToString()
                 })
                 .ToList();

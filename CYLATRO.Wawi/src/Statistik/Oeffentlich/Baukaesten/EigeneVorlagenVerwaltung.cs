@@ -12,10 +12,11 @@ using prireTec;
 namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
 {
     /// <summary>
-    /// The statistics' own templates, kept in dbo.tStatistikvorlage as this project chose (README: the statistics
-    /// engine): the formula's key in kStatistikAuswertungstyp (the catalogue's keys, from 1001, beside the old
-    /// statistics' evaluation types), the grouping and the fanning out by name in cSpaltennameX and cSpaltennameSeries,
-    /// the period in cZeitraum (its type, for the last n units "Dynamisch;unit;n"), the folder in kStatistikVorlageOrdner.
+    /// The statistics' own templates, kept under their key kStatistikvorlagenserialisierung in
+    /// dbo.tStatistikvorlagenserialisierung, apart from the old statistics' tStatistikvorlage; its other columns are this
+    /// project's choice (README: the statistics engine): the formula's key in kStatistikAuswertungstyp (the catalogue's
+    /// keys, from 1001), the grouping and the fanning out by name in cSpaltennameX and cSpaltennameSeries, the period in
+    /// cZeitraum (its type, for the last n units "Dynamisch;unit;n"), the folder in kStatistikBenutzerordner.
     /// </summary>
     public sealed class EigeneVorlagenVerwaltung
     {
@@ -27,8 +28,8 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
             var formeln = BaukastenAuswertungsModule.Alle.SelectMany(m => m.Kategorien).SelectMany(k => k.Formeln).Select(f => f.Id).ToList();
             var parameter = DB.CreateAnonymousParameters("Formel", formeln).ToArray();
             return DB.getDataRows(
-                    "SELECT kStatistikVorlage, kStatistikAuswertungstyp, kStatistikVorlageOrdner, cName, cBeschreibung, cSpaltennameX, cSpaltennameSeries, cZeitraum"
-                    + " FROM dbo.tStatistikvorlage WHERE kStatistikAuswertungstyp IN (" + string.Join(", ", parameter.Select(p => p.Name)) + ") ORDER BY cName",
+                    "SELECT kStatistikvorlagenserialisierung, kStatistikAuswertungstyp, kStatistikBenutzerordner, cName, cBeschreibung, cSpaltennameX, cSpaltennameSeries, cZeitraum"
+                    + " FROM dbo.tStatistikvorlagenserialisierung WHERE kStatistikAuswertungstyp IN (" + string.Join(", ", parameter.Select(p => p.Name)) + ") ORDER BY cName",
                     parameter)
                 .Rows.Cast<DataRow>()
                 .Select(Lade)
@@ -41,9 +42,9 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
             var zeitraum = vorlage.BausteinZeitlicheEinschraenkung;
             var parameter = new[]
             {
-                new pelriTix("@kStatistikVorlage", vorlage.EigeneVorlagenId),
+                new pelriTix("@kStatistikvorlagenserialisierung", vorlage.EigeneVorlagenId),
                 new pelriTix("@kStatistikAuswertungstyp", vorlage.Auswertungsformel.Id),
-                new pelriTix("@kStatistikVorlageOrdner", vorlage.OrdnerId),
+                new pelriTix("@kStatistikBenutzerordner", vorlage.OrdnerId),
                 new pelriTix("@kBenutzer", DB.kAngemeldeterBenutzer),
                 new pelriTix("@cName", vorlage.Name),
                 new pelriTix("@cBeschreibung", vorlage.EigeneBeschreibung ?? string.Empty),
@@ -56,15 +57,15 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
             if (vorlage.EigeneVorlagenId > 0)
             {
                 DB.executeCommandSQL(
-                    "UPDATE dbo.tStatistikvorlage SET kStatistikAuswertungstyp = @kStatistikAuswertungstyp, kStatistikVorlageOrdner = @kStatistikVorlageOrdner,"
+                    "UPDATE dbo.tStatistikvorlagenserialisierung SET kStatistikAuswertungstyp = @kStatistikAuswertungstyp, kStatistikBenutzerordner = @kStatistikBenutzerordner,"
                     + " cName = @cName, cBeschreibung = @cBeschreibung, cSpaltennameX = @cSpaltennameX, cSpaltennameSeries = @cSpaltennameSeries,"
-                    + " cZeitraum = @cZeitraum WHERE kStatistikVorlage = @kStatistikVorlage", parameter);
+                    + " cZeitraum = @cZeitraum WHERE kStatistikvorlagenserialisierung = @kStatistikvorlagenserialisierung", parameter);
                 return;
             }
 
             vorlage.EigeneVorlagenId = Convert.ToInt32(DB.getScalar(
-                "INSERT INTO dbo.tStatistikvorlage (kStatistikAuswertungstyp, kStatistikVorlageOrdner, kBenutzer, cName, cBeschreibung, cSpaltennameX,"
-                + " cSpaltennameSeries, cZeitraum) VALUES (@kStatistikAuswertungstyp, @kStatistikVorlageOrdner, @kBenutzer, @cName, @cBeschreibung,"
+                "INSERT INTO dbo.tStatistikvorlagenserialisierung (kStatistikAuswertungstyp, kStatistikBenutzerordner, kBenutzer, cName, cBeschreibung, cSpaltennameX,"
+                + " cSpaltennameSeries, cZeitraum) VALUES (@kStatistikAuswertungstyp, @kStatistikBenutzerordner, @kBenutzer, @cName, @cBeschreibung,"
                 + " @cSpaltennameX, @cSpaltennameSeries, @cZeitraum); SELECT CAST(SCOPE_IDENTITY() AS INT)", parameter));
         }
 
@@ -80,11 +81,11 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
                 einschraenkung.DynamischeAnzahl = anzahl;
             }
 
-            return new StatistikAuswertungsVorlage((int)zeile["kStatistikVorlage"])
+            return new StatistikAuswertungsVorlage((int)zeile["kStatistikvorlagenserialisierung"])
             {
                 Name = zeile["cName"].ToString(),
                 EigeneBeschreibung = zeile["cBeschreibung"].ToString(),
-                OrdnerId = (int)zeile["kStatistikVorlageOrdner"],
+                OrdnerId = (int)zeile["kStatistikBenutzerordner"],
                 Auswertungsformel = formel,
                 GewaehlteGruppierung = Feld(zeile["cSpaltennameX"]),
                 GewaehlteAuffaecherung = Feld(zeile["cSpaltennameSeries"]),

@@ -24,7 +24,7 @@ namespace CYLATRO.Statistik.Oeffentlich.Models
 
         public string EigeneBeschreibung { get; set; } = string.Empty;
 
-        /// <summary>The folder the template is kept in (tStatistikVorlageOrdner), 0 for none.</summary>
+        /// <summary>The folder the template is kept in (tStatistikbenutzerordner), 0 for none.</summary>
         public int OrdnerId { get; set; }
 
         /// <summary>A stored template whose formula the catalogue does not hold.</summary>

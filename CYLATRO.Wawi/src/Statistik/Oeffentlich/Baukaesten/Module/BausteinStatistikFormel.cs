@@ -17,7 +17,7 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten.Module
             Datentyp = datentyp;
         }
 
-        /// <summary>The formula's key, which a stored template keeps (tStatistikvorlage.kStatistikAuswertungstyp).</summary>
+        /// <summary>The formula's key, which a stored template keeps (tStatistikvorlagenserialisierung.kStatistikAuswertungstyp).</summary>
         public int Id { get; }
 
         public BausteinModulKategorie Kategorie { get; }
