@@ -42,10 +42,5 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten.Module
         public IReadOnlyDictionary<IStatistikfilter, string> Filterspalten { get; }
 
         public List<BausteinModulKategorie> Kategorien { get; } = new List<BausteinModulKategorie>();
-
-        public override string ToString()
-        {
-            return Name;
-        }
     }
 }

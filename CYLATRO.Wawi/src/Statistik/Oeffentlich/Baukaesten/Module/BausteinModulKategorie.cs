@@ -18,10 +18,5 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten.Module
         public string Name { get; }
 
         public List<BausteinStatistikFormel> Formeln { get; } = new List<BausteinStatistikFormel>();
-
-        public override string ToString()
-        {
-            return Name;
-        }
     }
 }

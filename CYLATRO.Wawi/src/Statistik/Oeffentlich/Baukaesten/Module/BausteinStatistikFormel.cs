@@ -29,10 +29,5 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten.Module
         public string Aggregat { get; }
 
         public SpaltenDatenTyp Datentyp { get; }
-
-        public override string ToString()
-        {
-            return Name;
-        }
     }
 }

@@ -14,10 +14,5 @@ namespace CYLATRO.Statistik.Oeffentlich.Bausteine.Auswahl
         public Gruppierungsspalte Gruppierungsspalte { get; }
 
         public string Name { get; }
-
-        public override string ToString()
-        {
-            return Name;
-        }
     }
 }

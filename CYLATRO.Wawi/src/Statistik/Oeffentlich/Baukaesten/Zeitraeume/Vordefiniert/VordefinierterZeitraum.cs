@@ -16,10 +16,5 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten.Zeitraeume.Vordefiniert
         public string Name { get; }
 
         public ZeitraumTemplateTyp ZeitraumTemplateTyp { get; }
-
-        public override string ToString()
-        {
-            return Name;
-        }
     }
 }
