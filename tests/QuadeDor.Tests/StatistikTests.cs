@@ -57,11 +57,10 @@ namespace QuadeDor.Tests
                 ((ElementAction<BaumKnoten, StatistikAuswertungsVorlage>)form.SelektierterVorlageChangedAction).Fire(knoten);
                 Assert.That(form.AllgemeineEinstellungenModel.Gruppierung.Name, Is.EqualTo("Monat"));
                 Assert.That(form.AllgemeineEinstellungenModel.Auffaecherung.Name, Is.EqualTo("Firma"));
-                // Only the orders of the checked company count.
+                // The template's stored filter shows on the filter tab: only the orders of the checked company count.
                 var firma = form.DataSource.FilterSource.FilterGruppierungen.Gruppen.SelectMany(g => g.ListenFilterList)
                     .Single(f => f.Filter.Typ == BaukastenVerfuegbareFilter.BestellungFirmaFilter);
-                firma.Einschliessen = true;
-                firma.Single().Ausgewaehlt = true;
+                Assert.That((firma.Einschliessen, firma.Single().Ausgewaehlt), Is.EqualTo((true, true)));
 
                 ((SimpleAction)form.AuswertungStartenAction).Fire();
 
@@ -85,11 +84,13 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void Statistikverwaltung_AFormulasSettings_AreStoredAsANewTemplateUnderTheGivenName()
+        public void Statistikverwaltung_AFormulasSettingsAndFilters_AreStoredAsANewTemplateUnderTheGivenName()
         {
             var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 sql.Contains("tRechte") ? drariLin.Tests.FakeConnection.Row("kRecht", 107)
-                : sql.StartsWith("INSERT INTO dbo.tStatistikvorlage", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("k", 12) : null);
+                : sql.StartsWith("INSERT INTO dbo.tStatistikvorlage", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("k", 12)
+                : sql.StartsWith("SELECT Werte.Id", StringComparison.Ordinal) && sql.Contains("FROM dbo.tLieferant") ? drariLin.Tests.FakeConnection.Row("Id", 3, "DisplayValue", "Großhandel")
+                : null);
             prireTec.DB.Verbindung = () => fake;
             try
             {
@@ -97,11 +98,15 @@ namespace QuadeDor.Tests
                 new CQuadeDor().CYLATRO_Statistikverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd);
                 var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
 
-                // The user picks the purchase orders' count in the module tree and saves it as a template.
+                // The user picks the purchase orders' count in the module tree, leaves out a supplier and saves it as a template.
                 var baum = Alle(form).OfType<CYLATRO.Common.Forms.ListView.DataTreeView>()
                     .Single(b => b.DataSource is IEnumerable<ITreeNode> knoten && knoten.OfType<FormelTreeNode>().Any());
                 Assert.That(baum.Handle, Is.Not.EqualTo(IntPtr.Zero));
                 baum.SelectedItem = ((IEnumerable<ITreeNode>)baum.DataSource).OfType<FormelTreeNode>().Single(k => k.Formel.Id == 1003);
+                var lieferant = form.DataSource.FilterSource.FilterGruppierungen.Gruppen.SelectMany(g => g.ListenFilterList)
+                    .Single(f => f.Filter.Typ == BaukastenVerfuegbareFilter.EinkaufLieferantFilter);
+                lieferant.Ausschliessen = true;
+                lieferant.Single().Ausgewaehlt = true;
                 var dialoge = LagerEinsprungTests.SchliesseDialoge(() => ((SimpleAction)form.SpeichereNeueVorlage).Fire(), dialog =>
                 {
                     Alle(dialog).OfType<TextBox>().Single().Text = "Bestellungen je Monat";
@@ -112,6 +117,8 @@ namespace QuadeDor.Tests
                 var gespeichert = fake.Sent("INSERT INTO dbo.tStatistikvorlage").Single();
                 Assert.That(new[] { gespeichert["@cName"], gespeichert["@kStatistikAuswertungstyp"], gespeichert["@cSpaltennameX"], gespeichert["@cZeitraum"] },
                     Is.EqualTo(new object[] { "Bestellungen je Monat", 1003, "Monat", "DieserMonat" }));
+                var filter = fake.Sent("INSERT INTO dbo.tStatistikSteuerelement").Single();
+                Assert.That(new[] { filter["@kStatistikVorlage"], filter["@cName"], filter["@cValue"] }, Is.EqualTo(new object[] { 12, "Lieferant", "-3" }));
                 Assert.That(fake.Statements.Last().Key, Does.Contain("FROM dbo.tStatistikvorlage"));
             }
             finally
@@ -147,13 +154,18 @@ namespace QuadeDor.Tests
             }
         }
 
-        /// <summary>The right to the statistics, a folder and a stored template in it (orders' net sum by month and company, last month).</summary>
+        /// <summary>
+        /// The right to the statistics, a folder and a stored template in it (orders' net sum by month and company, last
+        /// month, of company 2).
+        /// </summary>
         private static DataTable GespeicherteVorlage(string sql)
         {
             if (sql.Contains("tRechte"))
                 return drariLin.Tests.FakeConnection.Row("kRecht", 107);
             if (sql.Contains("FROM dbo.tStatistikVorlageOrdner"))
                 return drariLin.Tests.FakeConnection.Row("kStatistikVorlageOrdner", 4, "kOberordner", 0, "cName", "Verkauf");
+            if (sql.Contains("FROM dbo.tStatistikSteuerelement"))
+                return drariLin.Tests.FakeConnection.Row("kStatistikVorlage", 9, "cName", "Firma", "cValue", "+2");
             if (sql.Contains("FROM dbo.tStatistikvorlage"))
                 return drariLin.Tests.FakeConnection.Row("kStatistikVorlage", 9, "kStatistikAuswertungstyp", 1002, "kStatistikVorlageOrdner", 4,
                     "cName", "Umsatz je Firma", "cBeschreibung", "", "cSpaltennameX", "Monat", "cSpaltennameSeries", "Firma", "cZeitraum", "LetzterMonat");

@@ -29,7 +29,11 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         form.HandleCreated += (_, _) => DataSource.VorlagenDs.Lade();
         form.SelektierterVorlageChangedAction.Run += (_, e) => WaehleVorlage(e.Element);
         form.SelektierteFormelChangedAction.Run += (_, e) => WaehleFormel(e.Element);
-        form.AktualisiereVorlage.Run += (_, e) => EigeneVorlagenVerwaltung.Instance.SaveVorlage(e.Element);
+        form.AktualisiereVorlage.Run += (_, e) =>
+        {
+            UebernimmFilter(e.Element);
+            EigeneVorlagenVerwaltung.Instance.SaveVorlage(e.Element);
+        };
         form.SpeichereNeueVorlage.Run += (_, _) => SpeichereNeueVorlage();
         form.AuswertungStartenAction.Run += (_, _) => Auswerten();
         form.AuswahlZuruecksetzenAction.Run += (_, _) => VerwirfAenderungen();
@@ -67,15 +71,24 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         }
 
         _vorlage = vorlage;
-        DataSource.FilterSource.FilterGruppierungen = vorlage.IsBroken ? null : new VerfuegbareVorlagenFilterList(vorlage.Auswertungsformel.Modul);
+        var filter = vorlage.IsBroken ? null : new VerfuegbareVorlagenFilterList(vorlage.Auswertungsformel.Modul);
+        filter?.Uebernimm(vorlage.FilterList);
+        DataSource.FilterSource.FilterGruppierungen = filter;
         Form.AllgemeineEinstellungenModel = new AllgemeineEinstellungenModel(vorlage);
         Form.ChartTitel = vorlage.Name;
         DataSource.KannAuswertungStarten = !vorlage.IsBroken;
     }
 
+    /// <summary>The filters set on the filter tab become the template's.</summary>
+    private void UebernimmFilter(StatistikAuswertungsVorlage vorlage)
+    {
+        vorlage.FilterList.Clear();
+        vorlage.FilterList.AddRange(DataSource.FilterSource.FilterGruppierungen?.AusgewaehlteFilter() ?? Enumerable.Empty<CYLATRO.Statistik.Logik.Filter.AusgewaehlterFilter>());
+    }
+
     /// <summary>
-    /// Discards the changes to the chosen template's settings: a stored template gets its stored settings again, a
-    /// formula's new template the standard ones.
+    /// Discards the changes to the chosen template's settings: a stored template gets its stored settings and filters
+    /// again, a formula's new template the standard ones.
     /// </summary>
     private void VerwirfAenderungen()
     {
@@ -105,6 +118,8 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         vorlage.SortierungsTyp = gespeichert.SortierungsTyp;
         vorlage.Anzahl = gespeichert.Anzahl;
         vorlage.AlleDatenAusgeben = gespeichert.AlleDatenAusgeben;
+        vorlage.FilterList.Clear();
+        vorlage.FilterList.AddRange(gespeichert.FilterList);
         WaehleVorlage(vorlage);
     }
 
@@ -117,7 +132,7 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         }
 
         var zeitraum = _vorlage.BausteinZeitlicheEinschraenkung;
-        EigeneVorlagenVerwaltung.Instance.SaveVorlage(new StatistikAuswertungsVorlage(0)
+        var neueVorlage = new StatistikAuswertungsVorlage(0)
         {
             Name = name,
             OrdnerId = _vorlage.OrdnerId,
@@ -130,7 +145,9 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
                 DynamischeAnzahl = zeitraum.DynamischeAnzahl
             },
             OptionaleEinstellungen = _vorlage.OptionaleEinstellungen
-        });
+        };
+        UebernimmFilter(neueVorlage);
+        EigeneVorlagenVerwaltung.Instance.SaveVorlage(neueVorlage);
         DataSource.VorlagenDs.Lade();
     }
 
@@ -141,8 +158,7 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         DataSource.StatusText = _vorlage.Name;
         try
         {
-            _vorlage.FilterList.Clear();
-            _vorlage.FilterList.AddRange(DataSource.FilterSource.FilterGruppierungen?.AusgewaehlteFilter() ?? Enumerable.Empty<CYLATRO.Statistik.Logik.Filter.AusgewaehlterFilter>());
+            UebernimmFilter(_vorlage);
             var ergebnis = AuswertungsVorlageFactory.StarteAuswertung(_vorlage);
             var zeitraum = _vorlage.BausteinZeitlicheEinschraenkung;
             DataSource.ErgebnisVorlage.DetaillierteInformationen = _vorlage.Auswertungsformel.Modul.Name + ": " + _vorlage.Auswertungsformel.Name

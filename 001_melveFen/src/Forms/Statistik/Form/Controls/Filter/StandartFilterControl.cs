@@ -45,6 +45,7 @@ public partial class StandartFilterControl : cylatroUserControl, ILocalizable
             // empty-list message falls back to an empty string.
             _binder.DataSource = value;
             _dataListView.DataSource = value;
+            foreach (ListViewItem item in dlvItems.Items) item.Checked = ((FilterWertListViewItem)item.Tag).Ausgewaehlt;
             _dataListView.ListView.EmptyListMessage = value?.ListViewEmptyMessage ?? string.Empty;
         }
     }

@@ -4,7 +4,9 @@ using System.Linq;
 using CYLATRO.Framework.Core.Tools.Reflection;
 using CYLATRO.Statistik.Logik.Filter;
 using CYLATRO.Statistik.Oeffentlich.Baukaesten.Module;
+using melveFen.Forms.Statistik.Form.Models;
 using melveFen.Forms.Statistik.Schablonen;
+using melveFen.Forms.Statistik.Schablonen.Filter.Filtertypen;
 using talteNor.Actions;
 
 namespace melveFen.Forms.Statistik.Form.Verwaltung.Models;
@@ -37,6 +39,35 @@ public class VerfuegbareVorlagenFilterList
 
     private IEnumerable<BasisFilterViewModel> AlleFilter =>
         Gruppen.SelectMany(gruppe => gruppe.ListenFilterList.Cast<BasisFilterViewModel>().Concat(gruppe.GuiFilter));
+
+    /// <summary>
+    /// Shows a template's filters: each filter's mode, a list filter's values checked, a picked filter's values with
+    /// their names.
+    /// </summary>
+    public void Uebernimm(IEnumerable<AusgewaehlterFilter> filterList)
+    {
+        foreach (var ausgewaehlt in filterList)
+        {
+            var filter = AlleFilter.FirstOrDefault(f => f.Filter.Typ == ausgewaehlt.Filter);
+            if (filter == null)
+            {
+                continue;
+            }
+
+            filter.Einschliessen = !ausgewaehlt.Ausschliessen;
+            filter.Ausschliessen = ausgewaehlt.Ausschliessen;
+            if (filter is GuiFilterViewModel)
+            {
+                ((IGuiListenFilter)filter.Filter).LadeNamen(ausgewaehlt.Werte).ForEach(wert => filter.Add(new FilterWertListViewItem(wert)));
+                continue;
+            }
+
+            foreach (var wert in filter.Where(wert => ausgewaehlt.Werte.Any(id => Equals(id?.ToString(), wert.Id?.ToString()))))
+            {
+                wert.Ausgewaehlt = true;
+            }
+        }
+    }
 
     /// <summary>
     /// The filters that are on, with their values, as the evaluation applies them: a list filter's checked values, a
