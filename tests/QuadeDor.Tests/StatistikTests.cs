@@ -88,7 +88,7 @@ namespace QuadeDor.Tests
         {
             var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 sql.Contains("tRechte") ? drariLin.Tests.FakeConnection.Row("kRecht", 107)
-                : sql.StartsWith("INSERT INTO dbo.tStatistikvorlage", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("k", 12)
+                : sql.StartsWith("INSERT INTO dbo.tStatistikvorlagenserialisierung", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("k", 12)
                 : sql.StartsWith("SELECT Werte.Id", StringComparison.Ordinal) && sql.Contains("FROM dbo.tLieferant") ? drariLin.Tests.FakeConnection.Row("Id", 3, "DisplayValue", "Großhandel")
                 : null);
             prireTec.DB.Verbindung = () => fake;
@@ -114,12 +114,10 @@ namespace QuadeDor.Tests
                 });
 
                 Assert.That(dialoge, Is.EqualTo(new[] { "InputBoxForm" }));
-                var gespeichert = fake.Sent("INSERT INTO dbo.tStatistikvorlage").Single();
-                Assert.That(new[] { gespeichert["@cName"], gespeichert["@kStatistikAuswertungstyp"], gespeichert["@cSpaltennameX"], gespeichert["@cZeitraum"] },
-                    Is.EqualTo(new object[] { "Bestellungen je Monat", 1003, "Monat", "DieserMonat" }));
-                var filter = fake.Sent("INSERT INTO dbo.tStatistikSteuerelement").Single();
-                Assert.That(new[] { filter["@kStatistikVorlage"], filter["@cName"], filter["@cValue"] }, Is.EqualTo(new object[] { 12, "Lieferant", "-3" }));
-                Assert.That(fake.Statements.Last().Key, Does.Contain("FROM dbo.tStatistikvorlage"));
+                var gespeichert = fake.Sent("INSERT INTO dbo.tStatistikvorlagenserialisierung").Single();
+                Assert.That(new[] { gespeichert["@cName"], gespeichert["@kStatistikAuswertungstyp"], gespeichert["@cSpaltennameX"], gespeichert["@cZeitraum"], gespeichert["@cFilter"] },
+                    Is.EqualTo(new object[] { "Bestellungen je Monat", 1003, "Monat", "DieserMonat", "Lieferant=-3" }));
+                Assert.That(fake.Statements.Last().Key, Does.Contain("FROM dbo.tStatistikvorlagenserialisierung"));
             }
             finally
             {
@@ -162,13 +160,12 @@ namespace QuadeDor.Tests
         {
             if (sql.Contains("tRechte"))
                 return drariLin.Tests.FakeConnection.Row("kRecht", 107);
-            if (sql.Contains("FROM dbo.tStatistikVorlageOrdner"))
-                return drariLin.Tests.FakeConnection.Row("kStatistikVorlageOrdner", 4, "kOberordner", 0, "cName", "Verkauf");
-            if (sql.Contains("FROM dbo.tStatistikSteuerelement"))
-                return drariLin.Tests.FakeConnection.Row("kStatistikVorlage", 9, "cName", "Firma", "cValue", "+2");
-            if (sql.Contains("FROM dbo.tStatistikvorlage"))
-                return drariLin.Tests.FakeConnection.Row("kStatistikVorlage", 9, "kStatistikAuswertungstyp", 1002, "kStatistikVorlageOrdner", 4,
-                    "cName", "Umsatz je Firma", "cBeschreibung", "", "cSpaltennameX", "Monat", "cSpaltennameSeries", "Firma", "cZeitraum", "LetzterMonat");
+            if (sql.Contains("FROM dbo.tStatistikbenutzerordner"))
+                return drariLin.Tests.FakeConnection.Row("kStatistikBenutzerordner", 4, "kStatistikBenutzerordnerVater", 0, "cName", "Verkauf");
+            if (sql.Contains("FROM dbo.tStatistikvorlagenserialisierung"))
+                return drariLin.Tests.FakeConnection.Row("kStatistikvorlagenserialisierung", 9, "kStatistikAuswertungstyp", 1002, "kStatistikBenutzerordner", 4,
+                    "cName", "Umsatz je Firma", "cBeschreibung", "", "cSpaltennameX", "Monat", "cSpaltennameSeries", "Firma", "cZeitraum", "LetzterMonat",
+                    "cFilter", "Firma=+2");
             return null;
         }
 
