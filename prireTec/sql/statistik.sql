@@ -90,5 +90,6 @@ CREATE TABLE dbo.tStatistikvorlagenserialisierung (
     cBeschreibung NVARCHAR(MAX) NOT NULL DEFAULT N'',
     cSpaltennameX NVARCHAR(255) NOT NULL,      -- the grouping (Tag, Monat, Jahr, Firma)
     cSpaltennameSeries NVARCHAR(255) NOT NULL, -- the fanning out (Keine or a grouping)
-    cZeitraum NVARCHAR(255) NOT NULL           -- the period's type; the last n units "Dynamisch;unit;n"
+    cZeitraum NVARCHAR(255) NOT NULL,          -- the period's type; the last n units "Dynamisch;unit;n"
+    cFilter NVARCHAR(MAX) NOT NULL DEFAULT N'' -- the filters, a line each: name=+keys (kept) or name=-keys (left out), keys separated by ;
 );
