@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using CYLATRO.Statistik.Logik.Filter;
 using CYLATRO.Statistik.Oeffentlich.Baukaesten.Module;
 using CYLATRO.Statistik.Oeffentlich.Baukaesten.Zeitraeume.Dynamisch;
 using CYLATRO.Statistik.Oeffentlich.Baukaesten.ZeitraumTemplates;
@@ -12,38 +13,40 @@ using prireTec;
 namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
 {
     /// <summary>
-    /// The statistics' own templates, kept in dbo.tStatistikvorlage as this project chose (README: the statistics
-    /// engine): the formula's key in kStatistikAuswertungstyp (the catalogue's keys, from 1001, beside the old
-    /// statistics' evaluation types), the grouping and the fanning out by name in cSpaltennameX and cSpaltennameSeries,
-    /// the period in cZeitraum (its type, for the last n units "Dynamisch;unit;n"), the folder in kStatistikVorlageOrdner.
+    /// The statistics' own templates, kept under their key kStatistikvorlagenserialisierung in
+    /// dbo.tStatistikvorlagenserialisierung, apart from the old statistics' tStatistikvorlage; its other columns are this
+    /// project's choice (README: the statistics engine): the formula's key in kStatistikAuswertungstyp (the catalogue's
+    /// keys, from 1001), the grouping and the fanning out by name in cSpaltennameX and cSpaltennameSeries, the period in
+    /// cZeitraum (its type, for the last n units "Dynamisch;unit;n"), the folder in kStatistikBenutzerordner, the filters in
+    /// cFilter (a line each: the filter's name, "=", then "+" kept or "-" left out and the keys separated by ";").
     /// </summary>
     public sealed class EigeneVorlagenVerwaltung
     {
         public static EigeneVorlagenVerwaltung Instance { get; } = new EigeneVorlagenVerwaltung();
 
-        /// <summary>The templates whose formula the catalogue holds, by name.</summary>
+        /// <summary>The templates whose formula the catalogue holds, by name, with their filters.</summary>
         public List<StatistikAuswertungsVorlage> GetVorlagen()
         {
             var formeln = BaukastenAuswertungsModule.Alle.SelectMany(m => m.Kategorien).SelectMany(k => k.Formeln).Select(f => f.Id).ToList();
             var parameter = DB.CreateAnonymousParameters("Formel", formeln).ToArray();
             return DB.getDataRows(
-                    "SELECT kStatistikVorlage, kStatistikAuswertungstyp, kStatistikVorlageOrdner, cName, cBeschreibung, cSpaltennameX, cSpaltennameSeries, cZeitraum"
-                    + " FROM dbo.tStatistikvorlage WHERE kStatistikAuswertungstyp IN (" + string.Join(", ", parameter.Select(p => p.Name)) + ") ORDER BY cName",
+                    "SELECT kStatistikvorlagenserialisierung, kStatistikAuswertungstyp, kStatistikBenutzerordner, cName, cBeschreibung, cSpaltennameX, cSpaltennameSeries, cZeitraum, cFilter"
+                    + " FROM dbo.tStatistikvorlagenserialisierung WHERE kStatistikAuswertungstyp IN (" + string.Join(", ", parameter.Select(p => p.Name)) + ") ORDER BY cName",
                     parameter)
                 .Rows.Cast<DataRow>()
                 .Select(Lade)
                 .ToList();
         }
 
-        /// <summary>Stores the template: a new one (key 0) gets its key.</summary>
+        /// <summary>Stores the template with its filters: a new one (key 0) gets its key.</summary>
         public void SaveVorlage(StatistikAuswertungsVorlage vorlage)
         {
             var zeitraum = vorlage.BausteinZeitlicheEinschraenkung;
             var parameter = new[]
             {
-                new pelriTix("@kStatistikVorlage", vorlage.EigeneVorlagenId),
+                new pelriTix("@kStatistikvorlagenserialisierung", vorlage.EigeneVorlagenId),
                 new pelriTix("@kStatistikAuswertungstyp", vorlage.Auswertungsformel.Id),
-                new pelriTix("@kStatistikVorlageOrdner", vorlage.OrdnerId),
+                new pelriTix("@kStatistikBenutzerordner", vorlage.OrdnerId),
                 new pelriTix("@kBenutzer", DB.kAngemeldeterBenutzer),
                 new pelriTix("@cName", vorlage.Name),
                 new pelriTix("@cBeschreibung", vorlage.EigeneBeschreibung ?? string.Empty),
@@ -51,21 +54,23 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
                 new pelriTix("@cSpaltennameSeries", vorlage.GewaehlteAuffaecherung.Gruppierungsspalte.ToString()),
                 new pelriTix("@cZeitraum", zeitraum.ZeitraumTemplateTyp == ZeitraumTemplateTyp.Dynamisch
                     ? "Dynamisch;" + zeitraum.DynamischerTyp + ";" + zeitraum.DynamischeAnzahl
-                    : zeitraum.ZeitraumTemplateTyp.ToString())
+                    : zeitraum.ZeitraumTemplateTyp.ToString()),
+                new pelriTix("@cFilter", string.Join("\n", vorlage.FilterList.Select(filter =>
+                    filter.Filter.Name + "=" + (filter.Ausschliessen ? "-" : "+") + string.Join(";", filter.Werte))))
             };
             if (vorlage.EigeneVorlagenId > 0)
             {
                 DB.executeCommandSQL(
-                    "UPDATE dbo.tStatistikvorlage SET kStatistikAuswertungstyp = @kStatistikAuswertungstyp, kStatistikVorlageOrdner = @kStatistikVorlageOrdner,"
+                    "UPDATE dbo.tStatistikvorlagenserialisierung SET kStatistikAuswertungstyp = @kStatistikAuswertungstyp, kStatistikBenutzerordner = @kStatistikBenutzerordner,"
                     + " cName = @cName, cBeschreibung = @cBeschreibung, cSpaltennameX = @cSpaltennameX, cSpaltennameSeries = @cSpaltennameSeries,"
-                    + " cZeitraum = @cZeitraum WHERE kStatistikVorlage = @kStatistikVorlage", parameter);
+                    + " cZeitraum = @cZeitraum, cFilter = @cFilter WHERE kStatistikvorlagenserialisierung = @kStatistikvorlagenserialisierung", parameter);
                 return;
             }
 
             vorlage.EigeneVorlagenId = Convert.ToInt32(DB.getScalar(
-                "INSERT INTO dbo.tStatistikvorlage (kStatistikAuswertungstyp, kStatistikVorlageOrdner, kBenutzer, cName, cBeschreibung, cSpaltennameX,"
-                + " cSpaltennameSeries, cZeitraum) VALUES (@kStatistikAuswertungstyp, @kStatistikVorlageOrdner, @kBenutzer, @cName, @cBeschreibung,"
-                + " @cSpaltennameX, @cSpaltennameSeries, @cZeitraum); SELECT CAST(SCOPE_IDENTITY() AS INT)", parameter));
+                "INSERT INTO dbo.tStatistikvorlagenserialisierung (kStatistikAuswertungstyp, kStatistikBenutzerordner, kBenutzer, cName, cBeschreibung, cSpaltennameX,"
+                + " cSpaltennameSeries, cZeitraum, cFilter) VALUES (@kStatistikAuswertungstyp, @kStatistikBenutzerordner, @kBenutzer, @cName, @cBeschreibung,"
+                + " @cSpaltennameX, @cSpaltennameSeries, @cZeitraum, @cFilter); SELECT CAST(SCOPE_IDENTITY() AS INT)", parameter));
         }
 
         private static StatistikAuswertungsVorlage Lade(DataRow zeile)
@@ -80,17 +85,27 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
                 einschraenkung.DynamischeAnzahl = anzahl;
             }
 
-            return new StatistikAuswertungsVorlage((int)zeile["kStatistikVorlage"])
+            var vorlage = new StatistikAuswertungsVorlage((int)zeile["kStatistikvorlagenserialisierung"])
             {
                 Name = zeile["cName"].ToString(),
                 EigeneBeschreibung = zeile["cBeschreibung"].ToString(),
-                OrdnerId = (int)zeile["kStatistikVorlageOrdner"],
+                OrdnerId = (int)zeile["kStatistikBenutzerordner"],
                 Auswertungsformel = formel,
                 GewaehlteGruppierung = Feld(zeile["cSpaltennameX"]),
                 GewaehlteAuffaecherung = Feld(zeile["cSpaltennameSeries"]),
                 BausteinZeitlicheEinschraenkung = einschraenkung,
                 OptionaleEinstellungen = BaukastenAuswertungsModule.LadeOptionalVerfuegbareEinstellungen(formel)
             };
+            foreach (var teile in zeile["cFilter"].ToString().Split('\n').Select(z => z.Split('=')).Where(t => t.Length == 2 && t[1].Length > 1))
+            {
+                var filter = formel?.Modul.Filterspalten.Keys.FirstOrDefault(f => f.Name == teile[0]);
+                if (filter != null)
+                {
+                    vorlage.FilterList.Add(new AusgewaehlterFilter(filter, teile[1].Substring(1).Split(';'), teile[1][0] == '-'));
+                }
+            }
+
+            return vorlage;
         }
 
         private static BausteinAuswahlFeld Feld(object name)
