@@ -21,6 +21,10 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class StatistikTests
     {
+        /// <summary>The program's core runs before the area, as the start builds it (the area's messages come from it).</summary>
+        [SetUp]
+        public void Start() => melveFen.WawiKern.WawiKernStartup.Run(0, false);
+
         [Test]
         public void Statistikverwaltung_WithTheRight_OpensTheStatisticsWindow_ATemplateRunsAgainstTheDatabase()
         {
@@ -109,11 +113,13 @@ namespace QuadeDor.Tests
                 lieferant.Single().Ausgewaehlt = true;
                 var dialoge = LagerEinsprungTests.SchliesseDialoge(() => ((SimpleAction)form.SpeichereNeueVorlage).Fire(), dialog =>
                 {
+                    if (dialog is not melveFen.Forms.Statistik.Form.VorlagenVerwaltung.InputBoxForm)
+                        return;
                     Alle(dialog).OfType<TextBox>().Single().Text = "Bestellungen je Monat";
                     Alle(dialog).OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
                 });
 
-                Assert.That(dialoge, Is.EqualTo(new[] { "InputBoxForm" }));
+                Assert.That(dialoge, Is.EqualTo(new[] { "InputBoxForm", "MessageBoxForm" }));
                 var gespeichert = fake.Sent("INSERT INTO dbo.tStatistikvorlagenserialisierung").Single();
                 Assert.That(new[] { gespeichert["@cName"], gespeichert["@kStatistikAuswertungstyp"], gespeichert["@cSpaltennameX"], gespeichert["@cZeitraum"], gespeichert["@cFilter"] },
                     Is.EqualTo(new object[] { "Bestellungen je Monat", 1003, "Monat", "DieserMonat", "Lieferant=-3" }));
@@ -145,6 +151,32 @@ namespace QuadeDor.Tests
 
                 Assert.That(form.AllgemeineEinstellungenModel.Gruppierung.Name, Is.EqualTo("Monat"));
                 Assert.That(knoten.Vorlage.GewaehlteGruppierung.Name, Is.EqualTo("Monat"));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
+        public void Statistikverwaltung_AFailedEvaluation_IsShownAndEnds()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT Werte.Gruppe", StringComparison.Ordinal) ? throw new InvalidOperationException("Zeitüberschreitung") : GespeicherteVorlage(sql));
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                IntPtr hWnd = IntPtr.Zero;
+                new CQuadeDor().CYLATRO_Statistikverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd);
+                var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
+                melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.RefreshView();
+                var knoten = Alle(form).OfType<VorlagenPickerControl>().Single().DataSource.VorlagenOrdnerKnoten.OfType<VorlageKnoten>().Single();
+                ((ElementAction<BaumKnoten, StatistikAuswertungsVorlage>)form.SelektierterVorlageChangedAction).Fire(knoten);
+
+                var dialoge = LagerEinsprungTests.SchliesseDialoge(() => ((SimpleAction)form.AuswertungStartenAction).Fire());
+
+                Assert.That(dialoge, Is.EqualTo(new[] { "MessageBoxForm" }));
+                Assert.That((form.DataSource.IsExecuting, form.DataSource.StatusText), Is.EqualTo((false, string.Empty)));
             }
             finally
             {

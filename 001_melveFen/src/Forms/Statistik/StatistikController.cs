@@ -10,6 +10,9 @@ using melveFen.Forms.Statistik.Form.Verwaltung.Models;
 using melveFen.Forms.Statistik.Form.VorlagenVerwaltung;
 using melveFen.Forms.Statistik.GlobaleStatistik;
 using melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedList;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Contracts.Windows;
+using melveFen.Forms.Statistik.Resources;
 using talteNor.Actions;
 
 namespace melveFen.Forms.Statistik;
@@ -29,11 +32,7 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         form.HandleCreated += (_, _) => DataSource.VorlagenDs.Lade();
         form.SelektierterVorlageChangedAction.Run += (_, e) => WaehleVorlage(e.Element);
         form.SelektierteFormelChangedAction.Run += (_, e) => WaehleFormel(e.Element);
-        form.AktualisiereVorlage.Run += (_, e) =>
-        {
-            UebernimmFilter(e.Element);
-            EigeneVorlagenVerwaltung.Instance.SaveVorlage(e.Element);
-        };
+        form.AktualisiereVorlage.Run += (_, e) => AktualisiereVorlage(e.Element);
         form.SpeichereNeueVorlage.Run += (_, _) => SpeichereNeueVorlage();
         form.AuswertungStartenAction.Run += (_, _) => Auswerten();
         form.AuswahlZuruecksetzenAction.Run += (_, _) => VerwirfAenderungen();
@@ -78,6 +77,23 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         Form.ChartTitel = vorlage.Name;
         DataSource.KannAuswertungStarten = !vorlage.IsBroken;
     }
+
+    /// <summary>Stores the chosen template's settings and filters, and says so.</summary>
+    private void AktualisiereVorlage(StatistikAuswertungsVorlage vorlage)
+    {
+        try
+        {
+            UebernimmFilter(vorlage);
+            EigeneVorlagenVerwaltung.Instance.SaveVorlage(vorlage);
+            Meldungen.ShowMessage(StatistikResources.StatistikverwaltungForm_Message_Vorlage_Aktualisiert, false);
+        }
+        catch (Exception ex)
+        {
+            Meldungen.ShowError(ex, StatistikResources.StatistikverwaltungForm_Error_Vorlage_Aktualisieren_Title, StatistikResources.StatistikverwaltungForm_Error_Vorlage_Aktualisieren);
+        }
+    }
+
+    private IMessageWindowService Meldungen => this.GetDependencyResolver().GetInstance<IMessageWindowService>();
 
     /// <summary>The filters set on the filter tab become the template's.</summary>
     private void UebernimmFilter(StatistikAuswertungsVorlage vorlage)
@@ -146,16 +162,24 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
             },
             OptionaleEinstellungen = _vorlage.OptionaleEinstellungen
         };
-        UebernimmFilter(neueVorlage);
-        EigeneVorlagenVerwaltung.Instance.SaveVorlage(neueVorlage);
-        DataSource.VorlagenDs.Lade();
+        try
+        {
+            UebernimmFilter(neueVorlage);
+            EigeneVorlagenVerwaltung.Instance.SaveVorlage(neueVorlage);
+            DataSource.VorlagenDs.Lade();
+            Meldungen.ShowMessage(StatistikResources.StatistikverwaltungForm_Message_Vorlage_Speichern, false);
+        }
+        catch (Exception ex)
+        {
+            Meldungen.ShowError(ex, null, StatistikResources.StatistikverwaltungForm_Error_Vorlage_Speichern);
+        }
     }
 
     /// <summary>Evaluates the chosen template with the filters set on the filter tab.</summary>
     private void Auswerten()
     {
         DataSource.IsExecuting = true;
-        DataSource.StatusText = _vorlage.Name;
+        DataSource.StatusText = StatistikResources.StatistikverwaltungForm_Message_Auswertung_Laeuft;
         try
         {
             UebernimmFilter(_vorlage);
@@ -163,7 +187,12 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
             var zeitraum = _vorlage.BausteinZeitlicheEinschraenkung;
             DataSource.ErgebnisVorlage.DetaillierteInformationen = _vorlage.Auswertungsformel.Modul.Name + ": " + _vorlage.Auswertungsformel.Name
                 + Environment.NewLine + zeitraum.Von(DateTime.Today).ToShortDateString() + " – " + zeitraum.Bis(DateTime.Today).ToShortDateString();
+            DataSource.ErgebnisVorlage.Hinweis = ergebnis.Rows.Count == 0 ? StatistikResources.StatistikverwaltungForm_Message_Keine_Daten_Vorhanden : string.Empty;
             DataSource.ErgebnisVorlage.SerienInhalte = new XBasedMatrixList(ergebnis);
+        }
+        catch (Exception ex)
+        {
+            Meldungen.ShowError(ex, null, StatistikResources.StatistikverwaltungForm_Error_Daten_Laden);
         }
         finally
         {
