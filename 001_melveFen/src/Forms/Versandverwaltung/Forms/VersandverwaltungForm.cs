@@ -5,7 +5,7 @@ namespace melveFen.Forms.Versandverwaltung.Forms;
 
 /// <summary>
 /// The shipping window (in no file of the first commit; written from the area's parts, which read its
-/// <see cref="CurrentCustomListViewId"/>, and from the list controls): the orders, the delivery notes, the program's and
+/// <see cref="CurrentCustomListViewId"/>, and from the list controls): the orders beside their category tree, the delivery notes, the program's and
 /// the WMS's pick lists, the tracking parcels and the fulfilment orders, one tab each. The custom lists built on them are in
 /// no file, so the window holds none of them (see README).
 /// </summary>
