@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using CYLATRO.Statistik.Logik.Filter;
 using CYLATRO.Statistik.Oeffentlich.Baukaesten.Module;
@@ -56,7 +57,7 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
                     ? "Dynamisch;" + zeitraum.DynamischerTyp + ";" + zeitraum.DynamischeAnzahl
                     : zeitraum.ZeitraumTemplateTyp.ToString()),
                 new pelriTix("@cFilter", string.Join("\n", vorlage.FilterList.Select(filter =>
-                    filter.Filter.Name + "=" + (filter.Ausschliessen ? "-" : "+") + string.Join(";", filter.Werte))))
+                    filter.Filter.Name + "=" + (filter.Ausschliessen ? "-" : "+") + string.Join(";", filter.Werte.Select(wert => Convert.ToString(wert, CultureInfo.InvariantCulture))))))
             };
             if (vorlage.EigeneVorlagenId > 0)
             {
