@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonAbgleichAngebotsListe;
-using prireTec.DbaLayer.Marktplatzverwaltung.Repository;
+using prireTec.DbaLayer.Marktplatzverwaltung.Repository.SqlBuilder;
 
 using melveFen.Classes.ListView;
 

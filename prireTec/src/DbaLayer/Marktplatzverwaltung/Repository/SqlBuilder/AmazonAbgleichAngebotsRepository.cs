@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonAbgleichAngebotsListe;
 
-namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
+namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository.SqlBuilder
 {
     /// <summary>
     /// Reads the offers to reconcile: the Amazon offers (pf_amazon_angebot) whose extension (pf_amazon_angebot_ext) holds a
