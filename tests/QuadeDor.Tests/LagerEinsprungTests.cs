@@ -690,6 +690,50 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void WarenLagerEdit_Speichern_FromTheWarehouseList_UpdatesTheWarehouseWithTheChangedName()
+        {
+            Database((sql, p) =>
+            {
+                if (sql == "SELECT TOP 0 * FROM tWarenLager")
+                    return Spalten(WarenLagerSpalten);
+                if (sql.StartsWith("SELECT * FROM tWarenLager WHERE"))
+                    return FakeConnection.Row("kWarenLager", 3, "cName", "Halle 1", "cKuerzel", "H1", "nLagerplatzVerwaltung", 0, "nFulfillment", 0,
+                        "cStrasse", "Am Hafen 3", "cPLZ", "20457", "cOrt", "Hamburg", "cLand", "Deutschland");
+                // The list's query is a hidden string: the record layer sends its placeholder.
+                if (sql.StartsWith("SELECT COUNT(*) FROM (#544894)"))
+                    return FakeConnection.Row("n", 1);
+                if (sql.Contains("#544894"))
+                    return FakeConnection.Row("#544844", 3, "#545224", "Halle 1", "#545288", "H1", "#545342", "STD", "#545406", "");
+                if (sql.IndexOf("FROM tLand", StringComparison.OrdinalIgnoreCase) >= 0)
+                    return FakeConnection.Row("cName", "Deutschland", "cISO", "DE");
+                return null;
+            });
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            int result = 1;
+
+            var bearbeiten = new List<string>();
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_WarenLager("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                liste => bearbeiten.AddRange(SchliesseDialoge(
+                    () =>
+                    {
+                        Alle<talteNor.cylatroListView>(liste).Single().SelectedIndices.Add(0);
+                        ((Button)liste.GetType().GetField("buttonEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(liste)).PerformClick();
+                    },
+                    edit =>
+                    {
+                        edit.Controls.Find("txtName", true).Single().Text = "Halle Nord";
+                        Alle<Button>(edit).Single(b => b.Text == "Speichern").PerformClick();
+                        Assert.That(edit.DialogResult, Is.EqualTo(DialogResult.OK));
+                    })));
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(new[] { dialoge, bearbeiten }, Is.EqualTo(new[] { new[] { "WarenLagerVerwaltung" }, new[] { "WarenLagerEdit" } }));
+            var update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tWarenLager SET", StringComparison.Ordinal));
+            object Wert(string spalte) => update.Value[System.Text.RegularExpressions.Regex.Match(update.Key, @"\[" + spalte + @"\] = (@p\d+)").Groups[1].Value];
+            Assert.That(new[] { update.Value["@pk0"], Wert("cName"), Wert("cKuerzel"), Wert("cOrt") }, Is.EqualTo(new object[] { 3, "Halle Nord", "H1", "Hamburg" }));
+        }
+
+        [Test]
         public void WarenLagerPlatzUebersicht_OpensTheBinWizardWhichCreatesTheBinsOfTheRange()
         {
             var plaetze = LagerplatzAssistent(new object[] { "Zahlen_NachVorne", "J", "Zahlen_NachVorne_Typ", "numerisch", "Zahlen_NachVorne_Anzahl_Stellen", "2", "GangPraefix", "G" },

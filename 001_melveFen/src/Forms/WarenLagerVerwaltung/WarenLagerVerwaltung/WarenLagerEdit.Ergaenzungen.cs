@@ -60,6 +60,31 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             }
         }
 
+        /// <summary>
+        /// The footer's save button: saves the warehouse and closes the dialog with OK; while saving fails the dialog stays open.
+        /// </summary>
+        // Stand-in: the first commit's save handler is .4's OK_Clicked, out with the WMS wizard WizardWMS that .4 opens; this runs its steps.
+        private void speichernClick(object sender, EventArgs e)
+        {
+            var oButton = dialogFooter.getButton(privaNix.cylatroFooterType.ButtonRight);
+            oButton.Enabled = false;
+            if (Speichern())
+            {
+                DialogResult = System.Windows.Forms.DialogResult.OK;
+                Close();
+            }
+
+            oButton.Enabled = true;
+        }
+
+        /// <summary>The footer's cancel button.</summary>
+        // Stand-in: the first commit's cancel handler is .4's Cancel_Clicked (out with .4); this runs its steps.
+        private void abbrechenClick(object sender, EventArgs e)
+        {
+            DialogResult = System.Windows.Forms.DialogResult.Abort;
+            Close();
+        }
+
         // Stand-in: prints the label of the article or bin through the output (List & Label), which does not run here.
         private void vnldYGcSx5X(int kSchluessel)
         {

@@ -962,10 +962,19 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             this.xtraTabControl1.SelectedIndexChanged += new System.EventHandler(this.updatePrintButton);
             this.xtraTabControl1.SelectedIndexChanged += new System.EventHandler(this.updatePrintTarget);
             this.O9bd2RQWINF.Click += new System.EventHandler(this.printButtonClick);
+            // dialogFooter: the save and cancel buttons (the footer that WarenLagerEdit.cs declares; .4's handlers use it)
+            this.dialogFooter = new privaNix.cylatroDialogFooter();
+            this.dialogFooter.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.dialogFooter.Name = "dialogFooter";
+            this.dialogFooter.Buttons.Add(new privaNix.cylatroFooterItem(privaNix.cylatroFooterType.ButtonRight, "Speichern"));
+            this.dialogFooter.Buttons.Add(new privaNix.cylatroFooterItem(privaNix.cylatroFooterType.ButtonCancel, "Abbrechen"));
+            this.dialogFooter.getButton(privaNix.cylatroFooterType.ButtonRight).Click += new System.EventHandler(this.speichernClick);
+            this.dialogFooter.getButton(privaNix.cylatroFooterType.ButtonCancel).Click += new System.EventHandler(this.abbrechenClick);
             // WarenLagerEdit
             this.ClientSize = new System.Drawing.Size(960, 700);
             this.Controls.Add(this.xtraTabControl1);
             this.Controls.Add(this.pnlUnten);
+            this.Controls.Add(this.dialogFooter);
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.QECdb0fwbVt);
             this.Name = "WarenLagerEdit";
