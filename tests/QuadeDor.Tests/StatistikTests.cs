@@ -51,8 +51,14 @@ namespace QuadeDor.Tests
                 Assert.That(hWnd, Is.EqualTo(melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.Handle));
                 Assert.That(fake.Sent("SELECT kRecht FROM dbo.tRechte")[0].Values, Has.Member(3));
                 var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
-                // The main program has the area show its current data when it brings the window to the front.
+                // The main program has the area show its current data when it brings the window to the front; the template
+                // tree shows the templates of the module chosen on the left.
                 melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.RefreshView();
+                var module = CYLATRO.Statistik.Oeffentlich.Baukaesten.BaukastenAuswertungsModule.Alle;
+                var modulGewaehlt = (ElementAction<CYLATRO.Statistik.Oeffentlich.Baukaesten.Module.BausteinAuswertungsModul>)form.SelektiertesModulChangedAction;
+                modulGewaehlt.Fire(module.Single(m => m.Name == "Einkauf"));
+                Assert.That(Alle(form).OfType<VorlagenPickerControl>().Single().DataSource.VorlagenOrdnerKnoten.OfType<VorlageKnoten>(), Is.Empty);
+                modulGewaehlt.Fire(module.Single(m => m.Name == "Verkauf"));
 
                 // The picker holds the stored template in its folder; choosing it gives the settings tab its grouping.
                 var picker = Alle(form).OfType<VorlagenPickerControl>().Single();
@@ -142,6 +148,8 @@ namespace QuadeDor.Tests
                 new CQuadeDor().CYLATRO_Statistikverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd);
                 var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
                 melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.RefreshView();
+                ((ElementAction<CYLATRO.Statistik.Oeffentlich.Baukaesten.Module.BausteinAuswertungsModul>)form.SelektiertesModulChangedAction)
+                    .Fire(CYLATRO.Statistik.Oeffentlich.Baukaesten.BaukastenAuswertungsModule.Alle.Single(m => m.Name == "Verkauf"));
                 var picker = Alle(form).OfType<VorlagenPickerControl>().Single();
                 var knoten = picker.DataSource.VorlagenOrdnerKnoten.OfType<VorlageKnoten>().Single();
                 ((ElementAction<BaumKnoten, StatistikAuswertungsVorlage>)form.SelektierterVorlageChangedAction).Fire(knoten);
@@ -170,6 +178,8 @@ namespace QuadeDor.Tests
                 new CQuadeDor().CYLATRO_Statistikverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd);
                 var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
                 melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.RefreshView();
+                ((ElementAction<CYLATRO.Statistik.Oeffentlich.Baukaesten.Module.BausteinAuswertungsModul>)form.SelektiertesModulChangedAction)
+                    .Fire(CYLATRO.Statistik.Oeffentlich.Baukaesten.BaukastenAuswertungsModule.Alle.Single(m => m.Name == "Verkauf"));
                 var knoten = Alle(form).OfType<VorlagenPickerControl>().Single().DataSource.VorlagenOrdnerKnoten.OfType<VorlageKnoten>().Single();
                 ((ElementAction<BaumKnoten, StatistikAuswertungsVorlage>)form.SelektierterVorlageChangedAction).Fire(knoten);
 

@@ -23,13 +23,16 @@ namespace melveFen.Forms.Statistik;
 /// </summary>
 public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwaltungForm, StatistikDataSource>
 {
+    private BausteinAuswertungsModul _modul;
     private StatistikAuswertungsVorlage _vorlage;
 
     protected override GlobaleStatistikverwaltungForm CreateForm()
     {
         var form = new GlobaleStatistikverwaltungForm();
         // The templates are loaded once the window exists, when its settings tabs take a template's settings.
-        form.HandleCreated += (_, _) => DataSource.VorlagenDs.Lade();
+        form.HandleCreated += (_, _) => DataSource.VorlagenDs.Lade(_modul);
+        form.SelektiertesModulChangedAction.Run += (_, e) => WaehleModul(e.Element);
+        form.SelektierteKategorieChangedAction.Run += (_, e) => WaehleModul(e.Element?.Modul);
         form.SelektierterVorlageChangedAction.Run += (_, e) => WaehleVorlage(e.Element);
         form.SelektierteFormelChangedAction.Run += (_, e) => WaehleFormel(e.Element);
         form.AktualisiereVorlage.Run += (_, e) => AktualisiereVorlage(e.Element);
@@ -43,7 +46,19 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
     /// <summary>Shows the stored templates again when the main program brings the window to the front.</summary>
     public override void RefreshView()
     {
-        DataSource.VorlagenDs.Lade();
+        DataSource.VorlagenDs.Lade(_modul);
+    }
+
+    /// <summary>The template tree shows the templates of the module chosen in the module tree.</summary>
+    private void WaehleModul(BausteinAuswertungsModul modul)
+    {
+        if (modul == null || modul == _modul)
+        {
+            return;
+        }
+
+        _modul = modul;
+        DataSource.VorlagenDs.Lade(modul);
     }
 
     /// <summary>A formula of the module tree starts a new template with the standard settings.</summary>
@@ -54,6 +69,7 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
             return;
         }
 
+        WaehleModul(formel.Modul);
         WaehleVorlage(new StatistikAuswertungsVorlage(0)
         {
             Name = formel.Name,
@@ -166,7 +182,7 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         {
             UebernimmFilter(neueVorlage);
             EigeneVorlagenVerwaltung.Instance.SaveVorlage(neueVorlage);
-            DataSource.VorlagenDs.Lade();
+            DataSource.VorlagenDs.Lade(_modul);
             Meldungen.ShowMessage(StatistikResources.StatistikverwaltungForm_Message_Vorlage_Speichern, false);
         }
         catch (Exception ex)
