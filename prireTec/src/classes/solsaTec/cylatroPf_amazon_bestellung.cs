@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus pf_amazon_bestellung: eine Bestellung eines Amazon-Kontos.
     /// </summary>
-    public partial class cylatroPf_amazon_bestellung : cylatroObject
+    public partial class cylatroPf_amazon_bestellung : cylatroPf_amazon_bestellungBase
     {
         public cylatroPf_amazon_bestellung()
             : base("pf_amazon_bestellung", "kAmazonBestellung")

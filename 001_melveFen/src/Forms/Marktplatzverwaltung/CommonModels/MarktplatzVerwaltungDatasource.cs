@@ -2,6 +2,7 @@ using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
+using melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBuchungsdaten.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Einzustellend;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Laufend;
@@ -32,6 +33,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten = new AmazonAbrechnungsdatenDatasource();
             AmazonAbgleichAngebote = new AmazonAbgleichAngeboteDataSource();
+            AmazonBestellverwaltung = new AmazonBestellverwaltungDatasource();
             EbayKundenfeedback = new EbayKundenfeedbackDataSource();
             EbayLaufendeAngebote = new EbayLaufendeAngeboteDataSource();
             EbayMarketingAngebote = new EbayMarketingAngeboteDataSource();
@@ -50,6 +52,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 
         [IsSetting("AmazonAbgleichAngebote")]
         public AmazonAbgleichAngeboteDataSource AmazonAbgleichAngebote { get; }
+
+        [IsSetting("AmazonBestellverwaltung")]
+        public AmazonBestellverwaltungDatasource AmazonBestellverwaltung { get; }
 
         [IsSetting("EbayKundenfeedback")]
         public EbayKundenfeedbackDataSource EbayKundenfeedback { get; }
@@ -142,6 +147,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten.Refresh();
             AmazonAbgleichAngebote.Refresh();
+            AmazonBestellverwaltung.Refresh();
             EbayKundenfeedback.Refresh();
             EbayLaufendeAngebote.Refresh();
             EbayMarketingAngebote.Refresh();
@@ -174,6 +180,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten.Suspend();
             AmazonAbgleichAngebote.Suspend();
+            AmazonBestellverwaltung.Suspend();
             EbayKundenfeedback.Suspend();
             EbayLaufendeAngebote.Suspend();
             EbayMarketingAngebote.Suspend();

@@ -6,6 +6,7 @@ using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Framework.Core.Tools;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonBestellungsListe;
 using prireTec.classes.solsaTec;
+using SortOrder = System.Windows.Forms.SortOrder;
 
 namespace melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Models
 {
