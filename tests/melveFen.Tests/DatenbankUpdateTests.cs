@@ -733,6 +733,29 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void ServicedeskCleanupHook_AtLogin_DeletesTheTicketsWithoutAMessage_LastChangedMoreThanADayAgo()
+        {
+            var fake = new FakeConnection((sql, parameters) => null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "ServicedeskCleanupHook");
+
+                hook.Run()();
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            var geloescht = fake.Statements.Single();
+            Assert.That(geloescht.Key, Does.Contain("WHERE tTicket.dAenderung < @dAenderung").And.Contains("NOT EXISTS (SELECT * FROM Ticketsystem.tNachricht WHERE tNachricht.kTicket = tTicket.kTicket)")
+                .And.Contains("DELETE FROM Ticketsystem.tTicket WHERE kTicket IN (SELECT kTicket FROM @Tickets)"));
+            Assert.That((DateTime)geloescht.Value.Single(p => p.Key.TrimStart('@') == "dAenderung").Value, Is.EqualTo(DateTime.Now.AddDays(-1)).Within(TimeSpan.FromMinutes(1)));
+        }
+
+        [Test]
         public void Versionsnutzungsstatistik_AtLogin_HandsTheMaintenanceChannelsAndTheSettingsReadInOneSessionToTheUsageService()
         {
             var kanaele = FakeConnection.Row("cName", "Stabil");

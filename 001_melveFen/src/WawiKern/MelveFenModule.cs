@@ -101,6 +101,8 @@ namespace melveFen.WawiKern
             // The usage data of the installed version, which a start-up hook reads once a day, and the vendor's service that takes them (a stand-in).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.UsageData.Core.Repository.Contracts.IDatabaseContext, CYLATRO.Wawi.UsageData.Core.Repository.DatabaseContext>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.UsageData.Core.Contracts.IUsageService, CYLATRO.Wawi.UsageData.Core.Contracts.UsageService>();
+            // The ticket system's tickets, whose incomplete ones a start-up hook deletes.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Organizer.Ticket.Contracts.ITicketsystemApplicationService, CYLATRO.Wawi.Organizer.Ticket.Core.ApplicationServices.TicketsystemApplicationService>();
             // The start-up hooks of the program, run at login.
             foreach (var hook in AssemblyHelper.GetImplementationsOf<IStartupHook>(typeof(IStartupHook).Assembly))
             {
