@@ -117,6 +117,7 @@ namespace QuadeDor.Tests
             }
             finally
             {
+                Application.Idle -= idle;
                 if (vorher == null)
                     System.IO.File.Delete(datei.FilePath);
                 else

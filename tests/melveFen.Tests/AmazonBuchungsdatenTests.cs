@@ -58,7 +58,8 @@ namespace melveFen.Tests
                 }
                 if (sql.StartsWith("SELECT pf_user.cName", StringComparison.Ordinal))
                     return FakeConnection.Row("cName", "haendler-de");
-                return sql.StartsWith("SELECT tVcs.OrderID", StringComparison.Ordinal)
+                // The positions of document DE-26-7 alone.
+                return sql.StartsWith("SELECT tVcs.OrderID", StringComparison.Ordinal) && parameter.Values.Contains("DE-26-7")
                     ? FakeConnection.Row("OrderID", "302-1", "SKU", "A-1", "Quantity", 2, "TaxInclusivePrice", 119m, "ErstelltUtc", new DateTime(2026, 3, 1))
                     : null;
             });
