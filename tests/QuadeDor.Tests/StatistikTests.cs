@@ -21,6 +21,10 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class StatistikTests
     {
+        /// <summary>The program's core runs before the area, as the start builds it (the area's messages come from it).</summary>
+        [SetUp]
+        public void Start() => melveFen.WawiKern.WawiKernStartup.Run(0, false);
+
         [Test]
         public void Statistikverwaltung_WithTheRight_OpensTheStatisticsWindow_ATemplateRunsAgainstTheDatabase()
         {
@@ -47,8 +51,14 @@ namespace QuadeDor.Tests
                 Assert.That(hWnd, Is.EqualTo(melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.Handle));
                 Assert.That(fake.Sent("SELECT kRecht FROM dbo.tRechte")[0].Values, Has.Member(3));
                 var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
-                // The main program has the area show its current data when it brings the window to the front.
+                // The main program has the area show its current data when it brings the window to the front; the template
+                // tree shows the templates of the module chosen on the left.
                 melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.RefreshView();
+                var module = CYLATRO.Statistik.Oeffentlich.Baukaesten.BaukastenAuswertungsModule.Alle;
+                var modulGewaehlt = (ElementAction<CYLATRO.Statistik.Oeffentlich.Baukaesten.Module.BausteinAuswertungsModul>)form.SelektiertesModulChangedAction;
+                modulGewaehlt.Fire(module.Single(m => m.Name == "Einkauf"));
+                Assert.That(Alle(form).OfType<VorlagenPickerControl>().Single().DataSource.VorlagenOrdnerKnoten.OfType<VorlageKnoten>(), Is.Empty);
+                modulGewaehlt.Fire(module.Single(m => m.Name == "Verkauf"));
 
                 // The picker holds the stored template in its folder; choosing it gives the settings tab its grouping.
                 var picker = Alle(form).OfType<VorlagenPickerControl>().Single();
@@ -57,11 +67,10 @@ namespace QuadeDor.Tests
                 ((ElementAction<BaumKnoten, StatistikAuswertungsVorlage>)form.SelektierterVorlageChangedAction).Fire(knoten);
                 Assert.That(form.AllgemeineEinstellungenModel.Gruppierung.Name, Is.EqualTo("Monat"));
                 Assert.That(form.AllgemeineEinstellungenModel.Auffaecherung.Name, Is.EqualTo("Firma"));
-                // Only the orders of the checked company count.
+                // The template's stored filter shows on the filter tab: only the orders of the checked company count.
                 var firma = form.DataSource.FilterSource.FilterGruppierungen.Gruppen.SelectMany(g => g.ListenFilterList)
                     .Single(f => f.Filter.Typ == BaukastenVerfuegbareFilter.BestellungFirmaFilter);
-                firma.Einschliessen = true;
-                firma.Single().Ausgewaehlt = true;
+                Assert.That((firma.Einschliessen, firma.Single().Ausgewaehlt), Is.EqualTo((true, true)));
 
                 ((SimpleAction)form.AuswertungStartenAction).Fire();
 
@@ -85,11 +94,13 @@ namespace QuadeDor.Tests
         }
 
         [Test]
-        public void Statistikverwaltung_AFormulasSettings_AreStoredAsANewTemplateUnderTheGivenName()
+        public void Statistikverwaltung_AFormulasSettingsAndFilters_AreStoredAsANewTemplateUnderTheGivenName()
         {
             var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 sql.Contains("tRechte") ? drariLin.Tests.FakeConnection.Row("kRecht", 107)
-                : sql.StartsWith("INSERT INTO dbo.tStatistikvorlagenserialisierung", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("k", 12) : null);
+                : sql.StartsWith("INSERT INTO dbo.tStatistikvorlagenserialisierung", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("k", 12)
+                : sql.StartsWith("SELECT Werte.Id", StringComparison.Ordinal) && sql.Contains("FROM dbo.tLieferant") ? drariLin.Tests.FakeConnection.Row("Id", 3, "DisplayValue", "Großhandel")
+                : null);
             prireTec.DB.Verbindung = () => fake;
             try
             {
@@ -97,21 +108,27 @@ namespace QuadeDor.Tests
                 new CQuadeDor().CYLATRO_Statistikverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd);
                 var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
 
-                // The user picks the purchase orders' count in the module tree and saves it as a template.
+                // The user picks the purchase orders' count in the module tree, leaves out a supplier and saves it as a template.
                 var baum = Alle(form).OfType<CYLATRO.Common.Forms.ListView.DataTreeView>()
                     .Single(b => b.DataSource is IEnumerable<ITreeNode> knoten && knoten.OfType<FormelTreeNode>().Any());
                 Assert.That(baum.Handle, Is.Not.EqualTo(IntPtr.Zero));
                 baum.SelectedItem = ((IEnumerable<ITreeNode>)baum.DataSource).OfType<FormelTreeNode>().Single(k => k.Formel.Id == 1003);
+                var lieferant = form.DataSource.FilterSource.FilterGruppierungen.Gruppen.SelectMany(g => g.ListenFilterList)
+                    .Single(f => f.Filter.Typ == BaukastenVerfuegbareFilter.EinkaufLieferantFilter);
+                lieferant.Ausschliessen = true;
+                lieferant.Single().Ausgewaehlt = true;
                 var dialoge = LagerEinsprungTests.SchliesseDialoge(() => ((SimpleAction)form.SpeichereNeueVorlage).Fire(), dialog =>
                 {
+                    if (dialog is not melveFen.Forms.Statistik.Form.VorlagenVerwaltung.InputBoxForm)
+                        return;
                     Alle(dialog).OfType<TextBox>().Single().Text = "Bestellungen je Monat";
                     Alle(dialog).OfType<Button>().Single(b => b.DialogResult == DialogResult.OK).PerformClick();
                 });
 
-                Assert.That(dialoge, Is.EqualTo(new[] { "InputBoxForm" }));
+                Assert.That(dialoge, Is.EqualTo(new[] { "InputBoxForm", "MessageBoxForm" }));
                 var gespeichert = fake.Sent("INSERT INTO dbo.tStatistikvorlagenserialisierung").Single();
-                Assert.That(new[] { gespeichert["@cName"], gespeichert["@kStatistikAuswertungstyp"], gespeichert["@cSpaltennameX"], gespeichert["@cZeitraum"] },
-                    Is.EqualTo(new object[] { "Bestellungen je Monat", 1003, "Monat", "DieserMonat" }));
+                Assert.That(new[] { gespeichert["@cName"], gespeichert["@kStatistikAuswertungstyp"], gespeichert["@cSpaltennameX"], gespeichert["@cZeitraum"], gespeichert["@cFilter"] },
+                    Is.EqualTo(new object[] { "Bestellungen je Monat", 1003, "Monat", "DieserMonat", "Lieferant=-3" }));
                 Assert.That(fake.Statements.Last().Key, Does.Contain("FROM dbo.tStatistikvorlagenserialisierung"));
             }
             finally
@@ -131,6 +148,8 @@ namespace QuadeDor.Tests
                 new CQuadeDor().CYLATRO_Statistikverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd);
                 var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
                 melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.RefreshView();
+                ((ElementAction<CYLATRO.Statistik.Oeffentlich.Baukaesten.Module.BausteinAuswertungsModul>)form.SelektiertesModulChangedAction)
+                    .Fire(CYLATRO.Statistik.Oeffentlich.Baukaesten.BaukastenAuswertungsModule.Alle.Single(m => m.Name == "Verkauf"));
                 var picker = Alle(form).OfType<VorlagenPickerControl>().Single();
                 var knoten = picker.DataSource.VorlagenOrdnerKnoten.OfType<VorlageKnoten>().Single();
                 ((ElementAction<BaumKnoten, StatistikAuswertungsVorlage>)form.SelektierterVorlageChangedAction).Fire(knoten);
@@ -147,7 +166,38 @@ namespace QuadeDor.Tests
             }
         }
 
-        /// <summary>The right to the statistics, a folder and a stored template in it (orders' net sum by month and company, last month).</summary>
+        [Test]
+        public void Statistikverwaltung_AFailedEvaluation_IsShownAndEnds()
+        {
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT Werte.Gruppe", StringComparison.Ordinal) ? throw new InvalidOperationException("Zeitüberschreitung") : GespeicherteVorlage(sql));
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                IntPtr hWnd = IntPtr.Zero;
+                new CQuadeDor().CYLATRO_Statistikverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd);
+                var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
+                melveFen.Classes.CppConnector.CppConnector.Instance.Statistik.RefreshView();
+                ((ElementAction<CYLATRO.Statistik.Oeffentlich.Baukaesten.Module.BausteinAuswertungsModul>)form.SelektiertesModulChangedAction)
+                    .Fire(CYLATRO.Statistik.Oeffentlich.Baukaesten.BaukastenAuswertungsModule.Alle.Single(m => m.Name == "Verkauf"));
+                var knoten = Alle(form).OfType<VorlagenPickerControl>().Single().DataSource.VorlagenOrdnerKnoten.OfType<VorlageKnoten>().Single();
+                ((ElementAction<BaumKnoten, StatistikAuswertungsVorlage>)form.SelektierterVorlageChangedAction).Fire(knoten);
+
+                var dialoge = LagerEinsprungTests.SchliesseDialoge(() => ((SimpleAction)form.AuswertungStartenAction).Fire());
+
+                Assert.That(dialoge, Is.EqualTo(new[] { "MessageBoxForm" }));
+                Assert.That((form.DataSource.IsExecuting, form.DataSource.StatusText), Is.EqualTo((false, string.Empty)));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        /// <summary>
+        /// The right to the statistics, a folder and a stored template in it (orders' net sum by month and company, last
+        /// month, of company 2).
+        /// </summary>
         private static DataTable GespeicherteVorlage(string sql)
         {
             if (sql.Contains("tRechte"))
@@ -156,7 +206,8 @@ namespace QuadeDor.Tests
                 return drariLin.Tests.FakeConnection.Row("kStatistikBenutzerordner", 4, "kStatistikBenutzerordnerVater", 0, "cName", "Verkauf");
             if (sql.Contains("FROM dbo.tStatistikvorlagenserialisierung"))
                 return drariLin.Tests.FakeConnection.Row("kStatistikvorlagenserialisierung", 9, "kStatistikAuswertungstyp", 1002, "kStatistikBenutzerordner", 4,
-                    "cName", "Umsatz je Firma", "cBeschreibung", "", "cSpaltennameX", "Monat", "cSpaltennameSeries", "Firma", "cZeitraum", "LetzterMonat");
+                    "cName", "Umsatz je Firma", "cBeschreibung", "", "cSpaltennameX", "Monat", "cSpaltennameSeries", "Firma", "cZeitraum", "LetzterMonat",
+                    "cFilter", "Firma=+2");
             return null;
         }
 
