@@ -166,6 +166,18 @@ namespace prireTec
             }
         }
 
+        /// <summary>Der erste Wert der ersten Zeile als <typeparamref name="T"/>; der Standardwert, wenn es keinen gibt.</summary>
+        public static T getScalar<T>(string cSQL, params pelriTix[] aParameter)
+        {
+            using (DbConnection oConnection = Verbindung())
+            using (DbCommand oCommand = CreateCommand(oConnection, cSQL, aParameter))
+            {
+                Open(oConnection);
+                object oWert = oCommand.ExecuteScalar();
+                return oWert == null || oWert == DBNull.Value ? default(T) : (T)Convert.ChangeType(oWert, typeof(T), System.Globalization.CultureInfo.InvariantCulture);
+            }
+        }
+
         /// <summary>Führt einen Befehl aus und gibt die Zahl der betroffenen Zeilen zurück.</summary>
         public static int executeCommandSQL(string cSQL, params pelriTix[] aParameter)
         {

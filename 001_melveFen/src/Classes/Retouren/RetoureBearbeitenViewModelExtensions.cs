@@ -3,6 +3,7 @@ using System.Linq;
 
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Shared.Extensions;
+using CYLATRO.Framework.Core.Tools.Linq;
 using melveFen.Forms.Retouren.ViewModel;
 
 namespace melveFen.Classes.Retouren

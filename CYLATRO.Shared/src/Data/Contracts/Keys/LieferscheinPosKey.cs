@@ -15,6 +15,9 @@ namespace CYLATRO.Data.Contracts.Keys
             this.kLieferscheinPos = kLieferscheinPos;
         }
 
+        /// <summary>No delivery note line (key 0).</summary>
+        public static LieferscheinPosKey Empty => new LieferscheinPosKey(0);
+
         [Key]
         [DataMember]
         public int kLieferscheinPos { get; protected set; }
