@@ -10,6 +10,9 @@ using melveFen.Forms.Statistik.Form.Verwaltung.Models;
 using melveFen.Forms.Statistik.Form.VorlagenVerwaltung;
 using melveFen.Forms.Statistik.GlobaleStatistik;
 using melveFen.Forms.Statistik.GlobaleStatistik.ChartEinstellungen.XBasedList;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Contracts.Windows;
+using melveFen.Forms.Statistik.Resources;
 using talteNor.Actions;
 
 namespace melveFen.Forms.Statistik;
@@ -20,20 +23,19 @@ namespace melveFen.Forms.Statistik;
 /// </summary>
 public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwaltungForm, StatistikDataSource>
 {
+    private BausteinAuswertungsModul _modul;
     private StatistikAuswertungsVorlage _vorlage;
 
     protected override GlobaleStatistikverwaltungForm CreateForm()
     {
         var form = new GlobaleStatistikverwaltungForm();
         // The templates are loaded once the window exists, when its settings tabs take a template's settings.
-        form.HandleCreated += (_, _) => DataSource.VorlagenDs.Lade();
+        form.HandleCreated += (_, _) => DataSource.VorlagenDs.Lade(_modul);
+        form.SelektiertesModulChangedAction.Run += (_, e) => WaehleModul(e.Element);
+        form.SelektierteKategorieChangedAction.Run += (_, e) => WaehleModul(e.Element?.Modul);
         form.SelektierterVorlageChangedAction.Run += (_, e) => WaehleVorlage(e.Element);
         form.SelektierteFormelChangedAction.Run += (_, e) => WaehleFormel(e.Element);
-        form.AktualisiereVorlage.Run += (_, e) =>
-        {
-            UebernimmFilter(e.Element);
-            EigeneVorlagenVerwaltung.Instance.SaveVorlage(e.Element);
-        };
+        form.AktualisiereVorlage.Run += (_, e) => AktualisiereVorlage(e.Element);
         form.SpeichereNeueVorlage.Run += (_, _) => SpeichereNeueVorlage();
         form.AuswertungStartenAction.Run += (_, _) => Auswerten();
         form.AuswahlZuruecksetzenAction.Run += (_, _) => VerwirfAenderungen();
@@ -44,7 +46,19 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
     /// <summary>Shows the stored templates again when the main program brings the window to the front.</summary>
     public override void RefreshView()
     {
-        DataSource.VorlagenDs.Lade();
+        DataSource.VorlagenDs.Lade(_modul);
+    }
+
+    /// <summary>The template tree shows the templates of the module chosen in the module tree.</summary>
+    private void WaehleModul(BausteinAuswertungsModul modul)
+    {
+        if (modul == null || modul == _modul)
+        {
+            return;
+        }
+
+        _modul = modul;
+        DataSource.VorlagenDs.Lade(modul);
     }
 
     /// <summary>A formula of the module tree starts a new template with the standard settings.</summary>
@@ -55,6 +69,7 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
             return;
         }
 
+        WaehleModul(formel.Modul);
         WaehleVorlage(new StatistikAuswertungsVorlage(0)
         {
             Name = formel.Name,
@@ -78,6 +93,23 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         Form.ChartTitel = vorlage.Name;
         DataSource.KannAuswertungStarten = !vorlage.IsBroken;
     }
+
+    /// <summary>Stores the chosen template's settings and filters, and says so.</summary>
+    private void AktualisiereVorlage(StatistikAuswertungsVorlage vorlage)
+    {
+        try
+        {
+            UebernimmFilter(vorlage);
+            EigeneVorlagenVerwaltung.Instance.SaveVorlage(vorlage);
+            Meldungen.ShowMessage(StatistikResources.StatistikverwaltungForm_Message_Vorlage_Aktualisiert, false);
+        }
+        catch (Exception ex)
+        {
+            Meldungen.ShowError(ex, StatistikResources.StatistikverwaltungForm_Error_Vorlage_Aktualisieren_Title, StatistikResources.StatistikverwaltungForm_Error_Vorlage_Aktualisieren);
+        }
+    }
+
+    private IMessageWindowService Meldungen => this.GetDependencyResolver().GetInstance<IMessageWindowService>();
 
     /// <summary>The filters set on the filter tab become the template's.</summary>
     private void UebernimmFilter(StatistikAuswertungsVorlage vorlage)
@@ -146,16 +178,24 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
             },
             OptionaleEinstellungen = _vorlage.OptionaleEinstellungen
         };
-        UebernimmFilter(neueVorlage);
-        EigeneVorlagenVerwaltung.Instance.SaveVorlage(neueVorlage);
-        DataSource.VorlagenDs.Lade();
+        try
+        {
+            UebernimmFilter(neueVorlage);
+            EigeneVorlagenVerwaltung.Instance.SaveVorlage(neueVorlage);
+            DataSource.VorlagenDs.Lade(_modul);
+            Meldungen.ShowMessage(StatistikResources.StatistikverwaltungForm_Message_Vorlage_Speichern, false);
+        }
+        catch (Exception ex)
+        {
+            Meldungen.ShowError(ex, null, StatistikResources.StatistikverwaltungForm_Error_Vorlage_Speichern);
+        }
     }
 
     /// <summary>Evaluates the chosen template with the filters set on the filter tab.</summary>
     private void Auswerten()
     {
         DataSource.IsExecuting = true;
-        DataSource.StatusText = _vorlage.Name;
+        DataSource.StatusText = StatistikResources.StatistikverwaltungForm_Message_Auswertung_Laeuft;
         try
         {
             UebernimmFilter(_vorlage);
@@ -163,7 +203,12 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
             var zeitraum = _vorlage.BausteinZeitlicheEinschraenkung;
             DataSource.ErgebnisVorlage.DetaillierteInformationen = _vorlage.Auswertungsformel.Modul.Name + ": " + _vorlage.Auswertungsformel.Name
                 + Environment.NewLine + zeitraum.Von(DateTime.Today).ToShortDateString() + " – " + zeitraum.Bis(DateTime.Today).ToShortDateString();
+            DataSource.ErgebnisVorlage.Hinweis = ergebnis.Rows.Count == 0 ? StatistikResources.StatistikverwaltungForm_Message_Keine_Daten_Vorhanden : string.Empty;
             DataSource.ErgebnisVorlage.SerienInhalte = new XBasedMatrixList(ergebnis);
+        }
+        catch (Exception ex)
+        {
+            Meldungen.ShowError(ex, null, StatistikResources.StatistikverwaltungForm_Error_Daten_Laden);
         }
         finally
         {
