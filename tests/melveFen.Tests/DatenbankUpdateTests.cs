@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
@@ -730,6 +731,40 @@ namespace melveFen.Tests
             }
 
             dialog.Received(1).Show();
+        }
+
+        [Test]
+        public void ListViewInitialisierung_LetsOnlyAUserWithTheListViewEditRightMoveTheListsColumns()
+        {
+            var rechte = new DataTable();
+            rechte.Columns.Add("kRecht", typeof(int));
+            DB.Verbindung = () => new FakeConnection((sql, parameters) => sql.Contains("FROM dbo.tRechte") ? rechte : null);
+            bool Verschiebbar()
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                using (var liste = new CYLATRO.Common.Forms.ListView.DataListView())
+                {
+                    var verschieben = new ColumnReorderedEventArgs(0, 1, new ColumnHeader());
+                    typeof(ListView).GetMethod("OnColumnReordered", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(liste, new object[] { verschieben });
+                    return !verschieben.Cancel;
+                }
+            }
+
+            try
+            {
+                var hook = DiContainer.Instance.GetInstance<IEnumerable<IStartupHook>>().Single(h => h.GetType().Name == "ListViewInitialisierung");
+
+                hook.Run()();
+
+                Assert.That(Verschiebbar(), Is.False);
+                rechte.Rows.Add((int)BenutzerRecht.ListViewEdit);
+                Assert.That(Verschiebbar(), Is.True);
+            }
+            finally
+            {
+                CYLATRO.Common.Forms.ListView.DataListView.PermissionChecker = null;
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
         }
 
         [Test]

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Common.Forms.ListView.Common.Permission;
 using CYLATRO.Common.Forms.ListView.Events;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using talteNor.Actions;
@@ -399,6 +400,22 @@ namespace CYLATRO.Common.Forms.ListView
             {
                 return null;
             }
+        }
+
+        /// <summary>
+        /// Asked when the user moves a column: a column stays where it is unless the check allows it (set at login by
+        /// melveFen's ListViewInitializer; none allows it).
+        /// </summary>
+        public static IListViewPermissionChecker PermissionChecker { get; set; }
+
+        protected override void OnColumnReordered(ColumnReorderedEventArgs e)
+        {
+            if (PermissionChecker != null && !PermissionChecker.CheckPermission())
+            {
+                e.Cancel = true;
+            }
+
+            base.OnColumnReordered(e);
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
