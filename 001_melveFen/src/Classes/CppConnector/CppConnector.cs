@@ -306,7 +306,7 @@ public class CppConnector
         }
     }
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
+    // Stand-in: until the first commit's eBay listing and template form Forms/Ebay/EbayItemForm compiles (the eBay area, issue 32; its constructor is in none of its files).
     public void EbayVorlageAngebotErstellenBearbeiten(int kItem, int kArtikel, int kCategory, int kEbayUser, int nTyp, int nAktion) => HauptprogrammFenster(nameof(EbayVorlageAngebotErstellenBearbeiten));
 
     // Stand-in: the eBay service is not reachable from this build.
