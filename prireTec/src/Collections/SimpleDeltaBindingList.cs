@@ -15,6 +15,7 @@ namespace prireTec.Collections
         protected readonly List<T> lDeletedItems = new List<T>();
         protected readonly List<T> lModifiedItems = new List<T>();
         protected bool _bListHasChanged;
+        private bool _bTrackingSuspended;
 
         public SimpleDeltaBindingList()
         {
@@ -30,6 +31,18 @@ namespace prireTec.Collections
         {
             foreach (T item in items)
                 Add(item);
+        }
+
+        /// <summary>Records no changes until <see cref="StartTracking"/> (a list that is filled again from the database).</summary>
+        public void SuspendTracking()
+        {
+            _bTrackingSuspended = true;
+        }
+
+        /// <summary>Records the changes again from here on.</summary>
+        public void StartTracking()
+        {
+            _bTrackingSuspended = false;
         }
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -74,6 +87,11 @@ namespace prireTec.Collections
         protected override void InsertItem(int index, T item)
         {
             base.InsertItem(index, item);
+            if (_bTrackingSuspended)
+            {
+                return;
+            }
+
             lAddedItems.Add(item);
             MarkChanged();
         }
@@ -82,6 +100,11 @@ namespace prireTec.Collections
         {
             T item = this[index];
             base.RemoveItem(index);
+            if (_bTrackingSuspended)
+            {
+                return;
+            }
+
             // A row added since loading leaves no trace; a loaded one is to be deleted.
             if (!lAddedItems.Remove(item))
             {
@@ -94,7 +117,7 @@ namespace prireTec.Collections
 
         protected override void OnListChanged(ListChangedEventArgs e)
         {
-            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < Count)
+            if (!_bTrackingSuspended && e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < Count)
             {
                 T item = this[e.NewIndex];
                 if (!lAddedItems.Contains(item) && !lModifiedItems.Contains(item))

@@ -45,6 +45,9 @@ namespace prireTec.classes
                 new pelriTix("@cKey", "FbaRechnungskorrektur"), new pelriTix("@cValue", value ? "1" : "0"));
         }
 
+        /// <summary>Wahr, wenn Listen jeden Filterzeitraum so speichern, wie er gewählt ist (cKey = 'StoreAnyFilterPeriod', wie die globalen Darstellungseinstellungen ihn schreiben).</summary>
+        public static bool StoreAnyFilterPeriod => IstAn("StoreAnyFilterPeriod");
+
         /// <summary>Wahr, wenn eBay-Auftragspositionen eines Angebots in Posten die Menge mit der Postengröße malnehmen (cKey = 'EbayArtikelMitMengeAuftragMultiplizieren', wie die globalen Einstellungen sie schreiben).</summary>
         public static bool EbayArtikelMitMengeAuftragMultiplizieren => IstAn("EbayArtikelMitMengeAuftragMultiplizieren");
 

@@ -7,6 +7,7 @@ using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Framework.Core.Tools;
 using CYLATRO.Shared.Patterns.Observable;
 using static prireTec.classes.solsaTec.cylatroPf_amazon_retourposBase;
+using SortOrder = System.Windows.Forms.SortOrder;
 
 namespace melveFen.Forms.Amazon.AmazonGutschriften;
 

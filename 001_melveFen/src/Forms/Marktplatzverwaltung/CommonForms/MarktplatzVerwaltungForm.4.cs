@@ -42,6 +42,10 @@ public partial class MarktplatzVerwaltungForm
         {
             _dataSource = value;
             _amazonAbrechnungsdatenControl.DataSource = value?.AmazonAbrechnungsdaten;
+            _amazonBestellverwaltungControl.DataSource = value?.AmazonBestellverwaltung;
+            _amazonGutschriftenControl.DataSource = value?.AmazonGutschriften;
+            _amazonGutschriftenAFNControl.DataSource = value?.AmazonGutschriftenAFN;
+            _amazonGutschriftenMFNControl.DataSource = value?.AmazonGutschriftenMFN;
             _ebayKundenfeedbackControl.DataSource = value?.EbayKundenfeedback;
             _ebayLaufendeAngeboteControl.DataSource = value?.EbayLaufendeAngebote;
             _ebayMarketingAngeboteControl.DataSource = value?.EbayMarketingAngebote;

@@ -1,4 +1,5 @@
 using CYLATRO.Framework.Core.Tools.Serialization.Settings;
+using melveFen.Forms.Amazon.AmazonGutschriften;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
@@ -34,6 +35,10 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             AmazonAbrechnungsdaten = new AmazonAbrechnungsdatenDatasource();
             AmazonAbgleichAngebote = new AmazonAbgleichAngeboteDataSource();
             AmazonBestellverwaltung = new AmazonBestellverwaltungDatasource();
+            AmazonGutschriften = new AmazonGutschriftenDataSource();
+            // The fulfilment network's lists: the returns of orders Amazon shipped (AFN) and of those the merchant shipped (MFN).
+            AmazonGutschriftenAFN = new AmazonGutschriftenDataSource { FulfillmentIdFilter = "AFN" };
+            AmazonGutschriftenMFN = new AmazonGutschriftenDataSource { FulfillmentIdFilter = "MFN" };
             EbayKundenfeedback = new EbayKundenfeedbackDataSource();
             EbayLaufendeAngebote = new EbayLaufendeAngeboteDataSource();
             EbayMarketingAngebote = new EbayMarketingAngeboteDataSource();
@@ -55,6 +60,15 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 
         [IsSetting("AmazonBestellverwaltung")]
         public AmazonBestellverwaltungDatasource AmazonBestellverwaltung { get; }
+
+        [IsSetting("AmazonGutschriften")]
+        public AmazonGutschriftenDataSource AmazonGutschriften { get; }
+
+        [IsSetting("AmazonGutschriftenAFN")]
+        public AmazonGutschriftenDataSource AmazonGutschriftenAFN { get; }
+
+        [IsSetting("AmazonGutschriftenMFN")]
+        public AmazonGutschriftenDataSource AmazonGutschriftenMFN { get; }
 
         [IsSetting("EbayKundenfeedback")]
         public EbayKundenfeedbackDataSource EbayKundenfeedback { get; }

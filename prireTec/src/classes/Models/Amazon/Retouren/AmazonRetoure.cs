@@ -1,3 +1,4 @@
+using System;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Amazon;
 using prireTec.classes.solsaTec.Verkauf;
@@ -35,5 +36,46 @@ namespace prireTec.classes.Models.Amazon.Retouren
         public cylatroAuftrag Auftrag => new cylatroAuftrag { kAuftrag = _retoure.kBestellung };
 
         public cylatroBenutzer User => new cylatroBenutzer(_retoure.kBenutzer);
+
+        public string cAuftragsNr => _retoure.cAuftragsNr;
+
+        public string cArtikelname => _retoure.cArtikelname;
+
+        public int Menge => _retoure.nMenge;
+
+        public string Marktplatz => _retoure.cMarktplatz;
+
+        public string cASIN => _retoure.cASIN;
+
+        public string cFulfillmentCenter => _retoure.cFulfillmentCenter;
+
+        public string cArtikelzustand => _retoure.cArtikelzustand;
+
+        public string cRueckgabegrund => _retoure.cRueckgabegrund;
+
+        public DateTime dEingelesen => _retoure.dEingelesen;
+
+        public string cUser => _retoure.cUser;
+
+        public string cFremdSKU => _retoure.cFremdSKU;
+
+        public DateTime dRetourzeit => _retoure.dRetourzeit;
+
+        public string cStatus => _retoure.cStatus;
+
+        /// <summary>Der Bearbeitungsstand der Retoure in der Wawi.</summary>
+        public cylatroPf_amazon_retourposBase.Status nStatus => (cylatroPf_amazon_retourposBase.Status)_retoure.nStatus;
+
+        /// <summary>Das Versanddatum der Bestellung, als Text.</summary>
+        public string Versanddatum => _retoure.cVersanddatum;
+
+        public string KundenName => _retoure.cKundenName;
+
+        public string GutschriftNummer => _retoure.cGutschriftNr;
+
+        public string LPN => _retoure.cLPN;
+
+        /// <summary>Der Wert der schon vorhandenen Gutschriften der Retoure.</summary>
+        public double VorhandenerGutschriftswert => _retoure.fGutschriftswert;
     }
 }

@@ -14,7 +14,7 @@ namespace prireTec.classes.Models.Amazon.Retouren
     /// Gutschrift auf die Rechnung ihres Auftrags über die zurückgegebene Menge der Auftragsposition mit ihrer SKU,
     /// zugeordnet in Amazon.tRetourPosGutschriftMapping; die Retoure bekommt den Gutschriftstatus 1.
     /// </summary>
-    public class AmazonRetourenRepository
+    public class AmazonRetourenRepository : IAmazonRetourenRepository
     {
         /// <summary>Der Name der laufenden Nummer der Gutschriften (tLaufendeNummern), je Firma.</summary>
         private const string LaufendeNummerGutschrift = "Gutschrift";
@@ -35,6 +35,51 @@ namespace prireTec.classes.Models.Amazon.Retouren
         /// </summary>
         public AmazonRetourenRepository(SqlConnection connection)
         {
+        }
+
+        /// <summary>
+        /// Die Retourenpositionen aus Amazon.vRetouren, eingeschränkt nach Bearbeitungsstand (nStatus), Fulfillment-Center,
+        /// Versandart (cFulfillmentId: AFN oder MFN), Zustand, Rückgabegrund, Artikel (SKU, Name, ASIN) und Bestellung
+        /// (Amazon-Bestellnummer oder Auftragsnummer) und dem Zeitraum der Rückgabe; die Werte gehen als Parameter.
+        /// </summary>
+        public IEnumerable<AmazonRetoure> GetAllRetouren(string cStatus, string cFulfillmentCenter, string cFulfillmentId, string cZustand,
+            string cGrund, string cArtikel, string cBestellung, BusinessLayer.Marktplatzverwaltung.AmazonGeneral.AmazonZeitraum zeitraum, bool bNurMitAuftrag)
+        {
+            var lBedingungen = new List<string>();
+            var lParameter = new List<pelriTix>();
+            void Wo(string cBedingung, string cName, object oWert)
+            {
+                lBedingungen.Add(cBedingung);
+                lParameter.Add(new pelriTix(cName, oWert));
+            }
+            bool Gesetzt(string cWert) => !string.IsNullOrEmpty(cWert) && cWert != "-1";
+
+            if (Gesetzt(cStatus) && int.TryParse(cStatus, out int nStatus))
+                Wo("vRetouren.nStatus = @nStatus", "@nStatus", nStatus);
+            if (Gesetzt(cFulfillmentCenter))
+                Wo("vRetouren.cFulfillmentCenter = @cFulfillmentCenter", "@cFulfillmentCenter", cFulfillmentCenter);
+            if (Gesetzt(cFulfillmentId))
+                Wo("vRetouren.cFulfillmentId = @cFulfillmentId", "@cFulfillmentId", cFulfillmentId);
+            if (Gesetzt(cZustand))
+                Wo("vRetouren.cArtikelzustand = @cZustand", "@cZustand", cZustand);
+            if (Gesetzt(cGrund))
+                Wo("vRetouren.cRueckgabegrund = @cGrund", "@cGrund", cGrund);
+            if (!string.IsNullOrEmpty(cArtikel))
+                Wo("(vRetouren.cSellerSKU LIKE @cArtikel OR vRetouren.cArtikelname LIKE @cArtikel OR vRetouren.cASIN LIKE @cArtikel)", "@cArtikel", "%" + cArtikel + "%");
+            if (!string.IsNullOrEmpty(cBestellung))
+                Wo("(vRetouren.cOrderId LIKE @cBestellung OR vRetouren.cAuftragsNr LIKE @cBestellung)", "@cBestellung", "%" + cBestellung + "%");
+            if (zeitraum.Von is DateTime dVon)
+                Wo("vRetouren.dRetourzeit >= @dVon", "@dVon", dVon);
+            if (zeitraum.Bis is DateTime dBis)
+                Wo("vRetouren.dRetourzeit < @dBis", "@dBis", dBis);
+            if (bNurMitAuftrag)
+                lBedingungen.Add("vRetouren.kBestellung > 0");
+
+            var lRetouren = new cylatroVretourenList();
+            lRetouren.fillListFromDB("SELECT * FROM Amazon.vRetouren"
+                + (lBedingungen.Count > 0 ? " WHERE " + string.Join(" AND ", lBedingungen) : string.Empty)
+                + " ORDER BY vRetouren.dEingelesen", true, lParameter.ToArray());
+            return ((List<cylatroVretouren>)lRetouren).Select(oRetoure => new AmazonRetoure(oRetoure)).ToList();
         }
 
         /// <summary>

@@ -13,6 +13,15 @@ namespace CYLATRO.Framework.Core.Tools.Serialization.Settings
             Name = name;
         }
 
+        /// <summary>A setting kept in the given form (a value that is stored as a whole, e.g. a period).</summary>
+        public IsSettingAttribute(string name, SettingSerializationMode mode)
+            : this(name)
+        {
+            Mode = mode;
+        }
+
         public string Name { get; }
+
+        public SettingSerializationMode? Mode { get; }
     }
 }
