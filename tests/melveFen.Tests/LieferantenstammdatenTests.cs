@@ -42,6 +42,7 @@ namespace melveFen.Tests
                 columns.Remove("tLieferant");
                 columns.Remove("tLieferantRabattStaffel");
                 columns.Remove("tkontodaten");
+                columns.Remove("tAnsprechpartner");
             }
         }
 
@@ -54,6 +55,10 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferantRabattStaffel", 8);
                 if (sql.StartsWith("SELECT TOP 0 * FROM tkontodaten", StringComparison.Ordinal))
                     return LieferantenBestellungManuellTests.Spalten("kKontoDaten", "kLieferant", "kKunde", "cInhaber", "cBankName", "cIBAN", "cBIC");
+                if (sql.StartsWith("SELECT TOP 0 * FROM tAnsprechpartner", StringComparison.Ordinal))
+                    return LieferantenBestellungManuellTests.Spalten("kAnsprechpartner", "kLieferant", "cAnrede", "cVorName", "cName", "cAbteilung", "cTel", "cMobil", "cFax", "cMail");
+                if (sql.StartsWith("INSERT INTO tAnsprechpartner (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAnsprechpartner", 21);
                 if (sql.StartsWith("INSERT INTO tkontodaten (", StringComparison.Ordinal))
                     return FakeConnection.Row("kKontoDaten", 17);
                 if (sql.StartsWith("SELECT TOP 0 * FROM tLieferantRabattStaffel", StringComparison.Ordinal))
@@ -217,6 +222,37 @@ namespace melveFen.Tests
             Assert.That(fake.Inserted("tkontodaten", "kLieferant"), Is.EqualTo(4));
             Assert.That(fake.Inserted("tkontodaten", "cInhaber"), Is.EqualTo("Holz AG"));
             Assert.That(fake.Inserted("tkontodaten", "cIBAN"), Is.EqualTo("DE02120300000000202051"));
+        }
+
+        [Test]
+        public void AContactPersonAddedInItsDialog_IsSavedUnderTheSupplier()
+        {
+            var fake = Lieferant(0);
+            DialogResult result = Speichere(fake, form =>
+            {
+                EventHandler kontakt = null;
+                kontakt = (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<Ansprechpartner>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    Application.Idle -= kontakt;
+                    dialog.Controls.Find("tbAnrede", true).Single().Text = "Frau";
+                    dialog.Controls.Find("tbVorname", true).Single().Text = "Eva";
+                    dialog.Controls.Find("tbName", true).Single().Text = "Eiche";
+                    dialog.Controls.Find("tbEMail", true).Single().Text = "eva@holz.example";
+                    ((Button)dialog.AcceptButton).PerformClick();
+                };
+                Application.Idle += kontakt;
+                typeof(Lieferantenstammdaten).GetMethod("btnAnsprechpartnerHinzufuegen_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Application.Idle -= kontakt;
+            });
+
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            Assert.That(fake.Inserted("tAnsprechpartner", "kLieferant"), Is.EqualTo(4));
+            Assert.That(fake.Inserted("tAnsprechpartner", "cName"), Is.EqualTo("Eiche"));
+            Assert.That(fake.Inserted("tAnsprechpartner", "cMail"), Is.EqualTo("eva@holz.example"));
         }
 
         [Test]

@@ -83,14 +83,20 @@ namespace prireTec.classes.solsaTec
                 new pelriTix("@cNameOderNummer", cNameOderNummer));
         }
 
-        /// <summary>Die Ansprechpartner des Lieferanten.</summary>
+        private List<cylatroAnsprechpartner> _ansprechpartner;
+
+        /// <summary>Die Ansprechpartner des Lieferanten, einmal geladen: die Stammdaten fügen hinzu, entfernen und speichern dieselbe Liste.</summary>
         public List<cylatroAnsprechpartner> Ansprechpartner
         {
             get
             {
-                var lAnsprechpartner = new cylatroObjectList<cylatroAnsprechpartner>();
-                lAnsprechpartner.fillListFromDB("SELECT * FROM tAnsprechpartner WHERE kLieferant = @kLieferant", true, new pelriTix("@kLieferant", kLieferant));
-                return lAnsprechpartner.lObject;
+                if (_ansprechpartner == null)
+                {
+                    var lAnsprechpartner = new cylatroObjectList<cylatroAnsprechpartner>();
+                    lAnsprechpartner.fillListFromDB("SELECT * FROM tAnsprechpartner WHERE kLieferant = @kLieferant", true, new pelriTix("@kLieferant", kLieferant));
+                    _ansprechpartner = lAnsprechpartner.lObject;
+                }
+                return _ansprechpartner;
             }
         }
     
