@@ -727,5 +727,41 @@ namespace melveFen.Tests
                 Assert.That(melveFen.Classes.Marktplatzverwaltung.Ebay.EbayGrundpreisTools.TokenErsetzen(upload), Is.EqualTo("Kaffee"), "without a unit price the token goes");
             });
         }
+
+        [Test]
+        public void MaxMengeSetzen_SetsTheQuantityEnteredOnEachListing_QueuesTheOnesOnEbay_AndNoWholeNumberChangesNothing()
+        {
+            using var dienst = new EbayDienst(path => (200, "<ok/>"));
+            var fake = new FakeConnection((sql, parameters) => null);
+            string eingabe = "5";
+            MitAntwort(dienst, fake, CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.OK, nachrichten =>
+            {
+                var angebote = new List<prireTec.BusinessLayer.Marktplatzverwaltung.EbayAngebotsListe.IEbayAngebotBase> { Angebot(41, "110041"), Angebot(42, null) };
+                System.Windows.Forms.DialogResult Setzen()
+                {
+                    using var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                    timer.Tick += (sender, e) =>
+                    {
+                        var box = System.Windows.Forms.Application.OpenForms.OfType<talteNor.cylatroInputbox>().SingleOrDefault(f => f.Visible);
+                        if (box != null)
+                        {
+                            box.Controls.Find("tbInput", true).Single().Text = eingabe;
+                            ((System.Windows.Forms.Button)box.Controls.Find("btnOk", true).Single()).PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    return melveFen.Classes.Marktplatzverwaltung.Ebay.EbayMaxMinMengeTools.MaxMengeSetzen(angebote);
+                }
+                Assert.That(Setzen(), Is.EqualTo(System.Windows.Forms.DialogResult.OK));
+                var gesetzt = fake.Sent("UPDATE dbo.ebay_item SET MaxQuantity = @MaxQuantity WHERE kItem = @kItem");
+                Assert.That(gesetzt.Select(p => p["@kItem"]), Is.EqualTo(new object[] { 41, 42 }));
+                Assert.That(gesetzt.Select(p => p["@MaxQuantity"]), Is.All.EqualTo(5));
+                Assert.That(fake.Sent("IF NOT EXISTS (SELECT 1 FROM dbo.ebay_geaenderte_laufende_angebote").Single()["@kItem"], Is.EqualTo(41), "only the listing on eBay is queued");
+
+                eingabe = "-1";
+                Assert.That(Setzen(), Is.EqualTo(System.Windows.Forms.DialogResult.Cancel));
+                Assert.That(fake.Sent("UPDATE dbo.ebay_item SET MaxQuantity").Count(), Is.EqualTo(2), "a negative quantity is not written");
+            });
+        }
 }
 }

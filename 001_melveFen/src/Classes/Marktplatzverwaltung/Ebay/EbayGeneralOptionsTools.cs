@@ -119,4 +119,54 @@ internal static class EbayGeneralOptionsTools
             }
         }
     }
+
+    /// <summary>
+    /// Assigns a new design template to the listings (the controller's "Neue Designvorlage zuweisen"); no file holds the
+    /// chooser of design templates.
+    /// </summary>
+    internal static DialogResult NeueDesignvorlageZuweisen(List<IEbayAngebotBase> angebote)
+    {
+        // Stand-in: no file holds the design template chooser; the user is told what would be done and nothing changes.
+        NichtVerfuegbar("Neue Designvorlage zuweisen", angebote);
+        return DialogResult.Cancel;
+    }
+
+    /// <summary>
+    /// Assigns new business policies (payment, return and shipping profiles) to the listings; no file holds the chooser.
+    /// </summary>
+    internal static DialogResult NeueRahmenbedingungenZuweisen(List<IEbayAngebotBase> angebote)
+    {
+        // Stand-in: no file holds the policies chooser; the user is told what would be done and nothing changes.
+        NichtVerfuegbar("Neue Rahmenbedingungen zuweisen", angebote);
+        return DialogResult.Cancel;
+    }
+
+    /// <summary>Moves the listings to another eBay account; no file holds the account chooser.</summary>
+    internal static WawiDialogResult EbayKontoWechseln(List<IEbayAngebotBase> angebote)
+    {
+        // Stand-in: no file holds the account chooser; the user is told what would be done and nothing changes.
+        return NichtVerfuegbar("eBay-Konto wechseln", angebote);
+    }
+
+    /// <summary>
+    /// Overwrites each listing's source template with the listing; no file names the template columns to copy.
+    /// </summary>
+    internal static void QuellAngebotsvorlageMitAngebotUeberschreiben(List<IEbayAngebotBase> angebote)
+    {
+        // Stand-in: no file names the template columns to overwrite; the user is told what would be done and nothing changes.
+        NichtVerfuegbar("Quell-Angebotsvorlage mit Angebot überschreiben", angebote);
+    }
+
+    /// <summary>The message of the listing options whose dialog no file holds; <see cref="WawiDialogResult.Cancel"/>.</summary>
+    internal static WawiDialogResult NichtVerfuegbar(string aktion, List<IEbayAngebotBase> angebote) => NichtVerfuegbar(aktion, angebote.Count);
+
+    /// <summary>The message of the options whose dialog no file holds, for <paramref name="nAngebote"/> listings.</summary>
+    internal static WawiDialogResult NichtVerfuegbar(string aktion, int nAngebote)
+    {
+        // Stand-in: says what the option would do for the listings chosen.
+        DiContainer.Instance.GetInstance<IMessageWindowService>().ShowMessage(
+            string.Format("{0} ({1} Angebote): in diesem Build nicht verfügbar.", aktion, nAngebote), null,
+            MessageBoxButton.OK, MessageBoxIcon.Information, false);
+        return WawiDialogResult.Cancel;
+    }
 }
