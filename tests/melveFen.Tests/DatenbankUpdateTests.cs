@@ -739,6 +739,7 @@ namespace melveFen.Tests
             var rechte = new DataTable();
             rechte.Columns.Add("kRecht", typeof(int));
             DB.Verbindung = () => new FakeConnection((sql, parameters) => sql.Contains("FROM dbo.tRechte") ? rechte : null);
+            var pruefung = CYLATRO.Common.Forms.ListView.DataListView.PermissionChecker;
             bool Verschiebbar()
             {
                 melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
@@ -762,7 +763,7 @@ namespace melveFen.Tests
             }
             finally
             {
-                CYLATRO.Common.Forms.ListView.DataListView.PermissionChecker = null;
+                CYLATRO.Common.Forms.ListView.DataListView.PermissionChecker = pruefung;
                 melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
             }
         }
