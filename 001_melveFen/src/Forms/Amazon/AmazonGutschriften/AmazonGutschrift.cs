@@ -6,6 +6,7 @@ using prireTec.classes.Models.Amazon.Retouren;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Framework.Core.Tools;
 using CYLATRO.Shared.Patterns.Observable;
+using melveFen.Models.PropertyProxy;
 using static prireTec.classes.solsaTec.cylatroPf_amazon_retourposBase;
 using SortOrder = System.Windows.Forms.SortOrder;
 
