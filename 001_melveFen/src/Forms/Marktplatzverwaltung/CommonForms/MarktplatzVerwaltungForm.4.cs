@@ -432,6 +432,13 @@ public partial class MarktplatzVerwaltungForm
         set => _ebayZuAktualisierendeAngeboteControl.Angebotsfehler = value;
     }
 
+    /// <summary>The errors eBay gave for the chosen closed sale's listing, shown below its list (set by the controller).</summary>
+    internal string EbayAbgeschlosseneBestellungVuzFehler
+    {
+        get => _ebayAbgeschlosseneBestellungenControl.Angebotsfehler;
+        set => _ebayAbgeschlosseneBestellungenControl.Angebotsfehler = value;
+    }
+
     /// <summary>The context menus of the eBay listing lists: each list offers the options the controller hands it.</summary>
     internal void InitializeEbayLaufendContextMenuOptions(IDictionary<EbayAngebotContextMenuOption, EventHandler> mapping) => _ebayLaufendeAngeboteControl.InitializeContextMenuOptions(mapping);
 

@@ -48,6 +48,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Forms
         private Label labelCount;
         private DataListView dataListView;
         private EbayAbgeschlosseneBestellungenFilterControl ebayAbgeschlosseneBestellungenFilterControl;
+        private TabControl _tabControl;
+        private TabPage _tabPageAngebotsfehler;
+        private TextBox _textBoxAngebotsfehler;
 
         internal ElementAction<IList<EbayTransactionViewmodelBase>> ActionAngebotAnschauen { get; } = ActionFactory.ForSingleArgument<EbayTransactionViewmodelBase>();
         internal ElementAction<IList<EbayTransactionViewmodelBase>> ActionArtikelOeffnen { get; } = ActionFactory.ForSingleArgument<EbayTransactionViewmodelBase>();
@@ -69,6 +72,16 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Forms
             InitializeContextmenu();
             InitializeBindings();
             InitializeLocalizations();
+        }
+
+        /// <summary>
+        /// The errors eBay gave for the chosen sale's listing, shown below the list as the listing lists show theirs (set
+        /// by the marketplace controller through the window's <c>EbayAbgeschlosseneBestellungVuzFehler</c>).
+        /// </summary>
+        internal string Angebotsfehler
+        {
+            get => _textBoxAngebotsfehler.Text;
+            set => _textBoxAngebotsfehler.Text = value;
         }
 
         /// <summary>The closed orders; null empties the list and the filter row.</summary>
@@ -153,6 +166,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Forms
         public void InitializeLocalizations()
         {
             this.dataListView.EmptyListMessage = MarktplatzEbayResources.EbayZuAktualisierendeAngebotsListeControl_DataListView_EmptyListMessage;
+            _tabPageAngebotsfehler.Text = MarktplatzEbayResources.EbayAngebotsListeControlBase_TabPage_Angebotsfehler;
         }
 
         protected override void Dispose(bool disposing)
@@ -171,6 +185,11 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Forms
             this.labelCount = new Label();
             this.dataListView = new DataListView();
             this.ebayAbgeschlosseneBestellungenFilterControl = new EbayAbgeschlosseneBestellungenFilterControl();
+            this._textBoxAngebotsfehler = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, TabStop = false };
+            this._tabPageAngebotsfehler = new TabPage();
+            this._tabPageAngebotsfehler.Controls.Add(this._textBoxAngebotsfehler);
+            this._tabControl = new TabControl { Dock = DockStyle.Fill, Height = 100 };
+            this._tabControl.TabPages.Add(this._tabPageAngebotsfehler);
             this.tableLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -179,17 +198,19 @@ namespace melveFen.Forms.Marktplatzverwaltung.EbayBestellungsListe.Forms
             this.tableLayoutPanel1.AutoSize = true;
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            this.tableLayoutPanel1.Controls.Add(this._buttonControl, 0, 3);
+            this.tableLayoutPanel1.Controls.Add(this._buttonControl, 0, 4);
+            this.tableLayoutPanel1.Controls.Add(this._tabControl, 0, 3);
             this.tableLayoutPanel1.Controls.Add(this.labelCount, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.dataListView, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.ebayAbgeschlosseneBestellungenFilterControl, 0, 0);
             this.tableLayoutPanel1.Dock = DockStyle.Fill;
             this.tableLayoutPanel1.Location = new Point(0, 0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 4;
+            this.tableLayoutPanel1.RowCount = 5;
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle());
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle());
+            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 100F));
             this.tableLayoutPanel1.RowStyles.Add(new RowStyle());
             this.tableLayoutPanel1.Size = new Size(936, 277);
             this.tableLayoutPanel1.TabIndex = 0;
