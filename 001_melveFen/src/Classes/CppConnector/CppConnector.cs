@@ -220,7 +220,7 @@ public class CppConnector
     // Stand-in: a window of the native main program that the first commit does not hold.
     public void XSellinggruppenverwaltung() => HauptprogrammFenster(nameof(XSellinggruppenverwaltung));
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
+    // Stand-in: the first commit holds only this window's texts (EbayResources.EbayMarktplatzSprachverwaltungForm_*, …EbaySprachenModel_*), no form or model.
     public void EbayMarktplatzSprachverwaltung() => HauptprogrammFenster(nameof(EbayMarktplatzSprachverwaltung));
 
     // Stand-in: a window of the native main program that the first commit does not hold (Forms/Einstellungen/Freifelder/WarengruppenController, in the build, is only the custom fields' choice of product groups).
@@ -250,7 +250,7 @@ public class CppConnector
     /// <summary>The payment providers' and banks' settings (the first commit's <c>ZahlungsanbieterController.Run</c>; admins only).</summary>
     public void ZahlungsabgleichZahlungsanbieterShow() => melveFen.Forms.Zahlungsabgleich.Zahlungsanbieter.ZahlungsanbieterController.Run();
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
+    // Stand-in: the first commit holds only the inventory window's texts (BestandsveraenderungenResources.Inventur_*), no form.
     public void StartInventur() => HauptprogrammFenster(nameof(StartInventur));
 
     // Stand-in: a window of the native main program that the first commit does not hold.
