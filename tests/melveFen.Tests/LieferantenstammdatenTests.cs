@@ -256,6 +256,54 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void APostcodeAddedFromTheChooser_IsWrittenWithItsTownAndCountry()
+        {
+            var lieferant = Lieferant(0);
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT cName FROM tLand", StringComparison.Ordinal))
+                    return FakeConnection.Row("cName", "Deutschland");
+                if (sql.Contains("FROM tPLZ") && sql.Contains("COUNT"))
+                    return FakeConnection.Row("nAnzahl", 0);
+                return null;
+            });
+            DialogResult result = Speichere(lieferant, form =>
+            {
+                EventHandler anlegen = null;
+                anlegen = (sender, e) =>
+                {
+                    var neu = Application.OpenForms.OfType<melveFen.Forms.Beschaffung.Lieferantenverwaltung.PostleitzahlenAnlegen>().FirstOrDefault(f => f.Visible);
+                    if (neu != null)
+                    {
+                        Application.Idle -= anlegen;
+                        neu.Controls.Find("tbPLZ", true).Single().Text = "53229";
+                        neu.Controls.Find("tbOrt", true).Single().Text = "Bonn-Beuel";
+                        ((Button)neu.AcceptButton).PerformClick();
+                        Application.OpenForms.OfType<melveFen.Forms.Beschaffung.Lieferantenverwaltung.Postleitzahlen>().Single().DialogResult = DialogResult.Cancel;
+                        return;
+                    }
+                    var dialog = Application.OpenForms.OfType<melveFen.Forms.Beschaffung.Lieferantenverwaltung.Postleitzahlen>().FirstOrDefault(f => f.Visible);
+                    if (dialog != null && !"geklickt".Equals(dialog.Tag))
+                    {
+                        dialog.Tag = "geklickt";
+                        dialog.BeginInvoke(new Action(() => typeof(melveFen.Forms.Beschaffung.Lieferantenverwaltung.Postleitzahlen)
+                            .GetMethod("btnAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty })));
+                    }
+                };
+                Application.Idle += anlegen;
+                DB.Verbindung = () => fake;
+                typeof(Lieferantenstammdaten).GetMethod("btnPlzSuche_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                DB.Verbindung = () => lieferant;
+                Application.Idle -= anlegen;
+            });
+
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            var insert = fake.Sent("INSERT INTO tPLZ").Single();
+            Assert.That(new[] { insert["@cPLZ"], insert["@cOrt"], insert["@cLand"] }, Is.EqualTo(new object[] { "53229", "Bonn-Beuel", "Deutschland" }));
+        }
+
+        [Test]
         public void APostcodeChosenInTheChooser_FillsPostcodeAndTown()
         {
             var lieferant = Lieferant(0);
