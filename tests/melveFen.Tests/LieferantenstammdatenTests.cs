@@ -256,6 +256,37 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void AContactPersonWithoutFirstName_IsRefusedByItsDialog_AndNotSaved()
+        {
+            var fake = Lieferant(0);
+            bool offenNachDemSpeichern = false;
+            DialogResult result = Speichere(fake, form =>
+            {
+                EventHandler kontakt = null;
+                kontakt = (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<Ansprechpartner>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    Application.Idle -= kontakt;
+                    dialog.Controls.Find("tbAnrede", true).Single().Text = "Herr";
+                    dialog.Controls.Find("tbName", true).Single().Text = "Ahorn";
+                    ((Button)dialog.AcceptButton).PerformClick();
+                    offenNachDemSpeichern = dialog.Visible && dialog.DialogResult != DialogResult.OK;
+                    ((Button)dialog.CancelButton).PerformClick();
+                };
+                Application.Idle += kontakt;
+                typeof(Lieferantenstammdaten).GetMethod("btnAnsprechpartnerHinzufuegen_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Application.Idle -= kontakt;
+            }, DialogResult.OK);
+
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            Assert.That(offenNachDemSpeichern, Is.True, "the dialog stays open after its message");
+            Assert.That(fake.Sent("INSERT INTO tAnsprechpartner"), Is.Empty);
+        }
+
+        [Test]
         public void APostcodeAddedFromTheChooser_IsWrittenWithItsTownAndCountry()
         {
             var lieferant = Lieferant(0);
