@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using privaNix;
 
 namespace lanvaFen
 {

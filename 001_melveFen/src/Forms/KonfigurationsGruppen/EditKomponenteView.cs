@@ -22,7 +22,7 @@ using prireTec;
 using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTecOLD;
 using cylatroComboBox = lanvaFen.cylatroComboBox;
-using cylatroComboBoxItem = lanvaFen.cylatroComboBoxItem;
+using cylatroComboBoxItem = privaNix.cylatroComboBoxItem;
 using lanvaFen.Image;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;

@@ -1,9 +1,10 @@
 using System.Drawing;
 
-namespace lanvaFen
+namespace privaNix
 {
     /// <summary>
-    /// Eintrag einer <see cref="cylatroComboBox"/>: Text, Schlüssel und ein Bild davor.
+    /// Eintrag einer <see cref="lanvaFen.cylatroComboBox"/>: Text, Schlüssel und ein Bild davor; die Grundlage von
+    /// <c>privaNix.cylatroLangSelectItem</c>, unter dem Namen, den auch die Filter der Amazon-Gutschriftenliste nennen.
     /// </summary>
     public class cylatroComboBoxItem
     {
