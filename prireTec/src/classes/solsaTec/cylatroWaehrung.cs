@@ -37,11 +37,17 @@ namespace prireTec.classes.solsaTec
             set { set("fFaktor", value); }
         }
 
+        /// <summary>Lädt die Währung mit dem ISO-Code (cEAMapping); false, wenn es keine gibt.</summary>
+        public bool fillByISO(string cISO)
+        {
+            return fillFromDB("SELECT TOP 1 * FROM tWaehrung WHERE cEAMapping = @cISO", new pelriTix("@cISO", cISO ?? string.Empty));
+        }
+
         /// <summary>Die Währung mit dem ISO-Code (cEAMapping); gibt es keine, eine Ausnahme.</summary>
         public static cylatroWaehrung GetWaehrungOrThrow(string cISO)
         {
             var oWaehrung = new cylatroWaehrung();
-            if (!oWaehrung.fillFromDB("SELECT TOP 1 * FROM tWaehrung WHERE cEAMapping = @cISO", new pelriTix("@cISO", cISO ?? string.Empty)))
+            if (!oWaehrung.fillByISO(cISO))
                 throw new System.ArgumentException("Die Währung " + cISO + " gibt es nicht.", nameof(cISO));
             return oWaehrung;
         }

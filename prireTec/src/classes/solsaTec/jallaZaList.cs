@@ -187,6 +187,14 @@ namespace prireTec.classes.solsaTec
             return lListe;
         }
 
+        /// <summary>Die Artikel der Variationskombination (tArtikel.kEigenschaftKombi).</summary>
+        public static jallaZaList FindByEigenschaftKombi(int kEigenschaftKombi)
+        {
+            var lArtikel = new jallaZaList();
+            lArtikel.fillListFromDB("SELECT * FROM tArtikel WHERE kEigenschaftKombi = @kEigenschaftKombi", true, new pelriTix("@kEigenschaftKombi", kEigenschaftKombi));
+            return lArtikel;
+        }
+
         /// <summary>Die Kinder (Variationen) des Vaterartikels.</summary>
         public static jallaZaList FindByVaterArtikel(int kVaterArtikel)
         {

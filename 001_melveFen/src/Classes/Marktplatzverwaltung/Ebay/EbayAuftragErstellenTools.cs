@@ -1,5 +1,6 @@
 using melveFen.Classes.Adressen;
 using melveFen.Classes.Marktplatzverwaltung.EnumsAndStructs;
+using melveFen.Classes.Tools;
 using melveFen.Forms.Modules.Berichtscontainer;
 using melveFen.Forms.Modules.LoggingDisplayForm;
 using melveFen.Workflows.Core;
