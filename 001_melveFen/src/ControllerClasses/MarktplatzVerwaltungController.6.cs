@@ -451,7 +451,7 @@ namespace melveFen.ControllerClasses
             // in bulk rather than editing one.
             ebayMode.bMassenUpdateFilter = true;
 
-            new EbayMassenUpdateFilterDialog(ebayMode).ShowDialog();
+            new melveFen.Forms.Ebay.Plattform.MassenAenderung.MassenUpdate(ebayMode).ShowDialog();
 
             // The view is refreshed whatever the dialog returned, because a bulk update may have
             // changed listings before it was closed.
