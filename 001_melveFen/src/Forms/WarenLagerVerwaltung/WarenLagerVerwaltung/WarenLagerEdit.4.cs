@@ -93,7 +93,7 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
                         && cylatroMessageBox.Show(Language.ChangeBackToWMS, MessageBoxButtons.YesNo,
                                 MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        var w = new WizardWMS(m_txtBoxLagerName.Text, m_txtbBoxKurztext.Text,
+                        var w = new WizardWMS(txtName.Text, txtKuerzel.Text,
                             m_cmbBoxStandard.Text);
                         w.StartPosition = FormStartPosition.CenterParent;
                         var res = w.ShowDialog();
@@ -176,14 +176,14 @@ namespace melveFen.Forms.WarenLagerVerwaltung.WarenLagerVerwaltung
             // The save button is disabled while SaveData runs so that a second click cannot start
             // a second save. It is enabled again afterwards, which matters when saving fails and
             // the dialog stays open.
-            _spinnerCylatroFooter.getButton(cylatroFooterType.ButtonRight).Enabled = false;
-            if (SaveData())
+            dialogFooter.getButton(cylatroFooterType.ButtonRight).Enabled = false;
+            if (Speichern())
             {
                 DialogResult = DialogResult.OK;
                 Close();
             }
 
-            _spinnerCylatroFooter.getButton(cylatroFooterType.ButtonRight).Enabled = true;
+            dialogFooter.getButton(cylatroFooterType.ButtonRight).Enabled = true;
         }
 
         /// <summary>

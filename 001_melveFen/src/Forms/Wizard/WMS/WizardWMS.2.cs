@@ -64,15 +64,15 @@ namespace melveFen.Forms.Wizard.WMS
 
             // The three preview boxes are cleared first because every segment block below only
             // appends. Without this, each refresh would keep growing the old text.
-            jOqr0I7OmRx.Text = "";
-            vUNr05gBM0C.Text = "";
-            G4Ur0i7CKD3.Text = "";
+            labelPage3LegendValue1.Text = "";
+            labelPage3LegendValue2.Text = "";
+            labelPage3LegendValue3.Text = "";
 
             int randomChar;
 
             // Segments are appended in a fixed order: the first segment, then the CaBild, vendor,
             // order and dispatch segments. Each one is added only while its checkbox is ticked.
-            if (umcr07xVmcg.Checked == true)
+            if (checkBoxRow1.Checked == true)
             {
                 // c picks the preview row (1 to 3). The three rows get independently drawn random
                 // text.
@@ -84,7 +84,7 @@ namespace melveFen.Forms.Wizard.WMS
 
                     // The segment is as long as the numeric up-down's value. A value of 0 leaves
                     // the segment empty, but its separator may still be appended.
-                    for (int i = 1; i <= QxKr0YuN4oB.Value; i++)
+                    for (int i = 1; i <= numericRow1.Value; i++)
                     {
                         // Random.Next excludes the upper bound, so this draws indices 0 to
                         // chars.Length - 2, which is 0 to 34 for the 36-entry table.
@@ -103,36 +103,36 @@ namespace melveFen.Forms.Wizard.WMS
 
                     // The separator after this segment is needed only when some later segment
                     // follows. The box is enabled only then, so its text never ends the code.
-                    if (dGPr0rGWC6R.Checked == true || Jaer0TZjiVI.Checked == true || UvEr0ds91k0.Checked == true || C4Qr0LHjPbC.Checked == true)
+                    if (checkBoxRow2.Checked == true || checkBoxRow3.Checked == true || checkBoxRow4.Checked == true || checkBoxRow5.Checked == true)
                     {
-                        txtCasecode += JISrRfe0SvP.Text;
-                        txtCasecodeGross += JISrRfe0SvP.Text;
-                        txtCasecodeKlein += JISrRfe0SvP.Text;
-                        JISrRfe0SvP.Enabled = true;
+                        txtCasecode += textBoxRow1.Text;
+                        txtCasecodeGross += textBoxRow1.Text;
+                        txtCasecodeKlein += textBoxRow1.Text;
+                        textBoxRow1.Enabled = true;
                     }
                     else
                     {
-                        JISrRfe0SvP.Enabled = false;
+                        textBoxRow1.Enabled = false;
                     }
 
 
                     // SelectedIndex chooses which of the three drawn variants is shown: 0 is the
                     // full table, 1 is the tail range and 2 is the first 25 entries. Any other
                     // index, including -1 with nothing selected, adds nothing for this segment.
-                    switch (jUZr03QblSl.SelectedIndex)
+                    switch (comboBoxRow1Right.SelectedIndex)
                     {
 
                         case 0:
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtCasecode;
+                                    labelPage3LegendValue1.Text += txtCasecode;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtCasecode;
+                                    labelPage3LegendValue2.Text += txtCasecode;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtCasecode;
+                                    labelPage3LegendValue3.Text += txtCasecode;
                                     break;
                             }
                             break;
@@ -141,13 +141,13 @@ namespace melveFen.Forms.Wizard.WMS
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtCasecodeGross;
+                                    labelPage3LegendValue1.Text += txtCasecodeGross;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtCasecodeGross;
+                                    labelPage3LegendValue2.Text += txtCasecodeGross;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtCasecodeGross;
+                                    labelPage3LegendValue3.Text += txtCasecodeGross;
                                     break;
                             }
                             break;
@@ -156,13 +156,13 @@ namespace melveFen.Forms.Wizard.WMS
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtCasecodeKlein;
+                                    labelPage3LegendValue1.Text += txtCasecodeKlein;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtCasecodeKlein;
+                                    labelPage3LegendValue2.Text += txtCasecodeKlein;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtCasecodeKlein;
+                                    labelPage3LegendValue3.Text += txtCasecodeKlein;
                                     break;
                             }
                             break;
@@ -171,7 +171,7 @@ namespace melveFen.Forms.Wizard.WMS
             }
             // Same pattern as the first segment. The separator condition lists only the segments
             // that come after this one.
-            if (dGPr0rGWC6R.Checked == true)
+            if (checkBoxRow2.Checked == true)
             {
                 for (int c = 1; c <= 3; c++)
                 {
@@ -179,7 +179,7 @@ namespace melveFen.Forms.Wizard.WMS
                     string txtCabildcodeGross = "";
                     string txtCabildcodeKlein = "";
 
-                    for (int i = 1; i <= Satr0bqJvgC.Value; i++)
+                    for (int i = 1; i <= numericRow2.Value; i++)
                     {
                         randomChar = r.Next(0, chars.Length - 1);
                         txtCabildcode += chars[randomChar];
@@ -193,31 +193,31 @@ namespace melveFen.Forms.Wizard.WMS
 
                     // The first segment's checkbox is not tested here, because it comes before
                     // this one.
-                    if (Jaer0TZjiVI.Checked == true || UvEr0ds91k0.Checked == true || C4Qr0LHjPbC.Checked == true)
+                    if (checkBoxRow3.Checked == true || checkBoxRow4.Checked == true || checkBoxRow5.Checked == true)
                     {
-                        txtCabildcode += agtrRgbGkmU.Text;
-                        txtCabildcodeGross += agtrRgbGkmU.Text;
-                        txtCabildcodeKlein += agtrRgbGkmU.Text;
-                        agtrRgbGkmU.Enabled = true;
+                        txtCabildcode += textBoxRow2.Text;
+                        txtCabildcodeGross += textBoxRow2.Text;
+                        txtCabildcodeKlein += textBoxRow2.Text;
+                        textBoxRow2.Enabled = true;
                     }
                     else
                     {
-                        agtrRgbGkmU.Enabled = false;
+                        textBoxRow2.Enabled = false;
                     }
 
-                    switch (CwUr0QX5ZAf.SelectedIndex)
+                    switch (comboBoxRow2Right.SelectedIndex)
                     {
                         case 0:
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtCabildcode;
+                                    labelPage3LegendValue1.Text += txtCabildcode;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtCabildcode;
+                                    labelPage3LegendValue2.Text += txtCabildcode;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtCabildcode;
+                                    labelPage3LegendValue3.Text += txtCabildcode;
                                     break;
                             }
                             break;
@@ -226,13 +226,13 @@ namespace melveFen.Forms.Wizard.WMS
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtCabildcodeKlein;
+                                    labelPage3LegendValue1.Text += txtCabildcodeKlein;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtCabildcodeKlein;
+                                    labelPage3LegendValue2.Text += txtCabildcodeKlein;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtCabildcodeKlein;
+                                    labelPage3LegendValue3.Text += txtCabildcodeKlein;
                                     break;
                             }
                             break;
@@ -241,13 +241,13 @@ namespace melveFen.Forms.Wizard.WMS
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtCabildcodeGross;
+                                    labelPage3LegendValue1.Text += txtCabildcodeGross;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtCabildcodeGross;
+                                    labelPage3LegendValue2.Text += txtCabildcodeGross;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtCabildcodeGross;
+                                    labelPage3LegendValue3.Text += txtCabildcodeGross;
                                     break;
                             }
                             break;
@@ -257,7 +257,7 @@ namespace melveFen.Forms.Wizard.WMS
             }
 
             // Vendor segment. It gets a separator only if the order or dispatch segment follows.
-            if (Jaer0TZjiVI.Checked == true)
+            if (checkBoxRow3.Checked == true)
             {
 
                 for (int c = 1; c <= 3; c++)
@@ -266,7 +266,7 @@ namespace melveFen.Forms.Wizard.WMS
                     string txtVendorIDGross = "";
                     string txtVendorIDKlein = "";
 
-                    for (int i = 1; i <= nK5r0KJJucB.Value; i++)
+                    for (int i = 1; i <= numericRow3.Value; i++)
                     {
                         randomChar = r.Next(0, chars.Length - 1);
                         txtVendorID += chars[randomChar];
@@ -278,31 +278,31 @@ namespace melveFen.Forms.Wizard.WMS
                         txtVendorIDKlein += chars[randomChar];
                     }
 
-                    if (UvEr0ds91k0.Checked == true || C4Qr0LHjPbC.Checked == true)
+                    if (checkBoxRow4.Checked == true || checkBoxRow5.Checked == true)
                     {
-                        txtVendorID += WVUrRekshBd.Text;
-                        txtVendorIDGross += WVUrRekshBd.Text;
-                        txtVendorIDKlein += WVUrRekshBd.Text;
-                        WVUrRekshBd.Enabled = true;
+                        txtVendorID += textBoxRow3.Text;
+                        txtVendorIDGross += textBoxRow3.Text;
+                        txtVendorIDKlein += textBoxRow3.Text;
+                        textBoxRow3.Enabled = true;
                     }
                     else
                     {
-                        WVUrRekshBd.Enabled = false;
+                        textBoxRow3.Enabled = false;
                     }
 
-                    switch (Gchr0FFftGb.SelectedIndex)
+                    switch (comboBoxRow3Right.SelectedIndex)
                     {
                         case 0:
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtVendorID;
+                                    labelPage3LegendValue1.Text += txtVendorID;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtVendorID;
+                                    labelPage3LegendValue2.Text += txtVendorID;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtVendorID;
+                                    labelPage3LegendValue3.Text += txtVendorID;
                                     break;
                             }
                             break;
@@ -311,13 +311,13 @@ namespace melveFen.Forms.Wizard.WMS
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtVendorIDKlein;
+                                    labelPage3LegendValue1.Text += txtVendorIDKlein;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtVendorIDKlein;
+                                    labelPage3LegendValue2.Text += txtVendorIDKlein;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtVendorIDKlein;
+                                    labelPage3LegendValue3.Text += txtVendorIDKlein;
                                     break;
                             }
                             break;
@@ -326,13 +326,13 @@ namespace melveFen.Forms.Wizard.WMS
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtVendorIDGross;
+                                    labelPage3LegendValue1.Text += txtVendorIDGross;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtVendorIDGross;
+                                    labelPage3LegendValue2.Text += txtVendorIDGross;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtVendorIDGross;
+                                    labelPage3LegendValue3.Text += txtVendorIDGross;
                                     break;
                             }
                             break;
@@ -341,7 +341,7 @@ namespace melveFen.Forms.Wizard.WMS
             }
 
             // Order segment. It gets a separator only if the dispatch segment follows.
-            if (UvEr0ds91k0.Checked == true)
+            if (checkBoxRow4.Checked == true)
             {
                 for (int c = 1; c <= 3; c++)
                 {
@@ -349,7 +349,7 @@ namespace melveFen.Forms.Wizard.WMS
                     string txtAuftragsIDGross = "";
                     string txtAuftragsIDKlein = "";
 
-                    for (int i = 1; i <= K61r02GtBMG.Value; i++)
+                    for (int i = 1; i <= numericRow4.Value; i++)
                     {
                         randomChar = r.Next(0, chars.Length - 1);
                         txtAuftragsID += chars[randomChar];
@@ -362,31 +362,31 @@ namespace melveFen.Forms.Wizard.WMS
                     }
 
 
-                    if (C4Qr0LHjPbC.Checked == true)
+                    if (checkBoxRow5.Checked == true)
                     {
-                        txtAuftragsID += PavrRm1Npq3.Text;
-                        txtAuftragsIDGross += PavrRm1Npq3.Text;
-                        txtAuftragsIDKlein += PavrRm1Npq3.Text;
-                        PavrRm1Npq3.Enabled = true;
+                        txtAuftragsID += textBoxRow4.Text;
+                        txtAuftragsIDGross += textBoxRow4.Text;
+                        txtAuftragsIDKlein += textBoxRow4.Text;
+                        textBoxRow4.Enabled = true;
                     }
                     else
                     {
-                        PavrRm1Npq3.Enabled = false;
+                        textBoxRow4.Enabled = false;
                     }
 
-                    switch (BCur0DcnRR2.SelectedIndex)
+                    switch (comboBoxRow4Right.SelectedIndex)
                     {
                         case 0:
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtAuftragsID;
+                                    labelPage3LegendValue1.Text += txtAuftragsID;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtAuftragsID;
+                                    labelPage3LegendValue2.Text += txtAuftragsID;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtAuftragsID;
+                                    labelPage3LegendValue3.Text += txtAuftragsID;
                                     break;
                             }
                             break;
@@ -395,13 +395,13 @@ namespace melveFen.Forms.Wizard.WMS
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtAuftragsIDKlein;
+                                    labelPage3LegendValue1.Text += txtAuftragsIDKlein;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtAuftragsIDKlein;
+                                    labelPage3LegendValue2.Text += txtAuftragsIDKlein;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtAuftragsIDKlein;
+                                    labelPage3LegendValue3.Text += txtAuftragsIDKlein;
                                     break;
                             }
                             break;
@@ -410,13 +410,13 @@ namespace melveFen.Forms.Wizard.WMS
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtAuftragsIDGross;
+                                    labelPage3LegendValue1.Text += txtAuftragsIDGross;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtAuftragsIDGross;
+                                    labelPage3LegendValue2.Text += txtAuftragsIDGross;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtAuftragsIDGross;
+                                    labelPage3LegendValue3.Text += txtAuftragsIDGross;
                                     break;
                             }
                             break;
@@ -425,7 +425,7 @@ namespace melveFen.Forms.Wizard.WMS
             }
 
             // The dispatch segment is always last, so it never gets a trailing separator.
-            if (C4Qr0LHjPbC.Checked == true)
+            if (checkBoxRow5.Checked == true)
             {
                 for (int c = 1; c <= 3; c++)
                 {
@@ -433,7 +433,7 @@ namespace melveFen.Forms.Wizard.WMS
                     string txtDispatchIDGross = "";
                     string txtDispatchIDKlein = "";
 
-                    for (int i = 1; i <= oeJr0M8dwv0.Value; i++)
+                    for (int i = 1; i <= numericRow5.Value; i++)
                     {
                         randomChar = r.Next(0, chars.Length - 1);
                         txtDispatchID += chars[randomChar];
@@ -447,21 +447,21 @@ namespace melveFen.Forms.Wizard.WMS
 
                     // Disabled on every pass while the dispatch segment is ticked. Nothing in this
                     // method enables it again.
-                    S7IrR1flP1V.Enabled = false;
+                    textBoxRow5.Enabled = false;
 
-                    switch (XY9r0CfTSK5.SelectedIndex)
+                    switch (comboBoxRow5Right.SelectedIndex)
                     {
                         case 0:
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtDispatchID;
+                                    labelPage3LegendValue1.Text += txtDispatchID;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtDispatchID;
+                                    labelPage3LegendValue2.Text += txtDispatchID;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtDispatchID;
+                                    labelPage3LegendValue3.Text += txtDispatchID;
                                     break;
                             }
                             break;
@@ -470,13 +470,13 @@ namespace melveFen.Forms.Wizard.WMS
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtDispatchIDKlein;
+                                    labelPage3LegendValue1.Text += txtDispatchIDKlein;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtDispatchIDKlein;
+                                    labelPage3LegendValue2.Text += txtDispatchIDKlein;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtDispatchIDKlein;
+                                    labelPage3LegendValue3.Text += txtDispatchIDKlein;
                                     break;
                             }
                             break;
@@ -485,13 +485,13 @@ namespace melveFen.Forms.Wizard.WMS
                             switch (c)
                             {
                                 case 1:
-                                    jOqr0I7OmRx.Text += txtDispatchIDGross;
+                                    labelPage3LegendValue1.Text += txtDispatchIDGross;
                                     break;
                                 case 2:
-                                    vUNr05gBM0C.Text += txtDispatchIDGross;
+                                    labelPage3LegendValue2.Text += txtDispatchIDGross;
                                     break;
                                 case 3:
-                                    G4Ur0i7CKD3.Text += txtDispatchIDGross;
+                                    labelPage3LegendValue3.Text += txtDispatchIDGross;
                                     break;
                             }
                             break;
@@ -554,15 +554,15 @@ namespace melveFen.Forms.Wizard.WMS
             // Setting Checked raises the other box's CheckedChanged handler. That handler only
             // unticks this box when its own box is checked, so the two handlers do not bounce back
             // and forth.
-            if (yfnr09yhQxL.Checked && KdDr0NACHvN.Enabled)
+            if (checkBoxPage4Option3.Checked && checkBoxPage4Option2.Enabled)
             {
-                if (KdDr0NACHvN.Checked)
+                if (checkBoxPage4Option2.Checked)
                 {
-                    KdDr0NACHvN.Checked = false;
+                    checkBoxPage4Option2.Checked = false;
                 }
             }
 
-            if (yfnr09yhQxL.Checked)
+            if (checkBoxPage4Option3.Checked)
             {
                 // A missing licence only produces a warning. The box stays ticked.
                 if (!melveFen.Classes.License.Handler.HasLicense(melveFen.Classes.License.Config.Applications.APP_WMS_RK))
@@ -577,12 +577,12 @@ namespace melveFen.Forms.Wizard.WMS
         {
             // Mirror of the goods-in handler. The Enabled test leaves a disabled goods-in box
             // untouched.
-            if (KdDr0NACHvN.Checked &&  yfnr09yhQxL.Enabled && yfnr09yhQxL.Checked)
+            if (checkBoxPage4Option2.Checked &&  checkBoxPage4Option3.Enabled && checkBoxPage4Option3.Checked)
             {
-                yfnr09yhQxL.Checked = false;
+                checkBoxPage4Option3.Checked = false;
             }
 
-            if (KdDr0NACHvN.Checked)
+            if (checkBoxPage4Option2.Checked)
             {
                 // Warning only, as for goods-in. The selection is not reverted.
                 if (!melveFen.Classes.License.Handler.HasLicense(melveFen.Classes.License.Config.Applications.APP_WMS_VB))
@@ -600,33 +600,33 @@ namespace melveFen.Forms.Wizard.WMS
         private void MainPageNext(object caller, PageEventArgs e)
         {
             // If no app process is ticked, the user is kept on the main page.
-            if (!dN2r0V2JHuN.Checked && !KdDr0NACHvN.Checked && !yfnr09yhQxL.Checked)
+            if (!checkBoxPage4Option1.Checked && !checkBoxPage4Option2.Checked && !checkBoxPage4Option3.Checked)
             {
                 MessageBoxButtons Mbuttons = MessageBoxButtons.OK;
                 MessageBoxIcon Micon = MessageBoxIcon.Hand;
                 cylatroMessageBox.Show("Wenn Sie keine Appprozesse verwenden möchten, können Sie den Assistenten verlassen.", Mbuttons, Micon, MessageBoxDefaultButton.Button1);
-                e.Page = vtcrRhdONbS;
+                e.Page = wizardPage4;
             }
             else
             {
-                // The goods-out page is shown only while its checkbox is ticked and fWHr04xWfkl is
+                // The goods-out page is shown only while its checkbox is ticked and checkBoxPage4Option1Sub is
                 // not.
-                if (dN2r0V2JHuN.Checked && !fWHr04xWfkl.Checked)
+                if (checkBoxPage4Option1.Checked && !checkBoxPage4Option1Sub.Checked)
                 {
-                    e.Page = sjarRtcuwvq;
+                    e.Page = wizardPage5;
                 }
                 else
                 {
                     // Priority when several are ticked: goods-out app page, then goods-in app
                     // page, then the MDE page.
-                    if (KdDr0NACHvN.Checked)
-                        e.Page = smprRXc39oZ;
+                    if (checkBoxPage4Option2.Checked)
+                        e.Page = wizardPage6;
                     else
                     {
-                        if (yfnr09yhQxL.Checked)
-                            e.Page = K8prRqyerp3;
+                        if (checkBoxPage4Option3.Checked)
+                            e.Page = wizardPage7;
                         else
-                            e.Page = S7srR9HKSq5;
+                            e.Page = wizardPage8;
                     }
                 }
             }
@@ -638,14 +638,14 @@ namespace melveFen.Forms.Wizard.WMS
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void WarenausgangPageNext(object caller, PageEventArgs e)
         {
-            if (KdDr0NACHvN.Checked)
-                e.Page = smprRXc39oZ;
+            if (checkBoxPage4Option2.Checked)
+                e.Page = wizardPage6;
             else
             {
-                if (yfnr09yhQxL.Checked)
-                    e.Page = K8prRqyerp3;
+                if (checkBoxPage4Option3.Checked)
+                    e.Page = wizardPage7;
                 else
-                    e.Page = S7srR9HKSq5;
+                    e.Page = wizardPage8;
             }
 
         }
@@ -655,16 +655,16 @@ namespace melveFen.Forms.Wizard.WMS
         {
             // A storage location is required. The user stays on this page until one is entered,
             // and whitespace counts as empty.
-            if (string.IsNullOrWhiteSpace(iK3r6tJkM55.Text))
+            if (string.IsNullOrWhiteSpace(textBoxPage6.Text))
             {
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
                 MessageBoxIcon icon = MessageBoxIcon.Hand;
                 cylatroMessageBox.Show("Bitte einen Speicherort angeben!", buttons, icon, MessageBoxDefaultButton.Button1);
-                e.Page = smprRXc39oZ;
+                e.Page = wizardPage6;
                 return;
             }
 
-            e.Page = S7srR9HKSq5;
+            e.Page = wizardPage8;
         }
 
         /// <summary>
@@ -674,9 +674,9 @@ namespace melveFen.Forms.Wizard.WMS
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReturnToMainIfNoWarenausgang(object caller, PageEventArgs e)
         {
-            if (!dN2r0V2JHuN.Checked || fWHr04xWfkl.Checked)
+            if (!checkBoxPage4Option1.Checked || checkBoxPage4Option1Sub.Checked)
             {
-                e.Page = vtcrRhdONbS;
+                e.Page = wizardPage4;
             }
         }
 
@@ -686,9 +686,9 @@ namespace melveFen.Forms.Wizard.WMS
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ReturnToMainIfNoWarenausgang2(object caller, PageEventArgs e)
         {
-            if (!dN2r0V2JHuN.Checked || fWHr04xWfkl.Checked)
+            if (!checkBoxPage4Option1.Checked || checkBoxPage4Option1Sub.Checked)
             {
-                e.Page = vtcrRhdONbS;
+                e.Page = wizardPage4;
             }
         }
 
@@ -699,38 +699,38 @@ namespace melveFen.Forms.Wizard.WMS
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MdePageBack(object caller, PageEventArgs e)
         {
-            if (KdDr0NACHvN.Checked)
-                e.Page = smprRXc39oZ;
+            if (checkBoxPage4Option2.Checked)
+                e.Page = wizardPage6;
             else
             {
-                if (yfnr09yhQxL.Checked)
-                    e.Page = K8prRqyerp3;
+                if (checkBoxPage4Option3.Checked)
+                    e.Page = wizardPage7;
                 else
                 {
                     // Reaching this point means neither app is ticked, so the previous page is the
                     // goods-out page if it was shown, otherwise the main page.
-                    if (!fWHr04xWfkl.Checked)
+                    if (!checkBoxPage4Option1Sub.Checked)
                     {
-                        e.Page = sjarRtcuwvq;
+                        e.Page = wizardPage5;
                     }
                     else
                     {
-                        e.Page = vtcrRhdONbS;
+                        e.Page = wizardPage4;
                     }
                 }
             }
         }
 
         /// <summary>
-        /// fWHr04xWfkl only has a meaning while dN2r0V2JHuN is ticked. It is cleared when
-        /// dN2r0V2JHuN is unticked so the navigation checks see a consistent state.
+        /// checkBoxPage4Option1Sub only has a meaning while checkBoxPage4Option1 is ticked. It is cleared when
+        /// checkBoxPage4Option1 is unticked so the navigation checks see a consistent state.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void WarenausgangCheckedChanged(object caller, EventArgs e)
         {
-            if (!dN2r0V2JHuN.Checked)
+            if (!checkBoxPage4Option1.Checked)
             {
-                fWHr04xWfkl.Checked = false;
+                checkBoxPage4Option1Sub.Checked = false;
             }
         }
 
@@ -739,9 +739,9 @@ namespace melveFen.Forms.Wizard.WMS
         {
             // The chained assignment enables all three dependent controls together with the MDE
             // checkbox.
-            ftRr0S4rqWk.Enabled = AIAr01xk4a1.Enabled = X0Jr0o69FDK.Enabled = WfDr0mupl4t.Checked;
+            labelPage8Info.Enabled = labelPage8TextBox.Enabled = textBoxPage8.Enabled = checkBoxPage8Option1.Checked;
 
-            if (WfDr0mupl4t.Checked)
+            if (checkBoxPage8Option1.Checked)
             {
                 // A missing MDE licence only produces a warning. The box stays ticked.
                 if (!melveFen.Classes.License.Handler.HasLicense(melveFen.Classes.License.Config.Applications.APP_WMS_MDE))
@@ -756,7 +756,7 @@ namespace melveFen.Forms.Wizard.WMS
         {
             // Shares the info label with UpdateTransportboxenInfo, so whichever handler ran last
             // decides the text.
-            KjPr6K8jD2B.Text = string.Format("Es werden insgesamt {0} Bilder geladen!\nFunktions-Code für VLaserApp:{1}", uRGr63QboCP.Value, ar2r6MdJBWk.Text);
+            KjPr6K8jD2B.Text = string.Format("Es werden insgesamt {0} Bilder geladen!\nFunktions-Code für VLaserApp:{1}", numericPage7.Value, textBoxPage7.Text);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -764,10 +764,10 @@ namespace melveFen.Forms.Wizard.WMS
         {
             // Both the function code and a positive picture count are required. Otherwise the user
             // stays on this page.
-            if (string.IsNullOrWhiteSpace(ar2r6MdJBWk.Text) || uRGr63QboCP.Value <= 0)
+            if (string.IsNullOrWhiteSpace(textBoxPage7.Text) || numericPage7.Value <= 0)
             {
                 cylatroMessageBox.Show("Der Funktions-Code und die Bilderanzahl müssen eingegeben werden!", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                e.Page = K8prRqyerp3;
+                e.Page = wizardPage7;
             }
         }
 
@@ -776,18 +776,18 @@ namespace melveFen.Forms.Wizard.WMS
         {
             // The function code is required only while the MDE app is ticked. The return shows
             // just one message at a time.
-            if (string.IsNullOrWhiteSpace(X0Jr0o69FDK.Text) && WfDr0mupl4t.Checked)
+            if (string.IsNullOrWhiteSpace(textBoxPage8.Text) && checkBoxPage8Option1.Checked)
             {
                 cylatroMessageBox.Show("Bitte geben Sie den Funktions-Code maßgebend für die Warenausgang an!", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                e.Page = S7srR9HKSq5;
+                e.Page = wizardPage8;
                 return;
             }
 
             // The transport-box function code is required only while its option is ticked.
-            if (string.IsNullOrWhiteSpace(GS6r6aMXonf.Text) && UJ0r6llPk6T.Checked)
+            if (string.IsNullOrWhiteSpace(comboBoxPage8.Text) && checkBoxPage8Option2.Checked)
             {
                 cylatroMessageBox.Show("Bitte geben Sie den Funktions-Code maßgebend für die Transportboxenlänge an!", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
-                e.Page = S7srR9HKSq5;
+                e.Page = wizardPage8;
             }
         }
 
@@ -809,8 +809,8 @@ namespace melveFen.Forms.Wizard.WMS
         private void WareneingangOptionenCheckedChanged(object sender, EventArgs e)
         {
             // Both dependent controls follow the one checkbox.
-            EbYr0s5YVpE.Enabled = n31r6TeLvbg.Checked;
-            eyFr67dNbbt.Enabled = n31r6TeLvbg.Checked;
+            EbYr0s5YVpE.Enabled = checkBoxPage5Main.Checked;
+            eyFr67dNbbt.Enabled = checkBoxPage5Main.Checked;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -818,7 +818,7 @@ namespace melveFen.Forms.Wizard.WMS
         {
             // The function-code box is editable only while the transport-box option is ticked.
             // This matches the check in MdePageNext.
-            GS6r6aMXonf.Enabled = UJ0r6llPk6T.Checked;
+            comboBoxPage8.Enabled = checkBoxPage8Option2.Checked;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -826,7 +826,7 @@ namespace melveFen.Forms.Wizard.WMS
         {
             // Reuses the picture count and function-code inputs as the box count and number
             // length. It writes to the same label as UpdateBilderInfo.
-            KjPr6K8jD2B.Text = string.Format("Es werden insgesamt {0} Transportboxen mit der {1}-stelligen späteren Boxennummer geladen!", uRGr63QboCP.Value, ar2r6MdJBWk.Text);
+            KjPr6K8jD2B.Text = string.Format("Es werden insgesamt {0} Transportboxen mit der {1}-stelligen späteren Boxennummer geladen!", numericPage7.Value, textBoxPage7.Text);
         }
     }
 

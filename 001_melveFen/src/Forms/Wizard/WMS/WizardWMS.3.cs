@@ -27,7 +27,7 @@ namespace melveFen.Forms.Wizard.WMS
                 doWork();
                 // Retry as the dialog result is how the caller learns this checkbox was ticked;
                 // otherwise the wizard closes with OK.
-                if (lfPr6pcjOr5.Checked)
+                if (checkBoxPage10.Checked)
                 {
                     DialogResult = DialogResult.Retry;
                 }
@@ -43,68 +43,68 @@ namespace melveFen.Forms.Wizard.WMS
             // after the existing ones.
             _Warenlager.nAuslieferungsPrio = cylatroWarenlager.nextAuslieferungsPrio();
 
-            _Warenlager.cName = VPDr0RjIdlf.Text;
-            _Warenlager.cKuerzel = fH3r0ULOPqQ.Text;
-            if (!string.IsNullOrEmpty(oKar06RvUaW.Text))
+            _Warenlager.cName = textBoxPage1Left.Text;
+            _Warenlager.cKuerzel = textBoxPage1Right.Text;
+            if (!string.IsNullOrEmpty(textBoxPage1Description.Text))
             {
-                _Warenlager.cBeschreibung = oKar06RvUaW.Text;
+                _Warenlager.cBeschreibung = textBoxPage1Description.Text;
             }
 
             // A warehouse made by this wizard always has bin-location management on and
             // fulfillment off.
             _Warenlager.nLagerplatzVerwaltung = 1;
             _Warenlager.nFulfillment = 0;
-            _Warenlager.cAnsprechpartnerAnrede = a2ZrRivSH4i.Text;
-            _Warenlager.cAnsprechpartnerVorname = OrNrRCGgxAa.Text;
-            _Warenlager.cAnsprechpartnerName = t61rR21L8cU.Text;
-            _Warenlager.cStrasse = KvTrRjQZ1Ik.Text;
-            _Warenlager.cOrt = W55rR0VwTse.Text;
-            _Warenlager.cPLZ = ScJrRRTuOXO.Text;
-            if (!string.IsNullOrEmpty(K8FrRF9wjLU.Text))
+            _Warenlager.cAnsprechpartnerAnrede = textBoxPage2Left1.Text;
+            _Warenlager.cAnsprechpartnerVorname = textBoxPage2Left2.Text;
+            _Warenlager.cAnsprechpartnerName = textBoxPage2Left3.Text;
+            _Warenlager.cStrasse = textBoxPage2Right1.Text;
+            _Warenlager.cOrt = textBoxPage2Right3.Text;
+            _Warenlager.cPLZ = textBoxPage2Right2.Text;
+            if (!string.IsNullOrEmpty(textBoxPage2Left4.Text))
             {
-                _Warenlager.cAnsprechpartnerTel = K8FrRF9wjLU.Text;
+                _Warenlager.cAnsprechpartnerTel = textBoxPage2Left4.Text;
             }
-            if (!string.IsNullOrEmpty(vx9rR3xPrJF.Text))
+            if (!string.IsNullOrEmpty(textBoxPage2Left5.Text))
             {
-                _Warenlager.cAnsprechpartnerFax = vx9rR3xPrJF.Text;
+                _Warenlager.cAnsprechpartnerFax = textBoxPage2Left5.Text;
             }
-            if (!string.IsNullOrEmpty(jfrrRMLbexw.Text))
+            if (!string.IsNullOrEmpty(textBoxPage2Left6.Text))
             {
-                _Warenlager.cAnsprechpartnerEMail = jfrrRMLbexw.Text;
+                _Warenlager.cAnsprechpartnerEMail = textBoxPage2Left6.Text;
             }
-            if (!string.IsNullOrEmpty(tBarRYrr545.Text))
+            if (!string.IsNullOrEmpty(textBoxPage2Left7.Text))
             {
-                _Warenlager.cAnsprechpartnerAbteilung = tBarRYrr545.Text;
+                _Warenlager.cAnsprechpartnerAbteilung = textBoxPage2Left7.Text;
             }
-            if (!string.IsNullOrEmpty(XYwrRPPLn0a.Text))
+            if (!string.IsNullOrEmpty(textBoxPage2Right4.Text))
             {
-                _Warenlager.cBundesland = XYwrRPPLn0a.Text;
+                _Warenlager.cBundesland = textBoxPage2Right4.Text;
             }
             // SelectedItem is cast without a null check, so a country must be selected or this
             // throws.
-            var land = (cylatroComboBoxFilterItem)CFHrRBAGXFo.SelectedItem;
+            var land = (cylatroComboBoxFilterItem)comboBoxPage2Right.SelectedItem;
             _Warenlager.cLand = land.Name;
-            _Warenlager.kFirma = Ye1rRWs2W3i.SelectedPKInteger;
+            _Warenlager.kFirma = comboBoxPage2Bottom.SelectedPKInteger;
             // Only the count of ticked dimension boxes matters, not which ones: ticking any two
             // fills dimensions 1 and 2 from their own controls, whatever boxes were ticked.
             var dimensionen = 0;
-            if (umcr07xVmcg.Checked)
+            if (checkBoxRow1.Checked)
             {
                 dimensionen++;
             }
-            if (dGPr0rGWC6R.Checked)
+            if (checkBoxRow2.Checked)
             {
                 dimensionen++;
             }
-            if (Jaer0TZjiVI.Checked)
+            if (checkBoxRow3.Checked)
             {
                 dimensionen++;
             }
-            if (UvEr0ds91k0.Checked)
+            if (checkBoxRow4.Checked)
             {
                 dimensionen++;
             }
-            if (C4Qr0LHjPbC.Checked)
+            if (checkBoxRow5.Checked)
             {
                 dimensionen++;
             }
@@ -114,11 +114,11 @@ namespace melveFen.Forms.Wizard.WMS
             // level not used, the else branch writes the same default setting instead.
             if (dimensionen >= 1)
             {
-                land = (cylatroComboBoxFilterItem)lWSr0Jj55hB.SelectedItem;
+                land = (cylatroComboBoxFilterItem)comboBoxRow1Left.SelectedItem;
                 _Warenlager.cDimension1Name = land.Name;
-                _Warenlager.cDimension1Trennzeichen = JISrRfe0SvP.Text;
-                _Warenlager.nDimension1Laenge = (int)QxKr0YuN4oB.Value;
-                land = (cylatroComboBoxFilterItem)jUZr03QblSl.SelectedItem;
+                _Warenlager.cDimension1Trennzeichen = textBoxRow1.Text;
+                _Warenlager.nDimension1Laenge = (int)numericRow1.Value;
+                land = (cylatroComboBoxFilterItem)comboBoxRow1Right.SelectedItem;
                 int dTyp;
                 // A type value that does not parse leaves dTyp at 0, and 0 is what gets stored as
                 // the type.
@@ -132,11 +132,11 @@ namespace melveFen.Forms.Wizard.WMS
 
             if (dimensionen >= 2)
             {
-                land = (cylatroComboBoxFilterItem)fgar0aTnCDw.SelectedItem;
+                land = (cylatroComboBoxFilterItem)comboBoxRow2Left.SelectedItem;
                 _Warenlager.cDimension2Name = land.Name;
-                _Warenlager.cDimension2Trennzeichen = agtrRgbGkmU.Text;
-                _Warenlager.nDimension2Laenge = (int)Satr0bqJvgC.Value;
-                land = (cylatroComboBoxFilterItem)CwUr0QX5ZAf.SelectedItem;
+                _Warenlager.cDimension2Trennzeichen = textBoxRow2.Text;
+                _Warenlager.nDimension2Laenge = (int)numericRow2.Value;
+                land = (cylatroComboBoxFilterItem)comboBoxRow2Right.SelectedItem;
                 int dTyp;
                 int.TryParse(land.Value, out dTyp);
                 _Warenlager.nDimension2Typ = dTyp;
@@ -148,12 +148,12 @@ namespace melveFen.Forms.Wizard.WMS
 
             if (dimensionen >= 3)
             {
-                land = (cylatroComboBoxFilterItem)ac0r0lBttU4.SelectedItem;
+                land = (cylatroComboBoxFilterItem)comboBoxRow3Left.SelectedItem;
                 _Warenlager.cDimension3Name = land.Name;
-                _Warenlager.cDimension3Trennzeichen = WVUrRekshBd.Text;
-                _Warenlager.nDimension3Laenge = (int)nK5r0KJJucB.Value;
+                _Warenlager.cDimension3Trennzeichen = textBoxRow3.Text;
+                _Warenlager.nDimension3Laenge = (int)numericRow3.Value;
                 
-                land = (cylatroComboBoxFilterItem)Gchr0FFftGb.SelectedItem;
+                land = (cylatroComboBoxFilterItem)comboBoxRow3Right.SelectedItem;
                 int dTyp;
                 int.TryParse(land.Value, out dTyp);
                 _Warenlager.nDimension3Typ = dTyp;
@@ -165,12 +165,12 @@ namespace melveFen.Forms.Wizard.WMS
 
             if (dimensionen >= 4)
             {
-                land = (cylatroComboBoxFilterItem)RRAr0nHe9r5.SelectedItem;
+                land = (cylatroComboBoxFilterItem)comboBoxRow4Left.SelectedItem;
                 _Warenlager.cDimension4Name = land.Name;
-                _Warenlager.cDimension4Trennzeichen = PavrRm1Npq3.Text;
-                _Warenlager.nDimension4Laenge = (int)K61r02GtBMG.Value;
+                _Warenlager.cDimension4Trennzeichen = textBoxRow4.Text;
+                _Warenlager.nDimension4Laenge = (int)numericRow4.Value;
                 
-                land = (cylatroComboBoxFilterItem)BCur0DcnRR2.SelectedItem;
+                land = (cylatroComboBoxFilterItem)comboBoxRow4Right.SelectedItem;
                 int dTyp;
                 int.TryParse(land.Value, out dTyp);
                 _Warenlager.nDimension4Typ = dTyp;
@@ -182,12 +182,12 @@ namespace melveFen.Forms.Wizard.WMS
 
             if (dimensionen >= 5)
             {
-                land = (cylatroComboBoxFilterItem)g9Br0Objk7o.SelectedItem;
+                land = (cylatroComboBoxFilterItem)comboBoxRow5Left.SelectedItem;
                 _Warenlager.cDimension5Name = land.Name;
-                _Warenlager.cDimension5Trennzeichen = S7IrR1flP1V.Text;
-                _Warenlager.nDimension5Laenge = (int)oeJr0M8dwv0.Value;
+                _Warenlager.cDimension5Trennzeichen = textBoxRow5.Text;
+                _Warenlager.nDimension5Laenge = (int)numericRow5.Value;
                 
-                land = (cylatroComboBoxFilterItem)XY9r0CfTSK5.SelectedItem;
+                land = (cylatroComboBoxFilterItem)comboBoxRow5Right.SelectedItem;
                 int dTyp;
                 int.TryParse(land.Value, out dTyp);
                 _Warenlager.nDimension5Typ = dTyp;
@@ -198,20 +198,20 @@ namespace melveFen.Forms.Wizard.WMS
             }
 
             //Optionen
-            _Warenlager.Optionen.nUseScannerImWE = WfDr0mupl4t.Checked ? 1 : 0;
-            _Warenlager.Optionen.nWENeuenArtikelAnlegen = UJ0r6llPk6T.Checked ? 1 : 0;
+            _Warenlager.Optionen.nUseScannerImWE = checkBoxPage8Option1.Checked ? 1 : 0;
+            _Warenlager.Optionen.nWENeuenArtikelAnlegen = checkBoxPage8Option2.Checked ? 1 : 0;
             _Warenlager.Optionen.nWEOffeneBestellungsmengenZeigen = 0;
-            _Warenlager.Optionen.nRollendeKommissionierung = yfnr09yhQxL.Checked ? 1 : 0;
-            _Warenlager.Optionen.nVersandboxenProzess = KdDr0NACHvN.Checked ? 1 : 0;
+            _Warenlager.Optionen.nRollendeKommissionierung = checkBoxPage4Option3.Checked ? 1 : 0;
+            _Warenlager.Optionen.nVersandboxenProzess = checkBoxPage4Option2.Checked ? 1 : 0;
             _Warenlager.Optionen.nVersandboxenProzessmitRoKo = 0;
             _Warenlager.Optionen.nScanInMehrereArtikel = DNPr6hKZoHY.Checked ? 1 : 0;
-            _Warenlager.Optionen.nWADirektAusWE = e0Kr6XrUmSB.Checked ? 1 : 0;
+            _Warenlager.Optionen.nWADirektAusWE = checkBoxPage6Option2.Checked ? 1 : 0;
             // Options that hang off another checkbox count only while their control is enabled, so
             // a box left checked but greyed out is saved as 0.
-            _Warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegen = glor69CaYOG.Checked && glor69CaYOG.Enabled ? 1 : 0;
-            _Warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegenZulauf = PtSr6Hh7XB6.Checked && PtSr6Hh7XB6.Enabled ? 1 : 0;
-            _Warenlager.Optionen.nEazyShipping = dN2r0V2JHuN.Checked ? 1 : 0;
-            _Warenlager.Optionen.nEinArtikelProzessDirektDruck = n31r6TeLvbg.Checked && n31r6TeLvbg.Enabled ? 1 : 0;
+            _Warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegen = checkBoxPage6Sub.Checked && checkBoxPage6Sub.Enabled ? 1 : 0;
+            _Warenlager.Optionen.nWADirektAusWEAuchLeereBoxenBelegenZulauf = checkBoxPage6SubSub.Checked && checkBoxPage6SubSub.Enabled ? 1 : 0;
+            _Warenlager.Optionen.nEazyShipping = checkBoxPage4Option1.Checked ? 1 : 0;
+            _Warenlager.Optionen.nEinArtikelProzessDirektDruck = checkBoxPage5Main.Checked && checkBoxPage5Main.Enabled ? 1 : 0;
             _Warenlager.Optionen.nEinArtikelProzessVersandartPflicht = EbYr0s5YVpE.Checked && EbYr0s5YVpE.Enabled ? 1 : 0;
             _Warenlager.Optionen.nEinArtikelProzessGewichtPflicht = eyFr67dNbbt.Checked && eyFr67dNbbt.Enabled ? 1 : 0;
             _Warenlager.Optionen.nWADirektAusWE1Artikel = TcOr0zqHHfo.Checked && TcOr0zqHHfo.Enabled ? 1 : 0;
@@ -220,9 +220,9 @@ namespace melveFen.Forms.Wizard.WMS
             _Warenlager.Optionen.nMHD = oDpr6YY2UNt.Checked ? 1 : 0;
             // The Text check stands in for a selection check; if text is present but SelectedItem
             // is null or its Value is not an integer, this throws.
-            if (!string.IsNullOrEmpty(GS6r6aMXonf.Text))
+            if (!string.IsNullOrEmpty(comboBoxPage8.Text))
             {
-                _Warenlager.Optionen.kKategorieNeuerArtikel = (long) int.Parse(((cylatroComboBoxFilterItem) GS6r6aMXonf.SelectedItem).Value);
+                _Warenlager.Optionen.kKategorieNeuerArtikel = (long) int.Parse(((cylatroComboBoxFilterItem) comboBoxPage8.SelectedItem).Value);
             } 
             if (!BkUr0G13utM.Checked)
             {
@@ -242,11 +242,11 @@ namespace melveFen.Forms.Wizard.WMS
 
             //Umlagerungbox
             cylatroLhm umBox;
-            if (KdDr0NACHvN.Checked)
+            if (checkBoxPage4Option2.Checked)
             {
                 // Box IDs are 1..N as strings, so each new warehouse starts its own numbering at
                 // "1"; a value of 0 creates no boxes.
-                for (var i = 1; i <= pdTr6qpdUV5.Value; i++)
+                for (var i = 1; i <= numericPage6.Value; i++)
                 {
                     umBox = new cylatroLhm
                                 {
@@ -265,7 +265,7 @@ namespace melveFen.Forms.Wizard.WMS
             //Rollen ind Zulaufboxen
             cylatroWarenlagerplatz platz;
             cylatroLhm roll;
-            if (yfnr09yhQxL.Checked)
+            if (checkBoxPage4Option3.Checked)
             {
                 // The incoming bin for the rolling-picking boxes is saved first so its key can be
                 // given to each box created after it.
@@ -273,14 +273,14 @@ namespace melveFen.Forms.Wizard.WMS
                             {
                                 kWarenLager = _Warenlager.kWarenLager,
                                 kWarenLagerPlatzTyp = cylatroWarenlagerplatz.Platztyp.Anliefernd,
-                                cName = ar2r6MdJBWk.Text,
+                                cName = textBoxPage7.Text,
                                 nGesperrt = 0,
                                 cKommentar = "",
                                 nStatus = cylatroWarenlagerplatz.Status.InUse
                             };
                 platz.saveInDB();
                 var rollListe = new cylatroLhmList();                
-                for (var i = 1; i <= uRGr63QboCP.Value; i++)
+                for (var i = 1; i <= numericPage7.Value; i++)
                 {
                     roll = new cylatroLhm
                                {
@@ -299,22 +299,22 @@ namespace melveFen.Forms.Wizard.WMS
 
             //Picklisten
             cylatroPicklistevorlage pl;
-            if (dN2r0V2JHuN.Checked)
+            if (checkBoxPage4Option1.Checked)
             {
                 pl = createPicklist();
                 pl.nEinArtikelPickliste = 1;
                 pl.cName = "Bestellung";
                 pl.nQuickSlot = cylatroPicklistevorlage.nextQuickSlotNumber();
-                pl.nAnzahlBestellungen = (int)zPGr0Ay7sMk.Value;
+                pl.nAnzahlBestellungen = (int)numericPage5.Value;
                 pl.nAnzahlArtikelAuftragMin = 1;
                 // When the box process or rolling picking is on, this list takes only single-item
                 // orders, because the list created next handles orders with more than one item;
                 // otherwise it allows up to 1000 items.
-                pl.nAnzahlArtikelAuftragMax = (KdDr0NACHvN.Checked || yfnr09yhQxL.Checked) ? 1 : 1000;
+                pl.nAnzahlArtikelAuftragMax = (checkBoxPage4Option2.Checked || checkBoxPage4Option3.Checked) ? 1 : 1000;
                 pl.kPicklisteVorlage = pl.insertInDB();
             }
 
-            if (KdDr0NACHvN.Checked)
+            if (checkBoxPage4Option2.Checked)
             {
                 pl = createPicklist();
                 pl.nEinArtikelPickliste = 0;
@@ -323,18 +323,18 @@ namespace melveFen.Forms.Wizard.WMS
                 pl.nAnzahlBestellungen = 100;
                 // With the single-item list present this list starts at 2 items, so no order
                 // qualifies for both lists; without it, it starts at 1.
-                pl.nAnzahlArtikelAuftragMin = dN2r0V2JHuN.Checked ? 2 : 1;
+                pl.nAnzahlArtikelAuftragMin = checkBoxPage4Option1.Checked ? 2 : 1;
                 pl.nAnzahlArtikelAuftragMax = 1000;
                 pl.kPicklisteVorlage = pl.insertInDB();
             }
-            else if (yfnr09yhQxL.Checked)
+            else if (checkBoxPage4Option3.Checked)
             {
                 pl = createPicklist();
                 pl.nEinArtikelPickliste = 0;
                 pl.cName = "Sammel";
                 pl.nQuickSlot = 0;
                 pl.nAnzahlBestellungen = 100;
-                pl.nAnzahlArtikelAuftragMin = dN2r0V2JHuN.Checked ? 2 : 1;
+                pl.nAnzahlArtikelAuftragMin = checkBoxPage4Option1.Checked ? 2 : 1;
                 pl.nAnzahlArtikelAuftragMax = 1000;
                 pl.kPicklisteVorlage = pl.insertInDB();
             }
@@ -438,11 +438,11 @@ namespace melveFen.Forms.Wizard.WMS
         {
             // Both dependent boxes are first enabled with the parent, then the second is disabled
             // again right away; it is enabled only through the empty-boxes handler below.
-            PtSr6Hh7XB6.Enabled = glor69CaYOG.Enabled = e0Kr6XrUmSB.Checked;
-            PtSr6Hh7XB6.Enabled = false;
-            if (!e0Kr6XrUmSB.Checked)
+            checkBoxPage6SubSub.Enabled = checkBoxPage6Sub.Enabled = checkBoxPage6Option2.Checked;
+            checkBoxPage6SubSub.Enabled = false;
+            if (!checkBoxPage6Option2.Checked)
             {
-                PtSr6Hh7XB6.Checked = false;
+                checkBoxPage6SubSub.Checked = false;
             }
         }
 
@@ -450,10 +450,10 @@ namespace melveFen.Forms.Wizard.WMS
         {
             // The second box depends on the first one being checked, and is cleared when that
             // check is removed so no hidden option remains set.
-            PtSr6Hh7XB6.Enabled = glor69CaYOG.Checked;
-            if (!glor69CaYOG.Checked)
+            checkBoxPage6SubSub.Enabled = checkBoxPage6Sub.Checked;
+            if (!checkBoxPage6Sub.Checked)
             {
-                PtSr6Hh7XB6.Checked = false;
+                checkBoxPage6SubSub.Checked = false;
             }
         }
 

@@ -280,7 +280,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.linkLabelPage9.TabIndex = 37;
             this.linkLabelPage9.TabStop = true;
             this.linkLabelPage9.Text = "";
-            this.linkLabelPage9.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelPage9_LinkClicked);
+            this.linkLabelPage9.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
             // 
             // groupBoxPage9Bottom
             // 
@@ -390,8 +390,8 @@ namespace melveFen.Forms.Wizard.WMS
             this.wizardPage8.Name = "wizardPage8";
             this.wizardPage8.Size = new Size(633, 371);
             this.wizardPage8.TabIndex = 8;
-            this.wizardPage8.CloseFromBack += new PageEventHandler(this.wizardPage8_CloseFromBack);
-            this.wizardPage8.CloseFromNext += new PageEventHandler(this.wizardPage8_CloseFromNext);
+            this.wizardPage8.CloseFromBack += new PageEventHandler(this.MdePageBack);
+            this.wizardPage8.CloseFromNext += new PageEventHandler(this.MdePageNext);
             // 
             // linkLabelPage8
             // 
@@ -402,7 +402,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.linkLabelPage8.TabIndex = 36;
             this.linkLabelPage8.TabStop = true;
             this.linkLabelPage8.Text = "";
-            this.linkLabelPage8.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelPage8_LinkClicked);
+            this.linkLabelPage8.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkMoreInfo6_Click);
             // 
             // groupBoxPage8
             // 
@@ -451,7 +451,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxPage8Option2.TabIndex = 32;
             this.checkBoxPage8Option2.Text = "";
             this.checkBoxPage8Option2.UseVisualStyleBackColor = true;
-            this.checkBoxPage8Option2.CheckStateChanged += new EventHandler(this.checkBoxPage8Option2_CheckStateChanged);
+            this.checkBoxPage8Option2.CheckStateChanged += new EventHandler(this.TransportboxenCheckedChanged);
             // 
             // checkBoxPage8Option1
             // 
@@ -461,7 +461,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxPage8Option1.TabIndex = 30;
             this.checkBoxPage8Option1.Text = "";
             this.checkBoxPage8Option1.UseVisualStyleBackColor = true;
-            this.checkBoxPage8Option1.CheckStateChanged += new EventHandler(this.checkBoxPage8Option1_CheckStateChanged);
+            this.checkBoxPage8Option1.CheckStateChanged += new EventHandler(this.MdeAppCheckedChanged);
             // 
             // groupBoxPage8Choice
             // 
@@ -565,8 +565,8 @@ namespace melveFen.Forms.Wizard.WMS
             this.wizardPage7.Name = "wizardPage7";
             this.wizardPage7.Size = new Size(633, 371);
             this.wizardPage7.TabIndex = 7;
-            this.wizardPage7.CloseFromBack += new PageEventHandler(this.wizardPage7_CloseFromBack);
-            this.wizardPage7.CloseFromNext += new PageEventHandler(this.wizardPage7_CloseFromNext);
+            this.wizardPage7.CloseFromBack += new PageEventHandler(this.ReturnToMainIfNoWarenausgang2);
+            this.wizardPage7.CloseFromNext += new PageEventHandler(this.WareneingangAppPageNext);
             // 
             // linkLabelPage7
             // 
@@ -577,7 +577,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.linkLabelPage7.TabIndex = 39;
             this.linkLabelPage7.TabStop = true;
             this.linkLabelPage7.Text = "";
-            this.linkLabelPage7.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelPage7_LinkClicked);
+            this.linkLabelPage7.LinkClicked += new LinkLabelLinkClickedEventHandler(this.toolStripMenuItem5_Click);
             // 
             // groupBoxPage7
             // 
@@ -681,8 +681,8 @@ namespace melveFen.Forms.Wizard.WMS
             this.wizardPage6.Name = "wizardPage6";
             this.wizardPage6.Size = new Size(633, 371);
             this.wizardPage6.TabIndex = 6;
-            this.wizardPage6.CloseFromBack += new PageEventHandler(this.wizardPage6_CloseFromBack);
-            this.wizardPage6.CloseFromNext += new PageEventHandler(this.wizardPage6_CloseFromNext);
+            this.wizardPage6.CloseFromBack += new PageEventHandler(this.ReturnToMainIfNoWarenausgang);
+            this.wizardPage6.CloseFromNext += new PageEventHandler(this.WarenausgangAppPageNext);
             // 
             // panelPage6
             // 
@@ -702,7 +702,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.linkLabelPage6.TabIndex = 40;
             this.linkLabelPage6.TabStop = true;
             this.linkLabelPage6.Text = "";
-            this.linkLabelPage6.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelPage6_LinkClicked);
+            this.linkLabelPage6.LinkClicked += new LinkLabelLinkClickedEventHandler(this.toolStripMenuItem4_Click);
             // 
             // groupBoxPage6
             // 
@@ -766,7 +766,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxPage6Option2.TabIndex = 22;
             this.checkBoxPage6Option2.Text = resources.GetString("checkBoxPage6Option2.Text");
             this.checkBoxPage6Option2.UseVisualStyleBackColor = true;
-            this.checkBoxPage6Option2.CheckStateChanged += new EventHandler(this.checkBoxPage6Option2_CheckStateChanged);
+            this.checkBoxPage6Option2.CheckStateChanged += new EventHandler(this.cbDirektAuslagern_CheckedChanged);
             // 
             // numericPage6
             // 
@@ -796,7 +796,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxPage6Sub.TabIndex = 25;
             this.checkBoxPage6Sub.Text = "";
             this.checkBoxPage6Sub.UseVisualStyleBackColor = true;
-            this.checkBoxPage6Sub.CheckStateChanged += new EventHandler(this.checkBoxPage6Sub_CheckStateChanged);
+            this.checkBoxPage6Sub.CheckStateChanged += new EventHandler(this.cbDirekteinlagerungLeereBoxen_CheckedChanged);
             // 
             // labelPage6TextBox
             // 
@@ -842,7 +842,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.wizardPage5.Name = "wizardPage5";
             this.wizardPage5.Size = new Size(633, 371);
             this.wizardPage5.TabIndex = 5;
-            this.wizardPage5.CloseFromNext += new PageEventHandler(this.wizardPage5_CloseFromNext);
+            this.wizardPage5.CloseFromNext += new PageEventHandler(this.WarenausgangPageNext);
             // 
             // linkLabelPage5
             // 
@@ -853,7 +853,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.linkLabelPage5.TabIndex = 41;
             this.linkLabelPage5.TabStop = true;
             this.linkLabelPage5.Text = "";
-            this.linkLabelPage5.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelPage5_LinkClicked);
+            this.linkLabelPage5.LinkClicked += new LinkLabelLinkClickedEventHandler(this.toolStripMenuItem3_Click);
             // 
             // panelPage5
             // 
@@ -895,7 +895,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxPage5Main.TabIndex = 11;
             this.checkBoxPage5Main.Text = resources.GetString("checkBoxPage5Main.Text");
             this.checkBoxPage5Main.UseVisualStyleBackColor = true;
-            this.checkBoxPage5Main.CheckStateChanged += new EventHandler(this.checkBoxPage5Main_CheckStateChanged);
+            this.checkBoxPage5Main.CheckStateChanged += new EventHandler(this.WareneingangOptionenCheckedChanged);
             // 
             // numericPage5
             // 
@@ -993,7 +993,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.wizardPage4.Name = "wizardPage4";
             this.wizardPage4.Size = new Size(633, 371);
             this.wizardPage4.TabIndex = 4;
-            this.wizardPage4.CloseFromNext += new PageEventHandler(this.wizardPage4_CloseFromNext);
+            this.wizardPage4.CloseFromNext += new PageEventHandler(this.MainPageNext);
             // 
             // linkLabelPage4
             // 
@@ -1004,7 +1004,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.linkLabelPage4.TabIndex = 42;
             this.linkLabelPage4.TabStop = true;
             this.linkLabelPage4.Text = "";
-            this.linkLabelPage4.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelPage4_LinkClicked);
+            this.linkLabelPage4.LinkClicked += new LinkLabelLinkClickedEventHandler(this.toolStripMenuItem2_Click);
             // 
             // panelPage4
             // 
@@ -1050,7 +1050,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxPage4Option3.TabIndex = 14;
             this.checkBoxPage4Option3.Text = "";
             this.checkBoxPage4Option3.UseVisualStyleBackColor = true;
-            this.checkBoxPage4Option3.CheckStateChanged += new EventHandler(this.checkBoxPage4Option3_CheckStateChanged);
+            this.checkBoxPage4Option3.CheckStateChanged += new EventHandler(this.WareneingangAppCheckedChanged);
             // 
             // labelPage4Option2
             // 
@@ -1069,7 +1069,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxPage4Option2.TabIndex = 12;
             this.checkBoxPage4Option2.Text = "";
             this.checkBoxPage4Option2.UseVisualStyleBackColor = true;
-            this.checkBoxPage4Option2.CheckStateChanged += new EventHandler(this.checkBoxPage4Option2_CheckStateChanged);
+            this.checkBoxPage4Option2.CheckStateChanged += new EventHandler(this.WarenausgangAppCheckedChanged);
             // 
             // labelPage4Option1
             // 
@@ -1090,7 +1090,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxPage4Option1.TabIndex = 8;
             this.checkBoxPage4Option1.Text = "";
             this.checkBoxPage4Option1.UseVisualStyleBackColor = true;
-            this.checkBoxPage4Option1.CheckStateChanged += new EventHandler(this.checkBoxPage4Option1_CheckStateChanged);
+            this.checkBoxPage4Option1.CheckStateChanged += new EventHandler(this.WarenausgangCheckedChanged);
             // 
             // headerPage4
             // 
@@ -1132,7 +1132,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.linkLabelPage3.TabIndex = 41;
             this.linkLabelPage3.TabStop = true;
             this.linkLabelPage3.Text = "";
-            this.linkLabelPage3.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelPage3_LinkClicked);
+            this.linkLabelPage3.LinkClicked += new LinkLabelLinkClickedEventHandler(this.toolStripMenuItem1_Click);
             // 
             // labelPage3Info
             // 
@@ -1294,7 +1294,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.textBoxRow5.Size = new Size(30, 21);
             this.textBoxRow5.TabIndex = 3;
             this.textBoxRow5.Text = "";
-            this.textBoxRow5.Validating += new CancelEventHandler(this.textBoxRow_Validating);
+            this.textBoxRow5.Validating += new CancelEventHandler(this.AppendixValidating);
             // 
             // panelRow4
             // 
@@ -1314,7 +1314,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.textBoxRow4.Size = new Size(30, 21);
             this.textBoxRow4.TabIndex = 3;
             this.textBoxRow4.Text = "";
-            this.textBoxRow4.Validating += new CancelEventHandler(this.textBoxRow_Validating);
+            this.textBoxRow4.Validating += new CancelEventHandler(this.AppendixValidating);
             // 
             // panelRow3
             // 
@@ -1334,7 +1334,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.textBoxRow3.Size = new Size(30, 21);
             this.textBoxRow3.TabIndex = 3;
             this.textBoxRow3.Text = "";
-            this.textBoxRow3.Validating += new CancelEventHandler(this.textBoxRow_Validating);
+            this.textBoxRow3.Validating += new CancelEventHandler(this.AppendixValidating);
             // 
             // panelRow2
             // 
@@ -1353,7 +1353,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.textBoxRow2.Size = new Size(30, 21);
             this.textBoxRow2.TabIndex = 3;
             this.textBoxRow2.Text = "";
-            this.textBoxRow2.Validating += new CancelEventHandler(this.textBoxRow_Validating);
+            this.textBoxRow2.Validating += new CancelEventHandler(this.AppendixValidating);
             // 
             // panelRow1
             // 
@@ -1372,7 +1372,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.textBoxRow1.Size = new Size(30, 21);
             this.textBoxRow1.TabIndex = 3;
             this.textBoxRow1.Text = "";
-            this.textBoxRow1.Validating += new CancelEventHandler(this.textBoxRow_Validating);
+            this.textBoxRow1.Validating += new CancelEventHandler(this.AppendixValidating);
             // 
             // labelColumn1
             // 
@@ -1430,7 +1430,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxRow1.TabIndex = 1;
             this.checkBoxRow1.Text = "";
             this.checkBoxRow1.UseVisualStyleBackColor = true;
-            this.checkBoxRow1.CheckStateChanged += new EventHandler(this.checkBoxRow_CheckedChanged);
+            this.checkBoxRow1.CheckStateChanged += new EventHandler(this.OptionCheckBox_CheckedChanged);
             // 
             // checkBoxRow2
             // 
@@ -1444,7 +1444,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxRow2.TabIndex = 1;
             this.checkBoxRow2.Text = "";
             this.checkBoxRow2.UseVisualStyleBackColor = true;
-            this.checkBoxRow2.CheckedChanged += new EventHandler(this.checkBoxRow_CheckedChanged);
+            this.checkBoxRow2.CheckedChanged += new EventHandler(this.OptionCheckBox_CheckedChanged);
             // 
             // checkBoxRow3
             // 
@@ -1458,7 +1458,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxRow3.TabIndex = 1;
             this.checkBoxRow3.Text = "";
             this.checkBoxRow3.UseVisualStyleBackColor = true;
-            this.checkBoxRow3.CheckedChanged += new EventHandler(this.checkBoxRow_CheckedChanged);
+            this.checkBoxRow3.CheckedChanged += new EventHandler(this.OptionCheckBox_CheckedChanged);
             // 
             // checkBoxRow4
             // 
@@ -1470,7 +1470,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxRow4.TabIndex = 1;
             this.checkBoxRow4.Text = "";
             this.checkBoxRow4.UseVisualStyleBackColor = true;
-            this.checkBoxRow4.CheckedChanged += new EventHandler(this.checkBoxRow_CheckedChanged);
+            this.checkBoxRow4.CheckedChanged += new EventHandler(this.OptionCheckBox_CheckedChanged);
             // 
             // checkBoxRow5
             // 
@@ -1482,7 +1482,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.checkBoxRow5.TabIndex = 1;
             this.checkBoxRow5.Text = "";
             this.checkBoxRow5.UseVisualStyleBackColor = true;
-            this.checkBoxRow5.CheckedChanged += new EventHandler(this.checkBoxRow_CheckedChanged);
+            this.checkBoxRow5.CheckedChanged += new EventHandler(this.OptionCheckBox_CheckedChanged);
             // 
             // comboBoxRow1Left
             // 
@@ -1496,7 +1496,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.comboBoxRow1Left.Name = "comboBoxRow1Left";
             this.comboBoxRow1Left.Size = new Size(184, 23);
             this.comboBoxRow1Left.TabIndex = 2;
-            this.comboBoxRow1Left.SelectedIndexChanged += new EventHandler(this.rowSetting_Changed);
+            this.comboBoxRow1Left.SelectedIndexChanged += new EventHandler(this.UpdateVorschau);
             // 
             // comboBoxRow2Left
             // 
@@ -1510,7 +1510,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.comboBoxRow2Left.Name = "comboBoxRow2Left";
             this.comboBoxRow2Left.Size = new Size(184, 23);
             this.comboBoxRow2Left.TabIndex = 2;
-            this.comboBoxRow2Left.SelectedIndexChanged += new EventHandler(this.rowSetting_Changed);
+            this.comboBoxRow2Left.SelectedIndexChanged += new EventHandler(this.UpdateVorschau);
             // 
             // comboBoxRow3Left
             // 
@@ -1524,7 +1524,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.comboBoxRow3Left.Name = "comboBoxRow3Left";
             this.comboBoxRow3Left.Size = new Size(184, 23);
             this.comboBoxRow3Left.TabIndex = 2;
-            this.comboBoxRow3Left.SelectedIndexChanged += new EventHandler(this.rowSetting_Changed);
+            this.comboBoxRow3Left.SelectedIndexChanged += new EventHandler(this.UpdateVorschau);
             // 
             // comboBoxRow4Left
             // 
@@ -1539,7 +1539,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.comboBoxRow4Left.Name = "comboBoxRow4Left";
             this.comboBoxRow4Left.Size = new Size(184, 23);
             this.comboBoxRow4Left.TabIndex = 2;
-            this.comboBoxRow4Left.SelectedIndexChanged += new EventHandler(this.rowSetting_Changed);
+            this.comboBoxRow4Left.SelectedIndexChanged += new EventHandler(this.UpdateVorschau);
             // 
             // comboBoxRow5Left
             // 
@@ -1554,7 +1554,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.comboBoxRow5Left.Name = "comboBoxRow5Left";
             this.comboBoxRow5Left.Size = new Size(184, 23);
             this.comboBoxRow5Left.TabIndex = 2;
-            this.comboBoxRow5Left.SelectedIndexChanged += new EventHandler(this.rowSetting_Changed);
+            this.comboBoxRow5Left.SelectedIndexChanged += new EventHandler(this.UpdateVorschau);
             // 
             // numericRow1
             // 
@@ -1577,7 +1577,7 @@ namespace melveFen.Forms.Wizard.WMS
             0,
             0,
             0});
-            this.numericRow1.ValueChanged += new EventHandler(this.rowSetting_Changed);
+            this.numericRow1.ValueChanged += new EventHandler(this.UpdateVorschau);
             // 
             // numericRow2
             // 
@@ -1600,7 +1600,7 @@ namespace melveFen.Forms.Wizard.WMS
             0,
             0,
             0});
-            this.numericRow2.ValueChanged += new EventHandler(this.rowSetting_Changed);
+            this.numericRow2.ValueChanged += new EventHandler(this.UpdateVorschau);
             // 
             // numericRow3
             // 
@@ -1623,7 +1623,7 @@ namespace melveFen.Forms.Wizard.WMS
             0,
             0,
             0});
-            this.numericRow3.ValueChanged += new EventHandler(this.rowSetting_Changed);
+            this.numericRow3.ValueChanged += new EventHandler(this.UpdateVorschau);
             // 
             // numericRow4
             // 
@@ -1647,7 +1647,7 @@ namespace melveFen.Forms.Wizard.WMS
             0,
             0,
             0});
-            this.numericRow4.ValueChanged += new EventHandler(this.rowSetting_Changed);
+            this.numericRow4.ValueChanged += new EventHandler(this.UpdateVorschau);
             // 
             // numericRow5
             // 
@@ -1671,7 +1671,7 @@ namespace melveFen.Forms.Wizard.WMS
             0,
             0,
             0});
-            this.numericRow5.ValueChanged += new EventHandler(this.rowSetting_Changed);
+            this.numericRow5.ValueChanged += new EventHandler(this.UpdateVorschau);
             // 
             // comboBoxRow1Right
             // 
@@ -1685,7 +1685,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.comboBoxRow1Right.Name = "comboBoxRow1Right";
             this.comboBoxRow1Right.Size = new Size(185, 23);
             this.comboBoxRow1Right.TabIndex = 2;
-            this.comboBoxRow1Right.SelectedIndexChanged += new EventHandler(this.rowSetting_Changed);
+            this.comboBoxRow1Right.SelectedIndexChanged += new EventHandler(this.UpdateVorschau);
             // 
             // comboBoxRow2Right
             // 
@@ -1699,7 +1699,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.comboBoxRow2Right.Name = "comboBoxRow2Right";
             this.comboBoxRow2Right.Size = new Size(185, 23);
             this.comboBoxRow2Right.TabIndex = 2;
-            this.comboBoxRow2Right.SelectedIndexChanged += new EventHandler(this.rowSetting_Changed);
+            this.comboBoxRow2Right.SelectedIndexChanged += new EventHandler(this.UpdateVorschau);
             // 
             // comboBoxRow3Right
             // 
@@ -1713,7 +1713,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.comboBoxRow3Right.Name = "comboBoxRow3Right";
             this.comboBoxRow3Right.Size = new Size(185, 23);
             this.comboBoxRow3Right.TabIndex = 2;
-            this.comboBoxRow3Right.SelectedIndexChanged += new EventHandler(this.rowSetting_Changed);
+            this.comboBoxRow3Right.SelectedIndexChanged += new EventHandler(this.UpdateVorschau);
             // 
             // comboBoxRow4Right
             // 
@@ -1728,7 +1728,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.comboBoxRow4Right.Name = "comboBoxRow4Right";
             this.comboBoxRow4Right.Size = new Size(185, 23);
             this.comboBoxRow4Right.TabIndex = 2;
-            this.comboBoxRow4Right.SelectedIndexChanged += new EventHandler(this.rowSetting_Changed);
+            this.comboBoxRow4Right.SelectedIndexChanged += new EventHandler(this.UpdateVorschau);
             // 
             // comboBoxRow5Right
             // 
@@ -1743,7 +1743,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.comboBoxRow5Right.Name = "comboBoxRow5Right";
             this.comboBoxRow5Right.Size = new Size(185, 23);
             this.comboBoxRow5Right.TabIndex = 2;
-            this.comboBoxRow5Right.SelectedIndexChanged += new EventHandler(this.rowSetting_Changed);
+            this.comboBoxRow5Right.SelectedIndexChanged += new EventHandler(this.UpdateVorschau);
             // 
             // headerPage3
             // 
@@ -1774,8 +1774,8 @@ namespace melveFen.Forms.Wizard.WMS
             this.wizardPage2.Name = "wizardPage2";
             this.wizardPage2.Size = new Size(633, 371);
             this.wizardPage2.TabIndex = 2;
-            this.wizardPage2.CloseFromNext += new PageEventHandler(this.wizardPage2_CloseFromNext);
-            this.wizardPage2.ShowFromNext += new EventHandler(this.wizardPage2_ShowFromNext);
+            this.wizardPage2.CloseFromNext += new PageEventHandler(this.pageAddress_CloseFromNext);
+            this.wizardPage2.ShowFromNext += new EventHandler(this.pageAddress_Initialize);
             // 
             // groupBoxPage2Bottom
             // 
@@ -1836,7 +1836,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.textBoxPage2Right1.Name = "textBoxPage2Right1";
             this.textBoxPage2Right1.Size = new Size(273, 21);
             this.textBoxPage2Right1.TabIndex = 7;
-            this.textBoxPage2Right1.TextChanged += new EventHandler(this.textBoxPage2Right1_TextChanged);
+            this.textBoxPage2Right1.TextChanged += new EventHandler(this.StrasseInput_Changed);
             // 
             // textBoxPage2Right4
             // 
@@ -1860,7 +1860,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.textBoxPage2Right2.Name = "textBoxPage2Right2";
             this.textBoxPage2Right2.Size = new Size(68, 21);
             this.textBoxPage2Right2.TabIndex = 8;
-            this.textBoxPage2Right2.TextChanged += new EventHandler(this.textBoxPage2Right2_TextChanged);
+            this.textBoxPage2Right2.TextChanged += new EventHandler(this.PLZInput_Changed);
             // 
             // textBoxPage2Right3
             // 
@@ -1868,7 +1868,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.textBoxPage2Right3.Name = "textBoxPage2Right3";
             this.textBoxPage2Right3.Size = new Size(195, 21);
             this.textBoxPage2Right3.TabIndex = 9;
-            this.textBoxPage2Right3.TextChanged += new EventHandler(this.textBoxPage2Right3_TextChanged);
+            this.textBoxPage2Right3.TextChanged += new EventHandler(this.OrtInput_Changed);
             // 
             // labelPage2Right4
             // 
@@ -2069,9 +2069,9 @@ namespace melveFen.Forms.Wizard.WMS
             this.wizardPage1.Name = "wizardPage1";
             this.wizardPage1.Size = new Size(633, 371);
             this.wizardPage1.TabIndex = 1;
-            this.wizardPage1.CloseFromNext += new PageEventHandler(this.wizardPage1_CloseFromNext);
-            this.wizardPage1.ShowFromBack += new EventHandler(this.wizardPage1_ShowFromBack);
-            this.wizardPage1.ShowFromNext += new EventHandler(this.wizardPage1_ShowFromNext);
+            this.wizardPage1.CloseFromNext += new PageEventHandler(this.pageName_CloseFromNext);
+            this.wizardPage1.ShowFromBack += new EventHandler(this.pageName_Initialize);
+            this.wizardPage1.ShowFromNext += new EventHandler(this.pageName_Initialize);
             // 
             // linkLabelPage1
             // 
@@ -2082,7 +2082,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.linkLabelPage1.TabIndex = 42;
             this.linkLabelPage1.TabStop = true;
             this.linkLabelPage1.Text = "";
-            this.linkLabelPage1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelPage1_LinkClicked);
+            this.linkLabelPage1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.feature35745625OnclickToolStripMenuItem_Click);
             // 
             // panelPage1
             // 
@@ -2130,7 +2130,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.textBoxPage1Left.Name = "textBoxPage1Left";
             this.textBoxPage1Left.Size = new Size(231, 21);
             this.textBoxPage1Left.TabIndex = 25;
-            this.textBoxPage1Left.TextChanged += new EventHandler(this.textBoxPage1Left_TextChanged);
+            this.textBoxPage1Left.TextChanged += new EventHandler(this.NameInput_Changed);
             // 
             // labelPage1Description
             // 
@@ -2158,7 +2158,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.textBoxPage1Right.Name = "textBoxPage1Right";
             this.textBoxPage1Right.Size = new Size(309, 21);
             this.textBoxPage1Right.TabIndex = 26;
-            this.textBoxPage1Right.TextChanged += new EventHandler(this.textBoxPage1Right_TextChanged);
+            this.textBoxPage1Right.TextChanged += new EventHandler(this.KuerzelInput_Changed);
             // 
             // headerPage1
             // 
@@ -2187,7 +2187,7 @@ namespace melveFen.Forms.Wizard.WMS
             this.wizardPage10.Name = "wizardPage10";
             this.wizardPage10.Size = new Size(633, 371);
             this.wizardPage10.TabIndex = 10;
-            this.wizardPage10.CloseFromNext += new PageEventHandler(this.wizardPage10_CloseFromNext);
+            this.wizardPage10.CloseFromNext += new PageEventHandler(this.frmWarenlagerWizard_NextButtonClick);
             // 
             // groupBoxPage10
             // 
@@ -2322,5 +2322,107 @@ namespace melveFen.Forms.Wizard.WMS
             this.groupBoxPage10.PerformLayout();
             this.ResumeLayout(false);
         }
+
+        // The controls this part creates that the other parts do not declare.
+        private LinkLabel linkLabelPage9;
+        private GroupBox groupBoxPage9Bottom;
+        private Label labelPage9Buttons;
+        private Button buttonPage9First;
+        private Button buttonPage9Second;
+        private GroupBox groupBoxPage9Top;
+        private Label labelPage9Info;
+        private CheckBox checkBoxPage9Option2;
+        private CheckBox checkBoxPage9Option1;
+        private cylatroDialogHeader headerPage9;
+        private LinkLabel linkLabelPage8;
+        private GroupBox groupBoxPage8;
+        private Label labelPage8ComboBox;
+        private GroupBox groupBoxPage8Choice;
+        private RadioButton radioButtonPage8Choice3;
+        private RadioButton radioButtonPage8Choice2;
+        private RadioButton radioButtonPage8Choice1;
+        private Label labelPage8TextBox;
+        private Label labelPage8Info;
+        private cylatroDialogHeader headerPage8;
+        private LinkLabel linkLabelPage7;
+        private GroupBox groupBoxPage7;
+        private Label labelPage7Note;
+        private Label labelPage7Info;
+        private Label labelPage7TextBox;
+        private Label labelPage7Numeric;
+        private cylatroDialogHeader headerPage7;
+        private Panel panelPage6;
+        private LinkLabel linkLabelPage6;
+        private GroupBox groupBoxPage6;
+        private Label labelPage6Info;
+        private Label labelPage6TextBox;
+        private Label labelPage6Numeric;
+        private cylatroDialogHeader headerPage6;
+        private LinkLabel linkLabelPage5;
+        private Panel panelPage5;
+        private GroupBox groupBoxPage5;
+        private Label labelPage5Info;
+        private CheckBox checkBoxPage5Main;
+        private CheckBox checkBoxPage5Option3;
+        private CheckBox checkBoxPage5Sub1;
+        private CheckBox checkBoxPage5Sub2;
+        private CheckBox checkBoxPage5Option4;
+        private Label labelPage5Numeric;
+        private cylatroDialogHeader headerPage5;
+        private LinkLabel linkLabelPage4;
+        private Panel panelPage4;
+        private Label labelPage4Option3;
+        private Label labelPage4Option2;
+        private Label labelPage4Option1;
+        private cylatroDialogHeader headerPage4;
+        private LinkLabel linkLabelPage3;
+        private Label labelPage3Info;
+        private GroupBox groupBoxPage3Legend;
+        private Label labelPage3LegendValue3;
+        private Label labelPage3LegendValue2;
+        private Label labelPage3LegendValue1;
+        private Label labelPage3LegendKey3;
+        private Label labelPage3LegendKey2;
+        private Label labelPage3LegendKey1;
+        private GroupBox groupBoxPage3Table;
+        private TableLayoutPanel tableLayoutPanelPage3;
+        private Panel panelRow5;
+        private Panel panelRow4;
+        private Panel panelRow3;
+        private Panel panelRow2;
+        private Panel panelRow1;
+        private Label labelColumn1;
+        private Label labelColumn2;
+        private Label labelColumn3;
+        private Label labelColumn4;
+        private Label labelColumn5;
+        private cylatroDialogHeader headerPage3;
+        private GroupBox groupBoxPage2Bottom;
+        private GroupBox groupBoxPage2Right;
+        private Label labelPage2Right1;
+        private Label labelPage2Right4;
+        private Label labelPage2Right2;
+        private Label labelPage2Right3;
+        private Label labelPage2Right5;
+        private GroupBox groupBoxPage2Left;
+        private Label labelPage2Left6;
+        private Label labelPage2Left7;
+        private Label labelPage2Left2;
+        private Label labelPage2Left4;
+        private Label labelPage2Left1;
+        private Label labelPage2Left5;
+        private Label labelPage2Left3;
+        private cylatroDialogHeader headerPage2;
+        private LinkLabel linkLabelPage1;
+        private Panel panelPage1;
+        private Label labelPage1Info;
+        private Label labelPage1Left;
+        private Label labelPage1Right;
+        private Label labelPage1Description;
+        private cylatroDialogHeader headerPage1;
+        private GroupBox groupBoxPage10;
+        private Label labelPage10Note;
+        private Label labelPage10Info;
+        private cylatroDialogHeader headerPage10;
     }
 }

@@ -40,36 +40,36 @@ namespace melveFen.Forms.Wizard.WMS
         #region CONTROLS
         private IContainer components;
         private Wizard wizard;
-        private WizardPage pageStart;
-        private WizardPage pageAddress;
-        private WizardPage pageName;
+        private WizardPage wizardPage3;
+        private WizardPage wizardPage2;
+        private WizardPage wizardPage1;
         private cylatroDialogHeader dialogHeader1;
         private cylatroDialogHeader dialogHeader2;
         private GroupBox groupContact;
-        private TextBox txtAbteilung;
+        private TextBox textBoxPage2Left7;
         private Label label1;
         private Label label2;
-        private TextBox txtAnsprechpartnerName;
-        private TextBox txtEMail;
-        private TextBox txtFax;
+        private TextBox textBoxPage2Left3;
+        private TextBox textBoxPage2Left6;
+        private TextBox textBoxPage2Left5;
         private Label label3;
-        private TextBox txtTel;
+        private TextBox textBoxPage2Left4;
         private Label label4;
-        private TextBox txtVorname;
+        private TextBox textBoxPage2Left2;
         private Label label5;
-        private TextBox txtAnrede;
+        private TextBox textBoxPage2Left1;
         private Label label6;
         private Label label7;
         private cylatroDialogHeader dialogHeader3;
         private GroupBox groupFirma;
-        private cylatroListViewExFilterComboBox cboFirma;
+        private cylatroListViewExFilterComboBox comboBoxPage2Bottom;
         private GroupBox groupAddress;
-        private cylatroListViewExFilterComboBox cboLand;
-        private TextBox txtStrasse;
-        private TextBox txtBundesland;
+        private cylatroListViewExFilterComboBox comboBoxPage2Right;
+        private TextBox textBoxPage2Right1;
+        private TextBox textBoxPage2Right4;
         private Label label8;
-        private TextBox txtPLZ;
-        private TextBox txtOrt;
+        private TextBox textBoxPage2Right2;
+        private TextBox textBoxPage2Right3;
         private Label label9;
         private Label label10;
         private Label label11;
@@ -84,40 +84,40 @@ namespace melveFen.Forms.Wizard.WMS
         private GroupBox groupBox1;
         private TableLayoutPanel tableLayoutPanel1;
         private Panel panel1;
-        private TextBox txtOption5;
+        private TextBox textBoxRow5;
         private Panel panel2;
-        private TextBox txtOption4;
+        private TextBox textBoxRow4;
         private Panel panel3;
-        private TextBox txtOption3;
+        private TextBox textBoxRow3;
         private Panel panel4;
-        private TextBox txtOption2;
+        private TextBox textBoxRow2;
         private Panel panel5;
-        private TextBox txtOption1;
+        private TextBox textBoxRow1;
         private Label label13;
         private Label label14;
         private Label label15;
         private Label label16;
         private Label label17;
-        private CheckBox chkOption1;
-        private CheckBox chkOption2;
-        private CheckBox chkOption3;
-        private CheckBox chkOption4;
-        private CheckBox chkOption5;
-        private cylatroListViewExFilterComboBox cboIntervall1;
-        private cylatroListViewExFilterComboBox cboIntervall2;
-        private cylatroListViewExFilterComboBox cboIntervall3;
-        private cylatroListViewExFilterComboBox cboIntervall4;
-        private cylatroListViewExFilterComboBox cboIntervall5;
-        private NumericUpDown numOption1;
-        private NumericUpDown numOption2;
-        private NumericUpDown numOption3;
-        private NumericUpDown numOption4;
-        private NumericUpDown numOption5;
-        private cylatroListViewExFilterComboBox cboEinheit1;
-        private cylatroListViewExFilterComboBox cboEinheit2;
-        private cylatroListViewExFilterComboBox cboEinheit3;
-        private cylatroListViewExFilterComboBox cboEinheit4;
-        private cylatroListViewExFilterComboBox cboEinheit5;
+        private CheckBox checkBoxRow1;
+        private CheckBox checkBoxRow2;
+        private CheckBox checkBoxRow3;
+        private CheckBox checkBoxRow4;
+        private CheckBox checkBoxRow5;
+        private cylatroListViewExFilterComboBox comboBoxRow1Left;
+        private cylatroListViewExFilterComboBox comboBoxRow2Left;
+        private cylatroListViewExFilterComboBox comboBoxRow3Left;
+        private cylatroListViewExFilterComboBox comboBoxRow4Left;
+        private cylatroListViewExFilterComboBox comboBoxRow5Left;
+        private NumericUpDown numericRow1;
+        private NumericUpDown numericRow2;
+        private NumericUpDown numericRow3;
+        private NumericUpDown numericRow4;
+        private NumericUpDown numericRow5;
+        private cylatroListViewExFilterComboBox comboBoxRow1Right;
+        private cylatroListViewExFilterComboBox comboBoxRow2Right;
+        private cylatroListViewExFilterComboBox comboBoxRow3Right;
+        private cylatroListViewExFilterComboBox comboBoxRow4Right;
+        private cylatroListViewExFilterComboBox comboBoxRow5Right;
         private GroupBox groupBox2;
         private Label label18;
         private Label label19;
@@ -130,25 +130,25 @@ namespace melveFen.Forms.Wizard.WMS
         private Panel panel7;
         private Label label24;
         private Label label25;
-        private TextBox txtName;
+        private TextBox textBoxPage1Left;
         private Label label26;
-        private TextBox txtBeschreibung;
-        private TextBox txtKuerzel;
+        private TextBox textBoxPage1Description;
+        private TextBox textBoxPage1Right;
         private cylatroDialogHeader dialogHeader5;
         private cylatroDialogHeader dialogHeader6;
         private cylatroDialogHeader dialogHeader7;
         private cylatroDialogHeader dialogHeader8;
         private cylatroDialogHeader dialogHeader9;
         private Label label27;
-        private CheckBox chkWmsRK;
+        private CheckBox checkBoxPage4Option3;
         private Label label28;
-        private CheckBox chkWmsVB;
+        private CheckBox checkBoxPage4Option2;
         private Label label29;
-        private CheckBox checkBox1;
-        private cylatroCheckBox cylatroCheckBox1;
+        private CheckBox checkBoxPage4Option1;
+        private cylatroCheckBox checkBoxPage4Option1Sub;
         private Label label30;
-        private TextBox textBox1;
-        private CheckBox chkWmsMDE;
+        private TextBox textBoxPage8;
+        private CheckBox checkBoxPage8Option1;
         private Label label31;
         private GroupBox groupBox3;
         private RadioButton radioButton1;
@@ -156,7 +156,7 @@ namespace melveFen.Forms.Wizard.WMS
         private RadioButton radioButton3;
         private Panel panel8;
         private Label label32;
-        private NumericUpDown numericUpDown1;
+        private NumericUpDown numericPage5;
         private CheckBox checkBox2;
         private CheckBox checkBox3;
         private Label label33;
@@ -166,16 +166,16 @@ namespace melveFen.Forms.Wizard.WMS
         private GroupBox groupBox4;
         private GroupBox groupBox5;
         private Label label34;
-        private cylatroListViewExFilterComboBox cboSelection;
-        private CheckBox chkSelection;
+        private cylatroListViewExFilterComboBox comboBoxPage8;
+        private CheckBox checkBoxPage8Option2;
         private Label label35;
         private CheckBox chkWmsMHD2;
         private CheckBox chkWmsMHD;
         private GroupBox groupBox6;
         private Label label36;
         private Label label37;
-        private TextBox textBox2;
-        private NumericUpDown numericUpDown2;
+        private TextBox textBoxPage7;
+        private NumericUpDown numericPage7;
         private Label label38;
         private Label label39;
         private GroupBox groupBox7;
@@ -187,7 +187,7 @@ namespace melveFen.Forms.Wizard.WMS
         private Label label41;
         private cylatroDialogHeader dialogHeader10;
         private Label label42;
-        private CheckBox checkBox7;
+        private CheckBox checkBoxPage10;
         private Label label43;
         private LinkLabel linkLabel1;
         private LinkLabel linkLabel2;
@@ -196,13 +196,13 @@ namespace melveFen.Forms.Wizard.WMS
         private Panel panel9;
         private LinkLabel linkLabel5;
         private GroupBox groupBox10;
-        private CheckBox checkBox8;
+        private CheckBox checkBoxPage6SubSub;
         private Label label44;
-        private CheckBox checkBox9;
-        private TextBox textBox3;
-        private CheckBox checkBox10;
-        private NumericUpDown numericUpDown3;
-        private CheckBox checkBox11;
+        private CheckBox checkBoxPage6Option1;
+        private TextBox textBoxPage6;
+        private CheckBox checkBoxPage6Option2;
+        private NumericUpDown numericPage6;
+        private CheckBox checkBoxPage6Sub;
         private Label label45;
         private Label label46;
         private LinkLabel linkLabel6;
@@ -259,78 +259,78 @@ namespace melveFen.Forms.Wizard.WMS
 
             // The combo boxes must be filled before the company and country are selected further
             // down, because that selection searches their Items.
-            cboLand.Init(ComboBoxDataSet.ComboBoxSelect.Lander, false, null, "nISO", null, false, null);
-            cboFirma.Init(ComboBoxDataSet.ComboBoxSelect.Firmen, false, null, "", null, false, null);
-            cboIntervall1.Init(ComboBoxDataSet.ComboBoxSelect.Intervall, false, null, "", null, false, null);
-            cboIntervall2.Init(ComboBoxDataSet.ComboBoxSelect.Intervall, false, null, "", null, false, null);
-            cboIntervall3.Init(ComboBoxDataSet.ComboBoxSelect.Intervall, false, null, "", null, false, null);
-            cboIntervall4.Init(ComboBoxDataSet.ComboBoxSelect.Intervall, false, null, "", null, false, null);
-            cboIntervall5.Init(ComboBoxDataSet.ComboBoxSelect.Intervall, false, null, "", null, false, null);
-            cboEinheit1.Init(ComboBoxDataSet.ComboBoxSelect.Einheit, false, null, "", null, false, null);
-            cboEinheit2.Init(ComboBoxDataSet.ComboBoxSelect.Einheit, false, null, "", null, false, null);
-            cboEinheit3.Init(ComboBoxDataSet.ComboBoxSelect.Einheit, false, null, "", null, false, null);
-            cboEinheit4.Init(ComboBoxDataSet.ComboBoxSelect.Einheit, false, null, "", null, false, null);
-            cboEinheit5.Init(ComboBoxDataSet.ComboBoxSelect.Einheit, false, null, "", null, false, null);
+            comboBoxPage2Right.Init(ComboBoxDataSet.ComboBoxSelect.Land, false, null, "nISO", null, false, null);
+            comboBoxPage2Bottom.Init(ComboBoxDataSet.ComboBoxSelect.Firma, false, null, "", null, false, null);
+            comboBoxRow1Left.Init(ComboBoxDataSet.ComboBoxSelect.WMS_Lager_Bereich, false, null, "", null, false, null);
+            comboBoxRow2Left.Init(ComboBoxDataSet.ComboBoxSelect.WMS_Lager_Bereich, false, null, "", null, false, null);
+            comboBoxRow3Left.Init(ComboBoxDataSet.ComboBoxSelect.WMS_Lager_Bereich, false, null, "", null, false, null);
+            comboBoxRow4Left.Init(ComboBoxDataSet.ComboBoxSelect.WMS_Lager_Bereich, false, null, "", null, false, null);
+            comboBoxRow5Left.Init(ComboBoxDataSet.ComboBoxSelect.WMS_Lager_Bereich, false, null, "", null, false, null);
+            comboBoxRow1Right.Init(ComboBoxDataSet.ComboBoxSelect.WMS_BeschriftungsArt, false, null, "", null, false, null);
+            comboBoxRow2Right.Init(ComboBoxDataSet.ComboBoxSelect.WMS_BeschriftungsArt, false, null, "", null, false, null);
+            comboBoxRow3Right.Init(ComboBoxDataSet.ComboBoxSelect.WMS_BeschriftungsArt, false, null, "", null, false, null);
+            comboBoxRow4Right.Init(ComboBoxDataSet.ComboBoxSelect.WMS_BeschriftungsArt, false, null, "", null, false, null);
+            comboBoxRow5Right.Init(ComboBoxDataSet.ComboBoxSelect.WMS_BeschriftungsArt, false, null, "", null, false, null);
 
-            txtName.Text = c;
-            txtKuerzel.Text = e;
-            txtBeschreibung.Text = f;
+            textBoxPage1Left.Text = c;
+            textBoxPage1Right.Text = e;
+            textBoxPage1Description.Text = f;
 
             // Each text box is only filled when the stored value is not empty, so designer
             // defaults stay in place for empty fields. A null value is not equal to "" and would
             // be assigned.
             if (_Warenlager.cStrasse != "")
             {
-                txtStrasse.Text = this._Warenlager.cStrasse;
+                textBoxPage2Right1.Text = this._Warenlager.cStrasse;
             }
 
             if (_Warenlager.cPLZ != "")
             {
-                txtPLZ.Text = this._Warenlager.cPLZ;
+                textBoxPage2Right2.Text = this._Warenlager.cPLZ;
             }
 
             if (_Warenlager.cOrt != "")
             {
-                txtOrt.Text = this._Warenlager.cOrt;
+                textBoxPage2Right3.Text = this._Warenlager.cOrt;
             }
 
             if (_Warenlager.cAnsprechpartnerAnrede != "")
             {
-                txtAnrede.Text = this._Warenlager.cAnsprechpartnerAnrede;
+                textBoxPage2Left1.Text = this._Warenlager.cAnsprechpartnerAnrede;
             }
             if (_Warenlager.cAnsprechpartnerName != "")
             {
-                txtAnsprechpartnerName.Text = this._Warenlager.cAnsprechpartnerName;
+                textBoxPage2Left3.Text = this._Warenlager.cAnsprechpartnerName;
             }
 
             if (_Warenlager.cAnsprechpartnerVorname != "")
             {
-                txtVorname.Text = this._Warenlager.cAnsprechpartnerVorname;
+                textBoxPage2Left2.Text = this._Warenlager.cAnsprechpartnerVorname;
             }
 
             if (_Warenlager.cAnsprechpartnerEMail != "")
             {
-                txtEMail.Text = this._Warenlager.cAnsprechpartnerEMail;
+                textBoxPage2Left6.Text = this._Warenlager.cAnsprechpartnerEMail;
             }
 
             if (_Warenlager.cAnsprechpartnerTel != "")
             {
-                txtTel.Text = this._Warenlager.cAnsprechpartnerTel;
+                textBoxPage2Left4.Text = this._Warenlager.cAnsprechpartnerTel;
             }
 
             if (_Warenlager.cAnsprechpartnerFax != "")
             {
-                txtFax.Text = this._Warenlager.cAnsprechpartnerFax;
+                textBoxPage2Left5.Text = this._Warenlager.cAnsprechpartnerFax;
             }
 
             if (_Warenlager.cAnsprechpartnerAbteilung != "")
             {
-                txtAbteilung.Text = this._Warenlager.cAnsprechpartnerAbteilung;
+                textBoxPage2Left7.Text = this._Warenlager.cAnsprechpartnerAbteilung;
             }
 
             if (_Warenlager.cBundesland != "")
             {
-                txtBundesland.Text = this._Warenlager.cBundesland;
+                textBoxPage2Right4.Text = this._Warenlager.cBundesland;
             }
 
             #region FIRMA
@@ -338,14 +338,14 @@ namespace melveFen.Forms.Wizard.WMS
             // If the key is not among the items, nothing is selected either.
             if (_Warenlager.kFirma > 0)
             {
-                foreach (var item in cboFirma.Items)
+                foreach (var item in comboBoxPage2Bottom.Items)
                 {
-                    // The cast assumes every item in cboFirma is a cylatroComboBoxFilterItem
+                    // The cast assumes every item in comboBoxPage2Bottom is a cylatroComboBoxFilterItem
                     // wrapping a cylatroFirma; any other item would throw InvalidCastException.
                     var firma = (cylatroFirma)((cylatroComboBoxFilterItem)item).ValueObject;
                     if (firma.kFirma == _Warenlager.kFirma)
                     {
-                        cboFirma.SelectByValue(firma);
+                        comboBoxPage2Bottom.SelectByValue(firma);
                         break;
                     }
                 }
@@ -376,14 +376,14 @@ namespace melveFen.Forms.Wizard.WMS
 
             if (cLand != "")
             {
-                foreach (var item in cboLand.Items)
+                foreach (var item in comboBoxPage2Right.Items)
                 {
                     var land = ((cylatroLand)((cylatroComboBoxFilterItem)item).ValueObject);
                     // The match is by the country's display name (cName), not by the "nISO" key
                     // passed to Init. The stored value must therefore hold the name.
                     if (land.cName == cLand)
                     {
-                        cboLand.SelectByValue(land);
+                        comboBoxPage2Right.SelectByValue(land);
                         break;
                     }
                 }
@@ -397,24 +397,24 @@ namespace melveFen.Forms.Wizard.WMS
             // These index defaults require the interval lists to hold at least 6 entries and the
             // unit lists at least 2; otherwise setting SelectedIndex throws
             // ArgumentOutOfRangeException. Unit 5 and intervals 4 and 5 keep no default.
-            cboIntervall1.SelectedIndex = 1;
-            cboIntervall2.SelectedIndex = 3;
-            cboIntervall3.SelectedIndex = 5;
-            cboEinheit1.SelectedIndex = cboEinheit2.SelectedIndex = cboEinheit3.SelectedIndex = cboEinheit4.SelectedIndex = 1;
+            comboBoxRow1Left.SelectedIndex = 1;
+            comboBoxRow2Left.SelectedIndex = 3;
+            comboBoxRow3Left.SelectedIndex = 5;
+            comboBoxRow1Right.SelectedIndex = comboBoxRow2Right.SelectedIndex = comboBoxRow3Right.SelectedIndex = comboBoxRow4Right.SelectedIndex = 1;
 
             // The state is synced once with null arguments, so CheckedStateChanged must tolerate a
             // null sender and null EventArgs.
-            CheckedStateChanged(null, null);
+            UpdateVorschau(null, null);
 
-            cboSelection.Sorted = true;
+            comboBoxPage8.Sorted = true;
             // Sorted is set before the items are filled. The empty entry is inserted at index 0
             // afterwards so that it stays first and allows "no selection".
-            cboSelection.Init(ComboBoxDataSet.ComboBoxSelect.Auswahl, true, "", "", null, false, null);
+            comboBoxPage8.Init(ComboBoxDataSet.ComboBoxSelect.Kategorie, true, "", "", null, false, null);
             cylatroComboBoxFilterItem leerItem = new cylatroComboBoxFilterItem("", "", null, null);
-            cboSelection.Items.Insert(0, leerItem);
-            // The selection list is usable only while chkSelection is checked; this sets its
+            comboBoxPage8.Items.Insert(0, leerItem);
+            // The selection list is usable only while checkBoxPage8Option2 is checked; this sets its
             // starting state from the checkbox.
-            cboSelection.Enabled = chkSelection.Checked;
+            comboBoxPage8.Enabled = checkBoxPage8Option2.Checked;
             #endregion
 
             #region CHECKBOXEN
@@ -422,15 +422,15 @@ namespace melveFen.Forms.Wizard.WMS
             // and their values are not changed here.
             if (!Handler.HasLicense(Config.Applications.APP_WMS_RK))
             {
-                chkWmsRK.Text += " Lizenz nicht vorhanden - Einstellungsfunktion nicht nutzbar";
+                checkBoxPage4Option3.Text += " Lizenz nicht vorhanden - Einstellungsfunktion nicht nutzbar";
             }
             if (!Handler.HasLicense(Config.Applications.APP_WMS_VB))
             {
-                chkWmsVB.Text += " Lizenz nicht vorhanden - Einstellungsfunktion nicht nutzbar";
+                checkBoxPage4Option2.Text += " Lizenz nicht vorhanden - Einstellungsfunktion nicht nutzbar";
             }
             if (!Handler.HasLicense(Config.Applications.APP_WMS_MDE))
             {
-                chkWmsMDE.Text += " Lizenz nicht vorhanden - Einstellungsfunktion nicht nutzbar";
+                checkBoxPage8Option1.Text += " Lizenz nicht vorhanden - Einstellungsfunktion nicht nutzbar";
             }
             if (!Handler.HasLicense(Config.Applications.APP_WMS_MHD))
             {
@@ -449,15 +449,15 @@ namespace melveFen.Forms.Wizard.WMS
             // The name page requires both a name and a short code, ignoring whitespace. The
             // description is optional but shares the handler logic, so editing it re-evaluates the
             // same condition.
-            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(txtKuerzel.Text) && !String.IsNullOrWhiteSpace(txtName.Text);
+            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(textBoxPage1Right.Text) && !String.IsNullOrWhiteSpace(textBoxPage1Left.Text);
         }
         private void KuerzelInput_Changed(object c, System.EventArgs e)
         {
-            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(txtKuerzel.Text) && !String.IsNullOrWhiteSpace(txtName.Text);
+            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(textBoxPage1Right.Text) && !String.IsNullOrWhiteSpace(textBoxPage1Left.Text);
         }
         private void BeschreibungInput_Changed(object c, System.EventArgs e)
         {
-            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(txtKuerzel.Text) && !String.IsNullOrWhiteSpace(txtName.Text);
+            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(textBoxPage1Right.Text) && !String.IsNullOrWhiteSpace(textBoxPage1Left.Text);
         }
         /// <summary>
         /// Re-evaluated when the page is entered, because NextEnabled is shared by all pages and
@@ -465,7 +465,7 @@ namespace melveFen.Forms.Wizard.WMS
         /// </summary>
         private void pageName_Initialize(object c, System.EventArgs e)
         {
-            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(txtKuerzel.Text) && !String.IsNullOrWhiteSpace(txtName.Text);
+            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(textBoxPage1Right.Text) && !String.IsNullOrWhiteSpace(textBoxPage1Left.Text);
         }
         /// <summary>
         /// This is a second guard in case Next was reached despite NextEnabled. Setting e.Page back
@@ -474,10 +474,10 @@ namespace melveFen.Forms.Wizard.WMS
         private void pageName_CloseFromNext(object c, PageEventArgs e)
         {
 
-            if (String.IsNullOrWhiteSpace(txtKuerzel.Text) || String.IsNullOrWhiteSpace(txtName.Text))
+            if (String.IsNullOrWhiteSpace(textBoxPage1Right.Text) || String.IsNullOrWhiteSpace(textBoxPage1Left.Text))
             {
                 cylatroMessageBox.Show("Sie müssen einen Namen und ein Kürzel eingeben.", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                e.Page = this.pageName;
+                e.Page = this.wizardPage1;
             }
 
         }
@@ -485,27 +485,27 @@ namespace melveFen.Forms.Wizard.WMS
         {
             // Street, postal code and city are required. The country is named in the message on
             // the address page but is not checked.
-            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(txtStrasse.Text) && !String.IsNullOrWhiteSpace(txtPLZ.Text) && !String.IsNullOrWhiteSpace(txtOrt.Text);
+            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(textBoxPage2Right1.Text) && !String.IsNullOrWhiteSpace(textBoxPage2Right2.Text) && !String.IsNullOrWhiteSpace(textBoxPage2Right3.Text);
         }
         private void PLZInput_Changed(object c, System.EventArgs e)
         {
-            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(txtStrasse.Text) && !String.IsNullOrWhiteSpace(txtPLZ.Text) && !String.IsNullOrWhiteSpace(txtOrt.Text);
+            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(textBoxPage2Right1.Text) && !String.IsNullOrWhiteSpace(textBoxPage2Right2.Text) && !String.IsNullOrWhiteSpace(textBoxPage2Right3.Text);
         }
         private void OrtInput_Changed(object c, System.EventArgs e)
         {
-            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(txtStrasse.Text) && !String.IsNullOrWhiteSpace(txtPLZ.Text) && !String.IsNullOrWhiteSpace(txtOrt.Text);
+            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(textBoxPage2Right1.Text) && !String.IsNullOrWhiteSpace(textBoxPage2Right2.Text) && !String.IsNullOrWhiteSpace(textBoxPage2Right3.Text);
         }
         private void pageAddress_Initialize(object c, System.EventArgs e)
         {
-            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(txtStrasse.Text) && !String.IsNullOrWhiteSpace(txtPLZ.Text) && !String.IsNullOrWhiteSpace(txtOrt.Text);
+            this.wizard.NextEnabled = !String.IsNullOrWhiteSpace(textBoxPage2Right1.Text) && !String.IsNullOrWhiteSpace(textBoxPage2Right2.Text) && !String.IsNullOrWhiteSpace(textBoxPage2Right3.Text);
         }
         private void pageAddress_CloseFromNext(object c, PageEventArgs e)
         {
 
-            if (String.IsNullOrWhiteSpace(txtStrasse.Text) || String.IsNullOrWhiteSpace(txtPLZ.Text) || String.IsNullOrWhiteSpace(txtOrt.Text))
+            if (String.IsNullOrWhiteSpace(textBoxPage2Right1.Text) || String.IsNullOrWhiteSpace(textBoxPage2Right2.Text) || String.IsNullOrWhiteSpace(textBoxPage2Right3.Text))
             {
                 cylatroMessageBox.Show("Sie müssen immer das Land, die PLZ, den Ort und die Straße angeben.", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                e.Page = this.pageAddress;
+                e.Page = this.wizardPage2;
             }
 
         }
@@ -515,13 +515,13 @@ namespace melveFen.Forms.Wizard.WMS
         /// </summary>
         private void OptionCheckBox_CheckedChanged(object c, System.EventArgs e)
         {
-            this.cboIntervall1.Enabled = this.txtOption1.Enabled = this.numOption1.Enabled = this.cboEinheit1.Enabled = chkOption1.Checked;
-            this.cboIntervall2.Enabled = this.txtOption2.Enabled = this.numOption2.Enabled = this.cboEinheit2.Enabled = chkOption2.Checked;
-            this.cboIntervall3.Enabled = this.txtOption3.Enabled = this.numOption3.Enabled = this.cboEinheit3.Enabled = chkOption3.Checked;
-            this.cboIntervall4.Enabled = this.txtOption4.Enabled = this.numOption4.Enabled = this.cboEinheit4.Enabled = chkOption4.Checked;
-            this.cboIntervall5.Enabled = this.txtOption5.Enabled = this.numOption5.Enabled = this.cboEinheit5.Enabled = chkOption5.Checked;
+            this.comboBoxRow1Left.Enabled = this.textBoxRow1.Enabled = this.numericRow1.Enabled = this.comboBoxRow1Right.Enabled = checkBoxRow1.Checked;
+            this.comboBoxRow2Left.Enabled = this.textBoxRow2.Enabled = this.numericRow2.Enabled = this.comboBoxRow2Right.Enabled = checkBoxRow2.Checked;
+            this.comboBoxRow3Left.Enabled = this.textBoxRow3.Enabled = this.numericRow3.Enabled = this.comboBoxRow3Right.Enabled = checkBoxRow3.Checked;
+            this.comboBoxRow4Left.Enabled = this.textBoxRow4.Enabled = this.numericRow4.Enabled = this.comboBoxRow4Right.Enabled = checkBoxRow4.Checked;
+            this.comboBoxRow5Left.Enabled = this.textBoxRow5.Enabled = this.numericRow5.Enabled = this.comboBoxRow5Right.Enabled = checkBoxRow5.Checked;
 
-            CheckedStateChanged(null, null);
+            UpdateVorschau(null, null);
         }
         #endregion
 
