@@ -155,6 +155,10 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<Easy.MessageHub.IMessageHub, Easy.MessageHub.MessageHub>();
             // The deletion of articles (the article delete dialog, the item conditions' check).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.ArtikelVerwaltung.Core.Contracts.DeleteArtikel.IArtikelDeleteService, melveFen.Forms.ArtikelLoeschen.ArtikelDeleteService>();
+            // The models of the marketplace window's lists shown as WPF views (the window resolves the three services).
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts.Amazon.ApplicationServices.IMarktplatzverwaltungAmazonOverviewService, melveFen.Classes.Marktplatzverwaltung.Overview.MarktplatzverwaltungAmazonOverviewService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts.Ebay.ApplicationServices.IMarktplatzverwaltungEbayOverviewService, melveFen.Classes.Marktplatzverwaltung.Overview.MarktplatzverwaltungEbayOverviewService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts.Scx.ApplicationServices.IMarktplatzverwaltungScxOverviewService, melveFen.Classes.Marktplatzverwaltung.Overview.MarktplatzverwaltungScxOverviewService>();
             // The Amazon marketplaces (the price calculation's EU marketplaces, an Amazon order opened in Seller Central).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Plattform.IAmazonPlattformService, melveFen.Classes.Amazon.AmazonPlattformService>();
             // The repair of the SKUs in Amazon's reports (the sync's settlement call).

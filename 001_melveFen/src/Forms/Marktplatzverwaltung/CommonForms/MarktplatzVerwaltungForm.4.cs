@@ -18,6 +18,10 @@ using melveFen.Forms.Marktplatzverwaltung.Onlineshops.Kunden;
 using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Models;
 using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.WichtigeEreignisse.Models;
 using talteNor.Actions;
+using CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts.Amazon.ApplicationServices;
+using CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts.Ebay.ApplicationServices;
+using CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts.Scx.ApplicationServices;
+using melveFen.Forms.Marktplatzverwaltung.CommonForms.Resources;
 
 namespace melveFen.Forms.Marktplatzverwaltung.CommonForms;
 
@@ -453,6 +457,61 @@ public partial class MarktplatzVerwaltungForm
     internal void InitializeEbayNichtLaufendContextMenuOptions(IDictionary<EbayAngebotContextMenuOption, EventHandler> mapping) => _ebayNichtLaufendeAngeboteControl.InitializeContextMenuOptions(mapping);
 
     internal void InitializeEbayVorlagenContextMenuOptions(IDictionary<EbayAngebotContextMenuOption, EventHandler> mapping) => _ebayAngebotsvorlagenControl.InitializeContextMenuOptions(mapping);
+
+    private readonly IMarktplatzverwaltungEbayOverviewService _marktplatzverwaltungEbayOverviewService;
+
+    private readonly IMarktplatzverwaltungAmazonOverviewService _marktplatzverwaltungAmazonOverviewService;
+
+    private readonly IMarktplatzverwaltungScxOverviewService _marktplatzverwaltungScxOverviewService;
+
+    private ContextMenuStrip _contextMenuAbgleich;
+
+    private ToolStripMenuItem _abgleichStartenToolStripMenuItem;
+
+    /// <summary>The reconcile button's menu: it starts the reconcile, as the button does.</summary>
+    private void InitializeAbgleichContextMenu()
+    {
+        _abgleichStartenToolStripMenuItem = new ToolStripMenuItem();
+        _contextMenuAbgleich = new ContextMenuStrip();
+        _contextMenuAbgleich.Items.Add(_abgleichStartenToolStripMenuItem);
+        _actionAbgleich.Bind(_abgleichStartenToolStripMenuItem);
+        btnAbgleich.ContextMenuStrip = _contextMenuAbgleich;
+    }
+
+    /// <summary>The further sales channels' WPF-hosted lists get their models from the overview service.</summary>
+    private void InitializeScx()
+    {
+        _scxExternalDocumentControl.Model = _marktplatzverwaltungScxOverviewService.CreateExternalDocumentOverviewModel();
+        _scxBestellungen.Model = _marktplatzverwaltungScxOverviewService.CreateBestellungenOverviewModel();
+        _scxZuAktualisierendeZahlungen.Model = _marktplatzverwaltungScxOverviewService.CreateZuAktualisierendeZahlungenOverviewModel();
+        _scxZuAktualisierendeRetouren.Model = _marktplatzverwaltungScxOverviewService.CreateZuAktualisierendeRetourenOverviewModel();
+        _scxZuAktualisierendeVersanddaten.Model = _marktplatzverwaltungScxOverviewService.CreateZuAktualisierendeVersanddatenOverviewModel();
+        _scxZuAktualisierendeStornos.Model = _marktplatzverwaltungScxOverviewService.CreateZuAktualisierendeStornosOverviewModel();
+        _scxZuAktualisierendeStornoanfragen.Model = _marktplatzverwaltungScxOverviewService.CreateZuAktualisierendeStornoanfragenOverviewModel();
+        _scxBeleguploadRechnungskorrektur.Model = _marktplatzverwaltungScxOverviewService.CreateBeleguploadRechnungskorrekturOverviewModel();
+        _scxBeleguploadRechnungPdf.Model = _marktplatzverwaltungScxOverviewService.CreateBeleguploadRechnungPdfOverviewModel();
+        _scxBeleguploadRechnungskorrekturPdf.Model = _marktplatzverwaltungScxOverviewService.CreateBeleguploadRechnungskorrekturPdfOverviewModel();
+    }
+
+    /// <summary>Amazon's WPF-hosted lists (listings, returns, cancellation requests) get their models from the overview service.</summary>
+    private void InitializeAmazon()
+    {
+        _amazonListerControl.Model = _marktplatzverwaltungAmazonOverviewService.CreateListerOverviewModel();
+        _amazonReturnControl.Model = _marktplatzverwaltungAmazonOverviewService.CreateReturnOverviewModel();
+        _amazonAbgleichStornoAnfrage.Model = _marktplatzverwaltungAmazonOverviewService.CreateStornoAnfrageOverviewModel();
+    }
+
+    /// <summary>eBay's WPF-hosted list (the deleted orders) gets its model from the overview service.</summary>
+    private void InitializeEbay()
+    {
+        _ebayGeloeschteBestellungen.Model = _marktplatzverwaltungEbayOverviewService.CreateGeloeschteBestellungenOverviewModel();
+    }
+
+    /// <summary>The texts the window sets itself.</summary>
+    public void InitializeLocalizations()
+    {
+        _abgleichStartenToolStripMenuItem.Text = CommonFormsResources.MarktplatzVerwaltungForm_InitializeLocalizations_Abgleich_starten;
+    }
 
     /// <summary>
     /// Pairs a custom query overview with the list control created for it (as the other areas' windows do); the

@@ -1,0 +1,78 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Controls;
+using System.Windows.Forms;
+using System.Windows.Forms.Integration;
+using melveFen.WawiKern;
+using CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts;
+using CYLATRO.WPF.Extensions;
+
+namespace melveFen.Forms.Marktplatzverwaltung.EbayGeloeschteBestellungenListe;
+
+/// <summary>
+/// WinForms host for the WPF view of the deleted eBay orders (in no file of the first commit; written as the window's other WPF-hosted lists).
+/// </summary>
+[ToolboxItem(false)]
+public class EbayGeloeschteBestellungen : System.Windows.Forms.UserControl
+{
+    private IMarktplatzverwaltungOverviewModel? _model;
+    private readonly ContentControl _wpfContent;
+    private IContainer? components;
+    private ElementHost wpfHost;
+
+    public EbayGeloeschteBestellungen()
+    {
+        InitializeComponent();
+        // Created after InitializeComponent, which is where wpfHost is assigned.
+        _wpfContent = ContentControlFactory.CreateContentControlWithDevExpressTheme();
+        wpfHost.Child = _wpfContent;
+    }
+
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    public IMarktplatzverwaltungOverviewModel? Model
+    {
+        get => _model;
+        set
+        {
+            // Assigning the same model again leaves the existing binding untouched.
+            if (!Equals(_model, value))
+            {
+                _model = value;
+                // DataContext and Content both take the view model; value must not be null, since
+                // it is dereferenced here.
+                _wpfContent.DataContext = value.ViewModel;
+                _wpfContent.Content     = value.ViewModel;
+            }
+        }
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components is not null)
+        {
+            // The ElementHost is disposed only when a components container exists.
+            wpfHost.DisposeElementHost();
+            components.Dispose();
+        }
+
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        wpfHost = new ElementHost();
+        SuspendLayout();
+        wpfHost.Dock = DockStyle.Fill;
+        wpfHost.Location = new Point(0, 0);
+        wpfHost.Name = "wpfHost";
+        wpfHost.Size = new Size(150, 150);
+        wpfHost.TabIndex = 0;
+        wpfHost.Text = "elementHost";
+        wpfHost.Child = null;
+        AutoScaleDimensions = new SizeF(6F, 13F);
+        AutoScaleMode = AutoScaleMode.Font;
+        Controls.Add(wpfHost);
+        Name = "EbayGeloeschteBestellungen";
+        ResumeLayout(false);
+    }
+}
