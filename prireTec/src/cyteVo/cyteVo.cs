@@ -10,6 +10,26 @@ namespace cyteVo
         /// <summary>Die Empfänger: je Ereignis das Objekt, die Nummer des Ereignisses und was geschah.</summary>
         public static event Action<object, int, NotifyArguments> Receiver;
 
+        /// <summary>
+        /// Das Ereignis "angelegt" (1, wie die Abgleiche ein neues Objekt melden, <see cref="EventType.New"/>).
+        /// </summary>
+        public const int NOTIFY_CLASSTYPE_INSERT = 1;
+
+        /// <summary>
+        /// Das Ereignis "geändert" (2; keine Datei nennt die Nummer für alle Objekte: gewählt wie
+        /// <c>jallaZa.ArtikelEvents.OnUpdate</c>, nach Anlegen 1).
+        /// </summary>
+        public const int NOTIFY_CLASSTYPE_UPDATE = 2;
+
+        /// <summary>Das Ereignis "Zahlungseingang" an einem Auftrag (10, wie der Shop-Abgleich eine neue Zahlung meldet).</summary>
+        public const int NOTIFY_CLASSTYPE_ZAHLUNGSEINGANG = 10;
+
+        /// <summary>
+        /// Ein Ereignis, das aus der Oberfläche kommt; die Empfänger lesen die Angabe nicht (gewählt:
+        /// <see cref="NotifyArguments.None"/>).
+        /// </summary>
+        public const NotifyArguments NOTIFY_TYPE_GUI = NotifyArguments.None;
+
         /// <summary>Gibt das Ereignis an alle Empfänger weiter.</summary>
         public static void NotifyReceiver(object oObjekt, int nEreignis, NotifyArguments eArgumente = NotifyArguments.None)
         {

@@ -40,5 +40,14 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kShop"); }
             set { set("kShop", value); }
         }
+
+        /// <summary>
+        /// Die Plattform, unter der die Artikelbeschreibungen (kPlattform) für einen Auftrag der Plattform stehen. Keine Datei
+        /// nennt eine Plattform, die die Beschreibungen einer anderen liest: jede liest ihre eigenen.
+        /// </summary>
+        public static cylatroPlattform.PlattformTyp GetPlattformTypForArtikelBeschreibung(cylatroPlattform.PlattformTyp ePlattform)
+        {
+            return ePlattform;
+        }
     }
 }

@@ -2,6 +2,7 @@ using melveFen.Classes.Adressen;
 using melveFen.Classes.Marktplatzverwaltung.EnumsAndStructs;
 using melveFen.Classes.Tools;
 using melveFen.Forms.Modules.Berichtscontainer;
+using melveFen.Forms.Ebay.Modules;
 using melveFen.Forms.Modules.LoggingDisplayForm;
 using melveFen.Workflows.Core;
 using prireTec;
@@ -63,7 +64,7 @@ namespace melveFen.Classes.Marktplatzverwaltung.Ebay
 				return 3;
 			}
 
-            cLogMessage = LogMessageBuilder.Concat(cLogMessage, "aus Ebay-Checkout");
+            cLogMessage = lanvaFen.LogMessageBuilder.concat(cLogMessage, "aus Ebay-Checkout");
 
             var oEbayUser = new cylatroEbay_user();
 			oEbayUser.fillFromDB(ebayCheckout.kEbayUser);
@@ -235,7 +236,7 @@ FROM
 			// Syncronisationsdaten setzen, damit spätere Auftragssyncs klappen
 			auftrag.Auftrag.PlattformKey = new PlattformKey((int)EbayHelperDb.MapSiteIdToPlattform[oEbayTransactions[0].SiteId]);
 			auftrag.Auftrag.SpracheKey = new SpracheKey(oEbaySprache.kSprache);
-			auftrag.Auftrag.BenutzerKey = new CYLATRO.Identity.Abstractions.BenutzerKey(BenutzerManager.Current.kAngemeldeterBenutzer);
+			auftrag.Auftrag.BenutzerKey = new BenutzerKey(BenutzerManager.Current.kAngemeldeterBenutzer);
 			// Entries without a CreateDate count as DateTime.MaxValue, so the earliest real date
 			// wins. If all entries lack a date, the result is MaxValue.
 			auftrag.Auftrag.ExternesAuftragsdatum = oEbayTransactions.Min(canCreateEbayAuftrag => canCreateEbayAuftrag.CreateDate ?? DateTime.MaxValue);
@@ -797,7 +798,7 @@ SET CONTEXT_INFO @OldContextInfo;"
 
 	internal static int ErstelleBestellung(IList<ICanCreateEbayAuftrag> canCreateEbayAuftrags, cylatroEbay_transaction.AuftragGroupKey auftragGroupKey, out int kBestellung, string cLogMessage = null)
 	{
-		cLogMessage = LogMessageBuilder.Concat(cLogMessage, "aus Transaktions-Liste");
+		cLogMessage = lanvaFen.LogMessageBuilder.concat(cLogMessage, "aus Transaktions-Liste");
 		kBestellung = 0;
 		// Code 3 means no transactions are eligible, code 2 means saving failed, and code 1 means
 		// success with kBestellung set.
@@ -900,7 +901,7 @@ SET CONTEXT_INFO @OldContextInfo;"
 		// Syncronisationsdaten setzen, damit spätere Auftragssyncs klappen
 		auftrag.Auftrag.PlattformKey = new PlattformKey((int)EbayHelperDb.MapSiteIdToPlattform[canCreateEbayAuftrags[0].SiteId]);
 		auftrag.Auftrag.SpracheKey = new SpracheKey(oEbaySprache.kSprache);
-		auftrag.Auftrag.BenutzerKey = new CYLATRO.Identity.Abstractions.BenutzerKey(BenutzerManager.Current.kAngemeldeterBenutzer);
+		auftrag.Auftrag.BenutzerKey = new BenutzerKey(BenutzerManager.Current.kAngemeldeterBenutzer);
 		// This path sets Auftragsdatum, while the checkout path sets ExternesAuftragsdatum.
 		// Entries without a CreateDate count as DateTime.MaxValue.
 		auftrag.Auftrag.Auftragsdatum = canCreateEbayAuftrags.Min(canCreateEbayAuftrag => canCreateEbayAuftrag.CreateDate ?? DateTime.MaxValue);

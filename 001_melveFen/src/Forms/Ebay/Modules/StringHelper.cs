@@ -51,5 +51,14 @@ namespace melveFen.Forms.Ebay.Modules
 			// value is non-null here. "000" is true; "0.0" and "-0" are false.
 			return value.All( ch => ch == '0' );
 		}
+
+		/// <summary>
+		/// The text with its line breaks as Windows writes them ("\r\n"); a text that breaks its lines with "\n" only
+		/// (as eBay sends a buyer's note) gets "\r\n" for each. Null stays null.
+		/// </summary>
+		public static string? ConvertAmericanLineBreakToEuropean( string? value )
+		{
+			return value?.Replace( "\r\n", "\n" ).Replace( "\n", "\r\n" );
+		}
 	}
 }

@@ -40,6 +40,9 @@ namespace CYLATRO.Wawi.Contracts.Windows.MessageBox
         UserSetting,
 
         /// <summary>The message closes itself after a while (the fulfilment billing's success messages).</summary>
-        ByTimeout
+        ByTimeout,
+
+        /// <summary>The user may hide the message under its key; hidden, it answers with its default result (the eBay order creation's question on sales without checkout).</summary>
+        IdentityCheck
     }
 }
