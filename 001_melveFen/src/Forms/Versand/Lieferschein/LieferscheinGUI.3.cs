@@ -185,14 +185,14 @@ namespace melveFen.Forms.Versand.Lieferschein
 
             // Existing tracking entries are loaded, and adding or removing them is disabled while
             // editing.
-            this.lieferscheinTrackingListView.fillListFromDB("WHERE llieferscheintracking.kLieferschein = " + this.oLieferschein.kLieferschein + "", true);
-            this.logistikVersandImageComboBox.setDataObjectList( this.lieferscheinTrackingListView, false );
+            this.oVersandList.fillListFromDB("WHERE llieferscheintracking.kLieferschein = " + this.oLieferschein.kLieferschein + "", true);
+            this.logistikVersandImageComboBox.setDataObjectList( this.oVersandList, false );
 
             this.btnAddTrackingNumber.Enabled   = false;
             this.btnRemoveTrackingNumber.Enabled= false;
 
             // If tracking data exists, the tracking option stays on and cannot be cleared.
-            if (this.lieferscheinTrackingListView.lObject.Count > 0)
+            if (this.oVersandList.lObject.Count > 0)
             {
                 this.chkUseLieferschein.Checked = true;
                 this.chkUseLieferschein.Enabled = false;
@@ -257,7 +257,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             // Turning tracking off resets the inputs and replaces the tracking list with an empty
             // one, discarding entries not yet saved.
             if (!this.chkUseLieferschein.Checked)
-            { this.txtTrackingNummer.Text = txtTrackingNummer.initialValue; this.cbxKundenNummer.Text = this.cbxKundenNummer.initialValue; this.chkAddTrackingNumberToDelNote.Checked = false; this.lieferscheinTrackingListView = new cylatroVersandList(); this.logistikVersandImageComboBox.setDataObjectList(this.lieferscheinTrackingListView, false); }
+            { this.txtTrackingNummer.Text = txtTrackingNummer.initialValue; this.cbxKundenNummer.Text = this.cbxKundenNummer.initialValue; this.chkAddTrackingNumberToDelNote.Checked = false; this.oVersandList = new cylatroVersandList(); this.logistikVersandImageComboBox.setDataObjectList(this.oVersandList, false); }
 
             this.TrackingTableGroupBox.Enabled = this.pnlEndkundendaten.Enabled = this.chkEndkundendatenUebergeben.Checked;
 

@@ -74,8 +74,8 @@ namespace melveFen.Forms.Versand.Lieferschein
                 // Quantities are recalculated before both lists are rebuilt, so positions that
                 // were moved show in the correct list.
                 oLieferschein.berechneAuslieferungsmenge();
-                K0GTeFX9asl.setDataObjectList(oLieferschein.PositionenOffen, false);
-                yHhTe2G4iIP.setDataObjectList(oLieferschein.PositionenGeliefert, false);
+                jlvOpenPositions.setDataObjectList(oLieferschein.PositionenOffen, false);
+                jlvExportedPositions.setDataObjectList(oLieferschein.PositionenGeliefert, false);
                 // Once nothing is left open, the form closes with OK because there is nothing left
                 // to ship.
                 if (oLieferschein.PositionenOffen.lObject.Count == 0)
@@ -98,13 +98,13 @@ namespace melveFen.Forms.Versand.Lieferschein
         /// </summary>
         private void btnVersandHinzufuegen_Click(object sender, EventArgs e)
         {
-            if (nK5TSSF0EIs.SelectedIndex == -1)
+            if (cbxTrackingVersandUnternehmen.SelectedIndex == -1)
             {
                 cylatroMessageBox.Show("Bitte erst Versandart auswählen!", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
             }
             else
             {
-                cylatroLogistik Logistiker = (cylatroLogistik)(((cylatroComboBoxFilterItem)nK5TSSF0EIs.SelectedItem).ValueObject);
+                cylatroLogistik Logistiker = (cylatroLogistik)(((cylatroComboBoxFilterItem)cbxTrackingVersandUnternehmen.SelectedItem).ValueObject);
 
                 cylatroVersand Versand = new cylatroVersand();
                 Versand.addOrSetMember("cName", Logistiker.cName, System.Data.SqlDbType.VarChar);
@@ -114,9 +114,9 @@ namespace melveFen.Forms.Versand.Lieferschein
                 {
                     Versand.cHinweis = XdJTSenaV43.Text;
                 }
-                if (vPITeWLJ1xw.Text != "")
+                if (txtTrackingNummer.Text != "")
                 {
-                    Versand.cIdentCode = vPITeWLJ1xw.Text;
+                    Versand.cIdentCode = txtTrackingNummer.Text;
                 }
                 Versand.kLogistik = Logistiker.kLogistik;
                 oVersandList.Add(Versand);
@@ -155,9 +155,9 @@ namespace melveFen.Forms.Versand.Lieferschein
 
                 U9ITSGXdjXs.setDataObjectList(oVersandList, false);
                 // While this checkbox is ticked, it can be changed only when no shipment is left.
-                if (emuTeq0o2Ol.Checked)
+                if (chkUseLieferschein.Checked)
                 {
-                    emuTeq0o2Ol.Enabled = U9ITSGXdjXs.Items.Count == 0;
+                    chkUseLieferschein.Enabled = U9ITSGXdjXs.Items.Count == 0;
                 }
             }
         }
@@ -171,7 +171,7 @@ namespace melveFen.Forms.Versand.Lieferschein
         private void lvWarenlagerausgang_SubItemEndEditing(object sender, cylatroSubItemEndEditingEventArgs e)
         {
             cylatroWarenlagerausgang Item = (cylatroWarenlagerausgang)e.Object;
-            cylatroLieferscheinpos P = (cylatroLieferscheinpos)K0GTeFX9asl.GetObjectAt(((ListView)K0GTeFX9asl).SelectedIndices[0]);
+            cylatroLieferscheinpos P = (cylatroLieferscheinpos)jlvOpenPositions.GetObjectAt(((ListView)jlvOpenPositions).SelectedIndices[0]);
             if (Item.getInt("kLieferscheinPos", false) == P.getInt("kLieferscheinPos", false))
             {
                 double D = 0;
@@ -195,7 +195,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 }
 
                 P.fAnzahl = D;
-                K0GTeFX9asl.setDataObjectList(oLieferschein.PositionenOffen, false);
+                jlvOpenPositions.setDataObjectList(oLieferschein.PositionenOffen, false);
                 return;
             }
 
@@ -211,9 +211,9 @@ namespace melveFen.Forms.Versand.Lieferschein
         /// </summary>
         private void lvPositionen_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (jhjTeKT14Bm.SelectedIndices.Count == 1)
+            if (lvPositionen.SelectedIndices.Count == 1)
             {
-                var item = jhjTeKT14Bm.getLVI(jhjTeKT14Bm.SelectedIndices[0]);
+                var item = lvPositionen.getLVI(lvPositionen.SelectedIndices[0]);
                 cylatroLieferscheinpos P = new cylatroLieferscheinpos();
                 P.fillFromCylatroObject((cylatroObject)item.Tag);
 
@@ -306,7 +306,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     maxItCount += 1;
             }
 
-            foreach (cylatroWarenlager itStorage in heITSqu3lJj)
+            foreach (cylatroWarenlager itStorage in WarenLagerAusgang)
             {
                 itCount = itStorage.getErfuellbarePositionen(oLieferschein.PositionenOffen);
                 // Only a strictly larger count replaces the best warehouse, so on a tie the one
@@ -331,7 +331,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             // The next two passes use the same best and complete rule, limited to warehouses with
             // nFulfillment equal to 0 and not equal to 0.
             itCount = 0;
-            foreach (cylatroWarenlager itStorage in heITSqu3lJj)
+            foreach (cylatroWarenlager itStorage in WarenLagerAusgang)
             {
                 if (itStorage.nFulfillment == 0)
                 {
@@ -352,7 +352,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             }
 
             itCount = 0;
-            foreach (cylatroWarenlager itStorage in heITSqu3lJj)
+            foreach (cylatroWarenlager itStorage in WarenLagerAusgang)
             {
                 if (itStorage.nFulfillment != 0)
                 {
@@ -398,7 +398,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                 bxi = new cylatroComboBoxFilterItem(text, itCountStorageMaxIdFulfillment.ToString());
             D7rTeRuTKZq.Items.Add(bxi);
 
-            foreach (cylatroWarenlager storage in heITSqu3lJj)
+            foreach (cylatroWarenlager storage in WarenLagerAusgang)
             {
                 text = storage.cName;
                 // This per-warehouse test compares the raw count with the total and does not add

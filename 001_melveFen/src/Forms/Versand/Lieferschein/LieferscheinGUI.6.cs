@@ -16,12 +16,12 @@ namespace melveFen.Forms.Versand.Lieferschein {
             cylatroLieferscheinsettingListe.LoadSettingsManuell();
 
             Control[] cControls = {
-                emuTeq0o2Ol,
+                chkUseLieferschein,
                 wUkTepQRaNI,
-                nK5TSSF0EIs,
+                cbxTrackingVersandUnternehmen,
                 XdJTSenaV43,
-                idwTel9nWdK,
-                gJPTenNlbUf,
+                txtInlayText,
+                chkMehrereWarenlagerInNeuemLieferschein,
                 PEGTerrQFE0,
                 VxpTe8y9Htf,
                 PsNTeJxt8Qh,
@@ -29,7 +29,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
                 cmKTeOyJsMT,
                 L9aTeYGTOBn,
                 f6ZTeTTBgGl,
-                jwuTSgqIINs,
+                udmLs,
                 F14TewK0T4p,
                 smmTeUxB2ir,
                 gSwTea6LN1r,
@@ -99,7 +99,7 @@ namespace melveFen.Forms.Versand.Lieferschein {
             // This list is shorter than the one in SaveSettings. Only these controls are restored
             // here.
             var cControls = new Control[] {
-                gJPTenNlbUf,
+                chkMehrereWarenlagerInNeuemLieferschein,
                 gSwTea6LN1r,
                 smmTeUxB2ir,
                 PEGTerrQFE0,

@@ -8,6 +8,7 @@ using talteNor.cylatroForm;
 using melveFen.Classes;
 using melveFen.Classes.Ausgabe;
 using melveFen.Classes.Ausgabe.Elemente;
+using CYLATRO.Ausgabe.Elemente;
 using melveFen.Classes.solsaTecEx;
 using melveFen.ControllerClasses;
 using melveFen.Forms.Einkauf;
@@ -22,6 +23,7 @@ using prireTec.classes.Models.Ausgabe.Einstellungen;
 using lormeDor;
 using lormeDor.Exceptions;
 using mellaRel;
+using lanvaFen;
 using lanvaFen.Linq;
 
 namespace melveFen.Forms.Versand.Lieferschein
@@ -100,7 +102,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             else
             {
                 //Wenn keine Loigistik gewählt wurde, ist es fatal
-                if (emuTeq0o2Ol.Checked && U9ITSGXdjXs.Items.Count < 1)
+                if (chkUseLieferschein.Checked && U9ITSGXdjXs.Items.Count < 1)
                 {
                     if (cylatroMessageBox.Show(Sprache.wahlWieversandBestaetigungNoLogistik, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) != DialogResult.Yes)
                     {
@@ -114,11 +116,11 @@ namespace melveFen.Forms.Versand.Lieferschein
                         //Standardlogistik wählen
                         var allLog = new cylatroLogistik();
                         int stdLogId = allLog.GetStandardLogistiker();
-                        foreach (cylatroComboBoxFilterItem kvlog in nK5TSSF0EIs.Items)
+                        foreach (cylatroComboBoxFilterItem kvlog in cbxTrackingVersandUnternehmen.Items)
                         {
                             if (kvlog.Value == stdLogId.ToString())
                             {
-                                nK5TSSF0EIs.SelectedItem = kvlog;
+                                cbxTrackingVersandUnternehmen.SelectedItem = kvlog;
                                 btLogFilter_Click(null, null);
                                 break;	
                             }
@@ -134,7 +136,7 @@ namespace melveFen.Forms.Versand.Lieferschein
 
                 // Text still equal to the placeholder counts as no note and is saved as an empty
                 // string.
-                var txtNote = this.idwTel9nWdK.Text == this.idwTel9nWdK.initialValue ? "" : this.idwTel9nWdK.Text;
+                var txtNote = this.txtInlayText.Text == this.txtInlayText.initialValue ? "" : this.txtInlayText.Text;
 
                 bool isFulfillment = B9DTS4w5qev;
                 
@@ -143,13 +145,13 @@ namespace melveFen.Forms.Versand.Lieferschein
                 {
                     // ... wird das Lieferscheinobjekt zu Array hinzugefügt ...
                     if (!oLieferschein.isMehrAlsEinLagerAktiv() ||
-                        (oLieferschein.isMehrAlsEinLagerAktiv() && !this.gJPTenNlbUf.Checked))
+                        (oLieferschein.isMehrAlsEinLagerAktiv() && !this.chkMehrereWarenlagerInNeuemLieferschein.Checked))
                     {
 
                         list.Add(oLieferschein);
 
                         // ... und gespeichert ...
-                        if (!oLieferschein.saveNewLieferscheinInDB(txtNote, this.heITSqu3lJj))
+                        if (!oLieferschein.saveNewLieferscheinInDB(txtNote, this.WarenLagerAusgang))
                         {
                             ieSTSvb6k3R.Enabled = true;
                             return;
@@ -158,7 +160,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     else
                     {
                         //ein lieferschein pro lager speichern
-                        list = oLieferschein.saveNewLieferscheineForMultilagerInDB(txtNote, this.heITSqu3lJj);
+                        list = oLieferschein.saveNewLieferscheineForMultilagerInDB(txtNote, this.WarenLagerAusgang);
                     }
                 }
                 else // ... ansonsten ...
@@ -167,9 +169,9 @@ namespace melveFen.Forms.Versand.Lieferschein
                     //     Fulfillments ergänzt ...
                     
                     // Den Hinweis in die Datenbank schreiben
-                    if (!string.IsNullOrEmpty(this.idwTel9nWdK.Text) && this.idwTel9nWdK.Text != this.idwTel9nWdK.initialValue)
+                    if (!string.IsNullOrEmpty(this.txtInlayText.Text) && this.txtInlayText.Text != this.txtInlayText.initialValue)
                     {
-                        this.oLieferschein.cHinweis = this.idwTel9nWdK.Text;
+                        this.oLieferschein.cHinweis = this.txtInlayText.Text;
                         this.oLieferschein.updateInDB();
                     }
                     
@@ -250,7 +252,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     if (lieferschein.nFulfillment > 0)
                     {
                         //open new fulfillment gui
-                        Fulfillmentverwaltung.createAndShowFulfillmentOrders(lieferschein, jwuTSgqIINs.Checked);
+                        Fulfillmentverwaltung.createAndShowFulfillmentOrders(lieferschein, udmLs.Checked);
                     }
                     else
                     {
@@ -267,7 +269,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                     }
                     // Booking errors are checked per note, but only the first error of each note
                     // is shown.
-                    if (emuTeq0o2Ol.Checked)
+                    if (chkUseLieferschein.Checked)
                     {
                         var versandFehler = lieferscheinController.setzeVersand(lieferschein, oVersandList, wUkTepQRaNI.Checked, false);
                         if (versandFehler.Count > 0)
@@ -338,7 +340,7 @@ namespace melveFen.Forms.Versand.Lieferschein
                         IAusgabeElement veElement;
                         // Labels come from the booked shipments when shipping was booked and
                         // produced entries; otherwise they come from the orders of all notes.
-                        if (emuTeq0o2Ol.Checked && oVersandList.Any())
+                        if (chkUseLieferschein.Checked && oVersandList.Any())
                         {
                             veElement = VersandetikettAusgabeElement.CreateFromVersand(this.oVersandList);
                         }
@@ -393,7 +395,7 @@ namespace melveFen.Forms.Versand.Lieferschein
         {
             // Clears the selection and the stored stock and warehouse output data, because the
             // earlier picks belong to the previous warehouse.
-            K0GTeFX9asl.UnselectAll();
+            jlvOpenPositions.UnselectAll();
             LieferscheinSeriennummern = new Dictionary<int, bririLiaList>();
             LieferscheinWarenLagerAusgaenge = new Dictionary<int, cylatroWarenlagerausgangList>();
             int kWarenLager = 0;
@@ -429,16 +431,16 @@ namespace melveFen.Forms.Versand.Lieferschein
                 oSpeicherMHD.DeleteDetails(pos.getInt("Position"));
                 oLieferscheinSeriennummern.ClearWarenkorb(pos);
             }
-            jwuTSgqIINs.Enabled = oLieferschein.isFullfillmentLieferschein(heITSqu3lJj);
-            gJPTenNlbUf.Enabled = oLieferschein.MehrereWarenLagerAusgewaehlt;
+            udmLs.Enabled = oLieferschein.isFullfillmentLieferschein(WarenLagerAusgang);
+            chkMehrereWarenlagerInNeuemLieferschein.Enabled = oLieferschein.MehrereWarenLagerAusgewaehlt;
             // Per-warehouse saving is unchecked as soon as it becomes unavailable, so an old tick
             // cannot apply to a single warehouse.
-            if (!gJPTenNlbUf.Enabled)
+            if (!chkMehrereWarenlagerInNeuemLieferschein.Enabled)
             {
-                gJPTenNlbUf.Checked = false;
+                chkMehrereWarenlagerInNeuemLieferschein.Checked = false;
             }
             oLieferschein.berechneAuslieferungsmenge();
-            K0GTeFX9asl.setDataObjectList<cylatroLieferscheinpos>(oLieferschein.PositionenOffen, false);
+            jlvOpenPositions.setDataObjectList<cylatroLieferscheinpos>(oLieferschein.PositionenOffen, false);
         }
 
         private void cmsPositionen_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -447,7 +449,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             {
                 ArtikelEinkaufslisteAddMultiArtikel einkaufsliste = new ArtikelEinkaufslisteAddMultiArtikel();
                 string artikel = "";
-                foreach (cylatroLieferscheinpos pos in K0GTeFX9asl.SelectedCYLATROObjects)
+                foreach (cylatroLieferscheinpos pos in jlvOpenPositions.SelectedCYLATROObjects)
                 {
                     // Builds a semicolon-separated article list, e.g. "12;34;", which is added
                     // with quantity 1.
@@ -478,7 +480,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             string meldung = null;
             // Splitting is offered only when the list has rows and the order is not shipped in
             // full.
-            F14TewK0T4p.Enabled = K0GTeFX9asl.VirtualListSize > 0 && !oLieferschein.bestellungWirdKomplettAusgeliefert(ref meldung, false);
+            F14TewK0T4p.Enabled = jlvOpenPositions.VirtualListSize > 0 && !oLieferschein.bestellungWirdKomplettAusgeliefert(ref meldung, false);
         }
 
         private void comboBoxCarrierService_SelectedIndexChanged(object sender, EventArgs e)
