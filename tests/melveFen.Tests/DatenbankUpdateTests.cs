@@ -916,6 +916,95 @@ namespace melveFen.Tests
             meldungen.Received(1).SetMessageWithStandardHtmlTemplate(Arg.Any<string>(), Arg.Any<string>(), Arg.Any<string>());
         }
 
+        [Test]
+        public void TicketsystemAntwortkanaele_RunAfterTheScriptOf1_5_28_DroppingOnlyTheIndexesThatExist_AndNotForADatabaseAt1_5_28()
+        {
+            var skripte = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "u21-skripte-" + Guid.NewGuid().ToString("N")));
+            File.WriteAllText(Path.Combine(skripte.FullName, "1.5.28.0.sql"), "SELECT 1");
+            var indizes = FakeConnection.Row("CONSTRAINT_NAME", "tAntwortkanal_Adresse");
+            indizes.Rows.Add("IX_AK_Typ");
+            var kanaele = FakeConnection.Row("kAntwortkanal", 1, "cAdresse", "info@example.com", "nTyp", 1);
+            kanaele.Rows.Add(2, "ticket@example.com", 1);
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("INFORMATION_SCHEMA.TABLE_CONSTRAINTS") ? indizes : sql == "SELECT * FROM tAntwortkanal;" ? kanaele : null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            bool Update(string version)
+            {
+                Server("0", version);
+                var context = new UpdateContext(new NugetVersion(new Version(1, 5, 28, 0))) { UpdateInfo = Substitute.For<IUpdateInfo>() };
+                context.SetInlineUpdateTasks(new melveFen.Classes.Update.Services.UpdateTaskService().GetUpdateTasks<IInlineUpdateTask>());
+                return new CYLATRO.Framework.Database.SqlUpdater.DatabaseUpdateService()
+                    .ExecuteUpdateAsync(new CYLATRO.Database.SqlUpdater.Abstraction.Domain.UpdaterConfiguration(skripte), context).GetAwaiter().GetResult();
+            }
+
+            try
+            {
+                Assert.That(Update("1.5.28.0"), Is.True);
+                Assert.That(fake.Statements, Is.Empty);
+                Assert.That(Update("1.5.27.0"), Is.True);
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                skripte.Delete(true);
+            }
+
+            Assert.That(fake.Statements.Select(s => s.Key).First(), Is.EqualTo("SELECT * FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS;"));
+            Assert.That(fake.Statements[1].Key, Does.Contain("ALTER COLUMN cAdresse NVARCHAR(255) NULL").And.Contain("DROP INDEX tAntwortkanal_Adresse")
+                .And.Contain("DROP INDEX IX_AK_Typ").And.Not.Contain("tAntwortkanal_AnzeigeName"));
+            Assert.That(fake.Statements.Select(s => s.Key).Last(), Is.EqualTo("SELECT * FROM tAntwortkanal;"));
+        }
+
+        [Test]
+        public void Ticketsystem_MergeDuplicateAntwortkaele_BeforeTheUpdateThatPasses1_5_28_SetsTheEmptyChannelKeysToNull_InTheTablesThatHaveThem()
+        {
+            IPreUpdateTask[] Aufgaben(int vonPatch) => new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPreUpdateTasks(false, new NugetVersion(new Version(1, 5, vonPatch, 0)), new NugetVersion(new Version(1, 6, 0, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PreUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.VordemUpdate.Ticketsystem_MergeDuplicateAntwortkaele_1_5_28_0).ToArray();
+            var tabellen = FakeConnection.Row("Name", "tMail");
+            tabellen.Rows.Add("tAntwortkanal");
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("FROM information_schema.COLUMNS") ? tabellen : null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                Assert.That(Aufgaben(28), Is.Empty);
+                Aufgaben(27).Single().Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            Assert.That(fake.Statements[1].Key, Does.Contain("UPDATE tMail SET kAntwortkanal = (CASE WHEN (kAntwortkanal = 0)")
+                .And.Contain("UPDATE tAntwortkanal SET kSprachISO = null where kSprachISO = 0;").And.Not.Contain("tDruckExSpeicherort"));
+            Assert.That(fake.Statements.Select(s => s.Key).Last(), Is.EqualTo("select * from tAntwortkanal;"));
+        }
+
+        [Test]
+        public void POSSettingsChanged_AfterTheUpdateThatPasses1_5_7_1_AsksForAPosExport_WhenTheArticlePositionsIndexStartsWithAnExtColumn()
+        {
+            IPostUpdateTask[] Aufgaben(int vonRevision) => new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 5, 7, vonRevision)), new NugetVersion(new Version(1, 6, 0, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.POSSettingsChanged).ToArray();
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("FROM pg_indexes") ? FakeConnection.Row("n", 1) : null);
+            var meldungen = Substitute.For<IMeldungsFramework>();
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                Assert.That(Aufgaben(1), Is.Empty);
+                Aufgaben(0).Single().Run(Substitute.For<IUpdateProgress>(), meldungen);
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            Assert.That(fake.Statements.Single().Key, Does.StartWith("SELECT COUNT(*) FROM pg_indexes WHERE tablename='tartikelpos'"));
+            meldungen.Received(1).SetMessageWithStandardHtmlTemplate("POS Einstellungen geändert", Arg.Any<string>(), Arg.Any<string>(), "");
+        }
+
         private sealed class OAuthModule : ModuleBase
         {
             private readonly IOAuthTokenRepo _tokens;

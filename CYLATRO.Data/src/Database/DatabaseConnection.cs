@@ -43,11 +43,31 @@ namespace CYLATRO.Database
         {
         }
 
-        /// <param name="connection">The SQL Server connection; opened when first needed.</param>
+        /// <param name="connection">The SQL Server connection; opened when first needed. A closed one handed over
+        /// (<paramref name="autoClose"/>) goes where <see cref="DbConnectionManager.ConnectionFactory"/> sends its connection
+        /// string when that factory makes another client's connections (a test's faked one), as the other forms do.</param>
         /// <param name="autoClose">True: disposing this closes and disposes <paramref name="connection"/>.</param>
         public DatabaseConnection(SqlConnection connection, bool autoClose)
-            : this(new Shared { Connection = connection ?? throw new ArgumentNullException(nameof(connection)) }, autoClose, false)
+            : this(new Shared { Connection = Uebernehmen(connection ?? throw new ArgumentNullException(nameof(connection)), autoClose) }, autoClose, false)
         {
+        }
+
+        private static DbConnection Uebernehmen(SqlConnection connection, bool autoClose)
+        {
+            if (!autoClose || connection.State != ConnectionState.Closed)
+            {
+                return connection;
+            }
+
+            DbConnection ausFactory = DbConnectionManager.ConnectionFactory(connection.ConnectionString);
+            if (ausFactory is SqlConnection)
+            {
+                ausFactory.Dispose();
+                return connection;
+            }
+
+            connection.Dispose();
+            return ausFactory;
         }
 
         /// <param name="connection">A connection of another SQL client (prireTec's DB.ConnectionFactory()); a connection

@@ -80,6 +80,20 @@ namespace CYLATRO.Database
         }
 
         /// <summary>
+        /// The first column of the first row of <paramref name="sql"/>, converted to <typeparamref name="T"/>, on any other
+        /// connection (the old core's <c>System.Data.SqlClient</c> one) in the form that names a cancellation.
+        /// </summary>
+        public static T ExecuteScalar<T>(this IDbConnection connection, string sql, object param, CancellationToken cancellationToken, int? commandTimeout)
+        {
+            cancellationToken.ThrowIfCancellationRequested();
+            // Another client's connection is read through a SqlConnection of its own, closed again here.
+            using (var databaseConnection = new DatabaseConnection(connection, !(connection is SqlConnection)))
+            {
+                return databaseConnection.ExecuteScalar<T>(sql, param, commandTimeout);
+            }
+        }
+
+        /// <summary>
         /// The first column of the first row of <paramref name="sql"/>, converted to <typeparamref name="T"/>.
         /// </summary>
         public static T ExecuteScalar<T>(this SqlConnection connection, string sql, object parameters = null, int? commandTimeout = null)

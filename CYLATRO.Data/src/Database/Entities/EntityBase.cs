@@ -7,5 +7,12 @@ namespace CYLATRO.Database.Entities
     /// </summary>
     public abstract class EntityBase
     {
+        /// <summary>
+        /// Copies this entity's values into <paramref name="item"/>, an entity of the same class; an entity class that
+        /// has values to copy overrides it. The base holds none, so it copies nothing.
+        /// </summary>
+        protected virtual void CopyTo(EntityBase item)
+        {
+        }
     }
 }

@@ -42,7 +42,7 @@ namespace melveFen.Classes.Update.Tasks.VordemUpdate
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Run(IUpdateProgress updateProgress, IMeldungsFramework meldungsFramework)
+        public void Run(IUpdateProgress updateProgress, IMeldungsFramework meldungsFramework, nint ownerHandle)
         {
             updateProgress.Titel = "Antwortkanäle zusammenführen";
             updateProgress.SetProgress(1.0, "Prüfe auf doppelte Antwortkanäle...", 100.0);
