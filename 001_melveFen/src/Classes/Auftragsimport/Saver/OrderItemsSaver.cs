@@ -182,7 +182,7 @@ internal sealed class OrderItemsSaver : IOrderItemsSaver
         // when the product exists, and a general line otherwise.
         var orderItemType = orderItem.PositionType >= Positionstyp.Versand
             ? orderItem.PositionType
-            : (product?.kArtikel ?? 0) > 0 ? Positionstyp.Artikel : Positionstyp.Allgemein;
+            : (product?.kArtikel ?? 0) > 0 ? Positionstyp.Artikel : Positionstyp.Freiposition;
 
         var taxClass = orderItem.TaxClass;
         var taxKey = orderItem.TaxKey;

@@ -17,8 +17,11 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Verkauf
         /// <summary>The head of a bill of materials.</summary>
         Stueckliste = 2,
 
-        /// <summary>A position without an article that is no free text.</summary>
-        Allgemein = 3,
+        /// <summary>
+        /// A position without an article that is no free text (the order import's name Allgemein joined to the name that
+        /// more first-commit lines use).
+        /// </summary>
+        Freiposition = 3,
 
         Versand = 4,
 

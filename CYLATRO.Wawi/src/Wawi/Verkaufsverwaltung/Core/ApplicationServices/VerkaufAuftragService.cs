@@ -11,7 +11,7 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
     /// <summary>
     /// The sales orders (tBestellung of type 'B') on SQL Server.
     /// </summary>
-    public class VerkaufAuftragService : IVerkaufAuftragService
+    public partial class VerkaufAuftragService : IVerkaufAuftragService
     {
         /// <summary>The EU delivery threshold: 10,000 EUR net a calendar year.</summary>
         public const decimal EuLieferschwelle = 10000m;

@@ -140,6 +140,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
 
             public bool HasError => SteuerklasseKey.kSteuerklasse <= 0;
 
+            public string ErrorMessage => HasError ? "Für die Position wurde keine Steuerklasse gefunden." : null;
+
             public SteuerklasseKey SteuerklasseKey { get; }
 
             public SteuerschluesselKey SteuerschluesselKey { get; }

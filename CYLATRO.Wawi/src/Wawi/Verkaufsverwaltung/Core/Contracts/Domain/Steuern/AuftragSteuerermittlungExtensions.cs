@@ -37,5 +37,27 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
                 Steuersonderbehandlung = auftrag.Steuersonderbehandlung
             };
         }
+
+        /// <summary>
+        /// The same of an order being edited (<see cref="Auftrag.IAuftragModel"/>): its company, the country shipped to,
+        /// its billing and delivery address with the billing address's VAT id, the address that decides and the special treatment.
+        /// </summary>
+        public static SteuerermittlungParameter GetSteuerermittlungParameter(this Auftrag.IAuftragModel auftrag)
+        {
+            var model = (Verkaufsverwaltung.Core.Domain.Auftrag.AuftragModel)auftrag;
+            return new SteuerermittlungParameter
+            {
+                FirmaKey = model.FirmaKey,
+                VersandlandIso = model.VersandlandIso,
+                RechnungsadresseUstId = model.Rechnungsadresse.UstId,
+                RechnungsadresseLandIso = model.Rechnungsadresse.LandIso,
+                RechnungsadresseBundeslandKuerzel = model.Rechnungsadresse.Bundesland,
+                LieferadresseUstId = model.Rechnungsadresse.UstId,
+                LieferadresseLandIso = model.Lieferadresse.LandIso,
+                LieferadresseBundeslandKuerzel = model.Lieferadresse.Bundesland,
+                Steuerbezug = model.Steuerbezug,
+                Steuersonderbehandlung = model.Steuersonderbehandlung
+            };
+        }
     }
 }

@@ -9,6 +9,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Steuern
     {
         bool HasError { get; }
 
+        /// <summary>What went wrong where <see cref="HasError"/>; none otherwise.</summary>
+        string ErrorMessage { get; }
+
         SteuerklasseKey SteuerklasseKey { get; }
 
         SteuerschluesselKey SteuerschluesselKey { get; }

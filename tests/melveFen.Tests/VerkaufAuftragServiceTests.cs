@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+using melveFen.WawiKern;
+using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Data.Contracts.TransferObjects.Verkauf;
+using CYLATRO.Infrastructure.Ioc;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Auftrag;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.TransferObjects.Adressen;
+using NUnit.Framework;
+using prireTec;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The sales core's orders as the marketplaces make them (IVerkaufAuftragService from the container the start builds):
+    /// on a faked record layer that keeps what is inserted and answers it back.
+    /// </summary>
+    [TestFixture]
+    public class VerkaufAuftragServiceTests
+    {
+        /// <summary>The tables' columns as the record layer reads them.</summary>
+        private static readonly Dictionary<string, string[]> Spalten = new Dictionary<string, string[]>
+        {
+            ["Verkauf.tAuftrag"] = new[] { "kAuftrag", "cAuftragsNr", "nType", "kKunde", "cKundenNr", "kKundengruppe", "kFirma", "kBenutzer", "dErstellt", "cExterneAuftragsnummer", "kPlattform", "kSprache", "kShop", "cWaehrung", "fFaktor", "cEbayUsername", "cShopZahlungsmodul", "kZahlungsart", "kVersandArt", "nKomplettAusgeliefert", "nSteuereinstellung", "nSteuersonderbehandlung", "cUstId", "nIstReadOnly", "nIstExterneRechnung", "nLieferPrioritaet", "cVersandlandISO", "cVersandlandWaehrung", "fVersandlandWaehrungFaktor", "nZahlungszielTage" },
+            ["Verkauf.tAuftragAdresse"] = new[] { "kAuftrag", "nTyp", "kKunde", "cFirma", "cZusatz", "cAnrede", "cTitel", "cVorname", "cName", "cStrasse", "cAdressZusatz", "cPLZ", "cOrt", "cBundesland", "cLand", "cISO", "cTel", "cMobil", "cFax", "cMail", "cUstId" },
+            ["Verkauf.tAuftragText"] = new[] { "kAuftrag", "cHinweis", "cAnmerkung", "cDrucktext" },
+            ["Verkauf.tAuftragZahlungsinfo"] = new[] { "kAuftragZahlungsinfo", "kAuftrag" },
+            ["Verkauf.tAuftragPosition"] = new[] { "kAuftragPosition", "kAuftrag", "kArtikel", "cArtNr", "cName", "cNameStandard", "cEinheit", "cHinweis", "nType", "fAnzahl", "fVkNetto", "fEkNetto", "fMwSt", "fRabatt", "fVkNettoGesamt", "fVkBruttoGesamt", "kSteuerklasse", "kSteuerschluessel", "kAmazonBestellungPos", "nSort", "kAuftragStueckliste" },
+        };
+
+        private readonly Dictionary<string, List<Dictionary<string, object>>> _zeilen = new Dictionary<string, List<Dictionary<string, object>>>();
+        private FakeConnection _fake;
+        private Verbindungsstand _stand;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _stand = new Verbindungsstand();
+            _zeilen.Clear();
+            _fake = new FakeConnection(Antwort);
+            DB.Verbindung = () => _fake;
+            // The record layer reads a table's columns once; the test's tables have columns of their own.
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                foreach (string tabelle in Spalten.Keys)
+                    spalten.Remove(tabelle);
+            WawiKernStartup.Run(0, false);
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            DB.Verbindung = DB.ConnectionFactory;
+            _stand.Zuruecksetzen();
+        }
+
+        /// <summary>Inserted rows are kept (a key column gets the next number) and selected back by the column the WHERE names.</summary>
+        private DataTable Antwort(string sql, IDictionary<string, object> p)
+        {
+            Match tabelle = Regex.Match(sql, @"^(?:SELECT TOP 0 \* FROM|INSERT INTO|SELECT \* FROM|SELECT COUNT\(\*\) FROM) (Verkauf\.\w+)");
+            if (tabelle.Success)
+            {
+                string name = tabelle.Groups[1].Value;
+                var table = new DataTable();
+                foreach (string spalte in Spalten[name])
+                    table.Columns.Add(spalte, spalte.StartsWith("d") ? typeof(DateTime) : typeof(object));
+                if (!_zeilen.ContainsKey(name))
+                    _zeilen[name] = new List<Dictionary<string, object>>();
+                if (sql.StartsWith("INSERT INTO"))
+                {
+                    string[] spalten = sql.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).Select(s => s.Trim('[', ']')).ToArray();
+                    var zeile = spalten.Select((s, i) => new { s, v = p["@p" + i] }).ToDictionary(x => x.s, x => x.v);
+                    Match identity = Regex.Match(sql, @"OUTPUT INSERTED\.\[(\w+)\]");
+                    if (identity.Success)
+                        zeile[identity.Groups[1].Value] = 20 + _zeilen.Values.Sum(z => z.Count) + 1;
+                    _zeilen[name].Add(zeile);
+                    return identity.Success ? FakeConnection.Row("k", zeile[identity.Groups[1].Value]) : null;
+                }
+                Match where = Regex.Match(sql, @"WHERE \[?(\w+)\]? = (@\w+)");
+                var treffer = _zeilen[name].Where(z => where.Success && z.TryGetValue(where.Groups[1].Value, out object v) && Equals(Convert.ToString(v), Convert.ToString(p[where.Groups[2].Value]))).ToList();
+                if (sql.StartsWith("SELECT COUNT"))
+                    return FakeConnection.Row("n", treffer.Count);
+                foreach (Dictionary<string, object> zeile in sql.StartsWith("SELECT *") ? treffer : new List<Dictionary<string, object>>())
+                    table.Rows.Add(Spalten[name].Select(s => zeile.TryGetValue(s, out object v) && v != null ? v : DBNull.Value).ToArray());
+                return table;
+            }
+            if (sql.StartsWith("UPDATE tLaufendeNummern"))
+                return FakeConnection.Row("c", "AU-" + p["@kFirma"] + "000");
+            if (sql.StartsWith("SELECT cUSTID FROM tFirma"))
+                return FakeConnection.Row("cUSTID", "DE123456789");
+            if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Tasse", "cEinheit", "Stk", "fVKNetto", 10.0, "fEKNetto", 2.5, "kSteuerklasse", 1, "kStueckliste", 0);
+            // The tax determination: the company sells from Germany, the article's class 1 is taxed at 19 %.
+            if (sql.StartsWith("SELECT tLand.cISO, tFirma.cUSTID FROM tFirma"))
+                return FakeConnection.Row("cISO", "DE", "cUSTID", "DE123456789");
+            if (sql.StartsWith("SELECT nEU FROM tLand"))
+                return FakeConnection.Row("nEU", 1);
+            if (sql.StartsWith("SELECT kSteuerklasse FROM tArtikel"))
+                return FakeConnection.Row("kSteuerklasse", 1);
+            if (sql.StartsWith("SELECT TOP 1 s.kSteuerschluessel"))
+                return FakeConnection.Row("kSteuerschluessel", 1, "kSteuerschluesselIG", 2, "kSteuerschluesselDrittland", 3, "kSteuerschluesselReverseCharge", 4, "fSteuersatz", 19m);
+            return null;
+        }
+
+        [Test]
+        public void Save_WritesTheNewOrderUnderTheCompanysNextNumber_WithItsAddressAndPosition_AndLoadLoadsItBack()
+        {
+            var service = DiContainer.Instance.GetInstance<IVerkaufAuftragService>();
+            IAuftragModel auftrag = service.CreateModel(Auftragstyp.Auftrag);
+            service.SetFirmaKeys(auftrag, new FirmaKey(1));
+            service.ChangeKunde(auftrag, new KundeKey(11), "K-11", new KundenGruppeKey(1));
+            service.ChangeLieferadresse(auftrag, new Adressfelder { Name = "Schmidt", Strasse = "Hauptstr. 1", Postleitzahl = "10115", Ort = "Berlin", LandIso = "DE" },
+                SteuernNeuBerechnenType.KeinNeubestimmen);
+            auftrag.Auftrag.ExterneAuftragsnummer = "EB-77";
+            auftrag.Texte.Hinweis = "Bitte klingeln";
+            IAuftragPositionModel position = service.AddPosition(auftrag, new CreatePositionDto(new ArtikelKey(5), 2m, MengeAnpassen.Nein, Positionstyp.Artikel)).AuftragPositionModel;
+
+            VerkaufAuftragKey key = service.Save(auftrag, false);
+
+            Assert.That(key.kAuftrag, Is.EqualTo(21));
+            Assert.That(auftrag.Auftrag.Auftragsnummer, Is.EqualTo("AU-1000"));
+            Assert.That(_fake.Inserted("Verkauf.tAuftrag", "cAuftragsNr"), Is.EqualTo("AU-1000"));
+            Assert.That(_fake.Inserted("Verkauf.tAuftrag", "cExterneAuftragsnummer"), Is.EqualTo("EB-77"));
+            Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftrag", "kKunde")), Is.EqualTo(11));
+            Assert.That(_fake.Inserted("Verkauf.tAuftrag", "cUstId"), Is.EqualTo("DE123456789"));
+            Assert.That(_fake.Inserted("Verkauf.tAuftrag", "cVersandlandISO"), Is.EqualTo("DE"));
+            Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftragAdresse", "nTyp")), Is.EqualTo(0));
+            Assert.That(_fake.Inserted("Verkauf.tAuftragAdresse", "cName"), Is.EqualTo("Schmidt"));
+            Assert.That(_fake.Inserted("Verkauf.tAuftragText", "cHinweis"), Is.EqualTo("Bitte klingeln"));
+            Assert.That(Convert.ToInt32(_fake.Inserted("Verkauf.tAuftragPosition", "kAuftrag")), Is.EqualTo(21));
+            Assert.That(Convert.ToDecimal(_fake.Inserted("Verkauf.tAuftragPosition", "fAnzahl")), Is.EqualTo(2m));
+            Assert.That(Convert.ToDecimal(_fake.Inserted("Verkauf.tAuftragPosition", "fMwSt")), Is.EqualTo(19m));
+            Assert.That(position.AuftragPositionKey.kAuftragPosition, Is.GreaterThan(0));
+
+            IAuftragModel geladen = service.Load(key);
+
+            Assert.That(geladen.Auftrag.Auftragsnummer, Is.EqualTo("AU-1000"));
+            Assert.That(geladen.Auftrag.ExterneAuftragsnummer, Is.EqualTo("EB-77"));
+            Assert.That(geladen.Lieferadresse.Ort, Is.EqualTo("Berlin"));
+            Assert.That(geladen.Texte.Hinweis, Is.EqualTo("Bitte klingeln"));
+            Assert.That(geladen.GetPositionen().Select(p => p.Artikelnummer + " " + p.Menge + " " + p.VkPreisNetto), Is.EqualTo(new[] { "A-5 2 10" }));
+        }
+    }
+}
