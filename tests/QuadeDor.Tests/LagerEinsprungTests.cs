@@ -282,6 +282,45 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void WareneingangArtikelListe_ListsTheGivenArticles_AKeyThatIsNoNumberAsNone()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            string abfrage = null;
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
+                    return FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.WARENEINGANG);
+                if (sql.StartsWith("SELECT * FROM tWarenLager"))
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Lager1");
+                if (sql.Contains("FROM vStandardArtikel AS tArtikel") && sql.Contains("tartikel.kArtikel IN ("))
+                {
+                    abfrage = sql;
+                    return FakeConnection.Row("kArtikel", 12, "cArtNr", "A-12", "cArtikelbezeichnung", "Mutter", "nIstTeilmengenArtikel", 0, "nMenge", 1.0, "kWarenlager", 2,
+                        "kLieferantenBestellungPos", 0, "kGutschriftPos", 0, "cCharge", "", "dMHD", "", "cKommentar", "", "dLieferdatum", "01.12.2026", "nNichtUebernommen", -1);
+                }
+                return null;
+            });
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            string artikel = null;
+            RetourenEinstellungenTests.WhenShown<melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.Wareneingang>(form =>
+                artikel = ((talteNor.cylatroListViewEx.cylatroListViewEx)form.Controls.Find("lvAuswahl", true).Single()).GetObjectAt(0).GetStringOrDefault("cArtNr", null));
+
+            int result;
+            try
+            {
+                result = new CQuadeDor().CYLATRO_WareneingangArtikelListe("127.0.0.1,1", "eazybusiness", "sa", "x", 1, "12, x");
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(abfrage, Does.Contain("tartikel.kArtikel IN (12,0)"));
+            Assert.That(artikel, Is.EqualTo("A-12"));
+        }
+
+        [Test]
         public void WareneingangArtikel_TakesQuantityBatchAndSerialNumbersIntoThePreview_OnlyOnceEverySerialNumberIsFilled()
         {
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
