@@ -210,10 +210,10 @@ namespace melveFen.ControllerClasses
             // The wait cursor is set before the order list is built, so the Cast and the creation
             // both run under it.
             Form.Cursor = Cursors.WaitCursor;
-            // Order creation follows the accept and decline pattern: a refresh only on
-            // DialogResult.None. Every selected transaction must implement ICanCreateEbayAuftrag,
-            // or the Cast throws while the list is built and no order is created.
-            if (EbayAuftragErstellenTools.AuftraegeErstellen(actionRunEventArgs.Element.Select(GetEbayTransactionBusiness).Cast<ICanCreateEbayAuftrag>().ToList()) == DialogResult.None)
+            // The list is reloaded when the creation asks for it (an order was made). Every selected
+            // transaction must implement ICanCreateEbayAuftrag, or the Cast throws while the list is
+            // built and no order is created.
+            if (EbayAuftragErstellenTools.AuftraegeErstellen(actionRunEventArgs.Element.Select(GetEbayTransactionBusiness).Cast<ICanCreateEbayAuftrag>().ToList()) == melveFen.Classes.Marktplatzverwaltung.EnumsAndStructs.OptionResult.DoRefresh)
             {
                 RefreshView();
             }

@@ -6,7 +6,7 @@ namespace CYLATRO.Database
 {
     /// <summary>
     /// Hands the parameter forms of <see cref="IDatabaseConnection"/> to a command: an anonymous object (or entity),
-    /// <see cref="IDbDataParameter"/>s, or arrays and lists of either.
+    /// <see cref="IDbDataParameter"/>s or <see cref="IDbValue"/>s, or arrays and lists of these.
     /// </summary>
     internal sealed class DatabaseParameters : SqlMapper.IDynamicParameters
     {
@@ -20,7 +20,7 @@ namespace CYLATRO.Database
                 return parameters;
             }
 
-            if (!(parameters is IDbDataParameter) && !(parameters is IEnumerable<object>))
+            if (!(parameters is IDbDataParameter) && !(parameters is IDbValue) && !(parameters is IEnumerable<object>))
             {
                 return parameters;
             }
@@ -38,6 +38,9 @@ namespace CYLATRO.Database
                     break;
                 case IDbDataParameter parameter:
                     _parameters.Add(parameter);
+                    break;
+                case IDbValue value:
+                    _values.Add(value.ParameterName, value.Value, value.DbType);
                     break;
                 case IEnumerable<object> list:
                     foreach (var item in list)
