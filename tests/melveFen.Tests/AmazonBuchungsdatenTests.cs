@@ -194,6 +194,19 @@ namespace melveFen.Tests
             Assert.That(_fake.Statements.Select(s => s.Value.Values.Cast<long>()), Is.EqualTo(new[] { new long[] { 11, 12 }, new long[] { 11, 12, 13 } }));
         }
 
+        [Test]
+        public void AmazonVcsBuchungsdatenService_SendsTheOrderIdsAsNamedValuesInBatchesOf300_WithTheAccount()
+        {
+            var ids = Enumerable.Range(1, 301).Select(i => "302-" + i).ToList();
+
+            melveFen.ControllerClasses.Amazon.AmazonVcsBuchungsdatenService.GetAuftragauswahl(new DatabaseConnection(_fake, false), 2, ids);
+
+            Assert.That(_fake.Statements.Select(s => s.Key.Contains("tVcs.OrderID IN (@item0, @item1")), Is.EqualTo(new[] { true, false }));
+            Assert.That(_fake.Statements.Select(s => s.Value.Count), Is.EqualTo(new[] { 301, 2 }));
+            Assert.That(_fake.Statements[1].Value["item0"], Is.EqualTo("302-301"));
+            Assert.That(_fake.Statements[1].Value["UserId"], Is.EqualTo(2));
+        }
+
         private static void Warten(Func<bool> bedingung)
         {
             var ende = DateTime.Now.AddSeconds(30);
