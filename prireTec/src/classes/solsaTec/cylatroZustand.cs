@@ -6,7 +6,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tZustand: ein Artikelzustand, mit seinem Namen in der Standardsprache (tZustandSprache, cName).
     /// </summary>
-    public partial class cylatroZustand : cylatroObject, IArtikelZustand
+    public partial class cylatroZustand : cylatroZustandBase, IArtikelZustand
     {
         public cylatroZustand()
             : base("tZustand", "kZustand")

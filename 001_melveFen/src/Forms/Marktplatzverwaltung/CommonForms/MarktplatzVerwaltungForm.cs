@@ -13,6 +13,7 @@ using CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts.Ebay.ApplicationServices;
 using CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts.Scx.ApplicationServices;
 using melveFen.Forms.Amazon.AmazonGutschriften;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAngebotsListe.Forms;
+using melveFen.Forms.Marktplatzverwaltung.AmazonAufzuschaltendeAngebotsListe.Forms;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichAngebotsListe.Forms;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.Forms;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Forms;

@@ -2,6 +2,7 @@ using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using melveFen.Forms.Amazon.AmazonGutschriften;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Models;
+using melveFen.Forms.Marktplatzverwaltung.AmazonAufzuschaltendeAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBuchungsdaten.Models;
@@ -35,6 +36,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             AmazonAbrechnungsdaten = new AmazonAbrechnungsdatenDatasource();
             AmazonAbgleichAngebote = new AmazonAbgleichAngeboteDataSource();
             AmazonBestellverwaltung = new AmazonBestellverwaltungDatasource();
+            AmazonAufzuschaltendeAngebote = new AmazonAufzuschaltendeAngeboteDataSource();
             AmazonGutschriften = new AmazonGutschriftenDataSource();
             // The fulfilment network's lists: the returns of orders Amazon shipped (AFN) and of those the merchant shipped (MFN).
             AmazonGutschriftenAFN = new AmazonGutschriftenDataSource { FulfillmentIdFilter = "AFN" };
@@ -60,6 +62,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 
         [IsSetting("AmazonBestellverwaltung")]
         public AmazonBestellverwaltungDatasource AmazonBestellverwaltung { get; }
+
+        [IsSetting("AmazonAufzuschaltendeAngebote")]
+        public AmazonAufzuschaltendeAngeboteDataSource AmazonAufzuschaltendeAngebote { get; }
 
         [IsSetting("AmazonGutschriften")]
         public AmazonGutschriftenDataSource AmazonGutschriften { get; }
@@ -162,6 +167,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             AmazonAbrechnungsdaten.Refresh();
             AmazonAbgleichAngebote.Refresh();
             AmazonBestellverwaltung.Refresh();
+            AmazonAufzuschaltendeAngebote.Refresh();
             EbayKundenfeedback.Refresh();
             EbayLaufendeAngebote.Refresh();
             EbayMarketingAngebote.Refresh();
@@ -195,6 +201,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             AmazonAbrechnungsdaten.Suspend();
             AmazonAbgleichAngebote.Suspend();
             AmazonBestellverwaltung.Suspend();
+            AmazonAufzuschaltendeAngebote.Suspend();
             EbayKundenfeedback.Suspend();
             EbayLaufendeAngebote.Suspend();
             EbayMarketingAngebote.Suspend();

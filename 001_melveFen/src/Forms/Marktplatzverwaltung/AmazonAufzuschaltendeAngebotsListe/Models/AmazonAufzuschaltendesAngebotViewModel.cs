@@ -9,6 +9,7 @@ using prireTec.BusinessLayer;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonAufzuschaltendeAngebotsListe;
 using prireTec.classes.solsaTec;
 using static prireTec.classes.solsaTec.cylatroZustandBase;
+using SortOrder = System.Windows.Forms.SortOrder;
 
 namespace melveFen.Forms.Marktplatzverwaltung.AmazonAufzuschaltendeAngebotsListe.Models;
 
