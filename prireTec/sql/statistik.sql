@@ -93,3 +93,19 @@ CREATE TABLE dbo.tStatistikvorlagenserialisierung (
     cZeitraum NVARCHAR(255) NOT NULL,          -- the period's type; the last n units "Dynamisch;unit;n"
     cFilter NVARCHAR(MAX) NOT NULL DEFAULT N'' -- the filters, a line each: name=+keys (kept) or name=-keys (left out), keys separated by ;
 );
+
+-- The template manager's top folder (key 0): templates in no folder are shown in it, folders with parent 0 below it.
+IF NOT EXISTS (SELECT 1 FROM dbo.tStatistikbenutzerordner WHERE kStatistikBenutzerordner = 0)
+BEGIN
+    SET IDENTITY_INSERT dbo.tStatistikbenutzerordner ON;
+    INSERT INTO dbo.tStatistikbenutzerordner (kStatistikBenutzerordner, kStatistikBenutzerordnerVater, cName) VALUES (0, 0, N'Eigene Vorlagen');
+    SET IDENTITY_INSERT dbo.tStatistikbenutzerordner OFF;
+END
+
+-- The mobile app's statistics, each on a template (the template manager warns before deleting one of them and deletes them with it).
+IF SCHEMA_ID(N'Mobile') IS NULL EXEC(N'CREATE SCHEMA Mobile');
+IF OBJECT_ID(N'Mobile.tStatistics', N'U') IS NULL
+CREATE TABLE Mobile.tStatistics (
+    kStatistics INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kStatistikVorlage INT NOT NULL -- kStatistikvorlagenserialisierung
+);

@@ -12,6 +12,9 @@ namespace prireTec
         /// <summary>Name dieses Rechners.</summary>
         public static string Hostname => Environment.MachineName;
 
+        /// <summary>Schlüssel des angemeldeten Benutzers.</summary>
+        public static int Id => DB.kAngemeldeterBenutzer;
+
         /// <summary>Kennung dieses Programmlaufs.</summary>
         public static string UniqueId { get; } = Guid.NewGuid().ToString();
 

@@ -194,6 +194,156 @@ namespace QuadeDor.Tests
             }
         }
 
+        [Test]
+        public void Statistikverwaltung_TheTemplateManager_CreatesAFolder_MovesExportsDeletesAndImportsATemplate()
+        {
+            // The folders (the top folder 0 and "Verkauf") and the stored template, as the database keeps them while the manager writes.
+            var ordner = new List<object[]> { new object[] { 0, 0, "Eigene Vorlagen" }, new object[] { 4, 0, "Verkauf" } };
+            var vorlagen = new List<object[]> { new object[] { 9, 1002, 4, "Umsatz je Firma", "", "Monat", "Firma", "LetzterMonat", "Firma=+2" } };
+            var fake = new drariLin.Tests.FakeConnection((sql, p) =>
+            {
+                if (sql.Contains("tRechte"))
+                    return drariLin.Tests.FakeConnection.Row("kRecht", 107);
+                if (sql.StartsWith("SELECT kStatistikBenutzerordner", StringComparison.Ordinal))
+                    return Tabelle(new[] { "kStatistikBenutzerordner", "kStatistikBenutzerordnerVater", "cName" }, ordner);
+                if (sql.StartsWith("INSERT INTO dbo.tStatistikbenutzerordner", StringComparison.Ordinal))
+                {
+                    ordner.Add(new object[] { 5, p["@kStatistikBenutzerordnerVater"], p["@cName"] });
+                    return drariLin.Tests.FakeConnection.Row("k", 5);
+                }
+                if (sql.StartsWith("UPDATE dbo.tStatistikvorlagenserialisierung SET kStatistikBenutzerordner", StringComparison.Ordinal))
+                    vorlagen.Single(v => v[0].Equals(p["@kStatistikvorlagenserialisierung"]))[2] = p["@kStatistikBenutzerordner"];
+                if (sql.StartsWith("DELETE FROM dbo.tStatistikvorlagenserialisierung", StringComparison.Ordinal))
+                    vorlagen.RemoveAll(v => p.Values.Contains(v[0]));
+                if (sql.StartsWith("INSERT INTO dbo.tStatistikvorlagenserialisierung", StringComparison.Ordinal))
+                {
+                    vorlagen.Add(new[] { 10, p["@kStatistikAuswertungstyp"], p["@kStatistikBenutzerordner"], p["@cName"], p["@cBeschreibung"], p["@cSpaltennameX"],
+                        p["@cSpaltennameSeries"], p["@cZeitraum"], p["@cFilter"] });
+                    return drariLin.Tests.FakeConnection.Row("k", 10);
+                }
+                if (!sql.StartsWith("SELECT kStatistikvorlagenserialisierung", StringComparison.Ordinal) || sql.Contains("NOT IN"))
+                    return null;
+                return Tabelle(new[] { "kStatistikvorlagenserialisierung", "kStatistikAuswertungstyp", "kStatistikBenutzerordner", "cName", "cBeschreibung", "cSpaltennameX",
+                    "cSpaltennameSeries", "cZeitraum", "cFilter" }, vorlagen.Where(v => !p.ContainsKey("@kStatistikvorlagenserialisierung") || v[0].Equals(p["@kStatistikvorlagenserialisierung"])));
+            });
+            prireTec.DB.Verbindung = () => fake;
+            // The manager asks the mobile app's statistics on the old core's connection, which the data layer opens through its factory.
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            var datei = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".mgv");
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo fehler = null;
+            try
+            {
+                IntPtr hWnd = IntPtr.Zero;
+                new CQuadeDor().CYLATRO_Statistikverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd);
+                var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
+                var offen = new Timer { Interval = 100 };
+                offen.Tick += (sender, e) =>
+                {
+                    offen.Stop();
+                    var verwaltung = Application.OpenForms.OfType<melveFen.Forms.Statistik.Form.VorlagenVerwaltung.VorlagenVerwaltungForm>().Single();
+                    try
+                    {
+                        Verwalte(verwaltung, fake, datei);
+                    }
+                    catch (Exception ex)
+                    {
+                        fehler = System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex);
+                    }
+                    finally
+                    {
+                        verwaltung.Close();
+                    }
+                };
+                offen.Start();
+
+                ((SimpleAction)form.VorlageVerwaltungAction).Fire();
+
+                offen.Dispose();
+                fehler?.Throw();
+                // The picker shows the manager's changes: the imported template in its new folder.
+                ((ElementAction<CYLATRO.Statistik.Oeffentlich.Baukaesten.Module.BausteinAuswertungsModul>)form.SelektiertesModulChangedAction)
+                    .Fire(CYLATRO.Statistik.Oeffentlich.Baukaesten.BaukastenAuswertungsModule.Alle.Single(m => m.Name == "Verkauf"));
+                Assert.That(Alle(form).OfType<VorlagenPickerControl>().Single().DataSource.VorlagenOrdnerKnoten.OfType<VorlageKnoten>().Single().Vorlage.OrdnerId, Is.EqualTo(5));
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                System.IO.File.Delete(datei);
+            }
+        }
+
+        /// <summary>In the template manager: a new folder "Archiv" at the top, the template moved there, exported, deleted and imported back.</summary>
+        private static void Verwalte(Form verwaltung, drariLin.Tests.FakeConnection fake, string datei)
+        {
+            var baum = Alle(verwaltung).OfType<TreeView>().Single();
+            var liste = Alle(verwaltung).OfType<ListView>().Single();
+            Func<string, TreeNode> knoten = name => Knoten(baum.Nodes).Single(k => k.Text == name);
+            Action<string> klicke = text => Alle(verwaltung).OfType<Button>().Single(b => b.Text == "VorlagenVerwaltung_Button_" + text).PerformClick();
+            Action<Form> ok = dialog =>
+            {
+                // The new folder's name is offered as its parent's; the imported template's as it was exported.
+                var name = dialog is melveFen.Forms.Statistik.Form.VorlagenVerwaltung.InputBoxForm ? Alle(dialog).OfType<TextBox>().Single() : null;
+                if (name?.Text == "Eigene Vorlagen")
+                    name.Text = "Archiv";
+                var archiv = Alle(dialog).OfType<ListView>().SelectMany(l => l.Items.Cast<ListViewItem>()).FirstOrDefault(i => i.Text.Trim() == "Archiv");
+                if (archiv != null)
+                    archiv.Selected = true;
+                var dateiname = Alle(dialog).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList);
+                if (dateiname != null)
+                    dateiname.Text = datei;
+                var knopf = Alle(dialog).OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.OK || b.Text == "Save" || b.Text == "Open");
+                if (knopf != null)
+                    knopf.PerformClick();
+                else
+                    dialog.DialogResult = DialogResult.Yes;
+            };
+
+            // A new folder at the top, chosen afterwards.
+            baum.SelectedNode = knoten("Eigene Vorlagen");
+            Assert.That(LagerEinsprungTests.SchliesseDialoge(() => klicke("Ordner_Neu"), ok), Is.EqualTo(new[] { "InputBoxForm" }));
+            Assert.That(fake.Sent("INSERT INTO dbo.tStatistikbenutzerordner").Single().Values, Is.EquivalentTo(new object[] { 0, "Archiv" }));
+            Assert.That((baum.SelectedNode.Text, baum.SelectedNode.Parent.Text), Is.EqualTo(("Archiv", "Eigene Vorlagen")));
+
+            // The template of "Verkauf" moved to "Archiv", which shows it.
+            baum.SelectedNode = knoten("Verkauf");
+            liste.Items.Cast<ListViewItem>().Single(i => i.Text == "Umsatz je Firma").Selected = true;
+            Assert.That(LagerEinsprungTests.SchliesseDialoge(() => klicke("Vorlage_Verschieben"), ok), Is.EqualTo(new[] { "cylatroForm" }));
+            Assert.That(fake.Sent("UPDATE dbo.tStatistikvorlagenserialisierung SET kStatistikBenutzerordner").Last()["@kStatistikBenutzerordner"], Is.EqualTo(5));
+            Assert.That((baum.SelectedNode.Text, liste.Items.Cast<ListViewItem>().Single().Text), Is.EqualTo(("Archiv", "Umsatz je Firma")));
+
+            // Exported to a file, deleted (with the mobile app's statistics on it) after the question, imported back into "Archiv".
+            liste.Items[0].Selected = true;
+            Assert.That(LagerEinsprungTests.SchliesseDialoge(() => klicke("Vorlage_Exportieren"), ok), Is.EqualTo(new[] { "DialogForm" }));
+            Assert.That(System.IO.File.ReadAllText(datei), Does.Contain("\"kStatistikAuswertungstyp\": 1002").And.Contain("\"cFilter\": \"Firma=+2\""));
+            liste.Items[0].Selected = true;
+            Assert.That(LagerEinsprungTests.SchliesseDialoge(() => klicke("Vorlage_Loeschen"), ok), Is.EqualTo(new[] { "MessageBoxForm" }));
+            Assert.That(fake.Sent("DELETE FROM dbo.tStatistikvorlagenserialisierung").Single().Values, Is.EqualTo(new object[] { 9 }));
+            Assert.That(fake.Sent("DELETE Mobile.tStatistics").Count, Is.EqualTo(1));
+            Assert.That(liste.Items, Is.Empty);
+            Assert.That(LagerEinsprungTests.SchliesseDialoge(() => klicke("Vorlage_Importieren"), ok), Is.EqualTo(new[] { "DialogForm", "InputBoxForm" }));
+            var importiert = fake.Sent("INSERT INTO dbo.tStatistikvorlagenserialisierung").Single();
+            Assert.That(new[] { importiert["@cName"], importiert["@kStatistikAuswertungstyp"], importiert["@kStatistikBenutzerordner"], importiert["@cSpaltennameSeries"], importiert["@cFilter"] },
+                Is.EqualTo(new object[] { "Umsatz je Firma", 1002, 5, "Firma", "Firma=+2" }));
+            Assert.That(liste.Items.Cast<ListViewItem>().Single().Text, Is.EqualTo("Umsatz je Firma"));
+        }
+
+        private static DataTable Tabelle(string[] spalten, IEnumerable<object[]> zeilen)
+        {
+            var tabelle = new DataTable();
+            foreach (var spalte in spalten)
+                tabelle.Columns.Add(spalte, spalte.StartsWith("k") ? typeof(int) : typeof(string));
+            foreach (var zeile in zeilen)
+                tabelle.Rows.Add(zeile);
+            return tabelle;
+        }
+
+        private static IEnumerable<TreeNode> Knoten(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(k => new[] { k }.Concat(Knoten(k.Nodes)));
+        }
+
         /// <summary>
         /// The right to the statistics, a folder and a stored template in it (orders' net sum by month and company, last
         /// month, of company 2).

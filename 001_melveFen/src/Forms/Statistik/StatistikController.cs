@@ -39,7 +39,13 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         form.SpeichereNeueVorlage.Run += (_, _) => SpeichereNeueVorlage();
         form.AuswertungStartenAction.Run += (_, _) => Auswerten();
         form.AuswahlZuruecksetzenAction.Run += (_, _) => VerwirfAenderungen();
-        // Stand-in: the template manager (VorlagenVerwaltungForm), the export and the details are in no file; their buttons do nothing.
+        // The template manager; the picker shows its changes once it is closed.
+        form.VorlageVerwaltungAction.Run += (_, _) =>
+        {
+            VorlagenVerwaltungController.OeffneVerwaltung();
+            DataSource.VorlagenDs.Lade(_modul);
+        };
+        // Stand-in: the export and the details are in no file; their buttons do nothing.
         return form;
     }
 

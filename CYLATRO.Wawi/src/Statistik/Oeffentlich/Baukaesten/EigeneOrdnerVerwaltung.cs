@@ -26,5 +26,32 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
                 })
                 .ToList();
         }
+
+        /// <summary>Creates a folder with the name below the parent folder (none: the top folder) and returns it with its key.</summary>
+        public cylatroStatistikbenutzerordner AddNeuenOrdner(string name, cylatroStatistikbenutzerordner vater)
+        {
+            var ordner = new cylatroStatistikbenutzerordner { kStatistikBenutzerordnerVater = vater?.kStatistikBenutzerordner ?? 0, cName = name };
+            ordner.kStatistikBenutzerordner = DB.getScalar<int>(
+                "INSERT INTO dbo.tStatistikbenutzerordner (kStatistikBenutzerordnerVater, cName) VALUES (@kStatistikBenutzerordnerVater, @cName); SELECT CAST(SCOPE_IDENTITY() AS INT)",
+                new pelriTix("@kStatistikBenutzerordnerVater", ordner.kStatistikBenutzerordnerVater), new pelriTix("@cName", ordner.cName));
+            return ordner;
+        }
+
+        /// <summary>Stores the folder's name and parent folder.</summary>
+        public void Save(cylatroStatistikbenutzerordner ordner)
+        {
+            DB.executeCommandSQL(
+                "UPDATE dbo.tStatistikbenutzerordner SET kStatistikBenutzerordnerVater = @kStatistikBenutzerordnerVater, cName = @cName WHERE kStatistikBenutzerordner = @kStatistikBenutzerordner",
+                new pelriTix("@kStatistikBenutzerordner", ordner.kStatistikBenutzerordner),
+                new pelriTix("@kStatistikBenutzerordnerVater", ordner.kStatistikBenutzerordnerVater),
+                new pelriTix("@cName", ordner.cName));
+        }
+
+        /// <summary>Deletes the folder; its templates keep their folder's key, so the template manager shows them as in no folder that exists.</summary>
+        public void Delete(cylatroStatistikbenutzerordner ordner)
+        {
+            DB.executeCommandSQL("DELETE FROM dbo.tStatistikbenutzerordner WHERE kStatistikBenutzerordner = @kStatistikBenutzerordner",
+                new pelriTix("@kStatistikBenutzerordner", ordner.kStatistikBenutzerordner));
+        }
     }
 }
