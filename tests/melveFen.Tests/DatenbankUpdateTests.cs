@@ -982,6 +982,34 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void TicketsystemVarbinaryFields_1_5_16_RenamesTheTicketTextColumns_BeforeItAddsTheBinaryOnesUnderTheirNames()
+        {
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService().GetUpdateTasks<IInlineUpdateTask>()
+                .Single(task => task.GetType().Name == "TicketsystemVarbinaryFieldsPostVersionedTask");
+            var fake = new FakeConnection((sql, parameters) => null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _ => new DatabaseConnection(fake, false);
+            try
+            {
+                aufgabe.Run();
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            var befehle = fake.Statements.Select(s => s.Key.Trim()).ToList();
+            Assert.That(aufgabe.Version, Is.EqualTo(new Version(1, 5, 16, 0)));
+            Assert.That(befehle.Take(4), Is.EqualTo(new[] { "[kNachricht]", "[kNotiz]", "[kAusgangskanalEmailBenutzerSignatur]", "[kVordefinierteAntwort]" }
+                .Select(schluessel => befehle.First(b => b.StartsWith("SELECT " + schluessel, StringComparison.Ordinal)))));
+            Assert.That(befehle.Count(b => b.StartsWith("EXEC sp_rename", StringComparison.Ordinal)), Is.EqualTo(5));
+            Assert.That(befehle.FindLastIndex(b => b.StartsWith("EXEC sp_rename", StringComparison.Ordinal)),
+                Is.LessThan(befehle.IndexOf("ALTER TABLE [Ticketsystem].[tNachricht] ADD [cInhaltHtml] VARBINARY(16200)")));
+            Assert.That(befehle.Last(), Does.StartWith("CREATE NONCLUSTERED INDEX [IDX_tNachricht_2302]"));
+        }
+
+        [Test]
         public void POSSettingsChanged_AfterTheUpdateThatPasses1_5_7_1_AsksForAPosExport_WhenTheArticlePositionsIndexStartsWithAnExtColumn()
         {
             IPostUpdateTask[] Aufgaben(int vonRevision) => new melveFen.Classes.Update.Services.UpdateTaskService()

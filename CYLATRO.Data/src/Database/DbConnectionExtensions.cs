@@ -1,6 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
+using System.Linq;
 using System.Threading;
+using Dapper;
 using CYLATRO.Database.ResultSetReaders;
 using Microsoft.Data.SqlClient;
 
@@ -30,6 +34,39 @@ namespace CYLATRO.Database
             using (var databaseConnection = new DatabaseConnection(connection, !(connection is SqlConnection)))
             {
                 return databaseConnection.Query<T>(sql, (object)parameters);
+            }
+        }
+
+        /// <summary>
+        /// The rows of the statement <paramref name="sql"/> (a whole SELECT) with <paramref name="parameters"/> as
+        /// <typeparamref name="T"/>, columns matched to properties by name or [Column]; the first result set is read. With
+        /// <see cref="MissingPropertiesAction.CommandError"/> a property that the result holds no column for fails the command.
+        /// </summary>
+        public static IList<T> FindAllWhere<T>(this SqlConnection connection, string sql, MissingPropertiesAction missingPropertiesAction, MultipleResultSetsOption multipleResultSetsOption, params DbParameter[] parameters)
+        {
+            EntityMap.Register(typeof(T));
+            using (IDbCommand command = DbConnectionExtensionsType.DatabaseConnectionFactory(connection).CreateCommand())
+            {
+                command.CommandText = sql;
+                foreach (DbParameter parameter in parameters)
+                {
+                    command.Parameters.Add(parameter);
+                }
+
+                using (IDataReader reader = command.ExecuteReader())
+                {
+                    if (missingPropertiesAction == MissingPropertiesAction.CommandError)
+                    {
+                        var columns = new HashSet<string>(Enumerable.Range(0, reader.FieldCount).Select(reader.GetName), StringComparer.OrdinalIgnoreCase);
+                        var missing = EntityMap.Get(typeof(T)).Properties.Where(p => !columns.Contains(EntityMap.Column(p)) && !columns.Contains(p.Name)).Select(p => p.Name).ToList();
+                        if (missing.Count > 0)
+                        {
+                            throw new InvalidOperationException($"The result holds no column for {string.Join(", ", missing)} of {typeof(T).Name}: {sql}");
+                        }
+                    }
+
+                    return reader.Parse<T>().ToList();
+                }
             }
         }
 

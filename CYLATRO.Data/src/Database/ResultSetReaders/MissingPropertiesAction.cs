@@ -1,10 +1,12 @@
 namespace CYLATRO.Database.ResultSetReaders
 {
     /// <summary>
-    /// What a query does with properties of the result type that the result does not hold; only the default is known:
-    /// they keep their default value.
+    /// What a query does with properties of the result type that the result does not hold; by default they keep their
+    /// default value.
     /// </summary>
     public enum MissingPropertiesAction
     {
+        /// <summary>The command fails: the result must hold a column for every property of the result type.</summary>
+        CommandError = 1
     }
 }

@@ -1,9 +1,11 @@
 namespace CYLATRO.Database.ResultSetReaders
 {
     /// <summary>
-    /// How a query reads a result with several sets; only the default is known: the first set is read.
+    /// How a query reads a result with several sets; by default the first set is read.
     /// </summary>
     public enum MultipleResultSetsOption
     {
+        /// <summary>The first set is read, the others are left (the default).</summary>
+        FirstResultSetOnly = 0
     }
 }
