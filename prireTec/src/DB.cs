@@ -147,6 +147,19 @@ namespace prireTec
             }
         }
 
+        /// <summary>
+        /// Liest alle Zeilen einer Abfrage in Teilen: die Namen der Spalten und je Zeile ihre Werte (DBNull als null).
+        /// </summary>
+        public static Tuple<List<string>, List<object[]>> GetObjectParts(string cSQL, params pelriTix[] aParameter)
+        {
+            DataTable oTable = getDataRows(cSQL, aParameter);
+            List<string> lSpalten = oTable.Columns.Cast<DataColumn>().Select(oSpalte => oSpalte.ColumnName).ToList();
+            List<object[]> lZeilen = oTable.Rows.Cast<DataRow>()
+                .Select(oZeile => oZeile.ItemArray.Select(oWert => oWert == DBNull.Value ? null : oWert).ToArray())
+                .ToList();
+            return Tuple.Create(lSpalten, lZeilen);
+        }
+
         /// <summary>Die erste Zeile einer Abfrage oder null.</summary>
         public static DataRow getSingleDataRow(string cSQL, params pelriTix[] aParameter)
         {

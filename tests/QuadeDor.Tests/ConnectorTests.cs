@@ -121,6 +121,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":["
                     + "{\"id\":{\"endpoint\":\"xs-7\"},\"productId\":{\"host\":7,\"endpoint\":\"p-7\"},\"items\":[{\"crossSellingGroupId\":null,\"productIds\":[{\"host\":8},{\"host\":9}]}]},"
                     + "{\"id\":{\"endpoint\":\"xs-neu\"},\"productId\":{\"host\":0,\"endpoint\":\"p-neu\"},\"items\":[]}"
@@ -155,7 +156,7 @@ namespace QuadeDor.Tests
 
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(connector.Anfragen.Select(a => a.Split('|')[1]).Distinct(), Is.EqualTo(new[] { "Bearer shoptoken" }));
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[3]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[4]);
                     // The shop has no cross-selling groups: the saver makes one named after the shop system its connector names.
                     Assert.That(fake.Sent("EXEC spGetAndUpdatePK").Single().Values, Is.EqualTo(new object[] { "tXSellGruppe" }));
                     Assert.That(fake.Inserted("tXSellGruppe", "cName"), Is.EqualTo("Nordwind-Shop-CrossSelling"));
@@ -164,8 +165,8 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tXSell", "kArtikel"), Is.EqualTo(7));
                     Assert.That(fake.Inserted("tXSell", "kXSellArtikel"), Is.EqualTo(9));
                     Assert.That(fake.Inserted("tXSell", "kXSellGruppe"), Is.EqualTo(11));
-                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[4]);
-                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[4]);
+                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[5]);
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[5]);
                     StringAssert.Contains("CrossSelling: 1 von 2 gespeichert", sProtokoll);
                     StringAssert.Contains("Cross-Selling-Gruppe 'Nordwind-Shop-CrossSelling' wurde in der Wawi angelegt", sProtokoll);
                 }
@@ -190,6 +191,7 @@ namespace QuadeDor.Tests
                     + "\"values\":[{\"id\":{\"endpoint\":\"v-holz\"},\"sort\":1,\"i18ns\":[{\"languageISO\":\"ger\",\"value\":\"Holz\",\"description\":\"massiv\"}]}]}"
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
             });
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
@@ -252,8 +254,91 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tMerkmalWertSprache", "cBeschreibung"), Is.EqualTo("massiv"));
                     StringAssert.Contains("\"identities\":{\"Specific\":[{\"host\":3,\"endpoint\":\"sp-farbe\"},{\"host\":40,\"endpoint\":\"sp-material\"}],"
                         + "\"SpecificValue\":[{\"host\":50,\"endpoint\":\"v-holz\"}]}", connector.Anfragen[3]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[4]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[5]);
                     StringAssert.Contains("Merkmale: 2 von 2 gespeichert", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_LegtDieKategorienDesShopsUnterIhrenOberkategorienAn_UndVerknuepftBekannteNachNamen()
+        {
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":["
+                    + "{\"id\":{\"endpoint\":\"k-tisch\"},\"parentCategoryId\":{\"endpoint\":\"k-leuchten\"},\"sort\":2,\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Tischleuchten\"}]},"
+                    + "{\"id\":{\"endpoint\":\"k-leuchten\"},\"sort\":1,\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Leuchten\",\"description\":\"Licht\",\"urlPath\":\"leuchten\"}],"
+                    + "\"customerGroups\":[{\"customerGroupId\":{\"endpoint\":\"2\"},\"discount\":5}]},"
+                    + "{\"id\":{\"endpoint\":\"k-lampen\"},\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Lampen\"}]}"
+                    + "],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+            });
+            int kNeu = 19;
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    object wert = parameters.Values.FirstOrDefault();
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 1", StringComparison.Ordinal)
+                        || (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE cISO", StringComparison.Ordinal) && "ger".Equals(wert)))
+                        return drariLin.Tests.FakeConnection.Row("kSprache", 1, "nStandard", 1, "cISO", "ger");
+                    // The Wawi's category 3 "Lampen" at the top, with its text.
+                    if (sql == "SELECT kKategorie FROM dbo.tKategorie")
+                        return drariLin.Tests.FakeConnection.Row("kKategorie", 3);
+                    if (sql == "SELECT * FROM tKategorieSprache")
+                        return drariLin.Tests.FakeConnection.Row("kKategorie", 3, "kSprache", 1, "kShop", 0, "kPlattform", 1, "cName", "Lampen");
+                    if (sql.Contains("WHERE dbo.tKategorieSprache.cName = @StandardName") && sql.EndsWith("kOberKategorie = 0", StringComparison.Ordinal) && "Lampen".Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kKategorie", 3);
+                    if (sql.StartsWith("SELECT * FROM tKategorie WHERE", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKategorie", 3, "kOberKategorie", 0, "cName", "Lampen", "nSort", 0);
+                    if (sql.StartsWith("SELECT kKundenGruppe FROM dbo.tKundenGruppe", StringComparison.Ordinal) && 2.Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kKundenGruppe", 2);
+                    if (sql.StartsWith("SELECT TOP 0 * FROM tKategorie", StringComparison.Ordinal) || sql.StartsWith("SELECT TOP 0 * FROM tConnectorKategorieTemp", StringComparison.Ordinal))
+                        return KategorieverwaltungTests.Kategoriespalten(sql);
+                    if (sql == "SELECT COUNT(*) FROM tKategorie WHERE [kKategorie] = @pk0")
+                        return drariLin.Tests.FakeConnection.Row("n", 3.Equals(wert) ? 1 : 0);
+                    if (sql.StartsWith("SELECT COUNT(*) FROM", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("n", 0);
+                    if (sql.StartsWith("INSERT INTO tKategorie (", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKategorie", ++kNeu);
+                    return null;
+                });
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    StringAssert.Contains("\"method\":\"category.pull\"", connector.Anfragen[3]);
+                    // Tischleuchten comes before its parent: created at the top, kept in tConnectorKategorieTemp under its parent's id,
+                    // and moved under Leuchten (21) when that is created; Lampen is the Wawi's 3 by its name.
+                    Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tKategorie (", StringComparison.Ordinal)), Is.EqualTo(2));
+                    Assert.That(fake.Inserted("tConnectorKategorieTemp", "kKindKategorie"), Is.EqualTo(20));
+                    Assert.That(fake.Inserted("tConnectorKategorieTemp", "cVaterEndpointID"), Is.EqualTo("k-leuchten"));
+                    var umhaengen = fake.Sent("UPDATE dbo.tKategorie SET kOberKategorie = @kKategorie").Single(p => "k-leuchten".Equals(p["@cEndpointID"]));
+                    Assert.That(umhaengen["@kKategorie"], Is.EqualTo(21));
+                    Assert.That(fake.Sent("UPDATE tKategorie SET").Count, Is.EqualTo(1));
+                    // Leuchten's text in the Wawi, its discount for the customer group 2 in the shop; Lampen keeps its text.
+                    Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tKategorieSprache (", StringComparison.Ordinal)), Is.EqualTo(2));
+                    Assert.That(new[] { fake.Inserted("tKategorieSprache", "kKategorie"), fake.Inserted("tKategorieSprache", "cName"), fake.Inserted("tKategorieSprache", "cBeschreibung"),
+                        fake.Inserted("tKategorieSprache", "cUrlPfad"), fake.Inserted("tKategorieSprache", "kShop"), fake.Inserted("tKategorieSprache", "kPlattform") },
+                        Is.EqualTo(new object[] { 21, "Leuchten", "Licht", "leuchten", 0, 1 }));
+                    Assert.That(new[] { fake.Inserted("tKategorieRabatt", "kKategorie"), fake.Inserted("tKategorieRabatt", "kKundenGruppe"), fake.Inserted("tKategorieRabatt", "kShop"), fake.Inserted("tKategorieRabatt", "fRabatt") },
+                        Is.EqualTo(new object[] { 21, 2, 4, 5d }));
+                    Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tKategorieShop (", StringComparison.Ordinal)), Is.EqualTo(3));
+                    StringAssert.Contains("\"identities\":{\"Category\":[{\"host\":20,\"endpoint\":\"k-tisch\"},{\"host\":21,\"endpoint\":\"k-leuchten\"},{\"host\":3,\"endpoint\":\"k-lampen\"}]}", connector.Anfragen[4]);
+                    StringAssert.Contains("Kategorie 'Lampen' ist bereits vorhanden", sProtokoll);
+                    StringAssert.Contains("Kategorien: 3 von 3 gespeichert", sProtokoll);
                 }
                 finally
                 {
@@ -267,6 +352,7 @@ namespace QuadeDor.Tests
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":3}",
@@ -290,7 +376,7 @@ namespace QuadeDor.Tests
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(sProtokoll, Is.Empty);
                     StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[2]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[3]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[4]);
                     // The pulls run while the sync's window is open; it is closed afterwards.
                     Assert.That(offen[1], Does.Contain("AbgleichController"));
                     Assert.That(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "AbgleichController"), Is.False);
@@ -315,6 +401,7 @@ namespace QuadeDor.Tests
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
             });
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))

@@ -23,18 +23,8 @@ namespace QuadeDor.Tests
                     return weitereAntwort;
                 if (bild != null && sql.StartsWith("SELECT * FROM tkategoriepict", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kKategoriePict", 3, "pict", bild, "Inet", "Y");
-                if (sql == "SELECT TOP 0 * FROM tKategorie")
-                {
-                    var spalten = drariLin.Tests.FakeConnection.Row("kKategorie", 0, "kOberKategorie", 0, "cName", "", "cTitleTag", "", "nSort", 0);
-                    spalten.Rows.Clear();
-                    return spalten;
-                }
-                if (sql == "SELECT TOP 0 * FROM tKategorieSprache")
-                {
-                    var spalten = drariLin.Tests.FakeConnection.Row("kKategorie", 0, "kSprache", 0, "cName", "", "cBeschreibung", "", "cTitleTag", "");
-                    spalten.Rows.Clear();
-                    return spalten;
-                }
+                if (sql == "SELECT TOP 0 * FROM tKategorie" || sql == "SELECT TOP 0 * FROM tKategorieSprache")
+                    return Kategoriespalten(sql);
                 if (sql.StartsWith("SELECT COUNT(*) FROM tKategorie WHERE", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("n", 1);
                 if (!sql.StartsWith("SELECT * FROM tKategorie WHERE", StringComparison.Ordinal))
@@ -46,6 +36,23 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>Hands the open dialog to <paramref name="pruefen"/> once and cancels it.</summary>
+        /// <summary>
+        /// The columns of the category tables (SELECT TOP 0 * FROM …): the record layer keeps them for the whole run, so
+        /// every test that writes these tables answers with the same.
+        /// </summary>
+        internal static System.Data.DataTable Kategoriespalten(string sql)
+        {
+            string tabelle = sql.Substring("SELECT TOP 0 * FROM ".Length);
+            var spalten = tabelle == "tKategorie" ? drariLin.Tests.FakeConnection.Row("kKategorie", 0, "kOberKategorie", 0, "cName", "", "cTitleTag", "", "nSort", 0, "istAktiv", 0)
+                : tabelle == "tKategorieSprache" ? drariLin.Tests.FakeConnection.Row("kKategorie", 0, "kSprache", 0, "cName", "", "cBeschreibung", "", "cTitleTag", "",
+                    "kShop", 0, "kPlattform", 0, "cMetaDescription", "", "cMetaKeywords", "", "cUrlPfad", "")
+                : tabelle == "tKategorieShop" ? drariLin.Tests.FakeConnection.Row("kKategorie", 0, "kShop", 0, "cInet", "", "cDelInet", "")
+                : tabelle == "tConnectorKategorieTemp" ? drariLin.Tests.FakeConnection.Row("kKindKategorie", 0, "cVaterEndpointID", "")
+                : drariLin.Tests.FakeConnection.Row("kKategorie", 0, "kKundenGruppe", 0, "kShop", 0, "fRabatt", 0d);
+            spalten.Rows.Clear();
+            return spalten;
+        }
+
         private static EventHandler PruefenUndAbbrechen(Action<Form> pruefen)
         {
             return (sender, e) =>
@@ -249,11 +256,7 @@ namespace QuadeDor.Tests
                     return gruppen;
                 }
                 if (sql == "SELECT TOP 0 * FROM tKategorieSichtbarkeit" || sql == "SELECT TOP 0 * FROM tKategorieRabatt")
-                {
-                    var spalten = drariLin.Tests.FakeConnection.Row("kKategorie", 0, "kKundenGruppe", 0, "kShop", 0, "fRabatt", 0d);
-                    spalten.Rows.Clear();
-                    return spalten;
-                }
+                    return Kategoriespalten(sql);
                 return null;
             });
             prireTec.DB.Verbindung = () => fake;

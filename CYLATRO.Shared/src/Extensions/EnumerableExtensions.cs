@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -136,6 +137,23 @@ namespace CYLATRO.Shared.Extensions
         public static T FirstOrEmpty<T>(this IEnumerable<T> source) where T : class, new()
         {
             return source.FirstOrDefault() ?? new T();
+        }
+
+        /// <summary>
+        /// The first element that satisfies the condition, or a new empty one where none does.
+        /// </summary>
+        public static T FirstOrEmpty<T>(this IEnumerable<T> source, Func<T, bool> predicate) where T : class, new()
+        {
+            return source.FirstOrDefault(predicate) ?? new T();
+        }
+
+        /// <summary>
+        /// The largest value of the selector over the elements, or the type's default for a sequence without elements.
+        /// </summary>
+        public static TResult MaxOrDefault<T, TResult>(this IEnumerable<T> source, Func<T, TResult> selector)
+        {
+            List<TResult> values = source.Select(selector).ToList();
+            return values.Count == 0 ? default(TResult) : values.Max();
         }
 
         /// <summary>

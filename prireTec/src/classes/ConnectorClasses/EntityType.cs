@@ -14,5 +14,6 @@ namespace prireTec.classes.ConnectorClasses
         Zahlung,
         Specific,
         SpecificValue,
+        Category,
     }
 }

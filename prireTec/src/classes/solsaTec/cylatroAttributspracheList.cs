@@ -5,5 +5,12 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroAttributspracheList : cylatroObjectList<cylatroAttributsprache>
     {
+        /// <summary>Alle Namen aller Attribute.</summary>
+        public static cylatroAttributspracheList FindAll()
+        {
+            var lListe = new cylatroAttributspracheList();
+            lListe.fillListFromDB("SELECT * FROM tAttributSprache", true);
+            return lListe;
+        }
     }
 }

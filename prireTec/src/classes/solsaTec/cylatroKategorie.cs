@@ -12,6 +12,31 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt die Kategorie mit dem Schlüssel.</summary>
+        public cylatroKategorie(int kKategorie)
+            : this()
+        {
+            fillFromDB(kKategorie);
+        }
+
+        /// <summary>
+        /// Hängt die Kategorien unter diese, die der Abgleich mit einem Connector-Shop unter der ID dieser Kategorie im
+        /// Shop als Kinder gemerkt hat (tConnectorKategorieTemp), solange diese Kategorie noch nicht in der Wawi war, und
+        /// vergisst sie.
+        /// </summary>
+        public void UpdateKinderByEndpointID(string cEndpointID)
+        {
+            if (string.IsNullOrEmpty(cEndpointID) || kKategorie <= 0)
+                return;
+
+            DB.executeCommandSQL(@"UPDATE dbo.tKategorie SET kOberKategorie = @kKategorie
+                FROM dbo.tKategorie
+                JOIN dbo.tConnectorKategorieTemp ON dbo.tConnectorKategorieTemp.kKindKategorie = dbo.tKategorie.kKategorie
+                WHERE dbo.tConnectorKategorieTemp.cVaterEndpointID = @cEndpointID;
+                DELETE FROM dbo.tConnectorKategorieTemp WHERE cVaterEndpointID = @cEndpointID;",
+                new pelriTix("@kKategorie", kKategorie), new pelriTix("@cEndpointID", cEndpointID));
+        }
+
         public string cName
         {
             get { return get("cName", true); }

@@ -34,6 +34,45 @@ namespace prireTec.classes.solsaTec
             set { set("cBeschreibung", value); }
         }
 
+        /// <summary>Der Shop, für den die Texte gelten (0: für alle).</summary>
+        public int kShop
+        {
+            get { return getInt("kShop"); }
+            set { set("kShop", value); }
+        }
+
+        /// <summary>1 für die Texte der Wawi, 2 für die eines Shops.</summary>
+        public int kPlattform
+        {
+            get { return getInt("kPlattform"); }
+            set { set("kPlattform", value); }
+        }
+
+        public string cMetaDescription
+        {
+            get { return get("cMetaDescription", true); }
+            set { set("cMetaDescription", value); }
+        }
+
+        public string cMetaKeywords
+        {
+            get { return get("cMetaKeywords", true); }
+            set { set("cMetaKeywords", value); }
+        }
+
+        public string cUrlPfad
+        {
+            get { return get("cUrlPfad", true); }
+            set { set("cUrlPfad", value); }
+        }
+
+        /// <summary>Die Kategorie dieser Texte; gesetzt übernimmt sie ihren Schlüssel.</summary>
+        public cylatroKategorie Kategorie
+        {
+            get { return new cylatroKategorie(kKategorie); }
+            set { kKategorie = value?.kKategorie ?? 0; }
+        }
+
         public string cTitleTag
         {
             get { return get("cTitleTag", true); }

@@ -5,6 +5,14 @@ namespace prireTec.classes.solsaTec
     /// </summary>
     public class cylatroKategoriespracheList : cylatroObjectList<cylatroKategoriesprache>
     {
+        /// <summary>Alle Texte aller Kategorien in allen Sprachen und Shops.</summary>
+        public static cylatroKategoriespracheList FindCompleteAll()
+        {
+            var lListe = new cylatroKategoriespracheList();
+            lListe.fillListFromDB("SELECT * FROM tKategorieSprache", true);
+            return lListe;
+        }
+
         /// <summary>Die Einträge der Kategorie in allen Sprachen.</summary>
         public static System.Collections.Generic.IEnumerable<cylatroKategoriesprache> FindByKategorie(int kKategorie)
         {

@@ -31,5 +31,20 @@ namespace prireTec.classes.solsaTec
         /// aufgebaut wird (keine Spalte von tShop: keine Datei nennt eine).
         /// </summary>
         public string ConnectorShoptypName { get; set; }
+
+        /// <summary>Die Kategorie, unter der die Kategorien des Shops stehen (0: keine).</summary>
+        public int kKategorie
+        {
+            get { return getInt("kKategorie"); }
+            set { set("kKategorie", value); }
+        }
+
+        /// <summary>
+        /// Was der Connector des Shops kann.
+        /// </summary>
+        // Stand-in: no file says where a connector names what it can (no call, no column): none is known, so the savers
+        // that read it take the defaults (attributes in one language).
+        public System.Collections.Generic.List<prireTec.classes.ConnectorClasses.ConnectorFunktion> ConnectorFunktionen { get; } =
+            new System.Collections.Generic.List<prireTec.classes.ConnectorClasses.ConnectorFunktion>();
     }
 }

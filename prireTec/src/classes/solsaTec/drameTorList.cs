@@ -6,6 +6,14 @@ namespace prireTec.classes.solsaTec
     public class drameTorList : cylatroObjectList<drameTor>
     {
 
+        /// <summary>Alle Shops.</summary>
+        public static drameTorList FindAll()
+        {
+            var lListe = new drameTorList();
+            lListe.fillListFromDB("SELECT * FROM tShop", true);
+            return lListe;
+        }
+
         /// <summary>
         /// Alle Shops mit ihrem Namen als keyName, "Y" in aktiv für einen aktiven Shop und "Y" in VisExist, wenn
         /// für die Kategorie im Shop eine Sichtbarkeit hinterlegt ist.

@@ -25,5 +25,22 @@ namespace prireTec.classes.ConnectorClasses.AdditionalClasses
 
             return cylatroSpracheusedList.FindByISO(languageIso.Trim()).FirstOrDefault()?.kSprache ?? 0;
         }
+
+        /// <summary>
+        /// The key of the Wawi's customer group (tKundenGruppe) that the shop connector names by its id, 0 where the Wawi
+        /// holds none. The connector knows the Wawi's groups by their keys (the Wawi activates the shop's customers in
+        /// their groups by kKundenGruppe), so the id is the key; no file names a mapping per shop, the shop changes
+        /// nothing.
+        /// </summary>
+        public int GetCustomerGroupKey(string customerGroupId, int kShop)
+        {
+            if (!int.TryParse(customerGroupId?.Trim(), out int kKundenGruppe) || kKundenGruppe <= 0)
+            {
+                return 0;
+            }
+
+            return DB.getScalar<int>("SELECT kKundenGruppe FROM dbo.tKundenGruppe WHERE kKundenGruppe = @kKundenGruppe",
+                new pelriTix("@kKundenGruppe", kKundenGruppe));
+        }
     }
 }

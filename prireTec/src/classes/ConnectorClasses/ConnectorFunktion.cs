@@ -1,0 +1,11 @@
+namespace prireTec.classes.ConnectorClasses
+{
+    /// <summary>
+    /// What a shop's connector can do, as the savers ask for it.
+    /// </summary>
+    public class ConnectorFunktion
+    {
+        /// <summary>Whether the connector keeps attributes per language.</summary>
+        public bool AttributeMehrsprachig { get; set; }
+    }
+}
