@@ -1,0 +1,69 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Database;
+using NSubstitute;
+using NUnit.Framework;
+
+namespace QuadeDor.Tests
+{
+    /// <summary>
+    /// The database tools as the main program asks for them: the backup into the server's backup folder, and closing the
+    /// other connections to the database; the server is the old core's connection, faked.
+    /// </summary>
+    [TestFixture]
+    public class DBToolsTests
+    {
+        private melveFen.Tests.Verbindungsstand _stand;
+        private System.Func<string, IDatabaseConnection> _verbindungen;
+        private IDatabaseConnection _server;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _stand = new melveFen.Tests.Verbindungsstand();
+            _verbindungen = prireTec.DB.DatabaseConnectionFactory;
+            _server = Substitute.For<IDatabaseConnection>();
+            _server.Query<string>("SELECT name FROM sys.databases", Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<string> { "eazybusiness" });
+            prireTec.DB.DatabaseConnectionFactory = _ => _server;
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            prireTec.DB.DatabaseConnectionFactory = _verbindungen;
+            _stand.Zuruecksetzen();
+        }
+
+        [Test]
+        public void DBBackup_BacksTheDatabaseUpIntoTheServersBackupFolder()
+        {
+            _server.ExecuteScalar<string>(Arg.Is<string>(s => s.Contains("InstanceDefaultBackupPath")), Arg.Any<object>(), Arg.Any<int?>()).Returns("/var/opt/mssql/backup");
+            int result = 1;
+
+            var dialoge = LagerEinsprungTests.SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_DBBackup("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                dialog => Klicke(dialog, "Sichern"));
+
+            Assert.That((result, dialoge.Single()), Is.EqualTo((0, "BackupDB")));
+            _server.Received(1).ExecuteNonQuery("BACKUP DATABASE @cName TO DISK = @cDatei WITH INIT",
+                Arg.Is<object>(o => o.ToString().Contains("cName = eazybusiness,") && o.ToString().Contains("cDatei = /var/opt/mssql/backup")), 0);
+        }
+
+        [Test]
+        public void DBCloseEvilConnections_ClosesTheOtherConnectionsToTheDatabase()
+        {
+            int result = 1;
+
+            var dialoge = LagerEinsprungTests.SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_DBCloseEvilConnections("127.0.0.1,1", "eazybusiness", "sa", "x"),
+                dialog => Klicke(dialog, "Trennen"));
+
+            Assert.That((result, dialoge.Single()), Is.EqualTo((0, "CloseDbConnectionsForm")));
+            _server.Received(1).ExecuteNonQuery(Arg.Is<string>(s => s.Contains("SET SINGLE_USER WITH ROLLBACK IMMEDIATE")), Arg.Is<object>(o => o.ToString().Contains("eazybusiness")), 0);
+        }
+
+        private static void Klicke(Form dialog, string text)
+        {
+            dialog.Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+        }
+    }
+}
