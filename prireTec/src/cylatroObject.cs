@@ -161,6 +161,13 @@ namespace prireTec
             }
         }
 
+        /// <summary>Der Wert als Text, wie <see cref="get(string, bool)"/>; setzen wie <see cref="set(string, object)"/>.</summary>
+        public string this[string cName, bool bSafe = false]
+        {
+            get { return get(cName, bSafe); }
+            set { set(cName, value); }
+        }
+
         /// <summary>
         /// Der Wert als Text. Fehlt der Name, gibt es mit <paramref name="bSafe"/> einen leeren Text, sonst eine Ausnahme.
         /// </summary>

@@ -5,5 +5,8 @@ namespace prireTec.classes.solsaTec
         public cylatroKunde Kunde => new cylatroKunde(tKunde_kKunde);
 
         public cylatroFirma Firma => new cylatroFirma(kFirma);
+
+        /// <summary>Die Rechnung des Auftrags (leer, wenn er keine hat).</summary>
+        public cylatroRechnung Rechnung => new cylatroRechnung(tRechnung_kRechnung);
     }
 }

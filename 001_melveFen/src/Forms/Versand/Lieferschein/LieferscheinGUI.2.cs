@@ -65,7 +65,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             // oWarenlagerList to build their value mappings. Run later, those columns would hold
             // only the fixed entries. Only warehouses without storage-location management are
             // loaded.
-            this.oWarenlagerList.getAlleLagerOhneLagerplatzVerwaltung();
+            this.oWarenlagerList.getAlleNormalenLagerOhneWms();
             // ListViewID 51 ties this list to its saved column settings. The colour definitions
             // below pass the same ID, so it must be set before they are built.
             this.lvPositionen.ListViewID = 51;

@@ -102,7 +102,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             cylatroLieferschein tmpLieferschein = null;
 
             var tmpWarenlagerListe = new cylatroWarenlagerList();
-            tmpWarenlagerListe.getAlleLagerOhneLagerplatzVerwaltung();
+            tmpWarenlagerListe.getAlleNormalenLagerOhneWms();
 
             var lieferscheinList = new cylatroLieferscheinList();
 
