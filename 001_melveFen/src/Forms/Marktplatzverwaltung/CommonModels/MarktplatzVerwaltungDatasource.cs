@@ -1,6 +1,7 @@
 using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using melveFen.Forms.Amazon.AmazonGutschriften;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichAngebotsListe.Models;
+using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAufzuschaltendeAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
@@ -35,6 +36,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten = new AmazonAbrechnungsdatenDatasource();
             AmazonAbgleichAngebote = new AmazonAbgleichAngeboteDataSource();
+            AmazonAbgleichBestellungen = new AmazonAbgleichBestellungenDatasource();
             AmazonBestellverwaltung = new AmazonBestellverwaltungDatasource();
             AmazonAufzuschaltendeAngebote = new AmazonAufzuschaltendeAngeboteDataSource();
             AmazonGutschriften = new AmazonGutschriftenDataSource();
@@ -59,6 +61,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 
         [IsSetting("AmazonAbgleichAngebote")]
         public AmazonAbgleichAngeboteDataSource AmazonAbgleichAngebote { get; }
+
+        [IsSetting("AmazonAbgleichBestellungen")]
+        public AmazonAbgleichBestellungenDatasource AmazonAbgleichBestellungen { get; }
 
         [IsSetting("AmazonBestellverwaltung")]
         public AmazonBestellverwaltungDatasource AmazonBestellverwaltung { get; }
@@ -166,6 +171,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten.Refresh();
             AmazonAbgleichAngebote.Refresh();
+            AmazonAbgleichBestellungen.Refresh();
             AmazonBestellverwaltung.Refresh();
             AmazonAufzuschaltendeAngebote.Refresh();
             EbayKundenfeedback.Refresh();
@@ -200,6 +206,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten.Suspend();
             AmazonAbgleichAngebote.Suspend();
+            AmazonAbgleichBestellungen.Suspend();
             AmazonBestellverwaltung.Suspend();
             AmazonAufzuschaltendeAngebote.Suspend();
             EbayKundenfeedback.Suspend();

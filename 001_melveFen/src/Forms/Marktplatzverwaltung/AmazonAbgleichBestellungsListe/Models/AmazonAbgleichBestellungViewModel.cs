@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using melveFen.Forms.Marktplatzverwaltung.Resources;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonAbgleichBestellungsListe;
+using SortOrder = System.Windows.Forms.SortOrder;
 
 namespace melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.Models;
 

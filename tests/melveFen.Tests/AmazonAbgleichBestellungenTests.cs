@@ -1,0 +1,67 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using CYLATRO.Database;
+using melveFen.Forms.Marktplatzverwaltung.CommonModels;
+using NUnit.Framework;
+using prireTec;
+using prireTec.BusinessLayer;
+
+namespace melveFen.Tests
+{
+    /// <summary>
+    /// The marketplace window's Amazon orders to update on a faked SQL Server: the orders whose shipment or cancellation
+    /// the next sync sends, loaded when their list is shown, narrowed by account and search as parameters with only the
+    /// known sort columns.
+    /// </summary>
+    [TestFixture]
+    public class AmazonAbgleichBestellungenTests
+    {
+        [Test]
+        public void MarktplatzVerwaltungDatasource_LoadsTheOrdersWithAnUnsentShipmentOrCancellationWhenShown_AndNarrowsThemByAccountAndSearch()
+        {
+            var fake = new FakeConnection((sql, parameter) => sql.StartsWith("SELECT Bestellungen.*", StringComparison.Ordinal)
+                ? FakeConnection.Row("Id", 7, "AmazonBestellungId", 7, "OrderId", "302-1", "Name", "haendler-de", "ItemPromotionDiscount", 1.5m)
+                : null);
+            var factory = DB.DatabaseConnectionFactory;
+            var recordVerbindung = DB.Verbindung;
+            DB.Verbindung = () => new FakeConnection((sql, p) => null);
+            var anmeldung = typeof(DbConnectionManager).GetField("_parameters", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var angemeldet = anmeldung.GetValue(DbConnectionManager.Current);
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DB.DatabaseConnectionFactory = _ => new DatabaseConnection(fake, false);
+            try
+            {
+                var bestellungen = new MarktplatzVerwaltungDatasource().AmazonAbgleichBestellungen;
+                Assert.That(bestellungen.GetData(), Is.Empty);
+                Assert.That(fake.Statements, Is.Empty);
+
+                bestellungen.Resume(false);
+                var bestellung = bestellungen.GetData().Single();
+                Assert.That(new object[] { bestellung.Id, bestellung.OrderId, bestellung.Name, bestellung.ItemPromotionDiscount },
+                    Is.EqualTo(new object[] { 7, "302-1", "haendler-de", 1.5m }));
+                Assert.That(fake.Statements.Single().Key, Does.Contain("AND pf_amazon_bestellung_versand.dBearbeitet IS NULL)")
+                    .And.Contain("AND pf_amazon_bestellung_storno.dBearbeitet IS NULL)")
+                    .And.EndWith(") AS Bestellungen ORDER BY Bestellungen.OrderId ASC"));
+
+                bestellungen.Filter.Sorting = new[] { new FilterSortInfo("PurchaseDate", ListSortDirection.Descending), new FilterSortInfo("1; DROP TABLE x", ListSortDirection.Ascending) };
+                bestellungen.Filter.AmazonUserForBinding = "haendler-de";
+                bestellungen.Filter.BestellNrEtc = "302";
+                bestellungen.GetData().ToList();
+                var abfrage = fake.Statements.Last();
+                Assert.That(abfrage.Key, Does.EndWith(" WHERE Bestellungen.Name = @AmazonUser AND (Bestellungen.OrderId LIKE @Suche OR Bestellungen.BuyerName LIKE @Suche"
+                    + " OR Bestellungen.RecipientName LIKE @Suche) ORDER BY Bestellungen.PurchaseDate DESC"));
+                Assert.That(new[] { abfrage.Value["AmazonUser"], abfrage.Value["Suche"] }, Is.EqualTo(new[] { "haendler-de", "%302%" }));
+            }
+            finally
+            {
+                DB.DatabaseConnectionFactory = factory;
+                DB.Verbindung = recordVerbindung;
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                anmeldung.SetValue(DbConnectionManager.Current, angemeldet);
+            }
+        }
+    }
+}
