@@ -1,7 +1,9 @@
 using CYLATRO.Framework.Core.Tools.Serialization.Settings;
 using melveFen.Forms.Amazon.AmazonGutschriften;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichAngebotsListe.Models;
+using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Models;
+using melveFen.Forms.Marktplatzverwaltung.AmazonAufzuschaltendeAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBuchungsdaten.Models;
@@ -34,7 +36,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten = new AmazonAbrechnungsdatenDatasource();
             AmazonAbgleichAngebote = new AmazonAbgleichAngeboteDataSource();
+            AmazonAbgleichBestellungen = new AmazonAbgleichBestellungenDatasource();
             AmazonBestellverwaltung = new AmazonBestellverwaltungDatasource();
+            AmazonAufzuschaltendeAngebote = new AmazonAufzuschaltendeAngeboteDataSource();
             AmazonGutschriften = new AmazonGutschriftenDataSource();
             // The fulfilment network's lists: the returns of orders Amazon shipped (AFN) and of those the merchant shipped (MFN).
             AmazonGutschriftenAFN = new AmazonGutschriftenDataSource { FulfillmentIdFilter = "AFN" };
@@ -58,8 +62,14 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         [IsSetting("AmazonAbgleichAngebote")]
         public AmazonAbgleichAngeboteDataSource AmazonAbgleichAngebote { get; }
 
+        [IsSetting("AmazonAbgleichBestellungen")]
+        public AmazonAbgleichBestellungenDatasource AmazonAbgleichBestellungen { get; }
+
         [IsSetting("AmazonBestellverwaltung")]
         public AmazonBestellverwaltungDatasource AmazonBestellverwaltung { get; }
+
+        [IsSetting("AmazonAufzuschaltendeAngebote")]
+        public AmazonAufzuschaltendeAngeboteDataSource AmazonAufzuschaltendeAngebote { get; }
 
         [IsSetting("AmazonGutschriften")]
         public AmazonGutschriftenDataSource AmazonGutschriften { get; }
@@ -161,7 +171,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten.Refresh();
             AmazonAbgleichAngebote.Refresh();
+            AmazonAbgleichBestellungen.Refresh();
             AmazonBestellverwaltung.Refresh();
+            AmazonAufzuschaltendeAngebote.Refresh();
             EbayKundenfeedback.Refresh();
             EbayLaufendeAngebote.Refresh();
             EbayMarketingAngebote.Refresh();
@@ -194,7 +206,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
         {
             AmazonAbrechnungsdaten.Suspend();
             AmazonAbgleichAngebote.Suspend();
+            AmazonAbgleichBestellungen.Suspend();
             AmazonBestellverwaltung.Suspend();
+            AmazonAufzuschaltendeAngebote.Suspend();
             EbayKundenfeedback.Suspend();
             EbayLaufendeAngebote.Suspend();
             EbayMarketingAngebote.Suspend();
