@@ -43,11 +43,7 @@ namespace melveFen.Tests
             _zeilen.Clear();
             _fake = new FakeConnection(Antwort);
             DB.Verbindung = () => _fake;
-            // The record layer reads a table's columns once; the test's tables have columns of their own.
-            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            lock (spalten)
-                foreach (string tabelle in Spalten.Keys)
-                    spalten.Remove(tabelle);
+            VergissSpalten();
             WawiKernStartup.Run(0, false);
         }
 
@@ -56,6 +52,16 @@ namespace melveFen.Tests
         {
             DB.Verbindung = DB.ConnectionFactory;
             _stand.Zuruecksetzen();
+            VergissSpalten();
+        }
+
+        /// <summary>The record layer reads a table's columns once; the test's tables have columns of their own.</summary>
+        private static void VergissSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                foreach (string tabelle in Spalten.Keys)
+                    spalten.Remove(tabelle);
         }
 
         /// <summary>Inserted rows are kept (a key column gets the next number) and selected back by the column the WHERE names.</summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -46,6 +47,9 @@ namespace melveFen.Tests
 
         private const int Nachfolge = 603;
 
+        /// <summary>The user's own event that the tax treatment workflows are stored for.</summary>
+        private const int Steuern = 604;
+
         private static readonly string AuftraegePfad = new WorkflowEigenschaftList
         {
             new WorkflowEigenschaft(nameof(Sammlung.Auftraege), typeof(Sammlung).FullName),
@@ -87,6 +91,25 @@ namespace melveFen.Tests
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
         {
+            // Order 42's tax treatment workflow: its article position 7 (class 1, 19 %) is to be sold tax free, the gross price kept.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Steuern)
+                return FakeConnection.Row("kWorkflow", 19, "cName", "Steuerfrei", "nObjekt", 6, "nEvent", Steuern, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 19)
+                return FakeConnection.Row("kWorkflowAktion", 20, "kWorkflow", 19, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(new cylatroAktionSteuernNeuBerechnen
+                {
+                    Sonderbehandlung = (int)cylatroAktionSteuernNeuBerechnen.SteuersonderbehandlungWorkflowEnum.Umsatzsteuerbefreit,
+                    Preisanpassung = (int)cylatroAktionSteuernNeuBerechnen.PreisanpassungWorkflowEnum.BruttoBelassen
+                }));
+            if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag") && Equals(parameter["@kAuftrag"], 42))
+                return FakeConnection.Row("kAuftragPosition", 7, "kAuftrag", 42, "kArtikel", 5, "nType", 1, "fAnzahl", 1m, "fVkNetto", 10m, "fMwSt", 19m, "kSteuerklasse", 1, "nSort", 1);
+            if (sql.StartsWith("SELECT TOP 0 * FROM Verkauf.tAuftragPosition"))
+                return FakeConnection.Row("kAuftragPosition", 0, "kAuftrag", 0, "kArtikel", 0, "fAnzahl", 0m, "fVkNetto", 0m, "fMwSt", 0m, "kSteuerschluessel", 0);
+            if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragAdresse") || sql.StartsWith("SELECT * FROM Verkauf.tAuftragText") || sql.StartsWith("SELECT * FROM Verkauf.tAuftragZahlungsinfo"))
+                return null;
+            if (sql.StartsWith("SELECT kSteuerklasse FROM tArtikel"))
+                return FakeConnection.Row("kSteuerklasse", 1);
+            if (sql.StartsWith("SELECT TOP 1 s.kSteuerschluessel"))
+                return FakeConnection.Row("kSteuerschluessel", 1, "kSteuerschluesselIG", 2, "kSteuerschluesselDrittland", 3, "kSteuerschluesselReverseCharge", 4, "fSteuersatz", 19m);
             if (sql.StartsWith("SELECT * FROM tVersand"))
                 return FakeConnection.Row("kVersand", 55, "cIdentCode", "00340434");
             if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nObjekt"] == Versandart)
@@ -181,6 +204,18 @@ namespace melveFen.Tests
             Assert.That(update["@kSprache"], Is.EqualTo(2));
             Assert.That(update["@kAuftrag"], Is.EqualTo(42));
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void SteuernNeuBerechnen_SellsTheOrderTaxFree_AndKeepsItsGrossPrices()
+        {
+            new CustomWorkflowService(WorkflowObjectId.Auftrag).ExecuteCustomWorkflow(Steuern, new[] { 42 });
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+            Assert.That(Convert.ToDecimal(_connection.Updated("Verkauf.tAuftragPosition", "fMwSt")), Is.EqualTo(0m));
+            Assert.That(Convert.ToDecimal(_connection.Updated("Verkauf.tAuftragPosition", "fVkNetto")), Is.EqualTo(11.9m));
+            Assert.That(Convert.ToInt32(_connection.Updated("Verkauf.tAuftragPosition", "kSteuerschluessel")), Is.EqualTo(3));
         }
 
         [Test]

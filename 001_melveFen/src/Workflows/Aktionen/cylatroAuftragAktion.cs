@@ -1,5 +1,7 @@
 using System.Runtime.Serialization;
 using CYLATRO.Data.Contracts.Keys;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
+using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Auftrag;
 using CYLATRO.Wawi.Workflows.Core.Contracts.ExternalServices;
 using melveFen.Workflows.Core;
 using melveFen.Workflows.Core.Interfaces;
@@ -28,6 +30,14 @@ public abstract class cylatroAuftragAktion : cylatroAktion
 
         var auftrag = new cylatroBestellung();
         return auftrag.fillFromDB(input.BrowsePK) ? auftrag : null;
+    }
+
+    /// <summary>
+    /// The order behind the object as the sales core edits it, or null when the object is none or no order has its key.
+    /// </summary>
+    protected IAuftragModel GetAuftragModel(IDispatchableObjekt input, IVerkaufAuftragService auftragService)
+    {
+        return input == null || input.BrowsePK <= 0 ? null : auftragService.Load(new VerkaufAuftragKey(input.BrowsePK));
     }
 
     /// <summary>

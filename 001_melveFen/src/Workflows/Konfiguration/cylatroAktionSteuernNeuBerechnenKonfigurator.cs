@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Linq;
 using melveFen.Workflows.Resources;
 using talteNor;
-using melveFen.Workflows.Konfiguration.Forms.UeberverkaufPlattform;
 
 namespace melveFen.Workflows.Konfiguration
 {

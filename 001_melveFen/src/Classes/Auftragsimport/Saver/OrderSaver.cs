@@ -153,7 +153,7 @@ namespace melveFen.Classes.Auftragsimport.Saver
 
             var sonder = inputOrder.IsReverseCharge
                 ? Steuersonderbehandlung.ReverseCharge
-                : Steuersonderbehandlung.Normal;
+                : Steuersonderbehandlung.Keine;
 
             // The delivery-address tax ID is taken from the billing address as well, with the
             // customer's tax ID as the fallback when it is blank.

@@ -130,7 +130,7 @@ namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses
                 RechnungslandIso = string.Empty,
                 KundeUstId = string.Empty,
                 RechnungbundeslandKuerzel = string.Empty,
-                Steuersonderbehandlung = CYLATRO.Data.Contracts.TransferObjects.Verkauf.Steuersonderbehandlung.Normal
+                Steuersonderbehandlung = CYLATRO.Data.Contracts.TransferObjects.Verkauf.Steuersonderbehandlung.Keine
             }, null);
 
             #endregion init local variables

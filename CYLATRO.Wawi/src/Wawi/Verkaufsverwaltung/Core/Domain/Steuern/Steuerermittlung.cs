@@ -69,8 +69,14 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Steuern
             return new SteuerklasseKey(string.IsNullOrEmpty(cKlasse) ? 0 : Convert.ToInt32(cKlasse, CultureInfo.InvariantCulture));
         }
     
-        /// <summary>Reverse charge; else an intra-community delivery, tax free (third country) or taxable, as prireTec's Steuer decides.</summary>
-        public Steuertyp Steuertyp => _parameter.Steuersonderbehandlung == Steuersonderbehandlung.ReverseCharge ? Steuertyp.ReverseCharge : (Steuertyp)_steuer.Value.Steuerkennzeichen;
+        /// <summary>
+        /// Reverse charge, tax free or taxable where the special treatment says so; else an intra-community delivery, tax
+        /// free (third country) or taxable, as prireTec's Steuer decides.
+        /// </summary>
+        public Steuertyp Steuertyp => _parameter.Steuersonderbehandlung == Steuersonderbehandlung.ReverseCharge ? Steuertyp.ReverseCharge
+            : _parameter.Steuersonderbehandlung == Steuersonderbehandlung.Umsatzsteuerbefreit ? Steuertyp.Steuerfrei
+            : _parameter.Steuersonderbehandlung == Steuersonderbehandlung.Umsatzsteuerpflichtig ? Steuertyp.Steuerpflichtig
+            : (Steuertyp)_steuer.Value.Steuerkennzeichen;
 
         public ArtikelpositionSteuerermittlungParameter CreateArtikelpositionSteuerermittlungParameter(ArtikelKey artikel, SteuerklasseKey steuerklasse, Positionstyp positionstyp)
         {
