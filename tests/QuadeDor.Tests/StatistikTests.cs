@@ -86,6 +86,23 @@ namespace QuadeDor.Tests
                 Assert.That(matrix.Columns.Skip(1).Select(spalte => spalte.Name), Is.EqualTo(new[] { "Beispiel AG", "Muster GmbH" }));
                 Assert.That(matrix.Columns.Skip(1).Select(spalte => matrix.GetWertOrDefault(matrix.Rows[0], spalte)), Is.EqualTo(new[] { 30m, 120.5m }));
                 Assert.That(form.DataSource.IsExecuting, Is.False);
+
+                // The figures exported to a file: a row per group and the series' totals.
+                var datei = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".csv");
+                try
+                {
+                    LagerEinsprungTests.SchliesseDialoge(() => form.ExportAction.Fire(), dialog =>
+                    {
+                        Alle(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = datei;
+                        Alle(dialog).OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    });
+                    Assert.That(System.IO.File.ReadAllLines(datei).Skip(1), Is.EqualTo(new[]
+                        { "\"2026-11\";30;" + 120.5m.ToString(System.Globalization.CultureInfo.CurrentCulture), "\"StatistikverwaltungForm_ExportData_Row_Gesamt\";30;" + 120.5m.ToString(System.Globalization.CultureInfo.CurrentCulture) }));
+                }
+                finally
+                {
+                    System.IO.File.Delete(datei);
+                }
             }
             finally
             {

@@ -1,6 +1,11 @@
 // Written: the statistics area of the main program, which the first commit does not hold; its window is the first commit's GlobaleStatistikverwaltungForm on the engine CYLATRO.Statistik.* (README: the statistics engine).
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Text;
+using System.Windows.Forms;
 using CYLATRO.Statistik.Logik.Auswertung;
 using CYLATRO.Statistik.Oeffentlich.Baukaesten;
 using CYLATRO.Statistik.Oeffentlich.Baukaesten.Module;
@@ -45,7 +50,8 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
             VorlagenVerwaltungController.OeffneVerwaltung();
             DataSource.VorlagenDs.Lade(_modul);
         };
-        // Stand-in: the export and the details are in no file; their buttons do nothing.
+        form.ExportAction.Run += (_, e) => ExportiereDaten(e.Element);
+        // Stand-in: the details are in no file; their link does nothing.
         return form;
     }
 
@@ -195,6 +201,30 @@ public sealed class StatistikController : VerwaltungBase<GlobaleStatistikverwalt
         {
             Meldungen.ShowError(ex, null, StatistikResources.StatistikverwaltungForm_Error_Vorlage_Speichern);
         }
+    }
+
+    /// <summary>
+    /// Writes the result's figures to a CSV file, semicolon-separated with quoted texts as the old statistics export them:
+    /// a row per group in the groups' order, a series a column, and a closing row of the series' totals.
+    /// </summary>
+    private static void ExportiereDaten(XBasedMatrixList ergebnis)
+    {
+        var matrix = ergebnis?.Matrix;
+        using var dialog = new SaveFileDialog { RestoreDirectory = true, Filter = "CSV (*.csv)|*.csv", DefaultExt = ".csv" };
+        if (matrix == null || dialog.ShowDialog() != DialogResult.OK)
+        {
+            return;
+        }
+
+        string Text(string wert) => "\"" + (wert ?? string.Empty).Replace("\"", "\"\"") + "\"";
+        var serien = matrix.Columns.Where(spalte => spalte != matrix.Gruppierungscolumn).ToList();
+        var zeilen = new List<string> { string.Join(";", new[] { Text(matrix.Gruppierungscolumn.Name) }.Concat(serien.Select(spalte => Text(spalte.Name)))) };
+        zeilen.AddRange(matrix.Rows.OrderBy(zeile => zeile.SortierungsId).Select(zeile => string.Join(";",
+            new[] { Text(matrix.Gruppierungscolumn.AnzeigewertByRow(zeile.EindeutigeId)) }
+                .Concat(serien.Select(spalte => matrix.GetWertOrDefault(zeile, spalte).ToString(CultureInfo.CurrentCulture))))));
+        zeilen.Add(string.Join(";", new[] { Text(StatistikResources.StatistikverwaltungForm_ExportData_Row_Gesamt) }
+            .Concat(serien.Select(spalte => matrix.Rows.Sum(zeile => matrix.GetWertOrDefault(zeile, spalte)).ToString(CultureInfo.CurrentCulture)))));
+        File.WriteAllLines(dialog.FileName, zeilen, Encoding.UTF8);
     }
 
     /// <summary>Evaluates the chosen template with the filters set on the filter tab.</summary>
