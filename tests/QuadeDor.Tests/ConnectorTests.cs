@@ -274,7 +274,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":["
                     + "{\"id\":{\"endpoint\":\"k-tisch\"},\"parentCategoryId\":{\"endpoint\":\"k-leuchten\"},\"sort\":2,\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Tischleuchten\"}]},"
                     + "{\"id\":{\"endpoint\":\"k-leuchten\"},\"sort\":1,\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Leuchten\",\"description\":\"Licht\",\"urlPath\":\"leuchten\"}],"
-                    + "\"customerGroups\":[{\"customerGroupId\":{\"endpoint\":\"2\"},\"discount\":5}]},"
+                    + "\"customerGroups\":[{\"customerGroupId\":{\"endpoint\":\"g-haendler\"},\"discount\":5}]},"
                     + "{\"id\":{\"endpoint\":\"k-lampen\"},\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Lampen\"}]}"
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
@@ -286,6 +286,9 @@ namespace QuadeDor.Tests
                 var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
                 {
                     object wert = parameters.Values.FirstOrDefault();
+                    // The shop's customer group g-haendler is the Wawi's group 2.
+                    if (sql.StartsWith("SELECT * FROM tShopMappingKundengruppe WHERE kShop", StringComparison.Ordinal) && 4.Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "kKundengruppe", 2, "cPKShop", "g-haendler");
                     if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
                     if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE nStandard = 1", StringComparison.Ordinal)
@@ -300,8 +303,6 @@ namespace QuadeDor.Tests
                         return drariLin.Tests.FakeConnection.Row("kKategorie", 3);
                     if (sql.StartsWith("SELECT * FROM tKategorie WHERE", StringComparison.Ordinal))
                         return drariLin.Tests.FakeConnection.Row("kKategorie", 3, "kOberKategorie", 0, "cName", "Lampen", "nSort", 0);
-                    if (sql.StartsWith("SELECT kKundenGruppe FROM dbo.tKundenGruppe", StringComparison.Ordinal) && 2.Equals(wert))
-                        return drariLin.Tests.FakeConnection.Row("kKundenGruppe", 2);
                     if (sql.StartsWith("SELECT TOP 0 * FROM tKategorie", StringComparison.Ordinal) || sql.StartsWith("SELECT TOP 0 * FROM tConnectorKategorieTemp", StringComparison.Ordinal))
                         return KategorieverwaltungTests.Kategoriespalten(sql);
                     if (sql == "SELECT COUNT(*) FROM tKategorie WHERE [kKategorie] = @pk0")
@@ -328,7 +329,7 @@ namespace QuadeDor.Tests
                     var umhaengen = fake.Sent("UPDATE dbo.tKategorie SET kOberKategorie = @kKategorie").Single(p => "k-leuchten".Equals(p["@cEndpointID"]));
                     Assert.That(umhaengen["@kKategorie"], Is.EqualTo(21));
                     Assert.That(fake.Sent("UPDATE tKategorie SET").Count, Is.EqualTo(1));
-                    // Leuchten's text in the Wawi, its discount for the customer group 2 in the shop; Lampen keeps its text.
+                    // Leuchten's text in the Wawi, its discount for the customer group 2 (the shop's g-haendler) in the shop; Lampen keeps its text.
                     Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tKategorieSprache (", StringComparison.Ordinal)), Is.EqualTo(2));
                     Assert.That(new[] { fake.Inserted("tKategorieSprache", "kKategorie"), fake.Inserted("tKategorieSprache", "cName"), fake.Inserted("tKategorieSprache", "cBeschreibung"),
                         fake.Inserted("tKategorieSprache", "cUrlPfad"), fake.Inserted("tKategorieSprache", "kShop"), fake.Inserted("tKategorieSprache", "kPlattform") },

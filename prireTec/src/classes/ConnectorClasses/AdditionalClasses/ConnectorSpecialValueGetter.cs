@@ -27,20 +27,12 @@ namespace prireTec.classes.ConnectorClasses.AdditionalClasses
         }
 
         /// <summary>
-        /// The key of the Wawi's customer group (tKundenGruppe) that the shop connector names by its id, 0 where the Wawi
-        /// holds none. The connector knows the Wawi's groups by their keys (the Wawi activates the shop's customers in
-        /// their groups by kKundenGruppe), so the id is the key; no file names a mapping per shop, the shop changes
-        /// nothing.
+        /// The key of the Wawi's customer group that the shop's customer group with the id is (the shop's mapping
+        /// tShopMappingKundengruppe, as the product saver reads it), 0 where the shop maps none.
         /// </summary>
         public int GetCustomerGroupKey(string customerGroupId, int kShop)
         {
-            if (!int.TryParse(customerGroupId?.Trim(), out int kKundenGruppe) || kKundenGruppe <= 0)
-            {
-                return 0;
-            }
-
-            return DB.getScalar<int>("SELECT kKundenGruppe FROM dbo.tKundenGruppe WHERE kKundenGruppe = @kKundenGruppe",
-                new pelriTix("@kKundenGruppe", kKundenGruppe));
+            return drameTormappingkundengruppeList.FindByShop(kShop).FirstOrDefault(item => item.cPKShop == customerGroupId)?.kKundengruppe ?? 0;
         }
     }
 }
