@@ -1076,54 +1076,13 @@ namespace melveFen.Forms.Versand.Lieferschein
 
         #endregion
 
-        // The controls that InitializeComponent creates and no part of the form declares.
-        private global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox cbxListView;
-        private global::talteNor.cylatroTextBox txtVerweis;
-        private global::talteNor.cylatroListViewEx.cylatroListViewEx lvLsPositionen;
-        private global::System.Windows.Forms.CheckBox cbxAnlegenOhneVerkauf;
-        private global::System.Windows.Forms.Button btnOneDelivery;
-        private global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox cbxStandardLieferadresse;
-        private global::System.Windows.Forms.Button btnDeleteLieferscheinPos;
-        private global::System.Windows.Forms.Button btnAnlegenAusVerkaeufe;
-        private global::System.Windows.Forms.Button btnAddLieferschein;
-        private global::System.Windows.Forms.CheckBox cbxDbName;
-        private global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox NUDMandant;
-        private global::System.Windows.Forms.CheckBox cbxBeleg;
-        private global::System.Windows.Forms.NumericUpDown NUDLaenge;
-        private global::System.Windows.Forms.Label lblBelegsprache;
-        private global::System.Windows.Forms.Button btnSpracheLoeschen;
-        private global::System.Windows.Forms.CheckBox cbxBelegsprache;
-        private global::System.Windows.Forms.CheckBox cbxDaten;
-        private global::talteNor.cylatroTextBox txtAnlegenOhneVerkaufBetreff;
-        private global::System.Windows.Forms.CheckBox cbxBestimmung;
-        private global::System.Windows.Forms.CheckBox cbxEmpfErhalten;
-        private global::System.Windows.Forms.CheckBox cbxVersandart;
-        private global::System.Windows.Forms.TabPage tpOhneVerkauf;
-        private global::talteNor.cylatroListViewEx.cylatroListViewEx lvOhneVerkauf;
-        private global::System.Windows.Forms.TabPage tpLieferschein;
-        private global::talteNor.cylatroListViewEx.cylatroListViewEx lvLieferscheine;
-        private global::privaNix.cylatroTabControl cylatroTabControl1;
-        private global::System.Windows.Forms.TabPage tpOffeneAuftragsPos;
-        private global::talteNor.cylatroListViewEx.cylatroListViewEx lvOffeneAuftragsPos;
-        private global::System.Windows.Forms.ToolStripMenuItem handlingsanweisungenEinfügenToolStripMenuItem;
-        private global::System.Windows.Forms.GroupBox GroupBofBearbeiten;
-        private global::talteNor.cylatroListViewEx.cylatroListViewEx lvPositionen;
-        private global::talteNor.cylatroListViewEx.cylatroListViewEx lvVersandinformationen;
+        // The controls that InitializeComponent creates whose fields in LieferscheinGUI.cs (cylatroCheckBox1/2,
+        // formularComboBox1-4) are of the same types but cannot be told apart by their place.
         private global::privaNix.cylatroCheckBox cbxIgnoriere;
-        private global::System.Windows.Forms.Label lblStartNummer;
-        private global::talteNor.cylatroTextBox txtStartNummer;
-        private global::System.Windows.Forms.CheckBox cbxFlagFehler;
         private global::System.Windows.Forms.ComboBox cbxHandlungsAnweisungen;
         private global::System.Windows.Forms.ComboBox cbxSprache;
         private global::System.Windows.Forms.ComboBox cbxLager;
         private global::System.Windows.Forms.ComboBox cbxPister;
-        private global::System.Windows.Forms.NumericUpDown NUDErfassen;
-        private global::System.Windows.Forms.Button btnErfassen;
-        private global::System.Windows.Forms.CheckBox cbxSonstiges;
         private global::privaNix.cylatroCheckBox cbxBestaetigt;
-        private global::System.Windows.Forms.CheckBox cbxErfassen;
-        private global::System.Windows.Forms.Label lblMaxErfassen;
-        private global::System.Windows.Forms.Label lblListView;
-        private global::talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox cbxDowngrade;
     }
 }

@@ -27,58 +27,58 @@ namespace melveFen.Forms.Versand.Lieferschein
         private bool _isFirstLoad;
         private string _filterText;
         private System.ComponentModel.IContainer components;
-        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox filterComboBox1;
-        private talteNor.cylatroTextBox textBox1;
-        private talteNor.cylatroListViewEx.cylatroListViewEx listView1;
-        private System.Windows.Forms.CheckBox checkBox1;
-        private System.Windows.Forms.Button button1;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox cbxListView;
+        private talteNor.cylatroTextBox txtVerweis;
+        private talteNor.cylatroListViewEx.cylatroListViewEx lvLsPositionen;
+        private System.Windows.Forms.CheckBox cbxAnlegenOhneVerkauf;
+        private System.Windows.Forms.Button btnOneDelivery;
         private privaNix.cylatroDialogHeader dialogHeader;
 
-        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox filterComboBox2;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button3;
-        private System.Windows.Forms.Button button4;
-        private System.Windows.Forms.CheckBox checkBox2;
-        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox filterComboBox3;
-        private System.Windows.Forms.CheckBox checkBox3;
-        private System.Windows.Forms.NumericUpDown numericUpDown1;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button button5;
-        private System.Windows.Forms.CheckBox checkBox4;
-        private System.Windows.Forms.CheckBox checkBox5;
-        private talteNor.cylatroTextBox textBox2;
-        private System.Windows.Forms.CheckBox checkBox6;
-        private System.Windows.Forms.CheckBox checkBox7;
-        private System.Windows.Forms.CheckBox checkBox8;
-        private System.Windows.Forms.TabPage tabPage1;
-        private talteNor.cylatroListViewEx.cylatroListViewEx listView2;
-        private talteNor.cylatroListViewEx.cylatroListViewEx listView3;
-        private System.Windows.Forms.TabPage tabPage2;
-        private privaNix.cylatroTabControl tabControl;
-        private System.Windows.Forms.TabPage tabPage3;
-        private talteNor.cylatroListViewEx.cylatroListViewEx listView4;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox cbxStandardLieferadresse;
+        private System.Windows.Forms.Button btnDeleteLieferscheinPos;
+        private System.Windows.Forms.Button btnAnlegenAusVerkaeufe;
+        private System.Windows.Forms.Button btnAddLieferschein;
+        private System.Windows.Forms.CheckBox cbxDbName;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox NUDMandant;
+        private System.Windows.Forms.CheckBox cbxBeleg;
+        private System.Windows.Forms.NumericUpDown NUDLaenge;
+        private System.Windows.Forms.Label lblBelegsprache;
+        private System.Windows.Forms.Button btnSpracheLoeschen;
+        private System.Windows.Forms.CheckBox cbxBelegsprache;
+        private System.Windows.Forms.CheckBox cbxDaten;
+        private talteNor.cylatroTextBox txtAnlegenOhneVerkaufBetreff;
+        private System.Windows.Forms.CheckBox cbxBestimmung;
+        private System.Windows.Forms.CheckBox cbxEmpfErhalten;
+        private System.Windows.Forms.CheckBox cbxVersandart;
+        private System.Windows.Forms.TabPage tpOhneVerkauf;
+        private talteNor.cylatroListViewEx.cylatroListViewEx lvOhneVerkauf;
+        private talteNor.cylatroListViewEx.cylatroListViewEx lvLieferscheine;
+        private System.Windows.Forms.TabPage tpLieferschein;
+        private privaNix.cylatroTabControl cylatroTabControl1;
+        private System.Windows.Forms.TabPage tpOffeneAuftragsPos;
+        private talteNor.cylatroListViewEx.cylatroListViewEx lvOffeneAuftragsPos;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox GroupBofBearbeiten;
         private System.Windows.Forms.SplitContainer splitContainer1;
-        private talteNor.cylatroListViewEx.cylatroListViewEx listView5;
-        private talteNor.cylatroListViewEx.cylatroListViewEx listView6;
+        private talteNor.cylatroListViewEx.cylatroListViewEx lvPositionen;
+        private talteNor.cylatroListViewEx.cylatroListViewEx lvVersandinformationen;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.SplitContainer splitContainer2;
         private System.Windows.Forms.GroupBox groupBox2;
-        private talteNor.cylatroTextBox textBox3;
-        private System.Windows.Forms.CheckBox checkBox9;
+        private talteNor.cylatroTextBox txtStartNummer;
+        private System.Windows.Forms.CheckBox cbxFlagFehler;
         private System.Windows.Forms.GroupBox groupBox3;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label4;
-        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox filterComboBox4;
+        private System.Windows.Forms.Label lblStartNummer;
+        private System.Windows.Forms.Label lblMaxErfassen;
+        private System.Windows.Forms.Label lblListView;
+        private talteNor.cylatroListViewEx.cylatroListViewExFilterComboBox cbxDowngrade;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.CheckBox checkBox10;
+        private System.Windows.Forms.ToolStripMenuItem handlingsanweisungenEinfügenToolStripMenuItem;
+        private System.Windows.Forms.CheckBox cbxSonstiges;
         private privaNix.cylatroCheckBox cylatroCheckBox1;
-        private System.Windows.Forms.CheckBox checkBox11;
-        private System.Windows.Forms.Button button6;
-        private System.Windows.Forms.NumericUpDown numericUpDown2;
+        private System.Windows.Forms.CheckBox cbxErfassen;
+        private System.Windows.Forms.Button btnErfassen;
+        private System.Windows.Forms.NumericUpDown NUDErfassen;
         private System.Windows.Forms.ToolTip toolTip1;
         private privaNix.cylatroCheckBox cylatroCheckBox2;
         private System.Windows.Forms.ComboBox formularComboBox1;
@@ -150,11 +150,11 @@ namespace melveFen.Forms.Versand.Lieferschein
             System.Windows.Forms.ComboBox formularComboBox3 = this.formularComboBox3;
             formularComboBox3.DataSource = (object) value;
             formularComboBox3.DisplayMember = eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(1649884);
-            System.Windows.Forms.CheckBox checkBox7 = this.checkBox7;
+            System.Windows.Forms.CheckBox cbxEmpfErhalten = this.cbxEmpfErhalten;
             // Picker 3 and its paired check box are enabled only when the list holds at least one
             // delivery-note template whose medium resolves to exactly one entry equal to 0, the
             // paper-output case; a null list disables both.
-            checkBox7.Enabled = formularComboBox3.Enabled = ((Func<bool>) (() =>
+            cbxEmpfErhalten.Enabled = formularComboBox3.Enabled = ((Func<bool>) (() =>
             {
                 // GetFormulare3 reads back the DataSource set a few lines above, so this sees
                 // exactly the value that was passed in.
@@ -186,8 +186,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             System.Windows.Forms.ComboBox formularComboBox4 = this.formularComboBox4;
             formularComboBox4.DataSource = (object) value;
             formularComboBox4.DisplayMember = eus4fsUra60Dryv9b2.eSTtrkpk2xnMmkLUTv.eHJNYN113(1649898);
-            System.Windows.Forms.NumericUpDown numericUpDown = this.numericUpDown2;
-            System.Windows.Forms.CheckBox checkBox = this.checkBox8;
+            System.Windows.Forms.NumericUpDown numericUpDown = this.NUDErfassen;
+            System.Windows.Forms.CheckBox checkBox = this.cbxVersandart;
             // Same paper-template test as in SetFormulare3; picker 4, its check box and its
             // numeric field are switched together, so all three are always either enabled or
             // disabled.
