@@ -47,6 +47,7 @@ public partial class MarktplatzVerwaltungForm
             _dataSource = value;
             _amazonAbrechnungsdatenControl.DataSource = value?.AmazonAbrechnungsdaten;
             _amazonBestellverwaltungControl.DataSource = value?.AmazonBestellverwaltung;
+            _amazonMultiChannelAuftraegeControl.DataSource = value?.AmazonMultiChannelAuftraege;
             _amazonAbgleichBestellungenControl.DataSource = value?.AmazonAbgleichBestellungen;
             _amazonAufzuschaltendeAngeboteControl.DataSource = value?.AmazonAufzuschaltendeAngebote;
             _amazonGutschriftenControl.DataSource = value?.AmazonGutschriften;

@@ -7,6 +7,7 @@ using melveFen.Forms.Marktplatzverwaltung.AmazonAufzuschaltendeAngebotsListe.Mod
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBuchungsdaten.Models;
+using melveFen.Forms.Marktplatzverwaltung.AmazonFulfillmentAuftragsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Einzustellend;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Laufend;
 using melveFen.Forms.Marktplatzverwaltung.EbayAngebotsListe.Models.Marketing;
@@ -38,6 +39,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             AmazonAbgleichAngebote = new AmazonAbgleichAngeboteDataSource();
             AmazonAbgleichBestellungen = new AmazonAbgleichBestellungenDatasource();
             AmazonBestellverwaltung = new AmazonBestellverwaltungDatasource();
+            AmazonMultiChannelAuftraege = new AmazonMultiChannelAuftraegeDatasource();
             AmazonAufzuschaltendeAngebote = new AmazonAufzuschaltendeAngeboteDataSource();
             AmazonGutschriften = new AmazonGutschriftenDataSource();
             // The fulfilment network's lists: the returns of orders Amazon shipped (AFN) and of those the merchant shipped (MFN).
@@ -70,6 +72,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 
         [IsSetting("AmazonAufzuschaltendeAngebote")]
         public AmazonAufzuschaltendeAngeboteDataSource AmazonAufzuschaltendeAngebote { get; }
+
+        [IsSetting("AmazonMultiChannelAuftraege")]
+        public AmazonMultiChannelAuftraegeDatasource AmazonMultiChannelAuftraege { get; }
 
         [IsSetting("AmazonGutschriften")]
         public AmazonGutschriftenDataSource AmazonGutschriften { get; }
@@ -173,6 +178,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             AmazonAbgleichAngebote.Refresh();
             AmazonAbgleichBestellungen.Refresh();
             AmazonBestellverwaltung.Refresh();
+            AmazonMultiChannelAuftraege.Refresh();
             AmazonAufzuschaltendeAngebote.Refresh();
             EbayKundenfeedback.Refresh();
             EbayLaufendeAngebote.Refresh();
@@ -208,6 +214,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             AmazonAbgleichAngebote.Suspend();
             AmazonAbgleichBestellungen.Suspend();
             AmazonBestellverwaltung.Suspend();
+            AmazonMultiChannelAuftraege.Suspend();
             AmazonAufzuschaltendeAngebote.Suspend();
             EbayKundenfeedback.Suspend();
             EbayLaufendeAngebote.Suspend();

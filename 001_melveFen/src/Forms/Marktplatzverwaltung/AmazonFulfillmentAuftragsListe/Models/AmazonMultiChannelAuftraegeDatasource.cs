@@ -1,6 +1,5 @@
 using melveFen.Classes.ListView;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
-using melveFen.Forms.Marktplatzverwaltung.Models;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonFulfillmentAuftragsListe;
 using prireTec.DbaLayer.Marktplatzverwaltung.Repository;
 using System.Collections.Generic;

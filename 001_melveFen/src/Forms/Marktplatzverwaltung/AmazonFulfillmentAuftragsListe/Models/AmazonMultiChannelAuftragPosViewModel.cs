@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using melveFen.Classes.ListView;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonFulfillmentAuftragsListe;
+using SortOrder = System.Windows.Forms.SortOrder;
 using System.ComponentModel.DataAnnotations;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Marktplatzverwaltung.Resources;

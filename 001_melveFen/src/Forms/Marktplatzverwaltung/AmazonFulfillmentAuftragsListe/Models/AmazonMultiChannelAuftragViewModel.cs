@@ -5,6 +5,7 @@ using melveFen.Forms.Marktplatzverwaltung.Resources;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Framework.Core.Tools.Attributes;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonFulfillmentAuftragsListe;
+using SortOrder = System.Windows.Forms.SortOrder;
 
 namespace melveFen.Forms.Marktplatzverwaltung.AmazonFulfillmentAuftragsListe.Models;
 
