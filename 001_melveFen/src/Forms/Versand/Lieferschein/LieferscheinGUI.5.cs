@@ -185,11 +185,11 @@ namespace melveFen.Forms.Versand.Lieferschein
                 }
 
                 oSpeicherMHD.UpdateDetail(Item.getInt64("kWarenLagerAusgang", false), e.Index, D, P.fAnzahl, P);
-                uCxTe5iVXCX.setDataObjectList(oSpeicherMHD.GetDetails(Item.getInt64("kLieferscheinPos", false), Item.getDouble("Anzahl", false), P.getInt("kArtikel", false), 0, false, false), false);
+                LVWarenlagerausgaenge.setDataObjectList(oSpeicherMHD.GetDetails(Item.getInt64("kLieferscheinPos", false), Item.getDouble("Anzahl", false), P.getInt("kArtikel", false), 0, false, false), false);
                 // The position quantity is then set to the sum of its detail rows, not to the
                 // value typed in.
                 D = 0;
-                foreach (cylatroWarenlagerausgang WA in uCxTe5iVXCX.DataObjectList)
+                foreach (cylatroWarenlagerausgang WA in LVWarenlagerausgaenge.DataObjectList)
                 {
                     D += WA.fAnzahl;
                 }
@@ -202,7 +202,7 @@ namespace melveFen.Forms.Versand.Lieferschein
             // A mismatched row is set back to 0 and redrawn.
             cylatroMessageBox.Show("Es wurde versucht eine Menge zu ändern, welche nicht der ausgewählten Position entspricht", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
             e.Object.set("fAnzahl", "0");
-            uCxTe5iVXCX.setDataObject(e.Object, e.Index);
+            LVWarenlagerausgaenge.setDataObject(e.Object, e.Index);
         }
 
         /// <summary>
@@ -224,26 +224,26 @@ namespace melveFen.Forms.Versand.Lieferschein
                     bririLiaList LAL = new bririLiaList();
                     LAL.fillListFromDB(string.Format("SELECT * FROM dbo.tLagerartikel WHERE kArtikel = (SELECT kArtikel FROM tLieferscheinPos WHERE kLieferscheinPos = {0});", P.kLieferscheinPos),
                         true);
-                    CxPTeiRmEJf.setDataObjectList(LAL, false);
+                    LVSNList.setDataObjectList(LAL, false);
                 }
                 else if ((P.getInt("kWarenlager", false) > 0) && (P.getInt("nFulfillment", false) > 0))
                 {
                     bririLiaList LAL = new bririLiaList();
                     LAL.fillListFromDB(string.Format("SELECT * FROM dbo.tLagerartikel WHERE kArtikel = (SELECT kArtikel FROM tLieferscheinPos WHERE kLieferscheinPos = {0}) AND kWarenlager = 2964;", P.kLieferscheinPos),
                         true);
-                    CxPTeiRmEJf.setDataObjectList(LAL, false);
+                    LVSNList.setDataObjectList(LAL, false);
                 }
                 else if (P.getInt("kWarenlager", false) > 0 && P.getInt("nFulfillment", false) > 0)
                 {
                     cylatroWarenlagerausgangList WAL = new cylatroWarenlagerausgangList();
                     WAL.fillListFromDB(string.Format("SELECT * FROM dbo.tWarenlagerAusgang WHERE kLieferscheinPos = (SELECT kArtikel FROM tLieferscheinPos WHERE kLieferscheinPos = {0}) AND kWarenlager = 2964;", P.kLieferscheinPos),
                         true);
-                    uCxTe5iVXCX.setDataObjectList(WAL, false);
+                    LVWarenlagerausgaenge.setDataObjectList(WAL, false);
 
-                    uCxTe5iVXCX.NotEditableRows.Clear();
-                    for (int i = 0; i < uCxTe5iVXCX.VirtualListSize; i++)
+                    LVWarenlagerausgaenge.NotEditableRows.Clear();
+                    for (int i = 0; i < LVWarenlagerausgaenge.VirtualListSize; i++)
                     {
-                        uCxTe5iVXCX.NotEditableRows.Add(i);
+                        LVWarenlagerausgaenge.NotEditableRows.Add(i);
                     }
                 }
                 else if (P.getInt("istSeriennummer", false) == 1 || P.getInt("istMHD", false) == 1)
@@ -251,12 +251,12 @@ namespace melveFen.Forms.Versand.Lieferschein
                     cylatroWarenlagerausgangList WAL = new cylatroWarenlagerausgangList();
                     WAL.fillListFromDB(string.Format("SELECT * FROM dbo.tWarenlagerAusgang WHERE kLieferscheinPos = {0}", P.kLieferscheinPos),
                         true);
-                    uCxTe5iVXCX.setDataObjectList(WAL, false);
+                    LVWarenlagerausgaenge.setDataObjectList(WAL, false);
 
-                    uCxTe5iVXCX.NotEditableRows.Clear();
-                    for (int i = 0; i < uCxTe5iVXCX.VirtualListSize; i++)
+                    LVWarenlagerausgaenge.NotEditableRows.Clear();
+                    for (int i = 0; i < LVWarenlagerausgaenge.VirtualListSize; i++)
                     {
-                        uCxTe5iVXCX.NotEditableRows.Add(i);
+                        LVWarenlagerausgaenge.NotEditableRows.Add(i);
                     }
                 }
 
@@ -264,8 +264,8 @@ namespace melveFen.Forms.Versand.Lieferschein
             }
             else
             {
-                CxPTeiRmEJf.setDataObjectList(new cylatroObjectList<cylatroObject>(), false);
-                uCxTe5iVXCX.setDataObjectList(new cylatroObjectList<cylatroObject>(), false);
+                LVSNList.setDataObjectList(new cylatroObjectList<cylatroObject>(), false);
+                LVWarenlagerausgaenge.setDataObjectList(new cylatroObjectList<cylatroObject>(), false);
                 SJVTeCKaAVw.Text = "Liefarantenvorauswahl = kein Artikel ausgewaehlt";
             }
         }
