@@ -917,14 +917,14 @@ namespace melveFen.Tests
         }
 
         [Test]
-        public void TicketsystemAntwortkanaele_RunAfterTheScriptOf1_5_28_DroppingOnlyTheIndexesThatExist_AndNotForADatabaseAt1_5_28()
+        public void TicketsystemAntwortkanaele_RunAfterTheScriptOf1_5_28_DropOnlyTheIndexesThatExist_AndMergeTheDuplicates_NotForADatabaseAt1_5_28()
         {
             var skripte = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "u21-skripte-" + Guid.NewGuid().ToString("N")));
             File.WriteAllText(Path.Combine(skripte.FullName, "1.5.28.0.sql"), "SELECT 1");
             var indizes = FakeConnection.Row("CONSTRAINT_NAME", "tAntwortkanal_Adresse");
             indizes.Rows.Add("IX_AK_Typ");
             var kanaele = FakeConnection.Row("kAntwortkanal", 1, "cAdresse", "info@example.com", "nTyp", 1);
-            kanaele.Rows.Add(2, "ticket@example.com", 1);
+            kanaele.Rows.Add(2, "INFO@example.com", 1);
             var fake = new FakeConnection((sql, parameters) => sql.Contains("INFORMATION_SCHEMA.TABLE_CONSTRAINTS") ? indizes : sql == "SELECT * FROM tAntwortkanal;" ? kanaele : null);
             var verbindungen = DbConnectionManager.ConnectionFactory;
             DbConnectionManager.ConnectionFactory = _ => fake;
@@ -952,18 +952,30 @@ namespace melveFen.Tests
             Assert.That(fake.Statements.Select(s => s.Key).First(), Is.EqualTo("SELECT * FROM INFORMATION_SCHEMA.TABLE_CONSTRAINTS;"));
             Assert.That(fake.Statements[1].Key, Does.Contain("ALTER COLUMN cAdresse NVARCHAR(255) NULL").And.Contain("DROP INDEX tAntwortkanal_Adresse")
                 .And.Contain("DROP INDEX IX_AK_Typ").And.Not.Contain("tAntwortkanal_AnzeigeName"));
-            Assert.That(fake.Statements.Select(s => s.Key).Last(), Is.EqualTo("SELECT * FROM tAntwortkanal;"));
+            Assert.That(fake.Statements[2].Key, Is.EqualTo("SELECT * FROM tAntwortkanal;"));
+            var zusammenfuehrung = fake.Statements.Last();
+            Assert.That(zusammenfuehrung.Key.Split(new[] { Environment.NewLine }, StringSplitOptions.None), Is.EqualTo(new[]
+            {
+                "INSERT IGNORE INTO tTicketAntwortkanal (kTicket, kAntwortkanal)SELECT kTicket, @p1 FROM tTicketAntwortkanal WHERE kAntwortkanal = @p0",
+                "INSERT IGNORE INTO tBenachrichtigungsprofilEreignisAntwortkanal (kBenachrichtigungsprofil,kBenachrichtigungsprofilEreignis, kAntwortkanal) SELECT kBenachrichtigungsprofil,kBenachrichtigungsprofilEreignis, @p1 FROM tBenachrichtigungsprofilEreignisAntwortkanal WHERE kAntwortkanal = @p0",
+                "DELETE FROM tAntwortkanal WHERE kAntwortkanal = @p0",
+                "UPDATE tAntwortkanal SET cAdresse = @p2 WHERE kAntwortkanal = @p1"
+            }));
+            Assert.That(zusammenfuehrung.Value, Is.EquivalentTo(new Dictionary<string, object> { { "@p0", 2 }, { "@p1", 1 }, { "@p2", "INFO@example.com" } }));
         }
 
         [Test]
-        public void Ticketsystem_MergeDuplicateAntwortkaele_BeforeTheUpdateThatPasses1_5_28_SetsTheEmptyChannelKeysToNull_InTheTablesThatHaveThem()
+        public void Ticketsystem_MergeDuplicateAntwortkaele_BeforeTheUpdateThatPasses1_5_28_MergesTheChannelsOfOneTypeAndAddress_InTheTablesThatHaveThem()
         {
             IPreUpdateTask[] Aufgaben(int vonPatch) => new melveFen.Classes.Update.Services.UpdateTaskService()
                 .GetPreUpdateTasks(false, new NugetVersion(new Version(1, 5, vonPatch, 0)), new NugetVersion(new Version(1, 6, 0, 0)))
                 .Where(task => ((melveFen.Classes.Update.Services.PreUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.VordemUpdate.Ticketsystem_MergeDuplicateAntwortkaele_1_5_28_0).ToArray();
             var tabellen = FakeConnection.Row("Name", "tMail");
             tabellen.Rows.Add("tAntwortkanal");
-            var fake = new FakeConnection((sql, parameters) => sql.Contains("FROM information_schema.COLUMNS") ? tabellen : null);
+            var kanaele = FakeConnection.Row("kAntwortkanal", 1, "cAdresse", "Info@Example.com ", "nTyp", 1);
+            kanaele.Rows.Add(2, " info@example.com", 1);
+            kanaele.Rows.Add(3, "info@example.com", 2);
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("FROM information_schema.COLUMNS") ? tabellen : sql == "select * from tAntwortkanal;" ? kanaele : null);
             var verbindungen = DbConnectionManager.ConnectionFactory;
             DbConnectionManager.ConnectionFactory = _ => fake;
             try
@@ -978,7 +990,10 @@ namespace melveFen.Tests
 
             Assert.That(fake.Statements[1].Key, Does.Contain("UPDATE tMail SET kAntwortkanal = (CASE WHEN (kAntwortkanal = 0)")
                 .And.Contain("UPDATE tAntwortkanal SET kSprachISO = null where kSprachISO = 0;").And.Not.Contain("tDruckExSpeicherort"));
-            Assert.That(fake.Statements.Select(s => s.Key).Last(), Is.EqualTo("select * from tAntwortkanal;"));
+            var zusammenfuehrung = fake.Statements.Last();
+            Assert.That(zusammenfuehrung.Key, Is.EqualTo("UPDATE tMail SET kAntwortkanal = @p1 WHERE kAntwortkanal = @p0 UPDATE tAntwortkanalExSpeicherort SET kAntwortkanal = @p1 WHERE kAntwortkanal = @p0"
+                + " DELETE FROM tAntwortkanal WHERE kAntwortkanal = @p0 UPDATE tMail SET cAbsender = @p2 WHERE kAntwortkanal = @p1"));
+            Assert.That(zusammenfuehrung.Value, Is.EquivalentTo(new Dictionary<string, object> { { "@p0", 2 }, { "@p1", 1 }, { "@p2", "info@example.com" } }));
         }
 
         [Test]

@@ -91,10 +91,36 @@ namespace melveFen.Tests
             public override void Rollback() { }
         }
 
+        /// <summary>A command's parameters of either SQL client (System.Data.SqlClient's and Microsoft.Data.SqlClient's), found by name with or without the @.</summary>
+        private sealed class FakeParameters : DbParameterCollection
+        {
+            private readonly List<DbParameter> list = new List<DbParameter>();
+
+            public override int Count => list.Count;
+            public override object SyncRoot => list;
+            public override int Add(object value) { list.Add((DbParameter)value); return list.Count - 1; }
+            public override void AddRange(Array values) { foreach (object value in values) Add(value); }
+            public override void Clear() => list.Clear();
+            public override bool Contains(object value) => list.Contains((DbParameter)value);
+            public override bool Contains(string value) => IndexOf(value) >= 0;
+            public override void CopyTo(Array array, int index) => ((System.Collections.ICollection)list).CopyTo(array, index);
+            public override System.Collections.IEnumerator GetEnumerator() => list.GetEnumerator();
+            protected override DbParameter GetParameter(int index) => list[index];
+            protected override DbParameter GetParameter(string parameterName) => list[IndexOf(parameterName)];
+            public override int IndexOf(object value) => list.IndexOf((DbParameter)value);
+            public override int IndexOf(string parameterName) => list.FindIndex(p => string.Equals(p.ParameterName.TrimStart('@'), parameterName.TrimStart('@'), StringComparison.OrdinalIgnoreCase));
+            public override void Insert(int index, object value) => list.Insert(index, (DbParameter)value);
+            public override void Remove(object value) => list.Remove((DbParameter)value);
+            public override void RemoveAt(int index) => list.RemoveAt(index);
+            public override void RemoveAt(string parameterName) => list.RemoveAt(IndexOf(parameterName));
+            protected override void SetParameter(int index, DbParameter value) => list[index] = value;
+            protected override void SetParameter(string parameterName, DbParameter value) => list[IndexOf(parameterName)] = value;
+        }
+
         private sealed class FakeCommand : DbCommand
         {
             private readonly FakeConnection connection;
-            private readonly SqlCommand parameters = new SqlCommand();
+            private readonly FakeParameters parameters = new FakeParameters();
 
             public FakeCommand(FakeConnection connection)
             {
@@ -107,7 +133,7 @@ namespace melveFen.Tests
             public override bool DesignTimeVisible { get; set; }
             public override UpdateRowSource UpdatedRowSource { get; set; }
             protected override DbConnection DbConnection { get => connection; set { } }
-            protected override DbParameterCollection DbParameterCollection => parameters.Parameters;
+            protected override DbParameterCollection DbParameterCollection => parameters;
             protected override DbTransaction DbTransaction { get; set; }
             public override void Cancel() { }
             public override void Prepare() { }
