@@ -57,7 +57,7 @@ namespace melveFen.Tests
             {
                 if (sql.StartsWith("SELECT tLieferant.kLieferant"))
                 {
-                    var table = FakeConnection.Row("kLieferant", 7, "cLiefNr", "L-7", "cFirma", "Holz AG", "cOrt", "Bonn", "nIstCylatroFulfillment", 1);
+                    var table = FakeConnection.Row("kLieferant", 7, "cLiefNr", "L-7", "cFirma", "Holz AG", "cOrt", "Bonn", "nCylatroFulfillment", 1);
                     if (sql.Contains("CustomQuery"))
                     {
                         table.Columns.Add("CustomQueryStart", typeof(object));

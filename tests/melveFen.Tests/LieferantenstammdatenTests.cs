@@ -43,14 +43,21 @@ namespace melveFen.Tests
                 columns.Remove("tLieferantRabattStaffel");
                 columns.Remove("tkontodaten");
                 columns.Remove("tAnsprechpartner");
+                columns.Remove("FulfillmentNetwork.tFulfillereinstellungen");
             }
         }
 
         /// <summary>Supplier 4 (blocked for the purchase list as given), its own company 1, warehouse 2, Germany, German, euro.</summary>
-        private static FakeConnection Lieferant(int nKeineEinkaufsliste)
+        private static FakeConnection Lieferant(int nKeineEinkaufsliste, int nCylatroFulfillment = 0)
         {
             return new FakeConnection((sql, p) =>
             {
+                if (sql.StartsWith("SELECT TOP 0 * FROM FulfillmentNetwork.tFulfillereinstellungen", StringComparison.Ordinal))
+                    return LieferantenBestellungManuellTests.Spalten("kLieferant", "kKunde", "cFulfillmentUserId", "cAbrechnungPrefix", "cAbrechnungSuffix",
+                        "nAbrechnungsZeitraum", "dAbrechnungBeginn", "nBestandserfassung");
+                if (sql.StartsWith("SELECT * FROM FulfillmentNetwork.tFulfillereinstellungen WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferant", 4, "kKunde", 9, "cFulfillmentUserId", "m-4", "cAbrechnungPrefix", "AB-", "cAbrechnungSuffix", "",
+                        "nAbrechnungsZeitraum", 0, "nBestandserfassung", 2);
                 if (sql.StartsWith("INSERT INTO tLieferantRabattStaffel (", StringComparison.Ordinal))
                     return FakeConnection.Row("kLieferantRabattStaffel", 8);
                 if (sql.StartsWith("SELECT TOP 0 * FROM tkontodaten", StringComparison.Ordinal))
@@ -65,10 +72,11 @@ namespace melveFen.Tests
                     return LieferantenBestellungManuellTests.Spalten("kLieferantRabattStaffel", "kLieferant", "fAb", "fRabatt");
                 if (sql.StartsWith("SELECT TOP 0 * FROM tLieferant", StringComparison.Ordinal))
                     return LieferantenBestellungManuellTests.Spalten("kLieferant", "cFirma", "cStrasse", "cPLZ", "cOrt", "cISO", "cLand", "kSprache", "cWaehrungISO",
-                        "nStandardFirma", "nStandardLager", "nKeineEinkaufsliste", "cAktiv", "nLieferzeit", "nDropshipping");
+                        "nStandardFirma", "nStandardLager", "nKeineEinkaufsliste", "cAktiv", "nLieferzeit", "nDropshipping", "nCylatroFulfillment");
                 if (sql.StartsWith("SELECT * FROM tLieferant WHERE", StringComparison.Ordinal))
                     return FakeConnection.Row("kLieferant", 4, "cFirma", "Holz AG", "cStrasse", "Weg 1", "cPLZ", "53111", "cOrt", "Bonn", "cISO", "DE", "kSprache", 1,
-                        "cWaehrungISO", "EUR", "nStandardFirma", 1, "nStandardLager", 2, "nKeineEinkaufsliste", nKeineEinkaufsliste, "nLieferzeit", 7);
+                        "cWaehrungISO", "EUR", "nStandardFirma", 1, "nStandardLager", 2, "nKeineEinkaufsliste", nKeineEinkaufsliste, "nLieferzeit", 7,
+                        "nCylatroFulfillment", nCylatroFulfillment);
                 if (sql.StartsWith("SELECT * FROM tLiefArtikel WHERE tLieferant_kLieferant", StringComparison.Ordinal))
                     return FakeConnection.Row("kLiefArtikel", 30, "tArtikel_kArtikel", 12, "tLieferant_kLieferant", 4, "nDropShipping", 0);
                 if (sql.StartsWith("SELECT * FROM tLand", StringComparison.Ordinal))
@@ -193,6 +201,28 @@ namespace melveFen.Tests
             Assert.That(Speichere(nein, form => Feld<CheckBox>(form, "dropshippingSupport").Checked = true, DialogResult.No), Is.EqualTo(DialogResult.OK));
             Assert.That(nein.Sent("UPDATE tLiefArtikel"), Is.Empty, "the articles stay as they are");
             Assert.That(nein.Updated("tLieferant", "nDropshipping"), Is.EqualTo(1), "the supplier drop-ships all the same");
+        }
+
+        [Test]
+        public void ANetworkSuppliersBillingSettings_ChangedOnItsFulfilmentTab_AreSavedBeforeTheSupplier()
+        {
+            var fake = Lieferant(0, nCylatroFulfillment: 1);
+            DialogResult result = Speichere(fake, form =>
+            {
+                var einstellungen = (melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Views.LieferantenEinstellungenView)form.Controls.Find("LieferantenEinstellungenView", true).Single();
+                Assert.That(einstellungen.AbrechnungView.Prefix, Is.EqualTo("AB-"), "the stored prefix is shown");
+                einstellungen.AbrechnungView.Prefix = "FA-";
+                ((ComboBox)einstellungen.Controls.Find("_cbAbrechnungszeitraum", true).Single()).SelectedIndex = 2;
+            });
+
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            Assert.That(fake.Sent("UPDATE FulfillmentNetwork.tFulfillereinstellungen SET ").Single()["@pk0"], Is.EqualTo(4));
+            Assert.That(fake.Updated("FulfillmentNetwork.tFulfillereinstellungen", "cAbrechnungPrefix"), Is.EqualTo("FA-"));
+            Assert.That(fake.Updated("FulfillmentNetwork.tFulfillereinstellungen", "nAbrechnungsZeitraum"), Is.EqualTo(2), "Monatsschritte");
+            Assert.That(fake.Updated("FulfillmentNetwork.tFulfillereinstellungen", "nBestandserfassung"), Is.EqualTo(2), "kept as stored");
+            var reihenfolge = fake.Statements.Select(s => s.Key).ToList();
+            Assert.That(reihenfolge.FindIndex(s => s.StartsWith("UPDATE FulfillmentNetwork.tFulfillereinstellungen", StringComparison.Ordinal)),
+                Is.LessThan(reihenfolge.FindIndex(s => s.StartsWith("UPDATE tLieferant SET", StringComparison.Ordinal))), "the settings first");
         }
 
         [Test]

@@ -36,6 +36,14 @@ namespace melveFen.Forms.Binder
         }
 
         /// <summary>
+        /// Initializes a new instance of <see cref="SimpleObjectBinder{TData}"/> that shows no errors.
+        /// </summary>
+        public SimpleObjectBinder(Control control)
+            : this(control, null)
+        {
+        }
+
+        /// <summary>
         /// The bound data object; setting it writes all its bound values into the controls and enables the control.
         /// </summary>
         public TData DataSource

@@ -84,6 +84,9 @@ namespace prireTec.classes.solsaTec
             set { set("nDropshippingNachnahme", value ? 1 : 0); }
         }
 
+        /// <summary>Wahr, wenn der Lieferant ein Händler des Fulfillment-Netzwerks ist (nCylatroFulfillment = 1, wie die Netzwerk-Synchronisation ihn anlegt).</summary>
+        public bool IstCylatroFulfillment => getInt("nCylatroFulfillment") == 1;
+
         /// <summary>Die Rabattstaffel des Lieferanten, nach der Schwelle fAb; einmal geladen.</summary>
         public cylatroLieferantrabattstaffelList RabattStaffel
         {

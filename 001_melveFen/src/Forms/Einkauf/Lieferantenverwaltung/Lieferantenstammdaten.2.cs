@@ -35,6 +35,12 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         {
             if (CheckDataValid())
             {
+                // A network supplier's fulfilment settings are saved first; an error aborts the save.
+                if (!FulfillmentEinstellungenSpeichern())
+                {
+                    return;
+                }
+
                 // Reloads the supplier as it is stored now, before any form values are applied.
                 // The dropshipping and purchase-list checks below compare this stored state with
                 // the edited object.

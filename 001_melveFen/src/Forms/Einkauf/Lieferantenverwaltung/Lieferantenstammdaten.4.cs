@@ -8,6 +8,9 @@ using System.Windows.Forms;
 using talteNor.cylatroListViewEx;
 using prireTec;
 using prireTec.classes.solsaTec;
+using melveFen.Classes.TorveTo;
+using melveFen.Forms.Beschaffung.Lieferantenverwaltung.Resources;
+using melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Views;
 
 namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
 {
@@ -87,6 +90,9 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         private Button btnSpeichern;
         private Button btnCancel;
 
+        /// <summary>The fulfilment network's settings of a network supplier, on their own tab; null for other suppliers.</summary>
+        private DraderioFulfillerSettingsService _fulfillmentEinstellungen;
+
         /// <summary>A new supplier.</summary>
         public Lieferantenstammdaten()
             : this(new cylatroLieferant())
@@ -104,6 +110,7 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
             nativeLief = oLieferant;
             InitializeComponent();
             LieferantAnzeigen();
+            FulfillmentEinstellungenAnzeigen();
             // Wired after loading, so that only a change by the user shows the currency notice.
             cbCurrency.SelectedIndexChanged += WaehrungGeaendert;
         }
@@ -238,6 +245,58 @@ namespace melveFen.Forms.Einkauf.Lieferantenverwaltung
         private static cylatroListViewEx Liste(bool bCheckBoxes)
         {
             return new cylatroListViewEx { Height = 120, CYLATROCheckBoxes = bCheckBoxes };
+        }
+
+        /// <summary>
+        /// A supplier of the fulfilment network gets the tab of its network settings (the dialog's texts name it,
+        /// <c>LieferantenDetails_TabPage_Fulfillment_Network</c>): the settings views <see cref="LieferantenEinstellungenView"/>
+        /// on the supplier's row of settings, which the network's sync creates with the supplier.
+        /// </summary>
+        private void FulfillmentEinstellungenAnzeigen()
+        {
+            if (!nativeLief.FilledFromDB || !nativeLief.IstCylatroFulfillment)
+            {
+                return;
+            }
+
+            var einstellungen = new DraderioFulfillerSettingsService(nativeLief.kLieferant);
+            if (!einstellungen.Vorhanden)
+            {
+                return;
+            }
+
+            _fulfillmentEinstellungen = einstellungen;
+            var ansicht = new LieferantenEinstellungenView { Dock = DockStyle.Fill };
+            ansicht.AbrechnungView.Datasource = einstellungen.Abrechnung;
+            ansicht.LagerView.LagerkostenRegelnListView.SettingsService = einstellungen;
+            ansicht.LagerView.LagerkostenRegelnListView.Datasource = einstellungen;
+            ansicht.LagerView.LagerkostenUebersichtListView.SettingsService = einstellungen;
+            var seite = new TabPage(LieferantenverwaltungResources.LieferantenDetails_TabPage_Fulfillment_Network);
+            seite.Controls.Add(ansicht);
+            euHH212dQTE.TabPages.Add(seite);
+        }
+
+        /// <summary>
+        /// Saves the fulfilment settings before the supplier, as the older supplier details <c>LieferantenDetails</c> do:
+        /// an error is shown and aborts the whole save. True when there was nothing to save or it was saved.
+        /// </summary>
+        private bool FulfillmentEinstellungenSpeichern()
+        {
+            if (_fulfillmentEinstellungen == null)
+            {
+                return true;
+            }
+
+            try
+            {
+                _fulfillmentEinstellungen.Save();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                privaNix.cylatroMessageBox.ShowError("Es gab einen Fehler beim Speichern der Einstellungen.", "GalleVel", ex.Message);
+                return false;
+            }
         }
 
         /// <summary>Shows the supplier in the controls, the reverse of <see cref="CheckDataValid"/>.</summary>

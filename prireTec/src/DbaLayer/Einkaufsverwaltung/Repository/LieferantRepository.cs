@@ -15,7 +15,7 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
             return new EinkaufListenabfrage(
                     @"tLieferant.kLieferant, tLieferant.cLiefNr, tLieferant.cFirma, tLieferant.cFirmenZusatz, tLieferant.cKontakt, tLieferant.cTelZentralle,
                       tLieferant.cTelDurchwahl, tLieferant.cFax, tLieferant.cOrt, tLieferant.cLand, tLieferant.cEigeneKNr, tLieferant.cPLZ, tLieferant.cStrasse,
-                      tLieferant.cEMail, tSprache.cNameDeu AS cSprache, tLieferant.cAnmerkung, tLieferant.nIstCylatroFulfillment",
+                      tLieferant.cEMail, tSprache.cNameDeu AS cSprache, tLieferant.cAnmerkung, tLieferant.nCylatroFulfillment",
                     "tLieferant LEFT JOIN tSprache ON tSprache.kSprache = tLieferant.kSprache",
                     "tLieferant.kLieferant")
                 .Suche(filter.LieferantSuche, "{0}", "tLieferant.cFirma", "tLieferant.cLiefNr", "tLieferant.cKontakt", "tLieferant.cOrt")
@@ -37,7 +37,7 @@ namespace prireTec.DbaLayer.Einkaufsverwaltung.Repository
                     EMail = Text(row, "cEMail"),
                     Sprache = Text(row, "cSprache"),
                     Anmerkung = Text(row, "cAnmerkung"),
-                    IstCylatroFulfillment = Ja(row, "nIstCylatroFulfillment")
+                    IstCylatroFulfillment = Ja(row, "nCylatroFulfillment")
                 });
         }
     }

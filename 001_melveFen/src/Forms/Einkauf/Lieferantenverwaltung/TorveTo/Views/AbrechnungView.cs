@@ -4,7 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using talteNor.Binding;
+using melveFen.Forms.Binder;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment.Einstellungen;
 
 #endregion

@@ -4,7 +4,7 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment.Einstellungen;
 using talteNor;
-using talteNor.Binding;
+using melveFen.Forms.Binder;
 using DayOfWeek = System.DayOfWeek;
 
 namespace melveFen.Forms.Einkauf.Lieferantenverwaltung.TorveTo.Views

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using talteNor;
-using talteNor.Binding;
+using melveFen.Forms.Binder;
 using CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment.Einstellungen;
 
 #endregion

@@ -1,0 +1,13 @@
+using CYLATRO.Web.B2BNetzwerk.DataContracts.Keys;
+
+namespace CYLATRO.Web.B2BNetzwerk.DataContracts.Fulfillment.Einstellungen
+{
+    /// <summary>
+    /// The settings of one fulfilment supplier, as the settings views are handed them.
+    /// </summary>
+    public interface ILieferantenEinstellungenViewModel
+    {
+        /// <summary>The fulfilment supplier whose settings these are.</summary>
+        FulfillmentLieferantKey Lieferant { get; }
+    }
+}
