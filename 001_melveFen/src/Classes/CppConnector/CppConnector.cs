@@ -318,12 +318,8 @@ public class CppConnector
     /// <summary>Fetches the shipping discount profiles of every eBay account that is not locked from the eBay service.</summary>
     public void EbayShippingDiscountProfilesUpdate() => new melveFen.Classes.plattformen.calls.EbayShippingDiscountProfilesUpdate();
 
-    // Stand-in: until the first commit's Classes/Marktplatzverwaltung/Ebay/EbayAuftragErstellenTools compiles (the eBay area, issue 32).
-    public int EbayErstelleAuftragAusCheckout(int kEbayCheckout)
-    {
-        EbayDienst(nameof(EbayErstelleAuftragAusCheckout));
-        return 0;
-    }
+    /// <summary>Creates the order of the eBay checkout (its sales, buyer, addresses and shipping); 1 when it was created.</summary>
+    public int EbayErstelleAuftragAusCheckout(int kEbayCheckout) => melveFen.Classes.Marktplatzverwaltung.Ebay.EbayAuftragErstellenTools.ErstelleBestellung(new cylatroEbay_checkout(kEbayCheckout), out _);
 
     /// <summary>Copies the eBay template onto the article, with the settings the user chooses for the new template.</summary>
     public void CopyEbayItem(int kItemOld, int kArtikelNew) => melveFen.Classes.Ebay.Helper.CopyEbayItemHelper.CopyEbayItem(kItemOld, kArtikelNew);

@@ -175,7 +175,7 @@ FROM
 			var zahlungEintragen = false;
 
 			var verkaufAuftragService = ObjectExtensions.DefaultDependencyResolver.GetInstance<IVerkaufAuftragService>();
-			var auftrag = verkaufAuftragService.CreateModel(Auftragstyp.Standard);
+			var auftrag = verkaufAuftragService.CreateModel(Auftragstyp.Auftrag);
 
 			// Daten aus dem Checkout entnehmen
 			var kunde = new cylatroKunde();
@@ -534,7 +534,7 @@ SET CONTEXT_INFO @OldContextInfo;"
 			var oEbayItemId = oEbayItem != null ? oEbayItem.kItem : 0;
 			var position = oArtikel.kArtikel > 0
 				? verkaufAuftragService.AddPosition(auftrag, new CreatePositionDto(new ArtikelKey(oArtikel.kArtikel), 1, default(MengeAnpassen), Positionstyp.Artikel)).AuftragPositionModel
-				: verkaufAuftragService.AddPosition(auftrag, Positionstyp.FreieArtikelPosition).AuftragPositionModel;
+				: verkaufAuftragService.AddPosition(auftrag, Positionstyp.Freiposition).AuftragPositionModel;
 
 			// Only transactions from site 3 take their tax rate from the transaction. On every
 			// other site the rate set by AddPosition is kept, and the net prices below are
@@ -877,7 +877,7 @@ SET CONTEXT_INFO @OldContextInfo;"
 		var oEbaySprache = cylatroSpracheusedList.FindByISO(oEbaySite.cSprachISO).SingleOrDefault() ?? cylatroSpracheusedList.Standard;
 
 		var verkaufAuftragService = ObjectExtensions.DefaultDependencyResolver.GetInstance<IVerkaufAuftragService>();
-		var auftrag = verkaufAuftragService.CreateModel(Auftragstyp.Standard);
+		var auftrag = verkaufAuftragService.CreateModel(Auftragstyp.Auftrag);
 
 		var billingAdressDbAdresse = new cylatroAdresse();
 		billingAdressDbAdresse.FillAsBillingAddress(oEbayBuyer);
