@@ -67,7 +67,7 @@ namespace melveFen.Tests
         /// <summary>Inserted rows are kept (a key column gets the next number) and selected back by the column the WHERE names.</summary>
         private DataTable Antwort(string sql, IDictionary<string, object> p)
         {
-            Match tabelle = Regex.Match(sql, @"^(?:SELECT TOP 0 \* FROM|INSERT INTO|SELECT \* FROM|SELECT COUNT\(\*\) FROM) (Verkauf\.\w+)");
+            Match tabelle = Regex.Match(sql, @"^(?:SELECT TOP 0 \* FROM|INSERT INTO|UPDATE|SELECT \* FROM|SELECT COUNT\(\*\) FROM) (Verkauf\.\w+)");
             if (tabelle.Success)
             {
                 string name = tabelle.Groups[1].Value;
@@ -86,6 +86,14 @@ namespace melveFen.Tests
                     _zeilen[name].Add(zeile);
                     return identity.Success ? FakeConnection.Row("k", zeile[identity.Groups[1].Value]) : null;
                 }
+                if (sql.StartsWith("UPDATE"))
+                {
+                    Match schluessel = Regex.Match(sql, @"WHERE \[(\w+)\] = @pk0");
+                    foreach (Dictionary<string, object> zeile in _zeilen[name].Where(z => Equals(Convert.ToString(z[schluessel.Groups[1].Value]), Convert.ToString(p["@pk0"]))))
+                        foreach (Match zuweisung in Regex.Matches(sql.Substring(0, schluessel.Index), @"\[(\w+)\] = (@p\d+)"))
+                            zeile[zuweisung.Groups[1].Value] = p[zuweisung.Groups[2].Value];
+                    return null;
+                }
                 Match where = Regex.Match(sql, @"WHERE \[?(\w+)\]? = (@\w+)");
                 var treffer = _zeilen[name].Where(z => where.Success && z.TryGetValue(where.Groups[1].Value, out object v) && Equals(Convert.ToString(v), Convert.ToString(p[where.Groups[2].Value]))).ToList();
                 if (sql.StartsWith("SELECT COUNT"))
@@ -98,8 +106,16 @@ namespace melveFen.Tests
                 return FakeConnection.Row("c", "AU-" + p["@kFirma"] + "000");
             if (sql.StartsWith("SELECT cUSTID FROM tFirma"))
                 return FakeConnection.Row("cUSTID", "DE123456789");
+            // Article 5 is a bill of materials (3) of two articles 6.
+            if (sql.StartsWith("SELECT * FROM tArtikel WHERE") && Equals(p["@pk0"], 5))
+                return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Tasse", "cEinheit", "Stk", "fVKNetto", 10.0, "fEKNetto", 2.5, "kSteuerklasse", 1, "kStueckliste", 3);
             if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
-                return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Tasse", "cEinheit", "Stk", "fVKNetto", 10.0, "fEKNetto", 2.5, "kSteuerklasse", 1, "kStueckliste", 0);
+                return FakeConnection.Row("kArtikel", p["@pk0"], "cArtNr", "A-" + p["@pk0"], "cName", "Teil", "fVKNetto", 4.0, "kSteuerklasse", 1, "kStueckliste", 0);
+            if (sql.StartsWith("SELECT * FROM tStueckliste WHERE kStueckliste") && Equals(p["@kStueckliste"], 3))
+                return FakeConnection.Row("kStueckliste", 3, "kArtikel", 6, "fAnzahl", 2.0);
+            // Germany pays in euros; no currency is stored for Switzerland.
+            if (sql.StartsWith("SELECT tWaehrung.cEAMapping, tWaehrung.fFaktor FROM tLand"))
+                return Equals(p["@cISO"], "DE") ? FakeConnection.Row("cEAMapping", "EUR", "fFaktor", 1m) : null;
             // The tax determination: the company sells from Germany, the article's class 1 is taxed at 19 %.
             if (sql.StartsWith("SELECT tLand.cISO, tFirma.cUSTID FROM tFirma"))
                 return FakeConnection.Row("cISO", "DE", "cUSTID", "DE123456789");
@@ -149,6 +165,45 @@ namespace melveFen.Tests
             Assert.That(geladen.Lieferadresse.Ort, Is.EqualTo("Berlin"));
             Assert.That(geladen.Texte.Hinweis, Is.EqualTo("Bitte klingeln"));
             Assert.That(geladen.GetPositionen().Select(p => p.Artikelnummer + " " + p.Menge + " " + p.VkPreisNetto), Is.EqualTo(new[] { "A-5 2 10" }));
+        }
+
+        [Test]
+        public void AddStuecklistenKinder_AddsTheComponentsAtTheHeadsQuantityWithoutPrice_AndSavesThemUnderTheHead()
+        {
+            var service = DiContainer.Instance.GetInstance<IVerkaufAuftragService>();
+            IAuftragModel auftrag = service.CreateModel(Auftragstyp.Auftrag);
+            service.SetFirmaKeys(auftrag, new FirmaKey(1));
+            IAuftragPositionModel kopf = service.AddPosition(auftrag, new CreatePositionDto(new ArtikelKey(5), 3m, MengeAnpassen.Nein, Positionstyp.Artikel)).AuftragPositionModel;
+
+            IAuftragPositionModel teil = service.AddStuecklistenKinder(auftrag, kopf).Single().AuftragPositionModel;
+
+            Assert.That(teil.Artikelnummer + " " + teil.Menge + " " + teil.VkPreisNetto, Is.EqualTo("A-6 6 0"));
+            Assert.That(kopf.Positionstyp, Is.EqualTo(Positionstyp.Stueckliste));
+
+            IAuftragModel geladen = service.Load(service.Save(auftrag, false));
+
+            IAuftragPositionModel[] positionen = geladen.GetPositionen().ToArray();
+            Assert.That(positionen[0].IsStuecklistenVater && !positionen[0].IsStuecklistenkind, Is.True);
+            Assert.That(positionen[1].IsStuecklistenkind, Is.True);
+            Assert.That(positionen[1].Stuecklistenvater, Is.EqualTo(positionen[0].AuftragPositionKey));
+        }
+
+        [Test]
+        public void ChangeFirma_TakesTheCurrencyOfTheCountryShippedTo_AndRefusesACountryWithoutOne()
+        {
+            var service = DiContainer.Instance.GetInstance<IVerkaufAuftragService>();
+            IAuftragModel auftrag = service.CreateModel(Auftragstyp.Auftrag);
+
+            var fehler = Assert.Throws<CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Exceptions.WaehrungMissingException>(
+                () => service.ChangeFirma(auftrag, new FirmaKey(1), "CH", SteuernNeuBerechnenType.KeinNeubestimmen));
+            Assert.That(fehler.LandIso, Is.EqualTo("CH"));
+
+            service.ChangeFirma(auftrag, new FirmaKey(1), "DE", SteuernNeuBerechnenType.KeinNeubestimmen);
+            service.Save(auftrag, false);
+
+            Assert.That(_fake.Inserted("Verkauf.tAuftrag", "cVersandlandISO"), Is.EqualTo("DE"));
+            Assert.That(_fake.Inserted("Verkauf.tAuftrag", "cVersandlandWaehrung"), Is.EqualTo("EUR"));
+            Assert.That(_fake.Inserted("Verkauf.tAuftrag", "cUstId"), Is.EqualTo("DE123456789"));
         }
     }
 }
