@@ -84,6 +84,13 @@ namespace prireTec.classes.solsaTec
             set { set("cLieferscheinNr", value); }
         }
 
+        /// <summary>Der Hinweis des Lieferscheins (tLieferschein.cHinweis).</summary>
+        public string cHinweis
+        {
+            get { return get("cHinweis", true); }
+            set { set("cHinweis", value); }
+        }
+
         public int kLieferschein
         {
             get { return getInt("kLieferschein"); }
