@@ -122,6 +122,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":["
                     + "{\"id\":{\"endpoint\":\"xs-7\"},\"productId\":{\"host\":7,\"endpoint\":\"p-7\"},\"items\":[{\"crossSellingGroupId\":null,\"productIds\":[{\"host\":8},{\"host\":9}]}]},"
                     + "{\"id\":{\"endpoint\":\"xs-neu\"},\"productId\":{\"host\":0,\"endpoint\":\"p-neu\"},\"items\":[]}"
@@ -156,7 +157,7 @@ namespace QuadeDor.Tests
 
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(connector.Anfragen.Select(a => a.Split('|')[1]).Distinct(), Is.EqualTo(new[] { "Bearer shoptoken" }));
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[4]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[5]);
                     // The shop has no cross-selling groups: the saver makes one named after the shop system its connector names.
                     Assert.That(fake.Sent("EXEC spGetAndUpdatePK").Single().Values, Is.EqualTo(new object[] { "tXSellGruppe" }));
                     Assert.That(fake.Inserted("tXSellGruppe", "cName"), Is.EqualTo("Nordwind-Shop-CrossSelling"));
@@ -165,8 +166,8 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tXSell", "kArtikel"), Is.EqualTo(7));
                     Assert.That(fake.Inserted("tXSell", "kXSellArtikel"), Is.EqualTo(9));
                     Assert.That(fake.Inserted("tXSell", "kXSellGruppe"), Is.EqualTo(11));
-                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[5]);
-                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[5]);
+                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[6]);
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[6]);
                     StringAssert.Contains("CrossSelling: 1 von 2 gespeichert", sProtokoll);
                     StringAssert.Contains("Cross-Selling-Gruppe 'Nordwind-Shop-CrossSelling' wurde in der Wawi angelegt", sProtokoll);
                 }
@@ -191,6 +192,7 @@ namespace QuadeDor.Tests
                     + "\"values\":[{\"id\":{\"endpoint\":\"v-holz\"},\"sort\":1,\"i18ns\":[{\"languageISO\":\"ger\",\"value\":\"Holz\",\"description\":\"massiv\"}]}]}"
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
             });
@@ -254,7 +256,7 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tMerkmalWertSprache", "cBeschreibung"), Is.EqualTo("massiv"));
                     StringAssert.Contains("\"identities\":{\"Specific\":[{\"host\":3,\"endpoint\":\"sp-farbe\"},{\"host\":40,\"endpoint\":\"sp-material\"}],"
                         + "\"SpecificValue\":[{\"host\":50,\"endpoint\":\"v-holz\"}]}", connector.Anfragen[3]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[5]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[6]);
                     StringAssert.Contains("Merkmale: 2 von 2 gespeichert", sProtokoll);
                 }
                 finally
@@ -278,6 +280,7 @@ namespace QuadeDor.Tests
                     + "{\"id\":{\"endpoint\":\"k-lampen\"},\"i18ns\":[{\"languageISO\":\"ger\",\"name\":\"Lampen\"}]}"
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
             });
             int kNeu = 19;
@@ -348,11 +351,89 @@ namespace QuadeDor.Tests
             }
         }
         [Test]
+        public void CYLATRO_ConnectorAbgleich_LegtNeueKundenDesShopsInIhrerGruppeAn_UndNimmtBekannteNachAdresseUndMail()
+        {
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":["
+                    + "{\"id\":{\"endpoint\":\"c-neu\"},\"customerNumber\":\"K-1\",\"salutation\":\"f\",\"firstName\":\"Eva\",\"lastName\":\"Lind\",\"street\":\"Birkenweg 3\","
+                    + "\"zipCode\":\"12345\",\"city\":\"Nordstadt\",\"countryIso\":\"DE\",\"eMail\":\"eva@example.org\",\"customerGroupId\":{\"endpoint\":\"g-haendler\"},"
+                    + "\"hasCustomerAccount\":true,\"attributes\":[{\"key\":\"Hobby\",\"value\":\"Segeln\"}]},"
+                    + "{\"id\":{\"endpoint\":\"c-bekannt\"},\"lastName\":\"Berg\",\"street\":\"Ufer 9a\",\"zipCode\":\"54321\",\"city\":\"Süddorf\",\"eMail\":\"TOM@example.org\"}"
+                    + "],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    object wert = parameters.Values.FirstOrDefault();
+                    // The shop's customer group g-haendler is the Wawi's group 2.
+                    if (sql.StartsWith("SELECT * FROM tShopMappingKundengruppe WHERE kShop", StringComparison.Ordinal) && 4.Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "kKundengruppe", 2, "cPKShop", "g-haendler");
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cName", "Nordwind", "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    // Tom Berg is the shop's customer 55 already.
+                    if (sql.Contains("FROM dbo.tinetkunde") && sql.EndsWith("WHERE kShop = 4", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kInetkunde", 55, "kShop", 4, "cNachname", "Berg", "cStadt", "Süddorf", "cPLZ", "54321", "cStrasse", "Ufer 12", "cMail", "tom@example.org");
+                    if (sql.StartsWith("SELECT * FROM tLand", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("cISO", "DE", "cName", "Deutschland");
+                    if (sql.StartsWith("EXEC spGetAndUpdatePK", StringComparison.Ordinal) && "tInetKunde".Equals(wert))
+                        return drariLin.Tests.FakeConnection.Row("kNeu", 70);
+                    if (sql == "SELECT TOP 0 * FROM tInetKunde")
+                        return drariLin.Tests.FakeConnection.Row("kInetKunde", 0, "kShop", 0, "cKundenNr", "", "cAnrede", "", "cVorname", "", "cNachname", "", "cStrasse", "",
+                            "cPLZ", "", "cStadt", "", "cLand", "", "cMail", "", "kKundenGruppe", 0, "cAktiv", "", "nRegistriert", 0, "cHerkunft", "");
+                    if (sql == "SELECT TOP 0 * FROM tInetKundeShop")
+                        return drariLin.Tests.FakeConnection.Row("kInetKunde", 0, "kShop", 0, "kKunde", 0, "cShopKundenNr", "", "kKundenGruppe", 0, "nRegistriert", 0, "dKundeSeit", "");
+                    if (sql == "SELECT TOP 0 * FROM tInetKundenAttribute")
+                        return drariLin.Tests.FakeConnection.Row("kInetKunde", 0, "kShop", 0, "cName", "", "cValue", "");
+                    if (sql.StartsWith("SELECT COUNT(*) FROM", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("n", 0);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    StringAssert.Contains("\"method\":\"customer.pull\"", connector.Anfragen[4]);
+                    // Eva Lind is new: the shop's customer 70, inactive, from the shop, in the Wawi's group 2, with her account and attribute.
+                    Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tInetKunde (", StringComparison.Ordinal)), Is.EqualTo(1));
+                    Assert.That(new[] { fake.Inserted("tInetKunde", "kInetKunde"), fake.Inserted("tInetKunde", "kShop"), fake.Inserted("tInetKunde", "cNachname"),
+                        fake.Inserted("tInetKunde", "cAnrede"), fake.Inserted("tInetKunde", "cLand"), fake.Inserted("tInetKunde", "kKundenGruppe"),
+                        fake.Inserted("tInetKunde", "cAktiv"), fake.Inserted("tInetKunde", "cHerkunft") },
+                        Is.EqualTo(new object[] { 70, 4, "Lind", "Frau", "Deutschland", 2, "N", "Nordwind" }));
+                    Assert.That(new[] { fake.Inserted("tInetKundeShop", "kInetKunde"), fake.Inserted("tInetKundeShop", "cShopKundenNr"), fake.Inserted("tInetKundeShop", "kKundenGruppe"),
+                        fake.Inserted("tInetKundeShop", "nRegistriert") }, Is.EqualTo(new object[] { 70, "K-1", 2, 1 }));
+                    Assert.That(new[] { fake.Inserted("tInetKundenAttribute", "kInetKunde"), fake.Inserted("tInetKundenAttribute", "cName"), fake.Inserted("tInetKundenAttribute", "cValue") },
+                        Is.EqualTo(new object[] { 70, "Hobby", "Segeln" }));
+                    // Tom Berg is taken by name, place, postcode, street without its number and his mail in any case.
+                    StringAssert.Contains("\"identities\":{\"Customer\":[{\"host\":70,\"endpoint\":\"c-neu\"},{\"host\":55,\"endpoint\":\"c-bekannt\"}]}", connector.Anfragen[5]);
+                    StringAssert.Contains("Kunden: 2 von 2 gespeichert", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                }
+            }
+        }
+        [Test]
         public void CYLATRO_ConnectorAbgleich_MitDialog_GleichtAbWaehrendDasFensterOffenIst()
         {
             var antworten = new Queue<string>(new[]
             {
                 "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
@@ -377,7 +458,7 @@ namespace QuadeDor.Tests
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(sProtokoll, Is.Empty);
                     StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[2]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[4]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[5]);
                     // The pulls run while the sync's window is open; it is closed afterwards.
                     Assert.That(offen[1], Does.Contain("AbgleichController"));
                     Assert.That(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "AbgleichController"), Is.False);
@@ -402,6 +483,7 @@ namespace QuadeDor.Tests
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
             });

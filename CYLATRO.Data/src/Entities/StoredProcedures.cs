@@ -152,6 +152,19 @@ namespace CYLATRO.Entities
             Execute("EXEC Rechnung.spExternerBelegSteuerdatenAktualisieren @kExternerBeleg", new { kExternerBeleg }, connection);
         }
 
+        /// <summary>
+        /// Creates or changes the customers' own fields (Kunde.spKundenEigenesFeldCreateOrUpdate), one after the other: each
+        /// names its attribute by its name (cKey); <paramref name="nBezugstyp"/> goes along as the second value.
+        /// </summary>
+        public static void Kunde_spKundenEigenesFeldCreateOrUpdate(IEnumerable<CYLATRO.Entities.TableTypes.Kunde.KundenEigenesFeldAnpassenParam> felder, int nBezugstyp)
+        {
+            foreach (var feld in felder)
+            {
+                Execute("EXEC Kunde.spKundenEigenesFeldCreateOrUpdate @kKunde, @cKey, @cValue, @nBezugstyp",
+                    new { feld.kKunde, feld.cKey, feld.cValue, nBezugstyp });
+            }
+        }
+
         private static void Execute(string sql, object parameters = null, IDatabaseConnection connection = null)
         {
             if (connection != null)

@@ -36,6 +36,12 @@ namespace cyteVo
             Receiver?.Invoke(oObjekt, nEreignis, eArgumente);
         }
 
+        /// <summary>Gibt an alle Empfänger weiter, dass sich das Objekt geändert hat (<see cref="NOTIFY_CLASSTYPE_UPDATE"/>).</summary>
+        public static void NotifyReceiver(object oObjekt)
+        {
+            NotifyReceiver(oObjekt, NOTIFY_CLASSTYPE_UPDATE, NotifyArguments.Changed);
+        }
+
         /// <summary>Gibt das Ereignis an alle Empfänger weiter.</summary>
         public static void NotifyReceiver(object oObjekt, EventType eEreignis, NotifyArguments eArgumente)
         {

@@ -15,5 +15,6 @@ namespace prireTec.classes.ConnectorClasses
         Specific,
         SpecificValue,
         Category,
+        Customer,
     }
 }

@@ -11,7 +11,7 @@ namespace prireTec.classes.solsaTec
         /// Führt die gespeicherte Prozedur mit den Werten als Parametern in ihrer Reihenfolge aus und gibt den ersten Wert
         /// ihres Ergebnisses zurück (so reserviert spGetAndUpdatePK mit dem Tabellennamen einen neuen Schlüssel).
         /// </summary>
-        public static string GetScalar(string cProzedur, object[] aWerte)
+        public static string GetScalar(string cProzedur, params object[] aWerte)
         {
             var aParameter = new pelriTix[aWerte.Length];
             for (int i = 0; i < aWerte.Length; i++)

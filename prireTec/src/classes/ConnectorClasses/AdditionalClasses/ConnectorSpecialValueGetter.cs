@@ -27,6 +27,52 @@ namespace prireTec.classes.ConnectorClasses.AdditionalClasses
         }
 
         /// <summary>
+        /// The key of the Wawi's customer (tInetKundeShop.kKunde) that the shop's customer with the key is in the shop, 0
+        /// where it is none.
+        /// </summary>
+        public int GetCustomerKey(int kInetKunde, int kShop)
+        {
+            return DB.getScalar<int>("SELECT kKunde FROM dbo.tInetKundeShop WHERE kInetKunde = @kInetKunde AND kShop = @kShop",
+                new pelriTix("@kInetKunde", kInetKunde), new pelriTix("@kShop", kShop));
+        }
+
+        /// <summary>
+        /// The Wawi's salutation for the one the connector sends: "Herr" for a man (m, male, mr), "Frau" for a woman (f, w,
+        /// female, mrs, ms), any other text as it is.
+        /// </summary>
+        public string GetSalutationMappingForWawi(string salutation)
+        {
+            switch ((salutation ?? string.Empty).Trim().TrimEnd('.').ToLowerInvariant())
+            {
+                case "m":
+                case "male":
+                case "mr":
+                    return "Herr";
+                case "f":
+                case "w":
+                case "female":
+                case "mrs":
+                case "ms":
+                    return "Frau";
+                default:
+                    return salutation?.Trim() ?? string.Empty;
+            }
+        }
+
+        /// <summary>The text cut to the length the Wawi's column takes.</summary>
+        public string CutString(string value, int length)
+        {
+            return value != null && value.Length > length ? value.Substring(0, length) : value;
+        }
+
+        /// <summary>The Wawi's country (tLand) with the ISO code; one named by the code where the Wawi holds none.</summary>
+        public cylatroLand GetCountry(string iso)
+        {
+            return cylatroLandList.FindAll().FirstOrDefault(land => string.Equals(land.cISO, iso?.Trim(), System.StringComparison.OrdinalIgnoreCase))
+                ?? new cylatroLand { cISO = iso, cName = iso };
+        }
+
+        /// <summary>
         /// The key of the Wawi's customer group that the shop's customer group with the id is (the shop's mapping
         /// tShopMappingKundengruppe, as the product saver reads it), 0 where the shop maps none.
         /// </summary>

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus Kunde.lvKundenDaten.
+    /// </summary>
+    public class cylatroLvkundendatenList : cylatroObjectList<cylatroLvkundendaten>
+    {
+        /// <summary>Die Kunden der Wawi mit der E-Mail-Adresse.</summary>
+        public static IEnumerable<cylatroLvkundendaten> FindByMail(string cMail)
+        {
+            var lListe = new cylatroLvkundendatenList();
+            lListe.fillListFromDB("SELECT * FROM Kunde.lvKundenDaten WHERE cEMail = @cMail", true, new pelriTix("@cMail", cMail ?? ""));
+            return lListe.lObject;
+        }
+    }
+}
