@@ -8,8 +8,8 @@ using NUnit.Framework;
 namespace QuadeDor.Tests
 {
     /// <summary>
-    /// The database tools as the main program asks for them: the backup into the server's backup folder, and closing the
-    /// other connections to the database; the server is the old core's connection, faked.
+    /// The database tools as the main program asks for them: the backup into the server's backup folder, the restore of a
+    /// backup, and closing the other connections to the database; the server is the old core's connection, faked.
     /// </summary>
     [TestFixture]
     public class DBToolsTests
@@ -47,6 +47,26 @@ namespace QuadeDor.Tests
             Assert.That((result, dialoge.Single()), Is.EqualTo((0, "BackupDB")));
             _server.Received(1).ExecuteNonQuery("BACKUP DATABASE @cName TO DISK = @cDatei WITH INIT",
                 Arg.Is<object>(o => o.ToString().Contains("cName = eazybusiness,") && o.ToString().Contains("cDatei = /var/opt/mssql/backup")), 0);
+        }
+
+        [Test]
+        public void DBRestore_RestoresTheChosenBackupOverTheDatabaseAfterTheQuestion()
+        {
+            _server.Query<prireTec.Maintenance.DBRestoreWorker.Standardpfade>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(new List<prireTec.Maintenance.DBRestoreWorker.Standardpfade> { new() { cDaten = "/var/opt/mssql/data", cProtokoll = "/var/opt/mssql/log" } });
+            _server.Query<prireTec.Maintenance.DBRestoreWorker.SicherungsDatei>("RESTORE FILELISTONLY FROM DISK = @cSicherung", Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(new List<prireTec.Maintenance.DBRestoreWorker.SicherungsDatei> { new() { LogicalName = "eazybusiness", Type = "D" } });
+            int result = 1;
+            List<string> fragen = null;
+
+            var dialoge = LagerEinsprungTests.SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_DBRestore("127.0.0.1,1", "eazybusiness", "sa", "x", 1), dialog =>
+            {
+                dialog.Controls.OfType<TextBox>().Single().Text = "/var/opt/mssql/backup/eazybusiness.bak";
+                fragen = LagerEinsprungTests.SchliesseDialoge(() => Klicke(dialog, "Wiederherstellen"), frage => frage.DialogResult = DialogResult.Yes);
+            });
+
+            Assert.That((result, dialoge.Single(), fragen.Single()), Is.EqualTo((0, "RestoreDB", "MessageBoxForm")));
+            _server.Received(1).ExecuteNonQuery("RESTORE DATABASE @cName FROM DISK = @cSicherung WITH REPLACE, MOVE @l0 TO @p0", Arg.Any<object>(), 0);
         }
 
         [Test]
