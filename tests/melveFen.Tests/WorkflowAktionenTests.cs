@@ -50,6 +50,9 @@ namespace melveFen.Tests
         /// <summary>The user's own event that the tax treatment workflows are stored for.</summary>
         private const int Steuern = 604;
 
+        /// <summary>The user's own event that the customer history workflows are stored for.</summary>
+        private const int Historie = 605;
+
         private static readonly string AuftraegePfad = new WorkflowEigenschaftList
         {
             new WorkflowEigenschaft(nameof(Sammlung.Auftraege), typeof(Sammlung).FullName),
@@ -100,6 +103,16 @@ namespace melveFen.Tests
                     Sonderbehandlung = (int)cylatroAktionSteuernNeuBerechnen.SteuersonderbehandlungWorkflowEnum.Umsatzsteuerbefreit,
                     Preisanpassung = (int)cylatroAktionSteuernNeuBerechnen.PreisanpassungWorkflowEnum.BruttoBelassen
                 }));
+            // The history workflow writes a line into the history of the customer of its object.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Historie)
+                return FakeConnection.Row("kWorkflow", 21, "cName", "Historie", "nObjekt", parameter["@nObjekt"], "nEvent", Historie, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 21)
+                return FakeConnection.Row("kWorkflowAktion", 22, "kWorkflow", 21, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
+                    new cylatroAktionHistorie { Text = "Auftrag {{ Vorgang.cAuftragsNr }} geprüft", UseDotLiquidText = true }));
+            if (sql.StartsWith("SELECT * FROM tKunde"))
+                return FakeConnection.Row("kKunde", parameter["@pk0"]);
+            if (sql.StartsWith("INSERT INTO [dbo].[tHistorie]"))
+                return FakeConnection.Row("kHistorie", 1);
             if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag") && Equals(parameter["@kAuftrag"], 42))
                 return FakeConnection.Row("kAuftragPosition", 7, "kAuftrag", 42, "kArtikel", 5, "nType", 1, "fAnzahl", 1m, "fVkNetto", 10m, "fMwSt", 19m, "kSteuerklasse", 1, "nSort", 1);
             if (sql.StartsWith("SELECT TOP 0 * FROM Verkauf.tAuftragPosition"))
@@ -168,7 +181,7 @@ namespace melveFen.Tests
                 return FakeConnection.Row("kWorkflowAktion", 9, "kWorkflow", 4, "nPos", 1,
                     "cAktion", new WorkflowActionFactory().SerializeAktion(new cylatroAktionPaketStatus()));
             if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag"))
-                return FakeConnection.Row("kAuftrag", 42, "cAuftragsNr", "EN");
+                return FakeConnection.Row("kAuftrag", 42, "cAuftragsNr", "EN", "kKunde", 7);
             if (sql.StartsWith("SELECT * FROM tBestellung"))
                 return FakeConnection.Row("kBestellung", parameter["@pk0"]);
             if (sql.StartsWith("SELECT * FROM tSpracheUsed WHERE cISO2") && (string)parameter["@cISO2"] == "EN")
@@ -337,6 +350,41 @@ namespace melveFen.Tests
             Assert.That(_connection.Sent("SELECT kFirma FROM Verkauf.tAuftrag").Single()["@kAngebot"], Is.EqualTo(71));
             Assert.That(_connection.Sent("UPDATE tLaufendeNummern"), Is.Empty);
             Assert.That(_connection.Sent("SET XACT_ABORT ON;"), Is.Empty);
+        }
+
+        [Test]
+        public void Historie_WritesTheTextTheTemplateGivesIntoTheHistoryOfTheOrdersCustomer()
+        {
+            var stand = new Verbindungsstand();
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => _connection;
+            try
+            {
+                new CustomWorkflowService(WorkflowObjectId.Auftrag).ExecuteCustomWorkflow(Historie, new[] { 42 });
+                CppHooks.Instance.ValidateClosing();
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                stand.Zuruecksetzen();
+            }
+
+            var eintrag = _connection.Sent("INSERT INTO [dbo].[tHistorie]").Single();
+            Assert.That(new[] { eintrag["kKunde"], eintrag["kAuftrag"], eintrag["kKey"], eintrag["cValue1"], eintrag["cValue2"] },
+                Is.EqualTo(new object[] { 7, 42, 42, "Auftrag EN geprüft", "Auftrag" }));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void Historie_OnAnObjectWithoutCustomer_WritesNoEntry_AndLogsTheError()
+        {
+            new CustomWorkflowService(WorkflowObjectId.Artikel).ExecuteCustomWorkflow(Historie, new[] { 5 });
+            CppHooks.Instance.ValidateClosing();
+
+            Assert.That(_connection.Sent("INSERT INTO [dbo].[tHistorie]"), Is.Empty);
+            Assert.That(_connection.Sent("INSERT INTO tWorkflowLog").SelectMany(p => p.Values).OfType<string>(),
+                Has.Some.Contains("Für den Objekttyp 'prireTec.classes.solsaTec.jallaZa' konnte kein Kunde ermittelt werden."));
         }
 
         [Test]

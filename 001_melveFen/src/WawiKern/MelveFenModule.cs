@@ -118,6 +118,8 @@ namespace melveFen.WawiKern
             typeRegistrar.AddSingleton<IConnectionService>(services => (WawiEnvironment)services.GetRequiredService<IWawiEnvironment>());
             typeRegistrar.RegisterTypeInstance<IWorkflowDispatcherCoreConnector, WorkflowDispatcherCoreConnector>();
             typeRegistrar.RegisterTypeInstance<IVerkaufWorkflowsService, VerkaufWorkflowsService>();
+            // The customer history that the workflow action "Historieneintrag schreiben" writes.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.IKundeHistorieService, KundeHistorieService>();
             typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, CoreConnector.FulfillmentCoreConnector>();
             typeRegistrar.RegisterTypeInstance<ILoggingService, LoggingService>();
             typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();

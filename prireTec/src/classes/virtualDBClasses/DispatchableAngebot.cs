@@ -25,6 +25,9 @@ namespace prireTec.classes.virtualDBClasses
             get { return getInt("kAuftrag"); }
         }
 
+        /// <summary>Der Kunde des Angebots (kKunde).</summary>
+        public solsaTec.cylatroKunde Kunde => new solsaTec.cylatroKunde(getInt("kKunde"));
+
         /// <summary>Die Nummer des Angebots.</summary>
         public string cAuftragsNr
         {

@@ -39,6 +39,9 @@ namespace prireTec.classes.virtualDBClasses
 
         public System.DateTime dErstellt => getDate("dErstellt");
 
+        /// <summary>Der Kunde des Auftrags (kKunde).</summary>
+        public solsaTec.cylatroKunde Kunde => new solsaTec.cylatroKunde(getInt("kKunde"));
+
         /// <summary>Die Auftragsnummer.</summary>
         public string cAuftragsNr
         {

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using CYLATRO.Framework.Core.Tools.Attributes;
+using melveFen.Models.PropertyProxy.Kunde;
 using prireTec.classes.virtualDBClasses;
 
 namespace melveFen.Models.PropertyProxy.Auftrag;
@@ -19,4 +20,8 @@ public class Auftrag : PropertyProxyBaseClass<DispatchableAuftrag>
     [DisplayName("--Suchen--")]
     [Visible(VisibleAttributeModes.Report)]
     public override int BrowsePK => _proxyObject.kAuftrag;
+
+    /// <summary>The order's customer.</summary>
+    [DisplayName("Kunde")]
+    public KundendetailsProxy Kunde => new KundendetailsProxy(_proxyObject.Kunde.kKunde);
 }

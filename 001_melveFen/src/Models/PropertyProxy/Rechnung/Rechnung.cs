@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using CYLATRO.Framework.Core.Tools.Attributes;
+using melveFen.Models.PropertyProxy.Kunde;
 using prireTec.classes.solsaTec;
 
 namespace melveFen.Models.PropertyProxy.Rechnung;
@@ -24,4 +25,8 @@ public class Rechnung : PropertyProxyBaseClass<cylatroRechnung>
     /// The invoice number, as the workflow log names the object.
     /// </summary>
     public override string DisplayValue => _proxyObject.cRechnungsNr;
+
+    /// <summary>The customer the invoice is made out to.</summary>
+    [DisplayName("Kunde")]
+    public KundendetailsProxy Kunde => new KundendetailsProxy(_proxyObject.tKunde_kKunde);
 }

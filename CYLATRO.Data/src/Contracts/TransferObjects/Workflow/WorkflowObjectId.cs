@@ -14,6 +14,9 @@ namespace CYLATRO.Data.Contracts.TransferObjects.Workflow
         Gutschrift = 9,
         Angebot = 12,
 
+        /// <summary>The returns (dbo.tRMRetoure, kRMRetoure).</summary>
+        Retoure = 15,
+
         /// <summary>Stock transfers between warehouses (kUmlagerung): chosen, the number after 026's WorkflowTrigger's highest (Retoure = 15), as no file numbers them.</summary>
         Umlagerung = 16,
 

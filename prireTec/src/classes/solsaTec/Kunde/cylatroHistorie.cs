@@ -24,6 +24,8 @@ namespace prireTec.classes.solsaTec.Kunde
 
         public string cValue1 { get; set; }
 
+        public string cValue2 { get; set; }
+
         public string cValue3 { get; set; }
 
         public double fValue1 { get; set; }
