@@ -1,0 +1,43 @@
+-- Tables and columns the marketplace window's Amazon lists read that no file names (chosen, README): the positions of the
+-- multi-channel fulfilment orders (AmazonFulfillmentAuftragPosRepository), three columns of the fulfilment orders
+-- (AmazonFulfillmentAuftragsRepository; the table itself in ausgabe.sql) and three of the new offers
+-- (AmazonAufzuschaltendeAngeboteRepository; the first commit's listing dialog writes the others). Created or added where
+-- a database lacks them.
+
+IF OBJECT_ID(N'dbo.tFulfillmentAuftragPos', N'U') IS NULL
+CREATE TABLE dbo.tFulfillmentAuftragPos (
+    kFulfillmentAuftragPos INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kFulfillmentAuftrag INT NOT NULL,
+    kArtikel INT NULL,
+    fAnzahl DECIMAL(25, 13) NULL,
+    nStatus INT NULL,
+    cGeschenkText NVARCHAR(MAX) NULL,
+    cHinweis NVARCHAR(MAX) NULL,
+    cIdentCode NVARCHAR(255) NULL,
+    cErrorType NVARCHAR(255) NULL,
+    nErrorCode INT NULL,
+    cErrorMessage NVARCHAR(MAX) NULL,
+    cAbhilfe NVARCHAR(MAX) NULL,
+    cVersandland NVARCHAR(255) NULL
+);
+GO
+
+IF OBJECT_ID(N'dbo.tFulfillmentAuftrag', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tFulfillmentAuftrag', N'dErstellt') IS NULL
+ALTER TABLE dbo.tFulfillmentAuftrag ADD dErstellt DATETIME NULL;
+GO
+IF OBJECT_ID(N'dbo.tFulfillmentAuftrag', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tFulfillmentAuftrag', N'cLieferprioritaet') IS NULL
+ALTER TABLE dbo.tFulfillmentAuftrag ADD cLieferprioritaet NVARCHAR(255) NULL; -- none: Standard
+GO
+IF OBJECT_ID(N'dbo.tFulfillmentAuftrag', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.tFulfillmentAuftrag', N'cFehlermeldung') IS NULL
+ALTER TABLE dbo.tFulfillmentAuftrag ADD cFehlermeldung NVARCHAR(MAX) NULL;
+GO
+
+IF OBJECT_ID(N'dbo.pf_amazon_angebot_neu', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.pf_amazon_angebot_neu', N'cConditionNote') IS NULL
+ALTER TABLE dbo.pf_amazon_angebot_neu ADD cConditionNote NVARCHAR(MAX) NULL;
+GO
+IF OBJECT_ID(N'dbo.pf_amazon_angebot_neu', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.pf_amazon_angebot_neu', N'nFulfillmentChannel') IS NULL
+ALTER TABLE dbo.pf_amazon_angebot_neu ADD nFulfillmentChannel INT NULL;
+GO
+IF OBJECT_ID(N'dbo.pf_amazon_angebot_neu', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.pf_amazon_angebot_neu', N'cShippingGroup') IS NULL
+ALTER TABLE dbo.pf_amazon_angebot_neu ADD cShippingGroup NVARCHAR(255) NULL;
+GO
