@@ -428,6 +428,74 @@ namespace QuadeDor.Tests
             }
         }
         [Test]
+        public void CYLATRO_ConnectorAbgleich_AendertBekannteKundenDerWawi_NurWennIhreMailPasst()
+        {
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":["
+                    + "{\"id\":{\"host\":12,\"endpoint\":\"c-12\"},\"customerNumber\":\"K-12\",\"lastName\":\"Lind-Berg\",\"eMail\":\" EVA@example.org \","
+                    + "\"attributes\":[{\"key\":\"Hobby\",\"value\":\"Rudern\"}]},"
+                    + "{\"id\":{\"host\":13,\"endpoint\":\"c-13\"},\"customerNumber\":\"K-13\",\"lastName\":\"Neu\",\"eMail\":\"neu@example.org\"}"
+                    + "],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    object wert = parameters.Values.FirstOrDefault();
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cName", "Nordwind", "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    // The shop's customers 12 and 13 are the Wawi's customers 8 and 9; only 8 has the mail the shop sends.
+                    if (sql.StartsWith("SELECT kKunde FROM dbo.tInetKundeShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kKunde", 12.Equals(wert) ? 8 : 9);
+                    if (sql.StartsWith("SELECT * FROM tKunde WHERE", StringComparison.Ordinal))
+                        return 8.Equals(wert)
+                            ? drariLin.Tests.FakeConnection.Row("kKunde", 8, "cKundenNr", "W-8", "cName", "Lind", "cEMail", "eva@example.org")
+                            : drariLin.Tests.FakeConnection.Row("kKunde", 9, "cKundenNr", "W-9", "cName", "Alt", "cEMail", "alt@example.org");
+                    if (sql == "SELECT TOP 0 * FROM tKunde")
+                    {
+                        var spalten = drariLin.Tests.FakeConnection.Row("kKunde", 0, "cKundenNr", "", "cName", "", "cEMail", "");
+                        spalten.Rows.Clear();
+                        return spalten;
+                    }
+                    if (sql.StartsWith("SELECT COUNT(*) FROM tKunde", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("n", 1);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    object Geschrieben(int kKunde, string spalte)
+                    {
+                        var update = fake.Statements.Single(st => st.Key.StartsWith("UPDATE tKunde SET", StringComparison.Ordinal) && kKunde.Equals(st.Value["@pk0"]));
+                        string parameter = update.Key.Split(new[] { "[" + spalte + "] = " }, StringSplitOptions.None)[1].Split(',', ' ')[0];
+                        return update.Value[parameter];
+                    }
+                    Assert.That(new[] { Geschrieben(8, "cKundenNr"), Geschrieben(8, "cName"), Geschrieben(9, "cKundenNr"), Geschrieben(9, "cName") },
+                        Is.EqualTo(new object[] { "K-12", "Lind-Berg", "W-9", "Alt" }));
+                    Assert.That(fake.Sent("EXEC Kunde.spKundenEigenesFeldCreateOrUpdate").Single().Values, Is.EqualTo(new object[] { 8, "Hobby", "Rudern", 12 }));
+                    StringAssert.Contains("Import von Kunde 'K-13' nicht durchgeführt, da der übergebene Key bereits dem Kunden 'W-9' zugeordnet ist.", sProtokoll);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[5]);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                }
+            }
+        }
+        [Test]
         public void CYLATRO_ConnectorAbgleich_MitDialog_GleichtAbWaehrendDasFensterOffenIst()
         {
             var antworten = new Queue<string>(new[]
