@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt die Bestellung mit dem Schlüssel.</summary>
+        public cylatroPf_amazon_bestellung(int kAmazonBestellung)
+            : this()
+        {
+            fillFromDB(kAmazonBestellung);
+        }
+
         public int kAmazonBestellung
         {
             get { return getInt("kAmazonBestellung"); }
