@@ -50,9 +50,20 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
                 .FirstOrDefault();
         }
 
-        /// <summary>Stores the template with its filters: a new one (key 0) gets its key.</summary>
+        /// <summary>
+        /// Stores the template with its filters: a new one (key 0) gets its key. Of a broken one (its formula not in the
+        /// catalogue) only its name and description, the rest stays as it is kept.
+        /// </summary>
         public void SaveVorlage(StatistikAuswertungsVorlage vorlage)
         {
+            if (vorlage.IsBroken)
+            {
+                DB.executeCommandSQL("UPDATE dbo.tStatistikvorlagenserialisierung SET cName = @cName, cBeschreibung = @cBeschreibung WHERE kStatistikvorlagenserialisierung = @kStatistikvorlagenserialisierung",
+                    new pelriTix("@cName", vorlage.Name), new pelriTix("@cBeschreibung", vorlage.EigeneBeschreibung ?? string.Empty),
+                    new pelriTix("@kStatistikvorlagenserialisierung", vorlage.EigeneVorlagenId));
+                return;
+            }
+
             vorlage.EigeneVorlagenId = Speichere(ErzeugeDatensatz(vorlage));
         }
 
