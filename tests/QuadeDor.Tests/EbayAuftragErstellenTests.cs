@@ -55,8 +55,10 @@ namespace QuadeDor.Tests
         public void EbayErstelleAuftragAusCheckout_MakesTheOrderOfTheCheckoutsSale_ThroughTheSalesCore_AndLinksTheSaleToIt()
         {
             WawiKernStartup.Run(0, false);
-            // Each table's columns are read from the fake again.
+            var stand = new melveFen.Tests.Verbindungsstand();
+            // Each table's columns are read from the fake again; the columns other fixtures read are put back after the test.
             var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            var vorher = new System.Collections.Hashtable(spalten);
             lock (spalten)
                 spalten.Clear();
             var fake = new FakeConnection((sql, p) =>
@@ -142,6 +144,13 @@ namespace QuadeDor.Tests
             {
                 prireTec.DB.Verbindung = verbindung;
                 DbConnectionManager.ConnectionFactory = verbindungen;
+                stand.Zuruecksetzen();
+                lock (spalten)
+                {
+                    spalten.Clear();
+                    foreach (System.Collections.DictionaryEntry eintrag in vorher)
+                        spalten[eintrag.Key] = eintrag.Value;
+                }
             }
         }
     }

@@ -69,6 +69,8 @@ namespace melveFen.Tests
         {
             var stand = new Verbindungsstand();
             var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            // The columns other fixtures read stay theirs: cleared for this test's own, put back after it.
+            var vorher = new System.Collections.Hashtable(spalten);
             lock (spalten)
                 spalten.Clear();
             var fake = new FakeConnection((sql, p) =>
@@ -143,6 +145,12 @@ namespace melveFen.Tests
                 DB.Verbindung = verbindung;
                 DbConnectionManager.ConnectionFactory = verbindungen;
                 stand.Zuruecksetzen();
+                lock (spalten)
+                {
+                    spalten.Clear();
+                    foreach (System.Collections.DictionaryEntry eintrag in vorher)
+                        spalten[eintrag.Key] = eintrag.Value;
+                }
                 _meldungen = new CYLATRO.Wawi.Windows.MessageWindowService();
                 DiContainer.Instance.LoadModules(new[] { new TestModule(this) });
             }
