@@ -46,6 +46,7 @@ public partial class MarktplatzVerwaltungForm
         {
             _dataSource = value;
             _amazonAbrechnungsdatenControl.DataSource = value?.AmazonAbrechnungsdaten;
+            _amazonAbgleichAngebote.DataSource = value?.AmazonAbgleichAngebote;
             _amazonBestellverwaltungControl.DataSource = value?.AmazonBestellverwaltung;
             _amazonMultiChannelAuftraegeControl.DataSource = value?.AmazonMultiChannelAuftraege;
             _amazonAbgleichBestellungenControl.DataSource = value?.AmazonAbgleichBestellungen;
@@ -70,6 +71,8 @@ public partial class MarktplatzVerwaltungForm
             _iduBeleguploadControl.DataSource = value?.AmazonIduBeleguploadDatasource;
             _onlineshopFehlerhafteBestellungenControl.DataSource = value?.OnlineShopFehlerhafteBestellungen;
             _onlineshopKundeControl.DataSource = value?.OnlineshopKunden;
+            _scxAngeboteControl.DataSource = value?.ScxDatasource.ScxAngebote;
+            _scxWichtigeEreignisseControl.DataSource = value?.ScxDatasource.ScxWichtigeEreignisse;
         }
     }
 
