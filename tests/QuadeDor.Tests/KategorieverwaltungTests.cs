@@ -35,7 +35,6 @@ namespace QuadeDor.Tests
             });
         }
 
-        /// <summary>Hands the open dialog to <paramref name="pruefen"/> once and cancels it.</summary>
         /// <summary>
         /// The columns of the category tables (SELECT TOP 0 * FROM …): the record layer keeps them for the whole run, so
         /// every test that writes these tables answers with the same.
@@ -53,6 +52,7 @@ namespace QuadeDor.Tests
             return spalten;
         }
 
+        /// <summary>Hands the open dialog to <paramref name="pruefen"/> once and cancels it.</summary>
         private static EventHandler PruefenUndAbbrechen(Action<Form> pruefen)
         {
             return (sender, e) =>

@@ -249,12 +249,12 @@ namespace QuadeDor.Tests
             CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
             var datei = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".mgv");
             System.Runtime.ExceptionServices.ExceptionDispatchInfo fehler = null;
+            var offen = new Timer { Interval = 100 };
             try
             {
                 IntPtr hWnd = IntPtr.Zero;
                 new CQuadeDor().CYLATRO_Statistikverwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd);
                 var form = (GlobaleStatistikverwaltungForm)Control.FromHandle(hWnd);
-                var offen = new Timer { Interval = 100 };
                 offen.Tick += (sender, e) =>
                 {
                     offen.Stop();
@@ -276,7 +276,6 @@ namespace QuadeDor.Tests
 
                 ((SimpleAction)form.VorlageVerwaltungAction).Fire();
 
-                offen.Dispose();
                 fehler?.Throw();
                 // The picker shows the manager's changes: the imported template in its new folder.
                 ((ElementAction<CYLATRO.Statistik.Oeffentlich.Baukaesten.Module.BausteinAuswertungsModul>)form.SelektiertesModulChangedAction)
@@ -285,6 +284,7 @@ namespace QuadeDor.Tests
             }
             finally
             {
+                offen.Dispose();
                 CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
                 prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
                 System.IO.File.Delete(datei);

@@ -56,10 +56,21 @@ namespace melveFen.Tests
 
         private Verbindungsstand _stand;
 
+        /// <summary>The record layer's columns per table as the fixtures before found them: this fake answers every table with its own.</summary>
+        private System.Collections.Hashtable _spaltenVorher;
+
+        private static System.Collections.IDictionary SpaltenJeTabelle =>
+            (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+
         [SetUp]
         public void SetUp()
         {
             _stand = new Verbindungsstand();
+            lock (SpaltenJeTabelle)
+            {
+                _spaltenVorher = new System.Collections.Hashtable(SpaltenJeTabelle);
+                SpaltenJeTabelle.Clear();
+            }
             _adressland = null;
             _ordner = Path.Combine(Path.GetTempPath(), "auftragsimport-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_ordner);
@@ -127,6 +138,12 @@ namespace melveFen.Tests
         {
             DB.Verbindung = DB.ConnectionFactory;
             _stand.Zuruecksetzen();
+            lock (SpaltenJeTabelle)
+            {
+                SpaltenJeTabelle.Clear();
+                foreach (System.Collections.DictionaryEntry eintrag in _spaltenVorher)
+                    SpaltenJeTabelle[eintrag.Key] = eintrag.Value;
+            }
             Directory.Delete(_ordner, true);
             // The program's own message windows again for the fixtures after this one (the core starts only once).
             _meldungen = new CYLATRO.Wawi.Windows.MessageWindowService();

@@ -84,12 +84,22 @@ namespace melveFen.Tests
             WawiKernStartup.Run(0, false);
             _connection = new FakeConnection(Antwort);
             DB.Verbindung = () => _connection;
+            VergissSpalten();
         }
 
         [TearDown]
         public void Trennen()
         {
             DB.Verbindung = DB.ConnectionFactory;
+            VergissSpalten();
+        }
+
+        /// <summary>The record layer reads a table's columns once; the order positions here have columns of their own.</summary>
+        private static void VergissSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                spalten.Remove("Verkauf.tAuftragPosition");
         }
 
         private static DataTable Antwort(string sql, IDictionary<string, object> parameter)
