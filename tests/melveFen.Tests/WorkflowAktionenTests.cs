@@ -53,6 +53,11 @@ namespace melveFen.Tests
         /// <summary>The user's own event that the customer history workflows are stored for.</summary>
         private const int Historie = 605;
 
+        /// <summary>The user's own event that the custom action workflows are stored for, and their stored action.</summary>
+        private const int Eigene = 606;
+
+        private static string _eigeneAktion;
+
         private static readonly string AuftraegePfad = new WorkflowEigenschaftList
         {
             new WorkflowEigenschaft(nameof(Sammlung.Auftraege), typeof(Sammlung).FullName),
@@ -109,6 +114,19 @@ namespace melveFen.Tests
             if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 21)
                 return FakeConnection.Row("kWorkflowAktion", 22, "kWorkflow", 21, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
                     new cylatroAktionHistorie { Text = "Auftrag {{ Vorgang.cAuftragsNr }} geprüft", UseDotLiquidText = true }));
+            // The database's custom action "Markieren" (its procedure CustomWorkflows.Markieren): the order's key, then a text.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == Eigene)
+                return FakeConnection.Row("kWorkflow", 23, "cName", "Eigene", "nObjekt", 6, "nEvent", Eigene, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 23)
+                return FakeConnection.Row("kWorkflowAktion", 24, "kWorkflow", 23, "nPos", 1, "cAktion", _eigeneAktion);
+            if (sql.Contains("FROM [CustomWorkflows].[vCustomAction]"))
+                return FakeConnection.Row("cName", "Markieren", "cDisplayName", "Markieren", "cDescription", "", "nObjekt", 6, "cVersionCode", "", "object_id", 1);
+            if (sql.Contains("FROM [CustomWorkflows].[vCustomActionParameter]"))
+            {
+                var zeilen = FakeConnection.Row("cActionName", "Markieren", "nPos", 1, "cName", "kAuftrag", "cDataType", "int", "cDisplayName", "Auftrag", "cDescription", "", "cParameterName", "@kAuftrag", "cUserType", "");
+                zeilen.Rows.Add("Markieren", 2, "cText", "nvarchar", "Text", "", "@cText", "");
+                return zeilen;
+            }
             if (sql.StartsWith("SELECT * FROM tKunde"))
                 return FakeConnection.Row("kKunde", parameter["@pk0"]);
             if (sql.StartsWith("INSERT INTO [dbo].[tHistorie]"))
@@ -373,6 +391,36 @@ namespace melveFen.Tests
             var eintrag = _connection.Sent("INSERT INTO [dbo].[tHistorie]").Single();
             Assert.That(new[] { eintrag["kKunde"], eintrag["kAuftrag"], eintrag["kKey"], eintrag["cValue1"], eintrag["cValue2"] },
                 Is.EqualTo(new object[] { 7, 42, 42, "Auftrag EN geprüft", "Auftrag" }));
+            Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void CustomWorkflow_RunsTheProcedureOfTheStoredCustomAction_WithTheOrdersKeyAndTheRenderedText()
+        {
+            var stand = new Verbindungsstand();
+            var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            DB.conString = "Data Source=fake;Initial Catalog=eazybusiness";
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString(DB.conString));
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => _connection;
+            try
+            {
+                melveFen.Workflows.CustomWorkflows.CustomActionRepository.ResetCache();
+                var aktion = new cylatroAktionCustomWorkflow { ActionName = "Markieren" };
+                aktion.ActionParameter[2].Value = "{{ Vorgang.cAuftragsNr }}";
+                aktion.ActionParameter[2].UseDotLiquid = true;
+                _eigeneAktion = new WorkflowActionFactory().SerializeAktion(aktion);
+
+                new CustomWorkflowService(WorkflowObjectId.Auftrag).ExecuteCustomWorkflow(Eigene, new[] { 42 });
+                CppHooks.Instance.ValidateClosing();
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                stand.Zuruecksetzen();
+            }
+
+            var aufruf = _connection.Sent("CustomWorkflows.Markieren").Single();
+            Assert.That(new[] { aufruf["@kAuftrag"], aufruf["@cText"] }, Is.EqualTo(new object[] { 42, "EN" }));
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
         }
 

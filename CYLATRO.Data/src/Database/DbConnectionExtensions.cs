@@ -84,6 +84,35 @@ namespace CYLATRO.Database
         }
 
         /// <summary>
+        /// Runs the stored procedure <paramref name="procedureName"/> with the named values <paramref name="parameters"/>
+        /// (null as DBNull) on any connection (also the old core's <c>System.Data.SqlClient</c> one); the number of rows changed.
+        /// </summary>
+        public static int ExecuteStoredProcedure(this IDbConnection connection, string procedureName, IEnumerable<IDbValue> parameters)
+        {
+            // Another client's connection runs it through a SqlConnection of its own, closed again here.
+            using (var databaseConnection = new DatabaseConnection(connection, !(connection is SqlConnection)))
+            using (IDbCommand command = databaseConnection.CreateCommand())
+            {
+                command.CommandText = procedureName;
+                command.CommandType = CommandType.StoredProcedure;
+                foreach (IDbValue value in parameters)
+                {
+                    IDbDataParameter parameter = command.CreateParameter();
+                    parameter.ParameterName = value.ParameterName;
+                    parameter.Value = value.Value ?? DBNull.Value;
+                    if (value.DbType.HasValue)
+                    {
+                        parameter.DbType = value.DbType.Value;
+                    }
+
+                    command.Parameters.Add(parameter);
+                }
+
+                return command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// Runs <paramref name="sql"/> with <paramref name="parameters"/> (an object or <see cref="SqlParameter"/>s); the
         /// number of rows changed.
         /// </summary>

@@ -32,7 +32,8 @@ namespace CYLATRO.Database
             }
 
             Properties = type.GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && p.GetCustomAttribute<NotMappedAttribute>() == null)
+                .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && p.GetCustomAttribute<NotMappedAttribute>() == null
+                            && p.GetCustomAttribute<Annotations.RelationAttribute>() == null)
                 .Where(p => entityType == null || !p.DeclaringType.IsSubclassOf(entityType) || p.GetCustomAttribute<ColumnAttribute>() != null
                             || p.GetMethod.GetBaseDefinition().DeclaringType != p.GetMethod.DeclaringType)
                 .ToArray();

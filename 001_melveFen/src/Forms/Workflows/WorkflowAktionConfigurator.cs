@@ -32,6 +32,9 @@ public class WorkflowAktionConfigurator : UserControl
     /// <summary>The labels of the rows, by the name of their control.</summary>
     protected readonly Dictionary<string, Label> _labels = new Dictionary<string, Label>();
 
+    /// <summary>The date fields by name.</summary>
+    protected readonly Dictionary<string, DateTimePicker> _dateTimePickers = new Dictionary<string, DateTimePicker>();
+
     /// <summary>The text fields of the template settings, by their name.</summary>
     protected readonly Dictionary<string, TextBox> _textBoxen = new Dictionary<string, TextBox>();
 
@@ -99,6 +102,16 @@ public class WorkflowAktionConfigurator : UserControl
         _checkBoxes[name] = checkBox;
         AddRow(labeltext, checkBox);
         Bind(aktionProperty, configuratorProperty, handler => checkBox.CheckedChanged += handler);
+    }
+
+    /// <summary>A date and time field for the action's date property.</summary>
+    protected void BindDateTimePicker(string name, string labeltext, Expression<Func<DateTime>> aktionProperty,
+        Expression<Func<DateTime>> configuratorProperty)
+    {
+        var dateTimePicker = new DateTimePicker { Name = name, Format = DateTimePickerFormat.Custom, CustomFormat = "dd.MM.yyyy HH:mm", Dock = DockStyle.Fill };
+        _dateTimePickers[name] = dateTimePicker;
+        AddRow(labeltext, dateTimePicker);
+        Bind(aktionProperty, configuratorProperty, handler => dateTimePicker.ValueChanged += handler);
     }
 
     /// <summary>

@@ -92,7 +92,10 @@ public class WorkflowVerwaltung : Form
         CancelButton = abbrechen;
 
         _neueAktionTyp.DisplayMember = nameof(AktionsTyp.Name);
+        // A custom action is one of the database's procedures (CustomWorkflows.vCustomAction): without one chosen it
+        // has nothing to run, so its bare class is not offered; stored ones are shown and run.
         _neueAktionTyp.DataSource = WorkflowActionFactory.AktionsTypen
+            .Where(typ => typ != typeof(cylatroAktionCustomWorkflow))
             .Select(typ => new AktionsTyp(typ))
             .OrderBy(typ => typ.Name, StringComparer.CurrentCulture)
             .ToList();

@@ -28,6 +28,9 @@ public abstract class cylatroAktion : INotifyPropertyChanged, IHasServiceLocator
     [IgnoreDataMember]
     private IWorkflowServiceLocator _serviceLocator;
 
+    [IgnoreDataMember]
+    private string _displayName;
+
     /// <summary>The record of the action (tWorkflowAktion), which names its workflow.</summary>
     [IgnoreDataMember]
     public evneRelaktion WorkflowAktion { get; set; } = new evneRelaktion();
@@ -44,6 +47,17 @@ public abstract class cylatroAktion : INotifyPropertyChanged, IHasServiceLocator
 
     /// <summary>Renders the action's templates against the object of the event.</summary>
     internal WorkflowRenderer Renderer => _renderer ??= new WorkflowRenderer();
+
+    /// <summary>
+    /// The action's name as the workflow editor shows it: its class's display name, unless the action names itself (a
+    /// custom action by its procedure's).
+    /// </summary>
+    [IgnoreDataMember]
+    public string DisplayName
+    {
+        get => _displayName ?? GetType().GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ?? GetType().Name;
+        set => _displayName = value;
+    }
 
     /// <summary>Whether the engine may run the action in the background; an action that must run at once says no.</summary>
     public virtual bool IsAsyncAllowed => true;

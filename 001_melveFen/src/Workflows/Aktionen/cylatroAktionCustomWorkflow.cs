@@ -14,13 +14,11 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq.Expressions;
 using melveFen.Workflows.Aktionen;
-using melveFen.Workflows.Core.Constants;
 using melveFen.Workflows.CustomWorkflows;
 using melveFen.Workflows.CustomWorkflows.Models;
-using melveFen.Workflows.Jobs;
 using melveFen.Workflows.Konfiguration;
 using CYLATRO.Database;
-using Microsoft.Data.SqlClient;
+using System.Data.SqlClient;
 
 namespace melveFen.Workflows.Aktionen
 {

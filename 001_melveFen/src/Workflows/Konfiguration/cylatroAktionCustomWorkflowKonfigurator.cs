@@ -10,7 +10,7 @@ using prireTec.classes.solsaTec;
 
 namespace melveFen.Workflows.Konfiguration
 {
-    public class cylatroAktionCustomWorkflowKonfigurator : Forms.Workflows.WorkflowAktionConfigurator
+    public class cylatroAktionCustomWorkflowKonfigurator : melveFen.Forms.Workflows.WorkflowAktionConfigurator
     {
         protected override void initializeBindings()
         {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using CYLATRO.Data.Contracts.TransferObjects.Workflow;
 using CYLATRO.Shared.Obfuscation;
+using lanvaFen;
 using Newtonsoft.Json;
 
 namespace melveFen.Workflows.CustomWorkflows.Models;
