@@ -394,8 +394,8 @@ namespace melveFen.Tests
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
         }
 
-        [Test]
-        public void CustomWorkflow_RunsTheProcedureOfTheStoredCustomAction_WithTheOrdersKeyAndTheRenderedText()
+        /// <summary>Runs the test's steps with the data layer's connections (the custom actions' repository, the procedures) on the fake.</summary>
+        private void MitDatenbank(Action schritte)
         {
             var stand = new Verbindungsstand();
             var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
@@ -405,6 +405,20 @@ namespace melveFen.Tests
             try
             {
                 melveFen.Workflows.CustomWorkflows.CustomActionRepository.ResetCache();
+                schritte();
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                stand.Zuruecksetzen();
+            }
+        }
+
+        [Test]
+        public void CustomWorkflow_RunsTheProcedureOfTheStoredCustomAction_WithTheOrdersKeyAndTheRenderedText()
+        {
+            MitDatenbank(() =>
+            {
                 var aktion = new cylatroAktionCustomWorkflow { ActionName = "Markieren" };
                 aktion.ActionParameter[2].Value = "{{ Vorgang.cAuftragsNr }}";
                 aktion.ActionParameter[2].UseDotLiquid = true;
@@ -412,16 +426,31 @@ namespace melveFen.Tests
 
                 new CustomWorkflowService(WorkflowObjectId.Auftrag).ExecuteCustomWorkflow(Eigene, new[] { 42 });
                 CppHooks.Instance.ValidateClosing();
-            }
-            finally
-            {
-                CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
-                stand.Zuruecksetzen();
-            }
+            });
 
             var aufruf = _connection.Sent("CustomWorkflows.Markieren").Single();
             Assert.That(new[] { aufruf["@kAuftrag"], aufruf["@cText"] }, Is.EqualTo(new object[] { 42, "EN" }));
             Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+        }
+
+        [Test]
+        public void CustomWorkflowKonfigurator_ShowsARowForEachParameterButTheObjectsKey_AndWritesTheTextBack()
+        {
+            MitDatenbank(() =>
+            {
+                var aktion = new cylatroAktionCustomWorkflow { ActionName = "Markieren" };
+                aktion.ActionParameter[2].Value = "erledigt";
+                using (var konfigurator = new cylatroAktionCustomWorkflowKonfigurator(new evneRel { nObjekt = 6 }, aktion))
+                {
+                    Assert.That(konfigurator.Controls.Find("IntParameter1", true), Is.Empty);
+                    Assert.That(konfigurator.StringParameter2, Is.EqualTo("erledigt"));
+
+                    konfigurator.StringParameter2 = "geprüft";
+                }
+
+                Assert.That(aktion.ActionParameter[2].Value, Is.EqualTo("geprüft"));
+                Assert.That(aktion.ToString(), Is.EqualTo("Text: geprüft"));
+            });
         }
 
         [Test]
