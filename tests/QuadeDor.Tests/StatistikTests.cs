@@ -217,6 +217,8 @@ namespace QuadeDor.Tests
             // The folders (the top folder 0 and "Verkauf") and the stored template, as the database keeps them while the manager writes.
             var ordner = new List<object[]> { new object[] { 0, 0, "Eigene Vorlagen" }, new object[] { 4, 0, "Verkauf" } };
             var vorlagen = new List<object[]> { new object[] { 9, 1002, 4, "Umsatz je Firma", "", "Monat", "Firma", "LetzterMonat", "Firma=+2" } };
+            // A broken template at the top: its formula 9999 is in no catalogue.
+            var kaputt = new[] { new object[] { 8, 9999, 0, "Alt", "", "", "", "", "" } };
             var fake = new drariLin.Tests.FakeConnection((sql, p) =>
             {
                 if (sql.Contains("tRechte"))
@@ -238,10 +240,10 @@ namespace QuadeDor.Tests
                         p["@cSpaltennameSeries"], p["@cZeitraum"], p["@cFilter"] });
                     return drariLin.Tests.FakeConnection.Row("k", 10);
                 }
-                if (!sql.StartsWith("SELECT kStatistikvorlagenserialisierung", StringComparison.Ordinal) || sql.Contains("NOT IN"))
+                if (!sql.StartsWith("SELECT kStatistikvorlagenserialisierung", StringComparison.Ordinal))
                     return null;
                 return Tabelle(new[] { "kStatistikvorlagenserialisierung", "kStatistikAuswertungstyp", "kStatistikBenutzerordner", "cName", "cBeschreibung", "cSpaltennameX",
-                    "cSpaltennameSeries", "cZeitraum", "cFilter" }, vorlagen.Where(v => !p.ContainsKey("@kStatistikvorlagenserialisierung") || v[0].Equals(p["@kStatistikvorlagenserialisierung"])));
+                    "cSpaltennameSeries", "cZeitraum", "cFilter" }, sql.Contains("NOT IN") ? kaputt : vorlagen.Where(v => !p.ContainsKey("@kStatistikvorlagenserialisierung") || v[0].Equals(p["@kStatistikvorlagenserialisierung"])));
             });
             prireTec.DB.Verbindung = () => fake;
             // The manager asks the mobile app's statistics on the old core's connection, which the data layer opens through its factory.
@@ -291,7 +293,10 @@ namespace QuadeDor.Tests
             }
         }
 
-        /// <summary>In the template manager: a new folder "Archiv" at the top, the template moved there, exported, deleted and imported back.</summary>
+        /// <summary>
+        /// In the template manager: the broken template's description changed, a new folder "Archiv" at the top, the template
+        /// moved there, exported, deleted and imported back.
+        /// </summary>
         private static void Verwalte(Form verwaltung, drariLin.Tests.FakeConnection fake, string datei)
         {
             var baum = Alle(verwaltung).OfType<TreeView>().Single();
@@ -317,8 +322,17 @@ namespace QuadeDor.Tests
                     dialog.DialogResult = DialogResult.Yes;
             };
 
-            // A new folder at the top, chosen afterwards.
+            // The broken template's description, saved after the question when the box is left: only its name and description.
             baum.SelectedNode = knoten("Eigene Vorlagen");
+            liste.Items.Cast<ListViewItem>().Single(i => i.Text == "Alt").Selected = true;
+            var beschreibung = Alle(verwaltung).OfType<TextBox>().Single(t => t.Multiline);
+            beschreibung.Text = "aus der alten Statistik";
+            Assert.That(LagerEinsprungTests.SchliesseDialoge(() => typeof(Control).GetMethod("OnLeave", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(beschreibung, new object[] { EventArgs.Empty }), ok),
+                Is.EqualTo(new[] { "MessageBoxForm" }));
+            var beschrieben = fake.Sent("UPDATE dbo.tStatistikvorlagenserialisierung SET ").Single();
+            Assert.That(beschrieben.Values, Is.EqualTo(new object[] { "Alt", "aus der alten Statistik", 8 }));
+
+            // A new folder at the top, chosen afterwards.
             Assert.That(LagerEinsprungTests.SchliesseDialoge(() => klicke("Ordner_Neu"), ok), Is.EqualTo(new[] { "InputBoxForm" }));
             Assert.That(fake.Sent("INSERT INTO dbo.tStatistikbenutzerordner").Single().Values, Is.EquivalentTo(new object[] { 0, "Archiv" }));
             Assert.That((baum.SelectedNode.Text, baum.SelectedNode.Parent.Text), Is.EqualTo(("Archiv", "Eigene Vorlagen")));
