@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using CYLATRO.Database;
+using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.Forms;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
 using NUnit.Framework;
 using prireTec;
@@ -18,7 +19,7 @@ namespace melveFen.Tests
     public class AmazonAbgleichBestellungenTests
     {
         [Test]
-        public void MarktplatzVerwaltungDatasource_LoadsTheOrdersWithAnUnsentShipmentOrCancellationWhenShown_AndNarrowsThemByAccountAndSearch()
+        public void MarktplatzVerwaltungDatasource_LoadsTheOrdersWithAnUnsentShipmentOrCancellationWhenShown_NarrowsThemByAccountAndSearch_AndTheFilterBarClearsThem()
         {
             var fake = new FakeConnection((sql, parameter) => sql.StartsWith("SELECT Bestellungen.*", StringComparison.Ordinal)
                 ? FakeConnection.Row("Id", 7, "AmazonBestellungId", 7, "OrderId", "302-1", "Name", "haendler-de", "ItemPromotionDiscount", 1.5m)
@@ -54,6 +55,20 @@ namespace melveFen.Tests
                 Assert.That(abfrage.Key, Does.EndWith(" WHERE Bestellungen.Name = @AmazonUser AND (Bestellungen.OrderId LIKE @Suche OR Bestellungen.BuyerName LIKE @Suche"
                     + " OR Bestellungen.RecipientName LIKE @Suche) ORDER BY Bestellungen.PurchaseDate DESC"));
                 Assert.That(new[] { abfrage.Value["AmazonUser"], abfrage.Value["Suche"] }, Is.EqualTo(new[] { "haendler-de", "%302%" }));
+
+                // The filter bar's clear button drops account and search, and the list loads every order to update again.
+                using (var form = new System.Windows.Forms.Form())
+                {
+                    var filterBar = new AmazonAbgleichBestellungenFilterControl { DataSource = bestellungen.Filter };
+                    form.Controls.Add(filterBar);
+                    form.Show();
+                    var leeren = (System.Windows.Forms.Button)typeof(AmazonAbgleichBestellungenFilterControl)
+                        .GetField("buttonClear", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(filterBar);
+                    leeren.PerformClick();
+                }
+                Assert.That((bestellungen.Filter.AmazonUserForBinding, bestellungen.Filter.BestellNrEtc), Is.EqualTo(((object)null, (string)null)));
+                bestellungen.GetData().ToList();
+                Assert.That(fake.Statements.Last().Key, Does.EndWith(") AS Bestellungen ORDER BY Bestellungen.PurchaseDate DESC"));
             }
             finally
             {

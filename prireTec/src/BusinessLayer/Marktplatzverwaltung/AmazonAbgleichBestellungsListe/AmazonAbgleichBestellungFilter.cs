@@ -40,6 +40,22 @@ namespace prireTec.BusinessLayer.Marktplatzverwaltung.AmazonAbgleichBestellungsL
             set => SetField(ref _sorting, value);
         }
 
+        /// <summary>Clears the criteria (the filter bar's clear button): every order to update again.</summary>
+        public void ClearFilter()
+        {
+            Suspended = true;
+            try
+            {
+                AmazonUserForBinding = null;
+                BestellNrEtc = null;
+            }
+            finally
+            {
+                Suspended = false;
+            }
+            OnSearch();
+        }
+
         /// <summary>Loads the list again with the same criteria.</summary>
         public void Refresh()
         {

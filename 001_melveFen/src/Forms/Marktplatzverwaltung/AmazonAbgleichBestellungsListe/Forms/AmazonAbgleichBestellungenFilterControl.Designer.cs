@@ -8,7 +8,6 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.For
 
 	using CYLATRO.Wawi.Contracts;
 
-	[System.ComponentModel.ToolboxItem(false)]
 	public partial class AmazonAbgleichBestellungenFilterControl : CYLATRO.Wawi.Contracts.ILocalizable
 	{
 		private talteNor.Binding.ObjectBinder<melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.Forms.AmazonAbgleichBestellungenFilterControl, prireTec.BusinessLayer.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.AmazonAbgleichBestellungFilter> _ObjectBinder;
