@@ -16,6 +16,15 @@ namespace QuadeDor.Tests
     [TestFixture]
     public class ConnectorTests
     {
+        /// <summary>The login state that the entry points' SetupConnection changes, put back after each test.</summary>
+        private melveFen.Tests.Verbindungsstand _stand;
+
+        [SetUp]
+        public void SetUp() => _stand = new melveFen.Tests.Verbindungsstand();
+
+        [TearDown]
+        public void TearDown() => _stand.Zuruecksetzen();
+
         [Test]
         public void CYLATRO_ConnectorInit_NenntDenShoptypDesConnectors_UndSeineAblehnungAlsFehler()
         {

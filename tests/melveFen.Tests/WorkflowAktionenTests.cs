@@ -419,6 +419,8 @@ namespace melveFen.Tests
             }
             finally
             {
+                // The custom actions this fake named are not kept for the fixtures after this one.
+                melveFen.Workflows.CustomWorkflows.CustomActionRepository.ResetCache();
                 CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
                 stand.Zuruecksetzen();
             }
