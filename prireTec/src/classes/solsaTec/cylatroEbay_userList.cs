@@ -18,5 +18,13 @@ namespace prireTec.classes.solsaTec
             lUser.fillListFromDB("SELECT * FROM ebay_user WHERE kFirma = @kFirma", true, new pelriTix("@kFirma", oFirma.kFirma));
             return lUser;
         }
+
+        /// <summary>Die ersten <paramref name="nAnzahl"/> eBay-Konten.</summary>
+        public static cylatroEbay_userList FindFirst(int nAnzahl)
+        {
+            var lUser = new cylatroEbay_userList();
+            lUser.fillListFromDB("SELECT TOP (@nAnzahl) * FROM ebay_user ORDER BY kEbayUser", true, new pelriTix("@nAnzahl", nAnzahl));
+            return lUser;
+        }
     }
 }
