@@ -58,6 +58,11 @@ namespace melveFen.Tests
 
         private static string _eigeneAktion;
 
+        /// <summary>The user's own event that the customers' online shop workflows are stored for, and the shop's connector.</summary>
+        private const int ShopSenden = 607;
+
+        private static string _connectorAdresse;
+
         private static readonly string AuftraegePfad = new WorkflowEigenschaftList
         {
             new WorkflowEigenschaft(nameof(Sammlung.Auftraege), typeof(Sammlung).FullName),
@@ -127,6 +132,14 @@ namespace melveFen.Tests
                 zeilen.Rows.Add("Markieren", 2, "cText", "nvarchar", "Text", "", "@cText", "");
                 return zeilen;
             }
+            // Customer 23's workflow sends him to shop 4, whose connector answers on this machine.
+            if (sql.StartsWith("SELECT * FROM tWorkflow WHERE nObjekt") && (int)parameter["@nEvent"] == ShopSenden)
+                return FakeConnection.Row("kWorkflow", 25, "cName", "Shop", "nObjekt", 5, "nEvent", ShopSenden, "nPos", 1);
+            if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 25)
+                return FakeConnection.Row("kWorkflowAktion", 26, "kWorkflow", 25, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
+                    new cylatroAktionKundeShopAktiv { ShopKey = 4, WaitForProcess = true }));
+            if (sql.StartsWith("SELECT * FROM tShop"))
+                return FakeConnection.Row("kShop", 4, "cName", "Connector-Shop", "cServerWeb", _connectorAdresse, "cPasswortWeb", "shoptoken");
             if (sql.StartsWith("SELECT * FROM tKunde"))
                 return FakeConnection.Row("kKunde", parameter["@pk0"]);
             if (sql.StartsWith("INSERT INTO [dbo].[tHistorie]"))
@@ -451,6 +464,38 @@ namespace melveFen.Tests
                 Assert.That(aktion.ActionParameter[2].Value, Is.EqualTo("geprüft"));
                 Assert.That(aktion.ToString(), Is.EqualTo("Text: geprüft"));
             });
+        }
+
+        [Test]
+        public void KundeShopAktiv_SendsTheCustomerOfTheWorkflowToTheShopsConnector()
+        {
+            using (var connector = new AmazonDienst("{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}"))
+            {
+                _connectorAdresse = connector.Adresse;
+
+                new CustomWorkflowService(WorkflowObjectId.Kunde).ExecuteCustomWorkflow(ShopSenden, new[] { 23 });
+                CppHooks.Instance.ValidateClosing();
+
+                StringAssert.Contains("\"method\":\"customer.push\"", connector.Anfragen.Last());
+                StringAssert.Contains("\"id\":{\"host\":23}", connector.Anfragen.Last());
+                Assert.That(_connection.Inserted("tWorkflowLog", "nTyp"), Is.Not.EqualTo(3));
+            }
+        }
+
+        [Test]
+        public void KundeShopAktivKonfigurator_OffersTheConnectorAndEbayShops_AndWritesTheChosenOneBack()
+        {
+            var aktion = new cylatroAktionKundeShopAktiv();
+            using (var konfigurator = new cylatroAktionKundeShopAktivKonfigurator(new evneRel { nObjekt = 5 }, aktion))
+            {
+                var shops = (System.Windows.Forms.ComboBox)konfigurator.Controls.Find("ShopKey", true).Single();
+                Assert.That(_connection.Sent("SELECT * FROM tShop WHERE nTyp").Select(p => p["@nTyp"]), Is.EqualTo(new object[] { 0, 1 }));
+                Assert.That(shops.Items.Count, Is.EqualTo(3));
+
+                shops.SelectedIndex = 1;
+            }
+
+            Assert.That(aktion.ShopKey, Is.EqualTo(4));
         }
 
         [Test]

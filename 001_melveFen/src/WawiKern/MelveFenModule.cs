@@ -120,6 +120,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IVerkaufWorkflowsService, VerkaufWorkflowsService>();
             // The customer history that the workflow action "Historieneintrag schreiben" writes.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.IKundeHistorieService, KundeHistorieService>();
+            // The online shops that the workflow action "An Onlineshop senden" sends customers to, through their connectors.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Sync.Contracts.ApplicationServices.ISyncService, melveFen.Classes.Sync.KundeShopSyncService>();
             typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, CoreConnector.FulfillmentCoreConnector>();
             typeRegistrar.RegisterTypeInstance<ILoggingService, LoggingService>();
             typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();

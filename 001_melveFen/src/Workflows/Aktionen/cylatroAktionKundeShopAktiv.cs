@@ -1,3 +1,4 @@
+using melveFen.Classes.plattformen.calls.CallHelperServices.ExecuteCall;
 using melveFen.Workflows.Core;
 using melveFen.Workflows.Core.Interfaces;
 using prireTec;
@@ -73,7 +74,7 @@ namespace melveFen.Workflows.Aktionen
             {
                 try
                 {
-                    AsyncExtensions.RunSync(() =>
+                    AsyncHelpers.RunSync(() =>
                     {
                         return syncService.SendKundeAsync(key, kShop);
                     });

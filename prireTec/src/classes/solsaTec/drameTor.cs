@@ -3,7 +3,7 @@ namespace prireTec.classes.solsaTec
     /// <summary>
     /// Ein Datensatz aus tShop.
     /// </summary>
-    public partial class drameTor : cylatroObject
+    public partial class drameTor : drameTorBase
     {
         public drameTor()
             : base("tShop", "kShop")

@@ -14,6 +14,14 @@ namespace prireTec.classes.solsaTec
             return lListe;
         }
 
+        /// <summary>Die Shops der Art.</summary>
+        public static drameTorList FindByTyp(drameTorBase.Typ eTyp)
+        {
+            var lListe = new drameTorList();
+            lListe.fillListFromDB("SELECT * FROM tShop WHERE nTyp = @nTyp", true, new pelriTix("@nTyp", (int)eTyp));
+            return lListe;
+        }
+
         /// <summary>
         /// Alle Shops mit ihrem Namen als keyName, "Y" in aktiv für einen aktiven Shop und "Y" in VisExist, wenn
         /// für die Kategorie im Shop eine Sichtbarkeit hinterlegt ist.
