@@ -148,7 +148,7 @@ namespace melveFen.Tests
             if (sql.StartsWith("SELECT * FROM tWorkflowAktion WHERE kWorkflow") && (int)parameter["@kWorkflow"] == 25)
                 return FakeConnection.Row("kWorkflowAktion", 26, "kWorkflow", 25, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
                     new cylatroAktionKundeShopAktiv { ShopKey = 4, WaitForProcess = true }));
-            if (sql.StartsWith("SELECT * FROM tShop"))
+            if (sql.StartsWith("SELECT * FROM tShop") && (!parameter.ContainsKey("@pk0") || Equals(parameter["@pk0"], 4)))
                 return FakeConnection.Row("kShop", 4, "cName", "Connector-Shop", "cServerWeb", _connectorAdresse, "cPasswortWeb", "shoptoken");
             if (sql.StartsWith("SELECT * FROM tKunde"))
                 return FakeConnection.Row("kKunde", parameter["@pk0"]);
