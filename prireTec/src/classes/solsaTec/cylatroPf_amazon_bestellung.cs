@@ -17,6 +17,16 @@ namespace prireTec.classes.solsaTec
             fillFromDB(kAmazonBestellung);
         }
 
+        /// <summary>
+        /// Setzt die Amazon-Bestellung auf versandt gemeldet (<see cref="utils.AmazonOrderStatus.WaitingForPayment"/>), wie der
+        /// Versandinfo-Sender (LieferscheinVersandinfoSenden) es nach dem Versand einer ihrer Positionen tut.
+        /// </summary>
+        public static void setzeAufVersendet(int kAmazonBestellung)
+        {
+            DB.executeCommandSQL("UPDATE pf_amazon_bestellung SET nStatus = @nStatus WHERE kAmazonBestellung = @kAmazonBestellung",
+                new pelriTix("@nStatus", (int)utils.AmazonOrderStatus.WaitingForPayment), new pelriTix("@kAmazonBestellung", kAmazonBestellung));
+        }
+
         public int kAmazonBestellung
         {
             get { return getInt("kAmazonBestellung"); }

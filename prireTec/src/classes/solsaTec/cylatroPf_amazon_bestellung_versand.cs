@@ -11,6 +11,36 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>
+        /// Der Versand einer Menge der Amazon-Position eines Auftrags mit dem Paket des Lieferscheins, wie der Versandinfo-Sender
+        /// (LieferscheinVersandinfoSenden) ihn anlegt: Versender und Sendungsnummer des Pakets, sein Datum als Versanddatum; ohne
+        /// Versendercode keine Sendungsnummer, ein Name nur mit dem Code "Other".
+        /// </summary>
+        public cylatroPf_amazon_bestellung_versand(cylatroLieferschein oLieferschein, cylatroBestellpos oBestellpos, cylatroVersand oVersand, int nAnzahl)
+            : this()
+        {
+            kAmazonBestellungPos = oBestellpos.kAmazonBestellungPos;
+            kLieferschein = oLieferschein.kLieferschein;
+            kBenutzer = DB.kAngemeldeterBenutzer;
+            if (oVersand.kLogistik > 0)
+            {
+                var oLogistik = new cylatroLogistik();
+                oLogistik.fillFromDB(oVersand.kLogistik);
+                cCarrierCode = oLogistik.cAmazonCC;
+                cCarrierName = oLogistik.cName;
+            }
+            cTrackingNumber = oVersand.cIdentCode;
+            set("dShipDate", oVersand.dErstellt);
+            nQuantity = nAnzahl;
+
+            if (cCarrierCode.Length < 1)
+                cTrackingNumber = "";
+            if (cCarrierCode != "Other")
+                cCarrierName = "";
+            if (cCarrierName.Length > 0)
+                cCarrierCode = "Other";
+        }
+
         /// <summary>Die versandte Amazon-Bestellposition.</summary>
         public int kAmazonBestellungPos
         {

@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt die Amazon-Bestellposition der Auftragsposition (ihr kAmazonBestellungPos).</summary>
+        public cylatroPf_amazon_bestellungpos(cylatroBestellpos oBestellpos)
+            : this()
+        {
+            fillFromDB(oBestellpos.kAmazonBestellungPos);
+        }
+
         /// <summary>Die Kennung der Position bei Amazon.</summary>
         public string cOrderItemId
         {

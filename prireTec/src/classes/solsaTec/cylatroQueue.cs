@@ -1,3 +1,5 @@
+using prireTec.classes.solsaTec.utils;
+
 namespace prireTec.classes.solsaTec
 {
     /// <summary>
@@ -45,6 +47,22 @@ namespace prireTec.classes.solsaTec
         {
             get { return (short)getInt("nAction"); }
             set { set("nAction", value); }
+        }
+
+        /// <summary>
+        /// Reiht die Versandmeldung des Lieferscheins für den Abgleich mit dem Shop ein, wie der Versandinfo-Sender
+        /// (LieferscheinVersandinfoSenden) es für einen Shop-Auftrag tut: "speedshipping" mit dem Lieferschein, anlegen oder ändern.
+        /// </summary>
+        public static void insertShopSync(int kShop, int kLieferschein)
+        {
+            new cylatroQueue
+            {
+                kShop = kShop,
+                kPlattform = 0,
+                cName = "speedshipping",
+                kWert = kLieferschein,
+                nAction = (short)Queue.Actions.InsertOrUpdate
+            }.insertInDB();
         }
     }
 }

@@ -25,6 +25,18 @@ namespace melveFen.Classes.Versand.SendungsdatenImport.Controller
                     }))
                 );
         }
+
+        /// <summary>
+        /// Sends the shipping mails of the delivery notes through the program's mail queue, building one mail at a time, and
+        /// returns once each is built and queued.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void sendeVersandmails(IEnumerable<cylatroLieferschein> oLieferscheine_enum)
+        {
+            var oMailCreatorQueue = new ProducerConsumerQueue(1);
+            sendeVersandmails(oLieferscheine_enum, MailQueue.Instance, oMailCreatorQueue).ToList();
+            oMailCreatorQueue.StopAndWait();
+        }
     }
 
     public class VersandmailSendenResult

@@ -1,6 +1,7 @@
 using System;
 using prireTec;
 using prireTec.classes.solsaTec;
+using melveFen.Classes.Versand.SendungsdatenImport.Controller;
 
 namespace melveFen.Classes.Versand.VersanddatenImport.Handler
 {
@@ -26,7 +27,7 @@ namespace melveFen.Classes.Versand.VersanddatenImport.Handler
         /// </summary>
         public void SetzeVersandabschluss(cylatroLieferschein oLieferschein)
         {
-            // stand-in: the closing steps (VersandSetzen.setzeVersandWennLieferscheinKomplett: the order's state, the marketplace's and the shipping mail) are out of the build; the packages are already booked as sent.
+            VersandSetzen.setzeVersandWennLieferscheinKomplett(oLieferschein);
         }
 
         /// <summary>
