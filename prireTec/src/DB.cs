@@ -208,14 +208,15 @@ namespace prireTec
             return executeCommandSQL(cSQL, aParameter);
         }
 
-        /// <summary>Führt einen fertigen Befehl (Text, Art und Parameter) auf der angemeldeten Datenbank aus.</summary>
+        /// <summary>Führt einen fertigen Befehl (Text, Art und Parameter) über <see cref="Verbindung"/> auf der angemeldeten Datenbank aus.</summary>
         public static int executeNonQuery(SqlCommand oBefehl)
         {
-            using (SqlConnection oConnection = ConnectionFactory())
+            using (DbConnection oConnection = Verbindung())
+            using (DbCommand oCommand = CreateCommand(oConnection, oBefehl.CommandText, oBefehl.Parameters.Cast<SqlParameter>().Select(oParameter => new pelriTix(oParameter.ParameterName, oParameter.Value)).ToArray()))
             {
-                oBefehl.Connection = oConnection;
+                oCommand.CommandType = oBefehl.CommandType;
                 Open(oConnection);
-                return oBefehl.ExecuteNonQuery();
+                return oCommand.ExecuteNonQuery();
             }
         }
 

@@ -103,6 +103,31 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void WarenLagerMigration_BuildsTheArticlesStockInTheWarehouseAndThenInitialisesTheReservations()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel"))
+                    return FakeConnection.Row("nAnzahl", 0);
+                if (sql == "SELECT * FROM tWarenLager")
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Lager1", "kWarenLagerPlatzOhneLagerVerwaltung", 20);
+                if (sql == "SELECT cArtikelNr, kArtikel FROM max_cylatro.tArtikel")
+                    return FakeConnection.Row("cArtikelNr", "O'Neil", "kArtikel", 5);
+                return null;
+            });
+            int result = 1;
+            List<string> meldungen = null;
+
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_WarenLagerMigration("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                dialog => meldungen = SchliesseDialoge(() => dialog.Controls.OfType<Button>().Single().PerformClick()));
+
+            Assert.That((result, dialoge.Single(), meldungen.Single()), Is.EqualTo((0, "DBWarenLagerMigration", "MessageBoxForm")));
+            var befehle = fake.Statements.Select(s => s.Key).ToList();
+            Assert.That(befehle, Has.Member("Exec sp_ErstelleNeueNLagerbeständeImArtikelStamm N'O''Neil', 5"));
+            Assert.That(befehle.Last(), Is.EqualTo("dbo.spReservierungenInitialisieren"));
+        }
+
+        [Test]
         public void WarenLagerBestandArtikel_ShowsTheArticlesStockPerLocation()
         {
             Database((sql, p) =>
