@@ -1,8 +1,8 @@
 -- Tables and columns the marketplace window's Amazon lists read that no file names (chosen, README): the positions of the
 -- multi-channel fulfilment orders (AmazonFulfillmentAuftragPosRepository), three columns of the fulfilment orders
 -- (AmazonFulfillmentAuftragsRepository; the table itself in ausgabe.sql) and three of the new offers
--- (AmazonAufzuschaltendeAngeboteRepository; the first commit's listing dialog writes the others). Created or added where
--- a database lacks them.
+-- (AmazonAufzuschaltendeAngeboteRepository; the first commit's listing dialog writes the others), and three that the
+-- offers list reads (AmazonAngebotsRepository). Created or added where a database lacks them.
 
 IF OBJECT_ID(N'dbo.tFulfillmentAuftragPos', N'U') IS NULL
 CREATE TABLE dbo.tFulfillmentAuftragPos (
@@ -40,4 +40,15 @@ ALTER TABLE dbo.pf_amazon_angebot_neu ADD nFulfillmentChannel INT NULL;
 GO
 IF OBJECT_ID(N'dbo.pf_amazon_angebot_neu', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.pf_amazon_angebot_neu', N'cShippingGroup') IS NULL
 ALTER TABLE dbo.pf_amazon_angebot_neu ADD cShippingGroup NVARCHAR(255) NULL;
+GO
+
+-- The offers list (AmazonAngebotsRepository): the offer's condition, its error count and the account's price sending.
+IF OBJECT_ID(N'dbo.pf_amazon_angebot', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.pf_amazon_angebot', N'nCondition') IS NULL
+ALTER TABLE dbo.pf_amazon_angebot ADD nCondition INT NULL;
+GO
+IF OBJECT_ID(N'dbo.pf_amazon_angebot_ext', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.pf_amazon_angebot_ext', N'nFehlerAnzahl') IS NULL
+ALTER TABLE dbo.pf_amazon_angebot_ext ADD nFehlerAnzahl INT NULL;
+GO
+IF OBJECT_ID(N'dbo.pf_user', N'U') IS NOT NULL AND COL_LENGTH(N'dbo.pf_user', N'nPreisSenden') IS NULL
+ALTER TABLE dbo.pf_user ADD nPreisSenden TINYINT NULL;
 GO

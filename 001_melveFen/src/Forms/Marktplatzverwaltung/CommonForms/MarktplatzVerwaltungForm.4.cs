@@ -51,6 +51,7 @@ public partial class MarktplatzVerwaltungForm
             _amazonMultiChannelAuftraegeControl.DataSource = value?.AmazonMultiChannelAuftraege;
             _amazonAbgleichBestellungenControl.DataSource = value?.AmazonAbgleichBestellungen;
             _amazonAufzuschaltendeAngeboteControl.DataSource = value?.AmazonAufzuschaltendeAngebote;
+            _amazonAngebotsverwaltungControl.DataSource = value?.AmazonAngebotsverwaltung;
             _amazonGutschriftenControl.DataSource = value?.AmazonGutschriften;
             _amazonGutschriftenAFNControl.DataSource = value?.AmazonGutschriftenAFN;
             _amazonGutschriftenMFNControl.DataSource = value?.AmazonGutschriftenMFN;

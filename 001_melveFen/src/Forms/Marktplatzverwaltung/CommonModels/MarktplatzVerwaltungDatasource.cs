@@ -3,6 +3,7 @@ using melveFen.Forms.Amazon.AmazonGutschriften;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbrechnungsdaten.Models;
+using melveFen.Forms.Marktplatzverwaltung.AmazonAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAufzuschaltendeAngebotsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBelegupload.Models;
 using melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Models;
@@ -41,6 +42,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             AmazonBestellverwaltung = new AmazonBestellverwaltungDatasource();
             AmazonMultiChannelAuftraege = new AmazonMultiChannelAuftraegeDatasource();
             AmazonAufzuschaltendeAngebote = new AmazonAufzuschaltendeAngeboteDataSource();
+            AmazonAngebotsverwaltung = new AmazonAngebotsverwaltungDataSource();
             AmazonGutschriften = new AmazonGutschriftenDataSource();
             // The fulfilment network's lists: the returns of orders Amazon shipped (AFN) and of those the merchant shipped (MFN).
             AmazonGutschriftenAFN = new AmazonGutschriftenDataSource { FulfillmentIdFilter = "AFN" };
@@ -72,6 +74,9 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
 
         [IsSetting("AmazonAufzuschaltendeAngebote")]
         public AmazonAufzuschaltendeAngeboteDataSource AmazonAufzuschaltendeAngebote { get; }
+
+        [IsSetting("AmazonAngebotsverwaltung")]
+        public AmazonAngebotsverwaltungDataSource AmazonAngebotsverwaltung { get; }
 
         [IsSetting("AmazonMultiChannelAuftraege")]
         public AmazonMultiChannelAuftraegeDatasource AmazonMultiChannelAuftraege { get; }
@@ -180,6 +185,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             AmazonBestellverwaltung.Refresh();
             AmazonMultiChannelAuftraege.Refresh();
             AmazonAufzuschaltendeAngebote.Refresh();
+            AmazonAngebotsverwaltung.Refresh();
             EbayKundenfeedback.Refresh();
             EbayLaufendeAngebote.Refresh();
             EbayMarketingAngebote.Refresh();
@@ -216,6 +222,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.CommonModels
             AmazonBestellverwaltung.Suspend();
             AmazonMultiChannelAuftraege.Suspend();
             AmazonAufzuschaltendeAngebote.Suspend();
+            AmazonAngebotsverwaltung.Suspend();
             EbayKundenfeedback.Suspend();
             EbayLaufendeAngebote.Suspend();
             EbayMarketingAngebote.Suspend();

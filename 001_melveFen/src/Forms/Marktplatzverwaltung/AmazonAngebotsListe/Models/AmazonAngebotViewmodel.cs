@@ -4,9 +4,10 @@ using System.ComponentModel.DataAnnotations;
 using System.Drawing;
 using melveFen.Forms.Marktplatzverwaltung.Resources;
 using prireTec.BusinessLayer.Marktplatzverwaltung.AmazonAngebotsListe;
-using prireTec.classes.solsaTec.cylatroZustandBase;
+using static prireTec.classes.solsaTec.cylatroZustandBase;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using CYLATRO.Wawi.Marktplatzverwaltung.Core.Types.AmazonAngebotsListe;
+using SortOrder = System.Windows.Forms.SortOrder;
 
 namespace melveFen.Forms.Marktplatzverwaltung.AmazonAngebotsListe.Models;
 
