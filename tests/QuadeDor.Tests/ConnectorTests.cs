@@ -132,6 +132,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":["
                     + "{\"id\":{\"endpoint\":\"xs-7\"},\"productId\":{\"host\":7,\"endpoint\":\"p-7\"},\"items\":[{\"crossSellingGroupId\":null,\"productIds\":[{\"host\":8},{\"host\":9}]}]},"
                     + "{\"id\":{\"endpoint\":\"xs-neu\"},\"productId\":{\"host\":0,\"endpoint\":\"p-neu\"},\"items\":[]}"
@@ -166,7 +167,7 @@ namespace QuadeDor.Tests
 
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(connector.Anfragen.Select(a => a.Split('|')[1]).Distinct(), Is.EqualTo(new[] { "Bearer shoptoken" }));
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[5]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[6]);
                     // The shop has no cross-selling groups: the saver makes one named after the shop system its connector names.
                     Assert.That(fake.Sent("EXEC spGetAndUpdatePK").Single().Values, Is.EqualTo(new object[] { "tXSellGruppe" }));
                     Assert.That(fake.Inserted("tXSellGruppe", "cName"), Is.EqualTo("Nordwind-Shop-CrossSelling"));
@@ -175,8 +176,8 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tXSell", "kArtikel"), Is.EqualTo(7));
                     Assert.That(fake.Inserted("tXSell", "kXSellArtikel"), Is.EqualTo(9));
                     Assert.That(fake.Inserted("tXSell", "kXSellGruppe"), Is.EqualTo(11));
-                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[6]);
-                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[6]);
+                    StringAssert.Contains("\"method\":\"connector.ack\"", connector.Anfragen[7]);
+                    StringAssert.Contains("\"identities\":{\"Product\":[{\"host\":7,\"endpoint\":\"xs-7\"}]}", connector.Anfragen[7]);
                     StringAssert.Contains("CrossSelling: 1 von 2 gespeichert", sProtokoll);
                     StringAssert.Contains("Cross-Selling-Gruppe 'Nordwind-Shop-CrossSelling' wurde in der Wawi angelegt", sProtokoll);
                 }
@@ -204,6 +205,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
             });
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
             {
@@ -265,7 +267,7 @@ namespace QuadeDor.Tests
                     Assert.That(fake.Inserted("tMerkmalWertSprache", "cBeschreibung"), Is.EqualTo("massiv"));
                     StringAssert.Contains("\"identities\":{\"Specific\":[{\"host\":3,\"endpoint\":\"sp-farbe\"},{\"host\":40,\"endpoint\":\"sp-material\"}],"
                         + "\"SpecificValue\":[{\"host\":50,\"endpoint\":\"v-holz\"}]}", connector.Anfragen[3]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[6]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[7]);
                     StringAssert.Contains("Merkmale: 2 von 2 gespeichert", sProtokoll);
                 }
                 finally
@@ -291,6 +293,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
             });
             int kNeu = 19;
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
@@ -376,6 +379,7 @@ namespace QuadeDor.Tests
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
             });
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
             {
@@ -451,6 +455,7 @@ namespace QuadeDor.Tests
                     + "{\"id\":{\"host\":13,\"endpoint\":\"c-13\"},\"customerNumber\":\"K-13\",\"lastName\":\"Neu\",\"eMail\":\"neu@example.org\"}"
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
             });
             using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
             {
@@ -495,7 +500,74 @@ namespace QuadeDor.Tests
                         Is.EqualTo(new object[] { "K-12", "Lind-Berg", "W-9", "Alt" }));
                     Assert.That(fake.Sent("EXEC Kunde.spKundenEigenesFeldCreateOrUpdate").Single().Values, Is.EqualTo(new object[] { 8, "Hobby", "Rudern", 12 }));
                     StringAssert.Contains("Import von Kunde 'K-13' nicht durchgeführt, da der übergebene Key bereits dem Kunden 'W-9' zugeordnet ist.", sProtokoll);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[5]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[6]);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                }
+            }
+        }
+        [Test]
+        public void CYLATRO_ConnectorAbgleich_BuchtDieZahlungDesShopsAufIhrenAuftrag_InDerZahlungsartIhresModuls()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":["
+                    + "{\"id\":{\"endpoint\":\"pay-1\"},\"customerOrderId\":{\"host\":9,\"endpoint\":\"o-9\"},\"paymentModuleCode\":\"PayPal\","
+                    + "\"transactionId\":\"TX-1\",\"totalSum\":49.9,\"creationDate\":\"2026-12-01T10:00:00\",\"billingInfo\":\"Express\"},"
+                    + "{\"id\":{\"endpoint\":\"pay-2\"},\"customerOrderId\":{\"endpoint\":\"o-unbekannt\"},\"transactionId\":\"TX-2\",\"totalSum\":5}"
+                    + "],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    // Order 9 has one position and 49.90 open; the Wawi's payment method 3 is called PayPal.
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE [kAuftrag]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kAuftrag", 9, "cAuftragsNr", "AU-9");
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag = @kAuftrag", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kAuftragPosition", 31, "kAuftrag", 9, "cName", "Tasse", "fAnzahl", 1m);
+                    if (sql.StartsWith("SELECT fOffenerWert, fWertBrutto FROM Verkauf.tAuftragEckdaten", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("fOffenerWert", 49.9m, "fWertBrutto", 49.9m);
+                    if (sql.StartsWith("SELECT * FROM tZahlungsart ", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kZahlungsart", 3, "cName", "PayPal", "cKonto", "1360");
+                    if (sql == "SELECT TOP 0 * FROM tZahlung")
+                        return drariLin.Tests.FakeConnection.Row("kZahlung", 0, "cName", "", "dDatum", DateTime.Today, "fBetrag", 0m, "kBestellung", 0, "kRechnung", 0, "kBenutzer", 0,
+                            "kZahlungsart", 0, "kZahlungsabgleichUmsatz", 0, "cHinweis", "", "cExternalTransactionId", "", "nZahlungstyp", 0, "nZuweisungstyp", 0);
+                    if (sql.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kZahlung", 13);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    StringAssert.Contains("\"method\":\"payment.pull\"", connector.Anfragen[5]);
+                    // The payment of order 9 is booked on it in the method that its module names; the one without an order is not.
+                    Assert.That(fake.Statements.Count(st => st.Key.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal)), Is.EqualTo(1));
+                    Assert.That(new[] { fake.Inserted("tZahlung", "kBestellung"), fake.Inserted("tZahlung", "fBetrag"), fake.Inserted("tZahlung", "kZahlungsart"),
+                        fake.Inserted("tZahlung", "cName"), fake.Inserted("tZahlung", "cExternalTransactionId"), fake.Inserted("tZahlung", "cHinweis") },
+                        Is.EqualTo(new object[] { 9, 49.9m, 3, "PayPal", "TX-1", "Express" }));
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-1\"},{\"host\":0,\"endpoint\":\"pay-2\"}]}", connector.Anfragen[6]);
+                    StringAssert.Contains("Zahlung ohne Auftragsbezug (Shop-ID: pay-2).", sProtokoll);
+                    StringAssert.Contains("Zahlungen: 1 von 2 gespeichert", sProtokoll);
                 }
                 finally
                 {
@@ -515,6 +587,7 @@ namespace QuadeDor.Tests
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
             });
             var offen = new List<string>();
             using (var connector = new AmazonDienst(pfad =>
@@ -535,7 +608,7 @@ namespace QuadeDor.Tests
                     Assert.That(result, Is.EqualTo(0));
                     Assert.That(sProtokoll, Is.Empty);
                     StringAssert.Contains("\"method\":\"specific.pull\"", connector.Anfragen[2]);
-                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[5]);
+                    StringAssert.Contains("\"method\":\"crossSelling.pull\"", connector.Anfragen[6]);
                     // The pulls run while the sync's window is open; it is closed afterwards.
                     Assert.That(offen[1], Does.Contain("AbgleichController"));
                     Assert.That(System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "AbgleichController"), Is.False);
@@ -560,6 +633,7 @@ namespace QuadeDor.Tests
                     + "],\"id\":2}",
                 "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",
                 "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":5}",

@@ -165,6 +165,18 @@ namespace CYLATRO.Entities
             }
         }
 
+        /// <summary>
+        /// Works out the orders' key figures anew (Verkauf.spAuftragEckdatenBerechnen), one after another; on the connection
+        /// given, else on a new one.
+        /// </summary>
+        public static void Verkauf_spAuftragEckdatenBerechnen(IEnumerable<CYLATRO.Entities.TableTypes.Verkauf.AuftragEckdatenBerechnenParam> auftraege, IDatabaseConnection connection)
+        {
+            foreach (var auftrag in auftraege)
+            {
+                Execute("EXEC Verkauf.spAuftragEckdatenBerechnen @kAuftrag", new { auftrag.kAuftrag }, connection);
+            }
+        }
+
         private static void Execute(string sql, object parameters = null, IDatabaseConnection connection = null)
         {
             if (connection != null)

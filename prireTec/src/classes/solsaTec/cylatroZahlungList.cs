@@ -17,6 +17,15 @@ namespace prireTec.classes.solsaTec
             return lZahlungen;
         }
 
+        /// <summary>Die Zahlungen auf den Auftrag (Verkauf.tAuftrag, in tZahlung.kBestellung), nach Datum.</summary>
+        public static cylatroZahlungList FindByAuftrag(int kAuftrag)
+        {
+            var lZahlungen = new cylatroZahlungList();
+            lZahlungen.fillListFromDB("SELECT * FROM tZahlung WHERE kBestellung = @kBestellung ORDER BY dDatum, kZahlung", true,
+                new pelriTix("@kBestellung", kAuftrag));
+            return lZahlungen;
+        }
+
         /// <summary>Die Zahlungen, denen der Umsatz zugewiesen ist, nach Datum.</summary>
         public static cylatroZahlungList FindByZahlungsabgleichUmsatz(int kZahlungsabgleichUmsatz)
         {

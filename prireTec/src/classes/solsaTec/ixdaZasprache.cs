@@ -29,6 +29,17 @@ namespace prireTec.classes.solsaTec
             set { set("kSprache", value); }
         }
 
+        /// <summary>Die Zahlungsart, deren Name dies ist.</summary>
+        public ixdaZa Zahlungsart
+        {
+            get
+            {
+                var oZahlungsart = new ixdaZa();
+                oZahlungsart.fillFromDB(kZahlungsart);
+                return oZahlungsart;
+            }
+        }
+
         public string cName
         {
             get { return get("cName", true); }

@@ -40,12 +40,13 @@ public class AbgleichController
     public void AbgleichWorker()
     {
         // Stand-in: only the pulls whose savers are in the build run (manufacturers, specifics, categories, customers,
-        // cross-selling): the other pulls (products, orders, payments, images) wait on their savers and on the first
+        // payments, cross-selling): the other pulls (products, orders, images) wait on their savers and on the first
         // commit's dispatcher Saver, which needs them all; the pushes (IPushTask) have no task in any file.
         Abgleichen<Manufacturer, ManufacturerSaver>("manufacturer", "Hersteller", (saver, manufacturers) => (saver.Save(manufacturers), new List<Exception>()));
         Abgleichen<Specific, SpecificSaver>("specific", "Merkmale", (saver, specifics) => (saver.Save(specifics), new List<Exception>()));
         Abgleichen<Category, CategorySaver>("category", "Kategorien", (saver, categories) => (saver.Save(categories, out var exceptions), exceptions));
         Abgleichen<Customer, CustomerSaver>("customer", "Kunden", (saver, customers) => (saver.Save(customers), new List<Exception>()));
+        Abgleichen<Payment, PaymentSaver>("payment", "Zahlungen", (saver, payments) => (saver.Save(payments, out var exceptions), exceptions));
         Abgleichen<CrossSelling, CrossSellingSaver>("crossSelling", "CrossSelling", (saver, crossSellings) => (saver.Save(crossSellings, out var exceptions), exceptions));
     }
 

@@ -22,6 +22,12 @@ namespace prireTec.classes.solsaTec.Verkauf
             set { set("kAuftrag", value); }
         }
 
+        /// <summary>Setzt den Netto-Verkaufspreis aus dem Bruttopreis mit dem Steuersatz der Position (<see cref="fMwSt"/>).</summary>
+        public void SetVkNettoFromVkBrutto(decimal fVkBrutto)
+        {
+            fVkNetto = fVkBrutto / (1m + fMwSt / 100m);
+        }
+
         /// <summary>Der Artikel (leer bei einer Position ohne Artikel; 0, wenn er so gesetzt ist, wie der Umlagerungseditor Freipositionen anlegt und liest).</summary>
         public int? kArtikel
         {

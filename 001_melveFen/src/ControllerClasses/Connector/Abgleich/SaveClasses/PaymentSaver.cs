@@ -15,6 +15,7 @@ using CYLATRO.Keys;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Builder.Zahlung;
 using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen;
+using StoredProcedures = CYLATRO.Entities.StoredProcedures;
 
 namespace melveFen.ControllerClasses.Connector.Abgleich.SaveClasses;
 

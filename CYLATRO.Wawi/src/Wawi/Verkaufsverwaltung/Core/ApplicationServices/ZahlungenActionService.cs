@@ -99,6 +99,61 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices
                 return null;
             }
 
+            return Model(oZahlung);
+        }
+
+        /// <summary>
+        /// The order (Verkauf.tAuftrag) as its one document, paid when nothing of it is open (Verkauf.tAuftragEckdaten), with
+        /// its payments (tZahlung.kBestellung).
+        /// </summary>
+        public IVorgaengeZahlungModel GetVorgaengeZahlungModel(VerkaufAuftragKey auftragKey)
+        {
+            var oAuftrag = new prireTec.classes.solsaTec.Verkauf.cylatroAuftrag { kAuftrag = auftragKey.kAuftrag };
+            var zahlungen = cylatroZahlungList.FindByAuftrag(auftragKey.kAuftrag).Select(Model);
+            return new VorgaengeZahlungModel(new[] { new Zahlungsvorgang(Vorgangstyp.Auftrag, auftragKey, oAuftrag.OffenerBetrag <= 0m, zahlungen) });
+        }
+
+        public void SaveZahlungsModel(IEnumerable<IZahlungsvorgang> vorgaenge)
+        {
+            foreach (var vorgang in vorgaenge)
+            {
+                cylatroZahlungList.DeleteBy(vorgang.EntfernteZahlungen.Where(zahlung => !IdentityKey.IsNullOrNew(zahlung.ZahlungKey)).Select(zahlung => zahlung.ZahlungKey.kZahlung));
+                foreach (var zahlung in vorgang.NeueZahlungen)
+                {
+                    if (IdentityKey.IsNullOrNew(zahlung.AuftragKey) && vorgang.Vorgangstyp == Vorgangstyp.Auftrag)
+                    {
+                        zahlung.AuftragKey = vorgang.AuftragKey;
+                    }
+
+                    Speichern(zahlung);
+                }
+
+                vorgang.NeueZahlungen.Clear();
+                vorgang.EntfernteZahlungen.Clear();
+            }
+        }
+
+        public void UpdateZahlungUnsynchronised(IVorgangsZahlungModel zahlung)
+        {
+            var oZahlung = cylatroZahlungBase.CreateForUpdate(zahlung.ZahlungKey.kZahlung);
+            oZahlung.kZahlungsart = zahlung.ZahlungsartModel?.ZahlungsartKey?.kZahlungsart;
+            oZahlung.cName = zahlung.ZahlungsartModel?.ZahlungsartName;
+            oZahlung.cSKRManuell = zahlung.Skr;
+            oZahlung.cExternalTransactionId = zahlung.TransaktionsId;
+            oZahlung.updateInDB();
+        }
+
+        public void UpdateZahlungenUnsynchronised(IEnumerable<IVorgangsZahlungModel> zahlungen)
+        {
+            foreach (var zahlung in zahlungen)
+            {
+                UpdateZahlungUnsynchronised(zahlung);
+            }
+        }
+
+        /// <summary>The payment record as a saved payment.</summary>
+        private static IVorgangsZahlungModel Model(cylatroZahlung oZahlung)
+        {
             return new VorgangsZahlungModel
             {
                 ZahlungKey = new ZahlungKey(oZahlung.kZahlung),

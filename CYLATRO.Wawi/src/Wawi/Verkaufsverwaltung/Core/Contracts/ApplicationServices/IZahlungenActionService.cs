@@ -35,6 +35,21 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices
         /// <summary>Pays each invoice's open value in full, the payment carrying the setting's transaction id.</summary>
         void KomplettBezahlen(System.Collections.Generic.IEnumerable<IKomplettBezahlenSetting> settings);
 
+        /// <summary>The order's sales documents with their saved payments, the order the current one.</summary>
+        IVorgaengeZahlungModel GetVorgaengeZahlungModel(VerkaufAuftragKey auftragKey);
+
+        /// <summary>
+        /// Saves the documents' payments as they were changed: the removed are deleted, the added saved as they are
+        /// (they get their keys); afterwards nothing counts as added or removed.
+        /// </summary>
+        void SaveZahlungsModel(System.Collections.Generic.IEnumerable<IZahlungsvorgang> vorgaenge);
+
+        /// <summary>Writes the saved payment's method, name, account and transaction id, without distributing it over the order.</summary>
+        void UpdateZahlungUnsynchronised(IVorgangsZahlungModel zahlung);
+
+        /// <summary>Writes each saved payment as <see cref="UpdateZahlungUnsynchronised"/> does.</summary>
+        void UpdateZahlungenUnsynchronised(System.Collections.Generic.IEnumerable<IVorgangsZahlungModel> zahlungen);
+
         /// <summary>Saves the redemptions of vouchers on order positions.</summary>
         void CreateVoucherEinloesungen(System.Collections.Generic.IEnumerable<CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity> voucherEinloesungen);
     }

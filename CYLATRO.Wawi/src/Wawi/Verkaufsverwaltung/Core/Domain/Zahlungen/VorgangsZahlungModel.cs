@@ -68,5 +68,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Zahlungen
         public string TransaktionsId { get; set; }
 
         public ZahlungsabgleichUmsatzKey ZahlungsabgleichUmsatzKey { get; set; }
+
+        public void SetZahlungsart(ZahlungsartKey zahlungsartKey, string zahlungsartName, string buchungskonto)
+        {
+            ZahlungsartModel = new ZahlungsartModel { ZahlungsartKey = zahlungsartKey, ZahlungsartName = zahlungsartName };
+            Skr = buchungskonto;
+        }
     }
 }

@@ -28,6 +28,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices.Builder.Zahlu
 
         public IZahlungBuilder WithZahlungsart(ZahlungsartKey zahlungsartKey) => Set(zahlung => zahlung.ZahlungsartModel.ZahlungsartKey = zahlungsartKey);
 
+        public IZahlungBuilder WithZahlungsart(prireTec.classes.solsaTec.ixdaZa zahlungsart) =>
+            Set(zahlung => zahlung.SetZahlungsart(new ZahlungsartKey(zahlungsart.kZahlungsart), zahlungsart.cName, zahlungsart.cKonto));
+
         public IZahlungBuilder WithZahlungsartName(string zahlungsartName) => Set(zahlung => zahlung.ZahlungsartModel.ZahlungsartName = zahlungsartName);
 
         public IZahlungBuilder WithZahlungsartBuchungskonto(string buchungskonto) => Set(zahlung => zahlung.Skr = buchungskonto);
@@ -38,7 +41,11 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.ApplicationServices.Builder.Zahlu
 
         public IZahlungBuilder WithHinweis(string hinweis) => Set(zahlung => zahlung.Hinweis = hinweis);
 
-        public IZahlungBuilder WithTransaktionsId(string transaktionsId) => Set(zahlung => zahlung.TransaktionsId = transaktionsId);
+        public ICompleteZahlungBuilder WithTransaktionsId(string transaktionsId)
+        {
+            Set(zahlung => zahlung.TransaktionsId = transaktionsId);
+            return this;
+        }
 
         public ICompleteZahlungBuilder WithoutTransaktionsId()
         {

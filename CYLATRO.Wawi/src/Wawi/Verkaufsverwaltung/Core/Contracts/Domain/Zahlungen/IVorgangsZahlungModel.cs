@@ -58,5 +58,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen
 
         /// <summary>The turnover of the payment matching that the payment books; null for none.</summary>
         ZahlungsabgleichUmsatzKey ZahlungsabgleichUmsatzKey { get; set; }
+
+        /// <summary>The payment method of the payment: its key and name, and its account as the payment's account (<see cref="Skr"/>).</summary>
+        void SetZahlungsart(ZahlungsartKey zahlungsartKey, string zahlungsartName, string buchungskonto);
     }
 }

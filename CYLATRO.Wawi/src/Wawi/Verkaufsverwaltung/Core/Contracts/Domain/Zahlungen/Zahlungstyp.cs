@@ -9,6 +9,12 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Domain.Zahlungen
         Regulaer = 0,
 
         /// <summary>A payment paid back to the customer (an outgoing payment's refund); no file gives its number.</summary>
-        AUSGANG = 2
+        AUSGANG = 2,
+
+        /// <summary>A rebooking that pays the document (from another document's payment); no file gives its number.</summary>
+        UmbuchungBezahlt = 3,
+
+        /// <summary>An incoming payment not yet matched to a bank turnover (a shop's payment); no file gives its number.</summary>
+        EingangOffen = 4
     }
 }

@@ -24,6 +24,9 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Bui
 
         IZahlungBuilder WithZahlungsart(ZahlungsartKey zahlungsartKey);
 
+        /// <summary>The payment method of the record: its key, name and account (tZahlung.cSKRManuell).</summary>
+        IZahlungBuilder WithZahlungsart(prireTec.classes.solsaTec.ixdaZa zahlungsart);
+
         /// <summary>The payment method's name saved with the payment.</summary>
         IZahlungBuilder WithZahlungsartName(string zahlungsartName);
 
@@ -43,7 +46,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.ApplicationServices.Bui
 
         IZahlungBuilder WithHinweis(string hinweis);
 
-        IZahlungBuilder WithTransaktionsId(string transaktionsId);
+        /// <summary>The payment's transaction id; the payment is complete.</summary>
+        ICompleteZahlungBuilder WithTransaktionsId(string transaktionsId);
 
         /// <summary>The payment has no transaction id; the payment is complete.</summary>
         ICompleteZahlungBuilder WithoutTransaktionsId();
