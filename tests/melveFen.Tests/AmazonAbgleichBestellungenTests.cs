@@ -1,8 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
+using System.Drawing;
 using CYLATRO.Database;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.Forms;
+using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
 using NUnit.Framework;
 using prireTec;
@@ -19,11 +22,13 @@ namespace melveFen.Tests
     public class AmazonAbgleichBestellungenTests
     {
         [Test]
-        public void MarktplatzVerwaltungDatasource_LoadsTheOrdersWithAnUnsentShipmentOrCancellationWhenShown_NarrowsThemByAccountAndSearch_AndTheFilterBarClearsThem()
+        public void MarktplatzVerwaltungDatasource_LoadsTheOrdersWithAnUnsentShipmentOrCancellationWhenShown_NarrowsThemByAccountAndSearch_AndTheFilterBarClearsThem_AndThePositionsOfTheChosenOne()
         {
             var fake = new FakeConnection((sql, parameter) => sql.StartsWith("SELECT Bestellungen.*", StringComparison.Ordinal)
                 ? FakeConnection.Row("Id", 7, "AmazonBestellungId", 7, "OrderId", "302-1", "Name", "haendler-de", "ItemPromotionDiscount", 1.5m)
-                : null);
+                : sql.StartsWith("SELECT Positionen.*", StringComparison.Ordinal)
+                    ? FakeConnection.Row("Id", 11, "AmazonBestellungId", 7, "ArtNr", "A-1", "QuantityPurchased", 2, "VersandStatus", 1, "ErrorCode", 3)
+                    : null);
             var factory = DB.DatabaseConnectionFactory;
             var recordVerbindung = DB.Verbindung;
             DB.Verbindung = () => new FakeConnection((sql, p) => null);
@@ -69,6 +74,20 @@ namespace melveFen.Tests
                 Assert.That((bestellungen.Filter.AmazonUserForBinding, bestellungen.Filter.BestellNrEtc), Is.EqualTo(((object)null, (string)null)));
                 bestellungen.GetData().ToList();
                 Assert.That(fake.Statements.Last().Key, Does.EndWith(") AS Bestellungen ORDER BY Bestellungen.PurchaseDate DESC"));
+
+                // The positions list loads nothing while no single order is chosen, then the chosen order's positions with
+                // their shipping state, an error of the shipping confirmation coloured as the old list does.
+                var positionen = new AmazonAbgleichBestellungPosDataSource();
+                var anzahl = fake.Statements.Count;
+                Assert.That(positionen.GetData(), Is.Empty);
+                Assert.That(fake.Statements.Count, Is.EqualTo(anzahl));
+                positionen.Filter.AmazonAbgleichBestellung = bestellung.AmazonBestellungId;
+                var position = positionen.GetData().Single();
+                var zelle = new ListViewRenderArgs { BackgroundColor = Color.White };
+                position.BeforeRender(zelle);
+                Assert.That((position.ArtNr, position.QuantityPurchased, position.VersandStatus, zelle.BackgroundColor), Is.EqualTo(("A-1", 2, "teilversendet", Color.LightSalmon)));
+                Assert.That(fake.Statements.Last().Key, Does.Contain("WHERE pf_amazon_bestellungpos.kAmazonBestellung = @kAmazonBestellung"));
+                Assert.That(fake.Statements.Last().Value["kAmazonBestellung"], Is.EqualTo(7));
             }
             finally
             {

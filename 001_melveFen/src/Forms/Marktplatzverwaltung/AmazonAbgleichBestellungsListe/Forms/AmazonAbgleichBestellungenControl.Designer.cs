@@ -1,5 +1,3 @@
-using CYLATRO.Wawi.ContactManagement.Core.Contacts;
-
 namespace melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.Forms
 {
     partial class AmazonAbgleichBestellungenControl

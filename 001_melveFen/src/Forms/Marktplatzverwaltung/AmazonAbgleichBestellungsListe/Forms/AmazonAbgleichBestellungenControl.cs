@@ -4,31 +4,22 @@ using privaNix;
 using melveFen.Classes.ListView;
 using melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.Models;
 using melveFen.Forms.Marktplatzverwaltung.Resources;
-using melveFen.Interfaces.Forms;
 using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Common.Forms.ListView.Collections;
 using CYLATRO.Common.Forms.ListView.Common;
 using CYLATRO.Common.Forms.ListView.Internal.Wrapper;
-using CYLATRO.Common.Services.DataSource.Enums;
 using CYLATRO.Data.Contracts.Keys;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Shared.Extensions;
-using CYLATRO.Wawi.ContactManagement.Core.Contacts;
-using CYLATRO.Wawi.ContactManagement.Types;
 using CYLATRO.Wawi.Contracts;
 using CYLATRO.Wawi.CustomerQueries.Contracts;
 using CYLATRO.Wawi.Kundenverwaltung.Contracts.AppState;
-using CYLATRO.Wawi.Verkaufsverwaltung.Core.Contracts.Verkauf;
 using CYLATRO.WPF.Extensions;
 using prireTec.classes.solsaTec.Verkauf;
 using prireTec.classes.solsaTec;
-using prireTec.classes.tables;
-using prireTec.classes.tables.DataAdapters.Contracts.Amazon;
 using System.ComponentModel;
 using System.Windows.Controls;
-using CYLATRO.WPF.Behaviors;
 using melveFen.WawiKern;
-using IContactManagementController = CYLATRO.Wawi.Kundenverwaltung.Contracts.IContactManagementController;
 
 namespace melveFen.Forms.Marktplatzverwaltung.AmazonAbgleichBestellungsListe.Forms
 {
