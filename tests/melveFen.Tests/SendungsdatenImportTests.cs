@@ -1,10 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using melveFen.Classes.CppConnector;
 using melveFen.Classes.Versand.SendungsdatenImport;
+using melveFen.Forms.Versandverwaltung;
+using melveFen.Forms.Versandverwaltung.Lieferscheinliste.Models;
+using melveFen.WawiKern;
 using NUnit.Framework;
 using prireTec;
+using prireTec.BusinessLayer.Versandverwaltung.Lieferscheinliste;
 using prireTec.classes.solsaTec;
+using talteNor.Actions;
 
 namespace melveFen.Tests
 {
@@ -17,12 +25,13 @@ namespace melveFen.Tests
     [TestFixture]
     public class SendungsdatenImportTests
     {
-        /// <summary>Forgets the record layer's columns of tVersand, so that neither this test's columns nor another's are kept.</summary>
+        /// <summary>Forgets the record layer's columns of the tables written here, so that neither this test's columns nor another's are kept.</summary>
         private static void VergissSpalten()
         {
             var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             lock (spalten)
-                spalten.Remove("tVersand");
+                foreach (string tabelle in new[] { "tVersand", "pf_amazon_bestellung_versand", "pf_amazon_bestellungpos" })
+                    spalten.Remove(tabelle);
         }
 
         [Test]
@@ -80,6 +89,76 @@ namespace melveFen.Tests
                 DB.Verbindung = verbindung;
                 VergissSpalten();
                 File.Delete(cDatei);
+            }
+        }
+
+        /// <summary>
+        /// The shipping window's "Versandstatus senden" closes a shipped delivery note of an Amazon order (nPlatform 51) through
+        /// VersandSetzen: each note position of an Amazon position the seller ships gets its shipment confirmation with the
+        /// package's carrier code and tracking number and the position's quantity, the position is marked sent and the order
+        /// reported as shipped.
+        /// </summary>
+        [Test]
+        public void VersandstatusSenden_AShippedAmazonNote_ConfirmsItsAmazonPositionWithThePackagesCarrierAndNumber()
+        {
+            var verbindung = DB.Verbindung;
+            var stand = new Verbindungsstand();
+            VergissSpalten();
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tLieferschein", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferschein", 7, "kBestellung", 70, "cLieferscheinNr", "LS-7");
+                if (sql.StartsWith("SELECT COUNT(*) FROM tVersand WHERE kLieferschein", StringComparison.Ordinal))
+                    return FakeConnection.Row("n", 1);
+                if (sql.StartsWith("SELECT * FROM tVersand WHERE kLieferschein", StringComparison.Ordinal))
+                    return FakeConnection.Row("kVersand", 31, "kLieferschein", 7, "kLogistik", 3, "cIdentCode", "00340434", "dErstellt", new DateTime(2026, 3, 2), "dVersendet", new DateTime(2026, 3, 2));
+                if (sql.StartsWith("SELECT * FROM tBestellung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kBestellung", 70, "nPlatform", 51, "kInetBestellung", 0);
+                if (sql.StartsWith("SELECT tLieferscheinPos.*", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferscheinPos", 71, "kLieferschein", 7, "kBestellPos", 700, "fAnzahl", 2.0);
+                if (sql.StartsWith("SELECT * FROM tbestellpos", StringComparison.Ordinal))
+                    return FakeConnection.Row("kBestellPos", 700, "kAmazonBestellungPos", 800);
+                if (sql.StartsWith("SELECT * FROM pf_amazon_bestellungpos", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAmazonBestellungPos", 800, "kAmazonBestellung", 80, "cFulfillmentCenterId", "", "nVersandt", 0);
+                if (sql.StartsWith("SELECT TOP 0 * FROM pf_amazon_bestellungpos", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAmazonBestellungPos", 0, "kAmazonBestellung", 0, "cFulfillmentCenterId", "", "nVersandt", 0);
+                if (sql.StartsWith("SELECT COUNT(*) FROM pf_amazon_bestellungpos", StringComparison.Ordinal))
+                    return FakeConnection.Row("n", 1);
+                if (sql.StartsWith("SELECT * FROM tLogistik", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLogistik", 3, "cName", "DHL Paket", "cAmazonCC", "DHL");
+                if (sql == "SELECT TOP 0 * FROM pf_amazon_bestellung_versand")
+                    return FakeConnection.Row("kAmazonBestellungVersand", 0, "kAmazonBestellungPos", 0, "kLieferschein", 0, "kBenutzer", 0, "cCarrierCode", "", "cCarrierName", "",
+                        "cTrackingNumber", "", "dShipDate", DateTime.MinValue, "nQuantity", 0);
+                if (sql.StartsWith("INSERT INTO pf_amazon_bestellung_versand (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAmazonBestellungVersand", 90);
+                return null;
+            });
+            try
+            {
+                DB.Verbindung = () => fake;
+                WawiKernStartup.Run(0, false);
+                var bereich = CppConnector.Instance.Versandverwaltung;
+                var lieferscheine = new List<Lieferschein> { new Lieferschein(new LieferscheinBase { kLieferschein = 7, cLieferscheinNr = "LS-7" }) };
+
+                typeof(Versandverwaltung).GetMethod("ActionLieferscheinVersandstatusSendenOnRun", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(bereich, new object[] { this, new ActionRunEventArgs<IList<Lieferschein>>(lieferscheine) });
+
+                Assert.That(fake.Inserted("pf_amazon_bestellung_versand", "kAmazonBestellungPos"), Is.EqualTo(800));
+                Assert.That(fake.Inserted("pf_amazon_bestellung_versand", "kLieferschein"), Is.EqualTo(7));
+                Assert.That(fake.Inserted("pf_amazon_bestellung_versand", "cCarrierCode"), Is.EqualTo("DHL"));
+                Assert.That(fake.Inserted("pf_amazon_bestellung_versand", "cCarrierName"), Is.EqualTo(""));
+                Assert.That(fake.Inserted("pf_amazon_bestellung_versand", "cTrackingNumber"), Is.EqualTo("00340434"));
+                Assert.That(fake.Inserted("pf_amazon_bestellung_versand", "nQuantity"), Is.EqualTo(2));
+                Assert.That(fake.Updated("pf_amazon_bestellungpos", "nVersandt"), Is.EqualTo(1));
+                var status = fake.Sent("UPDATE pf_amazon_bestellung SET nStatus").Single();
+                Assert.That(status["@nStatus"], Is.EqualTo(20));
+                Assert.That(status["@kAmazonBestellung"], Is.EqualTo(80));
+            }
+            finally
+            {
+                DB.Verbindung = verbindung;
+                stand.Zuruecksetzen();
+                VergissSpalten();
             }
         }
     }
