@@ -577,6 +577,68 @@ namespace QuadeDor.Tests
             }
         }
         [Test]
+        public void CYLATRO_ConnectorAbgleich_BuchtEineZahlungNichtZweimal_DieTransaktionDesAuftragsNimmtNurIhreZahlungsart()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[{\"id\":{\"endpoint\":\"pay-1\"},\"customerOrderId\":{\"host\":9},\"paymentModuleCode\":\"PayPal\",\"transactionId\":\"TX-1\",\"totalSum\":49.9}],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+            });
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    // Order 9, with 49.90 open, holds payment 40 of the transaction tx-1 already, booked as Vorkasse.
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE [kAuftrag]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kAuftrag", 9, "cAuftragsNr", "AU-9");
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag = @kAuftrag", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kAuftragPosition", 31, "kAuftrag", 9, "cName", "Tasse", "fAnzahl", 1m);
+                    if (sql.StartsWith("SELECT fOffenerWert, fWertBrutto FROM Verkauf.tAuftragEckdaten", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("fOffenerWert", 49.9m, "fWertBrutto", 49.9m);
+                    if (sql.StartsWith("SELECT * FROM tZahlung WHERE kBestellung", StringComparison.Ordinal) && 9.Equals(parameters["@kBestellung"]))
+                        return drariLin.Tests.FakeConnection.Row("kZahlung", 40, "kBestellung", 9, "fBetrag", 49.9m, "kZahlungsart", 1, "cName", "Vorkasse", "cExternalTransactionId", "tx-1",
+                            "nZahlungstyp", 0, "nZuweisungstyp", 0, "dDatum", new DateTime(2026, 12, 1));
+                    if (sql.StartsWith("SELECT * FROM tZahlungsart ", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kZahlungsart", 3, "cName", "PayPal", "cKonto", "1360");
+                    if (sql == "SELECT TOP 0 * FROM tZahlung")
+                        return drariLin.Tests.FakeConnection.Row("kZahlung", 0, "cName", "", "dDatum", DateTime.Today, "fBetrag", 0m, "kBestellung", 0, "kRechnung", 0, "kBenutzer", 0,
+                            "kZahlungsart", 0, "kZahlungsabgleichUmsatz", 0, "cHinweis", "", "cExternalTransactionId", "", "nZahlungstyp", 0, "nZuweisungstyp", 0);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    // The transaction is the order's payment 40 already (its id in any case): no payment is booked, 40 takes PayPal.
+                    Assert.That(fake.Sent("INSERT INTO tZahlung"), Is.Empty);
+                    var update = fake.Statements.Single(st => st.Key.StartsWith("UPDATE tZahlung SET", StringComparison.Ordinal));
+                    Func<string, object> gesetzt = spalte => update.Value[System.Text.RegularExpressions.Regex.Match(update.Key, @"\[" + spalte + @"\] = (@p\d+)").Groups[1].Value];
+                    Assert.That(new[] { gesetzt("kZahlungsart"), gesetzt("cName"), update.Value["@pk0"] }, Is.EqualTo(new object[] { 3, "PayPal", 40 }));
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":40,\"endpoint\":\"pay-1\"}]}", connector.Anfragen[6]);
+                    StringAssert.Contains("Zahlung mit Transaktions-ID 'tx-1' existiert bereits. Zahlungen werden verknüpft.", sProtokoll);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                }
+            }
+        }
+        [Test]
         public void CYLATRO_ConnectorAbgleich_MitDialog_GleichtAbWaehrendDasFensterOffenIst()
         {
             var antworten = new Queue<string>(new[]
