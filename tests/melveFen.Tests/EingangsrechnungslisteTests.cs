@@ -8,7 +8,16 @@ using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Infrastructure.Modularity;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using CYLATRO.Data.Contracts.TransferObjects.Authorization;
+using CYLATRO.Entities.dbo.Table;
+using CYLATRO.Shared.Obfuscation;
+using CYLATRO.Wawi.License.Core.Contracts;
+using CYLATRO.Wawi.License.Core.Contracts.Domain.Request;
+using CYLATRO.Wawi.License.Core.Contracts.Domain.Response;
 using melveFen.Forms.Beschaffung.Eingangsrechnung;
+using melveFen.Forms.Einkauf.Eingangsrechnung.Ausgangszahlung;
+using melveFen.Forms.Zahlungsabgleich;
+using melveFen.Forms.Zahlungsabgleich.Modules;
 using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste;
 using melveFen.Forms.Einkaufsverwaltung.Eingangsrechnungsliste.Forms;
 using melveFen.Forms.Einkaufsverwaltung.Models;
@@ -33,6 +42,7 @@ namespace melveFen.Tests
         private DataTable _zahlungen;
         private DataTable _ausgaenge;
         private Func<string, DataTable> _weitere;
+        private DataTable _rechnung;
 
         private sealed class TestModule : ModuleBase
         {
@@ -57,13 +67,14 @@ namespace melveFen.Tests
             _messages.ClearReceivedCalls();
             _zahlungen = null;
             _ausgaenge = null;
+            _rechnung = null;
             _weitere = sql => null;
             _fake = new FakeConnection((sql, p) =>
             {
                 if (sql.StartsWith("SELECT tEingangsrechnung.kEingangsrechnung", StringComparison.Ordinal))
                     return FakeConnection.Row("kEingangsrechnung", 9, "cEigeneRechnungsnummer", "ER-9", "cLieferant", "Holz AG", "nStatus", 5, "nZahlungFreigegeben", 1, "fNetto", 100m, "fBrutto", 119m);
                 if (sql.StartsWith("SELECT * FROM tEingangsrechnung WHERE", StringComparison.Ordinal))
-                    return FakeConnection.Row("kEingangsrechnung", 9, "cEigeneRechnungsnummer", "ER-9", "cFremdbelegnummer", "F-1", "nZahlungFreigegeben", 1, "cLieferant", "Holz AG", "dBelegdatum", new DateTime(2026, 3, 1), "dZahlungsziel", new DateTime(2026, 3, 15));
+                    return _rechnung ?? FakeConnection.Row("kEingangsrechnung", 9, "cEigeneRechnungsnummer", "ER-9", "cFremdbelegnummer", "F-1", "nZahlungFreigegeben", 1, "cLieferant", "Holz AG", "dBelegdatum", new DateTime(2026, 3, 1), "dZahlungsziel", new DateTime(2026, 3, 15));
                 if (sql.StartsWith("SELECT ISNULL(SUM(fMenge * fEKNetto", StringComparison.Ordinal))
                     return FakeConnection.Row("fBrutto", 119m);
                 if (sql.StartsWith("SELECT kZahlungAusgang FROM tZahlungsabgleichAusgang", StringComparison.Ordinal))
@@ -373,6 +384,104 @@ namespace melveFen.Tests
                 Assert.That(_fake.Statements.Any(s => s.Key.StartsWith("UPDATE tZahlung", StringComparison.Ordinal) || s.Key.StartsWith("DELETE FROM tZahlung", StringComparison.Ordinal)
                     || s.Key.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal)), Is.False);
             }
+        }
+
+        [Test]
+        public void ANewPayment_OpensItsOutgoingPayment_WhichIsStoredForTheInvoice_AndTheBankTransferBooksThePayment()
+        {
+            // Behind the banking SDK's licence: the test's licence server grants it (the program's stand-in refuses).
+            var lizenz = Substitute.For<ILicenseService>();
+            lizenz.Request<ZahlungsabgleichSdkResponse>(Arg.Any<LicenseRequest>()).Returns(new ZahlungsabgleichSdkResponse { IsValid = true });
+            DiContainer.Instance.LoadModules(new ModuleBase[] { new LizenzModule(lizenz) });
+            // The invoice of supplier 4 (paid in EUR, one bank account) over 119.00; the user may purchase and see the payments;
+            // one XS2A current account (70, "Hausbank") sends transfers, booked as payment method 12.
+            _rechnung = FakeConnection.Row("kEingangsrechnung", 9, "kLieferant", 4, "cEigeneRechnungsnummer", "ER-9", "cFremdbelegnummer", "F-1", "nZahlungFreigegeben", 1, "cLieferant", "Holz AG");
+            var modul = FakeConnection.Row("kZahlungsabgleichModul", 7, "cModulID", ZahlungsabgleichModulId.Xs2A.ToString(),
+                "cEinstellungen", DefaultObfuscator.Instance.Obfuscate("{\"AccountType\":0,\"IBAN\":\"DE02120300000000202051\",\"AccountHolder\":\"Muster GmbH\",\"IsSynchronized\":true}"));
+            _weitere = sql =>
+                sql.StartsWith("SELECT kRecht FROM dbo.tRechte", StringComparison.Ordinal) ? Rechte(BenutzerRecht.BESCHAFFUNG, BenutzerRecht.ZAHLUNGSABGLEICH_VIEW)
+                : sql.StartsWith("SELECT * FROM dbo.tZahlungsabgleichModul", StringComparison.Ordinal) ? modul
+                : sql.StartsWith("SELECT * FROM tLieferant", StringComparison.Ordinal) ? FakeConnection.Row("kLieferant", 4, "cFirma", "Holz AG", "cWaehrungISO", "EUR")
+                : sql.StartsWith("SELECT * FROM tkontodaten WHERE kLieferant", StringComparison.Ordinal)
+                    ? FakeConnection.Row("kKontoDaten", 8, "kLieferant", 4, "cInhaber", "Holz AG", "cIBAN", "DE89370400440532013000", "cBIC", "COBADEFFXXX")
+                : sql.StartsWith("SELECT TOP 1 * FROM tWaehrung WHERE nStandard = 1", StringComparison.Ordinal) ? FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR")
+                : sql == "SELECT TOP 0 * FROM dbo.tZahlungsabgleichAusgang"
+                    ? Spalten("kZahlungsabgleichAusgang", "kZahlungsabgleichKonto", "kZahlungsabgleichUmsatzEingang", "kZahlungsabgleichUmsatzAusgang", "kKunde", "kLieferant",
+                        "kGutschrift", "kEingangsrechnung", "fBetrag", "cWaehrungISO", "cName", "cKonto", "cKontozusatz", "cVerwendungszweck", "cInternerKommentar",
+                        "nVollstaendigerReferenzbetrag", "dAnlagedatum", "kAnlagebenutzer", "dBuchungsdatum", "kBuchungsbenutzer", "cTransaktionID", "kZahlungAusgang",
+                        "kZahlungEingang", "dFehlerdatum", "cFehler")
+                : sql.StartsWith("INSERT INTO dbo.tZahlungsabgleichAusgang", StringComparison.Ordinal) ? FakeConnection.Row("kZahlungsabgleichAusgang", 601)
+                : null;
+            var datenbank = ZahlungsausgangTests.Datenbank();
+            datenbank.Query<ZahlungsabgleichKontoEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(new List<ZahlungsabgleichKontoEntity>
+            {
+                new() { Id = 70, ZahlungsabgleichModulId = 7, KontoIdentifikation = "DE02120300000000202051", Name = "Hausbank", Sichtbar = true, ZahlungsartUeberweisungId = 12 },
+            });
+            global::melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            KontoRepository.Instance.Refresh(datenbank);
+            string empfaenger = null;
+            EventHandler idle = (sender, e) =>
+            {
+                var ausgang = Application.OpenForms.OfType<EingangsrechnungAusgangszahlungForm>().FirstOrDefault(f => f.Visible);
+                if (ausgang == null || empfaenger != null)
+                    return;
+                // The supplier's account with an IBAN is chosen; the user chooses the account that sends.
+                empfaenger = ausgang.DataSource.Iban;
+                ausgang.DataSource.ZahlungsabgleichKonto = ausgang.DataSource.ZahlungsabgleichKonten.Single();
+                ausgang.DialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
+            };
+            Application.Idle += idle;
+            var ende = new System.Windows.Forms.Timer { Interval = 30000 };
+            ende.Tick += (sender, e) => Application.OpenForms.OfType<EingangsrechnungAusgangszahlungForm>().ToList().ForEach(f => f.Close());
+            ende.Start();
+            try
+            {
+                using (var dialog = new EingangsrechnungZahlung(9))
+                {
+                    dialog.Show();
+                    ((TextBox)dialog.Controls.Find("txtBetrag", true).Single()).Text = (50m).ToString();
+                    dialog.ZahlungSetzen();
+                }
+            }
+            finally
+            {
+                ende.Stop();
+                Application.Idle -= idle;
+                modul.Rows.Clear();
+                KontoRepository.Instance.Refresh(datenbank);
+                global::melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+                DiContainer.Instance.LoadModules(new ModuleBase[] { new LizenzModule(new CYLATRO.Wawi.License.Core.ApplicationServices.LicenseService()) });
+            }
+
+            Assert.That(empfaenger, Is.EqualTo("DE89370400440532013000"));
+            // The outgoing payment: 50.00 in EUR from the bank account to the supplier's account, for payment 501 of invoice 9.
+            Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "kEingangsrechnung"), Is.EqualTo(9));
+            Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "kZahlungAusgang"), Is.EqualTo(501));
+            Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "kZahlungsabgleichKonto"), Is.EqualTo(70), "the account that sends it");
+            Assert.That(Convert.ToDecimal(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(50m));
+            Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "cKonto"), Is.EqualTo("DE89370400440532013000"));
+            Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "cVerwendungszweck"), Is.EqualTo("F-1"));
+            // The payment becomes the bank transfer: still going out, booked with the account's transfer method.
+            Assert.That(Convert.ToDecimal(_fake.Updated("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(-50m));
+            Assert.That(_fake.Updated("tZahlung", "kZahlungsart"), Is.EqualTo(12));
+        }
+
+        private sealed class LizenzModule : ModuleBase
+        {
+            private readonly ILicenseService _lizenz;
+
+            public LizenzModule(ILicenseService lizenz) => _lizenz = lizenz;
+
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_lizenz);
+        }
+
+        private static DataTable Rechte(params BenutzerRecht[] rechte)
+        {
+            var table = new DataTable();
+            table.Columns.Add("kRecht", typeof(int));
+            foreach (BenutzerRecht recht in rechte)
+                table.Rows.Add((int)recht);
+            return table;
         }
 
         /// <summary>The list control with its controller and the area's data sources, as the purchasing window wires them.</summary>

@@ -25,6 +25,12 @@ namespace privaNix
             return MessageBox.Show(cText + System.Environment.NewLine + System.Environment.NewLine + cHinweis, cTitel, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
+        /// <summary>Zeigt, dass dem angemeldeten Benutzer das Recht <paramref name="eRecht"/> fehlt.</summary>
+        public static DialogResult ShowError(CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht eRecht)
+        {
+            return MessageBox.Show(eRecht.ToString(), "Keine Berechtigung", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
         /// <summary>Zeigt eine Meldung mit Titel und den angegebenen Schaltflächen und gibt die gewählte zurück.</summary>
         public static DialogResult Show(string cText, string cTitel, MessageBoxButtons eButtons, MessageBoxIcon eIcon, MessageBoxDefaultButton eDefaultButton)
         {

@@ -53,6 +53,9 @@ namespace prireTec.classes.solsaTec
             set { set("fBetrag", value); }
         }
 
+        /// <summary>Der Betrag der Zahlung (<see cref="fBetrag"/>).</summary>
+        public decimal Betrag => fBetrag;
+
         public int? kBestellung
         {
             get { return GetIntOrNull("kBestellung"); }

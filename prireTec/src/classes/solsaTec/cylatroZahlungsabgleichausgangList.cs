@@ -17,6 +17,15 @@ namespace prireTec.classes.solsaTec
             return lAusgaenge;
         }
 
+        /// <summary>Die Auszahlungen auf die Eingangsrechnung <paramref name="kEingangsrechnung"/>.</summary>
+        public static cylatroZahlungsabgleichausgangList FindByEingangsrechnung(int kEingangsrechnung)
+        {
+            var lAusgaenge = new cylatroZahlungsabgleichausgangList();
+            lAusgaenge.fillListFromDB("SELECT * FROM dbo.tZahlungsabgleichAusgang WHERE kEingangsrechnung = @kEingangsrechnung", true,
+                new pelriTix("@kEingangsrechnung", kEingangsrechnung));
+            return lAusgaenge;
+        }
+
         /// <summary>Löscht die Datensätze mit den Schlüsseln <paramref name="kZahlungsabgleichAusgaenge"/> (keine, wenn die Aufzählung leer ist).</summary>
         public static int DeleteBy(IEnumerable<int> kZahlungsabgleichAusgaenge)
         {

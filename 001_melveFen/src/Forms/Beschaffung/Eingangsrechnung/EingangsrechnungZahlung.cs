@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using CYLATRO.Infrastructure.Ioc;
 using CYLATRO.Wawi.Contracts.Windows;
 using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using melveFen.Forms.Beschaffung.Eingangsrechnung.Ausgangszahlung;
 using melveFen.Forms.Beschaffung.Eingangsrechnung.Resources;
 using melveFen.Forms.Beschaffung.Lieferantenauswahl.Resources;
 using prireTec;
@@ -19,7 +20,9 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
     /// den Restbetrag der Rechnung, setzt eine Zahlung (Datum, Betrag, Zahlungsart, Hinweis, Anzahlung), ändert die gewählte
     /// oder entfernt sie. Eine Zahlung auf eine Eingangsrechnung geht aus und steht negativ in tZahlung (so legt die
     /// Ausgangszahlung sie voraus); eine Zahlung, für die schon eine Ausgangszahlung angelegt ist
-    /// (tZahlungsabgleichAusgang.kZahlungAusgang), bleibt, wie sie ist.
+    /// (tZahlungsabgleichAusgang.kZahlungAusgang), bleibt, wie sie ist. Für eine neu gesetzte Zahlung öffnet sie die
+    /// Ausgangszahlung (<see cref="EingangsrechnungAusgangszahlungController"/>: hinter der Lizenz des Bank-SDK, mit dem
+    /// Bruttobetrag der Rechnung und der Standardwährung).
     /// </summary>
     public class EingangsrechnungZahlung : talteNor.cylatroForm.cylatroForm
     {
@@ -35,6 +38,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
         private readonly Button btnLoeschen = new Button { Name = "btnLoeschen", AutoSize = true };
         private cylatroZahlungList _zahlungen = new cylatroZahlungList();
         private HashSet<int> _zahlungenMitAusgang = new HashSet<int>();
+        private decimal _brutto;
 
         public EingangsrechnungZahlung(int kEingangsrechnung)
         {
@@ -95,6 +99,7 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             _zahlungenMitAusgang = new HashSet<int>(DB.getDataRows("SELECT kZahlungAusgang FROM tZahlungsabgleichAusgang WHERE kEingangsrechnung = @kEingangsrechnung",
                     new pelriTix("@kEingangsrechnung", _rechnung.kEingangsrechnung)).Rows.Cast<System.Data.DataRow>()
                 .Where(row => row[0] != DBNull.Value).Select(row => Convert.ToInt32(row[0], CultureInfo.InvariantCulture)));
+            _brutto = brutto;
             // Die Zahlungen stehen negativ: gezahlt ist ihre Summe mit umgekehrtem Vorzeichen.
             Restbetrag = brutto + _zahlungen.Sum(z => z.fBetrag);
             lblRestbetrag.Text = EingangsrechnungResource.EingangsrechnungZahlung_Label_Restbetrag + " " + Restbetrag.ToString("N2");
@@ -152,6 +157,8 @@ namespace melveFen.Forms.Beschaffung.Eingangsrechnung
             oZahlung.cHinweis = txtHinweis.Text;
             oZahlung.IstAnzahlung = chkAnzahlung.Checked;
             oZahlung.saveInDB();
+            if (gewaehlt == null)
+                EingangsrechnungAusgangszahlungController.Run(_rechnung, oZahlung, (double)_brutto, cylatroWaehrung.getStdWaehrung().cEAMapping);
             txtBetrag.Text = "";
             Laden();
         }

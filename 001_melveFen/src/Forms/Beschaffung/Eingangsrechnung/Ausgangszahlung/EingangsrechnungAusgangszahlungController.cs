@@ -8,6 +8,7 @@ using privaNix;
 using melveFen.Classes;
 using melveFen.Forms.Beschaffung.Lieferantenauswahl.Resources;
 using melveFen.Forms.Beschaffung.Lieferantenverwaltung;
+using melveFen.Forms.Einkauf.Eingangsrechnung.Ausgangszahlung;
 using melveFen.Forms.Zahlungsabgleich;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Modules;
@@ -160,7 +161,7 @@ internal class EingangsrechnungAusgangszahlungController : DialogControllerAsync
         // recorded for this invoice. Since a payment with an existing transfer is rejected as an
         // error beforehand, the sum normally excludes it, so the net effect is that the payment's
         // amount is added.
-        double zahlungsausgangBetragGesamt = cylatroZahlungsabgleichausgangList.FindByEingangsrechnung(eingangsrechnung.kEingangsrechnung).Sum(z => z.fBetrag) - zahlung.fBetrag;
+        double zahlungsausgangBetragGesamt = cylatroZahlungsabgleichausgangList.FindByEingangsrechnung(eingangsrechnung.kEingangsrechnung).Sum(z => z.fBetrag) - (double)zahlung.fBetrag;
         double roundedSumOfZahlungsausgaenge = Math.Round(zahlungsausgangBetragGesamt, 2, MidpointRounding.AwayFromZero);
         double roundedEgrBruttoGesamt = Math.Round(egrBruttoGesamt, 2, MidpointRounding.AwayFromZero);
 
@@ -293,6 +294,7 @@ internal class EingangsrechnungAusgangszahlungController : DialogControllerAsync
             kAnlagebenutzer = BenutzerManager.Current.kAngemeldeterBenutzer,
             kZahlungEingang = 0,
             kZahlungAusgang = DataSource.Zahlung.kZahlung,
+            kZahlungsabgleichKonto = DataSource.ZahlungsabgleichKonto.Id,
             kZahlungsabgleichModul = DataSource.ZahlungsabgleichKonto.Modul.InstanceId,
             cKontoIdentifikation = DataSource.ZahlungsabgleichKonto.Identifikation,
             cName = DataSource.Inhaber!.ParseSepaName(),
@@ -312,7 +314,7 @@ internal class EingangsrechnungAusgangszahlungController : DialogControllerAsync
         // The transfer record stores the amount as positive, while the payment keeps the outgoing
         // sign. Example: a Betrag of -123.456 is stored as 123.46 here and as -123.46 on the
         // payment.
-        dbZahlung.fBetrag = Math.Round(-dbZahlungsabgleichausgang.fBetrag, 2, MidpointRounding.AwayFromZero);
+        dbZahlung.fBetrag = (decimal)Math.Round(-dbZahlungsabgleichausgang.fBetrag, 2, MidpointRounding.AwayFromZero);
         dbZahlung.kBenutzer = dbZahlungsabgleichausgang.kAnlagebenutzer;
         dbZahlung.kZahlungsart = DataSource.ZahlungsabgleichKonto.InternerZahlungsartenschluesselUeberweisung;
         dbZahlung.updateInDB();
@@ -381,7 +383,7 @@ internal class EingangsrechnungAusgangszahlungController : DialogControllerAsync
         // view right; each failed right shows its own error.
         if (!CYLATRO.Infrastructure.Ioc.ObjectExtensions.DefaultDependencyResolver
             .GetInstance<CYLATRO.Wawi.License.Core.Contracts.ILicenseService>()
-            .Request(new CYLATRO.Wawi.License.Core.Contracts.Domain.Request.ZahlungsabgleichSdkRequest().ForGUI()).IsValid)
+            .Request<CYLATRO.Wawi.License.Core.Contracts.Domain.Response.ZahlungsabgleichSdkResponse>(new CYLATRO.Wawi.License.Core.Contracts.Domain.Request.ZahlungsabgleichSdkRequest().ForGUI()).IsValid)
         {
             return false;
         }

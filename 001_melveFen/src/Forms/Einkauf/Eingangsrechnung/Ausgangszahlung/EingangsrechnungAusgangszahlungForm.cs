@@ -1,4 +1,5 @@
 using melveFen.Forms.Binder;
+using melveFen.Forms.Beschaffung.Eingangsrechnung.Ausgangszahlung;
 using melveFen.Forms.Zahlungsabgleich.Interfaces;
 using melveFen.Forms.Zahlungsabgleich.Modules;
 using talteNor.Actions;

@@ -1,0 +1,17 @@
+namespace prireTec.classes.solsaTec
+{
+    /// <summary>
+    /// Eine Liste von Datensätzen aus tkontodaten.
+    /// </summary>
+    public class cylatroKontodatenList : cylatroObjectList<cylatroKontodaten>
+    {
+        /// <summary>Die Bankverbindungen des Lieferanten <paramref name="kLieferant"/>, in der Reihenfolge ihrer Anlage.</summary>
+        public static cylatroKontodatenList FindByLieferant(int kLieferant)
+        {
+            var lKontodaten = new cylatroKontodatenList();
+            lKontodaten.fillListFromDB("SELECT * FROM tkontodaten WHERE kLieferant = @kLieferant ORDER BY kKontoDaten", true,
+                new pelriTix("@kLieferant", kLieferant));
+            return lKontodaten;
+        }
+    }
+}
