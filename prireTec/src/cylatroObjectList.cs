@@ -25,6 +25,14 @@ namespace prireTec
             fillListFromDB(cSQL);
         }
 
+        /// <summary>Eine neue Liste der Art <typeparamref name="TListe"/>, gefüllt wie <see cref="fillListFromDB(string, bool, pelriTix[])"/>.</summary>
+        public static TListe CreateAndFill<TListe>(string cSQL, bool bLeeren = false, params pelriTix[] aParameter) where TListe : cylatroObjectList<T>, new()
+        {
+            var oListe = new TListe();
+            oListe.fillListFromDB(cSQL, bLeeren, aParameter);
+            return oListe;
+        }
+
         /// <summary>Die Objekte der Liste (<see cref="lObject"/>).</summary>
         public static implicit operator List<T>(cylatroObjectList<T> oListe)
         {

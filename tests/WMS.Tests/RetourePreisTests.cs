@@ -11,7 +11,8 @@ namespace WMS.Tests
 {
     /// <summary>
     /// The invoice correction of a return, as its dialog computes it: the returned positions (the WMS's returns repository)
-    /// at their order prices, with the orders' shipping costs and the bills of materials in whole where chosen (faked connection).
+    /// at their order prices, with the orders' shipping costs and the bills of materials in whole where chosen, read through
+    /// the first commit's RetourePositionQueries (faked connection).
     /// </summary>
     [TestFixture]
     public class RetourePreisTests
@@ -33,13 +34,54 @@ namespace WMS.Tests
                     table.Rows.Add(1m, 0m, 72, 6);
                     return table;
                 }
-                if (sql.Contains("WHERE tbestellpos.nType = 2"))
-                    return FakeConnection.Row("fBetrag", 4.90m);
-                if (sql.Contains("FROM tbestellpos Kopf"))
-                    return FakeConnection.Row("fBetrag", 30m);
+                // Delivery note 5 of order 9: line 70 is the head (order position 100, 1 x 25.00 net + 20 % VAT) of the bill of
+                // materials whose component (position 101) line 72 is, line 71 the article (position 102); 103 is the
+                // order's shipping (4.90, no VAT). Lines 71 and 72 come back.
+                if (sql.Contains("FROM dbo.tLieferscheinPos") && sql.Contains("UNION"))
+                    return Lieferscheinpositionen(new[] { 71, 102 }, new[] { 72, 101 });
+                if (sql.StartsWith("SELECT * FROM tLieferscheinPos WHERE kLieferschein", StringComparison.Ordinal))
+                    return Lieferscheinpositionen(new[] { 70, 100 }, new[] { 71, 102 }, new[] { 72, 101 });
+                if (sql.StartsWith("SELECT * FROM tLieferschein WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferschein", 5, "kBestellung", 9);
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE [kAuftragPosition]", StringComparison.Ordinal))
+                    return Auftragspositionen((int)parameters["@pk0"]);
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftragPosition WHERE kAuftrag", StringComparison.Ordinal))
+                    return Auftragspositionen(100, 101, 102, 103);
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE", StringComparison.Ordinal))
+                    return FakeConnection.Row("kAuftrag", 9);
                 return null;
             });
             DB.Verbindung = () => fake;
+        }
+
+        private static DataTable Lieferscheinpositionen(params int[][] zeilen)
+        {
+            var table = new DataTable();
+            foreach (string spalte in new[] { "kLieferscheinPos", "kLieferschein", "kBestellPos" })
+                table.Columns.Add(spalte, typeof(int));
+            foreach (var zeile in zeilen)
+                table.Rows.Add(zeile[0], 5, zeile[1]);
+            return table;
+        }
+
+        /// <summary>The order's positions: key, type, bill of materials head, quantity, net price, VAT.</summary>
+        private static DataTable Auftragspositionen(params int[] schluessel)
+        {
+            var table = new DataTable();
+            foreach (string spalte in new[] { "kAuftragPosition", "kAuftrag", "nType", "kAuftragStueckliste", "kArtikel" })
+                table.Columns.Add(spalte, typeof(int));
+            foreach (string spalte in new[] { "fAnzahl", "fVkNetto", "fMwSt", "fRabatt" })
+                table.Columns.Add(spalte, typeof(decimal));
+            var alle = new object[][]
+            {
+                new object[] { 100, 9, 2, 100, 6, 1m, 25m, 20m, 0m },
+                new object[] { 101, 9, 1, 100, 6, 1m, 0m, 20m, 0m },
+                new object[] { 102, 9, 1, 0, 5, 2m, 10m, 0m, 0m },
+                new object[] { 103, 9, 4, 0, 0, 1m, 4.90m, 0m, 0m }
+            };
+            foreach (var zeile in alle.Where(zeile => schluessel.Contains((int)zeile[0])))
+                table.Rows.Add(zeile);
+            return table;
         }
 
         [TearDown]
@@ -57,7 +99,8 @@ namespace WMS.Tests
             Assert.That(rechner.GetGesamtpreis(new RetourePreisCalculatorOptions(false, false)).Gesamtpreis, Is.EqualTo(20m));
             Assert.That(rechner.GetGesamtpreis(new RetourePreisCalculatorOptions(true, false)).Gesamtpreis, Is.EqualTo(24.90m));
             Assert.That(rechner.GetGesamtpreis(new RetourePreisCalculatorOptions(true, true)).Gesamtpreis, Is.EqualTo(54.90m));
-            Assert.That(fake.Sent("SELECT ISNULL(SUM(Kopf.nAnzahl").Single().Values, Is.EquivalentTo(new object[] { 71, 72 }));
+            // The delivery note lines are read for the returned lines only.
+            Assert.That(fake.Statements.First(s => s.Key.Contains("UNION")).Value.Values, Is.EquivalentTo(new object[] { 71, 72 }));
         }
     }
 }
