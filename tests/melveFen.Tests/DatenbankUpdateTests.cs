@@ -1048,6 +1048,56 @@ namespace melveFen.Tests
             meldungen.Received(1).SetMessageWithStandardHtmlTemplate("POS Einstellungen geändert", Arg.Any<string>(), Arg.Any<string>(), "");
         }
 
+        [Test]
+        public void AmazonFbaRetoureZahlungKorrektur_AfterTheUpdateThatPasses1_4_32_SetsTheCreditNotesPaymentToQuantityTimesPrice_OnlyWhereThePaymentsMissTheCreditedSum()
+        {
+            IPostUpdateTask[] Aufgaben(int vonBuild) => new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 4, vonBuild, 0)), new NugetVersion(new Version(1, 5, 0, 0)))
+                .Where(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.AmazonFbaRetoureZahlungKorrektur).ToArray();
+            DataTable Zeilen(string[] spalten, params object[][] zeilen)
+            {
+                var tabelle = new DataTable();
+                for (int i = 0; i < spalten.Length; i++)
+                    tabelle.Columns.Add(spalten[i], zeilen[0][i].GetType());
+                foreach (var zeile in zeilen)
+                    tabelle.Rows.Add(zeile);
+                return tabelle;
+            }
+
+            // Credit note 7 credits 3 x 10.00 but holds one payment of one unit; credit note 8's payment fits.
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("select tAmazonActionTaskRetour.kGutschrift", StringComparison.Ordinal)
+                    ? Zeilen(new[] { "kGutschrift", "nAnzahl", "fPositionPreis", "fGutschriftPreis", "kRechnung" },
+                        new object[] { 7, 3.0, 10m, 30m, 11 }, new object[] { 8, 1.0, 20m, 20m, 12 })
+                    : sql == "SELECT TOP 0 * FROM tZahlung" ? Zeilen(new[] { "kZahlung", "fBetrag", "kGutschrift" }, new object[] { 0, 0m, 0 })
+                    : sql.StartsWith("SELECT * FROM tZahlung WHERE kGutschrift", StringComparison.Ordinal)
+                        ? Zeilen(new[] { "kZahlung", "fBetrag", "kGutschrift" }, (int)parameters["@kGutschrift"] == 7 ? new object[] { 1, -10m, 7 } : new object[] { 2, -20m, 8 })
+                        : null);
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _ => new DatabaseConnection(fake, false);
+            DB.Verbindung = () => fake;
+            lock (spalten) spalten.Remove("tZahlung");
+            try
+            {
+                Assert.That(Aufgaben(32), Is.Empty);
+                Aufgaben(31).Single().Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                lock (spalten) spalten.Remove("tZahlung");
+            }
+
+            var befehle = fake.Statements.Select(s => s.Key).ToList();
+            Assert.That(befehle[1], Is.EqualTo("BEGIN TRAN;"));
+            Assert.That(befehle.Last(), Is.EqualTo("COMMIT TRAN;"));
+            Assert.That(fake.Sent("EXEC Rechnung.spRechnungEckdatenBerechnen").Select(p => p["@kRechnung"]), Is.EqualTo(new object[] { 11 }));
+            Assert.That(fake.Sent("UPDATE tZahlung").Select(p => p["@pk0"]), Is.EqualTo(new object[] { 1 }));
+            Assert.That(Convert.ToDecimal(fake.Updated("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(-30m));
+        }
+
         private sealed class OAuthModule : ModuleBase
         {
             private readonly IOAuthTokenRepo _tokens;

@@ -30,6 +30,12 @@ namespace CYLATRO.Database
         /// </summary>
         public static IList<T> Query<T>(this IDbConnection connection, string sql, MissingPropertiesAction missingPropertiesAction = default, MultipleResultSetsOption multipleResultSetsOption = default, params SqlParameter[] parameters)
         {
+            // A SqlConnection handed over as an IDbConnection is read as the SqlConnection form reads it.
+            if (connection is SqlConnection sqlConnection)
+            {
+                return DbConnectionExtensionsType.DatabaseConnectionFactory(sqlConnection).Query<T>(sql, (object)parameters);
+            }
+
             // Another client's connection is read through a SqlConnection of its own, closed again here.
             using (var databaseConnection = new DatabaseConnection(connection, !(connection is SqlConnection)))
             {
@@ -119,6 +125,24 @@ namespace CYLATRO.Database
         public static int ExecuteNonQuery(this SqlConnection connection, string sql, object parameters = null, int? commandTimeout = null)
         {
             return DbConnectionExtensionsType.DatabaseConnectionFactory(connection).ExecuteNonQuery(sql, parameters, commandTimeout);
+        }
+
+        /// <summary>
+        /// Runs <paramref name="commandText"/> with <paramref name="parameters"/> on any connection (a SqlConnection as the
+        /// SqlConnection form runs it, the old core's <c>System.Data.SqlClient</c> one through a SqlConnection of its own);
+        /// the number of rows changed.
+        /// </summary>
+        public static int ExecuteNonQuery(this IDbConnection connection, string commandText, object parameters = null, int? commandTimeout = null)
+        {
+            if (connection is SqlConnection sqlConnection)
+            {
+                return sqlConnection.ExecuteNonQuery(commandText, parameters, commandTimeout);
+            }
+
+            using (var databaseConnection = new DatabaseConnection(connection, true))
+            {
+                return databaseConnection.ExecuteNonQuery(commandText, parameters, commandTimeout);
+            }
         }
 
         /// <summary>

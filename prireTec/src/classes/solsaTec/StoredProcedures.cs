@@ -51,6 +51,13 @@ namespace prireTec.classes.solsaTec
                 DB.executeCommandSQL("EXEC Verkauf.spAuftragEckdatenBerechnen @kAuftrag", new pelriTix("@kAuftrag", oAuftrag.kAuftrag));
         }
 
+        /// <summary>Berechnet die Eckdaten (Summen, Status) der Rechnungen neu (Rechnung.spRechnungEckdatenBerechnen), eine nach der anderen.</summary>
+        public static void Rechnung_spRechnungEckdatenBerechnen(System.Collections.Generic.IEnumerable<prireTec.classes.TableTypes.Rechnung.RechnungEckdatenBerechnenParam> lRechnungen)
+        {
+            foreach (var oRechnung in lRechnungen)
+                DB.executeCommandSQL("EXEC Rechnung.spRechnungEckdatenBerechnen @kRechnung", new pelriTix("@kRechnung", oRechnung.kRechnung));
+        }
+
         /// <summary>Prüft die Versandboxen des Auftrags gegen die Warenlager.</summary>
         public static void spVersandBoxenWarenlagerPruefen(int kBestellung)
         {

@@ -17,6 +17,15 @@ namespace prireTec.classes.solsaTec
             return lZahlungen;
         }
 
+        /// <summary>Die Zahlungen auf die Gutschrift, nach Datum.</summary>
+        public static cylatroZahlungList FindByGutschrift(int kGutschrift)
+        {
+            var lZahlungen = new cylatroZahlungList();
+            lZahlungen.fillListFromDB("SELECT * FROM tZahlung WHERE kGutschrift = @kGutschrift ORDER BY dDatum, kZahlung", true,
+                new pelriTix("@kGutschrift", kGutschrift));
+            return lZahlungen;
+        }
+
         /// <summary>Die Zahlungen, denen der Umsatz zugewiesen ist, nach Datum.</summary>
         public static cylatroZahlungList FindByZahlungsabgleichUmsatz(int kZahlungsabgleichUmsatz)
         {

@@ -8,6 +8,8 @@ using CYLATRO.Database;
 
 namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 {
+    using melveFen.Classes.Auftragsimport;
+
     /// <summary>
     /// Behebt die Zahlungsdifferenz bei Retouren von Fba Bestellungen
     /// </summary>
@@ -53,7 +55,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
                 // Corrects only credit notes whose summed payments, sign flipped, differ from the
                 // credited total minus return costs by more than 0.5; e.g. payments of -10 against
                 // a credited 30 differ by 20 and are processed.
-                if (Math.Abs(zahlungenDerBestellung.Sum(x => x.Betrag) * -1 -
+                if (Math.Abs(zahlungenDerBestellung.Sum(x => x.fBetrag) * -1 -
                              retoure.First().GutschriftgesamtPreis) > 0.5m)
                 {
                     bool geaendert = false;
@@ -62,13 +64,13 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
                         // A payment is matched to a position when its amount equals exactly one
                         // unit price; the first such payment is taken, so two positions with the
                         // same price can land on the same payment.
-                        cylatroZahlung zahlung = zahlungenDerBestellung.FirstOrDefault(item => Math.Abs((item.fBetrag * -1) - (double)position.PositionPreis) < double.Epsilon);
+                        cylatroZahlung zahlung = zahlungenDerBestellung.FirstOrDefault(item => Math.Abs((double)(item.fBetrag * -1) - (double)position.PositionPreis) < double.Epsilon);
 
                         if (zahlung == null) continue;
 
                         // Rewrites the payment to quantity times unit price, kept negative; e.g. 3
                         // x 10.00 becomes -30.
-                        zahlung.fBetrag = position.Anzahl * (double)position.PositionPreis * -1;
+                        zahlung.fBetrag = (decimal)(position.Anzahl * (double)position.PositionPreis * -1);
                         geaendert = true;
                     }
 
@@ -86,7 +88,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
                     // Payments are stored only if the corrected sum now lies within 0.5 of the
                     // credited total; otherwise the edited objects are left unsaved.
-                    if (Math.Abs(zahlungenDerBestellung.Sum(x => x.Betrag) * -1 -
+                    if (Math.Abs(zahlungenDerBestellung.Sum(x => x.fBetrag) * -1 -
                                  retoure.First().GutschriftgesamtPreis) < 0.5m)
                     {
                         con.Update(zahlungenDerBestellung);
