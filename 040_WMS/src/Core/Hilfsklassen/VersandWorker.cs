@@ -12,7 +12,8 @@ namespace WMS.Core.Hilfsklassen
     /// The shipping-data import service of the workstation, created at login beside the print service. Its settings, which
     /// the shipping settings (VersandVerwaltungViewModel) edit, are kept per database under the current user's registry key,
     /// as the print service's: whether it runs and the import/export group of each shipping method; the constructor loads
-    /// them. The import it would run is 001's SendungsdatenImport, which stays out (README): it imports nothing.
+    /// them. The import it would run is 001's SendungsdatenImportWorker with each method's import template; no file says when
+    /// it reads which files of a method's import folder or what becomes of them (README): it imports nothing.
     /// </summary>
     public class VersandWorker
     {
