@@ -182,6 +182,21 @@ namespace prireTec.classes
             }
         }
 
+        /// <summary>Wahr, wenn ein Kunde aus dem Shop einem Kunden der Wawi auch über die E-Mail-Adresse zugeordnet wird (cKey = 'KundenMergeEMail'; der Schlüssel ist gewählt, keine Datei nennt ihn).</summary>
+        public static bool KundenMergeEMail => IstAn("KundenMergeEMail");
+
+        /// <summary>Wahr, wenn ein Kunde aus dem Shop einem Kunden der Wawi auch über die Firma zugeordnet wird (cKey = 'KundenMergeFirma'; der Schlüssel ist gewählt, keine Datei nennt ihn).</summary>
+        public static bool KundenMergeFirma => IstAn("KundenMergeFirma");
+
+        /// <summary>Wahr, wenn ein Kunde aus dem Shop einem Kunden der Wawi auch über den Namen zugeordnet wird (cKey = 'KundenMergeName'; der Schlüssel ist gewählt, keine Datei nennt ihn).</summary>
+        public static bool KundenMergeName => IstAn("KundenMergeName");
+
+        /// <summary>Wahr, wenn ein Kunde aus dem Shop einem Kunden der Wawi auch über die Postleitzahl zugeordnet wird (cKey = 'KundenMergePLZ'; der Schlüssel ist gewählt, keine Datei nennt ihn).</summary>
+        public static bool KundenMergePLZ => IstAn("KundenMergePLZ");
+
+        /// <summary>Wahr, wenn ein Kunde aus dem Shop einem Kunden der Wawi auch über die Straße zugeordnet wird (cKey = 'KundenMergeStraße'; der Schlüssel ist gewählt, keine Datei nennt ihn).</summary>
+        public static bool KundenMergeStraße => IstAn("KundenMergeStraße");
+
         private static bool IstAn(string cName)
         {
             string cWert = Wert(cName);
