@@ -23,6 +23,7 @@ namespace talteNor.Binding
         private readonly List<KeyValuePair<PropertyInfo, Action>> _auswahlBindings = new List<KeyValuePair<PropertyInfo, Action>>();
         private TData _dataSource;
         private bool _transferring;
+        private bool _fehlerAngezeigt;
 
         public ObjectBinder(TControl control, ErrorProvider errorProvider)
         {
@@ -263,11 +264,18 @@ namespace talteNor.Binding
             try
             {
                 binding.Value.SetValue(_control, binding.Key.GetValue(_dataSource));
-                _errorProvider?.SetError(_control, string.Empty);
+                // Only a shown error is cleared: the error provider then attaches nothing to a control that never had
+                // one (mono's attaches its icon window to the control's parent, which a TabControl refuses for a page).
+                if (_fehlerAngezeigt)
+                {
+                    _errorProvider?.SetError(_control, string.Empty);
+                    _fehlerAngezeigt = false;
+                }
             }
             catch (TargetInvocationException ex)
             {
                 _errorProvider?.SetError(_control, ex.InnerException?.Message ?? ex.Message);
+                _fehlerAngezeigt = true;
             }
             finally
             {

@@ -36,6 +36,14 @@ namespace CYLATRO.Shared.Extensions
         }
 
         /// <summary>
+        /// Puts <paramref name="value"/> under <paramref name="key"/>, in place of one that is there.
+        /// </summary>
+        public static void AddOrSet<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue value)
+        {
+            dictionary[key] = value;
+        }
+
+        /// <summary>
         /// The value under <paramref name="key"/>, else the type's default.
         /// </summary>
         public static TValue GetValueOrDefault<TKey, TValue>(this Dictionary<TKey, TValue> dictionary, TKey key)

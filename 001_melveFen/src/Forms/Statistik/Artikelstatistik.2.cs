@@ -1,7 +1,10 @@
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.Filter;
 using CYLATRO.Wawi.Contracts;
 using talteNor.cylatroListViewEx;
 using talteNor.Statistik;
 using melveFen.Forms.Statistik.Resources;
+using melveFen.Forms.Statistik.TypStatistiken;
+using melveFen.Forms.Statistik.TypStatistiken.Einstellungen;
 using prireTec;
 using prireTec.classes.solsaTec;
 using mellaRel.StructsAndEnums;
@@ -18,7 +21,7 @@ namespace melveFen.Forms.Statistik
   {
     private IContainer components;
     private jallaZa Artikel;
-    private cylatroStatistikSpez oVerkaufStatistik;
+    private SubStatistikControl oVerkaufStatistik;
     private cylatroChart oRankingsZeitraumChart;
     private cylatroChart oEinkaufEKPreisentwicklungChart;
     private cylatroChart oEinkaufGesamtJeLieferantnachZeitraumChart;
@@ -77,17 +80,19 @@ namespace melveFen.Forms.Statistik
     }
 
     /// <summary>
-    /// The sales tab shows the item statistics control of the statistics library, filtered on this
-    /// article.
+    /// The sales tab shows the type statistics' control in its panel: the templates of the
+    /// article statistics, each evaluated on this article's orders; their state is kept when the
+    /// window closes.
     /// </summary>
     private void initializeVerkauf()
     {
-      this.oVerkaufStatistik = new cylatroStatistikSpez(this.Artikel.kArtikel.ToString())
+      this.oVerkaufStatistik = new SubStatistikControl
       {
-        StatistikTyp = StatistikTyp.Artikelstatistik,
         Dock = DockStyle.Fill
       };
       this.subStatistikChartPanel.Controls.Add((Control) this.oVerkaufStatistik);
+      this.oVerkaufStatistik.DataSource = new SubStatistikDataSource(nameof (Artikelstatistik), BaukastenVerfuegbareFilter.ArtikelauswahlFilter, (int) this.Artikel.kArtikel);
+      this.FormClosing += (sender, e) => this.oVerkaufStatistik.SichereZustand();
     }
 
     private void initializeRankings()

@@ -1,7 +1,9 @@
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.Filter;
 using CYLATRO.Wawi.Contracts;
 using talteNor.cylatroForm;
-using talteNor.Statistik;
 using melveFen.Forms.Statistik.Resources;
+using melveFen.Forms.Statistik.TypStatistiken;
+using melveFen.Forms.Statistik.TypStatistiken.Einstellungen;
 using privaNix;
 using System;
 using System.Windows.Forms;
@@ -9,9 +11,8 @@ using System.Windows.Forms;
 namespace melveFen.Forms.Statistik
 {
     /// <summary>
-    /// The statistics of one customer: the sales tab shows the item statistics control of the statistics library
-    /// (talteNor.Statistik.cylatroStatistikSpez) filtered on the customer's orders, as Artikelstatistik does for an
-    /// article.
+    /// The statistics of one customer: the sales tab shows the type statistics' control (TypStatistiken/SubStatistikControl),
+    /// its templates evaluated on the customer's orders and returns, as Artikelstatistik does for an article.
     /// </summary>
     public class Kundenstatistik : cylatroForm, ILocalizable
     {
@@ -19,7 +20,7 @@ namespace melveFen.Forms.Statistik
         private readonly cylatroTabControl tcKundenstatistiken;
         private readonly TabPage tpVerkauf;
         private readonly cylatroDialogFooter cylatroDialogFooter1;
-        private readonly cylatroStatistikSpez oVerkaufStatistik;
+        private readonly SubStatistikControl oVerkaufStatistik;
 
         public Kundenstatistik(int kKunde)
         {
@@ -38,12 +39,10 @@ namespace melveFen.Forms.Statistik
             this.MinimumSize = new System.Drawing.Size(1024, 768);
             this.Name = nameof(Kundenstatistik);
             this.InitializeLocalizations();
-            this.oVerkaufStatistik = new cylatroStatistikSpez(kKunde.ToString())
-            {
-                StatistikTyp = StatistikTyp.Kundenstatistik,
-                Dock = DockStyle.Fill
-            };
+            this.oVerkaufStatistik = new SubStatistikControl { Dock = DockStyle.Fill };
             this.tpVerkauf.Controls.Add(this.oVerkaufStatistik);
+            this.oVerkaufStatistik.DataSource = new SubStatistikDataSource(nameof(Kundenstatistik), BaukastenVerfuegbareFilter.KundenauswahlFilter, kKunde);
+            this.FormClosing += (sender, e) => this.oVerkaufStatistik.SichereZustand();
         }
 
         public void InitializeLocalizations()

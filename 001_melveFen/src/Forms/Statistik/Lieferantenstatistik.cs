@@ -1,7 +1,9 @@
+using CYLATRO.Statistik.Oeffentlich.Baukaesten.Filter;
 using CYLATRO.Wawi.Contracts;
 using talteNor.cylatroForm;
-using talteNor.Statistik;
 using melveFen.Forms.Statistik.Resources;
+using melveFen.Forms.Statistik.TypStatistiken;
+using melveFen.Forms.Statistik.TypStatistiken.Einstellungen;
 using privaNix;
 using System;
 using System.Windows.Forms;
@@ -9,8 +11,8 @@ using System.Windows.Forms;
 namespace melveFen.Forms.Statistik
 {
     /// <summary>
-    /// The statistics of one supplier: the purchasing tab shows the item statistics control of the statistics library
-    /// (talteNor.Statistik.cylatroStatistikSpez) filtered on the supplier's orders, as Kundenstatistik does for a customer.
+    /// The statistics of one supplier: the purchasing tab shows the type statistics' control (TypStatistiken/SubStatistikControl),
+    /// its templates evaluated on the supplier's purchase orders, as Kundenstatistik does for a customer.
     /// The ranking tab that its texts name (Lieferantenstatistik_Ranglisten_*) is not built: no file holds its controls.
     /// </summary>
     public class Lieferantenstatistik : cylatroForm, ILocalizable
@@ -19,7 +21,7 @@ namespace melveFen.Forms.Statistik
         private readonly cylatroTabControl tcLieferantenstatistiken;
         private readonly TabPage tpEinkauf;
         private readonly cylatroDialogFooter cylatroDialogFooter1;
-        private readonly cylatroStatistikSpez oEinkaufStatistik;
+        private readonly SubStatistikControl oEinkaufStatistik;
 
         public Lieferantenstatistik(int kLieferant)
         {
@@ -38,12 +40,10 @@ namespace melveFen.Forms.Statistik
             this.MinimumSize = new System.Drawing.Size(1024, 768);
             this.Name = nameof(Lieferantenstatistik);
             this.InitializeLocalizations();
-            this.oEinkaufStatistik = new cylatroStatistikSpez(kLieferant.ToString())
-            {
-                StatistikTyp = StatistikTyp.Lieferantenstatistik,
-                Dock = DockStyle.Fill
-            };
+            this.oEinkaufStatistik = new SubStatistikControl { Dock = DockStyle.Fill };
             this.tpEinkauf.Controls.Add(this.oEinkaufStatistik);
+            this.oEinkaufStatistik.DataSource = new SubStatistikDataSource(nameof(Lieferantenstatistik), BaukastenVerfuegbareFilter.EinkaufLieferantFilter, kLieferant);
+            this.FormClosing += (sender, e) => this.oEinkaufStatistik.SichereZustand();
         }
 
         public void InitializeLocalizations()

@@ -31,7 +31,8 @@ namespace CYLATRO.Statistik.Oeffentlich.Baukaesten
                     { BaukastenVerfuegbareFilter.BestellungZahlungsartFilter, "tBestellung.kZahlungsArt" },
                     { BaukastenVerfuegbareFilter.BestellungFarbkodierungFilter, "tBestellung.kColor" },
                     { BaukastenVerfuegbareFilter.Mehrwertsteuer, "tbestellpos.fMwSt" },
-                    { BaukastenVerfuegbareFilter.KundenauswahlFilter, "tBestellung.tKunde_kKunde" }
+                    { BaukastenVerfuegbareFilter.KundenauswahlFilter, "tBestellung.tKunde_kKunde" },
+                    { BaukastenVerfuegbareFilter.ArtikelauswahlFilter, "tbestellpos.tArtikel_kArtikel" }
                 },
                 "Aufträge", (1001, "Anzahl Aufträge", Anzahl, SpaltenDatenTyp.Integer), (1002, "Umsatz netto", Summe, SpaltenDatenTyp.Währung)),
             Neu(2, "Einkauf", "dbo.tLieferantenBestellung JOIN dbo.tLieferantenBestellungPos ON tLieferantenBestellungPos.kLieferantenBestellung = tLieferantenBestellung.kLieferantenBestellung",

@@ -32,6 +32,10 @@ namespace CYLATRO.Statistik.Oeffentlich.Models
 
         public BausteinStatistikFormel Auswertungsformel { get; set; }
 
+        /// <summary>What the template evaluates, for the log: formula / grouping, "je" the fanning out, as the old statistics' chart names a template.</summary>
+        public string Beschreibung => (Auswertungsformel?.Name ?? Name) + " / " + GewaehlteGruppierung?.Name
+            + (string.IsNullOrEmpty(GewaehlteAuffaecherung?.Name) ? string.Empty : " je " + GewaehlteAuffaecherung.Name);
+
         public BausteinAuswahlFeld GewaehlteGruppierung { get; set; } = BaukastenAuswaehlbareFelder.StandardGruppierungBausteinAuswahl;
 
         public BausteinAuswahlFeld GewaehlteAuffaecherung { get; set; } = BaukastenAuswaehlbareFelder.StandardAuffaecherungBausteinAuswahl;
