@@ -69,6 +69,26 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Artikelstatistik_TheOtherTabsRevenueBySalutation_SumsTheArticlesOrdersPerSalutation()
+        {
+            // The "Sonstige" tab's figures, as its chart gets them (initializeSonstigeUmsatzNachAnrede), on the window the entry point opened.
+            new CQuadeDor().CYLATRO_Artikelstatistik("127.0.0.1,1", "eazybusiness", "sa", "x", 3, 5);
+            var fenster = Application.OpenForms.OfType<Artikelstatistik>().Single();
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                var werte = drariLin.Tests.FakeConnection.Row("Y", 30m, "X", "Frau", "Series", "Umsatz");
+                werte.Rows.Add(12.5m, "ohne Anrede", "Umsatz");
+                return werte;
+            });
+            prireTec.DB.Verbindung = () => fake;
+
+            var zeilen = fenster.GetGesamtUmsatzNachKundenAnredeChart(5);
+
+            Assert.That(fake.Statements.Single().Key, Does.Contain("tbestellpos.tArtikel_kArtikel = 5").And.Contain("tbestellung.cType = 'B'"));
+            Assert.That(zeilen.Select(z => (z.get("Anrede", true), Convert.ToDecimal(z.get("Umsatz", true)))), Is.EqualTo(new[] { ("Frau", 30m), ("ohne Anrede", 12.5m) }));
+        }
+
+        [Test]
         public void Kundenstatistik_ItsTemplateRunsOnTheCustomersOrders_AndIsKeptWithoutTheFilterWhenTheWindowCloses()
         {
             Assert.That(new CQuadeDor().CYLATRO_Kundenstatistik("127.0.0.1,1", "eazybusiness", "sa", "x", 3, 8), Is.EqualTo(0));
