@@ -137,6 +137,29 @@ namespace QuadeDor.Tests
                         attribute.Rows.Add(bFreifelder ? 805 : 801, bFreifelder ? 5 : 1, 0);
                     return attribute;
                 }
+                if (sql.StartsWith("SELECT cBarcode, cHAN", StringComparison.Ordinal))
+                {
+                    // The source 7 has an EAN, a manufacturer's number and an ASIN, no ISBN (NULL) and no UPC.
+                    if ((int)parameters["@kArtikel"] != 7)
+                        return drariLin.Tests.FakeConnection.Row("cBarcode", "400", "cHAN", "H-8", "cISBN", "978", "cASIN", "B08", "cUPC", "012");
+                    var identifikation = drariLin.Tests.FakeConnection.Row("cBarcode", "401", "cHAN", "H-7", "cISBN", "", "cASIN", "B07", "cUPC", "");
+                    identifikation.Rows[0]["cISBN"] = DBNull.Value;
+                    return identifikation;
+                }
+                if (sql.StartsWith("SELECT kSiteId, cEpid FROM dbo.tArtikelEpid", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kSiteId", 77, "cEpid", "E-" + parameters["@kArtikel"]);
+                if (sql.StartsWith("SELECT tShop.kShop", StringComparison.Ordinal))
+                {
+                    // The shops 1 to 3: the source 7 is in the shop 2 and, marked for deletion, in the shop 3; the target 8 in
+                    // the shops 1 and 2; the target 9 in none.
+                    var shops = drariLin.Tests.FakeConnection.Row("kShop", 0, "cName", "", "nAktiv", 1, "kArtikel", 0, "cDelInet", "");
+                    shops.Rows.Clear();
+                    int kShopArtikel = (int)parameters["@kArtikel"];
+                    shops.Rows.Add(1, "Eins", 1, kShopArtikel == 8 ? (object)8 : DBNull.Value, kShopArtikel == 8 ? (object)"N" : DBNull.Value);
+                    shops.Rows.Add(2, "Zwei", 1, kShopArtikel == 9 ? DBNull.Value : (object)kShopArtikel, kShopArtikel == 9 ? DBNull.Value : (object)"N");
+                    shops.Rows.Add(3, "Drei", 1, kShopArtikel == 7 ? (object)7 : DBNull.Value, kShopArtikel == 7 ? (object)"Y" : DBNull.Value);
+                    return shops;
+                }
                 if (sql.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; INSERT INTO dbo.tArtikelAttribut", StringComparison.Ordinal))
                     return drariLin.Tests.FakeConnection.Row("kNeu", 900);
                 if (sql.StartsWith("INSERT INTO tLiefArtikel", StringComparison.Ordinal))
@@ -194,7 +217,7 @@ namespace QuadeDor.Tests
 
         /// <summary>
         /// Closes each message; at the dialog's first opening chooses the area in the row (0: dimensions and weights, 2:
-        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
+        /// features, 3: configuration groups, 4: storage options, 5: cross-selling, 6: master data, 7: description texts, 11: special prices, 12: suppliers, 13: attributes, 14: custom fields, 15: identification numbers, 16: online shops) in the mode's column (1: append, 2: replace) and copies, at its second one hands over the targets with
         /// their state and cancels.
         /// </summary>
         private static EventHandler WaehlenUndKopieren(int zeile, int spalte, Action<string[]> zweitesMal = null)
@@ -515,6 +538,52 @@ namespace QuadeDor.Tests
                 Assert.That(fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelAttributSprache").Select(d => d["@kArtikelAttribut"]), Is.EqualTo(new object[] { 805 }));
                 var neu = fake.Sent("SET XACT_ABORT ON; BEGIN TRANSACTION; DECLARE @kNeu INT; INSERT INTO dbo.tArtikelAttribut");
                 Assert.That(neu.Select(n => n["@kArtikel"] + ": " + n["@kAttribut"] + " from " + n["@kQuelle"]), Is.EqualTo(new[] { "8: 6 from 706", "9: 6 from 706" }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_IdentificationNumbers_ReplaceTheTargetsOwn_AndClearItsEpids()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(15, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8");
+
+                var update = fake.Sent("UPDATE dbo.tArtikel").Single();
+                Assert.That(update.Select(p => p.Key + "=" + p.Value),
+                    Is.EqualTo(new[] { "@cBarcode=401", "@cHAN=H-7", "@cISBN=", "@cASIN=B07", "@cUPC=", "@kArtikel=8" }));
+                var epids = fake.Statements.Single(s => s.Key.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelEpid", StringComparison.Ordinal));
+                Assert.That(epids.Key, Does.Not.Contain("INSERT"));
+                Assert.That(epids.Value["@kArtikel"], Is.EqualTo(8));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+        }
+
+        [Test]
+        public void ArtikelDetailsKopieren_OnlineShops_TheTargetLeavesTheShopsTheSourceIsNotIn_AndTakesItsOthersWithTheirDeletionMark()
+        {
+            var fake = Datenbank();
+            prireTec.DB.Verbindung = () => fake;
+            EventHandler idle = WaehlenUndKopieren(16, 2);
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetailsKopieren("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, "8");
+
+                var shops = fake.Statements.Single(s => s.Key.StartsWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelShop", StringComparison.Ordinal));
+                Assert.That(shops.Key, Does.StartWith("SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelShop WHERE kArtikel = @kArtikel AND kShop NOT IN (@kShop0, @kShop1);"));
+                Assert.That(shops.Value.Select(p => p.Key + "=" + p.Value), Is.EqualTo(new[] { "@kShop0=2", "@cDelInet0=N", "@kShop1=3", "@cDelInet1=Y", "@kArtikel=8" }));
+                Assert.That(fake.Sent("UPDATE dbo.tArtikel"), Is.Empty);
             }
             finally
             {

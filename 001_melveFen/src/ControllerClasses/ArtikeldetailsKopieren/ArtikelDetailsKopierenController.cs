@@ -52,6 +52,8 @@ namespace melveFen.ControllerClasses.ArtikeldetailsKopieren
                 new CopyLiefArtikelStrategy(),
                 new CopyAttributeStrategy(),
                 new CopyEigeneFelderStrategy(),
+                new CopyIdentifierStrategy(),
+                new CopyShopsStrategy(),
             });
             ZieleHinzufuegen(oViewModel, (cZielArtikelListe ?? string.Empty).Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries)
                 .Select(c => int.TryParse(c.Trim(), out int k) ? k : 0));

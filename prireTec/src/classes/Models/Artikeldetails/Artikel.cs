@@ -79,6 +79,10 @@ namespace prireTec.classes.Models.Artikeldetails
         {
             { nameof(Artikelnummer), "cArtNr" },
             { nameof(Barcode), "cBarcode" },
+            { nameof(HAN), "cHAN" },
+            { nameof(ISBN), "cISBN" },
+            { nameof(ASIN), "cASIN" },
+            { nameof(UPC), "cUPC" },
         };
 
         /// <summary>Der Vaterartikel, als dessen Kind <see cref="Save"/> den Artikel anlegt (0: der Artikel gibt es schon).</summary>
@@ -103,6 +107,13 @@ namespace prireTec.classes.Models.Artikeldetails
         private readonly Dictionary<string, object> dLageroptionen = new Dictionary<string, object>();
 
         private readonly Dictionary<string, double> dZahlen = new Dictionary<string, double>();
+
+        /// <summary>Die Identifikationsnummern außer der EAN, wie gelesen oder gesetzt.</summary>
+        private readonly Dictionary<string, string> dTexte = new Dictionary<string, string>();
+
+        private IList<jallaZaepid> _epids;
+        private List<(int kSiteId, string cEpid)> lEpidsGespeichert;
+        private IList<Shop.Artikel.ArtikelShop> _shops;
         private readonly HashSet<string> lGeaendert = new HashSet<string>();
         private string _artikelnummer;
         private string _name;
@@ -380,6 +391,97 @@ namespace prireTec.classes.Models.Artikeldetails
             }
         }
 
+        public string HAN { get => Text(); set => SetzeText(value); }
+
+        public string ISBN { get => Text(); set => SetzeText(value); }
+
+        public string ASIN { get => Text(); set => SetzeText(value); }
+
+        public string UPC { get => Text(); set => SetzeText(value); }
+
+        // Stand-in: no file names the table or column that holds an article's FNSKU (only an offer's, pf_amazon_angebot_fba); held, not written.
+        public string AmazonFnSku { get; set; }
+
+        // Stand-in: no file names the table or column that holds an article's SKU in the fulfilment network; held, not written.
+        public string Jfsku { get; set; }
+
+        /// <summary>Die ePIDs des Artikels je eBay-Seite (tArtikelEpid), beim ersten Lesen geladen.</summary>
+        public IList<jallaZaepid> EbayMarktplatzProductIDs
+        {
+            get
+            {
+                if (_epids == null)
+                {
+                    _epids = new List<jallaZaepid>();
+                    if (kArtikel > 0)
+                    {
+                        foreach (DataRow oZeile in DB.getDataRows("SELECT kSiteId, cEpid FROM dbo.tArtikelEpid WHERE kArtikel = @kArtikel ORDER BY kSiteId",
+                            new pelriTix("@kArtikel", kArtikel)).Rows)
+                        {
+                            _epids.Add(new jallaZaepid { kArtikel = kArtikel, kSiteId = Convert.ToInt32(oZeile["kSiteId"]), cEpid = oZeile["cEpid"] as string });
+                        }
+                    }
+                    lEpidsGespeichert = EpidPaare;
+                }
+                return _epids;
+            }
+        }
+
+        private List<(int kSiteId, string cEpid)> EpidPaare => _epids.Select(e => (e.kSiteId, e.cEpid)).ToList();
+
+        /// <summary>
+        /// Die Webshops (tShop), jeder mit der Angabe, ob der Artikel in ihm ist (seine Zeile in tArtikelShop) und dort
+        /// gelöscht werden soll (cDelInet = 'Y'), beim ersten Lesen geladen.
+        /// </summary>
+        public IList<Shop.Artikel.ArtikelShop> ArtikelShopList
+        {
+            get
+            {
+                if (_shops == null)
+                {
+                    _shops = new List<Shop.Artikel.ArtikelShop>();
+                    foreach (DataRow oZeile in DB.getDataRows(
+                        "SELECT tShop.kShop, tShop.cName, tShop.nAktiv, tArtikelShop.kArtikel, tArtikelShop.cDelInet FROM dbo.tShop " +
+                        "LEFT JOIN dbo.tArtikelShop ON tArtikelShop.kShop = tShop.kShop AND tArtikelShop.kArtikel = @kArtikel ORDER BY tShop.kShop",
+                        new pelriTix("@kArtikel", kArtikel)).Rows)
+                    {
+                        int kShop = Convert.ToInt32(oZeile["kShop"]);
+                        bool bImShop = !(oZeile["kArtikel"] is DBNull);
+                        var oShop = new Shop.Shop(kShop, oZeile["cName"] as string, !(oZeile["nAktiv"] is DBNull) && Convert.ToInt32(oZeile["nAktiv"]) != 0);
+                        _shops.Add(new Shop.Artikel.ArtikelShop(new jallaZashop(bImShop ? kArtikel : 0, kShop), oShop, bImShop)
+                        {
+                            ZumLoeschenMarkiert = bImShop && "Y".Equals(oZeile["cDelInet"] as string),
+                        });
+                    }
+                }
+                return _shops;
+            }
+        }
+
+        /// <summary>
+        /// Schreibt die gelesenen Webshops: der Artikel verlässt die Shops, in denen er nicht mehr ist; in den anderen wird
+        /// seine Zeile angelegt (zum Hochladen) oder ihre Löschmarke gesetzt.
+        /// </summary>
+        private void ShopsSpeichern()
+        {
+            List<Shop.Artikel.ArtikelShop> lAktiv = _shops.Where(s => s.Aktiv).ToList();
+            DB.executeCommandSQL(
+                "SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelShop WHERE kArtikel = @kArtikel" +
+                (lAktiv.Count == 0 ? "" : " AND kShop NOT IN (" + string.Join(", ", lAktiv.Select((s, i) => "@kShop" + i)) + ")") + "; " +
+                string.Concat(lAktiv.Select((s, i) =>
+                    "IF EXISTS (SELECT * FROM dbo.tArtikelShop WHERE kArtikel = @kArtikel AND kShop = @kShop" + i + ") " +
+                    "UPDATE dbo.tArtikelShop SET cDelInet = @cDelInet" + i + " WHERE kArtikel = @kArtikel AND kShop = @kShop" + i + " " +
+                    "ELSE INSERT INTO dbo.tArtikelShop (kArtikel, kShop, cInet, cDelInet) VALUES (@kArtikel, @kShop" + i + ", 'Y', @cDelInet" + i + "); ")) +
+                "COMMIT;",
+                lAktiv.SelectMany((s, i) => new[] { new pelriTix("@kShop" + i, s.Shop.Pk), new pelriTix("@cDelInet" + i, s.ZumLoeschenMarkiert ? "Y" : "N") })
+                    .Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+            foreach (Shop.Artikel.ArtikelShop oShop in _shops)
+            {
+                oShop.Datensatz.kArtikel = oShop.Aktiv ? kArtikel : 0;
+                oShop.Datensatz.kShop = oShop.Shop.Pk;
+            }
+        }
+
         /// <summary>Die Kombination der Variationswerte eines Kindartikels (tArtikel.kEigenschaftKombi).</summary>
         public int? EigenschaftKombi { get => Stammwert(); set => SetzeStammwert(value); }
 
@@ -453,6 +555,18 @@ namespace prireTec.classes.Models.Artikeldetails
 
         public int? VersandKlasse { get => Stammwert(); set => SetzeStammwert(value); }
 
+        private string Text([System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            return dTexte.TryGetValue(cName, out string cWert) ? cWert : null;
+        }
+
+        private void SetzeText(string cWert, [System.Runtime.CompilerServices.CallerMemberName] string cName = null)
+        {
+            dTexte[cName] = cWert;
+            lGeaendert.Add(cName);
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(cName));
+        }
+
         private int? Stammwert([System.Runtime.CompilerServices.CallerMemberName] string cName = null)
         {
             return dStammdaten.TryGetValue(cName, out object oWert) ? (int?)oWert : null;
@@ -491,7 +605,7 @@ namespace prireTec.classes.Models.Artikeldetails
 
         /// <summary>
         /// Schreibt die geänderten Merkmale in tArtikelMerkmal, die geänderten Konfigurationsgruppen in
-        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung, den gelesenen Sonderpreis in tArtikelSonderpreis und tSonderpreise, die gelesenen Lieferanten in tLiefArtikel, die gelesenen Attribute und eigenen Felder in tArtikelAttribut und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
+        /// tArtikelKonfiggruppe, die geänderten Cross-Selling-Artikel in tXSell, die gelesenen Texte in tArtikelBeschreibung, den gelesenen Sonderpreis in tArtikelSonderpreis und tSonderpreise, die gelesenen Lieferanten in tLiefArtikel, die gelesenen Attribute und eigenen Felder in tArtikelAttribut, die geänderten ePIDs in tArtikelEpid, die gelesenen Webshops in tArtikelShop und die geänderten Maße, Gewichte, den Einkaufspreis, die Lageroptionen und die Stammdaten in tArtikel; danach gilt der
         /// Artikel als unverändert.
         /// </summary>
         public void Save()
@@ -558,6 +672,19 @@ namespace prireTec.classes.Models.Artikeldetails
                 lAttributeGespeichert = AttributeSpeichern(_attribute, lAttributeGespeichert);
                 _attribute = lAttributeGespeichert.Cast<ArtikelAttribut.IArtikelAttribut>().ToList();
             }
+            if (_epids != null && !EpidPaare.SequenceEqual(lEpidsGespeichert))
+            {
+                // The ePIDs are written anew, one per eBay site.
+                List<(int kSiteId, string cEpid)> lEpids = EpidPaare;
+                DB.executeCommandSQL(
+                    "SET XACT_ABORT ON; BEGIN TRANSACTION; DELETE FROM dbo.tArtikelEpid WHERE kArtikel = @kArtikel; " +
+                    string.Concat(lEpids.Select((e, i) => "INSERT INTO dbo.tArtikelEpid (kArtikel, kSiteId, cEpid) VALUES (@kArtikel, @kSiteId" + i + ", @cEpid" + i + "); ")) +
+                    "COMMIT;",
+                    lEpids.SelectMany((e, i) => new[] { new pelriTix("@kSiteId" + i, e.kSiteId), new pelriTix("@cEpid" + i, e.cEpid ?? "") }).Concat(new[] { new pelriTix("@kArtikel", kArtikel) }).ToArray());
+                lEpidsGespeichert = lEpids;
+            }
+            if (_shops != null)
+                ShopsSpeichern();
             if (_freifelder != null)
             {
                 lFreifelderGespeichert = AttributeSpeichern(_freifelder, lFreifelderGespeichert);
@@ -579,7 +706,7 @@ namespace prireTec.classes.Models.Artikeldetails
                 .Concat(dStammSpalten.Concat(dKombiSpalten).Where(s => lGeaendert.Contains(s.Key))
                     .Select(s => new KeyValuePair<string, object>(s.Value, dStammdaten[s.Key] ?? DBNull.Value)))
                 .Concat(dTextSpalten.Where(s => lGeaendert.Contains(s.Key))
-                    .Select(s => new KeyValuePair<string, object>(s.Value, (s.Key == nameof(Barcode) ? Barcode : Artikelnummer) ?? "")))
+                    .Select(s => new KeyValuePair<string, object>(s.Value, (s.Key == nameof(Barcode) ? Barcode : s.Key == nameof(Artikelnummer) ? Artikelnummer : Text(s.Key)) ?? "")))
                 .ToList();
             DB.executeCommandSQL(
                 "UPDATE dbo.tArtikel SET " + string.Join(", ", lWerte.Select(w => w.Key + " = @" + w.Key)) + " WHERE kArtikel = @kArtikel",
@@ -588,7 +715,7 @@ namespace prireTec.classes.Models.Artikeldetails
         }
 
         /// <summary>
-        /// Liest Nummer, Name, Maße, Gewichte, Einkaufspreis, Merkmale, Konfigurationsgruppen, Cross-Selling-Artikel, Lageroptionen und Stammdaten des Artikels; null, wenn es ihn nicht gibt.
+        /// Liest Nummer, Name, Identifikationsnummern, Maße, Gewichte, Einkaufspreis, Merkmale, Konfigurationsgruppen, Cross-Selling-Artikel, Lageroptionen und Stammdaten des Artikels; null, wenn es ihn nicht gibt.
         /// </summary>
         public static Artikel Laden(int kArtikel)
         {
@@ -643,6 +770,14 @@ namespace prireTec.classes.Models.Artikeldetails
                 foreach (string cName in new[] { nameof(LiefertageWennAusverkauft), nameof(LieferStatus), nameof(Bearbeitungszeit) })
                     oArtikel.dLageroptionen[cName] = oLager[dLagerSpalten[cName]] is DBNull ? 0 : Convert.ToInt32(oLager[dLagerSpalten[cName]]);
                 oArtikel.dLageroptionen[nameof(ErscheinungsDatum)] = oLager["dErscheinungsdatum"] is DBNull ? (DateTime?)null : Convert.ToDateTime(oLager["dErscheinungsdatum"]);
+            }
+            DataRow oIdentifikation = DB.getSingleDataRow("SELECT cBarcode, cHAN, cISBN, cASIN, cUPC FROM dbo.tArtikel WHERE kArtikel = @kArtikel",
+                new pelriTix("@kArtikel", kArtikel));
+            if (oIdentifikation != null)
+            {
+                oArtikel._barcode = oIdentifikation["cBarcode"] as string;
+                foreach (string cName in new[] { nameof(HAN), nameof(ISBN), nameof(ASIN), nameof(UPC) })
+                    oArtikel.dTexte[cName] = oIdentifikation[dTextSpalten[cName]] as string;
             }
             DataRow oStamm = DB.getSingleDataRow(
                 "SELECT " + string.Join(", ", dStammSpalten.Values) + " FROM dbo.tArtikel WHERE kArtikel = @kArtikel",

@@ -145,6 +145,51 @@ namespace prireTec.classes.Models.Artikeldetails
         int? VersandKlasse { get; set; }
 
         /// <summary>
+        /// Identifikation: die EAN (tArtikel.cBarcode).
+        /// </summary>
+        string Barcode { get; set; }
+
+        /// <summary>
+        /// Identifikation: die Herstellernummer (tArtikel.cHAN).
+        /// </summary>
+        string HAN { get; set; }
+
+        /// <summary>
+        /// Identifikation: die ISBN (tArtikel.cISBN).
+        /// </summary>
+        string ISBN { get; set; }
+
+        /// <summary>
+        /// Identifikation: die ASIN (tArtikel.cASIN).
+        /// </summary>
+        string ASIN { get; set; }
+
+        /// <summary>
+        /// Identifikation: die UPC (tArtikel.cUPC).
+        /// </summary>
+        string UPC { get; set; }
+
+        /// <summary>
+        /// Identifikation: die ePIDs des Artikels je eBay-Seite (tArtikelEpid).
+        /// </summary>
+        IList<prireTec.classes.solsaTec.jallaZaepid> EbayMarktplatzProductIDs { get; }
+
+        /// <summary>
+        /// Identifikation: die FNSKU des Artikels bei Amazon.
+        /// </summary>
+        string AmazonFnSku { get; set; }
+
+        /// <summary>
+        /// Identifikation: die SKU des Artikels im Fulfillment-Netzwerk.
+        /// </summary>
+        string Jfsku { get; set; }
+
+        /// <summary>
+        /// Die Webshops, jeder mit der Angabe, ob der Artikel in ihm ist (tArtikelShop).
+        /// </summary>
+        IList<prireTec.classes.Models.Shop.Artikel.ArtikelShop> ArtikelShopList { get; }
+
+        /// <summary>
         /// Schreibt, was am Artikel geändert wurde.
         /// </summary>
         void Save();
