@@ -54,7 +54,8 @@ namespace melveFen.Classes.Ausgabe
             { Vorlagensettyp.Inventurdifferenzliste, cylatroDruckvorlage.VorlagenTypen.Inventurdifferenzliste },
             { Vorlagensettyp.Artikeletikett, cylatroDruckvorlage.VorlagenTypen.Artikel },
             { Vorlagensettyp.Lagerplatzetikett, cylatroDruckvorlage.VorlagenTypen.Lagerplatz },
-            { Vorlagensettyp.Einlagerungsliste, cylatroDruckvorlage.VorlagenTypen.Wareneingang }
+            { Vorlagensettyp.Einlagerungsliste, cylatroDruckvorlage.VorlagenTypen.Wareneingang },
+            { Vorlagensettyp.Kundendetails, cylatroDruckvorlage.VorlagenTypen.Kundendetails }
         };
 
         public static AusgabeController Instance { get; } = new AusgabeController();

@@ -94,7 +94,7 @@ namespace melveFen.Forms.Browser
 
         public cylatroObjectList<jallaZa> SelectedArtikel { get; } = new cylatroObjectList<jallaZa>();
 
-        public cylatroObjectList<cylatroKunde> SelectedKunden { get; } = new cylatroObjectList<cylatroKunde>();
+        public cylatroKundeList SelectedKunden { get; } = new cylatroKundeList();
 
         public cylatroLieferantList SelectedLieferanten { get; } = new cylatroLieferantList();
 
@@ -115,6 +115,7 @@ namespace melveFen.Forms.Browser
                 new pelriTix("@nMax", nMaxTreffer + 1),
                 new pelriTix("@cSuche", "%" + tbSuche.Text.Trim() + "%"),
                 new pelriTix("@nInaktive", _oParameter.ZeigeInaktiveArtikel ? 1 : 0),
+                new pelriTix("@nInaktiveKunden", _oParameter.ZeigeAuchInaktiveKunden ? 1 : 0),
                 new pelriTix("@nStuecklisten", _oParameter.ZeigeKeineStuecklisten ? 0 : 1),
                 new pelriTix("@kLieferant", _oParameter.Lieferant),
                 new pelriTix("@kWarenLager", _kWarenLager)
@@ -127,6 +128,10 @@ namespace melveFen.Forms.Browser
                         "SELECT TOP (@nMax) tKunde.* FROM dbo.tKunde " +
                         "WHERE (tKunde.cKundenNr LIKE @cSuche OR tKunde.cFirma LIKE @cSuche OR tKunde.cName LIKE @cSuche OR tKunde.cVorname LIKE @cSuche " +
                         "OR tKunde.cOrt LIKE @cSuche OR tKunde.cEMail LIKE @cSuche) " +
+                        "AND (@nInaktiveKunden = 1 OR NOT EXISTS (SELECT 1 FROM Kunde.tKundeEigenesFeld " +
+                        "JOIN dbo.tAttributSprache ON tAttributSprache.kAttribut = tKundeEigenesFeld.kAttribut AND tAttributSprache.kSprache = 0 " +
+                        "WHERE tKundeEigenesFeld.kKunde = tKunde.kKunde AND tAttributSprache.cName = 'Inaktiv' " +
+                        "AND (tKundeEigenesFeld.nWertInt = 1 OR tKundeEigenesFeld.cWertVarchar = '1'))) " +
                         "ORDER BY tKunde.cName, tKunde.cVorname", aParameter);
                     break;
                 case jallaZaBrowserReturnMode.Lieferanten:

@@ -47,6 +47,12 @@ namespace melveFen.Forms.Browser
 
         public bool ZeigeInaktiveArtikel { get; set; }
 
+        /// <summary>
+        /// Customers marked inactive (their custom field "Inaktiv" set to 1, as the inactive customers' migration marks
+        /// them) are listed too; else the picker leaves them out.
+        /// </summary>
+        public bool ZeigeAuchInaktiveKunden { get; set; }
+
         /// <summary>More than one row may be chosen.</summary>
         public bool MultiSelect { get; set; } = true;
     }

@@ -39,6 +39,7 @@ namespace prireTec.classes.solsaTec
             Inventurdifferenzliste = 23,
             FulfillmentAuftrag = 24,
             eGutschrift = 25,
+            Kundendetails = 26,
             Lagerplatz = 320,
             ObjectPrinterRechnung = 0x1001
         }
