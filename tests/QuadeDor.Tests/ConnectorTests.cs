@@ -639,6 +639,86 @@ namespace QuadeDor.Tests
             }
         }
         [Test]
+        public void CYLATRO_ConnectorAbgleich_GibtEinemAuftragOhnePositionenDiePositionSeinerZahlungen_UndRechnetSeineEckdatenNeu()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var antworten = new Queue<string>(new[]
+            {
+                "{\"jsonrpc\":\"2.0\",\"result\":{\"shopType\":\"Nordwind-Shop\"},\"id\":1}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":["
+                    + "{\"id\":{\"endpoint\":\"pay-a\"},\"customerOrderId\":{\"host\":9},\"paymentModuleCode\":\"PayPal\",\"transactionId\":\"TX-A\",\"totalSum\":30},"
+                    + "{\"id\":{\"endpoint\":\"pay-b\"},\"customerOrderId\":{\"host\":9},\"paymentModuleCode\":\"PayPal\",\"transactionId\":\"TX-B\",\"totalSum\":20}"
+                    + "],\"id\":2}",
+                "{\"jsonrpc\":\"2.0\",\"result\":true,\"id\":3}",
+                "{\"jsonrpc\":\"2.0\",\"result\":[],\"id\":4}",
+            });
+            VergissSpalten("Verkauf.tAuftragPosition");
+            int kZahlung = 13;
+            using (var connector = new AmazonDienst(pfad => Encoding.UTF8.GetBytes(antworten.Dequeue())))
+            {
+                var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+                {
+                    if (sql.StartsWith("SELECT * FROM tShop", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kShop", 4, "cServerWeb", connector.Adresse, "cPasswortWeb", "shoptoken");
+                    // Order 9 has no positions; after its placeholder position 50.00 are open.
+                    if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE [kAuftrag]", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kAuftrag", 9, "cAuftragsNr", "AU-9");
+                    if (sql.StartsWith("SELECT fOffenerWert, fWertBrutto FROM Verkauf.tAuftragEckdaten", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("fOffenerWert", 50m, "fWertBrutto", 50m);
+                    if (sql.StartsWith("SELECT * FROM tZahlungsart ", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kZahlungsart", 3, "cName", "PayPal", "cKonto", "1360");
+                    if (sql == "SELECT TOP 0 * FROM Verkauf.tAuftragPosition")
+                        return drariLin.Tests.FakeConnection.Row("kAuftragPosition", 0, "kAuftrag", 0, "kArtikel", 0, "cName", "", "fAnzahl", 0m, "fVkNetto", 0m, "fMwSt", 0m, "nType", 0, "nSort", 0);
+                    if (sql.StartsWith("INSERT INTO Verkauf.tAuftragPosition", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kAuftragPosition", 31);
+                    if (sql == "SELECT TOP 0 * FROM tZahlung")
+                        return drariLin.Tests.FakeConnection.Row("kZahlung", 0, "cName", "", "dDatum", DateTime.Today, "fBetrag", 0m, "kBestellung", 0, "kRechnung", 0, "kBenutzer", 0,
+                            "kZahlungsart", 0, "kZahlungsabgleichUmsatz", 0, "cHinweis", "", "cExternalTransactionId", "", "nZahlungstyp", 0, "nZuweisungstyp", 0);
+                    if (sql.StartsWith("INSERT INTO tZahlung", StringComparison.Ordinal))
+                        return drariLin.Tests.FakeConnection.Row("kZahlung", kZahlung++);
+                    return null;
+                });
+                var verbindungen = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+                try
+                {
+                    prireTec.DB.Verbindung = () => fake;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = cs => fake;
+
+                    int result = new CQuadeDor().CYLATRO_ConnectorAbgleich("srv", "eazybusiness", "sa", "x", 1, 4, 0, out string sProtokoll, 0);
+
+                    Assert.That(result, Is.EqualTo(0));
+                    // The placeholder is worth both payments (30 + 20, without tax); the order's key figures are worked out after it.
+                    Assert.That(new[] { fake.Inserted("Verkauf.tAuftragPosition", "kAuftrag"), fake.Inserted("Verkauf.tAuftragPosition", "cName"),
+                        fake.Inserted("Verkauf.tAuftragPosition", "fVkNetto"), fake.Inserted("Verkauf.tAuftragPosition", "fAnzahl") },
+                        Is.EqualTo(new object[] { 9, "Dummy-Position durch Zahlungsimport", 50m, 1m }));
+                    Assert.That(fake.Sent("EXEC Verkauf.spAuftragEckdatenBerechnen").Single().Values, Is.EqualTo(new object[] { 9 }));
+                    // Both payments are booked on the order.
+                    Assert.That(fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(2));
+                    StringAssert.Contains("\"identities\":{\"Zahlung\":[{\"host\":13,\"endpoint\":\"pay-a\"},{\"host\":14,\"endpoint\":\"pay-b\"}]}", connector.Anfragen[6]);
+                }
+                finally
+                {
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                    CYLATRO.Database.DbConnectionManager.ConnectionFactory = verbindungen;
+                    VergissSpalten("Verkauf.tAuftragPosition");
+                }
+            }
+        }
+
+        /// <summary>The record layer keeps a table's columns for the whole run: this test answers them with its own.</summary>
+        private static void VergissSpalten(string cTabelle)
+        {
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+            {
+                spalten.Remove(cTabelle);
+            }
+        }
+        [Test]
         public void CYLATRO_ConnectorAbgleich_MitDialog_GleichtAbWaehrendDasFensterOffenIst()
         {
             var antworten = new Queue<string>(new[]
