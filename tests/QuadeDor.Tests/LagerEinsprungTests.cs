@@ -571,6 +571,55 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Korrekturbuchungen_BooksACorrectionOfTheArticleChosenByItsNumber()
+        {
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE cArtNr = @cArtNr"))
+                    return (string)p["@cArtNr"] == "A-5" ? FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Hemd") : new DataTable();
+                if (sql == "SELECT * FROM tWarenLager WHERE nLagerplatzVerwaltung = 0")
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Lager1", "kWarenLagerPlatzOhneLagerVerwaltung", 20);
+                if (sql.StartsWith("SELECT * FROM tWarenLagerPlatz WHERE kWarenLager = @kWarenLager"))
+                    return FakeConnection.Row("kWarenLagerPlatz", 20, "kWarenLager", 2, "cName", "Standardlagerplatz");
+                if (sql.StartsWith("INSERT INTO tWarenLagerEingang "))
+                    return FakeConnection.Row("kWarenLagerEingang", 100);
+                return null;
+            });
+            int result = 1;
+            bool buchbarOhneArtikel = true;
+
+            var dialoge = SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_Korrekturbuchungen("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                dialog =>
+                {
+                    var buchen = Alle<Button>(dialog).Single(b => b.Text == "Buchen");
+                    Alle<NumericUpDown>(dialog).Single().Value = 3;
+                    buchbarOhneArtikel = buchen.Enabled;
+                    var laden = Alle<Button>(dialog).Single(b => b.Text == "Laden");
+                    laden.Parent.Controls.OfType<TextBox>().Single().Text = "A-5";
+                    laden.PerformClick();
+                    buchen.PerformClick();
+                });
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(dialoge, Is.EqualTo(new[] { "Korrekturbuchungen" }));
+            Assert.That(buchbarOhneArtikel, Is.False);
+            var eingang = fake.Sent("INSERT INTO tWarenLagerEingang ").Single();
+            Assert.That(new[] { eingang["@kArtikel"], eingang["@kWarenLagerPlatz"], eingang["@fAnzahl"] }, Is.EqualTo(new object[] { 5, 20, 3.0 }));
+        }
+
+        [Test]
+        public void AddWarenLagerKommentare_CopiesEachArticlesNewestStorageLocationIntoItsBinsComments()
+        {
+            Database((sql, p) => null);
+
+            Assert.That(new CQuadeDor().CYLATRO_AddWarenLagerKommentare("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+
+            var update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tWarenLagerPlatzArtikel", StringComparison.Ordinal)).Key;
+            Assert.That(update, Does.Contain("SET cKommentar_1 = U1.cLagerort, cKommentar_2 = U1.cLagerKommentar")
+                .And.Contain("SELECT MAX(tArtikelLagerOrt.kArtikelLagerOrt) FROM tArtikelLagerOrt"));
+        }
+
+        [Test]
         public void Seriennummernverfolgung_ShowsWhereEachSerialNumberStands()
         {
             Database((sql, p) =>
