@@ -372,7 +372,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Forms
                 // results leave the stored status unchanged and only show a message.
                 switch (erstelleBestellungResult.Result)
                 {
-                    case AmazonBestelluebernahmeResult.Erfolgreich:
+                    case AmazonBestelluebernahmeResult.Bestelluebernahme_Erfolgreich:
                         {
                             anzahl++;
 
@@ -383,7 +383,7 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Forms
                         }
                     // This case also sets status 20 but does not add to the count of imported
                     // orders.
-                    case AmazonBestelluebernahmeResult.BestellungBereitsAngelegt:
+                    case AmazonBestelluebernahmeResult.TransferredToCylatro:
                         {
                             this._messageWindowService.ShowMessage(String.Format(MarktplatzAmazonResources.MessageBox_Bestellung_Bereits_Uebernommen, best.cOrderId), false);
 
@@ -392,40 +392,40 @@ namespace melveFen.Forms.Marktplatzverwaltung.AmazonBestellungsListe.Forms
 
                             break;
                         }
-                    case AmazonBestelluebernahmeResult.DatenbankSpeicherfehlerBestellungen:
+                    case AmazonBestelluebernahmeResult.CustomErrorOccured:
                         {
                             this._messageWindowService.ShowMessage(String.Format(MarktplatzAmazonResources.MessageBox_DB_Fehler_Speichern_Von_Bestellung, best.cOrderId, erstelleBestellungResult.FurtherInformation), false);
 
                             break;
                         }
-                    case AmazonBestelluebernahmeResult.DatenbankSpeicherfehlerLieferschein:
+                    case AmazonBestelluebernahmeResult.ErrorErstelleLieferschein:
                         {
                             this._messageWindowService.ShowMessage(String.Format(MarktplatzAmazonResources.MessageBox_DB_Fehler_Speichern_Lieferschein_Bestellung, best.cOrderId), false);
 
                             break;
                         }
-                    case AmazonBestelluebernahmeResult.BestellungPendingUndNichtUebernommen:
+                    case AmazonBestelluebernahmeResult.PendingOrder:
                         {
                             this._messageWindowService.ShowMessage(String.Format(MarktplatzAmazonResources.MessageBox_Bestellung_Nicht_Uebernehmen_Da_Status_Pending, best.cOrderId), false);
                             break;
                         }
-                    case AmazonBestelluebernahmeResult.BestellungStorniert:
+                    case AmazonBestelluebernahmeResult.CanceledOrder:
                         {
                             this._messageWindowService.ShowMessage(String.Format(MarktplatzAmazonResources.MessageBox_Bestellung_Nicht_Uebernehmen_Da_Storniert, best.cOrderId), false);
                             break;
                         }
-                    case AmazonBestelluebernahmeResult.BestellungFehlerhaft:
+                    case AmazonBestelluebernahmeResult.WaehrungFehlt:
                         {
                             this._messageWindowService.ShowMessage(String.Format(MarktplatzAmazonResources.MessageBox_Bestellung_Waehrung_Nicht_Gepflegt, best.cOrderId, best.cVersandlandISO), false);
 
                             break;
                         }
-                    case AmazonBestelluebernahmeResult.FehlendePosition:
+                    case AmazonBestelluebernahmeResult.NoOrderPositions:
                         {
                             this._messageWindowService.ShowMessage(String.Format(MarktplatzAmazonResources.MessageBox_Bestellung_Fehlende_Positionen, best.cOrderId), false);
                             break;
                         }
-                    case AmazonBestelluebernahmeResult.ErstellungBereitsAktiv:
+                    case AmazonBestelluebernahmeResult.LockObtainError:
                         {
                             this._messageWindowService.ShowMessage(String.Format(MarktplatzAmazonResources.MessageBox_Bestellung_ErstellungBereitsAktiv, best.cOrderId), false);
                             break;
