@@ -81,6 +81,40 @@ namespace QuadeDor.Tests
             _server.Received(1).ExecuteNonQuery(Arg.Is<string>(s => s.Contains("SET SINGLE_USER WITH ROLLBACK IMMEDIATE")), Arg.Is<object>(o => o.ToString().Contains("eazybusiness")), 0);
         }
 
+        [Test]
+        public void DBProtocolCleanUp_DeletesTheEntriesOlderThanTheIntervalOfEachLogTheSettingsClear_AndKeepsTheOthers()
+        {
+            var fake = new FakeConnection((sql, parameters) => sql.StartsWith("SELECT cKey, cValue FROM tOptions")
+                ? Optionen(("WorkflowProtokollBereinigungsintervall", "7"), ("AmazonProtokollBereinigungsintervall", "31"), ("WawiProtokollBereinigungsintervall", "0"))
+                : null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_DBProtocolCleanUp("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+
+                Assert.That(result, Is.EqualTo(0));
+                Assert.That(fake.Statements.Where(s => s.Key.StartsWith("DELETE")).Select(s => (s.Key, s.Value["@nTage"])), Is.EqualTo(new[]
+                {
+                    ("DELETE FROM dbo.pf_logbuch WHERE dErstellt < DATEADD(DAY, -@nTage, GETDATE())", (object)31),
+                    ("DELETE FROM dbo.tWorkflowLog WHERE dDatum < DATEADD(DAY, -@nTage, GETDATE())", 7),
+                }));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        private static System.Data.DataTable Optionen(params (string cKey, string cValue)[] optionen)
+        {
+            var table = new System.Data.DataTable();
+            table.Columns.Add("cKey");
+            table.Columns.Add("cValue");
+            foreach (var (cKey, cValue) in optionen)
+                table.Rows.Add(cKey, cValue);
+            return table;
+        }
+
         private static void Klicke(Form dialog, string text)
         {
             dialog.Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();

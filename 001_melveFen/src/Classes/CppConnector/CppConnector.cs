@@ -417,8 +417,27 @@ public class CppConnector
     // Stand-in: ShopKonfigurationHelper and DefaultAttributeCreator, which ConnectorGlobalDataSaver calls, are in no file.
     public void SetGlobalData(int kShop) => throw ShopDienst(nameof(SetGlobalData));
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
-    public void DBProtocolCleanUp() => HauptprogrammFenster(nameof(DBProtocolCleanUp));
+    /// <summary>
+    /// Clears the logs in the database as the global settings' debug page sets it (Einstellungen/Globale/Debug): of each log
+    /// whose cleanup interval is not "Nie" (0), the entries older than its number of days are deleted.
+    /// </summary>
+    public void DBProtocolCleanUp()
+    {
+        var oOptionen = new prireTec.classes.Models.GlobaleEinstellungen.WawiOptions();
+        var aProtokolle = new (int nTage, string cTabelle, string cDatum)[]
+        {
+            (oOptionen.WawiProtokollBereinigungsintervall, "dbo.tLog", "dDatum"),
+            (oOptionen.EbayProtokollBereinigungsintervall, "dbo.ebay_log", "dDatum"),
+            (oOptionen.AmazonProtokollBereinigungsintervall, "dbo.pf_logbuch", "dErstellt"),
+            (oOptionen.WorkflowProtokollBereinigungsintervall, "dbo.tWorkflowLog", "dDatum"),
+            (oOptionen.CylatroDraderioProtokollBereinigungsintervall, "dbo.tFulfillmentLog", "dTimestamp"),
+        };
+        // Stand-in: the eBay log book (ebay_logbuch), the REST API's request log, the order history's logs and the fulfilment network's transactions are not cleared: no file names the column of their date.
+        foreach (var (nTage, cTabelle, cDatum) in aProtokolle.Where(oProtokoll => oProtokoll.nTage > 0))
+        {
+            DB.executeCommandSQL("DELETE FROM " + cTabelle + " WHERE " + cDatum + " < DATEADD(DAY, -@nTage, GETDATE())", new pelriTix("@nTage", nTage));
+        }
+    }
 
     public void GetSteuersatz(int kFirma, string cVersandlandIso, int kKunde, string cLandIso, string cBundeslandKuerzel, int kSteuerklasse, out double dSteuersatz, out int steuerkennzeichen, out string cUstId)
     {
