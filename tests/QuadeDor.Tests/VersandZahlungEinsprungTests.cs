@@ -470,6 +470,38 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Mahnwesen_TheHostOpensTheOpenItems_TheDunningRun_TheInvoicesDunningHistory_AndTheLevels()
+        {
+            answer = (sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tMahnstufe"))
+                    return Table(new[] { "kMahnstufe", "kFirma", "kKundengruppe", "nStufe", "cName", "nZahlungsfrist", "nKarenzzeit", "fGebuehrPauschal", "fVerzugszinssatz" },
+                        new object[] { 1, 0, 0, 1, "Zahlungserinnerung", 14, 3, 0m, 0m }, new object[] { 2, 0, 0, 2, "1. Mahnung", 7, 3, 5m, 10m });
+                if (sql.StartsWith("SELECT * FROM lvOffenePosten"))
+                    return Table(new[] { "kRechnung", "cRechnungsNr", "cKundenNr", "cName", "dZahlungsziel", "fBrutto", "fOffen", "kMahnstufe", "nMahnstufe", "nMahnstopp" },
+                        new object[] { 10, "RE-10", "K-1", "Anna Schmidt", new DateTime(2024, 1, 1), 119m, 100m, 1, 1, 0 },
+                        new object[] { 11, "RE-11", "K-2", "Bernd Maier", new DateTime(2024, 1, 5), 50m, 50m, 0, 0, 1 });
+                if (sql.StartsWith("SELECT tZahlungserinnerung.*"))
+                    return Table(new[] { "kZahlungsErinnerung", "cMahnstufe", "dMahndatum", "fGebuehr", "cBenutzer" }, new object[] { 4, "1. Mahnung", new DateTime(2024, 1, 20), 5m, "admin" });
+                return null;
+            };
+            var zeilen = new Dictionary<string, int>();
+            WhenShown<melveFen.Forms.Mahnwesen.OffenePosten.OffenePostenView>(form => zeilen["offen"] = Control<ListView>(form, "lvOffenePosten").Items.Count);
+            WhenShown<melveFen.Forms.Mahnwesen.Mahnlauf.MahnlaufForm>(form => zeilen["mahnlauf"] = Control<ListView>(form, "lvOffenePosten").Items.Count);
+            WhenShown<melveFen.Forms.Mahnwesen.Mahnhistorie.MahnhistorieForm>(form => zeilen["historie"] = Control<ListView>(form, "lvMahnungen").Items.Count);
+            WhenShown<melveFen.Forms.Mahnwesen.Mahnstufen.MahnstufenKonfigurationForm>(form => zeilen["stufen"] = Control<ListView>(form, "lvGruppen").Items.Count);
+            var quadeDor = new CQuadeDor();
+
+            Assert.That(quadeDor.CYLATRO_MahnwesenOffenePosten("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+            Assert.That(quadeDor.CYLATRO_MahnwesenMahnlauf("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+            Assert.That(quadeDor.CYLATRO_Mahnhistorie("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 10), Is.EqualTo(0));
+            Assert.That(quadeDor.CYLATRO_MahnstufenKonfigurieren("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+
+            Assert.That(zeilen, Is.EquivalentTo(new Dictionary<string, int> { ["offen"] = 2, ["mahnlauf"] = 2, ["historie"] = 1, ["stufen"] = 1 }));
+            Assert.That(fake.Sent("SELECT tZahlungserinnerung.*").Single()["@kRechnung"], Is.EqualTo(10));
+        }
+
+        [Test]
         public void CreateNextMahnungForRechnung_PrintsTheDunningLetterWithTheFirstDunningTemplate()
         {
             string ordner = Path.Combine(Path.GetTempPath(), "QuadeDorTests-" + Guid.NewGuid().ToString("N"));
