@@ -30,7 +30,7 @@ namespace melveFen.Tests
         {
             var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             lock (spalten)
-                foreach (string tabelle in new[] { "tVersand", "pf_amazon_bestellung_versand", "pf_amazon_bestellungpos" })
+                foreach (string tabelle in new[] { "tVersand", "pf_amazon_bestellung_versand", "pf_amazon_bestellungpos", "tQueue" })
                     spalten.Remove(tabelle);
         }
 
@@ -158,6 +158,44 @@ namespace melveFen.Tests
             {
                 DB.Verbindung = verbindung;
                 stand.Zuruecksetzen();
+                VergissSpalten();
+            }
+        }
+
+        /// <summary>
+        /// Closing a shipped delivery note of a shop order (kInetBestellung set, no marketplace) queues its shipping notice for the
+        /// shop's sync (tQueue "speedshipping" with the note), as LieferscheinVersandinfoSenden does for a shop order.
+        /// </summary>
+        [Test]
+        public void SetzeVersandabschluss_AShippedShopOrdersNote_QueuesItsShippingNoticeForTheShop()
+        {
+            var verbindung = DB.Verbindung;
+            VergissSpalten();
+            var fake = new FakeConnection((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tVersand WHERE kLieferschein", StringComparison.Ordinal))
+                    return FakeConnection.Row("kVersand", 31, "kLieferschein", 7, "dVersendet", new DateTime(2026, 3, 2));
+                if (sql.StartsWith("SELECT * FROM tBestellung", StringComparison.Ordinal))
+                    return FakeConnection.Row("kBestellung", 70, "nPlatform", 1, "kInetBestellung", 4711, "kShop", 2);
+                if (sql == "SELECT TOP 0 * FROM tQueue")
+                    return FakeConnection.Row("kQueue", 0, "kShop", 0, "kPlattform", 0, "cName", "", "kWert", 0, "nAction", (short)0);
+                if (sql.StartsWith("INSERT INTO tQueue (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kQueue", 1);
+                return null;
+            });
+            try
+            {
+                DB.Verbindung = () => fake;
+
+                melveFen.Classes.Versand.VersanddatenImport.Handler.VersandabschlussService.Default.SetzeVersandabschluss(
+                    new cylatroLieferschein { kLieferschein = 7, kBestellung = 70 });
+
+                var queue = fake.Sent("INSERT INTO tQueue (").Single();
+                Assert.That(queue.Values, Is.EquivalentTo(new object[] { 2, 0, "speedshipping", 7, (short)1 }));
+            }
+            finally
+            {
+                DB.Verbindung = verbindung;
                 VergissSpalten();
             }
         }
