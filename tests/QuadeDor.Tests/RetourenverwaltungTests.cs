@@ -13,7 +13,8 @@ namespace QuadeDor.Tests
     /// <summary>
     /// The returns area (CYLATRO_Retourenverwaltung, a stand-in window) shows the first commit's returns list
     /// (RetourelisteDataSource): the returns load from the database when the area is created, newest first, and again
-    /// when the main program focuses it (CYLATRO_RetourenverwaltungFocus).
+    /// when the main program focuses it (CYLATRO_RetourenverwaltungFocus); a column's header sorts them by the column
+    /// that the first commit's RetoureSqlColumnNameMapper names.
     /// </summary>
     [TestFixture]
     public class RetourenverwaltungTests
@@ -27,6 +28,16 @@ namespace QuadeDor.Tests
                 Thread.Sleep(20);
             }
             return ((IEnumerable<Retoure>)liste.DataSource)?.ToList();
+        }
+
+        /// <summary>Clicks the header of the column showing <paramref name="spalte"/>; the statement of the load that follows.</summary>
+        private static string Sortiert(CYLATRO.Common.Forms.ListView.DataListView liste, string spalte, FakeConnection fake)
+        {
+            var geladen = fake.Sent("SELECT Retouren.*").Count;
+            typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(liste, new object[] { new ColumnClickEventArgs(liste.Columns.IndexOfKey(spalte)) });
+            Geladen(liste, geladen + 1, fake);
+            return fake.Statements.Last(s => s.Key.StartsWith("SELECT Retouren.*", StringComparison.Ordinal)).Key;
         }
 
         [Test]
@@ -63,6 +74,11 @@ namespace QuadeDor.Tests
                     Assert.That(new CQuadeDor().CYLATRO_RetourenverwaltungFocus("127.0.0.1,1", "eazybusiness", "sa", "x", 3), Is.EqualTo(0));
                     Assert.That(Geladen(liste, geladen + 1, fake), Has.Count.EqualTo(1));
                     Assert.That(fake.Sent("SELECT Retouren.*").Count, Is.GreaterThan(geladen));
+
+                    // A click on a column's header sorts by the database column the first commit's mapper names for it.
+                    Assert.That(Sortiert(liste, "RetoureNr", fake), Does.EndWith("ORDER BY Retouren.cRetoureNr ASC"));
+                    Assert.That(Sortiert(liste, "RetoureNr", fake), Does.EndWith("ORDER BY Retouren.cRetoureNr DESC"));
+                    Assert.That(Sortiert(liste, "RechnungsKorrekturVorhanden", fake), Does.EndWith("ORDER BY Retouren.kGutschrift ASC"));
                 }
                 finally
                 {

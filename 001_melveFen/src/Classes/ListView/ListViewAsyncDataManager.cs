@@ -2,15 +2,20 @@ namespace melveFen.Classes.ListView;
 
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CYLATRO.Common.Forms.ListView;
+using CYLATRO.Common.Forms.ListView.Common;
+using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using talteNor.Actions;
 
 /// <summary>
 /// Fills a list view from its data source off the UI thread: at once and each time the source reports
-/// DataChanged. The list shows the loading state meanwhile, and the status label the number of rows. Disposing
+/// DataChanged. The list shows the loading state meanwhile, and the status label the number of rows. A source that
+/// sorts itself (<see cref="IListViewSortableCollection"/>) is sorted by the column whose header is clicked, where the
+/// column's <see cref="ListViewColumnAttribute.Sortable"/> allows it: ascending, descending on the next click. Disposing
 /// stops it following the source.
 /// </summary>
 public sealed class ListViewAsyncDataManager<T> : IDisposable
@@ -20,6 +25,8 @@ public sealed class ListViewAsyncDataManager<T> : IDisposable
     private readonly Label _statusLabel;
     private int _loadNumber;
     private bool _disposed;
+    private string _sortColumn;
+    private SortOrder _sortOrder;
 
     public ListViewAsyncDataManager(DataListView listView, IListViewDataSource<T> dataSource, Label statusLabel = null)
     {
@@ -27,6 +34,8 @@ public sealed class ListViewAsyncDataManager<T> : IDisposable
         _dataSource = dataSource;
         _statusLabel = statusLabel;
         _dataSource.DataChanged += DataSource_DataChanged;
+        if (_dataSource is IListViewSortableCollection)
+            _listView.ColumnClick += ListView_ColumnClick;
         Load();
     }
 
@@ -36,6 +45,31 @@ public sealed class ListViewAsyncDataManager<T> : IDisposable
     private void DataSource_DataChanged(object sender, EventArgs e)
     {
         Load();
+    }
+
+    private void ListView_ColumnClick(object sender, ColumnClickEventArgs e)
+    {
+        var name = _listView.Columns[e.Column].Name;
+        if (typeof(T).GetProperty(name)?.GetCustomAttribute<ListViewColumnAttribute>(true)?.Sortable != true)
+            return;
+        _sortOrder = name == _sortColumn && _sortOrder == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+        _sortColumn = name;
+        ((IListViewSortableCollection)_dataSource).Sort(new[] { new SortInfo(new SortColumn(name), _sortOrder) });
+    }
+
+    /// <summary>The clicked column as the source sorts by it: the row property it shows.</summary>
+    private sealed class SortColumn : IListViewColumn
+    {
+        public SortColumn(string propertyName)
+        {
+            PropertyName = propertyName;
+        }
+
+        public string Identifier => PropertyName;
+
+        public string PropertyName { get; }
+
+        public bool Sortable => true;
     }
 
     private void Load()
@@ -68,5 +102,6 @@ public sealed class ListViewAsyncDataManager<T> : IDisposable
     {
         _disposed = true;
         _dataSource.DataChanged -= DataSource_DataChanged;
+        _listView.ColumnClick -= ListView_ColumnClick;
     }
 }
