@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt das Land mit dem ISO-Code (leer, wenn es keins gibt).</summary>
+        public cylatroLand(string cISO)
+            : this()
+        {
+            fillFromDB((object)cISO);
+        }
+
         public string cISO
         {
             get { return get("cISO", true); }

@@ -255,5 +255,15 @@ namespace prireTec.classes.solsaTec
             get { return getDate("dLatestDeliveryAt"); }
             set { set("dLatestDeliveryAt", value); }
         }
+
+        /// <summary>
+        /// Der Auftrag, der aus der Bestellung übernommen wurde (seine externe Auftragsnummer ist die Amazon-Bestellnummer,
+        /// des Kontos der Bestellung, wie <see cref="Verkauf.cylatroAuftragList.FindByAmazonBestellung"/> ihn sucht); ohne einen null.
+        /// </summary>
+        public Verkauf.cylatroAuftrag GetAuftrag()
+        {
+            var auftrag = Verkauf.cylatroAuftragList.FindByAmazonBestellung(cOrderId, kUser);
+            return auftrag.kAuftrag > 0 ? auftrag : null;
+        }
     }
 }
