@@ -472,6 +472,69 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void Wareneingang_FindingACreditNote_TakesTheOneChosenInItsLookup_AndListsThatCreditNotesPositions()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            object gesucht = null;
+            string suchbegriff = null;
+            Database((sql, p) =>
+            {
+                if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
+                    return FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.WARENEINGANG);
+                if (sql.StartsWith("SELECT * FROM tWarenLager"))
+                    return FakeConnection.Row("kWarenLager", 2, "cName", "Lager1");
+                if (sql.StartsWith("SELECT TOP (@nLetzte) tGutschrift.kGutschrift"))
+                {
+                    suchbegriff = (string)p["@cSuche"];
+                    return FakeConnection.Row("kGutschrift", 3, "cGutschriftNr", "GU-3", "dErstellt", new DateTime(2026, 12, 1), "fPreis", 12.5m,
+                        "cKundenNr", "K-7", "cFirma", "Holz AG", "cVorname", "Eva", "cName", "Muster");
+                }
+                if (sql.Contains("GutschriftpositionenFuerWareneingang"))
+                {
+                    // A credit note that is not found opens the lookup again: only GU-3 has positions.
+                    gesucht = p["@cGutschriftNummer"];
+                    if (!Equals(gesucht, "GU-3"))
+                        return null;
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cArtikelbezeichnung", "Schraube", "nMenge", 2.0, "nGutgeschrieben", 2.0, "nAufLieferschein", 2.0,
+                        "nBereitsGeliefert", 0.0, "nNichtUebernommen", 2.0, "kGutschriftPos", 9, "nLagerInaktiv", 0, "cCharge", "", "dMHD", "", "dLieferdatum", "01.12.2026");
+                }
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE"))
+                    return FakeConnection.Row("kArtikel", 5, "cArtNr", "A-5", "cName", "Schraube", "nCharge", 0, "nMHD", 0, "cLagerArtikel", "N");
+                return null;
+            });
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            string kunde = null;
+            RetourenEinstellungenTests.WhenShown<melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.Wareneingang>(form =>
+            {
+                RetourenEinstellungenTests.WhenShown<melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingang.GutschriftNachschlagen>(suche =>
+                {
+                    var gutschriften = (ListView)suche.Controls.Find("lvGutschriften", true).Single();
+                    kunde = gutschriften.Items[0].SubItems[2].Text;
+                    gutschriften.Items[0].Selected = true;
+                    ((Button)suche.Controls.Find("btnOK", true).Single()).PerformClick();
+                });
+                ((RadioButton)form.Controls.Find("rbGutschrift", true).Single()).Checked = true;
+                form.Controls.Find("tbGutschrift", true).Single().Text = "GU";
+                ((Button)form.Controls.Find("btnGutschriftFinden", true).Single()).PerformClick();
+            });
+
+            int result;
+            try
+            {
+                result = new CQuadeDor().CYLATRO_Wareneingang("127.0.0.1,1", "eazybusiness", "sa", "x", 1);
+            }
+            finally
+            {
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
+
+            Assert.That(result, Is.EqualTo(0));
+            Assert.That(suchbegriff, Is.EqualTo("GU"), "the lookup searches for what was typed");
+            Assert.That(kunde, Is.EqualTo("Holz AG"));
+            Assert.That(gesucht, Is.EqualTo("GU-3"), "the goods-in lists the positions of the credit note chosen");
+        }
+
+        [Test]
         public void Wareneingangsarchiv_FindsTheReceiptsOfTheSupplierEntered_AndSetsTheSelectedOnesPriceToTheArticlesAveragePrice()
         {
             Database((sql, p) =>

@@ -819,34 +819,57 @@ namespace melveFen.Forms.WarenLagerVerwaltung.Bestandsveraenderungen.Wareneingan
             }
         }
 
+        /// <summary>
+        /// Sucht eine offene Lieferantenbestellung nach dem eingegebenen Teil ihrer Nummer aus (<see cref="LieferantenbestellungNachschlagen"/>).
+        /// </summary>
         private void btnBestellungFinden_Click(object sender, System.EventArgs e)
         {
-            sucheUndLade(WareneingangSuche.Suchart.Bestellung, tbBestellnummer);
-        }
-
-        private void btnGutschriftFinden_Click(object sender, System.EventArgs e)
-        {
-            sucheUndLade(WareneingangSuche.Suchart.Gutschrift, tbGutschrift);
-        }
-
-        private void btnLieferantFinden_Click(object sender, System.EventArgs e)
-        {
-            sucheUndLade(WareneingangSuche.Suchart.Lieferant, tbLieferant);
+            using (var oSuche = new LieferantenbestellungNachschlagen(sucheAus(tbBestellnummer), 0, true))
+            {
+                if (oSuche.ShowDialog(this) == System.Windows.Forms.DialogResult.OK && oSuche.LieferantenBestellungPrimaryKey > 0)
+                    uebernehmeUndLade(tbBestellnummer, new cylatroLieferantenbestellung(oSuche.LieferantenBestellungPrimaryKey).cEigeneBestellnummer);
+            }
         }
 
         /// <summary>
-        /// Öffnet die Suche; die gewählte Nummer kommt in das Feld und lädt die Auswahl.
+        /// Sucht eine Gutschrift nach dem eingegebenen Teil ihrer Nummer oder ihres Kunden aus (<see cref="GutschriftNachschlagen"/>).
         /// </summary>
-        private void sucheUndLade(WareneingangSuche.Suchart eSuchart, talteNor.cylatroTextBox tbFeld)
+        private void btnGutschriftFinden_Click(object sender, System.EventArgs e)
         {
-            using (var oSuche = new WareneingangSuche(eSuchart, tbFeld.Text))
+            using (var oSuche = new GutschriftNachschlagen(sucheAus(tbGutschrift)))
             {
-                if (oSuche.ShowDialog(this) == System.Windows.Forms.DialogResult.OK && !string.IsNullOrEmpty(oSuche.cAuswahl))
-                {
-                    tbFeld.Text = oSuche.cAuswahl;
-                    refreshAuswahl();
-                }
+                if (oSuche.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                    uebernehmeUndLade(tbGutschrift, oSuche.cGutschriftNr);
             }
+        }
+
+        /// <summary>
+        /// Sucht einen Lieferanten aus (<see cref="BrowserGen"/> für Lieferanten); seine Firma kommt in das Feld.
+        /// </summary>
+        private void btnLieferantFinden_Click(object sender, System.EventArgs e)
+        {
+            using (var oBrowser = new BrowserGen(new BrowserGenParams(BrowserGen.jallaZaBrowserReturnMode.Lieferanten) { ArtNr = sucheAus(tbLieferant), MultiSelect = false }))
+            {
+                if (oBrowser.ShowDialog(this) == System.Windows.Forms.DialogResult.OK && oBrowser.SelectedLieferanten.Count > 0)
+                    uebernehmeUndLade(tbLieferant, oBrowser.SelectedLieferanten[0].cFirma);
+            }
+        }
+
+        /// <summary>Der eingegebene Suchbegriff des Feldes, leer solange es seinen Hinweistext zeigt.</summary>
+        private static string sucheAus(talteNor.cylatroTextBox tbFeld)
+        {
+            return tbFeld.Text == tbFeld.initialValue ? string.Empty : tbFeld.Text;
+        }
+
+        /// <summary>
+        /// Die gewählte Nummer kommt in das Feld und lädt die Auswahl.
+        /// </summary>
+        private void uebernehmeUndLade(talteNor.cylatroTextBox tbFeld, string cAuswahl)
+        {
+            if (string.IsNullOrEmpty(cAuswahl))
+                return;
+            tbFeld.Text = cAuswahl;
+            refreshAuswahl();
         }
 
         private void btnFreierArtikelFinden_Click(object sender, System.EventArgs e)
