@@ -149,7 +149,7 @@ namespace melveFen.Tests
                 return FakeConnection.Row("kWorkflowAktion", 26, "kWorkflow", 25, "nPos", 1, "cAktion", new WorkflowActionFactory().SerializeAktion(
                     new cylatroAktionKundeShopAktiv { ShopKey = 4, WaitForProcess = true }));
             if (sql.StartsWith("SELECT * FROM tShop") && (!parameter.ContainsKey("@pk0") || Equals(parameter["@pk0"], 4)))
-                return FakeConnection.Row("kShop", 4, "cName", "Connector-Shop", "cServerWeb", _connectorAdresse, "cPasswortWeb", "shoptoken");
+                return FakeConnection.Row("kShop", 4, "cName", "Connector-Shop", "cServerWeb", _connectorAdresse ?? "", "cPasswortWeb", "shoptoken");
             if (sql.StartsWith("SELECT * FROM tKunde"))
                 return FakeConnection.Row("kKunde", parameter["@pk0"]);
             if (sql.StartsWith("INSERT INTO [dbo].[tHistorie]"))
