@@ -19,11 +19,20 @@ namespace QuadeDor.Tests
         /// <summary>The login state that the entry points' SetupConnection changes, put back after each test.</summary>
         private melveFen.Tests.Verbindungsstand _stand;
 
+        /// <summary>The payment tests answer tZahlung's columns with their own: the record layer forgets them before and after each test.</summary>
         [SetUp]
-        public void SetUp() => _stand = new melveFen.Tests.Verbindungsstand();
+        public void SetUp()
+        {
+            _stand = new melveFen.Tests.Verbindungsstand();
+            VergissSpalten("tZahlung");
+        }
 
         [TearDown]
-        public void TearDown() => _stand.Zuruecksetzen();
+        public void TearDown()
+        {
+            _stand.Zuruecksetzen();
+            VergissSpalten("tZahlung");
+        }
 
         [Test]
         public void CYLATRO_ConnectorInit_NenntDenShoptypDesConnectors_UndSeineAblehnungAlsFehler()

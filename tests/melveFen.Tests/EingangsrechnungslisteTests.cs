@@ -100,8 +100,18 @@ namespace melveFen.Tests
         {
             _stand.Zuruecksetzen();
             DB.Verbindung = DB.ConnectionFactory;
+            VergissSpalten();
             // The program's own message windows again for the fixtures after this one (the core starts only once).
             DiContainer.Instance.LoadModules(new[] { new TestModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+        }
+
+        /// <summary>The payments and outgoing payments are written with this fixture's columns: the record layer forgets them for the next fixture.</summary>
+        private static void VergissSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                foreach (string tabelle in new[] { "tZahlung", "dbo.tZahlungsabgleichAusgang" })
+                    spalten.Remove(tabelle);
         }
 
         private static DataTable Spalten(params string[] columns)
