@@ -85,7 +85,8 @@ namespace melveFen.Tests
                     Assert.That(abfrage.Key, Does.Contain(" WHERE pf_user.cName = @AmazonUser AND (Angebote.SellerSku LIKE @Suche"));
                     Assert.That(new[] { abfrage.Value["AmazonUser"], abfrage.Value["Suche"] }, Is.EqualTo(new[] { "haendler-de", "%Tasse%" }));
 
-                    Warten(() => angebote.Items.Count == 2);
+                    // The search's load ends before the rows are chosen: one still running would replace them and drop the choice.
+                    Warten(() => !angebote.IsLoading && angebote.Items.Count == 2);
                     foreach (ListViewItem zeile in angebote.Items)
                         zeile.Selected = true;
                     var rueckgaengig = (Button)typeof(AmazonAbgleichAngeboteControl).GetField("buttonAenderungenRueckgaengigMachen", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
