@@ -398,12 +398,13 @@ namespace melveFen.Tests
             _rechnung = FakeConnection.Row("kEingangsrechnung", 9, "kLieferant", 4, "cEigeneRechnungsnummer", "ER-9", "cFremdbelegnummer", "F-1", "nZahlungFreigegeben", 1, "cLieferant", "Holz AG");
             var modul = FakeConnection.Row("kZahlungsabgleichModul", 7, "cModulID", ZahlungsabgleichModulId.Xs2A.ToString(),
                 "cEinstellungen", DefaultObfuscator.Instance.Obfuscate("{\"AccountType\":0,\"IBAN\":\"DE02120300000000202051\",\"AccountHolder\":\"Muster GmbH\",\"IsSynchronized\":true}"));
+            var konten = FakeConnection.Row("kKontoDaten", 8, "kLieferant", 4, "cInhaber", "Holz AG", "cIBAN", "DE89370400440532013000", "cBIC", "COBADEFFXXX");
+            konten.Rows.Add(9, 4, "Holz AG", "DE12500105170648489890", "INGDDEFFXXX");
             _weitere = sql =>
                 sql.StartsWith("SELECT kRecht FROM dbo.tRechte", StringComparison.Ordinal) ? Rechte(BenutzerRecht.BESCHAFFUNG, BenutzerRecht.ZAHLUNGSABGLEICH_VIEW)
                 : sql.StartsWith("SELECT * FROM dbo.tZahlungsabgleichModul", StringComparison.Ordinal) ? modul
                 : sql.StartsWith("SELECT * FROM tLieferant", StringComparison.Ordinal) ? FakeConnection.Row("kLieferant", 4, "cFirma", "Holz AG", "cWaehrungISO", "EUR")
-                : sql.StartsWith("SELECT * FROM tkontodaten WHERE kLieferant", StringComparison.Ordinal)
-                    ? FakeConnection.Row("kKontoDaten", 8, "kLieferant", 4, "cInhaber", "Holz AG", "cIBAN", "DE89370400440532013000", "cBIC", "COBADEFFXXX")
+                : sql.StartsWith("SELECT * FROM tkontodaten WHERE kLieferant", StringComparison.Ordinal) ? konten
                 : sql.StartsWith("SELECT TOP 1 * FROM tWaehrung WHERE nStandard = 1", StringComparison.Ordinal) ? FakeConnection.Row("kWaehrung", 1, "cEAMapping", "EUR")
                 : sql == "SELECT TOP 0 * FROM dbo.tZahlungsabgleichAusgang"
                     ? Spalten("kZahlungsabgleichAusgang", "kZahlungsabgleichKonto", "kZahlungsabgleichUmsatzEingang", "kZahlungsabgleichUmsatzAusgang", "kKunde", "kLieferant",
@@ -420,13 +421,26 @@ namespace melveFen.Tests
             global::melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
             KontoRepository.Instance.Refresh(datenbank);
             string empfaenger = null;
+            int angeboten = 0;
             EventHandler idle = (sender, e) =>
             {
+                var auswahl = Application.OpenForms.OfType<LieferantenKontoAuswaehlenForm>().FirstOrDefault(f => f.Visible);
+                if (auswahl != null && angeboten == 0)
+                {
+                    // The supplier's accounts: the user takes the second.
+                    var liste = (CYLATRO.Common.Forms.ListView.TypedDataListView<LieferantenKontoViewModel>)typeof(LieferantenKontoAuswaehlenForm)
+                        .GetField("dataListView", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(auswahl);
+                    angeboten = ((DataListView)auswahl.Controls.Find("dataListView1", true).Single()).Items.Count;
+                    liste.SelectedItem = liste.DataSource.ElementAt(1);
+                    ((privaNix.cylatroDialogFooter)auswahl.Controls.Find("footer", true).Single()).getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                    return;
+                }
                 var ausgang = Application.OpenForms.OfType<EingangsrechnungAusgangszahlungForm>().FirstOrDefault(f => f.Visible);
                 if (ausgang == null || empfaenger != null)
                     return;
-                // The supplier's account with an IBAN is chosen; the user chooses the account that sends.
+                // The supplier's first account with an IBAN is chosen; the user chooses another and the account that sends.
                 empfaenger = ausgang.DataSource.Iban;
+                ((talteNor.Actions.BaseAction)ausgang.ActionEmpfaengerKontoAuswaehlen).Fire();
                 ausgang.DataSource.ZahlungsabgleichKonto = ausgang.DataSource.ZahlungsabgleichKonten.Single();
                 ausgang.DialogFooter.getButton(privaNix.cylatroFooterType.OK).PerformClick();
             };
@@ -459,7 +473,8 @@ namespace melveFen.Tests
             Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "kZahlungAusgang"), Is.EqualTo(501));
             Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "kZahlungsabgleichKonto"), Is.EqualTo(70), "the account that sends it");
             Assert.That(Convert.ToDecimal(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(50m));
-            Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "cKonto"), Is.EqualTo("DE89370400440532013000"));
+            Assert.That(angeboten, Is.EqualTo(2), "the supplier's accounts to choose from");
+            Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "cKonto"), Is.EqualTo("DE12500105170648489890"), "to the account chosen");
             Assert.That(_fake.Inserted("dbo.tZahlungsabgleichAusgang", "cVerwendungszweck"), Is.EqualTo("F-1"));
             // The payment becomes the bank transfer: still going out, booked with the account's transfer method.
             Assert.That(Convert.ToDecimal(_fake.Updated("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(-50m));
