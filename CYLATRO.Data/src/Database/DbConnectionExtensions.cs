@@ -184,6 +184,15 @@ namespace CYLATRO.Database
         }
 
         /// <summary>
+        /// The first column of the first row of <paramref name="sql"/>, converted to <typeparamref name="T"/>, on any other
+        /// connection (as the form that names a cancellation).
+        /// </summary>
+        public static T ExecuteScalar<T>(this IDbConnection connection, string sql, object param = null, int? commandTimeout = null)
+        {
+            return ExecuteScalar<T>(connection, sql, param, CancellationToken.None, commandTimeout);
+        }
+
+        /// <summary>
         /// The first column of the first row of <paramref name="sql"/>, converted to <typeparamref name="T"/>.
         /// </summary>
         public static T ExecuteScalar<T>(this SqlConnection connection, string sql, object parameters = null, int? commandTimeout = null)

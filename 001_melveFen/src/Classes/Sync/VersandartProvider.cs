@@ -49,7 +49,7 @@ namespace melveFen.Classes.Sync
         /// <param name="name">der Name der Versandart</param>
         /// <param name="defaultVersandartId">die Standard-Versandart-ID als Fallback</param>
         /// <returns>das Versandart-Objekt</returns>
-        public cylatroVersandart GetVersandart(string name, int? defaultVersandartId)
+        public cylatroVersandart GetVersandart(string name, int? defaultVersandartId = null)
         {
             // An empty name never creates a shipping method: it returns the default if that
             // exists, otherwise null, unlike GetDefaultOrFirst, which falls back to the first one.

@@ -16,6 +16,9 @@ namespace prireTec.classes.solsaTec
             set { set("kVersandArt", value); }
         }
 
+        /// <summary>Die Versandart, deren Name dies ist.</summary>
+        public cylatroVersandart Versandart => new cylatroVersandart(kVersandart);
+
         public int kSprache
         {
             get { return getInt("kSprache"); }

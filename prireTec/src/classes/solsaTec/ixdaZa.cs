@@ -10,6 +10,13 @@ namespace prireTec.classes.solsaTec
         {
         }
 
+        /// <summary>Lädt die Zahlungsart mit dem Schlüssel; ohne Zeile bleibt der Schlüssel 0.</summary>
+        public ixdaZa(int kZahlungsart)
+            : this()
+        {
+            fillFromDB(kZahlungsart);
+        }
+
         public string cName
         {
             get { return get("cName", true); }
