@@ -314,14 +314,14 @@ namespace melveFen.Tests
             }
 
             // An unknown country of a company that does not exist: the file is refused before anything is written.
-            int geschrieben = _fake.Statements.Count(statement => statement.Key.StartsWith("INSERT"));
+            int geschrieben = _fake.Sent("INSERT").Count;
             using (var importer = new Importer())
             {
                 Assert.Throws<CountryNotFoundException>(() => importer.TryExternImport("<tBestellungen>" + FremdeBestellung("EX-6", "EUR").Replace("<cISO>DE</cISO>", "<cISO>XX</cISO>")
                     .Replace("kFirma=\"1\"", "kFirma=\"2\"") + "</tBestellungen>", FremdeOptionen()));
             }
 
-            Assert.That(_fake.Statements.Count(statement => statement.Key.StartsWith("INSERT")), Is.EqualTo(geschrieben));
+            Assert.That(_fake.Sent("INSERT").Count, Is.EqualTo(geschrieben));
         }
 
         [Test]
@@ -365,7 +365,7 @@ namespace melveFen.Tests
                 Assert.Throws<ValidateException>(() => importer.TryExternImport("<tBestellungen>" + FremdeBestellung("EX-3", "EUR", false) + "</tBestellungen>", FremdeOptionen()));
             }
 
-            Assert.That(_fake.Statements.Where(statement => statement.Key.StartsWith("INSERT")), Is.Empty);
+            Assert.That(_fake.Sent("INSERT"), Is.Empty);
         }
     }
 }
