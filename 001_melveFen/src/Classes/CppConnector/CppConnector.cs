@@ -337,8 +337,23 @@ public class CppConnector
         return string.Empty;
     }
 
-    // Stand-in: a window of the native main program that the first commit does not hold.
-    public void SetAuftragsPrio(int kBestellung) => HauptprogrammFenster(nameof(SetAuftragsPrio));
+    /// <summary>
+    /// Changes the order's priority (036's <c>CYLATRO_AuftragsprioritaetAendern</c>): the order lists' priority menu (the first
+    /// commit's <c>PrioritaetMenuStrip</c>) opens at the mouse, and the priority chosen is set as the sales area sets it
+    /// (<c>AuftragActionService.PrioritaetAendern</c>).
+    /// </summary>
+    public void SetAuftragsPrio(int kBestellung)
+    {
+        var oMenu = new melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Prioritaet.PrioritaetMenuStrip { Name = "cmsAuftragsprioritaet" };
+        oMenu.Initialize();
+        foreach (var oPrioritaet in oMenu.Items.OfType<melveFen.Forms.Verkaufsverwaltung.Auftragsliste.Prioritaet.PrioritaetMenuItem>())
+        {
+            oPrioritaet.Click += (sender, e) => melveFen.Forms.Verkaufsverwaltung.Service.AuftragActionService.GetDefaultInstance()
+                .PrioritaetAendern(kBestellung, oPrioritaet.Prioritaet);
+        }
+        oMenu.Closed += (sender, e) => oMenu.BeginInvoke(new Action(oMenu.Dispose));
+        oMenu.Show(Cursor.Position);
+    }
 
     /// <summary>Creates the eBay templates of the category's articles from the global templates.</summary>
     public void ErstelleEbayVorlageAusGlobal(int kKategorie) => melveFen.Classes.Ebay.Helper.CopyEbayItemHelper.ErstelleVorlageAusGlobal(kKategorie);
