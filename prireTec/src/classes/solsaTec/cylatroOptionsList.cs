@@ -63,6 +63,8 @@ namespace prireTec.classes.solsaTec
             Instance_DescriptionPrefix,
             /// <summary>Ob die Korrektur der ohne MwSt. an die Voucher-Cloud übertragenen Einzweckgutscheine beim Start unterbleibt.</summary>
             VoucherCloud_KorrekturEinzweckgutscheine_IgnoreCorrectionEinzweckgutscheine,
+            /// <summary>Ob die Übernahme einer Amazon-Bestellung (AmazonBusinessService) die Bezeichnung jeder Position ergänzt (Standard: ja).</summary>
+            amaWithOriginalQuantityToPosName,
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace prireTec.classes.solsaTec
 {
@@ -254,6 +255,15 @@ namespace prireTec.classes.solsaTec
         {
             get { return getDate("dLatestDeliveryAt"); }
             set { set("dLatestDeliveryAt", value); }
+        }
+
+        /// <summary>
+        /// Die Gesamtsumme der Bestellung: die Summe der Preise ihrer Positionen (fItemPrice), wie die Bestellliste des ersten
+        /// Stands sie als "Gesamtsumme" zeigt.
+        /// </summary>
+        public double getGesamtsumme()
+        {
+            return Positionen.Sum(position => position.fItemPrice);
         }
 
         /// <summary>

@@ -33,6 +33,13 @@ namespace prireTec.classes.solsaTec
             set { set("fItemPrice", value); }
         }
 
+        /// <summary>Das Lieferland der Position (cShipCountry), aus dem die Übernahme das Lieferland des Auftrags nimmt.</summary>
+        public string cShipCountry
+        {
+            get { return get("cShipCountry", true); }
+            set { set("cShipCountry", value); }
+        }
+
         public int nGeschenk
         {
             get { return getInt("nGeschenk"); }
