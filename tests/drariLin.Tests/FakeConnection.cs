@@ -42,9 +42,12 @@ namespace drariLin.Tests
         /// <summary>The value that the last INSERT INTO the table (its columns listed, values as @p0, @p1, …) wrote into the column.</summary>
         public object Inserted(string table, string column)
         {
-            string insert = Statements.Last(s => s.Key.StartsWith("INSERT INTO " + table + " (", StringComparison.Ordinal)).Key;
-            int index = insert.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf("[" + column + "]");
-            return Statements.Last(s => s.Key == insert).Value["@p" + index];
+            lock (Statements)
+            {
+                string insert = Statements.Last(s => s.Key.StartsWith("INSERT INTO " + table + " (", StringComparison.Ordinal)).Key;
+                int index = insert.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf("[" + column + "]");
+                return Statements.Last(s => s.Key == insert).Value["@p" + index];
+            }
         }
 
         private DataTable Run(DbCommand command)

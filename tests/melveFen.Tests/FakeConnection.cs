@@ -42,15 +42,20 @@ namespace melveFen.Tests
         /// <summary>The value that the last INSERT INTO the table (its columns listed, values as @p0, @p1, …) wrote into the column.</summary>
         public object Inserted(string table, string column)
         {
-            string insert = Statements.Last(s => s.Key.StartsWith("INSERT INTO " + table + " (", StringComparison.Ordinal)).Key;
-            int index = insert.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf("[" + column + "]");
-            return Statements.Last(s => s.Key == insert).Value["@p" + index];
+            lock (Statements)
+            {
+                string insert = Statements.Last(s => s.Key.StartsWith("INSERT INTO " + table + " (", StringComparison.Ordinal)).Key;
+                int index = insert.Split('(', ')')[1].Split(new[] { ", " }, StringSplitOptions.None).ToList().IndexOf("[" + column + "]");
+                return Statements.Last(s => s.Key == insert).Value["@p" + index];
+            }
         }
 
         /// <summary>The value that the last UPDATE of the table (its columns set as [column] = @p0, …) wrote into the column.</summary>
         public object Updated(string table, string column)
         {
-            KeyValuePair<string, IDictionary<string, object>> update = Statements.Last(s => s.Key.StartsWith("UPDATE " + table + " SET ", StringComparison.Ordinal));
+            KeyValuePair<string, IDictionary<string, object>> update;
+            lock (Statements)
+                update = Statements.Last(s => s.Key.StartsWith("UPDATE " + table + " SET ", StringComparison.Ordinal));
             string assignment = update.Key.Split(new[] { " SET ", " WHERE " }, StringSplitOptions.None)[1].Split(new[] { ", " }, StringSplitOptions.None)
                 .Single(a => a.StartsWith("[" + column + "] = ", StringComparison.Ordinal));
             return update.Value[assignment.Substring(assignment.IndexOf('@'))];
