@@ -35,7 +35,8 @@ namespace QuadeDor.Tests
         /// <summary>The parameters of the statements that begin with the text.</summary>
         public List<IDictionary<string, object>> Sent(string start)
         {
-            return Statements.Where(s => s.Key.StartsWith(start, StringComparison.Ordinal)).Select(s => s.Value).ToList();
+            lock (Statements)
+                return Statements.Where(s => s.Key.StartsWith(start, StringComparison.Ordinal)).Select(s => s.Value).ToList();
         }
 
         private DataTable Run(DbCommand command)
