@@ -55,7 +55,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
                 // Corrects only credit notes whose summed payments, sign flipped, differ from the
                 // credited total minus return costs by more than 0.5; e.g. payments of -10 against
                 // a credited 30 differ by 20 and are processed.
-                if (Math.Abs(zahlungenDerBestellung.Sum(x => x.fBetrag) * -1 -
+                if (Math.Abs(zahlungenDerBestellung.Sum(x => x.Betrag) * -1 -
                              retoure.First().GutschriftgesamtPreis) > 0.5m)
                 {
                     bool geaendert = false;
@@ -88,7 +88,7 @@ namespace melveFen.Classes.Update.Tasks.NachdemUpdate
 
                     // Payments are stored only if the corrected sum now lies within 0.5 of the
                     // credited total; otherwise the edited objects are left unsaved.
-                    if (Math.Abs(zahlungenDerBestellung.Sum(x => x.fBetrag) * -1 -
+                    if (Math.Abs(zahlungenDerBestellung.Sum(x => x.Betrag) * -1 -
                                  retoure.First().GutschriftgesamtPreis) < 0.5m)
                     {
                         con.Update(zahlungenDerBestellung);
