@@ -1,16 +1,10 @@
-using System;
-
 namespace CYLATRO.Wawi.CoreConnector.Contracts.VoucherCloud
 {
     /// <summary>
-    /// The database-wide session of a single-purpose voucher's correction: one client at a time corrects vouchers.
+    /// The database-wide session of a single-purpose voucher's correction: one client at a time corrects vouchers. No file
+    /// calls it through this contract, so it names no member.
     /// </summary>
-    public interface IVoucherKorrekturSessionManager : IDisposable
+    public interface IVoucherKorrekturSessionManager
     {
-        /// <summary>Takes the session; false when another client holds it.</summary>
-        bool StartSession();
-
-        /// <summary>Releases the session.</summary>
-        void EndSession();
     }
 }
