@@ -19,19 +19,25 @@ namespace QuadeDor.Tests
         /// <summary>The login state that the entry points' SetupConnection changes, put back after each test.</summary>
         private melveFen.Tests.Verbindungsstand _stand;
 
-        /// <summary>The payment tests answer tZahlung's columns with their own: the record layer forgets them before and after each test.</summary>
+        /// <summary>The tables whose columns this fixture's fakes answer with their own: the record layer forgets them before and after each test.</summary>
+        private static readonly string[] Tabellen =
+        {
+            "tKunde", "tInetKunde", "tInetKundeShop", "tInetKundenAttribute", "tMerkmal", "tMerkmalSprache", "tMerkmalWert", "tMerkmalWertSprache",
+            "tXSell", "tXSellGruppe", "tZahlung", "Verkauf.tAuftragPosition"
+        };
+
         [SetUp]
         public void SetUp()
         {
             _stand = new melveFen.Tests.Verbindungsstand();
-            VergissSpalten("tZahlung");
+            VergissSpalten(Tabellen);
         }
 
         [TearDown]
         public void TearDown()
         {
             _stand.Zuruecksetzen();
-            VergissSpalten("tZahlung");
+            VergissSpalten(Tabellen);
         }
 
         [Test]
@@ -719,12 +725,13 @@ namespace QuadeDor.Tests
         }
 
         /// <summary>The record layer keeps a table's columns for the whole run: this test answers them with its own.</summary>
-        private static void VergissSpalten(string cTabelle)
+        private static void VergissSpalten(params string[] aTabellen)
         {
             var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
             lock (spalten)
             {
-                spalten.Remove(cTabelle);
+                foreach (string cTabelle in aTabellen)
+                    spalten.Remove(cTabelle);
             }
         }
         [Test]
