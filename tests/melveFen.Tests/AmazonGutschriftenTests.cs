@@ -1,6 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
+using CYLATRO.Database;
+using melveFen.Forms.Amazon.AmazonGutschriften;
+using Microsoft.Data.SqlClient;
+using NSubstitute;
 using CYLATRO.Framework.Core.Attributes.Helper.Forms;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
 using NUnit.Framework;
@@ -11,7 +18,8 @@ namespace melveFen.Tests
     /// <summary>
     /// The marketplace window's credit note lists on a faked SQL Server: the fulfilment network's list reads only its
     /// returns (AFN), narrowed by the chosen state as a parameter, each return position once, with Amazon's reason
-    /// shown by its text, an unknown one as stored, and a closed return marked.
+    /// shown by its text, an unknown one as stored, and a closed return marked; the credit notes control shows the returns and
+    /// looks up the credit notes of the chosen one.
     /// </summary>
     [TestFixture]
     public class AmazonGutschriftenTests
@@ -56,6 +64,74 @@ namespace melveFen.Tests
             finally
             {
                 DB.Verbindung = verbindung;
+            }
+        }
+
+        [Test]
+        public void AmazonGutschriftenControl_ShowsTheReturns_AndOpensTheCreditNotesOfTheChosenReturn()
+        {
+            var fake = new FakeConnection((sql, parameter) =>
+            {
+                if (!sql.StartsWith("SELECT * FROM Amazon.vRetouren", StringComparison.Ordinal))
+                    return null;
+                var retouren = FakeConnection.Row("kAmazonRetourPos", 5, "cOrderId", "302-1", "cRueckgabegrund", "DEFECTIVE", "cArtikelzustand", "CARRIER_DAMAGED", "nStatus", 0, "nMenge", 1);
+                retouren.Rows.Add(6, "302-2", "DEFECTIVE", "CARRIER_DAMAGED", 0, 2);
+                return retouren;
+            });
+            var verbindung = DB.Verbindung;
+            var factory = DbConnectionExtensionsType.DatabaseConnectionFactory;
+            var anmeldung = typeof(DbConnectionManager).GetField("_parameters", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var angemeldet = anmeldung.GetValue(DbConnectionManager.Current);
+            var datenbank = Substitute.For<IDatabaseConnection>();
+            var abfragen = new List<(string Sql, object Werte)>();
+            datenbank.Query<RetourGutschrift>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
+            {
+                abfragen.Add((call.ArgAt<string>(0), call.ArgAt<object>(1)));
+                return new List<RetourGutschrift>();
+            });
+            DB.Verbindung = () => fake;
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            DbConnectionExtensionsType.DatabaseConnectionFactory = _ => datenbank;
+            try
+            {
+                var gutschriften = new MarktplatzVerwaltungDatasource().AmazonGutschriften;
+                gutschriften.StatusFilter = "0";
+                using (var form = new Form())
+                {
+                    var control = new AmazonGutschriftenControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    control.DataSource = gutschriften;
+                    var view = (AmazonGutschriftenView)typeof(AmazonGutschriftenControl).GetField("amazonGutschriftenView1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                    T Feld<T>(string name) => (T)typeof(AmazonGutschriftenView).GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
+                    var liste = Feld<DataListView>("AmazonRetourenListView");
+                    Warten(() => liste.Items.Count == 2);
+
+                    // The chosen return's credit notes are looked up by its position's key, as a parameter.
+                    liste.SelectedItems.Clear();
+                    liste.Items.Cast<ListViewItem>().Single(item => ((AmazonGutschrift)item.Tag).AmazonRetoure.kAmazonRetourPos == 6).Selected = true;
+                    Assert.That(liste.SelectedItems.OfType<AmazonGutschrift>().Single().AmazonBestellung, Is.EqualTo("302-2"));
+                    Feld<Button>("btGutschriftOeffnen").PerformClick();
+                    Assert.That(abfragen.Single().Sql, Does.Contain("WHERE tRetourPosGutschriftMapping.kAmazonRetourPos = @kAmazonRetourPos"));
+                    var wert = ((IEnumerable<SqlParameter>)abfragen.Single().Werte).Single();
+                    Assert.That((wert.ParameterName, wert.Value), Is.EqualTo(("@kAmazonRetourPos", (object)6)));
+                }
+            }
+            finally
+            {
+                DB.Verbindung = verbindung;
+                DbConnectionExtensionsType.DatabaseConnectionFactory = factory;
+                anmeldung.SetValue(DbConnectionManager.Current, angemeldet);
+            }
+        }
+
+        private static void Warten(Func<bool> bedingung)
+        {
+            var ende = DateTime.Now.AddSeconds(10);
+            while (!bedingung() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
             }
         }
     }

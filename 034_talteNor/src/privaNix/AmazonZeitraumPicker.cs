@@ -34,6 +34,9 @@ namespace privaNix
             set => _modus.SelectedItem = value;
         }
 
+        /// <summary>The user changed the period's mode or date (not when <see cref="Value"/> is set).</summary>
+        public event EventHandler ValueChanged;
+
         /// <summary>The period chosen; its date does not count for <see cref="AmazonZeitraum.ZeitraumModus.Alle"/>.</summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -66,7 +69,10 @@ namespace privaNix
         {
             _datum.Enabled = Modus != AmazonZeitraum.ZeitraumModus.Alle;
             if (!_setzen)
+            {
                 OnTextChanged(EventArgs.Empty);
+                ValueChanged?.Invoke(this, EventArgs.Empty);
+            }
         }
     }
 }

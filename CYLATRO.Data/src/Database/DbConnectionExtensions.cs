@@ -25,6 +25,15 @@ namespace CYLATRO.Database
         }
 
         /// <summary>
+        /// The rows of <paramref name="sql"/> with its one <paramref name="parameter"/> as <typeparamref name="T"/>, columns
+        /// matched to properties by name or [Column].
+        /// </summary>
+        public static IList<T> Query<T>(this SqlConnection connection, string sql, SqlParameter parameter)
+        {
+            return DbConnectionExtensionsType.DatabaseConnectionFactory(connection).Query<T>(sql, (object)new[] { parameter }).ToList();
+        }
+
+        /// <summary>
         /// The rows of <paramref name="sql"/> as <typeparamref name="T"/> on any other connection (the old core's
         /// <c>System.Data.SqlClient</c> one), columns matched to properties by name or [Column].
         /// </summary>

@@ -21,10 +21,19 @@ namespace privaNix
         {
         }
 
+        /// <summary>Ein Eintrag, dessen Schlüssel ein beliebiger Wert ist (die Filter der Amazon-Gutschriftenliste: Texte neben Zahlen).</summary>
+        public cylatroComboBoxItem(string cText, object oData)
+            : this(cText, 0, null, false)
+        {
+            _data = oData;
+        }
+
+        private readonly object _data;
+
         public string Text { get; set; }
 
-        /// <summary>Der Schlüssel des Eintrags (<see cref="Id"/>).</summary>
-        public object Data => Id;
+        /// <summary>Der Schlüssel des Eintrags: der gegebene Wert, sonst <see cref="Id"/>.</summary>
+        public object Data => _data ?? Id;
 
 
         public int Id { get; set; }

@@ -46,5 +46,8 @@ namespace prireTec.classes.solsaTec
             get { return getInt("kUser"); }
             set { set("kUser", value); }
         }
+
+        /// <summary>Das Amazon-Konto der Bestellung.</summary>
+        public miroDex User => new miroDex(kUser);
     }
 }

@@ -32,6 +32,13 @@ namespace prireTec.classes.solsaTec
             set { set("kUser", value); }
         }
 
+        /// <summary>Ab diesem Tag werden die VCS-Daten des Kontos verarbeitet (DateTime.MinValue: VCS nicht gestartet).</summary>
+        public System.DateTime dStartVCS
+        {
+            get { return getDate("dStartVCS"); }
+            set { set("dStartVCS", value); }
+        }
+
         public int nAktiv
         {
             get { return getInt("nAktiv"); }

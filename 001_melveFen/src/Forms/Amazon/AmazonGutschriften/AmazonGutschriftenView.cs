@@ -24,6 +24,8 @@ using CYLATRO.Wawi.Kundenverwaltung.Contracts.AppState;
 using CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts;
 using talteNor.Actions;
 using talteNor.Binding;
+using melveFen.Forms.Binder;
+using melveFen.Models.PropertyProxy;
 using Microsoft.Data.SqlClient;
 
 namespace melveFen.Forms.Amazon.AmazonGutschriften
@@ -322,7 +324,7 @@ WHERE pf_amazon_retourpos.nStatus IN ({canChangeStatusString})
         )
       );
 
-      List<string> lesFulfillmentcenter = ListDatasource.GetAllActualFulfillmentCenter();
+      List<string> lesFulfillmentcenter = ListDatasource.GetAllActualFulfillmentCenter().ToList();
       foreach ( string cFulfillmentcenter in lesFulfillmentcenter )
       {
         cmbFulfillmentcenter.Items.Add(
@@ -345,7 +347,7 @@ WHERE pf_amazon_retourpos.nStatus IN ({canChangeStatusString})
         )
       );
 
-      List<string> lesGrund = ListDatasource.GetAllActualGrund();
+      List<string> lesGrund = ListDatasource.GetAllActualGrund().ToList();
       IEnumerable<EnumDisplayNameProxy<AmazonRetourgrund>> items = lesGrund.Select( ( cGrund ) =>
         new EnumDisplayNameProxy<AmazonRetourgrund>(
           cGrund
@@ -373,7 +375,7 @@ WHERE pf_amazon_retourpos.nStatus IN ({canChangeStatusString})
         )
       );
 
-      List<string> lesZustand = ListDatasource.GetAllActualZustand();
+      List<string> lesZustand = ListDatasource.GetAllActualZustand().ToList();
       IEnumerable<EnumDisplayNameProxy<AmazonRetoureArtikelZustand>> items = lesZustand.Select( ( cZustand ) =>
         new EnumDisplayNameProxy<AmazonRetoureArtikelZustand>(
           cZustand

@@ -24,6 +24,13 @@ namespace prireTec.classes.solsaTec.Amazon
             set { set("kBestellung", value); }
         }
 
+        /// <summary>Die Amazon-Bestellung der Retoure (pf_amazon_bestellung.kAmazonBestellung).</summary>
+        public int kAmazonBestellung
+        {
+            get { return getInt("kAmazonBestellung"); }
+            set { set("kAmazonBestellung", value); }
+        }
+
         /// <summary>Die Zahlungsart, die der Benutzer für die Gutschriften der Retoure gewählt hat.</summary>
         public int kZahlungsart
         {

@@ -30,6 +30,7 @@ namespace CYLATRO.Common.Forms.ListView
         private bool[] _editable = new bool[0];
         private Control _editor;
         private EventHandler<BrightIdeasSoftware.ToolTipShowingEventArgs> _cellToolTipShowing;
+        private Collections.SelectedObjectCollection _selectedItems;
 
         public event EventHandler<EventArgs> SelectionChanged;
 
@@ -160,17 +161,28 @@ namespace CYLATRO.Common.Forms.ListView
             get { return Items.Cast<ListViewItem>().Select(item => item.Tag); }
         }
 
+        /// <summary>
+        /// The selected rows' objects, in the order of the rows; removing objects deselects their rows. WinForms' item
+        /// collection stays reachable as the base list view's.
+        /// </summary>
+        [Browsable(false)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public new Collections.SelectedObjectCollection SelectedItems
+        {
+            get { return _selectedItems ?? (_selectedItems = new Collections.SelectedObjectCollection(this)); }
+        }
+
         [Browsable(false)]
         public IList<object> SelectedObjects
         {
-            get { return SelectedItems.Cast<ListViewItem>().Select(item => item.Tag).ToList(); }
+            get { return base.SelectedItems.Cast<ListViewItem>().Select(item => item.Tag).ToList(); }
         }
 
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public object SelectedItem
         {
-            get { return SelectedItems.Count > 0 ? SelectedItems[0].Tag : null; }
+            get { return base.SelectedItems.Count > 0 ? base.SelectedItems[0].Tag : null; }
             set
             {
                 foreach (ListViewItem item in Items)
@@ -236,7 +248,7 @@ namespace CYLATRO.Common.Forms.ListView
                 EndUpdate();
             }
 
-            if (Items.Count > 0 && SelectedItems.Count == 0)
+            if (Items.Count > 0 && base.SelectedItems.Count == 0)
             {
                 if (AutoSelectAddedItem && Items.Count > previousCount)
                     Items[Items.Count - 1].Selected = true;

@@ -22,6 +22,9 @@ namespace prireTec.classes.Models.Amazon.Retouren
         /// <summary>Die Bestellung (der Auftrag) der Retoure; 0, wenn sie keiner zugeordnet ist.</summary>
         public int kBestellung => _retoure.kBestellung;
 
+        /// <summary>Die Amazon-Bestellung der Retoure (pf_amazon_bestellung).</summary>
+        public int kAmazonBestellung => _retoure.kAmazonBestellung;
+
         public string OrderId => _retoure.cOrderId;
 
         /// <summary>Die SKU des zurückgegebenen Artikels, die Artikelnummer seiner Auftragsposition.</summary>
