@@ -73,17 +73,19 @@ namespace melveFen.Tests
                     liste.Filter.AmazonMarktplatzForBinding = "Amazon.de";
                     liste.Filter.AmazonAngebotsFilterStyle = AmazonAngebotsFilterStyle.NurFbaAngebote;
                     liste.Filter.IsbnEtc = "Tas";
-                    Warten(() => fake.Statements.Last().Key.Contains("@Suche"));
-                    var abfrage = fake.Statements.Last();
+                    // Each choice reloads; the loads' queries may end in any order: the one with all three choices is read.
+                    Warten(() => Gesendet(fake).Any(anweisung => anweisung.Key.Contains("@Suche")));
+                    var abfrage = Gesendet(fake).Last(anweisung => anweisung.Key.Contains("@Suche"));
                     Assert.That(abfrage.Key, Does.Contain(" WHERE tPlattform.cName = @AmazonMarktplatz AND pf_amazon_angebot.cFulfillmentChannel!='DEFAULT' AND (pf_amazon_angebot.cASIN1 LIKE @Suche"));
                     Assert.That(new[] { abfrage.Value["AmazonMarktplatz"], abfrage.Value["Suche"] }, Is.EqualTo(new[] { "Amazon.de", "%Tas%" }));
 
-                    var anzahl = fake.Statements.Count;
+                    var anzahl = Gesendet(fake).Count;
                     var leeren = (Button)typeof(AmazonAngebotsverwaltungFilterControl).GetField("buttonClear", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .GetValue(control.Controls[0].Controls.OfType<AmazonAngebotsverwaltungFilterControl>().Single());
                     leeren.PerformClick();
-                    Warten(() => fake.Statements.Count > anzahl && fake.Statements.Last().Key.StartsWith("SELECT Angebote.*", StringComparison.Ordinal));
-                    Assert.That(fake.Statements.Last().Key, Does.Not.Contain(" WHERE "));
+                    Func<bool> ungefiltert = () => Gesendet(fake).Skip(anzahl).Any(anweisung => anweisung.Key.StartsWith("SELECT Angebote.*", StringComparison.Ordinal) && !anweisung.Key.Contains(" WHERE "));
+                    Warten(ungefiltert);
+                    Assert.That(ungefiltert(), Is.True, "the cleared filter bar loads the offers without a condition");
                     Assert.That(liste.Filter.AmazonAngebotsFilterStyle, Is.EqualTo(AmazonAngebotsFilterStyle.Alle));
                 }
             }
@@ -94,6 +96,13 @@ namespace melveFen.Tests
                 DbConnectionManager.ConnectionFactory = verbindungen;
                 anmeldung.SetValue(DbConnectionManager.Current, angemeldet);
             }
+        }
+
+        /// <summary>The statements sent so far, read under the faked connection's lock (the list loads in the background).</summary>
+        private static System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, System.Collections.Generic.IDictionary<string, object>>> Gesendet(FakeConnection fake)
+        {
+            lock (fake.Statements)
+                return fake.Statements.ToList();
         }
 
         private static Color Farbe(AmazonAngebotViewmodel zeile, string spalte)

@@ -81,10 +81,12 @@ namespace melveFen.Tests
                 control.DataSource = liste;
                 liste.Resume(true);
                 var zeilen = Feld<DataListView>(control, "dlvKunden");
-                Warten(() => zeilen.Items.Count == 1);
+                Warten(() => !zeilen.IsLoading && zeilen.Items.Count == 1);
                 kunden = zeilen.Objects.Cast<OnlineshopKundeViewModel>().ToList();
                 var shops = Feld<ComboBox>(Feld<OnlineShopFilterControl>(control, "onlineShopFilterControl"), "cbShop");
                 Assert.That(shops.Items.Cast<object>().Select(shop => shop.ToString()), Is.EqualTo(new[] { "Alle Shops", "Shop A", "Shop B" }));
+                // The list lets go of the source (its load manager ends), so the filter set below starts no load of the closed window's.
+                control.DataSource = null;
             }
 
             var kunde = kunden.Single();
