@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using CYLATRO.Database;
-using CYLATRO.Database.Structure;
 using CYLATRO.Shared.Extensions;
 using prireTec.classes.solsaTec;
 

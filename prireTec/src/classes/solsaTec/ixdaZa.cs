@@ -71,16 +71,24 @@ namespace prireTec.classes.solsaTec
             set { set("cPrtStringVor", value); }
         }
 
-        public int nActive
+        /// <summary>Ob die Zahlungsart aktiv ist (tZahlungsart.nActive).</summary>
+        public bool nAktiv
         {
-            get { return getInt("nActive"); }
-            set { set("nActive", value); }
+            get { return getInt("nActive") != 0; }
+            set { set("nActive", value ? 1 : 0); }
         }
 
-        public int nIstStandard
+        public bool nIstStandard
         {
-            get { return getInt("nIstStandard"); }
-            set { set("nIstStandard", value); }
+            get { return getInt("nIstStandard") != 0; }
+            set { set("nIstStandard", value ? 1 : 0); }
+        }
+
+        /// <summary>Ob das Mahnwesen Aufträge dieser Zahlungsart mahnt.</summary>
+        public int nMahnwesenAktiv
+        {
+            get { return getInt("nMahnwesenAktiv"); }
+            set { set("nMahnwesenAktiv", value); }
         }
     }
 }

@@ -51,7 +51,7 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
             var zahlungsarten = new ixdaZaList();
             zahlungsarten.getAllObjectsOrderByName(true);
             cbZahlungsart.Items.AddRange(zahlungsarten.Cast<object>().ToArray());
-            cbZahlungsart.SelectedItem = zahlungsarten.FirstOrDefault(zahlungsart => zahlungsart.nIstStandard == 1) ?? zahlungsarten.FirstOrDefault();
+            cbZahlungsart.SelectedItem = zahlungsarten.FirstOrDefault(zahlungsart => zahlungsart.nIstStandard) ?? zahlungsarten.FirstOrDefault();
             btnZahlungSetzen.Click += (sender, e) => ZahlungSetzen();
             Laden();
         }

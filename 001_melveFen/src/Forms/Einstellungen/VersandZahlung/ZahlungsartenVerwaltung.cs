@@ -39,8 +39,8 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung
             cbStatus.Items.AddRange(new object[]
             {
                 new ZahlungsartenFilter(ZahlungsartenResources.ZahlungsartenVerwaltung_Status_Filter_Alle, oZahlungsart => true),
-                new ZahlungsartenFilter(ZahlungsartenResources.ZahlungsartenVerwaltung_Status_Filter_Aktiv, oZahlungsart => oZahlungsart.nActive == 1),
-                new ZahlungsartenFilter(ZahlungsartenResources.ZahlungsartenVerwaltung_Status_Filter_Inaktiv, oZahlungsart => oZahlungsart.nActive != 1),
+                new ZahlungsartenFilter(ZahlungsartenResources.ZahlungsartenVerwaltung_Status_Filter_Aktiv, oZahlungsart => oZahlungsart.nAktiv),
+                new ZahlungsartenFilter(ZahlungsartenResources.ZahlungsartenVerwaltung_Status_Filter_Inaktiv, oZahlungsart => !oZahlungsart.nAktiv),
             });
             cbStatus.SelectedIndex = 1;
             cbStatus.SelectedIndexChanged += (sender, e) => LadeZahlungsarten();
@@ -102,7 +102,7 @@ namespace melveFen.Forms.Einstellungen.VersandZahlung
 
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            if (!ixdaZaList.FindByIstStandard(true).Any(oZahlungsart => oZahlungsart.nActive == 1))
+            if (!ixdaZaList.FindByIstStandard(true).Any(oZahlungsart => oZahlungsart.nAktiv))
             {
                 _messageWindowService.ShowMessage(ZahlungsartenResources.ZahlungsartenVerwaltung_OnFormClosing_Error_KeineAktiveStandardzahlungsart_Messagebox_Text,
                     ZahlungsartenResources.ZahlungsartenVerwaltung_OnFormClosing_Error_KeineAktiveStandardzahlungsart_Messagebox_Caption);
