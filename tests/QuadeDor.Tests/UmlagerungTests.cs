@@ -29,13 +29,15 @@ namespace QuadeDor.Tests
         private EventHandler idle;
         private Func<string, CYLATRO.Database.IDatabaseConnection> datenschicht;
 
-        private sealed class Meldungen : ModuleBase
+        /// <summary>Puts one service of the start's container in place (the message windows, the dialog windows).</summary>
+        private sealed class Dienst<T> : ModuleBase
+            where T : class
         {
-            private readonly IMessageWindowService _meldungen;
+            private readonly T _dienst;
 
-            public Meldungen(IMessageWindowService meldungen) => _meldungen = meldungen;
+            public Dienst(T dienst) => _dienst = dienst;
 
-            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_meldungen);
+            public override void Configure(ITypeRegistrar typeRegistrar) => typeRegistrar.AddSingleton(_dienst);
         }
 
         [SetUp]
@@ -43,7 +45,7 @@ namespace QuadeDor.Tests
         {
             melveFen.WawiKern.WawiKernStartup.Run(0, false);
             meldungen = Substitute.For<IMessageWindowService>();
-            DiContainer.Instance.LoadModules(new[] { new Meldungen(meldungen) });
+            DiContainer.Instance.LoadModules(new[] { new Dienst<IMessageWindowService>(meldungen) });
             verbindungsstand = new melveFen.Tests.Verbindungsstand();
             // Signed in as the entry points sign in; the settings (tOptions) are read on the data layer's connection.
             prireTec.DB.SetupConnection("127.0.0.1,1", "eazybusiness", "sa", "x", 1, 0);
@@ -60,7 +62,7 @@ namespace QuadeDor.Tests
             prireTec.DB.DatabaseConnectionFactory = datenschicht;
             verbindungsstand.Zuruecksetzen();
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
-            DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            DiContainer.Instance.LoadModules(new[] { new Dienst<IMessageWindowService>(new CYLATRO.Wawi.Windows.MessageWindowService()) });
         }
 
         [Test]
@@ -234,6 +236,58 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void FbaInventardaten_OfTheTargetWarehousesAccount_AreFetchedPerRegion_AndBookedIntoTheFbaStock()
+        {
+            var fake = Datenbank(fbaZiel: true);
+            // The dialog window is WPF, which mono cannot show: the window's own logic runs it and presses "Anfordern".
+            var dialoge = Substitute.For<CYLATRO.Wawi.Contracts.Windows.Dialog.IDialogWindowService>();
+            CYLATRO.Wawi.Amazon.Contracts.FbaInventory.UI.IRequestInventoryDialogController gezeigt = null;
+            dialoge.When(d => d.ShowDialog(Arg.Any<CYLATRO.Wawi.Contracts.Windows.Dialog.IDialogController>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.Dialog.WindowSettings>(), Arg.Any<object>()))
+                .Do(aufruf =>
+                {
+                    gezeigt = (CYLATRO.Wawi.Amazon.Contracts.FbaInventory.UI.IRequestInventoryDialogController)aufruf[0];
+                    var fenster = new CYLATRO.Wawi.Windows.Dialoge.DialogWindowViewModel(gezeigt);
+                    gezeigt.Initialize();
+                    fenster.Press(fenster.Commands[0]);
+                });
+            DiContainer.Instance.LoadModules(new[] { new Dienst<CYLATRO.Wawi.Contracts.Windows.Dialog.IDialogWindowService>(dialoge) });
+            idle = Bearbeite(editor =>
+            {
+                Waehle(editor, "cbQuellLager", "Hauptlager");
+                Waehle(editor, "cbZielLager", "Amazon FBA");
+                Klicke(editor, "btnFbaInventar");
+                Klicke(editor, "btnAbbrechen");
+            });
+            Application.Idle += idle;
+            string bestand = "{\"iventory\":[{\"sku\":\"SKU-5\",\"fnsku\":\"X00-5\",\"conditionType\":\"NewItem\",\"quantity\":7,\"quantityTotal\":9}]}";
+            try
+            {
+                using (var dienst = new melveFen.Tests.AmazonDienst(bestand))
+                {
+                    melveFen.Classes.Amazon.AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
+
+                    melveFen.Forms.Umlagerung.Controller.UmlagerungEditorController.Run();
+
+                    Assert.That(dienst.Anfragen.Select(anfrage => anfrage.Split('|')[0]), Is.EqualTo(new[] { "/ea/amazon/fba-inventory" }));
+                    StringAssert.Contains("name=\"cRegion\";\r\n\r\nDE\r\n", dienst.Anfragen[0]);
+                }
+            }
+            finally
+            {
+                melveFen.Classes.Amazon.AmazonCalls.RenvenixDomainAmazon = null;
+                DiContainer.Instance.LoadModules(new[] { new Dienst<CYLATRO.Wawi.Contracts.Windows.Dialog.IDialogWindowService>(new CYLATRO.Wawi.Windows.Dialoge.DialogWindowService()) });
+            }
+
+            // The account of the target warehouse (3); its region's rows replaced by Amazon's, the time noted, the FBA warehouses' stock booked.
+            Assert.That(gezeigt.UserId, Is.EqualTo(3));
+            Assert.That(fake.Sent("DELETE FROM dbo.pf_amazon_angebot_fba").Single().Values, Is.EquivalentTo(new object[] { 3, "DE" }));
+            var zeile = fake.Sent("INSERT INTO dbo.pf_amazon_angebot_fba").Single();
+            Assert.That(new[] { zeile["@cSellerSKU"], zeile["@cFNSKU"], zeile["@nQuantity"], zeile["@nQtyTotal"], zeile["@nQtyReserved"] }, Is.EqualTo(new object[] { "SKU-5", "X00-5", 7, 9, 0 }));
+            Assert.That(fake.Sent("UPDATE dbo.pf_user SET dInventardatenFBA").Single()["@kUser"], Is.EqualTo(3));
+            Assert.That(fake.Sent("EXEC Amazon.spFBABestandAbgleichen"), Has.Count.EqualTo(1));
+        }
+
+        [Test]
         public void FbaUmlagerung_AsksAmazonForTheShipmentPlan_AndCreatesItsShipment_BeforeTheTransferIsSaved()
         {
             var fake = Datenbank(fbaZiel: true);
@@ -402,6 +456,8 @@ namespace QuadeDor.Tests
                     return drariLin.Tests.FakeConnection.Row("cISO", "DE", "cName", "Deutschland");
                 if (fbaZiel && sql.StartsWith("SELECT kVersandArt, cName FROM dbo.tVersandArt"))
                     return drariLin.Tests.FakeConnection.Row("kVersandArt", 4, "cName", "DHL");
+                if (fbaZiel && sql.StartsWith("SELECT DISTINCT WarenlagerMarktplatzMapping.cRegion"))
+                    return (int)p["@kUser"] == 3 ? drariLin.Tests.FakeConnection.Row("cRegion", "DE") : null;
                 if (fbaZiel && sql.StartsWith("SELECT * FROM pf_user WHERE [kUser]"))
                     return drariLin.Tests.FakeConnection.Row("kUser", 3, "cName", "Konto", "cAuthToken", "geheim");
                 if (fbaZiel && sql.Contains("pf_amazon_angebot_fba.cConditionType"))

@@ -180,6 +180,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Umlagerung.IAmazonInboundService, melveFen.Classes.Amazon.FbaInbounds.AmazonInboundService>();
             // The transfer editor's FBA suggestions dialog.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.Umlagerung.IAmazonUmlagerungvorschlaegeUiService, melveFen.Classes.Amazon.FbaInbounds.AmazonUmlagerungvorschlaegeUiService>();
+            // The transfer editor's FBA stock request of the target warehouse's Amazon account.
+            typeRegistrar.RegisterType<CYLATRO.Wawi.Amazon.Contracts.FbaInventory.UI.IRequestInventoryDialogController, CYLATRO.Wawi.Amazon.FbaInventory.UI.RequestInventoryDialogController>();
             // The carrier lookup of a shipping method's Prime settings (AmazonShippingLabelsConfigurationForm).
             typeRegistrar.RegisterType<CYLATRO.Wawi.Amazon.ShippingLabel.UI.FindShippingPartnersViewDialogController>();
         }
