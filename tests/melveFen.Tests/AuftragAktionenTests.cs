@@ -15,6 +15,7 @@ using CYLATRO.Wawi.Editors.Adresse;
 using CYLATRO.Wawi.Editors.Core.Contracts.TransferObjects;
 using CYLATRO.Wawi.Verkaufsverwaltung.Versandinfo;
 using CYLATRO.Wawi.Delivery.Contracts.Domain;
+using CYLATRO.Wawi.Verkaufsverwaltung.BearbeiterWechseln;
 using melveFen.Classes.Rechteverwaltung;
 using melveFen.Classes.Versand.Auslieferung;
 using melveFen.Classes.Versand.Auslieferung.Warenlager;
@@ -29,6 +30,8 @@ using Microsoft.Extensions.DependencyInjection.Extensions;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
+using prireTec.classes.solsaTec;
+using WawiDialogResult = CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult;
 
 namespace melveFen.Tests
 {
@@ -78,6 +81,14 @@ namespace melveFen.Tests
             {
                 if (sql.StartsWith("SELECT * FROM tBenutzer WHERE"))
                     return FakeConnection.Row("kBenutzer", 5, "cName", "Anna", "cLogin", "anna");
+                // The users: Anna and Bernd are active, Carl is not.
+                if (sql == "SELECT * FROM tBenutzer")
+                {
+                    var tabelle = FakeConnection.Row("kBenutzer", 6, "cName", "Bernd", "cLogin", "bernd", "nAktiv", 1);
+                    tabelle.Rows.Add(5, "Anna", "anna", 1);
+                    tabelle.Rows.Add(7, "Carl", "carl", 0);
+                    return tabelle;
+                }
                 if (sql.StartsWith("SELECT kRecht FROM dbo.tRechte"))
                 {
                     var tabelle = new DataTable();
@@ -538,6 +549,59 @@ namespace melveFen.Tests
 
             Assert.That(Gesendet("SELECT nPlattform FROM dbo.pf_user WHERE kUser").Single()["@kUser"], Is.EqualTo(7));
             _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("USA oder Kanada")), false);
+        }
+    
+
+        [Test]
+        public void BearbeiterWechseln_GivesTheOrdersTheActiveUserChosen_AndCancelledNothing()
+        {
+            List<string> angeboten = null;
+            string vorgewaehlt = null;
+            MitDialog<BearbeiterWechselnForm>(dialog =>
+                {
+                    var auswahl = (ComboBox)dialog.Controls.Find("cbBenutzer", true).Single();
+                    angeboten = auswahl.Items.Cast<cylatroBenutzer>().Select(b => b.DisplayValue).ToList();
+                    vorgewaehlt = ((cylatroBenutzer)auswahl.SelectedItem).DisplayValue;
+                    auswahl.SelectedIndex = 1;
+                    dialog.DialogResult = DialogResult.OK;
+                },
+                () => Assert.That(AuftragActionService.GetDefaultInstance().BearbeiterWechseln(new[] { 8, 9, 9 }), Is.True));
+
+            Assert.That(angeboten, Is.EqualTo(new[] { "Anna", "Bernd" }));
+            Assert.That(vorgewaehlt, Is.EqualTo("Anna"));
+            Assert.That(Gesendet("UPDATE Verkauf.tAuftrag SET kBenutzer = @kBenutzer").Single(),
+                Is.EquivalentTo(new Dictionary<string, object> { ["@k0"] = 8, ["@k1"] = 9, ["@kBenutzer"] = 6 }));
+
+            _fake.Statements.Clear();
+            MitDialog<BearbeiterWechselnForm>(dialog => dialog.DialogResult = DialogResult.Cancel,
+                () => Assert.That(AuftragActionService.GetDefaultInstance().BearbeiterWechseln(new[] { 8 }), Is.False));
+            Assert.That(Gesendet("UPDATE"), Is.Empty);
+        }
+
+        [Test]
+        public void Zusammenfassen_MovesTheOtherOrdersPositionsAndPaymentsIntoTheFirst_AndDeletesThem_AnInvoicedOrderOrANoMergesNothing()
+        {
+            _messages.ShowMessage(default, default, MessageBoxButton.YesNo, default, default).ReturnsForAnyArgs(WawiDialogResult.Yes);
+            var service = AuftragActionService.GetDefaultInstance();
+            IEnumerable<VerkaufAuftragKey> Keys(params int[] auftraege) => auftraege.Select(kAuftrag => new VerkaufAuftragKey(kAuftrag));
+
+            Assert.That(service.Zusammenfassen(Keys(9, 10, 11)), Is.True);
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("AU-10, AU-11 werden in den Auftrag AU-9")), "Aufträge zusammenfassen",
+                MessageBoxButton.YesNo, MessageBoxIcon.Question, false);
+            Assert.That(Gesendet("UPDATE Verkauf.tAuftragPosition SET kAuftrag = @kZiel").Single(),
+                Is.EquivalentTo(new Dictionary<string, object> { ["@k0"] = 10, ["@k1"] = 11, ["@kZiel"] = 9 }));
+            Assert.That(Gesendet("DELETE FROM Verkauf.tAuftragPosition WHERE kAuftrag = @kBestellung").Select(p => p["@kBestellung"]), Is.EqualTo(new[] { 10, 11 }));
+
+            // Order 8 has an invoice.
+            _fake.Statements.Clear();
+            Assert.That(service.Zusammenfassen(Keys(8, 9)), Is.False);
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("AU-8: Der Auftrag hat eine Rechnung.") && !text.Contains("AU-9")),
+                "Aufträge zusammenfassen", MessageBoxButton.OK, MessageBoxIcon.Error, false);
+            Assert.That(Gesendet("UPDATE"), Is.Empty);
+
+            _messages.ShowMessage(default, default, MessageBoxButton.YesNo, default, default).ReturnsForAnyArgs(WawiDialogResult.No);
+            Assert.That(service.Zusammenfassen(Keys(9, 10)), Is.False);
+            Assert.That(Gesendet("UPDATE").Concat(Gesendet("DELETE")), Is.Empty);
         }
     }
 }

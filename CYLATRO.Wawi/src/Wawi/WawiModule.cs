@@ -79,6 +79,9 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.BuchungsdatenKorrekturWizard.IVcsKorrekturWizardService, CYLATRO.Wawi.Amazon.BuchungsdatenKorrekturWizard.VcsKorrekturWizardService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.BuchungsdatenKorrekturWizard.IVcsLiteKorrekturWizardService, CYLATRO.Wawi.Amazon.BuchungsdatenKorrekturWizard.VcsLiteKorrekturWizardService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IManuellerSplittDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Auftragssplit.ManuellerSplittDialogService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.BearbeiterWechseln.IBearbeiterWechselnDialogService, CYLATRO.Wawi.Verkaufsverwaltung.BearbeiterWechseln.BearbeiterWechselnDialogService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.ZusammenfassenKonfigurieren.IZusammenfassenKonfigurierenDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Zusammenfassen.ZusammenfassenKonfigurierenDialogService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Dialoge.IZusammenfassenDialogService, CYLATRO.Wawi.Verkaufsverwaltung.Zusammenfassen.ZusammenfassenDialogService>();
             typeRegistrar.RegisterTypeInstance<ILicenseServiceV2, LicenseServiceV2>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Editors.Contracts.Repository.IFirmaDataGateway, CYLATRO.Wawi.Editors.Data.FirmaDataGateway>();
             typeRegistrar.RegisterTypeInstance<ILicenseService, LicenseService>();
