@@ -50,6 +50,46 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void DBCompleteBackup_OnASupportedServer_BacksUpWithoutBeingAsked_ThenRaisesAnOldCompatibilityLevel()
+        {
+            _server.Query<prireTec.Maintenance.DBServer.ServerEigenschaften>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(new List<prireTec.Maintenance.DBServer.ServerEigenschaften> { new() { cVersion = "15.0.2000.5", nEngineEdition = 3 } });
+            int result = 1;
+
+            // The forced backup starts as the dialog shows and closes it; nothing is clicked.
+            LagerEinsprungTests.SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_DBCompleteBackup("127.0.0.1,1", "eazybusiness", "sa", "x", 1));
+
+            Assert.That(result, Is.EqualTo(0));
+            Received.InOrder(() =>
+            {
+                _server.ExecuteNonQuery("BACKUP DATABASE @cName TO DISK = @cDatei WITH INIT", Arg.Is<object>(o => o.ToString().Contains("cName = eazybusiness,")), 0);
+                _server.ExecuteNonQuery(Arg.Is<string>(s => s.Contains("SET COMPATIBILITY_LEVEL")), Arg.Is<object>(o => o.ToString().Contains("eazybusiness")), 0);
+            });
+        }
+
+        [Test]
+        public void DatenbankPerformance_RebuildsTheIndexesAndStatisticsAfterTheBackup()
+        {
+            var fake = new FakeConnection((sql, parameters) => null);
+            prireTec.DB.Verbindung = () => fake;
+            try
+            {
+                int result = 1;
+
+                var dialoge = LagerEinsprungTests.SchliesseDialoge(() => result = new CQuadeDor().CYLATRO_DatenbankPerformance("127.0.0.1,1", "eazybusiness", "sa", "x", 1),
+                    dialog => Klicke(dialog, "Sichern"));
+
+                Assert.That((result, dialoge.Single()), Is.EqualTo((0, "BackupDB")));
+                _server.Received(1).ExecuteNonQuery("BACKUP DATABASE @cName TO DISK = @cDatei WITH INIT", Arg.Any<object>(), 0);
+                Assert.That(fake.Statements.Single().Key, Does.Contain("REBUILD").And.Contain("EXEC sp_updatestats"));
+            }
+            finally
+            {
+                prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+            }
+        }
+
+        [Test]
         public void DBRestore_RestoresTheChosenBackupOverTheDatabaseAfterTheQuestion()
         {
             _server.Query<prireTec.Maintenance.DBRestoreWorker.Standardpfade>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
