@@ -50,6 +50,25 @@ CREATE TABLE Amazon.tVcsLiteUploadQueue (
     nUploadVersuche INT NOT NULL DEFAULT 0
 );
 GO
+
+-- The PDF creation of the upload queues (001's CYLATRO.Ausgabe.PdfCreator.PdfCreator) keeps each printed document in
+-- dbo.tFile (named by the first commit: kFile, bFile) and names it on its queue entry: kFile and cDateiname, the file id and
+-- name that the first commit's upload reads of an entry (chosen columns, added where missing).
+IF OBJECT_ID(N'dbo.tFile', N'U') IS NULL
+CREATE TABLE dbo.tFile (
+    kFile INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    bFile VARBINARY(MAX) NULL,
+    kFileTyp INT NULL
+);
+GO
+
+IF COL_LENGTH(N'Amazon.tVcsLiteUploadQueue', N'kFile') IS NULL
+    ALTER TABLE Amazon.tVcsLiteUploadQueue ADD kFile INT NULL, cDateiname NVARCHAR(255) NULL;
+GO
+
+IF OBJECT_ID(N'Amazon.tIduUploadQueue', N'U') IS NOT NULL AND COL_LENGTH(N'Amazon.tIduUploadQueue', N'kFile') IS NULL
+    ALTER TABLE Amazon.tIduUploadQueue ADD kFile INT NULL, cDateiname NVARCHAR(255) NULL;
+GO
 -- The VCS and VCS Lite documents of the marketplace window's bookings lists (VcsBuchungsdatenRepository,
 -- VcsLiteBuchungsdatenRepository and their positions' and history repositories; the correction wizard's services). The first
 -- commit names Amazon.tVcs (kUser, OrderID, kMessageId) and Amazon.tVcsLite (kUser, OrderID) only: one row a position, the
