@@ -165,6 +165,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Verwaltung.UI.Contracts.Scx.ApplicationServices.IMarktplatzverwaltungScxOverviewService, melveFen.Classes.Marktplatzverwaltung.Overview.MarktplatzverwaltungScxOverviewService>();
             // The Amazon marketplaces (the price calculation's EU marketplaces, an Amazon order opened in Seller Central).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Plattform.IAmazonPlattformService, melveFen.Classes.Amazon.AmazonPlattformService>();
+            // The PDF creation of the Amazon upload queues' documents (the marketplace window's print actions), one a run: each run adds its progress handlers.
+            typeRegistrar.RegisterType<CYLATRO.Ausgabe.PdfCreator.Contracts.IPdfCreatorService, CYLATRO.Ausgabe.PdfCreator.PdfCreatorService>();
             // The repair of the SKUs in Amazon's reports (the sync's settlement call).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Core.Contracts.Domain.Services.IMarktplatzCharacterRepairService, melveFen.Classes.plattformen.calls.amazon.AmazonSpecialCharacterService>();
             // Amazon's seller-fulfilled Prime labels (AmazonSfpConnector): the label purchase (its stand-in), the shipping methods' settings, the orders' seller accounts.
@@ -180,6 +182,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Umlagerung.IAmazonInboundService, melveFen.Classes.Amazon.FbaInbounds.AmazonInboundService>();
             // The transfer editor's FBA suggestions dialog.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.Umlagerung.IAmazonUmlagerungvorschlaegeUiService, melveFen.Classes.Amazon.FbaInbounds.AmazonUmlagerungvorschlaegeUiService>();
+            // The transfer editor's FBA stock request of the target warehouse's Amazon account.
+            typeRegistrar.RegisterType<CYLATRO.Wawi.Amazon.Contracts.FbaInventory.UI.IRequestInventoryDialogController, CYLATRO.Wawi.Amazon.FbaInventory.UI.RequestInventoryDialogController>();
             // The carrier lookup of a shipping method's Prime settings (AmazonShippingLabelsConfigurationForm).
             typeRegistrar.RegisterType<CYLATRO.Wawi.Amazon.ShippingLabel.UI.FindShippingPartnersViewDialogController>();
         }
