@@ -2014,6 +2014,41 @@ namespace QuadeDor.Tests
         }
 
         [Test]
+        public void GlobaleEinstellungen_AmazonPromotionkorrektur_OpensThePromotionsWizard()
+        {
+            MeldungenMitJa();
+            var factory = CYLATRO.Database.DbConnectionManager.ConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.ConnectionFactory = _ => fake;
+            answer = (sql, parameters) => sql.StartsWith("SELECT cKey, cValue FROM tOptions")
+                ? Table(new[] { "cKey", "cValue" }, new object[] { "PasswordMainExpireDays", "90" }) : null;
+            string geoeffnet = null;
+            try
+            {
+                WhenShown<melveFen.Forms.Einstellungen.Globale.GlobaleEinstellungenForm>(form =>
+                {
+                    WhenShown<Form>(wizard => geoeffnet = wizard.Text, "PromotionsKorrekturWizard");
+                    IEnumerable<Control> alle(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(alle(k)));
+                    Button knopf = alle(form).OfType<Button>().Single(b => b.Text == "Amazon-Promotionkorrektur");
+                    // On the marketplaces' tab, which is shown first (a button clicks only where it can be seen).
+                    for (Control c = knopf; c != null; c = c.Parent)
+                        if (c is TabPage seite)
+                            ((TabControl)seite.Parent).SelectedTab = seite;
+                    knopf.PerformClick();
+                    ((Button)form.CancelButton).PerformClick();
+                });
+
+                Assert.That(new CQuadeDor().CYLATRO_GlobaleEinstellungen("127.0.0.1,1", "eazybusiness", "sa", "x", 1), Is.EqualTo(0));
+            }
+            finally
+            {
+                CYLATRO.Database.DbConnectionManager.ConnectionFactory = factory;
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new[] { new Meldungen(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+            }
+
+            Assert.That(geoeffnet, Is.EqualTo("PromotionsKorrekturWizard"));
+        }
+
+        [Test]
         public void PruefeRecht_GrantsTheRightOnlyWhenAGroupOfThePassedUserHoldsItActive()
         {
             answer = (sql, parameters) => sql.StartsWith("SELECT COUNT(*) FROM dbo.tRechte r JOIN dbo.tRechtBenutzerGruppenZuordnung")

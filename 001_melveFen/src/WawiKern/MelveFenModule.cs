@@ -167,6 +167,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Plattform.IAmazonPlattformService, melveFen.Classes.Amazon.AmazonPlattformService>();
             // The PDF creation of the Amazon upload queues' documents (the marketplace window's print actions), one a run: each run adds its progress handlers.
             typeRegistrar.RegisterType<CYLATRO.Ausgabe.PdfCreator.Contracts.IPdfCreatorService, CYLATRO.Ausgabe.PdfCreator.PdfCreatorService>();
+            // The wizard of the Amazon promotions' correction (its stand-in), which the global settings' button opens.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Amazon.Contracts.AmazonKorrekturen.ApplicationServices.IPromotionsKorrekturWizardService, melveFen.Classes.Marktplatzverwaltung.Amazon.PromotionsKorrekturWizardService>();
             // The repair of the SKUs in Amazon's reports (the sync's settlement call).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Core.Contracts.Domain.Services.IMarktplatzCharacterRepairService, melveFen.Classes.plattformen.calls.amazon.AmazonSpecialCharacterService>();
             // Amazon's seller-fulfilled Prime labels (AmazonSfpConnector): the label purchase (its stand-in), the shipping methods' settings, the orders' seller accounts.
