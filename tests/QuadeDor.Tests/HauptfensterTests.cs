@@ -43,5 +43,36 @@ namespace QuadeDor.Tests
                 }
             }
         }
+
+        /// <summary>
+        /// CYLATRO_ArtikelVerwaltung asks the container the start builds for the article overview's address in the new shell;
+        /// this build has no shell, so the handle stays as it was, and the article area is the one shown last (the sales area
+        /// reads it before it reloads).
+        /// </summary>
+        [Test]
+        public void ArtikelVerwaltung_NavigatesToTheArticleOverviewsAddress_AndKeepsTheArticleAreaAsTheOneShownLast()
+        {
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) => null);
+            prireTec.DB.Verbindung = () => fake;
+            var connector = CppConnector.Instance;
+            using (var hauptfenster = new Form())
+            {
+                try
+                {
+                    connector.SetMainWindowHandle(hauptfenster.Handle.ToInt32());
+
+                    IntPtr hWnd = IntPtr.Zero;
+                    Assert.That(new CQuadeDor().CYLATRO_ArtikelVerwaltung("127.0.0.1,1", "eazybusiness", "sa", "x", 3, ref hWnd), Is.EqualTo(0));
+                    Assert.That(hWnd, Is.EqualTo(IntPtr.Zero));
+                    Assert.That(connector.GetLastFocusedView(), Is.EqualTo(WawiViews.ArtikelVerwaltung));
+                }
+                finally
+                {
+                    connector.SetMainWindowHandle(0);
+                    prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
+                }
+            }
+        }
     }
 }

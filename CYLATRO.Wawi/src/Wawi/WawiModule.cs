@@ -90,6 +90,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.AddSingleton(services => new FeatureFlagMigrationService(typeRegistrar, services));
             typeRegistrar.RegisterTypeInstance<IPpsMainService, PpsMainService>();
             typeRegistrar.RegisterTypeInstance<IProductionAreaUiService, ProductionAreaUiService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.ArtikelVerwaltung.Contracts.ArtikelUebersicht.IArtikelUebersichtNavigationService, CYLATRO.Wawi.ArtikelVerwaltung.ArtikelUebersicht.ArtikelUebersichtNavigationService>();
             typeRegistrar.AddTransient(typeof(ITableListViewController<>), typeof(TableListViewController<>));
             typeRegistrar.RegisterTypeInstance<ILayoutDataGateway, LayoutDataGateway>();
             typeRegistrar.RegisterTypeInstance<IWindowService, WindowService>();

@@ -112,13 +112,11 @@ public class CppConnector
 
     public void WawiActivationChanged(int nState) => ViewLocator.WawiActivationChanged(nState);
 
-    public void ArtikelVerwaltungV2(ref IntPtr hWnd)
-    {
-        if (WawiCoreConnector.IsAvailable)
-        {
-            hWnd = WawiCoreConnector.GetWawiCoreWindowHandle();
-        }
-    }
+    /// <summary>
+    /// Shows the article overview in the new shell (hWnd is then the shell's window) and keeps the article area as the
+    /// one shown last.
+    /// </summary>
+    public void ArtikelVerwaltungV2(ref IntPtr hWnd) => ViewLocator.FocusView(WawiViews.ArtikelVerwaltung, ref hWnd);
 
     public void MarktplatzVerwaltung(ref IntPtr hWnd)
     {
