@@ -1,3 +1,4 @@
+// Stand-in: the article overview's address in the new shell, a host program that this build does not hold.
 using System;
 using CYLATRO.Wawi.ArtikelVerwaltung.Contracts.ArtikelUebersicht;
 
