@@ -1,4 +1,4 @@
-// stand-in: the Wawi log's entry view, in no file; the sync log viewer creates it and shows it for no node (it has no Wawi group), so no caller implies its content.
+// Stand-in: the Wawi log's entry view, in no file; the sync log viewer creates it and shows it for no node (it has no Wawi group), so no caller implies its content.
 using System.ComponentModel;
 using privaNix;
 
