@@ -207,3 +207,30 @@ CREATE TABLE dbo.tVersandKonfigurationArtikelZustand (
 -- 3 GLS; 0 none). Chosen, as no file names these columns.
 IF COL_LENGTH(N'Shipping.tPackage', N'dRegistriert') IS NULL
 ALTER TABLE Shipping.tPackage ADD dRegistriert DATETIME NOT NULL DEFAULT GETDATE(), dNaechsteAbfrage DATETIME NULL, nTrackAndTraceProvider INT NOT NULL DEFAULT 0;
+
+-- The printers of the shipping documents per user (kBenutzer 0: all users) and workstation: of each carrier's kind of
+-- document (001's ShippingDruckEinstellungenRepository; the carrier and the kind by the numbers of CYLATRO.Data's
+-- ShippingServiceProviderType and 001's PrintDocumentType, the page scaling by CylatroShippingPageScaling's), and of the
+-- Prime labels of each Amazon shipping method (cylatroAmazonshippingdruckereinstellungen). Chosen, as no file names
+-- the tables; the first commit's printer screens keep no shipping printers.
+IF OBJECT_ID(N'Shipping.tShippingDruckEinstellung', N'U') IS NULL
+CREATE TABLE Shipping.tShippingDruckEinstellung (
+    kShippingDruckEinstellung INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    nShippingServiceProviderType INT NOT NULL,
+    nDokumentDruckTyp INT NOT NULL,
+    kBenutzer INT NOT NULL DEFAULT 0,
+    cRechnername NVARCHAR(255) NOT NULL,
+    cDruckername NVARCHAR(255) NOT NULL DEFAULT N'',
+    nPageScaling INT NOT NULL DEFAULT 0,
+    nExemplare INT NOT NULL DEFAULT 1
+);
+
+IF OBJECT_ID(N'dbo.tAmazonShippingDruckereinstellungen', N'U') IS NULL
+CREATE TABLE dbo.tAmazonShippingDruckereinstellungen (
+    kAmazonShippingDruckereinstellungen INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kVersandArt INT NOT NULL,
+    kBenutzer INT NOT NULL DEFAULT 0,
+    cRechnername NVARCHAR(255) NOT NULL,
+    cDruckername NVARCHAR(255) NOT NULL DEFAULT N'',
+    nPageScaling INT NOT NULL DEFAULT 0
+);

@@ -381,5 +381,99 @@ namespace melveFen.Tests
             _meldungen.Received(1).ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
             _meldungen.Received(1).ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.OK, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>());
         }
+
+        [Test]
+        public void KundeOeffnen_OfAnOrder_OpensTheCustomerEditDialogOfItsCustomer()
+        {
+            // The user may edit all customers.
+            var fake = new FakeConnection((sql, parameters) =>
+                sql.StartsWith("SELECT kRecht FROM dbo.tRechte") ? FakeConnection.Row("kRecht", (int)CYLATRO.Data.Contracts.TransferObjects.Authorization.BenutzerRecht.KundenBearbeitenAlleKunden) : null);
+            prireTec.DB.Verbindung = () => fake;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            var geoeffnet = new List<string>();
+            EventHandler idle = (sender, e) =>
+            {
+                foreach (var fenster in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(fenster => fenster.Modal).ToList())
+                {
+                    geoeffnet.Add(fenster.Text);
+                    fenster.Close();
+                }
+            };
+            System.Windows.Forms.Application.Idle += idle;
+            try
+            {
+                // The order list's "Kunde öffnen" runs this handler of the window with the order's customer.
+                typeof(Versandverwaltung).GetMethod("ActionKundeOeffnenOnRun", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(new Versandverwaltung(), new object[] { this, new ActionRunEventArgs<int>(3) });
+            }
+            finally
+            {
+                System.Windows.Forms.Application.Idle -= idle;
+                melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            }
+
+            Assert.That(geoeffnet, Is.EqualTo(new[] { "Kunde bearbeiten: 3" }));
+        }
+
+        [Test]
+        public void PaketNachdruck_OfACloudPackage_TakesEachDocumentsPrinterOfTheCarrierAtThisWorkstation_LogsOneSetToNoPrinter_AndStopsAtAKindWithNone()
+        {
+            // Package 40 of a DHL (API 4) method through the shipping cloud holds a shipping label and a customs document; at
+            // this workstation DHL's shipping labels are set to no printer (for all users), its customs documents to none.
+            // (A document set to a printer is not tried: mono's printer settings know no printer here.)
+            string cRechner = CYLATRO.Shared.EnvironmentHelper.LocalOrRemoteMachineName;
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tVersand WHERE"))
+                    return FakeConnection.Row("kVersand", 40, "kLieferschein", 30, "kVersandArt", 5, "nViaAmazonMWS", 0);
+                if (sql.StartsWith("SELECT * FROM tVersandArt WHERE"))
+                    return FakeConnection.Row("kVersandArt", 5, "cName", "DHL", "nVersandSchnittstelle", 4, "kShippingServiceProviderType", 9);
+                if (sql.StartsWith("SELECT * FROM Shipping.tShippingServiceProvider WHERE"))
+                    return FakeConnection.Row("kShippingServiceProvider", 9, "nShippingServiceProviderType", 15);
+                if (sql.StartsWith("SELECT * FROM tLieferschein WHERE"))
+                    return FakeConnection.Row("kLieferschein", 30, "kBestellung", 20);
+                if (sql.StartsWith("SELECT * FROM Verkauf.tAuftrag WHERE"))
+                    return FakeConnection.Row("kAuftrag", 20, "kBestellung", 20, "cAuftragsNr", "AU-20");
+                if (sql.StartsWith("SELECT * FROM Shipping.tShippingDocument WHERE"))
+                {
+                    var dokumente = FakeConnection.Row("kShippingDocument", 1, "kVersand", 40, "nDocumentType", 1, "bData", new byte[] { 1 });
+                    dokumente.Rows.Add(2, 40, 3, new byte[] { 3 });
+                    return dokumente;
+                }
+                if (sql.StartsWith("SELECT nDokumentDruckTyp") && (int)parameters["@nShippingServiceProviderType"] == 3 && (string)parameters["@cRechnername"] == cRechner)
+                {
+                    return FakeConnection.Row("nDokumentDruckTyp", 6, "kBenutzer", 0, "cRechnername", cRechner, "cDruckername", "Kein Drucker", "nPageScaling", 0, "nExemplare", 1);
+                }
+                if (sql == "SELECT TOP 0 * FROM Shipping.tShippingMessage")
+                {
+                    var table = FakeConnection.Row("kShippingMessage", 0, "kVersand", 0, "dZeitstempel", DateTime.MinValue, "cMessageContent", "", "nMessageType", 0, "nMessageSource", 0);
+                    table.Rows.Clear();
+                    return table;
+                }
+                return sql.StartsWith("INSERT INTO Shipping.tShippingMessage") ? FakeConnection.Row("k", 1) : null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            Exception fehler;
+            try
+            {
+                // The delivery note list's label entry "Alle" runs this handler of the window with the package and no kind.
+                fehler = Assert.Throws<TargetInvocationException>(() => typeof(Versandverwaltung).GetMethod("ActionPaketNachdruckOnRun", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(new Versandverwaltung(), new object[] { this, new ActionRunEventArgs<Nachdruck>(new Nachdruck { kVersand = 40 }) })).InnerException;
+            }
+            finally
+            {
+                // The record layer read the message table's columns from the test's answer once: they are forgotten again.
+                var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                lock (spalten)
+                    spalten.Remove("Shipping.tShippingMessage");
+            }
+
+            Assert.That(fake.Sent("SELECT nDokumentDruckTyp"), Has.Count.EqualTo(2));
+            Assert.That(fake.Sent("INSERT INTO Shipping.tShippingMessage"), Has.Count.EqualTo(1));
+            Assert.That(fake.Inserted("Shipping.tShippingMessage", "kVersand"), Is.EqualTo(40));
+            Assert.That(fehler, Is.InstanceOf<CYLATRO.Shipping.Shared.Exceptions.ShippingException>());
+            Assert.That(fehler.Message, Does.StartWith("ShippingLabelPrinterConfigProvider_NoPrinterFound"));
+        }
     }
 }

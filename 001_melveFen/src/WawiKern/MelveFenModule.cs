@@ -120,6 +120,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<IVerkaufWorkflowsService, VerkaufWorkflowsService>();
             // The customer history that the workflow action "Historieneintrag schreiben" writes.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.IKundeHistorieService, KundeHistorieService>();
+            // The customer edit dialog that the shipping, sales and fulfilment windows' "Kunde öffnen" opens.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.KundeBearbeiten.IKundeBearbeitenDialogService, CYLATRO.Wawi.Kundenverwaltung.KundeBearbeiten.KundeBearbeitenDialogService>();
             // The online shops that the workflow action "An Onlineshop senden" sends customers to, through their connectors.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Sync.Contracts.ApplicationServices.ISyncService, melveFen.Classes.Sync.KundeShopSyncService>();
             typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, CoreConnector.FulfillmentCoreConnector>();
@@ -171,6 +173,8 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabels.IPrimeShippingLabelService, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.PrimeShippingLabelService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.ShippingLabels.ISellerFulfilledPrimeShippingConfigurationRepository, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.SellerFulfilledPrimeShippingConfigurationRepository>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.Users.IAmazonLabelUserService, melveFen.Classes.CylatroShippingService.AmazonSFP.Services.AmazonLabelUserService>();
+            // The printers of the carriers' shipping documents, which the label printer of the shipping connectors reads.
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Druckerverwaltung.Contracts.IShippingDruckEinstellungenRepository, CYLATRO.Wawi.Druckerverwaltung.Data.ShippingDruckEinstellungenRepository>();
             // The FBA inbounds of the stock transfers (the warehouse window), their dialog and Amazon's inbound service (stubs/AmazonFbaInbound).
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.Core.Contracts.Domain.Services.FbaInbounds.IFbaInboundService, melveFen.Classes.Amazon.FbaInbounds.FbaInboundService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marktplatz.Amazon.UI.Contracts.ApplicationServices.FbaInbounds.IFbaInboundUiService, melveFen.Classes.Amazon.FbaInbounds.FbaInboundUiService>();
