@@ -87,6 +87,13 @@ namespace melveFen.Tests
                         tabelle.Columns.Add(spalte);
                     return tabelle;
                 }
+                // Credit note 52 takes back voucher position 90 (2 vouchers, G-1 and G-2); 50 takes none.
+                if (sql.StartsWith("SELECT tGutschriftPos.kBestellPos, tGutschriftPos.nAnzahl, tLagerArtikel.cSeriennr") && Equals(parameters["@kGutschrift"], 52))
+                {
+                    var tabelle = FakeConnection.Row("kBestellPos", 90, "nAnzahl", 2m, "cSeriennr", "G-1");
+                    tabelle.Rows.Add(90, 2m, "G-2");
+                    return tabelle;
+                }
                 if (sql.StartsWith("SELECT cRechnungsnummer_last"))
                     return FakeConnection.Row("cRechnungsnummer_last", "RE-100");
                 if (sql.StartsWith("INSERT INTO tRechnung ("))
@@ -168,6 +175,24 @@ namespace melveFen.Tests
             Assert.That(geloescht.Select(s => s.Value["@kGutschrift"]), Is.EqualTo(new object[] { 50 }));
             Assert.That(geloescht.Single().Key, Does.Contain("DELETE FROM tGutschriftPos WHERE tGutschrift_kGutschrift = @kGutschrift"));
             _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.Contains("Zahlung_existiert")), true);
+        }
+
+        [Test]
+        public void GutscheineEntwerten_AsksToVoidTheCreditNotesVouchers_WhichTheVoucherCloudCannotBeReachedFor_AndSaysWhenItTakesNone()
+        {
+            var service = new RechnungskorrekturActionService(new Log4NetFacade(log4net.LogManager.GetLogger(typeof(RechnungAktionenTests))), new WpfMessageBoxFacade());
+            _messages.ShowMessage(default, default, MessageBoxButton.YesNo, default, default).ReturnsForAnyArgs(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+
+            service.GutscheineEntwerten(new GutschriftKey(0));
+            _messages.DidNotReceiveWithAnyArgs().ShowMessage(default(string), default(string), default, default, default);
+
+            service.GutscheineEntwerten(new GutschriftKey(52));
+            _messages.Received(1).ShowMessage(Arg.Is<string>(text => text.StartsWith("1 Gutscheinpositionen") && text.EndsWith("G-1, G-2")), "Gutscheine entwerten",
+                MessageBoxButton.YesNo, MessageBoxIcon.Question, false);
+            _messages.Received(1).ShowMessage("Die Voucher-Cloud ist nicht erreichbar.", "Gutscheine entwerten", MessageBoxButton.OK, MessageBoxIcon.Error, false);
+
+            service.GutscheineEntwerten(new GutschriftKey(50));
+            _messages.Received(1).ShowMessage("Die Rechnungskorrektur nimmt keine Gutscheine zurück.", "Gutscheine entwerten", MessageBoxButton.OK, MessageBoxIcon.Information, false);
         }
 
         /// <summary>

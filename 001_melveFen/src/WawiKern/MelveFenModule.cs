@@ -93,6 +93,7 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.IVoucherCloudAusgabeService, VoucherCloud.VoucherCloudAusgabeService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Core.Contracts.Features.EinzweckgutscheinEinloesungKorrektur.IEinzweckgutscheinEinloesungKorrekturService, VoucherCloud.EinzweckgutscheinEinloesungKorrekturService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Contracts.IVoucherEinrichtungMessageService, VoucherCloud.VoucherEinrichtungMessageService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.VoucherCloud.Contracts.IGutscheinEntwertenDialogService, melveFen.Classes.Verkaufsverwaltung.GutscheinEntwertenDialogService>();
             // The tracking cloud (its stand-in), which the tracking worker, the shipping window and the package status action use.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.TrackAndTrace.Contracts.ITrackingService, TrackingCloud.TrackingService>();
             // The shipping window's deletion of the fulfillment network's delivery notes and its purchase of a Prime label above the limit.
