@@ -1161,6 +1161,35 @@ namespace melveFen.Tests
             }
         }
 
+        [Test]
+        public void Bestellvorschlaege_ThePeriodChosenInTheSettings_IsTheSalesPeriodTheListCounts()
+        {
+            using (var form = new Form())
+            {
+                var listView = Bestellvorschlaege(form);
+                ((CheckBox)form.Controls.Find("cbxGlobaleBestellvorschlaegeVerkaeufe", true).Single()).Checked = true;
+                EventHandler zehnTage = (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<melveFen.Forms.Einkaufsverwaltung.Bestellvorschlagsliste.Alt.BestellVorschlaegeEinstellungen>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    dialog.DateTimeStart = dialog.DateTimeEnde.AddDays(-10);
+                    dialog.Controls.OfType<privaNix.cylatroDialogFooter>().Single().getButton(privaNix.cylatroFooterType.Ok).PerformClick();
+                };
+                Application.Idle += zehnTage;
+                try
+                {
+                    ((Button)form.Controls.Find("btnEinstellungenBestellvorschlaege", true).Single()).PerformClick();
+                }
+                finally
+                {
+                    Application.Idle -= zehnTage;
+                }
+
+                Assert.That(listView.Columns[listView.GetHeaderByID(8).Sort].Text, Is.EqualTo("im Zeitraum verkauft (10 Tage)"));
+            }
+        }
+
         /// <summary>
         /// The purchase suggestions as the purchasing window creates them, showing two rows with the suggestion query's columns
         /// in the list's own article list (the query names its parameters with hidden strings, so it is not run): article 5
