@@ -239,15 +239,46 @@ namespace QuadeDor.Tests
         public void FbaInventardaten_OfTheTargetWarehousesAccount_AreFetchedPerRegion_AndBookedIntoTheFbaStock()
         {
             var fake = Datenbank(fbaZiel: true);
-            // The dialog window is WPF, which mono cannot show: the window's own logic runs it and presses "Anfordern".
+
+            var anfragen = FordereFbaInventardatenAn("{\"iventory\":[{\"sku\":\"SKU-5\",\"fnsku\":\"X00-5\",\"conditionType\":\"NewItem\",\"quantity\":7,\"quantityTotal\":9}]}");
+
+            // The account of the target warehouse (3) in its mapped region; the region's rows replaced by Amazon's, the time noted, the FBA warehouses' stock booked.
+            Assert.That(anfragen.Select(anfrage => anfrage.Split('|')[0]), Is.EqualTo(new[] { "/ea/amazon/fba-inventory" }));
+            StringAssert.Contains("name=\"kUser\";\r\n\r\n3\r\n", anfragen[0]);
+            StringAssert.Contains("name=\"cRegion\";\r\n\r\nDE\r\n", anfragen[0]);
+            Assert.That(fake.Sent("DELETE FROM dbo.pf_amazon_angebot_fba").Single().Values, Is.EquivalentTo(new object[] { 3, "DE" }));
+            var zeile = fake.Sent("INSERT INTO dbo.pf_amazon_angebot_fba").Single();
+            Assert.That(new[] { zeile["@cSellerSKU"], zeile["@cFNSKU"], zeile["@nQuantity"], zeile["@nQtyTotal"], zeile["@nQtyReserved"] }, Is.EqualTo(new object[] { "SKU-5", "X00-5", 7, 9, 0 }));
+            Assert.That(fake.Sent("UPDATE dbo.pf_user SET dInventardatenFBA").Single()["@kUser"], Is.EqualTo(3));
+            Assert.That(fake.Sent("EXEC Amazon.spFBABestandAbgleichen"), Has.Count.EqualTo(1));
+        }
+
+        [Test]
+        public void FbaInventardaten_RefusedByAmazon_LeaveTheStoredFbaStockAsItIs_AndSayWhy()
+        {
+            var fake = Datenbank(fbaZiel: true);
+
+            FordereFbaInventardatenAn("{\"cResult\":\"FAILURE\",\"cShowError\":\"Token abgelaufen\"}");
+
+            meldungen.Received().ShowMessage("Token abgelaufen", Arg.Any<string>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxButton>(),
+                CYLATRO.Wawi.Contracts.Windows.MessageBox.MessageBoxIcon.Error, Arg.Any<bool>());
+            Assert.That(fake.Statements.Select(s => s.Key), Has.None.Contains("pf_amazon_angebot_fba").And.None.Contains("dInventardatenFBA").And.None.Contains("spFBABestandAbgleichen"));
+        }
+
+        /// <summary>
+        /// Presses the editor's "FBA Inventardaten direkt anfordern" for a transfer into the FBA warehouse, with Amazon's service on this
+        /// machine answering <paramref name="antwort" />; the requests it got. The dialog window is WPF, which mono cannot show: the
+        /// window's own logic runs the dialog and presses "Anfordern".
+        /// </summary>
+        private List<string> FordereFbaInventardatenAn(string antwort)
+        {
             var dialoge = Substitute.For<CYLATRO.Wawi.Contracts.Windows.Dialog.IDialogWindowService>();
-            CYLATRO.Wawi.Amazon.Contracts.FbaInventory.UI.IRequestInventoryDialogController gezeigt = null;
             dialoge.When(d => d.ShowDialog(Arg.Any<CYLATRO.Wawi.Contracts.Windows.Dialog.IDialogController>(), Arg.Any<CYLATRO.Wawi.Contracts.Windows.Dialog.WindowSettings>(), Arg.Any<object>()))
                 .Do(aufruf =>
                 {
-                    gezeigt = (CYLATRO.Wawi.Amazon.Contracts.FbaInventory.UI.IRequestInventoryDialogController)aufruf[0];
-                    var fenster = new CYLATRO.Wawi.Windows.Dialoge.DialogWindowViewModel(gezeigt);
-                    gezeigt.Initialize();
+                    var dialog = (CYLATRO.Wawi.Amazon.Contracts.FbaInventory.UI.IRequestInventoryDialogController)aufruf[0];
+                    var fenster = new CYLATRO.Wawi.Windows.Dialoge.DialogWindowViewModel(dialog);
+                    dialog.Initialize();
                     fenster.Press(fenster.Commands[0]);
                 });
             DiContainer.Instance.LoadModules(new[] { new Dienst<CYLATRO.Wawi.Contracts.Windows.Dialog.IDialogWindowService>(dialoge) });
@@ -259,17 +290,15 @@ namespace QuadeDor.Tests
                 Klicke(editor, "btnAbbrechen");
             });
             Application.Idle += idle;
-            string bestand = "{\"iventory\":[{\"sku\":\"SKU-5\",\"fnsku\":\"X00-5\",\"conditionType\":\"NewItem\",\"quantity\":7,\"quantityTotal\":9}]}";
             try
             {
-                using (var dienst = new melveFen.Tests.AmazonDienst(bestand))
+                using (var dienst = new melveFen.Tests.AmazonDienst(antwort))
                 {
                     melveFen.Classes.Amazon.AmazonCalls.RenvenixDomainAmazon = dienst.Adresse;
 
                     melveFen.Forms.Umlagerung.Controller.UmlagerungEditorController.Run();
 
-                    Assert.That(dienst.Anfragen.Select(anfrage => anfrage.Split('|')[0]), Is.EqualTo(new[] { "/ea/amazon/fba-inventory" }));
-                    StringAssert.Contains("name=\"cRegion\";\r\n\r\nDE\r\n", dienst.Anfragen[0]);
+                    return dienst.Anfragen.ToList();
                 }
             }
             finally
@@ -277,14 +306,6 @@ namespace QuadeDor.Tests
                 melveFen.Classes.Amazon.AmazonCalls.RenvenixDomainAmazon = null;
                 DiContainer.Instance.LoadModules(new[] { new Dienst<CYLATRO.Wawi.Contracts.Windows.Dialog.IDialogWindowService>(new CYLATRO.Wawi.Windows.Dialoge.DialogWindowService()) });
             }
-
-            // The account of the target warehouse (3); its region's rows replaced by Amazon's, the time noted, the FBA warehouses' stock booked.
-            Assert.That(gezeigt.UserId, Is.EqualTo(3));
-            Assert.That(fake.Sent("DELETE FROM dbo.pf_amazon_angebot_fba").Single().Values, Is.EquivalentTo(new object[] { 3, "DE" }));
-            var zeile = fake.Sent("INSERT INTO dbo.pf_amazon_angebot_fba").Single();
-            Assert.That(new[] { zeile["@cSellerSKU"], zeile["@cFNSKU"], zeile["@nQuantity"], zeile["@nQtyTotal"], zeile["@nQtyReserved"] }, Is.EqualTo(new object[] { "SKU-5", "X00-5", 7, 9, 0 }));
-            Assert.That(fake.Sent("UPDATE dbo.pf_user SET dInventardatenFBA").Single()["@kUser"], Is.EqualTo(3));
-            Assert.That(fake.Sent("EXEC Amazon.spFBABestandAbgleichen"), Has.Count.EqualTo(1));
         }
 
         [Test]
