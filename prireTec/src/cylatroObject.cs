@@ -747,6 +747,13 @@ namespace prireTec
                 updateInDB();
         }
 
+        /// <summary>Schreibt ins Protokoll (Trace), dass der Datensatz geändert wurde, mit Tabelle, Schlüssel und Anlass.</summary>
+        public void logUpdateInDb(string cAnlass = null)
+        {
+            System.Diagnostics.Trace.WriteLine("Update " + cTabelle + " " + string.Join(", ", getPKs().Select(m => m.getName() + " = " + m.getDbWert()))
+                + (string.IsNullOrEmpty(cAnlass) ? "" : ": " + cAnlass));
+        }
+
         /// <summary>Löscht den Datensatz aus seiner Tabelle (wie <see cref="deleteInDB"/>).</summary>
         public void Delete()
         {

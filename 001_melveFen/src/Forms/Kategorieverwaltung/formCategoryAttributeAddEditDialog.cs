@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using privaNix;
 using prireTec.classes.solsaTec;
 using lanvaFen;
+using melveFen.Forms.Ebay.Modules;
 
 namespace melveFen.Forms.Kategorieverwaltung {
     public class formCategoryAttributeAddEditDialog : talteNor.cylatroForm.cylatroForm {

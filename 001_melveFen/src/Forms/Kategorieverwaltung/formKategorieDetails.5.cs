@@ -2,6 +2,7 @@ namespace melveFen.Forms.Kategorieverwaltung
 {
     using System;
     using System.IO;
+    using melveFen.Classes.Image;
     using System.Windows.Forms;
     using privaNix;
     using prireTec;
@@ -24,8 +25,8 @@ namespace melveFen.Forms.Kategorieverwaltung
         private TextBox textBoxMetaDescription;
         private cylatroLabel labelImageUsage;
 
-        /// <summary>The key of the category's stored picture (0: none).</summary>
-        private int categoryPictureKey;
+        /// <summary>The key of the category's stored picture (null: none).</summary>
+        private int? categoryPictureKey;
 
         /// <summary>The header id of the shops' "visibles Sortiment" column.</summary>
         private int visibleAssortmentColumn;
@@ -102,8 +103,15 @@ namespace melveFen.Forms.Kategorieverwaltung
             tabPageLanguages.Controls.Add(Rows(labelLanguage, comboBoxLanguage, labelLanguageName, textBoxLanguageName,
                 labelLanguageDescription, textBoxLanguageDescription, null, buttonLanguageDescription, labelLanguageMeta, textBoxLanguageMeta));
 
+            // The attributes with their menu (.4.Handlers.cs): add, edit (also by double click) and remove.
             listViewAttributes = new cylatroListViewEx { Dock = DockStyle.Fill };
+            listViewAttributes.MouseDoubleClick += cbProps_CellDoubleClick;
+            var menuAttributes = new MenuStrip { Name = "menuAttributes", Dock = DockStyle.Top };
+            menuAttributes.Items.Add(new ToolStripMenuItem("Anlegen", null, miAddCategoryAttribute));
+            menuAttributes.Items.Add(new ToolStripMenuItem("Bearbeiten", null, lvBlockedPats_CellDoubleClick));
+            menuAttributes.Items.Add(new ToolStripMenuItem("Entfernen", null, miCategoryAttributeRemove));
             tabPageAttributes.Controls.Add(listViewAttributes);
+            tabPageAttributes.Controls.Add(menuAttributes);
 
             // The picture with its file, size and use.
             groupBoxImage = new GroupBox { Text = "Bild", Dock = DockStyle.Fill };
@@ -116,6 +124,9 @@ namespace melveFen.Forms.Kategorieverwaltung
             buttonLoadImage = new Button { Text = "Bild laden", AutoSize = true };
             buttonDeleteImage = new Button { Name = "buttonDeleteImage", Text = "Bild löschen", AutoSize = true };
             buttonExportImage = new Button { Name = "buttonExportImage", Text = "Bild exportieren", AutoSize = true };
+            buttonLoadImage.Click += btImageBrowse_Click;
+            buttonDeleteImage.Click += btDeletePicture_Click;
+            buttonExportImage.Click += btSavePic_Click;
             var panelImage = Rows(labelImageFile, textBoxImageFile, null, labelImageSize, null, labelImageUsage,
                 null, buttonLoadImage, null, buttonDeleteImage, null, buttonExportImage);
             panelImage.Dock = DockStyle.Right;
@@ -169,8 +180,8 @@ namespace melveFen.Forms.Kategorieverwaltung
         /// Saves what the dialog binds, as the save of the older version (formKategorieDetails.3.cs) does: a new category
         /// is inserted first and its language rows take its key, then the category and its language rows are written,
         /// then the customer groups' visibility (a row for each group unchecked in a shop) and rebate (a row for each
-        /// rebate not 0, in the Wawi too) anew. The rest of that save (shops, attributes, picture and the articles) names
-        /// controls and procedures this version does not hold.
+        /// rebate not 0, in the Wawi too), and the attributes anew, then the picture shown (replacing the stored one). The
+        /// rest of that save (shops and the articles) names controls and procedures this version does not hold.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -198,6 +209,25 @@ namespace melveFen.Forms.Kategorieverwaltung
                     double fRabatt = cylatroLocalizer.LocalizeDouble(gruppe.get("inputRabatt", true));
                     if (fRabatt != 0)
                         new cylatroKategorierabatt { kKategorie = category.kKategorie, kKundenGruppe = gruppe.kKundenGruppe, kShop = kShop, fRabatt = fRabatt }.insertInDB();
+                }
+            }
+
+            cylatroKategorieattribute.deleteInDbByCategory(category.kKategorie);
+            foreach (cylatroKategorieattribute attribut in listViewAttributes.DataObjectList)
+                attribut.kKategorie = category.kKategorie;
+            listViewAttributes.DataObjectList.insertInDB(false);
+
+            using (MemoryStream ms = ImageTools.getMemoryStreamSafe(pictureBoxImage.Image))
+            {
+                if (ms != null)
+                {
+                    if (categoryPictureKey != null)
+                        new cylatroKategoriepict { kKategoriePict = categoryPictureKey.Value }.deleteInDB();
+                    new cylatroKategoriepict
+                    {
+                        tKategorie_kKategorie = category.kKategorie, cPath = textBoxImageFile.Text, pict = ms.ToArray(), size = (int)ms.Length,
+                        DelInet = "N", Inet = "Y", dMod = DateTime.Now.ToString()
+                    }.insertInDB();
                 }
             }
         }

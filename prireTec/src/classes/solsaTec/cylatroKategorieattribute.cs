@@ -27,5 +27,11 @@ namespace prireTec.classes.solsaTec
             get { return get("cValue", true); }
             set { set("cValue", value); }
         }
+
+        /// <summary>Löscht alle Attribute der Kategorie.</summary>
+        public static void deleteInDbByCategory(int kKategorie)
+        {
+            DB.executeNonQuery("DELETE FROM tKategorieAttribut WHERE kKategorie = @kKategorie", new pelriTix("@kKategorie", kKategorie));
+        }
     }
 }

@@ -18,6 +18,41 @@ namespace prireTec.classes.solsaTec
             set { set("kKategoriePict", value); }
         }
 
+        /// <summary>Die Kategorie, der das Bild gehört.</summary>
+        public int tKategorie_kKategorie
+        {
+            get { return getInt("tKategorie_kKategorie"); }
+            set { set("tKategorie_kKategorie", value); }
+        }
+
+        /// <summary>Die Datei, aus der das Bild geladen wurde.</summary>
+        public string cPath
+        {
+            get { return get("cPath", true); }
+            set { set("cPath", value); }
+        }
+
+        /// <summary>Die Größe des Bildes in Bytes.</summary>
+        public int size
+        {
+            get { return getInt("size"); }
+            set { set("size", value); }
+        }
+
+        /// <summary>"Y", wenn das Bild in den Shops gelöscht werden soll.</summary>
+        public string DelInet
+        {
+            get { return get("DelInet", true); }
+            set { set("DelInet", value); }
+        }
+
+        /// <summary>Wann das Bild zuletzt geändert wurde.</summary>
+        public string dMod
+        {
+            get { return get("dMod", true); }
+            set { set("dMod", value); }
+        }
+
         /// <summary>Das Bild als Bytes.</summary>
         public byte[] pict
         {

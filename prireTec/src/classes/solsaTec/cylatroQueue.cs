@@ -64,5 +64,16 @@ namespace prireTec.classes.solsaTec
                 nAction = (short)Queue.Actions.InsertOrUpdate
             }.insertInDB();
         }
+
+        /// <summary>
+        /// Reiht für jeden Shop das Löschen des Kategoriebildes ein, wie der Artikel-Deaktivierungsdienst
+        /// (DeaktivateArtikelAndRemoveFromShopService) das Löschen eines Artikels einreiht: "tkategoriepict" mit dem Bild.
+        /// </summary>
+        public static void insertEntryForDeletingKategorieImage(int kKategoriePict)
+        {
+            DB.executeNonQuery(@"INSERT INTO dbo.tQueue (kShop, kPlattform, cName, kWert, nAction, kOption1, kOption2)
+                SELECT dbo.tShop.kShop, 0, 'tkategoriepict', @kKategoriePict, @nAction, 0, 0 FROM dbo.tShop",
+                new pelriTix("@kKategoriePict", kKategoriePict), new pelriTix("@nAction", (int)QueueAction.Delete));
+        }
     }
 }
