@@ -47,6 +47,9 @@ namespace QuadeDor.Tests
                     "kShop", 0, "kPlattform", 0, "cMetaDescription", "", "cMetaKeywords", "", "cUrlPfad", "")
                 : tabelle == "tKategorieShop" ? drariLin.Tests.FakeConnection.Row("kKategorie", 0, "kShop", 0, "cInet", "", "cDelInet", "")
                 : tabelle == "tConnectorKategorieTemp" ? drariLin.Tests.FakeConnection.Row("kKindKategorie", 0, "cVaterEndpointID", "")
+                : tabelle == "tKategorieAttribut" ? drariLin.Tests.FakeConnection.Row("kKategorieAttribut", 0, "kKategorie", 0, "cName", "", "cValue", "")
+                : tabelle == "tkategoriepict" ? drariLin.Tests.FakeConnection.Row("kKategoriePict", 0, "tKategorie_kKategorie", 0, "cPath", "", "pict", new byte[0],
+                    "size", 0, "DelInet", "", "Inet", "", "dMod", "")
                 : drariLin.Tests.FakeConnection.Row("kKategorie", 0, "kKundenGruppe", 0, "kShop", 0, "fRabatt", 0d);
             spalten.Rows.Clear();
             return spalten;
@@ -285,6 +288,144 @@ namespace QuadeDor.Tests
             finally
             {
                 Application.Idle -= idle;
+            }
+        }
+
+        /// <summary>The PNG bytes of a picture of that size.</summary>
+        private static byte[] Bild(int breite, int hoehe)
+        {
+            using (var bild = new System.Drawing.Bitmap(breite, hoehe))
+            using (var stream = new System.IO.MemoryStream())
+            {
+                bild.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+
+        /// <summary>Shows the tab page of the control (a control on a hidden page takes no click) and clicks it.</summary>
+        private static void Klicken(Form dialog, string name)
+        {
+            Control knopf = dialog.Controls.Find(name, true).Single();
+            for (Control eltern = knopf.Parent; eltern != null; eltern = eltern.Parent)
+                if (eltern is TabPage seite)
+                    ((TabControl)seite.Parent).SelectedTab = seite;
+            ((Button)knopf).PerformClick();
+        }
+
+        [Test]
+        public void Kategorieverwaltung_ThePictureDeleted_IsDeletedAndQueuedForTheShops_AndOneLoadedFromAFile_IsSavedWithTheCategory()
+        {
+            var fake = Datenbank(Bild(2, 2), (sql, parameters) =>
+                sql == "SELECT TOP 0 * FROM tkategoriepict" ? Kategoriespalten(sql)
+                : sql.StartsWith("INSERT INTO tkategoriepict (", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("kKategoriePict", 4) : null);
+            prireTec.DB.Verbindung = () => fake;
+            string ordner = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            string datei = System.IO.Path.Combine(ordner, "Tassen.png");
+            byte[] neu = Bild(4, 3);
+            System.IO.File.WriteAllBytes(datei, neu);
+            // The question and the file dialog open inside the details' handlers: a timer answers them (the idle event does
+            // not come again while its handler waits).
+            var antworten = new Timer { Interval = 50 };
+            antworten.Tick += (sender, e) =>
+            {
+                var offen = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                foreach (Form frage in offen.Where(f => f.GetType().Name == "MessageBoxForm"))
+                    frage.DialogResult = DialogResult.OK;
+                // The file dialog (mono's form): the file's name typed in, then Open.
+                Form oeffnen = offen.FirstOrDefault(f => f.Modal && f.Text == "Bild öffnen");
+                if (oeffnen != null)
+                {
+                    foreach (ComboBox name in Alle<ComboBox>(oeffnen).Where(c => c.DropDownStyle == ComboBoxStyle.DropDown))
+                        name.Text = datei;
+                    oeffnen.AcceptButton?.PerformClick();
+                }
+            };
+            EventHandler idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "formKategorieDetails");
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "gespeichert";
+                Klicken(dialog, "buttonDeleteImage");
+                Klicken(dialog, "buttonLoadImage");
+                dialog.Controls.OfType<cylatroDialogFooter>().Single().getButton(cylatroFooterType.OK).PerformClick();
+            };
+            Application.Idle += idle;
+            antworten.Start();
+            try
+            {
+                new CQuadeDor().CYLATRO_Kategorieverwaltung("127.0.0.1,1", "Wawi", "sa", "x", 1, 5, 2);
+
+                Assert.That(fake.Sent("DELETE FROM tkategoriepict").Select(p => p["@pk0"]), Has.Member(3));
+                Assert.That(fake.Sent("INSERT INTO dbo.tQueue").Single()["@kKategoriePict"], Is.EqualTo(3));
+                Assert.That(new[] { fake.Inserted("tkategoriepict", "tKategorie_kKategorie"), fake.Inserted("tkategoriepict", "cPath"), fake.Inserted("tkategoriepict", "Inet") },
+                    Is.EqualTo(new object[] { 5, datei, "Y" }));
+                using (var gespeichert = System.Drawing.Image.FromStream(new System.IO.MemoryStream((byte[])fake.Inserted("tkategoriepict", "pict"))))
+                    Assert.That(gespeichert.Size, Is.EqualTo(new System.Drawing.Size(4, 3)));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                antworten.Dispose();
+                System.IO.Directory.Delete(ordner, true);
+            }
+        }
+
+        [Test]
+        public void Kategorieverwaltung_AnAttributeAddedThroughItsDialog_IsSavedWithTheCategory()
+        {
+            var fake = Datenbank(weitere: (sql, parameters) =>
+                sql == "SELECT TOP 0 * FROM tKategorieAttribut" ? Kategoriespalten(sql)
+                : sql.StartsWith("INSERT INTO tKategorieAttribut (", StringComparison.Ordinal) ? drariLin.Tests.FakeConnection.Row("kKategorieAttribut", 11) : null);
+            prireTec.DB.Verbindung = () => fake;
+            // The attribute's dialog opens inside the menu's handler: a timer fills and saves it.
+            var anlegen = new Timer { Interval = 50 };
+            anlegen.Tick += (sender, e) =>
+            {
+                var attribut = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "formCategoryAttributeAddEditDialog");
+                if (attribut == null || attribut.Tag != null)
+                    return;
+                attribut.Tag = "angelegt";
+                attribut.Controls.Find("textBoxKategorieName", true).Single().Text = "Material";
+                attribut.Controls.Find("textBoxKategorieBeschreibung", true).Single().Text = "Porzellan";
+                Alle<cylatroDialogFooter>(attribut).Single().getButton(cylatroFooterType.Save).PerformClick();
+            };
+            EventHandler idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Name == "formKategorieDetails");
+                if (dialog == null || dialog.Tag != null)
+                    return;
+                dialog.Tag = "gespeichert";
+                var menu = (MenuStrip)dialog.Controls.Find("menuAttributes", true).Single();
+                ((TabControl)menu.Parent.Parent).SelectedTab = (TabPage)menu.Parent;
+                menu.Items[0].PerformClick();
+                dialog.Controls.OfType<cylatroDialogFooter>().Single().getButton(cylatroFooterType.OK).PerformClick();
+            };
+            Application.Idle += idle;
+            anlegen.Start();
+            try
+            {
+                new CQuadeDor().CYLATRO_Kategorieverwaltung("127.0.0.1,1", "Wawi", "sa", "x", 1, 5, 2);
+
+                Assert.That(fake.Sent("DELETE FROM tKategorieAttribut").Single()["@kKategorie"], Is.EqualTo(5));
+                Assert.That(new[] { fake.Inserted("tKategorieAttribut", "kKategorie"), fake.Inserted("tKategorieAttribut", "cName"), fake.Inserted("tKategorieAttribut", "cValue") },
+                    Is.EqualTo(new object[] { 5, "Material", "Porzellan" }));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                anlegen.Dispose();
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<T> Alle<T>(Control eltern) where T : Control
+        {
+            foreach (Control kind in eltern.Controls)
+            {
+                if (kind is T treffer)
+                    yield return treffer;
+                foreach (T tiefer in Alle<T>(kind))
+                    yield return tiefer;
             }
         }
     }

@@ -121,7 +121,7 @@ namespace melveFen.Forms.Kategorieverwaltung
             textBoxImageFile = new cylatroTextBox();
             labelImageSize = new cylatroLabel { Name = "labelImageSize", AutoSize = true };
             labelImageUsage = new cylatroLabel { AutoSize = true };
-            buttonLoadImage = new Button { Text = "Bild laden", AutoSize = true };
+            buttonLoadImage = new Button { Name = "buttonLoadImage", Text = "Bild laden", AutoSize = true };
             buttonDeleteImage = new Button { Name = "buttonDeleteImage", Text = "Bild löschen", AutoSize = true };
             buttonExportImage = new Button { Name = "buttonExportImage", Text = "Bild exportieren", AutoSize = true };
             buttonLoadImage.Click += btImageBrowse_Click;

@@ -61,7 +61,7 @@ namespace prireTec.classes.solsaTec
                 string cWert = get("pict", true);
                 return string.IsNullOrEmpty(cWert) ? new byte[0] : Convert.FromBase64String(cWert);
             }
-            set { set("pict", value == null ? null : Convert.ToBase64String(value)); }
+            set { set("pict", value); }
         }
 
         /// <summary>"N", wenn das Bild nur in der Wawi gilt und nicht in die Shops übertragen wird.</summary>
