@@ -20,20 +20,24 @@ using melveFen.WawiKern;
 using NSubstitute;
 using NUnit.Framework;
 using prireTec;
+using prireTec.classes.solsaTec;
 using prireTec.classes.solsaTec.Zahlungsabgleich;
+using ZahlungModel = melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.ZahlungModel;
+using ZahlungSetzenController = melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen.ZahlungSetzenController;
 
 namespace melveFen.Tests
 {
     /// <summary>
     /// The payments of the sales documents: the payment matching's factory builds the payment with the sales core's
-    /// builder and the sales core's ZahlungenActionService (as the core's start registers it) writes it into tZahlung on
-    /// the record layer's faked connection.
+    /// builder, and ZahlungSetzenController sets payments on orders; the sales core's ZahlungenActionService (as the core's
+    /// start registers it) writes them into tZahlung on the record layer's faked connection.
     /// </summary>
     [TestFixture]
     public class ZahlungenTests
     {
         private FakeConnection _fake;
         private decimal _offenerAuftragswert;
+        private bool _zahlungScheitert;
 
         private sealed class ZahlungenModule : ModuleBase
         {
@@ -45,8 +49,12 @@ namespace melveFen.Tests
         public void SetUp()
         {
             _offenerAuftragswert = 0m;
+            _zahlungScheitert = false;
             _fake = new FakeConnection((sql, parameters) =>
             {
+                // Order 7 has 30.50 open in the matching's open items; order 8 has none.
+                if (sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenAuftrag WHERE kBestellung"))
+                    return Equals(parameters["@kBestellung"], 7) ? FakeConnection.Row("kBestellung", 7, "cBestellNr", "AU-7", "fWertOffen", 30.50) : null;
                 // No payment is booked without its transaction.
                 if (sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenRechnungZahlung"))
                     return null;
@@ -77,7 +85,9 @@ namespace melveFen.Tests
                     return Spalten("kZahlung", "cName", "dDatum", "fBetrag", "kBestellung", "kRechnung", "kGutschrift", "kEingangsrechnung", "kBenutzer", "kZahlungsart", "kZahlungsabgleichUmsatz",
                         "nAnzahlung", "nKeinExport", "cHinweis", "cSKRManuell", "cExternalTransactionId", "nZahlungstyp", "nZuweisungstyp", "cZuweisungsinfo", "nZuweisungswertung");
                 if (sql.StartsWith("INSERT INTO tZahlung"))
-                    return FakeConnection.Row("kZahlung", 501);
+                    return _zahlungScheitert ? throw new InvalidOperationException("Zeitüberschreitung") : FakeConnection.Row("kZahlung", 501);
+                if (sql.StartsWith("INSERT INTO [dbo].[tVoucherEinloesungen]"))
+                    return FakeConnection.Row("kVoucherEinloesungen", 61);
                 // Invoice 20 of order 7 has 30.50 open, invoice 21 is paid.
                 if (sql.StartsWith("SELECT ISNULL((SELECT tRechnungEckdaten.fVkBruttoGesamt"))
                     return Equals(parameters["@kRechnung"], 20) ? FakeConnection.Row("fOffen", 30.50m, "kAuftrag", 7) : FakeConnection.Row("fOffen", 0m, "kAuftrag", 8);
@@ -256,6 +266,54 @@ namespace melveFen.Tests
             Assert.That(service.CreateNewZahlungSynchronised(Zahlung(69m), new VerkaufAuftragKey(7)).Success, Is.True);
             Assert.That(_fake.Sent("SELECT ISNULL((SELECT SUM(tBestellpos.fAnzahl").Single()["@kBestellung"], Is.EqualTo(7));
             Assert.That(_fake.Sent("UPDATE dbo.tBestellung"), Has.Count.EqualTo(1));
+        }
+        [Test]
+        public void ZahlungSetzen_SavesTheNewPaymentAndTheVoucherItRedeemsOnce_LeavesThePartlyPaidOrderOpen_AndThrowsWhereThePaymentCannotBeSaved()
+        {
+            // As the point of sale's sync sets a voucher payment of 20 on order 7 (30.50 open).
+            var zahlung = new ZahlungModel(new cylatroZahlung { kBestellung = 7, fBetrag = 20m, kZahlungsart = 3, cName = "Gutschein", dDatum = new DateTime(2024, 3, 1) })
+            {
+                VoucherEinloesung = new CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity { AuftragId = 7, Amount = 20m, VoucherId = "G-100", UsageId = "U-1", Eingeloest = new DateTime(2024, 3, 1) }
+            };
+            var factory = DbConnectionManager.ConnectionFactory;
+            var stand = new Verbindungsstand();
+            DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
+            DbConnectionManager.ConnectionFactory = _ => _fake;
+            try
+            {
+                ZahlungSetzenController.ZahlungSetzen(zahlung, ZahlungSetzenController.ZahlungsmailSendenModus.ZahlungsmailNichtSenden);
+                ZahlungSetzenController.ZahlungSetzen(new List<ZahlungModel> { zahlung }, ZahlungSetzenController.ZahlungsmailSendenModus.ZahlungsmailNichtSenden);
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = factory;
+                stand.Zuruecksetzen();
+            }
+
+            Assert.That(_fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(1));
+            Assert.That(_fake.Inserted("tZahlung", "kBestellung"), Is.EqualTo(7));
+            Assert.That(_fake.Inserted("tZahlung", "kZahlungsart"), Is.EqualTo(3));
+            var einloesung = _fake.Sent("INSERT INTO [dbo].[tVoucherEinloesungen]").Single();
+            Assert.That(einloesung.Values, Does.Contain("U-1").And.Contain(3));
+            Assert.That(_fake.Sent("UPDATE dbo.tBestellung"), Is.Empty);
+
+            _zahlungScheitert = true;
+            Assert.Throws<InvalidOperationException>(() => ZahlungSetzenController.ZahlungSetzen(new ZahlungModel(new cylatroZahlung { kBestellung = 7, fBetrag = 10.50m }),
+                ZahlungSetzenController.ZahlungsmailSendenModus.ZahlungsmailNichtSenden));
+            Assert.That(_fake.Sent("UPDATE dbo.tBestellung"), Is.Empty);
+        }
+
+        [Test]
+        public void AuftraegeKomplettBezahlen_PaysWhatIsOpenOfEachOrderWithTheTransactionId_MarksItPaid_AndPaysNothingOfAnOrderWithNothingOpen()
+        {
+            // As the VAT invoice run pays its reloaded orders in full again.
+            ZahlungSetzenController.AufträgeKomplettBezahlen(new List<cylatroBestellung> { new cylatroBestellung { kBestellung = 7 }, new cylatroBestellung { kBestellung = 8 } }, "VCS");
+
+            Assert.That(_fake.Sent("INSERT INTO tZahlung"), Has.Count.EqualTo(1));
+            Assert.That(_fake.Inserted("tZahlung", "kBestellung"), Is.EqualTo(7));
+            Assert.That(Convert.ToDecimal(_fake.Inserted("tZahlung", "fBetrag"), CultureInfo.InvariantCulture), Is.EqualTo(30.50m));
+            Assert.That(_fake.Inserted("tZahlung", "cExternalTransactionId"), Is.EqualTo("VCS"));
+            Assert.That(_fake.Sent("UPDATE dbo.tBestellung SET dBezahlt").Single()["@kBestellung"], Is.EqualTo(7));
         }
     }
 }

@@ -10,9 +10,9 @@ using prireTec.classes.solsaTec.Zahlungsabgleich;
 namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
 {
     /// <summary>
-    /// The window that sets the payments of an order (not in the first commit; written from <see cref="IZahlung"/>, the
-    /// columns of ZahlungModelBase and <see cref="ZahlungenActionService"/>): the order's payments, its open
-    /// value, and a new payment (method, amount, date, note) that is saved on the order.
+    /// The window that sets the payments of an order (not in the first commit; written from <see cref="IZahlung"/> and the
+    /// columns of <see cref="ZahlungModelBase"/>): the order's payments, its open value, and a new payment (method, amount,
+    /// date, note) that <see cref="ZahlungSetzenController"/> sets on the order.
     /// </summary>
     public class ZahlungSetzenForm : Form
     {
@@ -24,7 +24,6 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
         private readonly TextBox txtHinweis = new TextBox { Width = 200, Name = "txtHinweis" };
         private readonly Button btnZahlungSetzen = new Button { Text = "Zahlung setzen", AutoSize = true, Name = "btnZahlungSetzen" };
         private readonly cylatroBestellung _auftrag;
-        private decimal _offen;
 
         public ZahlungSetzenForm(VerkaufAuftragKey auftragKey)
         {
@@ -69,9 +68,9 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
                 }));
             }
 
-            _offen = (decimal)(cylatroVoffenerpostenauftragList.FindByBestellung(_auftrag.kBestellung).FirstOrDefault()?.fWertOffen ?? 0d);
-            lblOffen.Text = "Offen: " + _offen.ToString("N2", CultureInfo.CurrentCulture);
-            nudBetrag.Value = Math.Max(nudBetrag.Minimum, Math.Min(nudBetrag.Maximum, Math.Round(_offen, 2)));
+            decimal offen = (decimal)(cylatroVoffenerpostenauftragList.FindByBestellung(_auftrag.kBestellung).FirstOrDefault()?.fWertOffen ?? 0d);
+            lblOffen.Text = "Offen: " + offen.ToString("N2", CultureInfo.CurrentCulture);
+            nudBetrag.Value = Math.Max(nudBetrag.Minimum, Math.Min(nudBetrag.Maximum, Math.Round(offen, 2)));
         }
 
         /// <summary>Saves the new payment on the order, which is marked paid once nothing of it is open.</summary>
@@ -94,7 +93,11 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
                 kBenutzer = DB.kAngemeldeterBenutzer,
                 cHinweis = txtHinweis.Text
             };
-            if (!ZahlungenActionService.CreateNewZahlungSynchronised(new Zahlung(zahlung), new VerkaufAuftragKey(_auftrag.kBestellung), _offen))
+            try
+            {
+                ZahlungSetzenController.ZahlungSetzen(new ZahlungModel(zahlung), ZahlungSetzenController.ZahlungsmailSendenModus.ZahlungsmailNichtSenden);
+            }
+            catch (InvalidOperationException)
             {
                 MessageBox.Show(this, "Die Zahlung konnte nicht gespeichert werden.", Text);
                 return;

@@ -24,6 +24,22 @@ namespace CYLATRO.Database.Entities.Dbo
         [Column("kZahlungsart")]
         public int? ZahlungsartId { get; set; }
 
+        /// <summary>The value redeemed (column name chosen: no file names the table's columns).</summary>
+        [Column("fBetrag")]
+        public decimal Amount { get; set; }
+
+        /// <summary>The voucher's code as its customer sees it (column name chosen).</summary>
+        [Column("cVoucherId")]
+        public string VoucherId { get; set; }
+
+        /// <summary>The voucher cloud's id of the booking that redeemed it (column name chosen).</summary>
+        [Column("cUsageId")]
+        public string UsageId { get; set; }
+
+        /// <summary>When the voucher was redeemed (column name chosen).</summary>
+        [Column("dEingeloest")]
+        public System.DateTime? Eingeloest { get; set; }
+
         /// <summary>The order the voucher pays (<see cref="AuftragId"/>).</summary>
         [NotMapped]
         public VerkaufAuftragKey AuftragKey

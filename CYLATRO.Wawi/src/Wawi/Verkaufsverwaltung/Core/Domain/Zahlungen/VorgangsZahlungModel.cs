@@ -12,8 +12,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Zahlungen
         }
 
         /// <summary>
-        /// The payment record as a payment to save: its method, date, amount, order, user, deposit flag, note and
-        /// transaction id. The voucher redeemed with it (<paramref name="voucherEinloesung"/>) is saved by
+        /// The payment record as a payment to save: its method, date, amount, order, invoice, credit note, user, bank
+        /// transaction, deposit and export flags, account, note and transaction id. The voucher redeemed with it (<paramref name="voucherEinloesung"/>) is saved by
         /// <c>IZahlungenActionService.CreateZahlung</c>, not here.
         /// </summary>
         public VorgangsZahlungModel(prireTec.classes.solsaTec.cylatroZahlung zahlung, CYLATRO.Database.Entities.Dbo.VoucherEinloesungenEntity voucherEinloesung)
@@ -23,8 +23,13 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Core.Domain.Zahlungen
             Datum = zahlung.dDatum ?? DateTime.MinValue;
             Betrag = zahlung.fBetrag;
             AuftragKey = zahlung.kBestellung.HasValue ? new VerkaufAuftragKey(zahlung.kBestellung.Value) : null;
+            RechnungKey = zahlung.kRechnung.HasValue ? new RechnungKey(zahlung.kRechnung.Value) : null;
+            GutschriftKey = zahlung.kGutschrift.HasValue ? new GutschriftKey(zahlung.kGutschrift.Value) : null;
             BenutzerKey = zahlung.kBenutzer.HasValue ? new BenutzerKey(zahlung.kBenutzer.Value) : null;
+            ZahlungsabgleichUmsatzKey = zahlung.kZahlungsabgleichUmsatz.HasValue ? new ZahlungsabgleichUmsatzKey(zahlung.kZahlungsabgleichUmsatz.Value) : null;
             Anzahlung = zahlung.IstAnzahlung;
+            KeinExport = !zahlung.IstExport;
+            Skr = zahlung.cSKRManuell;
             Hinweis = zahlung.cHinweis;
             TransaktionsId = zahlung.cExternalTransactionId;
             Zuweisungstyp = (Zuweisungstyp)zahlung.nZuweisungstyp;
