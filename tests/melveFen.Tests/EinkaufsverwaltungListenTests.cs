@@ -413,8 +413,11 @@ namespace melveFen.Tests
                 }
             }
 
-            Assert.That(fake.Statements.Single(s => s.Key.StartsWith("SELECT a.kLieferant", StringComparison.Ordinal)).Key,
-                Does.Contain("b.tArtikel_kArtikel IN (5,6)").And.Contain("HAVING COUNT(*) = 2"), "only suppliers of both articles");
+            // The list may still load in the background: its statements are read under the connection's lock.
+            string lieferanten;
+            lock (fake.Statements)
+                lieferanten = fake.Statements.Single(s => s.Key.StartsWith("SELECT a.kLieferant", StringComparison.Ordinal)).Key;
+            Assert.That(lieferanten, Does.Contain("b.tArtikel_kArtikel IN (5,6)").And.Contain("HAVING COUNT(*) = 2"), "only suppliers of both articles");
             Assert.That(fake.Sent("UPDATE tArtikelEinkaufsliste SET kLieferant").Select(p => new[] { p["@kArtikel"], p["@kLieferant"] }),
                 Is.EqualTo(new[] { new object[] { 5, 8 }, new object[] { 6, 8 } }));
         }

@@ -29,13 +29,15 @@ namespace melveFen.Tests
         private readonly System.Reflection.FieldInfo _anmeldung = typeof(DbConnectionManager).GetField("_parameters", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
         private object _angemeldet;
         private IDatabaseConnection _verbindung;
-        private readonly List<(string Sql, Dictionary<string, object> Werte)> _abfragen = new List<(string, Dictionary<string, object>)>();
+        private List<(string Sql, Dictionary<string, object> Werte)> _abfragen;
 
         [SetUp]
         public void Database()
         {
             _factory = DB.DatabaseConnectionFactory;
             _angemeldet = _anmeldung.GetValue(DbConnectionManager.Current);
+            // Each test its own queries: a list of the test before that still loads writes into that test's.
+            _abfragen = new List<(string, Dictionary<string, object>)>();
             DbConnectionManager.Current.Setup(DbConnectionParameters.CreateFromConnectionString("Data Source=fake;Initial Catalog=eazybusiness"));
             _verbindung = Substitute.For<IDatabaseConnection>();
             _verbindung.BeginSession().Returns(_verbindung);
@@ -53,10 +55,11 @@ namespace melveFen.Tests
 
         private void Liefert<T>(params T[] zeilen)
         {
+            var abfragen = _abfragen;
             _verbindung.Query<T>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
             {
-                lock (_abfragen)
-                    _abfragen.Add((call.ArgAt<string>(0), call.ArgAt<object>(1) as Dictionary<string, object>));
+                lock (abfragen)
+                    abfragen.Add((call.ArgAt<string>(0), call.ArgAt<object>(1) as Dictionary<string, object>));
                 return zeilen.ToList();
             });
         }
