@@ -33,19 +33,19 @@ namespace CYLATRO.Wawi.Kundenverwaltung.KundeBearbeiten
 
         public Task<KundeKey> EditKundeAsync(KundeKey kundeKey)
         {
-            // No caller in the build uses it.
+            // Stand-in: no caller in the build uses it.
             throw new NotSupportedException();
         }
 
         public KundeKey CreateNewKunde(KundeBearbeitenPresets presets = null)
         {
-            // No caller in the build uses it.
+            // Stand-in: no caller in the build uses it.
             throw new NotSupportedException();
         }
 
         public Task<KundeKey> CreateNewKundeAsync(KundeBearbeitenPresets presets = null)
         {
-            // No caller in the build uses it.
+            // Stand-in: no caller in the build uses it.
             throw new NotSupportedException();
         }
     }
