@@ -186,9 +186,9 @@ namespace melveFen.Tests
                     return LieferantenBestellungManuellTests.Spalten("kVersand", "kLieferschein", "dVersendet");
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellung "))
                 {
-                    // Order 3 is sent to the supplier, order 4 is to be delivered to the customer (drop shipping), order 5 is created (37); the goods-in finds them by number.
+                    // Order 3 is sent to the supplier, order 4 is to be delivered to the customer (drop shipping), order 5 is created (37), 6 and 7 are price requests; the goods-in finds them by number.
                     int kBestellung = p.Values.OfType<int>().Any() ? p.Values.OfType<int>().Single() : int.Parse(p.Values.OfType<string>().Single().Substring(2));
-                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? GespeicherterStand(4, 650) : kBestellung == 5 ? 37 : 20, "nManuellAbgeschlossen", 0, "cEigeneBestellnummer", "B-" + kBestellung);
+                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? GespeicherterStand(4, 650) : kBestellung == 5 ? 37 : kBestellung >= 6 ? (int)prireTec.classes.solsaTec.galviVia.Status.Preisanfrage : 20, "nManuellAbgeschlossen", 0, "cEigeneBestellnummer", "B-" + kBestellung);
                 }
                 return null;
             });
@@ -834,6 +834,55 @@ namespace melveFen.Tests
 
             Assert.That(fake.Sent("UPDATE tLieferantenBestellung SET ").Select(p => p["@pk0"]), Is.EqualTo(new[] { 3 }));
             Assert.That(fake.Updated("tLieferantenBestellung", "nBestaetigt"), Is.EqualTo(1));
+        }
+
+        [Test]
+        public void Preisanfragenliste_OrdersFromPriceRequests_AreNewOrdersUnderOrderNumbers_AndOnRequestThePriceRequestsGo()
+        {
+            var bereich = new EinkaufsverwaltungDataSource();
+            var controller = (PreisanfragenlisteController)FormatterServices.GetUninitializedObject(typeof(PreisanfragenlisteController));
+            Setze(controller, "m_logger", log4net.LogManager.GetLogger("Einkaufsverwaltung"));
+            Setze(controller, "m_preisanfragelisteDataSource", bereich.Preisanfragenliste);
+            Setze(controller, "m_preisanfragePositionslisteDataSource", bereich.PreisanfragePositionslisteDataSource);
+            // The release option is read on the logged-in database's connection: not set there.
+            FieldInfo anmeldung = typeof(CYLATRO.Database.DbConnectionManager).GetField("_parameters", BindingFlags.NonPublic | BindingFlags.Instance);
+            object angemeldet = anmeldung.GetValue(CYLATRO.Database.DbConnectionManager.Current);
+            var verbindungen = prireTec.DB.DatabaseConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Server=fake;Database=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = connectionString => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            // Asked whether the price requests are to go, the user says yes; the two orders are reported.
+            int meldungen = 0;
+            EventHandler ja = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    meldungen++;
+                    box.DialogResult = DialogResult.Yes;
+                }
+            };
+            Application.Idle += ja;
+            try
+            {
+                typeof(PreisanfragenlisteController).GetMethod("CreateNewBestellungenWhereConfirmed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controller, new object[]
+                {
+                    this, new ActionRunEventArgs<IList<PreisanfrageViewModel>>(new List<PreisanfrageViewModel>
+                    {
+                        new PreisanfrageViewModel(new PreisanfrageBase { Id = 6, Bestaetigt = true }), new PreisanfrageViewModel(new PreisanfrageBase { Id = 7, Bestaetigt = true })
+                    })
+                });
+            }
+            finally
+            {
+                Application.Idle -= ja;
+                prireTec.DB.DatabaseConnectionFactory = verbindungen;
+                anmeldung.SetValue(CYLATRO.Database.DbConnectionManager.Current, angemeldet);
+            }
+
+            Assert.That(meldungen, Is.EqualTo(2), "the question and the report");
+            Assert.That(fake.Sent("INSERT INTO tLieferantenBestellung (").Count, Is.EqualTo(2), "an order of each price request");
+            Assert.That(fake.Sent("UPDATE tLaufendeNummern SET").Select(p => p["@cName"]), Is.EqualTo(new[] { "Lieferantenbestellung", "Lieferantenbestellung" }), "under order numbers");
+            Assert.That(fake.Inserted("tLieferantenBestellung", "nStatus"), Is.EqualTo((int)prireTec.classes.solsaTec.galviVia.Status.Offen), "an order, not a price request");
+            Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungPos WHERE kLieferantenBestellung = @kLieferantenBestellung; ").Select(p => p["@kLieferantenBestellung"]), Is.EqualTo(new[] { 6, 7 }));
         }
 
         /// <summary>The state that the last update of the order wrote, else <paramref name="nStatus"/>.</summary>
