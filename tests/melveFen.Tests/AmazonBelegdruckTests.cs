@@ -146,5 +146,40 @@ namespace melveFen.Tests
             Assert.That(beendet[1].Sql, Does.Contain("WHEN nAusgabeVersuche >= @MaxVersuche THEN @Fehler ELSE @Neu"));
             sitzung.Received(1).Dispose();
         }
+
+        [Test]
+        public void StartPrintingBackground_OfAllWaitingDocuments_MakesOneJobAnAccountKindAndOrigin()
+        {
+            var fake = new FakeConnection((sql, parameters) =>
+            {
+                if (!sql.Contains("WHERE nStatus = @Status"))
+                    return null;
+                var tabelle = FakeConnection.Row("UserId", 2, "Belegtyp", 0, "Herkunftstyp", 1, "BelegId", 17);
+                tabelle.Rows.Add(2, 0, 1, 18);
+                tabelle.Rows.Add(2, 1, 1, 30);
+                tabelle.Rows.Add(3, 0, 2, 70);
+                return tabelle;
+            });
+
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            try
+            {
+                AmazonIduBeleguploadService.StartPrintingBackground(new DatabaseConnection(fake, false));
+
+                var ende = DateTime.Now.AddSeconds(30);
+                while (!_sperren.ReceivedCalls().Any(c => c.GetArguments().FirstOrDefault() is string sql && sql.StartsWith("DELETE FROM dbo.tUniqueSession")) && DateTime.Now < ende)
+                    System.Threading.Thread.Sleep(20);
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+            }
+
+            Assert.That(fake.Sent("SELECT ISNULL(kUser, 0) AS UserId").Single().Values, Is.EqualTo(new object[] { 0 }), "the entries waiting to be printed (New)");
+            Assert.That(fake.Sent("SELECT kIduUploadQueue AS QueueId").Select(p => string.Join(" ", p.Where(w => !w.Key.Contains("BelegIds")).OrderBy(w => w.Key).Select(w => w.Value))
+                                                                             + " / " + string.Join(",", p.Where(w => w.Key.Contains("BelegIds")).Select(w => w.Value))),
+                Is.EqualTo(new[] { "0 1 2 / 17,18", "1 1 2 / 30", "0 2 3 / 70" }), "kind, origin, account / documents");
+        }
     }
 }
