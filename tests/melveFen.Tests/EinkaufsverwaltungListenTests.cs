@@ -1040,6 +1040,31 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Einkaufsliste_Loeschen_TakesTheChosenArticlesOffThePurchaseList()
+        {
+            var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
+            liste.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new EinkaufslisteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste;
+                new EinkaufslisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), liste);
+                var listView = (DataListView)typeof(EinkaufslisteControl).GetField("lvwLieferartikel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count == 2);
+                listView.Items[0].Selected = false;
+                listView.Items[1].Selected = true;
+                Warten(() => listView.SelectedItems.Count == 1);
+
+                control.Controls.Find("btnBestellungErzeugenAlle", true).OfType<Button>().Single(button => button.Text == "&Löschen").PerformClick();
+
+                var loeschen = fake.Statements.Single(s => s.Key.StartsWith("DELETE FROM tArtikeleinkaufsliste WHERE kArtikel IN (", StringComparison.Ordinal));
+                Assert.That(loeschen.Value.Values, Is.EqualTo(new object[] { ((LieferArtikelViewModel)listView.Items[1].Tag).ArtikelId }));
+            }
+        }
+
+        [Test]
         public void EinkaufskategorienControl_PlacesCustomListsUnderTheirGroup_AndItsLayoutRestoresNestedNodes()
         {
             var erinnerungsliste = Substitute.For<ICustomQueryOverview>();

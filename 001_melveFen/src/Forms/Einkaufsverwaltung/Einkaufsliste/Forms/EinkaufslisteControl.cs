@@ -414,7 +414,8 @@ namespace melveFen.Forms.Einkaufsverwaltung.Einkaufsliste.Forms
 			this.btnBestellungErzeugenAlle.Name = "btnBestellungErzeugenAlle";
 			this.btnBestellungErzeugenAlle.Size = new Size(90, 23);
 			this.btnBestellungErzeugenAlle.TabIndex = 2;
-			this.btnBestellungErzeugenAlle.Text = "&Bestellung erzeugen";
+			// The button removes the chosen rows (the constructor binds it to ActionLieferartikelLoeschen, as the other copy's first button, "&Löschen").
+			this.btnBestellungErzeugenAlle.Text = "&Löschen";
 			this.btnBestellungErzeugenAlle.UseVisualStyleBackColor = true;
 			this.btnStandardLiefereranToMarkiert.AutoSize = true;
 			this.btnStandardLiefereranToMarkiert.ContextMenuStrip = this.ctxJtlstdlieferantzuordnen;
