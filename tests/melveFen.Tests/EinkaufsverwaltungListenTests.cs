@@ -186,9 +186,9 @@ namespace melveFen.Tests
                     return LieferantenBestellungManuellTests.Spalten("kVersand", "kLieferschein", "dVersendet");
                 if (sql.StartsWith("SELECT * FROM tLieferantenBestellung "))
                 {
-                    // Order 3 is sent to the supplier, order 4 is to be delivered to the customer (drop shipping), order 5 is created (37); the goods-in finds them by number.
+                    // Order 3 is sent to the supplier, order 4 is to be delivered to the customer (drop shipping), order 5 is created (37), 6 and 7 are price requests; the goods-in finds them by number.
                     int kBestellung = p.Values.OfType<int>().Any() ? p.Values.OfType<int>().Single() : int.Parse(p.Values.OfType<string>().Single().Substring(2));
-                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? GespeicherterStand(4, 650) : kBestellung == 5 ? 37 : 20, "nManuellAbgeschlossen", 0, "cEigeneBestellnummer", "B-" + kBestellung);
+                    return FakeConnection.Row("kLieferantenBestellung", kBestellung, "kLieferant", 7, "nStatus", kBestellung == 4 ? GespeicherterStand(4, 650) : kBestellung == 5 ? 37 : kBestellung >= 6 ? (int)prireTec.classes.solsaTec.galviVia.Status.Preisanfrage : 20, "nManuellAbgeschlossen", 0, "cEigeneBestellnummer", "B-" + kBestellung);
                 }
                 return null;
             });
@@ -839,6 +839,55 @@ namespace melveFen.Tests
             Assert.That(fake.Updated("tLieferantenBestellung", "nBestaetigt"), Is.EqualTo(1));
         }
 
+        [Test]
+        public void Preisanfragenliste_OrdersFromPriceRequests_AreNewOrdersUnderOrderNumbers_AndOnRequestThePriceRequestsGo()
+        {
+            var bereich = new EinkaufsverwaltungDataSource();
+            var controller = (PreisanfragenlisteController)FormatterServices.GetUninitializedObject(typeof(PreisanfragenlisteController));
+            Setze(controller, "m_logger", log4net.LogManager.GetLogger("Einkaufsverwaltung"));
+            Setze(controller, "m_preisanfragelisteDataSource", bereich.Preisanfragenliste);
+            Setze(controller, "m_preisanfragePositionslisteDataSource", bereich.PreisanfragePositionslisteDataSource);
+            // The release option is read on the logged-in database's connection: not set there.
+            FieldInfo anmeldung = typeof(CYLATRO.Database.DbConnectionManager).GetField("_parameters", BindingFlags.NonPublic | BindingFlags.Instance);
+            object angemeldet = anmeldung.GetValue(CYLATRO.Database.DbConnectionManager.Current);
+            var verbindungen = prireTec.DB.DatabaseConnectionFactory;
+            CYLATRO.Database.DbConnectionManager.Current.Setup(CYLATRO.Database.DbConnectionParameters.CreateFromConnectionString("Server=fake;Database=eazybusiness"));
+            prireTec.DB.DatabaseConnectionFactory = connectionString => Substitute.For<CYLATRO.Database.IDatabaseConnection>();
+            // Asked whether the price requests are to go, the user says yes; the two orders are reported.
+            int meldungen = 0;
+            EventHandler ja = (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    meldungen++;
+                    box.DialogResult = DialogResult.Yes;
+                }
+            };
+            Application.Idle += ja;
+            try
+            {
+                typeof(PreisanfragenlisteController).GetMethod("CreateNewBestellungenWhereConfirmed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controller, new object[]
+                {
+                    this, new ActionRunEventArgs<IList<PreisanfrageViewModel>>(new List<PreisanfrageViewModel>
+                    {
+                        new PreisanfrageViewModel(new PreisanfrageBase { Id = 6, Bestaetigt = true }), new PreisanfrageViewModel(new PreisanfrageBase { Id = 7, Bestaetigt = true })
+                    })
+                });
+            }
+            finally
+            {
+                Application.Idle -= ja;
+                prireTec.DB.DatabaseConnectionFactory = verbindungen;
+                anmeldung.SetValue(CYLATRO.Database.DbConnectionManager.Current, angemeldet);
+            }
+
+            Assert.That(meldungen, Is.EqualTo(2), "the question and the report");
+            Assert.That(fake.Sent("INSERT INTO tLieferantenBestellung (").Count, Is.EqualTo(2), "an order of each price request");
+            Assert.That(fake.Sent("UPDATE tLaufendeNummern SET").Select(p => p["@cName"]), Is.EqualTo(new[] { "Lieferantenbestellung", "Lieferantenbestellung" }), "under order numbers");
+            Assert.That(fake.Inserted("tLieferantenBestellung", "nStatus"), Is.EqualTo((int)prireTec.classes.solsaTec.galviVia.Status.Offen), "an order, not a price request");
+            Assert.That(fake.Sent("DELETE FROM tLieferantenBestellungPos WHERE kLieferantenBestellung = @kLieferantenBestellung; ").Select(p => p["@kLieferantenBestellung"]), Is.EqualTo(new[] { 6, 7 }));
+        }
+
         /// <summary>The state that the last update of the order wrote, else <paramref name="nStatus"/>.</summary>
         private int GespeicherterStand(int kBestellung, int nStatus)
         {
@@ -990,6 +1039,31 @@ namespace melveFen.Tests
                 control.ActionStandardLieferantSetzten.Fire();
 
                 Assert.That(erhalten.Select(artikel => artikel.ArtikelId), Is.EqualTo(new[] { 6 }));
+            }
+        }
+
+        [Test]
+        public void Einkaufsliste_Loeschen_TakesTheChosenArticlesOffThePurchaseList()
+        {
+            var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
+            liste.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new EinkaufslisteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste;
+                new EinkaufslisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), liste);
+                var listView = (DataListView)typeof(EinkaufslisteControl).GetField("lvwLieferartikel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count == 2);
+                listView.Items[0].Selected = false;
+                listView.Items[1].Selected = true;
+                Warten(() => listView.SelectedItems.Count == 1);
+
+                control.Controls.Find("btnBestellungErzeugenAlle", true).OfType<Button>().Single(button => button.Text == "&Löschen").PerformClick();
+
+                var loeschen = fake.Statements.Single(s => s.Key.StartsWith("DELETE FROM tArtikeleinkaufsliste WHERE kArtikel IN (", StringComparison.Ordinal));
+                Assert.That(loeschen.Value.Values, Is.EqualTo(new object[] { ((LieferArtikelViewModel)listView.Items[1].Tag).ArtikelId }));
             }
         }
 
