@@ -272,5 +272,49 @@ namespace QuadeDor.Tests
             Assert.That(fake.Sent("INSERT INTO dbo.tAdressExportFelderErweitert (").Select(e => e["@p0"]), Is.EqualTo(new object[] { 42, 42 }));
             Assert.That(fake.Inserted("dbo.tAdressExportFelderErweitert", "cZone"), Is.EqualTo("Ausland"));
         }
+
+        [Test]
+        public void CYLATRO_VersanddatenExport_WritesTheTemplateWithItsFieldsAndTheirExtensions_ToTheFileChosen()
+        {
+            answer = (sql, parameters) =>
+                sql.StartsWith("SELECT * FROM dbo.tAdressExportVorlage WHERE") && (int)parameters["@kAdressExportVorlage"] == 42
+                    ? drariLin.Tests.FakeConnection.Row("kAdressExportVorlage", 42, "cName", "Hermes national", "nStandard", 0)
+                : sql.StartsWith("SELECT * FROM dbo.tAdressExportFelder WHERE")
+                    ? Table(new[] { "kAdressExportVorlage", "nFeldNr", "cName" }, new object[] { 42, 1, "Name" }, new object[] { 42, 2, "Nachnahme" })
+                : sql.StartsWith("SELECT * FROM dbo.tAdressExportFelderErweitert WHERE") && (int)parameters["@nFeldNr"] == 2
+                    ? drariLin.Tests.FakeConnection.Row("kAdressExportVorlage", 42, "nFeldNr", 2, "cZone", "Ausland")
+                : null;
+            string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            string vorgeschlagen = null;
+            // The file dialog offers the template's name; the user saves it under another path.
+            WhenShown("Versanddaten Export", dialog =>
+            {
+                ComboBox name = dialog.Controls.OfType<ComboBox>().Single(box => box.Text.EndsWith(".xml") && !box.Text.Contains("*"));
+                vorgeschlagen = name.Text;
+                name.Text = datei;
+                dialog.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+            });
+
+            try
+            {
+                int result = new CQuadeDor().CYLATRO_VersanddatenExport("srv", "eazybusiness", "sa", "x", 42, 1);
+
+                Assert.That(result, Is.EqualTo(0));
+                Assert.That(vorgeschlagen, Is.EqualTo("Hermes national.xml"));
+                var vorlage = System.Xml.Linq.XDocument.Load(datei).Root;
+                Assert.That(vorlage.Name.LocalName, Is.EqualTo("tAdressExportVorlage"));
+                Assert.That((string)vorlage.Element("cName"), Is.EqualTo("Hermes national"));
+                // Keys stay out, so that an import makes a new template.
+                Assert.That(vorlage.Descendants().Select(e => e.Name.LocalName), Has.None.EqualTo("kAdressExportVorlage"));
+                var felder = vorlage.Element("tAdressExportFelder").Elements("Feld").ToList();
+                Assert.That(felder.Select(f => (string)f.Element("cName")), Is.EqualTo(new[] { "Name", "Nachnahme" }));
+                Assert.That(felder[0].Element("tAdressExportFelderErweitert"), Is.Null);
+                Assert.That((string)felder[1].Element("tAdressExportFelderErweitert").Element("Erweiterung").Element("cZone"), Is.EqualTo("Ausland"));
+            }
+            finally
+            {
+                File.Delete(datei);
+            }
+        }
     }
 }
