@@ -58,6 +58,8 @@ namespace melveFen.Tests
                 if (sql.StartsWith("SELECT * FROM FulfillmentNetwork.tFulfillereinstellungen WHERE", StringComparison.Ordinal))
                     return FakeConnection.Row("kLieferant", 4, "kKunde", 9, "cFulfillmentUserId", "m-4", "cAbrechnungPrefix", "AB-", "cAbrechnungSuffix", "",
                         "nAbrechnungsZeitraum", 0, "nBestandserfassung", 2);
+                if (sql.StartsWith("INSERT INTO tLieferant (", StringComparison.Ordinal))
+                    return FakeConnection.Row("kLieferant", 11);
                 if (sql.StartsWith("INSERT INTO tLieferantRabattStaffel (", StringComparison.Ordinal))
                     return FakeConnection.Row("kLieferantRabattStaffel", 8);
                 if (sql.StartsWith("SELECT TOP 0 * FROM tkontodaten", StringComparison.Ordinal))
@@ -102,7 +104,7 @@ namespace melveFen.Tests
         }
 
         /// <summary>As <see cref="Speichere(FakeConnection, Action{Form})"/>, each question of the dialog answered as given.</summary>
-        private static DialogResult Speichere(FakeConnection fake, Action<Form> aenderung, DialogResult antwort)
+        private static DialogResult Speichere(FakeConnection fake, Action<Form> aenderung, DialogResult antwort, bool neu = false)
         {
             DB.Verbindung = () => fake;
             EventHandler frage = (sender, e) =>
@@ -134,8 +136,12 @@ namespace melveFen.Tests
                 var bereich = new melveFen.Forms.Einkaufsverwaltung.Models.EinkaufsverwaltungDataSource();
                 var liste = new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.LieferantenlisteController(new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Forms.LieferantenlisteControl(),
                     log4net.LogManager.GetLogger("Einkaufsverwaltung"), bereich.LieferantLieferantenliste, bereich.LieferantBestellungsliste);
-                liste.LieferantBearbeiten(null, new talteNor.Actions.ActionRunEventArgs<System.Collections.Generic.IList<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>>(
-                    new System.Collections.Generic.List<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel> { new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new prireTec.BusinessLayer.Einkaufsverwaltung.Lieferantenliste.LieferantBase { Id = 4 }) }));
+                // Or its "new".
+                if (neu)
+                    liste.LieferantAnlegen(null, EventArgs.Empty);
+                else
+                    liste.LieferantBearbeiten(null, new talteNor.Actions.ActionRunEventArgs<System.Collections.Generic.IList<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel>>(
+                        new System.Collections.Generic.List<melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel> { new melveFen.Forms.Einkaufsverwaltung.Lieferantenliste.Models.LieferantViewModel(new prireTec.BusinessLayer.Einkaufsverwaltung.Lieferantenliste.LieferantBase { Id = 4 }) }));
                 return ergebnis;
             }
             finally
@@ -174,6 +180,23 @@ namespace melveFen.Tests
             Assert.That(fake.Inserted("tLieferantRabattStaffel", "kLieferant"), Is.EqualTo(4));
             Assert.That(fake.Inserted("tLieferantRabattStaffel", "fAb"), Is.EqualTo(500.0));
             Assert.That(fake.Sent("DELETE FROM tArtikelEinkaufsliste"), Is.Empty, "not newly blocked for the purchase list");
+        }
+
+        [Test]
+        public void NewSupplier_FromTheSupplierList_IsInsertedWithItsCompany()
+        {
+            var fake = Lieferant(0);
+            DialogResult result = Speichere(fake, form =>
+            {
+                Feld<TextBox>(form, "textBoxFirma").Text = "Neu GmbH";
+                Feld<TextBox>(form, "textBoxStrasse").Text = "Hof 3";
+                Feld<TextBox>(form, "textBoxPlz").Text = "10115";
+                Feld<TextBox>(form, "textBoxOrt").Text = "Berlin";
+            }, DialogResult.None, true);
+
+            Assert.That(result, Is.EqualTo(DialogResult.OK));
+            Assert.That(fake.Sent("UPDATE tLieferant SET "), Is.Empty);
+            Assert.That(fake.Inserted("tLieferant", "cFirma"), Is.EqualTo("Neu GmbH"));
         }
 
         [Test]
