@@ -413,8 +413,11 @@ namespace melveFen.Tests
                 }
             }
 
-            Assert.That(fake.Statements.Single(s => s.Key.StartsWith("SELECT a.kLieferant", StringComparison.Ordinal)).Key,
-                Does.Contain("b.tArtikel_kArtikel IN (5,6)").And.Contain("HAVING COUNT(*) = 2"), "only suppliers of both articles");
+            // The list may still load in the background: its statements are read under the connection's lock.
+            string lieferanten;
+            lock (fake.Statements)
+                lieferanten = fake.Statements.Single(s => s.Key.StartsWith("SELECT a.kLieferant", StringComparison.Ordinal)).Key;
+            Assert.That(lieferanten, Does.Contain("b.tArtikel_kArtikel IN (5,6)").And.Contain("HAVING COUNT(*) = 2"), "only suppliers of both articles");
             Assert.That(fake.Sent("UPDATE tArtikelEinkaufsliste SET kLieferant").Select(p => new[] { p["@kArtikel"], p["@kLieferant"] }),
                 Is.EqualTo(new[] { new object[] { 5, 8 }, new object[] { 6, 8 } }));
         }
@@ -1036,6 +1039,31 @@ namespace melveFen.Tests
                 control.ActionStandardLieferantSetzten.Fire();
 
                 Assert.That(erhalten.Select(artikel => artikel.ArtikelId), Is.EqualTo(new[] { 6 }));
+            }
+        }
+
+        [Test]
+        public void Einkaufsliste_Loeschen_TakesTheChosenArticlesOffThePurchaseList()
+        {
+            var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
+            liste.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new EinkaufslisteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste;
+                new EinkaufslisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), liste);
+                var listView = (DataListView)typeof(EinkaufslisteControl).GetField("lvwLieferartikel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count == 2);
+                listView.Items[0].Selected = false;
+                listView.Items[1].Selected = true;
+                Warten(() => listView.SelectedItems.Count == 1);
+
+                control.Controls.Find("btnBestellungErzeugenAlle", true).OfType<Button>().Single(button => button.Text == "&Löschen").PerformClick();
+
+                var loeschen = fake.Statements.Single(s => s.Key.StartsWith("DELETE FROM tArtikeleinkaufsliste WHERE kArtikel IN (", StringComparison.Ordinal));
+                Assert.That(loeschen.Value.Values, Is.EqualTo(new object[] { ((LieferArtikelViewModel)listView.Items[1].Tag).ArtikelId }));
             }
         }
 
