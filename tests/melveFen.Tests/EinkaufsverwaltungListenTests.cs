@@ -1062,7 +1062,10 @@ namespace melveFen.Tests
 
                 control.Controls.Find("btnBestellungErzeugenAlle", true).OfType<Button>().Single(button => button.Text == "&Löschen").PerformClick();
 
-                var loeschen = fake.Statements.Single(s => s.Key.StartsWith("DELETE FROM tArtikeleinkaufsliste WHERE kArtikel IN (", StringComparison.Ordinal));
+                // The list reloads in the background: its statements are read under the connection's lock.
+                KeyValuePair<string, IDictionary<string, object>> loeschen;
+                lock (fake.Statements)
+                    loeschen = fake.Statements.Single(s => s.Key.StartsWith("DELETE FROM tArtikeleinkaufsliste WHERE kArtikel IN (", StringComparison.Ordinal));
                 Assert.That(loeschen.Value.Values, Is.EqualTo(new object[] { ((LieferArtikelViewModel)listView.Items[1].Tag).ArtikelId }));
             }
         }
