@@ -76,6 +76,8 @@ namespace melveFen.Tests
                     return FakeConnection.Row("kLieferant", 7, "cFirma", "Holz AG");
                 if (sql.StartsWith("SELECT tLieferantenBestellung.kLieferantenBestellung"))
                     return FakeConnection.Row("kLieferantenBestellung", 3, "cEigeneBestellnummer", "B-3", "nStatus", 21, "fGesamtmenge", 4.0m, "fMengeGeliefert", 1.0m);
+                if (sql == "SELECT TOP 0 * FROM tArtikelEinkaufsliste")
+                    return LieferantenBestellungManuellTests.Spalten("kArtikelEinkaufsliste", "kArtikel", "kWarenlager", "kLieferant", "fAnzahl", "cHinweis", "kBenutzer");
                 if (sql.StartsWith("SELECT tArtikelEinkaufsliste.kArtikelEinkaufsliste"))
                 {
                     var table = FakeConnection.Row("kArtikelEinkaufsliste", 1, "kArtikel", 5, "cArtNr", "A-5", "cName", "Brett", "fAnzahl", 3m, "kLieferant", 7, "cLieferant", "Holz AG");
@@ -1039,6 +1041,29 @@ namespace melveFen.Tests
                 control.ActionStandardLieferantSetzten.Fire();
 
                 Assert.That(erhalten.Select(artikel => artikel.ArtikelId), Is.EqualTo(new[] { 6 }));
+            }
+        }
+
+        [Test]
+        public void Einkaufsliste_AQuantityEditedInTheList_IsSavedForItsArticle_InWholeUnitsWhereTheArticleIsNotDivisible()
+        {
+            var liste = new EinkaufsverwaltungDataSource().Einkaufsliste;
+            liste.Resume(false);
+            using (var form = new Form())
+            {
+                var control = new EinkaufslisteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste;
+                new EinkaufslisteController(control, log4net.LogManager.GetLogger("Einkaufsverwaltung"), liste);
+                var listView = (DataListView)typeof(EinkaufslisteControl).GetField("lvwLieferartikel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                Warten(() => listView.Items.Count == 2);
+
+                listView.Items.Cast<ListViewItem>().Select(item => (LieferArtikelViewModel)item.Tag).Single(zeile => zeile.ArtikelId == 6).Anzahl = 2.7m;
+
+                var update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tArtikelEinkaufsliste SET ", StringComparison.Ordinal));
+                Assert.That(update.Key, Is.EqualTo("UPDATE tArtikelEinkaufsliste SET [fAnzahl] = @p0 WHERE [kArtikel] = @pk0"));
+                Assert.That(new[] { update.Value["@p0"], update.Value["@pk0"] }, Is.EqualTo(new object[] { 2.0, 6 }));
             }
         }
 
