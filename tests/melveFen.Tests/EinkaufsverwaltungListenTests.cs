@@ -1061,7 +1061,10 @@ namespace melveFen.Tests
 
                 listView.Items.Cast<ListViewItem>().Select(item => (LieferArtikelViewModel)item.Tag).Single(zeile => zeile.ArtikelId == 6).Anzahl = 2.7m;
 
-                var update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tArtikelEinkaufsliste SET ", StringComparison.Ordinal));
+                // The list reloads in the background: its statements are read under the connection's lock.
+                KeyValuePair<string, IDictionary<string, object>> update;
+                lock (fake.Statements)
+                    update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tArtikelEinkaufsliste SET ", StringComparison.Ordinal));
                 Assert.That(update.Key, Is.EqualTo("UPDATE tArtikelEinkaufsliste SET [fAnzahl] = @p0 WHERE [kArtikel] = @pk0"));
                 Assert.That(new[] { update.Value["@p0"], update.Value["@pk0"] }, Is.EqualTo(new object[] { 2.0, 6 }));
             }
