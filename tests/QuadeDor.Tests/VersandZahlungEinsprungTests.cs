@@ -407,7 +407,7 @@ namespace QuadeDor.Tests
                 if (sql.StartsWith("SELECT * FROM tZahlungsart"))
                     return Table(new[] { "kZahlungsart", "cName", "nIstStandard" }, new object[] { 2, "PayPal", 0 }, new object[] { 1, "Vorkasse", 1 });
                 if (sql.StartsWith("SELECT * FROM tZahlung WHERE kBestellung"))
-                    return Table(new[] { "kZahlung", "cName", "fBetrag", "dDatum", "kBestellung" }, new object[] { 40, "PayPal", 50m, new DateTime(2024, 3, 1), parameters["@kBestellung"] });
+                    return Table(new[] { "kZahlung", "cName", "fBetrag", "dDatum", "kBestellung", "kZahlungsart" }, new object[] { 40, "PayPal", 50m, new DateTime(2024, 3, 1), parameters["@kBestellung"], 2 });
                 if (sql.StartsWith("SELECT * FROM Zahlungsabgleich.vOffenerPostenAuftrag"))
                     return drariLin.Tests.FakeConnection.Row("kBestellung", 7, "cBestellNr", "AU-7", "fWertOffen", 69.0);
                 if (sql == "SELECT TOP 0 * FROM tZahlung")

@@ -26,6 +26,9 @@ namespace prireTec.classes.solsaTec
         /// <summary>Der Name, unter dem die Zahlungsart gezeigt und mit der Zahlung gespeichert wird.</summary>
         public string Displayname => cName;
 
+        /// <summary>Die Zahlungsart, wie eine Liste sie zeigt (<see cref="Displayname"/>).</summary>
+        public override string ToString() => Displayname;
+
         public int kZahlungsart
         {
             get { return getInt("kZahlungsart"); }

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using CYLATRO.Common.Forms.ListView;
 using CYLATRO.Data.Contracts.Keys;
 using prireTec;
 using prireTec.classes.solsaTec;
@@ -10,13 +11,13 @@ using prireTec.classes.solsaTec.Zahlungsabgleich;
 namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
 {
     /// <summary>
-    /// The window that sets the payments of an order (not in the first commit; written from <see cref="IZahlung"/> and the
-    /// columns of <see cref="ZahlungModelBase"/>): the order's payments, its open value, and a new payment (method, amount,
-    /// date, note) that <see cref="ZahlungSetzenController"/> sets on the order.
+    /// The window that sets the payments of an order (not in the first commit; written from <see cref="IZahlung"/> and
+    /// <see cref="ZahlungModelBase"/>): the order's payments in the columns of <see cref="ZahlungModelBase"/>, its open
+    /// value, and a new payment (method, amount, date, note) that <see cref="ZahlungSetzenController"/> sets on the order.
     /// </summary>
     public class ZahlungSetzenForm : Form
     {
-        private readonly System.Windows.Forms.ListView lvZahlungen = new System.Windows.Forms.ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, Name = "lvZahlungen" };
+        private readonly DataListView lvZahlungen = new DataListView { Dock = DockStyle.Fill, Name = "lvZahlungen" };
         private readonly Label lblOffen = new Label { AutoSize = true, Name = "lblOffen" };
         private readonly ComboBox cbZahlungsart = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = nameof(ixdaZa.cName), Width = 160, Name = "cbZahlungsart" };
         private readonly NumericUpDown nudBetrag = new NumericUpDown { DecimalPlaces = 2, Minimum = -1000000000m, Maximum = 1000000000m, Width = 100, Name = "nudBetrag" };
@@ -32,11 +33,6 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
             Width = 800;
             Height = 450;
             StartPosition = FormStartPosition.CenterParent;
-            foreach (var spalte in new[] { "Zahlungsart", "Betrag", "Datum", "Benutzer", "Transaktions-ID", "Hinweis" })
-            {
-                lvZahlungen.Columns.Add(spalte, 110);
-            }
-
             var neu = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
             neu.Controls.AddRange(new Control[]
             {
@@ -58,16 +54,7 @@ namespace melveFen.Classes.Verkaufsverwaltung.ZahlungSetzen
         /// <summary>The order's payments and its open value (the payment matching's open item; none when it is paid).</summary>
         private void Laden()
         {
-            lvZahlungen.Items.Clear();
-            foreach (var zahlung in cylatroZahlungList.FindByBestellung(_auftrag))
-            {
-                lvZahlungen.Items.Add(new ListViewItem(new[]
-                {
-                    zahlung.cName, zahlung.fBetrag.ToString("N2", CultureInfo.CurrentCulture), zahlung.dDatum?.ToShortDateString() ?? string.Empty,
-                    zahlung.Benutzer?.cName ?? string.Empty, zahlung.cExternalTransactionId, zahlung.cHinweis
-                }));
-            }
-
+            lvZahlungen.DataSource = cylatroZahlungList.FindByBestellung(_auftrag).Select(zahlung => new ZahlungModel(zahlung)).ToList();
             decimal offen = (decimal)(cylatroVoffenerpostenauftragList.FindByBestellung(_auftrag.kBestellung).FirstOrDefault()?.fWertOffen ?? 0d);
             lblOffen.Text = "Offen: " + offen.ToString("N2", CultureInfo.CurrentCulture);
             nudBetrag.Value = Math.Max(nudBetrag.Minimum, Math.Min(nudBetrag.Maximum, Math.Round(offen, 2)));
