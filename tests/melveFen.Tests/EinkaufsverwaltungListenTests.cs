@@ -819,6 +819,44 @@ namespace melveFen.Tests
         }
 
         [Test]
+        public void Bestellungsliste_TheCustomersOrderOfADropShippingOrder_OpensInTheOrderDetails()
+        {
+            var controller = Bestellungsliste(new EinkaufsverwaltungDataSource());
+            var auftragsdetails = Substitute.For<CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails.IAuftragsdetailsDialogService>();
+            melveFen.WawiKern.WawiKernStartup.Run(0, false);
+            CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new CYLATRO.Infrastructure.Modularity.ModuleBase[] { new AuftragsdetailsModul(auftragsdetails) });
+            // Drop-shipping order 4 went out with delivery note 60 of the customer's order 80.
+            var verbindung = new FakeConnection((sql, p) =>
+                sql.StartsWith("SELECT tLieferschein.* FROM tLieferschein JOIN tLieferantenBestellung", StringComparison.Ordinal) && Equals(p["@kLieferantenBestellung"], 4) ? FakeConnection.Row("kLieferschein", 60, "kBestellung", 80)
+                : sql.StartsWith("SELECT * FROM tBestellung ", StringComparison.Ordinal) ? FakeConnection.Row("kBestellung", 80)
+                : null);
+            prireTec.DB.Verbindung = () => verbindung;
+            try
+            {
+                typeof(BestellungslisteController).GetMethod("ActionKundenAuftragOeffnenOnRun", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(controller, new object[]
+                {
+                    this, new ActionRunEventArgs<IList<BestellungViewModel>>(new List<BestellungViewModel> { new BestellungViewModel(new BestellungBase { Id = 4 }) })
+                });
+            }
+            finally
+            {
+                // The program's own order details again for the fixtures after this one (the core starts only once).
+                CYLATRO.Infrastructure.Ioc.DiContainer.Instance.LoadModules(new CYLATRO.Infrastructure.Modularity.ModuleBase[] { new AuftragsdetailsModul(new CYLATRO.Wawi.Verkaufsverwaltung.Auftragsdetails.AuftragsdetailsDialogService()) });
+            }
+
+            auftragsdetails.Received(1).EditModel(Arg.Is<CYLATRO.Data.Contracts.Keys.VerkaufAuftragKey>(k => k.kAuftrag == 80), Arg.Any<nint>(), Arg.Any<bool>());
+        }
+
+        private sealed class AuftragsdetailsModul : CYLATRO.Infrastructure.Modularity.ModuleBase
+        {
+            private readonly CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails.IAuftragsdetailsDialogService _auftragsdetails;
+
+            public AuftragsdetailsModul(CYLATRO.Wawi.Verkaufsverwaltung.Contracts.Auftragsdetails.IAuftragsdetailsDialogService auftragsdetails) => _auftragsdetails = auftragsdetails;
+
+            public override void Configure(CYLATRO.Infrastructure.Ioc.ITypeRegistrar typeRegistrar) => Microsoft.Extensions.DependencyInjection.ServiceCollectionServiceExtensions.AddSingleton(typeRegistrar, _auftragsdetails);
+        }
+
+        [Test]
         public void Preisanfragenliste_ConfirmingPriceRequests_SavesOnlyThoseNotConfirmedYet()
         {
             var bereich = new EinkaufsverwaltungDataSource();
