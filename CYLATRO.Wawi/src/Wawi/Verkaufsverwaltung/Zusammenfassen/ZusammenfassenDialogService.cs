@@ -15,8 +15,8 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Zusammenfassen
     /// <summary>
     /// Merges the other orders into the target order: their positions (Verkauf.tAuftragPosition) and payments (dbo.tZahlung)
     /// move to it, the emptied orders are deleted through <see cref="IVerkaufAuftragActionService.AuftragLoeschen" /> and the
-    /// target's key figures are computed anew. Orders of another customer, or with an invoice or a delivery note, refuse the
-    /// whole merge; the refusals are shown.
+    /// target's key figures are computed anew. Orders with an invoice or a delivery note refuse the whole merge, as deleting
+    /// refuses them; the refusals are shown.
     /// </summary>
     public class ZusammenfassenDialogService : IZusammenfassenDialogService
     {
@@ -43,11 +43,7 @@ namespace CYLATRO.Wawi.Verkaufsverwaltung.Zusammenfassen
             var fehler = new StringBuilder();
             foreach (cylatroAuftrag auftrag in auftraege)
             {
-                if (auftrag.kKunde != ziel.kKunde)
-                {
-                    fehler.AppendLine(string.Format("{0}: Der Auftrag gehört einem anderen Kunden.", auftrag.cAuftragsNr));
-                }
-                else if (auftrag.LetzteRechnung.kRechnung > 0)
+                if (auftrag.LetzteRechnung.kRechnung > 0)
                 {
                     fehler.AppendLine(string.Format("{0}: Der Auftrag hat eine Rechnung.", auftrag.cAuftragsNr));
                 }
