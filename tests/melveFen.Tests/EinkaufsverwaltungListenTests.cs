@@ -195,6 +195,7 @@ namespace melveFen.Tests
                 return null;
             });
             prireTec.DB.Verbindung = () => fake;
+            VergissEinkaufslistenSpalten();
         }
 
         [TearDown]
@@ -202,6 +203,15 @@ namespace melveFen.Tests
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            VergissEinkaufslistenSpalten();
+        }
+
+        /// <summary>The record layer reads a table's columns once for the whole run: the purchase list's come from this fixture's answer.</summary>
+        private static void VergissEinkaufslistenSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                spalten.Remove("tArtikelEinkaufsliste");
         }
 
         [Test]
@@ -1061,7 +1071,10 @@ namespace melveFen.Tests
 
                 listView.Items.Cast<ListViewItem>().Select(item => (LieferArtikelViewModel)item.Tag).Single(zeile => zeile.ArtikelId == 6).Anzahl = 2.7m;
 
-                var update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tArtikelEinkaufsliste SET ", StringComparison.Ordinal));
+                // The list reloads in the background: its statements are read under the connection's lock.
+                KeyValuePair<string, IDictionary<string, object>> update;
+                lock (fake.Statements)
+                    update = fake.Statements.Single(s => s.Key.StartsWith("UPDATE tArtikelEinkaufsliste SET ", StringComparison.Ordinal));
                 Assert.That(update.Key, Is.EqualTo("UPDATE tArtikelEinkaufsliste SET [fAnzahl] = @p0 WHERE [kArtikel] = @pk0"));
                 Assert.That(new[] { update.Value["@p0"], update.Value["@pk0"] }, Is.EqualTo(new object[] { 2.0, 6 }));
             }
