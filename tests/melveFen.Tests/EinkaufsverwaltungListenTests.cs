@@ -195,6 +195,7 @@ namespace melveFen.Tests
                 return null;
             });
             prireTec.DB.Verbindung = () => fake;
+            VergissEinkaufslistenSpalten();
         }
 
         [TearDown]
@@ -202,6 +203,15 @@ namespace melveFen.Tests
         {
             prireTec.DB.Verbindung = prireTec.DB.ConnectionFactory;
             melveFen.Classes.Rechteverwaltung.Rechte.Instance.ClearRechte();
+            VergissEinkaufslistenSpalten();
+        }
+
+        /// <summary>The record layer reads a table's columns once for the whole run: the purchase list's come from this fixture's answer.</summary>
+        private static void VergissEinkaufslistenSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                spalten.Remove("tArtikelEinkaufsliste");
         }
 
         [Test]
