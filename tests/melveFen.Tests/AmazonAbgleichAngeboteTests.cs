@@ -92,6 +92,8 @@ namespace melveFen.Tests
                     var rueckgaengig = (Button)typeof(AmazonAbgleichAngeboteControl).GetField("buttonAenderungenRueckgaengigMachen", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
                     Warten(() => rueckgaengig.Enabled);
                     rueckgaengig.PerformClick();
+                    // The list lets go of the source (its load manager ends): no load of the closed window's runs on into the next test's connection.
+                    control.DataSource = null;
                 }
 
                 var zurueckgesetzt = fake.Sent("UPDATE pf_amazon_angebot_ext SET nDelete = NULL");

@@ -130,6 +130,8 @@ namespace melveFen.Tests
                 Warten(() => positionen.Items.Count == 1);
                 var position = positionen.Objects.Cast<OnlineshopFehlerhafteBestellungPositionViewModel>().Single();
                 Assert.That((position.Artikelnummer, position.Menge, position.VkBrutto), Is.EqualTo(("A-1", 2m, 11.9m)));
+                // The lists let go of the source (their load managers end), as in the new customers' test.
+                control.DataSource = null;
             }
 
             _verbindung.Received().Query<OnlineshopFehlerhafteBestellungPosition>(Arg.Is<string>(sql => sql.Contains("WHERE tInetBestellungPos.kInetBestellung = @kInetBestellung")),
