@@ -50,6 +50,7 @@ namespace melveFen.Tests
         {
             _offenerAuftragswert = 0m;
             _zahlungScheitert = false;
+            VergissZahlungsspalten();
             _fake = new FakeConnection((sql, parameters) =>
             {
                 // Order 7 has 30.50 open in the matching's open items; order 8 has none.
@@ -104,6 +105,15 @@ namespace melveFen.Tests
         public void TearDown()
         {
             DB.Verbindung = DB.ConnectionFactory;
+            VergissZahlungsspalten();
+        }
+
+        /// <summary>The record layer reads a table's columns once for the whole run: tZahlung's come from this fixture's answer.</summary>
+        private static void VergissZahlungsspalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                spalten.Remove("tZahlung");
         }
 
         private static DataTable Spalten(params string[] spalten)
