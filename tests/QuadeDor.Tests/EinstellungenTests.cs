@@ -35,6 +35,7 @@ namespace QuadeDor.Tests
             bound = new Timer { Interval = 60000 };
             bound.Tick += (sender, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
             bound.Start();
+            VergissSpalten();
         }
 
         [TearDown]
@@ -46,6 +47,18 @@ namespace QuadeDor.Tests
             // A dialog that never showed leaves its handler: it goes with its test.
             waiting.ForEach(idle => Application.Idle -= idle);
             waiting.Clear();
+            VergissSpalten();
+        }
+
+        /// <summary>
+        /// The record layer reads a table's columns once for the whole run: the settings' tables take theirs from each test's
+        /// answers, not from a fixture before, and leave none of theirs to the fixtures after.
+        /// </summary>
+        private static void VergissSpalten()
+        {
+            var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            lock (spalten)
+                spalten.Clear();
         }
 
         /// <summary>Runs <paramref name="work"/> on the first shown form of type T, then lets the entry point return.</summary>
