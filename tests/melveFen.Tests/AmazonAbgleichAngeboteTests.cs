@@ -80,8 +80,15 @@ namespace melveFen.Tests
 
                     liste.Filter.AmazonUserForBinding = "haendler-de";
                     liste.Filter.SearchText = "Tasse";
-                    Warten(() => fake.Statements.Last().Key.Contains("@Suche"));
-                    var abfrage = fake.Statements.Last();
+                    // Each filter change starts a load of its own in the background, and they may end in either order: the search's
+                    // query is the one that names the search.
+                    KeyValuePair<string, IDictionary<string, object>> Suche()
+                    {
+                        lock (fake.Statements)
+                            return fake.Statements.LastOrDefault(s => s.Key.Contains("@Suche"));
+                    }
+                    Warten(() => Suche().Key != null);
+                    var abfrage = Suche();
                     Assert.That(abfrage.Key, Does.Contain(" WHERE pf_user.cName = @AmazonUser AND (Angebote.SellerSku LIKE @Suche"));
                     Assert.That(new[] { abfrage.Value["AmazonUser"], abfrage.Value["Suche"] }, Is.EqualTo(new[] { "haendler-de", "%Tasse%" }));
 
