@@ -785,7 +785,11 @@ namespace melveFen.Tests
                 DbConnectionManager.ConnectionFactory = verbindungen;
             }
 
-            var geloescht = fake.Statements.Single();
+            // A load of another test still running in the background may also reach the factory's connection while the hook runs:
+            // the cleanup's statement is the one that deletes tickets.
+            KeyValuePair<string, IDictionary<string, object>> geloescht;
+            lock (fake.Statements)
+                geloescht = fake.Statements.Single(s => s.Key.Contains("Ticketsystem.tTicket"));
             Assert.That(geloescht.Key, Does.Contain("WHERE tTicket.dAenderung < @dAenderung").And.Contains("NOT EXISTS (SELECT * FROM Ticketsystem.tNachricht WHERE tNachricht.kTicket = tTicket.kTicket)")
                 .And.Contains("DELETE FROM Ticketsystem.tTicket WHERE kTicket IN (SELECT kTicket FROM @Tickets)"));
             Assert.That((DateTime)geloescht.Value.Single(p => p.Key.TrimStart('@') == "dAenderung").Value, Is.EqualTo(DateTime.Now.AddDays(-1)).Within(TimeSpan.FromMinutes(1)));
