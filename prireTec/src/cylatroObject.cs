@@ -754,10 +754,20 @@ namespace prireTec
                 + (string.IsNullOrEmpty(cAnlass) ? "" : ": " + cAnlass));
         }
 
-        /// <summary>Löscht den Datensatz aus seiner Tabelle (wie <see cref="deleteInDB"/>).</summary>
-        public void Delete()
+        /// <summary>Löscht den Datensatz aus seiner Tabelle (wie <see cref="deleteInDB"/>); die Zahl der gelöschten Zeilen.</summary>
+        public int Delete()
         {
-            deleteInDB();
+            return deleteInDB();
+        }
+
+        /// <summary>
+        /// Eine Kopie des Datensatzes mit allen Werten außer dem Primärschlüssel: gespeichert wird sie eine neue Zeile.
+        /// </summary>
+        public T getCopy<T>() where T : cylatroObject, new()
+        {
+            T oKopie = new T();
+            oKopie.fillFromCylatroObject(this, CopyOptions.IgnorePrimaryKey);
+            return oKopie;
         }
 
         /// <summary>Löscht die Zeile mit dem Primärschlüssel.</summary>

@@ -285,13 +285,14 @@ namespace prireTec
                 oObject.insertInDB();
         }
 
-        /// <summary>Schreibt jedes Objekt als neue Zeile; mit <paramref name="bAlleSpeichern"/> wie <see cref="saveInDB"/>.</summary>
-        public void insertInDB(bool bAlleSpeichern)
+        /// <summary>Schreibt jedes Objekt als neue Zeile; mit <paramref name="bAlleSpeichern"/> wie <see cref="saveInDB"/>. Die Zahl der Objekte.</summary>
+        public int insertInDB(bool bAlleSpeichern)
         {
             if (bAlleSpeichern)
                 saveInDB();
             else
                 insertInDB();
+            return lObject.Count;
         }
 
         /// <summary>Speichert jedes Objekt (wie <see cref="saveInDB"/>).</summary>

@@ -346,6 +346,16 @@ namespace melveFen.Classes
       {"Angebotsdauer", "2"}, 
     };
 
+    /// <summary>
+    /// The strikethrough price types: keys are display texts, values the codes stored in ebay_item.cStreichPreisTyp and
+    /// ebay_item2kombi.cStreichPreisTyp. No file gives the codes; they are chosen after eBay's names for the three.
+    /// </summary>
+    public static Dictionary<string, string> dctStreichpreisTyp = new Dictionary<string, string>() {
+      {melveFen.Forms.Ebay.Resources.EbayResources.EbayHelper_dctStreichpreisTyp_UVP_des_Herstellers, "STP"},
+      {melveFen.Forms.Ebay.Resources.EbayResources.EbayHelper_dctStreichpreisTyp_Bisheriger_eBay_Preis, "SoldOneBay"},
+      {melveFen.Forms.Ebay.Resources.EbayResources.EbayHelper_dctStreichpreisTyp_Bisheriger_sonstiger_Preis, "SoldOffeBay"},
+    };
+
     #endregion
 
     #region Mode-Klasse

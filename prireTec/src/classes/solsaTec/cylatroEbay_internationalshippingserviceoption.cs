@@ -22,6 +22,20 @@ namespace prireTec.classes.solsaTec
             set { set("fkEbayItem", value); }
         }
 
+        /// <summary>Das Angebot der Option, wie das Angebotsformular es setzt: die Spalte fkEbayItem.</summary>
+        public int kItem
+        {
+            get { return getInt("fkEbayItem"); }
+            set { set("fkEbayItem", value); }
+        }
+
+        /// <summary>Der eBay-Name der Versandart (ebay_xx_versandarten.ShippingService), den das Angebotsformular wählt.</summary>
+        public string ShippingService
+        {
+            get { return get("ShippingService", true); }
+            set { set("ShippingService", value); }
+        }
+
         public int ShippingServiceID
         {
             get { return getInt("ShippingServiceID"); }

@@ -40,13 +40,19 @@ internal static class EbayNeuVersendenTools
     internal static DialogResult Einreihen(IEnumerable<IEbayAngebotBase> angebote, params string[] gruppen)
     {
         var laufende = angebote.Where(angebot => !string.IsNullOrEmpty(angebot.ItemId)).Select(angebot => angebot.kEbayItem).Distinct().ToList();
-        string setzen = string.Join(", ", gruppen.Select(gruppe => gruppe + " = 1"));
         foreach (int kItem in laufende)
         {
-            DB.executeCommandSQL("IF NOT EXISTS (SELECT 1 FROM dbo.ebay_geaenderte_laufende_angebote WHERE kItem = @kItem)"
-                + " INSERT INTO dbo.ebay_geaenderte_laufende_angebote (kItem) VALUES (@kItem);"
-                + " UPDATE dbo.ebay_geaenderte_laufende_angebote SET " + setzen + " WHERE kItem = @kItem", new pelriTix("@kItem", kItem));
+            Einreihen(kItem, gruppen);
         }
         return laufende.Count > 0 ? DialogResult.OK : DialogResult.Cancel;
+    }
+
+    /// <summary>Queues one running listing with the groups set, keeping the groups an earlier change queued.</summary>
+    internal static void Einreihen(int kItem, params string[] gruppen)
+    {
+        string setzen = string.Join(", ", gruppen.Select(gruppe => gruppe + " = 1"));
+        DB.executeCommandSQL("IF NOT EXISTS (SELECT 1 FROM dbo.ebay_geaenderte_laufende_angebote WHERE kItem = @kItem)"
+            + " INSERT INTO dbo.ebay_geaenderte_laufende_angebote (kItem) VALUES (@kItem);"
+            + " UPDATE dbo.ebay_geaenderte_laufende_angebote SET " + setzen + " WHERE kItem = @kItem", new pelriTix("@kItem", kItem));
     }
 }

@@ -556,7 +556,7 @@ namespace melveFen.Forms.Ebay.EbayItemForm
             // imgTitelInfo
             //
             this.imgTitelInfo.Anchor = AnchorStyles.None;
-            this.imgTitelInfo.Image = Resources.info;
+            this.imgTitelInfo.Image = melveFen.Properties.Resources.info;
             this.imgTitelInfo.Location = new System.Drawing.Point(683, 50);
             this.imgTitelInfo.Name = "imgTitelInfo";
             this.imgTitelInfo.Size = new System.Drawing.Size(18, 20);

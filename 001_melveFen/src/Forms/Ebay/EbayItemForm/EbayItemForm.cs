@@ -225,7 +225,7 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
             if (this.oMode.bInsertInDb && this.oMode.bLoadEbayItemFromDb && !this.oEbayItemFormCategoriesModule1.bInitialized)
             {
               int sourcekItem = kItem;
-              if (this.oMode.bAngebotAusVorlage && this.oMode.bInsertInDbAngebot)
+              if (this.oMode.bAusVorlage && this.oMode.bInsertInDbAngebot)
                 sourcekItem = this.oEbayItem.kTemplate;
               cylatroEbay_itemcompatibilityList itemcompatibilityList = cylatroEbay_itemcompatibilityList.FindByItem(sourcekItem);
               if (itemcompatibilityList.Any<solsaTec.cylatroEbay_itemcompatibility>())

@@ -108,6 +108,9 @@ namespace melveFen.Forms.Ebay.Modules
         /// </summary>
         public bool bSetzenOderLoeschen => rbLoeschen.Checked || rbSetzen.Checked && _oGewaehlt != null;
 
+        /// <summary>The category chosen: 0 when it is cleared, none when it is kept (the item form writes it into its listing).</summary>
+        public int? GewaehlteKategorie => rbLoeschen.Checked ? 0 : (rbSetzen.Checked && _oGewaehlt != null ? _oGewaehlt.CategoryId : (int?)null);
+
         /// <summary>Labels the search button and the three choices.</summary>
         public void beschrifte(string cSuchen, string cAuswaehlen, string cBeibehalten, string cLoeschen)
         {
