@@ -48,9 +48,11 @@ public partial class MarktplatzVerwaltungController : VerwaltungBase<MarktplatzV
     /// </summary>
     private System.Windows.Forms.DialogResult EbayAngebotOeffnen(int kItem, EbayHelper.Mode mode)
     {
-        // Stand-in: until Forms/Ebay/EbayItemForm compiles, through CppConnector.EbayVorlageAngebotErstellenBearbeiten, which stands in for it too; nothing changed, so Cancel.
-        CppConnector.Instance.EbayVorlageAngebotErstellenBearbeiten(kItem, 0, 0, 0, 0, 0);
-        return System.Windows.Forms.DialogResult.Cancel;
+        mode.bLoadEbayItemFromDb = kItem > 0;
+        using (var form = new melveFen.Forms.Ebay.EbayItemForm.EbayItemForm(kItem, mode))
+        {
+            return form.ShowDialog(CppConnector.Instance.MainWindow);
+        }
     }
 
     /// <summary>Opens the listing's template (its <c>ebay_item.kTemplate</c>) in the eBay item form.</summary>

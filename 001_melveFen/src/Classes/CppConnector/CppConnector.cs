@@ -304,8 +304,37 @@ public class CppConnector
         }
     }
 
-    // Stand-in: until the first commit's eBay listing and template form Forms/Ebay/EbayItemForm compiles (the eBay area, issue 32; its constructor is in none of its files).
-    public void EbayVorlageAngebotErstellenBearbeiten(int kItem, int kArtikel, int kCategory, int kEbayUser, int nTyp, int nAktion) => HauptprogrammFenster(nameof(EbayVorlageAngebotErstellenBearbeiten));
+    /// <summary>
+    /// Opens the eBay listing or template <paramref name="kItem"/> in the item form; with key 0 a new standard template for
+    /// the article, its category and the account. <paramref name="nTyp"/> 1 is a running listing (its changes are queued
+    /// for the sync); no file says what <paramref name="nAktion"/>'s numbers mean, it is not read.
+    /// </summary>
+    public void EbayVorlageAngebotErstellenBearbeiten(int kItem, int kArtikel, int kCategory, int kEbayUser, int nTyp, int nAktion)
+    {
+        var oMode = new melveFen.Classes.EbayHelper.Mode { bPlattform = true };
+        if (kItem > 0)
+        {
+            oMode.bLoadEbayItemFromDb = true;
+        }
+        else
+        {
+            oMode.bInsertInDbVorlageStandard = true;
+        }
+
+        if (nTyp == 1)
+        {
+            oMode.bAngeboteLaufende = true;
+        }
+        else
+        {
+            oMode.bAngeboteVorlagen = true;
+        }
+
+        using (var oForm = new melveFen.Forms.Ebay.EbayItemForm.EbayItemForm(kItem, kArtikel, kCategory, kEbayUser, oMode))
+        {
+            oForm.ShowDialog(MainWindow);
+        }
+    }
 
     // Stand-in: the eBay service is not reachable from this build.
     public void EbayXxMetadatenUpdate() => EbayDienst(nameof(EbayXxMetadatenUpdate));

@@ -166,32 +166,42 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
 
         oDataBindingEbayItem = new cylatroDataBinding();
         oDataBindingEbayItem.addBoundObject(oEbayItem);
-        oDataBindingEbayItem.bindControl(tbTemplateName, "TemplateName");
-        oDataBindingEbayItem.bindControl(tbTitle, "Title");
-        oDataBindingEbayItem.bindControl(tbSubTitle, "SubTitle");
-        oDataBindingEbayItem.bindControl(tbStartPrice, "StartPrice");
-        oDataBindingEbayItem.bindControl(tbReservePrice, "ReservePrice");
-        oDataBindingEbayItem.bindControl(tbBuyItNowPrice, "BuyItNowPrice");
-        oDataBindingEbayItem.bindControl(tbVatPercent, "VATPercent");
-        oDataBindingEbayItem.bindControl(tbStreichpreis, "fStreichPreis");
-        oDataBindingEbayItem.bindControl(tbQuantity, "Quantity");
-        oDataBindingEbayItem.bindControl(tbLotSize, "LotSize");
-        oDataBindingEbayItem.bindControl(tbMaxQuantity, "MaxQuantity");
-        oDataBindingEbayItem.bindControl(tbLocation, "Location");
-        oDataBindingEbayItem.bindControl(tbPostalCode, "PostalCode");
-        oDataBindingEbayItem.bindControl(tbPayPalEmail, "PayPalEmailAddress");
-        oDataBindingEbayItem.bindControl(tbBestOfferMinPrice, "BestOfferMinPrice");
-        oDataBindingEbayItem.bindControl(tbBestOfferAutoAcceptPrice, "BestOfferAutoAcceptPrice");
+        Binde(oDataBindingEbayItem, oEbayItem, tbTemplateName, "TemplateName", string.Empty);
+        Binde(oDataBindingEbayItem, oEbayItem, tbTitle, "Title", string.Empty);
+        Binde(oDataBindingEbayItem, oEbayItem, tbSubTitle, "SubTitle", string.Empty);
+        Binde(oDataBindingEbayItem, oEbayItem, tbStartPrice, "StartPrice", 0.0);
+        Binde(oDataBindingEbayItem, oEbayItem, tbReservePrice, "ReservePrice", 0.0);
+        Binde(oDataBindingEbayItem, oEbayItem, tbBuyItNowPrice, "BuyItNowPrice", 0.0);
+        Binde(oDataBindingEbayItem, oEbayItem, tbVatPercent, "VATPercent", 0.0);
+        Binde(oDataBindingEbayItem, oEbayItem, tbStreichpreis, "fStreichPreis", 0.0);
+        Binde(oDataBindingEbayItem, oEbayItem, tbQuantity, "Quantity", 0);
+        Binde(oDataBindingEbayItem, oEbayItem, tbLotSize, "LotSize", 0);
+        Binde(oDataBindingEbayItem, oEbayItem, tbMaxQuantity, "MaxQuantity", 0);
+        Binde(oDataBindingEbayItem, oEbayItem, tbLocation, "Location", string.Empty);
+        Binde(oDataBindingEbayItem, oEbayItem, tbPostalCode, "PostalCode", string.Empty);
+        Binde(oDataBindingEbayItem, oEbayItem, tbPayPalEmail, "PayPalEmailAddress", string.Empty);
+        Binde(oDataBindingEbayItem, oEbayItem, tbBestOfferMinPrice, "BestOfferMinPrice", 0.0);
+        Binde(oDataBindingEbayItem, oEbayItem, tbBestOfferAutoAcceptPrice, "BestOfferAutoAcceptPrice", 0.0);
+        if (!oEbayItem.memberExists("ListingType"))
+            oEbayItem.addOrSetMember("ListingType", string.Empty);
         oDataBindingEbayItem.bindControl(rbChinese, "ListingType", "Chinese");
         oDataBindingEbayItem.bindControl(rbFixedPriceItem, "ListingType", "FixedPriceItem");
         oDataBindingHandler.addDataBinding(oDataBindingEbayItem);
 
         oDataBindingDescriptionTemplate = new cylatroDataBinding();
         oDataBindingDescriptionTemplate.addBoundObject(oEbayDescriptionTemplate);
-        oDataBindingDescriptionTemplate.bindControl(tbPaymentInstructions, "PaymentInstructions");
+        Binde(oDataBindingDescriptionTemplate, oEbayDescriptionTemplate, tbPaymentInstructions, "PaymentInstructions", string.Empty);
         oDataBindingHandler.addDataBinding(oDataBindingDescriptionTemplate);
 
         LadeSteuerelemente();
+    }
+
+    /// <summary>Binds the box to the record's value; a value the record does not hold yet (a new record) starts empty.</summary>
+    private static void Binde(cylatroDataBinding oBinding, cylatroObject oObjekt, TextBox oBox, string cMember, object oLeer)
+    {
+        if (!oObjekt.memberExists(cMember))
+            oObjekt.addOrSetMember(cMember, oLeer);
+        oBinding.bindControl(oBox, cMember);
     }
 
     /// <summary>The language of the account's eBay site (ebay_xx_sites.cSprachISO); the first language where none is found.</summary>
@@ -335,7 +345,8 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
     private void FuelleRahmenbedingung(ComboBox cmb, string cProfileType, string cProfileId)
     {
         cmb.Items.Clear();
-        cmb.Items.Add(string.Empty);
+        // The first entry, a policy without id, is none (the save reads every entry as a policy).
+        cmb.Items.Add(new solsaTec.cylatroEbay_userprofile { ProfileID = string.Empty, ProfileName = string.Empty });
         cmb.DisplayMember = "ProfileName";
         foreach (solsaTec.cylatroEbay_userprofile oProfil in lUserProfiles.Where(p => p.ProfileType == cProfileType))
         {
@@ -348,7 +359,7 @@ public partial class EbayItemForm : cylatroForm, ILocalizable
     }
 
     /// <summary>Whether a shipping policy replaces the single shipping services.</summary>
-    private bool bVersandProfilAusgewaehlt => cmbRahmenbedingungVersand.SelectedItem is solsaTec.cylatroEbay_userprofile;
+    private bool bVersandProfilAusgewaehlt => !string.IsNullOrEmpty((cmbRahmenbedingungVersand.SelectedItem as solsaTec.cylatroEbay_userprofile)?.ProfileID);
 
     /// <summary>A box for each payment method of the account's site (ebay_de_zahlungsmethoden), ticked as the listing lists them.</summary>
     private void LadeZahlungsarten()

@@ -85,7 +85,7 @@ namespace melveFen.Forms.Ebay.Modules
 
         private void OptionenFreigeben()
         {
-            bool bOhneRahmenbedingung = cmbRahmenbedingung.SelectedIndex <= 0;
+            bool bOhneRahmenbedingung = string.IsNullOrEmpty((cmbRahmenbedingung.SelectedItem as cylatroEbay_userprofile)?.ProfileID);
             foreach (ComboBox cmb in new[] { cmbAkzeptiert, cmbFrist, cmbVersandkosten, cmbInternationalAkzeptiert, cmbInternationaleFrist, cmbInternationaleVersandkosten })
                 cmb.Enabled = bOhneRahmenbedingung;
         }
@@ -94,7 +94,8 @@ namespace melveFen.Forms.Ebay.Modules
         public void SetUserProfiles(IEnumerable<cylatroEbay_userprofile> lProfile, string cProfileId)
         {
             cmbRahmenbedingung.Items.Clear();
-            cmbRahmenbedingung.Items.Add(string.Empty);
+            cmbRahmenbedingung.DisplayMember = "ProfileName";
+            cmbRahmenbedingung.Items.Add(new cylatroEbay_userprofile { ProfileID = string.Empty, ProfileName = string.Empty });
             foreach (cylatroEbay_userprofile oProfil in lProfile)
             {
                 cmbRahmenbedingung.Items.Add(oProfil);
@@ -109,7 +110,7 @@ namespace melveFen.Forms.Ebay.Modules
         /// <summary>The chosen return policy's id, read with the caller's reader of a policy box (empty: none).</summary>
         public string GetUserProfileId(Func<ComboBox, string> fProfileId)
         {
-            return cmbRahmenbedingung.SelectedItem is cylatroEbay_userprofile ? fProfileId(cmbRahmenbedingung) : string.Empty;
+            return fProfileId(cmbRahmenbedingung);
         }
 
         public string Akzeptiert { get => Wert(cmbAkzeptiert); set => Waehle(cmbAkzeptiert, value); }
