@@ -349,6 +349,49 @@ namespace QuadeDor.Tests
             }
         }
 
+        [Test]
+        public void ArtikelDetails_TheDeliveryDetails_ShowTheArticlesMinimumQuantity_SavingWritesTheNewInterval()
+        {
+            // The record layer reads a table's columns once: this test answers its own tArtikel columns.
+            VergissArtikelSpalten();
+            var fake = new drariLin.Tests.FakeConnection((sql, parameters) =>
+            {
+                if (sql.StartsWith("SELECT * FROM tArtikel WHERE", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 7, "cArtNr", "A-1", "cName", "Tasse", "cAktiv", "Y", "nMindestbestellmaenge", 2.5, "fAbnahmeintervall", 1.0);
+                if (sql.StartsWith("SELECT TOP 0 * FROM tArtikel", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("kArtikel", 0, "cArtNr", "", "cName", "", "cAktiv", "", "nMindestbestellmaenge", 0.0, "fAbnahmeintervall", 0.0);
+                if (sql.StartsWith("SELECT COUNT(*) FROM tArtikel", StringComparison.Ordinal))
+                    return drariLin.Tests.FakeConnection.Row("n", 1);
+                return null;
+            });
+            prireTec.DB.Verbindung = () => fake;
+            string cMindestabnahme = null;
+            EventHandler idle = null;
+            idle = (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<ArtikelDetailsForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                Application.Idle -= idle;
+                cMindestabnahme = dialog.Controls.Find("MindestabnahmeTextBox", true).Single().Text;
+                dialog.Controls.Find("AbnahmeintervallTextBox", true).Single().Text = "6";
+                ((cylatroDialogFooter)dialog.Controls.Find("pnlFooter", true).Single()).getButton(cylatroFooterType.Save).PerformClick();
+            };
+            Application.Idle += idle;
+            try
+            {
+                new CQuadeDor().CYLATRO_ArtikelDetails("127.0.0.1,1", "Wawi", "sa", "x", 1, 7, 0);
+
+                Assert.That(cMindestabnahme, Is.EqualTo(2.5.ToString("0.0000")));
+                Assert.That(fake.Sent("UPDATE tArtikel").Single().Values, Has.Member(6.0));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+                VergissArtikelSpalten();
+            }
+        }
+
         private static void VergissArtikelSpalten()
         {
             var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);

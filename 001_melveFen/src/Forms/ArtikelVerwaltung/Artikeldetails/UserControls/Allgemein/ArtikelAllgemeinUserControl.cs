@@ -34,11 +34,11 @@ namespace melveFen.Forms.ArtikelVerwaltung.Artikeldetails.UserControls.Allgemein
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
-				// The article goes both to this binder and to artikelDatenControl, which binds
-				// separately; setting only one would leave the other panel showing the old
-				// article.
+				// The article goes to this binder, to artikelDatenControl and to the delivery details,
+				// which each bind separately; one not set would show no or the old article.
 				this._binder.DataSource = value;
 				this.artikelDatenControl.DataSource = value;
+				this.artikelLieferDetailsUserControl.DataSource = value;
 			}
 		}
 
