@@ -12,6 +12,8 @@ using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
 using melveFen.WawiKern;
 using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Enums;
 using melveFen.Forms.Marktplatzverwaltung.CommonModels;
+using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Forms;
+using CYLATRO.Database.Entities.SCX;
 using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.WichtigeEreignisse.Forms;
 using melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.WichtigeEreignisse.Models;
 using NSubstitute;
@@ -25,7 +27,8 @@ namespace melveFen.Tests
     /// <summary>
     /// The further channels' lists of the marketplace window on a faked connection: the window's data source loads the
     /// offers only when shown, the node's mode reaches the query as a parameter, and the chosen offer's errors are read
-    /// for it alone; the events list shows the events, its filter bar's choices reach the query as parameters, choosing
+    /// for it alone; the offers list shows the offers, its filter bar's choices reach the query as parameters, and the
+    /// chosen offer's prices come from the core's price service; the events list shows the events, its filter bar's choices reach the query as parameters, choosing
     /// an unread event marks it read, and only an event with a record may be opened; the events' service, as the core's
     /// container hands it out, marks the chosen events read and deletes them with their details.
     /// </summary>
@@ -152,6 +155,107 @@ namespace melveFen.Tests
                 Assert.That(abfrage.Sql, Does.Contain("WHERE tShopScx.cChannel = @p0 AND tNotification.nSeverity = @p1 AND (tNotification.cReferenz LIKE @p2 OR Meldung.cNachricht LIKE @p2)"));
                 Assert.That(abfrage.Werte.Values, Is.EqualTo(new object[] { "Otto", (byte)ScxNotificationSeverity.Error, "%B-%" }));
             }
+        }
+
+        [Test]
+        public void SCXAngeboteControl_ShowsTheOffers_ItsFilterBarOffersTheShopsChannelsAndSellers_AndItsChoicesReachTheQueryAsParameters()
+        {
+            Liefert(new SCXAngeboteBase { Id = 4, kOffer = 4, SKU = "SKU-4", Channel = "Kaufland", Status = (byte)ScxAngebotStatus.Liste });
+            Liefert<ScxAngeboteFehlerBase>();
+            DB.Verbindung = () => new FakeConnection((sql, p) => sql.Contains("DISTINCT tShopScx.cChannel") ? Namen("Kaufland", "Otto") : sql.Contains("JOIN dbo.tShop ON") ? Namen("Shop A") : null);
+            (string Sql, Dictionary<string, object> Werte) Angebotsabfrage()
+            {
+                lock (_abfragen)
+                    return _abfragen.Last(a => a.Sql.Contains("AS KundenGruppeId"));
+            }
+
+            var liste = new MarktplatzVerwaltungDatasource().ScxDatasource.ScxAngebote;
+            using (var form = new Form())
+            {
+                var control = new SCXAngeboteControl { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                form.Show();
+                control.DataSource = liste;
+                liste.Resume(true);
+                T Feld<T>(object von, string name) => (T)von.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(von);
+                Warten(() => Feld<DataListView>(control, "lvAngebote").Items.Count == 1);
+
+                var filterBar = Feld<SCXAngeboteFilterControl>(control, "_scxAngeboteFilterControl");
+                Assert.That((filterBar.ChannelList.Cast<string>(), filterBar.SellerList.Cast<string>()), Is.EqualTo((new[] { "Kaufland", "Otto" }, new[] { "Shop A" })));
+                Assert.That((filterBar.Channel, filterBar.Seller, filterBar.DataSource.StatusForBinding), Is.EqualTo((null as object, null as object, null as object)), "none chosen");
+
+                // Chosen in the bar's boxes, as a user does.
+                filterBar.Channel = "Otto";
+                filterBar.Seller = "Shop A";
+                filterBar.Angebotstyp = ScxAngebotType.Fremdangebot;
+                filterBar.Status = ScxAngebotStatus.Error;
+                Warten(() => Angebotsabfrage().Werte.Count == 3);
+                var abfrage = Angebotsabfrage();
+                Assert.That(abfrage.Sql, Does.Contain("WHERE tExternOffer.kOffer IS NOT NULL AND tShopScx.cChannel = @cChannel AND tShop.cName = @cSeller AND tOffer.nStatus = @nFilterStatus"));
+                Assert.That(abfrage.Werte, Is.EqualTo(new Dictionary<string, object> { ["@cChannel"] = "Otto", ["@cSeller"] = "Shop A", ["@nFilterStatus"] = (byte)ScxAngebotStatus.Error }));
+
+                // The own offers, then the bar's clear button: all offers again.
+                filterBar.Angebotstyp = ScxAngebotType.Angebot;
+                Warten(() => Angebotsabfrage().Sql.Contains("tExternOffer.kOffer IS NULL"));
+                Feld<Button>(filterBar, "buttonClear").PerformClick();
+                Warten(() => !Angebotsabfrage().Sql.Contains("WHERE"));
+                Assert.That(Angebotsabfrage().Sql, Does.Not.Contain("WHERE"));
+                Assert.That(filterBar.Channel, Is.Null);
+            }
+        }
+
+        [Test]
+        public void SCXAngeboteControl_ShowsTheChosenOffersPricesByQuantity_FromTheCoresPriceService()
+        {
+            Liefert(new SCXAngeboteBase { Id = 4, kOffer = 4, SKU = "SKU-4", Waehrung = "EUR", Status = (byte)ScxAngebotStatus.Liste });
+            Liefert<ScxAngeboteFehlerBase>();
+            var preisAbfragen = new List<(string Sql, object Angebot)>();
+            _verbindung.Query<OfferPriceDetailEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>()).Returns(call =>
+            {
+                lock (preisAbfragen)
+                    preisAbfragen.Add((call.ArgAt<string>(0), call.ArgAt<object>(1).GetType().GetProperty("kOffer").GetValue(call.ArgAt<object>(1))));
+                return new List<OfferPriceDetailEntity>
+                {
+                    new OfferPriceDetailEntity { OfferId = 4, Quantity = 0, CurrentPrice = 12.5m, LastPrice = 11m, LastPriceDateUtc = new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc) },
+                    new OfferPriceDetailEntity { OfferId = 4, Quantity = 5, CurrentPrice = 10m }
+                };
+            });
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new VerbindungsModul(() => _verbindung) });
+            try
+            {
+                var liste = new MarktplatzVerwaltungDatasource().ScxDatasource.ScxAngebote;
+                using (var form = new Form())
+                {
+                    var control = new SCXAngeboteControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(control);
+                    form.Show();
+                    control.DataSource = liste;
+                    liste.Resume(true);
+                    T Feld<T>(object von, string name) => (T)von.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(von);
+                    var preise = Feld<Control>(control, "flpPricedetails");
+
+                    // The list chooses its first offer; its prices come in one column each.
+                    Warten(() => preise.Controls.Count == 2);
+                    Assert.That(preisAbfragen.First().Sql, Does.Contain("FROM SCX.tOffer").And.Contain("WHERE tOffer.kOffer = @kOffer"));
+                    Assert.That(preisAbfragen.Select(a => a.Angebot).Distinct(), Is.EqualTo(new object[] { 4L }));
+                    string Texte(Control spalte) => string.Join("|", new[] { "lblCurrentPrice", "lblLastPrice", "lblQuantity" }.Select(name => Feld<Label>(spalte, name).Text));
+                    Assert.That(preise.Controls.Cast<Control>().Select(Texte).Distinct(), Is.EqualTo(new[] { 12.5m.ToString("N2") + " EUR|" + 11m.ToString("N2") + " EUR|0", 10m.ToString("N2") + " EUR||5" }));
+                }
+            }
+            finally
+            {
+                DiContainer.Instance.LoadModules(new[] { new VerbindungsModul(() => DbConnectionManager.Current.GetDatabaseConnection()) });
+            }
+        }
+
+        private static System.Data.DataTable Namen(params string[] namen)
+        {
+            var tabelle = new System.Data.DataTable();
+            tabelle.Columns.Add("cName", typeof(string));
+            foreach (var name in namen)
+                tabelle.Rows.Add(name);
+            return tabelle;
         }
 
         private sealed class VerbindungsModul : ModuleBase

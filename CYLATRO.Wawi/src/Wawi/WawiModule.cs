@@ -107,6 +107,7 @@ namespace CYLATRO.Wawi
             typeRegistrar.RegisterTypeInstance<IScxOfferService, ScxOfferService>();
             typeRegistrar.RegisterTypeInstance<IScxExternalOfferService, ScxExternalOfferService>();
             typeRegistrar.RegisterTypeInstance<IScxOfferItemAssignmentService, ScxOfferItemAssignmentService>();
+            typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Offer.Prices.IScxPriceService, CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Offer.Prices.ScxPriceService>();
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Notification.IScxNotificationService, CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Notification.ScxNotificationService>();
             typeRegistrar.RegisterTypeInstance<IScxLogbuchLoggingConfigurationService, ScxLogbuchLoggingConfigurationService>();
             typeRegistrar.RegisterTypeInstance<IUserAccountService, UserAccountService>();

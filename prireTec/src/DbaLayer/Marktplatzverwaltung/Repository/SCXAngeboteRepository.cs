@@ -8,7 +8,7 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
 {
     /// <summary>
     /// Reads the further channels' offers (SCX.tOffer) with their shop (dbo.tShop, dbo.tShopScx), their article
-    /// (dbo.tArtikel) and the article's stock (dbo.tlagerbestand), narrowed by the list's mode, through
+    /// (dbo.tArtikel) and the article's stock (dbo.tlagerbestand), narrowed by the list's mode and its filter bar, through
     /// the connection its data source hands in. The values go as parameters.
     /// </summary>
     public class SCXAngeboteRepository
@@ -43,6 +43,36 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                     break;
             }
 
+            var bedingungen = new List<string>();
+            if (bedingung != null)
+            {
+                bedingungen.Add(bedingung);
+            }
+
+            // The filter bar's criteria; one not chosen narrows nothing.
+            if (filter.AngebotstypForBinding is ScxAngebotType angebotstyp)
+            {
+                bedingungen.Add(angebotstyp == ScxAngebotType.Fremdangebot ? "tExternOffer.kOffer IS NOT NULL" : "tExternOffer.kOffer IS NULL");
+            }
+
+            if (filter.ChannelForBinding is string channel)
+            {
+                bedingungen.Add("tShopScx.cChannel = @cChannel");
+                parameter.Add("@cChannel", channel);
+            }
+
+            if (filter.SellerForBinding is string seller)
+            {
+                bedingungen.Add("tShop.cName = @cSeller");
+                parameter.Add("@cSeller", seller);
+            }
+
+            if (filter.StatusForBinding is ScxAngebotStatus status)
+            {
+                bedingungen.Add("tOffer.nStatus = @nFilterStatus");
+                parameter.Add("@nFilterStatus", (byte)status);
+            }
+
             var sql = @"SELECT tOffer.kOffer AS Id, tOffer.kOffer, ISNULL(tExternOffer.cSKU, tArtikel.cArtNr) AS SKU, tArtikel.cArtNr AS ArtNr,
                       tOffer.cTitel AS OfferTitle, tShopScx.cChannel AS Channel, tOffer.fNettoPreis AS NettoPreis, tOffer.fMenge AS Quantity,
                       tOffer.nMindestBestand AS MindestBestand, tOffer.nMaximalerBestand AS MaximalerBestand, tOffer.nStatus AS Status,
@@ -66,7 +96,7 @@ namespace prireTec.DbaLayer.Marktplatzverwaltung.Repository
                   LEFT JOIN SCX.tExternOffer ON tExternOffer.kOffer = tOffer.kOffer
                   LEFT JOIN dbo.tArtikel ON tArtikel.kArtikel = tOffer.kArtikel
                   LEFT JOIN dbo.tlagerbestand ON tlagerbestand.kArtikel = tOffer.kArtikel"
-                      + (bedingung != null ? " WHERE " + bedingung : string.Empty)
+                      + (bedingungen.Any() ? " WHERE " + string.Join(" AND ", bedingungen) : string.Empty)
                       + " ORDER BY tOffer.kOffer DESC";
 
             return _connection.Query<SCXAngeboteBase>(sql, parameter).ToList();

@@ -21,7 +21,6 @@ namespace melveFen.Forms.Marktplatzverwaltung.WeitereVerkaufskanäle.Angebote.Fo
     using CYLATRO.Wawi.Marketplace.Scx.Core.Contracts.Domain.Services.Offer.Prices;
     using CYLATRO.Wawi.Marketplace.Scx.Types.Keys;
     using talteNor.Actions;
-    using talteNor.Presentation;
     using privaNix;
 
     [ToolboxItem(false)]
