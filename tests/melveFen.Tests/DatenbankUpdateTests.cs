@@ -1102,6 +1102,42 @@ namespace melveFen.Tests
             Assert.That(Convert.ToDecimal(fake.Updated("tZahlung", "fBetrag"), System.Globalization.CultureInfo.InvariantCulture), Is.EqualTo(-30m));
         }
 
+        [Test]
+        public void ArtikelFilterEigenschaftMigration_AfterTheUpdateThatPasses1_5_10_SetsTheEanAndManufacturerIgnoreSettingOnceInEachUsersFilterSettings()
+        {
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasks(false, new NugetVersion(new Version(1, 5, 9, 0)), new NugetVersion(new Version(1, 5, 10, 0)))
+                .Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdate.BenutzerSuchFilterMigration.ArtikelFilterEigenschaftMigration);
+            // User 1's settings hold none, user 2's hold the setting already.
+            var layouts = FakeConnection.Row("kUserLayout", 4, "kBenutzer", 1, "cName", "ArtikelVerwaltungEigenschaftFilterSettings", "cWert", "{\"ActiveSettings\":[]}");
+            layouts.Rows.Add(5, 2, "ArtikelVerwaltungEigenschaftFilterSettings", "{\"ActiveSettings\":[0]}");
+            var fake = new FakeConnection((sql, parameters) => sql.Contains(" * FROM [dbo].[tUserlayout] WHERE KeyName") || sql == "SELECT TOP 0 * FROM tUserLayout" ? layouts : null);
+            var spalten = (System.Collections.IDictionary)typeof(cylatroObject).GetField("dSpaltenJeTabelle", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var verbindungen = DbConnectionManager.ConnectionFactory;
+            DbConnectionManager.ConnectionFactory = _ => fake;
+            DB.Verbindung = () => fake;
+            lock (spalten) spalten.Remove("tUserLayout");
+            try
+            {
+                aufgabe.Run(Substitute.For<IUpdateProgress>(), Substitute.For<IMeldungsFramework>());
+            }
+            finally
+            {
+                DbConnectionManager.ConnectionFactory = verbindungen;
+                lock (spalten) spalten.Remove("tUserLayout");
+            }
+
+            Assert.That(fake.Statements.First().Key, Does.EndWith("WHERE KeyName = 'ArtikelVerwaltungEigenschaftFilterSettings'"));
+            var geschrieben = fake.Statements.Where(s => s.Key.StartsWith("UPDATE tUserLayout SET ", StringComparison.Ordinal)).ToDictionary(s => s.Value["@pk0"], s =>
+            {
+                var zuweisungen = s.Key.Split(new[] { " SET ", " WHERE " }, StringSplitOptions.None)[1].Split(new[] { ", " }, StringSplitOptions.None).ToList();
+                var wert = (string)s.Value["@p" + zuweisungen.FindIndex(a => a.StartsWith("[cWert]", StringComparison.Ordinal))];
+                return Newtonsoft.Json.JsonConvert.DeserializeObject<CYLATRO.Data.Contracts.TransferObjects.ArtikelVerwaltung.ErweiterteSuche.EigenschaftFilterSettingsDto>(wert).ActiveSettings;
+            });
+            Assert.That(geschrieben.Keys, Is.EquivalentTo(new object[] { 4, 5 }));
+            Assert.That(geschrieben.Values, Has.All.EqualTo(new[] { CYLATRO.Data.Contracts.TransferObjects.ArtikelVerwaltung.ErweiterteSuche.EigenschaftFilterSettings.EanHerstellerFilterIgnorieren }));
+        }
+
         private sealed class OAuthModule : ModuleBase
         {
             private readonly IOAuthTokenRepo _tokens;
