@@ -216,8 +216,8 @@ namespace melveFen.Tests
                     preisAbfragen.Add((call.ArgAt<string>(0), call.ArgAt<object>(1).GetType().GetProperty("kOffer").GetValue(call.ArgAt<object>(1))));
                 return new List<OfferPriceDetailEntity>
                 {
-                    new OfferPriceDetailEntity { OfferId = 4, Quantity = 0, CurrentPrice = 12.5m, LastPrice = 11m, LastPriceDateUtc = new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc) },
-                    new OfferPriceDetailEntity { OfferId = 4, Quantity = 5, CurrentPrice = 10m }
+                    new OfferPriceDetailEntity { Quantity = 0, CurrentPrice = 12.5m, LastPrice = 11m, LastPriceDateUtc = new DateTime(2026, 3, 1, 8, 0, 0, DateTimeKind.Utc) },
+                    new OfferPriceDetailEntity { Quantity = 5, CurrentPrice = 10m }
                 };
             });
             WawiKernStartup.Run(0, false);

@@ -8,8 +8,6 @@ namespace CYLATRO.Database.Entities.SCX
     /// </summary>
     public class OfferPriceDetailEntity
     {
-        public long OfferId { get; set; }
-
         /// <summary>The quantity from which the price applies (0: the net price).</summary>
         public int Quantity { get; set; }
 

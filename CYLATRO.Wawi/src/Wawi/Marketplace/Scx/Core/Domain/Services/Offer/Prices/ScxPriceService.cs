@@ -17,7 +17,7 @@ namespace CYLATRO.Wawi.Marketplace.Scx.Core.Domain.Services.Offer.Prices
     public class ScxPriceService : IScxPriceService
     {
         private const string OfferPriceDetailsSql =
-            @"SELECT tOffer.kOffer AS OfferId, tPreisDetail.nAnzahlAb AS Quantity, tPreisDetail.fNettoPreis AS CurrentPrice,
+            @"SELECT tPreisDetail.nAnzahlAb AS Quantity, tPreisDetail.fNettoPreis AS CurrentPrice,
     CASE WHEN tPreisDetail.nAnzahlAb = 0 THEN tOffer.fNettoPreis END AS LastPrice,
     CASE WHEN tPreisDetail.nAnzahlAb = 0 THEN tOffer.dPreisAktualisiertUtc END AS LastPriceDateUtc
 FROM SCX.tOffer
