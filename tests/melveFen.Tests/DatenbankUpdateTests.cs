@@ -1138,6 +1138,49 @@ namespace melveFen.Tests
             Assert.That(geschrieben.Values, Has.All.EqualTo(new[] { CYLATRO.Data.Contracts.TransferObjects.ArtikelVerwaltung.ErweiterteSuche.EigenschaftFilterSettings.EanHerstellerFilterIgnorieren }));
         }
 
+        [Test]
+        public void UserClientLayoutMigration_AfterTheUpdateThatPasses1_4_7_GivesEachUserTheLayoutsOfTheComputerChosenInTheDialog()
+        {
+            var aufgabe = new melveFen.Classes.Update.Services.UpdateTaskService()
+                .GetPostUpdateTasksGui(false, new NugetVersion(new Version(1, 4, 6, 0)), new NugetVersion(new Version(1, 4, 7, 0)))
+                .Single(task => ((melveFen.Classes.Update.Services.PostUpdateTaskGuiAdapter)task).Task is melveFen.Classes.Update.Tasks.NachdemUpdateGui.UserClientLayoutMigration.UserClientLayoutMigrationTask);
+            // anna's layouts are kept on two computers, ben's on one.
+            var layouts = FakeConnection.Row("kBenutzer", 1, "cLogin", "anna", "cRechnername", "PC-A", "cName", "Artikelliste", "cWert", "A");
+            layouts.Rows.Add(1, "anna", "PC-B", "Artikelliste", "B");
+            layouts.Rows.Add(2, "ben", "PC-C", "Artikelliste", "C");
+            _connection.ExecuteScalar<int>(Arg.Is<string>(sql => sql.Contains("from quadedor_meta.tUserClientLayout")), Arg.Any<object>(), Arg.Any<int?>()).Returns(3);
+            var fake = new FakeConnection((sql, parameters) => sql.Contains("FROM quadedor_meta.tUserClientLayout AS layout") ? layouts : null);
+            DB.Verbindung = () => fake;
+            string[][] computer = null;
+            EventHandler klick = null;
+            klick = (_, _) =>
+            {
+                var dialog = Application.OpenForms.OfType<melveFen.Classes.Update.Tasks.NachdemUpdateGui.UserClientLayoutMigration.UserClientLayoutMigrationForm>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    Application.Idle -= klick;
+                    var zeilen = dialog.DataSource.MigrationViewModels;
+                    computer = zeilen.Select(zeile => zeile.ComputerList.Select(c => c.ToString()).ToArray()).ToArray();
+                    zeilen[0].Client = zeilen[0].ComputerList[1];
+                    ((privaNix.cylatroDialogFooter)dialog.GetType().GetField("Footer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog))
+                        .getButton(privaNix.cylatroFooterType.OK).PerformClick();
+                }
+            };
+            Application.Idle += klick;
+            try
+            {
+                MitZeitgrenze(() => aufgabe.Run());
+            }
+            finally
+            {
+                Application.Idle -= klick;
+            }
+
+            Assert.That(computer, Is.EqualTo(new[] { new[] { "PC-A", "PC-B" }, new[] { "PC-C" } }));
+            Assert.That(fake.Sent("UPDATE dbo.tUserLayout").Select(p => (p["@kBenutzer"], p["@cName"], p["@cWert"])),
+                Is.EqualTo(new[] { ((object)1, (object)"Artikelliste", (object)"B"), (2, "Artikelliste", "C") }));
+        }
+
         private sealed class OAuthModule : ModuleBase
         {
             private readonly IOAuthTokenRepo _tokens;
