@@ -9,6 +9,18 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using System.Web;
+using System.Xml.Linq;
+using Microsoft.Extensions.DependencyInjection;
+using CYLATRO.Data.Contracts.TransferObjects.CommonSelectors;
+using CYLATRO.Database;
+using CYLATRO.Wawi.Contracts.Windows;
+using CYLATRO.Wawi.Contracts.Windows.MessageBox;
+using CYLATRO.Wawi.Sync.Core.Services;
+using melveFen.ControllerClasses;
+using melveFen.Forms.Marktplatzverwaltung.Onlineshops.FehlerhafteBestellungen;
+using melveFen.Forms.Marktplatzverwaltung.Onlineshops.Kunden;
+using NSubstitute;
+using prireTec.BusinessLayer.Shopverwaltung;
 using CYLATRO.Infrastructure.Ioc;
 using melveFen.Classes.dbeS;
 using melveFen.Classes.solsaTecEx;
@@ -44,6 +56,21 @@ namespace melveFen.Tests
                     return Tabelle(new[] { "kShop", "cName" }, new object[] { 3, "Hauptshop" }, new object[] { 5, "Zweitshop" });
                 if (sql.StartsWith("SELECT kEbayuser, Name FROM dbo.ebay_user"))
                     return Tabelle(new[] { "kEbayuser", "Name" }, new object[] { 8, "haendler" });
+                if (sql.StartsWith("SELECT * FROM tShop WHERE"))
+                    return FakeConnection.Row("kShop", parameters["@pk0"], "cName", "Hauptshop", "nTyp", 3, "nGesperrt", 0);
+                if (sql.StartsWith("SELECT * FROM tInetKunde WHERE"))
+                    return FakeConnection.Row("kInetKunde", parameters["@pk0"], "kShop", parameters["@pk1"], "cNachname", "Müller", "cVorname", "Anna",
+                        "cMail", "anna@example.org", "kKundenGruppe", 2, "cKundenNr", "S-11");
+                if (sql.StartsWith("EXEC [spGetNextNummer]"))
+                    return FakeConnection.Row("cNummer", "K-100");
+                if (sql.StartsWith("SELECT TOP 0 * FROM tKunde"))
+                    return Tabelle(new[] { "kKunde", "cKundenNr", "cName", "cVorname", "cMail", "kKundenGruppe", "dErstellt" });
+                if (sql.StartsWith("SELECT TOP 0 * FROM tInetKundeShop"))
+                    return Tabelle(new[] { "kInetKunde", "kShop", "kKunde", "cShopKundenNr", "kKundenGruppe" });
+                if (sql.StartsWith("INSERT INTO tKunde"))
+                    return FakeConnection.Row("kKunde", 42);
+                if (sql.StartsWith("SELECT COUNT(*) FROM tInetKundeShop"))
+                    return FakeConnection.Row("n", 0);
                 if (sql.StartsWith("SELECT * FROM tBestellung WHERE"))
                     return FakeConnection.Row("kBestellung", parameters["@pk0"], "tRechnung_kRechnung", 0, "cModulID", "za_shop_cylatro",
                         "kInetBestellung", 55, "kShop", 3, "kSprache", 1);
@@ -215,6 +242,160 @@ namespace melveFen.Tests
                 footer.AbgleichStopped();
                 Assert.That((schliessen.Enabled, abbrechen.Enabled), Is.EqualTo((true, false)));
                 Assert.That(form.Controls.Find("lblDauer", true)[0].Text, Does.Match(@"^\d\d:\d\d:\d\d$"));
+            }
+        }
+
+        [Test]
+        public void OnlineshopKundenLoeschen_DeletesTheCustomersInTheShop_ThenInTheWawi_AndKeepsThemWhenTheShopRefuses()
+        {
+            IDatabaseConnection verbindung = Verbindung();
+            MitShopaktionen(() =>
+            {
+                _shop.Antwort = anfrage => Antwort("Ok", "xsd:string", "");
+
+                SyncStatus status = OnlineshopVerwaltungServices.KundenLoeschen(Neukunden(11, 12), verbindung);
+
+                // The marketplace window refreshes the list on Ok, the status the action sets as successSyncFinished.
+                Assert.That(status, Is.EqualTo(SyncStatus.Ok));
+                Assert.That(_shop.Pfade.Single(), Is.EqualTo("/dbeS/DeleteCustomers_xml.php"));
+                Assert.That(XElement.Parse(_shop.Anfragen.Single()["xml"]).Elements("tkunde").Select(e => (int)e.Attribute("kKunde")), Is.EqualTo(new[] { 11, 12 }));
+                verbindung.Received(2).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("DELETE FROM dbo.tinetkunde")),
+                    Arg.Is<object>(p => (int)p.GetType().GetProperty("kShop").GetValue(p) == 3), Arg.Any<int?>());
+
+                verbindung.ClearReceivedCalls();
+                _shop.Antwort = anfrage => Antwort("ErrorInternal", "xsd:string", "Kunde unbekannt");
+
+                Assert.That(OnlineshopVerwaltungServices.KundenLoeschen(Neukunden(13), verbindung), Is.Not.EqualTo(SyncStatus.Ok));
+                verbindung.DidNotReceive().ExecuteNonQuery(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>());
+            });
+        }
+
+        [Test]
+        public void OnlineshopKundenAktivieren_ActivatesThemInTheShopInTheirGroup_TakesThemOverAsWawiCustomers_AndDropsThemFromTheNewCustomers()
+        {
+            IDatabaseConnection verbindung = Verbindung();
+            MitShopaktionen(() =>
+            {
+                _shop.Antwort = anfrage => Antwort("Ok", "xsd:string", "");
+                var kunden = Neukunden(11);
+                kunden.Element[0].KundenGruppe = new KundenGruppeEntity { KundenGruppeId = 2, ShopId = 3 };
+
+                SyncStatus status = OnlineshopVerwaltungServices.KundenAktivieren(kunden, true, false, false, verbindung);
+
+                Assert.That(status, Is.EqualTo(SyncStatus.Ok));
+                XElement kunde = XElement.Parse(_shop.Anfragen.Single()["xml"]).Element("tkunde");
+                Assert.That(((int)kunde.Attribute("kKunde"), (int)kunde.Attribute("kKundenGruppe")), Is.EqualTo((11, 2)));
+                Assert.That(_shop.Pfade.Single(), Is.EqualTo("/dbeS/ActivateCustomers_xml.php"));
+                verbindung.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("UPDATE dbo.tinetkunde SET kKundenGruppe")), Arg.Any<object>(), Arg.Any<int?>());
+                Assert.That(_fake.Inserted("tKunde", "cName"), Is.EqualTo("Müller"));
+                Assert.That(_fake.Inserted("tKunde", "cKundenNr"), Is.EqualTo("K-100"));
+                Assert.That(_fake.Inserted("tKunde", "kKundenGruppe"), Is.EqualTo(2));
+                Assert.That(_fake.Inserted("tInetKundeShop", "kKunde"), Is.EqualTo(42));
+                Assert.That(_fake.Inserted("tInetKundeShop", "cShopKundenNr"), Is.EqualTo("S-11"));
+                verbindung.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("DELETE FROM dbo.tinetkunde")), Arg.Any<object>(), Arg.Any<int?>());
+            });
+        }
+
+        [Test]
+        public void OnlineshopBestellungWawiUndShopLoeschen_DeletesTheFaultyOrdersInTheWawi_ThenInTheShop()
+        {
+            IDatabaseConnection verbindung = Verbindung();
+            MitShopaktionen(() =>
+            {
+                _shop.Antwort = anfrage => Antwort("Ok", "xsd:string", "");
+                var bestellungen = new talteNor.Actions.ActionRunEventArgs<IList<OnlineshopFehlerhafteBestellungViewModel>>(
+                    new List<OnlineshopFehlerhafteBestellungViewModel> { new OnlineshopFehlerhafteBestellungViewModel(new prireTec.BusinessLayer.Shopverwaltung.OnlineshopFehlerhafteBestellungBase { InetBestellungId = 21, ShopId = 3 }) });
+
+                Assert.That(OnlineshopVerwaltungServices.OnlineshopBestellungWawiUndShopLöschen(bestellungen, verbindung), Is.EqualTo(SyncStatus.Ok));
+
+                verbindung.Received(1).ExecuteNonQuery(Arg.Is<string>(sql => sql.StartsWith("DELETE FROM dbo.tInetBestellung WHERE")), Arg.Any<object>(), Arg.Any<int?>());
+                Assert.That(_shop.Pfade.Single(), Is.EqualTo("/dbeS/DeleteOrders_xml.php"));
+                Assert.That((int)XElement.Parse(_shop.Anfragen.Single()["xml"]).Element("tbestellung").Attribute("kBestellung"), Is.EqualTo(21));
+            });
+        }
+
+        [Test]
+        public void RunShopabgleich_OpensTheShopSyncDialog_WithTheShopSyncShopsOnly()
+        {
+            IDatabaseConnection verbindung = Verbindung();
+            List<string> shops = null;
+            EventHandler bedienen = null;
+            bedienen = (sender, e) =>
+            {
+                var dialog = System.Windows.Forms.Application.OpenForms.OfType<melveFen.Forms.OnlineshopAbgleich.OnlineshopAbgleichForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null)
+                    return;
+                System.Windows.Forms.Application.Idle -= bedienen;
+                shops = dialog.DataSource.ShopUserDataSource.GetData().Select(shop => shop.Name).ToList();
+                dialog.Close();
+            };
+            System.Windows.Forms.Application.Idle += bedienen;
+
+            OnlineshopVerwaltungServices.RunShopabgleich(verbindung);
+
+            Assert.That(shops, Is.EqualTo(new[] { "Hauptshop" }));
+        }
+
+        /// <summary>The action's connection: its shops are the shop sync shop 3 and the connector shop 5.</summary>
+        private static IDatabaseConnection Verbindung()
+        {
+            var verbindung = Substitute.For<IDatabaseConnection>();
+            verbindung.ConnectionString.Returns("Data Source=fake;Initial Catalog=eazybusiness");
+            verbindung.Query<melveFen.Forms.OnlineshopAbgleich.ShopEntity>(Arg.Any<string>(), Arg.Any<object>(), Arg.Any<int?>())
+                .Returns(new List<melveFen.Forms.OnlineshopAbgleich.ShopEntity>
+                {
+                    new melveFen.Forms.OnlineshopAbgleich.ShopEntity { ShopId = 3, Name = "Hauptshop", ShopTyp = ShopTyp.DBES },
+                    new melveFen.Forms.OnlineshopAbgleich.ShopEntity { ShopId = 5, Name = "Connectorshop", ShopTyp = ShopTyp.CONNECTOR }
+                });
+            return verbindung;
+        }
+
+        private static talteNor.Actions.ActionRunEventArgs<IList<OnlineshopKundeViewModel>> Neukunden(params int[] ids)
+        {
+            var gruppen = new List<KundenGruppeEntity> { new KundenGruppeEntity { KundenGruppeId = 1, ShopId = 3, Standard = true }, new KundenGruppeEntity { KundenGruppeId = 2, ShopId = 3 } };
+            return new talteNor.Actions.ActionRunEventArgs<IList<OnlineshopKundeViewModel>>(ids.Select(id =>
+                new OnlineshopKundeViewModel(new prireTec.BusinessLayer.Shopverwaltung.OnlineshopKundeBase { InetKundeId = id, ShopId = 3, KundenGruppeId = 1 }, gruppen)).ToList());
+        }
+
+        /// <summary>Runs the marketplace window's shop action in the container the start builds, its questions answered Yes.</summary>
+        private static void MitShopaktionen(Action aktion)
+        {
+            Func<string, IDatabaseConnection> logFactory = prireTec.DB.DatabaseConnectionFactory;
+            var messages = Substitute.For<IMessageWindowService>();
+            messages.ShowMessage(Arg.Any<string>(), Arg.Any<string>(), MessageBoxButton.YesNo, Arg.Any<MessageBoxIcon>(), Arg.Any<bool>())
+                .Returns(CYLATRO.Wawi.Contracts.Windows.Dialog.DialogResult.Yes);
+            WawiKernStartup.Run(0, false);
+            DiContainer.Instance.LoadModules(new[] { new MeldungenModule(messages) });
+            prireTec.DB.DatabaseConnectionFactory = _ => Substitute.For<IDatabaseConnection>();
+            try
+            {
+                aktion();
+            }
+            finally
+            {
+                prireTec.DB.DatabaseConnectionFactory = logFactory;
+                DiContainer.Instance.LoadModules(new[] { new MeldungenModule(new CYLATRO.Wawi.Windows.MessageWindowService()) });
+                var spalten = (System.Collections.IDictionary)typeof(prireTec.cylatroObject).GetField("dSpaltenJeTabelle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+                lock (spalten)
+                {
+                    spalten.Remove("tKunde");
+                    spalten.Remove("tInetKundeShop");
+                }
+            }
+        }
+
+        private sealed class MeldungenModule : CYLATRO.Infrastructure.Modularity.ModuleBase
+        {
+            private readonly IMessageWindowService _messages;
+
+            public MeldungenModule(IMessageWindowService messages)
+            {
+                _messages = messages;
+            }
+
+            public override void Configure(CYLATRO.Infrastructure.Ioc.ITypeRegistrar typeRegistrar)
+            {
+                typeRegistrar.AddSingleton(_messages);
             }
         }
 

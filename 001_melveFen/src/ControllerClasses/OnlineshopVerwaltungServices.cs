@@ -171,7 +171,7 @@ namespace melveFen.ControllerClasses
                     // Own (connector) shops are activated through an XML document handed to
                     // CustomerSync; the success status is set without inspecting any result from
                     // that call.
-                    if (shopEntity.ShopTyp == CYLATRO.Data.Contracts.TransferObjects.CommonSelectors.ShopTyp.Eigen)
+                    if (shopEntity.ShopTyp == CYLATRO.Data.Contracts.TransferObjects.CommonSelectors.ShopTyp.CONNECTOR)
                     {
                         var xml = GetConnectorXml(entities).ToString();
                         CustomerSync.KundenAktivieren(xml, shopId);
@@ -245,7 +245,7 @@ namespace melveFen.ControllerClasses
                         }
                         // For own shops no remote deletion is queued; the local records are
                         // deleted as if the sync had succeeded.
-                        if (shopEntity.ShopTyp == CYLATRO.Data.Contracts.TransferObjects.CommonSelectors.ShopTyp.Eigen)
+                        if (shopEntity.ShopTyp == CYLATRO.Data.Contracts.TransferObjects.CommonSelectors.ShopTyp.CONNECTOR)
                         {
                             result = SyncStatus.successSyncFinished;
                         }
@@ -351,7 +351,7 @@ namespace melveFen.ControllerClasses
             var warningProtokoll = string.Empty;
 
             // Gehe alle nicht gesperrten Connector-Shops durch
-            var connectorShops = drameTorList.FindAll().Where(item => !item.IstGesperrt && item.ShopTyp == CYLATRO.Data.Contracts.TransferObjects.CommonSelectors.ShopTyp.Eigen).ToList();
+            var connectorShops = drameTorList.FindAll().Where(item => !item.IstGesperrt && item.ShopTyp == CYLATRO.Data.Contracts.TransferObjects.CommonSelectors.ShopTyp.CONNECTOR).ToList();
             foreach (drameTor connectorShop in connectorShops)
             {
                 // After a merchant-system reset the user must decide how to continue before

@@ -125,6 +125,10 @@ namespace melveFen.WawiKern
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Kundenverwaltung.Contracts.KundeBearbeiten.IKundeBearbeitenDialogService, CYLATRO.Wawi.Kundenverwaltung.KundeBearbeiten.KundeBearbeitenDialogService>();
             // The online shops that the workflow action "An Onlineshop senden" sends customers to, through their connectors.
             typeRegistrar.RegisterTypeInstance<CYLATRO.Wawi.Sync.Contracts.ApplicationServices.ISyncService, melveFen.Classes.Sync.KundeShopSyncService>();
+            // The take-over of a shop's new customers that the marketplace window's shop actions run.
+            typeRegistrar.RegisterTypeInstance<prireTec.classes.ShopAuftrag.IShopAuftragService, prireTec.classes.ShopAuftrag.ShopAuftragService>();
+            typeRegistrar.RegisterTypeInstance<prireTec.classes.ShopAuftrag.IShopAuftragOperationenWithGui, prireTec.classes.ShopAuftrag.ShopAuftragOperationenWithGui>();
+            typeRegistrar.RegisterTypeInstance<prireTec.classes.ShopAuftrag.IShopAuftragOperationenWithoutGui, prireTec.classes.ShopAuftrag.ShopAuftragOperationenWithoutGui>();
             typeRegistrar.RegisterTypeInstance<IFulfillmentCoreConnector, CoreConnector.FulfillmentCoreConnector>();
             typeRegistrar.RegisterTypeInstance<ILoggingService, LoggingService>();
             typeRegistrar.RegisterTypeInstance<IDraderioDataGateway, DraderioDataGateway>();

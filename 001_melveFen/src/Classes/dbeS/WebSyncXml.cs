@@ -67,6 +67,12 @@ public class WebSyncXml
         return oAntwort.oData as SystemFile ?? throw new WebSyncXmlException("Der Onlineshop " + _kShop + " hat die Datei " + kFileID + " nicht geschickt.");
     }
 
+    /// <summary>Sends an XML document of the shop sync (the queues' requests) to the shop's script, in the field xml.</summary>
+    public void SendeXml(string cSkript, System.Xml.Linq.XElement oXml)
+    {
+        Senden(cSkript, new Dictionary<string, string> { { "xml", oXml.ToString(System.Xml.Linq.SaveOptions.DisableFormatting) } });
+    }
+
     /// <summary>A request of the shop's file exchange: its script is named after the request, its wire code goes along.</summary>
     private ResponseData Senden(RequestType eRequest, IDictionary<string, string> oWerte)
     {

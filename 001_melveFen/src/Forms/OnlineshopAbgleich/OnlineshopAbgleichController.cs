@@ -259,7 +259,7 @@ public class OnlineshopAbgleichController : DialogController<OnlineshopAbgleichD
 
     private void LogbuchOeffnen(object sender, EventArgs e)
     {
-        LogViewer.Run(ShopTyp.Eigenein);
+        LogViewer.Run(ShopTyp.DBES);
     }
 
     #endregion

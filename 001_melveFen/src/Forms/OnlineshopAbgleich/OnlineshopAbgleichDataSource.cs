@@ -59,7 +59,7 @@ public class OnlineshopAbgleichDataSource : ICanSaveToDatabase, INotifyPropertyC
     private List<ShopEntity> GetShopEntities()
     {
         return _shopRepository.GetShopEntities()
-                              .Where(item => item.ShopTyp == ShopTyp.Eigenein)
+                              .Where(item => item.ShopTyp == ShopTyp.DBES)
                               .ToList();
     }
 

@@ -12,6 +12,8 @@ public class ShopRepository(IDbConnection connection)
 {
     public List<ShopEntity> GetShopEntities()
     {
-        return connection.Query<ShopEntity>("SELECT kShop, cName, nTyp FROM dbo.tShop WHERE nGesperrt = 0 ORDER BY cName").ToList();
+        const string sql = "SELECT kShop, cName, nTyp FROM dbo.tShop WHERE nGesperrt = 0 ORDER BY cName";
+        // The caller's own connection where it is the data layer's (its session), else one on its connection string.
+        return (connection is IDatabaseConnection database ? database.Query<ShopEntity>(sql) : connection.Query<ShopEntity>(sql)).ToList();
     }
 }

@@ -32,6 +32,24 @@ namespace prireTec.classes.solsaTec
         /// </summary>
         public string ConnectorShoptypName { get; set; }
 
+        /// <summary>Die Art des Shops (tShop.nTyp).</summary>
+        public CYLATRO.Data.Contracts.TransferObjects.CommonSelectors.ShopTyp ShopTyp
+        {
+            get { return (CYLATRO.Data.Contracts.TransferObjects.CommonSelectors.ShopTyp)getInt("nTyp"); }
+            set { set("nTyp", (int)value); }
+        }
+
+        /// <summary>Ein gesperrter Shop (tShop.nGesperrt) wird nicht abgeglichen.</summary>
+        public bool IstGesperrt
+        {
+            get
+            {
+                string cWert = get("nGesperrt", true);
+                return cWert == "1" || string.Equals(cWert, bool.TrueString, System.StringComparison.OrdinalIgnoreCase);
+            }
+            set { set("nGesperrt", value ? 1 : 0); }
+        }
+
         /// <summary>Die Kategorie, unter der die Kategorien des Shops stehen (0: keine).</summary>
         public int kKategorie
         {

@@ -20,11 +20,19 @@ public class AbgleichController
     private readonly StringBuilder _sync = new StringBuilder();
     private readonly StringBuilder _warnungen = new StringBuilder();
     private readonly StringBuilder _fehler = new StringBuilder();
+    private readonly IWin32Window _owner;
 
     /// <summary>The sync of the shop whose connector this is.</summary>
     public AbgleichController(Connector connector)
     {
         _connector = connector ?? throw new ArgumentNullException(nameof(connector));
+    }
+
+    /// <summary>The sync of the shop whose connector this is, its dialog shown over the window (none: over the active one).</summary>
+    public AbgleichController(Connector connector, IWin32Window owner)
+        : this(connector)
+    {
+        _owner = owner;
     }
 
     /// <summary>What was synced, a line for each kind.</summary>
@@ -73,7 +81,7 @@ public class AbgleichController
                     frm.Close();
                 }
             };
-            frm.ShowDialog();
+            frm.ShowDialog(_owner);
         }
 
         if (fehler != null)

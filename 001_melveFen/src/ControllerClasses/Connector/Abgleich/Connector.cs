@@ -120,6 +120,12 @@ public class Connector
         Call("connector.ack", new JObject { { "identities", identities }, { "checksums", JArray.FromObject(ackData.Checksums) } });
     }
 
+    /// <summary>Makes the connector forget the Wawi's keys it holds for the shop's entities (call connector.clearMappings).</summary>
+    public void ClearShopMappings()
+    {
+        Call("connector.clearMappings", null);
+    }
+
     /// <summary>Sends one call to the connector and returns its result.</summary>
     internal JToken Call(string cMethode, JToken oParameter)
     {

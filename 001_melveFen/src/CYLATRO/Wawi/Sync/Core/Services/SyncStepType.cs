@@ -6,4 +6,5 @@ namespace CYLATRO.Wawi.Sync.Core.Services;
 public enum SyncStepType
 {
     Order,
+    Customer,
 }

@@ -1,0 +1,9 @@
+namespace prireTec.classes.ShopAuftrag
+{
+    /// <summary>
+    /// The take-over that asks nobody.
+    /// </summary>
+    public class ShopAuftragOperationenWithoutGui : IShopAuftragOperationenWithoutGui
+    {
+    }
+}
